@@ -275,6 +275,8 @@ CREATE SCHEMA Finance
 GO
 CREATE SCHEMA HMIS
 GO
+CREATE SCHEMA HQS
+GO
 CREATE SCHEMA HR
 GO
 CREATE SCHEMA Loan
@@ -325,6 +327,8 @@ CREATE SCHEMA code
 GO
 CREATE SCHEMA core
 GO
+CREATE SCHEMA custom
+GO
 CREATE SCHEMA dar
 GO
 CREATE SCHEMA dat
@@ -340,6 +344,8 @@ GO
 CREATE SCHEMA evvivan_Unit
 GO
 CREATE SCHEMA express1
+GO
+CREATE SCHEMA horizon
 GO
 CREATE SCHEMA iceErpV2
 GO
@@ -364,6 +370,8 @@ GO
 CREATE SCHEMA tms
 GO
 CREATE SCHEMA vsl
+GO
+CREATE SCHEMA zalvavex
 GO
 CREATE TABLE dbo.AccountChartBankAccount ( -- AccountChartBankAccount
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
@@ -436,22 +444,6 @@ CREATE TABLE dbo.AddNewEntry ( -- BailConditions
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL
-)
-GO
-CREATE TABLE dbo.AddressCountry ( -- AddressCountry
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL,
-    CountryName nvarchar(150) NULL,
-    OfficialLanguage nvarchar(150) NULL,
-    CurrencyFK int NULL,
-    TimezoneFromGMT tinyint NULL,
-    PhoneCountryCode smallint NULL
 )
 GO
 CREATE TABLE dbo.AddressGroup ( -- AddressGroup
@@ -1009,18 +1001,6 @@ CREATE TABLE dbo.ApplicationSubmittedAttachment ( -- ApplicationSubmittedAttachm
     UpdatedOn datetime NULL
 )
 GO
-CREATE TABLE dbo.ApplicationSubmittedAttachmentType ( -- ApplicationSubmittedAttachmentType
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    ApplicationSubmittedAttachmentTypeName nvarchar(150) NULL,
-    IsRequired bit NOT NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0
-)
-GO
 CREATE TABLE dbo.ApplicationType ( -- ApplicationType
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     ApplicationTypeName nvarchar(150) NULL,
@@ -1105,6 +1085,30 @@ CREATE TABLE dbo.AppraisalNotes ( -- AppraisalNotes
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL
+)
+GO
+CREATE TABLE dbo.AppraisalPeriod ( -- AppraisalPeriod
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    PeriodName nvarchar(50) NULL,
+    StartDate datetime NOT NULL,
+    EndDate datetime NOT NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE dbo.ApprovalType ( -- ApprovalType
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    ApprovalTypeName nvarchar(max) NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL
 )
 GO
 CREATE TABLE dbo.Approvals ( -- Approvals
@@ -1524,6 +1528,36 @@ CREATE TABLE dbo.BankReconciliation ( -- BankReconciliation
     TotalDebitItems nvarchar(max) NULL
 )
 GO
+CREATE TABLE dbo.BankReconcilingItemsAttachment ( -- BankReconcilingItemsAttachment
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    BankReconcilingItemsFK int NOT NULL,
+    Filename nvarchar(250) NULL,
+    FileSize int NULL,
+    MimeType nvarchar(150) NULL,
+    Notes nvarchar(50) NULL,
+    AttachmentType int NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(150) NULL,
+    Base64Data nvarchar(max) NULL
+)
+GO
+CREATE TABLE dbo.BankReconcilingItemsAttachmentType ( -- BankReconcilingItemsAttachmentType
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    BankReconcilingItemsAttachmentTypeName nvarchar(150) NULL,
+    IsRequired bit NOT NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0
+)
+GO
 CREATE TABLE dbo.BankTransApproval ( -- BankTransApproval
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     BankTransactionFK int NOT NULL,
@@ -1692,6 +1726,24 @@ CREATE TABLE dbo.BillBoardSizesAttachment ( -- BillBoardSizeAttachment
     Base64Data nvarchar(max) NULL
 )
 GO
+CREATE TABLE dbo.BillDeliveryAttachment ( -- BillDeliveryAttachment
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    BillDeliveryFK int NOT NULL,
+    Filename nvarchar(250) NULL,
+    FileSize int NULL,
+    MimeType nvarchar(150) NULL,
+    Notes nvarchar(50) NULL,
+    AttachmentType int NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(150) NULL,
+    Base64Data nvarchar(max) NULL
+)
+GO
 CREATE TABLE dbo.BillDeliveryAttachmentType ( -- BillDeliveryAttachmentType
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     BillDeliveryAttachmentTypeName nvarchar(50) NULL,
@@ -1713,6 +1765,12 @@ CREATE TABLE dbo.BillDeliveryType ( -- BillDeliveryType
     SysRowVersion bigint NOT NULL DEFAULT 0,
     UpdatedBy int NULL,
     UpdatedOn datetime NULL
+)
+GO
+CREATE TABLE dbo.BillDetail ( -- BillDetail
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    BillFK int NOT NULL,
+    ServiceFeeFK int NOT NULL
 )
 GO
 CREATE TABLE dbo.BillDetailsDiscount ( -- BillDetailsDiscount
@@ -1745,6 +1803,35 @@ CREATE TABLE dbo.BillDetailsTax ( -- BillDetailsTax
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL
+)
+GO
+CREATE TABLE dbo.BillGroup ( -- BillGroup
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    BillGroupName nvarchar(50) NULL,
+    DueDays int NULL,
+    EarlyPaymentDiscountRate decimal(18,4) NULL,
+    LatePaymentInterestRate decimal(18,4) NULL,
+    EarlyPaymentDaysForDiscount int NULL,
+    LatePaymentDaysForInterest int NULL,
+    Notes1 nvarchar(500) NULL,
+    Notes2 nvarchar(500) NULL,
+    Notes3 nvarchar(500) NULL,
+    Notes4 nvarchar(500) NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    Email nvarchar(150) NULL,
+    DepartmentFK int NULL,
+    SysRef nvarchar(150) NULL,
+    BelongsTo int NULL,
+    ParentFK int NULL,
+    BillLevelCodeFK int NULL,
+    CurrencyFK int NULL,
+    BillGroupDesc nvarchar(max) NULL,
+    TotalAmt decimal(18,4) NOT NULL
 )
 GO
 CREATE TABLE dbo.BillItemBudget ( -- BillItemBudget
@@ -2341,7 +2428,10 @@ CREATE TABLE dbo.BiometricIrisProcessingException ( -- BiometricIrisProcessingEx
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL,
     IssueDescription nvarchar(max) NULL,
-    CurrentStatus nvarchar(max) NULL
+    CurrentStatus nvarchar(max) NULL,
+    ProformaFk int NULL,
+    IntakeFk int NULL,
+    ProcessingActionFk int NULL
 )
 GO
 CREATE TABLE dbo.Births ( -- Births
@@ -2453,6 +2543,18 @@ CREATE TABLE dbo.BoreHoleIssueDetails ( -- BoreHoleIssueDetails
     SysRowVersion bigint NOT NULL DEFAULT 0,
     UpdatedBy int NULL,
     UpdatedOn datetime NULL
+)
+GO
+CREATE TABLE dbo.BorewellUsageType ( -- BoreHoleUsageType
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    BoreHoleUsageTypeName nvarchar(60) NULL,
+    BoreHoleUsageTypeDescription nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.BroadcastMessages ( -- BroadcastMessages
@@ -2714,6 +2816,17 @@ CREATE TABLE dbo.CRWECourierCustomerAddress ( -- CourierCustomerAddress
     SysRef nvarchar(max) NULL,
     AddressType nvarchar(max) NULL,
     DateStopped datetime NULL
+)
+GO
+CREATE TABLE dbo.CY_LicenseType ( -- LicenseType
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    LicenseTypeName nvarchar(max) NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0
 )
 GO
 CREATE TABLE dbo.CacBodMeeting ( -- CacBodMeeting
@@ -3316,6 +3429,20 @@ CREATE TABLE dbo.CaseInvitationAttachment ( -- CaseInvitationAttachment
     Base64Data nvarchar(max) NULL
 )
 GO
+CREATE TABLE dbo.CaseParty ( -- CaseParty
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    PartyName nvarchar(max) NULL,
+    CustomerFK int NULL,
+    AddressLocationFK int NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(max) NULL
+)
+GO
 CREATE TABLE dbo.CaseRegistrar ( -- CaseRegistrar
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     JudicialCaseFK int NOT NULL,
@@ -3437,6 +3564,21 @@ CREATE TABLE dbo.CashFlowMandate ( -- CashFlowMandate
     SysRef nvarchar(150) NULL
 )
 GO
+CREATE TABLE dbo.Category ( -- Category
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    CategoryName nvarchar(max) NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    IsDashboard bit NOT NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    IsHidden bit NOT NULL,
+    ParentFK int NULL,
+    SysRef nvarchar(max) NULL,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL
+)
+GO
 CREATE TABLE Cbo.ClassAssignmentSubmittedAttachment ( -- ClassAssignmentSubmittedAttachment
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     ClassAssignmentSubmittedFK int NOT NULL,
@@ -3515,24 +3657,6 @@ CREATE TABLE dbo.ChangeOfNameCorporate ( -- ChangeOfNameCorporate
     OldCrNumber nvarchar(max) NULL,
     OldCustomerName nvarchar(max) NULL,
     OldVatNumber nvarchar(max) NULL
-)
-GO
-CREATE TABLE dbo.ChangeOfNameCorporateAttachment ( -- ChangeOfNameCorporateAttachment
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    ChangeOfNameCorporateFK int NOT NULL,
-    Filename nvarchar(250) NULL,
-    FileSize int NULL,
-    MimeType nvarchar(150) NULL,
-    Notes nvarchar(150) NULL,
-    AttachmentType int NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL,
-    Base64Data nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.ChartOfAccount ( -- VesselRegisterAttachmentType
@@ -4853,6 +4977,21 @@ CREATE TABLE dbo.CpTravelToDestination ( -- CpTravelToDestination
     SysRef nvarchar(max) NULL
 )
 GO
+CREATE TABLE dbo.Cp_Vehicle ( -- CpVehicle
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    PatronFK int NOT NULL,
+    VehicleNumber nvarchar(50) NULL,
+    VehichleName nvarchar(150) NULL,
+    SeatingCapacity int NOT NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(150) NULL
+)
+GO
 CREATE TABLE dbo.CpriderClosing ( -- CpRiderClosing
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     ClosingTime int NOT NULL,
@@ -5306,8 +5445,7 @@ CREATE TABLE dbo.Data_OwnershipChangeType ( -- OwnershipChangeType
     UpdatedBy int NULL,
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    OwnershipChangeTypeFK int NULL
+    SysRowVersion bigint NOT NULL DEFAULT 0
 )
 GO
 CREATE TABLE Dba.SpFilingServiceAttachment ( -- FilingServiceAttachment
@@ -5582,6 +5720,17 @@ CREATE TABLE dbo.DirectLoanRequestAttachments ( -- DirectLoanRequestAttachment
     SysRef nvarchar(150) NULL,
     Base64Data nvarchar(max) NULL,
     AttachmentTypeFK nvarchar(max) NULL
+)
+GO
+CREATE TABLE dbo.DiscountTypes ( -- DiscountType
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    DiscountTypeName nvarchar(150) NULL
 )
 GO
 CREATE TABLE dbo.DivorceAttachmentType ( -- DivorceAttachmentType
@@ -6048,6 +6197,21 @@ CREATE TABLE dbo.ESS_PayRollProcessProcessingException ( -- PayRollProcessProces
     UpdatedOn datetime NULL
 )
 GO
+CREATE TABLE dbo.EX_EstimateRaw3000NetTWW ( -- WasteWaterCriteria
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    Notes nvarchar(max) NULL,
+    WasteWaterFK int NOT NULL,
+    WasteWaterCriteriaFK int NOT NULL,
+    MeasuredValue int NOT NULL,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    WasteWaterCriteriaName nvarchar(max) NULL
+)
+GO
 CREATE TABLE dbo.EmailReport ( -- EmailReport
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     ReportName nvarchar(550) NULL,
@@ -6281,17 +6445,25 @@ CREATE TABLE dbo.EmployeeCvAttachment ( -- EmployeeCvAttachment
     Base64Data nvarchar(max) NULL
 )
 GO
-CREATE TABLE dbo.EmployeeGroupMembers ( -- EmployeeGroupMembers
+CREATE TABLE dbo.EmployeeEquipment ( -- EmployeeEquipment
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    EquipmentFK int NOT NULL,
     EmployeeFK int NOT NULL,
-    EmployeeGroupFK int NOT NULL,
+    StartDate datetime NOT NULL,
+    EndDate datetime NULL,
     CreatedBy int NULL,
     CreatedOn datetime NULL,
     UpdatedBy int NULL,
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
+    SysRef nvarchar(150) NULL,
+    Iid int NOT NULL,
+    IsPopup bit NOT NULL,
+    MailerBaseUrl nvarchar(max) NULL,
+    RequestUrl nvarchar(max) NULL,
+    TestAppReplAt nvarchar(max) NULL,
+    TestAppUrl nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.EmployeeGuarantor ( -- EmployeeGuarantor
@@ -6546,6 +6718,32 @@ CREATE TABLE dbo.EmployeeTerminated ( -- EmployeeTerminated
     SysRef nvarchar(max) NULL
 )
 GO
+CREATE TABLE dbo.EmployeeTerminatedProcessing ( -- EmployeeTerminatedProcessing
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    EmployeeTerminatedFK int NOT NULL,
+    EmployeeTerminatedProcessingActionFK int NOT NULL,
+    ActionBy int NOT NULL,
+    DateStarted datetime NOT NULL,
+    DateCompleted datetime NULL,
+    Notes nvarchar(150) NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(150) NULL,
+    CompletedByPersonFK int NULL,
+    DateProcessingCompleted datetime NULL,
+    EmailDate datetime NULL,
+    EmployeeFK int NOT NULL,
+    EntryReference nvarchar(max) NULL,
+    ProcessingTypeFK int NULL,
+    TerminationDate datetime NULL,
+    EmailAddressesCC nvarchar(max) NULL,
+    EmailAddressesTo nvarchar(max) NULL
+)
+GO
 CREATE TABLE dbo.EmployeeTerminatedProcessingAction ( -- EmployeeTerminatedProcessingAction
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     ProcessingActionFK int NOT NULL,
@@ -6564,8 +6762,7 @@ CREATE TABLE dbo.EmployeeTerminatedProcessingAction ( -- EmployeeTerminatedProce
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL,
     PostSaveProcessingActionDescription nvarchar(max) NULL,
-    PostSaveProcessingActionNotes nvarchar(max) NULL,
-    PostSaveFormOnComplete nvarchar(max) NULL
+    PostSaveProcessingActionNotes nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.EmployeeVehicle ( -- EmployeeVehicle
@@ -6599,6 +6796,30 @@ CREATE TABLE dbo.EmployeeVehicleAttachment ( -- EmployeeVehicleAttachment
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL,
     Base64Data nvarchar(max) NULL
+)
+GO
+CREATE TABLE dbo.Employees ( -- ProbateRegistrationPayment
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    CustomerFK int NULL,
+    CustomerMeasumentFK int NULL,
+    IsPaid bit NOT NULL,
+    ReceiptNumber nvarchar(max) NULL,
+    ProbateApplicationFeeFK int NOT NULL,
+    Amount decimal(18,4) NOT NULL,
+    TransDate datetime NOT NULL,
+    ValueDate datetime NULL,
+    BankAccountFK int NOT NULL,
+    PaidBy int NULL,
+    PaymentRef nvarchar(50) NULL,
+    ReceiptRef nvarchar(50) NULL,
+    Notes nvarchar(150) NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(150) NULL
 )
 GO
 CREATE TABLE dbo.EmploymentApplication ( -- EmploymentApplication
@@ -6688,18 +6909,6 @@ CREATE TABLE dbo.EntryPost ( -- FrequencyPerMinute
     SysRowVersion bigint NOT NULL DEFAULT 0
 )
 GO
-CREATE TABLE dbo.EnvironmentalNuisanceComplaintAttachmentType ( -- EnvironmentalNuisanceComplaintAttachmentType
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    EnvironmentalNuisanceComplaintAttachmentTypeName nvarchar(150) NULL,
-    IsRequired bit NOT NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0
-)
-GO
 CREATE TABLE dbo.Equipment ( -- Equipment
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     CreatedBy int NULL,
@@ -6725,6 +6934,24 @@ CREATE TABLE dbo.ErpCorporateDuplicated ( -- DuplicatedCorporate
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(max) NULL
+)
+GO
+CREATE TABLE dbo.ErpGlobal ( -- TaxClearanceAttachment
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    TaxClearanceFK int NOT NULL,
+    Filename nvarchar(250) NULL,
+    FileSize int NULL,
+    MimeType nvarchar(150) NULL,
+    Notes nvarchar(50) NULL,
+    AttachmentType int NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(150) NULL,
+    Base64Data nvarchar(max) NULL
 )
 GO
 CREATE TABLE ErpWebCheck.PickupRequestSchedule ( -- PickupRequestSchedule
@@ -7217,6 +7444,79 @@ CREATE TABLE dbo.FrequencyPerWeek ( -- FrequencyPerWeek
     SysRowVersion bigint NOT NULL DEFAULT 0
 )
 GO
+CREATE TABLE dbo.FsCard ( -- FsCard
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    CardNumber nvarchar(max) NULL,
+    ChatLoginFK int NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    FsOwnerFK int NOT NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRef nvarchar(max) NULL,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL
+)
+GO
+CREATE TABLE dbo.FsOwner ( -- FsOwner
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    FullName nvarchar(150) NULL,
+    EmailAddress nvarchar(150) NULL,
+    PhoneNumber int NULL,
+    CustomerFK int NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(150) NULL
+)
+GO
+CREATE TABLE dbo.FsPos ( -- FsPos
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    Lat decimal(18,4) NULL,
+    Lng decimal(18,4) NULL,
+    PosNumber nvarchar(max) NULL,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsActive bit NOT NULL
+)
+GO
+CREATE TABLE dbo.FsRefund ( -- FsRefund
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    FsTransFK int NOT NULL,
+    RefundAmount decimal(18,4) NOT NULL,
+    RefundDate datetime NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(150) NULL
+)
+GO
+CREATE TABLE dbo.FsVehicle ( -- FsVehicle
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    FsOwnerFK int NOT NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    PassengerCapacity int NOT NULL,
+    PlateNumber nvarchar(max) NULL,
+    SysRef nvarchar(max) NULL,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    TankCapacity int NOT NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    VehicleModelFK int NULL
+)
+GO
 CREATE TABLE dbo.FuelSupplier ( -- FuelSupplier
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     CorporateFK int NOT NULL,
@@ -7549,6 +7849,30 @@ CREATE TABLE HMIS.DiagnosisTreatment ( -- DiagnosisTreatment
     SysRef nvarchar(150) NULL
 )
 GO
+CREATE TABLE HQS.USR_Procurement_ContractAwardeePOST ( -- ContractAwardee
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    AwardeeFK int NOT NULL,
+    ContractAwardFK int NOT NULL,
+    ContractAwardRoleFK int NULL,
+    ContractSum decimal(18,4) NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    DateStarted datetime NOT NULL,
+    DateStopped datetime NULL,
+    Iid int NOT NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    IsPopup bit NOT NULL,
+    MailerBaseUrl nvarchar(max) NULL,
+    Notes nvarchar(max) NULL,
+    RequestUrl nvarchar(max) NULL,
+    SysRef nvarchar(max) NULL,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    TestAppReplAt nvarchar(max) NULL,
+    TestAppUrl nvarchar(max) NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL
+)
+GO
 CREATE TABLE HR.ChangeOfNameCorporateAttachmentType ( -- ChangeOfNameCorporateAttachmentType
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     ChangeOfNameCorporateAttachmentTypeName nvarchar(max) NULL,
@@ -7652,6 +7976,10 @@ CREATE TABLE dbo.HealthInsurancePlan ( -- HealthInsurancePlan
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL
+)
+GO
+CREATE TABLE dbo.HealthInsurancePolicyHolderIntimation ( -- HealthInsurancePolicyHolderIntimation
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY
 )
 GO
 CREATE TABLE dbo.HealthInsurancePremiums ( -- HealthInsurancePremium
@@ -8369,6 +8697,25 @@ CREATE TABLE dbo.InspectionType ( -- InspectionType
     RedirectIsPopup bit NOT NULL
 )
 GO
+CREATE TABLE dbo.InspectionTypeFees ( -- InspectionTypeFees
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(max) NULL,
+    InspectionTypeFK int NOT NULL,
+    InspectionFee decimal(18,4) NOT NULL,
+    CurrencyFK int NULL,
+    FeeFrequencyFK int NOT NULL,
+    StartDate datetime NOT NULL,
+    EndDate datetime NULL,
+    RevenueFK int NOT NULL,
+    PostingChartFK int NULL
+)
+GO
 CREATE TABLE dbo.InsuranceBenefits ( -- InsuranceBenefits
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     BenefitName nvarchar(250) NULL,
@@ -8930,6 +9277,31 @@ CREATE TABLE dbo.InvoiceRequestLpoAttachmentType ( -- InvoiceRequestLpoAttachmen
     SysRowVersion bigint NOT NULL DEFAULT 0
 )
 GO
+CREATE TABLE dbo.InvoiceRequestProcessingAction ( -- InvoiceRequestProcessingAction
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    ActionBy int NOT NULL,
+    ActionRequired nvarchar(max) NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    DurationUnit int NOT NULL,
+    ExpectedDuration int NOT NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    IsRequired bit NOT NULL,
+    ParentFK int NULL,
+    ProcessingActionFK int NOT NULL,
+    SortOrder nvarchar(max) NULL,
+    SysRef nvarchar(max) NULL,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    ActionDate datetime NULL,
+    InvoiceRequestProcessingActionFK int NULL,
+    ActionRemarks nvarchar(max) NULL,
+    ActionerType nvarchar(max) NULL,
+    ApplicationUser nvarchar(max) NULL,
+    ActionerPosition nvarchar(max) NULL
+)
+GO
 CREATE TABLE dbo.InvoiceRequestProcessingException ( -- InvoiceRequestProcessingException
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     InvoiceRequestFK int NOT NULL,
@@ -8984,6 +9356,7 @@ CREATE TABLE dbo.InvoiceRequestQuotesProcessing ( -- InvoiceRequestQuotesProcess
 GO
 CREATE TABLE dbo.InvoiceRequestQuotesProcessingAction ( -- InvoiceRequestQuotesProcessingAction
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    ActionUser nvarchar(max) NULL,
     ProcessingActionFK int NOT NULL,
     ParentFK int NULL,
     ActionBy int NOT NULL,
@@ -9038,6 +9411,21 @@ CREATE TABLE dbo.InvoiceTaxIncluded ( -- InvoiceTaxIncluded
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL
+)
+GO
+CREATE TABLE dbo.IppFundingAccount ( -- IppFundingAccount
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    BankFK int NOT NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    CustomerBankAccountFK int NOT NULL,
+    CustomerFK int NOT NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    Notes nvarchar(max) NULL,
+    SysRef nvarchar(max) NULL,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL
 )
 GO
 CREATE TABLE dbo.ItemCategory ( -- ItemCategory
@@ -9592,35 +9980,6 @@ CREATE TABLE dbo.LeaveScheduleAttachment ( -- LeaveScheduleAttachment
     Base64Data nvarchar(max) NULL
 )
 GO
-CREATE TABLE dbo.LeaveScheduleAttachmentType ( -- LeaveScheduleAttachmentType
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    IsRequired bit NOT NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    LeaveScheduleAttachmentTypeName nvarchar(max) NULL
-)
-GO
-CREATE TABLE dbo.LeaveScheduleProcessing ( -- LeaveScheduleProcessing
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    Notes nvarchar(max) NULL,
-    SysRef nvarchar(max) NULL,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    ActionBy int NOT NULL,
-    DateCompleted datetime NULL,
-    DateStarted datetime NOT NULL,
-    LeaveScheduleFK int NOT NULL,
-    LeaveScheduleProcessingActionFK int NOT NULL
-)
-GO
 CREATE TABLE dbo.LeaveType ( -- LeaveType
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     CreatedBy int NULL,
@@ -9652,8 +10011,9 @@ CREATE TABLE dbo.LedgerJournalTrans ( -- FinancialAudit
 GO
 CREATE TABLE dbo.LegalProceedingAttachment ( -- LegalProceedingAttachment
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    FileName nvarchar(max) NULL,
+    EntryStatus nchar(1) NOT NULL,
     LegalProceedingFK int NOT NULL,
-    Filename nvarchar(250) NULL,
     FileSize int NULL,
     MimeType nvarchar(150) NULL,
     Notes nvarchar(150) NULL,
@@ -9665,10 +10025,7 @@ CREATE TABLE dbo.LegalProceedingAttachment ( -- LegalProceedingAttachment
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL,
-    Base64Data nvarchar(max) NULL,
-    UploadFileDescription nvarchar(max) NULL,
-    UploadFileName nvarchar(max) NULL,
-    UploadFileTitle nvarchar(max) NULL
+    Base64Data nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.LegalProceedingAttachmentType ( -- LegalProceedingAttachmentType
@@ -9700,6 +10057,7 @@ CREATE TABLE dbo.LegalProceedingParty ( -- LegalProceedingParty
 GO
 CREATE TABLE dbo.LicenseApplication ( -- LicenseApplication
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    ReferenceNo nvarchar(max) NULL,
     LicensedCustomerFK int NOT NULL,
     LicenseStartDate datetime NOT NULL,
     LicenseEndDate datetime NULL,
@@ -9762,6 +10120,11 @@ CREATE TABLE dbo.LicenseApplicationAttachmentTypeCreate ( -- LicenseApplicationA
 GO
 CREATE TABLE dbo.LicenseApplicationProcessing ( -- LicenseApplicationProcessing
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    ProcessingActionFK int NULL,
+    PurchaseNo nvarchar(max) NULL,
+    PurchaseDescription nvarchar(max) NULL,
+    PaymentReference nvarchar(max) NULL,
+    PaymentDate datetime NOT NULL,
     LicenseApplicationFK int NOT NULL,
     LicenseApplicationProcessingActionFK int NOT NULL,
     ActionBy int NOT NULL,
@@ -10099,6 +10462,36 @@ CREATE TABLE dbo.MaintenanceAction ( -- MaintenanceAction
     SysRowVersion bigint NOT NULL DEFAULT 0
 )
 GO
+CREATE TABLE dbo.MaintenanceSchedule ( -- MaintenanceSchedule
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    GoodsReceivedNotesFK int NOT NULL,
+    MaintenanceTypeFK int NOT NULL,
+    MaintenanceFrequencyFK int NOT NULL,
+    PreferredMaintenanceProvider int NULL,
+    MaintenanceStartDate datetime NULL,
+    WarrantyStartDate datetime NULL,
+    WarrantyEndDate datetime NULL,
+    Notes nvarchar(250) NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(150) NULL
+)
+GO
+CREATE TABLE dbo.MaintenanceType ( -- MaintenanceType
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    MaintenanceTypeName nvarchar(150) NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0
+)
+GO
 CREATE TABLE dbo.MdaOfficers ( -- MdaOfficer
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     CreatedBy int NULL,
@@ -10219,6 +10612,24 @@ CREATE TABLE dbo.MedicalSpecialists ( -- MedicalSpecialists
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL
+)
+GO
+CREATE TABLE dbo.MeetingAttachment ( -- MeetingAttachment
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    MeetingFK int NOT NULL,
+    Filename nvarchar(250) NULL,
+    FileSize int NULL,
+    MimeType nvarchar(150) NULL,
+    Notes nvarchar(50) NULL,
+    AttachmentType int NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(150) NULL,
+    Base64Data nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.MeetingParticipant ( -- MeetingParticipant
@@ -10445,6 +10856,7 @@ CREATE TABLE dbo.MobileNetwork ( -- MobileNetwork
 GO
 CREATE TABLE dbo.MwViolationType ( -- ViolationType
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    TypeTitle nvarchar(max) NULL,
     ViolationTypeName nvarchar(150) NULL,
     CreatedBy int NULL,
     CreatedOn datetime NULL,
@@ -10922,6 +11334,22 @@ CREATE TABLE dbo.NoncorporateWorkHistoryAttachmentType ( -- NoncorporateWorkHist
     SysRowVersion bigint NOT NULL DEFAULT 0
 )
 GO
+CREATE TABLE dbo.Notification ( -- Notification
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    UserDataFK int NOT NULL,
+    Notice nvarchar(200) NULL,
+    DateRead datetime NULL,
+    DateIssued datetime NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(150) NULL,
+    UserDataIDs nvarchar(max) NULL
+)
+GO
 CREATE TABLE dbo.NotificationSmsQueue ( -- NotifySms
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     SenderFK int NOT NULL,
@@ -11150,8 +11578,7 @@ CREATE TABLE dbo.OnlineJobReportAttachmentType ( -- OnlineJobReportAttachmentTyp
     UpdatedBy int NULL,
     UpdatedOn datetime NULL,
     OnlineJobReportAttachmentTypeName nvarchar(max) NULL,
-    IsRequired bit NOT NULL,
-    OnlineJobReportAttachmentTypeFK int NULL
+    IsRequired bit NOT NULL
 )
 GO
 CREATE TABLE dbo.OnlineJobReportAttachments ( -- OnlineJobReportAttachment
@@ -11423,6 +11850,19 @@ CREATE TABLE dbo.PatientRegistration ( -- PatientRegistration
 GO
 CREATE TABLE dbo.PatientTreatment ( -- PatientTreatment
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    DateStarted datetime NOT NULL,
+    SheathFK int NULL,
+    LineSetFK int NULL,
+    DialyzerFK int NULL,
+    NoOfReuse nvarchar(max) NULL,
+    DryWeight decimal(18,4) NOT NULL,
+    EstimatedWeight decimal(18,4) NOT NULL,
+    BloodFlow decimal(18,4) NOT NULL,
+    Dialysate decimal(18,4) NOT NULL,
+    TreatmentHour decimal(18,4) NOT NULL,
+    TreatmentMinute decimal(18,4) NOT NULL,
+    Anticoagulant decimal(18,4) NOT NULL,
+    DateEnded datetime NOT NULL,
     PatientFK int NOT NULL,
     DiagnosisTreatmentFK int NOT NULL,
     AdministeredBy int NOT NULL,
@@ -11440,6 +11880,17 @@ CREATE TABLE dbo.PatientTreatment ( -- PatientTreatment
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL
+)
+GO
+CREATE TABLE dbo.PayEntitlements ( -- PayEntitlement
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    PayEntitlementName nvarchar(max) NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0
 )
 GO
 CREATE TABLE dbo.PayGrade ( -- PayGrade
@@ -11553,6 +12004,14 @@ CREATE TABLE dbo.PayHistoryUnremitted ( -- PayHistoryUnremitted
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL
+)
+GO
+CREATE TABLE dbo.PayPeriod ( -- PayPeriod
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    CreatedBy int NULL,
+    UpdatedBy int NULL,
+    Period nvarchar(max) NULL,
+    SysRef nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.PaySalaryScale ( -- PaySalaryScale
@@ -11711,6 +12170,12 @@ CREATE TABLE dbo.PayrollServiceRecurring ( -- PayrollServiceRecurring
     SysRef nvarchar(max) NULL
 )
 GO
+CREATE TABLE dbo.PdfFieldsAttachment ( -- PdfFieldsAttachment
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    PdfFieldsFK int NOT NULL,
+    Filename nvarchar(max) NULL
+)
+GO
 CREATE TABLE dbo.PensionEntitlement ( -- PensionEntitlement
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     PensionGroupFK int NOT NULL,
@@ -11816,6 +12281,13 @@ CREATE TABLE dbo.PgActions ( -- PgActions
 GO
 CREATE TABLE dbo.PgPayment ( -- PgPayment
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    MerchantRef nvarchar(max) NULL,
+    PaymentResult nvarchar(max) NULL,
+    PaymentResultDate datetime NULL,
+    PostingChartFK int NULL,
+    PaymentSuccessfull nvarchar(max) NULL,
+    TransmittedOk nvarchar(max) NULL,
+    TransmittedDate datetime NULL,
     CreatedBy int NULL,
     CreatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
@@ -11841,18 +12313,6 @@ CREATE TABLE dbo.PgPayment ( -- PgPayment
     SchemeId nvarchar(max) NULL,
     Status nvarchar(max) NULL,
     ThreeDS nvarchar(max) NULL
-)
-GO
-CREATE TABLE dbo.PgSelf ( -- PgSelf
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    Href nvarchar(max) NULL,
-    Title nvarchar(max) NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0
 )
 GO
 CREATE TABLE dbo.PhaseType ( -- PhaseType
@@ -11895,6 +12355,31 @@ CREATE TABLE dbo.PickupActionDetails ( -- PickupActionDetails
 GO
 CREATE TABLE dbo.PickupDetails ( -- PickupDetails
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    PickupRequestFK int NULL,
+    CompanyFK int NULL,
+    CompanyBranchFK int NULL,
+    CompanyBranchDeliveryFK int NULL,
+    EstimatedSalesOrder nvarchar(max) NULL,
+    ActualSalesOrderDateTime datetime NULL,
+    ActualSalesOrder nvarchar(max) NULL,
+    PickupOrderDueFirst nvarchar(max) NULL,
+    PickupOrderDueLast nvarchar(max) NULL,
+    PickupOrderDueNext nvarchar(max) NULL,
+    DateStarted datetime NULL,
+    DateStopped datetime NULL,
+    Enabled bit NULL,
+    SpecialInstructions nvarchar(max) NULL,
+    FullName nvarchar(max) NULL,
+    Gender nvarchar(max) NULL,
+    Birthdate datetime NULL,
+    Phone int NULL,
+    EmailAddress nvarchar(max) NULL,
+    CustomerFK int NULL,
+    DeviceID int NULL,
+    DeviceFcmToken nvarchar(max) NULL,
+    LoginQrCode nvarchar(max) NULL,
+    QrCodeDate datetime NULL,
+    ChatLoginFK int NULL,
     CreatedBy int NULL,
     CreatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
@@ -11917,6 +12402,10 @@ CREATE TABLE dbo.PickupDetails ( -- PickupDetails
 GO
 CREATE TABLE dbo.PickupDetailsAttachment ( -- PickupDetailsAttachment
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    AttachFileDesc nvarchar(max) NULL,
+    BlobContainerName nvarchar(max) NULL,
+    BlobFileName nvarchar(max) NULL,
+    AttachmentDownload nvarchar(max) NULL,
     PickupDetailsFK int NOT NULL,
     Filename nvarchar(250) NULL,
     FileSize int NULL,
@@ -12148,6 +12637,19 @@ CREATE TABLE dbo.PlotEncumberanceProcessingException ( -- PlotEncumberanceProces
     SysRef nvarchar(150) NULL
 )
 GO
+CREATE TABLE dbo.PlotOwnerShipChangeAttachmentType ( -- PlotOwnerShipChangeAttachmentType
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    IsRequired bit NOT NULL,
+    PlotOwnerShipChangeAttachmentTypeName nvarchar(max) NULL,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    Code nvarchar(max) NULL
+)
+GO
 CREATE TABLE dbo.PlotOwnerShipProcessing ( -- PlotOwnerShipProcessing
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     PlotOwnerShipFK int NOT NULL,
@@ -12165,19 +12667,32 @@ CREATE TABLE dbo.PlotOwnerShipProcessing ( -- PlotOwnerShipProcessing
     SysRef nvarchar(max) NULL
 )
 GO
-CREATE TABLE dbo.PlotOwnershipByRelatives ( -- PlotOwnershipByRelatives
+CREATE TABLE dbo.PlotOwnershipChangeFrom ( -- PlotOwnershipChangeFrom
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    PlotOwnershipChangeFK int NOT NULL,
-    PlotFK int NOT NULL,
-    Owner int NOT NULL,
-    Notes nvarchar(max) NULL,
     CreatedBy int NULL,
     CreatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    OwnerFK int NOT NULL,
+    OwnershipInterestPercent decimal(18,4) NOT NULL,
+    PlotOwnershipChangeFK int NOT NULL,
+    SysRef nvarchar(max) NULL,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
     UpdatedBy int NULL,
     UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(max) NULL
+    WitnessFK int NULL,
+    LandAcquisitionID int NOT NULL,
+    BlockID int NOT NULL,
+    PlotNo nvarchar(max) NULL,
+    TotalSizeSQF decimal(18,4) NOT NULL,
+    CurrentPlotOwnerPhone1 nvarchar(max) NULL,
+    CurrentPlotOwnerPhone2 nvarchar(max) NULL,
+    CurrentPlotOwnerEmail nvarchar(max) NULL,
+    CurrentPlotOwnerName nvarchar(max) NULL,
+    CurrentPlotOwnerCNIC nvarchar(max) NULL,
+    IsActive bit NOT NULL,
+    Remarks nvarchar(max) NULL,
+    OldTransferBarCode nvarchar(max) NULL,
+    Undone bit NOT NULL
 )
 GO
 CREATE TABLE dbo.PlotOwnershipChange_processingException ( -- PlotOwnerShipChangeProcessingException
@@ -12281,6 +12796,7 @@ CREATE TABLE dbo.PostCrimeReportingAttachment ( -- CrimeReportingAttachment
 GO
 CREATE TABLE dbo.PrdTaxAgentRating ( -- TaxAgentRating
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    Rating nvarchar(max) NULL,
     CreatedBy int NULL,
     CreatedOn datetime NULL,
     CriteriaFK int NOT NULL,
@@ -12511,6 +13027,11 @@ CREATE TABLE dbo.ProbateParty ( -- ProbateParty
 GO
 CREATE TABLE dbo.ProcessingAction ( -- ProcessingAction
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    ProcessingActionDescription nvarchar(max) NULL,
+    ProcessingOutcome nvarchar(max) NULL,
+    ProcessingActionNotificationMessage nvarchar(max) NULL,
+    ProcessingActionNotificationTitle nvarchar(max) NULL,
+    ProcessingActionNotificationSubTitle nvarchar(max) NULL,
     ProcessingActionName nvarchar(150) NULL,
     CreatedBy int NULL,
     CreatedOn datetime NULL,
@@ -12632,6 +13153,7 @@ CREATE TABLE dbo.ProcessingFeeInvoice ( -- ProcessingFeeInvoice
 GO
 CREATE TABLE dbo.ProcessingFeePayroll ( -- ProcessingFeePayroll
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    SourceBankAccountFK_Name nvarchar(max) NULL,
     PayrollPaymentInstructionFK int NULL,
     ProcessingFeePercent decimal(18,4) NULL,
     ProcessingFeeMinAmount decimal(18,4) NULL,
@@ -12784,6 +13306,26 @@ CREATE TABLE dbo.ProjectTeam ( -- ProjectTeam
     SysRef nvarchar(150) NULL
 )
 GO
+CREATE TABLE dbo.PropertyOwnershipChange ( -- PropertyOwnershipChange
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    PropertyFK int NOT NULL,
+    TransferDate datetime NOT NULL,
+    DateSubmitted datetime NOT NULL,
+    DateCompleted datetime NULL,
+    Notes nvarchar(max) NULL,
+    BillDetailsFK int NULL,
+    Applicant int NOT NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(50) NULL,
+    ConsiderationAmount decimal(18,4) NULL,
+    CurrencyFK int NULL
+)
+GO
 CREATE TABLE dbo.PropertyOwnershipChangeAttachment ( -- PropertyOwnershipChangeAttachment
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     PropertyOwnershipChangeFK int NOT NULL,
@@ -12862,8 +13404,12 @@ CREATE TABLE dbo.PropertyOwnershipChangeTo ( -- PropertyOwnershipChangeTo
     SysRef nvarchar(max) NULL
 )
 GO
-CREATE TABLE dbo.PropertyValuationCode ( -- PropertyValuationCode
+CREATE TABLE dbo.Property_Valuation_Codes ( -- PropertyValuationCode
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    ValuationName nvarchar(max) NULL,
+    Label nvarchar(max) NULL,
+    [Order] nvarchar(max) NULL,
+    SysRef nvarchar(max) NULL,
     PropertyValuationCodeName nvarchar(250) NULL,
     CreatedBy int NULL,
     CreatedOn datetime NULL,
@@ -13128,6 +13674,9 @@ CREATE TABLE dbo.RecipientType ( -- RecipientType
 GO
 CREATE TABLE dbo.RegistrationType ( -- RegistrationType
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    RegistrationName nvarchar(max) NULL,
+    Label nvarchar(max) NULL,
+    [Order] nvarchar(max) NULL,
     RegistrationTypeName nvarchar(150) NULL,
     RevenueFK int NULL,
     CreatedBy int NULL,
@@ -13142,17 +13691,6 @@ GO
 CREATE TABLE dbo.RelatedTransactionType ( -- RelatedTransactionType
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     RelatedTransactionTypeName nvarchar(250) NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0
-)
-GO
-CREATE TABLE dbo.RelationType ( -- RelationType
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    Relationship nvarchar(50) NULL,
     CreatedBy int NULL,
     CreatedOn datetime NULL,
     UpdatedBy int NULL,
@@ -13285,6 +13823,25 @@ CREATE TABLE dbo.ReturnsType ( -- ReturnsType
 GO
 CREATE TABLE dbo.Revenue ( -- Revenue
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    EmploymentPayStruct nvarchar(max) NULL,
+    DatasetRow nvarchar(max) NULL,
+    EmploymentFK decimal(18,4) NOT NULL,
+    RevenueTypeFK decimal(18,4) NOT NULL,
+    Amount decimal(18,4) NOT NULL,
+    Seniority decimal(18,4) NOT NULL,
+    DateFrom datetime NULL,
+    DateTo datetime NULL,
+    Max decimal(18,4) NOT NULL,
+    Min decimal(18,4) NOT NULL,
+    PercentageActual decimal(18,4) NOT NULL,
+    PercentageCompaRatio decimal(18,4) NOT NULL,
+    PercentageMaximum decimal(18,4) NOT NULL,
+    PercentageMean decimal(18,4) NOT NULL,
+    PercentageMidPoint decimal(18,4) NOT NULL,
+    PercentageMinimum decimal(18,4) NOT NULL,
+    PercentageSalary decimal(18,4) NOT NULL,
+    PercentageSpec decimal(18,4) NOT NULL,
+    DateSuspend datetime NULL,
     RevenueName nvarchar(150) NULL,
     AgencyCode int NOT NULL,
     RevenueCode nvarchar(50) NULL,
@@ -13351,6 +13908,17 @@ CREATE TABLE dbo.RewardPointRedeemed ( -- RewardPointRedeemed
     SysRowVersion bigint NOT NULL DEFAULT 0,
     UpdatedBy int NULL,
     UpdatedOn datetime NULL
+)
+GO
+CREATE TABLE dbo.RoadType ( -- RoadType
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    RoadTypeName nvarchar(max) NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0
 )
 GO
 CREATE TABLE dbo.SCHOOLADMISSIONSATTACHMENTTYPE ( -- SchoolAdmissionsAttachmentType
@@ -13939,18 +14507,7 @@ CREATE TABLE dbo.ShopLocation ( -- ShopLocation
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL,
-    BuildingContactPerson nvarchar(max) NULL,
-    BuildingNoticeID int NULL,
-    BuildingYN nvarchar(max) NULL,
-    IssueDate nvarchar(max) NULL,
-    ReceiptNumber nvarchar(max) NULL,
-    ShopContactPerson1 nvarchar(max) NULL,
-    ShopContactPerson2 nvarchar(max) NULL,
-    ShopEmail nvarchar(max) NULL,
-    ShopNo nvarchar(max) NULL,
-    ShopNotes nvarchar(max) NULL,
-    StartDate nvarchar(max) NULL
+    SysRef nvarchar(150) NULL
 )
 GO
 CREATE TABLE dbo.ShopLocationAttachmentType ( -- ShopLocationAttachmentType
@@ -14023,27 +14580,6 @@ CREATE TABLE dbo.SkypeTopic ( -- SkypeTopic
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL
-)
-GO
-CREATE TABLE Sled.EmployeeEquipment ( -- EmployeeEquipment
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    EquipmentFK int NOT NULL,
-    EmployeeFK int NOT NULL,
-    StartDate datetime NOT NULL,
-    EndDate datetime NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL,
-    Iid int NOT NULL,
-    IsPopup bit NOT NULL,
-    MailerBaseUrl nvarchar(max) NULL,
-    RequestUrl nvarchar(max) NULL,
-    TestAppReplAt nvarchar(max) NULL,
-    TestAppUrl nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.SmsPayment ( -- SmsPayment
@@ -14644,6 +15180,23 @@ CREATE TABLE dbo.SysMail ( -- SysMail
     SysRowVersion bigint NOT NULL DEFAULT 0
 )
 GO
+CREATE TABLE dbo.Sys_Web_Chat_Todo ( -- Todo
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    ChatUserFK int NOT NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    DateCompleted datetime NULL,
+    DueDate datetime NOT NULL,
+    DueTime int NOT NULL,
+    IsCancelled bit NOT NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRef nvarchar(max) NULL,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    TodoTask nvarchar(max) NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL
+)
+GO
 CREATE TABLE dbo.T1255_PayGradeEntitlement ( -- PayGradeEntitlement
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     CreatedBy int NULL,
@@ -14656,19 +15209,6 @@ CREATE TABLE dbo.T1255_PayGradeEntitlement ( -- PayGradeEntitlement
     PayEntitlementFK int NOT NULL,
     PayGradeFK int NOT NULL,
     SysRef nvarchar(max) NULL,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL
-)
-GO
-CREATE TABLE dbo.TBL_TopUp_CA_Active ( -- TopupGloClient
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    ClientId nvarchar(max) NULL,
-    ClientReference nvarchar(max) NULL,
-    ClientRequestTimeout int NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     UpdatedBy int NULL,
     UpdatedOn datetime NULL
@@ -14808,6 +15348,19 @@ CREATE TABLE dbo.TablesA ( -- Amenity
     SysRef nvarchar(150) NULL
 )
 GO
+CREATE TABLE dbo.Tag ( -- Tag
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    ChatUserFK int NOT NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRef nvarchar(max) NULL,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    TagName nvarchar(max) NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL
+)
+GO
 CREATE TABLE dbo.TalviniaApplicationProcessingAction ( -- TalviniaApplicationProcessingAction
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     ProcessingActionFK int NOT NULL,
@@ -14942,9 +15495,7 @@ CREATE TABLE dbo.TaxAuditPaymentsBeneficiaries ( -- TaxAuditPaymentsBeneficiarie
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL,
-    BeneficiaryAmount decimal(18,4) NOT NULL,
-    SalesPersonFK int NOT NULL
+    SysRef nvarchar(150) NULL
 )
 GO
 CREATE TABLE dbo.TaxAuditTeamAgent ( -- TaxAuditTeamAgent
@@ -15120,6 +15671,20 @@ CREATE TABLE dbo.TaxIdVerificationLog ( -- TaxIdVerificationLog
 GO
 CREATE TABLE dbo.TaxNotice ( -- TaxNotice
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    NoticeStageFK int NULL,
+    NoticeNumber nvarchar(max) NULL,
+    BillingEntity nvarchar(max) NULL,
+    FilingPeriod nvarchar(max) NULL,
+    OutstandingAmount decimal(18,4) NOT NULL,
+    PayableDueDate datetime NOT NULL,
+    Location nvarchar(max) NULL,
+    Description nvarchar(max) NULL,
+    ImposedFine decimal(18,4) NOT NULL,
+    InterestCost decimal(18,4) NOT NULL,
+    TotalAmountPayable decimal(18,4) NOT NULL,
+    Date_Issued datetime NULL,
+    TaxOfficer nvarchar(max) NULL,
+    StatusFK int NULL,
     CreatedBy int NULL,
     CreatedOn datetime NULL,
     CustomerTaxAuthorityFK int NOT NULL,
@@ -15135,6 +15700,7 @@ CREATE TABLE dbo.TaxNotice ( -- TaxNotice
 GO
 CREATE TABLE dbo.TaxNoticeAttachment ( -- TaxNoticeAttachment
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    DocumentAttachmentName nvarchar(max) NULL,
     TaxNoticeFK int NOT NULL,
     Filename nvarchar(250) NULL,
     FileSize int NULL,
@@ -15149,19 +15715,6 @@ CREATE TABLE dbo.TaxNoticeAttachment ( -- TaxNoticeAttachment
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL,
     Base64Data nvarchar(max) NULL
-)
-GO
-CREATE TABLE dbo.TaxPayerCategory ( -- TaxPayerCategory
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    CustomerTaxAuthorityFK int NOT NULL,
-    TaxCategoryFK int NOT NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
 )
 GO
 CREATE TABLE dbo.TaxPayerIdentification ( -- TaxPayerIdentification
@@ -15324,21 +15877,6 @@ CREATE TABLE dbo.TaxTransDeposit ( -- TaxTransDeposit
     DateReceived datetime NOT NULL,
     PayerNuban nvarchar(max) NULL,
     TaxTransPayeeNubanFK int NOT NULL
-)
-GO
-CREATE TABLE dbo.TaxTransPayeeNuban ( -- TaxTransPayeeNuban
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    TaxTransPayeeFK int NOT NULL,
-    CbnCode int NULL,
-    NUBAN decimal(18,4) NOT NULL,
-    Notes nvarchar(250) NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
 )
 GO
 CREATE TABLE dbo.TaxTransTaxNuban ( -- TaxTransTaxNuban
@@ -15579,6 +16117,130 @@ CREATE TABLE dbo.TitleDocValidationAppnAttachmentType ( -- TitleDocValidationApp
     UpdatedOn datetime NULL
 )
 GO
+CREATE TABLE dbo.ToDoChat ( -- TodoChat
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    TodoFK int NOT NULL,
+    Message nvarchar(max) NULL,
+    SentBy int NOT NULL,
+    DateSent datetime NOT NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(max) NULL
+)
+GO
+CREATE TABLE dbo.TodoChatAttachment ( -- TodoChatAttachment
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    TodoChatFK int NOT NULL,
+    Filename nvarchar(250) NULL,
+    FileSize int NULL,
+    MimeType nvarchar(150) NULL,
+    Notes nvarchar(150) NULL,
+    AttachmentType int NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(150) NULL,
+    Base64Data nvarchar(max) NULL,
+    FilePath nvarchar(max) NULL
+)
+GO
+CREATE TABLE dbo.TodoChatAttachmentType ( -- TodoChatAttachmentType
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    IsRequired bit NOT NULL,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    TodoChatAttachmentTypeName nvarchar(max) NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL
+)
+GO
+CREATE TABLE dbo.TodoGroup ( -- TodoGroup
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    ChatUserFK int NOT NULL,
+    GroupName nvarchar(150) NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(150) NULL
+)
+GO
+CREATE TABLE dbo.TodoGroupMember ( -- TodoGroupMember
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    TodoGroupFK int NOT NULL,
+    Member int NOT NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(max) NULL
+)
+GO
+CREATE TABLE dbo.TodoRescheduled ( -- TodoRescheduled
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    TodoRecurringFK int NULL,
+    RescheduleDate datetime NOT NULL,
+    RescheduleReason int NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    NextDueDate datetime NOT NULL,
+    NextDueTime int NOT NULL,
+    SysRef nvarchar(max) NULL,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    TodoFK int NOT NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL
+)
+GO
+CREATE TABLE dbo.TodoTag ( -- TodoTag
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    TodoFK int NOT NULL,
+    TagFK int NOT NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(max) NULL
+)
+GO
+CREATE TABLE dbo.TopUpGloResponse ( -- TopUpGloResponse
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    TopupGloTransFK int NOT NULL,
+    ErsReference nvarchar(max) NULL,
+    ResultCode nvarchar(max) NULL,
+    ResultDescription nvarchar(max) NULL,
+    RequestedTopupAmount decimal(18,4) NULL,
+    SenderAccountBalance decimal(18,4) NULL,
+    status nvarchar(max) NULL,
+    Msisdn nvarchar(max) NULL,
+    PurchaseCount int NULL,
+    ProductDetailsSerialKey nvarchar(max) NULL,
+    ProductDetailsExpiryDate datetime NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(max) NULL
+)
+GO
 CREATE TABLE dbo.TopUpGloTransDetails ( -- TopUpGloTransDetails
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     TopUpGloTransFK int NOT NULL,
@@ -15606,6 +16268,42 @@ CREATE TABLE dbo.TopUpGloTransDetails ( -- TopUpGloTransDetails
     CustomDataUserName nvarchar(max) NULL,
     CustomDataWalletAmt decimal(18,4) NULL,
     CustomDataPlainTextPassword nvarchar(max) NULL
+)
+GO
+CREATE TABLE dbo.TopupGloProduct ( -- TopupGloProduct
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    ProductId nvarchar(300) NULL,
+    ProductType nvarchar(100) NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    TopupGloRequestFK int NULL,
+    SysRef nvarchar(150) NULL,
+    FixedAmount decimal(18,4) NULL,
+    ParentFK int NULL,
+    NewValidity int NULL,
+    NewDataPlan nvarchar(200) NULL,
+    OldValidity int NULL,
+    OldDataPlan nvarchar(200) NULL,
+    GloPlanID int NULL,
+    ServiceProvider nvarchar(50) NULL,
+    Vendor nvarchar(150) NULL,
+    UserCommissionPercent decimal(18,4) NULL,
+    DateConfirmed datetime NULL
+)
+GO
+CREATE TABLE dbo.TopupPayment_Stored_Procedure ( -- TopupGloChannel
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    Channel nvarchar(max) NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL
 )
 GO
 CREATE TABLE dbo.TrafficViolationAttachmentType ( -- TrafficViolationAttachmentType
@@ -15728,33 +16426,6 @@ CREATE TABLE dbo.TripTicket ( -- TripTicket
     SeatID_FK int NULL,
     TripTicketNo nvarchar(max) NULL,
     SeatHoldAmt decimal(18,4) NOT NULL
-)
-GO
-CREATE TABLE dbo.TruckRouting ( -- TruckRouting
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    WasteTruckFK int NOT NULL,
-    AddressStreetFK int NOT NULL,
-    ArrivalDateTime datetime NOT NULL,
-    DepartureDateTime datetime NULL,
-    DriverFK int NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(max) NULL
-)
-GO
-CREATE TABLE dbo.TypeOfConfidentialReport ( -- TypeOfConfidentialReport
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    TypeOfConfidentialReportName nvarchar(150) NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0
 )
 GO
 CREATE TABLE dbo.TypeOfCrime ( -- TypeOfCrime
@@ -16499,10 +17170,7 @@ CREATE TABLE dbo.VehicleOwnershipChangeProcessing ( -- VehicleOwnershipChangePro
     UpdatedBy int NULL,
     UpdatedOn datetime NULL,
     VehicleOwnershipChangeFK int NOT NULL,
-    VehicleOwnershipChangeProcessingActionFK int NOT NULL,
-    ProcessNotes nvarchar(max) NULL,
-    ProcessedBy nvarchar(max) NULL,
-    ProcessingActionFK int NOT NULL
+    VehicleOwnershipChangeProcessingActionFK int NOT NULL
 )
 GO
 CREATE TABLE dbo.VehicleParking ( -- VehicleParking
@@ -16561,6 +17229,25 @@ CREATE TABLE dbo.VehicleParkingFee ( -- VehicleParkingFee
 GO
 CREATE TABLE dbo.VehicleParkingRate ( -- VehicleParkingRate
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    CorporateFK int NULL,
+    VehicleTypeFK int NULL,
+    StartTimeOfDay datetime NULL,
+    EndTimeOfDay datetime NULL,
+    Monday nvarchar(max) NULL,
+    Tuesday nvarchar(max) NULL,
+    Wednesday nvarchar(max) NULL,
+    Thursday nvarchar(max) NULL,
+    Friday nvarchar(max) NULL,
+    Saturday nvarchar(max) NULL,
+    Sunday nvarchar(max) NULL,
+    ThresholdMinutes decimal(18,4) NOT NULL,
+    MinimumMinutes decimal(18,4) NOT NULL,
+    MinimumAmount decimal(18,4) NOT NULL,
+    RatePerHour decimal(18,4) NOT NULL,
+    ReleaseGraceSeconds decimal(18,4) NOT NULL,
+    AdditionalFreeMinutes decimal(18,4) NOT NULL,
+    AdditionalFreeStartTime datetime NULL,
+    AdditionalFreeEndTime datetime NULL,
     VehicleSize nvarchar(max) NULL,
     PricingCategory nvarchar(max) NULL,
     Tariff nvarchar(max) NULL,
@@ -16714,6 +17401,32 @@ CREATE TABLE dbo.VehicleRegistrationRate ( -- VehicleRegistrationRate
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(max) NULL
+)
+GO
+CREATE TABLE dbo.VehicleRoadWorthiness ( -- VehicleRoadWorthiness
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    RegistrationDate datetime NOT NULL,
+    ExpirationDate datetime NULL,
+    RegisterCompanyFK int NULL,
+    Amount decimal(18,4) NOT NULL,
+    ReminderCutOffDay datetime NOT NULL,
+    BillItemFK int NULL,
+    TransporterFK decimal(18,4) NULL,
+    VehicleFK int NOT NULL,
+    RoadWorthinessStartDate datetime NOT NULL,
+    RoadWorthinessExpiryDate datetime NOT NULL,
+    RoadWorthinessNumber nvarchar(50) NULL,
+    VehicleRoadWorthinessID int NOT NULL,
+    RegistrationNumber nvarchar(max) NULL,
+    IssuedBy int NULL,
+    BillDetailsFK int NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(150) NULL
 )
 GO
 CREATE TABLE dbo.VehicleRoadWorthinessAttachment ( -- VehicleRoadWorthinessAttachment
@@ -16936,6 +17649,29 @@ CREATE TABLE dbo.VerificationType ( -- PhysicalVerificationAttachmentType
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     PhysicalVerificationAttachmentTypeName nvarchar(150) NULL,
     IsRequired bit NOT NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE dbo.VerifyResource ( -- VerifyResource
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    Name nvarchar(max) NULL,
+    ResourceType nvarchar(max) NULL,
+    AssignedToResource nvarchar(max) NULL,
+    AssignedToAuthorisation nvarchar(max) NULL,
+    Street nvarchar(max) NULL,
+    District nvarchar(max) NULL,
+    Town nvarchar(max) NULL,
+    PostalAddress nvarchar(max) NULL,
+    TelephoneNos nvarchar(max) NULL,
+    FaxNos nvarchar(max) NULL,
+    Email nvarchar(max) NULL,
+    SysRef nvarchar(max) NULL,
+    VerifyResourceName nvarchar(150) NULL,
     CreatedBy int NULL,
     CreatedOn datetime NULL,
     UpdatedBy int NULL,
@@ -17211,6 +17947,13 @@ CREATE TABLE dbo.VesselOwnershipAttachment ( -- VesselOwnershipAttachment
 GO
 CREATE TABLE dbo.VesselRegister ( -- VesselRegister
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    VesselName nvarchar(max) NULL,
+    FleetType nvarchar(max) NULL,
+    Length decimal(18,4) NULL,
+    NetTonnage decimal(18,4) NULL,
+    GrossTonnage decimal(18,4) NULL,
+    DeadWeight decimal(18,4) NULL,
+    VesselIMONo nvarchar(max) NULL,
     CreatedBy int NULL,
     CreatedOn datetime NULL,
     DateStarted datetime NOT NULL,
@@ -17486,6 +18229,12 @@ CREATE TABLE WSNIBSS.spInsertWsSynenexUploadDocumentIn ( -- WsSynenexUploadDocum
 GO
 CREATE TABLE dbo.WasteBillingRate ( -- WasteBillingRate
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    WasteBillTypeFK int NULL,
+    EffectiveValueDate datetime NOT NULL,
+    ExpireValueDate datetime NULL,
+    MeasureFK int NULL,
+    Amount decimal(18,4) NOT NULL,
+    WebGUID nvarchar(max) NULL,
     AddressStreetFk int NOT NULL,
     BillRate decimal(18,4) NOT NULL,
     CreatedBy int NULL,
@@ -17496,6 +18245,20 @@ CREATE TABLE dbo.WasteBillingRate ( -- WasteBillingRate
     MaximumOccupants int NULL,
     PropertyUsageFK int NOT NULL,
     StartDate datetime NOT NULL,
+    SysRef nvarchar(max) NULL,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL
+)
+GO
+CREATE TABLE dbo.WasteWater ( -- WasteWater
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    AddressLocationFK int NOT NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    InspectionDate datetime NOT NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    Notes nvarchar(max) NULL,
     SysRef nvarchar(max) NULL,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     UpdatedBy int NULL,
@@ -17631,14 +18394,7 @@ CREATE TABLE dbo.Wedding ( -- Wedding
     SysRowVersion bigint NOT NULL DEFAULT 0,
     UpdatedBy int NULL,
     UpdatedOn datetime NULL,
-    WeddingDate datetime NOT NULL,
-    ApprovalDate int NULL,
-    LaNooNooRef nvarchar(max) NULL,
-    Remarks nvarchar(max) NULL,
-    UpdatedDate datetime NULL,
-    WeddingApprovalFK nvarchar(max) NULL,
-    WeddingReceivedFk nvarchar(max) NULL,
-    WeddingSignatureFk nvarchar(max) NULL
+    WeddingDate datetime NOT NULL
 )
 GO
 CREATE TABLE dbo.WeddingAttachment ( -- WeddingAttachment
@@ -17673,6 +18429,9 @@ CREATE TABLE dbo.WeddingAttachmentType ( -- WeddingAttachmentType
 GO
 CREATE TABLE dbo.WeddingRegistrationFee ( -- WeddingRegistrationFee
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    CustomerFK int NULL,
+    DateTimeStamp datetime NULL,
+    TotalAmount nvarchar(max) NULL,
     WeddingFK int NOT NULL,
     Amount decimal(18,4) NOT NULL,
     DueDate datetime NULL,
@@ -17823,8 +18582,7 @@ CREATE TABLE dbo.WorkItem ( -- WorkItem
     UpdatedOn datetime NULL,
     ParentFK int NULL,
     BelongsTo int NULL,
-    WorkItemName nvarchar(max) NULL,
-    WorkItemFK int NULL
+    WorkItemName nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.WsAccessAccountStmtTrans ( -- WsAccessAccountStmtTrans
@@ -17964,7 +18722,7 @@ CREATE TABLE dbo.WsBankAccountStmtTrans ( -- WsBankAccountStmtTrans
     WsBankAccountStmtFK int NOT NULL
 )
 GO
-CREATE TABLE dbo.WsBraberexPmtRequestTrans ( -- WsBraberexPmtRequestTrans
+CREATE TABLE dbo.WsBraberexPmtRequestCreateSP ( -- WsBraberexPmtRequestTrans
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     WsBraberexPmtRequestFK int NOT NULL,
     uniqueId int NOT NULL,
@@ -18358,6 +19116,19 @@ CREATE TABLE dbo.WsHeritageAuthorizationToken ( -- WsHeritageAuthorizationToken
 GO
 CREATE TABLE dbo.WsJalraviaAccountStmt ( -- WsJalraviaAccountStmt
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    WsJalraviaAccountBalanceFK int NULL,
+    DrAmount decimal(18,4) NULL,
+    CrAmount decimal(18,4) NULL,
+    Balance decimal(18,4) NULL,
+    Currency nvarchar(max) NULL,
+    TradeDate decimal(18,4) NULL,
+    ValueDate decimal(18,4) NULL,
+    TranDescription nvarchar(max) NULL,
+    TranRefNo nvarchar(max) NULL,
+    BatchNo nvarchar(max) NULL,
+    BundleNo nvarchar(max) NULL,
+    SerialNo nvarchar(max) NULL,
+    ResponseDate datetime NOT NULL,
     AccountNumber nvarchar(max) NULL,
     CreatedBy int NULL,
     CreatedOn datetime NULL,
@@ -18998,6 +19769,37 @@ CREATE TABLE dbo.WsUbaApi ( -- WsUbaApi
 GO
 CREATE TABLE dbo.WsUbnAccountStmt ( -- WsUbnAccountStmt
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    TransactionDate datetime NOT NULL,
+    ValueDate datetime NOT NULL,
+    AccountCurrency nvarchar(max) NULL,
+    AccountNo nvarchar(max) NULL,
+    AccountProduct nvarchar(max) NULL,
+    Amount nvarchar(max) NULL,
+    AvailableBalanceToWithdraw nvarchar(max) NULL,
+    ChequeNo nvarchar(max) NULL,
+    FlgEmployeeAccount bit NOT NULL,
+    HasCot bit NOT NULL,
+    HasImage bit NOT NULL,
+    Lodgements nvarchar(max) NULL,
+    Originator nvarchar(max) NULL,
+    Payee nvarchar(max) NULL,
+    Posted nvarchar(max) NULL,
+    RunningBalance nvarchar(max) NULL,
+    TransactionDetails nvarchar(max) NULL,
+    CrDrSign nvarchar(max) NULL,
+    Segment nvarchar(max) NULL,
+    StatementLineID int NULL,
+    TxnOptimusRef nvarchar(max) NULL,
+    TxnRef nvarchar(max) NULL,
+    SerialNo nvarchar(max) NULL,
+    xSpace nvarchar(max) NULL,
+    NetBalance nvarchar(max) NULL,
+    NoOfLodgements nvarchar(max) NULL,
+    NoOfWithdrawals nvarchar(max) NULL,
+    OdLimit nvarchar(max) NULL,
+    TotalBalance nvarchar(max) NULL,
+    UnclearedBalance nvarchar(max) NULL,
+    Withdrawals nvarchar(max) NULL,
     WsUbnAuthorizationTokenFK int NOT NULL,
     CustomerBankAccountFK int NOT NULL,
     AccountNumber nvarchar(max) NULL,
@@ -19186,19 +19988,6 @@ CREATE TABLE dbo.XSysCategoryMenu ( -- XSysCategoryMenu
     UpdatedOn datetime NULL
 )
 GO
-CREATE TABLE dbo.XSysClientCategory ( -- XSysClientCategory
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    ClientNameFK int NULL,
-    ParentFK int NULL,
-    CategoryName nvarchar(150) NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0
-)
-GO
 CREATE TABLE dbo.XSysClientCategory_I1 ( -- XSysClientCategoryList
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     CategoryFK int NOT NULL,
@@ -19229,6 +20018,16 @@ CREATE TABLE dbo.XSysClientMenu ( -- XSysClientMenu
 GO
 CREATE TABLE dbo.XSysGateway ( -- XSysGateway
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    EmailDomain nvarchar(max) NULL,
+    EmailHostAndPort nvarchar(max) NULL,
+    IsSSLEnabled bit NOT NULL,
+    NetworkEmail nvarchar(max) NULL,
+    NetworkPassword nvarchar(max) NULL,
+    SmtpHost nvarchar(max) NULL,
+    SmtpPortNo nvarchar(max) NULL,
+    SmsLogin nvarchar(max) NULL,
+    SmsPassword nvarchar(max) NULL,
+    SmsHostAndPort nvarchar(max) NULL,
     GatewayName nvarchar(250) NULL,
     ProductID nvarchar(250) NULL,
     FullName nvarchar(450) NULL,
@@ -19382,9 +20181,7 @@ CREATE TABLE _erp.HotelAmenity ( -- HotelAmenity
     StandardItemFK int NULL,
     StandardItemStandardItemFK int NULL,
     UnitFK int NULL,
-    UnitUnitFK int NULL,
-    DefaultQuantity nvarchar(max) NULL,
-    DeletedBy int NOT NULL
+    UnitUnitFK int NULL
 )
 GO
 CREATE TABLE dbo.adm_AdmissionApplicationProcessingException ( -- AdmissionApplicationProcessingException
@@ -19754,6 +20551,19 @@ CREATE TABLE ejm.tJobVehicleMtce ( -- JobVehicleMtce
     ItemCount int NULL
 )
 GO
+CREATE TABLE dbo.employee_groups_members ( -- EmployeeGroupMembers
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    EmployeeFK int NOT NULL,
+    EmployeeGroupFK int NOT NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(150) NULL
+)
+GO
 CREATE TABLE ent.Pdf_Insert ( -- Pdf
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     PdfFileName nvarchar(500) NULL,
@@ -19877,6 +20687,13 @@ CREATE TABLE express1.VesselOwnershipAppnAttachment ( -- VesselOwnershipAppnAtta
 GO
 CREATE TABLE dbo.f112dt_VehicleLicenseFeePayments ( -- VehicleLicenseFeePayments
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    VehicleFK int NULL,
+    LicenseTypeFK int NULL,
+    LicenseFee nvarchar(max) NULL,
+    SystemDate datetime NOT NULL,
+    BillNumber nvarchar(max) NULL,
+    ChequeNumber nvarchar(max) NULL,
+    PostingChartFK decimal(18,4) NULL,
     VehicleLicenseFeeFK int NOT NULL,
     TransDate datetime NOT NULL,
     ValueDate datetime NULL,
@@ -19922,6 +20739,26 @@ CREATE TABLE dbo.gsp_RecCaseHearingAttachmentType_Save ( -- CaseHearingAttachmen
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE horizon.ObjectsMenu ( -- ObjectsMenu
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    Roots int NOT NULL,
+    ParentFK int NULL,
+    ObjectsFK int NULL,
+    MenuName nvarchar(max) NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(max) NULL,
+    ParticularFK int NULL,
+    MvcControllerName nvarchar(max) NULL,
+    MvcDefaultFunction nvarchar(max) NULL,
+    ModuleFK int NULL,
+    MvcControllerIcon nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.identities ( -- AddressBookCustomer
@@ -19988,21 +20825,6 @@ CREATE TABLE dbo.invoiceadvancepayment ( -- InvoiceAdvancePayment
     SysRef nvarchar(max) NULL,
     PaymentRef nvarchar(max) NULL,
     DatePaid datetime NULL
-)
-GO
-CREATE TABLE dbo.ippFundingAccount ( -- IppFundingAccount
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    BankFK int NOT NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    CustomerBankAccountFK int NOT NULL,
-    CustomerFK int NOT NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    Notes nvarchar(max) NULL,
-    SysRef nvarchar(max) NULL,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL
 )
 GO
 CREATE TABLE dbo.issuecategory ( -- IssueCategory
@@ -20171,7 +20993,8 @@ CREATE TABLE parkevents.PublicEventPermitProcessingAction ( -- PublicEventPermit
     SysRef nvarchar(max) NULL,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     UpdatedBy int NULL,
-    UpdatedOn datetime NULL
+    UpdatedOn datetime NULL,
+    Name nvarchar(max) NULL
 )
 GO
 CREATE TABLE parkevents.PublicEventPermitProcessingException ( -- PublicEventPermitProcessingException
@@ -20278,19 +21101,6 @@ CREATE TABLE dbo.queuelocation ( -- QueueLocation
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(max) NULL
-)
-GO
-CREATE TABLE dbo.roadTypeMaster ( -- RoadType
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    RoadTypeName nvarchar(max) NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    IsRequired int NOT NULL,
-    RoadTypeFK int NULL
 )
 GO
 CREATE TABLE sa.VehicleTestAttachment ( -- VehicleTestAttachment
@@ -20482,6 +21292,14 @@ CREATE TABLE dbo.spPlotSurveyAttachment ( -- PlotSurveyAttachment
 GO
 CREATE TABLE dbo.spSchoolClassUpdateDelete ( -- SchoolClass
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    SchoolFK int NULL,
+    SchoolClassStreamFK int NULL,
+    ClassCaption nvarchar(max) NULL,
+    ClassMotto nvarchar(max) NULL,
+    MaleStudentsCount nvarchar(max) NULL,
+    FemaleStudentsCount nvarchar(max) NULL,
+    TotalStudentsCount nvarchar(max) NULL,
+    FormTeacherUserFK int NULL,
     SchoolYearFK int NOT NULL,
     ClassName nvarchar(50) NULL,
     StudentCapacity int NOT NULL,
@@ -21572,9 +22390,7 @@ CREATE TABLE dbo.tbApplicationSubmittedProcessingException ( -- ApplicationSubmi
     SysRef nvarchar(max) NULL,
     ApplicationScheduleFK int NULL,
     Notes nvarchar(max) NULL,
-    PostingChartFK int NULL,
-    RateImplication int NOT NULL,
-    RatePaymentExempted int NOT NULL
+    PostingChartFK int NULL
 )
 GO
 CREATE TABLE dbo.tbApplicationTemplate ( -- ApplicationTemplate
@@ -21618,30 +22434,6 @@ CREATE TABLE dbo.tbAppointmentRequest ( -- AppointmentRequest
     UpdatedBy int NULL,
     UpdatedOn datetime NULL,
     AppointmentBy nvarchar(max) NULL
-)
-GO
-CREATE TABLE dbo.tbAppraisalPeriod ( -- AppraisalPeriod
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    PeriodName nvarchar(50) NULL,
-    StartDate datetime NOT NULL,
-    EndDate datetime NOT NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0
-)
-GO
-CREATE TABLE dbo.tbApprovalType ( -- ApprovalType
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    ApprovalTypeName nvarchar(max) NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL
 )
 GO
 CREATE TABLE dbo.tbAssessmentBasis ( -- AssessmentBasis
@@ -22138,36 +22930,6 @@ CREATE TABLE dbo.tbBankReconcilingItems ( -- BankReconcilingItems
     Oid nvarchar(max) NULL
 )
 GO
-CREATE TABLE dbo.tbBankReconcilingItemsAttachment ( -- BankReconcilingItemsAttachment
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    BankReconcilingItemsFK int NOT NULL,
-    Filename nvarchar(250) NULL,
-    FileSize int NULL,
-    MimeType nvarchar(150) NULL,
-    Notes nvarchar(50) NULL,
-    AttachmentType int NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL,
-    Base64Data nvarchar(max) NULL
-)
-GO
-CREATE TABLE dbo.tbBankReconcilingItemsAttachmentType ( -- BankReconcilingItemsAttachmentType
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    BankReconcilingItemsAttachmentTypeName nvarchar(150) NULL,
-    IsRequired bit NOT NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0
-)
-GO
 CREATE TABLE dbo.tbBankTransaction ( -- BankTransaction
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     Amount decimal(18,4) NOT NULL,
@@ -22333,24 +23095,6 @@ CREATE TABLE dbo.tbBillComplaintType ( -- BillComplaintType
     SysRowVersion bigint NOT NULL DEFAULT 0
 )
 GO
-CREATE TABLE dbo.tbBillDeliveryAttachment ( -- BillDeliveryAttachment
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    BillDeliveryFK int NOT NULL,
-    Filename nvarchar(250) NULL,
-    FileSize int NULL,
-    MimeType nvarchar(150) NULL,
-    Notes nvarchar(50) NULL,
-    AttachmentType int NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL,
-    Base64Data nvarchar(max) NULL
-)
-GO
 CREATE TABLE dbo.tbBillDetails ( -- BillDetails
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     Amount decimal(18,4) NOT NULL,
@@ -22394,35 +23138,6 @@ CREATE TABLE dbo.tbBillDetailsPenalty ( -- BillDetailsPenalty
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL
-)
-GO
-CREATE TABLE dbo.tbBillGroup ( -- BillGroup
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    BillGroupName nvarchar(50) NULL,
-    DueDays int NULL,
-    EarlyPaymentDiscountRate decimal(18,4) NULL,
-    LatePaymentInterestRate decimal(18,4) NULL,
-    EarlyPaymentDaysForDiscount int NULL,
-    LatePaymentDaysForInterest int NULL,
-    Notes1 nvarchar(500) NULL,
-    Notes2 nvarchar(500) NULL,
-    Notes3 nvarchar(500) NULL,
-    Notes4 nvarchar(500) NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    Email nvarchar(150) NULL,
-    DepartmentFK int NULL,
-    SysRef nvarchar(150) NULL,
-    BelongsTo int NULL,
-    ParentFK int NULL,
-    BillLevelCodeFK int NULL,
-    CurrencyFK int NULL,
-    BillGroupDesc nvarchar(max) NULL,
-    TotalAmt decimal(18,4) NOT NULL
 )
 GO
 CREATE TABLE dbo.tbBillHeader ( -- BillHeader
@@ -22535,10 +23250,7 @@ CREATE TABLE dbo.tbBillItem ( -- BillItem
     OccupiedLand nvarchar(max) NULL,
     RateBuilding nvarchar(max) NULL,
     RateLand nvarchar(max) NULL,
-    TotalForIAS nvarchar(max) NULL,
-    BillFlag int NOT NULL,
-    BillHeaderBillHeaderFK int NULL,
-    ChargeToPrepaidMeter nvarchar(max) NULL
+    TotalForIAS nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.tbBillItemDiscount ( -- BillItemDiscount
@@ -22742,9 +23454,7 @@ CREATE TABLE dbo.tbBilledCustomer ( -- BilledCustomer
     SysRef nvarchar(max) NULL,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    FineVat int NOT NULL,
-    Vat int NOT NULL
+    UpdatedOn datetime NULL
 )
 GO
 CREATE TABLE dbo.tbBilledCustomerItem ( -- BilledCustomerItem
@@ -22797,7 +23507,8 @@ CREATE TABLE dbo.tbBilledCustomerItem ( -- BilledCustomerItem
     MinDiscountQuantity int NULL,
     ParentDiscountRate decimal(18,4) NULL,
     RateHeaderFK int NULL,
-    Reference nvarchar(max) NULL
+    Reference nvarchar(max) NULL,
+    CarryForwardAsPositive bit NULL
 )
 GO
 CREATE TABLE dbo.tbBilledCustomerItemSchedule ( -- BilledCustomerItemSchedule
@@ -22868,7 +23579,7 @@ CREATE TABLE dbo.tbBilledMeterItem ( -- BilledMeterItem
 GO
 CREATE TABLE dbo.tbBilledPreviousYearsArrears ( -- BilledPreviousYearsArrears
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    AccountID nvarchar(max) NULL,
+    AccountID decimal(18,4) NOT NULL,
     AccountNumber nvarchar(max) NULL,
     Amount decimal(18,4) NOT NULL,
     Balance decimal(18,4) NULL,
@@ -22991,7 +23702,6 @@ CREATE TABLE dbo.tbBilledPropertyItem ( -- BilledPropertyItem
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL,
     IsRenewalBillingOnly bit NOT NULL,
-    QuantityOrdered int NULL,
     BilledPropertyFK int NOT NULL,
     ItemFK int NULL,
     ItemItemFK int NULL,
@@ -23203,10 +23913,7 @@ CREATE TABLE dbo.tbBiometricFaceProcessing ( -- BiometricFaceProcessing
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL,
-    Remarks nvarchar(max) NULL,
-    CarriedOutBy int NULL,
-    DetailedOfWork nvarchar(max) NULL,
-    WorkSummary nvarchar(max) NULL
+    Remarks nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.tbBiometricFaceProcessingAction ( -- BiometricFaceProcessingAction
@@ -23416,18 +24123,6 @@ CREATE TABLE dbo.tbBoreHoleUsage ( -- BoreHoleUsage
     SysRef nvarchar(max) NULL
 )
 GO
-CREATE TABLE dbo.tbBoreHoleUsageType ( -- BoreHoleUsageType
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    BoreHoleUsageTypeName nvarchar(60) NULL,
-    BoreHoleUsageTypeDescription nvarchar(max) NULL
-)
-GO
 CREATE TABLE dbo.tbBudget ( -- Budget
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     AccountChartFK int NOT NULL,
@@ -23500,7 +24195,6 @@ CREATE TABLE dbo.tbCacAffiliates ( -- CacAffiliates
     DirectorFK int NULL,
     DirectorName nvarchar(max) NULL,
     EmployeeFK int NULL,
-    EntityTypeEntityTypeFK int NULL,
     EntityTypeFK int NULL,
     FiledBy int NOT NULL,
     FilingDate datetime NOT NULL,
@@ -23509,8 +24203,7 @@ CREATE TABLE dbo.tbCacAffiliates ( -- CacAffiliates
     SysRef nvarchar(max) NULL,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    CompanyFKCompanies nvarchar(max) NULL
+    UpdatedOn datetime NULL
 )
 GO
 CREATE TABLE dbo.tbCacAffiliatesAdded ( -- CacAffiliatesAdded
@@ -24041,7 +24734,11 @@ CREATE TABLE dbo.tbCacShareholder ( -- CacShareholder
     SysRef nvarchar(max) NULL,
     Fin01FK int NULL,
     Notes nvarchar(max) NULL,
-    ShareClassTypeFK int NULL
+    ShareClassTypeFK int NULL,
+    CapitalReceived decimal(18,4) NOT NULL,
+    TotalShares decimal(18,4) NOT NULL,
+    SharesAlloted decimal(18,4) NOT NULL,
+    TotalAlloted decimal(18,4) NOT NULL
 )
 GO
 CREATE TABLE dbo.tbCacShareholdersMeeting ( -- CacShareholdersMeeting
@@ -24262,20 +24959,6 @@ CREATE TABLE dbo.tbCaseJudge ( -- CaseJudge
     SysRef nvarchar(150) NULL
 )
 GO
-CREATE TABLE dbo.tbCaseParty ( -- CaseParty
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    PartyName nvarchar(max) NULL,
-    CustomerFK int NULL,
-    AddressLocationFK int NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(max) NULL
-)
-GO
 CREATE TABLE dbo.tbCaseSuspect ( -- CaseSuspect
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     JudicialCaseFK int NOT NULL,
@@ -24390,21 +25073,6 @@ CREATE TABLE dbo.tbCashFlowNotice ( -- CashFlowNotice, CashFlowNotice
     CustomerNoticeFK int NULL,
     DateConfirmed datetime NULL,
     RequestedAmount decimal(18,4) NULL
-)
-GO
-CREATE TABLE dbo.tbCategory ( -- Category
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    CategoryName nvarchar(max) NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    IsDashboard bit NOT NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    IsHidden bit NOT NULL,
-    ParentFK int NULL,
-    SysRef nvarchar(max) NULL,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL
 )
 GO
 CREATE TABLE dbo.tbChangeOfName ( -- ChangeOfName
@@ -24943,47 +25611,6 @@ CREATE TABLE dbo.tbContractAward ( -- ContractAward
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL,
     AwardedBy int NOT NULL
-)
-GO
-CREATE TABLE dbo.tbContractAwardMilestone ( -- ContractAwardMilestone
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    MilestoneName nvarchar(150) NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    Iid int NOT NULL,
-    IsPopup bit NOT NULL,
-    MailerBaseUrl nvarchar(max) NULL,
-    RequestUrl nvarchar(max) NULL,
-    TestAppReplAt nvarchar(max) NULL,
-    TestAppUrl nvarchar(max) NULL
-)
-GO
-CREATE TABLE dbo.tbContractAwardee ( -- ContractAwardee
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    AwardeeFK int NOT NULL,
-    ContractAwardFK int NOT NULL,
-    ContractAwardRoleFK int NULL,
-    ContractSum decimal(18,4) NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    DateStarted datetime NOT NULL,
-    DateStopped datetime NULL,
-    Iid int NOT NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    IsPopup bit NOT NULL,
-    MailerBaseUrl nvarchar(max) NULL,
-    Notes nvarchar(max) NULL,
-    RequestUrl nvarchar(max) NULL,
-    SysRef nvarchar(max) NULL,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    TestAppReplAt nvarchar(max) NULL,
-    TestAppUrl nvarchar(max) NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL
 )
 GO
 CREATE TABLE dbo.tbContractType ( -- ContractType
@@ -25589,21 +26216,6 @@ CREATE TABLE dbo.tbCpDriverFromDestination ( -- CpDriverFromDestination
     SysRef nvarchar(150) NULL
 )
 GO
-CREATE TABLE dbo.tbCpVehicle ( -- CpVehicle
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    PatronFK int NOT NULL,
-    VehicleNumber nvarchar(50) NULL,
-    VehichleName nvarchar(150) NULL,
-    SeatingCapacity int NOT NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
-)
-GO
 CREATE TABLE dbo.tbCreditNotesTransaction ( -- CreditNotesTransaction
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     Amount decimal(18,4) NOT NULL,
@@ -25792,9 +26404,6 @@ CREATE TABLE dbo.tbCurrency ( -- Currency
 GO
 CREATE TABLE dbo.tbCustomer ( -- Customer
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    CustomerFirstName nvarchar(max) NULL,
-    CustomerMiddleName nvarchar(max) NULL,
-    CustomerLastName nvarchar(max) NULL,
     CorporateFK int NULL,
     NoncorporateFK int NULL,
     CreditLimit decimal(18,4) NULL,
@@ -25821,7 +26430,8 @@ CREATE TABLE dbo.tbCustomer ( -- Customer
     Id int NOT NULL,
     SMSPhoneNumber nvarchar(max) NULL,
     SalesRepresentativeFK int NULL,
-    Value nvarchar(max) NULL
+    Value nvarchar(max) NULL,
+    consumerName nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.tbCustomerBankAccount ( -- CustomerBankAccount
@@ -26625,17 +27235,6 @@ CREATE TABLE dbo.tbDirectLoanRequest ( -- DirectLoanRequest
     AmountRequested decimal(18,4) NULL
 )
 GO
-CREATE TABLE dbo.tbDiscountType ( -- DiscountType
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    DiscountTypeName nvarchar(150) NULL
-)
-GO
 CREATE TABLE dbo.tbDivorce ( -- Divorce
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     Wife int NOT NULL,
@@ -27006,18 +27605,6 @@ CREATE TABLE dbo.tbEmployeeAgent ( -- EmployeeAgent
     AgentCount int NULL
 )
 GO
-CREATE TABLE dbo.tbEmployeeAttachmentType ( -- EmployeeAttachmentType
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    IsRequired bit NOT NULL,
-    EmployeeAttachmentTypeName nvarchar(max) NULL
-)
-GO
 CREATE TABLE dbo.tbEmployeeBankAccount ( -- EmployeeBankAccount
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     CreatedBy int NULL,
@@ -27121,7 +27708,9 @@ CREATE TABLE dbo.tbEmployeeNetpay ( -- EmployeeNetpay
     HoursWorkedRegular nvarchar(max) NULL,
     QtyItems nvarchar(max) NULL,
     TotalAdditions nvarchar(max) NULL,
-    TotalDeductions nvarchar(max) NULL
+    TotalDeductions nvarchar(max) NULL,
+    PayPeriodStart datetime NOT NULL,
+    PayPeriodEnd datetime NOT NULL
 )
 GO
 CREATE TABLE dbo.tbEmployeePaypoint ( -- EmployeePaypoint
@@ -27221,33 +27810,6 @@ CREATE TABLE dbo.tbEmployeeSuspended ( -- EmployeeSuspended
     SysRowVersion bigint NOT NULL DEFAULT 0,
     UpdatedBy int NULL,
     UpdatedOn datetime NULL
-)
-GO
-CREATE TABLE dbo.tbEmployeeTerminatedProcessing ( -- EmployeeTerminatedProcessing
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    EmployeeTerminatedFK int NOT NULL,
-    EmployeeTerminatedProcessingActionFK int NOT NULL,
-    ActionBy int NOT NULL,
-    DateStarted datetime NOT NULL,
-    DateCompleted datetime NULL,
-    Notes nvarchar(150) NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL,
-    CompletedByPersonFK int NULL,
-    DateProcessingCompleted datetime NULL,
-    EmailDate datetime NULL,
-    EmployeeFK int NOT NULL,
-    EntryReference nvarchar(max) NULL,
-    ProcessingTypeFK int NULL,
-    TerminationDate datetime NULL,
-    EmailAddressesCC nvarchar(max) NULL,
-    EmailAddressesTo nvarchar(max) NULL,
-    AccessLicenseTerminated int NOT NULL
 )
 GO
 CREATE TABLE dbo.tbEmployeeVehicleAttachmentType ( -- EmployeeVehicleAttachmentType
@@ -27405,11 +27967,7 @@ CREATE TABLE dbo.tbEnvironmentalNuisanceComplaint ( -- EnvironmentalNuisanceComp
     UpdatedBy int NULL,
     UpdatedOn datetime NULL,
     ViolationDate datetime NOT NULL,
-    ComplainantContactNo int NULL,
-    BSDBMeeting int NULL,
-    Consequence nvarchar(max) NULL,
-    ENCNN nvarchar(max) NULL,
-    LetterDispatch int NULL
+    ComplainantContactNo int NULL
 )
 GO
 CREATE TABLE dbo.tbEnvironmentalNuisanceComplaintAttachment ( -- EnvironmentalNuisanceComplaintAttachment
@@ -27689,7 +28247,6 @@ CREATE TABLE dbo.tbFormq ( -- Formq
     EmployeeFK int NOT NULL,
     FormDescription nvarchar(max) NULL,
     FormqTypeFK int NULL,
-    FormqTypeFormqTypeFK int NULL,
     ImportValue decimal(18,4) NOT NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     OriginPortFK int NOT NULL,
@@ -27701,7 +28258,7 @@ CREATE TABLE dbo.tbFormq ( -- Formq
     SysRowVersion bigint NOT NULL DEFAULT 0,
     UpdatedBy int NULL,
     UpdatedOn datetime NULL,
-    FormStatus nvarchar(max) NULL
+    FormStatus int NULL
 )
 GO
 CREATE TABLE dbo.tbFormqDutyAssessment ( -- FormqDutyAssessment
@@ -27758,63 +28315,6 @@ CREATE TABLE dbo.tbFrequencyPerDay ( -- FrequencyPerDay
     SysRowVersion bigint NOT NULL DEFAULT 0
 )
 GO
-CREATE TABLE dbo.tbFsCard ( -- FsCard
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    CardNumber nvarchar(max) NULL,
-    ChatLoginFK int NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    FsOwnerFK int NOT NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRef nvarchar(max) NULL,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL
-)
-GO
-CREATE TABLE dbo.tbFsOwner ( -- FsOwner
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    FullName nvarchar(150) NULL,
-    EmailAddress nvarchar(150) NULL,
-    PhoneNumber int NULL,
-    CustomerFK int NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
-)
-GO
-CREATE TABLE dbo.tbFsPos ( -- FsPos
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    Lat decimal(18,4) NULL,
-    Lng decimal(18,4) NULL,
-    PosNumber nvarchar(max) NULL,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsActive bit NOT NULL
-)
-GO
-CREATE TABLE dbo.tbFsRefund ( -- FsRefund
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    FsTransFK int NOT NULL,
-    RefundAmount decimal(18,4) NOT NULL,
-    RefundDate datetime NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
-)
-GO
 CREATE TABLE dbo.tbFsTrans ( -- FsTrans
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     CreatedBy int NULL,
@@ -27831,22 +28331,6 @@ CREATE TABLE dbo.tbFsTrans ( -- FsTrans
     TransDate datetime NOT NULL,
     UpdatedBy int NULL,
     UpdatedOn datetime NULL
-)
-GO
-CREATE TABLE dbo.tbFsVehicle ( -- FsVehicle
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    FsOwnerFK int NOT NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    PassengerCapacity int NOT NULL,
-    PlateNumber nvarchar(max) NULL,
-    SysRef nvarchar(max) NULL,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    TankCapacity int NOT NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    VehicleModelFK int NULL
 )
 GO
 CREATE TABLE dbo.tbFuelSupplierOutlet ( -- FuelSupplierOutlet
@@ -28589,25 +29073,6 @@ CREATE TABLE dbo.tbInspectionAttachmentType ( -- InspectionAttachmentType
     RedirectIsPopup bit NOT NULL
 )
 GO
-CREATE TABLE dbo.tbInspectionTypeFees ( -- InspectionTypeFees
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(max) NULL,
-    InspectionTypeFK int NOT NULL,
-    InspectionFee decimal(18,4) NOT NULL,
-    CurrencyFK int NULL,
-    FeeFrequencyFK int NOT NULL,
-    StartDate datetime NOT NULL,
-    EndDate datetime NULL,
-    RevenueFK int NOT NULL,
-    PostingChartFK int NULL
-)
-GO
 CREATE TABLE dbo.tbInsuranceCompanyRating ( -- InsuranceCompanyRating
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     InsuranceCompanyFK int NOT NULL,
@@ -28914,31 +29379,6 @@ CREATE TABLE dbo.tbInvoiceRequestProcessing ( -- InvoiceRequestProcessing
     SysRowVersion bigint NOT NULL DEFAULT 0,
     UpdatedBy int NULL,
     UpdatedOn datetime NULL
-)
-GO
-CREATE TABLE dbo.tbInvoiceRequestProcessingAction ( -- InvoiceRequestProcessingAction
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    ActionBy int NOT NULL,
-    ActionRequired nvarchar(max) NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    DurationUnit int NOT NULL,
-    ExpectedDuration int NOT NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    IsRequired bit NOT NULL,
-    ParentFK int NULL,
-    ProcessingActionFK int NOT NULL,
-    SortOrder nvarchar(max) NULL,
-    SysRef nvarchar(max) NULL,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    ActionDate datetime NULL,
-    InvoiceRequestProcessingActionFK int NULL,
-    ActionRemarks nvarchar(max) NULL,
-    ActionerType nvarchar(max) NULL,
-    ApplicationUser nvarchar(max) NULL,
-    ActionerPosition nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.tbInvoiceRequestQuotes ( -- InvoiceRequestQuotes
@@ -29578,6 +30018,8 @@ CREATE TABLE dbo.tbLeaveSchedule ( -- LeaveSchedule
 GO
 CREATE TABLE dbo.tbLeaveScheduleProcessingAction ( -- LeaveScheduleProcessingAction
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    EmployeeFK int NULL,
+    Notes nvarchar(max) NULL,
     ProcessingActionFK int NOT NULL,
     ParentFK int NULL,
     ActionBy int NOT NULL,
@@ -29633,6 +30075,18 @@ CREATE TABLE dbo.tbLeaveUtilization ( -- LeaveUtilization
 GO
 CREATE TABLE dbo.tbLegalProceeding ( -- LegalProceeding
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    CaseNumber nvarchar(max) NULL,
+    FilingDate datetime NOT NULL,
+    LegalCaseLastCaseTimeStatus int NULL,
+    CaseRelatedTo nvarchar(max) NULL,
+    CaseValue decimal(18,4) NULL,
+    ModeOfJudgement int NOT NULL,
+    JudgmentDate datetime NULL,
+    JudgmentSummary nvarchar(max) NULL,
+    EscalateForAppeal bit NULL,
+    AppealCaseNumber nvarchar(max) NULL,
+    AppealDate datetime NULL,
+    AppealAttachment nvarchar(max) NULL,
     CreatedBy int NULL,
     CreatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
@@ -29646,16 +30100,7 @@ CREATE TABLE dbo.tbLegalProceeding ( -- LegalProceeding
     InitiatedBy int NOT NULL,
     JudgeFK int NULL,
     ParentFK int NULL,
-    ProceedingTypeFK int NOT NULL,
-    DateOfJudgement nvarchar(max) NULL,
-    DateReported datetime NOT NULL,
-    LegalMatterDescription nvarchar(max) NULL,
-    LegalMatterStatusEntityName nvarchar(max) NULL,
-    LegalMatterStatusFK nvarchar(max) NULL,
-    LegalMatterTypeEntityName nvarchar(max) NULL,
-    LegalMatterTypeFK nvarchar(max) NULL,
-    SetAside nvarchar(max) NULL,
-    SummaryDetailsOfCase nvarchar(max) NULL
+    ProceedingTypeFK int NOT NULL
 )
 GO
 CREATE TABLE dbo.tbLegalProceedingRole ( -- LegalProceedingRole
@@ -29713,6 +30158,9 @@ CREATE TABLE dbo.tbLicenseApplicationOfficers ( -- LicenseApplicationOfficers
 GO
 CREATE TABLE dbo.tbLicenseFeePayments ( -- LicenseFeePayments
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    WTPaymentMethodFK int NULL,
+    WTMerchantTransactionID nvarchar(max) NULL,
+    AmountPaid decimal(18,4) NOT NULL,
     LicenseFeeFK int NOT NULL,
     TransDate datetime NOT NULL,
     ValueDate datetime NULL,
@@ -29744,17 +30192,6 @@ CREATE TABLE dbo.tbLicenseRevocation ( -- LicenseRevocation
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL
-)
-GO
-CREATE TABLE dbo.tbLicenseType ( -- LicenseType
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    LicenseTypeName nvarchar(max) NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0
 )
 GO
 CREATE TABLE dbo.tbLicensedActivityAttachmentType ( -- LicensedActivityAttachmentType
@@ -30030,37 +30467,9 @@ CREATE TABLE dbo.tbMaintenanceAttachment ( -- MaintenanceAttachment
     UpdatedBy int NULL,
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0
-)
-GO
-CREATE TABLE dbo.tbMaintenanceSchedule ( -- MaintenanceSchedule
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    GoodsReceivedNotesFK int NOT NULL,
-    MaintenanceTypeFK int NOT NULL,
-    MaintenanceFrequencyFK int NOT NULL,
-    PreferredMaintenanceProvider int NULL,
-    MaintenanceStartDate datetime NULL,
-    WarrantyStartDate datetime NULL,
-    WarrantyEndDate datetime NULL,
-    Notes nvarchar(250) NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
-)
-GO
-CREATE TABLE dbo.tbMaintenanceType ( -- MaintenanceType
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    MaintenanceTypeName nvarchar(150) NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0
+    IsActive bit NOT NULL,
+    MaintenanceID int NOT NULL
 )
 GO
 CREATE TABLE dbo.tbMaritalProfile ( -- MaritalProfile
@@ -30217,24 +30626,6 @@ CREATE TABLE dbo.tbMeetingAgenda ( -- MeetingAgenda
     SysRowVersion bigint NOT NULL DEFAULT 0,
     UpdatedBy int NULL,
     UpdatedOn datetime NULL
-)
-GO
-CREATE TABLE dbo.tbMeetingAttachment ( -- MeetingAttachment
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    MeetingFK int NOT NULL,
-    Filename nvarchar(250) NULL,
-    FileSize int NULL,
-    MimeType nvarchar(150) NULL,
-    Notes nvarchar(50) NULL,
-    AttachmentType int NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL,
-    Base64Data nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.tbMeetingAttachmentType ( -- MeetingAttachmentType
@@ -30742,7 +31133,8 @@ CREATE TABLE dbo.tbNoncorporate ( -- Noncorporate
     PhoneCountryCodeFK int NULL,
     PhoneNumber decimal(18,4) NULL,
     EmailAddress nvarchar(250) NULL,
-    ReligionFK int NULL
+    ReligionFK int NULL,
+    MiddleName nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.tbNoncorporateAttachment ( -- NoncorporateAttachment
@@ -30957,22 +31349,6 @@ CREATE TABLE dbo.tbNoncorporateSocialPreference ( -- NoncorporateSocialPreferenc
     Top5 int NULL
 )
 GO
-CREATE TABLE dbo.tbNotification ( -- Notification
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    UserDataFK int NOT NULL,
-    Notice nvarchar(200) NULL,
-    DateRead datetime NULL,
-    DateIssued datetime NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL,
-    UserDataIDs nvarchar(max) NULL
-)
-GO
 CREATE TABLE dbo.tbNotify ( -- Notify
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     NotifyName nvarchar(500) NULL,
@@ -31145,26 +31521,6 @@ CREATE TABLE dbo.tbObjectsLinks ( -- ObjectsLinks
     SysRef nvarchar(150) NULL
 )
 GO
-CREATE TABLE dbo.tbObjectsMenu ( -- ObjectsMenu
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    Roots int NOT NULL,
-    ParentFK int NULL,
-    ObjectsFK int NULL,
-    MenuName nvarchar(max) NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(max) NULL,
-    ParticularFK int NULL,
-    MvcControllerName nvarchar(max) NULL,
-    MvcDefaultFunction nvarchar(max) NULL,
-    ModuleFK int NULL,
-    MvcControllerIcon nvarchar(max) NULL
-)
-GO
 CREATE TABLE dbo.tbObjectsMenuRole ( -- ObjectsMenuRole
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     ACLRoleFK int NOT NULL,
@@ -31273,13 +31629,7 @@ CREATE TABLE dbo.tbOverTimeProcessing ( -- OverTimeProcessing
     SysRef nvarchar(max) NULL,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    DateFrom datetime NOT NULL,
-    DateUntil datetime NOT NULL,
-    HoursWorked nvarchar(max) NULL,
-    IsApprovalComplete nvarchar(max) NULL,
-    IsDateHoliday nvarchar(max) NULL,
-    IsDateWeekend nvarchar(max) NULL
+    UpdatedOn datetime NULL
 )
 GO
 CREATE TABLE dbo.tbOverTimeProcessingAction ( -- OverTimeProcessingAction
@@ -31298,11 +31648,7 @@ CREATE TABLE dbo.tbOverTimeProcessingAction ( -- OverTimeProcessingAction
     SysRef nvarchar(max) NULL,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    DisplayName nvarchar(max) NULL,
-    HoursWorked decimal(18,4) NULL,
-    PayDay datetime NOT NULL,
-    PayrollSheetName nvarchar(max) NULL
+    UpdatedOn datetime NULL
 )
 GO
 CREATE TABLE dbo.tbParkingAttendant ( -- ParkingAttendant
@@ -31436,17 +31782,6 @@ CREATE TABLE dbo.tbPatientHospitality ( -- PatientHospitality
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL
-)
-GO
-CREATE TABLE dbo.tbPayEntitlement ( -- PayEntitlement
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    PayEntitlementName nvarchar(max) NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0
 )
 GO
 CREATE TABLE dbo.tbPayGradeAmount ( -- PayGradeAmount
@@ -31711,6 +32046,14 @@ CREATE TABLE dbo.tbPayRun ( -- PayRun
     UpdatedBy int NULL
 )
 GO
+CREATE TABLE dbo.tbPayType ( -- PayType
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    PayType1 nvarchar(max) NULL,
+    CreatedBy int NULL,
+    UpdatedBy int NULL,
+    SysRef nvarchar(max) NULL
+)
+GO
 CREATE TABLE dbo.tbPayerPayee ( -- PayerPayee
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     Payer int NOT NULL,
@@ -31775,32 +32118,7 @@ CREATE TABLE dbo.tbPaymentChannel ( -- PaymentChannel
     UpdatedBy int NULL,
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    AccountName nvarchar(max) NULL,
-    AccountNumber nvarchar(max) NULL,
-    AccountType nvarchar(max) NULL,
-    BankBranchCode nvarchar(max) NULL,
-    BankBranchFK nvarchar(max) NULL,
-    BankBranchName nvarchar(max) NULL,
-    ChequeNumber nvarchar(max) NULL,
-    Code int NOT NULL,
-    CurrencyFK nvarchar(max) NULL,
-    CustomerEntity nvarchar(max) NULL,
-    GLAccountFK nvarchar(max) NULL,
-    IsActive nvarchar(max) NULL,
-    IsCash nvarchar(max) NULL,
-    IsCheque nvarchar(max) NULL,
-    IsCreditCard nvarchar(max) NULL,
-    IsDirectBankDeposit nvarchar(max) NULL,
-    IsEFT nvarchar(max) NULL,
-    IsMPESA nvarchar(max) NULL,
-    IsOther nvarchar(max) NULL,
-    IsSubstituteCheque nvarchar(max) NULL,
-    IsWallet nvarchar(max) NULL,
-    LastReconciled datetime NOT NULL,
-    Name int NOT NULL,
-    Notes nvarchar(max) NULL,
-    SysRef nvarchar(max) NULL
+    SysRowVersion bigint NOT NULL DEFAULT 0
 )
 GO
 CREATE TABLE dbo.tbPaymentGateway ( -- PaymentGateway
@@ -32139,6 +32457,18 @@ CREATE TABLE dbo.tbPgLinks ( -- PgLinks
     SysRef nvarchar(max) NULL
 )
 GO
+CREATE TABLE dbo.tbPgSelf ( -- PgSelf
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    Href nvarchar(max) NULL,
+    Title nvarchar(max) NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0
+)
+GO
 CREATE TABLE dbo.tbPgSource ( -- PgSource
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     Id nvarchar(50) NULL,
@@ -32396,18 +32726,6 @@ CREATE TABLE dbo.tbPlotOwnerShipChangeAttachment ( -- PlotOwnerShipChangeAttachm
     Base64Data nvarchar(max) NULL
 )
 GO
-CREATE TABLE dbo.tbPlotOwnerShipChangeAttachmentType ( -- PlotOwnerShipChangeAttachmentType
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    IsRequired bit NOT NULL,
-    PlotOwnerShipChangeAttachmentTypeName nvarchar(max) NULL,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL
-)
-GO
 CREATE TABLE dbo.tbPlotOwnerShipChangeProcessing ( -- PlotOwnerShipChangeProcessing
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     ActionBy int NOT NULL,
@@ -32461,6 +32779,21 @@ CREATE TABLE dbo.tbPlotOwnerShipProcessingException ( -- PlotOwnerShipProcessing
     SysRef nvarchar(150) NULL
 )
 GO
+CREATE TABLE dbo.tbPlotOwnershipByRelatives ( -- PlotOwnershipByRelatives
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    PlotOwnershipChangeFK int NOT NULL,
+    PlotFK int NOT NULL,
+    Owner int NOT NULL,
+    Notes nvarchar(max) NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(max) NULL
+)
+GO
 CREATE TABLE dbo.tbPlotOwnershipChange ( -- PlotOwnershipChange
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     PlotFK int NOT NULL,
@@ -32486,21 +32819,6 @@ CREATE TABLE dbo.tbPlotOwnershipChange ( -- PlotOwnershipChange
     Comment nvarchar(max) NULL,
     RentalRateFK int NULL,
     CurrencyFK int NULL
-)
-GO
-CREATE TABLE dbo.tbPlotOwnershipChangeFrom ( -- PlotOwnershipChangeFrom
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    OwnerFK int NOT NULL,
-    OwnershipInterestPercent decimal(18,4) NOT NULL,
-    PlotOwnershipChangeFK int NOT NULL,
-    SysRef nvarchar(max) NULL,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    WitnessFK int NULL
 )
 GO
 CREATE TABLE dbo.tbPlotOwnershipChangeTo ( -- PlotOwnershipChangeTo
@@ -32645,6 +32963,21 @@ CREATE TABLE dbo.tbPrepaidDuration ( -- PrepaidDuration
 GO
 CREATE TABLE dbo.tbPrepaidParking ( -- PrepaidParking
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    Make nvarchar(max) NULL,
+    ModelName nvarchar(max) NULL,
+    RegistrationNumber nvarchar(max) NULL,
+    IsExclusiveUse bit NOT NULL,
+    AssignedStaffFK int NULL,
+    FromDate datetime NOT NULL,
+    ToDate datetime NOT NULL,
+    ParkingAllocationFK int NULL,
+    AdditionalComments nvarchar(max) NULL,
+    ProcessingNotes nvarchar(max) NULL,
+    HodNotified nvarchar(max) NULL,
+    InformalSettlementFK int NULL,
+    ExecutionTime datetime NULL,
+    LastBatchRun nvarchar(max) NULL,
+    Session nvarchar(max) NULL,
     ParkingID int NOT NULL,
     PrepaidParkingZoneFK int NULL,
     PrepaidDurationFK int NULL,
@@ -32679,8 +33012,9 @@ CREATE TABLE dbo.tbPrepaidParking ( -- PrepaidParking
 GO
 CREATE TABLE dbo.tbPrepaidParkingAttachment ( -- PrepaidParkingAttachment
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    FilePath nvarchar(max) NULL,
+    FileName nvarchar(max) NULL,
     PrepaidParkingFK int NOT NULL,
-    Filename nvarchar(250) NULL,
     FileSize int NULL,
     MimeType nvarchar(150) NULL,
     Notes nvarchar(150) NULL,
@@ -32843,6 +33177,14 @@ CREATE TABLE dbo.tbProbateApplicant ( -- ProbateApplicant
 GO
 CREATE TABLE dbo.tbProbateApplicationFee ( -- ProbateApplicationFee
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    CustomerFK int NULL,
+    FileNumber nvarchar(max) NULL,
+    DateApplied datetime NULL,
+    EstateValue nvarchar(max) NULL,
+    Category nvarchar(max) NULL,
+    ApplicantNameTitle nvarchar(max) NULL,
+    ApplicantName nvarchar(max) NULL,
+    AdministrationType nvarchar(max) NULL,
     ProbateFK int NOT NULL,
     Amount decimal(18,4) NOT NULL,
     DueDate datetime NULL,
@@ -33004,6 +33346,10 @@ CREATE TABLE dbo.tbProbateAssetsSharesDistribution ( -- ProbateAssetsSharesDistr
 GO
 CREATE TABLE dbo.tbProbateBeneficiary ( -- ProbateBeneficiary
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    ProbateApplicationFK int NULL,
+    BeneficiaryNameTitle nvarchar(max) NULL,
+    IdentityNumber nvarchar(max) NULL,
+    Telephone nvarchar(max) NULL,
     ProbateFK int NOT NULL,
     Beneficiary int NOT NULL,
     RelationshipToDeceased int NOT NULL,
@@ -33088,26 +33434,6 @@ CREATE TABLE dbo.tbProbateNotice ( -- ProbateNotice
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(max) NULL
-)
-GO
-CREATE TABLE dbo.tbProbateRegistrationPayment ( -- ProbateRegistrationPayment
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    ProbateApplicationFeeFK int NOT NULL,
-    Amount decimal(18,4) NOT NULL,
-    TransDate datetime NOT NULL,
-    ValueDate datetime NULL,
-    BankAccountFK int NOT NULL,
-    PaidBy int NULL,
-    PaymentRef nvarchar(50) NULL,
-    ReceiptRef nvarchar(50) NULL,
-    Notes nvarchar(150) NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
 )
 GO
 CREATE TABLE dbo.tbProbateRelatives ( -- ProbateRelatives
@@ -33390,28 +33716,11 @@ CREATE TABLE dbo.tbPropertyInsuranceType ( -- PropertyInsuranceType
     InsuranceTypeName nvarchar(max) NULL
 )
 GO
-CREATE TABLE dbo.tbPropertyOwnershipChange ( -- PropertyOwnershipChange
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    PropertyFK int NOT NULL,
-    TransferDate datetime NOT NULL,
-    DateSubmitted datetime NOT NULL,
-    DateCompleted datetime NULL,
-    Notes nvarchar(max) NULL,
-    BillDetailsFK int NULL,
-    Applicant int NOT NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(50) NULL,
-    ConsiderationAmount decimal(18,4) NULL,
-    CurrencyFK int NULL
-)
-GO
 CREATE TABLE dbo.tbPropertyOwnershipChangeProcessingAction ( -- PropertyOwnershipChangeProcessingAction
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    Result nvarchar(max) NULL,
+    PropertyOwnershipChangeProcessingActionType int NOT NULL,
+    Notes nvarchar(max) NULL,
     ProcessingActionFK int NOT NULL,
     ParentFK int NULL,
     ActionBy int NOT NULL,
@@ -33426,8 +33735,7 @@ CREATE TABLE dbo.tbPropertyOwnershipChangeProcessingAction ( -- PropertyOwnershi
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(max) NULL,
-    PropertyOwnershipChangeProcessingActionAction nvarchar(max) NULL
+    SysRef nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.tbPropertyUsage ( -- PropertyUsage
@@ -33526,6 +33834,44 @@ CREATE TABLE dbo.tbQualificationVerificationAttachmentType ( -- QualificationVer
 GO
 CREATE TABLE dbo.tbQuestionBank ( -- QuestionBank
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    SubjectFk int NULL,
+    SubjectUnitFk int NULL,
+    SubjectUnitPhaseFk int NULL,
+    CourseFK int NULL,
+    CourseLessonFK int NULL,
+    CourseLMSLessonFK int NULL,
+    SubjectUnitLessonFk int NULL,
+    SubjectUnitPhaseLessonFk int NULL,
+    UnitFromFk int NULL,
+    UnitFromPhaseFk int NULL,
+    UnitFromLessonFk int NULL,
+    UnitFromLMSLessonFk int NULL,
+    UnitFromSubjectUnitLessonFk int NULL,
+    UnitFromSubjectUnitPhaseLessonFk int NULL,
+    UnitToFk int NULL,
+    UnitToPhaseFk int NULL,
+    UnitToLessonFk int NULL,
+    UnitToLMSLessonFk int NULL,
+    UnitToSubjectUnitLessonFk int NULL,
+    UnitToSubjectUnitPhaseLessonFk int NULL,
+    OptionEntryID int NULL,
+    OptionAudioEntryID int NULL,
+    QuestionEntryID int NULL,
+    QuestionAudioEntryID int NULL,
+    ExplanationEntryID int NULL,
+    ExplanationAudioEntryID int NULL,
+    CorrectAnswer nvarchar(max) NULL,
+    CorrectAnswerTextRef nvarchar(max) NULL,
+    MatchNeeded bit NULL,
+    PhonemicRepetitions int NULL,
+    WordRepetitions int NULL,
+    Repeats int NULL,
+    PassDegree decimal(18,4) NOT NULL,
+    DualLanguage bit NULL,
+    PointsCalculation decimal(18,4) NULL,
+    MainInstructions_Fk int NULL,
+    Instructions_Fk int NULL,
+    Active bit NOT NULL,
     QuestionId nvarchar(max) NULL,
     SchoolFK int NOT NULL,
     QuestionCategoryFK int NOT NULL,
@@ -33672,20 +34018,7 @@ CREATE TABLE dbo.tbReversalRequest ( -- ReversalRequest
     SysRef nvarchar(max) NULL,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    DemandData nvarchar(max) NULL,
-    DemandFileName nvarchar(max) NULL,
-    DemandFileSize int NULL,
-    DemandFileType nvarchar(max) NULL,
-    DemandFileUpload nvarchar(max) NULL,
-    Description nvarchar(max) NULL,
-    ExpensePaymentFK int NULL,
-    FailedAle nvarchar(max) NULL,
-    FailedAud nvarchar(max) NULL,
-    RequestDate datetime NOT NULL,
-    RequestStatusFk int NULL,
-    RevenueItemFK int NULL,
-    ReversalMethodFk int NULL
+    UpdatedOn datetime NULL
 )
 GO
 CREATE TABLE dbo.tbReversalRequestAttachment ( -- ReversalRequestAttachment
@@ -34174,6 +34507,7 @@ CREATE TABLE dbo.tbSearchWarrantProcessing ( -- SearchWarrantProcessing
 GO
 CREATE TABLE dbo.tbSelectionRows ( -- SelectionRows
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    Selections nvarchar(max) NULL,
     ConfirmedBy int NULL,
     CreatedBy int NULL,
     CreatedOn datetime NULL,
@@ -34218,6 +34552,16 @@ CREATE TABLE dbo.tbShareType ( -- ShareType
 GO
 CREATE TABLE dbo.tbShipment ( -- Shipment
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    SenderAddressFK int NULL,
+    RecipientAddressFK int NULL,
+    Sender nvarchar(max) NULL,
+    Recipient nvarchar(max) NULL,
+    DatePickedUp datetime NOT NULL,
+    ExpectedDeliveryDate datetime NULL,
+    ActualDeliveryDate datetime NULL,
+    TrackingNumber nvarchar(max) NULL,
+    StatusFK int NULL,
+    Cost nvarchar(max) NULL,
     ContainerTypeFK int NOT NULL,
     OriginPort int NOT NULL,
     DestinationPort int NULL,
@@ -34908,9 +35252,7 @@ CREATE TABLE dbo.tbStaffReportIssues ( -- StaffReportIssues
     SysRowVersion bigint NOT NULL DEFAULT 0,
     TaxAuditComplaintsFK int NULL,
     UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    Description nvarchar(max) NULL,
-    Url nvarchar(max) NULL
+    UpdatedOn datetime NULL
 )
 GO
 CREATE TABLE dbo.tbStaffReportIssuesAttachmentType ( -- StaffReportIssuesAttachmentType
@@ -35154,6 +35496,14 @@ CREATE TABLE dbo.tbSubscriptionSubscribers ( -- SubscriptionSubscribers
 GO
 CREATE TABLE dbo.tbSupport ( -- Support
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    href nvarchar(max) NULL,
+    SupportNumber nvarchar(max) NULL,
+    OpenDate datetime NULL,
+    ClosedDate datetime NULL,
+    StatusClaim nvarchar(max) NULL,
+    Comments nvarchar(max) NULL,
+    ClaimUpdateDate datetime NULL,
+    CreatedDateTime datetime NULL,
     AddressLocationFK int NULL,
     BillDetailsFK int NULL,
     ChatGroupFK int NULL,
@@ -35182,6 +35532,7 @@ CREATE TABLE dbo.tbSupport ( -- Support
 GO
 CREATE TABLE dbo.tbSupportAttachment ( -- SupportAttachment
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    Description nvarchar(max) NULL,
     SupportFK int NOT NULL,
     Filename nvarchar(250) NULL,
     FileSize int NULL,
@@ -35196,19 +35547,6 @@ CREATE TABLE dbo.tbSupportAttachment ( -- SupportAttachment
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL,
     Base64Data nvarchar(max) NULL
-)
-GO
-CREATE TABLE dbo.tbTag ( -- Tag
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    ChatUserFK int NOT NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRef nvarchar(max) NULL,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    TagName nvarchar(max) NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL
 )
 GO
 CREATE TABLE dbo.tbTalviniaApplicationAttachmentType ( -- TalviniaApplicationAttachmentType
@@ -35489,24 +35827,6 @@ CREATE TABLE dbo.tbTaxClearance ( -- TaxClearance
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL
-)
-GO
-CREATE TABLE dbo.tbTaxClearanceAttachment ( -- TaxClearanceAttachment
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    TaxClearanceFK int NOT NULL,
-    Filename nvarchar(250) NULL,
-    FileSize int NULL,
-    MimeType nvarchar(150) NULL,
-    Notes nvarchar(50) NULL,
-    AttachmentType int NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL,
-    Base64Data nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.tbTaxClearanceProcessingException ( -- TaxClearanceProcessingException
@@ -35838,7 +36158,8 @@ CREATE TABLE dbo.tbTaxRegistrationProcessing ( -- TaxRegistrationProcessing
     TaxAmount nvarchar(max) NULL,
     TaxableAmount nvarchar(max) NULL,
     TaxationFK nvarchar(max) NULL,
-    TransactionTypeFK nvarchar(max) NULL
+    TransactionTypeFK nvarchar(max) NULL,
+    Partner_JFK int NULL
 )
 GO
 CREATE TABLE dbo.tbTaxRegistrationProcessingAction ( -- TaxRegistrationProcessingAction
@@ -35937,6 +36258,21 @@ CREATE TABLE dbo.tbTaxTransPayee ( -- TaxTransPayee
     TaxTransRef nvarchar(max) NULL,
     UpdatedBy int NULL,
     UpdatedOn datetime NULL
+)
+GO
+CREATE TABLE dbo.tbTaxTransPayeeNuban ( -- TaxTransPayeeNuban
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    TaxTransPayeeFK int NOT NULL,
+    CbnCode int NULL,
+    NUBAN decimal(18,4) NOT NULL,
+    Notes nvarchar(250) NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(150) NULL
 )
 GO
 CREATE TABLE dbo.tbTaxTransPayeeUrl ( -- TaxTransPayeeUrl
@@ -36099,6 +36435,9 @@ CREATE TABLE dbo.tbTitleDocValidationAppnAttachment ( -- TitleDocValidationAppnA
 GO
 CREATE TABLE dbo.tbTitleDocValidationAppnProcessing ( -- TitleDocValidationAppnProcessing
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    TitleDocValidationAppnProcessingName nvarchar(max) NULL,
+    Description nvarchar(max) NULL,
+    IsRequired bit NOT NULL,
     ActionBy int NOT NULL,
     CreatedBy int NULL,
     CreatedOn datetime NULL,
@@ -36116,6 +36455,9 @@ CREATE TABLE dbo.tbTitleDocValidationAppnProcessing ( -- TitleDocValidationAppnP
 GO
 CREATE TABLE dbo.tbTitleDocValidationAppnProcessingAction ( -- TitleDocValidationAppnProcessingAction
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    Description nvarchar(max) NULL,
+    ProcessDateTime datetime NULL,
+    Remarks nvarchar(max) NULL,
     ProcessingActionFK int NOT NULL,
     ParentFK int NULL,
     ActionBy int NOT NULL,
@@ -36151,95 +36493,6 @@ CREATE TABLE dbo.tbTitleDocValidationAppnProcessingException ( -- TitleDocValida
     SysRef nvarchar(max) NULL
 )
 GO
-CREATE TABLE dbo.tbTodo ( -- Todo
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    ChatUserFK int NOT NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    DateCompleted datetime NULL,
-    DueDate datetime NOT NULL,
-    DueTime int NOT NULL,
-    IsCancelled bit NOT NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRef nvarchar(max) NULL,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    TodoTask nvarchar(max) NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL
-)
-GO
-CREATE TABLE dbo.tbTodoChat ( -- TodoChat
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    TodoFK int NOT NULL,
-    Message nvarchar(max) NULL,
-    SentBy int NOT NULL,
-    DateSent datetime NOT NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(max) NULL
-)
-GO
-CREATE TABLE dbo.tbTodoChatAttachment ( -- TodoChatAttachment
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    TodoChatFK int NOT NULL,
-    Filename nvarchar(250) NULL,
-    FileSize int NULL,
-    MimeType nvarchar(150) NULL,
-    Notes nvarchar(150) NULL,
-    AttachmentType int NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL,
-    Base64Data nvarchar(max) NULL,
-    FilePath nvarchar(max) NULL
-)
-GO
-CREATE TABLE dbo.tbTodoChatAttachmentType ( -- TodoChatAttachmentType
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    IsRequired bit NOT NULL,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    TodoChatAttachmentTypeName nvarchar(max) NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL
-)
-GO
-CREATE TABLE dbo.tbTodoGroup ( -- TodoGroup
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    ChatUserFK int NOT NULL,
-    GroupName nvarchar(150) NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
-)
-GO
-CREATE TABLE dbo.tbTodoGroupMember ( -- TodoGroupMember
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    TodoGroupFK int NOT NULL,
-    Member int NOT NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(max) NULL
-)
-GO
 CREATE TABLE dbo.tbTodoRecurring ( -- TodoRecurring
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     TodoFK int NOT NULL,
@@ -36253,23 +36506,6 @@ CREATE TABLE dbo.tbTodoRecurring ( -- TodoRecurring
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL
-)
-GO
-CREATE TABLE dbo.tbTodoRescheduled ( -- TodoRescheduled
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    TodoRecurringFK int NULL,
-    RescheduleDate datetime NOT NULL,
-    RescheduleReason int NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    NextDueDate datetime NOT NULL,
-    NextDueTime int NOT NULL,
-    SysRef nvarchar(max) NULL,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    TodoFK int NOT NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL
 )
 GO
 CREATE TABLE dbo.tbTodoShared ( -- TodoShared
@@ -36286,75 +36522,17 @@ CREATE TABLE dbo.tbTodoShared ( -- TodoShared
     SysRef nvarchar(max) NULL
 )
 GO
-CREATE TABLE dbo.tbTodoTag ( -- TodoTag
+CREATE TABLE dbo.tbTopupGloClient ( -- TopupGloClient
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    TodoFK int NOT NULL,
-    TagFK int NOT NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(max) NULL
-)
-GO
-CREATE TABLE dbo.tbTopUpGloResponse ( -- TopUpGloResponse
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    TopupGloTransFK int NOT NULL,
-    ErsReference nvarchar(max) NULL,
-    ResultCode nvarchar(max) NULL,
-    ResultDescription nvarchar(max) NULL,
-    RequestedTopupAmount decimal(18,4) NULL,
-    SenderAccountBalance decimal(18,4) NULL,
-    status nvarchar(max) NULL,
-    Msisdn nvarchar(max) NULL,
-    PurchaseCount int NULL,
-    ProductDetailsSerialKey nvarchar(max) NULL,
-    ProductDetailsExpiryDate datetime NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(max) NULL
-)
-GO
-CREATE TABLE dbo.tbTopupGloChannel ( -- TopupGloChannel
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    Channel nvarchar(max) NULL,
+    ClientId nvarchar(max) NULL,
+    ClientReference nvarchar(max) NULL,
+    ClientRequestTimeout int NULL,
     CreatedBy int NULL,
     CreatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     UpdatedBy int NULL,
     UpdatedOn datetime NULL
-)
-GO
-CREATE TABLE dbo.tbTopupGloProduct ( -- TopupGloProduct
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    ProductId nvarchar(300) NULL,
-    ProductType nvarchar(100) NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    TopupGloRequestFK int NULL,
-    SysRef nvarchar(150) NULL,
-    FixedAmount decimal(18,4) NULL,
-    ParentFK int NULL,
-    NewValidity int NULL,
-    NewDataPlan nvarchar(200) NULL,
-    OldValidity int NULL,
-    OldDataPlan nvarchar(200) NULL,
-    GloPlanID int NULL,
-    ServiceProvider nvarchar(50) NULL,
-    Vendor nvarchar(150) NULL,
-    UserCommissionPercent decimal(18,4) NULL,
-    DateConfirmed datetime NULL
 )
 GO
 CREATE TABLE dbo.tbTopupGloRequest ( -- TopupGloRequest
@@ -36368,36 +36546,20 @@ CREATE TABLE dbo.tbTopupGloRequest ( -- TopupGloRequest
     SysRowVersion bigint NOT NULL DEFAULT 0
 )
 GO
-CREATE TABLE dbo.tbTopupGloTrans ( -- TopupGloTrans
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    SenderFK int NOT NULL,
-    TopupFK int NULL,
-    ProductFK int NULL,
-    Amount decimal(18,4) NOT NULL,
-    CurrencyFK int NULL,
-    TransDate datetime NOT NULL,
-    ChannelFK int NULL,
-    ClientComment nvarchar(200) NULL,
-    ClientFK int NULL,
-    InitiatorPrincipalId nvarchar(15) NULL,
-    Password nvarchar(15) NULL,
-    PrepareOnly bit NOT NULL,
-    SettingsFK int NULL,
-    ReceiverFK int NOT NULL,
-    PurchaseCount int NULL,
-    IcepaymentFK int NOT NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(50) NULL,
-    DateConfirmed datetime NULL
-)
-GO
 CREATE TABLE dbo.tbTrafficViolation ( -- TrafficViolation
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    OwnerName nvarchar(max) NULL,
+    ViolatorName nvarchar(max) NULL,
+    ViolatedBy int NULL,
+    ReportedDate datetime NULL,
+    WFStatus int NULL,
+    ViolationAddress nvarchar(max) NULL,
+    RegisteredPlace nvarchar(max) NULL,
+    CarPlateNo nvarchar(max) NULL,
+    CarTrafficPointFK int NULL,
+    CarTrafficColorFK int NULL,
+    CustomerViolatedByFK int NULL,
+    Descript nvarchar(max) NULL,
     VehicleFK int NOT NULL,
     DriverFK int NULL,
     VehicleOwnerFK int NOT NULL,
@@ -36510,6 +36672,33 @@ GO
 CREATE TABLE dbo.tbTripRatingItem ( -- TripRatingItem
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     TripRatingItemName nvarchar(max) NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE dbo.tbTruckRouting ( -- TruckRouting
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    WasteTruckFK int NOT NULL,
+    AddressStreetFK int NOT NULL,
+    ArrivalDateTime datetime NOT NULL,
+    DepartureDateTime datetime NULL,
+    DriverFK int NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(max) NULL
+)
+GO
+CREATE TABLE dbo.tbTypeOfConfidentialReport ( -- TypeOfConfidentialReport
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    TypeOfConfidentialReportName nvarchar(150) NULL,
     CreatedBy int NULL,
     CreatedOn datetime NULL,
     UpdatedBy int NULL,
@@ -36921,6 +37110,11 @@ CREATE TABLE dbo.tbVehicleHackneyFee ( -- VehicleHackneyFee
 GO
 CREATE TABLE dbo.tbVehicleInspection ( -- VehicleInspection
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    VehicleInspectionFK int NULL,
+    CoverageStartDate datetime NOT NULL,
+    CoverageExpiryDate datetime NOT NULL,
+    RefNo nvarchar(max) NULL,
+    VehicleTypeFK int NULL,
     BillDetailsFK int NULL,
     CreatedBy int NULL,
     CreatedOn datetime NULL,
@@ -37142,10 +37336,7 @@ CREATE TABLE dbo.tbVehicleOwnershipChangeProcessingAction ( -- VehicleOwnershipC
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(max) NULL,
-    ProcessNotes nvarchar(max) NULL,
-    ProcessedBy nvarchar(max) NULL,
-    ProcessingActionName nvarchar(max) NULL
+    SysRef nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.tbVehicleOwnershipChangeProcessingException ( -- VehicleOwnershipChangeProcessingException
@@ -37251,25 +37442,6 @@ CREATE TABLE dbo.tbVehicleRegistration ( -- VehicleRegistration
     UpdatedBy int NULL,
     UpdatedOn datetime NULL,
     VehicleFK int NOT NULL
-)
-GO
-CREATE TABLE dbo.tbVehicleRoadWorthiness ( -- VehicleRoadWorthiness
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    VehicleFK int NOT NULL,
-    RoadWorthinessStartDate datetime NOT NULL,
-    RoadWorthinessExpiryDate datetime NOT NULL,
-    RoadWorthinessNumber nvarchar(50) NULL,
-    VehicleRoadWorthinessID int NOT NULL,
-    RegistrationNumber nvarchar(max) NULL,
-    IssuedBy int NULL,
-    BillDetailsFK int NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
 )
 GO
 CREATE TABLE dbo.tbVehicleRoadWorthinessFee ( -- VehicleRoadWorthinessFee
@@ -37440,17 +37612,6 @@ CREATE TABLE dbo.tbVerificationRole ( -- VerificationRole
     VerificationRoleName nvarchar(max) NULL
 )
 GO
-CREATE TABLE dbo.tbVerifyResource ( -- VerifyResource
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    VerifyResourceName nvarchar(150) NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0
-)
-GO
 CREATE TABLE dbo.tbVesselClassification ( -- VesselClassification
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     VesselFK int NOT NULL,
@@ -37583,6 +37744,12 @@ CREATE TABLE dbo.tbVesselNameAppn ( -- VesselNameAppn
 GO
 CREATE TABLE dbo.tbVesselOwnershipAppn ( -- VesselOwnershipAppn
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    PreferredName nvarchar(max) NULL,
+    AltName1 nvarchar(max) NULL,
+    AltName2 nvarchar(max) NULL,
+    LongOwner nvarchar(max) NULL,
+    AppliedDate datetime NOT NULL,
+    Notes nvarchar(max) NULL,
     ApplicantFK int NOT NULL,
     BillDetailsFK int NULL,
     CreatedBy int NULL,
@@ -37611,6 +37778,8 @@ CREATE TABLE dbo.tbVesselOwnershipAppnAttachmentType ( -- VesselOwnershipAppnAtt
 GO
 CREATE TABLE dbo.tbVesselOwnershipAppnProcessingAction ( -- VesselOwnershipAppnProcessingAction
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    ActionName nvarchar(max) NULL,
+    ActionLeaderEmpNo int NOT NULL,
     ActionBy int NOT NULL,
     ActionRequired nvarchar(max) NULL,
     CreatedBy int NULL,
@@ -37767,37 +37936,16 @@ CREATE TABLE dbo.tbWasteTruck ( -- WasteTruck
     SysRef nvarchar(max) NULL
 )
 GO
-CREATE TABLE dbo.tbWasteWater ( -- WasteWater
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    AddressLocationFK int NOT NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    InspectionDate datetime NOT NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    Notes nvarchar(max) NULL,
-    SysRef nvarchar(max) NULL,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL
-)
-GO
-CREATE TABLE dbo.tbWasteWaterCriteria ( -- WasteWaterCriteria
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    Notes nvarchar(max) NULL,
-    WasteWaterFK int NOT NULL,
-    WasteWaterCriteriaFK int NOT NULL,
-    MeasuredValue int NOT NULL,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    WasteWaterCriteriaName nvarchar(max) NULL
-)
-GO
 CREATE TABLE dbo.tbWebServiceLogging ( -- WebServiceLogging
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    DateTime datetime NULL,
+    ReceiveRequest nvarchar(max) NULL,
+    ReceiveRemarks nvarchar(max) NULL,
+    ReceiveResponse nvarchar(max) NULL,
+    SendRequestURL nvarchar(max) NULL,
+    SendRequest nvarchar(max) NULL,
+    SendResponse nvarchar(max) NULL,
+    Message nvarchar(max) NULL,
     SourceUrl nvarchar(400) NULL,
     DestinationUrl nvarchar(400) NULL,
     TimeSent datetime NOT NULL,
@@ -37814,6 +37962,10 @@ CREATE TABLE dbo.tbWebServiceLogging ( -- WebServiceLogging
 GO
 CREATE TABLE dbo.tbWeddingRegistrationPayment ( -- WeddingRegistrationPayment
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    CustomerFK int NULL,
+    CustomerMeasurementFK int NULL,
+    IsPaid bit NOT NULL,
+    ReceiptNumber nvarchar(max) NULL,
     WeddingRegistrationFeeFK int NOT NULL,
     Amount decimal(18,4) NOT NULL,
     TransDate datetime NOT NULL,
@@ -37927,6 +38079,11 @@ CREATE TABLE dbo.tbWhtOnContractRemittance ( -- WhtOnContractRemittance
 GO
 CREATE TABLE dbo.tbWhtOnDividend ( -- WhtOnDividend
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    DividendDeclAmt decimal(18,4) NOT NULL,
+    DividendDeclDate datetime NOT NULL,
+    Quarter nvarchar(max) NULL,
+    Year decimal(18,4) NULL,
+    CurrencyFK int NULL,
     CreatedBy int NULL,
     CreatedOn datetime NULL,
     DividendAmount decimal(18,4) NOT NULL,
@@ -39064,6 +39221,28 @@ CREATE TABLE dbo.tbWsRegencyAPI ( -- WsRegencyAPI
 GO
 CREATE TABLE dbo.tbWsRegencyRequest ( -- WsRegencyRequest
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    LoginID int NULL,
+    VehicleFK int NULL,
+    Status nvarchar(max) NULL,
+    StatusCode nvarchar(max) NULL,
+    Ref1 nvarchar(max) NULL,
+    Ref2 nvarchar(max) NULL,
+    Message nvarchar(max) NULL,
+    LastName nvarchar(max) NULL,
+    FirstName nvarchar(max) NULL,
+    OtherNames nvarchar(max) NULL,
+    VehicleEngineNo nvarchar(max) NULL,
+    OwnerAddress nvarchar(max) NULL,
+    RegistrationState nvarchar(max) NULL,
+    OwnerPhone nvarchar(max) NULL,
+    VehicleMake nvarchar(max) NULL,
+    EngineCapacity nvarchar(max) NULL,
+    OwnerEmail nvarchar(max) NULL,
+    OwnerOccupation nvarchar(max) NULL,
+    VehicleRegistrationNo nvarchar(max) NULL,
+    VehicleColour nvarchar(max) NULL,
+    InsuranceStartDate datetime NOT NULL,
+    InsuranceEndDate datetime NOT NULL,
     AccessToken nvarchar(max) NULL,
     CreatedBy int NULL,
     CreatedOn datetime NULL,
@@ -39417,9 +39596,7 @@ CREATE TABLE dbo.tbWsRmtFirsPmtHdr ( -- WsRmtFirsPmtHdr
     SysRowVersion bigint NOT NULL DEFAULT 0,
     UpdatedBy int NULL,
     UpdatedOn datetime NULL,
-    WsRmtGatewayFunctionsFK int NOT NULL,
-    ProjectFK nvarchar(max) NULL,
-    TransactionDate datetime NOT NULL
+    WsRmtGatewayFunctionsFK int NOT NULL
 )
 GO
 CREATE TABLE dbo.tbWsRmtFirsPmtIn ( -- WsRmtFirsPmtIn
@@ -39514,6 +39691,15 @@ CREATE TABLE dbo.tbWsRmtReqLinkAccountOut ( -- WsRmtReqLinkAccountOut
 GO
 CREATE TABLE dbo.tbWsRmtSinglePaymentReqHdr ( -- WsRmtSinglePaymentReqHdr
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    WsRmtSinglePaymentReqHdrFK int NULL,
+    transRef nvarchar(max) NULL,
+    paymentReference nvarchar(max) NULL,
+    transDate datetime NOT NULL,
+    paymentDate datetime NOT NULL,
+    statusCode nvarchar(max) NULL,
+    statusMessage nvarchar(max) NULL,
+    responseMessage nvarchar(max) NULL,
+    responseCode nvarchar(max) NULL,
     WsRmtGatewayFunctionsFK int NOT NULL,
     REQUEST_ID nvarchar(max) NULL,
     MERCHANT_ID nvarchar(max) NULL,
@@ -39703,6 +39889,20 @@ CREATE TABLE dbo.tbWsStanbicAccountStmt ( -- WsStanbicAccountStmt
 GO
 CREATE TABLE dbo.tbWsStanbicAccountStmtDetail ( -- WsStanbicAccountStmtDetail
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    TransactionDateTime datetime NOT NULL,
+    TransactionAmount nvarchar(max) NULL,
+    TransactionCurrency nvarchar(max) NULL,
+    TransactionChannel nvarchar(max) NULL,
+    TransactionType nvarchar(max) NULL,
+    TransactionNarrative nvarchar(max) NULL,
+    TransactionReference nvarchar(max) NULL,
+    TransactionStatus nvarchar(max) NULL,
+    ActivityDateTime datetime NULL,
+    DebitCreditIndicator nvarchar(max) NULL,
+    RemoteEntityAccName nvarchar(max) NULL,
+    RemoteEntityAccNumber nvarchar(max) NULL,
+    RemoteEntityBankID int NULL,
+    RemoteEntityBankName nvarchar(max) NULL,
     CreatedBy int NULL,
     CreatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
@@ -40119,6 +40319,25 @@ CREATE TABLE dbo.tbWsTsaRcMdaList ( -- WsTsaRcMdaList
 GO
 CREATE TABLE dbo.tbWsTsaRcNotifications ( -- WsTsaRcNotifications
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    NotificationDateTime datetime NOT NULL,
+    ClientCode nvarchar(max) NULL,
+    HostTransId int NULL,
+    ReceiverBankCode nvarchar(max) NULL,
+    SenderCustomerName nvarchar(max) NULL,
+    SenderEWalletAccountNo nvarchar(max) NULL,
+    SenderAgentCode nvarchar(max) NULL,
+    SenderEWalletCredentialId int NULL,
+    ReceiverCustomerName nvarchar(max) NULL,
+    ReceiverEWalletAccountNo nvarchar(max) NULL,
+    ReceiverAgentCode nvarchar(max) NULL,
+    ReceiverEWalletCredentialId int NULL,
+    PaymentReference nvarchar(max) NULL,
+    NotificationReference nvarchar(max) NULL,
+    Comments nvarchar(max) NULL,
+    Optional1 nvarchar(max) NULL,
+    Optional2 nvarchar(max) NULL,
+    Optional3 nvarchar(max) NULL,
+    Optional4 nvarchar(max) NULL,
     WsTsaRcRequestFK int NOT NULL,
     Amount decimal(18,4) NOT NULL,
     BankBranchCode nvarchar(50) NULL,
@@ -40637,32 +40856,6 @@ CREATE TABLE dbo.tbWsZbCibUploadServiceTrans ( -- WsZbCibUploadServiceTrans
     WsZbCibUploadServiceFK int NOT NULL
 )
 GO
-CREATE TABLE dbo.tbWsZbGetStatement ( -- WsZbGetStatement
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    AccountNumber nvarchar(max) NULL,
-    BatchId nvarchar(max) NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    CustomerBankAccountFK int NOT NULL,
-    CustomerID nvarchar(max) NULL,
-    CustomerMandateFK int NULL,
-    DateConfirmed datetime NULL,
-    IppFundingAccountFK int NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    Password nvarchar(max) NULL,
-    RequestDate datetime NOT NULL,
-    ResponseCode nvarchar(max) NULL,
-    ResponseDesc nvarchar(max) NULL,
-    SysRef nvarchar(max) NULL,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    Username nvarchar(max) NULL,
-    WsZbApiFK int NOT NULL,
-    fromTransactionDate datetime NOT NULL,
-    toTransactionDate datetime NOT NULL
-)
-GO
 CREATE TABLE dbo.tbWsZbGetStatementTrans ( -- WsZbGetStatementTrans
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     WsZbGetStatementFK int NOT NULL,
@@ -40703,7 +40896,18 @@ CREATE TABLE dbo.tbWsZbGetStatementTrans ( -- WsZbGetStatementTrans
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
+    SysRef nvarchar(150) NULL,
+    DocNumber nvarchar(max) NULL,
+    Name1 nvarchar(max) NULL,
+    Name2 nvarchar(max) NULL,
+    Name3 nvarchar(max) NULL,
+    Name4 nvarchar(max) NULL,
+    IdentityNumber nvarchar(max) NULL,
+    FamilyID int NULL,
+    IdentifierTypeID int NULL,
+    VLID int NULL,
+    WorkplaceEntryID int NULL,
+    WorkplaceWahdaEntryID int NULL
 )
 GO
 CREATE TABLE dbo.tbWsZbSendRequestTrans ( -- WsZbSendRequestTrans
@@ -41075,6 +41279,12 @@ CREATE TABLE dbo.tblReversals_RequestProcessings ( -- ReversalRequestProcessing
 GO
 CREATE TABLE dbo.tblSearchWarrant ( -- SearchWarrant
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    SearchWarrantFK int NULL,
+    DateIssued datetime NULL,
+    MagistrateApprovedSearchDate datetime NULL,
+    FileNumber nvarchar(max) NULL,
+    ScopeOfSearch bit NULL,
+    MainScope nvarchar(max) NULL,
     CaseSuspectFK int NOT NULL,
     SearchLocationFK int NOT NULL,
     ExpectedSearchDate datetime NOT NULL,
@@ -41279,6 +41489,19 @@ CREATE TABLE dbo.tbxSysClient ( -- XSysClient
     MobilePhone nvarchar(2000) NULL
 )
 GO
+CREATE TABLE dbo.tbxSysClientCategory ( -- XSysClientCategory
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    ClientNameFK int NULL,
+    ParentFK int NULL,
+    CategoryName nvarchar(150) NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0
+)
+GO
 CREATE TABLE dbo.tbxValidation ( -- XValidation
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     TableName nvarchar(150) NULL,
@@ -41345,6 +41568,34 @@ CREATE TABLE tms.ItemShipment ( -- ItemShipment
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL
+)
+GO
+CREATE TABLE dbo.topupgloTrans ( -- TopupGloTrans
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    SenderFK int NOT NULL,
+    TopupFK int NULL,
+    ProductFK int NULL,
+    Amount decimal(18,4) NOT NULL,
+    CurrencyFK int NULL,
+    TransDate datetime NOT NULL,
+    ChannelFK int NULL,
+    ClientComment nvarchar(200) NULL,
+    ClientFK int NULL,
+    InitiatorPrincipalId nvarchar(15) NULL,
+    Password nvarchar(15) NULL,
+    PrepareOnly bit NOT NULL,
+    SettingsFK int NULL,
+    ReceiverFK int NOT NULL,
+    PurchaseCount int NULL,
+    IcepaymentFK int NOT NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(50) NULL,
+    DateConfirmed datetime NULL
 )
 GO
 CREATE TABLE dbo.tr_PhysicalVerificationAttachment ( -- PhysicalVerificationAttachment
@@ -41464,6 +41715,23 @@ CREATE TABLE dbo.usp_ProbateAssetsLand_Update ( -- ProbateAssetsLand
     SysRowVersion bigint NOT NULL DEFAULT 0,
     UpdatedBy int NULL,
     UpdatedOn datetime NULL
+)
+GO
+CREATE TABLE dbo.usp_Q_InsEntity_AIW_ContractAwardMilestoneEntity ( -- ContractAwardMilestone
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    MilestoneName nvarchar(150) NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    Iid int NOT NULL,
+    IsPopup bit NOT NULL,
+    MailerBaseUrl nvarchar(max) NULL,
+    RequestUrl nvarchar(max) NULL,
+    TestAppReplAt nvarchar(max) NULL,
+    TestAppUrl nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.usp_WsGlobalPayApi_iOne ( -- WsGlobalPayApi
@@ -41621,30 +41889,8 @@ CREATE TABLE dbo.v_TalviniaApplicationListView ( -- TalviniaApplication
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL,
-    AcademicPeriodFK int NOT NULL,
-    Address nvarchar(max) NULL,
     App_ID int NOT NULL,
-    App_Type nvarchar(max) NULL,
-    ApplicantFirstName nvarchar(max) NULL,
-    ApplicantOtherName nvarchar(max) NULL,
-    ApplicantPhone nvarchar(max) NULL,
-    ApplicantSurname nvarchar(max) NULL,
-    CityFK nvarchar(max) NULL,
-    CountryFK nvarchar(max) NULL,
-    DateApplicationRecieved datetime NOT NULL,
-    DepartmentFK int NOT NULL,
-    IdentificationNumber nvarchar(max) NULL,
-    IdentificationType nvarchar(max) NULL,
-    IsApplicantTheStudent int NOT NULL,
-    NationalityFK int NOT NULL,
-    Notes nvarchar(max) NULL,
-    ParentsName nvarchar(max) NULL,
-    ParentsPhone nvarchar(max) NULL,
-    RegionFK nvarchar(max) NULL,
-    StudentFirstName nvarchar(max) NULL,
-    StudentOtherName nvarchar(max) NULL,
-    StudentPhone nvarchar(max) NULL,
-    StudentSurname nvarchar(max) NULL
+    App_Type nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.vatfilingattachmenttype ( -- VatFilingAttachmentType
@@ -41887,6 +42133,32 @@ CREATE TABLE dbo.vwVehicleOvernightParkingFeeAAttachmentType ( -- VehicleOvernig
     SysRowVersion bigint NOT NULL DEFAULT 0
 )
 GO
+CREATE TABLE dbo.vwWsZbGetStatement_Sys_ ( -- WsZbGetStatement
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    AccountNumber nvarchar(max) NULL,
+    BatchId nvarchar(max) NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    CustomerBankAccountFK int NOT NULL,
+    CustomerID nvarchar(max) NULL,
+    CustomerMandateFK int NULL,
+    DateConfirmed datetime NULL,
+    IppFundingAccountFK int NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    Password nvarchar(max) NULL,
+    RequestDate datetime NOT NULL,
+    ResponseCode nvarchar(max) NULL,
+    ResponseDesc nvarchar(max) NULL,
+    SysRef nvarchar(max) NULL,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    Username nvarchar(max) NULL,
+    WsZbApiFK int NOT NULL,
+    fromTransactionDate datetime NOT NULL,
+    toTransactionDate datetime NOT NULL
+)
+GO
 CREATE TABLE dbo.vw_HealthProfileItemRange ( -- HealthProfileItemRange
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     HealthProfileItemFK int NOT NULL,
@@ -42048,8 +42320,6 @@ CREATE VIEW dbo.ApplicationTemplate AS SELECT * FROM dbo.tbApplicationTemplate
 GO
 CREATE VIEW dbo.AppointmentRequest AS SELECT * FROM dbo.tbAppointmentRequest
 GO
-CREATE VIEW dbo.AppraisalPeriod AS SELECT * FROM dbo.tbAppraisalPeriod
-GO
 CREATE VIEW dbo.ArchSchoolCourseRegistration AS SELECT * FROM dbo.TSchoolCourseRegistration
 GO
 CREATE VIEW dbo.AutoSweepSetup_t AS SELECT * FROM dbo.InsertAutoSweepSetup
@@ -42072,8 +42342,6 @@ CREATE VIEW dbo.BankName AS SELECT * FROM dbo.tbBankName
 GO
 CREATE VIEW dbo.BankReconcilingItems AS SELECT * FROM dbo.tbBankReconcilingItems
 GO
-CREATE VIEW dbo.BankReconcilingItemsAttachment AS SELECT * FROM dbo.tbBankReconcilingItemsAttachment
-GO
 CREATE VIEW dbo.BankTransaction AS SELECT * FROM dbo.tbBankTransaction
 GO
 CREATE VIEW dbo.BankTransactionBeneficiary AS SELECT * FROM dbo.tbBankTransactionBeneficiary
@@ -42091,8 +42359,6 @@ GO
 CREATE VIEW dbo.BillComplaints AS SELECT * FROM dbo.USP_Manage_39DA25D4C5A34EC68BFC2156C2D4B6A4
 GO
 CREATE VIEW dbo.BillDetails AS SELECT * FROM dbo.tbBillDetails
-GO
-CREATE VIEW dbo.BillGroup AS SELECT * FROM dbo.tbBillGroup
 GO
 CREATE VIEW dbo.BillItem AS SELECT * FROM dbo.tbBillItem
 GO
@@ -42214,9 +42480,11 @@ CREATE VIEW dbo.Court AS SELECT * FROM dbo.tbCourt
 GO
 CREATE VIEW dbo.CpRider AS SELECT * FROM dbo.TcPatrons
 GO
-CREATE VIEW dbo.CpVehicle AS SELECT * FROM dbo.tbCpVehicle
+CREATE VIEW dbo.CpVehicle AS SELECT * FROM dbo.Cp_Vehicle
 GO
 CREATE VIEW dbo.CrimeReporting AS SELECT * FROM dbo.tbCrimeReporting
+GO
+CREATE VIEW dbo.CrimeReportingAttachmentType AS SELECT * FROM dbo.tbCrimeReportingAttachmentType
 GO
 CREATE VIEW dbo.CsvCacAffiliates_V AS SELECT * FROM dbo.CsvCacAffiliates
 GO
@@ -42268,6 +42536,8 @@ CREATE VIEW ERP.CorporateLocationAttachment AS SELECT * FROM dbo.CorporateLocati
 GO
 CREATE VIEW ERP.tblERPCorporateFinancialDetails AS SELECT * FROM dbo.k123CorporateFinancialDetails
 GO
+CREATE VIEW dbo.ERPVesselOwnership AS SELECT * FROM vsl.VesselOwnership
+GO
 CREATE VIEW dbo.ERP_Opt2_PlotAttachmentTypes AS SELECT * FROM dbo.PlotAttachmentType
 GO
 CREATE VIEW dbo.EmergencyReport AS SELECT * FROM dbo.spEntERPEmergencyReport
@@ -42280,9 +42550,9 @@ CREATE VIEW dbo.EmployeeCv AS SELECT * FROM dbo.tbEmployeeCv
 GO
 CREATE VIEW dbo.EmployeeCvAttachmentType AS SELECT * FROM HR.EmployeeCvAttachmentTypes
 GO
-CREATE VIEW dbo.EmployeePosition AS SELECT * FROM dbo.EmployeePlateNumbers
+CREATE VIEW dbo.EmployeeGroupMembers AS SELECT * FROM dbo.employee_groups_members
 GO
-CREATE VIEW dbo.Employees AS SELECT * FROM dbo.tbEmployee
+CREATE VIEW dbo.EmployeePosition AS SELECT * FROM dbo.EmployeePlateNumbers
 GO
 CREATE VIEW dbo.EngineType AS SELECT * FROM dbo.tbEngineType
 GO
@@ -42354,6 +42624,8 @@ CREATE VIEW dbo.InvoiceRequest AS SELECT * FROM dbo.INVOICE_REQUEST
 GO
 CREATE VIEW dbo.InvoiceRequestAttachment AS SELECT * FROM dbo.INVOICE_REQUEST_ATTACHMENT
 GO
+CREATE VIEW dbo.InvoiceRequestQuotes AS SELECT * FROM dbo.tbInvoiceRequestQuotes
+GO
 CREATE VIEW dbo.J00yod AS SELECT * FROM dbo.tbAssessmentBasis
 GO
 CREATE VIEW dbo.J00yw0 AS SELECT * FROM dbo.tbExpertiseAssessment
@@ -42396,6 +42668,8 @@ CREATE VIEW dbo.LegalProceedingRole_scw_Search AS SELECT * FROM dbo.tbLegalProce
 GO
 CREATE VIEW dbo.LicenseApplicationAddress AS SELECT * FROM dbo.tbLicenseApplicationAddress
 GO
+CREATE VIEW dbo.LicenseType AS SELECT * FROM dbo.CY_LicenseType
+GO
 CREATE VIEW Loan.DirectLoanRequestAttachmentType AS SELECT * FROM dbo.DirectLoanRequestAttachmentType
 GO
 CREATE VIEW dbo.LocationServiceProvider AS SELECT * FROM dbo.LocationServiceProviderView
@@ -42406,9 +42680,13 @@ CREATE VIEW Main.tbBilledCustomerClass AS SELECT * FROM dbo.BilledCustomerClass
 GO
 CREATE VIEW dbo.MaintenanceAttachment AS SELECT * FROM dbo.tbMaintenanceAttachment
 GO
+CREATE VIEW dbo.Mda AS SELECT * FROM dbo.tbMda
+GO
 CREATE VIEW dbo.MdaPayment AS SELECT * FROM dbo.tbMdaPayment
 GO
 CREATE VIEW dbo.Medical_Hospital AS SELECT * FROM dbo.MedicalHospital
+GO
+CREATE VIEW dbo.Meeting AS SELECT * FROM dbo.tbMeeting
 GO
 CREATE VIEW dbo.MeetingAttachmentType AS SELECT * FROM dbo.tbMeetingAttachmentType
 GO
@@ -42458,8 +42736,6 @@ CREATE VIEW dbo.NoncorporateQualification AS SELECT * FROM dbo.tbNoncorporateQua
 GO
 CREATE VIEW dbo.NoncorporateTaxClassification AS SELECT * FROM dbo.V_NoncorporateTaxClassification
 GO
-CREATE VIEW dbo.Notification AS SELECT * FROM dbo.tbNotification
-GO
 CREATE VIEW dbo.NotifyAttachment AS SELECT * FROM dbo.tbNotifyAttachment
 GO
 CREATE VIEW dbo.NotifyAttachmentType AS SELECT * FROM dbo.tbNotifyAttachmentType
@@ -42469,6 +42745,8 @@ GO
 CREATE VIEW dbo.ObjectMenu AS SELECT * FROM dbo.tbObjectMenu
 GO
 CREATE VIEW dbo.Occupation AS SELECT * FROM dbo.tbOccupation
+GO
+CREATE VIEW dbo.OverTime AS SELECT * FROM dbo.tbOverTime
 GO
 CREATE VIEW dbo.PackageType AS SELECT * FROM ERP_Config.PackageType
 GO
@@ -42500,8 +42778,6 @@ CREATE VIEW dbo.PgSource AS SELECT * FROM dbo.tbPgSource
 GO
 CREATE VIEW dbo.PickupRequestSchedule AS SELECT * FROM ErpWebCheck.PickupRequestSchedule
 GO
-CREATE VIEW dbo.PlayList AS SELECT * FROM dbo.tbPlayList
-GO
 CREATE VIEW dbo.PlotCoordinates AS SELECT * FROM dbo.spPlotCoordinates
 GO
 CREATE VIEW dbo.PlotEncumberanceProcessingQV1 AS SELECT * FROM dbo.PlotEncumberanceProcessing
@@ -42522,7 +42798,9 @@ CREATE VIEW Production.VesselRegistries AS SELECT * FROM dbo.VesselRegistry
 GO
 CREATE VIEW dbo.Project AS SELECT * FROM dbo.tbProject
 GO
-CREATE VIEW dbo.PropertyOwnershipChange AS SELECT * FROM dbo.tbPropertyOwnershipChange
+CREATE VIEW dbo.PropertyValuationCode AS SELECT * FROM dbo.Property_Valuation_Codes
+GO
+CREATE VIEW dbo.PublicEventPermitProcessingAction AS SELECT * FROM parkevents.PublicEventPermitProcessingAction
 GO
 CREATE VIEW dbo.Qualification AS SELECT * FROM dbo.tbQualification
 GO
@@ -42535,6 +42813,8 @@ GO
 CREATE VIEW dbo.QuestionBankOption AS SELECT * FROM dbo.admin_QuestionBankOption
 GO
 CREATE VIEW dbo.QueueLocation_Active AS SELECT * FROM dbo.queuelocation
+GO
+CREATE VIEW dbo.Rank AS SELECT * FROM dbo.Ranks
 GO
 CREATE VIEW dbo.ReminderEmail AS SELECT * FROM dbo.TableName
 GO
@@ -42576,6 +42856,8 @@ CREATE VIEW dbo.SharesForfeitureType AS SELECT * FROM dbo.Push_SharesForfeitureT
 GO
 CREATE VIEW dbo.ShipmentItemsAttachment_X AS SELECT * FROM dbo.ShipmentItemsAttachment
 GO
+CREATE VIEW Sled.EmployeeEquipment AS SELECT * FROM dbo.EmployeeEquipment
+GO
 CREATE VIEW dbo.SocialMediaTalneViotachmentView AS SELECT * FROM dbo.SocialMediaTalneViotachment
 GO
 CREATE VIEW Source.vw_JobApplicantAttachmentType AS SELECT * FROM Source.tb_JobApplicantAttachmentType
@@ -42605,6 +42887,8 @@ GO
 CREATE VIEW dbo.SuppliesType AS SELECT * FROM dbo.SuppliesTypes
 GO
 CREATE VIEW dbo.SupportAttachment_View AS SELECT * FROM dbo.tbSupportAttachment
+GO
+CREATE VIEW dbo.TBL_TopUp_CA_Active AS SELECT * FROM dbo.tbTopupGloClient
 GO
 CREATE VIEW dbo.TB_SEARCH AS SELECT * FROM sa.VehicleTestAttachment
 GO
@@ -42641,10 +42925,6 @@ GO
 CREATE VIEW dbo.TitleDocValidationAppnProcessing AS SELECT * FROM dbo.tbTitleDocValidationAppnProcessing
 GO
 CREATE VIEW dbo.TitleDocValidationAppnProcessingAction AS SELECT * FROM dbo.tbTitleDocValidationAppnProcessingAction
-GO
-CREATE VIEW dbo.TodoChatAttachment AS SELECT * FROM dbo.tbTodoChatAttachment
-GO
-CREATE VIEW dbo.TodoGroupMember AS SELECT * FROM dbo.tbTodoGroupMember
 GO
 CREATE VIEW Travel.tbHotelRating AS SELECT * FROM dbo.HotelRating
 GO
@@ -42704,7 +42984,7 @@ CREATE VIEW dbo.VehicleOwnershipChangeAttachmentType AS SELECT * FROM dbo.tbVehi
 GO
 CREATE VIEW dbo.VehicleOwnershipChangeFeePayments AS SELECT * FROM dbo.tbVehicleOwnershipChangeFeePayments
 GO
-CREATE VIEW dbo.VehicleRoadWorthiness AS SELECT * FROM dbo.tbVehicleRoadWorthiness
+CREATE VIEW dbo.VehiclePlateNumberAppnProcessing AS SELECT * FROM dbo.tbVehiclePlateNumberAppnProcessing
 GO
 CREATE VIEW dbo.VehicleTestAttachmentType AS SELECT * FROM dbo.tbVehicleTestAttachmentType
 GO
@@ -42716,8 +42996,6 @@ CREATE VIEW dbo.VesselInsurance AS SELECT * FROM dbo.tbVesselInsurance
 GO
 CREATE VIEW dbo.VesselNameAppn AS SELECT * FROM dbo.tbVesselNameAppn
 GO
-CREATE VIEW dbo.VesselOwnershipAppnProcessingException AS SELECT * FROM dbo.VesselOwnershipApplicationProcessingException
-GO
 CREATE VIEW dbo.VesselOwnershipAttachmentType AS SELECT * FROM SL.PR_C_VesselOwnershipAttachmentType
 GO
 CREATE VIEW dbo.VesselRegisterAppnProcessingAction AS SELECT * FROM dbo.MAR_VESSEL_REGISTER_APPN_PROCESSING_ACTIONS
@@ -42727,6 +43005,8 @@ GO
 CREATE VIEW dbo.VideoPlayList AS SELECT * FROM dbo.tblVideoPlayList
 GO
 CREATE VIEW dbo.ViewAddressBuilding AS SELECT * FROM dbo.tbAddressBuilding
+GO
+CREATE VIEW dbo.ViewParkingLocationOwners AS SELECT * FROM dbo.ParkingLocationOwner
 GO
 CREATE VIEW dbo.ViewWsNqrAPI AS SELECT * FROM dbo.t_WsNqrAPI
 GO
@@ -42812,9 +43092,11 @@ CREATE VIEW dbo.adm_vw_AdmissionApplicationProcessingException AS SELECT * FROM 
 GO
 CREATE VIEW app.vw_tbDrivingLicenseClass AS SELECT * FROM dbo.DrivingLicenseClass
 GO
-CREATE VIEW dbo.awBoreHoleUsageType AS SELECT * FROM dbo.tbBoreHoleUsageType
+CREATE VIEW dbo.awBoreHoleUsageType AS SELECT * FROM dbo.BorewellUsageType
 GO
 CREATE VIEW code.PortLocation_X AS SELECT * FROM dbo.PortLocation
+GO
+CREATE VIEW custom.caseparty AS SELECT * FROM dbo.CaseParty
 GO
 CREATE VIEW dbo.customer_t AS SELECT * FROM dbo.tbCustomerq
 GO
@@ -42842,6 +43124,8 @@ CREATE VIEW dbo.ebAllatiaBankTransVat AS SELECT * FROM dbo.tbAllatiaBankTransVat
 GO
 CREATE VIEW ent.Pdf AS SELECT * FROM ent.Pdf_Insert
 GO
+CREATE VIEW dbo.entUserData AS SELECT * FROM dbo.BillDeliveryAttachment
+GO
 CREATE VIEW erp.MissingItemReportAttachment AS SELECT * FROM dbo.MissingItemReportAttachment
 GO
 CREATE VIEW erp.Select_BillBoardRate AS SELECT * FROM dbo.tbBillBoardRate
@@ -42858,6 +43142,8 @@ CREATE VIEW erp.vloc_Locations AS SELECT * FROM dbo.AddressWard
 GO
 CREATE VIEW dbo.f_rptPropertyOwnershipChangeTo AS SELECT * FROM dbo.PropertyOwnershipChangeTo
 GO
+CREATE VIEW dbo.fnBankReconcilingItemsAttachment AS SELECT * FROM dbo.BankReconcilingItemsAttachment
+GO
 CREATE VIEW dbo.fnBilledCustomerItems AS SELECT * FROM dbo.tbBilledCustomerItem
 GO
 CREATE VIEW dbo.fnCacBodMeetingAttendance AS SELECT * FROM dbo.CacBodMeetingAttendance
@@ -42867,6 +43153,8 @@ GO
 CREATE VIEW dbo.fnCmsClient AS SELECT * FROM dbo.CmsClient
 GO
 CREATE VIEW dbo.fnCmsFile AS SELECT * FROM dbo.tbCmsFile
+GO
+CREATE VIEW dbo.fnGetisManagerPositionFK AS SELECT * FROM dbo.topupgloTrans
 GO
 CREATE VIEW dbo.fnGuestBooking AS SELECT * FROM dbo.tblGuestBookings
 GO
@@ -42924,6 +43212,8 @@ CREATE VIEW dbo.qrySocialMediaTalneViotachmentType AS SELECT * FROM dbo.tbSocial
 GO
 CREATE VIEW dbo.qryUsersData AS SELECT * FROM dbo.UserDataDesktop
 GO
+CREATE VIEW dbo.roadTypeMaster AS SELECT * FROM dbo.RoadType
+GO
 CREATE VIEW dbo.rvStaffIssueProgressAttachmentType AS SELECT * FROM dbo.StaffIssueProgressAttachmentType
 GO
 CREATE VIEW dbo.s AS SELECT * FROM dbo.____TableName
@@ -42931,8 +43221,6 @@ GO
 CREATE VIEW selreTra.tbRelatedTransactionType AS SELECT * FROM dbo.RelatedTransactionType
 GO
 CREATE VIEW dbo.spBankAccountSignatory_SEL AS SELECT * FROM dbo.BankAccountSignatory
-GO
-CREATE VIEW dbo.spCaseRulingAttachment AS SELECT * FROM dbo.CaseRulingAttachment
 GO
 CREATE VIEW dbo.tBiometricFingerAttachmentType AS SELECT * FROM dbo.BiometricFingerAttachmentType
 GO
@@ -42949,8 +43237,6 @@ GO
 CREATE VIEW dbo.tbAccountChartBankAccount AS SELECT * FROM dbo.AccountChartBankAccount
 GO
 CREATE VIEW dbo.tbAddressBookCustomer AS SELECT * FROM dbo.identities
-GO
-CREATE VIEW dbo.tbAddressCountry AS SELECT * FROM dbo.AddressCountry
 GO
 CREATE VIEW dbo.tbAddressGroup AS SELECT * FROM dbo.AddressGroup
 GO
@@ -43044,8 +43330,6 @@ CREATE VIEW dbo.tbApplicationSubmitted AS SELECT * FROM dbo.applicationsubmitted
 GO
 CREATE VIEW dbo.tbApplicationSubmittedAttachment AS SELECT * FROM dbo.ApplicationSubmittedAttachment
 GO
-CREATE VIEW dbo.tbApplicationSubmittedAttachmentType AS SELECT * FROM dbo.ApplicationSubmittedAttachmentType
-GO
 CREATE VIEW dbo.tbApplicationSubmittedItems AS SELECT * FROM eRecruitmentSystem.ApplicationSubmittedItems
 GO
 CREATE VIEW dbo.tbApplicationType AS SELECT * FROM dbo.ApplicationType
@@ -43063,6 +43347,10 @@ GO
 CREATE VIEW dbo.tbAppraisalDetails AS SELECT * FROM dbo.AppraisalDetails
 GO
 CREATE VIEW dbo.tbAppraisalNotes AS SELECT * FROM dbo.AppraisalNotes
+GO
+CREATE VIEW dbo.tbAppraisalPeriod AS SELECT * FROM dbo.AppraisalPeriod
+GO
+CREATE VIEW dbo.tbApprovalType AS SELECT * FROM dbo.ApprovalType
 GO
 CREATE VIEW dbo.tbApprovals AS SELECT * FROM dbo.Approvals
 GO
@@ -43114,6 +43402,10 @@ CREATE VIEW dbo.tbBankPaymentAuthorisation AS SELECT * FROM dbo.BankPaymentAutho
 GO
 CREATE VIEW dbo.tbBankReconciliation AS SELECT * FROM dbo.BankReconciliation
 GO
+CREATE VIEW dbo.tbBankReconcilingItemsAttachment AS SELECT * FROM dbo.BankReconcilingItemsAttachment
+GO
+CREATE VIEW dbo.tbBankReconcilingItemsAttachmentType AS SELECT * FROM dbo.BankReconcilingItemsAttachmentType
+GO
 CREATE VIEW dbo.tbBankTransApproval AS SELECT * FROM dbo.BankTransApproval
 GO
 CREATE VIEW dbo.tbBankTransactionBeneficiaries AS SELECT * FROM Ope.BankTransactionBeneficiaries
@@ -43140,6 +43432,8 @@ CREATE VIEW dbo.tbBillComplaints AS SELECT * FROM dbo.USP_Manage_39DA25D4C5A34EC
 GO
 CREATE VIEW dbo.tbBillDelivery AS SELECT * FROM Bills.Complaints
 GO
+CREATE VIEW dbo.tbBillDeliveryAttachment AS SELECT * FROM dbo.BillDeliveryAttachment
+GO
 CREATE VIEW dbo.tbBillDeliveryAttachmentType AS SELECT * FROM dbo.BillDeliveryAttachmentType
 GO
 CREATE VIEW dbo.tbBillDeliveryType AS SELECT * FROM dbo.BillDeliveryType
@@ -43147,6 +43441,8 @@ GO
 CREATE VIEW dbo.tbBillDetailsDiscount AS SELECT * FROM dbo.BillDetailsDiscount
 GO
 CREATE VIEW dbo.tbBillDetailsTax AS SELECT * FROM dbo.BillDetailsTax
+GO
+CREATE VIEW dbo.tbBillGroup AS SELECT * FROM dbo.BillGroup
 GO
 CREATE VIEW dbo.tbBillItemBudget AS SELECT * FROM dbo.BillItemBudget
 GO
@@ -43250,6 +43546,8 @@ CREATE VIEW dbo.tbBoreHoleIssue AS SELECT * FROM dbo.BoreHoleIssue
 GO
 CREATE VIEW dbo.tbBoreHoleIssueDetails AS SELECT * FROM dbo.BoreHoleIssueDetails
 GO
+CREATE VIEW dbo.tbBoreHoleUsageType AS SELECT * FROM dbo.BorewellUsageType
+GO
 CREATE VIEW dbo.tbBroadcastMessages AS SELECT * FROM dbo.BroadcastMessages
 GO
 CREATE VIEW dbo.tbBroadcastObjects AS SELECT * FROM dbo.BroadcastObjects
@@ -43330,6 +43628,8 @@ CREATE VIEW dbo.tbCaseInvitationAttachment AS SELECT * FROM dbo.CaseInvitationAt
 GO
 CREATE VIEW dbo.tbCaseInvitationAttachmentType AS SELECT * FROM dbo.T_App_CaseInvitationAttachmentType
 GO
+CREATE VIEW dbo.tbCaseParty AS SELECT * FROM dbo.CaseParty
+GO
 CREATE VIEW dbo.tbCaseRegistrar AS SELECT * FROM dbo.CaseRegistrar
 GO
 CREATE VIEW dbo.tbCaseRuling AS SELECT * FROM dbo.CaseRuling
@@ -43348,6 +43648,8 @@ CREATE VIEW dbo.tbCashFlowMandate AS SELECT * FROM dbo.CashFlowMandate
 GO
 CREATE VIEW dbo.tbCashFlowNotices AS SELECT * FROM dbo.tbCashFlowNotice
 GO
+CREATE VIEW dbo.tbCategory AS SELECT * FROM dbo.Category
+GO
 CREATE VIEW dbo.tbCauseOfDeath AS SELECT * FROM dbo.tbl_CauseOfDeath
 GO
 CREATE VIEW dbo.tbCertificateType AS SELECT * FROM dbo.CertificateType
@@ -43355,8 +43657,6 @@ GO
 CREATE VIEW dbo.tbChangeOfNameAttachment AS SELECT * FROM dbo.ChangeOfNameAttachment
 GO
 CREATE VIEW dbo.tbChangeOfNameCorporate AS SELECT * FROM dbo.ChangeOfNameCorporate
-GO
-CREATE VIEW dbo.tbChangeOfNameCorporateAttachment AS SELECT * FROM dbo.ChangeOfNameCorporateAttachment
 GO
 CREATE VIEW dbo.tbChangeOfNameCorporateAttachmentType AS SELECT * FROM HR.ChangeOfNameCorporateAttachmentType
 GO
@@ -43448,9 +43748,13 @@ CREATE VIEW dbo.tbContractAttachment AS SELECT * FROM dbo.ContractAttachment
 GO
 CREATE VIEW dbo.tbContractAttachmentType AS SELECT * FROM dbo.project_contract_attachment_types
 GO
+CREATE VIEW dbo.tbContractAwardMilestone AS SELECT * FROM dbo.usp_Q_InsEntity_AIW_ContractAwardMilestoneEntity
+GO
 CREATE VIEW dbo.tbContractAwardRole AS SELECT * FROM dbo.ContractAwardRole
 GO
 CREATE VIEW dbo.tbContractAwardType AS SELECT * FROM dbo.ContractAwardType
+GO
+CREATE VIEW dbo.tbContractAwardee AS SELECT * FROM HQS.USR_Procurement_ContractAwardeePOST
 GO
 CREATE VIEW dbo.tbContractParty AS SELECT * FROM dbo.ContractParty
 GO
@@ -43568,6 +43872,8 @@ CREATE VIEW dbo.tbCpTravelFromDestination AS SELECT * FROM dbo.CpTravelFromDesti
 GO
 CREATE VIEW dbo.tbCpTravelToDestination AS SELECT * FROM dbo.CpTravelToDestination
 GO
+CREATE VIEW dbo.tbCpVehicle AS SELECT * FROM dbo.Cp_Vehicle
+GO
 CREATE VIEW dbo.tbCrimeReportingAttachment AS SELECT * FROM dbo.PostCrimeReportingAttachment
 GO
 CREATE VIEW dbo.tbCrimeVictims AS SELECT * FROM dbo.CrimeVictims
@@ -43670,6 +43976,8 @@ CREATE VIEW dbo.tbDirectLoanRequestAttachment AS SELECT * FROM dbo.DirectLoanReq
 GO
 CREATE VIEW dbo.tbDirectLoanRequestAttachmentType AS SELECT * FROM dbo.DirectLoanRequestAttachmentType
 GO
+CREATE VIEW dbo.tbDiscountType AS SELECT * FROM dbo.DiscountTypes
+GO
 CREATE VIEW dbo.tbDivorceAttachmentType AS SELECT * FROM dbo.DivorceAttachmentType
 GO
 CREATE VIEW dbo.tbDivorceRegistrationFee AS SELECT * FROM dbo.DivorceRegistrationFee
@@ -43734,9 +44042,9 @@ CREATE VIEW dbo.tbEmployeeCvAttachment AS SELECT * FROM dbo.EmployeeCvAttachment
 GO
 CREATE VIEW dbo.tbEmployeeCvAttachmentType AS SELECT * FROM HR.EmployeeCvAttachmentTypes
 GO
-CREATE VIEW dbo.tbEmployeeEquipment AS SELECT * FROM Sled.EmployeeEquipment
+CREATE VIEW dbo.tbEmployeeEquipment AS SELECT * FROM dbo.EmployeeEquipment
 GO
-CREATE VIEW dbo.tbEmployeeGroupMembers AS SELECT * FROM dbo.EmployeeGroupMembers
+CREATE VIEW dbo.tbEmployeeGroupMembers AS SELECT * FROM dbo.employee_groups_members
 GO
 CREATE VIEW dbo.tbEmployeeGuarantor AS SELECT * FROM dbo.EmployeeGuarantor
 GO
@@ -43772,6 +44080,8 @@ CREATE VIEW dbo.tbEmployeeTaxAuthority AS SELECT * FROM dbo.EmployeeTaxAuthority
 GO
 CREATE VIEW dbo.tbEmployeeTerminated AS SELECT * FROM dbo.EmployeeTerminated
 GO
+CREATE VIEW dbo.tbEmployeeTerminatedProcessing AS SELECT * FROM dbo.EmployeeTerminatedProcessing
+GO
 CREATE VIEW dbo.tbEmployeeTerminatedProcessingAction AS SELECT * FROM dbo.EmployeeTerminatedProcessingAction
 GO
 CREATE VIEW dbo.tbEmployeeTerminatedProcessingException AS SELECT * FROM dbo.ins_EmployeeTerminatedProcessingException
@@ -43789,8 +44099,6 @@ GO
 CREATE VIEW dbo.tbEmploymentApplicationAttachment AS SELECT * FROM dbo.EmploymentApplicationAttachment
 GO
 CREATE VIEW dbo.tbEmploymentType AS SELECT * FROM dbo.EmploymentType
-GO
-CREATE VIEW dbo.tbEnvironmentalNuisanceComplaintAttachmentType AS SELECT * FROM dbo.EnvironmentalNuisanceComplaintAttachmentType
 GO
 CREATE VIEW dbo.tbEquipment AS SELECT * FROM dbo.Equipment
 GO
@@ -43853,6 +44161,16 @@ GO
 CREATE VIEW dbo.tbFrequencyPerMonth AS SELECT * FROM dbo.FrequencyPerMonth
 GO
 CREATE VIEW dbo.tbFrequencyPerWeek AS SELECT * FROM dbo.FrequencyPerWeek
+GO
+CREATE VIEW dbo.tbFsCard AS SELECT * FROM dbo.FsCard
+GO
+CREATE VIEW dbo.tbFsOwner AS SELECT * FROM dbo.FsOwner
+GO
+CREATE VIEW dbo.tbFsPos AS SELECT * FROM dbo.FsPos
+GO
+CREATE VIEW dbo.tbFsRefund AS SELECT * FROM dbo.FsRefund
+GO
+CREATE VIEW dbo.tbFsVehicle AS SELECT * FROM dbo.FsVehicle
 GO
 CREATE VIEW dbo.tbFuelSupplier AS SELECT * FROM dbo.FuelSupplier
 GO
@@ -44038,6 +44356,8 @@ CREATE VIEW dbo.tbInvoiceRequestLpoAttachment AS SELECT * FROM dbo.InvoiceReques
 GO
 CREATE VIEW dbo.tbInvoiceRequestLpoAttachmentType AS SELECT * FROM dbo.InvoiceRequestLpoAttachmentType
 GO
+CREATE VIEW dbo.tbInvoiceRequestProcessingAction AS SELECT * FROM dbo.InvoiceRequestProcessingAction
+GO
 CREATE VIEW dbo.tbInvoiceRequestProcessingException AS SELECT * FROM dbo.InvoiceRequestProcessingException
 GO
 CREATE VIEW dbo.tbInvoiceRequestQuotesAttachment AS SELECT * FROM dbo.InvoiceRequestQuotesAttachment
@@ -44050,7 +44370,7 @@ CREATE VIEW dbo.tbInvoiceRequestQuotesRanking AS SELECT * FROM dbo.InvoiceReques
 GO
 CREATE VIEW dbo.tbInvoiceTaxIncluded AS SELECT * FROM dbo.InvoiceTaxIncluded
 GO
-CREATE VIEW dbo.tbIppFundingAccount AS SELECT * FROM dbo.ippFundingAccount
+CREATE VIEW dbo.tbIppFundingAccount AS SELECT * FROM dbo.IppFundingAccount
 GO
 CREATE VIEW dbo.tbIssueCategory AS SELECT * FROM dbo.issuecategory
 GO
@@ -44126,10 +44446,6 @@ CREATE VIEW dbo.tbLeaveEntitlement AS SELECT * FROM dbo.LeaveEntitlement
 GO
 CREATE VIEW dbo.tbLeaveScheduleAttachment AS SELECT * FROM dbo.LeaveScheduleAttachment
 GO
-CREATE VIEW dbo.tbLeaveScheduleAttachmentType AS SELECT * FROM dbo.LeaveScheduleAttachmentType
-GO
-CREATE VIEW dbo.tbLeaveScheduleProcessing AS SELECT * FROM dbo.LeaveScheduleProcessing
-GO
 CREATE VIEW dbo.tbLeaveType AS SELECT * FROM dbo.LeaveType
 GO
 CREATE VIEW dbo.tbLegalProceedingAttachment AS SELECT * FROM dbo.LegalProceedingAttachment
@@ -44153,6 +44469,8 @@ GO
 CREATE VIEW dbo.tbLicenseApplicationProcessingException AS SELECT * FROM dbo.LicenseApplicationProcessingException
 GO
 CREATE VIEW dbo.tbLicenseFee AS SELECT * FROM dbo.LicenseFee
+GO
+CREATE VIEW dbo.tbLicenseType AS SELECT * FROM dbo.CY_LicenseType
 GO
 CREATE VIEW dbo.tbLicensedActivity AS SELECT * FROM dbo.LicensedActivity
 GO
@@ -44188,6 +44506,10 @@ CREATE VIEW dbo.tbMaintenanceAttachmentType AS SELECT * FROM dbo.Services_Mainte
 GO
 CREATE VIEW dbo.tbMaintenanceProgress AS SELECT * FROM dbo.viewMaintenanceProgress
 GO
+CREATE VIEW dbo.tbMaintenanceSchedule AS SELECT * FROM dbo.MaintenanceSchedule
+GO
+CREATE VIEW dbo.tbMaintenanceType AS SELECT * FROM dbo.MaintenanceType
+GO
 CREATE VIEW dbo.tbMdaOfficer AS SELECT * FROM dbo.MdaOfficers
 GO
 CREATE VIEW dbo.tbMedical AS SELECT * FROM dbo.Medical
@@ -44199,6 +44521,8 @@ GO
 CREATE VIEW dbo.tbMedicalProfile AS SELECT * FROM dbo.MedicalProfile
 GO
 CREATE VIEW dbo.tbMedicalSpecialists AS SELECT * FROM dbo.MedicalSpecialists
+GO
+CREATE VIEW dbo.tbMeetingAttachment AS SELECT * FROM dbo.MeetingAttachment
 GO
 CREATE VIEW dbo.tbMeetingParticipant AS SELECT * FROM dbo.MeetingParticipant
 GO
@@ -44304,6 +44628,8 @@ CREATE VIEW dbo.tbNoncorporateWorkHistoryAttachmentType AS SELECT * FROM dbo.Non
 GO
 CREATE VIEW dbo.tbNoticeType AS SELECT * FROM dbo.tNoticeType
 GO
+CREATE VIEW dbo.tbNotification AS SELECT * FROM dbo.Notification
+GO
 CREATE VIEW dbo.tbNotifyEmail AS SELECT * FROM dbo.NotifyEmail
 GO
 CREATE VIEW dbo.tbNotifyPush AS SELECT * FROM dbo.NotifyPush
@@ -44319,6 +44645,8 @@ GO
 CREATE VIEW dbo.tbNqrType AS SELECT * FROM dbo.t_NqrType
 GO
 CREATE VIEW dbo.tbObjects AS SELECT * FROM dbo.Objects
+GO
+CREATE VIEW dbo.tbObjectsMenu AS SELECT * FROM horizon.ObjectsMenu
 GO
 CREATE VIEW dbo.tbOfficerDesignation AS SELECT * FROM dbo.OfficerDesignation
 GO
@@ -44371,6 +44699,8 @@ GO
 CREATE VIEW dbo.tbPatientRegistration AS SELECT * FROM dbo.PatientRegistration
 GO
 CREATE VIEW dbo.tbPatientTreatment AS SELECT * FROM dbo.PatientTreatment
+GO
+CREATE VIEW dbo.tbPayEntitlement AS SELECT * FROM dbo.PayEntitlements
 GO
 CREATE VIEW dbo.tbPayGrade AS SELECT * FROM dbo.PayGrade
 GO
@@ -44436,8 +44766,6 @@ CREATE VIEW dbo.tbPgPayment AS SELECT * FROM dbo.PgPayment
 GO
 CREATE VIEW dbo.tbPgProcessing AS SELECT * FROM dbo.pgProcessing
 GO
-CREATE VIEW dbo.tbPgSelf AS SELECT * FROM dbo.PgSelf
-GO
 CREATE VIEW dbo.tbPhaseType AS SELECT * FROM dbo.PhaseType
 GO
 CREATE VIEW dbo.tbPhysicalVerificationAttachment AS SELECT * FROM dbo.tr_PhysicalVerificationAttachment
@@ -44488,13 +44816,15 @@ CREATE VIEW dbo.tbPlotEncumberanceProcessingAction AS SELECT * FROM dbo.PlotEncu
 GO
 CREATE VIEW dbo.tbPlotEncumberanceProcessingException AS SELECT * FROM dbo.PlotEncumberanceProcessingException
 GO
+CREATE VIEW dbo.tbPlotOwnerShipChangeAttachmentType AS SELECT * FROM dbo.PlotOwnerShipChangeAttachmentType
+GO
 CREATE VIEW dbo.tbPlotOwnerShipChangeProcessingAction AS SELECT * FROM dbo.tblPlotOwnerShipChangeProcessingAction
 GO
 CREATE VIEW dbo.tbPlotOwnerShipChangeProcessingException AS SELECT * FROM dbo.PlotOwnershipChange_processingException
 GO
 CREATE VIEW dbo.tbPlotOwnerShipProcessing AS SELECT * FROM dbo.PlotOwnerShipProcessing
 GO
-CREATE VIEW dbo.tbPlotOwnershipByRelatives AS SELECT * FROM dbo.PlotOwnershipByRelatives
+CREATE VIEW dbo.tbPlotOwnershipChangeFrom AS SELECT * FROM dbo.PlotOwnershipChangeFrom
 GO
 CREATE VIEW dbo.tbPlotSurveyAttachment AS SELECT * FROM dbo.spPlotSurveyAttachment
 GO
@@ -44542,6 +44872,8 @@ CREATE VIEW dbo.tbProbateLiabilitiesDistribution AS SELECT * FROM dbo.ProbateLia
 GO
 CREATE VIEW dbo.tbProbateParty AS SELECT * FROM dbo.ProbateParty
 GO
+CREATE VIEW dbo.tbProbateRegistrationPayment AS SELECT * FROM dbo.Employees
+GO
 CREATE VIEW dbo.tbProcessingAction AS SELECT * FROM dbo.ProcessingAction
 GO
 CREATE VIEW dbo.tbProcessingCharge AS SELECT * FROM dbo.ScannedDocs
@@ -44562,6 +44894,8 @@ CREATE VIEW dbo.tbProjectStaffing AS SELECT * FROM dbo.ProjectStaffing
 GO
 CREATE VIEW dbo.tbProjectTeam AS SELECT * FROM dbo.ProjectTeam
 GO
+CREATE VIEW dbo.tbPropertyOwnershipChange AS SELECT * FROM dbo.PropertyOwnershipChange
+GO
 CREATE VIEW dbo.tbPropertyOwnershipChangeAttachment AS SELECT * FROM dbo.PropertyOwnershipChangeAttachment
 GO
 CREATE VIEW dbo.tbPropertyOwnershipChangeAttachmentType AS SELECT * FROM dbo.PropertyOwnershipChangeAttachmentType
@@ -44574,7 +44908,7 @@ CREATE VIEW dbo.tbPropertyOwnershipChangeProcessingException AS SELECT * FROM db
 GO
 CREATE VIEW dbo.tbPropertyOwnershipChangeTo AS SELECT * FROM dbo.PropertyOwnershipChangeTo
 GO
-CREATE VIEW dbo.tbPropertyValuationCode AS SELECT * FROM dbo.PropertyValuationCode
+CREATE VIEW dbo.tbPropertyValuationCode AS SELECT * FROM dbo.Property_Valuation_Codes
 GO
 CREATE VIEW dbo.tbPublicEventPermit AS SELECT * FROM dbo.PublicEventPermit
 GO
@@ -44614,8 +44948,6 @@ CREATE VIEW dbo.tbRegistrationType AS SELECT * FROM dbo.RegistrationType
 GO
 CREATE VIEW dbo.tbRelatedTransactionType AS SELECT * FROM dbo.RelatedTransactionType
 GO
-CREATE VIEW dbo.tbRelationType AS SELECT * FROM dbo.RelationType
-GO
 CREATE VIEW dbo.tbReligion AS SELECT * FROM dbo.Religion
 GO
 CREATE VIEW dbo.tbReminderEmail AS SELECT * FROM dbo.TableName
@@ -44650,7 +44982,7 @@ CREATE VIEW dbo.tbRewardPointExchange AS SELECT * FROM dbo.RewardPointExchange
 GO
 CREATE VIEW dbo.tbRewardPointRedeemed AS SELECT * FROM dbo.RewardPointRedeemed
 GO
-CREATE VIEW dbo.tbRoadType AS SELECT * FROM dbo.roadTypeMaster
+CREATE VIEW dbo.tbRoadType AS SELECT * FROM dbo.RoadType
 GO
 CREATE VIEW dbo.tbRulingType AS SELECT * FROM dbo.Usp_RulingType_Insert
 GO
@@ -44842,6 +45174,8 @@ CREATE VIEW dbo.tbSuspensionType AS SELECT * FROM dbo.SuspensionType
 GO
 CREATE VIEW dbo.tbSysMail AS SELECT * FROM dbo.SysMail
 GO
+CREATE VIEW dbo.tbTag AS SELECT * FROM dbo.Tag
+GO
 CREATE VIEW dbo.tbTalviniaApplication AS SELECT * FROM dbo.v_TalviniaApplicationListView
 GO
 CREATE VIEW dbo.tbTalviniaApplicationAttachment AS SELECT * FROM dbo.talviniaApplicationAttachment
@@ -44878,6 +45212,8 @@ CREATE VIEW dbo.tbTaxCategory AS SELECT * FROM dbo.tblTaxCategory
 GO
 CREATE VIEW dbo.tbTaxClassification AS SELECT * FROM dbo.tblConfig
 GO
+CREATE VIEW dbo.tbTaxClearanceAttachment AS SELECT * FROM dbo.ErpGlobal
+GO
 CREATE VIEW dbo.tbTaxClearanceAttachmentType AS SELECT * FROM dbo.TaxClearanceAttachmentType
 GO
 CREATE VIEW dbo.tbTaxClearanceProcessing AS SELECT * FROM dbo.TaxClearanceProcessing
@@ -44894,15 +45230,11 @@ CREATE VIEW dbo.tbTaxFilingsProcessingPaymentsBeneficiaries AS SELECT * FROM dbo
 GO
 CREATE VIEW dbo.tbTaxIdVerificationLog AS SELECT * FROM dbo.TaxIdVerificationLog
 GO
-CREATE VIEW dbo.tbTaxNotice AS SELECT * FROM dbo.TaxNotice
-GO
 CREATE VIEW dbo.tbTaxNoticeAttachment AS SELECT * FROM dbo.TaxNoticeAttachment
 GO
 CREATE VIEW dbo.tbTaxNoticeAttachmentType AS SELECT * FROM dbo.spTaxNoticeAttachmentTypeC
 GO
 CREATE VIEW dbo.tbTaxNoticeDelivery AS SELECT * FROM dbo.usr_Core_TaxNoticeDelivery
-GO
-CREATE VIEW dbo.tbTaxPayerCategory AS SELECT * FROM dbo.TaxPayerCategory
 GO
 CREATE VIEW dbo.tbTaxPayerIdentification AS SELECT * FROM dbo.TaxPayerIdentification
 GO
@@ -44923,8 +45255,6 @@ GO
 CREATE VIEW dbo.tbTaxTransDeposit AS SELECT * FROM dbo.TaxTransDeposit
 GO
 CREATE VIEW dbo.tbTaxTransDetails AS SELECT * FROM dbo.FUN_GetTaxTransDetails
-GO
-CREATE VIEW dbo.tbTaxTransPayeeNuban AS SELECT * FROM dbo.TaxTransPayeeNuban
 GO
 CREATE VIEW dbo.tbTaxTransTaxDetails AS SELECT * FROM dbo.taxtranstaxdetails
 GO
@@ -44958,13 +45288,35 @@ CREATE VIEW dbo.tbTitleDocValidationAppn AS SELECT * FROM dbo.TitleDocValidation
 GO
 CREATE VIEW dbo.tbTitleDocValidationAppnAttachmentType AS SELECT * FROM dbo.TitleDocValidationAppnAttachmentType
 GO
+CREATE VIEW dbo.tbTodo AS SELECT * FROM dbo.Sys_Web_Chat_Todo
+GO
+CREATE VIEW dbo.tbTodoChat AS SELECT * FROM dbo.ToDoChat
+GO
+CREATE VIEW dbo.tbTodoChatAttachment AS SELECT * FROM dbo.TodoChatAttachment
+GO
+CREATE VIEW dbo.tbTodoChatAttachmentType AS SELECT * FROM dbo.TodoChatAttachmentType
+GO
+CREATE VIEW dbo.tbTodoGroup AS SELECT * FROM dbo.TodoGroup
+GO
+CREATE VIEW dbo.tbTodoGroupMember AS SELECT * FROM dbo.TodoGroupMember
+GO
+CREATE VIEW dbo.tbTodoRescheduled AS SELECT * FROM dbo.TodoRescheduled
+GO
+CREATE VIEW dbo.tbTodoTag AS SELECT * FROM dbo.TodoTag
+GO
+CREATE VIEW dbo.tbTopUpGloResponse AS SELECT * FROM dbo.TopUpGloResponse
+GO
 CREATE VIEW dbo.tbTopUpGloTransDetails AS SELECT * FROM dbo.TopUpGloTransDetails
 GO
-CREATE VIEW dbo.tbTopupGloClient AS SELECT * FROM dbo.TBL_TopUp_CA_Active
+CREATE VIEW dbo.tbTopupGloChannel AS SELECT * FROM dbo.TopupPayment_Stored_Procedure
 GO
 CREATE VIEW dbo.tbTopupGloPrincipal AS SELECT * FROM dbo.TBL_TopUp_CA_Principal
 GO
+CREATE VIEW dbo.tbTopupGloProduct AS SELECT * FROM dbo.TopupGloProduct
+GO
 CREATE VIEW dbo.tbTopupGloSettings AS SELECT * FROM Bw.TopupGloSettings
+GO
+CREATE VIEW dbo.tbTopupGloTrans AS SELECT * FROM dbo.topupgloTrans
 GO
 CREATE VIEW dbo.tbTrafficViolationAttachmentType AS SELECT * FROM dbo.TrafficViolationAttachmentType
 GO
@@ -44985,10 +45337,6 @@ GO
 CREATE VIEW dbo.tbTripRating AS SELECT * FROM dbo.TripRating
 GO
 CREATE VIEW dbo.tbTripTicket AS SELECT * FROM dbo.TripTicket
-GO
-CREATE VIEW dbo.tbTruckRouting AS SELECT * FROM dbo.TruckRouting
-GO
-CREATE VIEW dbo.tbTypeOfConfidentialReport AS SELECT * FROM dbo.TypeOfConfidentialReport
 GO
 CREATE VIEW dbo.tbTypeOfCrime AS SELECT * FROM dbo.TypeOfCrime
 GO
@@ -45122,6 +45470,8 @@ CREATE VIEW dbo.tbVehicleRegistrationRate AS SELECT * FROM dbo.VehicleRegistrati
 GO
 CREATE VIEW dbo.tbVehicleRegistrations_API AS SELECT * FROM dbo.tbVehicleRegistration
 GO
+CREATE VIEW dbo.tbVehicleRoadWorthiness AS SELECT * FROM dbo.VehicleRoadWorthiness
+GO
 CREATE VIEW dbo.tbVehicleRoadWorthinessAttachment AS SELECT * FROM dbo.VehicleRoadWorthinessAttachment
 GO
 CREATE VIEW dbo.tbVehicleRoadWorthinessAttachmentType AS SELECT * FROM dbo.VehicleRoadWorthinessAttachmentType
@@ -45147,6 +45497,8 @@ GO
 CREATE VIEW dbo.tbVerificationMode AS SELECT * FROM dbo.VerificationModeInsert
 GO
 CREATE VIEW dbo.tbVerificationPin AS SELECT * FROM dbo.VerificationPin
+GO
+CREATE VIEW dbo.tbVerifyResource AS SELECT * FROM dbo.VerifyResource
 GO
 CREATE VIEW dbo.tbVessel AS SELECT * FROM dbo.Vessel
 GO
@@ -45232,6 +45584,10 @@ CREATE VIEW dbo.tbWasteBilling AS SELECT * FROM Finance.WasteBilling
 GO
 CREATE VIEW dbo.tbWasteBillingRate AS SELECT * FROM dbo.WasteBillingRate
 GO
+CREATE VIEW dbo.tbWasteWater AS SELECT * FROM dbo.WasteWater
+GO
+CREATE VIEW dbo.tbWasteWaterCriteria AS SELECT * FROM dbo.EX_EstimateRaw3000NetTWW
+GO
 CREATE VIEW dbo.tbWasteWaterDetails AS SELECT * FROM dbo.WasteWaterCriteriaDetails_POST
 GO
 CREATE VIEW dbo.tbWedding AS SELECT * FROM dbo.Wedding
@@ -45247,10 +45603,6 @@ GO
 CREATE VIEW dbo.tbWhtCollection AS SELECT * FROM dbo.WhtCollection
 GO
 CREATE VIEW dbo.tbWhtDeduction AS SELECT * FROM dbo.WhtDeduction
-GO
-CREATE VIEW dbo.tbWhtDeductionAttachment AS SELECT * FROM dbo.WhtDeductionAttachment
-GO
-CREATE VIEW dbo.tbWhtDeductionAttachmentType AS SELECT * FROM dbo.WhtDeductionAttachmentType
 GO
 CREATE VIEW dbo.tbWhtOnBankInterest AS SELECT * FROM dbo.WhtOnBankInterest
 GO
@@ -45278,7 +45630,7 @@ CREATE VIEW dbo.tbWsBankAccountStmtTrans AS SELECT * FROM dbo.WsBankAccountStmtT
 GO
 CREATE VIEW dbo.tbWsBankApi AS SELECT * FROM dbo.PublicProviders
 GO
-CREATE VIEW dbo.tbWsBraberexPmtRequestTrans AS SELECT * FROM dbo.WsBraberexPmtRequestTrans
+CREATE VIEW dbo.tbWsBraberexPmtRequestTrans AS SELECT * FROM dbo.WsBraberexPmtRequestCreateSP
 GO
 CREATE VIEW dbo.tbWsBrarerexAccountStmt AS SELECT * FROM dbo.WsBrarerexAccountStmt
 GO
@@ -45418,6 +45770,8 @@ CREATE VIEW dbo.tbWsZbApi AS SELECT * FROM dbo.ZB_ApiFunctions
 GO
 CREATE VIEW dbo.tbWsZbGetAccountBal AS SELECT * FROM dbo.WsZbGetAccountBal
 GO
+CREATE VIEW dbo.tbWsZbGetStatement AS SELECT * FROM dbo.vwWsZbGetStatement_Sys_
+GO
 CREATE VIEW dbo.tb_EmployeeTerminatedProcessingException AS SELECT * FROM dbo.ins_EmployeeTerminatedProcessingException
 GO
 CREATE VIEW dbo.tblReversalRequestProcessing AS SELECT * FROM dbo.tblReversals_RequestProcessings
@@ -45427,8 +45781,6 @@ GO
 CREATE VIEW dbo.tbl_Fin_PublicEventPermitAttachment AS SELECT * FROM dbo.tbPublicEventPermitAttachment
 GO
 CREATE VIEW dbo.tbxSysCategoryMenu AS SELECT * FROM dbo.XSysCategoryMenu
-GO
-CREATE VIEW dbo.tbxSysClientCategory AS SELECT * FROM dbo.XSysClientCategory
 GO
 CREATE VIEW dbo.tbxSysClientCategoryList AS SELECT * FROM dbo.XSysClientCategory_I1
 GO
@@ -45452,11 +45804,13 @@ CREATE VIEW dbo.tvLeg_Proceeding_Leg_Proceeding AS SELECT * FROM dbo.tbLegalProc
 GO
 CREATE VIEW dbo.tvrpCacCapitalAllotmentForfeitures AS SELECT * FROM dbo.CacCapitalAllotmentForfeiture
 GO
-CREATE VIEW dbo.udfCaseParty AS SELECT * FROM dbo.tbCaseParty
+CREATE VIEW dbo.udfCaseParty AS SELECT * FROM dbo.CaseParty
 GO
-CREATE VIEW dbo.udfObjectsMenu AS SELECT * FROM dbo.tbObjectsMenu
+CREATE VIEW dbo.udfObjectsMenu AS SELECT * FROM horizon.ObjectsMenu
 GO
 CREATE VIEW dbo.ufn_01INSPECTIONTEAMAGENT_ALL AS SELECT * FROM dbo.InspectionTeamAgent
+GO
+CREATE VIEW dbo.ufn_AdvanceSearchData AS SELECT * FROM dbo.CaseHearingAttachments
 GO
 CREATE VIEW dbo.ufn_GetGalriniaFrameworkDetails AS SELECT * FROM dbo.spw_CreateFramework
 GO
@@ -45470,7 +45824,7 @@ CREATE VIEW dbo.v224_TrafficViolationAttachment AS SELECT * FROM dbo.tbTrafficVi
 GO
 CREATE VIEW dbo.vBailRequests AS SELECT * FROM dbo.BailRequests
 GO
-CREATE VIEW dbo.vBankReconcilingItemsAttachments AS SELECT * FROM dbo.tbBankReconcilingItemsAttachment
+CREATE VIEW dbo.vBankReconcilingItemsAttachments AS SELECT * FROM dbo.BankReconcilingItemsAttachment
 GO
 CREATE VIEW dbo.vBankTransactionBeneficiary AS SELECT * FROM dbo.tbBankTransactionBeneficiary
 GO
@@ -45542,8 +45896,6 @@ CREATE VIEW dbo.vSupportKbAttachment AS SELECT * FROM dbo.SupportKbAttachment
 GO
 CREATE VIEW dbo.vTaxAuditProcessingActions AS SELECT * FROM dbo.tbTaxAuditProcessingAction
 GO
-CREATE VIEW dbo.vTaxPayerCategory AS SELECT * FROM dbo.TaxPayerCategory
-GO
 CREATE VIEW dbo.vTaxRemittanceAccount AS SELECT * FROM dbo.TaxRemittanceAccount
 GO
 CREATE VIEW dbo.vTaxableItem AS SELECT * FROM dbo.tbTaxableItem
@@ -45608,7 +45960,7 @@ CREATE VIEW dbo.viDashboardProcedures AS SELECT * FROM dbo.DashboardProcedures
 GO
 CREATE VIEW dbo.viInspectionType AS SELECT * FROM dbo.InspectionType
 GO
-CREATE VIEW dbo.viInspectionTypeFees AS SELECT * FROM dbo.tbInspectionTypeFees
+CREATE VIEW dbo.viInspectionTypeFees AS SELECT * FROM dbo.InspectionTypeFees
 GO
 CREATE VIEW dbo.viJobCustomsClearance AS SELECT * FROM dbo.tbJobCustomsClearance
 GO
@@ -45643,8 +45995,6 @@ GO
 CREATE VIEW dbo.view_VehiclePlateNumberAppnProcessingAction AS SELECT * FROM dbo.VehiclePlateNumberAppnProcessingAction
 GO
 CREATE VIEW dbo.viiPlotSurveyAttachmentTypes AS SELECT * FROM dbo.tbPlotSurveyAttachmentType
-GO
-CREATE VIEW dbo.viwApplicationSubmittedAttachmentTypes AS SELECT * FROM dbo.ApplicationSubmittedAttachmentType
 GO
 CREATE VIEW dbo.viwApplicationSubmittedAttachments AS SELECT * FROM dbo.ApplicationSubmittedAttachment
 GO
@@ -45702,8 +46052,6 @@ CREATE VIEW dbo.vwCacShareholders AS SELECT * FROM dbo.tbCacShareholder
 GO
 CREATE VIEW dbo.vwCashFlowNotice AS SELECT * FROM dbo.tbCashFlowNotice
 GO
-CREATE VIEW dbo.vwChat AS SELECT * FROM dbo.Chat
-GO
 CREATE VIEW dbo.vwChatLogin AS SELECT * FROM dbo.ChatLogin
 GO
 CREATE VIEW dbo.vwClassAssignmentSubmitted AS SELECT * FROM dbo.DORVIVIK_APP_DLY_Qstn_BNK_Storage
@@ -45736,7 +46084,7 @@ CREATE VIEW dbo.vwEmployeeAttendance AS SELECT * FROM dbo.EmployeeAttendance
 GO
 CREATE VIEW dbo.vwEmployeeCvAttachment AS SELECT * FROM dbo.EmployeeCvAttachment
 GO
-CREATE VIEW dbo.vwEmployeeGroupMembers AS SELECT * FROM dbo.EmployeeGroupMembers
+CREATE VIEW dbo.vwEmployeeGroupMembers AS SELECT * FROM dbo.employee_groups_members
 GO
 CREATE VIEW dbo.vwEmployeeStaging AS SELECT * FROM dbo.tbEmployeeStaging
 GO
@@ -45748,9 +46096,9 @@ CREATE VIEW dbo.vwEquipmentAttachment AS SELECT * FROM dbo.sp_InsertOrEdit
 GO
 CREATE VIEW dbo.vwEtcCard AS SELECT * FROM dbo.tbEtcCard
 GO
-CREATE VIEW dbo.vwFsOwner AS SELECT * FROM dbo.tbFsOwner
+CREATE VIEW dbo.vwFsOwner AS SELECT * FROM dbo.FsOwner
 GO
-CREATE VIEW dbo.vwFsPos AS SELECT * FROM dbo.tbFsPos
+CREATE VIEW dbo.vwFsPos AS SELECT * FROM dbo.FsPos
 GO
 CREATE VIEW dbo.vwIndustryClassificationManagement AS SELECT * FROM dbo.IndustryClassificationManagement
 GO
@@ -45795,8 +46143,6 @@ GO
 CREATE VIEW dbo.vwProbateAssetsEquipmentDistribution AS SELECT * FROM dbo.tbProbateAssetsEquipmentDistribution
 GO
 CREATE VIEW dbo.vwProbateAssetsVehiclesDistribution AS SELECT * FROM dbo.ProbateAssetsVehiclesDistribution
-GO
-CREATE VIEW dbo.vwProbateLiabilitiesDistribution AS SELECT * FROM dbo.ProbateLiabilitiesDistribution
 GO
 CREATE VIEW dbo.vwRequestProvider AS SELECT * FROM dbo.RequestProvider
 GO
@@ -45896,7 +46242,7 @@ CREATE VIEW dbo.vw_SysNewsMenu AS SELECT * FROM dbo.NewsMenu
 GO
 CREATE VIEW dbo.vw_SysPaymentLogging AS SELECT * FROM dbo.tbPaymentLogging
 GO
-CREATE VIEW dbo.vw_Tag AS SELECT * FROM dbo.tbTag
+CREATE VIEW dbo.vw_Tag AS SELECT * FROM dbo.Tag
 GO
 CREATE VIEW dbo.vw_allatia_SignatoryEmail AS SELECT * FROM dbo.tbAllatiaSignatoryEmail
 GO
@@ -45921,6 +46267,8 @@ GO
 CREATE VIEW dbo.xValidation AS SELECT * FROM dbo.tbxValidation
 GO
 CREATE VIEW dbo.xvSchoolCourseCurricula AS SELECT * FROM dbo.tbSchoolCourseCurricula
+GO
+CREATE VIEW zalvavex.FsCard AS SELECT * FROM dbo.FsCard
 GO
 CREATE VIEW dbo.zvScheduledTaskHistoryRowSelect AS SELECT * FROM dbo.ScheduledTaskHistory
 GO
