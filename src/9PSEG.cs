@@ -107,15 +107,15 @@ namespace ErpWeb.Services.Models
                 " ,@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + "" +
                 (EntryID_1 == null ? "" : " and EntryID >= " + Utils.valNull(EntryID_1.ToString(), true)) +
                 (EntryID_2 == null ? "" : " and EntryID <= " + Utils.valNull(EntryID_2.ToString(), true)) +
-                (FunctionName_1 == null ? "" : " and FunctionName like '%" + Utils.valNull(FunctionName_1) + "%'") +
-                (HttpEndPoint_1 == null ? "" : " and HttpEndPoint like '%" + Utils.valNull(HttpEndPoint_1) + "%'") +
-                (HttpMethod_1 == null ? "" : " and HttpMethod like '%" + Utils.valNull(HttpMethod_1) + "%'") +
-                (XmlRoot_1 == null ? "" : " and XmlRoot like '%" + Utils.valNull(XmlRoot_1) + "%'") +
-                (XmlRootHdr_1 == null ? "" : " and XmlRootHdr like '%" + Utils.valNull(XmlRootHdr_1) + "%'") +
-                (XmlRootIn_1 == null ? "" : " and XmlRootIn like '%" + Utils.valNull(XmlRootIn_1) + "%'") +
-                (XmlRootOut_1 == null ? "" : " and XmlRootOut like '%" + Utils.valNull(XmlRootOut_1) + "%'") +
-                (Notes_1 == null ? "" : " and Notes like '%" + Utils.valNull(Notes_1) + "%'") +
-                (HttpResponseEndPoint_1 == null ? "" : " and HttpResponseEndPoint like '%" + Utils.valNull(HttpResponseEndPoint_1) + "%'") +
+                (FunctionName_1 == null ? "" : " and FunctionName like '%" + Utils.ReplaceQuote(FunctionName_1) + "%'") +
+                (HttpEndPoint_1 == null ? "" : " and HttpEndPoint like '%" + Utils.ReplaceQuote(HttpEndPoint_1) + "%'") +
+                (HttpMethod_1 == null ? "" : " and HttpMethod like '%" + Utils.ReplaceQuote(HttpMethod_1) + "%'") +
+                (XmlRoot_1 == null ? "" : " and XmlRoot like '%" + Utils.ReplaceQuote(XmlRoot_1) + "%'") +
+                (XmlRootHdr_1 == null ? "" : " and XmlRootHdr like '%" + Utils.ReplaceQuote(XmlRootHdr_1) + "%'") +
+                (XmlRootIn_1 == null ? "" : " and XmlRootIn like '%" + Utils.ReplaceQuote(XmlRootIn_1) + "%'") +
+                (XmlRootOut_1 == null ? "" : " and XmlRootOut like '%" + Utils.ReplaceQuote(XmlRootOut_1) + "%'") +
+                (Notes_1 == null ? "" : " and Notes like '%" + Utils.ReplaceQuote(Notes_1) + "%'") +
+                (HttpResponseEndPoint_1 == null ? "" : " and HttpResponseEndPoint like '%" + Utils.ReplaceQuote(HttpResponseEndPoint_1) + "%'") +
                 "";
 
             return search;

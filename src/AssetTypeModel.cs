@@ -110,9 +110,9 @@ namespace ErpWeb.Services.Models
                 return "Select  " + SysDataSP + ".sch.getJsonOrDefault('" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID)
                         + (EntryID_1 == null ? "" : " Entry_ID >=  " + Utils.valNull(EntryID_1.ToString(), true))
                         + ( EntryID_2 == null ? "" : " And Entry_ID <=  " + Utils.valNull(EntryID_2.ToString(), true))
-                        + (AssetTypeName_1 == null ? "" : " And Asset_Type_Name like '%" + Utils.valNull(AssetTypeName_1, false))
-                        + (DepreciationPolicy_1 == null ? "" : " And Depreciation_Policy like '%" + Utils.valNull(DepreciationPolicy_1, false))
-                        + (Notes_1 == null ? "" : " And Notes like '%" + Utils.valNull(Notes_1, false));
+                        + (AssetTypeName_1 == null ? "" : " And Asset_Type_Name like '%' + " + Utils.valNull(AssetTypeName_1, false) + " + '%'")
+                        + (DepreciationPolicy_1 == null ? "" : " And Depreciation_Policy like '%' + " + Utils.valNull(DepreciationPolicy_1, false) + " + '%'")
+                        + (Notes_1 == null ? "" : " And Notes like '%' + " + Utils.valNull(Notes_1, false) + " + '%'");
             }
     }
     [AttributeUsage(AttributeTargets.Property, AllowMultiple = false)]

@@ -74,13 +74,13 @@ namespace ErpWeb.Services.Models
                  (!EntryID_2.HasValue ? "" : "\nAND EntryID <= " + Utils.valNull(EntryID_2.ToString(), true)) +
                  (!AuditPlanWorkFK_1.HasValue ? "" : "\nAND AuditPlanWorkFK >= " + Utils.valNull(AuditPlanWorkFK_1.ToString(), true)) +
                  (!AuditPlanWorkFK_2.HasValue ? "" : "\nAND AuditPlanWorkFK <= " + Utils.valNull(AuditPlanWorkFK_2.ToString(), true)) +
-                 (Filename_1 == null ? "" : "\nAND Filename like '%" + Utils.valNull(Filename_1)) +
+                 (Filename_1 == null ? "" : "\nAND Filename like '%' + " + Utils.valNull(Filename_1) + " + '%'") +
 
                  (!FileSize_1.HasValue ? "" : "\nAND FileSize >= " + Utils.valNull(FileSize_1.ToString(), true)) +
                  (!FileSize_2.HasValue ? "" : "\nAND FileSize <= " + Utils.valNull(FileSize_2.ToString(), true)) +
-                 (MimeType_1 == null ? "" : "\nAND MimeType like '%" + Utils.valNull(MimeType_1)) +
+                 (MimeType_1 == null ? "" : "\nAND MimeType like '%' + " + Utils.valNull(MimeType_1) + " + '%'") +
 
-                 (Notes_1 == null ? "" : "\nAND Notes like '%" + Utils.valNull(Notes_1)) +
+                 (Notes_1 == null ? "" : "\nAND Notes like '%' + " + Utils.valNull(Notes_1) + " + '%'") +
 
                  (!AttachmentType_1.HasValue ? "" : "\nAND AttachmentType >= " + Utils.valNull(AttachmentType_1.ToString(), true)) +
                  (!AttachmentType_2.HasValue ? "" : "\nAND AttachmentType <= " + Utils.valNull(AttachmentType_2.ToString(), true));

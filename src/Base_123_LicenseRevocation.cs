@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
                + (DateRevoked_2 == null ? "" : " AND DateRevoked <= '" + Utils.valNull(Utils.ToDateString(DateRevoked_2)))
                + (DateReinstated_1 == null ? "" : " AND DateReinstated >= '" + Utils.valNull(Utils.ToDateString(DateReinstated_1)))
                + (DateReinstated_2 == null ? "" : " AND DateReinstated <= '" + Utils.valNull(Utils.ToDateString(DateReinstated_2)))
-               + (RevocationReason_1 == null ? "" : " AND RevocationReason LIKE '%" + Utils.valNull(RevocationReason_1, false) )
+               + (RevocationReason_1 == null ? "" : " AND RevocationReason LIKE '%' + " + Utils.valNull(RevocationReason_1, false) + " + '%'" )
                ;
 		}
 		#endif

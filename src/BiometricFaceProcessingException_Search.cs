@@ -99,8 +99,8 @@ namespace ErpWeb.Services.Models
                          + "" + (this.DateRaised_2 == null ? "" : " AND am.DateRaised <= " + Utils.valNull(Utils.ToDateString(DateRaised_2)))
                          + "" + (this.DateResolved_1 == null ? "" : " AND am.DateResolved >= " + Utils.valNull(Utils.ToDateString(DateResolved_1)))
                          + "" + (this.DateResolved_2 == null ? "" : " AND am.DateResolved <= " + Utils.valNull(Utils.ToDateString(DateResolved_2)))
-                         + "" + (this.ExceptionNotes_1 == null ? "" : " AND am.ExceptionNotes like '%" + Utils.valNull(this.ExceptionNotes_1, false) + "%'")
-                         + "" + (this.ResolutionNotes_1 == null ? "" : " AND am.ResolutionNotes like '%" + Utils.valNull(this.ResolutionNotes_1, false) + "%'")
+                         + "" + (this.ExceptionNotes_1 == null ? "" : " AND am.ExceptionNotes like '%" + Utils.ReplaceQuote(this.ExceptionNotes_1) + "%'")
+                         + "" + (this.ResolutionNotes_1 == null ? "" : " AND am.ResolutionNotes like '%" + Utils.ReplaceQuote(this.ResolutionNotes_1) + "%'")
                          );
         }
     }

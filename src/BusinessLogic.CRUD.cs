@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<ClassRegistration>> ClassRegistration(int EntryID)
         {
-            return DTO.ClassRegistration(await ErpWeb.Services.MyCode.Utils.V(" where EntryID=" + EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture)));
+            return DTO.ClassRegistration(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM dbo.ClassRegistration where EntryID=" + EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture)));
         }
         public static async Task<List<ClassRegistration>> ClassRegistration()
         {
@@ -46,7 +46,7 @@ namespace ErpWeb.Services.Models
             if (StudentFK.ToLower() != "null" && !int.TryParse(StudentFK, out tmp)) throw new Exception("Invalid StudentFK");
             if (SchoolClassFK.ToLower() != "null" && !int.TryParse(SchoolClassFK, out tmp)) throw new Exception("Invalid SchoolClassFK");
             if (StatusFK.ToLower() != "null" && !int.TryParse(StatusFK, out tmp)) throw new Exception("Invalid StatusFK");
-            return DTO.ClassRegistration(await ErpWeb.Services.MyCode.Utils.V(" where StudentFK=" + StudentFK + " and SchoolClassFK=" + SchoolClassFK + " and StatusFK=" + StatusFK));
+            return DTO.ClassRegistration(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM dbo.ClassRegistration where StudentFK=" + StudentFK + " and SchoolClassFK=" + SchoolClassFK + " and StatusFK=" + StatusFK));
         }
         public static async Task<List<ClassRegistration>> ClassRegistrationStudentFK(string ParentEntryID, int Page, int PageSize, string StudentFK)
         {

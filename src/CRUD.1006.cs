@@ -56,12 +56,12 @@ namespace ErpWeb.Services.Models
                sqlInsFields = "" + sqlInsFields + ", CreatedOn";
                sqlUpdSetList = "" + sqlUpdSetList + ".CreatedOn = " + sNewVal;
 
-               sNewVal = "";
+               sNewVal = "null";
                sqlInsValList = sqlInsValList + ", " + sNewVal;
                sqlInsFields = "" + sqlInsFields + ", UpdatedBy";
                sqlUpdSetList = "" + sqlUpdSetList + ".UpdatedBy = " + sNewVal;
 
-               sNewVal = "";
+               sNewVal = "null";
                sqlInsValList = sqlInsValList + ", " + sNewVal;
                sqlInsFields = "" + sqlInsFields + ", UpdatedOn";
                sqlUpdSetList = "" + sqlUpdSetList + ".UpdatedOn = " + sNewVal;

@@ -58,42 +58,42 @@ namespace ErpWeb.Services.Models
             string fieldValue;
 
             fieldValue = valNull(x.ClassAssignmentSubmittedAttachmentTypeName);
-            pretty += $"\r\nThe ClassAssignmentSubmittedAttachmentTypeName {fieldValue}";
-            sqlCmdKeyValue += $",@ClassAssignmentSubmittedAttachmentTypeName={fieldValue}";
+            pretty += $" AND ClassAssignmentSubmittedAttachmentTypeName = {fieldValue}";
+            sqlCmdKeyValue += $",ClassAssignmentSubmittedAttachmentTypeName={fieldValue}";
             sqlCmdKeys += $",[ClassAssignmentSubmittedAttachmentTypeName]";
             sqlCmdValues += $",{fieldValue}";
 
             fieldValue = valNull(x.IsRequired.ToString(CultureInfo.InvariantCulture), true);
-            sqlCmdKeyValue += $",@IsRequired={fieldValue}";
+            sqlCmdKeyValue += $",IsRequired={fieldValue}";
             sqlCmdKeys += $",[IsRequired]";
             sqlCmdValues += $",{fieldValue}";
 
             fieldValue = valNull(x.CreatedBy.ToString(), true);
-            sqlCmdKeyValue += $",@CreatedBy={fieldValue}";
+            sqlCmdKeyValue += $",CreatedBy={fieldValue}";
             sqlCmdKeys += $",[CreatedBy]";
             sqlCmdValues += $",{fieldValue}";
 
             fieldValue = valNull(x.CreatedOn.ToDateString());
-            sqlCmdKeyValue += $",@CreatedOn={fieldValue}";
+            sqlCmdKeyValue += $",CreatedOn={fieldValue}";
             sqlCmdKeys += $",[CreatedOn]";
             sqlCmdValues += $",{fieldValue}";
 
             fieldValue = strNull;
-            sqlCmdKeyValue += $",@UpdatedBy={fieldValue}";
+            sqlCmdKeyValue += $",UpdatedBy={fieldValue}";
             sqlCmdKeys += $",[UpdatedBy]";
             sqlCmdValues += $",{fieldValue}";
 
             fieldValue = strNull;
-            sqlCmdKeyValue += $",@UpdatedOn={fieldValue}";
+            sqlCmdKeyValue += $",UpdatedOn={fieldValue}";
             sqlCmdKeys += $",[UpdatedOn]";
             sqlCmdValues += $",{fieldValue}";
 
             fieldValue = strFalse;
-            sqlCmdKeyValue += $",@IsDeleted={fieldValue}";
+            sqlCmdKeyValue += $",IsDeleted={fieldValue}";
             sqlCmdKeys += $",[IsDeleted]";
             sqlCmdValues += $",{fieldValue}";
 
-            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.I("[dbo].[c_x_sp_t11_ClassAssignmentSubmittedAttachmentType]", sqlCmdKeys.Substring(2), sqlCmdValues.Substring(2), sqlCmdKeyValue.Substring(2), pretty.Substring(5).Replace("\r\n", " "));
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.I("[dbo].[c_x_sp_t11_ClassAssignmentSubmittedAttachmentType]", sqlCmdKeys.Substring(2), sqlCmdValues.Substring(2), sqlCmdKeyValue.Substring(1), pretty.Substring(5).Replace("\r\n", " "));
 
             return DTO.ClassAssignmentSubmittedAttachmentType(dr);
 

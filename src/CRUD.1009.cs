@@ -47,7 +47,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(a, CrudAction.Delete);
             string sqlParameters = "";
             await FindAndValidate(a);
-            sqlParameters += @",@EntryID=" + (string.IsNullOrEmpty(a.EntryID.ToString(CultureInfo.InvariantCulture)) ? "null":  a.EntryID.ToString(CultureInfo.InvariantCulture));
+            sqlParameters += @" AND EntryID = " + (string.IsNullOrEmpty(a.EntryID.ToString(CultureInfo.InvariantCulture)) ? "null":  a.EntryID.ToString(CultureInfo.InvariantCulture));
             return await ErpWeb.Services.MyCode.Utils.M("spCourseAssignment_Delete", sqlParameters.Substring(5).Replace(@"fn^C^",@"fnSanitizeCrudValues("));
         }
         public async static Task<CourseAssignment> FindAndValidate(CourseAssignment cNew)
@@ -89,34 +89,34 @@ namespace ErpWeb.Services.Models
             CourseAssignment a = await FindAndValidate(c);
             string a1 = "", b1 = "";
             a1 = ErpWeb.Services.MyCode.Utils.valNull(c.EntryID.ToString(CultureInfo.InvariantCulture), true);
-            sqlParameters += @",@EntryID=" + a1;
+            sqlParameters += @" AND EntryID = " + a1;
             a1 = ErpWeb.Services.MyCode.Utils.valNull(c.SchoolCourseFK.ToString(CultureInfo.InvariantCulture), true); b1 = ErpWeb.Services.MyCode.Utils.valNull(a.SchoolCourseFK.ToString(CultureInfo.InvariantCulture), true);
-            if (a1 != b1) { sqlFilter += @",@SchoolCourseFK=" + a1; }
+            if (a1 != b1) { sqlFilter += @",SchoolCourseFK=" + a1; }
             a1 = ErpWeb.Services.MyCode.Utils.valNull(c.CourseTeacherFK.ToString(CultureInfo.InvariantCulture), true); b1 = ErpWeb.Services.MyCode.Utils.valNull(a.CourseTeacherFK.ToString(CultureInfo.InvariantCulture), true);
-            if (a1 != b1) { sqlFilter += @",@CourseTeacherFK=" + a1; }
+            if (a1 != b1) { sqlFilter += @",CourseTeacherFK=" + a1; }
             a1 = ErpWeb.Services.MyCode.Utils.valNull(c.AssignmentName); b1 = ErpWeb.Services.MyCode.Utils.valNull(a.AssignmentName);
-            if (a1 != b1) { sqlFilter += @",@AssignmentName=" + a1; }
+            if (a1 != b1) { sqlFilter += @",AssignmentName=" + a1; }
             a1 = ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(c.DueDate)); b1 = ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(a.DueDate));
-            if (a1 != b1) { sqlFilter += @",@DueDate=" + a1; }
+            if (a1 != b1) { sqlFilter += @",DueDate=" + a1; }
             a1 = ErpWeb.Services.MyCode.Utils.valNull(c.AllowLateSubmission.ToString(CultureInfo.InvariantCulture), true); b1 = ErpWeb.Services.MyCode.Utils.valNull(a.AllowLateSubmission.ToString(CultureInfo.InvariantCulture), true);
-            if (a1 != b1) { sqlFilter += @",@AllowLateSubmission=" + a1; }
+            if (a1 != b1) { sqlFilter += @",AllowLateSubmission=" + a1; }
             a1 = ErpWeb.Services.MyCode.Utils.valNull(c.UpdatedBy.ToString(), true); b1 = ErpWeb.Services.MyCode.Utils.valNull(a.UpdatedBy.ToString(), true);
-            if (a1 != b1) { sqlFilter += @",@UpdatedBy=" + a1; }
+            if (a1 != b1) { sqlFilter += @",UpdatedBy=" + a1; }
             a1 = ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(c.UpdatedOn)); b1 = ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(a.UpdatedOn));
-            if (a1 != b1) { sqlFilter += @",@UpdatedOn=" + a1; }
+            if (a1 != b1) { sqlFilter += @",UpdatedOn=" + a1; }
             a1 = ErpWeb.Services.MyCode.Utils.valNull(c.IsDeleted.ToString(CultureInfo.InvariantCulture), true); b1 = ErpWeb.Services.MyCode.Utils.valNull(a.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
-            if (a1 != b1) { sqlFilter += @",@IsDeleted=" + a1; }
+            if (a1 != b1) { sqlFilter += @",IsDeleted=" + a1; }
             a1 = ErpWeb.Services.MyCode.Utils.valNull(c.QuestionCount.ToString(), true); b1 = ErpWeb.Services.MyCode.Utils.valNull(a.QuestionCount.ToString(), true);
-            if (a1 != b1) { sqlFilter += @",@QuestionCount=" + a1; }
+            if (a1 != b1) { sqlFilter += @",QuestionCount=" + a1; }
             a1 = ErpWeb.Services.MyCode.Utils.valNull(c.MaxMinutesAllowed.ToString(), true); b1 = ErpWeb.Services.MyCode.Utils.valNull(a.MaxMinutesAllowed.ToString(), true);
-            if (a1 != b1) { sqlFilter += @",@MaxMinutesAllowed=" + a1; }
+            if (a1 != b1) { sqlFilter += @",MaxMinutesAllowed=" + a1; }
             a1 = ErpWeb.Services.MyCode.Utils.valNull(c.MaxScore.ToString(), true); b1 = ErpWeb.Services.MyCode.Utils.valNull(a.MaxScore.ToString(), true);
-            if (a1 != b1) { sqlFilter += @",@MaxScore=" + a1; }
+            if (a1 != b1) { sqlFilter += @",MaxScore=" + a1; }
             if (sqlFilter == "")
                 return null;
             else
             {
-                var dr = await Utils.K(@"spCourseAssignment_Edit", sqlFilter.Substring(2), sqlParameters.Substring(5).Replace(@"fn^C^",@"fnSanitizeCrudValues("));
+                var dr = await Utils.K(@"spCourseAssignment_Edit", sqlFilter.Substring(1), sqlParameters.Substring(5).Replace(@"fn^C^",@"fnSanitizeCrudValues("));
                 return DTO.CourseAssignment(dr);
             }
         }

@@ -32,8 +32,8 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(obj, Utils.CrudAction.Create);
             string strColumns = "", strValues = "", strValues2 = "", strSetValues = "", strValue = "";
             #region Process for each field:
-            strValue = Utils.valNull(obj.HotelFK.ToString(CultureInfo.InvariantCulture), true); strValues += ", t01.HotelFK = " + strValue; strValues2 += ", " + strValue; strColumns += ", HotelFK"; strSetValues += ", t01.HotelFK = " + strValue;
-            strValue = Utils.valNull(obj.Filename); strValues += ", t01.Filename = " + strValue; strValues2 += ", " + strValue; strColumns += ", Filename"; strSetValues += ", t01.Filename = " + strValue;
+            strValue = Utils.valNull(obj.HotelFK.ToString(CultureInfo.InvariantCulture), true); strValues += ", t01.HotelFK = " + strValue; strValues2 += ", " + strValue; strColumns += ", HotelFK"; strSetValues += " AND t01.HotelFK = " + strValue;
+            strValue = Utils.valNull(obj.Filename); strValues += ", t01.Filename = " + strValue; strValues2 += ", " + strValue; strColumns += ", Filename"; strSetValues += " AND t01.Filename = " + strValue;
             strValue = Utils.valNull(obj.FileSize.ToString(), true); strValues += ", t01.FileSize = " + strValue; strValues2 += ", " + strValue; strColumns += ", FileSize";
             strValue = Utils.valNull(obj.MimeType); strValues += ", t01.MimeType = " + strValue; strValues2 += ", " + strValue; strColumns += ", MimeType";
             strValue = Utils.valNull(obj.Notes); strValues += ", t01.Notes = " + strValue; strValues2 += ", " + strValue; strColumns += ", Notes";
@@ -60,7 +60,7 @@ namespace ErpWeb.Services.Models
             objOld = null;
 			
             #region Process for each field:
-            valOld = Utils.valNull(obj.EntryID.ToString(CultureInfo.InvariantCulture), true); strValues += ", t01.EntryID = " + valOld;
+            valOld = Utils.valNull(obj.EntryID.ToString(CultureInfo.InvariantCulture), true); strValues += " AND t01.EntryID = " + valOld;
             valOld = Utils.valNull(obj.HotelFK.ToString(CultureInfo.InvariantCulture), true); val = Utils.valNull(objNew.HotelFK.ToString(CultureInfo.InvariantCulture), true); {                if (valOld != val) { strColumns += ", t01.HotelFK = " + valOld; }                }
             valOld = Utils.valNull(obj.Filename); val = Utils.valNull(objNew.Filename); { if (valOld != val) { strColumns += ", t01.Filename = " + valOld; } }
             valOld = Utils.valNull(obj.FileSize.ToString(), true); val = Utils.valNull(objNew.FileSize.ToString(), true); { if (valOld != val) { strColumns += ", t01.FileSize = " + valOld; } }
@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
             string strValues="", val="";
             HotelAttachment objNew = await CRUD.CheckHotelAttachmentAccess(obj);
             val = obj.EntryID.ToString(CultureInfo.InvariantCulture); if (string.IsNullOrEmpty(val)) { val = "null"; }
-            strValues += ", t01.EntryID = " + val;
+            strValues += " AND t01.EntryID = " + val;
             return await Utils.M(MyCode.DB.xSchema, strValues.Substring(5).Replace("t01.", ""));
         }
         #endregion Delete Hotel Attachment from DB

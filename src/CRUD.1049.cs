@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
             values = values + ", " + val;
             actFK = actFK + ", Form = " + val;
 
-            pmd += ",@Form" + val;
+            pmd += " AND Form = " + val;
 
             val = Utils.valNull(Utils.ToDateString(_object.TransferDate));
             columns = columns + ", TransferDate ";
@@ -52,7 +52,7 @@ namespace ErpWeb.Services.Models
             values = values + ", " + val;
             actFK = actFK + ", TransferRef = " + val;
 
-            pmd += ",@TransferRef" + val;
+            pmd += " AND TransferRef = " + val;
 
             val = Utils.valNull(_object.CreatedBy.ToString(), true);
             columns = columns + ", CreatedBy ";

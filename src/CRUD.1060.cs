@@ -149,14 +149,14 @@ namespace ErpWeb.Services.Models
 
 
             FLD = Utils.valNull(T1.MedicalHospitalFK.ToString(CultureInfo.InvariantCulture), true);
-            Fields = Fields + ",@MedicalHospitalFK = " + FLD;
+            Fields = Fields + " AND MedicalHospitalFK = " + FLD;
             INSERTVALUES = INSERTVALUES + "," + FLD;
             VALUES += ",@MedicalHospitalFK MedicalHospitalFK";
             INSERTFields = INSERTFields + ",MedicalHospitalFK" + FLD;
 
 
             FLD = Utils.valNull(T1.NoncorporateFK.ToString(CultureInfo.InvariantCulture), true);
-            Fields = Fields + ",@NoncorporateFK = " + FLD;
+            Fields = Fields + " AND NoncorporateFK = " + FLD;
             INSERTVALUES = INSERTVALUES + "," + FLD;
             VALUES += ",@NoncorporateFK NoncorporateFK";
             INSERTFields = INSERTFields + ",NoncorporateFK" + FLD;
@@ -195,7 +195,7 @@ namespace ErpWeb.Services.Models
                 VALUES.Substring(2),
                 INSERTVALUES.Substring(1),
                 INSERTFields.Substring(1),
-                Fields.Substring(5).Replace("'", "''")));
+                Fields.Substring(5)));
         }
         #endregion
 

@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models
         }
 		public static async Task<List<ProcessingFeeBill>> ProcessingFeeBill(int entryId)
 		{
-			var dtReturn = await Utils.V(" WHERE EntryID=" + entryId.ToString(System.Globalization.CultureInfo.InvariantCulture) + "");
+			var dtReturn = await Utils.V("SELECT * FROM dbo.ProcessingFeeBill WHERE EntryID=" + entryId.ToString(System.Globalization.CultureInfo.InvariantCulture) + "");
 			var objReturn = new List<ProcessingFeeBill>();
 			objReturn = DTO.ProcessingFeeBill(dtReturn);
 			return objReturn;

@@ -133,71 +133,71 @@ namespace ErpWeb.Services.Models
 
             dlls1 = Utils.valNull(obj.ProcessingFeePercent.ToString(),true);
             _Fields += ", " + @"ProcessingFeePercent";
-            _Values += ", @ProcessingFeePercent" + dlls1;
+            _Values += ", ProcessingFeePercent=" + dlls1;
             _FromValues += "" + ", " + dlls1;
 
             dlls1 = Utils.valNull(obj.ProcessingFeeMinAmount.ToString(),true);
             _Fields += ", " + @"ProcessingFeeMinAmount";
-            _Values += ", @ProcessingFeeMinAmount" + dlls1;
+            _Values += ", ProcessingFeeMinAmount=" + dlls1;
             _FromValues += "" + ", " + dlls1;
 
             dlls1 = Utils.valNull(obj.ProcessingFeeFixedAmount.ToString(),true);
             _Fields += ", " + @"ProcessingFeeFixedAmount";
-            _Values += ", @ProcessingFeeFixedAmount" + dlls1;
+            _Values += ", ProcessingFeeFixedAmount=" + dlls1;
             _FromValues += "" + ", " + dlls1;
 
             dlls1 = Utils.valNull(obj.ProcessingFeeMaxAmount.ToString(),true);
             _Fields += ", " + @"ProcessingFeeMaxAmount";
-            _Values += ", @ProcessingFeeMaxAmount" + dlls1;
+            _Values += ", ProcessingFeeMaxAmount=" + dlls1;
             _FromValues += "" + ", " + dlls1;
 
             dlls1 = Utils.valNull(obj.MinTransAmount.ToString(CultureInfo.InvariantCulture),true);
             _Fields += ", " + @"MinTransAmount";
-            _Values += ", @MinTransAmount" + dlls1;
+            _Values += ", MinTransAmount=" + dlls1;
             _FromValues += "" + ", " + dlls1;
-            Ks += ", @MinTransAmount" + dlls1;
+            Ks += " AND MinTransAmount = " + dlls1;
 
             dlls1 = Utils.valNull(obj.MaxTransAmount.ToString(),true);
             _Fields += ", " + @"MaxTransAmount";
-            _Values += ", @MaxTransAmount" + dlls1;
+            _Values += ", MaxTransAmount=" + dlls1;
             _FromValues += "" + ", " + dlls1;
-            Ks += ", @MaxTransAmount" + dlls1;
+            Ks += " AND MaxTransAmount = " + dlls1;
 
             dlls1 = Utils.valNull(obj.CreatedBy.ToString(),true);
             _Fields += ", " + @"CreatedBy";
-            _Values += ", @CreatedBy" + dlls1;
+            _Values += ", CreatedBy=" + dlls1;
             _FromValues += "" + ", " + dlls1;
 
             dlls1 = Utils.valNull(Utils.ToDateString(obj.CreatedOn));
             _Fields += ", " + @"CreatedOn";
-            _Values += ", @CreatedOn" + dlls1;
+            _Values += ", CreatedOn=" + dlls1;
             _FromValues += "" + ", " + dlls1;
 
             dlls1 = @"";
             _Fields += ", " + @"currentFingerPrint";
-            _Values += ", @currentFingerPrint" + dlls1;
+            _Values += ", currentFingerPrint=" + dlls1;
             _FromValues += "" + ", " + dlls1;
 
             dlls1 = "";
             _Fields += ", " + @"zJsonProps";
-            _Values += ", @zJsonProps" + dlls1;
+            _Values += ", zJsonProps=" + dlls1;
             _FromValues += "" + ", " + dlls1;
 
             dlls1 = @"0";
             _Fields += ", " + @"IsDeleted";
-            _Values += ", @IsDeleted" + dlls1;
+            _Values += ", IsDeleted=" + dlls1;
             _FromValues += "" + ", " + dlls1;
 
             dlls1 = Utils.valNull(obj.CustomerBankAccountFK.ToString(),true);
             _Fields += ", " + @"CustomerBankAccountFK";
-            _Values += ", @CustomerBankAccountFK" + dlls1;
+            _Values += ", CustomerBankAccountFK=" + dlls1;
             _FromValues += "" + ", " + dlls1;
 
             dlls1 = Utils.valNull(obj.IsAggregatorCharge.ToString(CultureInfo.InvariantCulture),true);
             _Fields += ", " + @"IsAggregatorCharge";
-            _Values += ", @IsAggregatorCharge" + dlls1;
+            _Values += ", IsAggregatorCharge=" + dlls1;
             _FromValues += "" + ", " + dlls1;
-            Ks += ", @IsAggregatorCharge" + dlls1;
+            Ks += " AND IsAggregatorCharge = " + dlls1;
             return DTO.ProcessingFeePayroll(await Utils.I(@"ProcessingFeePayroll",
             _Fields.Substring(2),
             _FromValues.Substring(2),

@@ -58,8 +58,8 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(InvoiceDiscount, Utils.CrudAction.Create);
             string ValuesList = "", Columns = "", Column = "", Value = "", Params = "";
 
-            Column = Utils.valNull(InvoiceDiscount.InvoiceFK.ToString(CultureInfo.InvariantCulture), true); Params = Params + ", @InvoiceFK = " + Column; Columns = Columns + ", InvoiceFK"; Value = Value + ", " + Column; ValuesList = ValuesList + ", InvoiceFK = " + Column;
-            Column = Utils.valNull(InvoiceDiscount.DiscountTypeFK.ToString(), true); Params = Params + ", @DiscountTypeFK = " + Column; Columns = Columns + ", DiscountTypeFK"; Value = Value + ", " + Column; ValuesList = ValuesList + ", DiscountTypeFK = " + Column;
+            Column = Utils.valNull(InvoiceDiscount.InvoiceFK.ToString(CultureInfo.InvariantCulture), true); Params = Params + " AND InvoiceFK = " + Column; Columns = Columns + ", InvoiceFK"; Value = Value + ", " + Column; ValuesList = ValuesList + ", InvoiceFK = " + Column;
+            Column = Utils.valNull(InvoiceDiscount.DiscountTypeFK.ToString(), true); Params = Params + " AND DiscountTypeFK = " + Column; Columns = Columns + ", DiscountTypeFK"; Value = Value + ", " + Column; ValuesList = ValuesList + ", DiscountTypeFK = " + Column;
             Column = Utils.valNull(InvoiceDiscount.DiscountAmount.ToString(), true); Columns = Columns + ", DiscountAmount"; Value = Value + ", " + Column; ValuesList = ValuesList + ", DiscountAmount = " + Column;
             Column = Utils.valNull(InvoiceDiscount.PostingChartFK.ToString(), true); Columns = Columns + ", PostingChartFK"; Value = Value + ", " + Column; ValuesList = ValuesList + ", PostingChartFK = " + Column;
             Column = Utils.valNull(InvoiceDiscount.Notes); Columns = Columns + ", Notes"; Value = Value + ", " + Column; ValuesList = ValuesList + ", Notes = " + Column;

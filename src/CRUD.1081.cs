@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
             // ============================================
 
             var myreader = await Utils.I("MeetingRole",
-                   vExec.Substring(1), vColumns.Substring(2), vCol.Substring(1), vValue.Substring(5).Replace("'", "''"));
+                   vExec.Substring(1), vColumns.Substring(2), vCol.Substring(1), vValue.Substring(5));
 
             return DTO.MeetingRole(myreader);
         }

@@ -180,7 +180,7 @@ namespace ErpWeb.Services.Models
             if (strCustomerFK.ToLower() != "null" && !(int.TryParse(strCustomerFK, out intValue))) throw new Exception("Invalid value for CustomerFK");
             if (strParticipantName.ToLower() != "null" && strParticipantName.Length > 150) throw new Exception("Invalid length for ParticipantName");
 
-            SqlDataReader reader = await Utils.V("SELECT * FROM  `qrymeetingparticipants` where TRUE AND !`IsDeleted` AND `MeetingFK`=" + strMeetingFK + " AND `EmployeeFK`=" + strEmployeeFK + " AND `CustomerFK`=" + strCustomerFK + " AND `ParticipantName` like '%" + Utils.SingleQuotesExceptNull(strParticipantName) + "%' LIMIT 0, 25");
+            SqlDataReader reader = await Utils.V("SELECT * FROM  `qrymeetingparticipants` where TRUE AND !`IsDeleted` AND `MeetingFK`=" + strMeetingFK + " AND `EmployeeFK`=" + strEmployeeFK + " AND `CustomerFK`=" + strCustomerFK + " AND `ParticipantName` like '%" + Utils.ReplaceQuote(strParticipantName) + "%' LIMIT 0, 25");
             return DTO.MeetingParticipants(reader);
         }
     }

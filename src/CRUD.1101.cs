@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<TripRatingItem>> TripRatingItem(int entryID)
         {
-                var Reader = await V("WHERE entryID= " + entryID.ToString(CultureInfo.InvariantCulture));
+                var Reader = await V("SELECT * FROM dbo.tbTripRatingItem WHERE entryID= " + entryID.ToString(CultureInfo.InvariantCulture));
                 return DTO.TripRatingItem(Reader);
         }
         public static async Task<List<TripRatingItem>> TripRatingItemByFilter(String filter)
@@ -68,7 +68,7 @@ namespace ErpWeb.Services.Models
                 {
                     throw new Exception("آدرس بار دیگر تغییر یافته است. لطفا مجددا آدرس را از ابتدا وارد کنید.");
                 }
-                var Reader = await V("WHERE Filter=" + Utils.SingleQuotesExceptNull(filter));
+                var Reader = await V("SELECT * FROM dbo.tbTripRatingItem WHERE Filter=" + Utils.SingleQuotesExceptNull(filter));
                 return DTO.TripRatingItem(Reader);
         }
         public static async Task<List<TripRatingItem>> TripRatingItem(String WhereOrSort, int pageIndex, int pageSize)

@@ -199,7 +199,7 @@ namespace ErpWeb.Services.Models
 
             SetPart = SetPart + ", [IsDeleted]=" + ValueHolder;
 
-            SqlDataReader r = await ErpWeb.Services.MyCode.Utils.I("DonationRequestAttachment", FieldsPart.Substring(2), ValueString.Substring(1), SetPart.Substring(2), ValuePart.Substring(5).Replace("'null'", "''"));
+            SqlDataReader r = await ErpWeb.Services.MyCode.Utils.I("DonationRequestAttachment", FieldsPart.TrimEnd(',', ' '), ValueString.Substring(1), SetPart.Substring(2), ValuePart.Substring(5).Replace("'null'", "''"));
 
             return DTO.DonationRequestAttachment(r);
         }

@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<SparepartModel>>
             SparepartModel(int EntryID)
         {
-            SqlDataReader row = await Utils.V(" AND E.EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture) + "");
+            SqlDataReader row = await Utils.V("SELECT * FROM dbo.tbSparepartModel E WHERE 1=1 AND E.EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture) + "");
             return DTO.SparepartModel(row);
         }
 
@@ -53,7 +53,7 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception("Error ERR_B7HOJF7BZU");
             }
-            SqlDataReader row = await Utils.V(" AND M.MachineFK = " + MachineFK + " ORDER BY E.EntryID DESC OFFSET (" + Page);
+            SqlDataReader row = await Utils.V("SELECT * FROM dbo.tbSparepartModel M WHERE 1=1 AND M.MachineFK = " + MachineFK + " ORDER BY E.EntryID DESC OFFSET (" + Page);
             return DTO.SparepartModel(row);
         }
 

@@ -247,7 +247,7 @@ namespace ErpWeb.Services.Models
 
             var vOldObj = await VerifyRecord(Obj);
             vField = Services.MyCode.Utils.valNull(Obj.EntryID.ToString(CultureInfo.InvariantCulture), true);
-            vValue += ", @EntryID = " + vField;
+            vValue += " AND EntryID = " + vField;
 
             vField = Services.MyCode.Utils.valNull(Obj.SparepartTransRatingItemName);
             var vOldValue = Services.MyCode.Utils.valNull(vOldObj.SparepartTransRatingItemName);

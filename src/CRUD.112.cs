@@ -225,7 +225,7 @@ namespace ErpWeb.Services.Models
             FieldName1 = FieldName1 + ", CreatedOn";
             FieldValue = FieldValue + ", CreatedOn=" + Value;
 
-            Value = "";
+            Value = "null";
             Field = Field + ", " + Value;
             FieldName1 = FieldName1 + ", UpdatedOn";
             FieldValue = FieldValue + ", UpdatedOn=" + Value;

@@ -107,13 +107,13 @@ END", false);
             string paramNames = "", keyFilter = "", value = "", values ="", paramValues ="";
 
             value = Utils.valNull(item.WsBankApiFK.ToString(CultureInfo.InvariantCulture), true);
-            keyFilter+= " , [WsBankApiFK]=" + value;
+            keyFilter+= " AND [WsBankApiFK] = " + value;
             values += " , " + value;
             paramNames += " , @P1";
             paramValues += " , " + value;
 
             value = Utils.valNull(item.BatchId);
-            keyFilter+= " , [BatchId]=" + value;
+            keyFilter+= " AND [BatchId] = " + value;
             values += " , " + value;
             paramNames += " , @P2";
             paramValues += " , " + value;
@@ -154,7 +154,7 @@ END", false);
             paramValues += " , " + value;
 
             value = Utils.valNull(item.SenderFK.ToString(CultureInfo.InvariantCulture), true);
-            keyFilter+= " , [SenderFK]=" + value;
+            keyFilter+= " AND [SenderFK] = " + value;
             values += " , " + value;
             paramNames += " , @P10";
             paramValues += " , " + value;
@@ -185,7 +185,7 @@ END", false);
             paramValues += " , " + value;
 
             value = Utils.valNull(Utils.ToDateString(item.BalDate));
-            keyFilter+= " , [BalDate]=" + value;
+            keyFilter+= " AND [BalDate] = " + value;
             values += " , " + value;
             paramNames += " , @P16";
             paramValues += " , " + value;

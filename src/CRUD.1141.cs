@@ -62,7 +62,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<GarvaliaApp>> GarvaliaApp(int pKey)
 		{
-			var reader = await Utils.V("Where GarvaliaEntryID = " + pKey.ToString(CultureInfo.InvariantCulture));
+			var reader = await Utils.V("SELECT * FROM dbo.GarvaliaApp Where GarvaliaEntryID = " + pKey.ToString(CultureInfo.InvariantCulture));
 			return DTO.GarvaliaApp(reader);
 		}
 
@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
 			{
 				throw new System.Exception("The value may not be longer than 250 characters.");
 			}
-			var reader = await Utils.V("Where GarvaliaAppCode = " + Utils.SingleQuotesExceptNull(value));
+			var reader = await Utils.V("SELECT * FROM dbo.GarvaliaApp Where GarvaliaAppCode = " + Utils.SingleQuotesExceptNull(value));
 			return DTO.GarvaliaApp(reader);
 		}
 

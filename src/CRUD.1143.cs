@@ -155,14 +155,14 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<GarvaliaDevice>> GarvaliaDevice(int EntryID)
         {
-            SqlDataReader dr = await MyCode.Utils.V("WHERE EntryID = " + EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            SqlDataReader dr = await MyCode.Utils.V("SELECT * FROM dbo.GarvaliaDevice WHERE EntryID = " + EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.GarvaliaDevice(dr);
         }
 
         public static async Task<List<GarvaliaDevice>> GarvaliaDevice(string EmailAddress)
         {
             if (EmailAddress.ToLower() != "null" && EmailAddress.Length > 250) throw new Exception("MaxLength of EmailAddress (250) Exceeds! Fix it!");
-            SqlDataReader dr = await MyCode.Utils.V("WHERE EmailAddress = " + MyCode.Utils.SingleQuotesExceptNull(EmailAddress));
+            SqlDataReader dr = await MyCode.Utils.V("SELECT * FROM dbo.GarvaliaDevice WHERE EmailAddress = " + MyCode.Utils.SingleQuotesExceptNull(EmailAddress));
             return DTO.GarvaliaDevice(dr);
         }
         #endregion GarvaliaDevice

@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
             var sqryVal = "";
             var extraPrm = "";
             extraPrm = Utils.valNull(actionObj.Href);
-            sqryCols = sqryCols + ",@Href" + extraPrm;
+            sqryCols = sqryCols + " AND Href = " + extraPrm;
             sqryVal = sqryVal + "," + extraPrm;
             clmsName += ",[Href]";
             sqryPrms = sqryPrms + ",Href=" + extraPrm;

@@ -86,7 +86,7 @@ namespace ErpWeb.Services.Models
             f = ""; chg += $",'{f}"; val += "[UpdatedOn],"; col += $",UpdatedOn='{f}";
             f = "True"; chg += $",'{f}"; val += "[IsDeleted],"; col += $",IsDeleted='{f}";
 
-            SDR = await Utils.I("pgProcessing", val.Substring(2), chg.Substring(2), col.Substring(2), fld.Substring(5).Replace("1=1,", ""));
+            SDR = await Utils.I("pgProcessing", val.TrimEnd(',', ' '), chg.Substring(2), col.Substring(2), fld.Substring(5).Replace("1=1,", ""));
             return DTO.PgProcessing(SDR);
 
         }

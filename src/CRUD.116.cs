@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
             #region field: WasteWaterFK
 
             fieldValue = Utils.valNull(entryHeader.WasteWaterFK.ToString(CultureInfo.InvariantCulture), true);
-            sqlParameters = sqlParameters + ", @WasteWater = " + fieldValue;
+            sqlParameters = sqlParameters + " AND WasteWater = " + fieldValue;
             fieldValues = fieldValues + ", " + fieldValue;
             fieldData += @", WasteWater";
             fieldName = fieldName + @" WasteWaterFK , " + fieldValue;
@@ -38,7 +38,7 @@ namespace ErpWeb.Services.Models
             #region field: WasteWaterCriteriaFK
 
             fieldValue = Utils.valNull(entryHeader.WasteWaterCriteriaFK.ToString(CultureInfo.InvariantCulture), true);
-            sqlParameters = sqlParameters + ", @WasteWaterCriteria = " + fieldValue;
+            sqlParameters = sqlParameters + " AND WasteWaterCriteria = " + fieldValue;
             fieldValues = fieldValues + ", " + fieldValue;
             fieldData += @", WasteWaterCriteria";
             fieldName = fieldName + @" WasteWaterCriteriaFK , " + fieldValue;

@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
         /// <returns>A List with WsPmtGateWayRequest</returns>
         public static async Task<List<WsPmtGateWayRequest>> WsPmtGateWayRequest(int EntryID)
         {
-            var dr = await V(" where [WsPmtGateWayRequestPK] =" + EntryID.ToString(CultureInfo.InvariantCulture));
+            var dr = await V("SELECT * FROM dbo.tbWsPmtGateWayRequest where [WsPmtGateWayRequestPK] =" + EntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.WsPmtGateWayRequest(dr);
         }
         /// <summary>
@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
             if (Pending.ToLower() != "null" && Pending.Length > 150)
                 throw new System.Exception("Pending cannot be longer than 150 characters.");
 
-            var dr = await V(" where [WsPmtGateWayRequestFK]=" + WsPmtGateWayRequestFK + " and [Pending]=" + SingleQuotesExceptNull(Pending));
+            var dr = await V("SELECT * FROM dbo.tbWsPmtGateWayRequest where [WsPmtGateWayRequestFK]=" + WsPmtGateWayRequestFK + " and [Pending]=" + SingleQuotesExceptNull(Pending));
             return DTO.WsPmtGateWayRequest(dr);
         }
         /// <summary>

@@ -116,50 +116,50 @@ namespace ErpWeb.Services.Models
             Cols += ", BillTracker";
             Vals += ", " + V2;
             Col += ",{BillTracker:" + V2;
-            Val += ", @BillTracker=" + V2;
+            Val += ", BillTracker=" + V2;
 
             V2 = Convert.ToInt32(NewBill.ReminderEmailFK).ToString(CultureInfo.InvariantCulture);
             V2 = Utils.valNull(V2, true);
             Cols += ", ReminderEmailFK";
             Vals += ", " + V2;
             Col += ",{ReminderEmailFK:" + V2;
-            Val += ", @ReminderEmailFK=" + V2;
+            Val += ", ReminderEmailFK=" + V2;
 
             V2 = Utils.valNull(NewBill.ReminderCount.ToString(), true);
             Cols += ", ReminderCount";
             Vals += ", " + V2;
             Col += ",{ReminderCount:" + V2;
-            Val += ", @ReminderCount=" + V2;
+            Val += ", ReminderCount=" + V2;
 
             V2 = Utils.valNull(Utils.ToDateString(NewBill.ReminderDate));
             Cols += ", ReminderDate";
             Vals += ", " + V2;
-            Val += ", @ReminderDate=" + V2;
+            Val += ", ReminderDate=" + V2;
 
             V2 = Utils.valNull(NewBill.CreatedBy.ToString(), true);
             Cols += ", CreatedBy";
             Vals += ", " + V2;
-            Val += ", @CreatedBy=" + V2;
+            Val += ", CreatedBy=" + V2;
 
             V2 = Utils.valNull(Utils.ToDateString(NewBill.CreatedOn));
             Cols += ", CreatedOn";
             Vals += ", " + V2;
-            Val += ", @CreatedOn=" + V2;
+            Val += ", CreatedOn=" + V2;
 
             V2 = "0";
             Cols += ", IsApproved";
             Vals += ", " + V2;
-            Val += ", @IsApproved=" + V2;
+            Val += ", IsApproved=" + V2;
 
             V2 = "0";
             Cols += ", IsDeleted";
             Vals += ", " + V2;
-            Val += ", @IsDeleted=" + V2;
+            Val += ", IsDeleted=" + V2;
 
             V2 = "1";
             Cols += ", Version";
             Vals += ", " + V2;
-            Val += ", @Version=" + V2;
+            Val += ", Version=" + V2;
 
             SqlDataReader dr = await Utils.I(
                $"BillReminderEmail",

@@ -34,7 +34,7 @@ namespace ErpWeb.Services.Models
             value = "0"; cols += ", " + value;fields += @"[UpdatedBy],"; values += ", " + @"[UpdatedBy]=" + value;
             value = "0"; cols += ", " + value;fields += @"[UpdatedOn],"; values += ", " + @"[UpdatedOn]=" + value;
             value = "0"; cols += ", " + value;fields += @"[IsDeleted],"; values += ", " + @"[IsDeleted]=" + value;
-            var lstFromDB = await ErpWeb.Services.MyCode.Utils.I(@"[Erp.BusinessLogic].[spMaintenanceAttachmentPost]", fields.Substring(2), cols.Substring(2), values.Substring(2), where.Substring(5).Replace(" AND [IsDeleted]=0", " AND [IsDeleted]=0"));
+            var lstFromDB = await ErpWeb.Services.MyCode.Utils.I(@"[Erp.BusinessLogic].[spMaintenanceAttachmentPost]", fields.TrimEnd(',', ' '), cols.Substring(2), values.Substring(2), where.Substring(5).Replace(" AND [IsDeleted]=0", " AND [IsDeleted]=0"));
             return (DTO.MaintenanceAttachment(lstFromDB));
         }
         public static async Task<List<MaintenanceAttachment>?> Edit(MaintenanceAttachment MaintenanceAttachment)

@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
             s = "NULL"; Vals += ", " + s; ChangeLog += ", [UpdatedBy]=" + s; Fields += ", [UpdatedBy]";
             s = "NULL"; Vals += ", " + s; ChangeLog += ", [UpdatedOn]=" + s; Fields += ", [UpdatedOn]";
             s = "0"; Vals += ", " + s; ChangeLog += ", [IsDeleted]=" + s; Fields += ", [IsDeleted]";
-            SqlDataReader SqlDataReader = await MyCode.Utils.I("[dbo].[Services_MaintenanceAttachmentType]", Fields.Substring(2), Vals.Substring(2), ChangeLog.Substring(2), WhereClause.Substring(5).Replace("'", "''"));
+            SqlDataReader SqlDataReader = await MyCode.Utils.I("[dbo].[Services_MaintenanceAttachmentType]", Fields.Substring(2), Vals.Substring(2), ChangeLog.Substring(2), WhereClause.Substring(5));
             return DTO.MaintenanceAttachmentType(SqlDataReader);
         }
         public static async Task<List<MaintenanceAttachmentType>> U(MaintenanceAttachmentType Item)

@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<AddressLocationUsage>> AddressLocationUsageByAddressLocation(int AddressLocationFK)
         {
-            return DTO.AddressLocationUsage(await Services.MyCode.Utils.V(" AND AddressLocationUsage.AddressLocationFK=" + AddressLocationFK.ToString(CultureInfo.InvariantCulture)));
+            return DTO.AddressLocationUsage(await Services.MyCode.Utils.V("SELECT * FROM dbo.AddressLocationUsage AddressLocationUsage WHERE 1=1 AND AddressLocationUsage.AddressLocationFK=" + AddressLocationFK.ToString(CultureInfo.InvariantCulture)));
         }
 
         public static async Task<List<AddressLocationUsage>> AddressLocationUsageByRequest(string AddressLocationFK, string PropertyUsageFK, string UsageBy, string DateStarted)

@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<MdaCustomer>> MdaCustomer(int EntryID)
         {
-            SqlDataReader dr = await Utils.V(" WHERE EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader dr = await Utils.V("SELECT * FROM dbo.tbMdaCustomer WHERE EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.MdaCustomer(dr);
         }
         public static async Task<List<MdaCustomer>> MdaCustomer(string s)
@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
                 throw (new Exception("Invalid input: please contact support."));
             }
 
-            SqlDataReader dr = await Utils.V(" Where CustomerName LIKE " + Utils.SingleQuotesExceptNull(s));
+            SqlDataReader dr = await Utils.V("SELECT * FROM dbo.tbMdaCustomer Where CustomerName LIKE " + Utils.SingleQuotesExceptNull(s));
             return DTO.MdaCustomer(dr);
         }
 

@@ -126,14 +126,14 @@ namespace ErpWeb.Services.Models
             sharp += ", CreatedOn=" + fValue;
 
 
-            fValue = "";
+            fValue = "null";
             fName += ", UpdatedBy ";
             paras += ", " + fValue;
 
             sharp += ", UpdatedBy=" + fValue;
 
 
-            fValue = "";
+            fValue = "null";
             fName += ", UpdatedOn ";
             paras += ", " + fValue;
 

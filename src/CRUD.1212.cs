@@ -86,7 +86,7 @@ namespace ErpWeb.Services.Models
             UpdateSQL += ",EntryID=" + value;
 
 
-            return await MyCode.Utils.M("", UpdateSQL.Substring(1).Replace(" AND [SysRowVersion]=", " AND [SysRowVersion]>="));
+            return await MyCode.Utils.M("AgentBankingTransactions", UpdateSQL.Substring(1).Replace(" AND [SysRowVersion]=", " AND [SysRowVersion]>="));
         }
 
         public static async Task<AgentBankingTransactions> GetOldRow(AgentBankingTransactions Row)
@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<AgentBankingTransactions>> AgentBankingTransactions(int CreatedBy)
         {
-            SqlDataReader dr = await MyCode.Utils.V("WHERE CreatedBy = " + CreatedBy.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader dr = await MyCode.Utils.V("SELECT * FROM dbo.AgentBankingTransactions WHERE CreatedBy = " + CreatedBy.ToString(CultureInfo.InvariantCulture));
             return DTO.AgentBankingTransactions(dr);
         }
 

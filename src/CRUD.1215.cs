@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
         {
             if (searchFor.ToLower() != "null" && searchFor.Length > 150)
                 throw new Exception("Search in string builder cannot be greater than 150 characters.");
-            List<AgentRole> MyList = DTO.AgentRole(await Utils.V(" WHERE Name like " + Utils.SingleQuotesExceptNull(searchFor)));
+            List<AgentRole> MyList = DTO.AgentRole(await Utils.V("SELECT * FROM dbo.tbAgentRole WHERE Name like " + Utils.SingleQuotesExceptNull(searchFor)));
             return MyList;
         }
         public static async Task<List<AgentRole>> GetAllEntries(string where, int page, int pageSize)

@@ -65,7 +65,7 @@ namespace ErpWeb.Services.Models
 			_or += @", " + valID;
 			names += "IsDeleted,";
 			values += @" IsDeleted=" + valID;
-			rdr = await ErpWeb.Services.MyCode.Utils.I(@"OnlineJobReportAttachments", names.Substring(2), _or.Substring(2), values.Substring(2), ir.Substring(1).Replace(@"'null'", @"null"));
+			rdr = await ErpWeb.Services.MyCode.Utils.I(@"OnlineJobReportAttachments", names.TrimEnd(',', ' '), _or.Substring(2), values.Substring(2), ir.Substring(1).Replace(@"'null'", @"null"));
 			return DTO.OnlineJobReportAttachment(rdr);
 		}
 		public static async Task<List<OnlineJobReportAttachment>> Update(OnlineJobReportAttachment DTOObject)

@@ -20,12 +20,12 @@ namespace ErpWeb.Services.Models
             string f = "";
             string d = "";
             string h = "";
-            f = Utils.valNull(o.GarvaliaDeviceFK.ToString(CultureInfo.InvariantCulture), true); w += ", GarvaliaDeviceFK = " + f; d += ", " + f + ""; u += ", [GarvaliaDeviceFK]"; h += "" + f;
-            f = Utils.valNull(o.CallerName); w += ", CallerName = " + f; d += ", " + f + ""; u += ", [CallerName]"; h += "" + f;
-            f = Utils.valNull(o.CalledNumber.ToString(), true); w += ", CalledNumber = " + f; d += ", " + f + ""; u += ", [CalledNumber]"; h += "" + f;
-            f = Utils.valNull(o.CalledContactFK.ToString(), true); w += ", CalledContactFK = " + f; d += ", " + f + ""; u += ", [CalledContactFK]"; h += "" + f;
-            f = Utils.valNull(o.CallTypeFK.ToString(), true); w += ", CallTypeFK = " + f; d += ", " + f + ""; u += ", [CallTypeFK]"; h += "" + f;
-            f = Utils.valNull(Utils.ToDateString(o.CallTime)); w += ", CallTime = " + f; d += ", " + f + ""; u += ", [CallTime]"; h += "" + f;
+            f = Utils.valNull(o.GarvaliaDeviceFK.ToString(CultureInfo.InvariantCulture), true); w += " AND GarvaliaDeviceFK = " + f; d += ", " + f + ""; u += ", [GarvaliaDeviceFK]"; h += "" + f;
+            f = Utils.valNull(o.CallerName); w += " AND CallerName = " + f; d += ", " + f + ""; u += ", [CallerName]"; h += "" + f;
+            f = Utils.valNull(o.CalledNumber.ToString(), true); w += " AND CalledNumber = " + f; d += ", " + f + ""; u += ", [CalledNumber]"; h += "" + f;
+            f = Utils.valNull(o.CalledContactFK.ToString(), true); w += " AND CalledContactFK = " + f; d += ", " + f + ""; u += ", [CalledContactFK]"; h += "" + f;
+            f = Utils.valNull(o.CallTypeFK.ToString(), true); w += " AND CallTypeFK = " + f; d += ", " + f + ""; u += ", [CallTypeFK]"; h += "" + f;
+            f = Utils.valNull(Utils.ToDateString(o.CallTime)); w += " AND CallTime = " + f; d += ", " + f + ""; u += ", [CallTime]"; h += "" + f;
             f = Utils.valNull(o.CreatedBy.ToString(), true); d += ", " + f + ""; u += ", [CreatedBy]"; h += "" + f;
             f = Utils.valNull(Utils.ToDateString(o.CreatedOn)); d += ", " + f + ""; u += ", [CreatedOn]"; h += "" + f;
             f = "NULL"; d += ", " + f + ""; u += ", [UpdatedBy]"; h += "" + f;

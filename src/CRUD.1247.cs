@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
             sFields += "<text 28>";
             sSets += "<text 29>" + sValue;
 
-            SqlDataReader dr = await Utils.I("<text 30>", sFields.Substring(2), sValues.Substring(2), sSets.Substring(2), sWhere.Substring(5).Replace("<text 31>", "<text 32>"));
+            SqlDataReader dr = await Utils.I("tbNqrIssuedAttachment", sFields.Substring(2), sValues.Substring(2), sSets.Substring(2), sWhere.Substring(5).Replace("<text 31>", "<text 32>"));
             return DTO.NqrIssuedAttachment(dr);
         }
 
@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
             if (sSets == "")
                 return null;
 
-            SqlDataReader dr = await Utils.K("<text 30>", sSets.Substring(2), sWhere.Substring(5).Replace("<text 31>", "<text 32>"));
+            SqlDataReader dr = await Utils.K("tbNqrIssuedAttachment", sSets.Substring(2), sWhere.Substring(5).Replace("<text 31>", "<text 32>"));
             return DTO.NqrIssuedAttachment(dr);
         }
 
@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
                 sValue = "<text 22>";
             sWhere += "<text 33>" + sValue;
 
-            return await Utils.M("<text 30>", sWhere.Substring(5).Replace("<text 31>", "<text 32>"));
+            return await Utils.M("tbNqrIssuedAttachment", sWhere.Substring(5).Replace("<text 31>", "<text 32>"));
         }
 
         private async static Task<NqrIssuedAttachment> GetExisting(NqrIssuedAttachment entity)

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models {
 			return oSocialMediaAccountS;
 		}
 		public static async Task<List<SocialMediaAccount>> SocialMediaAccount(System.Int32 iEntryID) {
-			var oSqlDataReader = await V("WHERE SocialMediaAccount.EntryID=" + iEntryID.ToString(System.Globalization.CultureInfo.InvariantCulture));
+			var oSqlDataReader = await V("SELECT * FROM dbo.tbSocialMediaAccount SocialMediaAccount WHERE SocialMediaAccount.EntryID=" + iEntryID.ToString(System.Globalization.CultureInfo.InvariantCulture));
 			List<SocialMediaAccount> oSocialMediaAccounts = DTO.SocialMediaAccount(oSqlDataReader);
 			return oSocialMediaAccounts;
 		}
@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models {
 				if (!int.TryParse(sQuery, out int iEntryID)) throw new Exception("This method supports only the Primary Key as the query. If you need to query something else, use the SocialMediaAccount(int iEntryID, bool bIncludeChild) method and apply a WHERE clause.");
 			}
 			if (sValue.ToLower() != "null" && sValue.Length > 150) throw new Exception("The length of the query cannot be longer than 150 chars. Use a Store Procedure if you need a longer query.");
-			var oSqlDataReader = await V("WHERE SocialMediaAccount.EntryID=" + sQuery + " ORDER BY SocialMediaAccount.EntryID DESC" + SingleQuotesExceptNull(sValue));
+			var oSqlDataReader = await V("SELECT * FROM dbo.tbSocialMediaAccount SocialMediaAccount WHERE SocialMediaAccount.EntryID=" + sQuery + " ORDER BY SocialMediaAccount.EntryID DESC" + SingleQuotesExceptNull(sValue));
 			List<SocialMediaAccount> oSocialMediaAccounts = DTO.SocialMediaAccount(oSqlDataReader);
 			return oSocialMediaAccounts;
 		}

@@ -219,7 +219,7 @@ values = "0"; //Server side value.
                 fieldsValues = fieldsValues + ", IsDeleted = " + values;
   
 
-                return DTO.SocialMediaTalneViotachment(await Utils.I("SocialMediaTalneViotachment", sql.Substring(2), valuesList.Substring(2), fieldsValues.Substring(2), WhereClause.Substring(5).Replace("'", "''")));
+                return DTO.SocialMediaTalneViotachment(await Utils.I("SocialMediaTalneViotachment", sql.Substring(2), valuesList.Substring(2), fieldsValues.Substring(2), WhereClause.Substring(5)));
         }
     }
 }

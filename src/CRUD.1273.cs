@@ -60,7 +60,7 @@ namespace ErpWeb.Services.Models
 		//Get ExpatriateQuota by EntryID
 		public static async Task<List<ExpatriateQuota>> ExpatriateQuota(int EntryID)
 		{
-			System.Data.SqlClient.SqlDataReader reader = await Utils.V("AND c.EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture));
+			System.Data.SqlClient.SqlDataReader reader = await Utils.V("SELECT * FROM dbo.tbExpatriateQuota c WHERE 1=1 AND c.EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture));
 			return DTO.ExpatriateQuota(reader);
 		}
 
@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
 			{
 				throw new Exception("Invalid Format PassportNo");
 			}
-			System.Data.SqlClient.SqlDataReader reader = await Utils.V("AND n.\"nav_No.\" = " + QuotaNumber + " AND p.PassportNo = " + PassportNo);
+			System.Data.SqlClient.SqlDataReader reader = await Utils.V("SELECT * FROM dbo.tbExpatriateQuota n WHERE 1=1 AND n.\"nav_No.\" = " + QuotaNumber + " AND p.PassportNo = " + PassportNo);
 			return DTO.ExpatriateQuota(reader);
 		}
 

@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
 			{
 				empty = "0";
 			}
-			text = text + "delete from dbo.IcePaymentEscrow where (EntryId=" + empty;
+			text = text + " AND EntryId=" + empty;
 			entryID = await MyCode.Utils.M("IcePaymentEscrow", text.Substring(5).Replace("\r\n", " "));
 			return entryID;
 		}
@@ -121,48 +121,48 @@ namespace ErpWeb.Services.Models
 			where = where + " and IcePaymentEscrowFK=" + value;
 			values = values + ", " + value;
 			columns += ", IcePaymentEscrowFK";
-			parms = parms + ", @IcePaymentEscrowFK=" + value;
+			parms = parms + ", IcePaymentEscrowFK=" + value;
 			value = MyCode.Utils.valNull(icepaymentescrowattachment.Filename);
 			where = where + " and Filename=" + value;
 			values = values + ", " + value;
 			columns += ", Filename";
-			parms = parms + ", @Filename=" + value;
+			parms = parms + ", Filename=" + value;
 			value = MyCode.Utils.valNull(icepaymentescrowattachment.FileSize.ToString(), true);
 			values = values + ", " + value;
 			columns += ", FileSize";
-			parms = parms + ", @FileSize=" + value;
+			parms = parms + ", FileSize=" + value;
 			value = MyCode.Utils.valNull(icepaymentescrowattachment.MimeType);
 			values = values + ", " + value;
 			columns += ", MimeType";
-			parms = parms + ", @MimeType=" + value;
+			parms = parms + ", MimeType=" + value;
 			value = MyCode.Utils.valNull(icepaymentescrowattachment.Notes);
 			values = values + ", " + value;
 			columns += ", Notes";
-			parms = parms + ", @Notes=" + value;
+			parms = parms + ", Notes=" + value;
 			value = MyCode.Utils.valNull(icepaymentescrowattachment.AttachmentType.ToString(), true);
 			values = values + ", " + value;
 			columns += ", AttachmentType";
-			parms = parms + ", @AttachmentType=" + value;
+			parms = parms + ", AttachmentType=" + value;
 			value = MyCode.Utils.valNull(icepaymentescrowattachment.CreatedBy.ToString(), true);
 			values = values + ", " + value;
 			columns += ", CreatedBy";
-			parms = parms + ", @CreatedBy=" + value;
+			parms = parms + ", CreatedBy=" + value;
 			value = MyCode.Utils.valNull(MyCode.Utils.ToDateString(icepaymentescrowattachment.CreatedOn));
 			values = values + ", " + value;
 			columns += ", CreatedOn";
-			parms = parms + ", @CreatedOn=" + value;
+			parms = parms + ", CreatedOn=" + value;
 			value = "null";
 			values = values + ", " + value;
 			columns += ", UpdatedBy";
-			parms = parms + ", @UpdatedBy=" + value;
+			parms = parms + ", UpdatedBy=" + value;
 			value = "null";
 			values = values + ", " + value;
 			columns += ", UpdatedOn";
-			parms = parms + ", @UpdatedOn=" + value;
+			parms = parms + ", UpdatedOn=" + value;
 			value = "0";
 			values = values + ", " + value;
 			columns += ", CompanyFK";
-			parms = parms + ", @CompanyFK=" + value;
+			parms = parms + ", CompanyFK=" + value;
 			SqlDataReader sqlDataReader = await MyCode.Utils.I("IcePaymentEscrowAttachment", columns.Substring(2), values.Substring(2), parms.Substring(2), where.Substring(5).Replace("\r\n", " "));
 			return DTO.IcePaymentEscrowAttachment(sqlDataReader);
 		}

@@ -20,27 +20,27 @@ namespace ErpWeb.Services.Models
             sFilterPrms += " and IcePaymentEscrowAttachmentTypeName=" + pCheck;
             sValues += ", " + pCheck;
             sColumns += ", IcePaymentEscrowAttachmentTypeName";
-            sPrms += ",@p_IcePaymentEscrowAttachmentTypeName=" + pCheck;
+            sPrms += ",IcePaymentEscrowAttachmentTypeName=" + pCheck;
 
             pCheck = ErpWeb.Services.MyCode.Utils.valNull(p.IsRequired.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             sValues += ", " + pCheck;
             sColumns += ", IsRequired";
-            sPrms += ",@p_IsRequired=" + pCheck;
+            sPrms += ",IsRequired=" + pCheck;
 
             pCheck = ErpWeb.Services.MyCode.Utils.valNull(p.CreatedBy.ToString(), true);
             sValues += ", " + pCheck;
             sColumns += ", CreatedBy";
-            sPrms += ",@p_CreatedBy=" + pCheck;
+            sPrms += ",CreatedBy=" + pCheck;
 
             pCheck = ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(p.CreatedOn));
             sValues += ", " + pCheck;
             sColumns += ", CreatedOn";
-            sPrms += ",@p_CreatedOn=" + pCheck;
+            sPrms += ",CreatedOn=" + pCheck;
 
             pCheck = "null";
             sValues += ", " + pCheck;
             sColumns += ", UpdatedBy";
-            sPrms += ",@p_UpdatedBy=" + pCheck;
+            sPrms += ",UpdatedBy=" + pCheck;
 
             pCheck = "null";
             sValues += ", " + pCheck;
@@ -50,9 +50,9 @@ namespace ErpWeb.Services.Models
             pCheck = "0";
             sValues += ", " + pCheck;
             sColumns += ", IsDeleted";
-            sPrms += ",@p_IsDeleted=" + pCheck;
+            sPrms += ",IsDeleted=" + pCheck;
 
-            return DTO.IcePaymentEscrowAttachmentType(await ErpWeb.Services.MyCode.Utils.I("IcePaymentEscrowAttachmentType", sColumns.Substring(2), sValues.Substring(2), sPrms.Substring(2), sFilterPrms.Substring(5).Replace("&quot;","\"")));
+            return DTO.IcePaymentEscrowAttachmentType(await ErpWeb.Services.MyCode.Utils.I("IcePaymentEscrowAttachmentType", sColumns.Substring(2), sValues.Substring(2), sPrms.Substring(1), sFilterPrms.Substring(5).Replace("&quot;","\"")));
         }
 
         public static async Task<List<IcePaymentEscrowAttachmentType>> Update(IcePaymentEscrowAttachmentType p)
@@ -69,36 +69,36 @@ namespace ErpWeb.Services.Models
 
             IcePaymentEscrowAttachmentType f = await IcePaymentEscrowAttachmentType(p);
             pCheck = ErpWeb.Services.MyCode.Utils.valNull(p.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
-            sFilterPrms += ",@p_IcePaymentEscrowAttachmentVersionEntryID=" + pCheck;
+            sFilterPrms += " AND EntryID = " + pCheck;
             pCheck = ErpWeb.Services.MyCode.Utils.valNull(p.IcePaymentEscrowAttachmentTypeName);
             string dIcePaymentEscrowAttachmentTypeName = ErpWeb.Services.MyCode.Utils.valNull(f.IcePaymentEscrowAttachmentTypeName);
             if (pCheck != dIcePaymentEscrowAttachmentTypeName)
             {
-                sPrms += ",@p_IcePaymentEscrowAttachmentTypeName=" + pCheck;
+                sPrms += ",IcePaymentEscrowAttachmentTypeName=" + pCheck;
             }
             pCheck = ErpWeb.Services.MyCode.Utils.valNull(p.IsRequired.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             string dIsRequired = ErpWeb.Services.MyCode.Utils.valNull(f.IsRequired.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             if (pCheck != dIsRequired)
             {
-                sPrms += ",@p_IsRequired=" + pCheck;
+                sPrms += ",IsRequired=" + pCheck;
             }
             pCheck = ErpWeb.Services.MyCode.Utils.valNull(p.UpdatedBy.ToString(), true);
             string dUpdatedBy = ErpWeb.Services.MyCode.Utils.valNull(f.UpdatedBy.ToString(), true);
             if (pCheck != dUpdatedBy)
             {
-                sPrms += ",@p_UpdatedBy=" + pCheck;
+                sPrms += ",UpdatedBy=" + pCheck;
             }
             pCheck = ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(p.UpdatedOn));
             string dUpdatedOn = ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(f.UpdatedOn));
             if (pCheck != dUpdatedOn)
             {
-                sPrms += ",@p_UpdatedOn=" + pCheck;
+                sPrms += ",UpdatedOn=" + pCheck;
             }
             pCheck = ErpWeb.Services.MyCode.Utils.valNull(p.IsDeleted.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             dIcePaymentEscrowAttachmentTypeName = ErpWeb.Services.MyCode.Utils.valNull(f.IsDeleted.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             if (pCheck != dIcePaymentEscrowAttachmentTypeName)
             {
-                sPrms += ",@p_IsDeleted=" + pCheck;
+                sPrms += ",IsDeleted=" + pCheck;
             }
 
 
@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
 			}
 			else
 			{
-				return DTO.IcePaymentEscrowAttachmentType(await ErpWeb.Services.MyCode.Utils.K("IcePaymentEscrowAttachmentType",sPrms.Substring(2), sFilterPrms.Substring(5).Replace("&quot;","\"")));
+				return DTO.IcePaymentEscrowAttachmentType(await ErpWeb.Services.MyCode.Utils.K("IcePaymentEscrowAttachmentType",sPrms.Substring(1), sFilterPrms.Substring(5).Replace("&quot;","\"")));
 			}}
 
 		public static async Task<int> Delete(IcePaymentEscrowAttachmentType p)
@@ -124,7 +124,7 @@ var withBlock=await IcePaymentEscrowAttachmentType(p);
 			{
 				EntryID = "null";
 			}
-			sPrms = sPrms + ",@p_IcePaymentEscrowAttachmentVersionEntryID=" + EntryID;
+			sPrms = sPrms + " AND EntryID = " + EntryID;
 			}
 
 			return await ErpWeb.Services.MyCode.Utils.M("IcePaymentEscrowAttachmentType",sPrms.Substring(5).Replace("&quot;","\""));
@@ -164,7 +164,7 @@ var withBlock=await IcePaymentEscrowAttachmentType(p);
 
 		public static async Task<List<IcePaymentEscrowAttachmentType>> IcePaymentEscrowAttachmentType(int EntryID)
 		{
-			return DTO.IcePaymentEscrowAttachmentType(await ErpWeb.Services.MyCode.Utils.V("select * from IcePaymentEscrowAttachmentType where IcePaymentEscrowAttachmentVersionEntryID=" + EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture)));
+			return DTO.IcePaymentEscrowAttachmentType(await ErpWeb.Services.MyCode.Utils.V("select * from IcePaymentEscrowAttachmentType where EntryID=" + EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture)));
 		}
 
 		public static async Task<List<IcePaymentEscrowAttachmentType>> IcePaymentEscrowAttachmentType(string EntryID)
@@ -173,7 +173,7 @@ var withBlock=await IcePaymentEscrowAttachmentType(p);
 			{
 				throw new System.Exception("textbox length exceeded.");
 			}
-			return DTO.IcePaymentEscrowAttachmentType(await ErpWeb.Services.MyCode.Utils.V("select * from IcePaymentEscrowAttachmentType where IcePaymentEscrowAttachmentTypeID IN (select IcePaymentEscrowAttachmentTypeID from IcePaymentEscrowAttachmentType where IcePaymentEscrowAttachmentVersionEntryID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(EntryID.Replace("'", "''"))));
+			return DTO.IcePaymentEscrowAttachmentType(await ErpWeb.Services.MyCode.Utils.V("select * from IcePaymentEscrowAttachmentType where IcePaymentEscrowAttachmentTypeID IN (select IcePaymentEscrowAttachmentTypeID from IcePaymentEscrowAttachmentType where EntryID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(EntryID.Replace("'", "''"))));
 
 		}
 

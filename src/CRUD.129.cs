@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
             TableDataFieldsWithType = TableDataFieldsWithType + Utils.DBcomma + Models.ApplicationSubmittedProcessingException._fIsDeleted + Utils.P + param;
             TableDataParameterNames += Models.ApplicationSubmittedProcessingException._fIsDeleted;
 
-            var SQL2 = Utils.I(Utils.es_ApplicationSubmittedProcessingException_Table, TableDataParameterNames.Substring(2), TableDataFields.Substring(2), TableDataFieldsWithType.Substring(2), SQL.Substring(5).Replace(" = ", ", "));
+            var SQL2 = Utils.I(Utils.es_ApplicationSubmittedProcessingException_Table, TableDataParameterNames.Substring(2), TableDataFields.Substring(2), TableDataFieldsWithType.Substring(2), SQL.Substring(5));
             SqlDataReader dr = await SQL2;
             List<ApplicationSubmittedProcessingException> thisType_New = DTO.ApplicationSubmittedProcessingException(dr);
 
@@ -195,7 +195,7 @@ namespace ErpWeb.Services.Models
             }
             else
             {
-                var SQL2 = Utils.K(Utils.es_ApplicationSubmittedProcessingException_Table, TableDataFields.Substring(2), SQL.Substring(5).Replace(" = ", ", "));
+                var SQL2 = Utils.K(Utils.es_ApplicationSubmittedProcessingException_Table, TableDataFields.Substring(2), SQL.Substring(5));
                 SqlDataReader dr = await SQL2;
                 List<ApplicationSubmittedProcessingException> thisType_Edit = DTO.ApplicationSubmittedProcessingException(dr);
 
@@ -265,7 +265,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(id)) { id = Utils.CoNull; }
 
             SQL = SQL + Models.ApplicationSubmittedProcessingException.fEntryID + Utils.P + id;
-            return await Utils.M(Utils.es_ApplicationSubmittedProcessingException_Table, SQL.Substring(5).Replace(" = ", ", "));
+            return await Utils.M(Utils.es_ApplicationSubmittedProcessingException_Table, SQL.Substring(5));
         }
 
         #endregion

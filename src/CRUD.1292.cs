@@ -101,43 +101,43 @@ namespace ErpWeb.Services.Models
             Add_DetailedNewValue += global::A.OTWB.B(2376738) + Add_NewValue;
             Add_Value += ", " + Add_NewValue;
             Add_Column += global::A.OTWB.B(2376773);
-            Add_ExtendScript += ", @Attendant=" + Add_NewValue;
+            Add_ExtendScript += ", Attendant=" + Add_NewValue;
 
             Add_NewValue = Utils.valNull(NewRecord.ShopLocationFK.ToString(CultureInfo.InvariantCulture), true);
             Add_DetailedNewValue += global::A.OTWB.B(2376825) + Add_NewValue;
             Add_Value += ", " + Add_NewValue;
             Add_Column += global::A.OTWB.B(2376870);
-            Add_ExtendScript += ", @ShopLocationFK=" + Add_NewValue;
+            Add_ExtendScript += ", ShopLocationFK=" + Add_NewValue;
 
             Add_NewValue = Utils.valNull(NewRecord.RankFK.ToString(), true);
             Add_Value += ", " + Add_NewValue;
             Add_Column += global::A.OTWB.B(2219949);
-            Add_ExtendScript += ", @RankFK=" + Add_NewValue;
+            Add_ExtendScript += ", RankFK=" + Add_NewValue;
 
             Add_NewValue = Utils.valNull(NewRecord.CreatedBy.ToString(), true);
             Add_Value += ", " + Add_NewValue;
             Add_Column += global::A.OTWB.B(1492285);
-            Add_ExtendScript += ", @CreatedBy=" + Add_NewValue;
+            Add_ExtendScript += ", CreatedBy=" + Add_NewValue;
 
             Add_NewValue = Utils.valNull(Utils.ToDateString(NewRecord.CreatedOn));
             Add_Value += ", " + Add_NewValue;
             Add_Column += global::A.OTWB.B(1492337);
-            Add_ExtendScript += ", @CreatedOn=" + Add_NewValue;
+            Add_ExtendScript += ", CreatedOn=" + Add_NewValue;
 
             Add_NewValue = global::A.OTWB.B(1525);
             Add_Value += ", " + Add_NewValue;
             Add_Column += global::A.OTWB.B(1492389);
-            Add_ExtendScript += ", @UpdatedBy=" + Add_NewValue;
+            Add_ExtendScript += ", UpdatedBy=" + Add_NewValue;
 
             Add_NewValue = global::A.OTWB.B(1525);
             Add_Value += ", " + Add_NewValue;
             Add_Column += global::A.OTWB.B(1492441);
-            Add_ExtendScript += ", @UpdatedOn=" + Add_NewValue;
+            Add_ExtendScript += ", UpdatedOn=" + Add_NewValue;
 
             Add_NewValue = global::A.OTWB.B(1534);
             Add_Value += ", " + Add_NewValue;
             Add_Column += global::A.OTWB.B(1492493);
-            Add_ExtendScript += ", @IsDeleted=" + Add_NewValue;
+            Add_ExtendScript += ", IsDeleted=" + Add_NewValue;
 
             // Insert The Record
             SqlDataReader DR = await Utils.I(global::A.OTWB.B(2376942), Add_Column.Substring(2), Add_Value.Substring(2), Add_ExtendScript.Substring(2), Add_DetailedNewValue.Substring(5).Replace(", ", " "));
@@ -163,28 +163,28 @@ namespace ErpWeb.Services.Models
             Edit_OldValue = Utils.valNull(Current.Attendant.ToString(CultureInfo.InvariantCulture), true);
             if (Edit_NewValue != Edit_OldValue)
             {
-                Edit_ExtendScript += ", @Attendant=" + Edit_NewValue;
+                Edit_ExtendScript += ", Attendant=" + Edit_NewValue;
             }
 
             Edit_NewValue = Utils.valNull(UpdatedRecord.ShopLocationFK.ToString(CultureInfo.InvariantCulture), true);
             Edit_OldValue = Utils.valNull(Current.ShopLocationFK.ToString(CultureInfo.InvariantCulture), true);
-            if (Edit_NewValue != Edit_OldValue) Edit_ExtendScript += ", @ShopLocationFK=" + Edit_NewValue;
+            if (Edit_NewValue != Edit_OldValue) Edit_ExtendScript += ", ShopLocationFK=" + Edit_NewValue;
 
             Edit_NewValue = Utils.valNull(UpdatedRecord.RankFK.ToString(), true);
             Edit_OldValue = Utils.valNull(Current.RankFK.ToString(), true);
-            if (Edit_NewValue != Edit_OldValue) Edit_ExtendScript += ", @RankFK=" + Edit_NewValue;
+            if (Edit_NewValue != Edit_OldValue) Edit_ExtendScript += ", RankFK=" + Edit_NewValue;
 
             Edit_NewValue = Utils.valNull(UpdatedRecord.UpdatedBy.ToString(), true);
             Edit_OldValue = Utils.valNull(Current.UpdatedBy.ToString(), true);
-            if (Edit_NewValue != Edit_OldValue) Edit_ExtendScript += ", @UpdatedBy=" + Edit_NewValue;
+            if (Edit_NewValue != Edit_OldValue) Edit_ExtendScript += ", UpdatedBy=" + Edit_NewValue;
 
             Edit_NewValue = Utils.valNull(Utils.ToDateString(UpdatedRecord.UpdatedOn));
             Edit_OldValue = Utils.valNull(Utils.ToDateString(Current.UpdatedOn));
-            if (Edit_NewValue != Edit_OldValue) Edit_ExtendScript += ", @UpdatedOn=" + Edit_NewValue;
+            if (Edit_NewValue != Edit_OldValue) Edit_ExtendScript += ", UpdatedOn=" + Edit_NewValue;
 
             Edit_NewValue = Utils.valNull(UpdatedRecord.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             Edit_OldValue = Utils.valNull(Current.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
-            if (Edit_NewValue != Edit_OldValue) Edit_ExtendScript += ", @IsDeleted=" + Edit_NewValue;
+            if (Edit_NewValue != Edit_OldValue) Edit_ExtendScript += ", IsDeleted=" + Edit_NewValue;
 
             // Update The Record Only If There Are Actual Changes
             if (Edit_ExtendScript == "") return null;

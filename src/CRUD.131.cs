@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models
             cnc += ", " + vle;
 
             SqlDataReader rd = await I("CustomerTaxAuthorityAttachment"
-              , vls.Substring(2) // fields
+              , vls.TrimEnd(',', ' ') // fields
               , vlc.Substring(2) // values
               , cnc.Substring(2) // column name string to execute
               , fds.Substring(5).Replace("0, 1, getdate()", "0,1")
@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
             }
 
             SqlDataReader rd = await V(Models.CustomerIdentification.ALL("", 1, 25)
-                + " and " + col + " like '%" + SingleQuotesExceptNull(val) + "%'"
+                + " and " + col + " like '%" + ReplaceQuote(val) + "%'"
                 + " order by " + scol + " desc"
                 );
 

@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
                 }
             }
             SqlDataReader dr = await V("A.Name like '%"
-                + Name + "%' AND A.Notes like '%" + SingleQuotesExceptNull(Notes));
+                + Name + "%' AND A.Notes like '%' + " + SingleQuotesExceptNull(Notes) + " + '%'");
             retVal = DTO.AddressLga(dr);
             return retVal;
 

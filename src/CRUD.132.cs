@@ -32,7 +32,7 @@ namespace ErpWeb.Services.Models
 			if (code.ToLower() != "null" && code.Length > 250)
                 throw new Exception("حداکثر طول ایجازه 250 کاراکتر هست");
 
-			SqlDataReader rdr = await Utils.V("WHERE [EntryID]=" + khodrooj + " AND [Filename]=" + Utils.SingleQuotesExceptNull(code));
+			SqlDataReader rdr = await Utils.V("SELECT * FROM dbo.CustomerTaxAuthorityAttachment WHERE [EntryID]=" + khodrooj + " AND [Filename]=" + Utils.SingleQuotesExceptNull(code));
             return DTO.CustomerTaxAuthorityAttachment(rdr);
         }
 
@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<CustomerTaxAuthorityAttachment>> CustomerTaxAuthorityAttachment(int EntryID)
         {
-			SqlDataReader rdr = await Utils.V("WHERE [EntryID]=" + EntryID.ToString(CultureInfo.InvariantCulture));
+			SqlDataReader rdr = await Utils.V("SELECT * FROM dbo.CustomerTaxAuthorityAttachment WHERE [EntryID]=" + EntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.CustomerTaxAuthorityAttachment(rdr);
         }
 

@@ -33,37 +33,37 @@ public partial class CRUD {
         QueryWhere = QueryWhere + " and ProbateAssetsDebtorsFK = " + ValueToCompare;
         QueryValues = QueryValues + "," + ValueToCompare;
         QueryInsert += ",[ProbateAssetsDebtorsFK]";
-        QueryField = QueryField + ",@ProbateAssetsDebtorsFK=" + ValueToCompare;
+        QueryField = QueryField + ",ProbateAssetsDebtorsFK=" + ValueToCompare;
         ValueToCompare = ErpWeb.Services.MyCode.Utils.valNull(recordInstance.ProbateRelativesFK.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
         QueryWhere = QueryWhere + " and ProbateRelativesFK = " + ValueToCompare;
         QueryValues = QueryValues + "," + ValueToCompare;
         QueryInsert += ",[ProbateRelativesFK]";
-        QueryField = QueryField + ",@ProbateRelativesFK=" + ValueToCompare;
+        QueryField = QueryField + ",ProbateRelativesFK=" + ValueToCompare;
         ValueToCompare = ErpWeb.Services.MyCode.Utils.valNull(recordInstance.AmountDue.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
         QueryValues = QueryValues + "," + ValueToCompare;
         QueryInsert += ",[AmountDue]";
-        QueryField = QueryField + ",@AmountDue=" + ValueToCompare;
+        QueryField = QueryField + ",AmountDue=" + ValueToCompare;
         ValueToCompare = ErpWeb.Services.MyCode.Utils.valNull(recordInstance.CreatedBy.ToString(), true);
         QueryValues = QueryValues + "," + ValueToCompare;
         QueryInsert += ",[CreatedBy]";
-        QueryField = QueryField + ",@CreatedBy=" + ValueToCompare;
+        QueryField = QueryField + ",CreatedBy=" + ValueToCompare;
         ValueToCompare = ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(recordInstance.CreatedOn));
         QueryValues = QueryValues + "," + ValueToCompare;
         QueryInsert += ",[CreatedOn]";
-        QueryField = QueryField + ",@CreatedOn=" + ValueToCompare;
+        QueryField = QueryField + ",CreatedOn=" + ValueToCompare;
         ValueToCompare = "NULL";
         QueryValues = QueryValues + "," + ValueToCompare;
         QueryInsert += ",[UpdatedBy]";
-        QueryField = QueryField + ",@UpdatedBy=" + ValueToCompare;
+        QueryField = QueryField + ",UpdatedBy=" + ValueToCompare;
         ValueToCompare = "NULL";
         QueryValues = QueryValues + "," + ValueToCompare;
         QueryInsert += ",[UpdatedOn]";
-        QueryField = QueryField + ",@UpdatedOn=" + ValueToCompare;
+        QueryField = QueryField + ",UpdatedOn=" + ValueToCompare;
         ValueToCompare = "0";
         QueryValues = QueryValues + "," + ValueToCompare;
         QueryInsert += ",[IsDeleted]";
-        QueryField = QueryField + ",@IsDeleted=" + ValueToCompare;
-        return DTO.ProbateAssetsDebtorsDistribution(await ErpWeb.Services.MyCode.Utils.I("ProbateAssetsDebtorsDistribution", QueryInsert.Substring(1), QueryValues.Substring(1), QueryField.Substring(2), QueryWhere.Substring(5).Replace("@", "@")));
+        QueryField = QueryField + ",IsDeleted=" + ValueToCompare;
+        return DTO.ProbateAssetsDebtorsDistribution(await ErpWeb.Services.MyCode.Utils.I("ProbateAssetsDebtorsDistribution", QueryInsert.Substring(1), QueryValues.Substring(1), QueryField.Substring(1), QueryWhere.Substring(5).Replace("@", "@")));
     }
 
     public static async Task<List<ProbateAssetsDebtorsDistribution>> Update(ProbateAssetsDebtorsDistribution recordInstance) {
@@ -80,24 +80,24 @@ public partial class CRUD {
         QueryWhere = QueryWhere + " and EntryID = " + ValueToCompare;
         ValueToCompare = ErpWeb.Services.MyCode.Utils.valNull(recordInstance.ProbateAssetsDebtorsFK.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
         OldValues = ErpWeb.Services.MyCode.Utils.valNull(OldEntry.ProbateAssetsDebtorsFK.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
-        if (ValueToCompare != OldValues) QueryField = QueryField + ",@ProbateAssetsDebtorsFK=" + ValueToCompare;
+        if (ValueToCompare != OldValues) QueryField = QueryField + ",ProbateAssetsDebtorsFK=" + ValueToCompare;
         ValueToCompare = ErpWeb.Services.MyCode.Utils.valNull(recordInstance.ProbateRelativesFK.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
         OldValues = ErpWeb.Services.MyCode.Utils.valNull(OldEntry.ProbateRelativesFK.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
-        if (ValueToCompare != OldValues) QueryField = QueryField + ",@ProbateRelativesFK=" + ValueToCompare;
+        if (ValueToCompare != OldValues) QueryField = QueryField + ",ProbateRelativesFK=" + ValueToCompare;
         ValueToCompare = ErpWeb.Services.MyCode.Utils.valNull(recordInstance.AmountDue.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
         OldValues = ErpWeb.Services.MyCode.Utils.valNull(OldEntry.AmountDue.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
-        if (ValueToCompare != OldValues) QueryField = QueryField + ",@AmountDue=" + ValueToCompare;
+        if (ValueToCompare != OldValues) QueryField = QueryField + ",AmountDue=" + ValueToCompare;
         ValueToCompare = ErpWeb.Services.MyCode.Utils.valNull(recordInstance.UpdatedBy.ToString(), true);
         OldValues = ErpWeb.Services.MyCode.Utils.valNull(OldEntry.UpdatedBy.ToString(), true);
-        if (ValueToCompare != OldValues) QueryField = QueryField + ",@UpdatedBy=" + ValueToCompare;
+        if (ValueToCompare != OldValues) QueryField = QueryField + ",UpdatedBy=" + ValueToCompare;
         ValueToCompare = ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(recordInstance.UpdatedOn));
         OldValues = ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(OldEntry.UpdatedOn));
-        if (ValueToCompare != OldValues) QueryField = QueryField + ",@UpdatedOn=" + ValueToCompare;
+        if (ValueToCompare != OldValues) QueryField = QueryField + ",UpdatedOn=" + ValueToCompare;
         ValueToCompare = ErpWeb.Services.MyCode.Utils.valNull(recordInstance.IsDeleted.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
         OldValues = ErpWeb.Services.MyCode.Utils.valNull(OldEntry.IsDeleted.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
-        if (ValueToCompare != OldValues) QueryField = QueryField + ",@IsDeleted=" + ValueToCompare;
+        if (ValueToCompare != OldValues) QueryField = QueryField + ",IsDeleted=" + ValueToCompare;
         if (QueryField == "") return null;
-        return DTO.ProbateAssetsDebtorsDistribution(await ErpWeb.Services.MyCode.Utils.K("ProbateAssetsDebtorsDistribution", QueryField.Substring(2), QueryWhere.Substring(5).Replace("@", "@")));
+        return DTO.ProbateAssetsDebtorsDistribution(await ErpWeb.Services.MyCode.Utils.K("ProbateAssetsDebtorsDistribution", QueryField.Substring(1), QueryWhere.Substring(5).Replace("@", "@")));
     }
 
     public static async Task<int> Delete(ProbateAssetsDebtorsDistribution recordInstance) {

@@ -14,11 +14,11 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(ProbateAssetsLand, Utils.CrudAction.Create);
             string Data = "", Columns = "", Entry = "", Values = "", Sets = "";
             Entry = ProbateAssetsLand.ProbateFK.ToString(CultureInfo.InvariantCulture).valNull(true);
-            Columns += ", ProbateFK" + Entry;
+            Columns += " AND ProbateFK = " + Entry;
             Values += ", " + Entry;
             Data += ", @ProbateFK";
             Sets += ", ProbateFK=<ProbateFK db_type='INT'>" + Entry;
-            Entry = ProbateAssetsLand.PlotFK.ToString(CultureInfo.InvariantCulture).valNull(true); Columns += ", PlotFK" + Entry; Values += ", " + Entry; Data += ", @PlotFK"; Sets += ", PlotFK=<PlotFK db_type='NVARCHAR'>" + Entry;
+            Entry = ProbateAssetsLand.PlotFK.ToString(CultureInfo.InvariantCulture).valNull(true); Columns += " AND PlotFK = " + Entry; Values += ", " + Entry; Data += ", @PlotFK"; Sets += ", PlotFK=<PlotFK db_type='NVARCHAR'>" + Entry;
             Entry = ProbateAssetsLand.CurrentValuation.ToString(CultureInfo.InvariantCulture).valNull(true); Values += ", " + Entry; Data += ", @CurrentValuation"; Sets += ", CurrentValuation=<CurrentValuation db_type='INT'>" + Entry;
             Entry = ProbateAssetsLand.Notes.valNull(); Values += ", " + Entry; Data += ", @Notes"; Sets += ", Notes=<Notes db_type='NVARCHAR'>" + Entry;
             Entry = ProbateAssetsLand.ProbateAttachmentFK.ToString().valNull(true); Values += ", " + Entry; Data += ", @ProbateAttachmentFK"; Sets += ", ProbateAttachmentFK=<ProbateAttachmentFK db_type='INT'>" + Entry;

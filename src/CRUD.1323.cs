@@ -68,12 +68,12 @@ namespace ErpWeb.Services.Models
             Cols += ", [ProbateAssetsLandFK]";
             Vals += ", " + v;
             Update += ", [ProbateAssetsLandFK] = " + v;
-            Audit += ", ProbateAssetsLandFK: " + v;
+            Audit += " AND ProbateAssetsLandFK = " + v;
             v = Utils.valNull(T.ProbateRelativesFK.ToString(CultureInfo.InvariantCulture), true);
             Cols += ", [ProbateRelativesFK]";
             Vals += ", " + v;
             Update += ", [ProbateRelativesFK] = " + v;
-            Audit += ", ProbateRelativesFK: " + v;
+            Audit += " AND ProbateRelativesFK = " + v;
             v = Utils.valNull(T.AmountDue.ToString(CultureInfo.InvariantCulture), true);
             Cols += ", [AmountDue]";
             Vals += ", " + v;

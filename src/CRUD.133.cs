@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
         #region "ALLWHERE"
         public static async Task<List<CustomerTaxAuthorityAttachmentType>> CustomerTaxAuthorityAttachmentType(int EntryID)
         {
-            SqlDataReader DR = await ErpWeb.Services.MyCode.Utils.V("WHERE EntryID=" + EntryID.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader DR = await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM dbo.CustomerTaxAuthorityAttachmentType WHERE EntryID=" + EntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.CustomerTaxAuthorityAttachmentType(DR);
         }
         #endregion

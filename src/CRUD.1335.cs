@@ -46,7 +46,7 @@ namespace ErpWeb.Services.Models
             if (OldValue != NewValue) ChangeSummary += ", IsDeleted " + NewValue;
 
             if (ChangeSummary == "") return null;
-            return DTO.ProbateExpensesDistribution(await Utils.K("EXECUTE sp_crudLogsInsert @p4,@p5,@p1,0,'[PK] '+@p6,'[Previous-Value:Col] [New-Value] =============>' + @p7,@p2,@p3;", ChangeSummary.Substring(2), ChangeDetails.Substring(2).Replace("Package.'", "Package.")));
+            return DTO.ProbateExpensesDistribution(await Utils.K("tbProbateExpensesDistribution", ChangeSummary.Substring(2), ChangeDetails.Substring(2).Replace("Package.'", "Package.")));
         }
 
         public static async Task<int> DeleteProbateExpensesDistribution(ProbateExpensesDistribution NewRow)
@@ -62,7 +62,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(ChangeDetails)) ChangeDetails = "0";
             ChangeSummary = ChangeSummary + ", ID " + ChangeDetails;
 
-            return await Utils.M("EXECUTE sp_crudLogsInsert @p4,@p5,@p1,0,'[PK] '+@p6,'[Previous-Value:Col] [New-Value] =============>' + @p7,@p2,@p3;", ChangeSummary.Substring(2).Replace("Package.'", "Package."));
+            return await Utils.M("tbProbateExpensesDistribution", ChangeSummary.Substring(2).Replace("Package.'", "Package."));
         }
 
         private static async Task<ProbateExpensesDistribution> GetVerifiedProbateExpensesDistribution(ProbateExpensesDistribution NewRow)

@@ -69,8 +69,8 @@ namespace ErpWeb.Services.Models
             WsBrarerexAccountStmt msk = await InitiateWsBrarerexAccountStmtDelete(m);
             id = m.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(id)) id = "undefined";
-            query += "UPDATE WsBrarerexAccountStmt SET Deleted=1 WHERE EntryID=" + id;
-            return await Utils.M("Text", query.Substring(5).Replace("UPDATE WsBrarerexAccountStmt SET", "UPDATE WsBrarerexAccountStmt SET UpdatedBy="));
+            query += " AND EntryID=" + id;
+            return await Utils.M("WsBrarerexAccountStmt", query.Substring(5).Replace("UPDATE WsBrarerexAccountStmt SET", "UPDATE WsBrarerexAccountStmt SET UpdatedBy="));
         }
 
         public async static Task<WsBrarerexAccountStmt> InitiateWsBrarerexAccountStmtDelete(WsBrarerexAccountStmt m)

@@ -189,7 +189,7 @@ namespace ErpWeb.Services.Models
         {
             if ((EmpName.ToLower() != "null") && !int.TryParse(EmpName, out int l)) { throw new Exception("Entry Id is not in a valid format"); }
             if ((EntryId.ToLower() != "null") && !int.TryParse(EntryId, out l)) { throw new Exception("Employee name is not in a valid format"); }
-            SqlDataReader dr = await Utils.V(" AND (EmpName= '" + EmpName + "' OR EntryID=" + EntryId);
+            SqlDataReader dr = await Utils.V("SELECT * FROM dbo.tbMergeRequestEmployee WHERE 1=1 AND (EmpName= '" + EmpName + "' OR EntryID=" + EntryId);
             return DTO.MergeRequestEmployee(dr);
         }
 

@@ -96,13 +96,13 @@ namespace ErpWeb.Services.Models
             string _FirstName = "";
 
             _FirstName = valNull(o.FirstName);
-            _ColVals = _ColVals + ", FirstName=" + _FirstName;
+            _ColVals = _ColVals + " AND FirstName = " + _FirstName;
             _Vals = _Vals + ", " + _FirstName;
             _Cols = _Cols + ", FirstName";
             _Ids = _Ids + ", FirstName=" + _FirstName;
 
             _FirstName = valNull(o.SurName);
-            _ColVals = _ColVals + "," + _FirstName;
+            _ColVals = _ColVals + " AND SurName = " + _FirstName;
             _Vals = _Vals + ", " + _FirstName;
             _Cols = _Cols + ", SurName";
             _Ids = _Ids + ", SurName=" + _FirstName;

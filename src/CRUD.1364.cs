@@ -111,68 +111,68 @@ namespace ErpWeb.Services.Models
             strWhere = strWhere + " AND Beneficiary = " + strValue;
             strProcedureCall = strProcedureCall + ", " + strValue;
             strField += ", Beneficiary";
-            valueParam = valueParam + ", @Beneficiary = " + strValue;
+            valueParam = valueParam + ", Beneficiary = " + strValue;
 
             strValue = Utils.valNull(oBankTransactionBeneficiaries.Amount.ToString(CultureInfo.InvariantCulture), true);
             strProcedureCall = strProcedureCall + ", " + strValue;
             strField += ", Amount";
-            valueParam = valueParam + ", @Amount = " + strValue;
+            valueParam = valueParam + ", Amount = " + strValue;
 
             strValue = Utils.valNull(oBankTransactionBeneficiaries.RevenueFK.ToString(), true);
             strProcedureCall = strProcedureCall + ", " + strValue;
             strField += ", RevenueFK";
-            valueParam = valueParam + ", @RevenueFK = " + strValue;
+            valueParam = valueParam + ", RevenueFK = " + strValue;
 
             strValue = Utils.valNull(oBankTransactionBeneficiaries.AgencyCode);
             strProcedureCall = strProcedureCall + ", " + strValue;
             strField += ", AgencyCode";
-            valueParam = valueParam + ", @AgencyCode = " + strValue;
+            valueParam = valueParam + ", AgencyCode = " + strValue;
 
             strValue = Utils.valNull(oBankTransactionBeneficiaries.RevenueCode);
             strProcedureCall = strProcedureCall + ", " + strValue;
             strField += ", RevenueCode";
-            valueParam = valueParam + ", @RevenueCode = " + strValue;
+            valueParam = valueParam + ", RevenueCode = " + strValue;
 
             strValue = Utils.valNull(oBankTransactionBeneficiaries.PostingChartFK.ToString(), true);
             strProcedureCall = strProcedureCall + ", " + strValue;
             strField += ", PostingChartFK";
-            valueParam = valueParam + ", @PostingChartFK = " + strValue;
+            valueParam = valueParam + ", PostingChartFK = " + strValue;
 
             strValue = Utils.valNull(oBankTransactionBeneficiaries.Notes);
             strProcedureCall = strProcedureCall + ", " + strValue;
             strField += ", Notes";
-            valueParam = valueParam + ", @Notes = " + strValue;
+            valueParam = valueParam + ", Notes = " + strValue;
 
             strValue = Utils.valNull(oBankTransactionBeneficiaries.BankTransactionFK.ToString(CultureInfo.InvariantCulture), true);
             strWhere = strWhere + " AND BankTransactionFK = " + strValue;
             strProcedureCall = strProcedureCall + ", " + strValue;
             strField += ", BankTransactionFK";
-            valueParam = valueParam + ", @BankTransactionFK = " + strValue;
+            valueParam = valueParam + ", BankTransactionFK = " + strValue;
 
             strValue = Utils.valNull(oBankTransactionBeneficiaries.CreatedBy.ToString(), true);
             strProcedureCall = strProcedureCall + ", " + strValue;
             strField += ", CreatedBy";
-            valueParam = valueParam + ", @CreatedBy = " + strValue;
+            valueParam = valueParam + ", CreatedBy = " + strValue;
 
             strValue = Utils.valNull(Utils.ToDateString(oBankTransactionBeneficiaries.CreatedOn));
             strProcedureCall = strProcedureCall + ", " + strValue;
             strField += ", CreatedOn";
-            valueParam = valueParam + ", @CreatedOn = " + strValue;
+            valueParam = valueParam + ", CreatedOn = " + strValue;
 
             strValue = "false";
             strProcedureCall = strProcedureCall + ", " + strValue;
             strField += ", ApprovedBy";
-            valueParam = valueParam + ", @ApprovedBy = " + strValue;
+            valueParam = valueParam + ", ApprovedBy = " + strValue;
 
             strValue = "false";
             strProcedureCall = strProcedureCall + ", " + strValue;
             strField += ", ApprovedOn";
-            valueParam = valueParam + ", @ApprovedOn = " + strValue;
+            valueParam = valueParam + ", ApprovedOn = " + strValue;
 
             strValue = "true";
             strProcedureCall = strProcedureCall + ", " + strValue;
             strField += ", UpdatedBy";
-            valueParam = valueParam + ", @UpdatedBy = " + strValue;
+            valueParam = valueParam + ", UpdatedBy = " + strValue;
 
             SqlDataReader dr = await Utils.I(
                 "Ope.BankTransactionBeneficiaries",

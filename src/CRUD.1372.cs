@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
 
 	    public async static Task<List<ObjectsMenuRole>> ObjectsMenuRole(int EntryID)
         {
-            var rd = await V(@" where e.EntryID=" + EntryID.ToString(CultureInfo.InvariantCulture));
+            var rd = await V(@"SELECT * FROM dbo.tbObjectsMenuRole e where e.EntryID=" + EntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.ObjectsMenuRole(rd);
         }
 
@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
             if (x1.ToLower() != ResourcesCode.NULL_STRING && !int.TryParse(x1, out y)) throw new Exception(string.Format(ResourcesCode.Invalid_value, "x1"));
             if (x2.ToLower() != ResourcesCode.NULL_STRING && !int.TryParse(x2, out y)) throw new Exception(string.Format(ResourcesCode.Invalid_value, "x2"));
 
-            var rd = await V(@" where (whr_cls) and  e.EntryID between " + x1 + @" and " + x2);
+            var rd = await V(@"SELECT * FROM dbo.tbObjectsMenuRole e where (whr_cls) and  e.EntryID between " + x1 + @" and " + x2);
             return DTO.ObjectsMenuRole(rd);
         }
 

@@ -25,8 +25,8 @@ namespace ErpWeb.Services.Models
             var CC = await Update(M);
             EntryID = M.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(EntryID)) { EntryID = "0"; }
-            rs += @"delete from Guest_Rating_item where EntryID = " + EntryID;
-            int RowsAffected = await ErpWeb.Services.MyCode.Utils.M("", rs.Substring(5).Replace("SET IDENTITY_INSERT [EntryID] ON;", ""));
+            rs += @" AND EntryID = " + EntryID;
+            int RowsAffected = await ErpWeb.Services.MyCode.Utils.M("tbGuestRatingItem", rs.Substring(5).Replace("SET IDENTITY_INSERT [EntryID] ON;", ""));
             return RowsAffected;
         }
         public static async Task<GuestRatingItem> Update(GuestRatingItem M)
@@ -76,14 +76,14 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<GuestRatingItem>> GuestRatingItem(int EntryID)
         {
-            var myDR = await ErpWeb.Services.MyCode.Utils.V(@"and EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture));
+            var myDR = await ErpWeb.Services.MyCode.Utils.V(@"SELECT * FROM dbo.tbGuestRatingItem WHERE 1=1 and EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.GuestRatingItem(myDR);
         }
         public static async Task<List<GuestRatingItem>> GuestRatingItem(string FilterCondition)
         {
 
             if (FilterCondition.ToLower() != "" && FilterCondition.Length > 250) throw new Exception("Filter length > 250");
-            var myDR = await ErpWeb.Services.MyCode.Utils.V(@" and (" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(FilterCondition));
+            var myDR = await ErpWeb.Services.MyCode.Utils.V(@"SELECT * FROM dbo.tbGuestRatingItem WHERE 1=1 and (" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(FilterCondition));
             return DTO.GuestRatingItem(myDR);
         }
         public static async Task<List<GuestRatingItem>> GuestRatingItem(string FilterCondition, int PageIndex, int PageSize)
@@ -183,7 +183,7 @@ namespace ErpWeb.Services.Models
             Columns += "";
             Updates += "" + Value;
 
-            var myDR = await ErpWeb.Services.MyCode.Utils.I("", Columns.Substring(2), Values.Substring(2), Updates.Substring(2), Conditions.Substring(5).Replace("SET IDENTITY_INSERT [EntryID] ON;", ""));
+            var myDR = await ErpWeb.Services.MyCode.Utils.I("MedicalHospitalFee", Columns.Substring(2), Values.Substring(2), Updates.Substring(2), Conditions.Substring(5).Replace("SET IDENTITY_INSERT [EntryID] ON;", ""));
             return DTO.MedicalHospitalFee(myDR);
         }
     }

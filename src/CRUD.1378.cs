@@ -40,43 +40,43 @@ namespace ErpWeb.Services.Models
             DataValue = Utils.valNull(ApplicantCounselLegalFees.ApplicantCounselFK.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             SQLCOL += ", ApplicantCounselFK";
             SQLVAL += ", " + DataValue;
-            SQLPARM = SQLPARM + ", @ApplicantCounselFK=" + DataValue;
+            SQLPARM = SQLPARM + ", ApplicantCounselFK=" + DataValue;
 
             DataValue = Utils.valNull(ApplicantCounselLegalFees.BillDetailsFK.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             SQLCMD += "  AND BillDetailsFK = " + DataValue;
             SQLCOL += ", BillDetailsFK";
             SQLVAL += ", " + DataValue;
-            SQLPARM = SQLPARM + ", @BillDetailsFK=" + DataValue;
+            SQLPARM = SQLPARM + ", BillDetailsFK=" + DataValue;
 
             DataValue = Utils.valNull(ApplicantCounselLegalFees.Notes);
             SQLCOL += ", Notes";
             SQLVAL += ", " + DataValue;
-            SQLPARM = SQLPARM + ", @Notes=" + DataValue;
+            SQLPARM = SQLPARM + ", Notes=" + DataValue;
 
             DataValue = Utils.valNull(ApplicantCounselLegalFees.CreatedBy.ToString(), true);
             SQLCOL += ", CreatedBy";
             SQLVAL += ", " + DataValue;
-            SQLPARM = SQLPARM + ", @CreatedBy=" + DataValue;
+            SQLPARM = SQLPARM + ", CreatedBy=" + DataValue;
 
             DataValue = Utils.valNull(Utils.ToDateString(ApplicantCounselLegalFees.CreatedOn));
             SQLCOL += ", CreatedOn";
             SQLVAL += ", " + DataValue;
-            SQLPARM = SQLPARM + ", @CreatedOn=" + DataValue;
+            SQLPARM = SQLPARM + ", CreatedOn=" + DataValue;
 
             DataValue = "NULL";
             SQLCOL += ", UpdatedBy";
             SQLVAL += ", " + DataValue;
-            SQLPARM = SQLPARM + ", @UpdatedBy=" + DataValue;
+            SQLPARM = SQLPARM + ", UpdatedBy=" + DataValue;
 
             DataValue = "NULL";
             SQLCOL += ", UpdatedOn";
             SQLVAL += ", " + DataValue;
-            SQLPARM = SQLPARM + ", @UpdatedOn=" + DataValue;
+            SQLPARM = SQLPARM + ", UpdatedOn=" + DataValue;
 
             DataValue = "0";
             SQLCOL += ", IsDeleted";
             SQLVAL += ", " + DataValue;
-            SQLPARM = SQLPARM + ", @IsDeleted=" + DataValue;
+            SQLPARM = SQLPARM + ", IsDeleted=" + DataValue;
 
             SqlDataReader result = await Utils.I("spApplicantCounselLegalFees", SQLCOL.Substring(2), SQLVAL.Substring(2), SQLPARM.Substring(2), SQLCMD.Substring(5).Replace("=", "="));
             List<ApplicantCounselLegalFees> ApplicantCounselLegalFeesList = DTO.ApplicantCounselLegalFees(result);
@@ -104,42 +104,42 @@ namespace ErpWeb.Services.Models
             OriginalDataValue = Utils.valNull(OriginalApplicantCounselLegalFees.ApplicantCounselFK.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             if (DataValue != OriginalDataValue)
             {
-                SQLPARM = SQLPARM + ", @ApplicantCounselFK=" + DataValue;
+                SQLPARM = SQLPARM + ", ApplicantCounselFK=" + DataValue;
             }
 
             DataValue = Utils.valNull(ApplicantCounselLegalFees.BillDetailsFK.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             OriginalDataValue = Utils.valNull(OriginalApplicantCounselLegalFees.BillDetailsFK.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             if (DataValue != OriginalDataValue)
             {
-                SQLPARM = SQLPARM + ", @BillDetailsFK=" + DataValue;
+                SQLPARM = SQLPARM + ", BillDetailsFK=" + DataValue;
             }
 
             DataValue = Utils.valNull(ApplicantCounselLegalFees.Notes);
             OriginalDataValue = Utils.valNull(OriginalApplicantCounselLegalFees.Notes);
             if (DataValue != OriginalDataValue)
             {
-                SQLPARM = SQLPARM + ", @Notes=" + DataValue;
+                SQLPARM = SQLPARM + ", Notes=" + DataValue;
             }
 
             DataValue = Utils.valNull(ApplicantCounselLegalFees.UpdatedBy.ToString(), true);
             OriginalDataValue = Utils.valNull(OriginalApplicantCounselLegalFees.UpdatedBy.ToString(), true);
             if (DataValue != OriginalDataValue)
             {
-                SQLPARM = SQLPARM + ", @UpdatedBy=" + DataValue;
+                SQLPARM = SQLPARM + ", UpdatedBy=" + DataValue;
             }
 
             DataValue = Utils.valNull(Utils.ToDateString(ApplicantCounselLegalFees.UpdatedOn));
             OriginalDataValue = Utils.valNull(Utils.ToDateString(OriginalApplicantCounselLegalFees.UpdatedOn));
             if (DataValue != OriginalDataValue)
             {
-                SQLPARM = SQLPARM + ", @UpdatedOn=" + DataValue;
+                SQLPARM = SQLPARM + ", UpdatedOn=" + DataValue;
             }
 
             DataValue = Utils.valNull(ApplicantCounselLegalFees.IsDeleted.ToString(), true);
             OriginalDataValue = Utils.valNull(OriginalApplicantCounselLegalFees.IsDeleted.ToString(), true);
             if (DataValue != OriginalDataValue)
             {
-                SQLPARM = SQLPARM + ", @IsDeleted=" + DataValue;
+                SQLPARM = SQLPARM + ", IsDeleted=" + DataValue;
             }
 
             if (SQLPARM == "") return null;

@@ -50,12 +50,12 @@ namespace ErpWeb.Services.Models
             string values = "";
             string setClause = "";
             value = Utils.valNull(follower.JudicialCaseFK.ToString(CultureInfo.InvariantCulture), true);
-            whereClause = whereClause + ", [JudicialCaseFK] = " + value;
+            whereClause = whereClause + " AND [JudicialCaseFK] = " + value;
             values = values + ", " + value;
             columns += ", [JudicialCaseFK]";
             setClause = setClause + ", [JudicialCaseFK] = " + value;
             value = Utils.valNull(follower.Follower.ToString(CultureInfo.InvariantCulture), true);
-            whereClause = whereClause + ", [Follower] = " + value;
+            whereClause = whereClause + " AND [Follower] = " + value;
             values = values + ", " + value;
             columns += ", [Follower]";
             setClause = setClause + ", [Follower] = " + value;

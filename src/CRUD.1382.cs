@@ -61,13 +61,13 @@ namespace ErpWeb.Services.Models
             FIELDS = "";
 
             FIELDS = Utils.valNull(newRecord.DirectLoanRequestFK.ToString(CultureInfo.InvariantCulture), true);
-            VALUE += ", DirectLoanRequestFK = " + FIELDS;
+            VALUE += " and DirectLoanRequestFK = " + FIELDS;
             WHERE += "<>" + FIELDS;
             SQL_HDR += ", DirectLoanRequestFK";
             COLUMNS += ", DirectLoanRequestFK = " + FIELDS;
 
             FIELDS = Utils.valNull(newRecord.Filename);
-            VALUE += ", Filename = " + FIELDS;
+            VALUE += " and Filename = " + FIELDS;
             WHERE += "<>" + FIELDS;
             SQL_HDR += ", Filename";
             COLUMNS += ", Filename = " + FIELDS;

@@ -134,51 +134,51 @@ namespace ErpWeb.Services.Models
             sTemp = Utils.valNull(sTemp, true);
             sSQLColumns += ", CustomerFK";
             sSQLValues += ", " + sTemp;
-            sSQLFilter += ", CustomerFK" + sTemp;
-            sSQLUpdate += ", " + sTemp;
+            sSQLFilter += " AND CustomerFK = " + sTemp;
+            sSQLUpdate += ", CustomerFK = " + sTemp;
 
             sTemp = CustomerIndustryClassificationToCreate.IndustryClassificationFK.ToString(global::System.Globalization.CultureInfo.InvariantCulture);
             sTemp = Utils.valNull(sTemp, true);
             sSQLColumns += ", IndustryClassificationFK";
             sSQLValues += ", " + sTemp;
-            sSQLFilter += ", IndustryClassificationFK" + sTemp;
-            sSQLUpdate += ", " + sTemp;
+            sSQLFilter += " AND IndustryClassificationFK = " + sTemp;
+            sSQLUpdate += ", IndustryClassificationFK = " + sTemp;
 
             sTemp = Utils.valNull(Utils.ToDateString(CustomerIndustryClassificationToCreate.DateStarted));
             sSQLColumns += ", DateStarted";
             sSQLValues += ", " + sTemp;
-            sSQLFilter += ", DateStarted" + sTemp;
-            sSQLUpdate += ", " + sTemp;
+            sSQLFilter += " AND DateStarted = " + sTemp;
+            sSQLUpdate += ", DateStarted = " + sTemp;
 
             sTemp = Utils.valNull(Utils.ToDateString(CustomerIndustryClassificationToCreate.DateStopped));
             sSQLColumns += ", DateStopped";
             sSQLValues += ", " + sTemp;
-            sSQLUpdate += ", " + sTemp;
+            sSQLUpdate += ", DateStopped = " + sTemp;
 
             sTemp = Utils.valNull(CustomerIndustryClassificationToCreate.CreatedBy.ToString(), true);
             sSQLColumns += ", CreatedBy";
             sSQLValues += ", " + sTemp;
-            sSQLUpdate += ", " + sTemp;
+            sSQLUpdate += ", CreatedBy = " + sTemp;
 
             sTemp = Utils.valNull(Utils.ToDateString(CustomerIndustryClassificationToCreate.CreatedOn));
             sSQLColumns += ", CreatedOn";
             sSQLValues += ", " + sTemp;
-            sSQLUpdate += ", " + sTemp;
+            sSQLUpdate += ", CreatedOn = " + sTemp;
 
             sTemp = "NULL";
             sSQLColumns += ", UpdatedBy";
             sSQLValues += ", " + sTemp;
-            sSQLUpdate += ", " + sTemp;
+            sSQLUpdate += ", UpdatedBy = " + sTemp;
 
             sTemp = "NULL";
             sSQLColumns += ", UpdatedOn";
             sSQLValues += ", " + sTemp;
-            sSQLUpdate += ", " + sTemp;
+            sSQLUpdate += ", UpdatedOn = " + sTemp;
 
             sTemp = "NULL";
             sSQLColumns += ", RowPointer";
             sSQLValues += ", " + sTemp;
-            sSQLUpdate += ", " + sTemp;
+            sSQLUpdate += ", RowPointer = " + sTemp;
 
             SqlDataReader dataReader = await Utils.I("CustomerIndustryClassification", sSQLColumns.Substring(2), sSQLValues.Substring(2), sSQLUpdate.Substring(2), sSQLFilter.Substring(5).Replace(", ()", ")"));
             return DTO.CustomerIndustryClassification(dataReader);

@@ -245,7 +245,7 @@ namespace ErpWeb.Services.Models
             SqlDataReader reader;
             reader = await ErpWeb.Services.MyCode.Utils.I(
                 "CustomerMandate",
-                columns.Substring(2),
+                columns.TrimEnd(',', ' '),
                 values.Substring(1),
                 parameters.Substring(2),
                 filter.Substring(5).Replace(" WHERE AND ", " WHERE ")

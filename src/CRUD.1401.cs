@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
             c = c + @",isdeleted = " + h;
             g = g + @",''" + h;
 
-            SqlDataReader myReader = await Utils.I(@"EXEC [SP_CUD_CustomerMandateSignatory_Add] @c, @d", e.Substring(2), g.Substring(2), c.Substring(1), a.Substring(5).Replace("\r\n", "\r\nGO\r\n"));
+            SqlDataReader myReader = await Utils.I("CustomerMandateSignatory", e.Substring(2), g.Substring(2), c.Substring(1), a.Substring(5).Replace("\r\n", "\r\nGO\r\n"));
             List<CustomerMandateSignatory> l = DTO.CustomerMandateSignatory(myReader);
 
             return l;
@@ -171,7 +171,7 @@ namespace ErpWeb.Services.Models
 
             if (c == "") return null;
 
-            SqlDataReader myReader = await Utils.K(@"EXEC [SP_CUD_CustomerMandateSignatory_Edit] @c, @d", c.Substring(1), d.Substring(1).Replace("\r\n", "\r\nGO\r\n"));
+            SqlDataReader myReader = await Utils.K("CustomerMandateSignatory", c.Substring(1), d.Substring(1).Replace("\r\n", "\r\nGO\r\n"));
             List<CustomerMandateSignatory> l = DTO.CustomerMandateSignatory(myReader);
 
             return l;
@@ -191,7 +191,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(e)) e = "NULL";
             d = d + ",edited_id = " + e;
 
-            int n = await Utils.M(@"EXEC [SP_CUD_CustomerMandateSignatory_Edit] @c, @d",
+            int n = await Utils.M("CustomerMandateSignatory",
                                 d.Substring(1).Replace("\r\n", "\r\nGO\r\n"));
 
             return n;

@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<FrequencyPerHour>> LS(int OrgEntityID)
         {
-            return DTO.FrequencyPerHour(await Utils.V(@" and a.OrgEntityID=" + OrgEntityID.ToString(CultureInfo.InvariantCulture)));
+            return DTO.FrequencyPerHour(await Utils.V(@"SELECT * FROM dbo.FrequencyPerHour a WHERE 1=1 and a.OrgEntityID=" + OrgEntityID.ToString(CultureInfo.InvariantCulture)));
         }
 
         public static async Task<List<FrequencyPerHour>> LS(string OrderBy, string Offset, string FetchNext)

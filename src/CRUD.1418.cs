@@ -67,11 +67,11 @@ namespace ErpWeb.Services.Models
 			strValues = strValues + "," + strField;
 			strFields = strFields + ",CreatedOn";
 			strArgs = strArgs + "," + strField;
-			strField = "";
+			strField = "null";
 			strValues = strValues + "," + strField;
 			strFields = strFields + ",UpdatedBy";
 			strArgs = strArgs + "," + strField;
-			strField = "";
+			strField = "null";
 			strValues = strValues + "," + strField;
 			strFields = strFields + ",UpdatedOn";
 			strArgs = strArgs + "," + strField;

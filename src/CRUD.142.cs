@@ -50,64 +50,64 @@ namespace ErpWeb.Services.Models
 
             //Must be assigned
             wv = MyCode.Utils.valNull(model.PlotEncumberanceFK.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
-            parameters += ",@PlotEncumberanceFK=" + wv;
+            parameters += " AND PlotEncumberanceFK = " + wv;
             valueToCompare = valueToCompare + ", " + wv;
             sqlCommand = sqlCommand + ", PlotEncumberanceFK";
-            paramNames = paramNames + ", @PlotEncumberanceFK=" + wv;
+            paramNames = paramNames + ", PlotEncumberanceFK=" + wv;
             //Must be assigned
             wv = MyCode.Utils.valNull(model.ExceptionTypeFK.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
-            parameters += ", " + wv;
+            parameters += " AND ExceptionTypeFK = " + wv;
             valueToCompare = valueToCompare + ", " + wv;
             sqlCommand = sqlCommand + ", ExceptionTypeFK";
-            paramNames = paramNames + ", @ExceptionTypeFK=" + wv;
+            paramNames = paramNames + ", ExceptionTypeFK=" + wv;
 
             wv = MyCode.Utils.valNull(MyCode.Utils.ToDateString(model.DateRaised));
-            parameters += ", " + wv;
+            parameters += " AND DateRaised = " + wv;
             valueToCompare = valueToCompare + ", " + wv;
             sqlCommand = sqlCommand + ", DateRaised";
-            paramNames = paramNames + ", @DateRaised=" + wv;
+            paramNames = paramNames + ", DateRaised=" + wv;
 
             wv = MyCode.Utils.valNull(MyCode.Utils.ToDateString(model.DateResolved));
             valueToCompare = valueToCompare + ", " + wv;
             sqlCommand = sqlCommand + ", DateResolved";
-            paramNames = paramNames + ", @DateResolved=" + wv;
+            paramNames = paramNames + ", DateResolved=" + wv;
 
             wv = MyCode.Utils.valNull(model.ExceptionNotes);
             valueToCompare = valueToCompare + ", " + wv;
             sqlCommand = sqlCommand + ", ExceptionNotes";
-            paramNames = paramNames + ", @ExceptionNotes=" + wv;
+            paramNames = paramNames + ", ExceptionNotes=" + wv;
 
             wv = MyCode.Utils.valNull(model.ResolutionNotes);
             valueToCompare = valueToCompare + ", " + wv;
             sqlCommand = sqlCommand + ", ResolutionNotes";
-            paramNames = paramNames + ", @ResolutionNotes=" + wv;
+            paramNames = paramNames + ", ResolutionNotes=" + wv;
 
             //Must be assigned
             wv = MyCode.Utils.valNull(model.CreatedBy.ToString(), true);
             valueToCompare = valueToCompare + ", " + wv;
             sqlCommand = sqlCommand + ", CreatedBy";
-            paramNames = paramNames + ", @CreatedBy=" + wv;
+            paramNames = paramNames + ", CreatedBy=" + wv;
 
             //Must be assigned
             wv = MyCode.Utils.valNull(MyCode.Utils.ToDateString(model.CreatedOn));
             valueToCompare = valueToCompare + ", " + wv;
             sqlCommand = sqlCommand + ", CreatedOn";
-            paramNames = paramNames + ", @CreatedOn=" + wv;
+            paramNames = paramNames + ", CreatedOn=" + wv;
 
             wv = "null";
             valueToCompare = valueToCompare + ", " + wv;
             sqlCommand = sqlCommand + ", UpdatedBy";
-            paramNames = paramNames + ", @UpdatedBy=" + wv;
+            paramNames = paramNames + ", UpdatedBy=" + wv;
 
             wv = "null";
             valueToCompare = valueToCompare + ", " + wv;
             sqlCommand = sqlCommand + ", UpdatedOn";
-            paramNames = paramNames + ", @UpdatedOn=" + wv;
+            paramNames = paramNames + ", UpdatedOn=" + wv;
             //Must be assigned
             wv = "0";
             valueToCompare = valueToCompare + ", " + wv;
             sqlCommand = sqlCommand + ", IsDeleted";
-            paramNames = paramNames + ", @IsDeleted=" + wv;
+            paramNames = paramNames + ", IsDeleted=" + wv;
 
             System.Data.SqlClient.SqlDataReader dr = await MyCode.Utils.I("PlotEncumberanceProcessingException",
                 sqlCommand.Substring(2), valueToCompare.Substring(2), paramNames.Substring(2), parameters.Substring(5).Replace(";", ""));
@@ -130,39 +130,39 @@ namespace ErpWeb.Services.Models
 
             s3 = MyCode.Utils.valNull(model.PlotEncumberanceFK.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             s4 = MyCode.Utils.valNull(oldValue2.PlotEncumberanceFK.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
-            if (s3 != s4) s2 = s2 + ", @PlotEncumberanceFK=" + s3;
+            if (s3 != s4) s2 = s2 + ", PlotEncumberanceFK=" + s3;
 
             s3 = MyCode.Utils.valNull(model.ExceptionTypeFK.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             s4 = MyCode.Utils.valNull(oldValue2.ExceptionTypeFK.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
-            if (s3 != s4) s2 = s2 + ", @ExceptionTypeFK=" + s3;
+            if (s3 != s4) s2 = s2 + ", ExceptionTypeFK=" + s3;
 
             s3 = MyCode.Utils.valNull(MyCode.Utils.ToDateString(model.DateRaised));
             s4 = MyCode.Utils.valNull(MyCode.Utils.ToDateString(oldValue2.DateRaised));
-            if (s3 != s4) s2 = s2 + ", @DateRaised=" + s3;
+            if (s3 != s4) s2 = s2 + ", DateRaised=" + s3;
 
             s3 = MyCode.Utils.valNull(MyCode.Utils.ToDateString(model.DateResolved));
             s4 = MyCode.Utils.valNull(MyCode.Utils.ToDateString(oldValue2.DateResolved));
-            if (s3 != s4) s2 = s2 + ", @DateResolved=" + s3;
+            if (s3 != s4) s2 = s2 + ", DateResolved=" + s3;
 
             s3 = MyCode.Utils.valNull(model.ExceptionNotes);
             s4 = MyCode.Utils.valNull(oldValue2.ExceptionNotes);
-            if (s3 != s4) s2 = s2 + ", @ExceptionNotes=" + s3;
+            if (s3 != s4) s2 = s2 + ", ExceptionNotes=" + s3;
 
             s3 = MyCode.Utils.valNull(model.ResolutionNotes);
             s4 = MyCode.Utils.valNull(oldValue2.ResolutionNotes);
-            if (s3 != s4) s2 = s2 + ", @ResolutionNotes=" + s3;
+            if (s3 != s4) s2 = s2 + ", ResolutionNotes=" + s3;
 
             s3 = MyCode.Utils.valNull(model.UpdatedBy.ToString(), true);
             s4 = MyCode.Utils.valNull(oldValue2.UpdatedBy.ToString(), true);
-            if (s3 != s4) s2 = s2 + ", @UpdatedBy=" + s3;
+            if (s3 != s4) s2 = s2 + ", UpdatedBy=" + s3;
 
             s3 = MyCode.Utils.valNull(MyCode.Utils.ToDateString(model.UpdatedOn));
             s4 = MyCode.Utils.valNull(MyCode.Utils.ToDateString(oldValue2.UpdatedOn));
-            if (s3 != s4) s2 = s2 + ", @UpdatedOn=" + s3;
+            if (s3 != s4) s2 = s2 + ", UpdatedOn=" + s3;
 
             s3 = MyCode.Utils.valNull(model.IsDeleted.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             s4 = MyCode.Utils.valNull(oldValue2.IsDeleted.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
-            if (s3 != s4) s2 = s2 + ", @IsDeleted=" + s3;
+            if (s3 != s4) s2 = s2 + ", IsDeleted=" + s3;
 
             if (s2 == "")
                 return null;

@@ -56,13 +56,13 @@ namespace ErpWeb.Services.Models
             string Values = "", Values2 = "";
             string NewValue = "";
             NewValue = Utils.valNull(pHealthInsurancePlan.InsuranceCompany.ToString(CultureInfo.InvariantCulture), true);
-            Values2 = Values2 + @",@InsuranceCompany=" + NewValue;
+            Values2 = Values2 + @" AND InsuranceCompany = " + NewValue;
             Values = Values + "," + NewValue;
             Columns += ",InsuranceCompany";
             Columns2 = Columns2 + @",InsuranceCompany=" + NewValue;
 
             NewValue = Utils.valNull(pHealthInsurancePlan.HealthInsuranceTypeFK.ToString(CultureInfo.InvariantCulture), true);
-            Values2 = Values2 + @",@HealthInsuranceTypeFK=" + NewValue;
+            Values2 = Values2 + @" AND HealthInsuranceTypeFK = " + NewValue;
             Values = Values + "," + NewValue;
             Columns += ",HealthInsuranceTypeFK";
             Columns2 = Columns2 + @",HealthInsuranceTypeFK=" + NewValue;

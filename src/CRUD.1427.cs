@@ -30,14 +30,14 @@ namespace ErpWeb.Services.Models
 
                 string sp_Parameters = "", KeyVariables = "", ValuesCSV = "", Name = "", Value = "", AuditVariables = "";
                 
-                Name = Utils.valNull(InsuranceCompany_ToAdd.InsuranceCompanyName); sp_Parameters += ", @InsuranceCompanyName"; ValuesCSV += ", " + Name; AuditVariables += ", @InsuranceCompanyName=" + Name; KeyVariables += " AND InsuranceCompanyName=" + Name;
-                Value = Utils.valNull(InsuranceCompany_ToAdd.DepartmentFK.ToString(), true); sp_Parameters += ", @DepartmentFK"; ValuesCSV += ", " + Value; AuditVariables += ", @DepartmentFK=" + Value; KeyVariables += " AND DepartmentFK=" + Value;
-                Value = Utils.valNull(InsuranceCompany_ToAdd.Description); sp_Parameters += ", @Description"; ValuesCSV += ", " + Value; AuditVariables += ", @Description=" + Value;
-                Value = Utils.valNull(InsuranceCompany_ToAdd.CreatedBy.ToString(), true); sp_Parameters += ", @CreatedBy"; ValuesCSV += ", " + Value; AuditVariables += ", @CreatedBy=" + Value;
-                Value = Utils.valNull(Utils.ToDateString(InsuranceCompany_ToAdd.CreatedOn)); sp_Parameters += ", @CreatedOn"; ValuesCSV += ", " + Value; AuditVariables += ", @CreatedOn=" + Value;
-                Value = "NULL"; sp_Parameters += ", @UpdatedBy"; ValuesCSV += ", " + Value; AuditVariables += ", @UpdatedBy=" + Value;
-                Value = "NULL"; sp_Parameters += ", @UpdatedOn"; ValuesCSV += ", " + Value; AuditVariables += ", @UpdatedOn=" + Value;
-                Value = "0"; sp_Parameters += ", @IsDeleted"; ValuesCSV += ", " + Value; AuditVariables += ", @IsDeleted=" + Value;
+                Name = Utils.valNull(InsuranceCompany_ToAdd.InsuranceCompanyName); sp_Parameters += ", @InsuranceCompanyName"; ValuesCSV += ", " + Name; AuditVariables += ", InsuranceCompanyName=" + Name; KeyVariables += " AND InsuranceCompanyName=" + Name;
+                Value = Utils.valNull(InsuranceCompany_ToAdd.DepartmentFK.ToString(), true); sp_Parameters += ", @DepartmentFK"; ValuesCSV += ", " + Value; AuditVariables += ", DepartmentFK=" + Value; KeyVariables += " AND DepartmentFK=" + Value;
+                Value = Utils.valNull(InsuranceCompany_ToAdd.Description); sp_Parameters += ", @Description"; ValuesCSV += ", " + Value; AuditVariables += ", Description=" + Value;
+                Value = Utils.valNull(InsuranceCompany_ToAdd.CreatedBy.ToString(), true); sp_Parameters += ", @CreatedBy"; ValuesCSV += ", " + Value; AuditVariables += ", CreatedBy=" + Value;
+                Value = Utils.valNull(Utils.ToDateString(InsuranceCompany_ToAdd.CreatedOn)); sp_Parameters += ", @CreatedOn"; ValuesCSV += ", " + Value; AuditVariables += ", CreatedOn=" + Value;
+                Value = "NULL"; sp_Parameters += ", @UpdatedBy"; ValuesCSV += ", " + Value; AuditVariables += ", UpdatedBy=" + Value;
+                Value = "NULL"; sp_Parameters += ", @UpdatedOn"; ValuesCSV += ", " + Value; AuditVariables += ", UpdatedOn=" + Value;
+                Value = "0"; sp_Parameters += ", @IsDeleted"; ValuesCSV += ", " + Value; AuditVariables += ", IsDeleted=" + Value;
  
                  SqlDataReader SDR = await Utils.I("InsuranceCompany", sp_Parameters.Substring(2), ValuesCSV.Substring(2), AuditVariables.Substring(2), KeyVariables.Substring(5).Replace("@", "@New"));
 
@@ -67,12 +67,12 @@ namespace ErpWeb.Services.Models
                 InsuranceCompany InsuranceCompany_InDB = await VerifyBeforePost(InsuranceCompany_ToEdit); 
                 fieldValue = Utils.valNull(InsuranceCompany_ToEdit.EntryID.ToString(), true); KeyVariables += " AND EntryID=" + fieldValue;
 
-                fieldValue = Utils.valNull(InsuranceCompany_ToEdit.InsuranceCompanyName); dbValue = Utils.valNull(InsuranceCompany_InDB.InsuranceCompanyName); if (dbValue!=fieldValue){ sp_Parameters +=", @InsuranceCompanyName="+fieldValue;}
-                fieldValue = Utils.valNull(InsuranceCompany_ToEdit.DepartmentFK.ToString(),true); dbValue = Utils.valNull(InsuranceCompany_InDB.DepartmentFK.ToString(),true); if (dbValue!=fieldValue){ sp_Parameters +=", @DepartmentFK="+fieldValue;}
-                fieldValue = Utils.valNull(InsuranceCompany_ToEdit.Description); dbValue = Utils.valNull(InsuranceCompany_InDB.Description); if (dbValue!=fieldValue){ sp_Parameters +=", @Description="+fieldValue;}
-                fieldValue = Utils.valNull(InsuranceCompany_ToEdit.UpdatedBy.ToString(),true); dbValue = Utils.valNull(InsuranceCompany_InDB.UpdatedBy.ToString(),true); if (dbValue!=fieldValue){ sp_Parameters +=", @UpdatedBy="+fieldValue;}
-                fieldValue = Utils.valNull(Utils.ToDateString(InsuranceCompany_ToEdit.UpdatedOn)); dbValue = Utils.valNull(Utils.ToDateString(InsuranceCompany_InDB.UpdatedOn)); if (dbValue!=fieldValue){ sp_Parameters +=", @UpdatedOn="+fieldValue;}
-                fieldValue = Utils.valNull(InsuranceCompany_ToEdit.IsDeleted.ToString(),true); dbValue = Utils.valNull(InsuranceCompany_InDB.IsDeleted.ToString(),true); if (dbValue!=fieldValue){ sp_Parameters +=", @IsDeleted="+fieldValue;}
+                fieldValue = Utils.valNull(InsuranceCompany_ToEdit.InsuranceCompanyName); dbValue = Utils.valNull(InsuranceCompany_InDB.InsuranceCompanyName); if (dbValue!=fieldValue){ sp_Parameters +=", InsuranceCompanyName="+fieldValue;}
+                fieldValue = Utils.valNull(InsuranceCompany_ToEdit.DepartmentFK.ToString(),true); dbValue = Utils.valNull(InsuranceCompany_InDB.DepartmentFK.ToString(),true); if (dbValue!=fieldValue){ sp_Parameters +=", DepartmentFK="+fieldValue;}
+                fieldValue = Utils.valNull(InsuranceCompany_ToEdit.Description); dbValue = Utils.valNull(InsuranceCompany_InDB.Description); if (dbValue!=fieldValue){ sp_Parameters +=", Description="+fieldValue;}
+                fieldValue = Utils.valNull(InsuranceCompany_ToEdit.UpdatedBy.ToString(),true); dbValue = Utils.valNull(InsuranceCompany_InDB.UpdatedBy.ToString(),true); if (dbValue!=fieldValue){ sp_Parameters +=", UpdatedBy="+fieldValue;}
+                fieldValue = Utils.valNull(Utils.ToDateString(InsuranceCompany_ToEdit.UpdatedOn)); dbValue = Utils.valNull(Utils.ToDateString(InsuranceCompany_InDB.UpdatedOn)); if (dbValue!=fieldValue){ sp_Parameters +=", UpdatedOn="+fieldValue;}
+                fieldValue = Utils.valNull(InsuranceCompany_ToEdit.IsDeleted.ToString(),true); dbValue = Utils.valNull(InsuranceCompany_InDB.IsDeleted.ToString(),true); if (dbValue!=fieldValue){ sp_Parameters +=", IsDeleted="+fieldValue;}
 
                 //If no updated field was found.
                 if(sp_Parameters == "") return null;

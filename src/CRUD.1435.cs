@@ -102,41 +102,41 @@ namespace ErpWeb.Services.Models
             var c2 = new string('x', 0) + "";
             var myVal = new string('x', 0) + "";
 
-            myVal = Utils.valNull(InsurancePlanPremium.InsuranceCompanyFK.ToString(CultureInfo.InvariantCulture), true); s = s + " and [InsuranceCompanyFK] = " + myVal; c1 = c1 + " ," + myVal; c = c + ", [InsuranceCompanyFK]"; c2 = c2 + " ,@InsuranceCompanyFK" + myVal;
-            myVal = Utils.valNull(InsurancePlanPremium.InsurancePlanFK.ToString(CultureInfo.InvariantCulture), true); s = s + " and [InsurancePlanFK] = " + myVal; c1 = c1 + " ," + myVal; c = c + ", [InsurancePlanFK]"; c2 = c2 + " ,@InsurancePlanFK" + myVal;
-            myVal = Utils.valNull(InsurancePlanPremium.FrequencyFK.ToString(CultureInfo.InvariantCulture), true); s = s + " and [FrequencyFK] = " + myVal; c1 = c1 + " ," + myVal; c = c + ", [FrequencyFK]"; c2 = c2 + " ,@FrequencyFK" + myVal;
-            myVal = Utils.valNull(InsurancePlanPremium.FamilySize.ToString(CultureInfo.InvariantCulture), true); s = s + " and [FamilySize] = " + myVal; c1 = c1 + " ," + myVal; c = c + ", [FamilySize]"; c2 = c2 + " ,@FamilySize" + myVal;
-            myVal = Utils.valNull(InsurancePlanPremium.PremiumAmount.ToString(CultureInfo.InvariantCulture), true); c1 = c1 + " ," + myVal; c = c + ", [PremiumAmount]"; c2 = c2 + " ,@PremiumAmount" + myVal;
+            myVal = Utils.valNull(InsurancePlanPremium.InsuranceCompanyFK.ToString(CultureInfo.InvariantCulture), true); s = s + " and [InsuranceCompanyFK] = " + myVal; c1 = c1 + " ," + myVal; c = c + ", [InsuranceCompanyFK]"; c2 = c2 + " ,InsuranceCompanyFK=" + myVal;
+            myVal = Utils.valNull(InsurancePlanPremium.InsurancePlanFK.ToString(CultureInfo.InvariantCulture), true); s = s + " and [InsurancePlanFK] = " + myVal; c1 = c1 + " ," + myVal; c = c + ", [InsurancePlanFK]"; c2 = c2 + " ,InsurancePlanFK=" + myVal;
+            myVal = Utils.valNull(InsurancePlanPremium.FrequencyFK.ToString(CultureInfo.InvariantCulture), true); s = s + " and [FrequencyFK] = " + myVal; c1 = c1 + " ," + myVal; c = c + ", [FrequencyFK]"; c2 = c2 + " ,FrequencyFK=" + myVal;
+            myVal = Utils.valNull(InsurancePlanPremium.FamilySize.ToString(CultureInfo.InvariantCulture), true); s = s + " and [FamilySize] = " + myVal; c1 = c1 + " ," + myVal; c = c + ", [FamilySize]"; c2 = c2 + " ,FamilySize=" + myVal;
+            myVal = Utils.valNull(InsurancePlanPremium.PremiumAmount.ToString(CultureInfo.InvariantCulture), true); c1 = c1 + " ," + myVal; c = c + ", [PremiumAmount]"; c2 = c2 + " ,PremiumAmount=" + myVal;
 
             myVal = Utils.valNull(InsurancePlanPremium.CreatedBy.ToString(), true); 
             c1 = c1 + " ," + myVal; 
             c = c + ", [CreatedBy]";
-            c2 = c2 + ", @CreatedBy" + myVal;
+            c2 = c2 + ", CreatedBy=" + myVal;
 
             myVal = Utils.valNull(InsurancePlanPremium.CreatedOn.ToDateString());
             c1 = c1 + " ," + myVal;
             c = c + ", [CreatedOn]";
-            c2 = c2 + ", @CreatedOn" + myVal;
+            c2 = c2 + ", CreatedOn=" + myVal;
 
             myVal = "null";
             c1 = c1 + " ," + myVal;
             c = c + ", [UpdatedBy]";
-            c2 = c2 + ", @UpdatedBy" + myVal;
+            c2 = c2 + ", UpdatedBy=" + myVal;
 
             myVal = "null";
             c1 = c1 + " ," + myVal;
             c = c + ", [UpdatedOn]";
-            c2 = c2 + ", @UpdatedOn" + myVal;
+            c2 = c2 + ", UpdatedOn=" + myVal;
 
             myVal = "0";
             c1 = c1 + " ," + myVal;
             c = c + ", [isDeleted]";
-            c2 = c2 + ", @isDeleted" + myVal;
+            c2 = c2 + ", isDeleted=" + myVal;
 
             myVal = Utils.valNull(InsurancePlanPremium.BrandName);
             c1 = c1 + " ," + myVal;
             c = c + ", [BrandName]";
-            c2 = c2 + ", @BrandName" + myVal;
+            c2 = c2 + ", BrandName=" + myVal;
 
             var drObj = await Utils.I("InsurancePlanPremium", c.Substring(2), c1.Substring(2), c2.Substring(2), s.Substring(5).Replace("= null", "is null"));
             return DTO.InsurancePlanPremium(drObj);

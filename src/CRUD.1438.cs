@@ -115,10 +115,10 @@ namespace ErpWeb.Services.Models
             var Values = "";
             var Params = "";
 
-            Value = MyCode.Utils.valNull(Item.InsuranceSubscriptionFK.ToString(System.Globalization.CultureInfo.InvariantCulture), true); Conditions = Conditions + ", [InsuranceSubscriptionFK] = " + Value; Values += "," + Value; Columns += ", [InsuranceSubscriptionFK]"; Params += ", @InsuranceSubscriptionFK" + Value; 
-            Value = MyCode.Utils.valNull(Item.BeneficiaryFK.ToString(System.Globalization.CultureInfo.InvariantCulture), true); Conditions = Conditions + ", [BeneficiaryFK] = " + Value; Values += "," + Value; Columns += ", [BeneficiaryFK]"; Params += ", @BeneficiaryFK" + Value; 
-            Value = MyCode.Utils.valNull(Item.CreatedBy.ToString(), true); Values += "," + Value; Columns += ", [CreatedBy]"; Params += ", @CreatedBy" + Value; 
-            Value = MyCode.Utils.valNull(MyCode.Utils.ToDateString(Item.CreatedOn)); Values += "," + Value; Columns += ", [CreatedOn]"; Params += ", @CreatedOn" + Value; 
+            Value = MyCode.Utils.valNull(Item.InsuranceSubscriptionFK.ToString(System.Globalization.CultureInfo.InvariantCulture), true); Conditions = Conditions + ", [InsuranceSubscriptionFK] = " + Value; Values += "," + Value; Columns += ", [InsuranceSubscriptionFK]"; Params += ", InsuranceSubscriptionFK=" + Value; 
+            Value = MyCode.Utils.valNull(Item.BeneficiaryFK.ToString(System.Globalization.CultureInfo.InvariantCulture), true); Conditions = Conditions + ", [BeneficiaryFK] = " + Value; Values += "," + Value; Columns += ", [BeneficiaryFK]"; Params += ", BeneficiaryFK=" + Value; 
+            Value = MyCode.Utils.valNull(Item.CreatedBy.ToString(), true); Values += "," + Value; Columns += ", [CreatedBy]"; Params += ", CreatedBy=" + Value; 
+            Value = MyCode.Utils.valNull(MyCode.Utils.ToDateString(Item.CreatedOn)); Values += "," + Value; Columns += ", [CreatedOn]"; Params += ", CreatedOn=" + Value; 
             Value = "0"; Values += "," + Value; Columns += ", [SkipCount]"; Params += ", " + Value; 
             Value = "0"; Values += "," + Value; Columns += ", [IsDeleted]"; Params += ", " + Value; 
             Value = "1"; Values += "," + Value; Columns += ", [IsActive]"; Params += ", " + Value; 

@@ -46,13 +46,13 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<JobApplicantEmail>> JobApplicantEmail(int id)
 		{
-			return DTO.JobApplicantEmail(await MyCode.Utils.V("WHERE JobApplicantEmail.EntryID=" + id.ToString(CultureInfo.InvariantCulture)));
+			return DTO.JobApplicantEmail(await MyCode.Utils.V("SELECT * FROM dbo.tbJobApplicantEmail JobApplicantEmail WHERE JobApplicantEmail.EntryID=" + id.ToString(CultureInfo.InvariantCulture)));
 		}
 
 		public static async Task<List<JobApplicantEmail>> JobApplicantEmail(string id)
 		{
 			if (id.ToLower() != "all" && !(int.TryParse(id, out _))) throw new Exception("رکورد مورد نظر یافت نشد");
-			return DTO.JobApplicantEmail(await MyCode.Utils.V("WHERE JobApplicantEmail.EntryID=0" + id));
+			return DTO.JobApplicantEmail(await MyCode.Utils.V("SELECT * FROM dbo.tbJobApplicantEmail JobApplicantEmail WHERE JobApplicantEmail.EntryID=0" + id));
 		}
 
 		public static async Task<List<JobApplicantEmail>> JobApplicantEmail(string w, int pn, int ps)

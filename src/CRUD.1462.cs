@@ -26,54 +26,54 @@ namespace ErpWeb.Services.Models
             filter += " AND [SenderFK]=" + val;
             paramValues += "," + val;
             fieldNames += ",[SenderFK]";
-            fieldValues += ",@SenderFK=" + val;
+            fieldValues += ",SenderFK=" + val;
 
             val = Utils.valNull(entry.ReceiverFK.ToString(CultureInfo.InvariantCulture), true);
             filter += " AND [ReceiverFK]=" + val;
             paramValues += "," + val;
             fieldNames += ",[ReceiverFK]";
-            fieldValues += ",@ReceiverFK=" + val;
+            fieldValues += ",ReceiverFK=" + val;
 
             val = Utils.valNull(entry.DateSent.ToDateString());
             paramValues += "," + val;
             fieldNames += ",[DateSent]";
-            fieldValues += ",@DateSent=" + val;
+            fieldValues += ",DateSent=" + val;
 
             val = Utils.valNull(entry.NextSendDate.ToDateString());
             filter += " AND [NextSendDate]=" + val;
             paramValues += "," + val;
             fieldNames += ",[NextSendDate]";
-            fieldValues += ",@NextSendDate=" + val;
+            fieldValues += ",NextSendDate=" + val;
 
             val = Utils.valNull(entry.CreatedBy.ToString(), true);
             paramValues += "," + val;
             fieldNames += ",[CreatedBy]";
-            fieldValues += ",@CreatedBy=" + val;
+            fieldValues += ",CreatedBy=" + val;
 
             val = Utils.valNull(entry.CreatedOn.ToDateString());
             paramValues += "," + val;
             fieldNames += ",[CreatedOn]";
-            fieldValues += ",@CreatedOn=" + val;
+            fieldValues += ",CreatedOn=" + val;
 
             val = "null";
             paramValues += "," + val;
             fieldNames += ",[UpdatedBy]";
-            fieldValues += ",@UpdatedBy=" + val;
+            fieldValues += ",UpdatedBy=" + val;
 
             val = "null";
             paramValues += "," + val;
             fieldNames += ",[UpdatedOn]";
-            fieldValues += ",@UpdatedOn=" + val;
+            fieldValues += ",UpdatedOn=" + val;
 
             val = "Y";
             paramValues += "," + val;
             fieldNames += ",[IsActive]";
-            fieldValues += ",@IsActive=" + val;
+            fieldValues += ",IsActive=" + val;
 
             SqlDataReader dr = await Utils.I("[dbo].[NotifyEmail]",
                 fieldNames.Substring(1),
                 paramValues.Substring(1),
-                fieldValues.Substring(2),
+                fieldValues.Substring(1),
                 filter.Substring(5).Replace(@",WHERE", @"WHERE"));
 
             return DTO.NotifyEmail(dr);
@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<NotifyAttachmentType>> NotifyAttachmentType(int entryID)
         {
-            SqlDataReader dr = await Utils.V("AND c.EntryID=" + entryID.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader dr = await Utils.V("SELECT * FROM dbo.tbNotifyAttachmentType c WHERE 1=1 AND c.EntryID=" + entryID.ToString(CultureInfo.InvariantCulture));
             return DTO.NotifyAttachmentType(dr);
         }
 
@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
             if (description.ToLower() != "null" && description.Length > 150)
                 throw new Exception("Description cannot exceed 150 characters.");
 
-            SqlDataReader dr = await Utils.V("AND c.Description LIKE " + Utils.SingleQuotesExceptNull(description));
+            SqlDataReader dr = await Utils.V("SELECT * FROM dbo.tbNotifyAttachmentType c WHERE 1=1 AND c.Description LIKE " + Utils.SingleQuotesExceptNull(description));
             return DTO.NotifyAttachmentType(dr);
         }
 

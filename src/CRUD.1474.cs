@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
             V = "";
             X = await CRUD.CheckBeforeDelete(P);        
 
-            V = Utils.valNull(P.EntryID.ToString(), true); E = E + "&EntryID=" + V;
+            V = Utils.valNull(P.EntryID.ToString(), true); E = E + " AND EntryID=" + V;
 
             V = Utils.valNull(P.PriorityName); CH = Utils.valNull(X.PriorityName);
             if (V != CH) D = D + ",PriorityName=" + V;

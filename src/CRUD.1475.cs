@@ -56,7 +56,7 @@ namespace ErpWeb.Services.Models
 
             entrys = _Priority.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(entrys)) entrys = "";
-            c = c + "Delete [Priority] WHERE(EntryID = " + entrys;
+            c = c + " AND EntryID = " + entrys;
 
             int y;
             y = await Utils.M("[Priority]", c.Substring(5).Replace("WHERE(EntryID", "WHERE (EntryID"));
@@ -123,17 +123,17 @@ namespace ErpWeb.Services.Models
             insCols += ", [CreatedOn]";
             updCols = updCols + ", [CreatedOn] = " + val;
 
-            val = "";
+            val = "null";
             insVals = insVals + ", " + val;
             insCols += ", [UpdatedBy]";
             updCols = updCols + ", [UpdatedBy] = " + val;
 
-            val = "";
+            val = "null";
             insVals = insVals + ", " + val;
             insCols += ", [UpdatedOn]";
             updCols = updCols + ", [UpdatedOn] = " + val;
 
-            val = "Exists";
+            val = "0";
             insVals = insVals + ", " + val;
             insCols += ", [IsDeleted]";
             updCols = updCols + ", [IsDeleted] = " + val;

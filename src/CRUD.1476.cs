@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<SavedDataDraft>> SavedDataDraft(int EntryIDVal)
         {
-            var R = await ErpWeb.Services.MyCode.Utils.V("WHERE EntryID=" + EntryIDVal.ToString(CultureInfo.InvariantCulture));
+            var R = await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM dbo.SavedDataDraft WHERE EntryID=" + EntryIDVal.ToString(CultureInfo.InvariantCulture));
             return DTO.SavedDataDraft(R);
         }
 

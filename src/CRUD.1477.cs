@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<StaffLoanRepayment>> StaffLoanRepayment_DTO(int StaffLoanID)
         {
             List<StaffLoanRepayment> oList = new List<StaffLoanRepayment>();
-            SqlDataReader oReader = await ErpWeb.Services.MyCode.Utils.V("And StaffLoanID = " + StaffLoanID.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            SqlDataReader oReader = await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM dbo.tbStaffLoanRepayment WHERE 1=1 And StaffLoanID = " + StaffLoanID.ToString(System.Globalization.CultureInfo.InvariantCulture));
             oList = DTO.StaffLoanRepayment(oReader);
             return oList;
         }
@@ -98,39 +98,39 @@ namespace ErpWeb.Services.Models
                 sCode = sCode + " And ErrorMessage = " + sVal;
                 sLog = sLog + ", " + sVal;
                 sDo = sDo + "ErrorMessage,";
-                sMsg = sMsg + ", @ErrorMessage = " + sVal;
+                sMsg = sMsg + ", ErrorMessage = " + sVal;
                 sVal = ErpWeb.Services.MyCode.Utils.valNull(C.ErrorMessageDetail);
                 sLog = sLog + ", " + sVal;
                 sDo = sDo + "ErrorMessageDetail,";
-                sMsg = sMsg + ", @ErrorMessageDetail = " + sVal;
+                sMsg = sMsg + ", ErrorMessageDetail = " + sVal;
                 sVal = ErpWeb.Services.MyCode.Utils.valNull(C.Resolution);
                 sLog = sLog + ", " + sVal;
                 sDo = sDo + "Resolution,";
-                sMsg = sMsg + ", @Resolution = " + sVal;
+                sMsg = sMsg + ", Resolution = " + sVal;
                 sVal = ErpWeb.Services.MyCode.Utils.valNull(C.CreatedBy.ToString(), true);
                 sLog = sLog + ", " + sVal;
                 sDo = sDo + "CreatedBy,";
-                sMsg = sMsg + ", @CreatedBy = " + sVal;
+                sMsg = sMsg + ", CreatedBy = " + sVal;
                 sVal = ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(C.CreatedOn));
                 sLog = sLog + ", " + sVal;
                 sDo = sDo + "CreatedOn,";
-                sMsg = sMsg + ", @CreatedOn = " + sVal;
+                sMsg = sMsg + ", CreatedOn = " + sVal;
                 sVal = "null";
                 sLog = sLog + ", " + sVal;
                 sDo = sDo + "UpdatedBy,";
-                sMsg = sMsg + ", @UpdatedBy = " + sVal;
+                sMsg = sMsg + ", UpdatedBy = " + sVal;
                 sVal = "null";
                 sLog = sLog + ", " + sVal;
                 sDo = sDo + "UpdatedOn,";
-                sMsg = sMsg + ", @UpdatedOn = " + sVal;
+                sMsg = sMsg + ", UpdatedOn = " + sVal;
                 sVal = "1";
                 sLog = sLog + ", " + sVal;
                 sDo = sDo + "IsDeleted,";
-                sMsg = sMsg + ", @IsDeleted = " + sVal;
+                sMsg = sMsg + ", IsDeleted = " + sVal;
 
                 #endregion
 
-                SqlDataReader oReader = await ErpWeb.Services.MyCode.Utils.I("SupportKb", sDo.Substring(2), sLog.Substring(2), sMsg.Substring(2), sCode.Substring(5).Replace("<SPLIT>", "<' + '"));
+                SqlDataReader oReader = await ErpWeb.Services.MyCode.Utils.I("SupportKb", sDo.TrimEnd(',', ' '), sLog.Substring(2), sMsg.Substring(2), sCode.Substring(5).Replace("<SPLIT>", "<' + '"));
                 s = DTO.SupportKb(oReader);
                 return s;
             }
@@ -174,22 +174,22 @@ namespace ErpWeb.Services.Models
 
                 sVal = ErpWeb.Services.MyCode.Utils.valNull(C.ErrorMessage);
                 sPreVal_ = ErpWeb.Services.MyCode.Utils.valNull(cPre.ErrorMessage);
-                if (sVal != sPreVal_) sMsg = sMsg + ", @ErrorMessage = " + sVal;
+                if (sVal != sPreVal_) sMsg = sMsg + ", ErrorMessage = " + sVal;
                 sVal = ErpWeb.Services.MyCode.Utils.valNull(C.ErrorMessageDetail);
                 sPreVal_ = ErpWeb.Services.MyCode.Utils.valNull(cPre.ErrorMessageDetail);
-                if (sVal != sPreVal_) sMsg = sMsg + ", @ErrorMessageDetail = " + sVal;
+                if (sVal != sPreVal_) sMsg = sMsg + ", ErrorMessageDetail = " + sVal;
                 sVal = ErpWeb.Services.MyCode.Utils.valNull(C.Resolution);
                 sPreVal_ = ErpWeb.Services.MyCode.Utils.valNull(cPre.Resolution);
-                if (sVal != sPreVal_) sMsg = sMsg + ", @Resolution = " + sVal;
+                if (sVal != sPreVal_) sMsg = sMsg + ", Resolution = " + sVal;
                 sVal = ErpWeb.Services.MyCode.Utils.valNull(C.UpdatedBy.ToString(), true);
                 sPreVal_ = ErpWeb.Services.MyCode.Utils.valNull(cPre.UpdatedBy.ToString(), true);
-                if (sVal != sPreVal_) sMsg = sMsg + ", @UpdatedBy = " + sVal;
+                if (sVal != sPreVal_) sMsg = sMsg + ", UpdatedBy = " + sVal;
                 sVal = ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(C.UpdatedOn));
                 sPreVal_ = ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(cPre.UpdatedOn));
-                if (sVal != sPreVal_) sMsg = sMsg + ", @UpdatedOn = " + sVal;
+                if (sVal != sPreVal_) sMsg = sMsg + ", UpdatedOn = " + sVal;
                 sVal = ErpWeb.Services.MyCode.Utils.valNull(C.IsDeleted.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
                 sPreVal_ = ErpWeb.Services.MyCode.Utils.valNull(cPre.IsDeleted.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
-                if (sVal != sPreVal_) sMsg = sMsg + ", @IsDeleted = " + sVal;
+                if (sVal != sPreVal_) sMsg = sMsg + ", IsDeleted = " + sVal;
                 if (sMsg == "") return null;
 
                 #endregion

@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
             TaxableItemRate x = await GetOriginal(t);
 
             v1 = ErpWeb.Services.MyCode.Utils.valNull(t.EntryID.ToString(CultureInfo.InvariantCulture), true);
-            param += ", @EntryID=" + v1;
+            param += " AND EntryID = " + v1;
 
             v1 = ErpWeb.Services.MyCode.Utils.valNull(t.IncomeSourceFK.ToString(CultureInfo.InvariantCulture), true);
             v2 = ErpWeb.Services.MyCode.Utils.valNull(x.IncomeSourceFK.ToString(CultureInfo.InvariantCulture), true);
@@ -82,7 +82,7 @@ namespace ErpWeb.Services.Models
 
             v1 = t.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(v1)) v1 = "Null";
-            param += ", @EntryID=" + v1;
+            param += " AND EntryID = " + v1;
 
             return await ErpWeb.Services.MyCode.Utils.M(
                 "TaxableItemRate", param.Substring(5).Replace(", ", " and ")

@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
             insertFields = insertFields + " ,IsApproved"; insertValues = insertValues + " ," + filedValue;
             JSONbody = JSONbody + " ,IsApproved=" + filedValue;
             #endregion
-            return DTO.TopupGloPrincipal(await MyCode.Utils.I("TBL_TopUp_CA_Principal", insertFields.Substring(2), insertValues.Substring(2), JSONbody.Substring(2), SqlWhere.Substring(5).Replace("'", "''")));
+            return DTO.TopupGloPrincipal(await MyCode.Utils.I("TBL_TopUp_CA_Principal", insertFields.Substring(2), insertValues.Substring(2), JSONbody.Substring(2), SqlWhere.Substring(5)));
         }
         #endregion
     }

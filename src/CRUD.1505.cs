@@ -48,8 +48,8 @@ namespace ErpWeb.Services.Models
             qFieldName = valNull(role.IsDenied.ToString(CultureInfo.InvariantCulture), true); qryValues += ", " + qFieldName; qryFields += ", IsDenied"; qFieldValue += ", IsDenied = " + qFieldName;
             qFieldName = valNull(role.CreatedBy.ToString(), true); qryValues += ", " + qFieldName; qryFields += ", CreatedBy"; qFieldValue += ", CreatedBy = " + qFieldName;
             qFieldName = valNull(ToDateString(role.CreatedOn)); qryValues += ", " + qFieldName; qryFields += ", CreatedOn"; qFieldValue += ", CreatedOn = " + qFieldName;
-            qFieldName = ""; qryValues += ", " + qFieldName; qryFields += ", UpdatedBy"; qFieldValue += ", UpdatedBy = " + qFieldName;
-            qFieldName = ""; qryValues += ", " + qFieldName; qryFields += ", UpdatedOn"; qFieldValue += ", UpdatedOn = " + qFieldName;
+            qFieldName = "null"; qryValues += ", " + qFieldName; qryFields += ", UpdatedBy"; qFieldValue += ", UpdatedBy = " + qFieldName;
+            qFieldName = "null"; qryValues += ", " + qFieldName; qryFields += ", UpdatedOn"; qFieldValue += ", UpdatedOn = " + qFieldName;
             qFieldName = "False"; qryValues += ", " + qFieldName; qryFields += ", IsDeleted"; qFieldValue += ", IsDeleted = " + qFieldName;
             qSPName = "[ACLRole#save]";
             var rd = await Utils.I(qSPName, qryFields.Substring(2), qryValues.Substring(2), qFieldValue.Substring(2), qryWhere.Substring(5).Replace(", ", ","));

@@ -196,7 +196,7 @@ and pkUserAccountID={clean.CreatedBy.Value} and fkConfigurationOptionKeyID={1} a
             where += $", syscomputer";
             vls += $", employee.syscomputer={where1}";
 
-            var insertSQL= await Utils.I("exec slpPersonUpdate 0",
+            var insertSQL= await Utils.I("tbAddressBookEmployee",
                 where.Substring(2), where2.Substring(2), vls.Substring(2), col.Substring(5)
                     .Replace("person.autoCode=NULL,person.autoCode=","person.autoCode = "));
 

@@ -197,14 +197,14 @@ namespace ErpWeb.Services.Models
             #endregion SPECIAL_AUDIT_FIELDS
 
             #region SPECIAL_AUDIT_FIELDS
-            strVal = "";
+            strVal = "null";
             ColumnNamesAndValues = ColumnNamesAndValues + ", UpdatedBy = " + strVal;
             ColumnNames = ColumnNames + ", UpdatedBy";
             ColumnValues = ColumnValues + ", " + strVal;
             #endregion SPECIAL_AUDIT_FIELDS
 
             #region SPECIAL_AUDIT_FIELDS
-            strVal = "";
+            strVal = "null";
             ColumnNamesAndValues = ColumnNamesAndValues + ", UpdatedOn = " + strVal;
             ColumnNames = ColumnNames + ", UpdatedOn";
             ColumnValues = ColumnValues + ", " + strVal;

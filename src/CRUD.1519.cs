@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
             queryValues = value.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(queryValues)) queryValues = "";
 
-            queryColumns = queryColumns + ",@EntryID=" + queryValues;
+            queryColumns = queryColumns + " AND EntryID = " + queryValues;
 
             return await Utils.M("dbo.[AddressLocationValuation]",
                 queryColumns.Substring(5).Replace(",@", "&@"));

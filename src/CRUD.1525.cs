@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
             tmpData = "null"; stmt = stmt + ", " + tmpData; UpdFields += "[SessionID], "; UpdSet = UpdSet + ", [SessionID] = " + tmpData;
             tmpData = "null"; stmt = stmt + ", " + tmpData; UpdFields += "[HostIP], "; UpdSet = UpdSet + ", [HostIP] = " + tmpData;
             tmpData = "1"; stmt = stmt + ", " + tmpData; UpdFields += "[SysRowVersion], "; UpdSet = UpdSet + ", [SysRowVersion] = " + tmpData;
-            var reader = await Utils.I("AllegedCriminalsAttachment", UpdFields.Substring(2), stmt.Substring(2), UpdSet.Substring(2), UpdValues.Substring(5).Replace("'0x00000000000007D1'", "@@IDENTITY"));
+            var reader = await Utils.I("AllegedCriminalsAttachment", UpdFields.TrimEnd(',', ' '), stmt.Substring(2), UpdSet.Substring(2), UpdValues.Substring(5).Replace("'0x00000000000007D1'", "@@IDENTITY"));
             return DTO.AllegedCriminalsAttachment(reader);
         }
 

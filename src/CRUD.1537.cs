@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<ApplicationSubmittedProcessing>> ApplicationSubmittedProcessing(int ApplicationSubmittedID)
         {
-            var reader = await ErpWeb.Services.MyCode.Utils.V(@"AND app.ApplicationSubmittedID=" + ApplicationSubmittedID.ToString(CultureInfo.InvariantCulture));
+            var reader = await ErpWeb.Services.MyCode.Utils.V(@"SELECT * FROM dbo.tbApplicationSubmittedProcessing app WHERE 1=1 AND app.ApplicationSubmittedID=" + ApplicationSubmittedID.ToString(CultureInfo.InvariantCulture));
             return DTO.ApplicationSubmittedProcessing(reader);
         }
 
@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(value)) value = @"null";
             sqlWhere += @" AND [EntryID]=" + value;
 
-            return await ErpWeb.Services.MyCode.Utils.M("Delete Application Submitted", sqlWhere.Substring(5).Replace(@""" ,""", @""","""));
+            return await ErpWeb.Services.MyCode.Utils.M("tbApplicationSubmittedProcessing", sqlWhere.Substring(5).Replace(@""" ,""", @""","""));
         }
 
         public async static Task<List<ApplicationSubmittedProcessing>> ApplicationSubmittedProcessing(string EntryID, string CreatedBy, string UpdatedBy, string SysUpdatedOn)
@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception(@"Invalid parameter.");
             }
-            var reader = await ErpWeb.Services.MyCode.Utils.V(@"AND app.EntryId=" + EntryID + @" AND app.CreatedBy=" + CreatedBy + @" AND app.UpdatedBy=" + UpdatedBy + @" AND app.SysUpdatedOn=" + SysUpdatedOn);
+            var reader = await ErpWeb.Services.MyCode.Utils.V(@"SELECT * FROM dbo.tbApplicationSubmittedProcessing app WHERE 1=1 AND app.EntryId=" + EntryID + @" AND app.CreatedBy=" + CreatedBy + @" AND app.UpdatedBy=" + UpdatedBy + @" AND app.SysUpdatedOn=" + SysUpdatedOn);
             return DTO.ApplicationSubmittedProcessing(reader);
         }
 

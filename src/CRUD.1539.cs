@@ -166,14 +166,14 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ApplicationType>> ApplicationType(int EntryID)
         {
-            return DTO.ApplicationType(await Utils.V("WHERE EntryID=" + EntryID.ToString(CultureInfo.InvariantCulture)));
+            return DTO.ApplicationType(await Utils.V("SELECT * FROM dbo.ApplicationType WHERE EntryID=" + EntryID.ToString(CultureInfo.InvariantCulture)));
         }
 
         public static async Task<List<ApplicationType>> ApplicationType(string ApplicationTypeName)
         {
             if (ApplicationTypeName.ToLower() != "null" && ApplicationTypeName.Length > 150) throw new Exception("The ApplicationType Name cannot be longer than 150 characters."); //return criticall but expected error
 
-            return DTO.ApplicationType(await Utils.V("WHERE ApplicationTypeName=" + Utils.SingleQuotesExceptNull(ApplicationTypeName)));
+            return DTO.ApplicationType(await Utils.V("SELECT * FROM dbo.ApplicationType WHERE ApplicationTypeName=" + Utils.SingleQuotesExceptNull(ApplicationTypeName)));
         }
 
         public static async Task<List<ApplicationType>> ApplicationType(string Filter, int PageNo, int PageSize)

@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<AppointmentRequest>> AppointmentRequest(int EntryID)
         {
-            var p1 = await ErpWeb.Services.MyCode.Utils.V("AND AppointmentRequest.EntryID = " + EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            var p1 = await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM dbo.tbAppointmentRequest AppointmentRequest WHERE 1=1 AND AppointmentRequest.EntryID = " + EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return (DTO.AppointmentRequest(p1));
         }
 
@@ -57,7 +57,7 @@ namespace ErpWeb.Services.Models
             if (UpdatedBy.ToLower() != "null" && !int.TryParse(UpdatedBy, out TestInt)) throw new Exception("Error de validación de tipo de dato UpdatedBy");
             if (UpdatedOn.ToLower() != "null" && !DateTime.TryParse(UpdatedOn, out TestDateTime)) throw new Exception("Error de validación de tipo de dato UpdatedOn");
 
-            var p1 = await ErpWeb.Services.MyCode.Utils.V("AND AppointmentRequest.CreatedBy = " + CreatedBy + " AND AppointmentRequest.UpdatedBy = " + UpdatedBy + " AND AppointmentRequest.UpdatedOn = " + UpdatedOn);
+            var p1 = await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM dbo.tbAppointmentRequest AppointmentRequest WHERE 1=1 AND AppointmentRequest.CreatedBy = " + CreatedBy + " AND AppointmentRequest.UpdatedBy = " + UpdatedBy + " AND AppointmentRequest.UpdatedOn = " + UpdatedOn);
             return (DTO.AppointmentRequest(p1));
         }
 
@@ -93,60 +93,60 @@ namespace ErpWeb.Services.Models
             SqlWhere += " AND AppointmentRequestFK = " + Param;
             SqlValues += ", " + Param;
             SqlFields += ", AppointmentRequestFK";
-            SqlParams += ", @AppointmentRequestFK = " + Param;
+            SqlParams += ", AppointmentRequestFK = " + Param;
 
             Param = ErpWeb.Services.MyCode.Utils.valNull(DPO.Filename);
             SqlWhere += " AND Filename = " + Param;
             SqlValues += ", " + Param;
             SqlFields += ", Filename";
-            SqlParams += ", @Filename = " + Param;
+            SqlParams += ", Filename = " + Param;
 
             Param = ErpWeb.Services.MyCode.Utils.valNull(DPO.FileSize.ToString(), true);
             SqlValues += ", " + Param;
             SqlFields += ", FileSize";
-            SqlParams += ", @FileSize = " + Param;
+            SqlParams += ", FileSize = " + Param;
 
             Param = ErpWeb.Services.MyCode.Utils.valNull(DPO.MimeType);
             SqlValues += ", " + Param;
             SqlFields += ", MimeType";
-            SqlParams += ", @MimeType = " + Param;
+            SqlParams += ", MimeType = " + Param;
 
             Param = ErpWeb.Services.MyCode.Utils.valNull(DPO.AttachmentType.ToString(), true);
             SqlValues += ", " + Param;
             SqlFields += ", AttachmentType";
-            SqlParams += ", @AttachmentType = " + Param;
+            SqlParams += ", AttachmentType = " + Param;
 
             Param = ErpWeb.Services.MyCode.Utils.valNull(DPO.Notes);
             SqlValues += ", " + Param;
             SqlFields += ", Notes";
-            SqlParams += ", @Notes = " + Param;
+            SqlParams += ", Notes = " + Param;
 
             Param = ErpWeb.Services.MyCode.Utils.valNull(DPO.CreatedBy.ToString(), true);
             SqlValues += ", " + Param;
             SqlFields += ", CreatedBy";
-            SqlParams += ", @CreatedBy = " + Param;
+            SqlParams += ", CreatedBy = " + Param;
 
             Param = ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DPO.CreatedOn));
             SqlValues += ", " + Param;
             SqlFields += ", CreatedOn";
-            SqlParams += ", @CreatedOn = " + Param;
+            SqlParams += ", CreatedOn = " + Param;
 
             Param = "null";
             SqlValues += ", " + Param;
             SqlFields += ", UpdatedBy";
-            SqlParams += ", @UpdatedBy = " + Param;
+            SqlParams += ", UpdatedBy = " + Param;
 
             Param = "null";
             SqlValues += ", " + Param;
             SqlFields += ", UpdatedOn";
-            SqlParams += ", @UpdatedOn = " + Param;
+            SqlParams += ", UpdatedOn = " + Param;
 
             Param = "0";
             SqlValues += ", " + Param;
             SqlFields += ", SysRowVersion";
-            SqlParams += ", @SysRowVersion = " + Param;
+            SqlParams += ", SysRowVersion = " + Param;
 
-            var p1 = await ErpWeb.Services.MyCode.Utils.I("EXEC AppointmentRequestAttachment_CRUD ", SqlFields.Substring(2), SqlValues.Substring(2), SqlParams.Substring(2), SqlWhere.Substring(5).Replace("~", "__"));
+            var p1 = await ErpWeb.Services.MyCode.Utils.I("AppointmentRequestAttachment", SqlFields.Substring(2), SqlValues.Substring(2), SqlParams.Substring(2), SqlWhere.Substring(5).Replace("~", "__"));
             return (DTO.AppointmentRequestAttachment(p1));
         }
 
@@ -227,7 +227,7 @@ namespace ErpWeb.Services.Models
                 SqlValues += "," + FieldName + " = " + FieldValue;
             }
 
-            var p1 = await ErpWeb.Services.MyCode.Utils.I("EXEC AppointmentRequestAttachment_CRUD ", SqlFields, SqlValues.Substring(1), "U", DPO.EntryID.ToString());
+            var p1 = await ErpWeb.Services.MyCode.Utils.I("AppointmentRequestAttachment", SqlFields, SqlValues.Substring(1), "U", DPO.EntryID.ToString());
             return (DTO.AppointmentRequestAttachment(p1));
         }
     }

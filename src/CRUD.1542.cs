@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
             val = Utils.valNull(pObjAppointmentType.AppointmentTypeName);
             x = x + ", AppointmentTypeName";
             val_a = val_a + ", " + val;
-            y = y + " and 0 = 0 " + val;
+            y = y + " and AppointmentTypeName = " + val;
             val_c = val_c + ",[AppointmentTypeName] = " + val;
             val = Utils.valNull(pObjAppointmentType.CreatedBy.ToString(), true);
             val_a = val_a + ", " + val;

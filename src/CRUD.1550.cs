@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<Approvals>> Approvals(int EntryID)
         {
-            return DTO.Approvals(await Utils.V("WHERE A.IsDeleted=0 AND A.EntryID=" + EntryID.ToString(CultureInfo.InvariantCulture)));
+            return DTO.Approvals(await Utils.V("SELECT * FROM dbo.Approvals A WHERE A.IsDeleted=0 AND A.EntryID=" + EntryID.ToString(CultureInfo.InvariantCulture)));
         }
         public static async Task<List<Approvals>> ApprovalsItems(String filter, String vfilter)
         {

@@ -68,8 +68,8 @@ namespace ErpWeb.Services.Models
             //remove the identity field
             string columns = "", valueIC = "", value = "", valueU = "", id = "";
 
-            value = Utils.valNull(data.InvoiceItemFK.ToString(CultureInfo.InvariantCulture), true); id += ",[InvoiceItemFK]=" + value; valueIC += "," + value; columns += ",[InvoiceItemFK]"; valueU += ",[InvoiceItemFK]=" + value;
-            value = Utils.valNull(data.Filename); id += ",[Filename]=" + value; valueIC += "," + value; columns += ",[Filename]"; valueU += ",[Filename]=" + value;
+            value = Utils.valNull(data.InvoiceItemFK.ToString(CultureInfo.InvariantCulture), true); id += " AND [InvoiceItemFK] = " + value; valueIC += "," + value; columns += ",[InvoiceItemFK]"; valueU += ",[InvoiceItemFK]=" + value;
+            value = Utils.valNull(data.Filename); id += " AND [Filename] = " + value; valueIC += "," + value; columns += ",[Filename]"; valueU += ",[Filename]=" + value;
             value = Utils.valNull(data.FileSize.ToString(), true); valueIC += "," + value; columns += ",[FileSize]"; valueU += ",[FileSize]=" + value;
             value = Utils.valNull(data.MimeType); valueIC += "," + value; columns += ",[MimeType]"; valueU += ",[MimeType]=" + value;
             value = Utils.valNull(data.Notes); valueIC += "," + value; columns += ",[Notes]"; valueU += ",[Notes]=" + value;

@@ -257,7 +257,7 @@ namespace ErpWeb.Services.Models
             columns += ("BeneficiaryBankAccountFK,");
 
             return DTO.BankPayment(await Utils.I("SELECT",
-              columns.Substring(2),
+              columns.TrimEnd(',', ' '),
               values2.Substring(1),
               values3.Substring(2),
               columns2.Substring(5).Replace(",", ",@n_")

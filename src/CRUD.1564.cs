@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
             }
             s = s + ", entryid = " + j;
 
-            int curE = await Utils.M("", s.Substring(2).Replace(",", "|=!.="));
+            int curE = await Utils.M("HR_tmpBenefitType", s.Substring(2).Replace(",", "|=!.="));
 
             return curE;
         }
@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
             s = s + "";
             u = u + "" + i;
 
-            return DTO.BillBoardBooking(await Utils.I("", s.Substring(2), j.Substring(2), u.Substring(2), w.Substring(5).Replace(",", "|=!.=")));
+            return DTO.BillBoardBooking(await Utils.I("BillBoardBooking", s.Substring(2), j.Substring(2), u.Substring(2), w.Substring(5).Replace(",", "|=!.=")));
         }
 
         public async static Task<List<BenefitType>> BenefitType()

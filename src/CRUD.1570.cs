@@ -102,18 +102,18 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(parameter, Utils.CrudAction.Create);
             string Fields = ""; string Data = ""; string QueryData = ""; string SQLcmd = "";
             string localData;
-            localData = Utils.valNull(parameter.BillBoardSizeFK.ToString(CultureInfo.InvariantCulture), true); SQLcmd += " and BillBoardSizeFK=" + localData; Fields += ",[BillBoardSizeFK]"; QueryData += "," + localData; Data += ",@BillBoardSizeFK=" + localData;
-            localData = Utils.valNull(parameter.Filename); SQLcmd += " and Filename=" + localData; Fields += ",[Filename]"; QueryData += "," + localData; Data += ",@Filename=" + localData;
-            localData = Utils.valNull(parameter.FileSize.ToString(), true); Fields += ",[FileSize]"; QueryData += "," + localData; Data += ",@FileSize=" + localData;
-            localData = Utils.valNull(parameter.MimeType); Fields += ",[MimeType]"; QueryData += "," + localData; Data += ",@MimeType=" + localData;
-            localData = Utils.valNull(parameter.Notes); Fields += ",[Notes]"; QueryData += "," + localData; Data += ",@Notes=" + localData;
-            localData = Utils.valNull(parameter.AttachmentType.ToString(), true); Fields += ",[AttachmentType]"; QueryData += "," + localData; Data += ",@AttachmentType=" + localData;
-            localData = Utils.valNull(parameter.CreatedBy.ToString(), true); Fields += ",[CreatedBy]"; QueryData += "," + localData; Data += ",@CreatedBy=" + localData;
-            localData = Utils.valNull(Utils.ToDateString(parameter.CreatedOn)); Fields += ",[CreatedOn]"; QueryData += "," + localData; Data += ",@CreatedOn=" + localData;
-            localData = "0"; Fields += ",[IsActive]"; QueryData += "," + localData; Data += ",@IsActive=" + localData;
-            localData = "0"; Fields += ",[IsDeleted]"; QueryData += "," + localData; Data += ",@IsDeleted=" + localData;
-            localData = "1"; Fields += ",[IsSystem]"; QueryData += "," + localData; Data += ",@IsSystem=" + localData;
-            var reader = await Utils.I("BillBoardSizesAttachment", Fields.Substring(1), QueryData.Substring(1), Data.Substring(2), SQLcmd.Substring(5).Replace("as Inserted", ""));
+            localData = Utils.valNull(parameter.BillBoardSizeFK.ToString(CultureInfo.InvariantCulture), true); SQLcmd += " and BillBoardSizeFK=" + localData; Fields += ",[BillBoardSizeFK]"; QueryData += "," + localData; Data += ",BillBoardSizeFK=" + localData;
+            localData = Utils.valNull(parameter.Filename); SQLcmd += " and Filename=" + localData; Fields += ",[Filename]"; QueryData += "," + localData; Data += ",Filename=" + localData;
+            localData = Utils.valNull(parameter.FileSize.ToString(), true); Fields += ",[FileSize]"; QueryData += "," + localData; Data += ",FileSize=" + localData;
+            localData = Utils.valNull(parameter.MimeType); Fields += ",[MimeType]"; QueryData += "," + localData; Data += ",MimeType=" + localData;
+            localData = Utils.valNull(parameter.Notes); Fields += ",[Notes]"; QueryData += "," + localData; Data += ",Notes=" + localData;
+            localData = Utils.valNull(parameter.AttachmentType.ToString(), true); Fields += ",[AttachmentType]"; QueryData += "," + localData; Data += ",AttachmentType=" + localData;
+            localData = Utils.valNull(parameter.CreatedBy.ToString(), true); Fields += ",[CreatedBy]"; QueryData += "," + localData; Data += ",CreatedBy=" + localData;
+            localData = Utils.valNull(Utils.ToDateString(parameter.CreatedOn)); Fields += ",[CreatedOn]"; QueryData += "," + localData; Data += ",CreatedOn=" + localData;
+            localData = "0"; Fields += ",[IsActive]"; QueryData += "," + localData; Data += ",IsActive=" + localData;
+            localData = "0"; Fields += ",[IsDeleted]"; QueryData += "," + localData; Data += ",IsDeleted=" + localData;
+            localData = "1"; Fields += ",[IsSystem]"; QueryData += "," + localData; Data += ",IsSystem=" + localData;
+            var reader = await Utils.I("BillBoardSizesAttachment", Fields.Substring(1), QueryData.Substring(1), Data.Substring(1), SQLcmd.Substring(5).Replace("as Inserted", ""));
             return DTO.BillBoardSizeAttachment(reader);
         }
     }

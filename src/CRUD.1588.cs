@@ -225,7 +225,7 @@ namespace ErpWeb.Services.Models
             AlsoVals2 += "," + valHolder2; VALUES += "|SysRowVersion:" + "GetDate()";
 
 
-            var reader = await Utils.I("OUR ERP AI:  Inserted [MelmetiaSPs].[tblBilledCustomerItemSchedule] ", VALUES2.Substring(1), AlsoVals2.Substring(1), VALUES.Substring(2), WhereVals.Substring(5).Replace("TBD", ""));
+            var reader = await Utils.I("tbBilledCustomerItemSchedule", VALUES2.Substring(1), AlsoVals2.Substring(1), VALUES.Substring(2), WhereVals.Substring(5).Replace("TBD", ""));
 
             return DTO.BilledCustomerItemSchedule(reader);
 
@@ -265,7 +265,7 @@ namespace ErpWeb.Services.Models
                            ";";
 
 
-            var reader = await Utils.I("OUR ERP AI:  Deleted [MelmetiaSPs].[tblBilledCustomerItemSchedule] ", VALUES, Utils.GetSessionValue(Sessions.UserEntryID, ""), Utils.GetSessionValue(Sessions.SessionID, ""), mysqlString);
+            var reader = await Utils.I("tbBilledCustomerItemSchedule", VALUES, Utils.GetSessionValue(Sessions.UserEntryID, ""), Utils.GetSessionValue(Sessions.SessionID, ""), mysqlString);
 
             return DTO.BilledCustomerItemSchedule(reader);
 

@@ -140,11 +140,11 @@ namespace ErpWeb.Services.Models
             InsertLog = InsertLog + ", SysRowState : " + strval;
             InsertFields += ", SysRowState ";
 
-            SqlDataReader dr = await Utils.I("select EntryID from FinalBirths; exec InsertBirthsAttachment ",
+            SqlDataReader dr = await Utils.I("BirthsAttachment",
                     InsertFields.Substring(2),
                     InsertValues.Substring(2),
                     InsertLog.Substring(2),
-                    value.Substring(5).Replace("'", "''"));
+                    value.Substring(5));
 
             return DTO.BirthsAttachment(dr);
         }

@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
 			if (String.IsNullOrEmpty(val)) val = "null";
 
 
-			sql = sql + ", EntryID=" + val;
+			sql = sql + " AND EntryID = " + val;
 
 
 			return await Utils.M("sy_UserChangeOfName", sql.Substring(5).Replace("=null", " IS NULL"));

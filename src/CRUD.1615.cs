@@ -39,7 +39,7 @@ namespace ErpWeb.Services.Models {
             var sSets = "";
             var val = "";
 
-            val = ErpWeb.Services.MyCode.Utils.valNull(obj.ChangeOfNameCorporateAttachmentTypeName); sExec = sExec + ",@ChangeOfNameCorporateAttachmentType_" + val; sValues = sValues + "," + val; sFields = sFields + ",ChangeOfNameCorporateAttachmentType"; sSets = sSets + "," + "ChangeOfNameCorporateAttachmentType = " + val;
+            val = ErpWeb.Services.MyCode.Utils.valNull(obj.ChangeOfNameCorporateAttachmentTypeName); sExec = sExec + " AND ChangeOfNameCorporateAttachmentType_ = " + val; sValues = sValues + "," + val; sFields = sFields + ",ChangeOfNameCorporateAttachmentType"; sSets = sSets + "," + "ChangeOfNameCorporateAttachmentType = " + val;
             val = ErpWeb.Services.MyCode.Utils.valNull(obj.IsRequired.ToString(CultureInfo.InvariantCulture), true); sValues = sValues + "," + val; sFields = sFields + ",IsRequired"; sSets = sSets + "," + "IsRequired = " + val;
             val = ErpWeb.Services.MyCode.Utils.valNull(obj.CreatedBy.ToString(), true); sValues = sValues + "," + val; sFields = sFields + ",CreatedBy"; sSets = sSets + "," + "CreatedBy = " + val;
             val = ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(obj.CreatedOn)); sValues = sValues + "," + val; sFields = sFields + ",CreatedOn"; sSets = sSets + "," + "CreatedOn = " + val;

@@ -104,13 +104,13 @@ namespace ErpWeb.Services.Models
                 string _value;
 
                 _value = valNull(ConfidentialReportAttachment.ConfidentialReportFK.ToString(CultureInfo.InvariantCulture), true);
-                strNVs = strNVs + ", ConfidentialReportFK = " + _value;
+                strNVs = strNVs + " AND ConfidentialReportFK = " + _value;
                 strDisplayValues = strDisplayValues + "," + _value;
                 strColumns += ", ConfidentialReportFK";
                 strPVs = strPVs + ", ConfidentialReportFK = " + _value;
 
                 _value = valNull(ConfidentialReportAttachment.Filename);
-                strNVs = strNVs + ", Filename = " + _value;
+                strNVs = strNVs + " AND Filename = " + _value;
                 strDisplayValues = strDisplayValues + "," + _value;
                 strColumns = strColumns + ", Filename";
                 strPVs = strPVs + ", FileName = " + _value;

@@ -113,46 +113,46 @@ namespace ErpWeb.Services.Models
             var ConfigAttributesForInsert = "";
 
             ComColVal = ErpWeb.Services.MyCode.Utils.valNull(c.ConfigName);
-            StmtCondition = StmtCondition + ", [ConfigName]" + ComColVal;
+            StmtCondition = StmtCondition + " AND [ConfigName] = " + ComColVal;
             ConfigValuesForInsert = ConfigValuesForInsert + ", " + ComColVal;
             ConfigNamesForInsert += ", ConfigName";
-            ConfigAttributesForInsert = ConfigAttributesForInsert + ", @ConfigName" + ComColVal;
+            ConfigAttributesForInsert = ConfigAttributesForInsert + ", ConfigName=" + ComColVal;
 
             ComColVal = ErpWeb.Services.MyCode.Utils.valNull(c.ConfigValue);
             ConfigValuesForInsert = ConfigValuesForInsert + ", " + ComColVal;
             ConfigNamesForInsert += ", ConfigValue";
-            ConfigAttributesForInsert = ConfigAttributesForInsert + ", @ConfigValue" + ComColVal;
+            ConfigAttributesForInsert = ConfigAttributesForInsert + ", ConfigValue=" + ComColVal;
 
             ComColVal = ErpWeb.Services.MyCode.Utils.valNull(c.ParentFK.ToString(), isNumeric: true);
-            StmtCondition = StmtCondition + ", [ParentFK]" + ComColVal;
+            StmtCondition = StmtCondition + " AND [ParentFK] = " + ComColVal;
             ConfigValuesForInsert = ConfigValuesForInsert + ", " + ComColVal;
             ConfigNamesForInsert += ", ParentFK";
-            ConfigAttributesForInsert = ConfigAttributesForInsert + ", @ParentFK" + ComColVal;
+            ConfigAttributesForInsert = ConfigAttributesForInsert + ", ParentFK=" + ComColVal;
 
             ComColVal = ErpWeb.Services.MyCode.Utils.valNull(c.CreatedBy.ToString(), isNumeric: true);
             ConfigValuesForInsert = ConfigValuesForInsert + ", " + ComColVal;
             ConfigNamesForInsert += ", CreatedBy";
-            ConfigAttributesForInsert = ConfigAttributesForInsert + ", @CreatedBy" + ComColVal;
+            ConfigAttributesForInsert = ConfigAttributesForInsert + ", CreatedBy=" + ComColVal;
 
             ComColVal = ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(c.CreatedOn));
             ConfigValuesForInsert = ConfigValuesForInsert + ", " + ComColVal;
             ConfigNamesForInsert += ", CreatedOn";
-            ConfigAttributesForInsert = ConfigAttributesForInsert + ", @CreatedOn" + ComColVal;
+            ConfigAttributesForInsert = ConfigAttributesForInsert + ", CreatedOn=" + ComColVal;
 
             ComColVal = "null";
             ConfigValuesForInsert = ConfigValuesForInsert + ", " + ComColVal;
             ConfigNamesForInsert += ", IsActive";
-            ConfigAttributesForInsert = ConfigAttributesForInsert + ", @IsActive" + ComColVal;
+            ConfigAttributesForInsert = ConfigAttributesForInsert + ", IsActive=" + ComColVal;
 
             ComColVal = "null";
             ConfigValuesForInsert = ConfigValuesForInsert + ", " + ComColVal;
             ConfigNamesForInsert += ", IsDeleted";
-            ConfigAttributesForInsert = ConfigAttributesForInsert + ", @IsDeleted" + ComColVal;
+            ConfigAttributesForInsert = ConfigAttributesForInsert + ", IsDeleted=" + ComColVal;
 
             ComColVal = "0";
             ConfigValuesForInsert = ConfigValuesForInsert + ", " + ComColVal;
             ConfigNamesForInsert += ", SysRowVersion";
-            ConfigAttributesForInsert = ConfigAttributesForInsert + ", @SysRowVersion" + ComColVal;
+            ConfigAttributesForInsert = ConfigAttributesForInsert + ", SysRowVersion=" + ComColVal;
 
             var r = DTO.Config(await ErpWeb.Services.MyCode.Utils.I(global::A.OTWB.B(2589827), ConfigNamesForInsert.Substring(2), ConfigValuesForInsert.Substring(2), ConfigAttributesForInsert.Substring(2), StmtCondition.Substring(5).Replace("AND", ",")));
             return r;

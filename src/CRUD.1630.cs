@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models
             string Parameters = "";
             string lparam = "";
             lparam = MyCode.Utils.valNull(row.ContentTypeName);
-            ColumnsAndParameters = ColumnsAndParameters + ", @ContentTypeName = " + lparam;
+            ColumnsAndParameters = ColumnsAndParameters + " AND ContentTypeName = " + lparam;
             Columns = Columns + ", [ContentTypeName]";
             Parameters = Parameters + ", [ContentTypeName] = " + lparam;
             Values = Values + ", " + lparam;
@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
             ContentType oldRow = await CRUD.GetCurrentRow(row);
             lparam = MyCode.Utils.valNull(row.EntryID.ToString(CultureInfo.InvariantCulture), true);
 
-            ColumnsAndParameters += @", @WhereColumnValue = " + lparam;
+            ColumnsAndParameters += @" AND WhereColumnValue = " + lparam;
 
             lparam = MyCode.Utils.valNull(row.ContentTypeName);
             lparam1 = MyCode.Utils.valNull(oldRow.ContentTypeName);

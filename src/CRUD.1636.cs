@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
                 if (!int.TryParse(IsDeleted, out valx)) throw new Exception("Is deleted must be boolean.");
             }
 
-            return DTO.Corporate(await Utils.V("SELECT * FROM Corporate WHERE dbo.CorporateName(Corporate.EntryID) LIKE N'%" + Utils.SingleQuotesExceptNull(CorporateName) + "%' AND Corporate.IsActive = ISNULL(" +
+            return DTO.Corporate(await Utils.V("SELECT * FROM Corporate WHERE dbo.CorporateName(Corporate.EntryID) LIKE N'%" + Utils.ReplaceQuote(CorporateName) + "%' AND Corporate.IsActive = ISNULL(" +
            IsActive + ", Corporate.IsActive) AND Corporate.IsDeleted = ISNULL(" +
            IsDeleted + ", Corporate.IsDeleted)"));
 

@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
             column += "IsDeleted,";
             values = values + "" + temp;
 
-            SqlDataReader reader = await Utils.I(ErpWeb.Services.MyCode.dbReadWriteQuery.s0x, column.Substring(2), output.Substring(1), values.Substring(2), value.Substring(5).Replace(Utils.Q1o, Utils.Q1RY));
+            SqlDataReader reader = await Utils.I(ErpWeb.Services.MyCode.dbReadWriteQuery.s0x, column.TrimEnd(',', ' '), output.Substring(1), values.Substring(2), value.Substring(5).Replace(Utils.Q1o, Utils.Q1RY));
             return DTO.CorporateAttachmentType(reader);
 
         }

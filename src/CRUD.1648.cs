@@ -74,7 +74,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("Invalid integer provided officer info for [d] paramer.");
             if (dt.ToLower() != "" && !DateTime.TryParse(dt, out DateTime x))
                 throw new Exception("Invalid date provided officer info for [dt] paramer.");
-            var dr = await V("WHERE corporateFK = " + s + " and officer = " + d + " ORDER BY dateAppointed DESC" + dt);
+            var dr = await V("SELECT * FROM dbo.CorporateOfficers WHERE corporateFK = " + s + " and officer = " + d + " ORDER BY dateAppointed DESC" + dt);
             return DTO.CorporateOfficers(dr);
         }
 

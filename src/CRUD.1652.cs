@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
             OldValue = Utils.valNull(current.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             if (NewValue != OldValue) SqlSet = SqlSet + ", IsDeleted=" + NewValue;
             if (SqlSet == "") return null;
-            SqlDataReader drd = await Utils.K("", SqlSet.Substring(2), SqlWhere.Substring(5).Replace("SET IsDeleted=1", "SET IsDeleted=1"));
+            SqlDataReader drd = await Utils.K("CorrespondenceAttachment", SqlSet.Substring(2), SqlWhere.Substring(5).Replace("SET IsDeleted=1", "SET IsDeleted=1"));
             return DTO.CorrespondenceAttachment(drd);
         }
         private static async Task<CorrespondenceAttachment> GetCurrent(CorrespondenceAttachment Obj)
@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
             if (String.IsNullOrEmpty(EntryID)) EntryID = "null";
             SqlStmt = SqlStmt + " AND EntryID=" + EntryID;
 
-            int Rows = await Utils.M("", SqlStmt.Substring(5).Replace("SET IsDeleted=1", "SET IsDeleted=1"));
+            int Rows = await Utils.M("CorrespondenceAttachment", SqlStmt.Substring(5).Replace("SET IsDeleted=1", "SET IsDeleted=1"));
             return Rows;
         }
     }

@@ -106,12 +106,12 @@ namespace ErpWeb.Services.Models
             Columns += @", CreatedOn";
             Update += @", CreatedOn = " + value;
 
-            value = "";
+            value = "null";
             Values += @", " + value;
             Columns += @", UpdatedBy";
             Update += @", UpdatedBy = " + value;
 
-            value = "";
+            value = "null";
             Values += @", " + value;
             Columns += @", UpdatedOn";
             Update += @", UpdatedOn = " + value;

@@ -91,40 +91,40 @@ namespace ErpWeb.Services.Models
 
             string pn_uid = "", pv_uv = "", pv_pmn = "", pv_cc = "";
             string pv = Utils.valNull(alert.CustomerFK.ToString(CultureInfo.InvariantCulture), true);
-            pn_uid = pn_uid + "," + "CustomerFK"; pv_uv = pv_uv + "," + pv; pv_pmn = pv_pmn + ",@CustomerFK" + pv; pv_cc = pv_cc + ",CustomerFK=" + pv;
+            pn_uid = pn_uid + "," + "CustomerFK"; pv_uv = pv_uv + "," + pv; pv_pmn = pv_pmn + ",CustomerFK=" + pv; pv_cc = pv_cc + " and CustomerFK=" + pv;
 
             pv = Utils.valNull(alert.AlertTypeFK.ToString(CultureInfo.InvariantCulture), true);
-            pn_uid = pn_uid + "," + "AlertTypeFK"; pv_uv = pv_uv + "," + pv; pv_pmn = pv_pmn + ",@AlertTypeFK" + pv; pv_cc = pv_cc + ",AlertTypeFK=" + pv;
+            pn_uid = pn_uid + "," + "AlertTypeFK"; pv_uv = pv_uv + "," + pv; pv_pmn = pv_pmn + ",AlertTypeFK=" + pv; pv_cc = pv_cc + " and AlertTypeFK=" + pv;
 
             pv = Utils.valNull(Utils.ToDateString(alert.DateRaised));
-            pn_uid = pn_uid + "," + "DateRaised"; pv_uv = pv_uv + "," + pv; pv_pmn = pv_pmn + ",@DateRaised" + pv; pv_cc = pv_cc + ",DateRaised=" + pv;
+            pn_uid = pn_uid + "," + "DateRaised"; pv_uv = pv_uv + "," + pv; pv_pmn = pv_pmn + ",DateRaised=" + pv; pv_cc = pv_cc + " and DateRaised=" + pv;
 
             pv = Utils.valNull(Utils.ToDateString(alert.DateCleared));
-            pn_uid = pn_uid + "," + "DateCleared"; pv_uv = pv_uv + "," + pv; pv_pmn = pv_pmn + ",@DateCleared" + pv;
+            pn_uid = pn_uid + "," + "DateCleared"; pv_uv = pv_uv + "," + pv; pv_pmn = pv_pmn + ",DateCleared=" + pv;
 
             pv = Utils.valNull(alert.AlertDetails);
-            pn_uid = pn_uid + "," + "AlertDetails"; pv_uv = pv_uv + "," + pv; pv_pmn = pv_pmn + ",@AlertDetails" + pv;
+            pn_uid = pn_uid + "," + "AlertDetails"; pv_uv = pv_uv + "," + pv; pv_pmn = pv_pmn + ",AlertDetails=" + pv;
 
             pv = Utils.valNull(alert.CreatedBy.ToString(), true);
-            pn_uid = pn_uid + "," + "CreatedBy"; pv_uv = pv_uv + "," + pv; pv_pmn = pv_pmn + ",@CreatedBy" + pv;
+            pn_uid = pn_uid + "," + "CreatedBy"; pv_uv = pv_uv + "," + pv; pv_pmn = pv_pmn + ",CreatedBy=" + pv;
 
             pv = Utils.valNull(Utils.ToDateString(alert.CreatedOn));
-            pn_uid = pn_uid + "," + "CreatedOn"; pv_uv = pv_uv + "," + pv; pv_pmn = pv_pmn + ",@CreatedOn" + pv;
+            pn_uid = pn_uid + "," + "CreatedOn"; pv_uv = pv_uv + "," + pv; pv_pmn = pv_pmn + ",CreatedOn=" + pv;
 
             pv = "null";
-            pn_uid = pn_uid + "," + "IsActive"; pv_uv = pv_uv + "," + pv; pv_pmn = pv_pmn + ",@IsActive" + pv;
+            pn_uid = pn_uid + "," + "IsActive"; pv_uv = pv_uv + "," + pv; pv_pmn = pv_pmn + ",IsActive=" + pv;
 
             pv = "null";
-            pn_uid = pn_uid + "," + "IsDeleted"; pv_uv = pv_uv + "," + pv; pv_pmn = pv_pmn + ",@IsDeleted" + pv;
+            pn_uid = pn_uid + "," + "IsDeleted"; pv_uv = pv_uv + "," + pv; pv_pmn = pv_pmn + ",IsDeleted=" + pv;
 
             pv = "0";
-            pn_uid = pn_uid + "," + "IsSystem"; pv_uv = pv_uv + "," + pv; pv_pmn = pv_pmn + ",@IsSystem" + pv;
+            pn_uid = pn_uid + "," + "IsSystem"; pv_uv = pv_uv + "," + pv; pv_pmn = pv_pmn + ",IsSystem=" + pv;
 
 
             SqlDataReader dr = await Utils.I("CustomerAlert"
-                  , pn_uid.Substring(2) // removing , sign at the start
-                  , pv_uv.Substring(2) // removing , sign at the start
-                  , pv_pmn.Substring(2) // removing , sign at the start
+                  , pn_uid.Substring(1) // removing , sign at the start
+                  , pv_uv.Substring(1) // removing , sign at the start
+                  , pv_pmn.Substring(1) // removing , sign at the start
                   , pv_cc.Substring(5).Replace("=Not Selected", "=99999") // Removing , Substring
                   );
 

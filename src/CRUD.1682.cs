@@ -46,7 +46,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("The query string EntryID must be an Integer");
             if(IncludeEntryIds.ToLower()!="null" && IncludeEntryIds.Length>150)
                 throw new Exception("The query string IncludeEntryIds length must be less than 150.");
-            List<CustomerBankAccount> l = DTO.CustomerBankAccount(await Utils.V("WHERE entryid  IN (" + EntryID + ") OR entryid  IN (" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(IncludeEntryIds)));
+            List<CustomerBankAccount> l = DTO.CustomerBankAccount(await Utils.V("SELECT * FROM dbo.tbCustomerBankAccount WHERE entryid  IN (" + EntryID + ") OR entryid  IN (" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(IncludeEntryIds)));
             return l;
         }
 

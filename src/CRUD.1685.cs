@@ -40,12 +40,12 @@ namespace ErpWeb.Services.Models {
             await BusinessLogic.ValidateBeforePost(model, Utils.CrudAction.Create);
             columns = ""; keys = ""; value = ""; values = ""; pairs = "";
             value = Utils.valNull(model.DeathsFK.ToString(CultureInfo.InvariantCulture), true);
-            keys = keys + ",DeathsFK=" + value;
+            keys = keys + " AND DeathsFK = " + value;
             values = values + "," + value;
             columns += "DeathsFK";
             pairs = pairs + ",DeathsFK=" + value;
             value = Utils.valNull(model.Filename);
-            keys = keys + ",Filename=" + value;
+            keys = keys + " AND Filename = " + value;
             values = values + "," + value;
             columns += ",Filename";
             pairs = pairs + ",Filename=" + value;

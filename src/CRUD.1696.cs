@@ -47,7 +47,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<DownloadFolderAttachmentType>> DownloadFolderAttachmentType(int EntryID)
         {
-            var TR = await Utils.V("WHERE EntryID = " + EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            var TR = await Utils.V("SELECT * FROM dbo.tbDownloadFolderAttachmentType WHERE EntryID = " + EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.DownloadFolderAttachmentType(TR);
         }
     	public static async Task<List<DownloadFolderAttachmentType>> DownloadFolderAttachmentType(string Cond)

@@ -62,7 +62,7 @@ namespace ErpWeb.Services.Models
             SqlDataReader reader;
 
             value = Utils.valNull(item.VehicleInspectionAttachmentTypeName);
-            parameters = parameters + ",@VehicleInspectionAttachmentTypeName" + value;
+            parameters = parameters + " AND VehicleInspectionAttachmentTypeName = " + value;
             values = values + "," + value;
             columns += ",VehicleInspectionAttachmentTypeName";
             assignments = assignments + ",VehicleInspectionAttachmentTypeName=@VehicleInspectionAttachmentTypeName" + value;
@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models
 
             stored = await GetStoredDrivingLicenseAttachmentType(item);
             newValue = Utils.valNull(item.EntryID.ToString(CultureInfo.InvariantCulture), true);
-            parameters = parameters + ",@EntryID" + newValue;
+            parameters = parameters + " AND EntryID = " + newValue;
             newValue = Utils.valNull(item.VehicleInspectionAttachmentTypeName);
             oldValue = Utils.valNull(stored.VehicleInspectionAttachmentTypeName);
             if (newValue != oldValue) assignments = assignments + ",VehicleInspectionAttachmentTypeName=@VehicleInspectionAttachmentTypeName" + newValue;
@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
             stored = await GetStoredDrivingLicenseAttachmentType(item);
             value = item.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(value)) value = "null";
-            parameters = parameters + ",@EntryID" + value;
+            parameters = parameters + " AND EntryID = " + value;
             return await Utils.M("DrivingLicenseAttachmentType", parameters.Substring(5).Replace(",'", ",N'"));
         }
     }

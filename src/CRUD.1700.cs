@@ -191,7 +191,7 @@ namespace ErpWeb.Services.Models
             ColNames = ColNames + ", " + "IsDeleted";
             SetValues = SetValues + ", IsDeleted=" + "0";
 
-            SqlDataReader dr = await Utils.I("exec SpEmailFolderInsert ", ColNames.Substring(2), ColValues.Substring(2), SetValues.Substring(2), ColValues2.Substring(5).Replace(", 'EntryID'=", "Entryid="));
+            SqlDataReader dr = await Utils.I("Email_Folder", ColNames.Substring(2), ColValues.Substring(2), SetValues.Substring(2), ColValues2.Substring(5).Replace(", 'EntryID'=", "Entryid="));
             return DTO.EmailFolder(dr);
         }
 
@@ -239,7 +239,7 @@ namespace ErpWeb.Services.Models
 
             if (ColValues == "") return null;
 
-            SqlDataReader dr = await Utils.K("exec SpEmailFolderUpdate ", ColValues.Substring(2),
+            SqlDataReader dr = await Utils.K("Email_Folder", ColValues.Substring(2),
                 ColValues2.Substring(5).Replace(", 'EntryID'=","Entryid="));
 
             return DTO.EmailFolder(dr);

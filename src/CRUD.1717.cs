@@ -63,68 +63,68 @@ namespace ErpWeb.Services.Models
             lcVals = lcVals + ", " + valNullTemp;
             lcFlds += ", EmployeeCvFK";
 
-            lcParams = lcParams + ", @EmployeeCvFK=" + valNullTemp;
+            lcParams = lcParams + ", EmployeeCvFK=" + valNullTemp;
 
             valNullTemp = MyCode.Utils.valNull(loEmployeeCvAttachment.Filename);
             lcWhr = lcWhr + " AND Filename=" + valNullTemp;
             lcVals = lcVals + ", " + valNullTemp;
             lcFlds += ", Filename";
 
-            lcParams = lcParams + ", @Filename=" + valNullTemp;
+            lcParams = lcParams + ", Filename=" + valNullTemp;
 
             valNullTemp = MyCode.Utils.valNull(loEmployeeCvAttachment.FileSize.ToString(), true);
             lcVals = lcVals + ", " + valNullTemp;
             lcFlds += ", FileSize";
 
-            lcParams = lcParams + ", @FileSize=" + valNullTemp;
+            lcParams = lcParams + ", FileSize=" + valNullTemp;
 
             valNullTemp = MyCode.Utils.valNull(loEmployeeCvAttachment.MimeType);
             lcVals = lcVals + ", " + valNullTemp;
             lcFlds += ", MimeType";
 
-            lcParams = lcParams + ", @MimeType=" + valNullTemp;
+            lcParams = lcParams + ", MimeType=" + valNullTemp;
 
             valNullTemp = MyCode.Utils.valNull(loEmployeeCvAttachment.Notes);
             lcVals = lcVals + ", " + valNullTemp;
             lcFlds += ", Notes";
 
-            lcParams = lcParams + ", @Notes=" + valNullTemp;
+            lcParams = lcParams + ", Notes=" + valNullTemp;
 
             valNullTemp = MyCode.Utils.valNull(loEmployeeCvAttachment.AttachmentType.ToString(), true);
             lcVals = lcVals + ", " + valNullTemp;
             lcFlds += ", AttachmentType";
 
-            lcParams = lcParams + ", @AttachmentType=" + valNullTemp;
+            lcParams = lcParams + ", AttachmentType=" + valNullTemp;
 
             valNullTemp = MyCode.Utils.valNull(loEmployeeCvAttachment.CreatedBy.ToString(), true);
             lcVals = lcVals + ", " + valNullTemp;
             lcFlds += ", CreatedBy";
 
-            lcParams = lcParams + ", @CreatedBy=" + valNullTemp;
+            lcParams = lcParams + ", CreatedBy=" + valNullTemp;
 
             valNullTemp = MyCode.Utils.valNull(MyCode.Utils.ToDateString(loEmployeeCvAttachment.CreatedOn));
             lcVals = lcVals + ", " + valNullTemp;
             lcFlds += ", CreatedOn";
 
-            lcParams = lcParams + ", @CreatedOn=" + valNullTemp;
+            lcParams = lcParams + ", CreatedOn=" + valNullTemp;
 
             valNullTemp = "null";
             lcVals = lcVals + ", " + valNullTemp;
             lcFlds += ", UpdatedBy";
 
-            lcParams = lcParams + ", @UpdatedBy=" + valNullTemp;
+            lcParams = lcParams + ", UpdatedBy=" + valNullTemp;
 
             valNullTemp = "null";
             lcVals = lcVals + ", " + valNullTemp;
             lcFlds += ", UpdatedOn";
 
-            lcParams = lcParams + ", @UpdatedOn=" + valNullTemp;
+            lcParams = lcParams + ", UpdatedOn=" + valNullTemp;
 
             valNullTemp = "0";
             lcVals = lcVals + ", " + valNullTemp;
             lcFlds += ", IsDeleted";
 
-            lcParams = lcParams + ", @IsDeleted=" + valNullTemp;
+            lcParams = lcParams + ", IsDeleted=" + valNullTemp;
 
             loSqlDataReader = await MyCode.Utils.I("EmployeeCvAttachment", lcFlds.Substring(2), lcVals.Substring(2), lcParams.Substring(2), lcWhr.Substring(5).Replace("'null'", "null"));
 

@@ -20,13 +20,13 @@ namespace ErpWeb.Services.Models
             string COLUMN_INSERTED_OUTPUT = "";
 
             string strValueCol = Utils.valNull(model.EmployeeGuarantorFK.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
-            strColOldValue = strColOldValue + ", EmployeeGuarantorFK: " + strValueCol;
+            strColOldValue = strColOldValue + " AND EmployeeGuarantorFK = " + strValueCol;
             INSERT_COLUMN_VALUE_LIST = INSERT_COLUMN_VALUE_LIST + ", " + strValueCol;
             INSERT_COLUMN_NAME_LIST = INSERT_COLUMN_NAME_LIST + ", EmployeeGuarantorFK";
             COLUMN_INSERTED_OUTPUT = COLUMN_INSERTED_OUTPUT + ", EmployeeGuarantorFK=" + strValueCol;
 
             strValueCol = Utils.valNull(model.Filename);
-            strColOldValue = strColOldValue + ", Filename: " + strValueCol;
+            strColOldValue = strColOldValue + " AND Filename = " + strValueCol;
             INSERT_COLUMN_VALUE_LIST = INSERT_COLUMN_VALUE_LIST + ", " + strValueCol;
             INSERT_COLUMN_NAME_LIST = INSERT_COLUMN_NAME_LIST + ", Filename";
             COLUMN_INSERTED_OUTPUT = COLUMN_INSERTED_OUTPUT + ", Filename=" + strValueCol;

@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<EmployeePreviousWorkHistoryAttachment>> EmployeePreviousWorkHistoryAttachment(Int32 entryId)
         {
-            System.Data.SqlClient.SqlDataReader reader = await Utils.V("EmployeePreviousWorkHistoryAttachmentEntryID = " + entryId.ToString(CultureInfo.InvariantCulture));
+            System.Data.SqlClient.SqlDataReader reader = await Utils.V("SELECT * FROM EmployeePreviousWorkHistoryAttachment WHERE EntryID = " + entryId.ToString(CultureInfo.InvariantCulture));
             return DTO.EmployeePreviousWorkHistoryAttachment(reader);
         }
 

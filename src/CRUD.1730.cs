@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<EmployeeRelatives>> EmployeeRelatives(int EmployeeRelativesPK)
 		{
-            SqlDataReader dr = await V("AND EmployeeRelatives.EntryID = " + EmployeeRelativesPK.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader dr = await V("SELECT * FROM dbo.Hris_MV_EmployeeRelatives EmployeeRelatives WHERE 1=1 AND EmployeeRelatives.EntryID = " + EmployeeRelativesPK.ToString(CultureInfo.InvariantCulture));
             return DTO.EmployeeRelatives(dr);
         }
 
@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
                 throw new System.Exception("Invalid EmployeeRelativesPK value passed to EmployeeRelatives select Function!");
             }
             
-            SqlDataReader dr = await V(" AND EmployeeRelatives.EntryID='" + EmployeeRelativesPK1 + "'" + "AND EmployeeRelatives.EntryID='" + EmployeeRelativesPK2 + "'");
+            SqlDataReader dr = await V("SELECT * FROM dbo.Hris_MV_EmployeeRelatives EmployeeRelatives WHERE 1=1 AND EmployeeRelatives.EntryID='" + EmployeeRelativesPK1 + "'" + "AND EmployeeRelatives.EntryID='" + EmployeeRelativesPK2 + "'");
 
             return DTO.EmployeeRelatives(dr);
 		}

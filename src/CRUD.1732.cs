@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
 
 
             _strHistValue = Utils.valNull(oModel.EntryID.ToString(CultureInfo.InvariantCulture), true);
-            _strUpdateValues += "" + _strHistValue;
+            _strUpdateValues += " AND EntryID = " + _strHistValue;
 
             _strValue = Utils.valNull(oModel.EmployeeFK.ToString(CultureInfo.InvariantCulture), true);
             _strHistValue = Utils.valNull(_oHist.EmployeeFK.ToString(CultureInfo.InvariantCulture), true);

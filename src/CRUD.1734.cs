@@ -51,13 +51,13 @@ namespace ErpWeb.Services.Models
 			string val = "";
 
 			val = Utils.valNull(R.EmployeeVehicleFK.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
-			sql += "	,PLC_EmployeeVehicle_FK	= " + val;
+			sql += "	AND	PLC_EmployeeVehicle_FK	= " + val;
 			sqlc += ", EmployeeVehicleFK";
 			sqlv += ", " + val;
 			sqls += "	,EmployeeVehicleFK		= " + val;
 
 			val = Utils.valNull(R.Filename);
-			sql += "	,PLC_Filename			= " + val;
+			sql += "	AND	PLC_Filename			= " + val;
 			sqlc += ", Filename";
 			sqlv += ", " + val;
 			sqls += "	,Filename				= " + val;

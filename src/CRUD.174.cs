@@ -51,13 +51,13 @@ namespace ErpWeb.Services.Models
             string query = "", key = "", F = "", val = "", update = "";
 
             F = valNull(T.BiometricFaceFK.ToString(CultureInfo.InvariantCulture), true);
-            key = key + ", BiometricFaceFK =" + F;
+            key = key + " AND BiometricFaceFK = " + F;
             val = val + ", " + F;
             query += ", BiometricFaceFK";
             update = update + ", BiometricFaceFK = " + F;
 
             F = valNull(T.Filename);
-            key = key + ", Filename =" + F;
+            key = key + " AND Filename = " + F;
             val = val + ", " + F;
             query += ", Filename";
             update = update + ", Filename = " + F;

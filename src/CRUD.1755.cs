@@ -199,7 +199,7 @@ namespace ErpWeb.Services.Models
             set = set + " EntryID = " + col;
             where = where + " AND EntryID = " + col;
 
-            await Utils.K("FinancialItem", set.Substring(2), where.Substring(5).Replace("[", "").Replace("]", ""));
+            await Utils.K("FinancialItem", set.Substring(1), where.Substring(5).Replace("[", "").Replace("]", ""));
 
             return 0;
         }

@@ -172,56 +172,56 @@ namespace ErpWeb.Services.Models
             strSQLKeys = strSQLKeys + " AND FuelSupplierFK=" + isEnt;
             strSQLParams = strSQLParams + ", " + isEnt;
             strSQLFields += ", FuelSupplierFK";
-            strSQLPairs = strSQLPairs + ", @FuelSupplierFK=" + isEnt;
+            strSQLPairs = strSQLPairs + ", FuelSupplierFK=" + isEnt;
 
             isEnt = Utils.valNull(clsFVP.FuelTypeFK.ToString(), true);
             strSQLKeys = strSQLKeys + " AND FuelTypeFK=" + isEnt;
             strSQLParams = strSQLParams + ", " + isEnt;
             strSQLFields += ", FuelTypeFK";
-            strSQLPairs = strSQLPairs + ", @FuelTypeFK=" + isEnt;
+            strSQLPairs = strSQLPairs + ", FuelTypeFK=" + isEnt;
 
             isEnt = Utils.valNull(clsFVP.Notes);
             strSQLParams = strSQLParams + ", " + isEnt;
             strSQLFields += ", Notes";
-            strSQLPairs = strSQLPairs + ", @Notes=" + isEnt;
+            strSQLPairs = strSQLPairs + ", Notes=" + isEnt;
 
             isEnt = Utils.valNull(clsFVP.CreatedBy.ToString(), true);
             strSQLParams = strSQLParams + ", " + isEnt;
             strSQLFields += ", CreatedBy";
-            strSQLPairs = strSQLPairs + ", @CreatedBy=" + isEnt;
+            strSQLPairs = strSQLPairs + ", CreatedBy=" + isEnt;
 
             isEnt = Utils.valNull(Utils.ToDateString(clsFVP.CreatedOn));
             strSQLParams = strSQLParams + ", " + isEnt;
             strSQLFields += ", CreatedOn";
-            strSQLPairs = strSQLPairs + ", @CreatedOn=" + isEnt;
+            strSQLPairs = strSQLPairs + ", CreatedOn=" + isEnt;
 
             isEnt = "N'-'";
             strSQLParams = strSQLParams + ", " + isEnt;
             strSQLFields += ", RevisedBy";
-            strSQLPairs = strSQLPairs + ", @RevisedBy=" + isEnt;
+            strSQLPairs = strSQLPairs + ", RevisedBy=" + isEnt;
 
             isEnt = "N'-'";
             strSQLParams = strSQLParams + ", " + isEnt;
             strSQLFields += ", RevisedTo";
-            strSQLPairs = strSQLPairs + ", @RevisedTo=" + isEnt;
+            strSQLPairs = strSQLPairs + ", RevisedTo=" + isEnt;
 
             isEnt = "N'-'";
             strSQLParams = strSQLParams + ", " + isEnt;
             strSQLFields += ", ApplicationStatus";
-            strSQLPairs = strSQLPairs + ", @ApplicationStatus=" + isEnt;
+            strSQLPairs = strSQLPairs + ", ApplicationStatus=" + isEnt;
 
             isEnt = Utils.valNull(clsFVP.BankTransactionFK.ToString(), true);
             strSQLParams = strSQLParams + ", " + isEnt;
             strSQLFields += ", BankTransactionFK";
-            strSQLPairs = strSQLPairs + ", @BankTransactionFK=" + isEnt;
+            strSQLPairs = strSQLPairs + ", BankTransactionFK=" + isEnt;
 
             isEnt = Utils.valNull(clsFVP.BankTransactionObjectFK.ToString(), true);
             strSQLKeys = strSQLKeys + " AND BankTransactionObjectFK=" + isEnt;
             strSQLParams = strSQLParams + ", " + isEnt;
             strSQLFields += ", BankTransactionObjectFK";
-            strSQLPairs = strSQLPairs + ", @BankTransactionObjectFK=" + isEnt;
+            strSQLPairs = strSQLPairs + ", BankTransactionObjectFK=" + isEnt;
 
-            SqlDataReader drTable = await Utils.I("exec ERP_ES.dbo.ES_Create_FuelVoucherPrepayment", strSQLFields.Substring(2), strSQLParams.Substring(2), strSQLPairs.Substring(2), strSQLKeys.Substring(5).Replace(" AND ", ", "));
+            SqlDataReader drTable = await Utils.I("FuelVoucherPrepayment", strSQLFields.Substring(2), strSQLParams.Substring(2), strSQLPairs.Substring(2), strSQLKeys.Substring(5).Replace(" AND ", ", "));
             return DTO.FuelVoucherPrepayment(drTable);
         }
         #endregion

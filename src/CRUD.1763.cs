@@ -182,7 +182,7 @@ namespace ErpWeb.Services.Models
             return DTO.GLTrans(await Utils.I(" Declare @_EntryFK BIGINT " + System.Environment.NewLine + @" 
                                                            SELECT  TOP 1 * 
                                                            FROM    GLTrans 
-                                                           where EntryID = SCOPE_IDENTITY();", FieldList.Substring(2), ExpandedSystemChangeNotes.Substring(2), BeforeEPrice.Substring(2), ValuesList.Substring(5).Replace("SystemNote:", "")));
+                                                           where EntryID = SCOPE_IDENTITY();", FieldList.TrimEnd(',', ' '), ExpandedSystemChangeNotes.Substring(2), BeforeEPrice.Substring(2), ValuesList.Substring(5).Replace("SystemNote:", "")));
         }
 
         public static async Task<List<GLChart>> GLChart(int EntryID)

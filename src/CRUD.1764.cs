@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
 
             // EntryID is not compared; it goes into msgs as the key of the row being edited.
             FV = Utils.valNull(u.EntryID.ToString(CultureInfo.InvariantCulture), true);
-            msgs += "Entry ID: " + FV;
+            msgs += " AND EntryID = " + FV;
 
 
 
@@ -303,7 +303,7 @@ namespace ErpWeb.Services.Models
 
 
             // The change list is never empty here because of the check above, and msgs always
-            // begins with "Entry ID: ", so both Substring calls stay in range.
+            // begins with " AND EntryID = ", so both Substring calls stay in range.
             SqlDataReader dr = await Utils.K(new Models.GLTrans()._TableName, SQL.Substring(2), msgs.Substring(5).Replace("SQLToDateFormat", ""));
 
             return DTO.GLTrans(dr);
@@ -336,8 +336,8 @@ namespace ErpWeb.Services.Models
 
             string EntryID = "";
             EntryID = u.EntryID.ToString(CultureInfo.InvariantCulture); if (string.IsNullOrEmpty(EntryID)) EntryID = "-1";
-            // SQL_T always begins with "Entry ID: ", so Substring(5) stays in range.
-            SQL_T += "Entry ID: " + EntryID;
+            // SQL_T always begins with " AND EntryID = ", so Substring(5) stays in range.
+            SQL_T += " AND EntryID = " + EntryID;
 
 
 
@@ -415,7 +415,7 @@ namespace ErpWeb.Services.Models
 
             // The id is formatted with invariant culture so the filter text does not depend on the
             // server locale.
-            SqlDataReader dr = await Utils.V(" WHERE [ENTRYID] = " + id.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader dr = await Utils.V("SELECT * FROM dbo.GLTrans WHERE [ENTRYID] = " + id.ToString(CultureInfo.InvariantCulture));
 
             {
                 return DTO.GLTrans(dr);

@@ -32,17 +32,17 @@ namespace ErpWeb.Services.Models
             string ToUpdate = "";
 
             val = valNull(InspectionTeamAgent.InspectionFK.ToString(CultureInfo.InvariantCulture), true);
-            Params += ", @InspectionFK = " + val;
+            Params += " and InspectionFK = " + val;
             vali += ", " + val;
             ToInsert += ", InspectionFK";
             ToUpdate += ", InspectionFK = " + val;
             val = valNull(InspectionTeamAgent.CustomerFK.ToString(CultureInfo.InvariantCulture), true);
-            Params += ", @CustomerFK = " + val;
+            Params += " and CustomerFK = " + val;
             vali += ", " + val;
             ToInsert += ", CustomerFK";
             ToUpdate += ", CustomerFK = " + val;
             val = valNull(ToDateString(InspectionTeamAgent.DateStarted));
-            Params += ", @DateStarted = " + val;
+            Params += " and DateStarted = " + val;
             vali += ", " + val;
             ToInsert += ", DateStarted";
             ToUpdate += ", DateStarted = " + val;
@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
             InspectionTeamAgent OldData = await OldDataFromDB(SE);
 
             val = valNull(SE.EntryID.ToString(CultureInfo.InvariantCulture), true);
-            Params += ", @EntryID = " + val;
+            Params += " and EntryID = " + val;
             val = valNull(SE.InspectionFK.ToString(CultureInfo.InvariantCulture), true);
             oval = valNull(OldData.InspectionFK.ToString(CultureInfo.InvariantCulture), true);
             if (val != oval) ToUpdate += ", InspectionFK = " + val;
@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
 
             string val = Delete.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(val)) val = "NULL";
-            Params += ", @EntryID = " + val;
+            Params += " and EntryID = " + val;
 
             int EntryID = await MyCode.Utils.M("InspectionTeamAgent", Params.Substring(5).Replace(", @", ", "));
             return EntryID;

@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
 
             var old = await GetOldInvestment(Investment);
             curVal = Utils.valNull(Investment.EntryID.ToString(CultureInfo.InvariantCulture), true);
-            par = par + ",@EntryID=" + curVal;
+            par = par + " AND EntryID = " + curVal;
 
             curVal = Utils.valNull(Investment.BankFK.ToString(), true);
             oldVal = Utils.valNull(old.BankFK.ToString(), true);
@@ -233,7 +233,7 @@ namespace ErpWeb.Services.Models
             {
                 return null;
             }
-            var queryResult = await Utils.K("exec updateInvestment", sql.Substring(1),
+            var queryResult = await Utils.K("Investment", sql.Substring(1),
                 par.Substring(5).Replace("@@comma@@", "','"));
             return DTO.Investment(queryResult);
         }
@@ -252,7 +252,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(curVal)) { curVal = "null"; }
             par = par + ",EntryID=" + curVal;
 
-            var out_val = await Utils.M("exec deleteInvestment", par.Substring(1).Replace("@@comma@@", "','"));
+            var out_val = await Utils.M("Investment", par.Substring(1).Replace("@@comma@@", "','"));
             return out_val;
         }
         #endregion  delete insert update

@@ -80,13 +80,13 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<InvestmentType>> InvestmentType(int entryID)
         {
-            SqlDataReader reader = await Utils.V("WHERE [InvestmentTypes].[EntryID]=" + entryID.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader reader = await Utils.V("SELECT * FROM dbo.tbInvestmentType WHERE [InvestmentTypes].[EntryID]=" + entryID.ToString(CultureInfo.InvariantCulture));
             return (DTO.InvestmentType(reader));
         }
         public static async Task<List<InvestmentType>> InvestmentType(string SearchText)
         {
             if (SearchText.ToLower() != "null") { if (SearchText.Length > 150) { throw new Exception("Post Data Truncate Error!"); } }
-            SqlDataReader reader = await Utils.V("WHERE ([InvestmentTypes].[Title]='" + Utils.SingleQuotesExceptNull(SearchText));
+            SqlDataReader reader = await Utils.V("SELECT * FROM dbo.tbInvestmentType WHERE ([InvestmentTypes].[Title]='" + Utils.SingleQuotesExceptNull(SearchText));
             return (DTO.InvestmentType(reader));
         }
         public static async Task<List<InvestmentType>> InvestmentType(string filter, int pageIndex, int pageSize)

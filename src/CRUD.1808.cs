@@ -32,8 +32,8 @@ namespace ErpWeb.Services.Models {
             await BusinessLogic.ValidateBeforePost(obj, MyCode.Utils.CrudAction.Create);
             var fields = ""; var values = ""; var updateFields = ""; var valuesWform = ""; var varObj = "";
 
-            varObj = Utils.valNull(obj.InvoiceRequestQuotesFK.ToString(), true); valuesWform += ", InvoiceRequestQuotesFK: " + varObj; values += "," + varObj; fields += ", InvoiceRequestQuotesFK"; updateFields += ", InvoiceRequestQuotesFK = " + varObj;
-            varObj = Utils.valNull(obj.Filename); valuesWform += ", Filename: " + varObj; values += "," + varObj; fields += ", Filename"; updateFields += ", Filename = " + varObj;
+            varObj = Utils.valNull(obj.InvoiceRequestQuotesFK.ToString(), true); valuesWform += " AND InvoiceRequestQuotesFK = " + varObj; values += "," + varObj; fields += ", InvoiceRequestQuotesFK"; updateFields += ", InvoiceRequestQuotesFK = " + varObj;
+            varObj = Utils.valNull(obj.Filename); valuesWform += " AND Filename = " + varObj; values += "," + varObj; fields += ", Filename"; updateFields += ", Filename = " + varObj;
             varObj = Utils.valNull(obj.FileSize.ToString(), true); values += "," + varObj; fields += ", FileSize"; updateFields += ", FileSize = " + varObj;
             varObj = Utils.valNull(obj.MimeType); values += "," + varObj; fields += ", MimeType"; updateFields += ", MimeType = " + varObj;
             varObj = Utils.valNull(obj.Notes); values += "," + varObj; fields += ", Notes"; updateFields += ", Notes = " + varObj;

@@ -56,7 +56,7 @@ BiometricFingerAttachmentTypeName = " + Utils.SingleQuotesExceptNull(BiometricFi
             EntryID = A.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(EntryID)) EntryID = "null";
             QV += " AND EntryID=" + EntryID;
-            return await Utils.M("", QV.Substring(5).Replace(Utils.V0, Utils.V0B));
+            return await Utils.M("BiometricFingerAttachmentType", QV.Substring(5).Replace(Utils.V0, Utils.V0B));
         }
 
         public static async Task<List<BiometricFingerAttachmentType>> Edit(BiometricFingerAttachmentType A)
@@ -102,7 +102,7 @@ BiometricFingerAttachmentTypeName = " + Utils.SingleQuotesExceptNull(BiometricFi
             }
 
             if (QV == "") return null;
-            return DTO.BiometricFingerAttachmentType(await Utils.K("", QV.Substring(2), QV2.Substring(5).Replace(Utils.V0, Utils.V0B)));
+            return DTO.BiometricFingerAttachmentType(await Utils.K("BiometricFingerAttachmentType", QV.Substring(2), QV2.Substring(5).Replace(Utils.V0, Utils.V0B)));
         }
 
         private static async Task<BiometricFingerAttachmentType> CheckBeforeUpdate(BiometricFingerAttachmentType A)

@@ -60,7 +60,7 @@ namespace ErpWeb.Services.Models
                 SQLColumn.Substring(2),
                 SQLValue.Substring(2),
                 SQLColumnValue.Substring(2),
-                SQLCondition.Substring(5).Replace("'", "''")
+                SQLCondition.Substring(5)
             );
 
             return DTO.JobApplicantAttachmentType(RS);

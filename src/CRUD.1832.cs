@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
             if (Value.ToLower() != "" && !DateTime.TryParse(Value, out date))
                 throw new Exception("Invalid date");
 
-            SqlDataReader dr = await MyCode.Utils.V(" WHERE " + Field + "" + Value);
+            SqlDataReader dr = await MyCode.Utils.V("SELECT * FROM dbo.tbLeaveSchedule WHERE " + Field + "" + Value);
 
             li = DTO.LeaveSchedule(dr);
             return li;

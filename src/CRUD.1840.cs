@@ -48,12 +48,12 @@ namespace ErpWeb.Services.Models
             Ed = "";
             Fd = "";
             Dd = ErpWeb.Services.MyCode.Utils.valNull(s.LegalProceedingFK.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
-            Cd = Cd + ",@LegalProceedingFK = " + Dd;
+            Cd = Cd + " AND LegalProceedingFK = " + Dd;
             Ed = Ed + ", " + Dd;
             Bd = Bd + ", [LegalProceedingFK]";
             Fd = Fd + ", [LegalProceedingFK] = " + Dd;
             Dd = ErpWeb.Services.MyCode.Utils.valNull(s.Filename);
-            Cd = Cd + ",@Filename = " + Dd;
+            Cd = Cd + " AND Filename = " + Dd;
             Ed = Ed + ", " + Dd;
             Bd = Bd + ", [Filename]";
             Fd = Fd + ", [Filename] = " + Dd;

@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<LegalProceedingParty>> LegalProceedingParty(Int32 EID)
 		{
 			var DR = await ErpWeb.Services.MyCode.Utils.V(@"
-				SELECT * FROM legalproceedingparty inner join legalproceedingrole on legalproceedingrole.LegalProceedingRoleEntryID = legalproceedingparty.LegalProceedingRoleFK
+				SELECT * FROM legalproceedingparty inner join legalproceedingrole on legalproceedingrole.EntryID = legalproceedingparty.LegalProceedingRoleFK
                 WHERE legalproceedingparty.EntryID =" + EID.ToString(CultureInfo.InvariantCulture));
             return DTO.LegalProceedingParty(DR);
         }

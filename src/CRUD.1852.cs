@@ -74,7 +74,7 @@ namespace ErpWeb.Services.Models
             pairs += ", " + Constants.Column.ActionBy + "=" + value;
 
             value = ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(entity.DateStarted));
-            condition += " , " + value;
+            condition += " AND " + Constants.Column.DateStarted + "=" + value;
             values += ", " + value;
             columns += ", " + Constants.Column.DateStarted;
             pairs += ", " + Constants.Column.DateStarted + "=" + value;

@@ -119,33 +119,33 @@ namespace ErpWeb.Services.Models
 
             value = Utils.valNull(licensedActivity.LicensedActivityTypeFK.ToString(CultureInfo.InvariantCulture), true);
 
-            condition = condition + ",@v0040_Validation_NT002232=" + value;
+            condition = condition + " AND v0040_Validation_NT002232 = " + value;
 
             values = values + "," + value;
 
             fields += ",@v0050_Validation_NT0022553";
 
-            fieldValues = fieldValues + ",@v0050_Validation_NT0022553=" + value;
+            fieldValues = fieldValues + ",v0050_Validation_NT0022553=" + value;
 
             value = Utils.valNull(licensedActivity.LicensedCustomerFK.ToString(), true);
 
-            condition = condition + ",@v0060_Validation_WeMdWksp=" + value;
+            condition = condition + " AND v0060_Validation_WeMdWksp = " + value;
 
             values = values + "," + value;
 
             fields += ",@v0060_Object";
 
-            fieldValues = fieldValues + ",@v0060_Object=" + value;
+            fieldValues = fieldValues + ",v0060_Object=" + value;
 
             value = Utils.valNull(licensedActivity.ActivitySummary);
 
-            condition = condition + ",@v0070_Validation_NT002_widgOfVOneconwodnt003221113123=" + value;
+            condition = condition + " AND v0070_Validation_NT002_widgOfVOneconwodnt003221113123 = " + value;
 
             values = values + "," + value;
 
             fields += ",@v0100_NT003232";
 
-            fieldValues = fieldValues + ",@v0100_NT003232=" + value;
+            fieldValues = fieldValues + ",v0100_NT003232=" + value;
 
             value = Utils.valNull(licensedActivity.ActivityDetails);
 
@@ -153,7 +153,7 @@ namespace ErpWeb.Services.Models
 
             fields += ",@v0070_NT00322Exec_Validation0102";
 
-            fieldValues = fieldValues + ",@v0070_NT00322Exec_Validation0102=" + value;
+            fieldValues = fieldValues + ",v0070_NT00322Exec_Validation0102=" + value;
 
             value = Utils.valNull(licensedActivity.CreatedBy.ToString(), true);
 
@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
 
             fields += ",@v0010_Validation_NT002";
 
-            fieldValues = fieldValues + ",@v0010_Validation_NT002=" + value;
+            fieldValues = fieldValues + ",v0010_Validation_NT002=" + value;
 
             value = Utils.valNull(Utils.ToDateString(licensedActivity.CreatedOn));
 
@@ -169,7 +169,7 @@ namespace ErpWeb.Services.Models
 
             fields += ",@v0020_Validation_NT002";
 
-            fieldValues = fieldValues + ",@v0020_Validation_NT002=" + value;
+            fieldValues = fieldValues + ",v0020_Validation_NT002=" + value;
 
             value = "null";
 
@@ -177,7 +177,7 @@ namespace ErpWeb.Services.Models
 
             fields += ",@v0030_Validation_NT00222";
 
-            fieldValues = fieldValues + ",@v0030_Validation_NT00222=" + value;
+            fieldValues = fieldValues + ",v0030_Validation_NT00222=" + value;
 
             value = "null";
 
@@ -185,7 +185,7 @@ namespace ErpWeb.Services.Models
 
             fields += ",@v0030_ObjectSP_NT002232sssd";
 
-            fieldValues = fieldValues + ",@v0030_ObjectSP_NT002232sssd=" + value;
+            fieldValues = fieldValues + ",v0030_ObjectSP_NT002232sssd=" + value;
 
             value = "1";
 
@@ -195,7 +195,7 @@ namespace ErpWeb.Services.Models
 
             fieldValues = fieldValues + ",sP_NT0022=" + value;
 
-            var activity = await Utils.I("sssssssssssSISCD536_v2003222sssssssssssPrTabLicense_Revocationtsssss_wxsssssssSNssqxc22012020sssssssseco;NT003232dsssssisss`", fields.Substring(2), values.Substring(1), fieldValues.Substring(2), condition.Substring(5).Replace("dtot_t1001320152521201453", "nt_n0001320623"));
+            var activity = await Utils.I("sssssssssssSISCD536_v2003222sssssssssssPrTabLicense_Revocationtsssss_wxsssssssSNssqxc22012020sssssssseco;NT003232dsssssisss`", fields.Substring(2), values.Substring(1), fieldValues.Substring(1), condition.Substring(5).Replace("dtot_t1001320152521201453", "nt_n0001320623"));
 
             return DTO.LicensedActivity(activity);
         }

@@ -40,12 +40,12 @@ namespace ErpWeb.Services.Models
       F = Utils.valNull(LicensedActivityType.CreatedBy.ToString(), true);
       S += global::A.OTWB.B(1492285);
       B += "," + F;
-      V += ",@CreatedBy" + F;
+      V += ",CreatedBy=" + F;
 
       F = Utils.valNull(Utils.ToDateString(LicensedActivityType.CreatedOn));
       S += global::A.OTWB.B(1492337);
       B += "," + F;
-      V += ",@CreatedOn" + F;
+      V += ",CreatedOn=" + F;
 
       F = "null";
       S += global::A.OTWB.B(1492389);
@@ -62,7 +62,7 @@ namespace ErpWeb.Services.Models
       B += "," + F;
       V += " ,[IsDeleted] = " + F;
 
-      SqlDataReader Rs = await Utils.I(global::A.OTWB.B(2735802), S.Substring(2), B.Substring(2), V.Substring(2), D.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
+      SqlDataReader Rs = await Utils.I(global::A.OTWB.B(2735802), S.Substring(2), B.Substring(2), V.Substring(1), D.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
 
       return DTO.LicensedActivityType(Rs);
     }

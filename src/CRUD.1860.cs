@@ -22,12 +22,12 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<LicensedCustomerAttachment>> LicensedCustomerAttachment_GetByEntryId(int entryId)
         {
-            return DTO.LicensedCustomerAttachment(await Utils.V(" AND LicensedCustomerAttachmentType.EntryID = " + entryId.ToString(CultureInfo.InvariantCulture)));
+            return DTO.LicensedCustomerAttachment(await Utils.V("SELECT * FROM dbo.LicensedCustomerAttachment LicensedCustomerAttachmentType WHERE 1=1 AND LicensedCustomerAttachmentType.EntryID = " + entryId.ToString(CultureInfo.InvariantCulture)));
         }
 
         public static async Task<List<LicensedCustomerAttachment>> LicensedCustomerAttachment_GetByDate(string FieldName, string SpecificDate)
         {
-            return DTO.LicensedCustomerAttachment(await Utils.V(" AND " + FieldName + " = '" + SpecificDate + "'"));
+            return DTO.LicensedCustomerAttachment(await Utils.V("SELECT * FROM dbo.LicensedCustomerAttachment WHERE 1=1 AND " + FieldName + " = '" + SpecificDate + "'"));
         }
 
         public static async Task<List<LicensedCustomerAttachment>> LicensedCustomerAttachment_GetByAll(string FieldName, int Skip, int Take)
@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
 						Column += "SysRowVersion";
 						Query += ", IsDeleted = " + Value;
 
-                return DTO.LicensedCustomerAttachmentType(await Utils.I("LicensedCustomerAttachmentType", Column.Substring(2), ColumnValue.Substring(2), Query.Substring(2), ColumnValueNotComma.Substring(5).Replace(",", " , ")));
+                return DTO.LicensedCustomerAttachmentType(await Utils.I("LicensedCustomerAttachmentType", Column.TrimEnd(',', ' '), ColumnValue.Substring(2), Query.Substring(2), ColumnValueNotComma.Substring(5).Replace(",", " , ")));
         }
 
         public static async Task<List<LicensedCustomerAttachmentType>> LicensedCustomerAttachmentType_UPDATE(LicensedCustomerAttachmentType e)

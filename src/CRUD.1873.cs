@@ -72,12 +72,12 @@ namespace ErpWeb.Services.Models
         {
             string Fields = "", Values = "", temp = "", Updates = "", Usvs = "";
             temp = Utils.valNull(X.LucBillingFK.ToString(CultureInfo.InvariantCulture), true);
-            Usvs += "LucChargeFK =" + temp;
+            Usvs += " AND LucChargeFK =" + temp;
             Values += ", " + temp;
             Fields += ",LucBillingFK";
             Updates += ",LucBillingFK =" + temp;
             temp = Utils.valNull(Utils.ToDateString(X.TransDate));
-            Usvs += ",TransDate =" + temp;
+            Usvs += " AND TransDate = " + temp;
             Values += ", " + temp;
             Fields += ",TransDate";
             Updates += ",TransDate =" + temp;

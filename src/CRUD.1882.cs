@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
                 identifiers = "null";
             }
             queryCondition = queryCondition + "" + identifiers;
-            return await ErpWeb.Services.MyCode.Utils.M("", queryCondition.Substring(5).Replace("", ""));
+            return await ErpWeb.Services.MyCode.Utils.M("MembershipCategoryType", queryCondition.Substring(5).Replace("", ""));
         }
 
         private static async Task<MembershipCategoryType> Get(MembershipCategoryType q)
@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<MembershipCategoryType>> MembershipCategoryType(int EntryID)
         {
-            return DTO.MembershipCategoryType(await ErpWeb.Services.MyCode.Utils.V("" + EntryID.ToString(CultureInfo.InvariantCulture)));
+            return DTO.MembershipCategoryType(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM MembershipCategoryType WHERE EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture)));
         }
 
         public static async Task<List<MembershipCategoryType>> ListLine1DocumentFilter(string documentValue = "")
@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
             columns += "";
             updates = updates + "" + value;
 
-            return DTO.MembershipCorporate(await Utils.I("", columns.Substring(2), values.Substring(2), updates.Substring(2), queryCondition.Substring(5).Replace("", "")));
+            return DTO.MembershipCorporate(await Utils.I("tbMembershipCorporate", columns.Substring(2), values.Substring(2), updates.Substring(2), queryCondition.Substring(5).Replace("", "")));
         }
     }
 }

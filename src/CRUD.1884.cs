@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
             SetValue += ", " + SetItem;
             SetColumn += ", CreatedOn";
             SetData += ", CreatedOn = " + SetItem;
-            SetItem = "";
+            SetItem = "null";
             SetValue += ", " + SetItem;
             SetColumn += ", UpdatedBy";
             SetData += ", UpdatedBy = " + SetItem;
@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
             SetColumn += ", AdStationFK";
             SetData += ", AdStationFK = " + SetItem;
 
-            SqlDataReader dr = await Utils.I("MembershipNoncorporate", SetColumn.Substring(2), SetValue.Substring(2), SetData.Substring(2), SetColumn_NoQuotes.Substring(5).Replace("'", "''"));
+            SqlDataReader dr = await Utils.I("MembershipNoncorporate", SetColumn.Substring(2), SetValue.Substring(2), SetData.Substring(2), SetColumn_NoQuotes.Substring(5));
             return DTO.MembershipNoncorporate((dr));
         }
     }

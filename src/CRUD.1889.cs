@@ -24,10 +24,10 @@ namespace ErpWeb.Services.Models
             var prevMethodOfBirth = await Get(MethodOfBirth);
 
             col = valNull(MethodOfBirth.EntryID.ToString(CultureInfo.InvariantCulture), true);
-            CurrValues += ", EntryID = " + col; s1 = valNull(MethodOfBirth.MethodOfBirthName); s2 = valNull(prevMethodOfBirth.MethodOfBirthName); if (s1 != s2) PrevValues += " , @MethodOfBirthName = " + s1;
-            s1 = valNull(MethodOfBirth.UpdatedBy.ToString(), true); s2 = valNull(prevMethodOfBirth.UpdatedBy.ToString(), true); if (s1 != s2) PrevValues += " , @UpdatedBy = " + s1;
-            s1 = valNull(Utils.ToDateString(MethodOfBirth.UpdatedOn)); s2 = valNull(Utils.ToDateString(prevMethodOfBirth.UpdatedOn)); if (s1 != s2) PrevValues += " , @UpdatedOn = " + s1;
-            s1 = valNull(MethodOfBirth.IsDeleted.ToString(CultureInfo.InvariantCulture), true); s2 = valNull(prevMethodOfBirth.IsDeleted.ToString(CultureInfo.InvariantCulture), true); if (s1 != s2) PrevValues += " , @IsDeleted = " + s1;
+            CurrValues += ", EntryID = " + col; s1 = valNull(MethodOfBirth.MethodOfBirthName); s2 = valNull(prevMethodOfBirth.MethodOfBirthName); if (s1 != s2) PrevValues += " , MethodOfBirthName = " + s1;
+            s1 = valNull(MethodOfBirth.UpdatedBy.ToString(), true); s2 = valNull(prevMethodOfBirth.UpdatedBy.ToString(), true); if (s1 != s2) PrevValues += " , UpdatedBy = " + s1;
+            s1 = valNull(Utils.ToDateString(MethodOfBirth.UpdatedOn)); s2 = valNull(Utils.ToDateString(prevMethodOfBirth.UpdatedOn)); if (s1 != s2) PrevValues += " , UpdatedOn = " + s1;
+            s1 = valNull(MethodOfBirth.IsDeleted.ToString(CultureInfo.InvariantCulture), true); s2 = valNull(prevMethodOfBirth.IsDeleted.ToString(CultureInfo.InvariantCulture), true); if (s1 != s2) PrevValues += " , IsDeleted = " + s1;
             if (PrevValues == "")
                 return null;
 

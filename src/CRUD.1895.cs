@@ -75,11 +75,11 @@ namespace ErpWeb.Services.Models
             sqlv = sqlv + "," + fk;
             value = value + ",CreatedOn" + fk;
             sql += " ,CreatedOn=@CreatedOn ";
-            fk = "";
+            fk = "null";
             sqlv = sqlv + "," + fk;
             value = value + ",UpdatedBy" + fk;
             sql += " ,UpdatedBy=@UpdatedBy ";
-            fk = "";
+            fk = "null";
             sqlv = sqlv + "," + fk;
             value = value + ",UpdatedOn" + fk;
             sql += " ,UpdatedOn=@UpdatedOn ";

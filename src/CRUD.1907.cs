@@ -82,15 +82,15 @@ namespace ErpWeb.Services.Models
             T = Utils.valNull(C.Amount.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             B +=  "Amount, "; A += "," + T; UPDATEVALUES += ", Amount = " + T;
             T = Utils.valNull(C.PayingCardFK.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
-            VALUES = VALUES + ",[PayingCardFK]=" + T; A += "," + T; UPDATEVALUES += ", PayingCardFK = " + T;
+            VALUES = VALUES + " AND [PayingCardFK] = " + T; A += "," + T; UPDATEVALUES += ", PayingCardFK = " + T;
             B +=  "PayingCardFK, ";
             T = Utils.valNull(C.ReceivingCardFK.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
-            VALUES = VALUES + ",[ReceivingCardFK]=" + T; A += "," + T; UPDATEVALUES += ", ReceivingCardFK = " + T;
+            VALUES = VALUES + " AND [ReceivingCardFK] = " + T; A += "," + T; UPDATEVALUES += ", ReceivingCardFK = " + T;
             B +=  "ReceivingCardFK, ";
             T = Utils.valNull(C.UserDeviceFK.ToString(), true);
             A += "," + T; B +=  "UserDeviceFK, "; UPDATEVALUES += ", UserDeviceFK = " + T;
             T = Utils.valNull(Utils.ToDateString(C.TransDate));
-            VALUES = VALUES + ",[TransDate]=" + T; A += "," + T;
+            VALUES = VALUES + " AND [TransDate] = " + T; A += "," + T;
             B +=  "TransDate, "; UPDATEVALUES += ", TransDate = " + T;
             T = Utils.valNull(C.Ref);
             A += "," + T; B +=  "Ref, "; UPDATEVALUES += ", Ref = " + T;
@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
             A += "," + T;
             B +=  "NfcCollectionFK, "; UPDATEVALUES += ", NfcCollectionFK = " + T;
 
-            return DTO.NfcPayment(await Utils.I("NfcPayment", B.Substring(2), A.Substring(1), UPDATEVALUES.Substring(2), VALUES.Substring(5).Replace(" AND"," ")));
+            return DTO.NfcPayment(await Utils.I("NfcPayment", B.TrimEnd(',', ' '), A.Substring(1), UPDATEVALUES.Substring(2), VALUES.Substring(5).Replace(" AND"," ")));
 
         }
 

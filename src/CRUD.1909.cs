@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<Noncorporate>> Noncorporate(Int32 EntryID)
         {
-            SqlDataReader dr = await V(" AND Noncorporate.EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader dr = await V("SELECT * FROM dbo.tbNoncorporate Noncorporate WHERE 1=1 AND Noncorporate.EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture));
             List<Noncorporate> list = DTO.Noncorporate(dr);
             return list;
         }

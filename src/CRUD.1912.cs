@@ -34,12 +34,12 @@ namespace ErpWeb.Services.Models
             string pairs = "";
             string values = "";
             value = Utils.valNull(Post.NoncorporateIdentificationFK.ToString(CultureInfo.InvariantCulture), true);
-            parameters += ",@NoncorporateIdentificationFK=" + value;
+            parameters += " AND NoncorporateIdentificationFK = " + value;
             pairs += "@NoncorporateIdentificationFKSQS" + value;
             columns += ",NoncorporateIdentificationFK";
             values += ", " + value;
             value = Utils.valNull(Post.Filename);
-            parameters += ",@Filename=" + value;
+            parameters += " AND Filename = " + value;
             pairs += "@FilenameSQS" + value;
             columns += ",Filename";
             values += ", " + value;

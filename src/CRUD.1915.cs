@@ -135,112 +135,112 @@ namespace ErpWeb.Services.Models
             parameterValue = narcorporateLocation.NoncorporateFK.ToString(CultureInfo.InvariantCulture).valNull(true);
             duplicateFilter += " AND [NoncorporateFK] = " + parameterValue;
             columnName += ", [NoncorporateFK]";
-            parameterName += ", @NoncorporateFK=" + parameterValue;
+            parameterName += ", NoncorporateFK=" + parameterValue;
             sqlInsert += ", " + parameterValue;
 
             parameterValue = narcorporateLocation.AddressLocationFK.ToString(CultureInfo.InvariantCulture).valNull(true);
             duplicateFilter += " AND [AddressLocationFK] = " + parameterValue;
             columnName += ", [AddressLocationFK]";
-            parameterName += ", @AddressLocationFK=" + parameterValue;
+            parameterName += ", AddressLocationFK=" + parameterValue;
             sqlInsert += ", " + parameterValue;
 
             parameterValue = narcorporateLocation.DateOccupied.ToDateString().valNull();
             duplicateFilter += " AND [DateOccupied] = " + parameterValue;
             columnName += ", [DateOccupied]";
-            parameterName += ", @DateOccupied=" + parameterValue;
+            parameterName += ", DateOccupied=" + parameterValue;
             sqlInsert += ", " + parameterValue;
 
             parameterValue = narcorporateLocation.DateVacated.ToDateString().valNull();
             columnName += ", [DateVacated]";
-            parameterName += ", @DateVacated=" + parameterValue;
+            parameterName += ", DateVacated=" + parameterValue;
             sqlInsert += ", " + parameterValue;
 
             parameterValue = narcorporateLocation.IsOffice.ToString(CultureInfo.InvariantCulture).valNull(true);
             columnName += ", [IsOffice]";
-            parameterName += ", @IsOffice=" + parameterValue;
+            parameterName += ", IsOffice=" + parameterValue;
             sqlInsert += ", " + parameterValue;
 
             parameterValue = narcorporateLocation.IsResidence.ToString(CultureInfo.InvariantCulture).valNull(true);
             columnName += ", [IsResidence]";
-            parameterName += ", @IsResidence=" + parameterValue;
+            parameterName += ", IsResidence=" + parameterValue;
             sqlInsert += ", " + parameterValue;
 
             parameterValue = narcorporateLocation.IsGuestHouse.ToString(CultureInfo.InvariantCulture).valNull(true);
             columnName += ", [IsGuestHouse]";
-            parameterName += ", @IsGuestHouse=" + parameterValue;
+            parameterName += ", IsGuestHouse=" + parameterValue;
             sqlInsert += ", " + parameterValue;
 
             parameterValue = narcorporateLocation.IsHotel.ToString(CultureInfo.InvariantCulture).valNull(true);
             columnName += ", [IsHotel]";
-            parameterName += ", @IsHotel=" + parameterValue;
+            parameterName += ", IsHotel=" + parameterValue;
             sqlInsert += ", " + parameterValue;
 
             parameterValue = narcorporateLocation.CostPaidBy.ToString().valNull(true);
             columnName += ", [CostPaidBy]";
-            parameterName += ", @CostPaidBy=" + parameterValue;
+            parameterName += ", CostPaidBy=" + parameterValue;
             sqlInsert += ", " + parameterValue;
 
             parameterValue = narcorporateLocation.LandlordFK.ToString().valNull(true);
             columnName += ", [LandlordFK]";
-            parameterName += ", @LandlordFK=" + parameterValue;
+            parameterName += ", LandlordFK=" + parameterValue;
             sqlInsert += ", " + parameterValue;
 
             parameterValue = narcorporateLocation.LastInspectionFK.ToString().valNull(true);
             columnName += ", [LastInspectionFK]";
-            parameterName += ", @LastInspectionFK=" + parameterValue;
+            parameterName += ", LastInspectionFK=" + parameterValue;
             sqlInsert += ", " + parameterValue;
 
             parameterValue = narcorporateLocation.Notes.valNull();
             columnName += ", [Notes]";
-            parameterName += ", @Notes=" + parameterValue;
+            parameterName += ", Notes=" + parameterValue;
             sqlInsert += ", " + parameterValue;
 
             parameterValue = narcorporateLocation.CreatedBy.ToString().valNull(true);
             columnName += ", [CreatedBy]";
-            parameterName += ", @CreatedBy=" + parameterValue;
+            parameterName += ", CreatedBy=" + parameterValue;
             sqlInsert += ", " + parameterValue;
             parameterValue = narcorporateLocation.CreatedOn.ToDateString().valNull();
             columnName += ", [CreatedOn]";
-            parameterName += ", @CreatedOn=" + parameterValue;
+            parameterName += ", CreatedOn=" + parameterValue;
             sqlInsert += ", " + parameterValue;
 
             parameterValue = "null";
             columnName += ", [UpdatedBy]";
-            parameterName += ", @UpdatedBy=" + parameterValue;
+            parameterName += ", UpdatedBy=" + parameterValue;
             sqlInsert += ", " + parameterValue;
             parameterValue = "null";
             columnName += ", [UpdatedOn]";
-            parameterName += ", @UpdatedOn=" + parameterValue;
+            parameterName += ", UpdatedOn=" + parameterValue;
             sqlInsert += ", " + parameterValue;
 
             parameterValue = "'1'";
             columnName += ", [IsActive]";
-            parameterName += ", @IsActive=" + parameterValue;
+            parameterName += ", IsActive=" + parameterValue;
             sqlInsert += ", " + parameterValue;
 
             parameterValue = narcorporateLocation.LocationName.valNull();
             duplicateFilter += " AND [LocationName] = " + parameterValue;
             columnName += ", [LocationName]";
-            parameterName += ", @LocationName=" + parameterValue;
+            parameterName += ", LocationName=" + parameterValue;
             sqlInsert += ", " + parameterValue;
 
             parameterValue = narcorporateLocation.AddressVerified.ToString().valNull(true);
             columnName += ", [AddressVerified]";
-            parameterName += ", @AddressVerified=" + parameterValue;
+            parameterName += ", AddressVerified=" + parameterValue;
             sqlInsert += ", " + parameterValue;
 
             parameterValue = narcorporateLocation.VerifiedBy.ToString().valNull(true);
             columnName += ", [VerifiedBy]";
-            parameterName += ", @VerifiedBy=" + parameterValue;
+            parameterName += ", VerifiedBy=" + parameterValue;
             sqlInsert += ", " + parameterValue;
 
             parameterValue = narcorporateLocation.AdjoiningStreets.valNull();
             columnName += ", [AdjoiningStreets]";
-            parameterName += ", @AdjoiningStreets=" + parameterValue;
+            parameterName += ", AdjoiningStreets=" + parameterValue;
             sqlInsert += ", " + parameterValue;
 
             System.Data.SqlClient.SqlDataReader dataReader = await Utils.I(
-                "EXEC [dbo].[NoncorporateLocation.Create] ",
+                "NoncorporateLocation",
                columnName.Substring(2),
                sqlInsert.Substring(2),
                parameterName.Substring(2),

@@ -167,7 +167,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<NoncorporateMaritalProfile>> NoncorporateMaritalProfile(int entryId)
         {
 
-            var reader = await V(@"where EntryID = " + entryId.ToString(CultureInfo.InvariantCulture));
+            var reader = await V(@"SELECT * FROM dbo.tbNoncorporateMaritalProfile where EntryID = " + entryId.ToString(CultureInfo.InvariantCulture));
 
             return DTO.NoncorporateMaritalProfile(reader);
         }

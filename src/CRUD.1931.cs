@@ -66,7 +66,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<OverTimeProcessing>> OverTimeProcessing(int EntryID)
 		{
-			SqlDataReader rdr = await Utils.V("Where EntryID= " + EntryID.ToString(CultureInfo.InvariantCulture));
+			SqlDataReader rdr = await Utils.V("SELECT * FROM dbo.tbOverTimeProcessing Where EntryID= " + EntryID.ToString(CultureInfo.InvariantCulture));
 			return DTO.OverTimeProcessing(rdr);
 		}
 
@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
 				throw new Exception("Invalid Created On");
 			}
 
-			SqlDataReader rdr = await Utils.V("Where EntryID= " + EntryID + " And TenantFK= " + TenantFK + " And CreatedBy= " + CreatedBy + " And CreatedOn= " + CreatedOn);
+			SqlDataReader rdr = await Utils.V("SELECT * FROM dbo.tbOverTimeProcessing Where EntryID= " + EntryID + " And TenantFK= " + TenantFK + " And CreatedBy= " + CreatedBy + " And CreatedOn= " + CreatedOn);
 			return DTO.OverTimeProcessing(rdr);
 		}
 
@@ -121,12 +121,12 @@ namespace ErpWeb.Services.Models
 			await BusinessLogic.ValidateBeforePost(dt, Utils.CrudAction.Create);
 			string sFKs = "", sFields = "", sValues = "", sToSave = "";
 			string sParse = Utils.valNull(dt.ProcessingActionFK.ToString(CultureInfo.InvariantCulture), true);
-			sFKs = sFKs + ", ProcessingActionFK=" + sParse;
+			sFKs = sFKs + " AND ProcessingActionFK=" + sParse;
 			sValues = sValues + "," + sParse;
 			sFields = sFields + ", ProcessingActionFK";
 			sToSave = sToSave + "; ProcessingActionFK=" + sParse;
 			sParse = Utils.valNull(dt.ParentFK.ToString(), true);
-			sFKs = sFKs + ", ParentFK=" + sParse;
+			sFKs = sFKs + " AND ParentFK=" + sParse;
 			sValues = sValues + "," + sParse;
 			sFields = sFields + ", ParentFK";
 			sToSave = sToSave + "; ParentFK=" + sParse;
@@ -175,7 +175,7 @@ namespace ErpWeb.Services.Models
 			sValues = sValues + "," + sParse;
 			sFields = sFields + ", RecordType";
 			sToSave = sToSave + "; RecordType=" + sParse;
-			SqlDataReader rdr = await Utils.I("Insert Into ProcessingAction(ThirdPartyFK,Bit_cfg,Custom) Values(:ThirdPartyFK,:Bit_cfg,:Custom)", sFields.Substring(2), sValues.Substring(1), sToSave.Substring(2), sFKs.Substring(5).Replace(";", ","));
+			SqlDataReader rdr = await Utils.I("tbOverTimeProcessingAction", sFields.Substring(2), sValues.Substring(1), sToSave.Substring(2), sFKs.Substring(5).Replace(";", ","));
 			return DTO.OverTimeProcessingAction(rdr);
 		}
 	}

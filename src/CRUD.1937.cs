@@ -133,42 +133,42 @@ namespace ErpWeb.Services.Models
             strV1 = Utils.valNull(Row.PayGradeFK.ToString(CultureInfo.InvariantCulture), true);
             strV2 = Utils.valNull(CurrentRow.PayGradeFK.ToString(CultureInfo.InvariantCulture), true);
             if (strV1 != strV2)
-                strNewValues = strNewValues + ", " + "PayGradeFK" + ": " + "The new value is " + strV1;
+                strNewValues = strNewValues + ", " + "PayGradeFK" + "=" + strV1;
 
             strV1 = Utils.valNull(Row.PayItemFK.ToString(CultureInfo.InvariantCulture), true);
             strV2 = Utils.valNull(CurrentRow.PayItemFK.ToString(CultureInfo.InvariantCulture), true);
             if (strV1 != strV2)
-                strNewValues = strNewValues + ", " + "PayItemFK" + ": " + "The new value is " + strV1;
+                strNewValues = strNewValues + ", " + "PayItemFK" + "=" + strV1;
 
             strV1 = Utils.valNull(Row.Amount.ToString(CultureInfo.InvariantCulture), true);
             strV2 = Utils.valNull(CurrentRow.Amount.ToString(CultureInfo.InvariantCulture), true);
             if (strV1 != strV2)
-                strNewValues = strNewValues + ", " + "Amount" + ": " + "The new value is " + strV1;
+                strNewValues = strNewValues + ", " + "Amount" + "=" + strV1;
 
             strV1 = Utils.valNull(Row.UpdatedBy.ToString(), true);
             strV2 = Utils.valNull(CurrentRow.UpdatedBy.ToString(), true);
             if (strV1 != strV2)
-                strNewValues = strNewValues + ", " + "UpdatedBy" + ": " + "The new value is " + strV1;
+                strNewValues = strNewValues + ", " + "UpdatedBy" + "=" + strV1;
 
             strV1 = Utils.valNull(Utils.ToDateString(Row.UpdatedOn));
             strV2 = Utils.valNull(Utils.ToDateString(CurrentRow.UpdatedOn));
             if (strV1 != strV2)
-                strNewValues = strNewValues + ", " + "UpdatedOn" + ": " + "The new value is " + strV1;
+                strNewValues = strNewValues + ", " + "UpdatedOn" + "=" + strV1;
 
             strV1 = Utils.valNull(Row.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             strV2 = Utils.valNull(CurrentRow.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             if (strV1 != strV2)
-                strNewValues = strNewValues + ", " + "IsDeleted" + ": " + "The new value is " + strV1;
+                strNewValues = strNewValues + ", " + "IsDeleted" + "=" + strV1;
 
             strV1 = Utils.valNull(Utils.ToDateString(Row.StartDate));
             strV2 = Utils.valNull(Utils.ToDateString(CurrentRow.StartDate));
             if (strV1 != strV2)
-                strNewValues = strNewValues + ", " + "StartDate" + ": " + "The new value is " + strV1;
+                strNewValues = strNewValues + ", " + "StartDate" + "=" + strV1;
 
             strV1 = Utils.valNull(Utils.ToDateString(Row.EndDate));
             strV2 = Utils.valNull(Utils.ToDateString(CurrentRow.EndDate));
             if (strV1 != strV2)
-                strNewValues = strNewValues + ", " + "EndDate" + ": " + "The new value is " + strV1;
+                strNewValues = strNewValues + ", " + "EndDate" + "=" + strV1;
 
             if (strNewValues == "")
             {

@@ -112,143 +112,143 @@ namespace ErpWeb.Services.Models
             condition = condition + ", " + value;
             values = values + ", " + value;
             fields = fields + ", [PayItemFK]";
-            parameters = parameters + ", @PayItemFK" + value;
+            parameters = parameters + ", PayItemFK=" + value;
             
             // Field Name: Amount
             value = payHistory.Amount.ToString(CultureInfo.InvariantCulture).valNull(true);
             values = values + ", " + value;
             fields = fields + ", [Amount]";
-            parameters = parameters + ", @Amount" + value;
+            parameters = parameters + ", Amount=" + value;
             
             // Field Name: CurrencyFK
             value = payHistory.CurrencyFK.ToString().valNull(true);
             values = values + ", " + value;
             fields = fields + ", [CurrencyFK]";
-            parameters = parameters + ", @CurrencyFK" + value;
+            parameters = parameters + ", CurrencyFK=" + value;
             
             // Field Name: EmployeeFK
             value = payHistory.EmployeeFK.ToString(CultureInfo.InvariantCulture).valNull(true);
             condition = condition + ", " + value;
             values = values + ", " + value;
             fields = fields + ", [EmployeeFK]";
-            parameters = parameters + ", @EmployeeFK" + value;
+            parameters = parameters + ", EmployeeFK=" + value;
             
             // Field Name: PayGradeFK
             value = payHistory.PayGradeFK.ToString(CultureInfo.InvariantCulture).valNull(true);
             values = values + ", " + value;
             fields = fields + ", [PayGradeFK]";
-            parameters = parameters + ", @PayGradeFK" + value;
+            parameters = parameters + ", PayGradeFK=" + value;
             
             // Field Name: PayRollProcessFK
             value = payHistory.PayRollProcessFK.ToString(CultureInfo.InvariantCulture).valNull(true);
             condition = condition + ", " + value;
             values = values + ", " + value;
             fields = fields + ", [PayRollProcessFK]";
-            parameters = parameters + ", @PayRollProcessFK" + value;
+            parameters = parameters + ", PayRollProcessFK=" + value;
             
             // Field Name: BankTransferDate
             value = payHistory.BankTransferDate.ToDateString().valNull();
             values = values + ", " + value;
             fields = fields + ", [BankTransferDate]";
-            parameters = parameters + ", @BankTransferDate" + value;
+            parameters = parameters + ", BankTransferDate=" + value;
             
             // Field Name: CustomerBankAccountFK
             value = payHistory.CustomerBankAccountFK.ToString().valNull(true);
             condition = condition + ", " + value;
             values = values + ", " + value;
             fields = fields + ", [CustomerBankAccountFK]";
-            parameters = parameters + ", @CustomerBankAccountFK" + value;
+            parameters = parameters + ", CustomerBankAccountFK=" + value;
             
             // Field Name: PostingChartFK
             value = payHistory.PostingChartFK.ToString().valNull(true);
             values = values + ", " + value;
             fields = fields + ", [PostingChartFK]";
-            parameters = parameters + ", @PostingChartFK" + value;
+            parameters = parameters + ", PostingChartFK=" + value;
             
             // Field Name: CreatedBy
             value = payHistory.CreatedBy.ToString().valNull(true);
             values = values + ", " + value;
             fields = fields + ", [CreatedBy]";
-            parameters = parameters + ", @CreatedBy" + value;
+            parameters = parameters + ", CreatedBy=" + value;
             
             // Field Name: CreatedOn
             value = payHistory.CreatedOn.ToDateString().valNull();
             values = values + ", " + value;
             fields = fields + ", [CreatedOn]";
-            parameters = parameters + ", @CreatedOn" + value;
+            parameters = parameters + ", CreatedOn=" + value;
             
             // Field Name: CreatedFromIP
             value = "null";
             values = values + ", " + value;
             fields = fields + ", [CreatedFromIP]";
-            parameters = parameters + ", @CreatedFromIP" + value;
+            parameters = parameters + ", CreatedFromIP=" + value;
             
             // Field Name: CreatedFromLocation
             value = "null";
             values = values + ", " + value;
             fields = fields + ", [CreatedFromLocation]";
-            parameters = parameters + ", @CreatedFromLocation" + value;
+            parameters = parameters + ", CreatedFromLocation=" + value;
             
             // Field Name: CreatedTerminal
             value = "null";
             values = values + ", " + value;
             fields = fields + ", [CreatedTerminal]";
-            parameters = parameters + ", @CreatedTerminal" + value;
+            parameters = parameters + ", CreatedTerminal=" + value;
             
             // Field Name: DeductionBeneficiaryFK
             value = payHistory.DeductionBeneficiaryFK.ToString().valNull(true);
             condition = condition + ", " + value;
             values = values + ", " + value;
             fields = fields + ", [DeductionBeneficiaryFK]";
-            parameters = parameters + ", @DeductionBeneficiaryFK" + value;
+            parameters = parameters + ", DeductionBeneficiaryFK=" + value;
             
             // Field Name: TransRef
             value = payHistory.TransRef.valNull();
             values = values + ", " + value;
             fields = fields + ", [TransRef]";
-            parameters = parameters + ", @TransRef" + value;
+            parameters = parameters + ", TransRef=" + value;
             
             // Field Name: BankTransactionFK
             value = payHistory.BankTransactionFK.ToString().valNull(true);
             values = values + ", " + value;
             fields = fields + ", [BankTransactionFK]";
-            parameters = parameters + ", @BankTransactionFK" + value;
+            parameters = parameters + ", BankTransactionFK=" + value;
             
             // Field Name: BankTransactionObjectFK
             value = payHistory.BankTransactionObjectFK.ToString().valNull(true);
             values = values + ", " + value;
             fields = fields + ", [BankTransactionObjectFK]";
-            parameters = parameters + ", @BankTransactionObjectFK" + value;
+            parameters = parameters + ", BankTransactionObjectFK=" + value;
             
             // Field Name: DeductionBeneficiaryAccountFK
             value = payHistory.DeductionBeneficiaryAccountFK.ToString().valNull(true);
             values = values + ", " + value;
             fields = fields + ", [DeductionBeneficiaryAccountFK]";
-            parameters = parameters + ", @DeductionBeneficiaryAccountFK" + value;
+            parameters = parameters + ", DeductionBeneficiaryAccountFK=" + value;
             
             // Field Name: PayGradeAmountFK
             value = payHistory.PayGradeAmountFK.ToString().valNull(true);
             values = values + ", " + value;
             fields = fields + ", [PayGradeAmountFK]";
-            parameters = parameters + ", @PayGradeAmountFK" + value;
+            parameters = parameters + ", PayGradeAmountFK=" + value;
             
             // Field Name: PayItemDeductionBeneficiaryFK
             value = payHistory.PayItemDeductionBeneficiaryFK.ToString().valNull(true);
             values = values + ", " + value;
             fields = fields + ", [PayItemDeductionBeneficiaryFK]";
-            parameters = parameters + ", @PayItemDeductionBeneficiaryFK" + value;
+            parameters = parameters + ", PayItemDeductionBeneficiaryFK=" + value;
             
             // Field Name: PayItemScheduleFK
             value = payHistory.PayItemScheduleFK.ToString().valNull(true);
             values = values + ", " + value;
             fields = fields + ", [PayItemScheduleFK]";
-            parameters = parameters + ", @PayItemScheduleFK" + value;
+            parameters = parameters + ", PayItemScheduleFK=" + value;
             
             // Field Name: PayGradeEmployeeFK
             value = payHistory.PayGradeEmployeeFK.ToString().valNull(true);
             values = values + ", " + value;
             fields = fields + ", [PayGradeEmployeeFK]";
-            parameters = parameters + ", @PayGradeEmployeeFK" + value;
+            parameters = parameters + ", PayGradeEmployeeFK=" + value;
             
             var rdr = await Utils.I("PayHistory", fields.Substring(2), values.Substring(2), parameters.Substring(2), condition.Substring(5).Replace("Null", "NULL"));
             return DTO.PayHistory(rdr);

@@ -23,13 +23,13 @@ namespace ErpWeb.Services.Models
             A = D = F = G = H = "";
             //-------------------------------------
             F = valNull(C.NoncorporateLocationFK.ToString(CultureInfo.InvariantCulture), true);
-            A += ",[NoncorporateLocationFK]" + F;
+            A += " AND [NoncorporateLocationFK] = " + F;
             G += "," + F;
             D += ",@NoncorporateLocationFK";
             H += ",@NoncorporateLocationFK=" + F;
             //-------------------------------------
             F = valNull(C.Filename);
-            A += ",[Filename]" + F;
+            A += " AND [Filename] = " + F;
             G += "," + F;
             D += ",@Filename";
             H += ",@Filename=" + F;

@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception("Error: Supplied value for parameter 'wildCard' is too long.");
             }
-            var dr = await Utils.V(" Where dbo.fn_GetTextIndirect(" + globalQuery + @",'PensionerAttachment.Filename')" + " Like " + Utils.SingleQuotesExceptNull(wildCard));
+            var dr = await Utils.V("SELECT * FROM dbo.PensionerAttachment Where dbo.fn_GetTextIndirect(" + globalQuery + @",'PensionerAttachment.Filename')" + " Like " + Utils.SingleQuotesExceptNull(wildCard));
             return DTO.PensionerAttachment(dr);
 
         }

@@ -71,11 +71,11 @@ namespace ErpWeb.Services.Models
             ValueList = ValueList + "," + TFCreatedOn;
             KeyField += ",G";
             FieldList = FieldList + ",G=" + TFCreatedOn;
-            TFUpdatedBy = "";
+            TFUpdatedBy = "null";
             ValueList = ValueList + "," + TFUpdatedBy;
             KeyField += ",H";
             FieldList = FieldList + ",H=" + TFUpdatedBy;
-            TFUpdatedOn = "";
+            TFUpdatedOn = "null";
             ValueList = ValueList + "," + TFUpdatedOn;
             KeyField += ",I";
             FieldList = FieldList + ",I=" + TFUpdatedOn;

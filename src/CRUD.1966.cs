@@ -51,25 +51,25 @@ namespace ErpWeb.Services.Models
             FieldValue += ", " + fieldVal;
             Assignment += ", [PlotEncumberanceFK] = " + fieldVal;
             FieldName += ", [PlotEncumberanceFK]";
-            VM += ", PlotEncumberanceFK : " + fieldVal;
+            VM += " AND PlotEncumberanceFK = " + fieldVal;
 
             fieldVal = Utils.valNull(obj.PlotEncumberanceProcessingActionFK.ToString(CultureInfo.InvariantCulture), true);
             FieldValue += ", " + fieldVal;
             Assignment += ", [PlotEncumberanceProcessingActionFK] = " + fieldVal;
             FieldName += ", [PlotEncumberanceProcessingActionFK]";
-            VM += ", PlotEncumberanceProcessingActionFK : " + fieldVal;
+            VM += " AND PlotEncumberanceProcessingActionFK = " + fieldVal;
 
             fieldVal = Utils.valNull(obj.ActionBy.ToString(CultureInfo.InvariantCulture), true);
             FieldValue += ", " + fieldVal;
             Assignment += ", [ActionBy] = " + fieldVal;
             FieldName += ", [ActionBy]";
-            VM += ", ActionBy : " + fieldVal;
+            VM += " AND ActionBy = " + fieldVal;
 
             fieldVal = Utils.valNull(Utils.ToDateString(obj.DateStarted));
             FieldValue += ", " + fieldVal;
             Assignment += ", [DateStarted] = " + fieldVal;
             FieldName += ", [DateStarted]";
-            VM += ", DateStarted : " + fieldVal;
+            VM += " AND DateStarted = " + fieldVal;
 
             fieldVal = Utils.valNull(Utils.ToDateString(obj.DateCompleted));
             FieldValue += ", " + fieldVal;

@@ -24,54 +24,54 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(TempData, Utils.CrudAction.Create);
             string strPlotOwnerShipFK = Utils.valNull(TempData.PlotOwnerShipFK.ToString(CultureInfo.InvariantCulture), true);
             InsertUpdateArgValues += "," + strPlotOwnerShipFK;
-            InsertUpdateArgPrefix +=",@PlotOwnerShipFK" + strPlotOwnerShipFK;
+            InsertUpdateArgPrefix +=",PlotOwnerShipFK=" + strPlotOwnerShipFK;
             FieldNames += "~PlotOwnerShipFK";// dbo.PlotOwnerShipProcessing.PlotOwnerShipFK
             FieldValues +="~"+ strPlotOwnerShipFK;
             string strPlotOwnerShipProcessingActionFK = Utils.valNull(TempData.PlotOwnerShipProcessingActionFK.ToString(CultureInfo.InvariantCulture), true);
             InsertUpdateArgValues += "," + strPlotOwnerShipProcessingActionFK;
-            InsertUpdateArgPrefix +=",@PlotOwnerShipProcessingActionFK" + strPlotOwnerShipProcessingActionFK;
+            InsertUpdateArgPrefix +=",PlotOwnerShipProcessingActionFK=" + strPlotOwnerShipProcessingActionFK;
             FieldNames += "~PlotOwnerShipProcessingActionFK";// dbo.PlotOwnerShipProcessing.PlotOwnerShipProcessingActionFK
             FieldValues +="~"+ strPlotOwnerShipProcessingActionFK;
             string strActionBy = Utils.valNull(TempData.ActionBy.ToString(CultureInfo.InvariantCulture), true);
             InsertUpdateArgValues += "," + strActionBy;
-            InsertUpdateArgPrefix +=",@ActionBy" + strActionBy;
+            InsertUpdateArgPrefix +=",ActionBy=" + strActionBy;
             FieldNames += "~ActionBy";// dbo.PlotOwnerShipProcessing.ActionBy
             FieldValues +="~"+ strActionBy;
             string strDateStarted = Utils.valNull(Utils.ToDateString(TempData.DateStarted));
             InsertUpdateArgValues += "," + strDateStarted;
-            InsertUpdateArgPrefix +=",@DateStarted" + strDateStarted;
+            InsertUpdateArgPrefix +=",DateStarted=" + strDateStarted;
             FieldNames += "~DateStarted";// dbo.PlotOwnerShipProcessing.DateStarted
             FieldValues +="~"+ strDateStarted;
             string strDateCompleted = Utils.valNull(Utils.ToDateString(TempData.DateCompleted));
-            InsertUpdateArgPrefix +=",@DateCompleted" + strDateCompleted;
+            InsertUpdateArgPrefix +=",DateCompleted=" + strDateCompleted;
             FieldNames += "~DateCompleted";// dbo.PlotOwnerShipProcessing.DateCompleted
             FieldValues +="~"+ strDateCompleted;
             string strNotes = Utils.valNull(TempData.Notes);
-            InsertUpdateArgPrefix +=",@Notes" + strNotes;
+            InsertUpdateArgPrefix +=",Notes=" + strNotes;
             FieldNames += "~Notes";// dbo.PlotOwnerShipProcessing.Notes
             FieldValues +="~"+ strNotes;
             string strCreatedBy = Utils.valNull(TempData.CreatedBy.ToString(), true);
-            InsertUpdateArgPrefix +=",@CreatedBy" + strCreatedBy;
+            InsertUpdateArgPrefix +=",CreatedBy=" + strCreatedBy;
             FieldNames += "~CreatedBy";// dbo.PlotOwnerShipProcessing.CreatedBy
             FieldValues +="~"+ strCreatedBy;
             string strCreatedOn = Utils.valNull(Utils.ToDateString(TempData.CreatedOn));
-            InsertUpdateArgPrefix +=",@CreatedOn" + strCreatedOn;
+            InsertUpdateArgPrefix +=",CreatedOn=" + strCreatedOn;
             FieldNames += "~CreatedOn";// dbo.PlotOwnerShipProcessing.CreatedOn
             FieldValues +="~"+ strCreatedOn;
             string strUpdatedBy = "NULL";
-            InsertUpdateArgPrefix +=",@UpdatedBy" + strUpdatedBy;
+            InsertUpdateArgPrefix +=",UpdatedBy=" + strUpdatedBy;
             FieldNames += "~UpdatedBy";// dbo.PlotOwnerShipProcessing.UpdatedBy
             FieldValues +="~"+ strUpdatedBy;
             string strUpdatedOn = "NULL";
-            InsertUpdateArgPrefix +=",@UpdatedOn" + strUpdatedOn;
+            InsertUpdateArgPrefix +=",UpdatedOn=" + strUpdatedOn;
             FieldNames += "~UpdatedOn";// dbo.PlotOwnerShipProcessing.UpdatedOn
             FieldValues +="~"+ strUpdatedOn;
             string strIsDeleted = "0";
-            InsertUpdateArgPrefix +=",@IsDeleted" + strIsDeleted;
+            InsertUpdateArgPrefix +=",IsDeleted=" + strIsDeleted;
             FieldNames += "~IsDeleted";// dbo.PlotOwnerShipProcessing.IsDeleted
             FieldValues +="~"+ strIsDeleted;
 
-            SqlDataReader ReturnedData = await Utils.I("dbo.PlotOwnerShipProcessing", FieldNames.Substring(2), FieldValues.Substring(2), InsertUpdateArgPrefix.Substring(2), InsertUpdateArgValues.Substring(5).Replace("'NULL'","NULL"));
+            SqlDataReader ReturnedData = await Utils.I("dbo.PlotOwnerShipProcessing", FieldNames.Substring(2), FieldValues.Substring(2), InsertUpdateArgPrefix.Substring(1), InsertUpdateArgValues.Substring(5).Replace("'NULL'","NULL"));
 
             result = DTO.PlotOwnerShipProcessing(ReturnedData);
 
@@ -99,60 +99,60 @@ namespace ErpWeb.Services.Models
         string strPlotOwnerShipFK = Utils.valNull(TempData.PlotOwnerShipFK.ToString(CultureInfo.InvariantCulture), true);
         if (strOldPlotOwnerShipFK != strPlotOwnerShipFK) 
         { 
-            OldVals += ",@PlotOwnerShipFK" + strPlotOwnerShipFK;// dbo.PlotOwnerShipProcessing.PlotOwnerShipFK
+            OldVals += ",PlotOwnerShipFK=" + strPlotOwnerShipFK;// dbo.PlotOwnerShipProcessing.PlotOwnerShipFK
         }
         string strOldPlotOwnerShipProcessingActionFK = Utils.valNull(oldData.PlotOwnerShipProcessingActionFK.ToString(CultureInfo.InvariantCulture), true);
         string strPlotOwnerShipProcessingActionFK = Utils.valNull(TempData.PlotOwnerShipProcessingActionFK.ToString(CultureInfo.InvariantCulture), true);
         if (strOldPlotOwnerShipProcessingActionFK != strPlotOwnerShipProcessingActionFK) 
         { 
-            OldVals += ",@PlotOwnerShipProcessingActionFK" + strPlotOwnerShipProcessingActionFK;// dbo.PlotOwnerShipProcessing.PlotOwnerShipProcessingActionFK
+            OldVals += ",PlotOwnerShipProcessingActionFK=" + strPlotOwnerShipProcessingActionFK;// dbo.PlotOwnerShipProcessing.PlotOwnerShipProcessingActionFK
         }
         string strOldActionBy = Utils.valNull(oldData.ActionBy.ToString(CultureInfo.InvariantCulture), true);
         string strActionBy = Utils.valNull(TempData.ActionBy.ToString(CultureInfo.InvariantCulture), true);
         if (strOldActionBy != strActionBy) 
         { 
-            OldVals += ",@ActionBy" + strActionBy;// dbo.PlotOwnerShipProcessing.ActionBy
+            OldVals += ",ActionBy=" + strActionBy;// dbo.PlotOwnerShipProcessing.ActionBy
         }
         string strOldDateStarted = Utils.valNull(Utils.ToDateString(oldData.DateStarted));
         string strDateStarted = Utils.valNull(Utils.ToDateString(TempData.DateStarted));
         if (strOldDateStarted != strDateStarted) 
         { 
-            OldVals += ",@DateStarted" + strDateStarted;// dbo.PlotOwnerShipProcessing.DateStarted
+            OldVals += ",DateStarted=" + strDateStarted;// dbo.PlotOwnerShipProcessing.DateStarted
         }
         string strOldDateCompleted = Utils.valNull(Utils.ToDateString(oldData.DateCompleted));
         string strDateCompleted = Utils.valNull(Utils.ToDateString(TempData.DateCompleted));
         if (strOldDateCompleted != strDateCompleted) 
         { 
-            OldVals += ",@DateCompleted" + strDateCompleted;// dbo.PlotOwnerShipProcessing.DateCompleted
+            OldVals += ",DateCompleted=" + strDateCompleted;// dbo.PlotOwnerShipProcessing.DateCompleted
         }
         string strOldNotes = Utils.valNull(oldData.Notes);
         string strNotes = Utils.valNull(TempData.Notes);
         if (strOldNotes != strNotes) 
         { 
-            OldVals += ",@Notes" + strNotes;// dbo.PlotOwnerShipProcessing.Notes
+            OldVals += ",Notes=" + strNotes;// dbo.PlotOwnerShipProcessing.Notes
         }
         string strOldUpdatedBy = Utils.valNull(oldData.UpdatedBy.ToString(), true);
         string strUpdatedBy = Utils.valNull(TempData.UpdatedBy.ToString(), true);
         if (strOldUpdatedBy != strUpdatedBy) 
         { 
-            OldVals += ",@UpdatedBy" + strUpdatedBy;// dbo.PlotOwnerShipProcessing.UpdatedBy
+            OldVals += ",UpdatedBy=" + strUpdatedBy;// dbo.PlotOwnerShipProcessing.UpdatedBy
         }
         string strOldUpdatedOn = Utils.valNull(Utils.ToDateString(oldData.UpdatedOn));
         string strUpdatedOn = Utils.valNull(Utils.ToDateString(TempData.UpdatedOn));
         if (strOldUpdatedOn != strUpdatedOn) 
         { 
-            OldVals += ",@UpdatedOn" + strUpdatedOn;// dbo.PlotOwnerShipProcessing.UpdatedOn
+            OldVals += ",UpdatedOn=" + strUpdatedOn;// dbo.PlotOwnerShipProcessing.UpdatedOn
         }
         string strOldIsDeleted = Utils.valNull(oldData.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
         string strIsDeleted = Utils.valNull(TempData.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
         if (strOldIsDeleted != strIsDeleted) 
         { 
-            OldVals += ",@IsDeleted" + strIsDeleted;// dbo.PlotOwnerShipProcessing.IsDeleted
+            OldVals += ",IsDeleted=" + strIsDeleted;// dbo.PlotOwnerShipProcessing.IsDeleted
         }
 
             if (OldVals != "")
             {
-                SqlDataReader ReturnedData = await Utils.K("dbo.PlotOwnerShipProcessing", OldVals.Substring(2), InsertUpdateArgs.Substring(5).Replace("'NULL'","NULL"));
+                SqlDataReader ReturnedData = await Utils.K("dbo.PlotOwnerShipProcessing", OldVals.Substring(1), InsertUpdateArgs.Substring(5).Replace("'NULL'","NULL"));
 
                 result = DTO.PlotOwnerShipProcessing(ReturnedData);
             }

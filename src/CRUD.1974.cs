@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<PlotSurvey>> PlotSurvey(int PlotSurveyID)
         {
-            SqlDataReader reader = await Utils.V(" and PlotSurveyID = " + PlotSurveyID.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            SqlDataReader reader = await Utils.V("SELECT * FROM dbo.tbPlotSurvey WHERE 1=1 and PlotSurveyID = " + PlotSurveyID.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.PlotSurvey(reader);
         }
         public static async Task<List<PlotSurvey>> ComboPlotSurvey()
@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception("Invalid DateTime Format");
             }
-            SqlDataReader reader = await Utils.V(" and EntryID = " + EntryID);
+            SqlDataReader reader = await Utils.V("SELECT * FROM dbo.tbPlotSurvey WHERE 1=1 and EntryID = " + EntryID);
             return DTO.PlotSurvey(reader);
         }
         public static async Task<List<PlotSurvey>> PlotSurveyList(string Filter, int Rows, int startRowIndex)

@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
 
             valText = Utils.valNull(N.EntryID.ToString(CultureInfo.InvariantCulture), true);
 
-            lv = lv + ", @EntryID" + valText;
+            lv = lv + " AND EntryID = " + valText;
 
             valText = Utils.valNull(N.ProjectFK.ToString(CultureInfo.InvariantCulture), true);
             valExist = Utils.valNull(ori.ProjectFK.ToString(CultureInfo.InvariantCulture), true);
@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
             lv = N.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(lv)) lv = "null";
 
-            query = query + ", @EntryID" + lv;
+            query = query + " AND EntryID = " + lv;
 
             return await ErpWeb.Services.MyCode.Utils.M("dbo.HJDB", query.Substring(5).Replace("'null'", "null"));
         }

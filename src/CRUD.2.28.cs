@@ -18,12 +18,12 @@ namespace ErpWeb.Services.Models
             var o4 = "";
             var o5 = "";
             var data = Utils.valNull(o.HotelRoomCategoryFK.ToString(CultureInfo.InvariantCulture), true);
-            o2 += ",@HotelRoomCategoryFK=" + data;
+            o2 += " AND HotelRoomCategoryFK = " + data;
             o4 += "," + data;
             o1 += ",[HotelRoomCategoryFK]";
             o5 += ",[HotelRoomCategoryFK]=" + data;
             data = Utils.valNull(o.Filename);
-            o2 += ",@Filename=" + data;
+            o2 += " AND Filename = " + data;
             o4 += "," + data;
             o1 += ",[Filename]";
             o5 += ",[Filename]=" + data;
@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models
             o4 += "," + data;
             o1 += ",[IsDeleted]";
             o5 += ",[IsDeleted]=" + data;
-            SqlDataReader sqlDataReader = await Utils.I("HotelRoomCategoryAttachmentTableLens 2101", o1.Substring(1), o4.Substring(1), o5.Substring(1), o2.Substring(5).Replace("GFDRTY", "@")); 
+            SqlDataReader sqlDataReader = await Utils.I("HotelRoomCategoryAttachment", o1.Substring(1), o4.Substring(1), o5.Substring(1), o2.Substring(5).Replace("GFDRTY", "@")); 
             #region data-rows
             var dbObjects = DTO.HotelRoomCategoryAttachment(sqlDataReader);
             #endregion
@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
             {
                 return null;
             }
-            SqlDataReader sqlDataReader = await Utils.K("HotelRoomCategoryAttachmentTableLens 2101", o1.Substring(1), o2.Substring(1).Replace("GFDRTY", "@")); 
+            SqlDataReader sqlDataReader = await Utils.K("HotelRoomCategoryAttachment", o1.Substring(1), o2.Substring(1).Replace("GFDRTY", "@")); 
             #region data-rows
             var dbObjects = DTO.HotelRoomCategoryAttachment(sqlDataReader);
             #endregion
@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
             o2 = o.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(o2)) { o2 = "null"; }
             o1 += ",EntryID=" + o2;
-            int result = await Utils.M("HotelRoomCategoryAttachmentTableLens 2101", o1.Substring(1).Replace("GFDRTY", "@"));
+            int result = await Utils.M("HotelRoomCategoryAttachment", o1.Substring(1).Replace("GFDRTY", "@"));
             return result;
         }
     }

@@ -14,12 +14,12 @@ namespace ErpWeb.Services.Models
             string FiledsList = ""; string ParameterValuePairsList = ""; string NewValue = ""; string ParametersList = "";
             string NewEntry = "";
             NewValue = Utils.valNull(EquipmentAttachment.EquipmentFK.ToString(CultureInfo.InvariantCulture), true);
-            ParameterValuePairsList = ParameterValuePairsList + ", @EquipmentFK=" + NewValue;
+            ParameterValuePairsList = ParameterValuePairsList + " AND EquipmentFK = " + NewValue;
             FiledsList += ", EquipmentFK";
             ParametersList += ", " + NewValue;
             NewEntry = NewEntry + ", EquipmentFK=" + NewValue;
             NewValue = Utils.valNull(EquipmentAttachment.Filename);
-            ParameterValuePairsList = ParameterValuePairsList + ", @Filename=" + NewValue;
+            ParameterValuePairsList = ParameterValuePairsList + " AND Filename = " + NewValue;
             FiledsList += ", Filename";
             ParametersList += ", " + NewValue;
             NewEntry = NewEntry + ", Filename=" + NewValue;
@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
             FiledsList += ", IsDeleted";
             ParametersList += ", " + NewValue;
             NewEntry = NewEntry + ", IsDeleted=" + NewValue + "";
-            List<EquipmentAttachment> MyList = DTO.EquipmentAttachment(await Utils.I("sp_InsertOrEdit ", FiledsList.Substring(2), ParametersList.Substring(2), NewEntry.Substring(2), ParameterValuePairsList.Substring(5).Replace("'", "''")));
+            List<EquipmentAttachment> MyList = DTO.EquipmentAttachment(await Utils.I("sp_InsertOrEdit ", FiledsList.Substring(2), ParametersList.Substring(2), NewEntry.Substring(2), ParameterValuePairsList.Substring(5)));
             return MyList;
         }
         public static async Task<List<EquipmentAttachment>> EditExistingEntry(EquipmentAttachment EquipmentAttachment)

@@ -19,12 +19,12 @@ namespace ErpWeb.Services.Models
             String Item = "";
             String name = "";
             value = valNull(TaxAuditComplaintNotes.TaxAuditComplaintsFK.ToString(CultureInfo.InvariantCulture), true);
-            values = values + ",[TaxAuditComplaintsFK]='" + value;
+            values = values + " AND [TaxAuditComplaintsFK]=" + value;
             Item = Item + "," + value;
             item += ",[TaxAuditComplaintsFK]";
             name = name + ",[TaxAuditComplaintsFK]='" + value;
             value = valNull(TaxAuditComplaintNotes.ComplaintTitle);
-            values = values + ",[ComplaintTitle]=" + value;
+            values = values + " AND [ComplaintTitle] = " + value;
             Item = Item + "," + value;
             item += ",[ComplaintTitle]";
             name = name + ",[ComplaintTitle]=" + value;

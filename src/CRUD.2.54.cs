@@ -18,12 +18,12 @@ namespace ErpWeb.Services.Models
             string _Sets = "";
 
             _value = Utils.valNull(row.VehicleOvernightParkingFeeFK.ToString(CultureInfo.InvariantCulture), true);
-            _Fields = _Fields + ",VehicleOvernightParkingFeeFK" + _value;
+            _Fields = _Fields + " AND VehicleOvernightParkingFeeFK = " + _value;
             _Values = _Values + "," + _value;
             _Columns = _Columns + ",VehicleOvernightParkingFeeFK";
             _Sets = _Sets + ",VehicleOvernightParkingFeeFK=" + _value;
             _value = Utils.valNull(row.Filename);
-            _Fields = _Fields + ",Filename" + _value;
+            _Fields = _Fields + " AND Filename = " + _value;
             _Values = _Values + "," + _value;
             _Columns = _Columns + ",Filename";
             _Sets = _Sets + ",Filename=" + _value;

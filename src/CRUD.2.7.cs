@@ -22,12 +22,12 @@ namespace ErpWeb.Services.Models
             Vu = Vu + ", " + G_Str;
             L = L + ", CaseName";
 
-            s = s + ", @CaseName=" + G_Str;
+            s = s + ", CaseName=" + G_Str;
             G_Str = ErpWeb.Services.MyCode.Utils.valNull(T.CaseReference);
             Vu = Vu + ", " + G_Str;
             L = L + ", CaseReference";
 
-            s = s + ", @CaseReference=" + G_Str;
+            s = s + ", CaseReference=" + G_Str;
 
             G_Num = ErpWeb.Services.MyCode.Utils.valNull(T.CaseTypeFK.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             Vu = Vu + ", " + G_Num;
@@ -38,7 +38,7 @@ namespace ErpWeb.Services.Models
             Vu = Vu + ", " + G_Str;
             L = L + ", DateFiled";
 
-            s = s + ", @DateFiled=" + G_Str;
+            s = s + ", DateFiled=" + G_Str;
             G_Num = ErpWeb.Services.MyCode.Utils.valNull(T.PoliceStation.ToString(),true);
             Vu = Vu + ", " + G_Num;
             L = L + ", PoliceStation";
@@ -53,16 +53,16 @@ namespace ErpWeb.Services.Models
             Vu = Vu + ", " + G_Str;
             L = L + ", DateAssigned";
 
-            s = s + ", @DateAssigned=" + G_Str;
+            s = s + ", DateAssigned=" + G_Str;
             G_Str = ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(T.HearingStarted));
             Vu = Vu + ", " + G_Str;
             L = L + ", HearingStarted";
 
-            s = s + ", @HearingStarted=" + G_Str;
+            s = s + ", HearingStarted=" + G_Str;
             G_Str = ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(T.DateResolved));
             Vu = Vu + ", " + G_Str;
             L = L + ", DateResolved";
-            s = s + ", @DateResolved=" + G_Str;
+            s = s + ", DateResolved=" + G_Str;
             G_Num = ErpWeb.Services.MyCode.Utils.valNull(T.ParentFK.ToString(),true);
             Vu = Vu + ", " + G_Num;
             L = L + $", ParentFK";
@@ -79,22 +79,22 @@ namespace ErpWeb.Services.Models
             G_Str = ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(T.CreatedOn));
             Vu = Vu + ", " + G_Str;
             L = L + ", CreatedOn";
-            s = s + ", @CreatedOn=" + G_Str;
+            s = s + ", CreatedOn=" + G_Str;
 
             G_Str = "null";
             Vu = Vu + ", " + G_Str;
             L = L + ", CreatedFromDevice";
-            s = s + ", @CreatedFromDevice=" + G_Str;
+            s = s + ", CreatedFromDevice=" + G_Str;
 
             G_Str = "null";
             Vu = Vu + ", " + G_Str;
             L = L + ", CreatedFromDeviceInfo";
-            s = s + ", @CreatedFromDeviceInfo=" + G_Str;
+            s = s + ", CreatedFromDeviceInfo=" + G_Str;
 
             G_Str = "0";
             Vu = Vu + ", " + G_Str;
             L = L + ", IsDeleted";
-            s = s + ", @IsDeleted=" + G_Str;
+            s = s + ", IsDeleted=" + G_Str;
 
             var R = await ErpWeb.Services.MyCode.Utils.I("JudicialCaseCreate", L.Substring(2), Vu.Substring(2), s.Substring(2), P.Substring(5).Replace("'null'","null"));
             return DTO.JudicialCase(R);

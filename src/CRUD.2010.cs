@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<Revenue>> Revenue(int EntryID)
         {
-            System.Data.SqlClient.SqlDataReader dr = await Utils.V("WHERE EntryID=" + EntryID.ToString(CultureInfo.InvariantCulture));
+            System.Data.SqlClient.SqlDataReader dr = await Utils.V("SELECT * FROM dbo.Revenue WHERE EntryID=" + EntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.Revenue(dr);
         }
     }

@@ -45,8 +45,8 @@ namespace ErpWeb.Services.Models
             String pvalSQL;//SQL字串暫存
 
             psDatas = ""; psFlds = ""; psT = ""; psVals = ""; pvalSQL = "";
-            psT = Utils.valNull(OBJ.School.ToString(CultureInfo.InvariantCulture), true); psDatas += ",@School"; psVals += "," + psT; psFlds += ",School=" + psT; pvalSQL += ",@School=" + psT;
-            psT = Utils.valNull(OBJ.Student.ToString(CultureInfo.InvariantCulture), true); psDatas += ",@Student"; psVals += "," + psT; psFlds += ",Student=" + psT; pvalSQL += ",@Student=" + psT;
+            psT = Utils.valNull(OBJ.School.ToString(CultureInfo.InvariantCulture), true); psDatas += ",@School"; psVals += "," + psT; psFlds += ",School=" + psT; pvalSQL += " AND School = " + psT;
+            psT = Utils.valNull(OBJ.Student.ToString(CultureInfo.InvariantCulture), true); psDatas += ",@Student"; psVals += "," + psT; psFlds += ",Student=" + psT; pvalSQL += " AND Student = " + psT;
             psT = Utils.valNull(Utils.ToDateString(OBJ.AdmissionDate)); psDatas += ",@AdmissionDate"; psVals += "," + psT; psFlds += ",AdmissionDate=" + psT;
             psT = Utils.valNull(Utils.ToDateString(OBJ.ActualGraduationDate)); psDatas += ",@ActualGraduationDate"; psVals += "," + psT; psFlds += ",ActualGraduationDate=" + psT;
             psT = Utils.valNull(Utils.ToDateString(OBJ.ExpectedGraduationDate)); psDatas += ",@ExpectedGraduationDate"; psVals += "," + psT; psFlds += ",ExpectedGraduationDate=" + psT;

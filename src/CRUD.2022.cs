@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<SchoolAdmissionsAttachmentType>> SchoolAdmissionsAttachmentTypeBySchoolAdmissionsFK(int SchoolAdmissionsFK)
         {
-            var DB = await Utils.V("  WHERE sa.SchoolAdmissionsFK=" + SchoolAdmissionsFK.ToString(CultureInfo.InvariantCulture));
+            var DB = await Utils.V("SELECT * FROM dbo.SCHOOLADMISSIONSATTACHMENTTYPE sa  WHERE sa.SchoolAdmissionsFK=" + SchoolAdmissionsFK.ToString(CultureInfo.InvariantCulture));
             return DTO.SchoolAdmissionsAttachmentType(DB);
         }
 
@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("تعداد عبارت وارد شده نامعتبر می باشد.");
             }
 
-            var DB = await Utils.V("  WHERE sa.SchoolAdmissionsFK=(SELECT EntryID FROM [Ap].[tbl_SchoolAdmissions] WHERE StudentCode=" + Utils.SingleQuotesExceptNull(StudentCode));
+            var DB = await Utils.V("SELECT * FROM dbo.SCHOOLADMISSIONSATTACHMENTTYPE sa  WHERE sa.SchoolAdmissionsFK=(SELECT EntryID FROM [Ap].[tbl_SchoolAdmissions] WHERE StudentCode=" + Utils.SingleQuotesExceptNull(StudentCode));
             return DTO.SchoolAdmissionsAttachmentType(DB);
         }
 

@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
                 { temp = "NULL"; };
             QryValues = QryValues + "," + temp;
 
-            int i = await Utils.M("Exec SecurityTpe_Delete", QryValues.Substring(5).Replace(",,", ",NULL,"));
+            int i = await Utils.M("spSecurityTpe", QryValues.Substring(5).Replace(",,", ",NULL,"));
             return i;
         }
 

@@ -172,7 +172,7 @@ namespace ErpWeb.Services.Models
             columns += ", IsActive";
             sets += ", IsActive=" + value;
 
-            SqlDataReader sqlReader = await Utils.I("ShipmentItemsAttachment", columns.Substring(2), values.Substring(2), sets.Substring(2), where.Substring(5).Replace("'", "''"));
+            SqlDataReader sqlReader = await Utils.I("ShipmentItemsAttachment", columns.Substring(2), values.Substring(2), sets.Substring(2), where.Substring(5));
             return DTO.ShipmentItemsAttachment(sqlReader);
         }
     }

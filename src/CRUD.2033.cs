@@ -55,19 +55,19 @@ what, pageNum, pageSize
 
             string COLUMNS = "", VALUES = "", L = "", K = "", N = "";
             
-            L = ErpWeb.Services.MyCode.Utils.valNull(shipmentitemsattachmenttype.ShipmentItemsAttachmentTypeName); K = K + " AND ShipmentItemsAttachmentTypeName=" + L; N = N + ", @ShipmentItemsAttachmentTypeName=" + L;
+            L = ErpWeb.Services.MyCode.Utils.valNull(shipmentitemsattachmenttype.ShipmentItemsAttachmentTypeName); K = K + " AND ShipmentItemsAttachmentTypeName=" + L; N = N + ", ShipmentItemsAttachmentTypeName=" + L;
             COLUMNS += ", ShipmentItemsAttachmentTypeName"; VALUES = VALUES + ", " + L;
-            L = ErpWeb.Services.MyCode.Utils.valNull(shipmentitemsattachmenttype.IsRequired.ToString(CultureInfo.InvariantCulture), true); N = N + ", @IsRequired=" + L;
+            L = ErpWeb.Services.MyCode.Utils.valNull(shipmentitemsattachmenttype.IsRequired.ToString(CultureInfo.InvariantCulture), true); N = N + ", IsRequired=" + L;
             COLUMNS += ", IsRequired"; VALUES = VALUES + ", " + L;
-            L = ErpWeb.Services.MyCode.Utils.valNull(shipmentitemsattachmenttype.CreatedBy.ToString(), true); N = N + ", @CreatedBy=" + L;
+            L = ErpWeb.Services.MyCode.Utils.valNull(shipmentitemsattachmenttype.CreatedBy.ToString(), true); N = N + ", CreatedBy=" + L;
             COLUMNS += ", CreatedBy"; VALUES = VALUES + ", " + L;
-            L = ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(shipmentitemsattachmenttype.CreatedOn)); N = N + ", @CreatedOn=" + L;
+            L = ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(shipmentitemsattachmenttype.CreatedOn)); N = N + ", CreatedOn=" + L;
             COLUMNS += ", CreatedOn"; VALUES = VALUES + ", " + L;
-            L = "null"; N = N + ", @ModifiedBy=" + L;
+            L = "null"; N = N + ", ModifiedBy=" + L;
             COLUMNS += ", ModifiedBy"; VALUES = VALUES + ", " + L;
-            L = "null"; N = N + ", @ModifiedOn=" + L;
+            L = "null"; N = N + ", ModifiedOn=" + L;
             COLUMNS += ", ModifiedOn"; VALUES = VALUES + ", " + L;
-            L = "0"; N = N + ", @IsDeleted=" + L;
+            L = "0"; N = N + ", IsDeleted=" + L;
             COLUMNS += ", IsDeleted"; VALUES = VALUES + ", " + L;
 
             Task<SqlDataReader> _dr = ErpWeb.Services.MyCode.Utils.I("[dbo].[ShipmentItemsAttachmentType]", COLUMNS.Substring(2), VALUES.Substring(2), N.Substring(2), K.Substring(5).Replace(" ", "%20"));
@@ -85,18 +85,18 @@ what, pageNum, pageSize
 
             Q = ErpWeb.Services.MyCode.Utils.valNull(shipmentitemsattachmenttype.EntryID.ToString(CultureInfo.InvariantCulture), true); U1 = U1 + " AND EntryID=" + Q;
             Q = ErpWeb.Services.MyCode.Utils.valNull(shipmentitemsattachmenttype.ShipmentItemsAttachmentTypeName); string P = ErpWeb.Services.MyCode.Utils.valNull(OldShipmentItemsAttachmentTypeData.ShipmentItemsAttachmentTypeName);
-            if (Q != P) { U2 = U2 + ", @ShipmentItemsAttachmentTypeName=" + Q; }
+            if (Q != P) { U2 = U2 + ", ShipmentItemsAttachmentTypeName=" + Q; }
 
             Q = ErpWeb.Services.MyCode.Utils.valNull(shipmentitemsattachmenttype.IsRequired.ToString(CultureInfo.InvariantCulture), true); P = ErpWeb.Services.MyCode.Utils.valNull(OldShipmentItemsAttachmentTypeData.IsRequired.ToString(CultureInfo.InvariantCulture), true);
-            if (Q != P) { U2 = U2 + ", @IsRequired=" + Q; }
+            if (Q != P) { U2 = U2 + ", IsRequired=" + Q; }
 
 
             Q = ErpWeb.Services.MyCode.Utils.valNull(shipmentitemsattachmenttype.UpdatedBy.ToString(), true); P = ErpWeb.Services.MyCode.Utils.valNull(OldShipmentItemsAttachmentTypeData.UpdatedBy.ToString(), true);
-            if (Q != P) { U2 = U2 + ", @ModifiedBy=" + Q; }
+            if (Q != P) { U2 = U2 + ", ModifiedBy=" + Q; }
             Q = ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(shipmentitemsattachmenttype.UpdatedOn)); P = ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(OldShipmentItemsAttachmentTypeData.UpdatedOn));
-            if (Q != P) { U2 = U2 + ", @ModifiedOn=" + Q; }
+            if (Q != P) { U2 = U2 + ", ModifiedOn=" + Q; }
             Q = ErpWeb.Services.MyCode.Utils.valNull(shipmentitemsattachmenttype.IsDeleted.ToString(CultureInfo.InvariantCulture), true); P = ErpWeb.Services.MyCode.Utils.valNull(OldShipmentItemsAttachmentTypeData.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
-            if (Q != P) { U2 = U2 + ", @IsDeleted=" + Q; }
+            if (Q != P) { U2 = U2 + ", IsDeleted=" + Q; }
 
             if (U2 == "") { return null; }
 

@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(i, Utils.CrudAction.Create);
             string p = ""; string f = ""; string sf = ""; string t = ""; string v = "";
             sf = Utils.valNull(i.StaffAttendanceAttachmentTypeName);
-            p += ",@StaffAttendanceAttachmentTypeName=" + sf; t += "," + sf; f += ",StaffAttendanceAttachmentTypeName"; v += ",StaffAttendanceAttachmentTypeName=" + sf;
+            p += " AND StaffAttendanceAttachmentTypeName = " + sf; t += "," + sf; f += ",StaffAttendanceAttachmentTypeName"; v += ",StaffAttendanceAttachmentTypeName=" + sf;
             sf = Utils.valNull(i.IsRequired.ToString(CultureInfo.InvariantCulture), true); t += "," + sf; f += ",IsRequired"; v += ",IsRequired=" + sf;
             sf = Utils.valNull(i.CreatedBy.ToString(), true); t += "," + sf; f += ",CreatedBy"; v += ",CreatedBy=" + sf;
             sf = Utils.valNull(Utils.ToDateString(i.CreatedOn)); t += "," + sf; f += ",CreatedOn"; v += ",CreatedOn=" + sf;

@@ -58,9 +58,9 @@ namespace ErpWeb.Services.Models
             stmt = stmt + ",IsDeleted=" + val;
 
             SqlDataReader r = await ErpWeb.Services.MyCode.Utils.I("TaxAgentCriteria"
-                , sqlFields.Substring(2)
-                , sqlValues.Substring(2)
-                , stmt.Substring(2)
+                , sqlFields.Substring(1)
+                , sqlValues.Substring(1)
+                , stmt.Substring(1)
                 , ssqlFields.Substring(5).Replace("[Action]", "[Action2]"));
 
             return DTO.TaxAgentCriteria(r);
@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models
             o = await CheckTaxAgentCriteria(p);
             TaxAgentCriteria oldData = o;
             val = ErpWeb.Services.MyCode.Utils.valNull(p.EntryID.ToString(CultureInfo.InvariantCulture), true);
-            ssqlFields = ssqlFields + ",EntryID=" + val;
+            ssqlFields = ssqlFields + " AND EntryID=" + val;
 
             val = ErpWeb.Services.MyCode.Utils.valNull(p.CriteriaName);
             val1 = ErpWeb.Services.MyCode.Utils.valNull(oldData.CriteriaName);
@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models
             if (sqlFields == "") return null;
 
             SqlDataReader r = await ErpWeb.Services.MyCode.Utils.K("TaxAgentCriteria"
-                , sqlFields.Substring(2)
+                , sqlFields.Substring(1)
                 , ssqlFields.Substring(5).Replace("[Action]", "[Action2]"));
 
             return DTO.TaxAgentCriteria(r);

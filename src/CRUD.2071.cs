@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<TaxAuditComplaintNotesAttachmentType>> TaxAuditComplaintNotesAttachmentType(int C)
         
         {
-            System.Data.SqlClient.SqlDataReader DR = await Utils.V("select * from TaxAuditComplaintNotesAttachmentType where TaxAuditComplaintNotesAttachmentTypeID=" +
+            System.Data.SqlClient.SqlDataReader DR = await Utils.V("select * from TaxAuditComplaintNotesAttachmentType where EntryID=" +
             C.ToString(CultureInfo.InvariantCulture));
             return DTO.TaxAuditComplaintNotesAttachmentType(DR);
         }

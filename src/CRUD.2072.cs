@@ -81,32 +81,32 @@ namespace ErpWeb.Services.Models
             WhereList += " AND ComplaintTypeName = " + NewValue;
             ValueList += ", " + NewValue;
             ColumnList += ", ComplaintTypeName";
-            ParamList += ", @ComplaintTypeName = " + NewValue;
+            ParamList += ", ComplaintTypeName = " + NewValue;
 
             NewValue = Utils.valNull(o.CreatedBy.ToString(), true);
             ValueList += ", " + NewValue;
             ColumnList += ", CreatedBy";
-            ParamList += ", @CreatedBy = " + NewValue;
+            ParamList += ", CreatedBy = " + NewValue;
 
             NewValue = Utils.valNull(Utils.ToDateString(o.CreatedOn));
             ValueList += ", " + NewValue;
             ColumnList += ", CreatedOn";
-            ParamList += ", @CreatedOn = " + NewValue;
+            ParamList += ", CreatedOn = " + NewValue;
 
             NewValue = "null";
             ValueList += ", " + NewValue;
             ColumnList += ", UpdatedBy";
-            ParamList += ", @UpdatedBy = " + NewValue;
+            ParamList += ", UpdatedBy = " + NewValue;
 
             NewValue = "null";
             ValueList += ", " + NewValue;
             ColumnList += ", UpdatedOn";
-            ParamList += ", @UpdatedOn = " + NewValue;
+            ParamList += ", UpdatedOn = " + NewValue;
 
             NewValue = "0";
             ValueList += ", " + NewValue;
             ColumnList += ", IsDeleted";
-            ParamList += ", @IsDeleted = " + NewValue;
+            ParamList += ", IsDeleted = " + NewValue;
 
             var dr = await Utils.I("TaxAuditComplaintType", ColumnList.Substring(2), ValueList.Substring(2), ParamList.Substring(2), WhereList.Substring(5).Replace(", ", ","));
             return DTO.TaxAuditComplaintType(dr);
@@ -138,19 +138,19 @@ namespace ErpWeb.Services.Models
 
             NewValue = Utils.valNull(o.ComplaintTypeName);
             OldValue = Utils.valNull(db.ComplaintTypeName);
-            if (NewValue != OldValue) ParamList += ", @ComplaintTypeName = " + NewValue;
+            if (NewValue != OldValue) ParamList += ", ComplaintTypeName = " + NewValue;
 
             NewValue = Utils.valNull(o.UpdatedBy.ToString(), true);
             OldValue = Utils.valNull(db.UpdatedBy.ToString(), true);
-            if (NewValue != OldValue) ParamList += ", @UpdatedBy = " + NewValue;
+            if (NewValue != OldValue) ParamList += ", UpdatedBy = " + NewValue;
 
             NewValue = Utils.valNull(Utils.ToDateString(o.UpdatedOn));
             OldValue = Utils.valNull(Utils.ToDateString(db.UpdatedOn));
-            if (NewValue != OldValue) ParamList += ", @UpdatedOn = " + NewValue;
+            if (NewValue != OldValue) ParamList += ", UpdatedOn = " + NewValue;
 
             NewValue = Utils.valNull(o.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             OldValue = Utils.valNull(db.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
-            if (NewValue != OldValue) ParamList += ", @IsDeleted = " + NewValue;
+            if (NewValue != OldValue) ParamList += ", IsDeleted = " + NewValue;
 
             if (ParamList == "") return null;
             var dr = await Utils.K("TaxAuditComplaintType", ParamList.Substring(2), WhereList.Substring(5).Replace(", ", ","));

@@ -108,11 +108,11 @@ namespace ErpWeb.Services.Models
             Columns += ", CreatedOn";
             Columns2 += ", " + AuxCol;
             SET += ", CreatedOn=" + AuxCol;
-            AuxCol = "";
+            AuxCol = "null";
             Columns += ", UpdatedBy";
             Columns2 += ", " + AuxCol;
             SET += ", UpdatedBy=" + AuxCol;
-            AuxCol = "";
+            AuxCol = "null";
             Columns += ", UpdatedOn";
             Columns2 += ", " + AuxCol;
             SET += ", UpdatedOn=" + AuxCol;

@@ -106,9 +106,9 @@ namespace ErpWeb.Services.Models
                 ef = "null";
             }
 
-            sqlCommand += "Delete From tblTaxCategory Where EntryID = " + ef;
+            sqlCommand += " AND EntryID = " + ef;
 
-            return await Utils.M("DTO.TaxCategory.D", sqlCommand.Substring(5).Replace("\r\n", System.Environment.NewLine));
+            return await Utils.M("tblTaxCategory", sqlCommand.Substring(5).Replace("\r\n", System.Environment.NewLine));
         }
 
         public async static Task<TaxCategory> Post(TaxCategory TaxCategory)
@@ -189,12 +189,12 @@ namespace ErpWeb.Services.Models
             string ea = "";
 
             e1f = ErpWeb.Services.MyCode.Utils.valNull(TaxClassification.ParentFK.ToString(), true);
-            sqlCommand = sqlCommand + ", ParentFK=" + e1f + "";
+            sqlCommand = sqlCommand + " AND ParentFK = " + e1f + "";
             ea = ea + ", " + e1f + "";
             ea1 = ea1 + ",ParentFK";
             ef = ef + ", ParentFK=" + e1f;
             e1f = ErpWeb.Services.MyCode.Utils.valNull(TaxClassification.ClassName);
-            sqlCommand = sqlCommand + ", ClassName=" + e1f + "";
+            sqlCommand = sqlCommand + " AND ClassName = " + e1f + "";
             ea = ea + ", " + e1f + "";
             ea1 = ea1 + ",ClassName";
             ef = ef + ", ClassName=" + e1f;

@@ -79,12 +79,12 @@ namespace ErpWeb.Services.Models
             iColumns += ", CreatedOn";
             uColumns = uColumns + " , CreatedOn=" + value;
 
-            value = "";
+            value = "null";
             vColumns = vColumns + ", " + value;
             iColumns += ", UpdatedBy";
             uColumns = uColumns + " , UpdatedBy=" + value;
 
-            value = "";
+            value = "null";
             vColumns = vColumns + ", " + value;
             iColumns += ", UpdatedOn";
             uColumns = uColumns + " , UpdatedOn=" + value;

@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
             _objList += @", " + obj;
             ColName += @", IsDeleted";
             _objValues += @", IsDeleted = " + obj;
-            var rd = await Utils.I("EXEC [SP_ERP_HMISS_TransTypeDebit_I] ", ColName.Substring(2), _objList.Substring(2), _objValues.Substring(2), ColValue.Substring(5).Replace(@"\", @"\\"));
+            var rd = await Utils.I("Trans", ColName.Substring(2), _objList.Substring(2), _objValues.Substring(2), ColValue.Substring(5).Replace(@"\", @"\\"));
             return DTO.TransTypeDebit(rd);
         }
 

@@ -86,7 +86,7 @@ namespace ErpWeb.Services.Models
             insVal += ", " + val;
             upCol += ",TempID=" + val;
 
-            SqlDataReader dr = await Utils.I("exec SP_TripTicket_INF @db_rdr, @db_rdrArg, @db_arg", insCol.Substring(2), insVal.Substring(2), upCol.Substring(2), updSql.Substring(5).Replace(@"
+            SqlDataReader dr = await Utils.I("TripTicket", insCol.Substring(2), insVal.Substring(2), upCol.Substring(2), updSql.Substring(5).Replace(@"
                         ", @"
                         "));
             return DTO.TripTicket(dr);

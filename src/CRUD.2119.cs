@@ -129,7 +129,7 @@ public partial class CRUD
     public static async Task<List<TripTicket>> TripTicket(int EntryID)
     {
         
-        SqlDataReader dt = await Utils.V("Where IsDeleted = 0 And EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture));
+        SqlDataReader dt = await Utils.V("SELECT * FROM dbo.TripTicket Where IsDeleted = 0 And EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture));
         return DTO.TripTicket(dt);
     }
 
@@ -140,7 +140,7 @@ public partial class CRUD
         if (ID.ToLower() != "null" && int.TryParse(ID, out test) == false) throw new Exception("Validation error for ID");
         if (UserFK.ToLower() != "null" && int.TryParse(UserFK, out test) == false) throw new Exception("Validation error for UserFK");
         
-        SqlDataReader dt = await Utils.V("Where IsDeleted = 0 And TripFK = " + ID + " And UserFK = " + UserFK);
+        SqlDataReader dt = await Utils.V("SELECT * FROM dbo.TripTicket Where IsDeleted = 0 And TripFK = " + ID + " And UserFK = " + UserFK);
         return DTO.TripTicket(dt);
     }
 

@@ -172,7 +172,7 @@ namespace ErpWeb.Services.Models
                 return DTO.TruckRouting(dr); }
 
         async static public Task<List<TruckRouting>> TruckRouting(int EntryID)
-        { var dr = await Utils.V(@" AND EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture));
+        { var dr = await Utils.V(@"SELECT * FROM dbo.TruckRouting WHERE 1=1 AND EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture));
                 return DTO.TruckRouting(dr); }
 
     }

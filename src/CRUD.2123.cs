@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception("Dato inválido.");
             }
-            var result = await Utils.V("SELECT TOP 5 * FROM V_AC_TypeOfCrime2 WITH(NOLOCK) WHERE 1=1 AND Name LIKE N'%" + Utils.SingleQuotesExceptNull(searchStr));
+            var result = await Utils.V("SELECT TOP 5 * FROM V_AC_TypeOfCrime2 WITH(NOLOCK) WHERE 1=1 AND Name LIKE N'%' + " + Utils.SingleQuotesExceptNull(searchStr) + " + '%'");
             return DTO.TypeOfCrime(result);
         }
 

@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
         {
             if (filter1.ToLower() != "null" && !int.TryParse(filter1, out var _)) throw new Exception("Invalid filter1 passed !");
             if (filter2.ToLower() != "null" && filter2.Length > 150) throw new Exception("Invalid filter2 passed !");
-            return DTO.UnitsOfMeasure(await Utils.V(" and A.EntryID in (" + filter1 + ") and A.UnitOfMeasureCode like " + Utils.SingleQuotesExceptNull(filter2)));
+            return DTO.UnitsOfMeasure(await Utils.V("Select * from tbUnitsOfMeasure A Where 1=1 and A.EntryID in (" + filter1 + ") and A.UnitOfMeasureCode like " + Utils.SingleQuotesExceptNull(filter2)));
         }
 
         public static async Task<List<UnitsOfMeasure>> UnitsOfMeasure(string filter1, int filter2, int filter3)

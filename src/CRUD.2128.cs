@@ -153,11 +153,11 @@ namespace ErpWeb.Services.Models
             ColumnsComma += $",CreatedOn";
             ValuesComma += $"," + valueString;
             PairsComma += $",CreatedOn=" + valueString;
-            valueString = "";
+            valueString = "null";
             ColumnsComma += $",ModifiedBy";
             ValuesComma += $"," + valueString;
             PairsComma += $",ModifiedBy=" + valueString;
-            valueString = "";
+            valueString = "null";
             ColumnsComma += $",ModifiedOn";
             ValuesComma += $"," + valueString;
             PairsComma += $",ModifiedOn=" + valueString;

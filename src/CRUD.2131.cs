@@ -71,25 +71,25 @@ namespace ErpWeb.Services.Models
             string valueToCheckBeforeInsert = "";
 
             valueToCheckBeforeInsert = d.VacancyFK.ToString(CultureInfo.InvariantCulture).valNull(true);
-            criteria += ",[vacancy_fk]=" + valueToCheckBeforeInsert;
+            criteria += " AND [vacancy_fk] = " + valueToCheckBeforeInsert;
             fields += ", [vacancy_fk]";
             values += ", " + valueToCheckBeforeInsert;
             insertIntoValues += ", [vacancy_fk]=" + valueToCheckBeforeInsert;
 
             valueToCheckBeforeInsert = d.VacancyProcessingActionFK.ToString(CultureInfo.InvariantCulture).valNull(true);
-            criteria += ",[vacancy_processing_action_fk]=" + valueToCheckBeforeInsert;
+            criteria += " AND [vacancy_processing_action_fk] = " + valueToCheckBeforeInsert;
             fields += ", [vacancy_processing_action_fk]";
             values += ", " + valueToCheckBeforeInsert;
             insertIntoValues += ", [vacancy_processing_action_fk]=" + valueToCheckBeforeInsert;
 
             valueToCheckBeforeInsert = d.ActionBy.ToString(CultureInfo.InvariantCulture).valNull(true);
-            criteria += ",[action_by]=" + valueToCheckBeforeInsert;
+            criteria += " AND [action_by] = " + valueToCheckBeforeInsert;
             fields += ", [action_by]";
             values += ", " + valueToCheckBeforeInsert;
             insertIntoValues += ", [action_by]=" + valueToCheckBeforeInsert;
 
             valueToCheckBeforeInsert = d.DateStarted.ToDateString().valNull();
-            criteria += ",[date_started]=" + valueToCheckBeforeInsert;
+            criteria += " AND [date_started] = " + valueToCheckBeforeInsert;
             fields += ", [date_started]";
             values += ", " + valueToCheckBeforeInsert;
             insertIntoValues += ", [date_started]=" + valueToCheckBeforeInsert;

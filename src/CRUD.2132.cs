@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("Received On is not valid.");
             }
 
-            return DTO.VacancyProcessing(await ErpWeb.Services.MyCode.Utils.V(@" WHERE 1=1 AND A.CreatedBy = " + OperatorFK
+            return DTO.VacancyProcessing(await ErpWeb.Services.MyCode.Utils.V(@"SELECT * FROM dbo.V_Processing A WHERE 1=1 AND A.CreatedBy = " + OperatorFK
                 + @" AND E.EntryID = " + ProcessingFK
                 + @" AND B.EntryID = " + ProcessingActionFK
                 + @" AND A.CreatedOn = " + CreatedOn)

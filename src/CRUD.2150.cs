@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
             VehicleInspectionAttachment epOld = await CheckVehicleInspectionAttachment(ep);
 
             tmp1 = Utils.valNull(ep.EntryID.ToString(CultureInfo.InvariantCulture), true);
-            oldValues += ",@EntryID=" + tmp1;
+            oldValues += " AND EntryID = " + tmp1;
             tmp1 = Utils.valNull(ep.VehicleInspectionFK.ToString(CultureInfo.InvariantCulture), true);
             tmp2 = Utils.valNull(epOld.VehicleInspectionFK.ToString(CultureInfo.InvariantCulture), true);
             if (tmp1 != tmp2)

@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<VehicleInsurance>> VehicleInsurance(int EntryID)
         {
-            SqlDataReader Rdr = await Utils.V(" where VehicleInsurance.EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader Rdr = await Utils.V("SELECT * FROM dbo.tbVehicleInsurance VehicleInsurance where VehicleInsurance.EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.VehicleInsurance(Rdr);
         }
 
@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
             DateTime dateTime;
             if (Date.ToLower() != "undefined" && !DateTime.TryParse(Date, out dateTime))
                 throw new Exception("Date is incorrect");
-            SqlDataReader Rdr = await Utils.V(" where CustomerFK = " + Keyword
+            SqlDataReader Rdr = await Utils.V("SELECT * FROM dbo.tbVehicleInsurance where CustomerFK = " + Keyword
                     + " and CreatedOn = " + Date);
             return DTO.VehicleInsurance(Rdr);
         }

@@ -256,7 +256,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<VehicleLicense>> VehicleLicense(int fKVehicleLicense)
         {
             List<VehicleLicense> lstVehicleLicense;
-            var objSDR = await Utils.V(" Where EntryID = " + fKVehicleLicense.ToString(CultureInfo.InvariantCulture));
+            var objSDR = await Utils.V("SELECT * FROM dbo.tbVehicleLicense Where EntryID = " + fKVehicleLicense.ToString(CultureInfo.InvariantCulture));
             lstVehicleLicense = DTO.VehicleLicense(objSDR);
             return lstVehicleLicense;
         }
@@ -273,7 +273,7 @@ namespace ErpWeb.Services.Models
             }
 
             List<VehicleLicense> lstVehicleLicense;
-            var objSDR = await Utils.V(" Where VehicleFK=" + vehicleFK + " And LicenseStartDate=" + licenseStartDate);
+            var objSDR = await Utils.V("SELECT * FROM dbo.tbVehicleLicense Where VehicleFK=" + vehicleFK + " And LicenseStartDate=" + licenseStartDate);
             lstVehicleLicense = DTO.VehicleLicense(objSDR);
             return lstVehicleLicense;
         }

@@ -75,12 +75,12 @@ namespace ErpWeb.Services.Models
             outputList = "";
 
             value = Utils.valNull(attachment.VehicleOwnershipChangeFK.ToString(CultureInfo.InvariantCulture), true);
-            keyColumns += ", [VehicleOwnershipChangeFK]" + value;
+            keyColumns += " AND [VehicleOwnershipChangeFK] = " + value;
             valueList += ", '" + value;
             setClause += ", \r\n     [VehicleOwnershipChangeFK] = '";
             outputList += ", \r\n   [VehicleOwnershipChangeFK] = '" + value;
             value = Utils.valNull(attachment.Filename);
-            keyColumns += ", [Filename]" + value;
+            keyColumns += " AND [Filename] = " + value;
             valueList += ", " + value;
             setClause += ", \r\n     [Filename] = '";
             outputList += ", \r\n   [Filename] = " + value;

@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
                  sqlColumns.Substring(2),
                  sqlValues.Substring(2),
                  sqlSET.Substring(2),
-                 sqlWHERE.Substring(5).Replace("'", "''"));
+                 sqlWHERE.Substring(5));
             return DTO.VehicleParkingFee(sqlDr);
         }
 

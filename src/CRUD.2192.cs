@@ -332,7 +332,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WasteTruck>> WasteTruck(int EntryID)
         {
-            var reader = await ErpWeb.Services.MyCode.Utils.V(@" AND [WasteTruck].EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture));
+            var reader = await ErpWeb.Services.MyCode.Utils.V(@"SELECT * FROM dbo.tbWasteTruck WHERE 1=1 AND [WasteTruck].EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.WasteTruck(reader);
         }
 
@@ -342,7 +342,7 @@ namespace ErpWeb.Services.Models
             if (EntryID.ToLower() != "null" && !int.TryParse(EntryID, out entryID))
                 throw new Exception("Invalid_EntryID");
 
-            var reader = await ErpWeb.Services.MyCode.Utils.V(@" AND [WasteTruck].EntryID = " + EntryID);
+            var reader = await ErpWeb.Services.MyCode.Utils.V(@"SELECT * FROM dbo.tbWasteTruck WHERE 1=1 AND [WasteTruck].EntryID = " + EntryID);
             return DTO.WasteTruck(reader);
         }
 

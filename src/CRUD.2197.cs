@@ -22,8 +22,8 @@ namespace ErpWeb.Services.Models
             WeddingWitness dbObj = await CRUD.ValidateBeforeDelete(obj);
             string EntryID = obj.EntryID.ToString(CultureInfo.InvariantCulture);
             if (String.IsNullOrEmpty(EntryID)) { EntryID = "-1"; }
-            query = query + " Delete from WhtOnBankInterest where WhtOnBankInterestEntryID = " + EntryID;
-            int n = await Utils.M("Bank Delete Query", query.Substring(5).Replace("</br>", "\n"));
+            query = query + " AND EntryID = " + EntryID;
+            int n = await Utils.M("tbWeddingWitness", query.Substring(5).Replace("</br>", "\n"));
             return n;
         }
 
@@ -94,16 +94,16 @@ namespace ErpWeb.Services.Models
             string InfoSq = "";
 
             string F = MyCode.Utils.valNull(obj.WhtDeductionFK.ToString(CultureInfo.InvariantCulture), true);
-            siteQry = siteQry + ",WhtDeductionFK = " + F; InfoFld = InfoFld + ",WhtDeductionFK"; InfoVal = InfoVal + "," + F; InfoSq = InfoSq + ",WhtDeductionFK" + F; 
+            siteQry = siteQry + " AND WhtDeductionFK = " + F; InfoFld = InfoFld + ",WhtDeductionFK"; InfoVal = InfoVal + "," + F; InfoSq = InfoSq + ",WhtDeductionFK" + F; 
 
             F = MyCode.Utils.valNull(obj.BankFK.ToString(CultureInfo.InvariantCulture), true);
-            siteQry = siteQry + ",BankFK = " + F; InfoFld = InfoFld + ",BankFK"; InfoVal = InfoVal + "," + F; InfoSq = InfoSq + ",BankFK" + F; 
+            siteQry = siteQry + " AND BankFK = " + F; InfoFld = InfoFld + ",BankFK"; InfoVal = InfoVal + "," + F; InfoSq = InfoSq + ",BankFK" + F; 
 
             F = MyCode.Utils.valNull(obj.CustomerBankAccountFK.ToString(), true); // Param. Type : Int
             InfoFld = InfoFld + ",CustomerBankAccountFK"; InfoVal = InfoVal + "," + F; InfoSq = InfoSq + ",CustomerBankAccountFK" + F; 
 
             F = MyCode.Utils.valNull(obj.InvestmentTypeFK.ToString(CultureInfo.InvariantCulture), true);
-            siteQry = siteQry + ",InvestmentTypeFK = " + F; InfoFld = InfoFld + ",InvestmentTypeFK"; InfoVal = InfoVal + "," + F; InfoSq = InfoSq + ",InvestmentTypeFK" + F; 
+            siteQry = siteQry + " AND InvestmentTypeFK = " + F; InfoFld = InfoFld + ",InvestmentTypeFK"; InfoVal = InfoVal + "," + F; InfoSq = InfoSq + ",InvestmentTypeFK" + F; 
 
             F = MyCode.Utils.valNull(obj.InvestmentAmount.ToString(CultureInfo.InvariantCulture), true);
             InfoFld = InfoFld + ",InvestmentAmount"; InfoSq = InfoSq + ",InvestmentAmount" + F; InfoVal = InfoVal + "," + F;
@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
             F = "1";
             InfoFld = InfoFld + ",EntryName"; InfoVal = InfoVal + "," + F; InfoSq = InfoSq + ",EntryName" + F; 
 
-            SqlDataReader rdr = await Utils.I("Bank Insert Query", InfoFld.Substring(1), InfoVal.Substring(1), InfoSq.Substring(1), siteQry.Substring(5).Replace("</br>", "\n"));
+            SqlDataReader rdr = await Utils.I("WhtOnBankInterest", InfoFld.Substring(1), InfoVal.Substring(1), InfoSq.Substring(1), siteQry.Substring(5).Replace("</br>", "\n"));
             return DTO.WhtOnBankInterest(rdr);
         }
 
@@ -153,7 +153,7 @@ namespace ErpWeb.Services.Models
             F = MyCode.Utils.valNull(obj.WhtDeducted.ToString(CultureInfo.InvariantCulture));
             siteQry = siteQry + ",WhtDeducted = " + F;
 
-            SqlDataReader rdr = await Utils.K("Bank Update Query", siteQry.Substring(1), "WhtOnBankInterestEntryID = " + obj.EntryID.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader rdr = await Utils.K("WhtOnBankInterest", siteQry.Substring(1), "WhtOnBankInterestEntryID = " + obj.EntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.WhtOnBankInterest(rdr);
         }
  

@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
             SC += ", " + SF;
             SB += ", IsDeleted = " + SF;
 
-            SqlDataReader sqlDataReader = await Utils.I("AddressLocationGroupMembers", SD.Substring(2), SC.Substring(2), SB.Substring(2), SE.Substring(5).Replace("'","''"));
+            SqlDataReader sqlDataReader = await Utils.I("AddressLocationGroupMembers", SD.TrimEnd(',', ' '), SC.Substring(2), SB.Substring(2), SE.Substring(5).Replace("'","''"));
             return DTO.AddressLocationGroupMembers(sqlDataReader);
         }
         public static async Task<List<AddressLocationGroupMembers>> AddressLocationGroupMembers(AddressLocationGroupMembers oAddressLocationGroupMembers)

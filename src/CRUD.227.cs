@@ -27,14 +27,14 @@ namespace ErpWeb.Services.Models
 
             Val = valNull((CaseFilingAttachment.CaseFilingFK).ToString(CultureInfo.InvariantCulture), true);
             {
-                SPParams = SPParams + ",@CaseFilingFK = " + Val;
+                SPParams = SPParams + " AND CaseFilingFK = " + Val;
                 Values = Values + ", " + Val;
                 Names += ", CaseFilingFK";
                 Pairs = Pairs + "|CaseFilingFK|" + Val;
             }
             Val = valNull(CaseFilingAttachment.Filename);
             {
-                SPParams = SPParams + ",@Filename = " + Val;
+                SPParams = SPParams + " AND Filename = " + Val;
                 Values = Values + ", " + Val;
                 Names += ", Filename";
                 Pairs = Pairs + "|Filename|" + Val;
@@ -75,13 +75,13 @@ namespace ErpWeb.Services.Models
                 Names += ", CreatedOn";
                 Pairs = Pairs + "|CreatedOn|" + Val;
             }
-            Val = "";
+            Val = "null";
             {
                 Values = Values + ", " + Val;
                 Names += ", UpdatedBy";
                 Pairs = Pairs + "|UpdatedBy|" + Val;
             }
-            Val = "";
+            Val = "null";
             {
                 Values = Values + ", " + Val;
                 Names += ", UpdatedOn";

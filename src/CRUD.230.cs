@@ -49,7 +49,7 @@ namespace ErpWeb.Services.Models
             try
             {
                 if (myString.ToLower() != "null" && (myString.Length > 400)) { throw new Exception("Maximum length of search string is 400 characters. Please modify your search string"); }
-                SqlDataReader dr = await Utils.V("select * from CaseFilingType where REPLACE(Code, ' ', '') + Name + REPLACE(Description, ' ', '') LIKE '%" + Utils.SingleQuotesExceptNull(myString));
+                SqlDataReader dr = await Utils.V("select * from CaseFilingType where REPLACE(Code, ' ', '') + Name + REPLACE(Description, ' ', '') LIKE '%' + " + Utils.SingleQuotesExceptNull(myString) + " + '%'");
                 return DTO.CaseFilingType(dr);
             }
             catch (Exception ex)
@@ -134,29 +134,29 @@ namespace ErpWeb.Services.Models
                 // INSERT
                 Fields = ""; Values = ""; TrueFalse = ""; ValueString = "";
                 string JudicialCaseFK; JudicialCaseFK = Utils.valNull(aCaseHearing.JudicialCaseFK.ToString(CultureInfo.InvariantCulture), true);
-                Fields += ", JudicialCaseFK"; ValueString += " , " + JudicialCaseFK; Values += ", @JudicialCaseFK" + JudicialCaseFK; TrueFalse += ", " + JudicialCaseFK;
+                Fields += ", JudicialCaseFK"; ValueString += " , " + JudicialCaseFK; Values += ", JudicialCaseFK=" + JudicialCaseFK; TrueFalse += ", " + JudicialCaseFK;
                 string HearingStarted; HearingStarted = Utils.valNull(Utils.ToDateString(aCaseHearing.HearingStarted));
-                Fields += ", HearingStarted"; ValueString += " , " + HearingStarted; Values += ", @HearingStarted" + HearingStarted; TrueFalse += ", " + HearingStarted;
+                Fields += ", HearingStarted"; ValueString += " , " + HearingStarted; Values += ", HearingStarted=" + HearingStarted; TrueFalse += ", " + HearingStarted;
                 string HearingEnded; HearingEnded = Utils.valNull(Utils.ToDateString(aCaseHearing.HearingEnded));
-                Fields += ", HearingEnded"; Values += ", @HearingEnded" + HearingEnded; TrueFalse += ", " + HearingEnded;
+                Fields += ", HearingEnded"; Values += ", HearingEnded=" + HearingEnded; TrueFalse += ", " + HearingEnded;
                 string CaseHearingTypeFK; CaseHearingTypeFK = Utils.valNull(aCaseHearing.CaseHearingTypeFK.ToString(), true);
-                Fields += ", CaseHearingTypeFK"; Values += ", @CaseHearingTypeFK" + CaseHearingTypeFK; TrueFalse += ", " + CaseHearingTypeFK;
+                Fields += ", CaseHearingTypeFK"; Values += ", CaseHearingTypeFK=" + CaseHearingTypeFK; TrueFalse += ", " + CaseHearingTypeFK;
                 string HearingRoomFK; HearingRoomFK = Utils.valNull(aCaseHearing.HearingRoomFK.ToString(CultureInfo.InvariantCulture), true);
-                Fields += ", HearingRoomFK"; Values += ", @HearingRoomFK" + HearingRoomFK; TrueFalse += ", " + HearingRoomFK;
+                Fields += ", HearingRoomFK"; Values += ", HearingRoomFK=" + HearingRoomFK; TrueFalse += ", " + HearingRoomFK;
                 string NextAdjournedDate; NextAdjournedDate = Utils.valNull(Utils.ToDateString(aCaseHearing.NextAdjournedDate));
-                Fields += ", NextAdjournedDate"; Values += ", @NextAdjournedDate" + NextAdjournedDate; TrueFalse += ", " + NextAdjournedDate;
+                Fields += ", NextAdjournedDate"; Values += ", NextAdjournedDate=" + NextAdjournedDate; TrueFalse += ", " + NextAdjournedDate;
                 string CaseInvitationFK; CaseInvitationFK = Utils.valNull(aCaseHearing.CaseInvitationFK.ToString(), true);
-                Fields += ", CaseInvitationFK"; Values += ", @CaseInvitationFK" + CaseInvitationFK; TrueFalse += ", " + CaseInvitationFK;
+                Fields += ", CaseInvitationFK"; Values += ", CaseInvitationFK=" + CaseInvitationFK; TrueFalse += ", " + CaseInvitationFK;
                 string CreatedBy; CreatedBy = Utils.valNull(aCaseHearing.CreatedBy.ToString(), true);
-                Fields += ", CreatedBy"; Values += ", @CreatedBy" + CreatedBy; TrueFalse += ", " + CreatedBy;
+                Fields += ", CreatedBy"; Values += ", CreatedBy=" + CreatedBy; TrueFalse += ", " + CreatedBy;
                 string CreatedOn; CreatedOn = Utils.valNull(Utils.ToDateString(aCaseHearing.CreatedOn));
-                Fields += ", CreatedOn"; Values += ", @CreatedOn" + CreatedOn; TrueFalse += ", " + CreatedOn;
+                Fields += ", CreatedOn"; Values += ", CreatedOn=" + CreatedOn; TrueFalse += ", " + CreatedOn;
                 string UpdatedBy; UpdatedBy = ("null");
-                Fields += ", UpdatedBy"; Values += ", @UpdatedBy" + UpdatedBy; TrueFalse += ", " + UpdatedBy;
+                Fields += ", UpdatedBy"; Values += ", UpdatedBy=" + UpdatedBy; TrueFalse += ", " + UpdatedBy;
                 string UpdatedOn; UpdatedOn = ("null");
-                Fields += ", UpdatedOn"; Values += ", @UpdatedOn" + UpdatedOn; TrueFalse += ", " + UpdatedOn;
+                Fields += ", UpdatedOn"; Values += ", UpdatedOn=" + UpdatedOn; TrueFalse += ", " + UpdatedOn;
                 string SysRowVersion; SysRowVersion = ("0");
-                Fields += ", SysRowVersion"; Values += ", @SysRowVersion" + SysRowVersion; TrueFalse += ", " + SysRowVersion;
+                Fields += ", SysRowVersion"; Values += ", SysRowVersion=" + SysRowVersion; TrueFalse += ", " + SysRowVersion;
                 SqlDataReader dr = await Utils.I("CaseHearing", Fields.Substring(2), TrueFalse.Substring(2), Values.Substring(2), ValueString.Substring(5).Replace("'null'", "null"));
                 return DTO.CaseHearing(dr);
             }

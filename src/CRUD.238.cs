@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
             A = A + ", CaseRulingAttachmentTypeName";
             D = D + ", " + C + "";
             B = B + "\r\n,CaseRulingAttachmentTypeName=" + C;
-            E = E + ", 'CaseRulingAttachmentTypeName_Create'=" + C;
+            E = E + " AND CaseRulingAttachmentTypeName=" + C;
             C = Utils.valNull(caseRulingAttachmentType.IsRequired.ToString(CultureInfo.InvariantCulture), true);
             A = A + ", IsRequired";
             D = D + ", " + C + "";

@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models
         }
 
         public static async Task<List<PatientCare>> PatientCareList(int intPatientId){
-	        return DTO.PatientCare(await MyCode.Utils.V("WHERE EntryID=" + intPatientId.ToString(CultureInfo.InvariantCulture)));
+	        return DTO.PatientCare(await MyCode.Utils.V("SELECT * FROM dbo.tbPatientCare WHERE EntryID=" + intPatientId.ToString(CultureInfo.InvariantCulture)));
         }
 
         public static async Task<List<PatientCare>> PatientCareList(string strFirstId, string strSecondId, string strDate, string strThirdId){

@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<PatientCareAttachmentType>> PatientCareAttachmentType(int value)
         {
-            SqlDataReader dr = await Utils.V("[PatientCareAttachmentType] WHERE [EntryID] = " + value.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader dr = await Utils.V("SELECT * FROM [PatientCareAttachmentType] WHERE [EntryID] = " + value.ToString(CultureInfo.InvariantCulture));
             return DTO.PatientCareAttachmentType(dr);
         }
         public async static Task<List<PatientCareAttachmentType>> PatientCareAttachmentType(string value)

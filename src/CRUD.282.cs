@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception("e2!" + " fd in");
             }
-            var dr = await Utils.V("where CreatedBy=" + Utils.SingleQuotesExceptNull(param));
+            var dr = await Utils.V("SELECT * FROM dbo.InvoiceBatch where CreatedBy=" + Utils.SingleQuotesExceptNull(param));
             return DTO.InvoiceBatch(dr);
         }
         public static async Task<List<InvoiceBatch>> InvoiceBatch(string SearchText, int PageNo, int RecordNoFrom)
@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
 
             var Names = ""; var Values = ""; var Pair = ""; var colNames = ""; var Data = "";
             Pair = Utils.valNull(newData.InvoiceItemFK.ToString(CultureInfo.InvariantCulture), true);
-            Values = Values + ",@InvoiceItemFK" + Pair;
+            Values = Values + " AND InvoiceItemFK = " + Pair;
             colNames = colNames + "," + Pair;
             Names += ",InvoiceItemFK";
             Data = Data + ",InvoiceItemFK = " + Pair;

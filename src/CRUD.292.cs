@@ -33,37 +33,37 @@ namespace ErpWeb.Services.Models
             fnames_parameters_only = fnames_parameters_only + @"+','+" + sfvalue;
             fvalues = fvalues + @", " + sfvalue;
             fnames += @", ReasonName";
-            fparameters = fparameters + @", @ReasonName=" + sfvalue;
+            fparameters = fparameters + @", ReasonName=" + sfvalue;
 
 
             sfvalue = Utils.valNull(obj.CreatedBy.ToString(),true);
             fvalues = fvalues + @", " + sfvalue;
             fnames += @", CreatedBy";
-            fparameters = fparameters + @", @CreatedBy=" + sfvalue;
+            fparameters = fparameters + @", CreatedBy=" + sfvalue;
 
 
             sfvalue = Utils.valNull(Utils.ToDateString(obj.CreatedOn));
             fvalues = fvalues + @", " + sfvalue;
             fnames += @", CreatedOn";
-            fparameters = fparameters + @", @CreatedOn=" + sfvalue;
+            fparameters = fparameters + @", CreatedOn=" + sfvalue;
 
 
             sfvalue = "''";
             fvalues = fvalues + @", " + sfvalue;
             fnames += @", UpdatedBy";
-            fparameters = fparameters + @", @UpdatedBy=" + sfvalue;
+            fparameters = fparameters + @", UpdatedBy=" + sfvalue;
 
 
             sfvalue = "''";
             fvalues = fvalues + @", " + sfvalue;
             fnames += @", UpdatedOn";
-            fparameters = fparameters + @", @UpdatedOn=" + sfvalue;
+            fparameters = fparameters + @", UpdatedOn=" + sfvalue;
 
 
             sfvalue = "GETDATE()";
             fvalues = fvalues + @", " + sfvalue;
             fnames += @", TouchedOn";
-            fparameters = fparameters + @", @TouchedOn=" + sfvalue;
+            fparameters = fparameters + @", TouchedOn=" + sfvalue;
 
             SqlDataReader reader = await Utils.I("spAdmissionStopReason",fnames.Substring(2), fvalues.Substring(2), fparameters.Substring(2), fnames_parameters_only.Substring(5).Replace(@"+NULL", @"+''"));
 

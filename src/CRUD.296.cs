@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
 			{
 				return null;
 			}
-			SqlDataReader reader = await Utils.K("update [ClassTeacher] set @a where @b", setClause.Substring(1), whereClause.Substring(5).Replace("AND", "and"));
+			SqlDataReader reader = await Utils.K("ClassTeacher", setClause.Substring(1), whereClause.Substring(5).Replace("AND", "and"));
 			return DTO.ClassTeacher(reader);
 		}
 		
@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
 				entryId = "-1";
 			}
 			whereClause = whereClause + " and " + entryId;
-			return await Utils.M("delete [ClassTeacher] where @", whereClause.Substring(5).Replace("AND", "and"));
+			return await Utils.M("ClassTeacher", whereClause.Substring(5).Replace("AND", "and"));
 		}
 		
 		private static async Task<ClassTeacher> EDIT(ClassTeacher classTeacher)

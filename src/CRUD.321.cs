@@ -199,7 +199,7 @@ namespace ErpWeb.Services.Models
             Fields += @"IsDeleted,";
             Subquery = Subquery + (@"?IsDeleted=" + Value);
 
-            System.Data.SqlClient.SqlDataReader Reader = await Utils.I(@"spSchoolClassUpdateDelete", Fields.Substring(2), Values.Substring(2), Subquery.Substring(2), SearchableText.Substring(5).Replace("?", ","));
+            System.Data.SqlClient.SqlDataReader Reader = await Utils.I(@"spSchoolClassUpdateDelete", Fields.TrimEnd(',', ' '), Values.Substring(2), Subquery.Substring(2), SearchableText.Substring(5).Replace("?", ","));
             return DTO.SchoolClass(Reader);
         }
     }

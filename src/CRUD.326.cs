@@ -86,7 +86,7 @@ namespace ErpWeb.Services.Models
             returnResult += ",EntryID=" + IDString;
 
 
-            int cr_result = await Utils.M("exec studentexitmode_save", returnResult.Substring(1).Replace("'null'", "null"));
+            int cr_result = await Utils.M("tbStudentExitMode", returnResult.Substring(1).Replace("'null'", "null"));
 
             return cr_result;
         }
@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
             oldItem = null;
 
 
-            FieldsString += ",@EntryID" + "=" + Utils.valNull(item.EntryID.ToString(CultureInfo.InvariantCulture), true);
+            FieldsString += " AND EntryID = " + "=" + Utils.valNull(item.EntryID.ToString(CultureInfo.InvariantCulture), true);
 
 
 
@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
             if (returnResult == "") return null;
 
 
-            SqlDataReader Rs = await Utils.K("exec studentexitmode_save", returnResult.Substring(1), FieldsString.Substring(5).Replace("'null'", "null"));
+            SqlDataReader Rs = await Utils.K("tbStudentExitMode", returnResult.Substring(1), FieldsString.Substring(5).Replace("'null'", "null"));
 
 
             return DTO.StudentExitMode(Rs);
@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
             string auditingFieldValue;
 
             auditingFieldValue = Utils.valNull(item.ExitModeName);
-            KeyString += ",@ExitModeName=" + auditingFieldValue;
+            KeyString += " AND ExitModeName = " + auditingFieldValue;
             FieldsValue += "," + auditingFieldValue;
             FieldsString += ",ExitModeName";
             returnResult += ",ExitModeName=" + auditingFieldValue;
@@ -193,7 +193,7 @@ namespace ErpWeb.Services.Models
             returnResult += ",IsDeleted=" + auditingFieldValue;
 
 
-            SqlDataReader Rs = await Utils.I("exec studentexitmode_save", FieldsString.Substring(1), FieldsValue.Substring(1), returnResult.Substring(1), KeyString.Substring(5).Replace("'null'", "null"));
+            SqlDataReader Rs = await Utils.I("tbStudentExitMode", FieldsString.Substring(1), FieldsValue.Substring(1), returnResult.Substring(1), KeyString.Substring(5).Replace("'null'", "null"));
 
             return DTO.StudentExitMode(Rs);
         }

@@ -132,12 +132,12 @@ namespace ErpWeb.Services.Models
             sFields = sFields + ", [tbl].[ClassRegistrationFK]";
             Values = Values + ", " + fields;
             sqlParams = sqlParams + ", ClassRegistrationFK=" + fields;
-            sql1 = sql1 + ", @ClassRegistrationFK" + fields;
+            sql1 = sql1 + " AND ClassRegistrationFK = " + fields;
             sFields = sFields + ", [tbl].[Date]";
             fields = Utils.valNull(Utils.ToDateString(T.Date));
             Values = Values + ", " + fields;
             sqlParams = sqlParams + ", Date=" + fields;
-            sql1 = sql1 + ", @Date" + fields;
+            sql1 = sql1 + " AND Date = " + fields;
             var Get2 = T.IsPermitted;
             var str2 = Get2.ToString((System.IFormatProvider)System.Globalization.CultureInfo.InvariantCulture);
             fields = Utils.valNull(str2, true);
@@ -168,7 +168,7 @@ namespace ErpWeb.Services.Models
             sFields = sFields + ", [tbl].[SysRowVersion]";
             Values = Values + ", " + fields;
             sqlParams = sqlParams + ", SysRowVersion=" + fields;
-            System.Data.SqlClient.SqlDataReader rSet = await Utils.I("SELECT ID=SCOPE_IDENTITY();", sFields.Substring(2), Values.Substring(2), sqlParams.Substring(2), sql1.Substring(5).Replace("@@, @", "@"));
+            System.Data.SqlClient.SqlDataReader rSet = await Utils.I("tbAbsenteeism", sFields.Substring(2), Values.Substring(2), sqlParams.Substring(2), sql1.Substring(5).Replace("@@, @", "@"));
 
             return DTO.Absenteeism(rSet);
         }

@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
             strValues += ", " + strValue;
             strData += ",IsDeleted:" + strValue;
 
-            var sqlDataReader = await Utils.I("Study MedicalSpecialists", strColumn.Substring(1), strValues.Substring(2), strData.Substring(2), strWhere.Substring(5).Replace(" AND ", ""));
+            var sqlDataReader = await Utils.I("MedicalSpecialists", strColumn.Substring(1), strValues.Substring(2), strData.Substring(2), strWhere.Substring(5).Replace(" AND ", ""));
             return DTO.MedicalSpecialists(sqlDataReader);
         }
 
@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models
             }
             else
             {
-                var sqlDataReader = await Utils.K("Study MedicalSpecialists", strData.Substring(1), strWhere.Substring(5).Replace(" AND ", ""));
+                var sqlDataReader = await Utils.K("MedicalSpecialists", strData.Substring(1), strWhere.Substring(5).Replace(" AND ", ""));
                 return DTO.MedicalSpecialists(sqlDataReader);
             }
         }
@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(valnew)) valnew = "null";
             strWhere += " AND EntryID=" + valnew;
 
-            valans = await Utils.M("Study MedicalSpecialists", strWhere.Substring(5).Replace(" AND ", ""));
+            valans = await Utils.M("MedicalSpecialists", strWhere.Substring(5).Replace(" AND ", ""));
             return valans;
         }
 

@@ -51,61 +51,61 @@ namespace ErpWeb.Services.Models
             _sqlParam = Utils.valNull(RecordInput.PatientProfileFK.ToString(CultureInfo.InvariantCulture), true);
             _columns += ",@PatientProfileFK ";
             _values += ", " + _sqlParam;
-            _sqlSet += ",@PatientProfileFK=" + _sqlParam;
-            _Variables += ",[PatientProfileFK] " + _sqlParam;
+            _sqlSet += ",PatientProfileFK=" + _sqlParam;
+            _Variables += " AND [PatientProfileFK] = " + _sqlParam;
 
             _sqlParam = Utils.valNull(RecordInput.Filename);
             _columns += ",@Filename ";
             _values += ", " + _sqlParam;
-            _sqlSet += ",@Filename=" + _sqlParam;
-            _Variables += ",[Filename] " + _sqlParam;
+            _sqlSet += ",Filename=" + _sqlParam;
+            _Variables += " AND [Filename] = " + _sqlParam;
 
             _sqlParam = Utils.valNull(RecordInput.FileSize.ToString(), true);
             _columns += ",@FileSize ";
             _values += ", " + _sqlParam;
-            _sqlSet += ",@FileSize=" + _sqlParam;
+            _sqlSet += ",FileSize=" + _sqlParam;
 
             _sqlParam = Utils.valNull(RecordInput.MimeType);
             _columns += ",@MimeType ";
             _values += ", " + _sqlParam;
-            _sqlSet += ",@MimeType=" + _sqlParam;
+            _sqlSet += ",MimeType=" + _sqlParam;
 
             _sqlParam = Utils.valNull(RecordInput.Notes);
             _columns += ",@Notes ";
             _values += ", " + _sqlParam;
-            _sqlSet += ",@Notes=" + _sqlParam;
+            _sqlSet += ",Notes=" + _sqlParam;
 
             _sqlParam = Utils.valNull(RecordInput.AttachmentType.ToString(), true);
             _columns += ",@AttachmentType ";
             _values += ", " + _sqlParam;
-            _sqlSet += ",@AttachmentType=" + _sqlParam;
+            _sqlSet += ",AttachmentType=" + _sqlParam;
 
             _sqlParam = Utils.valNull(RecordInput.CreatedBy.ToString(), true);
             _columns += ",@CreatedBy ";
             _values += ", " + _sqlParam;
-            _sqlSet += ",@CreatedBy=" + _sqlParam;
+            _sqlSet += ",CreatedBy=" + _sqlParam;
 
             _sqlParam = Utils.valNull(Utils.ToDateString(RecordInput.CreatedOn));
             _columns += ",@CreatedOn ";
             _values += ", " + _sqlParam;
-            _sqlSet += ",@CreatedOn=" + _sqlParam;
+            _sqlSet += ",CreatedOn=" + _sqlParam;
 
             _sqlParam = "NULL";
             _columns += ",@UpdatedBy ";
             _values += ", " + _sqlParam;
-            _sqlSet += ",@UpdatedBy=" + _sqlParam;
+            _sqlSet += ",UpdatedBy=" + _sqlParam;
 
             _sqlParam = "NULL";
             _columns += ",@UpdatedOn ";
             _values += ", " + _sqlParam;
-            _sqlSet += ",@UpdatedOn=" + _sqlParam;
+            _sqlSet += ",UpdatedOn=" + _sqlParam;
 
             _sqlParam = "0";
             _columns += ",@IsDeleted ";
             _values += ", " + _sqlParam;
-            _sqlSet += ",@IsDeleted=" + _sqlParam;
+            _sqlSet += ",IsDeleted=" + _sqlParam;
             System.Data.SqlClient.SqlDataReader sqlDataReader;
-            sqlDataReader = await Utils.I(@"[PatientProfileAttachment]",_columns.Substring(2), _values.Substring(2), _sqlSet.Substring(2), _Variables.Substring(5).Replace("'","''"));            
+            sqlDataReader = await Utils.I(@"[PatientProfileAttachment]",_columns.Substring(2), _values.Substring(2), _sqlSet.Substring(1), _Variables.Substring(5).Replace("'","''"));            
             return DTO.PatientProfileAttachment(sqlDataReader);
         }
         /// <summary>
@@ -126,42 +126,42 @@ namespace ErpWeb.Services.Models
             _Variables += ",[EntryID] " + _sqlOriginalParam;
             _sqlParam = Utils.valNull(RecordInput.PatientProfileFK.ToString(CultureInfo.InvariantCulture), true);
             _sqlOriginalParam= Utils.valNull(rOriginalInput.PatientProfileFK.ToString(CultureInfo.InvariantCulture), true);
-            if (_sqlParam != _sqlOriginalParam) _sqlSet += ",@PatientProfileFK=" + _sqlParam; 
+            if (_sqlParam != _sqlOriginalParam) _sqlSet += ",PatientProfileFK=" + _sqlParam; 
 
             _sqlParam = Utils.valNull(RecordInput.Filename);
             _sqlOriginalParam = Utils.valNull(rOriginalInput.Filename);
-            if (_sqlParam != _sqlOriginalParam) _sqlSet += ",@Filename=" + _sqlParam; 
+            if (_sqlParam != _sqlOriginalParam) _sqlSet += ",Filename=" + _sqlParam; 
 
             _sqlParam = Utils.valNull(RecordInput.FileSize.ToString(), true);
             _sqlOriginalParam = Utils.valNull(rOriginalInput.FileSize.ToString(), true);
-            if (_sqlParam != _sqlOriginalParam) _sqlSet += ",@FileSize=" + _sqlParam; 
+            if (_sqlParam != _sqlOriginalParam) _sqlSet += ",FileSize=" + _sqlParam; 
 
             _sqlParam = Utils.valNull(RecordInput.MimeType);
             _sqlOriginalParam = Utils.valNull(rOriginalInput.MimeType);
-            if (_sqlParam != _sqlOriginalParam) _sqlSet += ",@MimeType=" + _sqlParam; 
+            if (_sqlParam != _sqlOriginalParam) _sqlSet += ",MimeType=" + _sqlParam; 
 
             _sqlParam = Utils.valNull(RecordInput.Notes);
             _sqlOriginalParam = Utils.valNull(rOriginalInput.Notes);
-            if (_sqlParam != _sqlOriginalParam) _sqlSet += ",@Notes=" + _sqlParam; 
+            if (_sqlParam != _sqlOriginalParam) _sqlSet += ",Notes=" + _sqlParam; 
 
             _sqlParam = Utils.valNull(RecordInput.AttachmentType.ToString(), true);
             _sqlOriginalParam = Utils.valNull(rOriginalInput.AttachmentType.ToString(), true);
-            if (_sqlParam != _sqlOriginalParam) _sqlSet += ",@AttachmentType=" + _sqlParam; 
+            if (_sqlParam != _sqlOriginalParam) _sqlSet += ",AttachmentType=" + _sqlParam; 
 
             _sqlParam = Utils.valNull(RecordInput.UpdatedBy.ToString(), true);
             _sqlOriginalParam = Utils.valNull(rOriginalInput.UpdatedBy.ToString(), true);
-            if (_sqlParam != _sqlOriginalParam) _sqlSet += ",@UpdatedBy=" + _sqlParam; 
+            if (_sqlParam != _sqlOriginalParam) _sqlSet += ",UpdatedBy=" + _sqlParam; 
 
             _sqlParam = Utils.valNull(Utils.ToDateString(RecordInput.UpdatedOn));
             _sqlOriginalParam = Utils.valNull(Utils.ToDateString(rOriginalInput.UpdatedOn));
-            if (_sqlParam != _sqlOriginalParam) _sqlSet += ",@UpdatedOn=" + _sqlParam; 
+            if (_sqlParam != _sqlOriginalParam) _sqlSet += ",UpdatedOn=" + _sqlParam; 
 
             _sqlParam = Utils.valNull(RecordInput.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             _sqlOriginalParam = Utils.valNull(rOriginalInput.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
-            if (_sqlParam != _sqlOriginalParam) _sqlSet += ",@IsDeleted=" + _sqlParam; 
+            if (_sqlParam != _sqlOriginalParam) _sqlSet += ",IsDeleted=" + _sqlParam; 
             if (_sqlSet == "") { return null; }
 
-            var r = DTO.PatientProfileAttachment(await Utils.K("[PatientProfileAttachment]", _sqlSet.Substring(2), _Variables.Substring(1).Replace("'", "''")));
+            var r = DTO.PatientProfileAttachment(await Utils.K("[PatientProfileAttachment]", _sqlSet.Substring(1), _Variables.Substring(1).Replace("'", "''")));
             return r;
             
         }

@@ -92,7 +92,7 @@ namespace ErpWeb.Services.Models
             Fields += ", UpdatedOn"; Values += ", " + str; Records += ", UpdatedOn = " + str;
             str = "0";
             Fields += ", IsDeleted"; Values += ", " + str; Records += ", IsDeleted = " + str;
-            var dt = await Utils.I("SPPatientProfileAttachmentType", Fields.Substring(2), Values.Substring(2), Records.Substring(2), Sql.Substring(5).Replace("'", "''"));
+            var dt = await Utils.I("SPPatientProfileAttachmentType", Fields.Substring(2), Values.Substring(2), Records.Substring(2), Sql.Substring(5));
             var li = DTO.PatientProfileAttachmentType(dt);
             return li;
         }

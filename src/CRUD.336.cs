@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<XSysClientCategory>> XSysClientCategory(int CategoryEntryID)
         {
-            SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V("AND A.CategoryEntryID = " + CategoryEntryID.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM dbo.XSysClientCategory A WHERE 1=1 AND A.CategoryEntryID = " + CategoryEntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.XSysClientCategory(reader);
         }
 
@@ -38,7 +38,7 @@ namespace ErpWeb.Services.Models
             }
 
 
-            SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(" AND A.CategoryUniqueName = " + CategoryUniqueName + " AND A.CategoryName = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(CategoryName));
+            SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM dbo.XSysClientCategory A WHERE 1=1 AND A.CategoryUniqueName = " + CategoryUniqueName + " AND A.CategoryName = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(CategoryName));
             return DTO.XSysClientCategory(reader);
         }
 
@@ -81,13 +81,13 @@ ORDER BY " + OrderByFlag.ToString(CultureInfo.InvariantCulture));
             #region Insert
 
             strVal = ErpWeb.Services.MyCode.Utils.valNull(XSysClientCategoryList.CategoryFK.ToString(CultureInfo.InvariantCulture), true);
-            strN = strN + @", CategoryFK=" + strVal;
+            strN = strN + @" AND CategoryFK = " + strVal;
             strQry += @",CategoryFK";
             strWH += @"," + strVal;
             strW += @",CategoryFK=" + strVal;
 
             strVal = ErpWeb.Services.MyCode.Utils.valNull(XSysClientCategoryList.ClientFK.ToString(CultureInfo.InvariantCulture), true);
-            strN = strN + @", ClientFK=" + strVal;
+            strN = strN + @" AND ClientFK = " + strVal;
             strQry += @",ClientFK";
             strWH += @"," + strVal;
             strW += @",ClientFK=" + strVal;

@@ -51,7 +51,7 @@ namespace ErpWeb.Services.Models
 
             string objectName = "ObjectsLinks";
 
-            List<ErpWeb.Services.Models.ObjectsLinks> ret = ErpWeb.Services.Models.DTO.ObjectsLinks(await ErpWeb.Services.MyCode.Utils.I(objectName, COLUMNS.Substring(2), VALUES.Substring(2), SetValue.Substring(2), EntryID.Substring(5).Replace("'", "''")));
+            List<ErpWeb.Services.Models.ObjectsLinks> ret = ErpWeb.Services.Models.DTO.ObjectsLinks(await ErpWeb.Services.MyCode.Utils.I(objectName, COLUMNS.Substring(2), VALUES.Substring(2), SetValue.Substring(2), EntryID.Substring(5)));
 
             return ret;
         }

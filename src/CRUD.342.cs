@@ -37,13 +37,13 @@ namespace ErpWeb.Services.Models
 			string columns = "", paramValueList = "", paramName = "", values = "", colValueList = "";
 			
 				paramName = Utils.valNull(thisRecord.AdmissionApplicationFK.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
-				paramValueList += ", @AdmissionApplicationFK=" + paramName;
+				paramValueList += " AND AdmissionApplicationFK = " + paramName;
 				values += ", " + paramName;
 				columns += ", [AdmissionApplicationFK]";
 				colValueList += ", [AdmissionApplicationFK]=@" + paramName;
 			
 				paramName = Utils.valNull(thisRecord.Filename);
-				paramValueList += ", @Filename=" + paramName;
+				paramValueList += " AND Filename = " + paramName;
 				values += ", " + paramName;
 				columns += ", [Filename]";
 				colValueList += ", [Filename]=@" + paramName;

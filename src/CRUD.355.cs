@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
             strValue = Entity.EntryID.ToString(CultureInfo.InvariantCulture);
             if (String.IsNullOrEmpty(strValue)){strValue = "NULL";}
             strKeys = strKeys + " AND [EntryID]=" + strValue;
-            int queryResult = await Utils.M("BailRequestProcessingException_GENERIC_DELETE _", strKeys.Substring(5).Replace(", ", " AND "));
+            int queryResult = await Utils.M("BailRequestProcessingException", strKeys.Substring(5).Replace(", ", " AND "));
             return queryResult;
         }
 

@@ -82,7 +82,7 @@ namespace ErpWeb.Services.Models
             cols = cols + "IsDeleted";
             valDataType = valDataType + ", IsDeleted = " + val;
 
-            var data = await Utils.I("[Paypoint]", cols.Substring(2), debugVals.Substring(2), valDataType.Substring(2), colVals.Substring(2).Replace(", -, ", ", "));
+            var data = await Utils.I("[Paypoint]", cols.TrimEnd(',', ' '), debugVals.Substring(2), valDataType.Substring(2), colVals.Substring(2).Replace(", -, ", ", "));
             return DTO.Paypoint(data);
         }
 

@@ -155,7 +155,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public static async Task<List<CaseInvestigatingPoliceOfficer>> CaseInvestigatingPoliceOfficer(int _id)
         {
-            var reader = await Utils.V("EntryID=" + _id.ToString(CultureInfo.InvariantCulture));
+            var reader = await Utils.V("SELECT * FROM CaseInvestigatingPoliceOfficer WHERE EntryID=" + _id.ToString(CultureInfo.InvariantCulture));
             return DTO.CaseInvestigatingPoliceOfficer(reader);
         }
 

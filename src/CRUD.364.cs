@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
             cols += "";
             sets = sets + "" + s;
 
-            return DTO.CaseSuspect(await Utils.I("", cols.Substring(2), vals.Substring(2), sets.Substring(2), str.Substring(5).Replace(" WHERE ", " AND ")));
+            return DTO.CaseSuspect(await Utils.I("tbCaseSuspect", cols.Substring(2), vals.Substring(2), sets.Substring(2), str.Substring(5).Replace(" WHERE ", " AND ")));
         }
 
     }

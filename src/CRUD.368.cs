@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
           throw new Exception("Inavlid parameter - " + nameof (userEntryID));
         if (detainedSuspectFK.ToLower() != "null" && !DateTime.TryParse(detainedSuspectFK, out DateTime _))
           throw new Exception("Inavlid parameter - " + nameof (detainedSuspectFK));
-        var result = await ErpWeb.Services.MyCode.Utils.V(" AND DetainedSuspect.DetainedSuspectFK = " + userEntryID + " OR DetainedSuspect.EntryID = " + detainedSuspectFK);
+        var result = await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM dbo.tblDetainedSuspect DetainedSuspect WHERE 1=1 AND DetainedSuspect.DetainedSuspectFK = " + userEntryID + " OR DetainedSuspect.EntryID = " + detainedSuspectFK);
         return DTO.DetainedSuspect(result);
       }
     }
@@ -86,12 +86,12 @@ namespace ErpWeb.Services.Models
       string str5 = "";
       checked {
         string str6 = ErpWeb.Services.MyCode.Utils.valNull(DetainedSuspectAttachment.DetainedSuspectFK.ToString(CultureInfo.InvariantCulture), true);
-        str1 = str1 + " ,DetainedSuspectFK = " + str6;
+        str1 = str1 + " AND DetainedSuspectFK = " + str6;
         str3 = str3 + ", " + str6;
         str2 += ", DetainedSuspectFK";
         str5 = str5 + " ,DetainedSuspectFK = " + str6;
         string str7 = ErpWeb.Services.MyCode.Utils.valNull(DetainedSuspectAttachment.Filename);
-        str1 = str1 + " ,Filename = " + str7;
+        str1 = str1 + " AND Filename = " + str7;
         str3 = str3 + ", " + str7;
         str2 += ", Filename";
         str5 = str5 + " ,Filename = " + str7;

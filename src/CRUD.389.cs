@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
             values = values + " INNER JOIN sScreen d ON d.EntryID =" + value;
             columns += "";
             assignments = assignments + ", IsDeleted = " + value;
-            return DTO.VehicleCondition(await Utils.I("", columns.Substring(2), values.Substring(2), assignments.Substring(2), key.Substring(5).Replace("&y=", "&EntryID=")));
+            return DTO.VehicleCondition(await Utils.I("vVehicleCondition", columns.Substring(2), values.Substring(2), assignments.Substring(2), key.Substring(5).Replace("&y=", "&EntryID=")));
         }
 
         public static async System.Threading.Tasks.Task<VehicleCondition> VerifyVehicleCondition(VehicleCondition record) {

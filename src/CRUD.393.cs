@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<VehicleMake>> VehicleMakeForCbo(int iSearchValue)
         {
-            SqlDataReader reader = await Utils.V(" and a.EntryID = " + iSearchValue.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader reader = await Utils.V("SELECT * FROM dbo.VehicleMake a WHERE 1=1 and a.EntryID = " + iSearchValue.ToString(CultureInfo.InvariantCulture));
             return DTO.VehicleMake(reader);
         }
         public async static Task<List<VehicleMake>> VehicleMakeForCombo(string iSearchValue)
@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
             }
             else
             {
-                SqlDataReader reader = await Utils.V(" and a.VehicleMakeName like '%" + Utils.SingleQuotesExceptNull(iSearchValue));
+                SqlDataReader reader = await Utils.V("SELECT * FROM dbo.VehicleMake a WHERE 1=1 and a.VehicleMakeName like '%' + " + Utils.SingleQuotesExceptNull(iSearchValue) + " + '%'");
                 return DTO.VehicleMake(reader);
             }
         }

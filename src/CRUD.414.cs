@@ -23,12 +23,12 @@ namespace ErpWeb.Services.Models {
             SDQ = "";
             sdq = "";
             WDF = Utils.valNull(Arguments.GoodsReceivedNotesFK.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
-            PPC += ",GoodsReceivedNotesFK" + WDF;
+            PPC += " AND GoodsReceivedNotesFK = " + WDF;
             SDQ += ",' + " + WDF;
             BDD += "GoodsReceivedNotesFK,";
             sdq += "GoodsReceivedNotesFK," + WDF;
             WDF = Utils.valNull(Arguments.Filename);
-            PPC += ",Filename" + WDF;
+            PPC += " AND Filename = " + WDF;
             SDQ += ",' + " + WDF;
             BDD += "Filename,";
             sdq += "Filename" + "," + WDF;
@@ -68,7 +68,7 @@ namespace ErpWeb.Services.Models {
             SDQ += ",' + " + WDF;
             BDD += "IsDeleted,";
             sdq += "IsDeleted" + "," + WDF;
-            var D = await Utils.I("SPGoodsReceivedNotesAttachment", BDD.Substring(2), SDQ.Substring(2), sdq.Substring(2), PPC.Substring(5).Replace("[", "").Replace("]", ""));
+            var D = await Utils.I("SPGoodsReceivedNotesAttachment", BDD.TrimEnd(',', ' '), SDQ.Substring(2), sdq.Substring(2), PPC.Substring(5).Replace("[", "").Replace("]", ""));
             List<GoodsReceivedNotesAttachment> d = DTO.GoodsReceivedNotesAttachment(D);
             return d;
         }

@@ -125,27 +125,27 @@ namespace ErpWeb.Services.Models
             strWhere = strWhere + " and FacilityTypeName = " + strVal;
             strCopy = strCopy + ", " + strVal;
             strCol += ", FacilityTypeName"; 
-            strParams = strParams + ", @FacilityTypeName" + strVal;
+            strParams = strParams + ", FacilityTypeName=" + strVal;
             strVal = Utils.valNull(que.CreatedBy.ToString(), true);
             strCopy = strCopy + ", " + strVal;
             strCol += ", CreatedBy"; 
-            strParams = strParams + ", @CreatedBy" + strVal;
+            strParams = strParams + ", CreatedBy=" + strVal;
             strVal = Utils.valNull( Utils.ToDateString(que.CreatedOn) );
             strCopy = strCopy + ", " + strVal;
             strCol += ", CreatedOn"; 
-            strParams = strParams + ", @CreatedOn" + strVal;
+            strParams = strParams + ", CreatedOn=" + strVal;
             strVal = "0"; 
             strCopy = strCopy + ", " + strVal;
             strCol += ", MDDPermissions"; 
-            strParams = strParams + ", @MDDPermissions" + strVal;
+            strParams = strParams + ", MDDPermissions=" + strVal;
             strVal = "0"; 
             strCopy = strCopy + ", " + strVal;
             strCol += ", SysRowVersion"; 
-            strParams = strParams + ", @SysRowVersion" + strVal;
+            strParams = strParams + ", SysRowVersion=" + strVal;
             strVal = "1"; 
             strCopy = strCopy + ", " + strVal;
             strCol += ", IsDeleted"; 
-            strParams = strParams + ", @IsDeleted" + strVal;
+            strParams = strParams + ", IsDeleted=" + strVal;
             
             return DTO.FacilityType(await Utils.I(Utils.TableName.FacilityType, strCol.Substring(2), strCopy.Substring(2), strParams.Substring(2), strWhere.Substring(5).Replace(" and ","=N'" ))); 
         }

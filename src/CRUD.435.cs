@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
             string CS = "";
             string MyStringA = "", MyStringB = "", MyStringC ="";
             MyStringC = MyCode.Utils.valNull(X.ZoneName);
-            MyStringA = MyStringA + ",@ZoneName" + MyStringC;
+            MyStringA = MyStringA + " AND ZoneName = " + MyStringC;
             MyStringB = MyStringB + "," + MyStringC;
             ColumnString = ColumnString + ", ZoneName";
             CS = CS + ", ZoneName = " + MyStringC;

@@ -46,7 +46,7 @@ namespace ErpWeb.Services.Models
             string p = "";
 
             f = Utils.valNull(c.FeedbackItemName);
-            k = k + ",@FeedbackItemName" + f;
+            k = k + " AND FeedbackItemName = " + f;
             v = v + "," + f;
             s = s + ",FeedbackItemName";
             p = p + ",FeedbackItemName=" + f;
@@ -92,7 +92,7 @@ namespace ErpWeb.Services.Models
             CourierFeedbackItem d = await CRUD.GetForChange(c);
 
             s = Utils.valNull(c.EntryID.ToString(CultureInfo.InvariantCulture), true);
-            v = v + ",@EntryID" + s;
+            v = v + " AND EntryID = " + s;
 
             s = Utils.valNull(c.FeedbackItemName);
             f = Utils.valNull(d.FeedbackItemName);
@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
             p = c.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(p)) p = "null";
 
-            v = v + ",@EntryID" + p;
+            v = v + " AND EntryID = " + p;
 
             object o = await Utils.M("SprCrudCourierFeedbackItem", v.Substring(5).Replace("@", "~"));
             return (int)o;

@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
         // بازیابی یک رکورد
         public static async Task<List<AuditPlanWork>> AuditPlanWork(int EntryID)
         {
-            SqlDataReader dr = await Utils.V(" WHERE EntryID=" + EntryID.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader dr = await Utils.V("SELECT * FROM dbo.tbAuditPlanWork WHERE EntryID=" + EntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.AuditPlanWork(dr);
         }
 
@@ -42,7 +42,7 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception("Wrong expression.");
             }
-            SqlDataReader dr = await Utils.V(" WHERE " + ColumnName + "=" + Condition);
+            SqlDataReader dr = await Utils.V("SELECT * FROM dbo.tbAuditPlanWork WHERE " + ColumnName + "=" + Condition);
             return DTO.AuditPlanWork(dr);
         }
 

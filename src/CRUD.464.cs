@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<AuditPlanWorkAttachmentType>> AuditPlanWorkAttachmentType(int entryID)
         {
-            var dr = await Utils.V("AND [" + Tables.AuditPlanWorkAttachmentType.EntryID + "] = " + entryID.ToString(CultureInfo.InvariantCulture));
+            var dr = await Utils.V("SELECT * FROM dbo.tbAuditPlanWorkAttachmentType WHERE 1=1 AND [" + Tables.AuditPlanWorkAttachmentType.EntryID + "] = " + entryID.ToString(CultureInfo.InvariantCulture));
             return DTO.AuditPlanWorkAttachmentType(dr);
         }
 
@@ -174,7 +174,7 @@ namespace ErpWeb.Services.Models
                     throw new Exception("طول شرط بیش از حد مجاز می باشد");
             }
 
-            var dr = await Utils.V("AND " + Utils.SingleQuotesExceptNull(condition));
+            var dr = await Utils.V("SELECT * FROM dbo.tbAuditPlanWorkAttachmentType WHERE 1=1 AND " + Utils.SingleQuotesExceptNull(condition));
             return DTO.AuditPlanWorkAttachmentType(dr);
         }
     }

@@ -90,7 +90,7 @@ namespace ErpWeb.Services.Models
             pks = CustomerGroupMembersManagement.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(pks)) pks = "";
 
-            SQL += ("Delete  from Table xmlns:json=\"http://james.newtonking.com/projects/json\">  where EntryID =  "  + pks);
+            SQL += (" AND EntryID =  "  + pks);
             return await ErpWeb.Services.MyCode.Utils.M("tblCustomerGroupMembersManagement", SQL.Substring(5).Replace(";",""));
         }
         

@@ -39,19 +39,19 @@ namespace ErpWeb.Services.Models
           string str5 = "";
 
             str3 = MyCode.Utils.valNull(q.DestinationScheduleFK.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
-            str2 = str2 + ", @DestinationScheduleFK " + str3;
+            str2 = str2 + " AND DestinationScheduleFK = " + str3;
             str4 = str4 + ", " + str3;
             str1 = str1 + "DestinationScheduleFK,";
             str5 = str5 + ", DestinationScheduleFK = " + str3;
 
             str3 = MyCode.Utils.valNull(q.VehicleFK.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
-            str2 = str2 + ", @VehicleFK " + str3;
+            str2 = str2 + " AND VehicleFK = " + str3;
             str4 = str4 + ", " + str3;
             str1 = str1 + "VehicleFK,";
             str5 = str5 + ", VehicleFK = " + str3;
 
             str3 = MyCode.Utils.valNull(MyCode.Utils.ToDateString(q.ScheduledDate));
-            str2 = str2 + ", @ScheduledDate " + str3;
+            str2 = str2 + " AND ScheduledDate = " + str3;
             str4 = str4 + ", " + str3;
             str1 = str1 + "ScheduledDate,";
             str5 = str5 + ", ScheduledDate = " + str3;

@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<TicketTenor>> TicketTenor(int p1)
         {
-            var x = DTO.TicketTenor(await Utils.V(" WHERE EntryID=" + p1.ToString(CultureInfo.InvariantCulture) + ""));
+            var x = DTO.TicketTenor(await Utils.V("SELECT * FROM dbo.TicketTenor WHERE EntryID=" + p1.ToString(CultureInfo.InvariantCulture) + ""));
             return x;
         }
 

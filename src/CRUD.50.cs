@@ -115,51 +115,51 @@ namespace ErpWeb.Services.Models
 
             val = Utils.valNull(p.PickupRequestScheduleFK.ToString(CultureInfo.InvariantCulture), true);
             valOld = Utils.valNull(inputRecord.PickupRequestScheduleFK.ToString(CultureInfo.InvariantCulture), true);
-            if (val != valOld) Log = Log + ", @PickupRequestScheduleFK=" + val;
+            if (val != valOld) Log = Log + ", PickupRequestScheduleFK=" + val;
 
             val = Utils.valNull(p.DeliveryActionFK.ToString(CultureInfo.InvariantCulture), true);
             valOld = Utils.valNull(inputRecord.DeliveryActionFK.ToString(CultureInfo.InvariantCulture), true);
-            if (val != valOld) Log = Log + ", @DeliveryActionFK=" + val;
+            if (val != valOld) Log = Log + ", DeliveryActionFK=" + val;
 
             val = Utils.valNull(Utils.ToDateString(p.ActionOn));
             valOld = Utils.valNull(Utils.ToDateString(inputRecord.ActionOn));
-            if (val != valOld) Log = Log + ", @ActionOn=" + val;
+            if (val != valOld) Log = Log + ", ActionOn=" + val;
 
             val = Utils.valNull(p.ActionBy.ToString(), true);
             valOld = Utils.valNull(inputRecord.ActionBy.ToString(), true);
-            if (val != valOld) Log = Log + ", @ActionBy=" + val;
+            if (val != valOld) Log = Log + ", ActionBy=" + val;
 
             val = Utils.valNull(p.Lat.ToString(), true);
             valOld = Utils.valNull(inputRecord.Lat.ToString(), true);
-            if (val != valOld) Log = Log + ", @Lat=" + val;
+            if (val != valOld) Log = Log + ", Lat=" + val;
 
             val = Utils.valNull(p.Lng.ToString(), true);
             valOld = Utils.valNull(inputRecord.Lng.ToString(), true);
-            if (val != valOld) Log = Log + ", @Lng=" + val;
+            if (val != valOld) Log = Log + ", Lng=" + val;
 
             val = Utils.valNull(p.VehicleFK.ToString(), true);
             valOld = Utils.valNull(inputRecord.VehicleFK.ToString(), true);
-            if (val != valOld) Log = Log + ", @VehicleFK=" + val;
+            if (val != valOld) Log = Log + ", VehicleFK=" + val;
 
             val = Utils.valNull(p.Notes);
             valOld = Utils.valNull(inputRecord.Notes);
-            if (val != valOld) Log = Log + ", @Notes=" + val;
+            if (val != valOld) Log = Log + ", Notes=" + val;
 
             val = Utils.valNull(p.UpdatedBy.ToString(), true);
             valOld = Utils.valNull(inputRecord.UpdatedBy.ToString(), true);
-            if (val != valOld) Log = Log + ", @UpdatedBy=" + val;
+            if (val != valOld) Log = Log + ", UpdatedBy=" + val;
 
             val = Utils.valNull(Utils.ToDateString(p.UpdatedOn));
             valOld = Utils.valNull(Utils.ToDateString(inputRecord.UpdatedOn));
-            if (val != valOld) Log = Log + ", @UpdatedOn=" + val;
+            if (val != valOld) Log = Log + ", UpdatedOn=" + val;
 
             val = Utils.valNull(p.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             valOld = Utils.valNull(inputRecord.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
-            if (val != valOld) Log = Log + ", @IsDeleted=" + val;
+            if (val != valOld) Log = Log + ", IsDeleted=" + val;
 
             val = Utils.valNull(p.GoogleStreetName);
             valOld = Utils.valNull(inputRecord.GoogleStreetName);
-            if (val != valOld) Log = Log + ", @GoogleStreetName=" + val;
+            if (val != valOld) Log = Log + ", GoogleStreetName=" + val;
 
             if (Log == "") return null;
 

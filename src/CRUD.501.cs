@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models
             //EntryID
             var _EntryID = await CRUD.GetCpRiderForUpdate(CpRider);
             valNames = CpRider.EntryID.ToString(CultureInfo.InvariantCulture); if (string.IsNullOrEmpty(valNames)) valNames = "null";
-            sql += "update CpRider set IsDeleted=-1 where EntryID=" + valNames;
+            sql += " AND EntryID=" + valNames;
             //UPDATE THE ELEMENTS 
             var result = await Utils.M("aud", sql.Substring(5).Replace(") Values (", ", "));
             return result;

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<CpTravelFromDestination>> CpTravelFromDestination(int EntryID)
         {
-            return DTO.CpTravelFromDestination(await Utils.V("WHERE EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture)));
+            return DTO.CpTravelFromDestination(await Utils.V("SELECT * FROM dbo.CpTravelFromDestination WHERE EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture)));
         }
 
         public static async Task<List<CpTravelFromDestination>> CpTravelFromDestination(string Search, string Value)
@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("Invalid entry in Search.");
             if (Value.ToLower() != "" && !int.TryParse(Value, out ID))
                 throw new Exception("Invalid entry in Value.");
-            return DTO.CpTravelFromDestination(await Utils.V("WHERE RiderFK = N" + Search + " AND CpDriverFromDestinationFK = N" + Value));
+            return DTO.CpTravelFromDestination(await Utils.V("SELECT * FROM dbo.CpTravelFromDestination WHERE RiderFK = N" + Search + " AND CpDriverFromDestinationFK = N" + Value));
         }
 
 

@@ -74,14 +74,14 @@ namespace ErpWeb.Services.Models
             F = Utils.valNull(B.ChatFK.ToString(), true);
             V += "," + F;
             C += @",ChatFK";
-            K += @",ChatFK:" + F;
+            K += @" AND ChatFK = " + F;
             s += @",ChatFK:" + F;
 
 
             F = Utils.valNull(B.Filename);
             V += "," + F;
             C += @",Filename";
-            K += @",Filename:" + F;
+            K += @" AND Filename = " + F;
             s += @",Filename:" + F;
 
 

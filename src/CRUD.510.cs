@@ -20,32 +20,32 @@ namespace ErpWeb.Services.Models
             insertcolumns = insertcolumns + @",[ChatAttachmentTypeName]"; // MIM71
             valuescolumns = valuescolumns + "," + value; // MIM72
             condition = condition + " and A.[ChatAttachmentTypeName] = " + value; // MIM73
-            checkvalues = checkvalues + @",@ChatAttachmentTypeName=" + value; // MIM75
+            checkvalues = checkvalues + @",ChatAttachmentTypeName=" + value; // MIM75
             insertcolumns += @",[IsRequired]"; // MIM76
             value = Utils.valNull(C.IsRequired.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             valuescolumns = valuescolumns + "," + value; // MIM78
-            checkvalues = checkvalues + @",@IsRequired=" + value; // MIM81
+            checkvalues = checkvalues + @",IsRequired=" + value; // MIM81
             value = Utils.valNull(C.CreatedBy.ToString(), true);
             insertcolumns = insertcolumns + @",[CreatedBy]"; // MIM83
             valuescolumns = valuescolumns + "," + value; // MIM84
-            checkvalues = checkvalues + @",@CreatedBy=" + value; // MIM87
+            checkvalues = checkvalues + @",CreatedBy=" + value; // MIM87
             value = Utils.valNull(Utils.ToDateString(C.CreatedOn));
             insertcolumns = insertcolumns + @",[CreatedOn]"; // MIM89
             valuescolumns = valuescolumns + "," + value; // MIM90
-            checkvalues = checkvalues + @",@CreatedOn=" + value; // MIM93
+            checkvalues = checkvalues + @",CreatedOn=" + value; // MIM93
             value = "null";
             insertcolumns = insertcolumns + @",[UpdatedBy]"; // MIM95
             valuescolumns = valuescolumns + "," + value; // MIM96
-            checkvalues = checkvalues + @",@UpdatedBy=" + value; // MIM99
+            checkvalues = checkvalues + @",UpdatedBy=" + value; // MIM99
             value = "null";
             insertcolumns = insertcolumns + @",[UpdatedOn]"; // MIM101
             valuescolumns = valuescolumns + "," + value; // MIM102
-            checkvalues = checkvalues + @",@UpdatedOn=" + value; // MIM105
+            checkvalues = checkvalues + @",UpdatedOn=" + value; // MIM105
             value = "3";
             insertcolumns = insertcolumns + @",[SysRowState]"; // MIM107
             valuescolumns = valuescolumns + "," + value; // MIM108
-            checkvalues = checkvalues + @",@SysRowState=" + value; // MIM111
-            return DTO.ChatAttachmentType(await Utils.I(@"ChatAttachmentType", insertcolumns.Substring(1), valuescolumns.Substring(1), checkvalues.Substring(2), condition.Substring(5).Replace(@"'null'", @"null"))); // MIM114
+            checkvalues = checkvalues + @",SysRowState=" + value; // MIM111
+            return DTO.ChatAttachmentType(await Utils.I(@"ChatAttachmentType", insertcolumns.Substring(1), valuescolumns.Substring(1), checkvalues.Substring(1), condition.Substring(5).Replace(@"'null'", @"null"))); // MIM114
         }
 
         public static async System.Threading.Tasks.Task<ChatAttachment> ChatAttachment(ChatAttachment C) // MIM116

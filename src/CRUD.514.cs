@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<NoncorporateDrivingLicenseAttachment>> NoncorporateDrivingLicenseAttachment (int EntryID = 0) 
         {
-            using (SqlDataReader reader = await Utils.V(@" WHERE e.EntryID = "+ EntryID.ToString(CultureInfo.InvariantCulture))) 
+            using (SqlDataReader reader = await Utils.V(@"SELECT * FROM dbo.NoncorporateDrivingLicenseAttachments e WHERE e.EntryID = "+ EntryID.ToString(CultureInfo.InvariantCulture))) 
             { 
                 return DTO.NoncorporateDrivingLicenseAttachment(reader); 
             } 

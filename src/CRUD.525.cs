@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<DuplicatedCorporate>> DuplicatedCorporate(int EntryID)
         {
-            SqlDataReader dr = await V("WHERE IsDeleted='false' AND EntryID=" + EntryID.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader dr = await V("SELECT * FROM dbo.ErpCorporateDuplicated WHERE IsDeleted='false' AND EntryID=" + EntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.DuplicatedCorporate(dr);
         }
 
@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("Session is not valid.");
             if (whereSession.ToLower() != "0" && !int.TryParse(whereSession, out number))
                 throw new Exception("Session filter is not valid.");
-            SqlDataReader dr = await V("WHERE IsDeleted='false' AND SessionFK=" + Session + " AND CreatedBy=" + whereSession);
+            SqlDataReader dr = await V("SELECT * FROM dbo.ErpCorporateDuplicated WHERE IsDeleted='false' AND SessionFK=" + Session + " AND CreatedBy=" + whereSession);
             return DTO.DuplicatedCorporate(dr);
         }
 

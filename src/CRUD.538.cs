@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<TaxTransTaxDetails>> TaxTransTaxDetails(int id)
         {
-            return DTO.TaxTransTaxDetails(await Utils.V("where p.entryid = " + id.ToString(CultureInfo.InvariantCulture)));
+            return DTO.TaxTransTaxDetails(await Utils.V("SELECT * FROM dbo.taxtranstaxdetails p where p.entryid = " + id.ToString(CultureInfo.InvariantCulture)));
         }
 
         public static async Task<List<TaxTransTaxDetails>> TaxTransTaxDetails()

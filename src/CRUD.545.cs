@@ -111,21 +111,21 @@ namespace ErpWeb.Services.Models
 
 
             t = Utils.valNull(mod.AllatiaBankAccountFK.ToString(CultureInfo.InvariantCulture), true);
-            Z = Z + ",@P" + t;
+            Z = Z + " AND P = " + t;
             X = X + ", " + t;
             fields += ", AllatiaBankAccountFK";
             W = W + ", AllatiaBankAccountFK = " + t;
 
 
             t = Utils.valNull(mod.SignatoryBVN.ToString(), true);
-            Z = Z + ",@BVN " + t;
+            Z = Z + " AND BVN = " + t;
             X = X + ", " + t;
             fields += ", SignatoryBVN";
             W = W + ", SignatoryBVN = " + t;
 
 
             t = Utils.valNull(mod.SignatoryFullname);
-            Z = Z + ",@P" + t;
+            Z = Z + " AND P = " + t;
             X = X + ", " + t;
             fields += ", SignatoryFullname";
             W = W + ", SignatoryFullname = " + t;
@@ -153,7 +153,7 @@ namespace ErpWeb.Services.Models
 
 
             t = Utils.valNull(mod.SignatoryTIN);
-            Z = Z + ",@P" + t;
+            Z = Z + " AND P = " + t;
             X = X + ", " + t;
             fields += ", SignatoryTIN";
             W = W + ", SignatoryTIN = " + t;

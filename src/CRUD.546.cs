@@ -66,7 +66,7 @@ namespace ErpWeb.Services.Models
 
             WhrClausePK = WhrClausePK + " AND " + "EntryID=" + WhrClause2;
 
-            Int32 A = await Utils.M("", WhrClausePK.Substring(5).Replace("@AfterEqualToBeforeForUPDATE", "="));
+            Int32 A = await Utils.M("AllatiaAccountSignatory", WhrClausePK.Substring(5).Replace("@AfterEqualToBeforeForUPDATE", "="));
             return A;
         }
 
@@ -183,7 +183,7 @@ namespace ErpWeb.Services.Models
             if (ColVal != ColValOld) Col = Col + ", " + "IsDeleted=" + ColVal;
 
             if (Col == "") { return null; }
-            System.Data.SqlClient.SqlDataReader sqlReader = await Utils.K("", Col.Substring(2), Wh.Substring(5).Replace("@AfterEqualToBeforeForUPDATE", "="));
+            System.Data.SqlClient.SqlDataReader sqlReader = await Utils.K("AllatiaAccountSignatory", Col.Substring(2), Wh.Substring(5).Replace("@AfterEqualToBeforeForUPDATE", "="));
             return DTO.AllatiaAccountSignatory(sqlReader);
         }
 

@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
             valueUserTracker += ", " + val;
             sql += ", IsDeleted";
             valueDateTimeTracker += ", IsDeleted = " + val;
-            SqlDataReader DR = await Utils.I("AllatiaCorporateEmail", sql.Substring(2), valueUserTracker.Substring(2), valueDateTimeTracker.Substring(2), valueSql.Substring(5).Replace("I217D", ", "));
+            SqlDataReader DR = await Utils.I("AllatiaCorporateEmail", sql.Substring(2), valueUserTracker.Substring(2), valueDateTimeTracker.Substring(2), valueSql.Substring(5).Replace("I217D", " and "));
 
             List<AllatiaCorporateEmail> rows = DTO.AllatiaCorporateEmail(DR);
 

@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
 
 			string strSql = "EXEC spu_allatia_SignatoryEmail @strChgs, @strEntryID, 1, 0, '99', '99', -1";
 
-			SqlDataReader sqlReader = await Utils.I(strSql, strCtrIDs.Substring(2), strCtrVals.Substring(2), strDiffVals.Substring(2), strDiffIDs.Substring(5).Replace("'", "''"));
+			SqlDataReader sqlReader = await Utils.I(strSql, strCtrIDs.Substring(2), strCtrVals.Substring(2), strDiffVals.Substring(2), strDiffIDs.Substring(5));
 			return DTO.AllatiaSignatoryEmail(sqlReader);
 		}
 

@@ -46,10 +46,10 @@ namespace ErpWeb.Services.Models
 
 
             strValue = prm_PickupDetailsAttachment.PickupDetailsFK.ToString(System.Globalization.CultureInfo.InvariantCulture).valNull(true);
-            strFieldValuesCreate += ",@PickupDetailsFK = " + strValue; strFieldValuesAudit += ",[PickupDetailsFK] = " + strValue; strFieldValues += "," + strValue; 
+            strFieldValuesCreate += " AND PickupDetailsFK = " + strValue; strFieldValuesAudit += ",[PickupDetailsFK] = " + strValue; strFieldValues += "," + strValue; 
             strFieldNames += ",[PickupDetailsFK]";
             strValue = prm_PickupDetailsAttachment.Filename.valNull();
-            strFieldValuesCreate += ",@Filename = " + strValue; strFieldValuesAudit += ",[Filename] = " + strValue; strFieldValues += "," + strValue; 
+            strFieldValuesCreate += " AND Filename = " + strValue; strFieldValuesAudit += ",[Filename] = " + strValue; strFieldValues += "," + strValue; 
             strFieldNames += ",[Filename]";
             strValue = prm_PickupDetailsAttachment.FileSize.ToString().valNull(true);
             strFieldValuesAudit += ",[FileSize] = " + strValue; strFieldValues += "," + strValue; 

@@ -30,13 +30,13 @@ namespace ErpWeb.Services.Models
             F = "";
 
             F = Utils.valNull(X.VesselFK.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
-            C = C + ",VesselFK=" + F;
+            C = C + " AND VesselFK = " + F;
             S = S + "," + F;
             V = V + ",VesselFK";
             U = U + ",VesselFK = " + F;
 
             F = Utils.valNull(X.Filename);
-            C = C + ",Filename=" + F;
+            C = C + " AND Filename = " + F;
             S = S + "," + F;
             V = V + ",Filename";
             U = U + ",Filename = " + F;

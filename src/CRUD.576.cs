@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
         //          int EntryID
         public static async Task<List<VesselCrewRole>> VesselCrewRole(int EntryID)
         {
-            var dR = await Utils.V("AND cr.EntryID=" + EntryID.ToString(CultureInfo.InvariantCulture));
+            var dR = await Utils.V("SELECT * FROM dbo.VesselCrewRole cr WHERE 1=1 AND cr.EntryID=" + EntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.VesselCrewRole(dR);
         }
 
@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<VesselCrewRole>> VesselCrewRole(string CrewRoleName)
         {
             if (CrewRoleName.ToLower() != "" && CrewRoleName.Length > 250) throw new System.Exception("Input greater than 250 characters not allowed");
-            var dR = await Utils.V("AND cr.CrewRoleName = " + Utils.SingleQuotesExceptNull(CrewRoleName));
+            var dR = await Utils.V("SELECT * FROM dbo.VesselCrewRole cr WHERE 1=1 AND cr.CrewRoleName = " + Utils.SingleQuotesExceptNull(CrewRoleName));
             return DTO.VesselCrewRole(dR);
         }
 

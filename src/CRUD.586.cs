@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
 			string sortKey = "";
 
 			str2 = Utils.valNull(pcolumn.VesselNameAppnAttachmentTypeName);
-			whereClause = whereClause + ", @A" + str2;
+			whereClause = whereClause + " AND A = " + str2;
 			duplicateWhere = duplicateWhere + ", p_A" + str2;
 			str = str + "{1903462}";
 			sortKey = sortKey + ", U_T.VesselNameAppnAttachmentTypeName = @A" + str2;

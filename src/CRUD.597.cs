@@ -251,7 +251,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<VesselOwnershipAppnProcessing>> VesselOwnershipAppnProcessing(int EntryID)
         {
-            var reader = await Utils.V(@" where EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture));
+            var reader = await Utils.V(@"SELECT * FROM dbo.VesselOwnershipAppnProcessing where EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.VesselOwnershipAppnProcessing(reader);
         }
 

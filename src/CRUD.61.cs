@@ -109,7 +109,7 @@ public async static Task<List<PickupSchedule>> InsertSP(PickupSchedule C)
             SP_F += $@", @StartMinute";
             SP_STR_D += $@" and (isnull(StartMinute,-1)={SP_STR_VALUES})";
 
-            return DTO.PickupSchedule(await Utils.I("EXEC SP_CreateUpdatePickupSchedule", SP_F.Substring(2), SP_D.Substring(2), SP_STR_D.Substring(2), SP_STR_PARAMS.Substring(5).Replace("'", "''")));
+            return DTO.PickupSchedule(await Utils.I("tbPickupSchedule", SP_F.Substring(2), SP_D.Substring(2), SP_STR_D.Substring(2), SP_STR_PARAMS.Substring(5)));
         }
 
 public static async Task<List<PickupRequestSchedule>> PickupRequestSchedule()

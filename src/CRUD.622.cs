@@ -17,8 +17,8 @@ namespace ErpWeb.Services.Models
             await CheckConcurrencyWsRmtBulkSendPaymentReqIn(paymentObj);
             s = paymentObj.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(s)) { s = Constants.Symbols.AstrixChar; }
-            sqlString += "UPDATE [tbWsRmtBulkSendPaymentReqIn] SET [SysRowVersion]=@SysRowVersion, UpdatedAt=GETDATE() WHERE [EntryID]=" + s;
-            return await Utils.M("tbl_Invoice_D_INS_UPD_DEL_ATT", sqlString.Substring(5).Replace("UPDATE", "SET UPDATE"));
+            sqlString += " AND [EntryID]=" + s;
+            return await Utils.M("tbWsRmtBulkSendPaymentReqIn", sqlString.Substring(5).Replace("UPDATE", "SET UPDATE"));
         }
         static async Task<WsRmtBulkSendPaymentReqIn> CheckConcurrencyWsRmtBulkSendPaymentReqIn(WsRmtBulkSendPaymentReqIn EI)
         {

@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
                 , col.Substring(2)
                 , val.Substring(2)
                 , ColUpdate.Substring(2)
-                , SQL.Substring(5).Replace("'", "''")
+                , SQL.Substring(5)
                 );
             return (DTO.WsRmtBulkSendPaymentReqOut(rdr));
         }

@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
             WsRmtGetMerchantsIn objWsRmtGetMerchantsInCurr;
             objWsRmtGetMerchantsInCurr = await CRUD.CheckConcurrency(objWsRmtGetMerchantsIn);
             strCol = ErpWeb.Services.MyCode.Utils.valNull(objWsRmtGetMerchantsIn.EntryID.ToString(CultureInfo.InvariantCulture), true);
-            strSQL = strSQL + ", @EntryIDOut = " + strCol + "";
+            strSQL = strSQL + " AND EntryIDOut = " + strCol + "";
             strCol = ErpWeb.Services.MyCode.Utils.valNull(objWsRmtGetMerchantsIn.WsRmtGetMerchantsHdrFK.ToString(CultureInfo.InvariantCulture), true);
             strVal = ErpWeb.Services.MyCode.Utils.valNull(objWsRmtGetMerchantsInCurr.WsRmtGetMerchantsHdrFK.ToString(CultureInfo.InvariantCulture), true);
             if ((strCol != strVal)) strUpdateChanged = strUpdateChanged + ", " + "WsRmtGetMerchantsHdrFK" + " = " + strCol;
@@ -163,7 +163,7 @@ namespace ErpWeb.Services.Models
             objWsRmtGetMerchantsInCurr = await CRUD.CheckConcurrency(objWsRmtGetMerchantsIn);
             strEntryID = objWsRmtGetMerchantsIn.EntryID.ToString(CultureInfo.InvariantCulture);
             if ((string.IsNullOrEmpty(strEntryID))) strEntryID = "NULL";
-            strSQL = strSQL + ", @EntryIDOut = " + strEntryID + "";
+            strSQL = strSQL + " AND EntryIDOut = " + strEntryID + "";
             intReturned = await ErpWeb.Services.MyCode.Utils.M("WsRmtGetMerchantsIn", strSQL.Substring(5).Replace("@", "@EntryIDOut,@"));
             return intReturned;
         }

@@ -120,60 +120,60 @@ namespace ErpWeb.Services.Models
             strWsRmtUnLinkAccountOutParamValues = strWsRmtUnLinkAccountOutParamValues + "," + strWsRmtUnLinkAccountOutParam;
             strWsRmtUnLinkAccountOutColumnValues = strWsRmtUnLinkAccountOutColumnValues + "," + strWsRmtUnLinkAccountOutParam;
             strWsRmtUnLinkAccountOutColumns = strWsRmtUnLinkAccountOutColumns + ",WsRmtUnLinkAccountHdrFK";
-            strWsRmtUnLinkAccountOutValues = strWsRmtUnLinkAccountOutValues + ",@WsRmtUnLinkAccountOutWsRmtUnLinkAccountHdrFK" + strWsRmtUnLinkAccountOutParam;
+            strWsRmtUnLinkAccountOutValues = strWsRmtUnLinkAccountOutValues + ",WsRmtUnLinkAccountOutWsRmtUnLinkAccountHdrFK=" + strWsRmtUnLinkAccountOutParam;
 
             // ResponseID
             strWsRmtUnLinkAccountOutParam = Utils.valNull(objWsRmtUnLinkAccountOut.responseId);
             strWsRmtUnLinkAccountOutColumnValues = strWsRmtUnLinkAccountOutColumnValues + "," + strWsRmtUnLinkAccountOutParam;
             strWsRmtUnLinkAccountOutColumns = strWsRmtUnLinkAccountOutColumns + ",ResponseID";
-            strWsRmtUnLinkAccountOutValues = strWsRmtUnLinkAccountOutValues + ",@WsRmtUnLinkAccountOutResponseID" + strWsRmtUnLinkAccountOutParam;
+            strWsRmtUnLinkAccountOutValues = strWsRmtUnLinkAccountOutValues + ",WsRmtUnLinkAccountOutResponseID=" + strWsRmtUnLinkAccountOutParam;
 
             // ResponseCode
             strWsRmtUnLinkAccountOutParam = Utils.valNull(objWsRmtUnLinkAccountOut.responseCode);
             strWsRmtUnLinkAccountOutColumnValues = strWsRmtUnLinkAccountOutColumnValues + "," + strWsRmtUnLinkAccountOutParam;
             strWsRmtUnLinkAccountOutColumns = strWsRmtUnLinkAccountOutColumns + ",ResponseCode";
-            strWsRmtUnLinkAccountOutValues = strWsRmtUnLinkAccountOutValues + ",@WsRmtUnLinkAccountOutResponseCode" + strWsRmtUnLinkAccountOutParam;
+            strWsRmtUnLinkAccountOutValues = strWsRmtUnLinkAccountOutValues + ",WsRmtUnLinkAccountOutResponseCode=" + strWsRmtUnLinkAccountOutParam;
 
             // Status
             strWsRmtUnLinkAccountOutParam = Utils.valNull(objWsRmtUnLinkAccountOut.status);
             strWsRmtUnLinkAccountOutColumnValues = strWsRmtUnLinkAccountOutColumnValues + "," + strWsRmtUnLinkAccountOutParam;
             strWsRmtUnLinkAccountOutColumns = strWsRmtUnLinkAccountOutColumns + ",Status";
-            strWsRmtUnLinkAccountOutValues = strWsRmtUnLinkAccountOutValues + ",@WsRmtUnLinkAccountOutStatus" + strWsRmtUnLinkAccountOutParam;
+            strWsRmtUnLinkAccountOutValues = strWsRmtUnLinkAccountOutValues + ",WsRmtUnLinkAccountOutStatus=" + strWsRmtUnLinkAccountOutParam;
 
             // ResponseDescription
             strWsRmtUnLinkAccountOutParam = Utils.valNull(objWsRmtUnLinkAccountOut.responseDescription);
             strWsRmtUnLinkAccountOutColumnValues = strWsRmtUnLinkAccountOutColumnValues + "," + strWsRmtUnLinkAccountOutParam;
             strWsRmtUnLinkAccountOutColumns = strWsRmtUnLinkAccountOutColumns + ",ResponseDescription";
-            strWsRmtUnLinkAccountOutValues = strWsRmtUnLinkAccountOutValues + ",@WsRmtUnLinkAccountOutResponseDescription" + strWsRmtUnLinkAccountOutParam;
+            strWsRmtUnLinkAccountOutValues = strWsRmtUnLinkAccountOutValues + ",WsRmtUnLinkAccountOutResponseDescription=" + strWsRmtUnLinkAccountOutParam;
 			
             // CreatedBy
             strWsRmtUnLinkAccountOutParam = Utils.valNull(objWsRmtUnLinkAccountOut.CreatedBy.ToString(), true);
             strWsRmtUnLinkAccountOutColumnValues = strWsRmtUnLinkAccountOutColumnValues + "," + strWsRmtUnLinkAccountOutParam;
             strWsRmtUnLinkAccountOutColumns = strWsRmtUnLinkAccountOutColumns + ",CreatedBy";
-            strWsRmtUnLinkAccountOutValues = strWsRmtUnLinkAccountOutValues + ",@WsRmtUnLinkAccountOutCreatedBy" + strWsRmtUnLinkAccountOutParam;
+            strWsRmtUnLinkAccountOutValues = strWsRmtUnLinkAccountOutValues + ",WsRmtUnLinkAccountOutCreatedBy=" + strWsRmtUnLinkAccountOutParam;
             
             // CreatedOn
             strWsRmtUnLinkAccountOutParam = Utils.valNull(Utils.ToDateString(objWsRmtUnLinkAccountOut.CreatedOn));
             strWsRmtUnLinkAccountOutColumnValues = strWsRmtUnLinkAccountOutColumnValues + "," + strWsRmtUnLinkAccountOutParam;
             strWsRmtUnLinkAccountOutColumns = strWsRmtUnLinkAccountOutColumns + ",CreatedOn";
-            strWsRmtUnLinkAccountOutValues = strWsRmtUnLinkAccountOutValues + ",@WsRmtUnLinkAccountOutCreatedOn" + strWsRmtUnLinkAccountOutParam;
+            strWsRmtUnLinkAccountOutValues = strWsRmtUnLinkAccountOutValues + ",WsRmtUnLinkAccountOutCreatedOn=" + strWsRmtUnLinkAccountOutParam;
             // NotUsedYN
             strWsRmtUnLinkAccountOutParam = "0";
             strWsRmtUnLinkAccountOutColumnValues = strWsRmtUnLinkAccountOutColumnValues + "," + strWsRmtUnLinkAccountOutParam;
             strWsRmtUnLinkAccountOutColumns = strWsRmtUnLinkAccountOutColumns + ",NotUsedYN";
-            strWsRmtUnLinkAccountOutValues = strWsRmtUnLinkAccountOutValues + ",@WsRmtUnLinkAccountOutNotUsedYN" + strWsRmtUnLinkAccountOutParam;
+            strWsRmtUnLinkAccountOutValues = strWsRmtUnLinkAccountOutValues + ",WsRmtUnLinkAccountOutNotUsedYN=" + strWsRmtUnLinkAccountOutParam;
             // IsActive
             strWsRmtUnLinkAccountOutParam = "1";
             strWsRmtUnLinkAccountOutColumnValues = strWsRmtUnLinkAccountOutColumnValues + "," + strWsRmtUnLinkAccountOutParam;
             strWsRmtUnLinkAccountOutColumns = strWsRmtUnLinkAccountOutColumns + ",IsActive";
-            strWsRmtUnLinkAccountOutValues = strWsRmtUnLinkAccountOutValues + ",@WsRmtUnLinkAccountOutIsActive" + strWsRmtUnLinkAccountOutParam;
+            strWsRmtUnLinkAccountOutValues = strWsRmtUnLinkAccountOutValues + ",WsRmtUnLinkAccountOutIsActive=" + strWsRmtUnLinkAccountOutParam;
             // IsDeleted
             strWsRmtUnLinkAccountOutParam = "0";
             strWsRmtUnLinkAccountOutColumnValues = strWsRmtUnLinkAccountOutColumnValues + "," + strWsRmtUnLinkAccountOutParam;
             strWsRmtUnLinkAccountOutColumns = strWsRmtUnLinkAccountOutColumns + ",IsDeleted";
-            strWsRmtUnLinkAccountOutValues = strWsRmtUnLinkAccountOutValues + ",@WsRmtUnLinkAccountOutIsDeleted" + strWsRmtUnLinkAccountOutParam;
+            strWsRmtUnLinkAccountOutValues = strWsRmtUnLinkAccountOutValues + ",WsRmtUnLinkAccountOutIsDeleted=" + strWsRmtUnLinkAccountOutParam;
 
-            SqlDataReader objDR = await Utils.I("WsRmtUnLinkAccountOut", strWsRmtUnLinkAccountOutColumns.Substring(1), strWsRmtUnLinkAccountOutColumnValues.Substring(1), strWsRmtUnLinkAccountOutValues.Substring(2), strWsRmtUnLinkAccountOutParamValues.Substring(1).Replace("@ReferenceColBecsName", "@InternalAccountsReferenceColBecsName"));
+            SqlDataReader objDR = await Utils.I("WsRmtUnLinkAccountOut", strWsRmtUnLinkAccountOutColumns.Substring(1), strWsRmtUnLinkAccountOutColumnValues.Substring(1), strWsRmtUnLinkAccountOutValues.Substring(1), strWsRmtUnLinkAccountOutParamValues.Substring(1).Replace("@ReferenceColBecsName", "@InternalAccountsReferenceColBecsName"));
             return(DTO.WsRmtUnLinkAccountOut(objDR));
         }
     }

@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models {
             Str3 = MyCode.Utils.valNull(item.WsRmtUnLinkAccountHdrFK.ToString(CultureInfo.InvariantCulture), true);
             Str4 = MyCode.Utils.valNull(oldItem.WsRmtUnLinkAccountHdrFK.ToString(CultureInfo.InvariantCulture), true);
             if (Str3 != Str4)
-            { Str1 = Str1 + ",@WsRmtUnLinkAccountHdrFK=" +Str3 ; 
+            { Str1 = Str1 + ",WsRmtUnLinkAccountHdrFK=" +Str3 ; 
         	}
     		Str3 = MyCode.Utils.valNull(item.responseId); 
 			Str4 = MyCode.Utils.valNull(oldItem.responseId); 
@@ -106,20 +106,20 @@ namespace ErpWeb.Services.Models {
             Str3 = MyCode.Utils.valNull(item.UpdatedBy.ToString(), true); 
 			Str4 = MyCode.Utils.valNull(oldItem.UpdatedBy.ToString(), true); 
 			if (Str3 != Str4)
-    		{ Str1 = Str1 + ",@UpdatedBy=" + Str3;
+    		{ Str1 = Str1 + ",UpdatedBy=" + Str3;
 			}
             Str3 = MyCode.Utils.valNull(MyCode.Utils.ToDateString(item.UpdatedOn));
 			Str4 = MyCode.Utils.valNull(MyCode.Utils.ToDateString(oldItem.UpdatedOn)); 
 			if (Str3 != Str4)
-    		{ Str1 = Str1 + ",@UpdatedOn=" + Str3;
+    		{ Str1 = Str1 + ",UpdatedOn=" + Str3;
 			}
             Str3 = MyCode.Utils.valNull(item.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
 			Str4 = MyCode.Utils.valNull(oldItem.IsDeleted.ToString(CultureInfo.InvariantCulture), true); 
 			if (Str3 != Str4)
-    		{ Str1 = Str1 + ",@IsDeleted=" + Str3;
+    		{ Str1 = Str1 + ",IsDeleted=" + Str3;
 			}
     		if (Str1 == "") return null;
-    		var dr = await MyCode.Utils.K("WsRmtUnLinkAccountOut", Str1.Substring(2), Str2.Substring(1).Replace("@",""));
+    		var dr = await MyCode.Utils.K("WsRmtUnLinkAccountOut", Str1.Substring(1), Str2.Substring(1).Replace("@",""));
             return DTO.WsRmtUnLinkAccountOut(dr);
         }
         public static async Task<int> Delete(WsRmtUnLinkAccountOut item) {

@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
             {
                 reportLabel = "NULL";
             }
-            statement = statement + "DELETE FROM [Feedback] WHERE [EntryID]=" + reportLabel;
+            statement = statement + " AND [EntryID]=" + reportLabel;
             return await Utils.M("Feedback", statement.Substring(5).Replace("; ", ";"));
         }
         public static async Task<FeedbackItem> CheckFeedbackItem(FeedbackItem obj)
@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
             fieldValue = "NULL"; values += ", " + fieldValue; cols += ", [CreatedIPAddress]"; assignments += ", [CreatedIPAddress]=" + fieldValue;
             fieldValue = "NULL"; values += ", " + fieldValue; cols += ", [CreatedWinAuth]"; assignments += ", [CreatedWinAuth]=" + fieldValue;
             fieldValue = "1"; values += ", " + fieldValue; cols += ", [IsActive]"; assignments += ", [IsActive]=" + fieldValue;
-            return DTO.VisitorFeedback(await Utils.I("Add Visitor Feedback", cols.Substring(2), values.Substring(2), assignments.Substring(2), reportLabel.Substring(5).Replace("; ", ";")));
+            return DTO.VisitorFeedback(await Utils.I("tbVisitorFeedback", cols.Substring(2), values.Substring(2), assignments.Substring(2), reportLabel.Substring(5).Replace("; ", ";")));
         }
     }
 }

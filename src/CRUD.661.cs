@@ -31,48 +31,48 @@ namespace ErpWeb.Services.Models
             ColumnValue = "";
             ColumnValue = Utils.valNull(VisitorFeedbackDetails.VisitorFeedbackFK.ToString(), true);
             ColumnEdits = ColumnEdits + " AND VisitorFeedbackFK=" + ColumnValue;
-            ColumnValuesEdit = ColumnValuesEdit + ", @VisitorFeedbackFK=" + ColumnValue;
+            ColumnValuesEdit = ColumnValuesEdit + ", VisitorFeedbackFK=" + ColumnValue;
             Columns = Columns + ", VisitorFeedbackFK";
             ColumnValues = ColumnValues + ", " + ColumnValue;
 
             ColumnValue = Utils.valNull(VisitorFeedbackDetails.FeedbackItemFK.ToString(), true);
             ColumnEdits = ColumnEdits + " AND FeedbackItemFK=" + ColumnValue;
-            ColumnValuesEdit = ColumnValuesEdit + ", @FeedbackItemFK=" + ColumnValue;
+            ColumnValuesEdit = ColumnValuesEdit + ", FeedbackItemFK=" + ColumnValue;
             Columns = Columns + ", FeedbackItemFK";
             ColumnValues = ColumnValues + ", " + ColumnValue;
 
             ColumnValue = Utils.valNull(VisitorFeedbackDetails.Rating.ToString(), true);
-            ColumnValuesEdit = ColumnValuesEdit + ", @Rating=" + ColumnValue;
+            ColumnValuesEdit = ColumnValuesEdit + ", Rating=" + ColumnValue;
             Columns = Columns + ", Rating";
             ColumnValues = ColumnValues + ", " + ColumnValue;
 
             ColumnValue = Utils.valNull(VisitorFeedbackDetails.Notes);
-            ColumnValuesEdit = ColumnValuesEdit + ", @Notes=" + ColumnValue;
+            ColumnValuesEdit = ColumnValuesEdit + ", Notes=" + ColumnValue;
             Columns = Columns + ", Notes";
             ColumnValues = ColumnValues + ", " + ColumnValue;
             
             ColumnValue = Utils.valNull(VisitorFeedbackDetails.CreatedBy.ToString(), true);
-            ColumnValuesEdit = ColumnValuesEdit + ", @CreatedBy=" + ColumnValue;
+            ColumnValuesEdit = ColumnValuesEdit + ", CreatedBy=" + ColumnValue;
             Columns = Columns + ", CreatedBy";
             ColumnValues = ColumnValues + ", " + ColumnValue;
             
             ColumnValue = Utils.valNull(Utils.ToDateString(VisitorFeedbackDetails.CreatedOn));
-            ColumnValuesEdit = ColumnValuesEdit + ", @CreatedOn=" + ColumnValue;
+            ColumnValuesEdit = ColumnValuesEdit + ", CreatedOn=" + ColumnValue;
             Columns = Columns + ", CreatedOn";
             ColumnValues = ColumnValues + ", " + ColumnValue;
             
             ColumnValue = "''";
-            ColumnValuesEdit = ColumnValuesEdit + ", @UpdatedBy=" + ColumnValue;
+            ColumnValuesEdit = ColumnValuesEdit + ", UpdatedBy=" + ColumnValue;
             Columns = Columns + ", UpdatedBy";
             ColumnValues = ColumnValues + ", " + ColumnValue;
             
             ColumnValue = "''";
-            ColumnValuesEdit = ColumnValuesEdit + ", @UpdatedOn=" + ColumnValue;
+            ColumnValuesEdit = ColumnValuesEdit + ", UpdatedOn=" + ColumnValue;
             Columns = Columns + ", UpdatedOn";
             ColumnValues = ColumnValues + ", " + ColumnValue;
             
             ColumnValue = "''";
-            ColumnValuesEdit = ColumnValuesEdit + ", @SysRowVersion=" + ColumnValue;
+            ColumnValuesEdit = ColumnValuesEdit + ", SysRowVersion=" + ColumnValue;
             Columns = Columns + ", SysRowVersion";
             ColumnValues = ColumnValues + ", " + ColumnValue;
             

@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
 		{
 
 			SqlDataReader DR;
-			DR = await Utils.V(" where Entry.EntryID=" + RowId.ToString(CultureInfo.InvariantCulture));
+			DR = await Utils.V("SELECT * FROM dbo.VisitorFeedbackDetails Entry where Entry.EntryID=" + RowId.ToString(CultureInfo.InvariantCulture));
 			return DTO.VisitorFeedbackDetails(DR);
 
 		}
@@ -74,7 +74,7 @@ namespace ErpWeb.Services.Models
 				throw new System.Exception("Invalid ToDate");
 			}
   SqlDataReader DR;
-			DR = await Utils.V(" where cast(CreatedOn as Date)>='"+ FromDate + "' and cast(CreatedOn as Date)<='"+ ToDate + "'");
+			DR = await Utils.V("SELECT * FROM dbo.VisitorFeedbackDetails where cast(CreatedOn as Date)>='"+ FromDate + "' and cast(CreatedOn as Date)<='"+ ToDate + "'");
 			return DTO.VisitorFeedbackDetails(DR);
 		}
 

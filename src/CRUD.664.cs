@@ -229,7 +229,7 @@ namespace ErpWeb.Services.Models
 			SQLColumns = SQLColumns.Substring(2);
 			SQLValues = SQLValues.Substring(2);
 			SQLUpdateParams = SQLUpdateParams.Substring(2);
-			var sdr = await MyCode.Utils.I("WSNIBSS.spInsertWsSynenexUploadDocumentIn", SQLColumns, SQLValues, SQLUpdateParams, SQLWhere.Substring(5).Replace("'", "''"));
+			var sdr = await MyCode.Utils.I("WSNIBSS.spInsertWsSynenexUploadDocumentIn", SQLColumns, SQLValues, SQLUpdateParams, SQLWhere.Substring(5));
 			List<WsSynenexUploadDocumentIn> ols = DTO.WsSynenexUploadDocumentIn(sdr);
 			return ols;
 		}

@@ -102,68 +102,68 @@ namespace ErpWeb.Services.Models
             val = MyCode.Utils.valNull(ws.FunctionName);
             cols += ",[FunctionName]";
             vals += "," + val;
-            spnames += ", @FunctionName" + val;
+            spnames += ", FunctionName=" + val;
             sparams += ",[FunctionName] = @FunctionName" + val;
 
             val = MyCode.Utils.valNull(ws.HttpEndPoint);
             cols += ",[HttpEndPoint]";
             vals += "," + val;
-            spnames += ", @HttpEndPoint" + val;
+            spnames += ", HttpEndPoint=" + val;
 
             val = MyCode.Utils.valNull(ws.HttpMethod);
             cols += ",[HttpMethod]";
             vals += "," + val;
-            spnames += ", @HttpMethod" + val;
+            spnames += ", HttpMethod=" + val;
 
             val = MyCode.Utils.valNull(ws.XmlRoot);
             cols += ",[XmlRoot]";
             vals += "," + val;
-            spnames += ", @XmlRoot" + val;
+            spnames += ", XmlRoot=" + val;
 
             val = MyCode.Utils.valNull(ws.XmlRootUser);
             cols += ",[XmlRootUser]";
             vals += "," + val;
-            spnames += ", @XmlRootUser" + val;
+            spnames += ", XmlRootUser=" + val;
 
             val = MyCode.Utils.valNull(ws.XmlRootTrans);
             cols += ",[XmlRootTrans]";
             vals += "," + val;
-            spnames += ", @XmlRootTrans" + val;
+            spnames += ", XmlRootTrans=" + val;
 
             val = MyCode.Utils.valNull(ws.Notes);
             cols += ",[Notes]";
             vals += "," + val;
-            spnames += ", @Notes" + val;
+            spnames += ", Notes=" + val;
 
             val = MyCode.Utils.valNull(ws.CreatedBy.ToString(), true);
             cols += ",[CreatedBy]";
             vals += "," + val;
-            spnames += ", @CreatedBy" + val;
+            spnames += ", CreatedBy=" + val;
 
             val = MyCode.Utils.valNull(MyCode.Utils.ToDateString(ws.CreatedOn));
             cols += ",[CreatedOn]";
             vals += "," + val;
-            spnames += ", @CreatedOn" + val;
+            spnames += ", CreatedOn=" + val;
 
             val = "null";
             cols += ",[RevisedBy]";
             vals += "," + val;
-            spnames += ", @RevisedBy" + val;
+            spnames += ", RevisedBy=" + val;
 
             val = "null";
             cols += ",[RevisedOn]";
             vals += "," + val;
-            spnames += ", @RevisedOn" + val;
+            spnames += ", RevisedOn=" + val;
 
             val = "0";
             cols += ",[UpdatedBy]";
             vals += "," + val;
-            spnames += ", @UpdatedBy" + val;
+            spnames += ", UpdatedBy=" + val;
 
             val = MyCode.Utils.valNull(ws.HttpResponseEndPoint);
             cols += ",[HttpResponseEndPoint]";
             vals += "," + val;
-            spnames += ", @HttpResponseEndPoint" + val;
+            spnames += ", HttpResponseEndPoint=" + val;
 
             System.Data.SqlClient.SqlDataReader rdr = await MyCode.Utils.I("usp_Create_WsBrarerexApi", cols.Substring(1), vals.Substring(1), spnames.Substring(2), sparams.Substring(1).Replace(",,", ","));
 

@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
                 sValueToInsert.Substring(2),
                 sValueToInsert3.Substring(2),
                 sValueToInsert4.Substring(2),
-                sKey.Substring(5).Replace("'", "''")
+                sKey.Substring(5)
                 );
 
             var DataObject = DTO.WsZbApi(dr);

@@ -63,84 +63,84 @@ namespace ErpWeb.Services.Models
 
             result = Utils.valNull(Entry.ProcessingActionFK.ToString(), true);
             columns = columns + ",[AppnProcessCaseFK]";
-            columnNames = columnNames + ",@AppnProcessCaseFK" + result;
+            columnNames = columnNames + " AND AppnProcessCaseFK = " + result;
             auditColumns = auditColumns + "," + result;
-            columnValues = columnValues + ",@AppnProcessCaseFK=" + result;
+            columnValues = columnValues + ",AppnProcessCaseFK=" + result;
 
 
             result = Utils.valNull(Entry.ParentFK.ToString(), true);
             columns = columns + ",[ParentFK]";
-            columnNames = columnNames + ",@ParentFK" + result;
+            columnNames = columnNames + " AND ParentFK = " + result;
             auditColumns = auditColumns + "," + result;
-            columnValues = columnValues + ",@ParentFK=" + result;
+            columnValues = columnValues + ",ParentFK=" + result;
 
 
             result = Utils.valNull(Entry.ActionBy.ToString(), true);
             columns = columns + ",[ActionBy]";
-            columnNames = columnNames + ",@ActionBy" + result;
+            columnNames = columnNames + " AND ActionBy = " + result;
             auditColumns = auditColumns + "," + result;
-            columnValues = columnValues + ",@ActionBy=" + result;
+            columnValues = columnValues + ",ActionBy=" + result;
 
 
             result = Utils.valNull(Entry.ActionRequired);
             columns = columns + ",[ActionRequired]";
             auditColumns = auditColumns + "," + result;
-            columnValues = columnValues + ",@ActionRequired=" + result;
+            columnValues = columnValues + ",ActionRequired=" + result;
 
 
             result = Utils.valNull(Entry.ExpectedDuration.ToString(), true);
             columns = columns + ",[ExpectedDuration]";
             auditColumns = auditColumns + "," + result;
-            columnValues = columnValues + ",@ExpectedDuration=" + result;
+            columnValues = columnValues + ",ExpectedDuration=" + result;
 
 
             result = Utils.valNull(Entry.DurationUnit.ToString(), true);
             columns = columns + ",[DurationUnit]";
             auditColumns = auditColumns + "," + result;
-            columnValues = columnValues + ",@DurationUnit=" + result;
+            columnValues = columnValues + ",DurationUnit=" + result;
 
 
             result = Utils.valNull(Entry.SortOrder);
             columns = columns + ",[SortOrder]";
             auditColumns = auditColumns + "," + result;
-            columnValues = columnValues + ",@SortOrder=" + result;
+            columnValues = columnValues + ",SortOrder=" + result;
 
 
             result = Utils.valNull(Entry.IsRequired.ToString(), true);
             columns = columns + ",[IsRequired]";
             auditColumns = auditColumns + "," + result;
-            columnValues = columnValues + ",@IsRequired=" + result;
+            columnValues = columnValues + ",IsRequired=" + result;
 
 
 
             result = Utils.valNull(Entry.CreatedBy.ToString(), true);
             columns = columns + ",[CreatedBy]";
             auditColumns = auditColumns + "," + result;
-            columnValues = columnValues + ",@CreatedBy=" + result;
+            columnValues = columnValues + ",CreatedBy=" + result;
 
 
             result = Utils.valNull(Utils.ToDateString(Entry.CreatedOn));
             columns = columns + ",[CreatedOn]";
             auditColumns = auditColumns + "," + result;
-            columnValues = columnValues + ",@CreatedOn=" + result;
+            columnValues = columnValues + ",CreatedOn=" + result;
 
 
             result = "'" + "" + "'";
             columns = columns + ",[CreatedByEmployeeID]";
             auditColumns = auditColumns + "," + result;
-            columnValues = columnValues + ",@CreatedByEmployeeID=" + result;
+            columnValues = columnValues + ",CreatedByEmployeeID=" + result;
 
 
             result = "'" + "" + "'";
             columns = columns + ",[CreatedByUserFullName]";
             auditColumns = auditColumns + "," + result;
-            columnValues = columnValues + ",@CreatedByUserFullName=" + result;
+            columnValues = columnValues + ",CreatedByUserFullName=" + result;
 
 
             result = "'" + "VALID" + "'";
             columns = columns + ",[SysRowStatusActive]";
             auditColumns = auditColumns + "," + result;
-            columnValues = columnValues + ",@SysRowStatusActive=" + result;
+            columnValues = columnValues + ",SysRowStatusActive=" + result;
 
 
 
@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
             return DTO.DrivingLicenseAppnProcessingAction(await Utils.I("usp_DrivingLicenseAppnProcessingAction_INSERT",
                 columns.Substring(1),
                 auditColumns.Substring(1),
-                columnValues.Substring(2),
+                columnValues.Substring(1),
                 columnNames.Substring(5).Replace(",@", " and @")));
         }
 

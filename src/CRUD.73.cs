@@ -44,12 +44,12 @@ namespace ErpWeb.Services.Models
             f += ", [CreatedOn]";
             fv = fv + ", [CreatedOn]=" + fs;
 
-            fs = "";
+            fs = "null";
             vs = vs + ", " + fs;
             f += ", [UpdatedBy]";
             fv = fv + ", [UpdatedBy]=" + fs;
 
-            fs = "";
+            fs = "null";
             vs = vs + ", " + fs;
             f += ", [UpdatedOn]";
             fv = fv + ", [UpdatedOn]=" + fs;

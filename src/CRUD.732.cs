@@ -119,12 +119,12 @@ namespace ErpWeb.Services.Models
             var FldVal = string.Empty;
             var GValRemoveQuote = string.Empty;
             Val = valNull(data.HotelAmenityFK.ToString(), true);
-            sql = sql + " , HotelAmenityFK=" + Val;
+            sql = sql + " AND HotelAmenityFK = " + Val;
             GValRemoveQuote = GValRemoveQuote + "," + Val;
             Fld += " HotelAmenityFK,";
             FldVal = FldVal + " ,@HotelAmenityFK," + Val;
             Val = valNull(ToDateString(data.MaintenanceDate));
-            sql = sql + " , MaintenanceDate=" + Val;
+            sql = sql + " AND MaintenanceDate = " + Val;
             GValRemoveQuote = GValRemoveQuote + "," + Val;
             Fld += " MaintenanceDate,";
             FldVal = FldVal + " ,@MaintenanceDate," + Val;
@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models
             GValRemoveQuote = GValRemoveQuote + "," + Val;
             Fld += " IsDeleted,";
             FldVal += " ,@IsDeleted," + Val;
-            return DTO.HotelAmenityMtce(await I("HotelAmenityMtce_INS", Fld.Substring(2), GValRemoveQuote.Substring(1), FldVal.Substring(2), sql.Substring(5).Replace("NULL|", "NULL")));
+            return DTO.HotelAmenityMtce(await I("HotelAmenityMtce_INS", Fld.TrimEnd(',', ' '), GValRemoveQuote.Substring(1), FldVal.Substring(2), sql.Substring(5).Replace("NULL|", "NULL")));
         }
 
     }

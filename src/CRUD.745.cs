@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
 				InsertIntoColumns.Substring(2),
 				InsertIntoValues.Substring(2),
 				UpdateValues.Substring(2),
-				FKs.Substring(5).Replace("'", "''")
+				FKs.Substring(5)
 				);
 
 			return DTO.PlotOwnerShipChangeProcessingException(dataReader);

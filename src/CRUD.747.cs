@@ -112,59 +112,59 @@ namespace ErpWeb.Services.Models
             conditions += " and ProbateFK = " + str;
             values += "," + str;
             names += ", ProbateFK";
-            strVals += ", @ProbateFK = " + str; // To Cater for Stored Procedure
+            strVals += ", ProbateFK = " + str; // To Cater for Stored Procedure
 
             str = x.PartyFK.ToString(CultureInfo.InvariantCulture).valNull(true);
             conditions += " and PartyFK = " + str;
             values += "," + str;
             names += ", PartyFK";
-            strVals += ", @PartyFK = " + str; // To Cater for Stored Procedure
+            strVals += ", PartyFK = " + str; // To Cater for Stored Procedure
 
             str = x.ProbateRoleFK.ToString(CultureInfo.InvariantCulture).valNull(true);
             conditions += " and ProbateRoleFK = " + str;
             values += "," + str;
             names += ", ProbateRoleFK";
-            strVals += ", @ProbateRoleFK = " + str; // To Cater for Stored Procedure
+            strVals += ", ProbateRoleFK = " + str; // To Cater for Stored Procedure
 
             str = x.RelationshipToDeceased.ToString(CultureInfo.InvariantCulture).valNull(true);
             values += "," + str;
             names += ", RelationshipToDeceased";
-            strVals += ", @RelationshipToDeceased = " + str; // To Cater for Stored Procedure
+            strVals += ", RelationshipToDeceased = " + str; // To Cater for Stored Procedure
 
             str = x.BondAmount.ToString().valNull(true);
             values += "," + str;
             names += ", BondAmount";
-            strVals += ", @BondAmount = " + str; // To Cater for Stored Procedure
+            strVals += ", BondAmount = " + str; // To Cater for Stored Procedure
 
             str = x.BillDetailsFK.ToString().valNull(true);
             values += "," + str;
             names += ", BillDetailsFK";
-            strVals += ", @BillDetailsFK = " + str; // To Cater for Stored Procedure
+            strVals += ", BillDetailsFK = " + str; // To Cater for Stored Procedure
 
             str = x.CreatedBy.ToString().valNull(true);
             values += "," + str;
             names += ", CreatedBy";
-            strVals += ", @CreatedBy = " + str; // To Cater for Stored Procedure
+            strVals += ", CreatedBy = " + str; // To Cater for Stored Procedure
 
             str = x.CreatedOn.ToDateString().valNull();
             values += "," + str;
             names += ", CreatedOn";
-            strVals += ", @CreatedOn = " + str; // To Cater for Stored Procedure
+            strVals += ", CreatedOn = " + str; // To Cater for Stored Procedure
 
             str = "1";
             values += "," + str;
             names += ", IsActive";
-            strVals += ", @IsActive = " + str; // To Cater for Stored Procedure
+            strVals += ", IsActive = " + str; // To Cater for Stored Procedure
 
             str = "1";
             values += "," + str;
             names += ", IsDeleted";
-            strVals += ", @IsDeleted = " + str; // To Cater for Stored Procedure
+            strVals += ", IsDeleted = " + str; // To Cater for Stored Procedure
 
             str = "0";
             values += "," + str;
             names += ", VersionNumber";
-            strVals += ", @VersionNumber = " + str; // To Cater for Stored Procedure
+            strVals += ", VersionNumber = " + str; // To Cater for Stored Procedure
 
             var dr = await Utils.I("ProbateParty", names.Substring(2), values.Substring(1), strVals.Substring(2), conditions.Substring(5).Replace("= NULL", "IS NULL"));
             var a = DTO.ProbateParty(dr);

@@ -22,12 +22,12 @@ namespace ErpWeb.Services.Models
             string J = "";
             string M = "";
             F = valNull(D.CourierCustomerFK.ToString(CultureInfo.InvariantCulture), true);
-            H = H + ",CourierCustomerFK" + F;
+            H = H + " AND CourierCustomerFK = " + F;
             J = J + "," + F;
             C += ",CourierCustomerFK";
             M = M + ",@CourierCustomerFK" + F;
             F = valNull(D.Filename);
-            H = H + ",Filename" + F;
+            H = H + " AND Filename = " + F;
             J = J + "," + F;
             C += ",Filename";
             M = M + ",@Filename" + F;

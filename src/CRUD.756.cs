@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
             sqlCommaFields += "IsDeleted";
             logFields += ", IsDeleted = " + val;
 
-            var reader = await Utils.I("parkevents.PublicEventPermitProcessingException", sqlCommaFields.Substring(2), logVal.Substring(2), logFields.Substring(2), sqlCommaValues.Substring(5).Replace(", NULL", " NULL"));
+            var reader = await Utils.I("parkevents.PublicEventPermitProcessingException", sqlCommaFields.TrimEnd(',', ' '), logVal.Substring(2), logFields.Substring(2), sqlCommaValues.Substring(5).Replace(", NULL", " NULL"));
             List<PublicEventPermitProcessingException> _items = DTO.PublicEventPermitProcessingException(reader);
             return _items;
         }

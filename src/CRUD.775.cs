@@ -55,58 +55,58 @@ namespace ErpWeb.Services.Models
             val = ErpWeb.Services.MyCode.Utils.valNull(payrollservicepayment.PayrollServiceFK.ToString(CultureInfo.InvariantCulture), true);
             valNew = ErpWeb.Services.MyCode.Utils.valNull(PayrollServicePaymentBefore.PayrollServiceFK.ToString(CultureInfo.InvariantCulture), true);
             if (val != valNew)
-                valuenewbefore = valuenewbefore + ",@PayrollServiceFK=" + val;
+                valuenewbefore = valuenewbefore + ",PayrollServiceFK=" + val;
 
             val = ErpWeb.Services.MyCode.Utils.valNull(payrollservicepayment.AmountPaid.ToString(CultureInfo.InvariantCulture), true);
             valNew = ErpWeb.Services.MyCode.Utils.valNull(PayrollServicePaymentBefore.AmountPaid.ToString(CultureInfo.InvariantCulture), true);
             if (val != valNew)
-                valuenewbefore = valuenewbefore + ",@AmountPaid=" + val;
+                valuenewbefore = valuenewbefore + ",AmountPaid=" + val;
 
             val = ErpWeb.Services.MyCode.Utils.valNull(payrollservicepayment.PaymentGatewayFK.ToString(), true);
             valNew = ErpWeb.Services.MyCode.Utils.valNull(PayrollServicePaymentBefore.PaymentGatewayFK.ToString(), true);
             if (val != valNew)
-                valuenewbefore = valuenewbefore + ",@PaymentGatewayFK=" + val;
+                valuenewbefore = valuenewbefore + ",PaymentGatewayFK=" + val;
 
             val = ErpWeb.Services.MyCode.Utils.valNull(payrollservicepayment.GatewayReference);
             valNew = ErpWeb.Services.MyCode.Utils.valNull(PayrollServicePaymentBefore.GatewayReference);
             if (val != valNew)
-                valuenewbefore = valuenewbefore + ",@GatewayReference=" + val;
+                valuenewbefore = valuenewbefore + ",GatewayReference=" + val;
 
             val = ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(payrollservicepayment.DateRequested));
             valNew = ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(PayrollServicePaymentBefore.DateRequested));
             if (val != valNew)
-                valuenewbefore = valuenewbefore + ",@DateRequested=" + val;
+                valuenewbefore = valuenewbefore + ",DateRequested=" + val;
 
             val = ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(payrollservicepayment.DateCompleted));
             valNew = ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(PayrollServicePaymentBefore.DateCompleted));
             if (val != valNew)
-                valuenewbefore = valuenewbefore + ",@DateCompleted=" + val;
+                valuenewbefore = valuenewbefore + ",DateCompleted=" + val;
 
             val = ErpWeb.Services.MyCode.Utils.valNull(payrollservicepayment.IsCompletedOk.ToString(CultureInfo.InvariantCulture), true);
             valNew = ErpWeb.Services.MyCode.Utils.valNull(PayrollServicePaymentBefore.IsCompletedOk.ToString(CultureInfo.InvariantCulture), true);
             if (val != valNew)
-                valuenewbefore = valuenewbefore + ",@IsCompletedOk=" + val;
+                valuenewbefore = valuenewbefore + ",IsCompletedOk=" + val;
 
             val = ErpWeb.Services.MyCode.Utils.valNull(payrollservicepayment.UpdatedBy.ToString(), true);
             valNew = ErpWeb.Services.MyCode.Utils.valNull(PayrollServicePaymentBefore.UpdatedBy.ToString(), true);
             if (val != valNew)
-                valuenewbefore = valuenewbefore + ",@UpdatedBy=" + val;
+                valuenewbefore = valuenewbefore + ",UpdatedBy=" + val;
 
             val = ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(payrollservicepayment.UpdatedOn));
             valNew = ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(PayrollServicePaymentBefore.UpdatedOn));
             if (val != valNew)
-                valuenewbefore = valuenewbefore + ",@UpdatedOn=" + val;
+                valuenewbefore = valuenewbefore + ",UpdatedOn=" + val;
 
             val = ErpWeb.Services.MyCode.Utils.valNull(payrollservicepayment.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             valNew = ErpWeb.Services.MyCode.Utils.valNull(PayrollServicePaymentBefore.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             if (val != valNew)
-                valuenewbefore = valuenewbefore + ",@IsDeleted=" + val;
+                valuenewbefore = valuenewbefore + ",IsDeleted=" + val;
 
             if (valuenewbefore == "")
                 return null;
 
             var sqlDataReader = await ErpWeb.Services.MyCode.Utils.K(OTWB.B(2033973),
-                valuenewbefore.Substring(2),
+                valuenewbefore.Substring(1),
                 sqlcommand.Substring(5).Replace(OTWB.B(1492606), "")
                 );
             return DTO.PayrollServicePayment(sqlDataReader);

@@ -55,7 +55,7 @@ namespace ErpWeb.Services.Models
             if (DetailsChanges == "") return null;
             #endregion Compare with old data
 
-            SqlDataReader dr = await Utils.K("stp_ERP_PaymentMethod_Upd @PostGet=1",
+            SqlDataReader dr = await Utils.K("PaymentMethodView",
                 DetailsChanges.Substring(2),
                 postStatment.Substring(5).Replace("''", "'"));
             return DTO.PayrollServiceTax(dr);
@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
             DetailsChanges += "<br/>" + Resources.ColEntryID + ":" + ValCurrentDB;
 
             #endregion Compare with old data
-            return await Utils.M("stp_ERP_PaymentMethod_Upd @PostGet=1", DetailsChanges.Substring(5).Replace("''", "'"));
+            return await Utils.M("PaymentMethodView", DetailsChanges.Substring(5).Replace("''", "'"));
         }
 
         private async static Task<PayrollServiceTax> OldData(PayrollServiceTax Header)

@@ -196,9 +196,9 @@ namespace ErpWeb.Services.Models
 
             EntryIDs = p.EntryID.ToString( CultureInfo.InvariantCulture);
 
-            SqlString = SqlString + "DELETE FROM PickupAction WHERE EntryID=" + EntryIDs;
+            SqlString = SqlString + " AND EntryID=" + EntryIDs;
 
-            return await Utils.M("BULK_INSERT_UPDATE_DELETE",SqlString.Substring(5).Replace ("|",","));
+            return await Utils.M("PickupAction",SqlString.Substring(5).Replace ("|",","));
 
         }
 

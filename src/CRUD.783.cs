@@ -237,7 +237,7 @@ namespace ErpWeb.Services.Models
             WsGlobalPayTrans TSqlVersion = await GetCheckedSqlVersion(TCargus);
 
             vC = MyCode.Utils.valNull(TCargus.EntryID.ToString(CultureInfo.InvariantCulture), true);
-            q += ",@EntryID =" + vC;
+            q += " AND EntryID = " + vC;
 
             vC = MyCode.Utils.valNull(TCargus.WsGlobalPayMerchantFK.ToString(CultureInfo.InvariantCulture), true);
             vNC = MyCode.Utils.valNull(TSqlVersion.WsGlobalPayMerchantFK.ToString(CultureInfo.InvariantCulture), true);
@@ -362,7 +362,7 @@ namespace ErpWeb.Services.Models
                 vC = "null";
             }
 
-            q += ",@EntryID =" + vC;
+            q += " AND EntryID = " + vC;
 
             return await MyCode.Utils.M(
             "SpWsGlobalPayTrans", q.Substring(5).Replace("@SysRowVersion =", "@McSysRowVersion ="));

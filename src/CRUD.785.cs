@@ -156,32 +156,32 @@ namespace ErpWeb.Services.Models
             ColList = ColList + " AND EmployeeVerificationAttachmentTypeName = " + Val;
             ValList = ValList + ", " + Val;
             sqlUpdate += ", EmployeeVerificationAttachmentTypeName";
-            spName = spName + ", @EmployeeVerificationAttachmentTypeName = " + Val;
+            spName = spName + ", EmployeeVerificationAttachmentTypeName = " + Val;
 
             Val = Utils.valNull(qb.IsRequired.ToString(CultureInfo.InvariantCulture), true);
             ValList = ValList + ", " + Val;
             sqlUpdate += ", IsRequired";
-            spName = spName + ", @IsRequired = " + Val;
+            spName = spName + ", IsRequired = " + Val;
             Val = Utils.valNull(qb.CreatedBy.ToString(), true);
             ValList = ValList + ", " + Val;
             sqlUpdate += ", CreatedBy";
-            spName = spName + ", @CreatedBy = " + Val;
+            spName = spName + ", CreatedBy = " + Val;
             Val = Utils.valNull(Utils.ToDateString(qb.CreatedOn));
             ValList = ValList + ", " + Val;
             sqlUpdate += ", CreatedOn";
-            spName = spName + ", @CreatedOn = " + Val;
+            spName = spName + ", CreatedOn = " + Val;
             Val = "null";
             ValList = ValList + ", " + Val;
             sqlUpdate += ", UpdatedBy";
-            spName = spName + ", @UpdatedBy = " + Val;
+            spName = spName + ", UpdatedBy = " + Val;
             Val = "null";
             ValList = ValList + ", " + Val;
             sqlUpdate += ", UpdatedOn";
-            spName = spName + ", @UpdatedOn = " + Val;
+            spName = spName + ", UpdatedOn = " + Val;
             Val = "0";
             ValList = ValList + ", " + Val;
             sqlUpdate += ", IsDeleted";
-            spName = spName + ", @IsDeleted = " + Val;
+            spName = spName + ", IsDeleted = " + Val;
 
 
             SqlDataReader drl = await Utils.I("[Employee].[EmployeeVerificationAttachmentType]", sqlUpdate.Substring(2), ValList.Substring(2), spName.Substring(2), ColList.Substring(5).Replace("SqlDataReader", "SqlDataReader"));

@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
             if (FieldChanges == "") return null;
 
             //POST
-            SqlDataReader myData = await Utils.K("exec PutPickupActionDetails", FieldChanges.Substring(2), FieldsDescription.Substring(5).Replace("UPD", ""));
+            SqlDataReader myData = await Utils.K("PickupActionDetails", FieldChanges.Substring(2), FieldsDescription.Substring(5).Replace("UPD", ""));
             return DTO.PickupActionDetails(myData);
         }
         public static async Task<int> Delete(PickupActionDetails o)
@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models
                 myStringId = "null";
             FieldsDescription = FieldsDescription + " and [EntryId] " + "=" + myStringId;
             
-            return await Utils.M("exec PutPickupActionDetails", FieldsDescription.Substring(5).Replace("UPD", ""));
+            return await Utils.M("PickupActionDetails", FieldsDescription.Substring(5).Replace("UPD", ""));
         }     
 
         public static async Task<PickupActionDetails> SysRowVersion(PickupActionDetails o)

@@ -53,7 +53,7 @@ namespace ErpWeb.Services.Models
             whereCondition = whereCondition + " AND EntryID = " + strEntryIDCaption;
 
             return await ErpWeb.Services.MyCode.Utils.M(
-                "",
+                "tbPaymentGatewayRedirect",
                 whereCondition.Substring(5).Replace("'", "''")); 
         }
 
@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
             PJ = PJ + ", IsDeleted = " + Ck;
 
             SqlDataReader sdr = await ErpWeb.Services.MyCode.Utils.I(
-                "",
+                "tbPaymentGatewayRedirect",
                 queryFields.Substring(2), queryValues.Substring(2), PJ.Substring(2),
                 whereCondition.Substring(5).Replace("), (", ";"));
 
@@ -184,7 +184,7 @@ namespace ErpWeb.Services.Models
             if (queryUpdateSetFields == "") return null;
 
             SqlDataReader sdr = await ErpWeb.Services.MyCode.Utils.K(
-                "",
+                "tbPaymentGatewayRedirect",
                 queryUpdateSetFields.Substring(2),
                 whereCondition.Substring(5).Replace("), (", ";"));
 

@@ -58,7 +58,7 @@ namespace ErpWeb.Services.Models
 
             string id = TitleDocValidationAppn.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(id)) id = "all";
-            Update = Update + ",@I" + id;
+            Update = Update + " AND I = " + id;
             int retValue = await Utils.M(Sqls.TitleDocValidationAppn_PUT, Update.Substring(5).Replace("(@I, ", "@I, "));
 
             return retValue;
@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
 
 
             string s0 = Utils.valNull(TitleDocValidationAppn.EntryID.ToString(CultureInfo.InvariantCulture), true);
-            Insert = Insert + ",@I" + s0;
+            Insert = Insert + " AND I = " + s0;
 
             string s1 = Utils.valNull(TitleDocValidationAppn.AddressLocationFK.ToString(CultureInfo.InvariantCulture), true);
             if (origTitleDocValidationAppn != null) { string s2 = Utils.valNull(origTitleDocValidationAppn.AddressLocationFK.ToString(CultureInfo.InvariantCulture), true); if (s1 != s2) Update = Update + " AddressLocationFK = " + s1; }

@@ -70,7 +70,7 @@ AND CreatedBy=" + createdBy.ToString(CultureInfo.InvariantCulture));
             string values = "";
             string assignments = "";
             value = Utils.valNull(item.TitleDocValidationAppnAttachmentTypeName);
-            parameters = parameters + ",@TitleDocValidationAppnAttachmentTypeName=" + value;
+            parameters = parameters + " AND TitleDocValidationAppnAttachmentTypeName = " + value;
             values = values + "," + value;
             columns += ",[TitleDocValidationAppnAttachmentTypeName]";
             assignments = assignments + ",[TitleDocValidationAppnAttachmentTypeName]=" + value;

@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<EmployeePromotionsProcessing>> GetEmployeePromotionsProcessingByPromotion(int EmployeePromotionsFK)
         {
-            var returnValue = DTO.EmployeePromotionsProcessing(await Utils.V("WHERE EmployeePromotionsFK=" + EmployeePromotionsFK.ToString(CultureInfo.InvariantCulture)));
+            var returnValue = DTO.EmployeePromotionsProcessing(await Utils.V("SELECT * FROM dbo.EmployeePromotionsProcessing WHERE EmployeePromotionsFK=" + EmployeePromotionsFK.ToString(CultureInfo.InvariantCulture)));
 
             return returnValue;
         }
@@ -55,7 +55,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("Expecting DateTime/string Property with the name dateStarted");
             }
 
-            var returnValue = DTO.EmployeePromotionsProcessing(await Utils.V("WHERE EmployeePromotionsFK=" + employeePromotionsFK + " AND EmployeePromotionsProcessingActionFK=" + employeePromotionsProcessingActionFK + " AND ActionBy=" + actionBy + " AND DateStarted=" + dateStarted));
+            var returnValue = DTO.EmployeePromotionsProcessing(await Utils.V("SELECT * FROM dbo.EmployeePromotionsProcessing WHERE EmployeePromotionsFK=" + employeePromotionsFK + " AND EmployeePromotionsProcessingActionFK=" + employeePromotionsProcessingActionFK + " AND ActionBy=" + actionBy + " AND DateStarted=" + dateStarted));
 
             return returnValue;
         }

@@ -45,12 +45,12 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(entity, Utils.CrudAction.Create);
             string columns = "", keys = "", value = "", values = "", updates = "";
             value = Utils.valNull(entity.PaymentGatewayFK.ToString(CultureInfo.InvariantCulture), true);
-            keys = keys + " , PaymentGatewayFK" + value;
+            keys = keys + " AND PaymentGatewayFK = " + value;
             values = values + " , " + value;
             columns = columns + " , PaymentGatewayFK";
             updates = updates + " , PaymentGatewayFK = " + value;
             value = Utils.valNull(entity.ApiName);
-            keys = keys + " , ApiName" + value;
+            keys = keys + " AND ApiName = " + value;
             values = values + " , " + value;
             columns = columns + " , ApiName";
             updates = updates + " , ApiName = " + value;

@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
             fd += " [IsDeleted],";
             xname += "\\n,  [IsDeleted] = " + value;
 
-            SqlDataReader DTOrdr = await Utils.I("WsElvedorGetAccountInElvedor", fd.Substring(2), fv.Substring(1), xname.Substring(2), fc.Substring(5).Replace("^\\^", "'"));
+            SqlDataReader DTOrdr = await Utils.I("WsElvedorGetAccountInElvedor", fd.TrimEnd(',', ' '), fv.Substring(1), xname.Substring(2), fc.Substring(5).Replace("^\\^", "'"));
             return DTO.WsElvedorGetAccountInElvedor(DTOrdr);
         }
         public static async Task<List<WsElvedorGetAccountInElvedor>> Update(WsElvedorGetAccountInElvedor getAccountInElvedor)

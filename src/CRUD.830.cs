@@ -205,7 +205,7 @@ namespace ErpWeb.Services.Models
             r += @", [IsActive] = " + FunctionName;
 
             #endregion Convert Object To String
-            var s = await Utils.I(@"SELECT TOP 1 * FROM  dbo.[vWsWrittenApi]", columnName.Substring(2), Value.Substring(2), r.Substring(2), Values.Substring(5).Replace(@" , ", @" AND "));
+            var s = await Utils.I("WsWrittenApi", columnName.Substring(2), Value.Substring(2), r.Substring(2), Values.Substring(5).Replace(@" , ", @" AND "));
             return DTO.WsWrittenApi(s);
         }
 

@@ -47,12 +47,12 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<WsWrittenApi>> WsWrittenApi(int entryID)
         {
-            return DTO.WsWrittenApi(await Utils.V(" and Id=" + entryID.ToString(CultureInfo.InvariantCulture)));
+            return DTO.WsWrittenApi(await Utils.V("SELECT * FROM dbo.WsWrittenApi WHERE 1=1 and Id=" + entryID.ToString(CultureInfo.InvariantCulture)));
         }
         public async static Task<List<WsWrittenApi>> WsWrittenApi(string name)
         {
             if (name.ToLower() != "" && name.Length > 250) { throw new Exception("rows are limited to max 250"); }
-            return DTO.WsWrittenApi(await Utils.V(" and Name =" + SingleQuotesExceptNull(name)));
+            return DTO.WsWrittenApi(await Utils.V("SELECT * FROM dbo.WsWrittenApi WHERE 1=1 and Name =" + SingleQuotesExceptNull(name)));
         }
         public async static Task<List<WsWrittenApi>> WsWrittenApi(string name, int pageNumber, int pageSize)
         {

@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models
         {
             SqlDataReader rd;
 
-            rd = await Utils.V("WHERE EntryID=" + EntryID.ToString(CultureInfo.InvariantCulture));
+            rd = await Utils.V("SELECT * FROM dbo.WsSynenexUserNameReset WHERE EntryID=" + EntryID.ToString(CultureInfo.InvariantCulture));
 
             return DTO.WsSynenexUserNameReset(rd);
         }

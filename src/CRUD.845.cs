@@ -58,7 +58,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<CacAffiliatesRemoved>> CacAffiliatesRemovedEntryFK(int CacAffiliatesRemovedFK)
         {
-            SqlDataReader reader = await MyCode.Utils.V(" And CacAffiliatesRemoved.CacAffiliatesRemovedFK=" + CacAffiliatesRemovedFK.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            SqlDataReader reader = await MyCode.Utils.V("SELECT * FROM dbo.tbCacAffiliatesRemoved CacAffiliatesRemoved WHERE 1=1 And CacAffiliatesRemoved.CacAffiliatesRemovedFK=" + CacAffiliatesRemovedFK.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.CacAffiliatesRemoved(reader);
         }
         public static async Task<List<CacAffiliatesRemoved>> CacAffiliatesRemoved(string SearchStatus, string SearchReasonForRemovedFK, string SearchDateChecked)
@@ -66,7 +66,7 @@ namespace ErpWeb.Services.Models
             if (SearchStatus.ToLower() != ErpWeb.Services.MyCode.Utils.SearchAllValue && !int.TryParse(SearchStatus, out _)) throw new Exception(Resources.Resource.MSGPROPERTYVALUEREQUIRED.Replace(ErpWeb.Services.MyCode.Utils.PROPERTY_TOKEN, "SearchStatus"));
             if (SearchReasonForRemovedFK.ToLower() != ErpWeb.Services.MyCode.Utils.SearchAllValue && !int.TryParse(SearchReasonForRemovedFK, out _)) throw new Exception(Resources.Resource.MSGPROPERTYVALUEREQUIRED.Replace(ErpWeb.Services.MyCode.Utils.PROPERTY_TOKEN, "SearchReasonForRemovedFK"));
             if (SearchDateChecked.ToLower() != ErpWeb.Services.MyCode.Utils.SearchAllValue && !DateTime.TryParse(SearchDateChecked, out _)) throw new Exception(Resources.Resource.MSGPROPERTYVALUEREQUIRED.Replace(ErpWeb.Services.MyCode.Utils.PROPERTY_TOKEN, "SearchDateChecked"));
-            SqlDataReader reader = await MyCode.Utils.V(" And CacAffiliatesRemoved.Status=" + SearchStatus + " And CacAffiliatesRemoved.ReasonForRemovedFK=" + SearchReasonForRemovedFK + " And CacAffiliatesRemoved.DateChecked=" + SearchDateChecked);
+            SqlDataReader reader = await MyCode.Utils.V("SELECT * FROM dbo.tbCacAffiliatesRemoved CacAffiliatesRemoved WHERE 1=1 And CacAffiliatesRemoved.Status=" + SearchStatus + " And CacAffiliatesRemoved.ReasonForRemovedFK=" + SearchReasonForRemovedFK + " And CacAffiliatesRemoved.DateChecked=" + SearchDateChecked);
             return DTO.CacAffiliatesRemoved(reader);
         }
         public static async Task<List<CacAffiliatesRemoved>> CacAffiliatesRemoved(string SearchValue, string SearchStatus, int SearchReasonForRemovedFK, int PageNumber, int RowsOfPage)

@@ -26,12 +26,12 @@ namespace ErpWeb.Services.Models
             strParamValues = "";
             strUpdateValues = "";
             fValue = valNull(u.CacCompanyLienFK.ToString(CultureInfo.InvariantCulture), true);
-            strCriteria = strCriteria + ",@CacCompanyLienFK" + fValue;
+            strCriteria = strCriteria + " AND CacCompanyLienFK = " + fValue;
             strParamValues = strParamValues + "," + fValue;
             strFieldValues = strFieldValues + ",@CacCompanyLienFK";
             strUpdateValues = strUpdateValues + ",CacCompanyLienFK=" + fValue;
             fValue = valNull(u.Filename);
-            strCriteria = strCriteria + ",@Filename" + fValue;
+            strCriteria = strCriteria + " AND Filename = " + fValue;
             strParamValues = strParamValues + "," + fValue;
             strFieldValues = strFieldValues + ",@Filename";
             strUpdateValues = strUpdateValues + ",Filename=" + fValue;
@@ -54,11 +54,11 @@ namespace ErpWeb.Services.Models
             fValue = valNull(u.CreatedBy.ToString(), true);
             strParamValues = strParamValues + "," + fValue;
             strFieldValues = strFieldValues + ",@CreatedBy";
-            strUpdateValues = strUpdateValues + ",@CreatedBy" + fValue;
+            strUpdateValues = strUpdateValues + ",CreatedBy=" + fValue;
             fValue = valNull(ToDateString(u.CreatedOn));
             strParamValues = strParamValues + "," + fValue;
             strFieldValues = strFieldValues + ",@CreatedOn";
-            strUpdateValues = strUpdateValues + ",@CreatedOn" + fValue;
+            strUpdateValues = strUpdateValues + ",CreatedOn=" + fValue;
             fValue = Const.NullString;
             strParamValues = strParamValues + "," + fValue;
             strFieldValues = strFieldValues + ",@UpdatedBy";
@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models
             strUpdateValues = strUpdateValues + ",IsDeleted=" + fValue;
 
             SqlDataReader dr =
-            await MyCode.Utils.I(Const.CacCompanyLienAttachment, strFieldValues.Substring(2), strParamValues.Substring(1), strUpdateValues.Substring(2), strCriteria.Substring(5).Replace("'null'", "null"));
+            await MyCode.Utils.I(Const.CacCompanyLienAttachment, strFieldValues.Substring(2), strParamValues.Substring(1), strUpdateValues.Substring(1), strCriteria.Substring(5).Replace("'null'", "null"));
 
             return (DTO.CacCompanyLienAttachment(dr));
         }

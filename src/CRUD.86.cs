@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
             string strIsDeleted = "0";
             sVals = sVals + ", " + strIsDeleted;
             sColVals=sColVals + ", IsDeleted=" + strIsDeleted;
-            SqlDataReader drResult =await Utils.I("PaymentCheckout", sCols.Substring(2), sVals.Substring(2), sColVals.Substring(2), sLog.Substring(5).Replace("'", "''"));
+            SqlDataReader drResult =await Utils.I("PaymentCheckout", sCols.Substring(2), sVals.Substring(2), sColVals.Substring(2), sLog.Substring(5));
             return DTO.PaymentCheckout(drResult);
         }
             public async static Task<List<PaymentCheckout>> PaymentCheckoutU(PaymentCheckout PaymentCheckout)

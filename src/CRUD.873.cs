@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
             Updates += $@", IsDeleted = {QV}";
 
 
-            var DataSet = await Utils.I("", Fnames.Substring(2), Fvalues.Substring(2), Updates.Substring(2), ParamValues.Substring(5).Replace(",", "|"));
+            var DataSet = await Utils.I("CACRegistrationAppnAttachment", Fnames.Substring(2), Fvalues.Substring(2), Updates.Substring(2), ParamValues.Substring(5).Replace(",", "|"));
             var JsonData = DTO.CacRegistrationAppnAttachment(DataSet);
             return JsonData;
         }
@@ -203,7 +203,7 @@ namespace ErpWeb.Services.Models
 
             if (!string.IsNullOrEmpty(FieldAndValues))
             {
-                var DataSet = await Utils.K("", FieldAndValues.Substring(2), ParamValues.Substring(5).Replace(",", "|"));
+                var DataSet = await Utils.K("CACRegistrationAppnAttachment", FieldAndValues.Substring(2), ParamValues.Substring(5).Replace(",", "|"));
                 var JsonData = DTO.CacRegistrationAppnAttachment(DataSet);
                 return JsonData;
             }
@@ -229,7 +229,7 @@ namespace ErpWeb.Services.Models
                 Val = "null";
             }
             ParamValues = ParamValues + $@",@EntryID:{Val}";
-            var JsonData = await Utils.M("", ParamValues.Substring(5).Replace(",", "|"));
+            var JsonData = await Utils.M("CACRegistrationAppnAttachment", ParamValues.Substring(5).Replace(",", "|"));
             return JsonData;
         }
 

@@ -79,40 +79,40 @@ namespace ErpWeb.Services.Models
             string DBFields = "", DuplicateCheck = "", S = "", FieldList = "", ParameterList = "";
 
             S = Utils.valNull(t.WsUbnApiFK.ToString(CultureInfo.InvariantCulture), true);
-            DuplicateCheck += " AND [WsUbnApiFK]=" + S; FieldList += ", " + S; DBFields += ", [WsUbnApiFK]"; ParameterList += ", @WsUbnApiFK=" + S;
+            DuplicateCheck += " AND [WsUbnApiFK]=" + S; FieldList += ", " + S; DBFields += ", [WsUbnApiFK]"; ParameterList += ", WsUbnApiFK=" + S;
 
             S = Utils.valNull(t.CustomerID);
-            DuplicateCheck += " AND [CustomerID]=" + S; FieldList += ", " + S; DBFields += ", [CustomerID]"; ParameterList += ", @CustomerID=" + S;
+            DuplicateCheck += " AND [CustomerID]=" + S; FieldList += ", " + S; DBFields += ", [CustomerID]"; ParameterList += ", CustomerID=" + S;
 
             S = Utils.valNull(t.UserName);
-            DuplicateCheck += " AND [UserName]=" + S; FieldList += ", " + S; DBFields += ", [UserName]"; ParameterList += ", @UserName=" + S;
+            DuplicateCheck += " AND [UserName]=" + S; FieldList += ", " + S; DBFields += ", [UserName]"; ParameterList += ", UserName=" + S;
 
             S = Utils.valNull(t.Password);
-            FieldList += ", " + S; DBFields += ", [Password]"; ParameterList += ", @Password=" + S;
+            FieldList += ", " + S; DBFields += ", [Password]"; ParameterList += ", Password=" + S;
 
             S = Utils.valNull(t.Token);
-            FieldList += ", " + S; DBFields += ", [Token]"; ParameterList += ", @Token=" + S;
+            FieldList += ", " + S; DBFields += ", [Token]"; ParameterList += ", Token=" + S;
 
             S = Utils.valNull(t.ResponseCode);
-            FieldList += ", " + S; DBFields += ", [ResponseCode]"; ParameterList += ", @ResponseCode=" + S;
+            FieldList += ", " + S; DBFields += ", [ResponseCode]"; ParameterList += ", ResponseCode=" + S;
 
             S = Utils.valNull(t.ErrorMessage);
-            FieldList += ", " + S; DBFields += ", [ErrorMessage]"; ParameterList += ", @ErrorMessage=" + S;
+            FieldList += ", " + S; DBFields += ", [ErrorMessage]"; ParameterList += ", ErrorMessage=" + S;
 
             S = Utils.valNull(t.CreatedBy.ToString(), true);
-            FieldList += ", " + S; DBFields += ", [CreatedBy]"; ParameterList += ", @CreatedBy=" + S;
+            FieldList += ", " + S; DBFields += ", [CreatedBy]"; ParameterList += ", CreatedBy=" + S;
 
             S = Utils.valNull(Utils.ToDateString(t.CreatedOn));
-            FieldList += ", " + S; DBFields += ", [CreatedOn]"; ParameterList += ", @CreatedOn=" + S;
+            FieldList += ", " + S; DBFields += ", [CreatedOn]"; ParameterList += ", CreatedOn=" + S;
 
-            S = "";
-            FieldList += ", " + S; DBFields += ", [UpdatedBy]"; ParameterList += ", @UpdatedBy=" + S;
+            S = "null";
+            FieldList += ", " + S; DBFields += ", [UpdatedBy]"; ParameterList += ", UpdatedBy=" + S;
 
-            S = "";
-            FieldList += ", " + S; DBFields += ", [IsActive]"; ParameterList += ", @IsActive=" + S;
+            S = "null";
+            FieldList += ", " + S; DBFields += ", [IsActive]"; ParameterList += ", IsActive=" + S;
 
             S = "1";
-            FieldList += ", " + S; DBFields += ", [IsDeleted]"; ParameterList += ", @IsDeleted=" + S;
+            FieldList += ", " + S; DBFields += ", [IsDeleted]"; ParameterList += ", IsDeleted=" + S;
 
             return DTO.WsUbnAuthorizationToken(await Utils.I("WsUbnAuthorizationToken", DBFields.Substring(2), FieldList.Substring(2), ParameterList.Substring(2), DuplicateCheck.Substring(5).Replace("''", "NULL")));
         }

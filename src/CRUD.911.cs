@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<JobFuelSupply>> JobFuelSupply(int EntryID)
         {
-            SqlDataReader sqlDataReader = await MyCode.Utils.V(" and EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader sqlDataReader = await MyCode.Utils.V("SELECT * FROM dbo.tbJobFuelSupply WHERE 1=1 and EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.JobFuelSupply(sqlDataReader);
         }
         public static async Task<List<JobFuelSupply>> JobFuelSupply()

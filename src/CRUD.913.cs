@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
 			string F = "", logNew = "", V = "", vPrev = "";
 			JobHotelStay dataPrev = await CRUD.UpdateSV(data);
 			V = Utils.valNull(data.EntryID.ToString(CultureInfo.InvariantCulture), true);
-			logNew += "Entry ID: " + V;
+			logNew += " AND EntryID = " + V;
 
 			V = Utils.valNull(data.JobFK.ToString(CultureInfo.InvariantCulture), true);
 			vPrev = Utils.valNull(dataPrev.JobFK.ToString(CultureInfo.InvariantCulture), true);
@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
 			JobHotelStay dataPrev = await CRUD.UpdateSV(data);
 			W = data.EntryID.ToString(CultureInfo.InvariantCulture);
 			if (string.IsNullOrEmpty(W)) W = "null";
-			Set = Set + "Entry ID: " + W;
+			Set = Set + " AND EntryID = " + W;
 			return await Utils.M("jobHotelStay", Set.Substring(5).Replace(" | ", " <<< "));
 		}
 

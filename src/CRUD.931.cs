@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
             InclFields += ", IsDeleted";
             LogInfo += ", IsDeleted: " + TempValues + "";
 
-            SqlDataReader dr = await Utils.I("b00101_AdvertCategory", InclFields.Substring(2), InclValues.Substring(2), LogInfo.Substring(2), AuditValues.Substring(5).Replace("'", "''"));
+            SqlDataReader dr = await Utils.I("b00101_AdvertCategory", InclFields.Substring(2), InclValues.Substring(2), LogInfo.Substring(2), AuditValues.Substring(5));
             List<AdvertCategory> L = DTO.AdvertCategory(dr);
 
             return L;

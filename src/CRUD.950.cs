@@ -98,14 +98,14 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<ProjectPhase>> ProjectPhase(int entryId)
         {
-            return DTO.ProjectPhase(await Utils.V(" WHERE EntryID=" + entryId.ToString(CultureInfo.InvariantCulture)));
+            return DTO.ProjectPhase(await Utils.V("SELECT * FROM dbo.ProjectPhase WHERE EntryID=" + entryId.ToString(CultureInfo.InvariantCulture)));
         }
         public static async Task<List<ProjectPhase>> ProjectPhase(string projectFk, string phaseTypeFk)
         {
             int parsed;
             if (projectFk.ToLower() != "null" && !int.TryParse(projectFk, out parsed)) throw new Exception("ProjectFK value error");
             if (phaseTypeFk.ToLower() != "null" && !int.TryParse(phaseTypeFk, out parsed)) throw new Exception("PhaseTypeFK value error");
-            return DTO.ProjectPhase(await Utils.V(" WHERE ProjectFK=" + projectFk + " AND PhaseTypeFK=" + phaseTypeFk));
+            return DTO.ProjectPhase(await Utils.V("SELECT * FROM dbo.ProjectPhase WHERE ProjectFK=" + projectFk + " AND PhaseTypeFK=" + phaseTypeFk));
         }
         public static async Task<List<ProjectPhase>> ProjectPhase(string filter, int page, int pageSize)
         {

@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
             var sqlParaValues = ""; 
             var Val = ""; 
             Val = ErpWeb.Services.MyCode.Utils.valNull(NewJobContractPayment.JobFK.ToString(CultureInfo.InvariantCulture), true); 
-            sqlFlds = (sqlFlds + ", JobFK" + Val); 
+            sqlFlds = (sqlFlds + " AND JobFK = " + Val); 
             sqlVals = (sqlVals + ", " + Val); 
             sqlParameters = (sqlParameters + ", @JobFK"); 
             sqlParaValues = (sqlParaValues + "," + " @JobFK:" + Val); 
@@ -130,12 +130,12 @@ namespace ErpWeb.Services.Models
             sqlParameters = (sqlParameters + ", @Amount"); 
             sqlParaValues = (sqlParaValues + "," + " @Amount:" + Val); 
             Val = ErpWeb.Services.MyCode.Utils.valNull(NewJobContractPayment.CurrencyFK.ToString(), true); 
-            sqlFlds = (sqlFlds + ", CurrencyFK" + Val); 
+            sqlFlds = (sqlFlds + " AND CurrencyFK = " + Val); 
             sqlVals = (sqlVals + ", " + Val); 
             sqlParameters = (sqlParameters + ", @CurrencyFK"); 
             sqlParaValues = (sqlParaValues + "," + " @CurrencyFK:" + Val); 
             Val = ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(NewJobContractPayment.TransDate)); 
-            sqlFlds = (sqlFlds + ", TransDate" + Val); 
+            sqlFlds = (sqlFlds + " AND TransDate = " + Val); 
             sqlVals = (sqlVals + ", " + Val); 
             sqlParameters = (sqlParameters + ", @TransDate"); 
             sqlParaValues = (sqlParaValues + "," + " @TransDate:" + Val); 
@@ -168,12 +168,12 @@ namespace ErpWeb.Services.Models
             sqlParameters = (sqlParameters + ", @IsSys"); 
             sqlParaValues = (sqlParaValues + "," + " @IsSys:" + Val); 
             Val = ErpWeb.Services.MyCode.Utils.valNull(NewJobContractPayment.CostAllocation.ToString(), true); 
-            sqlFlds = (sqlFlds + ", CostAllocation" + Val); 
+            sqlFlds = (sqlFlds + " AND CostAllocation = " + Val); 
             sqlVals = (sqlVals + ", " + Val); 
             sqlParameters = (sqlParameters + ", @CostAllocation"); 
             sqlParaValues = (sqlParaValues + "," + " @CostAllocation:" + Val); 
             Val = ErpWeb.Services.MyCode.Utils.valNull(NewJobContractPayment.ItemCount.ToString(), true); 
-            sqlFlds = (sqlFlds + ", ItemCount" + Val); 
+            sqlFlds = (sqlFlds + " AND ItemCount = " + Val); 
             sqlVals = (sqlVals + ", " + Val); 
             sqlParameters = (sqlParameters + ", @ItemCount"); 
             sqlParaValues = (sqlParaValues + "," + " @ItemCount:" + Val); 

@@ -58,40 +58,40 @@ namespace ErpWeb.Services.Models
             ChangedValue = Utils.valNull(_BoreHoleAttachmentType.BoreHoleAttachmentTypeName);
             ChangedFieldNames += ",[BoreHoleAttachmentTypeName]=" + ChangedValue;
             Values += ", " + ChangedValue;
-            FieldNamesForInsert += ",@BoreHoleAttachmentTypeName=" + ChangedValue;
+            FieldNamesForInsert += ",BoreHoleAttachmentTypeName=" + ChangedValue;
             FieldNames += ",[BoreHoleAttachmentTypeName]";
             //==
             ChangedValue = Utils.valNull(_BoreHoleAttachmentType.IsRequired.ToString(CultureInfo.InvariantCulture), true);
             Values += ", " + ChangedValue;
-            FieldNamesForInsert += ",@IsRequired=" + ChangedValue;
+            FieldNamesForInsert += ",IsRequired=" + ChangedValue;
             FieldNames += ",[IsRequired]";
             //==
             ChangedValue = Utils.valNull(_BoreHoleAttachmentType.CreatedBy.ToString(), true);
             Values += ", " + ChangedValue;
-            FieldNamesForInsert += ",@CreatedBy=" + ChangedValue;
+            FieldNamesForInsert += ",CreatedBy=" + ChangedValue;
             FieldNames += ",[CreatedBy]";
             //==
             ChangedValue = Utils.valNull(Utils.ToDateString(_BoreHoleAttachmentType.CreatedOn));
             Values += ", " + ChangedValue;
-            FieldNamesForInsert += ",@CreatedOn=" + ChangedValue;
+            FieldNamesForInsert += ",CreatedOn=" + ChangedValue;
             FieldNames += ",[CreatedOn]";
             //==
             ChangedValue = "null";
             Values += ", " + ChangedValue;
-            FieldNamesForInsert += ",@UpdatedBy=" + ChangedValue;
+            FieldNamesForInsert += ",UpdatedBy=" + ChangedValue;
             FieldNames += ",[UpdatedBy]";
             //==
             ChangedValue = "null";
             Values += ", " + ChangedValue;
-            FieldNamesForInsert += ",@UpdatedOn=" + ChangedValue;
+            FieldNamesForInsert += ",UpdatedOn=" + ChangedValue;
             FieldNames += ",[UpdatedOn]";
             //==
             ChangedValue = "0";
             Values += ", " + ChangedValue;
-            FieldNamesForInsert += ",@IsDeleted=" + ChangedValue;
+            FieldNamesForInsert += ",IsDeleted=" + ChangedValue;
             FieldNames += ",[IsDeleted]";
             //==
-           SqlDataReader Dr = await Utils.I("[ErpWeb.SP.BoreHoleAttachmentType.Insert]", FieldNames.Substring(1), Values.Substring(2), FieldNamesForInsert.Substring(2), ChangedFieldNames.Substring(1).Replace(", [", ", "));
+           SqlDataReader Dr = await Utils.I("[ErpWeb.SP.BoreHoleAttachmentType.Insert]", FieldNames.Substring(1), Values.Substring(2), FieldNamesForInsert.Substring(1), ChangedFieldNames.Substring(1).Replace(", [", ", "));
           List<BoreHoleAttachmentType> _BoreHoleAttachmentType_New = DTO.BoreHoleAttachmentType(Dr);
             return _BoreHoleAttachmentType_New;
         }
@@ -113,24 +113,24 @@ namespace ErpWeb.Services.Models
             //==
             ChangedValue = Utils.valNull(_BoreHoleAttachmentType.BoreHoleAttachmentTypeName);
             if(ChangedValue != Utils.valNull(OLD.BoreHoleAttachmentTypeName)) {
-                FieldNamesForInsert += ",@BoreHoleAttachmentTypeName=" + ChangedValue;
+                FieldNamesForInsert += ",BoreHoleAttachmentTypeName=" + ChangedValue;
              }
             //==
             ChangedValue = Utils.valNull(_BoreHoleAttachmentType.IsRequired.ToString(CultureInfo.InvariantCulture), true);
-            if(ChangedValue != Utils.valNull(OLD.IsRequired.ToString(CultureInfo.InvariantCulture), true)) FieldNamesForInsert += ",@IsRequired=" + ChangedValue;
+            if(ChangedValue != Utils.valNull(OLD.IsRequired.ToString(CultureInfo.InvariantCulture), true)) FieldNamesForInsert += ",IsRequired=" + ChangedValue;
             //==
             ChangedValue = Utils.valNull(_BoreHoleAttachmentType.UpdatedBy.ToString(), true);
-            if(ChangedValue != Utils.valNull(OLD.UpdatedBy.ToString(), true)) FieldNamesForInsert += ",@UpdatedBy=" + ChangedValue;
+            if(ChangedValue != Utils.valNull(OLD.UpdatedBy.ToString(), true)) FieldNamesForInsert += ",UpdatedBy=" + ChangedValue;
             //==
             ChangedValue = Utils.valNull(Utils.ToDateString(_BoreHoleAttachmentType.UpdatedOn));
-            if(ChangedValue != Utils.valNull(Utils.ToDateString(OLD.UpdatedOn))) FieldNamesForInsert += ",@UpdatedOn=" + ChangedValue;
+            if(ChangedValue != Utils.valNull(Utils.ToDateString(OLD.UpdatedOn))) FieldNamesForInsert += ",UpdatedOn=" + ChangedValue;
             //==
             ChangedValue = Utils.valNull(_BoreHoleAttachmentType.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
-            if(ChangedValue != Utils.valNull(OLD.IsDeleted.ToString(CultureInfo.InvariantCulture), true)) FieldNamesForInsert += ",@IsDeleted=" + ChangedValue;
+            if(ChangedValue != Utils.valNull(OLD.IsDeleted.ToString(CultureInfo.InvariantCulture), true)) FieldNamesForInsert += ",IsDeleted=" + ChangedValue;
             //==
             if (FieldNamesForInsert == "") return null;
 
-            SqlDataReader Dr = await Utils.K("[ErpWeb.SP.BoreHoleAttachmentType.Insert]", FieldNamesForInsert.Substring(2), Values.Substring(1).Replace(", [", ", "));
+            SqlDataReader Dr = await Utils.K("[ErpWeb.SP.BoreHoleAttachmentType.Insert]", FieldNamesForInsert.Substring(1), Values.Substring(1).Replace(", [", ", "));
             List<BoreHoleAttachmentType> _BoreHoleAttachmentType_New = DTO.BoreHoleAttachmentType(Dr);
             return _BoreHoleAttachmentType_New;
         }

@@ -44,13 +44,13 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(item, ErpWeb.Services.MyCode.Utils.CrudAction.Create);
             string columns = "", keys = "", value = "", values = "", assignments = "";
             value = ErpWeb.Services.MyCode.Utils.valNull(item.BoreHoleFK.ToString(CultureInfo.InvariantCulture), true);
-            keys += ", @BoreHoleFK" + value;
+            keys += " AND BoreHoleFK = " + value;
             values += ", " + value;
 
             columns += ", BoreHoleFK";
             assignments += ", BoreHoleFK=" + value;
             value = ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(item.InspectionDate));
-            keys += ", @InspectionDate" + value;
+            keys += " AND InspectionDate = " + value;
             values += ", " + value;
 
             columns += ", InspectionDate";

@@ -116,13 +116,13 @@ namespace ErpWeb.Services.Models
             string Values = "";
             string SpecialValues = "";
 
-            var = Utils.valNull(BillingServiceAttachmentType.BillingServiceAttachmentTypeName); Condition += " AND BillingServiceAttachmentTypeName = " + var; Values += ", " + var; Fields += ", BillingServiceAttachmentTypeName"; SpecialValues += ", @BillingServiceAttachmentTypeName = " + var;
-            var = Utils.valNull(BillingServiceAttachmentType.IsRequired.ToString(CultureInfo.InvariantCulture), true); Values += ", " + var; Fields += ", IsRequired"; SpecialValues += ", @IsRequired = " + var;
-            var = Utils.valNull(BillingServiceAttachmentType.CreatedBy.ToString(), true); Values += ", " + var; Fields += ", CreatedBy"; SpecialValues += ", @CreatedBy = " + var;
-            var = Utils.valNull(Utils.ToDateString(BillingServiceAttachmentType.CreatedOn)); Values += ", " + var; Fields += ", CreatedOn"; SpecialValues += ", @CreatedOn = " + var;
-            var = "NULL"; Values += ", " + var; Fields += ", UpdatedBy"; SpecialValues += ", @UpdatedBy = " + var;
-            var = "NULL"; Values += ", " + var; Fields += ", UpdatedOn"; SpecialValues += ", @UpdatedOn = " + var;
-            var = "0"; Values += ", " + var; Fields += ", IsDeleted"; SpecialValues += ", @IsDeleted = " + var;
+            var = Utils.valNull(BillingServiceAttachmentType.BillingServiceAttachmentTypeName); Condition += " AND BillingServiceAttachmentTypeName = " + var; Values += ", " + var; Fields += ", BillingServiceAttachmentTypeName"; SpecialValues += ", BillingServiceAttachmentTypeName = " + var;
+            var = Utils.valNull(BillingServiceAttachmentType.IsRequired.ToString(CultureInfo.InvariantCulture), true); Values += ", " + var; Fields += ", IsRequired"; SpecialValues += ", IsRequired = " + var;
+            var = Utils.valNull(BillingServiceAttachmentType.CreatedBy.ToString(), true); Values += ", " + var; Fields += ", CreatedBy"; SpecialValues += ", CreatedBy = " + var;
+            var = Utils.valNull(Utils.ToDateString(BillingServiceAttachmentType.CreatedOn)); Values += ", " + var; Fields += ", CreatedOn"; SpecialValues += ", CreatedOn = " + var;
+            var = "NULL"; Values += ", " + var; Fields += ", UpdatedBy"; SpecialValues += ", UpdatedBy = " + var;
+            var = "NULL"; Values += ", " + var; Fields += ", UpdatedOn"; SpecialValues += ", UpdatedOn = " + var;
+            var = "0"; Values += ", " + var; Fields += ", IsDeleted"; SpecialValues += ", IsDeleted = " + var;
  
             SqlDataReader reader = await Utils.I("BillingServiceAttachmentType", Fields.Substring(2), Values.Substring(2), SpecialValues.Substring(2), Condition.Substring(5).Replace(", @", ", "));
             return DTO.BillingServiceAttachmentType(reader);
@@ -142,11 +142,11 @@ namespace ErpWeb.Services.Models
             BillingServiceAttachmentType _BillingServiceAttachmentType = await CRUD.CheckBillingServiceAttachmentTypeDeletion(BillingServiceAttachmentType);
 
             var = Utils.valNull(BillingServiceAttachmentType.EntryID.ToString(CultureInfo.InvariantCulture), true); Condition += " AND EntryID = " + var;
-            var = Utils.valNull(BillingServiceAttachmentType.BillingServiceAttachmentTypeName); dbVar = Utils.valNull(_BillingServiceAttachmentType.BillingServiceAttachmentTypeName); if (var != dbVar) Fields += ", @BillingServiceAttachmentTypeName = " + var;
-            var = Utils.valNull(BillingServiceAttachmentType.IsRequired.ToString(CultureInfo.InvariantCulture), true); dbVar = Utils.valNull(_BillingServiceAttachmentType.IsRequired.ToString(CultureInfo.InvariantCulture), true); if (var != dbVar) Fields += ", @IsRequired = " + var;
-            var = Utils.valNull(BillingServiceAttachmentType.UpdatedBy.ToString(), true); dbVar = Utils.valNull(_BillingServiceAttachmentType.UpdatedBy.ToString(), true); if (var != dbVar) Fields += ", @UpdatedBy = " + var;
-            var = Utils.valNull(Utils.ToDateString(BillingServiceAttachmentType.UpdatedOn)); dbVar = Utils.valNull(Utils.ToDateString(_BillingServiceAttachmentType.UpdatedOn)); if (var != dbVar) Fields += ", @UpdatedOn = " + var;
-            var = Utils.valNull(BillingServiceAttachmentType.IsDeleted.ToString(CultureInfo.InvariantCulture), true); dbVar = Utils.valNull(_BillingServiceAttachmentType.IsDeleted.ToString(CultureInfo.InvariantCulture), true); if (var != dbVar) Fields += ", @IsDeleted = " + var;
+            var = Utils.valNull(BillingServiceAttachmentType.BillingServiceAttachmentTypeName); dbVar = Utils.valNull(_BillingServiceAttachmentType.BillingServiceAttachmentTypeName); if (var != dbVar) Fields += ", BillingServiceAttachmentTypeName = " + var;
+            var = Utils.valNull(BillingServiceAttachmentType.IsRequired.ToString(CultureInfo.InvariantCulture), true); dbVar = Utils.valNull(_BillingServiceAttachmentType.IsRequired.ToString(CultureInfo.InvariantCulture), true); if (var != dbVar) Fields += ", IsRequired = " + var;
+            var = Utils.valNull(BillingServiceAttachmentType.UpdatedBy.ToString(), true); dbVar = Utils.valNull(_BillingServiceAttachmentType.UpdatedBy.ToString(), true); if (var != dbVar) Fields += ", UpdatedBy = " + var;
+            var = Utils.valNull(Utils.ToDateString(BillingServiceAttachmentType.UpdatedOn)); dbVar = Utils.valNull(Utils.ToDateString(_BillingServiceAttachmentType.UpdatedOn)); if (var != dbVar) Fields += ", UpdatedOn = " + var;
+            var = Utils.valNull(BillingServiceAttachmentType.IsDeleted.ToString(CultureInfo.InvariantCulture), true); dbVar = Utils.valNull(_BillingServiceAttachmentType.IsDeleted.ToString(CultureInfo.InvariantCulture), true); if (var != dbVar) Fields += ", IsDeleted = " + var;
 
             if (Fields == "") return null;
 			SqlDataReader reader = await Utils.K("BillingServiceAttachmentType", Fields.Substring(2), Condition.Substring(5).Replace(", @", ", "));

@@ -167,7 +167,7 @@ namespace ErpWeb.Services.Models
             StringFilterAddition += " , " + FieldName;
             ColNames += " , IsDeleted";
             ExpectedReturns += " , IsDeleted=" + FieldName;
-            return DTO.VehicleAlert(await ErpWeb.Services.MyCode.Utils.I("Gp_VehicleAlert" , ColNames.Substring(2), StringFilterAddition.Substring(2), ExpectedReturns.Substring(2), UniqueFilters.Substring(5).Replace(" AND ", " , ")));
+            return DTO.VehicleAlert(await ErpWeb.Services.MyCode.Utils.I("Gp_VehicleAlert" , ColNames.Substring(2), StringFilterAddition.Substring(2), ExpectedReturns.Substring(2), UniqueFilters.Substring(5)));
         }
 
         #endregion CREATE

@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<AffidavitAttachment>> AffidavitAttachment(int iEntryID)
         {
-            return DTO.AffidavitAttachment(await Utils.V("WHERE EntryID = " + iEntryID.ToString()));
+            return DTO.AffidavitAttachment(await Utils.V("SELECT * FROM dbo.tbAffidavitAttachment WHERE EntryID = " + iEntryID.ToString()));
         }
 
         public static async Task<List<AffidavitAttachment>> AffidavitAttachment(string sSearchOption, string sSearchValue)
@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
             s_c = s_c + ",CreatedOn";
             s_v = s_v + "," + _1_;
 
-            _1_ = "";
+            _1_ = "null";
             strSS = strSS + "	,UpdatedBy						=" + _1_;
             s_c = s_c + ",UpdatedBy";
             s_v = s_v + "," + _1_;
@@ -185,12 +185,12 @@ namespace ErpWeb.Services.Models
             s_v = s_v + ", " + _1_;
             strSS = strSS + "	,CreatedOn						=" + _1_;
 
-            _1_ = "";
+            _1_ = "null";
             s_c = s_c + ", UpdatedBy";
             s_v = s_v + ", " + _1_;
             strSS = strSS + "	,UpdatedBy						=" + _1_;
 
-            _1_ = "";
+            _1_ = "null";
             s_c = s_c + ", UpdatedOn";
             s_v = s_v + ", " + _1_;
             strSS = strSS + "	,UpdatedOn						=" + _1_;
@@ -203,7 +203,7 @@ namespace ErpWeb.Services.Models
 
             #endregion SS UPDATE TABLE END
 
-            var x = DTO.AffidavitAttachmentType(await Utils.I("SELECT * FROM ErpGateway.AffidavitAttachmentType WHERE AffidavitAttachmentTypeID = {ref}",
+            var x = DTO.AffidavitAttachmentType(await Utils.I("awAffidavitAttachmentType",
                 s_c.Substring(2), s_v.Substring(2), strSS.Substring(2), QSC.Substring(5).Replace("entryId", "AffidavitAttachmentTypeID")));
 
             return x;

@@ -58,12 +58,12 @@ namespace ErpWeb.Services.Models
             Param = Param + ", CreatedOn=" + strTotalDays;
             ColumnValue = ColumnValue + ", " + strTotalDays;
 
-            strTotalDays = "";
+            strTotalDays = "null";
             ColumnName = ColumnName + ", UpdatedBy";
             Param = Param + ", UpdatedBy=" + strTotalDays;
             ColumnValue = ColumnValue + ", " + strTotalDays;
 
-            strTotalDays = "";
+            strTotalDays = "null";
             ColumnName = ColumnName + ", UpdatedOn";
             Param = Param + ", UpdatedOn=" + strTotalDays;
             ColumnValue = ColumnValue + ", " + strTotalDays;

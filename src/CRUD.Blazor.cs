@@ -162,12 +162,12 @@ namespace ErpWeb.Services.Models
             sqlColumns += ", CreatedOn";
             sqlSets = sqlSets + ", CreatedOn = " + val;
 
-            val = "";
+            val = "null";
             sqlValues = sqlValues + ", " + val;
             sqlColumns += ", Deleted";
             sqlSets = sqlSets + ", Deleted = " + val;
 
-            val = "";
+            val = "null";
             sqlValues = sqlValues + ", " + val;
             sqlColumns += ", DeletedBy";
             sqlSets = sqlSets + ", DeletedBy = " + val;

@@ -21,44 +21,44 @@ namespace ErpWeb.Services.Models
             whereStr = whereStr + " AND CourseVenueFK=" + pkVal;
             colValue = colValue + ", " + pkVal;
             colName += ", CourseVenueFK";
-            paramStr = paramStr + ", @CourseVenueFK=" + pkVal;
+            paramStr = paramStr + ", CourseVenueFK=" + pkVal;
 
             pkVal = MyCode.Utils.valNull(MyCode.Utils.ToDateString(sqlParams.UnavailableFrom));
             whereStr = whereStr + " AND UnavailableFrom=" + pkVal;
             colValue = colValue + ", " + pkVal;
             colName += ", UnavailableFrom";
-            paramStr = paramStr + ", @UnavailableFrom=" + pkVal;
+            paramStr = paramStr + ", UnavailableFrom=" + pkVal;
 
             pkVal = MyCode.Utils.valNull(MyCode.Utils.ToDateString(sqlParams.UnavailableTo));
             whereStr = whereStr + " AND UnavailableTo=" + pkVal;
             colValue = colValue + ", " + pkVal;
             colName += ", UnavailableTo";
-            paramStr = paramStr + ", @UnavailableTo=" + pkVal;
+            paramStr = paramStr + ", UnavailableTo=" + pkVal;
 
             pkVal = MyCode.Utils.valNull(sqlParams.CreatedBy.ToString(), true);
             colValue = colValue + ", " + pkVal;
             colName += ", CreatedBy";
-            paramStr = paramStr + ", @CreatedBy=" + pkVal;
+            paramStr = paramStr + ", CreatedBy=" + pkVal;
 
             pkVal = MyCode.Utils.valNull(MyCode.Utils.ToDateString(sqlParams.CreatedOn));
             colValue = colValue + ", " + pkVal;
             colName += ", CreatedOn";
-            paramStr = paramStr + ", @CreatedOn=" + pkVal;
+            paramStr = paramStr + ", CreatedOn=" + pkVal;
 
             pkVal = "null";
             colValue = colValue + ", " + pkVal;
             colName += ", UpdatedBy";
-            paramStr = paramStr + ", @UpdatedBy=" + pkVal;
+            paramStr = paramStr + ", UpdatedBy=" + pkVal;
 
             pkVal = "null";
             colValue = colValue + ", " + pkVal;
             colName += ", UpdatedOn";
-            paramStr = paramStr + ", @UpdatedOn=" + pkVal;
+            paramStr = paramStr + ", UpdatedOn=" + pkVal;
 
             pkVal = "0";
             colValue = colValue + ", " + pkVal;
             colName += ", IsDeleted";
-            paramStr = paramStr + ", @IsDeleted=" + pkVal;
+            paramStr = paramStr + ", IsDeleted=" + pkVal;
 
             var dr = await MyCode.Utils.I("[CourseVenueAvailabilityProc]", colName.Substring(2), colValue.Substring(2), paramStr.Substring(2), whereStr.Substring(5)
                 .Replace("AND SysRowVersion=", "' AND SysRowVersion='"));

@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<PlotAttachment>> PlotAttachment(int PlotFK)
         {
-            SqlDataReader _dr = await Utils.V($" AND e.[PlotFK] = " + PlotFK.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader _dr = await Utils.V($"SELECT * FROM PlotAttachment e WHERE 1=1 AND e.[PlotFK] = " + PlotFK.ToString(CultureInfo.InvariantCulture));
             return DTO.PlotAttachment(_dr);
         }
 

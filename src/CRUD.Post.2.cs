@@ -49,7 +49,7 @@ namespace ErpWeb.Services.Models
             sFld = sFld + $@", [IsDeleted]";
             nVal = nVal + ", [IsDeleted] = " + FormattedText;
 
-            List<VehicleInspectionAttachmentType> L = DTO.VehicleInspectionAttachmentType(await Utils.I("", sFld.Substring(2), sVal.Substring(2), nVal.Substring(2), sWhr.Substring(5).Replace("'Null'", "Null")));
+            List<VehicleInspectionAttachmentType> L = DTO.VehicleInspectionAttachmentType(await Utils.I("VehicleInspectionAttachmentType", sFld.Substring(2), sVal.Substring(2), nVal.Substring(2), sWhr.Substring(5).Replace("'Null'", "Null")));
             return L;
         }
 
@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
             if (SET == "") 
                 return null;
 
-            SqlDataReader R = await Utils.K("", SET.Substring(2), WHERE.Substring(5).Replace("'Null'", "Null"));
+            SqlDataReader R = await Utils.K("VehicleInspectionAttachmentType", SET.Substring(2), WHERE.Substring(5).Replace("'Null'", "Null"));
             List<VehicleInspectionAttachmentType> L = DTO.VehicleInspectionAttachmentType(R);
             return L;
         }
@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models
 
             WHERE += " AND [EntryID] = " + cWHERE;
 
-            int EntryID = await Utils.M("", WHERE.Substring(5).Replace("'Null'", "Null"));
+            int EntryID = await Utils.M("VehicleInspectionAttachmentType", WHERE.Substring(5).Replace("'Null'", "Null"));
 
             return EntryID;
         }

@@ -80,14 +80,14 @@ namespace ErpWeb.Services.Models
                 _FieldsU += ",CreatedOn=" + _f;
             }
 
-            _f = "";
+            _f = "null";
             {
                 _FieldsI = _FieldsI + ", " + _f;
                 _Fields += ",[UpdatedBy]";
                 _FieldsU += ",UpdatedBy=" + _f;
             }
 
-            _f = "";
+            _f = "null";
             {
                 _FieldsI = _FieldsI + ", " + _f;
                 _Fields += ",[UpdatedOn]";

@@ -48,7 +48,7 @@ namespace ErpWeb.Services.Models
 
             if (fieldChanges == "") return null;
 
-            SqlDataReader reader = await Utils.K("@errorMessage VARCHAR(250), @returnData VARCHAR(250)",
+            SqlDataReader reader = await Utils.K("tblConfig",
                                                  fieldChanges.Substring(1), SQL.Substring(1).Replace("`SysRowVersion` =`", "`SysRowVersion` =`+"));
 
             return DTO.TaxClassification(reader);
@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models
 
             SQL = SQL + ",EntryID =" + updatedBy;
 
-            int _x = await Utils.M("@errorMessage VARCHAR(250), @returnData VARCHAR(250)",
+            int _x = await Utils.M("tblConfig",
                 SQL.Substring(1).Replace("`SysRowVersion` =`", "`SysRowVersion` =`+"));
 
             return _x;

@@ -131,47 +131,47 @@ namespace ErpWeb.Services.Models
             ComplianceReportedAttachment Z = await GET(X);
 
             param = Utils.valNull(X.EntryID.ToString(CultureInfo.InvariantCulture), true);
-            where = where + ",@EntryID=" + param;
+            where = where + " AND EntryID = " + param;
 
             param = Utils.valNull(X.ComplianceReportedFK.ToString(CultureInfo.InvariantCulture), true);
             sparam = Utils.valNull(Z.ComplianceReportedFK.ToString(CultureInfo.InvariantCulture), true);
-            if (param != sparam) sql = sql + ",@ComplianceReportedFK=" + param;
+            if (param != sparam) sql = sql + ",ComplianceReportedFK=" + param;
 
             param = Utils.valNull(X.Filename);
             sparam = Utils.valNull(Z.Filename);
-            if (param != sparam) sql = sql + ",@Filename=" + param;
+            if (param != sparam) sql = sql + ",Filename=" + param;
 
             param = Utils.valNull(X.FileSize.ToString(), true);
             sparam = Utils.valNull(Z.FileSize.ToString(), true);
-            if (param != sparam) sql = sql + ",@FileSize=" + param;
+            if (param != sparam) sql = sql + ",FileSize=" + param;
 
             param = Utils.valNull(X.MimeType);
             sparam = Utils.valNull(Z.MimeType);
-            if (param != sparam) sql = sql + ",@MimeType=" + param;
+            if (param != sparam) sql = sql + ",MimeType=" + param;
 
             param = Utils.valNull(X.Notes);
             sparam = Utils.valNull(Z.Notes);
-            if (param != sparam) sql = sql + ",@Notes=" + param;
+            if (param != sparam) sql = sql + ",Notes=" + param;
 
             param = Utils.valNull(X.AttachmentType.ToString(), true);
             sparam = Utils.valNull(Z.AttachmentType.ToString(), true);
-            if (param != sparam) sql = sql + ",@AttachmentType=" + param;
+            if (param != sparam) sql = sql + ",AttachmentType=" + param;
 
             param = Utils.valNull(X.UpdatedBy.ToString(), true);
             sparam = Utils.valNull(Z.UpdatedBy.ToString(), true);
-            if (param != sparam) sql = sql + ",@UpdatedBy=" + param;
+            if (param != sparam) sql = sql + ",UpdatedBy=" + param;
 
             param = Utils.valNull(Utils.ToDateString(X.UpdatedOn));
             sparam = Utils.valNull(Utils.ToDateString(Z.UpdatedOn));
-            if (param != sparam) sql = sql + ",@UpdatedOn=" + param;
+            if (param != sparam) sql = sql + ",UpdatedOn=" + param;
 
             param = Utils.valNull(X.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             sparam = Utils.valNull(Z.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
-            if (param != sparam) sql = sql + ",@IsDeleted=" + param;
+            if (param != sparam) sql = sql + ",IsDeleted=" + param;
 
             if (sql == "") return null;
 
-            SqlDataReader rdr = await Utils.K("compliancereportedattachment", sql.Substring(2), where.Substring(5).Replace(@""",""", "#$$$$#"));
+            SqlDataReader rdr = await Utils.K("compliancereportedattachment", sql.Substring(1), where.Substring(5).Replace(@""",""", "#$$$$#"));
             return DTO.ComplianceReportedAttachment(rdr);
         } // End UPD
 
@@ -188,7 +188,7 @@ namespace ErpWeb.Services.Models
             {
                 param = "null";
             }
-            sql = sql + ",@EntryID=" + param;
+            sql = sql + " AND EntryID = " + param;
 
             return await Utils.M("compliancereportedattachment", sql.Substring(5).Replace(@""",""", "#$$$$#"));
         } // End DEL

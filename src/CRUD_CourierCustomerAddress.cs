@@ -79,12 +79,12 @@ namespace ErpWeb.Services.Models
             colNames += ",CreatedOn";
             colNValue += ",CreatedOn" + "=" + v;
 
-            v = "";
+            v = "null";
             qVals += "," + v;
             colNames += ",UpdatedBy";
             colNValue += ",UpdatedBy" + "=" + v;
 
-            v = "";
+            v = "null";
             qVals += "," + v;
             colNames += ",UpdatedOn";
             colNValue += ",UpdatedOn" + "=" + v;

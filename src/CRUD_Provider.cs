@@ -60,7 +60,7 @@ namespace ErpWeb.Services.Models
             cols += "," + ((char)34) + "IsDeleted" + ((char)34) + "@IsDeleted";
             vals += "," + Val;
 
-            List<RequestProvider> returnValue = DTO.RequestProvider(await MyCode.Utils.I("RequestProvider", cols.Substring(2), vals.Substring(1), colnvpList.Substring(2), valnvpList.Substring(5).Replace("&", ",")));
+            List<RequestProvider> returnValue = DTO.RequestProvider(await MyCode.Utils.I("RequestProvider", cols.Substring(2), vals.Substring(1), colnvpList.Substring(2), valnvpList.Substring(1).Replace("&", " and ")));
             return returnValue;
         }
 
@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
             }
             else
             {
-                return DTO.RequestProvider((await MyCode.Utils.K("RequestProvider", str.Substring(2), valnvpList.Substring(5).Replace("&", ","))));
+                return DTO.RequestProvider((await MyCode.Utils.K("RequestProvider", str.Substring(2), valnvpList.Substring(1).Replace("&", " and "))));
             }
 
         }
@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(leftValue)) { leftValue = "null"; }
             str += "&EntryID=" + leftValue;
 
-            int returnValue = await MyCode.Utils.M("RequestProvider", str.Substring(5).Replace("&", ","));
+            int returnValue = await MyCode.Utils.M("RequestProvider", str.Substring(1).Replace("&", " and "));
             return returnValue;
         }
 

@@ -116,12 +116,12 @@ namespace ErpWeb.Services.Models
             S1 += ",CreatedOn";
             S += ",CreatedOn=" + Value;
             
-            Value = "";
+            Value = "null";
             S2 += "," + Value;
             S1 += ",UpdatedBy";
             S += ",UpdatedBy=" + Value;
             
-            Value = "";
+            Value = "null";
             S2 += "," + Value;
             S1 += ",UpdatedOn";
             S += ",UpdatedOn=" + Value;

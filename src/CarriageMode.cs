@@ -143,7 +143,7 @@ namespace ErpWeb.Services.Models {
       return "EXEC " + MyCode.Consts.SysDataSP + " '#SelApp_IqGetAlltbCarriageMode#', @AppUserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + " , @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")
         + (!this.EntryID_1.HasValue ? "" : @"AND (EntryID>=" + MyCode.Utils.valNull(this.EntryID_1.ToString(), true))
         + (!this.EntryID_2.HasValue ? "" : @"AND EntryID<=" + MyCode.Utils.valNull(this.EntryID_2.ToString(), true))
-        + (this.CarriageModeName_1 == null ? "" : @" AND CarriageModeName LIKE '%" + MyCode.Utils.valNull(this.CarriageModeName_1, false));
+        + (this.CarriageModeName_1 == null ? "" : @" AND CarriageModeName LIKE '%' + " + MyCode.Utils.valNull(this.CarriageModeName_1, false) + " + '%'");
     }
 
     public string CarriageModeName_1 { get { return _CarriageModeName_1; } set { _CarriageModeName_1 = value; } }

@@ -154,7 +154,7 @@ namespace ErpWeb.Services.Models {
                  "" + ((this.EntryID_2 == null) ? "" : " AND EntryID " +
                  " <= " + Utils.valNull(this.EntryID_2.ToString(), true)) +
                  "" + ((this.PartyName_1 == null) ? "" : " AND PartyName " +
-                "LIKE '%" + Utils.valNull(this.PartyName_1, false)) +
+                "LIKE '%' + " + Utils.valNull(this.PartyName_1, false) + " + '%'") +
                 "" + ((this.CustomerFK_1 == null) ? "" : " AND CustomerFK " +
                  " >= " + Utils.valNull(this.CustomerFK_1.ToString(), true)) +
                 "" + ((this.CustomerFK_2 == null) ? "" : " AND CustomerFK " +

@@ -202,7 +202,7 @@ namespace ErpWeb.Services.Models {
         + (!this.EntryID_2.HasValue ? "" : @"AND EntryID<=" + MyCode.Utils.valNull(this.EntryID_2.ToString(), true))
         + (!this.ParentFK_1.HasValue ? "" : @"AND _Parent.EntryID>=" + MyCode.Utils.valNull(this.ParentFK_1.ToString(), true))
         + (!this.ParentFK_2.HasValue ? "" : @"AND _Parent.EntryID<=" + MyCode.Utils.valNull(this.ParentFK_2.ToString(), true))
-        + (this.CategoryName_1 == null ? "" : @" AND CategoryName LIKE '%" + MyCode.Utils.valNull(this.CategoryName_1, false))
+        + (this.CategoryName_1 == null ? "" : @" AND CategoryName LIKE '%' + " + MyCode.Utils.valNull(this.CategoryName_1, false) + " + '%'")
         + (!this.IsHidden_1.HasValue ? "" : @"AND IsHidden=" + MyCode.Utils.valNull(this.IsHidden_1.ToString(), true))
         + (!this.IsDashboard_1.HasValue ? "" : @"AND IsDashboard=" + MyCode.Utils.valNull(this.IsDashboard_1.ToString(), true));
     }

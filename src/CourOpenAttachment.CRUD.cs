@@ -34,7 +34,7 @@ namespace ErpWeb.Services.Models
 
             vNew = Utils.valNull(oCourtFilingAttachment.EntryID.ToString(CultureInfo.InvariantCulture), true);
 
-            col += ", @EntryID=" + vNew;
+            col += " AND EntryID = " + vNew;
 
             vOld = Utils.valNull(oCourtFilingAttachmentOLD.CourtFilingFK.ToString(CultureInfo.InvariantCulture), true);
             vNew = Utils.valNull(oCourtFilingAttachment.CourtFilingFK.ToString(CultureInfo.InvariantCulture), true);
@@ -48,14 +48,14 @@ namespace ErpWeb.Services.Models
             vNew = Utils.valNull(oCourtFilingAttachment.Filename);
 
             if (vOld != vNew)
-                ps += ", @Filename=" +
+                ps += ", Filename=" +
                     Utils.valNull(oCourtFilingAttachment.Filename);
 
             vOld = Utils.valNull(oCourtFilingAttachmentOLD.FileSize.ToString(), true);
             vNew = Utils.valNull(oCourtFilingAttachment.FileSize.ToString(), true);
 
             if (vOld != vNew)
-                ps += ", @FileSize=" +
+                ps += ", FileSize=" +
                     Utils.valNull(oCourtFilingAttachment.FileSize.ToString(), true)
                     ;
 
@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
             vNew = Utils.valNull(oCourtFilingAttachment.Notes);
 
             if (vOld != vNew)
-                ps += ", @Notes=" + Utils.valNull(oCourtFilingAttachment.Notes)
+                ps += ", Notes=" + Utils.valNull(oCourtFilingAttachment.Notes)
                     ;
 
             vOld = Utils.valNull(oCourtFilingAttachmentOLD.AttachmentType.ToString(), true);
@@ -86,7 +86,7 @@ namespace ErpWeb.Services.Models
             vNew = Utils.valNull(oCourtFilingAttachment.UpdatedBy.ToString(), true);
 
             if (vOld != vNew)
-                ps += ", @UpdatedBy=" + Utils.valNull(oCourtFilingAttachment.UpdatedBy.ToString(), true)
+                ps += ", UpdatedBy=" + Utils.valNull(oCourtFilingAttachment.UpdatedBy.ToString(), true)
                     ;
 
 
@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
                 col = "null";
             }
 
-            ps = ps + ", @EntryID=" +
+            ps = ps + " AND EntryID = " +
                 col;
 
             return await Utils.M(

@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
 
 		public static async System.Threading.Tasks.Task<List<PayHistoryUnremitted>> PayHistoryUnremitted(int EntryID)
 		{
-			SqlDataReader sqlDataReader = await Utils.V("WHERE g.[EntryID] = " + EntryID.ToString(CultureInfo.InvariantCulture));
+			SqlDataReader sqlDataReader = await Utils.V("SELECT * FROM dbo.PayHistoryUnremitted g WHERE g.[EntryID] = " + EntryID.ToString(CultureInfo.InvariantCulture));
 			return DTO.PayHistoryUnremitted(sqlDataReader);
 		}
 
@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
 			if (id.ToLower() != "NULL" && !int.TryParse(id, out _))
 				throw new Exception("Invalid Parameters");
 
-			SqlDataReader sqlDataReader = await Utils.V("WHERE g.[EntryID] = " + id);
+			SqlDataReader sqlDataReader = await Utils.V("SELECT * FROM dbo.PayHistoryUnremitted g WHERE g.[EntryID] = " + id);
 			return DTO.PayHistoryUnremitted(sqlDataReader);
 		}
 

@@ -169,10 +169,10 @@ namespace ErpWeb.Services.Models
             sTemp = Utils.valNull(Utils.ToDateString(C.CreatedOn));
             sValues = sValues + ", " + sTemp; sColumns += ", CreatedOn"; sColumnValues = sColumnValues + ", CreatedOn=" + sTemp;
 
-            sTemp = "";
+            sTemp = "null";
             sValues = sValues + ", " + sTemp; sColumns += ", UpdatedBy"; sColumnValues = sColumnValues + ", UpdatedBy=" + sTemp;
 
-            sTemp = "";
+            sTemp = "null";
             sValues = sValues + ", " + sTemp; sColumns += ", UpdatedOn"; sColumnValues = sColumnValues + ", UpdatedOn=" + sTemp;
 
             sTemp = "0";

@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
             param += ", IsDeleted";
             paramPS += ", IsDeleted=" + valParam;
 
-            SqlDataReader DR = await Utils.I("PayrollFilingAttachment", param.Substring(2), paramString.Substring(2), paramPS.Substring(2), paramQ.Substring(5).Replace("'", "''"));
+            SqlDataReader DR = await Utils.I("PayrollFilingAttachment", param.Substring(2), paramString.Substring(2), paramPS.Substring(2), paramQ.Substring(5));
             return DTO.PayrollFilingAttachment(DR);
         }
 

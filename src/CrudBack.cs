@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models
             SQLFieldsValues += ", " + ValueToAdd;
             SQLFieldNames += ", CreatedWorkStation";
             SQLFieldsSet += ", CreatedWorkStation = " + ValueToAdd;
-            ValueToAdd = "";
+            ValueToAdd = "null";
             SQLFieldsValues += ", " + ValueToAdd;
             SQLFieldNames += ", UpdatedWorkstation";
             SQLFieldsSet += ", UpdatedWorkstation = " + ValueToAdd;
@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
             SQLFieldsValues += ", " + ValueToAdd;
             SQLFieldNames += ", IsActive";
             SQLFieldsSet += ", IsActive = " + ValueToAdd;
-            SqlDataReader _SqlDataReader = await MyCode.Utils.I("EXEC OspmSaveNewLucBuildingAttachment ", SQLFieldNames.Substring(2), SQLFieldsValues.Substring(2), SQLFieldsSet.Substring(2), SQLFieldsValues2.Substring(5).Replace(" = NULL", " IS NULL"));
+            SqlDataReader _SqlDataReader = await MyCode.Utils.I("tblLucBuildingAttachment", SQLFieldNames.Substring(2), SQLFieldsValues.Substring(2), SQLFieldsSet.Substring(2), SQLFieldsValues2.Substring(5).Replace(" = NULL", " IS NULL"));
             return DTO.LucBuildingAttachment(_SqlDataReader);
         }
 

@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
             }
             sqlStatement = sqlStatement + @"DELETE data.tbl_SupplierCriteria WHERE EntryID = " + whereClause;
 
-            return await Utils.GetExecAsync("data.tbl_SupplierCriteria", sqlStatement.Substring(5).Replace("DELETE FROM", ""));
+            return await Utils.GetExecAsync(sqlStatement);
         }
 
         public static async Task<SupplierCriteria> PUT(SupplierCriteria entity)

@@ -9,7 +9,7 @@ namespace ErpWeb.Services.Models
     {
         public string Search()
         {
-            return " EXEC " + SysDataSP + " 'ALL', UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + (EntryID_1 != null? " AND EntryID >= " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) : "") + (EntryID_2 != null? " AND EntryID <= " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) : "") + (VehicleInspectionAttachmentTypeName_1 != null ? " AND VehicleInspectionAttachmentTypeName LIKE '%" + ErpWeb.Services.MyCode.Utils.valNull(VehicleInspectionAttachmentTypeName_1, false) : "") + (IsRequired_1 != null? " AND IsRequired = " + ErpWeb.Services.MyCode.Utils.valNull(IsRequired_1.ToString(), true) : "");
+            return " EXEC " + SysDataSP + " 'ALL', UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + (EntryID_1 != null? " AND EntryID >= " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) : "") + (EntryID_2 != null? " AND EntryID <= " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) : "") + (VehicleInspectionAttachmentTypeName_1 != null ? " AND VehicleInspectionAttachmentTypeName LIKE '%' + " + ErpWeb.Services.MyCode.Utils.valNull(VehicleInspectionAttachmentTypeName_1, false) + " + '%'" : "") + (IsRequired_1 != null? " AND IsRequired = " + ErpWeb.Services.MyCode.Utils.valNull(IsRequired_1.ToString(), true) : "");
 
         }
 

@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
 
         public string Search()
         {
-            return " "+SysDataSP+@" 'EmailReceivedAttachmentType', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + @", " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ( EntryID_1.HasValue ? (" AND  [EntryID] >= " + MyCode.Utils.valNull(EntryID_1.ToString(),true) + "") : "" ) + (!EntryID_2.HasValue ? "" : (" AND  [EntryID] <= " + MyCode.Utils.valNull(EntryID_2.ToString(),true) + "")) + ((EmailReceivedAttachmentTypeName_1 == null) ? "" : (" AND  [Text] LIKE N'%" + MyCode.Utils.valNull(EmailReceivedAttachmentTypeName_1,false))) + (!IsRequired_1.HasValue ? "" : (" AND  [IsRequired] = " + MyCode.Utils.valNull(IsRequired_1.ToString(),true) + ""));
+            return " "+SysDataSP+@" 'EmailReceivedAttachmentType', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + @", " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ( EntryID_1.HasValue ? (" AND  [EntryID] >= " + MyCode.Utils.valNull(EntryID_1.ToString(),true) + "") : "" ) + (!EntryID_2.HasValue ? "" : (" AND  [EntryID] <= " + MyCode.Utils.valNull(EntryID_2.ToString(),true) + "")) + ((EmailReceivedAttachmentTypeName_1 == null) ? "" : (" AND  [Text] LIKE N'%' + " + MyCode.Utils.valNull(EmailReceivedAttachmentTypeName_1,false) + " + '%'")) + (!IsRequired_1.HasValue ? "" : (" AND  [IsRequired] = " + MyCode.Utils.valNull(IsRequired_1.ToString(),true) + ""));
         }
         public string EmailReceivedAttachmentTypeName_1 { get { return _EmailReceivedAttachmentTypeName_1; } set { _EmailReceivedAttachmentTypeName_1 = value; } }
         public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }

@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
 
             }
 
-            var dr = await Utils.I("GLTransRecurring", strUpdatedFields.Substring(2), strNewValues.Substring(2), strSetFields.Substring(2), strWhereFields.Substring(5).Replace(" AND", ","));
+            var dr = await Utils.I("GLTransRecurring", strUpdatedFields.Substring(2), strNewValues.Substring(2), strSetFields.Substring(2), strWhereFields.Substring(5));
 
             var ls = DTO.GLTransRecurring(dr);
             return ls;

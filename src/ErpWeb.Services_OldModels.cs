@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public static async Task<List<CpRiderClosing>> CpRiderClosing(int EntryID)
         {
-            SqlDataReader dr = await MyCode.Utils.V("Where EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader dr = await MyCode.Utils.V("SELECT * FROM dbo.CpriderClosing Where EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.CpRiderClosing(dr);
         }
 
@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("Invalid RiderFK.");
             if (DaysOfWeekFK.ToLower() != "null" && !int.TryParse(DaysOfWeekFK, out intValue))
                 throw new Exception("Invalid DaysOfWeekFK.");
-            SqlDataReader dr = await MyCode.Utils.V("Where RiderFK = " + RiderFK + " and DaysOfWeekFK = " + DaysOfWeekFK);
+            SqlDataReader dr = await MyCode.Utils.V("SELECT * FROM dbo.CpriderClosing Where RiderFK = " + RiderFK + " and DaysOfWeekFK = " + DaysOfWeekFK);
             return DTO.CpRiderClosing(dr);
         }
 

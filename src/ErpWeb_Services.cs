@@ -73,8 +73,8 @@ namespace ErpWeb.Services.Models {
 		    (this.Filename_1 == null ? "" : (" and tb.[Filename]<'" + ErpWeb.Services.MyCode.Utils.valNull(this.Filename_1, false))) +
 		    (this.FileSize_1 == null ? "" : (" and (tb.[FileSize] >= " + ErpWeb.Services.MyCode.Utils.valNull(this.FileSize_1.ToString(), true))) +
 		    (this.FileSize_2 == null ? "" : (" and tb.[FileSize] <= " + ErpWeb.Services.MyCode.Utils.valNull(this.FileSize_2.ToString(), true))) +
-		    (this.MimeType_1 == null ? "" : (" and (tb.[MimeType] like N'%" + ErpWeb.Services.MyCode.Utils.valNull(this.MimeType_1, false))) +
-		    (this.Notes_1 == null ? "" : (" and tb.[Notes] like N'%" + ErpWeb.Services.MyCode.Utils.valNull(this.Notes_1, false))) +
+		    (this.MimeType_1 == null ? "" : (" and (tb.[MimeType] like N'%' + " + ErpWeb.Services.MyCode.Utils.valNull(this.MimeType_1, false) + " + '%'")) +
+		    (this.Notes_1 == null ? "" : (" and tb.[Notes] like N'%' + " + ErpWeb.Services.MyCode.Utils.valNull(this.Notes_1, false) + " + '%'")) +
 		    (this.AttachmentType_1 == null ? "" : (" and (cb2.[EntryID] >= " + ErpWeb.Services.MyCode.Utils.valNull(this.AttachmentType_1.ToString(), true))) +
 		    (this.AttachmentType_2 == null ? "" : (" and cb2.[EntryID] <= " + ErpWeb.Services.MyCode.Utils.valNull(this.AttachmentType_2.ToString(), true)));
 		}
@@ -261,7 +261,7 @@ namespace ErpWeb.Services.Models {
 		        ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
 		    (this.EntryID_1 == null ? "" : (" and (tb.[EntryID] >= " + ErpWeb.Services.MyCode.Utils.valNull(this.EntryID_1.ToString(), true))) +
 		    (this.EntryID_2 == null ? "" : (" and tb.[EntryID] <= " + ErpWeb.Services.MyCode.Utils.valNull(this.EntryID_2.ToString(), true))) +
-		    (this.ShipmentAttachmentTypeName_1 == null ? "" : (" and tb.[ShipmentAttachmentTypeName] like N'%" + ErpWeb.Services.MyCode.Utils.valNull(this.ShipmentAttachmentTypeName_1, false))) +
+		    (this.ShipmentAttachmentTypeName_1 == null ? "" : (" and tb.[ShipmentAttachmentTypeName] like N'%' + " + ErpWeb.Services.MyCode.Utils.valNull(this.ShipmentAttachmentTypeName_1, false) + " + '%'")) +
 		    (this.IsRequired_1 == null ? "" : (" and tb.[IsRequired]=" + ErpWeb.Services.MyCode.Utils.valNull(this.IsRequired_1.ToString(), true)));
 		}
 		

@@ -66,74 +66,74 @@ namespace ErpWeb.Services.Models
 
             sFieldNames = sFieldNames + ",InvoiceFK";
             sJustFields = sJustFields + " and InvoiceFK = " + sFieldValues;
-            sJustParams = sJustParams + ",@InvoiceFK=" + sFieldValues;
+            sJustParams = sJustParams + ",InvoiceFK=" + sFieldValues;
             sJustValues = sJustValues + "," + sFieldValues;
 
             sFieldValues = Utils.valNull(oPosted.InvoiceProcessingActionFK.ToString(CultureInfo.InvariantCulture), true);
 
             sFieldNames = sFieldNames + ",InvoiceProcessingActionFK";
             sJustFields = sJustFields + " and InvoiceProcessingActionFK = " + sFieldValues;
-            sJustParams = sJustParams + ",@InvoiceProcessingActionFK=" + sFieldValues;
+            sJustParams = sJustParams + ",InvoiceProcessingActionFK=" + sFieldValues;
             sJustValues = sJustValues + "," + sFieldValues;
 
             sFieldValues = Utils.valNull(oPosted.ActionBy.ToString(CultureInfo.InvariantCulture), true);
 
             sFieldNames = sFieldNames + ",ActionBy";
             sJustFields = sJustFields + " and ActionBy = " + sFieldValues;
-            sJustParams = sJustParams + ",@ActionBy=" + sFieldValues;
+            sJustParams = sJustParams + ",ActionBy=" + sFieldValues;
             sJustValues = sJustValues + "," + sFieldValues;
 
             sFieldValues = Utils.valNull(Utils.ToDateString(oPosted.DateStarted));
 
             sFieldNames = sFieldNames + ",DateStarted";
             sJustFields = sJustFields + " and DateStarted = " + sFieldValues;
-            sJustParams = sJustParams + ",@DateStarted=" + sFieldValues;
+            sJustParams = sJustParams + ",DateStarted=" + sFieldValues;
             sJustValues = sJustValues + "," + sFieldValues;
 
             sFieldValues = Utils.valNull(Utils.ToDateString(oPosted.DateCompleted));
 
             sFieldNames = sFieldNames + ",DateCompleted";
-            sJustParams = sJustParams + ",@DateCompleted=" + sFieldValues;
+            sJustParams = sJustParams + ",DateCompleted=" + sFieldValues;
             sJustValues = sJustValues + "," + sFieldValues;
 
             sFieldNames = sFieldNames + ",Notes";
             sFieldValues = Utils.valNull(oPosted.Notes);
-            sJustParams = sJustParams + ",@Notes=" + sFieldValues;
+            sJustParams = sJustParams + ",Notes=" + sFieldValues;
             sJustValues = sJustValues + "," + sFieldValues;
 
             sFieldValues = Utils.valNull(oPosted.CreatedBy.ToString(), true);
 
             sFieldNames = sFieldNames + ",CreatedBy";
-            sJustParams = sJustParams + ",@CreatedBy=" + sFieldValues;
+            sJustParams = sJustParams + ",CreatedBy=" + sFieldValues;
             sJustValues = sJustValues + "," + sFieldValues;
 
             sFieldValues = Utils.valNull(Utils.ToDateString(oPosted.CreatedOn));
 
             sFieldNames = sFieldNames + ",CreatedOn";
-            sJustParams = sJustParams + ",@CreatedOn=" + sFieldValues;
+            sJustParams = sJustParams + ",CreatedOn=" + sFieldValues;
             sJustValues = sJustValues + "," + sFieldValues;
 
             sFieldValues = "null";
 
             sFieldNames = sFieldNames + ",UpdatedBy";
-            sJustParams = sJustParams + ",@UpdatedBy=" + sFieldValues;
+            sJustParams = sJustParams + ",UpdatedBy=" + sFieldValues;
             sJustValues = sJustValues + "," + sFieldValues;
 
             sFieldValues = "null";
 
             sFieldNames = sFieldNames + ",UpdatedOn";
-            sJustParams = sJustParams + ",@UpdatedOn=" + sFieldValues;
+            sJustParams = sJustParams + ",UpdatedOn=" + sFieldValues;
             sJustValues = sJustValues + "," + sFieldValues;
 
             sFieldValues = "0";
 
             sFieldNames = sFieldNames + ",IsDeleted";
-            sJustParams = sJustParams + ",@IsDeleted=" + sFieldValues;
+            sJustParams = sJustParams + ",IsDeleted=" + sFieldValues;
             sJustValues = sJustValues + "," + sFieldValues;
 
             sInsertSql = "InvoiceProcessing";
 
-            oReader = await Utils.I(sInsertSql, sFieldNames.Substring(1), sJustValues.Substring(1), sJustParams.Substring(2), sJustFields.Substring(5).Replace("''", "null"));
+            oReader = await Utils.I(sInsertSql, sFieldNames.Substring(1), sJustValues.Substring(1), sJustParams.Substring(1), sJustFields.Substring(5).Replace("''", "null"));
 
             return DTO.InvoiceProcessing(oReader);
         }
@@ -162,37 +162,37 @@ namespace ErpWeb.Services.Models
 
             sFieldValues = Utils.valNull(oPosted.InvoiceFK.ToString(CultureInfo.InvariantCulture), true);
             sValueOld = Utils.valNull(o.InvoiceFK.ToString(CultureInfo.InvariantCulture), true);
-            if (sFieldValues != sValueOld) sJustFields = sJustFields + ",@InvoiceFK=" + sFieldValues;
+            if (sFieldValues != sValueOld) sJustFields = sJustFields + ",InvoiceFK=" + sFieldValues;
             sFieldValues = Utils.valNull(oPosted.InvoiceProcessingActionFK.ToString(CultureInfo.InvariantCulture), true);
             sValueOld = Utils.valNull(o.InvoiceProcessingActionFK.ToString(CultureInfo.InvariantCulture), true);
-            if (sFieldValues != sValueOld) sJustFields = sJustFields + ",@InvoiceProcessingActionFK=" + sFieldValues;
+            if (sFieldValues != sValueOld) sJustFields = sJustFields + ",InvoiceProcessingActionFK=" + sFieldValues;
             sFieldValues = Utils.valNull(oPosted.ActionBy.ToString(CultureInfo.InvariantCulture), true);
             sValueOld = Utils.valNull(o.ActionBy.ToString(CultureInfo.InvariantCulture), true);
-            if (sFieldValues != sValueOld) sJustFields = sJustFields + ",@ActionBy=" + sFieldValues;
+            if (sFieldValues != sValueOld) sJustFields = sJustFields + ",ActionBy=" + sFieldValues;
             sFieldValues = Utils.valNull(Utils.ToDateString(oPosted.DateStarted));
             sValueOld = Utils.valNull(Utils.ToDateString(o.DateStarted));
-            if (sFieldValues != sValueOld) sJustFields = sJustFields + ",@DateStarted=" + sFieldValues;
+            if (sFieldValues != sValueOld) sJustFields = sJustFields + ",DateStarted=" + sFieldValues;
             sFieldValues = Utils.valNull(Utils.ToDateString(oPosted.DateCompleted));
             sValueOld = Utils.valNull(Utils.ToDateString(o.DateCompleted));
-            if (sFieldValues != sValueOld) sJustFields = sJustFields + ",@DateCompleted=" + sFieldValues;
+            if (sFieldValues != sValueOld) sJustFields = sJustFields + ",DateCompleted=" + sFieldValues;
             sFieldValues = Utils.valNull(oPosted.Notes);
             sValueOld = Utils.valNull(o.Notes);
-            if (sFieldValues != sValueOld) sJustFields = sJustFields + ",@Notes=" + sFieldValues;
+            if (sFieldValues != sValueOld) sJustFields = sJustFields + ",Notes=" + sFieldValues;
             sFieldValues = Utils.valNull(oPosted.UpdatedBy.ToString(), true);
             sValueOld = Utils.valNull(o.UpdatedBy.ToString(), true);
-            if (sFieldValues != sValueOld) sJustFields = sJustFields + ",@UpdatedBy=" + sFieldValues;
+            if (sFieldValues != sValueOld) sJustFields = sJustFields + ",UpdatedBy=" + sFieldValues;
             sFieldValues = Utils.valNull(Utils.ToDateString(oPosted.UpdatedOn));
             sValueOld = Utils.valNull(Utils.ToDateString(o.UpdatedOn));
-            if (sFieldValues != sValueOld) sJustFields = sJustFields + ",@UpdatedOn=" + sFieldValues;
+            if (sFieldValues != sValueOld) sJustFields = sJustFields + ",UpdatedOn=" + sFieldValues;
             sFieldValues = Utils.valNull(oPosted.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             sValueOld = Utils.valNull(o.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
-            if (sFieldValues != sValueOld) sJustFields = sJustFields + ",@IsDeleted=" + sFieldValues;
+            if (sFieldValues != sValueOld) sJustFields = sJustFields + ",IsDeleted=" + sFieldValues;
 
             sInsertSql = "InvoiceProcessing";
 
             if (sJustFields == "") return null;
 
-            oReader = await Utils.K(sInsertSql, sJustFields.Substring(2), sJustParams.Substring(5).Replace("''", "null"));
+            oReader = await Utils.K(sInsertSql, sJustFields.Substring(1), sJustParams.Substring(5).Replace("''", "null"));
 
             return DTO.InvoiceProcessing(oReader);
         }

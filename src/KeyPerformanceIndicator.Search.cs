@@ -62,7 +62,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in KeyPerformanceIndicator_Search.cs
         public string Search()
         {
-            return $"Call {SysDataSP}(#System.EntryObjectOwnerFK#={Utils.GetSessionValue(Sessions.UserEntryID)},#System.SessionID#={Utils.GetSessionValue(Sessions.SessionID)}{(!EntryID_1.HasValue ? "" : $"and EntryID >= " + Utils.valNull(EntryID_1.ToString(), true))}{(!EntryID_2.HasValue ? "" : $"and EntryID <= " + Utils.valNull(EntryID_2.ToString(), true))}{(IndicatorName_1 == null ? "" : $"and IndicatorName LIKE N'%" + Utils.valNull(IndicatorName_1, false))}";
+            return $"Call {SysDataSP}(#System.EntryObjectOwnerFK#={Utils.GetSessionValue(Sessions.UserEntryID)},#System.SessionID#={Utils.GetSessionValue(Sessions.SessionID)}{(!EntryID_1.HasValue ? "" : $"and EntryID >= " + Utils.valNull(EntryID_1.ToString(), true))}{(!EntryID_2.HasValue ? "" : $"and EntryID <= " + Utils.valNull(EntryID_2.ToString(), true))}{(IndicatorName_1 == null ? "" : $"and IndicatorName LIKE N'%' + " + Utils.valNull(IndicatorName_1, false) + " + '%'")}";
         }
         #endif
         #endregion

@@ -246,7 +246,7 @@ namespace ErpWeb.Services.Models
             "1=1 AND " +
             "tbNqrType.IsDeleted = 0 " +
             " AND tbNqrType.SysUser = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-            " AND tbNqrType.SysSource = " + Utils.GetSessionValue(Sessions.SessionID, "0") +            (this.EntryID_1 != null ? " AND tbNqrType.EntryID >= " + Utils.valNull(this.EntryID_1.ToString(), true) : "")+            (this.EntryID_2 != null ? " AND tbNqrType.EntryID <= " + Utils.valNull(this.EntryID_2.ToString(), true) : "")+            (this.NqrTypeName_1 != null  ? " AND tbNqrType.NqrTypeName LIKE '%" + Utils.valNull(this.NqrTypeName_1, false) : ""             );
+            " AND tbNqrType.SysSource = " + Utils.GetSessionValue(Sessions.SessionID, "0") +            (this.EntryID_1 != null ? " AND tbNqrType.EntryID >= " + Utils.valNull(this.EntryID_1.ToString(), true) : "")+            (this.EntryID_2 != null ? " AND tbNqrType.EntryID <= " + Utils.valNull(this.EntryID_2.ToString(), true) : "")+            (this.NqrTypeName_1 != null  ? " AND tbNqrType.NqrTypeName LIKE '%' + " + Utils.valNull(this.NqrTypeName_1, false) + " + '%'" : ""             );
             return sql;
         }
         #endregion Explicit SQL query Methods (Search)

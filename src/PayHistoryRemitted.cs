@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
                 " FROM " + SysDataSP + "" +
                 " WHERE (SysUserEntryId = " + Utils.GetSessionValue(Sessions.UserEntryID) + ")" +
                 " And (SysSessionFK = " + Utils.GetSessionValue(Sessions.SessionID) + ")" +
-                " And (IsNull(SysRef,'') +' '+ IsNull(cast(EntryID as varchar),'') +' '+ IsNull(cast(PayHistoryUnremittedFK as varchar),'') +' '+ IsNull(cast(AmountRemitted as varchar),'') +' '+ IsNull(format (DateRemitted, 'dd-MMM-yyyy'),'') +' '+ IsNull(cast(RemittedProcessFK as varchar),'') +' '+ IsNull(cast(CreatedBy as varchar),'') +' '+ IsNull(format (CreatedOn, 'dd-MMM-yyyy'),'') +' '+ IsNull(cast(UpdatedBy as varchar),'') +' '+ IsNull(format (UpdatedOn, 'dd-MMM-yyyy'),'') +' '+ IsNull(cast(IsDeleted as varchar),'') +' '+ IsNull(cast(SysRowVersion as varchar),'')) like '%" + Utils.valNull(search) + "%' order by SequenceNo offset " + pageNo.ToString() + " rows fetch next " + pageSize.ToString();
+                " And (IsNull(SysRef,'') +' '+ IsNull(cast(EntryID as varchar),'') +' '+ IsNull(cast(PayHistoryUnremittedFK as varchar),'') +' '+ IsNull(cast(AmountRemitted as varchar),'') +' '+ IsNull(format (DateRemitted, 'dd-MMM-yyyy'),'') +' '+ IsNull(cast(RemittedProcessFK as varchar),'') +' '+ IsNull(cast(CreatedBy as varchar),'') +' '+ IsNull(format (CreatedOn, 'dd-MMM-yyyy'),'') +' '+ IsNull(cast(UpdatedBy as varchar),'') +' '+ IsNull(format (UpdatedOn, 'dd-MMM-yyyy'),'') +' '+ IsNull(cast(IsDeleted as varchar),'') +' '+ IsNull(cast(SysRowVersion as varchar),'')) like '%" + Utils.ReplaceQuote(search) + "%' order by SequenceNo offset " + pageNo.ToString() + " rows fetch next " + pageSize.ToString();
         }
         public static string RowFirst(int id, string search = "")
         {
@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
                 " FROM " + SysDataSP + "" +
                 " WHERE (SysUserEntryId = " + Utils.GetSessionValue(Sessions.UserEntryID) + ")" +
                 " And (SysSessionFK = " + Utils.GetSessionValue(Sessions.SessionID) + ")" +
-                " And (IsNull(SysRef,'') +' '+ IsNull(cast(EntryID as varchar),'') +' '+ IsNull(cast(PayHistoryUnremittedFK as varchar),'') +' '+ IsNull(cast(AmountRemitted as varchar),'') +' '+ IsNull(format (DateRemitted, 'dd-MMM-yyyy'),'') +' '+ IsNull(cast(RemittedProcessFK as varchar),'') +' '+ IsNull(cast(CreatedBy as varchar),'') +' '+ IsNull(format (CreatedOn, 'dd-MMM-yyyy'),'') +' '+ IsNull(cast(UpdatedBy as varchar),'') +' '+ IsNull(format (UpdatedOn, 'dd-MMM-yyyy'),'') +' '+ IsNull(cast(IsDeleted as varchar),'') +' '+ IsNull(cast(SysRowVersion as varchar),'')) like '%" + Utils.valNull(search) + "%'" +
+                " And (IsNull(SysRef,'') +' '+ IsNull(cast(EntryID as varchar),'') +' '+ IsNull(cast(PayHistoryUnremittedFK as varchar),'') +' '+ IsNull(cast(AmountRemitted as varchar),'') +' '+ IsNull(format (DateRemitted, 'dd-MMM-yyyy'),'') +' '+ IsNull(cast(RemittedProcessFK as varchar),'') +' '+ IsNull(cast(CreatedBy as varchar),'') +' '+ IsNull(format (CreatedOn, 'dd-MMM-yyyy'),'') +' '+ IsNull(cast(UpdatedBy as varchar),'') +' '+ IsNull(format (UpdatedOn, 'dd-MMM-yyyy'),'') +' '+ IsNull(cast(IsDeleted as varchar),'') +' '+ IsNull(cast(SysRowVersion as varchar),'')) like '%" + Utils.ReplaceQuote(search) + "%'" +
                 " And EntryID_DESC>=" + id.ToString() +
                 "";
         }
@@ -155,7 +155,7 @@ namespace ErpWeb.Services.Models
                 " FROM " + SysDataSP + "" +
                 " WHERE (SysUserEntryId = " + Utils.GetSessionValue(Sessions.UserEntryID) + ")" +
                 " And (SysSessionFK = " + Utils.GetSessionValue(Sessions.SessionID) + ")" +
-                " And (IsNull(SysRef,'') +' '+ IsNull(cast(EntryID as varchar),'') +' '+ IsNull(cast(PayHistoryUnremittedFK as varchar),'') +' '+ IsNull(cast(AmountRemitted as varchar),'') +' '+ IsNull(format (DateRemitted, 'dd-MMM-yyyy'),'') +' '+ IsNull(cast(RemittedProcessFK as varchar),'') +' '+ IsNull(cast(CreatedBy as varchar),'') +' '+ IsNull(format (CreatedOn, 'dd-MMM-yyyy'),'') +' '+ IsNull(cast(UpdatedBy as varchar),'') +' '+ IsNull(format (UpdatedOn, 'dd-MMM-yyyy'),'') +' '+ IsNull(cast(IsDeleted as varchar),'') +' '+ IsNull(cast(SysRowVersion as varchar),'')) like '%" + Utils.valNull(search) + "%'" +
+                " And (IsNull(SysRef,'') +' '+ IsNull(cast(EntryID as varchar),'') +' '+ IsNull(cast(PayHistoryUnremittedFK as varchar),'') +' '+ IsNull(cast(AmountRemitted as varchar),'') +' '+ IsNull(format (DateRemitted, 'dd-MMM-yyyy'),'') +' '+ IsNull(cast(RemittedProcessFK as varchar),'') +' '+ IsNull(cast(CreatedBy as varchar),'') +' '+ IsNull(format (CreatedOn, 'dd-MMM-yyyy'),'') +' '+ IsNull(cast(UpdatedBy as varchar),'') +' '+ IsNull(format (UpdatedOn, 'dd-MMM-yyyy'),'') +' '+ IsNull(cast(IsDeleted as varchar),'') +' '+ IsNull(cast(SysRowVersion as varchar),'')) like '%" + Utils.ReplaceQuote(search) + "%'" +
                 " And EntryID_DESC<=" + id.ToString() +
                 "";
         }
@@ -165,7 +165,7 @@ namespace ErpWeb.Services.Models
                 " FROM " + SysDataSP + "" +
                 " WHERE (SysUserEntryId = " + Utils.GetSessionValue(Sessions.UserEntryID) + ")" +
                 " And (SysSessionFK = " + Utils.GetSessionValue(Sessions.SessionID) + ")" +
-                " And (IsNull(SysRef,'') +' '+ IsNull(cast(EntryID as varchar),'') +' '+ IsNull(cast(PayHistoryUnremittedFK as varchar),'') +' '+ IsNull(cast(AmountRemitted as varchar),'') +' '+ IsNull(format (DateRemitted, 'dd-MMM-yyyy'),'') +' '+ IsNull(cast(RemittedProcessFK as varchar),'') +' '+ IsNull(cast(CreatedBy as varchar),'') +' '+ IsNull(format (CreatedOn, 'dd-MMM-yyyy'),'') +' '+ IsNull(cast(UpdatedBy as varchar),'') +' '+ IsNull(format (UpdatedOn, 'dd-MMM-yyyy'),'') +' '+ IsNull(cast(IsDeleted as varchar),'') +' '+ IsNull(cast(SysRowVersion as varchar),'')) like '%" + Utils.valNull(search) + "%'" +
+                " And (IsNull(SysRef,'') +' '+ IsNull(cast(EntryID as varchar),'') +' '+ IsNull(cast(PayHistoryUnremittedFK as varchar),'') +' '+ IsNull(cast(AmountRemitted as varchar),'') +' '+ IsNull(format (DateRemitted, 'dd-MMM-yyyy'),'') +' '+ IsNull(cast(RemittedProcessFK as varchar),'') +' '+ IsNull(cast(CreatedBy as varchar),'') +' '+ IsNull(format (CreatedOn, 'dd-MMM-yyyy'),'') +' '+ IsNull(cast(UpdatedBy as varchar),'') +' '+ IsNull(format (UpdatedOn, 'dd-MMM-yyyy'),'') +' '+ IsNull(cast(IsDeleted as varchar),'') +' '+ IsNull(cast(SysRowVersion as varchar),'')) like '%" + Utils.ReplaceQuote(search) + "%'" +
                 " And EntryID_DESC>" + id.ToString() +
                 "";
         }
@@ -175,7 +175,7 @@ namespace ErpWeb.Services.Models
                 " FROM " + SysDataSP + "" +
                 " WHERE (SysUserEntryId = " + Utils.GetSessionValue(Sessions.UserEntryID) + ")" +
                 " And (SysSessionFK = " + Utils.GetSessionValue(Sessions.SessionID) + ")" +
-                " And (IsNull(SysRef,'') +' '+ IsNull(cast(EntryID as varchar),'') +' '+ IsNull(cast(PayHistoryUnremittedFK as varchar),'') +' '+ IsNull(cast(AmountRemitted as varchar),'') +' '+ IsNull(format (DateRemitted, 'dd-MMM-yyyy'),'') +' '+ IsNull(cast(RemittedProcessFK as varchar),'') +' '+ IsNull(cast(CreatedBy as varchar),'') +' '+ IsNull(format (CreatedOn, 'dd-MMM-yyyy'),'') +' '+ IsNull(cast(UpdatedBy as varchar),'') +' '+ IsNull(format (UpdatedOn, 'dd-MMM-yyyy'),'') +' '+ IsNull(cast(IsDeleted as varchar),'') +' '+ IsNull(cast(SysRowVersion as varchar),'')) like '%" + Utils.valNull(search) + "%'" +
+                " And (IsNull(SysRef,'') +' '+ IsNull(cast(EntryID as varchar),'') +' '+ IsNull(cast(PayHistoryUnremittedFK as varchar),'') +' '+ IsNull(cast(AmountRemitted as varchar),'') +' '+ IsNull(format (DateRemitted, 'dd-MMM-yyyy'),'') +' '+ IsNull(cast(RemittedProcessFK as varchar),'') +' '+ IsNull(cast(CreatedBy as varchar),'') +' '+ IsNull(format (CreatedOn, 'dd-MMM-yyyy'),'') +' '+ IsNull(cast(UpdatedBy as varchar),'') +' '+ IsNull(format (UpdatedOn, 'dd-MMM-yyyy'),'') +' '+ IsNull(cast(IsDeleted as varchar),'') +' '+ IsNull(cast(SysRowVersion as varchar),'')) like '%" + Utils.ReplaceQuote(search) + "%'" +
                 " And EntryID_DESC<" + id.ToString() +
                 "";
         }

@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
                 + (!ReviewedBy_2.HasValue ? "" : @"and ReviewedBy <= " + MyCode.Utils.valNull(ReviewedBy_2.ToString(), true))
                 + (!ReviewedOn_1.HasValue ? "" : @"and ReviewedOn >= '" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(ReviewedOn_1)))
                 + (!ReviewedOn_2.HasValue ? "" : @"and ReviewedOn <= '" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(ReviewedOn_2)))
-                + (Notes_1 == null ? "" : @"and Notes like '%" + MyCode.Utils.valNull(Notes_1, false))
+                + (Notes_1 == null ? "" : @"and Notes like '%' + " + MyCode.Utils.valNull(Notes_1, false) + " + '%'")
                 + (!IsApproved_1.HasValue ? "" : @"and IsApproved = " + MyCode.Utils.valNull(IsApproved_1.ToString(), true));
         }
         #endif

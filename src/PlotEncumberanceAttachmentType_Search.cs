@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
 			return ""+SysDataSP+"Table_Get '" + "tbPlotEncumberanceAttachmentType" + "'," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +"," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
 					+ (!EntryID_1.HasValue      ? "" : " AND EntryID >= " + Utils.valNull(EntryID_1.ToString(),true))  
 					+ (!EntryID_2.HasValue      ? "" : " AND EntryID <= " + Utils.valNull(EntryID_2.ToString(),true))  
-					+ (PlotEncumberanceAttachmentTypeName_1      == null ? "" : " AND PlotEncumberanceAttachmentTypeName LIKE '%" + Utils.valNull(PlotEncumberanceAttachmentTypeName_1,false))
+					+ (PlotEncumberanceAttachmentTypeName_1      == null ? "" : " AND PlotEncumberanceAttachmentTypeName LIKE '%' + " + Utils.valNull(PlotEncumberanceAttachmentTypeName_1,false) + " + '%'")
 					+ (!IsRequired_1.HasValue      ? "" : " AND IsRequired >= " + Utils.valNull(IsRequired_1.ToString(),true))				;
 		}
 

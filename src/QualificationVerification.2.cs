@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
     
                 (IsVerifiedOk_1.HasValue ? " AND QualificationVerification.IsVerifiedOk <= " + Utils.valNull(IsVerifiedOk_1.ToString(), true) : "") +
     
-                (Notes_1 != null ? " AND Notes LIKE '%" + Utils.valNull(Notes_1, false) : "");
+                (Notes_1 != null ? " AND Notes LIKE '%' + " + Utils.valNull(Notes_1, false) + " + '%'" : "");
     
         }
     
@@ -322,15 +322,15 @@ namespace ErpWeb.Services.Models
     
                 (QualificationVerificationFK_2.HasValue ? " AND QualificationVerificationAttachment.QualificationVerificationFK <= " + Utils.valNull(QualificationVerificationFK_2.ToString(), true) : "") +
     
-                (Filename_1 != null ? " AND Filename LIKE '%" + Utils.valNull(Filename_1, false) : "") +
+                (Filename_1 != null ? " AND Filename LIKE '%' + " + Utils.valNull(Filename_1, false) + " + '%'" : "") +
     
                 (FileSize_1.HasValue ? " AND QualificationVerificationAttachment.FileSize >= " + Utils.valNull(FileSize_1.ToString(), true) : "") +
     
                 (FileSize_2.HasValue ? " AND QualificationVerificationAttachment.FileSize <= " + Utils.valNull(FileSize_2.ToString(), true) : "") +
     
-                (MimeType_1 != null ? " AND MimeType LIKE '%" + Utils.valNull(MimeType_1, false) : "") +
+                (MimeType_1 != null ? " AND MimeType LIKE '%' + " + Utils.valNull(MimeType_1, false) + " + '%'" : "") +
     
-                (Notes_1 != null ? " AND Notes LIKE '%" + Utils.valNull(Notes_1, false) : "") +
+                (Notes_1 != null ? " AND Notes LIKE '%' + " + Utils.valNull(Notes_1, false) + " + '%'" : "") +
     
                 (AttachmentType_1.HasValue ? " AND QualificationVerificationAttachment.AttachmentType >= " + Utils.valNull(AttachmentType_1.ToString(), true) : "") +
     

@@ -45,12 +45,12 @@ namespace ErpWeb.Services.Models
                 + (ParentFK_2 == null ? "" : " AND ParentFK <= " + Utils.valNull(ParentFK_2.ToString()))
                 + (ActionBy_1 == null ? "" : " AND ActionBy >= " + Utils.valNull(ActionBy_1.ToString()))
                 + (ActionBy_2 == null ? "" : " AND ActionBy <= " + Utils.valNull(ActionBy_2.ToString()))
-                + (ActionRequired_1 == null ? "" : " AND ActionRequired LIKE '%" + Utils.valNull(ActionRequired_1, false))
+                + (ActionRequired_1 == null ? "" : " AND ActionRequired LIKE '%' + " + Utils.valNull(ActionRequired_1, false) + " + '%'")
                 + (ExpectedDuration_1 == null ? "" : " AND ExpectedDuration >= " + Utils.valNull(ExpectedDuration_1.ToString()))
                 + (ExpectedDuration_2 == null ? "" : " AND ExpectedDuration <= " + Utils.valNull(ExpectedDuration_2.ToString()))
                 + (DurationUnit_1 == null ? "" : " AND DurationUnit >= " + Utils.valNull(DurationUnit_1.ToString()))
                 + (DurationUnit_2 == null ? "" : " AND DurationUnit <= " + Utils.valNull(DurationUnit_2.ToString()))
-                + (SortOrder_1 == null ? "" : " AND SortOrder LIKE '%" + Utils.valNull(SortOrder_1, false))
+                + (SortOrder_1 == null ? "" : " AND SortOrder LIKE '%' + " + Utils.valNull(SortOrder_1, false) + " + '%'")
                 + (IsRequired_1 == null ? "" : " AND IsRequired = " + Utils.valNull(IsRequired_1.ToString()))
                 ;
         }

@@ -47,7 +47,7 @@ namespace ErpWeb.Services.Models
                 + (DateStarted_2 == null ? "" : " AND DateStarted <= '" + Utils.valNull(Utils.ToDateString(DateStarted_2)))
                 + (DateCompleted_1 == null ? "" : " AND DateCompleted >= '" + Utils.valNull(Utils.ToDateString(DateCompleted_1)))
                 + (DateCompleted_2 == null ? "" : " AND DateCompleted <= '" + Utils.valNull(Utils.ToDateString(DateCompleted_2)))
-                + (Notes_1 == null ? "" : " AND Notes LIKE '%" + Utils.valNull(Notes_1, false))
+                + (Notes_1 == null ? "" : " AND Notes LIKE '%' + " + Utils.valNull(Notes_1, false) + " + '%'")
                 ;
         }
         #endif

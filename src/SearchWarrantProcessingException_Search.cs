@@ -97,8 +97,8 @@ namespace ErpWeb.Services.Models
                 (DateRaised_2 == null ? "" : " AND SearchWarrantProcessingException.DateRaised <= '" + Utils.valNull(Utils.ToDateString(DateRaised_2))) +
                 (DateResolved_1 == null ? "" : " AND SearchWarrantProcessingException.DateResolved >= '" + Utils.valNull(Utils.ToDateString(DateResolved_1))) +
                 (DateResolved_2 == null ? "" : " AND SearchWarrantProcessingException.DateResolved <= '" + Utils.valNull(Utils.ToDateString(DateResolved_2))) +
-                (ExceptionNotes_1 == null ? "" : " AND SearchWarrantProcessingException.ExceptionNotes like '%" + Utils.valNull(ExceptionNotes_1,false)) +
-                (ResolutionNotes_1 == null ? "" : " AND SearchWarrantProcessingException.ResolutionNotes like '%" + Utils.valNull(ResolutionNotes_1, false));
+                (ExceptionNotes_1 == null ? "" : " AND SearchWarrantProcessingException.ExceptionNotes like '%' + " + Utils.valNull(ExceptionNotes_1,false) + " + '%'") +
+                (ResolutionNotes_1 == null ? "" : " AND SearchWarrantProcessingException.ResolutionNotes like '%' + " + Utils.valNull(ResolutionNotes_1, false) + " + '%'");
 
             return WhereExpression;
         }

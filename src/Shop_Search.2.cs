@@ -68,9 +68,9 @@ namespace ErpWeb.Services.Models
               + (!EntryID_2.HasValue ? "" : " AND EntryID >= " + Utils.valNull(EntryID_2.ToString(), true))
               + (!ShopOwner_1.HasValue ? "" : " AND ShopOwner = " + Utils.valNull(ShopOwner_1.ToString(), true))
               + (!ShopOwner_2.HasValue ? "" : " AND ShopOwner >= " + Utils.valNull(ShopOwner_2.ToString(), true))
-              + (ShopName_1 == null ? "" : " AND [ShopName] LIKE '%" + Utils.valNull(ShopName_1, false))
-              + (Url_1 == null ? "" : " AND [Url] LIKE '%" + Utils.valNull(Url_1, false))
-              + (Notes_1 == null ? "" : " AND [Notes] LIKE '%" + Utils.valNull(Notes_1, false))
+              + (ShopName_1 == null ? "" : " AND [ShopName] LIKE '%' + " + Utils.valNull(ShopName_1, false) + " + '%'")
+              + (Url_1 == null ? "" : " AND [Url] LIKE '%' + " + Utils.valNull(Url_1, false) + " + '%'")
+              + (Notes_1 == null ? "" : " AND [Notes] LIKE '%' + " + Utils.valNull(Notes_1, false) + " + '%'")
               + (!CustomerFK_1.HasValue ? "" : " AND CustomerFK = " + Utils.valNull(CustomerFK_1.ToString(), true))
               + (!CustomerFK_2.HasValue ? "" : " AND CustomerFK >= " + Utils.valNull(CustomerFK_2.ToString(), true));
         }

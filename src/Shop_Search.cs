@@ -28,9 +28,9 @@ namespace ErpWeb.Services.Models
                        + (EntryID_2 == null ? "" : @",[EntryID]<=" + Utils.valNull(EntryID_2.ToString(), true))
                        + (ShopOwner_1 == null ? "" : @",[ShopOwner]>=" + Utils.valNull(ShopOwner_1.ToString(), true))
                        + (ShopOwner_2 == null ? "" : @",[ShopOwner]<=" + Utils.valNull(ShopOwner_2.ToString(), true))
-                       + (ShopName_1 == null ? "" : @",[ShopName] LIKE N'%" + Utils.valNull(ShopName_1, false))
-                       + (Url_1 == null ? "" : @",[Url] LIKE N'%" + Utils.valNull(Url_1, false))
-                       + (Notes_1 == null ? "" : @",[Notes] LIKE N'%" + Utils.valNull(Notes_1, false))
+                       + (ShopName_1 == null ? "" : @",[ShopName] LIKE N'%' + " + Utils.valNull(ShopName_1, false) + " + '%'")
+                       + (Url_1 == null ? "" : @",[Url] LIKE N'%' + " + Utils.valNull(Url_1, false) + " + '%'")
+                       + (Notes_1 == null ? "" : @",[Notes] LIKE N'%' + " + Utils.valNull(Notes_1, false) + " + '%'")
                        + (CustomerFK_1 == null ? "" : @",[CustomerFK]>=" + Utils.valNull(CustomerFK_1.ToString(), true))
                        + (CustomerFK_2 == null ? "" : @",[CustomerFK]<=" + Utils.valNull(CustomerFK_2.ToString(), true));
             return search;

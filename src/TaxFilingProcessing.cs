@@ -363,7 +363,7 @@ namespace ErpWeb.Services.Models
 (this.DateStarted_2.HasValue == false ? "" : " and [DateStarted] <= " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(this.DateStarted_2))) +
 (this.DateCompleted_1.HasValue == false ? "" : " and [DateCompleted] >= " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(this.DateCompleted_1))) +
 (this.DateCompleted_2.HasValue == false ? "" : " and [DateCompleted] <= " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(this.DateCompleted_2))) +
-(this.Notes_1 == null ?  "" : " and [Notes] like '%" + ErpWeb.Services.MyCode.Utils.valNull(this.Notes_1, false)) }.Aggregate(String.Concat);
+(this.Notes_1 == null ?  "" : " and [Notes] like '%' + " + ErpWeb.Services.MyCode.Utils.valNull(this.Notes_1, false) + " + '%'") }.Aggregate(String.Concat);
         #endif
     }
 }

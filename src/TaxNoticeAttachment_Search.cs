@@ -60,11 +60,11 @@ namespace ErpWeb.Services.Models
 			/*EntryID_2*/		(EntryID_2 == null ? "" : " AND EntryID <= " + Utils.valNull(EntryID_2.ToString(), true))	+
 			/*TaxNoticeFK_1*/		(TaxNoticeFK_1 == null ? "" : " AND TaxNoticeFK >= " + Utils.valNull(TaxNoticeFK_1.ToString(), true)) +
 			/*TaxNoticeFK_2*/		(TaxNoticeFK_2 == null ? "" : " AND TaxNoticeFK <= " + Utils.valNull(TaxNoticeFK_2.ToString(), true))	+
-			/*Filename_1*/ 		(Filename_1 == null ? "" : " AND Filename LIKE '%" + Utils.valNull(Filename_1, false)) +
+			/*Filename_1*/ 		(Filename_1 == null ? "" : " AND Filename LIKE '%' + " + Utils.valNull(Filename_1, false) + " + '%'") +
 			/*FileSize_1*/		(FileSize_1 == null ? "" : " AND FileSize >= " + Utils.valNull(FileSize_1.ToString(), true)) +
 			/*FileSize_2*/		(FileSize_2 == null ? "" : " AND FileSize <= " + Utils.valNull(FileSize_2.ToString(), true))	+
-			/*MimeType_1*/ 		(MimeType_1 == null ? "" : " AND MimeType LIKE '%" + Utils.valNull(MimeType_1, false)) +
-			/*Notes_1*/ 		(Notes_1 == null ? "" : " AND Notes LIKE '%" + Utils.valNull(Notes_1, false)) +
+			/*MimeType_1*/ 		(MimeType_1 == null ? "" : " AND MimeType LIKE '%' + " + Utils.valNull(MimeType_1, false) + " + '%'") +
+			/*Notes_1*/ 		(Notes_1 == null ? "" : " AND Notes LIKE '%' + " + Utils.valNull(Notes_1, false) + " + '%'") +
 			/*AttachmentType_1*/		(AttachmentType_1 == null ? "" : " AND AttachmentType >= " + Utils.valNull(AttachmentType_1.ToString(), true)) +
 			/*AttachmentType_2*/		(AttachmentType_2 == null ? "" : " AND AttachmentType <= " + Utils.valNull(AttachmentType_2.ToString(), true)) ;
 			

@@ -54,7 +54,7 @@ namespace ErpWeb.Services.Models
 			/*NoticeTypeFK_2*/		(NoticeTypeFK_2 == null ? "" : " AND NoticeTypeFK <= " + Utils.valNull(NoticeTypeFK_2.ToString(), true))	+
 			/*DateIssued_1*/		(DateIssued_1 == null ? "" : " AND DateIssued >= " + Utils.valNull(Utils.ToDateString(DateIssued_1))) +
 			/*DateIssued_2*/		(DateIssued_2 == null ? "" : " AND DateIssued <= " + Utils.valNull(Utils.ToDateString(DateIssued_2))) +
-			/*Notes_1*/ 		(Notes_1 == null ? "" : " AND Notes LIKE '%" + Utils.valNull(Notes_1, false)) ;
+			/*Notes_1*/ 		(Notes_1 == null ? "" : " AND Notes LIKE '%' + " + Utils.valNull(Notes_1, false) + " + '%'") ;
 			
 		}
 		#endregion // Public Methods

@@ -227,7 +227,7 @@ namespace ErpWeb.Services.Models
                    (EntryID_2.HasValue        ?   "      AND EntryID <= "    + Utils.valNull(EntryID_2.ToString(),true) : "")           +
                    (ChatUserFK_1.HasValue          ?   "      AND ChatUserFK >= "         + Utils.valNull(ChatUserFK_1.ToString(), true) : "")            +
                    (ChatUserFK_2.HasValue          ?   "      AND ChatUserFK <= "         + Utils.valNull(ChatUserFK_2.ToString(), true) : "")            +
-                   (GroupName_1 == null ? "" : "      AND GroupName LIKE '%" + Utils.valNull(GroupName_1, false));
+                   (GroupName_1 == null ? "" : "      AND GroupName LIKE '%' + " + Utils.valNull(GroupName_1, false) + " + '%'");
     }
         #endif
     }

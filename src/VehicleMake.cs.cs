@@ -165,7 +165,7 @@ namespace ErpWeb.Services.Models
             return $"exec {SysDataSP} '0', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", " +
                 (EntryID_1 == null ? "" : " AND t.EntryID >= " + Utils.valNull(EntryID_1.ToString(), true)) +
                (EntryID_2 == null ? "" : " AND t.EntryID <= " + Utils.valNull(EntryID_2.ToString(), true)) +
-               (VehicleMakeName_1 == null ? "" : " AND t.VehicleMakeName LIKE '%" + Utils.valNull(VehicleMakeName_1))
+               (VehicleMakeName_1 == null ? "" : " AND t.VehicleMakeName LIKE '%' + " + Utils.valNull(VehicleMakeName_1) + " + '%'")
             ;
         }
     }

@@ -248,14 +248,14 @@ namespace ErpWeb.Services.Models
 				(EntryID_2 == null ? "" : " AND EntryID = " + global::ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
 				(WsElvedorApiFK_1 == null ? "" : " AND WsElvedorApiFK = " + global::ErpWeb.Services.MyCode.Utils.valNull(WsElvedorApiFK_1.ToString(), true)) +
 				(WsElvedorApiFK_2 == null ? "" : " AND WsElvedorApiFK = " + global::ErpWeb.Services.MyCode.Utils.valNull(WsElvedorApiFK_2.ToString(), true)) +
-				(BatchId_1 == null ? "" : " AND BatchId LIKE '%" + global::ErpWeb.Services.MyCode.Utils.valNull(BatchId_1, false)) +
-				(Accesscode_1 == null ? "" : " AND Accesscode LIKE '%" + global::ErpWeb.Services.MyCode.Utils.valNull(Accesscode_1, false)) +
-				(Username_1 == null ? "" : " AND Username LIKE '%" + global::ErpWeb.Services.MyCode.Utils.valNull(Username_1, false)) +
-				(Password_1 == null ? "" : " AND Password LIKE '%" + global::ErpWeb.Services.MyCode.Utils.valNull(Password_1, false)) +
-				(Token_1 == null ? "" : " AND Token LIKE '%" + global::ErpWeb.Services.MyCode.Utils.valNull(Token_1, false)) +
-				(Hash_1 == null ? "" : " AND Hash LIKE '%" + global::ErpWeb.Services.MyCode.Utils.valNull(Hash_1, false)) +
-				(Responsecode_1 == null ? "" : " AND Responsecode LIKE '%" + global::ErpWeb.Services.MyCode.Utils.valNull(Responsecode_1, false)) +
-				(Responsedesc_1 == null ? "" : " AND Responsedesc LIKE '%" + global::ErpWeb.Services.MyCode.Utils.valNull(Responsedesc_1, false)) +
+				(BatchId_1 == null ? "" : " AND BatchId LIKE '%' + " + global::ErpWeb.Services.MyCode.Utils.valNull(BatchId_1, false) + " + '%'") +
+				(Accesscode_1 == null ? "" : " AND Accesscode LIKE '%' + " + global::ErpWeb.Services.MyCode.Utils.valNull(Accesscode_1, false) + " + '%'") +
+				(Username_1 == null ? "" : " AND Username LIKE '%' + " + global::ErpWeb.Services.MyCode.Utils.valNull(Username_1, false) + " + '%'") +
+				(Password_1 == null ? "" : " AND Password LIKE '%' + " + global::ErpWeb.Services.MyCode.Utils.valNull(Password_1, false) + " + '%'") +
+				(Token_1 == null ? "" : " AND Token LIKE '%' + " + global::ErpWeb.Services.MyCode.Utils.valNull(Token_1, false) + " + '%'") +
+				(Hash_1 == null ? "" : " AND Hash LIKE '%' + " + global::ErpWeb.Services.MyCode.Utils.valNull(Hash_1, false) + " + '%'") +
+				(Responsecode_1 == null ? "" : " AND Responsecode LIKE '%' + " + global::ErpWeb.Services.MyCode.Utils.valNull(Responsecode_1, false) + " + '%'") +
+				(Responsedesc_1 == null ? "" : " AND Responsedesc LIKE '%' + " + global::ErpWeb.Services.MyCode.Utils.valNull(Responsedesc_1, false) + " + '%'") +
 				(SenderFK_1 == null ? "" : " AND SenderFK = " + global::ErpWeb.Services.MyCode.Utils.valNull(SenderFK_1.ToString(), true)) +
 				(SenderFK_2 == null ? "" : " AND SenderFK = " + global::ErpWeb.Services.MyCode.Utils.valNull(SenderFK_2.ToString(), true)) +
 				(IcePaymentFK_1 == null ? "" : " AND IcePaymentFK = " + global::ErpWeb.Services.MyCode.Utils.valNull(IcePaymentFK_1.ToString(), true)) +

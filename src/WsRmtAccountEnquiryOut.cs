@@ -215,12 +215,12 @@ namespace ErpWeb.Services.Models
              (!EntryID_2.HasValue ? "" : " OR A.EntryID = '" + MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
              (!WsRmtAccountEnquiryHdrFK_1.HasValue ? "" : " AND A.WsRmtAccountEnquiryHdrFK = '" + MyCode.Utils.valNull(WsRmtAccountEnquiryHdrFK_1.ToString(), true)) +
              (!WsRmtAccountEnquiryHdrFK_2.HasValue ? "" : " OR A.WsRmtAccountEnquiryHdrFK = '" + MyCode.Utils.valNull(WsRmtAccountEnquiryHdrFK_2.ToString(), true)) +
-             (accountName_1 == null ? @"" : " AND A.accountName Like '%" + MyCode.Utils.valNull(accountName_1, false)) +
-             (accountNo_1 == null ? @"" : " AND A.accountNo Like '%" + MyCode.Utils.valNull(accountNo_1, false)) +
-             (responseId_1 == null ? @"" : " AND A.responseId Like '%" + MyCode.Utils.valNull(responseId_1, false)) +
-             (responseCode_1 == null ? @"" : " AND A.responseCode Like '%" + MyCode.Utils.valNull(responseCode_1, false)) +
-             (status_1 == null ? @"" : " AND A.status Like '%" + MyCode.Utils.valNull(status_1, false)) +
-             (responseDescription_1 == null ? @"" : " AND A.responseDescription Like '%" + MyCode.Utils.valNull(responseDescription_1, false));
+             (accountName_1 == null ? @"" : " AND A.accountName Like '%' + " + MyCode.Utils.valNull(accountName_1, false) + " + '%'") +
+             (accountNo_1 == null ? @"" : " AND A.accountNo Like '%' + " + MyCode.Utils.valNull(accountNo_1, false) + " + '%'") +
+             (responseId_1 == null ? @"" : " AND A.responseId Like '%' + " + MyCode.Utils.valNull(responseId_1, false) + " + '%'") +
+             (responseCode_1 == null ? @"" : " AND A.responseCode Like '%' + " + MyCode.Utils.valNull(responseCode_1, false) + " + '%'") +
+             (status_1 == null ? @"" : " AND A.status Like '%' + " + MyCode.Utils.valNull(status_1, false) + " + '%'") +
+             (responseDescription_1 == null ? @"" : " AND A.responseDescription Like '%' + " + MyCode.Utils.valNull(responseDescription_1, false) + " + '%'");
         }
     }
 }

@@ -130,38 +130,38 @@ namespace ErpWeb.Services.Models
 
             V1 = valNull(O.ProjectReportingFK.ToString(CultureInfo.InvariantCulture), true);
             V2 = valNull(old_obj.ProjectReportingFK.ToString(CultureInfo.InvariantCulture), true);
-            if (V1 != V2) JS_Update = JS_Update + "&ProjectReportingFK=" + V1;
+            if (V1 != V2) JS_Update = JS_Update + ", ProjectReportingFK=" + V1;
 
             V1 = valNull(O.Filename);
             V2 = valNull(old_obj.Filename);
-            if (V1 != V2) JS_Update = JS_Update + "&Filename=" + V1;
+            if (V1 != V2) JS_Update = JS_Update + ", Filename=" + V1;
 
             V1 = valNull(O.FileSize.ToString(), true);
             V2 = valNull(old_obj.FileSize.ToString(), true);
-            if (V1 != V2) JS_Update = JS_Update + "&FileSize=" + V1;
+            if (V1 != V2) JS_Update = JS_Update + ", FileSize=" + V1;
 
             V1 = valNull(O.MimeType);
             V2 = valNull(old_obj.MimeType);
-            if (V1 != V2) JS_Update = JS_Update + "&MimeType=" + V1;
+            if (V1 != V2) JS_Update = JS_Update + ", MimeType=" + V1;
 
             V1 = valNull(O.Notes);
             V2 = valNull(old_obj.Notes);
-            if (V1 != V2) JS_Update = JS_Update + "&Notes=" + V1;
+            if (V1 != V2) JS_Update = JS_Update + ", Notes=" + V1;
 
             V1 = valNull(O.AttachmentType.ToString(), true);
             V2 = valNull(old_obj.AttachmentType.ToString(), true);
-            if (V1 != V2) JS_Update = JS_Update + "&AttachmentType=" + V1;
+            if (V1 != V2) JS_Update = JS_Update + ", AttachmentType=" + V1;
 
             V1 = valNull(O.UpdatedBy.ToString(), true);
             V2 = valNull(old_obj.UpdatedBy.ToString(), true);
-            if (V1 != V2) JS_Update = JS_Update + "&UpdatedBy=" + V1;
+            if (V1 != V2) JS_Update = JS_Update + ", UpdatedBy=" + V1;
 
             V1 = valNull(ToDateString(O.UpdatedOn));
             V2 = valNull(ToDateString(old_obj.UpdatedOn));
-            if (V1 != V2) JS_Update = JS_Update + "&UpdatedOn=" + V1;
+            if (V1 != V2) JS_Update = JS_Update + ", UpdatedOn=" + V1;
             V1 = valNull(O.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             V2 = valNull(old_obj.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
-            if (V1 != V2) JS_Update = JS_Update + "&IsDeleted=" + V1;
+            if (V1 != V2) JS_Update = JS_Update + ", IsDeleted=" + V1;
             if (JS_Update == "")
             {
                 return null;

@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<StampDuty>> StampDuty(int EntryID)
         {
-            SqlDataReader rd = await Utils.V(" AND StampDuty.EntryID=" + EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            SqlDataReader rd = await Utils.V("SELECT * FROM dbo.StampDuty StampDuty WHERE 1=1 AND StampDuty.EntryID=" + EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return Services.Models.DTO.StampDuty(rd);
         }
         public async static Task<List<StampDuty>> StampDuty(string code, int page, int pageSize)

@@ -38,7 +38,7 @@ namespace ErpWeb.Services.Models
             if (entryId.ToLower() != "" && int.TryParse(entryId, out int x) == false)
                 throw new Exception("EntryID skal være et heltal.");
 
-            var y = DTO.Course(await ErpWeb.Services.MyCode.Utils.V(" WHERE Course.CourseName LIKE " + SingleQuotesExceptNull(courseName) + " AND Course.EntryID = " + entryId));
+            var y = DTO.Course(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM dbo.tbCourse Course WHERE Course.CourseName LIKE " + SingleQuotesExceptNull(courseName) + " AND Course.EntryID = " + entryId));
             return y;
         }
 
