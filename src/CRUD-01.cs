@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
             string _P = "";
 
             _P = Utils.valNull(_b.DonationRequestAttachmentTypeName);
-            _V += "," + _P;
+            _V += " AND [DonationRequestAttachmentTypeName] = " + _P;
             _U += "," + _P;
             _C += ",[DonationRequestAttachmentTypeName]";
             _T += ",[DonationRequestAttachmentTypeName]=" + _P;

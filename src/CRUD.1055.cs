@@ -182,7 +182,7 @@ namespace ErpWeb.Services.Models
 			columns += "";
 			pairs += "" + value;
 
-			SqlDataReader dr = await Utils.I("tbEmployeeNetpay", columns.Substring(2), values.Substring(2), pairs.Substring(2), keyFilter.Substring(5).Replace("", ""));
+			SqlDataReader dr = await Utils.I("tbEmployeeNetpay", columns.Substring(2), values.Substring(2), pairs.Substring(2), keyFilter.Substring(5));
 			return DTO.EmployeeNetpay(dr);
 		}
 

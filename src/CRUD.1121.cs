@@ -34,17 +34,17 @@ namespace ErpWeb.Services.Models
 
             string mainSQL = "", sqlValues = "", sqlFields = "", fieldVals = "", val = "";
             val = Utils.valNull(SP.SparepartFK.ToString(CultureInfo.InvariantCulture), true);
-            sqlValues += ", " + val;
+            sqlValues += " AND SparepartFK = " + val;
             fieldVals += ", " + val;
             mainSQL += ", SparepartFK";
             sqlFields += ", SparepartFK = " + val;
             val = Utils.valNull(SP.ColorFK.ToString(CultureInfo.InvariantCulture), true);
-            sqlValues += ", " + val;
+            sqlValues += " AND ColorFK = " + val;
             fieldVals += ", " + val;
             mainSQL += ", ColorFK";
             sqlFields += ", ColorFK = " + val;
             val = Utils.valNull(SP.ItemSizeFK.ToString(), true);
-            sqlValues += ", " + val;
+            sqlValues += " AND ItemSizeFK = " + val;
             fieldVals += ", " + val;
             mainSQL += ", ItemSizeFK";
             sqlFields += ", ItemSizeFK = " + val;
@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models
             mainSQL += ", IsDeleted";
             sqlFields += ", IsDeleted = " + val;
             val = Utils.valNull(SP.Notes);
-            sqlValues += ", " + val;
+            sqlValues += " AND Notes = " + val;
             fieldVals += ", " + val;
             mainSQL += ", Notes";
             sqlFields += ", Notes = " + val;

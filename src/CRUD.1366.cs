@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models
                 columns.Substring(2),
                 newValues.Substring(2),
                 updateColumns.Substring(2),
-                compareColumns.Substring(5).Replace("AND", "")
+                compareColumns.Substring(5)
                 );
 
             List<BilledMeterCustomer> result = DTO.BilledMeterCustomer(dr);
@@ -155,7 +155,7 @@ namespace ErpWeb.Services.Models
 
             SqlDataReader dr = await Utils.K("BilledMeterCustomers",
                 columns.Substring(2),
-                compareColumns.Substring(5).Replace("AND", "")
+                compareColumns.Substring(5)
                 );
             List<BilledMeterCustomer> result = DTO.BilledMeterCustomer(dr);
             return result;
@@ -175,7 +175,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(use))
                 use = "null";
             compareColumns += " AND EntryID=" + use;
-            int nRowsAffected = await Utils.M("BilledMeterCustomers", compareColumns.Substring(5).Replace("AND", ""));
+            int nRowsAffected = await Utils.M("BilledMeterCustomers", compareColumns.Substring(5));
 
             return nRowsAffected;
         }

@@ -66,7 +66,7 @@ namespace ErpWeb.Services.Models
             val = val + ", " + _IsDeleted;
             setList = setList + ", IsDeleted = " + _IsDeleted;
 
-            SqlDataReader reader = await Utils.I("AddressLocationOccupant", arg.Substring(2), val.Substring(2), setList.Substring(2), filter.Substring(5).Replace(" and ", " WHERE "));
+            SqlDataReader reader = await Utils.I("AddressLocationOccupant", arg.Substring(2), val.Substring(2), setList.Substring(2), filter.Substring(5));
 
             return DTO.AddressLocationOccupant(reader);
         }
@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models
             }
             else
             {
-                SqlDataReader reader = await Utils.K("AddressLocationOccupant", arg.Substring(2), filter.Substring(5).Replace(" and ", " WHERE "));
+                SqlDataReader reader = await Utils.K("AddressLocationOccupant", arg.Substring(2), filter.Substring(5));
 
                 return DTO.AddressLocationOccupant(reader);
             }
@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(oEntryID)) oEntryID = "NULL";
 
             filter = filter + " and EntryID = " + oEntryID;
-            AffectedRow = await Utils.M("AddressLocationOccupant", filter.Substring(5).Replace(" and ", " WHERE "));
+            AffectedRow = await Utils.M("AddressLocationOccupant", filter.Substring(5));
             return AffectedRow;
         }
 

@@ -65,7 +65,7 @@ namespace ErpWeb.Services.Models
             string LogParameterValues = "";
             AuditType OrignalBeforeDelete = await CRUD.GetOriginal(AuditType);
             LogParameterValues = AuditType.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture);
-            if (string.IsNullOrEmpty(LogParameterValues)) { LogParameterValues = "NULL"; }; LogParameters = LogParameters + ", [Audit.EntryID]=" + LogParameterValues;
+            if (string.IsNullOrEmpty(LogParameterValues)) { LogParameterValues = "NULL"; }; LogParameters = LogParameters + ", [EntryID]=" + LogParameterValues;
             return await Utils.M(@"dbo.[AuditType]", LogParameters.Substring(2).Replace(@", ", @"|"));
         }
         public static async Task<List<AuditType>> AuditTypeUpdate(AuditType AuditType)      //Update
@@ -75,12 +75,12 @@ namespace ErpWeb.Services.Models
             string MyEditFieldList = "", MyOldValuesRaw = "", MyNewValuesRaw = "";
             AuditType OrignalBeforeUpdate = await CRUD.GetOriginal(AuditType);
             MyNewValuesRaw = Utils.valNull(AuditType.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
-            LogParameters = LogParameters + ", [Audit.EntryID]=" + MyNewValuesRaw;
-            MyNewValuesRaw = Utils.valNull(AuditType.AuditTypeName); if (MyNewValuesRaw != Utils.valNull(OrignalBeforeUpdate.AuditTypeName)) MyEditFieldList = MyEditFieldList + ", [Audit.AuditTypeName]=" + MyNewValuesRaw;
-            MyNewValuesRaw = Utils.valNull(AuditType.UpdatedBy.ToString(), true); if (MyNewValuesRaw != Utils.valNull(OrignalBeforeUpdate.UpdatedBy.ToString(), true)) MyEditFieldList = MyEditFieldList + ", [Audit.UpdatedBy]=" + MyNewValuesRaw;
-            MyNewValuesRaw = Utils.valNull(Utils.ToDateString(AuditType.UpdatedOn)); if (MyNewValuesRaw != Utils.valNull(Utils.ToDateString(OrignalBeforeUpdate.UpdatedOn))) MyEditFieldList = MyEditFieldList + ", [Audit.UpdatedOn]=" + MyNewValuesRaw;
+            LogParameters = LogParameters + ", [EntryID]=" + MyNewValuesRaw;
+            MyNewValuesRaw = Utils.valNull(AuditType.AuditTypeName); if (MyNewValuesRaw != Utils.valNull(OrignalBeforeUpdate.AuditTypeName)) MyEditFieldList = MyEditFieldList + ", [AuditTypeName]=" + MyNewValuesRaw;
+            MyNewValuesRaw = Utils.valNull(AuditType.UpdatedBy.ToString(), true); if (MyNewValuesRaw != Utils.valNull(OrignalBeforeUpdate.UpdatedBy.ToString(), true)) MyEditFieldList = MyEditFieldList + ", [UpdatedBy]=" + MyNewValuesRaw;
+            MyNewValuesRaw = Utils.valNull(Utils.ToDateString(AuditType.UpdatedOn)); if (MyNewValuesRaw != Utils.valNull(Utils.ToDateString(OrignalBeforeUpdate.UpdatedOn))) MyEditFieldList = MyEditFieldList + ", [UpdatedOn]=" + MyNewValuesRaw;
             MyNewValuesRaw = Utils.valNull(AuditType.IsDeleted.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
-            MyOldValuesRaw = Utils.valNull(OrignalBeforeUpdate.IsDeleted.ToString(System.Globalization.CultureInfo.InvariantCulture), true); if (MyNewValuesRaw != MyOldValuesRaw) MyEditFieldList = MyEditFieldList + ", [Audit.IsDeleted]=" + MyNewValuesRaw;
+            MyOldValuesRaw = Utils.valNull(OrignalBeforeUpdate.IsDeleted.ToString(System.Globalization.CultureInfo.InvariantCulture), true); if (MyNewValuesRaw != MyOldValuesRaw) MyEditFieldList = MyEditFieldList + ", [IsDeleted]=" + MyNewValuesRaw;
             if (MyEditFieldList == "") { return null; }; List<AuditType> AuditTypeReturn = null; SqlDataReader sdrUpdate = await Utils.K(@"dbo.[AuditType]", MyEditFieldList.Substring(2), LogParameters.Substring(2).Replace(@", ", @"|"));
             AuditTypeReturn = DTO.AuditType(sdrUpdate);
             return AuditTypeReturn;
@@ -94,12 +94,12 @@ namespace ErpWeb.Services.Models
             string MyValueList = "";
             string MyValueListRaw = "";
             string parameternew = "";
-            MyValueListRaw = Utils.valNull(AuditType.AuditTypeName); LogParameters = LogParameters + ", [Audit.AuditTypeName]=" + MyValueListRaw; MyValueList = MyValueList + ", " + MyValueListRaw; MyFieldList = MyFieldList + ", [AuditTypeName]"; parameternew = parameternew + ", [Audit.AuditTypeName]=" + MyValueListRaw;
-            MyValueListRaw = Utils.valNull(AuditType.CreatedBy.ToString(), true); MyValueList = MyValueList + ", " + MyValueListRaw; MyFieldList = MyFieldList + ", [CreatedBy]"; parameternew = parameternew + ", [Audit.CreatedBy]=" + MyValueListRaw;
-            MyValueListRaw = Utils.valNull(Utils.ToDateString(AuditType.CreatedOn)); MyValueList = MyValueList + ", " + MyValueListRaw; MyFieldList = MyFieldList + ", [CreatedOn]"; parameternew = parameternew + ", [Audit.CreatedOn]=" + MyValueListRaw;
-            MyValueListRaw = "NULL"; MyValueList = MyValueList + ", " + MyValueListRaw; MyFieldList = MyFieldList + ", [UpdatedBy]"; parameternew = parameternew + ", [Audit.UpdatedBy]=" + MyValueListRaw;
-            MyValueListRaw = "NULL"; MyValueList = MyValueList + ", " + MyValueListRaw; MyFieldList = MyFieldList + ", [UpdatedOn]"; parameternew = parameternew + ", [Audit.UpdatedOn]=" + MyValueListRaw;
-            MyValueListRaw = "0"; MyValueList = MyValueList + ", " + MyValueListRaw; MyFieldList = MyFieldList + ", [IsDeleted]"; parameternew = parameternew + ", [Audit.IsDeleted]=" + MyValueListRaw;
+            MyValueListRaw = Utils.valNull(AuditType.AuditTypeName); LogParameters = LogParameters + ", [AuditTypeName]=" + MyValueListRaw; MyValueList = MyValueList + ", " + MyValueListRaw; MyFieldList = MyFieldList + ", [AuditTypeName]"; parameternew = parameternew + ", [AuditTypeName]=" + MyValueListRaw;
+            MyValueListRaw = Utils.valNull(AuditType.CreatedBy.ToString(), true); MyValueList = MyValueList + ", " + MyValueListRaw; MyFieldList = MyFieldList + ", [CreatedBy]"; parameternew = parameternew + ", [CreatedBy]=" + MyValueListRaw;
+            MyValueListRaw = Utils.valNull(Utils.ToDateString(AuditType.CreatedOn)); MyValueList = MyValueList + ", " + MyValueListRaw; MyFieldList = MyFieldList + ", [CreatedOn]"; parameternew = parameternew + ", [CreatedOn]=" + MyValueListRaw;
+            MyValueListRaw = "NULL"; MyValueList = MyValueList + ", " + MyValueListRaw; MyFieldList = MyFieldList + ", [UpdatedBy]"; parameternew = parameternew + ", [UpdatedBy]=" + MyValueListRaw;
+            MyValueListRaw = "NULL"; MyValueList = MyValueList + ", " + MyValueListRaw; MyFieldList = MyFieldList + ", [UpdatedOn]"; parameternew = parameternew + ", [UpdatedOn]=" + MyValueListRaw;
+            MyValueListRaw = "0"; MyValueList = MyValueList + ", " + MyValueListRaw; MyFieldList = MyFieldList + ", [IsDeleted]"; parameternew = parameternew + ", [IsDeleted]=" + MyValueListRaw;
             SqlDataReader sdrCreate = await Utils.I(@"dbo.[AuditType]", MyFieldList.Substring(2), MyValueList.Substring(2), parameternew.Substring(2), LogParameters.Substring(2).Replace(@", ", @"|"));
             return DTO.AuditType(sdrCreate);
         }

@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
             Fns += Constants.SQLcomma + "IsDeleted";
             Ups += ", IsDeleted = " + Val;
 
-            return DTO.BuildingUnits(await Utils.I("BuildingUnits", Fns.Substring(2), Vls.Substring(2), Ups.Substring(2), Whr.Substring(5).Replace(Constants.AND, string.Empty)));
+            return DTO.BuildingUnits(await Utils.I("BuildingUnits", Fns.Substring(2), Vls.Substring(2), Ups.Substring(2), Whr.Substring(5)));
         }
         /// <summary>
         /// Updates a BuildingUnits record
@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
             Val = Utils.valNull(C.IsDeleted.ToString(CultureInfo.InvariantCulture), true); val2 = Utils.valNull(_New.IsDeleted.ToString(CultureInfo.InvariantCulture), true); if (Val != val2) Fns += ", IsDeleted = " + Val;
 
             if (Fns == string.Empty) return null; //no updates
-            return DTO.BuildingUnits(await Utils.K("BuildingUnits", Fns.Substring(2), Whr.Substring(5).Replace(Constants.AND, string.Empty)));
+            return DTO.BuildingUnits(await Utils.K("BuildingUnits", Fns.Substring(2), Whr.Substring(5)));
         }
 
     }

@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
             valList = valList + ", " + val;
             sSet = sSet + ", ChangeOfNameCorporateAttachment.IsDeleted = " + val;
 
-            SqlDataReader reader = await Utils.I("ChangeOfNameCorporateAttachment", colList.Substring(2), valList.Substring(2), sSet.Substring(2), sWhere.Substring(5).Replace("AND ", "WHERE "));
+            SqlDataReader reader = await Utils.I("ChangeOfNameCorporateAttachment", colList.Substring(2), valList.Substring(2), sSet.Substring(2), sWhere.Substring(5));
             return DTO.ChangeOfNameCorporateAttachment(reader);
         }
 
@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
 
             if (sSet == "") return null;
 
-            SqlDataReader reader = await Utils.K("ChangeOfNameCorporateAttachment", sSet.Substring(2), sWhere.Substring(5).Replace("AND ", "WHERE "));
+            SqlDataReader reader = await Utils.K("ChangeOfNameCorporateAttachment", sSet.Substring(2), sWhere.Substring(5));
             return DTO.ChangeOfNameCorporateAttachment(reader);
         }
 
@@ -174,7 +174,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(strEntryID)) strEntryID = "NULL";
             sWhere += " AND ChangeOfNameCorporateAttachment.EntryID = " + strEntryID;
 
-            return await Utils.M("ChangeOfNameCorporateAttachment", sWhere.Substring(5).Replace("AND ", "WHERE "));
+            return await Utils.M("ChangeOfNameCorporateAttachment", sWhere.Substring(5));
         }
 
         public static async Task<ChangeOfNameCorporateAttachment> Submit(ChangeOfNameCorporateAttachment Record)

@@ -66,8 +66,8 @@ namespace ErpWeb.Services.Models
             string sqlV = "";
             string sqlK = "";
             string val = "";
-            val = Utils.valNull(newAttachmentFile.CrimeVictimsFK.ToString(CultureInfo.InvariantCulture), true); sqlK = sqlK + "" + val; sqlF = sqlF + ", [CrimeVictimsFK]"; sqlP = sqlP + ", " + val; sqlV = sqlV + ", [CrimeVictimsFK] = " + val;
-            val = Utils.valNull(newAttachmentFile.Filename); sqlK = sqlK + "" + val; sqlF = sqlF + ", [Filename]"; sqlP = sqlP + ", " + val; sqlV = sqlV + ", [Filename] = " + val;
+            val = Utils.valNull(newAttachmentFile.CrimeVictimsFK.ToString(CultureInfo.InvariantCulture), true); sqlK = sqlK + " AND [CrimeVictimsFK] = " + val; sqlF = sqlF + ", [CrimeVictimsFK]"; sqlP = sqlP + ", " + val; sqlV = sqlV + ", [CrimeVictimsFK] = " + val;
+            val = Utils.valNull(newAttachmentFile.Filename); sqlK = sqlK + " AND [Filename] = " + val; sqlF = sqlF + ", [Filename]"; sqlP = sqlP + ", " + val; sqlV = sqlV + ", [Filename] = " + val;
             val = Utils.valNull(newAttachmentFile.FileSize.ToString(), true); sqlF = sqlF + ", [FileSize]"; sqlP = sqlP + ", " + val; sqlV = sqlV + ", [FileSize] = " + val;
             val = Utils.valNull(newAttachmentFile.MimeType); sqlF = sqlF + ", [MimeType]"; sqlP = sqlP + ", " + val; sqlV = sqlV + ", [MimeType] = " + val;
             val = Utils.valNull(newAttachmentFile.Notes); sqlF = sqlF + ", [Notes]"; sqlP = sqlP + ", " + val; sqlV = sqlV + ", [Notes] = " + val;

@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
                     cols.Substring(2),
                     vals.Substring(2),
                     cf.Substring(2),
-                    key.Substring(5).Replace("[", "")
+                    key.Substring(5)
                 );
             return DTO.EmployeeAttachment(sdr);
         }
@@ -187,7 +187,7 @@ namespace ErpWeb.Services.Models
 
             if (vals == "") return null;
 
-            SqlDataReader sdr = await Utils.K("[EmployeeAttachment]", vals.Substring(2), cols.Substring(2).Replace("[", ""));
+            SqlDataReader sdr = await Utils.K("[EmployeeAttachment]", vals.Substring(2), cols.Substring(2));
             return  DTO.EmployeeAttachment(sdr);
         }
 
@@ -208,7 +208,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(cols)) cols = "NULL";
             vals += ", [EntryID]=" + cols;
 
-            int dx = await Utils.M("[EmployeeAttachment]", vals.Substring(2).Replace("[", ""));
+            int dx = await Utils.M("[EmployeeAttachment]", vals.Substring(2));
             return dx;
         }
 

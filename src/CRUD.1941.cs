@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models
             
             // Field Name: PayItemFK
             value = payHistory.PayItemFK.ToString(CultureInfo.InvariantCulture).valNull(true);
-            condition = condition + ", " + value;
+            condition = condition + " AND [PayItemFK] = " + value;
             values = values + ", " + value;
             fields = fields + ", [PayItemFK]";
             parameters = parameters + ", PayItemFK=" + value;
@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
             
             // Field Name: EmployeeFK
             value = payHistory.EmployeeFK.ToString(CultureInfo.InvariantCulture).valNull(true);
-            condition = condition + ", " + value;
+            condition = condition + " AND [EmployeeFK] = " + value;
             values = values + ", " + value;
             fields = fields + ", [EmployeeFK]";
             parameters = parameters + ", EmployeeFK=" + value;
@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
             
             // Field Name: PayRollProcessFK
             value = payHistory.PayRollProcessFK.ToString(CultureInfo.InvariantCulture).valNull(true);
-            condition = condition + ", " + value;
+            condition = condition + " AND [PayRollProcessFK] = " + value;
             values = values + ", " + value;
             fields = fields + ", [PayRollProcessFK]";
             parameters = parameters + ", PayRollProcessFK=" + value;
@@ -154,7 +154,7 @@ namespace ErpWeb.Services.Models
             
             // Field Name: CustomerBankAccountFK
             value = payHistory.CustomerBankAccountFK.ToString().valNull(true);
-            condition = condition + ", " + value;
+            condition = condition + " AND [CustomerBankAccountFK] = " + value;
             values = values + ", " + value;
             fields = fields + ", [CustomerBankAccountFK]";
             parameters = parameters + ", CustomerBankAccountFK=" + value;
@@ -197,7 +197,7 @@ namespace ErpWeb.Services.Models
             
             // Field Name: DeductionBeneficiaryFK
             value = payHistory.DeductionBeneficiaryFK.ToString().valNull(true);
-            condition = condition + ", " + value;
+            condition = condition + " AND [DeductionBeneficiaryFK] = " + value;
             values = values + ", " + value;
             fields = fields + ", [DeductionBeneficiaryFK]";
             parameters = parameters + ", DeductionBeneficiaryFK=" + value;

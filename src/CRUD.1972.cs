@@ -23,53 +23,53 @@ namespace ErpWeb.Services.Models
 
             await BusinessLogic.ValidateBeforePost(TempData, Utils.CrudAction.Create);
             string strPlotOwnerShipFK = Utils.valNull(TempData.PlotOwnerShipFK.ToString(CultureInfo.InvariantCulture), true);
-            InsertUpdateArgValues += "," + strPlotOwnerShipFK;
+            InsertUpdateArgValues += " AND PlotOwnerShipFK = " + strPlotOwnerShipFK;
             InsertUpdateArgPrefix +=",PlotOwnerShipFK=" + strPlotOwnerShipFK;
-            FieldNames += "~PlotOwnerShipFK";// dbo.PlotOwnerShipProcessing.PlotOwnerShipFK
-            FieldValues +="~"+ strPlotOwnerShipFK;
+            FieldNames += ", PlotOwnerShipFK";// dbo.PlotOwnerShipProcessing.PlotOwnerShipFK
+            FieldValues +=", "+ strPlotOwnerShipFK;
             string strPlotOwnerShipProcessingActionFK = Utils.valNull(TempData.PlotOwnerShipProcessingActionFK.ToString(CultureInfo.InvariantCulture), true);
-            InsertUpdateArgValues += "," + strPlotOwnerShipProcessingActionFK;
+            InsertUpdateArgValues += " AND PlotOwnerShipProcessingActionFK = " + strPlotOwnerShipProcessingActionFK;
             InsertUpdateArgPrefix +=",PlotOwnerShipProcessingActionFK=" + strPlotOwnerShipProcessingActionFK;
-            FieldNames += "~PlotOwnerShipProcessingActionFK";// dbo.PlotOwnerShipProcessing.PlotOwnerShipProcessingActionFK
-            FieldValues +="~"+ strPlotOwnerShipProcessingActionFK;
+            FieldNames += ", PlotOwnerShipProcessingActionFK";// dbo.PlotOwnerShipProcessing.PlotOwnerShipProcessingActionFK
+            FieldValues +=", "+ strPlotOwnerShipProcessingActionFK;
             string strActionBy = Utils.valNull(TempData.ActionBy.ToString(CultureInfo.InvariantCulture), true);
-            InsertUpdateArgValues += "," + strActionBy;
+            InsertUpdateArgValues += " AND ActionBy = " + strActionBy;
             InsertUpdateArgPrefix +=",ActionBy=" + strActionBy;
-            FieldNames += "~ActionBy";// dbo.PlotOwnerShipProcessing.ActionBy
-            FieldValues +="~"+ strActionBy;
+            FieldNames += ", ActionBy";// dbo.PlotOwnerShipProcessing.ActionBy
+            FieldValues +=", "+ strActionBy;
             string strDateStarted = Utils.valNull(Utils.ToDateString(TempData.DateStarted));
-            InsertUpdateArgValues += "," + strDateStarted;
+            InsertUpdateArgValues += " AND DateStarted = " + strDateStarted;
             InsertUpdateArgPrefix +=",DateStarted=" + strDateStarted;
-            FieldNames += "~DateStarted";// dbo.PlotOwnerShipProcessing.DateStarted
-            FieldValues +="~"+ strDateStarted;
+            FieldNames += ", DateStarted";// dbo.PlotOwnerShipProcessing.DateStarted
+            FieldValues +=", "+ strDateStarted;
             string strDateCompleted = Utils.valNull(Utils.ToDateString(TempData.DateCompleted));
             InsertUpdateArgPrefix +=",DateCompleted=" + strDateCompleted;
-            FieldNames += "~DateCompleted";// dbo.PlotOwnerShipProcessing.DateCompleted
-            FieldValues +="~"+ strDateCompleted;
+            FieldNames += ", DateCompleted";// dbo.PlotOwnerShipProcessing.DateCompleted
+            FieldValues +=", "+ strDateCompleted;
             string strNotes = Utils.valNull(TempData.Notes);
             InsertUpdateArgPrefix +=",Notes=" + strNotes;
-            FieldNames += "~Notes";// dbo.PlotOwnerShipProcessing.Notes
-            FieldValues +="~"+ strNotes;
+            FieldNames += ", Notes";// dbo.PlotOwnerShipProcessing.Notes
+            FieldValues +=", "+ strNotes;
             string strCreatedBy = Utils.valNull(TempData.CreatedBy.ToString(), true);
             InsertUpdateArgPrefix +=",CreatedBy=" + strCreatedBy;
-            FieldNames += "~CreatedBy";// dbo.PlotOwnerShipProcessing.CreatedBy
-            FieldValues +="~"+ strCreatedBy;
+            FieldNames += ", CreatedBy";// dbo.PlotOwnerShipProcessing.CreatedBy
+            FieldValues +=", "+ strCreatedBy;
             string strCreatedOn = Utils.valNull(Utils.ToDateString(TempData.CreatedOn));
             InsertUpdateArgPrefix +=",CreatedOn=" + strCreatedOn;
-            FieldNames += "~CreatedOn";// dbo.PlotOwnerShipProcessing.CreatedOn
-            FieldValues +="~"+ strCreatedOn;
+            FieldNames += ", CreatedOn";// dbo.PlotOwnerShipProcessing.CreatedOn
+            FieldValues +=", "+ strCreatedOn;
             string strUpdatedBy = "NULL";
             InsertUpdateArgPrefix +=",UpdatedBy=" + strUpdatedBy;
-            FieldNames += "~UpdatedBy";// dbo.PlotOwnerShipProcessing.UpdatedBy
-            FieldValues +="~"+ strUpdatedBy;
+            FieldNames += ", UpdatedBy";// dbo.PlotOwnerShipProcessing.UpdatedBy
+            FieldValues +=", "+ strUpdatedBy;
             string strUpdatedOn = "NULL";
             InsertUpdateArgPrefix +=",UpdatedOn=" + strUpdatedOn;
-            FieldNames += "~UpdatedOn";// dbo.PlotOwnerShipProcessing.UpdatedOn
-            FieldValues +="~"+ strUpdatedOn;
+            FieldNames += ", UpdatedOn";// dbo.PlotOwnerShipProcessing.UpdatedOn
+            FieldValues +=", "+ strUpdatedOn;
             string strIsDeleted = "0";
             InsertUpdateArgPrefix +=",IsDeleted=" + strIsDeleted;
-            FieldNames += "~IsDeleted";// dbo.PlotOwnerShipProcessing.IsDeleted
-            FieldValues +="~"+ strIsDeleted;
+            FieldNames += ", IsDeleted";// dbo.PlotOwnerShipProcessing.IsDeleted
+            FieldValues +=", "+ strIsDeleted;
 
             SqlDataReader ReturnedData = await Utils.I("dbo.PlotOwnerShipProcessing", FieldNames.Substring(2), FieldValues.Substring(2), InsertUpdateArgPrefix.Substring(1), InsertUpdateArgValues.Substring(5).Replace("'NULL'","NULL"));
 

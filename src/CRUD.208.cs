@@ -76,10 +76,10 @@ namespace ErpWeb.Services.Models
             string sqlUpdate = "";
 
             // ComplianceVisitFK, int, NOT NULL
-            valString = MyCode.Utils.valNull(NewData.ComplianceVisitFK.ToString(CultureInfo.InvariantCulture), true); sqlColumns += ", ComplianceVisitFK"; sqlValues += ", " + valString; notifyText += "<br />ComplianceVisitFK: " + valString; sqlUpdate += ", ComplianceVisitFK= " + valString;
+            valString = MyCode.Utils.valNull(NewData.ComplianceVisitFK.ToString(CultureInfo.InvariantCulture), true); sqlColumns += ", ComplianceVisitFK"; sqlValues += ", " + valString; notifyText += " AND ComplianceVisitFK = " + valString; sqlUpdate += ", ComplianceVisitFK= " + valString;
 
             // Filename, nvarchar(255), NULL
-            valString = MyCode.Utils.valNull(NewData.Filename); sqlColumns += ", Filename"; sqlValues += ", " + valString; notifyText += "<br />Filename: " + valString; sqlUpdate += ", Filename= " + valString;
+            valString = MyCode.Utils.valNull(NewData.Filename); sqlColumns += ", Filename"; sqlValues += ", " + valString; notifyText += " AND Filename = " + valString; sqlUpdate += ", Filename= " + valString;
 
             // FileSize, int, NULL
             valString = MyCode.Utils.valNull(NewData.FileSize.ToString(), true); sqlColumns += ", FileSize"; sqlValues += ", " + valString; sqlUpdate += ", FileSize= " + valString;
@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
 
             // new data
             // EntryID, int, NOT NULL
-            valString = MyCode.Utils.valNull(newData.EntryID.ToString(CultureInfo.InvariantCulture), true); notifyText = notifyText + "<br />EntryID: " + valString;
+            valString = MyCode.Utils.valNull(newData.EntryID.ToString(CultureInfo.InvariantCulture), true); notifyText = notifyText + " AND EntryID = " + valString;
             // ComplianceVisitFK, int, NOT NULL
             valString = MyCode.Utils.valNull(newData.ComplianceVisitFK.ToString(CultureInfo.InvariantCulture), true);
             valString2 = MyCode.Utils.valNull(OriginalData.ComplianceVisitFK.ToString(CultureInfo.InvariantCulture), true);
@@ -200,7 +200,7 @@ namespace ErpWeb.Services.Models
             var OriginalData = await CRUD.ValidateConcurrency(DeleteData);
 
             // EntryID, int, NOT NULL
-            valString = DeleteData.EntryID.ToString(CultureInfo.InvariantCulture); if (string.IsNullOrEmpty(valString)) valString = "null"; notifyText = notifyText + "<br />EntryID: " + valString;
+            valString = DeleteData.EntryID.ToString(CultureInfo.InvariantCulture); if (string.IsNullOrEmpty(valString)) valString = "null"; notifyText = notifyText + " AND EntryID = " + valString;
 
             // execute
             int DeleteID = await MyCode.Utils.M("[ComplianceVisitAttachment]",

@@ -134,9 +134,9 @@ namespace ErpWeb.Services.Models
                 // INSERT
                 Fields = ""; Values = ""; TrueFalse = ""; ValueString = "";
                 string JudicialCaseFK; JudicialCaseFK = Utils.valNull(aCaseHearing.JudicialCaseFK.ToString(CultureInfo.InvariantCulture), true);
-                Fields += ", JudicialCaseFK"; ValueString += " , " + JudicialCaseFK; Values += ", JudicialCaseFK=" + JudicialCaseFK; TrueFalse += ", " + JudicialCaseFK;
+                Fields += ", JudicialCaseFK"; ValueString += " AND JudicialCaseFK = " + JudicialCaseFK; Values += ", JudicialCaseFK=" + JudicialCaseFK; TrueFalse += ", " + JudicialCaseFK;
                 string HearingStarted; HearingStarted = Utils.valNull(Utils.ToDateString(aCaseHearing.HearingStarted));
-                Fields += ", HearingStarted"; ValueString += " , " + HearingStarted; Values += ", HearingStarted=" + HearingStarted; TrueFalse += ", " + HearingStarted;
+                Fields += ", HearingStarted"; ValueString += " AND HearingStarted = " + HearingStarted; Values += ", HearingStarted=" + HearingStarted; TrueFalse += ", " + HearingStarted;
                 string HearingEnded; HearingEnded = Utils.valNull(Utils.ToDateString(aCaseHearing.HearingEnded));
                 Fields += ", HearingEnded"; Values += ", HearingEnded=" + HearingEnded; TrueFalse += ", " + HearingEnded;
                 string CaseHearingTypeFK; CaseHearingTypeFK = Utils.valNull(aCaseHearing.CaseHearingTypeFK.ToString(), true);

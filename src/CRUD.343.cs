@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
             var valsWhere = "";
             var valLog = "";
             valLog = Utils.valNull(entity.AdmissionApplicationAttachmentTypeName);
-            cols = cols + " AND ApplicationAttachmentType.AdmissionAttachmentTypeName" + $" =  N{valLog}";
+            cols = cols + " AND ApplicationAttachmentType.AdmissionApplicationAttachmentTypeName" + $" =  N{valLog}";
             valsLogs = valsLogs + ", " + $"{valLog}";
             vals = vals + ", " + " AdmissionAttachmentTypeName";
             valsWhere = valsWhere + ", " + $"AdmissionAttachmentTypeName = N{valLog}";

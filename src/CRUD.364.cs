@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(s))
                 s = "NULL";
 
-            str = str + " AND EntryID != " + s;
+            str = str + " AND EntryID = " + s;
             return await Utils.M("T_App_CaseInvitationAttachmentType", str.Substring(5).Replace(" WHERE ", " AND "));
         }
 

@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
             string updates = "";
 
             value = Utils.valNull(entity.BilledVehicleAttachmentTypeName);
-            where = where + ",BilledVehicleAttachmentTypeName" + value;
+            where = where + ",BilledVehicleAttachmentTypeName=" + value;
             values = values + "," + value;
             columns += ",EntryID" ;
             updates = updates + ",BilledVehicleAttachmentTypeName=" + value;

@@ -37,13 +37,13 @@ namespace ErpWeb.Services.Models
             string param = "";
             string cmd = "";
             string val;
-            val = Utils.valNull(m.TaxClearanceFK.ToString(CultureInfo.InvariantCulture), true); vals += ", " + val; cmd += ", " + val;
+            val = Utils.valNull(m.TaxClearanceFK.ToString(CultureInfo.InvariantCulture), true); vals += ", " + val; cmd += " AND TaxClearanceFK = " + val;
             cols += ", TaxClearanceFK"; param += ", TaxClearanceFK = " + val;
-            val = Utils.valNull(m.TaxClearanceProcessingActionFK.ToString(CultureInfo.InvariantCulture), true); vals += ", " + val; cmd += ", " + val;
+            val = Utils.valNull(m.TaxClearanceProcessingActionFK.ToString(CultureInfo.InvariantCulture), true); vals += ", " + val; cmd += " AND TaxClearanceProcessingActionFK = " + val;
             cols += ", TaxClearanceProcessingActionFK"; param += ", TaxClearanceProcessingActionFK = " + val;
-            val = Utils.valNull(m.ActionBy.ToString(CultureInfo.InvariantCulture), true); vals += ", " + val; cmd += ", " + val;
+            val = Utils.valNull(m.ActionBy.ToString(CultureInfo.InvariantCulture), true); vals += ", " + val; cmd += " AND ActionBy = " + val;
             cols += ", ActionBy"; param += ", ActionBy = " + val;
-            val = Utils.valNull(m.DateStarted.ToDateString()); vals += ", " + val; cmd += ", " + val;
+            val = Utils.valNull(m.DateStarted.ToDateString()); vals += ", " + val; cmd += " AND DateStarted = " + val;
             cols += ", DateStarted"; param += ", DateStarted = " + val;
             val = Utils.valNull(m.DateCompleted.ToDateString()); vals += ", " + val;
             cols += ", DateCompleted"; param += ", DateCompleted = " + val;

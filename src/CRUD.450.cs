@@ -23,11 +23,11 @@ namespace ErpWeb.Services.Models
             string postFields = "", postValues = "", val = "", fieldsForComment = "", valuesForComment = "";
 
             val = Utils.valNull(editRecord.CustomerFK.ToString(CultureInfo.InvariantCulture), true);
-            postValues += ", " + val; fieldsForComment += "|" + val; postFields += "[CustomerFK],"; valuesForComment += ", [CustomerFK]= " + val;
+            postValues += " AND [CustomerFK] = " + val; fieldsForComment += "|" + val; postFields += "[CustomerFK],"; valuesForComment += ", [CustomerFK]= " + val;
             val = Utils.valNull(editRecord.VerifyResourceFK.ToString(CultureInfo.InvariantCulture), true);
-            postValues += ", " + val; fieldsForComment += "|" + val; postFields += "[VerifyResourceFK],"; valuesForComment += ", [VerifyResourceFK]= " + val;
+            postValues += " AND [VerifyResourceFK] = " + val; fieldsForComment += "|" + val; postFields += "[VerifyResourceFK],"; valuesForComment += ", [VerifyResourceFK]= " + val;
             val = Utils.valNull(Utils.ToDateString(editRecord.DateGranted));
-            postValues += ", " + val; fieldsForComment += "|" + val; postFields += "[DateGranted],"; valuesForComment += ", [DateGranted]= " + val;
+            postValues += " AND [DateGranted] = " + val; fieldsForComment += "|" + val; postFields += "[DateGranted],"; valuesForComment += ", [DateGranted]= " + val;
             val = Utils.valNull(Utils.ToDateString(editRecord.DateRevoked));
             fieldsForComment += "|" + val; postFields += "[DateRevoked],"; valuesForComment += ", [DateRevoked]= " + val;
             val = Utils.valNull(editRecord.CreatedBy.ToString(), true);

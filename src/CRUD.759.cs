@@ -26,11 +26,11 @@ namespace ErpWeb.Services.Models
 
             // single primitive or foreign key values
             svF = Utils.valNull(R.VehicleFK.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
-            FC += ", VehicleFK";FV += ", "+ svF;
+            FC += ", VehicleFK";FV += " AND VehicleFK = "+ svF;
             svR += ", VehicleFK::"+svF;
             siR += ", " + svF;
             svF = Utils.valNull(R.ApplicantFK.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
-            FC += ", ApplicantFK";FV += ", "+ svF;
+            FC += ", ApplicantFK";FV += " AND ApplicantFK = "+ svF;
             svR += ", ApplicantFK::"+svF;
             siR += ", " + svF;
             svF = Utils.valNull(R.FancyNumber);
@@ -38,7 +38,7 @@ namespace ErpWeb.Services.Models
             svR += ", FancyNumber::"+svF;
             siR += ", " + svF;
             svF = Utils.valNull(Utils.ToDateString(R.DateSubmitted));
-            FC += ", DateSubmitted";FV += ", "+ svF;
+            FC += ", DateSubmitted";FV += " AND DateSubmitted = "+ svF;
             svR += ", DateSubmitted::"+svF;
             siR += ", " + svF;
             svF = Utils.valNull(Utils.ToDateString(R.DateCompleted));

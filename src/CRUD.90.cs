@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models
             col = col + ", " + "BillDeliveryTypeName";
             log_val = log_val + ", " + val;
             log_col = log_col + ", " + "BillDeliveryTypeName" + " = " + val;
-            log_details = log_details + "; " + "BillDeliveryTypeName" + "=" + val;
+            log_details = log_details + " AND " + "BillDeliveryTypeName" + "=" + val;
             
             
         
