@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(s))
                 s = "NULL";
 
-            str = str + " AND EntryID != " + s;
+            str = str + " AND EntryID = " + s;
             return await Utils.M("T_App_CaseInvitationAttachmentType", str.Substring(5).Replace(" WHERE ", " AND "));
         }
 
@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
             cols += "";
             sets = sets + "" + s;
 
-            return DTO.CaseSuspect(await Utils.I("", cols.Substring(2), vals.Substring(2), sets.Substring(2), str.Substring(5).Replace(" WHERE ", " AND ")));
+            return DTO.CaseSuspect(await Utils.I("tbCaseSuspect", cols.Substring(2), vals.Substring(2), sets.Substring(2), str.Substring(5).Replace(" WHERE ", " AND ")));
         }
 
     }

@@ -66,17 +66,17 @@ namespace ErpWeb.Services.Models
             string logVal = "";
             string logFields = "";
             val = Utils.valNull(_PublicEventPermitProcessingException.PublicEventPermitFK.ToString(), true);
-            sqlCommaValues += ", " + val;
+            sqlCommaValues += " AND PublicEventPermitFK = " + val;
             logVal += ", " + val;
             sqlCommaFields += "PublicEventPermitFK, ";
             logFields += ", PublicEventPermitFK = " + val;
             val = Utils.valNull(_PublicEventPermitProcessingException.ExceptionTypeFK.ToString(), true);
-            sqlCommaValues += ", " + val;
+            sqlCommaValues += " AND ExceptionTypeFK = " + val;
             logVal += ", " + val;
             sqlCommaFields += "ExceptionTypeFK, ";
             logFields += ", ExceptionTypeFK = " + val;
             val = Utils.valNull(_PublicEventPermitProcessingException.DateRaised.ToDateString());
-            sqlCommaValues += ", " + val;
+            sqlCommaValues += " AND DateRaised = " + val;
             logVal += ", " + val;
             sqlCommaFields += "DateRaised, ";
             logFields += ", DateRaised = " + val;
@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
             sqlCommaFields += "IsDeleted";
             logFields += ", IsDeleted = " + val;
 
-            var reader = await Utils.I("parkevents.PublicEventPermitProcessingException", sqlCommaFields.Substring(2), logVal.Substring(2), logFields.Substring(2), sqlCommaValues.Substring(5).Replace(", NULL", " NULL"));
+            var reader = await Utils.I("parkevents.PublicEventPermitProcessingException", sqlCommaFields.TrimEnd(',', ' '), logVal.Substring(2), logFields.Substring(2), sqlCommaValues.Substring(5).Replace(", NULL", " NULL"));
             List<PublicEventPermitProcessingException> _items = DTO.PublicEventPermitProcessingException(reader);
             return _items;
         }
