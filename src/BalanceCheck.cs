@@ -9,7 +9,7 @@ using System.Globalization;
 namespace ErpWeb.Services.Models
 {
     [Table("tbBalanceCheck", Schema = "dbo")]
-    public class BalanceCheck
+    public partial class BalanceCheck
     {
         public int EntryID { get; set; }
         public string TagId { get; set; }
@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models
         public int? CreditCyclePeriodFK { get; set; }
         public int? ParentCustomerBankAccountFK { get; set; }
         public int? ParentDistributionAccountFK { get; set; }
-        public DateTime? RunDate { get; set; }
+        public DateTime RunDate { get; set; }
         public decimal? AmountAllocatedFCY { get; set; }
         public decimal? AmountAllocatedLCY { get; set; }
         public decimal? AmountCommittedFCY { get; set; }

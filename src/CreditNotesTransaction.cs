@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
 
 
         public decimal Amount { get; set; }
-        public DateTime? CreateTime { get; set; }
+        public DateTime CreateTime { get; set; }
         public int? CreatedBy { get; set; }
         public DateTime? CreatedOn { get; set; }
         public int? Credit { get; set; }

@@ -5,7 +5,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
     [Table("tbPlotOwnershipByRelatives", Schema = "dbo")]
-    public class PlotOwnershipByRelatives
+    public partial class PlotOwnershipByRelatives
     {
         #region Properties
 

@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
 {
     //To map table name
     [Table("tbProjectReporting", Schema = "dbo")]
-    public class ProjectReporting 
+    public partial class ProjectReporting 
     {
         private ProjectStaffing __ProjectStaffingProjectStaffingFK;
         private static string SysDataSP = "";

@@ -1,0 +1,19 @@
+// Hidden pieces of BusinessLogic code (part bl4 of issue 18): GKLB(...) is the coded name of the reader that
+// BusinessLogic.131.cs takes a sent chat's attachments from, and emailAttachmentHeaderPart1 and
+// emailAttachmentPart2-4 are the HTML pieces around the attachment links of BusinessLogic.238.cs; DFT is the date
+// format of BusinessLogic_Custom.cs. No file shows their text or body; they are declared only so that their callers
+// compile, and each throws when read (as A.OTWB does).
+using System.Collections.Generic;
+using System.Threading.Tasks;
+
+namespace ErpWeb.Services.Models
+{
+	public partial class BusinessLogic
+	{
+		internal static Task<ICollection<SentChatAttachment>> GKLB(ICollection<SentChatAttachment> list, int page, int pageSize, int entryID, string filter) { throw global::A.OTWB.Hidden(); }
+		internal static string @emailAttachmentHeaderPart1 { get { throw global::A.OTWB.Hidden(); } }
+		internal static string @emailAttachmentPart2 { get { throw global::A.OTWB.Hidden(); } }
+		internal static string @emailAttachmentPart3 { get { throw global::A.OTWB.Hidden(); } }
+		internal static string @emailAttachmentPart4 { get { throw global::A.OTWB.Hidden(); } }
+	}
+}
