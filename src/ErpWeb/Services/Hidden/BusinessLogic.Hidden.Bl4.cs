@@ -1,7 +1,7 @@
 // Hidden pieces of BusinessLogic code (part bl4 of issue 18): GKLB(...) is the coded name of the reader that
 // BusinessLogic.131.cs takes a sent chat's attachments from, and emailAttachmentHeaderPart1 and
-// emailAttachmentPart2-4 are the HTML pieces around the attachment links of BusinessLogic.238.cs; DFT is the date
-// format of BusinessLogic_Custom.cs. No file shows their text or body; they are declared only so that their callers
+// emailAttachmentPart2-4 are the HTML pieces around the attachment links of BusinessLogic.238.cs. No file shows
+// their text or body; they are declared only so that their callers
 // compile, and each throws when read (as A.OTWB does).
 using System.Collections.Generic;
 using System.Threading.Tasks;
