@@ -9,7 +9,7 @@ using System.Globalization;
 namespace ErpWeb.Services.Models
 {
     [Table(name: "tbBiometricFingerProcessingException", Schema = "dbo")]
-    public class BiometricFingerProcessingException
+    public partial class BiometricFingerProcessingException
     {
         #region Model Props
 

@@ -1,0 +1,111 @@
+// Reads that brought-in CRUD files call in forms no file wrote (issue 18, part crud3). Each names its caller.
+using System;
+using System.Collections.Generic;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Threading.Tasks;
+using ErpWeb.Services.MyCode;
+
+namespace ErpWeb.Services.Models
+{
+    public partial class CRUD
+    {
+        /// <summary>The stored row of the purpose being edited (CRUD.471.cs: TalviniaPurpose_UPDATE).</summary>
+        public static async Task<TalviniaPurpose> TalviniaPurpose_GetRecord(TalviniaPurpose purpose)
+        {
+            List<TalviniaPurpose> rows = DTO.TalviniaPurpose(await Utils.V("SELECT * FROM [dbo].[TalviniaPurpose] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", purpose.EntryID)));
+            return rows == null ? null : rows.FirstOrDefault();
+        }
+
+        /// <summary>The items that WHEREClause finds (CRUD.471.cs: TalviniaPurpose_DELETE); hands on to Talvinia_SELECT.</summary>
+        public static Task<List<TalviniaItems>> TalviniaItems_SELECT(string WHEREClause)
+        {
+            return Talvinia_SELECT(WHEREClause, 1, int.MaxValue);
+        }
+
+        /// <summary>The stored row of the record being deleted, read as POST_UPDATE reads it (CRUD.1362.cs: POST_DELETE).</summary>
+        public static async Task<NoncorporateDuplicateAllowed> GetStoredRecord(NoncorporateDuplicateAllowed record)
+        {
+            List<NoncorporateDuplicateAllowed> rows = await NoncorporateDuplicateAllowed(record.EntryID);
+            return rows == null || rows.Count != 1 ? null : rows[0];
+        }
+
+        /// <summary>The stored row of the rate being updated (CRUD.1483.cs: KSV); hands on to TaxableItemRate(id).</summary>
+        public static async Task<TaxableItemRate> US(TaxableItemRate rate)
+        {
+            List<TaxableItemRate> rows = await TaxableItemRate(rate.EntryID);
+            return rows == null ? null : rows.FirstOrDefault();
+        }
+
+        /// <summary>
+        /// The tax classifications of a customer and classification on a date (none: all dates), through the
+        /// procedure that List(organization, organizationUnit, date) runs; pageSize 0 gives all rows (CRUD.1920.cs:
+        /// GetCurrentRecord).
+        /// </summary>
+        public static async Task<List<NoncorporateTaxClassification>> List(int NoncorporateFK, int TaxClassificationFK, DateTime? date, int pageNo, int pageSize)
+        {
+            SqlDataReader reader = await Utils.V("Exec USP_NoncorporateTaxClassification_SelectByPK @NoncorporateFK, @TaxClassificationFK, @Date",
+                new SqlParameter("@NoncorporateFK", NoncorporateFK), new SqlParameter("@TaxClassificationFK", TaxClassificationFK),
+                new SqlParameter("@Date", (object)date ?? DBNull.Value));
+            List<NoncorporateTaxClassification> rows = DTO.NoncorporateTaxClassification(reader);
+            return pageSize > 0 ? rows.Skip((Math.Max(pageNo, 1) - 1) * pageSize).Take(pageSize).ToList() : rows;
+        }
+    }
+
+    public static partial class DTO
+    {
+        /// <summary>The row of that EntryID, or null (CRUD.1612.cs: UpdateComplete); hands on to CRUD.ChangeOfNameCorporate(id).</summary>
+        public static async Task<ChangeOfNameCorporate> ChangeOfNameCorporateBy_EFK(int EntryID)
+        {
+            List<ChangeOfNameCorporate> rows = await CRUD.ChangeOfNameCorporate(EntryID);
+            return rows == null ? null : rows.FirstOrDefault();
+        }
+
+        /// <summary>
+        /// Updates the row of table with that EntryID with sets and returns it (CRUD.182.cs:
+        /// DTO.I("rowguid", id, columns)); hands on to Utils.K.
+        /// </summary>
+        public static Task<SqlDataReader> I(string table, string EntryID, string sets)
+        {
+            return Utils.K(table, sets, "EntryID = " + EntryID);
+        }
+    }
+
+    // CRUD.182.cs: the stored rows of an exception before its update
+    public partial class BiometricFingerProcessingException
+    {
+        public static async Task<List<BiometricFingerProcessingException>> FETCH(int EntryID)
+        {
+            return DTO.BiometricFingerProcessingException(await Utils.V("SELECT * FROM [dbo].[BiometricFingerProcessingException] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
+        }
+    }
+
+    // CRUD.1920.cs: another user's save shows as a newer row version of the stored row
+    public partial class NoncorporateTaxClassification
+    {
+        public bool CompareTo(NoncorporateTaxClassification stored, out string differences)
+        {
+            differences = SysRowVersion == stored.SysRowVersion ? "" : "SysRowVersion: " + SysRowVersion + " <> " + stored.SysRowVersion + ";";
+            return differences != "";
+        }
+    }
+
+    // CRUD.1920.cs: date.ToDateTime(), where an empty or unreadable text is no date
+    public static class StringDateTimeExtensions
+    {
+        public static DateTime? ToDateTime(this string text)
+        {
+            DateTime value;
+            return DateTime.TryParse(text, out value) ? value : (DateTime?)null;
+        }
+    }
+
+    // CRUD.972.cs: Bi.AuditTrail.ChangeType.Create, the kind of change an audit entry records
+    namespace Bi
+    {
+        public static class AuditTrail
+        {
+            public enum ChangeType { Create, Update, Delete }
+        }
+    }
+}

@@ -1,0 +1,19 @@
+// Hidden strings of the program: the select of the vehicles that CRUD.2137.cs reads (Utils.B + " AND a.EntryID=..."),
+// and the search text LeaveSchedule_Search_1_LeaveSchedule.cs starts its field with (SYSConst.DataSPSpecialSearch).
+// No file shows their text; they are declared only so that their callers compile, so each throws when read (as
+// A.OTWB does).
+namespace ErpWeb.Services.MyCode
+{
+	public static partial class Utils
+	{
+		public static string @B { get { throw global::A.OTWB.Hidden(); } }
+	}
+}
+
+namespace ErpWeb.Services.Models
+{
+	public static partial class SYSConst
+	{
+		public static string @DataSPSpecialSearch { get { throw global::A.OTWB.Hidden(); } }
+	}
+}

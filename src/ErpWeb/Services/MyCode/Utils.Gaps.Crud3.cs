@@ -1,0 +1,81 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SqlClient;
+using System.Threading.Tasks;
+
+namespace ErpWeb.Services.MyCode
+{
+    public static partial class Utils
+    {
+        /// <summary>
+        /// Runs sql, then the select of the rows it works on, as one batch, and returns how many rows sql touched
+        /// (CRUD.439.cs: await Utils.W(RelatedTransactionType.ALL(), SQL) in its delete).
+        /// </summary>
+        public static Task<int> W(string select, string sql)
+        {
+            return GetExecAsync(sql + Environment.NewLine + select);
+        }
+
+        /// <summary>
+        /// Runs the procedure with its argument list and returns its reader: M in the form CRUD.1362.cs calls for its
+        /// grid (Utils.M("sp_QUERY_Noncorporate_GRID", strWhere: ...)). The named strWhere sets it apart from the
+        /// delete M(table, where).
+        /// </summary>
+        public static Task<SqlDataReader> M(string procedure, string strWhere, params SqlParameter[] parameters)
+        {
+            return V("EXEC " + procedure + " " + strWhere, parameters);
+        }
+
+        /// <summary>
+        /// Updates the row of table with that EntryID: columns and values are lists in the same order, paired into
+        /// the sets that K takes (CRUD.1483.cs: Utils.I(table, columns, values, a.EntryID.ToString(...))).
+        /// </summary>
+        public static Task<SqlDataReader> I(string table, string columns, string values, string entryID)
+        {
+            List<string> names = SplitSqlList(columns), items = SplitSqlList(values);
+            List<string> sets = new List<string>();
+            for (int i = 0; i < names.Count && i < items.Count; i++)
+                sets.Add(names[i].Trim() + " = " + items[i].Trim());
+            return K(table, string.Join(", ", sets), "EntryID = " + entryID);
+        }
+
+        /// <summary>
+        /// The edit of CRUD.1612.cs: table, the changed columns (sets), no values, the stored values, the condition
+        /// that finds the row and the audit list. The row exists, so it hands on to K (update, then the rows); no file
+        /// shows a table for the stored values or the audit list.
+        /// </summary>
+        public static Task<SqlDataReader> I(string table, string sets, string values, string oldSets, string where, string audit)
+        {
+            return K(table, sets, where);
+        }
+
+        /// <summary>
+        /// Writes an audit entry (its kind of change and the logged values) to the flat log file and returns how many
+        /// entries it wrote (CRUD.972.cs: Utils.LogAuditTrail(Bi.AuditTrail.ChangeType.Create.ToString(), log)).
+        /// </summary>
+        public static Task<int> LogAuditTrail(string changeType, string log)
+        {
+            AppendToFlatLogFile("AuditTrail " + changeType + ": " + log);
+            return Task.FromResult(1);
+        }
+
+        // A list of SQL values split at its commas, leaving the commas inside quoted texts.
+        private static List<string> SplitSqlList(string list)
+        {
+            List<string> parts = new List<string>();
+            bool quoted = false;
+            int start = 0;
+            for (int i = 0; i < list.Length; i++)
+            {
+                if (list[i] == '\'') quoted = !quoted;
+                else if (list[i] == ',' && !quoted)
+                {
+                    parts.Add(list.Substring(start, i - start));
+                    start = i + 1;
+                }
+            }
+            parts.Add(list.Substring(start));
+            return parts;
+        }
+    }
+}
