@@ -50,6 +50,40 @@ namespace ErpWeb.Services.Models
             List<NoncorporateTaxClassification> rows = DTO.NoncorporateTaxClassification(reader);
             return pageSize > 0 ? rows.Skip((Math.Max(pageNo, 1) - 1) * pageSize).Take(pageSize).ToList() : rows;
         }
+
+        /// <summary>The stored row of the team (CRUD.1264.cs: UpdateProjectTeam, DeleteProjectTeam).</summary>
+        public static async Task<ProjectTeam> ReadSingle(ProjectTeam team)
+        {
+            List<ProjectTeam> rows = await ProjectTeam(team.EntryID);
+            return rows == null ? null : rows.FirstOrDefault();
+        }
+
+        /// <summary>The rows of the teams (CRUD.1264.cs: LoadProjectTeam).</summary>
+        public static async Task<List<ProjectTeam>> ReadAll(ProjectTeam team)
+        {
+            return DTO.ProjectTeam(await Utils.V(Models.ProjectTeam.ALL()));
+        }
+    }
+
+    public partial class BusinessLogic
+    {
+        /// <summary>The stored row of the team (CRUD.1264.cs: LoadProjectTeam); hands on to CRUD.ReadSingle.</summary>
+        public static Task<ProjectTeam> ReadId(ProjectTeam team)
+        {
+            return CRUD.ReadSingle(team);
+        }
+
+        /// <summary>The settings rows the team form lists (CRUD.1264.cs: LoadProjectTeam).</summary>
+        public static Task<List<Config>> ReadTeam()
+        {
+            return DTO.Config("SELECT * FROM [dbo].[Config]");
+        }
+
+        /// <summary>The users the team form lists as members (CRUD.1264.cs: LoadProjectTeam).</summary>
+        public static Task<List<UserData>> ReadTeamMember()
+        {
+            return DTO.UserData(Models.UserData.ALL());
+        }
     }
 
     public static partial class DTO

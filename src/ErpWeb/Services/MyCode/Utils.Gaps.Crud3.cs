@@ -1,5 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
+using System.Globalization;
+using System.Reflection;
 using System.Data.SqlClient;
 using System.Threading.Tasks;
 
@@ -57,6 +60,85 @@ namespace ErpWeb.Services.MyCode
         {
             AppendToFlatLogFile("AuditTrail " + changeType + ": " + log);
             return Task.FromResult(1);
+        }
+
+        /// <summary>
+        /// The number an SQL literal (as valNull makes it) holds; NULL or no number gives 0 (CRUD.1582.cs: PutBillMeter).
+        /// </summary>
+        public static int toInt(string literal)
+        {
+            int value;
+            return int.TryParse(SqlLiteralText(literal), NumberStyles.Integer, CultureInfo.InvariantCulture, out value) ? value : 0;
+        }
+
+        /// <summary>
+        /// The date an SQL literal (as valNull makes it of ToDateString) holds; NULL or no date gives DateTime.MinValue
+        /// (CRUD.1582.cs: PutBillMeter).
+        /// </summary>
+        public static DateTime toDate(string literal)
+        {
+            DateTime value;
+            return DateTime.TryParse(SqlLiteralText(literal), CultureInfo.InvariantCulture, DateTimeStyles.None, out value) ? value : DateTime.MinValue;
+        }
+
+        // The text of an SQL literal: N'...' or '...' without its quotes; NULL gives null.
+        private static string SqlLiteralText(string literal)
+        {
+            if (literal == null) return null;
+            string text = literal.Trim();
+            if (text.Equals("NULL", StringComparison.OrdinalIgnoreCase)) return null;
+            if (text.StartsWith("N'", StringComparison.Ordinal)) text = text.Substring(1);
+            if (text.Length >= 2 && text[0] == '\'' && text[text.Length - 1] == '\'') text = text.Substring(1, text.Length - 2).Replace("''", "'");
+            return text;
+        }
+
+        /// <summary>
+        /// Updates the row of table with model's EntryID: each column of table whose property differs between model and
+        /// old is set to model's value (as a parameter); returns the row (CRUD.1582.cs: Utils.K("BillMeterReadings",
+        /// Model, Old)).
+        /// </summary>
+        public static async Task<SqlDataReader> K<T>(string table, T model, T old) where T : class
+        {
+            SqlConnection connection = NewConnection();
+            try
+            {
+                await connection.OpenAsync();
+                HashSet<string> columns = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+                using (SqlCommand command = new SqlCommand("SELECT * FROM " + table + " WHERE 1 = 0", connection))
+                using (SqlDataReader reader = await command.ExecuteReaderAsync())
+                    for (int i = 0; i < reader.FieldCount; i++)
+                        columns.Add(reader.GetName(i));
+                PropertyInfo key = typeof(T).GetProperty("EntryID");
+                using (SqlCommand command = new SqlCommand { Connection = connection, CommandTimeout = 0 })
+                {
+                    List<string> sets = new List<string>();
+                    foreach (PropertyInfo property in typeof(T).GetProperties())
+                    {
+                        if (property == key || !property.CanRead || property.GetIndexParameters().Length > 0 || !columns.Contains(property.Name)) continue;
+                        object value = property.GetValue(model);
+                        if (Equals(value, property.GetValue(old))) continue;
+                        sets.Add("[" + property.Name + "] = @p" + sets.Count);
+                        command.Parameters.AddWithValue("@p" + (sets.Count - 1), value ?? DBNull.Value);
+                    }
+                    command.Parameters.AddWithValue("@EntryID", key.GetValue(model));
+                    if (sets.Count > 0)
+                    {
+                        command.CommandText = "UPDATE " + table + " SET " + string.Join(", ", sets) + " WHERE EntryID = @EntryID";
+                        await command.ExecuteNonQueryAsync();
+                    }
+                }
+                using (SqlCommand command = new SqlCommand("SELECT * FROM " + table + " WHERE EntryID = @EntryID", connection))
+                {
+                    command.CommandTimeout = 0;
+                    command.Parameters.AddWithValue("@EntryID", key.GetValue(model));
+                    return await command.ExecuteReaderAsync(CommandBehavior.CloseConnection);
+                }
+            }
+            catch
+            {
+                connection.Dispose();
+                throw;
+            }
         }
 
         // A list of SQL values split at its commas, leaving the commas inside quoted texts.
