@@ -134,6 +134,58 @@ namespace ErpWeb.Services.Models
         }
     }
 
+    // CRUD.2029.cs: the error a write procedure answers with instead of its row
+    public class ResponseError
+    {
+        public int ErrorNumber { get; set; }
+        public int ErrrorState { get; set; }
+        public int ErrorSeverity { get; set; }
+        public string ErrorProcedure { get; set; }
+        public int ErrorLine { get; set; }
+        public string ErrorMessage { get; set; }
+    }
+
+    public static partial class DTO
+    {
+        /// <summary>The error rows of rdr, by their column names (CRUD.2029.cs: Delete).</summary>
+        public static List<ResponseError> ResponseError(SqlDataReader rdr)
+        {
+            using (rdr)
+            {
+                if (rdr == null) return null;
+                List<ResponseError> lst = new List<ResponseError>();
+                while (rdr.Read())
+                    lst.Add(new ResponseError
+                    {
+                        ErrorNumber = Utils.GetDBInt32(rdr["ErrorNumber"], 0),
+                        ErrrorState = Utils.GetDBInt32(rdr["ErrrorState"], 0),
+                        ErrorSeverity = Utils.GetDBInt32(rdr["ErrorSeverity"], 0),
+                        ErrorProcedure = Utils.GetDBString(rdr["ErrorProcedure"], ""),
+                        ErrorLine = Utils.GetDBInt32(rdr["ErrorLine"], 0),
+                        ErrorMessage = Utils.GetDBString(rdr["ErrorMessage"], "")
+                    });
+                return lst;
+            }
+        }
+
+        /// <summary>1 where rdr has a column of that name (case ignored), else 0 (CRUD.2029.cs: Delete).</summary>
+        public static int hasCol(SqlDataReader rdr, string name)
+        {
+            for (int i = 0; i < rdr.FieldCount; i++)
+                if (string.Equals(rdr.GetName(i), name, StringComparison.OrdinalIgnoreCase)) return 1;
+            return 0;
+        }
+    }
+
+    // CRUD.2029.cs: the condition that finds the attachment a delete works on
+    public partial class Shipment
+    {
+        public static string ENTRYIDCond(ShipmentAttachment attachment, Utils.CrudAction action, string sourceCode)
+        {
+            return "EntryID = " + attachment.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        }
+    }
+
     // CRUD.972.cs: Bi.AuditTrail.ChangeType.Create, the kind of change an audit entry records
     namespace Bi
     {

@@ -141,6 +141,12 @@ namespace ErpWeb.Services.MyCode
             }
         }
 
+        /// <summary>The modules whose error messages take a prefix (CRUD.2029.cs: (int)Utils.Prefix.ShipmentAttachment).</summary>
+        public enum Prefix
+        {
+            ShipmentAttachment
+        }
+
         // A list of SQL values split at its commas, leaving the commas inside quoted texts.
         private static List<string> SplitSqlList(string list)
         {
