@@ -14,7 +14,7 @@ using static ErpWeb.Services.MyCode.Utils;
 namespace ErpWeb.Services.Models
 {
 	[Table("tbBankReconcilingItems", Schema = "dbo")]
-	public class BankReconcilingItems
+	public partial class BankReconcilingItems
 	{
 		// Lookup fields of BusinessLogic.ValidateBeforePost (BusinessLogic.53.cs); not columns of this table
 		[System.ComponentModel.DataAnnotations.Schema.NotMapped]

@@ -37,7 +37,7 @@ namespace ErpWeb.Services.Models
     }
 
     [Table("tbTodoGroupMember", Schema = "dbo")]
-    public class TodoGroupMember
+    public partial class TodoGroupMember
     {
         public int EntryID { get; set; }
         public int TodoGroupFK { get; set; }
