@@ -1851,6 +1851,23 @@ CREATE TABLE dbo.BillItemBudget ( -- BillItemBudget
     SysRef nvarchar(max) NULL
 )
 GO
+CREATE TABLE dbo.BillMeter ( -- BillMeter
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    DeploymentDate datetime NULL,
+    InitialReading int NOT NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    IsInActive bit NOT NULL,
+    MakeModel nvarchar(max) NULL,
+    MeterSerial nvarchar(max) NULL,
+    Notes nvarchar(max) NULL,
+    PurchaseDate datetime NULL,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL
+)
+GO
 CREATE TABLE dbo.BillMeterReadings ( -- BillMeterReadings
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     BillMeterFK int NOT NULL,
@@ -5247,6 +5264,21 @@ CREATE TABLE dbo.CustomerServiceFee ( -- CustomerServiceFee
     Description nvarchar(max) NULL,
     SourceTable nvarchar(max) NULL,
     SourceTableFK int NULL
+)
+GO
+CREATE TABLE dbo.CustomerTaxAgentsView ( -- CustomerTaxAgent
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    TaxAgentFK int NOT NULL,
+    CustomerTaxAuthorityFK int NOT NULL,
+    DateAppointed datetime NOT NULL,
+    DateTerminated datetime NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(150) NULL
 )
 GO
 CREATE TABLE dbo.CustomerTaxAuthorityAttachment ( -- CustomerTaxAuthorityAttachment
@@ -10257,6 +10289,21 @@ CREATE TABLE dbo.LicensedCustomer ( -- LicensedCustomer
     VatRegistrationNumber nvarchar(max) NULL
 )
 GO
+CREATE TABLE dbo.LicensedCustomerActivity ( -- LicensedCustomerActivity
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    LicensedCustomerFK int NOT NULL,
+    LicensedActivityTypeFK int NOT NULL,
+    AssignedPersonFK int NULL,
+    AddressStateFK int NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(150) NULL
+)
+GO
 CREATE TABLE dbo.LicensedCustomerAttachment ( -- LicensedCustomerAttachment
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     LicensedCustomerFK int NOT NULL,
@@ -10285,6 +10332,25 @@ CREATE TABLE dbo.LicensedCustomerAttachmentType ( -- LicensedCustomerAttachmentT
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE dbo.LicensedCustomerRating ( -- LicensedCustomerRating
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    SiteEmailSmsCriteriaFK int NOT NULL,
+    SendEmail bit NOT NULL,
+    SendSms bit NOT NULL,
+    AddressStateFK int NULL,
+    LicensedCustomerFK int NOT NULL,
+    LicensedActivityTypeFK int NOT NULL,
+    RatedBy int NOT NULL,
+    Rating int NOT NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(150) NULL
 )
 GO
 CREATE TABLE dbo.LinkBook ( -- LinkBook
@@ -12450,6 +12516,13 @@ CREATE TABLE dbo.PlateLicenseType ( -- PlateLicenseType
 GO
 CREATE TABLE dbo.Plot ( -- Plot
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    CollectedViaFK int NULL,
+    PlotCategoryFK int NULL,
+    OrgMDAFK int NULL,
+    NoncorporateFK int NULL,
+    PlotStatusFK int NULL,
+    FileNo nvarchar(max) NULL,
+    Size decimal(18,4) NOT NULL,
     LandLayoutFK int NOT NULL,
     PlotNo nvarchar(50) NULL,
     PlotAreaSqFt decimal(18,4) NULL,
@@ -13291,21 +13364,6 @@ CREATE TABLE dbo.ProjectStaffing ( -- ProjectStaffing
     TestedBy int NULL
 )
 GO
-CREATE TABLE dbo.ProjectTeam ( -- ProjectTeam
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    TeamFK int NOT NULL,
-    TeamMemberFK int NOT NULL,
-    DateStarted datetime NOT NULL,
-    DateStopped datetime NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
-)
-GO
 CREATE TABLE dbo.PropertyOwnershipChange ( -- PropertyOwnershipChange
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     PropertyFK int NOT NULL,
@@ -13688,7 +13746,7 @@ CREATE TABLE dbo.RegistrationType ( -- RegistrationType
     SysRef nvarchar(150) NULL
 )
 GO
-CREATE TABLE dbo.RelatedTransactionType ( -- RelatedTransactionType
+CREATE TABLE dbo.RelatedTransactionTypes ( -- RelatedTransactionType
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     RelatedTransactionTypeName nvarchar(250) NULL,
     CreatedBy int NULL,
@@ -13799,6 +13857,23 @@ CREATE TABLE dbo.Requestq ( -- Requestq
     SysRef nvarchar(max) NULL
 )
 GO
+CREATE TABLE dbo.RestrictedIp ( -- RestrictedIp
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    Cidr tinyint NOT NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    CustomerFK int NULL,
+    EntryCount tinyint NULL,
+    IpAddress nvarchar(max) NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    NoncorporateFK int NULL,
+    SysRef nvarchar(max) NULL,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    UserDataFK int NULL
+)
+GO
 CREATE TABLE dbo.RestrictionType ( -- RestrictionType
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     RestrictionTypeName nvarchar(max) NULL,
@@ -13884,6 +13959,22 @@ CREATE TABLE dbo.ReversalRequestAttachmentType ( -- ReversalRequestAttachmentTyp
     SysRowVersion bigint NOT NULL DEFAULT 0
 )
 GO
+CREATE TABLE dbo.RewardPointEarned ( -- RewardPointEarned
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    InCase nvarchar(max) NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    EarnedBy int NOT NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    PointsEarned int NOT NULL,
+    RewardPointFK int NOT NULL,
+    SysRef nvarchar(max) NULL,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    TransactionFK int NOT NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL
+)
+GO
 CREATE TABLE dbo.RewardPointExchange ( -- RewardPointExchange
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     Amount decimal(18,4) NOT NULL,
@@ -13939,6 +14030,15 @@ CREATE TABLE dbo.SCHOOLADMISSIONSATTACHMENTTYPE ( -- SchoolAdmissionsAttachmentT
 GO
 CREATE TABLE dbo.SENTCHAT ( -- SentChat
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    MessageSendIDFK int NOT NULL,
+    SentDate datetime NOT NULL,
+    SenderName nvarchar(max) NULL,
+    SenderEmail nvarchar(max) NULL,
+    SenderMobile nvarchar(max) NULL,
+    IPAddressFrom nvarchar(max) NULL,
+    Subject nvarchar(max) NULL,
+    Description nvarchar(max) NULL,
+    ReceivedIDFK int NOT NULL,
     CreatedBy int NULL,
     CreatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
@@ -14314,8 +14414,17 @@ CREATE TABLE dbo.SearchWarrantProcessingAction ( -- SearchWarrantProcessingActio
     YearOfBirth int NOT NULL
 )
 GO
+CREATE TABLE dbo.SelectedFileAttachment ( -- SelectedFileAttachment
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    Name nvarchar(max) NULL,
+    Url nvarchar(max) NULL,
+    ImageUrl nvarchar(max) NULL,
+    HtmlImageUrl nvarchar(max) NULL
+)
+GO
 CREATE TABLE dbo.SentChatAttachment ( -- SentChatAttachment
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    UploadedFile nvarchar(max) NULL,
     SentChatFK int NOT NULL,
     Filename nvarchar(250) NULL,
     FileSize int NULL,
@@ -14393,6 +14502,43 @@ CREATE TABLE dbo.SettlementType ( -- SettlementType
     SysRowVersion bigint NOT NULL DEFAULT 0,
     UpdatedBy int NULL,
     UpdatedOn datetime NULL
+)
+GO
+CREATE TABLE dbo.Shipment ( -- Shipment
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    SenderAddressFK int NULL,
+    RecipientAddressFK int NULL,
+    Sender nvarchar(max) NULL,
+    Recipient nvarchar(max) NULL,
+    DatePickedUp datetime NOT NULL,
+    ExpectedDeliveryDate datetime NULL,
+    ActualDeliveryDate datetime NULL,
+    TrackingNumber nvarchar(max) NULL,
+    StatusFK int NULL,
+    Cost nvarchar(max) NULL,
+    ContainerTypeFK int NOT NULL,
+    OriginPort int NOT NULL,
+    DestinationPort int NULL,
+    ShipmentDate datetime NOT NULL,
+    ArrivalDate datetime NULL,
+    ClearanceDate datetime NULL,
+    Carrier int NULL,
+    CarriageModeFK int NULL,
+    Shipper int NOT NULL,
+    Assignee int NOT NULL,
+    Owner int NULL,
+    ClearingAgent int NULL,
+    NotifyParty int NULL,
+    FormM nvarchar(max) NULL,
+    ShipmentValue decimal(18,4) NULL,
+    CurrencyFK int NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.ShipmentAttachment ( -- ShipmentAttachment
@@ -15397,6 +15543,17 @@ CREATE TABLE dbo.TalviniaApplicationProcessingException ( -- TalviniaApplication
     SysRef nvarchar(150) NULL
 )
 GO
+CREATE TABLE dbo.TalviniaPurpose ( -- TalviniaPurpose
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    TalviniaPurposeName nvarchar(500) NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0
+)
+GO
 CREATE TABLE dbo.TaxAgentCriteria ( -- TaxAgentCriteria
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     CriteriaName nvarchar(150) NULL,
@@ -15585,6 +15742,14 @@ CREATE TABLE dbo.TaxClearanceProcessing ( -- TaxClearanceProcessing
 GO
 CREATE TABLE dbo.TaxClearanceProcessingAction ( -- TaxClearanceProcessingAction
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    TaxClearanceProcessingActionId int NOT NULL,
+    TaxClearanceProcessingActionName nvarchar(max) NULL,
+    Description nvarchar(max) NULL,
+    SequenceNmbr int NOT NULL,
+    IsFinalAction bit NOT NULL,
+    OwnerGroupName nvarchar(max) NULL,
+    StepNumberOption nvarchar(max) NULL,
+    NotifyNextProcessor bit NOT NULL,
     ProcessingActionFK int NOT NULL,
     ParentFK int NULL,
     ActionBy int NOT NULL,
@@ -16471,10 +16636,24 @@ CREATE TABLE dbo.USP_Manage_39DA25D4C5A34EC68BFC2156C2D4B6A4 ( -- BillComplaints
     ComplaintLocationLattitude nvarchar(max) NULL
 )
 GO
+CREATE TABLE dbo.USP_NoncorporateTaxClassification_INSERT ( -- NoncorporateTaxClassification
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    NoncorporateFK int NOT NULL,
+    SysRef nvarchar(max) NULL,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    TaxAuthorityFK int NOT NULL,
+    TaxClassificationFK int NOT NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL
+)
+GO
 CREATE TABLE dbo.UserDataAttachment ( -- UserDataAttachment
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    Path nvarchar(max) NULL,
     UserDataFK int NOT NULL,
-    Filename nvarchar(250) NULL,
     FileSize int NULL,
     MimeType nvarchar(150) NULL,
     IsProfileImage bit NOT NULL,
@@ -16584,6 +16763,16 @@ CREATE TABLE dbo.User_CourierCustomerLogins ( -- CourierCustomerLogin
 GO
 CREATE TABLE dbo.Users ( -- UserData
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    Name nvarchar(max) NULL,
+    Role nvarchar(max) NULL,
+    RegistryDate datetime NULL,
+    Locked bit NULL,
+    MobileNumber nvarchar(max) NULL,
+    LanguageCode nvarchar(max) NULL,
+    RecordsPage int NULL,
+    GroupRecordsPage int NULL,
+    CounterReportRecords decimal(18,4) NULL,
+    IntervalCounterReport decimal(18,4) NULL,
     CreatedBy int NULL,
     CreatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
@@ -16641,20 +16830,6 @@ CREATE TABLE VELVINIX.SupportActions ( -- SupportActions
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL
-)
-GO
-CREATE TABLE dbo.V_NoncorporateTaxClassification ( -- NoncorporateTaxClassification
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    NoncorporateFK int NOT NULL,
-    SysRef nvarchar(max) NULL,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    TaxAuthorityFK int NOT NULL,
-    TaxClassificationFK int NOT NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL
 )
 GO
 CREATE TABLE dbo.V_PickupDetails ( -- PickupDetailsExtra
@@ -17827,6 +18002,7 @@ CREATE TABLE dbo.VesselName ( -- VesselName
 GO
 CREATE TABLE dbo.VesselNameAppnAttachment ( -- VesselNameAppnAttachment
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    VesselNameAppnAttachment1 nvarchar(max) NULL,
     VesselNameAppnFK int NOT NULL,
     Filename nvarchar(250) NULL,
     FileSize int NULL,
@@ -17873,7 +18049,8 @@ CREATE TABLE dbo.VesselNameAppnProcessingAction ( -- VesselNameAppnProcessingAct
     SysRowVersion bigint NOT NULL DEFAULT 0,
     UpdatedBy int NULL,
     UpdatedOn datetime NULL,
-    UniqueNo int NULL
+    UniqueNo int NULL,
+    VesselNameAppnProcessingAction1 nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.VesselNameAppnProcessingExceptions ( -- VesselNameAppnProcessingException
@@ -19958,6 +20135,60 @@ CREATE TABLE dbo.WsZbGetAccountBal ( -- WsZbGetAccountBal
     WsZbApiFK int NOT NULL
 )
 GO
+CREATE TABLE dbo.WsZbGetStatementTrans ( -- WsZbGetStatementTrans
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    WsZbGetStatementFK int NOT NULL,
+    ReferenceNo nvarchar(50) NULL,
+    TransDate datetime NULL,
+    ValueDate datetime NULL,
+    DrCr nvarchar(10) NULL,
+    Amt decimal(18,4) NULL,
+    DebitAmt decimal(18,4) NULL,
+    CreditAmt decimal(18,4) NULL,
+    Uncleared decimal(18,4) NULL,
+    DrBalance decimal(18,4) NULL,
+    CrBalance decimal(18,4) NULL,
+    Description nvarchar(250) NULL,
+    Ptid nvarchar(20) NULL,
+    PosterID nvarchar(20) NULL,
+    PosterName nvarchar(150) NULL,
+    TranCode nvarchar(50) NULL,
+    ItemType nvarchar(10) NULL,
+    OriginID nvarchar(10) NULL,
+    CheckNo nvarchar(20) NULL,
+    ParentPtid nvarchar(20) NULL,
+    SupervisorID nvarchar(20) NULL,
+    TfrAcctNo nvarchar(50) NULL,
+    TfrAcctType nvarchar(50) NULL,
+    PostingBranchNo nvarchar(20) NULL,
+    PostingBranchName nvarchar(150) NULL,
+    PostingTime datetime NULL,
+    ChannelID nvarchar(20) NULL,
+    TransPartyBankSortcode nvarchar(50) NULL,
+    TransPartyBankAccountNumber nvarchar(50) NULL,
+    TransPartyEmailCsv nvarchar(800) NULL,
+    TransPartyPhoneCsv nvarchar(800) NULL,
+    TransPartyBankAccountFK int NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(150) NULL,
+    DocNumber nvarchar(max) NULL,
+    Name1 nvarchar(max) NULL,
+    Name2 nvarchar(max) NULL,
+    Name3 nvarchar(max) NULL,
+    Name4 nvarchar(max) NULL,
+    IdentityNumber nvarchar(max) NULL,
+    FamilyID int NULL,
+    IdentifierTypeID int NULL,
+    VLID int NULL,
+    WorkplaceEntryID int NULL,
+    WorkplaceWahdaEntryID int NULL
+)
+GO
 CREATE TABLE dbo.XRequestTemplate ( -- RequestTemplate
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     CreatedBy int NULL,
@@ -20090,6 +20321,18 @@ CREATE TABLE dbo.ZB_ApiFunctions ( -- WsZbApi
     SysRowVersion bigint NOT NULL DEFAULT 0,
     HttpResponseEndPoint nvarchar(max) NULL,
     TransactionType nvarchar(max) NULL
+)
+GO
+CREATE TABLE dbo.ZPrepaidParking_PrepaidParkingAttachmentTypes ( -- PrepaidParkingAttachmentType
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    PrepaidParkingAttachmentTypeName nvarchar(150) NULL,
+    IsRequired bit NOT NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0
 )
 GO
 CREATE TABLE dbo._Add_SupportKbAttachmentType ( -- SupportKbAttachmentType
@@ -22574,11 +22817,16 @@ CREATE TABLE dbo.tbBalanceCheck ( -- BalanceCheck
     CreditCyclePeriodFK int NULL,
     ParentCustomerBankAccountFK int NULL,
     ParentDistributionAccountFK int NULL,
-    RunDate datetime NULL,
+    RunDate datetime NOT NULL,
     AmountAllocatedFCY decimal(18,4) NULL,
     AmountAllocatedLCY decimal(18,4) NULL,
     AmountCommittedFCY decimal(18,4) NULL,
-    AmountCommittedLCY decimal(18,4) NULL
+    AmountCommittedLCY decimal(18,4) NULL,
+    FundingLevel decimal(18,4) NULL,
+    AmtReportedPpcaBalLCY decimal(18,4) NULL,
+    AmtReportedPpcaBalFCY decimal(18,4) NULL,
+    AmtReportedMcaBalLCY decimal(18,4) NULL,
+    AmtReportedMcaBalFCY decimal(18,4) NULL
 )
 GO
 CREATE TABLE dbo.tbBankAccount ( -- BankAccount
@@ -23268,23 +23516,6 @@ CREATE TABLE dbo.tbBillItemDiscount ( -- BillItemDiscount
     Notes nvarchar(max) NULL,
     PostingChartFK int NULL,
     SysRef nvarchar(max) NULL,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL
-)
-GO
-CREATE TABLE dbo.tbBillMeter ( -- BillMeter
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    DeploymentDate datetime NULL,
-    InitialReading int NOT NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    IsInActive bit NOT NULL,
-    MakeModel nvarchar(max) NULL,
-    MeterSerial nvarchar(max) NULL,
-    Notes nvarchar(max) NULL,
-    PurchaseDate datetime NULL,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     UpdatedBy int NULL,
     UpdatedOn datetime NULL
@@ -26219,7 +26450,7 @@ GO
 CREATE TABLE dbo.tbCreditNotesTransaction ( -- CreditNotesTransaction
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     Amount decimal(18,4) NOT NULL,
-    CreateTime datetime NULL,
+    CreateTime datetime NOT NULL,
     CreatedBy int NULL,
     CreatedOn datetime NULL,
     Credit int NULL,
@@ -26238,7 +26469,9 @@ CREATE TABLE dbo.tbCreditNotesTransaction ( -- CreditNotesTransaction
     UnitsOfMeasureFK int NULL,
     UpdatedBy int NULL,
     UpdatedOn datetime NULL,
-    ValueDate datetime NULL
+    ValueDate datetime NULL,
+    MoneyIn decimal(18,4) NOT NULL,
+    MoneyOut decimal(18,4) NOT NULL
 )
 GO
 CREATE TABLE dbo.tbCrimeReporting ( -- CrimeReporting
@@ -26698,21 +26931,6 @@ CREATE TABLE dbo.tbCustomerPhone ( -- CustomerPhone
     IsWhatsApp bit NOT NULL,
     LoginEmail nvarchar(250) NULL,
     VerificationCount tinyint NULL
-)
-GO
-CREATE TABLE dbo.tbCustomerTaxAgent ( -- CustomerTaxAgent
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    TaxAgentFK int NOT NULL,
-    CustomerTaxAuthorityFK int NOT NULL,
-    DateAppointed datetime NOT NULL,
-    DateTerminated datetime NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
 )
 GO
 CREATE TABLE dbo.tbCustomerq ( -- Customerq
@@ -30239,40 +30457,6 @@ CREATE TABLE dbo.tbLicensedActivityType ( -- LicensedActivityType
     UpdatedOn datetime NULL
 )
 GO
-CREATE TABLE dbo.tbLicensedCustomerActivity ( -- LicensedCustomerActivity
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    LicensedCustomerFK int NOT NULL,
-    LicensedActivityTypeFK int NOT NULL,
-    AssignedPersonFK int NULL,
-    AddressStateFK int NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
-)
-GO
-CREATE TABLE dbo.tbLicensedCustomerRating ( -- LicensedCustomerRating
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    SiteEmailSmsCriteriaFK int NOT NULL,
-    SendEmail bit NOT NULL,
-    SendSms bit NOT NULL,
-    AddressStateFK int NULL,
-    LicensedCustomerFK int NOT NULL,
-    LicensedActivityTypeFK int NOT NULL,
-    RatedBy int NOT NULL,
-    Rating int NOT NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
-)
-GO
 CREATE TABLE dbo.tbLienType ( -- LienType
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     CreatedBy int NULL,
@@ -32781,6 +32965,8 @@ CREATE TABLE dbo.tbPlotOwnerShipProcessingException ( -- PlotOwnerShipProcessing
 GO
 CREATE TABLE dbo.tbPlotOwnershipByRelatives ( -- PlotOwnershipByRelatives
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    FatherFK int NOT NULL,
+    ExFatherFK int NULL,
     PlotOwnershipChangeFK int NOT NULL,
     PlotFK int NOT NULL,
     Owner int NOT NULL,
@@ -33027,18 +33213,6 @@ CREATE TABLE dbo.tbPrepaidParkingAttachment ( -- PrepaidParkingAttachment
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL,
     Base64Data nvarchar(max) NULL
-)
-GO
-CREATE TABLE dbo.tbPrepaidParkingAttachmentType ( -- PrepaidParkingAttachmentType
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    PrepaidParkingAttachmentTypeName nvarchar(150) NULL,
-    IsRequired bit NOT NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0
 )
 GO
 CREATE TABLE dbo.tbPrepaidParkingVehicle ( -- PrepaidParkingVehicle
@@ -33586,6 +33760,9 @@ CREATE TABLE dbo.tbProjectBilling ( -- ProjectBilling
 GO
 CREATE TABLE dbo.tbProjectReporting ( -- ProjectReporting
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    ProjectReportCCFK int NOT NULL,
+    ReportDate datetime NULL,
+    ReportingFrequncy int NOT NULL,
     ProjectStaffingFK int NOT NULL,
     ActionCount int NULL,
     ActionTaken nvarchar(max) NULL,
@@ -33974,23 +34151,6 @@ CREATE TABLE dbo.tbResourceType ( -- ResourceType
     TestAppUrl nvarchar(max) NULL
 )
 GO
-CREATE TABLE dbo.tbRestrictedIp ( -- RestrictedIp
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    Cidr tinyint NOT NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    CustomerFK int NULL,
-    EntryCount tinyint NULL,
-    IpAddress nvarchar(max) NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    NoncorporateFK int NULL,
-    SysRef nvarchar(max) NULL,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    UserDataFK int NULL
-)
-GO
 CREATE TABLE dbo.tbRevenueAccount ( -- RevenueAccount
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     RevenueFK int NOT NULL,
@@ -34069,21 +34229,6 @@ CREATE TABLE dbo.tbRewardPoint ( -- RewardPoint
     StartAmount decimal(18,4) NOT NULL,
     SysRef nvarchar(max) NULL,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL
-)
-GO
-CREATE TABLE dbo.tbRewardPointEarned ( -- RewardPointEarned
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    EarnedBy int NOT NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    PointsEarned int NOT NULL,
-    RewardPointFK int NOT NULL,
-    SysRef nvarchar(max) NULL,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    TransactionFK int NOT NULL,
     UpdatedBy int NULL,
     UpdatedOn datetime NULL
 )
@@ -34548,43 +34693,6 @@ CREATE TABLE dbo.tbShareType ( -- ShareType
     UpdatedBy int NULL,
     UpdatedOn datetime NULL,
     ShareTypeName nvarchar(max) NULL
-)
-GO
-CREATE TABLE dbo.tbShipment ( -- Shipment
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    SenderAddressFK int NULL,
-    RecipientAddressFK int NULL,
-    Sender nvarchar(max) NULL,
-    Recipient nvarchar(max) NULL,
-    DatePickedUp datetime NOT NULL,
-    ExpectedDeliveryDate datetime NULL,
-    ActualDeliveryDate datetime NULL,
-    TrackingNumber nvarchar(max) NULL,
-    StatusFK int NULL,
-    Cost nvarchar(max) NULL,
-    ContainerTypeFK int NOT NULL,
-    OriginPort int NOT NULL,
-    DestinationPort int NULL,
-    ShipmentDate datetime NOT NULL,
-    ArrivalDate datetime NULL,
-    ClearanceDate datetime NULL,
-    Carrier int NULL,
-    CarriageModeFK int NULL,
-    Shipper int NOT NULL,
-    Assignee int NOT NULL,
-    Owner int NULL,
-    ClearingAgent int NULL,
-    NotifyParty int NULL,
-    FormM nvarchar(max) NULL,
-    ShipmentValue decimal(18,4) NULL,
-    CurrencyFK int NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.tbShipmentChargesPayment ( -- ShipmentChargesPayment
@@ -35591,17 +35699,6 @@ CREATE TABLE dbo.tbTalviniaItems ( -- TalviniaItems
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL
-)
-GO
-CREATE TABLE dbo.tbTalviniaPurpose ( -- TalviniaPurpose
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    TalviniaPurposeName nvarchar(500) NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0
 )
 GO
 CREATE TABLE dbo.tbTalviniaWaiver ( -- TalviniaWaiver
@@ -36680,22 +36777,6 @@ CREATE TABLE dbo.tbTripRatingItem ( -- TripRatingItem
     SysRowVersion bigint NOT NULL DEFAULT 0
 )
 GO
-CREATE TABLE dbo.tbTruckRouting ( -- TruckRouting
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    WasteTruckFK int NOT NULL,
-    AddressStreetFK int NOT NULL,
-    ArrivalDateTime datetime NOT NULL,
-    DepartureDateTime datetime NULL,
-    DriverFK int NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(max) NULL
-)
-GO
 CREATE TABLE dbo.tbTypeOfConfidentialReport ( -- TypeOfConfidentialReport
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     TypeOfConfidentialReportName nvarchar(150) NULL,
@@ -37725,6 +37806,32 @@ CREATE TABLE dbo.tbVesselInsurance ( -- VesselInsurance
 GO
 CREATE TABLE dbo.tbVesselNameAppn ( -- VesselNameAppn
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    CustomerApplicantFK int NOT NULL,
+    DateApplied datetime NOT NULL,
+    DateRequired datetime NULL,
+    ExtContactName nvarchar(max) NULL,
+    ExtContactTelephone nvarchar(max) NULL,
+    IMONoRequired int NULL,
+    StatusCityAddedToNewName int NULL,
+    ActionedDate datetime NULL,
+    PageFileIdentifierFileNo nvarchar(max) NULL,
+    PageFileIdentifierPageFileNo1 nvarchar(max) NULL,
+    PageFileIdentifierPageFileNo2 nvarchar(max) NULL,
+    PageFileIdentifierPageFileNo3 nvarchar(max) NULL,
+    VesselNameAppnProcessingActionPK int NULL,
+    VesselNameAppnAttachmentForeignKeyPK int NULL,
+    VesselNameAppnAttachment nvarchar(max) NULL,
+    VesselNameAppnAttachment1 nvarchar(max) NULL,
+    VesselNameAppnAttachment2 nvarchar(max) NULL,
+    VesselNameAppnAttachment3 nvarchar(max) NULL,
+    VesselNameAppnProcessingAction nvarchar(max) NULL,
+    VesselNameAppnProcessingAction1 nvarchar(max) NULL,
+    VesselNameAppnProcessingAction2 nvarchar(max) NULL,
+    VesselNameAppnProcessingAction3 nvarchar(max) NULL,
+    DateCityPassed datetime NULL,
+    DateHMDPassed datetime NULL,
+    DateAuthorisedOnENRS datetime NULL,
+    RenewalDate datetime NULL,
     VesselFK int NOT NULL,
     ApplicantFK int NOT NULL,
     DateSubmitted datetime NOT NULL,
@@ -40856,60 +40963,6 @@ CREATE TABLE dbo.tbWsZbCibUploadServiceTrans ( -- WsZbCibUploadServiceTrans
     WsZbCibUploadServiceFK int NOT NULL
 )
 GO
-CREATE TABLE dbo.tbWsZbGetStatementTrans ( -- WsZbGetStatementTrans
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    WsZbGetStatementFK int NOT NULL,
-    ReferenceNo nvarchar(50) NULL,
-    TransDate datetime NULL,
-    ValueDate datetime NULL,
-    DrCr nvarchar(10) NULL,
-    Amt decimal(18,4) NULL,
-    DebitAmt decimal(18,4) NULL,
-    CreditAmt decimal(18,4) NULL,
-    Uncleared decimal(18,4) NULL,
-    DrBalance decimal(18,4) NULL,
-    CrBalance decimal(18,4) NULL,
-    Description nvarchar(250) NULL,
-    Ptid nvarchar(20) NULL,
-    PosterID nvarchar(20) NULL,
-    PosterName nvarchar(150) NULL,
-    TranCode nvarchar(50) NULL,
-    ItemType nvarchar(10) NULL,
-    OriginID nvarchar(10) NULL,
-    CheckNo nvarchar(20) NULL,
-    ParentPtid nvarchar(20) NULL,
-    SupervisorID nvarchar(20) NULL,
-    TfrAcctNo nvarchar(50) NULL,
-    TfrAcctType nvarchar(50) NULL,
-    PostingBranchNo nvarchar(20) NULL,
-    PostingBranchName nvarchar(150) NULL,
-    PostingTime datetime NULL,
-    ChannelID nvarchar(20) NULL,
-    TransPartyBankSortcode nvarchar(50) NULL,
-    TransPartyBankAccountNumber nvarchar(50) NULL,
-    TransPartyEmailCsv nvarchar(800) NULL,
-    TransPartyPhoneCsv nvarchar(800) NULL,
-    TransPartyBankAccountFK int NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL,
-    DocNumber nvarchar(max) NULL,
-    Name1 nvarchar(max) NULL,
-    Name2 nvarchar(max) NULL,
-    Name3 nvarchar(max) NULL,
-    Name4 nvarchar(max) NULL,
-    IdentityNumber nvarchar(max) NULL,
-    FamilyID int NULL,
-    IdentifierTypeID int NULL,
-    VLID int NULL,
-    WorkplaceEntryID int NULL,
-    WorkplaceWahdaEntryID int NULL
-)
-GO
 CREATE TABLE dbo.tbWsZbSendRequestTrans ( -- WsZbSendRequestTrans
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     WsZbSendRequestUserFK int NOT NULL,
@@ -41489,19 +41542,6 @@ CREATE TABLE dbo.tbxSysClient ( -- XSysClient
     MobilePhone nvarchar(2000) NULL
 )
 GO
-CREATE TABLE dbo.tbxSysClientCategory ( -- XSysClientCategory
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    ClientNameFK int NULL,
-    ParentFK int NULL,
-    CategoryName nvarchar(150) NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0
-)
-GO
 CREATE TABLE dbo.tbxValidation ( -- XValidation
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     TableName nvarchar(150) NULL,
@@ -41659,6 +41699,21 @@ CREATE TABLE dbo.type__akaphone ( -- GarvaliaPhone
     SysRowVersion bigint NOT NULL DEFAULT 0,
     UpdatedBy int NULL,
     UpdatedOn datetime NULL
+)
+GO
+CREATE TABLE dbo.uspProjectTeam ( -- ProjectTeam
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    TeamFK int NOT NULL,
+    TeamMemberFK int NOT NULL,
+    DateStarted datetime NOT NULL,
+    DateStopped datetime NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(150) NULL
 )
 GO
 CREATE TABLE dbo.usp_Create_WsBrarerexApi ( -- WsBrarerexApi
@@ -42364,8 +42419,6 @@ CREATE VIEW dbo.BillItem AS SELECT * FROM dbo.tbBillItem
 GO
 CREATE VIEW dbo.BillItemTax AS SELECT * FROM dbo.tblBillItemTaxes
 GO
-CREATE VIEW dbo.BillMeter AS SELECT * FROM dbo.tbBillMeter
-GO
 CREATE VIEW dbo.BillPaymentInstruction AS SELECT * FROM dbo.tbBillPaymentInstruction
 GO
 CREATE VIEW dbo.BillProcess AS SELECT * FROM dbo.tbBillProcess
@@ -42734,7 +42787,7 @@ CREATE VIEW dbo.NoncorporatePassport_ViewFn AS SELECT * FROM dbo.tbNoncorporateP
 GO
 CREATE VIEW dbo.NoncorporateQualification AS SELECT * FROM dbo.tbNoncorporateQualification
 GO
-CREATE VIEW dbo.NoncorporateTaxClassification AS SELECT * FROM dbo.V_NoncorporateTaxClassification
+CREATE VIEW dbo.NoncorporateTaxClassification AS SELECT * FROM dbo.USP_NoncorporateTaxClassification_INSERT
 GO
 CREATE VIEW dbo.NotifyAttachment AS SELECT * FROM dbo.tbNotifyAttachment
 GO
@@ -42798,6 +42851,8 @@ CREATE VIEW Production.VesselRegistries AS SELECT * FROM dbo.VesselRegistry
 GO
 CREATE VIEW dbo.Project AS SELECT * FROM dbo.tbProject
 GO
+CREATE VIEW dbo.ProjectTeam AS SELECT * FROM dbo.uspProjectTeam
+GO
 CREATE VIEW dbo.PropertyValuationCode AS SELECT * FROM dbo.Property_Valuation_Codes
 GO
 CREATE VIEW dbo.PublicEventPermitProcessingAction AS SELECT * FROM parkevents.PublicEventPermitProcessingAction
@@ -42816,6 +42871,8 @@ CREATE VIEW dbo.QueueLocation_Active AS SELECT * FROM dbo.queuelocation
 GO
 CREATE VIEW dbo.Rank AS SELECT * FROM dbo.Ranks
 GO
+CREATE VIEW dbo.RelatedTransactionType AS SELECT * FROM dbo.RelatedTransactionTypes
+GO
 CREATE VIEW dbo.ReminderEmail AS SELECT * FROM dbo.TableName
 GO
 CREATE VIEW dbo.RequestTemplate AS SELECT * FROM dbo.XRequestTemplate
@@ -42824,7 +42881,7 @@ CREATE VIEW dbo.ReversalRequest AS SELECT * FROM dbo.tbReversalRequest
 GO
 CREATE VIEW dbo.ReversalRequestProcessing AS SELECT * FROM dbo.tblReversals_RequestProcessings
 GO
-CREATE VIEW dbo.RewardPointEarned_View AS SELECT * FROM dbo.tbRewardPointEarned
+CREATE VIEW dbo.RewardPointEarned_View AS SELECT * FROM dbo.RewardPointEarned
 GO
 CREATE VIEW dbo.RewardPointExchange_View AS SELECT * FROM dbo.RewardPointExchange
 GO
@@ -42908,6 +42965,8 @@ CREATE VIEW dbo.TaxCategory AS SELECT * FROM dbo.tblTaxCategory
 GO
 CREATE VIEW dbo.TaxClassification AS SELECT * FROM dbo.tblConfig
 GO
+CREATE VIEW dbo.TaxClearance AS SELECT * FROM dbo.tbTaxClearance
+GO
 CREATE VIEW dbo.TaxFiling AS SELECT * FROM dbo.tbTaxFiling
 GO
 CREATE VIEW dbo.TaxFilingPayments AS SELECT * FROM dbo.tbTaxFilingPayments
@@ -42955,6 +43014,8 @@ GO
 CREATE VIEW dbo.V_BiometricIrisAttachment AS SELECT * FROM dbo.tbBiometricIrisAttachment
 GO
 CREATE VIEW dbo.V_CoursePrerequisite AS SELECT * FROM dbo.CoursePrerequisite
+GO
+CREATE VIEW dbo.V_NoncorporateTaxClassification AS SELECT * FROM dbo.USP_NoncorporateTaxClassification_INSERT
 GO
 CREATE VIEW dbo.V_TopUpGloTransDetails AS SELECT * FROM dbo.TopUpGloTransDetails
 GO
@@ -43218,7 +43279,7 @@ CREATE VIEW dbo.rvStaffIssueProgressAttachmentType AS SELECT * FROM dbo.StaffIss
 GO
 CREATE VIEW dbo.s AS SELECT * FROM dbo.____TableName
 GO
-CREATE VIEW selreTra.tbRelatedTransactionType AS SELECT * FROM dbo.RelatedTransactionType
+CREATE VIEW selreTra.tbRelatedTransactionType AS SELECT * FROM dbo.RelatedTransactionTypes
 GO
 CREATE VIEW dbo.spBankAccountSignatory_SEL AS SELECT * FROM dbo.BankAccountSignatory
 GO
@@ -43447,6 +43508,8 @@ GO
 CREATE VIEW dbo.tbBillItemBudget AS SELECT * FROM dbo.BillItemBudget
 GO
 CREATE VIEW dbo.tbBillItemTax AS SELECT * FROM dbo.tblBillItemTaxes
+GO
+CREATE VIEW dbo.tbBillMeter AS SELECT * FROM dbo.BillMeter
 GO
 CREATE VIEW dbo.tbBillMeterReadings AS SELECT * FROM dbo.BillMeterReadings
 GO
@@ -43909,6 +43972,8 @@ GO
 CREATE VIEW dbo.tbCustomerMandateSignatory AS SELECT * FROM dbo.CustomerMandateSignatory
 GO
 CREATE VIEW dbo.tbCustomerServiceFee AS SELECT * FROM dbo.CustomerServiceFee
+GO
+CREATE VIEW dbo.tbCustomerTaxAgent AS SELECT * FROM dbo.CustomerTaxAgentsView
 GO
 CREATE VIEW dbo.tbCustomerTaxAuthority AS SELECT * FROM dbo.HR_vwEmployees
 GO
@@ -44478,9 +44543,13 @@ CREATE VIEW dbo.tbLicensedActivityAttachment AS SELECT * FROM dbo.LicensedActivi
 GO
 CREATE VIEW dbo.tbLicensedCustomer AS SELECT * FROM dbo.LicensedCustomer
 GO
+CREATE VIEW dbo.tbLicensedCustomerActivity AS SELECT * FROM dbo.LicensedCustomerActivity
+GO
 CREATE VIEW dbo.tbLicensedCustomerAttachment AS SELECT * FROM dbo.LicensedCustomerAttachment
 GO
 CREATE VIEW dbo.tbLicensedCustomerAttachmentType AS SELECT * FROM dbo.LicensedCustomerAttachmentType
+GO
+CREATE VIEW dbo.tbLicensedCustomerRating AS SELECT * FROM dbo.LicensedCustomerRating
 GO
 CREATE VIEW dbo.tbLinkBook AS SELECT * FROM dbo.LinkBook
 GO
@@ -44616,7 +44685,7 @@ CREATE VIEW dbo.tbNoncorporatePassportAttachmentType AS SELECT * FROM dbo.Noncor
 GO
 CREATE VIEW dbo.tbNoncorporateTag AS SELECT * FROM dbo.NoncorporateTag
 GO
-CREATE VIEW dbo.tbNoncorporateTaxClassification AS SELECT * FROM dbo.V_NoncorporateTaxClassification
+CREATE VIEW dbo.tbNoncorporateTaxClassification AS SELECT * FROM dbo.USP_NoncorporateTaxClassification_INSERT
 GO
 CREATE VIEW dbo.tbNoncorporateType AS SELECT * FROM dbo.NoncorporateType
 GO
@@ -44840,6 +44909,8 @@ CREATE VIEW dbo.tbPortLocation AS SELECT * FROM dbo.PortLocation
 GO
 CREATE VIEW dbo.tbPostingAuthorisation AS SELECT * FROM Ope.PostingAuthorisation
 GO
+CREATE VIEW dbo.tbPrepaidParkingAttachmentType AS SELECT * FROM dbo.ZPrepaidParking_PrepaidParkingAttachmentTypes
+GO
 CREATE VIEW dbo.tbPrepaidParkingRecharge AS SELECT * FROM dbo.PrepaidParkingRecharge
 GO
 CREATE VIEW dbo.tbPrepaidParkingZone AS SELECT * FROM dbo.PrepaidParkingZone
@@ -44892,7 +44963,7 @@ CREATE VIEW dbo.tbProjectReportingAttachment AS SELECT * FROM dbo.ProjectReporti
 GO
 CREATE VIEW dbo.tbProjectStaffing AS SELECT * FROM dbo.ProjectStaffing
 GO
-CREATE VIEW dbo.tbProjectTeam AS SELECT * FROM dbo.ProjectTeam
+CREATE VIEW dbo.tbProjectTeam AS SELECT * FROM dbo.uspProjectTeam
 GO
 CREATE VIEW dbo.tbPropertyOwnershipChange AS SELECT * FROM dbo.PropertyOwnershipChange
 GO
@@ -44946,7 +45017,7 @@ CREATE VIEW dbo.tbRecipientType AS SELECT * FROM dbo.RecipientType
 GO
 CREATE VIEW dbo.tbRegistrationType AS SELECT * FROM dbo.RegistrationType
 GO
-CREATE VIEW dbo.tbRelatedTransactionType AS SELECT * FROM dbo.RelatedTransactionType
+CREATE VIEW dbo.tbRelatedTransactionType AS SELECT * FROM dbo.RelatedTransactionTypes
 GO
 CREATE VIEW dbo.tbReligion AS SELECT * FROM dbo.Religion
 GO
@@ -44964,6 +45035,8 @@ CREATE VIEW dbo.tbRequestTemplateProvider AS SELECT * FROM dbo.RequestTemplatePr
 GO
 CREATE VIEW dbo.tbRequestq AS SELECT * FROM dbo.Requestq
 GO
+CREATE VIEW dbo.tbRestrictedIp AS SELECT * FROM dbo.RestrictedIp
+GO
 CREATE VIEW dbo.tbRestrictionType AS SELECT * FROM dbo.RestrictionType
 GO
 CREATE VIEW dbo.tbReturnsType AS SELECT * FROM dbo.ReturnsType
@@ -44977,6 +45050,8 @@ GO
 CREATE VIEW dbo.tbReversalRequestProcessing AS SELECT * FROM dbo.tblReversals_RequestProcessings
 GO
 CREATE VIEW dbo.tbReversalRequestProcessingAction AS SELECT * FROM dbo.tblReversalRequestProcessingAction
+GO
+CREATE VIEW dbo.tbRewardPointEarned AS SELECT * FROM dbo.RewardPointEarned
 GO
 CREATE VIEW dbo.tbRewardPointExchange AS SELECT * FROM dbo.RewardPointExchange
 GO
@@ -45051,6 +45126,8 @@ GO
 CREATE VIEW dbo.tbSetup AS SELECT * FROM dbo.Erp_Setup
 GO
 CREATE VIEW dbo.tbSharesForfeitureType AS SELECT * FROM dbo.Push_SharesForfeitureType
+GO
+CREATE VIEW dbo.tbShipment AS SELECT * FROM dbo.Shipment
 GO
 CREATE VIEW dbo.tbShipmentAttachment AS SELECT * FROM dbo.ShipmentAttachment
 GO
@@ -45183,6 +45260,8 @@ GO
 CREATE VIEW dbo.tbTalviniaApplicationProcessingAction AS SELECT * FROM dbo.TalviniaApplicationProcessingAction
 GO
 CREATE VIEW dbo.tbTalviniaApplicationProcessingException AS SELECT * FROM dbo.TalviniaApplicationProcessingException
+GO
+CREATE VIEW dbo.tbTalviniaPurpose AS SELECT * FROM dbo.TalviniaPurpose
 GO
 CREATE VIEW dbo.tbTaxAgentCriteria AS SELECT * FROM dbo.TaxAgentCriteria
 GO
@@ -45771,6 +45850,8 @@ GO
 CREATE VIEW dbo.tbWsZbGetAccountBal AS SELECT * FROM dbo.WsZbGetAccountBal
 GO
 CREATE VIEW dbo.tbWsZbGetStatement AS SELECT * FROM dbo.vwWsZbGetStatement_Sys_
+GO
+CREATE VIEW dbo.tbWsZbGetStatementTrans AS SELECT * FROM dbo.WsZbGetStatementTrans
 GO
 CREATE VIEW dbo.tb_EmployeeTerminatedProcessingException AS SELECT * FROM dbo.ins_EmployeeTerminatedProcessingException
 GO
