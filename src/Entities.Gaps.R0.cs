@@ -1,0 +1,40 @@
+// Members that files of part r0 (issue 18) read on entity classes that lacked them, typed as their uses show, and
+// the entity classes they use that no file declared. Each block names the file that reads the members.
+using System;
+
+namespace ErpWeb.Services.Models
+{
+    // BusinessLogic_Job_JobCostWB.cs (the job-cost export picks its row by EntryID)
+    public partial class JobCost
+    {
+        public int EntryID { get; set; }
+    }
+
+    // BusinessLogic.276.cs (the settlement invoice reads the signed-in user's customer)
+    public partial class UserData
+    {
+        public int? ClientActualFK { get; set; }
+    }
+
+    // BusinessLogic.276.cs (the settlement invoice is dated by the quote's processing action)
+    public partial class InvoiceRequestQuotesProcessingAction
+    {
+        public DateTime? DateStarted { get; set; }
+    }
+
+    // CRUD.2199.cs (InsertWhtOnContractRemittance writes and reads back these columns)
+    public partial class WhtOnContractRemittance
+    {
+        public int WhtOnContractEntryID { get; set; }
+        public int WhtOnContractPartyTypeID { get; set; }
+        public int ProductCategoryID { get; set; }
+        public int ProductTypeID { get; set; }
+        public int SecurityCompanyTypeID { get; set; }
+        public decimal RemittancePercentage { get; set; }
+        public int SyntheticNumberOfPersonel { get; set; }
+        public decimal RemittanceAmount { get; set; }
+        public decimal RemittanceTakasAmount { get; set; }
+        public decimal RemittanceTakasQuantity { get; set; }
+        public int ReversedEntryID { get; set; }
+    }
+}

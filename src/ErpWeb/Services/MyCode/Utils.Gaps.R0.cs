@@ -1,0 +1,114 @@
+// Utils members that files of part r0 (issue 18) call and no file held. Each names the file that calls it.
+using System;
+using System.Collections.Generic;
+using System.Configuration;
+using System.Data;
+using System.Data.SqlClient;
+using System.Globalization;
+using System.Linq;
+using System.Threading.Tasks;
+using Dapper;
+
+namespace ErpWeb.Services.MyCode
+{
+    public static partial class Utils
+    {
+        /// <summary>
+        /// Runs insertCommand ("INSERT INTO Table", CRUD.1704.cs) as a new entry of entryType that takes the table's
+        /// defaults, and returns the new row's EntryID.
+        /// </summary>
+        public static async Task<int> NB(string insertCommand, string entryType)
+        {
+            using (SqlConnection connection = new SqlConnection(GetDataSource("", "", insertCommand)))
+            {
+                await connection.OpenAsync();
+                using (SqlCommand command = new SqlCommand(insertCommand + " DEFAULT VALUES; SELECT CAST(SCOPE_IDENTITY() AS int)", connection))
+                {
+                    command.CommandTimeout = 0;
+                    return Convert.ToInt32(await command.ExecuteScalarAsync(), CultureInfo.InvariantCulture);
+                }
+            }
+        }
+
+        /// <summary>
+        /// The column list of an insert into table (CRUD.2199.cs): the table's columns in their order, without the
+        /// first skipFirst and the last skipLast, ending with the four audit columns that start at auditFrom
+        /// (CreatedBy, CreatedOn, UpdatedBy, UpdatedOn); the columns after them take their defaults.
+        /// </summary>
+        public static string ColumnList(string table, int skipFirst, int skipLast, string auditFrom)
+        {
+            var columns = new List<string>();
+            using (SqlConnection connection = new SqlConnection(GetDataSource("", "", table)))
+            {
+                connection.Open();
+                using (SqlCommand command = new SqlCommand("SELECT COLUMN_NAME FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = @table ORDER BY ORDINAL_POSITION", connection))
+                {
+                    command.Parameters.AddWithValue("@table", table);
+                    using (SqlDataReader reader = command.ExecuteReader())
+                        while (reader.Read()) columns.Add(reader.GetString(0));
+                }
+            }
+            columns = columns.Skip(skipFirst).Take(Math.Max(0, columns.Count - skipFirst - skipLast)).ToList();
+            int audit = columns.FindIndex(c => string.Equals(c, auditFrom, StringComparison.OrdinalIgnoreCase));
+            if (audit >= 0) columns = columns.Take(audit + 4).ToList();
+            return string.Join(",", columns);
+        }
+
+        /// <summary>
+        /// The code of the application this site runs as (the AppCode setting; 1 when unset), which picks the query
+        /// of the job exports (BusinessLogic_Job_JobCostWB.cs).
+        /// </summary>
+        public static int GetAppCode()
+        {
+            string code = ConfigurationManager.AppSettings["AppCode"];
+            return string.IsNullOrEmpty(code) ? 1 : int.Parse(code, CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>A key or number as an int; 0 for null or an empty value (BusinessLogic.276.cs).</summary>
+        public static int GetInt(object value)
+        {
+            return value == null || value == DBNull.Value || string.IsNullOrEmpty(value.ToString()) ? 0 : Convert.ToInt32(value, CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>The first row of sql as a T (its columns by name), or null when it finds none (BusinessLogic.276.cs).</summary>
+        public static async Task<T> GetEntity<T>(string sql)
+        {
+            using (SqlConnection connection = new SqlConnection(GetDataSource("", "", sql)))
+            {
+                return await connection.QueryFirstOrDefaultAsync<T>(sql);
+            }
+        }
+
+        /// <summary>The rows of sql as a DataTable (synchronously; BusinessLogic.276.cs).</summary>
+        public static DataTable GetDT(string sql)
+        {
+            var table = new DataTable();
+            using (SqlConnection connection = new SqlConnection(GetDataSource("", "", sql)))
+            using (SqlDataAdapter adapter = new SqlDataAdapter(sql, connection))
+            {
+                adapter.Fill(table);
+            }
+            return table;
+        }
+
+        /// <summary>
+        /// The value of column in the row of T's table whose keyColumn is key, as text ("" when there is none;
+        /// BusinessLogic.276.cs names a product by its EntryID).
+        /// </summary>
+        public static string GetEntityValue<T>(string column, string keyColumn, string key) where T : new()
+        {
+            var tableName = typeof(T).GetProperty("_TableName");
+            string table = tableName != null ? (string)tableName.GetValue(new T(), null) : typeof(T).Name;
+            using (SqlConnection connection = new SqlConnection(GetDataSource("", "", table)))
+            {
+                connection.Open();
+                using (SqlCommand command = new SqlCommand("SELECT [" + column + "] FROM " + table + " WHERE [" + keyColumn + "] = @key", connection))
+                {
+                    command.Parameters.AddWithValue("@key", (object)key ?? DBNull.Value);
+                    object value = command.ExecuteScalar();
+                    return value == null || value == DBNull.Value ? "" : Convert.ToString(value, CultureInfo.InvariantCulture);
+                }
+            }
+        }
+    }
+}
