@@ -152,7 +152,7 @@ namespace ErpWeb.Services.Models
         public int BillBoardRateFK { get; set; }
         public int? BillBoardSiteFK { get; set; }
         public int? BillBoardSiteImageFK { get; set; }
-        public string BillBoardSiteImageFKBoardSiteImage { get; set; }
+        public BoardSiteImage BillBoardSiteImageFKBoardSiteImage { get; set; }
         public int? BillBoardTypeFK { get; set; }
         public int? BillDetailsFK { get; set; }
         public int? BillHeaderFK { get; set; }
@@ -180,7 +180,7 @@ namespace ErpWeb.Services.Models
         public int? UnitsOfMeasureFK { get; set; }
         public int? UpdatedBy { get; set; }
         public DateTime? UpdatedOn { get; set; }
-        public string BillBoardTypeFKBoardType { get; set; }
+        public BoardType BillBoardTypeFKBoardType { get; set; }
         public string BookingStatus { get; set; }
         public int? DurationInDays { get; set; }
     }

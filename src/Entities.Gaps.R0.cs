@@ -37,4 +37,30 @@ namespace ErpWeb.Services.Models
         public decimal RemittanceTakasQuantity { get; set; }
         public int ReversedEntryID { get; set; }
     }
+
+    // BusinessLogic.241.cs (the booking notice: its site, type and site image rows, its unit cost and requester)
+    public partial class BillBoardBooking
+    {
+        public BoardSite BillBoardSiteFKBoardSite { get; set; }
+        public decimal? UnitCost { get; set; }
+        public string RequestedByClient { get; set; }
+    }
+
+    /// <summary>The site of a billboard booking (BusinessLogic.241.cs shows its SiteName).</summary>
+    public partial class BoardSite
+    {
+        public string SiteName { get; set; }
+    }
+
+    /// <summary>The type of a billboard booking (BusinessLogic.241.cs shows its TypeName).</summary>
+    public partial class BoardType
+    {
+        public string TypeName { get; set; }
+    }
+
+    /// <summary>An image of a billboard site (BusinessLogic.241.cs shows ImageBoardImage as the image's source).</summary>
+    public partial class BoardSiteImage
+    {
+        public string ImageBoardImage { get; set; }
+    }
 }

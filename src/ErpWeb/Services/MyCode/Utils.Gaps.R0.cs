@@ -112,3 +112,51 @@ namespace ErpWeb.Services.MyCode
         }
     }
 }
+
+namespace ErpWeb.Services.MyCode
+{
+    public static partial class Utils
+    {
+        /// <summary>
+        /// The full path of a stored file (BusinessLogic.241.cs attaches it to a mail): its link (a folder under the
+        /// web root), then its name, a dot and its extension key, as the file's link in the same mail joins them.
+        /// </summary>
+        public static Task<string> GetFullFileNameAsync(string fileLink, string fileName, int? fileExtFK)
+        {
+            string folder = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, (fileLink ?? "").TrimStart('/', '\\').Replace('/', System.IO.Path.DirectorySeparatorChar));
+            return Task.FromResult(System.IO.Path.Combine(folder, fileName + "." + fileExtFK));
+        }
+
+        /// <summary>The site's base address, ending with "/" (scheme, host and application path of the current request).</summary>
+        public static string GetBaseUrl()
+        {
+            var request = System.Web.HttpContext.Current.Request;
+            return request.Url.GetLeftPart(UriPartial.Authority) + request.ApplicationPath.TrimEnd('/') + "/";
+        }
+    }
+}
+
+namespace ErpWeb.Services.MyCode
+{
+    public static partial class Utils
+    {
+        /// <summary>
+        /// Runs sql and returns the rows it gives as a DataTable (CRUD.532.cs deletes with it); pIsData as in
+        /// GetDTAsync: both kinds run as SQL text.
+        /// </summary>
+        public static Task<DataTable> M(string sql, bool pIsData)
+        {
+            return GetDTAsync(sql, pIsData, new SqlParameter[0]);
+        }
+
+        /// <summary>
+        /// The page pageNo (from 1) of pageSize rows of sql, which orders them itself (CRUD.532.cs); pIsData as in
+        /// GetDTAsync: both kinds run as SQL text.
+        /// </summary>
+        public static Task<SqlDataReader> V(string sql, bool pIsData, int pageSize, int pageNo)
+        {
+            return V(sql + " OFFSET " + ((Math.Max(pageNo, 1) - 1) * pageSize).ToString(CultureInfo.InvariantCulture)
+                + " ROWS FETCH NEXT " + pageSize.ToString(CultureInfo.InvariantCulture) + " ROWS ONLY");
+        }
+    }
+}
