@@ -160,3 +160,39 @@ namespace ErpWeb.Services.MyCode
         }
     }
 }
+
+namespace ErpWeb.Services.MyCode
+{
+    public static partial class Utils
+    {
+        /// <summary>
+        /// Sets a row's column to value through the procedure call sql, which names the row by its key (CRUD.1249.cs marks
+        /// a type deleted: IsDeleted to 1 for its NqrTypeName): the column, the value and the key column go to the
+        /// procedure as its further arguments, as the file hands other arguments on to its procedures; returns its rows.
+        /// </summary>
+        public static Task<SqlDataReader> KeyField(string sql, string column, string value, string keyColumn)
+        {
+            return V(sql + ", " + SingleQuotes(column) + ", " + SingleQuotes(value) + ", " + SingleQuotes(keyColumn));
+        }
+    }
+}
+
+namespace ErpWeb.Services.MyCode
+{
+    public static partial class Utils
+    {
+        /// <summary>
+        /// Runs the procedure with the parameters that parameterNames names ("EntryID=@EntryID": column, then the
+        /// procedure's parameter) and parameterValues gives ("EntryID=5"), as CRUD.1244.cs reads an application by its key
+        /// (where, the same condition, is what the procedure applies); returns its rows.
+        /// </summary>
+        public static Task<SqlDataReader> K(string procedure, string where, string parameterNames, string parameterValues)
+        {
+            var values = parameterValues.Split(',').Select(p => p.Split(new[] { '=' }, 2)).Where(p => p.Length == 2)
+                .ToDictionary(p => p[0].Trim(), p => p[1].Trim(), StringComparer.OrdinalIgnoreCase);
+            var args = parameterNames.Split(',').Select(p => p.Split(new[] { '=' }, 2)).Where(p => p.Length == 2 && values.ContainsKey(p[0].Trim()))
+                .Select(p => p[1].Trim() + "=" + values[p[0].Trim()]);
+            return V("EXEC " + procedure + " " + string.Join(", ", args));
+        }
+    }
+}
