@@ -9,7 +9,7 @@ namespace ErpWeb.Services.Models
     /// The strings and numbers that the application uses to populate the final document.
     /// </summary>
 	[Table("tbCmsValue", Schema = "dbo")]
-    public class CmsValue // TABLE:tbCmsValue
+    public partial class CmsValue // TABLE:tbCmsValue
     {
         #region Columns
 

@@ -211,7 +211,6 @@ namespace ErpWeb.Services.Models
             + "";
         }
         public string name { get; set; }
-        public string CmsFile { get; set; }
     }
 
     public partial class CmsValueAttachment_Search

@@ -10,7 +10,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
     [Table("tbRulingType", Schema = "dbo")]
-    public class RulingType
+    public partial class RulingType
     {
         public RulingType()
         {
