@@ -78,3 +78,16 @@ namespace ErpWeb.Services.Models
         }
     }
 }
+
+namespace ErpWeb.Services.Models
+{
+    // CRUD.1839.cs: a page of the search with a condition on its rows
+    public partial class LegalProceeding
+    {
+        /// <summary>ALL(search, pageNo, pageSize), its rows kept to condition when withCondition is set.</summary>
+        public static string ALL(string search, int pageNo, int pageSize, bool withCondition, string condition)
+        {
+            return ALL(search, pageNo, pageSize) + (withCondition ? ") WHERE " + condition : "");
+        }
+    }
+}

@@ -59,3 +59,28 @@ namespace ErpWeb.Services.MyCode
         }
     }
 }
+
+namespace ErpWeb.Services.MyCode.C
+{
+    /// <summary>The constants CRUD.1839.cs reads as MM.C.Constants.</summary>
+    public static class Constants
+    {
+        /// <summary>The SQL null, "null": the text an empty key stands for, as valNull writes it.</summary>
+        public const string NULL = "null";
+    }
+}
+
+namespace ErpWeb.Services.MyCode
+{
+    public static partial class Utils
+    {
+        /// <summary>
+        /// valNull in the form CRUD.1839.cs calls for its search text (valNull(txt, true, true)); it hands on to
+        /// valNull(value, isNumeric), whose literal the third flag does not change.
+        /// </summary>
+        public static string valNull(string value, bool isNumeric, bool asCondition)
+        {
+            return valNull(value, isNumeric);
+        }
+    }
+}
