@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
 {
     #region BillPayment
     [Table("tbBillPayment", Schema = "dbo")]
-    public class BillPayment
+    public partial class BillPayment
     {
         public BillPayment() { }
 
@@ -165,7 +165,7 @@ namespace ErpWeb.Services.Models
         }
         #endregion DTO methods
         public decimal Amount { get; set; }
-        public string DBTableName { get; set; }
+        public string DBTableName { get; set; } = "BillPayment";
         public DateTime Date { get; set; }
         public string Reference { get; set; }
     }

@@ -91,3 +91,21 @@ namespace ErpWeb.Services.Models
         }
     }
 }
+
+namespace ErpWeb.Services.Models
+{
+    // CRUD.1170.cs: the columns its conditions name, and the payments of one bill tracker
+    public partial class BillPayment
+    {
+        public const string f_BillTrackerFK = "BillTrackerFK";
+        public const string f_IsDeleted = "IsDeleted";
+        public const string f_IntField1 = "IntField1";
+
+        /// <summary>ALL(search, pageNo, pageSize) kept to the payments of this bill tracker.</summary>
+        public static string ALL(string search, int billTrackerFK, int pageNo, int pageSize)
+        {
+            string fk = billTrackerFK.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return ALL(search, pageNo, pageSize) + " ,@pBillTrackerFK_1=" + fk + " ,@pBillTrackerFK_2=" + fk;
+        }
+    }
+}

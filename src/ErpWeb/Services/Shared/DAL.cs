@@ -14,7 +14,7 @@ namespace ErpWeb.Services
     /// Data access for the model classes: lists of a model read with SQL (columns mapped to properties by name).
     /// An instance holds one connection, opened on first use and closed on Dispose.
     /// </summary>
-    public class DAL : IDisposable
+    public partial class DAL : IDisposable
     {
         /// <summary>Names of the database's schema objects.</summary>
         public static class Connections
