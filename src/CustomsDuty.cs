@@ -268,18 +268,19 @@ namespace ErpWeb.Services.Models
         public static string RowNext(int id, string search = "") => $"exec " + SysDataSP + " '" + SqlText(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)) + "'" + @",'" + SqlText(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + "'" + @",'CustomsDuty'" + @",'" + SqlText(ErpWeb.Services.MyCode.Utils.valNull(search)) + "        '" + @",-4," + id.ToString(CultureInfo.InvariantCulture);
 
         #endregion
-        public DateTime? ApprovalDate { get; set; }
+        public DateTime ApprovalDate { get; set; }
         public int? ApprovedBy { get; set; }
-        public int? AsycudaDocumentFK { get; set; }
+        public int AsycudaDocumentFK { get; set; }
         public int? ConsignmentPagingFK { get; set; }
         public DateTime? DutyDate { get; set; }
         public bool IsApproved { get; set; }
         public int? ManifestDocumentFK { get; set; }
-        public bool? MonthCleared { get; set; }
+        public int? MonthCleared { get; set; }
         public int TalviniaApplicationFK { get; set; }
         public int? TradePolicyFK { get; set; }
         public string ClearedBy { get; set; }
         public string TestedBy { get; set; }
+        public bool isTestOnly { get; set; }
     }
 
 }

@@ -14,7 +14,7 @@ using Newtonsoft.Json;
 namespace ErpWeb.Services.Models
 {
 	[Table("tbTalviniaApplicationProcessingAction", Schema = "dbo")]
-	public class TalviniaApplicationProcessingAction
+	public partial class TalviniaApplicationProcessingAction
 	{
 		public TalviniaApplicationProcessingAction()
 		{

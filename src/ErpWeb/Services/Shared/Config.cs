@@ -3,7 +3,7 @@ namespace ErpWeb.Services.MyCode
     /// <summary>
     /// Names the model classes build their table names and stored-procedure calls from.
     /// </summary>
-    public static class Config
+    public static partial class Config
     {
         /// <summary>Prefix of the table names (Employee is in tbEmployee).</summary>
         public const string tbNamePrefix = "tb";
