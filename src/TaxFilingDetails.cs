@@ -9,7 +9,7 @@ using static ErpWeb.Services.Models.DTO;
 namespace ErpWeb.Services.Models
 {
     [Table("tbTaxFilingDetails", Schema = "dbo")]
-    public class TaxFilingDetails
+    public partial class TaxFilingDetails
     {
         public string _ModelName { get { return "TaxFilingDetails"; } }
 
