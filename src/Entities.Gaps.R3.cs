@@ -60,4 +60,16 @@ namespace ErpWeb.Services.Models
         public decimal ScoreGivenByProfile { get; set; }
         public int CompanyID { get; set; }
     }
+
+    // BusinessLogic.638.cs: an assessment frequency, shown by its name
+    public partial class AssessmentFrequency
+    {
+        public string AFName { get; set; }
+    }
+
+    // BusinessLogic.638.cs: the department of an employee, as the id it converts to
+    public partial class Employee
+    {
+        public string Department { get; set; }
+    }
 }

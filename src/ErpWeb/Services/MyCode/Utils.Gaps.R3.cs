@@ -80,5 +80,14 @@ namespace ErpWeb.Services.MyCode
                 if (char.IsLetterOrDigit(c) || c == ' ' || c == '-' || c == '_') kept.Append(c);
             return kept.ToString();
         }
+
+        /// <summary>The UserData row of the signed-in user, or null (BusinessLogic.638.cs).</summary>
+        public static async Task<ErpWeb.Services.Models.UserData> GetCurrentUserInfo()
+        {
+            int userID;
+            int.TryParse(GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "0"), out userID);
+            var users = await ErpWeb.Services.Models.CRUD.UserData(userID);
+            return users == null ? null : System.Linq.Enumerable.FirstOrDefault(users);
+        }
     }
 }

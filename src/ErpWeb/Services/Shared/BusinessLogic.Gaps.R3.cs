@@ -54,6 +54,63 @@ namespace ErpWeb.Services.Models
             response.Flush();
         }
 
+        /// <summary>The rows sql gives with these parameters, read on a new connection; closing the reader closes it.</summary>
+        static SqlDataReader ReadWithParameters(string sql, params SqlParameter[] parameters)
+        {
+            var con = Utils.NewConnection();
+            try
+            {
+                con.Open();
+                using (var command = new SqlCommand(sql, con))
+                {
+                    command.Parameters.AddRange(parameters);
+                    return command.ExecuteReader(CommandBehavior.CloseConnection);
+                }
+            }
+            catch
+            {
+                con.Dispose();
+                throw;
+            }
+        }
+
+        /// <summary>The deployments of a department and KPI (BusinessLogic.638.cs mails only when there is none).</summary>
+        public static Task<System.Collections.Generic.List<Deployment>> Deployment_GetOneBy_DepartmentFK_And_KeyPerformanceIndicatorFK(int departmentFK, int keyPerformanceIndicatorFK)
+        {
+            return Task.FromResult(DTO.Deployment(ReadWithParameters("SELECT * FROM tbDeployment WHERE DepartmentFK = @dept AND KeyPerformanceIndicatorFK = @kpi AND IsDeleted = 0",
+                new SqlParameter("@dept", departmentFK), new SqlParameter("@kpi", keyPerformanceIndicatorFK))));
+        }
+
+        /// <summary>The EntryID of the department mapping of a department, 0 when it has none (BusinessLogic.638.cs).</summary>
+        public static async Task<int> DepartmentMapping_KpiSuggestionEmail_ByDepartmentFK(int departmentFK)
+        {
+            var mapping = DTO.DepartmentMapping(ReadWithParameters("SELECT * FROM DepartmentMapping WHERE DepartmentFK = @dept AND IsDeleted = 0",
+                new SqlParameter("@dept", departmentFK))).FirstOrDefault();
+            return await Task.FromResult(mapping == null ? 0 : mapping.EntryID);
+        }
+
+        /// <summary>The EntryID of a KPI, 0 when there is none of that id (BusinessLogic.638.cs).</summary>
+        public static async Task<int> KeyPerformanceIndicator_Notification_ById(int entryID)
+        {
+            var kpi = DTO.KeyPerformanceIndicator(ReadWithParameters("SELECT * FROM tbKeyPerformanceIndicator WHERE EntryID = @id",
+                new SqlParameter("@id", entryID))).FirstOrDefault();
+            return await Task.FromResult(kpi == null ? 0 : kpi.EntryID);
+        }
+
+        /// <summary>The department mapping of this EntryID, or null (BusinessLogic.638.cs names the department from it).</summary>
+        public static Task<DepartmentMapping> DepartmentMapping_GetOneById(int entryID)
+        {
+            return Task.FromResult(DTO.DepartmentMapping(ReadWithParameters("SELECT * FROM DepartmentMapping WHERE EntryID = @id",
+                new SqlParameter("@id", entryID))).FirstOrDefault());
+        }
+
+        /// <summary>The assessment frequency of this EntryID, or null (BusinessLogic.638.cs shows its name).</summary>
+        public static async Task<AssessmentFrequency> AssessmentFrequency_GetById(int entryID)
+        {
+            using (var rdr = ReadWithParameters("SELECT AFName FROM AssessmentFrequency WHERE EntryID = @id", new SqlParameter("@id", entryID)))
+                return await rdr.ReadAsync() ? new AssessmentFrequency { AFName = rdr["AFName"] as string } : null;
+        }
+
         static string CsvField(string text)
         {
             text = text ?? "";
@@ -73,6 +130,22 @@ namespace ErpWeb.Services.Models
                 var ds = new DataSet();
                 adapter.Fill(ds);
                 return ds;
+            }
+        }
+
+        /// <summary>The employee of the signed-in user (his Employee row by UserDataFK), or null (BusinessLogic.638.cs).</summary>
+        public static Task<Employee> GetUserEmployee()
+        {
+            int userID;
+            int.TryParse(Utils.GetSessionValue(Sessions.UserEntryID, "0"), out userID);
+            using (var con = Utils.NewConnection())
+            {
+                con.Open();
+                using (var command = new SqlCommand("SELECT * FROM tbEmployee WHERE UserDataFK = @user", con))
+                {
+                    command.Parameters.AddWithValue("@user", userID);
+                    return Task.FromResult(DTO.Employee(command.ExecuteReader()).FirstOrDefault());
+                }
             }
         }
 
