@@ -64,13 +64,6 @@ namespace ErpWeb.Services.MyCode
                 : " AND " + column + " = '" + date.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture) + "'";
         }
 
-        /// <summary>The appSettings value AppCode as a number, 0 when it is not set (BusinessLogic_Job_*.cs pick their query by it).</summary>
-        public static int GetAppCode()
-        {
-            int code;
-            return int.TryParse(GetConfigValue("AppCode"), NumberStyles.Integer, CultureInfo.InvariantCulture, out code) ? code : 0;
-        }
-
         /// <summary>The text with only letters, digits, spaces, '-' and '_' kept, for a file name (BusinessLogic_Job_*.cs).</summary>
         public static string CleanString(string text)
         {

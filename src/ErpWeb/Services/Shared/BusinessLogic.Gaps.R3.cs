@@ -13,46 +13,6 @@ namespace ErpWeb.Services.Models
 {
     public partial class BusinessLogic
     {
-        /// <summary>The message of the last export that failed (BusinessLogic_Job_*.cs write it and never rethrow).</summary>
-        public string bsErrorMsg;
-
-        /// <summary>
-        /// Sends the tables of ds to the current response as the download docName.xFormat (BusinessLogic_Job_JobHotelStay.cs):
-        /// "csv" as comma-separated text of the first table, any other format as a workbook with a sheet a table.
-        /// </summary>
-        public static async Task ExportDataSetIntoExcelSpreadsheet(string docName, DataSet ds, string xFormat)
-        {
-            var format = string.IsNullOrEmpty(xFormat) ? "xlsx" : xFormat.TrimStart('.').ToLowerInvariant();
-            byte[] bytes;
-            string contentType;
-            if (format == "csv")
-            {
-                var table = ds.Tables[0];
-                var lines = new System.Text.StringBuilder();
-                lines.AppendLine(string.Join(",", table.Columns.Cast<DataColumn>().Select(c => CsvField(c.ColumnName))));
-                foreach (DataRow row in table.Rows)
-                    lines.AppendLine(string.Join(",", row.ItemArray.Select(v => CsvField(Convert.ToString(v, System.Globalization.CultureInfo.InvariantCulture)))));
-                bytes = System.Text.Encoding.UTF8.GetBytes(lines.ToString());
-                contentType = "text/csv";
-            }
-            else
-            {
-                using (var package = new ExcelPackage())
-                {
-                    foreach (DataTable table in ds.Tables)
-                        package.Workbook.Worksheets.Add(string.IsNullOrEmpty(table.TableName) ? "Sheet" + (package.Workbook.Worksheets.Count + 1) : table.TableName)
-                            .Cells["A1"].LoadFromDataTable(table, true);
-                    bytes = package.GetAsByteArray();
-                }
-                contentType = "application/vnd.openxmlformats-officedocument.spreadsheetml.sheet";
-            }
-            var response = HttpContext.Current.Response;
-            response.Clear();
-            response.ContentType = contentType;
-            response.AddHeader("Content-Disposition", "attachment; filename=" + docName + "." + format);
-            await response.OutputStream.WriteAsync(bytes, 0, bytes.Length);
-            response.Flush();
-        }
 
         /// <summary>The rows sql gives with these parameters, read on a new connection; closing the reader closes it.</summary>
         static SqlDataReader ReadWithParameters(string sql, params SqlParameter[] parameters)
@@ -111,27 +71,10 @@ namespace ErpWeb.Services.Models
                 return await rdr.ReadAsync() ? new AssessmentFrequency { AFName = rdr["AFName"] as string } : null;
         }
 
-        static string CsvField(string text)
-        {
-            text = text ?? "";
-            return text.IndexOfAny(new[] { ',', '"', '\r', '\n' }) < 0 ? text : "\"" + text.Replace("\"", "\"\"") + "\"";
-        }
     }
 
     public static partial class CommonBusinessLogic
     {
-        /// <summary>The tables that sql gives, read on a new connection to the DefaultConnection database (BusinessLogic_Job_*.cs).</summary>
-        public static DataSet GetDataSet(string sql)
-        {
-            using (var con = Utils.NewConnection())
-            using (var command = new SqlCommand(sql, con))
-            using (var adapter = new SqlDataAdapter(command))
-            {
-                var ds = new DataSet();
-                adapter.Fill(ds);
-                return ds;
-            }
-        }
 
         /// <summary>The employee of the signed-in user (his Employee row by UserDataFK), or null (BusinessLogic.638.cs).</summary>
         public static Task<Employee> GetUserEmployee()
@@ -147,13 +90,6 @@ namespace ErpWeb.Services.Models
                     return Task.FromResult(DTO.Employee(command.ExecuteReader()).FirstOrDefault());
                 }
             }
-        }
-
-        /// <summary>The validation errors of e, one "Entity: Property: message" a line (BusinessLogic_Job_*.cs).</summary>
-        public static string GetEntityException(DbEntityValidationException e)
-        {
-            return string.Join(Environment.NewLine, e.EntityValidationErrors.SelectMany(r => r.ValidationErrors
-                .Select(v => r.Entry.Entity.GetType().Name + ": " + v.PropertyName + ": " + v.ErrorMessage)));
         }
 
         /// <summary>
