@@ -1632,7 +1632,6 @@ CREATE TABLE dbo.BillBoardBooking ( -- BillBoardBooking
     BillBoardRateFK int NOT NULL,
     BillBoardSiteFK int NULL,
     BillBoardSiteImageFK int NULL,
-    BillBoardSiteImageFKBoardSiteImage nvarchar(max) NULL,
     BillBoardTypeFK int NULL,
     BillDetailsFK int NULL,
     BillHeaderFK int NULL,
@@ -1658,9 +1657,10 @@ CREATE TABLE dbo.BillBoardBooking ( -- BillBoardBooking
     UnitsOfMeasureFK int NULL,
     UpdatedBy int NULL,
     UpdatedOn datetime NULL,
-    BillBoardTypeFKBoardType nvarchar(max) NULL,
     BookingStatus nvarchar(max) NULL,
-    DurationInDays int NULL
+    DurationInDays int NULL,
+    UnitCost decimal(18,4) NULL,
+    RequestedByClient nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.BillBoardBookingAttachment ( -- BillBoardBookingAttachment
@@ -1882,6 +1882,27 @@ CREATE TABLE dbo.BillMeterReadings ( -- BillMeterReadings
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL,
     DbServerTime datetime NULL
+)
+GO
+CREATE TABLE dbo.BillPayment ( -- BillPayment
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    BillTrackerFK int NOT NULL,
+    AmountPaid decimal(18,4) NOT NULL,
+    DatePaid datetime NOT NULL,
+    PaidBy int NOT NULL,
+    PmtCount int NULL,
+    PmtRef nvarchar(max) NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(max) NULL,
+    Amount decimal(18,4) NOT NULL,
+    DBTableName nvarchar(max) NULL,
+    Date datetime NOT NULL,
+    Reference nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.BillProcessDetails ( -- BillProcessDetails
@@ -3640,9 +3661,22 @@ CREATE TABLE dbo.ChangeOfNameAttachment ( -- ChangeOfNameAttachment
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     Base64Data nvarchar(max) NULL,
+    Title nvarchar(max) NULL,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(100) NULL,
     SysForServer nvarchar(500) NULL
+)
+GO
+CREATE TABLE dbo.ChangeOfNameAttachmentType ( -- ChangeOfNameAttachmentType
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    ChangeOfNameAttachmentTypeName nvarchar(250) NULL,
+    IsRequired bit NOT NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0
 )
 GO
 CREATE TABLE dbo.ChangeOfNameCorporate ( -- ChangeOfNameCorporate
@@ -4242,6 +4276,12 @@ CREATE TABLE dbo.ContractAttachment ( -- ContractAttachment
 GO
 CREATE TABLE dbo.ContractAwardRole ( -- ContractAwardRole
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    ContractAwardID int NOT NULL,
+    ContractAwardBoardID int NOT NULL,
+    MemberNo int NOT NULL,
+    ContractAwardProfileID int NOT NULL,
+    ScoreGivenByProfile decimal(18,4) NOT NULL,
+    CompanyID int NOT NULL,
     ContractAwardRoleName nvarchar(max) NULL,
     CreatedBy int NULL,
     CreatedOn datetime NULL,
@@ -4892,7 +4932,8 @@ CREATE TABLE dbo.CourseVenues ( -- CourseVenue
     BelongsTo int NULL,
     SysRef nvarchar(150) NULL,
     CourseFK int NOT NULL,
-    VenueFK int NOT NULL
+    VenueFK int NOT NULL,
+    LinkedTo int NOT NULL
 )
 GO
 CREATE TABLE dbo.CourtFilingAttachmentType ( -- CourtFilingAttachmentType
@@ -5266,7 +5307,7 @@ CREATE TABLE dbo.CustomerServiceFee ( -- CustomerServiceFee
     SourceTableFK int NULL
 )
 GO
-CREATE TABLE dbo.CustomerTaxAgentsView ( -- CustomerTaxAgent
+CREATE TABLE dbo.CustomerTaxAgents ( -- CustomerTaxAgent
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     TaxAgentFK int NOT NULL,
     CustomerTaxAuthorityFK int NOT NULL,
@@ -5363,18 +5404,19 @@ CREATE TABLE dbo.CustomsDutyO ( -- CustomsDuty
     SysRef nvarchar(150) NULL,
     BankTransactionFK int NULL,
     BankTransactionObjectFK int NULL,
-    ApprovalDate datetime NULL,
+    ApprovalDate datetime NOT NULL,
     ApprovedBy int NULL,
-    AsycudaDocumentFK int NULL,
+    AsycudaDocumentFK int NOT NULL,
     ConsignmentPagingFK int NULL,
     DutyDate datetime NULL,
     IsApproved bit NOT NULL,
     ManifestDocumentFK int NULL,
-    MonthCleared bit NULL,
+    MonthCleared int NULL,
     TalviniaApplicationFK int NOT NULL,
     TradePolicyFK int NULL,
     ClearedBy nvarchar(max) NULL,
-    TestedBy nvarchar(max) NULL
+    TestedBy nvarchar(max) NULL,
+    isTestOnly bit NOT NULL
 )
 GO
 CREATE TABLE dbo.CustomsDutyRates ( -- CustomsDutyRate
@@ -6244,6 +6286,18 @@ CREATE TABLE dbo.EX_EstimateRaw3000NetTWW ( -- WasteWaterCriteria
     WasteWaterCriteriaName nvarchar(max) NULL
 )
 GO
+CREATE TABLE dbo.EmailReceivedAttachmentType ( -- EmailReceivedAttachmentType
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    EmailReceivedAttachmentTypeName nvarchar(max) NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    IsRequired bit NOT NULL,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL
+)
+GO
 CREATE TABLE dbo.EmailReport ( -- EmailReport
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     ReportName nvarchar(550) NULL,
@@ -6913,6 +6967,31 @@ CREATE TABLE dbo.EntDataAssessmentType ( -- AssessmentType
     UpdatedBy int NULL,
     UpdatedOn datetime NULL,
     Value nvarchar(max) NULL
+)
+GO
+CREATE TABLE dbo.EntityUpdate ( -- PayHistoryPreviousYearsArrears
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    PayHistoryPreviousYearsArrearsPK int NULL,
+    IsProcessed nvarchar(max) NULL,
+    Deleted nvarchar(max) NULL,
+    EmployeeFK int NOT NULL,
+    PayItemFK int NOT NULL,
+    pYear smallint NOT NULL,
+    pMonth tinyint NOT NULL,
+    Amount decimal(18,4) NOT NULL,
+    CurrencyFK int NULL,
+    CustomerBankAccountFK int NULL,
+    DeductionBeneficiaryFK int NULL,
+    DeductionBeneficiaryAccountFK int NULL,
+    PayItemDeductionBeneficiaryFK int NULL,
+    PayItemScheduleFK int NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(150) NULL
 )
 GO
 CREATE TABLE dbo.EntryID ( -- InvoiceItemsWithNoBidding
@@ -8511,6 +8590,21 @@ CREATE TABLE dbo.IcePaymentEscrowAttachmentType ( -- IcePaymentEscrowAttachmentT
     UpdatedOn datetime NULL
 )
 GO
+CREATE TABLE dbo.In_SkypeParticipants ( -- SkypeParticipants
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    SkypeTopicFK int NOT NULL,
+    SkypeUserFK int NOT NULL,
+    DateAdded datetime NOT NULL,
+    ParticipantsID int NOT NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(150) NULL
+)
+GO
 CREATE TABLE dbo.IndustryClassification ( -- IndustryClassification
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     CreatedBy int NULL,
@@ -9389,6 +9483,7 @@ GO
 CREATE TABLE dbo.InvoiceRequestQuotesProcessingAction ( -- InvoiceRequestQuotesProcessingAction
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     ActionUser nvarchar(max) NULL,
+    DateStarted datetime NULL,
     ProcessingActionFK int NOT NULL,
     ParentFK int NULL,
     ActionBy int NOT NULL,
@@ -9653,6 +9748,10 @@ CREATE TABLE dbo.JobAuditFees ( -- JobAuditFees
     UpdatedOn datetime NULL
 )
 GO
+CREATE TABLE dbo.JobCost ( -- JobCost
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY
+)
+GO
 CREATE TABLE dbo.JobEntertainement ( -- JobEntertainement
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     UpdatedBy int NULL,
@@ -9907,6 +10006,22 @@ CREATE TABLE dbo.LR_MissingItemType ( -- MissingItemType
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE dbo.LReveneAccount ( -- RevenueAccount
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    RevenueFK int NOT NULL,
+    BankAccountFK int NOT NULL,
+    DateStarted datetime NOT NULL,
+    DateStopped datetime NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    IsActive bit NOT NULL,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(150) NULL
 )
 GO
 CREATE TABLE dbo.LandFeeDetails ( -- LandFeeDetails
@@ -10836,6 +10951,26 @@ CREATE TABLE dbo.MenuAssign ( -- MenuAssign
     ModifiedOn datetime NULL
 )
 GO
+CREATE TABLE dbo.MenuMaster ( -- MenuMaster
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    MenuMasterName nvarchar(max) NULL,
+    MenuTypeMstEntryID int NULL,
+    Parent_ID int NULL,
+    ModuleName nvarchar(max) NULL,
+    PageName nvarchar(max) NULL,
+    Window_ID nvarchar(max) NULL,
+    EntryID_For_Report nvarchar(max) NULL,
+    MakerCheckerRequired bit NULL,
+    WindowsActionRequired bit NULL,
+    IsActive bit NULL,
+    IsDeleted bit NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    ModifiedBy int NULL,
+    ModifiedOn datetime NULL,
+    SysRowVersion bigint NOT NULL DEFAULT 0
+)
+GO
 CREATE TABLE dbo.MissingItemReportAttachment ( -- MissingItemReportAttachment
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     MissingItemReportFK int NOT NULL,
@@ -11461,8 +11596,25 @@ CREATE TABLE dbo.NotifyPush ( -- NotifyPush
     SysRef nvarchar(150) NULL
 )
 GO
-CREATE TABLE dbo.NqrApplicationView ( -- NqrApplication
+CREATE TABLE dbo.NqrApplication ( -- NqrApplication
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    built_OtherCondition nvarchar(max) NULL,
+    EmailAddress nvarchar(150) NULL,
+    PhoneNumber decimal(18,4) NOT NULL,
+    MerchantName nvarchar(150) NULL,
+    CustomerFK int NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(150) NULL
+)
+GO
+CREATE TABLE dbo.NqrApplicationVm ( -- NqrApplicationVm
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    built_OtherCondition nvarchar(max) NULL,
     EmailAddress nvarchar(150) NULL,
     PhoneNumber decimal(18,4) NOT NULL,
     MerchantName nvarchar(150) NULL,
@@ -12013,6 +12165,28 @@ CREATE TABLE dbo.PayHistory ( -- PayHistory
     PayItemDeductionBeneficiaryFK int NULL,
     PayItemScheduleFK int NULL,
     PayGradeEmployeeFK int NULL
+)
+GO
+CREATE TABLE dbo.PayHistoryRemittance ( -- PayHistoryRemittance
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    CustomerFK int NOT NULL,
+    EmployeeFK int NULL,
+    NetAmount decimal(18,4) NOT NULL,
+    IsDeductionBeneficiary bit NOT NULL,
+    PayRollProcessFK int NOT NULL,
+    IcePaymentFK int NULL,
+    IsDeduction bit NOT NULL,
+    EmployerFK int NOT NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(150) NULL,
+    PayItemFK int NULL,
+    SuspensionTypeFK int NULL,
+    PaymentCount int NULL
 )
 GO
 CREATE TABLE dbo.PayHistoryRemitted ( -- PayHistoryRemitted
@@ -12710,6 +12884,25 @@ CREATE TABLE dbo.PlotEncumberanceProcessingException ( -- PlotEncumberanceProces
     SysRef nvarchar(150) NULL
 )
 GO
+CREATE TABLE dbo.PlotOwnerShip ( -- PlotOwnerShip
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    FiledByFK int NULL,
+    IsApprovalComplete bit NOT NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    LandFeeHeaderFK int NULL,
+    OwnerFK int NOT NULL,
+    OwnershipInterestPercent decimal(18,4) NULL,
+    PlotFK int NOT NULL,
+    RegisteredDate datetime NOT NULL,
+    SysRef nvarchar(max) NULL,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    TransferDate datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL
+)
+GO
 CREATE TABLE dbo.PlotOwnerShipChangeAttachmentType ( -- PlotOwnerShipChangeAttachmentType
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     CreatedBy int NULL,
@@ -12962,6 +13155,22 @@ CREATE TABLE dbo.ProbateAssetsLandDistribution ( -- ProbateAssetsLandDistributio
     SysRowVersion bigint NOT NULL DEFAULT 0,
     UpdatedBy int NULL,
     UpdatedOn datetime NULL
+)
+GO
+CREATE TABLE dbo.ProbateAssetsMovableItems ( -- ProbateAssetsMovableItems
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    ProbateFK int NOT NULL,
+    ItemDescription nvarchar(max) NULL,
+    CurrentValuation decimal(18,4) NOT NULL,
+    Notes nvarchar(max) NULL,
+    ProbateAttachmentFK int NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.ProbateAssetsMovableItemsDistribution ( -- ProbateAssetsMovableItemsDistribution
@@ -14697,21 +14906,6 @@ CREATE TABLE dbo.SkypeMessage ( -- SkypeMessage
     SysRef nvarchar(150) NULL
 )
 GO
-CREATE TABLE dbo.SkypeParticipants ( -- SkypeParticipants
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    SkypeTopicFK int NOT NULL,
-    SkypeUserFK int NOT NULL,
-    DateAdded datetime NOT NULL,
-    ParticipantsID int NOT NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
-)
-GO
 CREATE TABLE dbo.SkypeTopic ( -- SkypeTopic
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     TopicName nvarchar(250) NULL,
@@ -14768,6 +14962,19 @@ CREATE TABLE dbo.SocialMediaTalneViotachment ( -- SocialMediaTalneViotachment
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL,
     Base64Data nvarchar(max) NULL
+)
+GO
+CREATE TABLE dbo.SocialPreferenceHead ( -- SocialPreference
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    Notes nvarchar(max) NULL,
+    SocialPreferenceTypeFK int NOT NULL,
+    SysRef nvarchar(max) NULL,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL
 )
 GO
 CREATE TABLE dbo.SocialPreferenceType ( -- SocialPreferenceType
@@ -15248,6 +15455,62 @@ CREATE TABLE dbo.SuppliesTypes ( -- SuppliesType
     SysRowVersion bigint NOT NULL DEFAULT 0,
     UpdatedBy int NULL,
     UpdatedOn datetime NULL
+)
+GO
+CREATE TABLE dbo.Support ( -- Support
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    href nvarchar(max) NULL,
+    SupportNumber nvarchar(max) NULL,
+    OpenDate datetime NULL,
+    ClosedDate datetime NULL,
+    StatusClaim nvarchar(max) NULL,
+    Comments nvarchar(max) NULL,
+    ClaimUpdateDate datetime NULL,
+    CreatedDateTime datetime NULL,
+    AddressLocationFK int NULL,
+    BillDetailsFK int NULL,
+    ChatGroupFK int NULL,
+    ClientFK int NULL,
+    ConfirmedBy int NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    CustomerAffectedFK int NULL,
+    DateConfirmed datetime NULL,
+    DateResolved datetime NULL,
+    DateReviewed datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    IssueCategoryFK int NOT NULL,
+    IssueDetails nvarchar(max) NULL,
+    IssueSummary nvarchar(max) NULL,
+    ParentFK int NULL,
+    PriorityFK int NULL,
+    ProjectFK int NULL,
+    ReportedBy int NOT NULL,
+    ReviewedByFK int NULL,
+    SysRef nvarchar(max) NULL,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL
+)
+GO
+CREATE TABLE dbo.SupportAttachment ( -- SupportAttachment
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    Description nvarchar(max) NULL,
+    SysLog nvarchar(max) NULL,
+    SupportFK int NOT NULL,
+    Filename nvarchar(250) NULL,
+    FileSize int NULL,
+    MimeType nvarchar(150) NULL,
+    Notes nvarchar(50) NULL,
+    AttachmentType int NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(150) NULL,
+    Base64Data nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.SupportAttachmentType ( -- SupportAttachmentType
@@ -16773,6 +17036,7 @@ CREATE TABLE dbo.Users ( -- UserData
     GroupRecordsPage int NULL,
     CounterReportRecords decimal(18,4) NULL,
     IntervalCounterReport decimal(18,4) NULL,
+    ClientActualFK int NULL,
     CreatedBy int NULL,
     CreatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
@@ -16807,6 +17071,9 @@ CREATE TABLE dbo.Users ( -- UserData
 GO
 CREATE TABLE dbo.Usp_RulingType_Insert ( -- RulingType
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    BankAccountFK int NOT NULL,
+    DateStarted datetime NULL,
+    DateStopped datetime NULL,
     RulingTypeName nvarchar(250) NULL,
     CreatedBy int NULL,
     CreatedOn datetime NULL,
@@ -21755,27 +22022,6 @@ CREATE TABLE dbo.spr_PayRollProcess2Scripting ( -- PayRollProcessDetails
     SysRef nvarchar(150) NULL
 )
 GO
-CREATE TABLE dbo.spu_BillPayment_Create ( -- BillPayment
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    BillTrackerFK int NOT NULL,
-    AmountPaid decimal(18,4) NOT NULL,
-    DatePaid datetime NOT NULL,
-    PaidBy int NOT NULL,
-    PmtCount int NULL,
-    PmtRef nvarchar(max) NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(max) NULL,
-    Amount decimal(18,4) NOT NULL,
-    DBTableName nvarchar(max) NULL,
-    Date datetime NOT NULL,
-    Reference nvarchar(max) NULL
-)
-GO
 CREATE TABLE dbo.spw_CreateFramework ( -- GalriniaFramework
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     CreatedBy int NULL,
@@ -25333,19 +25579,14 @@ CREATE TABLE dbo.tbChangeOfName ( -- ChangeOfName
     UpdatedBy int NULL,
     UpdatedOn datetime NULL,
     ChallengeNo int NULL,
-    ConsultedPersonPhone nvarchar(max) NULL
-)
-GO
-CREATE TABLE dbo.tbChangeOfNameAttachmentType ( -- ChangeOfNameAttachmentType
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    ChangeOfNameAttachmentTypeName nvarchar(250) NULL,
-    IsRequired bit NOT NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0
+    ConsultedPersonPhone nvarchar(max) NULL,
+    CustomerApplicantFK int NOT NULL,
+    Customer nvarchar(max) NULL,
+    ConsultedPerson nvarchar(max) NULL,
+    HandleSummary nvarchar(max) NULL,
+    CustomerNote nvarchar(max) NULL,
+    OfficialDocumentNotification bit NOT NULL,
+    ApplicantConfirmationIndicator bit NOT NULL
 )
 GO
 CREATE TABLE dbo.tbChargeType ( -- ChargeType
@@ -25556,7 +25797,11 @@ CREATE TABLE dbo.tbCmsValue ( -- CmsValue
     Priority int NOT NULL,
     Text1 nchar(1) NOT NULL,
     Title nvarchar(max) NULL,
-    CustomType nvarchar(max) NULL
+    CustomType nvarchar(max) NULL,
+    Content nvarchar(max) NULL,
+    Alias nvarchar(max) NULL,
+    Alias2 nvarchar(max) NULL,
+    Command nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.tbCollectionTrend ( -- CollectionTrend
@@ -25842,6 +26087,23 @@ CREATE TABLE dbo.tbContractAward ( -- ContractAward
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL,
     AwardedBy int NOT NULL
+)
+GO
+CREATE TABLE dbo.tbContractAwardMilestone ( -- ContractAwardMilestone
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    MilestoneName nvarchar(150) NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    Iid int NOT NULL,
+    IsPopup bit NOT NULL,
+    MailerBaseUrl nvarchar(max) NULL,
+    RequestUrl nvarchar(max) NULL,
+    TestAppReplAt nvarchar(max) NULL,
+    TestAppUrl nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.tbContractType ( -- ContractType
@@ -26696,7 +26958,8 @@ CREATE TABLE dbo.tbCustomerBankAccount ( -- CustomerBankAccount
     UpdatedBy int NULL,
     UpdatedOn datetime NULL,
     HasValue bit NOT NULL,
-    Value nvarchar(max) NULL
+    Value nvarchar(max) NULL,
+    BankAccountFK int NULL
 )
 GO
 CREATE TABLE dbo.tbCustomerBankAccountGroup ( -- CustomerBankAccountGroup
@@ -27646,18 +27909,6 @@ CREATE TABLE dbo.tbEmailReceivedAttachment ( -- EmailReceivedAttachment
     Base64Data nvarchar(max) NULL
 )
 GO
-CREATE TABLE dbo.tbEmailReceivedAttachmentType ( -- EmailReceivedAttachmentType
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    EmailReceivedAttachmentTypeName nvarchar(max) NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    IsRequired bit NOT NULL,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL
-)
-GO
 CREATE TABLE dbo.tbEmailReportList ( -- EmailReportList
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     CreatedBy int NULL,
@@ -27803,7 +28054,8 @@ CREATE TABLE dbo.tbEmployee ( -- Employee
     SMSPhoneNumber nvarchar(max) NULL,
     TitleID_FK int NULL,
     UserName nvarchar(max) NULL,
-    PencomID2 nvarchar(max) NULL
+    PencomID2 nvarchar(max) NULL,
+    Department nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.tbEmployeeAgent ( -- EmployeeAgent
@@ -32037,50 +32289,6 @@ CREATE TABLE dbo.tbPayGroup ( -- PayGroup
     PayGrade nvarchar(max) NULL
 )
 GO
-CREATE TABLE dbo.tbPayHistoryPreviousYearsArrears ( -- PayHistoryPreviousYearsArrears
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    EmployeeFK int NOT NULL,
-    PayItemFK int NOT NULL,
-    pYear smallint NOT NULL,
-    pMonth tinyint NOT NULL,
-    Amount decimal(18,4) NOT NULL,
-    CurrencyFK int NULL,
-    CustomerBankAccountFK int NULL,
-    DeductionBeneficiaryFK int NULL,
-    DeductionBeneficiaryAccountFK int NULL,
-    PayItemDeductionBeneficiaryFK int NULL,
-    PayItemScheduleFK int NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
-)
-GO
-CREATE TABLE dbo.tbPayHistoryRemittance ( -- PayHistoryRemittance
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    CustomerFK int NOT NULL,
-    EmployeeFK int NULL,
-    NetAmount decimal(18,4) NOT NULL,
-    IsDeductionBeneficiary bit NOT NULL,
-    PayRollProcessFK int NOT NULL,
-    IcePaymentFK int NULL,
-    IsDeduction bit NOT NULL,
-    EmployerFK int NOT NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL,
-    PayItemFK int NULL,
-    SuspensionTypeFK int NULL,
-    PaymentCount int NULL
-)
-GO
 CREATE TABLE dbo.tbPayItem ( -- PayItem
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     ParentFK int NULL,
@@ -32841,25 +33049,6 @@ CREATE TABLE dbo.tbPlotEncumberanceAttachmentType ( -- PlotEncumberanceAttachmen
     UpdatedOn datetime NULL
 )
 GO
-CREATE TABLE dbo.tbPlotOwnerShip ( -- PlotOwnerShip
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    FiledByFK int NULL,
-    IsApprovalComplete bit NOT NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    LandFeeHeaderFK int NULL,
-    OwnerFK int NOT NULL,
-    OwnershipInterestPercent decimal(18,4) NULL,
-    PlotFK int NOT NULL,
-    RegisteredDate datetime NOT NULL,
-    SysRef nvarchar(max) NULL,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    TransferDate datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL
-)
-GO
 CREATE TABLE dbo.tbPlotOwnerShipAttachment ( -- PlotOwnerShipAttachment
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     PlotOwnerShipFK int NOT NULL,
@@ -33460,22 +33649,6 @@ CREATE TABLE dbo.tbProbateAssetsLifeInsurancePolicyDistribution ( -- ProbateAsse
     ProbateAssetsLifeInsurancePolicyFK int NOT NULL,
     ProbateRelativesFK int NOT NULL,
     AmountDue decimal(18,4) NOT NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(max) NULL
-)
-GO
-CREATE TABLE dbo.tbProbateAssetsMovableItems ( -- ProbateAssetsMovableItems
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    ProbateFK int NOT NULL,
-    ItemDescription nvarchar(max) NULL,
-    CurrentValuation decimal(18,4) NOT NULL,
-    Notes nvarchar(max) NULL,
-    ProbateAttachmentFK int NULL,
     CreatedBy int NULL,
     CreatedOn datetime NULL,
     UpdatedBy int NULL,
@@ -34149,22 +34322,6 @@ CREATE TABLE dbo.tbResourceType ( -- ResourceType
     RequestUrl nvarchar(max) NULL,
     TestAppReplAt nvarchar(max) NULL,
     TestAppUrl nvarchar(max) NULL
-)
-GO
-CREATE TABLE dbo.tbRevenueAccount ( -- RevenueAccount
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    RevenueFK int NOT NULL,
-    BankAccountFK int NOT NULL,
-    DateStarted datetime NOT NULL,
-    DateStopped datetime NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    IsActive bit NOT NULL,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
 )
 GO
 CREATE TABLE dbo.tbReversalRequest ( -- ReversalRequest
@@ -34864,19 +35021,6 @@ CREATE TABLE dbo.tbSocialMediaTalneViotachmentType ( -- SocialMediaTalneViotachm
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0
-)
-GO
-CREATE TABLE dbo.tbSocialPreference ( -- SocialPreference
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    Notes nvarchar(max) NULL,
-    SocialPreferenceTypeFK int NOT NULL,
-    SysRef nvarchar(max) NULL,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL
 )
 GO
 CREATE TABLE dbo.tbSoftwareLicensePurchased ( -- SoftwareLicensePurchased
@@ -35602,61 +35746,6 @@ CREATE TABLE dbo.tbSubscriptionSubscribers ( -- SubscriptionSubscribers
     SysRef nvarchar(max) NULL
 )
 GO
-CREATE TABLE dbo.tbSupport ( -- Support
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    href nvarchar(max) NULL,
-    SupportNumber nvarchar(max) NULL,
-    OpenDate datetime NULL,
-    ClosedDate datetime NULL,
-    StatusClaim nvarchar(max) NULL,
-    Comments nvarchar(max) NULL,
-    ClaimUpdateDate datetime NULL,
-    CreatedDateTime datetime NULL,
-    AddressLocationFK int NULL,
-    BillDetailsFK int NULL,
-    ChatGroupFK int NULL,
-    ClientFK int NULL,
-    ConfirmedBy int NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    CustomerAffectedFK int NULL,
-    DateConfirmed datetime NULL,
-    DateResolved datetime NULL,
-    DateReviewed datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    IssueCategoryFK int NOT NULL,
-    IssueDetails nvarchar(max) NULL,
-    IssueSummary nvarchar(max) NULL,
-    ParentFK int NULL,
-    PriorityFK int NULL,
-    ProjectFK int NULL,
-    ReportedBy int NOT NULL,
-    ReviewedByFK int NULL,
-    SysRef nvarchar(max) NULL,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL
-)
-GO
-CREATE TABLE dbo.tbSupportAttachment ( -- SupportAttachment
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    Description nvarchar(max) NULL,
-    SupportFK int NOT NULL,
-    Filename nvarchar(250) NULL,
-    FileSize int NULL,
-    MimeType nvarchar(150) NULL,
-    Notes nvarchar(50) NULL,
-    AttachmentType int NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL,
-    Base64Data nvarchar(max) NULL
-)
-GO
 CREATE TABLE dbo.tbTalviniaApplicationAttachmentType ( -- TalviniaApplicationAttachmentType
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     TalviniaApplicationAttachmentTypeName nvarchar(150) NULL,
@@ -36014,6 +36103,9 @@ CREATE TABLE dbo.tbTaxFilingAttachmentType ( -- TaxFilingAttachmentType
 GO
 CREATE TABLE dbo.tbTaxFilingDetails ( -- TaxFilingDetails
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    Name nvarchar(max) NULL,
+    Description nvarchar(max) NULL,
+    IsActive bit NOT NULL,
     TaxFilingFK int NOT NULL,
     IncomeSourceFK int NOT NULL,
     TaxableItemFK int NOT NULL,
@@ -36068,20 +36160,6 @@ CREATE TABLE dbo.tbTaxFilingPayments ( -- TaxFilingPayments
     TaxFilingFK int NOT NULL,
     UpdatedBy int NULL,
     UpdatedOn datetime NULL
-)
-GO
-CREATE TABLE dbo.tbTaxFilingPaymentsDetails ( -- TaxFilingPaymentsDetails
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    TaxFilingPaymentsFK int NOT NULL,
-    TaxFilingDetailsFK int NOT NULL,
-    ReconciledAmount decimal(18,4) NOT NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
 )
 GO
 CREATE TABLE dbo.tbTaxFilingProcessing ( -- TaxFilingProcessing
@@ -38166,6 +38244,17 @@ CREATE TABLE dbo.tbWhtOnContract ( -- WhtOnContract
 GO
 CREATE TABLE dbo.tbWhtOnContractRemittance ( -- WhtOnContractRemittance
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    WhtOnContractEntryID int NOT NULL,
+    WhtOnContractPartyTypeID int NOT NULL,
+    ProductCategoryID int NOT NULL,
+    ProductTypeID int NOT NULL,
+    SecurityCompanyTypeID int NOT NULL,
+    RemittancePercentage decimal(18,4) NOT NULL,
+    SyntheticNumberOfPersonel int NOT NULL,
+    RemittanceAmount decimal(18,4) NOT NULL,
+    RemittanceTakasAmount decimal(18,4) NOT NULL,
+    RemittanceTakasQuantity decimal(18,4) NOT NULL,
+    ReversedEntryID int NOT NULL,
     WhtOnContractFK int NOT NULL,
     AmountPaid decimal(18,4) NOT NULL,
     CurrencyFK int NULL,
@@ -41026,6 +41115,20 @@ CREATE TABLE dbo.tbWsZbSendRequestUser ( -- WsZbSendRequestUser
     WsZbApiFK int NOT NULL
 )
 GO
+CREATE TABLE dbo.tb_taxfilingpaymentsdetails ( -- TaxFilingPaymentsDetails
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    TaxFilingPaymentsFK int NOT NULL,
+    TaxFilingDetailsFK int NOT NULL,
+    ReconciledAmount decimal(18,4) NOT NULL,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    SysRef nvarchar(150) NULL
+)
+GO
 CREATE TABLE dbo.tbipList ( -- IpList
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     Email nvarchar(150) NULL,
@@ -41073,8 +41176,7 @@ CREATE TABLE dbo.tblCmsValueAttachment ( -- CmsValueAttachment
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL,
     Base64Data nvarchar(max) NULL,
-    name nvarchar(max) NULL,
-    CmsFile nvarchar(max) NULL
+    name nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.tblConfig ( -- TaxClassification
@@ -41772,23 +41874,6 @@ CREATE TABLE dbo.usp_ProbateAssetsLand_Update ( -- ProbateAssetsLand
     UpdatedOn datetime NULL
 )
 GO
-CREATE TABLE dbo.usp_Q_InsEntity_AIW_ContractAwardMilestoneEntity ( -- ContractAwardMilestone
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    MilestoneName nvarchar(150) NULL,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    Iid int NOT NULL,
-    IsPopup bit NOT NULL,
-    MailerBaseUrl nvarchar(max) NULL,
-    RequestUrl nvarchar(max) NULL,
-    TestAppReplAt nvarchar(max) NULL,
-    TestAppUrl nvarchar(max) NULL
-)
-GO
 CREATE TABLE dbo.usp_WsGlobalPayApi_iOne ( -- WsGlobalPayApi
     EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     FunctionName nvarchar(max) NULL,
@@ -42425,6 +42510,8 @@ CREATE VIEW dbo.BillProcess AS SELECT * FROM dbo.tbBillProcess
 GO
 CREATE VIEW dbo.BillService AS SELECT * FROM dbo.tbBillService
 GO
+CREATE VIEW dbo.BillTracker AS SELECT * FROM dbo.spInvSetBillTracker
+GO
 CREATE VIEW dbo.BillTypes AS SELECT * FROM dbo.BillType
 GO
 CREATE VIEW dbo.BilledMeter AS SELECT * FROM dbo.____TableName
@@ -42557,7 +42644,11 @@ CREATE VIEW dbo.CustomerFullName AS SELECT * FROM dbo.tbCustomerFullName
 GO
 CREATE VIEW dbo.CustomerIdentification AS SELECT * FROM dbo.tbCustomerIdentification
 GO
+CREATE VIEW dbo.CustomerTaxAgentsView AS SELECT * FROM dbo.CustomerTaxAgents
+GO
 CREATE VIEW dbo.CustomerTaxAuthority AS SELECT * FROM dbo.HR_vwEmployees
+GO
+CREATE VIEW dbo.CustomsDuty AS SELECT * FROM dbo.CustomsDutyO
 GO
 CREATE VIEW dbo.DORVIVIK_APP_API_Schedule_AlertsDetails AS SELECT * FROM dbo.ClassAssignmentResults
 GO
@@ -42679,6 +42770,8 @@ CREATE VIEW dbo.InvoiceRequestAttachment AS SELECT * FROM dbo.INVOICE_REQUEST_AT
 GO
 CREATE VIEW dbo.InvoiceRequestQuotes AS SELECT * FROM dbo.tbInvoiceRequestQuotes
 GO
+CREATE VIEW dbo.InvoiceRequestQuotesDetails AS SELECT * FROM dbo.tbInvoiceRequestQuotesDetails
+GO
 CREATE VIEW dbo.J00yod AS SELECT * FROM dbo.tbAssessmentBasis
 GO
 CREATE VIEW dbo.J00yw0 AS SELECT * FROM dbo.tbExpertiseAssessment
@@ -42795,6 +42888,8 @@ CREATE VIEW dbo.NotifyAttachmentType AS SELECT * FROM dbo.tbNotifyAttachmentType
 GO
 CREATE VIEW dbo.NotifySms AS SELECT * FROM dbo.NotificationSmsQueue
 GO
+CREATE VIEW dbo.NqrApplicationView AS SELECT * FROM dbo.NqrApplication
+GO
 CREATE VIEW dbo.ObjectMenu AS SELECT * FROM dbo.tbObjectMenu
 GO
 CREATE VIEW dbo.Occupation AS SELECT * FROM dbo.tbOccupation
@@ -42809,6 +42904,8 @@ CREATE VIEW dbo.PatientProfileAttachmentType AS SELECT * FROM dbo.SPPatientProfi
 GO
 CREATE VIEW dbo.PayGradeEmployee AS SELECT * FROM dbo.tbPayGradeEmployee
 GO
+CREATE VIEW dbo.PayHistoryPreviousYearsArrears AS SELECT * FROM dbo.EntityUpdate
+GO
 CREATE VIEW dbo.PayRollProcessProcessing AS SELECT * FROM dbo.tbPayRollProcessProcessing
 GO
 CREATE VIEW dbo.PayRollProcessProcessingException AS SELECT * FROM dbo.ESS_PayRollProcessProcessingException
@@ -42816,6 +42913,8 @@ GO
 CREATE VIEW dbo.PaymentGateway AS SELECT * FROM dbo.tbPaymentGateway
 GO
 CREATE VIEW dbo.PayrollFiling AS SELECT * FROM dbo.PayrollProcess_Create
+GO
+CREATE VIEW dbo.PayrollItem AS SELECT * FROM dbo.tbPayrollItem
 GO
 CREATE VIEW dbo.PayrollPaymentInstruction AS SELECT * FROM dbo.tbPayrollPaymentInstruction
 GO
@@ -42834,8 +42933,6 @@ GO
 CREATE VIEW dbo.PlotCoordinates AS SELECT * FROM dbo.spPlotCoordinates
 GO
 CREATE VIEW dbo.PlotEncumberanceProcessingQV1 AS SELECT * FROM dbo.PlotEncumberanceProcessing
-GO
-CREATE VIEW dbo.PlotOwnerShip AS SELECT * FROM dbo.tbPlotOwnerShip
 GO
 CREATE VIEW dbo.PlotOwnershipChange AS SELECT * FROM dbo.tbPlotOwnershipChange
 GO
@@ -42913,6 +43010,8 @@ CREATE VIEW dbo.SharesForfeitureType AS SELECT * FROM dbo.Push_SharesForfeitureT
 GO
 CREATE VIEW dbo.ShipmentItemsAttachment_X AS SELECT * FROM dbo.ShipmentItemsAttachment
 GO
+CREATE VIEW dbo.SkypeParticipants AS SELECT * FROM dbo.In_SkypeParticipants
+GO
 CREATE VIEW Sled.EmployeeEquipment AS SELECT * FROM dbo.EmployeeEquipment
 GO
 CREATE VIEW dbo.SocialMediaTalneViotachmentView AS SELECT * FROM dbo.SocialMediaTalneViotachment
@@ -42943,7 +43042,7 @@ CREATE VIEW dbo.Super_tbRoomCategory AS SELECT * FROM dbo.tbRoomCategory
 GO
 CREATE VIEW dbo.SuppliesType AS SELECT * FROM dbo.SuppliesTypes
 GO
-CREATE VIEW dbo.SupportAttachment_View AS SELECT * FROM dbo.tbSupportAttachment
+CREATE VIEW dbo.SupportAttachment_View AS SELECT * FROM dbo.SupportAttachment
 GO
 CREATE VIEW dbo.TBL_TopUp_CA_Active AS SELECT * FROM dbo.tbTopupGloClient
 GO
@@ -42954,6 +43053,8 @@ GO
 CREATE VIEW dbo.TR AS SELECT * FROM dbo.TaxRate
 GO
 CREATE VIEW dbo.Table_FormqDutyPayment AS SELECT * FROM dbo.tbFormqDutyPayment
+GO
+CREATE VIEW dbo.TalviniaApplication AS SELECT * FROM dbo.v_TalviniaApplicationListView
 GO
 CREATE VIEW TalviniaApplication.tbTalviniaApplicationProcessingAction AS SELECT * FROM dbo.TalviniaApplicationProcessingAction
 GO
@@ -42974,6 +43075,8 @@ GO
 CREATE VIEW dbo.TaxRegistrationProcessing AS SELECT * FROM dbo.tbTaxRegistrationProcessing
 GO
 CREATE VIEW dbo.TaxRegistrationProcessingAction AS SELECT * FROM dbo.tbTaxRegistrationProcessingAction
+GO
+CREATE VIEW dbo.TaxTransCode AS SELECT * FROM dbo.tbTaxTransCode
 GO
 CREATE VIEW dbo.TaxableItem AS SELECT * FROM dbo.tbTaxableItem
 GO
@@ -43513,7 +43616,7 @@ CREATE VIEW dbo.tbBillMeter AS SELECT * FROM dbo.BillMeter
 GO
 CREATE VIEW dbo.tbBillMeterReadings AS SELECT * FROM dbo.BillMeterReadings
 GO
-CREATE VIEW dbo.tbBillPayment AS SELECT * FROM dbo.spu_BillPayment_Create
+CREATE VIEW dbo.tbBillPayment AS SELECT * FROM dbo.BillPayment
 GO
 CREATE VIEW dbo.tbBillPeriod AS SELECT * FROM dbo.amt_BillPeriod
 GO
@@ -43719,6 +43822,8 @@ CREATE VIEW dbo.tbCertificateType AS SELECT * FROM dbo.CertificateType
 GO
 CREATE VIEW dbo.tbChangeOfNameAttachment AS SELECT * FROM dbo.ChangeOfNameAttachment
 GO
+CREATE VIEW dbo.tbChangeOfNameAttachmentType AS SELECT * FROM dbo.ChangeOfNameAttachmentType
+GO
 CREATE VIEW dbo.tbChangeOfNameCorporate AS SELECT * FROM dbo.ChangeOfNameCorporate
 GO
 CREATE VIEW dbo.tbChangeOfNameCorporateAttachmentType AS SELECT * FROM HR.ChangeOfNameCorporateAttachmentType
@@ -43810,8 +43915,6 @@ GO
 CREATE VIEW dbo.tbContractAttachment AS SELECT * FROM dbo.ContractAttachment
 GO
 CREATE VIEW dbo.tbContractAttachmentType AS SELECT * FROM dbo.project_contract_attachment_types
-GO
-CREATE VIEW dbo.tbContractAwardMilestone AS SELECT * FROM dbo.usp_Q_InsEntity_AIW_ContractAwardMilestoneEntity
 GO
 CREATE VIEW dbo.tbContractAwardRole AS SELECT * FROM dbo.ContractAwardRole
 GO
@@ -43973,7 +44076,7 @@ CREATE VIEW dbo.tbCustomerMandateSignatory AS SELECT * FROM dbo.CustomerMandateS
 GO
 CREATE VIEW dbo.tbCustomerServiceFee AS SELECT * FROM dbo.CustomerServiceFee
 GO
-CREATE VIEW dbo.tbCustomerTaxAgent AS SELECT * FROM dbo.CustomerTaxAgentsView
+CREATE VIEW dbo.tbCustomerTaxAgent AS SELECT * FROM dbo.CustomerTaxAgents
 GO
 CREATE VIEW dbo.tbCustomerTaxAuthority AS SELECT * FROM dbo.HR_vwEmployees
 GO
@@ -44080,6 +44183,8 @@ GO
 CREATE VIEW dbo.tbDuplicatedNoncorporate AS SELECT * FROM dbo.Duplicated_Noncorporate_Name
 GO
 CREATE VIEW dbo.tbEmailFolder AS SELECT * FROM dbo.Email_Folder
+GO
+CREATE VIEW dbo.tbEmailReceivedAttachmentType AS SELECT * FROM dbo.EmailReceivedAttachmentType
 GO
 CREATE VIEW dbo.tbEmailReport AS SELECT * FROM dbo.EmailReport
 GO
@@ -44705,7 +44810,7 @@ CREATE VIEW dbo.tbNotifyPush AS SELECT * FROM dbo.NotifyPush
 GO
 CREATE VIEW dbo.tbNotifySms AS SELECT * FROM dbo.NotificationSmsQueue
 GO
-CREATE VIEW dbo.tbNqrApplication AS SELECT * FROM dbo.NqrApplicationView
+CREATE VIEW dbo.tbNqrApplication AS SELECT * FROM dbo.NqrApplication
 GO
 CREATE VIEW dbo.tbNqrBankNo AS SELECT * FROM dbo.NqrBankNo
 GO
@@ -44776,6 +44881,10 @@ GO
 CREATE VIEW dbo.tbPayGradeEntitlement AS SELECT * FROM dbo.T1255_PayGradeEntitlement
 GO
 CREATE VIEW dbo.tbPayHistory AS SELECT * FROM dbo.PayHistory
+GO
+CREATE VIEW dbo.tbPayHistoryPreviousYearsArrears AS SELECT * FROM dbo.EntityUpdate
+GO
+CREATE VIEW dbo.tbPayHistoryRemittance AS SELECT * FROM dbo.PayHistoryRemittance
 GO
 CREATE VIEW dbo.tbPayHistoryRemitted AS SELECT * FROM dbo.PayHistoryRemitted
 GO
@@ -44885,6 +44994,8 @@ CREATE VIEW dbo.tbPlotEncumberanceProcessingAction AS SELECT * FROM dbo.PlotEncu
 GO
 CREATE VIEW dbo.tbPlotEncumberanceProcessingException AS SELECT * FROM dbo.PlotEncumberanceProcessingException
 GO
+CREATE VIEW dbo.tbPlotOwnerShip AS SELECT * FROM dbo.PlotOwnerShip
+GO
 CREATE VIEW dbo.tbPlotOwnerShipChangeAttachmentType AS SELECT * FROM dbo.PlotOwnerShipChangeAttachmentType
 GO
 CREATE VIEW dbo.tbPlotOwnerShipChangeProcessingAction AS SELECT * FROM dbo.tblPlotOwnerShipChangeProcessingAction
@@ -44928,6 +45039,8 @@ GO
 CREATE VIEW dbo.tbProbateAssetsLand AS SELECT * FROM dbo.usp_ProbateAssetsLand_Update
 GO
 CREATE VIEW dbo.tbProbateAssetsLandDistribution AS SELECT * FROM dbo.ProbateAssetsLandDistribution
+GO
+CREATE VIEW dbo.tbProbateAssetsMovableItems AS SELECT * FROM dbo.ProbateAssetsMovableItems
 GO
 CREATE VIEW dbo.tbProbateAssetsMovableItemsDistribution AS SELECT * FROM dbo.ProbateAssetsMovableItemsDistribution
 GO
@@ -45043,6 +45156,8 @@ CREATE VIEW dbo.tbReturnsType AS SELECT * FROM dbo.ReturnsType
 GO
 CREATE VIEW dbo.tbRevenue AS SELECT * FROM dbo.Revenue
 GO
+CREATE VIEW dbo.tbRevenueAccount AS SELECT * FROM dbo.LReveneAccount
+GO
 CREATE VIEW dbo.tbRevenueBankAccount AS SELECT * FROM dbo.RevenueBankAccount
 GO
 CREATE VIEW dbo.tbReversalRequestAttachmentType AS SELECT * FROM dbo.ReversalRequestAttachmentType
@@ -45153,13 +45268,15 @@ CREATE VIEW dbo.tbShopPhone AS SELECT * FROM dbo.ShopPhone
 GO
 CREATE VIEW dbo.tbSkypeMessage AS SELECT * FROM dbo.SkypeMessage
 GO
-CREATE VIEW dbo.tbSkypeParticipants AS SELECT * FROM dbo.SkypeParticipants
+CREATE VIEW dbo.tbSkypeParticipants AS SELECT * FROM dbo.In_SkypeParticipants
 GO
 CREATE VIEW dbo.tbSkypeTopic AS SELECT * FROM dbo.SkypeTopic
 GO
 CREATE VIEW dbo.tbSmsPayment AS SELECT * FROM dbo.SmsPayment
 GO
 CREATE VIEW dbo.tbSocialMediaTalneViotachment AS SELECT * FROM dbo.SocialMediaTalneViotachment
+GO
+CREATE VIEW dbo.tbSocialPreference AS SELECT * FROM dbo.SocialPreferenceHead
 GO
 CREATE VIEW dbo.tbSocialPreferenceType AS SELECT * FROM dbo.SocialPreferenceType
 GO
@@ -45235,7 +45352,11 @@ CREATE VIEW dbo.tbSupplierRating AS SELECT * FROM data.tbl_SupplierRating
 GO
 CREATE VIEW dbo.tbSuppliesType AS SELECT * FROM dbo.SuppliesTypes
 GO
+CREATE VIEW dbo.tbSupport AS SELECT * FROM dbo.Support
+GO
 CREATE VIEW dbo.tbSupportActions AS SELECT * FROM VELVINIX.SupportActions
+GO
+CREATE VIEW dbo.tbSupportAttachment AS SELECT * FROM dbo.SupportAttachment
 GO
 CREATE VIEW dbo.tbSupportAttachmentType AS SELECT * FROM dbo.SupportAttachmentType
 GO
@@ -45245,7 +45366,7 @@ CREATE VIEW dbo.tbSupportKbAttachment AS SELECT * FROM dbo.SupportKbAttachment
 GO
 CREATE VIEW dbo.tbSupportKbAttachmentType AS SELECT * FROM dbo._Add_SupportKbAttachmentType
 GO
-CREATE VIEW dbo.tbSupport_X AS SELECT * FROM dbo.tbSupport
+CREATE VIEW dbo.tbSupport_X AS SELECT * FROM dbo.Support
 GO
 CREATE VIEW dbo.tbSuspensionType AS SELECT * FROM dbo.SuspensionType
 GO
@@ -45300,6 +45421,8 @@ GO
 CREATE VIEW dbo.tbTaxClearanceProcessingAction AS SELECT * FROM dbo.TaxClearanceProcessingAction
 GO
 CREATE VIEW dbo.tbTaxCodePayee AS SELECT * FROM HR.TaxCodePayee
+GO
+CREATE VIEW dbo.tbTaxFilingPaymentsDetails AS SELECT * FROM dbo.tb_taxfilingpaymentsdetails
 GO
 CREATE VIEW dbo.tbTaxFilingProcessingPayments AS SELECT * FROM dbo.TaxFilingProcessingPayments
 GO
@@ -46231,7 +46354,7 @@ CREATE VIEW dbo.vwRequestTemplate AS SELECT * FROM dbo.XRequestTemplate
 GO
 CREATE VIEW dbo.vwSchoolYear AS SELECT * FROM dbo.tbSchoolYear
 GO
-CREATE VIEW dbo.vwSocialPreference AS SELECT * FROM dbo.tbSocialPreference
+CREATE VIEW dbo.vwSocialPreference AS SELECT * FROM dbo.SocialPreferenceHead
 GO
 CREATE VIEW dbo.vwSupplierCriteriaCollection AS SELECT * FROM dbo.SupplierCriteria
 GO
