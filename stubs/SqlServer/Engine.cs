@@ -372,6 +372,21 @@ public sealed class Engine : IDisposable
             object id = _catalog.ContainsKey(name) ? (object)(Math.Abs(name.ToLowerInvariant().GetHashCode()) % 1000000000 + 1) : Procs.ContainsKey(name) ? (Math.Abs(("p" + name.ToLowerInvariant()).GetHashCode()) % 1000000000 + 1) : null;
             t = new List<Tok>(t); t.RemoveRange(i, c - i + 1); t.Insert(i, new Tok(K.Num, id?.ToString() ?? "NULL"));
         }
+        // INSERT INTO T [OUTPUT ...] VALUES/SELECT without a column list: SQL Server leaves T's identity column out
+        int v = t.FindIndex(x => x.Is("VALUES") || x.Is("SELECT"));
+        if (t.Count > 3 && t[0].Is("INSERT") && t[1].Is("INTO") && v > 2 && !t[v - 1].Is("DEFAULT") && !t.GetRange(3, v - 3).Any(x => x.Is("(")))
+        {
+            LoadCatalog();
+            string table = t[2].Name;
+            if (_catalog.TryGetValue(table, out var cols) && cols.Keys.Any(c => IdentityTypes.ContainsKey(table + "." + c)))
+            {
+                var list = new List<Tok> { new Tok(K.Sym, "(") };
+                foreach (var c in cols.Keys.Where(c => !IdentityTypes.ContainsKey(table + "." + c)))
+                    list.AddRange(list.Count > 1 ? new[] { new Tok(K.Sym, ","), new Tok(K.Ident, "[" + c + "]") } : new[] { new Tok(K.Ident, "[" + c + "]") });
+                list.Add(new Tok(K.Sym, ")"));
+                t = new List<Tok>(t); t.InsertRange(3, list);
+            }
+        }
         return SqlRewriter.Rewrite(t, x => IsText(x, s));
     }
 

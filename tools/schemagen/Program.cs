@@ -144,7 +144,8 @@ foreach (var e in entities.Values)
         if (col.Equals("SysRowVersion", StringComparison.OrdinalIgnoreCase)) { e.Columns.Add(("SysRowVersion", "bigint NOT NULL DEFAULT 0")); continue; }
         var type = SqlType(p.Type, p, out bool nullable);
         if (type == null) continue; // navigation or a collection
-        e.Columns.Add((col, type + (nullable ? " NULL" : " NOT NULL") + (col.Equals("IsDeleted", StringComparison.OrdinalIgnoreCase) && !nullable ? " DEFAULT 0" : "")));
+        // a number or bit that can't be NULL takes 0 where an insert leaves it out (IsDeleted, flags, counters)
+        e.Columns.Add((col, type + (nullable ? " NULL" : " NOT NULL") + (!nullable && type is "int" or "bigint" or "smallint" or "tinyint" or "bit" or "decimal(18,4)" or "float" or "real" ? " DEFAULT 0" : "")));
     }
 
 // columns that a DTO reader reads by position (Prop = Utils.GetDB...(rdr[3])) come first, in that order

@@ -41,12 +41,9 @@ namespace ErpWeb.Services.MyCode
             using (SqlConnection connection = new SqlConnection(GetDataSource("", "", table)))
             {
                 connection.Open();
-                using (SqlCommand command = new SqlCommand("SELECT COLUMN_NAME FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = @table ORDER BY ORDINAL_POSITION", connection))
-                {
-                    command.Parameters.AddWithValue("@table", table);
-                    using (SqlDataReader reader = command.ExecuteReader())
-                        while (reader.Read()) columns.Add(reader.GetString(0));
-                }
+                using (SqlCommand command = new SqlCommand("SELECT TOP 0 * FROM [" + table.Replace("]", "]]") + "]", connection))
+                using (SqlDataReader reader = command.ExecuteReader())
+                    for (int i = 0; i < reader.FieldCount; i++) columns.Add(reader.GetName(i));
             }
             columns = columns.Skip(skipFirst).Take(Math.Max(0, columns.Count - skipFirst - skipLast)).ToList();
             int audit = columns.FindIndex(c => string.Equals(c, auditFrom, StringComparison.OrdinalIgnoreCase));

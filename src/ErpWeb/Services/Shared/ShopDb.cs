@@ -47,5 +47,15 @@ namespace ErpWeb.Services.Models
         public DbSet<NoncorporateLocation> NoncorporateLocations { get; set; }
 
         public DbSet<ServiceProvider> ServiceProviders { get; set; }
+
+        /// <summary>
+        /// The entities' navigation properties have no setter, so EF maps none of them: a [ForeignKey] on a key column names
+        /// none. Their [Timestamp] marks a number (SysRowVersion, which the CRUD writes check themselves), not a rowversion.
+        /// </summary>
+        protected override void OnModelCreating(DbModelBuilder modelBuilder)
+        {
+            modelBuilder.Conventions.Remove<System.Data.Entity.ModelConfiguration.Conventions.ForeignKeyPrimitivePropertyAttributeConvention>();
+            modelBuilder.Conventions.Remove<System.Data.Entity.ModelConfiguration.Conventions.TimestampAttributeConvention>();
+        }
     }
 }
