@@ -261,8 +261,8 @@ namespace ErpWeb.Services.Models
 
             F = valNull(C.CreatedBy.ToString(), true);
             V = V + MyCode.Utils.FCV + F;
-            R = R + ", CreatedByFK";
-            I = I + ", CreatedByFK=" + F;
+            R = R + ", CreatedBy";
+            I = I + ", CreatedBy=" + F;
 
             F = valNull(ToDateString(C.CreatedOn));
             V = V + MyCode.Utils.FCV + F;
@@ -284,7 +284,7 @@ namespace ErpWeb.Services.Models
             R = R + ", IsDeleted";
             I = I + ", IsDeleted=" + F;
 
-            return DTO.InspectionTypeFees(await GetRSAsync(MyCode.Utils.I("InspectionTypeFees", R.Substring(2), V.Substring(2), I.Substring(2), PK.Substring(5).Replace(" and ", " "))));
+            return DTO.InspectionTypeFees(await GetRSAsync(MyCode.Utils.I("InspectionTypeFees", R.Substring(2), V.Substring(2), I.Substring(2), PK.Substring(5).Replace(" and ", " AND "))));
         }
 
 

@@ -40,32 +40,32 @@ namespace ErpWeb.Services.Models
 
             newVal = Utils.valNull(MeetingRole.MeetingRoleName);
             vExec += ",MeetingRoleName";
-            vColumns += "<::>" + newVal;
-            vValue += "," + newVal;
+            vColumns += ", " + newVal;
+            vValue += " AND MeetingRoleName=" + newVal;
             vCol += ",MeetingRoleName=" + newVal;
 
             newVal = Utils.valNull(MeetingRole.CreatedBy.ToString(), true);
-            vColumns += "<::>" + newVal;
+            vColumns += ", " + newVal;
             vExec += ",CreatedBy";
             vCol += ",CreatedBy=" + newVal;
 
             newVal = Utils.valNull(Utils.ToDateString(MeetingRole.CreatedOn));
-            vColumns += "<::>" + newVal;
+            vColumns += ", " + newVal;
             vExec += ",CreatedOn";
             vCol += ",CreatedOn=" + newVal;
 
             newVal = "0";
-            vColumns += "<::>" + newVal;
+            vColumns += ", " + newVal;
             vExec += ",UpdatedBy";
             vCol += ",UpdatedBy=" + newVal;
 
             newVal = "0";
-            vColumns += "<::>" + newVal;
+            vColumns += ", " + newVal;
             vExec += ",UpdatedOn";
             vCol += ",UpdatedOn=" + newVal;
 
             newVal = "False";
-            vColumns += "<::>" + newVal;
+            vColumns += ", " + newVal;
             vExec += ",IsDeleted";
             vCol += ",IsDeleted=" + newVal;
 

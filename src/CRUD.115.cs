@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(M, Utils.CrudAction.Create);
             string SqlFld = "", Sqlv = "", VStr = "", FStr = "", FStrOri = "";
 
-            VStr = ErpWeb.Services.MyCode.Utils.valNull(M.WasteWaterCriteriaName); Sqlv += "';'+" + VStr; FStr += "," + VStr; SqlFld += ",WasteWaterCriteriaName"; FStrOri += ", WasteWaterCriteriaName=" + VStr;
+            VStr = ErpWeb.Services.MyCode.Utils.valNull(M.WasteWaterCriteriaName); Sqlv += " AND WasteWaterCriteriaName=" + VStr; FStr += "," + VStr; SqlFld += ",WasteWaterCriteriaName"; FStrOri += ", WasteWaterCriteriaName=" + VStr;
             VStr = ErpWeb.Services.MyCode.Utils.valNull(M.CreatedBy.ToString(), true); FStr += "," + VStr; SqlFld += ",CreatedBy"; FStrOri += ", CreatedBy=" + VStr;
             VStr = ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(M.CreatedOn)); FStr += "," + VStr; SqlFld += ",CreatedOn"; FStrOri += ", CreatedOn=" + VStr;
             VStr = "null"; FStr += "," + VStr; SqlFld += ",UpdatedBy"; FStrOri += ", UpdatedBy=" + VStr;
@@ -111,8 +111,8 @@ namespace ErpWeb.Services.Models
 
 
             SqlDataReader dr = await Utils.I("EX_EstimateRaw3000NetTWW"
-                                , SqlFld.Substring(2)
-                                , FStr.Substring(2)
+                                , SqlFld.Substring(1)
+                                , FStr.Substring(1)
                                 , FStrOri.Substring(2)
                                 , Sqlv.Substring(5).Replace("'|c1|'", ""));
             var x = DTO.WasteWaterCriteria(dr);

@@ -206,7 +206,7 @@ namespace ErpWeb.Services.Models
                 if (string.IsNullOrEmpty(EntryID))
                     EntryID = "NULL";
 
-                EntryID = " WHERE [EntryID] = " + EntryID;
+                EntryID = " AND [EntryID] = " + EntryID;
 
                 int Result = await ErpWeb.Services.MyCode.Utils.M("Push_SharesForfeitureType", EntryID.Substring(5).Replace("'NULL'", "NULL"));
 

@@ -62,11 +62,11 @@ namespace ErpWeb.Services.Models
             value = Utils.valNull(follower.CreatedBy.ToString(), true);
             values = values + ", " + value;
             columns += ", [CreatedBy]";
-            setClause = setClause + ", @" + value;
+            setClause = setClause + ", [CreatedBy] = " + value;
             value = Utils.valNull(Utils.ToDateString(follower.CreatedOn));
             values = values + ", " + value;
             columns += ", [CreatedOn]";
-            setClause = setClause + ", @" + value;
+            setClause = setClause + ", [CreatedOn] = " + value;
             value = "null";
             values = values + ", " + value;
             columns += ", [UpdatedBy]";
@@ -75,9 +75,9 @@ namespace ErpWeb.Services.Models
             values = values + ", " + value;
             columns += ", [UpdatedOn]";
             setClause = setClause + ", [UpdatedOn] = " + value;
-            value = "null";
+            value = "0";
             values = values + ", " + value;
-            columns += ", [DeletedBy]";
+            columns += ", [IsDeleted]";
             setClause = setClause + ", [IsDeleted] = " + value;
             SqlDataReader reader = await Utils.I("JudicialCaseFollower", columns.Substring(2), values.Substring(2), setClause.Substring(2), whereClause.Substring(5).Replace("''", "'"));
             return DTO.JudicialCaseFollower(reader);
