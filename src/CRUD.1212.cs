@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<AgentBankingTransactions>> AgentBankingTransactions(int CreatedBy)
         {
-            SqlDataReader dr = await MyCode.Utils.V("SELECT * FROM dbo.AgentBankingTransactions WHERE CreatedBy = " + CreatedBy.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader dr = await MyCode.Utils.V("SELECT * FROM dbo.AgentBankingTransactions WHERE EntryID = " + CreatedBy.ToString(CultureInfo.InvariantCulture));
             return DTO.AgentBankingTransactions(dr);
         }
 

@@ -20,54 +20,54 @@ namespace ErpWeb.Services.Models
             string valStr = "";
             valStr = Utils.valNull(body.EmailAddress);
             addValues = addValues + ", " + valStr;
-            paramValues = paramValues + "&EmailAddress=" + valStr;
+            paramValues = paramValues + " AND EmailAddress=" + valStr;
             addFields = addFields + ", [EmailAddress]";
-            paramClasses = paramClasses + ", @EmailAddress=" + valStr;
+            paramClasses = paramClasses + ", [EmailAddress]=" + valStr;
 
             valStr = Utils.valNull(body.PhoneNumber.ToString(CultureInfo.InvariantCulture), true);
             addValues = addValues + ", " + valStr;
-            paramValues = paramValues + "&PhoneNumber=" + valStr;
+            paramValues = paramValues + " AND PhoneNumber=" + valStr;
             addFields = addFields + ", [PhoneNumber]";
-            paramClasses = paramClasses + ", @PhoneNumber=" + valStr + "";
+            paramClasses = paramClasses + ", [PhoneNumber]=" + valStr + "";
 
             valStr = "" + Utils.valNull(body.MerchantName);
             addValues = addValues + ", " + valStr;
             addFields = addFields + ", [MerchantName]";
-            paramClasses = paramClasses + ", @MerchantName=" + valStr;
+            paramClasses = paramClasses + ", [MerchantName]=" + valStr;
 
             valStr = "" + Utils.valNull(body.CustomerFK.ToString(), true);
             addValues = addValues + ", " + valStr;
             addFields = addFields + ", [CustomerFK]";
-            paramClasses = paramClasses + ", @CustomerFK=" + valStr + "";
+            paramClasses = paramClasses + ", [CustomerFK]=" + valStr + "";
 
             valStr = "" + Utils.valNull(body.CreatedBy.ToString(), true);
             addValues = addValues + ", " + valStr;
             addFields = addFields + ", [CreatedBy]";
-            paramClasses = paramClasses + ", @CreatedBy=" + valStr + "";
+            paramClasses = paramClasses + ", [CreatedBy]=" + valStr + "";
 
             valStr = "" + Utils.valNull(Utils.ToDateString(body.CreatedOn));
             addValues = addValues + ", " + valStr;
             addFields = addFields + ", [CreatedOn]";
-            paramClasses = paramClasses + ", @CreatedOn=" + valStr;
+            paramClasses = paramClasses + ", [CreatedOn]=" + valStr;
 
             valStr = "null";
             addValues = addValues + ", " + valStr;
             addFields = addFields + ", [UpdatedBy]";
-            paramClasses = paramClasses + ", @UpdatedBy=" + valStr + "";
+            paramClasses = paramClasses + ", [UpdatedBy]=" + valStr + "";
 
             valStr = "null";
             addValues = addValues + ", " + valStr;
             addFields = addFields + ", [UpdatedOn]";
-            paramClasses = paramClasses + ", @UpdatedOn=" + valStr;
+            paramClasses = paramClasses + ", [UpdatedOn]=" + valStr;
 
             valStr = "0";
             addValues = addValues + ", " + valStr;
             addFields = addFields + ", [IsDeleted]";
-            paramClasses = paramClasses + ", @IsDeleted=" + valStr + "";
+            paramClasses = paramClasses + ", [IsDeleted]=" + valStr + "";
 
             List<NqrApplication> dt = DTO.NqrApplication(await Utils.I("NqrApplication",
                    addFields.Substring(2), addValues.Substring(2),
-                   paramClasses.Substring(2), paramValues.Substring(5).Replace("'", "\"")));
+                   paramClasses.Substring(2), paramValues.Substring(5)));
 
             return dt;
         }
@@ -87,13 +87,13 @@ namespace ErpWeb.Services.Models
             NqrApplication dbr = res; //dbr = dbresult
             res = null;
 
-            paramValues = paramValues + "&EntryID=" + Utils.valNull(body.EntryID.ToString(CultureInfo.InvariantCulture), true);
+            paramValues = paramValues + " AND EntryID=" + Utils.valNull(body.EntryID.ToString(CultureInfo.InvariantCulture), true);
 
         valStr = "" + Utils.valNull(body.EmailAddress);
             bodyStr = Utils.valNull(dbr.EmailAddress);
             if (valStr != bodyStr) {
                 valStr = "" + Utils.valNull(body.EmailAddress);
-                paramClasses = paramClasses + ", @EmailAddress=" + valStr;
+                paramClasses = paramClasses + ", [EmailAddress]=" + valStr;
 }
 
 
@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
             if (valStr != bodyStr) {
                 valChar = "";
                 valStr = valChar + Utils.valNull(body.PhoneNumber.ToString(CultureInfo.InvariantCulture), true);
-                paramClasses = paramClasses + ", @PhoneNumber=" + valStr + "";
+                paramClasses = paramClasses + ", [PhoneNumber]=" + valStr + "";
 }
 
 
@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
             bodyStr = Utils.valNull(dbr.MerchantName);
             if (valStr != bodyStr) {
                 valStr = "" + Utils.valNull(body.MerchantName);
-                paramClasses = paramClasses + ", @MerchantName=" + valStr;
+                paramClasses = paramClasses + ", [MerchantName]=" + valStr;
 }
 
 
@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
             bodyStr = Utils.valNull(dbr.CustomerFK.ToString(), true);
             if (valStr != bodyStr) {
                 valStr = "" + Utils.valNull(body.CustomerFK.ToString(), true);
-                paramClasses = paramClasses + ", @CustomerFK=" + valStr + "";
+                paramClasses = paramClasses + ", [CustomerFK]=" + valStr + "";
 }
 
 
@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
             bodyStr = Utils.valNull(dbr.UpdatedBy.ToString(), true);
             if (valStr != bodyStr) {
                 valStr = "" + Utils.valNull(body.UpdatedBy.ToString(), true);
-                paramClasses = paramClasses + ", @UpdatedBy=" + valStr + "";
+                paramClasses = paramClasses + ", [UpdatedBy]=" + valStr + "";
 }
 
 
@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
             bodyStr = Utils.valNull(Utils.ToDateString(dbr.UpdatedOn));
             if (valStr != bodyStr) {
                 valStr = "" + Utils.valNull(Utils.ToDateString(body.UpdatedOn));
-                paramClasses = paramClasses + ", @UpdatedOn=" + valStr;
+                paramClasses = paramClasses + ", [UpdatedOn]=" + valStr;
 }
 
 
@@ -145,14 +145,14 @@ namespace ErpWeb.Services.Models
             if (valStr != bodyStr) {
                 valChar = "";
                 valStr = valChar + Utils.valNull(body.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
-                paramClasses = paramClasses + ", @IsDeleted=" + valStr + "";
+                paramClasses = paramClasses + ", [IsDeleted]=" + valStr + "";
 }
             if ( paramClasses == "" ) { 
                 return null; 
             }
 
             dt = DTO.NqrApplication(await Utils.K("NqrApplication",
-                    paramClasses.Substring(2), paramValues.Substring(5).Replace("'", "\"")));
+                    paramClasses.Substring(2), paramValues.Substring(5)));
 
             return dt;
         }
@@ -169,11 +169,11 @@ namespace ErpWeb.Services.Models
             res = null; 
             EntryID = body.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(EntryID)) { EntryID = "null"; }
-            paramValues = paramValues + "&EntryID=" + EntryID;
+            paramValues = paramValues + " AND EntryID=" + EntryID;
 
 
             int d = await Utils.M("NqrApplication",
-                     paramValues.Substring(5).Replace("'", "\"")) ;
+                     paramValues.Substring(5)) ;
 
                 return d;
         }

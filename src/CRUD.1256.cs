@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
             fieldInsert += ",IsDeleted";
             subvalueInsert = subvalueInsert + ",IsDeleted=" + val;
 
-            var reader = await Utils.I("RestrictionType", fieldInsert.Substring(1), pvalues.Substring(1), subvalueInsert.Substring(1), fields.Substring(5).Replace("'", ""));
+            var reader = await Utils.I("RestrictionType", fieldInsert.Substring(1), pvalues.Substring(1), subvalueInsert.Substring(1), fields.Substring(5));
             return DTO.RestrictionType(reader);
         }
         public static async Task<List<RestrictionType>> UpdateRestrictionType(RestrictionType restrictionType)

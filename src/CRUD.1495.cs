@@ -91,12 +91,12 @@ namespace ErpWeb.Services.Models
             final = final + ", CreatedOn";
             Four = Four + ", CreatedOn=" + K;
 
-            K = "O";
+            K = "0";
             Three = Three + ", " + K;
             final = final + ", UpdatedBy";
             Four = Four + ", UpdatedBy=" + K;
 
-            K = "O";
+            K = "0";
             Three = Three + ", " + K;
             final = final + ", UpdatedOn";
             Four = Four + ", UpdatedOn=" + K;
@@ -181,7 +181,7 @@ namespace ErpWeb.Services.Models
             K = EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(K))
             {
-                K = "O";
+                K = "0";
             }
             final = final + " AND EntryID=" + K;
 

@@ -57,7 +57,7 @@ namespace ErpWeb.Services.Models
             flds = flds + ", [UpdatedOn]";
             sets = sets + ", [UpdatedOn] = " + val;
 
-            val = "N";
+            val = "0";
             vals = vals + ", " + val;
             flds = flds + ", [IsDeleted]";
             sets = sets + ", [IsDeleted] = " + val;

@@ -57,7 +57,7 @@ namespace ErpWeb.Services.Models
             cols += ", UpdatedBy"; param += ", UpdatedBy = " + val;
             val = "NULL"; vals += ", " + val;
             cols += ", UpdatedOn"; param += ", UpdatedOn = " + val;
-            val = "NULL"; vals += ", " + val;
+            val = "0"; vals += ", " + val;
             cols += ", IsDeleted"; param += ", IsDeleted = " + val;
             return DTO.TaxClearanceProcessing(await Utils.I("TaxClearanceProcessing", cols.Substring(2), vals.Substring(2), param.Substring(2), cmd.Substring(5).Replace("''", "'")));
         }
