@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
 
                 rowIDs += ", " + "AllegedCriminalsAttachmentTypeName";
                 colNames += ", " + Utils.valNull(obj.AllegedCriminalsAttachmentTypeName);
-                tableComp += ", " + Utils.valNull(obj.AllegedCriminalsAttachmentTypeName);
+                tableComp += " AND AllegedCriminalsAttachmentTypeName = " + Utils.valNull(obj.AllegedCriminalsAttachmentTypeName);
                 columnVals += ", " + "AllegedCriminalsAttachmentTypeName = " + Utils.valNull(obj.AllegedCriminalsAttachmentTypeName);
 
                 rowIDs += ", " + "IsRequired";

@@ -51,13 +51,13 @@ namespace ErpWeb.Services.Models
 			string val = "";
 
 			val = Utils.valNull(R.EmployeeVehicleFK.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
-			sql += "	AND	PLC_EmployeeVehicle_FK	= " + val;
+			sql += "	AND	EmployeeVehicleFK	= " + val;
 			sqlc += ", EmployeeVehicleFK";
 			sqlv += ", " + val;
 			sqls += "	,EmployeeVehicleFK		= " + val;
 
 			val = Utils.valNull(R.Filename);
-			sql += "	AND	PLC_Filename			= " + val;
+			sql += "	AND	Filename			= " + val;
 			sqlc += ", Filename";
 			sqlv += ", " + val;
 			sqls += "	,Filename				= " + val;

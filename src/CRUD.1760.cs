@@ -221,7 +221,7 @@ namespace ErpWeb.Services.Models
             strSQLFields += ", BankTransactionObjectFK";
             strSQLPairs = strSQLPairs + ", BankTransactionObjectFK=" + isEnt;
 
-            SqlDataReader drTable = await Utils.I("FuelVoucherPrepayment", strSQLFields.Substring(2), strSQLParams.Substring(2), strSQLPairs.Substring(2), strSQLKeys.Substring(5).Replace(" AND ", ", "));
+            SqlDataReader drTable = await Utils.I("FuelVoucherPrepayment", strSQLFields.Substring(2), strSQLParams.Substring(2), strSQLPairs.Substring(2), strSQLKeys.Substring(5));
             return DTO.FuelVoucherPrepayment(drTable);
         }
         #endregion

@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models {
             varObj = "null"; values += "," + varObj + ""; fields += ", UpdatedOn"; updateFields += ", UpdatedOn = " + varObj;
             varObj = "0"; values += "," + varObj; fields += ", IsDeleted"; updateFields += ", IsDeleted = " + varObj;
 
-            var r = await Utils.I("InvoiceRequestQuotesAttachment", fields.Substring(2), values.Substring(1), updateFields.Substring(2), valuesWform.Substring(5).Replace(" ", ""));
+            var r = await Utils.I("InvoiceRequestQuotesAttachment", fields.Substring(2), values.Substring(1), updateFields.Substring(2), valuesWform.Substring(5));
             return DTO.InvoiceRequestQuotesAttachment(r);
         }
         public static async Task<List<InvoiceRequestQuotesAttachment>> Put(InvoiceRequestQuotesAttachment obj) {

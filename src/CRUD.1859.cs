@@ -119,12 +119,12 @@ namespace ErpWeb.Services.Models
 			pk += ", UpdatedOn";
 			v = v + ", UpdatedOn = " + c;
 
-			c = "null";
+			c = "0";
 			values = values + ", " + c;
 			pk += ", IsDeleted";
 			v = v + ", IsDeleted = " + c;
 
-			var ins = await Utils.I("LicensedCustomerAttachment", pk.Substring(2), values.Substring(2), v.Substring(2), keys.Substring(5).Replace(" and ", ""));
+			var ins = await Utils.I("LicensedCustomerAttachment", pk.Substring(2), values.Substring(2), v.Substring(2), keys.Substring(5).Replace(" and ", " AND "));
 
 			return DTO.LicensedCustomerAttachment(ins);
 		}

@@ -58,7 +58,7 @@ namespace ErpWeb.Services.Models
 				string Query = "";
 				string Value = "";
 				Value = Utils.valNull(e.LicensedCustomerAttachmentTypeName);
-						ColumnValueNotComma += " @LicensedCustomerAttachmentTypeName = " + Value;
+						ColumnValueNotComma += " AND LicensedCustomerAttachmentTypeName = " + Value;
 						ColumnValue += ", " + Value;
 						Column += "LicensedCustomerAttachmentTypeName,";
 						Query += ", LicensedCustomerAttachmentTypeName = " + Value;

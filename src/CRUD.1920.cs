@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
             setClause = setClause + ", IsDeleted=" + value;
 
             SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.I("dbo.USP_NoncorporateTaxClassification_INSERT",
-                columns.Substring(2), values.Substring(2), setClause.Substring(2),
+                columns.Substring(2), values.Substring(1), setClause.Substring(2),
                 whereClause.Substring(5).Replace("\'null\'", "NULL"));
             return DTO.NoncorporateTaxClassification(reader);
         }

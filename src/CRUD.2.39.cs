@@ -25,50 +25,50 @@ namespace ErpWeb.Services.Models
             string columnValues = "";
             string setValues = "";
             data1 = Utils.valNull(data.CrimeReportingFK.ToString(CultureInfo.InvariantCulture), true);
-            columnValues = columnValues + " and [CrimeReportingFK]" + data1;
+            columnValues = columnValues + " and [CrimeReportingFK]=" + data1;
             columnName += ", [CrimeReportingFK]";
             field += ", " + data1;
-            setValues = setValues + ", [CrimeReportingFK]" + data1;
+            setValues = setValues + ", [CrimeReportingFK]=" + data1;
 
             data1 = Utils.valNull(data.AllegedCriminal.ToString(CultureInfo.InvariantCulture), true);
-            columnValues = columnValues + " and [AllegedCriminal]" + data1;
+            columnValues = columnValues + " and [AllegedCriminal]=" + data1;
             columnName += ", [AllegedCriminal]";
             field += ", " + data1;
-            setValues = setValues + ", [AllegedCriminal]" + data1;
+            setValues = setValues + ", [AllegedCriminal]=" + data1;
 
 
             data1 = Utils.valNull(data.Notes);
             columnName += ", [Notes]";
             field += ", " + data1;
-            setValues = setValues + ", [Notes]" + data1;
+            setValues = setValues + ", [Notes]=" + data1;
 
             data1 = Utils.valNull(data.CreatedBy.ToString(), true);
             columnName += ", [CreatedBy]";
             field += ", " + data1;
-            setValues = setValues + ", [CreatedBy]" + data1;
+            setValues = setValues + ", [CreatedBy]=" + data1;
 
             data1 = Utils.valNull(Utils.ToDateString(data.CreatedOn));
             columnName += ", [CreatedOn]";
             field += ", " + data1;
-            setValues = setValues + ", [CreatedOn]" + data1;
+            setValues = setValues + ", [CreatedOn]=" + data1;
 
             data1 = "null";
             columnName += ", [UpdatedBy]";
             field += ", " + data1;
-            setValues = setValues + ", [UpdatedBy]" + data1;
+            setValues = setValues + ", [UpdatedBy]=" + data1;
 
             data1 = "null";
             columnName += ", [UpdatedOn]";
             field += ", " + data1;
-            setValues = setValues + ", [UpdatedOn]" + data1;
+            setValues = setValues + ", [UpdatedOn]=" + data1;
 
             data1 = "'0'";
             columnName += ", [IsDeleted]";
             field += ", " + data1;
-            setValues = setValues + ", [IsDeleted]" + data1;
+            setValues = setValues + ", [IsDeleted]=" + data1;
            
 
-            Task<SqlDataReader> dr = Utils.I("AllegedCriminals", columnName.Substring(2), field.Substring(2), setValues.Substring(2), columnValues.Substring(5).Replace(" and ", ","));
+            Task<SqlDataReader> dr = Utils.I("AllegedCriminals", columnName.Substring(2), field.Substring(2), setValues.Substring(2), columnValues.Substring(5).Replace(" and ", " AND "));
             return DTO.AllegedCriminals(await dr);
         }
 

@@ -62,7 +62,7 @@ namespace ErpWeb.Services.Models
             sUpdateFields = sUpdateFields + ",UpdatedOn=" + sFields; sTarget = sTarget + ",UpdatedOn";
             sFields = "0"; sValues = sValues + "," + sFields;
             sUpdateFields = sUpdateFields + ",IsDeleted=" + sFields; sTarget = sTarget + ",IsDeleted";
-            SqlDataReader rdr = await MyCode.Utils.I("CY_LicenseType", sTarget.Substring(2), sValues.Substring(2), sUpdateFields.Substring(2), sWhereClause.Substring(5).Replace("__NULL__", "null"));
+            SqlDataReader rdr = await MyCode.Utils.I("CY_LicenseType", sTarget.Substring(1), sValues.Substring(1), sUpdateFields.Substring(1), sWhereClause.Substring(1).Replace("__NULL__", "null"));
             return DTO.LicenseType(rdr);
 
         }
