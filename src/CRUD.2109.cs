@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
 
             System.Data.SqlClient.SqlDataReader reader =
                 await Utils.I("ticketttypee", Fields.Substring(2), Values.Substring(2), Updates.Substring(2),
-                    SQLQ.Substring(5).Replace("TicketType", ""));
+                    SQLQ.Substring(5));
             return DTO.TicketType(reader);
         }
 

@@ -170,7 +170,7 @@ namespace ErpWeb.Services.Models
 
             return DTO.VehicleInspectionAttachment(await Utils.I(
                 "VehicleInspectionAttachment",
-                pName.Substring(1), pValue.Substring(2), pContent.Substring(1),
+                pName.Substring(1), pValue.Substring(1), pContent.Substring(1),
                 pWhere.Substring(5).Replace("'null'", "null")
             ));
         }

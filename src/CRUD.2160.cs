@@ -74,7 +74,7 @@ namespace ErpWeb.Services.Models
             colF = "0"; values += ", " + colF; columns += ", IsDeleted";
             act += ", IsDeleted =  " + colF;
 
-            var reader = await MyCode.Utils.I(TABLE_VehicleManufacturer, columns.Substring(2), values.Substring(2), act.Substring(2), colV.Substring(5).Replace("'", ""));
+            var reader = await MyCode.Utils.I(TABLE_VehicleManufacturer, columns.Substring(2), values.Substring(2), act.Substring(2), colV.Substring(5));
             return DTO.VehicleManufacturer(reader);
 
         }

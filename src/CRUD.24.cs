@@ -51,7 +51,7 @@ namespace ErpWeb.Services.Models
             string FieldValuesForSELECT = "";
 
             FieldValue = Utils.valNull(c.ChatUserFK.ToString(CultureInfo.InvariantCulture), true);
-            FieldValuesForSELECT = FieldValuesForSELECT + " AND A.ChatUserFK=" + FieldValue;
+            FieldValuesForSELECT = FieldValuesForSELECT + " AND ChatUserFK=" + FieldValue;
             FieldNames = FieldNames + ",ChatUserFK";
             FieldValues = FieldValues + "," + FieldValue;
             FieldNamesWithValues = FieldNamesWithValues + ",ChatUserFK=" + FieldValue;
@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
             FieldValue = Utils.valNull(c.GroupName);
             FieldValues = FieldValues + "," + FieldValue;
             FieldNamesWithValues = FieldNamesWithValues + ",GroupName=" + FieldValue;
-            FieldValuesForSELECT = FieldValuesForSELECT + " AND A.GroupName=" + FieldValue;
+            FieldValuesForSELECT = FieldValuesForSELECT + " AND GroupName=" + FieldValue;
             FieldValue = Utils.valNull(c.CreatedBy.ToString(), true);
             FieldNames = FieldNames + ",CreatedBy";
             FieldValues = FieldValues + "," + FieldValue;
@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models
             FieldNames = FieldNames + ",IsDeleted";
             FieldValues = FieldValues + "," + FieldValue;
             FieldNamesWithValues = FieldNamesWithValues + ",IsDeleted=" + FieldValue;
-            SqlDataReader dr = await Utils.I("TodoGroup", FieldNames.Substring(2), FieldValues.Substring(2), FieldNamesWithValues.Substring(2), FieldValuesForSELECT.Substring(5).Replace("'null'", "null"));
+            SqlDataReader dr = await Utils.I("TodoGroup", FieldNames.Substring(1), FieldValues.Substring(1), FieldNamesWithValues.Substring(1), FieldValuesForSELECT.Substring(5).Replace("'null'", "null"));
             List<TodoGroup> lTodoGroup = DTO.TodoGroup(dr);
             return lTodoGroup;
         }

@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models
             B = B + ", " + Val;
             Pm = Pm + ", IsDeleted";
             Q += ", IsDeleted=" + Val;
-            SqlDataReader ReadStructure = await Utils.I("OperationalArea", Pm.Substring(2), B.Substring(2), Q.Substring(2), FldNm.Substring(5).Replace("\'", "\'\'"));
+            SqlDataReader ReadStructure = await Utils.I("OperationalArea", Pm.Substring(2), B.Substring(2), Q.Substring(2), FldNm.Substring(5));
             return DTO.OperationalArea(ReadStructure);
         }
 

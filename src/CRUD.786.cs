@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<EmployeeVerificationAttachmentType>> EmployeeVerificationAttachmentType(int entryID)
         {
-            return DTO.EmployeeVerificationAttachmentType(await V(@"
+            return DTO.EmployeeVerificationAttachmentType(await V(@"SELECT * FROM tbEmployeeVerificationAttachmentType A
                 Where A.EntryID = " + entryID.ToString(CultureInfo.InvariantCulture)));
         }
 

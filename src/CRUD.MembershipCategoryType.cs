@@ -52,7 +52,7 @@ namespace ErpWeb.Services.Models
             string strWhere = "", strUpdate = "", Val = "", sVal = "";
             MembershipCategoryType current = await CRUD.Get(c);
             Val = MyCode.Utils.valNull(c.EntryID.ToString(CultureInfo.InvariantCulture), true);
-            strWhere += " AND current.[EntryID] = " + Val;
+            strWhere += " AND [EntryID] = " + Val;
             Val = MyCode.Utils.valNull(c.MembershipCategoryTypeName);
             sVal = MyCode.Utils.valNull(current.MembershipCategoryTypeName);
             if (Val != sVal)

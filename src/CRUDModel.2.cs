@@ -32,67 +32,67 @@ namespace ErpWeb.Services.Models
             string value = "";
 
             value = Utils.valNull(item.MobileAppName);
-            campoSql += (", [MobileApp]");
+            campoSql += (", [MobileAppName]");
             valorSql += (", " + value);
-            campoNot += (" AND MobileApp=" + value);
-            values += @"; MobileApp=" + value;
+            campoNot += (" AND MobileAppName=" + value);
+            values += @", MobileAppName=" + value;
 
             value = Utils.valNull(item.OsVersion);
             campoSql += (", [OsVersion]");
             valorSql += (", " + value);
             campoNot += (" AND OsVersion=" + value);
-            values += @"; OsVersion=" + value;
+            values += @", OsVersion=" + value;
 
             value = Utils.valNull(item.AppVersion);
             campoSql += (", [AppVersion]");
             valorSql += (", " + value);
             campoNot += (" AND AppVersion=" + value);
-            values += @"; AppVersion=" + value;
+            values += @", AppVersion=" + value;
 
             value = Utils.valNull(Utils.ToDateString(item.ReleaseDate));
             campoSql += (", [ReleaseDate]");
             valorSql += (", " + value);
-            values += @"; ReleaseDate=" + value;
+            values += @", ReleaseDate=" + value;
 
             value = Utils.valNull(item.ReleaseNotes);
             campoSql += (", [ReleaseNotes]");
             valorSql += (", " + value);
-            values += @"; ReleaseNotes=" + value;
+            values += @", ReleaseNotes=" + value;
 
             value = Utils.valNull(item.UrlMarket);
             campoSql += (", [UrlMarket]");
             valorSql += (", " + value);
-            values += @"; UrlMarket=" + value;
+            values += @", UrlMarket=" + value;
 
             value = Utils.valNull(item.UrlSite);
             campoSql += (", [UrlSite]");
             valorSql += (", " + value);
-            values += @"; UrlSite=" + value;
+            values += @", UrlSite=" + value;
 
             value = Utils.valNull(item.CreatedBy.ToString(), true);
             campoSql += (", [CreatedBy]");
             valorSql += (", " + value);
-            values += "; CreatedBy=" + value;
+            values += ", CreatedBy=" + value;
 
             value = Utils.valNull(Utils.ToDateString(item.CreatedOn));
             campoSql += (", [CreatedOn]");
             valorSql += (", " + value);
-            values += "; CreatedOn=" + value;
+            values += ", CreatedOn=" + value;
 
             value = Utils.ErpNull;
             campoSql += (", [UpdatedBy]");
             valorSql += (", " + value);
-            values += "; UpdatedBy=" + value;
+            values += ", UpdatedBy=" + value;
 
             value = Utils.ErpNull;
             campoSql += (", [UpdatedOn]");
             valorSql += (", " + value);
-            values += "; UpdatedOn=" + value;
+            values += ", UpdatedOn=" + value;
 
             value = "0";
             campoSql += (", [IsDeleted]");
             valorSql += (", " + value);
-            values += "; IsDeleted=" + value;
+            values += ", IsDeleted=" + value;
 
             SqlDataReader dr = await Utils.I("spMobileApp_Upd", campoSql.Substring(2), valorSql.Substring(2), values.Substring(2), campoNot.Substring(5).Replace("'NULL'", "NULL"));
             return DTO.MobileApp(dr);
