@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
             {
                 Seq = "NULL";
             }
-            CondStr = CondStr + " AND SeqenceNo = " + Seq;
+            CondStr = CondStr + " AND EntryID = " + Seq;
 
             return await Utils.M("PrdTaxAgent", CondStr.Substring(5).Replace("EntryID", "EntryID"));
         }

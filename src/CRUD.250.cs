@@ -172,7 +172,7 @@ namespace ErpWeb.Services.Models
             if(String.IsNullOrEmpty(nId)){
                 nId="NULL";
             }
-            nAction = nAction + " AND PK_Value = " + nId;
+            nAction = nAction + " AND EntryID = " + nId;
             var CMDX = await Utils.M("CTMS_MApp_FilingServiceAttachment", nAction.Substring(5).Replace("PK_Value = ", ""));
             return CMDX;
             // End audit

@@ -32,7 +32,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CourierCustomerAddress>> CourierCustomerAddress(int CourierCustomerAddressFK)
         {
-            System.Data.SqlClient.SqlDataReader r = await Utils.V("select CRWECourierCustomerAddress.* from CRWECourierCustomerAddress WHERE CourierCustomerAddressFK = " + CourierCustomerAddressFK.ToString(CultureInfo.InvariantCulture));
+            System.Data.SqlClient.SqlDataReader r = await Utils.V("select CRWECourierCustomerAddress.* from CRWECourierCustomerAddress WHERE EntryID = " + CourierCustomerAddressFK.ToString(CultureInfo.InvariantCulture));
             List<CourierCustomerAddress> o = DTO.CourierCustomerAddress(r);
             return o;
         }
