@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
             vExec += ",UpdatedOn";
             vCol += ",UpdatedOn=" + newVal;
 
-            newVal = "False";
+            newVal = "0";
             vColumns += ", " + newVal;
             vExec += ",IsDeleted";
             vCol += ",IsDeleted=" + newVal;
