@@ -29,32 +29,32 @@ namespace ErpWeb.Services.Models
 
             item = MyCode.Utils.valNull(Row.AgentBankingFK.ToString(CultureInfo.InvariantCulture), true);
             old_item = MyCode.Utils.valNull(old.AgentBankingFK.ToString(CultureInfo.InvariantCulture), true);
-            if (item != old_item) CompareSQL += ",[AgentBankingFK]='" + item;
+            if (item != old_item) CompareSQL += ",[AgentBankingFK]=" + item;
 
 
             item = MyCode.Utils.valNull(Row.IceCheckFK?.ToString(CultureInfo.InvariantCulture), true);
             old_item = MyCode.Utils.valNull(old.IceCheckFK?.ToString(CultureInfo.InvariantCulture), true);
-            if (item != old_item) CompareSQL += ",[IceCheckFK]='" + item;
+            if (item != old_item) CompareSQL += ",[IceCheckFK]=" + item;
 
 
             item = MyCode.Utils.valNull(Row.IcePaymentFK?.ToString(CultureInfo.InvariantCulture), true);
             old_item = MyCode.Utils.valNull(old.IcePaymentFK?.ToString(CultureInfo.InvariantCulture), true);
-            if (item != old_item) CompareSQL += ",[IcePaymentFK]='" + item;
+            if (item != old_item) CompareSQL += ",[IcePaymentFK]=" + item;
 
 
             item = MyCode.Utils.valNull(Row.CommissionDue.ToString(), true);
             old_item = MyCode.Utils.valNull(old.CommissionDue.ToString(), true);
-            if (item != old_item) CompareSQL += ",[CommissionDue]='" + item;
+            if (item != old_item) CompareSQL += ",[CommissionDue]=" + item;
 
 
             item = MyCode.Utils.valNull(Row.CommissionPaymentFK.ToString(), true);
             old_item = MyCode.Utils.valNull(old.CommissionPaymentFK.ToString(), true);
-            if (item != old_item) CompareSQL += ",[CommissionPaymentFK]='" + item;
+            if (item != old_item) CompareSQL += ",[CommissionPaymentFK]=" + item;
 
 
             item = MyCode.Utils.valNull(Row.UpdatedBy.ToString(), true);
             old_item = MyCode.Utils.valNull(old.UpdatedBy.ToString(), true);
-            if (item != old_item) CompareSQL += ",[UpdatedBy]='" + item;
+            if (item != old_item) CompareSQL += ",[UpdatedBy]=" + item;
 
 
             item = MyCode.Utils.valNull(MyCode.Utils.ToDateString(Row.UpdatedOn));
@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
 
             item = MyCode.Utils.valNull(Row.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             old_item = MyCode.Utils.valNull(old.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
-            if (item != old_item) CompareSQL += ",[IsDeleted]='" + item;
+            if (item != old_item) CompareSQL += ",[IsDeleted]=" + item;
 
 
             if (CompareSQL == "") return null;

@@ -90,25 +90,25 @@ namespace ErpWeb.Services.Models
             oldDatas = null;
 
             temp1 = Utils.valNull(data.EntryID.ToString(CultureInfo.InvariantCulture), true);
-            wheres = wheres + " and [EntryID]" + temp1;
+            wheres = wheres + " and [EntryID]=" + temp1;
             temp1 = Utils.valNull(data.CrimeReportingFK.ToString(CultureInfo.InvariantCulture), true);
             temp2 = Utils.valNull(oldData.CrimeReportingFK.ToString(CultureInfo.InvariantCulture), true);
-            if (temp1 != temp2) crud = crud + ", [CrimeReportingFK]" + temp1;
+            if (temp1 != temp2) crud = crud + ", [CrimeReportingFK]=" + temp1;
             temp1 = Utils.valNull(data.AllegedCriminal.ToString(CultureInfo.InvariantCulture), true);
             temp2 = Utils.valNull(oldData.AllegedCriminal.ToString(CultureInfo.InvariantCulture), true);
-            if (temp1 != temp2) crud = crud + ", [AllegedCriminal]" + temp1;
+            if (temp1 != temp2) crud = crud + ", [AllegedCriminal]=" + temp1;
             temp1 = Utils.valNull(data.Notes);
             temp2 = Utils.valNull(oldData.Notes);
-            if (temp1 != temp2) crud = crud + ", [Notes]" + temp1;
+            if (temp1 != temp2) crud = crud + ", [Notes]=" + temp1;
             temp1 = Utils.valNull(data.UpdatedBy.ToString(), true);
             temp2 = Utils.valNull(oldData.UpdatedBy.ToString(), true);
-            if (temp1 != temp2) crud = crud + ", [UpdatedBy]" + temp1;
+            if (temp1 != temp2) crud = crud + ", [UpdatedBy]=" + temp1;
             temp1 = Utils.valNull(Utils.ToDateString(data.UpdatedOn));
             temp2 = Utils.valNull(Utils.ToDateString(oldData.UpdatedOn));
-            if (temp1 != temp2) crud = crud + ", [UpdatedOn]" + temp1;
+            if (temp1 != temp2) crud = crud + ", [UpdatedOn]=" + temp1;
             temp1 = Utils.valNull(data.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             temp2 = Utils.valNull(oldData.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
-            if (temp1 != temp2) crud = crud + ", [IsDeleted]" + temp1;
+            if (temp1 != temp2) crud = crud + ", [IsDeleted]=" + temp1;
             oldData = null;
 
             if (crud == "") return null;
@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
             {
                 temp1 = "null";
             }
-            wheres = wheres + " and [EntryID]" + temp1;
+            wheres = wheres + " and [EntryID]=" + temp1;
 
             int dr = await Utils.M("AllegedCriminals", wheres.Substring(5).Replace(" and ", ","));
             return dr;
@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
             string temp1 = "";
             temp1 = data.EntryID.ToString(CultureInfo.InvariantCulture);
             temp1 = Utils.valNull(temp1);
-            cols = cols + " and [EntryID]" + temp1;
+            cols = cols + " and [EntryID]=" + temp1;
             if (cols.Length < 5)
             {
                 return null;

@@ -159,69 +159,69 @@ namespace ErpWeb.Services.Models
             newVal = Utils.valNull(itemAntigo.MobileAppName);
             if ((val != newVal))
             {
-                values = values + @"; MobileApp=" + val;
+                values = values + @", MobileAppName=" + val;
             }
 
             val = Utils.valNull(item.OsVersion);
             newVal = Utils.valNull(itemAntigo.OsVersion);
             if ((val != newVal))
             {
-                values = values + @"; OsVersion=" + val;
+                values = values + @", OsVersion=" + val;
             }
 
             val = Utils.valNull(item.AppVersion);
             newVal = Utils.valNull(itemAntigo.AppVersion);
             if ((val != newVal))
             {
-                values = values + @"; AppVersion=" + val;
+                values = values + @", AppVersion=" + val;
             }
 
             val = Utils.valNull(Utils.ToDateString(item.ReleaseDate));
             newVal = Utils.valNull(Utils.ToDateString(itemAntigo.ReleaseDate));
             if ((val != newVal))
             {
-                values = values + @"; ReleaseDate=" + val;
+                values = values + @", ReleaseDate=" + val;
             }
 
             val = Utils.valNull(item.ReleaseNotes);
             newVal = Utils.valNull(itemAntigo.ReleaseNotes);
             if ((val != newVal))
             {
-                values = values + @"; ReleaseNotes=" + val;
+                values = values + @", ReleaseNotes=" + val;
             }
 
             val = Utils.valNull(item.UrlMarket);
             newVal = Utils.valNull(itemAntigo.UrlMarket);
             if ((val != newVal))
             {
-                values = values + @"; UrlMarket=" + val;
+                values = values + @", UrlMarket=" + val;
             }
 
             val = Utils.valNull(item.UrlSite);
             newVal = Utils.valNull(itemAntigo.UrlSite);
             if ((val != newVal))
             {
-                values = values + @"; UrlSite=" + val;
+                values = values + @", UrlSite=" + val;
             }
 
             val = Utils.valNull(item.UpdatedBy.ToString(), true);
             newVal = Utils.valNull(itemAntigo.UpdatedBy.ToString(), true);
             if ((val != newVal))
             {
-                values = values + @"; UpdatedBy=" + val;
+                values = values + @", UpdatedBy=" + val;
             }
 
             val = Utils.valNull(Utils.ToDateString(item.UpdatedOn));
             newVal = Utils.valNull(Utils.ToDateString(itemAntigo.UpdatedOn));
             if ((val != newVal))
             {
-                values = values + @"; UpdatedOn=" + val;
+                values = values + @", UpdatedOn=" + val;
             }
             val = Utils.valNull(item.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             newVal = Utils.valNull(itemAntigo.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             if ((val != newVal))
             {
-                values = values + @"; IsDeleted=" + val;
+                values = values + @", IsDeleted=" + val;
             }
             if (values == "") { return null; }
 
