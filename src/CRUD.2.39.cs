@@ -25,50 +25,50 @@ namespace ErpWeb.Services.Models
             string columnValues = "";
             string setValues = "";
             data1 = Utils.valNull(data.CrimeReportingFK.ToString(CultureInfo.InvariantCulture), true);
-            columnValues = columnValues + " and [CrimeReportingFK]" + data1;
+            columnValues = columnValues + " and [CrimeReportingFK]=" + data1;
             columnName += ", [CrimeReportingFK]";
             field += ", " + data1;
-            setValues = setValues + ", [CrimeReportingFK]" + data1;
+            setValues = setValues + ", [CrimeReportingFK]=" + data1;
 
             data1 = Utils.valNull(data.AllegedCriminal.ToString(CultureInfo.InvariantCulture), true);
-            columnValues = columnValues + " and [AllegedCriminal]" + data1;
+            columnValues = columnValues + " and [AllegedCriminal]=" + data1;
             columnName += ", [AllegedCriminal]";
             field += ", " + data1;
-            setValues = setValues + ", [AllegedCriminal]" + data1;
+            setValues = setValues + ", [AllegedCriminal]=" + data1;
 
 
             data1 = Utils.valNull(data.Notes);
             columnName += ", [Notes]";
             field += ", " + data1;
-            setValues = setValues + ", [Notes]" + data1;
+            setValues = setValues + ", [Notes]=" + data1;
 
             data1 = Utils.valNull(data.CreatedBy.ToString(), true);
             columnName += ", [CreatedBy]";
             field += ", " + data1;
-            setValues = setValues + ", [CreatedBy]" + data1;
+            setValues = setValues + ", [CreatedBy]=" + data1;
 
             data1 = Utils.valNull(Utils.ToDateString(data.CreatedOn));
             columnName += ", [CreatedOn]";
             field += ", " + data1;
-            setValues = setValues + ", [CreatedOn]" + data1;
+            setValues = setValues + ", [CreatedOn]=" + data1;
 
             data1 = "null";
             columnName += ", [UpdatedBy]";
             field += ", " + data1;
-            setValues = setValues + ", [UpdatedBy]" + data1;
+            setValues = setValues + ", [UpdatedBy]=" + data1;
 
             data1 = "null";
             columnName += ", [UpdatedOn]";
             field += ", " + data1;
-            setValues = setValues + ", [UpdatedOn]" + data1;
+            setValues = setValues + ", [UpdatedOn]=" + data1;
 
             data1 = "'0'";
             columnName += ", [IsDeleted]";
             field += ", " + data1;
-            setValues = setValues + ", [IsDeleted]" + data1;
+            setValues = setValues + ", [IsDeleted]=" + data1;
            
 
-            Task<SqlDataReader> dr = Utils.I("AllegedCriminals", columnName.Substring(2), field.Substring(2), setValues.Substring(2), columnValues.Substring(5).Replace(" and ", ","));
+            Task<SqlDataReader> dr = Utils.I("AllegedCriminals", columnName.Substring(2), field.Substring(2), setValues.Substring(2), columnValues.Substring(5).Replace(" and ", " AND "));
             return DTO.AllegedCriminals(await dr);
         }
 
@@ -90,25 +90,25 @@ namespace ErpWeb.Services.Models
             oldDatas = null;
 
             temp1 = Utils.valNull(data.EntryID.ToString(CultureInfo.InvariantCulture), true);
-            wheres = wheres + " and [EntryID]" + temp1;
+            wheres = wheres + " and [EntryID]=" + temp1;
             temp1 = Utils.valNull(data.CrimeReportingFK.ToString(CultureInfo.InvariantCulture), true);
             temp2 = Utils.valNull(oldData.CrimeReportingFK.ToString(CultureInfo.InvariantCulture), true);
-            if (temp1 != temp2) crud = crud + ", [CrimeReportingFK]" + temp1;
+            if (temp1 != temp2) crud = crud + ", [CrimeReportingFK]=" + temp1;
             temp1 = Utils.valNull(data.AllegedCriminal.ToString(CultureInfo.InvariantCulture), true);
             temp2 = Utils.valNull(oldData.AllegedCriminal.ToString(CultureInfo.InvariantCulture), true);
-            if (temp1 != temp2) crud = crud + ", [AllegedCriminal]" + temp1;
+            if (temp1 != temp2) crud = crud + ", [AllegedCriminal]=" + temp1;
             temp1 = Utils.valNull(data.Notes);
             temp2 = Utils.valNull(oldData.Notes);
-            if (temp1 != temp2) crud = crud + ", [Notes]" + temp1;
+            if (temp1 != temp2) crud = crud + ", [Notes]=" + temp1;
             temp1 = Utils.valNull(data.UpdatedBy.ToString(), true);
             temp2 = Utils.valNull(oldData.UpdatedBy.ToString(), true);
-            if (temp1 != temp2) crud = crud + ", [UpdatedBy]" + temp1;
+            if (temp1 != temp2) crud = crud + ", [UpdatedBy]=" + temp1;
             temp1 = Utils.valNull(Utils.ToDateString(data.UpdatedOn));
             temp2 = Utils.valNull(Utils.ToDateString(oldData.UpdatedOn));
-            if (temp1 != temp2) crud = crud + ", [UpdatedOn]" + temp1;
+            if (temp1 != temp2) crud = crud + ", [UpdatedOn]=" + temp1;
             temp1 = Utils.valNull(data.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             temp2 = Utils.valNull(oldData.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
-            if (temp1 != temp2) crud = crud + ", [IsDeleted]" + temp1;
+            if (temp1 != temp2) crud = crud + ", [IsDeleted]=" + temp1;
             oldData = null;
 
             if (crud == "") return null;
@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
             {
                 temp1 = "null";
             }
-            wheres = wheres + " and [EntryID]" + temp1;
+            wheres = wheres + " and [EntryID]=" + temp1;
 
             int dr = await Utils.M("AllegedCriminals", wheres.Substring(5).Replace(" and ", ","));
             return dr;
@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
             string temp1 = "";
             temp1 = data.EntryID.ToString(CultureInfo.InvariantCulture);
             temp1 = Utils.valNull(temp1);
-            cols = cols + " and [EntryID]" + temp1;
+            cols = cols + " and [EntryID]=" + temp1;
             if (cols.Length < 5)
             {
                 return null;

@@ -32,67 +32,67 @@ namespace ErpWeb.Services.Models
             string value = "";
 
             value = Utils.valNull(item.MobileAppName);
-            campoSql += (", [MobileApp]");
+            campoSql += (", [MobileAppName]");
             valorSql += (", " + value);
-            campoNot += (" AND MobileApp=" + value);
-            values += @"; MobileApp=" + value;
+            campoNot += (" AND MobileAppName=" + value);
+            values += @", MobileAppName=" + value;
 
             value = Utils.valNull(item.OsVersion);
             campoSql += (", [OsVersion]");
             valorSql += (", " + value);
             campoNot += (" AND OsVersion=" + value);
-            values += @"; OsVersion=" + value;
+            values += @", OsVersion=" + value;
 
             value = Utils.valNull(item.AppVersion);
             campoSql += (", [AppVersion]");
             valorSql += (", " + value);
             campoNot += (" AND AppVersion=" + value);
-            values += @"; AppVersion=" + value;
+            values += @", AppVersion=" + value;
 
             value = Utils.valNull(Utils.ToDateString(item.ReleaseDate));
             campoSql += (", [ReleaseDate]");
             valorSql += (", " + value);
-            values += @"; ReleaseDate=" + value;
+            values += @", ReleaseDate=" + value;
 
             value = Utils.valNull(item.ReleaseNotes);
             campoSql += (", [ReleaseNotes]");
             valorSql += (", " + value);
-            values += @"; ReleaseNotes=" + value;
+            values += @", ReleaseNotes=" + value;
 
             value = Utils.valNull(item.UrlMarket);
             campoSql += (", [UrlMarket]");
             valorSql += (", " + value);
-            values += @"; UrlMarket=" + value;
+            values += @", UrlMarket=" + value;
 
             value = Utils.valNull(item.UrlSite);
             campoSql += (", [UrlSite]");
             valorSql += (", " + value);
-            values += @"; UrlSite=" + value;
+            values += @", UrlSite=" + value;
 
             value = Utils.valNull(item.CreatedBy.ToString(), true);
             campoSql += (", [CreatedBy]");
             valorSql += (", " + value);
-            values += "; CreatedBy=" + value;
+            values += ", CreatedBy=" + value;
 
             value = Utils.valNull(Utils.ToDateString(item.CreatedOn));
             campoSql += (", [CreatedOn]");
             valorSql += (", " + value);
-            values += "; CreatedOn=" + value;
+            values += ", CreatedOn=" + value;
 
             value = Utils.ErpNull;
             campoSql += (", [UpdatedBy]");
             valorSql += (", " + value);
-            values += "; UpdatedBy=" + value;
+            values += ", UpdatedBy=" + value;
 
             value = Utils.ErpNull;
             campoSql += (", [UpdatedOn]");
             valorSql += (", " + value);
-            values += "; UpdatedOn=" + value;
+            values += ", UpdatedOn=" + value;
 
             value = "0";
             campoSql += (", [IsDeleted]");
             valorSql += (", " + value);
-            values += "; IsDeleted=" + value;
+            values += ", IsDeleted=" + value;
 
             SqlDataReader dr = await Utils.I("spMobileApp_Upd", campoSql.Substring(2), valorSql.Substring(2), values.Substring(2), campoNot.Substring(5).Replace("'NULL'", "NULL"));
             return DTO.MobileApp(dr);
@@ -159,69 +159,69 @@ namespace ErpWeb.Services.Models
             newVal = Utils.valNull(itemAntigo.MobileAppName);
             if ((val != newVal))
             {
-                values = values + @"; MobileApp=" + val;
+                values = values + @", MobileAppName=" + val;
             }
 
             val = Utils.valNull(item.OsVersion);
             newVal = Utils.valNull(itemAntigo.OsVersion);
             if ((val != newVal))
             {
-                values = values + @"; OsVersion=" + val;
+                values = values + @", OsVersion=" + val;
             }
 
             val = Utils.valNull(item.AppVersion);
             newVal = Utils.valNull(itemAntigo.AppVersion);
             if ((val != newVal))
             {
-                values = values + @"; AppVersion=" + val;
+                values = values + @", AppVersion=" + val;
             }
 
             val = Utils.valNull(Utils.ToDateString(item.ReleaseDate));
             newVal = Utils.valNull(Utils.ToDateString(itemAntigo.ReleaseDate));
             if ((val != newVal))
             {
-                values = values + @"; ReleaseDate=" + val;
+                values = values + @", ReleaseDate=" + val;
             }
 
             val = Utils.valNull(item.ReleaseNotes);
             newVal = Utils.valNull(itemAntigo.ReleaseNotes);
             if ((val != newVal))
             {
-                values = values + @"; ReleaseNotes=" + val;
+                values = values + @", ReleaseNotes=" + val;
             }
 
             val = Utils.valNull(item.UrlMarket);
             newVal = Utils.valNull(itemAntigo.UrlMarket);
             if ((val != newVal))
             {
-                values = values + @"; UrlMarket=" + val;
+                values = values + @", UrlMarket=" + val;
             }
 
             val = Utils.valNull(item.UrlSite);
             newVal = Utils.valNull(itemAntigo.UrlSite);
             if ((val != newVal))
             {
-                values = values + @"; UrlSite=" + val;
+                values = values + @", UrlSite=" + val;
             }
 
             val = Utils.valNull(item.UpdatedBy.ToString(), true);
             newVal = Utils.valNull(itemAntigo.UpdatedBy.ToString(), true);
             if ((val != newVal))
             {
-                values = values + @"; UpdatedBy=" + val;
+                values = values + @", UpdatedBy=" + val;
             }
 
             val = Utils.valNull(Utils.ToDateString(item.UpdatedOn));
             newVal = Utils.valNull(Utils.ToDateString(itemAntigo.UpdatedOn));
             if ((val != newVal))
             {
-                values = values + @"; UpdatedOn=" + val;
+                values = values + @", UpdatedOn=" + val;
             }
             val = Utils.valNull(item.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             newVal = Utils.valNull(itemAntigo.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             if ((val != newVal))
             {
-                values = values + @"; IsDeleted=" + val;
+                values = values + @", IsDeleted=" + val;
             }
             if (values == "") { return null; }
 
