@@ -46485,6 +46485,7 @@ GO
 -- shared: _SysDataSP
 -- shared: api.sysData
 -- shared: CaseRegistrar_ALL
+-- shared: CE_WebApp
 -- shared: crud_ERP
 -- shared: dbo
 -- shared: EF6SysDataPelbeTia
@@ -46495,7 +46496,9 @@ GO
 -- shared: ErpWeb.DTO
 -- shared: ErpWeb.Services.GetData
 -- shared: ErpWeb.SysDataSP_get
+-- shared: ModelSysDataSP
 -- shared: msp_Data_Fetch_CoreProjectApp
+-- shared: mySysData
 -- shared: net_spSysData
 -- shared: p00000_Model
 -- shared: p_SysData
@@ -46511,6 +46514,7 @@ GO
 -- shared: sp_SelectData
 -- shared: sp_SysData
 -- shared: sp_SysData_
+-- shared: sp_SysDataWeb
 -- shared: sp_XDataSource
 -- shared: spAdmSysData
 -- shared: spData
@@ -46525,6 +46529,7 @@ GO
 -- shared: spWsRmtSinglePaymentReqStatusHdr
 -- shared: stp_AR_ALL
 -- shared: stp_SysData
+-- shared: sweep913
 -- shared: sys_data
 -- shared: SYS_DATA_SP
 -- shared: SYS_DATA_SP_PLACEHOLDER
@@ -46540,14 +46545,20 @@ GO
 -- shared: SysDataAccess.GetLast
 -- shared: SysDataAccess.GetNext
 -- shared: SysDataAccess.GetPrevious
+-- shared: sysDataGetAll
+-- shared: SysDataPS_v3
 -- shared: SysDataSP
 -- shared: sysDTO_CRUD
 -- shared: sysSPData
 -- shared: System_data_Model_SP
 -- shared: SysWebMobileSP
+-- shared: Table_SysData
+-- shared: telleza.spCall
+-- shared: Todo_Data.API
 -- shared: UPR_SysData
 -- shared: usp_ERP_DataSource
 -- shared: usp_SysData
+-- shared: vbStdData
 -- shared: WDICRUD_Select_SP
 
 -- Births: Search
@@ -46688,12 +46699,12 @@ GO
 CREATE PROCEDURE dbo.[_E09A_PlotOwnershipByRelatives_] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @search nvarchar(4000) = NULL, @pageNo int = NULL, @pageSize int = NULL, @EntryID int = NULL
 AS
     IF @EntryID IS NOT NULL
-        SELECT * FROM dbo.PlotOwnershipByRelatives WHERE EntryID = @EntryID
+        SELECT * FROM dbo.tbPlotOwnershipByRelatives WHERE EntryID = @EntryID
     ELSE
     BEGIN
         DECLARE @Take int = CASE WHEN @pageSize > 0 THEN @pageSize ELSE 25 END
         DECLARE @Skip int = CASE WHEN @pageNo > 1 THEN (@pageNo - 1) * @Take ELSE 0 END
-        SELECT * FROM dbo.PlotOwnershipByRelatives ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+        SELECT * FROM dbo.tbPlotOwnershipByRelatives ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
     END
 GO
 
@@ -46739,7 +46750,7 @@ AS
     END
 GO
 
--- CourseAttendance: ALL; RowFirst; RowLast; RowNext; RowPrevious
+-- CourseAttendance: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
 CREATE PROCEDURE dbo.[_GCourseAttendance_ALL] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @CurrentEntryID int = NULL, @FilterEntryID int = NULL
 AS
     IF COALESCE(@CurrentEntryID, @FilterEntryID) IS NOT NULL
@@ -46762,6 +46773,19 @@ AS
         DECLARE @Take int = 25
         DECLARE @Skip int = 0
         SELECT * FROM dbo._Add_SupportKbAttachmentType ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
+-- AddressState: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
+CREATE PROCEDURE dbo.[_GetsystemData] @p1 nvarchar(4000) = NULL, @p2 nvarchar(4000) = NULL, @p3 nvarchar(4000) = NULL, @p4 nvarchar(4000) = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @RowFirst int = NULL, @RowLast int = NULL, @RowPrevious int = NULL, @RowNext int = NULL
+AS
+    IF COALESCE(@RowFirst, @RowLast, @RowPrevious, @RowNext) IS NOT NULL
+        SELECT * FROM dbo.tbAddressState WHERE EntryID = COALESCE(@RowFirst, @RowLast, @RowPrevious, @RowNext)
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
+        SELECT * FROM dbo.tbAddressState ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
     END
 GO
 
@@ -46927,7 +46951,7 @@ AS
     SELECT * FROM dbo.TaxNoticeAttachment WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@TaxNoticeFK_1 IS NULL OR [TaxNoticeFK] >= @TaxNoticeFK_1) AND (@TaxNoticeFK_2 IS NULL OR [TaxNoticeFK] <= @TaxNoticeFK_2) AND (@Filename_1 IS NULL OR [Filename] >= @Filename_1) AND (@FileSize_1 IS NULL OR [FileSize] >= @FileSize_1) AND (@FileSize_2 IS NULL OR [FileSize] <= @FileSize_2) AND (@MimeType_1 IS NULL OR [MimeType] >= @MimeType_1) AND (@Notes_1 IS NULL OR [Notes] >= @Notes_1) AND (@AttachmentType_1 IS NULL OR [AttachmentType] >= @AttachmentType_1) AND (@AttachmentType_2 IS NULL OR [AttachmentType] <= @AttachmentType_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
--- ParkingLocationOwner: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search
+-- ParkingLocationOwner: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
 CREATE PROCEDURE dbo.[_SysFk_ParkingLocationOwners] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @p6 int = NULL, @p7 int = NULL, @p8 int = NULL, @p9 nvarchar(4000) = NULL, @p10 nvarchar(4000) = NULL, @p11 nvarchar(4000) = NULL, @p12 nvarchar(4000) = NULL
 AS
     DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
@@ -46940,7 +46964,7 @@ CREATE PROCEDURE dbo.[_SysTaxIdVerificationLogSel] @p1 nvarchar(4000) = NULL, @U
 AS
     DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
     DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
-    SELECT * FROM dbo.tbTaxIdVerificationLog ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    SELECT * FROM dbo.TaxIdVerificationLog ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
 -- WeddingAttachment: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
@@ -46982,12 +47006,41 @@ AS
     END
 GO
 
+-- MeetingParticipant: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
+CREATE PROCEDURE dbo.[a2488a81e31bb6e09ee23b49751e532b24b8eb73] @EntryID nvarchar(4000) = NULL, @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @ActionID nvarchar(4000) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @First int = NULL, @Last int = NULL, @Previous int = NULL, @Next int = NULL
+AS
+    IF COALESCE(@First, @Last, @Previous, @Next) IS NOT NULL
+        SELECT * FROM dbo.MeetingParticipant WHERE EntryID = COALESCE(@First, @Last, @Previous, @Next)
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
+        SELECT * FROM dbo.MeetingParticipant ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
 -- TaxAuthority: Search
 CREATE PROCEDURE dbo.[A2sp_TaxAuthority_Search] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @TaxAuthorityName_1 nvarchar(4000) = NULL, @AddressCountryFK_1 int = NULL, @AddressCountryFK_2 int = NULL, @AddressStateFK_1 int = NULL, @AddressStateFK_2 int = NULL, @AddressTownFK_1 int = NULL, @AddressTownFK_2 int = NULL, @CorporateFK_1 int = NULL, @CorporateFK_2 int = NULL
 AS
     DECLARE @Take int = 25
     DECLARE @Skip int = 0
     SELECT * FROM dbo.TaxAuthority WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@TaxAuthorityName_1 IS NULL OR [TaxAuthorityName] >= @TaxAuthorityName_1) AND (@AddressCountryFK_1 IS NULL OR [AddressCountryFK] >= @AddressCountryFK_1) AND (@AddressCountryFK_2 IS NULL OR [AddressCountryFK] <= @AddressCountryFK_2) AND (@AddressStateFK_1 IS NULL OR [AddressStateFK] >= @AddressStateFK_1) AND (@AddressStateFK_2 IS NULL OR [AddressStateFK] <= @AddressStateFK_2) AND (@AddressTownFK_1 IS NULL OR [AddressTownFK] >= @AddressTownFK_1) AND (@AddressTownFK_2 IS NULL OR [AddressTownFK] <= @AddressTownFK_2) AND (@CorporateFK_1 IS NULL OR [CorporateFK] >= @CorporateFK_1) AND (@CorporateFK_2 IS NULL OR [CorporateFK] <= @CorporateFK_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
+-- LicensedActivityAttachmentType: Search
+CREATE PROCEDURE dbo.[A_Sys_GetAllRowsSP1] @p1 nvarchar(4000) = NULL, @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @p4 nvarchar(4000) = NULL, @p5 nvarchar(4000) = NULL, @p6 nvarchar(4000) = NULL, @p7 nvarchar(4000) = NULL, @p8 nvarchar(4000) = NULL, @p9 nvarchar(4000) = NULL, @p10 nvarchar(4000) = NULL, @p11 nvarchar(4000) = NULL, @p12 nvarchar(4000) = NULL, @p13 nvarchar(4000) = NULL, @p14 nvarchar(4000) = NULL, @p15 nvarchar(4000) = NULL
+AS
+    DECLARE @Take int = 25
+    DECLARE @Skip int = 0
+    SELECT * FROM dbo.tbLicensedActivityAttachmentType ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
+-- LicensedActivityAttachmentType: ALL; RowFirst; RowLast; RowNext; RowPrevious
+CREATE PROCEDURE dbo.[A_Sys_GetOneRowSP1] @p1 nvarchar(4000) = NULL, @p2 nvarchar(4000) = NULL, @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @p5 nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL
+AS
+    DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
+    DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
+    SELECT * FROM dbo.tbLicensedActivityAttachmentType ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
 -- BiometricIrisProcessing: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
@@ -47035,7 +47088,7 @@ CREATE PROCEDURE dbo.[AddressCountry] @UserEntryID int = NULL, @SessionID nvarch
 AS
     DECLARE @Take int = 25
     DECLARE @Skip int = 0
-    SELECT * FROM dbo.AddressCountry ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    SELECT * FROM [AddressCountry] ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
 -- AddressLocationAmenity: Search
@@ -47089,6 +47142,14 @@ GO
 CREATE SCHEMA [Admin]
 GO
 
+-- IndustryClassification: Search
+CREATE PROCEDURE [Admin].[IndustryClassification_Search] @CurrentUserID int = NULL, @LogEntryID nvarchar(100) = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @ParentFK_1 int = NULL, @ParentFK_2 int = NULL, @IndustryName_1 nvarchar(4000) = NULL, @SicCode_1 nvarchar(4000) = NULL
+AS
+    DECLARE @Take int = 25
+    DECLARE @Skip int = 0
+    SELECT * FROM dbo.IndustryClassification WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@ParentFK_1 IS NULL OR [ParentFK] >= @ParentFK_1) AND (@ParentFK_2 IS NULL OR [ParentFK] <= @ParentFK_2) AND (@IndustryName_1 IS NULL OR [IndustryName] >= @IndustryName_1) AND (@SicCode_1 IS NULL OR [SicCode] >= @SicCode_1) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
 -- StampDuty: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
 CREATE PROCEDURE [Admin].[Sp_SysData] @Data nvarchar(4000) = NULL, @UserFK int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @First int = NULL, @Last int = NULL, @Previous int = NULL, @Next int = NULL
 AS
@@ -47126,12 +47187,33 @@ AS
     SELECT * FROM dbo.tbWsHeritageApi ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
+-- Shipment: ALL; page
+CREATE PROCEDURE dbo.[ALL] @Search nvarchar(4000) = NULL, @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @p4 nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL
+AS
+    DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
+    DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
+    SELECT * FROM dbo.Shipment ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
 -- PowerGenerator: by id
 CREATE PROCEDURE dbo.[ALL913] 
 AS
     DECLARE @Take int = 25
     DECLARE @Skip int = 0
     SELECT * FROM dbo.tbPowerGenerator ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
+-- ComplianceVisit: by id
+CREATE PROCEDURE dbo.[ALL_ComplianceVisit] @pageindex int = NULL
+AS
+    IF @pageindex IS NOT NULL
+        SELECT * FROM dbo.tbComplianceVisit WHERE EntryID = @pageindex
+    ELSE
+    BEGIN
+        DECLARE @Take int = 25
+        DECLARE @Skip int = 0
+        SELECT * FROM dbo.tbComplianceVisit ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
 GO
 
 -- EquipmentAttachmentType: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
@@ -47163,7 +47245,7 @@ GO
 CREATE SCHEMA [allatia]
 GO
 
--- AllatiaBankReport: ALL; RowFirst; RowLast; RowNext; RowPrevious
+-- AllatiaBankReport: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
 CREATE PROCEDURE [allatia].[AllatiaBankReport_X] @EntryID int = NULL, @SessionID nvarchar(100) = NULL, @search nvarchar(4000) = NULL, @pageNo int = NULL, @pageSize int = NULL, @firstId int = NULL, @lastId int = NULL, @previousId int = NULL, @nextId int = NULL
 AS
     IF COALESCE(@firstId, @lastId, @previousId, @nextId) IS NOT NULL
@@ -47265,6 +47347,32 @@ AS
     END
 GO
 
+-- ClassAssignmentDetails: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
+CREATE PROCEDURE dbo.[API_GetClassAssignmentDetails] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @search nvarchar(4000) = NULL, @pageNumber int = NULL, @pageSize int = NULL, @first int = NULL, @last int = NULL, @previous int = NULL, @next int = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @ClassAssignmentFK_1 int = NULL, @ClassAssignmentFK_2 int = NULL, @QuestionBankFK_1 int = NULL, @QuestionBankFK_2 int = NULL, @MultipleChoiceCount_1 tinyint = NULL, @MultipleChoiceCount_2 tinyint = NULL, @CorrectAnswerPoints_1 tinyint = NULL, @CorrectAnswerPoints_2 tinyint = NULL, @WrongAnswerPoints_1 tinyint = NULL, @WrongAnswerPoints_2 tinyint = NULL
+AS
+    IF COALESCE(@first, @last, @previous, @next) IS NOT NULL
+        SELECT * FROM ClassAssignment.Entry WHERE EntryID = COALESCE(@first, @last, @previous, @next)
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @pageSize > 0 THEN @pageSize ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @pageNumber > 1 THEN (@pageNumber - 1) * @Take ELSE 0 END
+        SELECT * FROM ClassAssignment.Entry WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@ClassAssignmentFK_1 IS NULL OR [ClassAssignmentFK] >= @ClassAssignmentFK_1) AND (@ClassAssignmentFK_2 IS NULL OR [ClassAssignmentFK] <= @ClassAssignmentFK_2) AND (@QuestionBankFK_1 IS NULL OR [QuestionBankFK] >= @QuestionBankFK_1) AND (@QuestionBankFK_2 IS NULL OR [QuestionBankFK] <= @QuestionBankFK_2) AND (@MultipleChoiceCount_1 IS NULL OR [MultipleChoiceCount] >= @MultipleChoiceCount_1) AND (@MultipleChoiceCount_2 IS NULL OR [MultipleChoiceCount] <= @MultipleChoiceCount_2) AND (@CorrectAnswerPoints_1 IS NULL OR [CorrectAnswerPoints] >= @CorrectAnswerPoints_1) AND (@CorrectAnswerPoints_2 IS NULL OR [CorrectAnswerPoints] <= @CorrectAnswerPoints_2) AND (@WrongAnswerPoints_1 IS NULL OR [WrongAnswerPoints] >= @WrongAnswerPoints_1) AND (@WrongAnswerPoints_2 IS NULL OR [WrongAnswerPoints] <= @WrongAnswerPoints_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
+-- ClassAssignmentResult: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
+CREATE PROCEDURE dbo.[API_GetClassAssignmentResult] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @search nvarchar(4000) = NULL, @pageNumber int = NULL, @pageSize int = NULL, @first int = NULL, @last int = NULL, @previous int = NULL, @next int = NULL
+AS
+    IF COALESCE(@first, @last, @previous, @next) IS NOT NULL
+        SELECT * FROM dbo.ClassAssignmentResults WHERE EntryID = COALESCE(@first, @last, @previous, @next)
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @pageSize > 0 THEN @pageSize ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @pageNumber > 1 THEN (@pageNumber - 1) * @Take ELSE 0 END
+        SELECT * FROM dbo.ClassAssignmentResults ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
 -- TaxPaymentTrendMonthly: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
 CREATE PROCEDURE dbo.[api_spRep_TaxPaymentTrendMonthly] @UserEntryID int = NULL, @SessionGUID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @EntryID int = NULL
 AS
@@ -47275,6 +47383,19 @@ AS
         DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
         DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
         SELECT * FROM dbo.TaxPaymentTrendMonthly ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
+-- MeetingAgenda: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
+CREATE PROCEDURE dbo.[API_SYS_Load_Data] @LoggedIn_UserEntryID int = NULL, @LoggedIn_SessionID nvarchar(100) = NULL, @ModelName nvarchar(4000) = NULL, @search nvarchar(4000) = NULL, @pageNo int = NULL, @pageSize int = NULL, @firstEntryID int = NULL, @lastEntryID int = NULL, @basisEntryID int = NULL, @navigationDirection nvarchar(4000) = NULL
+AS
+    IF COALESCE(@firstEntryID, @lastEntryID, @basisEntryID) IS NOT NULL
+        SELECT * FROM dbo.tbMeetingAgenda WHERE EntryID = COALESCE(@firstEntryID, @lastEntryID, @basisEntryID)
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @pageSize > 0 THEN @pageSize ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @pageNo > 1 THEN (@pageNo - 1) * @Take ELSE 0 END
+        SELECT * FROM dbo.tbMeetingAgenda ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
     END
 GO
 
@@ -47377,7 +47498,7 @@ CREATE PROCEDURE [App].[mTripTicketsFiltered] @pUserEntryID int = NULL, @pSessio
 AS
     DECLARE @Take int = 25
     DECLARE @Skip int = 0
-    SELECT * FROM dbo.tbTripTicket ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    SELECT * FROM dbo.TripTicket ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
 -- ProjectStaffing: Search
@@ -47406,6 +47527,19 @@ AS
         DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
         DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
         SELECT * FROM dbo.tbBailRequestProcessingAction ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
+-- CustomerGroupMembers: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
+CREATE PROCEDURE dbo.[app_DATA_CustomerGroupMembers] @UID int = NULL, @SID nvarchar(100) = NULL, @Mode nvarchar(4000) = NULL, @Filter nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @ID int = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @CustomerFK_1 int = NULL, @CustomerFK_2 int = NULL, @CustomerGroupFK_1 int = NULL, @CustomerGroupFK_2 int = NULL
+AS
+    IF @ID IS NOT NULL
+        SELECT * FROM dbo.tbCustomerGroupMembers WHERE EntryID = @ID
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
+        SELECT * FROM dbo.tbCustomerGroupMembers WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@CustomerFK_1 IS NULL OR [CustomerFK] >= @CustomerFK_1) AND (@CustomerFK_2 IS NULL OR [CustomerFK] <= @CustomerFK_2) AND (@CustomerGroupFK_1 IS NULL OR [CustomerGroupFK] >= @CustomerGroupFK_1) AND (@CustomerGroupFK_2 IS NULL OR [CustomerGroupFK] <= @CustomerGroupFK_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
     END
 GO
 
@@ -47459,6 +47593,19 @@ AS
     END
 GO
 
+-- AppraisalPeriod: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
+CREATE PROCEDURE dbo.[AppData] @p1 nvarchar(4000) = NULL, @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @EntryID int = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @PeriodName_1 nvarchar(4000) = NULL, @StartDate_1 datetime = NULL, @StartDate_2 datetime = NULL, @EndDate_1 datetime = NULL, @EndDate_2 datetime = NULL
+AS
+    IF @EntryID IS NOT NULL
+        SELECT * FROM dbo.AppraisalPeriod WHERE EntryID = @EntryID
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
+        SELECT * FROM dbo.AppraisalPeriod WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@PeriodName_1 IS NULL OR [PeriodName] >= @PeriodName_1) AND (@StartDate_1 IS NULL OR [StartDate] >= @StartDate_1) AND (@StartDate_2 IS NULL OR [StartDate] <= @StartDate_2) AND (@EndDate_1 IS NULL OR [EndDate] >= @EndDate_1) AND (@EndDate_2 IS NULL OR [EndDate] <= @EndDate_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
 CREATE SCHEMA [appErpWeb]
 GO
 
@@ -47501,7 +47648,7 @@ CREATE PROCEDURE dbo.[ApplicationSubmittedAttachmentType] @p1 nvarchar(4000) = N
 AS
     DECLARE @Take int = 25
     DECLARE @Skip int = 0
-    SELECT * FROM dbo.ApplicationSubmittedAttachmentType WHERE (@entryID_1 IS NULL OR [EntryID] >= @entryID_1) AND (@entryID_2 IS NULL OR [EntryID] <= @entryID_2) AND (@applicationSubmittedAttachmentTypeName_1 IS NULL OR [ApplicationSubmittedAttachmentTypeName] >= @applicationSubmittedAttachmentTypeName_1) AND (@isRequired_1 IS NULL OR [IsRequired] >= @isRequired_1) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    SELECT * FROM ApplicationSubmittedAttachmentType WHERE (@entryID_1 IS NULL OR [EntryID] >= @entryID_1) AND (@entryID_2 IS NULL OR [EntryID] <= @entryID_2) AND (@applicationSubmittedAttachmentTypeName_1 IS NULL OR [ApplicationSubmittedAttachmentTypeName] >= @applicationSubmittedAttachmentTypeName_1) AND (@isRequired_1 IS NULL OR [IsRequired] >= @isRequired_1) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
 -- AppraisalNotes: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
@@ -47514,6 +47661,19 @@ AS
         DECLARE @Take int = CASE WHEN @rowend > 0 THEN @rowend ELSE 25 END
         DECLARE @Skip int = CASE WHEN @rowstart > 1 THEN (@rowstart - 1) * @Take ELSE 0 END
         SELECT * FROM dbo.AppraisalNotes WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@AppraisalFK_1 IS NULL OR [AppraisalFK] >= @AppraisalFK_1) AND (@AppraisalFK_2 IS NULL OR [AppraisalFK] <= @AppraisalFK_2) AND (@Notes_1 IS NULL OR [Notes] >= @Notes_1) AND (@IsHodNotes_1 IS NULL OR [IsHodNotes] >= @IsHodNotes_1) AND (@IsHhrmdNotes_1 IS NULL OR [IsHhrmdNotes] >= @IsHhrmdNotes_1) AND (@IsMdNotes_1 IS NULL OR [IsMdNotes] >= @IsMdNotes_1) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
+-- ApprovalType: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
+CREATE PROCEDURE dbo.[APPROVALTYPE_ALL] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @search nvarchar(4000) = NULL, @pageNo int = NULL, @pageSize int = NULL, @rowID int = NULL, @rowIDref int = NULL
+AS
+    IF COALESCE(@rowID, @rowIDref) IS NOT NULL
+        SELECT * FROM dbo.ApprovalType WHERE EntryID = COALESCE(@rowID, @rowIDref)
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @pageSize > 0 THEN @pageSize ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @pageNo > 1 THEN (@pageNo - 1) * @Take ELSE 0 END
+        SELECT * FROM dbo.ApprovalType ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
     END
 GO
 
@@ -47581,6 +47741,14 @@ AS
     END
 GO
 
+-- HospitalVisits: Search
+CREATE PROCEDURE dbo.[asps_SysData] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @p3 nvarchar(4000) = NULL, @p4 int = NULL, @p5 nvarchar(4000) = NULL, @p6 int = NULL, @p7 nvarchar(4000) = NULL, @p8 int = NULL, @p9 nvarchar(4000) = NULL, @p10 int = NULL, @p11 nvarchar(4000) = NULL, @p12 int = NULL, @p13 nvarchar(4000) = NULL, @p14 int = NULL, @p15 nvarchar(4000) = NULL, @p16 int = NULL, @p17 nvarchar(4000) = NULL, @p18 int = NULL, @p19 nvarchar(4000) = NULL, @p20 nvarchar(4000) = NULL, @p21 nvarchar(4000) = NULL, @p22 nvarchar(4000) = NULL, @p23 nvarchar(4000) = NULL, @p24 nvarchar(4000) = NULL, @p25 nvarchar(4000) = NULL, @p26 nvarchar(4000) = NULL, @p27 nvarchar(4000) = NULL, @p28 nvarchar(4000) = NULL, @p29 nvarchar(4000) = NULL, @p30 nvarchar(4000) = NULL, @p31 nvarchar(4000) = NULL, @p32 int = NULL, @p33 nvarchar(4000) = NULL, @p34 int = NULL
+AS
+    DECLARE @Take int = 25
+    DECLARE @Skip int = 0
+    SELECT * FROM dbo.tbHospitalVisits ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
 -- ProbateAssetsDebtors: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
 CREATE PROCEDURE dbo.[aspSysData] @UserEntryID int = NULL, @p2 nvarchar(4000) = NULL, @p3 nvarchar(4000) = NULL, @p4 nvarchar(4000) = NULL, @p5 nvarchar(4000) = NULL, @p6 nvarchar(4000) = NULL
 AS
@@ -47641,6 +47809,19 @@ AS
     END
 GO
 
+-- BankReconcilingItems: by id
+CREATE PROCEDURE dbo.[BankReconcilingItemsGET2] @FK int = NULL
+AS
+    IF @FK IS NOT NULL
+        SELECT * FROM dbo.tbBankReconcilingItems WHERE EntryID = @FK
+    ELSE
+    BEGIN
+        DECLARE @Take int = 25
+        DECLARE @Skip int = 0
+        SELECT * FROM dbo.tbBankReconcilingItems ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
 -- BankTransactionBeneficiaries: by id
 CREATE PROCEDURE dbo.[BankTransactionBeneficiaries_Select] @EntryID int = NULL
 AS
@@ -47683,6 +47864,27 @@ AS
     END
 GO
 
+-- TaxClearanceProcessingException: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
+CREATE PROCEDURE dbo.[bfc01] @key nvarchar(4000) = NULL, @refUserID int = NULL, @refSessionID nvarchar(100) = NULL, @search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @ididid int = NULL
+AS
+    IF @ididid IS NOT NULL
+        SELECT * FROM dbo.tbTaxClearanceProcessingException WHERE EntryID = @ididid
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
+        SELECT * FROM dbo.tbTaxClearanceProcessingException ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
+-- BillBoardRate: Search
+CREATE PROCEDURE dbo.[BillBoardRate_SearchSP] @UserID int = NULL, @SessionID nvarchar(100) = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @BillBoardSizeFK_1 int = NULL, @BillBoardSizeFK_2 int = NULL, @LocationTypeFK_1 int = NULL, @LocationTypeFK_2 int = NULL, @ContentTypeFK_1 int = NULL, @ContentTypeFK_2 int = NULL, @BillTypeFK_1 int = NULL, @BillTypeFK_2 int = NULL, @Duration_1 int = NULL, @Duration_2 int = NULL, @RateStartDate_1 datetime = NULL, @RateStartDate_2 datetime = NULL, @RateEndDate_1 datetime = NULL, @RateEndDate_2 datetime = NULL, @RatePerDayPerUnit_1 decimal(18,2) = NULL, @RatePerDayPerUnit_2 decimal(18,2) = NULL, @CurrencyFK_1 int = NULL, @CurrencyFK_2 int = NULL
+AS
+    DECLARE @Take int = 25
+    DECLARE @Skip int = 0
+    SELECT * FROM dbo.tbBillBoardRate WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@BillBoardSizeFK_1 IS NULL OR [BillBoardSizeFK] >= @BillBoardSizeFK_1) AND (@BillBoardSizeFK_2 IS NULL OR [BillBoardSizeFK] <= @BillBoardSizeFK_2) AND (@LocationTypeFK_1 IS NULL OR [LocationTypeFK] >= @LocationTypeFK_1) AND (@LocationTypeFK_2 IS NULL OR [LocationTypeFK] <= @LocationTypeFK_2) AND (@ContentTypeFK_1 IS NULL OR [ContentTypeFK] >= @ContentTypeFK_1) AND (@ContentTypeFK_2 IS NULL OR [ContentTypeFK] <= @ContentTypeFK_2) AND (@BillTypeFK_1 IS NULL OR [BillTypeFK] >= @BillTypeFK_1) AND (@BillTypeFK_2 IS NULL OR [BillTypeFK] <= @BillTypeFK_2) AND (@Duration_1 IS NULL OR [Duration] >= @Duration_1) AND (@Duration_2 IS NULL OR [Duration] <= @Duration_2) AND (@RateStartDate_1 IS NULL OR [RateStartDate] >= @RateStartDate_1) AND (@RateStartDate_2 IS NULL OR [RateStartDate] <= @RateStartDate_2) AND (@RateEndDate_1 IS NULL OR [RateEndDate] >= @RateEndDate_1) AND (@RateEndDate_2 IS NULL OR [RateEndDate] <= @RateEndDate_2) AND (@RatePerDayPerUnit_1 IS NULL OR [RatePerDayPerUnit] >= @RatePerDayPerUnit_1) AND (@RatePerDayPerUnit_2 IS NULL OR [RatePerDayPerUnit] <= @RatePerDayPerUnit_2) AND (@CurrencyFK_1 IS NULL OR [CurrencyFK] >= @CurrencyFK_1) AND (@CurrencyFK_2 IS NULL OR [CurrencyFK] <= @CurrencyFK_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
 -- BilledCustomer: Search
 CREATE PROCEDURE dbo.[billedcustomer_select] @pParamNames nvarchar(4000) = NULL, @pValues nvarchar(4000) = NULL
 AS
@@ -47715,6 +47917,14 @@ AS
     SELECT * FROM dbo.tbBilledPreviousYearsArrears WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@CustomerFK_1 IS NULL OR [CustomerFK] >= @CustomerFK_1) AND (@CustomerFK_2 IS NULL OR [CustomerFK] <= @CustomerFK_2) AND (@BillItemFK_1 IS NULL OR [BillItemFK] >= @BillItemFK_1) AND (@BillItemFK_2 IS NULL OR [BillItemFK] <= @BillItemFK_2) AND (@pYear_1 IS NULL OR [pYear] >= @pYear_1) AND (@pYear_2 IS NULL OR [pYear] <= @pYear_2) AND (@pMonth_1 IS NULL OR [pMonth] >= @pMonth_1) AND (@pMonth_2 IS NULL OR [pMonth] <= @pMonth_2) AND (@Amount_1 IS NULL OR [Amount] >= @Amount_1) AND (@Amount_2 IS NULL OR [Amount] <= @Amount_2) AND (@CurrencyFK_1 IS NULL OR [CurrencyFK] >= @CurrencyFK_1) AND (@CurrencyFK_2 IS NULL OR [CurrencyFK] <= @CurrencyFK_2) AND (@BilledPropertyFK_1 IS NULL OR [BilledPropertyFK] >= @BilledPropertyFK_1) AND (@BilledPropertyFK_2 IS NULL OR [BilledPropertyFK] <= @BilledPropertyFK_2) AND (@BilledMeterFK_1 IS NULL OR [BilledMeterFK] >= @BilledMeterFK_1) AND (@BilledMeterFK_2 IS NULL OR [BilledMeterFK] <= @BilledMeterFK_2) AND (@BilledVehicleFK_1 IS NULL OR [BilledVehicleFK] >= @BilledVehicleFK_1) AND (@BilledVehicleFK_2 IS NULL OR [BilledVehicleFK] <= @BilledVehicleFK_2) AND (@BilledCustomerFK_1 IS NULL OR [BilledCustomerFK] >= @BilledCustomerFK_1) AND (@BilledCustomerFK_2 IS NULL OR [BilledCustomerFK] <= @BilledCustomerFK_2) AND (@WebGUID_1 IS NULL OR [WebGUID] >= @WebGUID_1) AND (@IcePaymentFK_1 IS NULL OR [IcePaymentFK] >= @IcePaymentFK_1) AND (@IcePaymentFK_2 IS NULL OR [IcePaymentFK] <= @IcePaymentFK_2) AND (@BillHeaderFK_1 IS NULL OR [BillHeaderFK] >= @BillHeaderFK_1) AND (@BillHeaderFK_2 IS NULL OR [BillHeaderFK] <= @BillHeaderFK_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
+-- BillMeter: Search
+CREATE PROCEDURE dbo.[BillMeter_X] @p1 nvarchar(4000) = NULL, @UserEntryID int = NULL, @p3 nvarchar(4000) = NULL, @p4 nvarchar(4000) = NULL, @p5 nvarchar(4000) = NULL, @p6 nvarchar(4000) = NULL, @p7 nvarchar(4000) = NULL, @p8 nvarchar(4000) = NULL, @p9 nvarchar(4000) = NULL
+AS
+    DECLARE @Take int = 25
+    DECLARE @Skip int = 0
+    SELECT * FROM dbo.BillMeter ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
 -- BillMeterReadings: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
 CREATE PROCEDURE dbo.[BillMeterReadings_X] @SessionAppID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @EntryID int = NULL, @LastID int = NULL, @PreviousID int = NULL, @NextID int = NULL
 AS
@@ -47742,6 +47952,19 @@ AS
     DECLARE @Take int = 25
     DECLARE @Skip int = 0
     SELECT * FROM ERP.BiometricFingerAttachment ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
+-- BiometricFingerProcessingAction: by id
+CREATE PROCEDURE dbo.[BiometricFingerProcessingActions.Get] @EntryID int = NULL
+AS
+    IF @EntryID IS NOT NULL
+        SELECT * FROM dbo.tbBiometricFingerProcessingAction WHERE EntryID = @EntryID
+    ELSE
+    BEGIN
+        DECLARE @Take int = 25
+        DECLARE @Skip int = 0
+        SELECT * FROM dbo.tbBiometricFingerProcessingAction ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
 GO
 
 -- BiometricIris: Search
@@ -47778,6 +48001,32 @@ AS
         DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
         DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
         SELECT * FROM dbo.bank ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
+-- BoreHoleUsageType: by id
+CREATE PROCEDURE dbo.[BoreHoleUsageType_SelectOne] @EntryID int = NULL
+AS
+    IF @EntryID IS NOT NULL
+        SELECT * FROM dbo.BorewellUsageType WHERE EntryID = @EntryID
+    ELSE
+    BEGIN
+        DECLARE @Take int = 25
+        DECLARE @Skip int = 0
+        SELECT * FROM dbo.BorewellUsageType ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
+-- PlotOwnerShipAttachment: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; by id
+CREATE PROCEDURE dbo.[BOSSPGetPlotOwnerShipAttachment] @UserFK int = NULL, @SessionID nvarchar(100) = NULL, @Action nvarchar(4000) = NULL, @Search nvarchar(4000) = NULL, @PageNo nvarchar(4000) = NULL, @PageSize nvarchar(4000) = NULL, @SearchEntryID int = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @PlotOwnerShipFK_1 int = NULL, @PlotOwnerShipFK_2 int = NULL, @Filename_1 nvarchar(4000) = NULL, @FileSize_1 int = NULL, @FileSize_2 int = NULL, @MimeType_1 nvarchar(4000) = NULL, @Notes_1 nvarchar(4000) = NULL, @AttachmentType_1 int = NULL, @AttachmentType_2 int = NULL
+AS
+    IF @SearchEntryID IS NOT NULL
+        SELECT * FROM dbo.tbPlotOwnerShipAttachment WHERE EntryID = @SearchEntryID
+    ELSE
+    BEGIN
+        DECLARE @Take int = 25
+        DECLARE @Skip int = 0
+        SELECT * FROM dbo.tbPlotOwnerShipAttachment WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@PlotOwnerShipFK_1 IS NULL OR [PlotOwnerShipFK] >= @PlotOwnerShipFK_1) AND (@PlotOwnerShipFK_2 IS NULL OR [PlotOwnerShipFK] <= @PlotOwnerShipFK_2) AND (@Filename_1 IS NULL OR [Filename] >= @Filename_1) AND (@FileSize_1 IS NULL OR [FileSize] >= @FileSize_1) AND (@FileSize_2 IS NULL OR [FileSize] <= @FileSize_2) AND (@MimeType_1 IS NULL OR [MimeType] >= @MimeType_1) AND (@Notes_1 IS NULL OR [Notes] >= @Notes_1) AND (@AttachmentType_1 IS NULL OR [AttachmentType] >= @AttachmentType_1) AND (@AttachmentType_2 IS NULL OR [AttachmentType] <= @AttachmentType_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
     END
 GO
 
@@ -47947,6 +48196,14 @@ AS
     SELECT * FROM dbo.CaseWitness ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
+-- Category: by id
+CREATE PROCEDURE dbo.[Category_ALL_EntryID] @EntryID nvarchar(4000) = NULL
+AS
+    DECLARE @Take int = 25
+    DECLARE @Skip int = 0
+    SELECT * FROM dbo.Category ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
 CREATE SCHEMA [CauseOfDeath]
 GO
 
@@ -47979,29 +48236,16 @@ AS
     SELECT * FROM dbo.ApplicationType ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
--- Teller: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
-CREATE PROCEDURE dbo.[CE_WebApp] @pUserEntryID int = NULL, @pSessionID nvarchar(100) = NULL, @pSearch nvarchar(4000) = NULL, @pPageNo int = NULL, @pPageSize int = NULL, @pRowFirstID int = NULL, @pRowLastID int = NULL, @pRowPreviousID int = NULL, @pRowNextID int = NULL
-AS
-    IF COALESCE(@pRowFirstID, @pRowLastID, @pRowPreviousID, @pRowNextID) IS NOT NULL
-        SELECT * FROM dbo.Teller WHERE EntryID = COALESCE(@pRowFirstID, @pRowLastID, @pRowPreviousID, @pRowNextID)
-    ELSE
-    BEGIN
-        DECLARE @Take int = CASE WHEN @pPageSize > 0 THEN @pPageSize ELSE 25 END
-        DECLARE @Skip int = CASE WHEN @pPageNo > 1 THEN (@pPageNo - 1) * @Take ELSE 0 END
-        SELECT * FROM dbo.Teller ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
-    END
-GO
-
 -- ChangeOfNameCorporateAttachment: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search
 CREATE PROCEDURE dbo.[ChangeOfNameCorporateAttachment] @pUserEntryID int = NULL, @pSessionID nvarchar(100) = NULL, @pSearch nvarchar(4000) = NULL, @pPageNo int = NULL, @pPageSize int = NULL, @pRowFirst int = NULL, @pRowLast int = NULL, @pRowPrevious int = NULL, @pRowNext int = NULL, @pEntryID_1 nvarchar(4000) = NULL, @pEntryID_2 nvarchar(4000) = NULL, @pChangeOfNameCorporateFK_1 nvarchar(4000) = NULL, @pChangeOfNameCorporateFK_2 nvarchar(4000) = NULL, @pFilename_1 nvarchar(4000) = NULL, @pFileSize_1 nvarchar(4000) = NULL, @pFileSize_2 nvarchar(4000) = NULL, @pMimeType_1 nvarchar(4000) = NULL, @pNotes_1 nvarchar(4000) = NULL, @pAttachmentType_1 nvarchar(4000) = NULL, @pAttachmentType_2 nvarchar(4000) = NULL
 AS
     IF COALESCE(@pRowFirst, @pRowLast, @pRowPrevious, @pRowNext) IS NOT NULL
-        SELECT * FROM dbo.ChangeOfNameCorporateAttachment WHERE EntryID = COALESCE(@pRowFirst, @pRowLast, @pRowPrevious, @pRowNext)
+        SELECT * FROM ChangeOfNameCorporateAttachment WHERE EntryID = COALESCE(@pRowFirst, @pRowLast, @pRowPrevious, @pRowNext)
     ELSE
     BEGIN
         DECLARE @Take int = CASE WHEN @pPageSize > 0 THEN @pPageSize ELSE 25 END
         DECLARE @Skip int = CASE WHEN @pPageNo > 1 THEN (@pPageNo - 1) * @Take ELSE 0 END
-        SELECT * FROM dbo.ChangeOfNameCorporateAttachment ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+        SELECT * FROM ChangeOfNameCorporateAttachment ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
     END
 GO
 
@@ -48015,6 +48259,27 @@ AS
         DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
         DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
         SELECT * FROM dbo.tbChatUser ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
+-- ChatBotq: Search
+CREATE PROCEDURE dbo.[ChatBotq_List] @UserEntryID nvarchar(4000) = NULL
+AS
+    DECLARE @Take int = 25
+    DECLARE @Skip int = 0
+    SELECT * FROM dbo.tbChatBotq ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
+-- ChatBotSession: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
+CREATE PROCEDURE dbo.[ChatBotSession_log_executeSql] @UserEntryID int = NULL, @SessionID nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @RowFirstID int = NULL, @RowLastID int = NULL, @RowPreviousID int = NULL, @RowNextID int = NULL, @EntryID_2 int = NULL, @ChatLoginFK_2 int = NULL, @SessionCount_2 int = NULL, @StartTime_2 datetime = NULL, @EndTime_2 datetime = NULL, @ChatBotClientFK_2 int = NULL
+AS
+    IF COALESCE(@RowFirstID, @RowLastID, @RowPreviousID, @RowNextID) IS NOT NULL
+        SELECT * FROM dbo.ChatBotSession WHERE EntryID = COALESCE(@RowFirstID, @RowLastID, @RowPreviousID, @RowNextID)
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
+        SELECT * FROM dbo.ChatBotSession WHERE (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@ChatLoginFK_2 IS NULL OR [ChatLoginFK] <= @ChatLoginFK_2) AND (@SessionCount_2 IS NULL OR [SessionCount] <= @SessionCount_2) AND (@StartTime_2 IS NULL OR [StartTime] <= @StartTime_2) AND (@EndTime_2 IS NULL OR [EndTime] <= @EndTime_2) AND (@ChatBotClientFK_2 IS NULL OR [ChatBotClientFK] <= @ChatBotClientFK_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
     END
 GO
 
@@ -48045,6 +48310,14 @@ AS
         DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
         SELECT * FROM dbo.ContractAttachment ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
     END
+GO
+
+-- ClassAssignment: ALL; RowFirst; RowLast; RowNext; RowPrevious
+CREATE PROCEDURE dbo.[clsSchoolCourse_or_tbSchoolCourse_Sys_0_Sp100] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @p3 nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL
+AS
+    DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
+    DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
+    SELECT * FROM dbo.tbClassAssignment ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
 CREATE SCHEMA [cmd]
@@ -48108,6 +48381,14 @@ AS
     END
 GO
 
+-- ComplianceExpense: Search
+CREATE PROCEDURE dbo.[COM_ComplianceExpenseSearch] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @EntryID1 nvarchar(4000) = NULL, @EntryID2 nvarchar(4000) = NULL, @ComplianceVisitFK1 nvarchar(4000) = NULL, @ComplianceVisitFK2 nvarchar(4000) = NULL, @ExpenseDate1 nvarchar(4000) = NULL, @ExpenseDate2 nvarchar(4000) = NULL, @ExpenseAmount1 nvarchar(4000) = NULL, @ExpenseAmount2 nvarchar(4000) = NULL, @Purpose1 nvarchar(4000) = NULL, @CashFlowFK1 nvarchar(4000) = NULL, @CashFlowFK2 nvarchar(4000) = NULL, @PostingChartFK1 nvarchar(4000) = NULL, @PostingChartFK2 nvarchar(4000) = NULL
+AS
+    DECLARE @Take int = 25
+    DECLARE @Skip int = 0
+    SELECT * FROM dbo.tbComplianceExpense ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
 CREATE SCHEMA [CommandVehicleParkingFee_Website]
 GO
 
@@ -48162,6 +48443,66 @@ AS
     SELECT * FROM dbo.Paypoint WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@PaypointName_1 IS NULL OR [PaypointName] >= @PaypointName_1) AND (@Location_1 IS NULL OR [Location] >= @Location_1) AND (@Notes_1 IS NULL OR [Notes] >= @Notes_1) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
+-- ComplianceReport: ALL
+CREATE PROCEDURE dbo.[ComplianceReport_ALL_P] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @p3 nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL
+AS
+    DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
+    DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
+    SELECT * FROM dbo.tbComplianceReport ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
+-- ComplianceReport: RowFirst
+CREATE PROCEDURE dbo.[ComplianceReport_Row_First_P] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @p3 nvarchar(4000) = NULL, @EntryID int = NULL
+AS
+    IF @EntryID IS NOT NULL
+        SELECT * FROM dbo.tbComplianceReport WHERE EntryID = @EntryID
+    ELSE
+    BEGIN
+        DECLARE @Take int = 25
+        DECLARE @Skip int = 0
+        SELECT * FROM dbo.tbComplianceReport ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
+-- ComplianceReport: RowLast
+CREATE PROCEDURE dbo.[ComplianceReport_Row_Last_P] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @p3 nvarchar(4000) = NULL, @EntryID int = NULL
+AS
+    IF @EntryID IS NOT NULL
+        SELECT * FROM dbo.tbComplianceReport WHERE EntryID = @EntryID
+    ELSE
+    BEGIN
+        DECLARE @Take int = 25
+        DECLARE @Skip int = 0
+        SELECT * FROM dbo.tbComplianceReport ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
+-- ComplianceReport: RowNext
+CREATE PROCEDURE dbo.[ComplianceReport_Row_Next_P] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @p3 nvarchar(4000) = NULL, @EntryID int = NULL
+AS
+    IF @EntryID IS NOT NULL
+        SELECT * FROM dbo.tbComplianceReport WHERE EntryID = @EntryID
+    ELSE
+    BEGIN
+        DECLARE @Take int = 25
+        DECLARE @Skip int = 0
+        SELECT * FROM dbo.tbComplianceReport ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
+-- ComplianceReport: RowPrevious
+CREATE PROCEDURE dbo.[ComplianceReport_Row_Previous_P] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @p3 nvarchar(4000) = NULL, @EntryID int = NULL
+AS
+    IF @EntryID IS NOT NULL
+        SELECT * FROM dbo.tbComplianceReport WHERE EntryID = @EntryID
+    ELSE
+    BEGIN
+        DECLARE @Take int = 25
+        DECLARE @Skip int = 0
+        SELECT * FROM dbo.tbComplianceReport ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
 CREATE SCHEMA [con8]
 GO
 
@@ -48186,6 +48527,14 @@ AS
     END
 GO
 
+-- ContractAward: Search
+CREATE PROCEDURE dbo.[ContractAward_Search] @EntryID int = NULL, @SessionID nvarchar(100) = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @ParentFK_1 int = NULL, @ParentFK_2 int = NULL, @ContractName_1 nvarchar(4000) = NULL, @AwardDate_2 datetime = NULL, @ExpectedStartDate_2 datetime = NULL, @ExpectedEndDate_2 datetime = NULL, @ActualStartDate_2 datetime = NULL, @ActualEndDate_2 datetime = NULL, @AwardedBy_1 int = NULL, @AwardedBy_2 int = NULL
+AS
+    DECLARE @Take int = 25
+    DECLARE @Skip int = 0
+    SELECT * FROM dbo.tbContractAward WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@ParentFK_1 IS NULL OR [ParentFK] >= @ParentFK_1) AND (@ParentFK_2 IS NULL OR [ParentFK] <= @ParentFK_2) AND (@ContractName_1 IS NULL OR [ContractName] >= @ContractName_1) AND (@AwardDate_2 IS NULL OR [AwardDate] <= @AwardDate_2) AND (@ExpectedStartDate_2 IS NULL OR [ExpectedStartDate] <= @ExpectedStartDate_2) AND (@ExpectedEndDate_2 IS NULL OR [ExpectedEndDate] <= @ExpectedEndDate_2) AND (@ActualStartDate_2 IS NULL OR [ActualStartDate] <= @ActualStartDate_2) AND (@ActualEndDate_2 IS NULL OR [ActualEndDate] <= @ActualEndDate_2) AND (@AwardedBy_1 IS NULL OR [AwardedBy] >= @AwardedBy_1) AND (@AwardedBy_2 IS NULL OR [AwardedBy] <= @AwardedBy_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
 -- ContractParty: by id
 CREATE PROCEDURE dbo.[ContractParty_Select] @ContractFK int = NULL
 AS
@@ -48196,6 +48545,19 @@ AS
         DECLARE @Take int = 25
         DECLARE @Skip int = 0
         SELECT * FROM dbo.ContractParty ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
+-- PropertyOwnershipChange: by id
+CREATE PROCEDURE [core].[PropertyOwnershipChange_GET] @EntryID int = NULL
+AS
+    IF @EntryID IS NOT NULL
+        SELECT * FROM dbo.PropertyOwnershipChange WHERE EntryID = @EntryID
+    ELSE
+    BEGIN
+        DECLARE @Take int = 25
+        DECLARE @Skip int = 0
+        SELECT * FROM dbo.PropertyOwnershipChange ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
     END
 GO
 
@@ -48304,6 +48666,27 @@ AS
     SELECT * FROM dbo.tbCourierTeamMembers WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@CourierTeamFK_1 IS NULL OR [CourierTeamFK] >= @CourierTeamFK_1) AND (@CourierTeamFK_2 IS NULL OR [CourierTeamFK] <= @CourierTeamFK_2) AND (@CourierCustomerFK_1 IS NULL OR [CourierCustomerFK] >= @CourierCustomerFK_1) AND (@CourierCustomerFK_2 IS NULL OR [CourierCustomerFK] <= @CourierCustomerFK_2) AND (@ChatUserFK_1 IS NULL OR [ChatUserFK] >= @ChatUserFK_1) AND (@ChatUserFK_2 IS NULL OR [ChatUserFK] <= @ChatUserFK_2) AND (@SendEarlyNotice_1 IS NULL OR [SendEarlyNotice] >= @SendEarlyNotice_1) AND (@SendLateNotice_1 IS NULL OR [SendLateNotice] >= @SendLateNotice_1) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
+-- CourseAssignmentSubmittedAttachmentType: Search
+CREATE PROCEDURE dbo.[CourseAssignmentSubmittedAttachmentType_X] @EntryID int = NULL, @SessionID nvarchar(100) = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @CourseAssignmentSubmittedAttachmentTypeName_1 nvarchar(4000) = NULL, @IsRequired_1 bit = NULL
+AS
+    DECLARE @Take int = 25
+    DECLARE @Skip int = 0
+    SELECT * FROM dbo.CourseAssignmentSubmittedAttachmentType WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@CourseAssignmentSubmittedAttachmentTypeName_1 IS NULL OR [CourseAssignmentSubmittedAttachmentTypeName] >= @CourseAssignmentSubmittedAttachmentTypeName_1) AND (@IsRequired_1 IS NULL OR [IsRequired] >= @IsRequired_1) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
+-- CourseAssignmentSubmitted: by id
+CREATE PROCEDURE dbo.[CourseAssignmentSubmittedSelectOneRow] @EntryID int = NULL
+AS
+    IF @EntryID IS NOT NULL
+        SELECT * FROM dbo.tbCourseAssignmentSubmitted WHERE EntryID = @EntryID
+    ELSE
+    BEGIN
+        DECLARE @Take int = 25
+        DECLARE @Skip int = 0
+        SELECT * FROM dbo.tbCourseAssignmentSubmitted ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
 -- CoursePrerequisite: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
 CREATE PROCEDURE dbo.[CoursePrerequisite_X] @p1 nvarchar(4000) = NULL
 AS
@@ -48331,6 +48714,48 @@ AS
         DECLARE @Skip int = CASE WHEN @pageNo_ > 1 THEN (@pageNo_ - 1) * @Take ELSE 0 END
         SELECT * FROM dbo.CourseTimetable ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
     END
+GO
+
+-- CpDestination: Search
+CREATE PROCEDURE dbo.[Cp_Destination_Search] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @DestinationName_1 nvarchar(4000) = NULL, @DestinationAddress_1 int = NULL, @DestinationAddress_2 int = NULL
+AS
+    DECLARE @Take int = 25
+    DECLARE @Skip int = 0
+    SELECT * FROM dbo.cpDestination WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@DestinationName_1 IS NULL OR [DestinationName] >= @DestinationName_1) AND (@DestinationAddress_1 IS NULL OR [DestinationAddress] >= @DestinationAddress_1) AND (@DestinationAddress_2 IS NULL OR [DestinationAddress] <= @DestinationAddress_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
+-- CpDestinationSchedule: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
+CREATE PROCEDURE dbo.[Cp_DestinationSchedule_GetData] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @Row_First_ID int = NULL, @Row_Last_ID int = NULL, @Row_Previous_ID int = NULL, @Row_Next_ID int = NULL
+AS
+    IF COALESCE(@Row_First_ID, @Row_Last_ID, @Row_Previous_ID, @Row_Next_ID) IS NOT NULL
+        SELECT * FROM dbo.CpDestinationSchedule WHERE EntryID = COALESCE(@Row_First_ID, @Row_Last_ID, @Row_Previous_ID, @Row_Next_ID)
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
+        SELECT * FROM dbo.CpDestinationSchedule ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
+-- CpDestination: ALL; RowFirst; RowLast; RowNext; RowPrevious
+CREATE PROCEDURE dbo.[CpDestination_log_executeSql] @UserEntryID int = NULL, @SessionID nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @RowFirstID int = NULL, @RowLastID int = NULL, @RowPreviousID int = NULL, @RowNextID int = NULL
+AS
+    IF COALESCE(@RowFirstID, @RowLastID, @RowPreviousID, @RowNextID) IS NOT NULL
+        SELECT * FROM dbo.cpDestination WHERE EntryID = COALESCE(@RowFirstID, @RowLastID, @RowPreviousID, @RowNextID)
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
+        SELECT * FROM dbo.cpDestination ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
+-- ComplianceRecommendation: Search
+CREATE PROCEDURE dbo.[CR_Share_ComplianceRecommendation_List] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @ComplianceVisitFK_1 int = NULL, @ComplianceVisitFK_2 int = NULL, @RecommendationSummary_1 nvarchar(4000) = NULL, @RecommendationDetails_1 nvarchar(4000) = NULL, @FrequencyFK_1 int = NULL, @FrequencyFK_2 int = NULL, @ComplianceAssignedTo_1 int = NULL, @ComplianceAssignedTo_2 int = NULL, @DateComplied_1 datetime = NULL, @DateComplied_2 datetime = NULL, @NonCompliancePenalty_1 decimal(18,2) = NULL, @NonCompliancePenalty_2 decimal(18,2) = NULL
+AS
+    DECLARE @Take int = 25
+    DECLARE @Skip int = 0
+    SELECT * FROM dbo.tbComplianceRecommendation WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@ComplianceVisitFK_1 IS NULL OR [ComplianceVisitFK] >= @ComplianceVisitFK_1) AND (@ComplianceVisitFK_2 IS NULL OR [ComplianceVisitFK] <= @ComplianceVisitFK_2) AND (@RecommendationSummary_1 IS NULL OR [RecommendationSummary] >= @RecommendationSummary_1) AND (@RecommendationDetails_1 IS NULL OR [RecommendationDetails] >= @RecommendationDetails_1) AND (@FrequencyFK_1 IS NULL OR [FrequencyFK] >= @FrequencyFK_1) AND (@FrequencyFK_2 IS NULL OR [FrequencyFK] <= @FrequencyFK_2) AND (@ComplianceAssignedTo_1 IS NULL OR [ComplianceAssignedTo] >= @ComplianceAssignedTo_1) AND (@ComplianceAssignedTo_2 IS NULL OR [ComplianceAssignedTo] <= @ComplianceAssignedTo_2) AND (@DateComplied_1 IS NULL OR [DateComplied] >= @DateComplied_1) AND (@DateComplied_2 IS NULL OR [DateComplied] <= @DateComplied_2) AND (@NonCompliancePenalty_1 IS NULL OR [NonCompliancePenalty] >= @NonCompliancePenalty_1) AND (@NonCompliancePenalty_2 IS NULL OR [NonCompliancePenalty] <= @NonCompliancePenalty_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
 -- CrimeReporting: Search
@@ -48385,6 +48810,19 @@ AS
         DECLARE @Take int = CASE WHEN @pageSize > 0 THEN @pageSize ELSE 25 END
         DECLARE @Skip int = CASE WHEN @pageNo > 1 THEN (@pageNo - 1) * @Take ELSE 0 END
         SELECT * FROM dbo.issuecategory ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
+-- ApplicationProcessingAction: ALL; RowFirst; RowLast; RowNext; RowPrevious
+CREATE PROCEDURE dbo.[cstGeneric] @p1 nvarchar(4000) = NULL, @p2 nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @RowFirstID int = NULL, @RowLastID int = NULL, @RowPreviousID int = NULL, @RowNextID int = NULL
+AS
+    IF COALESCE(@RowFirstID, @RowLastID, @RowPreviousID, @RowNextID) IS NOT NULL
+        SELECT * FROM dbo.tbApplicationProcessingAction WHERE EntryID = COALESCE(@RowFirstID, @RowLastID, @RowPreviousID, @RowNextID)
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
+        SELECT * FROM dbo.tbApplicationProcessingAction ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
     END
 GO
 
@@ -48573,6 +49011,27 @@ AS
     END
 GO
 
+-- InsuranceCompanyAttachmentType: Search
+CREATE PROCEDURE dbo.[Data_InsuranceCompanyAttachmentType_X] @p1 nvarchar(4000) = NULL, @p2 int = NULL, @EntryID_User int = NULL, @Sys_User_Session_FK nvarchar(100) = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL
+AS
+    DECLARE @Take int = 25
+    DECLARE @Skip int = 0
+    SELECT * FROM dbo.InsuranceCompanyAttachmentType WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
+-- InsuranceCompanyManager: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
+CREATE PROCEDURE dbo.[Data_InsuranceCompanyManager_X] @EntryID_User int = NULL, @Sys_User_Session_FK nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @id int = NULL, @LastID int = NULL, @PreviousID int = NULL, @NextID int = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @InsuranceCompanyFK_1 int = NULL, @InsuranceCompanyFK_2 int = NULL, @NoncorporateFK_1 int = NULL, @NoncorporateFK_2 int = NULL
+AS
+    IF COALESCE(@id, @LastID, @PreviousID, @NextID) IS NOT NULL
+        SELECT * FROM dbo.InsuranceCompanyManager WHERE EntryID = COALESCE(@id, @LastID, @PreviousID, @NextID)
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
+        SELECT * FROM dbo.InsuranceCompanyManager WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@InsuranceCompanyFK_1 IS NULL OR [InsuranceCompanyFK] >= @InsuranceCompanyFK_1) AND (@InsuranceCompanyFK_2 IS NULL OR [InsuranceCompanyFK] <= @InsuranceCompanyFK_2) AND (@NoncorporateFK_1 IS NULL OR [NoncorporateFK] >= @NoncorporateFK_1) AND (@NoncorporateFK_2 IS NULL OR [NoncorporateFK] <= @NoncorporateFK_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
 -- AccountChartBankAccount: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
 CREATE PROCEDURE dbo.[DataAccountChartBankAccount] @Action nvarchar(4000) = NULL, @UserID int = NULL, @SessionID nvarchar(100) = NULL, @Filter nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @ID int = NULL
 AS
@@ -48596,6 +49055,19 @@ AS
         DECLARE @Take int = CASE WHEN @pageSize > 0 THEN @pageSize ELSE 25 END
         DECLARE @Skip int = CASE WHEN @pageNo > 1 THEN (@pageNo - 1) * @Take ELSE 0 END
         SELECT * FROM dbo.BilledVehicleItem ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
+-- DaysOfWeek: ALL; RowFirst; RowLast; RowNext; RowPrevious; by id; page
+CREATE PROCEDURE dbo.[DaysOfWeek_Data] @ActionType int = NULL, @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @CurrentPage int = NULL, @PageSize int = NULL, @ID int = NULL
+AS
+    IF @ID IS NOT NULL
+        SELECT * FROM dbo.tbDaysOfWeek WHERE EntryID = @ID
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @ActionType > 1 THEN (@ActionType - 1) * @Take ELSE 0 END
+        SELECT * FROM dbo.tbDaysOfWeek ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
     END
 GO
 
@@ -48661,6 +49133,19 @@ AS
     DECLARE @Take int = CASE WHEN @pageSize > 0 THEN @pageSize ELSE 25 END
     DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
     SELECT * FROM dbo.tbSparePartCategoryAttachment WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@SparePartCategoryFK_1 IS NULL OR [SparePartCategoryFK] >= @SparePartCategoryFK_1) AND (@SparePartCategoryFK_2 IS NULL OR [SparePartCategoryFK] <= @SparePartCategoryFK_2) AND (@Filename_1 IS NULL OR [Filename] >= @Filename_1) AND (@FileSize_1 IS NULL OR [FileSize] >= @FileSize_1) AND (@FileSize_2 IS NULL OR [FileSize] <= @FileSize_2) AND (@MimeType_1 IS NULL OR [MimeType] >= @MimeType_1) AND (@Notes_1 IS NULL OR [Notes] >= @Notes_1) AND (@AttachmentType_1 IS NULL OR [AttachmentType] >= @AttachmentType_1) AND (@AttachmentType_2 IS NULL OR [AttachmentType] <= @AttachmentType_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
+-- EmergencyReportAttachmentType: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
+CREATE PROCEDURE dbo.[dbo._Crud_EmergencyReportAttachmentType_All] @UserName int = NULL, @SessionID nvarchar(100) = NULL, @SearchQuery nvarchar(4000) = NULL, @PageNumber int = NULL, @PageSize int = NULL, @JumpToFirst int = NULL, @JumpToLast int = NULL, @JumpToPrevious int = NULL, @JumpToNext int = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @EmergencyReportAttachmentTypeName_1 nvarchar(4000) = NULL, @IsRequired_1 bit = NULL
+AS
+    IF COALESCE(@JumpToFirst, @JumpToLast, @JumpToPrevious, @JumpToNext) IS NOT NULL
+        SELECT * FROM dbo.EmergencyReportAttachmentType WHERE EntryID = COALESCE(@JumpToFirst, @JumpToLast, @JumpToPrevious, @JumpToNext)
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @PageNumber > 1 THEN (@PageNumber - 1) * @Take ELSE 0 END
+        SELECT * FROM dbo.EmergencyReportAttachmentType WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@EmergencyReportAttachmentTypeName_1 IS NULL OR [EmergencyReportAttachmentTypeName] >= @EmergencyReportAttachmentTypeName_1) AND (@IsRequired_1 IS NULL OR [IsRequired] >= @IsRequired_1) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
 GO
 
 -- Medical: Search
@@ -48742,6 +49227,19 @@ AS
         DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
         DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
         SELECT * FROM dbo.VehicleInspectionPayments ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
+-- ItemShipment: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
+CREATE PROCEDURE dbo.[dbSys_ErpWebNew_App_Select] @ModelName nvarchar(4000) = NULL, @UserID int = NULL, @SessionID nvarchar(100) = NULL, @SearchVal nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @EntryID nvarchar(4000) = NULL, @StartFromEntryID int = NULL, @EntryID_2 int = NULL, @ShipmentFK int = NULL, @ShipmentFK_2 int = NULL, @ShipmentItemsFK int = NULL, @ShipmentItemsFK_2 int = NULL, @CifValue decimal(18,2) = NULL, @CifValue_2 decimal(18,2) = NULL, @CurrencyFK int = NULL, @CurrencyFK_2 int = NULL
+AS
+    IF @StartFromEntryID IS NOT NULL
+        SELECT * FROM tms.ItemShipment WHERE EntryID = @StartFromEntryID
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
+        SELECT * FROM tms.ItemShipment WHERE (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@ShipmentFK IS NULL OR [ShipmentFK] = @ShipmentFK) AND (@ShipmentFK_2 IS NULL OR [ShipmentFK] <= @ShipmentFK_2) AND (@ShipmentItemsFK IS NULL OR [ShipmentItemsFK] = @ShipmentItemsFK) AND (@ShipmentItemsFK_2 IS NULL OR [ShipmentItemsFK] <= @ShipmentItemsFK_2) AND (@CifValue IS NULL OR [CifValue] = @CifValue) AND (@CifValue_2 IS NULL OR [CifValue] <= @CifValue_2) AND (@CurrencyFK IS NULL OR [CurrencyFK] = @CurrencyFK) AND (@CurrencyFK_2 IS NULL OR [CurrencyFK] <= @CurrencyFK_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
     END
 GO
 
@@ -48870,6 +49368,14 @@ AS
     END
 GO
 
+-- DiscountType: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
+CREATE PROCEDURE dbo.[DiscountType_SysData] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @p4 nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL
+AS
+    DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
+    DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
+    SELECT * FROM dbo.DiscountTypes ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
 -- DuplicatedNoncorporate: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
 CREATE PROCEDURE dbo.[DNC] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @DuplicatedNoncorporateNameFK_1 int = NULL, @DuplicatedNoncorporateNameFK_2 int = NULL, @CorrectedNoncorporateNameFK_1 int = NULL, @CorrectedNoncorporateNameFK_2 int = NULL
 AS
@@ -48991,6 +49497,32 @@ AS
         DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
         DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
         SELECT * FROM dbo.tbCustomerPaymentGatewayCredentials WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@CustomerFK_1 IS NULL OR [CustomerFK] >= @CustomerFK_1) AND (@CustomerFK_2 IS NULL OR [CustomerFK] <= @CustomerFK_2) AND (@PaymentGatewayFK_1 IS NULL OR [PaymentGatewayFK] >= @PaymentGatewayFK_1) AND (@PaymentGatewayFK_2 IS NULL OR [PaymentGatewayFK] <= @PaymentGatewayFK_2) AND (@PaymentGatewayApiFK_1 IS NULL OR [PaymentGatewayApiFK] >= @PaymentGatewayApiFK_1) AND (@PaymentGatewayApiFK_2 IS NULL OR [PaymentGatewayApiFK] <= @PaymentGatewayApiFK_2) AND (@CustomerId_1 IS NULL OR [CustomerId] >= @CustomerId_1) AND (@UserName_1 IS NULL OR [UserName] >= @UserName_1) AND (@Password_1 IS NULL OR [Password] >= @Password_1) AND (@PaymentGatewayRoleFK_1 IS NULL OR [PaymentGatewayRoleFK] >= @PaymentGatewayRoleFK_1) AND (@PaymentGatewayRoleFK_2 IS NULL OR [PaymentGatewayRoleFK] <= @PaymentGatewayRoleFK_2) AND (@PasswordNotes_1 IS NULL OR [PasswordNotes] >= @PasswordNotes_1) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
+-- ChatBotClient: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
+CREATE PROCEDURE dbo.[dtoChatBotClient_Read] @SessionUserFK int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNumber int = NULL, @RowspPage int = NULL, @FirstRowOnPage int = NULL, @LastRowOnPage int = NULL, @PreviousRowFK int = NULL, @NextRowFK int = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @ClientName_1 nvarchar(4000) = NULL, @DbName_1 nvarchar(4000) = NULL, @Url_1 nvarchar(4000) = NULL
+AS
+    IF COALESCE(@FirstRowOnPage, @LastRowOnPage, @PreviousRowFK, @NextRowFK) IS NOT NULL
+        SELECT * FROM dbo.tbChatBotClient WHERE EntryID = COALESCE(@FirstRowOnPage, @LastRowOnPage, @PreviousRowFK, @NextRowFK)
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @RowspPage > 0 THEN @RowspPage ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @PageNumber > 1 THEN (@PageNumber - 1) * @Take ELSE 0 END
+        SELECT * FROM dbo.tbChatBotClient WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@ClientName_1 IS NULL OR [ClientName] >= @ClientName_1) AND (@DbName_1 IS NULL OR [DbName] >= @DbName_1) AND (@Url_1 IS NULL OR [Url] >= @Url_1) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
+-- ChatBotNumbers: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
+CREATE PROCEDURE dbo.[dtoChatBotNumbers_Read] @SessionUserFK int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNumber int = NULL, @RowspPage int = NULL, @FirstRowOnPage int = NULL, @LastRowOnPage int = NULL, @PreviousRowFK int = NULL, @NextRowFK int = NULL
+AS
+    IF COALESCE(@FirstRowOnPage, @LastRowOnPage, @PreviousRowFK, @NextRowFK) IS NOT NULL
+        SELECT * FROM dbo.ChatBotNumbers WHERE EntryID = COALESCE(@FirstRowOnPage, @LastRowOnPage, @PreviousRowFK, @NextRowFK)
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @RowspPage > 0 THEN @RowspPage ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @PageNumber > 1 THEN (@PageNumber - 1) * @Take ELSE 0 END
+        SELECT * FROM dbo.ChatBotNumbers ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
     END
 GO
 
@@ -49277,6 +49809,19 @@ AS
     END
 GO
 
+-- WsHeritageAccountStmt: by id
+CREATE PROCEDURE dbo.[EnterpriseWsHeritageAccountStmt_SEL] @EntryID int = NULL
+AS
+    IF @EntryID IS NOT NULL
+        SELECT * FROM dbo.tbWsHeritageAccountStmt WHERE EntryID = @EntryID
+    ELSE
+    BEGIN
+        DECLARE @Take int = 25
+        DECLARE @Skip int = 0
+        SELECT * FROM dbo.tbWsHeritageAccountStmt ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
 CREATE SCHEMA [EntrpriseERP_Middleware]
 GO
 
@@ -49303,12 +49848,12 @@ GO
 CREATE PROCEDURE dbo.[EnvironmentalNuisanceComplaintAttachmentType] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @RowFirst int = NULL, @RowLast int = NULL, @RowPrevious int = NULL, @RowNext int = NULL
 AS
     IF COALESCE(@RowFirst, @RowLast, @RowPrevious, @RowNext) IS NOT NULL
-        SELECT * FROM dbo.EnvironmentalNuisanceComplaintAttachmentType WHERE EntryID = COALESCE(@RowFirst, @RowLast, @RowPrevious, @RowNext)
+        SELECT * FROM EnvironmentalNuisanceComplaintAttachmentType WHERE EntryID = COALESCE(@RowFirst, @RowLast, @RowPrevious, @RowNext)
     ELSE
     BEGIN
         DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
         DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
-        SELECT * FROM dbo.EnvironmentalNuisanceComplaintAttachmentType ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+        SELECT * FROM EnvironmentalNuisanceComplaintAttachmentType ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
     END
 GO
 
@@ -49349,7 +49894,7 @@ AS
     END
 GO
 
--- News: ALL; RowFirst; RowLast; RowNext; RowPrevious
+-- News: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
 CREATE PROCEDURE [erp].[ERP..SysDataDML_Int] @spEntryAction nvarchar(4000) = NULL, @spEntryTableAction nvarchar(4000) = NULL, @spEntryFrom int = NULL, @spEntryOriginID nvarchar(100) = NULL, @spSearch nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @EntryID int = NULL
 AS
     IF @EntryID IS NOT NULL
@@ -49575,6 +50120,35 @@ AS
     SELECT * FROM Ope.PostingAuthorisation ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
+-- ContractAwardee: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
+CREATE PROCEDURE dbo.[Erp_API__ContractAwardee_Data] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL
+AS
+    DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
+    DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
+    SELECT * FROM HQS.USR_Procurement_ContractAwardeePOST ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
+-- ContractAwardMilestone: Search
+CREATE PROCEDURE dbo.[Erp_API__WMTX_Data] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @p3 int = NULL, @p4 int = NULL, @p5 nvarchar(4000) = NULL
+AS
+    DECLARE @Take int = 25
+    DECLARE @Skip int = 0
+    SELECT * FROM dbo.tbContractAwardMilestone ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
+-- BackupContact: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search
+CREATE PROCEDURE dbo.[erp_BackupContact_Data] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @search nvarchar(4000) = NULL, @pageNo int = NULL, @pageSize int = NULL, @id int = NULL, @idLast int = NULL, @idPrevious int = NULL, @idNext int = NULL, @w_EntryID_1 nvarchar(4000) = NULL, @w_EntryID_2 nvarchar(4000) = NULL, @w_GarvaliaDeviceFK_1 nvarchar(4000) = NULL, @w_GarvaliaDeviceFK_2 nvarchar(4000) = NULL, @w_ContactName nvarchar(4000) = NULL, @w_ContactNumber_1 nvarchar(4000) = NULL, @w_ContactNumber_2 nvarchar(4000) = NULL
+AS
+    IF COALESCE(@id, @idLast, @idPrevious, @idNext) IS NOT NULL
+        SELECT * FROM dbo.tbBackupContact WHERE EntryID = COALESCE(@id, @idLast, @idPrevious, @idNext)
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @pageSize > 0 THEN @pageSize ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @pageNo > 1 THEN (@pageNo - 1) * @Take ELSE 0 END
+        SELECT * FROM dbo.tbBackupContact ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
 -- BilledVehicleCustomer: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
 CREATE PROCEDURE dbo.[erp_BilledVehicleCustomer] @Function nvarchar(4000) = NULL, @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @Id int = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @BilledVehicleFK_1 int = NULL, @BilledVehicleFK_2 int = NULL, @CustomerFK_1 int = NULL, @CustomerFK_2 int = NULL, @DateStarted_1 datetime = NULL, @DateStarted_2 datetime = NULL, @DateStopped_1 datetime = NULL, @DateStopped_2 datetime = NULL
 AS
@@ -49585,6 +50159,19 @@ AS
         DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
         DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
         SELECT * FROM dbo.BILLEDVEHICLECUSTOMER WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@BilledVehicleFK_1 IS NULL OR [BilledVehicleFK] >= @BilledVehicleFK_1) AND (@BilledVehicleFK_2 IS NULL OR [BilledVehicleFK] <= @BilledVehicleFK_2) AND (@CustomerFK_1 IS NULL OR [CustomerFK] >= @CustomerFK_1) AND (@CustomerFK_2 IS NULL OR [CustomerFK] <= @CustomerFK_2) AND (@DateStarted_1 IS NULL OR [DateStarted] >= @DateStarted_1) AND (@DateStarted_2 IS NULL OR [DateStarted] <= @DateStarted_2) AND (@DateStopped_1 IS NULL OR [DateStopped] >= @DateStopped_1) AND (@DateStopped_2 IS NULL OR [DateStopped] <= @DateStopped_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
+-- CallType: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
+CREATE PROCEDURE dbo.[erp_CallType_Data] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @search nvarchar(4000) = NULL, @pageNo int = NULL, @pageSize int = NULL, @id int = NULL, @idLast int = NULL, @idPrevious int = NULL, @idNext int = NULL, @w_EntryID_1 nvarchar(4000) = NULL, @w_EntryID_2 nvarchar(4000) = NULL, @w_CallTypeName nvarchar(4000) = NULL
+AS
+    IF COALESCE(@id, @idLast, @idPrevious, @idNext) IS NOT NULL
+        SELECT * FROM dbo.CallType WHERE EntryID = COALESCE(@id, @idLast, @idPrevious, @idNext)
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @pageSize > 0 THEN @pageSize ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @pageNo > 1 THEN (@pageNo - 1) * @Take ELSE 0 END
+        SELECT * FROM dbo.CallType ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
     END
 GO
 
@@ -49619,7 +50206,7 @@ CREATE PROCEDURE dbo.[erp_LeaveScheduleProcessing_S] @UserEntryID int = NULL, @S
 AS
     DECLARE @Take int = 25
     DECLARE @Skip int = 0
-    SELECT * FROM dbo.LeaveScheduleProcessing WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@LeaveScheduleFK_1 IS NULL OR [LeaveScheduleFK] >= @LeaveScheduleFK_1) AND (@LeaveScheduleFK_2 IS NULL OR [LeaveScheduleFK] <= @LeaveScheduleFK_2) AND (@LeaveScheduleProcessingActionFK_1 IS NULL OR [LeaveScheduleProcessingActionFK] >= @LeaveScheduleProcessingActionFK_1) AND (@LeaveScheduleProcessingActionFK_2 IS NULL OR [LeaveScheduleProcessingActionFK] <= @LeaveScheduleProcessingActionFK_2) AND (@ActionBy_1 IS NULL OR [ActionBy] >= @ActionBy_1) AND (@ActionBy_2 IS NULL OR [ActionBy] <= @ActionBy_2) AND (@DateStarted_1 IS NULL OR [DateStarted] >= @DateStarted_1) AND (@DateStarted_2 IS NULL OR [DateStarted] <= @DateStarted_2) AND (@DateCompleted_1 IS NULL OR [DateCompleted] >= @DateCompleted_1) AND (@DateCompleted_2 IS NULL OR [DateCompleted] <= @DateCompleted_2) AND (@Notes_1 IS NULL OR [Notes] >= @Notes_1) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    SELECT * FROM [dbo].[tbLeaveScheduleProcessing] WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@LeaveScheduleFK_1 IS NULL OR [LeaveScheduleFK] >= @LeaveScheduleFK_1) AND (@LeaveScheduleFK_2 IS NULL OR [LeaveScheduleFK] <= @LeaveScheduleFK_2) AND (@LeaveScheduleProcessingActionFK_1 IS NULL OR [LeaveScheduleProcessingActionFK] >= @LeaveScheduleProcessingActionFK_1) AND (@LeaveScheduleProcessingActionFK_2 IS NULL OR [LeaveScheduleProcessingActionFK] <= @LeaveScheduleProcessingActionFK_2) AND (@ActionBy_1 IS NULL OR [ActionBy] >= @ActionBy_1) AND (@ActionBy_2 IS NULL OR [ActionBy] <= @ActionBy_2) AND (@DateStarted_1 IS NULL OR [DateStarted] >= @DateStarted_1) AND (@DateStarted_2 IS NULL OR [DateStarted] <= @DateStarted_2) AND (@DateCompleted_1 IS NULL OR [DateCompleted] >= @DateCompleted_1) AND (@DateCompleted_2 IS NULL OR [DateCompleted] <= @DateCompleted_2) AND (@Notes_1 IS NULL OR [Notes] >= @Notes_1) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
 -- PayrollManager: Search
@@ -49727,12 +50314,12 @@ GO
 CREATE PROCEDURE [ErpDataSP].[VesselNameAppnAttachment_Search] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @RowFirst int = NULL, @RowLast int = NULL, @RowPrevious int = NULL, @RowNext int = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @VesselNameAppnFK_1 int = NULL, @VesselNameAppnFK_2 int = NULL, @Filename_1 nvarchar(4000) = NULL, @Notes_1 nvarchar(4000) = NULL, @AttachmentType_1 int = NULL, @AttachmentType_2 int = NULL
 AS
     IF COALESCE(@RowFirst, @RowLast, @RowPrevious, @RowNext) IS NOT NULL
-        SELECT * FROM dbo.tbVesselNameAppnAttachment WHERE EntryID = COALESCE(@RowFirst, @RowLast, @RowPrevious, @RowNext)
+        SELECT * FROM dbo.VesselNameAppnAttachment WHERE EntryID = COALESCE(@RowFirst, @RowLast, @RowPrevious, @RowNext)
     ELSE
     BEGIN
         DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
         DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
-        SELECT * FROM dbo.tbVesselNameAppnAttachment WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@VesselNameAppnFK_1 IS NULL OR [VesselNameAppnFK] >= @VesselNameAppnFK_1) AND (@VesselNameAppnFK_2 IS NULL OR [VesselNameAppnFK] <= @VesselNameAppnFK_2) AND (@Filename_1 IS NULL OR [Filename] >= @Filename_1) AND (@Notes_1 IS NULL OR [Notes] >= @Notes_1) AND (@AttachmentType_1 IS NULL OR [AttachmentType] >= @AttachmentType_1) AND (@AttachmentType_2 IS NULL OR [AttachmentType] <= @AttachmentType_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+        SELECT * FROM dbo.VesselNameAppnAttachment WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@VesselNameAppnFK_1 IS NULL OR [VesselNameAppnFK] >= @VesselNameAppnFK_1) AND (@VesselNameAppnFK_2 IS NULL OR [VesselNameAppnFK] <= @VesselNameAppnFK_2) AND (@Filename_1 IS NULL OR [Filename] >= @Filename_1) AND (@Notes_1 IS NULL OR [Notes] >= @Notes_1) AND (@AttachmentType_1 IS NULL OR [AttachmentType] >= @AttachmentType_1) AND (@AttachmentType_2 IS NULL OR [AttachmentType] <= @AttachmentType_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
     END
 GO
 
@@ -49768,6 +50355,77 @@ AS
     END
 GO
 
+-- IncorporationType: Search
+CREATE PROCEDURE dbo.[ErpIncorporationTypeSelect1] @UserID int = NULL, @SessionID nvarchar(100) = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @IncorporationTypeName_1 nvarchar(4000) = NULL, @CacPrefix_1 nvarchar(4000) = NULL
+AS
+    DECLARE @Take int = 25
+    DECLARE @Skip int = 0
+    SELECT * FROM dbo.tbIncorporationType WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@IncorporationTypeName_1 IS NULL OR [IncorporationTypeName] >= @IncorporationTypeName_1) AND (@CacPrefix_1 IS NULL OR [CacPrefix] >= @CacPrefix_1) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
+CREATE SCHEMA [ErpSp_Sys]
+GO
+
+-- SelectionRows: ALL
+CREATE PROCEDURE [ErpSp_Sys].[spSel_SelectionRows_ALL] @EntryID int = NULL, @TransactionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL
+AS
+    DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
+    DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
+    SELECT * FROM dbo.tbSelectionRows ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
+-- SelectionRows: RowFirst
+CREATE PROCEDURE [ErpSp_Sys].[spSel_SelectionRows_RowFirst] @EntryID int = NULL, @TransactionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @SelectionRowsID int = NULL
+AS
+    IF @SelectionRowsID IS NOT NULL
+        SELECT * FROM dbo.tbSelectionRows WHERE EntryID = @SelectionRowsID
+    ELSE
+    BEGIN
+        DECLARE @Take int = 25
+        DECLARE @Skip int = 0
+        SELECT * FROM dbo.tbSelectionRows ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
+-- SelectionRows: RowLast
+CREATE PROCEDURE [ErpSp_Sys].[spSel_SelectionRows_RowLast] @EntryID int = NULL, @TransactionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @SelectionRowsID int = NULL
+AS
+    IF @SelectionRowsID IS NOT NULL
+        SELECT * FROM dbo.tbSelectionRows WHERE EntryID = @SelectionRowsID
+    ELSE
+    BEGIN
+        DECLARE @Take int = 25
+        DECLARE @Skip int = 0
+        SELECT * FROM dbo.tbSelectionRows ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
+-- SelectionRows: RowNext
+CREATE PROCEDURE [ErpSp_Sys].[spSel_SelectionRows_RowNext] @EntryID int = NULL, @TransactionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @SelectionRowsID int = NULL
+AS
+    IF @SelectionRowsID IS NOT NULL
+        SELECT * FROM dbo.tbSelectionRows WHERE EntryID = @SelectionRowsID
+    ELSE
+    BEGIN
+        DECLARE @Take int = 25
+        DECLARE @Skip int = 0
+        SELECT * FROM dbo.tbSelectionRows ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
+-- SelectionRows: RowPrevious
+CREATE PROCEDURE [ErpSp_Sys].[spSel_SelectionRows_RowPrevious] @EntryID int = NULL, @TransactionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @SelectionRowsID int = NULL
+AS
+    IF @SelectionRowsID IS NOT NULL
+        SELECT * FROM dbo.tbSelectionRows WHERE EntryID = @SelectionRowsID
+    ELSE
+    BEGIN
+        DECLARE @Take int = 25
+        DECLARE @Skip int = 0
+        SELECT * FROM dbo.tbSelectionRows ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
 -- StaffIssueAssignment: Search
 CREATE PROCEDURE dbo.[ErpStaffActivity_SP] @p1 nvarchar(4000) = NULL, @UserEntryID int = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @StaffReportIssuesFK_1 int = NULL, @StaffReportIssuesFK_2 int = NULL, @AssignedPersonFK_1 int = NULL, @AssignedPersonFK_2 int = NULL, @AssignedTaskFK_1 int = NULL, @AssignedTaskFK_2 int = NULL, @DateAssigned_1 datetime = NULL, @DateAssigned_2 datetime = NULL, @DateLeft_1 datetime = NULL, @DateLeft_2 datetime = NULL, @TargetCompletionDate_1 datetime = NULL, @TargetCompletionDate_2 datetime = NULL, @ActualCompletionDate_1 datetime = NULL, @ActualCompletionDate_2 datetime = NULL
 AS
@@ -49776,12 +50434,31 @@ AS
     SELECT * FROM dbo.tbStaffIssueAssignment WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@StaffReportIssuesFK_1 IS NULL OR [StaffReportIssuesFK] >= @StaffReportIssuesFK_1) AND (@StaffReportIssuesFK_2 IS NULL OR [StaffReportIssuesFK] <= @StaffReportIssuesFK_2) AND (@AssignedPersonFK_1 IS NULL OR [AssignedPersonFK] >= @AssignedPersonFK_1) AND (@AssignedPersonFK_2 IS NULL OR [AssignedPersonFK] <= @AssignedPersonFK_2) AND (@AssignedTaskFK_1 IS NULL OR [AssignedTaskFK] >= @AssignedTaskFK_1) AND (@AssignedTaskFK_2 IS NULL OR [AssignedTaskFK] <= @AssignedTaskFK_2) AND (@DateAssigned_1 IS NULL OR [DateAssigned] >= @DateAssigned_1) AND (@DateAssigned_2 IS NULL OR [DateAssigned] <= @DateAssigned_2) AND (@DateLeft_1 IS NULL OR [DateLeft] >= @DateLeft_1) AND (@DateLeft_2 IS NULL OR [DateLeft] <= @DateLeft_2) AND (@TargetCompletionDate_1 IS NULL OR [TargetCompletionDate] >= @TargetCompletionDate_1) AND (@TargetCompletionDate_2 IS NULL OR [TargetCompletionDate] <= @TargetCompletionDate_2) AND (@ActualCompletionDate_1 IS NULL OR [ActualCompletionDate] >= @ActualCompletionDate_1) AND (@ActualCompletionDate_2 IS NULL OR [ActualCompletionDate] <= @ActualCompletionDate_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
+CREATE SCHEMA [erpsys30]
+GO
+
+-- ClassAssignment: Search
+CREATE PROCEDURE [erpsys30].[SysData] @p1 nvarchar(4000) = NULL, @p2 nvarchar(4000) = NULL, @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @SchoolCourseFK_1 int = NULL, @SchoolCourseFK_2 int = NULL, @SchoolClassFK_1 int = NULL, @SchoolClassFK_2 int = NULL, @ClassTeacherFK_1 int = NULL, @ClassTeacherFK_2 int = NULL, @AssignmentName_1 nvarchar(4000) = NULL, @DueDate_1 datetime = NULL, @DueDate_2 datetime = NULL, @AllowLateSubmission_1 bit = NULL, @QuestionCount_1 tinyint = NULL, @QuestionCount_2 tinyint = NULL, @MaxMinutesAllowed_1 tinyint = NULL, @MaxMinutesAllowed_2 tinyint = NULL, @MaxScore_1 smallint = NULL, @MaxScore_2 smallint = NULL
+AS
+    DECLARE @Take int = 25
+    DECLARE @Skip int = 0
+    SELECT * FROM dbo.tbClassAssignment WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@SchoolCourseFK_1 IS NULL OR [SchoolCourseFK] >= @SchoolCourseFK_1) AND (@SchoolCourseFK_2 IS NULL OR [SchoolCourseFK] <= @SchoolCourseFK_2) AND (@SchoolClassFK_1 IS NULL OR [SchoolClassFK] >= @SchoolClassFK_1) AND (@SchoolClassFK_2 IS NULL OR [SchoolClassFK] <= @SchoolClassFK_2) AND (@ClassTeacherFK_1 IS NULL OR [ClassTeacherFK] >= @ClassTeacherFK_1) AND (@ClassTeacherFK_2 IS NULL OR [ClassTeacherFK] <= @ClassTeacherFK_2) AND (@AssignmentName_1 IS NULL OR [AssignmentName] >= @AssignmentName_1) AND (@DueDate_1 IS NULL OR [DueDate] >= @DueDate_1) AND (@DueDate_2 IS NULL OR [DueDate] <= @DueDate_2) AND (@AllowLateSubmission_1 IS NULL OR [AllowLateSubmission] >= @AllowLateSubmission_1) AND (@QuestionCount_1 IS NULL OR [QuestionCount] >= @QuestionCount_1) AND (@QuestionCount_2 IS NULL OR [QuestionCount] <= @QuestionCount_2) AND (@MaxMinutesAllowed_1 IS NULL OR [MaxMinutesAllowed] >= @MaxMinutesAllowed_1) AND (@MaxMinutesAllowed_2 IS NULL OR [MaxMinutesAllowed] <= @MaxMinutesAllowed_2) AND (@MaxScore_1 IS NULL OR [MaxScore] >= @MaxScore_1) AND (@MaxScore_2 IS NULL OR [MaxScore] <= @MaxScore_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
 -- EmployeeGroup: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
 CREATE PROCEDURE dbo.[ErpSys_Default] @SqlFilter int = NULL, @SessionID nvarchar(4000) = NULL
 AS
     DECLARE @Take int = 25
     DECLARE @Skip int = 0
     SELECT * FROM dbo.tbEmployeeGroup ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
+-- TalviniaApplication: Search
+CREATE PROCEDURE dbo.[ErpSysData_Application_Grid] @UserEntryID int = NULL, @WhereClause nvarchar(4000) = NULL
+AS
+    DECLARE @Take int = 25
+    DECLARE @Skip int = 0
+    SELECT * FROM dbo.v_TalviniaApplicationListView ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
 CREATE SCHEMA [ErpWeb]
@@ -49922,6 +50599,14 @@ AS
     SELECT * FROM dbo.tbWsPmtGateWayResponse ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
+-- TopupGloProduct: Search
+CREATE PROCEDURE dbo.[ErpWebTopupGloProduct_Search] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @ProductId_1 nvarchar(4000) = NULL, @ProductType_1 nvarchar(4000) = NULL, @TopupGloRequestFK_1 int = NULL, @TopupGloRequestFK_2 int = NULL, @FixedAmount_1 decimal(18,2) = NULL, @FixedAmount_2 decimal(18,2) = NULL, @ParentFK_1 int = NULL, @ParentFK_2 int = NULL, @NewValidity_1 int = NULL, @NewValidity_2 int = NULL, @NewDataPlan_1 nvarchar(4000) = NULL, @OldValidity_1 int = NULL, @OldValidity_2 int = NULL, @OldDataPlan_1 nvarchar(4000) = NULL, @GloPlanID_1 int = NULL, @GloPlanID_2 int = NULL, @ServiceProvider_1 nvarchar(4000) = NULL, @Vendor_1 nvarchar(4000) = NULL, @UserCommissionPercent_1 decimal(18,2) = NULL, @UserCommissionPercent_2 decimal(18,2) = NULL, @DateConfirmed_1 datetime = NULL, @DateConfirmed_2 datetime = NULL
+AS
+    DECLARE @Take int = 25
+    DECLARE @Skip int = 0
+    SELECT * FROM dbo.TopupGloProduct WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@ProductId_1 IS NULL OR [ProductId] >= @ProductId_1) AND (@ProductType_1 IS NULL OR [ProductType] >= @ProductType_1) AND (@TopupGloRequestFK_1 IS NULL OR [TopupGloRequestFK] >= @TopupGloRequestFK_1) AND (@TopupGloRequestFK_2 IS NULL OR [TopupGloRequestFK] <= @TopupGloRequestFK_2) AND (@FixedAmount_1 IS NULL OR [FixedAmount] >= @FixedAmount_1) AND (@FixedAmount_2 IS NULL OR [FixedAmount] <= @FixedAmount_2) AND (@ParentFK_1 IS NULL OR [ParentFK] >= @ParentFK_1) AND (@ParentFK_2 IS NULL OR [ParentFK] <= @ParentFK_2) AND (@NewValidity_1 IS NULL OR [NewValidity] >= @NewValidity_1) AND (@NewValidity_2 IS NULL OR [NewValidity] <= @NewValidity_2) AND (@NewDataPlan_1 IS NULL OR [NewDataPlan] >= @NewDataPlan_1) AND (@OldValidity_1 IS NULL OR [OldValidity] >= @OldValidity_1) AND (@OldValidity_2 IS NULL OR [OldValidity] <= @OldValidity_2) AND (@OldDataPlan_1 IS NULL OR [OldDataPlan] >= @OldDataPlan_1) AND (@GloPlanID_1 IS NULL OR [GloPlanID] >= @GloPlanID_1) AND (@GloPlanID_2 IS NULL OR [GloPlanID] <= @GloPlanID_2) AND (@ServiceProvider_1 IS NULL OR [ServiceProvider] >= @ServiceProvider_1) AND (@Vendor_1 IS NULL OR [Vendor] >= @Vendor_1) AND (@UserCommissionPercent_1 IS NULL OR [UserCommissionPercent] >= @UserCommissionPercent_1) AND (@UserCommissionPercent_2 IS NULL OR [UserCommissionPercent] <= @UserCommissionPercent_2) AND (@DateConfirmed_1 IS NULL OR [DateConfirmed] >= @DateConfirmed_1) AND (@DateConfirmed_2 IS NULL OR [DateConfirmed] <= @DateConfirmed_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
 -- WsUbnApi: Search
 CREATE PROCEDURE dbo.[ErpWsUbn_SP] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @FunctionName_1 nvarchar(4000) = NULL, @HttpEndPoint_1 nvarchar(4000) = NULL, @HttpMethod_1 nvarchar(4000) = NULL, @XmlRoot_1 nvarchar(4000) = NULL, @XmlRootHdr_1 nvarchar(4000) = NULL, @XmlRootIn_1 nvarchar(4000) = NULL, @XmlRootOut_1 nvarchar(4000) = NULL, @Notes_1 nvarchar(4000) = NULL, @HttpResponseEndPoint_1 nvarchar(4000) = NULL
 AS
@@ -49948,7 +50633,7 @@ CREATE PROCEDURE dbo.[esp_Erp_LicensedCustomerRating_SysData] @UserEntryID int =
 AS
     DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
     DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
-    SELECT * FROM dbo.tbLicensedCustomerRating ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    SELECT * FROM dbo.LicensedCustomerRating ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
 -- CaseRulingDetails: Search
@@ -49980,7 +50665,7 @@ CREATE PROCEDURE dbo.[EVS_TaxIdVerificationLog_SelectDevINT] @pUserEntryID int =
 AS
     DECLARE @Take int = 25
     DECLARE @Skip int = 0
-    SELECT * FROM dbo.tbTaxIdVerificationLog WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@CustomerTaxAuthorityFK_1 IS NULL OR [CustomerTaxAuthorityFK] >= @CustomerTaxAuthorityFK_1) AND (@CustomerTaxAuthorityFK_2 IS NULL OR [CustomerTaxAuthorityFK] <= @CustomerTaxAuthorityFK_2) AND (@VerifyingCustomerFK_1 IS NULL OR [VerifyingCustomerFK] >= @VerifyingCustomerFK_1) AND (@VerifyingCustomerFK_2 IS NULL OR [VerifyingCustomerFK] <= @VerifyingCustomerFK_2) AND (@VerifiedBy_1 IS NULL OR [VerifiedBy] >= @VerifiedBy_1) AND (@VerifiedBy_2 IS NULL OR [VerifiedBy] <= @VerifiedBy_2) AND (@VerificationDate_1 IS NULL OR [VerificationDate] >= @VerificationDate_1) AND (@VerificationDate_2 IS NULL OR [VerificationDate] <= @VerificationDate_2) AND (@VerificationLocationFK_1 IS NULL OR [VerificationLocationFK] >= @VerificationLocationFK_1) AND (@VerificationLocationFK_2 IS NULL OR [VerificationLocationFK] <= @VerificationLocationFK_2) AND (@RelatedTransactionTypeFK_1 IS NULL OR [RelatedTransactionTypeFK] >= @RelatedTransactionTypeFK_1) AND (@RelatedTransactionTypeFK_2 IS NULL OR [RelatedTransactionTypeFK] <= @RelatedTransactionTypeFK_2) AND (@TransactionAmount_1 IS NULL OR [TransactionAmount] >= @TransactionAmount_1) AND (@TransactionAmount_2 IS NULL OR [TransactionAmount] <= @TransactionAmount_2) AND (@Notes_1 IS NULL OR [Notes] >= @Notes_1) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    SELECT * FROM dbo.TaxIdVerificationLog WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@CustomerTaxAuthorityFK_1 IS NULL OR [CustomerTaxAuthorityFK] >= @CustomerTaxAuthorityFK_1) AND (@CustomerTaxAuthorityFK_2 IS NULL OR [CustomerTaxAuthorityFK] <= @CustomerTaxAuthorityFK_2) AND (@VerifyingCustomerFK_1 IS NULL OR [VerifyingCustomerFK] >= @VerifyingCustomerFK_1) AND (@VerifyingCustomerFK_2 IS NULL OR [VerifyingCustomerFK] <= @VerifyingCustomerFK_2) AND (@VerifiedBy_1 IS NULL OR [VerifiedBy] >= @VerifiedBy_1) AND (@VerifiedBy_2 IS NULL OR [VerifiedBy] <= @VerifiedBy_2) AND (@VerificationDate_1 IS NULL OR [VerificationDate] >= @VerificationDate_1) AND (@VerificationDate_2 IS NULL OR [VerificationDate] <= @VerificationDate_2) AND (@VerificationLocationFK_1 IS NULL OR [VerificationLocationFK] >= @VerificationLocationFK_1) AND (@VerificationLocationFK_2 IS NULL OR [VerificationLocationFK] <= @VerificationLocationFK_2) AND (@RelatedTransactionTypeFK_1 IS NULL OR [RelatedTransactionTypeFK] >= @RelatedTransactionTypeFK_1) AND (@RelatedTransactionTypeFK_2 IS NULL OR [RelatedTransactionTypeFK] <= @RelatedTransactionTypeFK_2) AND (@TransactionAmount_1 IS NULL OR [TransactionAmount] >= @TransactionAmount_1) AND (@TransactionAmount_2 IS NULL OR [TransactionAmount] <= @TransactionAmount_2) AND (@Notes_1 IS NULL OR [Notes] >= @Notes_1) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
 -- HotelRating: Search
@@ -50005,6 +50690,30 @@ AS
     DECLARE @Take int = 25
     DECLARE @Skip int = 0
     SELECT * FROM dbo.ExpectedDeposit ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
+CREATE SCHEMA [ext]
+GO
+
+-- CustomerTaxAgent: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
+CREATE PROCEDURE [ext].[sysDbData] @Action nvarchar(4000) = NULL, @Schema nvarchar(4000) = NULL, @Table nvarchar(4000) = NULL, @LogInUserFK int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @EntryID int = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @TaxAgentFK_1 int = NULL, @TaxAgentFK_2 int = NULL, @CustomerTaxAuthorityFK_1 int = NULL, @CustomerTaxAuthorityFK_2 int = NULL, @DateAppointed_1 datetime = NULL, @DateAppointed_2 datetime = NULL, @DateTerminated_1 datetime = NULL, @DateTerminated_2 datetime = NULL
+AS
+    IF @EntryID IS NOT NULL
+        SELECT * FROM dbo.CustomerTaxAgents WHERE EntryID = @EntryID
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
+        SELECT * FROM dbo.CustomerTaxAgents WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@TaxAgentFK_1 IS NULL OR [TaxAgentFK] >= @TaxAgentFK_1) AND (@TaxAgentFK_2 IS NULL OR [TaxAgentFK] <= @TaxAgentFK_2) AND (@CustomerTaxAuthorityFK_1 IS NULL OR [CustomerTaxAuthorityFK] >= @CustomerTaxAuthorityFK_1) AND (@CustomerTaxAuthorityFK_2 IS NULL OR [CustomerTaxAuthorityFK] <= @CustomerTaxAuthorityFK_2) AND (@DateAppointed_1 IS NULL OR [DateAppointed] >= @DateAppointed_1) AND (@DateAppointed_2 IS NULL OR [DateAppointed] <= @DateAppointed_2) AND (@DateTerminated_1 IS NULL OR [DateTerminated] >= @DateTerminated_1) AND (@DateTerminated_2 IS NULL OR [DateTerminated] <= @DateTerminated_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
+-- FADisposals: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
+CREATE PROCEDURE dbo.[FADisposalsEditFADisposals_Trans] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @Criteria nvarchar(4000) = NULL, @SearchOnly int = NULL, @pageNo int = NULL, @pageSize int = NULL
+AS
+    DECLARE @Take int = CASE WHEN @pageSize > 0 THEN @pageSize ELSE 25 END
+    DECLARE @Skip int = CASE WHEN @SearchOnly > 1 THEN (@SearchOnly - 1) * @Take ELSE 0 END
+    SELECT * FROM dbo.tbFADisposals ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
 -- FareType: by id
@@ -50136,6 +50845,56 @@ AS
     END
 GO
 
+-- FsCard: Search
+CREATE PROCEDURE dbo.[FsCard_Search] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @FsOwnerFK_1 int = NULL, @FsOwnerFK_2 int = NULL, @CardNumber_1 nvarchar(4000) = NULL, @ChatLoginFK_1 int = NULL, @ChatLoginFK_2 int = NULL
+AS
+    DECLARE @Take int = 25
+    DECLARE @Skip int = 0
+    SELECT * FROM dbo.FsCard WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@FsOwnerFK_1 IS NULL OR [FsOwnerFK] >= @FsOwnerFK_1) AND (@FsOwnerFK_2 IS NULL OR [FsOwnerFK] <= @FsOwnerFK_2) AND (@CardNumber_1 IS NULL OR [CardNumber] >= @CardNumber_1) AND (@ChatLoginFK_1 IS NULL OR [ChatLoginFK] >= @ChatLoginFK_1) AND (@ChatLoginFK_2 IS NULL OR [ChatLoginFK] <= @ChatLoginFK_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
+-- Todo: Search
+CREATE PROCEDURE dbo.[Fsp_Data_TodoSearch] @SessionUserEntryID int = NULL, @SessionUserName nvarchar(100) = NULL, @EntryID int = NULL, @EntryID_2 int = NULL, @ChatUserFK_1 int = NULL, @ChatUserFK_2 int = NULL, @TodoTask_1 nvarchar(4000) = NULL, @DueDate_1 datetime = NULL, @DueDate_2 datetime = NULL, @DueTime_1 int = NULL, @DueTime_2 int = NULL, @IsCancelled_1 bit = NULL, @DateCompleted_1 datetime = NULL, @DateCompleted_2 datetime = NULL
+AS
+    DECLARE @Take int = 25
+    DECLARE @Skip int = 0
+    SELECT * FROM dbo.Sys_Web_Chat_Todo WHERE (@EntryID IS NULL OR [EntryID] = @EntryID) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@ChatUserFK_1 IS NULL OR [ChatUserFK] >= @ChatUserFK_1) AND (@ChatUserFK_2 IS NULL OR [ChatUserFK] <= @ChatUserFK_2) AND (@TodoTask_1 IS NULL OR [TodoTask] >= @TodoTask_1) AND (@DueDate_1 IS NULL OR [DueDate] >= @DueDate_1) AND (@DueDate_2 IS NULL OR [DueDate] <= @DueDate_2) AND (@DueTime_1 IS NULL OR [DueTime] >= @DueTime_1) AND (@DueTime_2 IS NULL OR [DueTime] <= @DueTime_2) AND (@IsCancelled_1 IS NULL OR [IsCancelled] >= @IsCancelled_1) AND (@DateCompleted_1 IS NULL OR [DateCompleted] >= @DateCompleted_1) AND (@DateCompleted_2 IS NULL OR [DateCompleted] <= @DateCompleted_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
+-- FsPos: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
+CREATE PROCEDURE dbo.[FsPos_Search] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @EntryID_First int = NULL, @EntryID_Last int = NULL, @EntryID_Previous int = NULL, @EntryID_Next int = NULL
+AS
+    IF COALESCE(@EntryID_First, @EntryID_Last, @EntryID_Previous, @EntryID_Next) IS NOT NULL
+        SELECT * FROM dbo.FsPos WHERE EntryID = COALESCE(@EntryID_First, @EntryID_Last, @EntryID_Previous, @EntryID_Next)
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
+        SELECT * FROM dbo.FsPos ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
+-- FsVehicle: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
+CREATE PROCEDURE dbo.[FsVehicle_ALL] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @pSearch nvarchar(4000) = NULL, @pPageNo int = NULL, @pPageSize int = NULL, @RowNo_FindFirst int = NULL, @RowNo_FindLast int = NULL, @RowNo_Previous int = NULL, @RowNo_Next int = NULL
+AS
+    IF COALESCE(@RowNo_FindFirst, @RowNo_FindLast, @RowNo_Previous, @RowNo_Next) IS NOT NULL
+        SELECT * FROM dbo.FsVehicle WHERE EntryID = COALESCE(@RowNo_FindFirst, @RowNo_FindLast, @RowNo_Previous, @RowNo_Next)
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @pPageSize > 0 THEN @pPageSize ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @pPageNo > 1 THEN (@pPageNo - 1) * @Take ELSE 0 END
+        SELECT * FROM dbo.FsVehicle ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
+-- FsVehicle: Search
+CREATE PROCEDURE dbo.[FsVehicle_SEARCH] @WebMode nvarchar(4000) = NULL, @SessionUserEntryID int = NULL, @SessionSessionID nvarchar(100) = NULL, @QSEntryID nvarchar(4000) = NULL, @QFEntryID nvarchar(4000) = NULL, @QSPlateNumber nvarchar(4000) = NULL, @QSFsOwnerFK nvarchar(4000) = NULL, @QFFsOwnerFK nvarchar(4000) = NULL, @QSTankCapacity nvarchar(4000) = NULL, @QFTankCapacity nvarchar(4000) = NULL, @QSPassengerCapacity nvarchar(4000) = NULL, @QFPassengerCapacity nvarchar(4000) = NULL, @QSVehicleModelFK nvarchar(4000) = NULL, @QFVehicleModelFK nvarchar(4000) = NULL
+AS
+    DECLARE @Take int = 25
+    DECLARE @Skip int = 0
+    SELECT * FROM dbo.FsVehicle ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
 -- FuelSupplier: by id
 CREATE PROCEDURE dbo.[FuelSupplier_ALL] @IN_EntryID nvarchar(4000) = NULL
 AS
@@ -50233,12 +50992,12 @@ GO
 CREATE PROCEDURE dbo.[get_ProjectTeam] @p1 nvarchar(4000) = NULL, @p2 nvarchar(4000) = NULL, @p3 nvarchar(4000) = NULL, @p4 nvarchar(4000) = NULL, @p5 nvarchar(4000) = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @pageNo int = NULL, @pageSize int = NULL, @IDFirst int = NULL, @IDLast int = NULL, @IDPrevious int = NULL, @IDNext int = NULL
 AS
     IF COALESCE(@IDFirst, @IDLast, @IDPrevious, @IDNext) IS NOT NULL
-        SELECT * FROM dbo.ProjectTeam WHERE EntryID = COALESCE(@IDFirst, @IDLast, @IDPrevious, @IDNext)
+        SELECT * FROM dbo.uspProjectTeam WHERE EntryID = COALESCE(@IDFirst, @IDLast, @IDPrevious, @IDNext)
     ELSE
     BEGIN
         DECLARE @Take int = CASE WHEN @pageSize > 0 THEN @pageSize ELSE 25 END
         DECLARE @Skip int = CASE WHEN @pageNo > 1 THEN (@pageNo - 1) * @Take ELSE 0 END
-        SELECT * FROM dbo.ProjectTeam ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+        SELECT * FROM dbo.uspProjectTeam ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
     END
 GO
 
@@ -50324,7 +51083,7 @@ AS
     SELECT * FROM dbo.EmployeeAttendanceDetails ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
--- EmployeeNetpay: ALL; RowFirst; RowLast; RowNext; RowPrevious
+-- EmployeeNetpay: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
 CREATE PROCEDURE dbo.[getEmployeeNetpay_1243141] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @p3 nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL
 AS
     DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
@@ -50343,6 +51102,14 @@ AS
         DECLARE @Skip int = 0
         SELECT * FROM dbo.PickupActionDetails ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
     END
+GO
+
+-- MembershipNoncorporateBillingPayments: Search
+CREATE PROCEDURE dbo.[GetPostMembershipsArea] @UserID int = NULL, @SessionID nvarchar(100) = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @MembershipNoncorporateBillingFK_1 int = NULL, @MembershipNoncorporateBillingFK_2 int = NULL, @TransDate_1 datetime = NULL, @TransDate_2 datetime = NULL, @ValueDate_1 datetime = NULL, @ValueDate_2 datetime = NULL, @BankAccountFK_1 int = NULL, @BankAccountFK_2 int = NULL, @Amount_1 decimal(18,2) = NULL, @Amount_2 decimal(18,2) = NULL, @PaymentRef_1 nvarchar(4000) = NULL, @ReceiptRef_1 nvarchar(4000) = NULL, @CurrencyFK_1 int = NULL, @CurrencyFK_2 int = NULL, @PaidBy_1 int = NULL, @PaidBy_2 int = NULL
+AS
+    DECLARE @Take int = 25
+    DECLARE @Skip int = 0
+    SELECT * FROM dbo.tbMembershipNoncorporateBillingPayments WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@MembershipNoncorporateBillingFK_1 IS NULL OR [MembershipNoncorporateBillingFK] >= @MembershipNoncorporateBillingFK_1) AND (@MembershipNoncorporateBillingFK_2 IS NULL OR [MembershipNoncorporateBillingFK] <= @MembershipNoncorporateBillingFK_2) AND (@TransDate_1 IS NULL OR [TransDate] >= @TransDate_1) AND (@TransDate_2 IS NULL OR [TransDate] <= @TransDate_2) AND (@ValueDate_1 IS NULL OR [ValueDate] >= @ValueDate_1) AND (@ValueDate_2 IS NULL OR [ValueDate] <= @ValueDate_2) AND (@BankAccountFK_1 IS NULL OR [BankAccountFK] >= @BankAccountFK_1) AND (@BankAccountFK_2 IS NULL OR [BankAccountFK] <= @BankAccountFK_2) AND (@Amount_1 IS NULL OR [Amount] >= @Amount_1) AND (@Amount_2 IS NULL OR [Amount] <= @Amount_2) AND (@PaymentRef_1 IS NULL OR [PaymentRef] >= @PaymentRef_1) AND (@ReceiptRef_1 IS NULL OR [ReceiptRef] >= @ReceiptRef_1) AND (@CurrencyFK_1 IS NULL OR [CurrencyFK] >= @CurrencyFK_1) AND (@CurrencyFK_2 IS NULL OR [CurrencyFK] <= @CurrencyFK_2) AND (@PaidBy_1 IS NULL OR [PaidBy] >= @PaidBy_1) AND (@PaidBy_2 IS NULL OR [PaidBy] <= @PaidBy_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
 -- WsTsaRcMdaCollection: by id
@@ -50608,6 +51375,19 @@ AS
     END
 GO
 
+-- IncomeSource: by id
+CREATE PROCEDURE dbo.[Id_Sid_IncomeSource_Select] @EntryID int = NULL
+AS
+    IF @EntryID IS NOT NULL
+        SELECT * FROM dbo.tbIncomeSource WHERE EntryID = @EntryID
+    ELSE
+    BEGIN
+        DECLARE @Take int = 25
+        DECLARE @Skip int = 0
+        SELECT * FROM dbo.tbIncomeSource ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
 CREATE SCHEMA [INIT_DB]
 GO
 
@@ -50615,13 +51395,21 @@ GO
 CREATE PROCEDURE [INIT_DB].[PortLocation] @UserID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @CurrentPage int = NULL, @PageSize int = NULL, @RowFirst int = NULL, @RowLast int = NULL, @RowPrevious int = NULL, @RowNext int = NULL, @EntryID int = NULL, @PortLocationName nvarchar(4000) = NULL, @AddressLocationFK int = NULL
 AS
     IF COALESCE(@RowFirst, @RowLast, @RowPrevious, @RowNext) IS NOT NULL
-        SELECT * FROM dbo.tbPortLocation WHERE EntryID = COALESCE(@RowFirst, @RowLast, @RowPrevious, @RowNext)
+        SELECT * FROM dbo.PortLocation WHERE EntryID = COALESCE(@RowFirst, @RowLast, @RowPrevious, @RowNext)
     ELSE
     BEGIN
         DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
         DECLARE @Skip int = CASE WHEN @CurrentPage > 1 THEN (@CurrentPage - 1) * @Take ELSE 0 END
-        SELECT * FROM dbo.tbPortLocation WHERE (@EntryID IS NULL OR [EntryID] = @EntryID) AND (@PortLocationName IS NULL OR [PortLocationName] LIKE '%' + @PortLocationName + '%') AND (@AddressLocationFK IS NULL OR [AddressLocationFK] = @AddressLocationFK) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+        SELECT * FROM dbo.PortLocation WHERE (@EntryID IS NULL OR [EntryID] = @EntryID) AND (@PortLocationName IS NULL OR [PortLocationName] LIKE '%' + @PortLocationName + '%') AND (@AddressLocationFK IS NULL OR [AddressLocationFK] = @AddressLocationFK) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
     END
+GO
+
+-- Inspection: Search
+CREATE PROCEDURE dbo.[Inspection_Data_GET] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @CustomerFK_1 int = NULL, @CustomerFK_2 int = NULL, @AddressLocationFK_1 int = NULL, @AddressLocationFK_2 int = NULL, @InspectionTypeFK_1 int = NULL, @InspectionTypeFK_2 int = NULL, @DateCoveredStart_1 datetime = NULL, @DateCoveredStart_2 datetime = NULL, @DateCoveredEnd_1 datetime = NULL, @DateCoveredEnd_2 datetime = NULL, @AssignedBy_1 int = NULL, @AssignedBy_2 int = NULL, @DateInspectionStarted_1 datetime = NULL, @DateInspectionStarted_2 datetime = NULL, @DateInspectionEnded_1 datetime = NULL, @DateInspectionEnded_2 datetime = NULL, @DateReportSubmitted_1 datetime = NULL, @DateReportSubmitted_2 datetime = NULL, @Notes_1 nvarchar(4000) = NULL, @BillDetailsFK_1 int = NULL, @BillDetailsFK_2 int = NULL
+AS
+    DECLARE @Take int = 25
+    DECLARE @Skip int = 0
+    SELECT * FROM dbo.tbInspection WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@CustomerFK_1 IS NULL OR [CustomerFK] >= @CustomerFK_1) AND (@CustomerFK_2 IS NULL OR [CustomerFK] <= @CustomerFK_2) AND (@AddressLocationFK_1 IS NULL OR [AddressLocationFK] >= @AddressLocationFK_1) AND (@AddressLocationFK_2 IS NULL OR [AddressLocationFK] <= @AddressLocationFK_2) AND (@InspectionTypeFK_1 IS NULL OR [InspectionTypeFK] >= @InspectionTypeFK_1) AND (@InspectionTypeFK_2 IS NULL OR [InspectionTypeFK] <= @InspectionTypeFK_2) AND (@DateCoveredStart_1 IS NULL OR [DateCoveredStart] >= @DateCoveredStart_1) AND (@DateCoveredStart_2 IS NULL OR [DateCoveredStart] <= @DateCoveredStart_2) AND (@DateCoveredEnd_1 IS NULL OR [DateCoveredEnd] >= @DateCoveredEnd_1) AND (@DateCoveredEnd_2 IS NULL OR [DateCoveredEnd] <= @DateCoveredEnd_2) AND (@AssignedBy_1 IS NULL OR [AssignedBy] >= @AssignedBy_1) AND (@AssignedBy_2 IS NULL OR [AssignedBy] <= @AssignedBy_2) AND (@DateInspectionStarted_1 IS NULL OR [DateInspectionStarted] >= @DateInspectionStarted_1) AND (@DateInspectionStarted_2 IS NULL OR [DateInspectionStarted] <= @DateInspectionStarted_2) AND (@DateInspectionEnded_1 IS NULL OR [DateInspectionEnded] >= @DateInspectionEnded_1) AND (@DateInspectionEnded_2 IS NULL OR [DateInspectionEnded] <= @DateInspectionEnded_2) AND (@DateReportSubmitted_1 IS NULL OR [DateReportSubmitted] >= @DateReportSubmitted_1) AND (@DateReportSubmitted_2 IS NULL OR [DateReportSubmitted] <= @DateReportSubmitted_2) AND (@Notes_1 IS NULL OR [Notes] >= @Notes_1) AND (@BillDetailsFK_1 IS NULL OR [BillDetailsFK] >= @BillDetailsFK_1) AND (@BillDetailsFK_2 IS NULL OR [BillDetailsFK] <= @BillDetailsFK_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
 -- InsuranceSubscription: Search
@@ -50829,6 +51617,19 @@ AS
     SELECT * FROM dbo.VehiclePlateNumberAppnAttachment WHERE (@AttachmentType_1 IS NULL OR [AttachmentType] >= @AttachmentType_1) AND (@AttachmentType_2 IS NULL OR [AttachmentType] <= @AttachmentType_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
+-- JobEquipmentMtce: by id
+CREATE PROCEDURE dbo.[JobEquipmentMtceGet] @EntryID int = NULL
+AS
+    IF @EntryID IS NOT NULL
+        SELECT * FROM dbo.JobEquipmentMtce WHERE EntryID = @EntryID
+    ELSE
+    BEGIN
+        DECLARE @Take int = 25
+        DECLARE @Skip int = 0
+        SELECT * FROM dbo.JobEquipmentMtce ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
 -- JobSoftwareDevelopmentFees: Search
 CREATE PROCEDURE dbo.[JobSoftwareDevelopmentFees_Search] @EntryID_User int = NULL, @Session_ID nvarchar(100) = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @JobFK_1 int = NULL, @JobFK_2 int = NULL, @Developer_1 int = NULL, @Developer_2 int = NULL, @TeamSize_1 tinyint = NULL, @TeamSize_2 tinyint = NULL, @BillingRate_1 decimal(18,2) = NULL, @BillingRate_2 decimal(18,2) = NULL, @BillingFrequencyFK_1 int = NULL, @BillingFrequencyFK_2 int = NULL, @Amount_1 decimal(18,2) = NULL, @Amount_2 decimal(18,2) = NULL, @CurrencyFK_1 int = NULL, @CurrencyFK_2 int = NULL, @TransDate_1 datetime = NULL, @TransDate_2 datetime = NULL, @Reference_1 nvarchar(4000) = NULL, @Notes_1 nvarchar(4000) = NULL, @CostAllocation_1 int = NULL, @CostAllocation_2 int = NULL, @ItemCount_1 int = NULL, @ItemCount_2 int = NULL
 AS
@@ -50845,12 +51646,25 @@ AS
     SELECT * FROM ejm.tJobVehicleMtce ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
+-- JobContractPayment: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
+CREATE PROCEDURE dbo.[jsp_Data_Manager_Select] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @Page int = NULL, @PageSize int = NULL, @Row int = NULL, @RowLast int = NULL, @RowPrevious int = NULL, @RowNext int = NULL
+AS
+    IF COALESCE(@Row, @RowLast, @RowPrevious, @RowNext) IS NOT NULL
+        SELECT * FROM dbo.Job_ContractPayment WHERE EntryID = COALESCE(@Row, @RowLast, @RowPrevious, @RowNext)
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @Page > 1 THEN (@Page - 1) * @Take ELSE 0 END
+        SELECT * FROM dbo.Job_ContractPayment ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
 -- InspectionTypeFees: Search
 CREATE PROCEDURE dbo.[KG_SearchInspectionTypeFees] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @InspectionTypeFK_1 int = NULL, @InspectionTypeFK_2 int = NULL, @InspectionFee_1 decimal(18,2) = NULL, @InspectionFee_2 decimal(18,2) = NULL, @CurrencyFK_1 int = NULL, @CurrencyFK_2 int = NULL, @FeeFrequencyFK_1 int = NULL, @FeeFrequencyFK_2 int = NULL, @StartDate_1 datetime = NULL, @StartDate_2 datetime = NULL, @EndDate_1 datetime = NULL, @EndDate_2 datetime = NULL, @RevenueFK_1 int = NULL, @RevenueFK_2 int = NULL, @PostingChartFK_1 int = NULL, @PostingChartFK_2 int = NULL
 AS
     DECLARE @Take int = 25
     DECLARE @Skip int = 0
-    SELECT * FROM dbo.tbInspectionTypeFees WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@InspectionTypeFK_1 IS NULL OR [InspectionTypeFK] >= @InspectionTypeFK_1) AND (@InspectionTypeFK_2 IS NULL OR [InspectionTypeFK] <= @InspectionTypeFK_2) AND (@InspectionFee_1 IS NULL OR [InspectionFee] >= @InspectionFee_1) AND (@InspectionFee_2 IS NULL OR [InspectionFee] <= @InspectionFee_2) AND (@CurrencyFK_1 IS NULL OR [CurrencyFK] >= @CurrencyFK_1) AND (@CurrencyFK_2 IS NULL OR [CurrencyFK] <= @CurrencyFK_2) AND (@FeeFrequencyFK_1 IS NULL OR [FeeFrequencyFK] >= @FeeFrequencyFK_1) AND (@FeeFrequencyFK_2 IS NULL OR [FeeFrequencyFK] <= @FeeFrequencyFK_2) AND (@StartDate_1 IS NULL OR [StartDate] >= @StartDate_1) AND (@StartDate_2 IS NULL OR [StartDate] <= @StartDate_2) AND (@EndDate_1 IS NULL OR [EndDate] >= @EndDate_1) AND (@EndDate_2 IS NULL OR [EndDate] <= @EndDate_2) AND (@RevenueFK_1 IS NULL OR [RevenueFK] >= @RevenueFK_1) AND (@RevenueFK_2 IS NULL OR [RevenueFK] <= @RevenueFK_2) AND (@PostingChartFK_1 IS NULL OR [PostingChartFK] >= @PostingChartFK_1) AND (@PostingChartFK_2 IS NULL OR [PostingChartFK] <= @PostingChartFK_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    SELECT * FROM dbo.InspectionTypeFees WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@InspectionTypeFK_1 IS NULL OR [InspectionTypeFK] >= @InspectionTypeFK_1) AND (@InspectionTypeFK_2 IS NULL OR [InspectionTypeFK] <= @InspectionTypeFK_2) AND (@InspectionFee_1 IS NULL OR [InspectionFee] >= @InspectionFee_1) AND (@InspectionFee_2 IS NULL OR [InspectionFee] <= @InspectionFee_2) AND (@CurrencyFK_1 IS NULL OR [CurrencyFK] >= @CurrencyFK_1) AND (@CurrencyFK_2 IS NULL OR [CurrencyFK] <= @CurrencyFK_2) AND (@FeeFrequencyFK_1 IS NULL OR [FeeFrequencyFK] >= @FeeFrequencyFK_1) AND (@FeeFrequencyFK_2 IS NULL OR [FeeFrequencyFK] <= @FeeFrequencyFK_2) AND (@StartDate_1 IS NULL OR [StartDate] >= @StartDate_1) AND (@StartDate_2 IS NULL OR [StartDate] <= @StartDate_2) AND (@EndDate_1 IS NULL OR [EndDate] >= @EndDate_1) AND (@EndDate_2 IS NULL OR [EndDate] <= @EndDate_2) AND (@RevenueFK_1 IS NULL OR [RevenueFK] >= @RevenueFK_1) AND (@RevenueFK_2 IS NULL OR [RevenueFK] <= @RevenueFK_2) AND (@PostingChartFK_1 IS NULL OR [PostingChartFK] >= @PostingChartFK_1) AND (@PostingChartFK_2 IS NULL OR [PostingChartFK] <= @PostingChartFK_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
 -- CoursePrerequisite: Search
@@ -50894,12 +51708,12 @@ GO
 CREATE PROCEDURE dbo.[LeaveScheduleAttachmentType] @mode nvarchar(4000) = NULL, @SessionUserFK int = NULL, @LoginSessionFK nvarchar(100) = NULL, @search nvarchar(4000) = NULL, @pageNo int = NULL, @pageSize int = NULL, @id int = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @LeaveScheduleAttachmentTypeName_1 nvarchar(4000) = NULL, @IsRequired_1 bit = NULL
 AS
     IF @id IS NOT NULL
-        SELECT * FROM dbo.LeaveScheduleAttachmentType WHERE EntryID = @id
+        SELECT * FROM tbLeaveScheduleAttachmentType WHERE EntryID = @id
     ELSE
     BEGIN
         DECLARE @Take int = CASE WHEN @pageSize > 0 THEN @pageSize ELSE 25 END
         DECLARE @Skip int = CASE WHEN @pageNo > 1 THEN (@pageNo - 1) * @Take ELSE 0 END
-        SELECT * FROM dbo.LeaveScheduleAttachmentType WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@LeaveScheduleAttachmentTypeName_1 IS NULL OR [LeaveScheduleAttachmentTypeName] >= @LeaveScheduleAttachmentTypeName_1) AND (@IsRequired_1 IS NULL OR [IsRequired] >= @IsRequired_1) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+        SELECT * FROM tbLeaveScheduleAttachmentType WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@LeaveScheduleAttachmentTypeName_1 IS NULL OR [LeaveScheduleAttachmentTypeName] >= @LeaveScheduleAttachmentTypeName_1) AND (@IsRequired_1 IS NULL OR [IsRequired] >= @IsRequired_1) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
     END
 GO
 
@@ -50907,12 +51721,12 @@ GO
 CREATE PROCEDURE dbo.[LeaveScheduleProcessing] @mode nvarchar(4000) = NULL, @SessionUserFK int = NULL, @LoginSessionFK nvarchar(100) = NULL, @search nvarchar(4000) = NULL, @pageNo int = NULL, @pageSize int = NULL, @id int = NULL
 AS
     IF @id IS NOT NULL
-        SELECT * FROM dbo.LeaveScheduleProcessing WHERE EntryID = @id
+        SELECT * FROM [dbo].[tbLeaveScheduleProcessing] WHERE EntryID = @id
     ELSE
     BEGIN
         DECLARE @Take int = CASE WHEN @pageSize > 0 THEN @pageSize ELSE 25 END
         DECLARE @Skip int = CASE WHEN @pageNo > 1 THEN (@pageNo - 1) * @Take ELSE 0 END
-        SELECT * FROM dbo.LeaveScheduleProcessing ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+        SELECT * FROM [dbo].[tbLeaveScheduleProcessing] ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
     END
 GO
 
@@ -51189,6 +52003,19 @@ AS
     END
 GO
 
+-- ApprovalType: by id
+CREATE PROCEDURE dbo.[Master_ApprovalType_GET_SUGGESTED_LIST] @EntryID int = NULL
+AS
+    IF @EntryID IS NOT NULL
+        SELECT * FROM dbo.ApprovalType WHERE EntryID = @EntryID
+    ELSE
+    BEGIN
+        DECLARE @Take int = 25
+        DECLARE @Skip int = 0
+        SELECT * FROM dbo.ApprovalType ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
 -- CourierCustomerFeedback: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
 CREATE PROCEDURE dbo.[mc_DataSP] @tablename nvarchar(4000) = NULL, @userid int = NULL, @sessionid nvarchar(100) = NULL, @search nvarchar(4000) = NULL, @page_no int = NULL, @page_size int = NULL, @fromid int = NULL, @IsNext nvarchar(4000) = NULL
 AS
@@ -51276,14 +52103,6 @@ AS
     SELECT * FROM dbo.tbCaseFilingAttachmentType ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
--- WsCalrariaApi: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
-CREATE PROCEDURE dbo.[ModelSysDataSP] @Args nvarchar(4000) = NULL
-AS
-    DECLARE @Take int = 25
-    DECLARE @Skip int = 0
-    SELECT * FROM dbo.tbWsCalrariaApi ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
-GO
-
 -- VehicleInsuranceRate: Search
 CREATE PROCEDURE dbo.[modVehicleInsuranceRate] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @InsuranceCompany_1 int = NULL, @InsuranceCompany_2 int = NULL, @VehicleTypeFK_1 int = NULL, @VehicleTypeFK_2 int = NULL, @InsuranceTypeFK_1 int = NULL, @InsuranceTypeFK_2 int = NULL, @Premium_1 decimal(18,2) = NULL, @Premium_2 decimal(18,2) = NULL, @DateStarted_1 datetime = NULL, @DateStarted_2 datetime = NULL, @DateEnded_1 datetime = NULL, @DateEnded_2 datetime = NULL
 AS
@@ -51298,6 +52117,14 @@ AS
     DECLARE @Take int = 25
     DECLARE @Skip int = 0
     SELECT * FROM dbo.WsRmtReqLinkAccountHdr WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@WsRmtGatewayFunctionsFK_1 IS NULL OR [WsRmtGatewayFunctionsFK] >= @WsRmtGatewayFunctionsFK_1) AND (@WsRmtGatewayFunctionsFK_2 IS NULL OR [WsRmtGatewayFunctionsFK] <= @WsRmtGatewayFunctionsFK_2) AND (@REQUEST_ID_1 IS NULL OR [REQUEST_ID] >= @REQUEST_ID_1) AND (@MERCHANT_ID_1 IS NULL OR [MERCHANT_ID] >= @MERCHANT_ID_1) AND (@REQUEST_TS_1 IS NULL OR [REQUEST_TS] >= @REQUEST_TS_1) AND (@REQUEST_HASH_1 IS NULL OR [REQUEST_HASH] >= @REQUEST_HASH_1) AND (@SenderName_1 IS NULL OR [SenderName] >= @SenderName_1) AND (@SenderId_1 IS NULL OR [SenderId] >= @SenderId_1) AND (@SenderFK_1 IS NULL OR [SenderFK] >= @SenderFK_1) AND (@SenderFK_2 IS NULL OR [SenderFK] <= @SenderFK_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
+-- ProcessingCharge: Search
+CREATE PROCEDURE dbo.[msSet_ERPData] @p1 nvarchar(4000) = NULL, @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @DebitAccountFK_1 int = NULL, @DebitAccountFK_2 int = NULL, @TransactionDate_1 datetime = NULL, @TransactionDate_2 datetime = NULL, @TransactionReference_1 nvarchar(4000) = NULL, @TotalDebitAmount_1 decimal(18,2) = NULL, @TotalDebitAmount_2 decimal(18,2) = NULL, @ProcessingChargeAmount_1 decimal(18,2) = NULL, @ProcessingChargeAmount_2 decimal(18,2) = NULL, @ProcessingChargeAccountFK_1 int = NULL, @ProcessingChargeAccountFK_2 int = NULL, @Notes_1 nvarchar(4000) = NULL, @BankTransactionFK_1 int = NULL, @BankTransactionFK_2 int = NULL
+AS
+    DECLARE @Take int = 25
+    DECLARE @Skip int = 0
+    SELECT * FROM dbo.ScannedDocs WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@DebitAccountFK_1 IS NULL OR [DebitAccountFK] >= @DebitAccountFK_1) AND (@DebitAccountFK_2 IS NULL OR [DebitAccountFK] <= @DebitAccountFK_2) AND (@TransactionDate_1 IS NULL OR [TransactionDate] >= @TransactionDate_1) AND (@TransactionDate_2 IS NULL OR [TransactionDate] <= @TransactionDate_2) AND (@TransactionReference_1 IS NULL OR [TransactionReference] >= @TransactionReference_1) AND (@TotalDebitAmount_1 IS NULL OR [TotalDebitAmount] >= @TotalDebitAmount_1) AND (@TotalDebitAmount_2 IS NULL OR [TotalDebitAmount] <= @TotalDebitAmount_2) AND (@ProcessingChargeAmount_1 IS NULL OR [ProcessingChargeAmount] >= @ProcessingChargeAmount_1) AND (@ProcessingChargeAmount_2 IS NULL OR [ProcessingChargeAmount] <= @ProcessingChargeAmount_2) AND (@ProcessingChargeAccountFK_1 IS NULL OR [ProcessingChargeAccountFK] >= @ProcessingChargeAccountFK_1) AND (@ProcessingChargeAccountFK_2 IS NULL OR [ProcessingChargeAccountFK] <= @ProcessingChargeAccountFK_2) AND (@Notes_1 IS NULL OR [Notes] >= @Notes_1) AND (@BankTransactionFK_1 IS NULL OR [BankTransactionFK] >= @BankTransactionFK_1) AND (@BankTransactionFK_2 IS NULL OR [BankTransactionFK] <= @BankTransactionFK_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
 CREATE SCHEMA [mt]
@@ -51327,6 +52154,14 @@ AS
         DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
         SELECT * FROM dbo.CacNameReservation WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@CacNameReservationAppnFK_1 IS NULL OR [CacNameReservationAppnFK] >= @CacNameReservationAppnFK_1) AND (@CacNameReservationAppnFK_2 IS NULL OR [CacNameReservationAppnFK] <= @CacNameReservationAppnFK_2) AND (@CompanyName_1 IS NULL OR [CompanyName] >= @CompanyName_1) AND (@NameCount_1 IS NULL OR [NameCount] >= @NameCount_1) AND (@NameCount_2 IS NULL OR [NameCount] <= @NameCount_2) AND (@CacCompanyFK_1 IS NULL OR [CacCompanyFK] >= @CacCompanyFK_1) AND (@CacCompanyFK_2 IS NULL OR [CacCompanyFK] <= @CacCompanyFK_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
     END
+GO
+
+-- WsAccessApi: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
+CREATE PROCEDURE dbo.[my_Sys_Model] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @p3 nvarchar(4000) = NULL, @p4 nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL
+AS
+    DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
+    DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
+    SELECT * FROM dbo.tbWsAccessApi ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
 CREATE SCHEMA [MyPortal]
@@ -51372,7 +52207,7 @@ AS
     SELECT * FROM dbo.NfcPayment WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@Amount_1 IS NULL OR [Amount] >= @Amount_1) AND (@Amount_2 IS NULL OR [Amount] <= @Amount_2) AND (@PayingCardFK_1 IS NULL OR [PayingCardFK] >= @PayingCardFK_1) AND (@PayingCardFK_2 IS NULL OR [PayingCardFK] <= @PayingCardFK_2) AND (@ReceivingCardFK_1 IS NULL OR [ReceivingCardFK] >= @ReceivingCardFK_1) AND (@ReceivingCardFK_2 IS NULL OR [ReceivingCardFK] <= @ReceivingCardFK_2) AND (@UserDeviceFK_1 IS NULL OR [UserDeviceFK] >= @UserDeviceFK_1) AND (@UserDeviceFK_2 IS NULL OR [UserDeviceFK] <= @UserDeviceFK_2) AND (@TransDate_1 IS NULL OR [TransDate] >= @TransDate_1) AND (@TransDate_2 IS NULL OR [TransDate] <= @TransDate_2) AND (@Ref_1 IS NULL OR [Ref] >= @Ref_1) AND (@EncryptedCardPIN_1 IS NULL OR [EncryptedCardPIN] >= @EncryptedCardPIN_1) AND (@GoogleStreetName_1 IS NULL OR [GoogleStreetName] >= @GoogleStreetName_1) AND (@Lat_1 IS NULL OR [Lat] >= @Lat_1) AND (@Lat_2 IS NULL OR [Lat] <= @Lat_2) AND (@Lng_1 IS NULL OR [Lng] >= @Lng_1) AND (@Lng_2 IS NULL OR [Lng] <= @Lng_2) AND (@Fee_1 IS NULL OR [Fee] >= @Fee_1) AND (@Fee_2 IS NULL OR [Fee] <= @Fee_2) AND (@Notes_1 IS NULL OR [Notes] >= @Notes_1) AND (@NfcCollectionFK_1 IS NULL OR [NfcCollectionFK] >= @NfcCollectionFK_1) AND (@NfcCollectionFK_2 IS NULL OR [NfcCollectionFK] <= @NfcCollectionFK_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
--- NoncorporateAttachment: ALL; RowFirst; RowLast; RowNext; RowPrevious
+-- NoncorporateAttachment: ALL; RowFirst; RowLast; RowNext; RowPrevious; by id; page
 CREATE PROCEDURE dbo.[NoncorporateAttachment_SEARCH] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @search nvarchar(4000) = NULL, @pageNo int = NULL, @pageSize int = NULL, @getRow nvarchar(4000) = NULL, @getEntryID int = NULL
 AS
     IF @getEntryID IS NOT NULL
@@ -51451,7 +52286,7 @@ CREATE PROCEDURE dbo.[NqrApplication_Q_Records] @p1 nvarchar(4000) = NULL, @User
 AS
     DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
     DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
-    SELECT * FROM dbo.NqrApplicationView ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    SELECT * FROM dbo.NqrApplication ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
 -- NqrBankNo: by id
@@ -51501,6 +52336,22 @@ AS
     SELECT * FROM dbo.CaseHearing ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
+CREATE SCHEMA [obj]
+GO
+
+-- TodoGroup: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
+CREATE PROCEDURE [obj].[tbTodoGroup_X] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @p3 nvarchar(4000) = NULL, @p4 nvarchar(4000) = NULL, @p5 nvarchar(4000) = NULL, @p6 nvarchar(4000) = NULL, @p7 nvarchar(4000) = NULL, @Mode nvarchar(4000) = NULL, @UserID int = NULL, @xSearch nvarchar(4000) = NULL, @pageIndex int = NULL, @pageSize int = NULL, @EntryID int = NULL
+AS
+    IF @EntryID IS NOT NULL
+        SELECT * FROM dbo.TodoGroup WHERE EntryID = @EntryID
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @pageSize > 0 THEN @pageSize ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @pageIndex > 1 THEN (@pageIndex - 1) * @Take ELSE 0 END
+        SELECT * FROM dbo.TodoGroup ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
 -- ObjectRole: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
 CREATE PROCEDURE dbo.[ObjectRole_SysData] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @EntryID int = NULL, @EntryIDlast int = NULL, @EntryIDpre int = NULL, @EntryIDnext int = NULL
 AS
@@ -51517,7 +52368,7 @@ GO
 CREATE SCHEMA [Office]
 GO
 
--- TaxFilingPayments: ALL; RowFirst; RowLast; RowNext; RowPrevious
+-- TaxFilingPayments: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
 CREATE PROCEDURE [Office].[spTaxFilingPayments_SEL] @MySessionID int = NULL, @SessionID nvarchar(100) = NULL, @SearchXML nvarchar(4000) = NULL, @pageNo int = NULL, @pageSize int = NULL, @GotoRowEntryID int = NULL
 AS
     IF @GotoRowEntryID IS NOT NULL
@@ -51565,6 +52416,19 @@ AS
     DECLARE @Take int = 25
     DECLARE @Skip int = 0
     SELECT * FROM dbo.tbInvoiceRequestQuotesDetails WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@InvoiceRequestQuotesFK_1 IS NULL OR [InvoiceRequestQuotesFK] >= @InvoiceRequestQuotesFK_1) AND (@InvoiceRequestQuotesFK_2 IS NULL OR [InvoiceRequestQuotesFK] <= @InvoiceRequestQuotesFK_2) AND (@InvoiceItemFK_1 IS NULL OR [InvoiceItemFK] >= @InvoiceItemFK_1) AND (@InvoiceItemFK_2 IS NULL OR [InvoiceItemFK] <= @InvoiceItemFK_2) AND (@UnitPrice_1 IS NULL OR [UnitPrice] >= @UnitPrice_1) AND (@UnitPrice_2 IS NULL OR [UnitPrice] <= @UnitPrice_2) AND (@Quantity_1 IS NULL OR [Quantity] >= @Quantity_1) AND (@Quantity_2 IS NULL OR [Quantity] <= @Quantity_2) AND (@UnitsOfMeasureFK_1 IS NULL OR [UnitsOfMeasureFK] >= @UnitsOfMeasureFK_1) AND (@UnitsOfMeasureFK_2 IS NULL OR [UnitsOfMeasureFK] <= @UnitsOfMeasureFK_2) AND (@ApprovedBy_1 IS NULL OR [ApprovedBy] >= @ApprovedBy_1) AND (@ApprovedBy_2 IS NULL OR [ApprovedBy] <= @ApprovedBy_2) AND (@DateApproved_1 IS NULL OR [DateApproved] >= @DateApproved_1) AND (@DateApproved_2 IS NULL OR [DateApproved] <= @DateApproved_2) AND (@IsApprovalComplete_1 IS NULL OR [IsApprovalComplete] >= @IsApprovalComplete_1) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
+-- ProbateRegistrationPayment: ALL; RowFirst; RowLast; RowNext; RowPrevious
+CREATE PROCEDURE dbo.[p_tbProbateRegistrationPayment] @FilterBy nvarchar(4000) = NULL, @UserIDFK int = NULL, @SessionIDFK nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @RowID int = NULL
+AS
+    IF @RowID IS NOT NULL
+        SELECT * FROM dbo.Employees WHERE EntryID = @RowID
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
+        SELECT * FROM dbo.Employees ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
 GO
 
 -- CustomerBankAccount: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
@@ -51696,6 +52560,19 @@ AS
     DECLARE @Take int = 25
     DECLARE @Skip int = 0
     SELECT * FROM dbo.tbPayGroup WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@ParentFK_1 IS NULL OR [ParentFK] >= @ParentFK_1) AND (@ParentFK_2 IS NULL OR [ParentFK] <= @ParentFK_2) AND (@PayGroupName_1 IS NULL OR [PayGroupName] >= @PayGroupName_1) AND (@Email_1 IS NULL OR [Email] >= @Email_1) AND (@DepartmentFK_1 IS NULL OR [DepartmentFK] >= @DepartmentFK_1) AND (@DepartmentFK_2 IS NULL OR [DepartmentFK] <= @DepartmentFK_2) AND (@UserdataFK_1 IS NULL OR [UserdataFK] >= @UserdataFK_1) AND (@UserdataFK_2 IS NULL OR [UserdataFK] <= @UserdataFK_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
+-- PayHistoryRemittance: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
+CREATE PROCEDURE dbo.[PayHistoryRemittance_XSv] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @RowFirst int = NULL, @RowLast int = NULL, @RowPrevious int = NULL, @RowNext int = NULL
+AS
+    IF COALESCE(@RowFirst, @RowLast, @RowPrevious, @RowNext) IS NOT NULL
+        SELECT * FROM dbo.PayHistoryRemittance WHERE EntryID = COALESCE(@RowFirst, @RowLast, @RowPrevious, @RowNext)
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
+        SELECT * FROM dbo.PayHistoryRemittance ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
 GO
 
 -- PayHistoryStaging: Search
@@ -51940,12 +52817,12 @@ GO
 CREATE PROCEDURE dbo.[PgSelf] @Action nvarchar(4000) = NULL, @UserId int = NULL, @SessionId nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @SkipRows int = NULL, @MaxRows int = NULL, @id int = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @Href_1 nvarchar(4000) = NULL, @Title_1 nvarchar(4000) = NULL
 AS
     IF @id IS NOT NULL
-        SELECT * FROM dbo.PgSelf WHERE EntryID = @id
+        SELECT * FROM dbo.tbPgSelf WHERE EntryID = @id
     ELSE
     BEGIN
         DECLARE @Take int = CASE WHEN @MaxRows > 0 THEN @MaxRows ELSE 25 END
         DECLARE @Skip int = CASE WHEN @SkipRows > 1 THEN (@SkipRows - 1) * @Take ELSE 0 END
-        SELECT * FROM dbo.PgSelf WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@Href_1 IS NULL OR [Href] >= @Href_1) AND (@Title_1 IS NULL OR [Title] >= @Title_1) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+        SELECT * FROM dbo.tbPgSelf WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@Href_1 IS NULL OR [Href] >= @Href_1) AND (@Title_1 IS NULL OR [Title] >= @Title_1) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
     END
 GO
 
@@ -52046,12 +52923,25 @@ AS
     END
 GO
 
--- PlotOwnershipByRelatives: by id
-CREATE PROCEDURE dbo.[PlotOwnershipByRelatives] @p1 int = NULL
+-- PlotOwnerShip: Search
+CREATE PROCEDURE dbo.[PlotOwnership_Search] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @p3 int = NULL, @p4 int = NULL, @p5 int = NULL, @p6 int = NULL, @p7 int = NULL, @p8 int = NULL, @p9 nvarchar(4000) = NULL, @p10 nvarchar(4000) = NULL, @p11 nvarchar(4000) = NULL, @p12 nvarchar(4000) = NULL, @p13 nvarchar(4000) = NULL, @p14 nvarchar(4000) = NULL, @p15 int = NULL, @p16 int = NULL, @p17 int = NULL, @p18 int = NULL, @p19 int = NULL
 AS
     DECLARE @Take int = 25
     DECLARE @Skip int = 0
-    SELECT * FROM dbo.PlotOwnershipByRelatives ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    SELECT * FROM dbo.PlotOwnerShip ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
+-- PlotOwnershipByRelatives: by id
+CREATE PROCEDURE dbo.[PlotOwnershipByRelatives] @EntryID int = NULL
+AS
+    IF @EntryID IS NOT NULL
+        SELECT * FROM dbo.tbPlotOwnershipByRelatives WHERE EntryID = @EntryID
+    ELSE
+    BEGIN
+        DECLARE @Take int = 25
+        DECLARE @Skip int = 0
+        SELECT * FROM dbo.tbPlotOwnershipByRelatives ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
 GO
 
 -- MeetingRoles: by id
@@ -52267,6 +53157,14 @@ AS
     END
 GO
 
+-- WsFidelityGetStatement: Search
+CREATE PROCEDURE dbo.[prcADM_Generic_SearchByTypeName] @P_SessionUserFK int = NULL, @P_SessionID nvarchar(100) = NULL, @P_EntryID nvarchar(4000) = NULL, @r2_EntryID nvarchar(4000) = NULL, @P_WsFidelityApiFK nvarchar(4000) = NULL, @r2_WsFidelityApiFK nvarchar(4000) = NULL, @p_AppId nvarchar(4000) = NULL, @p_AppKey nvarchar(4000) = NULL, @p_AccountNumber nvarchar(4000) = NULL, @p_StartDate nvarchar(4000) = NULL, @r2_StartDate nvarchar(4000) = NULL, @p_EndDate nvarchar(4000) = NULL, @r2_EndDate nvarchar(4000) = NULL, @p_StatusCode nvarchar(4000) = NULL, @p_StatusMessage nvarchar(4000) = NULL, @p_CustomerBankAccountFK nvarchar(4000) = NULL, @r2_CustomerBankAccountFK nvarchar(4000) = NULL
+AS
+    DECLARE @Take int = 25
+    DECLARE @Skip int = 0
+    SELECT * FROM dbo.Web ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
 -- PlotBuildingFinancing: by id
 CREATE PROCEDURE dbo.[prcPlotBuildingFinancingGetByEntryID] @p1 int = NULL
 AS
@@ -52354,7 +53252,7 @@ CREATE PROCEDURE dbo.[ProbateAssetsMovableItems_X] @UserEntryID int = NULL, @p2 
 AS
     DECLARE @Take int = 25
     DECLARE @Skip int = 0
-    SELECT * FROM dbo.tbProbateAssetsMovableItems ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    SELECT * FROM dbo.ProbateAssetsMovableItems ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
 -- ProbateExpensesDistribution: by id
@@ -52433,6 +53331,19 @@ AS
         DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
         DECLARE @Skip int = CASE WHEN @SearchMode > 1 THEN (@SearchMode - 1) * @Take ELSE 0 END
         SELECT * FROM dbo.tbWsCalrariaGetStatementTrans ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
+-- CpVehicle: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
+CREATE PROCEDURE dbo.[procCpVehicle_sys] @Op nvarchar(4000) = NULL, @TheUser int = NULL, @TheSession nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNow int = NULL, @Pagesize int = NULL, @id int = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @PatronFK_1 int = NULL, @PatronFK_2 int = NULL, @VehicleNumber_1 nvarchar(4000) = NULL, @SeatingCapacity_1 int = NULL, @SeatingCapacity_2 int = NULL
+AS
+    IF @id IS NOT NULL
+        SELECT * FROM dbo.Cp_Vehicle WHERE EntryID = @id
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @Pagesize > 0 THEN @Pagesize ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @PageNow > 1 THEN (@PageNow - 1) * @Take ELSE 0 END
+        SELECT * FROM dbo.Cp_Vehicle WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@PatronFK_1 IS NULL OR [PatronFK] >= @PatronFK_1) AND (@PatronFK_2 IS NULL OR [PatronFK] <= @PatronFK_2) AND (@VehicleNumber_1 IS NULL OR [VehicleNumber] >= @VehicleNumber_1) AND (@SeatingCapacity_1 IS NULL OR [SeatingCapacity] >= @SeatingCapacity_1) AND (@SeatingCapacity_2 IS NULL OR [SeatingCapacity] <= @SeatingCapacity_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
     END
 GO
 
@@ -52753,6 +53664,19 @@ AS
     END
 GO
 
+-- EtcCard: ALL; RowFirst; RowLast; RowNext; RowPrevious
+CREATE PROCEDURE dbo.[pSysEtcCard] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @RowFirst int = NULL, @RowLast int = NULL, @RowCurrent int = NULL, @RowPrevious nvarchar(4000) = NULL, @RowNext nvarchar(4000) = NULL
+AS
+    IF COALESCE(@RowFirst, @RowLast, @RowCurrent) IS NOT NULL
+        SELECT * FROM dbo.tbEtcCard WHERE EntryID = COALESCE(@RowFirst, @RowLast, @RowCurrent)
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
+        SELECT * FROM dbo.tbEtcCard ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
 -- NqrBankNo: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
 CREATE PROCEDURE dbo.[pSysNqrBankNo] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @RowFirst int = NULL, @RowLast int = NULL, @RowCurrent int = NULL, @RowPrevious nvarchar(4000) = NULL, @RowNext nvarchar(4000) = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @NIPCode_1 nvarchar(4000) = NULL, @CustomerBankAccountFK_1 int = NULL, @CustomerBankAccountFK_2 int = NULL, @InstitutionName_1 nvarchar(4000) = NULL
 AS
@@ -52938,6 +53862,22 @@ AS
     SELECT * FROM dbo.SkypeMessage ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
+-- QuestionCategory: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
+CREATE PROCEDURE dbo.[qtbQuestionCategory_Select] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @p6 int = NULL, @p7 int = NULL
+AS
+    DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
+    DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
+    SELECT * FROM dbo.QuestionCategory ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
+-- StudentAppraisalCriteria: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
+CREATE PROCEDURE dbo.[qtbStudentAppraisalCriteria_Select] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL
+AS
+    DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
+    DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
+    SELECT * FROM dbo.StudentAppraisalCriteria ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
 CREATE SCHEMA [Qualification]
 GO
 
@@ -52972,6 +53912,19 @@ AS
         DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
         DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
         SELECT * FROM dbo.tbQualificationVerificationAttachment ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
+-- QuestionBank: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
+CREATE PROCEDURE dbo.[QuestionBank_X] @EntryID int = NULL, @SessionID nvarchar(100) = NULL, @search nvarchar(4000) = NULL, @pageNo int = NULL, @pageSize int = NULL, @rowFirst int = NULL, @rowLast int = NULL, @RowPrevious int = NULL, @rowNext int = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @SchoolFK_1 int = NULL, @SchoolFK_2 int = NULL, @QuestionCategoryFK_1 int = NULL, @QuestionCategoryFK_2 int = NULL, @QuestionSummary_1 nvarchar(4000) = NULL
+AS
+    IF COALESCE(@rowFirst, @rowLast, @RowPrevious, @rowNext) IS NOT NULL
+        SELECT * FROM dbo.tbQuestionBank WHERE EntryID = COALESCE(@rowFirst, @rowLast, @RowPrevious, @rowNext)
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @pageSize > 0 THEN @pageSize ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @pageNo > 1 THEN (@pageNo - 1) * @Take ELSE 0 END
+        SELECT * FROM dbo.tbQuestionBank WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@SchoolFK_1 IS NULL OR [SchoolFK] >= @SchoolFK_1) AND (@SchoolFK_2 IS NULL OR [SchoolFK] <= @SchoolFK_2) AND (@QuestionCategoryFK_1 IS NULL OR [QuestionCategoryFK] >= @QuestionCategoryFK_1) AND (@QuestionCategoryFK_2 IS NULL OR [QuestionCategoryFK] <= @QuestionCategoryFK_2) AND (@QuestionSummary_1 IS NULL OR [QuestionSummary] >= @QuestionSummary_1) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
     END
 GO
 
@@ -53016,12 +53969,12 @@ GO
 CREATE PROCEDURE dbo.[RelationType] @AppSessionFk int = NULL, @SessionFk nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @RowFirst int = NULL, @RowLast int = NULL, @RowPrevious int = NULL, @RowNext int = NULL, @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @Relationship_1 nvarchar(4000) = NULL
 AS
     IF COALESCE(@RowFirst, @RowLast, @RowPrevious, @RowNext) IS NOT NULL
-        SELECT * FROM dbo.RelationType WHERE EntryID = COALESCE(@RowFirst, @RowLast, @RowPrevious, @RowNext)
+        SELECT * FROM RelationType WHERE EntryID = COALESCE(@RowFirst, @RowLast, @RowPrevious, @RowNext)
     ELSE
     BEGIN
         DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
         DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
-        SELECT * FROM dbo.RelationType WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@Relationship_1 IS NULL OR [Relationship] >= @Relationship_1) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+        SELECT * FROM RelationType WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@Relationship_1 IS NULL OR [Relationship] >= @Relationship_1) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
     END
 GO
 
@@ -53100,6 +54053,58 @@ AS
     DECLARE @Take int = 25
     DECLARE @Skip int = 0
     SELECT * FROM dbo.tbWsRmtBulkSendPaymentReqIn WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@WsRmtBulkSendPaymentReqHdrFK_1 IS NULL OR [WsRmtBulkSendPaymentReqHdrFK] >= @WsRmtBulkSendPaymentReqHdrFK_1) AND (@batchRef_1 IS NULL OR [batchRef] >= @batchRef_1) AND (@bulkRef_1 IS NULL OR [bulkRef] >= @bulkRef_1) AND (@totalAmount_2 IS NULL OR [totalAmount] <= @totalAmount_2) AND (@paymentDetailsCount_2 IS NULL OR [paymentDetailsCount] <= @paymentDetailsCount_2) AND (@DatePosted_1 IS NULL OR [DatePosted] >= @DatePosted_1) AND (@DatePosted_2 IS NULL OR [DatePosted] <= @DatePosted_2) AND (@TransactionId_1 IS NULL OR [TransactionId] >= @TransactionId_1) AND (@CustomerBankAccountFK_2 IS NULL OR [CustomerBankAccountFK] <= @CustomerBankAccountFK_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
+-- Shipment: RowFirst
+CREATE PROCEDURE dbo.[RowFirst] @p1 nvarchar(4000) = NULL, @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @p4 nvarchar(4000) = NULL, @EntryID int = NULL
+AS
+    IF @EntryID IS NOT NULL
+        SELECT * FROM dbo.Shipment WHERE EntryID = @EntryID
+    ELSE
+    BEGIN
+        DECLARE @Take int = 25
+        DECLARE @Skip int = 0
+        SELECT * FROM dbo.Shipment ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
+-- Shipment: RowLast
+CREATE PROCEDURE dbo.[RowLast] @p1 nvarchar(4000) = NULL, @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @p4 nvarchar(4000) = NULL, @EntryID int = NULL
+AS
+    IF @EntryID IS NOT NULL
+        SELECT * FROM dbo.Shipment WHERE EntryID = @EntryID
+    ELSE
+    BEGIN
+        DECLARE @Take int = 25
+        DECLARE @Skip int = 0
+        SELECT * FROM dbo.Shipment ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
+-- Shipment: RowNext
+CREATE PROCEDURE dbo.[RowNext] @p1 nvarchar(4000) = NULL, @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @p4 nvarchar(4000) = NULL, @EntryID int = NULL
+AS
+    IF @EntryID IS NOT NULL
+        SELECT * FROM dbo.Shipment WHERE EntryID = @EntryID
+    ELSE
+    BEGIN
+        DECLARE @Take int = 25
+        DECLARE @Skip int = 0
+        SELECT * FROM dbo.Shipment ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
+-- Shipment: RowPrevious
+CREATE PROCEDURE dbo.[RowPrevious] @p1 nvarchar(4000) = NULL, @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @p4 nvarchar(4000) = NULL, @EntryID int = NULL
+AS
+    IF @EntryID IS NOT NULL
+        SELECT * FROM dbo.Shipment WHERE EntryID = @EntryID
+    ELSE
+    BEGIN
+        DECLARE @Take int = 25
+        DECLARE @Skip int = 0
+        SELECT * FROM dbo.Shipment ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
 GO
 
 CREATE SCHEMA [rp]
@@ -53216,6 +54221,19 @@ AS
     END
 GO
 
+-- CacCapitalAllotment: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search
+CREATE PROCEDURE dbo.[rvsCacCapitalAllotment] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @FirstNotCurrentTargetRow int = NULL, @LastNotCurrentTargetRow int = NULL, @PreviousNotCurrentTargetRow int = NULL, @NextNotCurrentTargetRow int = NULL, @EntryID int = NULL, @SessionFK nvarchar(100) = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @CacCapitalChangeFK_1 int = NULL, @CacCapitalChangeFK_2 int = NULL, @ShareholderFK_1 int = NULL, @ShareholderFK_2 int = NULL, @QuantityAlloted_1 int = NULL, @QuantityAlloted_2 int = NULL, @DateAlloted_1 datetime = NULL, @DateAlloted_2 datetime = NULL, @FilingDate_1 datetime = NULL, @FilingDate_2 datetime = NULL, @FiledBy_1 int = NULL, @FiledBy_2 int = NULL, @DateConfirmed_1 datetime = NULL, @DateConfirmed_2 datetime = NULL, @ConfirmedBy_1 int = NULL, @ConfirmedBy_2 int = NULL, @BillDetailsFK_1 int = NULL, @BillDetailsFK_2 int = NULL, @Notes_1 nvarchar(4000) = NULL
+AS
+    IF COALESCE(@FirstNotCurrentTargetRow, @LastNotCurrentTargetRow, @PreviousNotCurrentTargetRow, @NextNotCurrentTargetRow) IS NOT NULL
+        SELECT * FROM dbo.tbCacCapitalAllotment WHERE EntryID = COALESCE(@FirstNotCurrentTargetRow, @LastNotCurrentTargetRow, @PreviousNotCurrentTargetRow, @NextNotCurrentTargetRow)
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
+        SELECT * FROM dbo.tbCacCapitalAllotment WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@CacCapitalChangeFK_1 IS NULL OR [CacCapitalChangeFK] >= @CacCapitalChangeFK_1) AND (@CacCapitalChangeFK_2 IS NULL OR [CacCapitalChangeFK] <= @CacCapitalChangeFK_2) AND (@ShareholderFK_1 IS NULL OR [ShareholderFK] >= @ShareholderFK_1) AND (@ShareholderFK_2 IS NULL OR [ShareholderFK] <= @ShareholderFK_2) AND (@QuantityAlloted_1 IS NULL OR [QuantityAlloted] >= @QuantityAlloted_1) AND (@QuantityAlloted_2 IS NULL OR [QuantityAlloted] <= @QuantityAlloted_2) AND (@DateAlloted_1 IS NULL OR [DateAlloted] >= @DateAlloted_1) AND (@DateAlloted_2 IS NULL OR [DateAlloted] <= @DateAlloted_2) AND (@FilingDate_1 IS NULL OR [FilingDate] >= @FilingDate_1) AND (@FilingDate_2 IS NULL OR [FilingDate] <= @FilingDate_2) AND (@FiledBy_1 IS NULL OR [FiledBy] >= @FiledBy_1) AND (@FiledBy_2 IS NULL OR [FiledBy] <= @FiledBy_2) AND (@DateConfirmed_1 IS NULL OR [DateConfirmed] >= @DateConfirmed_1) AND (@DateConfirmed_2 IS NULL OR [DateConfirmed] <= @DateConfirmed_2) AND (@ConfirmedBy_1 IS NULL OR [ConfirmedBy] >= @ConfirmedBy_1) AND (@ConfirmedBy_2 IS NULL OR [ConfirmedBy] <= @ConfirmedBy_2) AND (@BillDetailsFK_1 IS NULL OR [BillDetailsFK] >= @BillDetailsFK_1) AND (@BillDetailsFK_2 IS NULL OR [BillDetailsFK] <= @BillDetailsFK_2) AND (@Notes_1 IS NULL OR [Notes] >= @Notes_1) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
 -- Poll: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
 CREATE PROCEDURE dbo.[rw_Poll] @SysUserEntryID int = NULL, @SysSessionID nvarchar(100) = NULL, @EntryID nvarchar(4000) = NULL, @SysPageNo int = NULL, @SysPageSize int = NULL, @SysMove nvarchar(4000) = NULL, @SysID int = NULL, @SysSearch nvarchar(4000) = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @PollName_1 nvarchar(4000) = NULL, @StartDate_1 datetime = NULL, @StartDate_2 datetime = NULL, @EndDate_1 datetime = NULL, @EndDate_2 datetime = NULL
 AS
@@ -53285,6 +54303,14 @@ AS
         DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
         SELECT * FROM dbo.tbJobApplicant ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
     END
+GO
+
+-- TalviniaWaiver: Search
+CREATE PROCEDURE dbo.[SC_ProcedureTalviniaWaiver] @SessionEntryID int = NULL, @SessionID nvarchar(100) = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @TalviniaPurposeFK_1 int = NULL, @TalviniaPurposeFK_2 int = NULL, @IndustryClassificationFK_1 int = NULL, @IndustryClassificationFK_2 int = NULL, @GoodsClassificationFK_1 int = NULL, @GoodsClassificationFK_2 int = NULL, @MaxPercentWaiver_1 decimal(18,2) = NULL, @MaxPercentWaiver_2 decimal(18,2) = NULL, @ProcessingFeePercent_1 decimal(18,2) = NULL, @ProcessingFeePercent_2 decimal(18,2) = NULL, @ProcessingFeeAmount_1 decimal(18,2) = NULL, @ProcessingFeeAmount_2 decimal(18,2) = NULL
+AS
+    DECLARE @Take int = 25
+    DECLARE @Skip int = 0
+    SELECT * FROM dbo.tbTalviniaWaiver WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@TalviniaPurposeFK_1 IS NULL OR [TalviniaPurposeFK] >= @TalviniaPurposeFK_1) AND (@TalviniaPurposeFK_2 IS NULL OR [TalviniaPurposeFK] <= @TalviniaPurposeFK_2) AND (@IndustryClassificationFK_1 IS NULL OR [IndustryClassificationFK] >= @IndustryClassificationFK_1) AND (@IndustryClassificationFK_2 IS NULL OR [IndustryClassificationFK] <= @IndustryClassificationFK_2) AND (@GoodsClassificationFK_1 IS NULL OR [GoodsClassificationFK] >= @GoodsClassificationFK_1) AND (@GoodsClassificationFK_2 IS NULL OR [GoodsClassificationFK] <= @GoodsClassificationFK_2) AND (@MaxPercentWaiver_1 IS NULL OR [MaxPercentWaiver] >= @MaxPercentWaiver_1) AND (@MaxPercentWaiver_2 IS NULL OR [MaxPercentWaiver] <= @MaxPercentWaiver_2) AND (@ProcessingFeePercent_1 IS NULL OR [ProcessingFeePercent] >= @ProcessingFeePercent_1) AND (@ProcessingFeePercent_2 IS NULL OR [ProcessingFeePercent] <= @ProcessingFeePercent_2) AND (@ProcessingFeeAmount_1 IS NULL OR [ProcessingFeeAmount] >= @ProcessingFeeAmount_1) AND (@ProcessingFeeAmount_2 IS NULL OR [ProcessingFeeAmount] <= @ProcessingFeeAmount_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
 -- ScheduledPayments: Search
@@ -53507,6 +54533,14 @@ AS
     SELECT * FROM dbo.WsSterlingRequery WHERE (@ReferenceID_1 IS NULL OR [ReferenceID] >= @ReferenceID_1) AND (@ResponseCode_1 IS NULL OR [ResponseCode] >= @ResponseCode_1) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
+-- BiometricFingerProcessingAction: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
+CREATE PROCEDURE dbo.[SEC_UserData] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @ModelName nvarchar(4000) = NULL, @filter nvarchar(4000) = NULL, @pageNo int = NULL, @pageSize int = NULL
+AS
+    DECLARE @Take int = CASE WHEN @pageSize > 0 THEN @pageSize ELSE 25 END
+    DECLARE @Skip int = CASE WHEN @pageNo > 1 THEN (@pageNo - 1) * @Take ELSE 0 END
+    SELECT * FROM dbo.tbBiometricFingerProcessingAction ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
 -- BillPeriod: Search
 CREATE PROCEDURE dbo.[SecBillPeriod_sel] @UserFK int = NULL, @SessionID nvarchar(100) = NULL, @EntryID1 nvarchar(4000) = NULL, @EntryID2 nvarchar(4000) = NULL, @BillPeriodName1 nvarchar(4000) = NULL, @Startdate1 nvarchar(4000) = NULL, @Startdate2 nvarchar(4000) = NULL, @Enddate1 nvarchar(4000) = NULL, @Enddate2 nvarchar(4000) = NULL
 AS
@@ -53555,6 +54589,19 @@ AS
     DECLARE @Take int = 25
     DECLARE @Skip int = 0
     SELECT * FROM dbo.tbAddressBuilding WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@AddressStreetFK_1 IS NULL OR [AddressStreetFK] >= @AddressStreetFK_1) AND (@AddressStreetFK_2 IS NULL OR [AddressStreetFK] <= @AddressStreetFK_2) AND (@StreetNumber_1 IS NULL OR [StreetNumber] >= @StreetNumber_1) AND (@StreetNumber_2 IS NULL OR [StreetNumber] <= @StreetNumber_2) AND (@LocationName_1 IS NULL OR [LocationName] >= @LocationName_1) AND (@GoogleStreetName_1 IS NULL OR [GoogleStreetName] >= @GoogleStreetName_1) AND (@Lat_1 IS NULL OR [Lat] >= @Lat_1) AND (@Lat_2 IS NULL OR [Lat] <= @Lat_2) AND (@Lng_1 IS NULL OR [Lng] >= @Lng_1) AND (@Lng_2 IS NULL OR [Lng] <= @Lng_2) AND (@BuildingNameOrNumber_1 IS NULL OR [BuildingNameOrNumber] >= @BuildingNameOrNumber_1) AND (@BuildingFootPrintSquareMeter_1 IS NULL OR [BuildingFootPrintSquareMeter] >= @BuildingFootPrintSquareMeter_1) AND (@BuildingFootPrintSquareMeter_2 IS NULL OR [BuildingFootPrintSquareMeter] <= @BuildingFootPrintSquareMeter_2) AND (@FloorCount_1 IS NULL OR [FloorCount] >= @FloorCount_1) AND (@FloorCount_2 IS NULL OR [FloorCount] <= @FloorCount_2) AND (@PlotFK_1 IS NULL OR [PlotFK] >= @PlotFK_1) AND (@PlotFK_2 IS NULL OR [PlotFK] <= @PlotFK_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
+-- InspectionTeamAgent: RowFirst; RowLast; RowNext; RowPrevious
+CREATE PROCEDURE dbo.[SEL_tbInspectionTeamAgent] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @p3 nvarchar(4000) = NULL, @p4 nvarchar(4000) = NULL, @EntryID int = NULL
+AS
+    IF @EntryID IS NOT NULL
+        SELECT * FROM dbo.InspectionTeamAgent WHERE EntryID = @EntryID
+    ELSE
+    BEGIN
+        DECLARE @Take int = 25
+        DECLARE @Skip int = 0
+        SELECT * FROM dbo.InspectionTeamAgent ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
 GO
 
 -- WsSynenexChannelCode: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
@@ -53625,6 +54672,19 @@ AS
     SELECT * FROM dbo.VehicleParkingRate WHERE (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@VehicleClassFK_2 IS NULL OR [VehicleClassFK] <= @VehicleClassFK_2) AND (@ParkingLocationFK_2 IS NULL OR [ParkingLocationFK] <= @ParkingLocationFK_2) AND (@EffectiveDate_2 IS NULL OR [EffectiveDate] <= @EffectiveDate_2) AND (@DaysOfWeekFK_2 IS NULL OR [DaysOfWeekFK] <= @DaysOfWeekFK_2) AND (@SpecificDate_2 IS NULL OR [SpecificDate] <= @SpecificDate_2) AND (@StartHour_2 IS NULL OR [StartHour] <= @StartHour_2) AND (@EndHour_2 IS NULL OR [EndHour] <= @EndHour_2) AND (@CurrencyFK_2 IS NULL OR [CurrencyFK] <= @CurrencyFK_2) AND (@ParkingRateHalfHour_2 IS NULL OR [ParkingRateHalfHour] <= @ParkingRateHalfHour_2) AND (@ParkingRate1Hour_2 IS NULL OR [ParkingRate1Hour] <= @ParkingRate1Hour_2) AND (@ParkingRate3Hours_2 IS NULL OR [ParkingRate3Hours] <= @ParkingRate3Hours_2) AND (@ParkingRate6Hours_2 IS NULL OR [ParkingRate6Hours] <= @ParkingRate6Hours_2) AND (@ParkingRate12Hours_2 IS NULL OR [ParkingRate12Hours] <= @ParkingRate12Hours_2) AND (@ParkingRate24Hours_2 IS NULL OR [ParkingRate24Hours] <= @ParkingRate24Hours_2) AND (@ParkingRate1Week_2 IS NULL OR [ParkingRate1Week] <= @ParkingRate1Week_2) AND (@ParkingRate2Weeks_2 IS NULL OR [ParkingRate2Weeks] <= @ParkingRate2Weeks_2) AND (@ParkingRate1Month_2 IS NULL OR [ParkingRate1Month] <= @ParkingRate1Month_2) AND (@ParkingRate3Months_2 IS NULL OR [ParkingRate3Months] <= @ParkingRate3Months_2) AND (@PostingChartFK_2 IS NULL OR [PostingChartFK] <= @PostingChartFK_2) AND (@FreeParkingMinutes_1 IS NULL OR [FreeParkingMinutes] >= @FreeParkingMinutes_1) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
+-- WasteWater: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
+CREATE PROCEDURE dbo.[SelectWasteWater] @ActionID nvarchar(4000) = NULL, @SysDataSP nvarchar(4000) = NULL, @UserInfoEntryID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @ForcedID int = NULL
+AS
+    IF @ForcedID IS NOT NULL
+        SELECT * FROM dbo.WasteWater WHERE EntryID = @ForcedID
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
+        SELECT * FROM dbo.WasteWater ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
 -- WsGlobalPayTrans: by id
 CREATE PROCEDURE dbo.[SelectWsGlobalPayTrans] @EntryID int = NULL
 AS
@@ -53635,6 +54695,19 @@ AS
         DECLARE @Take int = 25
         DECLARE @Skip int = 0
         SELECT * FROM dbo.tbWsGlobalPayTrans ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
+-- RelatedTransactionType: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
+CREATE PROCEDURE [selreTra].[vwTableData] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @RowFirst int = NULL, @RowLast int = NULL, @RowPrevious int = NULL, @RowNext int = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @RelatedTransactionTypeName_1 nvarchar(4000) = NULL
+AS
+    IF COALESCE(@RowFirst, @RowLast, @RowPrevious, @RowNext) IS NOT NULL
+        SELECT * FROM dbo.RelatedTransactionTypes WHERE EntryID = COALESCE(@RowFirst, @RowLast, @RowPrevious, @RowNext)
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
+        SELECT * FROM dbo.RelatedTransactionTypes WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@RelatedTransactionTypeName_1 IS NULL OR [RelatedTransactionTypeName] >= @RelatedTransactionTypeName_1) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
     END
 GO
 
@@ -53668,6 +54741,14 @@ AS
         DECLARE @Skip int = CASE WHEN @pageNo > 1 THEN (@pageNo - 1) * @Take ELSE 0 END
         SELECT * FROM dbo.BailRequestProcessingException ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
     END
+GO
+
+-- TodoGroupMember: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
+CREATE PROCEDURE [Services].[PZ_TodoGroupMember_List] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @p3 nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @p6 nvarchar(4000) = NULL, @p7 nvarchar(4000) = NULL, @p8 nvarchar(4000) = NULL
+AS
+    DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
+    DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
+    SELECT * FROM dbo.TodoGroupMember ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
 -- Holidays: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
@@ -53728,6 +54809,14 @@ AS
     END
 GO
 
+-- Shipment: Search
+CREATE PROCEDURE dbo.[Shipment_SearchSP] @EntryUserFK int = NULL, @SessionID nvarchar(100) = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @ContainerTypeFK_1 int = NULL, @ContainerTypeFK_2 int = NULL, @OriginPort_1 int = NULL, @OriginPort_2 int = NULL, @DestinationPort_1 int = NULL, @DestinationPort_2 int = NULL, @ShipmentDate_1 datetime = NULL, @ShipmentDate_2 datetime = NULL, @ArrivalDate_1 datetime = NULL, @ArrivalDate_2 datetime = NULL, @ClearanceDate_1 datetime = NULL, @ClearanceDate_2 datetime = NULL, @Carrier_1 int = NULL, @Carrier_2 int = NULL, @CarriageModeFK_1 int = NULL, @CarriageModeFK_2 int = NULL, @Shipper_1 int = NULL, @Shipper_2 int = NULL, @Assignee_1 int = NULL, @Assignee_2 int = NULL, @Owner_1 int = NULL, @Owner_2 int = NULL, @ClearingAgent_1 int = NULL, @ClearingAgent_2 int = NULL, @NotifyParty_1 int = NULL, @NotifyParty_2 int = NULL, @FormM_1 nvarchar(4000) = NULL, @ShipmentValue_1 decimal(18,2) = NULL, @ShipmentValue_2 decimal(18,2) = NULL, @CurrencyFK_1 int = NULL, @CurrencyFK_2 int = NULL
+AS
+    DECLARE @Take int = 25
+    DECLARE @Skip int = 0
+    SELECT * FROM dbo.Shipment WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@ContainerTypeFK_1 IS NULL OR [ContainerTypeFK] >= @ContainerTypeFK_1) AND (@ContainerTypeFK_2 IS NULL OR [ContainerTypeFK] <= @ContainerTypeFK_2) AND (@OriginPort_1 IS NULL OR [OriginPort] >= @OriginPort_1) AND (@OriginPort_2 IS NULL OR [OriginPort] <= @OriginPort_2) AND (@DestinationPort_1 IS NULL OR [DestinationPort] >= @DestinationPort_1) AND (@DestinationPort_2 IS NULL OR [DestinationPort] <= @DestinationPort_2) AND (@ShipmentDate_1 IS NULL OR [ShipmentDate] >= @ShipmentDate_1) AND (@ShipmentDate_2 IS NULL OR [ShipmentDate] <= @ShipmentDate_2) AND (@ArrivalDate_1 IS NULL OR [ArrivalDate] >= @ArrivalDate_1) AND (@ArrivalDate_2 IS NULL OR [ArrivalDate] <= @ArrivalDate_2) AND (@ClearanceDate_1 IS NULL OR [ClearanceDate] >= @ClearanceDate_1) AND (@ClearanceDate_2 IS NULL OR [ClearanceDate] <= @ClearanceDate_2) AND (@Carrier_1 IS NULL OR [Carrier] >= @Carrier_1) AND (@Carrier_2 IS NULL OR [Carrier] <= @Carrier_2) AND (@CarriageModeFK_1 IS NULL OR [CarriageModeFK] >= @CarriageModeFK_1) AND (@CarriageModeFK_2 IS NULL OR [CarriageModeFK] <= @CarriageModeFK_2) AND (@Shipper_1 IS NULL OR [Shipper] >= @Shipper_1) AND (@Shipper_2 IS NULL OR [Shipper] <= @Shipper_2) AND (@Assignee_1 IS NULL OR [Assignee] >= @Assignee_1) AND (@Assignee_2 IS NULL OR [Assignee] <= @Assignee_2) AND (@Owner_1 IS NULL OR [Owner] >= @Owner_1) AND (@Owner_2 IS NULL OR [Owner] <= @Owner_2) AND (@ClearingAgent_1 IS NULL OR [ClearingAgent] >= @ClearingAgent_1) AND (@ClearingAgent_2 IS NULL OR [ClearingAgent] <= @ClearingAgent_2) AND (@NotifyParty_1 IS NULL OR [NotifyParty] >= @NotifyParty_1) AND (@NotifyParty_2 IS NULL OR [NotifyParty] <= @NotifyParty_2) AND (@FormM_1 IS NULL OR [FormM] >= @FormM_1) AND (@ShipmentValue_1 IS NULL OR [ShipmentValue] >= @ShipmentValue_1) AND (@ShipmentValue_2 IS NULL OR [ShipmentValue] <= @ShipmentValue_2) AND (@CurrencyFK_1 IS NULL OR [CurrencyFK] >= @CurrencyFK_1) AND (@CurrencyFK_2 IS NULL OR [CurrencyFK] <= @CurrencyFK_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
 -- MissingItemReport: Search
 CREATE PROCEDURE dbo.[SIS_USR_SP_SecuredRecords] @EntryID int = NULL, @SessionID nvarchar(100) = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @ItemReference_1 nvarchar(4000) = NULL, @ReportedBy_1 int = NULL, @ReportedBy_2 int = NULL, @MissingDate_1 datetime = NULL, @MissingDate_2 datetime = NULL, @MissingLocation_1 int = NULL, @MissingLocation_2 int = NULL, @PoliceReportDate_1 datetime = NULL, @PoliceReportDate_2 datetime = NULL, @RecoveryDate_1 datetime = NULL, @RecoveryDate_2 datetime = NULL, @AffidavitFK_1 int = NULL, @AffidavitFK_2 int = NULL, @MissingItemTypeFK_1 int = NULL, @MissingItemTypeFK_2 int = NULL
 AS
@@ -53749,7 +54838,7 @@ CREATE PROCEDURE dbo.[SkypeParticipants_Data] @UserEntryID int = NULL, @SessionI
 AS
     DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
     DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
-    SELECT * FROM dbo.SkypeParticipants WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@SkypeTopicFK_1 IS NULL OR [SkypeTopicFK] >= @SkypeTopicFK_1) AND (@SkypeTopicFK_2 IS NULL OR [SkypeTopicFK] <= @SkypeTopicFK_2) AND (@SkypeUserFK_1 IS NULL OR [SkypeUserFK] >= @SkypeUserFK_1) AND (@SkypeUserFK_2 IS NULL OR [SkypeUserFK] <= @SkypeUserFK_2) AND (@DateAdded_1 IS NULL OR [DateAdded] >= @DateAdded_1) AND (@DateAdded_2 IS NULL OR [DateAdded] <= @DateAdded_2) AND (@ParticipantsID_1 IS NULL OR [ParticipantsID] >= @ParticipantsID_1) AND (@ParticipantsID_2 IS NULL OR [ParticipantsID] <= @ParticipantsID_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    SELECT * FROM dbo.In_SkypeParticipants WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@SkypeTopicFK_1 IS NULL OR [SkypeTopicFK] >= @SkypeTopicFK_1) AND (@SkypeTopicFK_2 IS NULL OR [SkypeTopicFK] <= @SkypeTopicFK_2) AND (@SkypeUserFK_1 IS NULL OR [SkypeUserFK] >= @SkypeUserFK_1) AND (@SkypeUserFK_2 IS NULL OR [SkypeUserFK] <= @SkypeUserFK_2) AND (@DateAdded_1 IS NULL OR [DateAdded] >= @DateAdded_1) AND (@DateAdded_2 IS NULL OR [DateAdded] <= @DateAdded_2) AND (@ParticipantsID_1 IS NULL OR [ParticipantsID] >= @ParticipantsID_1) AND (@ParticipantsID_2 IS NULL OR [ParticipantsID] <= @ParticipantsID_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
 -- SocialMediaTalneViotachment: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
@@ -53949,6 +55038,27 @@ AS
     END
 GO
 
+-- ClassAssignmentResult: Search
+CREATE PROCEDURE dbo.[sp1ClassAssignmentResult] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @ClassAssignmentSubmittedFK_1 int = NULL, @ClassAssignmentSubmittedFK_2 int = NULL, @StudentFK_1 int = NULL, @StudentFK_2 int = NULL, @MarksAwarded_1 int = NULL, @MarksAwarded_2 int = NULL
+AS
+    DECLARE @Take int = 25
+    DECLARE @Skip int = 0
+    SELECT * FROM dbo.ClassAssignmentResults WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@ClassAssignmentSubmittedFK_1 IS NULL OR [ClassAssignmentSubmittedFK] >= @ClassAssignmentSubmittedFK_1) AND (@ClassAssignmentSubmittedFK_2 IS NULL OR [ClassAssignmentSubmittedFK] <= @ClassAssignmentSubmittedFK_2) AND (@StudentFK_1 IS NULL OR [StudentFK] >= @StudentFK_1) AND (@StudentFK_2 IS NULL OR [StudentFK] <= @StudentFK_2) AND (@MarksAwarded_1 IS NULL OR [MarksAwarded] >= @MarksAwarded_1) AND (@MarksAwarded_2 IS NULL OR [MarksAwarded] <= @MarksAwarded_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
+-- ClassAssignmentSubmitted: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
+CREATE PROCEDURE dbo.[sp1ClassAssignmentSubmitted] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @SearchText nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @id int = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @ClassAssignmentDetailsFK_1 int = NULL, @ClassAssignmentDetailsFK_2 int = NULL, @StudentFK_1 int = NULL, @StudentFK_2 int = NULL, @QuestionBankOptionFK_1 int = NULL, @QuestionBankOptionFK_2 int = NULL, @IsPending bit = NULL
+AS
+    IF @id IS NOT NULL
+        SELECT * FROM dbo.DORVIVIK_APP_DLY_Qstn_BNK_Storage WHERE EntryID = @id
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
+        SELECT * FROM dbo.DORVIVIK_APP_DLY_Qstn_BNK_Storage WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@ClassAssignmentDetailsFK_1 IS NULL OR [ClassAssignmentDetailsFK] >= @ClassAssignmentDetailsFK_1) AND (@ClassAssignmentDetailsFK_2 IS NULL OR [ClassAssignmentDetailsFK] <= @ClassAssignmentDetailsFK_2) AND (@StudentFK_1 IS NULL OR [StudentFK] >= @StudentFK_1) AND (@StudentFK_2 IS NULL OR [StudentFK] <= @StudentFK_2) AND (@QuestionBankOptionFK_1 IS NULL OR [QuestionBankOptionFK] >= @QuestionBankOptionFK_1) AND (@QuestionBankOptionFK_2 IS NULL OR [QuestionBankOptionFK] <= @QuestionBankOptionFK_2) AND (@IsPending IS NULL OR [IsPending] = @IsPending) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
 -- EmployeePromotionsProcessing: Search
 CREATE PROCEDURE dbo.[SP_] @UserEntryID int = NULL, @SearchFormSessionID nvarchar(100) = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @EmployeePromotionsFK_1 int = NULL, @EmployeePromotionsFK_2 int = NULL, @EmployeePromotionsProcessingActionFK_1 int = NULL, @EmployeePromotionsProcessingActionFK_2 int = NULL, @ActionBy_1 int = NULL, @ActionBy_2 int = NULL, @DateStarted_1 datetime = NULL, @DateStarted_2 datetime = NULL, @DateCompleted_1 datetime = NULL, @DateCompleted_2 datetime = NULL, @Notes_1 nvarchar(4000) = NULL
 AS
@@ -53967,6 +55077,19 @@ AS
         DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
         DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
         SELECT * FROM dbo.BiometricFingerAttachmentType WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@BiometricFingerAttachmentTypeName_1 IS NULL OR [BiometricFingerAttachmentTypeName] >= @BiometricFingerAttachmentTypeName_1) AND (@IsRequired_1 IS NULL OR [IsRequired] >= @IsRequired_1) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
+-- ComplianceReported: by id
+CREATE PROCEDURE dbo.[sp__AllCompliance_reported] @EntryID int = NULL
+AS
+    IF @EntryID IS NOT NULL
+        SELECT * FROM dbo.tbComplianceReported WHERE EntryID = @EntryID
+    ELSE
+    BEGIN
+        DECLARE @Take int = 25
+        DECLARE @Skip int = 0
+        SELECT * FROM dbo.tbComplianceReported ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
     END
 GO
 
@@ -54219,7 +55342,7 @@ CREATE PROCEDURE dbo.[sp_Category_Search] @UserEntryID int = NULL, @SessionID nv
 AS
     DECLARE @Take int = 25
     DECLARE @Skip int = 0
-    SELECT * FROM dbo.tbCategory WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@ParentFK_1 IS NULL OR [ParentFK] >= @ParentFK_1) AND (@ParentFK_2 IS NULL OR [ParentFK] <= @ParentFK_2) AND (@CategoryName_1 IS NULL OR [CategoryName] >= @CategoryName_1) AND (@IsHidden_1 IS NULL OR [IsHidden] >= @IsHidden_1) AND (@IsDashboard_1 IS NULL OR [IsDashboard] >= @IsDashboard_1) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    SELECT * FROM dbo.Category WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@ParentFK_1 IS NULL OR [ParentFK] >= @ParentFK_1) AND (@ParentFK_2 IS NULL OR [ParentFK] <= @ParentFK_2) AND (@CategoryName_1 IS NULL OR [CategoryName] >= @CategoryName_1) AND (@IsHidden_1 IS NULL OR [IsHidden] >= @IsHidden_1) AND (@IsDashboard_1 IS NULL OR [IsDashboard] >= @IsDashboard_1) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
 -- ChatAttachment: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
@@ -54252,6 +55375,14 @@ AS
     DECLARE @Take int = 25
     DECLARE @Skip int = 0
     SELECT * FROM Ap.tbl_SchoolCertificateIssued WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@SchoolAdmissionsFK_1 IS NULL OR [SchoolAdmissionsFK] >= @SchoolAdmissionsFK_1) AND (@SchoolAdmissionsFK_2 IS NULL OR [SchoolAdmissionsFK] <= @SchoolAdmissionsFK_2) AND (@CertificateTypeFK_1 IS NULL OR [CertificateTypeFK] >= @CertificateTypeFK_1) AND (@CertificateTypeFK_2 IS NULL OR [CertificateTypeFK] <= @CertificateTypeFK_2) AND (@DateIssued_1 IS NULL OR [DateIssued] >= @DateIssued_1) AND (@DateIssued_2 IS NULL OR [DateIssued] <= @DateIssued_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
+-- ComplianceVisitingTeam: Search
+CREATE PROCEDURE dbo.[SP_Compliance_VisitingTeam_GetData] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @EntryID1 nvarchar(4000) = NULL, @EntryID2 nvarchar(4000) = NULL, @ComplianceVisitFK1 nvarchar(4000) = NULL, @ComplianceVisitFK2 nvarchar(4000) = NULL, @NoncorporateFK1 nvarchar(4000) = NULL, @NoncorporateFK2 nvarchar(4000) = NULL, @EmailAddress1 nvarchar(4000) = NULL, @PhoneCountryCodeFK1 nvarchar(4000) = NULL, @PhoneCountryCodeFK2 nvarchar(4000) = NULL, @PhoneNumber1 nvarchar(4000) = NULL, @PhoneNumber2 nvarchar(4000) = NULL, @IsTeamLead1 nvarchar(4000) = NULL
+AS
+    DECLARE @Take int = 25
+    DECLARE @Skip int = 0
+    SELECT * FROM dbo.tbComplianceVisitingTeam ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
 -- CourierCustomerAttachmentType: Search
@@ -54299,6 +55430,14 @@ AS
         DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
         SELECT * FROM dbo.StudentRegistration ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
     END
+GO
+
+-- CustomsDuty: Search
+CREATE PROCEDURE dbo.[SP_CustomsDuty_Search] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @AWB_1 nvarchar(4000) = NULL, @ItemShipmentFK_1 int = NULL, @ItemShipmentFK_2 int = NULL, @ShipperFK_1 int = NULL, @ShipperFK_2 int = NULL, @SourceCountryFK_1 int = NULL, @SourceCountryFK_2 int = NULL, @ArrivalDate_1 datetime = NULL, @ArrivalDate_2 datetime = NULL, @ArrivalPort_1 int = NULL, @ArrivalPort_2 int = NULL, @AssessedDate_1 datetime = NULL, @AssessedDate_2 datetime = NULL, @AssessedDuty_1 decimal(18,2) = NULL, @AssessedDuty_2 decimal(18,2) = NULL, @CurrencyFK_1 int = NULL, @CurrencyFK_2 int = NULL, @ClearingAgent_1 int = NULL, @ClearingAgent_2 int = NULL, @BankTransactionFK_1 int = NULL, @BankTransactionFK_2 int = NULL, @BankTransactionObjectFK_1 int = NULL, @BankTransactionObjectFK_2 int = NULL
+AS
+    DECLARE @Take int = 25
+    DECLARE @Skip int = 0
+    SELECT * FROM dbo.CustomsDutyO WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@AWB_1 IS NULL OR [AWB] >= @AWB_1) AND (@ItemShipmentFK_1 IS NULL OR [ItemShipmentFK] >= @ItemShipmentFK_1) AND (@ItemShipmentFK_2 IS NULL OR [ItemShipmentFK] <= @ItemShipmentFK_2) AND (@ShipperFK_1 IS NULL OR [ShipperFK] >= @ShipperFK_1) AND (@ShipperFK_2 IS NULL OR [ShipperFK] <= @ShipperFK_2) AND (@SourceCountryFK_1 IS NULL OR [SourceCountryFK] >= @SourceCountryFK_1) AND (@SourceCountryFK_2 IS NULL OR [SourceCountryFK] <= @SourceCountryFK_2) AND (@ArrivalDate_1 IS NULL OR [ArrivalDate] >= @ArrivalDate_1) AND (@ArrivalDate_2 IS NULL OR [ArrivalDate] <= @ArrivalDate_2) AND (@ArrivalPort_1 IS NULL OR [ArrivalPort] >= @ArrivalPort_1) AND (@ArrivalPort_2 IS NULL OR [ArrivalPort] <= @ArrivalPort_2) AND (@AssessedDate_1 IS NULL OR [AssessedDate] >= @AssessedDate_1) AND (@AssessedDate_2 IS NULL OR [AssessedDate] <= @AssessedDate_2) AND (@AssessedDuty_1 IS NULL OR [AssessedDuty] >= @AssessedDuty_1) AND (@AssessedDuty_2 IS NULL OR [AssessedDuty] <= @AssessedDuty_2) AND (@CurrencyFK_1 IS NULL OR [CurrencyFK] >= @CurrencyFK_1) AND (@CurrencyFK_2 IS NULL OR [CurrencyFK] <= @CurrencyFK_2) AND (@ClearingAgent_1 IS NULL OR [ClearingAgent] >= @ClearingAgent_1) AND (@ClearingAgent_2 IS NULL OR [ClearingAgent] <= @ClearingAgent_2) AND (@BankTransactionFK_1 IS NULL OR [BankTransactionFK] >= @BankTransactionFK_1) AND (@BankTransactionFK_2 IS NULL OR [BankTransactionFK] <= @BankTransactionFK_2) AND (@BankTransactionObjectFK_1 IS NULL OR [BankTransactionObjectFK] >= @BankTransactionObjectFK_1) AND (@BankTransactionObjectFK_2 IS NULL OR [BankTransactionObjectFK] <= @BankTransactionObjectFK_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
 CREATE SCHEMA [sp_Data]
@@ -54535,6 +55674,32 @@ AS
     END
 GO
 
+-- InsurancePlan: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
+CREATE PROCEDURE dbo.[sp_Dto_tbInsurancePlan] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @p3 int = NULL, @PageNo int = NULL, @p5 int = NULL, @p6 nvarchar(4000) = NULL, @p7 int = NULL, @PageSize int = NULL, @p9 nvarchar(4000) = NULL, @EntryID int = NULL
+AS
+    IF @EntryID IS NOT NULL
+        SELECT * FROM dbo.InsurancePlan WHERE EntryID = @EntryID
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
+        SELECT * FROM dbo.InsurancePlan ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
+-- EmployeeNetpay: by id
+CREATE PROCEDURE dbo.[sp_EmployeeNetpaySelect_2021] @EntryID int = NULL
+AS
+    IF @EntryID IS NOT NULL
+        SELECT * FROM dbo.tbEmployeeNetpay WHERE EntryID = @EntryID
+    ELSE
+    BEGIN
+        DECLARE @Take int = 25
+        DECLARE @Skip int = 0
+        SELECT * FROM dbo.tbEmployeeNetpay ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
 -- EmployeePromotionsProcessing: ALL; page
 CREATE PROCEDURE dbo.[SP_EmployeePromotionsProcessing_ALL] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL
 AS
@@ -54553,6 +55718,19 @@ AS
         DECLARE @Take int = 25
         DECLARE @Skip int = 0
         SELECT * FROM dbo.EmployeePromotionsProcessing ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
+-- TelecomMast: ALL; RowFirst; RowLast; RowNext; RowPrevious
+CREATE PROCEDURE dbo.[sp_EnergyDashboard2] @dsid nvarchar(4000) = NULL, @LangID int = NULL, @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @pageNo int = NULL, @pageSize int = NULL, @Id int = NULL
+AS
+    IF @Id IS NOT NULL
+        SELECT * FROM dbo.tbTelecomMast WHERE EntryID = @Id
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @pageSize > 0 THEN @pageSize ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @LangID > 1 THEN (@LangID - 1) * @Take ELSE 0 END
+        SELECT * FROM dbo.tbTelecomMast ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
     END
 GO
 
@@ -54829,16 +56007,29 @@ AS
     SELECT * FROM dbo.tbHotel WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@HotelName_1 IS NULL OR [HotelName] >= @HotelName_1) AND (@AddressLocationFK_1 IS NULL OR [AddressLocationFK] >= @AddressLocationFK_1) AND (@AddressLocationFK_2 IS NULL OR [AddressLocationFK] <= @AddressLocationFK_2) AND (@HotelOwnerFK_1 IS NULL OR [HotelOwnerFK] >= @HotelOwnerFK_1) AND (@HotelOwnerFK_2 IS NULL OR [HotelOwnerFK] <= @HotelOwnerFK_2) AND (@RoomCapacity_1 IS NULL OR [RoomCapacity] >= @RoomCapacity_1) AND (@RoomCapacity_2 IS NULL OR [RoomCapacity] <= @RoomCapacity_2) AND (@DepartmentFK_1 IS NULL OR [DepartmentFK] >= @DepartmentFK_1) AND (@DepartmentFK_2 IS NULL OR [DepartmentFK] <= @DepartmentFK_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
--- InsurancePlanPremium: by id
-CREATE PROCEDURE dbo.[sp_InsurancePlanPremiumSelect] @EntryId int = NULL
+-- InsuranceCompany: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
+CREATE PROCEDURE dbo.[sp_InsuranceCompany_SysData] @_tenantFk int = NULL, @_sessionID nvarchar(100) = NULL, @_search nvarchar(4000) = NULL, @_pageNo nvarchar(4000) = NULL, @_pageSize nvarchar(4000) = NULL, @_firstRecord int = NULL, @_lastRecord int = NULL, @_prevRecord int = NULL, @_nextRecord int = NULL
 AS
-    IF @EntryId IS NOT NULL
-        SELECT * FROM dbo.tbInsurancePlanPremium WHERE EntryID = @EntryId
+    IF COALESCE(@_firstRecord, @_lastRecord, @_prevRecord, @_nextRecord) IS NOT NULL
+        SELECT * FROM dbo.InsuranceCompany WHERE EntryID = COALESCE(@_firstRecord, @_lastRecord, @_prevRecord, @_nextRecord)
     ELSE
     BEGIN
         DECLARE @Take int = 25
         DECLARE @Skip int = 0
-        SELECT * FROM dbo.tbInsurancePlanPremium ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+        SELECT * FROM dbo.InsuranceCompany ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
+-- InsurancePlanPremium: by id
+CREATE PROCEDURE dbo.[sp_InsurancePlanPremiumSelect] @EntryId int = NULL
+AS
+    IF @EntryId IS NOT NULL
+        SELECT * FROM dbo.InsurancePlanPremium WHERE EntryID = @EntryId
+    ELSE
+    BEGIN
+        DECLARE @Take int = 25
+        DECLARE @Skip int = 0
+        SELECT * FROM dbo.InsurancePlanPremium ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
     END
 GO
 
@@ -54964,6 +56155,14 @@ AS
     DECLARE @Take int = 25
     DECLARE @Skip int = 0
     SELECT * FROM dbo.MembershipNoncorporate ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
+-- InspectionTeamStaff: Search
+CREATE PROCEDURE dbo.[sp_Model_InspectionTeamStaff] @Action nvarchar(4000) = NULL, @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @InspectionFK_1 int = NULL, @InspectionFK_2 int = NULL, @EmployeeFK_1 int = NULL, @EmployeeFK_2 int = NULL, @DateStarted_1 datetime = NULL, @DateStarted_2 datetime = NULL, @DateEnded_1 datetime = NULL, @DateEnded_2 datetime = NULL, @IsTeamLeader_1 bit = NULL
+AS
+    DECLARE @Take int = 25
+    DECLARE @Skip int = 0
+    SELECT * FROM dbo.InspectionTeamStaff WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@InspectionFK_1 IS NULL OR [InspectionFK] >= @InspectionFK_1) AND (@InspectionFK_2 IS NULL OR [InspectionFK] <= @InspectionFK_2) AND (@EmployeeFK_1 IS NULL OR [EmployeeFK] >= @EmployeeFK_1) AND (@EmployeeFK_2 IS NULL OR [EmployeeFK] <= @EmployeeFK_2) AND (@DateStarted_1 IS NULL OR [DateStarted] >= @DateStarted_1) AND (@DateStarted_2 IS NULL OR [DateStarted] <= @DateStarted_2) AND (@DateEnded_1 IS NULL OR [DateEnded] >= @DateEnded_1) AND (@DateEnded_2 IS NULL OR [DateEnded] <= @DateEnded_2) AND (@IsTeamLeader_1 IS NULL OR [IsTeamLeader] >= @IsTeamLeader_1) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
 -- WsNqrResponseTrans: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
@@ -55096,6 +56295,14 @@ AS
     DECLARE @Take int = 25
     DECLARE @Skip int = 0
     SELECT * FROM dbo.tblPlotOwnerShipChangeProcessingAction ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
+-- PrepaidParkingVehicle: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search
+CREATE PROCEDURE dbo.[sp_PrepaidParkingVehicle_Data] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @p3 nvarchar(4000) = NULL, @PageNo int = NULL, @p5 nvarchar(4000) = NULL, @p6 nvarchar(4000) = NULL, @p7 nvarchar(4000) = NULL
+AS
+    DECLARE @Take int = 25
+    DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
+    SELECT * FROM dbo.tbPrepaidParkingVehicle ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
 -- PhysicalVerificationAttachment: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
@@ -55234,6 +56441,27 @@ AS
     END
 GO
 
+-- NoncorporateDuplicateAllowed: by id
+CREATE PROCEDURE dbo.[sp_QUERY_Noncorporate_RECORD_PN913] 
+AS
+    DECLARE @Take int = 25
+    DECLARE @Skip int = 0
+    SELECT * FROM dbo.TBMST_NoncorporateDuplicateAllowed ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
+-- ComplianceExpense: ALL; RowFirst; RowLast; RowNext; RowPrevious
+CREATE PROCEDURE dbo.[SP_R_ComplianceExpense] @SysOp nvarchar(4000) = NULL, @UserID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @CurrentRowId int = NULL, @RowIdLast int = NULL
+AS
+    IF COALESCE(@CurrentRowId, @RowIdLast) IS NOT NULL
+        SELECT * FROM dbo.tbComplianceExpense WHERE EntryID = COALESCE(@CurrentRowId, @RowIdLast)
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
+        SELECT * FROM dbo.tbComplianceExpense ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
 -- SqlChangeDeleteDetails: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search
 CREATE PROCEDURE dbo.[SP_R_SqlChangeDeleteDetails] @p1 int = NULL, @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @p4 nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @p7 int = NULL, @p8 int = NULL, @p9 int = NULL, @p10 int = NULL, @p11 int = NULL, @p12 int = NULL, @p13 int = NULL, @p14 int = NULL, @p15 int = NULL, @p16 int = NULL, @p17 int = NULL
 AS
@@ -55242,17 +56470,25 @@ AS
     SELECT * FROM dbo.SqlChangeDeleteDetails ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
--- Religion: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search
+-- Religion: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
 CREATE PROCEDURE dbo.[sp_Religion] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @p3 nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @EntryID int = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @ReligionName_1 nvarchar(4000) = NULL
 AS
     IF @EntryID IS NOT NULL
-        SELECT * FROM dbo.tbReligion WHERE EntryID = @EntryID
+        SELECT * FROM dbo.Religion WHERE EntryID = @EntryID
     ELSE
     BEGIN
         DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
         DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
-        SELECT * FROM dbo.tbReligion WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@ReligionName_1 IS NULL OR [ReligionName] >= @ReligionName_1) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+        SELECT * FROM dbo.Religion WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@ReligionName_1 IS NULL OR [ReligionName] >= @ReligionName_1) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
     END
+GO
+
+-- RestrictedIp: Search
+CREATE PROCEDURE dbo.[Sp_RestrictedIp_Search] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @UserDataFK_1 int = NULL, @UserDataFK_2 int = NULL, @CustomerFK_1 int = NULL, @CustomerFK_2 int = NULL, @IpAddress_1 nvarchar(4000) = NULL, @Cidr_1 tinyint = NULL, @Cidr_2 tinyint = NULL, @EntryCount_1 tinyint = NULL, @EntryCount_2 tinyint = NULL, @NoncorporateFK_1 int = NULL, @NoncorporateFK_2 int = NULL
+AS
+    DECLARE @Take int = 25
+    DECLARE @Skip int = 0
+    SELECT * FROM dbo.RestrictedIp WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@UserDataFK_1 IS NULL OR [UserDataFK] >= @UserDataFK_1) AND (@UserDataFK_2 IS NULL OR [UserDataFK] <= @UserDataFK_2) AND (@CustomerFK_1 IS NULL OR [CustomerFK] >= @CustomerFK_1) AND (@CustomerFK_2 IS NULL OR [CustomerFK] <= @CustomerFK_2) AND (@IpAddress_1 IS NULL OR [IpAddress] >= @IpAddress_1) AND (@Cidr_1 IS NULL OR [Cidr] >= @Cidr_1) AND (@Cidr_2 IS NULL OR [Cidr] <= @Cidr_2) AND (@EntryCount_1 IS NULL OR [EntryCount] >= @EntryCount_1) AND (@EntryCount_2 IS NULL OR [EntryCount] <= @EntryCount_2) AND (@NoncorporateFK_1 IS NULL OR [NoncorporateFK] >= @NoncorporateFK_1) AND (@NoncorporateFK_2 IS NULL OR [NoncorporateFK] <= @NoncorporateFK_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
 -- ComplianceReportAttachmentType: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
@@ -55313,7 +56549,7 @@ CREATE PROCEDURE dbo.[sp_SearchChangeOfNameCorporate] @UserEntryID int = NULL, @
 AS
     DECLARE @Take int = 25
     DECLARE @Skip int = 0
-    SELECT * FROM dbo.tbChangeOfNameCorporate WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@DateOfChange_1 IS NULL OR [DateOfChange] >= @DateOfChange_1) AND (@DateOfChange_2 IS NULL OR [DateOfChange] <= @DateOfChange_2) AND (@Notes_1 IS NULL OR [Notes] >= @Notes_1) AND (@BillDetailsFK_1 IS NULL OR [BillDetailsFK] >= @BillDetailsFK_1) AND (@BillDetailsFK_2 IS NULL OR [BillDetailsFK] <= @BillDetailsFK_2) AND (@Applicant_1 IS NULL OR [Applicant] >= @Applicant_1) AND (@Applicant_2 IS NULL OR [Applicant] <= @Applicant_2) AND (@IsExpired_1 IS NULL OR [IsExpired] >= @IsExpired_1) AND (@NewCorporateFullName_1 IS NULL OR [NewCorporateFullName] >= @NewCorporateFullName_1) AND (@OldCorporateFullName_1 IS NULL OR [OldCorporateFullName] >= @OldCorporateFullName_1) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    SELECT * FROM dbo.ChangeOfNameCorporate WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@DateOfChange_1 IS NULL OR [DateOfChange] >= @DateOfChange_1) AND (@DateOfChange_2 IS NULL OR [DateOfChange] <= @DateOfChange_2) AND (@Notes_1 IS NULL OR [Notes] >= @Notes_1) AND (@BillDetailsFK_1 IS NULL OR [BillDetailsFK] >= @BillDetailsFK_1) AND (@BillDetailsFK_2 IS NULL OR [BillDetailsFK] <= @BillDetailsFK_2) AND (@Applicant_1 IS NULL OR [Applicant] >= @Applicant_1) AND (@Applicant_2 IS NULL OR [Applicant] <= @Applicant_2) AND (@IsExpired_1 IS NULL OR [IsExpired] >= @IsExpired_1) AND (@NewCorporateFullName_1 IS NULL OR [NewCorporateFullName] >= @NewCorporateFullName_1) AND (@OldCorporateFullName_1 IS NULL OR [OldCorporateFullName] >= @OldCorporateFullName_1) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
 -- LucPayments: Search
@@ -55404,26 +56640,21 @@ GO
 CREATE PROCEDURE dbo.[sp_SupportAttachment] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @RowFirst int = NULL, @RowLast int = NULL, @RowPrevious int = NULL, @RowNext int = NULL
 AS
     IF COALESCE(@RowFirst, @RowLast, @RowPrevious, @RowNext) IS NOT NULL
-        SELECT * FROM dbo.tbSupportAttachment WHERE EntryID = COALESCE(@RowFirst, @RowLast, @RowPrevious, @RowNext)
+        SELECT * FROM dbo.SupportAttachment WHERE EntryID = COALESCE(@RowFirst, @RowLast, @RowPrevious, @RowNext)
     ELSE
     BEGIN
         DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
         DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
-        SELECT * FROM dbo.tbSupportAttachment ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+        SELECT * FROM dbo.SupportAttachment ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
     END
 GO
 
 -- SupportKb: by id
-CREATE PROCEDURE dbo.[sp_SupportKb_SELECT] @__EntryID__ int = NULL
+CREATE PROCEDURE dbo.[sp_SupportKb_SELECT] @__EntryID__ nvarchar(4000) = NULL
 AS
-    IF @__EntryID__ IS NOT NULL
-        SELECT * FROM dbo.SupportKb WHERE EntryID = @__EntryID__
-    ELSE
-    BEGIN
-        DECLARE @Take int = 25
-        DECLARE @Skip int = 0
-        SELECT * FROM dbo.SupportKb ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
-    END
+    DECLARE @Take int = 25
+    DECLARE @Skip int = 0
+    SELECT * FROM dbo.SupportKb ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
 -- SentChatAttachmentType: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
@@ -55762,16 +56993,16 @@ AS
     END
 GO
 
--- JobEquipmentMtce: ALL; RowFirst; RowLast; RowNext; RowPrevious
+-- JobEquipmentMtce: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
 CREATE PROCEDURE dbo.[sp_tbJobEquipmentMtce] @p1 nvarchar(4000) = NULL, @UserFK int = NULL, @SessionID nvarchar(100) = NULL, @Where nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @FirstRow int = NULL, @LastRow int = NULL, @PreviousRow int = NULL, @NextRow int = NULL
 AS
     IF COALESCE(@FirstRow, @LastRow, @PreviousRow, @NextRow) IS NOT NULL
-        SELECT * FROM dbo.tbJobEquipmentMtce WHERE EntryID = COALESCE(@FirstRow, @LastRow, @PreviousRow, @NextRow)
+        SELECT * FROM dbo.JobEquipmentMtce WHERE EntryID = COALESCE(@FirstRow, @LastRow, @PreviousRow, @NextRow)
     ELSE
     BEGIN
         DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
         DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
-        SELECT * FROM dbo.tbJobEquipmentMtce ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+        SELECT * FROM dbo.JobEquipmentMtce ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
     END
 GO
 
@@ -56067,12 +57298,41 @@ AS
     END
 GO
 
+-- WsRegencyAPI: ALL; page
+CREATE PROCEDURE dbo.[sp_WsRegencyAPI_ALL] @UserEntryId int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL
+AS
+    DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
+    DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
+    SELECT * FROM dbo.tbWsRegencyAPI ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
+-- WsRegencyAPI: RowFirst; RowLast; RowNext; RowPrevious
+CREATE PROCEDURE dbo.[sp_WsRegencyAPI_ROW] @UserEntryId int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @ID int = NULL, @LastID int = NULL, @PreviousID int = NULL, @NextID int = NULL
+AS
+    IF COALESCE(@ID, @LastID, @PreviousID, @NextID) IS NOT NULL
+        SELECT * FROM dbo.tbWsRegencyAPI WHERE EntryID = COALESCE(@ID, @LastID, @PreviousID, @NextID)
+    ELSE
+    BEGIN
+        DECLARE @Take int = 25
+        DECLARE @Skip int = 0
+        SELECT * FROM dbo.tbWsRegencyAPI ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
 -- WsRmtBankEnquiryOut: Search
 CREATE PROCEDURE dbo.[sp_WsRmtBankEnquiryOut_Search] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @WsRmtBankEnquiryHdrFK_1 int = NULL, @WsRmtBankEnquiryHdrFK_2 int = NULL, @bankCode_1 nvarchar(4000) = NULL, @bankName_1 nvarchar(4000) = NULL, @bankType_1 nvarchar(4000) = NULL, @responseId_1 nvarchar(4000) = NULL, @responseCode_1 nvarchar(4000) = NULL, @status_1 nvarchar(4000) = NULL, @responseDescription_1 nvarchar(4000) = NULL
 AS
     DECLARE @Take int = 25
     DECLARE @Skip int = 0
     SELECT * FROM dbo.tbWsRmtBankEnquiryOut WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@WsRmtBankEnquiryHdrFK_1 IS NULL OR [WsRmtBankEnquiryHdrFK] >= @WsRmtBankEnquiryHdrFK_1) AND (@WsRmtBankEnquiryHdrFK_2 IS NULL OR [WsRmtBankEnquiryHdrFK] <= @WsRmtBankEnquiryHdrFK_2) AND (@bankCode_1 IS NULL OR [bankCode] >= @bankCode_1) AND (@bankName_1 IS NULL OR [bankName] >= @bankName_1) AND (@bankType_1 IS NULL OR [bankType] >= @bankType_1) AND (@responseId_1 IS NULL OR [responseId] >= @responseId_1) AND (@responseCode_1 IS NULL OR [responseCode] >= @responseCode_1) AND (@status_1 IS NULL OR [status] >= @status_1) AND (@responseDescription_1 IS NULL OR [responseDescription] >= @responseDescription_1) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
+-- WsRmtFirsPmtIn: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
+CREATE PROCEDURE dbo.[sp_WsRmtFirsPmtIn_SYS_Data_S] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @p3 nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL
+AS
+    DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
+    DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
+    SELECT * FROM dbo.tbWsRmtFirsPmtIn ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
 -- WsSynenexCppApi: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
@@ -56097,16 +57357,11 @@ AS
 GO
 
 -- WsSynenexUploadDocumentIn: by id
-CREATE PROCEDURE dbo.[sp_WsSynenexUploadDocumentInGetByEntryID] @EntryID int = NULL
+CREATE PROCEDURE dbo.[sp_WsSynenexUploadDocumentInGetByEntryID] @p1 int = NULL
 AS
-    IF @EntryID IS NOT NULL
-        SELECT * FROM WSNIBSS.spInsertWsSynenexUploadDocumentIn WHERE EntryID = @EntryID
-    ELSE
-    BEGIN
-        DECLARE @Take int = 25
-        DECLARE @Skip int = 0
-        SELECT * FROM WSNIBSS.spInsertWsSynenexUploadDocumentIn ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
-    END
+    DECLARE @Take int = 25
+    DECLARE @Skip int = 0
+    SELECT * FROM WSNIBSS.spInsertWsSynenexUploadDocumentIn ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
 -- WsUbaAccountStmtTrans: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
@@ -56185,6 +57440,14 @@ AS
     END
 GO
 
+-- AddressState: Search
+CREATE PROCEDURE dbo.[spAddressState_Search] @UserEntryID int = NULL, @UserSessionID nvarchar(4000) = NULL, @EntryID_2 int = NULL, @AddressCountryFK_2 int = NULL
+AS
+    DECLARE @Take int = 25
+    DECLARE @Skip int = 0
+    SELECT * FROM dbo.tbAddressState WHERE (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@AddressCountryFK_2 IS NULL OR [AddressCountryFK] <= @AddressCountryFK_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
 -- AddressTypes: Search
 CREATE PROCEDURE dbo.[spAddressTypes] @LoggedUserID int = NULL, @Call nvarchar(100) = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @AddressType_1 nvarchar(4000) = NULL
 AS
@@ -56211,6 +57474,19 @@ AS
         DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
         DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
         SELECT * FROM dbo.fnVesselNameAppnProcessing ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
+-- TalviniaApplicationAttachment: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
+CREATE PROCEDURE dbo.[spALL_TalviniaApplicationAttachment] @EntryPersonFK int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @RowFirst int = NULL, @RowLast int = NULL, @RowPrevious int = NULL, @RowNext int = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @TalviniaApplicationFK_1 int = NULL, @TalviniaApplicationFK_2 int = NULL, @Filename_1 nvarchar(4000) = NULL, @FileSize_1 int = NULL, @FileSize_2 int = NULL, @MimeType_1 nvarchar(4000) = NULL, @Notes_1 nvarchar(4000) = NULL, @AttachmentType_1 int = NULL, @AttachmentType_2 int = NULL
+AS
+    IF COALESCE(@RowFirst, @RowLast, @RowPrevious, @RowNext) IS NOT NULL
+        SELECT * FROM dbo.talviniaApplicationAttachment WHERE EntryID = COALESCE(@RowFirst, @RowLast, @RowPrevious, @RowNext)
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
+        SELECT * FROM dbo.talviniaApplicationAttachment WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@TalviniaApplicationFK_1 IS NULL OR [TalviniaApplicationFK] >= @TalviniaApplicationFK_1) AND (@TalviniaApplicationFK_2 IS NULL OR [TalviniaApplicationFK] <= @TalviniaApplicationFK_2) AND (@Filename_1 IS NULL OR [Filename] >= @Filename_1) AND (@FileSize_1 IS NULL OR [FileSize] >= @FileSize_1) AND (@FileSize_2 IS NULL OR [FileSize] <= @FileSize_2) AND (@MimeType_1 IS NULL OR [MimeType] >= @MimeType_1) AND (@Notes_1 IS NULL OR [Notes] >= @Notes_1) AND (@AttachmentType_1 IS NULL OR [AttachmentType] >= @AttachmentType_1) AND (@AttachmentType_2 IS NULL OR [AttachmentType] <= @AttachmentType_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
     END
 GO
 
@@ -56272,6 +57548,19 @@ AS
     SELECT * FROM dbo.ConfidentialReport ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
+-- TodoRescheduled: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; by id
+CREATE PROCEDURE dbo.[spApi_TodoRescheduled] @SysAppEntryFK int = NULL, @SysSessionFK nvarchar(100) = NULL, @SearchCriteria nvarchar(4000) = NULL, @PageNo nvarchar(4000) = NULL, @PageSize nvarchar(4000) = NULL, @CurrentEntryFK int = NULL, @MoveCursorBy nvarchar(4000) = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @TodoFK_1 int = NULL, @TodoFK_2 int = NULL, @NextDueDate_1 datetime = NULL, @NextDueDate_2 datetime = NULL, @NextDueTime_1 int = NULL, @NextDueTime_2 int = NULL
+AS
+    IF @CurrentEntryFK IS NOT NULL
+        SELECT * FROM dbo.TodoRescheduled WHERE EntryID = @CurrentEntryFK
+    ELSE
+    BEGIN
+        DECLARE @Take int = 25
+        DECLARE @Skip int = 0
+        SELECT * FROM dbo.TodoRescheduled WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@TodoFK_1 IS NULL OR [TodoFK] >= @TodoFK_1) AND (@TodoFK_2 IS NULL OR [TodoFK] <= @TodoFK_2) AND (@NextDueDate_1 IS NULL OR [NextDueDate] >= @NextDueDate_1) AND (@NextDueDate_2 IS NULL OR [NextDueDate] <= @NextDueDate_2) AND (@NextDueTime_1 IS NULL OR [NextDueTime] >= @NextDueTime_1) AND (@NextDueTime_2 IS NULL OR [NextDueTime] <= @NextDueTime_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
 -- ContactUs: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
 CREATE PROCEDURE dbo.[spApiContactUs] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @p3 nvarchar(4000) = NULL, @Search nvarchar(4000) = NULL, @p5 nvarchar(4000) = NULL, @PageNo int = NULL, @p7 nvarchar(4000) = NULL, @p8 nvarchar(4000) = NULL
 AS
@@ -56293,7 +57582,7 @@ CREATE PROCEDURE dbo.[spAppClsTableAdapter] @p1 nvarchar(4000) = NULL, @UserEntr
 AS
     DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
     DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
-    SELECT * FROM dbo.tbVehicleTestAttachment ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    SELECT * FROM sa.VehicleTestAttachment ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
 -- LicenseFeePayments: Search
@@ -56700,6 +57989,14 @@ AS
     END
 GO
 
+-- ComplianceReported: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
+CREATE PROCEDURE dbo.[spComplianceReported_X] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @p3 nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL
+AS
+    DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
+    DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
+    SELECT * FROM dbo.tbComplianceReported ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
 -- CorporateAttachment: Search
 CREATE PROCEDURE dbo.[spCorporateAttachment] @UserEntryID int = NULL, @p2 nvarchar(4000) = NULL
 AS
@@ -56776,6 +58073,19 @@ AS
     SELECT * FROM dbo.tbCourierTeam ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
+-- CourseAssignmentSubmittedAttachment: by id
+CREATE PROCEDURE dbo.[spCourseAssignmentSubmittedAttachment] @EntryID int = NULL
+AS
+    IF @EntryID IS NOT NULL
+        SELECT * FROM dbo.tbCourseAssignmentSubmittedAttachment WHERE EntryID = @EntryID
+    ELSE
+    BEGIN
+        DECLARE @Take int = 25
+        DECLARE @Skip int = 0
+        SELECT * FROM dbo.tbCourseAssignmentSubmittedAttachment ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
 -- CourseProceedings: by id
 CREATE PROCEDURE dbo.[spCourseProceedings_SelectByPK] @EntryID int = NULL
 AS
@@ -56789,7 +58099,7 @@ AS
     END
 GO
 
--- CpTravelToDestination: ALL; RowFirst; RowLast; RowNext; RowPrevious
+-- CpTravelToDestination: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
 CREATE PROCEDURE dbo.[spCpTravelToDestinationMWSelect] @UserFK int = NULL, @SessionID nvarchar(100) = NULL, @sysSearch nvarchar(4000) = NULL, @sysPageNo int = NULL, @sysPageSize int = NULL, @sysRowsFirstID int = NULL, @sysRowsLastID int = NULL, @sysRowsPreviousID int = NULL, @sysRowsNextID int = NULL
 AS
     IF COALESCE(@sysRowsFirstID, @sysRowsLastID, @sysRowsPreviousID, @sysRowsNextID) IS NOT NULL
@@ -56836,7 +58146,7 @@ CREATE PROCEDURE dbo.[spd_WasteBillingRate_Search] @p1 nvarchar(4000) = NULL, @U
 AS
     DECLARE @Take int = 25
     DECLARE @Skip int = 0
-    SELECT * FROM dbo.proc_WasteBillingPayments_Insert WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@AddressStreetFk_1 IS NULL OR [AddressStreetFk] >= @AddressStreetFk_1) AND (@AddressStreetFk_2 IS NULL OR [AddressStreetFk] <= @AddressStreetFk_2) AND (@PropertyUsageFK_1 IS NULL OR [PropertyUsageFK] >= @PropertyUsageFK_1) AND (@PropertyUsageFK_2 IS NULL OR [PropertyUsageFK] <= @PropertyUsageFK_2) AND (@MaximumOccupants_1 IS NULL OR [MaximumOccupants] >= @MaximumOccupants_1) AND (@MaximumOccupants_2 IS NULL OR [MaximumOccupants] <= @MaximumOccupants_2) AND (@BillRate_1 IS NULL OR [BillRate] >= @BillRate_1) AND (@BillRate_2 IS NULL OR [BillRate] <= @BillRate_2) AND (@StartDate_1 IS NULL OR [StartDate] >= @StartDate_1) AND (@StartDate_2 IS NULL OR [StartDate] <= @StartDate_2) AND (@EndDate_1 IS NULL OR [EndDate] >= @EndDate_1) AND (@EndDate_2 IS NULL OR [EndDate] <= @EndDate_2) AND (@FrequencyFK_1 IS NULL OR [FrequencyFK] >= @FrequencyFK_1) AND (@FrequencyFK_2 IS NULL OR [FrequencyFK] <= @FrequencyFK_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    SELECT * FROM dbo.WasteBillingRate WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@AddressStreetFk_1 IS NULL OR [AddressStreetFk] >= @AddressStreetFk_1) AND (@AddressStreetFk_2 IS NULL OR [AddressStreetFk] <= @AddressStreetFk_2) AND (@PropertyUsageFK_1 IS NULL OR [PropertyUsageFK] >= @PropertyUsageFK_1) AND (@PropertyUsageFK_2 IS NULL OR [PropertyUsageFK] <= @PropertyUsageFK_2) AND (@MaximumOccupants_1 IS NULL OR [MaximumOccupants] >= @MaximumOccupants_1) AND (@MaximumOccupants_2 IS NULL OR [MaximumOccupants] <= @MaximumOccupants_2) AND (@BillRate_1 IS NULL OR [BillRate] >= @BillRate_1) AND (@BillRate_2 IS NULL OR [BillRate] <= @BillRate_2) AND (@StartDate_1 IS NULL OR [StartDate] >= @StartDate_1) AND (@StartDate_2 IS NULL OR [StartDate] <= @StartDate_2) AND (@EndDate_1 IS NULL OR [EndDate] >= @EndDate_1) AND (@EndDate_2 IS NULL OR [EndDate] <= @EndDate_2) AND (@FrequencyFK_1 IS NULL OR [FrequencyFK] >= @FrequencyFK_1) AND (@FrequencyFK_2 IS NULL OR [FrequencyFK] <= @FrequencyFK_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
 -- ScheduledTaskHistory: ALL; Search; page
@@ -56918,6 +58228,35 @@ AS
     DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
     DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
     SELECT * FROM dbo.BankAccountBalanceAttachmentType ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
+-- DataChangeRequestUpdate: Search
+CREATE PROCEDURE dbo.[spDataChangeRequestSearch] @pUserEntryID int = NULL, @pSessionID nvarchar(100) = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @ObjectsFK_1 int = NULL, @ObjectsFK_2 int = NULL, @Eid_1 int = NULL, @Eid_2 int = NULL, @ColumnName_1 nvarchar(4000) = NULL, @OldValue_1 nvarchar(4000) = NULL, @ReviewedBy_1 int = NULL, @ReviewedBy_2 int = NULL, @ReviewedOn_1 datetime = NULL, @ReviewedOn_2 datetime = NULL, @ApprovedBy_1 int = NULL, @ApprovedBy_2 int = NULL, @ApprovedOn_1 datetime = NULL, @ApprovedOn_2 datetime = NULL, @NewValue_1 nvarchar(4000) = NULL
+AS
+    DECLARE @Take int = 25
+    DECLARE @Skip int = 0
+    SELECT * FROM dbo.tbDataChangeRequestUpdate WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@ObjectsFK_1 IS NULL OR [ObjectsFK] >= @ObjectsFK_1) AND (@ObjectsFK_2 IS NULL OR [ObjectsFK] <= @ObjectsFK_2) AND (@Eid_1 IS NULL OR [Eid] >= @Eid_1) AND (@Eid_2 IS NULL OR [Eid] <= @Eid_2) AND (@ColumnName_1 IS NULL OR [ColumnName] >= @ColumnName_1) AND (@OldValue_1 IS NULL OR [OldValue] >= @OldValue_1) AND (@ReviewedBy_1 IS NULL OR [ReviewedBy] >= @ReviewedBy_1) AND (@ReviewedBy_2 IS NULL OR [ReviewedBy] <= @ReviewedBy_2) AND (@ReviewedOn_1 IS NULL OR [ReviewedOn] >= @ReviewedOn_1) AND (@ReviewedOn_2 IS NULL OR [ReviewedOn] <= @ReviewedOn_2) AND (@ApprovedBy_1 IS NULL OR [ApprovedBy] >= @ApprovedBy_1) AND (@ApprovedBy_2 IS NULL OR [ApprovedBy] <= @ApprovedBy_2) AND (@ApprovedOn_1 IS NULL OR [ApprovedOn] >= @ApprovedOn_1) AND (@ApprovedOn_2 IS NULL OR [ApprovedOn] <= @ApprovedOn_2) AND (@NewValue_1 IS NULL OR [NewValue] >= @NewValue_1) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
+-- InsuranceCompany: Search
+CREATE PROCEDURE dbo.[spDDT_InsuranceCompany] @UserEntryID int = NULL, @WinLogon nvarchar(4000) = NULL, @EntryID_2 int = NULL, @DepartmentFK_1 int = NULL, @Description_1 nvarchar(4000) = NULL
+AS
+    DECLARE @Take int = 25
+    DECLARE @Skip int = 0
+    SELECT * FROM dbo.InsuranceCompany WHERE (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@DepartmentFK_1 IS NULL OR [DepartmentFK] >= @DepartmentFK_1) AND (@Description_1 IS NULL OR [Description] >= @Description_1) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
+-- InsuranceCompanyAttachment: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
+CREATE PROCEDURE dbo.[spDDT_InsuranceCompanyAttachment] @UserEntryID int = NULL, @WinLogon nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @pageNo int = NULL, @PageSize int = NULL, @CurrentEntryID int = NULL, @Condition nvarchar(4000) = NULL
+AS
+    IF @CurrentEntryID IS NOT NULL
+        SELECT * FROM dbo.InsuranceCompanyAttachment WHERE EntryID = @CurrentEntryID
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @pageNo > 1 THEN (@pageNo - 1) * @Take ELSE 0 END
+        SELECT * FROM dbo.InsuranceCompanyAttachment ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
 GO
 
 -- MaintenanceProgress: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
@@ -57103,6 +58442,14 @@ AS
     SELECT * FROM dbo.tbEmployeeStaging ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
+-- CourseAssignmentResult: Search
+CREATE PROCEDURE dbo.[spErp_CourseAssignmentResult_SYS_Select] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @CourseAssignmentSubmittedFK_1 int = NULL, @CourseAssignmentSubmittedFK_2 int = NULL, @StudentFK_1 int = NULL, @StudentFK_2 int = NULL, @MarksAwarded_1 int = NULL, @MarksAwarded_2 int = NULL
+AS
+    DECLARE @Take int = 25
+    DECLARE @Skip int = 0
+    SELECT * FROM dbo.tblCourseAssignments WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@CourseAssignmentSubmittedFK_1 IS NULL OR [CourseAssignmentSubmittedFK] >= @CourseAssignmentSubmittedFK_1) AND (@CourseAssignmentSubmittedFK_2 IS NULL OR [CourseAssignmentSubmittedFK] <= @CourseAssignmentSubmittedFK_2) AND (@StudentFK_1 IS NULL OR [StudentFK] >= @StudentFK_1) AND (@StudentFK_2 IS NULL OR [StudentFK] <= @StudentFK_2) AND (@MarksAwarded_1 IS NULL OR [MarksAwarded] >= @MarksAwarded_1) AND (@MarksAwarded_2 IS NULL OR [MarksAwarded] <= @MarksAwarded_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
 -- WsElvedorAccountBalance: ALL; page
 CREATE PROCEDURE dbo.[spErp_rWsElvedorAccountBalanceselectALL] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @Text nvarchar(4000) = NULL, @pageNo int = NULL, @pageSize int = NULL
 AS
@@ -57223,6 +58570,19 @@ AS
     END
 GO
 
+-- FuelType: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
+CREATE PROCEDURE dbo.[spFuelTypeSearch] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @EntryID int = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @FuelTypeName_1 nvarchar(4000) = NULL
+AS
+    IF @EntryID IS NOT NULL
+        SELECT * FROM dbo.tbFuelType WHERE EntryID = @EntryID
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
+        SELECT * FROM dbo.tbFuelType WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@FuelTypeName_1 IS NULL OR [FuelTypeName] >= @FuelTypeName_1) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
 -- WsRmtAddMerchantOut: by id
 CREATE PROCEDURE dbo.[spg_WsRmtAddMerchantOutGet] @EntryID int = NULL
 AS
@@ -57291,12 +58651,33 @@ AS
     END
 GO
 
+-- EmployeeGroupMembers: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
+CREATE PROCEDURE dbo.[spGetEmployeeGroupMembersDynamic] @UserFK int = NULL, @SessionFK nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @pageNo int = NULL, @pageSize int = NULL, @EntryID int = NULL, @LastEntryID int = NULL, @PreviousEntryID int = NULL, @NextEntryID int = NULL
+AS
+    IF COALESCE(@EntryID, @LastEntryID, @PreviousEntryID, @NextEntryID) IS NOT NULL
+        SELECT * FROM dbo.employee_groups_members WHERE EntryID = COALESCE(@EntryID, @LastEntryID, @PreviousEntryID, @NextEntryID)
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @pageSize > 0 THEN @pageSize ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @pageNo > 1 THEN (@pageNo - 1) * @Take ELSE 0 END
+        SELECT * FROM dbo.employee_groups_members ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
 -- EmployeeGroup: Search
 CREATE PROCEDURE dbo.[spGetEmployeeGroupsDynamic] @UserEntryID int = NULL, @p2 nvarchar(4000) = NULL
 AS
     DECLARE @Take int = 25
     DECLARE @Skip int = 0
     SELECT * FROM dbo.tbEmployeeGroup ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
+-- JobAdvancePayment: Search
+CREATE PROCEDURE dbo.[spGetERPSearch__JobAdvancePayment] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @JobFK_1 int = NULL, @JobFK_2 int = NULL, @DueDays_1 tinyint = NULL, @DueDays_2 tinyint = NULL, @Amount_1 decimal(18,2) = NULL, @Amount_2 decimal(18,2) = NULL, @CurrencyFK_1 int = NULL, @CurrencyFK_2 int = NULL, @TransDate_1 datetime = NULL, @TransDate_2 datetime = NULL, @Reference_1 nvarchar(4000) = NULL, @Notes_1 nvarchar(4000) = NULL, @SettlementJobFK_1 int = NULL, @SettlementJobFK_2 int = NULL, @CostAllocation_1 int = NULL, @CostAllocation_2 int = NULL, @ItemCount_1 int = NULL, @ItemCount_2 int = NULL
+AS
+    DECLARE @Take int = 25
+    DECLARE @Skip int = 0
+    SELECT * FROM dbo.JobAdvancePayment WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@JobFK_1 IS NULL OR [JobFK] >= @JobFK_1) AND (@JobFK_2 IS NULL OR [JobFK] <= @JobFK_2) AND (@DueDays_1 IS NULL OR [DueDays] >= @DueDays_1) AND (@DueDays_2 IS NULL OR [DueDays] <= @DueDays_2) AND (@Amount_1 IS NULL OR [Amount] >= @Amount_1) AND (@Amount_2 IS NULL OR [Amount] <= @Amount_2) AND (@CurrencyFK_1 IS NULL OR [CurrencyFK] >= @CurrencyFK_1) AND (@CurrencyFK_2 IS NULL OR [CurrencyFK] <= @CurrencyFK_2) AND (@TransDate_1 IS NULL OR [TransDate] >= @TransDate_1) AND (@TransDate_2 IS NULL OR [TransDate] <= @TransDate_2) AND (@Reference_1 IS NULL OR [Reference] >= @Reference_1) AND (@Notes_1 IS NULL OR [Notes] >= @Notes_1) AND (@SettlementJobFK_1 IS NULL OR [SettlementJobFK] >= @SettlementJobFK_1) AND (@SettlementJobFK_2 IS NULL OR [SettlementJobFK] <= @SettlementJobFK_2) AND (@CostAllocation_1 IS NULL OR [CostAllocation] >= @CostAllocation_1) AND (@CostAllocation_2 IS NULL OR [CostAllocation] <= @CostAllocation_2) AND (@ItemCount_1 IS NULL OR [ItemCount] >= @ItemCount_1) AND (@ItemCount_2 IS NULL OR [ItemCount] <= @ItemCount_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
 -- JobVehicleInsurance: by id
@@ -57310,6 +58691,14 @@ AS
         DECLARE @Skip int = 0
         SELECT * FROM dbo.tbJobVehicleInsurance ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
     END
+GO
+
+-- DaysOfWeek: Search
+CREATE PROCEDURE dbo.[spGetListTable] @UserFK int = NULL, @SessionFK nvarchar(4000) = NULL
+AS
+    DECLARE @Take int = 25
+    DECLARE @Skip int = 0
+    SELECT * FROM dbo.tbDaysOfWeek ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
 -- PickupSchedule: ALL; page
@@ -57393,6 +58782,14 @@ AS
     END
 GO
 
+-- HealthInsuranceSubscription: ALL; RowFirst; RowLast; RowNext; RowPrevious
+CREATE PROCEDURE dbo.[spHealthInsuranceSubscription] @p1 nvarchar(4000) = NULL, @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @p4 nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL
+AS
+    DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
+    DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
+    SELECT * FROM dbo.tbHealthInsuranceSubscription ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
 -- HospitalWards: Search
 CREATE PROCEDURE dbo.[spHospitalWards] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @SectionFK_1 int = NULL, @SectionFK_2 int = NULL, @WardName_1 nvarchar(4000) = NULL, @BedCapacity_1 int = NULL, @BedCapacity_2 int = NULL, @NightRatePerBed_1 decimal(18,2) = NULL, @NightRatePerBed_2 decimal(18,2) = NULL, @HasTV_1 bit = NULL, @HasCable_1 bit = NULL, @HasWifi_1 bit = NULL, @HasAc_1 bit = NULL, @IsEnsuite_1 bit = NULL, @HasFridge_1 bit = NULL, @HasMicrowave_1 bit = NULL
 AS
@@ -57435,16 +58832,45 @@ AS
     SELECT * FROM dbo.CaseFiling ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
+-- InspectionAttachment: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
+CREATE PROCEDURE dbo.[spInspectionAttachment_] @UserID int = NULL, @SessionID nvarchar(100) = NULL, @ModelName nvarchar(4000) = NULL, @PageNo int = NULL, @RowsPerPage int = NULL, @RowFirst int = NULL, @RowLast int = NULL, @RowPreviousFK int = NULL, @RowNextFK int = NULL
+AS
+    IF COALESCE(@RowFirst, @RowLast, @RowPreviousFK, @RowNextFK) IS NOT NULL
+        SELECT * FROM dbo.InspectionAttachment WHERE EntryID = COALESCE(@RowFirst, @RowLast, @RowPreviousFK, @RowNextFK)
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @RowsPerPage > 0 THEN @RowsPerPage ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
+        SELECT * FROM dbo.InspectionAttachment ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
+-- InspectionAttachment: Search
+CREATE PROCEDURE dbo.[spInspectionAttachment_List] @UserFK int = NULL, @Session nvarchar(4000) = NULL
+AS
+    DECLARE @Take int = 25
+    DECLARE @Skip int = 0
+    SELECT * FROM dbo.InspectionAttachment ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
+-- InsuranceBrokerage: Search
+CREATE PROCEDURE dbo.[spInsuranceBrokerage_Recordset] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @EntryID_start nvarchar(4000) = NULL, @EntryID_end nvarchar(4000) = NULL, @InsuranceBrokerFK_start nvarchar(4000) = NULL, @InsuranceBrokerFK_end nvarchar(4000) = NULL, @InsurancePlanPremiumFK_start nvarchar(4000) = NULL, @InsurancePlanPremiumFK_end nvarchar(4000) = NULL, @BrokerageRate_start nvarchar(4000) = NULL, @BrokerageRate_end nvarchar(4000) = NULL
+AS
+    DECLARE @Take int = 25
+    DECLARE @Skip int = 0
+    SELECT * FROM dbo.InsuranceBrokerage ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
 -- InsuranceBrokerManager: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
 CREATE PROCEDURE dbo.[spInsuranceBrokerManager_Recordset] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @strFind nvarchar(4000) = NULL, @pageNo int = NULL, @pageSize int = NULL, @FirstEntryID int = NULL, @LastEntryID int = NULL, @PreviousEntryID int = NULL, @NextEntryID int = NULL, @EntryID_start nvarchar(4000) = NULL, @EntryID_end nvarchar(4000) = NULL, @InsuranceBrokerFK_start nvarchar(4000) = NULL, @InsuranceBrokerFK_end nvarchar(4000) = NULL, @NoncorporateFK_start nvarchar(4000) = NULL, @NoncorporateFK_end nvarchar(4000) = NULL
 AS
     IF COALESCE(@FirstEntryID, @LastEntryID, @PreviousEntryID, @NextEntryID) IS NOT NULL
-        SELECT * FROM dbo.tbInsuranceBrokerManager WHERE EntryID = COALESCE(@FirstEntryID, @LastEntryID, @PreviousEntryID, @NextEntryID)
+        SELECT * FROM dbo.InsuranceBrokerManager WHERE EntryID = COALESCE(@FirstEntryID, @LastEntryID, @PreviousEntryID, @NextEntryID)
     ELSE
     BEGIN
         DECLARE @Take int = CASE WHEN @pageSize > 0 THEN @pageSize ELSE 25 END
         DECLARE @Skip int = CASE WHEN @pageNo > 1 THEN (@pageNo - 1) * @Take ELSE 0 END
-        SELECT * FROM dbo.tbInsuranceBrokerManager ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+        SELECT * FROM dbo.InsuranceBrokerManager ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
     END
 GO
 
@@ -57608,6 +59034,19 @@ AS
     SELECT * FROM dbo.LeaveType ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
+-- LicensedCustomerActivity: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
+CREATE PROCEDURE dbo.[spLicensedCustomerActivity_SysData] @p1 nvarchar(4000) = NULL, @p2 nvarchar(4000) = NULL, @p3 nvarchar(4000) = NULL, @p4 nvarchar(4000) = NULL, @p5 nvarchar(4000) = NULL, @p6 nvarchar(4000) = NULL, @p7 nvarchar(4000) = NULL, @p8 nvarchar(4000) = NULL, @p9 nvarchar(4000) = NULL, @p10 nvarchar(4000) = NULL, @UserFK int = NULL, @SessionFK nvarchar(100) = NULL, @MethodName nvarchar(4000) = NULL, @filter nvarchar(4000) = NULL, @sortBy nvarchar(4000) = NULL, @pageNo int = NULL, @pageSize int = NULL, @id int = NULL, @lastId int = NULL, @previousId int = NULL, @nextId int = NULL
+AS
+    IF COALESCE(@id, @lastId, @previousId, @nextId) IS NOT NULL
+        SELECT * FROM dbo.LicensedCustomerActivity WHERE EntryID = COALESCE(@id, @lastId, @previousId, @nextId)
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @pageSize > 0 THEN @pageSize ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @pageNo > 1 THEN (@pageNo - 1) * @Take ELSE 0 END
+        SELECT * FROM dbo.LicensedCustomerActivity ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
 -- LinkBook: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
 CREATE PROCEDURE dbo.[spLinkBook_SELECT] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @OrderByCol nvarchar(4000) = NULL, @OrderByDesc nvarchar(4000) = NULL, @IsDeleted nvarchar(4000) = NULL, @FilterCol1 nvarchar(4000) = NULL, @FilterVal1 int = NULL, @FilterOp1 nvarchar(4000) = NULL
 AS
@@ -57642,6 +59081,14 @@ AS
     SELECT * FROM dbo.tbLoanProvider ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
+-- MeetingAgenda: Search
+CREATE PROCEDURE dbo.[spM_MeetingAgenda] @LoggedIn_UserEntryID int = NULL, @LoggedIn_SessionID nvarchar(100) = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @MeetingFK_1 int = NULL, @MeetingFK_2 int = NULL, @Agenda_1 nvarchar(4000) = NULL, @FollowUpBy_1 int = NULL, @FollowUpBy_2 int = NULL, @FollowUpActionRequired_1 nvarchar(4000) = NULL, @FollowUpDeadline_1 datetime = NULL, @FollowUpDeadline_2 datetime = NULL, @FollowUpResult_1 nvarchar(4000) = NULL
+AS
+    DECLARE @Take int = 25
+    DECLARE @Skip int = 0
+    SELECT * FROM dbo.tbMeetingAgenda WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@MeetingFK_1 IS NULL OR [MeetingFK] >= @MeetingFK_1) AND (@MeetingFK_2 IS NULL OR [MeetingFK] <= @MeetingFK_2) AND (@Agenda_1 IS NULL OR [Agenda] >= @Agenda_1) AND (@FollowUpBy_1 IS NULL OR [FollowUpBy] >= @FollowUpBy_1) AND (@FollowUpBy_2 IS NULL OR [FollowUpBy] <= @FollowUpBy_2) AND (@FollowUpActionRequired_1 IS NULL OR [FollowUpActionRequired] >= @FollowUpActionRequired_1) AND (@FollowUpDeadline_1 IS NULL OR [FollowUpDeadline] >= @FollowUpDeadline_1) AND (@FollowUpDeadline_2 IS NULL OR [FollowUpDeadline] <= @FollowUpDeadline_2) AND (@FollowUpResult_1 IS NULL OR [FollowUpResult] >= @FollowUpResult_1) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
 -- MaintenanceAttachment: Search
 CREATE PROCEDURE dbo.[spMaintenanceAttachmentSearch] @sysUserEntryID int = NULL, @sysUserSessionID nvarchar(100) = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @MaintenanceFK_1 int = NULL, @MaintenanceFK_2 int = NULL, @Filename_1 nvarchar(4000) = NULL, @FileSize_1 int = NULL, @FileSize_2 int = NULL, @MimeType_1 nvarchar(4000) = NULL, @Notes_1 nvarchar(4000) = NULL, @AttachmentType_1 int = NULL, @AttachmentType_2 int = NULL
 AS
@@ -57663,12 +59110,54 @@ AS
     END
 GO
 
+-- JobVehicleLicense: ALL; RowFirst; RowLast; RowNext; RowPrevious
+CREATE PROCEDURE dbo.[spMasterFile] @p1 nvarchar(4000) = NULL, @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL
+AS
+    DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
+    DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
+    SELECT * FROM dbo.tbJobVehicleLicense ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
 -- Medical: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
 CREATE PROCEDURE dbo.[spMedical] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @ALL_SEARCH nvarchar(4000) = NULL, @ALL_PAGE_NUMBER int = NULL, @ALL_PAGE_SIZE nvarchar(4000) = NULL, @CURRENT_ID nvarchar(4000) = NULL
 AS
     DECLARE @Take int = 25
     DECLARE @Skip int = CASE WHEN @ALL_PAGE_NUMBER > 1 THEN (@ALL_PAGE_NUMBER - 1) * @Take ELSE 0 END
     SELECT * FROM dbo.Medical ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
+-- MeetingAttachment: Search
+CREATE PROCEDURE dbo.[spMeeting] @Action nvarchar(4000) = NULL, @UserFK int = NULL, @SessionId nvarchar(100) = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @MeetingFK_1 int = NULL, @MeetingFK_2 int = NULL, @Filename_1 nvarchar(4000) = NULL, @FileSize_1 int = NULL, @FileSize_2 int = NULL, @MimeType_1 nvarchar(4000) = NULL, @Notes_1 nvarchar(4000) = NULL, @AttachmentType_1 int = NULL, @AttachmentType_2 int = NULL
+AS
+    DECLARE @Take int = 25
+    DECLARE @Skip int = 0
+    SELECT * FROM dbo.MeetingAttachment WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@MeetingFK_1 IS NULL OR [MeetingFK] >= @MeetingFK_1) AND (@MeetingFK_2 IS NULL OR [MeetingFK] <= @MeetingFK_2) AND (@Filename_1 IS NULL OR [Filename] >= @Filename_1) AND (@FileSize_1 IS NULL OR [FileSize] >= @FileSize_1) AND (@FileSize_2 IS NULL OR [FileSize] <= @FileSize_2) AND (@MimeType_1 IS NULL OR [MimeType] >= @MimeType_1) AND (@Notes_1 IS NULL OR [Notes] >= @Notes_1) AND (@AttachmentType_1 IS NULL OR [AttachmentType] >= @AttachmentType_1) AND (@AttachmentType_2 IS NULL OR [AttachmentType] <= @AttachmentType_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
+-- MeetingAttachment: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
+CREATE PROCEDURE dbo.[spMeetingAttachment] @LoggedIn_UserEntryID int = NULL, @LoggedIn_SessionID nvarchar(100) = NULL, @ModelName nvarchar(4000) = NULL, @search nvarchar(4000) = NULL, @pageNo int = NULL, @pageSize int = NULL, @firstEntryID int = NULL, @lastEntryID int = NULL, @basisEntryID int = NULL, @navigationDirection nvarchar(4000) = NULL
+AS
+    IF COALESCE(@firstEntryID, @lastEntryID, @basisEntryID) IS NOT NULL
+        SELECT * FROM dbo.MeetingAttachment WHERE EntryID = COALESCE(@firstEntryID, @lastEntryID, @basisEntryID)
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @pageSize > 0 THEN @pageSize ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @pageNo > 1 THEN (@pageNo - 1) * @Take ELSE 0 END
+        SELECT * FROM dbo.MeetingAttachment ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
+-- MeetingAttachmentType: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
+CREATE PROCEDURE dbo.[spMeetingAttachmentType] @Action nvarchar(4000) = NULL, @UserFK int = NULL, @SessionId nvarchar(100) = NULL, @GridSearch nvarchar(4000) = NULL, @PageNo int = NULL, @RowspPage int = NULL, @EntryID int = NULL
+AS
+    IF @EntryID IS NOT NULL
+        SELECT * FROM dbo.tbMeetingAttachmentType WHERE EntryID = @EntryID
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @RowspPage > 0 THEN @RowspPage ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
+        SELECT * FROM dbo.tbMeetingAttachmentType ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
 GO
 
 -- MembershipCorporate: by id
@@ -57755,7 +59244,7 @@ AS
     END
 GO
 
--- NqrIssuedAttachmentType: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search
+-- NqrIssuedAttachmentType: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
 CREATE PROCEDURE dbo.[spNqrIssuedAttachmentType_Org] @p1 nvarchar(4000) = NULL, @p2 nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL
 AS
     DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
@@ -57771,6 +59260,14 @@ AS
     SELECT * FROM dbo.t_NqrType ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
+-- ObjectsMenu: Search
+CREATE PROCEDURE dbo.[spObjectsMenu_] @SysAction nvarchar(4000) = NULL, @EntryID int = NULL, @SessionID nvarchar(100) = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @Roots_1 int = NULL, @Roots_2 int = NULL, @ParentFK_1 int = NULL, @ParentFK_2 int = NULL, @ObjectsFK_1 int = NULL, @ObjectsFK_2 int = NULL, @MenuName_1 nvarchar(4000) = NULL
+AS
+    DECLARE @Take int = 25
+    DECLARE @Skip int = 0
+    SELECT * FROM horizon.ObjectsMenu WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@Roots_1 IS NULL OR [Roots] >= @Roots_1) AND (@Roots_2 IS NULL OR [Roots] <= @Roots_2) AND (@ParentFK_1 IS NULL OR [ParentFK] >= @ParentFK_1) AND (@ParentFK_2 IS NULL OR [ParentFK] <= @ParentFK_2) AND (@ObjectsFK_1 IS NULL OR [ObjectsFK] >= @ObjectsFK_1) AND (@ObjectsFK_2 IS NULL OR [ObjectsFK] <= @ObjectsFK_2) AND (@MenuName_1 IS NULL OR [MenuName] >= @MenuName_1) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
 -- ObjectsMenuRole: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
 CREATE PROCEDURE dbo.[spObjectsMenuRole_] @SysAction nvarchar(4000) = NULL, @EntryID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @ID int = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @ObjectsMenuFK_1 int = NULL, @ObjectsMenuFK_2 int = NULL, @ACLRoleFK_1 int = NULL, @ACLRoleFK_2 int = NULL
 AS
@@ -57782,6 +59279,14 @@ AS
         DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
         SELECT * FROM dbo.tbObjectsMenuRole WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@ObjectsMenuFK_1 IS NULL OR [ObjectsMenuFK] >= @ObjectsMenuFK_1) AND (@ObjectsMenuFK_2 IS NULL OR [ObjectsMenuFK] <= @ObjectsMenuFK_2) AND (@ACLRoleFK_1 IS NULL OR [ACLRoleFK] >= @ACLRoleFK_1) AND (@ACLRoleFK_2 IS NULL OR [ACLRoleFK] <= @ACLRoleFK_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
     END
+GO
+
+-- WsZbGetStatementTrans: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
+CREATE PROCEDURE dbo.[spOneWsZbGetStatementTrans] @p1 nvarchar(4000) = NULL, @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @p4 nvarchar(4000) = NULL, @p5 nvarchar(4000) = NULL, @Search nvarchar(4000) = NULL, @p7 int = NULL, @p8 nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL
+AS
+    DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
+    DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
+    SELECT * FROM dbo.WsZbGetStatementTrans ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
 -- EmployeePromotions: Search
@@ -57923,17 +59428,25 @@ AS
     SELECT * FROM dbo.tbBillAccount ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
--- BillPayment: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search
-CREATE PROCEDURE dbo.[spQxBillPayment_Search] @pSearch int = NULL, @pEntryID nvarchar(100) = NULL, @pPaging_Search nvarchar(4000) = NULL, @pPaging_PageNo int = NULL, @pPaging_PageSize int = NULL, @pEntryID_START int = NULL, @pEntryID_END int = NULL, @pEntryID_PREVIOUS int = NULL, @pEntryID_NEXT int = NULL, @pEntryID_1 nvarchar(4000) = NULL, @pEntryID_2 nvarchar(4000) = NULL, @pBillTrackerFK_1 nvarchar(4000) = NULL, @pBillTrackerFK_2 nvarchar(4000) = NULL, @pAmountPaid_1 nvarchar(4000) = NULL, @pAmountPaid_2 nvarchar(4000) = NULL, @pDatePaid_1 nvarchar(4000) = NULL, @pDatePaid_2 nvarchar(4000) = NULL, @pPaidBy_1 nvarchar(4000) = NULL, @pPaidBy_2 nvarchar(4000) = NULL, @pPmtCount_1 nvarchar(4000) = NULL, @pPmtCount_2 nvarchar(4000) = NULL, @pPmtRef_1 nvarchar(4000) = NULL
+-- BillPayment: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
+CREATE PROCEDURE dbo.[spQxBillPayment_Search] @pSearch int = NULL, @pEntryID nvarchar(100) = NULL, @pPaging_Search nvarchar(4000) = NULL, @pPaging_PageNo int = NULL, @pPaging_PageSize int = NULL, @pEntryID_START int = NULL, @pEntryID_END int = NULL, @pEntryID_PREVIOUS int = NULL, @pEntryID_NEXT int = NULL, @pBillTrackerFK_1 int = NULL, @pBillTrackerFK_2 int = NULL, @pEntryID_1 nvarchar(4000) = NULL, @pEntryID_2 nvarchar(4000) = NULL, @pAmountPaid_1 nvarchar(4000) = NULL, @pAmountPaid_2 nvarchar(4000) = NULL, @pDatePaid_1 nvarchar(4000) = NULL, @pDatePaid_2 nvarchar(4000) = NULL, @pPaidBy_1 nvarchar(4000) = NULL, @pPaidBy_2 nvarchar(4000) = NULL, @pPmtCount_1 nvarchar(4000) = NULL, @pPmtCount_2 nvarchar(4000) = NULL, @pPmtRef_1 nvarchar(4000) = NULL
 AS
     IF COALESCE(@pEntryID_START, @pEntryID_END, @pEntryID_PREVIOUS, @pEntryID_NEXT) IS NOT NULL
-        SELECT * FROM dbo.spu_BillPayment_Create WHERE EntryID = COALESCE(@pEntryID_START, @pEntryID_END, @pEntryID_PREVIOUS, @pEntryID_NEXT)
+        SELECT * FROM dbo.BillPayment WHERE EntryID = COALESCE(@pEntryID_START, @pEntryID_END, @pEntryID_PREVIOUS, @pEntryID_NEXT)
     ELSE
     BEGIN
         DECLARE @Take int = CASE WHEN @pPaging_PageSize > 0 THEN @pPaging_PageSize ELSE 25 END
         DECLARE @Skip int = CASE WHEN @pPaging_PageNo > 1 THEN (@pPaging_PageNo - 1) * @Take ELSE 0 END
-        SELECT * FROM dbo.spu_BillPayment_Create ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+        SELECT * FROM dbo.BillPayment ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
     END
+GO
+
+-- TalviniaApplicationProcessing: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
+CREATE PROCEDURE dbo.[spQxTalviniaApplicationProcessing] @p1 nvarchar(4000) = NULL, @p2 int = NULL, @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @p5 nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL
+AS
+    DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
+    DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
+    SELECT * FROM dbo.tbTalviniaApplicationProcessing ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
 -- CorporateStaffing: Search
@@ -57958,15 +59471,36 @@ AS
 GO
 
 -- CaseFilingAttachment: by id
-CREATE PROCEDURE dbo.[sprCaseFilingAttachmentSELECT] @EntryID int = NULL
+CREATE PROCEDURE dbo.[sprCaseFilingAttachmentSELECT] @EntryID nvarchar(4000) = NULL
+AS
+    DECLARE @Take int = 25
+    DECLARE @Skip int = 0
+    SELECT * FROM dbo.sprCaseFilingAttachment ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
+-- ClassAssignmentSubmittedAttachment: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; by id
+CREATE PROCEDURE dbo.[sprClassAssignmentSubmittedAttachment_Select] @AppCode int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo nvarchar(4000) = NULL, @PageSize nvarchar(4000) = NULL, @RowIndex nvarchar(4000) = NULL, @EntryID int = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @ClassAssignmentSubmittedFK_1 int = NULL, @ClassAssignmentSubmittedFK_2 int = NULL, @Filename_1 nvarchar(4000) = NULL, @FileSize_1 int = NULL, @FileSize_2 int = NULL, @MimeType_1 nvarchar(4000) = NULL, @Notes_1 nvarchar(4000) = NULL, @AttachmentType_1 int = NULL, @AttachmentType_2 int = NULL
 AS
     IF @EntryID IS NOT NULL
-        SELECT * FROM dbo.sprCaseFilingAttachment WHERE EntryID = @EntryID
+        SELECT * FROM Cbo.ClassAssignmentSubmittedAttachment WHERE EntryID = @EntryID
     ELSE
     BEGIN
         DECLARE @Take int = 25
         DECLARE @Skip int = 0
-        SELECT * FROM dbo.sprCaseFilingAttachment ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+        SELECT * FROM Cbo.ClassAssignmentSubmittedAttachment WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@ClassAssignmentSubmittedFK_1 IS NULL OR [ClassAssignmentSubmittedFK] >= @ClassAssignmentSubmittedFK_1) AND (@ClassAssignmentSubmittedFK_2 IS NULL OR [ClassAssignmentSubmittedFK] <= @ClassAssignmentSubmittedFK_2) AND (@Filename_1 IS NULL OR [Filename] >= @Filename_1) AND (@FileSize_1 IS NULL OR [FileSize] >= @FileSize_1) AND (@FileSize_2 IS NULL OR [FileSize] <= @FileSize_2) AND (@MimeType_1 IS NULL OR [MimeType] >= @MimeType_1) AND (@Notes_1 IS NULL OR [Notes] >= @Notes_1) AND (@AttachmentType_1 IS NULL OR [AttachmentType] >= @AttachmentType_1) AND (@AttachmentType_2 IS NULL OR [AttachmentType] <= @AttachmentType_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
+-- ClassAssignmentSubmittedAttachmentType: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
+CREATE PROCEDURE dbo.[sprClassAssignmentSubmittedAttachmentType_Select] @AppCode int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @RowIndex nvarchar(4000) = NULL, @EntryID int = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @ClassAssignmentSubmittedAttachmentTypeName_1 nvarchar(4000) = NULL, @IsRequired_1 bit = NULL
+AS
+    IF @EntryID IS NOT NULL
+        SELECT * FROM dbo.c_x_sp_t11_ClassAssignmentSubmittedAttachmentType WHERE EntryID = @EntryID
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
+        SELECT * FROM dbo.c_x_sp_t11_ClassAssignmentSubmittedAttachmentType WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@ClassAssignmentSubmittedAttachmentTypeName_1 IS NULL OR [ClassAssignmentSubmittedAttachmentTypeName] >= @ClassAssignmentSubmittedAttachmentTypeName_1) AND (@IsRequired_1 IS NULL OR [IsRequired] >= @IsRequired_1) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
     END
 GO
 
@@ -58115,6 +59649,14 @@ AS
     DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
     DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
     SELECT * FROM dbo.tbProbateApplicationFee ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
+-- TalviniaWaiver: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
+CREATE PROCEDURE dbo.[sprocSysData] @p1 nvarchar(4000) = NULL, @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @p4 nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @p7 nvarchar(4000) = NULL
+AS
+    DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
+    DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
+    SELECT * FROM dbo.tbTalviniaWaiver ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
 -- Mru: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
@@ -58363,7 +59905,7 @@ CREATE PROCEDURE dbo.[spSearch_InsurancePlanPremium_All] @UserEntryID int = NULL
 AS
     DECLARE @Take int = 25
     DECLARE @Skip int = 0
-    SELECT * FROM dbo.tbInsurancePlanPremium WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@InsuranceCompanyFK_1 IS NULL OR [InsuranceCompanyFK] >= @InsuranceCompanyFK_1) AND (@InsuranceCompanyFK_2 IS NULL OR [InsuranceCompanyFK] <= @InsuranceCompanyFK_2) AND (@InsurancePlanFK_1 IS NULL OR [InsurancePlanFK] >= @InsurancePlanFK_1) AND (@InsurancePlanFK_2 IS NULL OR [InsurancePlanFK] <= @InsurancePlanFK_2) AND (@FrequencyFK_1 IS NULL OR [FrequencyFK] >= @FrequencyFK_1) AND (@FrequencyFK_2 IS NULL OR [FrequencyFK] <= @FrequencyFK_2) AND (@FamilySize_1 IS NULL OR [FamilySize] >= @FamilySize_1) AND (@FamilySize_2 IS NULL OR [FamilySize] <= @FamilySize_2) AND (@PremiumAmount_1 IS NULL OR [PremiumAmount] >= @PremiumAmount_1) AND (@PremiumAmount_2 IS NULL OR [PremiumAmount] <= @PremiumAmount_2) AND (@BrandName_1 IS NULL OR [BrandName] >= @BrandName_1) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    SELECT * FROM dbo.InsurancePlanPremium WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@InsuranceCompanyFK_1 IS NULL OR [InsuranceCompanyFK] >= @InsuranceCompanyFK_1) AND (@InsuranceCompanyFK_2 IS NULL OR [InsuranceCompanyFK] <= @InsuranceCompanyFK_2) AND (@InsurancePlanFK_1 IS NULL OR [InsurancePlanFK] >= @InsurancePlanFK_1) AND (@InsurancePlanFK_2 IS NULL OR [InsurancePlanFK] <= @InsurancePlanFK_2) AND (@FrequencyFK_1 IS NULL OR [FrequencyFK] >= @FrequencyFK_1) AND (@FrequencyFK_2 IS NULL OR [FrequencyFK] <= @FrequencyFK_2) AND (@FamilySize_1 IS NULL OR [FamilySize] >= @FamilySize_1) AND (@FamilySize_2 IS NULL OR [FamilySize] <= @FamilySize_2) AND (@PremiumAmount_1 IS NULL OR [PremiumAmount] >= @PremiumAmount_1) AND (@PremiumAmount_2 IS NULL OR [PremiumAmount] <= @PremiumAmount_2) AND (@BrandName_1 IS NULL OR [BrandName] >= @BrandName_1) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
 -- InsuranceRatingItem: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
@@ -58398,6 +59940,14 @@ AS
         DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
         SELECT * FROM dbo.tbPriceCatalog ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
     END
+GO
+
+-- ApplicationProcessingAction: Search
+CREATE PROCEDURE dbo.[spSearchApplicationProcessingAction] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @p3 int = NULL, @p4 int = NULL, @p5 int = NULL, @p6 int = NULL, @p7 int = NULL, @p8 int = NULL, @p9 int = NULL, @p10 int = NULL, @p11 int = NULL, @p12 int = NULL, @p13 nvarchar(4000) = NULL, @p14 int = NULL, @p15 int = NULL, @p16 int = NULL, @p17 int = NULL, @p18 nvarchar(4000) = NULL, @p19 int = NULL
+AS
+    DECLARE @Take int = 25
+    DECLARE @Skip int = 0
+    SELECT * FROM dbo.tbApplicationProcessingAction ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
 -- ApplicationTemplate: Search
@@ -58437,7 +59987,7 @@ CREATE PROCEDURE dbo.[spSelect_PlotOwnershipByRelatives_Search] @UserEntryID int
 AS
     DECLARE @Take int = 25
     DECLARE @Skip int = 0
-    SELECT * FROM dbo.PlotOwnershipByRelatives WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@PlotOwnershipChangeFK_1 IS NULL OR [PlotOwnershipChangeFK] >= @PlotOwnershipChangeFK_1) AND (@PlotOwnershipChangeFK_2 IS NULL OR [PlotOwnershipChangeFK] <= @PlotOwnershipChangeFK_2) AND (@PlotFK_1 IS NULL OR [PlotFK] >= @PlotFK_1) AND (@PlotFK_2 IS NULL OR [PlotFK] <= @PlotFK_2) AND (@Owner_1 IS NULL OR [Owner] >= @Owner_1) AND (@Owner_2 IS NULL OR [Owner] <= @Owner_2) AND (@Notes_1 IS NULL OR [Notes] >= @Notes_1) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    SELECT * FROM dbo.tbPlotOwnershipByRelatives WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@PlotOwnershipChangeFK_1 IS NULL OR [PlotOwnershipChangeFK] >= @PlotOwnershipChangeFK_1) AND (@PlotOwnershipChangeFK_2 IS NULL OR [PlotOwnershipChangeFK] <= @PlotOwnershipChangeFK_2) AND (@PlotFK_1 IS NULL OR [PlotFK] >= @PlotFK_1) AND (@PlotFK_2 IS NULL OR [PlotFK] <= @PlotFK_2) AND (@Owner_1 IS NULL OR [Owner] >= @Owner_1) AND (@Owner_2 IS NULL OR [Owner] <= @Owner_2) AND (@Notes_1 IS NULL OR [Notes] >= @Notes_1) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
 -- RentalRate: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
@@ -58464,6 +60014,17 @@ AS
         DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
         SELECT * FROM dbo.adm_AdmissionApplicationProcessingException ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
     END
+GO
+
+CREATE SCHEMA [spSelectLinkedData]
+GO
+
+-- BillDeliveryAttachment: Search
+CREATE PROCEDURE [spSelectLinkedData].[BillDeliveryAttachment_SYS] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @EntryID_From nvarchar(4000) = NULL, @EntryID_To nvarchar(4000) = NULL, @BillDeliveryFKbetweenFrom nvarchar(4000) = NULL, @BillDeliveryFKbetweenTo nvarchar(4000) = NULL, @Filename nvarchar(4000) = NULL, @FileSizeFrom nvarchar(4000) = NULL, @FileSizeTo nvarchar(4000) = NULL, @MimeType nvarchar(4000) = NULL, @Notes nvarchar(4000) = NULL, @AttachmentTypeFrom nvarchar(4000) = NULL, @AttachmentTypeTo nvarchar(4000) = NULL
+AS
+    DECLARE @Take int = 25
+    DECLARE @Skip int = 0
+    SELECT * FROM dbo.BillDeliveryAttachment WHERE (@Filename IS NULL OR [Filename] LIKE '%' + @Filename + '%') AND (@MimeType IS NULL OR [MimeType] LIKE '%' + @MimeType + '%') AND (@Notes IS NULL OR [Notes] LIKE '%' + @Notes + '%') ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
 -- SharesForfeitureType: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
@@ -58506,6 +60067,14 @@ AS
     DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
     DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
     SELECT * FROM dbo.tbStaffIssueProgressAttachment ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
+-- StudentAssessment: Search
+CREATE PROCEDURE dbo.[spStudentAssessment_Select] @p1 nvarchar(4000) = NULL, @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @StudentFK_1 int = NULL, @StudentFK_2 int = NULL, @ClassTeacherFK_1 int = NULL, @ClassTeacherFK_2 int = NULL, @PeriodFK_1 int = NULL, @PeriodFK_2 int = NULL, @CriteriaFK_1 int = NULL, @CriteriaFK_2 int = NULL, @NumericScore_1 int = NULL, @NumericScore_2 int = NULL, @AlphabeticScore_1 nvarchar(4000) = NULL
+AS
+    DECLARE @Take int = 25
+    DECLARE @Skip int = 0
+    SELECT * FROM dbo.tbStudentAssessment WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@StudentFK_1 IS NULL OR [StudentFK] >= @StudentFK_1) AND (@StudentFK_2 IS NULL OR [StudentFK] <= @StudentFK_2) AND (@ClassTeacherFK_1 IS NULL OR [ClassTeacherFK] >= @ClassTeacherFK_1) AND (@ClassTeacherFK_2 IS NULL OR [ClassTeacherFK] <= @ClassTeacherFK_2) AND (@PeriodFK_1 IS NULL OR [PeriodFK] >= @PeriodFK_1) AND (@PeriodFK_2 IS NULL OR [PeriodFK] <= @PeriodFK_2) AND (@CriteriaFK_1 IS NULL OR [CriteriaFK] >= @CriteriaFK_1) AND (@CriteriaFK_2 IS NULL OR [CriteriaFK] <= @CriteriaFK_2) AND (@NumericScore_1 IS NULL OR [NumericScore] >= @NumericScore_1) AND (@NumericScore_2 IS NULL OR [NumericScore] <= @NumericScore_2) AND (@AlphabeticScore_1 IS NULL OR [AlphabeticScore] >= @AlphabeticScore_1) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
 -- SupportKbAttachmentType: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
@@ -58653,6 +60222,19 @@ GO
 CREATE SCHEMA [spSysData]
 GO
 
+-- SocialPreference: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
+CREATE PROCEDURE [spSysData].[dtoSocialPreference_ALL] @UserEntryID_ int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @RowFirst int = NULL, @RowLast int = NULL, @RowPrevious int = NULL, @RowNext int = NULL
+AS
+    IF COALESCE(@RowFirst, @RowLast, @RowPrevious, @RowNext) IS NOT NULL
+        SELECT * FROM dbo.SocialPreferenceHead WHERE EntryID = COALESCE(@RowFirst, @RowLast, @RowPrevious, @RowNext)
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
+        SELECT * FROM dbo.SocialPreferenceHead ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
 -- NfcCard: RowFirst
 CREATE PROCEDURE [spSysData].[NfcCard.GET] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @search nvarchar(4000) = NULL, @ID int = NULL
 AS
@@ -58664,6 +60246,14 @@ AS
         DECLARE @Skip int = 0
         SELECT * FROM dbo.NfcCard ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
     END
+GO
+
+-- SocialPreference: Search
+CREATE PROCEDURE [spSysData].[schSocialPreference] @UserEntryID_ int = NULL, @SessionID nvarchar(100) = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @SocialPreferenceTypeFK_1 int = NULL, @SocialPreferenceTypeFK_2 int = NULL, @Notes_1 nvarchar(4000) = NULL
+AS
+    DECLARE @Take int = 25
+    DECLARE @Skip int = 0
+    SELECT * FROM dbo.SocialPreferenceHead WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@SocialPreferenceTypeFK_1 IS NULL OR [SocialPreferenceTypeFK] >= @SocialPreferenceTypeFK_1) AND (@SocialPreferenceTypeFK_2 IS NULL OR [SocialPreferenceTypeFK] <= @SocialPreferenceTypeFK_2) AND (@Notes_1 IS NULL OR [Notes] >= @Notes_1) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
 -- DrivingLicenseAppnAttachment: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
@@ -58696,6 +60286,19 @@ AS
     DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
     DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
     SELECT * FROM dbo.HotelRating ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
+-- MenuAssign: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
+CREATE PROCEDURE dbo.[spSysData_MenuAssign] @UserID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @ForceRowFK int = NULL, @LastRow int = NULL, @PreviousRow int = NULL, @NextRow int = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @ACLRoleFK_1 int = NULL, @ACLRoleFK_2 int = NULL, @ObjectMenuFK_1 int = NULL, @ObjectMenuFK_2 int = NULL, @Notes_1 nvarchar(4000) = NULL
+AS
+    IF COALESCE(@ForceRowFK, @LastRow, @PreviousRow, @NextRow) IS NOT NULL
+        SELECT * FROM dbo.MenuAssign WHERE EntryID = COALESCE(@ForceRowFK, @LastRow, @PreviousRow, @NextRow)
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
+        SELECT * FROM dbo.MenuAssign WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@ACLRoleFK_1 IS NULL OR [ACLRoleFK] >= @ACLRoleFK_1) AND (@ACLRoleFK_2 IS NULL OR [ACLRoleFK] <= @ACLRoleFK_2) AND (@ObjectMenuFK_1 IS NULL OR [ObjectMenuFK] >= @ObjectMenuFK_1) AND (@ObjectMenuFK_2 IS NULL OR [ObjectMenuFK] <= @ObjectMenuFK_2) AND (@Notes_1 IS NULL OR [Notes] >= @Notes_1) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
 GO
 
 -- BiometricIrisProcessingAction: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
@@ -58855,6 +60458,14 @@ AS
     SELECT * FROM dbo.tbTrafficViolationPayments ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
+-- VerifyResource: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
+CREATE PROCEDURE dbo.[SPsysDataVerifyResource] @p1 nvarchar(4000) = NULL, @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL
+AS
+    DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
+    DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
+    SELECT * FROM dbo.VerifyResource ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
 -- WsNqrAPI: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
 CREATE PROCEDURE dbo.[spSysDataWsNqrAPI] @UserEntryID int = NULL, @sesEntryID nvarchar(100) = NULL, @sqlSearch nvarchar(4000) = NULL, @pageNo int = NULL, @pageSize int = NULL, @sqlFilter nvarchar(4000) = NULL, @id int = NULL
 AS
@@ -58868,6 +60479,19 @@ AS
     END
 GO
 
+-- ChatBotq: ALL; RowFirst; RowLast; RowNext; RowPrevious
+CREATE PROCEDURE dbo.[spSysSelectData] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @RowFirstID int = NULL, @RowLastID int = NULL, @RowPreviousFromID int = NULL, @RowNextFromID int = NULL
+AS
+    IF COALESCE(@RowFirstID, @RowLastID, @RowPreviousFromID, @RowNextFromID) IS NOT NULL
+        SELECT * FROM dbo.tbChatBotq WHERE EntryID = COALESCE(@RowFirstID, @RowLastID, @RowPreviousFromID, @RowNextFromID)
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
+        SELECT * FROM dbo.tbChatBotq ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
 CREATE SCHEMA [spSysTableBusinessRule]
 GO
 
@@ -58876,19 +60500,19 @@ CREATE PROCEDURE [spSysTableBusinessRule].[sp_BusinessRule_ALL] @UserEntryId int
 AS
     DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
     DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
-    SELECT * FROM dbo.tbBusinessRule ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    SELECT * FROM dbo.BusinessRules ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
 -- BusinessRule: RowFirst; RowLast
 CREATE PROCEDURE [spSysTableBusinessRule].[sp_BusinessRule_ROW] @UserEntryId int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @ID int = NULL, @LastID int = NULL
 AS
     IF COALESCE(@ID, @LastID) IS NOT NULL
-        SELECT * FROM dbo.tbBusinessRule WHERE EntryID = COALESCE(@ID, @LastID)
+        SELECT * FROM dbo.BusinessRules WHERE EntryID = COALESCE(@ID, @LastID)
     ELSE
     BEGIN
         DECLARE @Take int = 25
         DECLARE @Skip int = 0
-        SELECT * FROM dbo.tbBusinessRule ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+        SELECT * FROM dbo.BusinessRules ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
     END
 GO
 
@@ -58903,6 +60527,14 @@ AS
         DECLARE @Skip int = CASE WHEN @PageNumber > 1 THEN (@PageNumber - 1) * @Take ELSE 0 END
         SELECT * FROM dbo.PrepaidParkingZone WHERE (@ColourCode_1 IS NULL OR [ColourCode] >= @ColourCode_1) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
     END
+GO
+
+-- MeetingParticipant: Search
+CREATE PROCEDURE dbo.[Spt_MeetingParticipant_Search] @EntryID int = NULL, @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @MeetingFK_1 int = NULL, @MeetingFK_2 int = NULL, @ParticipantFK_1 int = NULL, @ParticipantFK_2 int = NULL, @EmployerFK_1 int = NULL, @EmployerFK_2 int = NULL, @DesignationFK_1 int = NULL, @DesignationFK_2 int = NULL, @PriorConfirmationHours_1 tinyint = NULL, @PriorConfirmationHours_2 tinyint = NULL, @Confirmation_1 datetime = NULL, @Confirmation_2 datetime = NULL, @ReceptionistFK_1 int = NULL, @ReceptionistFK_2 int = NULL, @ArrivalTime_1 datetime = NULL, @ArrivalTime_2 datetime = NULL, @TagId_1 nvarchar(4000) = NULL, @ExitTime_1 datetime = NULL, @ExitTime_2 datetime = NULL
+AS
+    DECLARE @Take int = 25
+    DECLARE @Skip int = 0
+    SELECT * FROM dbo.MeetingParticipant WHERE (@EntryID IS NULL OR [EntryID] = @EntryID) AND (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@MeetingFK_1 IS NULL OR [MeetingFK] >= @MeetingFK_1) AND (@MeetingFK_2 IS NULL OR [MeetingFK] <= @MeetingFK_2) AND (@ParticipantFK_1 IS NULL OR [ParticipantFK] >= @ParticipantFK_1) AND (@ParticipantFK_2 IS NULL OR [ParticipantFK] <= @ParticipantFK_2) AND (@EmployerFK_1 IS NULL OR [EmployerFK] >= @EmployerFK_1) AND (@EmployerFK_2 IS NULL OR [EmployerFK] <= @EmployerFK_2) AND (@DesignationFK_1 IS NULL OR [DesignationFK] >= @DesignationFK_1) AND (@DesignationFK_2 IS NULL OR [DesignationFK] <= @DesignationFK_2) AND (@PriorConfirmationHours_1 IS NULL OR [PriorConfirmationHours] >= @PriorConfirmationHours_1) AND (@PriorConfirmationHours_2 IS NULL OR [PriorConfirmationHours] <= @PriorConfirmationHours_2) AND (@Confirmation_1 IS NULL OR [Confirmation] >= @Confirmation_1) AND (@Confirmation_2 IS NULL OR [Confirmation] <= @Confirmation_2) AND (@ReceptionistFK_1 IS NULL OR [ReceptionistFK] >= @ReceptionistFK_1) AND (@ReceptionistFK_2 IS NULL OR [ReceptionistFK] <= @ReceptionistFK_2) AND (@ArrivalTime_1 IS NULL OR [ArrivalTime] >= @ArrivalTime_1) AND (@ArrivalTime_2 IS NULL OR [ArrivalTime] <= @ArrivalTime_2) AND (@TagId_1 IS NULL OR [TagId] >= @TagId_1) AND (@ExitTime_1 IS NULL OR [ExitTime] >= @ExitTime_1) AND (@ExitTime_2 IS NULL OR [ExitTime] <= @ExitTime_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
 -- TaxAuditComplaintType: by id
@@ -58934,6 +60566,19 @@ AS
     END
 GO
 
+-- TaxClearanceProcessingAction: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
+CREATE PROCEDURE dbo.[spTaxClearanceProcessingActionSelectAllPaged] @LUserID int = NULL, @LSessionID nvarchar(100) = NULL, @SearchWord nvarchar(4000) = NULL, @PageNumber int = NULL, @PageSize int = NULL, @EntryID int = NULL, @EntryIDPrevious int = NULL, @EntryIDNext int = NULL
+AS
+    IF COALESCE(@EntryID, @EntryIDPrevious, @EntryIDNext) IS NOT NULL
+        SELECT * FROM dbo.TaxClearanceProcessingAction WHERE EntryID = COALESCE(@EntryID, @EntryIDPrevious, @EntryIDNext)
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @PageNumber > 1 THEN (@PageNumber - 1) * @Take ELSE 0 END
+        SELECT * FROM dbo.TaxClearanceProcessingAction ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
 -- TaxNoticeAttachment: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
 CREATE PROCEDURE dbo.[spTaxNoticeAttachment_X] @EntryID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @RowFirst int = NULL, @RowLast int = NULL, @RowPrevious int = NULL, @RowNext int = NULL
 AS
@@ -58944,6 +60589,19 @@ AS
         DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
         DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
         SELECT * FROM dbo.TaxNoticeAttachment ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
+-- TodoChat: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search
+CREATE PROCEDURE dbo.[sptbAGE] @intUserFK int = NULL, @intSessionFK nvarchar(100) = NULL, @UpdateTemp nvarchar(4000) = NULL, @strSearch nvarchar(4000) = NULL, @pageNo int = NULL, @pageSize int = NULL, @intFirst nvarchar(4000) = NULL, @intStart int = NULL, @intLast nvarchar(4000) = NULL, @intPrevious nvarchar(4000) = NULL, @intNext nvarchar(4000) = NULL, @intEntryID_1 nvarchar(4000) = NULL, @intEntryID_2 nvarchar(4000) = NULL, @intTodoFK_1 nvarchar(4000) = NULL, @intTodoFK_2 nvarchar(4000) = NULL, @strMessage_1 nvarchar(4000) = NULL, @intSentBy_1 nvarchar(4000) = NULL, @intSentBy_2 nvarchar(4000) = NULL, @datDateSent_1 nvarchar(4000) = NULL, @datDateSent_2 nvarchar(4000) = NULL
+AS
+    IF @intStart IS NOT NULL
+        SELECT * FROM dbo.ToDoChat WHERE EntryID = @intStart
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @pageSize > 0 THEN @pageSize ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @pageNo > 1 THEN (@pageNo - 1) * @Take ELSE 0 END
+        SELECT * FROM dbo.ToDoChat ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
     END
 GO
 
@@ -58973,6 +60631,40 @@ AS
     END
 GO
 
+-- WhtOnContractRemittance: ALL; RowFirst; RowLast; RowNext; RowPrevious
+CREATE PROCEDURE dbo.[sptbWhtOnContractRemittance] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @p3 nvarchar(4000) = NULL, @WhoDunnit int = NULL, @Search nvarchar(4000) = NULL, @Pageno int = NULL, @PageSize int = NULL, @ControlIndex nvarchar(4000) = NULL, @ControlID int = NULL, @ToFirst int = NULL, @ToLast int = NULL, @ToPrevious int = NULL
+AS
+    IF COALESCE(@ControlID, @ToFirst, @ToLast, @ToPrevious) IS NOT NULL
+        SELECT * FROM dbo.tbWhtOnContractRemittance WHERE EntryID = COALESCE(@ControlID, @ToFirst, @ToLast, @ToPrevious)
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @Pageno > 1 THEN (@Pageno - 1) * @Take ELSE 0 END
+        SELECT * FROM dbo.tbWhtOnContractRemittance ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
+-- TelecomMast: Search
+CREATE PROCEDURE dbo.[spTelecomMast_Data] @UserID nvarchar(4000) = NULL, @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @BilledPropertyFK_1 int = NULL, @BilledPropertyFK_2 int = NULL, @MastId_1 nvarchar(4000) = NULL, @DateErected_1 datetime = NULL, @DateErected_2 datetime = NULL, @ErectedByFK_1 int = NULL, @ErectedByFK_2 int = NULL, @HeightInMetres_1 int = NULL, @HeightInMetres_2 int = NULL, @IsPotable_1 bit = NULL, @DateAbandoned_1 datetime = NULL, @DateAbandoned_2 datetime = NULL, @LastInspectionDate_1 datetime = NULL, @LastInspectionDate_2 datetime = NULL
+AS
+    DECLARE @Take int = 25
+    DECLARE @Skip int = 0
+    SELECT * FROM dbo.tbTelecomMast WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@BilledPropertyFK_1 IS NULL OR [BilledPropertyFK] >= @BilledPropertyFK_1) AND (@BilledPropertyFK_2 IS NULL OR [BilledPropertyFK] <= @BilledPropertyFK_2) AND (@MastId_1 IS NULL OR [MastId] >= @MastId_1) AND (@DateErected_1 IS NULL OR [DateErected] >= @DateErected_1) AND (@DateErected_2 IS NULL OR [DateErected] <= @DateErected_2) AND (@ErectedByFK_1 IS NULL OR [ErectedByFK] >= @ErectedByFK_1) AND (@ErectedByFK_2 IS NULL OR [ErectedByFK] <= @ErectedByFK_2) AND (@HeightInMetres_1 IS NULL OR [HeightInMetres] >= @HeightInMetres_1) AND (@HeightInMetres_2 IS NULL OR [HeightInMetres] <= @HeightInMetres_2) AND (@IsPotable_1 IS NULL OR [IsPotable] >= @IsPotable_1) AND (@DateAbandoned_1 IS NULL OR [DateAbandoned] >= @DateAbandoned_1) AND (@DateAbandoned_2 IS NULL OR [DateAbandoned] <= @DateAbandoned_2) AND (@LastInspectionDate_1 IS NULL OR [LastInspectionDate] >= @LastInspectionDate_1) AND (@LastInspectionDate_2 IS NULL OR [LastInspectionDate] <= @LastInspectionDate_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
+-- TelecomMast: by id
+CREATE PROCEDURE dbo.[spTelecomMastAll] @EntryID int = NULL
+AS
+    IF @EntryID IS NOT NULL
+        SELECT * FROM dbo.tbTelecomMast WHERE EntryID = @EntryID
+    ELSE
+    BEGIN
+        DECLARE @Take int = 25
+        DECLARE @Skip int = 0
+        SELECT * FROM dbo.tbTelecomMast ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
 -- WsGlobalPayTrans: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
 CREATE PROCEDURE dbo.[spToDataSetWsGlobalPayTrans] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @RecordId int = NULL, @Action nvarchar(4000) = NULL
 AS
@@ -58986,16 +60678,29 @@ AS
     END
 GO
 
+-- TodoChatAttachmentType: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
+CREATE PROCEDURE dbo.[spTodoChatAttachmentType_Search] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @FirstEntryID int = NULL, @LastEntryID int = NULL, @PreviousEntryID int = NULL, @NextEntryID int = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @TodoChatAttachmentTypeName_1 nvarchar(4000) = NULL, @IsRequired_1 bit = NULL
+AS
+    IF COALESCE(@FirstEntryID, @LastEntryID, @PreviousEntryID, @NextEntryID) IS NOT NULL
+        SELECT * FROM dbo.TodoChatAttachmentType WHERE EntryID = COALESCE(@FirstEntryID, @LastEntryID, @PreviousEntryID, @NextEntryID)
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
+        SELECT * FROM dbo.TodoChatAttachmentType WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@TodoChatAttachmentTypeName_1 IS NULL OR [TodoChatAttachmentTypeName] >= @TodoChatAttachmentTypeName_1) AND (@IsRequired_1 IS NULL OR [IsRequired] >= @IsRequired_1) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
 -- TruckRouting: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
 CREATE PROCEDURE dbo.[spTruckRouting] @userEntryID int = NULL, @sessionID nvarchar(100) = NULL, @searchQuery nvarchar(4000) = NULL, @action nvarchar(4000) = NULL, @pageNo nvarchar(4000) = NULL, @pageSize nvarchar(4000) = NULL, @id int = NULL
 AS
     IF @id IS NOT NULL
-        SELECT * FROM dbo.TruckRouting WHERE EntryID = @id
+        SELECT * FROM dbo.[TruckRouting] WHERE EntryID = @id
     ELSE
     BEGIN
         DECLARE @Take int = 25
         DECLARE @Skip int = 0
-        SELECT * FROM dbo.TruckRouting ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+        SELECT * FROM dbo.[TruckRouting] ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
     END
 GO
 
@@ -59187,10 +60892,10 @@ CREATE PROCEDURE dbo.[spVerificationAuthorisationSysData] @UserEntryID int = NUL
 AS
     DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
     DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
-    SELECT * FROM dbo.tbVerificationAuthorisation ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    SELECT * FROM dbo.VerificationAuthorisation ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
--- VerificationLog: ALL; RowFirst; RowLast; RowNext; RowPrevious
+-- VerificationLog: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
 CREATE PROCEDURE dbo.[spVerificationLog_LIST_Page] @UserEntryID int = NULL, @Session_SessionID nvarchar(100) = NULL, @search nvarchar(4000) = NULL, @pageNo int = NULL, @pageSize int = NULL, @FirstID int = NULL, @LastID int = NULL, @PreviousID int = NULL, @NextID int = NULL
 AS
     IF COALESCE(@FirstID, @LastID, @PreviousID, @NextID) IS NOT NULL
@@ -59449,6 +61154,14 @@ AS
     SELECT * FROM dbo.ErpWhtRemittance ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
+-- WsAccessApi: Search
+CREATE PROCEDURE dbo.[spWsAccessApi_Select] @UserID nvarchar(4000) = NULL, @SessionID int = NULL, @AccessLevel nvarchar(100) = NULL, @EntryID int = NULL, @EntryID_2 int = NULL, @FunctionName nvarchar(4000) = NULL, @HttpEndPoint nvarchar(4000) = NULL, @HttpMethod nvarchar(4000) = NULL, @XmlRoot nvarchar(4000) = NULL, @XmlRootHdr nvarchar(4000) = NULL, @XmlRootIn nvarchar(4000) = NULL, @XmlRootOut nvarchar(4000) = NULL, @Notes nvarchar(4000) = NULL, @HttpResponseEndPoint nvarchar(4000) = NULL
+AS
+    DECLARE @Take int = 25
+    DECLARE @Skip int = 0
+    SELECT * FROM dbo.tbWsAccessApi WHERE (@EntryID IS NULL OR [EntryID] = @EntryID) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@FunctionName IS NULL OR [FunctionName] LIKE '%' + @FunctionName + '%') AND (@HttpEndPoint IS NULL OR [HttpEndPoint] LIKE '%' + @HttpEndPoint + '%') AND (@HttpMethod IS NULL OR [HttpMethod] LIKE '%' + @HttpMethod + '%') AND (@XmlRoot IS NULL OR [XmlRoot] LIKE '%' + @XmlRoot + '%') AND (@XmlRootHdr IS NULL OR [XmlRootHdr] LIKE '%' + @XmlRootHdr + '%') AND (@XmlRootIn IS NULL OR [XmlRootIn] LIKE '%' + @XmlRootIn + '%') AND (@XmlRootOut IS NULL OR [XmlRootOut] LIKE '%' + @XmlRootOut + '%') AND (@Notes IS NULL OR [Notes] LIKE '%' + @Notes + '%') AND (@HttpResponseEndPoint IS NULL OR [HttpResponseEndPoint] LIKE '%' + @HttpResponseEndPoint + '%') ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
 -- WsBankApi: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
 CREATE PROCEDURE dbo.[spWsBankApiData] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @OtherKeyValues nvarchar(4000) = NULL, @RelatedID int = NULL
 AS
@@ -59459,6 +61172,19 @@ AS
         DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
         DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
         SELECT * FROM dbo.PublicProviders ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
+-- WsEcoApi: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
+CREATE PROCEDURE dbo.[spWsEcoApi_Select] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @Action nvarchar(4000) = NULL, @Id int = NULL
+AS
+    IF @Id IS NOT NULL
+        SELECT * FROM dbo.tbWsEcoApi WHERE EntryID = @Id
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
+        SELECT * FROM dbo.tbWsEcoApi ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
     END
 GO
 
@@ -59706,6 +61432,14 @@ AS
     END
 GO
 
+-- WsWrittenPaymentTrans: Search
+CREATE PROCEDURE dbo.[ssWrittenPaymentTrans] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @p3 int = NULL, @p4 int = NULL, @p5 int = NULL, @p6 int = NULL, @p7 nvarchar(4000) = NULL, @p8 nvarchar(4000) = NULL, @p9 nvarchar(4000) = NULL, @p10 nvarchar(4000) = NULL, @p11 nvarchar(4000) = NULL, @p12 nvarchar(4000) = NULL, @p13 nvarchar(4000) = NULL, @p14 nvarchar(4000) = NULL, @p15 nvarchar(4000) = NULL, @p16 nvarchar(4000) = NULL, @p17 nvarchar(4000) = NULL, @p18 nvarchar(4000) = NULL, @p19 int = NULL, @p20 int = NULL, @p21 nvarchar(4000) = NULL, @p22 nvarchar(4000) = NULL, @p23 nvarchar(4000) = NULL, @p24 nvarchar(4000) = NULL, @p25 int = NULL, @p26 int = NULL, @p27 int = NULL, @p28 int = NULL
+AS
+    DECLARE @Take int = 25
+    DECLARE @Skip int = 0
+    SELECT * FROM dbo.tbWsWrittenPaymentTrans ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
 -- WasteCharge: Search
 CREATE PROCEDURE dbo.[st_Data_WasteCharge] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @AddressLocationFK_1 int = NULL, @AddressLocationFK_2 int = NULL, @OccupantFK_1 int = NULL, @OccupantFK_2 int = NULL, @PropertyUsageFK_1 int = NULL, @PropertyUsageFK_2 int = NULL, @ActualOccupants_1 int = NULL, @ActualOccupants_2 int = NULL, @StartDate_1 datetime = NULL, @StartDate_2 datetime = NULL, @EndDate_1 datetime = NULL, @EndDate_2 datetime = NULL, @AmountDue_1 decimal(18,2) = NULL, @AmountDue_2 decimal(18,2) = NULL, @DueDate_1 datetime = NULL, @DueDate_2 datetime = NULL, @BillDetailsFK_1 int = NULL, @BillDetailsFK_2 int = NULL
 AS
@@ -59843,7 +61577,7 @@ CREATE PROCEDURE [StoredProcedures].[RevenueAccount_Search] @UserEntryID int = N
 AS
     DECLARE @Take int = 25
     DECLARE @Skip int = 0
-    SELECT * FROM dbo.tbRevenueAccount ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    SELECT * FROM dbo.LReveneAccount ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
 -- RulingType: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
@@ -59930,6 +61664,14 @@ AS
     SELECT * FROM dbo.StudentRegistration WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@SchoolYearFK_1 IS NULL OR [SchoolYearFK] >= @SchoolYearFK_1) AND (@SchoolYearFK_2 IS NULL OR [SchoolYearFK] <= @SchoolYearFK_2) AND (@StudentFK_1 IS NULL OR [StudentFK] >= @StudentFK_1) AND (@StudentFK_2 IS NULL OR [StudentFK] <= @StudentFK_2) AND (@DateEnrolled_1 IS NULL OR [DateEnrolled] >= @DateEnrolled_1) AND (@DateEnrolled_2 IS NULL OR [DateEnrolled] <= @DateEnrolled_2) AND (@DateExited_1 IS NULL OR [DateExited] >= @DateExited_1) AND (@DateExited_2 IS NULL OR [DateExited] <= @DateExited_2) AND (@StudentExitModeFK_1 IS NULL OR [StudentExitModeFK] >= @StudentExitModeFK_1) AND (@StudentExitModeFK_2 IS NULL OR [StudentExitModeFK] <= @StudentExitModeFK_2) AND (@Notes_1 IS NULL OR [Notes] >= @Notes_1) AND (@BillingServiceItemFK_1 IS NULL OR [BillingServiceItemFK] >= @BillingServiceItemFK_1) AND (@BillingServiceItemFK_2 IS NULL OR [BillingServiceItemFK] <= @BillingServiceItemFK_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
+-- Support: Search
+CREATE PROCEDURE dbo.[Support_Search_SEARCH_Support] @sUserEntryID int = NULL, @sSessionID nvarchar(100) = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @ReportedBy_1 int = NULL, @ReportedBy_2 int = NULL, @CustomerAffectedFK_1 int = NULL, @CustomerAffectedFK_2 int = NULL, @IssueCategoryFK_1 int = NULL, @IssueCategoryFK_2 int = NULL, @IssueSummary_1 nvarchar(4000) = NULL, @ParentFK_1 int = NULL, @ParentFK_2 int = NULL, @PriorityFK_1 int = NULL, @PriorityFK_2 int = NULL, @ChatGroupFK_1 int = NULL, @ChatGroupFK_2 int = NULL, @DateResolved_1 datetime = NULL, @DateResolved_2 datetime = NULL, @ReviewedByFK_1 int = NULL, @ReviewedByFK_2 int = NULL, @DateReviewed_1 datetime = NULL, @DateReviewed_2 datetime = NULL, @ConfirmedBy_1 int = NULL, @ConfirmedBy_2 int = NULL, @DateConfirmed_1 datetime = NULL, @DateConfirmed_2 datetime = NULL, @ProjectFK_1 int = NULL, @ProjectFK_2 int = NULL, @AddressLocationFK_1 int = NULL, @AddressLocationFK_2 int = NULL, @ClientFK_1 int = NULL, @ClientFK_2 int = NULL, @BillDetailsFK_1 int = NULL, @BillDetailsFK_2 int = NULL
+AS
+    DECLARE @Take int = 25
+    DECLARE @Skip int = 0
+    SELECT * FROM dbo.Support WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@ReportedBy_1 IS NULL OR [ReportedBy] >= @ReportedBy_1) AND (@ReportedBy_2 IS NULL OR [ReportedBy] <= @ReportedBy_2) AND (@CustomerAffectedFK_1 IS NULL OR [CustomerAffectedFK] >= @CustomerAffectedFK_1) AND (@CustomerAffectedFK_2 IS NULL OR [CustomerAffectedFK] <= @CustomerAffectedFK_2) AND (@IssueCategoryFK_1 IS NULL OR [IssueCategoryFK] >= @IssueCategoryFK_1) AND (@IssueCategoryFK_2 IS NULL OR [IssueCategoryFK] <= @IssueCategoryFK_2) AND (@IssueSummary_1 IS NULL OR [IssueSummary] >= @IssueSummary_1) AND (@ParentFK_1 IS NULL OR [ParentFK] >= @ParentFK_1) AND (@ParentFK_2 IS NULL OR [ParentFK] <= @ParentFK_2) AND (@PriorityFK_1 IS NULL OR [PriorityFK] >= @PriorityFK_1) AND (@PriorityFK_2 IS NULL OR [PriorityFK] <= @PriorityFK_2) AND (@ChatGroupFK_1 IS NULL OR [ChatGroupFK] >= @ChatGroupFK_1) AND (@ChatGroupFK_2 IS NULL OR [ChatGroupFK] <= @ChatGroupFK_2) AND (@DateResolved_1 IS NULL OR [DateResolved] >= @DateResolved_1) AND (@DateResolved_2 IS NULL OR [DateResolved] <= @DateResolved_2) AND (@ReviewedByFK_1 IS NULL OR [ReviewedByFK] >= @ReviewedByFK_1) AND (@ReviewedByFK_2 IS NULL OR [ReviewedByFK] <= @ReviewedByFK_2) AND (@DateReviewed_1 IS NULL OR [DateReviewed] >= @DateReviewed_1) AND (@DateReviewed_2 IS NULL OR [DateReviewed] <= @DateReviewed_2) AND (@ConfirmedBy_1 IS NULL OR [ConfirmedBy] >= @ConfirmedBy_1) AND (@ConfirmedBy_2 IS NULL OR [ConfirmedBy] <= @ConfirmedBy_2) AND (@DateConfirmed_1 IS NULL OR [DateConfirmed] >= @DateConfirmed_1) AND (@DateConfirmed_2 IS NULL OR [DateConfirmed] <= @DateConfirmed_2) AND (@ProjectFK_1 IS NULL OR [ProjectFK] >= @ProjectFK_1) AND (@ProjectFK_2 IS NULL OR [ProjectFK] <= @ProjectFK_2) AND (@AddressLocationFK_1 IS NULL OR [AddressLocationFK] >= @AddressLocationFK_1) AND (@AddressLocationFK_2 IS NULL OR [AddressLocationFK] <= @AddressLocationFK_2) AND (@ClientFK_1 IS NULL OR [ClientFK] >= @ClientFK_1) AND (@ClientFK_2 IS NULL OR [ClientFK] <= @ClientFK_2) AND (@BillDetailsFK_1 IS NULL OR [BillDetailsFK] >= @BillDetailsFK_1) AND (@BillDetailsFK_2 IS NULL OR [BillDetailsFK] <= @BillDetailsFK_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
 -- SupportKbAttachment: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
 CREATE PROCEDURE dbo.[SupportKbAttachment_SysData] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @p3 nvarchar(4000) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @p7 nvarchar(4000) = NULL, @p8 int = NULL, @p9 nvarchar(4000) = NULL, @p10 nvarchar(4000) = NULL, @p11 int = NULL, @p12 nvarchar(4000) = NULL, @p13 nvarchar(4000) = NULL, @p14 int = NULL, @p15 nvarchar(4000) = NULL, @p16 nvarchar(4000) = NULL, @p17 nvarchar(4000) = NULL, @p18 nvarchar(4000) = NULL, @p19 nvarchar(4000) = NULL, @p20 int = NULL, @p21 nvarchar(4000) = NULL, @p22 nvarchar(4000) = NULL, @p23 int = NULL, @p24 nvarchar(4000) = NULL, @p25 nvarchar(4000) = NULL, @p26 nvarchar(4000) = NULL, @p27 nvarchar(4000) = NULL, @p28 nvarchar(4000) = NULL, @p29 nvarchar(4000) = NULL, @p30 nvarchar(4000) = NULL, @p31 nvarchar(4000) = NULL, @p32 int = NULL, @p33 nvarchar(4000) = NULL, @p34 nvarchar(4000) = NULL, @p35 int = NULL
 AS
@@ -59965,14 +61707,6 @@ AS
     DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
     DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
     SELECT * FROM dbo.Corporate ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
-GO
-
--- CacCompanyLienDiscount: by id
-CREATE PROCEDURE dbo.[sweep913] 
-AS
-    DECLARE @Take int = 25
-    DECLARE @Skip int = 0
-    SELECT * FROM dbo.CacCompanyLienDiscount ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
 -- DrivingLicense: ALL; RowFirst; RowLast; RowNext; RowPrevious
@@ -60235,7 +61969,7 @@ AS
     END
 GO
 
--- CorrespondenceAttachmentType: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search
+-- CorrespondenceAttachmentType: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
 CREATE PROCEDURE dbo.[sys_DataSP_List] @p1 nvarchar(4000) = NULL, @p2 nvarchar(4000) = NULL, @p3 nvarchar(4000) = NULL, @p4 nvarchar(4000) = NULL, @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @RowFirst int = NULL, @RowLast int = NULL, @RowPrevious int = NULL, @RowNext int = NULL
 AS
     IF COALESCE(@RowFirst, @RowLast, @RowPrevious, @RowNext) IS NOT NULL
@@ -60374,6 +62108,27 @@ AS
     SELECT * FROM dbo.tbSearchWarrantProcessing WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@SearchWarrantFK_1 IS NULL OR [SearchWarrantFK] >= @SearchWarrantFK_1) AND (@SearchWarrantFK_2 IS NULL OR [SearchWarrantFK] <= @SearchWarrantFK_2) AND (@SearchWarrantProcessingActionFK_1 IS NULL OR [SearchWarrantProcessingActionFK] >= @SearchWarrantProcessingActionFK_1) AND (@SearchWarrantProcessingActionFK_2 IS NULL OR [SearchWarrantProcessingActionFK] <= @SearchWarrantProcessingActionFK_2) AND (@ActionBy_1 IS NULL OR [ActionBy] >= @ActionBy_1) AND (@ActionBy_2 IS NULL OR [ActionBy] <= @ActionBy_2) AND (@DateStarted_1 IS NULL OR [DateStarted] >= @DateStarted_1) AND (@DateCompleted_1 IS NULL OR [DateCompleted] >= @DateCompleted_1) AND (@Notes_1 IS NULL OR [Notes] >= @Notes_1) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
+-- HealthInsuranceHospital: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
+CREATE PROCEDURE dbo.[Sys_Select] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @p3 nvarchar(4000) = NULL, @p4 nvarchar(4000) = NULL, @PageNo int = NULL, @p6 nvarchar(4000) = NULL
+AS
+    DECLARE @Take int = 25
+    DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
+    SELECT * FROM dbo.HealthInsuranceHospital ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
+-- ComplianceVisitAttachment: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
+CREATE PROCEDURE dbo.[sys_sp_ComplianceVisitAttachment_A] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @SearchPhrase nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @RowIdentifier int = NULL, @Sys_ToDo nvarchar(4000) = NULL
+AS
+    IF @RowIdentifier IS NOT NULL
+        SELECT * FROM dbo.ComplianceVisitAttachment WHERE EntryID = @RowIdentifier
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
+        SELECT * FROM dbo.ComplianceVisitAttachment ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
 -- VehicleOwnershipChangeProcessingException: ALL; RowFirst; RowLast; RowNext; RowPrevious
 CREATE PROCEDURE dbo.[Sys_VehicleOwnershipChangeProcessingException] @UserID int = NULL, @SessionID nvarchar(100) = NULL, @search nvarchar(4000) = NULL, @page int = NULL, @pagesize int = NULL, @op_first int = NULL, @op_last int = NULL, @op_previous int = NULL, @op_next int = NULL
 AS
@@ -60393,6 +62148,19 @@ AS
     DECLARE @Take int = 25
     DECLARE @Skip int = 0
     SELECT * FROM dbo.tbVehicleTestAttachmentType WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@VehicleTestAttachmentTypeName_1 IS NULL OR [VehicleTestAttachmentTypeName] >= @VehicleTestAttachmentTypeName_1) AND (@IsRequired_1 IS NULL OR [IsRequired] >= @IsRequired_1) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
+-- Todo: by id
+CREATE PROCEDURE dbo.[Sys_Web_Chat_Todo] @p1 int = NULL, @EntryID int = NULL
+AS
+    IF @EntryID IS NOT NULL
+        SELECT * FROM dbo.Sys_Web_Chat_Todo WHERE EntryID = @EntryID
+    ELSE
+    BEGIN
+        DECLARE @Take int = 25
+        DECLARE @Skip int = 0
+        SELECT * FROM dbo.Sys_Web_Chat_Todo ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
 GO
 
 -- AddressBuilding: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
@@ -60443,12 +62211,33 @@ AS
     END
 GO
 
+-- ComplianceVisitAttachment: Search
+CREATE PROCEDURE dbo.[sysComplianceVisitAttachment] @p1 nvarchar(4000) = NULL, @MyUserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @incEntryID nvarchar(4000) = NULL, @incEntryID_2 nvarchar(4000) = NULL, @incComplianceVisitFK nvarchar(4000) = NULL, @incComplianceVisitFK_2 nvarchar(4000) = NULL, @incFilename nvarchar(4000) = NULL, @incFileSize nvarchar(4000) = NULL, @incFileSize_2 nvarchar(4000) = NULL, @incMimeType nvarchar(4000) = NULL, @incNotes nvarchar(4000) = NULL, @incAttachmentType nvarchar(4000) = NULL, @incAttachmentType_2 nvarchar(4000) = NULL
+AS
+    DECLARE @Take int = 25
+    DECLARE @Skip int = 0
+    SELECT * FROM dbo.ComplianceVisitAttachment ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
+-- ComplianceVisitAttachmentType: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
+CREATE PROCEDURE dbo.[sysComplianceVisitAttachmentType] @PageNo int = NULL, @MyUserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNumber int = NULL, @PageSize int = NULL, @FindPk int = NULL, @incEntryID nvarchar(4000) = NULL, @incEntryID_2 nvarchar(4000) = NULL, @incComplianceVisitAttachmentTypeName nvarchar(4000) = NULL, @incIsRequired nvarchar(4000) = NULL
+AS
+    IF @FindPk IS NOT NULL
+        SELECT * FROM dbo.ComplianceVisitAttachmentType WHERE EntryID = @FindPk
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
+        SELECT * FROM dbo.ComplianceVisitAttachmentType ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
 -- NoncorporateTaxClassification: Search
 CREATE PROCEDURE dbo.[sysCreateData_tbNoncorporateTaxClassification] @pUserEntryID int = NULL, @pSessionID nvarchar(4000) = NULL
 AS
     DECLARE @Take int = 25
     DECLARE @Skip int = 0
-    SELECT * FROM dbo.V_NoncorporateTaxClassification ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    SELECT * FROM dbo.USP_NoncorporateTaxClassification_INSERT ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
 -- NoncorporateType: ALL; RowFirst; RowLast; RowNext; RowPrevious
@@ -60538,6 +62327,17 @@ AS
         DECLARE @Skip int = 0
         SELECT * FROM dbo.VesselRegisterAppnProcessing ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
     END
+GO
+
+CREATE SCHEMA [SysData.SP]
+GO
+
+-- WsZbGetStatementTrans: Search
+CREATE PROCEDURE [SysData.SP].[WsZbGetStatementTrans_Search] @PermID int = NULL, @SessionID nvarchar(100) = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @WsZbGetStatementFK_1 int = NULL, @WsZbGetStatementFK_2 int = NULL, @ReferenceNo_1 nvarchar(4000) = NULL, @TransDate_1 datetime = NULL, @TransDate_2 datetime = NULL, @ValueDate_1 datetime = NULL, @ValueDate_2 datetime = NULL, @DrCr_1 nvarchar(4000) = NULL, @Amt_1 decimal(18,2) = NULL, @Amt_2 decimal(18,2) = NULL, @DebitAmt_1 decimal(18,2) = NULL, @DebitAmt_2 decimal(18,2) = NULL, @CreditAmt_1 decimal(18,2) = NULL, @CreditAmt_2 decimal(18,2) = NULL, @Uncleared_1 decimal(18,2) = NULL, @Uncleared_2 decimal(18,2) = NULL, @DrBalance_1 decimal(18,2) = NULL, @DrBalance_2 decimal(18,2) = NULL, @CrBalance_1 decimal(18,2) = NULL, @CrBalance_2 decimal(18,2) = NULL, @Description_1 nvarchar(4000) = NULL, @Ptid_1 nvarchar(4000) = NULL, @PosterID_1 nvarchar(4000) = NULL, @PosterName_1 nvarchar(4000) = NULL, @TranCode_1 nvarchar(4000) = NULL, @ItemType_1 nvarchar(4000) = NULL, @OriginID_1 nvarchar(4000) = NULL, @CheckNo_1 nvarchar(4000) = NULL, @ParentPtid_1 nvarchar(4000) = NULL, @SupervisorID_1 nvarchar(4000) = NULL, @TfrAcctNo_1 nvarchar(4000) = NULL, @TfrAcctType_1 nvarchar(4000) = NULL, @PostingBranchNo_1 nvarchar(4000) = NULL, @PostingBranchName_1 nvarchar(4000) = NULL, @PostingTime_1 datetime = NULL, @PostingTime_2 datetime = NULL, @ChannelID_1 nvarchar(4000) = NULL, @TransPartyBankSortcode_1 nvarchar(4000) = NULL, @TransPartyBankAccountNumber_1 nvarchar(4000) = NULL, @TransPartyEmailCsv_1 nvarchar(4000) = NULL, @TransPartyPhoneCsv_1 nvarchar(4000) = NULL, @TransPartyBankAccountFK_1 int = NULL, @TransPartyBankAccountFK_2 int = NULL
+AS
+    DECLARE @Take int = 25
+    DECLARE @Skip int = 0
+    SELECT * FROM dbo.WsZbGetStatementTrans WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@WsZbGetStatementFK_1 IS NULL OR [WsZbGetStatementFK] >= @WsZbGetStatementFK_1) AND (@WsZbGetStatementFK_2 IS NULL OR [WsZbGetStatementFK] <= @WsZbGetStatementFK_2) AND (@ReferenceNo_1 IS NULL OR [ReferenceNo] >= @ReferenceNo_1) AND (@TransDate_1 IS NULL OR [TransDate] >= @TransDate_1) AND (@TransDate_2 IS NULL OR [TransDate] <= @TransDate_2) AND (@ValueDate_1 IS NULL OR [ValueDate] >= @ValueDate_1) AND (@ValueDate_2 IS NULL OR [ValueDate] <= @ValueDate_2) AND (@DrCr_1 IS NULL OR [DrCr] >= @DrCr_1) AND (@Amt_1 IS NULL OR [Amt] >= @Amt_1) AND (@Amt_2 IS NULL OR [Amt] <= @Amt_2) AND (@DebitAmt_1 IS NULL OR [DebitAmt] >= @DebitAmt_1) AND (@DebitAmt_2 IS NULL OR [DebitAmt] <= @DebitAmt_2) AND (@CreditAmt_1 IS NULL OR [CreditAmt] >= @CreditAmt_1) AND (@CreditAmt_2 IS NULL OR [CreditAmt] <= @CreditAmt_2) AND (@Uncleared_1 IS NULL OR [Uncleared] >= @Uncleared_1) AND (@Uncleared_2 IS NULL OR [Uncleared] <= @Uncleared_2) AND (@DrBalance_1 IS NULL OR [DrBalance] >= @DrBalance_1) AND (@DrBalance_2 IS NULL OR [DrBalance] <= @DrBalance_2) AND (@CrBalance_1 IS NULL OR [CrBalance] >= @CrBalance_1) AND (@CrBalance_2 IS NULL OR [CrBalance] <= @CrBalance_2) AND (@Description_1 IS NULL OR [Description] >= @Description_1) AND (@Ptid_1 IS NULL OR [Ptid] >= @Ptid_1) AND (@PosterID_1 IS NULL OR [PosterID] >= @PosterID_1) AND (@PosterName_1 IS NULL OR [PosterName] >= @PosterName_1) AND (@TranCode_1 IS NULL OR [TranCode] >= @TranCode_1) AND (@ItemType_1 IS NULL OR [ItemType] >= @ItemType_1) AND (@OriginID_1 IS NULL OR [OriginID] >= @OriginID_1) AND (@CheckNo_1 IS NULL OR [CheckNo] >= @CheckNo_1) AND (@ParentPtid_1 IS NULL OR [ParentPtid] >= @ParentPtid_1) AND (@SupervisorID_1 IS NULL OR [SupervisorID] >= @SupervisorID_1) AND (@TfrAcctNo_1 IS NULL OR [TfrAcctNo] >= @TfrAcctNo_1) AND (@TfrAcctType_1 IS NULL OR [TfrAcctType] >= @TfrAcctType_1) AND (@PostingBranchNo_1 IS NULL OR [PostingBranchNo] >= @PostingBranchNo_1) AND (@PostingBranchName_1 IS NULL OR [PostingBranchName] >= @PostingBranchName_1) AND (@PostingTime_1 IS NULL OR [PostingTime] >= @PostingTime_1) AND (@PostingTime_2 IS NULL OR [PostingTime] <= @PostingTime_2) AND (@ChannelID_1 IS NULL OR [ChannelID] >= @ChannelID_1) AND (@TransPartyBankSortcode_1 IS NULL OR [TransPartyBankSortcode] >= @TransPartyBankSortcode_1) AND (@TransPartyBankAccountNumber_1 IS NULL OR [TransPartyBankAccountNumber] >= @TransPartyBankAccountNumber_1) AND (@TransPartyEmailCsv_1 IS NULL OR [TransPartyEmailCsv] >= @TransPartyEmailCsv_1) AND (@TransPartyPhoneCsv_1 IS NULL OR [TransPartyPhoneCsv] >= @TransPartyPhoneCsv_1) AND (@TransPartyBankAccountFK_1 IS NULL OR [TransPartyBankAccountFK] >= @TransPartyBankAccountFK_1) AND (@TransPartyBankAccountFK_2 IS NULL OR [TransPartyBankAccountFK] <= @TransPartyBankAccountFK_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
 -- OverTimeProcessingAction: Search
@@ -60677,6 +62477,19 @@ AS
     END
 GO
 
+-- ProcessingCharge: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
+CREATE PROCEDURE dbo.[SysData_BM] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @SearchMode int = NULL, @SearchStatement nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @NavMode nvarchar(4000) = NULL, @CurrentID int = NULL
+AS
+    IF @CurrentID IS NOT NULL
+        SELECT * FROM dbo.ScannedDocs WHERE EntryID = @CurrentID
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @SearchMode > 1 THEN (@SearchMode - 1) * @Take ELSE 0 END
+        SELECT * FROM dbo.ScannedDocs ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
 -- CreditNotesTransaction: Search
 CREATE PROCEDURE dbo.[sysData_CreditNotesTransaction_Select] @UserLoginEntryID int = NULL, @UserSessionID nvarchar(100) = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @Debit_1 int = NULL, @Debit_2 int = NULL, @TransDate_1 datetime = NULL, @TransDate_2 datetime = NULL, @TransRef_1 nvarchar(4000) = NULL, @JobFK_1 int = NULL, @JobFK_2 int = NULL, @Amount_1 decimal(18,2) = NULL, @Amount_2 decimal(18,2) = NULL, @ValueDate_1 datetime = NULL, @ValueDate_2 datetime = NULL, @Credit_1 int = NULL, @Credit_2 int = NULL, @Quantity_1 int = NULL, @Quantity_2 int = NULL, @UnitsOfMeasureFK_1 int = NULL, @UnitsOfMeasureFK_2 int = NULL, @PostingChartFK_1 int = NULL, @PostingChartFK_2 int = NULL, @Notes_1 nvarchar(4000) = NULL
 AS
@@ -60735,6 +62548,19 @@ AS
     SELECT * FROM dbo.tbEmployeeVerification WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@EmployeeFK_1 IS NULL OR [EmployeeFK] >= @EmployeeFK_1) AND (@EmployeeFK_2 IS NULL OR [EmployeeFK] <= @EmployeeFK_2) AND (@VerifiedByFK_1 IS NULL OR [VerifiedByFK] >= @VerifiedByFK_1) AND (@VerifiedByFK_2 IS NULL OR [VerifiedByFK] <= @VerifiedByFK_2) AND (@VerifiedOn_1 IS NULL OR [VerifiedOn] >= @VerifiedOn_1) AND (@VerifiedOn_2 IS NULL OR [VerifiedOn] <= @VerifiedOn_2) AND (@VerificationModeFK_1 IS NULL OR [VerificationModeFK] >= @VerificationModeFK_1) AND (@VerificationModeFK_2 IS NULL OR [VerificationModeFK] <= @VerificationModeFK_2) AND (@HashKey_1 IS NULL OR [HashKey] >= @HashKey_1) AND (@IsVerifiedOk_1 IS NULL OR [IsVerifiedOk] >= @IsVerifiedOk_1) AND (@Notes_1 IS NULL OR [Notes] >= @Notes_1) AND (@VerificationRoleFK_1 IS NULL OR [VerificationRoleFK] >= @VerificationRoleFK_1) AND (@VerificationRoleFK_2 IS NULL OR [VerificationRoleFK] <= @VerificationRoleFK_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
+-- CourseAssignment: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
+CREATE PROCEDURE dbo.[SysData_GetCourseAssignment] @UV int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @FirstOf int = NULL, @LastOf int = NULL, @PreviousOf int = NULL, @NextOf int = NULL
+AS
+    IF COALESCE(@FirstOf, @LastOf, @PreviousOf, @NextOf) IS NOT NULL
+        SELECT * FROM dbo.CourseAssignment WHERE EntryID = COALESCE(@FirstOf, @LastOf, @PreviousOf, @NextOf)
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
+        SELECT * FROM dbo.CourseAssignment ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
 -- EmployeeVerificationAttachmentType: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
 CREATE PROCEDURE dbo.[SysData_GetPage] @paramUserEntryID int = NULL, @paramSessionID nvarchar(100) = NULL, @tableName nvarchar(4000) = NULL, @search nvarchar(4000) = NULL, @pageNo int = NULL, @pageSize int = NULL, @FirstID int = NULL, @LastID int = NULL, @PreviousID int = NULL, @NextID int = NULL, @filterEntryID_1 nvarchar(4000) = NULL, @filterEntryID_2 nvarchar(4000) = NULL, @filterEmployeeVerificationAttachmentTypeName_1 nvarchar(4000) = NULL, @filterIsRequired_1 nvarchar(4000) = NULL
 AS
@@ -60785,6 +62611,14 @@ AS
     SELECT * FROM dbo.JobAuditFees ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
+-- CustomsDuty: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
+CREATE PROCEDURE dbo.[SysData_Sel] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @p3 nvarchar(4000) = NULL, @p4 nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL
+AS
+    DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
+    DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
+    SELECT * FROM dbo.CustomsDutyO ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
 -- SoftwareLicenseDeployed: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
 CREATE PROCEDURE dbo.[SysData_SoftwareLicenseDeployed] @Mode nvarchar(4000) = NULL, @UserId int = NULL, @SessionId nvarchar(100) = NULL, @SearchPhrase nvarchar(4000) = NULL, @Page int = NULL, @PageSize int = NULL, @CurrentId int = NULL
 AS
@@ -60796,6 +62630,14 @@ AS
         DECLARE @Skip int = CASE WHEN @Page > 1 THEN (@Page - 1) * @Take ELSE 0 END
         SELECT * FROM core.sp_SoftwareLicenseDeployed_Create ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
     END
+GO
+
+-- MembershipNoncorporateBillingPayments: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
+CREATE PROCEDURE dbo.[SYSDATA_SP_PAYMENTS] @PageNo int = NULL, @p2 nvarchar(4000) = NULL, @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @p5 nvarchar(4000) = NULL, @Search nvarchar(4000) = NULL, @p7 int = NULL, @PageSize int = NULL
+AS
+    DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
+    DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
+    SELECT * FROM dbo.tbMembershipNoncorporateBillingPayments ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
 -- StaffAttendanceAttachment: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
@@ -60903,16 +62745,35 @@ AS
     END
 GO
 
+-- BankChargesType: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
+CREATE PROCEDURE dbo.[SysDataBankChargesType] @p1 nvarchar(4000) = NULL, @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @p7 int = NULL, @p8 int = NULL, @p9 int = NULL
+AS
+    DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
+    DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
+    SELECT * FROM dbo.BankChargesType ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
+CREATE SCHEMA [SysDataBLL]
+GO
+
+-- JobVehicleLicense: Search
+CREATE PROCEDURE [SysDataBLL].[GetJobVehicleLicenseSearchData] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @JobFK_1 int = NULL, @JobFK_2 int = NULL, @VehicleLicenseFK_1 int = NULL, @VehicleLicenseFK_2 int = NULL, @Amount_1 decimal(18,2) = NULL, @Amount_2 decimal(18,2) = NULL, @CurrencyFK_1 int = NULL, @CurrencyFK_2 int = NULL, @TransDate_1 datetime = NULL, @TransDate_2 datetime = NULL, @Reference_1 nvarchar(4000) = NULL, @Notes_1 nvarchar(4000) = NULL, @CostAllocation_1 int = NULL, @CostAllocation_2 int = NULL, @ItemCount_1 int = NULL, @ItemCount_2 int = NULL
+AS
+    DECLARE @Take int = 25
+    DECLARE @Skip int = 0
+    SELECT * FROM dbo.tbJobVehicleLicense WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@JobFK_1 IS NULL OR [JobFK] >= @JobFK_1) AND (@JobFK_2 IS NULL OR [JobFK] <= @JobFK_2) AND (@VehicleLicenseFK_1 IS NULL OR [VehicleLicenseFK] >= @VehicleLicenseFK_1) AND (@VehicleLicenseFK_2 IS NULL OR [VehicleLicenseFK] <= @VehicleLicenseFK_2) AND (@Amount_1 IS NULL OR [Amount] >= @Amount_1) AND (@Amount_2 IS NULL OR [Amount] <= @Amount_2) AND (@CurrencyFK_1 IS NULL OR [CurrencyFK] >= @CurrencyFK_1) AND (@CurrencyFK_2 IS NULL OR [CurrencyFK] <= @CurrencyFK_2) AND (@TransDate_1 IS NULL OR [TransDate] >= @TransDate_1) AND (@TransDate_2 IS NULL OR [TransDate] <= @TransDate_2) AND (@Reference_1 IS NULL OR [Reference] >= @Reference_1) AND (@Notes_1 IS NULL OR [Notes] >= @Notes_1) AND (@CostAllocation_1 IS NULL OR [CostAllocation] >= @CostAllocation_1) AND (@CostAllocation_2 IS NULL OR [CostAllocation] <= @CostAllocation_2) AND (@ItemCount_1 IS NULL OR [ItemCount] >= @ItemCount_1) AND (@ItemCount_2 IS NULL OR [ItemCount] <= @ItemCount_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
 -- TaxAgentCriteria: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
 CREATE PROCEDURE dbo.[sysDataCenterWeb_RRV_taxAgentCriteria] @panelName nvarchar(4000) = NULL, @user int = NULL, @sessionID nvarchar(100) = NULL, @search nvarchar(4000) = NULL, @pageNo int = NULL, @pageSize int = NULL, @_UserEntryID int = NULL, @_SessionID nvarchar(100) = NULL, @toFind nvarchar(4000) = NULL, @id int = NULL
 AS
     IF @id IS NOT NULL
-        SELECT * FROM dbo.PrdTaxAgent WHERE EntryID = @id
+        SELECT * FROM dbo.TaxAgentCriteria WHERE EntryID = @id
     ELSE
     BEGIN
         DECLARE @Take int = CASE WHEN @pageSize > 0 THEN @pageSize ELSE 25 END
         DECLARE @Skip int = CASE WHEN @pageNo > 1 THEN (@pageNo - 1) * @Take ELSE 0 END
-        SELECT * FROM dbo.PrdTaxAgent ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+        SELECT * FROM dbo.TaxAgentCriteria ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
     END
 GO
 
@@ -60964,6 +62825,19 @@ AS
     SELECT * FROM dbo.EmployeeAttendanceDetails WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@EmployeeAttendanceFK_1 IS NULL OR [EmployeeAttendanceFK] >= @EmployeeAttendanceFK_1) AND (@EmployeeAttendanceFK_2 IS NULL OR [EmployeeAttendanceFK] <= @EmployeeAttendanceFK_2) AND (@AttendedPersonFK_1 IS NULL OR [AttendedPersonFK] >= @AttendedPersonFK_1) AND (@AttendedPersonFK_2 IS NULL OR [AttendedPersonFK] <= @AttendedPersonFK_2) AND (@Notes_1 IS NULL OR [Notes] >= @Notes_1) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
+-- EmployeeTerminatedProcessing: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
+CREATE PROCEDURE dbo.[SysDataEmployeeTerminatedProcessing] @userId int = NULL, @sessionId nvarchar(100) = NULL, @search nvarchar(4000) = NULL, @pageNo int = NULL, @pageSize int = NULL, @first int = NULL, @last int = NULL, @previous int = NULL, @next int = NULL
+AS
+    IF COALESCE(@first, @last, @previous, @next) IS NOT NULL
+        SELECT * FROM dbo.EmployeeTerminatedProcessing WHERE EntryID = COALESCE(@first, @last, @previous, @next)
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @pageSize > 0 THEN @pageSize ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @pageNo > 1 THEN (@pageNo - 1) * @Take ELSE 0 END
+        SELECT * FROM dbo.EmployeeTerminatedProcessing ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
 -- CaseInvestigatingPoliceOfficer: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
 CREATE PROCEDURE dbo.[sysDataGet] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @ModelName nvarchar(4000) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @PreviousInSequenceFromThisId int = NULL, @NextInSequenceFromThisId int = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @JudicialCaseFK_1 int = NULL, @JudicialCaseFK_2 int = NULL, @IpoFK_1 int = NULL, @IpoFK_2 int = NULL, @DateStarted_1 datetime = NULL, @DateStarted_2 datetime = NULL, @DateStopped_1 datetime = NULL, @DateStopped_2 datetime = NULL
 AS
@@ -60977,12 +62851,12 @@ AS
     END
 GO
 
--- NoncorporateType: Search
-CREATE PROCEDURE dbo.[sysDataGetAll] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @NoncorporateTypeName_1 nvarchar(4000) = NULL, @ParentFK_1 int = NULL, @ParentFK_2 int = NULL, @AcctOfficer_1 int = NULL, @AcctOfficer_2 int = NULL
+-- IdentificationType: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
+CREATE PROCEDURE dbo.[SysDataGetObj] @UserEntryID int = NULL, @ConnectionString nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @IdentificationTypeName_1 nvarchar(4000) = NULL, @IssueCountryFK_1 int = NULL, @IssueCountryFK_2 int = NULL, @IssuerFK_1 int = NULL, @IssuerFK_2 int = NULL
 AS
-    DECLARE @Take int = 25
-    DECLARE @Skip int = 0
-    SELECT * FROM dbo.NoncorporateType WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@NoncorporateTypeName_1 IS NULL OR [NoncorporateTypeName] >= @NoncorporateTypeName_1) AND (@ParentFK_1 IS NULL OR [ParentFK] >= @ParentFK_1) AND (@ParentFK_2 IS NULL OR [ParentFK] <= @ParentFK_2) AND (@AcctOfficer_1 IS NULL OR [AcctOfficer] >= @AcctOfficer_1) AND (@AcctOfficer_2 IS NULL OR [AcctOfficer] <= @AcctOfficer_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
+    DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
+    SELECT * FROM dbo.tbIdentificationType WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@IdentificationTypeName_1 IS NULL OR [IdentificationTypeName] >= @IdentificationTypeName_1) AND (@IssueCountryFK_1 IS NULL OR [IssueCountryFK] >= @IssueCountryFK_1) AND (@IssueCountryFK_2 IS NULL OR [IssueCountryFK] <= @IssueCountryFK_2) AND (@IssuerFK_1 IS NULL OR [IssuerFK] >= @IssuerFK_1) AND (@IssuerFK_2 IS NULL OR [IssuerFK] <= @IssuerFK_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
 -- BillPaymentInstruction: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
@@ -61074,14 +62948,6 @@ AS
     END
 GO
 
--- TaxTransDetails: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
-CREATE PROCEDURE dbo.[SysDataPS_v3] @p1 nvarchar(4000) = NULL
-AS
-    DECLARE @Take int = 25
-    DECLARE @Skip int = 0
-    SELECT * FROM dbo.FUN_GetTaxTransDetails ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
-GO
-
 -- AppointmentRequestAttachment: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
 CREATE PROCEDURE dbo.[sysDataRetrieve_tbAppointmentRequestAttachment] @Action nvarchar(4000) = NULL, @User_EntryID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @Id int = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @AppointmentRequestFK_1 int = NULL, @AppointmentRequestFK_2 int = NULL, @Filename_1 nvarchar(4000) = NULL, @FileSize_1 int = NULL, @FileSize_2 int = NULL, @MimeType_1 nvarchar(4000) = NULL, @AttachmentType_1 int = NULL, @AttachmentType_2 int = NULL
 AS
@@ -61114,6 +62980,14 @@ AS
     DECLARE @Take int = 25
     DECLARE @Skip int = 0
     SELECT * FROM dbo.tbHealthInsurancePayments WHERE (@PaymentRef IS NULL OR [PaymentRef] LIKE '%' + @PaymentRef + '%') AND (@ReceiptRef IS NULL OR [ReceiptRef] LIKE '%' + @ReceiptRef + '%') ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
+-- SocialMediaTalneViotachmentType: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
+CREATE PROCEDURE dbo.[SysDataSocialMediaTalneViotachmentType] @p1 nvarchar(4000) = NULL, @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @p7 int = NULL
+AS
+    DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
+    DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
+    SELECT * FROM dbo.tbSocialMediaTalneViotachmentType ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
 CREATE SCHEMA [SysDataSP]
@@ -61268,7 +63142,7 @@ AS
     SELECT * FROM dbo.usp_ProbateAssetsLand_Update WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@ProbateFK_1 IS NULL OR [ProbateFK] >= @ProbateFK_1) AND (@ProbateFK_2 IS NULL OR [ProbateFK] <= @ProbateFK_2) AND (@PlotFK_1 IS NULL OR [PlotFK] >= @PlotFK_1) AND (@PlotFK_2 IS NULL OR [PlotFK] <= @PlotFK_2) AND (@CurrentValuation_1 IS NULL OR [CurrentValuation] >= @CurrentValuation_1) AND (@CurrentValuation_2 IS NULL OR [CurrentValuation] <= @CurrentValuation_2) AND (@Notes_1 IS NULL OR [Notes] >= @Notes_1) AND (@ProbateAttachmentFK_1 IS NULL OR [ProbateAttachmentFK] >= @ProbateAttachmentFK_1) AND (@ProbateAttachmentFK_2 IS NULL OR [ProbateAttachmentFK] <= @ProbateAttachmentFK_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
--- VehicleHackneyAttachment: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search
+-- VehicleHackneyAttachment: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
 CREATE PROCEDURE dbo.[SysDataSP_1] @p1 nvarchar(4000) = NULL, @EntryID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @SearchPageNo int = NULL, @Searchpagesize int = NULL, @SwitchToFirstID int = NULL, @SwitchToLastID int = NULL, @SwitchToPreviousID int = NULL, @SwitchToNextID int = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @VehicleHackneyFK_1 int = NULL, @VehicleHackneyFK_2 int = NULL, @Filename_1 nvarchar(4000) = NULL, @FileSize_1 int = NULL, @FileSize_2 int = NULL, @MimeType_1 nvarchar(4000) = NULL, @Notes_1 nvarchar(4000) = NULL, @AttachmentType_1 int = NULL, @AttachmentType_2 int = NULL
 AS
     IF COALESCE(@SwitchToFirstID, @SwitchToLastID, @SwitchToPreviousID, @SwitchToNextID) IS NOT NULL
@@ -61281,16 +63155,24 @@ AS
     END
 GO
 
+-- BillService: Search
+CREATE PROCEDURE dbo.[sysDataSP_BillService_Search] @UserEntryID int = NULL, @p2 nvarchar(4000) = NULL
+AS
+    DECLARE @Take int = 25
+    DECLARE @Skip int = 0
+    SELECT * FROM dbo.tbBillService ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
 -- BillTracker: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
 CREATE PROCEDURE dbo.[sysDataSP_BillTracker_Search] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @pageIndex int = NULL, @pageSize int = NULL, @pageLastRow int = NULL, @pagePreviousRow int = NULL, @pageNextRow int = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @BillAccountFK_1 int = NULL, @BillAccountFK_2 int = NULL, @BillPeriodFK_1 int = NULL, @BillPeriodFK_2 int = NULL, @AmountDue_1 decimal(18,2) = NULL, @AmountDue_2 decimal(18,2) = NULL, @DateDue_1 datetime = NULL, @DateDue_2 datetime = NULL, @Balance_1 decimal(18,2) = NULL, @Balance_2 decimal(18,2) = NULL
 AS
     IF COALESCE(@pageLastRow, @pagePreviousRow, @pageNextRow) IS NOT NULL
-        SELECT * FROM dbo.tbBillTracker WHERE EntryID = COALESCE(@pageLastRow, @pagePreviousRow, @pageNextRow)
+        SELECT * FROM dbo.spInvSetBillTracker WHERE EntryID = COALESCE(@pageLastRow, @pagePreviousRow, @pageNextRow)
     ELSE
     BEGIN
         DECLARE @Take int = CASE WHEN @pageSize > 0 THEN @pageSize ELSE 25 END
         DECLARE @Skip int = CASE WHEN @pageIndex > 1 THEN (@pageIndex - 1) * @Take ELSE 0 END
-        SELECT * FROM dbo.tbBillTracker WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@BillAccountFK_1 IS NULL OR [BillAccountFK] >= @BillAccountFK_1) AND (@BillAccountFK_2 IS NULL OR [BillAccountFK] <= @BillAccountFK_2) AND (@BillPeriodFK_1 IS NULL OR [BillPeriodFK] >= @BillPeriodFK_1) AND (@BillPeriodFK_2 IS NULL OR [BillPeriodFK] <= @BillPeriodFK_2) AND (@AmountDue_1 IS NULL OR [AmountDue] >= @AmountDue_1) AND (@AmountDue_2 IS NULL OR [AmountDue] <= @AmountDue_2) AND (@DateDue_1 IS NULL OR [DateDue] >= @DateDue_1) AND (@DateDue_2 IS NULL OR [DateDue] <= @DateDue_2) AND (@Balance_1 IS NULL OR [Balance] >= @Balance_1) AND (@Balance_2 IS NULL OR [Balance] <= @Balance_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+        SELECT * FROM dbo.spInvSetBillTracker WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@BillAccountFK_1 IS NULL OR [BillAccountFK] >= @BillAccountFK_1) AND (@BillAccountFK_2 IS NULL OR [BillAccountFK] <= @BillAccountFK_2) AND (@BillPeriodFK_1 IS NULL OR [BillPeriodFK] >= @BillPeriodFK_1) AND (@BillPeriodFK_2 IS NULL OR [BillPeriodFK] <= @BillPeriodFK_2) AND (@AmountDue_1 IS NULL OR [AmountDue] >= @AmountDue_1) AND (@AmountDue_2 IS NULL OR [AmountDue] <= @AmountDue_2) AND (@DateDue_1 IS NULL OR [DateDue] >= @DateDue_1) AND (@DateDue_2 IS NULL OR [DateDue] <= @DateDue_2) AND (@Balance_1 IS NULL OR [Balance] >= @Balance_1) AND (@Balance_2 IS NULL OR [Balance] <= @Balance_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
     END
 GO
 
@@ -61451,7 +63333,7 @@ AS
     END
 GO
 
--- WsSynenexUploadPmtSchIn: ALL; RowFirst; RowLast; RowNext; RowPrevious
+-- WsSynenexUploadPmtSchIn: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
 CREATE PROCEDURE dbo.[sysDataSvr] @p1 nvarchar(4000) = NULL, @p2 int = NULL, @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @p5 nvarchar(4000) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL
 AS
     DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
@@ -61754,12 +63636,12 @@ AS
     END
 GO
 
--- CourseAssignmentSubmittedAttachment: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search
-CREATE PROCEDURE dbo.[Table_SysData] @p1 nvarchar(4000) = NULL, @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @p7 nvarchar(4000) = NULL, @p8 nvarchar(4000) = NULL, @p9 nvarchar(4000) = NULL, @p10 nvarchar(4000) = NULL, @p11 nvarchar(4000) = NULL, @p12 nvarchar(4000) = NULL, @p13 nvarchar(4000) = NULL, @p14 nvarchar(4000) = NULL
+-- TalviniaApplicationProcessingAction: Search
+CREATE PROCEDURE dbo.[TalviniaApplicationProcessingAction_SysData] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @EntryID int = NULL, @EntryID_2 int = NULL, @ProcessingActionFK int = NULL, @ProcessingActionFK_2 int = NULL, @ParentFK int = NULL, @ParentFK_2 int = NULL, @ActionBy int = NULL, @ActionBy_2 int = NULL, @ActionRequired nvarchar(4000) = NULL, @ExpectedDuration int = NULL, @ExpectedDuration_2 int = NULL, @DurationUnit int = NULL, @DurationUnit_2 int = NULL, @SortOrder nvarchar(4000) = NULL, @IsRequired bit = NULL
 AS
-    DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
-    DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
-    SELECT * FROM dbo.tbCourseAssignmentSubmittedAttachment ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    DECLARE @Take int = 25
+    DECLARE @Skip int = 0
+    SELECT * FROM dbo.TalviniaApplicationProcessingAction WHERE (@EntryID IS NULL OR [EntryID] = @EntryID) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@ProcessingActionFK IS NULL OR [ProcessingActionFK] = @ProcessingActionFK) AND (@ProcessingActionFK_2 IS NULL OR [ProcessingActionFK] <= @ProcessingActionFK_2) AND (@ParentFK IS NULL OR [ParentFK] = @ParentFK) AND (@ParentFK_2 IS NULL OR [ParentFK] <= @ParentFK_2) AND (@ActionBy IS NULL OR [ActionBy] = @ActionBy) AND (@ActionBy_2 IS NULL OR [ActionBy] <= @ActionBy_2) AND (@ActionRequired IS NULL OR [ActionRequired] LIKE '%' + @ActionRequired + '%') AND (@ExpectedDuration IS NULL OR [ExpectedDuration] = @ExpectedDuration) AND (@ExpectedDuration_2 IS NULL OR [ExpectedDuration] <= @ExpectedDuration_2) AND (@DurationUnit IS NULL OR [DurationUnit] = @DurationUnit) AND (@DurationUnit_2 IS NULL OR [DurationUnit] <= @DurationUnit_2) AND (@SortOrder IS NULL OR [SortOrder] LIKE '%' + @SortOrder + '%') AND (@IsRequired IS NULL OR [IsRequired] = @IsRequired) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
 -- TaxableTransaction: by id
@@ -61804,6 +63686,14 @@ AS
     SELECT * FROM dbo.tblTaxCategory ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
+-- TaxClearanceProcessingException: Search
+CREATE PROCEDURE dbo.[TaxClearanceProcessingException_SELECT] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @TaxClearanceFK_1 int = NULL, @TaxClearanceFK_2 int = NULL, @ExceptionTypeFK_1 int = NULL, @ExceptionTypeFK_2 int = NULL, @DateRaised_1 datetime = NULL, @DateRaised_2 datetime = NULL, @DateResolved_1 datetime = NULL, @DateResolved_2 datetime = NULL, @ExceptionNotes_1 nvarchar(4000) = NULL, @ResolutionNotes_1 nvarchar(4000) = NULL
+AS
+    DECLARE @Take int = 25
+    DECLARE @Skip int = 0
+    SELECT * FROM dbo.tbTaxClearanceProcessingException WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@TaxClearanceFK_1 IS NULL OR [TaxClearanceFK] >= @TaxClearanceFK_1) AND (@TaxClearanceFK_2 IS NULL OR [TaxClearanceFK] <= @TaxClearanceFK_2) AND (@ExceptionTypeFK_1 IS NULL OR [ExceptionTypeFK] >= @ExceptionTypeFK_1) AND (@ExceptionTypeFK_2 IS NULL OR [ExceptionTypeFK] <= @ExceptionTypeFK_2) AND (@DateRaised_1 IS NULL OR [DateRaised] >= @DateRaised_1) AND (@DateRaised_2 IS NULL OR [DateRaised] <= @DateRaised_2) AND (@DateResolved_1 IS NULL OR [DateResolved] >= @DateResolved_1) AND (@DateResolved_2 IS NULL OR [DateResolved] <= @DateResolved_2) AND (@ExceptionNotes_1 IS NULL OR [ExceptionNotes] >= @ExceptionNotes_1) AND (@ResolutionNotes_1 IS NULL OR [ResolutionNotes] >= @ResolutionNotes_1) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
 -- TaxFilingProcessingAction: Search
 CREATE PROCEDURE dbo.[TaxFilingProcessingAction_Control_Search] @EntryUserID int = NULL, @SessionID nvarchar(100) = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @ProcessingActionFK_1 int = NULL, @ProcessingActionFK_2 int = NULL, @ParentFK_1 int = NULL, @ParentFK_2 int = NULL, @ActionBy_1 int = NULL, @ActionBy_2 int = NULL, @ActionRequired_1 nvarchar(4000) = NULL, @ExpectedDuration_1 int = NULL, @ExpectedDuration_2 int = NULL, @DurationUnit_1 int = NULL, @DurationUnit_2 int = NULL, @SortOrder_1 nvarchar(4000) = NULL, @IsRequired_1 bit = NULL
 AS
@@ -61817,7 +63707,7 @@ CREATE PROCEDURE dbo.[TaxPayerCategory] @pEntryStaffID int = NULL, @pSessionID n
 AS
     DECLARE @Take int = 25
     DECLARE @Skip int = 0
-    SELECT * FROM dbo.TaxPayerCategory ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    SELECT * FROM TaxPayerCategory ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
 -- TaxPaymentExpected: Search
@@ -61845,12 +63735,12 @@ GO
 CREATE PROCEDURE dbo.[TaxTransPayeeNuban] @Action nvarchar(4000) = NULL, @UserEntryID int = NULL, @UserSessionID nvarchar(100) = NULL, @CustomerFilter nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @EntryFirstID int = NULL, @EntryLastID int = NULL, @EntryPreviousID int = NULL, @EntryNextID int = NULL
 AS
     IF COALESCE(@EntryFirstID, @EntryLastID, @EntryPreviousID, @EntryNextID) IS NOT NULL
-        SELECT * FROM dbo.TaxTransPayeeNuban WHERE EntryID = COALESCE(@EntryFirstID, @EntryLastID, @EntryPreviousID, @EntryNextID)
+        SELECT * FROM dbo.tbTaxTransPayeeNuban WHERE EntryID = COALESCE(@EntryFirstID, @EntryLastID, @EntryPreviousID, @EntryNextID)
     ELSE
     BEGIN
         DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
         DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
-        SELECT * FROM dbo.TaxTransPayeeNuban ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+        SELECT * FROM dbo.tbTaxTransPayeeNuban ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
     END
 GO
 
@@ -61874,12 +63764,12 @@ GO
 CREATE PROCEDURE dbo.[tbApplicationSubmittedAttachmentType] @p1 nvarchar(4000) = NULL, @userEntryID int = NULL, @sessionID nvarchar(100) = NULL, @search nvarchar(4000) = NULL, @pageNo int = NULL, @pageSize int = NULL, @id int = NULL
 AS
     IF @id IS NOT NULL
-        SELECT * FROM dbo.ApplicationSubmittedAttachmentType WHERE EntryID = @id
+        SELECT * FROM ApplicationSubmittedAttachmentType WHERE EntryID = @id
     ELSE
     BEGIN
         DECLARE @Take int = CASE WHEN @pageSize > 0 THEN @pageSize ELSE 25 END
         DECLARE @Skip int = CASE WHEN @pageNo > 1 THEN (@pageNo - 1) * @Take ELSE 0 END
-        SELECT * FROM dbo.ApplicationSubmittedAttachmentType ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+        SELECT * FROM ApplicationSubmittedAttachmentType ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
     END
 GO
 
@@ -61946,6 +63836,19 @@ AS
     SELECT * FROM dbo.tbCmsFile ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
+-- ContractAwardMilestone: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
+CREATE PROCEDURE dbo.[tbContractAwardMilestone] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @SQLFilter nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @RowFirst int = NULL, @RowLast int = NULL, @RowPrevious int = NULL, @RowNext int = NULL
+AS
+    IF COALESCE(@RowFirst, @RowLast, @RowPrevious, @RowNext) IS NOT NULL
+        SELECT * FROM dbo.tbContractAwardMilestone WHERE EntryID = COALESCE(@RowFirst, @RowLast, @RowPrevious, @RowNext)
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
+        SELECT * FROM dbo.tbContractAwardMilestone ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
 -- DashboardProcedures: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
 CREATE PROCEDURE dbo.[tbDashboardProceduresDataGetAll] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @RowFirst int = NULL, @RowLast int = NULL, @RowPrevious int = NULL, @RowNext int = NULL
 AS
@@ -61984,12 +63887,12 @@ GO
 CREATE PROCEDURE dbo.[tbEmployeeAttachmentType] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @SearchString nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @RowFirst int = NULL, @RowLast int = NULL, @RowPrevious int = NULL, @RowNext int = NULL
 AS
     IF COALESCE(@RowFirst, @RowLast, @RowPrevious, @RowNext) IS NOT NULL
-        SELECT * FROM dbo.tbEmployeeAttachmentType WHERE EntryID = COALESCE(@RowFirst, @RowLast, @RowPrevious, @RowNext)
+        SELECT * FROM tbEmployeeAttachmentType WHERE EntryID = COALESCE(@RowFirst, @RowLast, @RowPrevious, @RowNext)
     ELSE
     BEGIN
         DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
         DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
-        SELECT * FROM dbo.tbEmployeeAttachmentType ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+        SELECT * FROM tbEmployeeAttachmentType ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
     END
 GO
 
@@ -62019,16 +63922,16 @@ AS
     END
 GO
 
--- InspectionTypeFees: ALL; RowFirst; RowLast; RowNext; RowPrevious
+-- InspectionTypeFees: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
 CREATE PROCEDURE dbo.[tbInspectionTypeFees] @p1 nvarchar(4000) = NULL, @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @RowFirst int = NULL, @RowLast int = NULL, @RowPrevious int = NULL, @RowNext int = NULL
 AS
     IF COALESCE(@RowFirst, @RowLast, @RowPrevious, @RowNext) IS NOT NULL
-        SELECT * FROM dbo.tbInspectionTypeFees WHERE EntryID = COALESCE(@RowFirst, @RowLast, @RowPrevious, @RowNext)
+        SELECT * FROM dbo.InspectionTypeFees WHERE EntryID = COALESCE(@RowFirst, @RowLast, @RowPrevious, @RowNext)
     ELSE
     BEGIN
         DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
         DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
-        SELECT * FROM dbo.tbInspectionTypeFees ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+        SELECT * FROM dbo.InspectionTypeFees ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
     END
 GO
 
@@ -62105,7 +64008,7 @@ AS
     END
 GO
 
--- PensionerVerificationAttachment: ALL; RowFirst; RowLast; RowNext; RowPrevious
+-- PensionerVerificationAttachment: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
 CREATE PROCEDURE dbo.[tbPensionerVerificationAttachment_Sys] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @RowFirst int = NULL, @RowLast int = NULL, @RowPrevious int = NULL, @RowNext int = NULL
 AS
     IF COALESCE(@RowFirst, @RowLast, @RowPrevious, @RowNext) IS NOT NULL
@@ -62135,12 +64038,12 @@ GO
 CREATE PROCEDURE dbo.[tbPrepaidParkingAttachmentType_Select] @p0 int = NULL, @p1 nvarchar(100) = NULL, @p2 nvarchar(4000) = NULL, @p3 int = NULL, @p4 int = NULL, @p6 int = NULL, @p3_a nvarchar(4000) = NULL, @p3_b nvarchar(4000) = NULL, @p4_a nvarchar(4000) = NULL, @p5 nvarchar(4000) = NULL
 AS
     IF @p6 IS NOT NULL
-        SELECT * FROM dbo.tbPrepaidParkingAttachmentType WHERE EntryID = @p6
+        SELECT * FROM dbo.ZPrepaidParking_PrepaidParkingAttachmentTypes WHERE EntryID = @p6
     ELSE
     BEGIN
         DECLARE @Take int = CASE WHEN @p4 > 0 THEN @p4 ELSE 25 END
         DECLARE @Skip int = CASE WHEN @p3 > 1 THEN (@p3 - 1) * @Take ELSE 0 END
-        SELECT * FROM dbo.tbPrepaidParkingAttachmentType ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+        SELECT * FROM dbo.ZPrepaidParking_PrepaidParkingAttachmentTypes ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
     END
 GO
 
@@ -62170,7 +64073,7 @@ AS
     END
 GO
 
--- Urgency: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search
+-- Urgency: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
 CREATE PROCEDURE dbo.[tbUrgencySearch] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @search nvarchar(4000) = NULL, @pageNo int = NULL, @pageSize int = NULL, @id int = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @UrgencyName_1 nvarchar(4000) = NULL
 AS
     IF @id IS NOT NULL
@@ -62250,12 +64153,12 @@ GO
 CREATE PROCEDURE dbo.[tbWsBraberexPmtRequestTrans_X] @UID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @pageNo int = NULL, @pageSize int = NULL, @RowFirst_ID int = NULL, @RowLast_ID int = NULL, @RowPrevious_ID int = NULL, @RowNext_ID int = NULL
 AS
     IF COALESCE(@RowFirst_ID, @RowLast_ID, @RowPrevious_ID, @RowNext_ID) IS NOT NULL
-        SELECT * FROM dbo.WsBraberexPmtRequestTrans WHERE EntryID = COALESCE(@RowFirst_ID, @RowLast_ID, @RowPrevious_ID, @RowNext_ID)
+        SELECT * FROM dbo.WsBraberexPmtRequestCreateSP WHERE EntryID = COALESCE(@RowFirst_ID, @RowLast_ID, @RowPrevious_ID, @RowNext_ID)
     ELSE
     BEGIN
         DECLARE @Take int = CASE WHEN @pageSize > 0 THEN @pageSize ELSE 25 END
         DECLARE @Skip int = CASE WHEN @pageNo > 1 THEN (@pageNo - 1) * @Take ELSE 0 END
-        SELECT * FROM dbo.WsBraberexPmtRequestTrans ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+        SELECT * FROM dbo.WsBraberexPmtRequestCreateSP ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
     END
 GO
 
@@ -62301,6 +64204,27 @@ AS
     SELECT * FROM dbo.StockSharesBonus WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@StockSharesFK_1 IS NULL OR [StockSharesFK] >= @StockSharesFK_1) AND (@StockSharesFK_2 IS NULL OR [StockSharesFK] <= @StockSharesFK_2) AND (@BonusFactor_1 IS NULL OR [BonusFactor] >= @BonusFactor_1) AND (@BonusFactor_2 IS NULL OR [BonusFactor] <= @BonusFactor_2) AND (@BonusDate_1 IS NULL OR [BonusDate] >= @BonusDate_1) AND (@BonusDate_2 IS NULL OR [BonusDate] <= @BonusDate_2) AND (@Notes_1 IS NULL OR [Notes] >= @Notes_1) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
+-- TodoChatAttachment: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
+CREATE PROCEDURE dbo.[TodoChatAttachment_X] @UserFK int = NULL, @SessionFK nvarchar(100) = NULL, @search nvarchar(4000) = NULL, @pageNo int = NULL, @pageSize int = NULL, @id int = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @TodoChatFK_1 int = NULL, @TodoChatFK_2 int = NULL, @Filename_1 nvarchar(4000) = NULL, @FileSize_1 int = NULL, @FileSize_2 int = NULL, @MimeType_1 nvarchar(4000) = NULL, @Notes_1 nvarchar(4000) = NULL, @AttachmentType_1 int = NULL, @AttachmentType_2 int = NULL
+AS
+    IF @id IS NOT NULL
+        SELECT * FROM dbo.TodoChatAttachment WHERE EntryID = @id
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @pageSize > 0 THEN @pageSize ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @pageNo > 1 THEN (@pageNo - 1) * @Take ELSE 0 END
+        SELECT * FROM dbo.TodoChatAttachment WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@TodoChatFK_1 IS NULL OR [TodoChatFK] >= @TodoChatFK_1) AND (@TodoChatFK_2 IS NULL OR [TodoChatFK] <= @TodoChatFK_2) AND (@Filename_1 IS NULL OR [Filename] >= @Filename_1) AND (@FileSize_1 IS NULL OR [FileSize] >= @FileSize_1) AND (@FileSize_2 IS NULL OR [FileSize] <= @FileSize_2) AND (@MimeType_1 IS NULL OR [MimeType] >= @MimeType_1) AND (@Notes_1 IS NULL OR [Notes] >= @Notes_1) AND (@AttachmentType_1 IS NULL OR [AttachmentType] >= @AttachmentType_1) AND (@AttachmentType_2 IS NULL OR [AttachmentType] <= @AttachmentType_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
+-- TodoRecurring: Search
+CREATE PROCEDURE dbo.[TodoRecurring_X] @SysAppEntryFK int = NULL, @SysSessionFK nvarchar(100) = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @TodoFK_1 int = NULL, @TodoFK_2 int = NULL, @FrequencyFK_1 int = NULL, @FrequencyFK_2 int = NULL, @StartDate_1 datetime = NULL, @StartDate_2 datetime = NULL, @EndDate_1 datetime = NULL, @EndDate_2 datetime = NULL
+AS
+    DECLARE @Take int = 25
+    DECLARE @Skip int = 0
+    SELECT * FROM dbo.tbTodoRecurring WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@TodoFK_1 IS NULL OR [TodoFK] >= @TodoFK_1) AND (@TodoFK_2 IS NULL OR [TodoFK] <= @TodoFK_2) AND (@FrequencyFK_1 IS NULL OR [FrequencyFK] >= @FrequencyFK_1) AND (@FrequencyFK_2 IS NULL OR [FrequencyFK] <= @FrequencyFK_2) AND (@StartDate_1 IS NULL OR [StartDate] >= @StartDate_1) AND (@StartDate_2 IS NULL OR [StartDate] <= @StartDate_2) AND (@EndDate_1 IS NULL OR [EndDate] >= @EndDate_1) AND (@EndDate_2 IS NULL OR [EndDate] <= @EndDate_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
 -- TopupGloRequest: ALL; RowFirst; RowLast; RowNext; RowPrevious; by id
 CREATE PROCEDURE dbo.[TopupGloRequestsSP] @qry nvarchar(4000) = NULL, @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @search nvarchar(4000) = NULL, @pageNo nvarchar(4000) = NULL, @pageSize nvarchar(4000) = NULL, @id int = NULL
 AS
@@ -62311,6 +64235,19 @@ AS
         DECLARE @Take int = 25
         DECLARE @Skip int = 0
         SELECT * FROM dbo.tbTopupGloRequest ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
+-- TopUpGloResponse: by id
+CREATE PROCEDURE dbo.[TopUpGloResponseSel] @p1 int = NULL, @p2 int = NULL, @p3 nvarchar(4000) = NULL, @p4 nvarchar(4000) = NULL, @EntryID int = NULL
+AS
+    IF @EntryID IS NOT NULL
+        SELECT * FROM dbo.TopUpGloResponse WHERE EntryID = @EntryID
+    ELSE
+    BEGIN
+        DECLARE @Take int = 25
+        DECLARE @Skip int = 0
+        SELECT * FROM dbo.TopUpGloResponse ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
     END
 GO
 
@@ -62348,7 +64285,7 @@ CREATE PROCEDURE dbo.[TruckRouting] @userEntryID int = NULL, @sessionID nvarchar
 AS
     DECLARE @Take int = 25
     DECLARE @Skip int = 0
-    SELECT * FROM dbo.TruckRouting WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@WasteTruckFK_1 IS NULL OR [WasteTruckFK] >= @WasteTruckFK_1) AND (@WasteTruckFK_2 IS NULL OR [WasteTruckFK] <= @WasteTruckFK_2) AND (@AddressStreetFK_1 IS NULL OR [AddressStreetFK] >= @AddressStreetFK_1) AND (@AddressStreetFK_2 IS NULL OR [AddressStreetFK] <= @AddressStreetFK_2) AND (@ArrivalDateTime_1 IS NULL OR [ArrivalDateTime] >= @ArrivalDateTime_1) AND (@ArrivalDateTime_2 IS NULL OR [ArrivalDateTime] <= @ArrivalDateTime_2) AND (@DepartureDateTime_1 IS NULL OR [DepartureDateTime] >= @DepartureDateTime_1) AND (@DepartureDateTime_2 IS NULL OR [DepartureDateTime] <= @DepartureDateTime_2) AND (@DriverFK_1 IS NULL OR [DriverFK] >= @DriverFK_1) AND (@DriverFK_2 IS NULL OR [DriverFK] <= @DriverFK_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    SELECT * FROM dbo.[TruckRouting] WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@WasteTruckFK_1 IS NULL OR [WasteTruckFK] >= @WasteTruckFK_1) AND (@WasteTruckFK_2 IS NULL OR [WasteTruckFK] <= @WasteTruckFK_2) AND (@AddressStreetFK_1 IS NULL OR [AddressStreetFK] >= @AddressStreetFK_1) AND (@AddressStreetFK_2 IS NULL OR [AddressStreetFK] <= @AddressStreetFK_2) AND (@ArrivalDateTime_1 IS NULL OR [ArrivalDateTime] >= @ArrivalDateTime_1) AND (@ArrivalDateTime_2 IS NULL OR [ArrivalDateTime] <= @ArrivalDateTime_2) AND (@DepartureDateTime_1 IS NULL OR [DepartureDateTime] >= @DepartureDateTime_1) AND (@DepartureDateTime_2 IS NULL OR [DepartureDateTime] <= @DepartureDateTime_2) AND (@DriverFK_1 IS NULL OR [DriverFK] >= @DriverFK_1) AND (@DriverFK_2 IS NULL OR [DriverFK] <= @DriverFK_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
 -- PensionerVerificationAttachment: Search
@@ -62426,12 +64363,12 @@ GO
 CREATE PROCEDURE dbo.[TypeOfConfidentialReport] @userEntryID int = NULL, @sessionID nvarchar(100) = NULL, @searchQuery nvarchar(4000) = NULL, @action nvarchar(4000) = NULL, @pageNo int = NULL, @pageSize int = NULL, @id int = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @TypeOfConfidentialReportName_1 nvarchar(4000) = NULL
 AS
     IF @id IS NOT NULL
-        SELECT * FROM dbo.TypeOfConfidentialReport WHERE EntryID = @id
+        SELECT * FROM dbo.tbTypeOfConfidentialReport WHERE EntryID = @id
     ELSE
     BEGIN
         DECLARE @Take int = CASE WHEN @pageSize > 0 THEN @pageSize ELSE 25 END
         DECLARE @Skip int = CASE WHEN @pageNo > 1 THEN (@pageNo - 1) * @Take ELSE 0 END
-        SELECT * FROM dbo.TypeOfConfidentialReport WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@TypeOfConfidentialReportName_1 IS NULL OR [TypeOfConfidentialReportName] >= @TypeOfConfidentialReportName_1) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+        SELECT * FROM dbo.tbTypeOfConfidentialReport WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@TypeOfConfidentialReportName_1 IS NULL OR [TypeOfConfidentialReportName] >= @TypeOfConfidentialReportName_1) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
     END
 GO
 
@@ -62519,6 +64456,19 @@ AS
     END
 GO
 
+-- TalviniaApplicationProcessingAction: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
+CREATE PROCEDURE dbo.[UpdateSysData] @p1 nvarchar(4000) = NULL, @Page int = NULL, @PageSize int = NULL, @First int = NULL, @Last int = NULL, @Prev int = NULL, @Next int = NULL
+AS
+    IF COALESCE(@First, @Last, @Prev, @Next) IS NOT NULL
+        SELECT * FROM dbo.TalviniaApplicationProcessingAction WHERE EntryID = COALESCE(@First, @Last, @Prev, @Next)
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @Page > 1 THEN (@Page - 1) * @Take ELSE 0 END
+        SELECT * FROM dbo.TalviniaApplicationProcessingAction ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
 -- RacialGroup: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
 CREATE PROCEDURE dbo.[usd_RacialGroup] @p1 int = NULL, @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL
 AS
@@ -62527,12 +64477,12 @@ AS
     SELECT * FROM dbo.RacialGroup ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
--- RevenueAccount: ALL; RowFirst; RowLast; RowNext; RowPrevious
+-- RevenueAccount: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
 CREATE PROCEDURE dbo.[usd_RevenueAccount] @p1 int = NULL, @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL
 AS
     DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
     DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
-    SELECT * FROM dbo.tbRevenueAccount ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    SELECT * FROM dbo.LReveneAccount ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
 CREATE SCHEMA [User]
@@ -62617,6 +64567,27 @@ AS
     END
 GO
 
+-- ComplianceReportedAttachment: Search
+CREATE PROCEDURE dbo.[usp_ComplianceReportedAttachment] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @ComplianceReportedFK_1 int = NULL, @ComplianceReportedFK_2 int = NULL, @Filename_1 nvarchar(4000) = NULL, @FileSize_1 int = NULL, @FileSize_2 int = NULL, @MimeType_1 nvarchar(4000) = NULL, @Notes_1 nvarchar(4000) = NULL, @AttachmentType_1 int = NULL, @AttachmentType_2 int = NULL
+AS
+    DECLARE @Take int = 25
+    DECLARE @Skip int = 0
+    SELECT * FROM dbo.compliancereportedattachment WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@ComplianceReportedFK_1 IS NULL OR [ComplianceReportedFK] >= @ComplianceReportedFK_1) AND (@ComplianceReportedFK_2 IS NULL OR [ComplianceReportedFK] <= @ComplianceReportedFK_2) AND (@Filename_1 IS NULL OR [Filename] >= @Filename_1) AND (@FileSize_1 IS NULL OR [FileSize] >= @FileSize_1) AND (@FileSize_2 IS NULL OR [FileSize] <= @FileSize_2) AND (@MimeType_1 IS NULL OR [MimeType] >= @MimeType_1) AND (@Notes_1 IS NULL OR [Notes] >= @Notes_1) AND (@AttachmentType_1 IS NULL OR [AttachmentType] >= @AttachmentType_1) AND (@AttachmentType_2 IS NULL OR [AttachmentType] <= @AttachmentType_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
+-- ComplianceReportedAttachmentType: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
+CREATE PROCEDURE dbo.[usp_ComplianceReportedAttachmentType] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @RowFirst int = NULL, @RowLast int = NULL, @RowPrevious int = NULL, @RowNext int = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @ComplianceReportedAttachmentTypeName_1 nvarchar(4000) = NULL, @IsRequired_1 bit = NULL
+AS
+    IF COALESCE(@RowFirst, @RowLast, @RowPrevious, @RowNext) IS NOT NULL
+        SELECT * FROM dbo.ComplianceReportedAttachmentType WHERE EntryID = COALESCE(@RowFirst, @RowLast, @RowPrevious, @RowNext)
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
+        SELECT * FROM dbo.ComplianceReportedAttachmentType WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@ComplianceReportedAttachmentTypeName_1 IS NULL OR [ComplianceReportedAttachmentTypeName] >= @ComplianceReportedAttachmentTypeName_1) AND (@IsRequired_1 IS NULL OR [IsRequired] >= @IsRequired_1) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
 -- PlotOwnerShipChangeProcessingAction: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
 CREATE PROCEDURE dbo.[usp_data_access] @jsonFilter nvarchar(4000) = NULL
 AS
@@ -62631,6 +64602,19 @@ AS
     DECLARE @Take int = 25
     DECLARE @Skip int = 0
     SELECT * FROM dbo.EmployeeTerminated WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@EmployeeFK_1 IS NULL OR [EmployeeFK] >= @EmployeeFK_1) AND (@EmployeeFK_2 IS NULL OR [EmployeeFK] <= @EmployeeFK_2) AND (@DateTerminated_1 IS NULL OR [DateTerminated] >= @DateTerminated_1) AND (@DateTerminated_2 IS NULL OR [DateTerminated] <= @DateTerminated_2) AND (@TerminationTypeFK_1 IS NULL OR [TerminationTypeFK] >= @TerminationTypeFK_1) AND (@TerminationTypeFK_2 IS NULL OR [TerminationTypeFK] <= @TerminationTypeFK_2) AND (@Notes_1 IS NULL OR [Notes] >= @Notes_1) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
+-- InsuranceCompanyRating: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
+CREATE PROCEDURE dbo.[usp_Get_InsuranceCompanyRating] @UserEntryID int = NULL, @SessionEntryID nvarchar(100) = NULL, @filter nvarchar(4000) = NULL, @pageNumber int = NULL, @pageSize int = NULL, @set nvarchar(4000) = NULL, @id int = NULL
+AS
+    IF @id IS NOT NULL
+        SELECT * FROM dbo.tbInsuranceCompanyRating WHERE EntryID = @id
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @pageSize > 0 THEN @pageSize ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @pageNumber > 1 THEN (@pageNumber - 1) * @Take ELSE 0 END
+        SELECT * FROM dbo.tbInsuranceCompanyRating ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
 GO
 
 -- MeetingVehiclePass: Search
@@ -62699,6 +64683,19 @@ AS
     SELECT * FROM dbo.appraisal ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
+-- ParkingLocationSplit: ALL; RowFirst; RowLast; RowNext; RowPrevious
+CREATE PROCEDURE dbo.[usp_Search_FinEPS_EonParkingLocationSplit] @pUserName int = NULL, @pSessionID nvarchar(100) = NULL, @pSearch nvarchar(4000) = NULL, @pPageNo int = NULL, @pPageSize int = NULL, @pCurrentID int = NULL
+AS
+    IF @pCurrentID IS NOT NULL
+        SELECT * FROM dbo.tbParkingLocationSplit WHERE EntryID = @pCurrentID
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @pPageSize > 0 THEN @pPageSize ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @pPageNo > 1 THEN (@pPageNo - 1) * @Take ELSE 0 END
+        SELECT * FROM dbo.tbParkingLocationSplit ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
 -- ChatUser: Search
 CREATE PROCEDURE dbo.[usp_sel_ChatUser_SearchResultsChatUser_ALL] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @Username_1 nvarchar(4000) = NULL, @EmailAddress_1 nvarchar(4000) = NULL, @NoncorporateFK_1 int = NULL, @NoncorporateFK_2 int = NULL, @Gender_1 nvarchar(4000) = NULL, @Birthdate_1 datetime = NULL, @Birthdate_2 datetime = NULL
 AS
@@ -62740,12 +64737,12 @@ GO
 CREATE PROCEDURE dbo.[usp_StaffIssueAppraisals] @UserEntryId int = NULL, @UserSessionId nvarchar(100) = NULL, @search nvarchar(4000) = NULL, @pageNo int = NULL, @pageSize int = NULL, @first int = NULL, @last int = NULL, @previous int = NULL, @next int = NULL
 AS
     IF COALESCE(@first, @last, @previous, @next) IS NOT NULL
-        SELECT * FROM dbo.ViewStaffIssueAppraisal WHERE EntryID = COALESCE(@first, @last, @previous, @next)
+        SELECT * FROM dbo.StaffIssueAppraisal WHERE EntryID = COALESCE(@first, @last, @previous, @next)
     ELSE
     BEGIN
         DECLARE @Take int = CASE WHEN @pageSize > 0 THEN @pageSize ELSE 25 END
         DECLARE @Skip int = CASE WHEN @pageNo > 1 THEN (@pageNo - 1) * @Take ELSE 0 END
-        SELECT * FROM dbo.ViewStaffIssueAppraisal ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+        SELECT * FROM dbo.StaffIssueAppraisal ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
     END
 GO
 
@@ -62825,6 +64822,19 @@ AS
     END
 GO
 
+-- ParkingZoneCoverage: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
+CREATE PROCEDURE dbo.[Usp_tbParkingZoneCoverage_PO] @UserRefNo int = NULL, @SessionToken nvarchar(100) = NULL, @SearchText nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @FirstRefNo int = NULL, @LastRefNo int = NULL, @PrevRefNo int = NULL, @NextRefNo int = NULL, @EntryID int = NULL, @PrepaidParkingZoneFK int = NULL, @ParkingLocationFK int = NULL, @DateAdded datetime = NULL, @DateRemoved datetime = NULL, @Notes nvarchar(4000) = NULL
+AS
+    IF COALESCE(@FirstRefNo, @LastRefNo, @PrevRefNo, @NextRefNo) IS NOT NULL
+        SELECT * FROM dbo.pZ8ParkingZoneCoverageI WHERE EntryID = COALESCE(@FirstRefNo, @LastRefNo, @PrevRefNo, @NextRefNo)
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
+        SELECT * FROM dbo.pZ8ParkingZoneCoverageI WHERE (@EntryID IS NULL OR [EntryID] = @EntryID) AND (@PrepaidParkingZoneFK IS NULL OR [PrepaidParkingZoneFK] = @PrepaidParkingZoneFK) AND (@ParkingLocationFK IS NULL OR [ParkingLocationFK] = @ParkingLocationFK) AND (@DateAdded IS NULL OR [DateAdded] = @DateAdded) AND (@DateRemoved IS NULL OR [DateRemoved] = @DateRemoved) AND (@Notes IS NULL OR [Notes] LIKE '%' + @Notes + '%') ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
 -- PlotBuilding: Search
 CREATE PROCEDURE dbo.[usp_tbPlotBuilding_ALL] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @PlotOwnershipChangeFK_1 int = NULL, @PlotOwnershipChangeFK_2 int = NULL, @BuildingTypeFK_1 int = NULL, @BuildingTypeFK_2 int = NULL, @BuildingValuation_1 decimal(18,2) = NULL, @BuildingValuation_2 decimal(18,2) = NULL, @ConstructionDurationMonths_1 int = NULL, @ConstructionDurationMonths_2 int = NULL, @ConstructionStartDate_1 datetime = NULL, @ConstructionStartDate_2 datetime = NULL
 AS
@@ -62874,12 +64884,12 @@ GO
 CREATE PROCEDURE dbo.[usp_tbWsElvedorUploadFileJsonTrans_ALL] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @SelectRow nvarchar(4000) = NULL, @SelectFirstID int = NULL, @SelectLastID int = NULL, @SelectPreviousID int = NULL, @SelectNextID int = NULL
 AS
     IF COALESCE(@SelectFirstID, @SelectLastID, @SelectPreviousID, @SelectNextID) IS NOT NULL
-        SELECT * FROM dbo.tblWsElvedorUploadFileJsonTrans WHERE EntryID = COALESCE(@SelectFirstID, @SelectLastID, @SelectPreviousID, @SelectNextID)
+        SELECT * FROM dbo.WsElvedorUploadFileJsonTrans WHERE EntryID = COALESCE(@SelectFirstID, @SelectLastID, @SelectPreviousID, @SelectNextID)
     ELSE
     BEGIN
         DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
         DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
-        SELECT * FROM dbo.tblWsElvedorUploadFileJsonTrans ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+        SELECT * FROM dbo.WsElvedorUploadFileJsonTrans ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
     END
 GO
 
@@ -62889,6 +64899,19 @@ AS
     DECLARE @Take int = 25
     DECLARE @Skip int = 0
     SELECT * FROM dbo.tbVacancyRecruited WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@VacancyFK_1 IS NULL OR [VacancyFK] >= @VacancyFK_1) AND (@VacancyFK_2 IS NULL OR [VacancyFK] <= @VacancyFK_2) AND (@EmploymentApplicationFK_1 IS NULL OR [EmploymentApplicationFK] >= @EmploymentApplicationFK_1) AND (@EmploymentApplicationFK_2 IS NULL OR [EmploymentApplicationFK] <= @EmploymentApplicationFK_2) AND (@DateRecruited_1 IS NULL OR [DateRecruited] >= @DateRecruited_1) AND (@DateRecruited_2 IS NULL OR [DateRecruited] <= @DateRecruited_2) AND (@EmployeeFK_1 IS NULL OR [EmployeeFK] >= @EmployeeFK_1) AND (@EmployeeFK_2 IS NULL OR [EmployeeFK] <= @EmployeeFK_2) AND (@Notes_1 IS NULL OR [Notes] >= @Notes_1) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
+-- VerificationPinAttempt: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
+CREATE PROCEDURE dbo.[usp_VerificationPinAttempt_Cols_Sys] @pWhoSEL int = NULL, @pApp nvarchar(100) = NULL, @pSearch nvarchar(4000) = NULL, @pPageNo int = NULL, @pPageSize int = NULL, @pFirstRecord int = NULL, @pLastRecord int = NULL, @pPreviousRecord int = NULL, @pNextRecord int = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @CustomerFK_1 int = NULL, @CustomerFK_2 int = NULL, @PinCount_1 tinyint = NULL, @PinCount_2 tinyint = NULL, @ipAddress_1 nvarchar(4000) = NULL
+AS
+    IF COALESCE(@pFirstRecord, @pLastRecord, @pPreviousRecord, @pNextRecord) IS NOT NULL
+        SELECT * FROM dbo.tbVerificationPinAttempt WHERE EntryID = COALESCE(@pFirstRecord, @pLastRecord, @pPreviousRecord, @pNextRecord)
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @pPageSize > 0 THEN @pPageSize ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @pPageNo > 1 THEN (@pPageNo - 1) * @Take ELSE 0 END
+        SELECT * FROM dbo.tbVerificationPinAttempt WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@CustomerFK_1 IS NULL OR [CustomerFK] >= @CustomerFK_1) AND (@CustomerFK_2 IS NULL OR [CustomerFK] <= @CustomerFK_2) AND (@PinCount_1 IS NULL OR [PinCount] >= @PinCount_1) AND (@PinCount_2 IS NULL OR [PinCount] <= @PinCount_2) AND (@ipAddress_1 IS NULL OR [ipAddress] >= @ipAddress_1) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
 GO
 
 -- VesselNameAppnProcessing: Search
@@ -62988,6 +65011,19 @@ AS
         DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
         DECLARE @Skip int = CASE WHEN @PageNumber > 1 THEN (@PageNumber - 1) * @Take ELSE 0 END
         SELECT * FROM dbo.ExamScoreGrade WHERE (@EntryID IS NULL OR [EntryID] = @EntryID) AND (@CourseFK IS NULL OR [CourseFK] = @CourseFK) AND (@ScoreFrom IS NULL OR [ScoreFrom] = @ScoreFrom) AND (@ScoreTo IS NULL OR [ScoreTo] = @ScoreTo) AND (@GradeName IS NULL OR [GradeName] LIKE '%' + @GradeName + '%') AND (@GradePoint IS NULL OR [GradePoint] = @GradePoint) AND (@IsFailed IS NULL OR [IsFailed] = @IsFailed) AND (@IsResit IS NULL OR [IsResit] = @IsResit) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
+-- MeetingParticipant: by id
+CREATE PROCEDURE dbo.[uspFetch_MeetingParticipant] @EntryID int = NULL
+AS
+    IF @EntryID IS NOT NULL
+        SELECT * FROM dbo.MeetingParticipant WHERE EntryID = @EntryID
+    ELSE
+    BEGIN
+        DECLARE @Take int = 25
+        DECLARE @Skip int = 0
+        SELECT * FROM dbo.MeetingParticipant ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
     END
 GO
 
@@ -63101,6 +65137,14 @@ AS
     END
 GO
 
+-- MaintenanceType: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
+CREATE PROCEDURE dbo.[uspSysData_tbMaintenanceType] @p1 nvarchar(4000) = NULL, @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL
+AS
+    DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
+    DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
+    SELECT * FROM dbo.MaintenanceType ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
 -- TitleDocValidationAppnProcessingAction: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
 CREATE PROCEDURE dbo.[uspSysViewData] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @WHERE nvarchar(4000) = NULL, @RowFirst int = NULL, @RowLast int = NULL, @RowFirstID int = NULL, @RowLastID int = NULL, @RowPreviousID int = NULL, @RowNextID int = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @ProcessingActionFK_1 int = NULL, @ProcessingActionFK_2 int = NULL, @ParentFK_1 int = NULL, @ParentFK_2 int = NULL, @ActionBy_1 int = NULL, @ActionBy_2 int = NULL, @ActionRequired_1 nvarchar(4000) = NULL, @ExpectedDuration_1 int = NULL, @ExpectedDuration_2 int = NULL, @DurationUnit_1 int = NULL, @DurationUnit_2 int = NULL, @SortOrder_1 nvarchar(4000) = NULL, @IsRequired_1 bit = NULL
 AS
@@ -63112,6 +65156,14 @@ AS
         DECLARE @Skip int = CASE WHEN @RowFirst > 1 THEN (@RowFirst - 1) * @Take ELSE 0 END
         SELECT * FROM dbo.tbTitleDocValidationAppnProcessingAction WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@ProcessingActionFK_1 IS NULL OR [ProcessingActionFK] >= @ProcessingActionFK_1) AND (@ProcessingActionFK_2 IS NULL OR [ProcessingActionFK] <= @ProcessingActionFK_2) AND (@ParentFK_1 IS NULL OR [ParentFK] >= @ParentFK_1) AND (@ParentFK_2 IS NULL OR [ParentFK] <= @ParentFK_2) AND (@ActionBy_1 IS NULL OR [ActionBy] >= @ActionBy_1) AND (@ActionBy_2 IS NULL OR [ActionBy] <= @ActionBy_2) AND (@ActionRequired_1 IS NULL OR [ActionRequired] >= @ActionRequired_1) AND (@ExpectedDuration_1 IS NULL OR [ExpectedDuration] >= @ExpectedDuration_1) AND (@ExpectedDuration_2 IS NULL OR [ExpectedDuration] <= @ExpectedDuration_2) AND (@DurationUnit_1 IS NULL OR [DurationUnit] >= @DurationUnit_1) AND (@DurationUnit_2 IS NULL OR [DurationUnit] <= @DurationUnit_2) AND (@SortOrder_1 IS NULL OR [SortOrder] >= @SortOrder_1) AND (@IsRequired_1 IS NULL OR [IsRequired] >= @IsRequired_1) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
     END
+GO
+
+-- WhtOnContract: Search
+CREATE PROCEDURE dbo.[uspTREntryWhtOnContract] @Action nvarchar(4000) = NULL, @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @WhtDeductionFK_1 int = NULL, @WhtDeductionFK_2 int = NULL, @ContractAwardedBy_1 int = NULL, @ContractAwardedBy_2 int = NULL, @ContractName_1 nvarchar(4000) = NULL, @ContractTypeFK_1 int = NULL, @ContractTypeFK_2 int = NULL, @ContractAmount_1 decimal(18,2) = NULL, @ContractAmount_2 decimal(18,2) = NULL, @ContractPayment_1 decimal(18,2) = NULL, @ContractPayment_2 decimal(18,2) = NULL, @WhtDeducted_1 decimal(18,2) = NULL, @WhtDeducted_2 decimal(18,2) = NULL, @ContractStartDate_1 datetime = NULL, @ContractStartDate_2 datetime = NULL, @ContractEndDate_1 datetime = NULL, @ContractEndDate_2 datetime = NULL
+AS
+    DECLARE @Take int = 25
+    DECLARE @Skip int = 0
+    SELECT * FROM dbo.tbWhtOnContract WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@WhtDeductionFK_1 IS NULL OR [WhtDeductionFK] >= @WhtDeductionFK_1) AND (@WhtDeductionFK_2 IS NULL OR [WhtDeductionFK] <= @WhtDeductionFK_2) AND (@ContractAwardedBy_1 IS NULL OR [ContractAwardedBy] >= @ContractAwardedBy_1) AND (@ContractAwardedBy_2 IS NULL OR [ContractAwardedBy] <= @ContractAwardedBy_2) AND (@ContractName_1 IS NULL OR [ContractName] >= @ContractName_1) AND (@ContractTypeFK_1 IS NULL OR [ContractTypeFK] >= @ContractTypeFK_1) AND (@ContractTypeFK_2 IS NULL OR [ContractTypeFK] <= @ContractTypeFK_2) AND (@ContractAmount_1 IS NULL OR [ContractAmount] >= @ContractAmount_1) AND (@ContractAmount_2 IS NULL OR [ContractAmount] <= @ContractAmount_2) AND (@ContractPayment_1 IS NULL OR [ContractPayment] >= @ContractPayment_1) AND (@ContractPayment_2 IS NULL OR [ContractPayment] <= @ContractPayment_2) AND (@WhtDeducted_1 IS NULL OR [WhtDeducted] >= @WhtDeducted_1) AND (@WhtDeducted_2 IS NULL OR [WhtDeducted] <= @WhtDeducted_2) AND (@ContractStartDate_1 IS NULL OR [ContractStartDate] >= @ContractStartDate_1) AND (@ContractStartDate_2 IS NULL OR [ContractStartDate] <= @ContractStartDate_2) AND (@ContractEndDate_1 IS NULL OR [ContractEndDate] >= @ContractEndDate_1) AND (@ContractEndDate_2 IS NULL OR [ContractEndDate] <= @ContractEndDate_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
 CREATE SCHEMA [Usr]
@@ -63167,12 +65219,12 @@ AS
     SELECT * FROM dbo.tbVacancyRecruited ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
--- ExpenditureSource: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
-CREATE PROCEDURE dbo.[vbStdData] @p1 nvarchar(4000) = NULL, @p2 nvarchar(4000) = NULL, @SessionKey int = NULL, @TxnName nvarchar(100) = NULL, @PageNo int = NULL, @PageSize int = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL
+-- ContractAwardee: Search
+CREATE PROCEDURE dbo.[vContractAwardee_Search_Paging] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @p3 int = NULL, @p4 int = NULL, @p5 int = NULL, @p6 int = NULL, @p7 int = NULL, @p8 int = NULL, @p9 nvarchar(4000) = NULL, @p10 nvarchar(4000) = NULL, @p11 nvarchar(4000) = NULL, @p12 nvarchar(4000) = NULL, @p13 nvarchar(4000) = NULL, @p14 nvarchar(4000) = NULL, @p15 int = NULL, @p16 int = NULL
 AS
-    DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
-    DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
-    SELECT * FROM dbo.tbExpenditureSource WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    DECLARE @Take int = 25
+    DECLARE @Skip int = 0
+    SELECT * FROM HQS.USR_Procurement_ContractAwardeePOST ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
 -- VehiclePlateLicenseRate: Search
@@ -63302,12 +65354,20 @@ AS
     SELECT * FROM dbo.VehiclePlateNumberAppn WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@VehicleFK_1 IS NULL OR [VehicleFK] >= @VehicleFK_1) AND (@VehicleFK_2 IS NULL OR [VehicleFK] <= @VehicleFK_2) AND (@ApplicantFK_1 IS NULL OR [ApplicantFK] >= @ApplicantFK_1) AND (@ApplicantFK_2 IS NULL OR [ApplicantFK] <= @ApplicantFK_2) AND (@FancyNumber_1 IS NULL OR [FancyNumber] >= @FancyNumber_1) AND (@DateSubmitted_1 IS NULL OR [DateSubmitted] >= @DateSubmitted_1) AND (@DateSubmitted_2 IS NULL OR [DateSubmitted] <= @DateSubmitted_2) AND (@DateCompleted_1 IS NULL OR [DateCompleted] >= @DateCompleted_1) AND (@DateCompleted_2 IS NULL OR [DateCompleted] <= @DateCompleted_2) AND (@BillDetailsFK_1 IS NULL OR [BillDetailsFK] >= @BillDetailsFK_1) AND (@BillDetailsFK_2 IS NULL OR [BillDetailsFK] <= @BillDetailsFK_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
+-- VehicleRegistration: Search
+CREATE PROCEDURE dbo.[VehicleRegistration_SP] @Action nvarchar(4000) = NULL, @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @VehicleFK_1 int = NULL, @VehicleFK_2 int = NULL, @RegistrationDate_1 datetime = NULL, @RegistrationDate_2 datetime = NULL, @ExpirationDate_1 datetime = NULL, @ExpirationDate_2 datetime = NULL, @RegisterCompanyFK_1 int = NULL, @RegisterCompanyFK_2 int = NULL, @RegisteredByOwner_1 int = NULL, @RegisteredByOwner_2 int = NULL, @Amount_1 decimal(18,2) = NULL, @Amount_2 decimal(18,2) = NULL, @BillItemFK_1 int = NULL, @BillItemFK_2 int = NULL, @RegistrationNumber_1 nvarchar(4000) = NULL, @BillDetailsFK_1 int = NULL, @BillDetailsFK_2 int = NULL
+AS
+    DECLARE @Take int = 25
+    DECLARE @Skip int = 0
+    SELECT * FROM dbo.tbVehicleRegistration WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@VehicleFK_1 IS NULL OR [VehicleFK] >= @VehicleFK_1) AND (@VehicleFK_2 IS NULL OR [VehicleFK] <= @VehicleFK_2) AND (@RegistrationDate_1 IS NULL OR [RegistrationDate] >= @RegistrationDate_1) AND (@RegistrationDate_2 IS NULL OR [RegistrationDate] <= @RegistrationDate_2) AND (@ExpirationDate_1 IS NULL OR [ExpirationDate] >= @ExpirationDate_1) AND (@ExpirationDate_2 IS NULL OR [ExpirationDate] <= @ExpirationDate_2) AND (@RegisterCompanyFK_1 IS NULL OR [RegisterCompanyFK] >= @RegisterCompanyFK_1) AND (@RegisterCompanyFK_2 IS NULL OR [RegisterCompanyFK] <= @RegisterCompanyFK_2) AND (@RegisteredByOwner_1 IS NULL OR [RegisteredByOwner] >= @RegisteredByOwner_1) AND (@RegisteredByOwner_2 IS NULL OR [RegisteredByOwner] <= @RegisteredByOwner_2) AND (@Amount_1 IS NULL OR [Amount] >= @Amount_1) AND (@Amount_2 IS NULL OR [Amount] <= @Amount_2) AND (@BillItemFK_1 IS NULL OR [BillItemFK] >= @BillItemFK_1) AND (@BillItemFK_2 IS NULL OR [BillItemFK] <= @BillItemFK_2) AND (@RegistrationNumber_1 IS NULL OR [RegistrationNumber] >= @RegistrationNumber_1) AND (@BillDetailsFK_1 IS NULL OR [BillDetailsFK] >= @BillDetailsFK_1) AND (@BillDetailsFK_2 IS NULL OR [BillDetailsFK] <= @BillDetailsFK_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
 -- VehicleRoadWorthiness: Search
 CREATE PROCEDURE dbo.[VehicleRoadWorthiness_Select] @SessionEntryID int = NULL, @SessionID nvarchar(100) = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @VehicleFK_1 int = NULL, @VehicleFK_2 int = NULL, @RoadWorthinessStartDate_1 datetime = NULL, @RoadWorthinessStartDate_2 datetime = NULL, @RoadWorthinessExpiryDate_1 datetime = NULL, @RoadWorthinessExpiryDate_2 datetime = NULL, @RoadWorthinessNumber_1 nvarchar(4000) = NULL, @IssuedBy_1 int = NULL, @IssuedBy_2 int = NULL, @BillDetailsFK_1 int = NULL, @BillDetailsFK_2 int = NULL
 AS
     DECLARE @Take int = 25
     DECLARE @Skip int = 0
-    SELECT * FROM dbo.tbVehicleRoadWorthiness WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@VehicleFK_1 IS NULL OR [VehicleFK] >= @VehicleFK_1) AND (@VehicleFK_2 IS NULL OR [VehicleFK] <= @VehicleFK_2) AND (@RoadWorthinessStartDate_1 IS NULL OR [RoadWorthinessStartDate] >= @RoadWorthinessStartDate_1) AND (@RoadWorthinessStartDate_2 IS NULL OR [RoadWorthinessStartDate] <= @RoadWorthinessStartDate_2) AND (@RoadWorthinessExpiryDate_1 IS NULL OR [RoadWorthinessExpiryDate] >= @RoadWorthinessExpiryDate_1) AND (@RoadWorthinessExpiryDate_2 IS NULL OR [RoadWorthinessExpiryDate] <= @RoadWorthinessExpiryDate_2) AND (@RoadWorthinessNumber_1 IS NULL OR [RoadWorthinessNumber] >= @RoadWorthinessNumber_1) AND (@IssuedBy_1 IS NULL OR [IssuedBy] >= @IssuedBy_1) AND (@IssuedBy_2 IS NULL OR [IssuedBy] <= @IssuedBy_2) AND (@BillDetailsFK_1 IS NULL OR [BillDetailsFK] >= @BillDetailsFK_1) AND (@BillDetailsFK_2 IS NULL OR [BillDetailsFK] <= @BillDetailsFK_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    SELECT * FROM dbo.VehicleRoadWorthiness WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@VehicleFK_1 IS NULL OR [VehicleFK] >= @VehicleFK_1) AND (@VehicleFK_2 IS NULL OR [VehicleFK] <= @VehicleFK_2) AND (@RoadWorthinessStartDate_1 IS NULL OR [RoadWorthinessStartDate] >= @RoadWorthinessStartDate_1) AND (@RoadWorthinessStartDate_2 IS NULL OR [RoadWorthinessStartDate] <= @RoadWorthinessStartDate_2) AND (@RoadWorthinessExpiryDate_1 IS NULL OR [RoadWorthinessExpiryDate] >= @RoadWorthinessExpiryDate_1) AND (@RoadWorthinessExpiryDate_2 IS NULL OR [RoadWorthinessExpiryDate] <= @RoadWorthinessExpiryDate_2) AND (@RoadWorthinessNumber_1 IS NULL OR [RoadWorthinessNumber] >= @RoadWorthinessNumber_1) AND (@IssuedBy_1 IS NULL OR [IssuedBy] >= @IssuedBy_1) AND (@IssuedBy_2 IS NULL OR [IssuedBy] <= @IssuedBy_2) AND (@BillDetailsFK_1 IS NULL OR [BillDetailsFK] >= @BillDetailsFK_1) AND (@BillDetailsFK_2 IS NULL OR [BillDetailsFK] <= @BillDetailsFK_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
 -- VehicleRoadWorthinessAttachment: by id
@@ -63426,6 +65486,27 @@ AS
     SELECT * FROM dbo.VesselOwnershipAttachment ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
+-- ViolationType: RowFirst; RowLast; RowNext; RowPrevious
+CREATE PROCEDURE dbo.[ViolationType_FirstRow] @DataSP nvarchar(4000) = NULL, @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @EntryID int = NULL
+AS
+    IF @EntryID IS NOT NULL
+        SELECT * FROM dbo.MwViolationType WHERE EntryID = @EntryID
+    ELSE
+    BEGIN
+        DECLARE @Take int = 25
+        DECLARE @Skip int = 0
+        SELECT * FROM dbo.MwViolationType ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
+-- ViolationType: ALL; Search; page
+CREATE PROCEDURE dbo.[ViolationType_Json] @p1 nvarchar(4000) = NULL, @DataSP nvarchar(4000) = NULL, @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @Page int = NULL, @PageSz int = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @ViolationTypeName_1 nvarchar(4000) = NULL
+AS
+    DECLARE @Take int = CASE WHEN @PageSz > 0 THEN @PageSz ELSE 25 END
+    DECLARE @Skip int = CASE WHEN @Page > 1 THEN (@Page - 1) * @Take ELSE 0 END
+    SELECT * FROM dbo.MwViolationType WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@ViolationTypeName_1 IS NULL OR [ViolationTypeName] >= @ViolationTypeName_1) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
 -- Chat: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
 CREATE PROCEDURE dbo.[vwChat] @UserFK int = NULL, @SessionFK nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @pageNo int = NULL, @pageSize int = NULL, @EntryID int = NULL, @LastEntryID int = NULL, @PreviousEntryID int = NULL, @NextEntryID int = NULL
 AS
@@ -63437,6 +65518,14 @@ AS
         DECLARE @Skip int = CASE WHEN @pageNo > 1 THEN (@pageNo - 1) * @Take ELSE 0 END
         SELECT * FROM dbo.Chat ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
     END
+GO
+
+-- EmployeeGroupMembers: Search
+CREATE PROCEDURE dbo.[vwEmployeeGroupMembers] @UserFK int = NULL, @SessionFK nvarchar(100) = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @EmployeeFK_1 int = NULL, @EmployeeFK_2 int = NULL, @EmployeeGroupFK_1 int = NULL, @EmployeeGroupFK_2 int = NULL
+AS
+    DECLARE @Take int = 25
+    DECLARE @Skip int = 0
+    SELECT * FROM dbo.employee_groups_members WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@EmployeeFK_1 IS NULL OR [EmployeeFK] >= @EmployeeFK_1) AND (@EmployeeFK_2 IS NULL OR [EmployeeFK] <= @EmployeeFK_2) AND (@EmployeeGroupFK_1 IS NULL OR [EmployeeGroupFK] >= @EmployeeGroupFK_1) AND (@EmployeeGroupFK_2 IS NULL OR [EmployeeGroupFK] <= @EmployeeGroupFK_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
 -- NoncorporateLink: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
@@ -63481,6 +65570,27 @@ AS
     END
 GO
 
+-- WasteWaterCriteria: by id
+CREATE PROCEDURE dbo.[WasteWaterCriteria_GET] @Id int = NULL
+AS
+    IF @Id IS NOT NULL
+        SELECT * FROM dbo.EX_EstimateRaw3000NetTWW WHERE EntryID = @Id
+    ELSE
+    BEGIN
+        DECLARE @Take int = 25
+        DECLARE @Skip int = 0
+        SELECT * FROM dbo.EX_EstimateRaw3000NetTWW ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
+-- BankReconcilingItemsAttachment: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
+CREATE PROCEDURE dbo.[wBankReconcilingItemsAttachment] @p1 nvarchar(4000) = NULL, @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @p4 nvarchar(4000) = NULL, @PageNo int = NULL, @p6 nvarchar(4000) = NULL
+AS
+    DECLARE @Take int = 25
+    DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
+    SELECT * FROM dbo.BankReconcilingItemsAttachment ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
 -- HospitalWards: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
 CREATE PROCEDURE dbo.[WC_Guarantor] @jUsrEntryID int = NULL, @jSesEntryIP nvarchar(100) = NULL, @search nvarchar(4000) = NULL, @pageNo int = NULL, @pageSize int = NULL, @id int = NULL
 AS
@@ -63494,7 +65604,7 @@ AS
     END
 GO
 
--- CustomerIndustryClassification: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search
+-- CustomerIndustryClassification: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
 CREATE PROCEDURE dbo.[wdbCustomerIndustryClassification_Data] @ActionType nvarchar(4000) = NULL, @EntryID_ParamIN int = NULL, @SessionID_ParamIN nvarchar(100) = NULL, @SearchEntityName_ParamIN nvarchar(4000) = NULL, @SearchEntryID_ParamIN nvarchar(4000) = NULL, @StringIN nvarchar(4000) = NULL, @CurrentPageNoIN int = NULL, @PageSizeIN int = NULL, @CurrentIDIN int = NULL, @EntryID_1_ParamIN nvarchar(4000) = NULL, @EntryID_2_ParamIN nvarchar(4000) = NULL, @CustomerFK_1_ParamIN nvarchar(4000) = NULL, @CustomerFK_2_ParamIN nvarchar(4000) = NULL, @IndustryClassificationFK_1_ParamIN nvarchar(4000) = NULL, @IndustryClassificationFK_2_ParamIN nvarchar(4000) = NULL, @DateStarted_1_ParamIN nvarchar(4000) = NULL, @DateStarted_2_ParamIN nvarchar(4000) = NULL, @DateStopped_1_ParamIN nvarchar(4000) = NULL, @DateStopped_2_ParamIN nvarchar(4000) = NULL
 AS
     IF @CurrentIDIN IS NOT NULL
@@ -63556,6 +65666,19 @@ AS
         DECLARE @Take int = CASE WHEN @pageSize > 0 THEN @pageSize ELSE 25 END
         DECLARE @Skip int = CASE WHEN @pageNo > 1 THEN (@pageNo - 1) * @Take ELSE 0 END
         SELECT * FROM dbo.tbProbateAssetsBankAccounts ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
+-- RewardPoint: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search
+CREATE PROCEDURE dbo.[Web_Srv_Data] @EntryID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @RowFirst int = NULL, @RowLast int = NULL, @RowPrevious int = NULL, @RowNext int = NULL, @RecordOwnerFK int = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @CustomerGroupFK_1 int = NULL, @CustomerGroupFK_2 int = NULL, @BillItemFK_1 int = NULL, @BillItemFK_2 int = NULL, @StartAmount_1 decimal(18,2) = NULL, @StartAmount_2 decimal(18,2) = NULL, @EndAmount_1 decimal(18,2) = NULL, @EndAmount_2 decimal(18,2) = NULL, @PointsDue_1 int = NULL, @PointsDue_2 int = NULL, @DateStarted_1 datetime = NULL, @DateStarted_2 datetime = NULL, @DateEnded_1 datetime = NULL, @DateEnded_2 datetime = NULL
+AS
+    IF COALESCE(@RowFirst, @RowLast, @RowPrevious, @RowNext) IS NOT NULL
+        SELECT * FROM dbo.tbRewardPoint WHERE EntryID = COALESCE(@RowFirst, @RowLast, @RowPrevious, @RowNext)
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
+        SELECT * FROM dbo.tbRewardPoint WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@CustomerGroupFK_1 IS NULL OR [CustomerGroupFK] >= @CustomerGroupFK_1) AND (@CustomerGroupFK_2 IS NULL OR [CustomerGroupFK] <= @CustomerGroupFK_2) AND (@BillItemFK_1 IS NULL OR [BillItemFK] >= @BillItemFK_1) AND (@BillItemFK_2 IS NULL OR [BillItemFK] <= @BillItemFK_2) AND (@StartAmount_1 IS NULL OR [StartAmount] >= @StartAmount_1) AND (@StartAmount_2 IS NULL OR [StartAmount] <= @StartAmount_2) AND (@EndAmount_1 IS NULL OR [EndAmount] >= @EndAmount_1) AND (@EndAmount_2 IS NULL OR [EndAmount] <= @EndAmount_2) AND (@PointsDue_1 IS NULL OR [PointsDue] >= @PointsDue_1) AND (@PointsDue_2 IS NULL OR [PointsDue] <= @PointsDue_2) AND (@DateStarted_1 IS NULL OR [DateStarted] >= @DateStarted_1) AND (@DateStarted_2 IS NULL OR [DateStarted] <= @DateStarted_2) AND (@DateEnded_1 IS NULL OR [DateEnded] >= @DateEnded_1) AND (@DateEnded_2 IS NULL OR [DateEnded] <= @DateEnded_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
     END
 GO
 
@@ -63653,6 +65776,14 @@ AS
     END
 GO
 
+-- WsZbGetStatement: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
+CREATE PROCEDURE dbo.[WebGetStatement] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @p3 nvarchar(4000) = NULL, @p4 nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @intUserFK int = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @WsZbApiFK_1 int = NULL, @WsZbApiFK_2 int = NULL, @BatchId_1 nvarchar(4000) = NULL, @AccountNumber_1 nvarchar(4000) = NULL, @CustomerID_1 nvarchar(4000) = NULL, @Username_1 nvarchar(4000) = NULL, @Password_1 nvarchar(4000) = NULL, @fromTransactionDate_1 datetime = NULL, @fromTransactionDate_2 datetime = NULL, @toTransactionDate_1 datetime = NULL, @toTransactionDate_2 datetime = NULL, @RequestDate_1 datetime = NULL, @RequestDate_2 datetime = NULL, @ResponseCode_1 nvarchar(4000) = NULL, @ResponseDesc_1 nvarchar(4000) = NULL, @CustomerBankAccountFK_1 int = NULL, @CustomerBankAccountFK_2 int = NULL, @DateConfirmed_1 datetime = NULL, @DateConfirmed_2 datetime = NULL, @CustomerMandateFK_1 int = NULL, @CustomerMandateFK_2 int = NULL, @IppFundingAccountFK_1 int = NULL, @IppFundingAccountFK_2 int = NULL
+AS
+    DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
+    DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
+    SELECT * FROM dbo.vwWsZbGetStatement_Sys_ WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@WsZbApiFK_1 IS NULL OR [WsZbApiFK] >= @WsZbApiFK_1) AND (@WsZbApiFK_2 IS NULL OR [WsZbApiFK] <= @WsZbApiFK_2) AND (@BatchId_1 IS NULL OR [BatchId] >= @BatchId_1) AND (@AccountNumber_1 IS NULL OR [AccountNumber] >= @AccountNumber_1) AND (@CustomerID_1 IS NULL OR [CustomerID] >= @CustomerID_1) AND (@Username_1 IS NULL OR [Username] >= @Username_1) AND (@Password_1 IS NULL OR [Password] >= @Password_1) AND (@fromTransactionDate_1 IS NULL OR [fromTransactionDate] >= @fromTransactionDate_1) AND (@fromTransactionDate_2 IS NULL OR [fromTransactionDate] <= @fromTransactionDate_2) AND (@toTransactionDate_1 IS NULL OR [toTransactionDate] >= @toTransactionDate_1) AND (@toTransactionDate_2 IS NULL OR [toTransactionDate] <= @toTransactionDate_2) AND (@RequestDate_1 IS NULL OR [RequestDate] >= @RequestDate_1) AND (@RequestDate_2 IS NULL OR [RequestDate] <= @RequestDate_2) AND (@ResponseCode_1 IS NULL OR [ResponseCode] >= @ResponseCode_1) AND (@ResponseDesc_1 IS NULL OR [ResponseDesc] >= @ResponseDesc_1) AND (@CustomerBankAccountFK_1 IS NULL OR [CustomerBankAccountFK] >= @CustomerBankAccountFK_1) AND (@CustomerBankAccountFK_2 IS NULL OR [CustomerBankAccountFK] <= @CustomerBankAccountFK_2) AND (@DateConfirmed_1 IS NULL OR [DateConfirmed] >= @DateConfirmed_1) AND (@DateConfirmed_2 IS NULL OR [DateConfirmed] <= @DateConfirmed_2) AND (@CustomerMandateFK_1 IS NULL OR [CustomerMandateFK] >= @CustomerMandateFK_1) AND (@CustomerMandateFK_2 IS NULL OR [CustomerMandateFK] <= @CustomerMandateFK_2) AND (@IppFundingAccountFK_1 IS NULL OR [IppFundingAccountFK] >= @IppFundingAccountFK_1) AND (@IppFundingAccountFK_2 IS NULL OR [IppFundingAccountFK] <= @IppFundingAccountFK_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
 -- NoncorporateLocation: Search
 CREATE PROCEDURE dbo.[WebIT_Sys_NoncorporateLocation] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @NoncorporateFK_1 int = NULL, @NoncorporateFK_2 int = NULL, @AddressLocationFK_1 int = NULL, @AddressLocationFK_2 int = NULL, @DateOccupied_1 datetime = NULL, @DateOccupied_2 datetime = NULL, @DateVacated_1 datetime = NULL, @DateVacated_2 datetime = NULL, @IsOffice_1 bit = NULL, @IsResidence_1 bit = NULL, @IsGuestHouse_1 bit = NULL, @IsHotel_1 bit = NULL, @CostPaidBy_1 int = NULL, @CostPaidBy_2 int = NULL, @LandlordFK_1 int = NULL, @LandlordFK_2 int = NULL, @LastInspectionFK_1 int = NULL, @LastInspectionFK_2 int = NULL, @Notes_1 nvarchar(4000) = NULL, @LocationName_1 nvarchar(4000) = NULL, @AddressVerified_1 bit = NULL, @VerifiedBy_1 int = NULL, @VerifiedBy_2 int = NULL, @AdjoiningStreets_1 nvarchar(4000) = NULL
 AS
@@ -63727,6 +65858,14 @@ AS
     SELECT * FROM dbo.RevenueBankAccount ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
+-- StockSharesHolding: Search
+CREATE PROCEDURE dbo.[website_Get_StockSharesHoldingStockSharesHolding_SEARCH_SP] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @Buyer_1 int = NULL, @Buyer_2 int = NULL, @Seller_1 int = NULL, @Seller_2 int = NULL, @StockSharesFK_1 int = NULL, @StockSharesFK_2 int = NULL, @TransDate_1 datetime = NULL, @TransDate_2 datetime = NULL, @TransRef_1 nvarchar(4000) = NULL, @Quantity_1 int = NULL, @Quantity_2 int = NULL, @UnitPrice_1 decimal(18,2) = NULL, @UnitPrice_2 decimal(18,2) = NULL, @StockBrokerFK_1 int = NULL, @StockBrokerFK_2 int = NULL, @ExchangeFK_1 int = NULL, @ExchangeFK_2 int = NULL, @TotalAmount_1 decimal(18,2) = NULL, @TotalAmount_2 decimal(18,2) = NULL, @TransactionCharges_1 decimal(18,2) = NULL, @TransactionCharges_2 decimal(18,2) = NULL, @Notes_1 nvarchar(4000) = NULL, @DateExecuted_1 datetime = NULL, @DateExecuted_2 datetime = NULL, @ExchangeRef_1 nvarchar(4000) = NULL, @StockBrokerRef_1 nvarchar(4000) = NULL, @BuyerBankAcount_1 int = NULL, @BuyerBankAcount_2 int = NULL, @SellerBankAcount_1 int = NULL, @SellerBankAcount_2 int = NULL, @StockSharesSplitFK_1 int = NULL, @StockSharesSplitFK_2 int = NULL, @StockSharesBonusFK_1 int = NULL, @StockSharesBonusFK_2 int = NULL, @StockSharesDividendFK_1 int = NULL, @StockSharesDividendFK_2 int = NULL
+AS
+    DECLARE @Take int = 25
+    DECLARE @Skip int = 0
+    SELECT * FROM dbo.tbStockSharesHolding WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@Buyer_1 IS NULL OR [Buyer] >= @Buyer_1) AND (@Buyer_2 IS NULL OR [Buyer] <= @Buyer_2) AND (@Seller_1 IS NULL OR [Seller] >= @Seller_1) AND (@Seller_2 IS NULL OR [Seller] <= @Seller_2) AND (@StockSharesFK_1 IS NULL OR [StockSharesFK] >= @StockSharesFK_1) AND (@StockSharesFK_2 IS NULL OR [StockSharesFK] <= @StockSharesFK_2) AND (@TransDate_1 IS NULL OR [TransDate] >= @TransDate_1) AND (@TransDate_2 IS NULL OR [TransDate] <= @TransDate_2) AND (@TransRef_1 IS NULL OR [TransRef] >= @TransRef_1) AND (@Quantity_1 IS NULL OR [Quantity] >= @Quantity_1) AND (@Quantity_2 IS NULL OR [Quantity] <= @Quantity_2) AND (@UnitPrice_1 IS NULL OR [UnitPrice] >= @UnitPrice_1) AND (@UnitPrice_2 IS NULL OR [UnitPrice] <= @UnitPrice_2) AND (@StockBrokerFK_1 IS NULL OR [StockBrokerFK] >= @StockBrokerFK_1) AND (@StockBrokerFK_2 IS NULL OR [StockBrokerFK] <= @StockBrokerFK_2) AND (@ExchangeFK_1 IS NULL OR [ExchangeFK] >= @ExchangeFK_1) AND (@ExchangeFK_2 IS NULL OR [ExchangeFK] <= @ExchangeFK_2) AND (@TotalAmount_1 IS NULL OR [TotalAmount] >= @TotalAmount_1) AND (@TotalAmount_2 IS NULL OR [TotalAmount] <= @TotalAmount_2) AND (@TransactionCharges_1 IS NULL OR [TransactionCharges] >= @TransactionCharges_1) AND (@TransactionCharges_2 IS NULL OR [TransactionCharges] <= @TransactionCharges_2) AND (@Notes_1 IS NULL OR [Notes] >= @Notes_1) AND (@DateExecuted_1 IS NULL OR [DateExecuted] >= @DateExecuted_1) AND (@DateExecuted_2 IS NULL OR [DateExecuted] <= @DateExecuted_2) AND (@ExchangeRef_1 IS NULL OR [ExchangeRef] >= @ExchangeRef_1) AND (@StockBrokerRef_1 IS NULL OR [StockBrokerRef] >= @StockBrokerRef_1) AND (@BuyerBankAcount_1 IS NULL OR [BuyerBankAcount] >= @BuyerBankAcount_1) AND (@BuyerBankAcount_2 IS NULL OR [BuyerBankAcount] <= @BuyerBankAcount_2) AND (@SellerBankAcount_1 IS NULL OR [SellerBankAcount] >= @SellerBankAcount_1) AND (@SellerBankAcount_2 IS NULL OR [SellerBankAcount] <= @SellerBankAcount_2) AND (@StockSharesSplitFK_1 IS NULL OR [StockSharesSplitFK] >= @StockSharesSplitFK_1) AND (@StockSharesSplitFK_2 IS NULL OR [StockSharesSplitFK] <= @StockSharesSplitFK_2) AND (@StockSharesBonusFK_1 IS NULL OR [StockSharesBonusFK] >= @StockSharesBonusFK_1) AND (@StockSharesBonusFK_2 IS NULL OR [StockSharesBonusFK] <= @StockSharesBonusFK_2) AND (@StockSharesDividendFK_1 IS NULL OR [StockSharesDividendFK] >= @StockSharesDividendFK_1) AND (@StockSharesDividendFK_2 IS NULL OR [StockSharesDividendFK] <= @StockSharesDividendFK_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
 -- SparepartTransCancellation: Search
 CREATE PROCEDURE dbo.[webSp_tbSparepartTransCancellation_s] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @SparepartTransFK_1 int = NULL, @SparepartTransFK_2 int = NULL, @QuantityReturned_1 int = NULL, @QuantityReturned_2 int = NULL, @ReturnedDate_1 datetime = NULL, @ReturnedDate_2 datetime = NULL, @ReturnedTo_1 int = NULL, @ReturnedTo_2 int = NULL, @Notes_1 nvarchar(4000) = NULL, @IcePaymentFK_1 int = NULL, @IcePaymentFK_2 int = NULL
 AS
@@ -63744,6 +65883,14 @@ AS
     DECLARE @Take int = 25
     DECLARE @Skip int = 0
     SELECT * FROM dbo.tblReversalRequestProcessingAction ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
+-- JobBankCharges: Search
+CREATE PROCEDURE dbo.[webu_JobBankChargesSearch] @DataMode nvarchar(4000) = NULL, @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @EntryID1 nvarchar(4000) = NULL, @EntryID2 nvarchar(4000) = NULL, @JobFK1 nvarchar(4000) = NULL, @JobFK2 nvarchar(4000) = NULL, @CustomerBankAccountFK1 nvarchar(4000) = NULL, @CustomerBankAccountFK2 nvarchar(4000) = NULL, @Amount1 nvarchar(4000) = NULL, @Amount2 nvarchar(4000) = NULL, @TransDate1 nvarchar(4000) = NULL, @TransDate2 nvarchar(4000) = NULL, @BankChargesTypeFK1 nvarchar(4000) = NULL, @BankChargesTypeFK2 nvarchar(4000) = NULL, @Reference1 nvarchar(4000) = NULL, @Notes1 nvarchar(4000) = NULL, @CostAllocation1 nvarchar(4000) = NULL, @CostAllocation2 nvarchar(4000) = NULL, @ItemCount1 nvarchar(4000) = NULL, @ItemCount2 nvarchar(4000) = NULL
+AS
+    DECLARE @Take int = 25
+    DECLARE @Skip int = 0
+    SELECT * FROM dbo.tbJobBankCharges ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
 -- WhtOnDividendBeneficiaries: Search
@@ -63791,6 +65938,19 @@ AS
     END
 GO
 
+-- PhaseType: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
+CREATE PROCEDURE dbo.[wPhaseType_Data] @OpCode nvarchar(4000) = NULL, @EntryID int = NULL, @AccountFK nvarchar(100) = NULL, @SearchText nvarchar(4000) = NULL, @PageNumber int = NULL, @PageSize int = NULL, @RowID int = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @PhaseTypeName_1 nvarchar(4000) = NULL
+AS
+    IF @RowID IS NOT NULL
+        SELECT * FROM dbo.PhaseType WHERE EntryID = @RowID
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @PageNumber > 1 THEN (@PageNumber - 1) * @Take ELSE 0 END
+        SELECT * FROM dbo.PhaseType WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@PhaseTypeName_1 IS NULL OR [PhaseTypeName] >= @PhaseTypeName_1) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
 -- ProjectPhase: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
 CREATE PROCEDURE dbo.[wProjectPhase_Data] @OpCode nvarchar(4000) = NULL, @EntryID int = NULL, @AccountFK nvarchar(100) = NULL, @SearchText nvarchar(4000) = NULL, @PageNumber int = NULL, @PageSize int = NULL, @RowID int = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @ProjectFK_1 int = NULL, @ProjectFK_2 int = NULL, @PhaseTypeFK_1 int = NULL, @PhaseTypeFK_2 int = NULL, @Notes_1 nvarchar(4000) = NULL
 AS
@@ -63812,6 +65972,27 @@ AS
     SELECT * FROM dbo.tbWsGlobalPayMerchant WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@WsGlobalPayApiFK_1 IS NULL OR [WsGlobalPayApiFK] >= @WsGlobalPayApiFK_1) AND (@WsGlobalPayApiFK_2 IS NULL OR [WsGlobalPayApiFK] <= @WsGlobalPayApiFK_2) AND (@MerchantName_1 IS NULL OR [MerchantName] >= @MerchantName_1) AND (@BatchId_1 IS NULL OR [BatchId] >= @BatchId_1) AND (@MerchantID_1 IS NULL OR [MerchantID] >= @MerchantID_1) AND (@MerchantPassword_1 IS NULL OR [MerchantPassword] >= @MerchantPassword_1) AND (@SenderFK_1 IS NULL OR [SenderFK] >= @SenderFK_1) AND (@SenderFK_2 IS NULL OR [SenderFK] <= @SenderFK_2) AND (@IcePaymentFK_1 IS NULL OR [IcePaymentFK] >= @IcePaymentFK_1) AND (@IcePaymentFK_2 IS NULL OR [IcePaymentFK] <= @IcePaymentFK_2) AND (@DateConfirmed_1 IS NULL OR [DateConfirmed] >= @DateConfirmed_1) AND (@DateConfirmed_2 IS NULL OR [DateConfirmed] <= @DateConfirmed_2) AND (@CustomerMandateFK_1 IS NULL OR [CustomerMandateFK] >= @CustomerMandateFK_1) AND (@CustomerMandateFK_2 IS NULL OR [CustomerMandateFK] <= @CustomerMandateFK_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
+-- WsElvedorPayTrans: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
+CREATE PROCEDURE dbo.[Ws_ElvedorPaySvc_GetRows] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @First int = NULL, @Last int = NULL, @Previous int = NULL, @Next int = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @WsElvedorPayMerchantFK_1 int = NULL, @WsElvedorPayMerchantFK_2 int = NULL, @PayingCustomerFK_1 int = NULL, @PayingCustomerFK_2 int = NULL, @TransRef_1 nvarchar(4000) = NULL, @TransAmount_1 decimal(18,2) = NULL, @TransAmount_2 decimal(18,2) = NULL, @CurrencyFK_1 int = NULL, @CurrencyFK_2 int = NULL, @TransDate_1 datetime = NULL, @TransDate_2 datetime = NULL, @PaymentMethodFK_1 int = NULL, @PaymentMethodFK_2 int = NULL, @PaymentStatus_1 nvarchar(4000) = NULL, @LastStatusCheckDate_1 datetime = NULL, @LastStatusCheckDate_2 datetime = NULL, @Narration_1 nvarchar(4000) = NULL, @Display_1 nvarchar(4000) = NULL, @PaymentStatusRef_1 nvarchar(4000) = NULL, @ResponseDescription_1 nvarchar(4000) = NULL, @ResponseCode_1 nvarchar(4000) = NULL
+AS
+    IF COALESCE(@First, @Last, @Previous, @Next) IS NOT NULL
+        SELECT * FROM dbo.tbWsElvedorPayTrans WHERE EntryID = COALESCE(@First, @Last, @Previous, @Next)
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
+        SELECT * FROM dbo.tbWsElvedorPayTrans WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@WsElvedorPayMerchantFK_1 IS NULL OR [WsElvedorPayMerchantFK] >= @WsElvedorPayMerchantFK_1) AND (@WsElvedorPayMerchantFK_2 IS NULL OR [WsElvedorPayMerchantFK] <= @WsElvedorPayMerchantFK_2) AND (@PayingCustomerFK_1 IS NULL OR [PayingCustomerFK] >= @PayingCustomerFK_1) AND (@PayingCustomerFK_2 IS NULL OR [PayingCustomerFK] <= @PayingCustomerFK_2) AND (@TransRef_1 IS NULL OR [TransRef] >= @TransRef_1) AND (@TransAmount_1 IS NULL OR [TransAmount] >= @TransAmount_1) AND (@TransAmount_2 IS NULL OR [TransAmount] <= @TransAmount_2) AND (@CurrencyFK_1 IS NULL OR [CurrencyFK] >= @CurrencyFK_1) AND (@CurrencyFK_2 IS NULL OR [CurrencyFK] <= @CurrencyFK_2) AND (@TransDate_1 IS NULL OR [TransDate] >= @TransDate_1) AND (@TransDate_2 IS NULL OR [TransDate] <= @TransDate_2) AND (@PaymentMethodFK_1 IS NULL OR [PaymentMethodFK] >= @PaymentMethodFK_1) AND (@PaymentMethodFK_2 IS NULL OR [PaymentMethodFK] <= @PaymentMethodFK_2) AND (@PaymentStatus_1 IS NULL OR [PaymentStatus] >= @PaymentStatus_1) AND (@LastStatusCheckDate_1 IS NULL OR [LastStatusCheckDate] >= @LastStatusCheckDate_1) AND (@LastStatusCheckDate_2 IS NULL OR [LastStatusCheckDate] <= @LastStatusCheckDate_2) AND (@Narration_1 IS NULL OR [Narration] >= @Narration_1) AND (@Display_1 IS NULL OR [Display] >= @Display_1) AND (@PaymentStatusRef_1 IS NULL OR [PaymentStatusRef] >= @PaymentStatusRef_1) AND (@ResponseDescription_1 IS NULL OR [ResponseDescription] >= @ResponseDescription_1) AND (@ResponseCode_1 IS NULL OR [ResponseCode] >= @ResponseCode_1) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
+-- WsFidelityApi: Search
+CREATE PROCEDURE dbo.[Ws_FidelityApi_Search] @DataAction nvarchar(4000) = NULL, @LoggedUserId int = NULL, @LoggedSessionId nvarchar(100) = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @FunctionName_1 nvarchar(4000) = NULL, @HttpEndPoint_1 nvarchar(4000) = NULL, @HttpMethod_1 nvarchar(4000) = NULL, @XmlRoot_1 nvarchar(4000) = NULL, @XmlRootHdr_1 nvarchar(4000) = NULL, @XmlRootIn_1 nvarchar(4000) = NULL, @XmlRootOut_1 nvarchar(4000) = NULL, @Notes_1 nvarchar(4000) = NULL, @HttpResponseEndPoint_1 nvarchar(4000) = NULL
+AS
+    DECLARE @Take int = 25
+    DECLARE @Skip int = 0
+    SELECT * FROM dbo.WsFidelityApis WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@FunctionName_1 IS NULL OR [FunctionName] >= @FunctionName_1) AND (@HttpEndPoint_1 IS NULL OR [HttpEndPoint] >= @HttpEndPoint_1) AND (@HttpMethod_1 IS NULL OR [HttpMethod] >= @HttpMethod_1) AND (@XmlRoot_1 IS NULL OR [XmlRoot] >= @XmlRoot_1) AND (@XmlRootHdr_1 IS NULL OR [XmlRootHdr] >= @XmlRootHdr_1) AND (@XmlRootIn_1 IS NULL OR [XmlRootIn] >= @XmlRootIn_1) AND (@XmlRootOut_1 IS NULL OR [XmlRootOut] >= @XmlRootOut_1) AND (@Notes_1 IS NULL OR [Notes] >= @Notes_1) AND (@HttpResponseEndPoint_1 IS NULL OR [HttpResponseEndPoint] >= @HttpResponseEndPoint_1) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
 -- LicenseApplicationProcessingException: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
 CREATE PROCEDURE dbo.[ws_sys_GetDataLicenseApplicationProcessingException] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @p3 nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL
 AS
@@ -63820,7 +66001,7 @@ AS
     SELECT * FROM dbo.LicenseApplicationProcessingException ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
--- CacShareholdersMeeting: ALL; RowFirst; RowLast; RowNext; RowPrevious
+-- CacShareholdersMeeting: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
 CREATE PROCEDURE dbo.[ws_tbCacShareholdersMeeting] @kind nvarchar(4000) = NULL, @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @RowCount nvarchar(4000) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @RowNo nvarchar(4000) = NULL
 AS
     DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
@@ -63870,7 +66051,15 @@ CREATE PROCEDURE dbo.[WsBraberexPmtRequestTrans] @Action nvarchar(4000) = NULL, 
 AS
     DECLARE @Take int = 25
     DECLARE @Skip int = 0
-    SELECT * FROM dbo.WsBraberexPmtRequestTrans WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@WsBraberexPmtRequestFK_1 IS NULL OR [WsBraberexPmtRequestFK] >= @WsBraberexPmtRequestFK_1) AND (@WsBraberexPmtRequestFK_2 IS NULL OR [WsBraberexPmtRequestFK] <= @WsBraberexPmtRequestFK_2) AND (@uniqueId_1 IS NULL OR [uniqueId] >= @uniqueId_1) AND (@uniqueId_2 IS NULL OR [uniqueId] <= @uniqueId_2) AND (@BankCode_1 IS NULL OR [BankCode] >= @BankCode_1) AND (@AccountID_1 IS NULL OR [AccountID] >= @AccountID_1) AND (@BeneficiaryName_1 IS NULL OR [BeneficiaryName] >= @BeneficiaryName_1) AND (@Narration_1 IS NULL OR [Narration] >= @Narration_1) AND (@Amount_1 IS NULL OR [Amount] >= @Amount_1) AND (@Amount_2 IS NULL OR [Amount] <= @Amount_2) AND (@BeneficiaryFK_1 IS NULL OR [BeneficiaryFK] >= @BeneficiaryFK_1) AND (@BeneficiaryFK_2 IS NULL OR [BeneficiaryFK] <= @BeneficiaryFK_2) AND (@status_1 IS NULL OR [status] >= @status_1) AND (@message_1 IS NULL OR [message] >= @message_1) AND (@IcePaymentFK_1 IS NULL OR [IcePaymentFK] >= @IcePaymentFK_1) AND (@IcePaymentFK_2 IS NULL OR [IcePaymentFK] <= @IcePaymentFK_2) AND (@EmployeeNetPayFK_1 IS NULL OR [EmployeeNetPayFK] >= @EmployeeNetPayFK_1) AND (@EmployeeNetPayFK_2 IS NULL OR [EmployeeNetPayFK] <= @EmployeeNetPayFK_2) AND (@BraberexPostedDate_1 IS NULL OR [BraberexPostedDate] >= @BraberexPostedDate_1) AND (@BraberexPostedDate_2 IS NULL OR [BraberexPostedDate] <= @BraberexPostedDate_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    SELECT * FROM dbo.WsBraberexPmtRequestCreateSP WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@WsBraberexPmtRequestFK_1 IS NULL OR [WsBraberexPmtRequestFK] >= @WsBraberexPmtRequestFK_1) AND (@WsBraberexPmtRequestFK_2 IS NULL OR [WsBraberexPmtRequestFK] <= @WsBraberexPmtRequestFK_2) AND (@uniqueId_1 IS NULL OR [uniqueId] >= @uniqueId_1) AND (@uniqueId_2 IS NULL OR [uniqueId] <= @uniqueId_2) AND (@BankCode_1 IS NULL OR [BankCode] >= @BankCode_1) AND (@AccountID_1 IS NULL OR [AccountID] >= @AccountID_1) AND (@BeneficiaryName_1 IS NULL OR [BeneficiaryName] >= @BeneficiaryName_1) AND (@Narration_1 IS NULL OR [Narration] >= @Narration_1) AND (@Amount_1 IS NULL OR [Amount] >= @Amount_1) AND (@Amount_2 IS NULL OR [Amount] <= @Amount_2) AND (@BeneficiaryFK_1 IS NULL OR [BeneficiaryFK] >= @BeneficiaryFK_1) AND (@BeneficiaryFK_2 IS NULL OR [BeneficiaryFK] <= @BeneficiaryFK_2) AND (@status_1 IS NULL OR [status] >= @status_1) AND (@message_1 IS NULL OR [message] >= @message_1) AND (@IcePaymentFK_1 IS NULL OR [IcePaymentFK] >= @IcePaymentFK_1) AND (@IcePaymentFK_2 IS NULL OR [IcePaymentFK] <= @IcePaymentFK_2) AND (@EmployeeNetPayFK_1 IS NULL OR [EmployeeNetPayFK] >= @EmployeeNetPayFK_1) AND (@EmployeeNetPayFK_2 IS NULL OR [EmployeeNetPayFK] <= @EmployeeNetPayFK_2) AND (@BraberexPostedDate_1 IS NULL OR [BraberexPostedDate] >= @BraberexPostedDate_1) AND (@BraberexPostedDate_2 IS NULL OR [BraberexPostedDate] <= @BraberexPostedDate_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
+-- WsEcoApi: Search
+CREATE PROCEDURE dbo.[WsEcoApi_Search] @MyEntryID int = NULL, @SessionID nvarchar(100) = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @FunctionName_1 nvarchar(4000) = NULL, @HttpEndPoint_1 nvarchar(4000) = NULL, @HttpMethod_1 nvarchar(4000) = NULL, @XmlRoot_1 nvarchar(4000) = NULL, @XmlRootHdr_1 nvarchar(4000) = NULL, @XmlRootIn_1 nvarchar(4000) = NULL, @XmlRootOut_1 nvarchar(4000) = NULL, @Notes_1 nvarchar(4000) = NULL, @HttpResponseEndPoint_1 nvarchar(4000) = NULL
+AS
+    DECLARE @Take int = 25
+    DECLARE @Skip int = 0
+    SELECT * FROM dbo.tbWsEcoApi WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@FunctionName_1 IS NULL OR [FunctionName] >= @FunctionName_1) AND (@HttpEndPoint_1 IS NULL OR [HttpEndPoint] >= @HttpEndPoint_1) AND (@HttpMethod_1 IS NULL OR [HttpMethod] >= @HttpMethod_1) AND (@XmlRoot_1 IS NULL OR [XmlRoot] >= @XmlRoot_1) AND (@XmlRootHdr_1 IS NULL OR [XmlRootHdr] >= @XmlRootHdr_1) AND (@XmlRootIn_1 IS NULL OR [XmlRootIn] >= @XmlRootIn_1) AND (@XmlRootOut_1 IS NULL OR [XmlRootOut] >= @XmlRootOut_1) AND (@Notes_1 IS NULL OR [Notes] >= @Notes_1) AND (@HttpResponseEndPoint_1 IS NULL OR [HttpResponseEndPoint] >= @HttpResponseEndPoint_1) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
 -- WsEcoGetBalance: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
@@ -63904,7 +66093,7 @@ CREATE PROCEDURE dbo.[WsElvedorUploadFileJsonTransRpt] @LoggedInUserFK int = NUL
 AS
     DECLARE @Take int = 25
     DECLARE @Skip int = 0
-    SELECT * FROM dbo.tblWsElvedorUploadFileJsonTrans WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@WsElvedorUploadFileJsonFK_1 IS NULL OR [WsElvedorUploadFileJsonFK] >= @WsElvedorUploadFileJsonFK_1) AND (@WsElvedorUploadFileJsonFK_2 IS NULL OR [WsElvedorUploadFileJsonFK] <= @WsElvedorUploadFileJsonFK_2) AND (@Amount_1 IS NULL OR [Amount] >= @Amount_1) AND (@Amount_2 IS NULL OR [Amount] <= @Amount_2) AND (@PaymentDate_1 IS NULL OR [PaymentDate] >= @PaymentDate_1) AND (@PaymentDate_2 IS NULL OR [PaymentDate] <= @PaymentDate_2) AND (@Reference_1 IS NULL OR [Reference] >= @Reference_1) AND (@Remarks_1 IS NULL OR [Remarks] >= @Remarks_1) AND (@VendorCode_1 IS NULL OR [VendorCode] >= @VendorCode_1) AND (@VendorName_1 IS NULL OR [VendorName] >= @VendorName_1) AND (@VendorAcctNumber_1 IS NULL OR [VendorAcctNumber] >= @VendorAcctNumber_1) AND (@VendorBankCode_1 IS NULL OR [VendorBankCode] >= @VendorBankCode_1) AND (@Hash_1 IS NULL OR [Hash] >= @Hash_1) AND (@VendorFK_1 IS NULL OR [VendorFK] >= @VendorFK_1) AND (@VendorFK_2 IS NULL OR [VendorFK] <= @VendorFK_2) AND (@Responsecode_1 IS NULL OR [Responsecode] >= @Responsecode_1) AND (@Responsedesc_1 IS NULL OR [Responsedesc] >= @Responsedesc_1) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    SELECT * FROM dbo.WsElvedorUploadFileJsonTrans WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@WsElvedorUploadFileJsonFK_1 IS NULL OR [WsElvedorUploadFileJsonFK] >= @WsElvedorUploadFileJsonFK_1) AND (@WsElvedorUploadFileJsonFK_2 IS NULL OR [WsElvedorUploadFileJsonFK] <= @WsElvedorUploadFileJsonFK_2) AND (@Amount_1 IS NULL OR [Amount] >= @Amount_1) AND (@Amount_2 IS NULL OR [Amount] <= @Amount_2) AND (@PaymentDate_1 IS NULL OR [PaymentDate] >= @PaymentDate_1) AND (@PaymentDate_2 IS NULL OR [PaymentDate] <= @PaymentDate_2) AND (@Reference_1 IS NULL OR [Reference] >= @Reference_1) AND (@Remarks_1 IS NULL OR [Remarks] >= @Remarks_1) AND (@VendorCode_1 IS NULL OR [VendorCode] >= @VendorCode_1) AND (@VendorName_1 IS NULL OR [VendorName] >= @VendorName_1) AND (@VendorAcctNumber_1 IS NULL OR [VendorAcctNumber] >= @VendorAcctNumber_1) AND (@VendorBankCode_1 IS NULL OR [VendorBankCode] >= @VendorBankCode_1) AND (@Hash_1 IS NULL OR [Hash] >= @Hash_1) AND (@VendorFK_1 IS NULL OR [VendorFK] >= @VendorFK_1) AND (@VendorFK_2 IS NULL OR [VendorFK] <= @VendorFK_2) AND (@Responsecode_1 IS NULL OR [Responsecode] >= @Responsecode_1) AND (@Responsedesc_1 IS NULL OR [Responsedesc] >= @Responsedesc_1) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
 -- WsElvedorUploadFileXmlTrans: Search
@@ -63963,6 +66152,14 @@ AS
     SELECT * FROM dbo.vi_WsRmtBulkSendPaymentReqStatusOut WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@WsRmtBulkSendPaymentReqStatusHdrFK_1 IS NULL OR [WsRmtBulkSendPaymentReqStatusHdrFK] >= @WsRmtBulkSendPaymentReqStatusHdrFK_1) AND (@WsRmtBulkSendPaymentReqStatusHdrFK_2 IS NULL OR [WsRmtBulkSendPaymentReqStatusHdrFK] <= @WsRmtBulkSendPaymentReqStatusHdrFK_2) AND (@BulkRef_1 IS NULL OR [bulkRef] >= @BulkRef_1) AND (@DebitAccountToken_1 IS NULL OR [debitAccountToken] >= @DebitAccountToken_1) AND (@TotalAmount_1 IS NULL OR [totalAmount] >= @TotalAmount_1) AND (@TotalAmount_2 IS NULL OR [totalAmount] <= @TotalAmount_2) AND (@StatusCode_1 IS NULL OR [statusCode] >= @StatusCode_1) AND (@StatusMessage_1 IS NULL OR [statusMessage] >= @StatusMessage_1) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
+-- WsRmtFirsPmtIn: Search
+CREATE PROCEDURE dbo.[WsRmtFirsPmtIn_Search_S] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @WsRmtFirsPmtHdrFK_1 int = NULL, @WsRmtFirsPmtHdrFK_2 int = NULL, @MerchantId_1 nvarchar(4000) = NULL, @ServiceTypeId_1 nvarchar(4000) = NULL, @Amount_1 decimal(18,2) = NULL, @Amount_2 decimal(18,2) = NULL, @OrderId_1 nvarchar(4000) = NULL, @PayerName_1 nvarchar(4000) = NULL, @PayerEmail_1 nvarchar(4000) = NULL, @PayerPhone_1 decimal(18,2) = NULL, @PayerPhone_2 decimal(18,2) = NULL, @Description_1 nvarchar(4000) = NULL, @Tin_1 decimal(18,2) = NULL, @Tin_2 decimal(18,2) = NULL, @TaxPeriod_1 datetime = NULL, @TaxPeriod_2 datetime = NULL, @ContractDate_1 datetime = NULL, @ContractDate_2 datetime = NULL, @StatusCode_1 nvarchar(4000) = NULL, @RRR_1 nvarchar(4000) = NULL, @status_1 nvarchar(4000) = NULL, @PaymentRef_1 nvarchar(4000) = NULL, @NotificationRef_1 nvarchar(4000) = NULL, @CustomerBankAccountFK_1 int = NULL, @CustomerBankAccountFK_2 int = NULL
+AS
+    DECLARE @Take int = 25
+    DECLARE @Skip int = 0
+    SELECT * FROM dbo.tbWsRmtFirsPmtIn WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@WsRmtFirsPmtHdrFK_1 IS NULL OR [WsRmtFirsPmtHdrFK] >= @WsRmtFirsPmtHdrFK_1) AND (@WsRmtFirsPmtHdrFK_2 IS NULL OR [WsRmtFirsPmtHdrFK] <= @WsRmtFirsPmtHdrFK_2) AND (@MerchantId_1 IS NULL OR [MerchantId] >= @MerchantId_1) AND (@ServiceTypeId_1 IS NULL OR [ServiceTypeId] >= @ServiceTypeId_1) AND (@Amount_1 IS NULL OR [Amount] >= @Amount_1) AND (@Amount_2 IS NULL OR [Amount] <= @Amount_2) AND (@OrderId_1 IS NULL OR [OrderId] >= @OrderId_1) AND (@PayerName_1 IS NULL OR [PayerName] >= @PayerName_1) AND (@PayerEmail_1 IS NULL OR [PayerEmail] >= @PayerEmail_1) AND (@PayerPhone_1 IS NULL OR [PayerPhone] >= @PayerPhone_1) AND (@PayerPhone_2 IS NULL OR [PayerPhone] <= @PayerPhone_2) AND (@Description_1 IS NULL OR [Description] >= @Description_1) AND (@Tin_1 IS NULL OR [Tin] >= @Tin_1) AND (@Tin_2 IS NULL OR [Tin] <= @Tin_2) AND (@TaxPeriod_1 IS NULL OR [TaxPeriod] >= @TaxPeriod_1) AND (@TaxPeriod_2 IS NULL OR [TaxPeriod] <= @TaxPeriod_2) AND (@ContractDate_1 IS NULL OR [ContractDate] >= @ContractDate_1) AND (@ContractDate_2 IS NULL OR [ContractDate] <= @ContractDate_2) AND (@StatusCode_1 IS NULL OR [StatusCode] >= @StatusCode_1) AND (@RRR_1 IS NULL OR [RRR] >= @RRR_1) AND (@status_1 IS NULL OR [status] >= @status_1) AND (@PaymentRef_1 IS NULL OR [PaymentRef] >= @PaymentRef_1) AND (@NotificationRef_1 IS NULL OR [NotificationRef] >= @NotificationRef_1) AND (@CustomerBankAccountFK_1 IS NULL OR [CustomerBankAccountFK] >= @CustomerBankAccountFK_1) AND (@CustomerBankAccountFK_2 IS NULL OR [CustomerBankAccountFK] <= @CustomerBankAccountFK_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
 -- WsRmtGetMerchantsHdr: by id
 CREATE PROCEDURE dbo.[WsRmtGetMerchantsHdrGet] @EntryID int = NULL
 AS
@@ -64003,6 +66200,14 @@ AS
     DECLARE @Take int = 25
     DECLARE @Skip int = 0
     SELECT * FROM dbo.WsSynenexAccountBalance WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@WsNibssppApiFK_1 IS NULL OR [WsNibssppApiFK] >= @WsNibssppApiFK_1) AND (@WsNibssppApiFK_2 IS NULL OR [WsNibssppApiFK] <= @WsNibssppApiFK_2) AND (@RequestID_1 IS NULL OR [RequestID] >= @RequestID_1) AND (@Username_1 IS NULL OR [Username] >= @Username_1) AND (@RequestDate_1 IS NULL OR [RequestDate] >= @RequestDate_1) AND (@RequestDate_2 IS NULL OR [RequestDate] <= @RequestDate_2) AND (@HashedPassword_1 IS NULL OR [HashedPassword] >= @HashedPassword_1) AND (@WsSynenexChannelCodeFK_1 IS NULL OR [WsSynenexChannelCodeFK] >= @WsSynenexChannelCodeFK_1) AND (@WsSynenexChannelCodeFK_2 IS NULL OR [WsSynenexChannelCodeFK] <= @WsSynenexChannelCodeFK_2) AND (@ResponseCode_1 IS NULL OR [ResponseCode] >= @ResponseCode_1) AND (@ResponseDate_1 IS NULL OR [ResponseDate] >= @ResponseDate_1) AND (@ResponseDate_2 IS NULL OR [ResponseDate] <= @ResponseDate_2) AND (@NumberOfRecords_1 IS NULL OR [NumberOfRecords] >= @NumberOfRecords_1) AND (@NumberOfRecords_2 IS NULL OR [NumberOfRecords] <= @NumberOfRecords_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
+-- WsSynenexBalance: Search
+CREATE PROCEDURE dbo.[WsSynenexBalance_Search] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @WsNibssppApiFK_1 int = NULL, @WsNibssppApiFK_2 int = NULL, @ClientId_1 nvarchar(4000) = NULL, @BankSortCode_1 nvarchar(4000) = NULL, @AccountNumber_1 nvarchar(4000) = NULL, @AccountName_1 nvarchar(4000) = NULL, @BalanceDate_1 datetime = NULL, @BalanceDate_2 datetime = NULL, @DrAmount_1 decimal(18,2) = NULL, @DrAmount_2 decimal(18,2) = NULL, @Status_1 nvarchar(4000) = NULL, @Reason_1 nvarchar(4000) = NULL, @DateStamp_1 datetime = NULL, @DateStamp_2 datetime = NULL, @CustomerBankAccountFK_1 int = NULL, @CustomerBankAccountFK_2 int = NULL, @CrAmount_1 decimal(18,2) = NULL, @CrAmount_2 decimal(18,2) = NULL
+AS
+    DECLARE @Take int = 25
+    DECLARE @Skip int = 0
+    SELECT * FROM dbo.WsSynenexBalance WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@WsNibssppApiFK_1 IS NULL OR [WsNibssppApiFK] >= @WsNibssppApiFK_1) AND (@WsNibssppApiFK_2 IS NULL OR [WsNibssppApiFK] <= @WsNibssppApiFK_2) AND (@ClientId_1 IS NULL OR [ClientId] >= @ClientId_1) AND (@BankSortCode_1 IS NULL OR [BankSortCode] >= @BankSortCode_1) AND (@AccountNumber_1 IS NULL OR [AccountNumber] >= @AccountNumber_1) AND (@AccountName_1 IS NULL OR [AccountName] >= @AccountName_1) AND (@BalanceDate_1 IS NULL OR [BalanceDate] >= @BalanceDate_1) AND (@BalanceDate_2 IS NULL OR [BalanceDate] <= @BalanceDate_2) AND (@DrAmount_1 IS NULL OR [DrAmount] >= @DrAmount_1) AND (@DrAmount_2 IS NULL OR [DrAmount] <= @DrAmount_2) AND (@Status_1 IS NULL OR [Status] >= @Status_1) AND (@Reason_1 IS NULL OR [Reason] >= @Reason_1) AND (@DateStamp_1 IS NULL OR [DateStamp] >= @DateStamp_1) AND (@DateStamp_2 IS NULL OR [DateStamp] <= @DateStamp_2) AND (@CustomerBankAccountFK_1 IS NULL OR [CustomerBankAccountFK] >= @CustomerBankAccountFK_1) AND (@CustomerBankAccountFK_2 IS NULL OR [CustomerBankAccountFK] <= @CustomerBankAccountFK_2) AND (@CrAmount_1 IS NULL OR [CrAmount] >= @CrAmount_1) AND (@CrAmount_2 IS NULL OR [CrAmount] <= @CrAmount_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
 -- WsSynenexUploadDocumentIn: ALL; page
@@ -64064,6 +66269,19 @@ AS
     DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
     DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
     SELECT * FROM dbo.tbJobBandwidth ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
+-- VehiclePlateNumber: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
+CREATE PROCEDURE dbo.[x_tbVehiclePlateNumber_data] @P_UserEntryID int = NULL, @P_SessionToken nvarchar(100) = NULL, @P_String nvarchar(4000) = NULL, @P_PageNumber int = NULL, @P_PageSize int = NULL, @P_RowFirst int = NULL, @P_RowLast int = NULL, @P_RowPrevious int = NULL, @P_RowNext int = NULL
+AS
+    IF COALESCE(@P_RowFirst, @P_RowLast, @P_RowPrevious, @P_RowNext) IS NOT NULL
+        SELECT * FROM dbo.VehiclePlateNumber WHERE EntryID = COALESCE(@P_RowFirst, @P_RowLast, @P_RowPrevious, @P_RowNext)
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @P_PageSize > 0 THEN @P_PageSize ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @P_PageNumber > 1 THEN (@P_PageNumber - 1) * @Take ELSE 0 END
+        SELECT * FROM dbo.VehiclePlateNumber ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
 GO
 
 -- BilledVehicleClass: ALL; page
@@ -64169,6 +66387,14 @@ AS
     SELECT * FROM dbo.Videos ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
+-- ParkingLocationSplit: Search
+CREATE PROCEDURE dbo.[xPag_ParkingLocationSplit_SEARCH] @UserLogged int = NULL, @SessionID nvarchar(100) = NULL, @EntryID1 nvarchar(4000) = NULL, @EntryID2 nvarchar(4000) = NULL, @ParkingLocationFK1 nvarchar(4000) = NULL, @ParkingLocationFK2 nvarchar(4000) = NULL, @PercentAttendant1 nvarchar(4000) = NULL, @PercentAttendant2 nvarchar(4000) = NULL, @PercentOwner1 nvarchar(4000) = NULL, @PercentOwner2 nvarchar(4000) = NULL, @PercentPlatform1 nvarchar(4000) = NULL, @PercentPlatform2 nvarchar(4000) = NULL, @PercentOthers1 nvarchar(4000) = NULL, @PercentOthers2 nvarchar(4000) = NULL, @StartDate1 nvarchar(4000) = NULL, @StartDate2 nvarchar(4000) = NULL, @EndDate1 nvarchar(4000) = NULL, @EndDate2 nvarchar(4000) = NULL
+AS
+    DECLARE @Take int = 25
+    DECLARE @Skip int = 0
+    SELECT * FROM dbo.tbParkingLocationSplit ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
 -- WsRechargeAPI: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
 CREATE PROCEDURE dbo.[xsp_SysData] @Mode nvarchar(4000) = NULL, @UserEntryID int = NULL, @UserSessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @EntryID int = NULL
 AS
@@ -64186,12 +66412,12 @@ GO
 CREATE PROCEDURE dbo.[XSysClientCategory] @XTenantFK int = NULL, @XUserFK nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @First int = NULL, @Last int = NULL, @Previous int = NULL, @Next int = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @ParentFK_1 int = NULL, @ParentFK_2 int = NULL, @CategoryName_1 nvarchar(4000) = NULL
 AS
     IF COALESCE(@First, @Last, @Previous, @Next) IS NOT NULL
-        SELECT * FROM dbo.XSysClientCategory WHERE EntryID = COALESCE(@First, @Last, @Previous, @Next)
+        SELECT * FROM XSysClientCategory WHERE EntryID = COALESCE(@First, @Last, @Previous, @Next)
     ELSE
     BEGIN
         DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
         DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
-        SELECT * FROM dbo.XSysClientCategory WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@ParentFK_1 IS NULL OR [ParentFK] >= @ParentFK_1) AND (@ParentFK_2 IS NULL OR [ParentFK] <= @ParentFK_2) AND (@CategoryName_1 IS NULL OR [CategoryName] >= @CategoryName_1) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+        SELECT * FROM XSysClientCategory WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@ParentFK_1 IS NULL OR [ParentFK] >= @ParentFK_1) AND (@ParentFK_2 IS NULL OR [ParentFK] <= @ParentFK_2) AND (@CategoryName_1 IS NULL OR [CategoryName] >= @CategoryName_1) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
     END
 GO
 
@@ -64253,7 +66479,18 @@ CREATE PROCEDURE dbo.[Xxx1] @p1 nvarchar(4000) = NULL, @UserEntryID int = NULL, 
 AS
     DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
     DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
-    SELECT * FROM dbo.tbComplianceReporting ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    SELECT * FROM dbo.ComplianceReporting ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
+CREATE SCHEMA [z]
+GO
+
+-- WsHeritageAccountStmt: Search
+CREATE PROCEDURE [z].[sp_Data] @p1 int = NULL, @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @p4 int = NULL, @p5 int = NULL, @p6 int = NULL, @p7 int = NULL, @p8 nvarchar(4000) = NULL, @p9 int = NULL, @p10 int = NULL, @p11 nvarchar(4000) = NULL, @p12 nvarchar(4000) = NULL, @p13 nvarchar(4000) = NULL, @p14 nvarchar(4000) = NULL, @p15 nvarchar(4000) = NULL, @p16 nvarchar(4000) = NULL, @p17 nvarchar(4000) = NULL, @p18 nvarchar(4000) = NULL, @p19 nvarchar(4000) = NULL, @p20 nvarchar(4000) = NULL
+AS
+    DECLARE @Take int = 25
+    DECLARE @Skip int = 0
+    SELECT * FROM dbo.tbWsHeritageAccountStmt ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
 CREATE SCHEMA [z_]
@@ -64278,6 +66515,30 @@ AS
         DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
         SELECT * FROM dbo.WsBankAccountStmt ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
     END
+GO
+
+-- InsuranceCompanyAttachment: Search
+CREATE PROCEDURE dbo.[z_System_Data] @fn nvarchar(4000) = NULL, @UserID int = NULL, @AuthenticationToken nvarchar(4000) = NULL, @AttachmentType_1 int = NULL, @AttachmentType_2 int = NULL
+AS
+    DECLARE @Take int = 25
+    DECLARE @Skip int = 0
+    SELECT * FROM dbo.InsuranceCompanyAttachment WHERE (@AttachmentType_1 IS NULL OR [AttachmentType] >= @AttachmentType_1) AND (@AttachmentType_2 IS NULL OR [AttachmentType] <= @AttachmentType_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
+-- CourseAssignmentDetails: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; by id; page
+CREATE PROCEDURE dbo.[z_tbCourseAssignmentDetails_Search] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @p6 int = NULL, @p7 int = NULL, @p8 int = NULL, @p9 int = NULL, @p10 int = NULL, @p11 int = NULL, @p12 int = NULL, @p13 int = NULL, @p14 int = NULL
+AS
+    DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
+    DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
+    SELECT * FROM dbo.CourseAssignmentDetails ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
+-- CourseAssignmentResult: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
+CREATE PROCEDURE dbo.[z_tbCourseAssignmentResult_Search] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL
+AS
+    DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
+    DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
+    SELECT * FROM dbo.tblCourseAssignments ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
 -- CacBodMeetingAttendance: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search

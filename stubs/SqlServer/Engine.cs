@@ -161,6 +161,7 @@ public sealed class Engine : IDisposable
     {
         if (o == null || o is DBNull) return null;
         if (o is DateTime dt) return dt;
+        if (o is long || o is double) return new DateTime(1900, 1, 1).AddDays(Convert.ToDouble(o, Inv)); // a number is days since 1900-01-01
         var s = Convert.ToString(o, Inv).Trim();
         if (DateTime.TryParse(s, Inv, DateTimeStyles.AllowWhiteSpaces, out var r)) return r;
         if (DateTime.TryParseExact(s, new[] { "yyyyMMdd", "yyyyMMdd HH:mm:ss", "yyyy-MM-ddTHH:mm:ss.FFFFFFFK" }, Inv, DateTimeStyles.None, out r)) return r;
@@ -580,6 +581,7 @@ public sealed class Engine : IDisposable
     {
         long l => l,
         double d => (long)Math.Truncate(d),
+        string s when s.Trim() == "" => 0, // '' converts to 0
         string s => long.TryParse(s, NumberStyles.Integer, Inv, out var l2) ? l2 : (long)Math.Truncate(decimal.Parse(s, NumberStyles.Float, Inv)),
         _ => Convert.ToInt64(v, Inv),
     };
