@@ -29,18 +29,18 @@ namespace ErpWeb.Services.Models
             #region field: WasteWaterFK
 
             fieldValue = Utils.valNull(entryHeader.WasteWaterFK.ToString(CultureInfo.InvariantCulture), true);
-            sqlParameters = sqlParameters + " AND WasteWater = " + fieldValue;
+            sqlParameters = sqlParameters + " AND WasteWaterFK = " + fieldValue;
             fieldValues = fieldValues + ", " + fieldValue;
-            fieldData += @", WasteWater";
+            fieldData += @", WasteWaterFK";
             fieldName = fieldName + @" WasteWaterFK , " + fieldValue;
             #endregion
 
             #region field: WasteWaterCriteriaFK
 
             fieldValue = Utils.valNull(entryHeader.WasteWaterCriteriaFK.ToString(CultureInfo.InvariantCulture), true);
-            sqlParameters = sqlParameters + " AND WasteWaterCriteria = " + fieldValue;
+            sqlParameters = sqlParameters + " AND WasteWaterCriteriaFK = " + fieldValue;
             fieldValues = fieldValues + ", " + fieldValue;
-            fieldData += @", WasteWaterCriteria";
+            fieldData += @", WasteWaterCriteriaFK";
             fieldName = fieldName + @" WasteWaterCriteriaFK , " + fieldValue;
             #endregion
 

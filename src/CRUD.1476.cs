@@ -31,31 +31,31 @@ namespace ErpWeb.Services.Models
 
             ValString = SavedDataDraftRow.NoncorporateFK.ToString(CultureInfo.InvariantCulture).valNull(true);
             ValString2 = oldRow.NoncorporateFK.ToString(CultureInfo.InvariantCulture).valNull(true);
-            if (ValString != ValString2) CustomChanges = CustomChanges + ";" + "NoncorporateFK=" + ValString;
+            if (ValString != ValString2) CustomChanges = CustomChanges + ", " + "NoncorporateFK=" + ValString;
 
             ValString = SavedDataDraftRow.MenuName.valNull();
             ValString2 = oldRow.MenuName.valNull();
-            if (ValString != ValString2) CustomChanges = CustomChanges + ";" + "MenuName='" + ValString;
+            if (ValString != ValString2) CustomChanges = CustomChanges + ", " + "MenuName=" + ValString;
 
             ValString = SavedDataDraftRow.JsonDataDraft.valNull();
             ValString2 = oldRow.JsonDataDraft.valNull();
-            if (ValString != ValString2) CustomChanges = CustomChanges + ";" + "JsonDataDraft='" + ValString;
+            if (ValString != ValString2) CustomChanges = CustomChanges + ", " + "JsonDataDraft=" + ValString;
 
             ValString = SavedDataDraftRow.Notes.valNull();
             ValString2 = oldRow.Notes.valNull();
-            if (ValString != ValString2) CustomChanges = CustomChanges + ";" + "Notes='" + ValString;
+            if (ValString != ValString2) CustomChanges = CustomChanges + ", " + "Notes=" + ValString;
 
             ValString = SavedDataDraftRow.UpdatedBy.ToString().valNull(true);
             ValString2 = oldRow.UpdatedBy.ToString().valNull(true);
-            if (ValString != ValString2) CustomChanges = CustomChanges + ";" + "UpdatedBy=" + ValString;
+            if (ValString != ValString2) CustomChanges = CustomChanges + ", " + "UpdatedBy=" + ValString;
 
             ValString = SavedDataDraftRow.UpdatedOn.ToDateString().valNull();
             ValString2 = oldRow.UpdatedOn.ToDateString().valNull();
-            if (ValString != ValString2) CustomChanges = CustomChanges + ";" + "UpdatedOn='" + ValString;
+            if (ValString != ValString2) CustomChanges = CustomChanges + ", " + "UpdatedOn=" + ValString;
 
             ValString = SavedDataDraftRow.IsDeleted.ToString(CultureInfo.InvariantCulture).valNull(true);
             ValString2 = oldRow.IsDeleted.ToString(CultureInfo.InvariantCulture).valNull(true);
-            if (ValString != ValString2) CustomChanges = CustomChanges + ";" + "IsDeleted=" + ValString;
+            if (ValString != ValString2) CustomChanges = CustomChanges + ", " + "IsDeleted=" + ValString;
 
 
             if (CustomChanges == "")
@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models
                 return null;
             }
 
-            return DTO.SavedDataDraft(await ErpWeb.Services.MyCode.Utils.K("SavedDataDraft", CustomChanges.Substring(2), UpdateStr.Substring(5).Replace(", ", "';")));
+            return DTO.SavedDataDraft(await ErpWeb.Services.MyCode.Utils.K("SavedDataDraft", CustomChanges.Substring(2), UpdateStr.Substring(1).Replace(", ", "';")));
         }
 
         public static async Task<int> DeleteSavedDataDraft(SavedDataDraft SavedDataDraftRow)
@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models
 
             string ToAdd = ";" + "EntryID=" + ValString;
 
-            return await ErpWeb.Services.MyCode.Utils.M("SavedDataDraft", ToAdd.Substring(5).Replace(", ", "';"));
+            return await ErpWeb.Services.MyCode.Utils.M("SavedDataDraft", ToAdd.Substring(1).Replace(", ", "';"));
         }
 
         private static async Task<SavedDataDraft> GetSavedDataDraftForUpdate(SavedDataDraft SavedDataDraftRow)

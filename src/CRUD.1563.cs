@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
             My3 += ",IsDeleted=" + temp;
             #endregion
 
-            return DTO.BenefitType(await Utils.I("HR_tmpBenefitType", My1.Substring(2), My2.Substring(1), My3.Substring(1), mySQL.Substring(5).Replace("'null'", "null")));
+            return DTO.BenefitType(await Utils.I("HR_tmpBenefitType", My1.Substring(1), My2.Substring(1), My3.Substring(1), mySQL.Substring(5).Replace("'null'", "null")));
         }
 
         //CRUD
@@ -167,7 +167,7 @@ namespace ErpWeb.Services.Models
                 return null;    
             }
 
-            return DTO.BenefitType(await Utils.K("HR_tmpBenefitType", My5.Substring(2), mySQL.Substring(5).Replace("'null'", "null")));
+            return DTO.BenefitType(await Utils.K("HR_tmpBenefitType", My5.Substring(1), mySQL.Substring(5).Replace("'null'", "null")));
         }
     }
 }
