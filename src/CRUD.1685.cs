@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models {
             values = values + "," + value;
             columns += ",IsDeleted";
             pairs = pairs + ",IsDeleted=" + value;
-            SqlDataReader reader = await Utils.I("tblDeathsAttachment", columns.Substring(2), values.Substring(1), pairs.Substring(1),
+            SqlDataReader reader = await Utils.I("tblDeathsAttachment", columns.Substring(0), values.Substring(1), pairs.Substring(1),
                 keys.Substring(5).Replace(",", " and "));
             return DTO.DeathsAttachment(reader);
         }

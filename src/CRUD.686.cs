@@ -44,12 +44,12 @@ namespace ErpWeb.Services.Models
             string sets = "";
             string val;
             val = Utils.valNull(item.PropertyOwnershipChangeFK.ToString(CultureInfo.InvariantCulture), true);
-            sql = sql + "&PropertyOwnershipChangeFK=" + val;
+            sql = sql + " AND PropertyOwnershipChangeFK=" + val;
             columns = columns + ",[PropertyOwnershipChangeFK]";
             values = values + "," + val;
             sets = sets + ",[PropertyOwnershipChangeFK]=" + val;
             val = Utils.valNull(item.Filename);
-            sql = sql + "&Filename=" + val;
+            sql = sql + " AND Filename=" + val;
             columns = columns + ",[Filename]";
             values = values + "," + val;
             sets = sets + ",[Filename]=" + val;
@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
             string oldval;
             PropertyOwnershipChangeAttachment oldItem = await GetCurrentPropertyOwnershipChangeAttachment(item);
             val = Utils.valNull(item.EntryID.ToString(CultureInfo.InvariantCulture), true);
-            where = where + "&EntryID=" + val;
+            where = where + " AND EntryID=" + val;
             val = Utils.valNull(item.PropertyOwnershipChangeFK.ToString(CultureInfo.InvariantCulture), true);
             oldval = Utils.valNull(oldItem.PropertyOwnershipChangeFK.ToString(CultureInfo.InvariantCulture), true); if (val != oldval) sql = sql + ",[PropertyOwnershipChangeFK]=" + val;
             val = Utils.valNull(item.Filename);
@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
             string filter = "";
             filter = item.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(filter)) filter = "0";
-            sql = sql + "&" + "[EntryID]=" + filter;
+            sql = sql + " AND " + "[EntryID]=" + filter;
             int i = await Utils.M("PropertyOwnershipChangeAttachment", sql.Substring(5).Replace("%26", "&"));
             return i;
         }

@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models
 			colVal = Utils.valNull(sentRecord.CmsClientFK.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
 			QAUD = QAUD + " AND CmsClientFK=" + colVal;
 			INrows = INrows + ",CmsClientFK"; INvalues = INvalues + "," + colVal;
-			UPD = UPD + ",CmsClientFK=N" + colVal;
+			UPD = UPD + ",CmsClientFK=" + colVal;
 
 			colVal = Utils.valNull(sentRecord.SiteName);
 			QAUD = QAUD + " AND SiteName=" + colVal;
@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models
 
 			colVal = Utils.valNull(sentRecord.CreatedBy.ToString(), true);
 			INrows = INrows + ",CreatedBy"; INvalues = INvalues + "," + colVal;
-			UPD = UPD + ",CreatedBy=N" + colVal;
+			UPD = UPD + ",CreatedBy=" + colVal;
 
 			colVal = Utils.valNull(Utils.ToDateString(sentRecord.CreatedOn));
 			INrows = INrows + ",CreatedOn"; INvalues = INvalues + "," + colVal;
@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
 
 			colVal = "NULL";
 			INrows = INrows + ",UpdatedBy"; INvalues = INvalues + "," + colVal;
-			UPD = UPD + ",UpdatedBy=N" + colVal;
+			UPD = UPD + ",UpdatedBy=" + colVal;
 
 			colVal = "NULL";
 			INrows = INrows + ",UpdatedOn"; INvalues = INvalues + "," + colVal;
@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
 
 			colVal = "0";
 			INrows = INrows + ",IsDeleted"; INvalues = INvalues + "," + colVal;
-			UPD = UPD + ",IsDeleted=N" + colVal;
+			UPD = UPD + ",IsDeleted=" + colVal;
 
 			using (SqlDataReader dr = await Utils.I(@"CmsSite", INrows.Substring(1), INvalues.Substring(1), UPD.Substring(1), QAUD.Substring(5).Replace("NN", "N")))
 			{
@@ -96,11 +96,11 @@ namespace ErpWeb.Services.Models
 			CmsSite dbRecord = await CmsSiteDbRecord(sentRecord);
 
 			colVal = Utils.valNull(sentRecord.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
-			QAUD = QAUD + ",NN" + colVal;
+			QAUD = QAUD + ",EntryID=" + colVal;
 
 			colVal = Utils.valNull(sentRecord.CmsClientFK.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
 			DBval = Utils.valNull(dbRecord.CmsClientFK.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
-			if (colVal != DBval) { UPD = UPD + ",CmsClientFK=N" + colVal; } 
+			if (colVal != DBval) { UPD = UPD + ",CmsClientFK=" + colVal; } 
 
 			SENTVal = Utils.valNull(sentRecord.SiteName);
 			DBval = Utils.valNull(dbRecord.SiteName);
@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
 
 			SENTVal = Utils.valNull(sentRecord.UpdatedBy.ToString(), true);
 			DBval = Utils.valNull(dbRecord.UpdatedBy.ToString(), true);
-			if (SENTVal != DBval) { UPD = UPD + ",UpdatedBy=N" + SENTVal; } 
+			if (SENTVal != DBval) { UPD = UPD + ",UpdatedBy=" + SENTVal; } 
 
 			SENTVal = Utils.valNull(Utils.ToDateString(sentRecord.UpdatedOn));
 			DBval = Utils.valNull(Utils.ToDateString(dbRecord.UpdatedOn));
@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
 
 			colVal = Utils.valNull(sentRecord.IsDeleted.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
 			DBval = Utils.valNull(dbRecord.IsDeleted.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
-			if (colVal != DBval) { UPD = UPD + ",IsDeleted=N" + colVal; } 
+			if (colVal != DBval) { UPD = UPD + ",IsDeleted=" + colVal; } 
 
 			if (UPD == "") { return null; }
 			using (SqlDataReader dr = await Utils.K(@"CmsSite",UPD.Substring(1), QAUD.Substring(1).Replace("NN","N")))
@@ -168,7 +168,7 @@ namespace ErpWeb.Services.Models
 			CmsSite dbRecord = await CmsSiteDbRecord(sentRecord);
 			entryID = sentRecord.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture);
 			if (string.IsNullOrEmpty(entryID)) entryID = "NULL";
-			QAUD = QAUD + ",NN" + entryID;
+			QAUD = QAUD + ",EntryID=" + entryID;
 			return await Utils.M(@"CmsSite", QAUD.Substring(1).Replace("NN","N"));
 		}
 		#endregion
