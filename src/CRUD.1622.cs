@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<ConfidentialReportAttachment>> ConfidentialReportAttachment(int entryID)
         {
-            return DTO.ConfidentialReportAttachment(await MyCode.Utils.V($@"select * from ConfidentialReportAttachment where ConfidentialReportAttachmentID={entryID.ToString(CultureInfo.InvariantCulture)}"));
+            return DTO.ConfidentialReportAttachment(await MyCode.Utils.V($@"select * from ConfidentialReportAttachment where EntryID={entryID.ToString(CultureInfo.InvariantCulture)}"));
         }
         public static async Task<List<ConfidentialReportAttachment>> ConfidentialReportAttachment(string reportID, string search)
         {
@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
             v += $@", [IsDeleted]";
             u += $@", [IsDeleted]={f}";
 
-            return DTO.ConfidentialReportAttachmentType(await MyCode.Utils.I("CrimeReportingAttachmentType", v.Substring(2), l.Substring(2), u.Substring(2), q.Substring(5).Replace("[", "")));
+            return DTO.ConfidentialReportAttachmentType(await MyCode.Utils.I("CrimeReportingAttachmentType", v.Substring(2), l.Substring(2), u.Substring(2), q.Substring(5).Replace("[", "").Replace("]", "")));
 
         }
         public static async Task<List<ConfidentialReportAttachmentType>> EditConfidentialReportAttachmentType(ConfidentialReportAttachmentType uom)
@@ -180,7 +180,7 @@ namespace ErpWeb.Services.Models
 
             if (qw == "") return null;
 
-            return DTO.ConfidentialReportAttachmentType(await MyCode.Utils.K("CrimeReportingAttachmentType", qw.Substring(2), l.Substring(5).Replace("[", "")));
+            return DTO.ConfidentialReportAttachmentType(await MyCode.Utils.K("CrimeReportingAttachmentType", qw.Substring(2), l.Substring(5).Replace("[", "").Replace("]", "")));
 
         }
 

@@ -21,23 +21,23 @@ namespace ErpWeb.Services.Models
             TaxAuditComplaintNotesAttachmentType Ecom = Econ;
             Econ = null;
             P = Utils.valNull(C.EntryID.ToString(CultureInfo.InvariantCulture), true);
-            HistoryVals = HistoryVals + "," + P;
+            HistoryVals = HistoryVals + ",EntryID=" + P;
 
             P = Utils.valNull(C.TaxAuditComplaintNotesAttachmentTypeName);
             S = Utils.valNull(Ecom.TaxAuditComplaintNotesAttachmentTypeName);
-            if (P != S) HistoryCols = HistoryCols + ",TaxAuditComplaintNotesAttachmentTypeName" + P;
+            if (P != S) HistoryCols = HistoryCols + ",TaxAuditComplaintNotesAttachmentTypeName=" + P;
             P = Utils.valNull(C.IsRequired.ToString(CultureInfo.InvariantCulture), true);
             S = Utils.valNull(Ecom.IsRequired.ToString(CultureInfo.InvariantCulture), true);
-            if (P != S) HistoryCols = HistoryCols + ",IsRequired" + P;
+            if (P != S) HistoryCols = HistoryCols + ",IsRequired=" + P;
             P = Utils.valNull(C.UpdatedBy.ToString(), true);
             S = Utils.valNull(Ecom.UpdatedBy.ToString(), true);
-            if (P != S) HistoryCols = HistoryCols + ",UpdatedBy" + P;
+            if (P != S) HistoryCols = HistoryCols + ",UpdatedBy=" + P;
             P = Utils.valNull(Utils.ToDateString(C.UpdatedOn));
             S = Utils.valNull(Utils.ToDateString(Ecom.UpdatedOn));
-            if (P != S) HistoryCols = HistoryCols + ",UpdatedOn" + P;
+            if (P != S) HistoryCols = HistoryCols + ",UpdatedOn=" + P;
             P = Utils.valNull(C.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             S = Utils.valNull(Ecom.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
-            if (P != S) HistoryCols = HistoryCols + ",IsDeleted" + P;
+            if (P != S) HistoryCols = HistoryCols + ",IsDeleted=" + P;
 
             List<TaxAuditComplaintNotesAttachmentType> Ds;
 
@@ -47,8 +47,7 @@ namespace ErpWeb.Services.Models
             }
             else
             {
-                SqlDataReader DR = await Utils.K("dbo.TaxAuditComplaintNotesAttachmentType_HISTORY " +
-                    "'UPDATE'", HistoryCols.Substring(1), HistoryVals.Substring(1).Replace("'null'", "null"));
+                SqlDataReader DR = await Utils.K("TaxAuditComplaintNotesAttachmentType", HistoryCols.Substring(1), HistoryVals.Substring(1).Replace("'null'", "null"));
                 Ds = DTO.TaxAuditComplaintNotesAttachmentType(DR);
             }
             return Ds;
@@ -64,7 +63,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(P)) { P = "null"; }
             HistoryVals = HistoryVals + "," + P;
             int n = await Utils.GetExecAsync("dbo.TaxAuditComplaintNotesAttachmentType_HISTORY " +
-                "'UPDATE', " + HistoryVals.Substring(5).Replace("'null'", "null"));
+                "'UPDATE', " + HistoryVals.Substring(1).Replace("'null'", "null"));
             return n;
         }
 
