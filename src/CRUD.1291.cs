@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
             strValues += ", " + vStrValue + ""; //INTEGER
             strUpdates += ", [UpdatedOn] = " + vStrValue;
 
-            vStrValue = "";
+            vStrValue = "null";
             strCols += ", [BlobData]";
             strValues += ", " + vStrValue + ""; //VARBINARY(MAX)
             strUpdates += ", [IsDeleted] = " + vStrValue;
