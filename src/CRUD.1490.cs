@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
             Wheres += " And ParentFK = " + field;
             Fields += ", ParentFK";
             ParameterValues += ", ParentFK = " + field;
-            FieldValues += ",'" + field;
+            FieldValues += "," + field;
 
 
             field = Utils.valNull(AG.AddressGroupName);
@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
 
 
             field = Utils.valNull(AG.CreatedBy.ToString(), true);
-            FieldValues += ",'" + field;
+            FieldValues += "," + field;
             Fields += ", CreatedBy";
             ParameterValues += ", CreatedBy = " + field;
 
@@ -117,18 +117,18 @@ namespace ErpWeb.Services.Models
             ParameterValues += ", CreatedOn = " + field;
 
             field = "null";
-            FieldValues += ",'" + field;
+            FieldValues += "," + field;
             Fields += ", UpdatedBy";
             ParameterValues += ", UpdatedBy = " + field;
 
 
             field = "null";
-            FieldValues += ",'" + field;
+            FieldValues += "," + field;
             Fields += ", UpdatedOn";
             ParameterValues += ", UpdatedOn = " + field;
 
             field = "0";
-            FieldValues += ",'" + field;
+            FieldValues += "," + field;
             Fields += ", IsDeleted";
             ParameterValues += ", IsDeleted = " + field;
 
@@ -137,18 +137,18 @@ namespace ErpWeb.Services.Models
             Wheres += " And DepartmentFK = " + field;
             Fields += ", DepartmentFK";
             ParameterValues += ", DepartmentFK = " + field;
-            FieldValues += ",'" + field;
+            FieldValues += "," + field;
 
 
             field = Utils.valNull(AG.UserdataFK.ToString(), true);
             Wheres += " And UserdataFK = " + field;
             Fields += ", UserdataFK";
             ParameterValues += ", UserdataFK = " + field;
-            FieldValues += ",'" + field;
+            FieldValues += "," + field;
 
 
 
-            SqlDataReader dr = await Utils.I("AddressGroup", Fields.Substring(2), FieldValues.Substring(2), ParameterValues.Substring(2), (Wheres.Substring(5)).Replace("And", "And "));
+            SqlDataReader dr = await Utils.I("AddressGroup", Fields.Substring(2), FieldValues.Substring(1), ParameterValues.Substring(2), (Wheres.Substring(5)).Replace("And", "And "));
 
             List<AddressGroup> addressGroup = DTO.AddressGroup(dr);
             return addressGroup;

@@ -227,7 +227,7 @@ namespace ErpWeb.Services.Models
                 SqlValues += "," + FieldName + " = " + FieldValue;
             }
 
-            var p1 = await ErpWeb.Services.MyCode.Utils.I("AppointmentRequestAttachment", SqlFields, SqlValues.Substring(1), "U", DPO.EntryID.ToString());
+            var p1 = await ErpWeb.Services.MyCode.Utils.K("AppointmentRequestAttachment", SqlValues.Substring(1), "EntryID=" + DPO.EntryID.ToString());
             return (DTO.AppointmentRequestAttachment(p1));
         }
     }
