@@ -251,7 +251,7 @@ namespace ErpWeb.Services.Models
             strUpdateList += ", [CustomerId]=" + strValue;
 
 
-            SqlDataReader rst = await Utils.I("CRUD-E1016", strFieldList.Substring(2), strValueList.Substring(2), strUpdateList.Substring(2), strWhereList.Substring(5).Replace("EntryID", "ScopeID"));
+            SqlDataReader rst = await Utils.I("tbBilledCustomer", strFieldList.Substring(2), strValueList.Substring(2), strUpdateList.Substring(2), strWhereList.Substring(5).Replace("EntryID", "ScopeID"));
 
             return DTO.BilledCustomer(rst);
 

@@ -65,7 +65,7 @@ namespace ErpWeb.Services.Models
             insertValues += ", " + v;
             updatedFields += ", IsDeleted = " + v;
 
-            var reader = await MyCode.Utils.I("Department_StandardName", insertedFields.Substring(2), insertValues.Substring(2), updatedFields.Substring(2), sql.Substring(5).Replace("\'","\'\'"));
+            var reader = await MyCode.Utils.I("Department_StandardName", insertedFields.Substring(2), insertValues.Substring(2), updatedFields.Substring(2), sql.Substring(5));
             return DTO.DepartmentStandardName(reader);
         }
 

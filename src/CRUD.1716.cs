@@ -63,52 +63,52 @@ namespace ErpWeb.Services.Models
             string sqlp = "";
 
             crrVal = Utils.valNull(o.EmployeeFK.ToString(CultureInfo.InvariantCulture),true);
-            sqlKey = $"{sqlKey}@{nameof(o.EmployeeFK)}:{crrVal}";
+            sqlKey = $"{sqlKey} AND {nameof(o.EmployeeFK)}={crrVal}";
             sqlVals = $"{sqlVals},{crrVal}";
             sqlFlds = $"{sqlFlds},[EmployeeFK]";
-            sqlp = $"{sqlp},@{nameof(o.EmployeeFK)}:{crrVal}";
+            sqlp = $"{sqlp}, {nameof(o.EmployeeFK)}={crrVal}";
 
             crrVal = Utils.valNull(Utils.ToDateString(o.CvDate));
-            sqlKey = $"{sqlKey},@{nameof(o.CvDate)}:{crrVal}";
+            sqlKey = $"{sqlKey} AND {nameof(o.CvDate)}={crrVal}";
             sqlVals = $"{sqlVals},{crrVal}";
             sqlFlds = $"{sqlFlds},[CvDate]";
-            sqlp = $"{sqlp},@{nameof(o.CvDate)}:{crrVal}";
+            sqlp = $"{sqlp}, {nameof(o.CvDate)}={crrVal}";
 
             crrVal = Utils.valNull(o.Notes);
             sqlVals = $"{sqlVals},{crrVal}";
             sqlFlds = $"{sqlFlds},[Notes]";
-            sqlp = $"{sqlp},@{nameof(o.Notes)}:{crrVal}";
+            sqlp = $"{sqlp}, {nameof(o.Notes)}={crrVal}";
 
             crrVal = Utils.valNull(o.CreatedBy.ToString(),true);
             sqlVals = $"{sqlVals},{crrVal}";
             sqlFlds = $"{sqlFlds},[CreatedBy]";
-            sqlp = $"{sqlp},@{nameof(o.CreatedBy)}:{crrVal}";
+            sqlp = $"{sqlp}, {nameof(o.CreatedBy)}={crrVal}";
 
             crrVal = Utils.valNull(Utils.ToDateString(o.CreatedOn));
             sqlVals = $"{sqlVals},{crrVal}";
             sqlFlds = $"{sqlFlds},[CreatedOn]";
-            sqlp = $"{sqlp},@{nameof(o.CreatedOn)}:{crrVal}";
+            sqlp = $"{sqlp}, {nameof(o.CreatedOn)}={crrVal}";
 
             crrVal = "NULL";
             sqlVals = $"{sqlVals},{crrVal}";
             sqlFlds = $"{sqlFlds},[UpdatedBy]";
-            sqlp = $"{sqlp},@{nameof(o.UpdatedBy)}:{crrVal}";
+            sqlp = $"{sqlp}, {nameof(o.UpdatedBy)}={crrVal}";
 
             crrVal = "NULL";
             sqlVals = $"{sqlVals},{crrVal}";
             sqlFlds = $"{sqlFlds},[UpdatedOn]";
-            sqlp = $"{sqlp},@{nameof(o.UpdatedOn)}:{crrVal}";
+            sqlp = $"{sqlp}, {nameof(o.UpdatedOn)}={crrVal}";
 
             crrVal = "0";
             sqlVals = $"{sqlVals},{crrVal}";
             sqlFlds = $"{sqlFlds},[IsDeleted]";
-            sqlp = $"{sqlp},@{nameof(o.IsDeleted)}:{crrVal}";
+            sqlp = $"{sqlp}, {nameof(o.IsDeleted)}={crrVal}";
 
             SqlDataReader dr;
             dr = await Utils.I(
                 $"[{Schema.dbo}].[{Table.EmployeeCv}]",
-                sqlFlds.Substring(2), //remove leading separator
-                sqlVals.Substring(2), //remove leading separator
+                sqlFlds.Substring(1), //remove leading separator
+                sqlVals.Substring(1), //remove leading separator
                 sqlp.Substring(2), //remove leading separator
                 sqlKey.Substring(5).Replace(",@",",@v.") //skip prefix & add "v." after all following ",@"
             );
