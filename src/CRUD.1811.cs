@@ -33,17 +33,17 @@ namespace ErpWeb.Services.Models
             FN = FN + ",InvoiceRequestQuotesFK";
             V = V + ",InvoiceRequestQuotesFK=" + F;
             F = Utils.valNull(entry.InvoiceRequestQuotesProcessingActionFK.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
-            PK = PK + "AND InvoiceRequestQuotesProcessingActionFK=" + F;
+            PK = PK + " AND InvoiceRequestQuotesProcessingActionFK=" + F;
             VN = VN + "," + F;
             FN = FN + ",InvoiceRequestQuotesProcessingActionFK";
             V = V + ",InvoiceRequestQuotesProcessingActionFK=" + F;
             F = Utils.valNull(entry.ActionBy.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
-            PK = PK + "AND ActionBy=" + F;
+            PK = PK + " AND ActionBy=" + F;
             VN = VN + "," + F;
             FN = FN + ",ActionBy";
             V = V + ",ActionBy=" + F;
             F = Utils.valNull(Utils.ToDateString(entry.DateStarted));
-            PK = PK + "AND DateStarted=" + F;
+            PK = PK + " AND DateStarted=" + F;
             VN = VN + "," + F;
             FN = FN + ",DateStarted";
             V = V + ",DateStarted=" + F;
@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
             FN = FN + ",IsDeleted";
             V = V + ",IsDeleted=" + F;
 
-            Task<SqlDataReader> taskReturn = Utils.I("InvoiceRequestQuotesProcessing", FN.Substring(1), VN.Substring(1), V.Substring(1), PK.Substring(4).Replace("AND ", ""));
+            Task<SqlDataReader> taskReturn = Utils.I("InvoiceRequestQuotesProcessing", FN.Substring(1), VN.Substring(1), V.Substring(1), PK.Substring(4));
             SqlDataReader OutPut = await taskReturn;
             List<InvoiceRequestQuotesProcessing> Data = DTO.InvoiceRequestQuotesProcessing(OutPut);
 
@@ -182,7 +182,7 @@ namespace ErpWeb.Services.Models
             PK = "AND EntryID=" + PK;
             oldEntry = null;
 
-            Task<int> TaskResult = Utils.M("InvoiceRequestQuotesProcessing", PK.Substring(5).Replace("AND ", ""));
+            Task<int> TaskResult = Utils.M("InvoiceRequestQuotesProcessing", PK.Substring(4).Replace("AND ", ""));
             OutPut = await TaskResult;
 
             return OutPut;

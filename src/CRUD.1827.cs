@@ -167,7 +167,7 @@ namespace ErpWeb.Services.Models
 
 
             SqlDataReader dr = await Utils.I(
-                "LandLayouts", COLUMNS.Substring(2), VALUES.Substring(2), INSTRUCTION.Substring(2), KEYS.Substring(2).Replace(" = ", " = @")
+                "LandLayouts", COLUMNS.Substring(2), VALUES.Substring(2), INSTRUCTION.Substring(2), KEYS.Substring(2)
             );
 
             List<LandLayout> records = DTO.LandLayout(dr);
