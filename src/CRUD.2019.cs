@@ -45,17 +45,17 @@ namespace ErpWeb.Services.Models
             String pvalSQL;//SQL字串暫存
 
             psDatas = ""; psFlds = ""; psT = ""; psVals = ""; pvalSQL = "";
-            psT = Utils.valNull(OBJ.School.ToString(CultureInfo.InvariantCulture), true); psDatas += ",@School"; psVals += "," + psT; psFlds += ",School=" + psT; pvalSQL += " AND School = " + psT;
-            psT = Utils.valNull(OBJ.Student.ToString(CultureInfo.InvariantCulture), true); psDatas += ",@Student"; psVals += "," + psT; psFlds += ",Student=" + psT; pvalSQL += " AND Student = " + psT;
-            psT = Utils.valNull(Utils.ToDateString(OBJ.AdmissionDate)); psDatas += ",@AdmissionDate"; psVals += "," + psT; psFlds += ",AdmissionDate=" + psT;
-            psT = Utils.valNull(Utils.ToDateString(OBJ.ActualGraduationDate)); psDatas += ",@ActualGraduationDate"; psVals += "," + psT; psFlds += ",ActualGraduationDate=" + psT;
-            psT = Utils.valNull(Utils.ToDateString(OBJ.ExpectedGraduationDate)); psDatas += ",@ExpectedGraduationDate"; psVals += "," + psT; psFlds += ",ExpectedGraduationDate=" + psT;
-            psT = Utils.valNull(OBJ.Notes); psDatas += ",@Notes"; psVals += "," + psT; psFlds += ",Notes=" + psT;
-            psT = Utils.valNull(OBJ.CreatedBy.ToString(), true); psDatas += ",@CreatedBy"; psVals += "," + psT; psFlds += ",CreatedBy=" + psT;
-            psT = Utils.valNull(Utils.ToDateString(OBJ.CreatedOn)); psDatas += ",@CreatedOn"; psVals += "," + psT; psFlds += ",CreatedOn=" + psT;
-            psT = Sys.Zero; psDatas += ",@UpdatedBy"; psVals += "," + psT; psFlds += ",UpdatedBy=" + psT;
-            psT = Sys.Zero; psDatas += ",@UpdatedOn"; psVals += "," + psT; psFlds += ",UpdatedOn=" + psT;
-            psT = Sys.False; psDatas += ",@IsDeleted"; psVals += "," + psT; psFlds += ",IsDeleted=" + psT;
+            psT = Utils.valNull(OBJ.School.ToString(CultureInfo.InvariantCulture), true); psDatas += ", School"; psVals += "," + psT; psFlds += ",School=" + psT; pvalSQL += " AND School = " + psT;
+            psT = Utils.valNull(OBJ.Student.ToString(CultureInfo.InvariantCulture), true); psDatas += ", Student"; psVals += "," + psT; psFlds += ",Student=" + psT; pvalSQL += " AND Student = " + psT;
+            psT = Utils.valNull(Utils.ToDateString(OBJ.AdmissionDate)); psDatas += ", AdmissionDate"; psVals += "," + psT; psFlds += ",AdmissionDate=" + psT;
+            psT = Utils.valNull(Utils.ToDateString(OBJ.ActualGraduationDate)); psDatas += ", ActualGraduationDate"; psVals += "," + psT; psFlds += ",ActualGraduationDate=" + psT;
+            psT = Utils.valNull(Utils.ToDateString(OBJ.ExpectedGraduationDate)); psDatas += ", ExpectedGraduationDate"; psVals += "," + psT; psFlds += ",ExpectedGraduationDate=" + psT;
+            psT = Utils.valNull(OBJ.Notes); psDatas += ", Notes"; psVals += "," + psT; psFlds += ",Notes=" + psT;
+            psT = Utils.valNull(OBJ.CreatedBy.ToString(), true); psDatas += ", CreatedBy"; psVals += "," + psT; psFlds += ",CreatedBy=" + psT;
+            psT = Utils.valNull(Utils.ToDateString(OBJ.CreatedOn)); psDatas += ", CreatedOn"; psVals += "," + psT; psFlds += ",CreatedOn=" + psT;
+            psT = Sys.Zero; psDatas += ", UpdatedBy"; psVals += "," + psT; psFlds += ",UpdatedBy=" + psT;
+            psT = Sys.Zero; psDatas += ", UpdatedOn"; psVals += "," + psT; psFlds += ",UpdatedOn=" + psT;
+            psT = Sys.False; psDatas += ", IsDeleted"; psVals += "," + psT; psFlds += ",IsDeleted=" + psT;
 
             SqlDataReader DR = await Utils.I("SchoolAdmissions", psDatas.Substring(2), psVals.Substring(1), psFlds.Substring(1), pvalSQL.Substring(5).Replace(",", "|"));//呼叫Utils.I（插入）
             return DTO.SchoolAdmissions(DR);

@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
             SQLV += ", " + Val;
             SQLU += ", IsDeleted = " + Val;
 
-            return DTO.TaxNoticeAttachment(await Utils.I("TaxNoticeAttachment", SQLC.Substring(2), SQLV.Substring(2), SQLU.Substring(2), SQLW.Substring(5).Replace("AND ", "")));
+            return DTO.TaxNoticeAttachment(await Utils.I("TaxNoticeAttachment", SQLC.Substring(2), SQLV.Substring(2), SQLU.Substring(2), SQLW.Substring(5)));
         }
 
         #endregion Create Records

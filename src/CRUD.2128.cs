@@ -167,9 +167,9 @@ namespace ErpWeb.Services.Models
             PairsComma += $",IsSync=" + valueString;
 
             var reader = await ErpWeb.Services.MyCode.Utils.I(@"UserRole",
-                                                             ColumnsComma.Substring(2),
-                                                             ValuesComma.Substring(2),
-                                                             PairsComma.Substring(2),
+                                                             ColumnsComma.Substring(1),
+                                                             ValuesComma.Substring(1),
+                                                             PairsComma.Substring(1),
                                                              KeysComma.Substring(5).Replace("!,", "!")
                                                             );
 
