@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WhtOnBankInterest>> WhtOnBankInterest(int N)
         {
-            var dr = await Utils.V(@"Select [top 25] * from  [dbo].[WhtOnBankInterest] where EntryID=" + N.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            var dr = await Utils.V(@"Select top 25 * from  [dbo].[WhtOnBankInterest] where EntryID=" + N.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.WhtOnBankInterest(dr);
         }
 

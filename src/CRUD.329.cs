@@ -22,44 +22,44 @@ namespace ErpWeb.Services.Models
             strValue = Utils.valNull(medicalSpecialists.SpecialistFK.ToString(CultureInfo.InvariantCulture), isNumeric: true);
             strColumn += ",SpecialistFK"; strWhere += " AND SpecialistFK=" + strValue;
             strValues += ", " + strValue;
-            strData += ",SpecialistFK:" + strValue;
+            strData += ",SpecialistFK=" + strValue;
 
             strValue = Utils.valNull(medicalSpecialists.Specialisation.ToString(CultureInfo.InvariantCulture), isNumeric: true);
             strColumn += ",Specialisation"; strWhere += " AND Specialisation=" + strValue;
             strValues += ", " + strValue;
-            strData += ",Specialisation:" + strValue;
+            strData += ",Specialisation=" + strValue;
 
             strValue = Utils.valNull(medicalSpecialists.Notes);
             strColumn += ",Notes";
             strValues += ", " + strValue;
-            strData += ",Notes:" + strValue;
+            strData += ",Notes=" + strValue;
 
             strValue = Utils.valNull(medicalSpecialists.CreatedBy.ToString(), isNumeric: true);
             strColumn += ",CreatedBy";
             strValues += ", " + strValue;
-            strData += ",CreatedBy:" + strValue;
+            strData += ",CreatedBy=" + strValue;
 
             strValue = Utils.valNull(Utils.ToDateString(medicalSpecialists.CreatedOn));
             strColumn += ",CreatedOn";
             strValues += ", " + strValue;
-            strData += ",CreatedOn:" + strValue;
+            strData += ",CreatedOn=" + strValue;
 
             strValue = "NULL";
             strColumn += ",UpdatedBy";
             strValues += ", " + strValue;
-            strData += ",UpdatedBy:" + strValue;
+            strData += ",UpdatedBy=" + strValue;
 
             strValue = "NULL";
             strColumn += ",UpdatedOn";
             strValues += ", " + strValue;
-            strData += ",UpdatedOn:" + strValue;
+            strData += ",UpdatedOn=" + strValue;
 
             strValue = "0";
             strColumn += ",IsDeleted";
             strValues += ", " + strValue;
-            strData += ",IsDeleted:" + strValue;
+            strData += ",IsDeleted=" + strValue;
 
-            var sqlDataReader = await Utils.I("MedicalSpecialists", strColumn.Substring(1), strValues.Substring(2), strData.Substring(2), strWhere.Substring(5).Replace(" AND ", ""));
+            var sqlDataReader = await Utils.I("MedicalSpecialists", strColumn.Substring(1), strValues.Substring(2), strData.Substring(1), strWhere.Substring(5));
             return DTO.MedicalSpecialists(sqlDataReader);
         }
 

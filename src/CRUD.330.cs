@@ -49,63 +49,63 @@ namespace ErpWeb.Services.Models
             string _Variables = "";
 
             _sqlParam = Utils.valNull(RecordInput.PatientProfileFK.ToString(CultureInfo.InvariantCulture), true);
-            _columns += ",@PatientProfileFK ";
+            _columns += ", PatientProfileFK ";
             _values += ", " + _sqlParam;
             _sqlSet += ",PatientProfileFK=" + _sqlParam;
             _Variables += " AND [PatientProfileFK] = " + _sqlParam;
 
             _sqlParam = Utils.valNull(RecordInput.Filename);
-            _columns += ",@Filename ";
+            _columns += ", Filename ";
             _values += ", " + _sqlParam;
             _sqlSet += ",Filename=" + _sqlParam;
             _Variables += " AND [Filename] = " + _sqlParam;
 
             _sqlParam = Utils.valNull(RecordInput.FileSize.ToString(), true);
-            _columns += ",@FileSize ";
+            _columns += ", FileSize ";
             _values += ", " + _sqlParam;
             _sqlSet += ",FileSize=" + _sqlParam;
 
             _sqlParam = Utils.valNull(RecordInput.MimeType);
-            _columns += ",@MimeType ";
+            _columns += ", MimeType ";
             _values += ", " + _sqlParam;
             _sqlSet += ",MimeType=" + _sqlParam;
 
             _sqlParam = Utils.valNull(RecordInput.Notes);
-            _columns += ",@Notes ";
+            _columns += ", Notes ";
             _values += ", " + _sqlParam;
             _sqlSet += ",Notes=" + _sqlParam;
 
             _sqlParam = Utils.valNull(RecordInput.AttachmentType.ToString(), true);
-            _columns += ",@AttachmentType ";
+            _columns += ", AttachmentType ";
             _values += ", " + _sqlParam;
             _sqlSet += ",AttachmentType=" + _sqlParam;
 
             _sqlParam = Utils.valNull(RecordInput.CreatedBy.ToString(), true);
-            _columns += ",@CreatedBy ";
+            _columns += ", CreatedBy ";
             _values += ", " + _sqlParam;
             _sqlSet += ",CreatedBy=" + _sqlParam;
 
             _sqlParam = Utils.valNull(Utils.ToDateString(RecordInput.CreatedOn));
-            _columns += ",@CreatedOn ";
+            _columns += ", CreatedOn ";
             _values += ", " + _sqlParam;
             _sqlSet += ",CreatedOn=" + _sqlParam;
 
             _sqlParam = "NULL";
-            _columns += ",@UpdatedBy ";
+            _columns += ", UpdatedBy ";
             _values += ", " + _sqlParam;
             _sqlSet += ",UpdatedBy=" + _sqlParam;
 
             _sqlParam = "NULL";
-            _columns += ",@UpdatedOn ";
+            _columns += ", UpdatedOn ";
             _values += ", " + _sqlParam;
             _sqlSet += ",UpdatedOn=" + _sqlParam;
 
             _sqlParam = "0";
-            _columns += ",@IsDeleted ";
+            _columns += ", IsDeleted ";
             _values += ", " + _sqlParam;
             _sqlSet += ",IsDeleted=" + _sqlParam;
             System.Data.SqlClient.SqlDataReader sqlDataReader;
-            sqlDataReader = await Utils.I(@"[PatientProfileAttachment]",_columns.Substring(2), _values.Substring(2), _sqlSet.Substring(1), _Variables.Substring(5).Replace("'","''"));            
+            sqlDataReader = await Utils.I(@"[PatientProfileAttachment]",_columns.Substring(2), _values.Substring(2), _sqlSet.Substring(1), _Variables.Substring(5));            
             return DTO.PatientProfileAttachment(sqlDataReader);
         }
         /// <summary>
