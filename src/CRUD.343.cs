@@ -80,8 +80,8 @@ namespace ErpWeb.Services.Models
             valLog = Utils.valNull(entity.AdmissionApplicationAttachmentTypeName);
             cols = cols + " AND ApplicationAttachmentType.AdmissionApplicationAttachmentTypeName" + $" =  N{valLog}";
             valsLogs = valsLogs + ", " + $"{valLog}";
-            vals = vals + ", " + " AdmissionAttachmentTypeName";
-            valsWhere = valsWhere + ", " + $"AdmissionAttachmentTypeName = N{valLog}";
+            vals = vals + ", " + " AdmissionApplicationAttachmentTypeName";
+            valsWhere = valsWhere + ", " + $"AdmissionApplicationAttachmentTypeName = N{valLog}";
             valLog = Utils.valNull(entity.IsRequired.ToString(CultureInfo.InvariantCulture), true);
             valsLogs = valsLogs + ", " + $"{valLog}";
             vals = vals + ", " + " IsRequired";
@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
 
             ok = Utils.valNull(entity.AdmissionApplicationAttachmentTypeName);
             nk = Utils.valNull(originalEntity.AdmissionApplicationAttachmentTypeName);
-            if (ok != nk) vals = vals + ", " + $"AdmissionAttachmentTypeName = N{ok}";
+            if (ok != nk) vals = vals + ", " + $"AdmissionApplicationAttachmentTypeName = N{ok}";
 
             ok = Utils.valNull(entity.IsRequired.ToString(CultureInfo.InvariantCulture), true);
             nk = Utils.valNull(originalEntity.IsRequired.ToString(CultureInfo.InvariantCulture), true);

@@ -107,9 +107,9 @@ namespace ErpWeb.Services.Models
             Field += ", CreatedBy"; Value += ", " + temp; setpairs += ", CreatedBy=" + temp;
             temp = Utils.valNull(Utils.ToDateString(A.CreatedOn));
             Field += ", CreatedOn"; Value += ", " + temp; setpairs += ", CreatedOn=" + temp;
-            temp = "x";
+            temp = "NULL";
             Field += ", UpdatedOn"; Value += ", " + temp; setpairs += ", UpdatedOn=" + temp;
-            temp = "x";
+            temp = "NULL";
             Field += ", UpdatedBy"; Value += ", " + temp; setpairs += ", UpdatedBy=" + temp;
             temp = "0";
             Field += ", IsDeleted"; Value += ", " + temp; setpairs += ", IsDeleted=" + temp;

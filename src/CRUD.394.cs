@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
             par = par + ", " + value;
             updateColumns = updateColumns + ", [IsDeleted] = " + value;
 
-            var reader = await Utils.I("VehicleRoadWorthinessAttachment", columns.Substring(2), par.Substring(2), updateColumns.Substring(2), whereClause.Substring(5).Replace("AND", "WHERE"));
+            var reader = await Utils.I("VehicleRoadWorthinessAttachment", columns.Substring(2), par.Substring(2), updateColumns.Substring(2), whereClause.Substring(5));
             return DTO.VehicleRoadWorthinessAttachment(reader);
 
         } //End of Post

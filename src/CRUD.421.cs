@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models {
 
 		static async Task<List<Software>> Software() => DTO.Software(await Utils.V(ErpWeb.Services.Models.Software.ALL("", 1, 25)));
 
-		static async Task<List<Software>> Software(int EntryID) => DTO.Software(await Utils.V("EntryID=" + EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture)));
+		static async Task<List<Software>> Software(int EntryID) => DTO.Software(await Utils.V("SELECT * FROM dbo.Software WHERE EntryID=" + EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture)));
 
 		static async Task<List<Software>> Software(string SoftwareName, int PageIndex, int PageSize) {
 			var sData = await Utils.V(ErpWeb.Services.Models.Software.ALL(SoftwareName, PageIndex, PageSize));

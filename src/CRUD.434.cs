@@ -116,8 +116,8 @@ namespace ErpWeb.Services.Models
 
             var dt = await MyCode.Utils.I(
                 "ZPrepaidParking_PrepaidParkingAttachmentTypes",
-                keys.Substring(2),
-                values.Substring(2),
+                keys.Substring(1),
+                values.Substring(1),
                 descriptions.Substring(2),
                 pair.Substring(5).Replace("  A", " a")
                 );
