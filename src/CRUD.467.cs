@@ -60,7 +60,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<TalviniaApplicationProcessing>> TalviniaApplicationProcessing(int EntryID)
         {
-            return DTO.TalviniaApplicationProcessing(await Utils.V("  AND X.EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture)));
+            return DTO.TalviniaApplicationProcessing(await Utils.V("SELECT * FROM dbo.tbTalviniaApplicationProcessing X WHERE 1=1  AND X.EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture)));
         }
 
         public static async Task<List<TalviniaApplicationProcessing>> TalviniaApplicationProcessing(string EntryID, string ProcessingActionFK, string ActionBy, string ActionDate)

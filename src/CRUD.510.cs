@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
             value = Utils.valNull(C.ChatAttachmentTypeName); // MIM70
             insertcolumns = insertcolumns + @",[ChatAttachmentTypeName]"; // MIM71
             valuescolumns = valuescolumns + "," + value; // MIM72
-            condition = condition + " and A.[ChatAttachmentTypeName] = " + value; // MIM73
+            condition = condition + " and [ChatAttachmentTypeName] = " + value; // MIM73
             checkvalues = checkvalues + @",ChatAttachmentTypeName=" + value; // MIM75
             insertcolumns += @",[IsRequired]"; // MIM76
             value = Utils.valNull(C.IsRequired.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
