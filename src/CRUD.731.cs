@@ -133,19 +133,19 @@ namespace ErpWeb.Services.Models
             // 'EventTypeName'
             fs = ErpWeb.Services.MyCode.Utils.valNull(rec.EventTypeName);
             strFS = ErpWeb.Services.MyCode.Utils.valNull(ent.EventTypeName);
-            if (fs != strFS) fv = fv + ", EventTypeName: " + fs;
+            if (fs != strFS) fv = fv + ", EventTypeName = " + fs;
             // 'UpdatedBy'
             fs = ErpWeb.Services.MyCode.Utils.valNull(rec.UpdatedBy.ToString(), true);
             strFS = ErpWeb.Services.MyCode.Utils.valNull(ent.UpdatedBy.ToString(), true);
-            if (fs != strFS) fv = fv + ", UpdatedBy: " + fs;
+            if (fs != strFS) fv = fv + ", UpdatedBy = " + fs;
             // 'UpdatedOn'
             fs = ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(rec.UpdatedOn));
             strFS = ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(ent.UpdatedOn));
-            if (fs != strFS) fv = fv + ", updatedon: " + fs;
+            if (fs != strFS) fv = fv + ", updatedon = " + fs;
             // 'IsDeleted'
             fs = ErpWeb.Services.MyCode.Utils.valNull(rec.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             strFS = ErpWeb.Services.MyCode.Utils.valNull(ent.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
-            if (fs != strFS) fv = fv + ", isdeleted: " + fs;
+            if (fs != strFS) fv = fv + ", isdeleted = " + fs;
             if (fv == "") return null;
 
             var res = await ErpWeb.Services.MyCode.Utils.K("EventType", fv.Substring(2), strFV.Substring(5).Replace("IsActive, ", ""));
