@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
             x = "NULL"; xvalues += ", " + x; cols += ", UpdatedBy"; xpairs += ", UpdatedBy=" + x;
             x = "NULL"; xvalues += ", " + x; cols += ", UpdatedOn"; xpairs += ", UpdatedOn=" + x;
             x = "0"; xvalues += ", " + x; cols += ", IsDeleted"; xpairs += ", IsDeleted=" + x;
-            return DTO.WsElvedorAccountBalanceTrans(await Utils.I(Models.WsElvedorAccountBalanceTrans.ETN, cols.Substring(2), xvalues.Substring(2), xpairs.Substring(2), cond.Substring(5).Replace(" ", "")));
+            return DTO.WsElvedorAccountBalanceTrans(await Utils.I(Models.WsElvedorAccountBalanceTrans.ETN, cols.Substring(2), xvalues.Substring(2), xpairs.Substring(2), cond.Substring(5)));
         }
 
         public static async Task<List<WsElvedorAccountBalanceTrans>> Edit(WsElvedorAccountBalanceTrans m)

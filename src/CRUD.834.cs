@@ -30,10 +30,10 @@ namespace ErpWeb.Services.Models
             PhoneLogSms rec = await PhoneLogSmsDetails(value);
             cValue = value.EntryID.ToString(CultureInfo.InvariantCulture);
             if (String.IsNullOrEmpty(cValue)) { cValue = "0"; }
-            myFields = myFields + "&EntryID=" + cValue;
+            myFields = myFields + " AND EntryID=" + cValue;
 
 
-            return await Utils.M("PhoneLogSmsCreateNew", myFields.Substring(5).Replace("++", "~~"));
+            return await Utils.M("tbPhoneLogSms", myFields.Substring(5).Replace("++", "~~"));
 
 
         }

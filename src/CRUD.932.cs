@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
 
 
 
-            tValue = "false";
+            tValue = "0";
             fieldsStr += ", IsDeleted";
             valStr = valStr + ", " + tValue;
             auditTrailVal = auditTrailVal + ", IsDeleted = " + tValue;
