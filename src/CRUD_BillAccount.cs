@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<BillAccount>> BillAccount(int EntryID)
         {
-            SqlDataReader rdr = await Utils.V("EntryID=" + EntryID.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader rdr = await Utils.V("SELECT * FROM dbo.tbBillAccount WHERE EntryID=" + EntryID.ToString(CultureInfo.InvariantCulture));
            return DTO.BillAccount(rdr);
         }
 

@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
             v = Constants.sZero; c += Constants.SQL_comma + v; r += Constants.SQL_a_IsDeleted; v3 += Constants.SQL_l_IsDeleted + v;
 
             return DTO.ShipmentAttachmentType(await Utils.I(Constants.SQL_ShipmentAttachmentType_Table, r.Substring(2), c.Substring(2),
-                v3.Substring(2), v2.Substring(5).Replace(Constants.SQL_singleQuote, Constants.SQL_twoSingleQuotes)));
+                v3.Substring(2), v2.Substring(5)));
         }
 
         public static async Task<List<ShipmentAttachmentType>> ShipmentAttachmentType(string shipmentAttachmentTypeName)
