@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
                 tempData += ", [IsDeleted] = " + tempField;
             if (tempData == "")
                 return null;
-            return DTO.BillReminderSms(await Utils.K("BillReminderSms", tempData.Substring(2), tempUpdateWhereClause.Substring(5).Replace("[", "[MainDb].[")));
+            return DTO.BillReminderSms(await Utils.K("BillReminderSms", tempData.Substring(2), tempUpdateWhereClause.Substring(5)));
         }
 
         public static async Task<int> Delete(BillReminderSms recData)
@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(tempField))
                 tempField = "null";
             tempUpdateWhereClause += " AND [EntryID] = " + tempField;
-            return await Utils.M("BillReminderSms", tempUpdateWhereClause.Substring(5).Replace("[", "[MainDb].["));
+            return await Utils.M("BillReminderSms", tempUpdateWhereClause.Substring(5));
         }
 
         public static async Task<BillReminderSms> CheckIfExistsAsync(BillReminderSms recData)
