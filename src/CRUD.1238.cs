@@ -130,98 +130,98 @@ namespace ErpWeb.Services.Models
             string tempStr = $"";
 
             tempStr = Utils.valNull(reqData.WsBraberexPmtRequestFK.ToString(), true);
-            SPParams += $", @WsBraberexPmtRequestFK INT";
-            PostInsertFilters += $" AND A.WsBraberexPmtRequestFK = {tempStr}";
+            SPParams += $", WsBraberexPmtRequestFK";
+            PostInsertFilters += $" AND WsBraberexPmtRequestFK = {tempStr}";
             SPValues += $", {tempStr}";
-            EntityCode += $", @WsBraberexPmtRequestFK = {tempStr}";
+            EntityCode += $", WsBraberexPmtRequestFK = {tempStr}";
 
             tempStr = Utils.valNull(reqData.uniqueId.ToString(), true);
-            SPParams += $", @uniqueId NVARCHAR(50)";
+            SPParams += $", uniqueId";
             SPValues += $", {tempStr}";
-            EntityCode += $", @uniqueId = {tempStr}";
+            EntityCode += $", uniqueId = {tempStr}";
 
             tempStr = Utils.valNull(reqData.BankCode);
-            SPParams += $", @BankCode INT";
-            PostInsertFilters += $" AND A.BankCode = {tempStr}";
+            SPParams += $", BankCode";
+            PostInsertFilters += $" AND BankCode = {tempStr}";
             SPValues += $", {tempStr}";
-            EntityCode += $", @BankCode = {tempStr}";
+            EntityCode += $", BankCode = {tempStr}";
 
             tempStr = Utils.valNull(reqData.AccountID);
-            SPParams += $", @AccountID NVARCHAR(50)";
-            PostInsertFilters += $" AND A.AccountID = {tempStr}";
+            SPParams += $", AccountID";
+            PostInsertFilters += $" AND AccountID = {tempStr}";
             SPValues += $", {tempStr}";
-            EntityCode += $", @AccountID = {tempStr}";
+            EntityCode += $", AccountID = {tempStr}";
 
             tempStr = Utils.valNull(reqData.BeneficiaryName);
-            SPParams += $", @BeneficiaryName NVARCHAR(150)";
+            SPParams += $", BeneficiaryName";
             SPValues += $", {tempStr}";
-            EntityCode += $", @BeneficiaryName = {tempStr}";
+            EntityCode += $", BeneficiaryName = {tempStr}";
 
             tempStr = Utils.valNull(reqData.Narration);
-            SPParams += $", @Narration NVARCHAR(150)";
-            PostInsertFilters += $" AND A.Narration = {tempStr}";
+            SPParams += $", Narration";
+            PostInsertFilters += $" AND Narration = {tempStr}";
             SPValues += $", {tempStr}";
-            EntityCode += $", @Narration = {tempStr}";
+            EntityCode += $", Narration = {tempStr}";
 
             tempStr = Utils.valNull(reqData.Amount.ToString(), true);
-            SPParams += $", @Amount DECIMAL(18,2)";
+            SPParams += $", Amount";
             SPValues += $", {tempStr}";
-            EntityCode += $", @Amount = {tempStr}";
+            EntityCode += $", Amount = {tempStr}";
 
             tempStr = Utils.valNull(reqData.BeneficiaryFK.ToString(), true);
-            SPParams += $", @BeneficiaryFK INT";
+            SPParams += $", BeneficiaryFK";
             SPValues += $", {tempStr}";
-            EntityCode += $", @BeneficiaryFK = {tempStr}";
+            EntityCode += $", BeneficiaryFK = {tempStr}";
 
             tempStr = Utils.valNull(reqData.status);
-            SPParams += $", @status NVARCHAR(50)";
+            SPParams += $", status";
             SPValues += $", {tempStr}";
-            EntityCode += $", @status = {tempStr}";
+            EntityCode += $", status = {tempStr}";
 
             tempStr = Utils.valNull(reqData.message);
-            SPParams += $", @message NVARCHAR(max)";
+            SPParams += $", message";
             SPValues += $", {tempStr}";
-            EntityCode += $", @message = {tempStr}";
+            EntityCode += $", message = {tempStr}";
 
             tempStr = Utils.valNull(reqData.IcePaymentFK.ToString(), true);
-            SPParams += $", @IcePaymentFK INT";
+            SPParams += $", IcePaymentFK";
             SPValues += $", {tempStr}";
-            EntityCode += $", @IcePaymentFK = {tempStr}";
+            EntityCode += $", IcePaymentFK = {tempStr}";
 
             tempStr = Utils.valNull(reqData.EmployeeNetPayFK.ToString(), true);
-            SPParams += $", @EmployeeNetPayFK INT";
+            SPParams += $", EmployeeNetPayFK";
             SPValues += $", {tempStr}";
-            EntityCode += $", @EmployeeNetPayFK = {tempStr}";
+            EntityCode += $", EmployeeNetPayFK = {tempStr}";
 
             tempStr = Utils.valNull(Utils.ToDateString(reqData.BraberexPostedDate));
-            SPParams += $", @BraberexPostedDate DATETIME";
+            SPParams += $", BraberexPostedDate";
             SPValues += $", {tempStr}";
-            EntityCode += $", @BraberexPostedDate = {tempStr}";
+            EntityCode += $", BraberexPostedDate = {tempStr}";
 
             tempStr = Utils.valNull(reqData.CreatedBy.ToString(), true);
-            SPParams += $", @CreatedBy INT";
+            SPParams += $", CreatedBy";
             SPValues += $", {tempStr}";
-            EntityCode += $", @CreatedBy = {tempStr}";
+            EntityCode += $", CreatedBy = {tempStr}";
 
             tempStr = Utils.valNull(Utils.ToDateString(reqData.CreatedOn ));
-            SPParams += $", @CreatedOn DATETIME";
+            SPParams += $", CreatedOn";
             SPValues += $", {tempStr}";
-            EntityCode += $", @CreatedOn = {tempStr}";
+            EntityCode += $", CreatedOn = {tempStr}";
 
             tempStr = "null";
-            SPParams += $", @UpdatedBy INT";
+            SPParams += $", UpdatedBy";
             SPValues += $", {tempStr}";
-            EntityCode += $", @UpdatedBy = {tempStr}";
+            EntityCode += $", UpdatedBy = {tempStr}";
 
             tempStr = "null";
-            SPParams += $", @UpdatedOn DATETIME";
+            SPParams += $", UpdatedOn";
             SPValues += $", {tempStr}";
-            EntityCode += $", @UpdatedOn = {tempStr}";
+            EntityCode += $", UpdatedOn = {tempStr}";
 
             tempStr = "0";
-            SPParams += $", @IsDeleted BIT";
+            SPParams += $", IsDeleted";
             SPValues += $", {tempStr}";
-            EntityCode += $", @IsDeleted = {tempStr}";
+            EntityCode += $", IsDeleted = {tempStr}";
 
             SqlDataReader spDataReader = await Utils.I(
                 $"WsBraberexPmtRequestCreateSP",
