@@ -111,21 +111,21 @@ namespace ErpWeb.Services.Models
 
 
             t = Utils.valNull(mod.AllatiaBankAccountFK.ToString(CultureInfo.InvariantCulture), true);
-            Z = Z + " AND P = " + t;
+            Z = Z + " AND AllatiaBankAccountFK = " + t;
             X = X + ", " + t;
             fields += ", AllatiaBankAccountFK";
             W = W + ", AllatiaBankAccountFK = " + t;
 
 
             t = Utils.valNull(mod.SignatoryBVN.ToString(), true);
-            Z = Z + " AND BVN = " + t;
+            Z = Z + " AND SignatoryBVN = " + t;
             X = X + ", " + t;
             fields += ", SignatoryBVN";
             W = W + ", SignatoryBVN = " + t;
 
 
             t = Utils.valNull(mod.SignatoryFullname);
-            Z = Z + " AND P = " + t;
+            Z = Z + " AND SignatoryFullname = " + t;
             X = X + ", " + t;
             fields += ", SignatoryFullname";
             W = W + ", SignatoryFullname = " + t;
@@ -153,7 +153,7 @@ namespace ErpWeb.Services.Models
 
 
             t = Utils.valNull(mod.SignatoryTIN);
-            Z = Z + " AND P = " + t;
+            Z = Z + " AND SignatoryTIN = " + t;
             X = X + ", " + t;
             fields += ", SignatoryTIN";
             W = W + ", SignatoryTIN = " + t;
@@ -208,7 +208,7 @@ namespace ErpWeb.Services.Models
             W = W + ", SysDeletedRecord = " + t;
 
 
-            SqlDataReader dr = await Utils.I("AllatiaAccountSignatory", fields.Substring(2), X.Substring(2), W.Substring(2), Z.Substring(5).Replace("AND", "WHERE"));
+            SqlDataReader dr = await Utils.I("AllatiaAccountSignatory", fields.Substring(2), X.Substring(2), W.Substring(2), Z.Substring(5));
 
             return DTO.AllatiaAccountSignatory(dr);
         }
