@@ -82,27 +82,27 @@ namespace ErpWeb.Services.Models
 
             valnew = Utils.valNull(updated.SpecialistFK.ToString(CultureInfo.InvariantCulture), isNumeric: true);
             valold = Utils.valNull(previous.SpecialistFK.ToString(CultureInfo.InvariantCulture), isNumeric: true);
-            if (valnew != valold) strData += ",SpecialistFK" + ":" + valnew;
+            if (valnew != valold) strData += ",SpecialistFK" + "=" + valnew;
 
             valnew = Utils.valNull(updated.Specialisation.ToString(CultureInfo.InvariantCulture), isNumeric: true);
             valold = Utils.valNull(previous.Specialisation.ToString(CultureInfo.InvariantCulture), isNumeric: true);
-            if (valnew != valold) strData += ",Specialisation" + ":" + valnew;
+            if (valnew != valold) strData += ",Specialisation" + "=" + valnew;
 
             valnew = Utils.valNull(updated.Notes);
             valold = Utils.valNull(previous.Notes);
-            if (valnew != valold) strData += ",Notes" + ":" + valnew;
+            if (valnew != valold) strData += ",Notes" + "=" + valnew;
 
             valnew = Utils.valNull(updated.UpdatedBy.ToString(), isNumeric: true);
             valold = Utils.valNull(previous.UpdatedBy.ToString(), isNumeric: true);
-            if (valnew != valold) strData += ",UpdatedBy" + ":" + valnew;
+            if (valnew != valold) strData += ",UpdatedBy" + "=" + valnew;
 
             valnew = Utils.valNull(Utils.ToDateString(updated.UpdatedOn));
             valold = Utils.valNull(Utils.ToDateString(previous.UpdatedOn));
-            if (valnew != valold) strData += ",UpdatedOn" + ":" + valnew;
+            if (valnew != valold) strData += ",UpdatedOn" + "=" + valnew;
 
             valnew = Utils.valNull(updated.IsDeleted.ToString(CultureInfo.InvariantCulture), isNumeric: true);
             valold = Utils.valNull(previous.IsDeleted.ToString(CultureInfo.InvariantCulture), isNumeric: true);
-            if (valnew != valold) strData += ",IsDeleted" + ":" + valnew;
+            if (valnew != valold) strData += ",IsDeleted" + "=" + valnew;
             if (strData == "")
             {
                 return null;

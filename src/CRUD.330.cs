@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
             rOriginalInput = await GetOriginalForUpdate(RecordInput);
 
             _sqlOriginalParam = Utils.valNull(RecordInput.EntryID.ToString(CultureInfo.InvariantCulture), true);
-            _Variables += ",[EntryID] " + _sqlOriginalParam;
+            _Variables += ",[EntryID]=" + _sqlOriginalParam;
             _sqlParam = Utils.valNull(RecordInput.PatientProfileFK.ToString(CultureInfo.InvariantCulture), true);
             _sqlOriginalParam= Utils.valNull(rOriginalInput.PatientProfileFK.ToString(CultureInfo.InvariantCulture), true);
             if (_sqlParam != _sqlOriginalParam) _sqlSet += ",PatientProfileFK=" + _sqlParam; 
@@ -177,7 +177,7 @@ namespace ErpWeb.Services.Models
             PatientProfileAttachment rFromDB = await GetOriginalForUpdate(RecordInput);
             string val;
             val = RecordInput.EntryID.ToString(CultureInfo.InvariantCulture); if (string.IsNullOrEmpty(val)) val = "NULL";
-            _variables = _variables + ",[EntryID] " + val;
+            _variables = _variables + ",[EntryID]=" + val;
             int result = await Utils.M("[PatientProfileAttachment]", _variables.Substring(1).Replace("'", "''"));
             return result;
             
