@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models
                         UpdatedBy = Utils.GetDBInt32Null(rdr["UpdatedBy"]),
                         UpdatedOn = Utils.GetDBDateTimeNull(rdr["UpdatedOn"]),
                         IsDeleted = Utils.GetDBBool(rdr["IsDeleted"]),
-                        SysRowVersion = Utils.GetDBInt64(rdr["SysRowId"]),
+                        SysRowVersion = Utils.GetDBInt64(rdr["SysRowVersion"]),
                         SysRef = Utils.GetDBString(rdr["SysRef"])
                     };
                     // Each record is built from values already copied out of the current row. The
@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
                         UpdatedBy = Utils.GetDBInt32Null(rdr["UpdatedBy"]),
                         UpdatedOn = Utils.GetDBDateTimeNull(rdr["UpdatedOn"]),
                         IsDeleted = Utils.GetDBBool(rdr["IsDeleted"]),
-                        SysRowVersion = Utils.GetDBInt64(rdr["SysRowId"]),
+                        SysRowVersion = Utils.GetDBInt64(rdr["SysRowVersion"]),
                         SysRef = Utils.GetDBString(rdr["SysRef"])
                     };
                     // One record per row. Duplicate rows in the result stay as duplicate records,
@@ -128,8 +128,6 @@ namespace ErpWeb.Services.Models
                 // A null reader returns null before any Read is tried.
                 if (rdr == null) return null;
                 var ls = new List<BankTransactionBeneficiaries>();
-                // The property SysRowVersion is filled from the column named SysRowId. Renaming
-                // either side breaks the match.
                 while (rdr.Read())
                 {
                     var r = new BankTransactionBeneficiaries
@@ -148,7 +146,7 @@ namespace ErpWeb.Services.Models
                         UpdatedBy = Utils.GetDBInt32Null(rdr["UpdatedBy"]),
                         UpdatedOn = Utils.GetDBDateTimeNull(rdr["UpdatedOn"]),
                         IsDeleted = Utils.GetDBBool(rdr["IsDeleted"]),
-                        SysRowVersion = Utils.GetDBInt64(rdr["SysRowId"]),
+                        SysRowVersion = Utils.GetDBInt64(rdr["SysRowVersion"]),
                         SysRef = Utils.GetDBString(rdr["SysRef"])
                     };
                     ls.Add(r);
@@ -189,7 +187,7 @@ namespace ErpWeb.Services.Models
                         UpdatedBy = Utils.GetDBInt32Null(rdr["UpdatedBy"]),
                         UpdatedOn = Utils.GetDBDateTimeNull(rdr["UpdatedOn"]),
                         IsDeleted = Utils.GetDBBool(rdr["IsDeleted"]),
-                        SysRowVersion = Utils.GetDBInt64(rdr["SysRowId"]),
+                        SysRowVersion = Utils.GetDBInt64(rdr["SysRowVersion"]),
                         SysRef = Utils.GetDBString(rdr["SysRef"])
                     };
                     ls.Add(r);
@@ -234,7 +232,7 @@ namespace ErpWeb.Services.Models
                         UpdatedBy = Utils.GetDBInt32Null(rdr["UpdatedBy"]),
                         UpdatedOn = Utils.GetDBDateTimeNull(rdr["UpdatedOn"]),
                         IsDeleted = Utils.GetDBBool(rdr["IsDeleted"]),
-                        SysRowVersion = Utils.GetDBInt64(rdr["SysRowId"]),
+                        SysRowVersion = Utils.GetDBInt64(rdr["SysRowVersion"]),
                         SysRef = Utils.GetDBString(rdr["SysRef"])
                     };
                     ls.Add(r);
@@ -268,7 +266,7 @@ namespace ErpWeb.Services.Models
                         UpdatedBy = Utils.GetDBInt32Null(rdr["UpdatedBy"]),
                         UpdatedOn = Utils.GetDBDateTimeNull(rdr["UpdatedOn"]),
                         IsDeleted = Utils.GetDBBool(rdr["IsDeleted"]),
-                        SysRowVersion = Utils.GetDBInt64(rdr["SysRowId"]),
+                        SysRowVersion = Utils.GetDBInt64(rdr["SysRowVersion"]),
                         SysRef = Utils.GetDBString(rdr["SysRef"])
                     };
                     ls.Add(r);
@@ -308,7 +306,7 @@ namespace ErpWeb.Services.Models
                         UpdatedBy = Utils.GetDBInt32Null(rdr["UpdatedBy"]),
                         UpdatedOn = Utils.GetDBDateTimeNull(rdr["UpdatedOn"]),
                         IsDeleted = Utils.GetDBBool(rdr["IsDeleted"]),
-                        SysRowVersion = Utils.GetDBInt64(rdr["SysRowId"]),
+                        SysRowVersion = Utils.GetDBInt64(rdr["SysRowVersion"]),
                         SysRef = Utils.GetDBString(rdr["SysRef"])
                     };
                     ls.Add(r);
@@ -347,7 +345,7 @@ namespace ErpWeb.Services.Models
                         UpdatedBy = Utils.GetDBInt32Null(rdr["UpdatedBy"]),
                         UpdatedOn = Utils.GetDBDateTimeNull(rdr["UpdatedOn"]),
                         IsDeleted = Utils.GetDBBool(rdr["IsDeleted"]),
-                        SysRowVersion = Utils.GetDBInt64(rdr["SysRowId"]),
+                        SysRowVersion = Utils.GetDBInt64(rdr["SysRowVersion"]),
                         SysRef = Utils.GetDBString(rdr["SysRef"])
                     };
                     ls.Add(r);
@@ -389,7 +387,7 @@ namespace ErpWeb.Services.Models
                         UpdatedBy = Utils.GetDBInt32Null(rdr["UpdatedBy"]),
                         UpdatedOn = Utils.GetDBDateTimeNull(rdr["UpdatedOn"]),
                         IsDeleted = Utils.GetDBBool(rdr["IsDeleted"]),
-                        SysRowVersion = Utils.GetDBInt64(rdr["SysRowId"]),
+                        SysRowVersion = Utils.GetDBInt64(rdr["SysRowVersion"]),
                         SysRef = Utils.GetDBString(rdr["SysRef"])
                     };
                     ls.Add(r);
@@ -428,7 +426,7 @@ namespace ErpWeb.Services.Models
                         UpdatedBy = Utils.GetDBInt32Null(rdr["UpdatedBy"]),
                         UpdatedOn = Utils.GetDBDateTimeNull(rdr["UpdatedOn"]),
                         IsDeleted = Utils.GetDBBool(rdr["IsDeleted"]),
-                        SysRowVersion = Utils.GetDBInt64(rdr["SysRowId"]),
+                        SysRowVersion = Utils.GetDBInt64(rdr["SysRowVersion"]),
                         SysRef = Utils.GetDBString(rdr["SysRef"])
                     };
                     ls.Add(r);
@@ -473,7 +471,7 @@ namespace ErpWeb.Services.Models
                         UpdatedBy = Utils.GetDBInt32Null(rdr["UpdatedBy"]),
                         UpdatedOn = Utils.GetDBDateTimeNull(rdr["UpdatedOn"]),
                         IsDeleted = Utils.GetDBBool(rdr["IsDeleted"]),
-                        SysRowVersion = Utils.GetDBInt64(rdr["SysRowId"]),
+                        SysRowVersion = Utils.GetDBInt64(rdr["SysRowVersion"]),
                         SysRef = Utils.GetDBString(rdr["SysRef"])
                     };
                     ls.Add(r);
@@ -506,7 +504,7 @@ namespace ErpWeb.Services.Models
                         UpdatedBy = Utils.GetDBInt32Null(rdr["UpdatedBy"]),
                         UpdatedOn = Utils.GetDBDateTimeNull(rdr["UpdatedOn"]),
                         IsDeleted = Utils.GetDBBool(rdr["IsDeleted"]),
-                        SysRowVersion = Utils.GetDBInt64(rdr["SysRowId"]),
+                        SysRowVersion = Utils.GetDBInt64(rdr["SysRowVersion"]),
                         SysRef = Utils.GetDBString(rdr["SysRef"])
                     };
                     ls.Add(r);
@@ -545,7 +543,7 @@ namespace ErpWeb.Services.Models
                         UpdatedBy = Utils.GetDBInt32Null(rdr["UpdatedBy"]),
                         UpdatedOn = Utils.GetDBDateTimeNull(rdr["UpdatedOn"]),
                         IsDeleted = Utils.GetDBBool(rdr["IsDeleted"]),
-                        SysRowVersion = Utils.GetDBInt64(rdr["SysRowId"]),
+                        SysRowVersion = Utils.GetDBInt64(rdr["SysRowVersion"]),
                         SysRef = Utils.GetDBString(rdr["SysRef"])
                     };
                     ls.Add(r);
@@ -578,7 +576,7 @@ namespace ErpWeb.Services.Models
                         UpdatedBy = Utils.GetDBInt32Null(rdr["UpdatedBy"]),
                         UpdatedOn = Utils.GetDBDateTimeNull(rdr["UpdatedOn"]),
                         IsDeleted = Utils.GetDBBool(rdr["IsDeleted"]),
-                        SysRowVersion = Utils.GetDBInt64(rdr["SysRowId"]),
+                        SysRowVersion = Utils.GetDBInt64(rdr["SysRowVersion"]),
                         SysRef = Utils.GetDBString(rdr["SysRef"])
                     };
                     ls.Add(r);
@@ -618,7 +616,7 @@ namespace ErpWeb.Services.Models
                         UpdatedBy = Utils.GetDBInt32Null(rdr["UpdatedBy"]),
                         UpdatedOn = Utils.GetDBDateTimeNull(rdr["UpdatedOn"]),
                         IsDeleted = Utils.GetDBBool(rdr["IsDeleted"]),
-                        SysRowVersion = Utils.GetDBInt64(rdr["SysRowId"]),
+                        SysRowVersion = Utils.GetDBInt64(rdr["SysRowVersion"]),
                         SysRef = Utils.GetDBString(rdr["SysRef"])
                     };
                     ls.Add(r);
@@ -649,7 +647,7 @@ namespace ErpWeb.Services.Models
                         UpdatedBy = Utils.GetDBInt32Null(rdr["UpdatedBy"]),
                         UpdatedOn = Utils.GetDBDateTimeNull(rdr["UpdatedOn"]),
                         IsDeleted = Utils.GetDBBool(rdr["IsDeleted"]),
-                        SysRowVersion = Utils.GetDBInt64(rdr["SysRowId"]),
+                        SysRowVersion = Utils.GetDBInt64(rdr["SysRowVersion"]),
                         SysRef = Utils.GetDBString(rdr["SysRef"])
                     };
                     ls.Add(r);
@@ -687,7 +685,7 @@ namespace ErpWeb.Services.Models
                         UpdatedBy = Utils.GetDBInt32Null(rdr["UpdatedBy"]),
                         UpdatedOn = Utils.GetDBDateTimeNull(rdr["UpdatedOn"]),
                         IsDeleted = Utils.GetDBBool(rdr["IsDeleted"]),
-                        SysRowVersion = Utils.GetDBInt64(rdr["SysRowId"]),
+                        SysRowVersion = Utils.GetDBInt64(rdr["SysRowVersion"]),
                         SysRef = Utils.GetDBString(rdr["SysRef"])
                     };
                     ls.Add(r);
@@ -722,7 +720,7 @@ namespace ErpWeb.Services.Models
                         UpdatedBy = Utils.GetDBInt32Null(rdr["UpdatedBy"]),
                         UpdatedOn = Utils.GetDBDateTimeNull(rdr["UpdatedOn"]),
                         IsDeleted = Utils.GetDBBool(rdr["IsDeleted"]),
-                        SysRowVersion = Utils.GetDBInt64(rdr["SysRowId"]),
+                        SysRowVersion = Utils.GetDBInt64(rdr["SysRowVersion"]),
                         ControllerName = Utils.GetDBString(rdr["ControllerName"]),
                         ActionName = Utils.GetDBString(rdr["ActionName"]),
                         MenuName = Utils.GetDBString(rdr["MenuName"])
@@ -763,7 +761,7 @@ namespace ErpWeb.Services.Models
                         UpdatedBy = Utils.GetDBInt32Null(rdr["UpdatedBy"]),
                         UpdatedOn = Utils.GetDBDateTimeNull(rdr["UpdatedOn"]),
                         IsDeleted = Utils.GetDBBool(rdr["IsDeleted"]),
-                        SysRowVersion = Utils.GetDBInt64(rdr["SysRowId"]),
+                        SysRowVersion = Utils.GetDBInt64(rdr["SysRowVersion"]),
                         ControllerName = Utils.GetDBString(rdr["ControllerName"]),
                         ActionName = Utils.GetDBString(rdr["ActionName"]),
                         MenuName = Utils.GetDBString(rdr["MenuName"])
