@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
             colVal += ", " + serverValue;
             colName += ", IsActive";
             colNameVal += ", IsActive = " + serverValue;
-            System.Data.SqlClient.SqlDataReader item = await MyCode.Utils.I("tbBiometricFaceProcessing", colName.Substring(2), colVal.Substring(2), colNameVal.Substring(2), colParam.Substring(5).Replace(", '", ", @"));
+            System.Data.SqlClient.SqlDataReader item = await MyCode.Utils.I("tbBiometricFaceProcessing", colName.Substring(2), colVal.Substring(2), colNameVal.Substring(2), colParam.Substring(6).Replace("\r\n , @", " AND "));
             return DTO.BiometricFaceProcessing(item);
         }
     }

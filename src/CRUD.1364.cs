@@ -159,20 +159,20 @@ namespace ErpWeb.Services.Models
             strField += ", CreatedOn";
             valueParam = valueParam + ", CreatedOn = " + strValue;
 
-            strValue = "false";
-            strProcedureCall = strProcedureCall + ", " + strValue;
-            strField += ", ApprovedBy";
-            valueParam = valueParam + ", ApprovedBy = " + strValue;
-
-            strValue = "false";
-            strProcedureCall = strProcedureCall + ", " + strValue;
-            strField += ", ApprovedOn";
-            valueParam = valueParam + ", ApprovedOn = " + strValue;
-
-            strValue = "true";
+            strValue = "null";
             strProcedureCall = strProcedureCall + ", " + strValue;
             strField += ", UpdatedBy";
             valueParam = valueParam + ", UpdatedBy = " + strValue;
+
+            strValue = "null";
+            strProcedureCall = strProcedureCall + ", " + strValue;
+            strField += ", UpdatedOn";
+            valueParam = valueParam + ", UpdatedOn = " + strValue;
+
+            strValue = "0";
+            strProcedureCall = strProcedureCall + ", " + strValue;
+            strField += ", IsDeleted";
+            valueParam = valueParam + ", IsDeleted = " + strValue;
 
             SqlDataReader dr = await Utils.I(
                 "Ope.BankTransactionBeneficiaries",

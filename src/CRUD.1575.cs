@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
             ufn += ", [IsDeleted]";
             u = u + ", [IsDeleted]=" + p;
 
-            var data = await Utils.I("BillDeliveryAttachment", ufn.Substring(2), v.Substring(2), u.Substring(2), wc.Substring(5).Replace(" AND ", " "));
+            var data = await Utils.I("BillDeliveryAttachment", ufn.Substring(2), v.Substring(2), u.Substring(2), wc.Substring(5));
             var item = DTO.BillDeliveryAttachment(data);
             return item;
         }

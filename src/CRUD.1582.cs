@@ -76,10 +76,10 @@ namespace ErpWeb.Services.Models
             string ColumnNames = "", Vals = "", v = "", ColumnValues = "", ValueExpressions = "";
 
             v = Utils.valNull(Model.BillMeterFK.ToString(CultureInfo.InvariantCulture), true);
-            Vals += " AND ParentEntryID=" + v;
+            Vals += " AND BillMeterFK=" + v;
             ColumnValues += ", " + v;
-            ColumnNames += ", ParentEntryID";
-            ValueExpressions += ", ParentEntryID=" + v;
+            ColumnNames += ", BillMeterFK";
+            ValueExpressions += ", BillMeterFK=" + v;
 
             v = Utils.valNull(Utils.ToDateString(Model.ReadingDate));
             Vals += " AND ReadingDate=" + v;
