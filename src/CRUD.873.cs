@@ -52,7 +52,7 @@ namespace ErpWeb.Services.Models
             Fvalues += $@", {QV}";
 
             Updates += $@", CacRegistrationAppnFK = {QV}";
-            ParamValues += $@" ,@CacRegistrationAppnFK:{QV}";
+            ParamValues += $@" AND CacRegistrationAppnFK = {QV}";
 
 
             QV = Utils.valNull(PostedData.Filename);
@@ -60,7 +60,7 @@ namespace ErpWeb.Services.Models
             Fvalues += $@", {QV}";
 
             Updates += $@", Filename = {QV}";
-            ParamValues += $@",@Filename:{QV}";
+            ParamValues += $@" AND Filename = {QV}";
 
 
             QV = Utils.valNull(PostedData.FileSize.ToString(), true);
@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
             Updates += $@", IsDeleted = {QV}";
 
 
-            var DataSet = await Utils.I("CACRegistrationAppnAttachment", Fnames.Substring(2), Fvalues.Substring(2), Updates.Substring(2), ParamValues.Substring(5).Replace(",", "|"));
+            var DataSet = await Utils.I("CACRegistrationAppnAttachment", Fnames.Substring(2), Fvalues.Substring(2), Updates.Substring(2), ParamValues.Substring(5));
             var JsonData = DTO.CacRegistrationAppnAttachment(DataSet);
             return JsonData;
         }
@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
             rO = null;
 
             QV = Utils.valNull(PostedData.EntryID.ToString(CultureInfo.InvariantCulture), true);
-            ParamValues = ParamValues + $@",@EntryID:{QV}";
+            ParamValues = ParamValues + $@" AND EntryID = {QV}";
             QV = Utils.valNull(PostedData.CacRegistrationAppnFK.ToString(CultureInfo.InvariantCulture), true);
             String ExistingValue = Utils.valNull(ExistingData.CacRegistrationAppnFK.ToString(CultureInfo.InvariantCulture), true);
             if (QV != ExistingValue)
@@ -203,7 +203,7 @@ namespace ErpWeb.Services.Models
 
             if (!string.IsNullOrEmpty(FieldAndValues))
             {
-                var DataSet = await Utils.K("CACRegistrationAppnAttachment", FieldAndValues.Substring(2), ParamValues.Substring(5).Replace(",", "|"));
+                var DataSet = await Utils.K("CACRegistrationAppnAttachment", FieldAndValues.Substring(2), ParamValues.Substring(5));
                 var JsonData = DTO.CacRegistrationAppnAttachment(DataSet);
                 return JsonData;
             }
@@ -228,8 +228,8 @@ namespace ErpWeb.Services.Models
             {
                 Val = "null";
             }
-            ParamValues = ParamValues + $@",@EntryID:{Val}";
-            var JsonData = await Utils.M("CACRegistrationAppnAttachment", ParamValues.Substring(5).Replace(",", "|"));
+            ParamValues = ParamValues + $@" AND EntryID = {Val}";
+            var JsonData = await Utils.M("CACRegistrationAppnAttachment", ParamValues.Substring(5));
             return JsonData;
         }
 
