@@ -106,9 +106,9 @@ namespace ErpWeb.Services.Models
             ColumnValues += ", " + Val;
             SqlCommand += ", CreatedOn=" + Val;
             Val = "0";
-            ColumnNames += ", RecordVersion";
+            ColumnNames += ", SysRowVersion";
             ColumnValues += ", " + Val;
-            SqlCommand += ", RecordVersion=" + Val;
+            SqlCommand += ", SysRowVersion=" + Val;
             Val = "0";
             ColumnNames += ", IsDeleted";
             ColumnValues += ", " + Val;

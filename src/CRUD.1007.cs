@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models
             sqlCmdKeys += $",[IsDeleted]";
             sqlCmdValues += $",{fieldValue}";
 
-            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.I("[dbo].[c_x_sp_t11_ClassAssignmentSubmittedAttachmentType]", sqlCmdKeys.Substring(2), sqlCmdValues.Substring(2), sqlCmdKeyValue.Substring(1), pretty.Substring(5).Replace("\r\n", " "));
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.I("[dbo].[c_x_sp_t11_ClassAssignmentSubmittedAttachmentType]", sqlCmdKeys.Substring(1), sqlCmdValues.Substring(1), sqlCmdKeyValue.Substring(1), pretty.Substring(5).Replace("\r\n", " "));
 
             return DTO.ClassAssignmentSubmittedAttachmentType(dr);
 

@@ -65,61 +65,61 @@ namespace ErpWeb.Services.Models
             string updates = "";
 
             post_value = Utils.valNull(new_rec.ComplianceReportFK.ToString(CultureInfo.InvariantCulture), true);
-            where += $" and `ComplianceReportFK` = {post_value}";
+            where += $" and [ComplianceReportFK] = {post_value}";
             values += $", {post_value}";
-            fields += $", `ComplianceReportFK`";
-            updates += $", `ComplianceReportFK` = {post_value}";
+            fields += $", [ComplianceReportFK]";
+            updates += $", [ComplianceReportFK] = {post_value}";
 
             post_value = Utils.valNull(new_rec.Filename);
-            where += $" and `Filename` = {post_value}";
+            where += $" and [Filename] = {post_value}";
             values += $", {post_value}";
-            fields += $", `Filename`";
-            updates += $", `Filename` = {post_value}";
+            fields += $", [Filename]";
+            updates += $", [Filename] = {post_value}";
 
             post_value = Utils.valNull(new_rec.FileSize.ToString(), true);
             values += $", {post_value}";
-            fields += $", `FileSize`";
-            updates += $", `FileSize` = {post_value}";
+            fields += $", [FileSize]";
+            updates += $", [FileSize] = {post_value}";
 
             post_value = Utils.valNull(new_rec.MimeType);
             values += $", {post_value}";
-            fields += $", `MimeType`";
-            updates += $", `MimeType` = {post_value}";
+            fields += $", [MimeType]";
+            updates += $", [MimeType] = {post_value}";
 
             post_value = Utils.valNull(new_rec.Notes);
             values += $", {post_value}";
-            fields += $", `Notes`";
-            updates += $", `Notes` = {post_value}";
+            fields += $", [Notes]";
+            updates += $", [Notes] = {post_value}";
 
             post_value = Utils.valNull(new_rec.AttachmentType.ToString(), true);
             values += $", {post_value}";
-            fields += $", `AttachmentType`";
-            updates += $", `AttachmentType` = {post_value}";
+            fields += $", [AttachmentType]";
+            updates += $", [AttachmentType] = {post_value}";
 
             post_value = Utils.valNull(new_rec.CreatedBy.ToString(), true);
             values += $", {post_value}";
-            fields += $", `CreatedBy`";
-            updates += $", `CreatedBy` = {post_value}";
+            fields += $", [CreatedBy]";
+            updates += $", [CreatedBy] = {post_value}";
 
             post_value = Utils.valNull(Utils.ToDateString(new_rec.CreatedOn));
             values += $", {post_value}";
-            fields += $", `CreatedOn`";
-            updates += $", `CreatedOn` = {post_value}";
+            fields += $", [CreatedOn]";
+            updates += $", [CreatedOn] = {post_value}";
 
             post_value = @"null";
             values += $", {post_value}";
-            fields += $", `UpdatedBy`";
-            updates += $", `UpdatedBy` = {post_value}";
+            fields += $", [UpdatedBy]";
+            updates += $", [UpdatedBy] = {post_value}";
 
             post_value = @"null";
             values += $", {post_value}";
-            fields += $", `UpdatedOn`";
-            updates += $", `UpdatedOn` = {post_value}";
+            fields += $", [UpdatedOn]";
+            updates += $", [UpdatedOn] = {post_value}";
 
             post_value = @"0";
             values += $", {post_value}";
-            fields += $", `IsDeleted`";
-            updates += $", `IsDeleted` = {post_value}";
+            fields += $", [IsDeleted]";
+            updates += $", [IsDeleted] = {post_value}";
 
 
 
@@ -139,44 +139,44 @@ namespace ErpWeb.Services.Models
             string post_value = "";
 
             ComplianceReportAttachment old_rec = await SELECT_SINGLE(new_rec);
-            where += $" and `EntryID` = {Utils.valNull(new_rec.EntryID.ToString(CultureInfo.InvariantCulture), true)}";         // First create the WHERE clause
+            where += $" and [EntryID] = {Utils.valNull(new_rec.EntryID.ToString(CultureInfo.InvariantCulture), true)}";         // First create the WHERE clause
                                                                                      // (with parameters).
 
             pre_value = Utils.valNull(old_rec.ComplianceReportFK.ToString(CultureInfo.InvariantCulture), true);          // Validate Changes.
             post_value = Utils.valNull(new_rec.ComplianceReportFK.ToString(CultureInfo.InvariantCulture), true);
-            if (pre_value != post_value) updates += $", `ComplianceReportFK` = {post_value}";
+            if (pre_value != post_value) updates += $", [ComplianceReportFK] = {post_value}";
 
             pre_value = Utils.valNull(old_rec.Filename);          // Validate Changes.
             post_value = Utils.valNull(new_rec.Filename);
-            if (pre_value != post_value) updates += $", `Filename` = {post_value}";
+            if (pre_value != post_value) updates += $", [Filename] = {post_value}";
 
             pre_value = Utils.valNull(old_rec.FileSize.ToString(), true);          // Validate Changes.
             post_value = Utils.valNull(new_rec.FileSize.ToString(), true);
-            if (pre_value != post_value) updates += $", `FileSize` = {post_value}";
+            if (pre_value != post_value) updates += $", [FileSize] = {post_value}";
 
             pre_value = Utils.valNull(old_rec.MimeType);          // Validate Changes.
             post_value = Utils.valNull(new_rec.MimeType);
-            if (pre_value != post_value) updates += $", `MimeType` = {post_value}";
+            if (pre_value != post_value) updates += $", [MimeType] = {post_value}";
 
             pre_value = Utils.valNull(old_rec.Notes);          // Validate Changes.
             post_value = Utils.valNull(new_rec.Notes);
-            if (pre_value != post_value) updates += $", `Notes` = {post_value}";
+            if (pre_value != post_value) updates += $", [Notes] = {post_value}";
 
             pre_value = Utils.valNull(old_rec.AttachmentType.ToString(), true);          // Validate Changes.
             post_value = Utils.valNull(new_rec.AttachmentType.ToString(), true);
-            if (pre_value != post_value) updates += $", `AttachmentType` = {post_value}";
+            if (pre_value != post_value) updates += $", [AttachmentType] = {post_value}";
 
             pre_value = Utils.valNull(old_rec.UpdatedBy.ToString(), true);          // Validate Changes.
             post_value = Utils.valNull(new_rec.UpdatedBy.ToString(), true);
-            if (pre_value != post_value) updates += $", `UpdatedBy` = {post_value}";
+            if (pre_value != post_value) updates += $", [UpdatedBy] = {post_value}";
 
             pre_value = Utils.valNull(Utils.ToDateString(old_rec.UpdatedOn));          // Validate Changes.
             post_value = Utils.valNull(Utils.ToDateString(new_rec.UpdatedOn));
-            if (pre_value != post_value) updates += $", `UpdatedOn` = {post_value}";
+            if (pre_value != post_value) updates += $", [UpdatedOn] = {post_value}";
 
             pre_value = Utils.valNull(old_rec.IsDeleted.ToString(), true);          // Validate Changes.
             post_value = Utils.valNull(new_rec.IsDeleted.ToString(), true);
-            if (pre_value != post_value) updates += $", `IsDeleted` = {post_value}";
+            if (pre_value != post_value) updates += $", [IsDeleted] = {post_value}";
 
             if (updates == "")
             {
@@ -198,7 +198,7 @@ namespace ErpWeb.Services.Models
             ComplianceReportAttachment old_rec = await SELECT_SINGLE(new_rec);
             new_val = new_rec.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(new_val)) new_val = @"null";
-            updates += $" and `EntryID` = {new_val}";           // First create the WHERE clause (with parameters).
+            updates += $" and [EntryID] = {new_val}";           // First create the WHERE clause (with parameters).
 
             return await Utils.M("ComplianceReportAttachment",
                 updates.Substring(5).Replace(@",", @":"));
