@@ -41,44 +41,44 @@ namespace ErpWeb.Services.Models
             str3 = MyCode.Utils.valNull(q.DestinationScheduleFK.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             str2 = str2 + " AND DestinationScheduleFK = " + str3;
             str4 = str4 + ", " + str3;
-            str1 = str1 + "DestinationScheduleFK,";
+            str1 = str1 + ", DestinationScheduleFK";
             str5 = str5 + ", DestinationScheduleFK = " + str3;
 
             str3 = MyCode.Utils.valNull(q.VehicleFK.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             str2 = str2 + " AND VehicleFK = " + str3;
             str4 = str4 + ", " + str3;
-            str1 = str1 + "VehicleFK,";
+            str1 = str1 + ", VehicleFK";
             str5 = str5 + ", VehicleFK = " + str3;
 
             str3 = MyCode.Utils.valNull(MyCode.Utils.ToDateString(q.ScheduledDate));
             str2 = str2 + " AND ScheduledDate = " + str3;
             str4 = str4 + ", " + str3;
-            str1 = str1 + "ScheduledDate,";
+            str1 = str1 + ", ScheduledDate";
             str5 = str5 + ", ScheduledDate = " + str3;
 
             str3 = MyCode.Utils.valNull(q.CreatedBy.ToString(), true);
             str4 = str4 + ", " + str3;
-            str1 = str1 + "CreatedBy,";
+            str1 = str1 + ", CreatedBy";
             str5 = str5 + ", CreatedBy = " + str3;
 
             str3 = MyCode.Utils.valNull(MyCode.Utils.ToDateString(q.CreatedOn));
             str4 = str4 + ", " + str3;
-            str1 = str1 + "CreatedOn,";
+            str1 = str1 + ", CreatedOn";
             str5 = str5 + ", CreatedOn = " + str3;
 
             str3 = "Null";
             str4 = str4 + ", " + str3;
-            str1 = str1 + "UpdatedBy,";
+            str1 = str1 + ", UpdatedBy";
             str5 = str5 + ", UpdatedBy = " + str3;
 
             str3 = "Null";
             str4 = str4 + ", " + str3;
-            str1 = str1 + "UpdatedOn,";
+            str1 = str1 + ", UpdatedOn";
             str5 = str5 + ", UpdatedOn = " + str3;
 
             str3 = "0";
             str4 = str4 + ", " + str3;
-            str1 = str1 + "IsDeleted,";
+            str1 = str1 + ", IsDeleted";
             str5 = str5 + ", IsDeleted = " + str3;
         var reader = (SqlDataReader)await MyCode.Utils.I("CpDriverToDestination", str1.Substring(2), str4.Substring(2), str5.Substring(2), str2.Substring(5).Replace(", Null",", NULL"));
         return DTO.CpDriverToDestination(reader);
