@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models
 
             return DTO.DealerPlateNumberBilling(
                 await Utils.I(
-                    "dealerPLateNumberDetails",
+                    "tbDealerPlateNumberBilling",
                     columns.Substring(2),
                     values.Substring(2),
                     valuesWithColName.Substring(2),
@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models
 
             return DTO.DealerPlateNumberBilling(
                 await Utils.K(
-                    "dealerPLateNumberDetails",
+                    "tbDealerPlateNumberBilling",
                     valuesWithColName.Substring(2),
                     valuesWithColNameWithajex.Substring(5).Replace("=null", " IS NULL")
                 )
@@ -180,7 +180,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(val)) val = "null";
             valuesWithColName += " AND EntryID=" + val;
             return await Utils.M(
-                "dealerPLateNumberDetails",
+                "tbDealerPlateNumberBilling",
                 valuesWithColName.Substring(5).Replace("=null", " IS NULL")
             );
         }

@@ -39,7 +39,7 @@ namespace ErpWeb.Services.Models
             v = "NULL"; f += ", UpdatedBy"; fv += ", " + v; S = S + ", UpdatedBy=" + v;
             v = "NULL"; f += ", UpdatedOn"; fv += ", " + v; S = S + ", UpdatedOn=" + v;
             v = "0"; f += ", IsDeleted"; fv += ", " + v; S = S + ", IsDeleted=" + v;
-            SqlDataReader RD = await Utils.I(Consts.Tbl.GarvaliaVehicle, f.Substring(2), fv.Substring(2), S.Substring(2), c.Substring(5).Replace(" AND", " WHERE"));
+            SqlDataReader RD = await Utils.I(Consts.Tbl.GarvaliaVehicle, f.Substring(2), fv.Substring(2), S.Substring(2), c.Substring(5));
             return DTO.GarvaliaVehicle(RD);
         }
         public static async Task<List<GarvaliaVehicle>> Edit(GarvaliaVehicle E)

@@ -137,7 +137,7 @@ namespace ErpWeb. Services. Models
 
         public static async Task<List<EmployeeAttendanceDetails>> EmployeeAttendanceDetails(int EmployeeAttendanceFK)
         {
-            var ODR = await Utils.V("GetEmployeeAttendanceDetailsEmployeeAttendanceFK" + EmployeeAttendanceFK.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            var ODR = await Utils.V("GetEmployeeAttendanceDetailsEmployeeAttendanceFK " + EmployeeAttendanceFK.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.EmployeeAttendanceDetails(ODR);
         }
 
