@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
 			columns += ", UpdatedOn";
 			assignments = assignments + ", UpdatedOn = " + value;
 
-			value = "A";
+			value = "0";
 			values = values + ", " + value;
 			columns += ", IsDeleted";
 			assignments = assignments + ", IsDeleted = " + value;

@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
 			names = names + ",JobApplicantFK";
 			tr_values = tr_values + ",[JobApplicantFK]=" + v_s;
 			v_s = MyCode.Utils.valNull(item.PhoneNumber.ToString(CultureInfo.InvariantCulture), true);
-			values = values + "N'" + v_s;
+			values = values + " AND PhoneNumber = " + v_s;
 			sql_log = sql_log + "," + v_s;
 			names = names + ",PhoneNumber";
 			tr_values = tr_values + ",[PhoneNumber]=" + v_s;

@@ -68,7 +68,7 @@ namespace ErpWeb.Services.Models
             sValue = MyCode.Utils.valNull(model.InvoiceRequestLpoAttachmentTypeName);
             sColumns += @", InvoiceRequestLpoAttachmentTypeName";
             sUpdateQuery += @", InvoiceRequestLpoAttachmentTypeName = " + sValue;
-            sUpdateChanges += @", InvoiceRequestLpoAttachmentTypeName updated from '' to " + sValue;
+            sUpdateChanges += @" AND InvoiceRequestLpoAttachmentTypeName = " + sValue;
             sValues += @", " + sValue;
             
             sValue = MyCode.Utils.valNull(model.IsRequired.ToString(CultureInfo.InvariantCulture), true);
