@@ -179,7 +179,7 @@ namespace ErpWeb.Services.Models
                     strAttributes.Substring(2),
                     strSQLValues.Substring(2),
                     body.Substring(2),
-                    strValues.Substring(5).Replace(" AND ", " WHERE ") 
+                    strValues.Substring(5)
                 );
 
                 return DTO.MissingItemReportAttachment(dr);

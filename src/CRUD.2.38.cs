@@ -20,9 +20,9 @@ namespace ErpWeb.Services.Models
             x = Utils.valNull(R.AmountUnremitted.ToString(System.Globalization.CultureInfo.InvariantCulture), true); Vals = Vals + ", " + x; COLs = COLs + ", [AmountUnremitted]"; VALs = VALs + ", [AmountUnremitted] = " + x;
             x = Utils.valNull(R.CreatedBy.ToString(), true); Vals = Vals + ", " + x; COLs = COLs + ", [CreatedBy]"; VALs = VALs + ", [CreatedBy] = " + x;
             x = Utils.valNull(Utils.ToDateString(R.CreatedOn)); Vals = Vals + ", " + x; COLs = COLs + ", [CreatedOn]"; VALs = VALs + ", [CreatedOn] = " + x;
-            x = "null"; Vals = Vals + ", " + x; COLs = COLs + ", [IsActive]"; VALs = VALs + ", [IsActive] = " + x;
-            x = "null"; Vals = Vals + ", " + x; COLs = COLs + ", [IsDeleted]"; VALs = VALs + ", [IsDeleted] = " + x;
-            x = "0"; Vals = Vals + ", " + x; COLs = COLs + ", [HasError]"; VALs = VALs + ", [HasError] = " + x;
+            x = "null"; Vals = Vals + ", " + x; COLs = COLs + ", [UpdatedBy]"; VALs = VALs + ", [UpdatedBy] = " + x;
+            x = "null"; Vals = Vals + ", " + x; COLs = COLs + ", [UpdatedOn]"; VALs = VALs + ", [UpdatedOn] = " + x;
+            x = "0"; Vals = Vals + ", " + x; COLs = COLs + ", [IsDeleted]"; VALs = VALs + ", [IsDeleted] = " + x;
 
             SqlDataReader dr = await Utils.I("PayHistoryUnremitted", COLs.Substring(2), Vals.Substring(2), VALs.Substring(2), SETs.Substring(5).Replace(" AND ", ", "));
             return DTO.PayHistoryUnremitted(dr);

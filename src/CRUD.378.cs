@@ -37,7 +37,7 @@ namespace ErpWeb.Services.Models
             string s = "";
             string sUp = "";
             string sIn = "";
-            s = Utils.valNull(_NoncorporateWorkHistoryAttachmentType.NoncorporateWorkHistoryAttachmentTypeName); _Values += "," + s; sUp += ", NoncorporateWorkHistoryAttachmentTypeName = " + s; Columns += ", NoncorporateWorkHistoryAttachmentTypeName"; sIn += "," + s;
+            s = Utils.valNull(_NoncorporateWorkHistoryAttachmentType.NoncorporateWorkHistoryAttachmentTypeName); _Values += " AND NoncorporateWorkHistoryAttachmentTypeName = " + s; sUp += ", NoncorporateWorkHistoryAttachmentTypeName = " + s; Columns += ", NoncorporateWorkHistoryAttachmentTypeName"; sIn += "," + s;
             s = Utils.valNull(_NoncorporateWorkHistoryAttachmentType.IsRequired.ToString(CultureInfo.InvariantCulture), true); sUp += ", IsRequired = " + s; Columns += ", IsRequired"; sIn += "," + s + "";
             s = Utils.valNull(_NoncorporateWorkHistoryAttachmentType.CreatedBy.ToString(), true); sUp += ", CreatedBy = " + s; Columns += ", CreatedBy"; sIn += "," + s + "";
             s = Utils.valNull(Utils.ToDateString(_NoncorporateWorkHistoryAttachmentType.CreatedOn)); sUp += ", CreatedOn = " + s; Columns += ", CreatedOn"; sIn += "," + s + "";
