@@ -127,9 +127,9 @@ namespace ErpWeb.Services.Models
             var dlls1 = Utils.valNull(obj.PayrollPaymentInstructionFK.ToString(),true);
             string
             _Fields = ", " + @"PayrollPaymentInstructionFK",
-            _Values = ", @PayrollPaymentInstructionFK" + dlls1,
+            _Values = ", PayrollPaymentInstructionFK=" + dlls1,
             _FromValues = "" + ", " + dlls1;
-            Ks += "@PayrollPaymentInstructionFK" + dlls1;
+            Ks += " AND PayrollPaymentInstructionFK = " + dlls1;
 
             dlls1 = Utils.valNull(obj.ProcessingFeePercent.ToString(),true);
             _Fields += ", " + @"ProcessingFeePercent";

@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
             id = "null"; ColumnValues += ", " + id; columns += ", UpdatedOn"; Values += ", UpdatedOn=" + id;
             id = "0"; ColumnValues += ", " + id; columns += ", IsDeleted"; Values += ", IsDeleted=" + id;
 
-            SqlDataReader Table = await Utils.I("RewardPointEarned", columns.Substring(2), ColumnValues.Substring(2), Values.Substring(2), paramCuteria.Substring(5).Replace("=", "@"));
+            SqlDataReader Table = await Utils.I("RewardPointEarned", columns.Substring(2), ColumnValues.Substring(2), Values.Substring(2), paramCuteria.Substring(5));
 
             List<RewardPointEarned> dTO = DTO.RewardPointEarned(Table);
 

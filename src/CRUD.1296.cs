@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models
             Value = "Null"; Columns += ", " + Value; Fields += ", UpdatedBy"; SetClause += ", UpdatedBy = " + Value;
             Value = "Null"; Columns += ", " + Value; Fields += ", UpdatedOn"; SetClause += ", UpdatedOn = " + Value;
             Value = "'0'"; Columns += ", " + Value; Fields += ", IsDeleted"; SetClause += ", IsDeleted = " + Value;
-            return DTO.ShopLocationAttachment(await Utils.I("tblShopLocationAttachment", Fields.Substring(2), Columns.Substring(2), SetClause.Substring(2), Values.Substring(5).Replace("'", "")));
+            return DTO.ShopLocationAttachment(await Utils.I("tblShopLocationAttachment", Fields.Substring(2), Columns.Substring(2), SetClause.Substring(2), Values.Substring(5)));
         }
 
         public static async Task<List<ShopLocationAttachment>> EditShopLocationAttachment(ShopLocationAttachment i)

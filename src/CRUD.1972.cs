@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models
             PlotOwnerShipProcessing oldData = await Entity(TempData);
 
             string OldValue = Utils.valNull(TempData.EntryID.ToString(CultureInfo.InvariantCulture), true);
-            InsertUpdateArgs += "~EntryID=" + OldValue;
+            InsertUpdateArgs += " AND EntryID=" + OldValue;
                 
         string strOldPlotOwnerShipFK = Utils.valNull(oldData.PlotOwnerShipFK.ToString(CultureInfo.InvariantCulture), true);
         string strPlotOwnerShipFK = Utils.valNull(TempData.PlotOwnerShipFK.ToString(CultureInfo.InvariantCulture), true);
@@ -179,7 +179,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(strEntryID))
                 strEntryID = "NULL";
 
-            OldVals += "~EntryID=" + strEntryID;
+            OldVals += " AND EntryID=" + strEntryID;
             result = await Utils.M("dbo.PlotOwnerShipProcessing", OldVals.Substring(5).Replace("'NULL'","NULL"));
             return result;
         }

@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<SoftwareLicensePurchased>> SoftwareLicensePurchased(int EntryID)
         {
-            SqlDataReader R = await Utils.V("EntryID=" + EntryID.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader R = await Utils.V("SELECT * FROM tbSoftwareLicensePurchased WHERE EntryID=" + EntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.SoftwareLicensePurchased(R);
         }
         public static async Task<List<SoftwareLicensePurchased>> SoftwareLicensePurchased(string ClientFK, string ClientCode, string CategoryFK)

@@ -183,7 +183,7 @@ namespace ErpWeb.Services.Models
         {
             string sWhere = " AND EntryID=" + intEntryID.ToString(CultureInfo.InvariantCulture);
 
-            var List = DTO.PublicEventPermit(await V(sWhere));
+            var List = DTO.PublicEventPermit(await V("SELECT * FROM PublicEventPermit WHERE 1=1" + sWhere));
 
             return List;
         }

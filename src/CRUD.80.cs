@@ -36,7 +36,7 @@ namespace ErpWeb.Services.Models
             V = V + ", " + F; Q += ", [UpdatedOn]"; U = U + ", [UpdatedOn] = " + F;
             F = "0";
             V = V + ", " + F; Q += ", [IsDeleted]"; U = U + ", [IsDeleted] = " + F;
-            var dr = await Utils.I("tblPickupDetailsFrequency", Q.Substring(2), V.Substring(2), U.Substring(2), E.Substring(5).Replace("[", ""));
+            var dr = await Utils.I("tblPickupDetailsFrequency", Q.Substring(2), V.Substring(2), U.Substring(2), E.Substring(5));
             return DTO.PickupDetailsFrequency(dr);
         }
         public async static Task<List<PickupDetailsFrequency>> Edit(PickupDetailsFrequency C)

@@ -143,7 +143,7 @@ namespace ErpWeb.Services.Models
             Columns += ", IsDeleted";
             Updates = Updates + ", IsDeleted= " + Original;
 
-            SqlDataReader Dr = await Utils.I(Models.PlayList.TableSource, Columns.Substring(2), Values.Substring(2), Updates.Substring(2), NameValuePairs.Substring(5).Replace(" AND ", ""));
+            SqlDataReader Dr = await Utils.I(Models.PlayList.TableSource, Columns.Substring(2), Values.Substring(2), Updates.Substring(2), NameValuePairs.Substring(5));
             return DTO.PlayList(Dr);
         }
 
