@@ -107,11 +107,11 @@ namespace ErpWeb.Services.Models
             values = values + "," + CreatedOn;
             fields = fields + ",[CreatedOn]";
             sqlpair = sqlpair + ",[CreatedOn]=" + CreatedOn;
-            const string UpdatedBy = "";
+            const string UpdatedBy = "null";
             values = values + "," + UpdatedBy;
             fields = fields + ",[UpdatedBy]";
             sqlpair = sqlpair + ",[UpdatedBy]=" + UpdatedBy;
-            const string UpdatedOn = "";
+            const string UpdatedOn = "null";
             values = values + "," + UpdatedOn;
             fields = fields + ",[UpdatedOn]";
             sqlpair = sqlpair + ",[UpdatedOn]=" + UpdatedOn;
