@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<Testimonial>> Testimonial(int EntryID)
         {
             var reader = await Utils.V(@"
-                where EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture));
+                SELECT * FROM Testimonial where EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture));
 
             return DTO.Testimonial(reader);
         }

@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
         public async static Task<List<TaxCategory>> TaxCategory(int ClassificationFK)
         {
             SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(
-                "Select * from tblTaxCategory Where ClassificationFK = " + ClassificationFK.ToString(CultureInfo.InvariantCulture)
+                "Select * from tblTaxCategory Where EntryID = " + ClassificationFK.ToString(CultureInfo.InvariantCulture)
                 );
 
             return DTO.TaxCategory(dr);

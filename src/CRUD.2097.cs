@@ -108,7 +108,7 @@ public static async Task<List<TaxNoticeDelivery>> ALLV()
 
 public static async Task<List<TaxNoticeDelivery>> TaxNoticeDelivery(int in_EntryID)
 {
-      var dtEntryList = await Utils.V("select * from v_TaxNoticeDeliveries where TaxNoticeDeliveryID = " + in_EntryID.ToString(global::System.Globalization.CultureInfo.InvariantCulture));
+      var dtEntryList = await Utils.V("select * from v_TaxNoticeDeliveries where EntryID = " + in_EntryID.ToString(global::System.Globalization.CultureInfo.InvariantCulture));
       return DTO.TaxNoticeDelivery(dtEntryList);
    }
 

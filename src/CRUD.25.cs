@@ -173,7 +173,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<TodoGroupMember>> TodoGroupMember(int EntryID)
         {
-            SqlDataReader dr = await Utils.V(" where EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader dr = await Utils.V("SELECT * FROM TodoGroupMember where EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.TodoGroupMember(dr);
         }
     }

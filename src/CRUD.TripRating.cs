@@ -36,14 +36,14 @@ namespace ErpWeb.Services.Models
             string _f;
             _f = Utils.valNull(_rec.TripFK.ToString(CultureInfo.InvariantCulture), true);
             {
-                _FieldsC = _FieldsC + "&TripFK=" + _f;
+                _FieldsC = _FieldsC + " AND TripFK=" + _f;
                 _FieldsI = _FieldsI + ", " + _f;
                 _Fields += ",[TripFK]";
                 _FieldsU += ",TripFK=" + _f;
             }
             _f = Utils.valNull(_rec.TripRatingItemFK.ToString(CultureInfo.InvariantCulture), true);
             {
-                _FieldsC = _FieldsC + "&TripRatingItemFK=" + _f;
+                _FieldsC = _FieldsC + " AND TripRatingItemFK=" + _f;
                 _FieldsI = _FieldsI + ", " + _f;
                 _Fields += ",[TripRatingItemFK]";
                 _FieldsU += ",TripRatingItemFK=" + _f;
@@ -56,7 +56,7 @@ namespace ErpWeb.Services.Models
             }
             _f = Utils.valNull(_rec.RatedBy.ToString(CultureInfo.InvariantCulture), true);
             {
-                _FieldsC = _FieldsC + "&RatedBy=" + _f;
+                _FieldsC = _FieldsC + " AND RatedBy=" + _f;
                 _FieldsI = _FieldsI + ", " + _f;
                 _Fields += ",[RatedBy]";
                 _FieldsU += ",RatedBy=" + _f;
@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
             _OldTripRating = null;
             string _f = Utils.valNull(_rec.EntryID.ToString(CultureInfo.InvariantCulture), true);
             {
-                _FieldsC = _FieldsC + "&EntryID=" + _f;
+                _FieldsC = _FieldsC + " AND EntryID=" + _f;
             }
             {
                 string _a = Utils.valNull(_rec.TripFK.ToString(CultureInfo.InvariantCulture), true);
@@ -185,7 +185,7 @@ namespace ErpWeb.Services.Models
                 _f = "";
             }
 
-            _Fields = _Fields + "&EntryID=" + _f;
+            _Fields = _Fields + " AND EntryID=" + _f;
 
             int result = await Utils.M("TripRating", _Fields.Substring(5).Replace(",", "','"));
             return result;
