@@ -52,17 +52,17 @@ namespace ErpWeb.Services.Models
             columnNamesWithoutAt = columnNamesWithoutAt + ", CreatedOn";
             columnNames = columnNames + ", CreatedOn = " + columnValueTemp;
 
-            columnValueTemp = "all";
+            columnValueTemp = "null";
             columnValue = columnValue + ", " + columnValueTemp;
             columnNamesWithoutAt = columnNamesWithoutAt + ", UpdatedBy";
             columnNames = columnNames + ", UpdatedBy = " + columnValueTemp;
 
-            columnValueTemp = "all";
+            columnValueTemp = "null";
             columnValue = columnValue + ", " + columnValueTemp;
             columnNamesWithoutAt = columnNamesWithoutAt + ", UpdatedOn";
             columnNames = columnNames + ", UpdatedOn = " + columnValueTemp;
 
-            columnValueTemp = "true";
+            columnValueTemp = "0";
             columnValue = columnValue + ", " + columnValueTemp;
             columnNamesWithoutAt = columnNamesWithoutAt + ", IsDeleted";
             columnNames = columnNames + ", IsDeleted = " + columnValueTemp;

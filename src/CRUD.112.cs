@@ -230,7 +230,7 @@ namespace ErpWeb.Services.Models
             FieldName1 = FieldName1 + ", UpdatedOn";
             FieldValue = FieldValue + ", UpdatedOn=" + Value;
 
-            Value = "";
+            Value = "null";
             Field = Field + ", " + Value;
             FieldName1 = FieldName1 + ", SysScreenName";
             FieldValue = FieldValue + ", SysScreenName=" + Value;

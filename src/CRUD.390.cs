@@ -47,10 +47,10 @@ namespace ErpWeb.Services.Models
             string fd = "";
 
             val = Utils.valNull(MBT.VehicleLicenseFK.ToString(CultureInfo.InvariantCulture), true);
-            fs = fs + " and VehicleLicense_FK = " + val;
+            fs = fs + " and VehicleLicenseFK = " + val;
             ss = ss + ", " + val;
-            s += ", VehicleLicense_FK";
-            fd = fd + ", VehicleLicense_FK = " + val;
+            s += ", VehicleLicenseFK";
+            fd = fd + ", VehicleLicenseFK = " + val;
 
             val = Utils.valNull(MBT.Filename);
             fs = fs + " and Filename = " + val;
@@ -75,8 +75,8 @@ namespace ErpWeb.Services.Models
 
             val = Utils.valNull(MBT.AttachmentType.ToString(), true);
             ss = ss + ", " + val;
-            s += ", Attachment_Type";
-            fd = fd + ", Attachment_Type = " + val;
+            s += ", AttachmentType";
+            fd = fd + ", AttachmentType = " + val;
 
             val = Utils.valNull(MBT.CreatedBy.ToString(), true);
             ss = ss + ", " + val;
@@ -100,8 +100,8 @@ namespace ErpWeb.Services.Models
 
             val = "0";
             ss = ss + ", " + val;
-            s += ", IS_Deleted";
-            fd = fd + ", IS_Deleted = " + val;
+            s += ", IsDeleted";
+            fd = fd + ", IsDeleted = " + val;
 
             SqlDataReader dr = await Utils.I("VehicleLicenseAttachment", s.Substring(2), ss.Substring(2), fd.Substring(2), fs.Substring(5).Replace("''", "null"));
             return Models.DTO.VehicleLicenseAttachment(dr);
@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
 
             id1 = Utils.valNull(MBT.VehicleLicenseFK.ToString(CultureInfo.InvariantCulture), true);
             id2 = Utils.valNull(BMBT.VehicleLicenseFK.ToString(CultureInfo.InvariantCulture), true);
-            if (id1 != id2) fd = fd + ", VehicleLicense_FK = " + id1;
+            if (id1 != id2) fd = fd + ", VehicleLicenseFK = " + id1;
 
             id1 = Utils.valNull(MBT.Filename);
             id2 = Utils.valNull(BMBT.Filename);
@@ -143,7 +143,7 @@ namespace ErpWeb.Services.Models
 
             id1 = Utils.valNull(MBT.AttachmentType.ToString(), true);
             id2 = Utils.valNull(BMBT.AttachmentType.ToString(), true);
-            if (id1 != id2) fd = fd + ", Attachment_Type = " + id1;
+            if (id1 != id2) fd = fd + ", AttachmentType = " + id1;
 
             id1 = Utils.valNull(MBT.UpdatedBy.ToString(), true);
             id2 = Utils.valNull(BMBT.UpdatedBy.ToString(), true);
@@ -155,7 +155,7 @@ namespace ErpWeb.Services.Models
 
             id1 = Utils.valNull(MBT.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             id2 = Utils.valNull(BMBT.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
-            if (id1 != id2) fd = fd + ", IS_Deleted = " + id1;
+            if (id1 != id2) fd = fd + ", IsDeleted = " + id1;
 
             if (fd == "")
             {

@@ -23,23 +23,23 @@ namespace ErpWeb.Services.Models
             string postFields = "", postValues = "", val = "", fieldsForComment = "", valuesForComment = "";
 
             val = Utils.valNull(editRecord.CustomerFK.ToString(CultureInfo.InvariantCulture), true);
-            postValues += " AND [CustomerFK] = " + val; fieldsForComment += "|" + val; postFields += "[CustomerFK],"; valuesForComment += ", [CustomerFK]= " + val;
+            postValues += " AND [CustomerFK] = " + val; fieldsForComment += ", " + val; postFields += ", [CustomerFK]"; valuesForComment += ", [CustomerFK]= " + val;
             val = Utils.valNull(editRecord.VerifyResourceFK.ToString(CultureInfo.InvariantCulture), true);
-            postValues += " AND [VerifyResourceFK] = " + val; fieldsForComment += "|" + val; postFields += "[VerifyResourceFK],"; valuesForComment += ", [VerifyResourceFK]= " + val;
+            postValues += " AND [VerifyResourceFK] = " + val; fieldsForComment += ", " + val; postFields += ", [VerifyResourceFK]"; valuesForComment += ", [VerifyResourceFK]= " + val;
             val = Utils.valNull(Utils.ToDateString(editRecord.DateGranted));
-            postValues += " AND [DateGranted] = " + val; fieldsForComment += "|" + val; postFields += "[DateGranted],"; valuesForComment += ", [DateGranted]= " + val;
+            postValues += " AND [DateGranted] = " + val; fieldsForComment += ", " + val; postFields += ", [DateGranted]"; valuesForComment += ", [DateGranted]= " + val;
             val = Utils.valNull(Utils.ToDateString(editRecord.DateRevoked));
-            fieldsForComment += "|" + val; postFields += "[DateRevoked],"; valuesForComment += ", [DateRevoked]= " + val;
+            fieldsForComment += ", " + val; postFields += ", [DateRevoked]"; valuesForComment += ", [DateRevoked]= " + val;
             val = Utils.valNull(editRecord.CreatedBy.ToString(), true);
-            fieldsForComment += "|" + val; postFields += "[CreatedBy],"; valuesForComment += ", [CreatedBy]= " + val;
+            fieldsForComment += ", " + val; postFields += ", [CreatedBy]"; valuesForComment += ", [CreatedBy]= " + val;
             val = Utils.valNull(Utils.ToDateString(editRecord.CreatedOn));
-            fieldsForComment += "|" + val; postFields += "[CreatedOn],"; valuesForComment += ", [CreatedOn]= " + val;
+            fieldsForComment += ", " + val; postFields += ", [CreatedOn]"; valuesForComment += ", [CreatedOn]= " + val;
             val = "null";
-            fieldsForComment += "|" + val; postFields += "[UpdatedBy],"; valuesForComment += ", [UpdatedBy]= " + val;
+            fieldsForComment += ", " + val; postFields += ", [UpdatedBy]"; valuesForComment += ", [UpdatedBy]= " + val;
             val = "null";
-            fieldsForComment += "|" + val; postFields += "[UpdatedOn],"; valuesForComment += ", [UpdatedOn]= " + val;
+            fieldsForComment += ", " + val; postFields += ", [UpdatedOn]"; valuesForComment += ", [UpdatedOn]= " + val;
             val = "0";
-            fieldsForComment += "|" + val; postFields += "[IsDeleted],"; valuesForComment += ", [IsDeleted]= " + val;
+            fieldsForComment += ", " + val; postFields += ", [IsDeleted]"; valuesForComment += ", [IsDeleted]= " + val;
 
             SqlDataReader dr = await Utils.I("VerificationAuthorisation",
                 postFields.Substring(2),

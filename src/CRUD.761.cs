@@ -47,7 +47,7 @@ namespace ErpWeb.Services.Models
             SQLUpdateValues += ", IsActive = " + valColumn;
             SQLInsertFields += ", IsActive";
             SQLInsertValues += ", "+ valColumn;
-            SqlDataReader sqlDataReader = await Utils.I("0", SQLInsertFields.Substring(2), SQLInsertValues.Substring(2), SQLUpdateValues.Substring(2), SQL.Substring(5).Replace("SELECT ,", "SELECT"));
+            SqlDataReader sqlDataReader = await Utils.I("VehiclePlateNumberAppnAttachmentTypeTable", SQLInsertFields.Substring(2), SQLInsertValues.Substring(2), SQLUpdateValues.Substring(2), SQL.Substring(5).Replace("SELECT ,", "SELECT"));
             return DTO.VehiclePlateNumberAppnAttachmentType(sqlDataReader);
         }
 

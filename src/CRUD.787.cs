@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
 
             //VerificationModeName(String),Unique:False
             MyValue = Utils.valNull(paramVerificationMode.VerificationModeName);
-            _e = _e + " AND VerificationModeName = " + " \"" + MyValue;
+            _e = _e + " AND VerificationModeName = " + MyValue;
             _c = _c + ",VerificationModeName";
             _v = _v + "," + MyValue;
             DbQry = DbQry + ",VerificationModeName=" + MyValue;
