@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CustomerGroupMembersManagement>> CustomerGroupMembersManagement(int EntryID)
         {
-            return DTO.CustomerGroupMembersManagement(await ErpWeb.Services.MyCode.Utils.V("select * from Table xmlns:json=\"http://james.newtonking.com/projects/json\"> where EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture)));
+            return DTO.CustomerGroupMembersManagement(await ErpWeb.Services.MyCode.Utils.V("select * from tbCustomerGroupMembersManagement where EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture)));
         }
 
         public static async Task<List<CustomerGroupMembersManagement>> CustomerGroupMembersManagement(string Search, int Page, int RPP = 25)
