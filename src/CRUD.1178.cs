@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<BillTracker>> BillTracker(int EntryID)
         {
-            string sql = "SELECT EntryID, BillAccountFK, BillPeriodFK, AmountDue, DateDue, Balance, UpdatedOn, UpdatedBy FROM BillTracker WHERE EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture);
+            string sql = "SELECT EntryID, BillAccountFK, BillPeriodFK, AmountDue, DateDue, Balance, UpdatedOn, UpdatedBy, CreatedBy, CreatedOn, IsDeleted, SysRowVersion, SysRef FROM BillTracker WHERE EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture);
             SqlDataReader aDr;
             List<BillTracker> List;
             aDr = await ErpWeb.Services.MyCode.Utils.V(sql);

@@ -164,7 +164,7 @@ namespace ErpWeb.Services.Models
             if (changes == "")
                 return null;
 
-            SqlDataReader Table = await Utils.K("RewardPointEarned", changes.Substring(2), paramCuteria.Substring(5).Replace("=", "@"));
+            SqlDataReader Table = await Utils.K("RewardPointEarned", changes.Substring(2), paramCuteria.Substring(5));
 
             List<RewardPointEarned> dTO = DTO.RewardPointEarned(Table);
 
@@ -187,7 +187,7 @@ namespace ErpWeb.Services.Models
             }
             paramCuteria += " and EntryID=" + id;
 
-            int x = await Utils.M("RewardPointEarned", paramCuteria.Substring(5).Replace("=", "@"));
+            int x = await Utils.M("RewardPointEarned", paramCuteria.Substring(5));
             return x;
         }
 

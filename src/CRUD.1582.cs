@@ -89,8 +89,8 @@ namespace ErpWeb.Services.Models
 
             v = Utils.valNull(Model.MeterReading.ToString(CultureInfo.InvariantCulture), true);
             ColumnValues += ", " + v;
-            ColumnNames += ", ReadingMeter";
-            ValueExpressions += ", ReadingMeter=" + v;
+            ColumnNames += ", MeterReading";
+            ValueExpressions += ", MeterReading=" + v;
 
             v = Utils.valNull(Model.ReadingBy.ToString(), true);
             ColumnValues += ", " + v;

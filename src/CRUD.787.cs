@@ -185,7 +185,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<VerificationMode>> VerificationMode(int paramEntryID)
         {
-            SqlDataReader MyDataReader = await Utils.V("Select * from VerificationMode where ID=" + paramEntryID.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            SqlDataReader MyDataReader = await Utils.V("Select * from VerificationMode where EntryID=" + paramEntryID.ToString(System.Globalization.CultureInfo.InvariantCulture));
             List<VerificationMode> MyList = DTO.VerificationMode(MyDataReader);
             return MyList;
         }

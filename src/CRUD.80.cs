@@ -74,7 +74,7 @@ namespace ErpWeb.Services.Models
             C1 = Utils.valNull(C9.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             if (C0 != C1) { Q = Q + ", [IsDeleted] = " + C0; }
             if (Q == "") { return null; }
-            var dr = await Utils.K("tblPickupDetailsFrequency", Q.Substring(2), E.Substring(5).Replace("[", ""));
+            var dr = await Utils.K("tblPickupDetailsFrequency", Q.Substring(2), E.Substring(5));
             return DTO.PickupDetailsFrequency(dr);
         }
         public async static Task<int> Delete(PickupDetailsFrequency C)
@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
             PickupDetailsFrequency C9 = await CheckErpTran(C);
             C0 = C.EntryID.ToString(CultureInfo.InvariantCulture); if (string.IsNullOrEmpty(C0)) { C0 = "NULL"; }
             Q = Q + " AND [EntryID] = " + C0;
-            var dr = await Utils.M("tblPickupDetailsFrequency", Q.Substring(5).Replace("[", ""));
+            var dr = await Utils.M("tblPickupDetailsFrequency", Q.Substring(5));
             return dr;
         }
 

@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
         //===============================================================================================================================================
         public static async Task<List<CacRegistrationAppnAttachment>> CacRegistrationAppnAttachment(int CacRegistrationAppnAttachmentPK)
         {
-            var DataSet = await Utils.V($@"{String.Concat(" select * from CACRegistrationAppnAttachment where CACRegistrationAppnAttachmentFK = ", CacRegistrationAppnAttachmentPK.ToString(CultureInfo.InvariantCulture))}");
+            var DataSet = await Utils.V($@"{String.Concat(" select * from CACRegistrationAppnAttachment where EntryID = ", CacRegistrationAppnAttachmentPK.ToString(CultureInfo.InvariantCulture))}");
             List<CacRegistrationAppnAttachment> JsonData = DTO.CacRegistrationAppnAttachment(DataSet);
             return JsonData;
         }
