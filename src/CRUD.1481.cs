@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
             realVal += ", " + val;
             sql2 += ",  UpdatedOn = " + val;
 
-            val = "false";
+            val = "0";
             sql1 += ", [IsDeleted]";
             realVal += ", " + val;
             sql2 += ",  IsDeleted = " + val;

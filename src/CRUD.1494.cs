@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
             val = Utils.valNull(Utils.ToDateString(ToAdd.CreatedOn)); col = col + ", CreatedOn"; sbWhereCol = sbWhereCol + ", " + val; set = set + ", CreatedOn=" + val;
             val = "NULL"; col = col + ", UpdatedBy"; sbWhereCol = sbWhereCol + ", " + val; set = set + ", UpdatedBy=" + val;
             val = "NULL"; col = col + ", UpdatedOn"; sbWhereCol = sbWhereCol + ", " + val; set = set + ", UpdatedOn=" + val;
-            val = "False"; col = col + ", IsDeleted"; sbWhereCol = sbWhereCol + ", " + val; set = set + ", IsDeleted=" + val;
+            val = "0"; col = col + ", IsDeleted"; sbWhereCol = sbWhereCol + ", " + val; set = set + ", IsDeleted=" + val;
 
             SqlDataReader dr = await Utils.I(VV.APP, col.Substring(2), sbWhereCol.Substring(2), set.Substring(2), where.Substring(5).Replace("?", "''"));
 

@@ -66,7 +66,7 @@ namespace ErpWeb.Services.Models
             Cols = Cols + ", [UpdatedOn]";
             sNewNames = sNewNames + ", [UpdatedOn] = " + sNew;
 
-            sNew = "True";
+            sNew = "0";
             Vals = Vals + ", " + sNew;
             Cols = Cols + ", [IsDeleted]";
             sNewNames = sNewNames + ", [IsDeleted] = " + sNew;
