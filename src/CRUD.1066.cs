@@ -173,12 +173,12 @@ namespace ErpWeb.Services.Models
             _Values += ", CreatedOn=" + dlls1;
             _FromValues += "" + ", " + dlls1;
 
-            dlls1 = @"";
+            dlls1 = @"null";
             _Fields += ", " + @"currentFingerPrint";
             _Values += ", currentFingerPrint=" + dlls1;
             _FromValues += "" + ", " + dlls1;
 
-            dlls1 = "";
+            dlls1 = "null";
             _Fields += ", " + @"zJsonProps";
             _Values += ", zJsonProps=" + dlls1;
             _FromValues += "" + ", " + dlls1;
