@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
             BillTracker aObj = await CheckBillTracker(Obj);
             strValue = Obj.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(strValue)) strValue = "null";
-            xx = xx + ", EntryID: " + strValue;
+            xx = xx + " AND EntryID = " + strValue;
 
             return await ErpWeb.Services.MyCode.Utils.M("Tbl_BillTracker", xx.Substring(5).Replace("EntryID,", "EntryID "));
         }
