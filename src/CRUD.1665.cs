@@ -99,17 +99,17 @@ namespace ErpWeb.Services.Models
 
             String Val = "";
 
-            Val = MyCode.Utils.valNull(pEntry.CourtFilingFK.ToString(CultureInfo.InvariantCulture), true); V[1] += " AND CourtFilingFK = " + Val; V[0] += ", " + Val; F[0] += ", CourtFilingFK"; v[0] += ", @CourtFilingFK:" + Val;
-            Val = MyCode.Utils.valNull(pEntry.Filename); V[1] += " AND Filename = " + Val; V[0] += ", " + Val; F[0] += ", Filename"; v[0] += ", @Filename:" + Val;
-            Val = MyCode.Utils.valNull(pEntry.FileSize.ToString(), true); V[0] += ", " + Val; F[0] += ", FileSize"; v[0] += ", @FileSize:" + Val;
-            Val = MyCode.Utils.valNull(pEntry.MimeType); V[0] += ", " + Val; F[0] += ", MimeType"; v[0] += ", @MimeType:" + Val;
-            Val = MyCode.Utils.valNull(pEntry.Notes); V[0] += ", " + Val; F[0] += ", Notes"; v[0] += ", @Notes:" + Val;
-            Val = MyCode.Utils.valNull(pEntry.AttachmentType.ToString(), true); V[0] += ", " + Val; F[0] += ", AttachmentType"; v[0] += ", @AttachmentType:" + Val;
-            Val = MyCode.Utils.valNull(pEntry.CreatedBy.ToString(), true); V[0] += ", " + Val; F[0] += ", CreatedBy"; v[0] += ", @CreatedBy:" + Val;
-            Val = MyCode.Utils.valNull(MyCode.Utils.ToDateString(pEntry.CreatedOn)); V[0] += ", " + Val; F[0] += ", CreatedOn"; v[0] += ", @CreatedOn:" + Val;
-            Val = "getutcdate()"; V[0] += ", " + Val; F[0] += ", CreatedOnUTC"; v[0] += ", @CreatedOnUTC:" + Val;
-            Val = "getutcdate()"; V[0] += ", " + Val; F[0] += ", SysRowVersion"; v[0] += ", @SysRowVersion:" + Val;
-            Val = "0"; V[0] += ", " + Val; F[0] += ", IsDeleted"; v[0] += ", @IsDeleted:" + Val;
+            Val = MyCode.Utils.valNull(pEntry.CourtFilingFK.ToString(CultureInfo.InvariantCulture), true); V[1] += " AND CourtFilingFK = " + Val; V[0] += ", " + Val; F[0] += ", CourtFilingFK"; v[0] += ", CourtFilingFK = " + Val;
+            Val = MyCode.Utils.valNull(pEntry.Filename); V[1] += " AND Filename = " + Val; V[0] += ", " + Val; F[0] += ", Filename"; v[0] += ", Filename = " + Val;
+            Val = MyCode.Utils.valNull(pEntry.FileSize.ToString(), true); V[0] += ", " + Val; F[0] += ", FileSize"; v[0] += ", FileSize = " + Val;
+            Val = MyCode.Utils.valNull(pEntry.MimeType); V[0] += ", " + Val; F[0] += ", MimeType"; v[0] += ", MimeType = " + Val;
+            Val = MyCode.Utils.valNull(pEntry.Notes); V[0] += ", " + Val; F[0] += ", Notes"; v[0] += ", Notes = " + Val;
+            Val = MyCode.Utils.valNull(pEntry.AttachmentType.ToString(), true); V[0] += ", " + Val; F[0] += ", AttachmentType"; v[0] += ", AttachmentType = " + Val;
+            Val = MyCode.Utils.valNull(pEntry.CreatedBy.ToString(), true); V[0] += ", " + Val; F[0] += ", CreatedBy"; v[0] += ", CreatedBy = " + Val;
+            Val = MyCode.Utils.valNull(MyCode.Utils.ToDateString(pEntry.CreatedOn)); V[0] += ", " + Val; F[0] += ", CreatedOn"; v[0] += ", CreatedOn = " + Val;
+            Val = "getutcdate()"; V[0] += ", " + Val; F[0] += ", CreatedOnUTC"; v[0] += ", CreatedOnUTC = " + Val;
+            Val = "getutcdate()"; V[0] += ", " + Val; F[0] += ", SysRowVersion"; v[0] += ", SysRowVersion = " + Val;
+            Val = "0"; V[0] += ", " + Val; F[0] += ", IsDeleted"; v[0] += ", IsDeleted = " + Val;
 
             SqlDataReader R = await MyCode.Utils.I("ERP_TR_CourtFilingAttachment", F[0].Substring(2), V[0].Substring(2), v[0].Substring(2), V[1].Substring(5).Replace(") AS (AttachmentType", "_Main) AS ("));
 

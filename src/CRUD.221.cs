@@ -128,49 +128,49 @@ namespace ErpWeb.Services.Models
                 where += " AND " + Models.AddressLocationGroupMembersManagement._AddressLocationGroupMembersFK + "=" + fv;
                 values += ", " + fv;
                 cols += ", " + Models.AddressLocationGroupMembersManagement._AddressLocationGroupMembersFK;
-                set += ", @" + Models.AddressLocationGroupMembersManagement._AddressLocationGroupMembersFK + "= " + fv;
+                set += ", " + Models.AddressLocationGroupMembersManagement._AddressLocationGroupMembersFK + "= " + fv;
 
                 fv = toCreate.DepartmentFK.ToString(CultureInfo.InvariantCulture).valNull(true);
                 where += " AND " + Models.AddressLocationGroupMembersManagement._DepartmentFK + "=" + fv;
                 values += ", " + fv;
                 cols += ", " + Models.AddressLocationGroupMembersManagement._DepartmentFK;
-                set += ", @" + Models.AddressLocationGroupMembersManagement._DepartmentFK + "= " + fv;
+                set += ", " + Models.AddressLocationGroupMembersManagement._DepartmentFK + "= " + fv;
 
                 fv = toCreate.DateStarted.ToDateString().valNull();
                 where += " AND " + Models.AddressLocationGroupMembersManagement._DateStarted + "=" + fv;
                 values += ", " + fv;
                 cols += ", " + Models.AddressLocationGroupMembersManagement._DateStarted;
-                set += ", @" + Models.AddressLocationGroupMembersManagement._DateStarted + "= " + fv;
+                set += ", " + Models.AddressLocationGroupMembersManagement._DateStarted + "= " + fv;
 
                 fv = toCreate.DateStopped.ToDateString().valNull();
                 values += ", " + fv;
                 cols += ", " + Models.AddressLocationGroupMembersManagement._DateStopped;
-                set += ", @" + Models.AddressLocationGroupMembersManagement._DateStopped + "= " + fv;
+                set += ", " + Models.AddressLocationGroupMembersManagement._DateStopped + "= " + fv;
 
                 fv = toCreate.CreatedBy.ToString().valNull(true);
                 values += ", " + fv;
                 cols += ", " + Models.AddressLocationGroupMembersManagement._CreatedBy;
-                set += ", @" + Models.AddressLocationGroupMembersManagement._CreatedBy + "= " + fv;
+                set += ", " + Models.AddressLocationGroupMembersManagement._CreatedBy + "= " + fv;
 
                 fv = toCreate.CreatedOn.ToDateString().valNull();
                 values += ", " + fv;
                 cols += ", " + Models.AddressLocationGroupMembersManagement._CreatedOn;
-                set += ", @" + Models.AddressLocationGroupMembersManagement._CreatedOn + "= " + fv;
+                set += ", " + Models.AddressLocationGroupMembersManagement._CreatedOn + "= " + fv;
 
                 fv = "null";
                 values += ", " + fv;
                 cols += ", " + Models.AddressLocationGroupMembersManagement._UpdatedBy;
-                set += ", @" + Models.AddressLocationGroupMembersManagement._UpdatedBy + "= " + fv;
+                set += ", " + Models.AddressLocationGroupMembersManagement._UpdatedBy + "= " + fv;
 
                 fv = "null";
                 values += ", " + fv;
                 cols += ", " + Models.AddressLocationGroupMembersManagement._UpdatedOn;
-                set += ", @" + Models.AddressLocationGroupMembersManagement._UpdatedOn + "= " + fv;
+                set += ", " + Models.AddressLocationGroupMembersManagement._UpdatedOn + "= " + fv;
 
                 fv = "0";
                 values += ", " + fv;
                 cols += ", " + Models.AddressLocationGroupMembersManagement._IsDeleted;
-                set += ", @" + Models.AddressLocationGroupMembersManagement._IsDeleted + "= " + fv;
+                set += ", " + Models.AddressLocationGroupMembersManagement._IsDeleted + "= " + fv;
 
                 SqlDataReader dr = await Utils.I(sqlProc, cols.Substring(2), values.Substring(2), set.Substring(2), where.Substring(5).Replace("WHERE ", ""));
                 return DTO.AddressLocationGroupMembersManagement(dr);
@@ -213,31 +213,31 @@ namespace ErpWeb.Services.Models
 
                 fv = toUpdate.AddressLocationGroupMembersFK.ToString(CultureInfo.InvariantCulture).valNull(true);
                 fv2 = currentRecord.AddressLocationGroupMembersFK.ToString(CultureInfo.InvariantCulture).valNull(true);
-                if (fv != fv2) set += ", @" + Models.AddressLocationGroupMembersManagement._AddressLocationGroupMembersFK + "= " + fv;
+                if (fv != fv2) set += ", " + Models.AddressLocationGroupMembersManagement._AddressLocationGroupMembersFK + "= " + fv;
 
                 fv = toUpdate.DepartmentFK.ToString(CultureInfo.InvariantCulture).valNull(true);
                 fv2 = currentRecord.DepartmentFK.ToString(CultureInfo.InvariantCulture).valNull(true);
-                if (fv != fv2) set += ", @" + Models.AddressLocationGroupMembersManagement._DepartmentFK + "= " + fv;
+                if (fv != fv2) set += ", " + Models.AddressLocationGroupMembersManagement._DepartmentFK + "= " + fv;
 
                 fv = toUpdate.DateStarted.ToDateString().valNull();
                 fv2 = currentRecord.DateStarted.ToDateString().valNull();
-                if (fv != fv2) set += ", @" + Models.AddressLocationGroupMembersManagement._DateStarted + "= " + fv;
+                if (fv != fv2) set += ", " + Models.AddressLocationGroupMembersManagement._DateStarted + "= " + fv;
 
                 fv = toUpdate.DateStopped.ToDateString().valNull();
                 fv2 = currentRecord.DateStopped.ToDateString().valNull();
-                if (fv != fv2) set += ", @" + Models.AddressLocationGroupMembersManagement._DateStopped + "= " + fv;
+                if (fv != fv2) set += ", " + Models.AddressLocationGroupMembersManagement._DateStopped + "= " + fv;
 
                 fv = toUpdate.UpdatedBy.ToString().valNull(true);
                 fv2 = currentRecord.UpdatedBy.ToString().valNull(true);
-                if (fv != fv2) set += ", @" + Models.AddressLocationGroupMembersManagement._UpdatedBy + "= " + fv;
+                if (fv != fv2) set += ", " + Models.AddressLocationGroupMembersManagement._UpdatedBy + "= " + fv;
 
                 fv = toUpdate.UpdatedOn.ToDateString().valNull();
                 fv2 = currentRecord.UpdatedOn.ToDateString().valNull();
-                if (fv != fv2) set += ", @" + Models.AddressLocationGroupMembersManagement._UpdatedOn + "= " + fv;
+                if (fv != fv2) set += ", " + Models.AddressLocationGroupMembersManagement._UpdatedOn + "= " + fv;
 
                 fv = toUpdate.IsDeleted.ToString().valNull(true);
                 fv2 = currentRecord.IsDeleted.ToString().valNull(true);
-                if (fv != fv2) set += ", @" + Models.AddressLocationGroupMembersManagement._IsDeleted + "= " + fv;
+                if (fv != fv2) set += ", " + Models.AddressLocationGroupMembersManagement._IsDeleted + "= " + fv;
 
 
                 if (set == "")
