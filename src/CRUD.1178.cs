@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<BillTracker>> BillTracker(int EntryID)
         {
-            string sql = "SELECT EntryID, BillAccountFK, BillPeriodFK, AmountDue, DateDue, Balance, UpdatedOn, UpdatedBy WHERE EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture);
+            string sql = "SELECT EntryID, BillAccountFK, BillPeriodFK, AmountDue, DateDue, Balance, UpdatedOn, UpdatedBy, CreatedBy, CreatedOn, IsDeleted, SysRowVersion, SysRef FROM BillTracker WHERE EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture);
             SqlDataReader aDr;
             List<BillTracker> List;
             aDr = await ErpWeb.Services.MyCode.Utils.V(sql);
@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
             BillTracker aObj = await CheckBillTracker(Obj);
             strValue = Obj.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(strValue)) strValue = "null";
-            xx = xx + ", EntryID: " + strValue;
+            xx = xx + " AND EntryID = " + strValue;
 
             return await ErpWeb.Services.MyCode.Utils.M("Tbl_BillTracker", xx.Substring(5).Replace("EntryID,", "EntryID "));
         }

@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<SoftwareLicensePurchased>> SoftwareLicensePurchased(int EntryID)
         {
-            SqlDataReader R = await Utils.V("EntryID=" + EntryID.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader R = await Utils.V("SELECT * FROM tbSoftwareLicensePurchased WHERE EntryID=" + EntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.SoftwareLicensePurchased(R);
         }
         public static async Task<List<SoftwareLicensePurchased>> SoftwareLicensePurchased(string ClientFK, string ClientCode, string CategoryFK)
@@ -107,11 +107,11 @@ namespace ErpWeb.Services.Models
             values = values + "," + CreatedOn;
             fields = fields + ",[CreatedOn]";
             sqlpair = sqlpair + ",[CreatedOn]=" + CreatedOn;
-            const string UpdatedBy = "";
+            const string UpdatedBy = "null";
             values = values + "," + UpdatedBy;
             fields = fields + ",[UpdatedBy]";
             sqlpair = sqlpair + ",[UpdatedBy]=" + UpdatedBy;
-            const string UpdatedOn = "";
+            const string UpdatedOn = "null";
             values = values + "," + UpdatedOn;
             fields = fields + ",[UpdatedOn]";
             sqlpair = sqlpair + ",[UpdatedOn]=" + UpdatedOn;

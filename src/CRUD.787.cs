@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
 
             //VerificationModeName(String),Unique:False
             MyValue = Utils.valNull(paramVerificationMode.VerificationModeName);
-            _e = _e + " AND VerificationModeName = " + " \"" + MyValue;
+            _e = _e + " AND VerificationModeName = " + MyValue;
             _c = _c + ",VerificationModeName";
             _v = _v + "," + MyValue;
             DbQry = DbQry + ",VerificationModeName=" + MyValue;
@@ -185,7 +185,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<VerificationMode>> VerificationMode(int paramEntryID)
         {
-            SqlDataReader MyDataReader = await Utils.V("Select * from VerificationMode where ID=" + paramEntryID.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            SqlDataReader MyDataReader = await Utils.V("Select * from VerificationMode where EntryID=" + paramEntryID.ToString(System.Globalization.CultureInfo.InvariantCulture));
             List<VerificationMode> MyList = DTO.VerificationMode(MyDataReader);
             return MyList;
         }
