@@ -37,13 +37,13 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(oT, Utils.CrudAction.Create);
             try
             {
-                svalue = Utils.valNull(oT.AttendanceTypeName); svp += ", " + svalue; sv += ", " + svalue; Columns += ", @AttendanceTypeName"; svv += ", " + svalue;
-                svalue = Utils.valNull(oT.RankFK.ToString(), true); sv += ", " + svalue; Columns += ", @RankFK"; svv += ", " + svalue;
-                svalue = Utils.valNull(oT.CreatedBy.ToString(), true); sv += ", " + svalue; Columns += ", @CreatedBy"; svv += ", " + svalue;
-                svalue = Utils.valNull(Utils.ToDateString(oT.CreatedOn)); sv += ", " + svalue; Columns += ", @CreatedOn"; svv += ", " + svalue;
-                svalue = "null"; sv += ", " + svalue; Columns += ", @UpdatedBy"; svv += ", " + svalue;
-                svalue = "null"; sv += ", " + svalue; Columns += ", @UpdatedOn"; svv += ", " + svalue;
-                svalue = "0"; sv += ", " + svalue; Columns += ", @IsDeleted"; svv += ", " + svalue;
+                svalue = Utils.valNull(oT.AttendanceTypeName); svp += ", AttendanceTypeName = " + svalue; sv += ", " + svalue; Columns += ", AttendanceTypeName"; svv += ", AttendanceTypeName = " + svalue;
+                svalue = Utils.valNull(oT.RankFK.ToString(), true); sv += ", " + svalue; Columns += ", RankFK"; svv += ", RankFK = " + svalue;
+                svalue = Utils.valNull(oT.CreatedBy.ToString(), true); sv += ", " + svalue; Columns += ", CreatedBy"; svv += ", CreatedBy = " + svalue;
+                svalue = Utils.valNull(Utils.ToDateString(oT.CreatedOn)); sv += ", " + svalue; Columns += ", CreatedOn"; svv += ", CreatedOn = " + svalue;
+                svalue = "null"; sv += ", " + svalue; Columns += ", UpdatedBy"; svv += ", UpdatedBy = " + svalue;
+                svalue = "null"; sv += ", " + svalue; Columns += ", UpdatedOn"; svv += ", UpdatedOn = " + svalue;
+                svalue = "0"; sv += ", " + svalue; Columns += ", IsDeleted"; svv += ", IsDeleted = " + svalue;
                 return DTO.AttendanceType(await Utils.I("AttendanceType", Columns.Substring(2), sv.Substring(2), 
 						svv.Substring(2), svp.Substring(2).Replace("''", "' '")));
             }

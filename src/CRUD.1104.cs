@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models
 
             ValueHolder = MyCode.Utils.valNull(pB.DonationRequestFK.ToString(CultureInfo.InvariantCulture), true);
 
-            ValuePart = ValuePart + "," + ValueHolder;
+            ValuePart = ValuePart + " AND [DonationRequestFK]=" + ValueHolder;
 
             FieldsPart += "[DonationRequestFK],";
 
@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
 
             ValueHolder = MyCode.Utils.valNull(pB.Filename);
 
-            ValuePart = ValuePart + "," + ValueHolder;
+            ValuePart = ValuePart + " AND [Filename]=" + ValueHolder;
 
             FieldsPart += "[Filename],";
 

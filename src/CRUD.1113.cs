@@ -86,42 +86,42 @@ namespace ErpWeb.Services.Models
 
             vid = item.SparepartFK.ToString(CultureInfo.InvariantCulture).valNull(true);
             col += @",[SparepartFK]";
-            sus += ",[SparepartFK]=@" + vid;
-            val += @",@" + vid;
-            me += ",[SparepartFK]=@" + vid;
+            sus += ",[SparepartFK]=" + vid;
+            val += @"," + vid;
+            me += " AND [SparepartFK]=" + vid;
 
             vid = item.VehicleModelFK.ToString(CultureInfo.InvariantCulture).valNull(true);
             col += @",[VehicleModelFK]";
-            sus += ",[VehicleModelFK]=@" + vid;
-            val += @",@" + vid;
-            me += ",[VehicleModelFK]=@" + vid;
+            sus += ",[VehicleModelFK]=" + vid;
+            val += @"," + vid;
+            me += " AND [VehicleModelFK]=" + vid;
 
             vid = item.CreatedBy.ToString().valNull(true);
-            sus += ",[CreatedBy]=@" + vid;
+            sus += ",[CreatedBy]=" + vid;
             col += @",[CreatedBy]";
-            val += @",@" + vid;
+            val += @"," + vid;
 
             vid = item.CreatedOn.ToDateString().valNull();
-            sus += ",[CreatedOn]=@" + vid;
+            sus += ",[CreatedOn]=" + vid;
             col += @",[CreatedOn]";
-            val += @",@" + vid;
+            val += @"," + vid;
 
             vid = "NULL";
-            sus += ",[UpdatedBy]=@" + vid;
+            sus += ",[UpdatedBy]=" + vid;
             col += @",[UpdatedBy]";
-            val += @",@" + vid;
+            val += @"," + vid;
 
             vid = "NULL";
-            sus += ",[UpdatedOn]=@" + vid;
+            sus += ",[UpdatedOn]=" + vid;
             col += @",[UpdatedOn]";
-            val += @",@" + vid;
+            val += @"," + vid;
 
             vid = "0";
-            sus += ",[IsDeleted]=@" + vid;
+            sus += ",[IsDeleted]=" + vid;
             col += @",[IsDeleted]";
-            val += @",@" + vid;
+            val += @"," + vid;
 
-            var res = await Utils.I("SparePartCategoryList", col.Substring(1), val.Substring(2), sus.Substring(1), me.Substring(5).Replace("[CreatedBy]", "[CreatedBy]"));
+            var res = await Utils.I("SparePartCategoryList", col.Substring(1), val.Substring(1), sus.Substring(1), me.Substring(5).Replace("[CreatedBy]", "[CreatedBy]"));
             return DTO.SparepartModel(res);
         }
 
@@ -134,27 +134,27 @@ namespace ErpWeb.Services.Models
             newitem = await SparepartModelBeforeUpdate(item);
 
             var id = item.EntryID.ToString(CultureInfo.InvariantCulture).valNull(true);
-            me = me + @",[EntryID]=@" + id;
+            me = me + @",[EntryID]=" + id;
 
             var val = item.SparepartFK.ToString(CultureInfo.InvariantCulture).valNull(true);
             var act = newitem.SparepartFK.ToString(CultureInfo.InvariantCulture).valNull(true);
-            if (val != act) txt = txt + @",[SparepartFK]=@" + val;
+            if (val != act) txt = txt + @",[SparepartFK]=" + val;
 
             val = item.VehicleModelFK.ToString(CultureInfo.InvariantCulture).valNull(true);
             act = newitem.VehicleModelFK.ToString(CultureInfo.InvariantCulture).valNull(true);
-            if (val != act) txt = txt + @",[VehicleModelFK]=@" + val;
+            if (val != act) txt = txt + @",[VehicleModelFK]=" + val;
 
             val = item.UpdatedBy.ToString().valNull(true);
             act = newitem.UpdatedBy.ToString().valNull(true);
-            if (val != act) txt = txt + @",[UpdatedBy]=@" + val;
+            if (val != act) txt = txt + @",[UpdatedBy]=" + val;
 
             val = item.UpdatedOn.ToDateString().valNull();
             act = newitem.UpdatedOn.ToDateString().valNull();
-            if (val != act) txt = txt + @",[UpdatedOn]=@" + val;
+            if (val != act) txt = txt + @",[UpdatedOn]=" + val;
 
             val = item.IsDeleted.ToString(CultureInfo.InvariantCulture).valNull(true);
             act = newitem.IsDeleted.ToString(CultureInfo.InvariantCulture).valNull(true);
-            if (val != act) txt = txt + @",[IsDeleted]=@" + val;
+            if (val != act) txt = txt + @",[IsDeleted]=" + val;
 
             if (txt == "") return null;
 
@@ -174,7 +174,7 @@ namespace ErpWeb.Services.Models
 
             me = item.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(me)) me = "NULL";
-            txt = txt + @",[EntryID]=@" + me;
+            txt = txt + @",[EntryID]=" + me;
 
             var res = await Utils.M("SparePartCategoryList", txt.Substring(1).Replace("[CreatedBy]", "[CreatedBy]"));
             return res;

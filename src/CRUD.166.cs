@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<BankReconcilingItemsAttachment>> BankReconcilingItemsAttachment(int EntryID)
         {
-            SqlDataReader reader = await Utils.V("SELECT * FROM fnBankReconcilingItemsAttachment(" + EntryID.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader reader = await Utils.V("SELECT * FROM fnBankReconcilingItemsAttachment(" + EntryID.ToString(CultureInfo.InvariantCulture) + ")");
             return DTO.BankReconcilingItemsAttachment(reader);
         }
 

@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<GLTransRecurring>> GLTransRecurringGetByEntryId(int EntryId)
         {
-            SqlDataReader sr = await Utils.V("SELECT * FROM GLTransRecurring WHERE Id = " + EntryId.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader sr = await Utils.V("SELECT * FROM GLTransRecurring WHERE EntryID = " + EntryId.ToString(CultureInfo.InvariantCulture));
             return DTO.GLTransRecurring(sr);
         }
 
@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
             cLive = await (GatePassBeforeUpdate(co));
             string F = "";
             F = Utils.valNull(co.EntryID.ToString(CultureInfo.InvariantCulture), true);
-            L = L + ", OldId = " + F;
+            L = L + ", EntryID = " + F;
             F = Utils.valNull(co.GatePassID);
             if (F != Utils.valNull(cLive.GatePassID)) Flds = Flds + ", GatePassID = " + F;
             F = Utils.valNull(co.VisitorMobile);
@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
             {
                 Id = "null";
             }
-            Val = Val + ", OldId = " + Id;
+            Val = Val + ", EntryID = " + Id;
             return await Utils.M("GatePass", Val.Substring(2).Replace("<=LOGID=EntryID>", "@@IDENTITY"));
         }
     }

@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
             // SQL used directly to issue static select stmt
             string sql = @"
               SELECT 
-                EntryID, MembershipCorporateFK, AmountDue, DueDate, CurrencyFK, BillDetailsFK, ... , IsActive, IsDeleted, SysRowVersion 
+                EntryID, MembershipCorporateFK, AmountDue, DueDate, CurrencyFK, BillDetailsFK, CreatedBy, CreatedOn, UpdatedBy, UpdatedOn, SysRef, IsDeleted, SysRowVersion 
               FROM MembershipCorporateBilling
               WHERE EntryID = " + EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture);
 

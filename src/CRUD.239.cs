@@ -57,7 +57,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<CaseRulingAttachmentType>> CaseRulingAttachmentType(int caseRulingId)
         {
             SqlDataReader dr = await MyCode.Utils.V(
-                "SELECT *FROM         dbo.tfnCaseRulingAttachmentTypes(" + caseRulingId.ToString(CultureInfo.InvariantCulture));
+                "SELECT *FROM         dbo.tfnCaseRulingAttachmentTypes(" + caseRulingId.ToString(CultureInfo.InvariantCulture) + ")");
             return DTO.CaseRulingAttachmentType(dr);
         }
 
