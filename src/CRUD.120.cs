@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<DaysOfWeek>> DaysOfWeek(int EntryID)
         {
-            using (var reader = await Utils.V(Services.Models.DaysOfWeek.ALL("", 1, 25) + " AND tAutoNumber.EntryID=" + EntryID.ToString(CultureInfo.InvariantCulture)))
+            using (var reader = await Utils.V("SELECT * FROM dbo.tbDaysOfWeek tAutoNumber WHERE 1=1" + " AND tAutoNumber.EntryID=" + EntryID.ToString(CultureInfo.InvariantCulture)))
             {
                 return DTO.DaysOfWeek(reader);
             }

@@ -310,7 +310,7 @@ namespace ErpWeb.Services.Models
             string columns_values = "";
 
 
-            value = Utils.valNull(m.Code, true);
+            value = Utils.valNull(m.Code);
 
             Where = Where + " and " + Database.EquipmentAttachmentType.Code + "=" + value;
             commaSeparatedValues = commaSeparatedValues + ", " + value;
@@ -318,14 +318,14 @@ namespace ErpWeb.Services.Models
             columns_values = columns_values + ", " + Database.EquipmentAttachmentType.Code + "=" + value;
 
 
-            value = Utils.valNull(m.Description, true);
+            value = Utils.valNull(m.Description);
 
             commaSeparatedValues = commaSeparatedValues + ", " + value;
             commaSeparatedColumns += ", " + Database.EquipmentAttachmentType.Description;
             columns_values = columns_values + ", " + Database.EquipmentAttachmentType.Description + "=" + value;
 
 
-            value = Utils.valNull(m.WindowsApp, true);
+            value = Utils.valNull(m.WindowsApp);
 
             commaSeparatedValues = commaSeparatedValues + ", " + value;
             commaSeparatedColumns += ", " + Database.EquipmentAttachmentType.WindowsApp;

@@ -140,25 +140,25 @@ namespace ErpWeb.Services.Models
 
             tmpv0 = Utils.valNull(projectTeam.TeamFK.ToString(CultureInfo.InvariantCulture), true);
             tmpv1 = Utils.valNull(oldprojectteam.TeamFK.ToString(CultureInfo.InvariantCulture), true);
-            if (tmpv0 != tmpv1) columnParams += ", @TeamFK=" + tmpv0;
+            if (tmpv0 != tmpv1) columnParams += ", TeamFK=" + tmpv0;
             tmpv0 = Utils.valNull(projectTeam.TeamMemberFK.ToString(CultureInfo.InvariantCulture), true);
             tmpv1 = Utils.valNull(oldprojectteam.TeamMemberFK.ToString(CultureInfo.InvariantCulture), true);
-            if (tmpv0 != tmpv1) columnParams += ", @TeamMemberFK=" + tmpv0;
+            if (tmpv0 != tmpv1) columnParams += ", TeamMemberFK=" + tmpv0;
             tmpv0 = Utils.valNull(Utils.ToDateString(projectTeam.DateStarted));
             tmpv1 = Utils.valNull(Utils.ToDateString(oldprojectteam.DateStarted));
-            if (tmpv0 != tmpv1) columnParams += ", @DateStarted=" + tmpv0;
+            if (tmpv0 != tmpv1) columnParams += ", DateStarted=" + tmpv0;
             tmpv0 = Utils.valNull(Utils.ToDateString(projectTeam.DateStopped));
             tmpv1 = Utils.valNull(Utils.ToDateString(oldprojectteam.DateStopped));
-            if (tmpv0 != tmpv1) columnParams += ", @DateStopped=" + tmpv0;
+            if (tmpv0 != tmpv1) columnParams += ", DateStopped=" + tmpv0;
             tmpv0 = Utils.valNull(projectTeam.UpdatedBy.ToString(), true);
             tmpv1 = Utils.valNull(oldprojectteam.UpdatedBy.ToString(), true);
-            if (tmpv0 != tmpv1) columnParams += ", @UpdatedBy=" + tmpv0;
+            if (tmpv0 != tmpv1) columnParams += ", UpdatedBy=" + tmpv0;
             tmpv0 = Utils.valNull(Utils.ToDateString(projectTeam.UpdatedOn));
             tmpv1 = Utils.valNull(Utils.ToDateString(oldprojectteam.UpdatedOn));
-            if (tmpv0 != tmpv1) columnParams += ", @UpdatedOn=" + tmpv0;
+            if (tmpv0 != tmpv1) columnParams += ", UpdatedOn=" + tmpv0;
             tmpv0 = Utils.valNull(projectTeam.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             tmpv1 = Utils.valNull(oldprojectteam.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
-            if (tmpv0 != tmpv1) columnParams += ", @IsDeleted=" + tmpv0;
+            if (tmpv0 != tmpv1) columnParams += ", IsDeleted=" + tmpv0;
 
             if (columnParams == "")
                 return null;

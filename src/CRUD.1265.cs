@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
             Fields += ", IsBroadcast";
             XMLFields += ", IsBroadcast=" + Val;
 
-            var reader = await Utils.I("spSentChat_INSERT", Fields.Substring(2), Script.Substring(2), XMLFields.Substring(2), Params.Substring(5).Replace("i.i.i", "i"));
+            var reader = await Utils.I("SentChat", Fields.Substring(2), Script.Substring(2), XMLFields.Substring(2), Params.Substring(5).Replace("i.i.i", "i"));
 
             return DTO.SentChat(reader);
         }

@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<CourierFeedbackItem>> CourierFeedbackItem(int EntryID)
         {
-            System.Data.SqlClient.SqlDataReader sqlDataReader = await Utils.V("" + EntryID.ToString(CultureInfo.InvariantCulture));
+            System.Data.SqlClient.SqlDataReader sqlDataReader = await Utils.V("SELECT * FROM SprCrudCourierFeedbackItem WHERE EntryID = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID));
             return DTO.CourierFeedbackItem(sqlDataReader);
         }
         public static async Task<List<CourierFeedbackItem>> CourierFeedbackItem(string x)

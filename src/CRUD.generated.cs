@@ -74,12 +74,12 @@ namespace ErpWeb.Services.Models
 
             #region "parameters and values"
             FieldNameWithNoBrackets = Utils.valNull(obj.BankAccountBalanceFK.ToString(CultureInfo.InvariantCulture), true);
-            CreatedValues = CreatedValues + " , " + FieldNameWithNoBrackets;
+            CreatedValues = CreatedValues + " AND [BankAccountBalanceFK] = " + FieldNameWithNoBrackets;
             values = values + " , " + FieldNameWithNoBrackets;
             UpdatedValues = UpdatedValues + " , [BankAccountBalanceFK] = " + FieldNameWithNoBrackets;
 
             FieldNameWithNoBrackets = Utils.valNull(obj.Filename);
-            CreatedValues = CreatedValues + " , " + FieldNameWithNoBrackets;
+            CreatedValues = CreatedValues + " AND [Filename] = " + FieldNameWithNoBrackets;
             values = values + " , " + FieldNameWithNoBrackets;
             UpdatedValues = UpdatedValues + " , [Filename] = " + FieldNameWithNoBrackets;
 
@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
             #endregion
 
             #region "execute command of type CREATE"
-            return DTO.BankAccountBalanceAttachment(await Utils.I("Procedure:BankAccountBalanceAttachmentCREATE", FilterExpression.Substring(1), values.Substring(2), UpdatedValues.Substring(2), CreatedValues.Substring(5).Replace("SYSDATETIME()", "GETDATE()")));
+            return DTO.BankAccountBalanceAttachment(await Utils.I("BankAccountBalanceAttachment", FilterExpression.Substring(1), values.Substring(3), UpdatedValues.Substring(3), CreatedValues.Substring(5).Replace("SYSDATETIME()", "GETDATE()")));
             #endregion
         }
     }
