@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public async static Task<List<MergeRequestCorporate>> MergeRequestCorporate(int lookupId)
         {
-            System.Data.SqlClient.SqlDataReader reader = await Utils.V("ID=" + lookupId.ToString(CultureInfo.InvariantCulture));
+            System.Data.SqlClient.SqlDataReader reader = await Utils.V("SELECT * FROM dbo.tbMergeRequestCorporate WHERE EntryID=" + lookupId.ToString(CultureInfo.InvariantCulture));
             return DTO.MergeRequestCorporate(reader);
         }
 

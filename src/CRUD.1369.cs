@@ -70,44 +70,44 @@ namespace ErpWeb.Services.Models
             string defaultValues = "";
 
             string cPartyName = ErpWeb.Services.MyCode.Utils.valNull(item.PartyName);
-            values = values + "" + cPartyName;
+            values = values + " AND PartyName = " + cPartyName;
             sql1 = sql1 + ", PartyName";
-            defaultValues = defaultValues + "\t" + cPartyName;
+            defaultValues = defaultValues + ", " + cPartyName;
             sql2 = sql2 + ", PartyName = " + cPartyName;
 
             string cCustomerFK = ErpWeb.Services.MyCode.Utils.valNull(item.CustomerFK.ToString(), true);
             sql1 = sql1 + ", CustomerFK";
-            defaultValues = defaultValues + "\t" + cCustomerFK;
+            defaultValues = defaultValues + ", " + cCustomerFK;
             sql2 = sql2 + ", CustomerFK = " + cCustomerFK;
 
             string cAddressLocationFK = ErpWeb.Services.MyCode.Utils.valNull(item.AddressLocationFK.ToString(), true);
             sql1 = sql1 + ", AddressLocationFK";
-            defaultValues = defaultValues + "\t" + cAddressLocationFK;
+            defaultValues = defaultValues + ", " + cAddressLocationFK;
             sql2 = sql2 + ", AddressLocationFK = " + cAddressLocationFK;
 
             string cCreatedBy = ErpWeb.Services.MyCode.Utils.valNull(item.CreatedBy.ToString(), true);
             sql1 = sql1 + ", CreatedBy";
-            defaultValues = defaultValues + "\t" + cCreatedBy;
-            sql2 = sql2 + "" + cCreatedBy;
+            defaultValues = defaultValues + ", " + cCreatedBy;
+            sql2 = sql2 + ", CreatedBy = " + cCreatedBy;
 
             string cCreatedOn = ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(item.CreatedOn));
             sql1 = sql1 + ", CreatedOn";
-            defaultValues = defaultValues + "\t" + cCreatedOn;
-            sql2 = sql2 + "" + cCreatedOn;
+            defaultValues = defaultValues + ", " + cCreatedOn;
+            sql2 = sql2 + ", CreatedOn = " + cCreatedOn;
 
             string cUpdatedBy = "null";
             sql1 = sql1 + ", UpdatedBy";
-            defaultValues = defaultValues + "\t" + cUpdatedBy;
+            defaultValues = defaultValues + ", " + cUpdatedBy;
             sql2 = sql2 + ", UpdatedBy = " + cUpdatedBy;
 
             string cUpdatedOn = "null";
             sql1 = sql1 + ", UpdatedOn";
-            defaultValues = defaultValues + "\t" + cUpdatedOn;
+            defaultValues = defaultValues + ", " + cUpdatedOn;
             sql2 = sql2 + ", UpdatedOn = " + cUpdatedOn;
 
             string cIsDeleted = "0";
             sql1 = sql1 + ", IsDeleted";
-            defaultValues = defaultValues + "\t" + cIsDeleted;
+            defaultValues = defaultValues + ", " + cIsDeleted;
             sql2 = sql2 + ", IsDeleted = " + cIsDeleted;
 
 

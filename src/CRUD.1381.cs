@@ -69,12 +69,12 @@ namespace ErpWeb.Services.Models
             B_C = "";
             B_U = "";
             B_T = Utils.valNull(A_O.DirectLoanRequestFK.ToString(CultureInfo.InvariantCulture), true);
-            B_V += ", N'" + B_T;
+            B_V += " AND DirectLoanRequestFK = " + B_T;
             B_C += ", " + B_T;
             B_F += ", DirectLoanRequestFK";
             B_U += ", DirectLoanRequestFK = " + B_T;
             B_T = Utils.valNull(A_O.IceCheckFK.ToString(), true);
-            B_V += ", N'" + B_T;
+            B_V += " AND IceCheckFK = " + B_T;
             B_C += ", " + B_T;
             B_F += ", IceCheckFK";
             B_U += ", IceCheckFK = " + B_T;

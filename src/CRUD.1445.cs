@@ -55,7 +55,7 @@ namespace ErpWeb.Services.Models
             sColList += ",[ExpertiseAreaName]";
             sValList += "," + s;
             sSetList += ",[ExpertiseAreaName] = " + s;
-            Debug += ", pr.ExpertiseAreaName = " + s;
+            Debug += ", [ExpertiseAreaName] = " + s;
 
             s = valNull(pr.ParentFK.ToString(), true);
             sColList += ",[ParentFK]";
