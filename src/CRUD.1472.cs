@@ -19,13 +19,13 @@ namespace ErpWeb.Services.Models
             string strFields = "", strConditions = "", strCheckInt = "", strValues = "", strQueryString = "";
 
             strCheckInt = Utils.valNull(obj.IssueCategoryName);
-            strConditions += "&AND IssueCategoryName=" + strCheckInt;
+            strConditions += " AND IssueCategoryName=" + strCheckInt;
             strValues += ", " + strCheckInt;
             strFields += ", IssueCategoryName";
             strQueryString += ", IssueCategoryName=" + strCheckInt;
 
             strCheckInt = Utils.valNull(obj.ParentFK.ToString(), true);
-            strConditions += "&AND ParentFK=" + strCheckInt;
+            strConditions += " AND ParentFK=" + strCheckInt;
             strValues += ", " + strCheckInt;
             strFields += ", ParentFK";
             strQueryString += ", ParentFK=" + strCheckInt;
@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
             var IssueCategoryPrior = await VerifyIssueCategory(obj);
 
             string strCheckInt = Utils.valNull(obj.EntryID.ToString(CultureInfo.InvariantCulture), true);
-            strConditions += "&AND EntryID=" + strCheckInt;
+            strConditions += " AND EntryID=" + strCheckInt;
 
             strCheckInt = Utils.valNull(obj.IssueCategoryName);
             string strCheckIntOld = Utils.valNull(IssueCategoryPrior.IssueCategoryName);

@@ -54,7 +54,7 @@ namespace ErpWeb.Services.Models
             s0 = "NULL";s1 += ", " + s0;s2 += ", UpdatedBy";s3 += ", UpdatedBy = " + s0;
             s0 = "NULL";s1 += ", " + s0;s2 += ", UpdatedOn";s3 += ", UpdatedOn = " + s0;
             s0 = "0";s1 += ", " + s0;s2 += ", IsDeleted";s3 += ", IsDeleted = " + s0;
-            var dr = await Utils.I("[Bills].[Complaints]", s2.Substring(2), s1.Substring(2), s3.Substring(2), s.Substring(5).Replace(" and ", ","));
+            var dr = await Utils.I("[Bills].[Complaints]", s2.Substring(2), s1.Substring(2), s3.Substring(2), s.Substring(5).Replace(" and ", " AND "));
             return DTO.BillDelivery(dr);
         }
 
@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
             s00 = dtO.IsDeleted.ToString(CultureInfo.InvariantCulture).valNull(true);
             if (s0 != s00) s1 += ", IsDeleted = " + s0;
             if (s1 == "") return null;
-            var dr = await Utils.K("[Bills].[Complaints]", s1.Substring(2), s.Substring(5).Replace(" and ", ","));
+            var dr = await Utils.K("[Bills].[Complaints]", s1.Substring(2), s.Substring(5).Replace(" and ", " AND "));
             return DTO.BillDelivery(dr);
         }
 
@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
             s0 = billDelivery.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(s0)) s0 = "NULL";
             subWhere += " and EntryID=" + s0;
-            var r = await Utils.M("[Bills].[Complaints]", subWhere.Substring(5).Replace(" and ", ","));
+            var r = await Utils.M("[Bills].[Complaints]", subWhere.Substring(5).Replace(" and ", " AND "));
             return r;
         }
     }
