@@ -96,32 +96,32 @@ namespace ErpWeb.Services.Models
             F = valNull(C.CarriageModeName);
             Values = Values + " AND [CarriageModeName]=" + F;
             CN += ", [CarriageModeName]";
-            DT += ", [nvarchar](100)" + F;
+            DT += ", [CarriageModeName] = " + F;
             EV += ", " + F;
 
             F = valNull(C.CreatedBy.ToString(), true);
             CN += ", [CreatedBy]";
-            DT += ", [int]" + F;
+            DT += ", [CreatedBy] = " + F;
             EV += ", " + F;
 
             F = valNull(Utils.ToDateString(C.CreatedOn));
             CN += ", [CreatedOn]";
-            DT += ", [datetime]" + F;
+            DT += ", [CreatedOn] = " + F;
             EV += ", " + F;
 
             F = "null";
             CN += ", [DecimalSeparator]";
-            DT += ", [nchar](1)" + F;
+            DT += ", [DecimalSeparator] = " + F;
             EV += ", " + F;
 
             F = "null";
             CN += ", [DigitGroupingSymbol]";
-            DT += ", [nchar](1)" + F;
+            DT += ", [DigitGroupingSymbol] = " + F;
             EV += ", " + F;
 
-            F = "IN";
+            F = "'IN'";
             CN += ", [AmDesignator]";
-            DT += ", [nvarchar](50)" + F;
+            DT += ", [AmDesignator] = " + F;
             EV += ", " + F;
 
             SqlDataReader dr = await I("[CarriageMode]", CN.Substring(2), EV.Substring(2), DT.Substring(2),

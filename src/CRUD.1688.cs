@@ -29,61 +29,61 @@ namespace ErpWeb.Services.Models
 
             string TableFieldsValue = "";
             TableFieldsValue =Utils.valNull(C.DepartmentFK.ToString(), true); 
-            FieldsNamesStr = FieldsNamesStr + ", " + TableFieldsValue;
+            FieldsNamesStr = FieldsNamesStr + " AND [DepartmentFK] = " + TableFieldsValue;
             TableFieldsValuesStr = TableFieldsValuesStr + ", " + TableFieldsValue;
-            FieldsValuesStr += ", @DepartmentFK";
+            FieldsValuesStr += ", [DepartmentFK]";
             FieldsValuesStrAndValuesAreString = FieldsValuesStrAndValuesAreString + ", [DepartmentFK] = " + TableFieldsValue;
 
             TableFieldsValue = Utils.valNull(C.KeyPerformanceIndicatorFK.ToString(), true);
-            FieldsNamesStr = FieldsNamesStr + ", " + TableFieldsValue;
+            FieldsNamesStr = FieldsNamesStr + " AND [KeyPerformanceIndicatorFK] = " + TableFieldsValue;
             TableFieldsValuesStr = TableFieldsValuesStr + ", " + TableFieldsValue;
-            FieldsValuesStr += ", @KeyPerformanceIndicatorFK";
+            FieldsValuesStr += ", [KeyPerformanceIndicatorFK]";
             FieldsValuesStrAndValuesAreString = FieldsValuesStrAndValuesAreString + ", [KeyPerformanceIndicatorFK] = " + TableFieldsValue;
 
             TableFieldsValue = Utils.valNull(C.TargetQuantity.ToString(), true);
             TableFieldsValuesStr = TableFieldsValuesStr + ", " + TableFieldsValue;
-            FieldsValuesStr += ", @TargetQuantity";
+            FieldsValuesStr += ", [TargetQuantity]";
             FieldsValuesStrAndValuesAreString = FieldsValuesStrAndValuesAreString + ", [TargetQuantity] = " + TableFieldsValue;
 
             TableFieldsValue = Utils.valNull(Utils.ToDateString(C.TargetDate));
-            FieldsNamesStr = FieldsNamesStr + ", " + TableFieldsValue;
+            FieldsNamesStr = FieldsNamesStr + " AND [TargetDate] = " + TableFieldsValue;
             TableFieldsValuesStr = TableFieldsValuesStr + ", " + TableFieldsValue;
-            FieldsValuesStr += ", @TargetDate";
+            FieldsValuesStr += ", [TargetDate]";
             FieldsValuesStrAndValuesAreString = FieldsValuesStrAndValuesAreString + ", [TargetDate] = " + TableFieldsValue;
 
             TableFieldsValue = Utils.valNull(C.AssessmentFrequencyFK.ToString(), true);
             TableFieldsValuesStr = TableFieldsValuesStr + ", " + TableFieldsValue;
-            FieldsValuesStr += ", @AssessmentFrequencyFK";
+            FieldsValuesStr += ", [AssessmentFrequencyFK]";
             FieldsValuesStrAndValuesAreString = FieldsValuesStrAndValuesAreString + ", [AssessmentFrequencyFK] = " + TableFieldsValue;
 
             TableFieldsValue = Utils.valNull(C.Notes);
             TableFieldsValuesStr = TableFieldsValuesStr + ", " + TableFieldsValue;
-            FieldsValuesStr += ", @Notes";
+            FieldsValuesStr += ", [Notes]";
             FieldsValuesStrAndValuesAreString = FieldsValuesStrAndValuesAreString + ", [Notes] = " + TableFieldsValue;
 
             TableFieldsValue = Utils.valNull(C.CreatedBy.ToString(), true);
             TableFieldsValuesStr = TableFieldsValuesStr + ", " + TableFieldsValue;
-            FieldsValuesStr += ", @CreatedBy";
+            FieldsValuesStr += ", [CreatedBy]";
             FieldsValuesStrAndValuesAreString = FieldsValuesStrAndValuesAreString + ", [CreatedBy] = " + TableFieldsValue;
 
             TableFieldsValue = Utils.valNull(Utils.ToDateString(C.CreatedOn));
             TableFieldsValuesStr = TableFieldsValuesStr + ", " + TableFieldsValue;
-            FieldsValuesStr += ", @CreatedOn";
+            FieldsValuesStr += ", [CreatedOn]";
             FieldsValuesStrAndValuesAreString = FieldsValuesStrAndValuesAreString + ", [CreatedOn] = " + TableFieldsValue;
 
             TableFieldsValue = "1";
             TableFieldsValuesStr = TableFieldsValuesStr + ", " + TableFieldsValue;
-            FieldsValuesStr += ", @IsActive";
+            FieldsValuesStr += ", [IsActive]";
             FieldsValuesStrAndValuesAreString = FieldsValuesStrAndValuesAreString + ", [IsActive] = " + TableFieldsValue;
 
             TableFieldsValue = "1";
             TableFieldsValuesStr = TableFieldsValuesStr + ", " + TableFieldsValue;
-            FieldsValuesStr += ", @IsNew";
+            FieldsValuesStr += ", [IsNew]";
             FieldsValuesStrAndValuesAreString = FieldsValuesStrAndValuesAreString + ", [IsNew] = " + TableFieldsValue;
 
             TableFieldsValue = "0";
             TableFieldsValuesStr = TableFieldsValuesStr + ", " + TableFieldsValue;
-            FieldsValuesStr += ", @IsDeleted";
+            FieldsValuesStr += ", [IsDeleted]";
             FieldsValuesStrAndValuesAreString = FieldsValuesStrAndValuesAreString + ", [IsDeleted] = " + TableFieldsValue;
 
             SqlDataReader dr = await Utils.I("Organizational.DepartmentKeyPerformanceIndicator",
@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<DepartmentAppraisalCriteria>> DepartmentAppraisalCriteria(int PrimeRowFK)
         {
-            SqlDataReader dr = await Utils.V("[PrimeRowFK] = " + PrimeRowFK.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader dr = await Utils.V("SELECT * FROM dbo.tbDepartmentAppraisalCriteria WHERE [EntryID] = " + PrimeRowFK.ToString(CultureInfo.InvariantCulture));
             return DTO.DepartmentAppraisalCriteria(dr);
         }
 

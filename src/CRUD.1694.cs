@@ -51,8 +51,8 @@ namespace ErpWeb.Services.Models
             string param = "";
 
             string myValue = "";
-            myValue = Utils.valNull(obj.DownloadFolderFK.ToString(CultureInfo.InvariantCulture), true); columns += ", [DownloadFolderFK]"; columnsNoCast += ", " + myValue; cols += ", COLUMN_NAME = 'DownloadFolderFK'" + myValue; param += ", [DownloadFolderFK]=" + myValue;
-            myValue = Utils.valNull(obj.Filename); columns += ", [Filename]"; columnsNoCast += ", " + myValue; cols += ", COLUMN_NAME = 'Filename'" + myValue; param += ", [Filename]=" + myValue;
+            myValue = Utils.valNull(obj.DownloadFolderFK.ToString(CultureInfo.InvariantCulture), true); columns += ", [DownloadFolderFK]"; columnsNoCast += ", " + myValue; cols += " AND [DownloadFolderFK] = " + myValue; param += ", [DownloadFolderFK]=" + myValue;
+            myValue = Utils.valNull(obj.Filename); columns += ", [Filename]"; columnsNoCast += ", " + myValue; cols += " AND [Filename] = " + myValue; param += ", [Filename]=" + myValue;
             myValue = Utils.valNull(obj.FileSize.ToString(), true); columns += ", [FileSize]"; columnsNoCast += ", " + myValue; param += ", [FileSize]=" + myValue;
             myValue = Utils.valNull(obj.MimeType); columns += ", [MimeType]"; columnsNoCast += ", " + myValue; param += ", [MimeType]=" + myValue;
             myValue = Utils.valNull(obj.AttachmentType.ToString(), true); columns += ", [AttachmentType]"; columnsNoCast += ", " + myValue; param += ", [AttachmentType]=" + myValue;
