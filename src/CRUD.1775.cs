@@ -21,45 +21,45 @@ namespace ErpWeb.Services.Models
             string fieldsValueUD = "";
 
             string HospitalVisitsAttachmentTypeName = Utils.valNull(model.HospitalVisitsAttachmentTypeName);
-            entryID += ",\"" + HospitalVisitsAttachmentTypeName;
+            entryID += " AND \"HospitalVisitsAttachmentTypeName\" = " + HospitalVisitsAttachmentTypeName;
             fieldsValue += ", " + HospitalVisitsAttachmentTypeName;
             fields += ",\"HospitalVisitsAttachmentTypeName\"";
-            fieldsValueUD += ",\"HospitalVisitsAttachmentTypeName\"" + HospitalVisitsAttachmentTypeName;
+            fieldsValueUD += ",\"HospitalVisitsAttachmentTypeName\" = " + HospitalVisitsAttachmentTypeName;
 
             string IsRequired = Utils.valNull(model.IsRequired.ToString(CultureInfo.InvariantCulture), true);
             fieldsValue += ", " + IsRequired;
             fields += ",\"IsRequired\"";
-            fieldsValueUD += ",\"IsRequired\"" + IsRequired;
+            fieldsValueUD += ",\"IsRequired\" = " + IsRequired;
 
             string CreatedBy = Utils.valNull(model.CreatedBy.ToString(), true);
             fieldsValue += ", " + CreatedBy;
             fields += ",\"CreatedBy\"";
-            fieldsValueUD += ",\"CreatedBy\"" + CreatedBy;
+            fieldsValueUD += ",\"CreatedBy\" = " + CreatedBy;
 
             string CreatedOn = Utils.valNull(Utils.ToDateString(model.CreatedOn));
             fieldsValue += ", " + CreatedOn;
             fields += ",\"CreatedOn\"";
-            fieldsValueUD += ",\"CreatedOn\"" + CreatedOn;
+            fieldsValueUD += ",\"CreatedOn\" = " + CreatedOn;
 
             string UpdatedBy = "null";
             fieldsValue += ", " + UpdatedBy;
             fields += ",\"UpdatedBy\"";
-            fieldsValueUD += ",\"UpdatedBy\"" + UpdatedBy;
+            fieldsValueUD += ",\"UpdatedBy\" = " + UpdatedBy;
 
             string UpdatedOn = "null";
             fieldsValue += ", " + UpdatedOn;
             fields += ",\"UpdatedOn\"";
-            fieldsValueUD += ",\"UpdatedOn\"" + UpdatedOn;
+            fieldsValueUD += ",\"UpdatedOn\" = " + UpdatedOn;
 
             string IsDeleted = "0";
             fieldsValue += ", " + IsDeleted;
             fields += ",\"IsDeleted\"";
-            fieldsValueUD += ",\"IsDeleted\"" + IsDeleted;
+            fieldsValueUD += ",\"IsDeleted\" = " + IsDeleted;
 
             return DTO.HospitalVisitsAttachmentType(await Utils.I("HospitalVisitsAttachmentType",
-                fields.Substring(2),
+                fields.Substring(1),
                 fieldsValue.Substring(2),
-                fieldsValueUD.Substring(2),
+                fieldsValueUD.Substring(1),
                 entryID.Substring(5).Replace("{TrackUserSystemID}", "")));
         }
 

@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<InspectionType>> InspectionType(Int32 EntryID)
         {
-            return DTO.InspectionType(await Utils.V(" AND EntryID=" + EntryID.ToString(CultureInfo.InvariantCulture)));
+            return DTO.InspectionType(await Utils.V("SELECT * FROM dbo.InspectionType WHERE 1=1 AND EntryID=" + EntryID.ToString(CultureInfo.InvariantCulture)));
         }
         public static async Task<List<InspectionType>> InspectionType(string EncryptedID)
         {

@@ -62,7 +62,7 @@ namespace ErpWeb.Services.Models
             string ent = null;
 
             ent = Utils.valNull(LegalProceedingAttachmentType.LegalProceedingAttachmentTypeName);
-            cond += " AND EntryName = " + ent;
+            cond += " AND LegalProceedingAttachmentTypeName = " + ent;
             va += ", " + ent;
             param += ",LegalProceedingAttachmentTypeName";
             assign += ",LegalProceedingAttachmentTypeName=" + ent;

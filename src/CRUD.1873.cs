@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
         {
             string Fields = "", Values = "", temp = "", Updates = "", Usvs = "";
             temp = Utils.valNull(X.LucBillingFK.ToString(CultureInfo.InvariantCulture), true);
-            Usvs += " AND LucChargeFK =" + temp;
+            Usvs += " AND LucBillingFK =" + temp;
             Values += ", " + temp;
             Fields += ",LucBillingFK";
             Updates += ",LucBillingFK =" + temp;

@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
                 columns.Substring(2),
                 v.Substring(2),
                 u.Substring(2),
-                c.Substring(5).Replace("'", "''")));
+                c.Substring(5)));
         }
         #endregion Insert
 
