@@ -104,13 +104,13 @@ namespace ErpWeb.Services.Models
 
                 wv = ParkingLocationOwner.ParkingLocationFK.ToString(CultureInfo.InvariantCulture).valNull(true);
 
-                Create += " AND parkingLocationPK = " + wv;
+                Create += " AND ParkingLocationFK = " + wv;
 
                 ColumnValues += "," + wv;
 
-                ColumnNames += ",parkingLocationPK";
+                ColumnNames += ",ParkingLocationFK";
 
-                ColumnUpdates += ",parkingLocationPK = " + wv;
+                ColumnUpdates += ",ParkingLocationFK = " + wv;
 
 
                 #endregion
@@ -265,7 +265,7 @@ namespace ErpWeb.Services.Models
 
                 if (wv != ov)
                 {
-                    Update += ",parkingLocationPK = " + wv;
+                    Update += ",ParkingLocationFK = " + wv;
                 }
                 #endregion
 

@@ -116,12 +116,12 @@ namespace ErpWeb.Services.Models
             var updates = "";
 
             str = Utils.valNull(value.PayGradeFK.ToString(CultureInfo.InvariantCulture), true);
-            query += @" AND T1.PayGradeFK=" + str;
+            query += @" AND PayGradeFK=" + str;
             columns += ", PayGradeFK";
             values += "," + str;
             updates += ", PayGradeFK = " + str;
             str = Utils.valNull(value.PayEntitlementFK.ToString(CultureInfo.InvariantCulture), true);
-            query += @" AND T1.PayEntitlementFK=" + str;
+            query += @" AND PayEntitlementFK=" + str;
             columns += ", PayEntitlementFK";
             values += "," + str;
             updates += ", PayEntitlementFK = " + str;

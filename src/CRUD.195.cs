@@ -25,61 +25,61 @@ namespace ErpWeb.Services.Models
             F = valNull(C.NoncorporateLocationFK.ToString(CultureInfo.InvariantCulture), true);
             A += " AND [NoncorporateLocationFK] = " + F;
             G += "," + F;
-            D += ",@NoncorporateLocationFK";
-            H += ",@NoncorporateLocationFK=" + F;
+            D += ",NoncorporateLocationFK";
+            H += ",NoncorporateLocationFK=" + F;
             //-------------------------------------
             F = valNull(C.Filename);
             A += " AND [Filename] = " + F;
             G += "," + F;
-            D += ",@Filename";
-            H += ",@Filename=" + F;
+            D += ",Filename";
+            H += ",Filename=" + F;
             //-------------------------------------
             F = valNull(C.FileSize.ToString(), true);
             G += "," + F;
-            D += ",@FileSize";
-            H += ",@FileSize=" + F;
+            D += ",FileSize";
+            H += ",FileSize=" + F;
             //-------------------------------------
             F = valNull(C.MimeType);
             G += "," + F;
-            D += ",@MimeType";
-            H += ",@MimeType=" + F;
+            D += ",MimeType";
+            H += ",MimeType=" + F;
             //-------------------------------------
             F = valNull(C.Notes);
             G += "," + F;
-            D += ",@Notes";
-            H += ",@Notes=" + F;
+            D += ",Notes";
+            H += ",Notes=" + F;
             //-------------------------------------
             F = valNull(C.AttachmentType.ToString(), true);
             G += "," + F;
-            D += ",@AttachmentType";
-            H += ",@AttachmentType=" + F;
+            D += ",AttachmentType";
+            H += ",AttachmentType=" + F;
             //-------------------------------------
             F = valNull(C.CreatedBy.ToString(), true);
             G += "," + F;
-            D += ",@CreatedBy";
-            H += ",@CreatedBy=" + F;
+            D += ",CreatedBy";
+            H += ",CreatedBy=" + F;
             //-------------------------------------
             F = valNull(ToDateString(C.CreatedOn));
             G += "," + F;
-            D += ",@CreatedOn";
-            H += ",@CreatedOn=" + F;
+            D += ",CreatedOn";
+            H += ",CreatedOn=" + F;
             //-------------------------------------
             F = "null";
             G += "," + F;
-            D += ",@IsActive";
-            H += ",@IsActive=" + F;
+            D += ",IsActive";
+            H += ",IsActive=" + F;
             //-------------------------------------
             F = "null";
             G += "," + F;
-            D += ",@IsDeleted";
-            H += ",@IsDeleted=" + F;
+            D += ",IsDeleted";
+            H += ",IsDeleted=" + F;
             //-------------------------------------
             F = "1";
             G += "," + F;
-            D += ",@Visible";
-            H += ",@Visible=" + F;
+            D += ",Visible";
+            H += ",Visible=" + F;
             //-------------------------------------
-            SqlDataReader R = await I("NoncorporateLocationAttachment", D.Substring(2), G.Substring(1), H.Substring(2), A.Substring(5).Replace("[", "[''"));
+            SqlDataReader R = await I("NoncorporateLocationAttachment", D.Substring(1), G.Substring(1), H.Substring(1), A.Substring(5).Replace("[", "["));
             return DTO.NoncorporateLocationAttachment(R);
         }
         public static async T.Task<List<LocationServiceProvider>> LocationServiceProvider()

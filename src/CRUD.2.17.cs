@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models
             values = values + ", " + value;
             columns = columns + ", UpdatedOn";
             assignments = assignments + ", UpdatedOn = " + value;
-            value = "#NULL#";
+            value = "0";
             values = values + ", " + value;
             columns = columns + ", IsDeleted";
             assignments = assignments + ", IsDeleted = " + value;

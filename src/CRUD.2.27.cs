@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
             entries += "," + exception;
             data += ", IsDeleted=" + exception + "";
 
-            var row = await Utils.I("[CourseAssignmentSubmittedAttachmentType]", names.Substring(2), entries.Substring(2), data.Substring(2), p0.Substring(5).Replace(".", ""));
+            var row = await Utils.I("[CourseAssignmentSubmittedAttachmentType]", names.Substring(1), entries.Substring(1), data.Substring(2), p0.Substring(5).Replace(".", ""));
             return DTO.CourseAssignmentSubmittedAttachmentType(row);
         }
 

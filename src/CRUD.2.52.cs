@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
             columns += ", TransTypeFK";
             pairs = pairs + ", TransTypeFK=" + value;
             value = valNull(item.AccountChartFK.ToString(CultureInfo.InvariantCulture), true);
-            keys = keys + ", AccountChartFK" + value;
+            keys = keys + ", AccountChartFK = " + value;
             values = values + ", " + value;
             columns += ", AccountChartFK";
             pairs = pairs + ", AccountChartFK=" + value;
