@@ -135,7 +135,7 @@ ComplianceVisitAttachmentType.ComplianceVisitAttachmentTypeName LIKE " + ErpWeb.
             string R_Dump = "";
             string R_Ref = "";
             R_Ref = ErpWeb.Services.MyCode.Utils.valNull(Data.ComplianceVisitAttachmentTypeName);
-            R_Audit = R_Audit + ", N" + R_Ref;
+            R_Audit = R_Audit + " AND ComplianceVisitAttachmentTypeName = N" + R_Ref;
             R_Values = R_Values + ", " + R_Ref;
             R_Columns = R_Columns + ", ComplianceVisitAttachmentTypeName";
             R_Dump = R_Dump + ", ComplianceVisitAttachmentTypeName=" + R_Ref;

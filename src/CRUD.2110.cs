@@ -86,7 +86,7 @@ namespace ErpWeb.Services.Models
             fld = "0";
             vals = vals + ", " + fld; cols = cols + ", " + "IsDeleted";
             sets = sets + ", IsDeleted = " + fld;
-            using (var reader = await Utils.I("[dbo].Title", cols.Substring(2), vals.Substring(2), sets.Substring(2), where.Substring(5).Replace(Utils.SingleChar, Utils.DblSingleChar)))
+            using (var reader = await Utils.I("[dbo].Title", cols.Substring(2), vals.Substring(2), sets.Substring(2), where.Substring(5)))
             {
                 return DTO.Title(reader);
             }

@@ -56,7 +56,7 @@ namespace ErpWeb.Services.Models
             setA = setA + ", [" + "IsDeleted" + "]";
             setC = setC + ", [IsDeleted] = " + value;
 
-            using (SqlDataReader dr = await Utils.I("UserDataAttachmentType", setA.Substring(2), setB.Substring(2), setC.Substring(2), keyA.Substring(2).Replace("[", "")))
+            using (SqlDataReader dr = await Utils.I("UserDataAttachmentType", setA.Substring(2), setB.Substring(2), setC.Substring(2), keyA.Substring(2)))
             {
                 return DTO.UserDataAttachmentType(dr);
             }

@@ -152,22 +152,22 @@ namespace ErpWeb.Services.Models
             string pDataFields = "";
             string pDataValues = "";
 
-            theValue = Utils.valNull(theEmployeeTerminatedProcessingAction.ProcessingActionFK.ToString(CultureInfo.InvariantCulture), true); theFields += ",[ProcessingActionFK]"; pDataFields += ", pProcessingActionFK int = " + theValue; theValues += "," + theValue; pDataValues += ",@pProcessingActionFK = " + theValue;
-            theValue = Utils.valNull(theEmployeeTerminatedProcessingAction.ParentFK.ToString(), true); theFields += ",[ParentFK]"; pDataFields += ", pParentFK int = " + theValue; theValues += "," + theValue; pDataValues += ",@pParentFK = " + theValue;
-            theValue = Utils.valNull(theEmployeeTerminatedProcessingAction.ActionBy.ToString(CultureInfo.InvariantCulture), true); theFields += ",[ActionBy]"; pDataFields += ", pActionBy int = " + theValue; theValues += "," + theValue; pDataValues += ",@pActionBy = " + theValue;
-            theValue = Utils.valNull(theEmployeeTerminatedProcessingAction.ActionRequired); theFields += ",[ActionRequired]"; pDataFields += ", pActionRequired nvarchar(max) = " + theValue; theValues += "," + theValue;
-            theValue = Utils.valNull(theEmployeeTerminatedProcessingAction.ExpectedDuration.ToString(CultureInfo.InvariantCulture), true); theFields += ",[ExpectedDuration]"; pDataFields += ", pExpectedDuration int = " + theValue; theValues += "," + theValue;
-            theValue = Utils.valNull(theEmployeeTerminatedProcessingAction.DurationUnit.ToString(CultureInfo.InvariantCulture), true); theFields += ",[DurationUnit]"; pDataFields += ", pDurationUnit int = " + theValue; theValues += "," + theValue;
-            theValue = Utils.valNull(theEmployeeTerminatedProcessingAction.SortOrder); theFields += ",[SortOrder]"; pDataFields += ", pSortOrder nvarchar(max) = " + theValue; theValues += "," + theValue;
-            theValue = Utils.valNull(theEmployeeTerminatedProcessingAction.IsRequired.ToString(CultureInfo.InvariantCulture), true); theFields += ",[IsRequired]"; pDataFields += ", pIsRequired bit = " + theValue; theValues += "," + theValue;
+            theValue = Utils.valNull(theEmployeeTerminatedProcessingAction.ProcessingActionFK.ToString(CultureInfo.InvariantCulture), true); theFields += ",[ProcessingActionFK]"; pDataFields += ", [ProcessingActionFK] = " + theValue; theValues += "," + theValue; pDataValues += " AND [ProcessingActionFK] = " + theValue;
+            theValue = Utils.valNull(theEmployeeTerminatedProcessingAction.ParentFK.ToString(), true); theFields += ",[ParentFK]"; pDataFields += ", [ParentFK] = " + theValue; theValues += "," + theValue; pDataValues += " AND [ParentFK] = " + theValue;
+            theValue = Utils.valNull(theEmployeeTerminatedProcessingAction.ActionBy.ToString(CultureInfo.InvariantCulture), true); theFields += ",[ActionBy]"; pDataFields += ", [ActionBy] = " + theValue; theValues += "," + theValue; pDataValues += " AND [ActionBy] = " + theValue;
+            theValue = Utils.valNull(theEmployeeTerminatedProcessingAction.ActionRequired); theFields += ",[ActionRequired]"; pDataFields += ", [ActionRequired] = " + theValue; theValues += "," + theValue;
+            theValue = Utils.valNull(theEmployeeTerminatedProcessingAction.ExpectedDuration.ToString(CultureInfo.InvariantCulture), true); theFields += ",[ExpectedDuration]"; pDataFields += ", [ExpectedDuration] = " + theValue; theValues += "," + theValue;
+            theValue = Utils.valNull(theEmployeeTerminatedProcessingAction.DurationUnit.ToString(CultureInfo.InvariantCulture), true); theFields += ",[DurationUnit]"; pDataFields += ", [DurationUnit] = " + theValue; theValues += "," + theValue;
+            theValue = Utils.valNull(theEmployeeTerminatedProcessingAction.SortOrder); theFields += ",[SortOrder]"; pDataFields += ", [SortOrder] = " + theValue; theValues += "," + theValue;
+            theValue = Utils.valNull(theEmployeeTerminatedProcessingAction.IsRequired.ToString(CultureInfo.InvariantCulture), true); theFields += ",[IsRequired]"; pDataFields += ", [IsRequired] = " + theValue; theValues += "," + theValue;
 
-            theValue = Utils.valNull(theEmployeeTerminatedProcessingAction.CreatedBy.ToString(), true); theFields += ",[CreatedBy]"; pDataFields += ", pCreatedBy int = " + theValue; theValues += "," + theValue;
-            theValue = Utils.valNull(Utils.ToDateString(theEmployeeTerminatedProcessingAction.CreatedOn)); theFields += ",[CreatedOn]"; pDataFields += ", pCreatedOn datetime = " + theValue; theValues += "," + theValue;
-            theValue = Constants.vbNullStr; theFields += ",[UpdatedBy]"; pDataFields += ", pUpdatedBy int = " + theValue; theValues += "," + theValue;
-            theValue = Constants.vbNullStr; theFields += ",[UpdatedOn]"; pDataFields += ", pUpdatedOn datetime = " + theValue; theValues += "," + theValue;
-            theValue = Constants.One; theFields += ",[SysRowVersion]"; pDataFields += ", pSysRowVersion int = " + theValue; theValues += "," + theValue;
+            theValue = Utils.valNull(theEmployeeTerminatedProcessingAction.CreatedBy.ToString(), true); theFields += ",[CreatedBy]"; pDataFields += ", [CreatedBy] = " + theValue; theValues += "," + theValue;
+            theValue = Utils.valNull(Utils.ToDateString(theEmployeeTerminatedProcessingAction.CreatedOn)); theFields += ",[CreatedOn]"; pDataFields += ", [CreatedOn] = " + theValue; theValues += "," + theValue;
+            theValue = Constants.vbNullStr; theFields += ",[UpdatedBy]"; pDataFields += ", [UpdatedBy] = " + theValue; theValues += "," + theValue;
+            theValue = Constants.vbNullStr; theFields += ",[UpdatedOn]"; pDataFields += ", [UpdatedOn] = " + theValue; theValues += "," + theValue;
+            theValue = Constants.One; theFields += ",[SysRowVersion]"; pDataFields += ", [SysRowVersion] = " + theValue; theValues += "," + theValue;
 
-            System.Data.SqlClient.SqlDataReader theReader = await Utils.I("[TabEmployeeTerminatedProcessingAction]", theFields.Substring(2), theValues.Substring(2), pDataFields.Substring(2), pDataValues.Substring(5).Replace(",@pSysRowVersion", ",@pSysRowVersion"));
+            System.Data.SqlClient.SqlDataReader theReader = await Utils.I("[TabEmployeeTerminatedProcessingAction]", theFields.Substring(1), theValues.Substring(1), pDataFields.Substring(2), pDataValues.Substring(5).Replace(",@pSysRowVersion", ",@pSysRowVersion"));
             return DTO.EmployeeTerminatedProcessingAction(theReader);
         }
 
