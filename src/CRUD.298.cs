@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
             strValue += ", " + "0"; strField += "," + "[IsDeleted]"; strSet += "," + "[IsDeleted]=" + "0"; //-- just leave a tempolary value
 
             SqlDataReader dt;
-            dt = await Utils.I("CourseResults", strField.Substring(2), strValue.Substring(2), strSet.Substring(2), strWhere.Substring(5).Replace("],", "]="));
+            dt = await Utils.I("CourseResults", strField.Substring(1), strValue.Substring(2), strSet.Substring(1), strWhere.Substring(5).Replace("],", "]="));
             return DTO.CourseResults(dt);
         }
 

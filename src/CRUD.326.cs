@@ -187,7 +187,7 @@ namespace ErpWeb.Services.Models
             FieldsString += ",UpdatedOn";
             returnResult += ",UpdatedOn=" + auditingFieldValue;
 
-            auditingFieldValue = "HTML5";
+            auditingFieldValue = "0";
             FieldsValue += "," + auditingFieldValue;
             FieldsString += ",IsDeleted";
             returnResult += ",IsDeleted=" + auditingFieldValue;

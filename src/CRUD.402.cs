@@ -100,34 +100,34 @@ namespace ErpWeb.Services.Models
             value = Utils.valNull(entity.BilledVehicleAttachmentTypeName);
             where = where + ",BilledVehicleAttachmentTypeName=" + value;
             values = values + "," + value;
-            columns += ",EntryID" ;
+            columns += ",BilledVehicleAttachmentTypeName" ;
             updates = updates + ",BilledVehicleAttachmentTypeName=" + value;
             value = Utils.valNull(entity.IsRequired.ToString(CultureInfo.InvariantCulture), true);
-            values = values + ",'" + value;
+            values = values + "," + value;
             columns += ",IsRequired";
             updates = updates + ",IsRequired=" + value;
             value = Utils.valNull(entity.CreatedBy.ToString(), true);
-            values = values + ",'" + value;
+            values = values + "," + value;
             columns += ",CreatedBy";
-            updates = updates + ",'" + value;
+            updates = updates + ",CreatedBy=" + value;
             value = Utils.valNull(Utils.ToDateString(entity.CreatedOn));
             values = values + "," + value;
             columns += ",CreatedOn";
-            updates = updates + "," + value;
+            updates = updates + ",CreatedOn=" + value;
             value = "null";
-            values = values + ",'" + value;
+            values = values + "," + value;
             columns += ",UpdatedBy";
-            updates = updates + ",UpdatedBy='" + value;
+            updates = updates + ",UpdatedBy=" + value;
             value = "null";
-            values = values + ",'" + value;
+            values = values + "," + value;
             columns += ",UpdatedOn";
-            updates = updates + ",UpdatedOn='" + value;
-            value = "";
-            values = values + ",'" + value;
+            updates = updates + ",UpdatedOn=" + value;
+            value = "0";
+            values = values + "," + value;
             columns += ",IsDeleted";
-            updates = updates + ",IsDeleted='" + value;
+            updates = updates + ",IsDeleted=" + value;
 
-            SqlDataReader reader = await Utils.I("BilledVehicleAttachmentType", columns.Substring(1) , values.Substring(2), updates.Substring(2), where.Substring(1).Replace("where ", ""));
+            SqlDataReader reader = await Utils.I("BilledVehicleAttachmentType", columns.Substring(1) , values.Substring(1), updates.Substring(1), where.Substring(1).Replace("where ", ""));
             return DTO.BilledVehicleAttachmentType(reader);
 
         }
