@@ -163,38 +163,38 @@ namespace ErpWeb.Services.Models
 
 
             F = Utils.valNull(B.EntryID.ToString(), true);
-            C += @",EntryID:" + F + "";
+            C += @" AND EntryID=" + F + "";
 
             F = Utils.valNull(B.ChatFK.ToString(), true);
             L = Utils.valNull(B0.ChatFK.ToString(), true);
-            if (F != L) O += @",ChatFK:" + F;
+            if (F != L) O += @",ChatFK=" + F;
             F = Utils.valNull(B.Filename);
             L = Utils.valNull(B0.Filename);
-            if (F != L) O += @",Filename:" + F;
+            if (F != L) O += @",Filename=" + F;
             F = Utils.valNull(B.FileSize.ToString(), true);
             L = Utils.valNull(B0.FileSize.ToString(), true);
-            if (F != L) O += @",FileSize:" + F;
+            if (F != L) O += @",FileSize=" + F;
             F = Utils.valNull(B.MimeType);
             L = Utils.valNull(B0.MimeType);
-            if (F != L) O += @",MimeType:" + F;
+            if (F != L) O += @",MimeType=" + F;
             F = Utils.valNull(B.Notes);
             L = Utils.valNull(B0.Notes);
-            if (F != L) O += @",Notes:" + F;
+            if (F != L) O += @",Notes=" + F;
             F = Utils.valNull(B.AttachmentType.ToString(), true);
             L = Utils.valNull(B0.AttachmentType.ToString(), true);
-            if (F != L) O += @",AttachmentType:" + F;
+            if (F != L) O += @",AttachmentType=" + F;
             F = Utils.valNull(B.UpdatedBy.ToString(), true);
             L = Utils.valNull(B0.UpdatedBy.ToString(), true);
-            if (F != L) O += @",UpdatedBy:" + F;
+            if (F != L) O += @",UpdatedBy=" + F;
             F = Utils.valNull(Utils.ToDateString(B.UpdatedOn));
             L = Utils.valNull(Utils.ToDateString(B0.UpdatedOn));
-            if (F != L) O += @",UpdatedOn:" + F;
+            if (F != L) O += @",UpdatedOn=" + F;
             F = Utils.valNull(B.IsDeleted.ToString(), true);
             L = Utils.valNull(B0.IsDeleted.ToString(), true);
-            if (F != L) O += @",IsDeleted:" + F;
+            if (F != L) O += @",IsDeleted=" + F;
             if (O == "") return null;
 
-            var x = await ErpWeb.Services.MyCode.Utils.K("ChatAttachment", O.Substring(2), C.Substring(5).Replace(@",updatedby:", ""));
+            var x = await ErpWeb.Services.MyCode.Utils.K("ChatAttachment", O.Substring(1), C.Substring(5).Replace(@",updatedby:", ""));
             var p = DTO.ChatAttachment(x);
 
             return p;
@@ -209,7 +209,7 @@ namespace ErpWeb.Services.Models
             C = "";
             ChatAttachment B1 = await CRUD.ChatAttachment(B); ChatAttachment B0 = B1; B1 = null;
             O = B.EntryID.ToString(); if (string.IsNullOrEmpty(O)) O = "null";
-            C += @",EntryID:" + O + "";
+            C += @" AND EntryID=" + O + "";
 
             var x = await ErpWeb.Services.MyCode.Utils.M("ChatAttachment", C.Substring(5).Replace(@",updatedby:", ""));
 
