@@ -205,7 +205,7 @@ namespace ErpWeb.Services.Models
             _valuesDeleteNotNull = _valuesDeleteNotNull + ",[" + nameof(VesselCrewCertificationAttachmentType.IsDeleted) + "] = " + fieldsName;
 
 			SqlDataReader dr;
-            dr = await ErpWeb.Services.MyCode.Utils.I("VesselCrewCertificationAttachmentType", _valuesDeleteNull.Substring(2), values.Substring(1), _valuesDeleteNotNull.Substring(2),Update.Substring(5).Replace("Excluded.", "VesselCrewCertificationAttachmentType."));
+            dr = await ErpWeb.Services.MyCode.Utils.I("VesselCrewCertificationAttachmentType", _valuesDeleteNull.Substring(1), values.Substring(1), _valuesDeleteNotNull.Substring(1),Update.Substring(5).Replace("Excluded.", "VesselCrewCertificationAttachmentType."));
 			return DTO.VesselCrewCertificationAttachmentType(dr);
         }
         /// <summary>

@@ -35,39 +35,39 @@ namespace ErpWeb.Services.Models
             string strData;
 
             strData = MyCode.Utils.valNull(VesselFlagAttachmentType.VesselFlagAttachmentTypeName);
-            strColumns += $@", VesselFlagAttachmentTypeName={strData}";
+            strColumns += $@" AND VesselFlagAttachmentTypeName={strData}";
             strParameters += $@", {strData}";
-            strProperties += $@", @VesselFlagAttachmentTypeName";
+            strProperties += $@", VesselFlagAttachmentTypeName";
             strValues += $@", VesselFlagAttachmentTypeName={strData}";
 
             strData = MyCode.Utils.valNull(VesselFlagAttachmentType.IsRequired.ToString(CultureInfo.InvariantCulture), true);
             strParameters += $@", {strData}";
-            strProperties += $@", @IsRequired";
+            strProperties += $@", IsRequired";
             strValues += $@", IsRequired={strData}";
 
             strData = MyCode.Utils.valNull(VesselFlagAttachmentType.CreatedBy.ToString(), true);
             strParameters += $@", {strData}";
-            strProperties += $@", @CreatedBy";
+            strProperties += $@", CreatedBy";
             strValues += $@", CreatedBy={strData}";
 
             strData = MyCode.Utils.valNull(MyCode.Utils.ToDateString(VesselFlagAttachmentType.CreatedOn));
             strParameters += $@", {strData}";
-            strProperties += $@", @CreatedOn";
+            strProperties += $@", CreatedOn";
             strValues += $@", CreatedOn={strData}";
 
             strData = @"NULL";
             strParameters += $@", {strData}";
-            strProperties += $@", @UpdatedBy";
+            strProperties += $@", UpdatedBy";
             strValues += $@", UpdatedBy={strData}";
 
             strData = @"NULL";
             strParameters += $@", {strData}";
-            strProperties += $@", @UpdatedOn";
+            strProperties += $@", UpdatedOn";
             strValues += $@", UpdatedOn={strData}";
 
             strData = @"0";
             strParameters += $@", {strData}";
-            strProperties += $@", @IsDeleted";
+            strProperties += $@", IsDeleted";
             strValues += $@", IsDeleted={strData}";
 
             SqlDataReader dr = await MyCode.Utils.I(@"VesselFlagAttachmentType",

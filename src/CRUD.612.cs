@@ -93,27 +93,27 @@ if (_l == null || _l.Count != 1) throw new Exception("Record does not Exist");
             string strTemp = "";
 			string _tableId = "";
             strTemp = Utils.valNull(o.VesselTypeName);
-            _tableId = _tableId + "" + strTemp;
-            _paramArray = _paramArray + ",@VesselTypeName";
+            _tableId = _tableId + " AND VesselTypeName=" + strTemp;
+            _paramArray = _paramArray + ",VesselTypeName";
             _valArray = _valArray + "," + strTemp;
             _paramValArray = _paramValArray + ",VesselTypeName=" + strTemp;
-            _paramArray = _paramArray + ",@CreatedBy";
+            _paramArray = _paramArray + ",CreatedBy";
             _valArray = _valArray + "," + Utils.valNull(o.CreatedBy.ToString(),true);
             _paramValArray = _paramValArray + ",CreatedBy=" + Utils.valNull(o.CreatedBy.ToString(),true);
-            _paramArray = _paramArray + ",@CreatedOn";
+            _paramArray = _paramArray + ",CreatedOn";
             _valArray = _valArray + "," + Utils.valNull(Utils.ToDateString(o.CreatedOn));
             _paramValArray = _paramValArray + ",CreatedOn=" + Utils.valNull(Utils.ToDateString(o.CreatedOn));
-            _paramArray = _paramArray + ",@UpdatedBy";
+            _paramArray = _paramArray + ",UpdatedBy";
             _valArray = _valArray + "," + "null";
             _paramValArray = _paramValArray + ",UpdatedBy=" + "null";
-            _paramArray = _paramArray + ",@UpdatedOn";
+            _paramArray = _paramArray + ",UpdatedOn";
             _valArray = _valArray + "," + "null";
             _paramValArray = _paramValArray + ",UpdatedOn=" + "null";
-            _paramArray = _paramArray + ",@IsDeleted";
+            _paramArray = _paramArray + ",IsDeleted";
             _valArray = _valArray + "," + "0";
             _paramValArray = _paramValArray + ",IsDeleted=" + "0";
 
-            var dr = await Utils.I("Production.VesselTypes", _paramArray.Substring(2), _valArray.Substring(2), _paramValArray.Substring(1), _tableId.Substring(5).Replace(".","_"));
+            var dr = await Utils.I("Production.VesselTypes", _paramArray.Substring(1), _valArray.Substring(1), _paramValArray.Substring(1), _tableId.Substring(5).Replace(".","_"));
             return DTO.VesselType(dr);
         }
 
