@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
             cols += ",[FunctionName]";
             vals += "," + val;
             spnames += ", FunctionName=" + val;
-            sparams += ",[FunctionName] = @FunctionName" + val;
+            sparams += ",[FunctionName] = " + val;
 
             val = MyCode.Utils.valNull(ws.HttpEndPoint);
             cols += ",[HttpEndPoint]";

@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
              Y += ", " + V;
              X += ", [RefundAmount]";
              Z += ", [RefundAmount]=" + V;
-             V = ErpWeb.Services.MyCode.Utils.valNull(FsRefund.RefundDate.ToString(), true);
+             V = ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(FsRefund.RefundDate));
              Y += ", " + V;
              X += ", [RefundDate]";
              Z += ", [RefundDate]=" + V;

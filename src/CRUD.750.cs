@@ -52,13 +52,13 @@ namespace ErpWeb.Services.Models
             string sqlParameters = "";
 
             strValue = Utils.valNull(oddto.PropertyOwnershipChange.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
-            ColumnValues += ",\n" + strValue;
+            ColumnValues += " AND [PropertyOwnershipChange] = " + strValue;
             insertValues += ",\n" + strValue;
             columnNames += ",\n[PropertyOwnershipChange]";
             sqlParameters += ",\n[PropertyOwnershipChange] = " + strValue;
 
             strValue = Utils.valNull(oddto.OwnerFK.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
-            ColumnValues += "," + strValue;
+            ColumnValues += " AND [OwnerFK] = " + strValue;
             insertValues += ",\n" + strValue;
             columnNames += ",\n[OwnerFK]";
             sqlParameters += ",\n[OwnerFK] = " + strValue;

@@ -99,16 +99,16 @@ namespace ErpWeb.Services.Models
 
             string flds = "", match = "", val = "", vals = "", vals2 = "";
 
-            val = Utils.valNull(p.EmployerFK.ToString(CultureInfo.InvariantCulture), true); match += (@" AND EmployerFK = " + val); vals += (", " + val); flds += @", EmployerFK"; vals2 += (@", @EmployerFK = " + val);
-            val = Utils.valNull(p.PayrollName); match += (@" AND PayrollName = " + val); vals += (", " + val); flds += @", PayrollName"; vals2 += (@", @PayrollName = " + val);
-            val = Utils.valNull(p.CreatedBy.ToString(), true); vals += (", " + val); flds += @", CreatedBy"; vals2 += (@", @CreatedBy = " + val);
-            val = Utils.valNull(Utils.ToDateString(p.CreatedOn)); vals += (", " + val); flds += @", CreatedOn"; vals2 += (@", @CreatedOn = " + val);
-            val = "1"; vals += (", " + val); flds += @", SysRowVersion"; vals2 += (@", @SysRowVersion = " + val);
-            val = "1"; vals += (", " + val); flds += @", IsActive"; vals2 += (@", @IsActive = " + val);
-            val = "0"; vals += (", " + val); flds += @", IsDeleted"; vals2 += (@", @IsDeleted = " + val);
+            val = Utils.valNull(p.EmployerFK.ToString(CultureInfo.InvariantCulture), true); match += (@" AND EmployerFK = " + val); vals += (", " + val); flds += @", EmployerFK"; vals2 += (@", EmployerFK = " + val);
+            val = Utils.valNull(p.PayrollName); match += (@" AND PayrollName = " + val); vals += (", " + val); flds += @", PayrollName"; vals2 += (@", PayrollName = " + val);
+            val = Utils.valNull(p.CreatedBy.ToString(), true); vals += (", " + val); flds += @", CreatedBy"; vals2 += (@", CreatedBy = " + val);
+            val = Utils.valNull(Utils.ToDateString(p.CreatedOn)); vals += (", " + val); flds += @", CreatedOn"; vals2 += (@", CreatedOn = " + val);
+            val = "1"; vals += (", " + val); flds += @", SysRowVersion"; vals2 += (@", SysRowVersion = " + val);
+            val = "1"; vals += (", " + val); flds += @", IsActive"; vals2 += (@", IsActive = " + val);
+            val = "0"; vals += (", " + val); flds += @", IsDeleted"; vals2 += (@", IsDeleted = " + val);
 
             // Database Access
-            SqlDataReader dr = await Utils.I(@"PayrollServiceRecurring", flds.Substring(2), vals.Substring(2), vals2.Substring(2), match.Substring(5).Replace("'", ""));
+            SqlDataReader dr = await Utils.I(@"PayrollServiceRecurring", flds.Substring(2), vals.Substring(2), vals2.Substring(2), match.Substring(5));
             return DTO.PayrollServiceRecurring(dr);
 
         }
