@@ -42,7 +42,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<CacBodMeetingAttachmentType>> CacBodMeetingAttachmentType() =>
             DTO.CacBodMeetingAttachmentType(await V(ErpWeb.Services.Models.CacBodMeetingAttachmentType.ALL("", 1, 25)));
         public static async Task<List<CacBodMeetingAttachmentType>> CacBodMeetingAttachmentType(Int32 EntryID) => 
-            DTO.CacBodMeetingAttachmentType(await V("SELECT * FROM CacBodMeetingAttachment WHERE EntryId = " + EntryID.ToString(CultureInfo.InvariantCulture)));
+            DTO.CacBodMeetingAttachmentType(await V("SELECT * FROM CacBodMeetingAttachmentType WHERE EntryId = " + EntryID.ToString(CultureInfo.InvariantCulture)));
 
 
         public static async Task<List<CacBodMeetingAttachmentType>> CacBodMeetingAttachmentType(String xpr)

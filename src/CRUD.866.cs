@@ -36,13 +36,13 @@ namespace ErpWeb.Services.Models
             string SQLFields = "", SQLValue = "", s = "";
             string CacNameReservationSAR = "", PSARS = "";
             #region CacNameReservation
-            s = Utils.valNull(oldRec.CacNameReservationAppnFK.ToString(CultureInfo.InvariantCulture), true); PSARS = PSARS + ",\t@AppnFK=" + s; SQLValue = SQLValue + ",\t" + s; CacNameReservationSAR = CacNameReservationSAR + ",\tAppnFK=" + s;
+            s = Utils.valNull(oldRec.CacNameReservationAppnFK.ToString(CultureInfo.InvariantCulture), true); PSARS = PSARS + " AND CacNameReservationAppnFK=" + s; SQLValue = SQLValue + ",\t" + s; CacNameReservationSAR = CacNameReservationSAR + ",\tCacNameReservationAppnFK=" + s;
             SQLFields += ",[CacNameReservationAppnFK]";
 
             s = Utils.valNull(oldRec.CompanyName); SQLValue = SQLValue + ",\t" + s; CacNameReservationSAR = CacNameReservationSAR + ",\tCompanyName=" + s;
             SQLFields += ",[CompanyName]";
 
-            s = Utils.valNull(oldRec.NameCount.ToString(), true); PSARS = PSARS + ",\t@NameCount=" + s; SQLValue = SQLValue + ",\t" + s; CacNameReservationSAR = CacNameReservationSAR + ",\tNameCount=" + s;
+            s = Utils.valNull(oldRec.NameCount.ToString(), true); PSARS = PSARS + " AND NameCount=" + s; SQLValue = SQLValue + ",\t" + s; CacNameReservationSAR = CacNameReservationSAR + ",\tNameCount=" + s;
             SQLFields += ",[NameCount]";
 
             s = Utils.valNull(oldRec.CacCompanyFK.ToString(), true); SQLValue = SQLValue + ",\t" + s; CacNameReservationSAR = CacNameReservationSAR + ",\tCacCompanyFK=" + s;
@@ -79,9 +79,9 @@ namespace ErpWeb.Services.Models
             CacNameReservation oldRec = await CheckBeforeUpdate(rec);
             #region CacNameReservation
             sv = Utils.valNull(rec.EntryID.ToString(CultureInfo.InvariantCulture), true);
-            PSARS = PSARS + ",\t@CacNameReservationEntryID=" + sv;
+            PSARS = PSARS + " AND EntryID=" + sv;
             sv = Utils.valNull(rec.CacNameReservationAppnFK.ToString(CultureInfo.InvariantCulture), true);
-            dv = Utils.valNull(oldRec.CacNameReservationAppnFK.ToString(CultureInfo.InvariantCulture), true); if (sv != dv) CacNameReservationSAR = CacNameReservationSAR + ",\tAppnFK=" + sv;
+            dv = Utils.valNull(oldRec.CacNameReservationAppnFK.ToString(CultureInfo.InvariantCulture), true); if (sv != dv) CacNameReservationSAR = CacNameReservationSAR + ",\tCacNameReservationAppnFK=" + sv;
             sv = Utils.valNull(rec.CompanyName);
             dv = Utils.valNull(oldRec.CompanyName); if (sv != dv) CacNameReservationSAR = CacNameReservationSAR + ",\tCompanyName=" + sv;
             sv = Utils.valNull(rec.NameCount.ToString(), true);
