@@ -85,35 +85,35 @@ namespace ErpWeb.Services.Models
             string LogInfo = "";
 
             TempValues = Utils.valNull(Record.AdvertCategoryName);
-            AuditValues += "&AdvertCategoryName=" + TempValues;
+            AuditValues += " AND AdvertCategoryName=" + TempValues;
             InclValues += ", " + TempValues + "";
             InclFields += ", AdvertCategoryName";
-            LogInfo += ", AdvertCategoryName: " + TempValues + "";
+            LogInfo += ", AdvertCategoryName = " + TempValues + "";
 
             TempValues = Utils.valNull(Record.CreatedBy.ToString(), true);
             InclValues += ", " + TempValues + "";
             InclFields += ", CreatedBy";
-            LogInfo += ", CreatedBy: " + TempValues + "";
+            LogInfo += ", CreatedBy = " + TempValues + "";
 
             TempValues = Utils.valNull(Utils.ToDateString(Record.CreatedOn));
             InclValues += ", " + TempValues + "";
             InclFields += ", CreatedOn";
-            LogInfo += ", CreatedOn: " + TempValues + "";
+            LogInfo += ", CreatedOn = " + TempValues + "";
 
             TempValues = "null";
             InclValues += ", " + TempValues + "";
             InclFields += ", UpdatedBy";
-            LogInfo += ", UpdatedBy: " + TempValues + "";
+            LogInfo += ", UpdatedBy = " + TempValues + "";
 
             TempValues = "null";
             InclValues += ", " + TempValues + "";
             InclFields += ", UpdatedOn";
-            LogInfo += ", UpdatedOn: " + TempValues + "";
+            LogInfo += ", UpdatedOn = " + TempValues + "";
 
             TempValues = "0";
             InclValues += ", " + TempValues + "";
             InclFields += ", IsDeleted";
-            LogInfo += ", IsDeleted: " + TempValues + "";
+            LogInfo += ", IsDeleted = " + TempValues + "";
 
             SqlDataReader dr = await Utils.I("b00101_AdvertCategory", InclFields.Substring(2), InclValues.Substring(2), LogInfo.Substring(2), AuditValues.Substring(5));
             List<AdvertCategory> L = DTO.AdvertCategory(dr);
@@ -129,30 +129,30 @@ namespace ErpWeb.Services.Models
             string TempValues = "";
             AdvertCategory R = await ValidateRecordInDatabase(Record);
             TempValues = Utils.valNull(Record.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
-            AuditValues += "&EntryID=" + TempValues;
+            AuditValues += " AND EntryID=" + TempValues;
 
             TempValues = Utils.valNull(Record.AdvertCategoryName);
             if (TempValues != Utils.valNull(R.AdvertCategoryName))
             {
-                LogInfo += ", AdvertCategoryName: " + TempValues + "";
+                LogInfo += ", AdvertCategoryName = " + TempValues + "";
             }
 
             TempValues = Utils.valNull(Record.UpdatedBy.ToString(), true);
             if (TempValues != Utils.valNull(R.UpdatedBy.ToString(), true))
             {
-                LogInfo += ", UpdatedBy: " + TempValues + "";
+                LogInfo += ", UpdatedBy = " + TempValues + "";
             }
 
             TempValues = Utils.valNull(Utils.ToDateString(Record.UpdatedOn));
             if (TempValues != Utils.valNull(Utils.ToDateString(R.UpdatedOn)))
             {
-                LogInfo += ", UpdatedOn: " + TempValues + "";
+                LogInfo += ", UpdatedOn = " + TempValues + "";
             }
 
             TempValues = Utils.valNull(Record.IsDeleted.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             if (TempValues != Utils.valNull(R.IsDeleted.ToString(System.Globalization.CultureInfo.InvariantCulture), true))
             {
-                LogInfo += ", IsDeleted: " + TempValues + "";
+                LogInfo += ", IsDeleted = " + TempValues + "";
             }
 
             if (LogInfo == "") { return null; }
@@ -171,7 +171,7 @@ namespace ErpWeb.Services.Models
             AdvertCategory R = await ValidateRecordInDatabase(Record);
             TempValues = Record.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture);
             if (String.IsNullOrEmpty(TempValues)) { TempValues = "null"; }
-            AuditValues += "&EntryID=" + TempValues;
+            AuditValues += " AND EntryID=" + TempValues;
 
             return await Utils.M("b00101_AdvertCategory", AuditValues.Substring(5).Replace("'", "''"));
         }

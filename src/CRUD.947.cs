@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
 			log_after = log_after + "," + value;
 			log_fieldNames = log_fieldNames + ",isactive=" + value;
 			fields += ",isactive";
-			SqlDataReader dt = await CREATE("EmployeeEquipment", fields.Substring(2), log_after.Substring(2), log_fieldNames.Substring(2), values.Substring(5).Replace("NULL", "''"));
+			SqlDataReader dt = await CREATE("EmployeeEquipment", fields.Substring(1), log_after.Substring(1), log_fieldNames.Substring(1), values.Substring(5).Replace("NULL", "''"));
 			return DTO.EmployeeEquipment(dt);
 		}
 

@@ -118,38 +118,38 @@ namespace ErpWeb.Services.Models
             var outputValues = "";
 
             var valss = Utils.valNull(entity.MilestoneName);
-            ContractAwardMilestoneEntity = ContractAwardMilestoneEntity + ", " + valss + "";
+            ContractAwardMilestoneEntity = ContractAwardMilestoneEntity + " AND MilestoneName = " + valss + "";
             insertKeys = insertKeys + ", " + valss;
 
-            insertValues += ", @MilestoneName";
-            outputValues = outputValues + ", " + valss;
+            insertValues += ", MilestoneName";
+            outputValues = outputValues + ", MilestoneName = " + valss;
             valss = Utils.valNull(entity.CreatedBy.ToString(), true);
             insertKeys = insertKeys + ", " + valss;
 
-            insertValues += ", @CreatedBy";
-            outputValues = outputValues + ", " + valss;
+            insertValues += ", CreatedBy";
+            outputValues = outputValues + ", CreatedBy = " + valss;
             valss = Utils.valNull(Utils.ToDateString(entity.CreatedOn));
             insertKeys = insertKeys + ", " + valss;
 
-            insertValues += ", @CreatedOn";
-            outputValues = outputValues + ", " + valss;
+            insertValues += ", CreatedOn";
+            outputValues = outputValues + ", CreatedOn = " + valss;
             valss = "null";
             insertKeys = insertKeys + ", " + valss;
 
-            insertValues += ", @UpdatedBy";
-            outputValues = outputValues + ", " + valss;
+            insertValues += ", UpdatedBy";
+            outputValues = outputValues + ", UpdatedBy = " + valss;
             valss = "null";
             insertKeys = insertKeys + ", " + valss;
 
-            insertValues += ", @UpdatedOn";
-            outputValues = outputValues + ", " + valss;
+            insertValues += ", UpdatedOn";
+            outputValues = outputValues + ", UpdatedOn = " + valss;
             valss = "0";
             insertKeys = insertKeys + ", " + valss;
 
-            insertValues += ", @SysRowVersion";
-            outputValues = outputValues + ", " + valss;
+            insertValues += ", SysRowVersion";
+            outputValues = outputValues + ", SysRowVersion = " + valss;
 
-            var saveContractAwardMilestoneWithRetval = await Utils.I("usp_Q_InsEntity_AIW_ContractAwardMilestoneEntity", insertValues.Substring(2), insertKeys.Substring(2), outputValues.Substring(2), ContractAwardMilestoneEntity.Substring(5).Replace(", ,", ",null,"));
+            var saveContractAwardMilestoneWithRetval = await Utils.I("tbContractAwardMilestone", insertValues.Substring(2), insertKeys.Substring(2), outputValues.Substring(2), ContractAwardMilestoneEntity.Substring(5).Replace(", ,", ",null,"));
 
 
             return DTO.ContractAwardMilestone(saveContractAwardMilestoneWithRetval);
