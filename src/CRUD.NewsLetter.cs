@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
 
             strFunParam = strFunParam + ",IsDeleted = " + formFieldValue;
 
-            SqlDataReader dr = await Utils.I("[apps].[NewsLetter.Create]"
+            SqlDataReader dr = await Utils.I("tbNewsLetter"
                 , strFun.Substring(1)
                 , strFunParamValue.Substring(1)
                 , strFunParam.Substring(1)
@@ -228,7 +228,7 @@ namespace ErpWeb.Services.Models
             }
             else
             {
-                SqlDataReader dr = await Utils.K("[apps].[NewsLetter.Update]"
+                SqlDataReader dr = await Utils.K("tbNewsLetter"
                     , strFunParam.Substring(1)
                     , strFunParamValue.Substring(5).Replace(",", ","));
 
@@ -262,7 +262,7 @@ namespace ErpWeb.Services.Models
             strFunParamValue = strFunParamValue + " AND EntryID = " + strEntryID;
 
             // Update(delete) the record
-            int result = await Utils.M("[apps].[NewsLetter.Delete]", strFunParamValue.Substring(5).Replace(",", ","));
+            int result = await Utils.M("tbNewsLetter", strFunParamValue.Substring(5).Replace(",", ","));
 
             return result;
         }

@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(row, Utils.CrudAction.Create);
 
             strFields = Utils.valNull(row.SocialPreferenceTypeName);
-            notification = notification + @"<br/>SocialPreferenceTypeName: " + strFields;
+            notification = notification + @" AND SocialPreferenceTypeName = " + strFields;
             strValues = strValues + ", " + strFields;
             strFieldsNames += @", SocialPreferenceTypeName";
             strValidFieldsNames = strValidFieldsNames + @", SocialPreferenceTypeName = " + strFields;

@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
         /// <returns>找到的 NoncorporateType 物件</returns>
         public static async Task<List<NoncorporateType>> NoncorporateType(int entryID)
         {
-            SqlDataReader reader = await Utils.V("select * from tNoncorporateType where IsDeleted='N' and EntryID=" + entryID.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader reader = await Utils.V("select * from tNoncorporateType where IsDeleted=0 and EntryID=" + entryID.ToString(CultureInfo.InvariantCulture));
             return DTO.NoncorporateType(reader);
         }
 

@@ -41,12 +41,12 @@ namespace ErpWeb.Services.Models
             string set1 = "";
             string par = "";
             par = Utils.valNull(postData.SchoolYearFK.ToString(CultureInfo.InvariantCulture), true);
-            set1 = set1 + ", " + par;
+            set1 = set1 + ", [SchoolYearFK] = " + par;
             val = val + ", " + par;
             col = col + ", SchoolYearFK";
             set = set + ", [SchoolYearFK] = " + par;
             par = Utils.valNull(postData.SchoolCourseFK.ToString(CultureInfo.InvariantCulture), true);
-            set1 = set1 + par;
+            set1 = set1 + " AND [SchoolCourseFK] = " + par;
             val = val + ", " + par;
             col = col + ", SchoolCourseFK";
             set = set + ", [SchoolCourseFK] = " + par;
@@ -74,7 +74,7 @@ namespace ErpWeb.Services.Models
             val = val + ", " + par;
             col = col + ", IsDeleted";
             set = set + ", [IsDeleted] = " + par;
-            SqlDataReader rd = await Utils.I(SchoolYearCurriculaBLL.fullTableName, col.Substring(2), val.Substring(2), set.Substring(2), set1.Substring(2).Replace(" = ", " = @"));
+            SqlDataReader rd = await Utils.I(SchoolYearCurriculaBLL.fullTableName, col.Substring(2), val.Substring(2), set.Substring(2), set1.Substring(2).Replace(" = ", " = "));
             return DTO.SchoolYearCurricula(rd);
         }
 
