@@ -65,7 +65,7 @@ namespace ErpWeb.Services.Models
             fieldNames += ",[UpdatedOn]";
             fieldValues += ",UpdatedOn=" + val;
 
-            val = "Y";
+            val = "'Y'";
             paramValues += "," + val;
             fieldNames += ",[IsActive]";
             fieldValues += ",IsActive=" + val;

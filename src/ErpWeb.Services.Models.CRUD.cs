@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<SchoolAccreditation>> SchoolAccreditation(int EntryID)
         {
-            SqlDataReader r = await MyCode.Utils.V("spSchoolAccreditationByKey" + EntryID.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader r = await MyCode.Utils.V("spSchoolAccreditationByKey " + EntryID.ToString(CultureInfo.InvariantCulture));
 
             return DTO.SchoolAccreditation(r);
         }
