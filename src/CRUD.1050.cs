@@ -67,11 +67,11 @@ namespace ErpWeb.Services.Models
                 obj = null;
 
                 svalue = Utils.valNull(oT.EntryID.ToString(), true); svp += ", EntryID = " + svalue;
-                svalue = Utils.valNull(oT.AttendanceTypeName); var defaultValue = Utils.valNull(defaultOT.AttendanceTypeName); if (svalue != defaultValue) { sv += ", " + svalue; }
-                svalue = Utils.valNull(oT.RankFK.ToString(), true); defaultValue = Utils.valNull(defaultOT.RankFK.ToString(), true); if (svalue != defaultValue) { sv += ", " + svalue; }
-                svalue = Utils.valNull(oT.UpdatedBy.ToString(), true); defaultValue = Utils.valNull(defaultOT.UpdatedBy.ToString(), true); if (svalue != defaultValue) { sv += ", " + svalue; }
-                svalue = Utils.valNull(Utils.ToDateString(oT.UpdatedOn)); defaultValue = Utils.valNull(Utils.ToDateString(defaultOT.UpdatedOn)); if (svalue != defaultValue) { sv += ", " + svalue; }
-                svalue = Utils.valNull(oT.IsDeleted.ToString(), true); defaultValue = Utils.valNull(defaultOT.IsDeleted.ToString(), true); if (svalue != defaultValue) { sv += ", " + svalue; }
+                svalue = Utils.valNull(oT.AttendanceTypeName); var defaultValue = Utils.valNull(defaultOT.AttendanceTypeName); if (svalue != defaultValue) { sv += ", AttendanceTypeName = " + svalue; }
+                svalue = Utils.valNull(oT.RankFK.ToString(), true); defaultValue = Utils.valNull(defaultOT.RankFK.ToString(), true); if (svalue != defaultValue) { sv += ", RankFK = " + svalue; }
+                svalue = Utils.valNull(oT.UpdatedBy.ToString(), true); defaultValue = Utils.valNull(defaultOT.UpdatedBy.ToString(), true); if (svalue != defaultValue) { sv += ", UpdatedBy = " + svalue; }
+                svalue = Utils.valNull(Utils.ToDateString(oT.UpdatedOn)); defaultValue = Utils.valNull(Utils.ToDateString(defaultOT.UpdatedOn)); if (svalue != defaultValue) { sv += ", UpdatedOn = " + svalue; }
+                svalue = Utils.valNull(oT.IsDeleted.ToString(), true); defaultValue = Utils.valNull(defaultOT.IsDeleted.ToString(), true); if (svalue != defaultValue) { sv += ", IsDeleted = " + svalue; }
                 if (sv == "") return null;
                 else return DTO.AttendanceType(await Utils.K("AttendanceType", sv.Substring(2), svp.Substring(2).Replace("''", "' '")));
             }

@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
             col += @",[IsDeleted]";
             val += @"," + vid;
 
-            var res = await Utils.I("SparePartCategoryList", col.Substring(1), val.Substring(1), sus.Substring(1), me.Substring(5).Replace("[CreatedBy]", "[CreatedBy]"));
+            var res = await Utils.I("tbSparepartModel", col.Substring(1), val.Substring(1), sus.Substring(1), me.Substring(5).Replace("[CreatedBy]", "[CreatedBy]"));
             return DTO.SparepartModel(res);
         }
 
@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
 
             if (txt == "") return null;
 
-            var res = await Utils.K("SparePartCategoryList", txt.Substring(1), me.Substring(1).Replace("[CreatedBy]", "[CreatedBy]"));
+            var res = await Utils.K("tbSparepartModel", txt.Substring(1), me.Substring(1).Replace("[CreatedBy]", "[CreatedBy]"));
             return DTO.SparepartModel(res);
         }
 
@@ -176,7 +176,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(me)) me = "NULL";
             txt = txt + @",[EntryID]=" + me;
 
-            var res = await Utils.M("SparePartCategoryList", txt.Substring(1).Replace("[CreatedBy]", "[CreatedBy]"));
+            var res = await Utils.M("tbSparepartModel", txt.Substring(1).Replace("[CreatedBy]", "[CreatedBy]"));
             return res;
         }
     }

@@ -73,37 +73,37 @@ namespace ErpWeb.Services.Models
             HospitalVisitsAttachmentType oldModel = await GetCurrentHospitalVisitsAttachmentType(model);
 
             string EntryID = Utils.valNull(model.EntryID.ToString(CultureInfo.InvariantCulture), true);
-            entryID += ",\"EntryID\"" + EntryID;
+            entryID += " AND \"EntryID\" = " + EntryID;
 
             string HospitalVisitsAttachmentTypeName = Utils.valNull(model.HospitalVisitsAttachmentTypeName);
             string HospitalVisitsAttachmentTypeNameOld = Utils.valNull(oldModel.HospitalVisitsAttachmentTypeName);
             if (HospitalVisitsAttachmentTypeName != HospitalVisitsAttachmentTypeNameOld)
-                fields += ",\"HospitalVisitsAttachmentTypeName\"" + HospitalVisitsAttachmentTypeName;
+                fields += ",\"HospitalVisitsAttachmentTypeName\" = " + HospitalVisitsAttachmentTypeName;
 
             string IsRequired = Utils.valNull(model.IsRequired.ToString(CultureInfo.InvariantCulture), true);
             string IsRequiredOld = Utils.valNull(oldModel.IsRequired.ToString(CultureInfo.InvariantCulture), true);
             if (IsRequired != IsRequiredOld)
-                fields += ",\"IsRequired\"" + IsRequired;
+                fields += ",\"IsRequired\" = " + IsRequired;
 
             string UpdatedBy = Utils.valNull(model.UpdatedBy.ToString(), true);
             string UpdatedByOld = Utils.valNull(oldModel.UpdatedBy.ToString(), true);
             if (UpdatedBy != UpdatedByOld)
-                fields += ",\"UpdatedBy\"" + UpdatedBy;
+                fields += ",\"UpdatedBy\" = " + UpdatedBy;
 
             string UpdatedOn = Utils.valNull(Utils.ToDateString(model.UpdatedOn));
             string UpdatedOnOld = Utils.valNull(Utils.ToDateString(oldModel.UpdatedOn));
             if (UpdatedOn != UpdatedOnOld)
-                fields += ",\"UpdatedOn\"" + UpdatedOn;
+                fields += ",\"UpdatedOn\" = " + UpdatedOn;
 
             string IsDeleted = Utils.valNull(model.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             string IsDeletedOld = Utils.valNull(oldModel.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             if (IsDeleted != IsDeletedOld)
-                fields += ",\"IsDeleted\"" + IsDeleted;
+                fields += ",\"IsDeleted\" = " + IsDeleted;
 
             if (fields != "")
             {
                 return DTO.HospitalVisitsAttachmentType(await Utils.K("HospitalVisitsAttachmentType",
-                    fields.Substring(2),
+                    fields.Substring(1),
                     entryID.Substring(5).Replace("{TrackUserSystemID}", "")));
             }
             else
@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
 
             EntryIDValue = model.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(EntryIDValue)) EntryIDValue = "null";
-            kfields += ",\"EntryID\"" + EntryIDValue;
+            kfields += " AND \"EntryID\" = " + EntryIDValue;
             return await Utils.M("HospitalVisitsAttachmentType",
                 kfields.Substring(5).Replace("{TrackUserSystemID}", ""));
         }

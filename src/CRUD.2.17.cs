@@ -60,7 +60,7 @@ namespace ErpWeb.Services.Models
             var oldValue = "";
             EmployeeGroupMembers existing = await CRUD.CanDeleteEmployeeGroupMembers(member);
             newValue = Utils.valNull(member.EntryID.ToString(CultureInfo.InvariantCulture), true);
-            whereClause = whereClause + ", EntryID = " + newValue + "";
+            whereClause = whereClause + " AND EntryID = " + newValue + "";
             newValue = Utils.valNull(member.EmployeeFK.ToString(CultureInfo.InvariantCulture), true);
             oldValue = Utils.valNull(existing.EmployeeFK.ToString(CultureInfo.InvariantCulture), true);
             if (newValue != oldValue) changes = changes + ", EmployeeFK = " + newValue + "";
@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
             EmployeeGroupMembers existing = await CRUD.CanDeleteEmployeeGroupMembers(member);
             entryId = member.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(entryId)) entryId = "NULL";
-            whereClause = whereClause + ", EntryID = " + entryId + "";
+            whereClause = whereClause + " AND EntryID = " + entryId + "";
             int deleted = await Utils.M("employee_groups_members", whereClause.Substring(5).Replace(",", ","));
             return deleted;
         }

@@ -99,7 +99,7 @@ ComplianceVisitAttachmentType.ComplianceVisitAttachmentTypeName LIKE " + ErpWeb.
             string R_OldRef = "";
             ComplianceVisitAttachmentType R_Old_ComplianceVisitAttachmentType = await CRUD.PutComplianceVisitAttachmentType(Data);
             R_Ref = ErpWeb.Services.MyCode.Utils.valNull(Data.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
-            R_Dump = R_Dump + ", EntryID=" + R_Ref;
+            R_Dump = R_Dump + " AND EntryID=" + R_Ref;
             R_Ref = ErpWeb.Services.MyCode.Utils.valNull(Data.ComplianceVisitAttachmentTypeName);
             R_OldRef = ErpWeb.Services.MyCode.Utils.valNull(R_Old_ComplianceVisitAttachmentType.ComplianceVisitAttachmentTypeName);
             if (R_Ref != R_OldRef) R_Values = R_Values + ", ComplianceVisitAttachmentTypeName=" + R_Ref;

@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
             oldItem = null;
 
 
-            FieldsString += " AND EntryID = " + "=" + Utils.valNull(item.EntryID.ToString(CultureInfo.InvariantCulture), true);
+            FieldsString += " AND EntryID = " + Utils.valNull(item.EntryID.ToString(CultureInfo.InvariantCulture), true);
 
 
 

@@ -126,7 +126,7 @@ var G="";
                     var I=H;
                     H=null;
                         E=Utils.valNull(A.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture),true);
-                        F=F+@" AND @aEntryID="+E;
+                        F=F+@" AND EntryID="+E;
 E=Utils.valNull(A.TalviniaPurposeName);
 G=Utils.valNull(I.TalviniaPurposeName);
                     if(E!=G)C=C+@","+@"TalviniaPurposeName=N"+E;
@@ -143,7 +143,7 @@ G=Utils.valNull(I.IsDeleted.ToString(System.Globalization.CultureInfo.InvariantC
                     if(C=="")
 	                return null;
 
-var K=await Utils.K(@"TalviniaPurpose",C.Substring(2),F.Substring(5).Replace(@",@",@","));
+var K=await Utils.K(@"TalviniaPurpose",C.Substring(1),F.Substring(5).Replace(@",@",@","));
 return DTO.TalviniaPurpose(K);
         }  
         async public static Task<int> TalviniaPurpose_DELETE(TalviniaPurpose A)

@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
             VesselFlagAttachmentTypeDB = await GetDBEntry(VesselFlagAttachmentType);
 
             strData = MyCode.Utils.valNull(VesselFlagAttachmentType.EntryID.ToString(CultureInfo.InvariantCulture), true);
-            strParameters += $@", A.EntryID={strData}";
+            strParameters += $@" AND EntryID={strData}";
 
             string strDataDB;
             strData = MyCode.Utils.valNull(VesselFlagAttachmentType.VesselFlagAttachmentTypeName);
@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
 
             string strData = VesselFlagAttachmentType.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(strData)) strData = @"NULL";
-            strParameters += $@", A.EntryID={strData}";
+            strParameters += $@" AND EntryID={strData}";
 
             return await MyCode.Utils.M(@"VesselFlagAttachmentType",
             strParameters.Substring(5).Replace(@", ", @"=@"));
