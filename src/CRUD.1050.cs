@@ -37,13 +37,13 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(oT, Utils.CrudAction.Create);
             try
             {
-                svalue = Utils.valNull(oT.AttendanceTypeName); svp += ", " + svalue; sv += ", " + svalue; Columns += ", @AttendanceTypeName"; svv += ", " + svalue;
-                svalue = Utils.valNull(oT.RankFK.ToString(), true); sv += ", " + svalue; Columns += ", @RankFK"; svv += ", " + svalue;
-                svalue = Utils.valNull(oT.CreatedBy.ToString(), true); sv += ", " + svalue; Columns += ", @CreatedBy"; svv += ", " + svalue;
-                svalue = Utils.valNull(Utils.ToDateString(oT.CreatedOn)); sv += ", " + svalue; Columns += ", @CreatedOn"; svv += ", " + svalue;
-                svalue = "null"; sv += ", " + svalue; Columns += ", @UpdatedBy"; svv += ", " + svalue;
-                svalue = "null"; sv += ", " + svalue; Columns += ", @UpdatedOn"; svv += ", " + svalue;
-                svalue = "0"; sv += ", " + svalue; Columns += ", @IsDeleted"; svv += ", " + svalue;
+                svalue = Utils.valNull(oT.AttendanceTypeName); svp += ", AttendanceTypeName = " + svalue; sv += ", " + svalue; Columns += ", AttendanceTypeName"; svv += ", AttendanceTypeName = " + svalue;
+                svalue = Utils.valNull(oT.RankFK.ToString(), true); sv += ", " + svalue; Columns += ", RankFK"; svv += ", RankFK = " + svalue;
+                svalue = Utils.valNull(oT.CreatedBy.ToString(), true); sv += ", " + svalue; Columns += ", CreatedBy"; svv += ", CreatedBy = " + svalue;
+                svalue = Utils.valNull(Utils.ToDateString(oT.CreatedOn)); sv += ", " + svalue; Columns += ", CreatedOn"; svv += ", CreatedOn = " + svalue;
+                svalue = "null"; sv += ", " + svalue; Columns += ", UpdatedBy"; svv += ", UpdatedBy = " + svalue;
+                svalue = "null"; sv += ", " + svalue; Columns += ", UpdatedOn"; svv += ", UpdatedOn = " + svalue;
+                svalue = "0"; sv += ", " + svalue; Columns += ", IsDeleted"; svv += ", IsDeleted = " + svalue;
                 return DTO.AttendanceType(await Utils.I("AttendanceType", Columns.Substring(2), sv.Substring(2), 
 						svv.Substring(2), svp.Substring(2).Replace("''", "' '")));
             }
@@ -67,11 +67,11 @@ namespace ErpWeb.Services.Models
                 obj = null;
 
                 svalue = Utils.valNull(oT.EntryID.ToString(), true); svp += ", EntryID = " + svalue;
-                svalue = Utils.valNull(oT.AttendanceTypeName); var defaultValue = Utils.valNull(defaultOT.AttendanceTypeName); if (svalue != defaultValue) { sv += ", " + svalue; }
-                svalue = Utils.valNull(oT.RankFK.ToString(), true); defaultValue = Utils.valNull(defaultOT.RankFK.ToString(), true); if (svalue != defaultValue) { sv += ", " + svalue; }
-                svalue = Utils.valNull(oT.UpdatedBy.ToString(), true); defaultValue = Utils.valNull(defaultOT.UpdatedBy.ToString(), true); if (svalue != defaultValue) { sv += ", " + svalue; }
-                svalue = Utils.valNull(Utils.ToDateString(oT.UpdatedOn)); defaultValue = Utils.valNull(Utils.ToDateString(defaultOT.UpdatedOn)); if (svalue != defaultValue) { sv += ", " + svalue; }
-                svalue = Utils.valNull(oT.IsDeleted.ToString(), true); defaultValue = Utils.valNull(defaultOT.IsDeleted.ToString(), true); if (svalue != defaultValue) { sv += ", " + svalue; }
+                svalue = Utils.valNull(oT.AttendanceTypeName); var defaultValue = Utils.valNull(defaultOT.AttendanceTypeName); if (svalue != defaultValue) { sv += ", AttendanceTypeName = " + svalue; }
+                svalue = Utils.valNull(oT.RankFK.ToString(), true); defaultValue = Utils.valNull(defaultOT.RankFK.ToString(), true); if (svalue != defaultValue) { sv += ", RankFK = " + svalue; }
+                svalue = Utils.valNull(oT.UpdatedBy.ToString(), true); defaultValue = Utils.valNull(defaultOT.UpdatedBy.ToString(), true); if (svalue != defaultValue) { sv += ", UpdatedBy = " + svalue; }
+                svalue = Utils.valNull(Utils.ToDateString(oT.UpdatedOn)); defaultValue = Utils.valNull(Utils.ToDateString(defaultOT.UpdatedOn)); if (svalue != defaultValue) { sv += ", UpdatedOn = " + svalue; }
+                svalue = Utils.valNull(oT.IsDeleted.ToString(), true); defaultValue = Utils.valNull(defaultOT.IsDeleted.ToString(), true); if (svalue != defaultValue) { sv += ", IsDeleted = " + svalue; }
                 if (sv == "") return null;
                 else return DTO.AttendanceType(await Utils.K("AttendanceType", sv.Substring(2), svp.Substring(2).Replace("''", "' '")));
             }

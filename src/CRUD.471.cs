@@ -89,29 +89,29 @@ var G="";
             E=Utils.valNull(A.TalviniaPurposeName);
             C=C+@" AND TalviniaPurposeName=N"+E;
             F=F+@","+E;
-            B+=@",@aTalviniaPurposeName";
+            B+=@",TalviniaPurposeName";
             G=G+@",TalviniaPurposeName=N"+E;
             E=Utils.valNull(A.CreatedBy.ToString(),true);
             F=F+@","+E;
-            B+=@",@aCreatedBy";
+            B+=@",CreatedBy";
             G=G+@",CreatedBy="+E;
             E=Utils.valNull(Utils.ToDateString(A.CreatedOn));
             F=F+@","+E;
-            B+=@",@aCreatedOn";
+            B+=@",CreatedOn";
             G=G+@",CreatedOn="+E;
             E=@"NULL";
             F=F+@","+E;
-            B+=@",@aUpdatedBy";
+            B+=@",UpdatedBy";
             G=G+@",UpdatedBy="+E;
             E=@"NULL";
             F=F+@","+E;
-            B+=@",@aUpdatedOn";
+            B+=@",UpdatedOn";
             G=G+@",UpdatedOn="+E;
             E=@"0";
             F=F+@","+E;
-            B+=@",@aIsDeleted";
+            B+=@",IsDeleted";
             G=G+@",IsDeleted="+E;
-            var H=await Utils.I(@"TalviniaPurpose",B.Substring(2),F.Substring(2),G.Substring(2),C.Substring(5).Replace(@",@",@","));
+            var H=await Utils.I(@"TalviniaPurpose",B.Substring(1),F.Substring(1),G.Substring(1),C.Substring(5).Replace(@",@",@","));
             return DTO.TalviniaPurpose(H);
         } 
         async public static Task<List<TalviniaPurpose>> TalviniaPurpose_UPDATE(TalviniaPurpose A)
@@ -126,7 +126,7 @@ var G="";
                     var I=H;
                     H=null;
                         E=Utils.valNull(A.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture),true);
-                        F=F+@" AND @aEntryID="+E;
+                        F=F+@" AND EntryID="+E;
 E=Utils.valNull(A.TalviniaPurposeName);
 G=Utils.valNull(I.TalviniaPurposeName);
                     if(E!=G)C=C+@","+@"TalviniaPurposeName=N"+E;
@@ -143,7 +143,7 @@ G=Utils.valNull(I.IsDeleted.ToString(System.Globalization.CultureInfo.InvariantC
                     if(C=="")
 	                return null;
 
-var K=await Utils.K(@"TalviniaPurpose",C.Substring(2),F.Substring(5).Replace(@",@",@","));
+var K=await Utils.K(@"TalviniaPurpose",C.Substring(1),F.Substring(5).Replace(@",@",@","));
 return DTO.TalviniaPurpose(K);
         }  
         async public static Task<int> TalviniaPurpose_DELETE(TalviniaPurpose A)
