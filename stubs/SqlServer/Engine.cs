@@ -241,6 +241,8 @@ public sealed class Engine : IDisposable
     public void RunBatch(string sql, Scope s)
     {
         var toks = SqlRewriter.StripSchema(SqlRewriter.Tokenize(sql));
+        // LIMIT is no keyword of T-SQL: a word LIMIT is a name (a column Limit), which SQLite must read as one
+        for (int i = 0; i < toks.Count; i++) if (toks[i].Kind == K.Word && toks[i].Is("LIMIT")) toks[i] = new Tok(K.Ident, "[" + toks[i].Text + "]");
         // a batch that starts with a procedure name runs it, as on SQL Server
         if (toks.Count > 0 && toks[0].IsName && Procs.ContainsKey(toks[0].Name) && !(toks.Count > 1 && toks[1].Is(".")))
             toks.Insert(0, new Tok(K.Word, "EXEC"));
@@ -386,6 +388,20 @@ public sealed class Engine : IDisposable
                     list.AddRange(list.Count > 1 ? new[] { new Tok(K.Sym, ","), new Tok(K.Ident, "[" + c + "]") } : new[] { new Tok(K.Ident, "[" + c + "]") });
                 list.Add(new Tok(K.Sym, ")"));
                 t = new List<Tok>(t); t.InsertRange(3, list);
+            }
+        }
+        // INSERT INTO T (columns) VALUES (...) with DEFAULT as a value: the column is left out, so it takes its default
+        if (v > 3 && t[0].Is("INSERT") && t[3].Is("(") && t[v].Is("VALUES") && v + 1 < t.Count && t[v + 1].Is("("))
+        {
+            int cc = SqlRewriter.Close(t, 3), vc = SqlRewriter.Close(t, v + 1);
+            var cols = SqlRewriter.SplitCommas(t.GetRange(4, cc - 4));
+            var vals = SqlRewriter.SplitCommas(t.GetRange(v + 2, vc - v - 2));
+            if (vc == t.Count - 1 && cols.Count == vals.Count && vals.Any(x => x.Count == 1 && x[0].Is("DEFAULT")))
+            {
+                var keep = Enumerable.Range(0, cols.Count).Where(i => !(vals[i].Count == 1 && vals[i][0].Is("DEFAULT"))).ToList();
+                List<Tok> Join(List<List<Tok>> items) => keep.SelectMany((i, n) => n == 0 ? items[i] : new[] { new Tok(K.Sym, ",") }.Concat(items[i])).ToList();
+                var r = t.GetRange(0, 4); r.AddRange(Join(cols)); r.AddRange(t.GetRange(cc, v + 2 - cc)); r.AddRange(Join(vals)); r.Add(t[vc]);
+                t = r;
             }
         }
         return SqlRewriter.Rewrite(t, x => IsText(x, s));
