@@ -214,8 +214,8 @@ static class Sweep {
 		try { t.GetProperty("UpdatedBy")?.SetValue(row, User); } catch { }
 	}
 
-	// The properties that hold a record's values (not the procedure names the builders use).
-	static IEnumerable<PropertyInfo> Plain(Type t) => t.GetProperties().Where(p => p.CanWrite && p.GetIndexParameters().Length == 0 && !p.Name.StartsWith("_") && !p.Name.Contains("SysDataSP") && Sample(p.PropertyType, true) != null);
+	// The properties that hold a record's values (instance ones; not the procedure names the builders use).
+	static IEnumerable<PropertyInfo> Plain(Type t) => t.GetProperties(BindingFlags.Public | BindingFlags.Instance).Where(p => p.CanWrite && p.GetIndexParameters().Length == 0 && !p.Name.StartsWith("_") && !p.Name.Contains("SysDataSP") && Sample(p.PropertyType, true) != null);
 
 	static object Sample(Type t, bool nullable) {
 		var u = Nullable.GetUnderlyingType(t);
