@@ -36,7 +36,7 @@ namespace ErpWeb.Services.Models
 
             //ClassAssignmentFK
             BufferedValue = Utils.valNull(C.ClassAssignmentFK.ToString(CultureInfo.InvariantCulture), true);
-            BufferForValue = BufferForValue + ", " + BufferedValue;
+            BufferForValue = BufferForValue + " AND [ClassAssignmentFK] = " + BufferedValue;
             BufferForInsertionText = BufferForInsertionText + @",
         [ClassAssignmentFK]";
             BufferForInsertionValues = BufferForInsertionValues + ", " + BufferedValue;
@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
 
             //QuestionBankFK
             BufferedValue = Utils.valNull(C.QuestionBankFK.ToString(CultureInfo.InvariantCulture), true);
-            BufferForValue = BufferForValue + ", " + BufferedValue;
+            BufferForValue = BufferForValue + " AND [QuestionBankFK] = " + BufferedValue;
             BufferForInsertionText = BufferForInsertionText + @",
         [QuestionBankFK]";
             BufferForInsertionValues = BufferForInsertionValues + ", " + BufferedValue;
@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
             string C1 = "";
             string C2 = "";
             C1 = Utils.valNull(C.EntryID.ToString(CultureInfo.InvariantCulture), true);
-            BufferForValue = BufferForValue + ", [EntryID] = " + C1;
+            BufferForValue = BufferForValue + " AND [EntryID] = " + C1;
             C1 = Utils.valNull(C.ClassAssignmentFK.ToString(CultureInfo.InvariantCulture), true);
             C2 = Utils.valNull(TargetRow.ClassAssignmentFK.ToString(CultureInfo.InvariantCulture), true);
             if (C1 != C2)

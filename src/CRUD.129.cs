@@ -59,61 +59,61 @@ namespace ErpWeb.Services.Models
 
             var param = Utils.valNull(thisType.ApplicationSubmittedFK.ToString(CultureInfo.InvariantCulture), true);
             SQL = SQL + Models.ApplicationSubmittedProcessingException.fApplicationSubmittedFK + Utils.P + param;
-            TableDataFields = TableDataFields + Utils.P + param;
+            TableDataFields = TableDataFields + Utils.DBcomma + param;
             TableDataFieldsWithType = TableDataFieldsWithType + Utils.DBcomma + Models.ApplicationSubmittedProcessingException._fApplicationSubmittedFK + Utils.P + param;
-            TableDataParameterNames += Models.ApplicationSubmittedProcessingException._fApplicationSubmittedFK;
+            TableDataParameterNames += Utils.DBcomma + Models.ApplicationSubmittedProcessingException._fApplicationSubmittedFK;
 
             param = Utils.valNull(thisType.ExceptionTypeFK.ToString(CultureInfo.InvariantCulture), true);
             SQL = SQL + Models.ApplicationSubmittedProcessingException.fExceptionTypeFK + Utils.P + param;
-            TableDataFields = TableDataFields + Utils.P + param;
+            TableDataFields = TableDataFields + Utils.DBcomma + param;
             TableDataFieldsWithType = TableDataFieldsWithType + Utils.DBcomma + Models.ApplicationSubmittedProcessingException._fExceptionTypeFK + Utils.P + param;
-            TableDataParameterNames += Models.ApplicationSubmittedProcessingException._fExceptionTypeFK;
+            TableDataParameterNames += Utils.DBcomma + Models.ApplicationSubmittedProcessingException._fExceptionTypeFK;
 
             param = Utils.valNull(Utils.ToDateString(thisType.DateRaised));
             SQL = SQL + Models.ApplicationSubmittedProcessingException.fDateRaised + Utils.P + param;
-            TableDataFields = TableDataFields + Utils.P + param;
+            TableDataFields = TableDataFields + Utils.DBcomma + param;
             TableDataFieldsWithType = TableDataFieldsWithType + Utils.DBcomma + Models.ApplicationSubmittedProcessingException._fDateRaised + Utils.P + param;
-            TableDataParameterNames += Models.ApplicationSubmittedProcessingException._fDateRaised;
+            TableDataParameterNames += Utils.DBcomma + Models.ApplicationSubmittedProcessingException._fDateRaised;
 
             param = Utils.valNull(Utils.ToDateString(thisType.DateResolved));
-            TableDataFields = TableDataFields + Utils.P + param;
+            TableDataFields = TableDataFields + Utils.DBcomma + param;
             TableDataFieldsWithType = TableDataFieldsWithType + Utils.DBcomma + Models.ApplicationSubmittedProcessingException._fDateResolved + Utils.P + param;
-            TableDataParameterNames += Models.ApplicationSubmittedProcessingException._fDateResolved;
+            TableDataParameterNames += Utils.DBcomma + Models.ApplicationSubmittedProcessingException._fDateResolved;
 
             param = Utils.valNull(thisType.ExceptionNotes);
-            TableDataFields = TableDataFields + Utils.P + param;
+            TableDataFields = TableDataFields + Utils.DBcomma + param;
             TableDataFieldsWithType = TableDataFieldsWithType + Utils.DBcomma + Models.ApplicationSubmittedProcessingException._fExceptionNotes + Utils.P + param;
-            TableDataParameterNames += Models.ApplicationSubmittedProcessingException._fExceptionNotes;
+            TableDataParameterNames += Utils.DBcomma + Models.ApplicationSubmittedProcessingException._fExceptionNotes;
 
             param = Utils.valNull(thisType.ResolutionNotes);
-            TableDataFields = TableDataFields + Utils.P + param;
+            TableDataFields = TableDataFields + Utils.DBcomma + param;
             TableDataFieldsWithType = TableDataFieldsWithType + Utils.DBcomma + Models.ApplicationSubmittedProcessingException._fResolutionNotes + Utils.P + param;
-            TableDataParameterNames += Models.ApplicationSubmittedProcessingException._fResolutionNotes;
+            TableDataParameterNames += Utils.DBcomma + Models.ApplicationSubmittedProcessingException._fResolutionNotes;
 
             param = Utils.valNull(thisType.CreatedBy.ToString(), true);
-            TableDataFields = TableDataFields + Utils.P + param;
+            TableDataFields = TableDataFields + Utils.DBcomma + param;
             TableDataFieldsWithType = TableDataFieldsWithType + Utils.DBcomma + Models.ApplicationSubmittedProcessingException._fCreatedBy + Utils.P + param;
-            TableDataParameterNames += Models.ApplicationSubmittedProcessingException._fCreatedBy;
+            TableDataParameterNames += Utils.DBcomma + Models.ApplicationSubmittedProcessingException._fCreatedBy;
 
             param = Utils.valNull(Utils.ToDateString(thisType.CreatedOn));
-            TableDataFields = TableDataFields + Utils.P + param;
+            TableDataFields = TableDataFields + Utils.DBcomma + param;
             TableDataFieldsWithType = TableDataFieldsWithType + Utils.DBcomma + Models.ApplicationSubmittedProcessingException._fCreatedOn + Utils.P + param;
-            TableDataParameterNames += Models.ApplicationSubmittedProcessingException._fCreatedOn;
+            TableDataParameterNames += Utils.DBcomma + Models.ApplicationSubmittedProcessingException._fCreatedOn;
 
             param = Utils.CoNull;
-            TableDataFields = TableDataFields + Utils.P + param;
+            TableDataFields = TableDataFields + Utils.DBcomma + param;
             TableDataFieldsWithType = TableDataFieldsWithType + Utils.DBcomma + Models.ApplicationSubmittedProcessingException._fUpdatedBy + Utils.P + param;
-            TableDataParameterNames += Models.ApplicationSubmittedProcessingException._fUpdatedBy;
+            TableDataParameterNames += Utils.DBcomma + Models.ApplicationSubmittedProcessingException._fUpdatedBy;
 
             param = Utils.CoNull;
-            TableDataFields = TableDataFields + Utils.P + param;
+            TableDataFields = TableDataFields + Utils.DBcomma + param;
             TableDataFieldsWithType = TableDataFieldsWithType + Utils.DBcomma + Models.ApplicationSubmittedProcessingException._fUpdatedOn + Utils.P + param;
-            TableDataParameterNames += Models.ApplicationSubmittedProcessingException._fUpdatedOn;
+            TableDataParameterNames += Utils.DBcomma + Models.ApplicationSubmittedProcessingException._fUpdatedOn;
 
             param = Utils.CoInactive;
-            TableDataFields = TableDataFields + Utils.P + param;
+            TableDataFields = TableDataFields + Utils.DBcomma + param;
             TableDataFieldsWithType = TableDataFieldsWithType + Utils.DBcomma + Models.ApplicationSubmittedProcessingException._fIsDeleted + Utils.P + param;
-            TableDataParameterNames += Models.ApplicationSubmittedProcessingException._fIsDeleted;
+            TableDataParameterNames += Utils.DBcomma + Models.ApplicationSubmittedProcessingException._fIsDeleted;
 
             var SQL2 = Utils.I(Utils.es_ApplicationSubmittedProcessingException_Table, TableDataParameterNames.Substring(2), TableDataFields.Substring(2), TableDataFieldsWithType.Substring(2), SQL.Substring(5));
             SqlDataReader dr = await SQL2;

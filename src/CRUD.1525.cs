@@ -83,8 +83,8 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(Row, Utils.CrudAction.Create);
             string UpdFields = "", UpdValues = "", stmt = "", UpdSet = "";
             string tmpData = "";
-            tmpData = Utils.valNull(Row.AllegedCriminalsFK.ToString(CultureInfo.InvariantCulture), true); UpdValues = UpdValues + ", " + tmpData; stmt = stmt + ", " + tmpData; UpdFields += "[AllegedCriminalsFK], "; UpdSet = UpdSet + ", [AllegedCriminalsFK] = " + tmpData;
-            tmpData = Utils.valNull(Row.Filename); UpdValues = UpdValues + ", " + tmpData; stmt = stmt + ", " + tmpData; UpdFields += "[Filename], "; UpdSet = UpdSet + ", [Filename] = " + tmpData;
+            tmpData = Utils.valNull(Row.AllegedCriminalsFK.ToString(CultureInfo.InvariantCulture), true); UpdValues = UpdValues + " AND [AllegedCriminalsFK] = " + tmpData; stmt = stmt + ", " + tmpData; UpdFields += "[AllegedCriminalsFK], "; UpdSet = UpdSet + ", [AllegedCriminalsFK] = " + tmpData;
+            tmpData = Utils.valNull(Row.Filename); UpdValues = UpdValues + " AND [Filename] = " + tmpData; stmt = stmt + ", " + tmpData; UpdFields += "[Filename], "; UpdSet = UpdSet + ", [Filename] = " + tmpData;
             tmpData = Utils.valNull(Row.FileSize.ToString(), true); stmt = stmt + ", " + tmpData; UpdFields += "[FileSize], "; UpdSet = UpdSet + ", [FileSize] = " + tmpData;
             tmpData = Utils.valNull(Row.MimeType); stmt = stmt + ", " + tmpData; UpdFields += "[MimeType], "; UpdSet = UpdSet + ", [MimeType] = " + tmpData;
             tmpData = Utils.valNull(Row.Notes); stmt = stmt + ", " + tmpData; UpdFields += "[Notes], "; UpdSet = UpdSet + ", [Notes] = " + tmpData;

@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<CaseRulingAttachment>> CaseRulingAttachment(int id)
         {
 
-            SqlDataReader dr = await Utils.V("" + id.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader dr = await Utils.V("SELECT * FROM CaseRulingAttachment WHERE EntryID = @EntryID", new SqlParameter("@EntryID", id));
             return DTO.CaseRulingAttachment(dr);
 
         }

@@ -152,7 +152,7 @@ namespace ErpWeb.Services.Models
             Columns += ",[IsDeleted]";
             Params += ",[IsDeleted]=" + _IsDeleted;
 
-            return DTO.CpDestination(await ErpWeb.Services.MyCode.Utils.I("cpDestination", Columns.Substring(2), Values.Substring(2), Params.Substring(2), Where.Substring(5).Replace(" = ", " to ")));
+            return DTO.CpDestination(await ErpWeb.Services.MyCode.Utils.I("cpDestination", Columns.Substring(1), Values.Substring(2), Params.Substring(1), Where.Substring(5).Replace(" = ", " to ")));
         }
 
 

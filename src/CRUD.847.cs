@@ -47,7 +47,7 @@ namespace ErpWeb.Services.Models {
             values += ", " + sqlValue; columns += ", [UpdatedBy]"; setQuery += ", [UpdatedBy]=" + sqlValue;
             sqlValue = "NULL"; //value
             values += ", " + sqlValue; columns += ", [UpdatedOn]"; setQuery += ", [UpdatedOn]=" + sqlValue;
-            sqlValue = "NULL"; //value
+            sqlValue = "0"; //value
             values += ", " + sqlValue; columns += ", [IsDeleted]"; setQuery += ", [IsDeleted]=" + sqlValue;
 
             SqlDataReader newID = await Utils.I("CacBodMeetingAttachment", columns.Substring(2), values.Substring(2), setQuery.Substring(2), whereQuery.Substring(5).Replace("ERP_SUPRISE", "NULL"));

@@ -82,7 +82,7 @@ namespace ErpWeb.Services.Models
             
             
         
-            val = "NULL";
+            val = "0";
             col = col + ", " + "IsDeleted";
             log_val = log_val + ", " + val;
             log_col = log_col + ", " + "IsDeleted" + " = " + val;

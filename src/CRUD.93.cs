@@ -183,7 +183,7 @@ namespace ErpWeb.Services.Models
             fields += ", IsDeleted";
             updates += ", IsDeleted=" + value;
 
-            SqlDataReader sqlDataReader = await I("BilledPropertyAttachments", fields.Substring(2), values.Substring(2), updates.Substring(2), where.Substring(5).Replace("=NULL", " IS NULL"));
+            SqlDataReader sqlDataReader = await I("BilledPropertyAttachment", fields.Substring(2), values.Substring(2), updates.Substring(2), where.Substring(5).Replace("=NULL", " IS NULL"));
             return DTO.BilledPropertyAttachment(sqlDataReader);
         }
 
