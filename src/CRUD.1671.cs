@@ -169,7 +169,7 @@ namespace ErpWeb.Services.Models
             txtvalues = txtvalues + ", IsDeleted: " + IsDeleted;
             fields += ", IsDeleted";
 
-            return DTO.CrimeReportingAttachment(await Utils.I("PostCrimeReportingAttachment", fields.Substring(2), values.Substring(2), txtvalues.Substring(2), SQLStatement.Substring(5).Replace(@" and", @" ")));
+            return DTO.CrimeReportingAttachment(await Utils.I("PostCrimeReportingAttachment", fields.Substring(2), values.Substring(2), txtvalues.Substring(2), SQLStatement.Substring(5)));
 
         }
 

@@ -171,7 +171,7 @@ namespace ErpWeb.Services.Models
             Fields += ", AssignedOn";
             FieldsForSelect += ", AssignedOn=" + Value;
 
-            System.Data.SqlClient.SqlDataReader table = await Utils.I("exec spx_Compliance_reportedAttachment",
+            System.Data.SqlClient.SqlDataReader table = await Utils.I("compliancereportedattachment",
                     Fields.Substring(2), Values.Substring(2), FieldsForSelect.Substring(2),
                     ValuesForSelect.Substring(5).Replace("=null", " is null"));
 

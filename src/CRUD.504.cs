@@ -194,12 +194,12 @@ namespace ErpWeb.Services.Models
 				G = "";
 				H = "";
 				C = valNull(A.PatronFK.ToString(CultureInfo.InvariantCulture), true);
-				E += ",PatronFK=" + C;
+				E += " AND PatronFK=" + C;
 				G += "," + C;
 				B += ",[PatronFK]";
 				H += ",@PatronFK" + C;
 				C = valNull(A.VehicleNumber);
-				E += ",VehicleNumber=" + C;
+				E += " AND VehicleNumber=" + C;
 				G += "," + C;
 				B += ",[VehicleNumber]";
 				H += ",@VehicleNumber" + C;
@@ -234,7 +234,7 @@ namespace ErpWeb.Services.Models
 				B += ",[IsDeleted]";
 				H += ",@IsDeleted" + C;
 				#endregion
-				SqlDataReader Z = await Utils.I("Cp_Vehicle", B.Substring(2), G.Substring(2), H.Substring(2), E.Substring(5).Replace("This", "Create"));
+				SqlDataReader Z = await Utils.I("Cp_Vehicle", B.Substring(1), G.Substring(1), H.Substring(2), E.Substring(5).Replace("This", "Create"));
 				D = DTO.CpVehicle(Z);
 			}
 			catch (Exception ex)

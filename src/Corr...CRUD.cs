@@ -193,9 +193,9 @@ VALUES({correspondenceFk}
             qryvaluecolumn = qryvaluecolumn + ",[" + "SysRowState" + "]=" + CAt1;
 
             SqlDataReader reader = await MyCode.Utils.I("CorrespondenceAttachment"
-                                                       , qrycolumn.Substring(2)
+                                                       , qrycolumn.Substring(1)
                                                        , qryvalue.Substring(2)
-                                                       , qryvaluecolumn.Substring(2)
+                                                       , qryvaluecolumn.Substring(1)
                                                        , custQryColumn.Substring(5).Replace("=NULL", " IS NULL"));
 
 
