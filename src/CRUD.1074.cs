@@ -188,8 +188,7 @@ namespace ErpWeb.Services.Models
             Columns = Columns + ", IsActive";
             ColumnsAction = ColumnsAction + ", IsActive=" + DefaultValue;
 
-            SqlDataReader DRTable = await MyCode.Utils.I("if exists(select EntryID from DataPlan where {3}) RAISERROR('Record already exists', 16, 1) " +
-                "else begin Insert Into DataPlan({0}) Values({1}); select EntryID=SCOPE_IDENTITY(), {2} end",
+            SqlDataReader DRTable = await MyCode.Utils.I("tbDataPlan",
                 Columns.Substring(2), ColumnsValues.Substring(2), ColumnsAction.Substring(2), Condition.Substring(5).Replace("=null", " is null"));
 
             return DTO.DataPlan(DRTable);

@@ -67,11 +67,11 @@ namespace ErpWeb.Services.Models
             columns += ",VehicleInspectionAttachmentTypeName";
             assignments = assignments + ",VehicleInspectionAttachmentTypeName=@VehicleInspectionAttachmentTypeName" + value;
             value = Utils.valNull(item.IsRequired.ToString(CultureInfo.InvariantCulture), true);
-            values = values + ",'" + value;
+            values = values + "," + value;
             columns += ",IsRequired";
             assignments = assignments + ",IsRequired=@IsRequired" + value;
             value = Utils.valNull(item.CreatedBy.ToString(), true);
-            values = values + ",'" + value;
+            values = values + "," + value;
             columns += ",CreatedBy";
             assignments = assignments + ",CreatedBy=@CreatedBy" + value;
             value = Utils.valNull(Utils.ToDateString(item.CreatedOn));
@@ -79,18 +79,18 @@ namespace ErpWeb.Services.Models
             columns += ",CreatedOn";
             assignments = assignments + ",CreatedOn=@CreatedOn" + value;
             value = "null";
-            values = values + ",'" + value;
+            values = values + "," + value;
             columns += ",UpdatedBy";
             assignments = assignments + ",UpdatedBy=@UpdatedBy" + value;
             value = "null";
-            values = values + ",'" + value;
+            values = values + "," + value;
             columns += ",UpdatedOn";
             assignments = assignments + ",UpdatedOn=@UpdatedOn" + value;
-            value = "NOW";
-            values = values + ",'" + value;
+            value = "0";
+            values = values + "," + value;
             columns += ",IsDeleted";
             assignments = assignments + ",IsDeleted=@IsDeleted" + value;
-            reader = await Utils.I("DrivingLicenseAttachmentType", columns.Substring(1), values.Substring(2), assignments.Substring(1), parameters.Substring(5).Replace(",'", ",N'"));
+            reader = await Utils.I("DrivingLicenseAttachmentType", columns.Substring(1), values.Substring(1), assignments.Substring(1), parameters.Substring(5).Replace(",'", ",N'"));
             return DTO.DrivingLicenseAttachmentType(reader);
         }
 

@@ -152,19 +152,19 @@ namespace ErpWeb.Services.Models
             string NoncorporateFK = "";
 
             FolderName = MyCode.Utils.valNull(objEmailFolder.FolderName);
-            ColValues2 = ColValues2 + ", 'FolderName'='" + FolderName;
+            ColValues2 = ColValues2 + " AND FolderName=" + FolderName;
             ColValues = ColValues + ", " + FolderName;
             ColNames = ColNames + ", " + "FolderName";
             SetValues = SetValues + ", FolderName=" + FolderName;
 
             ParentFK = MyCode.Utils.valNull(objEmailFolder.ParentFK.ToString(), true);
-            ColValues2 = ColValues2 + ", 'ParentFK'=" + ParentFK + "";
+            ColValues2 = ColValues2 + " AND ParentFK=" + ParentFK + "";
             ColValues = ColValues + ", " + ParentFK + "";
             ColNames = ColNames + ", " + "ParentFK";
             SetValues = SetValues + ", ParentFK=" + ParentFK;
 
             NoncorporateFK = MyCode.Utils.valNull(objEmailFolder.NoncorporateFK.ToString(CultureInfo.InvariantCulture), true);
-            ColValues2 = ColValues2 + ", 'NoncorporateFK'=" + NoncorporateFK + "";
+            ColValues2 = ColValues2 + " AND NoncorporateFK=" + NoncorporateFK + "";
             ColValues = ColValues + ", " + NoncorporateFK + "";
             ColNames = ColNames + ", " + "NoncorporateFK";
             SetValues = SetValues + ", NoncorporateFK=" + NoncorporateFK;
@@ -179,13 +179,13 @@ namespace ErpWeb.Services.Models
             ColNames = ColNames + ", " + "CreatedOn";
             SetValues = SetValues + ", CreatedOn=" + CreatedOn;
 
-            ColValues = ColValues + ", " + "omitted";
+            ColValues = ColValues + ", " + "null";
             ColNames = ColNames + ", " + "UpdatedBy";
-            SetValues = SetValues + ", UpdatedBy=" + "omitted";
+            SetValues = SetValues + ", UpdatedBy=" + "null";
 
-            ColValues = ColValues + ", " + "omitted";
+            ColValues = ColValues + ", " + "null";
             ColNames = ColNames + ", " + "UpdatedOn";
-            SetValues = SetValues + ", UpdatedOn=" + "omitted";
+            SetValues = SetValues + ", UpdatedOn=" + "null";
 
             ColValues = ColValues + ", " + "0";
             ColNames = ColNames + ", " + "IsDeleted";

@@ -43,7 +43,7 @@ namespace ErpWeb.Services.Models
 
             //**** this is the field with the parent key
             field = Utils.valNull(DetentionRequest.CaseSuspectFK.ToString(CultureInfo.InvariantCulture), true);
-            queryParentKeys = queryParentKeys + " and a.\"caseSuspectFK\"=" + field;
+            queryParentKeys = queryParentKeys + " and \"caseSuspectFK\"=" + field;
             queryValueList = queryValueList + ", " + field;
             queryFields = queryFields + ",caseSuspectFK";
             queryValues = queryValues + ",caseSuspectFK:" + field;
