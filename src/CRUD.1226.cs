@@ -160,7 +160,7 @@ namespace ErpWeb.Services.Models
                 GalriniaClientProject_Column.Substring(2),
                 GalriniaClientProject_Val.Substring(2),
                 GalriniaClientProject_Set.Substring(2),
-                uniqueKeys_IDs.Substring(5).Replace("\'", "\'\'"));
+                uniqueKeys_IDs.Substring(5));
 
             var list = DTO.GalriniaClientProject(dt);
 

@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<FilingService>> FilingService(int EntryID)
         {
-            SqlDataReader _dr = await MyCode.Utils.V("SELECT * FROM dbo.tbFilingService WHERE (EntryID = " + EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            SqlDataReader _dr = await MyCode.Utils.V("SELECT * FROM dbo.tbFilingService WHERE (EntryID = " + EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")");
 
             return DTO.FilingService(_dr);
         }
