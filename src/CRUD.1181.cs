@@ -47,7 +47,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<Maintenance>> Maintenance(int entryID)
         {
-            return DTO.Maintenance(await Utils.V("SELECT * FROM VW_Maintenance_ActionDD Maintenance WHERE Entry_EntryID=" + entryID.ToString(CultureInfo.InvariantCulture)));
+            return DTO.Maintenance(await Utils.V("SELECT * FROM VW_Maintenance_ActionDD Maintenance WHERE EntryID=" + entryID.ToString(CultureInfo.InvariantCulture)));
         }
 
         public static async Task<int> Maintenance(Maintenance m)

@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models
 					Columns += Delimiter + " [CourtName]";
 					Values += Delimiter + " " + sqlValue;
 					qCol += Delimiter + " [CourtName] = " + sqlValue;
-					qVal += @", " + sqlValue;
+					qVal += @" AND [CourtName] = " + sqlValue;
 				}
 				//AddressLocationFK
 				{
@@ -52,7 +52,7 @@ namespace ErpWeb.Services.Models
 					Columns += Delimiter + " [AddressLocationFK]";
 					Values += Delimiter + " " + sqlValue;
 					qCol += Delimiter + " [AddressLocationFK] = " + sqlValue;
-					qVal += @", " + sqlValue;
+					qVal += @" AND [AddressLocationFK] = " + sqlValue;
 				}
 				//DepartmentFK
 				{

@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
             lUpdate = lUpdate + ", IsDeleted=" + lValue;
 
             SqlDataReader dr = await Utils.I("LicenseFee", lString.Substring(2), rString.Substring(2),
-                lUpdate.Substring(2), lWhere.Substring(5).Replace("'", ""));
+                lUpdate.Substring(2), lWhere.Substring(5));
 
             return DTO.LicenseFee(dr);
         }
