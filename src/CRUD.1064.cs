@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
             string x;
 
             x = Utils.valNull(item.BillPaymentInstructionFK.ToString(), true);
-            _EntityLogRow = _EntityLogRow + "<br/>BillPaymentInstructionFK: " + x;
+            _EntityLogRow = _EntityLogRow + " AND BillPaymentInstructionFK = " + x;
             val = val + ", " + x;
             field += ", BillPaymentInstructionFK";
             fieldval = fieldval + ", BillPaymentInstructionFK = " + x;
@@ -139,13 +139,13 @@ namespace ErpWeb.Services.Models
             val = val + ", " + x;
 
             x = Utils.valNull(item.MinTransAmount.ToString(CultureInfo.InvariantCulture), true);
-            _EntityLogRow = _EntityLogRow + "<br/>MinTransAmount: " + x;
+            _EntityLogRow = _EntityLogRow + " AND MinTransAmount = " + x;
             field += ", MinTransAmount";
             fieldval = fieldval + ", MinTransAmount = " + x;
             val = val + ", " + x;
 
             x = Utils.valNull(item.MaxTransAmount.ToString(), true);
-            _EntityLogRow = _EntityLogRow + "<br/>MaxTransAmount: " + x;
+            _EntityLogRow = _EntityLogRow + " AND MaxTransAmount = " + x;
             field += ", MaxTransAmount";
             fieldval = fieldval + ", MaxTransAmount = " + x;
             val = val + ", " + x;
@@ -181,7 +181,7 @@ namespace ErpWeb.Services.Models
             fieldval = fieldval + ", CustomerBankAccountFK = " + x;
 
             x = Utils.valNull(item.IsAggregatorCharge.ToString(CultureInfo.InvariantCulture), true);
-            _EntityLogRow = _EntityLogRow + "<br/>IsAggregatorCharge: " + x;
+            _EntityLogRow = _EntityLogRow + " AND IsAggregatorCharge = " + x;
             val = val + ", " + x;
             field += ", IsAggregatorCharge";
             fieldval = fieldval + ", IsAggregatorCharge = " + x;

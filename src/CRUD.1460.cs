@@ -42,12 +42,12 @@ namespace ErpWeb.Services.Models
 			await BusinessLogic.ValidateBeforePost(attachment, Utils.CrudAction.Create);
 			string sets = "", columns = "", value = "", values = "", keys = "";
 			value = valNull(attachment.NotifyFK.ToString(CultureInfo.InvariantCulture), true);
-			keys += ",@NotifyFK=" + value;
+			keys += " AND NotifyFK=" + value;
 			columns += ", NotifyFK";
 			values += ", " + value;
 			sets += ", [NotifyFK]=" + value;
 			value = valNull(attachment.Filename);
-			keys += ",@Filename=" + value;
+			keys += " AND Filename=" + value;
 			columns += ", Filename";
 			values += ", " + value;
 			sets += ", [Filename]=" + value;

@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
             SetValue += ", " + SetItem;
             SetColumn += ", UpdatedBy";
             SetData += ", UpdatedBy = " + SetItem;
-            SetItem = "";
+            SetItem = "null";
             SetValue += ", " + SetItem;
             SetColumn += ", AdUserFK";
             SetData += ", AdUserFK = " + SetItem;

@@ -180,7 +180,7 @@ namespace ErpWeb.Services.Models
         
         public static async Task<List<NoncorporateLocation>>NoncorporateLocation(int Entry)
         {
-            SqlDataReader DR = await V("SELECT * FROM NoncorporateLocation WHERE _EntryID=" + Entry.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader DR = await V("SELECT * FROM NoncorporateLocation WHERE EntryID=" + Entry.ToString(CultureInfo.InvariantCulture));
             return DTO.NoncorporateLocation(DR);
         }
 
