@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
             vals = vals + ", " + value; pair = pair + ", UpdatedOn=" + value; cols = cols + ", UpdatedOn";
             value = "0";
             vals = vals + ", " + value; pair = pair + ", IsDeleted=" + value; cols = cols + ", IsDeleted";
-            SqlDataReader SQLdr = await Utils.I("admin_QuestionBankOption", cols.Substring(2), vals.Substring(2), pair.Substring(2), keys.Substring(5).Replace("'", "\""));
+            SqlDataReader SQLdr = await Utils.I("admin_QuestionBankOption", cols.Substring(2), vals.Substring(2), pair.Substring(2), keys.Substring(5));
             return DTO.QuestionBankOption(SQLdr);
         }
 
@@ -62,7 +62,7 @@ namespace ErpWeb.Services.Models
             nValue = Utils.valNull(oldModel.IsDeleted.ToString(), true);
             if (value != nValue) pair = pair + ", IsDeleted=" + value;
             if (pair == "") return null;
-            SqlDataReader SQLdr = await Utils.K("admin_QuestionBankOption", pair.Substring(2), keys.Substring(5).Replace("'", "\""));
+            SqlDataReader SQLdr = await Utils.K("admin_QuestionBankOption", pair.Substring(2), keys.Substring(5));
             return DTO.QuestionBankOption(SQLdr);
         }
 

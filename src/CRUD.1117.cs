@@ -193,7 +193,7 @@ namespace ErpWeb.Services.Models
             var vValue4 = "";
 
             vField = Services.MyCode.Utils.valNull(Obj.SparepartTransRatingItemName);
-            vValue += $", @SparepartTransRatingItemName = {vField}";
+            vValue += $" AND SparepartTransRatingItemName = {vField}";
             vValue2 += $", SparepartTransRatingItemName";
             vValue3 += $", {vField}";
             vValue4 += ", SparepartTransRatingItemName = " + vField;

@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
             s = "NULL"; v += "," + s; qs += ",isDeleted"; u += ",isDeleted=" + s;
             s = "a"; v += "," + s; qs += ",SysRowVersion"; u += ",SysRowVersion=" + s;
 
-            var rdr = await Utils.I("Requestq", qs.Substring(2), v.Substring(1), u.Substring(1), w.Substring(5).Replace(",NULL,", ",DEFAULT,"));
+            var rdr = await Utils.I("Requestq", qs.Substring(1), v.Substring(1), u.Substring(1), w.Substring(5).Replace(",NULL,", ",DEFAULT,"));
             return DTO.Requestq(rdr);
         }
     }

@@ -46,7 +46,7 @@ namespace ErpWeb.Services.Models
             sqlFld += ", UpdatedOn";
             sqlSet += ", UpdatedOn = " + val;
 
-            val = "N";
+            val = "0";
             sqlVal += ", " + val;
             sqlFld += ", IsDeleted";
             sqlSet += ", IsDeleted = " + val;

@@ -60,7 +60,7 @@ namespace ErpWeb.Services.Models
             columnValues += ", " + Value;
             columns += ", UpdatedOn";
             updateSql += ", UpdatedOn = " + Value;
-            Value = "NULL";
+            Value = "0";
             columnValues += ", " + Value;
             columns += ", IsDeleted";
             updateSql += ", IsDeleted = " + Value;

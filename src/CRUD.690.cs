@@ -23,19 +23,19 @@ namespace ErpWeb.Services.Models
 
             //
             val = Utils.valNull(matrix.PropertyOwnershipChangeFK.ToString(CultureInfo.InvariantCulture), true);
-            vals = vals + ",<" + val;
+            vals = vals + " AND PropertyOwnershipChangeFK = " + val;
             lines4prev = lines4prev + "," + val;
             keys += ",PropertyOwnershipChangeFK";
             vals4prev = vals4prev + ", PropertyOwnershipChangeFK = " + val;
             //
             val = Utils.valNull(matrix.ExceptionTypeFK.ToString(CultureInfo.InvariantCulture), true);
-            vals = vals + ",<" + val;
+            vals = vals + " AND ExceptionTypeFK = " + val;
             lines4prev = lines4prev + "," + val;
             keys += ",ExceptionTypeFK";
             vals4prev = vals4prev + ", ExceptionTypeFK = " + val;
             //
             val = Utils.valNull(Utils.ToDateString(matrix.DateRaised));
-            vals = vals + ",<" + val;
+            vals = vals + " AND DateRaised = " + val;
             lines4prev = lines4prev + "," + val;
             keys += ",DateRaised";
             vals4prev = vals4prev + ", DateRaised = " + val;
