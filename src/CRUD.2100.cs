@@ -74,7 +74,7 @@ namespace ErpWeb.Services.Models
             FR = FR + ", " + FQ;
             FO += ", IsDeleted=" + FQ;
 
-            SqlDataReader FG = await Utils.I("TaxRate", FP.Substring(2), FR.Substring(2), FO.Substring(2), FS.Substring(5).Replace(" AND ", " WHERE "));
+            SqlDataReader FG = await Utils.I("TaxRate", FP.Substring(2), FR.Substring(2), FO.Substring(2), FS.Substring(5));
 
             return DTO.TaxRate(FG);
         }

@@ -136,13 +136,13 @@ namespace ErpWeb.Services.Models
             var ML = "";
 
             FL = MyCode.Utils.valNull(StaffIssueProgress.StaffIssueAssignmentFK.ToString(CultureInfo.InvariantCulture),true);
-            ML = ML + " , " + FL;
+            ML = ML + " AND [StaffIssueAssignmentFK] = " + FL;
             VL = VL + ", " + FL;
             Fields += " , [StaffIssueAssignmentFK]";
             VALUES = VALUES + ", [StaffIssueAssignmentFK] = " + FL;
 
             FL = MyCode.Utils.valNull(StaffIssueProgress.ActionCount.ToString() ,true);
-            ML = ML + " , " + FL;
+            ML = ML + " AND [ActionCount] = " + FL;
             VL = VL + ", " + FL;
             Fields += " , [ActionCount]";
             VALUES = VALUES + ", [ActionCount] = " + FL;
