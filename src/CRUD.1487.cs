@@ -109,12 +109,12 @@ namespace ErpWeb.Services.Models
             string str5 = "";
             int vehicleTestFk = obj.VehicleTestFK;
             string Value1 = Utils.valNull(vehicleTestFk.ToString(CultureInfo.InvariantCulture), true);
-            str2 = str2 + ", " + Value1;
+            str2 = str2 + " AND VehicleTestFK=" + Value1;
             str4 = str4 + ", " + Value1;
             str1 += ", VehicleTestFK";
             str5 = str5 + ", VehicleTestFK=" + Value1;
             string Value2 = Utils.valNull(obj.Filename);
-            str2 = str2 + ", " + Value2;
+            str2 = str2 + " AND Filename=" + Value2;
             str4 = str4 + ", " + Value2;
             str1 += ", Filename";
             str5 = str5 + ", Filename=" + Value2;
@@ -142,11 +142,11 @@ namespace ErpWeb.Services.Models
             str4 = str4 + ", " + Value8;
             str1 += ", CreatedOn";
             str5 = str5 + ", CreatedOn=" + Value8;
-            string b1 = "";
+            string b1 = "null";
             str4 = str4 + ", " + b1;
             str1 += ", UpdatedBy";
             str5 = str5 + ", UpdatedBy=" + b1;
-            string b2 = "";
+            string b2 = "null";
             str4 = str4 + ", " + b2;
             str1 += ", UpdatedOn";
             str5 = str5 + ", UpdatedOn=" + b2;

@@ -53,7 +53,7 @@ namespace ErpWeb.Services.Models
 		public static async Task<List<WhtRemittance>> WhtRemittance(int ID)
 		{
             SqlDataReader Sdr = await V(
-            string.Format(CultureInfo.InvariantCulture, "select * from ErpWhtRemittance where ID={0}", ID));
+            string.Format(CultureInfo.InvariantCulture, "select * from ErpWhtRemittance where EntryID={0}", ID));
             return DTO.WhtRemittance (Sdr);
 		}
 

@@ -25,13 +25,13 @@ namespace ErpWeb.Services.Models
 
 
             New = Utils.valNull(X.VesselRegisterAppnFK.ToString(CultureInfo.InvariantCulture), true);
-            queryStringValues = queryStringValues + "&=" + New;
+            queryStringValues = queryStringValues + " AND [VesselRegisterAppnFK]=" + New;
             Val = Val + "," + New;
             Col += ",[VesselRegisterAppnFK]";
             colValues = colValues + ",[VesselRegisterAppnFK]=" + New;
 
             New = Utils.valNull(X.Filename);
-            queryStringValues = queryStringValues + "&=" + New;
+            queryStringValues = queryStringValues + " AND [Filename]=" + New;
             Val = Val + "," + New;
             Col += ",[Filename]";
             colValues = colValues + ",[Filename]=" + New;
@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
             Col += ",[UpdatedOn]";
             colValues = colValues + ",[UpdatedOn]=" + New;
 
-            New = "NULL";
+            New = "0";
             Val = Val + "," + New;
             Col += ",[IsDeleted]";
             colValues = colValues + ",[IsDeleted]=" + New;

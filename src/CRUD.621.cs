@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models {
         {
             string filters = @" AND [EntryID] = " + EntryID.ToString(CultureInfo.InvariantCulture);
 
-            var data = await Utils.V(filters);
+            var data = await Utils.V("SELECT * FROM tbWsRmtBankEnquiryOut WHERE 1=1" + filters);
             return DTO.WsRmtBankEnquiryOut(data);
         }
 

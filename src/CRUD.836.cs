@@ -84,37 +84,37 @@ namespace ErpWeb.Services.Models
             var remark = $"";
 
             var ChannelCodeName = Utils.valNull(model.ChannelCodeName);
-            keyRemark = $"{keyRemark}{"ChannelCodeName: "}{ChannelCodeName}";
+            keyRemark = $"{keyRemark}{" AND ChannelCodeName = "}{ChannelCodeName}";
             variablesNames = $"{variablesNames}{", "}{"ChannelCodeName"}";
             variablesValues = $"{variablesValues}{", "}{ChannelCodeName}";
-            remark = $"{remark}{", "}{"ChannelCodeName: "}{ChannelCodeName}";
+            remark = $"{remark}{", "}{"ChannelCodeName = "}{ChannelCodeName}";
             var ChannelCodeValue = Utils.valNull(model.ChannelCodeValue);
             variablesNames = $"{variablesNames}{", "}{"ChannelCodeValue"}";
             variablesValues = $"{variablesValues}{", "}{ChannelCodeValue}";
-            remark = $"{remark}{", "}{"ChannelCodeValue: "}{ChannelCodeValue}";
+            remark = $"{remark}{", "}{"ChannelCodeValue = "}{ChannelCodeValue}";
             var CreatedBy = Utils.valNull(model.CreatedBy.ToString(), true);
             variablesNames = $"{variablesNames}{", "}{"CreatedBy"}";
             variablesValues = $"{variablesValues}{", "}{CreatedBy}";
-            remark = $"{remark}{", "}{"CreatedBy: "}{CreatedBy}";
+            remark = $"{remark}{", "}{"CreatedBy = "}{CreatedBy}";
             var CreatedOn = Utils.valNull(Utils.ToDateString(model.CreatedOn));
             variablesNames = $"{variablesNames}{", "}{"CreatedOn"}";
             variablesValues = $"{variablesValues}{", "}{CreatedOn}";
-            remark = $"{remark}{", "}{"CreatedOn: "}{CreatedOn}";
+            remark = $"{remark}{", "}{"CreatedOn = "}{CreatedOn}";
             var UpdatedBy = "null";
             variablesNames = $"{variablesNames}{", "}{"UpdatedBy"}";
             variablesValues = $"{variablesValues}{", "}{UpdatedBy}";
-            remark = $"{remark}{", "}{"UpdatedBy: "}{UpdatedBy}";
+            remark = $"{remark}{", "}{"UpdatedBy = "}{UpdatedBy}";
             var UpdatedOn = "null";
             variablesNames = $"{variablesNames}{", "}{"UpdatedOn"}";
             variablesValues = $"{variablesValues}{", "}{UpdatedOn}";
-            remark = $"{remark}{", "}{"UpdatedOn: "}{UpdatedOn}";
+            remark = $"{remark}{", "}{"UpdatedOn = "}{UpdatedOn}";
             var isDeleted = "0";
             variablesNames = $"{variablesNames}{", "}{"IsDeleted"}";
             variablesValues = $"{variablesValues}{", "}{isDeleted}";
-            remark = $"{remark}{", "}{"IsDeleted: "}{isDeleted}";
+            remark = $"{remark}{", "}{"IsDeleted = "}{isDeleted}";
 
             var result = await Utils.I("WsSynenexChannelCode", variablesNames.Substring(2), variablesValues.Substring(2),
-                remark.Substring(2), keyRemark.Substring(5).Replace("\'", "")
+                remark.Substring(2), keyRemark.Substring(5)
                  );
             var lst = DTO.WsSynenexChannelCode(result);
             return lst;
