@@ -223,7 +223,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<JobProfessionalFees>> JobProfessionalFees(string q = "", int pageSize = 25, int page = 1)
         {
-            var reader = await Utils.V(Models.JobProfessionalFees.ALL(q, pageSize, page));
+            var reader = await Utils.V(Models.JobProfessionalFees.ALL(q, page, pageSize));
             return DTO.JobProfessionalFees(reader);
         }
 
