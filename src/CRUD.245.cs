@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<DiagnosisTreatment>> DiagnosisTreatment(int EntryID)
         {
-            SqlDataReader ri = await Utils.V($@" [HMIS].ALL .[DiagnosisTreatment] where {Columns.EntryID} = {EntryID}");
+            SqlDataReader ri = await Utils.V($@"SELECT * FROM [HMIS].[DiagnosisTreatment] where {Columns.EntryID} = {EntryID}");
             return DTO.DiagnosisTreatment(ri);
         }
         public static async Task<List<DiagnosisTreatment>> DiagnosisTreatment()
@@ -32,7 +32,7 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception("مقدار فیلتر2 معتبر نمی باشد!");
             }
-            SqlDataReader ri = await Utils.V($@" [HMIS].ALL .[DiagnosisTreatment] where {Columns.DiagnosisFK} = {FromDate} and {Columns.DrugCategoryFK} = {ToDate}");
+            SqlDataReader ri = await Utils.V($@"SELECT * FROM [HMIS].[DiagnosisTreatment] where {Columns.DiagnosisFK} = {FromDate} and {Columns.DrugCategoryFK} = {ToDate}");
             return DTO.DiagnosisTreatment(ri);
         }
         public static async Task<List<DiagnosisTreatment>> Post(DiagnosisTreatment DiagnosisTreatment)

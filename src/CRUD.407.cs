@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
         // Get a list of BillingEntryDetail_tbl With FK
         public static async Task<List<BilledVehicleItemSchedule>> BilledVehicleItemSchedule(int FK)
         {
-            var dr = await Utils.V("[GET].BilledVehicleItemSchedule where BilledVehicleFK=" + FK.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            var dr = await Utils.V("SELECT * FROM BilledVehicleItemSchedule where BilledVehicleFK=" + FK.ToString(System.Globalization.CultureInfo.InvariantCulture));
 
             return DTO.BilledVehicleItemSchedule(dr);
         }

@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<DrivingLicenseAppnAttachmentType>> DrivingLicenseAppnAttachmentType(int EntryID)
         {
-            var R = await Utils.V("DS [DrivingLicenseAppnAttachmentType_View] EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture));
+            var R = await Utils.V("SELECT * FROM DrivingLicenseAppnAttachmentType WHERE EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.DrivingLicenseAppnAttachmentType(R);
         }
         public static async Task<List<DrivingLicenseAppnAttachmentType>> DrivingLicenseAppnAttachmentType(string DrivingLicenseAppnAttachmentTypeName)
