@@ -125,12 +125,12 @@ namespace ErpWeb.Services.Models
             Updates = Updates + ", CreatedOn=" + ReportBaseName;
 
             Cols = Cols + ", CreatedTerminal";
-            ReportBaseName = "undefined";
+            ReportBaseName = "null";
             Vals = Vals + ", " + ReportBaseName;
             Updates = Updates + ", CreatedTerminal=" + ReportBaseName;
 
             Cols = Cols + ", SessionID";
-            ReportBaseName = "undefined";
+            ReportBaseName = "null";
             Vals = Vals + ", " + ReportBaseName;
             Updates = Updates + ", SessionID=" + ReportBaseName;
 

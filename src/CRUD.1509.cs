@@ -101,100 +101,100 @@ and pkUserAccountID={clean.CreatedBy.Value} and fkConfigurationOptionKeyID={1} a
             string where1 = Utils.valNull(r.EmployeeFK.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             where2 += $", {where1}";
             where += $", employeeFK";
-            col += $" and personAdvanceSearch.employeeFK={where1}";
-            vls += $", employee.employeeFK={where1}";
+            col += $" and employeeFK={where1}";
+            vls += $", employeeFK={where1}";
             //-
             where1 = Utils.valNull(r.AddressCountryFK.ToString(), true);
             where2 += $", {where1}";
             where += $", addressCountryFK";
-            vls += $", employee.addressCountryFK={where1}";
+            vls += $", addressCountryFK={where1}";
             //-
             where1 = Utils.valNull(r.AddressStateFK.ToString(), true);
             where2 += $", {where1}";
             where += $", addressStateFK";
-            vls += $", employee.addressStateFK={where1}";
+            vls += $", addressStateFK={where1}";
             //-
             where1 = Utils.valNull(r.AddressTownFK.ToString(), true);
             where2 += $", {where1}";
             where += $", addressTownFK";
-            vls += $", employee.addressTownFK={where1}";
+            vls += $", addressTownFK={where1}";
             //-
             where1 = Utils.valNull(r.AddressStreetFK.ToString(), true);
             where2 += $", {where1}";
             where += $", addressStreetFK";
-            vls += $", employee.addressStreetFK={where1}";
+            vls += $", addressStreetFK={where1}";
             //-
             where1 = Utils.valNull(r.AddressBuildingFK.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             where2 += $", {where1}";
             where += $", addressBuildingFK";
-            col += $" and personAdvanceSearch.addressBuildingFK={where1}";
-            vls += $", employee.addressBuildingFK={where1}";
+            col += $" and addressBuildingFK={where1}";
+            vls += $", addressBuildingFK={where1}";
             //-
             where1 = Utils.valNull(r.AddressLine1);
             where2 += $", {where1}";
             where += $", addressLine1";
-            col += $" and personAdvanceSearch.addressLine1={where1}";
-            vls += $", employee.addressLine1={where1}";
+            col += $" and addressLine1={where1}";
+            vls += $", addressLine1={where1}";
             //-
             where1 = Utils.valNull(r.AddressLine2);
             where2 += $", {where1}";
             where += $", addressLine2";
-            vls += $", employee.addressLine2={where1}";
+            vls += $", addressLine2={where1}";
             //-
             where1 = Utils.valNull(r.AddressTypesFK.ToString(), true);
             where2 += $", {where1}";
             where += $", addressTypesFK";
-            vls += $", employee.addressTypesFK={where1}";
+            vls += $", addressTypesFK={where1}";
             //
             where1 = Utils.valNull(r.IsActive.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             where2 += $", {where1}";
             where += $", isActive";
-            vls += $", employee.isActive={where1}";
+            vls += $", isActive={where1}";
             //-
             where1 = Utils.valNull(r.IsPrimary.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             where2 += $", {where1}";
             where += $", isPrimary";
-            vls += $", employee.isPrimary={where1}";
+            vls += $", isPrimary={where1}";
             //-
             where1 = Utils.valNull(r.IsBilling.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             where2 += $", {where1}";
             where += $", isBilling";
-            vls += $", employee.isBilling={where1}";
+            vls += $", isBilling={where1}";
             //-
             where1 = Utils.valNull(r.IsShipping.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             where2 += $", {where1}";
             where += $", isShipping";
-            vls += $", employee.isShipping={where1}";
+            vls += $", isShipping={where1}";
             //-
             where1 = Utils.valNull(r.Notes);
             where2 += $", {where1}";
             where += $", notes";
-            vls += $", employee.notes={where1}";
+            vls += $", notes={where1}";
             //
             where1 = Utils.valNull(r.CreatedBy.ToString(), true);
             where2 += $", {where1}";
             where += $", createdBy";
-            vls += $", employee.createdBy={where1}";
+            vls += $", createdBy={where1}";
             //-
             where1 = Utils.valNull(r.CreatedOn.ToDateString());
             where2 += $", {where1}";
             where += $", createdOn";
-            vls += $", employee.createdOn={where1}";
+            vls += $", createdOn={where1}";
             //-
             where1 = "null";
             where2 += $", {where1}";
             where += $", updatedBy";
-            vls += $", employee.updatedBy={where1}";
+            vls += $", updatedBy={where1}";
             //-
             where1 = "null";
             where2 += $", {where1}";
             where += $", updatedOn";
-            vls += $", employee.updatedOn={where1}";
+            vls += $", updatedOn={where1}";
             //
             where1 = "0";
             where2 += $", {where1}";
             where += $", syscomputer";
-            vls += $", employee.syscomputer={where1}";
+            vls += $", syscomputer={where1}";
 
             var insertSQL= await Utils.I("tbAddressBookEmployee",
                 where.Substring(2), where2.Substring(2), vls.Substring(2), col.Substring(5)
