@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
 
             pc = "0"; vals += $",{pc}"; cols += ",IsDeleted"; pv += $",IsDeleted={pc}";
 
-            var dr = await Utils.I("tbStaffActivityType", cols.Substring(1), vals.Substring(2), pv.Substring(2), keys.Substring(5).Replace(",SysRowVersion", ""));
+            var dr = await Utils.I("tbStaffActivityType", cols.Substring(1), vals.Substring(1), pv.Substring(1), keys.Substring(5).Replace(",SysRowVersion", ""));
 
             return DTO.StaffActivityType(dr);
         }

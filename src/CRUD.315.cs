@@ -77,21 +77,21 @@ namespace ErpWeb.Services.Models
 				}
 				//UpdatedBy
 				{
-					sqlValue = "All";
+					sqlValue = "null";
 					Columns += Delimiter + " [UpdatedBy]";
 					Values += Delimiter + " " + sqlValue;
 					qCol += Delimiter + " [UpdatedBy] = " + sqlValue;
 				}
 				//UpdatedOn
 				{
-					sqlValue = "All";
+					sqlValue = "null";
 					Columns += Delimiter + " [UpdatedOn]";
 					Values += Delimiter + " " + sqlValue;
 					qCol += Delimiter + " [UpdatedOn] = " + sqlValue;
 				}
 				//IsDeleted
 				{
-					sqlValue = @"Active";
+					sqlValue = @"0";
 					Columns += Delimiter + " [IsDeleted]";
 					Values += Delimiter + " " + sqlValue;
 					qCol += Delimiter + " [IsDeleted] = " + sqlValue;
