@@ -146,7 +146,7 @@ t+=" AND [EntryID]="+v;
 
         public static async Task<List<PlotAttachmentType>> PlotAttachmentType(int entryID)
        {
-           SqlDataReader x1 = await MyCode.Utils.V(ErpWeb.Services.Models.PlotAttachmentType.ALL("", 1, 25));
+           SqlDataReader x1 = await MyCode.Utils.V("SELECT * FROM PlotAttachmentType WHERE EntryID = @EntryID", new SqlParameter("@EntryID", entryID));
            return DTO.PlotAttachmentType(x1);
        }
 
