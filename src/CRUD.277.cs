@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
 
             var oldEntry = await ValidateTimebeforePost(editedEntry);
 
-            pv = Utils.valNull(editedEntry.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture), true); cols += $",EntryID={pv}";
+            pv = Utils.valNull(editedEntry.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture), true); cols += $" AND EntryID={pv}";
 
 
             pc = Utils.valNull(editedEntry.StaffActivityTypeName);
@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
                 return null;
             }
 
-            var dr = await Utils.K("EntryID,StaffActivityTypeName,CreatedBy,CreatedOn,UpdatedBy,UpdatedOn,IsDeleted,SysRowVersion", diff.Substring(2), cols.Substring(5).Replace(",SysRowVersion", ""));
+            var dr = await Utils.K("tbStaffActivityType", diff.Substring(1), cols.Substring(5).Replace(",SysRowVersion", ""));
 
             return DTO.StaffActivityType(dr);
 
@@ -135,8 +135,8 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(pv))
                 pv = "null";
 
-            cols += $",EntryID={pv}";
-            var dr = await Utils.M("EntryID,StaffActivityTypeName,CreatedBy,CreatedOn,UpdatedBy,UpdatedOn,IsDeleted,SysRowVersion", cols.Substring(5).Replace(",SysRowVersion", ""));
+            cols += $" AND EntryID={pv}";
+            var dr = await Utils.M("tbStaffActivityType", cols.Substring(5).Replace(",SysRowVersion", ""));
 
             return dr;
         }

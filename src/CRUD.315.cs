@@ -164,7 +164,7 @@ namespace ErpWeb.Services.Models
 				}
 				else
 				{
-					SqlDataReader objdr = await Utils.K(@"[sc_CRUD_JudicialCourt_Update]", Values.Substring(2), Query.Substring(5).Replace(@"""", @"'"));
+					SqlDataReader objdr = await Utils.K(@"[sc_CRUD_JudicialCourt_Insert]", Values.Substring(2), Query.Substring(5).Replace(@"""", @"'"));
 					return DTO.JudicialCourt(objdr);
 				}
 			}
@@ -188,7 +188,7 @@ namespace ErpWeb.Services.Models
 				sqlValue = objvm.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture);
 				if (string.IsNullOrEmpty(sqlValue)) sqlValue = @"NULL";
 				Query += Delimiter + " EntryID = " + sqlValue;
-				return await Utils.M(@"[sc_CRUD_JudicialCourt_Delete]", Query.Substring(5).Replace(@"""", @"'"));
+				return await Utils.M(@"[sc_CRUD_JudicialCourt_Insert]", Query.Substring(5).Replace(@"""", @"'"));
 			}
 			catch (Exception ex)
 			{
