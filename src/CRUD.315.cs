@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
 				//EntryID
 				{
 					sqlValue = Utils.valNull(objvm.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
-					Query += Delimiter + " EntryID = " + sqlValue;
+					Query += " AND EntryID = " + sqlValue;
 				}
 				//CourtName
 				{
@@ -187,7 +187,7 @@ namespace ErpWeb.Services.Models
 
 				sqlValue = objvm.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture);
 				if (string.IsNullOrEmpty(sqlValue)) sqlValue = @"NULL";
-				Query += Delimiter + " EntryID = " + sqlValue;
+				Query += " AND EntryID = " + sqlValue;
 				return await Utils.M(@"[sc_CRUD_JudicialCourt_Insert]", Query.Substring(5).Replace(@"""", @"'"));
 			}
 			catch (Exception ex)
