@@ -36,7 +36,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<ApplicationSubmittedProcessingException>> ApplicationSubmittedProcessingException(int ApplicationSubmittedProcessingExceptionID)
         {
-            SqlDataReader dr = await Utils.V(Models.ApplicationSubmittedProcessingException.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V("SELECT * FROM tbApplicationSubmittedProcessingException WHERE EntryID = @EntryID", new SqlParameter("@EntryID", ApplicationSubmittedProcessingExceptionID));
             List<ApplicationSubmittedProcessingException> thisList = DTO.ApplicationSubmittedProcessingException(dr);
 
             return thisList;

@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
             BillDeliveryType prev_BillDeliveryType = await GetPrevious(BillDeliveryType);
 
             val = Utils.valNull(BillDeliveryType.EntryID.ToString(CultureInfo.InvariantCulture), true);
-            log_val = log_val + "; " + "EntryID" + ": " + val;
+            log_val = log_val + " AND " + "EntryID" + " = " + val;
 
 
             val = Utils.valNull(BillDeliveryType.BillDeliveryTypeName);
@@ -143,7 +143,7 @@ namespace ErpWeb.Services.Models
             BillDeliveryType prev_BillDeliveryType = await GetPrevious(BillDeliveryType);
             val = BillDeliveryType.EntryID.ToString(CultureInfo.InvariantCulture);
             if (String.IsNullOrEmpty(val)) val = "NULL";
-            col = col + "; " + "EntryID" + ": " + val;
+            col = col + " AND " + "EntryID" + " = " + val;
             int result = await Utils.M("BillDeliveryType", col.Substring(5).Replace(Environment.NewLine, ""));
             return result;
         }

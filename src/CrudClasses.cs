@@ -100,33 +100,33 @@ namespace ErpWeb.Services.Models
 
             DetentionRequest OldDetentionRequest = await CheckDetentionRequestConcurrency(DetentionRequest);
             field = Utils.valNull(DetentionRequest.EntryID.ToString(CultureInfo.InvariantCulture), true);
-            queryValues = queryValues + " and a.\"entryID\"=" + field;
+            queryValues = queryValues + " and \"entryID\"=" + field;
 
             //*** Start logic to see which field is different
             //**** this is the field with the parent key
             field = Utils.valNull(DetentionRequest.CaseSuspectFK.ToString(CultureInfo.InvariantCulture), true);
             oldField = Utils.valNull(OldDetentionRequest.CaseSuspectFK.ToString(CultureInfo.InvariantCulture), true);
-            if (field != oldField) queryFields = queryFields + ",caseSuspectFK:" + field;
+            if (field != oldField) queryFields = queryFields + ",caseSuspectFK=" + field;
 
             field = Utils.valNull(DetentionRequest.RequestedDuration.ToString(CultureInfo.InvariantCulture), true);
             oldField = Utils.valNull(OldDetentionRequest.RequestedDuration.ToString(CultureInfo.InvariantCulture), true);
-            if (field != oldField) queryFields = queryFields + ",requestedDuration:" + field;
+            if (field != oldField) queryFields = queryFields + ",requestedDuration=" + field;
 
             field = Utils.valNull(DetentionRequest.DetentionReason);
             oldField = Utils.valNull(OldDetentionRequest.DetentionReason);
-            if (field != oldField) queryFields = queryFields + ",detentionReason:" + field;
+            if (field != oldField) queryFields = queryFields + ",detentionReason=" + field;
 
             field = Utils.valNull(DetentionRequest.UpdatedBy.ToString(), true);
             oldField = Utils.valNull(OldDetentionRequest.UpdatedBy.ToString(), true);
-            if (field != oldField) queryFields = queryFields + ",updatedBy:" + field;
+            if (field != oldField) queryFields = queryFields + ",updatedBy=" + field;
 
             field = Utils.valNull(Utils.ToDateString(DetentionRequest.UpdatedOn));
             oldField = Utils.valNull(Utils.ToDateString(OldDetentionRequest.UpdatedOn));
-            if (field != oldField) queryFields = queryFields + ",updatedOn:" + field;
+            if (field != oldField) queryFields = queryFields + ",updatedOn=" + field;
 
             field = Utils.valNull(DetentionRequest.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             oldField = Utils.valNull(OldDetentionRequest.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
-            if (field != oldField) queryFields = queryFields + ",isDeleted:" + field;
+            if (field != oldField) queryFields = queryFields + ",isDeleted=" + field;
 
             //*** End logic to see which field is different
 
@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
                 return null;
             else
             {
-                SqlDataReader sqlDataReader = await Utils.K("detentionRequest", queryFields.Substring(2), queryValues.Substring(5).Replace("NV.X2.BC.X", "\""));
+                SqlDataReader sqlDataReader = await Utils.K("detentionRequest", queryFields.Substring(1), queryValues.Substring(5).Replace("NV.X2.BC.X", "\""));
                 return DTO.DetentionRequest(sqlDataReader);
             }
         }
@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
 
             field = DetentionRequest.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(field)) field = "null";
-            queryValues = queryValues + " and a.\"entryID\"=" + field;
+            queryValues = queryValues + " and \"entryID\"=" + field;
             return await Utils.M("detentionRequest", queryValues.Substring(5).Replace("NV.X2.BC.X", "\""));
         }
 
