@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models {
             PPC += " AND GoodsReceivedNotesFK = " + WDF;
             SDQ += ", " + WDF;
             BDD += "GoodsReceivedNotesFK,";
-            sdq += "GoodsReceivedNotesFK," + WDF;
+            sdq += ", " + "GoodsReceivedNotesFK" + "=" + WDF;
             WDF = Utils.valNull(Arguments.Filename);
             PPC += " AND Filename = " + WDF;
             SDQ += ", " + WDF;
