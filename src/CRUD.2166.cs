@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
                 IdentityValue = "0";
             }
 
-            vs += ",GETDATE(),d.EntryID," + IdentityValue + "";
+            vs += " AND [EntryID] = " + IdentityValue + "";
 
             return await Utils.M("tbVehicleOvernightParkingFeeAttachment", vs.Substring(5).Replace("[EntryID],", ""));
         }
