@@ -100,17 +100,17 @@ namespace ErpWeb.Services.Models
 
                 #region Action by
                 FVal = Utils.valNull(t.FilingTypeName);
-                LogSql = LogSql + @"/ FilingAttachmentTypeName: " + FVal;
+                LogSql = LogSql + @" AND FilingTypeName = " + FVal;
                 OpsOn = OpsOn + @",FilingTypeName = " + FVal;
-                OpsOnFld += ", FilingAttachmentTypeName";
+                OpsOnFld += ", FilingTypeName";
                 OpsVal = OpsVal + @"," + FVal;
                 // Created By
                 FVal = Utils.valNull(t.CreatedBy.ToString(), true);
-                OpsOn = OpsOn + @",CreatedBy" + FVal;
+                OpsOn = OpsOn + @",CreatedBy = " + FVal;
                 OpsOnFld += ", CreatedBy";
                 OpsVal = OpsVal + @"," + FVal;
                 FVal = Utils.valNull(Utils.ToDateString(t.CreatedOn));
-                OpsOn = OpsOn + @",CreatedOn" + FVal;
+                OpsOn = OpsOn + @",CreatedOn = " + FVal;
                 OpsOnFld += ", CreatedOn";
                 OpsVal = OpsVal + @"," + FVal;
                 // Updated By
@@ -155,7 +155,7 @@ namespace ErpWeb.Services.Models
 
                 #region Action by
                 FVal = Utils.valNull(t.EntryID.ToString(CultureInfo.InvariantCulture), true);
-                LogSql = LogSql + @"/ EntryID: " + FVal;
+                LogSql = LogSql + @" AND EntryID = " + FVal;
                 FVal = Utils.valNull(t.FilingTypeName);
                 StVal = Utils.valNull(oldData.FilingTypeName);
                 if (FVal != StVal) OpsEdit = OpsEdit + @",FilingTypeName = " + FVal;
@@ -203,7 +203,7 @@ namespace ErpWeb.Services.Models
                 #region Action by
                 EntryID = t.EntryID.ToString(CultureInfo.InvariantCulture);
                 if (string.IsNullOrEmpty(EntryID)) EntryID = "null";
-                LogSql = LogSql + @"/ EntryID: " + EntryID;
+                LogSql = LogSql + @" AND EntryID = " + EntryID;
                 #endregion Action by
 
                 #region Add log
