@@ -26,12 +26,12 @@ namespace ErpWeb.Services.Models
             string sqlCommaColumns = "", sqlCommaColumnsEqual = "", s = "", sqlCommaOnEntity = "", sqlCommaColumnsNew = "";
             s = Utils.valNull(r.SupportKbFK.ToString(CultureInfo.InvariantCulture), true);
             sqlCommaColumns += ",SupportKbFK";
-            sqlCommaColumnsEqual += ",=," + s;
+            sqlCommaColumnsEqual += " AND SupportKbFK = " + s;
             sqlCommaOnEntity += "," + s;
             sqlCommaColumnsNew += " SupportKbFK = " + s;
             s = Utils.valNull(r.Filename);
             sqlCommaColumns += ",Filename";
-            sqlCommaColumnsEqual += ",=," + s;
+            sqlCommaColumnsEqual += " AND Filename = " + s;
             sqlCommaOnEntity += "," + s;
             sqlCommaColumnsNew += ",Filename = " + s;
             s = Utils.valNull(r.FileSize.ToString(), true);
@@ -71,10 +71,10 @@ namespace ErpWeb.Services.Models
             sqlCommaOnEntity += "," + s;
             sqlCommaColumnsNew += ",SessionID = " + s;
 
-            List<SupportKbAttachment> o = DTO.SupportKbAttachment(await Utils.I("SupportKbAttachment_IUD",
+            List<SupportKbAttachment> o = DTO.SupportKbAttachment(await Utils.I("SupportKbAttachment",
             sqlCommaColumns.Substring(1),
             sqlCommaOnEntity.Substring(1),
-            sqlCommaColumnsNew.Substring(2),
+            sqlCommaColumnsNew.Substring(1),
             sqlCommaColumnsEqual.Substring(5).Replace(",", ",=,")));
             return o;
         }
