@@ -20,9 +20,9 @@ namespace ErpWeb.Services.Models
 
             entryID = criteria.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(entryID)) entryID = "null";
-            result += "[# /]" + entryID;
+            result += " AND EntryID = " + entryID;
 
-            var n = await Utils.M("SchoolAppraisal_deleteAppraisalCriteria", result.Substring(5).Replace("# ", "[/]"));
+            var n = await Utils.M("AppraisalCriteria", result.Substring(5).Replace("# ", "[/]"));
 
             return n;
         }
