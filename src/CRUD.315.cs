@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models
 					Columns += Delimiter + " [CourtName]";
 					Values += Delimiter + " " + sqlValue;
 					qCol += Delimiter + " [CourtName] = " + sqlValue;
-					qVal += @", " + sqlValue;
+					qVal += @" AND [CourtName] = " + sqlValue;
 				}
 				//AddressLocationFK
 				{
@@ -52,7 +52,7 @@ namespace ErpWeb.Services.Models
 					Columns += Delimiter + " [AddressLocationFK]";
 					Values += Delimiter + " " + sqlValue;
 					qCol += Delimiter + " [AddressLocationFK] = " + sqlValue;
-					qVal += @", " + sqlValue;
+					qVal += @" AND [AddressLocationFK] = " + sqlValue;
 				}
 				//DepartmentFK
 				{
@@ -77,21 +77,21 @@ namespace ErpWeb.Services.Models
 				}
 				//UpdatedBy
 				{
-					sqlValue = "All";
+					sqlValue = "null";
 					Columns += Delimiter + " [UpdatedBy]";
 					Values += Delimiter + " " + sqlValue;
 					qCol += Delimiter + " [UpdatedBy] = " + sqlValue;
 				}
 				//UpdatedOn
 				{
-					sqlValue = "All";
+					sqlValue = "null";
 					Columns += Delimiter + " [UpdatedOn]";
 					Values += Delimiter + " " + sqlValue;
 					qCol += Delimiter + " [UpdatedOn] = " + sqlValue;
 				}
 				//IsDeleted
 				{
-					sqlValue = @"Active";
+					sqlValue = @"0";
 					Columns += Delimiter + " [IsDeleted]";
 					Values += Delimiter + " " + sqlValue;
 					qCol += Delimiter + " [IsDeleted] = " + sqlValue;
@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
 				//EntryID
 				{
 					sqlValue = Utils.valNull(objvm.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
-					Query += Delimiter + " EntryID = " + sqlValue;
+					Query += " AND EntryID = " + sqlValue;
 				}
 				//CourtName
 				{
@@ -164,7 +164,7 @@ namespace ErpWeb.Services.Models
 				}
 				else
 				{
-					SqlDataReader objdr = await Utils.K(@"[sc_CRUD_JudicialCourt_Update]", Values.Substring(2), Query.Substring(5).Replace(@"""", @"'"));
+					SqlDataReader objdr = await Utils.K(@"[sc_CRUD_JudicialCourt_Insert]", Values.Substring(2), Query.Substring(5).Replace(@"""", @"'"));
 					return DTO.JudicialCourt(objdr);
 				}
 			}
@@ -187,8 +187,8 @@ namespace ErpWeb.Services.Models
 
 				sqlValue = objvm.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture);
 				if (string.IsNullOrEmpty(sqlValue)) sqlValue = @"NULL";
-				Query += Delimiter + " EntryID = " + sqlValue;
-				return await Utils.M(@"[sc_CRUD_JudicialCourt_Delete]", Query.Substring(5).Replace(@"""", @"'"));
+				Query += " AND EntryID = " + sqlValue;
+				return await Utils.M(@"[sc_CRUD_JudicialCourt_Insert]", Query.Substring(5).Replace(@"""", @"'"));
 			}
 			catch (Exception ex)
 			{
