@@ -174,9 +174,9 @@ namespace ErpWeb.Services.Models
             return "EXEC [" + SysDataSP + "] 'a', "
                 + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", "
                 + Utils.GetSessionValue(Sessions.SessionID, "null") + ", "
-                + "'" + Utils.valNull(search) + "',"
+                + Utils.valNull(search) + ","
                 + "'" + pageNo.ToString(CultureInfo.InvariantCulture) + "',"
-                + "'" + pageSize.ToString(CultureInfo.InvariantCulture)
+                + "'" + pageSize.ToString(CultureInfo.InvariantCulture) + "\'"
             ;
         }
 
@@ -185,8 +185,8 @@ namespace ErpWeb.Services.Models
             return "EXEC [" + SysDataSP + "] 'af', "
                 + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", "
                 + Utils.GetSessionValue(Sessions.SessionID, "null") + ", "
-                + "'" + Utils.valNull(search) + "',"
-                + "'" + id.ToString(CultureInfo.InvariantCulture)
+                + Utils.valNull(search) + ","
+                + "'" + id.ToString(CultureInfo.InvariantCulture) + "\'"
             ;
         }
 
@@ -195,8 +195,8 @@ namespace ErpWeb.Services.Models
             return "EXEC [" + SysDataSP + "] 'al', "
                 + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", "
                 + Utils.GetSessionValue(Sessions.SessionID, "null") + ", "
-                + "'" + Utils.valNull(search) + "',"
-                + "'" + id.ToString(CultureInfo.InvariantCulture)
+                + Utils.valNull(search) + ","
+                + "'" + id.ToString(CultureInfo.InvariantCulture) + "\'"
             ;
         }
 
@@ -205,8 +205,8 @@ namespace ErpWeb.Services.Models
             return "EXEC [" + SysDataSP + "] 'ap', "
                 + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", "
                 + Utils.GetSessionValue(Sessions.SessionID, "null") + ", "
-                + "'" + Utils.valNull(search) + "',"
-                + "'" + id.ToString(CultureInfo.InvariantCulture)
+                + Utils.valNull(search) + ","
+                + "'" + id.ToString(CultureInfo.InvariantCulture) + "\'"
             ;
         }
 
@@ -215,8 +215,8 @@ namespace ErpWeb.Services.Models
             return "EXEC [" + SysDataSP + "] 'an', "
                 + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", "
                 + Utils.GetSessionValue(Sessions.SessionID, "null") + ", "
-                + "'" + Utils.valNull(search) + "',"
-                + "'" + id.ToString(CultureInfo.InvariantCulture)
+                + Utils.valNull(search) + ","
+                + "'" + id.ToString(CultureInfo.InvariantCulture) + "\'"
             ;
         }
 

@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
             return @"EXECUTE " + SysDataSP + @" @EnquiryType='BR'" +
                  ",@UserEntryID='" + Utils.GetSessionValue(Sessions.UserEntryID) + @"'" +
                  ",@SessionID='" + Utils.GetSessionValue(Sessions.SessionID) + @"'" +
-                 ",@search='" + Utils.valNull(search) + @"'" +
+                 ",@search=" + Utils.valNull(search) +
                  ",@pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) +
                  ",@pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
         }
@@ -167,7 +167,7 @@ namespace ErpWeb.Services.Models
             return @"EXECUTE " + SysDataSP + @" @EnquiryType='BR'" +
                  ",@UserEntryID='" + Utils.GetSessionValue(Sessions.UserEntryID) + @"'" +
                  ",@SessionID='" + Utils.GetSessionValue(Sessions.SessionID) + @"'" +
-                 ",@search='" + Utils.valNull(search) + @"'" +
+                 ",@search=" + Utils.valNull(search) +
                  ",@id=" + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "")
@@ -175,7 +175,7 @@ namespace ErpWeb.Services.Models
             return @"EXECUTE " + SysDataSP + @" @EnquiryType='BR'" +
                  ",@UserEntryID='" + Utils.GetSessionValue(Sessions.UserEntryID) + @"'" +
                  ",@SessionID='" + Utils.GetSessionValue(Sessions.SessionID) + @"'" +
-                 ",@search='" + Utils.valNull(search) + @"'" +
+                 ",@search=" + Utils.valNull(search) +
                  ",@return='last'" +
                  ",@id=" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -184,7 +184,7 @@ namespace ErpWeb.Services.Models
             return @"EXECUTE " + SysDataSP + @" @EnquiryType='BR'" +
                  ",@UserEntryID='" + Utils.GetSessionValue(Sessions.UserEntryID) + @"'" +
                  ",@SessionID='" + Utils.GetSessionValue(Sessions.SessionID) + @"'" +
-                 ",@search='" + Utils.valNull(search) + @"'" +
+                 ",@search=" + Utils.valNull(search) +
                  ",@return='previous'" +
                  ",@id=" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -193,7 +193,7 @@ namespace ErpWeb.Services.Models
             return @"EXECUTE " + SysDataSP + @" @EnquiryType='BR'" +
                  ",@UserEntryID='" + Utils.GetSessionValue(Sessions.UserEntryID) + @"'" +
                  ",@SessionID='" + Utils.GetSessionValue(Sessions.SessionID) + @"'" +
-                 ",@search='" + Utils.valNull(search) + @"'" +
+                 ",@search=" + Utils.valNull(search) +
                  ",@return='next'" +
                  ",@id=" + id.ToString(CultureInfo.InvariantCulture);
         }

@@ -114,8 +114,8 @@ FROM
             return "EXEC " + SysDataSP +
                 "  @EntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") +
                 ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
-                ", @Search = N'" + ErpWeb.Services.MyCode.Utils.valNull(search) +
-                "'" + ", @Task = 'ALL'" + ", @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +
+                ", @Search = N" + ErpWeb.Services.MyCode.Utils.valNull(search) +
+                ", @Task = 'ALL'" + ", @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +
                 ", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endregion
@@ -125,8 +125,8 @@ FROM
             return "EXEC " + SysDataSP +
                 "  @EntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") +
                 ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
-                ", @Search = N'" + ErpWeb.Services.MyCode.Utils.valNull(search) +
-                "'" + ", @Task = 'ROW.FIRST'" + ", @Id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                ", @Search = N" + ErpWeb.Services.MyCode.Utils.valNull(search) +
+                ", @Task = 'ROW.FIRST'" + ", @Id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endregion
         #region "RowLast"
@@ -135,8 +135,8 @@ FROM
             return "EXEC " + SysDataSP +
                 "  @EntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") +
                 ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
-                ", @Search = N'" + ErpWeb.Services.MyCode.Utils.valNull(search) +
-                "'" + ", @Task = 'ROW.LAST'" + ", @Id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                ", @Search = N" + ErpWeb.Services.MyCode.Utils.valNull(search) +
+                ", @Task = 'ROW.LAST'" + ", @Id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endregion
         #region "RowPrevious"
@@ -145,8 +145,8 @@ FROM
             return "EXEC " + SysDataSP +
                 "  @EntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") +
                 ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
-                ", @Search = N'" + ErpWeb.Services.MyCode.Utils.valNull(search) +
-                "'" + ", @Task = 'ROW.PREVIOUS'" + ", @Id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                ", @Search = N" + ErpWeb.Services.MyCode.Utils.valNull(search) +
+                ", @Task = 'ROW.PREVIOUS'" + ", @Id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endregion
         #region "RowNext"
@@ -155,8 +155,8 @@ FROM
             return "EXEC " + SysDataSP +
                 "  @EntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") +
                 ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
-                ", @Search = N'" + ErpWeb.Services.MyCode.Utils.valNull(search) +
-                "'" + ", @Task = 'ROW.NEXT'" + ", @Id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                ", @Search = N" + ErpWeb.Services.MyCode.Utils.valNull(search) +
+                ", @Task = 'ROW.NEXT'" + ", @Id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endregion
         #endregion

@@ -49,27 +49,27 @@ namespace ErpWeb.Services.Models
 		
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
-			return "exec " + (SysDataSP) + " @sql='EXEC [_Sys_Select_CacRegistrationAppns] @loginEntryFK=\""+ Utils.GetSessionValue(Sessions.UserEntryID) + "\", @os_sid=\"" + Utils.GetSessionValue(Sessions.SessionID) + "\", @search=\"" + Utils.valNull(search) + "\", @pageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + ", @pageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
+			return "exec " + (SysDataSP) + " @sql='EXEC [_Sys_Select_CacRegistrationAppns] @loginEntryFK=\""+ Utils.GetSessionValue(Sessions.UserEntryID) + "\", @os_sid=\"" + Utils.GetSessionValue(Sessions.SessionID) + "\", @search=\"" + Utils.valNull(search) + "\", @pageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + ", @pageSize = " + pageSize.ToString(CultureInfo.InvariantCulture) + "'";
 		}
 				
 		public static string RowFirst(int id, string search = "")
 		{
-			return "exec " + (SysDataSP) + " @sql='EXEC [_Sys_Select_CacRegistrationAppns] @loginEntryFK=\""+ Utils.GetSessionValue(Sessions.UserEntryID) + "\", @os_sid = \"" + Utils.GetSessionValue(Sessions.SessionID) + "\", @search=\"" + Utils.valNull(search) + "\", @id=" + id.ToString(CultureInfo.InvariantCulture);
+			return "exec " + (SysDataSP) + " @sql='EXEC [_Sys_Select_CacRegistrationAppns] @loginEntryFK=\""+ Utils.GetSessionValue(Sessions.UserEntryID) + "\", @os_sid = \"" + Utils.GetSessionValue(Sessions.SessionID) + "\", @search=\"" + Utils.valNull(search) + "\", @id=" + id.ToString(CultureInfo.InvariantCulture) + "'";
 		}
 		
 		public static string RowLast(int id, string search = "")
 		{
-			return "exec " + (SysDataSP) + " @sql='EXEC [_Sys_Select_CacRegistrationAppns] @loginEntryFK=\""+ Utils.GetSessionValue(Sessions.UserEntryID) + "\", @os_sid = \"" + Utils.GetSessionValue(Sessions.SessionID) + "\", @search=\"" + Utils.valNull(search) + "\", @id_last=" + id.ToString(CultureInfo.InvariantCulture);
+			return "exec " + (SysDataSP) + " @sql='EXEC [_Sys_Select_CacRegistrationAppns] @loginEntryFK=\""+ Utils.GetSessionValue(Sessions.UserEntryID) + "\", @os_sid = \"" + Utils.GetSessionValue(Sessions.SessionID) + "\", @search=\"" + Utils.valNull(search) + "\", @id_last=" + id.ToString(CultureInfo.InvariantCulture) + "'";
 		}
 		
 		public static string RowPrevious(int id, string search = "")
 		{
-			return "exec " + (SysDataSP) + " @sql='EXEC [_Sys_Select_CacRegistrationAppns] @loginEntryFK=\""+ Utils.GetSessionValue(Sessions.UserEntryID) + "\", @os_sid = \"" + Utils.GetSessionValue(Sessions.SessionID) + "\", @search=\"" + Utils.valNull(search) + "\", @id_previous=" + id.ToString(CultureInfo.InvariantCulture);
+			return "exec " + (SysDataSP) + " @sql='EXEC [_Sys_Select_CacRegistrationAppns] @loginEntryFK=\""+ Utils.GetSessionValue(Sessions.UserEntryID) + "\", @os_sid = \"" + Utils.GetSessionValue(Sessions.SessionID) + "\", @search=\"" + Utils.valNull(search) + "\", @id_previous=" + id.ToString(CultureInfo.InvariantCulture) + "'";
 		}
 		
 		public static string RowNext(int id, string search = "")
 		{
-			return "exec " + (SysDataSP) + " @sql='EXEC [_Sys_Select_CacRegistrationAppns] @loginEntryFK=\""+ Utils.GetSessionValue(Sessions.UserEntryID) + "\", @os_sid = \"" + Utils.GetSessionValue(Sessions.SessionID) + "\", @search=\"" + Utils.valNull(search) + "\", @id_next=" + id.ToString(CultureInfo.InvariantCulture);
+			return "exec " + (SysDataSP) + " @sql='EXEC [_Sys_Select_CacRegistrationAppns] @loginEntryFK=\""+ Utils.GetSessionValue(Sessions.UserEntryID) + "\", @os_sid = \"" + Utils.GetSessionValue(Sessions.SessionID) + "\", @search=\"" + Utils.valNull(search) + "\", @id_next=" + id.ToString(CultureInfo.InvariantCulture) + "'";
 		}
 		
 		

@@ -232,25 +232,25 @@ namespace ErpWeb.Services.Models
             string search = "",
             int pageNo = 1, int pageSize = 25)
         {
-            return "EXEC " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + Utils.GetSessionValue(Sessions.SessionID) + "CaseDefendant" + "ALL" + "~" + Utils.valNull(search) + "~" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "~" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + Utils.GetSessionValue(Sessions.SessionID) + "CaseDefendant" + "ALL" + "~" + Utils.valNull(search) + "~" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "~" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
         }
         public static string RowFirst(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + Utils.GetSessionValue(Sessions.SessionID) + "CaseDefendant" + "FIRST" + "~" + Utils.valNull(search) + "~" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + Utils.GetSessionValue(Sessions.SessionID) + "CaseDefendant" + "FIRST" + "~" + Utils.valNull(search) + "~" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
         }
         public static string RowLast(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + Utils.GetSessionValue(Sessions.SessionID) + "CaseDefendant" + "LAST" + "~" + Utils.valNull(search) + "~" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + Utils.GetSessionValue(Sessions.SessionID) + "CaseDefendant" + "LAST" + "~" + Utils.valNull(search) + "~" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
         }
 
         public static string RowPrevious(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + Utils.GetSessionValue(Sessions.SessionID) + "CaseDefendant" + "PREVIOUS" + "~" + Utils.valNull(search) + "~" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + Utils.GetSessionValue(Sessions.SessionID) + "CaseDefendant" + "PREVIOUS" + "~" + Utils.valNull(search) + "~" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
         }
 
         public static string RowNext(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + Utils.GetSessionValue(Sessions.SessionID) + "CaseDefendant" + "NEXT" + "~" + Utils.valNull(search) + "~" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + Utils.GetSessionValue(Sessions.SessionID) + "CaseDefendant" + "NEXT" + "~" + Utils.valNull(search) + "~" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
         }
 
 

@@ -101,20 +101,20 @@ namespace ErpWeb.Services.Models
 		public static String ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{ 
 			return " EXEC " + SysDataSP
-				+ "@pLoggedInUserEntryID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', " 
+				+ " @pLoggedInUserEntryID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', " 
 				+ "@pLoggedInSessionID = '"   + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', " 
 				+ "@pSearch = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", "
 				+ "@pPageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +  ", "
 				+ "@pPageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture); 
 		}
 
-		public static String RowFirst(int id, string search = "") { return " EXEC " + SysDataSP + "@pLoggedInUserEntryID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', " + "@pLoggedInSessionID = '"   + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', " + "@pSearch = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", "  + "@pRow = First, @pAppSessionID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture)  	; }
+		public static String RowFirst(int id, string search = "") { return " EXEC " + SysDataSP + " @pLoggedInUserEntryID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', " + "@pLoggedInSessionID = '"   + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', " + "@pSearch = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", "  + "@pRow = First, @pAppSessionID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture)  	; }
 
-		public static String RowLast(int id, string search = "") { return " EXEC " + SysDataSP + "@pLoggedInUserEntryID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', " + "@pLoggedInSessionID = '"   + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', " + "@pSearch = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", "  + "@pRow = Last, @pAppSessionID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture)  	; }
+		public static String RowLast(int id, string search = "") { return " EXEC " + SysDataSP + " @pLoggedInUserEntryID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', " + "@pLoggedInSessionID = '"   + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', " + "@pSearch = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", "  + "@pRow = Last, @pAppSessionID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture)  	; }
 
-		public static String RowPrevious(int id, string search = "") { return " EXEC " + SysDataSP + "@pLoggedInUserEntryID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', " + "@pLoggedInSessionID = '"   + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', " + "@pSearch = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", "  + "@pRow = Previous, @pAppSessionID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture)  	; }
+		public static String RowPrevious(int id, string search = "") { return " EXEC " + SysDataSP + " @pLoggedInUserEntryID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', " + "@pLoggedInSessionID = '"   + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', " + "@pSearch = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", "  + "@pRow = Previous, @pAppSessionID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture)  	; }
 
-		public static String RowNext(int id, string search = "") { return " EXEC " + SysDataSP + "@pLoggedInUserEntryID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', " + "@pLoggedInSessionID = '"   + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', " + "@pSearch = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", "  + "@pRow = Next, @pAppSessionID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture)  	; }
+		public static String RowNext(int id, string search = "") { return " EXEC " + SysDataSP + " @pLoggedInUserEntryID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', " + "@pLoggedInSessionID = '"   + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', " + "@pSearch = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", "  + "@pRow = Next, @pAppSessionID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture)  	; }
 
 		#endregion Methods
 		public DateTime? ContractDate { get; set; }

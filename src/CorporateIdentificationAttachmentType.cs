@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
 EXEC {SysDataSP} 
 	@SysUser			= '{Utils.GetSessionValue(Sessions.UserEntryID)}',
 	@SysSessionID		= '{Utils.GetSessionValue(Sessions.SessionID)}',
-	@SysSearch			= '{Utils.valNull(search)}',
+	@SysSearch			= {Utils.valNull(search)},
 	@SysPageNo			= {pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)},
 	@SysRowsPerPage		= {pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}
 ";
@@ -95,7 +95,7 @@ EXEC {SysDataSP}
 EXEC {SysDataSP} 
 	@SysUser			= '{Utils.GetSessionValue(Sessions.UserEntryID)}',
 	@SysSessionID		= '{Utils.GetSessionValue(Sessions.SessionID)}',
-	@SysSearch			= '{Utils.valNull(search)}',
+	@SysSearch			= {Utils.valNull(search)},
 	@SysFirstRow		= {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}
 ";
 		}
@@ -105,7 +105,7 @@ EXEC {SysDataSP}
 EXEC {SysDataSP} 
 	@SysUser			= '{Utils.GetSessionValue(Sessions.UserEntryID)}',
 	@SysSessionID		= '{Utils.GetSessionValue(Sessions.SessionID)}',
-	@SysSearch			= '{Utils.valNull(search)}',
+	@SysSearch			= {Utils.valNull(search)},
 	@SysLastRow			= {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}
 ";
 		}
@@ -115,7 +115,7 @@ EXEC {SysDataSP}
 EXEC {SysDataSP} 
 	@SysUser			= '{Utils.GetSessionValue(Sessions.UserEntryID)}',
 	@SysSessionID		= '{Utils.GetSessionValue(Sessions.SessionID)}',
-	@SysSearch			= '{Utils.valNull(search)}',
+	@SysSearch			= {Utils.valNull(search)},
 	@SysPreviousRow		= {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}
 ";
 		}
@@ -125,7 +125,7 @@ EXEC {SysDataSP}
 EXEC {SysDataSP} 
 	@SysUser			= '{Utils.GetSessionValue(Sessions.UserEntryID)}',
 	@SysSessionID		= '{Utils.GetSessionValue(Sessions.SessionID)}',
-	@SysSearch			= '{Utils.valNull(search)}',
+	@SysSearch			= {Utils.valNull(search)},
 	@SysNextRow			= {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}
 ";
 		}

@@ -173,7 +173,7 @@ namespace ErpWeb.Services.Models
                     + ","
                     + pageNo.ToString(CultureInfo.InvariantCulture)                      //-- @pageNo
                     + ","
-                    + pageSize.ToString(CultureInfo.InvariantCulture);                   //-- @pageSize                     
+                    + pageSize.ToString(CultureInfo.InvariantCulture) + ")";                   //-- @pageSize                     
         }
 
 
@@ -190,7 +190,7 @@ namespace ErpWeb.Services.Models
                     + ","
                     + "" + ErpWeb.Services.MyCode.Utils.valNull(search) + ""        //-- search
               + "," + "1" //-- @RowStatus
-              + "," + id.ToString(CultureInfo.InvariantCulture); //-- @EntryID                                      
+              + "," + id.ToString(CultureInfo.InvariantCulture) + ")"; //-- @EntryID                                      
         }
 
         public static string RowLast(int id, string search = "")
@@ -204,7 +204,7 @@ namespace ErpWeb.Services.Models
                     + ","
                     + "" + ErpWeb.Services.MyCode.Utils.valNull(search) + ""        //-- search
                    + "," + "2" //-- @RowStatus
-                   + "," + id.ToString(CultureInfo.InvariantCulture); //-- @EntryID
+                   + "," + id.ToString(CultureInfo.InvariantCulture) + ")"; //-- @EntryID
         }
 
         public static string RowPrevious(int id, string search = "")
@@ -218,7 +218,7 @@ namespace ErpWeb.Services.Models
                     + ","
                     + "" + ErpWeb.Services.MyCode.Utils.valNull(search) + ""        //-- search
                    + "," + "3" //-- @RowStatus
-                   + "," + id.ToString(CultureInfo.InvariantCulture); //-- @EntryID
+                   + "," + id.ToString(CultureInfo.InvariantCulture) + ")"; //-- @EntryID
         }
 
         public static string RowNext(int id, string search = "")
@@ -233,7 +233,7 @@ namespace ErpWeb.Services.Models
                     + ","
                     + "" + ErpWeb.Services.MyCode.Utils.valNull(search) + ""        //-- search
             + "," + "4" //-- @RowStatus
-            + "," + id.ToString(CultureInfo.InvariantCulture); //-- @EntryID
+            + "," + id.ToString(CultureInfo.InvariantCulture) + ")"; //-- @EntryID
         }
         public string ContactNumber { get; set; }
         // Read by BusinessLogic.334.cs; not a column of this table
@@ -244,7 +244,7 @@ namespace ErpWeb.Services.Models
         public int? CoverageTownFK { get; set; }
         public bool IsMain { get; set; }
         public int? PickupStreetFK { get; set; }
-        public static string SysDataSP { get; set; }
+        public static string SysDataSP { get { return sysDataSP; } set { sysDataSP = value; } }
     }
 
 

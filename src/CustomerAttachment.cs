@@ -302,7 +302,7 @@ public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 	return "select * from " + SysDataSP + "_SelectAllX(" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'"
  	+ ", " + ErpWeb.Services.MyCode.Utils.valNull(search )
  	+ ", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
- 	+ ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+ 	+ ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
 }
 
 
@@ -317,7 +317,7 @@ public static string RowFirst(int id, string search = "")
 {
 	return "select * from " + SysDataSP + "_SelectAllX(" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'"
  	+ ", " + ErpWeb.Services.MyCode.Utils.valNull(search )
- 	+ ", -" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+ 	+ ", -" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
 }
 
 
@@ -332,7 +332,7 @@ public static string RowLast(int id, string search = "")
 {
 	return "select * from " + SysDataSP + "_SelectAllX(" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'"
  	+ ", " + ErpWeb.Services.MyCode.Utils.valNull(search )
- 	+ ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+ 	+ ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
 }
 
 
@@ -347,7 +347,7 @@ public static string RowPrevious(int id, string search = "")
 {
 	return "select * from " + SysDataSP + "_SelectAllX(" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'"
  	+ ", " + ErpWeb.Services.MyCode.Utils.valNull(search )
- 	+ ", <" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+ 	+ ", <" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
 }
 
 
@@ -363,7 +363,7 @@ public static string RowNext(int id, string search = "")
 {
 	return "select * from " + SysDataSP + "_SelectAllX(" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'"
  	+ ", " + ErpWeb.Services.MyCode.Utils.valNull(search )
- 	+ ", >" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+ 	+ ", >" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
 }
 	public static string SysDataSP { get; set; }
 }

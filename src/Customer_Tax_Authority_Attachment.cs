@@ -196,27 +196,27 @@ namespace ErpWeb.Services.Models {
 
 		public static string ALL(string search="",int pageNo=1,int pageSize=25)
 		{
-			return "exec "+SysDataSP+" '<Select UserFK=\""+MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1")+"\" SID=\""+MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")+"\" "+MyCode.Utils.valNull(search)+" _Page="+pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)+" _PageSize="+pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "exec "+SysDataSP+" '<Select UserFK=\""+MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1")+"\" SID=\""+MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")+"\" "+MyCode.Utils.valNull(search)+" _Page="+pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)+" _PageSize="+pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
 		}
 
 		public static string RowFirst(int id, string search="")
 		{
-			return "exec "+SysDataSP+" '<Select UserFK=\""+MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1")+"\" SID=\""+MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")+"\" "+MyCode.Utils.valNull(search)+" _Move=\"F\" _RowId="+id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "exec "+SysDataSP+" '<Select UserFK=\""+MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1")+"\" SID=\""+MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")+"\" "+MyCode.Utils.valNull(search)+" _Move=\"F\" _RowId="+id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
 		}
 
 		public static string RowLast(int id, string search="")
 		{
-			return "exec "+SysDataSP+" '<Select UserFK=\""+MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1")+"\" SID=\""+MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")+"\" "+MyCode.Utils.valNull(search)+" _Move=\"L\" _RowId="+id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "exec "+SysDataSP+" '<Select UserFK=\""+MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1")+"\" SID=\""+MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")+"\" "+MyCode.Utils.valNull(search)+" _Move=\"L\" _RowId="+id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
 		}
 
 		public static string RowPrevious(int id, string search="")
 		{
-			return "exec "+SysDataSP+" '<Select UserFK=\""+MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1")+"\" SID=\""+MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")+"\" "+MyCode.Utils.valNull(search)+" _Move=\"P\" _RowId="+id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "exec "+SysDataSP+" '<Select UserFK=\""+MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1")+"\" SID=\""+MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")+"\" "+MyCode.Utils.valNull(search)+" _Move=\"P\" _RowId="+id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
 		}
 
 		public static string RowNext(int id, string search="")
 		{
-			return "exec "+SysDataSP+" '<Select UserFK=\""+MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1")+"\" SID=\""+MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")+"\" "+MyCode.Utils.valNull(search)+" _Move=\"N\" _RowId="+id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "exec "+SysDataSP+" '<Select UserFK=\""+MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1")+"\" SID=\""+MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")+"\" "+MyCode.Utils.valNull(search)+" _Move=\"N\" _RowId="+id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
 		}
 	}
 }

@@ -68,12 +68,12 @@ namespace ErpWeb.Services.Models
             }
         }
 
-        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return $"EXEC [dbo].{SysDataSP} 'SelectPaged', '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}', '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}'{ErpWeb.Services.MyCode.Utils.valNull(search)},{pageNo},{pageSize}"; }
+        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return $"EXEC [dbo].{SysDataSP} 'SelectPaged', '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}', '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}', {ErpWeb.Services.MyCode.Utils.valNull(search)},{pageNo},{pageSize}"; }
 
-        public static string RowFirst(int id, string search = "") { return $"EXEC [dbo].{SysDataSP} 'SelectFirst', '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}', '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}'{ErpWeb.Services.MyCode.Utils.valNull(search)},{id}"; }
-        public static string RowLast(int id, string search = "") { return $"EXEC [dbo].{SysDataSP} 'SelectLast', '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}', '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}'{ErpWeb.Services.MyCode.Utils.valNull(search)},{id}"; }
-        public static string RowPrevious(int id, string search = "") { return $"EXEC [dbo].{SysDataSP} 'SelectPrevious', '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}', '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}'{ErpWeb.Services.MyCode.Utils.valNull(search)},{id}"; }
-        public static string RowNext(int id, string search = "") { return $"EXEC [dbo].{SysDataSP} 'SelectNext', '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}', '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}'{ErpWeb.Services.MyCode.Utils.valNull(search)},{id}"; }
+        public static string RowFirst(int id, string search = "") { return $"EXEC [dbo].{SysDataSP} 'SelectFirst', '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}', '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}', {ErpWeb.Services.MyCode.Utils.valNull(search)},{id}"; }
+        public static string RowLast(int id, string search = "") { return $"EXEC [dbo].{SysDataSP} 'SelectLast', '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}', '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}', {ErpWeb.Services.MyCode.Utils.valNull(search)},{id}"; }
+        public static string RowPrevious(int id, string search = "") { return $"EXEC [dbo].{SysDataSP} 'SelectPrevious', '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}', '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}', {ErpWeb.Services.MyCode.Utils.valNull(search)},{id}"; }
+        public static string RowNext(int id, string search = "") { return $"EXEC [dbo].{SysDataSP} 'SelectNext', '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}', '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}', {ErpWeb.Services.MyCode.Utils.valNull(search)},{id}"; }
         public DateTime? DateUploaded { get; set; }
         public string Description { get; set; }
         public static string SysDataSP { get; set; }

@@ -109,25 +109,25 @@ namespace ErpWeb.Services.Models
 		}
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
-			return "SELECT * FROM fnListFromQuery ('" + SysDataSP + "@CompanyID=" + Utils.GetSessionValue(Sessions.UserEntryID,"-1") + "&UserID=" + Utils.GetSessionValue(Sessions.SessionID,"-1") + "&Search=" + Utils.valNull(search) + "&PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + "&PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
+			return "SELECT * FROM fnListFromQuery ('" + SysDataSP + "@CompanyID=" + Utils.GetSessionValue(Sessions.UserEntryID,"-1") + "&UserID=" + Utils.GetSessionValue(Sessions.SessionID,"-1") + "&Search=" + Utils.valNull(search) + "&PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + "&PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture) + "')";
 		}
 		public static string RowFirst(int id, string search = "")
 		{
-			return "SELECT * FROM fnListFromQuery ('" + SysDataSP + "@CompanyID=" + Utils.GetSessionValue(Sessions.UserEntryID,"-1") + "&UserID=" + Utils.GetSessionValue(Sessions.SessionID,"-1") + "&Search=" + Utils.valNull(search) + "&PageNo=1&PageSize=1&WhereOperators=<&WhereValues=" + id.ToString(CultureInfo.InvariantCulture);
+			return "SELECT * FROM fnListFromQuery ('" + SysDataSP + "@CompanyID=" + Utils.GetSessionValue(Sessions.UserEntryID,"-1") + "&UserID=" + Utils.GetSessionValue(Sessions.SessionID,"-1") + "&Search=" + Utils.valNull(search) + "&PageNo=1&PageSize=1&WhereOperators=<&WhereValues=" + id.ToString(CultureInfo.InvariantCulture) + "')";
 
 		}
 		public static string RowLast(int id, string search = "")
 		{
-			return "SELECT * FROM fnListFromQuery ('" + SysDataSP + "@CompanyID=" + Utils.GetSessionValue(Sessions.UserEntryID,"-1") + "&UserID=" + Utils.GetSessionValue(Sessions.SessionID,"-1") + "&Search=" + Utils.valNull(search) + "&PageNo=1&PageSize=1&WhereOperators=>&WhereValues=" + id.ToString(CultureInfo.InvariantCulture);
+			return "SELECT * FROM fnListFromQuery ('" + SysDataSP + "@CompanyID=" + Utils.GetSessionValue(Sessions.UserEntryID,"-1") + "&UserID=" + Utils.GetSessionValue(Sessions.SessionID,"-1") + "&Search=" + Utils.valNull(search) + "&PageNo=1&PageSize=1&WhereOperators=>&WhereValues=" + id.ToString(CultureInfo.InvariantCulture) + "')";
 		}
 		public static string RowPrevious(int id, string search = "")
 		{
-			return "SELECT * FROM fnListFromQuery ('" + SysDataSP + "@CompanyID=" + Utils.GetSessionValue(Sessions.UserEntryID,"-1") + "&UserID=" + Utils.GetSessionValue(Sessions.SessionID,"-1") + "&Search=" + Utils.valNull(search) + "&PageNo=1&PageSize=1&WhereOperators=<&WhereValues=" + id.ToString(CultureInfo.InvariantCulture);
+			return "SELECT * FROM fnListFromQuery ('" + SysDataSP + "@CompanyID=" + Utils.GetSessionValue(Sessions.UserEntryID,"-1") + "&UserID=" + Utils.GetSessionValue(Sessions.SessionID,"-1") + "&Search=" + Utils.valNull(search) + "&PageNo=1&PageSize=1&WhereOperators=<&WhereValues=" + id.ToString(CultureInfo.InvariantCulture) + "')";
 
 		}
 		public static string RowNext(int id, string search = "")
 		{
-			return "SELECT * FROM fnListFromQuery ('" + SysDataSP + "@CompanyID=" + Utils.GetSessionValue(Sessions.UserEntryID,"-1") + "&UserID=" + Utils.GetSessionValue(Sessions.SessionID,"-1") + "&Search=" + Utils.valNull(search) + "&PageNo=1&PageSize=1&WhereOperators=>&WhereValues=" + id.ToString(CultureInfo.InvariantCulture);
+			return "SELECT * FROM fnListFromQuery ('" + SysDataSP + "@CompanyID=" + Utils.GetSessionValue(Sessions.UserEntryID,"-1") + "&UserID=" + Utils.GetSessionValue(Sessions.SessionID,"-1") + "&Search=" + Utils.valNull(search) + "&PageNo=1&PageSize=1&WhereOperators=>&WhereValues=" + id.ToString(CultureInfo.InvariantCulture) + "')";
 
 		}
 

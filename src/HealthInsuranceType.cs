@@ -75,47 +75,47 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "EXEC " + SysDataSP +
-                "'" + Utils.GetSessionValue(Sessions.UserEntryID, "") +
+                " '" + Utils.GetSessionValue(Sessions.UserEntryID, "") +
                 "', '" + Utils.GetSessionValue(Sessions.SessionID, "") +
-                "', '" + Utils.valNull(search) +
-                "', " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +
+                "', " + Utils.valNull(search) +
+                ", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +
                 ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowFirst(int id, string search = "")
         {
             return "EXEC " + SysDataSP +
-                "'" + Utils.GetSessionValue(Sessions.UserEntryID, "") +
+                " '" + Utils.GetSessionValue(Sessions.UserEntryID, "") +
                 "', '" + Utils.GetSessionValue(Sessions.SessionID, "") +
-                "', '" + Utils.valNull(search) +
-                "', 1, -" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                "', " + Utils.valNull(search) +
+                ", 1, -" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowLast(int id, string search = "")
         {
             return "EXEC " + SysDataSP +
-                "'" + Utils.GetSessionValue(Sessions.UserEntryID, "") +
+                " '" + Utils.GetSessionValue(Sessions.UserEntryID, "") +
                 "', '" + Utils.GetSessionValue(Sessions.SessionID, "") +
-                "', '" + Utils.valNull(search) +
-                "', -1, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                "', " + Utils.valNull(search) +
+                ", -1, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowPrevious(int id, string search = "")
         {
             return "EXEC " + SysDataSP +
-                "'" + Utils.GetSessionValue(Sessions.UserEntryID, "") +
+                " '" + Utils.GetSessionValue(Sessions.UserEntryID, "") +
                 "', '" + Utils.GetSessionValue(Sessions.SessionID, "") +
-                "', '" + Utils.valNull(search) +
-                "', 1, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                "', " + Utils.valNull(search) +
+                ", 1, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowNext(int id, string search = "")
         {
             return "EXEC " + SysDataSP +
-                "'" + Utils.GetSessionValue(Sessions.UserEntryID, "") +
+                " '" + Utils.GetSessionValue(Sessions.UserEntryID, "") +
                 "', '" + Utils.GetSessionValue(Sessions.SessionID, "") +
-                "', '" + Utils.valNull(search) +
-                "', 2, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                "', " + Utils.valNull(search) +
+                ", 2, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         private static string PrivateSqlFilter = "";
@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return "EXEC " + SysDataSP +
-                "'" + Utils.GetSessionValue(Sessions.UserEntryID, "") +
+                " '" + Utils.GetSessionValue(Sessions.UserEntryID, "") +
                 "', '" + Utils.GetSessionValue(Sessions.SessionID, "") +
                 (EntryID_1 == null ? "" : "', @EntryID1 = '" + Utils.valNull(EntryID_1.ToString(), true)) +
                 (EntryID_2 == null ? "" : "', @EntryID2 = '" + Utils.valNull(EntryID_2.ToString(), true)) +

@@ -160,7 +160,7 @@ namespace ErpWeb.Services.Models
         public static string SysDataSP { private get { return sysdataSP; } set { sysdataSP = value; } }
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
             return  "EXEC "+SysDataSP
-                    + ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
+                    + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
                     + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
                     + ",@Search=" + Utils.valNull(search) 
                     + ",@pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) 
@@ -168,28 +168,28 @@ namespace ErpWeb.Services.Models
         }
         public static string RowFirst(int id, string search = "") {
             return  "EXEC "+SysDataSP
-                    + ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
+                    + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
                     + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
                     + ",@Search=" + Utils.valNull(search) 
                     + ",@CurrentEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) ;
         }
         public static string RowLast(int id, string search = "") {
             return  "EXEC "+SysDataSP
-                    + ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
+                    + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
                     + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
                     + ",@Search=" + Utils.valNull(search) 
                     + ",@CurrentEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search = "") {
             return  "EXEC "+SysDataSP
-                    + ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
+                    + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
                     + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
                     + ",@Search=" + Utils.valNull(search) 
                     + ",@CurrentEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = "") {
             return  "EXEC "+SysDataSP
-                    + ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
+                    + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
                     + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
                     + ",@Search=" + Utils.valNull(search) 
                     + ",@CurrentEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);

@@ -193,35 +193,35 @@ namespace ErpWeb.Services.Models
                 ", " + Utils.GetSessionValue(Sessions.SessionID) +
                 "," + Utils.valNull(search) +
                 "," + pageNo.ToString(CultureInfo.InvariantCulture) +
-                "," + pageSize.ToString(CultureInfo.InvariantCulture);
+                "," + pageSize.ToString(CultureInfo.InvariantCulture) + ")";
         }
 
         public static string RowFirst(int id, string search = "")
         {
             return "SELECT * FROM " + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID) +
                 ", " + Utils.GetSessionValue(Sessions.SessionID) + "," + Utils.valNull(search) + ", " +
-                id.ToString(CultureInfo.InvariantCulture);
+                id.ToString(CultureInfo.InvariantCulture) + ")";
         }
 
         public static string RowLast(int id, string search = "")
         {
             return "SELECT * FROM " + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID) +
                 ", " + Utils.GetSessionValue(Sessions.SessionID) + "," + Utils.valNull(search) + ", " +
-                id.ToString(CultureInfo.InvariantCulture);
+                id.ToString(CultureInfo.InvariantCulture) + ")";
         }
 
         public static string RowPrevious(int id, string search = "")
         {
             return "SELECT * FROM " + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID) +
                 ", " + Utils.GetSessionValue(Sessions.SessionID) + "," + Utils.valNull(search) + ", " +
-                id.ToString(CultureInfo.InvariantCulture);
+                id.ToString(CultureInfo.InvariantCulture) + ")";
         }
 
         public static string RowNext(int id, string search = "")
         {
             return "SELECT * FROM " + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID) +
                 ", " + Utils.GetSessionValue(Sessions.SessionID) + "," + Utils.valNull(search) + ", " +
-                id.ToString(CultureInfo.InvariantCulture);
+                id.ToString(CultureInfo.InvariantCulture) + ")";
         }
     }
 

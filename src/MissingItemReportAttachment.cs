@@ -171,9 +171,9 @@ FROM            dbo.tbMissingItemReportAttachment"; }
             return "EXEC " + SysDataSP + " 'ALL'," +
                  Utils.GetSessionValue(Sessions.UserEntryID) + ", " +  
                  Utils.GetSessionValue(Sessions.SessionID) + ", " +  
-                 "@Search='" + Utils.valNull(search) + "', " +  
+                 "@Search=" + Utils.valNull(search) + ", " +  
                  "@PageNo='" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "', " +  
-                 "@PageSize='" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                 "@PageSize='" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
         }
         
         public static string RowFirst(int id, string search = "")
@@ -181,8 +181,8 @@ FROM            dbo.tbMissingItemReportAttachment"; }
             return "EXEC " + SysDataSP + " 'ROWFIRST'," +
                  Utils.GetSessionValue(Sessions.UserEntryID) + ", " +  
                  Utils.GetSessionValue(Sessions.SessionID) + ", " +  
-                 "@Search='" + Utils.valNull(search) + "', " +  
-                 "@ID='" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                 "@Search=" + Utils.valNull(search) + ", " +  
+                 "@ID='" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
         }
                 
         public static string RowLast(int id, string search = "")
@@ -190,8 +190,8 @@ FROM            dbo.tbMissingItemReportAttachment"; }
             return "EXEC " + SysDataSP + " 'ROWLAST'," +
                  Utils.GetSessionValue(Sessions.UserEntryID) + ", " +  
                  Utils.GetSessionValue(Sessions.SessionID) + ", " +  
-                 "@Search='" + Utils.valNull(search) + "', " +   
-                 "@ID='" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                 "@Search=" + Utils.valNull(search) + ", " +   
+                 "@ID='" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
         }
                 
         public static string RowPrevious(int id, string search = "")
@@ -199,8 +199,8 @@ FROM            dbo.tbMissingItemReportAttachment"; }
             return "EXEC " + SysDataSP + " 'ROWPREVIOUS'," +
                  Utils.GetSessionValue(Sessions.UserEntryID) + ", " +  
                  Utils.GetSessionValue(Sessions.SessionID) + ", " +  
-                 "@Search='" + Utils.valNull(search) + "', " +  
-                  "@ID='" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                 "@Search=" + Utils.valNull(search) + ", " +  
+                  "@ID='" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
         }
 
         public static string RowNext(int id, string search = "")
@@ -208,8 +208,8 @@ FROM            dbo.tbMissingItemReportAttachment"; }
             return "EXEC " + SysDataSP + " 'ROWNEXT'," +
                  Utils.GetSessionValue(Sessions.UserEntryID) + ", " +  
                  Utils.GetSessionValue(Sessions.SessionID) + ", " +  
-                 "@Search='" + Utils.valNull(search) + "', " +  
-                  "@ID='" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                 "@Search=" + Utils.valNull(search) + ", " +  
+                  "@ID='" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
         }
     }
 }

@@ -213,11 +213,11 @@ namespace ErpWeb.Services.Models
       {
          return "EXEC " + SysDataSP +
                 "DataSelect" +
-                ", @TableName='" + table_tbNoncorporateIdentification.TableName +
+                " @TableName='" + table_tbNoncorporateIdentification.TableName +
                 "', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
                 ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
-                ", @SearchPhrase='" + Utils.valNull(search) +
-                "', @PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) +
+                ", @SearchPhrase=" + Utils.valNull(search) +
+                ", @PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) +
                 ",@PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
       }
 
@@ -225,11 +225,11 @@ namespace ErpWeb.Services.Models
       {
          return "EXEC " + SysDataSP +
                 "DataSelect" +
-                ", @TableName='" + table_tbNoncorporateIdentification.TableName +
+                " @TableName='" + table_tbNoncorporateIdentification.TableName +
                 "', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
                 ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
-                ", @SearchPhrase='" + Utils.valNull(search) +
-                "', @PageNo=1 " +
+                ", @SearchPhrase=" + Utils.valNull(search) +
+                ", @PageNo=1 " +
                 ", @PageSize=1 " +
                 ", @EntryID=" + id.ToString(CultureInfo.InvariantCulture);
       }
@@ -238,11 +238,11 @@ namespace ErpWeb.Services.Models
       {
          return "EXEC " + SysDataSP +
                 "DataSelect" +
-                ", @TableName='" + table_tbNoncorporateIdentification.TableName +
+                " @TableName='" + table_tbNoncorporateIdentification.TableName +
                 "', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
                 ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
-                ", @SearchPhrase='" + Utils.valNull(search) +
-                "', @PageNo=999999 " +
+                ", @SearchPhrase=" + Utils.valNull(search) +
+                ", @PageNo=999999 " +
                 ", @PageSize=999999 " +
                 ", @EntryID=" + id.ToString(CultureInfo.InvariantCulture);
       }
@@ -251,11 +251,11 @@ namespace ErpWeb.Services.Models
       {
          return "EXEC " + SysDataSP +
                 "DataSelect" +
-                ", @TableName='" + table_tbNoncorporateIdentification.TableName +
+                " @TableName='" + table_tbNoncorporateIdentification.TableName +
                 "', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
                 ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
-                ", @SearchPhrase='" + Utils.valNull(search) +
-                "', @PageNo=" + "999999" +
+                ", @SearchPhrase=" + Utils.valNull(search) +
+                ", @PageNo=" + "999999" +
                 ", @PageSize=" + "999999" +
                 ", @SortField='EntryID DESC' , @PropName='EntryID<'" +
                 ", @PropValue=" + id.ToString(CultureInfo.InvariantCulture);
@@ -265,11 +265,11 @@ namespace ErpWeb.Services.Models
       {
          return "EXEC " + SysDataSP +
                 "DataSelect" +
-                ", @TableName='" + table_tbNoncorporateIdentification.TableName +
+                " @TableName='" + table_tbNoncorporateIdentification.TableName +
                 "', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
                 ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
-                ", @SearchPhrase='" + Utils.valNull(search) +
-                "', @PageNo=" + "1" +
+                ", @SearchPhrase=" + Utils.valNull(search) +
+                ", @PageNo=" + "1" +
                 ", @PageSize=" + "1" +
                 ", @SortField='EntryID ASC' , @PropName='EntryID>'" +
                 ", @PropValue=" + id.ToString(CultureInfo.InvariantCulture);

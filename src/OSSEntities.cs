@@ -260,23 +260,23 @@ namespace ErpWeb.Services.Models
         {
          return 
                 @"EXEC " + SysDataSP + @" '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + @"', '" + Utils.GetSessionValue(Sessions.SessionID, "0") + @"', 'S'
-                , '', '" + Utils.valNull(search) + @"', '" + pageNo.ToString(CultureInfo.InvariantCulture) + @"', '" + pageSize.ToString(CultureInfo.InvariantCulture)
+                , '', " + Utils.valNull(search) + @", '" + pageNo.ToString(CultureInfo.InvariantCulture) + @"', '" + pageSize.ToString(CultureInfo.InvariantCulture) + "'"
             ;
         }
         public static string RowFirst(int id, string search = "" )
         {
          return 
                 @"EXEC " + SysDataSP + @" '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + @"', '" + Utils.GetSessionValue(Sessions.SessionID, "0") + @"', 'S'
-                , '', '" + Utils.valNull(search) + @"' 
-                , '" + id.ToString(CultureInfo.InvariantCulture)
+                , '', " + Utils.valNull(search) + @" 
+                , '" + id.ToString(CultureInfo.InvariantCulture) + "'"
             ;
         }
         public static string RowLast(int id, string search = "" )
         {
          return 
                 @"EXEC " + SysDataSP + @" '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + @"', '" + Utils.GetSessionValue(Sessions.SessionID, "0") + @"', 'S'
-                , '', '" + Utils.valNull(search) + @"' 
-                , '" + id.ToString(CultureInfo.InvariantCulture)
+                , '', " + Utils.valNull(search) + @" 
+                , '" + id.ToString(CultureInfo.InvariantCulture) + "'"
             ;
         }
 
@@ -284,16 +284,16 @@ namespace ErpWeb.Services.Models
         {
          return 
                 @"EXEC " + SysDataSP + @" '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + @"', '" + Utils.GetSessionValue(Sessions.SessionID, "0") + @"', 'S'
-                , '', '" + Utils.valNull(search) + @"' 
-                , '" + id.ToString(CultureInfo.InvariantCulture)
+                , '', " + Utils.valNull(search) + @" 
+                , '" + id.ToString(CultureInfo.InvariantCulture) + "'"
             ;
         }
         public static string RowNext(int id, string search = "" )
         {
          return 
                 @"EXEC " + SysDataSP + @" '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + @"', '" + Utils.GetSessionValue(Sessions.SessionID, "0") + @"', 'S'
-                , '', '" + Utils.valNull(search) + @"' 
-                , '" + id.ToString(CultureInfo.InvariantCulture)
+                , '', " + Utils.valNull(search) + @" 
+                , '" + id.ToString(CultureInfo.InvariantCulture) + "'"
             ;
         }
 

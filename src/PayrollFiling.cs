@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
 			"@Action='search'," +
 			"@EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," +
 			"@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + "," +
-			"@Parameters='" + Utils.valNull(search) + "', " +
+			"@Parameters=" + Utils.valNull(search) + ", " +
 			"@PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + "," +
 			"@PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture)
 			);
@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
 			"@Action='rowfirst', " +
 			"@EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," +
 			"@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + "," +
-			"@Parameters='" + Utils.valNull(search) + "'," +
+			"@Parameters=" + Utils.valNull(search) + "," +
 			"@RowID=" + id.ToString(CultureInfo.InvariantCulture)
 			);
 		}
@@ -171,7 +171,7 @@ namespace ErpWeb.Services.Models
 			"@Action='rowlast', " +
 			"@EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," +
 			"@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + "," +
-			"@Parameters='" + Utils.valNull(search) + "'," +
+			"@Parameters=" + Utils.valNull(search) + "," +
 			"@RowID=" + id.ToString(CultureInfo.InvariantCulture)
 			);
 		}
@@ -181,7 +181,7 @@ namespace ErpWeb.Services.Models
 			"@Action='rowprevious', " +
 			"@EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," +
 			"@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + "," +
-			"@Parameters='" + Utils.valNull(search) + "'," +
+			"@Parameters=" + Utils.valNull(search) + "," +
 			"@RowID=" + id.ToString(CultureInfo.InvariantCulture)
 			);
 		}
@@ -191,7 +191,7 @@ namespace ErpWeb.Services.Models
 			"@Action='rownext', " +
 			"@EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," +
 			"@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + "," +
-			"@Parameters='" + Utils.valNull(search) + "'," +
+			"@Parameters=" + Utils.valNull(search) + "," +
 			"@RowID=" + id.ToString(CultureInfo.InvariantCulture)
 			);
 		}

@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
             => @"" + SysDataSP
-             + ", @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
+             + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
              + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
              + ", @Search=" + Utils.valNull(search)
              + ", @PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture)
@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
 
         public static string RowFirst(int id, string search = "")
             => @"" + SysDataSP
-             + ", @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
+             + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
              + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
              + ", @Search=" + Utils.valNull(search)
              + ", @CurrentEntryID=" + id.ToString(CultureInfo.InvariantCulture)
@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
 
         public static string RowLast(int id, string search = "")
             => @"" + SysDataSP
-             + ", @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
+             + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
              + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
              + ", @Search=" + Utils.valNull(search)
              + ", @CurrentEntryID=" + id.ToString(CultureInfo.InvariantCulture)
@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
 
         public static string RowPrevious(int id, string search = "")
             => @"" + SysDataSP
-             + ", @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
+             + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
              + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
              + ", @Search=" + Utils.valNull(search)
              + ", @CurrentEntryID=" + id.ToString(CultureInfo.InvariantCulture)
@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
 
         public static string RowNext(int id, string search = "")
              => @"" + SysDataSP
-              + ", @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
+              + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
               + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
               + ", @Search=" + Utils.valNull(search)
               + ", @CurrentEntryID=" + id.ToString(CultureInfo.InvariantCulture)
@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
 
         public string Search()
              => @"" + SysDataSP
-             + ", @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
+             + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
              + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
              + (!EntryID_1.HasValue ? "" : ", @EntryID1=" + Utils.valNull(EntryID_1.ToString(), true))
              + (!EntryID_2.HasValue ? "" : ", @EntryID2=" + Utils.valNull(EntryID_2.ToString(), true))

@@ -176,7 +176,7 @@ namespace ErpWeb.Services.Models
 			return "EXEC " + ProjectBilling.SysDataSP + " 'ALL', " +
 				   Utils.GetSessionValue(Sessions.UserEntryID) + ",  " +
 				   Utils.GetSessionValue(Sessions.SessionID) + " , " +
-				   "'" + Utils.valNull(search) + "', " +
+				   Utils.valNull(search) + ", " +
 				   pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " +
 				   pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
@@ -185,7 +185,7 @@ namespace ErpWeb.Services.Models
 			return "EXEC " + ProjectBilling.SysDataSP + " 'FIRST' ," +
 				   Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
 				   Utils.GetSessionValue(Sessions.SessionID) + " , " +
-				   "'" + Utils.valNull(search) + "', " +
+				   Utils.valNull(search) + ", " +
 				   id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowLast(int id, string search = "")
@@ -193,7 +193,7 @@ namespace ErpWeb.Services.Models
 			return "EXEC " + ProjectBilling.SysDataSP + " 'LAST'," +
 				  Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
 				  Utils.GetSessionValue(Sessions.SessionID) + " , " +
-				   "'" + Utils.valNull(search) + "', " +
+				   Utils.valNull(search) + ", " +
 				  id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 
 		}
@@ -202,7 +202,7 @@ namespace ErpWeb.Services.Models
 			return "EXEC " + ProjectBilling.SysDataSP + " 'PREVIOUS', " +
 				    Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
 				    Utils.GetSessionValue(Sessions.SessionID) + " , " +
-				     "'" + Utils.valNull(search) + "', " +
+				     Utils.valNull(search) + ", " +
 				    id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowNext(int id, string search = "")
@@ -210,7 +210,7 @@ namespace ErpWeb.Services.Models
 			return "EXEC " + ProjectBilling.SysDataSP + " 'NEXT', " +
 				    Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
 				    Utils.GetSessionValue(Sessions.SessionID) + " , " +
-				     "'" + Utils.valNull(search) + "', " +
+				     Utils.valNull(search) + ", " +
 				    id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endregion

@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
                 + Utils.GetSessionValue(Sessions.UserEntryID) + ", "
                 + Utils.GetSessionValue(Sessions.SessionID) + ""
 
-                + ", " + Utils.valNull(search) + ", " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " + pageSize.ToString(CultureInfo.InvariantCulture)
+                + ", " + Utils.valNull(search) + ", " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " + pageSize.ToString(CultureInfo.InvariantCulture) + ")"
 
                 );
         }
@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
                 + Utils.GetSessionValue(Sessions.UserEntryID) + ", "
                 + Utils.GetSessionValue(Sessions.SessionID) + ""
 
-                + ", " + Utils.valNull(search) + ", 0, 1, '{\"EntryID\": " + id.ToString(CultureInfo.InvariantCulture)
+                + ", " + Utils.valNull(search) + ", 0, 1, '{\"EntryID\": " + id.ToString(CultureInfo.InvariantCulture) + "}')"
                 );
         }
 
@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
                 + Utils.GetSessionValue(Sessions.UserEntryID) + ", "
                 + Utils.GetSessionValue(Sessions.SessionID) + ""
 
-                + ", " + Utils.valNull(search) + ", 0, 1, '{\"EntryID\": " + id.ToString(CultureInfo.InvariantCulture)
+                + ", " + Utils.valNull(search) + ", 0, 1, '{\"EntryID\": " + id.ToString(CultureInfo.InvariantCulture) + "}')"
                 );
         }
 
@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
                 + Utils.GetSessionValue(Sessions.UserEntryID) + ", "
                 + Utils.GetSessionValue(Sessions.SessionID) + ""
 
-                + ", " + Utils.valNull(search) + ", 0, 1, '{\"EntryID\": " + id.ToString(CultureInfo.InvariantCulture)
+                + ", " + Utils.valNull(search) + ", 0, 1, '{\"EntryID\": " + id.ToString(CultureInfo.InvariantCulture) + "}')"
                 );
         }
 
@@ -160,7 +160,7 @@ namespace ErpWeb.Services.Models
                 + Utils.GetSessionValue(Sessions.UserEntryID) + ", "
                 + Utils.GetSessionValue(Sessions.SessionID) + ""
 
-                + ", " + Utils.valNull(search) + ", 0, 1, '{\"EntryID\": " + id.ToString(CultureInfo.InvariantCulture)
+                + ", " + Utils.valNull(search) + ", 0, 1, '{\"EntryID\": " + id.ToString(CultureInfo.InvariantCulture) + "}')"
                 );
         }
 

@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
 		public static string SysDataSP { private get; set; } = "[sys_dml_SQLSearch";
 		
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) =>
-			"Exec " + SysDataSP + "' " +
+			"Exec " + SysDataSP + "] " +
 				"'" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'" +
 				", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
 				", " + MyCode.Utils.valNull(search) +
@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
 				"";
 		
 		public static string RowFirst(int id, string search = "") =>
-			"Exec " + SysDataSP + "' " +			
+			"Exec " + SysDataSP + "] " +			
 				"'" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'" +
 				", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
 				", " + MyCode.Utils.valNull(search) +
@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
 				"";
 			
 		public static string RowLast(int id, string search = "") =>
-			"Exec " + SysDataSP + "' " +
+			"Exec " + SysDataSP + "] " +
 				"'" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'" +
 				", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
 				", " + MyCode.Utils.valNull(search) +
@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models
 				"";
 			
 		public static string RowPrevious(int id, string search = "") =>
-			"Exec " + SysDataSP + "' " +
+			"Exec " + SysDataSP + "] " +
 				"'" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'" +
 				", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
 				", " + MyCode.Utils.valNull(search) +
@@ -164,7 +164,7 @@ namespace ErpWeb.Services.Models
 				"";
 			
 		public static string RowNext(int id, string search = "") =>
-			"Exec " + SysDataSP + "' " +
+			"Exec " + SysDataSP + "] " +
 				"'" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'" +
 				", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
 				", " + MyCode.Utils.valNull(search) +

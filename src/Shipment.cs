@@ -649,6 +649,6 @@ public partial class Shipment
 		}
 		#endregion
 	// Columns used by the class and its callers (DTO readers, searches) that no file declared.
-	public static string SysDataSP { get; set; }
+	public static string SysDataSP { get { return sysDataProcedure; } set { sysDataProcedure = value; } }
 }
 }

@@ -127,27 +127,27 @@ public partial class StaffIssueAppraisal
     public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
         return $"EXEC {SysDataSP} @UserEntryId='{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}',@UserSessionId='{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}'"+
-        $",@search='{ErpWeb.Services.MyCode.Utils.valNull(search)}',@pageNo='{pageNo.ToString(CultureInfo.InvariantCulture)}',@pageSize='{pageSize.ToString(CultureInfo.InvariantCulture)}'";
+        $",@search={ErpWeb.Services.MyCode.Utils.valNull(search)},@pageNo='{pageNo.ToString(CultureInfo.InvariantCulture)}',@pageSize='{pageSize.ToString(CultureInfo.InvariantCulture)}'";
         }
     public static string RowFirst(int id, string search = "")
         {
         return $"EXEC {SysDataSP} @UserEntryId='{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}',@UserSessionId='{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}'"+
-        $",@search='{ErpWeb.Services.MyCode.Utils.valNull(search)}',@first='{id.ToString(CultureInfo.InvariantCulture)}'";
+        $",@search={ErpWeb.Services.MyCode.Utils.valNull(search)},@first='{id.ToString(CultureInfo.InvariantCulture)}'";
         }
     public static string RowLast(int id, string search = "")
         {
         return $"EXEC {SysDataSP} @UserEntryId='{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}',@UserSessionId='{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}'"+
-        $",@search='{ErpWeb.Services.MyCode.Utils.valNull(search)}',@last='{id.ToString(CultureInfo.InvariantCulture)}'";
+        $",@search={ErpWeb.Services.MyCode.Utils.valNull(search)},@last='{id.ToString(CultureInfo.InvariantCulture)}'";
         }
     public static string RowPrevious(int id, string search = "")
         {
         return $"EXEC {SysDataSP} @UserEntryId='{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}',@UserSessionId='{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}'"+
-        $",@search='{ErpWeb.Services.MyCode.Utils.valNull(search)}',@previous='{id.ToString(CultureInfo.InvariantCulture)}'";
+        $",@search={ErpWeb.Services.MyCode.Utils.valNull(search)},@previous='{id.ToString(CultureInfo.InvariantCulture)}'";
         }
     public static string RowNext(int id, string search = "")
         {
         return $"EXEC {SysDataSP} @UserEntryId='{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}',@UserSessionId='{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}'"+
-        $",@search='{ErpWeb.Services.MyCode.Utils.valNull(search)}',@next='{id.ToString(CultureInfo.InvariantCulture)}'";
+        $",@search={ErpWeb.Services.MyCode.Utils.valNull(search)},@next='{id.ToString(CultureInfo.InvariantCulture)}'";
         }
 }
 

@@ -237,8 +237,8 @@ namespace ErpWeb.Services.Models
 			return
 				  "EXEC " + SysDataSP
 				+ " " + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID))
-				+ " " + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
-				+ " " + (ErpWeb.Services.MyCode.Utils.valNull(search))
+				+ ", " + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
+				+ ", " + (ErpWeb.Services.MyCode.Utils.valNull(search))
 				+ ", @Page=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
 				+ ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
@@ -248,8 +248,8 @@ namespace ErpWeb.Services.Models
 			return
 				  "EXEC " + SysDataSP
 				+ " " + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID))
-				+ " " + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
-				+ " " + (ErpWeb.Services.MyCode.Utils.valNull(search))
+				+ ", " + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
+				+ ", " + (ErpWeb.Services.MyCode.Utils.valNull(search))
 				+ ", @First=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 
@@ -258,8 +258,8 @@ namespace ErpWeb.Services.Models
 			return
 				  "EXEC " + SysDataSP
 				+ " " + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID))
-				+ " " + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
-				+ " " + (ErpWeb.Services.MyCode.Utils.valNull(search))
+				+ ", " + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
+				+ ", " + (ErpWeb.Services.MyCode.Utils.valNull(search))
 				+ ", @Last=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 
@@ -268,8 +268,8 @@ namespace ErpWeb.Services.Models
 			return
 				  "EXEC " + SysDataSP
 				+ " " + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID))
-				+ " " + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
-				+ " " + (ErpWeb.Services.MyCode.Utils.valNull(search))
+				+ ", " + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
+				+ ", " + (ErpWeb.Services.MyCode.Utils.valNull(search))
 				+ ", @Prev=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 
@@ -278,8 +278,8 @@ namespace ErpWeb.Services.Models
 			return
 				  "EXEC " + SysDataSP
 				+ " " + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID))
-				+ " " + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
-				+ " " + (ErpWeb.Services.MyCode.Utils.valNull(search))
+				+ ", " + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
+				+ ", " + (ErpWeb.Services.MyCode.Utils.valNull(search))
 				+ ", @Next=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 	}

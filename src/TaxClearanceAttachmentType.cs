@@ -48,10 +48,10 @@ namespace ErpWeb.Services.Models {
             return
                 $@"SELECT * FROM dbo.{SysDataSP}(N'ALL'," 
                 + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",N'" 
-                + MyCode.Utils.GetSessionValue(Sessions.SessionID) + $@"',N'" 
-                + MyCode.Utils.valNull(search) + @"',"
+                + MyCode.Utils.GetSessionValue(Sessions.SessionID) + $@"',N" 
+                + MyCode.Utils.valNull(search) + @","
                 + pageNo.ToString(CultureInfo.InvariantCulture) + @","
-                + pageSize.ToString(CultureInfo.InvariantCulture);
+                + pageSize.ToString(CultureInfo.InvariantCulture) + ")";
         }
     }
 }

@@ -175,7 +175,7 @@ namespace ErpWeb.Services.Models
         public DateTime DateDelivered { get { return _DateDelivered; } set { _DateDelivered = value; } }
         public int DeliveredBy { get { return _DeliveredBy; } set { _DeliveredBy = value; } }
         public int? ReceivedBy { get { return _ReceivedBy; } set { _ReceivedBy = value; } }
-        public static string SysDataSP { get; set; }
+        public static string SysDataSP { get { return _SysDataSP; } set { _SysDataSP = value; } }
         public int TaxNoticeFK { get { return _TaxNoticeFK; } set { _TaxNoticeFK = value; } }
     }
     public partial class TaxNoticeDelivery_Search

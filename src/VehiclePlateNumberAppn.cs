@@ -122,23 +122,23 @@ namespace ErpWeb.Services.Models
 		}
 		public static string ALL(string search="", int pageNo = 1, int pageSize = 25) 
 		{
-			return "execute " + SysDataSP + " @SP='VehiclePlateNumberAppn_ALL', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID="+Utils.GetSessionValue(Sessions.SessionID) + ", @strSQL='" + Utils.valNull(search) + "', @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "execute " + SysDataSP + " @SP='VehiclePlateNumberAppn_ALL', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID="+Utils.GetSessionValue(Sessions.SessionID) + ", @strSQL=" + Utils.valNull(search) + ", @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowFirst(int id, string search="") 
 		{
-			return  "execute " + SysDataSP + " @SP='VehiclePlateNumberAppn_ALL_FIRST', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID="+Utils.GetSessionValue(Sessions.SessionID) + ", @strSQL='" + Utils.valNull(search) + "', @ID="+ id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return  "execute " + SysDataSP + " @SP='VehiclePlateNumberAppn_ALL_FIRST', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID="+Utils.GetSessionValue(Sessions.SessionID) + ", @strSQL=" + Utils.valNull(search) + ", @ID="+ id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowLast(int id, string search="") 
 		{
-			return  "execute " + SysDataSP + " @SP='VehiclePlateNumberAppn_ALL_LAST', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID="+Utils.GetSessionValue(Sessions.SessionID) + ", @strSQL='" + Utils.valNull(search) + "', @ID="+ id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return  "execute " + SysDataSP + " @SP='VehiclePlateNumberAppn_ALL_LAST', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID="+Utils.GetSessionValue(Sessions.SessionID) + ", @strSQL=" + Utils.valNull(search) + ", @ID="+ id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowPrevious(int id, string search="") 
 		{
-			return  "execute " + SysDataSP + " @SP='VehiclePlateNumberAppn_ALL_PREVIOUS', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID="+Utils.GetSessionValue(Sessions.SessionID) + ", @strSQL='" + Utils.valNull(search) + "', @ID="+ id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return  "execute " + SysDataSP + " @SP='VehiclePlateNumberAppn_ALL_PREVIOUS', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID="+Utils.GetSessionValue(Sessions.SessionID) + ", @strSQL=" + Utils.valNull(search) + ", @ID="+ id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowNext(int id, string search="") 
 		{
-			return  "execute " + SysDataSP + " @SP='VehiclePlateNumberAppn_ALL_NEXT', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID="+Utils.GetSessionValue(Sessions.SessionID) + ", @strSQL='" + Utils.valNull(search) + "', @ID="+ id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return  "execute " + SysDataSP + " @SP='VehiclePlateNumberAppn_ALL_NEXT', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID="+Utils.GetSessionValue(Sessions.SessionID) + ", @strSQL=" + Utils.valNull(search) + ", @ID="+ id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 	}
 	

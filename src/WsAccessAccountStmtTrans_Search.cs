@@ -252,27 +252,27 @@ namespace ErpWeb.Services.Models
         public static string SysDataSP { private get { return sysDataSP; } set { sysDataSP = value; } }
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-    return "EXEC " + SysDataSP + " " + "'" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "', " + "'" + Utils.GetSessionValue(Sessions.SessionID, "") + "', " + "'XMLDATA', " + "'" + Utils.valNull(search) + "', " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+    return "EXEC " + SysDataSP + " " + "'" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "', " + "'" + Utils.GetSessionValue(Sessions.SessionID, "") + "', " + "'XMLDATA', " + Utils.valNull(search) + ", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         //BROWSE FIRST
         public static string RowFirst(int id, string search = "")
         {
-    return "EXEC " + SysDataSP + " " + "'" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "', " + "'" + Utils.GetSessionValue(Sessions.SessionID, "") + "', " + "'XMLDATA', " + "'" + Utils.valNull(search) + "', " + "N'FIRST', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+    return "EXEC " + SysDataSP + " " + "'" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "', " + "'" + Utils.GetSessionValue(Sessions.SessionID, "") + "', " + "'XMLDATA', " + Utils.valNull(search) + ", " + "N'FIRST', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         //BROWSE LAST
         public static string RowLast(int id, string search = "")
         {
-    return "EXEC " + SysDataSP + " " + "'" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "', " + "'" + Utils.GetSessionValue(Sessions.SessionID, "") + "', " + "'XMLDATA', " + "'" + Utils.valNull(search) + "', " + "N'LAST', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+    return "EXEC " + SysDataSP + " " + "'" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "', " + "'" + Utils.GetSessionValue(Sessions.SessionID, "") + "', " + "'XMLDATA', " + Utils.valNull(search) + ", " + "N'LAST', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         //BROWSE PREV
         public static string RowPrevious(int id, string search = "")
         {
-    return "EXEC " + SysDataSP + " " + "'" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "', " + "'" + Utils.GetSessionValue(Sessions.SessionID, "") + "', " + "'XMLDATA', " + "'" + Utils.valNull(search) + "', " + "N'PREV', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+    return "EXEC " + SysDataSP + " " + "'" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "', " + "'" + Utils.GetSessionValue(Sessions.SessionID, "") + "', " + "'XMLDATA', " + Utils.valNull(search) + ", " + "N'PREV', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         //BROWSE NEXT
         public static string RowNext(int id, string search = "")
         {
-    return "EXEC " + SysDataSP + " " + "'" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "', " + "'" + Utils.GetSessionValue(Sessions.SessionID, "") + "', " + "'XMLDATA', " + "'" + Utils.valNull(search) + "', " + "N'NEXT', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+    return "EXEC " + SysDataSP + " " + "'" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "', " + "'" + Utils.GetSessionValue(Sessions.SessionID, "") + "', " + "'XMLDATA', " + Utils.valNull(search) + ", " + "N'NEXT', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         /// <summary>Represents the entity model class property for the unique numeric identifier for every 'WsAccessApi' table record. This is the @Id  database field.</summary>

@@ -260,31 +260,31 @@ namespace ErpWeb.Services.Models
 		// ALL
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
-			return "exec " + SysDataSP + " 'WsZbGetStatementTrans','" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "','" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "','-1','-1','',-1,'" + Utils.valNull(search) + "'," + pageNo.ToString(CultureInfo.InvariantCulture) + "," + pageSize.ToString(CultureInfo.InvariantCulture);
+			return "exec " + SysDataSP + " 'WsZbGetStatementTrans','" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "','" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "','-1','-1','',-1," + Utils.valNull(search) + "," + pageNo.ToString(CultureInfo.InvariantCulture) + "," + pageSize.ToString(CultureInfo.InvariantCulture);
 		}
 
 		// RowFirst
 		public static string RowFirst(int id, string search = "")
 		{
-			return "exec " + SysDataSP + " 'WsZbGetStatementTrans','" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "','" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "','-1','-1','',-1,'" + Utils.valNull(search) + "','f'," + id.ToString(CultureInfo.InvariantCulture);
+			return "exec " + SysDataSP + " 'WsZbGetStatementTrans','" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "','" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "','-1','-1','',-1," + Utils.valNull(search) + ",'f'," + id.ToString(CultureInfo.InvariantCulture);
 		}
 
 		// RowLast
 		public static string RowLast(int id, string search = "")
 		{
-			return "exec " + SysDataSP + " 'WsZbGetStatementTrans','" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "','" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "','-1','-1','',-1,'" + Utils.valNull(search) + "','l'," + id.ToString(CultureInfo.InvariantCulture);
+			return "exec " + SysDataSP + " 'WsZbGetStatementTrans','" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "','" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "','-1','-1','',-1," + Utils.valNull(search) + ",'l'," + id.ToString(CultureInfo.InvariantCulture);
 		}
 
 		// RowPrevious
 		public static string RowPrevious(int id, string search = "")
 		{
-			return "exec " + SysDataSP + " 'WsZbGetStatementTrans','" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "','" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "','-1','-1','',-1,'" + Utils.valNull(search) + "','p'," + id.ToString(CultureInfo.InvariantCulture);
+			return "exec " + SysDataSP + " 'WsZbGetStatementTrans','" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "','" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "','-1','-1','',-1," + Utils.valNull(search) + ",'p'," + id.ToString(CultureInfo.InvariantCulture);
 		}
 
 		// RowNext
 		public static string RowNext(int id, string search = "")
 		{
-			return "exec " + SysDataSP + " 'WsZbGetStatementTrans','" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "','" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "','-1','-1','',-1,'" + Utils.valNull(search) + "','n'," + id.ToString(CultureInfo.InvariantCulture);
+			return "exec " + SysDataSP + " 'WsZbGetStatementTrans','" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "','" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "','-1','-1','',-1," + Utils.valNull(search) + ",'n'," + id.ToString(CultureInfo.InvariantCulture);
 		}
 
 		#endregion
