@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
         /// This is static, so assigning SysDataSP changes the prefix for every later ALL and Row*
         /// call in the process, not just for one instance.
         /// </summary>
-        static string sysDataSPviaSession = "execute sys.ValnerexSP_SysData";
+        static string sysDataSPviaSession = "sys.ValnerexSP_SysData";
 
         /// <summary>
         /// Shortcut to SP from SysData
@@ -203,7 +203,7 @@ namespace ErpWeb.Services.Models
             // The arguments are positional: command, user, session, view, search text, page number
             // and page size. Page numbers use InvariantCulture, so the digits do not depend on the
             // server culture. The search text has its quotes doubled before valNull sees it.
-            return "execute " + SysDataSP + " 'cmdSSP_VIEWDATA' ,'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "','"+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', 'tbrpCacCapitalAllotmentForfeiture', '" + ErpWeb.Services.MyCode.Utils.valNull(QuoteLiteral(search)) + "', '" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "', '" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "execute " + SysDataSP + " 'cmdSSP_VIEWDATA' ,'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "','"+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', 'tbrpCacCapitalAllotmentForfeiture', '" + ErpWeb.Services.MyCode.Utils.valNull(QuoteLiteral(search)) + "', '" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "', '" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
 
         }
 
@@ -222,26 +222,26 @@ namespace ErpWeb.Services.Models
         {
             // The two empty arguments sit where ALL passes the page number and page size. This
             // keeps the direction keyword and the id in the same positions for every Row* call.
-            return "execute " + SysDataSP + " 'cmdSSP_VIEWDATA' ,'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "','" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', 'tbrpCacCapitalAllotmentForfeiture', '" + ErpWeb.Services.MyCode.Utils.valNull(QuoteLiteral(search)) + "', '', '','FIRST', '" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "execute " + SysDataSP + " 'cmdSSP_VIEWDATA' ,'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "','" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', 'tbrpCacCapitalAllotmentForfeiture', '" + ErpWeb.Services.MyCode.Utils.valNull(QuoteLiteral(search)) + "', '', '','FIRST', '" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
         }
 
         // For datatable datasource in a Grid 
         public static string RowLast(int id, string search = "")
         {
-            return "execute " + SysDataSP + " 'cmdSSP_VIEWDATA' ,'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "','" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', 'tbrpCacCapitalAllotmentForfeiture', '" + ErpWeb.Services.MyCode.Utils.valNull(QuoteLiteral(search)) + "', '', '','LAST', '" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "execute " + SysDataSP + " 'cmdSSP_VIEWDATA' ,'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "','" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', 'tbrpCacCapitalAllotmentForfeiture', '" + ErpWeb.Services.MyCode.Utils.valNull(QuoteLiteral(search)) + "', '', '','LAST', '" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
         }
 
 
         // For datatable datasource in a Grid 
         public static string RowPrevious(int id, string search = "")
         {
-            return "execute " + SysDataSP + " 'cmdSSP_VIEWDATA' ,'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "','" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', 'tbrpCacCapitalAllotmentForfeiture', '" + ErpWeb.Services.MyCode.Utils.valNull(QuoteLiteral(search)) + "', '', '','PREVIOUS', '" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "execute " + SysDataSP + " 'cmdSSP_VIEWDATA' ,'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "','" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', 'tbrpCacCapitalAllotmentForfeiture', '" + ErpWeb.Services.MyCode.Utils.valNull(QuoteLiteral(search)) + "', '', '','PREVIOUS', '" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
         }
 
         // For datatable datasource in a Grid 
         public static string RowNext(int id, string search = "")
         {
-            return "execute " + SysDataSP + " 'cmdSSP_VIEWDATA' ,'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "','" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', 'tbrpCacCapitalAllotmentForfeiture', '" + ErpWeb.Services.MyCode.Utils.valNull(QuoteLiteral(search)) + "', '', '','NEXT', '" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "execute " + SysDataSP + " 'cmdSSP_VIEWDATA' ,'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "','" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', 'tbrpCacCapitalAllotmentForfeiture', '" + ErpWeb.Services.MyCode.Utils.valNull(QuoteLiteral(search)) + "', '', '','NEXT', '" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
         }
 
 
@@ -311,7 +311,7 @@ namespace ErpWeb.Services.Models
         /// Unlike the static field in CacCapitalAllotmentForfeiture, this one is per instance, so
         /// setting it on one search object leaves others unchanged.
         /// </summary>
-        string sysDataSPviaSession = "execute sys.ValnerexSP_SysData";
+        string sysDataSPviaSession = "sys.ValnerexSP_SysData";
 
         public string SysDataSP { private get { return sysDataSPviaSession; } set { sysDataSPviaSession = value; } }
 

@@ -198,23 +198,23 @@ namespace ErpWeb.Services.Models
         public static string SysDataSP { private get; set; } = @"dbo.Services";
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return $@"SELECT * FROM {SysDataSP} WHERE UserFK = {MyCode.Utils.GetSessionValue(Sessions.UserEntryID, @"0")} AND SessionID = '{MyCode.Utils.GetSessionValue(Sessions.SessionID, @"0")}' AND Entity = 'VehicleLicenseAttachment' AND Async = 'No' AND P01 = '{MyCode.Utils.valNull(search)}' AND Method = 'ALL' AND P02 = {pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)} AND P03 = {pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+            return $@"SELECT * FROM {SysDataSP} WHERE UserFK = {MyCode.Utils.GetSessionValue(Sessions.UserEntryID, @"0")} AND SessionID = '{MyCode.Utils.GetSessionValue(Sessions.SessionID, @"0")}' AND Entity = 'VehicleLicenseAttachment' AND Async = 'No' AND P01 = {MyCode.Utils.valNull(search)} AND Method = 'ALL' AND P02 = {pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)} AND P03 = {pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
         public static string RowFirst(int id, string search = "")
         {
-            return $@"SELECT * FROM {SysDataSP} WHERE UserFK = {MyCode.Utils.GetSessionValue(Sessions.UserEntryID, @"0")} AND SessionID = '{MyCode.Utils.GetSessionValue(Sessions.SessionID, @"0")}' AND Entity = 'VehicleLicenseAttachment' AND Async = 'No' AND P01 = '{MyCode.Utils.valNull(search)}' AND Method = 'FIRST' AND P02 = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+            return $@"SELECT * FROM {SysDataSP} WHERE UserFK = {MyCode.Utils.GetSessionValue(Sessions.UserEntryID, @"0")} AND SessionID = '{MyCode.Utils.GetSessionValue(Sessions.SessionID, @"0")}' AND Entity = 'VehicleLicenseAttachment' AND Async = 'No' AND P01 = {MyCode.Utils.valNull(search)} AND Method = 'FIRST' AND P02 = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
         public static string RowLast(int id, string search = "")
         {
-            return $@"SELECT * FROM {SysDataSP} WHERE UserFK = {MyCode.Utils.GetSessionValue(Sessions.UserEntryID, @"0")} AND SessionID = '{MyCode.Utils.GetSessionValue(Sessions.SessionID, @"0")}' AND Entity = 'VehicleLicenseAttachment' AND Async = 'No' AND P01 = '{MyCode.Utils.valNull(search)}' AND Method = 'LAST' AND P02 = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+            return $@"SELECT * FROM {SysDataSP} WHERE UserFK = {MyCode.Utils.GetSessionValue(Sessions.UserEntryID, @"0")} AND SessionID = '{MyCode.Utils.GetSessionValue(Sessions.SessionID, @"0")}' AND Entity = 'VehicleLicenseAttachment' AND Async = 'No' AND P01 = {MyCode.Utils.valNull(search)} AND Method = 'LAST' AND P02 = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return $@"SELECT * FROM {SysDataSP} WHERE UserFK = {MyCode.Utils.GetSessionValue(Sessions.UserEntryID, @"0")} AND SessionID = '{MyCode.Utils.GetSessionValue(Sessions.SessionID, @"0")}' AND Entity = 'VehicleLicenseAttachment' AND Async = 'No' AND P01 = '{MyCode.Utils.valNull(search)}' AND Method = 'PREVIOUS' AND P02 = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+            return $@"SELECT * FROM {SysDataSP} WHERE UserFK = {MyCode.Utils.GetSessionValue(Sessions.UserEntryID, @"0")} AND SessionID = '{MyCode.Utils.GetSessionValue(Sessions.SessionID, @"0")}' AND Entity = 'VehicleLicenseAttachment' AND Async = 'No' AND P01 = {MyCode.Utils.valNull(search)} AND Method = 'PREVIOUS' AND P02 = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
         public static string RowNext(int id, string search = "")
         {
-            return $@"SELECT * FROM {SysDataSP} WHERE UserFK = {MyCode.Utils.GetSessionValue(Sessions.UserEntryID, @"0")} AND SessionID = '{MyCode.Utils.GetSessionValue(Sessions.SessionID, @"0")}' AND Entity = 'VehicleLicenseAttachment' AND Async = 'No' AND P01 = '{MyCode.Utils.valNull(search)}' AND Method = 'NEXT' AND P02 = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+            return $@"SELECT * FROM {SysDataSP} WHERE UserFK = {MyCode.Utils.GetSessionValue(Sessions.UserEntryID, @"0")} AND SessionID = '{MyCode.Utils.GetSessionValue(Sessions.SessionID, @"0")}' AND Entity = 'VehicleLicenseAttachment' AND Async = 'No' AND P01 = {MyCode.Utils.valNull(search)} AND Method = 'NEXT' AND P02 = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
     }
 
