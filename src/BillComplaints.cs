@@ -218,7 +218,7 @@ namespace ErpWeb.Services.Models {
 			return "EXEC " + SysDataSP + " " +
 				" @token = '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "'" + 
 				",@sessionID = '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "'" + 
-				",@search = '" + MyCode.Utils.valNull(search) + "'" + 
+				",@search = " + MyCode.Utils.valNull(search) + "" + 
 				",@pageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + 
 				",@pageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + 
 				"";
@@ -227,7 +227,7 @@ namespace ErpWeb.Services.Models {
 			return "EXEC " + SysDataSP + " " +
 				" @token = '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "'" + 
 				",@sessionID = '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "'" + 
-				",@search = '" + MyCode.Utils.valNull(search) + "'" + 
+				",@search = " + MyCode.Utils.valNull(search) + "" + 
 				",@firstRowOnPage = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + 
 				"";
 		}
@@ -235,7 +235,7 @@ namespace ErpWeb.Services.Models {
 			return "EXEC " + SysDataSP + " " +
 				" @token = '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "'" + 
 				",@sessionID = '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "'" + 
-				",@search = '" + MyCode.Utils.valNull(search) + "'" + 
+				",@search = " + MyCode.Utils.valNull(search) + "" + 
 				",@lastRowOnPage = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + 
 				"";
 		}
@@ -243,7 +243,7 @@ namespace ErpWeb.Services.Models {
 			return "EXEC " + SysDataSP + " " +
 				" @token = '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "'" + 
 				",@sessionID = '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "'" + 
-				",@search = '" + MyCode.Utils.valNull(search) + "'" + 
+				",@search = " + MyCode.Utils.valNull(search) + "" + 
 				",@previousRowBeforeRow = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + 
 				"";
 		}
@@ -251,7 +251,7 @@ namespace ErpWeb.Services.Models {
 			return "EXEC " + SysDataSP + " " +
 				" @token = '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "'" + 
 				",@sessionID = '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "'" + 
-				",@search = '" + MyCode.Utils.valNull(search) + "'" + 
+				",@search = " + MyCode.Utils.valNull(search) + "" + 
 				",@nextRowAfterRow = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + 
 				"";
 		}

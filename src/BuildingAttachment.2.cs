@@ -266,8 +266,8 @@ namespace ErpWeb.Services.Models
             return "SELECT * FROM " + SysDataSP +
                     " ('" + Utils.GetSessionValue(Sessions.UserEntryID, "") +
                     "','" + Utils.GetSessionValue(Sessions.SessionID, "") +
-                    "',@Search = '" + Utils.valNull(search) +
-                    "',@PageNo = '" + pageNo.ToString(CultureInfo.InvariantCulture) +
+                    "',@Search = " + Utils.valNull(search) +
+                    ",@PageNo = '" + pageNo.ToString(CultureInfo.InvariantCulture) +
                     "',@PageSize = '" + pageSize.ToString(CultureInfo.InvariantCulture);
         }
 
@@ -276,8 +276,8 @@ namespace ErpWeb.Services.Models
             return "SELECT * FROM " + SysDataSP +
                     " ('" + Utils.GetSessionValue(Sessions.UserEntryID, "") +
                     "','" + Utils.GetSessionValue(Sessions.SessionID, "") +
-                    "',@Search = '" + Utils.valNull(search) +
-                    "',@SqlRowFirst = '" + id.ToString(CultureInfo.InvariantCulture);
+                    "',@Search = " + Utils.valNull(search) +
+                    ",@SqlRowFirst = '" + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowLast(int id, string search = "")
@@ -285,8 +285,8 @@ namespace ErpWeb.Services.Models
             return "SELECT * FROM " + SysDataSP +
                     " ('" + Utils.GetSessionValue(Sessions.UserEntryID, "") +
                     "','" + Utils.GetSessionValue(Sessions.SessionID, "") +
-                    "',@Search = '" + Utils.valNull(search) +
-                    "',@SqlRowLast = '" + id.ToString(CultureInfo.InvariantCulture);
+                    "',@Search = " + Utils.valNull(search) +
+                    ",@SqlRowLast = '" + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowPrevious(int id, string search = "")
@@ -294,8 +294,8 @@ namespace ErpWeb.Services.Models
             return "SELECT * FROM " + SysDataSP +
                     " ('" + Utils.GetSessionValue(Sessions.UserEntryID, "") +
                     "','" + Utils.GetSessionValue(Sessions.SessionID, "") +
-                    "',@Search = '" + Utils.valNull(search) +
-                    "',@SqlRowPrevious = '" + id.ToString(CultureInfo.InvariantCulture);
+                    "',@Search = " + Utils.valNull(search) +
+                    ",@SqlRowPrevious = '" + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowNext(int id, string search = "")
@@ -303,8 +303,8 @@ namespace ErpWeb.Services.Models
             return "SELECT * FROM " + SysDataSP +
                     " ('" + Utils.GetSessionValue(Sessions.UserEntryID, "") +
                     "','" + Utils.GetSessionValue(Sessions.SessionID, "") +
-                    "',@Search = '" + Utils.valNull(search) +
-                    "',@SqlRowNext = '" + id.ToString(CultureInfo.InvariantCulture);
+                    "',@Search = " + Utils.valNull(search) +
+                    ",@SqlRowNext = '" + id.ToString(CultureInfo.InvariantCulture);
         }
     }
 }

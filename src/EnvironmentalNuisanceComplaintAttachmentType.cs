@@ -171,7 +171,7 @@ namespace ErpWeb.Services.Models
                 + "@UserEntryID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "',"
                 + "@SessionID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "',"
 
-                + "@Search = '" + ErpWeb.Services.MyCode.Utils.valNull(search) + "', "
+                + "@Search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", "
                 + "@PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", "
                 + "@PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -182,7 +182,7 @@ namespace ErpWeb.Services.Models
                 + "@UserEntryID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "',"
                 + "@SessionID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "',"
 
-                + "@Search = '" + ErpWeb.Services.MyCode.Utils.valNull(search) + "', "
+                + "@Search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", "
                 + "@RowFirst = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
 
@@ -192,7 +192,7 @@ namespace ErpWeb.Services.Models
                 + "@UserEntryID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "',"
                 + "@SessionID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "',"
 
-                + "@Search = '" + ErpWeb.Services.MyCode.Utils.valNull(search) + "', "
+                + "@Search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", "
                 + "@RowLast = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
 
@@ -202,7 +202,7 @@ namespace ErpWeb.Services.Models
                 + "@UserEntryID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "',"
                 + "@SessionID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "',"
 
-                + "@Search = '" + ErpWeb.Services.MyCode.Utils.valNull(search) + "', "
+                + "@Search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", "
                 + "@RowPrevious = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
 
@@ -212,7 +212,7 @@ namespace ErpWeb.Services.Models
                 + "@UserEntryID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "',"
                 + "@SessionID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "',"
 
-                + "@Search = '" + ErpWeb.Services.MyCode.Utils.valNull(search) + "', "
+                + "@Search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", "
                 + "@RowNext = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
 

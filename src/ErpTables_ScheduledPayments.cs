@@ -103,23 +103,23 @@ namespace ErpWeb.Services.Models
 		} PostingChart _PostingChartPostingChartFK;
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
-			return "EXEC " + SysDataSP + " 'ScheduledPayments', " + Utils.GetSessionValue(Sessions.UserEntryID , "0") + ", " + Utils.GetSessionValue(Sessions.SessionID , "0") + ", '"+ Utils.valNull(search) +"', @pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ", @pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture) + "";
+			return "EXEC " + SysDataSP + " 'ScheduledPayments', " + Utils.GetSessionValue(Sessions.UserEntryID , "0") + ", " + Utils.GetSessionValue(Sessions.SessionID , "0") + ", "+ Utils.valNull(search) +", @pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ", @pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture) + "";
 		}
 		public static string RowFirst(int id, string search = "")
 		{
-			return "EXEC " + SysDataSP + " 'ScheduledPayments', " + Utils.GetSessionValue(Sessions.UserEntryID , "0") + ", " + Utils.GetSessionValue(Sessions.SessionID , "0") + ", '"+ Utils.valNull(search) +"', @id=" + id.ToString(CultureInfo.InvariantCulture) + "";
+			return "EXEC " + SysDataSP + " 'ScheduledPayments', " + Utils.GetSessionValue(Sessions.UserEntryID , "0") + ", " + Utils.GetSessionValue(Sessions.SessionID , "0") + ", "+ Utils.valNull(search) +", @id=" + id.ToString(CultureInfo.InvariantCulture) + "";
 		}
 		public static string RowLast(int id, string search = "")
 		{
-			return "EXEC " + SysDataSP + " 'ScheduledPayments', " + Utils.GetSessionValue(Sessions.UserEntryID , "0") + ", " + Utils.GetSessionValue(Sessions.SessionID , "0") + ", '"+ Utils.valNull(search) +"', @id=" + id.ToString(CultureInfo.InvariantCulture) + "";
+			return "EXEC " + SysDataSP + " 'ScheduledPayments', " + Utils.GetSessionValue(Sessions.UserEntryID , "0") + ", " + Utils.GetSessionValue(Sessions.SessionID , "0") + ", "+ Utils.valNull(search) +", @id=" + id.ToString(CultureInfo.InvariantCulture) + "";
 		}
 		public static string RowPrevious(int id, string search = "")
 		{
-			return "EXEC " + SysDataSP + " 'ScheduledPayments', " + Utils.GetSessionValue(Sessions.UserEntryID , "0") + ", " + Utils.GetSessionValue(Sessions.SessionID , "0") + ", '"+ Utils.valNull(search) +"', @id=" + id.ToString(CultureInfo.InvariantCulture) + "";
+			return "EXEC " + SysDataSP + " 'ScheduledPayments', " + Utils.GetSessionValue(Sessions.UserEntryID , "0") + ", " + Utils.GetSessionValue(Sessions.SessionID , "0") + ", "+ Utils.valNull(search) +", @id=" + id.ToString(CultureInfo.InvariantCulture) + "";
 		}
 		public static string RowNext(int id, string search = "")
 		{
-			return "EXEC " + SysDataSP + " 'ScheduledPayments', " + Utils.GetSessionValue(Sessions.UserEntryID , "0") + ", " + Utils.GetSessionValue(Sessions.SessionID , "0") + ", '"+ Utils.valNull(search) +"', @id=" + id.ToString(CultureInfo.InvariantCulture) + "";
+			return "EXEC " + SysDataSP + " 'ScheduledPayments', " + Utils.GetSessionValue(Sessions.UserEntryID , "0") + ", " + Utils.GetSessionValue(Sessions.SessionID , "0") + ", "+ Utils.valNull(search) +", @id=" + id.ToString(CultureInfo.InvariantCulture) + "";
 		}
 		public static string SysDataSP { get; set; }
 	}

@@ -226,7 +226,7 @@ namespace ErpWeb.Services.Models
             string userID = ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID);
             string sessionID = ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID);
 
-            return $@"EXEC {SysDataSP}dbo.FsVehicle_ALL '{userID}', '{sessionID}', @pSearch = '{ErpWeb.Services.MyCode.Utils.valNull(search)}', @pPageNo = {pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}, @pPageSize = {pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+            return $@"EXEC {SysDataSP}dbo.FsVehicle_ALL '{userID}', '{sessionID}', @pSearch = {ErpWeb.Services.MyCode.Utils.valNull(search)}, @pPageNo = {pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}, @pPageSize = {pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
 
         /// <summary>
@@ -234,28 +234,28 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static string RowFirst(int id, string search = "")
         {
-            return $@"EXEC {SysDataSP}dbo.FsVehicle_ALL '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}', '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}', @pSearch = '{ErpWeb.Services.MyCode.Utils.valNull(search)}', @RowNo_FindFirst = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+            return $@"EXEC {SysDataSP}dbo.FsVehicle_ALL '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}', '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}', @pSearch = {ErpWeb.Services.MyCode.Utils.valNull(search)}, @RowNo_FindFirst = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
         /// <summary>
         /// This will return a row that is last in the View.
         /// </summary>
         public static string RowLast(int id, string search = "")
         {
-            return $@"EXEC {SysDataSP}dbo.FsVehicle_ALL '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}', '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}', @pSearch = '{ErpWeb.Services.MyCode.Utils.valNull(search)}', @RowNo_FindLast = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+            return $@"EXEC {SysDataSP}dbo.FsVehicle_ALL '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}', '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}', @pSearch = {ErpWeb.Services.MyCode.Utils.valNull(search)}, @RowNo_FindLast = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
         /// <summary>
         /// This will return a row previous to the current row.
         /// </summary>
         public static string RowPrevious(int id, string search = "")
         {
-            return $@"EXEC {SysDataSP}dbo.FsVehicle_ALL '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}', '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}', @pSearch = '{ErpWeb.Services.MyCode.Utils.valNull(search)}', @RowNo_Previous = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+            return $@"EXEC {SysDataSP}dbo.FsVehicle_ALL '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}', '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}', @pSearch = {ErpWeb.Services.MyCode.Utils.valNull(search)}, @RowNo_Previous = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
         /// <summary>
         /// This will return a row next to the current row.
         /// </summary>
         public static string RowNext(int id, string search = "")
         {
-            return $@"EXEC {SysDataSP}dbo.FsVehicle_ALL '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}', '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}', @pSearch = '{ErpWeb.Services.MyCode.Utils.valNull(search)}', @RowNo_Next = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+            return $@"EXEC {SysDataSP}dbo.FsVehicle_ALL '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}', '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}', @pSearch = {ErpWeb.Services.MyCode.Utils.valNull(search)}, @RowNo_Next = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
         #endregion Custom Methods
         public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }

@@ -389,7 +389,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " N'" + Utils.GetSessionValue(Sessions.UserEntryID) + "', N'"
                    + Utils.GetSessionValue(Sessions.SessionID) + "'"
-                   + ",@ALL_SEARCH=N'" + Utils.valNull(search) + "'"
+                   + ",@ALL_SEARCH=" + Utils.valNull(search) + ""
                    + ",@ALL_PAGE_NUMBER=N'" + pageNo.ToString(CultureInfo.InvariantCulture) + "'"
                    + ",@ALL_PAGE_SIZE=N'" + pageSize.ToString(CultureInfo.InvariantCulture)
                    ;
@@ -398,7 +398,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " N'" + Utils.GetSessionValue(Sessions.UserEntryID) + "', N'"
                    + Utils.GetSessionValue(Sessions.SessionID) + "'"
-                   + ",@ALL_SEARCH=N'" + Utils.valNull(search) + "'"
+                   + ",@ALL_SEARCH=" + Utils.valNull(search) + ""
                    + ",@CURRENT_ID=N'" + id.ToString(CultureInfo.InvariantCulture)
                    ;
         }
@@ -406,7 +406,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " N'" + Utils.GetSessionValue(Sessions.UserEntryID) + "', N'"
                    + Utils.GetSessionValue(Sessions.SessionID) + "'"
-                   + ",@ALL_SEARCH=N'" + Utils.valNull(search) + "'"
+                   + ",@ALL_SEARCH=" + Utils.valNull(search) + ""
                    + ",@CURRENT_ID=N'" + id.ToString(CultureInfo.InvariantCulture)
                    ;
         }
@@ -414,7 +414,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " N'" + Utils.GetSessionValue(Sessions.UserEntryID) + "', N'"
                    + Utils.GetSessionValue(Sessions.SessionID) + "'"
-                   + ",@ALL_SEARCH=N'" + Utils.valNull(search) + "'"
+                   + ",@ALL_SEARCH=" + Utils.valNull(search) + ""
                    + ",@CURRENT_ID=N'" + id.ToString(CultureInfo.InvariantCulture)
                    ;
         }
@@ -422,7 +422,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " N'" + Utils.GetSessionValue(Sessions.UserEntryID) + "', N'"
                    + Utils.GetSessionValue(Sessions.SessionID) + "'"
-                   + ",@ALL_SEARCH=N'" + Utils.valNull(search) + "'"
+                   + ",@ALL_SEARCH=" + Utils.valNull(search) + ""
                    + ",@CURRENT_ID=N'" + id.ToString(CultureInfo.InvariantCulture)
                    ;
         }

@@ -121,26 +121,26 @@ namespace ErpWeb.Services.Models
     public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
          {
              return "SELECT * FROM " + SysDataSP + " '0', '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', " +
-                    "'" + Utils.valNull(search) + "', " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " + pageSize.ToString(CultureInfo.InvariantCulture) + "";
+                    "" + Utils.valNull(search) + ", " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " + pageSize.ToString(CultureInfo.InvariantCulture) + "";
          }
 
         public static string RowFirst(int id,string search = "")
          {
              return "SELECT * FROM " + SysDataSP + " '0', '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', " +
-                    "'" + Utils.valNull(search) + "'," +
+                    "" + Utils.valNull(search) + "," +
                     "" + id.ToString(CultureInfo.InvariantCulture) + "";
          }
         public static string RowLast(int id,string search = "")
          {
              return "SELECT * FROM " + SysDataSP + " '0', '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', " +
-                    "'" + Utils.valNull(search) + "'," +
+                    "" + Utils.valNull(search) + "," +
                     "" + id.ToString(CultureInfo.InvariantCulture) + "";
          }
 
           public static string RowPrevious(int id,string search = "")
          {
              return "SELECT * FROM " + SysDataSP + " '0', '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', " +
-                    "'" + Utils.valNull(search) + "'," +
+                    "" + Utils.valNull(search) + "," +
                     "" + id.ToString(CultureInfo.InvariantCulture) + "";
          }
 
@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
         public static string RowNext(int id,string search = "")
          {
              return "SELECT * FROM " + SysDataSP + " '0', '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', " +
-                    "'" + Utils.valNull(search) + "'," +
+                    "" + Utils.valNull(search) + "," +
                     "" + id.ToString(CultureInfo.InvariantCulture) + "";
          }
 

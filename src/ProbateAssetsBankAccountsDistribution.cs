@@ -157,7 +157,7 @@ namespace ErpWeb.Services.Models
             return
                 "exec " + SysDataSP + " 0, '" +
                 Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "'," +
-                "1, @Search=N'" + Utils.valNull(search) + "' " +
+                "1, @Search=" + Utils.valNull(search) + " " +
                 ", @PageNo='" + pageNo.ToString(CultureInfo.InvariantCulture) + "'" +
                 ", @PageSize='" + pageSize.ToString(CultureInfo.InvariantCulture)
             ;
@@ -167,7 +167,7 @@ namespace ErpWeb.Services.Models
             return
                  "exec " + SysDataSP + " 0, '" +
                  Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "'," +
-                 "2, @Search=N'" + Utils.valNull(search) + "' " +
+                 "2, @Search=" + Utils.valNull(search) + " " +
                  ", @CurrID=" + id.ToString(CultureInfo.InvariantCulture)
             ;
         }
@@ -176,7 +176,7 @@ namespace ErpWeb.Services.Models
             return
                  "exec " + SysDataSP + " 0, '" +
                  Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "'," +
-                 "3, @Search=N'" + Utils.valNull(search) + "' " +
+                 "3, @Search=" + Utils.valNull(search) + " " +
                  ", @CurrID=" + id.ToString(CultureInfo.InvariantCulture)
             ;
         }
@@ -185,7 +185,7 @@ namespace ErpWeb.Services.Models
             return
                  "exec " + SysDataSP + " 0, '" +
                  Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "'," +
-                 "4, @Search=N'" + Utils.valNull(search) + "' " +
+                 "4, @Search=" + Utils.valNull(search) + " " +
                  ", @CurrID=" + id.ToString(CultureInfo.InvariantCulture)
             ;
         }
@@ -194,7 +194,7 @@ namespace ErpWeb.Services.Models
             return
                  "exec " + SysDataSP + " 0, '" +
                  Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "'," +
-                 "5, @Search=N'" + Utils.valNull(search) + "' " +
+                 "5, @Search=" + Utils.valNull(search) + " " +
                  ", @CurrID=" + id.ToString(CultureInfo.InvariantCulture)
             ;
         }

@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
         {
             return $@"{SysDataSP}('{Utils.GetSessionValue(Sessions.UserEntryID, "0")}', '{Utils.GetSessionValue(Sessions.SessionID, "0")}', 
                                 0,                                 /* 0 -- [EntryID] */
-                                '{Utils.valNull(search)}',  /* 1 -- Search */ 
+                                {Utils.valNull(search)},  /* 1 -- Search */ 
                                 {pageNo.ToString(CultureInfo.InvariantCulture)},                          /* 2 -- @PageNo */
                                 {pageSize.ToString(CultureInfo.InvariantCulture)}";                       /* 3 -- @PageSize */
         }
@@ -34,7 +34,7 @@ namespace ErpWeb.Services.Models
         {
             return $@"{SysDataSP}('{Utils.GetSessionValue(Sessions.UserEntryID, "0")}', '{Utils.GetSessionValue(Sessions.SessionID, "0")}', 
                                 707,                                /* 0 -- @Action -- [pvRowFirst] */
-                                '{Utils.valNull(search)}',  /* 1 -- Search */   
+                                {Utils.valNull(search)},  /* 1 -- Search */   
                                 {id.ToString(CultureInfo.InvariantCulture)}";                          /* 2 -- [EntryID] */
         }
 
@@ -42,7 +42,7 @@ namespace ErpWeb.Services.Models
         {
             return $@"{SysDataSP}('{Utils.GetSessionValue(Sessions.UserEntryID, "0")}', '{Utils.GetSessionValue(Sessions.SessionID, "0")}', 
                                 707,                                /* 0 -- @Action -- [pvRowLast] */
-                                '{Utils.valNull(search)}',  /* 1 -- Search */   
+                                {Utils.valNull(search)},  /* 1 -- Search */   
                                 {id.ToString(CultureInfo.InvariantCulture)}";                          /* 2 -- [EntryID] */
         }
 
@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models
         {
             return $@"{SysDataSP}('{Utils.GetSessionValue(Sessions.UserEntryID, "0")}', '{Utils.GetSessionValue(Sessions.SessionID, "0")}', 
                                 707,                                /* 0 -- @Action -- [pvRowPrevious] */
-                                '{Utils.valNull(search)}',  /* 1 -- Search */   
+                                {Utils.valNull(search)},  /* 1 -- Search */   
                                 {id.ToString(CultureInfo.InvariantCulture)}";                          /* 2 -- [EntryID] */
         }
 
@@ -58,7 +58,7 @@ namespace ErpWeb.Services.Models
         {
             return $@"{SysDataSP}('{Utils.GetSessionValue(Sessions.UserEntryID, "0")}', '{Utils.GetSessionValue(Sessions.SessionID, "0")}', 
                                 707,                                /* 0 -- @Action -- [pvRowNext] */
-                                '{Utils.valNull(search)}',  /* 1 -- Search */   
+                                {Utils.valNull(search)},  /* 1 -- Search */   
                                 {id.ToString(CultureInfo.InvariantCulture)}";                          /* 2 -- [EntryID] */
         }
 

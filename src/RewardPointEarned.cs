@@ -149,7 +149,7 @@ namespace ErpWeb.Services.Models
       return "exec " + SysDataSP + " [RewardPointEarned_ALL]"
       +" @UserEntryID        = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'"
       +",@SessionID          = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'"
-      +",@Search             = '" + ErpWeb.Services.MyCode.Utils.valNull(search) + "'"
+      +",@Search             = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ""
       +",@PageNo             = " + pageNo.ToString(CultureInfo.InvariantCulture) + ""
       +",@PageSize           = " + pageSize.ToString(CultureInfo.InvariantCulture) + "";
     }
@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
       return "exec " + SysDataSP + " [RewardPointEarned_ALL]"
       +" @UserEntryID        = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'"
       +",@SessionID          = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'"
-      +",@Search             = '" + ErpWeb.Services.MyCode.Utils.valNull(search) + "'"
+      +",@Search             = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ""
       +",@ENTRYID           = " + id.ToString(CultureInfo.InvariantCulture);
 
     }
@@ -168,7 +168,7 @@ namespace ErpWeb.Services.Models
       return "exec " + SysDataSP + " [RewardPointEarned_ALL]"
       +" @UserEntryID        = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'"
       +",@SessionID          = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'"
-      +",@Search             = '" + ErpWeb.Services.MyCode.Utils.valNull(search) + "'"
+      +",@Search             = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ""
       +",@ENTRYID            = " + id.ToString(CultureInfo.InvariantCulture);
     }
     public static string RowPrevious(int id, string search = "")
@@ -176,7 +176,7 @@ namespace ErpWeb.Services.Models
       return "exec " + SysDataSP + " [RewardPointEarned_ALL]"
       +" @UserEntryID        = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'"
       +",@SessionID          = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'"
-      +",@Search             = '" + ErpWeb.Services.MyCode.Utils.valNull(search) + "'"
+      +",@Search             = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ""
       +",@ENTRYIDPrevious           = " + id.ToString(CultureInfo.InvariantCulture);
     }
     public static string RowNext(int id, string search = "")
@@ -184,7 +184,7 @@ namespace ErpWeb.Services.Models
       return "exec " + SysDataSP + " [RewardPointEarned_ALL]"
       +" @UserEntryID        = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'"
       +",@SessionID          = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'"
-      +",@Search             = '" + ErpWeb.Services.MyCode.Utils.valNull(search) + "'"
+      +",@Search             = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ""
       +",@ENTRYIDNext               = " + id.ToString(CultureInfo.InvariantCulture);
 
     }

@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
                  "EXEC " + SysDataSP
                 + " @userEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
                 + ",@sessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "'"
-                + ",@searchQuery='" + Utils.valNull(search) + "'"
+                + ",@searchQuery=" + Utils.valNull(search) + ""
                 + ",@action='ALL'"
                 + ",@pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture)
                 + ",@pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture)
@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
                  "EXEC " + SysDataSP
                 + " @userEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
                 + ",@sessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "'"
-                + ",@searchQuery='" + Utils.valNull(search) + "'"
+                + ",@searchQuery=" + Utils.valNull(search) + ""
                 + ",@action='ROW_FIRST'"
                 + ",@id=" + id.ToString(CultureInfo.InvariantCulture)
                 ;
@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models
                  "EXEC " + SysDataSP
                 + " @userEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
                 + ",@sessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "'"
-                + ",@searchQuery='" + Utils.valNull(search) + "'"
+                + ",@searchQuery=" + Utils.valNull(search) + ""
                 + ",@action='ROW_LAST'"
                 + ",@id=" + id.ToString(CultureInfo.InvariantCulture)
                 ;
@@ -157,7 +157,7 @@ namespace ErpWeb.Services.Models
                  "EXEC " + SysDataSP
                 + " @userEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
                 + ",@sessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "'"
-                + ",@searchQuery='" + Utils.valNull(search) + "'"
+                + ",@searchQuery=" + Utils.valNull(search) + ""
                 + ",@action='ROW_PREVIOUS'"
                 + ",@id=" + id.ToString(CultureInfo.InvariantCulture)
                 ;
@@ -170,7 +170,7 @@ namespace ErpWeb.Services.Models
                  "EXEC " + SysDataSP
                 + " @userEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
                 + ",@sessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "'"
-                + ",@searchQuery='" + Utils.valNull(search) + "'"
+                + ",@searchQuery=" + Utils.valNull(search) + ""
                 + ",@action='ROW_NEXT'"
                 + ",@id=" + id.ToString(CultureInfo.InvariantCulture)
                 ;

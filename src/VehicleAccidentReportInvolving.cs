@@ -96,36 +96,36 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "EXEC " + SysDataSP + " @Mode='ALL', @UserEntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionID = '" 
-                + Utils.GetSessionValue(Sessions.SessionID) + "', @Search = '" + Utils.valNull(search)
-                + "', @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                + Utils.GetSessionValue(Sessions.SessionID) + "', @Search = " + Utils.valNull(search)
+                + ", @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
  
         public static string RowFirst(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @Mode='FIRST', @UserEntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionID = '" 
-                + Utils.GetSessionValue(Sessions.SessionID) + "', @Search = '" + Utils.valNull(search)
-                + "', @id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                + Utils.GetSessionValue(Sessions.SessionID) + "', @Search = " + Utils.valNull(search)
+                + ", @id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
  
         public static string RowLast(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @Mode='LAST', @UserEntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionID = '" 
-                + Utils.GetSessionValue(Sessions.SessionID) + "', @Search = '" + Utils.valNull(search)
-                + "', @id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                + Utils.GetSessionValue(Sessions.SessionID) + "', @Search = " + Utils.valNull(search)
+                + ", @id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
  
         public static string RowPrevious(int id, string search = "")
         {
            return "EXEC " + SysDataSP + " @Mode='PREVIOUS', @UserEntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionID = '" 
-                + Utils.GetSessionValue(Sessions.SessionID) + "', @Search = '" + Utils.valNull(search)
-                + "', @id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                + Utils.GetSessionValue(Sessions.SessionID) + "', @Search = " + Utils.valNull(search)
+                + ", @id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
  
         public static string RowNext(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @Mode='NEXT', @UserEntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionID = '" 
-                + Utils.GetSessionValue(Sessions.SessionID) + "', @Search = '" + Utils.valNull(search) 
-                + "', @id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                + Utils.GetSessionValue(Sessions.SessionID) + "', @Search = " + Utils.valNull(search) 
+                + ", @id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
         public int? CreatedBy { get; set; }
