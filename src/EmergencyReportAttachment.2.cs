@@ -179,7 +179,7 @@ namespace ErpWeb.Services.Models
                 ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + "" +
                 ", " + Utils.valNull(search) + "" +
                 ", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "" +
-                ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)
+                ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")"
                 ;
         }
 
@@ -190,7 +190,7 @@ namespace ErpWeb.Services.Models
                 ", " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "" +
                 ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + "" +
                 ", " + Utils.valNull(search) + "" +
-                ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
+                ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")"
                 ;
         }
         
@@ -201,7 +201,7 @@ namespace ErpWeb.Services.Models
                 ", " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "" +
                 ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + "" +
                 ", " + Utils.valNull(search) + "" +
-                ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
+                ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")"
                 ;
         }
         
@@ -212,7 +212,7 @@ namespace ErpWeb.Services.Models
                 ", " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "" +
                 ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + "" +
                 ", " + Utils.valNull(search) + "" +
-                ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
+                ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")"
                 ;
         }
 
@@ -223,7 +223,7 @@ namespace ErpWeb.Services.Models
                 ", " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "" +
                 ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + "" +
                 ", " + Utils.valNull(search) + "" +
-                ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
+                ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")"
                 ;
         }
 

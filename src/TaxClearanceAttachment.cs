@@ -195,10 +195,10 @@ FROM dbo.tbTaxClearanceAttachment AS TaxClearanceAttachment
             return
                 $@"SELECT * FROM dbo.{SysDataSP}(N'ALL'," 
                 + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",N'" 
-                + MyCode.Utils.GetSessionValue(Sessions.SessionID) + $@"',N'" 
-                + MyCode.Utils.valNull(search) + @"',"
+                + MyCode.Utils.GetSessionValue(Sessions.SessionID) + $@"'," 
+                + MyCode.Utils.valNull(search) + @","
                 + pageNo.ToString(CultureInfo.InvariantCulture) + @","
-                + pageSize.ToString(CultureInfo.InvariantCulture);
+                + pageSize.ToString(CultureInfo.InvariantCulture) + ")";
         }
 
 
@@ -210,9 +210,9 @@ FROM dbo.tbTaxClearanceAttachment AS TaxClearanceAttachment
             return
                 $@"SELECT * FROM dbo.{SysDataSP}(N'GetFirstRow'," 
                 + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @",N'" 
-                + MyCode.Utils.GetSessionValue(Sessions.SessionID) + @"',N'" 
-                + MyCode.Utils.valNull(search) + @"'," 
-                + id.ToString(CultureInfo.InvariantCulture);
+                + MyCode.Utils.GetSessionValue(Sessions.SessionID) + @"'," 
+                + MyCode.Utils.valNull(search) + @"," 
+                + id.ToString(CultureInfo.InvariantCulture) + ")";
         }
 
 
@@ -224,9 +224,9 @@ FROM dbo.tbTaxClearanceAttachment AS TaxClearanceAttachment
             return
                 $@"SELECT * FROM dbo.{SysDataSP}(N'GetLastRow'," 
                 + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @",N'" 
-                + MyCode.Utils.GetSessionValue(Sessions.SessionID) + @"',N'" 
-                + MyCode.Utils.valNull(search) + @"'," 
-                + id.ToString(CultureInfo.InvariantCulture);
+                + MyCode.Utils.GetSessionValue(Sessions.SessionID) + @"'," 
+                + MyCode.Utils.valNull(search) + @"," 
+                + id.ToString(CultureInfo.InvariantCulture) + ")";
         }
 
 
@@ -238,9 +238,9 @@ FROM dbo.tbTaxClearanceAttachment AS TaxClearanceAttachment
             return
                 $@"SELECT * FROM dbo.{SysDataSP}(N'GetPreviousRow'," 
                 + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @",N'" 
-                + MyCode.Utils.GetSessionValue(Sessions.SessionID) + @"',N'" 
-                + MyCode.Utils.valNull(search) + @"'," 
-                + id.ToString(CultureInfo.InvariantCulture);
+                + MyCode.Utils.GetSessionValue(Sessions.SessionID) + @"'," 
+                + MyCode.Utils.valNull(search) + @"," 
+                + id.ToString(CultureInfo.InvariantCulture) + ")";
         }
 
 
@@ -252,9 +252,9 @@ FROM dbo.tbTaxClearanceAttachment AS TaxClearanceAttachment
             return
                 $@"SELECT * FROM dbo.{SysDataSP}(N'GetNextRow'," 
                 + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @",N'" 
-                + MyCode.Utils.GetSessionValue(Sessions.SessionID) + @"',N'" 
-                + MyCode.Utils.valNull(search) + @"'," 
-                + id.ToString(CultureInfo.InvariantCulture);
+                + MyCode.Utils.GetSessionValue(Sessions.SessionID) + @"'," 
+                + MyCode.Utils.valNull(search) + @"," 
+                + id.ToString(CultureInfo.InvariantCulture) + ")";
         }
         /// virtual field for relationships
 
