@@ -284,7 +284,7 @@ namespace ErpWeb.Services.Models
                 ""CR"": """ + SqlJsonText(Utils.valNull(search)) + @""",
                 ""SC"": ""ALL"",
                 ""PG"": " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + @",
-                ""SZ"": " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                ""SZ"": " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "}'";
         }
         public static string RowFirst(int id, string search = "")
         {
@@ -293,7 +293,7 @@ namespace ErpWeb.Services.Models
                 ""SEK"": " + Utils.GetSessionValue(Sessions.SessionID) + @",
                 ""CR"": """ + SqlJsonText(Utils.valNull(search)) + @""",
                 ""SC"": ""ROW_FIRST"",
-             ""EID"": " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+             ""EID"": " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "}'";
         }
         public static string RowLast(int id, string search = "")
         {
@@ -302,7 +302,7 @@ namespace ErpWeb.Services.Models
                 ""SEK"": " + Utils.GetSessionValue(Sessions.SessionID) + @",
                 ""CR"": """ + SqlJsonText(Utils.valNull(search)) + @""",
                 ""SC"": ""ROW_LAST"",
-             ""EID"": " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+             ""EID"": " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "}'";
         }
         public static string RowPrevious(int id, string search = "")
         {
@@ -311,7 +311,7 @@ namespace ErpWeb.Services.Models
                 ""SEK"": " + Utils.GetSessionValue(Sessions.SessionID) + @",
                 ""CR"": """ + SqlJsonText(Utils.valNull(search)) + @""",
                 ""SC"": ""ROW_PREVIOUS"",
-             ""EID"": " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+             ""EID"": " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "}'";
         }
         public static string RowNext(int id, string search = "")
         {
@@ -320,7 +320,7 @@ namespace ErpWeb.Services.Models
                 ""SEK"": " + Utils.GetSessionValue(Sessions.SessionID) + @",
                 ""CR"": """ + SqlJsonText(Utils.valNull(search)) + @""",
                 ""SC"": ""ROW_NEXT"",
-             ""EID"": " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+             ""EID"": " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "}'";
         }
     }
 }

@@ -391,7 +391,7 @@ namespace ErpWeb.Services.Models
                    + Utils.GetSessionValue(Sessions.SessionID) + "'"
                    + ",@ALL_SEARCH=" + Utils.valNull(search) + ""
                    + ",@ALL_PAGE_NUMBER=N'" + pageNo.ToString(CultureInfo.InvariantCulture) + "'"
-                   + ",@ALL_PAGE_SIZE=N'" + pageSize.ToString(CultureInfo.InvariantCulture)
+                   + ",@ALL_PAGE_SIZE=N'" + pageSize.ToString(CultureInfo.InvariantCulture) + "'"
                    ;
         }
         public static string RowFirst(int id, string search = "")
@@ -399,7 +399,7 @@ namespace ErpWeb.Services.Models
             return "EXEC " + SysDataSP + " N'" + Utils.GetSessionValue(Sessions.UserEntryID) + "', N'"
                    + Utils.GetSessionValue(Sessions.SessionID) + "'"
                    + ",@ALL_SEARCH=" + Utils.valNull(search) + ""
-                   + ",@CURRENT_ID=N'" + id.ToString(CultureInfo.InvariantCulture)
+                   + ",@CURRENT_ID=N'" + id.ToString(CultureInfo.InvariantCulture) + "'"
                    ;
         }
         public static string RowLast(int id, string search = "")
@@ -407,7 +407,7 @@ namespace ErpWeb.Services.Models
             return "EXEC " + SysDataSP + " N'" + Utils.GetSessionValue(Sessions.UserEntryID) + "', N'"
                    + Utils.GetSessionValue(Sessions.SessionID) + "'"
                    + ",@ALL_SEARCH=" + Utils.valNull(search) + ""
-                   + ",@CURRENT_ID=N'" + id.ToString(CultureInfo.InvariantCulture)
+                   + ",@CURRENT_ID=N'" + id.ToString(CultureInfo.InvariantCulture) + "'"
                    ;
         }
         public static string RowPrevious(int id, string search = "")
@@ -415,7 +415,7 @@ namespace ErpWeb.Services.Models
             return "EXEC " + SysDataSP + " N'" + Utils.GetSessionValue(Sessions.UserEntryID) + "', N'"
                    + Utils.GetSessionValue(Sessions.SessionID) + "'"
                    + ",@ALL_SEARCH=" + Utils.valNull(search) + ""
-                   + ",@CURRENT_ID=N'" + id.ToString(CultureInfo.InvariantCulture)
+                   + ",@CURRENT_ID=N'" + id.ToString(CultureInfo.InvariantCulture) + "'"
                    ;
         }
         public static string RowNext(int id, string search = "")
@@ -423,7 +423,7 @@ namespace ErpWeb.Services.Models
             return "EXEC " + SysDataSP + " N'" + Utils.GetSessionValue(Sessions.UserEntryID) + "', N'"
                    + Utils.GetSessionValue(Sessions.SessionID) + "'"
                    + ",@ALL_SEARCH=" + Utils.valNull(search) + ""
-                   + ",@CURRENT_ID=N'" + id.ToString(CultureInfo.InvariantCulture)
+                   + ",@CURRENT_ID=N'" + id.ToString(CultureInfo.InvariantCulture) + "'"
                    ;
         }
 

@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
                 Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "'," +
                 "1, @Search=" + Utils.valNull(search) + " " +
                 ", @PageNo='" + pageNo.ToString(CultureInfo.InvariantCulture) + "'" +
-                ", @PageSize='" + pageSize.ToString(CultureInfo.InvariantCulture)
+                ", @PageSize='" + pageSize.ToString(CultureInfo.InvariantCulture) + "'"
             ;
         }
         public static string RowFirst(int id, string search = "")
