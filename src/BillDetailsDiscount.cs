@@ -182,7 +182,7 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "EXEC " + SysDataSP
-                + ", @UserFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
+                + " @UserFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
                 + ", @SessionFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
                 + ", @Search=" + ErpWeb.Services.MyCode.Utils.valNull(search)
                 + ", @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
@@ -193,7 +193,7 @@ namespace ErpWeb.Services.Models
         public static string RowFirst(int id, string search = "")
         {
             return "EXEC " + SysDataSP
-                + ", @UserFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
+                + " @UserFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
                 + ", @SessionFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
                 + ", @Search=" + ErpWeb.Services.MyCode.Utils.valNull(search)
                 + ", @RowFirst=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
@@ -203,7 +203,7 @@ namespace ErpWeb.Services.Models
         public static string RowLast(int id, string search = "")
         {
             return "EXEC " + SysDataSP
-                + ", @UserFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
+                + " @UserFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
                 + ", @SessionFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
                 + ", @Search=" + ErpWeb.Services.MyCode.Utils.valNull(search)
                 + ", @RowLast=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
@@ -213,7 +213,7 @@ namespace ErpWeb.Services.Models
         public static string RowPrevious(int id, string search = "")
         {
             return "EXEC " + SysDataSP
-                + ", @UserFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
+                + " @UserFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
                 + ", @SessionFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
                 + ", @Search=" + ErpWeb.Services.MyCode.Utils.valNull(search)
                 + ", @RowPrevious=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -222,7 +222,7 @@ namespace ErpWeb.Services.Models
         public static string RowNext(int id, string search = "")
         {
             return "EXEC " + SysDataSP
-                + ", @UserFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
+                + " @UserFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
                 + ", @SessionFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
                 + ", @Search=" + ErpWeb.Services.MyCode.Utils.valNull(search)
                 + ", @RowNext=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);

@@ -166,7 +166,7 @@ namespace ErpWeb.Services.Models {
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) 
 		{
 			return "EXEC " + SysDataSP + " "
-				+ ", @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
+				+ "@UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
 				+ ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
 				+ ", @Search = " + ErpWeb.Services.MyCode.Utils.valNull(search)
 				+ ", @PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture)
@@ -179,7 +179,7 @@ namespace ErpWeb.Services.Models {
 		public static string RowFirst(int id, string search = "") 
 		{
 			return "EXEC " + SysDataSP + " "
-				+ ", @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
+				+ "@UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
 				+ ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
 				+ ", @Search = " + ErpWeb.Services.MyCode.Utils.valNull(search) 
 				+ ", @RowFirst = " + id.ToString(CultureInfo.InvariantCulture)
@@ -191,7 +191,7 @@ namespace ErpWeb.Services.Models {
 		public static string RowLast(int id, string search = "") 
 		{
 			return "EXEC " + SysDataSP + " "
-				+ ", @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
+				+ "@UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
 				+ ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
 				+ ", @Search = " + ErpWeb.Services.MyCode.Utils.valNull(search)
 				+ ", @RowLast = " + id.ToString(CultureInfo.InvariantCulture)
@@ -203,7 +203,7 @@ namespace ErpWeb.Services.Models {
 		public static string RowPrevious(int id, string search = "") 
 		{
 			return "EXEC " + SysDataSP + " "
-				+ ", @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
+				+ "@UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
 				+ ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
 				+ ", @Search = " + ErpWeb.Services.MyCode.Utils.valNull(search)
 				+ ", @RowPrevious = " + id.ToString(CultureInfo.InvariantCulture)
@@ -215,7 +215,7 @@ namespace ErpWeb.Services.Models {
 		public static string RowNext(int id, string search = "") 
 		{
 			return "EXEC " + SysDataSP + " "
-				+ ", @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
+				+ "@UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
 				+ ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
 				+ ", @Search = " + ErpWeb.Services.MyCode.Utils.valNull(search)
 				+ ", @RowNext = " + id.ToString(CultureInfo.InvariantCulture)
