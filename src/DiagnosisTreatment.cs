@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
 		{
 		}
 
-		private static string _SysDataSP = "DiagnosisTreatment_Data@";
+		private static string _SysDataSP = "DiagnosisTreatment_Data";
 
 		public static string SysDataSP
 		{
@@ -322,7 +322,7 @@ namespace ErpWeb.Services.Models
         [Display(Name = "Notes")]
         public string Notes_2 { get; set; }
 
-		private string _SysDataSP = "DiagnosisTreatment_Data@";
+		private string _SysDataSP = "DiagnosisTreatment_Data";
 
 		public string SysDataSP
 		{

@@ -100,34 +100,34 @@ get {
 public static string ALL(string search="", int pageNo = 1 ,int pageSize = 25) { return
 "SELECT * FROM "+
 SysDataSP+
-"('"+Utils.GetSessionValue(Sessions.UserEntryID)+"','"+Utils.GetSessionValue(Sessions.SessionID)+"',"+Utils.valNull(search)+","+pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)+","+pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+"('"+Utils.GetSessionValue(Sessions.UserEntryID)+"','"+Utils.GetSessionValue(Sessions.SessionID)+"',"+Utils.valNull(search)+","+pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)+","+pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
 }
         
 public static string RowFirst(int id, string search="") { return
 "SELECT * FROM "+
 SysDataSP+
-"('"+Utils.GetSessionValue(Sessions.UserEntryID)+"','"+Utils.GetSessionValue(Sessions.SessionID)+"',"+Utils.valNull(search)+","+id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+"('"+Utils.GetSessionValue(Sessions.UserEntryID)+"','"+Utils.GetSessionValue(Sessions.SessionID)+"',"+Utils.valNull(search)+","+id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
 }
 
         
 public static string RowLast(int id, string search="") { return
 "SELECT * FROM "+
 SysDataSP+
-"('"+Utils.GetSessionValue(Sessions.UserEntryID)+"','"+Utils.GetSessionValue(Sessions.SessionID)+"',"+Utils.valNull(search)+","+id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+"('"+Utils.GetSessionValue(Sessions.UserEntryID)+"','"+Utils.GetSessionValue(Sessions.SessionID)+"',"+Utils.valNull(search)+","+id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
 }
 
         
 public static string RowPrevious(int id, string search="") { return
 "SELECT * FROM "+
 SysDataSP+
-"('"+Utils.GetSessionValue(Sessions.UserEntryID)+"','"+Utils.GetSessionValue(Sessions.SessionID)+"',"+Utils.valNull(search)+","+id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+"('"+Utils.GetSessionValue(Sessions.UserEntryID)+"','"+Utils.GetSessionValue(Sessions.SessionID)+"',"+Utils.valNull(search)+","+id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
 }
 
         
 public static string RowNext(int id, string search="") { return
 "SELECT * FROM "+
 SysDataSP+
-"('"+Utils.GetSessionValue(Sessions.UserEntryID)+"','"+Utils.GetSessionValue(Sessions.SessionID)+"',"+Utils.valNull(search)+","+id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+"('"+Utils.GetSessionValue(Sessions.UserEntryID)+"','"+Utils.GetSessionValue(Sessions.SessionID)+"',"+Utils.valNull(search)+","+id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
 }
     // Columns used by the class and its callers (DTO readers, searches) that no file declared.
     public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }

@@ -133,9 +133,9 @@ namespace ErpWeb.Services.Models
 		{
 			return "" 
 				 + " Exec " + ErpWeb.Services.Models.UserDataAttachmentType.SysDataSP + " @EntryUserID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "0") + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "0") 
-				+ " ,@Search " + ErpWeb.Services.MyCode.Utils.valNull(search) 
-				+ " ,@PageNo " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) 
-				+ " ,@PageSize " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+				+ " ,@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) 
+				+ " ,@PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) 
+				+ " ,@PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		/// <summary>
 		/// Returns first UserDataAttachmentType based on search criteria. 
@@ -144,9 +144,9 @@ namespace ErpWeb.Services.Models
 		{
 			return "" 
 				 + " Exec " + ErpWeb.Services.Models.UserDataAttachmentType.SysDataSP + " @EntryUserID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "0") + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "0") 
-				+ " ,@Search " + ErpWeb.Services.MyCode.Utils.valNull(search) 
-				+ " ,@PageNo " + "0" 
-				+ " ,@PageSize " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+				+ " ,@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) 
+				+ " ,@PageNo=" + "0" 
+				+ " ,@PageSize=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		/// <summary>
 		/// Returns last UserDataAttachmentType based on search criteria. 
@@ -155,9 +155,9 @@ namespace ErpWeb.Services.Models
 		{
 			return "" 
 				 + " Exec " + ErpWeb.Services.Models.UserDataAttachmentType.SysDataSP + " @EntryUserID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "0") + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "0") 
-				+ " ,@Search " + ErpWeb.Services.MyCode.Utils.valNull(search) 
-				+ " ,@PageNo " + "-1" 
-				+ " ,@PageSize " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+				+ " ,@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) 
+				+ " ,@PageNo=" + "-1" 
+				+ " ,@PageSize=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		/// <summary>
 		/// Returns UserDataAttachmentType previous to one with Primary Key = id, based on search criteria. 
@@ -166,9 +166,9 @@ namespace ErpWeb.Services.Models
 		{
 			return "" 
 				 + " Exec " + ErpWeb.Services.Models.UserDataAttachmentType.SysDataSP + " @EntryUserID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "0") + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "0") 
-				+ " ,@Search " + ErpWeb.Services.MyCode.Utils.valNull(search) 
-				+ " ,@PageNo " + "-10" 
-				+ " ,@PageSize " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+				+ " ,@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) 
+				+ " ,@PageNo=" + "-10" 
+				+ " ,@PageSize=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		/// <summary>
 		/// Returns UserDataAttachmentType following the one with Primary Key = id, based on search criteria. 
@@ -177,9 +177,9 @@ namespace ErpWeb.Services.Models
 		{
 			return "" 
 				 + " Exec " + ErpWeb.Services.Models.UserDataAttachmentType.SysDataSP + " @EntryUserID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "0") + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "0") 
-				+ " ,@Search " + ErpWeb.Services.MyCode.Utils.valNull(search) 
-				+ " ,@PageNo " + "-11" 
-				+ " ,@PageSize " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+				+ " ,@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) 
+				+ " ,@PageNo=" + "-11" 
+				+ " ,@PageSize=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
 		public int? CreatedBy { get; set; }
