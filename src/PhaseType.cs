@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
         return @"exec " + SysDataSP + " @OpCode='ALL'" + 
           ",@EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + 
           ",@AccountFK=" + Utils.GetSessionValue(Sessions.SessionID, "0") + 
-          ",@SearchText=N'" + Utils.valNull(search) + "'" +
+          ",@SearchText=" + Utils.valNull(search) + "" +
           ",@PageNumber=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + 
           ",@PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)
         ;
@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
         return @"exec " + SysDataSP + " @OpCode='First'" + 
           ",@EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + 
           ",@AccountFK=" + Utils.GetSessionValue(Sessions.SessionID, "0") + 
-          ",@SearchText=N'" + Utils.valNull(search) + "'" +
+          ",@SearchText=" + Utils.valNull(search) + "" +
           ",@RowID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) 
         ;
     }
@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
         return @"exec " + SysDataSP + " @OpCode='Last'" + 
           ",@EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + 
           ",@AccountFK=" + Utils.GetSessionValue(Sessions.SessionID, "0") + 
-          ",@SearchText=N'" + Utils.valNull(search) + "'" +
+          ",@SearchText=" + Utils.valNull(search) + "" +
           ",@RowID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) 
         ;
     }
@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models
         return @"exec " + SysDataSP + " @OpCode='Previous'" + 
           ",@EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + 
           ",@AccountFK=" + Utils.GetSessionValue(Sessions.SessionID, "0") + 
-          ",@SearchText=N'" + Utils.valNull(search) + "'" +
+          ",@SearchText=" + Utils.valNull(search) + "" +
           ",@RowID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) 
         ;
     }
@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
         return @"exec " + SysDataSP + " @OpCode='Next'" + 
           ",@EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + 
           ",@AccountFK=" + Utils.GetSessionValue(Sessions.SessionID, "0") + 
-          ",@SearchText=N'" + Utils.valNull(search) + "'" +
+          ",@SearchText=" + Utils.valNull(search) + "" +
           ",@RowID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) 
         ;
     }

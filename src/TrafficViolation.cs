@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
 
 		#endregion
 		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
-		public static string SysDataSP { get; set; }
+		public static string SysDataSP { get { return _SysDataSP; } set { _SysDataSP = value; } }
 		public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<TrafficViolationAttachment>> TrafficViolationAttachmentTrafficViolationFKs(string sqlFilter = "") =>
 			DTO.TrafficViolationAttachment(await Utils.V("SELECT * FROM [dbo].[tbTrafficViolationAttachment] WHERE TrafficViolationFK=@EntryID " + sqlFilter, new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 	}
