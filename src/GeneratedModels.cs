@@ -389,41 +389,41 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " N'" + Utils.GetSessionValue(Sessions.UserEntryID) + "', N'"
                    + Utils.GetSessionValue(Sessions.SessionID) + "'"
-                   + ",@ALL_SEARCH=N'" + Utils.valNull(search) + "'"
+                   + ",@ALL_SEARCH=" + Utils.valNull(search) + ""
                    + ",@ALL_PAGE_NUMBER=N'" + pageNo.ToString(CultureInfo.InvariantCulture) + "'"
-                   + ",@ALL_PAGE_SIZE=N'" + pageSize.ToString(CultureInfo.InvariantCulture)
+                   + ",@ALL_PAGE_SIZE=N'" + pageSize.ToString(CultureInfo.InvariantCulture) + "'"
                    ;
         }
         public static string RowFirst(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " N'" + Utils.GetSessionValue(Sessions.UserEntryID) + "', N'"
                    + Utils.GetSessionValue(Sessions.SessionID) + "'"
-                   + ",@ALL_SEARCH=N'" + Utils.valNull(search) + "'"
-                   + ",@CURRENT_ID=N'" + id.ToString(CultureInfo.InvariantCulture)
+                   + ",@ALL_SEARCH=" + Utils.valNull(search) + ""
+                   + ",@CURRENT_ID=N'" + id.ToString(CultureInfo.InvariantCulture) + "'"
                    ;
         }
         public static string RowLast(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " N'" + Utils.GetSessionValue(Sessions.UserEntryID) + "', N'"
                    + Utils.GetSessionValue(Sessions.SessionID) + "'"
-                   + ",@ALL_SEARCH=N'" + Utils.valNull(search) + "'"
-                   + ",@CURRENT_ID=N'" + id.ToString(CultureInfo.InvariantCulture)
+                   + ",@ALL_SEARCH=" + Utils.valNull(search) + ""
+                   + ",@CURRENT_ID=N'" + id.ToString(CultureInfo.InvariantCulture) + "'"
                    ;
         }
         public static string RowPrevious(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " N'" + Utils.GetSessionValue(Sessions.UserEntryID) + "', N'"
                    + Utils.GetSessionValue(Sessions.SessionID) + "'"
-                   + ",@ALL_SEARCH=N'" + Utils.valNull(search) + "'"
-                   + ",@CURRENT_ID=N'" + id.ToString(CultureInfo.InvariantCulture)
+                   + ",@ALL_SEARCH=" + Utils.valNull(search) + ""
+                   + ",@CURRENT_ID=N'" + id.ToString(CultureInfo.InvariantCulture) + "'"
                    ;
         }
         public static string RowNext(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " N'" + Utils.GetSessionValue(Sessions.UserEntryID) + "', N'"
                    + Utils.GetSessionValue(Sessions.SessionID) + "'"
-                   + ",@ALL_SEARCH=N'" + Utils.valNull(search) + "'"
-                   + ",@CURRENT_ID=N'" + id.ToString(CultureInfo.InvariantCulture)
+                   + ",@ALL_SEARCH=" + Utils.valNull(search) + ""
+                   + ",@CURRENT_ID=N'" + id.ToString(CultureInfo.InvariantCulture) + "'"
                    ;
         }
 
