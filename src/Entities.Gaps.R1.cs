@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
         /// <summary>ALL(search, pageNo, pageSize), its rows kept to condition when withCondition is set.</summary>
         public static string ALL(string search, int pageNo, int pageSize, bool withCondition, string condition)
         {
-            return ALL(search, pageNo, pageSize) + (withCondition ? ") WHERE " + condition : "");
+            return ALL(search, pageNo, pageSize) + (withCondition ? " WHERE " + condition : "");
         }
     }
 }

@@ -14,9 +14,9 @@ namespace ErpWeb.Services.Models
             return "SELECT * FROM " + SysDataSP + " (" 
                 + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", "
                 + Utils.GetSessionValue(Sessions.SessionID, "0") + ", "
-                + "'" + Utils.valNull(QuoteLiteral(search)) + "', "
+                + "'" + QuoteLiteral(search) + "', "
                 + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", "
-                + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
        }
 
        public static string RowFirst(int id, string search = "")
@@ -24,9 +24,9 @@ namespace ErpWeb.Services.Models
             return "SELECT * FROM " + SysDataSP + " (" 
                 + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", "
                 + Utils.GetSessionValue(Sessions.SessionID, "0") + ", "
-                + "'" + Utils.valNull(QuoteLiteral(search)) + "', "
+                + "'" + QuoteLiteral(search) + "', "
                 + "1, "
-                + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
        }
 
        public static string RowLast(int id, string search = "")
@@ -34,9 +34,9 @@ namespace ErpWeb.Services.Models
             return "SELECT * FROM " + SysDataSP + " (" 
                 + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", "
                 + Utils.GetSessionValue(Sessions.SessionID, "0") + ", "
-                + "'" + Utils.valNull(QuoteLiteral(search)) + "', "
+                + "'" + QuoteLiteral(search) + "', "
                 + "2, "
-                + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
        }
 
        public static string RowPrevious(int id, string search = "")
@@ -44,9 +44,9 @@ namespace ErpWeb.Services.Models
             return "SELECT * FROM " + SysDataSP + " (" 
                 + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", "
                 + Utils.GetSessionValue(Sessions.SessionID, "0") + ", "
-                + "'" + Utils.valNull(QuoteLiteral(search)) + "', "
+                + "'" + QuoteLiteral(search) + "', "
                 + "3, "
-                + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
        }
 
        public static string RowNext(int id, string search = "") 
@@ -54,9 +54,9 @@ namespace ErpWeb.Services.Models
             return "SELECT * FROM " + SysDataSP + " (" 
                 + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", "
                 + Utils.GetSessionValue(Sessions.SessionID, "0") + ", "
-                + "'" + Utils.valNull(QuoteLiteral(search)) + "', "
+                + "'" + QuoteLiteral(search) + "', "
                 + "4, "
-                + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
        }
        
         

@@ -492,7 +492,7 @@ namespace ErpWeb.Services.Models
         public string SettlementNotes { get; set; }
         public int? SettlementPostingChartFK { get; set; }
         public int? SettlementReferenceFK { get; set; }
-        public static string SysDataSP { get; set; }
+        public static string SysDataSP { get { return sysDataSP; } set { sysDataSP = value; } }
         public string SysRef { get; set; }
         public long SysRowVersion { get; set; }
         public string SystemRef { get; set; }

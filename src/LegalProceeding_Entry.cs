@@ -155,9 +155,9 @@ namespace ErpWeb.Services.Models
                 + "('" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "'"
                 + ",'" + Utils.GetSessionValue(Sessions.SessionID, "") + "'"
 
-                + ",'" + Utils.valNull(search) + "'"
+                + "," + Utils.valNull(search)
                 + "," + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ""
-                + "," + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                + "," + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
         }
 
         public static string RowFirst(int id, string search = "")
@@ -165,9 +165,9 @@ namespace ErpWeb.Services.Models
             return "select * from " + SysDataSP + "Search"
                 + "('" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "'"
                 + ",'" + Utils.GetSessionValue(Sessions.SessionID, "") + "'"
-                + ",'" + Utils.valNull(search) + "'"
+                + "," + Utils.valNull(search)
 
-                + "," + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+                + "," + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
         }
 
         public static string RowLast(int id, string search = "")
@@ -175,9 +175,9 @@ namespace ErpWeb.Services.Models
             return "select * from " + SysDataSP + "Search"
                 + "('" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "'"
                 + ",'" + Utils.GetSessionValue(Sessions.SessionID, "") + "'"
-                + ",'" + Utils.valNull(search) + "'"
+                + "," + Utils.valNull(search)
 
-                + "," + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+                + "," + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
         }
 
         public static string RowPrevious(int id, string search = "")
@@ -185,9 +185,9 @@ namespace ErpWeb.Services.Models
             return "select * from " + SysDataSP + "Search"
                 + "('" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "'"
                 + ",'" + Utils.GetSessionValue(Sessions.SessionID, "") + "'"
-                + ",'" + Utils.valNull(search) + "'"
+                + "," + Utils.valNull(search)
 
-                + "," + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+                + "," + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
         }
 
         public static string RowNext(int id, string search = "")
@@ -195,9 +195,9 @@ namespace ErpWeb.Services.Models
             return "select * from " + SysDataSP + "Search"
                 + "('" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "'"
                 + ",'" + Utils.GetSessionValue(Sessions.SessionID, "") + "'"
-                + ",'" + Utils.valNull(search) + "'"
+                + "," + Utils.valNull(search)
 
-                + "," + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+                + "," + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
         }
         #endregion
 

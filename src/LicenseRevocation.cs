@@ -153,7 +153,7 @@ namespace ErpWeb.Services.Models
             return "SELECT * FROM " + SysDataSP 
                 + "('" + Utils.GetSessionValue(Sessions.UserEntryID) 
                 + "','" + Utils.GetSessionValue(Sessions.SessionID) 
-                + "'," + Utils.valNull(search) + "," + pageNo.ToString(CultureInfo.InvariantCulture) + "," + pageSize.ToString(CultureInfo.InvariantCulture);
+                + "'," + Utils.valNull(search) + "," + pageNo.ToString(CultureInfo.InvariantCulture) + "," + pageSize.ToString(CultureInfo.InvariantCulture) + ")";
         }
 
         public static string RowFirst(int id, string search = "")
@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
             return "SELECT * FROM " + SysDataSP
                 + "('" + Utils.GetSessionValue(Sessions.UserEntryID)
                 + "','" + Utils.GetSessionValue(Sessions.SessionID)
-                + "'," + Utils.valNull(search) + ",1,1," + id.ToString(CultureInfo.InvariantCulture);
+                + "'," + Utils.valNull(search) + ",1,1," + id.ToString(CultureInfo.InvariantCulture) + ")";
         }
 
         public static string RowLast(int id, string search = "")
@@ -169,7 +169,7 @@ namespace ErpWeb.Services.Models
             return "SELECT * FROM " + SysDataSP
                 + "('" + Utils.GetSessionValue(Sessions.UserEntryID)
                 + "','" + Utils.GetSessionValue(Sessions.SessionID) 
-                + "'," + Utils.valNull(search) + ",-1,1," + id.ToString(CultureInfo.InvariantCulture);
+                + "'," + Utils.valNull(search) + ",-1,1," + id.ToString(CultureInfo.InvariantCulture) + ")";
         }
 
         public static string RowPrevious(int id, string search = "")
@@ -177,7 +177,7 @@ namespace ErpWeb.Services.Models
             return "SELECT * FROM " + SysDataSP
                 + "('" + Utils.GetSessionValue(Sessions.UserEntryID) 
                 + "','" + Utils.GetSessionValue(Sessions.SessionID)
-                + "'," + Utils.valNull(search) + ",-2,1," + id.ToString(CultureInfo.InvariantCulture);
+                + "'," + Utils.valNull(search) + ",-2,1," + id.ToString(CultureInfo.InvariantCulture) + ")";
         }
 
         public static string RowNext(int id, string search = "")
@@ -185,7 +185,7 @@ namespace ErpWeb.Services.Models
             return "SELECT * FROM " + SysDataSP
                 + "('" + Utils.GetSessionValue(Sessions.UserEntryID) 
                 + "','" + Utils.GetSessionValue(Sessions.SessionID) 
-                + "'," + Utils.valNull(search) + ",2,1," + id.ToString(CultureInfo.InvariantCulture);
+                + "'," + Utils.valNull(search) + ",2,1," + id.ToString(CultureInfo.InvariantCulture) + ")";
         }
     }
 }

@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
 				+ ", " + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1"))
 				+ ", " + (ErpWeb.Services.MyCode.Utils.valNull(search))
 				+ ", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
-				+ ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+				+ ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
 		}
 	
 		public static string RowFirst(int id,string search="")
@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
 				+ "" + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1"))
 				+ ", " + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1"))
 				+ ", " + (ErpWeb.Services.MyCode.Utils.valNull(search))
-				+ ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+				+ ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
 		}
 	
 		public static string RowLast(int id,string search="")
@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
 				+ "" + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1"))
 				+ ", " + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1"))
 				+ ", " + (ErpWeb.Services.MyCode.Utils.valNull(search))
-				+ ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+				+ ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
 		}
 	
 		public static string RowPrevious(int id,string search="")
@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
 				+ "" + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1"))
 				+ ", " + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1"))
 				+ ", " + (ErpWeb.Services.MyCode.Utils.valNull(search))
-				+ ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+				+ ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
 		}
 	
 		public static string RowNext(int id,string search="")
@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
 				+ "" + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1"))
 				+ ", " + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1"))
 				+ ", " + (ErpWeb.Services.MyCode.Utils.valNull(search))
-				+ ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+				+ ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
 		}
 	
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private int _EntryID;

@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
                 $"{MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")}, " +
                 $"{MyCode.Utils.valNull(search)}, " +
                 $"{pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}, " +
-                $"{pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+                $"{pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)})";
         }
 
         public static string RowFirst(int id, string search = "")

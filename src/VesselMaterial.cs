@@ -124,31 +124,31 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "SELECT * FROM " + SysDataSP + ".ufn_tbVesselMaterialContent_ALL(" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ",'" + Utils.GetSessionValue(Sessions.SessionID, "NULL") + "'," + Utils.valNull(search) +
-                    "," + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                    "," + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
         }
 
         public static string RowFirst(int id, string search = "")
         {
             return "SELECT * FROM " + SysDataSP + ".ufn_tbVesselMaterialContent_GetFirst(" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ",'" + Utils.GetSessionValue(Sessions.SessionID, "NULL") + "'," +
-                    Utils.valNull(search) + "," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                    Utils.valNull(search) + "," + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
         }
 
         public static string RowLast(int id, string search = "")
         {
             return "SELECT * FROM " + SysDataSP + ".ufn_tbVesselMaterialContent_GetLast(" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ",'" + Utils.GetSessionValue(Sessions.SessionID, "NULL") + "'," +
-                    Utils.valNull(search) + "," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                    Utils.valNull(search) + "," + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
         }
 
         public static string RowPrevious(int id, string search = "")
         {
             return "SELECT * FROM " + SysDataSP + ".ufn_tbVesselMaterialContent_GetPrevious(" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ",'" + Utils.GetSessionValue(Sessions.SessionID, "NULL") + "'," +
-                    Utils.valNull(search) + "," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                    Utils.valNull(search) + "," + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
         }
 
         public static string RowNext(int id, string search = "")
         {
             return "SELECT * FROM " + SysDataSP + ".ufn_tbVesselMaterialContent_GetNext(" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ",'" + Utils.GetSessionValue(Sessions.SessionID, "NULL") + "'," +
-                    Utils.valNull(search) + "," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                    Utils.valNull(search) + "," + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
         }
 
         #endregion Standard Stored Procedures

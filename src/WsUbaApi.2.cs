@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models
 		}
 		#endregion
 
-		public static string SysDataSP { private get; set; }
+		public static string SysDataSP { private get; set; } = Sessions.DefaultSysDataSP;
 
 		#if REPEAT // built in WsUbaApi.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)

@@ -241,9 +241,9 @@ namespace ErpWeb.Services.Models
             return "SELECT * FROM " + sysDataSP +
                    "('" + Utils.GetSessionValue(Sessions.UserEntryID) +
                    "','" + Utils.GetSessionValue(Sessions.SessionID) +
-                   "' , '" + Utils.valNull(search).Replace("'", "''") + @"'
+                   "' , " + Utils.valNull(search) + @"
 			       " + "," + pageNo.ToString(CultureInfo.InvariantCulture) +
-                   "," + pageSize.ToString(CultureInfo.InvariantCulture);
+                   "," + pageSize.ToString(CultureInfo.InvariantCulture) + ")";
         }
 
         /// <summary>
@@ -257,8 +257,8 @@ namespace ErpWeb.Services.Models
             return "SELECT * FROM " + sysDataSP +
                    "('" + Utils.GetSessionValue(Sessions.UserEntryID) +
                    "','" + Utils.GetSessionValue(Sessions.SessionID) +
-                   "' , '" + Utils.valNull(search).Replace("'", "''") + @"' 
-				,1,1,0," + id.ToString(CultureInfo.InvariantCulture);
+                   "' , " + Utils.valNull(search) + @" 
+				,1,1,0," + id.ToString(CultureInfo.InvariantCulture) + ")";
         }
 
 
@@ -270,8 +270,8 @@ namespace ErpWeb.Services.Models
             return "SELECT * FROM " + sysDataSP +
                    "('" + Utils.GetSessionValue(Sessions.UserEntryID) +
                    "','" + Utils.GetSessionValue(Sessions.SessionID) +
-                   "' , '" + Utils.valNull(search).Replace("'", "''") + @"' 
-				,1,1,0,0," + id.ToString(CultureInfo.InvariantCulture);
+                   "' , " + Utils.valNull(search) + @" 
+				,1,1,0,0," + id.ToString(CultureInfo.InvariantCulture) + ")";
         }
 
 
@@ -283,8 +283,8 @@ namespace ErpWeb.Services.Models
             return "SELECT * FROM " + sysDataSP +
                    "('" + Utils.GetSessionValue(Sessions.UserEntryID) +
                    "','" + Utils.GetSessionValue(Sessions.SessionID) +
-                   "' , '" + Utils.valNull(search).Replace("'", "''") + @"' 
-				,1,1,0," + id.ToString(CultureInfo.InvariantCulture);
+                   "' , " + Utils.valNull(search) + @" 
+				,1,1,0," + id.ToString(CultureInfo.InvariantCulture) + ")";
         }
 
 
@@ -296,8 +296,8 @@ namespace ErpWeb.Services.Models
             return "SELECT * FROM " + sysDataSP +
                    "('" + Utils.GetSessionValue(Sessions.UserEntryID) +
                    "','" + Utils.GetSessionValue(Sessions.SessionID) +
-                   "' , '" + Utils.valNull(search).Replace("'", "''") + @"' 
-				,1,1,0,0," + id.ToString(CultureInfo.InvariantCulture);
+                   "' , " + Utils.valNull(search) + @" 
+				,1,1,0,0," + id.ToString(CultureInfo.InvariantCulture) + ")";
         }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
         public string AccountNumber { get; set; }
