@@ -264,11 +264,11 @@ namespace ErpWeb.Services.Models
 		/// <returns></returns>
 		public static string ALL(string search="", int pageNo = 1, int pageSize = 25) {
 		  return "EXEC " + SysDataSP + "\n"
-                + ",@UserFK ='" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "'" + "\n"
+                + "@UserFK ='" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "'" + "\n"
                 + ",@SessionFK ='" + Utils.GetSessionValue(Sessions.SessionID, "") + "'" + "\n"
-				+ ", @Search ='" + Utils.valNull(search) + "'"
+				+ ", @Search =" + Utils.valNull(search)
 				+ ", @PageNumber ='" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'"
-				+ ", @PageSize ='" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)
+				+ ", @PageSize ='" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'"
 				;
 		}
  		/// <summary>
@@ -279,10 +279,10 @@ namespace ErpWeb.Services.Models
 		/// <returns></returns>
 		public static string RowFirst(int id, string search="") {
 		  return "EXEC " + SysDataSP + "\n"
-                + ",@UserFK ='" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "'" + "\n"
+                + "@UserFK ='" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "'" + "\n"
                 + ",@SessionFK ='" + Utils.GetSessionValue(Sessions.SessionID, "") + "'" + "\n"
-				+ ", @Search ='" + Utils.valNull(search) + "'"
-			    + ", @RowSelected ='" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
+				+ ", @Search =" + Utils.valNull(search)
+			    + ", @RowSelected ='" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'"
 				;
 		}
  		/// <summary>
@@ -293,10 +293,10 @@ namespace ErpWeb.Services.Models
 		/// <returns></returns>
 		public static string RowLast(int id, string search="") {
 		  return "EXEC " + SysDataSP + "\n"
-                + ",@UserFK ='" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "'" + "\n"
+                + "@UserFK ='" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "'" + "\n"
                 + ",@SessionFK ='" + Utils.GetSessionValue(Sessions.SessionID, "") + "'" + "\n"
-				+ ", @Search ='" + Utils.valNull(search) + "'"
-			    + ", @RowLast ='" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
+				+ ", @Search =" + Utils.valNull(search)
+			    + ", @RowLast ='" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'"
 				;
 		}
  		/// <summary>
@@ -307,10 +307,10 @@ namespace ErpWeb.Services.Models
 		/// <returns></returns>
 		public static string RowPrevious(int id, string search="") {
 		  return "EXEC " + SysDataSP + "\n"
-                + ",@UserFK ='" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "'" + "\n"
+                + "@UserFK ='" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "'" + "\n"
                 + ",@SessionFK ='" + Utils.GetSessionValue(Sessions.SessionID, "") + "'" + "\n"
-				+ ", @Search ='" + Utils.valNull(search) + "'"
-			    + ", @RowPrevious ='" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
+				+ ", @Search =" + Utils.valNull(search)
+			    + ", @RowPrevious ='" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'"
 				;
 		}
  		/// <summary>
@@ -321,10 +321,10 @@ namespace ErpWeb.Services.Models
 		/// <returns></returns>
 		public static string RowNext(int id, string search="") {
 		  return "EXEC " + SysDataSP + "\n"
-                + ",@UserFK ='" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "'" + "\n"
+                + "@UserFK ='" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "'" + "\n"
                 + ",@SessionFK ='" + Utils.GetSessionValue(Sessions.SessionID, "") + "'" + "\n"
-				+ ", @Search ='" + Utils.valNull(search) + "'"
-			    + ", @RowNext ='" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
+				+ ", @Search =" + Utils.valNull(search)
+			    + ", @RowNext ='" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'"
 				;
 		}
 		// End of NativeRow + Referenced static members:

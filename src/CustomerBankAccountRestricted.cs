@@ -193,8 +193,8 @@ namespace ErpWeb.Services.Models
       return
         "select * from " + SysDataSP +
         "Search(" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + "," +
-          Utils.GetSessionValue(Sessions.SessionID, "NULL") + ",'" +
-        Utils.valNull(search) + "','" + pageNo.ToString(CultureInfo.InvariantCulture) + "','" + pageSize.ToString(CultureInfo.InvariantCulture);
+          Utils.GetSessionValue(Sessions.SessionID, "NULL") + "," +
+        Utils.valNull(search) + ",'" + pageNo.ToString(CultureInfo.InvariantCulture) + "','" + pageSize.ToString(CultureInfo.InvariantCulture) + "')";
     }
 
     public static string RowFirst(int id, string search = "")
@@ -202,8 +202,8 @@ namespace ErpWeb.Services.Models
       return
         "select * from " + SysDataSP +
         "Search(" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + "," +
-          Utils.GetSessionValue(Sessions.SessionID, "NULL") + ",'" +
-        Utils.valNull(search) + "','" + id.ToString(CultureInfo.InvariantCulture);
+          Utils.GetSessionValue(Sessions.SessionID, "NULL") + "," +
+        Utils.valNull(search) + ",'" + id.ToString(CultureInfo.InvariantCulture) + "')";
     }
 
     public static string RowLast(int id, string search = "")
@@ -211,8 +211,8 @@ namespace ErpWeb.Services.Models
       return
         "select * from " + SysDataSP +
         "Search(" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + "," +
-          Utils.GetSessionValue(Sessions.SessionID, "NULL") + ",'" +
-        Utils.valNull(search) + "','" + id.ToString(CultureInfo.InvariantCulture);
+          Utils.GetSessionValue(Sessions.SessionID, "NULL") + "," +
+        Utils.valNull(search) + ",'" + id.ToString(CultureInfo.InvariantCulture) + "')";
     }
 
     public static string RowPrevious(int id, string search = "")
@@ -220,8 +220,8 @@ namespace ErpWeb.Services.Models
       return
         "select * from " + SysDataSP +
         "Search(" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + "," +
-          Utils.GetSessionValue(Sessions.SessionID, "NULL") + ",'" +
-        Utils.valNull(search) + "','" + id.ToString(CultureInfo.InvariantCulture);
+          Utils.GetSessionValue(Sessions.SessionID, "NULL") + "," +
+        Utils.valNull(search) + ",'" + id.ToString(CultureInfo.InvariantCulture) + "')";
     }
 
     public static string RowNext(int id, string search = "")
@@ -229,8 +229,8 @@ namespace ErpWeb.Services.Models
       return
         "select * from " + SysDataSP +
         "Search(" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + "," +
-          Utils.GetSessionValue(Sessions.SessionID, "NULL") + ",'" +
-        Utils.valNull(search) + "','" + id.ToString(CultureInfo.InvariantCulture);
+          Utils.GetSessionValue(Sessions.SessionID, "NULL") + "," +
+        Utils.valNull(search) + ",'" + id.ToString(CultureInfo.InvariantCulture) + "')";
     }
   }
 }

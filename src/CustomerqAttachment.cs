@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "EXEC " + SysDataSP +
-                ", @UserEntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "'" +
+                " @UserEntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "'" +
                 ", @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID) + "'" +
                 ", @_Search = " + Utils.valNull(search) +
                 ", @_PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) +
@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
         public static string RowFirst(int id, string search = "")
         {
             return "EXEC " + SysDataSP +
-                ", @UserEntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "'" +
+                " @UserEntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "'" +
                 ", @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID) + "'" +
                 ", @_Search = " + Utils.valNull(search) +
                 ", @_RowFirst = " + id.ToString(CultureInfo.InvariantCulture);
@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
         public static string RowLast(int id, string search = "")
         {
             return "EXEC " + SysDataSP +
-                ", @UserEntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "'" +
+                " @UserEntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "'" +
                 ", @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID) + "'" +
                 ", @_Search = " + Utils.valNull(search) +
                 ", @_RowLast = " + id.ToString(CultureInfo.InvariantCulture);
@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
         public static string RowPrevious(int id, string search = "")
         {
             return "EXEC " + SysDataSP +
-                ", @UserEntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "'" +
+                " @UserEntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "'" +
                 ", @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID) + "'" +
                 ", @_Search = " + Utils.valNull(search) +
                 ", @_RowPrevious = " + id.ToString(CultureInfo.InvariantCulture);
@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
         public static string RowNext(int id, string search = "")
         {
             return "EXEC " + SysDataSP +
-                ", @UserEntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "'" +
+                " @UserEntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "'" +
                 ", @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID) + "'" +
                 ", @_Search = " + Utils.valNull(search) +
                 ", @_RowNext = " + id.ToString(CultureInfo.InvariantCulture);

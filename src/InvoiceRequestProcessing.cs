@@ -120,8 +120,8 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "EXEC " + SysDataSP +
-                "', UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-                ", sessionID = '" + Utils.GetSessionValue(Sessions.SessionID) + "'" +
+                "', @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
+                ", @sessionID = '" + Utils.GetSessionValue(Sessions.SessionID) + "'" +
                 ", @search = " + Utils.valNull(search) +
                 ", @pageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) +
                 ", @pageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -130,8 +130,8 @@ namespace ErpWeb.Services.Models
         public static string RowFirst(int id, string search = "")
         {
             return "EXEC " + SysDataSP +
-                "', UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-                ", sessionID = '" + Utils.GetSessionValue(Sessions.SessionID) + "'" +
+                "', @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
+                ", @sessionID = '" + Utils.GetSessionValue(Sessions.SessionID) + "'" +
                 ", @search = " + Utils.valNull(search) +
                 ", @position = 'F'" +
                 ", @id = " + id.ToString(CultureInfo.InvariantCulture);
@@ -140,8 +140,8 @@ namespace ErpWeb.Services.Models
         public static string RowLast(int id, string search = "")
         {
             return "EXEC " + SysDataSP +
-                "', UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-                ", sessionID = '" + Utils.GetSessionValue(Sessions.SessionID) + "'" +
+                "', @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
+                ", @sessionID = '" + Utils.GetSessionValue(Sessions.SessionID) + "'" +
                 ", @search = " + Utils.valNull(search) +
                 ", @position = 'L'" +
                 ", @id = " + id.ToString(CultureInfo.InvariantCulture);
@@ -150,8 +150,8 @@ namespace ErpWeb.Services.Models
         public static string RowPrevious(int id, string search = "")
         {
             return "EXEC " + SysDataSP +
-                "', UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-                ", sessionID = '" + Utils.GetSessionValue(Sessions.SessionID) + "'" +
+                "', @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
+                ", @sessionID = '" + Utils.GetSessionValue(Sessions.SessionID) + "'" +
                 ", @search = " + Utils.valNull(search) +
                 ", @position = 'P'" +
                 ", @id = " + id.ToString(CultureInfo.InvariantCulture);
@@ -160,8 +160,8 @@ namespace ErpWeb.Services.Models
         public static string RowNext(int id, string search = "")
         {
             return "EXEC " + SysDataSP +
-                "', UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-                ", sessionID = '" + Utils.GetSessionValue(Sessions.SessionID) + "'" +
+                "', @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
+                ", @sessionID = '" + Utils.GetSessionValue(Sessions.SessionID) + "'" +
                 ", @search = " + Utils.valNull(search) +
                 ", @position = 'N'" +
                 ", @id = " + id.ToString(CultureInfo.InvariantCulture);
@@ -237,8 +237,8 @@ namespace ErpWeb.Services.Models
         {
             return
                 "EXEC " + SysDataSP +
-                "', UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-                ", sessionID = '" + Utils.GetSessionValue(Sessions.SessionID) +
+                "', @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
+                ", @sessionID = '" + Utils.GetSessionValue(Sessions.SessionID) +
                 (!EntryID_1.HasValue ? "" : ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true) ) +
                 (!EntryID_2.HasValue ? "" : ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true) ) +
                 (!InvoiceRequestFK_1.HasValue ? "" : ", @InvoiceRequestFK_1 = " + Utils.valNull(InvoiceRequestFK_1.ToString(), true)) +

@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "EXEC " + SysDataSP + 
-                ",@SesEntityID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
+                " @SesEntityID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
                 ",@SesSessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
                 ",@Search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + 
                 ",@PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) +
@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
         public static string RowFirst(int id, string search = "")
         {
             return "EXEC " + SysDataSP + 
-                ",@SesEntityID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
+                " @SesEntityID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
                 ",@SesSessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
                 ",@Search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + 
                 ",@EntryID = " + id.ToString(CultureInfo.InvariantCulture);
@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
         public static string RowLast(int id, string search = "")
         {
             return "EXEC " + SysDataSP + 
-                ",@SesEntityID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
+                " @SesEntityID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
                 ",@SesSessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
                 ",@Search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + 
                 ",@EntryID = " + id.ToString(CultureInfo.InvariantCulture);
@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models
         public static string RowPrevious(int id, string search = "")
         {
             return "EXEC " + SysDataSP + 
-                ",@SesEntityID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
+                " @SesEntityID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
                 ",@SesSessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
                 ",@Search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + 
                 ",@EntryID = " + id.ToString(CultureInfo.InvariantCulture);
@@ -165,7 +165,7 @@ namespace ErpWeb.Services.Models
         public static string RowNext(int id, string search = "")
         {
             return "EXEC " + SysDataSP + 
-                ",@SesEntityID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
+                " @SesEntityID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
                 ",@SesSessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
                 ",@Search = " + ErpWeb.Services.MyCode.Utils.valNull(search) +
                 ",@EntryID = " + id.ToString(CultureInfo.InvariantCulture);
