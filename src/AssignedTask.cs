@@ -281,7 +281,7 @@ namespace ErpWeb.Services.Models
 			return "EXEC " + AssignedTask.SysDataSP + " 'ALL', " +
 				   Utils.GetSessionValue(Sessions.UserEntryID) + ",  " +
 				   Utils.GetSessionValue(Sessions.SessionID) + " , " +
-				   "'" + Utils.valNull(search) + "', " +
+				   "" + Utils.valNull(search) + ", " +
 				   pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " +
 				   pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
@@ -290,7 +290,7 @@ namespace ErpWeb.Services.Models
 			return "EXEC " + AssignedTask.SysDataSP + " 'FIRST' ," +
 				   Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
 				   Utils.GetSessionValue(Sessions.SessionID) + " , " +
-				   "'" + Utils.valNull(search) + "', " +
+				   "" + Utils.valNull(search) + ", " +
 				   id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowLast(int id, string search = "")
@@ -298,7 +298,7 @@ namespace ErpWeb.Services.Models
 			return "EXEC " + AssignedTask.SysDataSP + " 'LAST'," +
 				  Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
 				  Utils.GetSessionValue(Sessions.SessionID) + " , " +
-				   "'" + Utils.valNull(search) + "', " +
+				   "" + Utils.valNull(search) + ", " +
 				  id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 
 		}
@@ -307,7 +307,7 @@ namespace ErpWeb.Services.Models
 			return "EXEC " + AssignedTask.SysDataSP + " 'PREVIOUS', " +
 				    Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
 				    Utils.GetSessionValue(Sessions.SessionID) + " , " +
-				     "'" + Utils.valNull(search) + "', " +
+				     "" + Utils.valNull(search) + ", " +
 				    id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowNext(int id, string search = "")
@@ -315,7 +315,7 @@ namespace ErpWeb.Services.Models
 			return "EXEC " + AssignedTask.SysDataSP + " 'NEXT', " +
 				    Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
 				    Utils.GetSessionValue(Sessions.SessionID) + " , " +
-				     "'" + Utils.valNull(search) + "', " +
+				     "" + Utils.valNull(search) + ", " +
 				    id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endregion

@@ -177,7 +177,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID) + "',"
                     + " @ModelName='BiometricFingerProcessingAction', "
-                    + @" @filter = N'" + Utils.valNull(search) + "',"
+                    + @" @filter = N" + Utils.valNull(search) + ","
                     + " @pageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @pageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
@@ -192,7 +192,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID) + "',"
                     + " @ModelName='BiometricFingerProcessingAction', "
-                    + @" @filter = N'" + Utils.valNull(search) + "'"
+                    + @" @filter = N" + Utils.valNull(search) + ""
                     + " @pageNo = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
@@ -200,7 +200,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID) + "',"
                     + " @ModelName='BiometricFingerProcessingAction', "
-                    + @" @filter = N'" + Utils.valNull(search) + "',"
+                    + @" @filter = N" + Utils.valNull(search) + ","
                     + " @pageNo = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
@@ -208,7 +208,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID) + "',"
                     + " @ModelName='BiometricFingerProcessingAction', "
-                    + @" @filter = N'" + Utils.valNull(search) + "',"
+                    + @" @filter = N" + Utils.valNull(search) + ","
                     + " @pageNo = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endregion

@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
 			return $@"{"exec dbo.sys_data "}@sys_sp= '{SysDataSP}', @sys_json ="+
 				$"@UserEntryID='{ Utils.GetSessionValue(Sessions.UserEntryID) }'," +
 				$"@SessionID='{ Utils.GetSessionValue(Sessions.SessionID) }' "+
-				$", @SearchString='" + Utils.valNull(search) + "'" +
+				$", @SearchString=" + Utils.valNull(search) + "" +
 				$", @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +
 				$", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
@@ -167,7 +167,7 @@ namespace ErpWeb.Services.Models
 			return $@"{"exec dbo.sys_data "}@sys_sp= '{SysDataSP}', @sys_json ="+
 				$"@UserEntryID='{ Utils.GetSessionValue(Sessions.UserEntryID) }'," +
 				$"@SessionID='{ Utils.GetSessionValue(Sessions.SessionID) }' "+
-				$", @SearchString='" + Utils.valNull(search) + "'" +
+				$", @SearchString=" + Utils.valNull(search) + "" +
 				$", @First="+id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowLast(int id, string search = "")
@@ -175,7 +175,7 @@ namespace ErpWeb.Services.Models
 			return $@"{"exec dbo.sys_data "}@sys_sp= '{SysDataSP}', @sys_json ="+
 				$"@UserEntryID='{ Utils.GetSessionValue(Sessions.UserEntryID) }'," +
 				$"@SessionID='{ Utils.GetSessionValue(Sessions.SessionID) }' "+
-				$", @SearchString='" + Utils.valNull(search) + "'" +
+				$", @SearchString=" + Utils.valNull(search) + "" +
 				", @Last="+id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowPrevious(int id, string search = "")
@@ -183,7 +183,7 @@ namespace ErpWeb.Services.Models
 			return $@"{"exec dbo.sys_data "}@sys_sp= '{SysDataSP}', @sys_json ="+
 				$"@UserEntryID='{ Utils.GetSessionValue(Sessions.UserEntryID) }'," +
 				$"@SessionID='{ Utils.GetSessionValue(Sessions.SessionID) }' "+
-				$", @SearchString='" + Utils.valNull(search) + "'" +
+				$", @SearchString=" + Utils.valNull(search) + "" +
 				", @Previous="+id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowNext(int id, string search = "")
@@ -191,7 +191,7 @@ namespace ErpWeb.Services.Models
 			return $@"{"exec dbo.sys_data "}@sys_sp= '{SysDataSP}', @sys_json ="+
 				$"@UserEntryID='{ Utils.GetSessionValue(Sessions.UserEntryID) }'," +
 				$"@SessionID='{ Utils.GetSessionValue(Sessions.SessionID) }' "+
-				$", @SearchString='" + Utils.valNull(search) + "'" +
+				$", @SearchString=" + Utils.valNull(search) + "" +
 				", @Next="+id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public string Address1 { get; set; }

@@ -101,47 +101,47 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return $@"exec {SysDataSP}.GetAll '      
-                ,@UserID = '{MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}'
+            return $@"exec {SysDataSP}.GetAll      
+                @UserID = '{MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}'
                 ,@SessionID = '{MyCode.Utils.GetSessionValue(Sessions.SessionID)}'
-                ,@Search = '{MyCode.Utils.valNull(search)}'
+                ,@Search = {MyCode.Utils.valNull(search)}
                 ,@pageNo = {pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}
                 ,@pageSize = {pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
 
         public static string RowFirst(int id, string search = "")
         {
-            return $@"exec {SysDataSP}.GetFirst '      
-                ,@UserID = '{MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}'
+            return $@"exec {SysDataSP}.GetFirst      
+                @UserID = '{MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}'
                 ,@SessionID = '{MyCode.Utils.GetSessionValue(Sessions.SessionID)}'
-                ,@Search = '{MyCode.Utils.valNull(search)}'
+                ,@Search = {MyCode.Utils.valNull(search)}
                 ,@id = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
 
         public static string RowLast(int id, string search = "")
         {
-            return $@"exec {SysDataSP}.GetLast '      
-                ,@UserID = '{MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}'
+            return $@"exec {SysDataSP}.GetLast      
+                @UserID = '{MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}'
                 ,@SessionID = '{MyCode.Utils.GetSessionValue(Sessions.SessionID)}'
-                ,@Search = '{MyCode.Utils.valNull(search)}'
+                ,@Search = {MyCode.Utils.valNull(search)}
                 ,@id = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
 
         public static string RowPrevious(int id, string search = "")
         {
-            return $@"exec {SysDataSP}.GetPrevious '      
-                ,@UserID = '{MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}'
+            return $@"exec {SysDataSP}.GetPrevious      
+                @UserID = '{MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}'
                 ,@SessionID = '{MyCode.Utils.GetSessionValue(Sessions.SessionID)}'
-                ,@Search = '{MyCode.Utils.valNull(search)}'
+                ,@Search = {MyCode.Utils.valNull(search)}
                 ,@id = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
 
         public static string RowNext(int id, string search = "")
         {
-            return $@"exec {SysDataSP}.GetNext '      
-                ,@UserID = '{MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}'
+            return $@"exec {SysDataSP}.GetNext      
+                @UserID = '{MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}'
                 ,@SessionID = '{MyCode.Utils.GetSessionValue(Sessions.SessionID)}'
-                ,@Search = '{MyCode.Utils.valNull(search)}'
+                ,@Search = {MyCode.Utils.valNull(search)}
                 ,@id = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
 
@@ -178,8 +178,8 @@ namespace ErpWeb.Services.Models
 
         public string Search()
         {
-            return $@"exec {SysDataSP}.GetAll '
-                 ,@UserID = '{MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}'
+            return $@"exec {SysDataSP}.GetAll
+                 @UserID = '{MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}'
                  ,@SessionID = '{MyCode.Utils.GetSessionValue(Sessions.SessionID)}'
                  {(!this.EntryID_1.HasValue ? "" : $",@EntryID_1 = {MyCode.Utils.valNull(this.EntryID_1.ToString(), true)}")}
                  {(!this.EntryID_2.HasValue ? "" : $",@EntryID_2 = {MyCode.Utils.valNull(this.EntryID_2.ToString(), true)}")}

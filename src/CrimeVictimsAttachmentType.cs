@@ -78,27 +78,27 @@ from b0 "; } }
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "exec " + SysDataSP + "'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "','" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "',@search='" + ErpWeb.Services.MyCode.Utils.valNull(search) + "',@SQLPage=" + pageNo.ToString(CultureInfo.InvariantCulture) + ",@SQLPageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "','" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "',@search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ",@SQLPage=" + pageNo.ToString(CultureInfo.InvariantCulture) + ",@SQLPageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowFirst(int id, string search = "")
         {
-            return "exec " + SysDataSP + "'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "','" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "',@search='" + ErpWeb.Services.MyCode.Utils.valNull(search) + "',@findFirst=" + id.ToString(CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "','" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "',@search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ",@findFirst=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowLast(int id, string search = "")
         {
-            return "exec " + SysDataSP + "'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "','" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "',@search='" + ErpWeb.Services.MyCode.Utils.valNull(search) + "',@findLast=" + id.ToString(CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "','" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "',@search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ",@findLast=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowPrevious(int id, string search = "")
         {
-            return "exec " + SysDataSP + "'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "','" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "',@search='" + ErpWeb.Services.MyCode.Utils.valNull(search) + "',@findPrevious=" + id.ToString(CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "','" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "',@search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ",@findPrevious=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowNext(int id, string search = "")
         {
-            return "exec " + SysDataSP + "'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "','" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "',@search='" + ErpWeb.Services.MyCode.Utils.valNull(search) + "',@findNext=" + id.ToString(CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "','" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "',@search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ",@findNext=" + id.ToString(CultureInfo.InvariantCulture);
         }
         public int? CreatedBy { get; set; }
         public DateTime? CreatedOn { get; set; }

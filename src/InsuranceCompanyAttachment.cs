@@ -221,8 +221,8 @@ namespace ErpWeb.Services.Models
         {
             return SysDataSP + " @UserEntryID='" + Utils.GetSessionValue(Sessions.UserEntryID) + 
                 "', @WinLogon='" + Utils.GetSessionValue(Sessions.SessionID) + 
-                "', @Search='" + Utils.valNull(search) + 
-                "', @pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + 
+                "', @Search=" + Utils.valNull(search) + 
+                ", @pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + 
                 ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + 
                 "";
         }
@@ -233,8 +233,8 @@ namespace ErpWeb.Services.Models
         {
             return SysDataSP + " @UserEntryID='" + Utils.GetSessionValue(Sessions.UserEntryID) + 
                 "', @WinLogon='" + Utils.GetSessionValue(Sessions.SessionID) + 
-                "', @Search='" + Utils.valNull(search) + 
-                "', @CurrentEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + 
+                "', @Search=" + Utils.valNull(search) + 
+                ", @CurrentEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + 
                 ", @Condition='First'" + 
                 "";
         }
@@ -245,8 +245,8 @@ namespace ErpWeb.Services.Models
         {
             return SysDataSP + " @UserEntryID='" + Utils.GetSessionValue(Sessions.UserEntryID) + 
                 "', @WinLogon='" + Utils.GetSessionValue(Sessions.SessionID) + 
-                "', @Search='" + Utils.valNull(search) + 
-                "', @CurrentEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + 
+                "', @Search=" + Utils.valNull(search) + 
+                ", @CurrentEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + 
                 ", @Condition='Last'" + 
                 "";
         }
@@ -257,8 +257,8 @@ namespace ErpWeb.Services.Models
         {
             return SysDataSP + " @UserEntryID='" + Utils.GetSessionValue(Sessions.UserEntryID) + 
                 "', @WinLogon='" + Utils.GetSessionValue(Sessions.SessionID) + 
-                "', @Search='" + Utils.valNull(search) + 
-                "', @CurrentEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + 
+                "', @Search=" + Utils.valNull(search) + 
+                ", @CurrentEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + 
                 ", @Condition='Previous'" + 
                 "";
         }
@@ -269,8 +269,8 @@ namespace ErpWeb.Services.Models
         {
             return SysDataSP + " @UserEntryID='" + Utils.GetSessionValue(Sessions.UserEntryID) + 
                 "', @WinLogon='" + Utils.GetSessionValue(Sessions.SessionID) + 
-                "', @Search='" + Utils.valNull(search) + 
-                "', @CurrentEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + 
+                "', @Search=" + Utils.valNull(search) + 
+                ", @CurrentEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + 
                 ", @Condition='Next'" + 
                 "";
         }

@@ -198,23 +198,23 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "exec [" + SysDataSP + "] '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "','" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "','" + "Health Insurance Hospital" + "','" + ("" + ErpWeb.Services.MyCode.Utils.valNull(search) + "','" + pageNo.ToString(CultureInfo.InvariantCulture) + "'" + ",'" + pageSize.ToString(CultureInfo.InvariantCulture));
+            return "exec [" + SysDataSP + "] '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "','" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "','" + "Health Insurance Hospital" + "'," + ("" + ErpWeb.Services.MyCode.Utils.valNull(search) + ",'" + pageNo.ToString(CultureInfo.InvariantCulture) + "'" + ",'" + pageSize.ToString(CultureInfo.InvariantCulture) + "'");
         }
         public static string RowFirst(int id, string search = "")
         {
-            return "exec [" + SysDataSP + "] '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "','" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "','" + "Health Insurance Hospital" + "','" + ("" + ErpWeb.Services.MyCode.Utils.valNull(search) + "','" + id.ToString(CultureInfo.InvariantCulture));
+            return "exec [" + SysDataSP + "] '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "','" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "','" + "Health Insurance Hospital" + "'," + ("" + ErpWeb.Services.MyCode.Utils.valNull(search) + ",'" + id.ToString(CultureInfo.InvariantCulture) + "'");
         }
         public static string RowLast(int id, string search = "")
         {
-            return "exec [" + SysDataSP + "] '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "','" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "','" + "Health Insurance Hospital" + "','" + ("" + ErpWeb.Services.MyCode.Utils.valNull(search) + "','" + id.ToString(CultureInfo.InvariantCulture));
+            return "exec [" + SysDataSP + "] '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "','" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "','" + "Health Insurance Hospital" + "'," + ("" + ErpWeb.Services.MyCode.Utils.valNull(search) + ",'" + id.ToString(CultureInfo.InvariantCulture) + "'");
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return "exec [" + SysDataSP + "] '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "','" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "','" + "Health Insurance Hospital" + "','" + ("" + ErpWeb.Services.MyCode.Utils.valNull(search) + "','" + id.ToString(CultureInfo.InvariantCulture));
+            return "exec [" + SysDataSP + "] '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "','" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "','" + "Health Insurance Hospital" + "'," + ("" + ErpWeb.Services.MyCode.Utils.valNull(search) + ",'" + id.ToString(CultureInfo.InvariantCulture) + "'");
         }
         public static string RowNext(int id, string search = "")
         {
-            return "exec [" + SysDataSP + "] '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "','" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "','" + "Health Insurance Hospital" + "','" + ("" + ErpWeb.Services.MyCode.Utils.valNull(search) + "','" + id.ToString(CultureInfo.InvariantCulture));
+            return "exec [" + SysDataSP + "] '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "','" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "','" + "Health Insurance Hospital" + "'," + ("" + ErpWeb.Services.MyCode.Utils.valNull(search) + ",'" + id.ToString(CultureInfo.InvariantCulture) + "'");
         }
     }
 }

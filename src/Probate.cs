@@ -266,15 +266,15 @@ namespace ErpWeb.Services.Models
 
         private static string _SysDataSP = "<sys-data-sp>";
 
-        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) => $"EXEC {_SysDataSP} 'Probate','ALL','{Utils.GetSessionValue(Sessions.UserEntryID)}','{Utils.GetSessionValue(Sessions.SessionID)}',N'{Utils.valNull(search)}','{pageNo.ToString(CultureInfo.InvariantCulture)}',{pageSize.ToString(CultureInfo.InvariantCulture)}";
+        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) => $"EXEC {_SysDataSP} 'Probate','ALL','{Utils.GetSessionValue(Sessions.UserEntryID)}','{Utils.GetSessionValue(Sessions.SessionID)}',N{Utils.valNull(search)},'{pageNo.ToString(CultureInfo.InvariantCulture)}',{pageSize.ToString(CultureInfo.InvariantCulture)}";
 
-        public static string RowFirst(int id, string search = "") => $"EXEC {_SysDataSP} 'Probate','RowFirst','{Utils.GetSessionValue(Sessions.UserEntryID)}','{Utils.GetSessionValue(Sessions.SessionID)}',N'{Utils.valNull(search)}',{id.ToString(CultureInfo.InvariantCulture)}"  /*  Selects the first row available from the View  */;
+        public static string RowFirst(int id, string search = "") => $"EXEC {_SysDataSP} 'Probate','RowFirst','{Utils.GetSessionValue(Sessions.UserEntryID)}','{Utils.GetSessionValue(Sessions.SessionID)}',N{Utils.valNull(search)},{id.ToString(CultureInfo.InvariantCulture)}"  /*  Selects the first row available from the View  */;
 
-        public static string RowLast(int id, string search = "") => $"EXEC {_SysDataSP} 'Probate','RowLast','{Utils.GetSessionValue(Sessions.UserEntryID)}','{Utils.GetSessionValue(Sessions.SessionID)}',N'{Utils.valNull(search)}',{id.ToString(CultureInfo.InvariantCulture)}"  /*  Selects the last row available from the View  */;
+        public static string RowLast(int id, string search = "") => $"EXEC {_SysDataSP} 'Probate','RowLast','{Utils.GetSessionValue(Sessions.UserEntryID)}','{Utils.GetSessionValue(Sessions.SessionID)}',N{Utils.valNull(search)},{id.ToString(CultureInfo.InvariantCulture)}"  /*  Selects the last row available from the View  */;
 
-        public static string RowPrevious(int id, string search = "") => $"EXEC {_SysDataSP} 'Probate','RowPrevious','{Utils.GetSessionValue(Sessions.UserEntryID)}','{Utils.GetSessionValue(Sessions.SessionID)}',N'{Utils.valNull(search)}',{id.ToString(CultureInfo.InvariantCulture)}"  /*  Selects the previous row available from the View  */;
+        public static string RowPrevious(int id, string search = "") => $"EXEC {_SysDataSP} 'Probate','RowPrevious','{Utils.GetSessionValue(Sessions.UserEntryID)}','{Utils.GetSessionValue(Sessions.SessionID)}',N{Utils.valNull(search)},{id.ToString(CultureInfo.InvariantCulture)}"  /*  Selects the previous row available from the View  */;
 
-        public static string RowNext(int id, string search = "") => $"EXEC {_SysDataSP} 'Probate','RowNext','{Utils.GetSessionValue(Sessions.UserEntryID)}','{Utils.GetSessionValue(Sessions.SessionID)}',N'{Utils.valNull(search)}',{id.ToString(CultureInfo.InvariantCulture)}"  /*  Selects the next row available from the View  */;
+        public static string RowNext(int id, string search = "") => $"EXEC {_SysDataSP} 'Probate','RowNext','{Utils.GetSessionValue(Sessions.UserEntryID)}','{Utils.GetSessionValue(Sessions.SessionID)}',N{Utils.valNull(search)},{id.ToString(CultureInfo.InvariantCulture)}"  /*  Selects the next row available from the View  */;
 
         #endregion
 

@@ -95,23 +95,23 @@ namespace ErpWeb.Services.Models
         }
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) 
 	    {
-	        return "exec " + SysDataSP + " @WhoID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionGUID='" + Utils.GetSessionValue(Sessions.SessionID) + "', @Action='Grid_EntrySearch', @ModelName='" + nameof(ProjectReporting) + "', @Search='" + Utils.valNull(search) + "', @PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
+	        return "exec " + SysDataSP + " @WhoID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionGUID='" + Utils.GetSessionValue(Sessions.SessionID) + "', @Action='Grid_EntrySearch', @ModelName='" + nameof(ProjectReporting) + "', @Search=" + Utils.valNull(search) + ", @PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
 		}
         public static string RowFirst(int id, string search = "") 
 	    {
-	        return "exec " + SysDataSP + " @WhoID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionGUID='" + Utils.GetSessionValue(Sessions.SessionID) + "', @Action='Grid_EntryFirst', @ModelName='" + nameof(ProjectReporting) + "', @Search='" + Utils.valNull(search) + "', @ID=" + id.ToString(CultureInfo.InvariantCulture);
+	        return "exec " + SysDataSP + " @WhoID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionGUID='" + Utils.GetSessionValue(Sessions.SessionID) + "', @Action='Grid_EntryFirst', @ModelName='" + nameof(ProjectReporting) + "', @Search=" + Utils.valNull(search) + ", @ID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
         public static string RowLast(int id, string search = "") 
 	    {
-	        return "exec " + SysDataSP + " @WhoID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionGUID='" + Utils.GetSessionValue(Sessions.SessionID) + "', @Action='Grid_EntryLast', @ModelName='" + nameof(ProjectReporting) + "', @Search='" + Utils.valNull(search) + "', @ID=" + id.ToString(CultureInfo.InvariantCulture);
+	        return "exec " + SysDataSP + " @WhoID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionGUID='" + Utils.GetSessionValue(Sessions.SessionID) + "', @Action='Grid_EntryLast', @ModelName='" + nameof(ProjectReporting) + "', @Search=" + Utils.valNull(search) + ", @ID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
         public static string RowPrevious(int id, string search = "")
         {
-            return "exec " + SysDataSP + " @WhoID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionGUID='" + Utils.GetSessionValue(Sessions.SessionID) + "', @Action='Grid_EntryPrevious', @ModelName='" + nameof(ProjectReporting) + "', @Search='" + Utils.valNull(search) + "', @ID=" + id.ToString(CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " @WhoID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionGUID='" + Utils.GetSessionValue(Sessions.SessionID) + "', @Action='Grid_EntryPrevious', @ModelName='" + nameof(ProjectReporting) + "', @Search=" + Utils.valNull(search) + ", @ID=" + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = "")
         {
-            return "exec " + SysDataSP + " @WhoID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionGUID='" + Utils.GetSessionValue(Sessions.SessionID) + "', @Action='Grid_EntryNext', @ModelName='" + nameof(ProjectReporting) + "', @Search='" + Utils.valNull(search) + "', @ID=" + id.ToString(CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " @WhoID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionGUID='" + Utils.GetSessionValue(Sessions.SessionID) + "', @Action='Grid_EntryNext', @ModelName='" + nameof(ProjectReporting) + "', @Search=" + Utils.valNull(search) + ", @ID=" + id.ToString(CultureInfo.InvariantCulture);
         }
     }
 

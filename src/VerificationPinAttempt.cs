@@ -182,8 +182,8 @@ namespace ErpWeb.Services.Models {
             return "EXEC " + VerificationPinAttempt.SysDataSP + " "
                 + "@pWhoSEL = " + Utils.GetSessionValue(Sessions.UserEntryID, "1")
                 + ",@pApp = " + Utils.GetSessionValue(Sessions.SessionID, "1")
-                + ",@pSearch = '" + Utils.valNull(search)
-                + "',@pPageNo = " + pageNo.ToString(CultureInfo.InvariantCulture)
+                + ",@pSearch = " + Utils.valNull(search)
+                + ",@pPageNo = " + pageNo.ToString(CultureInfo.InvariantCulture)
                 + ",@pPageSize = " + pageSize.ToString(CultureInfo.InvariantCulture)
             ;
         }
@@ -193,8 +193,8 @@ namespace ErpWeb.Services.Models {
             return "EXEC " + VerificationPinAttempt.SysDataSP + " "
                 + "@pWhoSEL = " + Utils.GetSessionValue(Sessions.UserEntryID, "1")
                 + ",@pApp = " + Utils.GetSessionValue(Sessions.SessionID, "1")
-                + ",@pSearch = '" + Utils.valNull(search)
-                + "' ,@pFirstRecord = " + id.ToString(CultureInfo.InvariantCulture)
+                + ",@pSearch = " + Utils.valNull(search)
+                + " ,@pFirstRecord = " + id.ToString(CultureInfo.InvariantCulture)
             ;
         }
 
@@ -203,8 +203,8 @@ namespace ErpWeb.Services.Models {
             return "EXEC " + VerificationPinAttempt.SysDataSP + " "
                 + "@pWhoSEL = " + Utils.GetSessionValue(Sessions.UserEntryID, "1")
                 + ",@pApp = " + Utils.GetSessionValue(Sessions.SessionID, "1")
-                + ",@pSearch = '" + Utils.valNull(search)
-                + "' ,@pLastRecord = " + id.ToString(CultureInfo.InvariantCulture)
+                + ",@pSearch = " + Utils.valNull(search)
+                + " ,@pLastRecord = " + id.ToString(CultureInfo.InvariantCulture)
             ;
         }
 
@@ -213,8 +213,8 @@ namespace ErpWeb.Services.Models {
             return "EXEC " + VerificationPinAttempt.SysDataSP + " "
                 + "@pWhoSEL = " + Utils.GetSessionValue(Sessions.UserEntryID, "1")
                 + ",@pApp = " + Utils.GetSessionValue(Sessions.SessionID, "1")
-                + ",@pSearch = '" + Utils.valNull(search)
-                + "' ,@pPreviousRecord = " + id.ToString(CultureInfo.InvariantCulture)
+                + ",@pSearch = " + Utils.valNull(search)
+                + " ,@pPreviousRecord = " + id.ToString(CultureInfo.InvariantCulture)
             ;
         }
 
@@ -223,8 +223,8 @@ namespace ErpWeb.Services.Models {
             return "EXEC " + VerificationPinAttempt.SysDataSP + " "
                 + "@pWhoSEL = " + Utils.GetSessionValue(Sessions.UserEntryID, "1")
                 + ",@pApp = " + Utils.GetSessionValue(Sessions.SessionID, "1")
-                + ",@pSearch = '" + Utils.valNull(search)
-                + "' ,@pNextRecord = " + id.ToString(CultureInfo.InvariantCulture)
+                + ",@pSearch = " + Utils.valNull(search)
+                + " ,@pNextRecord = " + id.ToString(CultureInfo.InvariantCulture)
             ;
         }
         #endregion

@@ -88,23 +88,23 @@ FROM [dbo].[tbWasteWater]
 
        public static string ALL(string search="", int pageNo=1, int pageSize=25) { return
 
-                "EXEC [dbo].[SelectWasteWater] @ActionID='ALL'" + "," + "@SysDataSP='" + SysDataSP + "'"+ ",@UserInfoEntryID ='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'"+ ",@SessionID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" + ",@Search='" + ErpWeb.Services.MyCode.Utils.valNull(search)+ "'" + ",@PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture); }
+                "EXEC [dbo].[SelectWasteWater] @ActionID='ALL'" + "," + "@SysDataSP='" + SysDataSP + "'"+ ",@UserInfoEntryID ='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'"+ ",@SessionID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" + ",@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search)+ "" + ",@PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture); }
 
 public static string RowFirst(int id, string search="") { return
 
-                "EXEC [dbo].[SelectWasteWater] @ActionID='GET_ROW'"+ ",@SysDataSP='" + SysDataSP + "'" + ",@UserInfoEntryID ='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'"+ ",@SessionID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" + ",@Search='" + ErpWeb.Services.MyCode.Utils.valNull(search) + "'" + ",@ForcedID=" + id.ToString(CultureInfo.InvariantCulture); }
+                "EXEC [dbo].[SelectWasteWater] @ActionID='GET_ROW'"+ ",@SysDataSP='" + SysDataSP + "'" + ",@UserInfoEntryID ='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'"+ ",@SessionID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" + ",@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + "" + ",@ForcedID=" + id.ToString(CultureInfo.InvariantCulture); }
 
 public static string RowLast(int id, string search="") { return
 
-                "EXEC [dbo].[SelectWasteWater] @ActionID='GET_ROW'"+ ",@SysDataSP='" + SysDataSP + "'"+ ",@UserInfoEntryID ='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'"+ ",@SessionID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" + ",@Search='" + ErpWeb.Services.MyCode.Utils.valNull(search) + "'" + ",@ForcedID=" + id.ToString(CultureInfo.InvariantCulture); }
+                "EXEC [dbo].[SelectWasteWater] @ActionID='GET_ROW'"+ ",@SysDataSP='" + SysDataSP + "'"+ ",@UserInfoEntryID ='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'"+ ",@SessionID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" + ",@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + "" + ",@ForcedID=" + id.ToString(CultureInfo.InvariantCulture); }
 
 public static string RowPrevious(int id, string search="") { return
 
-                "EXEC [dbo].[SelectWasteWater] @ActionID='GET_ROW'" + ",@SysDataSP='" + SysDataSP + "'"+ ",@UserInfoEntryID ='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'"+ ",@SessionID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" + ",@Search='" + ErpWeb.Services.MyCode.Utils.valNull(search) + "'" + ",@ForcedID=" + id.ToString(CultureInfo.InvariantCulture); }
+                "EXEC [dbo].[SelectWasteWater] @ActionID='GET_ROW'" + ",@SysDataSP='" + SysDataSP + "'"+ ",@UserInfoEntryID ='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'"+ ",@SessionID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" + ",@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + "" + ",@ForcedID=" + id.ToString(CultureInfo.InvariantCulture); }
 
 public static string RowNext(int id, string search="") { return
 
-                "EXEC [dbo].[SelectWasteWater] @ActionID='GET_ROW'" + ",@SysDataSP='" + SysDataSP + "'"+ ",@UserInfoEntryID ='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'"+ ",@SessionID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" + ",@Search='" + ErpWeb.Services.MyCode.Utils.valNull(search) + "'" + ",@ForcedID=" + id.ToString(CultureInfo.InvariantCulture); }
+                "EXEC [dbo].[SelectWasteWater] @ActionID='GET_ROW'" + ",@SysDataSP='" + SysDataSP + "'"+ ",@UserInfoEntryID ='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'"+ ",@SessionID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" + ",@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + "" + ",@ForcedID=" + id.ToString(CultureInfo.InvariantCulture); }
 
     	// Columns used by the class and its callers (DTO readers, searches) that no file declared.
     	public int AddressLocationFK { get; set; }
