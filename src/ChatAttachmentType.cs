@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models {
                             ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "&" +
                             "search=" +  ErpWeb.Services.MyCode.Utils.valNull(search) + "&" + 
                             "pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)+ "&"+
-                            "pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                            "pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
         }
         public static string RowFirst(int id, string search = "") {
             return "EXECUTE " + SysDataSP + @" @Controller=N'ChatAttachmentType',
@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models {
                             ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "&" +
                             ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "&" +
                             "search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + "&" + 
-                            "id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                            "id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
         }
         public static string RowLast(int id, string search = "") {
             return "EXECUTE " + SysDataSP + @" @Controller=N'ChatAttachmentType',
@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models {
                             ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "&" +
                             ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "&" +
                             "search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + "&" + 
-                            "id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                            "id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
         }
         public static string RowPrevious(int id, string search = "") {
             return "EXECUTE " + SysDataSP + @" @Controller=N'ChatAttachmentType',
@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models {
                             ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "&" +
                             ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "&" +
                             "search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + "&" + 
-                            "id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                            "id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
         }
         public static string RowNext(int id, string search = "") {
             return "EXECUTE " + SysDataSP + @" @Controller=N'ChatAttachmentType',
@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models {
                             ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "&" +
                             ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "&" +
                             "search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + "&" + 
-                            "id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                            "id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
         }
         //End sysData
         

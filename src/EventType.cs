@@ -86,61 +86,61 @@ namespace ErpWeb.Services.Models
 		{
 			return
 				"exec " + SysDataSP + " " +
-					"&EntryCode=" + 
+					"@EntryCode=" + 
 						Utils.GetSessionValue(Sessions.UserEntryID) +
-					",&SessionID=" + 
+					",@SessionID=" + 
 						Utils.GetSessionValue(Sessions.SessionID) +
-					",&Search=" + Utils.valNull(search) +
-					",&pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) +
-					",&pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
+					",@Search=" + Utils.valNull(search) +
+					",@pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) +
+					",@pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
 		}
 
 		public static string RowFirst(int id, string search = "")
 		{
 			return
 				"exec " + SysDataSP + " " +
-					"&EntryCode=" + 
+					"@EntryCode=" + 
 						Utils.GetSessionValue(Sessions.UserEntryID) +
-					",&SessionID=" + 
+					",@SessionID=" + 
 						Utils.GetSessionValue(Sessions.SessionID) +
-					",&Search=" + Utils.valNull(search) +
-					",&EntryID=" + id.ToString(CultureInfo.InvariantCulture);
+					",@Search=" + Utils.valNull(search) +
+					",@EntryID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 
 		public static string RowLast(int id, string search = "")
 		{
 			return
 				"exec " + SysDataSP + " " +
-					"&EntryCode=" + 
+					"@EntryCode=" + 
 						Utils.GetSessionValue(Sessions.UserEntryID) +
-					",&SessionID=" + 
+					",@SessionID=" + 
 						Utils.GetSessionValue(Sessions.SessionID) +
-					",&Search=" + Utils.valNull(search) +
-					",&EntryID=" + id.ToString(CultureInfo.InvariantCulture);
+					",@Search=" + Utils.valNull(search) +
+					",@EntryID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 
 		public static string RowPrevious(int id, string search = "")
 		{
 			return
 				"exec " + SysDataSP + " " +
-					"&EntryCode=" + 
+					"@EntryCode=" + 
 						Utils.GetSessionValue(Sessions.UserEntryID) +
-					",&SessionID=" + 
+					",@SessionID=" + 
 						Utils.GetSessionValue(Sessions.SessionID) +
-					",&Search=" + Utils.valNull(search) +
-					",&EntryID=" + id.ToString(CultureInfo.InvariantCulture);
+					",@Search=" + Utils.valNull(search) +
+					",@EntryID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 
 		public static string RowNext(int id, string search = "")
 		{
 			return
 				"exec " + SysDataSP + " " +
-					"&EntryCode=" + 
+					"@EntryCode=" + 
 						Utils.GetSessionValue(Sessions.UserEntryID) +
-					",&SessionID=" + 
+					",@SessionID=" + 
 						Utils.GetSessionValue(Sessions.SessionID) +
-					",&Search=" + Utils.valNull(search) +
-					",&EntryID=" + id.ToString(CultureInfo.InvariantCulture);
+					",@Search=" + Utils.valNull(search) +
+					",@EntryID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 		public int? CreatedBy { get; set; }
 		public DateTime? CreatedOn { get; set; }
@@ -168,16 +168,16 @@ namespace ErpWeb.Services.Models
 		{
 			return
 				"exec " + SysDataSP + " " +
-					"&EntryCode=" + 
+					"@EntryCode=" + 
 						Utils.GetSessionValue(Sessions.UserEntryID) +
-					",&SessionID=" + 
+					",@SessionID=" + 
 						Utils.GetSessionValue(Sessions.SessionID) +
 					(EntryID_1.HasValue ?
-						",&EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true) : "") +
+						",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true) : "") +
 					(EntryID_2.HasValue ?
-						",&EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true) : "") +
+						",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true) : "") +
 					(EventTypeName_1 != null ?
-						",&EventTypeName_1=" + Utils.valNull(EventTypeName_1, false) : "");
+						",@EventTypeName_1=" + Utils.valNull(EventTypeName_1, false) : "");
 		}
 		public int? EntryID_1 { get; set; }
 		public int? EntryID_2 { get; set; }

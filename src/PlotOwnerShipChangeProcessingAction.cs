@@ -206,28 +206,28 @@ namespace ErpWeb.Services.Models
 		public static string ALL(string search = "",int pageNo = 1, int pageSize = 25)
 		{
 			return
-				"Exec " + SysDataSP + " @jsonFilter='{ \"EntryID\":" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) +", \"SessionID\":" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) +", \"FilterSearchText\":\"" + ErpWeb.Services.MyCode.Utils.valNull(search) + "\", \"PageNo\": " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", \"PageSize\":" +  pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+				"Exec " + SysDataSP + " @jsonFilter='{ \"EntryID\":" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) +", \"SessionID\":" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) +", \"FilterSearchText\":\"" + ErpWeb.Services.MyCode.Utils.valNull(search) + "\", \"PageNo\": " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", \"PageSize\":" +  pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "}'";
 		}
 
 		public  static string RowFirst(int id, string search = "")
 		{
 			return
-				"Exec " + SysDataSP + " @jsonFilter='{ \"EntryID\":" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) +", \"SessionID\":" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) +", \"FilterSearchText\":\"" + ErpWeb.Services.MyCode.Utils.valNull(search) + "\", \"PageNo\": 1, \"PageSize\":1, \"Mode\":\"RowFirst\", \"ID\":"+id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+				"Exec " + SysDataSP + " @jsonFilter='{ \"EntryID\":" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) +", \"SessionID\":" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) +", \"FilterSearchText\":\"" + ErpWeb.Services.MyCode.Utils.valNull(search) + "\", \"PageNo\": 1, \"PageSize\":1, \"Mode\":\"RowFirst\", \"ID\":"+id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "}'";
 		}
 		public  static string RowLast(int id, string search = "")
 		{
 			return
-				"Exec " + SysDataSP + " @jsonFilter='{ \"EntryID\":" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) +", \"SessionID\":" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) +", \"FilterSearchText\":\"" + ErpWeb.Services.MyCode.Utils.valNull(search) + "\", \"PageNo\": 1, \"PageSize\":1, \"Mode\":\"RowLast\", \"ID\":"+id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+				"Exec " + SysDataSP + " @jsonFilter='{ \"EntryID\":" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) +", \"SessionID\":" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) +", \"FilterSearchText\":\"" + ErpWeb.Services.MyCode.Utils.valNull(search) + "\", \"PageNo\": 1, \"PageSize\":1, \"Mode\":\"RowLast\", \"ID\":"+id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "}'";
 		}
 		public  static string RowPrevious(int id, string search = "")
 		{
 			return
-				"Exec " + SysDataSP + " @jsonFilter='{ \"EntryID\":" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) +", \"SessionID\":" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) +", \"FilterSearchText\":\"" + ErpWeb.Services.MyCode.Utils.valNull(search) + "\", \"PageNo\": 1, \"PageSize\":1, \"Mode\":\"RowPrevious\", \"ID\":"+id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+				"Exec " + SysDataSP + " @jsonFilter='{ \"EntryID\":" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) +", \"SessionID\":" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) +", \"FilterSearchText\":\"" + ErpWeb.Services.MyCode.Utils.valNull(search) + "\", \"PageNo\": 1, \"PageSize\":1, \"Mode\":\"RowPrevious\", \"ID\":"+id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "}'";
 		}
 		public  static string RowNext(int id, string search = "")
 		{
 			return
-				"Exec " + SysDataSP + " @jsonFilter='{ \"EntryID\":" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) +", \"SessionID\":" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) +", \"FilterSearchText\":\"" + ErpWeb.Services.MyCode.Utils.valNull(search) + "\", \"PageNo\": 1, \"PageSize\":1, \"Mode\":\"RowNext\", \"ID\":"+id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+				"Exec " + SysDataSP + " @jsonFilter='{ \"EntryID\":" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) +", \"SessionID\":" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) +", \"FilterSearchText\":\"" + ErpWeb.Services.MyCode.Utils.valNull(search) + "\", \"PageNo\": 1, \"PageSize\":1, \"Mode\":\"RowNext\", \"ID\":"+id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "}'";
 		}
         #endregion Static List methods for PlotOwnerShipChangeProcessingAction:
     	// Columns used by the class and its callers (DTO readers, searches) that no file declared.

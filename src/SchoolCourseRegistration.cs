@@ -123,10 +123,10 @@ namespace ErpWeb.Services.Models {
 				"\t'{ \r\n" +
 				"\t\"UserName\": \"" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "\", \r\n" +
 				"\t\"SessionID\": \"" + Utils.GetSessionValue(Sessions.SessionID, "0") + "\", \r\n" + 
-				"\t\"Vars\": \"" + JsonSqlText(Utils.valNull(search)) + "\", \r\n" +                                                      
+				"\t\"Vars\": \"" + JsonSqlText(search) + "\", \r\n" +                                                      
 				"\t\"SQL\":\"All|MaximumResults\", \r\n" +
 				"\t\"PageNumber\": " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", \r\n" + 
-				"\t\"PageSize\": " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+				"\t\"PageSize\": " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "}'";
 		}
 
 		public static string RowFirst(int id, string search = "") {
@@ -135,9 +135,9 @@ namespace ErpWeb.Services.Models {
 				"\t'{ \r\n" +
 				"\t\"UserName\": \"" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "\", \r\n" +
 				"\t\"SessionID\": \"" + Utils.GetSessionValue(Sessions.SessionID, "0") + "\", \r\n" + 
-				"\t\"Vars\": \"" + JsonSqlText(Utils.valNull(search)) + "\", \r\n" +
+				"\t\"Vars\": \"" + JsonSqlText(search) + "\", \r\n" +
 				"\t\"SQL\":\"SchoolCourseRegistration_X|Filter\", \r\n" +
-				"\t\"Filter\": \" Where [Id] = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+				"\t\"Filter\": \" Where [Id] = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "\"}'";
 		}
 
 		public static string RowLast(int id, string search = "") {
@@ -146,9 +146,9 @@ namespace ErpWeb.Services.Models {
 				"\t'{ \r\n" +
 				"\t\"UserName\": \"" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "\", \r\n" +
 				"\t\"SessionID\": \"" + Utils.GetSessionValue(Sessions.SessionID, "0") + "\", \r\n" + 
-				"\t\"Vars\": \"" + JsonSqlText(Utils.valNull(search)) + "\", \r\n" +
+				"\t\"Vars\": \"" + JsonSqlText(search) + "\", \r\n" +
 				"\t\"SQL\":\"SchoolCourseRegistration_X|Last\", \r\n" +
-				"\t\"Filter\": \" Where [Id] = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+				"\t\"Filter\": \" Where [Id] = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "\"}'";
 		}
 
 		public static string RowPrevious(int id, string search = "") {
@@ -157,9 +157,9 @@ namespace ErpWeb.Services.Models {
 				"\t'{ \r\n" +
 				"\t\"UserName\": \"" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "\", \r\n" +
 				"\t\"SessionID\": \"" + Utils.GetSessionValue(Sessions.SessionID, "0") + "\", \r\n" + 
-				"\t\"Vars\": \"" + JsonSqlText(Utils.valNull(search)) + "\", \r\n" +
+				"\t\"Vars\": \"" + JsonSqlText(search) + "\", \r\n" +
 				"\t\"SQL\":\"SchoolCourseRegistration_X|Previous\", \r\n" +
-				"\t\"Filter\": \" Where [Id] = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+				"\t\"Filter\": \" Where [Id] = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "\"}'";
 		}
 
 		public static string RowNext(int id, string search = "") {
@@ -168,9 +168,9 @@ namespace ErpWeb.Services.Models {
 				"\t'{ \r\n" +
 				"\t\"UserName\": \"" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "\", \r\n" +
 				"\t\"SessionID\": \"" + Utils.GetSessionValue(Sessions.SessionID, "0") + "\", \r\n" + 
-				"\t\"Vars\": \"" + JsonSqlText(Utils.valNull(search)) + "\", \r\n" +
+				"\t\"Vars\": \"" + JsonSqlText(search) + "\", \r\n" +
 				"\t\"SQL\":\"SchoolCourseRegistration_X|Next\", \r\n" +
-				"\t\"Filter\": \" Where [Id] = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+				"\t\"Filter\": \" Where [Id] = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "\"}'";
 		}
 		#endregion
 	    public string _ModelName => "SchoolCourseRegistration";

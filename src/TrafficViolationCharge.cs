@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return
-            "EXEC " + SysDataSP + "'TrafficViolationCharge' "
+            "EXEC " + SysDataSP + " 'TrafficViolationCharge' "
                 + " ,@SysLoginUserFK = " + Utils.GetSessionValue(Sessions.UserEntryID)
                 + " ,@SysSessionRowVersion = " + Utils.GetSessionValue(Sessions.SessionID)
                 + " ,@SearchText = " + Utils.valNull(search)
@@ -170,7 +170,7 @@ namespace ErpWeb.Services.Models
         public static string RowFirst(int id, string search = "")
         {
             return 
-            "EXEC " + SysDataSP + "'TrafficViolationCharge' "
+            "EXEC " + SysDataSP + " 'TrafficViolationCharge' "
                 + " ,@SysLoginUserFK = " + Utils.GetSessionValue(Sessions.UserEntryID)
                 + " ,@SysSessionRowVersion = " + Utils.GetSessionValue(Sessions.SessionID)
                 + " ,@SearchText = " + Utils.valNull(search)
@@ -180,7 +180,7 @@ namespace ErpWeb.Services.Models
         public static string RowLast(int id, string search = "")
         {
             return 
-            "EXEC " + SysDataSP + "'TrafficViolationCharge' "
+            "EXEC " + SysDataSP + " 'TrafficViolationCharge' "
                 + " ,@SysLoginUserFK = " + Utils.GetSessionValue(Sessions.UserEntryID)
                 + " ,@SysSessionRowVersion = " + Utils.GetSessionValue(Sessions.SessionID)
                 + " ,@SearchText = " + Utils.valNull(search)
@@ -190,7 +190,7 @@ namespace ErpWeb.Services.Models
         public static string RowPrevious(int id, string search = "")
         {
             return
-            "EXEC " + SysDataSP + "'TrafficViolationCharge' "
+            "EXEC " + SysDataSP + " 'TrafficViolationCharge' "
                 + " ,@SysLoginUserFK = " + Utils.GetSessionValue(Sessions.UserEntryID)
                 + " ,@SysSessionRowVersion = " + Utils.GetSessionValue(Sessions.SessionID)
                 + " ,@SearchText = " + Utils.valNull(search)
@@ -200,7 +200,7 @@ namespace ErpWeb.Services.Models
         public static string RowNext(int id, string search = "")
         {
             return
-            "EXEC " + SysDataSP + "'TrafficViolationCharge' "
+            "EXEC " + SysDataSP + " 'TrafficViolationCharge' "
                 + " ,@SysLoginUserFK = " + Utils.GetSessionValue(Sessions.UserEntryID)
                 + " ,@SysSessionRowVersion = " + Utils.GetSessionValue(Sessions.SessionID)
                 + " ,@SearchText = " + Utils.valNull(search)
@@ -266,7 +266,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return 
-            "EXEC " + SysDataSP + "'TrafficViolationCharge' "
+            "EXEC " + SysDataSP + " 'TrafficViolationCharge' "
                 + " ,@SysLoginUserFK = " + Utils.GetSessionValue(Sessions.UserEntryID)
                 + " ,@SysSessionRowVersion = " + Utils.GetSessionValue(Sessions.SessionID)
 				+ (EntryID_1 == null ? "" : " ,@EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true))
