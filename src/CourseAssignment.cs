@@ -65,7 +65,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("CourseAssignmentCourseTeacherFKs")]
         public virtual CourseTeacher CourseTeacherCourseTeacherFK { get { return CourseTeacherFK < 1 ? null : _courseTeacher ?? (_courseTeacher = DTO.CourseTeacher_X("WHERE [EntryID]=" + CourseTeacherFK.ToString())[0]); } }
 
-        private static string _SysDataSP = "EXEC SysData_GetCourseAssignment";
+        private static string _SysDataSP = "SysData_GetCourseAssignment";
         public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return $"EXEC {SysDataSP} @UV={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)},@SessionID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)},@Search={ErpWeb.Services.MyCode.Utils.valNull(search)},@PageNo={pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)},@PageSize={pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}"; }
         public static string RowFirst(int id, string search = "")          { return $"EXEC {SysDataSP} @UV={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)},@SessionID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)},@Search={ErpWeb.Services.MyCode.Utils.valNull(search)},@FirstOf="+ id.ToString(System.Globalization.CultureInfo.InvariantCulture); }

@@ -350,7 +350,7 @@ namespace ErpWeb.Services.Models
             // inside the quoted T-SQL literal the command builders wrap it in. A null result from
             // the conversion falls back to an empty string, so the literal is never left
             // unterminated.
-            return (Convert.ToString(Utils.valNull(search), CultureInfo.InvariantCulture) ?? string.Empty).Replace("'", "''");
+            return (Convert.ToString(search, CultureInfo.InvariantCulture) ?? string.Empty).Replace("'", "''");
         }
 
         /// <summary>

@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
             return @"SELECT " + SysDataSP
             + @" @UpdatedBy = " + Utils.GetSessionValue(Sessions.UserEntryID) + @" "
             + @" ,@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + @"  "
-            + @" ,@Search='" + (Utils.valNull(search) ?? "").Replace("'", "''") + @"' "
+            + @" ,@Search='" + (search ?? "").Replace("'", "''") + @"' "
             + @" ,@PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + @" "
             + @" ,@PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
         }
@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models
             return @"SELECT " + SysDataSP
             + @" @UpdatedBy = " + Utils.GetSessionValue(Sessions.UserEntryID) + @" "
             + @" ,@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + @"  "
-            + @" ,@Search='" + (Utils.valNull(search) ?? "").Replace("'", "''") + @"' "
+            + @" ,@Search='" + (search ?? "").Replace("'", "''") + @"' "
             + @" ,@First=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
             return @"SELECT " + SysDataSP
             + @" @UpdatedBy = " + Utils.GetSessionValue(Sessions.UserEntryID) + @" "
             + @" ,@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + @"  "
-            + @" ,@Search='" + (Utils.valNull(search) ?? "").Replace("'", "''") + @"' "
+            + @" ,@Search='" + (search ?? "").Replace("'", "''") + @"' "
             + @" ,@Last=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
             return @"SELECT " + SysDataSP
             + @" @UpdatedBy = " + Utils.GetSessionValue(Sessions.UserEntryID) + @" "
             + @" ,@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + @"  "
-            + @" ,@Search='" + (Utils.valNull(search) ?? "").Replace("'", "''") + @"' "
+            + @" ,@Search='" + (search ?? "").Replace("'", "''") + @"' "
             + @" ,@Previous=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
             return @"SELECT " + SysDataSP
             + @" @UpdatedBy = " + Utils.GetSessionValue(Sessions.UserEntryID) + @" "
             + @" ,@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + @"  "
-            + @" ,@Search='" + (Utils.valNull(search) ?? "").Replace("'", "''") + @"' "
+            + @" ,@Search='" + (search ?? "").Replace("'", "''") + @"' "
             + @" ,@Next=" + id.ToString(CultureInfo.InvariantCulture);
         }
 

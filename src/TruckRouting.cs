@@ -164,7 +164,7 @@ namespace ErpWeb.Services.Models
                  "EXEC " + SysDataSP
                 + " @userEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
                 + ",@sessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "'"
-                + ",@searchQuery='" + Utils.valNull(search) + "'"
+                + ",@searchQuery=" + Utils.valNull(search) + ""
                 + ",@action='ALL'"
                 + ",@pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture)
                 + ",@pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture)
@@ -178,7 +178,7 @@ namespace ErpWeb.Services.Models
                  "EXEC " + SysDataSP
                 + " @userEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
                 + ",@sessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "'"
-                + ",@searchQuery='" + Utils.valNull(search) + "'"
+                + ",@searchQuery=" + Utils.valNull(search) + ""
                 + ",@action='ROW_FIRST'"
                 + ",@id=" + id.ToString(CultureInfo.InvariantCulture)
                 ;
@@ -191,7 +191,7 @@ namespace ErpWeb.Services.Models
                  "EXEC " + SysDataSP
                 + " @userEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
                 + ",@sessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "'"
-                + ",@searchQuery='" + Utils.valNull(search) + "'"
+                + ",@searchQuery=" + Utils.valNull(search) + ""
                 + ",@action='ROW_LAST'"
                 + ",@id=" + id.ToString(CultureInfo.InvariantCulture)
                 ;
@@ -204,7 +204,7 @@ namespace ErpWeb.Services.Models
                  "EXEC " + SysDataSP
                 + " @userEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
                 + ",@sessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "'"
-                + ",@searchQuery='" + Utils.valNull(search) + "'"
+                + ",@searchQuery=" + Utils.valNull(search) + ""
                 + ",@action='ROW_PREVIOUS'"
                 + ",@id=" + id.ToString(CultureInfo.InvariantCulture)
                 ;
@@ -217,7 +217,7 @@ namespace ErpWeb.Services.Models
                  "EXEC " + SysDataSP
                 + " @userEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
                 + ",@sessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "'"
-                + ",@searchQuery='" + Utils.valNull(search) + "'"
+                + ",@searchQuery=" + Utils.valNull(search) + ""
                 + ",@action='ROW_NEXT'"
                 + ",@id=" + id.ToString(CultureInfo.InvariantCulture)
                 ;

@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
 
 
 
-        static string sysDataSP = "Exec spSysGridRow_VehicleRoadWorthiness";
+        static string sysDataSP = "spSysGridRow_VehicleRoadWorthiness";
         public static string SysDataSP
         {
             private get { return sysDataSP; }
@@ -165,43 +165,43 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
 
-            return "Exec " + SysDataSP + " SearchValue='" + Utils.GetSessionValue(Sessions.UserEntryID, "") +
+            return "Exec " + SysDataSP + " @SearchValue='" + Utils.GetSessionValue(Sessions.UserEntryID, "") +
                 "', @SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "") +
-                "', @FilteringCondition='" + Utils.valNull(QuoteLiteral(search)) +
+                "', @FilteringCondition='" + QuoteLiteral(search) +
                 "', @PageNo='" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +
-                "', @PageSize = '" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                "', @PageSize = '" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
         }
 
         public static string RowFirst(int id, string search = "")
         {
-            return "Exec " + SysDataSP + " SearchValue='" + Utils.GetSessionValue(Sessions.UserEntryID, "") +
+            return "Exec " + SysDataSP + " @SearchValue='" + Utils.GetSessionValue(Sessions.UserEntryID, "") +
                 "', @SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "") +
-                "', @FilteringCondition='" + Utils.valNull(QuoteLiteral(search)) +
-                "', @Id ='" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                "', @FilteringCondition='" + QuoteLiteral(search) +
+                "', @Id ='" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
         }
 
         public static string RowLast(int id, string search = "")
         {
-            return "Exec " + SysDataSP + " SearchValue='" + Utils.GetSessionValue(Sessions.UserEntryID, "") +
+            return "Exec " + SysDataSP + " @SearchValue='" + Utils.GetSessionValue(Sessions.UserEntryID, "") +
                 "', @SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "") +
-                "', @FilteringCondition='" + Utils.valNull(QuoteLiteral(search)) +
-                "', @LastId ='" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                "', @FilteringCondition='" + QuoteLiteral(search) +
+                "', @LastId ='" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
         }
 
         public static string RowPrevious(int id, string search = "")
         {
-            return "Exec " + SysDataSP + " SearchValue='" + Utils.GetSessionValue(Sessions.UserEntryID, "") +
+            return "Exec " + SysDataSP + " @SearchValue='" + Utils.GetSessionValue(Sessions.UserEntryID, "") +
                 "', @SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "") +
-                "', @FilteringCondition='" + Utils.valNull(QuoteLiteral(search)) +
-                "', @PrevId ='" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                "', @FilteringCondition='" + QuoteLiteral(search) +
+                "', @PrevId ='" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
         }
 
         public static string RowNext(int id, string search = "")
         {
-            return "Exec " + SysDataSP + " SearchValue='" + Utils.GetSessionValue(Sessions.UserEntryID, "") +
+            return "Exec " + SysDataSP + " @SearchValue='" + Utils.GetSessionValue(Sessions.UserEntryID, "") +
                 "', @SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "") +
-                "', @FilteringCondition='" + Utils.valNull(QuoteLiteral(search)) +
-                "', @NextId ='" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                "', @FilteringCondition='" + QuoteLiteral(search) +
+                "', @NextId ='" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
         }
     }
 }
