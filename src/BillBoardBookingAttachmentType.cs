@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models {
 		public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
 		public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
 		public bool IsRequired { get { return _IsRequired; } set { _IsRequired = value; } }
-		public static string SysDataSP { get; set; }
+		public static string SysDataSP { get { return _SysDataSPDefault; } set { _SysDataSPDefault = value; } }
 		public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
 		public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
 		public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
@@ -206,6 +206,6 @@ namespace ErpWeb.Services.Models {
 		public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
 		public int? EntryID_2 { get { return _EntryID_2; } set { _EntryID_2 = value; } }
 		public bool? IsRequired_1 { get { return _IsRequired_1; } set { _IsRequired_1 = value; } }
-		public string SysDataSP { get; set; }
+		public string SysDataSP { get { return _SysDataSPDefault; } set { _SysDataSPDefault = value; } }
 	}//--- end-of-modelSearch
 }

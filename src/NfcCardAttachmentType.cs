@@ -142,7 +142,7 @@ namespace  ErpWeb.Services.Models
         public Nullable<int> UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
         public Nullable<DateTime> UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
-        public static string SysDataSP { get; set; }
+        public static string SysDataSP { get { return MySqlSP; } set { MySqlSP = value; } }
     }
 
 }
