@@ -115,44 +115,44 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC " + SysDataSP + @" 'UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + @"',"
 			+ @"'SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
-			+ @"-- Filter_RowsSearch=" + SqlText(Utils.valNull(search)) + @"',"
+			+ @"','-- Filter_RowsSearch=" + SqlText(search) + @"',"
 			+ @"'-- Pages_PageNumber=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + @"',"
-			+ @"'-- Pages_PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			+ @"'-- Pages_PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + @"'";
 		}
 
 		public static string RowFirst(int id, string search = "")
 		{
 			return "EXEC " + SysDataSP + @" 'UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + @"',"
 			+ @"'SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
-			+ @"-- Filter_RowsSearch=" + SqlText(Utils.valNull(search)) + @"',"
-			+ @"-- Filter_EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			+ @"','-- Filter_RowsSearch=" + SqlText(search) + @"',"
+			+ @"'-- Filter_EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + @"'";
 		}
 
 		public static string RowLast(int id, string search = "")
 		{
 			return "EXEC " + SysDataSP + @" 'UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + @"',"
 			+ @"'SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
-			+ @"-- Filter_RowsSearch=" + SqlText(Utils.valNull(search)) + @"',"
+			+ @"','-- Filter_RowsSearch=" + SqlText(search) + @"',"
 			+ @"'-- Last=TRUE',"
-			+ @"-- Filter_EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			+ @"'-- Filter_EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + @"'";
 		}
 
 		public static string RowPrevious(int id, string search = "")
 		{
 			return "EXEC " + SysDataSP + @" 'UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + @"',"
 			+ @"'SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
-			+ @"-- Filter_RowsSearch=" + SqlText(Utils.valNull(search)) + @"',"
+			+ @"','-- Filter_RowsSearch=" + SqlText(search) + @"',"
 			+ @"'-- Previous=TRUE',"
-			+ @"-- Filter_EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			+ @"'-- Filter_EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + @"'";
 		}
 
 		public static string RowNext(int id, string search = "")
 		{
 			return "EXEC " + SysDataSP + @" 'UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + @"',"
 			+ @"'SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
-			+ @"-- Filter_RowsSearch=" + SqlText(Utils.valNull(search)) + @"',"
+			+ @"','-- Filter_RowsSearch=" + SqlText(search) + @"',"
 			+ @"'-- Next=TRUE',"
-			+ @"-- Filter_EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			+ @"'-- Filter_EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + @"'";
 		}
 
 
