@@ -327,32 +327,32 @@ namespace ErpWeb.Services.Models
         {
             string sql = "SELECT * FROM " + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", '" + Utils.GetSessionValue(Sessions.SessionID, "") + "', " + Utils.valNull(search) + ", "
 
-            + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
 
             return sql;
         }
 
         public static string RowFirst(int id, string search = "")
         {
-            string sql = "SELECT * FROM " + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", '" + Utils.GetSessionValue(Sessions.SessionID, "") + "', " + Utils.valNull(search) + ", 1, 2, 'FIRST', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            string sql = "SELECT * FROM " + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", '" + Utils.GetSessionValue(Sessions.SessionID, "") + "', " + Utils.valNull(search) + ", 1, 2, 'FIRST', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
 
             return sql;
         }
         public static string RowLast(int id, string search = "")
         {
-            string sql = "SELECT * FROM " + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", '" + Utils.GetSessionValue(Sessions.SessionID, "") + "', " + Utils.valNull(search) + ", 1, 2, 'LAST', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            string sql = "SELECT * FROM " + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", '" + Utils.GetSessionValue(Sessions.SessionID, "") + "', " + Utils.valNull(search) + ", 1, 2, 'LAST', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
 
             return sql;
         }
         public static string RowPrevious(int id, string search = "")
         {
-            string sql = "SELECT * FROM " + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", '" + Utils.GetSessionValue(Sessions.SessionID, "") + "', " + Utils.valNull(search) + ", 1, 2, 'PREVIOUS', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            string sql = "SELECT * FROM " + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", '" + Utils.GetSessionValue(Sessions.SessionID, "") + "', " + Utils.valNull(search) + ", 1, 2, 'PREVIOUS', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
 
             return sql;
         }
         public static string RowNext(int id, string search = "")
         {
-            string sql = "SELECT * FROM " + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", '" + Utils.GetSessionValue(Sessions.SessionID, "") + "', " + Utils.valNull(search) + ", 1, 2, 'NEXT', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            string sql = "SELECT * FROM " + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", '" + Utils.GetSessionValue(Sessions.SessionID, "") + "', " + Utils.valNull(search) + ", 1, 2, 'NEXT', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
 
             return sql;
         }
