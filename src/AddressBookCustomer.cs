@@ -225,7 +225,7 @@ namespace ErpWeb.Services.Models
 		public bool IsPrimary { get; set; }
 		public bool IsShipping { get; set; }
 		public string Notes { get; set; }
-		public static string SysDataSP { get; set; }
+		public static string SysDataSP { get { return _sSysDataSP; } set { _sSysDataSP = value; } }
 		public string SysRef { get; set; }
 		public long SysRowVersion { get; set; }
 		public int? UpdatedBy { get; set; }

@@ -68,19 +68,19 @@ $"&UpdatedOn={(UpdatedOn == null ? "" : "" + $"{UpdatedOn}" + "")}" +
         }
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
-        { return $"SELECT * FROM [{SysDataSP}]({Utils.GetSessionValue(Sessions.UserEntryID, "0")}, '{Utils.GetSessionValue(Sessions.SessionID, "0")}', {Utils.valNull(search)}, {pageNo.ToString(CultureInfo.InvariantCulture)}, {pageSize.ToString(CultureInfo.InvariantCulture)}"; }
+        { return $"SELECT * FROM [{SysDataSP}]({Utils.GetSessionValue(Sessions.UserEntryID, "0")}, '{Utils.GetSessionValue(Sessions.SessionID, "0")}', {Utils.valNull(search)}, {pageNo.ToString(CultureInfo.InvariantCulture)}, {pageSize.ToString(CultureInfo.InvariantCulture)})"; }
 
         public static string RowFirst(int id, string search = "")
-        { return $"SELECT * FROM [{SysDataSP}]({Utils.GetSessionValue(Sessions.UserEntryID, "0")}, '{Utils.GetSessionValue(Sessions.SessionID, "0")}', {Utils.valNull(search)}, -11, {id.ToString(CultureInfo.InvariantCulture)}"; }
+        { return $"SELECT * FROM [{SysDataSP}]({Utils.GetSessionValue(Sessions.UserEntryID, "0")}, '{Utils.GetSessionValue(Sessions.SessionID, "0")}', {Utils.valNull(search)}, -11, {id.ToString(CultureInfo.InvariantCulture)})"; }
 
         public static string RowLast(int id, string search = "")
-        { return $"SELECT * FROM [{SysDataSP}]({Utils.GetSessionValue(Sessions.UserEntryID, "0")}, '{Utils.GetSessionValue(Sessions.SessionID, "0")}', {Utils.valNull(search)}, -12, {id.ToString(CultureInfo.InvariantCulture)}"; }
+        { return $"SELECT * FROM [{SysDataSP}]({Utils.GetSessionValue(Sessions.UserEntryID, "0")}, '{Utils.GetSessionValue(Sessions.SessionID, "0")}', {Utils.valNull(search)}, -12, {id.ToString(CultureInfo.InvariantCulture)})"; }
 
         public static string RowPrevious(int id, string search = "")
-        { return $"SELECT * FROM [{SysDataSP}]({Utils.GetSessionValue(Sessions.UserEntryID, "0")}, '{Utils.GetSessionValue(Sessions.SessionID, "0")}', {Utils.valNull(search)}, -19, {id.ToString(CultureInfo.InvariantCulture)}"; }
+        { return $"SELECT * FROM [{SysDataSP}]({Utils.GetSessionValue(Sessions.UserEntryID, "0")}, '{Utils.GetSessionValue(Sessions.SessionID, "0")}', {Utils.valNull(search)}, -19, {id.ToString(CultureInfo.InvariantCulture)})"; }
 
         public static string RowNext(int id, string search = "")
-        { return $"SELECT * FROM [{SysDataSP}]({Utils.GetSessionValue(Sessions.UserEntryID, "0")}, '{Utils.GetSessionValue(Sessions.SessionID, "0")}', {Utils.valNull(search)}, -22, {id.ToString(CultureInfo.InvariantCulture)}"; }
+        { return $"SELECT * FROM [{SysDataSP}]({Utils.GetSessionValue(Sessions.UserEntryID, "0")}, '{Utils.GetSessionValue(Sessions.SessionID, "0")}', {Utils.valNull(search)}, -22, {id.ToString(CultureInfo.InvariantCulture)})"; }
         public int AffidavitAttachmentTypeID { get; set; }
         public int? CreatedBy { get; set; }
         public DateTime? CreatedOn { get; set; }

@@ -196,27 +196,27 @@ namespace ErpWeb.Services.Models
 
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
-			return "SELECT * FROM " + SysDataSP + ".AuditPlanWork_ALL('" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', '" + ErpWeb.Services.MyCode.Utils.valNull(SqlLiteralText(search)) + "', " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " + pageSize.ToString(CultureInfo.InvariantCulture);
+			return "SELECT * FROM " + SysDataSP + ".AuditPlanWork_ALL('" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', " + ErpWeb.Services.MyCode.Utils.valNull(SqlLiteralText(search)) + ", " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " + pageSize.ToString(CultureInfo.InvariantCulture) + ")";
 		}
 
 		public static string RowFirst(int id, string search = "")
 		{
-			return "SELECT * FROM " + SysDataSP + ".AuditPlanWork_ALL('" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', '" + ErpWeb.Services.MyCode.Utils.valNull(SqlLiteralText(search)) + "', 1, " + id.ToString(CultureInfo.InvariantCulture);
+			return "SELECT * FROM " + SysDataSP + ".AuditPlanWork_ALL('" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', " + ErpWeb.Services.MyCode.Utils.valNull(SqlLiteralText(search)) + ", 1, " + id.ToString(CultureInfo.InvariantCulture) + ")";
 		}
 
 		public static string RowLast(int id, string search = "")
 		{
-			return "SELECT * FROM " + SysDataSP + ".AuditPlanWork_ALL('" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', '" + ErpWeb.Services.MyCode.Utils.valNull(SqlLiteralText(search)) + "', 2, " + id.ToString(CultureInfo.InvariantCulture);
+			return "SELECT * FROM " + SysDataSP + ".AuditPlanWork_ALL('" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', " + ErpWeb.Services.MyCode.Utils.valNull(SqlLiteralText(search)) + ", 2, " + id.ToString(CultureInfo.InvariantCulture) + ")";
 		}
 
 		public static string RowPrevious(int id, string search = "")
 		{
-			return "SELECT * FROM " + SysDataSP + ".AuditPlanWork_ALL('" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', '" + ErpWeb.Services.MyCode.Utils.valNull(SqlLiteralText(search)) + "', 3, " + id.ToString(CultureInfo.InvariantCulture);
+			return "SELECT * FROM " + SysDataSP + ".AuditPlanWork_ALL('" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', " + ErpWeb.Services.MyCode.Utils.valNull(SqlLiteralText(search)) + ", 3, " + id.ToString(CultureInfo.InvariantCulture) + ")";
 		}
 
 		public static string RowNext(int id, string search = "")
 		{
-			return "SELECT * FROM " + SysDataSP + ".AuditPlanWork_ALL('" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', '" + ErpWeb.Services.MyCode.Utils.valNull(SqlLiteralText(search)) + "', 4, " + id.ToString(CultureInfo.InvariantCulture);
+			return "SELECT * FROM " + SysDataSP + ".AuditPlanWork_ALL('" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', " + ErpWeb.Services.MyCode.Utils.valNull(SqlLiteralText(search)) + ", 4, " + id.ToString(CultureInfo.InvariantCulture) + ")";
 		}
 	}
 }

@@ -152,27 +152,27 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search = "" + "", int pageNo = 1, int pageSize = 25)
         {
-            return @"SELECT * FROM " + _SysDataSP + @"_x(N'" + Utils.GetSessionValue(Sessions.UserEntryID) + @"','" + Utils.GetSessionValue(Sessions.SessionID) + @"',N'" + Utils.valNull(search) + "', " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return @"SELECT * FROM " + _SysDataSP + @"_x(N'" + Utils.GetSessionValue(Sessions.UserEntryID) + @"','" + Utils.GetSessionValue(Sessions.SessionID) + @"',N" + Utils.valNull(search) + ", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
         }
 
         public static string RowFirst(int id, string search = "" + "")
         {
-            return @"SELECT * FROM " + _SysDataSP + @"_XFirst(N'" + Utils.GetSessionValue(Sessions.UserEntryID) + @"','" + Utils.GetSessionValue(Sessions.SessionID) + @"',N'" + Utils.valNull(search) + "', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return @"SELECT * FROM " + _SysDataSP + @"_XFirst(N'" + Utils.GetSessionValue(Sessions.UserEntryID) + @"','" + Utils.GetSessionValue(Sessions.SessionID) + @"',N" + Utils.valNull(search) + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
         }
 
         public static string RowLast(int id, string search = "" + "")
         {
-            return @"SELECT * FROM " + _SysDataSP + @"_XLast(N'" + Utils.GetSessionValue(Sessions.UserEntryID) + @"','" + Utils.GetSessionValue(Sessions.SessionID) + @"', N'" + Utils.valNull(search) + "', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return @"SELECT * FROM " + _SysDataSP + @"_XLast(N'" + Utils.GetSessionValue(Sessions.UserEntryID) + @"','" + Utils.GetSessionValue(Sessions.SessionID) + @"', N" + Utils.valNull(search) + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
         }
 
         public static string RowPrevious(int id, string search = "" + "")
         {
-            return @"SELECT * FROM " + _SysDataSP + @"_XPre" + "" + "vio" + "us(N'" + Utils.GetSessionValue(Sessions.UserEntryID) + @"','" + Utils.GetSessionValue(Sessions.SessionID) + @"', N'" + Utils.valNull(search) + "', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return @"SELECT * FROM " + _SysDataSP + @"_XPre" + "" + "vio" + "us(N'" + Utils.GetSessionValue(Sessions.UserEntryID) + @"','" + Utils.GetSessionValue(Sessions.SessionID) + @"', N" + Utils.valNull(search) + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
         }
 
         public static string RowNext(int id, string search = "" + "")
         {
-            return @"SELECT * FROM " + _SysDataSP + @"_XN" + "e" + "xt(N'" + Utils.GetSessionValue(Sessions.UserEntryID) + @"','" + Utils.GetSessionValue(Sessions.SessionID) + @"', N'" + Utils.valNull(search) + "', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return @"SELECT * FROM " + _SysDataSP + @"_XN" + "e" + "xt(N'" + Utils.GetSessionValue(Sessions.UserEntryID) + @"','" + Utils.GetSessionValue(Sessions.SessionID) + @"', N" + Utils.valNull(search) + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
         }
 
     #endregion

@@ -135,10 +135,10 @@ namespace ErpWeb.Services.Models
 			return "EXEC" + 
 				" " + SysDataSP +
 				" @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + 
-				" @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + 
-				" @Search = " + MyCode.Utils.valNull(search) + 
-				" @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + 
-				" @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)
+				", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + 
+				", @Search = " + MyCode.Utils.valNull(search) + 
+				", @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + 
+				", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)
 				;
         }
 
@@ -149,8 +149,8 @@ namespace ErpWeb.Services.Models
 			return "EXEC" + 
 				" " + SysDataSP +
 				" @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + 
-				" @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + 
-				" @Search = " + MyCode.Utils.valNull(search) + " @FirstEntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
+				", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + 
+				", @Search = " + MyCode.Utils.valNull(search) + ", @FirstEntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
 				;
         }
 
@@ -161,8 +161,8 @@ namespace ErpWeb.Services.Models
 			return "EXEC" + 
 				" " + SysDataSP +
 				" @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + 
-				" @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + 
-				" @Search = " + MyCode.Utils.valNull(search) + " @LastEntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
+				", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + 
+				", @Search = " + MyCode.Utils.valNull(search) + ", @LastEntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
 				;
         }
 
@@ -173,8 +173,8 @@ namespace ErpWeb.Services.Models
 			return "EXEC" + 
 				" " + SysDataSP +
 				" @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + 
-				" @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + 
-				" @Search = " + MyCode.Utils.valNull(search) + " @BeforeID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
+				", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + 
+				", @Search = " + MyCode.Utils.valNull(search) + ", @BeforeID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
 				;
         }
 
@@ -185,8 +185,8 @@ namespace ErpWeb.Services.Models
 			return "EXEC" + 
 				" " + SysDataSP +
 				" @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + 
-				" @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + 
-				" @Search = " + MyCode.Utils.valNull(search) + " @AfterID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
+				", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + 
+				", @Search = " + MyCode.Utils.valNull(search) + ", @AfterID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
 				;
         }
 	}

@@ -73,32 +73,32 @@ namespace ErpWeb.Services.Models
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
 			return
-				$"EXEC {sysDataSP}APPROVALTYPE_ALL @UserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID, "")}, @SessionID = '{Utils.GetSessionValue(Sessions.SessionID, "")}', @search = '{Utils.valNull(search)}', @pageNo = {pageNo.ToString(CultureInfo.InvariantCulture)}, @pageSize = {pageSize.ToString(CultureInfo.InvariantCulture)}";
+				$"EXEC {sysDataSP}APPROVALTYPE_ALL @UserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID, "")}, @SessionID = '{Utils.GetSessionValue(Sessions.SessionID, "")}', @search = {Utils.valNull(search)}, @pageNo = {pageNo.ToString(CultureInfo.InvariantCulture)}, @pageSize = {pageSize.ToString(CultureInfo.InvariantCulture)}";
 		}
 
 
 		public static string RowFirst(int id, string search = "")
 		{
 			return
-				$"EXEC {sysDataSP}APPROVALTYPE_ALL @UserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID, "")}, @SessionID = '{Utils.GetSessionValue(Sessions.SessionID, "")}', @search = '{Utils.valNull(search)}', @rowID = {id.ToString(CultureInfo.InvariantCulture)}";
+				$"EXEC {sysDataSP}APPROVALTYPE_ALL @UserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID, "")}, @SessionID = '{Utils.GetSessionValue(Sessions.SessionID, "")}', @search = {Utils.valNull(search)}, @rowID = {id.ToString(CultureInfo.InvariantCulture)}";
 		}
 
 		public static string RowLast(int id, string search = "")
 		{
 			return
-				$"EXEC {sysDataSP}APPROVALTYPE_ALL @UserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID, "")}, @SessionID = '{Utils.GetSessionValue(Sessions.SessionID, "")}', @search = '{Utils.valNull(search)}', @rowID = {id.ToString(CultureInfo.InvariantCulture)}";
+				$"EXEC {sysDataSP}APPROVALTYPE_ALL @UserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID, "")}, @SessionID = '{Utils.GetSessionValue(Sessions.SessionID, "")}', @search = {Utils.valNull(search)}, @rowID = {id.ToString(CultureInfo.InvariantCulture)}";
 		}
 
 		public static string RowPrevious(int id, string search = "")
 		{
 			return
-				$"EXEC {sysDataSP}APPROVALTYPE_ALL @UserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID, "")}, @SessionID = '{Utils.GetSessionValue(Sessions.SessionID, "")}', @search = '{Utils.valNull(search)}', @rowIDref = {id.ToString(CultureInfo.InvariantCulture)}";
+				$"EXEC {sysDataSP}APPROVALTYPE_ALL @UserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID, "")}, @SessionID = '{Utils.GetSessionValue(Sessions.SessionID, "")}', @search = {Utils.valNull(search)}, @rowIDref = {id.ToString(CultureInfo.InvariantCulture)}";
 		}
 
 		public static string RowNext(int id, string search = "")
 		{
 			return
-				$"EXEC {sysDataSP}APPROVALTYPE_ALL @UserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID, "")}, @SessionID = '{Utils.GetSessionValue(Sessions.SessionID, "")}', @search = '{Utils.valNull(search)}', @rowIDref = {id.ToString(CultureInfo.InvariantCulture)}";
+				$"EXEC {sysDataSP}APPROVALTYPE_ALL @UserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID, "")}, @SessionID = '{Utils.GetSessionValue(Sessions.SessionID, "")}', @search = {Utils.valNull(search)}, @rowIDref = {id.ToString(CultureInfo.InvariantCulture)}";
 		}
 
 		#endregion
