@@ -335,7 +335,7 @@ public partial class News
             + $", @spEntryTableAction = 'ALL'"
             + $", @spEntryFrom = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "'"
             + $", @spEntryOriginID = '" + Utils.GetSessionValue(Sessions.SessionID) + "'"
-            + $", @spSearch = '" + Utils.valNull(search) + "'"
+            + $", @spSearch = " + Utils.valNull(search)
             + $", @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
             + $", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
@@ -356,7 +356,7 @@ public partial class News
             + $", @spEntryTableAction = 'RowFirst'"
             + $", @spEntryFrom = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "'"
             + $", @spEntryOriginID = '" + Utils.GetSessionValue(Sessions.SessionID) + "'"
-            + $", @spSearch = '" + Utils.valNull(search) + "'"
+            + $", @spSearch = " + Utils.valNull(search)
             + $", @EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
     public static string RowLast(Int32 id, string search = "")
@@ -366,7 +366,7 @@ public partial class News
             + $", @spEntryTableAction = 'RowLast'"
             + $", @spEntryFrom = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "'"
             + $", @spEntryOriginID = '" + Utils.GetSessionValue(Sessions.SessionID) + "'"
-            + $", @spSearch = '" + Utils.valNull(search) + "'"
+            + $", @spSearch = " + Utils.valNull(search)
             + $", @EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
     public static string RowPrevious(Int32 id, string search = "")
@@ -376,7 +376,7 @@ public partial class News
             + $", @spEntryTableAction = 'RowPrevious'"
             + $", @spEntryFrom = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "'"
             + $", @spEntryOriginID = '" + Utils.GetSessionValue(Sessions.SessionID) + "'"
-            + $", @spSearch = '" + Utils.valNull(search) + "'"
+            + $", @spSearch = " + Utils.valNull(search)
             + $", @EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
     public static string RowNext(Int32 id, string search = "")
@@ -386,7 +386,7 @@ public partial class News
             + $", @spEntryTableAction = 'RowNext'"
             + $", @spEntryFrom = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "'"
             + $", @spEntryOriginID = '" + Utils.GetSessionValue(Sessions.SessionID) + "'"
-            + $", @spSearch = '" + Utils.valNull(search) + "'"
+            + $", @spSearch = " + Utils.valNull(search)
             + $", @EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
 

@@ -285,47 +285,47 @@ namespace ErpWeb.Services.Models
 
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
-			return SysDataSP + " "
+			return SysDataSP + ", '"
 				+ Utils.GetSessionValue(Sessions.UserEntryID, "") + "', '"
-				+ Utils.GetSessionValue(Sessions.SessionID, "") + "', '"
-				+ Utils.valNull(search) + "', "
+				+ Utils.GetSessionValue(Sessions.SessionID, "") + "', "
+				+ Utils.valNull(search) + ", "
 				+ pageNo.ToString(CultureInfo.InvariantCulture) + ", "
 				+ pageSize.ToString(CultureInfo.InvariantCulture);
 		}
 
 		public static string RowFirst(int id, string search = "")
 		{
-			return SysDataSP + " "
+			return SysDataSP + ", '"
 				+ Utils.GetSessionValue(Sessions.UserEntryID, "") + "', '"
-				+ Utils.GetSessionValue(Sessions.SessionID, "") + "', '"
-				+ Utils.valNull(search) + "', 'FIRST', "
+				+ Utils.GetSessionValue(Sessions.SessionID, "") + "', "
+				+ Utils.valNull(search) + ", 'FIRST', "
 				+ id.ToString(CultureInfo.InvariantCulture);
 		}
 
 		public static string RowLast(int id, string search = "")
 		{
-			return SysDataSP + " "
+			return SysDataSP + ", '"
 				+ Utils.GetSessionValue(Sessions.UserEntryID, "") + "', '"
-				+ Utils.GetSessionValue(Sessions.SessionID, "") + "', '"
-				+ Utils.valNull(search) + "', 'LAST', "
+				+ Utils.GetSessionValue(Sessions.SessionID, "") + "', "
+				+ Utils.valNull(search) + ", 'LAST', "
 				+ id.ToString(CultureInfo.InvariantCulture);
 		}
 
 		public static string RowPrevious(int id, string search = "")
 		{
-			return SysDataSP + " "
+			return SysDataSP + ", '"
 				+ Utils.GetSessionValue(Sessions.UserEntryID, "") + "', '"
-				+ Utils.GetSessionValue(Sessions.SessionID, "") + "', '"
-				+ Utils.valNull(search) + "', 'PREVIOUS', "
+				+ Utils.GetSessionValue(Sessions.SessionID, "") + "', "
+				+ Utils.valNull(search) + ", 'PREVIOUS', "
 				+ id.ToString(CultureInfo.InvariantCulture);
 		}
 
 		public static string RowNext(int id, string search = "")
 		{
-			return SysDataSP + " "
+			return SysDataSP + ", '"
 				+ Utils.GetSessionValue(Sessions.UserEntryID, "") + "', '"
-				+ Utils.GetSessionValue(Sessions.SessionID, "") + "', '"
-				+ Utils.valNull(search) + "', 'NEXT', "
+				+ Utils.GetSessionValue(Sessions.SessionID, "") + "', "
+				+ Utils.valNull(search) + ", 'NEXT', "
 				+ id.ToString(CultureInfo.InvariantCulture);
 		}
     }

@@ -262,9 +262,9 @@ namespace ErpWeb.Services.Models
 		{
 			return "SELECT * FROM " + SysDataSP + " (" +
 					Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",'" + Utils.GetSessionValue(Sessions.SessionID, "0") + "'," +
-					"'" + Utils.valNull(search) + "'," +
+					"" + Utils.valNull(search) + "," +
 					"" + pageNo.ToString(CultureInfo.InvariantCulture) + "," +
-					"" + pageSize.ToString(CultureInfo.InvariantCulture);
+					"" + pageSize.ToString(CultureInfo.InvariantCulture) + ")";
 		}
 
 		/// <summary>
@@ -272,7 +272,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public static string RowFirst(int id, string search = "")
 		{
-			return "SELECT * FROM " + SysDataSP + " (" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",'" + Utils.GetSessionValue(Sessions.SessionID, "0") + "','" + Utils.valNull(search) + "',0,0,0," + id.ToString(CultureInfo.InvariantCulture);
+			return "SELECT * FROM " + SysDataSP + " (" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",'" + Utils.GetSessionValue(Sessions.SessionID, "0") + "'," + Utils.valNull(search) + ",0,0,0," + id.ToString(CultureInfo.InvariantCulture) + ")";
 		}
 
 		/// <summary>
@@ -280,7 +280,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public static string RowLast(int id, string search = "")
 		{
-			return "SELECT * FROM " + SysDataSP + " (" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",'" + Utils.GetSessionValue(Sessions.SessionID, "0") + "','" + Utils.valNull(search) + "',0,0,0," + id.ToString(CultureInfo.InvariantCulture);
+			return "SELECT * FROM " + SysDataSP + " (" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",'" + Utils.GetSessionValue(Sessions.SessionID, "0") + "'," + Utils.valNull(search) + ",0,0,0," + id.ToString(CultureInfo.InvariantCulture) + ")";
 		}
 
 		/// <summary>
@@ -288,7 +288,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public static string RowPrevious(int id, string search = "")
 		{
-			return "SELECT * FROM " + SysDataSP + " (" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",'" + Utils.GetSessionValue(Sessions.SessionID, "0") + "','" + Utils.valNull(search) + "',0,0,0," + id.ToString(CultureInfo.InvariantCulture);
+			return "SELECT * FROM " + SysDataSP + " (" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",'" + Utils.GetSessionValue(Sessions.SessionID, "0") + "'," + Utils.valNull(search) + ",0,0,0," + id.ToString(CultureInfo.InvariantCulture) + ")";
 		}
 
 		/// <summary>
@@ -296,7 +296,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public static string RowNext(int id, string search = "")
 		{
-			return "SELECT * FROM " + SysDataSP + " (" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",'" + Utils.GetSessionValue(Sessions.SessionID, "0") + "','" + Utils.valNull(search) + "',0,0,0," + id.ToString(CultureInfo.InvariantCulture);
+			return "SELECT * FROM " + SysDataSP + " (" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",'" + Utils.GetSessionValue(Sessions.SessionID, "0") + "'," + Utils.valNull(search) + ",0,0,0," + id.ToString(CultureInfo.InvariantCulture) + ")";
 		}
 
 	}
