@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
                 Utils.GetSessionValue(Sessions.SessionID) +
                 "," + Utils.valNull(search) +
                 "," + pageNo.ToString(CultureInfo.InvariantCulture) +
-                "," + pageSize.ToString(CultureInfo.InvariantCulture);
+                "," + pageSize.ToString(CultureInfo.InvariantCulture) + ")";
             return QueryString;
         }
 
@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
                 Utils.GetSessionValue(Sessions.UserEntryID) + "," +
                 Utils.GetSessionValue(Sessions.SessionID) +
                 "," + Utils.valNull(search) +
-                ",'First'," + id.ToString(CultureInfo.InvariantCulture);
+                ",'First'," + id.ToString(CultureInfo.InvariantCulture) + ")";
             return QueryString;
         }
 
@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
                 Utils.GetSessionValue(Sessions.UserEntryID) + "," +
                 Utils.GetSessionValue(Sessions.SessionID) +
                 "," + Utils.valNull(search) +
-                ",'Last'," + id.ToString(CultureInfo.InvariantCulture);
+                ",'Last'," + id.ToString(CultureInfo.InvariantCulture) + ")";
             return QueryString;
         }
 
@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
                 Utils.GetSessionValue(Sessions.UserEntryID) + "," +
                 Utils.GetSessionValue(Sessions.SessionID) +
                 "," + Utils.valNull(search) +
-                ",'Previous'," + id.ToString(CultureInfo.InvariantCulture);
+                ",'Previous'," + id.ToString(CultureInfo.InvariantCulture) + ")";
             return QueryString;
         }
 
@@ -157,7 +157,7 @@ namespace ErpWeb.Services.Models
                 Utils.GetSessionValue(Sessions.UserEntryID) + "," +
                 Utils.GetSessionValue(Sessions.SessionID) +
                 "," + Utils.valNull(search) +
-                ",'Next'," + id.ToString(CultureInfo.InvariantCulture);
+                ",'Next'," + id.ToString(CultureInfo.InvariantCulture) + ")";
             return QueryString;
         }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.

@@ -108,8 +108,8 @@ namespace ErpWeb.Services.Models
       return
         "select * from " + SysDataSP +
         "Search(" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + "," +
-          Utils.GetSessionValue(Sessions.SessionID, "NULL") + ",'" +
-        Utils.valNull(search) + "','" + pageNo.ToString(CultureInfo.InvariantCulture) + "','" + pageSize.ToString(CultureInfo.InvariantCulture);
+          Utils.GetSessionValue(Sessions.SessionID, "NULL") + "," +
+        Utils.valNull(search) + ",'" + pageNo.ToString(CultureInfo.InvariantCulture) + "','" + pageSize.ToString(CultureInfo.InvariantCulture) + "')";
     }
 
     public static string RowFirst(int id, string search = "")
@@ -117,8 +117,8 @@ namespace ErpWeb.Services.Models
       return
         "select * from " + SysDataSP +
         "Search(" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + "," +
-          Utils.GetSessionValue(Sessions.SessionID, "NULL") + ",'" +
-        Utils.valNull(search) + "','" + id.ToString(CultureInfo.InvariantCulture);
+          Utils.GetSessionValue(Sessions.SessionID, "NULL") + "," +
+        Utils.valNull(search) + ",'" + id.ToString(CultureInfo.InvariantCulture) + "')";
     }
 
     public static string RowLast(int id, string search = "")
@@ -126,8 +126,8 @@ namespace ErpWeb.Services.Models
       return
         "select * from " + SysDataSP +
         "Search(" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + "," +
-          Utils.GetSessionValue(Sessions.SessionID, "NULL") + ",'" +
-        Utils.valNull(search) + "','" + id.ToString(CultureInfo.InvariantCulture);
+          Utils.GetSessionValue(Sessions.SessionID, "NULL") + "," +
+        Utils.valNull(search) + ",'" + id.ToString(CultureInfo.InvariantCulture) + "')";
     }
 
     public static string RowPrevious(int id, string search = "")
@@ -135,8 +135,8 @@ namespace ErpWeb.Services.Models
       return
         "select * from " + SysDataSP +
         "Search(" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + "," +
-          Utils.GetSessionValue(Sessions.SessionID, "NULL") + ",'" +
-        Utils.valNull(search) + "','" + id.ToString(CultureInfo.InvariantCulture);
+          Utils.GetSessionValue(Sessions.SessionID, "NULL") + "," +
+        Utils.valNull(search) + ",'" + id.ToString(CultureInfo.InvariantCulture) + "')";
     }
 
     public static string RowNext(int id, string search = "")
@@ -144,8 +144,8 @@ namespace ErpWeb.Services.Models
       return
         "select * from " + SysDataSP +
         "Search(" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + "," +
-          Utils.GetSessionValue(Sessions.SessionID, "NULL") + ",'" +
-        Utils.valNull(search) + "','" + id.ToString(CultureInfo.InvariantCulture);
+          Utils.GetSessionValue(Sessions.SessionID, "NULL") + "," +
+        Utils.valNull(search) + ",'" + id.ToString(CultureInfo.InvariantCulture) + "')";
     }
   }
 }

@@ -263,7 +263,7 @@ namespace ErpWeb.Services.Models
 			, int pageNo = 1
 			, int pageSize = 25)
 		{
-			string queryString = "exec " + SysDataSP + " 'SparepartTrans_ALL' "
+			string queryString = "exec " + SysDataSP + " 'SparepartTrans_ALL', "
 				+ "@p='" + Utils.GetSessionValue(Sessions.UserEntryID) + "'"
 				+ ", @session='" + Utils.GetSessionValue(Sessions.SessionID) + "'"
 				+ ", @search = " + Utils.valNull(search) + ""
@@ -275,7 +275,7 @@ namespace ErpWeb.Services.Models
 		public static string RowFirst(int id, string search = "" //may contain single quotes
 			)
 		{
-			string queryString = "exec " + SysDataSP + " 'SparepartTrans_ALL' "
+			string queryString = "exec " + SysDataSP + " 'SparepartTrans_ALL', "
 				+ "@p='" + Utils.GetSessionValue(Sessions.UserEntryID) + "'"
 				+ ", @session='" + Utils.GetSessionValue(Sessions.SessionID) + "'"
 				+ ", @search = " + Utils.valNull(search) + ""
@@ -287,7 +287,7 @@ namespace ErpWeb.Services.Models
 		public static string RowLast(int id, string search = "" //may contain single quotes
 			)
 		{
-			string queryString = "exec " + SysDataSP + " 'SparepartTrans_ALL' "
+			string queryString = "exec " + SysDataSP + " 'SparepartTrans_ALL', "
 				+ "@p='" + Utils.GetSessionValue(Sessions.UserEntryID) + "'"
 				+ ", @session='" + Utils.GetSessionValue(Sessions.SessionID) + "'"
 				+ ", @search = " + Utils.valNull(search) + ""
@@ -299,7 +299,7 @@ namespace ErpWeb.Services.Models
 		public static string RowPrevious(int id, string search = "" //may contain single quotes
 			)
 		{
-			string queryString = "exec " + SysDataSP + " 'SparepartTrans_ALL' "
+			string queryString = "exec " + SysDataSP + " 'SparepartTrans_ALL', "
 				+ "@p='" + Utils.GetSessionValue(Sessions.UserEntryID) + "'"
 				+ ", @session='" + Utils.GetSessionValue(Sessions.SessionID) + "'"
 				+ ", @search = " + Utils.valNull(search) + ""
@@ -311,7 +311,7 @@ namespace ErpWeb.Services.Models
 		public static string RowNext(int id, string search = "" //may contain single quotes
 			)
 		{
-			string queryString = "exec " + SysDataSP + " 'SparepartTrans_ALL' "
+			string queryString = "exec " + SysDataSP + " 'SparepartTrans_ALL', "
 				+ "@p='" + Utils.GetSessionValue(Sessions.UserEntryID) + "'"
 				+ ", @session='" + Utils.GetSessionValue(Sessions.SessionID) + "'"
 				+ ", @search = " + Utils.valNull(search) + ""
