@@ -193,7 +193,7 @@ namespace ErpWeb.Services.Models
                 + Utils.GetSessionValue(Sessions.UserEntryID, "0")
                 + ", @SessionEntryID = "
                 + Utils.GetSessionValue(Sessions.SessionID, "0")
-                + ", @filter = '" + Utils.valNull(search) + "'"
+                + ", @filter = " + Utils.valNull(search)
                 + ", @pageNumber = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
                 + ", @pageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)
             ;
@@ -207,7 +207,7 @@ namespace ErpWeb.Services.Models
             return "exec " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0")
                  + ", @SessionEntryID = "
                 + Utils.GetSessionValue(Sessions.SessionID, "0")
-                + ", @filter = '" + Utils.valNull(search) + "'"
+                + ", @filter = " + Utils.valNull(search)
                 + ", @set = 'First', @id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
@@ -220,7 +220,7 @@ namespace ErpWeb.Services.Models
             return "exec " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0")
                  + ", @SessionEntryID = "
                 + Utils.GetSessionValue(Sessions.SessionID, "0")
-                + ", @filter = '" + Utils.valNull(search) + "'"
+                + ", @filter = " + Utils.valNull(search)
                 + ", @set = 'Last', @id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
@@ -233,7 +233,7 @@ namespace ErpWeb.Services.Models
             return "exec " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0")
                  + ", @SessionEntryID = "
                 + Utils.GetSessionValue(Sessions.SessionID, "0")
-                + ", @filter = '" + Utils.valNull(search) + "'"
+                + ", @filter = " + Utils.valNull(search)
                 + ", @set = 'Previous', @id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
@@ -246,7 +246,7 @@ namespace ErpWeb.Services.Models
             return "exec " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0")
                  + ", @SessionEntryID = "
                 + Utils.GetSessionValue(Sessions.SessionID, "0")
-                + ", @filter = '" + Utils.valNull(search) + "'"
+                + ", @filter = " + Utils.valNull(search)
                 + ", @set = 'Next', @id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 

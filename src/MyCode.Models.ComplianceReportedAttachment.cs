@@ -278,7 +278,7 @@ namespace ErpWeb.Services.Models
                     + " 'ComplianceReportedAttachment',"
                     + "'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'"
                     + ",'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'"
-                    + ",'" + ErpWeb.Services.MyCode.Utils.valNull(search) + "'"
+                    + "," + ErpWeb.Services.MyCode.Utils.valNull(search)
                     + "," + pageNo.ToString(CultureInfo.InvariantCulture)
                     + "," + pageSize.ToString(CultureInfo.InvariantCulture);
         }
@@ -289,7 +289,7 @@ namespace ErpWeb.Services.Models
                 + " 'ComplianceReportedAttachment',"
                 + "'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'"
                 + ",'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'"
-                + ",'" + ErpWeb.Services.MyCode.Utils.valNull(search) + "'"
+                + "," + ErpWeb.Services.MyCode.Utils.valNull(search)
                 + ",1"
                 + ",1"
                 + ",'0'"
@@ -302,7 +302,7 @@ namespace ErpWeb.Services.Models
                     + " 'ComplianceReportedAttachment',"
                     + "'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'"
                     + ",'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'"
-                    + ",'" + ErpWeb.Services.MyCode.Utils.valNull(search) + "'"
+                    + "," + ErpWeb.Services.MyCode.Utils.valNull(search)
                     + ",2"
                     + ",1"
                     + ",'0'"
@@ -315,7 +315,7 @@ namespace ErpWeb.Services.Models
                         + " 'ComplianceReportedAttachment',"
                         + "'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'"
                         + ",'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'"
-                        + ",'" + ErpWeb.Services.MyCode.Utils.valNull(search) + "'"
+                        + "," + ErpWeb.Services.MyCode.Utils.valNull(search)
                         + ",3"
                         + ",1"
                         + ",'0'"
@@ -328,7 +328,7 @@ namespace ErpWeb.Services.Models
             + " 'ComplianceReportedAttachment',"
             + "'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'"
             + ",'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'"
-            + ",'" + ErpWeb.Services.MyCode.Utils.valNull(search) + "'"
+            + "," + ErpWeb.Services.MyCode.Utils.valNull(search)
             + ",4"
             + ",1"
             + ",'0'"

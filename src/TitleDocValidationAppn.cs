@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models
 
         private static string SessionPrefix()
         {
-            return "EXEC " + SysDataSP + ", " +
+            return "EXEC " + SysDataSP + " " +
                 " @EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") +
                 ", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0");
         }

@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
 			"NULL,"+
 		     Utils.valNull(search) + "," +
 			pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," +
-			pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
         }
 
         public static string RowFirst(int id, string search = "")

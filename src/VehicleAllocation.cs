@@ -181,6 +181,6 @@ return "EXEC " + SysDataSP +
 	public int? UpdatedBy { get; set; }
 	public DateTime? UpdatedOn { get; set; }
 	// Columns used by the class and its callers (DTO readers, searches) that no file declared.
-	public static string SysDataSP { get; set; }
+	public static string SysDataSP { get { return SP; } set { SP = value; } }
 }
 }

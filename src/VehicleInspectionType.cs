@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
 				" @Action='ALL' " +
 				",@UserEntryID='" + Utils.GetSessionValue(Sessions.UserEntryID) + "' " +
 				",@SessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "' " +
-				",@Search='" + Utils.valNull(search) + "' " +
+				",@Search=" + Utils.valNull(search) + " " +
 				",@PageNo='" + pageNo.ToString(CultureInfo.InvariantCulture) + "' " +
 				",@PageSize='" + pageSize.ToString(CultureInfo.InvariantCulture) + "' " +
 				"";
@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
 				" @Action='ROW_FIRST' " +
 				",@UserEntryID='" + Utils.GetSessionValue(Sessions.UserEntryID) + "' " +
 				",@SessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "' " +
-				",@Search='" + Utils.valNull(search) + "' " +
+				",@Search=" + Utils.valNull(search) + " " +
 				",@EntryID='" + id.ToString(CultureInfo.InvariantCulture) + "' " +
 				"";
 		}
@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models
 				" @Action='ROW_LAST' " +
 				",@UserEntryID='" + Utils.GetSessionValue(Sessions.UserEntryID) + "' " +
 				",@SessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "' " +
-				",@Search='" + Utils.valNull(search) + "' " +
+				",@Search=" + Utils.valNull(search) + " " +
 				",@EntryID='" + id.ToString(CultureInfo.InvariantCulture) + "' " +
 				"";
 		}
@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
 				" @Action='ROW_PREVIOUS' " +
 				",@UserEntryID='" + Utils.GetSessionValue(Sessions.UserEntryID) + "' " +
 				",@SessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "' " +
-				",@Search='" + Utils.valNull(search) + "' " +
+				",@Search=" + Utils.valNull(search) + " " +
 				",@EntryID='" + id.ToString(CultureInfo.InvariantCulture) + "' " +
 				"";
 		}
@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
 				" @Action='ROW_NEXT' " +
 				",@UserEntryID='" + Utils.GetSessionValue(Sessions.UserEntryID) + "' " +
 				",@SessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "' " +
-				",@Search='" + Utils.valNull(search) + "' " +
+				",@Search=" + Utils.valNull(search) + " " +
 				",@EntryID='" + id.ToString(CultureInfo.InvariantCulture) + "' " +
 				"";
 		}

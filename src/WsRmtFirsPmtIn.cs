@@ -177,7 +177,7 @@ namespace ErpWeb.Services.Models
 			return "exec " + SysDataSP + "_S " +
 			   Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) + "," +
 			   "" + Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) + "," +
-			   "N'" + Utils.valNull(search) + "'," +
+			   "N" + Utils.valNull(search) + "," +
 				pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," +
 				pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
@@ -193,7 +193,7 @@ namespace ErpWeb.Services.Models
 			return "exec " + SysDataSP + "_S " +
 			   Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) + "," +
 			   "" + Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) + "," +
-			   "N'" + Utils.valNull(search) + "'" +
+			   "N" + Utils.valNull(search) + "" +
 			   ",-" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 
@@ -208,7 +208,7 @@ namespace ErpWeb.Services.Models
 			return "exec " + SysDataSP + "_S " +
 			   Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) + "," +
 			   "" + Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) + "," +
-			   "N'" + Utils.valNull(search) + "'" + "," +
+			   "N" + Utils.valNull(search) + "" + "," +
 			   id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 
@@ -223,7 +223,7 @@ namespace ErpWeb.Services.Models
 			return "exec " + SysDataSP + "_S " +
 			   Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) + "," +
 			   "" + Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) + "," +
-			   "N'" + Utils.valNull(search) + "'" + ",-1," +
+			   "N" + Utils.valNull(search) + "" + ",-1," +
 			   id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 
@@ -238,7 +238,7 @@ namespace ErpWeb.Services.Models
 			return "exec " + SysDataSP + "_S " +
 			   Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) + "," +
 			   "" + Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) + "," +
-			   "N'" + Utils.valNull(search) + "'" + ",1," +
+			   "N" + Utils.valNull(search) + "" + ",1," +
 			   id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 	}

@@ -283,7 +283,7 @@ namespace ErpWeb.Services.Models
 
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
-			return "EXEC " + SysDataSP + " @p'SELECT * FROM tbWsUniversalRequestTrans'"
+			return "EXEC " + SysDataSP + " @p='SELECT * FROM tbWsUniversalRequestTrans'"
 				+ ",@p2=N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + '\''
 				+ ", @p3=N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + '\''
 				+ ", @p4=N'" + SqlText(search) + '\''
@@ -293,7 +293,7 @@ namespace ErpWeb.Services.Models
 
 		public static string RowFirst(int id, string search = "")
 		{
-			return "EXEC " + SysDataSP + " @p'SELECT * FROM tbWsUniversalRequestTrans'"
+			return "EXEC " + SysDataSP + " @p='SELECT * FROM tbWsUniversalRequestTrans'"
 				+ ",@p2=N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + '\''
 				+ ", @p3=N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + '\''
 				+ ", @p4=N'" + SqlText(search) + '\''
@@ -302,7 +302,7 @@ namespace ErpWeb.Services.Models
 
 		public static string RowLast(int id, string search = "")
 		{
-			return "EXEC " + SysDataSP + " @p'SELECT * FROM tbWsUniversalRequestTrans'"
+			return "EXEC " + SysDataSP + " @p='SELECT * FROM tbWsUniversalRequestTrans'"
 				+ ",@p2=N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + '\''
 				+ ", @p3=N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + '\''
 				+ ", @p4=N'" + SqlText(search) + '\''
@@ -311,7 +311,7 @@ namespace ErpWeb.Services.Models
 
 		public static string RowPrevious(int id, string search = "")
 		{
-			return "EXEC " + SysDataSP + " @p'SELECT * FROM tbWsUniversalRequestTrans'"
+			return "EXEC " + SysDataSP + " @p='SELECT * FROM tbWsUniversalRequestTrans'"
 				+ ",@p2=N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + '\''
 				+ ", @p3=N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + '\''
 				+ ", @p4=N'" + SqlText(search) + '\''
@@ -320,7 +320,7 @@ namespace ErpWeb.Services.Models
 
 		public static string RowNext(int id, string search = "")
 		{
-			return "EXEC " + SysDataSP + " @p'SELECT * FROM tbWsUniversalRequestTrans'"
+			return "EXEC " + SysDataSP + " @p='SELECT * FROM tbWsUniversalRequestTrans'"
 				+ ",@p2=N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + '\''
 				+ ", @p3=N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + '\''
 				+ ", @p4=N'" + SqlText(search) + '\''
