@@ -46529,7 +46529,6 @@ GO
 -- shared: spWsRmtSinglePaymentReqStatusHdr
 -- shared: stp_AR_ALL
 -- shared: stp_SysData
--- shared: sweep913
 -- shared: sys_data
 -- shared: SYS_DATA_SP
 -- shared: SYS_DATA_SP_PLACEHOLDER
@@ -46931,16 +46930,11 @@ AS
 GO
 
 -- CacRegistrationAppn: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
-CREATE PROCEDURE dbo.[_Sys_Data_POST] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @sql nvarchar(4000) = NULL, @pageNo int = NULL, @pageSize int = NULL, @id int = NULL, @id_last int = NULL, @id_previous int = NULL, @id_next int = NULL, @EntryID int = NULL, @EntryID_1 int = NULL, @CacNameReservationFK int = NULL, @CacNameReservationFK_1 int = NULL, @ApplicantFK int = NULL, @ApplicantFK_1 int = NULL, @DateSubmitted datetime = NULL, @DateSubmitted_1 datetime = NULL, @IncorporationTypeFK int = NULL, @IncorporationTypeFK_1 int = NULL, @DateCompleted datetime = NULL, @DateCompleted_1 datetime = NULL, @BillDetailsFK int = NULL, @BillDetailsFK_1 int = NULL
+CREATE PROCEDURE dbo.[_Sys_Data_POST] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @sql nvarchar(4000) = NULL, @EntryID int = NULL, @EntryID_1 int = NULL, @CacNameReservationFK int = NULL, @CacNameReservationFK_1 int = NULL, @ApplicantFK int = NULL, @ApplicantFK_1 int = NULL, @DateSubmitted datetime = NULL, @DateSubmitted_1 datetime = NULL, @IncorporationTypeFK int = NULL, @IncorporationTypeFK_1 int = NULL, @DateCompleted datetime = NULL, @DateCompleted_1 datetime = NULL, @BillDetailsFK int = NULL, @BillDetailsFK_1 int = NULL
 AS
-    IF COALESCE(@id, @id_last, @id_previous, @id_next) IS NOT NULL
-        SELECT * FROM dbo.CacRegistrationAppn WHERE EntryID = COALESCE(@id, @id_last, @id_previous, @id_next)
-    ELSE
-    BEGIN
-        DECLARE @Take int = CASE WHEN @pageSize > 0 THEN @pageSize ELSE 25 END
-        DECLARE @Skip int = CASE WHEN @pageNo > 1 THEN (@pageNo - 1) * @Take ELSE 0 END
-        SELECT * FROM dbo.CacRegistrationAppn WHERE (@EntryID IS NULL OR [EntryID] = @EntryID) AND (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@CacNameReservationFK IS NULL OR [CacNameReservationFK] = @CacNameReservationFK) AND (@CacNameReservationFK_1 IS NULL OR [CacNameReservationFK] >= @CacNameReservationFK_1) AND (@ApplicantFK IS NULL OR [ApplicantFK] = @ApplicantFK) AND (@ApplicantFK_1 IS NULL OR [ApplicantFK] >= @ApplicantFK_1) AND (@DateSubmitted IS NULL OR [DateSubmitted] = @DateSubmitted) AND (@DateSubmitted_1 IS NULL OR [DateSubmitted] >= @DateSubmitted_1) AND (@IncorporationTypeFK IS NULL OR [IncorporationTypeFK] = @IncorporationTypeFK) AND (@IncorporationTypeFK_1 IS NULL OR [IncorporationTypeFK] >= @IncorporationTypeFK_1) AND (@DateCompleted IS NULL OR [DateCompleted] = @DateCompleted) AND (@DateCompleted_1 IS NULL OR [DateCompleted] >= @DateCompleted_1) AND (@BillDetailsFK IS NULL OR [BillDetailsFK] = @BillDetailsFK) AND (@BillDetailsFK_1 IS NULL OR [BillDetailsFK] >= @BillDetailsFK_1) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
-    END
+    DECLARE @Take int = 25
+    DECLARE @Skip int = 0
+    SELECT * FROM dbo.CacRegistrationAppn WHERE (@EntryID IS NULL OR [EntryID] = @EntryID) AND (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@CacNameReservationFK IS NULL OR [CacNameReservationFK] = @CacNameReservationFK) AND (@CacNameReservationFK_1 IS NULL OR [CacNameReservationFK] >= @CacNameReservationFK_1) AND (@ApplicantFK IS NULL OR [ApplicantFK] = @ApplicantFK) AND (@ApplicantFK_1 IS NULL OR [ApplicantFK] >= @ApplicantFK_1) AND (@DateSubmitted IS NULL OR [DateSubmitted] = @DateSubmitted) AND (@DateSubmitted_1 IS NULL OR [DateSubmitted] >= @DateSubmitted_1) AND (@IncorporationTypeFK IS NULL OR [IncorporationTypeFK] = @IncorporationTypeFK) AND (@IncorporationTypeFK_1 IS NULL OR [IncorporationTypeFK] >= @IncorporationTypeFK_1) AND (@DateCompleted IS NULL OR [DateCompleted] = @DateCompleted) AND (@DateCompleted_1 IS NULL OR [DateCompleted] >= @DateCompleted_1) AND (@BillDetailsFK IS NULL OR [BillDetailsFK] = @BillDetailsFK) AND (@BillDetailsFK_1 IS NULL OR [BillDetailsFK] >= @BillDetailsFK_1) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
 -- TaxNoticeAttachment: Search
@@ -47044,7 +47038,7 @@ AS
 GO
 
 -- BiometricIrisProcessing: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
-CREATE PROCEDURE dbo.[A_SysData] @p1 nvarchar(4000) = NULL, @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @Table nvarchar(4000) = NULL, @FldsSelect nvarchar(4000) = NULL, @Search nvarchar(4000) = NULL, @Opts nvarchar(4000) = NULL
+CREATE PROCEDURE dbo.[A_SysData] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @Table nvarchar(4000) = NULL, @FldsSelect nvarchar(4000) = NULL, @Search nvarchar(4000) = NULL, @Opts nvarchar(4000) = NULL
 AS
     DECLARE @Take int = 25
     DECLARE @Skip int = 0
@@ -47176,6 +47170,19 @@ AS
     END
 GO
 
+-- ShipmentItemsAttachment: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
+CREATE PROCEDURE dbo.[ADMIN_SystemData] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @_search nvarchar(4000) = NULL, @_pageNo int = NULL, @_pageSize int = NULL, @_EntryID int = NULL
+AS
+    IF @_EntryID IS NOT NULL
+        SELECT * FROM dbo.ShipmentItemsAttachment WHERE EntryID = @_EntryID
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @_pageSize > 0 THEN @_pageSize ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @_pageNo > 1 THEN (@_pageNo - 1) * @Take ELSE 0 END
+        SELECT * FROM dbo.ShipmentItemsAttachment ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
 CREATE SCHEMA [ali]
 GO
 
@@ -47188,7 +47195,7 @@ AS
 GO
 
 -- Shipment: ALL; page
-CREATE PROCEDURE dbo.[ALL] @Search nvarchar(4000) = NULL, @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @p4 nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL
+CREATE PROCEDURE dbo.[ALL] @p1 nvarchar(4000) = NULL, @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @p4 nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL
 AS
     DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
     DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
@@ -47326,12 +47333,17 @@ AS
     END
 GO
 
--- CustomerqAttachment: Search
-CREATE PROCEDURE dbo.[ap_qry_CustomerqAttachment] @p1 nvarchar(4000) = NULL, @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @CustomerqFK_1 int = NULL, @CustomerqFK_2 int = NULL, @Filename_1 nvarchar(4000) = NULL, @FileSize_1 int = NULL, @FileSize_2 int = NULL, @MimeType_1 nvarchar(4000) = NULL, @Notes_1 nvarchar(4000) = NULL, @AttachmentType_1 int = NULL, @AttachmentType_2 int = NULL
+-- CustomerqAttachment: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
+CREATE PROCEDURE dbo.[ap_qry_CustomerqAttachment] @p1 nvarchar(4000) = NULL, @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @_Search nvarchar(4000) = NULL, @_PageNo int = NULL, @_PageSize int = NULL, @_RowFirst int = NULL, @_RowLast int = NULL, @_RowPrevious int = NULL, @_RowNext int = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @CustomerqFK_1 int = NULL, @CustomerqFK_2 int = NULL, @Filename_1 nvarchar(4000) = NULL, @FileSize_1 int = NULL, @FileSize_2 int = NULL, @MimeType_1 nvarchar(4000) = NULL, @Notes_1 nvarchar(4000) = NULL, @AttachmentType_1 int = NULL, @AttachmentType_2 int = NULL
 AS
-    DECLARE @Take int = 25
-    DECLARE @Skip int = 0
-    SELECT * FROM dbo.tbCustomerqAttachment WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@CustomerqFK_1 IS NULL OR [CustomerqFK] >= @CustomerqFK_1) AND (@CustomerqFK_2 IS NULL OR [CustomerqFK] <= @CustomerqFK_2) AND (@Filename_1 IS NULL OR [Filename] >= @Filename_1) AND (@FileSize_1 IS NULL OR [FileSize] >= @FileSize_1) AND (@FileSize_2 IS NULL OR [FileSize] <= @FileSize_2) AND (@MimeType_1 IS NULL OR [MimeType] >= @MimeType_1) AND (@Notes_1 IS NULL OR [Notes] >= @Notes_1) AND (@AttachmentType_1 IS NULL OR [AttachmentType] >= @AttachmentType_1) AND (@AttachmentType_2 IS NULL OR [AttachmentType] <= @AttachmentType_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    IF COALESCE(@_RowFirst, @_RowLast, @_RowPrevious, @_RowNext) IS NOT NULL
+        SELECT * FROM dbo.tbCustomerqAttachment WHERE EntryID = COALESCE(@_RowFirst, @_RowLast, @_RowPrevious, @_RowNext)
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @_PageSize > 0 THEN @_PageSize ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @_PageNo > 1 THEN (@_PageNo - 1) * @Take ELSE 0 END
+        SELECT * FROM dbo.tbCustomerqAttachment WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@CustomerqFK_1 IS NULL OR [CustomerqFK] >= @CustomerqFK_1) AND (@CustomerqFK_2 IS NULL OR [CustomerqFK] <= @CustomerqFK_2) AND (@Filename_1 IS NULL OR [Filename] >= @Filename_1) AND (@FileSize_1 IS NULL OR [FileSize] >= @FileSize_1) AND (@FileSize_2 IS NULL OR [FileSize] <= @FileSize_2) AND (@MimeType_1 IS NULL OR [MimeType] >= @MimeType_1) AND (@Notes_1 IS NULL OR [Notes] >= @Notes_1) AND (@AttachmentType_1 IS NULL OR [AttachmentType] >= @AttachmentType_1) AND (@AttachmentType_2 IS NULL OR [AttachmentType] <= @AttachmentType_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
 GO
 
 -- WsRmtFirsPmtHdr: by id
@@ -47681,16 +47693,11 @@ CREATE SCHEMA [apps]
 GO
 
 -- NewsLetter: by id
-CREATE PROCEDURE [apps].[NewsLetter.Select] @EntryID int = NULL
+CREATE PROCEDURE [apps].[NewsLetter.Select] @p1 int = NULL
 AS
-    IF @EntryID IS NOT NULL
-        SELECT * FROM dbo.tbNewsLetter WHERE EntryID = @EntryID
-    ELSE
-    BEGIN
-        DECLARE @Take int = 25
-        DECLARE @Skip int = 0
-        SELECT * FROM dbo.tbNewsLetter ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
-    END
+    DECLARE @Take int = 25
+    DECLARE @Skip int = 0
+    SELECT * FROM dbo.tbNewsLetter ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
 -- SqlChangeRequestDetails: Search
@@ -47718,6 +47725,19 @@ AS
     DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
     DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
     SELECT * FROM dbo.OperationalArea ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
+-- TitleDocValidationAppn: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
+CREATE PROCEDURE dbo.[asp_Data] @EntryID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @RowFirst int = NULL, @RowLast int = NULL, @RowPrevious int = NULL, @RowNext int = NULL
+AS
+    IF COALESCE(@RowFirst, @RowLast, @RowPrevious, @RowNext) IS NOT NULL
+        SELECT * FROM dbo.TitleDocValidationAppn WHERE EntryID = COALESCE(@RowFirst, @RowLast, @RowPrevious, @RowNext)
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
+        SELECT * FROM dbo.TitleDocValidationAppn ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
 GO
 
 -- WsRmtSinglePaymentReqIn: Search
@@ -47823,16 +47843,11 @@ AS
 GO
 
 -- BankTransactionBeneficiaries: by id
-CREATE PROCEDURE dbo.[BankTransactionBeneficiaries_Select] @EntryID int = NULL
+CREATE PROCEDURE dbo.[BankTransactionBeneficiaries_Select] @EntryID nvarchar(4000) = NULL
 AS
-    IF @EntryID IS NOT NULL
-        SELECT * FROM Ope.BankTransactionBeneficiaries WHERE EntryID = @EntryID
-    ELSE
-    BEGIN
-        DECLARE @Take int = 25
-        DECLARE @Skip int = 0
-        SELECT * FROM Ope.BankTransactionBeneficiaries ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
-    END
+    DECLARE @Take int = 25
+    DECLARE @Skip int = 0
+    SELECT * FROM Ope.BankTransactionBeneficiaries ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
 -- BankTransApproval: Search
@@ -48985,6 +49000,19 @@ AS
     END
 GO
 
+-- BillDetailsDiscount: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
+CREATE PROCEDURE dbo.[dal_BillDetailsDiscount] @UserFK int = NULL, @SessionFK nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @RowFirst int = NULL, @RowLast int = NULL, @RowPrevious int = NULL, @RowNext int = NULL
+AS
+    IF COALESCE(@RowFirst, @RowLast, @RowPrevious, @RowNext) IS NOT NULL
+        SELECT * FROM dbo.BillDetailsDiscount WHERE EntryID = COALESCE(@RowFirst, @RowLast, @RowPrevious, @RowNext)
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
+        SELECT * FROM dbo.BillDetailsDiscount ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
 -- NoncorporateMaritalProfile: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
 CREATE PROCEDURE [dar].[pCRUD_NoncorporateMaritalProfile] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @EntryID int = NULL, @EntryID2 int = NULL, @EntryID2P int = NULL, @EntryID1N int = NULL
 AS
@@ -49058,7 +49086,20 @@ AS
     END
 GO
 
--- DaysOfWeek: ALL; RowFirst; RowLast; RowNext; RowPrevious; by id; page
+-- NoncorporateIdentification: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
+CREATE PROCEDURE dbo.[DataSelect] @TableName nvarchar(4000) = NULL, @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @SearchPhrase nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @EntryID int = NULL, @SortField nvarchar(4000) = NULL, @PropName nvarchar(4000) = NULL, @PropValue int = NULL
+AS
+    IF COALESCE(@EntryID, @PropValue) IS NOT NULL
+        SELECT * FROM dbo.tbNoncorporateIdentification WHERE EntryID = COALESCE(@EntryID, @PropValue)
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
+        SELECT * FROM dbo.tbNoncorporateIdentification ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
+-- DaysOfWeek: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
 CREATE PROCEDURE dbo.[DaysOfWeek_Data] @ActionType int = NULL, @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @CurrentPage int = NULL, @PageSize int = NULL, @ID int = NULL
 AS
     IF @ID IS NOT NULL
@@ -49347,6 +49388,22 @@ AS
     SELECT * FROM dbo.vw_HealthProfileItemRange ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
+CREATE SCHEMA [Development]
+GO
+
+-- ProbateParty: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
+CREATE PROCEDURE [Development].[pProbateParty] @SesEntityID int = NULL, @SesSessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @EntryID int = NULL
+AS
+    IF @EntryID IS NOT NULL
+        SELECT * FROM dbo.ProbateParty WHERE EntryID = @EntryID
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
+        SELECT * FROM dbo.ProbateParty ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
 -- OperationalArea: Search
 CREATE PROCEDURE dbo.[DFT_SYS_OperationalArea_Get] @p1 int = NULL, @p2 int = NULL, @ActionType nvarchar(4000) = NULL, @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @OperationalAreaName_1 nvarchar(4000) = NULL
 AS
@@ -49356,7 +49413,7 @@ AS
 GO
 
 -- DiagnosisTreatment: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
-CREATE PROCEDURE dbo.[DiagnosisTreatment_Data] @p1 nvarchar(4000) = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @First nvarchar(4000) = NULL, @Last nvarchar(4000) = NULL, @Previous int = NULL, @Next int = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @DiagnosisFK_1 int = NULL, @DiagnosisFK_2 int = NULL, @DrugCategoryFK_1 int = NULL, @DrugCategoryFK_2 int = NULL, @DosageInstruction_1 nvarchar(4000) = NULL, @Duration_1 nvarchar(4000) = NULL
+CREATE PROCEDURE dbo.[DiagnosisTreatment_Data] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @First nvarchar(4000) = NULL, @Last nvarchar(4000) = NULL, @Previous int = NULL, @Next int = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @DiagnosisFK_1 int = NULL, @DiagnosisFK_2 int = NULL, @DrugCategoryFK_1 int = NULL, @DrugCategoryFK_2 int = NULL, @DosageInstruction_1 nvarchar(4000) = NULL, @Duration_1 nvarchar(4000) = NULL
 AS
     IF COALESCE(@Previous, @Next) IS NOT NULL
         SELECT * FROM HMIS.DiagnosisTreatment WHERE EntryID = COALESCE(@Previous, @Next)
@@ -49477,11 +49534,16 @@ AS
 GO
 
 -- MissingItemReportAttachment: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
-CREATE PROCEDURE dbo.[dsp_MissingItemReportAttachment] @p1 nvarchar(4000) = NULL, @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize nvarchar(4000) = NULL, @ID nvarchar(4000) = NULL, @EntryID_1 int = NULL, @MissingItemReportFK_1 int = NULL, @Filename_1 nvarchar(4000) = NULL, @FileSize_2 int = NULL, @Notes_1 nvarchar(4000) = NULL, @AttachmentType_2 int = NULL
+CREATE PROCEDURE dbo.[dsp_MissingItemReportAttachment] @p1 nvarchar(4000) = NULL, @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @ID int = NULL, @EntryID_1 int = NULL, @MissingItemReportFK_1 int = NULL, @Filename_1 nvarchar(4000) = NULL, @FileSize_2 int = NULL, @Notes_1 nvarchar(4000) = NULL, @AttachmentType_2 int = NULL
 AS
-    DECLARE @Take int = 25
-    DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
-    SELECT * FROM dbo.MissingItemReportAttachment WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@MissingItemReportFK_1 IS NULL OR [MissingItemReportFK] >= @MissingItemReportFK_1) AND (@Filename_1 IS NULL OR [Filename] >= @Filename_1) AND (@FileSize_2 IS NULL OR [FileSize] <= @FileSize_2) AND (@Notes_1 IS NULL OR [Notes] >= @Notes_1) AND (@AttachmentType_2 IS NULL OR [AttachmentType] <= @AttachmentType_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    IF @ID IS NOT NULL
+        SELECT * FROM dbo.MissingItemReportAttachment WHERE EntryID = @ID
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
+        SELECT * FROM dbo.MissingItemReportAttachment WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@MissingItemReportFK_1 IS NULL OR [MissingItemReportFK] >= @MissingItemReportFK_1) AND (@Filename_1 IS NULL OR [Filename] >= @Filename_1) AND (@FileSize_2 IS NULL OR [FileSize] <= @FileSize_2) AND (@Notes_1 IS NULL OR [Notes] >= @Notes_1) AND (@AttachmentType_2 IS NULL OR [AttachmentType] <= @AttachmentType_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
 GO
 
 CREATE SCHEMA [DTO]
@@ -49837,11 +49899,16 @@ CREATE SCHEMA [Entry]
 GO
 
 -- BillReminderSms: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
-CREATE PROCEDURE [Entry].[SP_Dynamic_X_BillReminderSms] @UserEntryID nvarchar(4000) = NULL
+CREATE PROCEDURE [Entry].[SP_Dynamic_X_BillReminderSms] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @FirstEntryID int = NULL, @LastEntryID int = NULL, @BeforeID int = NULL, @AfterID int = NULL
 AS
-    DECLARE @Take int = 25
-    DECLARE @Skip int = 0
-    SELECT * FROM dbo.BillReminderSms ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    IF COALESCE(@FirstEntryID, @LastEntryID, @BeforeID, @AfterID) IS NOT NULL
+        SELECT * FROM dbo.BillReminderSms WHERE EntryID = COALESCE(@FirstEntryID, @LastEntryID, @BeforeID, @AfterID)
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
+        SELECT * FROM dbo.BillReminderSms ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
 GO
 
 -- EnvironmentalNuisanceComplaintAttachmentType: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
@@ -49882,7 +49949,7 @@ AS
 GO
 
 -- SparepartTrans: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
-CREATE PROCEDURE dbo.[eRAMS] @p1 nvarchar(4000) = NULL, @session nvarchar(100) = NULL, @search nvarchar(4000) = NULL, @pageNo int = NULL, @pageSize int = NULL, @RowFirst int = NULL, @RowLast int = NULL, @RowPrevious int = NULL, @RowNext int = NULL
+CREATE PROCEDURE dbo.[eRAMS] @p1 nvarchar(4000) = NULL, @p int = NULL, @session nvarchar(100) = NULL, @search nvarchar(4000) = NULL, @pageNo int = NULL, @pageSize int = NULL, @RowFirst int = NULL, @RowLast int = NULL, @RowPrevious int = NULL, @RowNext int = NULL
 AS
     IF COALESCE(@RowFirst, @RowLast, @RowPrevious, @RowNext) IS NOT NULL
         SELECT * FROM dbo.tbSparepartTrans WHERE EntryID = COALESCE(@RowFirst, @RowLast, @RowPrevious, @RowNext)
@@ -50254,6 +50321,19 @@ AS
     END
 GO
 
+-- InvoiceItem: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
+CREATE PROCEDURE dbo.[ERP_SysData] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @p3 nvarchar(4000) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @EntryID int = NULL, @p8 int = NULL, @p9 int = NULL
+AS
+    IF COALESCE(@EntryID, @p8, @p9) IS NOT NULL
+        SELECT * FROM dbo.InvoiceItem WHERE EntryID = COALESCE(@EntryID, @p8, @p9)
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
+        SELECT * FROM dbo.InvoiceItem ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
 -- TaxTable: by id
 CREATE PROCEDURE dbo.[ERP_TaxTable_GetByEntryID] @EntryID int = NULL
 AS
@@ -50538,6 +50618,19 @@ AS
         DECLARE @Take int = 25
         DECLARE @Skip int = 0
         SELECT * FROM dbo.tbBoreHoleAttachmentType ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
+-- EventType: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
+CREATE PROCEDURE [ErpWeb].[sp_050_EventType] @EntryCode int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @pageNo int = NULL, @pageSize int = NULL, @EntryID int = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @EventTypeName_1 nvarchar(4000) = NULL
+AS
+    IF @EntryID IS NOT NULL
+        SELECT * FROM dbo.EventType WHERE EntryID = @EntryID
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @pageSize > 0 THEN @pageSize ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @pageNo > 1 THEN (@pageNo - 1) * @Take ELSE 0 END
+        SELECT * FROM dbo.EventType WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@EventTypeName_1 IS NULL OR [EventTypeName] >= @EventTypeName_1) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
     END
 GO
 
@@ -51076,11 +51169,16 @@ AS
 GO
 
 -- EmployeeAttendanceDetails: by id
-CREATE PROCEDURE dbo.[GetEmployeeAttendanceDetailsEmployeeAttendanceFK913] 
+CREATE PROCEDURE dbo.[GetEmployeeAttendanceDetailsEmployeeAttendanceFK] @EntryID int = NULL
 AS
-    DECLARE @Take int = 25
-    DECLARE @Skip int = 0
-    SELECT * FROM dbo.EmployeeAttendanceDetails ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    IF @EntryID IS NOT NULL
+        SELECT * FROM dbo.EmployeeAttendanceDetails WHERE EntryID = @EntryID
+    ELSE
+    BEGIN
+        DECLARE @Take int = 25
+        DECLARE @Skip int = 0
+        SELECT * FROM dbo.EmployeeAttendanceDetails ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
 GO
 
 -- EmployeeNetpay: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
@@ -51223,16 +51321,11 @@ AS
 GO
 
 -- CacNameReservation: by id
-CREATE PROCEDURE dbo.[GH_Set_CacNameReservation] @EntryID int = NULL
+CREATE PROCEDURE dbo.[GH_Set_CacNameReservation] @p1 int = NULL
 AS
-    IF @EntryID IS NOT NULL
-        SELECT * FROM dbo.CacNameReservation WHERE EntryID = @EntryID
-    ELSE
-    BEGIN
-        DECLARE @Take int = 25
-        DECLARE @Skip int = 0
-        SELECT * FROM dbo.CacNameReservation ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
-    END
+    DECLARE @Take int = 25
+    DECLARE @Skip int = 0
+    SELECT * FROM dbo.CacNameReservation ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
 -- GoodsClassification: by id
@@ -51421,11 +51514,16 @@ AS
 GO
 
 -- InvestmentReturns: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
-CREATE PROCEDURE dbo.[INVESTMENT_RETURNS_SP] @UserEntryID nvarchar(4000) = NULL
+CREATE PROCEDURE dbo.[INVESTMENT_RETURNS_SP] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @RowID int = NULL, @UpRowID int = NULL, @PreRowID int = NULL, @NextRowID int = NULL
 AS
-    DECLARE @Take int = 25
-    DECLARE @Skip int = 0
-    SELECT * FROM dbo.tbInvestmentReturns ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    IF COALESCE(@RowID, @UpRowID, @PreRowID, @NextRowID) IS NOT NULL
+        SELECT * FROM dbo.tbInvestmentReturns WHERE EntryID = COALESCE(@RowID, @UpRowID, @PreRowID, @NextRowID)
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
+        SELECT * FROM dbo.tbInvestmentReturns ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
 GO
 
 -- InvoiceRequestQuotes: ALL; RowFirst; RowLast; RowNext; RowPrevious
@@ -52157,7 +52255,7 @@ AS
 GO
 
 -- WsAccessApi: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
-CREATE PROCEDURE dbo.[my_Sys_Model] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @p3 nvarchar(4000) = NULL, @p4 nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL
+CREATE PROCEDURE dbo.[my_Sys_Model] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @p3 nvarchar(4000) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL
 AS
     DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
     DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
@@ -52197,6 +52295,19 @@ AS
     DECLARE @Take int = 25
     DECLARE @Skip int = 0
     SELECT * FROM dbo.NfcCard ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
+-- NfcCardAttachmentType: ALL; RowFirst; RowLast; RowNext; RowPrevious; by id; page
+CREATE PROCEDURE dbo.[NfcCardAttachmentTypes_X] @EntryID int = NULL, @SessionID nvarchar(100) = NULL, @SearchParams nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @MasterEntryID int = NULL
+AS
+    IF @MasterEntryID IS NOT NULL
+        SELECT * FROM dbo.NfcCardAttachmentType WHERE EntryID = @MasterEntryID
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
+        SELECT * FROM dbo.NfcCardAttachmentType ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
 GO
 
 -- NfcPayment: Search
@@ -52780,16 +52891,11 @@ AS
 GO
 
 -- ExpertiseArea: by id
-CREATE PROCEDURE dbo.[pExpertiseArea_ByID] @EntryID int = NULL
+CREATE PROCEDURE dbo.[pExpertiseArea_ByID] @p1 int = NULL
 AS
-    IF @EntryID IS NOT NULL
-        SELECT * FROM dbo.ExpertiseArea WHERE EntryID = @EntryID
-    ELSE
-    BEGIN
-        DECLARE @Take int = 25
-        DECLARE @Skip int = 0
-        SELECT * FROM dbo.ExpertiseArea ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
-    END
+    DECLARE @Take int = 25
+    DECLARE @Skip int = 0
+    SELECT * FROM dbo.ExpertiseArea ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
 -- NoncorporateAttachment: Search
@@ -53129,7 +53235,7 @@ AS
 GO
 
 -- NfcCardAttachment: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; by id; page
-CREATE PROCEDURE dbo.[pr_NfcCardAttachment_Search] @p1 nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @SessionID nvarchar(100) = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @NfcCardFK_1 int = NULL, @NfcCardFK_2 int = NULL, @Filename_1 nvarchar(4000) = NULL, @FileSize_1 int = NULL, @FileSize_2 int = NULL, @MimeType_1 nvarchar(4000) = NULL, @Notes_1 nvarchar(4000) = NULL, @AttachmentType_1 int = NULL, @AttachmentType_2 int = NULL
+CREATE PROCEDURE dbo.[pr_NfcCardAttachment_Search] @p1 nvarchar(4000) = NULL, @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @NfcCardFK_1 int = NULL, @NfcCardFK_2 int = NULL, @Filename_1 nvarchar(4000) = NULL, @FileSize_1 int = NULL, @FileSize_2 int = NULL, @MimeType_1 nvarchar(4000) = NULL, @Notes_1 nvarchar(4000) = NULL, @AttachmentType_1 int = NULL, @AttachmentType_2 int = NULL
 AS
     DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
     DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
@@ -54744,7 +54850,7 @@ AS
 GO
 
 -- TodoGroupMember: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
-CREATE PROCEDURE [Services].[PZ_TodoGroupMember_List] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @p3 nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @p6 nvarchar(4000) = NULL, @p7 nvarchar(4000) = NULL, @p8 nvarchar(4000) = NULL
+CREATE PROCEDURE [Services].[PZ_TodoGroupMember_List] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @p6 nvarchar(4000) = NULL, @p7 nvarchar(4000) = NULL, @p8 nvarchar(4000) = NULL
 AS
     DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
     DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
@@ -55595,6 +55701,19 @@ AS
     SELECT * FROM dbo.Erp_DateRequestq ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
+-- JobVehicleFuel: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
+CREATE PROCEDURE dbo.[sp_dbJobVehicleFuel_All] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @search nvarchar(4000) = NULL, @pageNumber int = NULL, @pageSize int = NULL, @first int = NULL, @last int = NULL, @previous int = NULL, @next int = NULL
+AS
+    IF COALESCE(@first, @last, @previous, @next) IS NOT NULL
+        SELECT * FROM dbo.tbJobVehicleFuel WHERE EntryID = COALESCE(@first, @last, @previous, @next)
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @pageSize > 0 THEN @pageSize ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @pageNumber > 1 THEN (@pageNumber - 1) * @Take ELSE 0 END
+        SELECT * FROM dbo.tbJobVehicleFuel ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
 -- VehicleOvernightParkingFee: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
 CREATE PROCEDURE dbo.[SP_dbVehicleOvernightParkingFee] @p1 nvarchar(4000) = NULL, @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @p4 nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL
 AS
@@ -55675,7 +55794,7 @@ AS
 GO
 
 -- InsurancePlan: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
-CREATE PROCEDURE dbo.[sp_Dto_tbInsurancePlan] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @p3 int = NULL, @PageNo int = NULL, @p5 int = NULL, @p6 nvarchar(4000) = NULL, @p7 int = NULL, @PageSize int = NULL, @p9 nvarchar(4000) = NULL, @EntryID int = NULL
+CREATE PROCEDURE dbo.[sp_Dto_tbInsurancePlan] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @p3 int = NULL, @PageNo int = NULL, @p5 int = NULL, @Search nvarchar(4000) = NULL, @p7 int = NULL, @PageSize int = NULL, @p9 nvarchar(4000) = NULL, @EntryID int = NULL
 AS
     IF @EntryID IS NOT NULL
         SELECT * FROM dbo.InsurancePlan WHERE EntryID = @EntryID
@@ -55775,7 +55894,7 @@ AS
 GO
 
 -- JobAirfare: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
-CREATE PROCEDURE dbo.[sp_erp_data] @UserEntryID int = NULL, @p2 int = NULL, @SessionID nvarchar(100) = NULL, @p4 nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @EntryID int = NULL, @EntryID_To nvarchar(4000) = NULL, @JobFK int = NULL, @JobFK_To nvarchar(4000) = NULL, @NoncorporateFK int = NULL, @NoncorporateFK_To nvarchar(4000) = NULL, @AirlineFK int = NULL, @AirlineFK_To nvarchar(4000) = NULL, @StartLocationFK int = NULL, @StartLocationFK_To nvarchar(4000) = NULL, @EndLocationFK int = NULL, @EndLocationFK_To nvarchar(4000) = NULL, @Amount decimal(18,2) = NULL, @Amount_To nvarchar(4000) = NULL, @CurrencyFK int = NULL, @CurrencyFK_To nvarchar(4000) = NULL, @TransDate datetime = NULL, @TransDate_To nvarchar(4000) = NULL, @Reference nvarchar(4000) = NULL, @Notes nvarchar(4000) = NULL, @CostAllocation int = NULL, @CostAllocation_To nvarchar(4000) = NULL, @ItemCount int = NULL, @ItemCount_To nvarchar(4000) = NULL
+CREATE PROCEDURE dbo.[sp_erp_data] @UserEntryID int = NULL, @p2 int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @EntryID int = NULL, @EntryID_To nvarchar(4000) = NULL, @JobFK int = NULL, @JobFK_To nvarchar(4000) = NULL, @NoncorporateFK int = NULL, @NoncorporateFK_To nvarchar(4000) = NULL, @AirlineFK int = NULL, @AirlineFK_To nvarchar(4000) = NULL, @StartLocationFK int = NULL, @StartLocationFK_To nvarchar(4000) = NULL, @EndLocationFK int = NULL, @EndLocationFK_To nvarchar(4000) = NULL, @Amount decimal(18,2) = NULL, @Amount_To nvarchar(4000) = NULL, @CurrencyFK int = NULL, @CurrencyFK_To nvarchar(4000) = NULL, @TransDate datetime = NULL, @TransDate_To nvarchar(4000) = NULL, @Reference nvarchar(4000) = NULL, @Notes nvarchar(4000) = NULL, @CostAllocation int = NULL, @CostAllocation_To nvarchar(4000) = NULL, @ItemCount int = NULL, @ItemCount_To nvarchar(4000) = NULL
 AS
     DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
     DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
@@ -55882,16 +56001,11 @@ AS
 GO
 
 -- JobProfessionalFees: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
-CREATE PROCEDURE dbo.[SP_FB_ALL] @p1 nvarchar(4000) = NULL, @UserEntryId int = NULL, @SessionID nvarchar(100) = NULL, @p4 nvarchar(4000) = NULL, @PageNo int = NULL, @EntryID int = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @JobFK_1 int = NULL, @JobFK_2 int = NULL, @ServiceProvider_1 int = NULL, @ServiceProvider_2 int = NULL, @ServiceTypeFK_1 int = NULL, @ServiceTypeFK_2 int = NULL, @TeamSize_1 tinyint = NULL, @TeamSize_2 tinyint = NULL, @TurnOver_1 decimal(18,2) = NULL, @TurnOver_2 decimal(18,2) = NULL, @BillingRate_1 decimal(18,2) = NULL, @BillingRate_2 decimal(18,2) = NULL, @BillingFrequencyFK_1 int = NULL, @BillingFrequencyFK_2 int = NULL, @Amount_1 decimal(18,2) = NULL, @Amount_2 decimal(18,2) = NULL, @CurrencyFK_1 int = NULL, @CurrencyFK_2 int = NULL, @TransDate_1 datetime = NULL, @TransDate_2 datetime = NULL, @Reference_1 nvarchar(4000) = NULL, @Notes_1 nvarchar(4000) = NULL, @CostAllocation_1 int = NULL, @CostAllocation_2 int = NULL, @ItemCount_1 int = NULL, @ItemCount_2 int = NULL
+CREATE PROCEDURE dbo.[SP_FB_ALL] @p1 nvarchar(4000) = NULL, @UserEntryId int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @JobFK_1 int = NULL, @JobFK_2 int = NULL, @ServiceProvider_1 int = NULL, @ServiceProvider_2 int = NULL, @ServiceTypeFK_1 int = NULL, @ServiceTypeFK_2 int = NULL, @TeamSize_1 tinyint = NULL, @TeamSize_2 tinyint = NULL, @TurnOver_1 decimal(18,2) = NULL, @TurnOver_2 decimal(18,2) = NULL, @BillingRate_1 decimal(18,2) = NULL, @BillingRate_2 decimal(18,2) = NULL, @BillingFrequencyFK_1 int = NULL, @BillingFrequencyFK_2 int = NULL, @Amount_1 decimal(18,2) = NULL, @Amount_2 decimal(18,2) = NULL, @CurrencyFK_1 int = NULL, @CurrencyFK_2 int = NULL, @TransDate_1 datetime = NULL, @TransDate_2 datetime = NULL, @Reference_1 nvarchar(4000) = NULL, @Notes_1 nvarchar(4000) = NULL, @CostAllocation_1 int = NULL, @CostAllocation_2 int = NULL, @ItemCount_1 int = NULL, @ItemCount_2 int = NULL
 AS
-    IF @EntryID IS NOT NULL
-        SELECT * FROM dbo.JobProfessionalFees WHERE EntryID = @EntryID
-    ELSE
-    BEGIN
-        DECLARE @Take int = 25
-        DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
-        SELECT * FROM dbo.JobProfessionalFees WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@JobFK_1 IS NULL OR [JobFK] >= @JobFK_1) AND (@JobFK_2 IS NULL OR [JobFK] <= @JobFK_2) AND (@ServiceProvider_1 IS NULL OR [ServiceProvider] >= @ServiceProvider_1) AND (@ServiceProvider_2 IS NULL OR [ServiceProvider] <= @ServiceProvider_2) AND (@ServiceTypeFK_1 IS NULL OR [ServiceTypeFK] >= @ServiceTypeFK_1) AND (@ServiceTypeFK_2 IS NULL OR [ServiceTypeFK] <= @ServiceTypeFK_2) AND (@TeamSize_1 IS NULL OR [TeamSize] >= @TeamSize_1) AND (@TeamSize_2 IS NULL OR [TeamSize] <= @TeamSize_2) AND (@TurnOver_1 IS NULL OR [TurnOver] >= @TurnOver_1) AND (@TurnOver_2 IS NULL OR [TurnOver] <= @TurnOver_2) AND (@BillingRate_1 IS NULL OR [BillingRate] >= @BillingRate_1) AND (@BillingRate_2 IS NULL OR [BillingRate] <= @BillingRate_2) AND (@BillingFrequencyFK_1 IS NULL OR [BillingFrequencyFK] >= @BillingFrequencyFK_1) AND (@BillingFrequencyFK_2 IS NULL OR [BillingFrequencyFK] <= @BillingFrequencyFK_2) AND (@Amount_1 IS NULL OR [Amount] >= @Amount_1) AND (@Amount_2 IS NULL OR [Amount] <= @Amount_2) AND (@CurrencyFK_1 IS NULL OR [CurrencyFK] >= @CurrencyFK_1) AND (@CurrencyFK_2 IS NULL OR [CurrencyFK] <= @CurrencyFK_2) AND (@TransDate_1 IS NULL OR [TransDate] >= @TransDate_1) AND (@TransDate_2 IS NULL OR [TransDate] <= @TransDate_2) AND (@Reference_1 IS NULL OR [Reference] >= @Reference_1) AND (@Notes_1 IS NULL OR [Notes] >= @Notes_1) AND (@CostAllocation_1 IS NULL OR [CostAllocation] >= @CostAllocation_1) AND (@CostAllocation_2 IS NULL OR [CostAllocation] <= @CostAllocation_2) AND (@ItemCount_1 IS NULL OR [ItemCount] >= @ItemCount_1) AND (@ItemCount_2 IS NULL OR [ItemCount] <= @ItemCount_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
-    END
+    DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
+    DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
+    SELECT * FROM dbo.JobProfessionalFees WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@JobFK_1 IS NULL OR [JobFK] >= @JobFK_1) AND (@JobFK_2 IS NULL OR [JobFK] <= @JobFK_2) AND (@ServiceProvider_1 IS NULL OR [ServiceProvider] >= @ServiceProvider_1) AND (@ServiceProvider_2 IS NULL OR [ServiceProvider] <= @ServiceProvider_2) AND (@ServiceTypeFK_1 IS NULL OR [ServiceTypeFK] >= @ServiceTypeFK_1) AND (@ServiceTypeFK_2 IS NULL OR [ServiceTypeFK] <= @ServiceTypeFK_2) AND (@TeamSize_1 IS NULL OR [TeamSize] >= @TeamSize_1) AND (@TeamSize_2 IS NULL OR [TeamSize] <= @TeamSize_2) AND (@TurnOver_1 IS NULL OR [TurnOver] >= @TurnOver_1) AND (@TurnOver_2 IS NULL OR [TurnOver] <= @TurnOver_2) AND (@BillingRate_1 IS NULL OR [BillingRate] >= @BillingRate_1) AND (@BillingRate_2 IS NULL OR [BillingRate] <= @BillingRate_2) AND (@BillingFrequencyFK_1 IS NULL OR [BillingFrequencyFK] >= @BillingFrequencyFK_1) AND (@BillingFrequencyFK_2 IS NULL OR [BillingFrequencyFK] <= @BillingFrequencyFK_2) AND (@Amount_1 IS NULL OR [Amount] >= @Amount_1) AND (@Amount_2 IS NULL OR [Amount] <= @Amount_2) AND (@CurrencyFK_1 IS NULL OR [CurrencyFK] >= @CurrencyFK_1) AND (@CurrencyFK_2 IS NULL OR [CurrencyFK] <= @CurrencyFK_2) AND (@TransDate_1 IS NULL OR [TransDate] >= @TransDate_1) AND (@TransDate_2 IS NULL OR [TransDate] <= @TransDate_2) AND (@Reference_1 IS NULL OR [Reference] >= @Reference_1) AND (@Notes_1 IS NULL OR [Notes] >= @Notes_1) AND (@CostAllocation_1 IS NULL OR [CostAllocation] >= @CostAllocation_1) AND (@CostAllocation_2 IS NULL OR [CostAllocation] <= @CostAllocation_2) AND (@ItemCount_1 IS NULL OR [ItemCount] >= @ItemCount_1) AND (@ItemCount_2 IS NULL OR [ItemCount] <= @ItemCount_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
 -- PayItemSchedule: Search
@@ -56157,12 +56271,17 @@ AS
     SELECT * FROM dbo.MembershipNoncorporate ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
--- InspectionTeamStaff: Search
-CREATE PROCEDURE dbo.[sp_Model_InspectionTeamStaff] @Action nvarchar(4000) = NULL, @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @InspectionFK_1 int = NULL, @InspectionFK_2 int = NULL, @EmployeeFK_1 int = NULL, @EmployeeFK_2 int = NULL, @DateStarted_1 datetime = NULL, @DateStarted_2 datetime = NULL, @DateEnded_1 datetime = NULL, @DateEnded_2 datetime = NULL, @IsTeamLeader_1 bit = NULL
+-- InspectionTeamStaff: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
+CREATE PROCEDURE dbo.[sp_Model_InspectionTeamStaff] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @pageNo int = NULL, @pageSize int = NULL, @CurrentEntryID int = NULL, @Action nvarchar(4000) = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @InspectionFK_1 int = NULL, @InspectionFK_2 int = NULL, @EmployeeFK_1 int = NULL, @EmployeeFK_2 int = NULL, @DateStarted_1 datetime = NULL, @DateStarted_2 datetime = NULL, @DateEnded_1 datetime = NULL, @DateEnded_2 datetime = NULL, @IsTeamLeader_1 bit = NULL
 AS
-    DECLARE @Take int = 25
-    DECLARE @Skip int = 0
-    SELECT * FROM dbo.InspectionTeamStaff WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@InspectionFK_1 IS NULL OR [InspectionFK] >= @InspectionFK_1) AND (@InspectionFK_2 IS NULL OR [InspectionFK] <= @InspectionFK_2) AND (@EmployeeFK_1 IS NULL OR [EmployeeFK] >= @EmployeeFK_1) AND (@EmployeeFK_2 IS NULL OR [EmployeeFK] <= @EmployeeFK_2) AND (@DateStarted_1 IS NULL OR [DateStarted] >= @DateStarted_1) AND (@DateStarted_2 IS NULL OR [DateStarted] <= @DateStarted_2) AND (@DateEnded_1 IS NULL OR [DateEnded] >= @DateEnded_1) AND (@DateEnded_2 IS NULL OR [DateEnded] <= @DateEnded_2) AND (@IsTeamLeader_1 IS NULL OR [IsTeamLeader] >= @IsTeamLeader_1) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    IF @CurrentEntryID IS NOT NULL
+        SELECT * FROM dbo.InspectionTeamStaff WHERE EntryID = @CurrentEntryID
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @pageSize > 0 THEN @pageSize ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @pageNo > 1 THEN (@pageNo - 1) * @Take ELSE 0 END
+        SELECT * FROM dbo.InspectionTeamStaff WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@InspectionFK_1 IS NULL OR [InspectionFK] >= @InspectionFK_1) AND (@InspectionFK_2 IS NULL OR [InspectionFK] <= @InspectionFK_2) AND (@EmployeeFK_1 IS NULL OR [EmployeeFK] >= @EmployeeFK_1) AND (@EmployeeFK_2 IS NULL OR [EmployeeFK] <= @EmployeeFK_2) AND (@DateStarted_1 IS NULL OR [DateStarted] >= @DateStarted_1) AND (@DateStarted_2 IS NULL OR [DateStarted] <= @DateStarted_2) AND (@DateEnded_1 IS NULL OR [DateEnded] >= @DateEnded_1) AND (@DateEnded_2 IS NULL OR [DateEnded] <= @DateEnded_2) AND (@IsTeamLeader_1 IS NULL OR [IsTeamLeader] >= @IsTeamLeader_1) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
 GO
 
 -- WsNqrResponseTrans: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
@@ -56628,6 +56747,19 @@ AS
     END
 GO
 
+-- PatientCareType: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
+CREATE PROCEDURE dbo.[sp_SPPATR060_BL] @user_id int = NULL, @session_id nvarchar(100) = NULL, @MasterName nvarchar(4000) = NULL, @WhereCond nvarchar(4000) = NULL, @pageNo int = NULL, @pageSize int = NULL, @ID1 int = NULL, @ID2 int = NULL, @ID3 int = NULL, @ID4 int = NULL
+AS
+    IF COALESCE(@ID1, @ID2, @ID3, @ID4) IS NOT NULL
+        SELECT * FROM dbo.tbPatientCareType WHERE EntryID = COALESCE(@ID1, @ID2, @ID3, @ID4)
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @pageSize > 0 THEN @pageSize ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @pageNo > 1 THEN (@pageNo - 1) * @Take ELSE 0 END
+        SELECT * FROM dbo.tbPatientCareType ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
 -- NoncorporateLocationAttachmentType: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
 CREATE PROCEDURE dbo.[sp_spsNoncorporateLocationAttachmentType_SysData] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @p5 int = NULL, @PageSize int = NULL, @EntryID int = NULL, @EntryIDEnd nvarchar(4000) = NULL, @NoncorporateLocationAttachmentTypeName nvarchar(4000) = NULL, @IsRequired bit = NULL
 AS
@@ -56865,12 +56997,17 @@ AS
     END
 GO
 
--- TaxNoticeDelivery: Search
-CREATE PROCEDURE dbo.[sp_TaxNoticeDelivery] @LoggedInEntryFK int = NULL, @SessionID nvarchar(100) = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @TaxNoticeFK_1 int = NULL, @TaxNoticeFK_2 int = NULL, @DateDelivered_1 datetime = NULL, @DateDelivered_2 datetime = NULL, @DeliveredBy_1 int = NULL, @DeliveredBy_2 int = NULL, @ReceivedBy_1 int = NULL, @ReceivedBy_2 int = NULL
+-- TaxNoticeDelivery: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
+CREATE PROCEDURE dbo.[sp_TaxNoticeDelivery] @UserID int = NULL, @UserSessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @RowFirst int = NULL, @RowLast int = NULL, @RowPrevious int = NULL, @RowNext int = NULL, @LoggedInEntryFK int = NULL, @SessionID nvarchar(100) = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @TaxNoticeFK_1 int = NULL, @TaxNoticeFK_2 int = NULL, @DateDelivered_1 datetime = NULL, @DateDelivered_2 datetime = NULL, @DeliveredBy_1 int = NULL, @DeliveredBy_2 int = NULL, @ReceivedBy_1 int = NULL, @ReceivedBy_2 int = NULL
 AS
-    DECLARE @Take int = 25
-    DECLARE @Skip int = 0
-    SELECT * FROM dbo.usr_Core_TaxNoticeDelivery WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@TaxNoticeFK_1 IS NULL OR [TaxNoticeFK] >= @TaxNoticeFK_1) AND (@TaxNoticeFK_2 IS NULL OR [TaxNoticeFK] <= @TaxNoticeFK_2) AND (@DateDelivered_1 IS NULL OR [DateDelivered] >= @DateDelivered_1) AND (@DateDelivered_2 IS NULL OR [DateDelivered] <= @DateDelivered_2) AND (@DeliveredBy_1 IS NULL OR [DeliveredBy] >= @DeliveredBy_1) AND (@DeliveredBy_2 IS NULL OR [DeliveredBy] <= @DeliveredBy_2) AND (@ReceivedBy_1 IS NULL OR [ReceivedBy] >= @ReceivedBy_1) AND (@ReceivedBy_2 IS NULL OR [ReceivedBy] <= @ReceivedBy_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    IF COALESCE(@RowFirst, @RowLast, @RowPrevious, @RowNext) IS NOT NULL
+        SELECT * FROM dbo.usr_Core_TaxNoticeDelivery WHERE EntryID = COALESCE(@RowFirst, @RowLast, @RowPrevious, @RowNext)
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
+        SELECT * FROM dbo.usr_Core_TaxNoticeDelivery WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@TaxNoticeFK_1 IS NULL OR [TaxNoticeFK] >= @TaxNoticeFK_1) AND (@TaxNoticeFK_2 IS NULL OR [TaxNoticeFK] <= @TaxNoticeFK_2) AND (@DateDelivered_1 IS NULL OR [DateDelivered] >= @DateDelivered_1) AND (@DateDelivered_2 IS NULL OR [DateDelivered] <= @DateDelivered_2) AND (@DeliveredBy_1 IS NULL OR [DeliveredBy] >= @DeliveredBy_1) AND (@DeliveredBy_2 IS NULL OR [DeliveredBy] <= @DeliveredBy_2) AND (@ReceivedBy_1 IS NULL OR [ReceivedBy] >= @ReceivedBy_1) AND (@ReceivedBy_2 IS NULL OR [ReceivedBy] <= @ReceivedBy_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
 GO
 
 -- TaxPaymentTrendAnnual: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
@@ -57328,7 +57465,7 @@ AS
 GO
 
 -- WsRmtFirsPmtIn: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
-CREATE PROCEDURE dbo.[sp_WsRmtFirsPmtIn_SYS_Data_S] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @p3 nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL
+CREATE PROCEDURE dbo.[sp_WsRmtFirsPmtIn_SYS_Data_S] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL
 AS
     DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
     DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
@@ -57562,9 +57699,9 @@ AS
 GO
 
 -- ContactUs: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
-CREATE PROCEDURE dbo.[spApiContactUs] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @p3 nvarchar(4000) = NULL, @Search nvarchar(4000) = NULL, @p5 nvarchar(4000) = NULL, @PageNo int = NULL, @p7 nvarchar(4000) = NULL, @p8 nvarchar(4000) = NULL
+CREATE PROCEDURE dbo.[spApiContactUs] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @p3 nvarchar(4000) = NULL, @Search nvarchar(4000) = NULL, @p5 nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @p8 nvarchar(4000) = NULL
 AS
-    DECLARE @Take int = 25
+    DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
     DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
     SELECT * FROM dbo.ContactUs ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
@@ -57990,7 +58127,7 @@ AS
 GO
 
 -- ComplianceReported: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
-CREATE PROCEDURE dbo.[spComplianceReported_X] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @p3 nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL
+CREATE PROCEDURE dbo.[spComplianceReported_X] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL
 AS
     DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
     DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
@@ -58557,6 +58694,14 @@ AS
     SELECT * FROM dbo.tbFormqDutyPayment ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
+-- FrequencyPerHour: ALL; page
+CREATE PROCEDURE dbo.[spFrequencyPerHour] @EntryUserID int = NULL, @SysSessionID nvarchar(100) = NULL, @sFilter nvarchar(4000) = NULL, @pageNo int = NULL, @pageSize int = NULL
+AS
+    DECLARE @Take int = CASE WHEN @pageSize > 0 THEN @pageSize ELSE 25 END
+    DECLARE @Skip int = CASE WHEN @pageNo > 1 THEN (@pageNo - 1) * @Take ELSE 0 END
+    SELECT * FROM dbo.FrequencyPerHour ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
 -- FrequencyPerMonth: ALL; RowFirst; RowLast; RowNext; RowPrevious
 CREATE PROCEDURE dbo.[spFrequencyPerMonth] @paramIndex nvarchar(4000) = NULL, @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @SelectedId int = NULL
 AS
@@ -59119,11 +59264,16 @@ AS
 GO
 
 -- Medical: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
-CREATE PROCEDURE dbo.[spMedical] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @ALL_SEARCH nvarchar(4000) = NULL, @ALL_PAGE_NUMBER int = NULL, @ALL_PAGE_SIZE nvarchar(4000) = NULL, @CURRENT_ID nvarchar(4000) = NULL
+CREATE PROCEDURE dbo.[spMedical] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @ALL_SEARCH nvarchar(4000) = NULL, @ALL_PAGE_NUMBER int = NULL, @ALL_PAGE_SIZE int = NULL, @CURRENT_ID int = NULL
 AS
-    DECLARE @Take int = 25
-    DECLARE @Skip int = CASE WHEN @ALL_PAGE_NUMBER > 1 THEN (@ALL_PAGE_NUMBER - 1) * @Take ELSE 0 END
-    SELECT * FROM dbo.Medical ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    IF @CURRENT_ID IS NOT NULL
+        SELECT * FROM dbo.Medical WHERE EntryID = @CURRENT_ID
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @ALL_PAGE_SIZE > 0 THEN @ALL_PAGE_SIZE ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @ALL_PAGE_NUMBER > 1 THEN (@ALL_PAGE_NUMBER - 1) * @Take ELSE 0 END
+        SELECT * FROM dbo.Medical ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
 GO
 
 -- MeetingAttachment: Search
@@ -59295,6 +59445,19 @@ AS
     DECLARE @Take int = 25
     DECLARE @Skip int = 0
     SELECT * FROM dbo.v_EmployeePromotions WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@EmployeeFK_1 IS NULL OR [EmployeeFK] >= @EmployeeFK_1) AND (@EmployeeFK_2 IS NULL OR [EmployeeFK] <= @EmployeeFK_2) AND (@FromGLFK_1 IS NULL OR [FromGLFK] >= @FromGLFK_1) AND (@FromGLFK_2 IS NULL OR [FromGLFK] <= @FromGLFK_2) AND (@ToGLFK_1 IS NULL OR [ToGLFK] >= @ToGLFK_1) AND (@ToGLFK_2 IS NULL OR [ToGLFK] <= @ToGLFK_2) AND (@EffectiveDate_1 IS NULL OR [EffectiveDate] >= @EffectiveDate_1) AND (@EffectiveDate_2 IS NULL OR [EffectiveDate] <= @EffectiveDate_2) AND (@Notes_1 IS NULL OR [Notes] >= @Notes_1) AND (@FromRankFK_1 IS NULL OR [FromRankFK] >= @FromRankFK_1) AND (@FromRankFK_2 IS NULL OR [FromRankFK] <= @FromRankFK_2) AND (@ToRankFK_1 IS NULL OR [ToRankFK] >= @ToRankFK_1) AND (@ToRankFK_2 IS NULL OR [ToRankFK] <= @ToRankFK_2) AND (@ReviewedBy_1 IS NULL OR [ReviewedBy] >= @ReviewedBy_1) AND (@ReviewedBy_2 IS NULL OR [ReviewedBy] <= @ReviewedBy_2) AND (@ReviewedOn_1 IS NULL OR [ReviewedOn] >= @ReviewedOn_1) AND (@ReviewedOn_2 IS NULL OR [ReviewedOn] <= @ReviewedOn_2) AND (@ApprovedBy_1 IS NULL OR [ApprovedBy] >= @ApprovedBy_1) AND (@ApprovedBy_2 IS NULL OR [ApprovedBy] <= @ApprovedBy_2) AND (@ApprovedOn_1 IS NULL OR [ApprovedOn] >= @ApprovedOn_1) AND (@ApprovedOn_2 IS NULL OR [ApprovedOn] <= @ApprovedOn_2) AND (@ChangesCount_1 IS NULL OR [ChangesCount] >= @ChangesCount_1) AND (@ChangesCount_2 IS NULL OR [ChangesCount] <= @ChangesCount_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
+-- PatientAccommodation: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
+CREATE PROCEDURE dbo.[spPatientAccommodation_X] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @RowFirst int = NULL, @RowLast int = NULL, @RowPrevious int = NULL, @RowNext int = NULL
+AS
+    IF COALESCE(@RowFirst, @RowLast, @RowPrevious, @RowNext) IS NOT NULL
+        SELECT * FROM dbo.PatientAccommodation WHERE EntryID = COALESCE(@RowFirst, @RowLast, @RowPrevious, @RowNext)
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
+        SELECT * FROM dbo.PatientAccommodation ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
 GO
 
 -- PatientHospitality: ALL; RowFirst; RowLast; RowNext; RowPrevious
@@ -59652,7 +59815,7 @@ AS
 GO
 
 -- TalviniaWaiver: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
-CREATE PROCEDURE dbo.[sprocSysData] @p1 nvarchar(4000) = NULL, @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @p4 nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @p7 nvarchar(4000) = NULL
+CREATE PROCEDURE dbo.[sprocSysData] @p1 nvarchar(4000) = NULL, @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @p7 nvarchar(4000) = NULL
 AS
     DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
     DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
@@ -59867,11 +60030,16 @@ AS
 GO
 
 -- SchoolAccreditation: by id
-CREATE PROCEDURE dbo.[spSchoolAccreditationByKey913] 
+CREATE PROCEDURE dbo.[spSchoolAccreditationByKey] @EntryID int = NULL
 AS
-    DECLARE @Take int = 25
-    DECLARE @Skip int = 0
-    SELECT * FROM dbo.tbSchoolAccreditation ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    IF @EntryID IS NOT NULL
+        SELECT * FROM dbo.tbSchoolAccreditation WHERE EntryID = @EntryID
+    ELSE
+    BEGIN
+        DECLARE @Take int = 25
+        DECLARE @Skip int = 0
+        SELECT * FROM dbo.tbSchoolAccreditation ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
 GO
 
 -- SchoolClass: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
@@ -60027,6 +60195,14 @@ AS
     SELECT * FROM dbo.BillDeliveryAttachment WHERE (@Filename IS NULL OR [Filename] LIKE '%' + @Filename + '%') AND (@MimeType IS NULL OR [MimeType] LIKE '%' + @MimeType + '%') AND (@Notes IS NULL OR [Notes] LIKE '%' + @Notes + '%') ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
+-- ShopAttendant: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
+CREATE PROCEDURE dbo.[spSET_tbShopAttendantEXT] @id nvarchar(4000) = NULL, @user int = NULL, @session nvarchar(100) = NULL, @search nvarchar(4000) = NULL, @pageNo int = NULL, @pageSize int = NULL
+AS
+    DECLARE @Take int = CASE WHEN @pageSize > 0 THEN @pageSize ELSE 25 END
+    DECLARE @Skip int = CASE WHEN @pageNo > 1 THEN (@pageNo - 1) * @Take ELSE 0 END
+    SELECT * FROM dbo.tbShopAttendant ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
 -- SharesForfeitureType: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
 CREATE PROCEDURE dbo.[spSharesForfeitureTypeGet] @pUserEntryID int = NULL, @pSessionID nvarchar(100) = NULL, @pGetPostSearch nvarchar(4000) = NULL, @pPageNo int = NULL, @pPageSize int = NULL, @pID int = NULL, @pLast int = NULL, @pPrevious int = NULL, @pNext int = NULL, @pEntryID_1 nvarchar(4000) = NULL, @pEntryID_2 nvarchar(4000) = NULL, @pSharesForfeitureTypeName_1 nvarchar(4000) = NULL
 AS
@@ -60158,6 +60334,19 @@ AS
         DECLARE @Take int = CASE WHEN @pPageSize > 0 THEN @pPageSize ELSE 25 END
         DECLARE @Skip int = CASE WHEN @pPageNo > 1 THEN (@pPageNo - 1) * @Take ELSE 0 END
         SELECT * FROM dbo.BailRequestAttachmentTypes ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
+-- AddressBookCustomer: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
+CREATE PROCEDURE dbo.[spSys_Data_UI] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @p3 nvarchar(4000) = NULL, @filterWhere nvarchar(4000) = NULL, @pageNo int = NULL, @pageSize int = NULL, @utid_row_first int = NULL, @utid_row_last int = NULL, @utid_row_previous int = NULL, @utid_row_next int = NULL
+AS
+    IF COALESCE(@utid_row_first, @utid_row_last, @utid_row_previous, @utid_row_next) IS NOT NULL
+        SELECT * FROM dbo.identities WHERE EntryID = COALESCE(@utid_row_first, @utid_row_last, @utid_row_previous, @utid_row_next)
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @pageSize > 0 THEN @pageSize ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @pageNo > 1 THEN (@pageNo - 1) * @Take ELSE 0 END
+        SELECT * FROM dbo.identities ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
     END
 GO
 
@@ -60373,13 +60562,13 @@ AS
 GO
 
 -- ProbateAssetsBankAccountsDistribution: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
-CREATE PROCEDURE dbo.[spSysDataProbateAssetsBankAccountsDistribution] @p1 int = NULL, @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @PageNo int = NULL, @Search nvarchar(4000) = NULL, @PageSize nvarchar(4000) = NULL, @CurrID int = NULL
+CREATE PROCEDURE dbo.[spSysDataProbateAssetsBankAccountsDistribution] @p1 int = NULL, @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @PageNo int = NULL, @Search nvarchar(4000) = NULL, @PageSize int = NULL, @CurrID int = NULL
 AS
     IF @CurrID IS NOT NULL
         SELECT * FROM dbo.probateassetsbankaccountsdistribution WHERE EntryID = @CurrID
     ELSE
     BEGIN
-        DECLARE @Take int = 25
+        DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
         DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
         SELECT * FROM dbo.probateassetsbankaccountsdistribution ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
     END
@@ -60476,6 +60665,19 @@ AS
         DECLARE @Take int = CASE WHEN @pageSize > 0 THEN @pageSize ELSE 25 END
         DECLARE @Skip int = CASE WHEN @pageNo > 1 THEN (@pageNo - 1) * @Take ELSE 0 END
         SELECT * FROM dbo.t_WsNqrAPI ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
+-- VehicleRoadWorthiness: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
+CREATE PROCEDURE dbo.[spSysGridRow_VehicleRoadWorthiness] @SearchValue int = NULL, @SessionID nvarchar(100) = NULL, @FilteringCondition nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @Id int = NULL, @LastId int = NULL, @PrevId int = NULL, @NextId int = NULL
+AS
+    IF COALESCE(@Id, @LastId, @PrevId, @NextId) IS NOT NULL
+        SELECT * FROM dbo.VehicleRoadWorthiness WHERE EntryID = COALESCE(@Id, @LastId, @PrevId, @NextId)
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
+        SELECT * FROM dbo.VehicleRoadWorthiness ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
     END
 GO
 
@@ -60810,6 +61012,19 @@ AS
     BEGIN
         DECLARE @Take int = 25
         DECLARE @Skip int = 0
+        SELECT * FROM dbo.vehicleallocation ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
+-- VehicleAllocation: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
+CREATE PROCEDURE dbo.[spVehicleAllocation_Ajax] @UserFK int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @SelectedEntryID int = NULL
+AS
+    IF @SelectedEntryID IS NOT NULL
+        SELECT * FROM dbo.vehicleallocation WHERE EntryID = @SelectedEntryID
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
         SELECT * FROM dbo.vehicleallocation ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
     END
 GO
@@ -61644,16 +61859,11 @@ AS
 GO
 
 -- StudentExitMode: by id
-CREATE PROCEDURE dbo.[studentexitmode_load] @EntryID int = NULL
+CREATE PROCEDURE dbo.[studentexitmode_load] @p1 int = NULL
 AS
-    IF @EntryID IS NOT NULL
-        SELECT * FROM dbo.tbStudentExitMode WHERE EntryID = @EntryID
-    ELSE
-    BEGIN
-        DECLARE @Take int = 25
-        DECLARE @Skip int = 0
-        SELECT * FROM dbo.tbStudentExitMode ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
-    END
+    DECLARE @Take int = 25
+    DECLARE @Skip int = 0
+    SELECT * FROM dbo.tbStudentExitMode ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
 -- StudentRegistration: Search
@@ -61699,14 +61909,6 @@ AS
     DECLARE @Take int = 25
     DECLARE @Skip int = 0
     SELECT * FROM dbo.tbWsAccessAccountBalance WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@WsAccessAuthorizationTokenFK_1 IS NULL OR [WsAccessAuthorizationTokenFK] >= @WsAccessAuthorizationTokenFK_1) AND (@WsAccessAuthorizationTokenFK_2 IS NULL OR [WsAccessAuthorizationTokenFK] <= @WsAccessAuthorizationTokenFK_2) AND (@BatchId_1 IS NULL OR [BatchId] >= @BatchId_1) AND (@CustomerBankAccountFK_1 IS NULL OR [CustomerBankAccountFK] >= @CustomerBankAccountFK_1) AND (@CustomerBankAccountFK_2 IS NULL OR [CustomerBankAccountFK] <= @CustomerBankAccountFK_2) AND (@RequestDate_1 IS NULL OR [RequestDate] >= @RequestDate_1) AND (@RequestDate_2 IS NULL OR [RequestDate] <= @RequestDate_2) AND (@ResponseDate_1 IS NULL OR [ResponseDate] >= @ResponseDate_1) AND (@ResponseDate_2 IS NULL OR [ResponseDate] <= @ResponseDate_2) AND (@Ccy_1 IS NULL OR [Ccy] >= @Ccy_1) AND (@AccountNumber_1 IS NULL OR [AccountNumber] >= @AccountNumber_1) AND (@BankSortcode_1 IS NULL OR [BankSortcode] >= @BankSortcode_1) AND (@DrAvailBal_1 IS NULL OR [DrAvailBal] >= @DrAvailBal_1) AND (@DrAvailBal_2 IS NULL OR [DrAvailBal] <= @DrAvailBal_2) AND (@CrAvailBal_1 IS NULL OR [CrAvailBal] >= @CrAvailBal_1) AND (@CrAvailBal_2 IS NULL OR [CrAvailBal] <= @CrAvailBal_2) AND (@TraceID_1 IS NULL OR [TraceID] >= @TraceID_1) AND (@TraceID_2 IS NULL OR [TraceID] <= @TraceID_2) AND (@Hash_1 IS NULL OR [Hash] >= @Hash_1) AND (@SessionId_1 IS NULL OR [SessionId] >= @SessionId_1) AND (@SessionId_2 IS NULL OR [SessionId] <= @SessionId_2) AND (@ResponseCode_1 IS NULL OR [ResponseCode] >= @ResponseCode_1) AND (@ResponseMsg_1 IS NULL OR [ResponseMsg] >= @ResponseMsg_1) AND (@ResponseDesc_1 IS NULL OR [ResponseDesc] >= @ResponseDesc_1) AND (@DrBookBal_1 IS NULL OR [DrBookBal] >= @DrBookBal_1) AND (@DrBookBal_2 IS NULL OR [DrBookBal] <= @DrBookBal_2) AND (@CrBookBal_1 IS NULL OR [CrBookBal] >= @CrBookBal_1) AND (@CrBookBal_2 IS NULL OR [CrBookBal] <= @CrBookBal_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
-GO
-
--- Corporate: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
-CREATE PROCEDURE dbo.[sweep] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL
-AS
-    DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
-    DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
-    SELECT * FROM dbo.Corporate ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
 -- DrivingLicense: ALL; RowFirst; RowLast; RowNext; RowPrevious
@@ -61886,11 +62088,16 @@ AS
 GO
 
 -- CacCapitalAllotmentForfeiture: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; by id
-CREATE PROCEDURE [sys].[ValnerexSP_SysData] @p1 nvarchar(4000) = NULL, @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @p4 nvarchar(4000) = NULL, @p5 nvarchar(4000) = NULL, @PageNo int = NULL, @p7 nvarchar(4000) = NULL, @p8 nvarchar(4000) = NULL, @p9 nvarchar(4000) = NULL, @EntryID int = NULL, @WebSecurityKey nvarchar(4000) = NULL, @DateSharesForfeited_2 datetime = NULL, @QuantityForfeited_1 int = NULL, @QuantityForfeited_2 int = NULL, @SharesForfeitureTypeFK_1 int = NULL, @SharesForfeitureTypeFK_2 int = NULL
+CREATE PROCEDURE [sys].[ValnerexSP_SysData] @p1 nvarchar(4000) = NULL, @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @p4 nvarchar(4000) = NULL, @p5 nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @p8 nvarchar(4000) = NULL, @p9 int = NULL, @EntryID int = NULL, @WebSecurityKey nvarchar(4000) = NULL, @DateSharesForfeited_2 datetime = NULL, @QuantityForfeited_1 int = NULL, @QuantityForfeited_2 int = NULL, @SharesForfeitureTypeFK_1 int = NULL, @SharesForfeitureTypeFK_2 int = NULL
 AS
-    DECLARE @Take int = 25
-    DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
-    SELECT * FROM dbo.CacCapitalAllotmentForfeiture WHERE (@DateSharesForfeited_2 IS NULL OR [DateSharesForfeited] <= @DateSharesForfeited_2) AND (@QuantityForfeited_1 IS NULL OR [QuantityForfeited] >= @QuantityForfeited_1) AND (@QuantityForfeited_2 IS NULL OR [QuantityForfeited] <= @QuantityForfeited_2) AND (@SharesForfeitureTypeFK_1 IS NULL OR [SharesForfeitureTypeFK] >= @SharesForfeitureTypeFK_1) AND (@SharesForfeitureTypeFK_2 IS NULL OR [SharesForfeitureTypeFK] <= @SharesForfeitureTypeFK_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    IF @p9 IS NOT NULL
+        SELECT * FROM dbo.CacCapitalAllotmentForfeiture WHERE EntryID = @p9
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
+        SELECT * FROM dbo.CacCapitalAllotmentForfeiture WHERE (@DateSharesForfeited_2 IS NULL OR [DateSharesForfeited] <= @DateSharesForfeited_2) AND (@QuantityForfeited_1 IS NULL OR [QuantityForfeited] >= @QuantityForfeited_1) AND (@QuantityForfeited_2 IS NULL OR [QuantityForfeited] <= @QuantityForfeited_2) AND (@SharesForfeitureTypeFK_1 IS NULL OR [SharesForfeitureTypeFK] >= @SharesForfeitureTypeFK_1) AND (@SharesForfeitureTypeFK_2 IS NULL OR [SharesForfeitureTypeFK] <= @SharesForfeitureTypeFK_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
 GO
 
 -- AddressGroup: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
@@ -62021,6 +62228,14 @@ AS
     END
 GO
 
+-- SchoolYearCurricula: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
+CREATE PROCEDURE dbo.[sys_dml_SQLSearch] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL
+AS
+    DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
+    DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
+    SELECT * FROM dbo.tbSchoolYearCurricula ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
 -- DrivingLicenseAppnProcessing: Search
 CREATE PROCEDURE dbo.[sys_field_data_table_drivinglicenseappn_processing] @EntryUser int = NULL, @SessionID nvarchar(4000) = NULL
 AS
@@ -62109,9 +62324,9 @@ AS
 GO
 
 -- HealthInsuranceHospital: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
-CREATE PROCEDURE dbo.[Sys_Select] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @p3 nvarchar(4000) = NULL, @p4 nvarchar(4000) = NULL, @PageNo int = NULL, @p6 nvarchar(4000) = NULL
+CREATE PROCEDURE dbo.[Sys_Select] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @p3 nvarchar(4000) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL
 AS
-    DECLARE @Take int = 25
+    DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
     DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
     SELECT * FROM dbo.HealthInsuranceHospital ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
@@ -63342,9 +63557,9 @@ AS
 GO
 
 -- LeaveScheduleAttachment: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
-CREATE PROCEDURE dbo.[sysDataUI] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @p3 nvarchar(4000) = NULL, @PageNo int = NULL, @p5 nvarchar(4000) = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @LeaveScheduleFK_1 int = NULL, @LeaveScheduleFK_2 int = NULL, @Filename_1 nvarchar(4000) = NULL, @FileSize_1 int = NULL, @FileSize_2 int = NULL, @MimeType_1 nvarchar(4000) = NULL, @Notes_1 nvarchar(4000) = NULL, @AttachmentType_1 int = NULL, @AttachmentType_2 int = NULL
+CREATE PROCEDURE dbo.[sysDataUI] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @LeaveScheduleFK_1 int = NULL, @LeaveScheduleFK_2 int = NULL, @Filename_1 nvarchar(4000) = NULL, @FileSize_1 int = NULL, @FileSize_2 int = NULL, @MimeType_1 nvarchar(4000) = NULL, @Notes_1 nvarchar(4000) = NULL, @AttachmentType_1 int = NULL, @AttachmentType_2 int = NULL
 AS
-    DECLARE @Take int = 25
+    DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
     DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
     SELECT * FROM dbo.LeaveScheduleAttachment WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@LeaveScheduleFK_1 IS NULL OR [LeaveScheduleFK] >= @LeaveScheduleFK_1) AND (@LeaveScheduleFK_2 IS NULL OR [LeaveScheduleFK] <= @LeaveScheduleFK_2) AND (@Filename_1 IS NULL OR [Filename] >= @Filename_1) AND (@FileSize_1 IS NULL OR [FileSize] >= @FileSize_1) AND (@FileSize_2 IS NULL OR [FileSize] <= @FileSize_2) AND (@MimeType_1 IS NULL OR [MimeType] >= @MimeType_1) AND (@Notes_1 IS NULL OR [Notes] >= @Notes_1) AND (@AttachmentType_1 IS NULL OR [AttachmentType] >= @AttachmentType_1) AND (@AttachmentType_2 IS NULL OR [AttachmentType] <= @AttachmentType_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
@@ -63402,6 +63617,19 @@ AS
     DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
     DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
     SELECT * FROM dbo.tbPaymentMethod ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
+-- PlotAttachment: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
+CREATE PROCEDURE dbo.[sysQueryLibrary] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @CurrentEntryID int = NULL, @EntryID1 nvarchar(4000) = NULL, @EntryID2 nvarchar(4000) = NULL, @PlotFK1 nvarchar(4000) = NULL, @PlotFK2 nvarchar(4000) = NULL, @Filename1 nvarchar(4000) = NULL, @FileSize1 nvarchar(4000) = NULL, @FileSize2 nvarchar(4000) = NULL, @MimeType1 nvarchar(4000) = NULL, @Notes1 nvarchar(4000) = NULL, @AttachmentType1 nvarchar(4000) = NULL, @AttachmentType2 nvarchar(4000) = NULL
+AS
+    IF @CurrentEntryID IS NOT NULL
+        SELECT * FROM dbo.PlotAttachment WHERE EntryID = @CurrentEntryID
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
+        SELECT * FROM dbo.PlotAttachment ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
 GO
 
 -- SchoolFeesYear: Search
@@ -63719,16 +63947,11 @@ AS
 GO
 
 -- TaxPaymentTrendMonthly: by id
-CREATE PROCEDURE dbo.[TaxPaymentTrendMonthly_SelectByID] @EntryID int = NULL
+CREATE PROCEDURE dbo.[TaxPaymentTrendMonthly_SelectByID] @p1 int = NULL
 AS
-    IF @EntryID IS NOT NULL
-        SELECT * FROM dbo.TaxPaymentTrendMonthly WHERE EntryID = @EntryID
-    ELSE
-    BEGIN
-        DECLARE @Take int = 25
-        DECLARE @Skip int = 0
-        SELECT * FROM dbo.TaxPaymentTrendMonthly ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
-    END
+    DECLARE @Take int = 25
+    DECLARE @Skip int = 0
+    SELECT * FROM dbo.TaxPaymentTrendMonthly ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
 -- TaxTransPayeeNuban: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
@@ -64457,7 +64680,7 @@ AS
 GO
 
 -- TalviniaApplicationProcessingAction: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
-CREATE PROCEDURE dbo.[UpdateSysData] @p1 nvarchar(4000) = NULL, @Page int = NULL, @PageSize int = NULL, @First int = NULL, @Last int = NULL, @Prev int = NULL, @Next int = NULL
+CREATE PROCEDURE dbo.[UpdateSysData] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @Page int = NULL, @PageSize int = NULL, @First int = NULL, @Last int = NULL, @Prev int = NULL, @Next int = NULL
 AS
     IF COALESCE(@First, @Last, @Prev, @Next) IS NOT NULL
         SELECT * FROM dbo.TalviniaApplicationProcessingAction WHERE EntryID = COALESCE(@First, @Last, @Prev, @Next)
@@ -65048,6 +65271,19 @@ AS
     END
 GO
 
+-- Invoice: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
+CREATE PROCEDURE dbo.[uspInvoiceSysData] @UserID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @offset int = NULL, @limit int = NULL, @RowFirst int = NULL, @RowLast int = NULL, @RowPrevious int = NULL, @RowNext int = NULL
+AS
+    IF COALESCE(@RowFirst, @RowLast, @RowPrevious, @RowNext) IS NOT NULL
+        SELECT * FROM dbo.tbInvoice WHERE EntryID = COALESCE(@RowFirst, @RowLast, @RowPrevious, @RowNext)
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @limit > 0 THEN @limit ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @offset > 1 THEN (@offset - 1) * @Take ELSE 0 END
+        SELECT * FROM dbo.tbInvoice ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
 -- NotifyEmail: Search
 CREATE PROCEDURE dbo.[uspNotifyEmail_Search] @UserCode int = NULL, @SessionID nvarchar(100) = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @SenderFK_1 int = NULL, @SenderFK_2 int = NULL, @ReceiverFK_1 int = NULL, @ReceiverFK_2 int = NULL, @DateSent_1 datetime = NULL, @DateSent_2 datetime = NULL, @NextSendDate_1 datetime = NULL, @NextSendDate_2 datetime = NULL
 AS
@@ -65371,16 +65607,11 @@ AS
 GO
 
 -- VehicleRoadWorthinessAttachment: by id
-CREATE PROCEDURE dbo.[VehicleRoadWorthinessAttachment_Get] @EntryID int = NULL
+CREATE PROCEDURE dbo.[VehicleRoadWorthinessAttachment_Get] @EntryID nvarchar(4000) = NULL
 AS
-    IF @EntryID IS NOT NULL
-        SELECT * FROM dbo.VehicleRoadWorthinessAttachment WHERE EntryID = @EntryID
-    ELSE
-    BEGIN
-        DECLARE @Take int = 25
-        DECLARE @Skip int = 0
-        SELECT * FROM dbo.VehicleRoadWorthinessAttachment ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
-    END
+    DECLARE @Take int = 25
+    DECLARE @Skip int = 0
+    SELECT * FROM dbo.VehicleRoadWorthinessAttachment ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
 -- VehicleTest: Search
@@ -65507,6 +65738,19 @@ AS
     SELECT * FROM dbo.MwViolationType WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@ViolationTypeName_1 IS NULL OR [ViolationTypeName] >= @ViolationTypeName_1) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
+-- VisitorFeedback: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
+CREATE PROCEDURE dbo.[VisitorFeedback_X] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @pageNo int = NULL, @pageSize int = NULL, @RowFirst int = NULL, @RowLast int = NULL, @RowPrevious int = NULL, @RowNext int = NULL
+AS
+    IF COALESCE(@RowFirst, @RowLast, @RowPrevious, @RowNext) IS NOT NULL
+        SELECT * FROM dbo.tbVisitorFeedback WHERE EntryID = COALESCE(@RowFirst, @RowLast, @RowPrevious, @RowNext)
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @pageSize > 0 THEN @pageSize ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @pageNo > 1 THEN (@pageNo - 1) * @Take ELSE 0 END
+        SELECT * FROM dbo.tbVisitorFeedback ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
 -- Chat: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
 CREATE PROCEDURE dbo.[vwChat] @UserFK int = NULL, @SessionFK nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @pageNo int = NULL, @pageSize int = NULL, @EntryID int = NULL, @LastEntryID int = NULL, @PreviousEntryID int = NULL, @NextEntryID int = NULL
 AS
@@ -65571,22 +65815,17 @@ AS
 GO
 
 -- WasteWaterCriteria: by id
-CREATE PROCEDURE dbo.[WasteWaterCriteria_GET] @Id int = NULL
+CREATE PROCEDURE dbo.[WasteWaterCriteria_GET] @Id nvarchar(4000) = NULL
 AS
-    IF @Id IS NOT NULL
-        SELECT * FROM dbo.EX_EstimateRaw3000NetTWW WHERE EntryID = @Id
-    ELSE
-    BEGIN
-        DECLARE @Take int = 25
-        DECLARE @Skip int = 0
-        SELECT * FROM dbo.EX_EstimateRaw3000NetTWW ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
-    END
+    DECLARE @Take int = 25
+    DECLARE @Skip int = 0
+    SELECT * FROM dbo.EX_EstimateRaw3000NetTWW ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
 -- BankReconcilingItemsAttachment: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
-CREATE PROCEDURE dbo.[wBankReconcilingItemsAttachment] @p1 nvarchar(4000) = NULL, @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @p4 nvarchar(4000) = NULL, @PageNo int = NULL, @p6 nvarchar(4000) = NULL
+CREATE PROCEDURE dbo.[wBankReconcilingItemsAttachment] @p1 nvarchar(4000) = NULL, @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL
 AS
-    DECLARE @Take int = 25
+    DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
     DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
     SELECT * FROM dbo.BankReconcilingItemsAttachment ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
@@ -65777,7 +66016,7 @@ AS
 GO
 
 -- WsZbGetStatement: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
-CREATE PROCEDURE dbo.[WebGetStatement] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @p3 nvarchar(4000) = NULL, @p4 nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @intUserFK int = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @WsZbApiFK_1 int = NULL, @WsZbApiFK_2 int = NULL, @BatchId_1 nvarchar(4000) = NULL, @AccountNumber_1 nvarchar(4000) = NULL, @CustomerID_1 nvarchar(4000) = NULL, @Username_1 nvarchar(4000) = NULL, @Password_1 nvarchar(4000) = NULL, @fromTransactionDate_1 datetime = NULL, @fromTransactionDate_2 datetime = NULL, @toTransactionDate_1 datetime = NULL, @toTransactionDate_2 datetime = NULL, @RequestDate_1 datetime = NULL, @RequestDate_2 datetime = NULL, @ResponseCode_1 nvarchar(4000) = NULL, @ResponseDesc_1 nvarchar(4000) = NULL, @CustomerBankAccountFK_1 int = NULL, @CustomerBankAccountFK_2 int = NULL, @DateConfirmed_1 datetime = NULL, @DateConfirmed_2 datetime = NULL, @CustomerMandateFK_1 int = NULL, @CustomerMandateFK_2 int = NULL, @IppFundingAccountFK_1 int = NULL, @IppFundingAccountFK_2 int = NULL
+CREATE PROCEDURE dbo.[WebGetStatement] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @p4 nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @intUserFK int = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @WsZbApiFK_1 int = NULL, @WsZbApiFK_2 int = NULL, @BatchId_1 nvarchar(4000) = NULL, @AccountNumber_1 nvarchar(4000) = NULL, @CustomerID_1 nvarchar(4000) = NULL, @Username_1 nvarchar(4000) = NULL, @Password_1 nvarchar(4000) = NULL, @fromTransactionDate_1 datetime = NULL, @fromTransactionDate_2 datetime = NULL, @toTransactionDate_1 datetime = NULL, @toTransactionDate_2 datetime = NULL, @RequestDate_1 datetime = NULL, @RequestDate_2 datetime = NULL, @ResponseCode_1 nvarchar(4000) = NULL, @ResponseDesc_1 nvarchar(4000) = NULL, @CustomerBankAccountFK_1 int = NULL, @CustomerBankAccountFK_2 int = NULL, @DateConfirmed_1 datetime = NULL, @DateConfirmed_2 datetime = NULL, @CustomerMandateFK_1 int = NULL, @CustomerMandateFK_2 int = NULL, @IppFundingAccountFK_1 int = NULL, @IppFundingAccountFK_2 int = NULL
 AS
     DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
     DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
@@ -66493,6 +66732,14 @@ AS
     SELECT * FROM dbo.tbWsHeritageAccountStmt ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
+-- WsHeritageAccountStmt: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
+CREATE PROCEDURE [z].[sp_Datadbmd158] @p1 nvarchar(4000) = NULL, @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @search nvarchar(4000) = NULL, @pageIndex int = NULL, @pageSize int = NULL
+AS
+    DECLARE @Take int = CASE WHEN @pageSize > 0 THEN @pageSize ELSE 25 END
+    DECLARE @Skip int = CASE WHEN @pageIndex > 1 THEN (@pageIndex - 1) * @Take ELSE 0 END
+    SELECT * FROM dbo.tbWsHeritageAccountStmt ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
 CREATE SCHEMA [z_]
 GO
 
@@ -66591,12 +66838,17 @@ AS
     END
 GO
 
--- TrafficViolation: Search
-CREATE PROCEDURE dbo.[zSPSysTrafficViolation] @Skip nvarchar(4000) = NULL, @Take nvarchar(4000) = NULL, @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @VehicleFK_1 int = NULL, @VehicleFK_2 int = NULL, @DriverFK_1 int = NULL, @DriverFK_2 int = NULL, @VehicleOwnerFK_1 int = NULL, @VehicleOwnerFK_2 int = NULL, @ViolationTypeFK_1 int = NULL, @ViolationTypeFK_2 int = NULL, @ViolationDate_1 datetime = NULL, @ViolationDate_2 datetime = NULL, @BookedBy_1 int = NULL, @BookedBy_2 int = NULL, @ReportedBy_1 int = NULL, @ReportedBy_2 int = NULL, @BillDetailsFK_1 int = NULL, @BillDetailsFK_2 int = NULL, @VehicleImageFK_1 int = NULL, @VehicleImageFK_2 int = NULL
+-- TrafficViolation: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
+CREATE PROCEDURE dbo.[zSPSysTrafficViolation] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @RetAttachmentCount nvarchar(4000) = NULL, @RetSelect int = NULL, @PageNo int = NULL, @PageSize int = NULL, @RowID int = NULL, @RowLast int = NULL, @RowPrevious int = NULL, @RowNext int = NULL, @Skip nvarchar(4000) = NULL, @Take nvarchar(4000) = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @VehicleFK_1 int = NULL, @VehicleFK_2 int = NULL, @DriverFK_1 int = NULL, @DriverFK_2 int = NULL, @VehicleOwnerFK_1 int = NULL, @VehicleOwnerFK_2 int = NULL, @ViolationTypeFK_1 int = NULL, @ViolationTypeFK_2 int = NULL, @ViolationDate_1 datetime = NULL, @ViolationDate_2 datetime = NULL, @BookedBy_1 int = NULL, @BookedBy_2 int = NULL, @ReportedBy_1 int = NULL, @ReportedBy_2 int = NULL, @BillDetailsFK_1 int = NULL, @BillDetailsFK_2 int = NULL, @VehicleImageFK_1 int = NULL, @VehicleImageFK_2 int = NULL
 AS
-    DECLARE @Take int = 25
-    DECLARE @Skip int = 0
-    SELECT * FROM dbo.tbTrafficViolation WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@VehicleFK_1 IS NULL OR [VehicleFK] >= @VehicleFK_1) AND (@VehicleFK_2 IS NULL OR [VehicleFK] <= @VehicleFK_2) AND (@DriverFK_1 IS NULL OR [DriverFK] >= @DriverFK_1) AND (@DriverFK_2 IS NULL OR [DriverFK] <= @DriverFK_2) AND (@VehicleOwnerFK_1 IS NULL OR [VehicleOwnerFK] >= @VehicleOwnerFK_1) AND (@VehicleOwnerFK_2 IS NULL OR [VehicleOwnerFK] <= @VehicleOwnerFK_2) AND (@ViolationTypeFK_1 IS NULL OR [ViolationTypeFK] >= @ViolationTypeFK_1) AND (@ViolationTypeFK_2 IS NULL OR [ViolationTypeFK] <= @ViolationTypeFK_2) AND (@ViolationDate_1 IS NULL OR [ViolationDate] >= @ViolationDate_1) AND (@ViolationDate_2 IS NULL OR [ViolationDate] <= @ViolationDate_2) AND (@BookedBy_1 IS NULL OR [BookedBy] >= @BookedBy_1) AND (@BookedBy_2 IS NULL OR [BookedBy] <= @BookedBy_2) AND (@ReportedBy_1 IS NULL OR [ReportedBy] >= @ReportedBy_1) AND (@ReportedBy_2 IS NULL OR [ReportedBy] <= @ReportedBy_2) AND (@BillDetailsFK_1 IS NULL OR [BillDetailsFK] >= @BillDetailsFK_1) AND (@BillDetailsFK_2 IS NULL OR [BillDetailsFK] <= @BillDetailsFK_2) AND (@VehicleImageFK_1 IS NULL OR [VehicleImageFK] >= @VehicleImageFK_1) AND (@VehicleImageFK_2 IS NULL OR [VehicleImageFK] <= @VehicleImageFK_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    IF COALESCE(@RowID, @RowLast, @RowPrevious, @RowNext) IS NOT NULL
+        SELECT * FROM dbo.tbTrafficViolation WHERE EntryID = COALESCE(@RowID, @RowLast, @RowPrevious, @RowNext)
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @RetSelect > 1 THEN (@RetSelect - 1) * @Take ELSE 0 END
+        SELECT * FROM dbo.tbTrafficViolation WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@VehicleFK_1 IS NULL OR [VehicleFK] >= @VehicleFK_1) AND (@VehicleFK_2 IS NULL OR [VehicleFK] <= @VehicleFK_2) AND (@DriverFK_1 IS NULL OR [DriverFK] >= @DriverFK_1) AND (@DriverFK_2 IS NULL OR [DriverFK] <= @DriverFK_2) AND (@VehicleOwnerFK_1 IS NULL OR [VehicleOwnerFK] >= @VehicleOwnerFK_1) AND (@VehicleOwnerFK_2 IS NULL OR [VehicleOwnerFK] <= @VehicleOwnerFK_2) AND (@ViolationTypeFK_1 IS NULL OR [ViolationTypeFK] >= @ViolationTypeFK_1) AND (@ViolationTypeFK_2 IS NULL OR [ViolationTypeFK] <= @ViolationTypeFK_2) AND (@ViolationDate_1 IS NULL OR [ViolationDate] >= @ViolationDate_1) AND (@ViolationDate_2 IS NULL OR [ViolationDate] <= @ViolationDate_2) AND (@BookedBy_1 IS NULL OR [BookedBy] >= @BookedBy_1) AND (@BookedBy_2 IS NULL OR [BookedBy] <= @BookedBy_2) AND (@ReportedBy_1 IS NULL OR [ReportedBy] >= @ReportedBy_1) AND (@ReportedBy_2 IS NULL OR [ReportedBy] <= @ReportedBy_2) AND (@BillDetailsFK_1 IS NULL OR [BillDetailsFK] >= @BillDetailsFK_1) AND (@BillDetailsFK_2 IS NULL OR [BillDetailsFK] <= @BillDetailsFK_2) AND (@VehicleImageFK_1 IS NULL OR [VehicleImageFK] >= @VehicleImageFK_1) AND (@VehicleImageFK_2 IS NULL OR [VehicleImageFK] <= @VehicleImageFK_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
 GO
 
 -- BillingServiceAttachmentType: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
