@@ -1,4 +1,5 @@
 using System.Data.Entity;
+using System.Linq;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
@@ -51,9 +52,11 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// The entities' navigation properties have no setter, so EF maps none of them: a [ForeignKey] on a key column names
         /// none. Their [Timestamp] marks a number (SysRowVersion, which the CRUD writes check themselves), not a rowversion.
+        /// Their key is EntryID, where they don't say so with [Key].
         /// </summary>
         protected override void OnModelCreating(DbModelBuilder modelBuilder)
         {
+            modelBuilder.Properties().Where(p => p.Name == "EntryID").Configure(p => p.IsKey());
             modelBuilder.Conventions.Remove<System.Data.Entity.ModelConfiguration.Conventions.ForeignKeyPrimitivePropertyAttributeConvention>();
             modelBuilder.Conventions.Remove<System.Data.Entity.ModelConfiguration.Conventions.TimestampAttributeConvention>();
         }
