@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
             fieldVals += ", " + val;
             mainSQL += ", UpdatedOn";
             sqlFields += ", UpdatedOn = " + val;
-            val = "False";
+            val = "0";
             fieldVals += ", " + val;
             mainSQL += ", IsDeleted";
             sqlFields += ", IsDeleted = " + val;

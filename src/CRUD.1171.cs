@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
             opOperation += ", postUpdatedOn";
             strUpdate += ", " + colpfx + "UpdatedOn = " + val;
 
-            val = false.ToString(CultureInfo.InvariantCulture);
+            val = "0";
             param += ", " + val;
             opOperation += ", postIsDeleted";
             strUpdate += ", " + colpfx + "IsDeleted = " + val;

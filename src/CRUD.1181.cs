@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
             sqlCols += ", Active";
             sqlSets += ", Active = " + EntryIDString;
 
-            EntryIDString = "True";
+            EntryIDString = "1";
             sqlVals += ", " + EntryIDString;
             sqlCols += ", SysRowVersion";
             sqlSets += ", SysRowVersion = " + EntryIDString;

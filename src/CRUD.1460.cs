@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models
 			columns += ", UpdatedOn";
 			values += ", " + value;
 			sets += ", [UpdatedOn]=" + value;
-			value = false.ToString(CultureInfo.InvariantCulture);
+			value = "0";
 			columns += ", IsDeleted";
 			values += ", " + value;
 			sets += ", [IsDeleted]=" + value;

@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
             Columns = Columns + ", UpdatedOn";
             sUpdate = sUpdate + ", UpdatedOn = " + sData;
 
-            sData = "False";
+            sData = "0";
             Dats = Dats + ", " + sData;
             Columns = Columns + ", IsDeleted";
             sUpdate = sUpdate + ", IsDeleted = " + sData;

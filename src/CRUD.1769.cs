@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
             Columns += ", [UpdatedOn]";
             Sets = Sets + ", [UpdatedOn] = " + Value;
 
-            Value = "False";
+            Value = "0";
             Values = Values + ", " + Value;
             Columns += ", [IsDeleted]";
             Sets = Sets + ", [IsDeleted] = " + Value;

@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
             Cols += ",UpdatedOn";
             Rslt += ",UpdatedOn=" + Pfx;
 
-            Pfx = "" + (false).ToString();
+            Pfx = "0";
             Vals += "," + Pfx;
             Cols += ",IsDeleted";
             Rslt += ",IsDeleted=" + Pfx;

@@ -160,7 +160,7 @@ namespace ErpWeb.Services.Models
             VALUES      +=    ", " + my_UpdatedOn;
             COLUMNS     +=    ", UpdatedOn";
             INSTRUCTION +=    ", UpdatedOn = " + my_UpdatedOn;
-            my_IsDeleted     = "False";
+            my_IsDeleted     = "0";
             VALUES      +=    ", " + my_IsDeleted;
             COLUMNS     +=    ", IsDeleted";
             INSTRUCTION +=    ", IsDeleted = " + my_IsDeleted;

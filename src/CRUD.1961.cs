@@ -43,7 +43,7 @@ namespace ErpWeb.Services.Models
             d += ", "+v;l += ", UpdatedOn = "+v;
             c += ", UpdatedOn";
 
-            v = "False";
+            v = "0";
             d += ", "+v;l += ", IsDeleted = "+v;
             c += ", IsDeleted";
 

@@ -193,7 +193,7 @@ namespace ErpWeb.Services.Models
             ColumnsSQL += ", UpdatedOn";
             SetSQL += ", UpdatedOn=" + tempValue;
 
-            tempValue = MyCode.Utils.TrueString;
+            tempValue = "1";
             ValuesSQL += ", " + tempValue;
             ColumnsSQL += ", SysLog";
             SetSQL += ", SysLog=" + tempValue;

@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
             iColumns += ", UpdatedOn";
             uColumns = uColumns + " , UpdatedOn=" + value;
 
-            value = "False";
+            value = "0";
             vColumns = vColumns + ", " + value;
             iColumns += ", IsDeleted";
             uColumns = uColumns + " , IsDeleted=" + value;

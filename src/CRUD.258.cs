@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
             strFields = strFields + ",[UpdatedOn] ";
             strUpdate = strUpdate + ",[UpdatedOn] = " + valorNuevo;
 
-            valorNuevo = "False";
+            valorNuevo = "0";
             strValues = strValues + "," + valorNuevo;
             strFields = strFields + ",[IsDeleted] ";
             strUpdate = strUpdate + ",[IsDeleted] = " + valorNuevo;

@@ -149,7 +149,7 @@ namespace ErpWeb.Services.Models
             inserts = inserts + ", " + temp;
             columns = columns + ", IsDeleted";
             values = values + ", IsDeleted = " + temp;
-            temp = "True";
+            temp = "1";
             inserts = inserts + ", " + temp;
             columns = columns + ", SysUpdatedOn";
             values = values + ", SysUpdatedOn = " + temp;

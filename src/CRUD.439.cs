@@ -168,7 +168,7 @@ namespace ErpWeb.Services.Models
             ColumnsValueToBack = ColumnsValueToBack + ", " + val;
 
             ColumnsName += ", [Deleted]";
-            val = "False";
+            val = "0";
             ColumnsValue = ColumnsValue + ", [Deleted] = " + val;
             ColumnsValueToBack = ColumnsValueToBack + ", " + val;
 

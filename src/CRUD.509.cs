@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
             s += @",UpdatedOn:" + F;
 
 
-            F = "False";
+            F = "0";
             V += "," + F;
             C += @",IsDeleted";
             s += @",IsDeleted:" + F;

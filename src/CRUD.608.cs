@@ -153,7 +153,7 @@ namespace ErpWeb.Services.Models
             Values += @", " + tn;
             Columns += @", UpdatedOn";
             Updates += @", UpdatedOn=" + tn;
-            tn = "False";
+            tn = "0";
             Values += @", " + tn;
             Columns += @", IsDeleted";
             Updates += @", IsDeleted=" + tn;

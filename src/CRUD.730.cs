@@ -203,12 +203,12 @@ namespace ErpWeb.Services.Models
             Column += ", [CreatedOn]";
             UpdateSet = UpdateSet + ", [CreatedOn]=" + CurrentValue;
 
-            CurrentValue = "False";
+            CurrentValue = "0";
             Values = Values + ", " + CurrentValue;
             Column += ", [IsDeleted]";
             UpdateSet = UpdateSet + ", [IsDeleted]=" + CurrentValue;
 
-            CurrentValue = "False";
+            CurrentValue = "0";
             Values = Values + ", " + CurrentValue;
             Column += ", [UpsyncStatus]";
             UpdateSet = UpdateSet + ", [UpsyncStatus]=" + CurrentValue;

@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models
             Values = Values + ", " + BSDFK;
             Columns += ", [UpdatedOn]";
             UpdateSQL = UpdateSQL + ", UpdatedOn=" + BSDFK;
-            BSDFK = "False";
+            BSDFK = "0";
             Values = Values + ", " + BSDFK;
             Columns += ", [IsDeleted]";
             UpdateSQL = UpdateSQL + ", IsDeleted=" + BSDFK;

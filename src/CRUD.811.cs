@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models
             values = values + " , " + value;
             columns = columns + " , UpdatedOn";
             updates = updates + " , UpdatedOn = " + value;
-            value = "False";
+            value = "0";
             values = values + " , " + value;
             columns = columns + " , IsDeleted";
             updates = updates + " , IsDeleted = " + value;

@@ -52,11 +52,11 @@ namespace ErpWeb.Services.Models
 			fnames += ", " + fValue; fields += ", CreatedBy"; fvalues += ", CreatedBy = " + fValue;
 			fValue = Utils.valNull(Utils.ToDateString(x.CreatedOn));
 			fnames += ", " + fValue; fields += ", CreatedOn"; fvalues += ", CreatedOn = " + fValue;
-			fValue = "False";
+			fValue = "0";
 			fnames += ", " + fValue; fields += ", IsDeleted"; fvalues += ", IsDeleted = " + fValue;
-			fValue = "False";
+			fValue = "0";
 			fnames += ", " + fValue; fields += ", Active"; fvalues += ", Active = " + fValue;
-			fValue = "True";
+			fValue = "1";
 			fnames += ", " + fValue; fields += ", IsDefault"; fvalues += ", IsDefault = " + fValue;
 			
 

@@ -909,6 +909,7 @@ public sealed class Engine : IDisposable
     {
         int i = 1; string rcVar = null;
         if (t.Count > 3 && t[1].Kind == K.Var && t[2].Is("=")) { rcVar = t[1].Text; i = 3; }
+        if (i >= t.Count) throw new StandInException(102, $"Incorrect syntax near '{t[^1].Text}'.");
         if (t[i].Is("("))
         {
             int c = SqlRewriter.Close(t, i);

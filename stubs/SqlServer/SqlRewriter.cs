@@ -307,6 +307,10 @@ public static class SqlRewriter
     public static List<Tok> Rewrite(List<Tok> src, Func<Tok, bool> isText)
     {
         var t = new List<Tok>(src);
+        // T-SQL has no TRUE/FALSE: a bare one is a column name to SQL Server, where SQLite takes it as 1/0
+        for (int i = 0; i < t.Count; i++)
+            if ((t[i].Is("TRUE") || t[i].Is("FALSE")) && !(i > 0 && t[i - 1].Is(".")) && !(i + 1 < t.Count && (t[i + 1].Is(".") || t[i + 1].Is("("))))
+                throw new StandInException(207, $"Invalid column name '{t[i].Text}'.");
         // table hints WITH (NOLOCK) and (NOLOCK)
         for (int i = 0; i < t.Count; i++)
         {
@@ -406,6 +410,7 @@ public static class SqlRewriter
             if (end + 1 < t.Count && t[end + 1].Is("FETCH"))
             {
                 int k = end + 3; int st = k; while (k < t.Count && !(t[k].Is("ROWS") || t[k].Is("ROW"))) k++;
+                if (k >= t.Count) throw new StandInException(102, "Incorrect syntax near the end of the batch.");
                 lim = t.GetRange(st, k - st); end = k + 1;
             }
             t.RemoveRange(i, end - i + 1);
