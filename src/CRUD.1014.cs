@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
             strFieldList += ", IsDeleted";
             strUpdateList = strUpdateList + ", IsDeleted = " + strIsDeletedFormatted;
             // Execute the command
-            SqlDataReader objSqlDataReader = await I("CourseAssignmentSubmittedAttachment", strFieldList.Substring(2), strValues.Substring(2), strUpdateList.Substring(2), strCriteria.Substring(5));
+            SqlDataReader objSqlDataReader = await I("tbCourseAssignmentSubmittedAttachment", strFieldList.Substring(2), strValues.Substring(2), strUpdateList.Substring(2), strCriteria.Substring(5));
 
             return DTO.CourseAssignmentSubmittedAttachment(objSqlDataReader);
         }
@@ -184,7 +184,7 @@ namespace ErpWeb.Services.Models
                 return null;
             }
             // Execute the command
-            SqlDataReader objSqlDataReader = await K("CourseAssignmentSubmittedAttachment", strValues.Substring(2), strCriteria.Substring(5));
+            SqlDataReader objSqlDataReader = await K("tbCourseAssignmentSubmittedAttachment", strValues.Substring(2), strCriteria.Substring(5));
             return DTO.CourseAssignmentSubmittedAttachment(objSqlDataReader);
         }
 
@@ -208,7 +208,7 @@ namespace ErpWeb.Services.Models
             }
             strQuery = strQuery + " AND EntryID = " + strEntryIDFormatted;
             //Perform the delete operation
-            intResult = await M("CourseAssignmentSubmittedAttachment", strQuery.Substring(5));
+            intResult = await M("tbCourseAssignmentSubmittedAttachment", strQuery.Substring(5));
             return intResult;
 
         }

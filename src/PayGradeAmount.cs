@@ -115,27 +115,27 @@ namespace ErpWeb.Services.Models
     {
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
-			return "EXEC "+ SysDataSP +" '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'"+ MyCode.Utils.valNull(search) + ", @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC "+ SysDataSP +" '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', " + MyCode.Utils.valNull(search) + ", @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		public static string RowFirst(int id, string search = "")
 		{
-			return "EXEC "+ SysDataSP +" '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" + MyCode.Utils.valNull(search) + ", @FirstEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC "+ SysDataSP +" '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', " + MyCode.Utils.valNull(search) + ", @FirstEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		public static string RowLast(int id, string search = "")
 		{
-			return "EXEC "+ SysDataSP +" '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" + MyCode.Utils.valNull(search) + ", @PageNo=999999, @PageSize=1, @OrderBy='EntryID', @OrderByDirection='DESC', @EntryID_2=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC "+ SysDataSP +" '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', " + MyCode.Utils.valNull(search) + ", @PageNo=999999, @PageSize=1, @OrderBy='EntryID', @OrderByDirection='DESC', @EntryID_2=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		public static string RowPrevious(int id, string search = "")
 		{
-			return "EXEC "+ SysDataSP +" '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" + MyCode.Utils.valNull(search) + ", @PageNo=1, @PageSize=1, @OrderBy='EntryID', @OrderByDirection='DESC', @EntryID_2=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC "+ SysDataSP +" '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', " + MyCode.Utils.valNull(search) + ", @PageNo=1, @PageSize=1, @OrderBy='EntryID', @OrderByDirection='DESC', @EntryID_2=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		public static string RowNext(int id, string search = "")
 		{
-			return "EXEC "+ SysDataSP +" '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" + MyCode.Utils.valNull(search) + ", @PageNo=1, @PageSize=1, @OrderBy='EntryID', @OrderByDirection='ASC', @EntryID_1=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC "+ SysDataSP +" '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', " + MyCode.Utils.valNull(search) + ", @PageNo=1, @PageSize=1, @OrderBy='EntryID', @OrderByDirection='ASC', @EntryID_1=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
     }
 }
