@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
             return "sp_MoreOne " + ProcedureLiteral(SysDataSP) + 
-                " " + GetSessionValue(Sessions.UserEntryID, "0") +
+                ", " + GetSessionValue(Sessions.UserEntryID, "0") +
                 "," + GetSessionValue(Sessions.SessionID, "0") +
                 "," + valNull(search) +
                 "," + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +
@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
         }
         public static string RowFirst(int id, string search = "") {
             return "sp_MoreOne " + ProcedureLiteral(SysDataSP) + 
-                " " + GetSessionValue(Sessions.UserEntryID, "0") +
+                ", " + GetSessionValue(Sessions.UserEntryID, "0") +
                 "," + GetSessionValue(Sessions.SessionID, "0") +
                 "," + valNull(search) +
                 "," + id.ToString(System.Globalization.CultureInfo.InvariantCulture) +
@@ -167,7 +167,7 @@ namespace ErpWeb.Services.Models
         }
         public static string RowLast(int id, string search = "") {
             return "sp_MoreOne " + ProcedureLiteral(SysDataSP) + 
-                " " + GetSessionValue(Sessions.UserEntryID, "0") +
+                ", " + GetSessionValue(Sessions.UserEntryID, "0") +
                 "," + GetSessionValue(Sessions.SessionID, "0") +
                 "," + valNull(search) +
                 "," + id.ToString(System.Globalization.CultureInfo.InvariantCulture) +
@@ -175,7 +175,7 @@ namespace ErpWeb.Services.Models
         }
         public static string RowPrevious(int id, string search = "") {
             return "sp_MoreOne " + ProcedureLiteral(SysDataSP) + 
-                " " + GetSessionValue(Sessions.UserEntryID, "0") +
+                ", " + GetSessionValue(Sessions.UserEntryID, "0") +
                 "," + GetSessionValue(Sessions.SessionID, "0") +
                 "," + valNull(search) +
                 "," + id.ToString(System.Globalization.CultureInfo.InvariantCulture) +
@@ -183,7 +183,7 @@ namespace ErpWeb.Services.Models
         }
         public static string RowNext(int id, string search = "") {
             return "sp_MoreOne " + ProcedureLiteral(SysDataSP) + 
-                " " + GetSessionValue(Sessions.UserEntryID, "0") +
+                ", " + GetSessionValue(Sessions.UserEntryID, "0") +
                 "," + GetSessionValue(Sessions.SessionID, "0") +
                 "," + valNull(search) +
                 "," + id.ToString(System.Globalization.CultureInfo.InvariantCulture) +
