@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
             if (cIsDeleted != lIsDeleted) sql1 = sql1 + ", IsDeleted = " + cIsDeleted;
 
             if (sql1 == "") { return null; }
-            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.K("CaseParty", sql1.Substring(2), sql2.Substring(5).Replace(" AND EntryID IS NULL", " AND EntryID IS NULL"));
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.K("CaseParty", sql1.Substring(2), sql2.Substring(2).Replace(" AND EntryID IS NULL", " AND EntryID IS NULL"));
             List<CaseParty> dto = DTO.CaseParty(dr);
             return dto;
         }
@@ -167,7 +167,7 @@ namespace ErpWeb.Services.Models
             }
 
             sql2 = sql2 + ", EntryID = " + EntryID;
-            int i = await ErpWeb.Services.MyCode.Utils.M("CaseParty", sql2.Substring(5).Replace(" AND EntryID IS NULL", " AND EntryID IS NULL"));
+            int i = await ErpWeb.Services.MyCode.Utils.M("CaseParty", sql2.Substring(2).Replace(" AND EntryID IS NULL", " AND EntryID IS NULL"));
             return i;
         }
         #endregion

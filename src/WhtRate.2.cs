@@ -161,11 +161,13 @@ namespace ErpWeb.Services.Models
             return this.ToStringUrlParameters().Replace("?", "").Replace("=", "").Replace("&", "");
         }
         private static string _SysDataSP = "[1290/1009]";
+        #if REPEAT // built in WhtRate.cs
         public static string SysDataSP
         {
             private get { return _SysDataSP; }
             set { _SysDataSP = value; }
         }
+        #endif
         #if REPEAT // built in WhtRate.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {

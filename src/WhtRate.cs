@@ -127,13 +127,11 @@ namespace ErpWeb.Services.Models
 		
 		static string spName = "sp_EntryWhtRate";
 
-		#if REPEAT // built in WhtRate.2.cs
 		public static string SysDataSP
 		{
 			private get { return spName; }
 			set { spName = value; }
 		}
-		#endif
 
 		public static string ALL(string search = "", int pageNo =1, int pageSize = 25)
 		{
