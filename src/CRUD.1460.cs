@@ -83,11 +83,11 @@ namespace ErpWeb.Services.Models
 			columns += ", UpdatedOn";
 			values += ", " + value;
 			sets += ", [UpdatedOn]=" + value;
-			value = false.ToString(CultureInfo.InvariantCulture);
+			value = "0";
 			columns += ", IsDeleted";
 			values += ", " + value;
 			sets += ", [IsDeleted]=" + value;
-			SqlDataReader reader = await I("NotifyAttachment", columns.Substring(2), values.Substring(2), sets.Substring(2), keys.Substring(5).Replace(",@SetId", ""));
+			SqlDataReader reader = await I("tbNotifyAttachment", columns.Substring(2), values.Substring(2), sets.Substring(2), keys.Substring(5).Replace(",@SetId", ""));
 			return DTO.NotifyAttachment(reader);
 		}
 
@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
 			if (sets == "") return null;
 			else
 			{
-				SqlDataReader reader = await K("NotifyAttachment", sets.Substring(2), keys.Substring(5).Replace(",@SetId", ""));
+				SqlDataReader reader = await K("tbNotifyAttachment", sets.Substring(2), keys.Substring(5).Replace(",@SetId", ""));
 				return DTO.NotifyAttachment(reader);
 			}
 		}
@@ -152,7 +152,7 @@ namespace ErpWeb.Services.Models
 				id = "null";
 			}
 			keys = keys + ",@Id=" + id;
-			int deleted = await M("NotifyAttachment", keys.Substring(5).Replace(",@SetId", ""));
+			int deleted = await M("tbNotifyAttachment", keys.Substring(5).Replace(",@SetId", ""));
 			return deleted;
 		}
 	}
