@@ -26,43 +26,43 @@ namespace ErpWeb.Services.Models
             EventsFareBefore = null;
 
             tmpAfter = ErpWeb.Services.MyCode.Utils.valNull(EventsFare_p.EntryID.ToString(CultureInfo.InvariantCulture), true);
-            txt += "[EntryID]" + Tab + tmpAfter;
+            txt += "[EntryID]" + " = " + tmpAfter;
 
             tmpAfter = ErpWeb.Services.MyCode.Utils.valNull(EventsFare_p.EventsFK.ToString(CultureInfo.InvariantCulture), true);
             tmpBefore = ErpWeb.Services.MyCode.Utils.valNull(EventsFareAfter.EventsFK.ToString(CultureInfo.InvariantCulture), true);
-            if (tmpAfter != tmpBefore) { auditData += "," + "[EventsFK]" + Tab + tmpAfter; }
+            if (tmpAfter != tmpBefore) { auditData += "," + "[EventsFK]" + " = " + tmpAfter; }
 
             tmpAfter = ErpWeb.Services.MyCode.Utils.valNull(EventsFare_p.TicketTypeFK?.ToString(CultureInfo.InvariantCulture), true);
             tmpBefore = ErpWeb.Services.MyCode.Utils.valNull(EventsFareAfter.TicketTypeFK?.ToString(CultureInfo.InvariantCulture), true);
-            if (tmpAfter != tmpBefore) auditData += "," + "[TicketTypeFK]" + Tab + tmpAfter;
+            if (tmpAfter != tmpBefore) auditData += "," + "[TicketTypeFK]" + " = " + tmpAfter;
             tmpAfter = ErpWeb.Services.MyCode.Utils.valNull(EventsFare_p.EventsLocation.ToString(CultureInfo.InvariantCulture), true);
             tmpBefore = ErpWeb.Services.MyCode.Utils.valNull(EventsFareAfter.EventsLocation.ToString(CultureInfo.InvariantCulture), true);
-            if (tmpAfter != tmpBefore) auditData += "," + "[EventsLocation]" + Tab + tmpAfter;
+            if (tmpAfter != tmpBefore) auditData += "," + "[EventsLocation]" + " = " + tmpAfter;
 
 
             tmpAfter = ErpWeb.Services.MyCode.Utils.valNull(EventsFare_p.FareAmount.ToString(CultureInfo.InvariantCulture), true);
             tmpBefore = ErpWeb.Services.MyCode.Utils.valNull(EventsFareAfter.FareAmount.ToString(CultureInfo.InvariantCulture), true);
-            if (tmpAfter != tmpBefore) auditData += "," + "[FareAmount]" + Tab + tmpAfter;
+            if (tmpAfter != tmpBefore) auditData += "," + "[FareAmount]" + " = " + tmpAfter;
 
             tmpAfter = ErpWeb.Services.MyCode.Utils.valNull(EventsFare_p.CurrencyFK.ToString(), true);
             tmpBefore = ErpWeb.Services.MyCode.Utils.valNull(EventsFareAfter.CurrencyFK.ToString(), true);
-            if (tmpAfter != tmpBefore) auditData += "," + "[CurrencyFK]" + Tab + tmpAfter;
+            if (tmpAfter != tmpBefore) auditData += "," + "[CurrencyFK]" + " = " + tmpAfter;
 
             tmpAfter = ErpWeb.Services.MyCode.Utils.valNull(EventsFare_p.UpdatedBy.ToString(), true);
             tmpBefore = ErpWeb.Services.MyCode.Utils.valNull(EventsFareAfter.UpdatedBy.ToString(), true);
-            if (tmpAfter != tmpBefore) auditData += "," + "[UpdatedBy]" + Tab + tmpAfter;
+            if (tmpAfter != tmpBefore) auditData += "," + "[UpdatedBy]" + " = " + tmpAfter;
 
             tmpAfter = ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(EventsFare_p.UpdatedOn));
             tmpBefore = ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(EventsFareAfter.UpdatedOn));
-            if (tmpAfter != tmpBefore) auditData += "," + "[UpdatedOn]" + Tab + tmpAfter;
+            if (tmpAfter != tmpBefore) auditData += "," + "[UpdatedOn]" + " = " + tmpAfter;
 
             tmpAfter = ErpWeb.Services.MyCode.Utils.valNull(EventsFare_p.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             tmpBefore = ErpWeb.Services.MyCode.Utils.valNull(EventsFareAfter.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
-            if (tmpAfter != tmpBefore) auditData += "," + "[IsDeleted]" + Tab + tmpAfter;
+            if (tmpAfter != tmpBefore) auditData += "," + "[IsDeleted]" + " = " + tmpAfter;
 
             if (auditData == "") return null;
 
-            var tmpRet = await ErpWeb.Services.MyCode.Utils.K("EventsFare", auditData.Substring(2), txt.Substring(0).Replace("and", "and "));
+            var tmpRet = await ErpWeb.Services.MyCode.Utils.K("EventsFare", auditData.Substring(1), txt.Substring(0).Replace("and", "and "));
             return DTO.EventsFare(tmpRet);
         }
 
@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
                     txt = "1 = 0"; // Never delete without condition
                 auditData += "" + "and" + "[EntryID]" + " = " + txt;
 
-                int recordChanged = await ErpWeb.Services.MyCode.Utils.M("EventsFare", auditData.Substring(5).Replace("and", "and "));
+                int recordChanged = await ErpWeb.Services.MyCode.Utils.M("EventsFare", auditData.Substring(3).Replace("and", "and "));
                 return recordChanged;
             }
         }
