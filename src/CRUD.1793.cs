@@ -111,12 +111,12 @@ namespace ErpWeb.Services.Models
             Cols += ",UpdatedOn";
             Rslt += ",UpdatedOn=" + Pfx;
 
-            Pfx = "" + (false).ToString();
+            Pfx = "0";
             Vals += "," + Pfx;
             Cols += ",IsDeleted";
             Rslt += ",IsDeleted=" + Pfx;
 
-            var reader = await I("InvestmentReturns", Cols.Substring(1), Vals.Substring(1), Rslt.Substring(1), KeyVals.Substring(0).Replace("'a'", "NULL"));
+            var reader = await I("tbInvestmentType", Cols.Substring(1), Vals.Substring(1), Rslt.Substring(1), KeyVals.Substring(0).Replace("'a'", "NULL"));
             return DTO.InvestmentType(reader);
         }
         #endregion Create
@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
             if (Pfx != Valu) Rslt += ",IsDeleted=" + Pfx;
              
             if (Rslt == "") return null;
-            var reader = await K("InvestmentReturns", Rslt.Substring(1), KeyVals.Substring(0).Replace("'a'", "NULL"));
+            var reader = await K("tbInvestmentType", Rslt.Substring(1), KeyVals.Substring(0).Replace("'a'", "NULL"));
             return DTO.InvestmentType(reader);
         }
         #endregion Update

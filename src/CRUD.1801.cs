@@ -113,13 +113,13 @@ namespace ErpWeb.Services.Models
 
 			value = "null";
 			values = values + ", " + value;
-			columns += ", ModifiedBy";
-			updates = updates + ", ModifiedBy = " + value;
+			columns += ", UpdatedBy";
+			updates = updates + ", UpdatedBy = " + value;
 
 			value = "null";
 			values = values + ", " + value;
-			columns += ", ModifiedOn";
-			updates = updates + ", ModifiedOn = " + value;
+			columns += ", UpdatedOn";
+			updates = updates + ", UpdatedOn = " + value;
 
 			value = "0";
 			values = values + ", " + value;

@@ -303,6 +303,6 @@ namespace ErpWeb.Services.Models
 
 		}
 		#endregion
-		public static string TableName { get; set; }
+		public static string TableName { get; set; } = "tbIdentificationType";
 	} // End Class
 } // End Namespace
