@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
             }
             CondStr = CondStr + " AND EntryID = " + Seq;
 
-            return await Utils.M("PrdTaxAgent", CondStr.Substring(5).Replace("EntryID", "EntryID"));
+            return await Utils.M("TaxAgentCriteria", CondStr.Substring(5).Replace("EntryID", "EntryID"));
         }
 
         private async static Task<TaxAgentCriteria> CheckTaxAgentCriteria(TaxAgentCriteria c)

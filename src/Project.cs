@@ -282,7 +282,7 @@ namespace ErpWeb.Services.Models
          /// <returns>string Sql Filter string of parameter delimited by comma</returns>
          public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return   SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID,"0") +" "+ Utils.GetSessionValue(Sessions.SessionID,"0") +" "+ Utils.valNull(search) +","+ pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +","+ pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return   SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID,"0") +","+ Utils.GetSessionValue(Sessions.SessionID,"0") +","+ Utils.valNull(search) +","+ pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +","+ pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endregion
 
@@ -293,7 +293,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static string RowFirst(int id, string search = "")
         {
-            return   SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID,"0") +" "+ Utils.GetSessionValue(Sessions.SessionID,"0") +" "+ Utils.valNull(search) +","+ id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return   SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID,"0") +","+ Utils.GetSessionValue(Sessions.SessionID,"0") +","+ Utils.valNull(search) +","+ id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endregion
 
@@ -304,7 +304,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static string RowLast(int id, string search = "")
         {
-            return   SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID,"0") +" "+ Utils.GetSessionValue(Sessions.SessionID,"0") +" "+ Utils.valNull(search) +","+ id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return   SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID,"0") +","+ Utils.GetSessionValue(Sessions.SessionID,"0") +","+ Utils.valNull(search) +","+ id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endregion
 
@@ -315,7 +315,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static string RowPrevious(int id, string search = "")
         {
-            return   SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID,"0") +" "+ Utils.GetSessionValue(Sessions.SessionID,"0") +" "+ Utils.valNull(search) +","+ id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return   SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID,"0") +","+ Utils.GetSessionValue(Sessions.SessionID,"0") +","+ Utils.valNull(search) +","+ id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endregion
 
@@ -326,7 +326,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static string RowNext(int id, string search = "")
         {
-            return   SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID,"0") +" "+ Utils.GetSessionValue(Sessions.SessionID,"0") +" "+ Utils.valNull(search) +","+ id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return   SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID,"0") +","+ Utils.GetSessionValue(Sessions.SessionID,"0") +","+ Utils.valNull(search) +","+ id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endregion
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.

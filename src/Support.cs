@@ -216,7 +216,7 @@ namespace ErpWeb.Services.Models
 	
 		private static string SqlTextLiteral(string value)
 		{
-			return (Utils.valNull(value) + "").Replace("'", "''");
+			return (value + "").Replace("'", "''");
 		}
 	
 		#region Instance Fields
