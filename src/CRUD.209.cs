@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ComplianceVisitAttachment>> ComplianceVisitAttachment(int complianceVisitEntryId)
         {
-            SqlDataReader _sqlDataReader = await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [ComplianceVisitAttachment] WHERE [ComplianceVisitAttachment].ComplianceVisitEntryID = " + complianceVisitEntryId.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            SqlDataReader _sqlDataReader = await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [ComplianceVisitAttachment] WHERE [ComplianceVisitAttachment].EntryID = " + complianceVisitEntryId.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.ComplianceVisitAttachment(_sqlDataReader);
         }
 
