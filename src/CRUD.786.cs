@@ -48,7 +48,7 @@ namespace ErpWeb.Services.Models
             if (oldvalue != newvalue) updates = updates + ",IsDeleted=" + newvalue;
 
             if (updates == "") return null;
-            return DTO.EmployeeVerificationAttachmentType(await K("EmployeeVerificationAttachmentType", updates.Substring(1), where.Substring(1).Replace(",", ",")));
+            return DTO.EmployeeVerificationAttachmentType(await K("[Employee].[EmployeeVerificationAttachmentType]", updates.Substring(1), where.Substring(1).Replace(",", ",")));
         }
 
         public static async Task<int> DELETE(EmployeeVerificationAttachmentType ev)
@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
             id = ev.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(id)) id = "0";
             where = where + "," + id;
-            return await M("EmployeeVerificationAttachmentType", where.Substring(1).Replace(",", ","));
+            return await M("[Employee].[EmployeeVerificationAttachmentType]", where.Substring(1).Replace(",", ","));
         }
 
         private static async Task<EmployeeVerificationAttachmentType> CheckBeforeModify(EmployeeVerificationAttachmentType ev)
