@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<GoodsIssuance>> GoodsIssuance(int EntryID)
         {
-            var _SqlDataReader = await V("EXEC GoodsIssuance S " + EntryID.ToString(CultureInfo.InvariantCulture));
+            var _SqlDataReader = await V("EXEC GoodsIssuance S, " + EntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.GoodsIssuance(_SqlDataReader);
         }
 
