@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
 
 
             #region Compare values
-            res = Utils.valNull(setter.EntryID.ToString(CultureInfo.InvariantCulture), true); whereUpdateConcurrency += "EntryID = " + res;
+            res = Utils.valNull(setter.EntryID.ToString(CultureInfo.InvariantCulture), true); whereUpdateConcurrency += " AND EntryID = " + res;
             res = Utils.valNull(setter.BankReconcilingItemsAttachmentTypeName);
             if (res != Utils.valNull(oldData.BankReconcilingItemsAttachmentTypeName)) set += ", BankReconcilingItemsAttachmentTypeName = " + res;
 
@@ -169,7 +169,7 @@ namespace ErpWeb.Services.Models
             whatever = setter.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(whatever))
                 whatever = "null";
-            whereUpdateConcurrency += "EntryID = " + whatever;
+            whereUpdateConcurrency += " AND EntryID = " + whatever;
 
 
             // Return Value

@@ -47,7 +47,7 @@ namespace ErpWeb.Services.Models
 
         public static async System.Threading.Tasks.Task<List<BankReconcilingItemsAttachmentType>> BankReconcilingItemsAttachmentType(int EntryID)
         {
-            SqlDataReader dr = await Utils.V("SELECT * FROM BankReconcilingItemsAttachment where IsDeleted <> 1 AND EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader dr = await Utils.V("SELECT * FROM BankReconcilingItemsAttachmentType where IsDeleted <> 1 AND EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.BankReconcilingItemsAttachmentType(dr);
         }
 
