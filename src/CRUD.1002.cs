@@ -204,7 +204,7 @@ namespace ErpWeb.Services.Models
             }
             BufferForUpdate = BufferForUpdate + ", [EntryID] = " + BufferForCondition;
 
-            int Result = await Utils.M("ClassAssignment.Entry", BufferForUpdate.Substring(5).Replace(", ", ""));
+            int Result = await Utils.M("ClassAssignment.Entry", BufferForUpdate.Substring(2).Replace(", ", ""));
 
             return Result;
         }

@@ -163,7 +163,7 @@ namespace ErpWeb.Services.Models
                 field_sets += ", IsDeleted=" + s;
                 //End of field_params
 
-                SqlDataReader rd = await ErpWeb.Services.MyCode.Utils.I("PlotOwnershipByRelatives", field_params.Substring(2), field_values.Substring(2), field_sets.Substring(2), field_names.Substring(5).Replace(", ", ","));
+                SqlDataReader rd = await ErpWeb.Services.MyCode.Utils.I("tbPlotOwnershipByRelatives", field_params.Substring(2), field_values.Substring(2), field_sets.Substring(2), field_names.Substring(5).Replace(", ", ","));
                 lineas = DTO.PlotOwnershipByRelatives(rd);
 
 
@@ -224,7 +224,7 @@ namespace ErpWeb.Services.Models
                 if (sql_params == "") return null; //No changes in the record.
 
                 //Execute the UPDATE
-                SqlDataReader rd = await ErpWeb.Services.MyCode.Utils.K("PlotOwnershipByRelatives", sql_params.Substring(2), sql.Substring(2).Replace(", ", ","));
+                SqlDataReader rd = await ErpWeb.Services.MyCode.Utils.K("tbPlotOwnershipByRelatives", sql_params.Substring(2), sql.Substring(2).Replace(", ", ","));
                 lineas = DTO.PlotOwnershipByRelatives(rd);
 
 
@@ -254,7 +254,7 @@ namespace ErpWeb.Services.Models
                 if (string.IsNullOrEmpty(id)) id = "NULL";
                 sql = sql + ", EntryID=" + id;
 
-                filas = await ErpWeb.Services.MyCode.Utils.M("PlotOwnershipByRelatives", sql.Substring(2).Replace(", ", ","));
+                filas = await ErpWeb.Services.MyCode.Utils.M("tbPlotOwnershipByRelatives", sql.Substring(2).Replace(", ", ","));
 
 
             }

@@ -127,12 +127,12 @@ namespace ErpWeb.Services.Models
             _Cols = _Cols + ", UpdatedOn";
             _Ids = _Ids + ", UpdatedOn=" + _FirstName;
 
-            _FirstName = "False";
+            _FirstName = "0";
             _Vals = _Vals + ", " + _FirstName;
             _Cols = _Cols + ", IsDeleted";
             _Ids = _Ids + ", IsDeleted=" + _FirstName;
 
-            SqlDataReader reader = await I("NoncorporateDuplicateFirstLastName", _Cols.Substring(2), _Vals.Substring(2), _Ids.Substring(2), _ColVals.Substring(5).Replace("###", ","));
+            SqlDataReader reader = await I("tbNoncorporateDuplicateFirstLastName", _Cols.Substring(2), _Vals.Substring(2), _Ids.Substring(2), _ColVals.Substring(5).Replace("###", ","));
 
             return DTO.NoncorporateDuplicateFirstLastName(reader);
         }
@@ -176,7 +176,7 @@ namespace ErpWeb.Services.Models
 
             if (_messageErpString == "") return null;
 
-            SqlDataReader reader = await K("NoncorporateDuplicateFirstLastName", _messageErpString.Substring(2), _ColVals.Substring(2).Replace("###", ","));
+            SqlDataReader reader = await K("tbNoncorporateDuplicateFirstLastName", _messageErpString.Substring(2), _ColVals.Substring(2).Replace("###", ","));
 
             return DTO.NoncorporateDuplicateFirstLastName(reader);
         }
@@ -201,7 +201,7 @@ namespace ErpWeb.Services.Models
 
             sp = sp + ", EntryID=" + param;
 
-            return await M("NoncorporateDuplicateFirstLastName", sp.Substring(2).Replace("###", ","));
+            return await M("tbNoncorporateDuplicateFirstLastName", sp.Substring(2).Replace("###", ","));
         }
 
     }
