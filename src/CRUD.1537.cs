@@ -57,15 +57,15 @@ namespace ErpWeb.Services.Models
 
             value = @"null";
             sqlvalues += @", " + value;
-            sqlfields += @", [SysUpdatedOn]";
-            AuditLogsData += @", [SysUpdatedOn]=" + value;
+            sqlfields += @", [UpdatedOn]";
+            AuditLogsData += @", [UpdatedOn]=" + value;
 
             value = 0.ToString();
             sqlvalues += @", " + value;
             sqlfields += @", [IsDeleted]";
             AuditLogsData += @", [IsDeleted]=" + value;
 
-            var reader = await ErpWeb.Services.MyCode.Utils.I(@"[pro].[ApplicationTemplates]", sqlfields.Substring(2), sqlvalues.Substring(2), AuditLogsData.Substring(2), sqlUpdate.Substring(5).Replace(@""" ,""", @""","""));
+            var reader = await ErpWeb.Services.MyCode.Utils.I(@"[dbo].[tbApplicationTemplate]", sqlfields.Substring(2), sqlvalues.Substring(2), AuditLogsData.Substring(2), sqlUpdate.Substring(5).Replace(@""" ,""", @""","""));
 
             return DTO.ApplicationTemplate(reader);
         }
