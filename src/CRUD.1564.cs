@@ -181,7 +181,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<BenefitType>> BenefitType(int a)
         {
-            return DTO.BenefitType(await Utils.V(" where dbo.BenefitType.entryid = " + a.ToString(CultureInfo.InvariantCulture)));
+            return DTO.BenefitType(await Utils.V("SELECT * FROM dbo.tbBenefitType where dbo.tbBenefitType.entryid = " + a.ToString(CultureInfo.InvariantCulture)));
         }
 
         public async static Task<List<BenefitType>> BenefitType(string w, int page, int size)

@@ -163,7 +163,7 @@ namespace ErpWeb.Services.Models
                 value = "NULL";
             }
             value2 = value2 + " AND EntryID=" + value;
-            int objReader = await Utils.GetExecAsync("AttachmentsType", value2.Substring(5).Replace(",", " AND "));
+            int objReader = await Utils.M("AttachmentsType", value2.Substring(5).Replace(",", " AND "));
             return objReader;
         }
 

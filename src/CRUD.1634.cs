@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
             _columns = _columns + ", UpdatedBy"; _values = _values + ", " + _paraValue; _assignments = _assignments + ", UpdatedBy = " + _paraValue;
             _paraValue = "NULL";
             _columns = _columns + ", UpdatedOn"; _values = _values + ", " + _paraValue; _assignments = _assignments + ", UpdatedOn = " + _paraValue;
-            _paraValue = "NULL";
+            _paraValue = "0";
             _columns = _columns + ", IsDeleted"; _values = _values + ", " + _paraValue; _assignments = _assignments + ", IsDeleted = " + _paraValue;
             return DTO.ContractParty(await ErpWeb.Services.MyCode.Utils.I("ContractParty", _columns.Substring(2), _values.Substring(2), _assignments.Substring(2), _condition.Substring(5).Replace("AND", "AND")));
         }

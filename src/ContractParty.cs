@@ -184,47 +184,47 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return $@"exec {SysDataSP}.GetAll '      
+            return $@"exec {SysDataSP}.GetAll ''      
                 ,@UserID = '{MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}'
                 ,@SessionID = '{MyCode.Utils.GetSessionValue(Sessions.SessionID)}'
-                ,@Search = '{MyCode.Utils.valNull(search)}'
+                ,@Search = {MyCode.Utils.valNull(search)}
                 ,@pageNo = {pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}
                 ,@pageSize = {pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
 
         public static string RowFirst(int id, string search = "")
         {
-            return $@"exec {SysDataSP}.GetFirst '      
+            return $@"exec {SysDataSP}.GetFirst ''      
                 ,@UserID = '{MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}'
                 ,@SessionID = '{MyCode.Utils.GetSessionValue(Sessions.SessionID)}'
-                ,@Search = '{MyCode.Utils.valNull(search)}'
+                ,@Search = {MyCode.Utils.valNull(search)}
                 ,@id = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
 
         public static string RowLast(int id, string search = "")
         {
-            return $@"exec {SysDataSP}.GetLast '      
+            return $@"exec {SysDataSP}.GetLast ''      
                 ,@UserID = '{MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}'
                 ,@SessionID = '{MyCode.Utils.GetSessionValue(Sessions.SessionID)}'
-                ,@Search = '{MyCode.Utils.valNull(search)}'
+                ,@Search = {MyCode.Utils.valNull(search)}
                 ,@id = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
 
         public static string RowPrevious(int id, string search = "")
         {
-            return $@"exec {SysDataSP}.GetPrevious '      
+            return $@"exec {SysDataSP}.GetPrevious ''      
                 ,@UserID = '{MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}'
                 ,@SessionID = '{MyCode.Utils.GetSessionValue(Sessions.SessionID)}'
-                ,@Search = '{MyCode.Utils.valNull(search)}'
+                ,@Search = {MyCode.Utils.valNull(search)}
                 ,@id = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
 
         public static string RowNext(int id, string search = "")
         {
-            return $@"exec {SysDataSP}.GetNext '      
+            return $@"exec {SysDataSP}.GetNext ''      
                 ,@UserID = '{MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}'
                 ,@SessionID = '{MyCode.Utils.GetSessionValue(Sessions.SessionID)}'
-                ,@Search = '{MyCode.Utils.valNull(search)}'
+                ,@Search = {MyCode.Utils.valNull(search)}
                 ,@id = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
 
