@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models {
 		} 
 		#endif
 
-		static string _SysDataSP = "EXEC dbo.SysData";
+		static string _SysDataSP = "dbo.SysData";
 		public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
 		#if REPEAT // built in CourseAttachment.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
