@@ -226,7 +226,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC [dbo]." + SysDataSP + " @00Id=N'" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "',@00Sessionid=N'" + Utils.GetSessionValue(Sessions.SessionID, "") + "',@00Search=N'" + Utils.valNull(search) + "',@00Id=" + id.ToString(CultureInfo.InvariantCulture);
 		}
-		public static string TableName { get; set; }
+		public static string TableName { get; set; } = "tbBiometricFaceAttachment";
 	}
 
 	public class BiometricFaceAttachment_Search

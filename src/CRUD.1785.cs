@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
 		}
 		public static async Task<List<InspectionAttachmentType>> InspectionAttachmentType(int ID)
 		{
-			return DTO.InspectionAttachmentType(await V(TblInspectionAttachmentType + $@" WHERE EntryID = {ID}"));
+			return DTO.InspectionAttachmentType(await V("SELECT * FROM " + TblInspectionAttachmentType + $@" WHERE EntryID = {ID}"));
 		}
 		public static async Task<List<InspectionAttachmentType>> InspectionAttachmentTypeByName(string Value)
 		{
