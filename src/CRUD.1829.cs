@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
             values = values + ", " + val;
             proc = proc + ", UpdatedOn";
             proc_ = proc_ + ", [UpdatedOn]=" + val;
-            val = "1900-01-01";
+            val = "'1900-01-01'";
             values = values + ", " + val;
             proc = proc + ", CreatedOnDate";
             proc_ = proc_ + ", [CreatedOnDate]=" + val;

@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
             AddColumn("IsDeleted", "0", false);
 
             //insert in database
-            SqlDataReader dr = await I("NoncorporateAttachment", MyField.Substring(2), MyMember.Substring(2), MyShallowMember.Substring(2), MyPlaceholder.Substring(5).Replace(" = null", " IS NULL"));
+            SqlDataReader dr = await I("tbNoncorporateAttachment", MyField.Substring(2), MyMember.Substring(2), MyShallowMember.Substring(2), MyPlaceholder.Substring(5).Replace(" = null", " IS NULL"));
             List<NoncorporateAttachment> list = DTO.NoncorporateAttachment(dr);
             return list;
         }
