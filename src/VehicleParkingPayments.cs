@@ -96,7 +96,8 @@ namespace ErpWeb.Services.Models
 				"&Page=",
 				pageNo.ToString(CultureInfo.InvariantCulture),
 				"&PageSize=",
-				pageSize.ToString(CultureInfo.InvariantCulture)
+				pageSize.ToString(CultureInfo.InvariantCulture),
+				"'"
 			});
 		}
 
@@ -113,7 +114,8 @@ namespace ErpWeb.Services.Models
 				Utils.valNull(search),
 				"&WhereCon=",
 				"&EntryID=",
-				id.ToString(CultureInfo.InvariantCulture)
+				id.ToString(CultureInfo.InvariantCulture),
+				"'"
 			});
 		}
 
@@ -130,7 +132,8 @@ namespace ErpWeb.Services.Models
 				Utils.valNull(search),
 				"&WhereCon=",
 				"&EntryID=",
-				id.ToString(CultureInfo.InvariantCulture)
+				id.ToString(CultureInfo.InvariantCulture),
+				"'"
 			});
 		}
 
@@ -147,7 +150,8 @@ namespace ErpWeb.Services.Models
 				Utils.valNull(search),
 				"&WhereCon=",
 				"&EntryID=",
-				id.ToString(CultureInfo.InvariantCulture)
+				id.ToString(CultureInfo.InvariantCulture),
+				"'"
 			});
 		}
 
@@ -164,7 +168,8 @@ namespace ErpWeb.Services.Models
 				Utils.valNull(search),
 				"&WhereCon=",
 				"&EntryID=",
-				id.ToString(CultureInfo.InvariantCulture)
+				id.ToString(CultureInfo.InvariantCulture),
+				"'"
 			});
 		}
 	}
