@@ -177,7 +177,7 @@ namespace ErpWeb.Services.Models
                 value = "null";
             Where = Where + " AND EntryID=" + value;
 
-            int i = await Utils.GetExecAsync("CaseRulingAttachment", Where.Substring(5).Replace("NOT_AVAILABLE_WEBAPP", "NULL"));
+            int i = await Utils.M("CaseRulingAttachment", Where.Substring(5).Replace("NOT_AVAILABLE_WEBAPP", "NULL"));
             return i; 
         }
 

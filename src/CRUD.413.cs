@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<GoodsIssuanceAuthorisation>> GoodsIssuanceAuthorisation(int EntryID)
         {
-            return DTO.GoodsIssuanceAuthorisation(await Utils.V("SELECT * FROM \"GoodsIssuanceAuthorisations\" WHERE \"EntryID\"=" + EntryID.ToString(CultureInfo.InvariantCulture)));
+            return DTO.GoodsIssuanceAuthorisation(await Utils.V("SELECT * FROM \"tbGoodsIssuanceAuthorisation\" WHERE \"EntryID\"=" + EntryID.ToString(CultureInfo.InvariantCulture)));
         }
 
         public static async Task<List<GoodsIssuanceAuthorisation>> GoodsIssuanceAuthorisation(string FirstID, string OnDate, string SecondID)
@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models
             if ((Val = Utils.valNull(Record.IsDeleted.ToString(CultureInfo.InvariantCulture), true)) != (_Val = Utils.valNull(_Record.IsDeleted.ToString(CultureInfo.InvariantCulture), true)))
                 Fields += ", \"IsDeleted\"=" + Val;
             //
-            return Fields == "" ? null : DTO.GoodsIssuanceAuthorisation(await Utils.K("GoodsIssuanceAuthorisations", Fields.Substring(2), Values.Substring(5).Replace(",", " , ")));
+            return Fields == "" ? null : DTO.GoodsIssuanceAuthorisation(await Utils.K("tbGoodsIssuanceAuthorisation", Fields.Substring(2), Values.Substring(5).Replace(",", " , ")));
         }
 
         public static async Task<int> DeleteGoodsIssuanceAuthorisation(GoodsIssuanceAuthorisation Record)
@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(Val))
                 Val = "null";
             Filter += " AND \"EntryID\"=" + Val;
-            return await Utils.M("GoodsIssuanceAuthorisations", Filter.Substring(5).Replace(",", " , "));
+            return await Utils.M("tbGoodsIssuanceAuthorisation", Filter.Substring(5).Replace(",", " , "));
         }
 
         private static async Task<GoodsIssuanceAuthorisation> GetRecordForUpdate(GoodsIssuanceAuthorisation Record)

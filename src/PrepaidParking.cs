@@ -161,19 +161,19 @@ namespace ErpWeb.Services.Models  {
         public static string SysDataSP { private get; set; } = "ExecSysData_PrepaidParking";
         
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
-            return "EXEC " + PrepaidParking.SysDataSP + " Method='AL',SessionUserFk = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + " , SessionId = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + " , search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", pageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", pageSize =" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+            return "EXEC " + PrepaidParking.SysDataSP + " @Method='AL',@SessionUserFk = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + " , @SessionId = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + " , @search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @pageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @pageSize =" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
         public static string RowFirst(int id, string search = "") {
-            return "EXEC " + PrepaidParking.SysDataSP + " Method='R',SessionUserFk = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + " , SessionId = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + " , search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + " ,EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+            return "EXEC " + PrepaidParking.SysDataSP + " @Method='R',@SessionUserFk = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + " , @SessionId = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + " , @search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + " ,@EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
         public static string RowLast(int id, string search = "") {
-            return "EXEC " + PrepaidParking.SysDataSP + " Method='RL',SessionUserFk = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + " , SessionId = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + " , search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + " ,EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+            return "EXEC " + PrepaidParking.SysDataSP + " @Method='RL',@SessionUserFk = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + " , @SessionId = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + " , @search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + " ,@EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
         public static string RowPrevious(int id, string search = "") {
-            return "EXEC " + PrepaidParking.SysDataSP + " Method='RP',SessionUserFk = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + " , SessionId = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + " , search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + " ,EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+            return "EXEC " + PrepaidParking.SysDataSP + " @Method='RP',@SessionUserFk = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + " , @SessionId = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + " , @search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + " ,@EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
         public static string RowNext(int id, string search = "") {
-            return "EXEC " + PrepaidParking.SysDataSP + " Method='RN',SessionUserFk = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + " , SessionId = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + " , search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + " ,EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+            return "EXEC " + PrepaidParking.SysDataSP + " @Method='RN',@SessionUserFk = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + " , @SessionId = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + " , @search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + " ,@EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
     }
     
