@@ -215,7 +215,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<VehiclePlateNumberAppn>> VehiclePlateNumberAppn(int EntryID)
         {
-            SqlDataReader dr = await Utils.V(" EntryID="+EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            SqlDataReader dr = await Utils.V("SELECT * FROM VehiclePlateNumberAppn WHERE EntryID="+EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.VehiclePlateNumberAppn(dr);
         }
     }

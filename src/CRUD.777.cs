@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
             if (Val1 != Val2) str = str + "" + Val1;
             #endregion
             if (str == "") return null;
-            return DTO.PayrollServiceRecurring(await Utils.K(Utils.DBNAME, str.Substring(2), s.Substring(1).Replace("N1492334", "")));
+            return DTO.PayrollServiceRecurring(await Utils.K(Utils.DBNAME + ".dbo.PayrollServiceRecurring", str.Substring(2), s.Substring(1).Replace("N1492334", "")));
         }
 
         public async static Task<int> Delete(PayrollServiceRecurring clsPayrollServiceRecurring)
@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(EntryID)) EntryID = "null";
             str = str + " EntryID = " + EntryID;
 
-            return await Utils.M(Utils.DBNAME, str.Substring(1).Replace("N1492334", ""));
+            return await Utils.M(Utils.DBNAME + ".dbo.PayrollServiceRecurring", str.Substring(1).Replace("N1492334", ""));
         }
 
         public async static Task<List<PayrollServiceRecurring>> PayrollServiceRecurring(string keyword, string extra, int EmployerFK, int skip, int take)
