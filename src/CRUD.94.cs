@@ -38,7 +38,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<BilledPropertyAttachment>> BilledPropertyAttachment(int AttachmentID)
         {
-            return DTO.BilledPropertyAttachment(await ErpWeb.Services.MyCode.Utils.V("select top 25 * from BilledPropertyAttachment where AttachmentID = " + AttachmentID.ToString(CultureInfo.InvariantCulture)));
+            return DTO.BilledPropertyAttachment(await ErpWeb.Services.MyCode.Utils.V("select top 25 * from BilledPropertyAttachment where EntryID = " + AttachmentID.ToString(CultureInfo.InvariantCulture)));
         }
 
         public static async Task<List<BilledPropertyAttachment>> BilledPropertyAttachment(string Search, string FieldName)
