@@ -126,35 +126,35 @@ namespace ErpWeb.Services.Models
 			return "SELECT * FROM " + SysDataSP + "('" + Utils.GetSessionValue (Sessions.UserEntryID, "0") + "', '"
 			+ Utils.GetSessionValue (Sessions.SessionID, "0") + "', " + Utils.valNull (search)
 			+ ", 'ALL', " + pageNo.ToString (CultureInfo.InvariantCulture)
-			+ ", " + pageSize.ToString (CultureInfo.InvariantCulture);
+			+ ", " + pageSize.ToString (CultureInfo.InvariantCulture) + ")";
 		}
 
 		public static string RowFirst (int id, string search = "")
 		{
 			return "SELECT * FROM " + SysDataSP + "('" + Utils.GetSessionValue (Sessions.UserEntryID, "0") + "', '"
 			+ Utils.GetSessionValue (Sessions.SessionID, "0") + "', " + Utils.valNull (search)
-			+ ", 'FIRST', " + id.ToString (CultureInfo.InvariantCulture);
+			+ ", 'FIRST', " + id.ToString (CultureInfo.InvariantCulture) + ")";
 		}
 
 		public static string RowLast (int id, string search = "")
 		{
 			return "SELECT * FROM " + SysDataSP + "('" + Utils.GetSessionValue (Sessions.UserEntryID, "0") + "', '"
 			+ Utils.GetSessionValue (Sessions.SessionID, "0") + "', " + Utils.valNull (search)
-			+ ", 'LAST', " + id.ToString (CultureInfo.InvariantCulture);
+			+ ", 'LAST', " + id.ToString (CultureInfo.InvariantCulture) + ")";
 		}
 
 		public static string RowPrevious (int id, string search = "")
 		{
 			return "SELECT * FROM " + SysDataSP + "('" + Utils.GetSessionValue (Sessions.UserEntryID, "0") + "', '"
 			+ Utils.GetSessionValue (Sessions.SessionID, "0") + "', " + Utils.valNull (search)
-			+ ", 'PREVIOUS', " + id.ToString (CultureInfo.InvariantCulture);
+			+ ", 'PREVIOUS', " + id.ToString (CultureInfo.InvariantCulture) + ")";
 		}
 
 		public static string RowNext (int id, string search = "")
 		{
 			return "SELECT * FROM " + SysDataSP + "('" + Utils.GetSessionValue (Sessions.UserEntryID, "0") + "', '"
 			+ Utils.GetSessionValue (Sessions.SessionID, "0") + "', " + Utils.valNull (search)
-			+ ", 'NEXT', " + id.ToString (CultureInfo.InvariantCulture);
+			+ ", 'NEXT', " + id.ToString (CultureInfo.InvariantCulture) + ")";
 		}
 
 		#endregion

@@ -164,7 +164,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return ((Applicant >= 1) ? (_customerApplicant ?? (_customerApplicant = DTO.Customer_X(" AND [tbCustomer].[EntryID]=" + this.Applicant.ToString())[0])) : null);
+                return ((Applicant >= 1) ? (_customerApplicant ?? (_customerApplicant = DTO.Customer_X("SELECT * FROM [tbCustomer] WHERE 1=1 AND [tbCustomer].[EntryID]=" + this.Applicant.ToString())[0])) : null);
             }
         } // FK_tbPropertyOwnershipChange_tbCustomer
 
