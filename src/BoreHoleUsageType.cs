@@ -36,7 +36,7 @@ public partial class BoreHoleUsageType_Search
 
     public string Search()
     {
-        return $"Select * From {SysDataSP}" +
+        return $"EXEC {SysDataSP}" +
             $" @UserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID)}" +
             $",@SessionID = {Utils.GetSessionValue(Sessions.SessionID)}" +
             (!EntryID_1.HasValue ? "" : $",@search = {Utils.valNull(EntryID_1.ToString(), true)}") +
@@ -229,7 +229,7 @@ public partial class BoreHoleUsageType
 
     public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
     {
-        return $"Select * From {SysDataSP}" +
+        return $"EXEC {SysDataSP}" +
             $" @UserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID)}" +
             $",@SessionID = {Utils.GetSessionValue(Sessions.SessionID)},@search = {Utils.valNull(search)}" +
             $",@pageNumber = {pageNo.ToString(CultureInfo.InvariantCulture)}" +
@@ -239,7 +239,7 @@ public partial class BoreHoleUsageType
     public static string RowFirst(int id, string search = "")
     {
         // Record Navigator Links
-        return $"Select * From {SysDataSP}" +
+        return $"EXEC {SysDataSP}" +
             $" @UserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID)}" +
             $",@SessionID = {Utils.GetSessionValue(Sessions.SessionID)}," +
             $"@search = {Utils.valNull(search)}," +
@@ -249,7 +249,7 @@ public partial class BoreHoleUsageType
     public static string RowLast(int id, string search = "")
     {
         // Record Navigator Links
-        return $"Select * From {SysDataSP}" +
+        return $"EXEC {SysDataSP}" +
             $" @UserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID)}" +
             $",@SessionID = {Utils.GetSessionValue(Sessions.SessionID)}," +
             $"@search = {Utils.valNull(search)}," +
@@ -259,7 +259,7 @@ public partial class BoreHoleUsageType
     public static string RowPrevious(int id, string search = "")
     {
         // Record Navigator Links
-        return $"Select * From {SysDataSP}" +
+        return $"EXEC {SysDataSP}" +
             $" @UserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID)}" +
             $",@SessionID = {Utils.GetSessionValue(Sessions.SessionID)}," +
             $"@search = {Utils.valNull(search)}," +
@@ -269,7 +269,7 @@ public partial class BoreHoleUsageType
     public static string RowNext(int id, string search = "")
     {
         // Record Navigator Links
-        return $"Select * From {SysDataSP}" +
+        return $"EXEC {SysDataSP}" +
             $" @UserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID)}" +
             $",@SessionID = {Utils.GetSessionValue(Sessions.SessionID)}," +
             $"@search = {Utils.valNull(search)}," +

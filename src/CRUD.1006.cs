@@ -18,58 +18,58 @@ namespace ErpWeb.Services.Models
                sqlWhereUpd = sqlWhereUpd + " and ClassAssignmentSubmittedFK = " + sNewVal;
                sqlInsValList = sqlInsValList + ", " + sNewVal;
                sqlInsFields = "" + sqlInsFields + ", ClassAssignmentSubmittedFK";
-               sqlUpdSetList = "" + sqlUpdSetList + ".ClassAssignmentSubmittedFK =" + sNewVal;
+               sqlUpdSetList = "" + sqlUpdSetList + ", ClassAssignmentSubmittedFK =" + sNewVal;
 
                sNewVal = MyCode.Utils.valNull(obj.Filename);
                sqlWhereUpd = sqlWhereUpd + " and Filename = " + sNewVal;
                sqlInsValList = sqlInsValList + ", " + sNewVal;
                sqlInsFields = "" + sqlInsFields + ", Filename";
-               sqlUpdSetList = "" + sqlUpdSetList + ".Filename = " + sNewVal;
+               sqlUpdSetList = "" + sqlUpdSetList + ", Filename = " + sNewVal;
 
                sNewVal = MyCode.Utils.valNull(obj.FileSize.ToString(), true);
                sqlInsValList = sqlInsValList + ", " + sNewVal;
                sqlInsFields = "" + sqlInsFields + ", FileSize";
-               sqlUpdSetList = "" + sqlUpdSetList + ".FileSize = " + sNewVal;
+               sqlUpdSetList = "" + sqlUpdSetList + ", FileSize = " + sNewVal;
 
                sNewVal = MyCode.Utils.valNull(obj.MimeType);
                sqlInsValList = sqlInsValList + ", " + sNewVal;
                sqlInsFields = "" + sqlInsFields + ", MimeType";
-               sqlUpdSetList = "" + sqlUpdSetList + ".MimeType = " + sNewVal;
+               sqlUpdSetList = "" + sqlUpdSetList + ", MimeType = " + sNewVal;
 
                sNewVal = MyCode.Utils.valNull(obj.Notes);
                sqlInsValList = sqlInsValList + ", " + sNewVal;
                sqlInsFields = "" + sqlInsFields + ", Notes";
-               sqlUpdSetList = "" + sqlUpdSetList + ".Notes = " + sNewVal;
+               sqlUpdSetList = "" + sqlUpdSetList + ", Notes = " + sNewVal;
 
                sNewVal = MyCode.Utils.valNull(obj.AttachmentType.ToString(), true);
                sqlInsValList = sqlInsValList + ", " + sNewVal;
                sqlInsFields = "" + sqlInsFields + ", AttachmentType";
-               sqlUpdSetList = "" + sqlUpdSetList + ".AttachmentType = " + sNewVal;
+               sqlUpdSetList = "" + sqlUpdSetList + ", AttachmentType = " + sNewVal;
 
                sNewVal = MyCode.Utils.valNull(obj.CreatedBy.ToString(), true);
                sqlInsValList = sqlInsValList + ", " + sNewVal;
                sqlInsFields = "" + sqlInsFields + ", CreatedBy";
-               sqlUpdSetList = "" + sqlUpdSetList + ".CreatedBy = " + sNewVal;
+               sqlUpdSetList = "" + sqlUpdSetList + ", CreatedBy = " + sNewVal;
 
                sNewVal = MyCode.Utils.valNull(MyCode.Utils.ToDateString(obj.CreatedOn));
                sqlInsValList = sqlInsValList + ", " + sNewVal;
                sqlInsFields = "" + sqlInsFields + ", CreatedOn";
-               sqlUpdSetList = "" + sqlUpdSetList + ".CreatedOn = " + sNewVal;
+               sqlUpdSetList = "" + sqlUpdSetList + ", CreatedOn = " + sNewVal;
 
                sNewVal = "null";
                sqlInsValList = sqlInsValList + ", " + sNewVal;
                sqlInsFields = "" + sqlInsFields + ", UpdatedBy";
-               sqlUpdSetList = "" + sqlUpdSetList + ".UpdatedBy = " + sNewVal;
+               sqlUpdSetList = "" + sqlUpdSetList + ", UpdatedBy = " + sNewVal;
 
                sNewVal = "null";
                sqlInsValList = sqlInsValList + ", " + sNewVal;
                sqlInsFields = "" + sqlInsFields + ", UpdatedOn";
-               sqlUpdSetList = "" + sqlUpdSetList + ".UpdatedOn = " + sNewVal;
+               sqlUpdSetList = "" + sqlUpdSetList + ", UpdatedOn = " + sNewVal;
 
                sNewVal = "0";
                sqlInsValList = sqlInsValList + ", " + sNewVal;
                sqlInsFields = "" + sqlInsFields + ", IsDeleted";
-               sqlUpdSetList = "" + sqlUpdSetList + ".IsDeleted=  " + sNewVal;
+               sqlUpdSetList = "" + sqlUpdSetList + ", IsDeleted=  " + sNewVal;
 
                var dr = await MyCode.Utils.I(
                          "Cbo.ClassAssignmentSubmittedAttachment",
@@ -89,42 +89,42 @@ namespace ErpWeb.Services.Models
                DBval = await Select(obj);
                string sNewVal, sOldVal;
                sNewVal = MyCode.Utils.valNull(obj.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
-               sqlWhereUpd = "" + sqlWhereUpd + ".EntryID= " + sNewVal;
+               sqlWhereUpd = "" + sqlWhereUpd + " and EntryID= " + sNewVal;
                sNewVal = MyCode.Utils.valNull(obj.ClassAssignmentSubmittedFK.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
                sOldVal = MyCode.Utils.valNull(DBval.ClassAssignmentSubmittedFK.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
-               if (sNewVal != sOldVal) sqlUpdSetList = "" + sqlUpdSetList + ".ClassAssignmentSubmittedFK =" + sNewVal;
+               if (sNewVal != sOldVal) sqlUpdSetList = "" + sqlUpdSetList + ", ClassAssignmentSubmittedFK =" + sNewVal;
 
                sNewVal = MyCode.Utils.valNull(obj.Filename);
                sOldVal = MyCode.Utils.valNull(DBval.Filename);
-               if (sNewVal != sOldVal) sqlUpdSetList = "" + sqlUpdSetList + ".Filename = " + sNewVal;
+               if (sNewVal != sOldVal) sqlUpdSetList = "" + sqlUpdSetList + ", Filename = " + sNewVal;
 
                sNewVal = MyCode.Utils.valNull(obj.FileSize.ToString(), true);
                sOldVal = MyCode.Utils.valNull(DBval.FileSize.ToString(), true);
-               if (sNewVal != sOldVal) sqlUpdSetList = "" + sqlUpdSetList + ".FileSize = " + sNewVal;
+               if (sNewVal != sOldVal) sqlUpdSetList = "" + sqlUpdSetList + ", FileSize = " + sNewVal;
 
                sNewVal = MyCode.Utils.valNull(obj.MimeType);
                sOldVal = MyCode.Utils.valNull(DBval.MimeType);
-               if (sNewVal != sOldVal) sqlUpdSetList = "" + sqlUpdSetList + ".MimeType = " + sNewVal;
+               if (sNewVal != sOldVal) sqlUpdSetList = "" + sqlUpdSetList + ", MimeType = " + sNewVal;
 
                sNewVal = MyCode.Utils.valNull(obj.Notes);
                sOldVal = MyCode.Utils.valNull(DBval.Notes);
-               if (sNewVal != sOldVal) sqlUpdSetList = "" + sqlUpdSetList + ".Notes = " + sNewVal;
+               if (sNewVal != sOldVal) sqlUpdSetList = "" + sqlUpdSetList + ", Notes = " + sNewVal;
 
                sNewVal = MyCode.Utils.valNull(obj.AttachmentType.ToString(), true);
                sOldVal = MyCode.Utils.valNull(DBval.AttachmentType.ToString(), true);
-               if (sNewVal != sOldVal) sqlUpdSetList = "" + sqlUpdSetList + ".AttachmentType = " + sNewVal;
+               if (sNewVal != sOldVal) sqlUpdSetList = "" + sqlUpdSetList + ", AttachmentType = " + sNewVal;
 
                sNewVal = MyCode.Utils.valNull(obj.UpdatedBy.ToString(), true);
                sOldVal = MyCode.Utils.valNull(DBval.UpdatedBy.ToString(), true);
-               if (sNewVal != sOldVal) sqlUpdSetList = "" + sqlUpdSetList + ".UpdatedBy = " + sNewVal;
+               if (sNewVal != sOldVal) sqlUpdSetList = "" + sqlUpdSetList + ", UpdatedBy = " + sNewVal;
 
                sNewVal = MyCode.Utils.valNull(MyCode.Utils.ToDateString(obj.UpdatedOn));
                sOldVal = MyCode.Utils.valNull(MyCode.Utils.ToDateString(DBval.UpdatedOn));
-               if (sNewVal != sOldVal) sqlUpdSetList = "" + sqlUpdSetList + ".UpdatedOn = " + sNewVal;
+               if (sNewVal != sOldVal) sqlUpdSetList = "" + sqlUpdSetList + ", UpdatedOn = " + sNewVal;
 
                sNewVal = MyCode.Utils.valNull(obj.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
                sOldVal = MyCode.Utils.valNull(DBval.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
-               if (sNewVal != sOldVal) sqlUpdSetList = "" + sqlUpdSetList + ".IsDeleted=  " + sNewVal;
+               if (sNewVal != sOldVal) sqlUpdSetList = "" + sqlUpdSetList + ", IsDeleted=  " + sNewVal;
 
                if (sqlUpdSetList == "")
                {
@@ -149,7 +149,7 @@ namespace ErpWeb.Services.Models
 
                sNV = obj.EntryID.ToString(CultureInfo.InvariantCulture);
                if (string.IsNullOrEmpty(sNV)) sNV = "";
-               sqlWhere = sqlWhere + ".EntryID= " + sNV;
+               sqlWhere = sqlWhere + " and EntryID= " + sNV;
 
                var result = await MyCode.Utils.M(
                               "Cbo.ClassAssignmentSubmittedAttachment",

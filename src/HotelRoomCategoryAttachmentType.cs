@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
-			return "SELECT * FROM " + HotelRoomCategoryAttachmentType.SysDataSP
+			return "EXEC " + HotelRoomCategoryAttachmentType.SysDataSP
 				+ " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
 				+ ", @SecurityGroupEntryID=" + Utils.GetSessionValue(Sessions.SessionID)
 				+ ", @Search=" + Utils.valNull(search)
@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
 		public static string RowFirst(int id, string search = "")
 		{
-			return "SELECT * FROM " + HotelRoomCategoryAttachmentType.SysDataSP
+			return "EXEC " + HotelRoomCategoryAttachmentType.SysDataSP
 				+ " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
 				+ ", @SecurityGroupEntryID=" + Utils.GetSessionValue(Sessions.SessionID)
 				+ ", @Search=" + Utils.valNull(search)
@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
 		public static string RowLast(int id, string search = "")
 		{
-			return "SELECT * FROM " + HotelRoomCategoryAttachmentType.SysDataSP
+			return "EXEC " + HotelRoomCategoryAttachmentType.SysDataSP
 				+ " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
 				+ ", @SecurityGroupEntryID=" + Utils.GetSessionValue(Sessions.SessionID)
 				+ ", @Search=" + Utils.valNull(search)
@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
 		public static string RowPrevious(int id, string search = "")
 		{
-			return "SELECT * FROM " + HotelRoomCategoryAttachmentType.SysDataSP
+			return "EXEC " + HotelRoomCategoryAttachmentType.SysDataSP
 				+ " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
 				+ ", @SecurityGroupEntryID=" + Utils.GetSessionValue(Sessions.SessionID)
 				+ ", @Search=" + Utils.valNull(search)
@@ -174,7 +174,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
 		public static string RowNext(int id, string search = "")
 		{
-			return "SELECT * FROM " + HotelRoomCategoryAttachmentType.SysDataSP
+			return "EXEC " + HotelRoomCategoryAttachmentType.SysDataSP
 				+ " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
 				+ ", @SecurityGroupEntryID=" + Utils.GetSessionValue(Sessions.SessionID)
 				+ ", @Search=" + Utils.valNull(search)

@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
                        " 1, " +
                        Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " +
                        Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + ", " +
-                       "'" + Services.MyCode.Utils.valNull(search) + "', 'ALL', " +
+                       Services.MyCode.Utils.valNull(search) + ", 'ALL', " +
                        "@pageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " +
                        "@pageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
                        " 1, " +
                        Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " +
                        Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + ", " +
-                       "'" + Services.MyCode.Utils.valNull(search) + "', 'FIRST', " +
+                       Services.MyCode.Utils.valNull(search) + ", 'FIRST', " +
                        "@iD = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
                        " 1, " +
                        Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " +
                        Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + ", " +
-                       "'" + Services.MyCode.Utils.valNull(search) + "', 'LAST', " +
+                       Services.MyCode.Utils.valNull(search) + ", 'LAST', " +
                        "@iD = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
                        " 1, " +
                        Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " +
                        Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + ", " +
-                       "'" + Services.MyCode.Utils.valNull(search) + "', 'PREVIOUS', " +
+                       Services.MyCode.Utils.valNull(search) + ", 'PREVIOUS', " +
                        "@iD = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
                        " 1, " +
                        Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " +
                        Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + ", " +
-                       "'" + Services.MyCode.Utils.valNull(search) + "', 'NEXT', " +
+                       Services.MyCode.Utils.valNull(search) + ", 'NEXT', " +
                        "@iD = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 		#endregion

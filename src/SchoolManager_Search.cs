@@ -15,14 +15,14 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return "EXEC dbo." + SysDataSP + "_Search" +
-                " UserFK="      + Utils.GetSessionValue(Sessions.UserEntryID     ) +
-                ", SessionID="  + Utils.GetSessionValue(Sessions.SessionID       ) +
-                (!EntryID_1.HasValue ? "" : ", EntryID_1="   + Utils.valNull(EntryID_1.ToString(), true)) +
-                (!EntryID_2.HasValue ? "" : ", EntryID_2="   + Utils.valNull(EntryID_2.ToString(), true)) +
-                (!SchoolFK_1.HasValue ? "" : ", SchoolFK_1="   + Utils.valNull(SchoolFK_1.ToString(), true)) +
-                (!SchoolFK_2.HasValue ? "" : ", SchoolFK_2="   + Utils.valNull(SchoolFK_2.ToString(), true)) +
-                (!NoncorporateFK_1.HasValue ? "" : ", NoncorporateFK_1="   + Utils.valNull(NoncorporateFK_1.ToString(), true)) +
-                (!NoncorporateFK_2.HasValue ? "" : ", NoncorporateFK_2="   + Utils.valNull(NoncorporateFK_2.ToString(), true)) +
+                " @UserFK="      + Utils.GetSessionValue(Sessions.UserEntryID     ) +
+                ", @SessionID="  + Utils.GetSessionValue(Sessions.SessionID       ) +
+                (!EntryID_1.HasValue ? "" : ", @EntryID_1="   + Utils.valNull(EntryID_1.ToString(), true)) +
+                (!EntryID_2.HasValue ? "" : ", @EntryID_2="   + Utils.valNull(EntryID_2.ToString(), true)) +
+                (!SchoolFK_1.HasValue ? "" : ", @SchoolFK_1="   + Utils.valNull(SchoolFK_1.ToString(), true)) +
+                (!SchoolFK_2.HasValue ? "" : ", @SchoolFK_2="   + Utils.valNull(SchoolFK_2.ToString(), true)) +
+                (!NoncorporateFK_1.HasValue ? "" : ", @NoncorporateFK_1="   + Utils.valNull(NoncorporateFK_1.ToString(), true)) +
+                (!NoncorporateFK_2.HasValue ? "" : ", @NoncorporateFK_2="   + Utils.valNull(NoncorporateFK_2.ToString(), true)) +
             "";
         }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
