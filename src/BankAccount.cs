@@ -293,12 +293,12 @@ namespace ErpWeb.Services.Models
         {
             return
                 "EXEC " + SysDataSP
-                + " UserSessionID_Login=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", UserSessionID_Current=" + Utils.GetSessionValue(Sessions.SessionID)
-                + ", SelectType='ALL'"
-                + ", Search=" + Utils.valNull(search)
-                + ", PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
-                + ", PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                + " @UserSessionID_Login=" + Utils.GetSessionValue(Sessions.UserEntryID)
+                + ", @UserSessionID_Current=" + Utils.GetSessionValue(Sessions.SessionID)
+                + ", @SelectType='ALL'"
+                + ", @Search=" + Utils.valNull(search)
+                + ", @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
+                + ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowFirst(
             int id,
@@ -307,11 +307,11 @@ namespace ErpWeb.Services.Models
         {
             return
                 "EXEC " + SysDataSP
-                + " UserSessionID_Login=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", UserSessionID_Current=" + Utils.GetSessionValue(Sessions.SessionID)
-                + ", SelectType='FIRST'"
-                + ", Search=" + Utils.valNull(search)
-                + ", Id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                + " @UserSessionID_Login=" + Utils.GetSessionValue(Sessions.UserEntryID)
+                + ", @UserSessionID_Current=" + Utils.GetSessionValue(Sessions.SessionID)
+                + ", @SelectType='FIRST'"
+                + ", @Search=" + Utils.valNull(search)
+                + ", @Id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowLast(
             int id,
@@ -320,11 +320,11 @@ namespace ErpWeb.Services.Models
         {
             return
                 "EXEC " + SysDataSP
-                + " UserSessionID_Login=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", UserSessionID_Current=" + Utils.GetSessionValue(Sessions.SessionID)
-                + ", SelectType='LAST'"
-                + ", Search=" + Utils.valNull(search)
-                + ", Id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                + " @UserSessionID_Login=" + Utils.GetSessionValue(Sessions.UserEntryID)
+                + ", @UserSessionID_Current=" + Utils.GetSessionValue(Sessions.SessionID)
+                + ", @SelectType='LAST'"
+                + ", @Search=" + Utils.valNull(search)
+                + ", @Id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(
             int id,
@@ -333,11 +333,11 @@ namespace ErpWeb.Services.Models
         {
             return 
                 "EXEC " + SysDataSP
-                + " UserSessionID_Login=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", UserSessionID_Current=" + Utils.GetSessionValue(Sessions.SessionID)
-                + ", SelectType='PREVIOUS'"
-                + ", Search=" + Utils.valNull(search)
-                + ", Id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                + " @UserSessionID_Login=" + Utils.GetSessionValue(Sessions.UserEntryID)
+                + ", @UserSessionID_Current=" + Utils.GetSessionValue(Sessions.SessionID)
+                + ", @SelectType='PREVIOUS'"
+                + ", @Search=" + Utils.valNull(search)
+                + ", @Id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowNext(
             int id,
@@ -346,13 +346,13 @@ namespace ErpWeb.Services.Models
         {
             return 
                 "EXEC " + SysDataSP
-                + " UserSessionID_Login=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", UserSessionID_Current=" + Utils.GetSessionValue(Sessions.SessionID)
-                + ", SelectType='NEXT'"
-                + ", Search=" + Utils.valNull(search)
-                + ", Id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                + " @UserSessionID_Login=" + Utils.GetSessionValue(Sessions.UserEntryID)
+                + ", @UserSessionID_Current=" + Utils.GetSessionValue(Sessions.SessionID)
+                + ", @SelectType='NEXT'"
+                + ", @Search=" + Utils.valNull(search)
+                + ", @Id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         // (*08) - TH-SysData-END
-        public static string FullTableName { get; set; }
+        public static string FullTableName { get; set; } = "dbo.tbBankAccount";
     }
 }

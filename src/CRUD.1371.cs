@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
             sql_v += ", " + _valNullTxtV;
             sql_f += ", [IsDeleted]";
             sql_u += ", [IsDeleted] = " + _valNullTxtV;
-            SqlDataReader? reader = await I("ObjectsMenuRole", sql_f.Substring(2), sql_v.Substring(2), sql_u.Substring(2), sql_filter.Substring(5).Replace("= null", "IS NULL"));
+            SqlDataReader? reader = await I("dbo.tbObjectsMenuRole", sql_f.Substring(2), sql_v.Substring(2), sql_u.Substring(2), sql_filter.Substring(5).Replace("= null", "IS NULL"));
             return DTO.ObjectsMenuRole(reader);
         }
         #endregion

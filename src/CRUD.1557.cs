@@ -53,7 +53,7 @@ namespace ErpWeb.Services.Models
             dt1 = dt1 + ", IsDeleted";
             dt4 = dt4 + ", IsDeleted = " + vm;
             dt2 = dt2 + ", " + vm;
-            var x = Utils.I("BankAccountMandate", dt1.Substring(2), dt2.Substring(2), dt4.Substring(2), dt5.Substring(5).Replace("@CreatedBy", "0"));
+            var x = Utils.I("dbo.tbBankAccountMandateClass", dt1.Substring(2), dt2.Substring(2), dt4.Substring(2), dt5.Substring(5).Replace("@CreatedBy", "0"));
             return DTO.BankAccountMandateClass(await x);
         }
 
@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models
             {
                 return null;
             }
-            var x = Utils.K("BankAccountMandate", dt4.Substring(2), dt3.Substring(5).Replace("@UpdatedBy", "0"));
+            var x = Utils.K("dbo.tbBankAccountMandateClass", dt4.Substring(2), dt3.Substring(5).Replace("@UpdatedBy", "0"));
             return DTO.BankAccountMandateClass(await x);
         }
 
@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
             id = o.EntryID.ToString();
             if (string.IsNullOrEmpty(id)) id = "0";
             dt1 = dt1 + " And EntryID = " + id;
-            var x = Utils.M("BankAccountMandate", dt1.Substring(5).Replace("@UpdatedBy", "0"));
+            var x = Utils.M("dbo.tbBankAccountMandateClass", dt1.Substring(5).Replace("@UpdatedBy", "0"));
             return await x;
         }
 

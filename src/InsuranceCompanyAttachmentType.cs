@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "EXECUTE [dbo]." + SysDataSP + "@fn='ALL'" +
+            return "EXECUTE [dbo]." + SysDataSP + " @fn='ALL'" +
                 ", @UserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") +
                 ", @AuthenticationToken='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") +
                 "', @Search=" + MyCode.Utils.valNull(search) +
@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
 
         public static string RowFirst(int id, string search = "")
         {
-            return "EXECUTE [dbo]." + SysDataSP + "@fn='RowFirst'" +
+            return "EXECUTE [dbo]." + SysDataSP + " @fn='RowFirst'" +
                 ", @UserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") +
                 ", @AuthenticationToken='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") +
                 "', @Search=" + MyCode.Utils.valNull(search) +
@@ -149,7 +149,7 @@ namespace ErpWeb.Services.Models
 
         public static string RowLast(int id, string search = "")
         {
-            return "EXECUTE [dbo]." + SysDataSP + "@fn='RowLast'" +
+            return "EXECUTE [dbo]." + SysDataSP + " @fn='RowLast'" +
                 ", @UserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") +
                 ", @AuthenticationToken='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") +
                 "', @Search=" + MyCode.Utils.valNull(search) +
@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
 
         public static string RowPrevious(int id, string search = "")
         {
-            return "EXECUTE [dbo]." + SysDataSP + "@fn='RowPrevious'" +
+            return "EXECUTE [dbo]." + SysDataSP + " @fn='RowPrevious'" +
                 ", @UserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") +
                 ", @AuthenticationToken='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") +
                 "', @Search=" + MyCode.Utils.valNull(search) +
@@ -167,7 +167,7 @@ namespace ErpWeb.Services.Models
 
         public static string RowNext(int id, string search = "")
         {
-            return "EXECUTE [dbo]." + SysDataSP + "@fn='RowNext'" +
+            return "EXECUTE [dbo]." + SysDataSP + " @fn='RowNext'" +
                 ", @UserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") +
                 ", @AuthenticationToken='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") +
                 "', @Search=" + MyCode.Utils.valNull(search) +
