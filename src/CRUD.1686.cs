@@ -57,7 +57,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<DeathsAttachment>> DeathsAttachment(int EntryID)
         {
-            using (SqlDataReader DR = await Utils.V("select * From DeathsAttachment where EntryID In ( " + EntryID.ToString(CultureInfo.InvariantCulture)))
+            using (SqlDataReader DR = await Utils.V("select * From DeathsAttachment where EntryID In ( " + EntryID.ToString(CultureInfo.InvariantCulture) + ")"))
             {
                 return DTO.DeathsAttachment(DR);
             }

@@ -86,7 +86,7 @@ namespace ErpWeb.Services.Models
             FieldsValuesStr += ", [IsDeleted]";
             FieldsValuesStrAndValuesAreString = FieldsValuesStrAndValuesAreString + ", [IsDeleted] = " + TableFieldsValue;
 
-            SqlDataReader dr = await Utils.I("Organizational.DepartmentKeyPerformanceIndicator",
+            SqlDataReader dr = await Utils.I("DepartmentKpi",
                 FieldsValuesStr.Substring(2),
                 TableFieldsValuesStr.Substring(2),
                 FieldsValuesStrAndValuesAreString.Substring(2),

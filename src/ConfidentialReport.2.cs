@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
                 + ",\"jwt\":\"" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "\"" +
                 ",\"search\":" + Utils.valNull(search) + "" +
                 ",\"pageNo\":" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +
-                ",\"pageSize\":" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                ",\"pageSize\":" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "}'";
         }
 
 
@@ -157,7 +157,7 @@ namespace ErpWeb.Services.Models
                     "\"jwtUserID\":\"" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "\""
                     + ",\"jwt\":\"" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "\"" +
                     ",\"search\":" + Utils.valNull(search) + "" +
-                    ",\"filterToOneRecordId\":\"" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                    ",\"filterToOneRecordId\":\"" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "\"}'";
         }
 
 
@@ -167,7 +167,7 @@ namespace ErpWeb.Services.Models
                     "\"jwtUserID\":\"" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "\""
                     + ",\"jwt\":\"" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "\"" +
                     ",\"search\":" + Utils.valNull(search) + "" +
-                    ",\"filterToOneRecordId\":\"" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                    ",\"filterToOneRecordId\":\"" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "\"}'";
         }
 
 
@@ -177,7 +177,7 @@ namespace ErpWeb.Services.Models
                     "\"jwtUserID\":\"" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "\""
                     + ",\"jwt\":\"" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "\"" +
                     ",\"search\":" + Utils.valNull(search) + "" +
-                    ",\"currentRecordId\":\"" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                    ",\"currentRecordId\":\"" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "\"}'";
         }
 
 
@@ -187,7 +187,7 @@ namespace ErpWeb.Services.Models
                     "\"jwtUserID\":\"" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "\""
                     + ",\"jwt\":\"" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "\"" +
                     ",\"search\":" + Utils.valNull(search) + "" +
-                    ",\"currentRecordId\":\"" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                    ",\"currentRecordId\":\"" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "\"}'";
         }
     }
 }

@@ -20,8 +20,8 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search="", int pageNo=1, int pageSize=25)
         {
-            return "Select " + CorporateFinancial.SysDataSP
-                + "@UserstrEntryID=N'" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + "', "
+            return "EXEC " + CorporateFinancial.SysDataSP
+                + " @UserstrEntryID=N'" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + "', "
                 + "@SessionidINT=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + ", "
                 + "@SearchSTR=" + MyCode.Utils.valNull(search) + ", "
                 + "@PageNoINT=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", "
@@ -30,8 +30,8 @@ namespace ErpWeb.Services.Models
 
         public static string RowFirst(int id, string search="")
         {
-            return "Select " + CorporateFinancial.SysDataSP
-                + "@UserstrEntryID=N'" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + "', "
+            return "EXEC " + CorporateFinancial.SysDataSP
+                + " @UserstrEntryID=N'" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + "', "
                 + "@SessionidINT=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + ", "
                 + "@SearchSTR=" + MyCode.Utils.valNull(search) + ", "
                 + "@id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -39,7 +39,7 @@ namespace ErpWeb.Services.Models
 
         public static string RowLast(int id, string search="")
         {
-            return "Select " + CorporateFinancial.SysDataSP + "@UserstrEntryID=N'" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + "', "
+            return "EXEC " + CorporateFinancial.SysDataSP + " @UserstrEntryID=N'" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + "', "
                 + "@SessionidINT=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + ", "
                 + "@SearchSTR=" + MyCode.Utils.valNull(search) + ", "
                 + "@id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -47,7 +47,7 @@ namespace ErpWeb.Services.Models
 
         public static string RowPrevious(int id, string search="")
         {
-            return "Select " + CorporateFinancial.SysDataSP + "@UserstrEntryID=N'" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + "', "
+            return "EXEC " + CorporateFinancial.SysDataSP + " @UserstrEntryID=N'" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + "', "
                 + "@SessionidINT=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + ", "
                 + "@SearchSTR=" + MyCode.Utils.valNull(search) + ", "
                 + "@id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -55,7 +55,7 @@ namespace ErpWeb.Services.Models
 
         public static string RowNext(int id, string search="")
         {
-            return "Select " + CorporateFinancial.SysDataSP + "@UserstrEntryID=N'" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + "', "
+            return "EXEC " + CorporateFinancial.SysDataSP + " @UserstrEntryID=N'" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + "', "
                 + "@SessionidINT=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + ", "
                 + "@SearchSTR=" + MyCode.Utils.valNull(search) + ", "
                 + "@id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
