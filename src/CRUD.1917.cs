@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
             col += ", Guid";
             mVal = mVal + ", Guid=" + strVal;
 
-            var reader = await I(@"[dbo].[corpNoncorporateRelative]", col.Substring(2), val.Substring(2), mVal.Substring(2), keyVal.Substring(5).Replace("-- ", ""));
+            var reader = await I(@"[dbo].[tbNoncorporateRelatives]", col.Substring(2), val.Substring(2), mVal.Substring(2), keyVal.Substring(5).Replace("-- ", ""));
 
             return DTO.NoncorporateRelatives(reader);
         }
