@@ -65,7 +65,7 @@ namespace ErpWeb.Services.Models
             fnames += @", TouchedOn";
             fparameters = fparameters + @", TouchedOn=" + sfvalue;
 
-            SqlDataReader reader = await Utils.I("spAdmissionStopReason",fnames.Substring(2), fvalues.Substring(2), fparameters.Substring(2), fnames_parameters_only.Substring(5).Replace(@"+NULL", @"+''"));
+            SqlDataReader reader = await Utils.I("AdmissionStopReason",fnames.Substring(2), fvalues.Substring(2), fparameters.Substring(2), fnames_parameters_only.Substring(5).Replace(@"+NULL", @"+''"));
 
 
             return DTO.AdmissionStopReason(reader);
