@@ -91,27 +91,27 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "exec " + SysDataSP + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + " @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "undefined") + " @search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + " @pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + " @pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+            return "exec " + SysDataSP + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "undefined") + ", @search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
 
         public static string RowFirst(int id, string search = "")
         {
-            return "exec " + SysDataSP + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + " @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "undefined") + " @search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + " @PageFirst=1,@PageFirstID =" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "undefined") + ", @search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @PageFirst=1,@PageFirstID =" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowLast(int id, string search = "")
         {
-            return "exec " + SysDataSP + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + " @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "undefined") + " @search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + " @PageLast=1, @PageLastID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "undefined") + ", @search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @PageLast=1, @PageLastID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowPrevious(int id, string search = "")
         {
-            return "exec " + SysDataSP + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + " @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "undefined") + " @search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + " @PagePrevious=1,@PagePreviousID =" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "undefined") + ", @search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @PagePrevious=1,@PagePreviousID =" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowNext(int id, string search = "")
         {
-            return "exec " + SysDataSP + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + " @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "undefined") + " @search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + " @PageNext=1, @PageNextID =" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "undefined") + ", @search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @PageNext=1, @PageNextID =" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
     }
 }
