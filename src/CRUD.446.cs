@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
             TaxClearanceProcessing j = m_old;
             m_old = null;
 
-            v = Utils.valNull(m.EntryID.ToString(CultureInfo.InvariantCulture), true); cmd += ", EntryID = " + v;
+            v = Utils.valNull(m.EntryID.ToString(CultureInfo.InvariantCulture), true); cmd += " AND EntryID = " + v;
             v = Utils.valNull(m.TaxClearanceFK.ToString(CultureInfo.InvariantCulture), true); old_str = Utils.valNull(j.TaxClearanceFK.ToString(CultureInfo.InvariantCulture), true); if (v != old_str) str += ", TaxClearanceFK = " + v;
             v = Utils.valNull(m.TaxClearanceProcessingActionFK.ToString(CultureInfo.InvariantCulture), true); old_str = Utils.valNull(j.TaxClearanceProcessingActionFK.ToString(CultureInfo.InvariantCulture), true); if (v != old_str) str += ", TaxClearanceProcessingActionFK = " + v;
             v = Utils.valNull(m.ActionBy.ToString(CultureInfo.InvariantCulture), true); old_str = Utils.valNull(j.ActionBy.ToString(CultureInfo.InvariantCulture), true); if (v != old_str) str += ", ActionBy = " + v;
@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
 
             qq = m.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(qq)) { qq = "NULL"; }
-            cmd += ", EntryID = " + qq; // Here We Can Use Key (int, string,  Multiple Keys) OR "ALL Model's Properties"
+            cmd += " AND EntryID = " + qq; // Here We Can Use Key (int, string,  Multiple Keys) OR "ALL Model's Properties"
             return await Utils.M("TaxClearanceProcessing", cmd.Substring(5).Replace("''", "'"));
         }
     }
