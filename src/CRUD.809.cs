@@ -184,7 +184,7 @@ namespace ErpWeb.Services.Models
             #endregion
 
 
-            rdr = await Utils.I("ViewStaffIssueAppraisal", strQryField.Substring(2), strQry.Substring(2), strTemp1.Substring(2), strTemp.Substring(5));
+            rdr = await Utils.I("StaffIssueAppraisal", strQryField.Substring(2), strQry.Substring(2), strTemp1.Substring(2), strTemp.Substring(5));
             return DTO.StaffIssueAppraisal(rdr);
         }
 
