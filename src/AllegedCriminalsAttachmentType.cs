@@ -70,23 +70,23 @@ namespace ErpWeb.Services.Models
 
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
-			return "EXEC " + SysDataSP + "WebMobileSP '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', '" + "#SERVICE_INFO_START#" + "" + "#SERVICE_INFO_END#" + "[SearchText::" + MyCode.Utils.valNull(search) + "][PageNo::" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "][PageSize::" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC " + SysDataSP + "WebMobileSP '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', '" + "#SERVICE_INFO_START#" + "" + "#SERVICE_INFO_END#" + "[SearchText::" + MyCode.Utils.valNull(search) + "][PageNo::" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "][PageSize::" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "]'";
 		}
 		public static string RowFirst(int id, string search = "")
 		{
-			return "EXEC " + SysDataSP + "WebMobileSP '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', '" + "#SERVICE_INFO_START#" + "" + "#SERVICE_INFO_END#" + "[SearchText::" + MyCode.Utils.valNull(search) + "][EntryID::" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC " + SysDataSP + "WebMobileSP '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', '" + "#SERVICE_INFO_START#" + "" + "#SERVICE_INFO_END#" + "[SearchText::" + MyCode.Utils.valNull(search) + "][EntryID::" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "]'";
 		}
 		public static string RowLast(int id, string search = "")
 		{
-			return "EXEC " + SysDataSP + "WebMobileSP '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', '" + "#SERVICE_INFO_START#" + "" + "#SERVICE_INFO_END#" + "[SearchText::" + MyCode.Utils.valNull(search) + "][EntryID::" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC " + SysDataSP + "WebMobileSP '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', '" + "#SERVICE_INFO_START#" + "" + "#SERVICE_INFO_END#" + "[SearchText::" + MyCode.Utils.valNull(search) + "][EntryID::" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "]'";
 		}
 		public static string RowPrevious(int id, string search = "")
 		{
-			return "EXEC " + SysDataSP + "WebMobileSP '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', '" + "#SERVICE_INFO_START#" + "" + "#SERVICE_INFO_END#" + "[SearchText::" + MyCode.Utils.valNull(search) + "][EntryID::" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC " + SysDataSP + "WebMobileSP '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', '" + "#SERVICE_INFO_START#" + "" + "#SERVICE_INFO_END#" + "[SearchText::" + MyCode.Utils.valNull(search) + "][EntryID::" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "]'";
 		}
 		public static string RowNext(int id, string search = "")
 		{
-			return "EXEC " + SysDataSP + "WebMobileSP '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', '" + "#SERVICE_INFO_START#" + "" + "#SERVICE_INFO_END#" + "[SearchText::" + MyCode.Utils.valNull(search) + "][EntryID::" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC " + SysDataSP + "WebMobileSP '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', '" + "#SERVICE_INFO_START#" + "" + "#SERVICE_INFO_END#" + "[SearchText::" + MyCode.Utils.valNull(search) + "][EntryID::" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "]'";
 		}
 		public static string ByAllegedCriminalsAttachmentTypeName { get; set; }
 		public static int ByEntryID { get; set; }
