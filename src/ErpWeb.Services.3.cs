@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
                        
                         pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +
                         "," +
-                        pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                        pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
                               
         }
         
@@ -175,7 +175,7 @@ namespace ErpWeb.Services.Models
                        
                         "1" + ",1,"+
                         
-                        id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                        id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
                               
         }
           
@@ -193,7 +193,7 @@ namespace ErpWeb.Services.Models
                        
                         "#1.EntryID,0,"+
                         
-                        id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                        id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
                               
         }
           
@@ -211,7 +211,7 @@ namespace ErpWeb.Services.Models
                        
                         "#1.EntryID desc,0,"+
                         
-                        id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                        id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
                               
         }
           
@@ -229,7 +229,7 @@ namespace ErpWeb.Services.Models
                        
                         "#1.EntryID,1,"+
                         
-                        id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                        id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
                               
         }
           
