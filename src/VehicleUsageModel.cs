@@ -180,10 +180,10 @@ namespace ErpWeb.Services.Models
         {
             return $"SELECT * FROM " + SysDataSP + "('" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" +
             Utils.GetSessionValue(Sessions.SessionID) + "','" +
-            "VehicleUsage', '" +
-            Utils.valNull(search) + "', '" +
+            "VehicleUsage', " +
+            Utils.valNull(search) + ", '" +
             pageNo.ToString(CultureInfo.InvariantCulture) + "', '" +
-            pageSize.ToString(CultureInfo.InvariantCulture);
+            pageSize.ToString(CultureInfo.InvariantCulture) + "')";
         }
 
         public static string RowFirst(int id, string search = "")
