@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search ="", int pageNo = 1, int pageSize = 25)
         {
-            return @"SELECT " + SysDataSP
+            return @"EXEC " + SysDataSP
             + @" @UpdatedBy = " + Utils.GetSessionValue(Sessions.UserEntryID) + @" "
             + @" ,@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + @"  "
             + @" ,@Search='" + (search ?? "").Replace("'", "''") + @"' "
@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
 
 		public static string RowFirst(int id, string search="")
         {
-            return @"SELECT " + SysDataSP
+            return @"EXEC " + SysDataSP
             + @" @UpdatedBy = " + Utils.GetSessionValue(Sessions.UserEntryID) + @" "
             + @" ,@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + @"  "
             + @" ,@Search='" + (search ?? "").Replace("'", "''") + @"' "
@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models
 
         public static string RowLast(int id, string search="")
         {
-            return @"SELECT " + SysDataSP
+            return @"EXEC " + SysDataSP
             + @" @UpdatedBy = " + Utils.GetSessionValue(Sessions.UserEntryID) + @" "
             + @" ,@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + @"  "
             + @" ,@Search='" + (search ?? "").Replace("'", "''") + @"' "
@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
 
         public static string RowPrevious(int id, string search="")
         {
-            return @"SELECT " + SysDataSP
+            return @"EXEC " + SysDataSP
             + @" @UpdatedBy = " + Utils.GetSessionValue(Sessions.UserEntryID) + @" "
             + @" ,@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + @"  "
             + @" ,@Search='" + (search ?? "").Replace("'", "''") + @"' "
@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
 
         public static string RowNext(int id, string search="")
         {
-            return @"SELECT " + SysDataSP
+            return @"EXEC " + SysDataSP
             + @" @UpdatedBy = " + Utils.GetSessionValue(Sessions.UserEntryID) + @" "
             + @" ,@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + @"  "
             + @" ,@Search='" + (search ?? "").Replace("'", "''") + @"' "
@@ -164,7 +164,7 @@ namespace ErpWeb.Services.Models
 
         public string Search()
         { 
-            return @"SELECT " + SysDataSP
+            return @"EXEC " + SysDataSP
             + @" @UpdatedBy = " + Utils.GetSessionValue(Sessions.UserEntryID) + @" "
             + @" ,@SessionID = " + Utils.GetSessionValue(Sessions.SessionID)
  			+ (!EntryID_1.HasValue ? "" : @" ,@EntryID_1=" + Utils.valNull(EntryID_1.ToString(),true) )
