@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
             sp = sp + "@Id = " + Entryid;
             sp4 = sp.Substring(5).Replace(@", , , ",@""",""");
 
-            return await Utils.M("dbo.WasteWaterCriteria_DELETE", sp4); ;
+            return await Utils.M("EXEC dbo.WasteWaterCriteria_DELETE " + sp); ;
         }
         #endregion
         #region getBecauseBC
