@@ -60,7 +60,7 @@ namespace ErpWeb.Services.Models
                 return null;
             }
 
-            return DTO.RegistryFees(await Utils.K("BratevioErp", Q1.Substring(2), Q2.Substring(5).Replace("= ''", "=''")));
+            return DTO.RegistryFees(await Utils.K("RegistryFees", Q1.Substring(2), Q2.Substring(5).Replace("= ''", "=''")));
         }
 
         public static async System.Threading.Tasks.Task<int> Delete_RegistryFees(RegistryFees T)
@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
 
             Q1 = Q1 + " AND EntryId= " + Q2;
 
-            return await Utils.M("BratevioErp", Q1.Substring(5).Replace("= ''", "=''"));
+            return await Utils.M("RegistryFees", Q1.Substring(5).Replace("= ''", "=''"));
         }
 
         private static async System.Threading.Tasks.Task<RegistryFees> Validate_RegistryFees(RegistryFees T)
