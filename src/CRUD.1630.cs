@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
         {
             try
             {
-                var x = DTO.ContentType(await MyCode.Utils.V(@"SELECT * FROM [ContentType] WHERE [ID] = " + EntryID.ToString(CultureInfo.InvariantCulture)));
+                var x = DTO.ContentType(await MyCode.Utils.V(@"SELECT * FROM [ContentType] WHERE [EntryID] = " + EntryID.ToString(CultureInfo.InvariantCulture)));
                 return x;
             }
             catch (Exception ex)
@@ -134,9 +134,9 @@ namespace ErpWeb.Services.Models
             string PrimaryKeyValue = "";
             ContentType oldRow = await CRUD.GetCurrentRow(row);
             PrimaryKeyValue = row.EntryID.ToString(CultureInfo.InvariantCulture);
-            ColumnsAndParameters = " WHERE [ID] = " + (string.IsNullOrEmpty(PrimaryKeyValue) ? "NULL" : PrimaryKeyValue);
+            ColumnsAndParameters = " WHERE [EntryID] = " + (string.IsNullOrEmpty(PrimaryKeyValue) ? "NULL" : PrimaryKeyValue);
 
-            int dt = await MyCode.Utils.M("[ContentType]", ColumnsAndParameters.Substring(5).Replace(", @", ", "));
+            int dt = await MyCode.Utils.M("[ContentType]", ColumnsAndParameters.Substring(7).Replace(", @", ", "));
             return dt;
         }
         public static async Task<ContentType> GetCurrentRow(ContentType row)
