@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models
             s = "null"; keys += ",UpdatedOn"; dat += "," +s; upd += ",UpdatedOn=" + s;
             s = "N'N'"; keys += ",IsDeleted"; dat += "," + s; upd += ",IsDeleted=" + s;
             #endregion
-            SqlDataReader rdr = await I("PlotOwnerShipAttachment",keys.Substring(2),dat.Substring(2),upd.Substring(2), sql.Substring(5).Replace("where",""));
+            SqlDataReader rdr = await I("tbPlotOwnerShipAttachment",keys.Substring(2),dat.Substring(2),upd.Substring(2), sql.Substring(5).Replace("where",""));
 
             return DTO.PlotOwnerShipAttachment(rdr);
         }
@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
             if (keys == "")
                 return null;
 
-            SqlDataReader rdr = await K("PlotOwnerShipAttachment", keys.Substring(2), sql.Substring(5).Replace("where", ""));
+            SqlDataReader rdr = await K("tbPlotOwnerShipAttachment", keys.Substring(2), sql.Substring(5).Replace("where", ""));
             return DTO.PlotOwnerShipAttachment(rdr);
         }
 
@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
             s = HHH.EntryID.ToString(CultureInfo.InvariantCulture); if( string.IsNullOrEmpty(s) ) s  ="null"; sql += " and EntryID=" + s;
             #endregion
 
-            return await M("PlotOwnerShipAttachment",sql.Substring(5).Replace("where", ""));
+            return await M("tbPlotOwnerShipAttachment",sql.Substring(5).Replace("where", ""));
         }
     }
 }

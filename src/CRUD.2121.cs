@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
             TableName += ", [IsDeleted]";
             FieldNamesNameVal = FieldNamesNameVal + ", [IsDeleted]=" + FieldValue;
             var x = await Utils.I(
-                         "TypeOfConfidentialReport",
+                         "tbTypeOfConfidentialReport",
                         TableName.Substring(2),
                         FieldNamesVal2.Substring(2),
                         FieldNamesNameVal.Substring(2),
@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
             if (FieldsStr == "") return null;
             var x = await Utils.K(
 
-                           "TypeOfConfidentialReport",
+                           "tbTypeOfConfidentialReport",
                            FieldsStr.Substring(2),
                            WhereClause.Substring(5).Replace("N'", "'"));
 
@@ -154,7 +154,7 @@ namespace ErpWeb.Services.Models
             }
             WhereClause = " AND EntryID=" + v;
             int x = await Utils.M(
-                "TypeOfConfidentialReport",
+                "tbTypeOfConfidentialReport",
                   WhereClause.Substring(5).Replace("N'", "'"));
             return x;
         }
