@@ -18,14 +18,14 @@ namespace ErpWeb.Services.Models
         }
         internal static async Task<List<VehicleManufacturer>> VehicleManufacturer(int IntID)
         {
-            SqlDataReader rdr = await Utils.V("SELECT * FROM [dbo].[UDVehicleManufacturer] WHERE VehicleManufacturerEntryID=" + IntID.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            SqlDataReader rdr = await Utils.V("SELECT * FROM [dbo].[UDVehicleManufacturer] WHERE EntryID=" + IntID.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.VehicleManufacturer(rdr);
         }
         internal static async Task<List<VehicleManufacturer>> VehicleManufacturer(string Key, System.Globalization.CultureInfo culture)
         {
             if (!(Key.ToLower() == "null")
             && Key.Length > 150) { throw new Exception("Invalid Primary Key"); }
-            SqlDataReader rdr = await Utils.V("SELECT * FROM [dbo].[UDVehicleManufacturer] WHERE VehicleManufacturerEntryID=" + Utils.SingleQuotesExceptNull(Key));
+            SqlDataReader rdr = await Utils.V("SELECT * FROM [dbo].[UDVehicleManufacturer] WHERE EntryID=" + Utils.SingleQuotesExceptNull(Key));
             return DTO.VehicleManufacturer(rdr);
         }
         internal static async Task<List<VehicleManufacturer>> VehicleManufacturer(string condition, int strtRec, int psize, int idx = 0)

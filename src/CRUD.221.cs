@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
 
                 string cols = "", where = "", fv, values = "", set = "";
 
-                string sqlProc = "AddressLocationGroupMembersManagement";
+                string sqlProc = "tbAddressLocationGroupMembersManagement";
 
                 fv = toCreate.AddressLocationGroupMembersFK.ToString(CultureInfo.InvariantCulture).valNull(true);
                 where += " AND " + Models.AddressLocationGroupMembersManagement._AddressLocationGroupMembersFK + "=" + fv;
@@ -208,7 +208,7 @@ namespace ErpWeb.Services.Models
                 string where = "WHERE " +
                 Models.AddressLocationGroupMembersManagement._EntryID + "=" + fv;
 
-                string sqlProc = "AddressLocationGroupMembersManagement";
+                string sqlProc = "tbAddressLocationGroupMembersManagement";
 
 
                 fv = toUpdate.AddressLocationGroupMembersFK.ToString(CultureInfo.InvariantCulture).valNull(true);
@@ -270,7 +270,7 @@ namespace ErpWeb.Services.Models
                 await BusinessLogic.ValidateBeforePost(toRemove, Utils.CrudAction.Delete);
 
                 string where = "";
-                string sqlProc = "AddressLocationGroupMembersManagement";
+                string sqlProc = "tbAddressLocationGroupMembersManagement";
 
                 AddressLocationGroupMembersManagement currentRecord;
                 currentRecord = await AddressLocationGroupMembersManagement(toRemove);
