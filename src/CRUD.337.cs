@@ -49,7 +49,7 @@ namespace ErpWeb.Services.Models
             t_UpdatedOn = "null"; VALUES += ", " + t_UpdatedOn; COLUMNS += ", UpdatedOn"; SetValue += ", UpdatedOn=" + t_UpdatedOn;
             t_IsDeleted = "0"; VALUES += ", " + t_IsDeleted; COLUMNS += ", IsDeleted"; SetValue += ", IsDeleted=" + t_IsDeleted;
 
-            string objectName = "ObjectsLinks";
+            string objectName = "tbObjectsLinks";
 
             List<ErpWeb.Services.Models.ObjectsLinks> ret = ErpWeb.Services.Models.DTO.ObjectsLinks(await ErpWeb.Services.MyCode.Utils.I(objectName, COLUMNS.Substring(2), VALUES.Substring(2), SetValue.Substring(2), EntryID.Substring(5)));
 
@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models
             var t_IsDeleted = ErpWeb.Services.MyCode.Utils.valNull(objectsLinks_NewValue.IsDeleted.ToString(System.Globalization.CultureInfo.InvariantCulture), true); var IsDeleted = ErpWeb.Services.MyCode.Utils.valNull(objectsLinks_OldValue.IsDeleted.ToString(System.Globalization.CultureInfo.InvariantCulture), true); if (t_IsDeleted != IsDeleted) SetValue += ", IsDeleted=" + t_IsDeleted;
             if (SetValue == "")
             { return null; }
-            string objectName = "ObjectsLinks";
+            string objectName = "tbObjectsLinks";
             SetValue = SetValue.Substring(2);
 
 
@@ -92,7 +92,7 @@ namespace ErpWeb.Services.Models
             EntryID = objectsLinks.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture); if (string.IsNullOrEmpty(EntryID)) { EntryID = "null"; } SetValue += " AND EntryID=" + EntryID;
 
 
-            string objectName = "ObjectsLinks";
+            string objectName = "tbObjectsLinks";
 
             int ret = await ErpWeb.Services.MyCode.Utils.M(objectName, SetValue.Substring(5).Replace("'", "''"));
             return ret;
