@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
             columns += ", IsDeleted";
             sets += ", IsDeleted=" + value;
 
-            var dr = await Utils.I("CorporateGroupMembers", columns.Substring(2), values.Substring(2), sets.Substring(2), where.Substring(5).Replace("=null", " is null"));
+            var dr = await Utils.I("CorporateGroupMembersManagement", columns.Substring(2), values.Substring(2), sets.Substring(2), where.Substring(5).Replace("=null", " is null"));
             return DTO.CorporateGroupMembersManagement(dr);
             }
         #endregion

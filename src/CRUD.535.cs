@@ -50,60 +50,60 @@ namespace ErpWeb.Services.Models
             myTheValue = Utils.valNull(data.TaxTransPayeeFK.ToString(CultureInfo.InvariantCulture), true);
             myInsertValuesString = myInsertValuesString + " AND TaxTransPayeeFK=" + myTheValue;
             myInsertColumns += ", " + myTheValue;
-            myValueColumns += ", @TaxTransPayeeFK";
+            myValueColumns += ", TaxTransPayeeFK";
 
             temppost += ", TaxTransPayeeFK=" + myTheValue;
 
             myTheValue = Utils.valNull(data.CbnCode.ToString(), true);
             myInsertColumns += ", " + myTheValue;
-            myValueColumns += ", @CbnCode";
+            myValueColumns += ", CbnCode";
 
             temppost += ", CbnCode=" + myTheValue;
 
             myTheValue = Utils.valNull(data.NUBAN.ToString(CultureInfo.InvariantCulture), true);
             myInsertValuesString = myInsertValuesString + " AND NUBAN=" + myTheValue;
             myInsertColumns += ", " + myTheValue;
-            myValueColumns += ", @NUBAN";
+            myValueColumns += ", NUBAN";
 
             temppost += ", NUBAN=" + myTheValue;
 
             myTheValue = Utils.valNull(data.Notes);
             myInsertColumns += ", " + myTheValue;
-            myValueColumns += ", @Notes";
+            myValueColumns += ", Notes";
 
             temppost += ", Notes=" + myTheValue;
 
             myTheValue = Utils.valNull(data.CreatedBy.ToString(), true);
             myInsertColumns += ", " + myTheValue;
-            myValueColumns += ", @CreatedBy";
+            myValueColumns += ", CreatedBy";
 
             temppost += ", CreatedBy=" + myTheValue;
 
             myTheValue = Utils.valNull(Utils.ToDateString(data.CreatedOn));
             myInsertColumns += ", " + myTheValue;
-            myValueColumns += ", @CreatedOn";
+            myValueColumns += ", CreatedOn";
 
             temppost += ", CreatedOn=" + myTheValue;
 
             myTheValue = "NULL";
             myInsertColumns += ", " + myTheValue;
-            myValueColumns += ", @UpdatedBy";
+            myValueColumns += ", UpdatedBy";
 
             temppost += ", UpdatedBy=" + myTheValue;
 
             myTheValue = "NULL";
             myInsertColumns += ", " + myTheValue;
-            myValueColumns += ", @UpdatedOn";
+            myValueColumns += ", UpdatedOn";
 
             temppost += ", UpdatedOn=" + myTheValue;
 
             myTheValue = "0";
             myInsertColumns += ", " + myTheValue;
-            myValueColumns += ", @IsDeleted";
+            myValueColumns += ", IsDeleted";
 
             temppost += ", IsDeleted=" + myTheValue;
 
-            SqlDataReader sqlDataReader = await Utils.I("TaxTransPayeeNuban", myValueColumns.Substring(2), myInsertColumns.Substring(2), temppost.Substring(2), myInsertValuesString.Substring(5).Replace("EntryID", "x.EntryID"));
+            SqlDataReader sqlDataReader = await Utils.I("tbTaxTransPayeeNuban", myValueColumns.Substring(2), myInsertColumns.Substring(2), temppost.Substring(2), myInsertValuesString.Substring(5).Replace("EntryID", "x.EntryID"));
             return DTO.TaxTransPayeeNuban(sqlDataReader);
         }
 
@@ -180,7 +180,7 @@ namespace ErpWeb.Services.Models
             {
                 return null;
             }
-            SqlDataReader sqlDataReader = await Utils.K("TaxTransPayeeNuban", xValue.Substring(2), myWhereString.Substring(5).Replace("EntryID", "x.EntryID"));
+            SqlDataReader sqlDataReader = await Utils.K("tbTaxTransPayeeNuban", xValue.Substring(2), myWhereString.Substring(5).Replace("EntryID", "x.EntryID"));
             return DTO.TaxTransPayeeNuban(sqlDataReader);
         }
 
@@ -200,7 +200,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(my_son)) my_son = "NULL";
             myWhereString = myWhereString + " AND EntryID=" + my_son;
 
-            int rtnValue = await Utils.M("TaxTransPayeeNuban", myWhereString.Substring(5).Replace("EntryID", "x.EntryID"));
+            int rtnValue = await Utils.M("tbTaxTransPayeeNuban", myWhereString.Substring(5).Replace("EntryID", "x.EntryID"));
             return rtnValue;
         }
 

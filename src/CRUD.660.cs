@@ -90,7 +90,7 @@ namespace ErpWeb.Services.Models
             fieldNames += ", IsDeleted";
             setFields += ", IsDeleted=" + q;
 
-            SqlDataReader dr = await I("tblVisitorFeedbackAttachmentTypes",
+            SqlDataReader dr = await I("tbVisitorFeedbackAttachmentType",
                 fieldNames.Substring(2),
                 fldValues.Substring(2),
                 setFields.Substring(2),
@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
             if (setField == "")
                 return null;
 
-            SqlDataReader dr = await K("tblVisitorFeedbackAttachmentTypes", setField.Substring(2),
+            SqlDataReader dr = await K("tbVisitorFeedbackAttachmentType", setField.Substring(2),
                 conField.Substring(5).Replace("AND", "WHERE"));
 
             return DTO.VisitorFeedbackAttachmentType(dr);
@@ -166,7 +166,7 @@ namespace ErpWeb.Services.Models
                 updField = "NULL";
             conField += " AND EntryID=" + updField;
 
-            return await M("tblVisitorFeedbackAttachmentTypes",
+            return await M("tbVisitorFeedbackAttachmentType",
                 conField.Substring(5).Replace("AND", "WHERE"));
         }
     }

@@ -82,7 +82,7 @@ namespace ErpWeb.Services.Models
             sqlColumns += @", IsDeleted";
             sqlColValues += @", IsDeleted = " + sqlValue;
 
-            return DTO.DrivingLicenseAppnProcessingException(await I("DrivingLicenseAppnProcessingException", sqlColumns.Substring(2), sqlValues.Substring(2), sqlColValues.Substring(2), sqlWhere.Substring(5).Replace(",SYSCOLUMNS", "SET")));
+            return DTO.DrivingLicenseAppnProcessingException(await I("tbDrivingLicenseAppnProcessingException", sqlColumns.Substring(2), sqlValues.Substring(2), sqlColValues.Substring(2), sqlWhere.Substring(5).Replace(",SYSCOLUMNS", "SET")));
 
         }
 
@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
 
             if (sqlColValues == "") return null;
 
-            return DTO.DrivingLicenseAppnProcessingException(await K("DrivingLicenseAppnProcessingException", sqlColValues.Substring(2), sqlValues.Substring(5).Replace(",SYSCOLUMNS", "SET")));
+            return DTO.DrivingLicenseAppnProcessingException(await K("tbDrivingLicenseAppnProcessingException", sqlColValues.Substring(2), sqlValues.Substring(5).Replace(",SYSCOLUMNS", "SET")));
 
         }
 
@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
             sqlValues = DrivingLicenseAppnProcessingException.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(sqlValues)) sqlValues = "NULL";
             sqlColValues += @" AND EntryID = " + sqlValues;
-            int rowaffected = await M("DrivingLicenseAppnProcessingException", sqlColValues.Substring(5).Replace(",SYSCOLUMNS", "SET"));
+            int rowaffected = await M("tbDrivingLicenseAppnProcessingException", sqlColValues.Substring(5).Replace(",SYSCOLUMNS", "SET"));
             return rowaffected;
         }
 
