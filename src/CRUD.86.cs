@@ -42,7 +42,7 @@ namespace ErpWeb.Services.Models
             string strUserDataFK = Utils.valNull(PaymentCheckout.UserDataFK.ToString(CultureInfo.InvariantCulture), true);
             sVals = sVals + ", " + strUserDataFK;
             sColVals=sColVals + ", UserDataFK=" + strUserDataFK;
-            sLog=sLog + ",<br>[UserDataFK]" + strUserDataFK;
+            sLog=sLog + " AND [UserDataFK]=" + strUserDataFK;
             sCols=sCols + ", OrderId";
         
             string strOrderId = Utils.valNull(PaymentCheckout.OrderId);
@@ -57,7 +57,7 @@ namespace ErpWeb.Services.Models
             string strPaymentRef = Utils.valNull(PaymentCheckout.PaymentRef);
             sVals = sVals + ", " + strPaymentRef;
             sColVals=sColVals + ", PaymentRef=" + strPaymentRef;
-            sLog=sLog + ",<br>[PaymentRef]" + strPaymentRef;
+            sLog=sLog + " AND [PaymentRef]=" + strPaymentRef;
 
             sCols=sCols + ", Amount";
             string strAmount = Utils.valNull(PaymentCheckout.Amount.ToString(CultureInfo.InvariantCulture), true);

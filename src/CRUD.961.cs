@@ -81,11 +81,11 @@ namespace ErpWeb.Services.Models
 
             return contractawardmilestone;
         }
-        public static async Task<List<ContractAwardMilestone>> ContractAwardMilestone(int _EntryID) { return DTO.ContractAwardMilestone(await Utils.V("EntryID = " + _EntryID.ToString(CultureInfo.InvariantCulture))); }
+        public static async Task<List<ContractAwardMilestone>> ContractAwardMilestone(int _EntryID) { return DTO.ContractAwardMilestone(await Utils.V("SELECT * FROM tbContractAwardMilestone WHERE EntryID = " + _EntryID.ToString(CultureInfo.InvariantCulture))); }
         public static async Task<List<ContractAwardMilestone>> ContractAwardMilestone(string _MilestoneName = "")
         {
             if (_MilestoneName.ToLower() != Constants.STR0 && _MilestoneName.Length > 150) throw new Exception(Resources.System.SYSMsg.etxValueTooWideForField + ": MilestoneName");
-            return DTO.ContractAwardMilestone(await Utils.V(" MilestoneName Like " + Utils.SingleQuotesExceptNull(_MilestoneName)));
+            return DTO.ContractAwardMilestone(await Utils.V("SELECT * FROM tbContractAwardMilestone WHERE MilestoneName Like " + Utils.SingleQuotesExceptNull(_MilestoneName)));
         }
         public static async Task<List<ContractAwardMilestone>> ContractAwardMilestone(string _MilestoneName, int FirstRow, int LastRow) { return DTO.ContractAwardMilestone(await Utils.V(ErpWeb.Services.Models.ContractAwardMilestone.ALL(_MilestoneName, FirstRow, LastRow))); }
         public static async Task<List<ContractAwardMilestone>> ContractAwardMilestone(string _MilestoneName, string _FieldName, int _FieldValue, int FirstRow, int LastRow) { return DTO.ContractAwardMilestone(await Utils.V(ErpWeb.Services.Models.ContractAwardMilestone.ALL(_MilestoneName, FirstRow, LastRow) + "" + _FieldName + "" + _FieldValue.ToString(CultureInfo.InvariantCulture))); }
