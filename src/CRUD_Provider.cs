@@ -18,14 +18,14 @@ namespace ErpWeb.Services.Models
 
             //RequestTemplateFK
             Val = MyCode.Utils.valNull(Entity.RequestTemplateFK.ToString(CultureInfo.InvariantCulture), true);
-            cols += ((char)34) + "RequestTemplateFK" + ((char)34) + "@RequestTemplateFK";
+            cols += "," + ((char)34) + "RequestTemplateFK" + ((char)34);
             valnvpList += "&" + "RequestTemplateFK" + "=" + Val;
             colnvpList += ",";
             vals += "," + Val; colnvpList += ((char)34) + "RequestTemplateFK" + ((char)34) + "=" + Val;
 
             //ProviderFK
             Val = MyCode.Utils.valNull(Entity.ProviderFK.ToString(CultureInfo.InvariantCulture), true);
-            cols += ((char)34) + "ProviderFK" + ((char)34) + "@ProviderFK";
+            cols += "," + ((char)34) + "ProviderFK" + ((char)34);
             valnvpList += "&" + "ProviderFK" + "=" + Val;
             colnvpList += ",";
             vals += "," + Val; colnvpList += ((char)34) + "ProviderFK" + ((char)34) + "=" + Val;
@@ -33,34 +33,34 @@ namespace ErpWeb.Services.Models
             //CreatedBy
             Val = MyCode.Utils.valNull(Entity.CreatedBy.ToString(),true);
             colnvpList += "," + ((char)34) + "CreatedBy" + ((char)34) + "=" + Val;
-            cols += "," + ((char)34) + "CreatedBy" + ((char)34) + "@CreatedBy";
+            cols += "," + ((char)34) + "CreatedBy" + ((char)34);
             vals += "," + Val;
 
             //CreatedOn
             Val = MyCode.Utils.valNull(MyCode.Utils.ToDateString(Entity.CreatedOn));
             colnvpList += "," + ((char)34) + "CreatedOn" + ((char)34) + "=" + Val;
-            cols += "," + ((char)34) + "CreatedOn" + ((char)34) + "@CreatedOn";
+            cols += "," + ((char)34) + "CreatedOn" + ((char)34);
             vals += "," + Val;
 
             //UpdatedBy
             Val = MyCode.Utils.valNull(null);
             colnvpList += "," + ((char)34) + "UpdatedBy" + ((char)34) + "=" + Val;
-            cols += "," + ((char)34) + "UpdatedBy" + ((char)34) + "@UpdatedBy";
+            cols += "," + ((char)34) + "UpdatedBy" + ((char)34);
             vals += "," + Val;
 
             //UpdatedDate
             Val = MyCode.Utils.valNull(null);
             colnvpList += "," + ((char)34) + "UpdatedOn" + ((char)34) + "=" + Val;
-            cols += "," + ((char)34) + "UpdatedOn" + ((char)34) + "@UpdatedOn";
+            cols += "," + ((char)34) + "UpdatedOn" + ((char)34);
             vals += "," + Val;
 
             //IsDeleted
             Val = MyCode.Utils.valNull(false.ToString(CultureInfo.InvariantCulture), true);
             colnvpList += "," + ((char)34) + "IsDeleted" + ((char)34) + "=" + Val;
-            cols += "," + ((char)34) + "IsDeleted" + ((char)34) + "@IsDeleted";
+            cols += "," + ((char)34) + "IsDeleted" + ((char)34);
             vals += "," + Val;
 
-            List<RequestProvider> returnValue = DTO.RequestProvider(await MyCode.Utils.I("RequestProvider", cols.Substring(2), vals.Substring(1), colnvpList.Substring(2), valnvpList.Substring(1).Replace("&", " and ")));
+            List<RequestProvider> returnValue = DTO.RequestProvider(await MyCode.Utils.I("RequestProvider", cols.Substring(1), vals.Substring(1), colnvpList.Substring(1), valnvpList.Substring(1).Replace("&", " and ")));
             return returnValue;
         }
 
