@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
             ContentType oldRow = await CRUD.GetCurrentRow(row);
             lparam = MyCode.Utils.valNull(row.EntryID.ToString(CultureInfo.InvariantCulture), true);
 
-            ColumnsAndParameters += @" AND WhereColumnValue = " + lparam;
+            ColumnsAndParameters += @" AND [EntryID] = " + lparam;
 
             lparam = MyCode.Utils.valNull(row.ContentTypeName);
             lparam1 = MyCode.Utils.valNull(oldRow.ContentTypeName);

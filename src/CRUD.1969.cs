@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models
             s = "null"; keys += ",UpdatedOn"; dat += "," +s; upd += ",UpdatedOn=" + s;
             s = "N'N'"; keys += ",IsDeleted"; dat += "," + s; upd += ",IsDeleted=" + s;
             #endregion
-            SqlDataReader rdr = await I("tbPlotOwnerShipAttachment",keys.Substring(2),dat.Substring(2),upd.Substring(2), sql.Substring(5).Replace("where",""));
+            SqlDataReader rdr = await I("tbPlotOwnerShipAttachment",keys.Substring(1),dat.Substring(1),upd.Substring(1), sql.Substring(5).Replace("where",""));
 
             return DTO.PlotOwnerShipAttachment(rdr);
         }
@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
             if (keys == "")
                 return null;
 
-            SqlDataReader rdr = await K("tbPlotOwnerShipAttachment", keys.Substring(2), sql.Substring(5).Replace("where", ""));
+            SqlDataReader rdr = await K("tbPlotOwnerShipAttachment", keys.Substring(1), sql.Substring(5).Replace("where", ""));
             return DTO.PlotOwnerShipAttachment(rdr);
         }
 

@@ -77,11 +77,11 @@ namespace ErpWeb.Services.Models
             sVals = sVals + ", " + strCreatedOn;
             sColVals=sColVals + ", CreatedOn=" + strCreatedOn;
             sCols=sCols + ", UpdatedBy";
-            string strUpdatedBy = "";
+            string strUpdatedBy = "null";
             sVals = sVals + ", " + strUpdatedBy;
             sColVals=sColVals + ", UpdatedBy=" + strUpdatedBy;
     		sCols=sCols + ", UpdatedOn";
-            string strUpdatedOn = "";
+            string strUpdatedOn = "null";
             sVals = sVals + ", " + strUpdatedOn;
             sColVals=sColVals + ", UpdatedOn=" + strUpdatedOn;
             sCols=sCols + ", IsDeleted";
