@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
             }
             else
             {
-                return DTO.RequestProvider((await MyCode.Utils.K("RequestProvider", str.Substring(2), valnvpList.Substring(1).Replace("&", " and "))));
+                return DTO.RequestProvider((await MyCode.Utils.K("RequestProvider", str.Substring(1).Replace("&", ", "), valnvpList.Substring(1).Replace("&", " and "))));
             }
 
         }
