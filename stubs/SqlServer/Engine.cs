@@ -163,6 +163,7 @@ public sealed class Engine : IDisposable
         if (o is DateTime dt) return dt;
         if (o is long || o is double) return new DateTime(1900, 1, 1).AddDays(Convert.ToDouble(o, Inv)); // a number is days since 1900-01-01
         var s = Convert.ToString(o, Inv).Trim();
+        if (s == "") return new DateTime(1900, 1, 1); // '' converts to 1900-01-01
         if (DateTime.TryParse(s, Inv, DateTimeStyles.AllowWhiteSpaces, out var r)) return r;
         if (DateTime.TryParseExact(s, new[] { "yyyyMMdd", "yyyyMMdd HH:mm:ss", "yyyy-MM-ddTHH:mm:ss.FFFFFFFK" }, Inv, DateTimeStyles.None, out r)) return r;
         throw new StandInException(241, "Conversion failed when converting date and/or time from character string.");
@@ -241,13 +242,18 @@ public sealed class Engine : IDisposable
     public void RunBatch(string sql, Scope s)
     {
         var toks = SqlRewriter.StripSchema(SqlRewriter.Tokenize(sql));
+        // a batch that starts with a name that is no statement's keyword runs that procedure, as on SQL Server
+        if (toks.Count > 0 && (toks[0].Kind == K.Ident || toks[0].Kind == K.Word && !StatementWords.Contains(toks[0].Text)) && !(toks.Count > 1 && toks[1].Is(":")))
+            toks = SqlRewriter.StripSchema(SqlRewriter.Tokenize("EXEC " + sql));
         // LIMIT is no keyword of T-SQL: a word LIMIT is a name (a column Limit), which SQLite must read as one
         for (int i = 0; i < toks.Count; i++) if (toks[i].Kind == K.Word && toks[i].Is("LIMIT")) toks[i] = new Tok(K.Ident, "[" + toks[i].Text + "]");
-        // a batch that starts with a procedure name runs it, as on SQL Server
-        if (toks.Count > 0 && toks[0].IsName && Procs.ContainsKey(toks[0].Name) && !(toks.Count > 1 && toks[1].Is(".")))
-            toks.Insert(0, new Tok(K.Word, "EXEC"));
         RunList(SqlRewriter.ParseBatch(toks), s);
     }
+
+    static readonly HashSet<string> StatementWords = new(StringComparer.OrdinalIgnoreCase) { "SELECT", "INSERT", "UPDATE", "DELETE", "WITH",
+        "CREATE", "ALTER", "DROP", "DECLARE", "SET", "EXEC", "EXECUTE", "IF", "ELSE", "WHILE", "BEGIN", "END", "COMMIT", "ROLLBACK", "SAVE", "PRINT",
+        "RETURN", "BREAK", "CONTINUE", "RAISERROR", "THROW", "TRUNCATE", "MERGE", "USE", "GOTO", "WAITFOR", "GRANT", "DENY", "REVOKE", "OPEN",
+        "CLOSE", "FETCH", "DEALLOCATE", "DBCC", "CHECKPOINT", "KILL", "BACKUP", "RESTORE", "BULK", "ENABLE", "DISABLE", "REVERT", "GO", "VALUES", "SEMANTICKEYPHRASETABLE" };
 
     void RunList(List<Stmt> l, Scope s) { foreach (var st in l) Run(st, s); }
 
@@ -287,7 +293,7 @@ public sealed class Engine : IDisposable
             case "BEGIN": BeginTran(); return;
             case "COMMIT": CommitTran(); return;
             case "ROLLBACK": RollbackTran(); return;
-            case "SAVE": return;
+            case "SAVE": case "USE": return;
             case "PRINT": Sink.Info(S(Eval(t.GetRange(1, t.Count - 1), s)) ?? ""); return;
             case "RETURN": throw new ReturnSignal(t.Count > 1 ? Eval(t.GetRange(1, t.Count - 1), s) : 0L);
             case "BREAK": throw new BreakSignal();
@@ -365,6 +371,15 @@ public sealed class Engine : IDisposable
 
     List<Tok> Prepare(List<Tok> t, Scope s)
     {
+        // a write through a view of one whole table (SELECT * FROM T) writes T, as SQL Server allows; SQLite views can't be written
+        int w = t.Count > 2 && (t[0].Is("INSERT") && t[1].Is("INTO") || t[0].Is("DELETE") && t[1].Is("FROM")) ? 2 : t.Count > 1 && (t[0].Is("INSERT") || t[0].Is("UPDATE") || t[0].Is("DELETE")) ? 1 : -1;
+        if (w > 0 && t[w].IsName)
+        {
+            using var c = Conn.CreateCommand();
+            c.CommandText = "SELECT sql FROM sqlite_master WHERE type = 'view' AND name = @n"; c.Parameters.AddWithValue("@n", t[w].Name);
+            var m = Regex.Match(c.ExecuteScalar() as string ?? "", @"^\s*CREATE\s+VIEW\s+\S+\s+AS\s+SELECT\s+\*\s+FROM\s+(\S+)\s*;?\s*$", RegexOptions.IgnoreCase);
+            if (m.Success) { t = new List<Tok>(t); t[w] = SqlRewriter.Tokenize(m.Groups[1].Value)[0]; }
+        }
         // OBJECT_ID('name') is answered here from the catalog and the procedures
         for (int i = 0; i + 3 < t.Count; i++)
         {
@@ -917,6 +932,7 @@ public sealed class Engine : IDisposable
             RunBatch(sql, new Scope { Depth = s.Depth + 1 });
             return;
         }
+        if (rcVar != null) t = t.GetRange(0, i).Concat(SqlRewriter.StripSchema(t.GetRange(i, t.Count - i), true)).ToList(); // EXEC @rc = schema.name
         string name = t[i].Kind == K.Var ? S(s.Vars.GetValueOrDefault(t[i].Text)) : t[i].Name; i++;
         var args = i < t.Count ? SqlRewriter.SplitCommas(t.GetRange(i, t.Count - i)) : new List<List<Tok>>();
         var named = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);

@@ -271,6 +271,7 @@ public static class SqlRewriter
                 }
             }
             else if (t[i].IsName && i + 3 < t.Count && t[i + 1].Is(".") && t[i + 2].Is(".") && t[i + 3].IsName) { i += 2; continue; } // Db..Table
+            else if (t[i].Is(".") && i + 2 < t.Count && t[i + 1].Is(".") && t[i + 2].IsName && r.Count > 0 && ObjectPlace.Contains(r[^1].Text)) { i++; continue; } // ..Table
             r.Add(t[i]);
         }
         return r;
