@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<QuestionCategory>> QuestionCategory(int EntryID)
         {
-            return DTO.QuestionCategory(await ErpWeb.Services.MyCode.Utils.V("SELECT EntryID, CriteriaName, CreatedBy" +
+            return DTO.QuestionCategory(await ErpWeb.Services.MyCode.Utils.V("SELECT EntryID, QuestionCategoryName, CreatedBy" +
                 ", CreatedOn, UpdatedBy, UpdatedOn, IsDeleted, SysRowVersion " +
                 "FROM QuestionCategory WHERE EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture)));
         }
@@ -70,9 +70,9 @@ namespace ErpWeb.Services.Models
 
             if (EntryID.ToLower() != "null" && !int.TryParse(EntryID, out int ParsedEntryID)) throw new Exception("Please enter a valid number");
 
-            return DTO.QuestionCategory(await ErpWeb.Services.MyCode.Utils.V("SELECT EntryID, CriteriaName, CreatedBy" +
+            return DTO.QuestionCategory(await ErpWeb.Services.MyCode.Utils.V("SELECT EntryID, QuestionCategoryName, CreatedBy" +
                 ", CreatedOn, UpdatedBy, UpdatedOn, IsDeleted, SysRowVersion " +
-                "FROM QuestionCategory WHERE CriteriaName = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(CriteriaName) + " ORDER BY EntryID Desc OFFSET " + EntryID + " ROWS"));
+                "FROM QuestionCategory WHERE QuestionCategoryName = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(CriteriaName) + " ORDER BY EntryID Desc OFFSET " + EntryID + " ROWS"));
         }
 
         public static async Task<List<QuestionCategory>> QuestionCategory(string Filter, int pageIndex, int pageSize)

@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
             title += "," + fieldname;
             condition += ",[IsDeleted]";
             json += ",[IsDeleted]=" + fieldname;
-            SqlDataReader _Reader = await Utils.I("PgSelf", condition.Substring(1), title.Substring(1), json.Substring(1), fieldandvalue.Substring(5).Replace("null", "\"\""));
+            SqlDataReader _Reader = await Utils.I("tbPgSelf", condition.Substring(1), title.Substring(1), json.Substring(1), fieldandvalue.Substring(5).Replace("null", "\"\""));
             return DTO.PgSelf(_Reader);
         }
 
@@ -62,7 +62,7 @@ namespace ErpWeb.Services.Models
 
             if (string.IsNullOrEmpty(entryid)) entryid = "0";
             json = json + ",\"EntryID\":" + entryid;
-            return await Utils.M("PgSelf", json.Substring(5).Replace(",}", "}"));
+            return await Utils.M("tbPgSelf", json.Substring(5).Replace(",}", "}"));
         }
         #endregion
         #region Helpers
@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
                 json += "\"IsDeleted\":" + fieldname;
             }
             if (json == "") return null;
-            SqlDataReader _Reader = await Utils.K("PgSelf", json.Substring(2), condition.Substring(5).Replace(",}", "}"));
+            SqlDataReader _Reader = await Utils.K("tbPgSelf", json.Substring(2), condition.Substring(5).Replace(",}", "}"));
             return DTO.PgSelf(_Reader);
         }
         #endregion

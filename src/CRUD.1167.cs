@@ -192,7 +192,7 @@ namespace ErpWeb.Services.Models
             _Updates = _Updates + ", [IsActive]=" + _Value;
             #endregion
 
-            var dr = await I("WsPmtGateWayResponse", _Keys.Substring(2), _Values.Substring(2), _Updates.Substring(2), _Where.Substring(5).Replace("=null", " is null"));
+            var dr = await I("tbWsPmtGateWayResponse", _Keys.Substring(2), _Values.Substring(2), _Updates.Substring(2), _Where.Substring(5).Replace("=null", " is null"));
             return DTO.WsPmtGateWayResponse(dr);
         }
 

@@ -11,8 +11,8 @@ namespace ErpWeb.Services.Models
 
     public partial class CRUD
     {
-        /// <summary>The prefix of the column names of amt_BillPeriod (postBillPeriodName ...).</summary>
-        private const string colpfx = "post";
+        /// <summary>The prefix of the column names of amt_BillPeriod (none: BillPeriodName ...).</summary>
+        private const string colpfx = "";
 
         public static async Task<List<BillPeriod>> BillPeriod(BillPeriod pBillPeriod)
         {
@@ -26,44 +26,44 @@ namespace ErpWeb.Services.Models
 
             val = valNull(pBillPeriod.BillPeriodName);
             param += ", " + val;
-            opOperation += ", postBillPeriodName";
+            opOperation += ", BillPeriodName";
             strUpdate += ", " + colpfx + "BillPeriodName = " + val;
 
             val = valNull(pBillPeriod.Startdate.ToDateString());
             strValues += " and Startdate >= " + val;
             param += ", " + val;
-            opOperation += ", postStartdate";
+            opOperation += ", Startdate";
             strUpdate += ", " + colpfx + "Startdate = " + val;
 
             val = valNull(pBillPeriod.Enddate.ToDateString());
             strValues += " and Enddate <= " + val;
             param += ", " + val;
-            opOperation += ", postEnddate";
+            opOperation += ", Enddate";
             strUpdate += ", " + colpfx + "Enddate = " + val;
 
             val = valNull(pBillPeriod.CreatedBy.ToString(), true);
             param += ", " + val;
-            opOperation += ", postCreatedBy";
+            opOperation += ", CreatedBy";
             strUpdate += ", " + colpfx + "CreatedBy = " + val;
 
             val = valNull(pBillPeriod.CreatedOn.ToDateString());
             param += ", " + val;
-            opOperation += ", postCreatedOn";
+            opOperation += ", CreatedOn";
             strUpdate += ", " + colpfx + "CreatedOn = " + val;
 
             val = "null";
             param += ", " + val;
-            opOperation += ", postUpdatedBy";
+            opOperation += ", UpdatedBy";
             strUpdate += ", " + colpfx + "UpdatedBy = " + val;
 
             val = "null";
             param += ", " + val;
-            opOperation += ", postUpdatedOn";
+            opOperation += ", UpdatedOn";
             strUpdate += ", " + colpfx + "UpdatedOn = " + val;
 
-            val = false.ToString(CultureInfo.InvariantCulture);
+            val = "0";
             param += ", " + val;
-            opOperation += ", postIsDeleted";
+            opOperation += ", IsDeleted";
             strUpdate += ", " + colpfx + "IsDeleted = " + val;
 
             return DTO.BillPeriod(

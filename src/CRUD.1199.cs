@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ReportDownload>> ReportDownload(int EntryID)
         {
-            string WhereClause = "ReportDownload.EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture);
+            string WhereClause = "SELECT * FROM " + Models.ReportDownload.ViewNAME + " ReportDownload WHERE ReportDownload.EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture);
 
             SqlDataReader mySqlDataReader = await Utils.V(WhereClause);
 

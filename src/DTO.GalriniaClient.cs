@@ -185,10 +185,10 @@ namespace ErpWeb.Services.Models
         {
             return
                 $@"
-EXEC [{SysDataSP}]
+EXEC {SysDataSP}
       @UserFK = {Utils.GetSessionValue(Sessions.UserEntryID)}
      ,@SessionID = '{Utils.GetSessionValue(Sessions.SessionID)}'
-     ,@Search = '{Utils.valNull(search)}'
+     ,@Search = {Utils.valNull(search)}
      ,@PageNo = {pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}
      ,@PageSize = {pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
@@ -196,40 +196,40 @@ EXEC [{SysDataSP}]
         {
             return
                 $@"
-EXEC [{SysDataSP}]
+EXEC {SysDataSP}
       @UserFK = { Utils.GetSessionValue(Sessions.UserEntryID) }
      ,@SessionID = '{Utils.GetSessionValue(Sessions.SessionID)}'
-     ,@Search = '{Utils.valNull(search)}'
+     ,@Search = {Utils.valNull(search)}
      ,@FirstEntryID = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
         public static string RowLast(int id, string search = "")
         {
             return
                 $@"
-EXEC [{SysDataSP}]
+EXEC {SysDataSP}
       @UserFK = { Utils.GetSessionValue(Sessions.UserEntryID) }
      ,@SessionID = '{Utils.GetSessionValue(Sessions.SessionID)}'
-     ,@Search = '{Utils.valNull(search)}'
+     ,@Search = {Utils.valNull(search)}
      ,@FirstEntryID = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
         public static string RowPrevious(int id, string search = "")
         {
             return
                 $@"
-EXEC [{SysDataSP}]
+EXEC {SysDataSP}
       @UserFK = { Utils.GetSessionValue(Sessions.UserEntryID) }
      ,@SessionID = '{Utils.GetSessionValue(Sessions.SessionID)}'
-     ,@Search = '{Utils.valNull(search)}'
+     ,@Search = {Utils.valNull(search)}
      ,@FirstEntryID = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
         public static string RowNext(int id, string search = "")
         {
             return
                 $@"
-EXEC [{SysDataSP}]
+EXEC {SysDataSP}
       @UserFK = { Utils.GetSessionValue(Sessions.UserEntryID) }
      ,@SessionID = '{Utils.GetSessionValue(Sessions.SessionID)}'
-     ,@Search = '{Utils.valNull(search)}'
+     ,@Search = {Utils.valNull(search)}
      ,@FirstEntryID = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
 

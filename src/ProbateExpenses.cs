@@ -170,7 +170,7 @@ namespace ErpWeb.Services.Models
 		/// <param name="pageSize">pageSize</param>
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
-			return "Select * from " + SysDataSP + " ('" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID) + "', " + Utils.valNull(search) + ", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "Select * from " + SysDataSP + " ('" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID) + "', " + Utils.valNull(search) + ", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
 		}
 		/// <summary>
 		/// Returns "SELECT ... FROM ProbateExpenses WHERE ..." first row's data.
@@ -179,7 +179,7 @@ namespace ErpWeb.Services.Models
 		/// <param name="search">search</param>
 		public static string RowFirst(int id, string search = "")
 		{
-			return "Select * from " + SysDataSP + " ('" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID) + "', " + Utils.valNull(search) + ", -1, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "Select * from " + SysDataSP + " ('" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID) + "', " + Utils.valNull(search) + ", -1, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
 		}
 		/// <summary>
 		/// Returns "SELECT ... FROM ProbateExpenses WHERE ..." last row's data.
@@ -188,7 +188,7 @@ namespace ErpWeb.Services.Models
 		/// <param name="search">search</param>
 		public static string RowLast(int id, string search = "")
 		{
-			return "Select * from " + SysDataSP + " ('" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID) + "', " + Utils.valNull(search) + ", -2, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "Select * from " + SysDataSP + " ('" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID) + "', " + Utils.valNull(search) + ", -2, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
 		}
 		/// <summary>
 		/// Returns "SELECT ... FROM ProbateExpenses WHERE ..." previous row's data.
@@ -197,7 +197,7 @@ namespace ErpWeb.Services.Models
 		/// <param name="search">search</param>
 		public static string RowPrevious(int id, string search = "")
 		{
-			return "Select * from " + SysDataSP + " ('" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID) + "', " + Utils.valNull(search) + ", -3, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "Select * from " + SysDataSP + " ('" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID) + "', " + Utils.valNull(search) + ", -3, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
 		}
 		/// <summary>
 		/// Returns "SELECT ... FROM ProbateExpenses WHERE ..." next row's data.
@@ -206,7 +206,7 @@ namespace ErpWeb.Services.Models
 		/// <param name="search">search</param>
 		public static string RowNext(int id, string search = "")
 		{
-			return "Select * from " + SysDataSP + " ('" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID) + "', " + Utils.valNull(search) + ", -4, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "Select * from " + SysDataSP + " ('" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID) + "', " + Utils.valNull(search) + ", -4, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
 		}
 
 		#endregion StaticTableOperations
