@@ -69,11 +69,11 @@ namespace ErpWeb.Services.Models {
                 insertCommand2 += "," + v_CreatedOn;
                 insertCommand += ", CreatedOn";
                 insertCommand3 += ",   CreatedOn = " + v_CreatedOn;
-                string v_UpdatedBy = "''";
+                string v_UpdatedBy = "null";
                 insertCommand2 += "," + v_UpdatedBy;
                 insertCommand += ", UpdatedBy";
                 insertCommand3 += ",   UpdatedBy = " + v_UpdatedBy;
-                string v_UpdatedOn = "''";
+                string v_UpdatedOn = "null";
                 insertCommand2 += "," + v_UpdatedOn;
                 insertCommand += ", UpdatedOn";
                 insertCommand3 += ",   UpdatedOn = " + v_UpdatedOn;

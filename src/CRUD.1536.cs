@@ -116,11 +116,11 @@ namespace ErpWeb.Services.Models
             fld = fld + ", UpdatedOn";
             val = val + ", " + pFK;
             param += ", UpdatedOn=" + pFK;
-            pFK = "False";
+            pFK = "0";
             fld = fld + ", IsDeleted";
             val = val + ", " + pFK;
             param += ", IsDeleted=" + pFK;
-            ObjR = await I("ApplicationSubmittedProcessing", fld.Substring(2), val.Substring(2), param.Substring(2), sqlWhere.Substring(5).Replace("=NULL", " IS NULL"));
+            ObjR = await I("tbApplicationSubmittedProcessing", fld.Substring(2), val.Substring(2), param.Substring(2), sqlWhere.Substring(5).Replace("=NULL", " IS NULL"));
             return DTO.ApplicationSubmittedProcessing(ObjR);
         }
         public static async Task<List<ApplicationSubmittedProcessing>> ApplicationSubmittedProcessing(ApplicationSubmittedProcessing pObj, int pOldID)
@@ -181,7 +181,7 @@ namespace ErpWeb.Services.Models
                 fld = fld + ", IsDeleted=" + pFK;
             }
             if (fld == "") return null;
-            ObjR = await K("ApplicationSubmittedProcessing", fld.Substring(2), sqlWhere.Substring(5).Replace("=NULL", " IS NULL"));
+            ObjR = await K("tbApplicationSubmittedProcessing", fld.Substring(2), sqlWhere.Substring(5).Replace("=NULL", " IS NULL"));
             return DTO.ApplicationSubmittedProcessing(ObjR);
 
         }

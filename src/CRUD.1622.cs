@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
             v += $@", [IsDeleted]";
             u += $@", [IsDeleted]={f}";
 
-            return DTO.ConfidentialReportAttachmentType(await MyCode.Utils.I("CrimeReportingAttachmentType", v.Substring(2), l.Substring(2), u.Substring(2), q.Substring(5).Replace("[", "").Replace("]", "")));
+            return DTO.ConfidentialReportAttachmentType(await MyCode.Utils.I("ConfidentialReportAttachmentType", v.Substring(2), l.Substring(2), u.Substring(2), q.Substring(5).Replace("[", "").Replace("]", "")));
 
         }
         public static async Task<List<ConfidentialReportAttachmentType>> EditConfidentialReportAttachmentType(ConfidentialReportAttachmentType uom)
@@ -180,7 +180,7 @@ namespace ErpWeb.Services.Models
 
             if (qw == "") return null;
 
-            return DTO.ConfidentialReportAttachmentType(await MyCode.Utils.K("CrimeReportingAttachmentType", qw.Substring(2), l.Substring(5).Replace("[", "").Replace("]", "")));
+            return DTO.ConfidentialReportAttachmentType(await MyCode.Utils.K("ConfidentialReportAttachmentType", qw.Substring(2), l.Substring(5).Replace("[", "").Replace("]", "")));
 
         }
 

@@ -46,7 +46,7 @@ namespace ErpWeb.Services.Models
             InvoiceAttachmentType tmp_invoiceAttachmentType = await CheckInvoiceAttachmentTypeForEdit(_invoiceAttachmentType);
             _updatedBy = _invoiceAttachmentType.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(_updatedBy)) _updatedBy = "NULL";
-            _qry += "-- InvoiceAttachmentType / Delete\r\nUPDATE InvoiceAttachmentType SET Active=0, IsDeleted=1, Updated=GETDATE() WHERE EntryID=" + _updatedBy;
+            _qry += " AND EntryID=" + _updatedBy;
 
             return await Utils.M("InvoiceAttachmentType", _qry.Substring(5).Replace("; ", ";\r\n"));
         }

@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
             SqlCols += " ,[UpdatedOn]";  SqlValues += " ," + strValue; DataDifferences += "<br />UpdatedOn =>" + strValue;
             strValue = "0";
             SqlCols += " ,[IsDeleted]";  SqlValues += " ," + strValue; DataDifferences += "<br />IsDeleted =>" + strValue;
-            SqlDataReader dr = await Utils.I("Utils-Create-Table-Row-String-Id", SqlCols.Substring(2), SqlValues.Substring(2), DataDifferences.Substring(2), SqlColsNEValues.Substring(5).Replace("\r\n", "$#@$"));
+            SqlDataReader dr = await Utils.I("Tbl_Poll_Answer_Option", SqlCols.Substring(2), SqlValues.Substring(2), DataDifferences.Substring(2), SqlColsNEValues.Substring(5).Replace("\r\n", "$#@$"));
             return DTO.PollAnswerOption(dr);
         }
         public static async Task<List<PollAnswerOption>> UpdatePollAnswerOption(PollAnswerOption C)
