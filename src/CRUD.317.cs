@@ -181,7 +181,7 @@ namespace ErpWeb.Services.Models
 			tableColumns += ", BillingServiceItemFK";
 			tableFields += ", " + "BillingServiceItemFK=" + field;
 
-			return DTO.PatientAdmission(await I("PatientAdmission", tableColumns.Substring(2), tableValues.Substring(2), tableFields.Substring(2), tableCondition.Substring(5).Replace("=NULL", " IS NULL")));
+			return DTO.PatientAdmission(await I("tbPatientAdmission", tableColumns.Substring(2), tableValues.Substring(2), tableFields.Substring(2), tableCondition.Substring(5).Replace("=NULL", " IS NULL")));
 		}
 		#endregion
 	}

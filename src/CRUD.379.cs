@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
 
             return DTO.SearchWarrantAttachment(
                                 await I(
-                                        "tblSearchWarrantAttachment",
+                                        "SearchWarrantAttachment",
                                         _cols.Substring(1),
                                         _values.Substring(1),
                                         _params.Substring(2),

@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
                 x = "null";
             ColumnNamesSetFirstPart = ColumnNamesSetFirstPart + " AND EntryID = " + x;
             int RowsAffected;
-            RowsAffected = await Utils.M("pZ8MaintenanceTypeD", ColumnNamesSetFirstPart.Substring(5).Replace(Constants.cComma, Constants.cSingleSpace));
+            RowsAffected = await Utils.M("MaintenanceType", ColumnNamesSetFirstPart.Substring(5).Replace(Constants.cComma, Constants.cSingleSpace));
             return RowsAffected;
         }
 

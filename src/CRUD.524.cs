@@ -168,12 +168,12 @@ namespace ErpWeb.Services.Models
             FieldName += ", [CreatedOn]";
             Pass += ", [CreatedOn]=" + Field;
 
-            Field = "''";
+            Field = "null";
             NormalField += ", " + Field;
             FieldName += ", [UpdatedBy]";
             Pass += ", [UpdatedBy]=" + Field;
 
-            Field = "''";
+            Field = "null";
             NormalField += ", " + Field;
             FieldName += ", [UpdatedOn]";
             Pass += ", [UpdatedOn]=" + Field;

@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
 
 			string strSql = "EXEC spu_allatia_SignatoryEmail @strChgs, @strEntryID, 1, 0, '99', '99', -1";
 
-			SqlDataReader sqlReader = await Utils.I(strSql, strCtrIDs.Substring(2), strCtrVals.Substring(2), strDiffVals.Substring(2), strDiffIDs.Substring(5));
+			SqlDataReader sqlReader = await Utils.I("tbAllatiaSignatoryEmail", strCtrIDs.Substring(2), strCtrVals.Substring(2), strDiffVals.Substring(2), strDiffIDs.Substring(5));
 			return DTO.AllatiaSignatoryEmail(sqlReader);
 		}
 
@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
 
             string strSql = "EXEC spu_allatia_SignatoryEmail @strChgs, @strEntryID, 1, 0, '99', '99', -1";
 
-			SqlDataReader sqlReader = await Utils.K(strSql, strChgs.Substring(2), strEntryID.Substring(5).Replace("'", "''"));
+			SqlDataReader sqlReader = await Utils.K("tbAllatiaSignatoryEmail", strChgs.Substring(2), strEntryID.Substring(5).Replace("'", "''"));
 			return DTO.AllatiaSignatoryEmail(sqlReader);
 		}
 
@@ -143,7 +143,7 @@ namespace ErpWeb.Services.Models
 
             string strSql = "EXEC spu_allatia_SignatoryEmail @strChgs, @strEntryID, 1, 0, '99', '99', -1";
 
-			return await Utils.M(strSql, strEntryID.Substring(5).Replace("'", "''"));
+			return await Utils.M("tbAllatiaSignatoryEmail", strEntryID.Substring(5).Replace("'", "''"));
 		}
 
 

@@ -61,12 +61,12 @@ namespace ErpWeb.Services.Models
             Columns = Columns + ", CreatedOn";
             ColumnValues = ColumnValues + ", " + ColumnValue;
             
-            ColumnValue = "''";
+            ColumnValue = "NULL";
             ColumnValuesEdit = ColumnValuesEdit + ", UpdatedBy=" + ColumnValue;
             Columns = Columns + ", UpdatedBy";
             ColumnValues = ColumnValues + ", " + ColumnValue;
             
-            ColumnValue = "''";
+            ColumnValue = "NULL";
             ColumnValuesEdit = ColumnValuesEdit + ", UpdatedOn=" + ColumnValue;
             Columns = Columns + ", UpdatedOn";
             ColumnValues = ColumnValues + ", " + ColumnValue;

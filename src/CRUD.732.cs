@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models
             GValRemoveQuote = GValRemoveQuote + "," + Val;
             Fld += " IsDeleted,";
             FldVal += " ,@IsDeleted," + Val;
-            return DTO.HotelAmenityMtce(await I("HotelAmenityMtce_INS", Fld.TrimEnd(',', ' '), GValRemoveQuote.Substring(1), FldVal.Substring(2), sql.Substring(5).Replace("NULL|", "NULL")));
+            return DTO.HotelAmenityMtce(await I("tbHotelAmenityMtce", Fld.TrimEnd(',', ' '), GValRemoveQuote.Substring(1), FldVal.Substring(2), sql.Substring(5).Replace("NULL|", "NULL")));
         }
 
     }

@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
             entryId = entity.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(entryId))
                 entryId = "NULL";
-            keys = keys + " , EntryID" + entryId;
+            keys = keys + " , EntryID=" + entryId;
             int result = await Utils.M("PaymentGatewayApi_D", keys.Substring(3).Replace("\\", "\\"));
             return result;
         }

@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
             setList += ", CostAllocation=" + valID; fldList += ", CostAllocation"; valList += ", " + valID;
             valID = Utils.valNull(Record.ItemCount.ToString(), true); sqlStmt += " and ItemCount=" + valID;
             setList += ", ItemCount=" + valID; fldList += ", ItemCount"; valList += ", " + valID;
-            SqlDataReader rsp = await MyCode.Utils.I("erpJobHotelStay", fldList.Substring(2), valList.Substring(2), setList.Substring(2), sqlStmt.Substring(5).Replace("#Pipe#", "|"));
+            SqlDataReader rsp = await MyCode.Utils.I("jobHotelStay", fldList.Substring(2), valList.Substring(2), setList.Substring(2), sqlStmt.Substring(5).Replace("#Pipe#", "|"));
             return DTO.JobHotelStay(rsp);
         }
         #endregion

@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
         {
             try
             {
-                SqlDataReader rdr = await Utils.V("select * from SkypeMessage where MessagesID = " + keyId.ToString(CultureInfo.InvariantCulture));
+                SqlDataReader rdr = await Utils.V("select * from SkypeMessage where EntryID = " + keyId.ToString(CultureInfo.InvariantCulture));
                 return DTO.SkypeMessage(rdr);
             }
             catch (Exception ex)

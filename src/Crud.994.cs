@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models
             val = val + ", " + par;
             col = col + ", UpdatedOn";
             set = set + ", [UpdatedOn] = " + par;
-            par = "NULL";
+            par = "0";
             val = val + ", " + par;
             col = col + ", IsDeleted";
             set = set + ", [IsDeleted] = " + par;

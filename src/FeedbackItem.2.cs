@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
     private DateTime? _UpdatedOn;
     private bool _IsDeleted;
     private long _SysRowVersion;
-    private static string _SysDataSP = "tbFeedbackItem_Select @mode=1";
+    private static string _SysDataSP = "tbFeedbackItem_Select @mode=1,";
 
     [Key]
     [Display(Name = "Id")]
@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
       return SysDataSP +
         " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") +
         ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "NULL") +
-        ", @Search='" + Utils.valNull(search?.Replace("'", "''")) + "'" +
+        ", @Search=" + Utils.valNull(search) +
         ", @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +
         ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
@@ -93,28 +93,28 @@ namespace ErpWeb.Services.Models
       return SysDataSP +
         " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") +
         ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "NULL") +
-        ", @Search='" + Utils.valNull(search?.Replace("'", "''")) + "'" +
+        ", @Search=" + Utils.valNull(search) +
         ", @First=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
     public static string RowLast(int id, string search = "") {
       return SysDataSP +
         " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") +
         ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "NULL") +
-        ", @Search='" + Utils.valNull(search?.Replace("'", "''")) + "'" +
+        ", @Search=" + Utils.valNull(search) +
         ", @Last=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
     public static string RowPrevious(int id, string search = "") {
       return SysDataSP +
         " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") +
         ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "NULL") +
-        ", @Search='" + Utils.valNull(search?.Replace("'", "''")) + "'" +
+        ", @Search=" + Utils.valNull(search) +
         ", @Previous=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
     public static string RowNext(int id, string search = "") {
       return SysDataSP +
         " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") +
         ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "NULL") +
-        ", @Search='" + Utils.valNull(search?.Replace("'", "''")) + "'" +
+        ", @Search=" + Utils.valNull(search) +
         ", @Next=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
 

@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models
             Insert = Insert + ", " + Value;
             Fields = Fields + ", UpdatedOn";
             Values = Values + ", UpdatedOn=" + Value;
-            Value = "null";
+            Value = "0";
             Insert = Insert + ", " + Value;
             Fields = Fields + ", IsDeleted";
             Values = Values + ", IsDeleted=" + Value;

@@ -97,47 +97,47 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search ="", int pageNo = 1, int pageSize = 25)
         {
-            return @"SELECT " + SysDataSP
+            return @"EXEC " + SysDataSP
             + @" @UpdatedBy = " + Utils.GetSessionValue(Sessions.UserEntryID) + @" "
             + @" ,@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + @"  "
-            + @" ,@Search='" + (Utils.valNull(search) ?? "").Replace("'", "''") + @"' "
+            + @" ,@Search=" + Utils.valNull(search) + @" "
             + @" ,@PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + @" "
             + @" ,@PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
         }
 
 		public static string RowFirst(int id, string search="")
         {
-            return @"SELECT " + SysDataSP
+            return @"EXEC " + SysDataSP
             + @" @UpdatedBy = " + Utils.GetSessionValue(Sessions.UserEntryID) + @" "
             + @" ,@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + @"  "
-            + @" ,@Search='" + (Utils.valNull(search) ?? "").Replace("'", "''") + @"' "
+            + @" ,@Search=" + Utils.valNull(search) + @" "
             + @" ,@First=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowLast(int id, string search="")
         {
-            return @"SELECT " + SysDataSP
+            return @"EXEC " + SysDataSP
             + @" @UpdatedBy = " + Utils.GetSessionValue(Sessions.UserEntryID) + @" "
             + @" ,@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + @"  "
-            + @" ,@Search='" + (Utils.valNull(search) ?? "").Replace("'", "''") + @"' "
+            + @" ,@Search=" + Utils.valNull(search) + @" "
             + @" ,@Last=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowPrevious(int id, string search="")
         {
-            return @"SELECT " + SysDataSP
+            return @"EXEC " + SysDataSP
             + @" @UpdatedBy = " + Utils.GetSessionValue(Sessions.UserEntryID) + @" "
             + @" ,@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + @"  "
-            + @" ,@Search='" + (Utils.valNull(search) ?? "").Replace("'", "''") + @"' "
+            + @" ,@Search=" + Utils.valNull(search) + @" "
             + @" ,@Previous=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowNext(int id, string search="")
         {
-            return @"SELECT " + SysDataSP
+            return @"EXEC " + SysDataSP
             + @" @UpdatedBy = " + Utils.GetSessionValue(Sessions.UserEntryID) + @" "
             + @" ,@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + @"  "
-            + @" ,@Search='" + (Utils.valNull(search) ?? "").Replace("'", "''") + @"' "
+            + @" ,@Search=" + Utils.valNull(search) + @" "
             + @" ,@Next=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
@@ -164,7 +164,7 @@ namespace ErpWeb.Services.Models
 
         public string Search()
         { 
-            return @"SELECT " + SysDataSP
+            return @"EXEC " + SysDataSP
             + @" @UpdatedBy = " + Utils.GetSessionValue(Sessions.UserEntryID) + @" "
             + @" ,@SessionID = " + Utils.GetSessionValue(Sessions.SessionID)
  			+ (!EntryID_1.HasValue ? "" : @" ,@EntryID_1=" + Utils.valNull(EntryID_1.ToString(),true) )

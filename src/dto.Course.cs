@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<Course>> Course(int entryId)
         {
-            var x = DTO.Course(await ErpWeb.Services.MyCode.Utils.V(" Course.EntryID = " + entryId.ToString(CultureInfo.InvariantCulture)));
+            var x = DTO.Course(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM dbo.tbCourse Course WHERE Course.EntryID = " + entryId.ToString(CultureInfo.InvariantCulture)));
             return x;
         }
 
