@@ -169,23 +169,23 @@ namespace ErpWeb.Services.Models
     {
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "Exec " + SysDataSP + " 'ALL', UserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",session=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ",model='TaxRate',search='" + MyCode.Utils.valNull(search) + "',pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+            return "Exec " + SysDataSP + " 'ALL', @UserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@session=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ",@model='TaxRate',@search=" + MyCode.Utils.valNull(search) + ",@pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",@pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
         public static string RowFirst(int id, string search = "")
         {
-            return "Exec " + SysDataSP + " 'FIRST', UserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",session=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ",model='TaxRate',search='" + MyCode.Utils.valNull(search) + "',id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+            return "Exec " + SysDataSP + " 'FIRST', @UserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@session=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ",@model='TaxRate',@search=" + MyCode.Utils.valNull(search) + ",@id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
         public static string RowLast(int id, string search = "")
         {
-            return "Exec " + SysDataSP + " 'Last', UserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",session=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ",model='TaxRate',search='" + MyCode.Utils.valNull(search) + "',id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+            return "Exec " + SysDataSP + " 'Last', @UserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@session=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ",@model='TaxRate',@search=" + MyCode.Utils.valNull(search) + ",@id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return "Exec " + SysDataSP + " 'PREVIOUS', UserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",session=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ",model='TaxRate',search='" + MyCode.Utils.valNull(search) + "',id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+            return "Exec " + SysDataSP + " 'PREVIOUS', @UserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@session=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ",@model='TaxRate',@search=" + MyCode.Utils.valNull(search) + ",@id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
         public static string RowNext(int id, string search = "")
         {
-            return "Exec " + SysDataSP + " 'NEXT', UserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",session=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ",model='TaxRate',search='" + MyCode.Utils.valNull(search) + "',id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+            return "Exec " + SysDataSP + " 'NEXT', @UserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@session=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ",@model='TaxRate',@search=" + MyCode.Utils.valNull(search) + ",@id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
 
     }
