@@ -263,23 +263,23 @@ namespace ErpWeb.Services.Models
 		}
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
-			return VehicleTest.SysDataSP + " @service = 'All', @Parameters = '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "|" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "|?search=" + QuoteLiteral(MyCode.Utils.valNull(search)) + "&pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return VehicleTest.SysDataSP + " @service = 'All', @Parameters = '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "|" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "|?search=" + QuoteLiteral(MyCode.Utils.valNull(search)) + "&pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
 		}
 		public static string RowFirst(int id, string search = "")
 		{
-			return VehicleTest.SysDataSP + " @service = 'Row First', @Parameters = '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "|" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "|?search=" + QuoteLiteral(MyCode.Utils.valNull(search)) + "&id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return VehicleTest.SysDataSP + " @service = 'Row First', @Parameters = '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "|" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "|?search=" + QuoteLiteral(MyCode.Utils.valNull(search)) + "&id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
 		}
 		public static string RowLast(int id, string search = "")
 		{
-			return VehicleTest.SysDataSP + " @service = 'Row Last', @Parameters = '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "|" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "|?search=" + QuoteLiteral(MyCode.Utils.valNull(search)) + "&id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return VehicleTest.SysDataSP + " @service = 'Row Last', @Parameters = '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "|" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "|?search=" + QuoteLiteral(MyCode.Utils.valNull(search)) + "&id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
 		}
 		public static string RowPrevious(int id, string search = "")
 		{
-			return VehicleTest.SysDataSP + " @service = 'Row Previous', @Parameters = '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "|" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "|?search=" + QuoteLiteral(MyCode.Utils.valNull(search)) + "&id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return VehicleTest.SysDataSP + " @service = 'Row Previous', @Parameters = '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "|" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "|?search=" + QuoteLiteral(MyCode.Utils.valNull(search)) + "&id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
 		}
 		public static string RowNext(int id, string search = "")
 		{
-			return VehicleTest.SysDataSP + " @service = 'Row Next', @Parameters = '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "|" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "|?search=" + QuoteLiteral(MyCode.Utils.valNull(search)) + "&id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return VehicleTest.SysDataSP + " @service = 'Row Next', @Parameters = '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "|" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "|?search=" + QuoteLiteral(MyCode.Utils.valNull(search)) + "&id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
 		}
 
         // Columns BusinessLogic.322.cs reads on VehicleTest.
