@@ -68,11 +68,11 @@ def proc_call(toks, values):
             named[key] = v
         else:
             positional.append(v)
-    parts = [p for p in parts if p]
-    if not parts or not re.match(r'^[A-Za-z_#][\w#@$ .-]*$', parts[-1]) or parts[-1].upper() in KEYWORDS:
+    parts = [p for p in parts if p and p != '.']   # EXEC ..name: the database and schema left empty
+    if not parts or not re.match(r'^[A-Za-z_#][\w#@$ .-]*$' if toks[i - 1][:1] != '[' else r'^[\w#][\w#@$ .-]*$', parts[-1]) or parts[-1].upper() in KEYWORDS:
         return None
     # a name, then no arguments, or arguments (a bare word as one is a string, as SQL Server takes it)
-    if i < len(toks) and not ARG.match(toks[i]) and not (re.match(r'^\w+$', toks[i]) and toks[i + 1:i + 2] in ([], [','])):
+    if i < len(toks) and not ARG.match(toks[i]) and not (re.match(r'^(\w+|\[[^\]]*\])$', toks[i]) and toks[i + 1:i + 2] in ([], [','])):
         return None
     return (parts[-2] if len(parts) > 1 else 'dbo'), parts[-1], named, positional
 
@@ -217,7 +217,7 @@ def main():
     made, shared = [], []
     schemas = {bare(m.group(1)).lower() for m in re.finditer(r'CREATE\s+SCHEMA\s+(\[[^\]]+\]|\w+)', head, re.I)} | {'dbo'}
     for key, p in sorted(procs.items()):
-        if key in defined:
+        if key in defined or (p['schema'].lower() == 'dbo' and p['name'].lower() in objects):   # a table or view holds that name
             continue
         if len(p['entities']) > 1:
             shared.append(p['full']); continue

@@ -140,12 +140,14 @@ foreach (var e in entities.Values)
         if (p.SetMethod == null || p.Name.StartsWith("_")) continue;
         if (p.GetAttributes().Any(a => a.AttributeClass?.Name is "NotMappedAttribute" or "ScriptIgnoreAttribute_")) continue;
         var col = p.GetAttributes().FirstOrDefault(a => a.AttributeClass?.Name == "ColumnAttribute")?.ConstructorArguments.FirstOrDefault().Value as string ?? p.Name;
+        if (col == e.Type.Name + "_") col = e.Type.Name; // a member can't take its class's name: the column does
         if (col.Equals("EntryID", StringComparison.OrdinalIgnoreCase)) continue;
         if (col.Equals("SysRowVersion", StringComparison.OrdinalIgnoreCase)) { e.Columns.Add(("SysRowVersion", "bigint NOT NULL DEFAULT 0")); continue; }
         var type = SqlType(p.Type, p, out bool nullable);
         if (type == null) continue; // navigation or a collection
-        // a number or bit that can't be NULL takes 0 where an insert leaves it out (IsDeleted, flags, counters)
-        e.Columns.Add((col, type + (nullable ? " NULL" : " NOT NULL") + (!nullable && type is "int" or "bigint" or "smallint" or "tinyint" or "bit" or "decimal(18,4)" or "float" or "real" ? " DEFAULT 0" : "")));
+        // a number or bit that can't be NULL takes 0 where an insert leaves it out (IsDeleted, flags, counters); a date the time of the insert, a Guid a new one
+        e.Columns.Add((col, type + (nullable ? " NULL" : " NOT NULL") + (nullable ? "" : type is "int" or "bigint" or "smallint" or "tinyint" or "bit" or "decimal(18,4)" or "float" or "real" ? " DEFAULT 0"
+            : type == "datetime" ? " DEFAULT GETDATE()" : type == "uniqueidentifier" ? " DEFAULT NEWID()" : "")));
     }
 
 // columns that a DTO reader reads by position (Prop = Utils.GetDB...(rdr[3])) come first, in that order
@@ -198,7 +200,8 @@ int bi = old.IndexOf(Begin), ei = old.IndexOf(End);
 string before = bi >= 0 ? old.Substring(0, bi) : old, after = bi >= 0 && ei > bi ? old.Substring(ei + End.Length).TrimStart('\n') : "";
 if (bi < 0) { int pi = old.IndexOf("-- BEGIN read procedures (tools/procgen)"); if (pi >= 0) { before = old.Substring(0, pi); after = old.Substring(pi); } }
 // objects the hand-written part of Schema.sql declares stay as they are
-HashSet<string> Declared(string kinds) => new(Regex.Matches(before + after, @"^\s*CREATE\s+(?:" + kinds + @")\s+([^\s(]+)", RegexOptions.Multiline | RegexOptions.IgnoreCase)
+var handWritten = before + Regex.Replace(after, @"-- BEGIN read procedures \(tools/procgen\)[\s\S]*?(-- END read procedures \(tools/procgen\)|$)", ""); // procgen's block follows the tables
+HashSet<string> Declared(string kinds) => new(Regex.Matches(handWritten, @"^\s*CREATE\s+(?:" + kinds + @")\s+([^\s(]+)", RegexOptions.Multiline | RegexOptions.IgnoreCase)
     .Select(m => Name(m.Groups[1].Value)), StringComparer.OrdinalIgnoreCase);
 var procs = Declared("PROC|PROCEDURE");
 var taken = Declared("TABLE|VIEW|PROC|PROCEDURE");

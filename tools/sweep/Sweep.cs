@@ -81,7 +81,7 @@ static class Sweep {
 		var ta = t.GetCustomAttributes(true).FirstOrDefault(a => a.GetType().Name == "TableAttribute");
 		string tn = null; try { tn = t.GetProperty("_TableName")?.GetValue(Activator.CreateInstance(t)) as string; } catch { }
 		calls.WriteLine(entity + "\ttable\t" + string.Join(";", new[] { ta?.GetType().GetProperty("Name").GetValue(ta) as string, tn, t.Name }.Where(n => !string.IsNullOrEmpty(n))));
-		calls.WriteLine(entity + "\tcolumns\t" + string.Join(";", Plain(t).Select(p => p.Name + "=" + (Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType).Name)));
+		calls.WriteLine(entity + "\tcolumns\t" + string.Join(";", Plain(t).Where(p => !p.GetCustomAttributes(true).Any(a => a.GetType().Name == "NotMappedAttribute")).Select(p => p.Name + "=" + (Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType).Name)));
 		foreach (var m in t.GetMethods(BindingFlags.Public | BindingFlags.Static).Where(m => m.ReturnType == typeof(string) && (m.Name == "ALL" || m.Name.StartsWith("Row")))) {
 			int ints = 0;
 			var a = m.GetParameters().Select(p => p.ParameterType == typeof(int) ? (object)(m.Name == "ALL" ? (ints++ == 0 ? 3 : 27) : Id) : p.ParameterType == typeof(string) ? "" : p.HasDefaultValue ? p.DefaultValue : null).ToArray();
