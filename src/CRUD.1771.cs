@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<Holidays>> Holidays(int EntryID)
         {
-            SqlDataReader RD = await MyCode.Utils.V("SELECT A.EntryID,A.Holiday,A.Notes,A.IsRecurring,A.CreatedBy,A.CreatedOn,A.UpdatedBy,A.UpdatedOn,A.IsDeleted FROM Holidays A WHERE A.EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader RD = await MyCode.Utils.V("SELECT A.EntryID,A.Holiday,A.Notes,A.IsRecurring,A.CreatedBy,A.CreatedOn,A.UpdatedBy,A.UpdatedOn,A.IsDeleted,A.SysRowVersion FROM Holidays A WHERE A.EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture));
 
             return DTO.Holidays(RD);
         }
@@ -86,7 +86,7 @@ namespace ErpWeb.Services.Models
                throw new System.Exception("Exceeding where character limit of 50.");
             }
 
-            SqlDataReader RD = await MyCode.Utils.V("SELECT A.EntryID,A.Holiday,A.Notes,A.IsRecurring,A.CreatedBy,A.CreatedOn,A.UpdatedBy,A.UpdatedOn,A.IsDeleted FROM Holidays A WHERE " + SingleQuotesExceptNull(Where));
+            SqlDataReader RD = await MyCode.Utils.V("SELECT A.EntryID,A.Holiday,A.Notes,A.IsRecurring,A.CreatedBy,A.CreatedOn,A.UpdatedBy,A.UpdatedOn,A.IsDeleted,A.SysRowVersion FROM Holidays A WHERE " + SingleQuotesExceptNull(Where));
 
             return DTO.Holidays(RD);
         }
