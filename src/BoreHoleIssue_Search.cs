@@ -43,7 +43,7 @@ namespace ErpWeb.Services.Models
 			(BoreHoleFK_2 == null ? "" : ", Argument_2 := " + Utils.valNull(BoreHoleFK_2.ToString(), true)) +
 			(InspectionDate_1 == null ? "" : ", Argument_1 := " + Utils.valNull(Utils.ToDateString(InspectionDate_1))) +
 			(InspectionDate_2 == null ? "" : ", Argument_2 := " + Utils.valNull(Utils.ToDateString(InspectionDate_2))) +
-			(Notes_1 == null ? "" : ", Argument_1 := " + Utils.valNull(Notes_1, false));
+			(Notes_1 == null ? "" : ", Argument_1 := " + Utils.valNull(Notes_1, false)) + ")";
 			return sqlSearch;
 		}
 		

@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(M, Utils.CrudAction.Edit);
             string SqlFld = "", VStr = "";
             WasteWaterCriteria oldValue = await GetWasteWaterCriteria(M);
-            VStr = (VStr + ",") + ErpWeb.Services.MyCode.Utils.valNull(M.EntryID.ToString(CultureInfo.InvariantCulture), true);
+            VStr = (VStr + " AND EntryID=") + ErpWeb.Services.MyCode.Utils.valNull(M.EntryID.ToString(CultureInfo.InvariantCulture), true);
             if (ErpWeb.Services.MyCode.Utils.valNull(M.WasteWaterCriteriaName) != ErpWeb.Services.MyCode.Utils.valNull(oldValue.WasteWaterCriteriaName)) SqlFld = SqlFld + ", WasteWaterCriteriaName=" + ErpWeb.Services.MyCode.Utils.valNull(M.WasteWaterCriteriaName);
             if (ErpWeb.Services.MyCode.Utils.valNull(M.UpdatedBy.ToString(), true) != ErpWeb.Services.MyCode.Utils.valNull(oldValue.UpdatedBy.ToString(), true)) SqlFld = SqlFld + ", UpdatedBy=" + ErpWeb.Services.MyCode.Utils.valNull(M.UpdatedBy.ToString(), true) + "";
             if (ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(M.UpdatedOn)) != ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(oldValue.UpdatedOn))) SqlFld = SqlFld + ", UpdatedOn=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(M.UpdatedOn));

@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
                        " 1, " +
                        Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " +
                        Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + ", " +
-                       "'" + Services.MyCode.Utils.valNull(search) + "', 'ALL', " +
+                       Services.MyCode.Utils.valNull(search) + ", 'ALL', " +
                        "@pageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " +
                        "@pageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models
                        " 1, " +
                        Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " +
                        Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + ", " +
-                       "'" + Services.MyCode.Utils.valNull(search) + "', 'FIRST', " +
+                       Services.MyCode.Utils.valNull(search) + ", 'FIRST', " +
                        "@iD = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
                        " 1, " +
                        Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " +
                        Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + ", " +
-                       "'" + Services.MyCode.Utils.valNull(search) + "', 'LAST', " +
+                       Services.MyCode.Utils.valNull(search) + ", 'LAST', " +
                        "@iD = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
                        " 1, " +
                        Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " +
                        Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + ", " +
-                       "'" + Services.MyCode.Utils.valNull(search) + "', 'PREVIOUS', " +
+                       Services.MyCode.Utils.valNull(search) + ", 'PREVIOUS', " +
                        "@iD = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
                        " 1, " +
                        Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " +
                        Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + ", " +
-                       "'" + Services.MyCode.Utils.valNull(search) + "', 'NEXT', " +
+                       Services.MyCode.Utils.valNull(search) + ", 'NEXT', " +
                        "@iD = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 		#endregion
