@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
             Set +=", SysRowVersion="+Par;
             #endregion SQL
 
-            var q = DTO.ProbateAssetsLifeInsurancePolicy(await Utils.I("ProbateAssetsLifeInsurancePolicy", Col.Substring(2), Val.Substring(2), Set.Substring(2), Where.Substring(5).Replace("=NULL", " IS NULL")));
+            var q = DTO.ProbateAssetsLifeInsurancePolicy(await Utils.I("tbProbateAssetsLifeInsurancePolicy", Col.Substring(2), Val.Substring(2), Set.Substring(2), Where.Substring(5).Replace("=NULL", " IS NULL")));
             #endregion
             return q;
         }

@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public static async Task<List<MergeRequestEmployee>> MergeRequestEmployee(int entryId)
         {
-            SqlDataReader dr = await Utils.V("" + entryId.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader dr = await Utils.V("SELECT * FROM dbo.tbMergeRequestEmployee WHERE EntryID=@EntryID", new SqlParameter("@EntryID", entryId));
             return DTO.MergeRequestEmployee(dr);
         }
 

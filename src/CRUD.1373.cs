@@ -88,39 +88,39 @@ namespace ErpWeb.Services.Models
             v2 = Utils.valNull(obj.CategoryFK.ToString(CultureInfo.InvariantCulture), true);
             v = Utils.valNull(_old.CategoryFK.ToString(CultureInfo.InvariantCulture), true);
             if (v2 != v)
-                s += @" CategoryFK " + @"=" + @"" + v2;
+                s += @", CategoryFK " + @"=" + @"" + v2;
             v2 = Utils.valNull(obj.ObjectMenuFK.ToString(), true);
             v = Utils.valNull(_old.ObjectMenuFK.ToString(), true);
             if (v2 != v)
-                s += @" ObjectMenuFK " + @"=" + @"" + v2;
+                s += @", ObjectMenuFK " + @"=" + @"" + v2;
             v2 = Utils.valNull(obj.ACLRoleFK.ToString(), true);
             v = Utils.valNull(_old.ACLRoleFK.ToString(), true);
             if (v2 != v)
-                s += @" ACLRoleFK " + @"=" + @"" + v2;
+                s += @", ACLRoleFK " + @"=" + @"" + v2;
             v2 = Utils.valNull(obj.UpdatedBy.ToString(), true);
             v = Utils.valNull(_old.UpdatedBy.ToString(), true);
             if (v2 != v)
-                s += @" UpdatedBy " + @"=" + @"" + v2;
+                s += @", UpdatedBy " + @"=" + @"" + v2;
             v2 = Utils.valNull(Utils.ToDateString(obj.UpdatedOn));
             v = Utils.valNull(Utils.ToDateString(_old.UpdatedOn));
             if (v2 != v)
-                s += @" UpdatedOn " + @"=" + @"" + v2;
+                s += @", UpdatedOn " + @"=" + @"" + v2;
             v2 = Utils.valNull(obj.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             v = Utils.valNull(_old.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             if (v2 != v)
-                s += @" IsDeleted " + @"=" + @"" + v2;
+                s += @", IsDeleted " + @"=" + @"" + v2;
             v2 = Utils.valNull(obj.ControllerName);
             v = Utils.valNull(_old.ControllerName);
             if (v2 != v)
-                s += @" ControllerName " + @"=" + @"" + v2;
+                s += @", ControllerName " + @"=" + @"" + v2;
             v2 = Utils.valNull(obj.ActionName);
             v = Utils.valNull(_old.ActionName);
             if (v2 != v)
-                s += @" ActionName " + @"=" + @"" + v2;
+                s += @", ActionName " + @"=" + @"" + v2;
             v2 = Utils.valNull(obj.MenuName);
             v = Utils.valNull(_old.MenuName);
             if (v2 != v)
-                s += @" MenuName " + @"=" + @"" + v2;
+                s += @", MenuName " + @"=" + @"" + v2;
             if (s == "") return null;
             SqlDataReader dr = await Utils.K("XSysCategoryMenu", s.Substring(2), v3.Substring(1).Replace(@"'null'", @"null"));
             return DTO.XSysCategoryMenu(dr);

@@ -62,58 +62,58 @@ namespace ErpWeb.Services.Models
 
             FIELDS = Utils.valNull(newRecord.DirectLoanRequestFK.ToString(CultureInfo.InvariantCulture), true);
             VALUE += " and DirectLoanRequestFK = " + FIELDS;
-            WHERE += "<>" + FIELDS;
+            WHERE += ", " + FIELDS;
             SQL_HDR += ", DirectLoanRequestFK";
             COLUMNS += ", DirectLoanRequestFK = " + FIELDS;
 
             FIELDS = Utils.valNull(newRecord.Filename);
             VALUE += " and Filename = " + FIELDS;
-            WHERE += "<>" + FIELDS;
+            WHERE += ", " + FIELDS;
             SQL_HDR += ", Filename";
             COLUMNS += ", Filename = " + FIELDS;
 
             FIELDS = Utils.valNull(newRecord.FileSize.ToString(), true);
-            WHERE += "<>" + FIELDS;
+            WHERE += ", " + FIELDS;
             SQL_HDR += ", FileSize";
             COLUMNS += ", FileSize = " + FIELDS;
 
             FIELDS = Utils.valNull(newRecord.MimeType);
-            WHERE += "<>" + FIELDS;
+            WHERE += ", " + FIELDS;
             SQL_HDR += ", MimeType";
             COLUMNS += ", MimeType = " + FIELDS;
 
             FIELDS = Utils.valNull(newRecord.Notes);
-            WHERE += "<>" + FIELDS;
+            WHERE += ", " + FIELDS;
             SQL_HDR += ", Notes";
             COLUMNS += ", Notes = " + FIELDS;
 
             FIELDS = Utils.valNull(newRecord.AttachmentType.ToString(), true);
-            WHERE += "<>" + FIELDS;
+            WHERE += ", " + FIELDS;
             SQL_HDR += ", AttachmentType";
             COLUMNS += ", AttachmentType = " + FIELDS;
 
             FIELDS = Utils.valNull(newRecord.CreatedBy.ToString(), true);
-            WHERE += "<>" + FIELDS;
+            WHERE += ", " + FIELDS;
             SQL_HDR += ", CreatedBy";
             COLUMNS += ", CreatedBy = " + FIELDS;
 
             FIELDS = Utils.valNull(Utils.ToDateString(newRecord.CreatedOn));
-            WHERE += "<>" + FIELDS;
+            WHERE += ", " + FIELDS;
             SQL_HDR += ", CreatedOn";
             COLUMNS += ", CreatedOn = " + FIELDS;
 
             FIELDS = "null";
-            WHERE += "<>" + FIELDS;
+            WHERE += ", " + FIELDS;
             SQL_HDR += ", UpdatedBy";
             COLUMNS += ", UpdatedBy = " + FIELDS;
 
             FIELDS = "null";
-            WHERE += "<>" + FIELDS;
+            WHERE += ", " + FIELDS;
             SQL_HDR += ", UpdatedOn";
             COLUMNS += ", UpdatedOn = " + FIELDS;
 
             FIELDS = "0";
-            WHERE += "<>" + FIELDS;
+            WHERE += ", " + FIELDS;
             SQL_HDR += ", IsDeleted";
             COLUMNS += ", IsDeleted = " + FIELDS;
 

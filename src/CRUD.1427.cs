@@ -30,14 +30,14 @@ namespace ErpWeb.Services.Models
 
                 string sp_Parameters = "", KeyVariables = "", ValuesCSV = "", Name = "", Value = "", AuditVariables = "";
                 
-                Name = Utils.valNull(InsuranceCompany_ToAdd.InsuranceCompanyName); sp_Parameters += ", @InsuranceCompanyName"; ValuesCSV += ", " + Name; AuditVariables += ", InsuranceCompanyName=" + Name; KeyVariables += " AND InsuranceCompanyName=" + Name;
-                Value = Utils.valNull(InsuranceCompany_ToAdd.DepartmentFK.ToString(), true); sp_Parameters += ", @DepartmentFK"; ValuesCSV += ", " + Value; AuditVariables += ", DepartmentFK=" + Value; KeyVariables += " AND DepartmentFK=" + Value;
-                Value = Utils.valNull(InsuranceCompany_ToAdd.Description); sp_Parameters += ", @Description"; ValuesCSV += ", " + Value; AuditVariables += ", Description=" + Value;
-                Value = Utils.valNull(InsuranceCompany_ToAdd.CreatedBy.ToString(), true); sp_Parameters += ", @CreatedBy"; ValuesCSV += ", " + Value; AuditVariables += ", CreatedBy=" + Value;
-                Value = Utils.valNull(Utils.ToDateString(InsuranceCompany_ToAdd.CreatedOn)); sp_Parameters += ", @CreatedOn"; ValuesCSV += ", " + Value; AuditVariables += ", CreatedOn=" + Value;
-                Value = "NULL"; sp_Parameters += ", @UpdatedBy"; ValuesCSV += ", " + Value; AuditVariables += ", UpdatedBy=" + Value;
-                Value = "NULL"; sp_Parameters += ", @UpdatedOn"; ValuesCSV += ", " + Value; AuditVariables += ", UpdatedOn=" + Value;
-                Value = "0"; sp_Parameters += ", @IsDeleted"; ValuesCSV += ", " + Value; AuditVariables += ", IsDeleted=" + Value;
+                Name = Utils.valNull(InsuranceCompany_ToAdd.InsuranceCompanyName); sp_Parameters += ", InsuranceCompanyName"; ValuesCSV += ", " + Name; AuditVariables += ", InsuranceCompanyName=" + Name; KeyVariables += " AND InsuranceCompanyName=" + Name;
+                Value = Utils.valNull(InsuranceCompany_ToAdd.DepartmentFK.ToString(), true); sp_Parameters += ", DepartmentFK"; ValuesCSV += ", " + Value; AuditVariables += ", DepartmentFK=" + Value; KeyVariables += " AND DepartmentFK=" + Value;
+                Value = Utils.valNull(InsuranceCompany_ToAdd.Description); sp_Parameters += ", Description"; ValuesCSV += ", " + Value; AuditVariables += ", Description=" + Value;
+                Value = Utils.valNull(InsuranceCompany_ToAdd.CreatedBy.ToString(), true); sp_Parameters += ", CreatedBy"; ValuesCSV += ", " + Value; AuditVariables += ", CreatedBy=" + Value;
+                Value = Utils.valNull(Utils.ToDateString(InsuranceCompany_ToAdd.CreatedOn)); sp_Parameters += ", CreatedOn"; ValuesCSV += ", " + Value; AuditVariables += ", CreatedOn=" + Value;
+                Value = "NULL"; sp_Parameters += ", UpdatedBy"; ValuesCSV += ", " + Value; AuditVariables += ", UpdatedBy=" + Value;
+                Value = "NULL"; sp_Parameters += ", UpdatedOn"; ValuesCSV += ", " + Value; AuditVariables += ", UpdatedOn=" + Value;
+                Value = "0"; sp_Parameters += ", IsDeleted"; ValuesCSV += ", " + Value; AuditVariables += ", IsDeleted=" + Value;
  
                  SqlDataReader SDR = await Utils.I("InsuranceCompany", sp_Parameters.Substring(2), ValuesCSV.Substring(2), AuditVariables.Substring(2), KeyVariables.Substring(5).Replace("@", "@New"));
 

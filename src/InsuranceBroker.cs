@@ -197,7 +197,7 @@ namespace ErpWeb.Services.Models
             return $@"EXEC {SysDataSP} P_Execute_TPA_procInsuranceBroker_SELECT" +
                         $" @UpdatedBy = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}" +
                         $" ,@SessionID = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}" +
-                        $" ,@DataFilter = '{SqlText(ErpWeb.Services.MyCode.Utils.valNull(search))}'" +
+                        $" ,@DataFilter = '{SqlText(search)}'" +
                         $" ,@DataPageNo = {pageNo.ToString(CultureInfo.InvariantCulture)}" +
                         $" ,@DataPageSize = {pageSize.ToString(CultureInfo.InvariantCulture)}";
         }
@@ -207,7 +207,7 @@ namespace ErpWeb.Services.Models
             return $@"EXEC {SysDataSP} P_Execute_TPA_procInsuranceBroker_SELECT" +
                         $" @UpdatedBy = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}" +
                         $" ,@SessionID = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}" +
-                        $" ,@DataFilter = '{SqlText(ErpWeb.Services.MyCode.Utils.valNull(search))}'" +
+                        $" ,@DataFilter = '{SqlText(search)}'" +
                         $" ,@DataFirstRowOfPageNo = {id.ToString(CultureInfo.InvariantCulture)}";
         }
         // SP method for: Last record
@@ -216,7 +216,7 @@ namespace ErpWeb.Services.Models
             return $@"EXEC {SysDataSP} P_Execute_TPA_procInsuranceBroker_SELECT" +
                         $" @UpdatedBy = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}" +
                         $" ,@SessionID = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}" +
-                        $" ,@DataFilter = '{SqlText(ErpWeb.Services.MyCode.Utils.valNull(search))}'" +
+                        $" ,@DataFilter = '{SqlText(search)}'" +
                         $" ,@DataLastRowOfPageNo = {id.ToString(CultureInfo.InvariantCulture)}";
         }
         // SP method for: Get previous record
@@ -225,7 +225,7 @@ namespace ErpWeb.Services.Models
             return $@"EXEC {SysDataSP} P_Execute_TPA_procInsuranceBroker_SELECT" +
                         $" @UpdatedBy = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}" +
                         $" ,@SessionID = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}" +
-                        $" ,@DataFilter = '{SqlText(ErpWeb.Services.MyCode.Utils.valNull(search))}'" +
+                        $" ,@DataFilter = '{SqlText(search)}'" +
                         $" ,@PreviousRowOfEntryID = {id.ToString(CultureInfo.InvariantCulture)}";
         }
         // SP method for: Get next record
@@ -234,7 +234,7 @@ namespace ErpWeb.Services.Models
             return $@"EXEC {SysDataSP} P_Execute_TPA_procInsuranceBroker_SELECT" +
                         $" @UpdatedBy = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}" +
                         $" ,@SessionID = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}" +
-                        $" ,@DataFilter = '{SqlText(ErpWeb.Services.MyCode.Utils.valNull(search))}'" +
+                        $" ,@DataFilter = '{SqlText(search)}'" +
                         $" ,@NextRowOfEntryID = {id.ToString(CultureInfo.InvariantCulture)}";
         }
     }

@@ -184,9 +184,9 @@ namespace ErpWeb.Services.Models {
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25){ 
           return "EXEC " + SysDataSP +  " @UserEntryID="
                     + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @SessionID='"
-                    + Utils.GetSessionValue(Sessions.SessionID, "-1") + "', @SearchText='"
+                    + Utils.GetSessionValue(Sessions.SessionID, "-1") + "', @SearchText="
                     + Utils.valNull(search)                                          
-                    + "', @PageNumber="                          
+                    + ", @PageNumber="                          
                     + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)                     
                     + ", @PageSize="
                     + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);       
@@ -199,9 +199,9 @@ namespace ErpWeb.Services.Models {
         {
             return "EXEC " + SysDataSP +  " @UserEntryID="
                     + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @SessionID='"
-                    + Utils.GetSessionValue(Sessions.SessionID, "-1") + "', @SearchText='"
+                    + Utils.GetSessionValue(Sessions.SessionID, "-1") + "', @SearchText="
                     + Utils.valNull(search)                                          
-                    + "', @StartIndex="                          
+                    + ", @StartIndex="                          
                     + id.ToString(System.Globalization.CultureInfo.InvariantCulture);      
           
         }
@@ -212,9 +212,9 @@ namespace ErpWeb.Services.Models {
         {
             return "EXEC " + SysDataSP +  " @UserEntryID="
                     + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @SessionID='"
-                    + Utils.GetSessionValue(Sessions.SessionID, "-1") + "', @SearchText='"
+                    + Utils.GetSessionValue(Sessions.SessionID, "-1") + "', @SearchText="
                     + Utils.valNull(search)                                          
-                        + "', @StartIndex="    
+                        + ", @StartIndex="    
                     + id.ToString(System.Globalization.CultureInfo.InvariantCulture);      
           
         }
@@ -225,9 +225,9 @@ namespace ErpWeb.Services.Models {
         {
             return "EXEC " + SysDataSP +  " @UserEntryID="
                     + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @SessionID='"
-                    + Utils.GetSessionValue(Sessions.SessionID, "-1") + "', @SearchText='"
+                    + Utils.GetSessionValue(Sessions.SessionID, "-1") + "', @SearchText="
                     + Utils.valNull(search)                                          
-                    + "', @StartIndex="                        
+                    + ", @StartIndex="                        
                     + id.ToString(System.Globalization.CultureInfo.InvariantCulture);        
         }
         /// <remarks>
@@ -237,9 +237,9 @@ namespace ErpWeb.Services.Models {
         {
             return "EXEC " + SysDataSP +  " @UserEntryID="
                     + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @SessionID='"
-                    + Utils.GetSessionValue(Sessions.SessionID, "-1") + "', @SearchText='"
+                    + Utils.GetSessionValue(Sessions.SessionID, "-1") + "', @SearchText="
                     + Utils.valNull(search)                                          
-                    + "', @StartIndex="                         
+                    + ", @StartIndex="                         
                     + id.ToString(System.Globalization.CultureInfo.InvariantCulture);       
         }
         
