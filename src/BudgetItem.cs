@@ -135,52 +135,52 @@ public partial class BudgetItem
 
     public static string ALL(string search = "",int pageNo = 1, int pageSize = 25)
     {
-        return "EXEC " + SysDataSP + " Action='All'"
-                    + ",SessionUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID,"-1")
-                    + ",SessionID=" + Utils.GetSessionValue(Sessions.SessionID,"-1")
-                    + ",Search=" + Utils.valNull(search)
-                    + ",PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture)
-                    + ",PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture)
+        return "EXEC " + SysDataSP + " @Action='All'"
+                    + ",@SessionUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID,"-1")
+                    + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID,"-1")
+                    + ",@Search=" + Utils.valNull(search)
+                    + ",@PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture)
+                    + ",@PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture)
                     ;
     }
 
     public static string RowFirst(int id, string search = "")
     {
-        return "EXEC " + SysDataSP + " Action='RowFirst'"
-                    + ",SessionUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID,"-1")
-                    + ",SessionID=" + Utils.GetSessionValue(Sessions.SessionID,"-1")
-                    + ",Search=" + Utils.valNull(search)
-                    + ",EntryID=" + id.ToString(CultureInfo.InvariantCulture)
+        return "EXEC " + SysDataSP + " @Action='RowFirst'"
+                    + ",@SessionUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID,"-1")
+                    + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID,"-1")
+                    + ",@Search=" + Utils.valNull(search)
+                    + ",@EntryID=" + id.ToString(CultureInfo.InvariantCulture)
                     ;
     }
 
     public static string RowLast(int id, string search = "")
     {
-        return "EXEC " + SysDataSP + " Action='RowLast'"
-                    + ",SessionUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID,"-1")
-                    + ",SessionID=" + Utils.GetSessionValue(Sessions.SessionID,"-1")
-                    + ",Search=" + Utils.valNull(search)
-                    + ",EntryID=" + id.ToString(CultureInfo.InvariantCulture)
+        return "EXEC " + SysDataSP + " @Action='RowLast'"
+                    + ",@SessionUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID,"-1")
+                    + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID,"-1")
+                    + ",@Search=" + Utils.valNull(search)
+                    + ",@EntryID=" + id.ToString(CultureInfo.InvariantCulture)
                     ;
     }
 
     public static string RowPrevious(int id, string search = "")
     {
-        return "EXEC " + SysDataSP + " Action='RowPrevious'"
-                    + ",SessionUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID,"-1")
-                    + ",SessionID=" + Utils.GetSessionValue(Sessions.SessionID,"-1")
-                    + ",Search=" + Utils.valNull(search)
-                    + ",EntryID=" + id.ToString(CultureInfo.InvariantCulture)
+        return "EXEC " + SysDataSP + " @Action='RowPrevious'"
+                    + ",@SessionUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID,"-1")
+                    + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID,"-1")
+                    + ",@Search=" + Utils.valNull(search)
+                    + ",@EntryID=" + id.ToString(CultureInfo.InvariantCulture)
                     ;
     }
 
     public static string RowNext(int id, string search = "")
     {
-        return "EXEC " + SysDataSP + " Action='RowNext'"
-                    + ",SessionUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID,"-1")
-                    + ",SessionID=" + Utils.GetSessionValue(Sessions.SessionID,"-1")
-                    + ",Search=" + Utils.valNull(search)
-                    + ",EntryID=" + id.ToString(CultureInfo.InvariantCulture)
+        return "EXEC " + SysDataSP + " @Action='RowNext'"
+                    + ",@SessionUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID,"-1")
+                    + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID,"-1")
+                    + ",@Search=" + Utils.valNull(search)
+                    + ",@EntryID=" + id.ToString(CultureInfo.InvariantCulture)
                     ;
     }
 

@@ -268,7 +268,7 @@ namespace ErpWeb.Services.Models
                     "','" + Utils.GetSessionValue(Sessions.SessionID, "") +
                     "',@Search = " + Utils.valNull(search) +
                     ",@PageNo = '" + pageNo.ToString(CultureInfo.InvariantCulture) +
-                    "',@PageSize = '" + pageSize.ToString(CultureInfo.InvariantCulture);
+                    "',@PageSize = '" + pageSize.ToString(CultureInfo.InvariantCulture) + "')";
         }
 
         public static string RowFirst(int id, string search = "")
@@ -277,7 +277,7 @@ namespace ErpWeb.Services.Models
                     " ('" + Utils.GetSessionValue(Sessions.UserEntryID, "") +
                     "','" + Utils.GetSessionValue(Sessions.SessionID, "") +
                     "',@Search = " + Utils.valNull(search) +
-                    ",@SqlRowFirst = '" + id.ToString(CultureInfo.InvariantCulture);
+                    ",@SqlRowFirst = '" + id.ToString(CultureInfo.InvariantCulture) + "')";
         }
 
         public static string RowLast(int id, string search = "")
@@ -286,7 +286,7 @@ namespace ErpWeb.Services.Models
                     " ('" + Utils.GetSessionValue(Sessions.UserEntryID, "") +
                     "','" + Utils.GetSessionValue(Sessions.SessionID, "") +
                     "',@Search = " + Utils.valNull(search) +
-                    ",@SqlRowLast = '" + id.ToString(CultureInfo.InvariantCulture);
+                    ",@SqlRowLast = '" + id.ToString(CultureInfo.InvariantCulture) + "')";
         }
 
         public static string RowPrevious(int id, string search = "")
@@ -295,7 +295,7 @@ namespace ErpWeb.Services.Models
                     " ('" + Utils.GetSessionValue(Sessions.UserEntryID, "") +
                     "','" + Utils.GetSessionValue(Sessions.SessionID, "") +
                     "',@Search = " + Utils.valNull(search) +
-                    ",@SqlRowPrevious = '" + id.ToString(CultureInfo.InvariantCulture);
+                    ",@SqlRowPrevious = '" + id.ToString(CultureInfo.InvariantCulture) + "')";
         }
 
         public static string RowNext(int id, string search = "")
@@ -304,7 +304,7 @@ namespace ErpWeb.Services.Models
                     " ('" + Utils.GetSessionValue(Sessions.UserEntryID, "") +
                     "','" + Utils.GetSessionValue(Sessions.SessionID, "") +
                     "',@Search = " + Utils.valNull(search) +
-                    ",@SqlRowNext = '" + id.ToString(CultureInfo.InvariantCulture);
+                    ",@SqlRowNext = '" + id.ToString(CultureInfo.InvariantCulture) + "')";
         }
     }
 }

@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
             return
 
                 "EXEC " + SysDataSP + " "
-                + ", @_UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
+                + "@_UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
                 + ", @_SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "-1")
                 + ", @_Search = " + search.valNull()
                 + ", @_PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
         {
             return
                 "EXEC " + SysDataSP + " "
-                + ", @_UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
+                + "@_UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
                 + ", @_SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "-1")
                 + ", @_Search = " + search.valNull()
                 + ", @_ID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
         {
             return
                 "EXEC " + SysDataSP + " "
-                + ", @_UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
+                + "@_UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
                 + ", @_SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "-1")
                 + ", @_Search = " + search.valNull()
                 + ", @_ID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
@@ -160,7 +160,7 @@ namespace ErpWeb.Services.Models
         {
             return
                 "EXEC " + SysDataSP + " "
-                + ", @_UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
+                + "@_UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
                 + ", @_SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "-1")
                 + ", @_Search = " + search.valNull()
                 + ", @_ID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
@@ -173,7 +173,7 @@ namespace ErpWeb.Services.Models
         {
             return
                 "EXEC " + SysDataSP + " "
-                + ", @_UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
+                + "@_UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
                 + ", @_SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "-1")
                 + ", @_Search = " + search.valNull()
                 + ", @_ID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
@@ -203,7 +203,7 @@ namespace ErpWeb.Services.Models
         {
             return
                 "EXEC " + SysDataSP + " "
-                + ", @_UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
+                + "@_UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
                 + ", @_SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "-1")
                 + (EntryID_1 == null ? "" : ", @_EntryID = " + EntryID_1.ToString().valNull(true) + "")
                 + (EntryID_2 == null ? "" : ", @_EntryID_2 = " + EntryID_2.ToString().valNull(true) + "")
