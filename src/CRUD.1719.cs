@@ -65,17 +65,17 @@ namespace ErpWeb.Services.Models
             string _cols = "", _key = "", _val = "", _vals = "", _pairs = "";
             _val = Utils.valNull(x.EmployeeFK.ToString(CultureInfo.InvariantCulture), true);
             _key = _key + " and EmployeeFK = " + _val;
-            _vals = _vals + ", " + _val; _cols += ", EmployeeFK"; _pairs = _pairs + ", EmployeeFK:" + _val;
+            _vals = _vals + ", " + _val; _cols += ", EmployeeFK"; _pairs = _pairs + ", EmployeeFK=" + _val;
             _val = Utils.valNull(x.Guarantor.ToString(CultureInfo.InvariantCulture), true);
             _key = _key + " and Guarantor = " + _val;
-            _vals = _vals + ", " + _val; _cols += ", Guarantor"; _pairs = _pairs + ", Guarantor:" + _val;
-            _val = Utils.valNull(x.VerifiedBy.ToString(), true); _vals = _vals + ", " + _val; _cols += ", VerifiedBy"; _pairs = _pairs + ", VerifiedBy:" + _val;
-            _val = Utils.valNull(Utils.ToDateString(x.VerifiedOn)); _vals = _vals + ", " + _val; _cols += ", VerifiedOn"; _pairs = _pairs + ", VerifiedOn:" + _val;
-            _val = Utils.valNull(x.CreatedBy.ToString(), true); _vals = _vals + ", " + _val; _cols += ", CreatedBy"; _pairs = _pairs + ", CreatedBy:" + _val;
-            _val = Utils.valNull(Utils.ToDateString(x.CreatedOn)); _vals = _vals + ", " + _val; _cols += ", CreatedOn"; _pairs = _pairs + ", CreatedOn:" + _val;
-            _val = "null"; _vals = _vals + ", " + _val; _cols += ", IsActive"; _pairs = _pairs + ", IsActive:" + _val;
-            _val = "null"; _vals = _vals + ", " + _val; _cols += ", IsDeleted"; _pairs = _pairs + ", IsDeleted:" + _val;
-            _val = "1"; _vals = _vals + ", " + _val; _cols += ", SysRowVersion"; _pairs = _pairs + ", SysRowVersion:" + _val;
+            _vals = _vals + ", " + _val; _cols += ", Guarantor"; _pairs = _pairs + ", Guarantor=" + _val;
+            _val = Utils.valNull(x.VerifiedBy.ToString(), true); _vals = _vals + ", " + _val; _cols += ", VerifiedBy"; _pairs = _pairs + ", VerifiedBy=" + _val;
+            _val = Utils.valNull(Utils.ToDateString(x.VerifiedOn)); _vals = _vals + ", " + _val; _cols += ", VerifiedOn"; _pairs = _pairs + ", VerifiedOn=" + _val;
+            _val = Utils.valNull(x.CreatedBy.ToString(), true); _vals = _vals + ", " + _val; _cols += ", CreatedBy"; _pairs = _pairs + ", CreatedBy=" + _val;
+            _val = Utils.valNull(Utils.ToDateString(x.CreatedOn)); _vals = _vals + ", " + _val; _cols += ", CreatedOn"; _pairs = _pairs + ", CreatedOn=" + _val;
+            _val = "null"; _vals = _vals + ", " + _val; _cols += ", IsActive"; _pairs = _pairs + ", IsActive=" + _val;
+            _val = "null"; _vals = _vals + ", " + _val; _cols += ", IsDeleted"; _pairs = _pairs + ", IsDeleted=" + _val;
+            _val = "1"; _vals = _vals + ", " + _val; _cols += ", SysRowVersion"; _pairs = _pairs + ", SysRowVersion=" + _val;
             return DTO.EmployeeGuarantor(await Utils.I("EmployeeGuarantor", _cols.Substring(2), _vals.Substring(2), _pairs.Substring(2), _key.Substring(5).Replace("\"", "'")));
         }
     }

@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
             return "[dbo].[" + SysDataSP + "]" +
                 " @Username=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
                 " ,@SessionID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" +
-                " ,@Search='" + ErpWeb.Services.MyCode.Utils.valNull(search) + "'" +
+                " ,@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) +
                 " ,@pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +
                 " ,@pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) +
                 "";
@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
             return "[dbo].[" + SysDataSP + "]" +
                 " @Username=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
                 " ,@SessionID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" +
-                " ,@Search='" + ErpWeb.Services.MyCode.Utils.valNull(search) + "'" +
+                " ,@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) +
                 " ,@_First=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) +
                 "";
         }
@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
             return "[dbo].[" + SysDataSP + "]" +
                 " @Username=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
                 " ,@SessionID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" +
-                " ,@Search='" + ErpWeb.Services.MyCode.Utils.valNull(search) + "'" +
+                " ,@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) +
                 " ,@_Last=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) +
                 "";
         }
@@ -149,7 +149,7 @@ namespace ErpWeb.Services.Models
             return "[dbo].[" + SysDataSP + "]" +
                 " @Username=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
                 " ,@SessionID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" +
-                " ,@Search='" + ErpWeb.Services.MyCode.Utils.valNull(search) + "'" +
+                " ,@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) +
                 " ,@_Previous=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) +
                 "";
         }
@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
             return "[dbo].[" + SysDataSP + "]" +
                 " @Username=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
                 " ,@SessionID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" +
-                " ,@Search='" + ErpWeb.Services.MyCode.Utils.valNull(search) + "'" +
+                " ,@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) +
                 " ,@_Next=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) +
                 "";
         }

@@ -67,27 +67,27 @@ namespace ErpWeb.Services.Models
         }
 		
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25){
-            return "execute zSP_ALL " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "") + "', " + Utils.valNull(search) + "," + pageNo.ToString(CultureInfo.InvariantCulture) + "," + pageSize.ToString(CultureInfo.InvariantCulture);
+            return "execute zSP_ALL " + SysDataSP + ", '" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "") + "', " + Utils.valNull(search) + "," + pageNo.ToString(CultureInfo.InvariantCulture) + "," + pageSize.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowFirst(int id, string search = "")
         {
-			return "execute zSP_ALL " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "") + "', " + Utils.valNull(search) + ", 'first', " + id.ToString(CultureInfo.InvariantCulture);
+			return "execute zSP_ALL " + SysDataSP + ", '" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "") + "', " + Utils.valNull(search) + ", 'first', " + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowLast(int id, string search = "")
         {
-            return "execute zSP_ALL " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "") + "', " + Utils.valNull(search) + ", 'last', " + id.ToString(CultureInfo.InvariantCulture);
+            return "execute zSP_ALL " + SysDataSP + ", '" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "") + "', " + Utils.valNull(search) + ", 'last', " + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowPrevious(int id, string search = "")
         {
-            return "execute zSP_ALL " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "") + "', " + Utils.valNull(search) + ", 'previous', " + id.ToString(CultureInfo.InvariantCulture);
+            return "execute zSP_ALL " + SysDataSP + ", '" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "") + "', " + Utils.valNull(search) + ", 'previous', " + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowNext(int id, string search = "")
         {
-            return "execute zSP_ALL " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "") + "', " + Utils.valNull(search) + ", 'next', " + id.ToString(CultureInfo.InvariantCulture);
+            return "execute zSP_ALL " + SysDataSP + ", '" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "") + "', " + Utils.valNull(search) + ", 'next', " + id.ToString(CultureInfo.InvariantCulture);
         }
         public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
         public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
