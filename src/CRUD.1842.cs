@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models
             Values = Values + ", " + Value;
             Columns += ", IsDeleted";
             SetValues = SetValues + ", IsDeleted = " + Value;
-            SqlDataReader dr = await Utils.I("LegalProceedingDetails", Columns.Substring(2), Values.Substring(2), SetValues.Substring(2), Conditions.Substring(5).Replace("= NULL", "IS NULL"));
+            SqlDataReader dr = await Utils.I("legalservices.LegalProceedingDetails", Columns.Substring(2), Values.Substring(2), SetValues.Substring(2), Conditions.Substring(5).Replace("= NULL", "IS NULL"));
             return DTO.LegalProceedingDetails(dr);
         }
 

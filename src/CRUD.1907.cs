@@ -53,7 +53,7 @@ namespace ErpWeb.Services.Models
 
 		public async static Task<List<NfcCardAttachmentType>> NfcCardAttachmentType(int EntryID)
         {
-			return DTO.NfcCardAttachmentType(await Utils.V(ErpWeb.Services.Models.NfcCardAttachmentType.ALL("", 1, 25) + " and E1.EntryID=" + EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture)));
+			return DTO.NfcCardAttachmentType(await Utils.V(new ErpWeb.Services.Models.NfcCardAttachmentType()._SelectSQL + " E1 where E1.EntryID = @EntryID", new SqlParameter("@EntryID", EntryID)));
 		}
 
 		public async static Task<List<NfcCardAttachmentType>> NfcCardAttachmentType(string xSearch, string EntryIDs, int CompanyFK, int currentPage, int pageSize)

@@ -109,27 +109,27 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return @"exec " + SysDataSP + @" @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + @", @ModelName=@""" + Utils.valNull(search) + @""", @PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + @", @RowsPerPage=" + pageSize.ToString(CultureInfo.InvariantCulture);
+            return @"exec " + SysDataSP + @" @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + @", @ModelName=" + Utils.valNull(search) + @", @PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + @", @RowsPerPage=" + pageSize.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowFirst(int id, string search = "")
         {
-            return @"exec " + SysDataSP + @" @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + @", @ModelName=@""" + Utils.valNull(search) + @""", @RowFirst=" + id.ToString(CultureInfo.InvariantCulture);
+            return @"exec " + SysDataSP + @" @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + @", @ModelName=" + Utils.valNull(search) + @", @RowFirst=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowLast(int id, string search = "")
         {
-            return @"exec " + SysDataSP + @" @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + @", @ModelName=@""" + Utils.valNull(search) + @""", @RowLast=" + id.ToString(CultureInfo.InvariantCulture);
+            return @"exec " + SysDataSP + @" @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + @", @ModelName=" + Utils.valNull(search) + @", @RowLast=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowPrevious(int id, string search = "")
         {
-            return @"exec " + SysDataSP + @" @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + @", @ModelName=@""" + Utils.valNull(search) + @""", @RowPreviousFK=" + id.ToString(CultureInfo.InvariantCulture);
+            return @"exec " + SysDataSP + @" @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + @", @ModelName=" + Utils.valNull(search) + @", @RowPreviousFK=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowNext(int id, string search = "")
         {
-            return @"exec " + SysDataSP + @" @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + @", @ModelName=@""" + Utils.valNull(search) + @""", @RowNextFK=" + id.ToString(CultureInfo.InvariantCulture);
+            return @"exec " + SysDataSP + @" @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + @", @ModelName=" + Utils.valNull(search) + @", @RowNextFK=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
         #endregion

@@ -135,49 +135,49 @@ namespace ErpWeb.Services.Models
 
         public static string ALL (string search = "", int pageNo = 1, int pageSize = 25)
 		{
-			return "exec " + SysDataSP + " [Action]=" +
+			return "exec " + SysDataSP + " @Action=" +
 				"'ALL'" +
-				", [_UserEntryID]=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") +
-				", [_SessionID]=" + Utils.GetSessionValue(Sessions.SessionID, "-1") +
-				", [Search]=" + Utils.valNull(search) +
-				", [PageNo]=" + pageNo.ToString(CultureInfo.InvariantCulture) +
-				", [PageSize]=" + pageSize.ToString(CultureInfo.InvariantCulture);
+				", @_UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") +
+				", @_SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") +
+				", @Search=" + Utils.valNull(search) +
+				", @PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) +
+				", @PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
 		}
         public static string RowFirst (int id, string search= "")
 		{
-			return "exec " + SysDataSP + " [Action]=" +
+			return "exec " + SysDataSP + " @Action=" +
 				"'RowFirst'" +
-				", [_UserEntryID]=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") +
-				", [_SessionID]=" + Utils.GetSessionValue(Sessions.SessionID, "-1") +
-                ", [Search]=" + Utils.valNull(search) +
-                ", [First_ID]=" + id.ToString(CultureInfo.InvariantCulture);
+				", @_UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") +
+				", @_SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") +
+                ", @Search=" + Utils.valNull(search) +
+                ", @First_ID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
         public static string RowLast (int id, string search= "")
 		{
-			return "exec " + SysDataSP + " [Action]=" +
+			return "exec " + SysDataSP + " @Action=" +
 				"'RowLast'" +
-				", [_UserEntryID]=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") +
-				", [_SessionID]=" + Utils.GetSessionValue(Sessions.SessionID, "-1") +
-                ", [Search]=" + Utils.valNull(search) +
-                ", [Last_ID]=" + id.ToString(CultureInfo.InvariantCulture);
+				", @_UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") +
+				", @_SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") +
+                ", @Search=" + Utils.valNull(search) +
+                ", @Last_ID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
         public static string RowPrevious (int id, string search= "")
 		{
-			return "exec " + SysDataSP + " [Action]=" +
+			return "exec " + SysDataSP + " @Action=" +
 				"'RowPrevious'" +
-				", [_UserEntryID]=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") +
-				", [_SessionID]=" + Utils.GetSessionValue(Sessions.SessionID, "-1") +
-                ", [Search]=" + Utils.valNull(search) +
-                ", [Previous_ID]=" + id.ToString(CultureInfo.InvariantCulture);
+				", @_UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") +
+				", @_SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") +
+                ", @Search=" + Utils.valNull(search) +
+                ", @Previous_ID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
         public static string RowNext (int id, string search= "")
 		{
-			return "exec " + SysDataSP + " [Action]=" +
+			return "exec " + SysDataSP + " @Action=" +
 				"'RowNext'" +
-				", [_UserEntryID]=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") +
-				", [_SessionID]=" + Utils.GetSessionValue(Sessions.SessionID, "-1") +
-                ", [Search]=" + Utils.valNull(search) +
-                ", [Next_ID]=" + id.ToString(CultureInfo.InvariantCulture);
+				", @_UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") +
+				", @_SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") +
+                ", @Search=" + Utils.valNull(search) +
+                ", @Next_ID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 	}
 }
