@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
             updICol += ", UpdatedOn";
             updValue = updValue + ", UpdatedOn=" + value;
 
-            value = "Null";
+            value = "0";
             insertValues = insertValues + ", " + value;
             updICol += ", IsDeleted";
             updValue = updValue + ", IsDeleted=" + value;

@@ -117,33 +117,33 @@ namespace ErpWeb.Services.Models
                 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25 )
         {
-                return @"EXEC "+ SysDataSP + @" sp_Search N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+@"', N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + @"'"
-                                + @", N'" + ErpWeb.Services.MyCode.Utils.valNull(search) + @"'"
+                return @"EXEC "+ SysDataSP + @" sp_Search, N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+@"', N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + @"'"
+                                + @", " + ErpWeb.Services.MyCode.Utils.valNull(search)
                                 + @", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + @""
                                 + @", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowFirst(int id, string search = "")
         {
-            return @"EXEC "+ SysDataSP + @" sp_Search N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+@"', N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + @"'"
-                                + @", N'" + ErpWeb.Services.MyCode.Utils.valNull(search) + @"'"
+            return @"EXEC "+ SysDataSP + @" sp_Search, N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+@"', N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + @"'"
+                                + @", " + ErpWeb.Services.MyCode.Utils.valNull(search)
                                 + @", 1, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "")
         {
-                return @"EXEC "+ SysDataSP + @" sp_Search N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+@"', N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + @"'"
-                                + @", N'" + ErpWeb.Services.MyCode.Utils.valNull(search) + @"'"
+                return @"EXEC "+ SysDataSP + @" sp_Search, N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+@"', N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + @"'"
+                                + @", " + ErpWeb.Services.MyCode.Utils.valNull(search)
                                 + @", 3, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search = "")
         {
-                return @"EXEC "+ SysDataSP + @" sp_Search N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+@"', N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + @"'"
-                                + @", N'" + ErpWeb.Services.MyCode.Utils.valNull(search) + @"'"
+                return @"EXEC "+ SysDataSP + @" sp_Search, N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+@"', N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + @"'"
+                                + @", " + ErpWeb.Services.MyCode.Utils.valNull(search)
                                 + @", 4, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = "")
         {
-                return @"EXEC "+ SysDataSP + @" sp_Search N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+@"', N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + @"'"
-                                + @", N'" + ErpWeb.Services.MyCode.Utils.valNull(search) + @"'"
+                return @"EXEC "+ SysDataSP + @" sp_Search, N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+@"', N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + @"'"
+                                + @", " + ErpWeb.Services.MyCode.Utils.valNull(search)
                                 + @", 5, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
