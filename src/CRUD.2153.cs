@@ -43,12 +43,12 @@ namespace ErpWeb.Services.Models
             _FieldString = _FieldString + ", [CreatedOn]";
             _UpdateString = _UpdateString + ", [CreatedOn] = " + _ReturnOutputValue;
 
-            _ReturnOutputValue = Utils.valNull("");
+            _ReturnOutputValue = "null";
             _FieldValue = _FieldValue + ", " + _ReturnOutputValue;
             _FieldString = _FieldString + ", [UpdatedBy]";
             _UpdateString = _UpdateString + ", [UpdatedBy] = " + _ReturnOutputValue;
 
-            _ReturnOutputValue = Utils.valNull("");
+            _ReturnOutputValue = "null";
             _FieldValue = _FieldValue + ", " + _ReturnOutputValue;
             _FieldString = _FieldString + ", [UpdatedOn]";
             _UpdateString = _UpdateString + ", [UpdatedOn] = " + _ReturnOutputValue;

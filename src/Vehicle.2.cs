@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
                                 SysDataSP + "('dbo', @@PROCID, " +
                                 MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
                                 + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID)
-                                + ", " + MyCode.Utils.valNull(search) + ", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                                + ", " + MyCode.Utils.valNull(search) + ", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
         }
         public static string RowFirst(int id, string search = "")
         {
@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
                                 MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
                                 + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID)
                                 + ", " + MyCode.Utils.valNull(search) + ", " +
-                                "0" + ", " +" " + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                                "0" + ", " +" " + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
         }
 
         public static string RowLast(int id, string search = "")
@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
                                 MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
                                 + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID)
                                 + ", " + MyCode.Utils.valNull(search) + ", " +
-                                "0" + ", " + "0" + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                                "0" + ", " + "0" + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
         }
         public static string RowPrevious(int id, string search = "")
         {
@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
                                 MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
                                 + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID)
                                 + ", " + MyCode.Utils.valNull(search) + ", " +
-                                "0" + ", " + "-1" + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                                "0" + ", " + "-1" + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
         }
         public static string RowNext(int id, string search = "")
         {
@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
                                 MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
                                 + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID)
                                 + ", " + MyCode.Utils.valNull(search) + ", " +
-                                "0" + ", " + "1" + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                                "0" + ", " + "1" + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
         }
 
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
