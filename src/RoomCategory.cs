@@ -98,23 +98,23 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "Exec " + SysDataSP + " '" + "ALL" + "', '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', '" + ErpWeb.Services.MyCode.Utils.valNull(search) + "', '" + pageNo.ToString(CultureInfo.InvariantCulture) + "', '" + pageSize.ToString(CultureInfo.InvariantCulture);
+            return "Exec " + SysDataSP + " '" + "ALL" + "', '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", '" + pageNo.ToString(CultureInfo.InvariantCulture) + "', '" + pageSize.ToString(CultureInfo.InvariantCulture) + "'";
         }
         public static string RowFirst(int id, string search = "")
         {
-            return "Exec " + SysDataSP + " '" + "Row_First" + "', '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', '" + ErpWeb.Services.MyCode.Utils.valNull(search) + "', '" + id.ToString(CultureInfo.InvariantCulture);
+            return "Exec " + SysDataSP + " '" + "Row_First" + "', '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", '" + id.ToString(CultureInfo.InvariantCulture) + "'";
         }
         public static string RowLast(int id, string search = "")
         {
-            return "Exec " + SysDataSP + " '" + "Row_Last" + "', '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', '" + ErpWeb.Services.MyCode.Utils.valNull(search) + "', '" + id.ToString(CultureInfo.InvariantCulture);
+            return "Exec " + SysDataSP + " '" + "Row_Last" + "', '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", '" + id.ToString(CultureInfo.InvariantCulture) + "'";
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return "Exec " + SysDataSP + " '" + "Row_Prev" + "', '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', '" + ErpWeb.Services.MyCode.Utils.valNull(search) + "', '" + id.ToString(CultureInfo.InvariantCulture);
+            return "Exec " + SysDataSP + " '" + "Row_Prev" + "', '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", '" + id.ToString(CultureInfo.InvariantCulture) + "'";
         }
         public static string RowNext(int id, string search = "")
         {
-            return "Exec " + SysDataSP + " '" + "Row_Next" + "', '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', '" + ErpWeb.Services.MyCode.Utils.valNull(search) + "', '" + id.ToString(CultureInfo.InvariantCulture);
+            return "Exec " + SysDataSP + " '" + "Row_Next" + "', '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", '" + id.ToString(CultureInfo.InvariantCulture) + "'";
         }
     }
 
