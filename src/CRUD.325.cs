@@ -32,7 +32,7 @@ namespace ErpWeb.Services.Models
             fld = "null"; val += "," + fld; v += ",UpdatedOn"; upd_val += ",UpdatedOn=" + fld;
             fld = "0"; val += "," + fld; v += ",IsDeleted"; upd_val += ",IsDeleted=" + fld;
 
-            var obj = await I("SP_SchoolDegree", v.Substring(1), val.Substring(1), upd_val.Substring(1), ins_val.Substring(1).Replace("'null'", "null"));
+            var obj = await I("tbSchoolDegree", v.Substring(1), val.Substring(1), upd_val.Substring(1), ins_val.Substring(1).Replace("'null'", "null"));
             return DTO.SchoolDegree(obj);
         }
 
@@ -47,7 +47,7 @@ namespace ErpWeb.Services.Models
             fld = valNull(Entity.UpdatedOn.ToDateString()); fld1 = valNull(eb.UpdatedOn.ToDateString()); if (fld != fld1) val += ",UpdatedOn=" + fld;
             fld = Entity.IsDeleted.ToString(CultureInfo.InvariantCulture); fld = valNull(fld, true); fld1 = eb.IsDeleted.ToString(CultureInfo.InvariantCulture); fld1 = valNull(fld1, true); if (fld != fld1) val += ",IsDeleted=" + fld;
             if (val == "") return null;
-            var obj = await K("SP_SchoolDegree", val.Substring(1), v.Substring(1).Replace("'null'", "null"));
+            var obj = await K("tbSchoolDegree", val.Substring(1), v.Substring(1).Replace("'null'", "null"));
             return DTO.SchoolDegree(obj);
         }
 
@@ -56,7 +56,7 @@ namespace ErpWeb.Services.Models
         {
             await BusinessLogic.ValidateBeforePost(Entity, CrudAction.Delete); string v = "", fld = ""; SchoolDegree e = await BeforePopulate(Entity); e = null;
             fld = Entity.EntryID.ToString(CultureInfo.InvariantCulture); if (string.IsNullOrEmpty(fld)) fld = "null"; v += ",EntryID=" + fld;
-            return await M("SP_SchoolDegree", v.Substring(1).Replace("'null'", "null"));
+            return await M("tbSchoolDegree", v.Substring(1).Replace("'null'", "null"));
         }
 
         #endregion

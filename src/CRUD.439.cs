@@ -167,9 +167,9 @@ namespace ErpWeb.Services.Models
             ColumnsValue = ColumnsValue + ", [UpdatedOn] = " + val;
             ColumnsValueToBack = ColumnsValueToBack + ", " + val;
 
-            ColumnsName += ", [Deleted]";
+            ColumnsName += ", [IsDeleted]";
             val = "False";
-            ColumnsValue = ColumnsValue + ", [Deleted] = " + val;
+            ColumnsValue = ColumnsValue + ", [IsDeleted] = " + val;
             ColumnsValueToBack = ColumnsValueToBack + ", " + val;
 
             SqlDataReader sqlDataReader = await Utils.I("[dbo].[RelatedTransactionTypes]", ColumnsName.Substring(2), ColumnsValueToBack.Substring(2),

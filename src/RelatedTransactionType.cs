@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models
 
                 public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "EXEC @RC = " + SysDataSP
+            return "EXEC " + SysDataSP
                 + " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
                 + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID)
                 + ", @Search = " + MyCode.Utils.valNull(search)
@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
 
         public static string RowFirst(int id, string search = "")
         {
-            return "EXEC @RC = " + SysDataSP
+            return "EXEC " + SysDataSP
                 + " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
                 + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID)
                 + ", @Search = " + MyCode.Utils.valNull(search)
@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
 
         public static string RowLast(int id, string search = "")
         {
-            return "EXEC @RC = " + SysDataSP
+            return "EXEC " + SysDataSP
                 + " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
                 + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID)
                 + ", @Search = " + MyCode.Utils.valNull(search)
@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
 
         public static string RowPrevious(int id, string search = "")
         {
-            return "EXEC @RC = " + SysDataSP
+            return "EXEC " + SysDataSP
                 + " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
                 + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID)
                 + ", @Search = " + MyCode.Utils.valNull(search)
@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
 
         public static string RowNext(int id, string search = "")
         {
-            return "EXEC @RC = " + SysDataSP
+            return "EXEC " + SysDataSP
                 + " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
                 + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID)
                 + ", @Search = " + MyCode.Utils.valNull(search)
