@@ -58,7 +58,7 @@ namespace ErpWeb.Services.Models
             string Crit = "";
 
             Val = Utils.valNull(Data.TaxClearanceAttachmentTypeName);
-            Crit = Crit + "" + Val;
+            Crit = Crit + " AND [TaxClearanceAttachmentTypeName]=" + Val;
             FldV = FldV + "," + Val;
             Fld = Fld + ",[TaxClearanceAttachmentTypeName]"; FldVal = FldVal + ",[TaxClearanceAttachmentTypeName]=" + Val;
                 FldV = FldV + "," + Utils.valNull(Data.IsRequired.ToString(CultureInfo.InvariantCulture), true);
@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models
             Fld = Fld + ",[UpdatedOn]"; FldVal = FldVal + ",[UpdatedOn]=" + "NULL";
                 FldV = FldV + "," + "0";
             Fld = Fld + ",[IsDeleted]"; FldVal = FldVal + ",[IsDeleted]=" + "0";
-                var r = await Utils.I("TaxClearanceAttachmentType", Fld.Substring(2), FldV.Substring(2), FldVal.Substring(2),
+                var r = await Utils.I("TaxClearanceAttachmentType", Fld.Substring(1), FldV.Substring(1), FldVal.Substring(1),
                 Crit.Substring(5).Replace("@ModTyp", "1"));
 
             return DTO.TaxClearanceAttachmentType(r);

@@ -107,13 +107,13 @@ namespace ErpWeb.Services.Models
             lpp += "," + lp;
             lp = value.AddressCountryFK.ToString(CultureInfo.InvariantCulture);
             lp = ErpWeb.Services.MyCode.Utils.valNull(lp, true);
-            lv += "AddressCountryFK," + lp;
+            lv += " AND AddressCountryFK=" + lp;
             lcp += "," + lp;
             lf += "AddressCountryFK,";
             lpp += "," + lp;
             lp = value.DrivingLicenseNumber;
             lp = ErpWeb.Services.MyCode.Utils.valNull(lp);
-            lv += "DrivingLicenseNumber," + lp;
+            lv += " AND DrivingLicenseNumber=" + lp;
             lcp += "," + lp;
             lf += "DrivingLicenseNumber,";
             lpp += "," + lp;
