@@ -152,31 +152,31 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search="", int pageNo=1, int pageSize=25)
         {
             return @"EXEC [" + SysDataSP + @"] @mode='read', @model='WsRmtSinglePaymentReqHdr', @userNo='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @"', @sessionID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + @"'"
-                 + @", @search='" + ErpWeb.Services.MyCode.Utils.valNull(search) + @"', @pageNo='" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + @"', @pageSize='" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)
+                 + @", @search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + @", @pageNo='" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + @"', @pageSize='" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'"
                  ;
         }
         public static string RowFirst(int id, string search = "")
         {
             return @"EXEC [" + SysDataSP + @"] @mode='read', @model='WsRmtSinglePaymentReqHdr', @userNo='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @"', @sessionID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + @"'"
-                 + @", @search='" + ErpWeb.Services.MyCode.Utils.valNull(search) + @"', @parent_id='" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
+                 + @", @search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + @", @parent_id='" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'"
                  ;
         }
         public static string RowLast(int id, string search = "")
         {
             return @"EXEC [" + SysDataSP + @"] @mode='read', @model='WsRmtSinglePaymentReqHdr', @userNo='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @"', @sessionID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + @"'"
-                 + @", @search='" + ErpWeb.Services.MyCode.Utils.valNull(search) + @"', @child_id='" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
+                 + @", @search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + @", @child_id='" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'"
                  ;
         }
         public static string RowPrevious(int id, string search = "")
         {
             return @"EXEC [" + SysDataSP + @"] @mode='read', @model='WsRmtSinglePaymentReqHdr', @userNo='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @"', @sessionID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + @"'"
-                 + @", @search='" + ErpWeb.Services.MyCode.Utils.valNull(search) + @"', @id='" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
+                 + @", @search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + @", @id='" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'"
                  ;
         }
         public static string RowNext(int id, string search = "")
         {
             return @"EXEC [" + SysDataSP + @"] @mode='read', @model='WsRmtSinglePaymentReqHdr', @userNo='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @"', @sessionID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + @"'"
-                 + @", @search='" + ErpWeb.Services.MyCode.Utils.valNull(search) + @"', @child_id='" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
+                 + @", @search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + @", @child_id='" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'"
                  ;
         }
 
