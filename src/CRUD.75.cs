@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
             var O = R;
             R = null;
             F = valNull(D.EntryID.ToString(CultureInfo.InvariantCulture), true);
-            H = H + ",EntryID" + F;
+            H = H + ",EntryID = " + F;
             F = valNull(D.CourierCustomerFK.ToString(CultureInfo.InvariantCulture), true);
             M = valNull(O.CourierCustomerFK.ToString(CultureInfo.InvariantCulture), true);
             if (F != M)
