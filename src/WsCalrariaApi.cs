@@ -205,33 +205,33 @@ namespace ErpWeb.Services.Models
 		#endregion
 
         public static string ALL(string search = "", int pageNo=1, int pageSize=25) {
-            return "EXEC " + SysDataSP + " @Args = 'Method:ALL;SysEntryID:" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ";UserSessionID:" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ";ModelName:WsCalrariaApi;SearchParameters:" + MyCode.Utils.valNull(search) + ";PageNo:" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ";PageSize:" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @Args = 'Method:ALL;SysEntryID:" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ";UserSessionID:" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ";ModelName:WsCalrariaApi;SearchParameters:" + MyCode.Utils.valNull(search) + ";PageNo:" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ";PageSize:" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
         }
         /// <summary>
         /// There are no comments for RowFirst in the schema.
         /// </summary>
         public static string RowFirst (int id,string search = "") {
-            return "EXEC " + SysDataSP + " @Args = 'Method:RowFirst;SysEntryID:" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ";UserSessionID:" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ";ModelName:WsCalrariaApi;SearchParameters:" + MyCode.Utils.valNull(search) + ";EntryID:" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @Args = 'Method:RowFirst;SysEntryID:" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ";UserSessionID:" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ";ModelName:WsCalrariaApi;SearchParameters:" + MyCode.Utils.valNull(search) + ";EntryID:" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
         }
         /// <summary>
         /// There are no comments for RowLast in the schema.
         /// </summary>
         public static string RowLast(int id,string search="") {
-            return "EXEC " + SysDataSP + " @Args = 'Method:RowLast;SysEntryID:" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ";UserSessionID:" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ";ModelName:WsCalrariaApi;SearchParameters:" + MyCode.Utils.valNull(search) + ";EntryID:" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @Args = 'Method:RowLast;SysEntryID:" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ";UserSessionID:" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ";ModelName:WsCalrariaApi;SearchParameters:" + MyCode.Utils.valNull(search) + ";EntryID:" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
         }
         /// <summary>
         /// There are no comments for RowPrevious in the schema.
         /// </summary>
         public static string RowPrevious(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @Args = 'Method:RowPrevious;SysEntryID:" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ";UserSessionID:" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ";ModelName:WsCalrariaApi;SearchParameters:" + MyCode.Utils.valNull(search) + ";EntryID:" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @Args = 'Method:RowPrevious;SysEntryID:" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ";UserSessionID:" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ";ModelName:WsCalrariaApi;SearchParameters:" + MyCode.Utils.valNull(search) + ";EntryID:" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
         }
         /// <summary>
         /// There are no comments for RowNext in the schema.
         /// </summary>
         public static string RowNext(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @Args = 'Method:RowNext;SysEntryID:" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ";UserSessionID:" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ";ModelName:WsCalrariaApi;SearchParameters:" + MyCode.Utils.valNull(search) + ";EntryID:" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @Args = 'Method:RowNext;SysEntryID:" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ";UserSessionID:" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ";ModelName:WsCalrariaApi;SearchParameters:" + MyCode.Utils.valNull(search) + ";EntryID:" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
         }
     }
 }
