@@ -134,9 +134,9 @@ namespace ErpWeb.Services.Models
             return " exec dbo." + SysDataSP + " "
                 + " @UserID ='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "'"
                 + ", @SessionID ='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "'"
-                + ", @WhereSql1 ='" + MyCode.Utils.valNull(search) + "' "
+                + ", @WhereSql1 =" + MyCode.Utils.valNull(search) + " "
                 + ", @PageNo ='" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'"
-                + ", @PageSize ='" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                + ", @PageSize ='" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
         }
 
         public static string RowFirst(int id, string search = "")
@@ -144,8 +144,8 @@ namespace ErpWeb.Services.Models
             return " exec dbo." + SysDataSP + " "
                 + " @UserID ='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "'"
                 + ", @SessionID ='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "'"
-                + ", @WhereSql1 ='" + MyCode.Utils.valNull(search) + "' "
-                + ", @RowIndex_DirectionNextPrev_1 ='" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                + ", @WhereSql1 =" + MyCode.Utils.valNull(search) + " "
+                + ", @RowIndex_DirectionNextPrev_1 ='" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
         }
 
         public static string RowLast(int id, string search = "")
@@ -153,8 +153,8 @@ namespace ErpWeb.Services.Models
             return " exec dbo." + SysDataSP + " "
                 + " @UserID ='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "'"
                 + ", @SessionID ='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "'"
-                + ", @WhereSql1 ='" + MyCode.Utils.valNull(search) + "' "
-                + ", @RowIndex_DirectionNextPrev_1 ='" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                + ", @WhereSql1 =" + MyCode.Utils.valNull(search) + " "
+                + ", @RowIndex_DirectionNextPrev_1 ='" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
         }
 
         public static string RowPrevious(int id, string search = "")
@@ -162,8 +162,8 @@ namespace ErpWeb.Services.Models
             return " exec dbo." + SysDataSP + " "
                 + " @UserID ='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "'"
                 + ", @SessionID ='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "'"
-                + ", @WhereSql1 ='" + MyCode.Utils.valNull(search) + "' "
-                + ", @RowIndex_DirectionNextPrev_1 ='" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                + ", @WhereSql1 =" + MyCode.Utils.valNull(search) + " "
+                + ", @RowIndex_DirectionNextPrev_1 ='" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
         }
 
         public static string RowNext(int id, string search = "")
@@ -171,8 +171,8 @@ namespace ErpWeb.Services.Models
             return " exec dbo." + SysDataSP + " "
                 + " @UserID ='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "'"
                 + ", @SessionID ='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "'"
-                + ", @WhereSql1 ='" + MyCode.Utils.valNull(search) + "' "
-                + ", @RowIndex_DirectionNextPrev_1 ='" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                + ", @WhereSql1 =" + MyCode.Utils.valNull(search) + " "
+                + ", @RowIndex_DirectionNextPrev_1 ='" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
         }
     }
 }
