@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
             SQLVals = SQLVals + @", " + colData;
             SQLSets = SQLSets + @", IsDeleted = " + colData;
 
-            DTR = await Utils.I(@"", SQLCols.Substring(2), SQLVals.Substring(2), SQLSets.Substring(2), logVals.Substring(5).Replace(@"""", @"'"));
+            DTR = await Utils.I(@"tbParkingLocationSplit", SQLCols.Substring(2), SQLVals.Substring(2), SQLSets.Substring(2), logVals.Substring(5).Replace(@"""", @"'"));
             return DTO.ParkingLocationSplit(DTR);
         }
 
@@ -188,7 +188,7 @@ namespace ErpWeb.Services.Models
 
             if (SQLVals == "") return null;
 
-            DTR = await Utils.K(@"", SQLVals.Substring(2), logVals.Substring(5).Replace(@"""", @"'"));
+            DTR = await Utils.K(@"tbParkingLocationSplit", SQLVals.Substring(2), logVals.Substring(5).Replace(@"""", @"'"));
             return DTO.ParkingLocationSplit(DTR);
         }
 
@@ -206,7 +206,7 @@ namespace ErpWeb.Services.Models
             string logVals = "";
             logVals = logVals + @", ""EntryID"": " + entryID;
 
-            return await Utils.M(@"", logVals.Substring(5).Replace(@"""", @"'"));
+            return await Utils.M(@"tbParkingLocationSplit", logVals.Substring(5).Replace(@"""", @"'"));
         }
 
         private static async Task<ParkingLocationSplit> GetCurrentParkingLocationSplit(ParkingLocationSplit objExisting)
