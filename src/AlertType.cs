@@ -168,7 +168,7 @@ namespace ErpWeb.Services.Models
         public static string SysDataSP { private get; set; } = @"spAlertType";
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return @"SELECT * FROM " + SysDataSP +
+            return @"EXEC " + SysDataSP +
                 " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "'" +
                 ", '" + Utils.GetSessionValue(Sessions.SessionID) + "'" +
                 ", " + Utils.valNull(search) +
@@ -177,7 +177,7 @@ namespace ErpWeb.Services.Models
         }
         public static string RowFirst(int id, string search = "")
         {
-            return @"SELECT * FROM " + SysDataSP +
+            return @"EXEC " + SysDataSP +
                 " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "'" +
                 ", '" + Utils.GetSessionValue(Sessions.SessionID) + "'" +
                 ", " + Utils.valNull(search) +
@@ -185,7 +185,7 @@ namespace ErpWeb.Services.Models
         }
         public static string RowLast(int id, string search = "")
         {
-            return @"SELECT * FROM " + SysDataSP +
+            return @"EXEC " + SysDataSP +
                 " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "'" +
                 ", '" + Utils.GetSessionValue(Sessions.SessionID) + "'" +
                 ", " + Utils.valNull(search) +
@@ -193,7 +193,7 @@ namespace ErpWeb.Services.Models
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return @"SELECT * FROM " + SysDataSP +
+            return @"EXEC " + SysDataSP +
                 " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "'" +
                 ", '" + Utils.GetSessionValue(Sessions.SessionID) + "'" +
                 ", " + Utils.valNull(search) +
@@ -201,7 +201,7 @@ namespace ErpWeb.Services.Models
         }
         public static string RowNext(int id, string search = "")
         {
-            return @"SELECT * FROM " + SysDataSP +
+            return @"EXEC " + SysDataSP +
                 " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "'" +
                 ", '" + Utils.GetSessionValue(Sessions.SessionID) + "'" +
                 ", " + Utils.valNull(search) +

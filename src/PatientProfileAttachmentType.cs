@@ -120,26 +120,26 @@ namespace ErpWeb.Services.Models
 
     public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
          {
-             return "SELECT * FROM " + SysDataSP + " '0', '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', " +
+             return "EXEC " + SysDataSP + " '0', '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', " +
                     "" + Utils.valNull(search) + ", " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " + pageSize.ToString(CultureInfo.InvariantCulture) + "";
          }
 
         public static string RowFirst(int id,string search = "")
          {
-             return "SELECT * FROM " + SysDataSP + " '0', '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', " +
+             return "EXEC " + SysDataSP + " '0', '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', " +
                     "" + Utils.valNull(search) + "," +
                     "" + id.ToString(CultureInfo.InvariantCulture) + "";
          }
         public static string RowLast(int id,string search = "")
          {
-             return "SELECT * FROM " + SysDataSP + " '0', '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', " +
+             return "EXEC " + SysDataSP + " '0', '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', " +
                     "" + Utils.valNull(search) + "," +
                     "" + id.ToString(CultureInfo.InvariantCulture) + "";
          }
 
           public static string RowPrevious(int id,string search = "")
          {
-             return "SELECT * FROM " + SysDataSP + " '0', '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', " +
+             return "EXEC " + SysDataSP + " '0', '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', " +
                     "" + Utils.valNull(search) + "," +
                     "" + id.ToString(CultureInfo.InvariantCulture) + "";
          }
@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
 
         public static string RowNext(int id,string search = "")
          {
-             return "SELECT * FROM " + SysDataSP + " '0', '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', " +
+             return "EXEC " + SysDataSP + " '0', '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', " +
                     "" + Utils.valNull(search) + "," +
                     "" + id.ToString(CultureInfo.InvariantCulture) + "";
          }
