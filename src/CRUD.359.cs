@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
 				throw new Exception("Call the record count method that doesn't have a where clause, OGEGF");
 			}
 
-			SqlDataReader dr = await Utils.V("SELECT * FROM [CaseHearingAttachmentType] WHERE " + Utils.SingleQuotesExceptNull(where_clause));
+			SqlDataReader dr = await Utils.V("SELECT * FROM [CaseHearingAttachmentType] WHERE " + where_clause);
 			return DTO.CaseHearingAttachmentType(dr);
 		}
 		public async static Task<List<CaseHearingAttachmentType>> CaseHearingAttachmentType(string where_clause = "", int page_number = 0, int pageSize = 0)
