@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
             try
             {
                 SqlDataReader SDR = await
-                Utils.V(" AND InsuranceCompany_EntryID@" + EntryID.ToString());
+                Utils.V("SELECT * FROM InsuranceCompany WHERE EntryID=@EntryID", new SqlParameter("@EntryID", EntryID));
 
                 return DTO.InsuranceCompany(SDR);
 

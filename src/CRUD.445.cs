@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<TaxClearanceAttachmentType>> TaxClearanceAttachmentType(int TaxClearanceEntryID)
         {
-            var r = await Utils.V("" + TaxClearanceEntryID.ToString(CultureInfo.InvariantCulture));
+            var r = await Utils.V("SELECT * FROM TaxClearanceAttachmentType WHERE EntryID=@EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", TaxClearanceEntryID));
 
             return DTO.TaxClearanceAttachmentType(r);
         }
