@@ -215,7 +215,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<VehicleInspectionType>> VehicleInspectionType(int Company)
         {
-            SqlDataReader _SelectSqlDataReader = await Utils.V("SELECT * FROM vwVehicleInspectionType WHERE Company_ID = " + Company.ToString(CultureInfo.InvariantCulture) );
+            SqlDataReader _SelectSqlDataReader = await Utils.V("SELECT * FROM vwVehicleInspectionType WHERE EntryID = " + Company.ToString(CultureInfo.InvariantCulture) );
 
             return DTO.VehicleInspectionType(_SelectSqlDataReader);
         }

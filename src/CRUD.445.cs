@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
 
             if (Upd == "") return null;
 
-            var r = await Utils.K("TaxClearanceAttachmentType", Upd.Substring(2), Crit.Substring(5).Replace("@ModTyp", "2"));
+            var r = await Utils.K("TaxClearanceAttachmentType", Upd.Substring(1), Crit.Substring(1).Replace("@ModTyp", "2"));
 
             return DTO.TaxClearanceAttachmentType(r);
         }
@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
             if (String.IsNullOrEmpty(v)) v = "NULL";
             Crit = Crit + ",[EntryID]=" + v;
 
-            return await Utils.M("TaxClearanceAttachmentType", Crit.Substring(5).Replace("@ModTyp", "3"));
+            return await Utils.M("TaxClearanceAttachmentType", Crit.Substring(1).Replace("@ModTyp", "3"));
         }
         #endregion
 
