@@ -43,12 +43,12 @@ namespace ErpWeb.Services.Models
             _FieldString = _FieldString + ", [CreatedOn]";
             _UpdateString = _UpdateString + ", [CreatedOn] = " + _ReturnOutputValue;
 
-            _ReturnOutputValue = Utils.valNull("");
+            _ReturnOutputValue = "null";
             _FieldValue = _FieldValue + ", " + _ReturnOutputValue;
             _FieldString = _FieldString + ", [UpdatedBy]";
             _UpdateString = _UpdateString + ", [UpdatedBy] = " + _ReturnOutputValue;
 
-            _ReturnOutputValue = Utils.valNull("");
+            _ReturnOutputValue = "null";
             _FieldValue = _FieldValue + ", " + _ReturnOutputValue;
             _FieldString = _FieldString + ", [UpdatedOn]";
             _UpdateString = _UpdateString + ", [UpdatedOn] = " + _ReturnOutputValue;
@@ -215,7 +215,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<VehicleInspectionType>> VehicleInspectionType(int Company)
         {
-            SqlDataReader _SelectSqlDataReader = await Utils.V("SELECT * FROM vwVehicleInspectionType WHERE Company_ID = " + Company.ToString(CultureInfo.InvariantCulture) );
+            SqlDataReader _SelectSqlDataReader = await Utils.V("SELECT * FROM vwVehicleInspectionType WHERE EntryID = " + Company.ToString(CultureInfo.InvariantCulture) );
 
             return DTO.VehicleInspectionType(_SelectSqlDataReader);
         }
