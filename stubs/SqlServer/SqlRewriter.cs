@@ -263,6 +263,8 @@ public static class SqlRewriter
                 string n = t[i].Name.ToLowerInvariant();
                 if (n == "dbo") { i++; continue; }
                 if (i + 4 < t.Count && t[i + 2].Name.Equals("dbo", StringComparison.OrdinalIgnoreCase) && t[i + 3].Is(".")) { i += 3; continue; }
+                if (!allNames && i + 4 < t.Count && t[i + 3].Is(".") && t[i + 4].IsName && !(r.Count > 0 && ObjectPlace.Contains(r[^1].Text) && r[^1].Kind == K.Word))
+                { r.Add(new Tok(K.Ident, "[" + (t[i].Name + "." + t[i + 2].Name).Replace("]", "]]") + "]")); i += 2; continue; } // Schema.Table.Column: the table as joined after FROM
                 if (allNames || (r.Count > 0 && ObjectPlace.Contains(r[^1].Text) && r[^1].Kind == K.Word))
                 {
                     int k = i + 4 < t.Count && t[i + 3].Is(".") && t[i + 4].IsName ? i + 2 : i; // Db.Schema.Name: the database goes
