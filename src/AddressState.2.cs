@@ -291,7 +291,7 @@ namespace ErpWeb.Services.Models
 		
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "exec " + SysDataSP +
+            return "exec " + _SysDataSP +
                 " @UserID='" + Utils.GetSessionValue(Sessions.UserEntryID, "") +
                 "', @SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "") +
                 "', @Search=" + Utils.valNull(search) +
@@ -301,7 +301,7 @@ namespace ErpWeb.Services.Models
         
         public static string RowFirst(int id, string search = "")
         {
-            return "exec " + SysDataSP +
+            return "exec " + _SysDataSP +
                 " @UserID='" + Utils.GetSessionValue(Sessions.UserEntryID, "") +
                 "', @SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "") +
                 "', @Search=" + Utils.valNull(search) +
@@ -310,7 +310,7 @@ namespace ErpWeb.Services.Models
         
         public static string RowLast(int id, string search = "")
         {
-            return "exec " + SysDataSP +
+            return "exec " + _SysDataSP +
                 " @UserID='" + Utils.GetSessionValue(Sessions.UserEntryID, "") +
                 "', @SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "") +
                 "', @Search=" + Utils.valNull(search) +
@@ -319,7 +319,7 @@ namespace ErpWeb.Services.Models
         
         public static string RowPrevious(int id, string search = "")
         {
-            return "exec " + SysDataSP +
+            return "exec " + _SysDataSP +
                 " @UserID='" + Utils.GetSessionValue(Sessions.UserEntryID, "") +
                 "', @SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "") +
                 "', @Search=" + Utils.valNull(search) +
@@ -328,7 +328,7 @@ namespace ErpWeb.Services.Models
         
         public static string RowNext(int id, string search = "")
         {
-            return "exec " + SysDataSP +
+            return "exec " + _SysDataSP +
                 " @UserID='" + Utils.GetSessionValue(Sessions.UserEntryID, "") +
                 "', @SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "") +
                 "', @Search=" + Utils.valNull(search) +
