@@ -151,17 +151,17 @@ Keys = Keys + @", CreatedOn";
 Values = Values + ", " + Val;
 SET = SET + @", CreatedOn = " + Val;
 
-Val = "'" + ""+"'";
+Val = "NULL";
 Keys = Keys + @", UpdatedBy";
 Values = Values + ", " + Val;
 SET = SET + @", UpdatedBy = " + Val;
 
-Val = "'" + ""+"'";
+Val = "NULL";
 Keys = Keys + @", UpdatedOn";
 Values = Values + ", " + Val;
 SET = SET + @", UpdatedOn = " + Val;
 
-Val = "'" + "N"+"'";
+Val = "0";
 Keys = Keys + @", IsDeleted";
 Values = Values + ", " + Val;
 SET = SET + @", IsDeleted = " + Val;
