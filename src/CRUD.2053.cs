@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models {
             Value = valNull(ToDateString(Item.CreatedOn)); SQLValue += ", " + Value; SQLFields += ", CreatedOn"; Parameters += ", CreatedOn=" + Value;
             Value = "null"; SQLValue += ", " + Value; SQLFields += ", UpdatedBy"; Parameters += ", UpdatedBy=" + Value;
             Value = "null"; SQLValue += ", " + Value; SQLFields += ", UpdatedOn"; Parameters += ", UpdatedOn=" + Value;
-            Value = "False"; SQLValue += ", " + Value; SQLFields += ", IsDeleted"; Parameters += ", IsDeleted=" + Value;
+            Value = "0"; SQLValue += ", " + Value; SQLFields += ", IsDeleted"; Parameters += ", IsDeleted=" + Value;
 
             #endregion
             SqlDataReader dr = await I("StockSharesDividend", SQLFields.Substring(2), SQLValue.Substring(2), Parameters.Substring(2), s.Substring(5).Replace("***", "'"));
