@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
                 FldList = FldList + ", [UpdatedOn]";
                 SetClause = SetClause + ", [UpdatedOn] = " + str;
 
-                str = "false";
+                str = "0";
                 ValList = ValList + ", " + str;
                 FldList = FldList + ", [IsDeleted]";
                 SetClause = SetClause + ", [IsDeleted] = " + str;

@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models {
             strVals += ", " + strOut;
             strColsVals += ", updatedon = " + strOut;
 
-            strOut = "false";
+            strOut = "0";
             strCols += ", isdeleted";
             strVals += ", " + strOut;
             strColsVals += ", isdeleted = " + strOut;

@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
             V = V + ", " + F;
             Flds = Flds + ", UpdatedOn";
             V1 = V1 + ", UpdatedOn = " + F;
-            F = "FALSE";
+            F = "0";
             V = V + ", " + F;
             Flds = Flds + ", IsDeleted";
             V1 = V1 + ", IsDeleted = " + F;

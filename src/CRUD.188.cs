@@ -174,7 +174,7 @@ namespace ErpWeb.Services.Models
 			values = values + ", " + val;
 			editQuery = editQuery + ", [UpdatedOn]=" + val;
 
-			val = "false"; 
+			val = "0"; 
 			columns = columns + ", [IsDeleted]"; 
 			values = values + ", " + val;
 			editQuery = editQuery + ", [IsDeleted]=" + val;

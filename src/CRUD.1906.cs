@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
 			cols = cols + ", UpdatedOn ";
 			vals = vals + ", " + val;
 			upd = upd + ", UpdatedOn = " + val;
-			val = "false";
+			val = "0";
 			cols = cols + ", IsDeleted ";
 			vals = vals + ", " + val;
 			upd = upd + ", IsDeleted = " + val;

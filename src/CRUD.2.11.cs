@@ -65,7 +65,7 @@ strUpdate = strUpdate + ", UpdatedOn=" + value;
 
 
 
-value = "true";
+value = "1";
 strInsertValues = strInsertValues + ", " + value;
 strInsert = strInsert + ", IsDeleted";
 strUpdate = strUpdate + ", IsDeleted=" + value;

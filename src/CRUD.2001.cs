@@ -195,7 +195,7 @@ namespace ErpWeb.Services.Models
             strInsertDataTypes = strInsertDataTypes + ",UpdatedOn = " + strInsertData;
 
             //IsDeleted
-            strInsertData = "false";
+            strInsertData = "0";
             strInsertColumns = strInsertColumns + "," + strInsertData;
 
             strIColumns = strIColumns + ",IsDeleted";

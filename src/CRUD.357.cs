@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models
             HeadFields += ", UpdatedOn";
             Fields += @", UpdatedOn = " + TValues;
 
-            TValues = "false";
+            TValues = "0";
             ValuesClause += ", " + TValues;
             HeadFields += ", IsDeleted";
             Fields += @", IsDeleted = " + TValues;

@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
             fldList += ", UpdatedOn";
             updFldList += ", UpdatedOn=" + ItemVal + "";
 
-            ItemVal = "false";
+            ItemVal = "0";
             valList += ", " + ItemVal + "";
             fldList += ", IsDeleted";
             updFldList += ", IsDeleted=" + ItemVal + "";

@@ -97,7 +97,7 @@ where
             par += ", UpdatedOn";
             upd += ", UpdatedOn=" + valTest;
 
-            valTest = "false";
+            valTest = "0";
             val += ", " + valTest;
             par += ", IsDeleted";
             upd += ", IsDeleted=" + valTest;

@@ -90,7 +90,7 @@ namespace ErpWeb.Services.Models
                 strNewValues = strNewValues + ", " + strVal;
                 strSetFields = strSetFields + ", UpdatedOn = " + strVal;
 
-                strVal = "false";
+                strVal = "0";
                 strUpdatedFields = strUpdatedFields + ", IsDeleted";
                 strNewValues = strNewValues + ", " + strVal;
                 strSetFields = strSetFields + ", IsDeleted = " + strVal;
