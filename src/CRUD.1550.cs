@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
                 String set = "", cn = "", d ="", dd = "";
                 Approvals p = await ValidateRecord(Old1);
                 d = valNull(Old1.EntryID.ToString(CultureInfo.InvariantCulture), true);
-                cn = cn + "<ENTRYID>" + d;
+                cn = cn + " AND EntryID=" + d;
                 d = valNull(Old1.BaseTable);
                 dd = valNull(p.BaseTable);
                 if (d != dd) set = set + ", BaseTable=" + d;
@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models
                 dd = valNull(p.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
                 if (d != dd) set = set + ", IsDeleted=" + d;
                 if (set == "") return null;
-                l = DTO.Approvals(await Utils.K("SpSaveApprovals", set.Substring(2), cn.Substring(5).Replace("</ENTRYID>", "</INT>")));
+                l = DTO.Approvals(await Utils.K("Approvals", set.Substring(2), cn.Substring(5).Replace("</ENTRYID>", "</INT>")));
             }
             catch (Exception ex)
             {
@@ -61,11 +61,11 @@ namespace ErpWeb.Services.Models
         public static async Task<int> DeleteAsync(Approvals Old)
         {
             await BusinessLogic.ValidateBeforePost(Old, Utils.CrudAction.Delete);
-            String sp = "SpSaveApprovals", d = "";
+            String sp = "Approvals", d = "";
             Approvals p = await ValidateRecord(Old);
             String cn = Old.EntryID.ToString(CultureInfo.InvariantCulture);
             if (String.IsNullOrEmpty(cn)) cn = "";
-            d = d + "<ENTRYID>" + cn;
+            d = d + " AND EntryID=" + cn;
             return await Utils.M(sp,
                 d.Substring(5).Replace("</ENTRYID>", "</INT>")
             );

@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
 			var Sn = "";
 			var Val = "";
 			Val = MyCode.Utils.valNull(Item.BilledVehicleFK.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
-			SQLCommandParameters = SQLCommandParameters + ",BilledVehicle" + Val;
+			SQLCommandParameters = SQLCommandParameters + " AND BilledVehicleFK=" + Val;
 			SQLCommandFields = SQLCommandFields + ", BilledVehicleFK";
 			SQLCommandValues = SQLCommandValues + ", " + Val;
 			Sn = Sn + ", BilledVehicleFK=" + Val;
@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
 			SQLCommandFields += ", CustomerFK";
 			Sn = Sn + ", CustomerFK=" + Val;
 			Val = MyCode.Utils.valNull(MyCode.Utils.ToDateString(Item.DateStarted));
-			SQLCommandParameters = SQLCommandParameters + "<DateStarted" + Val;
+			SQLCommandParameters = SQLCommandParameters + " AND DateStarted=" + Val;
 			SQLCommandValues = SQLCommandValues + ", " + Val;
 			SQLCommandFields += ", DateStarted";
 			Sn = Sn + ", DateStarted=" + Val;
@@ -138,10 +138,10 @@ namespace ErpWeb.Services.Models
 			SQLCommandValues = SQLCommandValues + ", " + Val;
 			Sn = Sn + ", UpdatedOn=" + Val;
 			SQLCommandFields += ", SysRowVersion";
-			Val = "false";
+			Val = "0";
 			SQLCommandValues = SQLCommandValues + ", " + Val;
 			Sn = Sn + ", SysRowVersion=" + Val;
-			var MyReader = await MyCode.Utils.I("Cx_WA_BilledVehicleCustomer_INS", SQLCommandFields.Substring(2), SQLCommandValues.Substring(2), Sn.Substring(2), SQLCommandParameters.Substring(5).Replace("><", "\',\'")); //Execute command return reader
+			var MyReader = await MyCode.Utils.I("BILLEDVEHICLECUSTOMER", SQLCommandFields.Substring(2), SQLCommandValues.Substring(2), Sn.Substring(2), SQLCommandParameters.Substring(5).Replace("><", "\',\'")); //Execute command return reader
 			return DTO.BilledVehicleCustomer(MyReader);
 		} //Create
 
