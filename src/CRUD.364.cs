@@ -87,57 +87,57 @@ namespace ErpWeb.Services.Models
             string cols = "", str = "", s = "", vals = "", sets = "";
 
             s = Utils.valNull(item.JudicialCaseFK.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
-            str = str + "" + s;
-            vals = vals + "" + s;
-            cols += "";
-            sets = sets + "" + s;
+            str = str + " AND JudicialCaseFK=" + s;
+            vals = vals + ", " + s;
+            cols += ", JudicialCaseFK";
+            sets = sets + ", JudicialCaseFK=" + s;
 
             s = Utils.valNull(item.SuspectFK.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
-            str = str + "" + s;
-            vals = vals + "" + s;
-            cols += "";
-            sets = sets + "" + s;
+            str = str + " AND SuspectFK=" + s;
+            vals = vals + ", " + s;
+            cols += ", SuspectFK";
+            sets = sets + ", SuspectFK=" + s;
 
             s = Utils.valNull(Utils.ToDateString(item.DateStarted));
-            str = str + "" + s;
-            vals = vals + "" + s;
-            cols += "";
-            sets = sets + "" + s;
+            str = str + " AND DateStarted=" + s;
+            vals = vals + ", " + s;
+            cols += ", DateStarted";
+            sets = sets + ", DateStarted=" + s;
 
             s = Utils.valNull(Utils.ToDateString(item.DateStopped));
-            vals = vals + "" + s;
-            cols += "";
-            sets = sets + "" + s;
+            vals = vals + ", " + s;
+            cols += ", DateStopped";
+            sets = sets + ", DateStopped=" + s;
 
             s = Utils.valNull(item.Notes);
-            vals = vals + "" + s;
-            cols += "";
-            sets = sets + "" + s;
+            vals = vals + ", " + s;
+            cols += ", Notes";
+            sets = sets + ", Notes=" + s;
 
             s = Utils.valNull(item.CreatedBy.ToString(), true);
-            vals = vals + "" + s;
-            cols += "";
-            sets = sets + "" + s;
+            vals = vals + ", " + s;
+            cols += ", CreatedBy";
+            sets = sets + ", CreatedBy=" + s;
 
             s = Utils.valNull(Utils.ToDateString(item.CreatedOn));
-            vals = vals + "" + s;
-            cols += "";
-            sets = sets + "" + s;
+            vals = vals + ", " + s;
+            cols += ", CreatedOn";
+            sets = sets + ", CreatedOn=" + s;
 
             s = "NULL";
-            vals = vals + "" + s;
-            cols += "";
-            sets = sets + "" + s;
+            vals = vals + ", " + s;
+            cols += ", UpdatedBy";
+            sets = sets + ", UpdatedBy=" + s;
 
             s = "NULL";
-            vals = vals + "" + s;
-            cols += "";
-            sets = sets + "" + s;
+            vals = vals + ", " + s;
+            cols += ", UpdatedOn";
+            sets = sets + ", UpdatedOn=" + s;
 
-            s = "";
-            vals = vals + "" + s;
-            cols += "";
-            sets = sets + "" + s;
+            s = "0";
+            vals = vals + ", " + s;
+            cols += ", IsDeleted";
+            sets = sets + ", IsDeleted=" + s;
 
             return DTO.CaseSuspect(await Utils.I("tbCaseSuspect", cols.Substring(2), vals.Substring(2), sets.Substring(2), str.Substring(5).Replace(" WHERE ", " AND ")));
         }
