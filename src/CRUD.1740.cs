@@ -58,58 +58,58 @@ namespace ErpWeb.Services.Models
             string tmp = "";
 
             tmp = Utils.valNull( info.UserDataFK.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
-            paramaters = paramaters + "@UserDataFK=" + tmp;
+            paramaters = paramaters + " AND UserDataFK=" + tmp;
             vals = vals + ", " + tmp;
             cols = cols + Environment.NewLine + ",UserDataFK" ;
-            wheres = wheres + Environment.NewLine + "AND UserDataFK=" + tmp ;
+            wheres = wheres + Environment.NewLine + ", UserDataFK=" + tmp ;
 
             tmp = Utils.valNull( Utils.ToDateString(info.Errordate) );
-            paramaters = paramaters + "@Errordate=" + tmp;
+            paramaters = paramaters + " AND Errordate=" + tmp;
             vals = vals + ", " + tmp;
             cols = cols + Environment.NewLine + ",Errordate" ;
-            wheres = wheres + Environment.NewLine + "AND Errordate=" + tmp ;
+            wheres = wheres + Environment.NewLine + ", Errordate=" + tmp ;
 
             tmp = Utils.valNull( info.MenuName); 
             vals = vals + ", " + tmp;
             cols = cols + Environment.NewLine + ",MenuName" ;
-            wheres = wheres + Environment.NewLine + "AND MenuName=" + tmp ;
+            wheres = wheres + Environment.NewLine + ", MenuName=" + tmp ;
 
             tmp = Utils.valNull( info.ErrorMessage); 
             vals = vals + ", " + tmp;
             cols = cols + Environment.NewLine + ",ErrorMessage" ;
-            wheres = wheres + Environment.NewLine + "AND ErrorMessage=" + tmp ;
+            wheres = wheres + Environment.NewLine + ", ErrorMessage=" + tmp ;
 
             tmp = Utils.valNull( Utils.ToDateString(info.DateResolved) );
             vals = vals + ", " + tmp;
             cols = cols + Environment.NewLine + ",DateResolved" ;
-            wheres = wheres + Environment.NewLine + "AND DateResolved=" + tmp ;
+            wheres = wheres + Environment.NewLine + ", DateResolved=" + tmp ;
 
             tmp = Utils.valNull( info.CreatedBy.ToString(), true);
             vals = vals + ", " + tmp;
             cols = cols + Environment.NewLine + ",CreatedBy" ;
-            wheres = wheres + Environment.NewLine + "AND CreatedBy=" + tmp ;
+            wheres = wheres + Environment.NewLine + ", CreatedBy=" + tmp ;
 
             tmp = Utils.valNull( Utils.ToDateString(info.CreatedOn));
             vals = vals + ", " + tmp;
             cols = cols + Environment.NewLine + ",CreatedOn" ;
-            wheres = wheres + Environment.NewLine + "AND CreatedOn=" + tmp ;
+            wheres = wheres + Environment.NewLine + ", CreatedOn=" + tmp ;
 
             tmp = "null";
             vals = vals + ", " + tmp;
             cols = cols + Environment.NewLine + ",UpdatedBy" ;
-            wheres = wheres + Environment.NewLine + "AND UpdatedBy=" + tmp ;
+            wheres = wheres + Environment.NewLine + ", UpdatedBy=" + tmp ;
 
             tmp = "null";
             vals = vals + ", " + tmp;
             cols = cols + Environment.NewLine + ",UpdatedOn" ;
-            wheres = wheres + Environment.NewLine + "AND UpdatedOn=" + tmp ;
+            wheres = wheres + Environment.NewLine + ", UpdatedOn=" + tmp ;
 
             tmp = "0";
             vals = vals + ", " + tmp;
             cols = cols + Environment.NewLine + ",IsDeleted" ;
-            wheres = wheres + Environment.NewLine + "AND IsDeleted=" + tmp ;
+            wheres = wheres + Environment.NewLine + ", IsDeleted=" + tmp ;
 
-            var value_0 = await Utils.I("pErrorLogging", cols.Substring(2), vals.Substring(2), wheres.Substring(2), paramaters.Substring(5).Replace("pymntPmtMethodName=", "pymntPmtMethodName='"));
+            var value_0 = await Utils.I("tbErrorLogging", cols.Substring(2), vals.Substring(2), wheres.Substring(2), paramaters.Substring(5).Replace("pymntPmtMethodName=", "pymntPmtMethodName='"));
 
             return DTO.ErrorLogging(value_0);
         }
