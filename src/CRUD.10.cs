@@ -91,37 +91,37 @@ namespace ErpWeb.Services.Models
 			string QueryUpdate = "";
 
 			tmpValue = Utils.valNull(FuelType.FuelTypeName);
-			QueryParameter = QueryParameter + "" + tmpValue;
-			QueryValues = QueryValues + "" + tmpValue;
-			QueryColumns += "";
-			QueryUpdate = QueryUpdate + "" + tmpValue;
+			QueryParameter = QueryParameter + " AND FuelTypeName=" + tmpValue;
+			QueryValues = QueryValues + ", " + tmpValue;
+			QueryColumns += ", FuelTypeName";
+			QueryUpdate = QueryUpdate + ", FuelTypeName=" + tmpValue;
 
 			tmpValue = Utils.valNull(FuelType.CreatedBy.ToString(), true);
-			QueryValues = QueryValues + "" + tmpValue;
-			QueryColumns += "";
-			QueryUpdate = QueryUpdate + "" + tmpValue;
+			QueryValues = QueryValues + ", " + tmpValue;
+			QueryColumns += ", CreatedBy";
+			QueryUpdate = QueryUpdate + ", CreatedBy=" + tmpValue;
 
 			tmpValue = Utils.valNull(Utils.ToDateString(FuelType.CreatedOn));
-			QueryValues = QueryValues + "" + tmpValue;
-			QueryColumns += "";
-			QueryUpdate = QueryUpdate + "" + tmpValue;
+			QueryValues = QueryValues + ", " + tmpValue;
+			QueryColumns += ", CreatedOn";
+			QueryUpdate = QueryUpdate + ", CreatedOn=" + tmpValue;
 
 			tmpValue = "NULL";
-			QueryValues = QueryValues + "" + tmpValue;
-			QueryColumns += "";
-			QueryUpdate = QueryUpdate + "" + tmpValue;
+			QueryValues = QueryValues + ", " + tmpValue;
+			QueryColumns += ", UpdatedBy";
+			QueryUpdate = QueryUpdate + ", UpdatedBy=" + tmpValue;
 
 			tmpValue = "NULL";
-			QueryValues = QueryValues + "" + tmpValue;
-			QueryColumns += "";
-			QueryUpdate = QueryUpdate + "" + tmpValue;
+			QueryValues = QueryValues + ", " + tmpValue;
+			QueryColumns += ", UpdatedOn";
+			QueryUpdate = QueryUpdate + ", UpdatedOn=" + tmpValue;
 
-			tmpValue = "";
-			QueryValues = QueryValues + "" + tmpValue;
-			QueryColumns += "";
-			QueryUpdate = QueryUpdate + "" + tmpValue;
+			tmpValue = "0";
+			QueryValues = QueryValues + ", " + tmpValue;
+			QueryColumns += ", IsDeleted";
+			QueryUpdate = QueryUpdate + ", IsDeleted=" + tmpValue;
 
-			SqlDataReader FuelTypeDataSet = await Utils.I("", QueryColumns.Substring(2), QueryValues.Substring(2), QueryUpdate.Substring(2), QueryParameter.Substring(5).Replace("&", ","));
+			SqlDataReader FuelTypeDataSet = await Utils.I("tbFuelType", QueryColumns.Substring(2), QueryValues.Substring(2), QueryUpdate.Substring(2), QueryParameter.Substring(5).Replace("&", ","));
 			return DTO.FuelType(FuelTypeDataSet);
 		}
     }
