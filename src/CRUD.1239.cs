@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
             detail = detail + ",EntryID=" + value;
 
             // proceed
-            string xml = detail.Substring(5).Replace("null", "''");
+            string xml = detail.Substring(1).Replace("null", "''");
             int n = await Utils.M("WsBraberexPmtRequestTrans", xml);
             return n;
         }
