@@ -32,46 +32,46 @@ namespace ErpWeb.Services.Models
             
             //Mandatory Field PlotEncumberanceAttachmentTypeName
            ParameterValue = ErpWeb.Services.MyCode.Utils.valNull(PlotEncumberanceAttachmentTypeParameter.PlotEncumberanceAttachmentTypeName);
-           ParameterNames = ParameterNames + "," + ErpWeb.Services.MyCode.Utils.Procedure.Param.PLOTENCUMBERANCEATTACHMENTTYPENAME.ToString();
-           ParameterValues = ParameterValues + "," + ParameterValue;
-           ConditionalFields = ConditionalFields + "," + ErpWeb.Services.MyCode.Utils.Procedure.Param.PLOTENCUMBERANCEATTACHMENTTYPENAME.ToString() + " = " + ParameterValue;
-           ConcatenatedParameterNames = ConcatenatedParameterNames + ",@" + ErpWeb.Services.MyCode.Utils.Procedure.Param.PLOTENCUMBERANCEATTACHMENTTYPENAME.ToString() + " = " + ParameterValue;
+           ParameterNames = ParameterNames + ", " + ErpWeb.Services.MyCode.Utils.Procedure.Param.PLOTENCUMBERANCEATTACHMENTTYPENAME.ToString();
+           ParameterValues = ParameterValues + ", " + ParameterValue;
+           ConditionalFields = ConditionalFields + ", " + ErpWeb.Services.MyCode.Utils.Procedure.Param.PLOTENCUMBERANCEATTACHMENTTYPENAME.ToString() + " = " + ParameterValue;
+           ConcatenatedParameterNames = ConcatenatedParameterNames + " AND " + ErpWeb.Services.MyCode.Utils.Procedure.Param.PLOTENCUMBERANCEATTACHMENTTYPENAME.ToString() + " = " + ParameterValue;
            
            //Simple Field
            ParameterValue = ErpWeb.Services.MyCode.Utils.valNull(PlotEncumberanceAttachmentTypeParameter.IsRequired.ToString(CultureInfo.InvariantCulture), true);
-           ParameterNames = ParameterNames + "," +ErpWeb.Services.MyCode.Utils.Procedure.Param.ISREQUIRED.ToString();
-           ParameterValues = ParameterValues + "," + ParameterValue;
-           ConditionalFields = ConditionalFields + "," + ErpWeb.Services.MyCode.Utils.Procedure.Param.ISREQUIRED.ToString() + " = " + ParameterValue;
+           ParameterNames = ParameterNames + ", " +ErpWeb.Services.MyCode.Utils.Procedure.Param.ISREQUIRED.ToString();
+           ParameterValues = ParameterValues + ", " + ParameterValue;
+           ConditionalFields = ConditionalFields + ", " + ErpWeb.Services.MyCode.Utils.Procedure.Param.ISREQUIRED.ToString() + " = " + ParameterValue;
            
            ParameterValue = ErpWeb.Services.MyCode.Utils.valNull(PlotEncumberanceAttachmentTypeParameter.CreatedBy.ToString(), true);
-           ParameterNames = ParameterNames + "," + ErpWeb.Services.MyCode.Utils.Procedure.Param.CREATEDBY.ToString();
-           ParameterValues = ParameterValues + "," + ParameterValue;
-           ConditionalFields = ConditionalFields + "," + ErpWeb.Services.MyCode.Utils.Procedure.Param.CREATEDBY.ToString() + " = " + ParameterValue;
+           ParameterNames = ParameterNames + ", " + ErpWeb.Services.MyCode.Utils.Procedure.Param.CREATEDBY.ToString();
+           ParameterValues = ParameterValues + ", " + ParameterValue;
+           ConditionalFields = ConditionalFields + ", " + ErpWeb.Services.MyCode.Utils.Procedure.Param.CREATEDBY.ToString() + " = " + ParameterValue;
 
            //Date Field
            ParameterValue = ErpWeb.Services.MyCode.Utils.valNull(
                ErpWeb.Services.MyCode.Utils.ToDateString(PlotEncumberanceAttachmentTypeParameter.CreatedOn));
-           ParameterNames = ParameterNames + "," + ErpWeb.Services.MyCode.Utils.Procedure.Param.CREATEDON.ToString();
-           ParameterValues = ParameterValues + "," + ParameterValue;
-           ConditionalFields = ConditionalFields + "," + ErpWeb.Services.MyCode.Utils.Procedure.Param.CREATEDON.ToString() + " = " + ParameterValue;
+           ParameterNames = ParameterNames + ", " + ErpWeb.Services.MyCode.Utils.Procedure.Param.CREATEDON.ToString();
+           ParameterValues = ParameterValues + ", " + ParameterValue;
+           ConditionalFields = ConditionalFields + ", " + ErpWeb.Services.MyCode.Utils.Procedure.Param.CREATEDON.ToString() + " = " + ParameterValue;
 
            //Simple Field
            ParameterValue = ErpWeb.Services.MyCode.Utils.ErpNull;
-           ParameterNames = ParameterNames + "," + ErpWeb.Services.MyCode.Utils.Procedure.Param.UPDATEDBY.ToString();
-           ParameterValues = ParameterValues + "," + ParameterValue;
-           ConditionalFields = ConditionalFields + "," + ErpWeb.Services.MyCode.Utils.Procedure.Param.UPDATEDBY.ToString() + " = " + ParameterValue;
+           ParameterNames = ParameterNames + ", " + ErpWeb.Services.MyCode.Utils.Procedure.Param.UPDATEDBY.ToString();
+           ParameterValues = ParameterValues + ", " + ParameterValue;
+           ConditionalFields = ConditionalFields + ", " + ErpWeb.Services.MyCode.Utils.Procedure.Param.UPDATEDBY.ToString() + " = " + ParameterValue;
 
            //Date Field
            ParameterValue = ErpWeb.Services.MyCode.Utils.ErpNull;
-           ParameterNames = ParameterNames + "," + ErpWeb.Services.MyCode.Utils.Procedure.Param.UPDATEDON.ToString();
-           ParameterValues = ParameterValues + "," + ParameterValue;
-           ConditionalFields = ConditionalFields + "," + ErpWeb.Services.MyCode.Utils.Procedure.Param.UPDATEDON.ToString() + " = " + ParameterValue;
+           ParameterNames = ParameterNames + ", " + ErpWeb.Services.MyCode.Utils.Procedure.Param.UPDATEDON.ToString();
+           ParameterValues = ParameterValues + ", " + ParameterValue;
+           ConditionalFields = ConditionalFields + ", " + ErpWeb.Services.MyCode.Utils.Procedure.Param.UPDATEDON.ToString() + " = " + ParameterValue;
 
            //Simple Field
            ParameterValue = "0";
-           ParameterNames = ParameterNames + "," + ErpWeb.Services.MyCode.Utils.Procedure.Param.ISDELETED.ToString();
-           ParameterValues = ParameterValues + "," + ParameterValue;
-           ConditionalFields = ConditionalFields + "," + ErpWeb.Services.MyCode.Utils.Procedure.Param.ISDELETED.ToString() + " = " + ParameterValue;
+           ParameterNames = ParameterNames + ", " + ErpWeb.Services.MyCode.Utils.Procedure.Param.ISDELETED.ToString();
+           ParameterValues = ParameterValues + ", " + ParameterValue;
+           ConditionalFields = ConditionalFields + ", " + ErpWeb.Services.MyCode.Utils.Procedure.Param.ISDELETED.ToString() + " = " + ParameterValue;
             
             SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.I(
                 ErpWeb.Services.MyCode.Utils.CRUD.PLOTENCUMBERANCEATTACHMENTTYPE.ToString(),
@@ -100,30 +100,30 @@ namespace ErpWeb.Services.Models
             PlotEncumberanceAttachmentType PlotEncumberanceAttachmentTypeNewValue = OldPlotEncumberanceAttachmentType;
             OldPlotEncumberanceAttachmentType = null;
             ParameterValue = ErpWeb.Services.MyCode.Utils.valNull(PlotEncumberanceAttachmentTypeParameter.EntryID.ToString(CultureInfo.InvariantCulture), true);
-            ConcatenatedParameterNames = ConcatenatedParameterNames + ",@" + ErpWeb.Services.MyCode.Utils.Procedure.Param.ENTRYID.ToString() + " = " + ParameterValue;
+            ConcatenatedParameterNames = ConcatenatedParameterNames + " AND " + ErpWeb.Services.MyCode.Utils.Procedure.Param.ENTRYID.ToString() + " = " + ParameterValue;
 
             ParameterValue = ErpWeb.Services.MyCode.Utils.valNull(PlotEncumberanceAttachmentTypeParameter.PlotEncumberanceAttachmentTypeName);
             NewValueParameterValue = ErpWeb.Services.MyCode.Utils.valNull(PlotEncumberanceAttachmentTypeNewValue.PlotEncumberanceAttachmentTypeName);
             if (ParameterValue != NewValueParameterValue)
-                ConditionalFields = ConditionalFields + "," + ErpWeb.Services.MyCode.Utils.Procedure.Param.PLOTENCUMBERANCEATTACHMENTTYPENAME.ToString() + " = " + ParameterValue;
+                ConditionalFields = ConditionalFields + ", " + ErpWeb.Services.MyCode.Utils.Procedure.Param.PLOTENCUMBERANCEATTACHMENTTYPENAME.ToString() + " = " + ParameterValue;
             ParameterValue = ErpWeb.Services.MyCode.Utils.valNull(PlotEncumberanceAttachmentTypeParameter.IsRequired.ToString(CultureInfo.InvariantCulture), true);
             NewValueParameterValue = ErpWeb.Services.MyCode.Utils.valNull(PlotEncumberanceAttachmentTypeNewValue.IsRequired.ToString(CultureInfo.InvariantCulture), true);
             if (ParameterValue != NewValueParameterValue)
-                ConditionalFields = ConditionalFields + "," +ErpWeb.Services.MyCode.Utils.Procedure.Param.ISREQUIRED.ToString() + " = " + ParameterValue;
+                ConditionalFields = ConditionalFields + ", " +ErpWeb.Services.MyCode.Utils.Procedure.Param.ISREQUIRED.ToString() + " = " + ParameterValue;
             ParameterValue = ErpWeb.Services.MyCode.Utils.valNull(PlotEncumberanceAttachmentTypeParameter.UpdatedBy.ToString(), true);
             NewValueParameterValue = ErpWeb.Services.MyCode.Utils.valNull(PlotEncumberanceAttachmentTypeNewValue.UpdatedBy.ToString(), true);
             if (ParameterValue != NewValueParameterValue)
-                ConditionalFields = ConditionalFields + "," + ErpWeb.Services.MyCode.Utils.Procedure.Param.UPDATEDBY.ToString() + " = " + ParameterValue;
+                ConditionalFields = ConditionalFields + ", " + ErpWeb.Services.MyCode.Utils.Procedure.Param.UPDATEDBY.ToString() + " = " + ParameterValue;
             ParameterValue = ErpWeb.Services.MyCode.Utils.valNull(
                 ErpWeb.Services.MyCode.Utils.ToDateString(PlotEncumberanceAttachmentTypeParameter.UpdatedOn));
             NewValueParameterValue = ErpWeb.Services.MyCode.Utils.valNull(
                 ErpWeb.Services.MyCode.Utils.ToDateString(PlotEncumberanceAttachmentTypeNewValue.UpdatedOn));
             if (ParameterValue != NewValueParameterValue)
-                ConditionalFields = ConditionalFields + "," + ErpWeb.Services.MyCode.Utils.Procedure.Param.UPDATEDON.ToString() + " = " + ParameterValue;
+                ConditionalFields = ConditionalFields + ", " + ErpWeb.Services.MyCode.Utils.Procedure.Param.UPDATEDON.ToString() + " = " + ParameterValue;
             ParameterValue = ErpWeb.Services.MyCode.Utils.valNull(PlotEncumberanceAttachmentTypeParameter.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             NewValueParameterValue = ErpWeb.Services.MyCode.Utils.valNull(PlotEncumberanceAttachmentTypeNewValue.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             if (ParameterValue != NewValueParameterValue)
-                ConditionalFields = ConditionalFields + "," + ErpWeb.Services.MyCode.Utils.Procedure.Param.ISDELETED.ToString() + " = " + ParameterValue;
+                ConditionalFields = ConditionalFields + ", " + ErpWeb.Services.MyCode.Utils.Procedure.Param.ISDELETED.ToString() + " = " + ParameterValue;
 
             if (ConditionalFields != "")
             {
@@ -152,7 +152,7 @@ namespace ErpWeb.Services.Models
 
             string EntryID = PlotEncumberanceAttachmentTypeParameter.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(EntryID)) EntryID = ErpWeb.Services.MyCode.Utils.ErpNull;
-            ConcatenatedParameterNames = ConcatenatedParameterNames + ",@" + ErpWeb.Services.MyCode.Utils.Procedure.Param.ENTRYID.ToString() + " = " + EntryID;
+            ConcatenatedParameterNames = ConcatenatedParameterNames + " AND " + ErpWeb.Services.MyCode.Utils.Procedure.Param.ENTRYID.ToString() + " = " + EntryID;
 
             int dr = await ErpWeb.Services.MyCode.Utils.M(
               ErpWeb.Services.MyCode.Utils.CRUD.PLOTENCUMBERANCEATTACHMENTTYPE.ToString(),
