@@ -43,58 +43,58 @@ namespace ErpWeb.Services.Models
 
             F = Utils.valNull(C.AccidentLocation.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
 
-            SQLWHERE += "" + F;
-            SQLVALUES += "" + F;
-            SQLFIELDS += "";
+            SQLWHERE += " and [AccidentLocation]=" + F;
+            SQLVALUES += ", " + F;
+            SQLFIELDS += ", [AccidentLocation]";
             SQLSET += ",[AccidentLocation]=" + F;
 
             F = Utils.valNull(Utils.ToDateString(C.DateOfAccident));
 
-            SQLWHERE += "" + F;
-            SQLVALUES += "" + F;
-            SQLFIELDS += "";
+            SQLWHERE += " and [DateOfAccident]=" + F;
+            SQLVALUES += ", " + F;
+            SQLFIELDS += ", [DateOfAccident]";
             SQLSET += ",[DateOfAccident]=" + F;
 
             F = Utils.valNull(C.Notes);
 
-            SQLVALUES += "" + F;
-            SQLFIELDS += "";
+            SQLVALUES += ", " + F;
+            SQLFIELDS += ", [Notes]";
             SQLSET += ",[Notes]=" + F;
 
             F = Utils.valNull(C.CreatedBy.ToString(), true);
 
-            SQLVALUES += "" + F;
-            SQLFIELDS += "";
-            SQLSET += "" + F;
+            SQLVALUES += ", " + F;
+            SQLFIELDS += ", [CreatedBy]";
+            SQLSET += ",[CreatedBy]=" + F;
 
             F = Utils.valNull(Utils.ToDateString(C.CreatedOn));
 
-            SQLVALUES += "" + F;
-            SQLFIELDS += "";
-            SQLSET += "" + F;
+            SQLVALUES += ", " + F;
+            SQLFIELDS += ", [CreatedOn]";
+            SQLSET += ",[CreatedOn]=" + F;
 
             F = "null";
 
-            SQLVALUES += "" + F;
-            SQLFIELDS += "";
+            SQLVALUES += ", " + F;
+            SQLFIELDS += ", [UpdatedBy]";
             SQLSET += ",[UpdatedBy]=" + F;
 
             F = "null";
 
-            SQLVALUES += "" + F;
-            SQLFIELDS += "";
+            SQLVALUES += ", " + F;
+            SQLFIELDS += ", [UpdatedOn]";
             SQLSET += ",[UpdatedOn]=" + F;
 
             F = "1";
 
-            SQLVALUES += "" + F;
-            SQLFIELDS += "";
+            SQLVALUES += ", " + F;
+            SQLFIELDS += ", [IsDeleted]";
             SQLSET += ",[IsDeleted]=" + F;
 
             return DTO.VehicleAccidentReport(await Utils.I("[dbo].[VehicleAccidentReport]",
                 SQLFIELDS.Substring(2),
                 SQLVALUES.Substring(2),
-                SQLSET.Substring(2),
+                SQLSET.Substring(1),
                 SQLWHERE.Substring(5).Replace(" and ", " and ")));
         }
 
