@@ -130,8 +130,8 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "exec " + SysDataSP + " EntryNo='" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "', SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "1") + "', Search=" + Utils.valNull(search)
-                + ", SelectOption='" + "'" + ", PageNo='" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "', PageSize='" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " @EntryNo='" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "', @SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "1") + "', @Search=" + Utils.valNull(search)
+                + ", @SelectOption='" + "'" + ", @PageNo='" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "', @PageSize='" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
         }
 
         /// <summary>
@@ -139,8 +139,8 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static string RowFirst(int id, string search = "")
         {
-            return "exec " + SysDataSP + " EntryNo='" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "', SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "1") + "', Search=" + Utils.valNull(search)
-                + ", SelectOption='RowFirst', Id='" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " @EntryNo='" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "', @SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "1") + "', @Search=" + Utils.valNull(search)
+                + ", @SelectOption='RowFirst', @Id='" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
         }
 
         /// <summary>
@@ -148,8 +148,8 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static string RowLast(int id, string search = "")
         {
-            return "exec " + SysDataSP + " EntryNo='" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "', SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "1") + "', Search=" + Utils.valNull(search)
-                + ", SelectOption='RowLast', Id='" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " @EntryNo='" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "', @SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "1") + "', @Search=" + Utils.valNull(search)
+                + ", @SelectOption='RowLast', @Id='" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
         }
 
         /// <summary>
@@ -157,8 +157,8 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static string RowPrevious(int id, string search = "")
         {
-            return "exec " + SysDataSP + " EntryNo='" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "', SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "1") + "', Search=" + Utils.valNull(search)
-                + ", SelectOption='RowPrevious', Id='" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " @EntryNo='" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "', @SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "1") + "', @Search=" + Utils.valNull(search)
+                + ", @SelectOption='RowPrevious', @Id='" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
         }
 
         /// <summary>
@@ -166,8 +166,8 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static string RowNext(int id, string search = "")
         {
-            return "exec " + SysDataSP + " EntryNo='" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "', SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "1") + "', Search=" + Utils.valNull(search)
-                + ", SelectOption='RowNext', Id='" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " @EntryNo='" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "', @SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "1") + "', @Search=" + Utils.valNull(search)
+                + ", @SelectOption='RowNext', @Id='" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
         }
 
         #endregion
