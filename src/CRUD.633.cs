@@ -32,7 +32,7 @@ namespace ErpWeb.Services.Models
             MyLongVariable = "";
             strColVal = "";
             MyLongVariable = ErpWeb.Services.MyCode.Utils.valNull(objWsRmtGetMerchantsIn.WsRmtGetMerchantsHdrFK.ToString(CultureInfo.InvariantCulture), true);
-            strSQL = strSQL + ", " + "@WsRmtGetMerchantsHdrFK" + MyLongVariable;
+            strSQL = strSQL + " AND " + "WsRmtGetMerchantsHdrFK=" + MyLongVariable;
             strVal = strVal + ", " + MyLongVariable;
             strCol = strCol + ", " + "WsRmtGetMerchantsHdrFK";
             strColVal = strColVal + ", " + "WsRmtGetMerchantsHdrFK" + " = " + MyLongVariable;
@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
             strVal = strVal + ", " + MyLongVariable;
             strCol = strCol + ", " + "UpdatedOn";
             strColVal = strColVal + ", " + "UpdatedOn" + " = " + MyLongVariable;
-            MyLongVariable = "False";
+            MyLongVariable = "0";
             strVal = strVal + ", " + MyLongVariable;
             strCol = strCol + ", " + "IsDeleted";
             strColVal = strColVal + ", " + "IsDeleted" + " = " + MyLongVariable;
