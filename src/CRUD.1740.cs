@@ -133,47 +133,47 @@ namespace ErpWeb.Services.Models
             tmp = Utils.valNull(_ErrorLogging.UserDataFK.ToString(System.Globalization.CultureInfo.InvariantCulture) , true);
             tmp2 = Utils.valNull(_tmpValues.UserDataFK.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             if( tmp != tmp2 )
-                cols = cols + Environment.NewLine + "AND UserDataFK=" + tmp ;
+                cols = cols + Environment.NewLine + ", UserDataFK=" + tmp ;
 
             tmp = Utils.valNull(Utils.ToDateString(_ErrorLogging.Errordate) );
             tmp2 = Utils.valNull(Utils.ToDateString(_tmpValues.Errordate));
             if( tmp != tmp2 )
-                cols = cols + Environment.NewLine + "AND Errordate=" + tmp ;
+                cols = cols + Environment.NewLine + ", Errordate=" + tmp ;
 
             tmp = Utils.valNull(_ErrorLogging.MenuName); 
             tmp2 = Utils.valNull(_tmpValues.MenuName);
             if( tmp != tmp2 )
-                cols = cols + Environment.NewLine + "AND MenuName=" + tmp ;
+                cols = cols + Environment.NewLine + ", MenuName=" + tmp ;
 
             tmp = Utils.valNull(_ErrorLogging.ErrorMessage); 
             tmp2 = Utils.valNull(_tmpValues.ErrorMessage);
             if( tmp != tmp2 )
-                cols = cols + Environment.NewLine + "AND ErrorMessage=" + tmp ;
+                cols = cols + Environment.NewLine + ", ErrorMessage=" + tmp ;
 
             tmp = Utils.valNull(Utils.ToDateString(_ErrorLogging.DateResolved) );
             tmp2 = Utils.valNull(Utils.ToDateString(_tmpValues.DateResolved));
             if( tmp != tmp2 )
-                cols = cols + Environment.NewLine + "AND DateResolved=" + tmp ;
+                cols = cols + Environment.NewLine + ", DateResolved=" + tmp ;
 
             tmp = Utils.valNull(_ErrorLogging.UpdatedBy.ToString(), true);
             tmp2 = Utils.valNull(_tmpValues.UpdatedBy.ToString(), true);
             if( tmp != tmp2 )
-                cols = cols + Environment.NewLine + "AND UpdatedBy=" + tmp ;
+                cols = cols + Environment.NewLine + ", UpdatedBy=" + tmp ;
 
             tmp = Utils.valNull(Utils.ToDateString(_ErrorLogging.UpdatedOn));
             tmp2 = Utils.valNull(Utils.ToDateString(_tmpValues.UpdatedOn));
             if( tmp != tmp2 )
-                cols = cols + Environment.NewLine + "AND UpdatedOn=" + tmp ;
+                cols = cols + Environment.NewLine + ", UpdatedOn=" + tmp ;
 
             tmp = Utils.valNull(_ErrorLogging.IsDeleted.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             tmp2 = Utils.valNull(_tmpValues.IsDeleted.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             if( tmp != tmp2 )
-                cols = cols + Environment.NewLine + "AND IsDeleted=" + tmp ;
+                cols = cols + Environment.NewLine + ", IsDeleted=" + tmp ;
 
             if (cols == "")
                 return null;
 
-            var value_0rnevr = await Utils.K(  "pErrorLogging", cols.Substring(2), paramaters.Substring(0).Replace("pymntPmtMethodName=", "pymntPmtMethodName='"));
+            var value_0rnevr = await Utils.K(  "tbErrorLogging", cols.Substring(2), paramaters.Substring(0).Replace("pymntPmtMethodName=", "pymntPmtMethodName='"));
 
             return DTO.ErrorLogging(value_0rnevr);
         }
@@ -192,7 +192,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(value)) value = "null";
             paramaters = paramaters + "EntryID=" + value;
 
-            int result = await Utils.M( "pErrorLogging", paramaters.Substring(0).Replace("pymntPmtMethodName=", "pymntPmtMethodName='"));
+            int result = await Utils.M( "tbErrorLogging", paramaters.Substring(0).Replace("pymntPmtMethodName=", "pymntPmtMethodName='"));
 
             return (result);
         }

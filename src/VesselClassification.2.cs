@@ -11,7 +11,9 @@ namespace ErpWeb.Services.Models
     [Table("tbVesselClassification", Schema="dbo")]
     public partial class VesselClassification
     {
+        #if REPEAT // built in VesselClassification.cs
         private static string _SysDataSP = "vessel_classification_";
+        #endif
         private Vessel _VesselVesselFK;
         private VesselClass _VesselClassVesselClassFK;
 

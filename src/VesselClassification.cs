@@ -17,8 +17,8 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in VesselClassification.2.cs
         private Vessel _VesselVesselFK;
         private VesselClass _VesselClassVesselClassFK;
-        private static string _SysDataSP = "usp_VesselClassification";
         #endif
+        private static string _SysDataSP = "usp_VesselClassification";
 
         public VesselClassification() { }
 
