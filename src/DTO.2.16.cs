@@ -19,6 +19,7 @@ namespace ErpWeb.Services.Models {
         /// Each row's attachment blob is copied into memory, so the list holds every file in the
         /// result at once.
         /// </summary>
+        #if REPEAT // built in DTO.5.4.cs
         public static List<BilledVehicleAttachment> BilledVehicleAttachment(SqlDataReader reader) {
             var list = new List<BilledVehicleAttachment>();
             while (reader.Read()) {
@@ -67,5 +68,6 @@ namespace ErpWeb.Services.Models {
             }
             return list;
         }
+        #endif
     }
 }

@@ -19,6 +19,7 @@ namespace ErpWeb.Services.Models {
         /// except the ID is read with GetString, so those columns must be character types. A
         /// numeric phone column would throw InvalidCastException.
         /// </summary>
+        #if REPEAT // built in DTO.8.4.cs
         public static List<BilledVehicleCustomer> BilledVehicleCustomer(SqlDataReader reader) {
             var list = new List<BilledVehicleCustomer>();
             while (reader.Read()) {
@@ -99,5 +100,6 @@ namespace ErpWeb.Services.Models {
             }
             return list;
         }
+        #endif
     }
 }

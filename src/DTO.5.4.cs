@@ -27,7 +27,6 @@ namespace ErpWeb.Services.Models
         /// This method owns the reader and disposes it on all paths. A null reader gives null, and
         /// no rows give an empty list. Columns are looked up by name, so any missing one throws.
         /// </summary>
-        #if REPEAT // built in DTO.2.16.cs
         public static List<BilledVehicleAttachment> BilledVehicleAttachment(System.Data.SqlClient.SqlDataReader rdr)
         {
             using (rdr)
@@ -62,6 +61,5 @@ namespace ErpWeb.Services.Models
                 return s;
             }
         }
-        #endif
     }
 }

@@ -25,7 +25,6 @@ namespace ErpWeb.Services.Models
         /// This method owns and disposes the reader. A null reader gives null, and no rows give an
         /// empty list. Every listed column must be in the result, or the name lookup throws.
         /// </summary>
-        #if REPEAT // built in DTO.5.16.cs
         public static List<BilledVehicleCustomer> BilledVehicleCustomer(System.Data.SqlClient.SqlDataReader rdr)
         {
             using (rdr)
@@ -57,6 +56,5 @@ namespace ErpWeb.Services.Models
                 return s;
             }
         }
-        #endif
     }
 }

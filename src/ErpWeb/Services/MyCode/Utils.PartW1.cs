@@ -83,10 +83,10 @@ namespace ErpWeb.Services.MyCode
             return (string)type.GetProperty("_TableName").GetValue(model, null);
         }
 
-        /// <summary>The tables of the CRUD procedures, named by ToString() (CRUD.1965.cs).</summary>
-        public enum CRUD
+        /// <summary>The tables of the CRUD procedures, named by ToString() (CRUD.1965.cs): the entity's [Table].</summary>
+        public static class CRUD
         {
-            PLOTENCUMBERANCEATTACHMENTTYPE
+            public const string PLOTENCUMBERANCEATTACHMENTTYPE = "tbPlotEncumberanceAttachmentType";
         }
 
         /// <summary>
