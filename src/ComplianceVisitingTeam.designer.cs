@@ -91,41 +91,41 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return SysDataSP +
-                " AND [UserEntryFK] = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") +
+                " WHERE [UserEntryFK] = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") +
                 " AND [SessionFK] = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
-                " AND (ComplianceVisitingTeam LIKE '" + ErpWeb.Services.MyCode.Utils.valNull(EscapeSql(search)) + "') " +
-                "ORDER BY EntryID OFFSET " + pageNo.ToString(CultureInfo.InvariantCulture) + " ROWS FETCH NEXT " + pageSize.ToString(CultureInfo.InvariantCulture);
+                " AND (ComplianceVisitingTeam LIKE " + ErpWeb.Services.MyCode.Utils.valNull(EscapeSql(search)) + ") " +
+                "ORDER BY EntryID OFFSET " + ((pageNo - 1) * pageSize).ToString(CultureInfo.InvariantCulture) + " ROWS FETCH NEXT " + pageSize.ToString(CultureInfo.InvariantCulture) + " ROWS ONLY";
         }
         public static string RowFirst(int id, string search = "")
         {
             return SysDataSP +
-                " AND [UserEntryFK] = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") +
+                " WHERE [UserEntryFK] = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") +
                 " AND [SessionFK] = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
-                " AND (ComplianceVisitingTeam LIKE '" + ErpWeb.Services.MyCode.Utils.valNull(EscapeSql(search)) + "') " +
+                " AND (ComplianceVisitingTeam LIKE " + ErpWeb.Services.MyCode.Utils.valNull(EscapeSql(search)) + ") " +
                 " AND [EntryID] >= " + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "")
         {
             return SysDataSP +
-                " AND [UserEntryFK] = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") +
+                " WHERE [UserEntryFK] = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") +
                 " AND [SessionFK] = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
-                " AND (ComplianceVisitingTeam LIKE '" + ErpWeb.Services.MyCode.Utils.valNull(EscapeSql(search)) + "') " +
+                " AND (ComplianceVisitingTeam LIKE " + ErpWeb.Services.MyCode.Utils.valNull(EscapeSql(search)) + ") " +
                 " AND [EntryID] <= " + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search = "")
         {
             return SysDataSP +
-                " AND [UserEntryFK] = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") +
+                " WHERE [UserEntryFK] = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") +
                 " AND [SessionFK] = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
-                " AND (ComplianceVisitingTeam LIKE '" + ErpWeb.Services.MyCode.Utils.valNull(EscapeSql(search)) + "') " +
+                " AND (ComplianceVisitingTeam LIKE " + ErpWeb.Services.MyCode.Utils.valNull(EscapeSql(search)) + ") " +
                 " AND [EntryID] <= " + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = "")
         {
             return SysDataSP +
-                " AND [UserEntryFK] = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") +
+                " WHERE [UserEntryFK] = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") +
                 " AND [SessionFK] = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
-                " AND (ComplianceVisitingTeam LIKE '" + ErpWeb.Services.MyCode.Utils.valNull(EscapeSql(search)) + "') " +
+                " AND (ComplianceVisitingTeam LIKE " + ErpWeb.Services.MyCode.Utils.valNull(EscapeSql(search)) + ") " +
                 " AND [EntryID] >= " + id.ToString(CultureInfo.InvariantCulture);
         }
         public override string ToString()
