@@ -86,68 +86,68 @@ namespace ErpWeb.Services.Models
             string setStr = "";
 
             val = Utils.valNull(CustomerGroup.ParentFK.ToString(), true);
-            fields += "[ParentFK]" + val;
+            fields += " AND [ParentFK] = " + val;
             logStr += ",[ParentFK]";
             fieldvalues += "," + val;
-            setStr += ",[ParentFK]" + val;
+            setStr += ",[ParentFK] = " + val;
 
             val = Utils.valNull(CustomerGroup.CustomerGroupName);
-            fields += "[CustomerGroupName]" + val;
+            fields += " AND [CustomerGroupName] = " + val;
             logStr += ",[CustomerGroupName]";
             fieldvalues += "," + val;
-            setStr += ",[CustomerGroupName]" + val;
+            setStr += ",[CustomerGroupName] = " + val;
 
             val = Utils.valNull(CustomerGroup.DepartmentFK.ToString(), true);
-            fields += "[DepartmentFK]" + val;
+            fields += " AND [DepartmentFK] = " + val;
             logStr += ",[DepartmentFK]";
             fieldvalues += "," + val;
-            setStr += ",[DepartmentFK]" + val;
+            setStr += ",[DepartmentFK] = " + val;
 
             val = Utils.valNull(CustomerGroup.MemberSql  );
             logStr += ",[MemberSql]";
             fieldvalues += "," + val;
-            setStr += ",[MemberSql]" + val;
+            setStr += ",[MemberSql] = " + val;
 
             val = Utils.valNull(CustomerGroup.Notes);
             logStr += ",[Notes]";
             fieldvalues += "," + val;
-            setStr += ",[Notes]" + val;
+            setStr += ",[Notes] = " + val;
 
             val = Utils.valNull(CustomerGroup.CreatedBy.ToString(), true);
             logStr += ",[CreatedBy]";
             fieldvalues += "," + val;
-            setStr += ",[CreatedBy]" + val;
+            setStr += ",[CreatedBy] = " + val;
 
             val = Utils.valNull(Utils.ToDateString(CustomerGroup.CreatedOn));
             logStr += ",[CreatedOn]";
             fieldvalues += "," + val;
-            setStr += ",[CreatedOn]" + val;
+            setStr += ",[CreatedOn] = " + val;
 
             val = "null";
             logStr += ",[UpdatedBy]";
             fieldvalues += "," + val;
-            setStr += ",[UpdatedBy]" + val;
+            setStr += ",[UpdatedBy] = " + val;
 
             val = "null";
             logStr += ",[UpdatedOn]";
             fieldvalues += "," + val;
-            setStr += ",[UpdatedOn]" + val;
+            setStr += ",[UpdatedOn] = " + val;
 
             val = "0";
             logStr += ",[IsDeleted]";
             fieldvalues += "," + val;
-            setStr += ",[IsDeleted]" + val;
+            setStr += ",[IsDeleted] = " + val;
 
             val = Utils.valNull(CustomerGroup.Email);
             logStr += ",[Email]";
             fieldvalues += "," + val;
-            setStr += ",[Email]" + val;
+            setStr += ",[Email] = " + val;
 
             val = Utils.valNull(CustomerGroup.BelongsTo.ToString(), true);
-            fields += "[BelongsTo]" + val;
+            fields += " AND [BelongsTo] = " + val;
             logStr += ",[BelongsTo]";
             fieldvalues += "," + val;
-            setStr += ",[BelongsTo]" + val;
+            setStr += ",[BelongsTo] = " + val;
 
             SqlDataReader reader = await Utils.I(
                 "erp.CustomerGroup",
@@ -184,7 +184,7 @@ namespace ErpWeb.Services.Models
 
             valWhere = CustomerGroup.EntryID.ToString() ?? "";
             valWhere = Utils.valNull(valWhere, true);
-            whereStr += ",[EntryID]" + valWhere;
+            whereStr += ",[EntryID] = " + valWhere;
 
             string valdel = "";
             string valSrc = "";
@@ -192,43 +192,43 @@ namespace ErpWeb.Services.Models
             #region Check Value
             valdel = Utils.valNull(CustomerGroup.ParentFK.ToString(), true);
             valSrc = Utils.valNull(oCustomerGroup.ParentFK.ToString(), true);
-            if (valdel != valSrc) logStr += ",[ParentFK]" + valdel;
+            if (valdel != valSrc) logStr += ",[ParentFK] = " + valdel;
 
             valdel = Utils.valNull(CustomerGroup.CustomerGroupName);
             valSrc = Utils.valNull(oCustomerGroup.CustomerGroupName);
-            if (valdel != valSrc) logStr += ",[CustomerGroupName]" + valdel;
+            if (valdel != valSrc) logStr += ",[CustomerGroupName] = " + valdel;
 
             valdel = Utils.valNull(CustomerGroup.DepartmentFK.ToString(), true);
             valSrc = Utils.valNull(oCustomerGroup.DepartmentFK.ToString(), true);
-            if (valdel != valSrc) logStr += ",[DepartmentFK]" + valdel;
+            if (valdel != valSrc) logStr += ",[DepartmentFK] = " + valdel;
 
             valdel = Utils.valNull(CustomerGroup.MemberSql);
             valSrc = Utils.valNull(oCustomerGroup.MemberSql);
-            if (valdel != valSrc) logStr += ",[MemberSql]" + valdel;
+            if (valdel != valSrc) logStr += ",[MemberSql] = " + valdel;
 
             valdel = Utils.valNull(CustomerGroup.Notes);
             valSrc = Utils.valNull(oCustomerGroup.Notes);
-            if (valdel != valSrc) logStr += ",[Notes]" + valdel;
+            if (valdel != valSrc) logStr += ",[Notes] = " + valdel;
 
             valdel = Utils.valNull(CustomerGroup.UpdatedBy.ToString(), true);
             valSrc = Utils.valNull(oCustomerGroup.UpdatedBy.ToString(), true);
-            if (valdel != valSrc) logStr += ",[UpdatedBy]" + valdel;
+            if (valdel != valSrc) logStr += ",[UpdatedBy] = " + valdel;
 
             valdel = Utils.valNull(Utils.ToDateString(CustomerGroup.UpdatedOn));
             valSrc = Utils.valNull(Utils.ToDateString(oCustomerGroup.UpdatedOn));
-            if (valdel != valSrc) logStr += ",[UpdatedOn]" + valdel;
+            if (valdel != valSrc) logStr += ",[UpdatedOn] = " + valdel;
 
             valdel = Utils.valNull(CustomerGroup.IsDeleted.ToString(), true);
             valSrc = Utils.valNull(oCustomerGroup.IsDeleted.ToString(), true);
-            if (valdel != valSrc) logStr += ",[IsDeleted]" + valdel;
+            if (valdel != valSrc) logStr += ",[IsDeleted] = " + valdel;
 
             valdel = Utils.valNull(CustomerGroup.Email);
             valSrc = Utils.valNull(oCustomerGroup.Email);
-            if (valdel != valSrc) logStr += ",[Email]" + valdel;
+            if (valdel != valSrc) logStr += ",[Email] = " + valdel;
 
             valdel = Utils.valNull(CustomerGroup.BelongsTo.ToString(), true);
             valSrc = Utils.valNull(oCustomerGroup.BelongsTo.ToString(), true);
-            if (valdel != valSrc) logStr += ",[BelongsTo]" + valdel;
+            if (valdel != valSrc) logStr += ",[BelongsTo] = " + valdel;
             #endregion
 
             if (logStr == "")
@@ -264,7 +264,7 @@ namespace ErpWeb.Services.Models
 
             val = CustomerGroup.EntryID.ToString();
             if (string.IsNullOrEmpty(val)) val = "null";
-            logStr += ",[EntryID]" + val;
+            logStr += ",[EntryID] = " + val;
 
             int deleteCount = await Utils.M(
                 "erp.CustomerGroup",
