@@ -89,6 +89,6 @@ namespace ErpWeb.Services.Models
 			return "EXEC " + SysDataSP + "WebMobileSP '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', '" + "#SERVICE_INFO_START#" + "" + "#SERVICE_INFO_END#" + "[SearchText::" + MyCode.Utils.valNull(search) + "][EntryID::" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "]'";
 		}
 		public static string ByAllegedCriminalsAttachmentTypeName { get; set; }
-		public static int ByEntryID { get; set; }
+		public static string ByEntryID { get; set; } = "SELECT * FROM AllegedCriminalsAttachmentType WHERE EntryID = ";
 	}
 	}
