@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models
                 string currVal, newVal;
                 logVals = "";
 
-                logVals = logVals + " EntryID: " + Utils.valNull(obj.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
+                logVals = logVals + " AND EntryID = " + Utils.valNull(obj.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
                 currVal = Utils.valNull(obj.AllegedCriminalsAttachmentTypeName);
                 newVal = Utils.valNull(objCurrValues.AllegedCriminalsAttachmentTypeName);
                 if (currVal != newVal) rowIDs = rowIDs + ", " + "AllegedCriminalsAttachmentTypeName = " + currVal;
@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models
                 refValue = obj.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture);
                 if (string.IsNullOrEmpty(refValue)) refValue = "NULL";
 
-                logVals = logVals + " EntryID: " + refValue;
+                logVals = logVals + " AND EntryID = " + refValue;
 
                 var result = await Utils.M("AllegedCriminalsAttachmentType", logVals.Substring(5).Replace("''", "NULL"));
                 return result;
