@@ -56,30 +56,30 @@ namespace ErpWeb.Services.Models
         {
             return
                 "EXECUTE " + SysDataSP + ".Search"
-                + " SysUserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                + ", SysSessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "")
+                + " @SysUserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
+                + ", @SysSessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "")
 
-                + (EntryID_1 == null ? "" : ", EntryID_1 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true))
-                + (EntryID_2 == null ? "" : ", EntryID_2 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true))
+                + (EntryID_1 == null ? "" : ", @EntryID_1 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true))
+                + (EntryID_2 == null ? "" : ", @EntryID_2 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true))
 
-                + (WsElvedorApiFK_1 == null ? "" : ", WsElvedorApiFK_1 = " + ErpWeb.Services.MyCode.Utils.valNull(WsElvedorApiFK_1.ToString(), true))
-                + (WsElvedorApiFK_2 == null ? "" : ", WsElvedorApiFK_2 = " + ErpWeb.Services.MyCode.Utils.valNull(WsElvedorApiFK_2.ToString(), true))
+                + (WsElvedorApiFK_1 == null ? "" : ", @WsElvedorApiFK_1 = " + ErpWeb.Services.MyCode.Utils.valNull(WsElvedorApiFK_1.ToString(), true))
+                + (WsElvedorApiFK_2 == null ? "" : ", @WsElvedorApiFK_2 = " + ErpWeb.Services.MyCode.Utils.valNull(WsElvedorApiFK_2.ToString(), true))
 
-                + (BatchId_1 == null ? "" : ", BatchId_1 = " + ErpWeb.Services.MyCode.Utils.valNull(BatchId_1, false))
-                + (CustomerId_1 == null ? "" : ", CustomerId_1 = " + ErpWeb.Services.MyCode.Utils.valNull(CustomerId_1, false))
-                + (Username_1 == null ? "" : ", Username_1 = " + ErpWeb.Services.MyCode.Utils.valNull(Username_1, false))
-                + (Password_1 == null ? "" : ", Password_1 = " + ErpWeb.Services.MyCode.Utils.valNull(Password_1, false))
-                + (Hash_1 == null ? "" : ", Hash_1 = " + ErpWeb.Services.MyCode.Utils.valNull(Hash_1, false))
-                + (Count_1 == null ? "" : ", Count_1 = " + ErpWeb.Services.MyCode.Utils.valNull(Count_1.ToString(), true))
-                + (Count_2 == null ? "" : ", Count_2 = " + ErpWeb.Services.MyCode.Utils.valNull(Count_2.ToString(), true))
-                + (Responsecode_1 == null ? "" : ", Responsecode_1 = " + ErpWeb.Services.MyCode.Utils.valNull(Responsecode_1, false))
-                + (Responsedesc_1 == null ? "" : ", Responsedesc_1 = " + ErpWeb.Services.MyCode.Utils.valNull(Responsedesc_1, false))
-                + (SenderFK_1 == null ? "" : ", SenderFK_1 = " + ErpWeb.Services.MyCode.Utils.valNull(SenderFK_1.ToString(), true))
-                + (SenderFK_2 == null ? "" : ", SenderFK_2 = " + ErpWeb.Services.MyCode.Utils.valNull(SenderFK_2.ToString(), true))
-                + (DateConfirmed_1 == null ? "" : ", DateConfirmed_1 = " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateConfirmed_1)))
-                + (DateConfirmed_2 == null ? "" : ", DateConfirmed_2 = " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateConfirmed_2)))
-                + (CustomerMandateFK_1 == null ? "" : ", CustomerMandateFK_1 = " + ErpWeb.Services.MyCode.Utils.valNull(CustomerMandateFK_1.ToString(), true))
-                + (CustomerMandateFK_2 == null ? "" : ", CustomerMandateFK_2 = " + ErpWeb.Services.MyCode.Utils.valNull(CustomerMandateFK_2.ToString(), true))
+                + (BatchId_1 == null ? "" : ", @BatchId_1 = " + ErpWeb.Services.MyCode.Utils.valNull(BatchId_1, false))
+                + (CustomerId_1 == null ? "" : ", @CustomerId_1 = " + ErpWeb.Services.MyCode.Utils.valNull(CustomerId_1, false))
+                + (Username_1 == null ? "" : ", @Username_1 = " + ErpWeb.Services.MyCode.Utils.valNull(Username_1, false))
+                + (Password_1 == null ? "" : ", @Password_1 = " + ErpWeb.Services.MyCode.Utils.valNull(Password_1, false))
+                + (Hash_1 == null ? "" : ", @Hash_1 = " + ErpWeb.Services.MyCode.Utils.valNull(Hash_1, false))
+                + (Count_1 == null ? "" : ", @Count_1 = " + ErpWeb.Services.MyCode.Utils.valNull(Count_1.ToString(), true))
+                + (Count_2 == null ? "" : ", @Count_2 = " + ErpWeb.Services.MyCode.Utils.valNull(Count_2.ToString(), true))
+                + (Responsecode_1 == null ? "" : ", @Responsecode_1 = " + ErpWeb.Services.MyCode.Utils.valNull(Responsecode_1, false))
+                + (Responsedesc_1 == null ? "" : ", @Responsedesc_1 = " + ErpWeb.Services.MyCode.Utils.valNull(Responsedesc_1, false))
+                + (SenderFK_1 == null ? "" : ", @SenderFK_1 = " + ErpWeb.Services.MyCode.Utils.valNull(SenderFK_1.ToString(), true))
+                + (SenderFK_2 == null ? "" : ", @SenderFK_2 = " + ErpWeb.Services.MyCode.Utils.valNull(SenderFK_2.ToString(), true))
+                + (DateConfirmed_1 == null ? "" : ", @DateConfirmed_1 = " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateConfirmed_1)))
+                + (DateConfirmed_2 == null ? "" : ", @DateConfirmed_2 = " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateConfirmed_2)))
+                + (CustomerMandateFK_1 == null ? "" : ", @CustomerMandateFK_1 = " + ErpWeb.Services.MyCode.Utils.valNull(CustomerMandateFK_1.ToString(), true))
+                + (CustomerMandateFK_2 == null ? "" : ", @CustomerMandateFK_2 = " + ErpWeb.Services.MyCode.Utils.valNull(CustomerMandateFK_2.ToString(), true))
 
 
                 ;
@@ -198,48 +198,48 @@ namespace ErpWeb.Services.Models
         {
             return
                 "EXECUTE " + SysDataSP + ".Search"
-                + " SysUserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                + ", SysSessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "")
-                + ", SearchValue = " + ErpWeb.Services.MyCode.Utils.valNull(search)
-                + ", PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
-                + ", PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)
+                + " @SysUserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
+                + ", @SysSessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "")
+                + ", @SearchValue = " + ErpWeb.Services.MyCode.Utils.valNull(search)
+                + ", @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
+                + ", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)
                 ;
         }
         public static string RowFirst(int id, string search = "")
         {
             return
                 "EXECUTE " + SysDataSP + ".Search"
-                + " SysUserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                + ", SysSessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "")
-                + ", SearchValue = " + ErpWeb.Services.MyCode.Utils.valNull(search)
-                + ", EntryID_1 = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                + " @SysUserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
+                + ", @SysSessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "")
+                + ", @SearchValue = " + ErpWeb.Services.MyCode.Utils.valNull(search)
+                + ", @EntryID_1 = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "")
         {
             return
                 "EXECUTE " + SysDataSP + ".Search"
-                + " SysUserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                + ", SysSessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "")
-                + ", SearchValue = " + ErpWeb.Services.MyCode.Utils.valNull(search)
-                + ", EntryID_2 = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                + " @SysUserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
+                + ", @SysSessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "")
+                + ", @SearchValue = " + ErpWeb.Services.MyCode.Utils.valNull(search)
+                + ", @EntryID_2 = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search = "")
         {
             return
                 "EXECUTE " + SysDataSP + ".Search"
-                + " SysUserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                + ", SysSessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "")
-                + ", SearchValue = " + ErpWeb.Services.MyCode.Utils.valNull(search)
-                + ", EntryID_2 = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                + " @SysUserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
+                + ", @SysSessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "")
+                + ", @SearchValue = " + ErpWeb.Services.MyCode.Utils.valNull(search)
+                + ", @EntryID_2 = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = "")
         {
             return
                 "EXECUTE " + SysDataSP + ".Search"
-                + " SysUserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                + ", SysSessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "")
-                + ", SearchValue = " + ErpWeb.Services.MyCode.Utils.valNull(search)
-                + ", EntryID_1 = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                + " @SysUserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
+                + ", @SysSessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "")
+                + ", @SearchValue = " + ErpWeb.Services.MyCode.Utils.valNull(search)
+                + ", @EntryID_1 = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
     }
     #endregion
@@ -287,27 +287,27 @@ namespace ErpWeb.Services.Models
         {
             return
                 "EXECUTE " + SysDataSP + ".Search"
-                + " SysUserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                + ", SysSessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "")
+                + " @SysUserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
+                + ", @SysSessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "")
 
-                + (EntryID_1 == null ? "" : ", EntryID_1 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true))
-                + (EntryID_2 == null ? "" : ", EntryID_2 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true))
+                + (EntryID_1 == null ? "" : ", @EntryID_1 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true))
+                + (EntryID_2 == null ? "" : ", @EntryID_2 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true))
 
-                + (WsElvedorAccountBalanceAllFK_1 == null ? "" : ", WsElvedorAccountBalanceAllFK_1 = " + ErpWeb.Services.MyCode.Utils.valNull(WsElvedorAccountBalanceAllFK_1.ToString(), true))
-                + (WsElvedorAccountBalanceAllFK_2 == null ? "" : ", WsElvedorAccountBalanceAllFK_2 = " + ErpWeb.Services.MyCode.Utils.valNull(WsElvedorAccountBalanceAllFK_2.ToString(), true))
+                + (WsElvedorAccountBalanceAllFK_1 == null ? "" : ", @WsElvedorAccountBalanceAllFK_1 = " + ErpWeb.Services.MyCode.Utils.valNull(WsElvedorAccountBalanceAllFK_1.ToString(), true))
+                + (WsElvedorAccountBalanceAllFK_2 == null ? "" : ", @WsElvedorAccountBalanceAllFK_2 = " + ErpWeb.Services.MyCode.Utils.valNull(WsElvedorAccountBalanceAllFK_2.ToString(), true))
 
-                + (DrLedgerBal_1 == null ? "" : ", DrLedgerBal_1 = " + ErpWeb.Services.MyCode.Utils.valNull(DrLedgerBal_1.ToString(), true))
-                + (DrLedgerBal_2 == null ? "" : ", DrLedgerBal_2 = " + ErpWeb.Services.MyCode.Utils.valNull(DrLedgerBal_2.ToString(), true))
-                + (CrLedgerBal_1 == null ? "" : ", CrLedgerBal_1 = " + ErpWeb.Services.MyCode.Utils.valNull(CrLedgerBal_1.ToString(), true))
-                + (CrLedgerBal_2 == null ? "" : ", CrLedgerBal_2 = " + ErpWeb.Services.MyCode.Utils.valNull(CrLedgerBal_2.ToString(), true))
-                + (Ccy_1 == null ? "" : ", Ccy_1 = " + ErpWeb.Services.MyCode.Utils.valNull(Ccy_1, false))
-                + (AccountNumber_1 == null ? "" : ", AccountNumber_1 = " + ErpWeb.Services.MyCode.Utils.valNull(AccountNumber_1, false))
-                + (BalDate_1 == null ? "" : ", BalDate_1 = " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(BalDate_1)))
-                + (BalDate_2 == null ? "" : ", BalDate_2 = " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(BalDate_2)))
-                + (DrAvailBal_1 == null ? "" : ", DrAvailBal_1 = " + ErpWeb.Services.MyCode.Utils.valNull(DrAvailBal_1.ToString(), true))
-                + (DrAvailBal_2 == null ? "" : ", DrAvailBal_2 = " + ErpWeb.Services.MyCode.Utils.valNull(DrAvailBal_2.ToString(), true))
-                + (CrAvailBal_1 == null ? "" : ", CrAvailBal_1 = " + ErpWeb.Services.MyCode.Utils.valNull(CrAvailBal_1.ToString(), true))
-                + (CrAvailBal_2 == null ? "" : ", CrAvailBal_2 = " + ErpWeb.Services.MyCode.Utils.valNull(CrAvailBal_2.ToString(), true))
+                + (DrLedgerBal_1 == null ? "" : ", @DrLedgerBal_1 = " + ErpWeb.Services.MyCode.Utils.valNull(DrLedgerBal_1.ToString(), true))
+                + (DrLedgerBal_2 == null ? "" : ", @DrLedgerBal_2 = " + ErpWeb.Services.MyCode.Utils.valNull(DrLedgerBal_2.ToString(), true))
+                + (CrLedgerBal_1 == null ? "" : ", @CrLedgerBal_1 = " + ErpWeb.Services.MyCode.Utils.valNull(CrLedgerBal_1.ToString(), true))
+                + (CrLedgerBal_2 == null ? "" : ", @CrLedgerBal_2 = " + ErpWeb.Services.MyCode.Utils.valNull(CrLedgerBal_2.ToString(), true))
+                + (Ccy_1 == null ? "" : ", @Ccy_1 = " + ErpWeb.Services.MyCode.Utils.valNull(Ccy_1, false))
+                + (AccountNumber_1 == null ? "" : ", @AccountNumber_1 = " + ErpWeb.Services.MyCode.Utils.valNull(AccountNumber_1, false))
+                + (BalDate_1 == null ? "" : ", @BalDate_1 = " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(BalDate_1)))
+                + (BalDate_2 == null ? "" : ", @BalDate_2 = " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(BalDate_2)))
+                + (DrAvailBal_1 == null ? "" : ", @DrAvailBal_1 = " + ErpWeb.Services.MyCode.Utils.valNull(DrAvailBal_1.ToString(), true))
+                + (DrAvailBal_2 == null ? "" : ", @DrAvailBal_2 = " + ErpWeb.Services.MyCode.Utils.valNull(DrAvailBal_2.ToString(), true))
+                + (CrAvailBal_1 == null ? "" : ", @CrAvailBal_1 = " + ErpWeb.Services.MyCode.Utils.valNull(CrAvailBal_1.ToString(), true))
+                + (CrAvailBal_2 == null ? "" : ", @CrAvailBal_2 = " + ErpWeb.Services.MyCode.Utils.valNull(CrAvailBal_2.ToString(), true))
 
 
                 ;
