@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<AffiliateType>> AffiliateType(int iEntryID)
         {
-            return DTO.AffiliateType(await Utils.V("" + " WHERE AffiliateType.EntryID = " + iEntryID.ToString(System.Globalization.CultureInfo.InvariantCulture)));
+            return DTO.AffiliateType(await Utils.V("SELECT * FROM tbAffiliateType AffiliateType" + " WHERE AffiliateType.EntryID = " + iEntryID.ToString(System.Globalization.CultureInfo.InvariantCulture)));
         }
 
         public static async Task<List<AffiliateType>> Create(AffiliateType obj)
@@ -42,7 +42,7 @@ namespace ErpWeb.Services.Models
             string sLogFieldNames = "";
 
             sStr = Utils.valNull(obj.AffiliateTypeName);
-            sValues = sValues + ", " + sStr;
+            sValues = sValues + ", " + "AffiliateTypeName = " + sStr;
             pString = pString + ", " + sStr;
             sColumnName = sColumnName + ", " + "AffiliateTypeName";
             sLogFieldNames = sLogFieldNames + ", " + "AffiliateTypeName = " + sStr;
@@ -62,13 +62,13 @@ namespace ErpWeb.Services.Models
             pString = pString + ", " + sStr;
             sColumnName = sColumnName + ", " + "UpdatedOn";
             sLogFieldNames = sLogFieldNames + ", " + "UpdatedOn = " + sStr;
-            sStr = "1";
+            sStr = "0";
             pString = pString + ", " + sStr;
             sColumnName = sColumnName + ", " + "IsDeleted";
             sLogFieldNames = sLogFieldNames + ", " + "IsDeleted = " + sStr;
 
 
-            return DTO.AffiliateType(await Utils.I(" EXEC ", sColumnName.Substring(2), pString.Substring(2), sLogFieldNames.Substring(2), sValues.Substring(2).Replace(", ", ",")));
+            return DTO.AffiliateType(await Utils.I("tbAffiliateType", sColumnName.Substring(2), pString.Substring(2), sLogFieldNames.Substring(2), sValues.Substring(2).Replace(", ", ",")));
         }
 
         public static async Task<List<AffiliateType>> Edit(AffiliateType obj)
@@ -82,7 +82,7 @@ namespace ErpWeb.Services.Models
             AffiliateType _oldAffiliateType = await Get(obj);
 
             sStr = Utils.valNull(obj.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
-            sValues = sValues + ", " + "EntryID = " + sStr;
+            sValues = sValues + " AND " + "EntryID = " + sStr;
 
             sStr = Utils.valNull(obj.AffiliateTypeName);
             oStr = Utils.valNull(_oldAffiliateType.AffiliateTypeName);
@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
             if (sLogFieldNames == "")
                 return null;
 
-            return DTO.AffiliateType(await Utils.K(" EXEC ", sLogFieldNames.Substring(2), sValues.Substring(5).Replace(", ", ",")));
+            return DTO.AffiliateType(await Utils.K("tbAffiliateType", sLogFieldNames.Substring(2), sValues.Substring(5).Replace(", ", ",")));
 
         }
 
@@ -122,9 +122,9 @@ namespace ErpWeb.Services.Models
             sStr = obj.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture);
             if (String.IsNullOrEmpty(sStr))
                 sStr = "0";
-            sValues = sValues + ", " + "EntryID = " + sStr;
+            sValues = sValues + " AND " + "EntryID = " + sStr;
 
-            return await Utils.M(" EXEC ", sValues.Substring(5).Replace(", ", ","));
+            return await Utils.M("tbAffiliateType", sValues.Substring(5).Replace(", ", ","));
         }
 
         #if REPEAT // built in CRUD.896.cs
