@@ -77,19 +77,19 @@ namespace ErpWeb.Services.Models
 
             string LogMsg = "", EditedFrom = "", Fld = "", Old = "";
             var Old0 = await CheckBankTransactionBeneficiaries(X);
-            Fld = valNull(X.EntryID.ToString(CultureInfo.InvariantCulture), true); EditedFrom += ", " + nameof(X.EntryID) + ": " + Fld;
-            Fld = valNull(X.Beneficiary.ToString(CultureInfo.InvariantCulture), true); Old = valNull(Old0.Beneficiary.ToString(CultureInfo.InvariantCulture), true); if (Fld != Old) LogMsg += "; " + nameof(X.Beneficiary) + ": " + Fld;
-            Fld = valNull(X.Amount.ToString(CultureInfo.InvariantCulture), true); Old = valNull(Old0.Amount.ToString(CultureInfo.InvariantCulture), true); if (Fld != Old) LogMsg += "; " + nameof(X.Amount) + ": " + Fld;
-            Fld = valNull(X.RevenueFK.ToString(), true); Old = valNull(Old0.RevenueFK.ToString(), true); if (Fld != Old) LogMsg += "; " + nameof(X.RevenueFK) + ": " + Fld;
-            Fld = valNull(X.AgencyCode); Old = valNull(Old0.AgencyCode); if (Fld != Old) LogMsg += "; " + nameof(X.AgencyCode) + ": " + Fld;
-            Fld = valNull(X.RevenueCode); Old = valNull(Old0.RevenueCode); if (Fld != Old) LogMsg += "; " + nameof(X.RevenueCode) + ": " + Fld;
-            Fld = valNull(X.PostingChartFK.ToString(), true); Old = valNull(Old0.PostingChartFK.ToString(), true); if (Fld != Old) LogMsg += "; " + nameof(X.PostingChartFK) + ": " + Fld;
-            Fld = valNull(X.Notes); Old = valNull(Old0.Notes); if (Fld != Old) LogMsg += "; " + nameof(X.Notes) + ": " + Fld;
-            Fld = valNull(X.BankTransactionFK.ToString(CultureInfo.InvariantCulture), true); Old = valNull(Old0.BankTransactionFK.ToString(CultureInfo.InvariantCulture), true); if (Fld != Old) LogMsg += "; " + nameof(X.BankTransactionFK) + ": " + Fld;
-            Fld = valNull(X.UpdatedBy.ToString(), true); Old = valNull(Old0.UpdatedBy.ToString(), true); if (Fld != Old) LogMsg += "; " + nameof(X.UpdatedBy) + ": " + Fld;
-            Fld = valNull(ToDateString(X.UpdatedOn)); Old = valNull(ToDateString(Old0.UpdatedOn)); if (Fld != Old) LogMsg += "; " + nameof(X.UpdatedOn) + ": " + Fld;
-            Fld = valNull(X.IsDeleted.ToString(CultureInfo.InvariantCulture), true); Old = valNull(Old0.IsDeleted.ToString(CultureInfo.InvariantCulture), true); if (Fld != Old) LogMsg += "; " + nameof(X.IsDeleted) + ": " + Fld;
-            return LogMsg == "" ? null : DTO.BankTransactionBeneficiaries(await K("BankTransactionBeneficiaries_Update", LogMsg.Substring(2), EditedFrom.Substring(2).Replace(", SessionID: null, SessionID: null", ", SessionID: null")));
+            Fld = valNull(X.EntryID.ToString(CultureInfo.InvariantCulture), true); EditedFrom += ", " + nameof(X.EntryID) + " = " + Fld;
+            Fld = valNull(X.Beneficiary.ToString(CultureInfo.InvariantCulture), true); Old = valNull(Old0.Beneficiary.ToString(CultureInfo.InvariantCulture), true); if (Fld != Old) LogMsg += ", " + nameof(X.Beneficiary) + " = " + Fld;
+            Fld = valNull(X.Amount.ToString(CultureInfo.InvariantCulture), true); Old = valNull(Old0.Amount.ToString(CultureInfo.InvariantCulture), true); if (Fld != Old) LogMsg += ", " + nameof(X.Amount) + " = " + Fld;
+            Fld = valNull(X.RevenueFK.ToString(), true); Old = valNull(Old0.RevenueFK.ToString(), true); if (Fld != Old) LogMsg += ", " + nameof(X.RevenueFK) + " = " + Fld;
+            Fld = valNull(X.AgencyCode); Old = valNull(Old0.AgencyCode); if (Fld != Old) LogMsg += ", " + nameof(X.AgencyCode) + " = " + Fld;
+            Fld = valNull(X.RevenueCode); Old = valNull(Old0.RevenueCode); if (Fld != Old) LogMsg += ", " + nameof(X.RevenueCode) + " = " + Fld;
+            Fld = valNull(X.PostingChartFK.ToString(), true); Old = valNull(Old0.PostingChartFK.ToString(), true); if (Fld != Old) LogMsg += ", " + nameof(X.PostingChartFK) + " = " + Fld;
+            Fld = valNull(X.Notes); Old = valNull(Old0.Notes); if (Fld != Old) LogMsg += ", " + nameof(X.Notes) + " = " + Fld;
+            Fld = valNull(X.BankTransactionFK.ToString(CultureInfo.InvariantCulture), true); Old = valNull(Old0.BankTransactionFK.ToString(CultureInfo.InvariantCulture), true); if (Fld != Old) LogMsg += ", " + nameof(X.BankTransactionFK) + " = " + Fld;
+            Fld = valNull(X.UpdatedBy.ToString(), true); Old = valNull(Old0.UpdatedBy.ToString(), true); if (Fld != Old) LogMsg += ", " + nameof(X.UpdatedBy) + " = " + Fld;
+            Fld = valNull(ToDateString(X.UpdatedOn)); Old = valNull(ToDateString(Old0.UpdatedOn)); if (Fld != Old) LogMsg += ", " + nameof(X.UpdatedOn) + " = " + Fld;
+            Fld = valNull(X.IsDeleted.ToString(CultureInfo.InvariantCulture), true); Old = valNull(Old0.IsDeleted.ToString(CultureInfo.InvariantCulture), true); if (Fld != Old) LogMsg += ", " + nameof(X.IsDeleted) + " = " + Fld;
+            return LogMsg == "" ? null : DTO.BankTransactionBeneficiaries(await K("Ope.BankTransactionBeneficiaries", LogMsg.Substring(2), EditedFrom.Substring(2).Replace(", SessionID: null, SessionID: null", ", SessionID: null")));
 
         }
 
@@ -104,9 +104,9 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(X, Utils.CrudAction.Delete);
             string EditedFrom = "", Fld = "";
             await CheckBankTransactionBeneficiaries(X);
-            Fld = X.EntryID.ToString(CultureInfo.InvariantCulture); if (string.IsNullOrEmpty(Fld)) Fld = "null"; EditedFrom += ", " + nameof(X.EntryID) + ": " + Fld;
+            Fld = X.EntryID.ToString(CultureInfo.InvariantCulture); if (string.IsNullOrEmpty(Fld)) Fld = "null"; EditedFrom += ", " + nameof(X.EntryID) + " = " + Fld;
 
-            return await M("BankTransactionBeneficiaries_Delete", EditedFrom.Substring(2).Replace(", SessionID: null, SessionID: null", ", SessionID: null"));
+            return await M("Ope.BankTransactionBeneficiaries", EditedFrom.Substring(2).Replace(", SessionID: null, SessionID: null", ", SessionID: null"));
         }
 
         /// <summary>
