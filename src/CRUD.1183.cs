@@ -34,7 +34,7 @@ namespace ErpWeb.Services.Models
             value = "0"; cols += ", " + value;fields += @"[UpdatedBy],"; values += ", " + @"[UpdatedBy]=" + value;
             value = "0"; cols += ", " + value;fields += @"[UpdatedOn],"; values += ", " + @"[UpdatedOn]=" + value;
             value = "0"; cols += ", " + value;fields += @"[IsDeleted],"; values += ", " + @"[IsDeleted]=" + value;
-            var lstFromDB = await ErpWeb.Services.MyCode.Utils.I(@"[Erp.BusinessLogic].[spMaintenanceAttachmentPost]", fields.TrimEnd(',', ' '), cols.Substring(2), values.Substring(2), where.Substring(5).Replace(" AND [IsDeleted]=0", " AND [IsDeleted]=0"));
+            var lstFromDB = await ErpWeb.Services.MyCode.Utils.I(@"dbo.tbMaintenanceAttachment", fields.TrimEnd(',', ' '), cols.Substring(2), values.Substring(2), where.Substring(5).Replace(" AND [IsDeleted]=0", " AND [IsDeleted]=0"));
             return (DTO.MaintenanceAttachment(lstFromDB));
         }
         public static async Task<List<MaintenanceAttachment>?> Edit(MaintenanceAttachment MaintenanceAttachment)
@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
             value = ErpWeb.Services.MyCode.Utils.valNull(MaintenanceAttachment.IsDeleted.ToString(CultureInfo.InvariantCulture), true);      dbValue = ErpWeb.Services.MyCode.Utils.valNull(dbMaintenanceAttachment.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
 					if (value != dbValue) fields += ", " + @"[IsDeleted]=" + value;
             if (string.IsNullOrEmpty(fields)) return (null);
-            var lstFromDB = await ErpWeb.Services.MyCode.Utils.K(@"[Erp.BusinessLogic].[spMaintenanceAttachmentPut]",fields.Substring(2), where.Substring(5).Replace(" AND [IsDeleted]=0", " AND [IsDeleted]=0"));
+            var lstFromDB = await ErpWeb.Services.MyCode.Utils.K(@"dbo.tbMaintenanceAttachment",fields.Substring(2), where.Substring(5).Replace(" AND [IsDeleted]=0", " AND [IsDeleted]=0"));
             return (DTO.MaintenanceAttachment(lstFromDB));
         }
         public static async Task<int> Delete(MaintenanceAttachment MaintenanceAttachment)
@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
             entryID = MaintenanceAttachment.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(entryID)) entryID = "0";
             where += @" AND [EntryID]=" + entryID;
-            int iCount = await ErpWeb.Services.MyCode.Utils.M(@"[Erp.BusinessLogic].[spMaintenanceAttachmentDel]", where.Substring(5).Replace(" AND [IsDeleted]=0", " AND [IsDeleted]=0"));
+            int iCount = await ErpWeb.Services.MyCode.Utils.M(@"dbo.tbMaintenanceAttachment", where.Substring(5).Replace(" AND [IsDeleted]=0", " AND [IsDeleted]=0"));
             return (iCount);
         }
         private static async Task<MaintenanceAttachment> VerifyBeforeChange(MaintenanceAttachment MaintenanceAttachment)
