@@ -43,41 +43,41 @@ namespace ErpWeb.Services.Models
 
 
             val = Utils.valNull(NewTodoTag.TodoFK.ToString(CultureInfo.InvariantCulture), true);
-            data = data + "@TodoFK" + val;
-            val1 = val1 + "TodoFK" + val;
-            val2 = val2 + ",manual" + val;
-            columns = columns + "TodoFK,";
+            data = data + " AND TodoFK = " + val;
+            val1 = val1 + ", TodoFK = " + val;
+            val2 = val2 + ", " + val;
+            columns = columns + ", TodoFK";
             
             val = Utils.valNull(NewTodoTag.TagFK.ToString(CultureInfo.InvariantCulture), true);
-            data = data + "@TagFK" + val;
-            val1 = val1 + "TagFK" + val;
-            val2 = val2 + ",manual" + val;
-            columns = columns + "TagFK,";
+            data = data + " AND TagFK = " + val;
+            val1 = val1 + ", TagFK = " + val;
+            val2 = val2 + ", " + val;
+            columns = columns + ", TagFK";
             
             val = Utils.valNull(NewTodoTag.CreatedBy.ToString(), true);
-            val1 = val1 + ",CreatedBy" + val;
-            val2 = val2 + ",manual" + val;
-            columns = columns + "CreatedBy,";
+            val1 = val1 + ", CreatedBy = " + val;
+            val2 = val2 + ", " + val;
+            columns = columns + ", CreatedBy";
             
             val = Utils.valNull(Utils.ToDateString(NewTodoTag.CreatedOn));
-            val1 = val1 + ",CreatedOn" + val;
-            val2 = val2 + ",manual" + val;
-            columns = columns + "CreatedOn,";
+            val1 = val1 + ", CreatedOn = " + val;
+            val2 = val2 + ", " + val;
+            columns = columns + ", CreatedOn";
             
             val = "GetDate()";
-            val1 = val1 + ",UpdatedOn" + val;
-            val2 = val2 + ",manual" + val;
-            columns = columns + "UpdatedOn,";
+            val1 = val1 + ", UpdatedOn = " + val;
+            val2 = val2 + ", " + val;
+            columns = columns + ", UpdatedOn";
             
             val = "GetDate()";
-            val1 = val1 + ",LoadedOn" + val;
-            val2 = val2 + ",manual" + val;
-            columns = columns + "LoadedOn,";
+            val1 = val1 + ", LoadedOn = " + val;
+            val2 = val2 + ", " + val;
+            columns = columns + ", LoadedOn";
             
             val = "0";
-            val1 = val1 + ",IsDeleted" + val;
-            val2 = val2 + ",manual" + val;
-            columns = columns + "IsDeleted,";
+            val1 = val1 + ", IsDeleted = " + val;
+            val2 = val2 + ", " + val;
+            columns = columns + ", IsDeleted";
             
 
 
@@ -109,34 +109,34 @@ namespace ErpWeb.Services.Models
             Current_TodoTag = null;
     
             val = Utils.valNull(XTodoTag.EntryID.ToString(CultureInfo.InvariantCulture), true);
-            data = data + ",EntryID=" + val;
+            data = data + " AND EntryID=" + val;
             
             val = Utils.valNull(XTodoTag.TodoFK.ToString(CultureInfo.InvariantCulture), true);
             var val1 = Utils.valNull(NewValue_TodoTag.TodoFK.ToString(CultureInfo.InvariantCulture),true);
             if (val != val1)
-                columns += ",TodoFK=" + val;
+                columns += ", TodoFK=" + val;
 
             val = Utils.valNull(XTodoTag.TagFK.ToString(CultureInfo.InvariantCulture), true);
             val1 = Utils.valNull(NewValue_TodoTag.TagFK.ToString(CultureInfo.InvariantCulture),true);
             if (val != val1)
-                columns += ",TagFK=" + val;
+                columns += ", TagFK=" + val;
 
             val = Utils.valNull(XTodoTag.UpdatedBy.ToString(), true);
             val1 = Utils.valNull(NewValue_TodoTag.UpdatedBy.ToString(),true);
             if (val != val1)
             {
-                columns += ",UpdatedBy=" + val;
+                columns += ", UpdatedBy=" + val;
             }
 
             val = Utils.valNull(Utils.ToDateString(XTodoTag.UpdatedOn));
             val1 = Utils.valNull(Utils.ToDateString(NewValue_TodoTag.UpdatedOn));
             if (val != val1)
-                columns += ",UpdatedOn=" + val;
+                columns += ", UpdatedOn=" + val;
             
             val = Utils.valNull(XTodoTag.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             val1 = Utils.valNull(NewValue_TodoTag.IsDeleted.ToString(CultureInfo.InvariantCulture),true);
             if (val != val1)
-                columns += ",IsDeleted=" + val;
+                columns += ", IsDeleted=" + val;
 
             #region return error or empty if no columns update
             if (columns == "")
@@ -168,7 +168,7 @@ namespace ErpWeb.Services.Models
         
             val = pTodoTag.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(val)) val = "null";
-            columns += ",EntryID=" + val;
+            columns += " AND EntryID=" + val;
             
             var results = await Utils.M(
                 "TodoTag", columns.Substring(5).Replace(",EntryID=",""));
