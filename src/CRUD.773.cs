@@ -127,39 +127,39 @@ namespace ErpWeb.Services.Models
                 columnValues = "";
 
                 dataValue = Utils.valNull(PayrollServiceItemParam.PayrollServiceFK.ToString(CultureInfo.InvariantCulture), true);
-                sqlValue += ',' + dataValue;
-                columnValues += "##" + dataValue;
+                sqlValue += " and PayrollServiceFK=" + dataValue;
+                columnValues += ", " + dataValue;
                 sqlColumn += ",[PayrollServiceFK]";
-                dataSource += "\n" + "PayrollServiceFK: " + dataValue;
+                dataSource += ", " + "PayrollServiceFK = " + dataValue;
                 dataValue = Utils.valNull(PayrollServiceItemParam.PayItemFK.ToString(CultureInfo.InvariantCulture), true);
-                sqlValue += ',' + dataValue;
-                columnValues += "##" + dataValue;
+                sqlValue += " and PayItemFK=" + dataValue;
+                columnValues += ", " + dataValue;
                 sqlColumn += ",[PayItemFK]";
-                dataSource += "\n" + "PayItemFK: " + dataValue;
+                dataSource += ", " + "PayItemFK = " + dataValue;
                 dataValue = Utils.valNull(PayrollServiceItemParam.ItemAmount.ToString(CultureInfo.InvariantCulture), true);
-                columnValues += "##" + dataValue;
+                columnValues += ", " + dataValue;
                 sqlColumn += ",[ItemAmount]";
-                dataSource += "\n" + "ItemAmount: " + dataValue;
+                dataSource += ", " + "ItemAmount = " + dataValue;
                 dataValue = Utils.valNull(PayrollServiceItemParam.CreatedBy.ToString(), true);
-                columnValues += "##" + dataValue;
+                columnValues += ", " + dataValue;
                 sqlColumn += ",[CreatedBy]";
-                dataSource += "\n" + "CreatedBy: " + dataValue;
+                dataSource += ", " + "CreatedBy = " + dataValue;
                 dataValue = Utils.valNull(Utils.ToDateString(PayrollServiceItemParam.CreatedOn));
-                columnValues += "##" + dataValue;
+                columnValues += ", " + dataValue;
                 sqlColumn += ",[CreatedOn]";
-                dataSource += "\n" + "CreatedOn: " + dataValue;
+                dataSource += ", " + "CreatedOn = " + dataValue;
                 dataValue = "null";
-                columnValues += "##" + dataValue;
+                columnValues += ", " + dataValue;
                 sqlColumn += ",[UpdatedBy]";
-                dataSource += "\n" + "UpdatedBy: " + dataValue;
+                dataSource += ", " + "UpdatedBy = " + dataValue;
                 dataValue = "null";
-                columnValues += "##" + dataValue;
+                columnValues += ", " + dataValue;
                 sqlColumn += ",[UpdatedOn]";
-                dataSource += "\n" + "UpdatedOn: " + dataValue;
+                dataSource += ", " + "UpdatedOn = " + dataValue;
                 dataValue = "0";
-                columnValues += "##" + dataValue;
+                columnValues += ", " + dataValue;
                 sqlColumn += ",[IsDeleted]";
-                dataSource += "\n" + "IsDeleted: " + dataValue;
+                dataSource += ", " + "IsDeleted = " + dataValue;
 
                 var rdr = await Utils.I("[OfficePayrollServiceItem]", sqlColumn.Substring(1), columnValues.Substring(2), dataSource.Substring(2), sqlValue.Substring(5).Replace("%", ""));
 
@@ -191,31 +191,31 @@ namespace ErpWeb.Services.Models
                 dataValue = Utils.valNull(dataValue, true);
                 oldValue = OldPayrollServiceItem.PayrollServiceFK.ToString(CultureInfo.InvariantCulture);
                 oldValue = Utils.valNull(oldValue, true);
-                if (dataValue != oldValue) dataChange += "\n" + "PayrollServiceFK: " + dataValue;
+                if (dataValue != oldValue) dataChange += ", " + "PayrollServiceFK = " + dataValue;
 
                 dataValue = PayrollServiceItemParam.PayItemFK.ToString(CultureInfo.InvariantCulture);
                 dataValue = Utils.valNull(dataValue, true);
                 oldValue = OldPayrollServiceItem.PayItemFK.ToString(CultureInfo.InvariantCulture);
                 oldValue = Utils.valNull(oldValue, true);
-                if (dataValue != oldValue) dataChange += "\n" + "PayItemFK: " + dataValue;
+                if (dataValue != oldValue) dataChange += ", " + "PayItemFK = " + dataValue;
 
                 dataValue = PayrollServiceItemParam.ItemAmount.ToString(CultureInfo.InvariantCulture);
                 dataValue = Utils.valNull(dataValue, true);
                 oldValue = OldPayrollServiceItem.ItemAmount.ToString(CultureInfo.InvariantCulture);
                 oldValue = Utils.valNull(oldValue, true);
-                if (dataValue != oldValue) dataChange += "\n" + "ItemAmount: " + dataValue;
+                if (dataValue != oldValue) dataChange += ", " + "ItemAmount = " + dataValue;
 
                 dataValue = Utils.valNull(PayrollServiceItemParam.UpdatedBy.ToString(), true);
                 oldValue = Utils.valNull(OldPayrollServiceItem.UpdatedBy.ToString(), true);
-                if (dataValue != oldValue) dataChange += "\n" + "UpdatedBy: " + dataValue;
+                if (dataValue != oldValue) dataChange += ", " + "UpdatedBy = " + dataValue;
 
                 dataValue = Utils.valNull(Utils.ToDateString(PayrollServiceItemParam.UpdatedOn));
                 oldValue = Utils.valNull(Utils.ToDateString(OldPayrollServiceItem.UpdatedOn));
-                if (dataValue != oldValue) dataChange += "\n" + "UpdatedOn: " + dataValue;
+                if (dataValue != oldValue) dataChange += ", " + "UpdatedOn = " + dataValue;
 
                 dataValue = Utils.valNull(PayrollServiceItemParam.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
                 oldValue = Utils.valNull(OldPayrollServiceItem.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
-                if (dataValue != oldValue) dataChange += "\n" + "IsDeleted: " + dataValue;
+                if (dataValue != oldValue) dataChange += ", " + "IsDeleted = " + dataValue;
                 if (dataChange == "")
                 {
                     return null;
