@@ -28,56 +28,56 @@ namespace ErpWeb.Services.Models
                 string ed = "";
                 string ee = "";
                 Val = Utils.valNull(item.VatFilingFK.ToString(CultureInfo.InvariantCulture), true);
-                Vals += "','" + Val;
-                ed += "," + Val;
+                Vals += " AND VatFilingFK = " + Val;
+                ed += ", " + Val;
                 Cols += ",VatFilingFK";
-                ee += "," + Val;
+                ee += ", VatFilingFK = " + Val;
 
                 Val = Utils.valNull(item.AmountPaid.ToString(CultureInfo.InvariantCulture), true);
-                ed += "," + Val;
+                ed += ", " + Val;
                 Cols += ",AmountPaid";
-                ee += "," + Val;
+                ee += ", AmountPaid = " + Val;
 
                 Val = Utils.valNull(Utils.ToDateString(item.PaymentDate));
-                ed += ",'" + Val;
+                ed += ", " + Val;
                 Cols += ",PaymentDate";
-                ee += ",'" + Val;
+                ee += ", PaymentDate = " + Val;
 
                 Val = Utils.valNull(item.PaymentRef);
-                Vals += "','" + Val;
-                ed += ",'" + Val;
+                Vals += " AND PaymentRef = " + Val;
+                ed += ", " + Val;
                 Cols += ",PaymentRef";
-                ee += ",'" + Val;
+                ee += ", PaymentRef = " + Val;
 
                 Val = Utils.valNull(item.ReceiptRef);
-                ed += ",'" + Val;
+                ed += ", " + Val;
                 Cols += ",ReceiptRef";
-                ee += ",'" + Val;
+                ee += ", ReceiptRef = " + Val;
 
                 Val = Utils.valNull(item.CreatedBy.ToString(), true);
-                ed += ",'" + Val;
+                ed += ", " + Val;
                 Cols += ",CreatedBy";
-                ee += ",'" + Val;
+                ee += ", CreatedBy = " + Val;
 
                 Val = Utils.valNull(Utils.ToDateString(item.CreatedOn));
-                ed += ",'" + Val;
+                ed += ", " + Val;
                 Cols += ",CreatedOn";
-                ee += ",'" + Val;
+                ee += ", CreatedOn = " + Val;
 
                 Val = "1";
-                ed += ",'" + Val;
+                ed += ", " + Val;
                 Cols += ",IsActive";
-                ee += ",'" + Val;
+                ee += ", IsActive = " + Val;
 
                 Val = "0";
-                ed += ",'" + Val;
+                ed += ", " + Val;
                 Cols += ",IsDeleted";
-                ee += ",'" + Val;
+                ee += ", IsDeleted = " + Val;
 
                 Val = "0";
-                ed += ",'" + Val;
+                ed += ", " + Val;
                 Cols += ",Testdata";
-                ee += ",'" + Val;
+                ee += ", Testdata = " + Val;
                 SqlDataReader rs = (await Utils.I(item.GetType().Name, Cols.Substring(1), ed.Substring(2), ee.Substring(2), Vals.Substring(5).Replace("''", "null")));
                 return DTO.SalesTaxPayment(rs);
             }
