@@ -44,51 +44,51 @@ namespace ErpWeb.Services.Models
             string _val;
 
             _val = Utils.valNull(StaffIssueProgressAttachmentType.StaffIssueProgressAttachmentTypeName);
-            _value = _value + "," + _val;
-            _paramFormat = _paramFormat + ",@" + _val;
+            _value = _value + ",StaffIssueProgressAttachmentTypeName=" + _val;
+            _paramFormat = _paramFormat + "," + _val;
 
             _param += ",StaffIssueProgressAttachmentTypeName";
             _valueFormat += ",StaffIssueProgressAttachmentTypeName=" + _val;
             
             _val = Utils.valNull(StaffIssueProgressAttachmentType.IsRequired.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
-            _paramFormat = _paramFormat + ",@" + _val;
+            _paramFormat = _paramFormat + "," + _val;
 
             _param += ",IsRequired";
             _valueFormat += ",IsRequired=" + _val;
             
             _val = Utils.valNull(StaffIssueProgressAttachmentType.CreatedBy.ToString(), true);
-            _paramFormat = _paramFormat + ",@" + _val;
+            _paramFormat = _paramFormat + "," + _val;
 
             _param += ",CreatedBy";
-            _valueFormat += ",$" + _val;
+            _valueFormat += ",CreatedBy=" + _val;
             
             _val = Utils.valNull(Utils.ToDateString(StaffIssueProgressAttachmentType.CreatedOn));
-            _paramFormat = _paramFormat + ",@" + _val;
+            _paramFormat = _paramFormat + "," + _val;
 
             _param += ",CreatedOn";
-            _valueFormat += ",$" + _val;
+            _valueFormat += ",CreatedOn=" + _val;
             
             _val = "null";
-            _paramFormat = _paramFormat + ",@" + _val;
+            _paramFormat = _paramFormat + "," + _val;
 
             _param += ",UpdatedBy";
             _valueFormat += ",UpdatedBy=" + _val;
             
             _val = "null";
-            _paramFormat = _paramFormat + ",@" + _val;
+            _paramFormat = _paramFormat + "," + _val;
 
             _param += ",UpdatedOn";
             _valueFormat += ",UpdatedOn=" + _val;
             
-            _val = "false";
-            _paramFormat = _paramFormat + ",@" + _val;
+            _val = "0";
+            _paramFormat = _paramFormat + "," + _val;
 
             _param += ",IsDeleted";
             _valueFormat += ",IsDeleted=" + _val;
             
 
 
-            SqlDataReader _reader = await Utils.I("StaffIssueProgressAttachmentType", _param.Substring(1), _paramFormat.Substring(2), _valueFormat.Substring(2), _value.Substring(5).Replace("$0", "\\"));
+            SqlDataReader _reader = await Utils.I("StaffIssueProgressAttachmentType", _param.Substring(1), _paramFormat.Substring(1), _valueFormat.Substring(1), _value.Substring(1).Replace("$0", "\\"));
             return DTO.StaffIssueProgressAttachmentType(_reader);
         }
 
