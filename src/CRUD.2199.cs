@@ -206,7 +206,7 @@ namespace ErpWeb.Services.Models
             string c = "";
             string u = "";
 
-            x = ColumnList("tblWhtOnContractRemittance", 0, 0, "CreatedBy");
+            x = ColumnList("tbWhtOnContractRemittance", 0, 0, "CreatedBy");
             d = oWhtOnContractRemittance.EntryID.ToString(
                 CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(d))
@@ -226,7 +226,7 @@ namespace ErpWeb.Services.Models
                 u = "null";
             }
 
-            q = "INSERT INTO TblWhtOnContractRemittance " +
+            q = "INSERT INTO tbWhtOnContractRemittance " +
                 " (" + x + ")" + "VALUES(" + d + "," +
                 oWhtOnContractRemittance.WhtOnContractEntryID +
                 "," + oWhtOnContractRemittance.WhtOnContractPartyTypeID +
@@ -264,7 +264,7 @@ namespace ErpWeb.Services.Models
                 "CreatedOn," +
                 "UpdatedBy," +
                 "UpdatedOn " +
-                " from TblWhtOnContractRemittance " +
+                " from tbWhtOnContractRemittance " +
                 " where EntryID = Scope_Identity() ";
             SqlDataReader oSDR = await V(q);
             List<WhtOnContractRemittance> list =
