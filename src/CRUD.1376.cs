@@ -115,73 +115,73 @@ namespace ErpWeb.Services.Models
             string Updates = "";
 
             Value = ErpWeb.Services.MyCode.Utils.valNull(M.MedicalHospitalFK.ToString(CultureInfo.InvariantCulture), true);
-            Conditions += "" + Value;
-            Values += "" + Value;
-            Columns += "";
-            Updates += "" + Value;
+            Conditions += " AND MedicalHospitalFK = " + Value;
+            Values += ", " + Value;
+            Columns += ", MedicalHospitalFK";
+            Updates += ", MedicalHospitalFK = " + Value;
 
             Value = ErpWeb.Services.MyCode.Utils.valNull(M.InvoiceItemFK.ToString(CultureInfo.InvariantCulture), true);
-            Conditions += "" + Value;
-            Values += "" + Value;
-            Columns += "";
-            Updates += "" + Value;
+            Conditions += " AND InvoiceItemFK = " + Value;
+            Values += ", " + Value;
+            Columns += ", InvoiceItemFK";
+            Updates += ", InvoiceItemFK = " + Value;
 
             Value = ErpWeb.Services.MyCode.Utils.valNull(M.CareGiver.ToString(), true);
-            Conditions += "" + Value;
-            Values += "" + Value;
-            Columns += "";
-            Updates += "" + Value;
+            Conditions += " AND CareGiver = " + Value;
+            Values += ", " + Value;
+            Columns += ", CareGiver";
+            Updates += ", CareGiver = " + Value;
 
             Value = ErpWeb.Services.MyCode.Utils.valNull(M.Amount.ToString(CultureInfo.InvariantCulture), true);
-            Values += "" + Value;
-            Columns += "";
-            Updates += "" + Value;
+            Values += ", " + Value;
+            Columns += ", Amount";
+            Updates += ", Amount = " + Value;
 
             Value = ErpWeb.Services.MyCode.Utils.valNull(M.FrequencyFK.ToString(), true);
-            Values += "" + Value;
-            Columns += "";
-            Updates += "" + Value;
+            Values += ", " + Value;
+            Columns += ", FrequencyFK";
+            Updates += ", FrequencyFK = " + Value;
 
             Value = ErpWeb.Services.MyCode.Utils.valNull(M.CurrencyFK.ToString(), true);
-            Values += "" + Value;
-            Columns += "";
-            Updates += "" + Value;
+            Values += ", " + Value;
+            Columns += ", CurrencyFK";
+            Updates += ", CurrencyFK = " + Value;
 
             Value = ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(M.DateStarted));
-            Conditions += "" + Value;
-            Values += "" + Value;
-            Columns += "";
-            Updates += "" + Value;
+            Conditions += " AND DateStarted = " + Value;
+            Values += ", " + Value;
+            Columns += ", DateStarted";
+            Updates += ", DateStarted = " + Value;
 
             Value = ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(M.DateStopped));
-            Values += "" + Value;
-            Columns += "";
-            Updates += "" + Value;
+            Values += ", " + Value;
+            Columns += ", DateStopped";
+            Updates += ", DateStopped = " + Value;
 
             Value = ErpWeb.Services.MyCode.Utils.valNull(M.CreatedBy.ToString(), true);
-            Values += "" + Value;
-            Columns += "";
-            Updates += "" + Value;
+            Values += ", " + Value;
+            Columns += ", CreatedBy";
+            Updates += ", CreatedBy = " + Value;
 
             Value = ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(M.CreatedOn));
-            Values += "" + Value;
-            Columns += "";
-            Updates += "" + Value;
+            Values += ", " + Value;
+            Columns += ", CreatedOn";
+            Updates += ", CreatedOn = " + Value;
 
-            Value = "";
-            Values += "" + Value;
-            Columns += "";
-            Updates += "" + Value;
+            Value = "null";
+            Values += ", " + Value;
+            Columns += ", UpdatedBy";
+            Updates += ", UpdatedBy = " + Value;
 
-            Value = "";
-            Values += "" + Value;
-            Columns += "";
-            Updates += "" + Value;
+            Value = "null";
+            Values += ", " + Value;
+            Columns += ", UpdatedOn";
+            Updates += ", UpdatedOn = " + Value;
 
-            Value = "1";
-            Values += "" + Value;
-            Columns += "";
-            Updates += "" + Value;
+            Value = "0";
+            Values += ", " + Value;
+            Columns += ", IsDeleted";
+            Updates += ", IsDeleted = " + Value;
 
             var myDR = await ErpWeb.Services.MyCode.Utils.I("MedicalHospitalFee", Columns.Substring(2), Values.Substring(2), Updates.Substring(2), Conditions.Substring(5).Replace("SET IDENTITY_INSERT [EntryID] ON;", ""));
             return DTO.MedicalHospitalFee(myDR);
