@@ -22,8 +22,8 @@ namespace ErpWeb.Services.Models
             {
                 identifiers = "null";
             }
-            queryCondition = queryCondition + "" + identifiers;
-            return await ErpWeb.Services.MyCode.Utils.M("MembershipCategoryType", queryCondition.Substring(5).Replace("", ""));
+            queryCondition = queryCondition + " AND EntryID = " + identifiers;
+            return await ErpWeb.Services.MyCode.Utils.M("MembershipCategoryType", queryCondition.Substring(5));
         }
 
         private static async Task<MembershipCategoryType> Get(MembershipCategoryType q)
@@ -98,60 +98,60 @@ namespace ErpWeb.Services.Models
             var updates = "";
 
             value = Utils.valNull(q.MemberCorporateFK.ToString(CultureInfo.InvariantCulture), true);
-            queryCondition = queryCondition + "" + value;
-            values = values + "" + value;
-            columns += "";
-            updates = updates + "" + value;
+            queryCondition = queryCondition + " AND MemberCorporateFK = " + value;
+            values = values + ", " + value;
+            columns += ", MemberCorporateFK";
+            updates = updates + ", MemberCorporateFK = " + value;
 
             value = Utils.valNull(q.AssociationFK.ToString(CultureInfo.InvariantCulture), true);
-            queryCondition = queryCondition + "" + value;
-            values = values + "" + value;
-            columns += "";
-            updates = updates + "" + value;
+            queryCondition = queryCondition + " AND AssociationFK = " + value;
+            values = values + ", " + value;
+            columns += ", AssociationFK";
+            updates = updates + ", AssociationFK = " + value;
 
             value = Utils.valNull(Utils.ToDateString(q.DateJoined));
-            queryCondition = queryCondition + "" + value;
-            values = values + "" + value;
-            columns += "";
-            updates = updates + "" + value;
+            queryCondition = queryCondition + " AND DateJoined = " + value;
+            values = values + ", " + value;
+            columns += ", DateJoined";
+            updates = updates + ", DateJoined = " + value;
 
             value = Utils.valNull(q.MembershipCategoryFK.ToString(), true);
-            queryCondition = queryCondition + "" + value;
-            values = values + "" + value;
-            columns += "";
-            updates = updates + "" + value;
+            queryCondition = queryCondition + " AND MembershipCategoryFK = " + value;
+            values = values + ", " + value;
+            columns += ", MembershipCategoryFK";
+            updates = updates + ", MembershipCategoryFK = " + value;
 
             value = Utils.valNull(Utils.ToDateString(q.DateLeft));
-            values = values + "" + value;
-            columns += "";
-            updates = updates + "" + value;
+            values = values + ", " + value;
+            columns += ", DateLeft";
+            updates = updates + ", DateLeft = " + value;
 
             value = Utils.valNull(q.CreatedBy.ToString(), true);
-            values = values + "" + value;
-            columns += "";
-            updates = updates + "" + value;
+            values = values + ", " + value;
+            columns += ", CreatedBy";
+            updates = updates + ", CreatedBy = " + value;
 
             value = Utils.valNull(Utils.ToDateString(q.CreatedOn));
-            values = values + "" + value;
-            columns += "";
-            updates = updates + "" + value;
+            values = values + ", " + value;
+            columns += ", CreatedOn";
+            updates = updates + ", CreatedOn = " + value;
 
             value = "null";
-            values = values + "" + value;
-            columns += "";
-            updates = updates + "" + value;
+            values = values + ", " + value;
+            columns += ", UpdatedBy";
+            updates = updates + ", UpdatedBy = " + value;
 
             value = "null";
-            values = values + "" + value;
-            columns += "";
-            updates = updates + "" + value;
+            values = values + ", " + value;
+            columns += ", UpdatedOn";
+            updates = updates + ", UpdatedOn = " + value;
 
-            value = "";
-            values = values + "" + value;
-            columns += "";
-            updates = updates + "" + value;
+            value = "0";
+            values = values + ", " + value;
+            columns += ", IsDeleted";
+            updates = updates + ", IsDeleted = " + value;
 
-            return DTO.MembershipCorporate(await Utils.I("tbMembershipCorporate", columns.Substring(2), values.Substring(2), updates.Substring(2), queryCondition.Substring(5).Replace("", "")));
+            return DTO.MembershipCorporate(await Utils.I("tbMembershipCorporate", columns.Substring(2), values.Substring(2), updates.Substring(2), queryCondition.Substring(5)));
         }
     }
 }
