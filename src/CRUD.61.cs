@@ -63,53 +63,53 @@ public async static Task<List<PickupSchedule>> InsertSP(PickupSchedule C)
 
             SP_STR_VALUES = Utils.valNull(C.ScheduleName);
             SP_D += $@", {SP_STR_VALUES}";
-            SP_F += $@", @ScheduleName";
+            SP_F += $@", ScheduleName";
             SP_STR_D += $@" and (isnull(ScheduleName,'!@#$%^&*')={SP_STR_VALUES})";
 
             SP_STR_VALUES = Utils.valNull(C.StartTime.ToString(CultureInfo.InvariantCulture), true);
             SP_STR_PARAMS += $@", StartTime={SP_STR_VALUES}";
             SP_D += $@", {SP_STR_VALUES}";
-            SP_F += $@", @StartTime";
+            SP_F += $@", StartTime";
             SP_STR_D += $@" and (isnull(StartTime,-1)={SP_STR_VALUES})";
 
             SP_STR_VALUES = Utils.valNull(C.EndTime.ToString(CultureInfo.InvariantCulture), true);
             SP_STR_PARAMS += $@", EndTime={SP_STR_VALUES}";
             SP_D += $@", {SP_STR_VALUES}";
-            SP_F += $@", @EndTime";
+            SP_F += $@", EndTime";
             SP_STR_D += $@" and (isnull(EndTime,-1)={SP_STR_VALUES})";
 
             SP_STR_VALUES = Utils.valNull(C.CreatedBy.ToString(), true);
             SP_D += $@", {SP_STR_VALUES}";
-            SP_F += $@", @CreatedBy";
+            SP_F += $@", CreatedBy";
             SP_STR_D += $@" and (isnull(CreatedBy,-1)={SP_STR_VALUES})";
 
             SP_STR_VALUES = Utils.valNull(Utils.ToDateString(C.CreatedOn));
             SP_D += $@", {SP_STR_VALUES}";
-            SP_F += $@", @CreatedOn";
+            SP_F += $@", CreatedOn";
             SP_STR_D += $@" and (isnull(CreatedOn,dateadd(year,1,getdate()))={SP_STR_VALUES})";
 
             SP_STR_VALUES = $@"0";
             SP_D += $@", {SP_STR_VALUES}";
-            SP_F += $@", @UpdatedBy";
+            SP_F += $@", UpdatedBy";
             SP_STR_D += $@" and (isnull(UpdatedBy,-1)={SP_STR_VALUES})";
 
             SP_STR_VALUES = $@"0";
             SP_D += $@", {SP_STR_VALUES}";
-            SP_F += $@", @IsDeleted";
+            SP_F += $@", IsDeleted";
             SP_STR_D += $@" and IsDeleted={SP_STR_VALUES}";
 
             SP_STR_VALUES = $@"1";
             SP_D += $@", {SP_STR_VALUES}";
-            SP_F += $@", @IsActive";
+            SP_F += $@", IsActive";
             SP_STR_D += $@" and IsActive={SP_STR_VALUES}";
 
             SP_STR_VALUES = Utils.valNull(C.StartMinute.ToString(), true);
             SP_STR_PARAMS += $@", StartMinute={SP_STR_VALUES}";
             SP_D += $@", {SP_STR_VALUES}";
-            SP_F += $@", @StartMinute";
+            SP_F += $@", StartMinute";
             SP_STR_D += $@" and (isnull(StartMinute,-1)={SP_STR_VALUES})";
 
-            return DTO.PickupSchedule(await Utils.I("tbPickupSchedule", SP_F.Substring(2), SP_D.Substring(2), SP_STR_D.Substring(2), SP_STR_PARAMS.Substring(5)));
+            return DTO.PickupSchedule(await Utils.I("tbPickupSchedule", SP_F.Substring(2), SP_D.Substring(2), SP_STR_PARAMS.Substring(2), SP_STR_D.Substring(5)));
         }
 
 public static async Task<List<PickupRequestSchedule>> PickupRequestSchedule()
