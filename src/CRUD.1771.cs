@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
             Holidays Original = await GetValidatedOriginal(U);
 
             L = MyCode.Utils.valNull(U.EntryID.ToString(CultureInfo.InvariantCulture), true);
-            W = W + "," + L;
+            W = W + ",EntryID=" + L;
 
             L = MyCode.Utils.valNull(MyCode.Utils.ToDateString(U.Holiday));
             O = MyCode.Utils.valNull(MyCode.Utils.ToDateString(Original.Holiday));
@@ -53,7 +53,7 @@ namespace ErpWeb.Services.Models
             if (S == "")
                 return null;
 
-            SqlDataReader RD = await MyCode.Utils.K("dbo.D_Holidays", S.Substring(2), W.Substring(1).Replace(",'',", ",NULL,"));
+            SqlDataReader RD = await MyCode.Utils.K("ERP.NationalHolidays", S.Substring(2), W.Substring(1).Replace(",'',", ",NULL,"));
 
             return DTO.Holidays(RD);
         }
@@ -113,9 +113,9 @@ namespace ErpWeb.Services.Models
 
             S1 = U.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(S1)) S1 = "NULL";
-            S = S + "," + S1;
+            S = S + ",EntryID=" + S1;
 
-            int X = await ErpWeb.Services.MyCode.Utils.M("dbo.D_Holidays", S.Substring(1).Replace(",'',", ",NULL,"));
+            int X = await ErpWeb.Services.MyCode.Utils.M("ERP.NationalHolidays", S.Substring(1).Replace(",'',", ",NULL,"));
 
             return X;
         }
