@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models
             verified = null;
             newValue = record.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture);
             newValue = Utils.valNull(newValue, true);
-            key = key + "|EntryID=" + newValue;
+            key = key + " AND EntryID=" + newValue;
             newValue = Utils.valNull(record.VehicleConditionName);
             oldValue = Utils.valNull(current.VehicleConditionName);
             if (newValue != oldValue) changes = changes + ", VehicleConditionName = " + newValue;
@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
             if (changes == "")
                 return null;
 
-            return DTO.VehicleCondition(await Utils.K("UpdateVehicleCondition", changes.Substring(2), key.Substring(5).Replace("&y=", "&EntryID=")));
+            return DTO.VehicleCondition(await Utils.K("vVehicleCondition", changes.Substring(2), key.Substring(5).Replace("&y=", "&EntryID=")));
         }
 
         public static async System.Threading.Tasks.Task<int> DeleteVehicleCondition(VehicleCondition record)
@@ -144,8 +144,8 @@ namespace ErpWeb.Services.Models
             id = record.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(id))
                 id = "NULL";
-            key = key + "|EntryID=" + id;
-            result = await Utils.M("DeleteVehicleCondition", key.Substring(5).Replace("&y=", "&EntryID="));
+            key = key + " AND EntryID=" + id;
+            result = await Utils.M("vVehicleCondition", key.Substring(5).Replace("&y=", "&EntryID="));
             return result;
         }
 
