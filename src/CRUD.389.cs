@@ -35,29 +35,29 @@ namespace ErpWeb.Services.Models
             var values = "";
             var assignments = "";
             value = Utils.valNull(record.VehicleConditionName);
-            key = key + "" + value;
-            values = values + " INNER JOIN sScreen d ON d.EntryID =" + value;
-            columns += "";
+            key = key + " AND VehicleConditionName = " + value;
+            values = values + ", " + value;
+            columns += ", VehicleConditionName";
             assignments = assignments + ", VehicleConditionName = " + value;
             value = Utils.valNull(record.CreatedBy.ToString(), true);
-            values = values + " INNER JOIN sScreen d ON d.EntryID =" + value;
-            columns += "";
-            assignments = assignments + "" + value;
+            values = values + ", " + value;
+            columns += ", CreatedBy";
+            assignments = assignments + ", CreatedBy = " + value;
             value = Utils.valNull(Utils.ToDateString(record.CreatedOn));
-            values = values + " INNER JOIN sScreen d ON d.EntryID =" + value;
-            columns += "";
-            assignments = assignments + "" + value;
+            values = values + ", " + value;
+            columns += ", CreatedOn";
+            assignments = assignments + ", CreatedOn = " + value;
             value = "NULL";
-            values = values + " INNER JOIN sScreen d ON d.EntryID =" + value;
-            columns += "";
+            values = values + ", " + value;
+            columns += ", UpdatedBy";
             assignments = assignments + ", UpdatedBy = " + value;
             value = "NULL";
-            values = values + " INNER JOIN sScreen d ON d.EntryID =" + value;
-            columns += "";
+            values = values + ", " + value;
+            columns += ", UpdatedOn";
             assignments = assignments + ", UpdatedOn = " + value;
-            value = "";
-            values = values + " INNER JOIN sScreen d ON d.EntryID =" + value;
-            columns += "";
+            value = "0";
+            values = values + ", " + value;
+            columns += ", IsDeleted";
             assignments = assignments + ", IsDeleted = " + value;
             return DTO.VehicleCondition(await Utils.I("vVehicleCondition", columns.Substring(2), values.Substring(2), assignments.Substring(2), key.Substring(5).Replace("&y=", "&EntryID=")));
         }
@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models
             verified = null;
             newValue = record.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture);
             newValue = Utils.valNull(newValue, true);
-            key = key + "|EntryID=" + newValue;
+            key = key + " AND EntryID=" + newValue;
             newValue = Utils.valNull(record.VehicleConditionName);
             oldValue = Utils.valNull(current.VehicleConditionName);
             if (newValue != oldValue) changes = changes + ", VehicleConditionName = " + newValue;
@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
             if (changes == "")
                 return null;
 
-            return DTO.VehicleCondition(await Utils.K("UpdateVehicleCondition", changes.Substring(2), key.Substring(5).Replace("&y=", "&EntryID=")));
+            return DTO.VehicleCondition(await Utils.K("vVehicleCondition", changes.Substring(2), key.Substring(5).Replace("&y=", "&EntryID=")));
         }
 
         public static async System.Threading.Tasks.Task<int> DeleteVehicleCondition(VehicleCondition record)
@@ -144,8 +144,8 @@ namespace ErpWeb.Services.Models
             id = record.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(id))
                 id = "NULL";
-            key = key + "|EntryID=" + id;
-            result = await Utils.M("DeleteVehicleCondition", key.Substring(5).Replace("&y=", "&EntryID="));
+            key = key + " AND EntryID=" + id;
+            result = await Utils.M("vVehicleCondition", key.Substring(5).Replace("&y=", "&EntryID="));
             return result;
         }
 
