@@ -46684,7 +46684,6 @@ GO
 -- shared: CaseRegistrar_ALL
 -- shared: CE_WebApp
 -- shared: crud_ERP
--- shared: dbo
 -- shared: EF6SysDataPelbeTia
 -- shared: erp.Data
 -- shared: ERP_spSysDataSP
@@ -46705,6 +46704,7 @@ GO
 -- shared: SearchTbData
 -- shared: sp
 -- shared: sp_Data
+-- shared: sp_Erp_Data
 -- shared: SP_GenericSys1
 -- shared: sp_LanleDex
 -- shared: sp_SelectAll
@@ -46732,6 +46732,7 @@ GO
 -- shared: Sys_Get_TableDataJson
 -- shared: sys_sp_select
 -- shared: SysData
+-- shared: SysData_CRUD
 -- shared: SysData_sp
 -- shared: SysData_SP_TableSearch
 -- shared: sysdata_TrxxTableSearch_J
@@ -46751,6 +46752,7 @@ GO
 -- shared: Table_SysData
 -- shared: telleza.spCall
 -- shared: Todo_Data.API
+-- shared: UIGentGetSysData
 -- shared: UPR_SysData
 -- shared: usp_ERP_DataSource
 -- shared: usp_SysData
@@ -46765,20 +46767,33 @@ AS
     SELECT * FROM dbo.Births WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@Hospital_1 IS NULL OR [Hospital] >= @Hospital_1) AND (@Hospital_2 IS NULL OR [Hospital] <= @Hospital_2) AND (@Baby_1 IS NULL OR [Baby] >= @Baby_1) AND (@Baby_2 IS NULL OR [Baby] <= @Baby_2) AND (@MethodOfBirthFK_1 IS NULL OR [MethodOfBirthFK] >= @MethodOfBirthFK_1) AND (@MethodOfBirthFK_2 IS NULL OR [MethodOfBirthFK] <= @MethodOfBirthFK_2) AND (@PrimaryDoctor_1 IS NULL OR [PrimaryDoctor] >= @PrimaryDoctor_1) AND (@PrimaryDoctor_2 IS NULL OR [PrimaryDoctor] <= @PrimaryDoctor_2) AND (@Notes_1 IS NULL OR [Notes] >= @Notes_1) AND (@BillDetailsFK_1 IS NULL OR [BillDetailsFK] >= @BillDetailsFK_1) AND (@BillDetailsFK_2 IS NULL OR [BillDetailsFK] <= @BillDetailsFK_2) AND (@Applicant_1 IS NULL OR [Applicant] >= @Applicant_1) AND (@Applicant_2 IS NULL OR [Applicant] <= @Applicant_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
-CREATE SCHEMA [.]
+-- CpDriverToDestination: Search
+CREATE PROCEDURE dbo.[1Search_tbCpDriverToDestination] @UserEntryID int = NULL, @UserSessionID nvarchar(100) = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @DestinationScheduleFK_1 int = NULL, @DestinationScheduleFK_2 int = NULL, @VehicleFK_1 int = NULL, @VehicleFK_2 int = NULL, @ScheduledDate_1 datetime = NULL, @ScheduledDate_2 datetime = NULL
+AS
+    DECLARE @Take int = 25
+    DECLARE @Skip int = 0
+    SELECT * FROM dbo.CpDriverToDestination WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@DestinationScheduleFK_1 IS NULL OR [DestinationScheduleFK] >= @DestinationScheduleFK_1) AND (@DestinationScheduleFK_2 IS NULL OR [DestinationScheduleFK] <= @DestinationScheduleFK_2) AND (@VehicleFK_1 IS NULL OR [VehicleFK] >= @VehicleFK_1) AND (@VehicleFK_2 IS NULL OR [VehicleFK] <= @VehicleFK_2) AND (@ScheduledDate_1 IS NULL OR [ScheduledDate] >= @ScheduledDate_1) AND (@ScheduledDate_2 IS NULL OR [ScheduledDate] <= @ScheduledDate_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
--- SupplierRating: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
-CREATE PROCEDURE [.].[spSupplierRating_X] @UserID int = NULL, @SessionID nvarchar(100) = NULL, @ParentID nvarchar(4000) = NULL, @SearchTerms nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @ID int = NULL, @LastID int = NULL, @PreviousID int = NULL, @NextID int = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @InvoiceFK_1 int = NULL, @InvoiceFK_2 int = NULL, @RatedBy_1 int = NULL, @RatedBy_2 int = NULL, @CriteriaFK_1 int = NULL, @CriteriaFK_2 int = NULL, @Score_1 int = NULL, @Score_2 int = NULL, @Notes_1 nvarchar(4000) = NULL
+-- CpPatron: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
+CREATE PROCEDURE dbo.[1Search_tbCpPatron] @UserEntryID int = NULL, @UserSessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @First int = NULL, @Last int = NULL, @Previous int = NULL, @Next int = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @ChatUserFK_1 int = NULL, @ChatUserFK_2 int = NULL, @HomeAddress_1 int = NULL, @HomeAddress_2 int = NULL
 AS
-    IF COALESCE(@ID, @LastID, @PreviousID, @NextID) IS NOT NULL
-        SELECT * FROM data.tbl_SupplierRating WHERE EntryID = COALESCE(@ID, @LastID, @PreviousID, @NextID)
+    IF COALESCE(@First, @Last, @Previous, @Next) IS NOT NULL
+        SELECT * FROM TcPatrons WHERE EntryID = COALESCE(@First, @Last, @Previous, @Next)
     ELSE
     BEGIN
         DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
         DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
-        SELECT * FROM data.tbl_SupplierRating WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@InvoiceFK_1 IS NULL OR [InvoiceFK] >= @InvoiceFK_1) AND (@InvoiceFK_2 IS NULL OR [InvoiceFK] <= @InvoiceFK_2) AND (@RatedBy_1 IS NULL OR [RatedBy] >= @RatedBy_1) AND (@RatedBy_2 IS NULL OR [RatedBy] <= @RatedBy_2) AND (@CriteriaFK_1 IS NULL OR [CriteriaFK] >= @CriteriaFK_1) AND (@CriteriaFK_2 IS NULL OR [CriteriaFK] <= @CriteriaFK_2) AND (@Score_1 IS NULL OR [Score] >= @Score_1) AND (@Score_2 IS NULL OR [Score] <= @Score_2) AND (@Notes_1 IS NULL OR [Notes] >= @Notes_1) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+        SELECT * FROM TcPatrons WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@ChatUserFK_1 IS NULL OR [ChatUserFK] >= @ChatUserFK_1) AND (@ChatUserFK_2 IS NULL OR [ChatUserFK] <= @ChatUserFK_2) AND (@HomeAddress_1 IS NULL OR [HomeAddress] >= @HomeAddress_1) AND (@HomeAddress_2 IS NULL OR [HomeAddress] <= @HomeAddress_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
     END
+GO
+
+-- OverTimeProcessing: Search
+CREATE PROCEDURE dbo.[5s_sp_5s_OverTimeProcessing_RS] @LoginSessionID int = NULL, @AppSID nvarchar(100) = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @OverTimeFK_1 int = NULL, @OverTimeFK_2 int = NULL, @OverTimeProcessingActionFK_1 int = NULL, @OverTimeProcessingActionFK_2 int = NULL, @ActionBy_1 int = NULL, @ActionBy_2 int = NULL, @DateStarted_1 datetime = NULL, @DateStarted_2 datetime = NULL, @DateCompleted_1 datetime = NULL, @DateCompleted_2 datetime = NULL, @Notes_1 nvarchar(4000) = NULL
+AS
+    DECLARE @Take int = 25
+    DECLARE @Skip int = 0
+    SELECT * FROM dbo.tbOverTimeProcessing WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@OverTimeFK_1 IS NULL OR [OverTimeFK] >= @OverTimeFK_1) AND (@OverTimeFK_2 IS NULL OR [OverTimeFK] <= @OverTimeFK_2) AND (@OverTimeProcessingActionFK_1 IS NULL OR [OverTimeProcessingActionFK] >= @OverTimeProcessingActionFK_1) AND (@OverTimeProcessingActionFK_2 IS NULL OR [OverTimeProcessingActionFK] <= @OverTimeProcessingActionFK_2) AND (@ActionBy_1 IS NULL OR [ActionBy] >= @ActionBy_1) AND (@ActionBy_2 IS NULL OR [ActionBy] <= @ActionBy_2) AND (@DateStarted_1 IS NULL OR [DateStarted] >= @DateStarted_1) AND (@DateStarted_2 IS NULL OR [DateStarted] <= @DateStarted_2) AND (@DateCompleted_1 IS NULL OR [DateCompleted] >= @DateCompleted_1) AND (@DateCompleted_2 IS NULL OR [DateCompleted] <= @DateCompleted_2) AND (@Notes_1 IS NULL OR [Notes] >= @Notes_1) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
 -- WsNqrRequestTrans: ALL; page
@@ -47274,14 +47289,6 @@ AS
     SELECT * FROM dbo.identities WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@CustomerFK_1 IS NULL OR [CustomerFK] >= @CustomerFK_1) AND (@CustomerFK_2 IS NULL OR [CustomerFK] <= @CustomerFK_2) AND (@AddressCountryFK_1 IS NULL OR [AddressCountryFK] >= @AddressCountryFK_1) AND (@AddressCountryFK_2 IS NULL OR [AddressCountryFK] <= @AddressCountryFK_2) AND (@AddressStateFK_1 IS NULL OR [AddressStateFK] >= @AddressStateFK_1) AND (@AddressStateFK_2 IS NULL OR [AddressStateFK] <= @AddressStateFK_2) AND (@AddressTownFK_1 IS NULL OR [AddressTownFK] >= @AddressTownFK_1) AND (@AddressTownFK_2 IS NULL OR [AddressTownFK] <= @AddressTownFK_2) AND (@AddressStreetFK_1 IS NULL OR [AddressStreetFK] >= @AddressStreetFK_1) AND (@AddressStreetFK_2 IS NULL OR [AddressStreetFK] <= @AddressStreetFK_2) AND (@AddressBuildingFK_1 IS NULL OR [AddressBuildingFK] >= @AddressBuildingFK_1) AND (@AddressBuildingFK_2 IS NULL OR [AddressBuildingFK] <= @AddressBuildingFK_2) AND (@AddressLine1_1 IS NULL OR [AddressLine1] >= @AddressLine1_1) AND (@AddressLine2_1 IS NULL OR [AddressLine2] >= @AddressLine2_1) AND (@AddressTypesFK_1 IS NULL OR [AddressTypesFK] >= @AddressTypesFK_1) AND (@AddressTypesFK_2 IS NULL OR [AddressTypesFK] <= @AddressTypesFK_2) AND (@IsActive_1 IS NULL OR [IsActive] >= @IsActive_1) AND (@IsPrimary_1 IS NULL OR [IsPrimary] >= @IsPrimary_1) AND (@IsBilling_1 IS NULL OR [IsBilling] >= @IsBilling_1) AND (@IsShipping_1 IS NULL OR [IsShipping] >= @IsShipping_1) AND (@Notes_1 IS NULL OR [Notes] >= @Notes_1) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
--- AddressCountry: Search
-CREATE PROCEDURE dbo.[AddressCountry] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @p3 int = NULL, @p4 int = NULL, @p5 nvarchar(4000) = NULL, @p6 nvarchar(4000) = NULL, @p7 int = NULL, @p8 int = NULL, @p9 int = NULL, @p10 int = NULL, @p11 int = NULL, @p12 int = NULL
-AS
-    DECLARE @Take int = 25
-    DECLARE @Skip int = 0
-    SELECT * FROM [AddressCountry] ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
-GO
-
 -- AddressLocationAmenity: Search
 CREATE PROCEDURE dbo.[AddressLocationAmenity_SelectBySearch] @SessionSysUserEntryID int = NULL, @SessionSysUserToken nvarchar(4000) = NULL, @EntryID_2 int = NULL, @AddressLocationFK_2 int = NULL, @AmenityFK_2 int = NULL, @Capacity_2 int = NULL, @OwnedBy_2 int = NULL, @DateInstalled_2 datetime = NULL, @DateRemoved_2 datetime = NULL, @BillDetailsFK_2 int = NULL, @SerialNo_1 nvarchar(4000) = NULL
 AS
@@ -47608,6 +47615,14 @@ AS
     END
 GO
 
+-- PatientProfileAttachmentType: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
+CREATE PROCEDURE dbo.[api_tbPatientProfileAttachmentType_Mobile] @p1 nvarchar(4000) = NULL, @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL
+AS
+    DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
+    DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
+    SELECT * FROM dbo.SPPatientProfileAttachmentType ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
 -- VehiclePlateNumberAppnProcessingAction: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
 CREATE PROCEDURE dbo.[api_VehiclePlateNumberAppnProcessingAction] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @RowFirst int = NULL, @RowLast int = NULL, @RowPrevious int = NULL, @RowNext int = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @ProcessingActionFK_1 int = NULL, @ProcessingActionFK_2 int = NULL, @ParentFK_1 int = NULL, @ParentFK_2 int = NULL, @ActionBy_1 int = NULL, @ActionBy_2 int = NULL, @ActionRequired_1 nvarchar(4000) = NULL, @ExpectedDuration_1 int = NULL, @ExpectedDuration_2 int = NULL, @DurationUnit_1 int = NULL, @DurationUnit_2 int = NULL, @SortOrder_1 nvarchar(4000) = NULL, @IsRequired_1 bit = NULL
 AS
@@ -47850,14 +47865,6 @@ AS
         DECLARE @Skip int = CASE WHEN @pageNo > 1 THEN (@pageNo - 1) * @Take ELSE 0 END
         SELECT * FROM dbo.AllatiaBankPPD ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
     END
-GO
-
--- ApplicationSubmittedAttachmentType: Search
-CREATE PROCEDURE dbo.[ApplicationSubmittedAttachmentType] @p1 nvarchar(4000) = NULL, @userEntryID int = NULL, @sessionID nvarchar(100) = NULL, @entryID_1 int = NULL, @entryID_2 int = NULL, @applicationSubmittedAttachmentTypeName_1 nvarchar(4000) = NULL, @isRequired_1 bit = NULL
-AS
-    DECLARE @Take int = 25
-    DECLARE @Skip int = 0
-    SELECT * FROM ApplicationSubmittedAttachmentType WHERE (@entryID_1 IS NULL OR [EntryID] >= @entryID_1) AND (@entryID_2 IS NULL OR [EntryID] <= @entryID_2) AND (@applicationSubmittedAttachmentTypeName_1 IS NULL OR [ApplicationSubmittedAttachmentTypeName] >= @applicationSubmittedAttachmentTypeName_1) AND (@isRequired_1 IS NULL OR [IsRequired] >= @isRequired_1) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
 -- AppraisalNotes: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
@@ -48216,6 +48223,19 @@ AS
     END
 GO
 
+-- BoreHoleUsageType: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
+CREATE PROCEDURE dbo.[BoreHoleUsageType_Search] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @search nvarchar(4000) = NULL, @pageNumber int = NULL, @pageSize int = NULL, @cmdSelect nvarchar(4000) = NULL, @id int = NULL
+AS
+    IF @id IS NOT NULL
+        SELECT * FROM dbo.BorewellUsageType WHERE EntryID = @id
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @pageSize > 0 THEN @pageSize ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @pageNumber > 1 THEN (@pageNumber - 1) * @Take ELSE 0 END
+        SELECT * FROM dbo.BorewellUsageType ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
 -- BoreHoleUsageType: by id
 CREATE PROCEDURE dbo.[BoreHoleUsageType_SelectOne] @EntryID int = NULL
 AS
@@ -48305,6 +48325,19 @@ AS
         DECLARE @Take int = CASE WHEN @pageSize > 0 THEN @pageSize ELSE 25 END
         DECLARE @Skip int = CASE WHEN @pageNo > 1 THEN (@pageNo - 1) * @Take ELSE 0 END
         SELECT * FROM HR.TaxCodePayee WHERE (@TaxCodePayerFK_1 IS NULL OR [TaxCodePayerFK] >= @TaxCodePayerFK_1) AND (@TaxCodePayerFK_2 IS NULL OR [TaxCodePayerFK] <= @TaxCodePayerFK_2) AND (@PayeeFK_1 IS NULL OR [PayeeFK] >= @PayeeFK_1) AND (@PayeeFK_2 IS NULL OR [PayeeFK] <= @PayeeFK_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
+-- BudgetItem: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
+CREATE PROCEDURE dbo.[BudgetItem_Select] @Action nvarchar(4000) = NULL, @SessionUserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @EntryID int = NULL
+AS
+    IF @EntryID IS NOT NULL
+        SELECT * FROM dbo.BudgetItem WHERE EntryID = @EntryID
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
+        SELECT * FROM dbo.BudgetItem ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
     END
 GO
 
@@ -48446,19 +48479,6 @@ AS
     DECLARE @Take int = 25
     DECLARE @Skip int = 0
     SELECT * FROM dbo.ApplicationType ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
-GO
-
--- ChangeOfNameCorporateAttachment: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search
-CREATE PROCEDURE dbo.[ChangeOfNameCorporateAttachment] @pUserEntryID int = NULL, @pSessionID nvarchar(100) = NULL, @pSearch nvarchar(4000) = NULL, @pPageNo int = NULL, @pPageSize int = NULL, @pRowFirst int = NULL, @pRowLast int = NULL, @pRowPrevious int = NULL, @pRowNext int = NULL, @pEntryID_1 nvarchar(4000) = NULL, @pEntryID_2 nvarchar(4000) = NULL, @pChangeOfNameCorporateFK_1 nvarchar(4000) = NULL, @pChangeOfNameCorporateFK_2 nvarchar(4000) = NULL, @pFilename_1 nvarchar(4000) = NULL, @pFileSize_1 nvarchar(4000) = NULL, @pFileSize_2 nvarchar(4000) = NULL, @pMimeType_1 nvarchar(4000) = NULL, @pNotes_1 nvarchar(4000) = NULL, @pAttachmentType_1 nvarchar(4000) = NULL, @pAttachmentType_2 nvarchar(4000) = NULL
-AS
-    IF COALESCE(@pRowFirst, @pRowLast, @pRowPrevious, @pRowNext) IS NOT NULL
-        SELECT * FROM ChangeOfNameCorporateAttachment WHERE EntryID = COALESCE(@pRowFirst, @pRowLast, @pRowPrevious, @pRowNext)
-    ELSE
-    BEGIN
-        DECLARE @Take int = CASE WHEN @pPageSize > 0 THEN @pPageSize ELSE 25 END
-        DECLARE @Skip int = CASE WHEN @pPageNo > 1 THEN (@pPageNo - 1) * @Take ELSE 0 END
-        SELECT * FROM ChangeOfNameCorporateAttachment ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
-    END
 GO
 
 -- ChatUser: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
@@ -48748,16 +48768,11 @@ AS
 GO
 
 -- ContractParty: by id
-CREATE PROCEDURE dbo.[ContractParty_Select] @ContractFK int = NULL
+CREATE PROCEDURE dbo.[ContractParty_Select] @ContractFK nvarchar(4000) = NULL
 AS
-    IF @ContractFK IS NOT NULL
-        SELECT * FROM dbo.ContractParty WHERE EntryID = @ContractFK
-    ELSE
-    BEGIN
-        DECLARE @Take int = 25
-        DECLARE @Skip int = 0
-        SELECT * FROM dbo.ContractParty ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
-    END
+    DECLARE @Take int = 25
+    DECLARE @Skip int = 0
+    SELECT * FROM dbo.ContractParty ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
 -- PropertyOwnershipChange: by id
@@ -50108,19 +50123,6 @@ AS
     END
 GO
 
--- EnvironmentalNuisanceComplaintAttachmentType: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
-CREATE PROCEDURE dbo.[EnvironmentalNuisanceComplaintAttachmentType] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @RowFirst int = NULL, @RowLast int = NULL, @RowPrevious int = NULL, @RowNext int = NULL
-AS
-    IF COALESCE(@RowFirst, @RowLast, @RowPrevious, @RowNext) IS NOT NULL
-        SELECT * FROM EnvironmentalNuisanceComplaintAttachmentType WHERE EntryID = COALESCE(@RowFirst, @RowLast, @RowPrevious, @RowNext)
-    ELSE
-    BEGIN
-        DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
-        DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
-        SELECT * FROM EnvironmentalNuisanceComplaintAttachmentType ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
-    END
-GO
-
 -- PayHistory: Search
 CREATE PROCEDURE dbo.[epDynamicSearch_Payroll] @p1 nvarchar(4000) = NULL, @entryid int = NULL, @SessionID nvarchar(100) = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @PayItemFK_1 int = NULL, @PayItemFK_2 int = NULL, @Amount_1 decimal(18,2) = NULL, @Amount_2 decimal(18,2) = NULL, @CurrencyFK_1 int = NULL, @CurrencyFK_2 int = NULL, @EmployeeFK_1 int = NULL, @EmployeeFK_2 int = NULL, @PayGradeFK_1 int = NULL, @PayGradeFK_2 int = NULL, @PayRollProcessFK_1 int = NULL, @PayRollProcessFK_2 int = NULL, @BankTransferDate_1 datetime = NULL, @BankTransferDate_2 datetime = NULL, @CustomerBankAccountFK_1 int = NULL, @CustomerBankAccountFK_2 int = NULL, @PostingChartFK_1 int = NULL, @PostingChartFK_2 int = NULL, @DeductionBeneficiaryFK_1 int = NULL, @DeductionBeneficiaryFK_2 int = NULL, @TransRef_1 nvarchar(4000) = NULL, @BankTransactionFK_1 int = NULL, @BankTransactionFK_2 int = NULL, @BankTransactionObjectFK_1 int = NULL, @BankTransactionObjectFK_2 int = NULL, @DeductionBeneficiaryAccountFK_1 int = NULL, @DeductionBeneficiaryAccountFK_2 int = NULL, @PayGradeAmountFK_1 int = NULL, @PayGradeAmountFK_2 int = NULL, @PayItemDeductionBeneficiaryFK_1 int = NULL, @PayItemDeductionBeneficiaryFK_2 int = NULL, @PayItemScheduleFK_1 int = NULL, @PayItemScheduleFK_2 int = NULL, @PayGradeEmployeeFK_1 int = NULL, @PayGradeEmployeeFK_2 int = NULL
 AS
@@ -50470,7 +50472,7 @@ CREATE PROCEDURE dbo.[erp_LeaveScheduleProcessing_S] @UserEntryID int = NULL, @S
 AS
     DECLARE @Take int = 25
     DECLARE @Skip int = 0
-    SELECT * FROM [dbo].[tbLeaveScheduleProcessing] WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@LeaveScheduleFK_1 IS NULL OR [LeaveScheduleFK] >= @LeaveScheduleFK_1) AND (@LeaveScheduleFK_2 IS NULL OR [LeaveScheduleFK] <= @LeaveScheduleFK_2) AND (@LeaveScheduleProcessingActionFK_1 IS NULL OR [LeaveScheduleProcessingActionFK] >= @LeaveScheduleProcessingActionFK_1) AND (@LeaveScheduleProcessingActionFK_2 IS NULL OR [LeaveScheduleProcessingActionFK] <= @LeaveScheduleProcessingActionFK_2) AND (@ActionBy_1 IS NULL OR [ActionBy] >= @ActionBy_1) AND (@ActionBy_2 IS NULL OR [ActionBy] <= @ActionBy_2) AND (@DateStarted_1 IS NULL OR [DateStarted] >= @DateStarted_1) AND (@DateStarted_2 IS NULL OR [DateStarted] <= @DateStarted_2) AND (@DateCompleted_1 IS NULL OR [DateCompleted] >= @DateCompleted_1) AND (@DateCompleted_2 IS NULL OR [DateCompleted] <= @DateCompleted_2) AND (@Notes_1 IS NULL OR [Notes] >= @Notes_1) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    SELECT * FROM dbo.LeaveScheduleProcessing WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@LeaveScheduleFK_1 IS NULL OR [LeaveScheduleFK] >= @LeaveScheduleFK_1) AND (@LeaveScheduleFK_2 IS NULL OR [LeaveScheduleFK] <= @LeaveScheduleFK_2) AND (@LeaveScheduleProcessingActionFK_1 IS NULL OR [LeaveScheduleProcessingActionFK] >= @LeaveScheduleProcessingActionFK_1) AND (@LeaveScheduleProcessingActionFK_2 IS NULL OR [LeaveScheduleProcessingActionFK] <= @LeaveScheduleProcessingActionFK_2) AND (@ActionBy_1 IS NULL OR [ActionBy] >= @ActionBy_1) AND (@ActionBy_2 IS NULL OR [ActionBy] <= @ActionBy_2) AND (@DateStarted_1 IS NULL OR [DateStarted] >= @DateStarted_1) AND (@DateStarted_2 IS NULL OR [DateStarted] <= @DateStarted_2) AND (@DateCompleted_1 IS NULL OR [DateCompleted] >= @DateCompleted_1) AND (@DateCompleted_2 IS NULL OR [DateCompleted] <= @DateCompleted_2) AND (@Notes_1 IS NULL OR [Notes] >= @Notes_1) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
 -- PayrollManager: Search
@@ -50974,6 +50976,19 @@ AS
     SELECT * FROM dbo.EmployeePreviousWorkHistory ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
+-- PrepaidParking: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
+CREATE PROCEDURE dbo.[ExecSysData_PrepaidParking] @Method nvarchar(4000) = NULL, @SessionUserFk int = NULL, @SessionId nvarchar(100) = NULL, @search nvarchar(4000) = NULL, @pageNo int = NULL, @pageSize int = NULL, @EntryID int = NULL
+AS
+    IF @EntryID IS NOT NULL
+        SELECT * FROM dbo.tbPrepaidParking WHERE EntryID = @EntryID
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @pageSize > 0 THEN @pageSize ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @pageNo > 1 THEN (@pageNo - 1) * @Take ELSE 0 END
+        SELECT * FROM dbo.tbPrepaidParking ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
 -- ExpectedDeposit: Search
 CREATE PROCEDURE dbo.[ExpectedDeposit_SearchResult] @XmlBackgroundData nvarchar(4000) = NULL
 AS
@@ -51296,7 +51311,7 @@ CREATE PROCEDURE dbo.[get_SentChat] @p1 nvarchar(4000) = NULL, @p2 nvarchar(4000
 AS
     DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
     DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
-    SELECT * FROM dbo.SENTCHAT ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    SELECT * FROM dbo.SentChat ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
 -- WsRmtUnLinkAccountOut: Search
@@ -51602,6 +51617,19 @@ AS
     DECLARE @Take int = 25
     DECLARE @Skip int = 0
     SELECT * FROM dbo.tbHotelRoomCategory WHERE (@EntryID IS NULL OR [EntryID] = @EntryID) AND (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@HotelFK_1 IS NULL OR [HotelFK] >= @HotelFK_1) AND (@HotelFK_2 IS NULL OR [HotelFK] <= @HotelFK_2) AND (@RoomCategoryFK_1 IS NULL OR [RoomCategoryFK] >= @RoomCategoryFK_1) AND (@RoomCategoryFK_2 IS NULL OR [RoomCategoryFK] <= @RoomCategoryFK_2) AND (@TotalCategoryRooms_1 IS NULL OR [TotalCategoryRooms] >= @TotalCategoryRooms_1) AND (@TotalCategoryRooms_2 IS NULL OR [TotalCategoryRooms] <= @TotalCategoryRooms_2) AND (@DailyRate_1 IS NULL OR [DailyRate] >= @DailyRate_1) AND (@DailyRate_2 IS NULL OR [DailyRate] <= @DailyRate_2) AND (@DailyRateExtendedCheckOut_1 IS NULL OR [DailyRateExtendedCheckOut] >= @DailyRateExtendedCheckOut_1) AND (@DailyRateExtendedCheckOut_2 IS NULL OR [DailyRateExtendedCheckOut] <= @DailyRateExtendedCheckOut_2) AND (@WeeklyRate_1 IS NULL OR [WeeklyRate] >= @WeeklyRate_1) AND (@WeeklyRate_2 IS NULL OR [WeeklyRate] <= @WeeklyRate_2) AND (@MonthlyRate_1 IS NULL OR [MonthlyRate] >= @MonthlyRate_1) AND (@MonthlyRate_2 IS NULL OR [MonthlyRate] <= @MonthlyRate_2) AND (@DateStarted_1 IS NULL OR [DateStarted] >= @DateStarted_1) AND (@DateStarted_2 IS NULL OR [DateStarted] <= @DateStarted_2) AND (@DateStopped_1 IS NULL OR [DateStopped] >= @DateStopped_1) AND (@DateStopped_2 IS NULL OR [DateStopped] <= @DateStopped_2) AND (@AnnualRate_1 IS NULL OR [AnnualRate] >= @AnnualRate_1) AND (@AnnualRate_2 IS NULL OR [AnnualRate] <= @AnnualRate_2) AND (@HourlyRate_1 IS NULL OR [HourlyRate] >= @HourlyRate_1) AND (@HourlyRate_2 IS NULL OR [HourlyRate] <= @HourlyRate_2) AND (@MinimumHours_1 IS NULL OR [MinimumHours] >= @MinimumHours_1) AND (@MinimumHours_2 IS NULL OR [MinimumHours] <= @MinimumHours_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
+-- HotelRoomCategoryAttachmentType: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
+CREATE PROCEDURE dbo.[HotelRoomCategoryAttachmentType_Search] @UserEntryID int = NULL, @SecurityGroupEntryID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @JumpToPage nvarchar(4000) = NULL, @SelectedEntryID int = NULL
+AS
+    IF @SelectedEntryID IS NOT NULL
+        SELECT * FROM dbo.HotelRoomCategoryAttachmentType WHERE EntryID = @SelectedEntryID
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
+        SELECT * FROM dbo.HotelRoomCategoryAttachmentType ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
 GO
 
 CREATE SCHEMA [hrd]
@@ -51996,32 +52024,6 @@ AS
         DECLARE @Take int = CASE WHEN @pPageSize > 0 THEN @pPageSize ELSE 25 END
         DECLARE @Skip int = CASE WHEN @pPageNo > 1 THEN (@pPageNo - 1) * @Take ELSE 0 END
         SELECT * FROM dbo.Plot ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
-    END
-GO
-
--- LeaveScheduleAttachmentType: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
-CREATE PROCEDURE dbo.[LeaveScheduleAttachmentType] @mode nvarchar(4000) = NULL, @SessionUserFK int = NULL, @LoginSessionFK nvarchar(100) = NULL, @search nvarchar(4000) = NULL, @pageNo int = NULL, @pageSize int = NULL, @id int = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @LeaveScheduleAttachmentTypeName_1 nvarchar(4000) = NULL, @IsRequired_1 bit = NULL
-AS
-    IF @id IS NOT NULL
-        SELECT * FROM tbLeaveScheduleAttachmentType WHERE EntryID = @id
-    ELSE
-    BEGIN
-        DECLARE @Take int = CASE WHEN @pageSize > 0 THEN @pageSize ELSE 25 END
-        DECLARE @Skip int = CASE WHEN @pageNo > 1 THEN (@pageNo - 1) * @Take ELSE 0 END
-        SELECT * FROM tbLeaveScheduleAttachmentType WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@LeaveScheduleAttachmentTypeName_1 IS NULL OR [LeaveScheduleAttachmentTypeName] >= @LeaveScheduleAttachmentTypeName_1) AND (@IsRequired_1 IS NULL OR [IsRequired] >= @IsRequired_1) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
-    END
-GO
-
--- LeaveScheduleProcessing: ALL; RowFirst; RowLast; RowNext; RowPrevious
-CREATE PROCEDURE dbo.[LeaveScheduleProcessing] @mode nvarchar(4000) = NULL, @SessionUserFK int = NULL, @LoginSessionFK nvarchar(100) = NULL, @search nvarchar(4000) = NULL, @pageNo int = NULL, @pageSize int = NULL, @id int = NULL
-AS
-    IF @id IS NOT NULL
-        SELECT * FROM [dbo].[tbLeaveScheduleProcessing] WHERE EntryID = @id
-    ELSE
-    BEGIN
-        DECLARE @Take int = CASE WHEN @pageSize > 0 THEN @pageSize ELSE 25 END
-        DECLARE @Skip int = CASE WHEN @pageNo > 1 THEN (@pageNo - 1) * @Take ELSE 0 END
-        SELECT * FROM [dbo].[tbLeaveScheduleProcessing] ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
     END
 GO
 
@@ -52494,7 +52496,7 @@ AS
     SELECT * FROM dbo.NfcCard ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
--- NfcCardAttachmentType: ALL; RowFirst; RowLast; RowNext; RowPrevious; by id; page
+-- NfcCardAttachmentType: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
 CREATE PROCEDURE dbo.[NfcCardAttachmentTypes_X] @EntryID int = NULL, @SessionID nvarchar(100) = NULL, @SearchParams nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @MasterEntryID int = NULL
 AS
     IF @MasterEntryID IS NOT NULL
@@ -52795,6 +52797,19 @@ AS
     BEGIN
         DECLARE @Take int = 25
         DECLARE @Skip int = 0
+        SELECT * FROM dbo.ws__ParkingLocationAttachment ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
+-- ParkingLocationAttachment: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
+CREATE PROCEDURE dbo.[ParkingLocationAttachment_SEARCH] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @RowFirst int = NULL, @RowLast int = NULL, @RowPrevious int = NULL, @RowNext int = NULL
+AS
+    IF COALESCE(@RowFirst, @RowLast, @RowPrevious, @RowNext) IS NOT NULL
+        SELECT * FROM dbo.ws__ParkingLocationAttachment WHERE EntryID = COALESCE(@RowFirst, @RowLast, @RowPrevious, @RowNext)
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
         SELECT * FROM dbo.ws__ParkingLocationAttachment ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
     END
 GO
@@ -53213,19 +53228,6 @@ AS
     SELECT * FROM dbo.BroadcastObjects ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
--- PlayList: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
-CREATE PROCEDURE dbo.[PlayList] @_CreatedBy int = NULL, @_SessionID nvarchar(100) = NULL, @_Search nvarchar(4000) = NULL, @_PageNo int = NULL, @_PageSize int = NULL, @_CurrentFirstRowKeyID int = NULL, @_CurrentLastRowKeyID int = NULL, @_CurrentRowKeyID int = NULL, @_EntryID_1 nvarchar(4000) = NULL, @_EntryID_2 nvarchar(4000) = NULL, @_PlayListName_1 nvarchar(4000) = NULL, @_GarvaliaDeviceFK_1 nvarchar(4000) = NULL, @_GarvaliaDeviceFK_2 nvarchar(4000) = NULL
-AS
-    IF COALESCE(@_CurrentFirstRowKeyID, @_CurrentLastRowKeyID, @_CurrentRowKeyID) IS NOT NULL
-        SELECT * FROM dbo.tbPlayList WHERE EntryID = COALESCE(@_CurrentFirstRowKeyID, @_CurrentLastRowKeyID, @_CurrentRowKeyID)
-    ELSE
-    BEGIN
-        DECLARE @Take int = CASE WHEN @_PageSize > 0 THEN @_PageSize ELSE 25 END
-        DECLARE @Skip int = CASE WHEN @_PageNo > 1 THEN (@_PageNo - 1) * @Take ELSE 0 END
-        SELECT * FROM dbo.tbPlayList ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
-    END
-GO
-
 -- PlotOwnerShip: Search
 CREATE PROCEDURE dbo.[PlotOwnership_Search] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @p3 int = NULL, @p4 int = NULL, @p5 int = NULL, @p6 int = NULL, @p7 int = NULL, @p8 int = NULL, @p9 nvarchar(4000) = NULL, @p10 nvarchar(4000) = NULL, @p11 nvarchar(4000) = NULL, @p12 nvarchar(4000) = NULL, @p13 nvarchar(4000) = NULL, @p14 nvarchar(4000) = NULL, @p15 int = NULL, @p16 int = NULL, @p17 int = NULL, @p18 int = NULL, @p19 int = NULL
 AS
@@ -53235,16 +53237,11 @@ AS
 GO
 
 -- PlotOwnershipByRelatives: by id
-CREATE PROCEDURE dbo.[PlotOwnershipByRelatives] @EntryID int = NULL
+CREATE PROCEDURE dbo.[PlotOwnershipByRelatives] @p1 int = NULL
 AS
-    IF @EntryID IS NOT NULL
-        SELECT * FROM dbo.tbPlotOwnershipByRelatives WHERE EntryID = @EntryID
-    ELSE
-    BEGIN
-        DECLARE @Take int = 25
-        DECLARE @Skip int = 0
-        SELECT * FROM dbo.tbPlotOwnershipByRelatives ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
-    END
+    DECLARE @Take int = 25
+    DECLARE @Skip int = 0
+    SELECT * FROM dbo.tbPlotOwnershipByRelatives ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
 -- MeetingRoles: by id
@@ -54266,19 +54263,6 @@ AS
     DECLARE @Take int = 25
     DECLARE @Skip int = 0
     SELECT * FROM dbo.Ranks WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@RankName_1 IS NULL OR [RankName] >= @RankName_1) AND (@CadreFK_1 IS NULL OR [CadreFK] >= @CadreFK_1) AND (@CadreFK_2 IS NULL OR [CadreFK] <= @CadreFK_2) AND (@Abbrev_1 IS NULL OR [Abbrev] >= @Abbrev_1) AND (@Seniority_1 IS NULL OR [Seniority] >= @Seniority_1) AND (@Seniority_2 IS NULL OR [Seniority] <= @Seniority_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
-GO
-
--- RelationType: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
-CREATE PROCEDURE dbo.[RelationType] @AppSessionFk int = NULL, @SessionFk nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @RowFirst int = NULL, @RowLast int = NULL, @RowPrevious int = NULL, @RowNext int = NULL, @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @Relationship_1 nvarchar(4000) = NULL
-AS
-    IF COALESCE(@RowFirst, @RowLast, @RowPrevious, @RowNext) IS NOT NULL
-        SELECT * FROM RelationType WHERE EntryID = COALESCE(@RowFirst, @RowLast, @RowPrevious, @RowNext)
-    ELSE
-    BEGIN
-        DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
-        DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
-        SELECT * FROM RelationType WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@Relationship_1 IS NULL OR [Relationship] >= @Relationship_1) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
-    END
 GO
 
 -- EmployeePencom: Search
@@ -55688,12 +55672,41 @@ AS
     SELECT * FROM dbo.tbComplianceVisitingTeam ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
+-- ContractAwardRole: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
+CREATE PROCEDURE dbo.[sp_ContractAwardRole_RW] @p1 nvarchar(4000) = NULL, @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL
+AS
+    DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
+    DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
+    SELECT * FROM dbo.ContractAwardRole ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
+-- ContractAwardType: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
+CREATE PROCEDURE dbo.[sp_ContractAwardType_RW] @p1 nvarchar(4000) = NULL, @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL
+AS
+    DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
+    DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
+    SELECT * FROM dbo.ContractAwardType ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
 -- CourierCustomerAttachmentType: Search
 CREATE PROCEDURE dbo.[sp_CourierCustomerAttachmentType_Select] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @p3 int = NULL, @p4 int = NULL, @p5 nvarchar(4000) = NULL, @p6 int = NULL
 AS
     DECLARE @Take int = 25
     DECLARE @Skip int = 0
     SELECT * FROM dbo.CourierCustomerAttachmentsTypes ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
+-- CourseVenueAvailability: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
+CREATE PROCEDURE dbo.[SP_CourseVenueAvailability] @_UserFK int = NULL, @_SessionID nvarchar(100) = NULL, @_SearchKey nvarchar(4000) = NULL, @_PageNo int = NULL, @_PageSize int = NULL, @_FirstRow int = NULL, @_LastRow int = NULL, @_PreviousRow int = NULL, @_NextRow int = NULL
+AS
+    IF COALESCE(@_FirstRow, @_LastRow, @_PreviousRow, @_NextRow) IS NOT NULL
+        SELECT * FROM dbo.CourseVenueAvailabilityProc WHERE EntryID = COALESCE(@_FirstRow, @_LastRow, @_PreviousRow, @_NextRow)
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @_PageSize > 0 THEN @_PageSize ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @_PageNo > 1 THEN (@_PageNo - 1) * @Take ELSE 0 END
+        SELECT * FROM dbo.CourseVenueAvailabilityProc ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
 GO
 
 -- CpRider: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
@@ -55867,6 +55880,14 @@ AS
     DECLARE @Take int = 25
     DECLARE @Skip int = 0
     SELECT * FROM dbo.WsElvedorUploadFileXml ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
+-- AuditPlanWorkAttachment: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
+CREATE PROCEDURE dbo.[sp_DataPager] @p1 nvarchar(4000) = NULL, @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL
+AS
+    DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
+    DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
+    SELECT * FROM dbo.AuditPlanWorkAttachment ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
 -- WsSynenexCppTrans: ALL; page
@@ -56058,11 +56079,11 @@ AS
     SELECT * FROM dbo.tbContract WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@ContractSubject_1 IS NULL OR [ContractSubject] >= @ContractSubject_1) AND (@ContractTypeFK_1 IS NULL OR [ContractTypeFK] >= @ContractTypeFK_1) AND (@ContractTypeFK_2 IS NULL OR [ContractTypeFK] <= @ContractTypeFK_2) AND (@ContractStartDate_1 IS NULL OR [ContractStartDate] >= @ContractStartDate_1) AND (@ContractStartDate_2 IS NULL OR [ContractStartDate] <= @ContractStartDate_2) AND (@ContractEndDate_1 IS NULL OR [ContractEndDate] >= @ContractEndDate_1) AND (@ContractEndDate_2 IS NULL OR [ContractEndDate] <= @ContractEndDate_2) AND (@ContractSum_1 IS NULL OR [ContractSum] >= @ContractSum_1) AND (@ContractSum_2 IS NULL OR [ContractSum] <= @ContractSum_2) AND (@CurrencyFK_1 IS NULL OR [CurrencyFK] >= @CurrencyFK_1) AND (@CurrencyFK_2 IS NULL OR [CurrencyFK] <= @CurrencyFK_2) AND (@ContractExecutionDate_1 IS NULL OR [ContractExecutionDate] >= @ContractExecutionDate_1) AND (@ContractExecutionDate_2 IS NULL OR [ContractExecutionDate] <= @ContractExecutionDate_2) AND (@Location_1 IS NULL OR [Location] >= @Location_1) AND (@Location_2 IS NULL OR [Location] <= @Location_2) AND (@RenewalFrequency_1 IS NULL OR [RenewalFrequency] >= @RenewalFrequency_1) AND (@RenewalFrequency_2 IS NULL OR [RenewalFrequency] <= @RenewalFrequency_2) AND (@CertifiedBy_1 IS NULL OR [CertifiedBy] >= @CertifiedBy_1) AND (@CertifiedBy_2 IS NULL OR [CertifiedBy] <= @CertifiedBy_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
--- WhtRate: Search
-CREATE PROCEDURE dbo.[sp_EntryWhtRate] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @p3 int = NULL, @p4 int = NULL, @p5 int = NULL, @p6 int = NULL, @p7 nvarchar(4000) = NULL, @p8 nvarchar(4000) = NULL, @p9 nvarchar(4000) = NULL, @p10 nvarchar(4000) = NULL, @p11 nvarchar(4000) = NULL, @p12 nvarchar(4000) = NULL, @p13 int = NULL
+-- WhtRate: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; by id; page
+CREATE PROCEDURE dbo.[sp_EntryWhtRate] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @p6 int = NULL, @p7 nvarchar(4000) = NULL, @p8 nvarchar(4000) = NULL, @p9 nvarchar(4000) = NULL, @p10 nvarchar(4000) = NULL, @p11 nvarchar(4000) = NULL, @p12 nvarchar(4000) = NULL, @p13 int = NULL
 AS
-    DECLARE @Take int = 25
-    DECLARE @Skip int = 0
+    DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
+    DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
     SELECT * FROM dbo.ST_WhtRate ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
@@ -56088,14 +56109,6 @@ AS
     DECLARE @Take int = 25
     DECLARE @Skip int = 0
     SELECT * FROM dbo.ApplicantCounsel ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
-GO
-
--- JobAirfare: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
-CREATE PROCEDURE dbo.[sp_erp_data] @UserEntryID int = NULL, @p2 int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @EntryID int = NULL, @EntryID_To nvarchar(4000) = NULL, @JobFK int = NULL, @JobFK_To nvarchar(4000) = NULL, @NoncorporateFK int = NULL, @NoncorporateFK_To nvarchar(4000) = NULL, @AirlineFK int = NULL, @AirlineFK_To nvarchar(4000) = NULL, @StartLocationFK int = NULL, @StartLocationFK_To nvarchar(4000) = NULL, @EndLocationFK int = NULL, @EndLocationFK_To nvarchar(4000) = NULL, @Amount decimal(18,2) = NULL, @Amount_To nvarchar(4000) = NULL, @CurrencyFK int = NULL, @CurrencyFK_To nvarchar(4000) = NULL, @TransDate datetime = NULL, @TransDate_To nvarchar(4000) = NULL, @Reference nvarchar(4000) = NULL, @Notes nvarchar(4000) = NULL, @CostAllocation int = NULL, @CostAllocation_To nvarchar(4000) = NULL, @ItemCount int = NULL, @ItemCount_To nvarchar(4000) = NULL
-AS
-    DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
-    DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
-    SELECT * FROM dbo.JobAirfare WHERE (@EntryID IS NULL OR [EntryID] = @EntryID) AND (@JobFK IS NULL OR [JobFK] = @JobFK) AND (@NoncorporateFK IS NULL OR [NoncorporateFK] = @NoncorporateFK) AND (@AirlineFK IS NULL OR [AirlineFK] = @AirlineFK) AND (@StartLocationFK IS NULL OR [StartLocationFK] = @StartLocationFK) AND (@EndLocationFK IS NULL OR [EndLocationFK] = @EndLocationFK) AND (@Amount IS NULL OR [Amount] = @Amount) AND (@CurrencyFK IS NULL OR [CurrencyFK] = @CurrencyFK) AND (@TransDate IS NULL OR [TransDate] = @TransDate) AND (@Reference IS NULL OR [Reference] LIKE '%' + @Reference + '%') AND (@Notes IS NULL OR [Notes] LIKE '%' + @Notes + '%') AND (@CostAllocation IS NULL OR [CostAllocation] = @CostAllocation) AND (@ItemCount IS NULL OR [ItemCount] = @ItemCount) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
 -- ProbateNotice: Search
@@ -56482,7 +56495,7 @@ AS
 GO
 
 -- WsNqrResponseTrans: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
-CREATE PROCEDURE dbo.[sp_MoreOne] @p1 nvarchar(4000) = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL
+CREATE PROCEDURE dbo.[sp_MoreOne] @p1 nvarchar(4000) = NULL, @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL
 AS
     DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
     DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
@@ -56697,6 +56710,19 @@ AS
     SELECT * FROM dbo.tbProcessingFeePayrollService WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@PayrollServicePaymentInstructionFK_1 IS NULL OR [PayrollServicePaymentInstructionFK] >= @PayrollServicePaymentInstructionFK_1) AND (@PayrollServicePaymentInstructionFK_2 IS NULL OR [PayrollServicePaymentInstructionFK] <= @PayrollServicePaymentInstructionFK_2) AND (@ProcessingFeePercent_1 IS NULL OR [ProcessingFeePercent] >= @ProcessingFeePercent_1) AND (@ProcessingFeePercent_2 IS NULL OR [ProcessingFeePercent] <= @ProcessingFeePercent_2) AND (@ProcessingFeeMinAmount_1 IS NULL OR [ProcessingFeeMinAmount] >= @ProcessingFeeMinAmount_1) AND (@ProcessingFeeMinAmount_2 IS NULL OR [ProcessingFeeMinAmount] <= @ProcessingFeeMinAmount_2) AND (@ProcessingFeeFixedAmount_1 IS NULL OR [ProcessingFeeFixedAmount] >= @ProcessingFeeFixedAmount_1) AND (@ProcessingFeeFixedAmount_2 IS NULL OR [ProcessingFeeFixedAmount] <= @ProcessingFeeFixedAmount_2) AND (@ProcessingFeeMaxAmount_1 IS NULL OR [ProcessingFeeMaxAmount] >= @ProcessingFeeMaxAmount_1) AND (@ProcessingFeeMaxAmount_2 IS NULL OR [ProcessingFeeMaxAmount] <= @ProcessingFeeMaxAmount_2) AND (@MinTransAmount_1 IS NULL OR [MinTransAmount] >= @MinTransAmount_1) AND (@MinTransAmount_2 IS NULL OR [MinTransAmount] <= @MinTransAmount_2) AND (@MaxTransAmount_1 IS NULL OR [MaxTransAmount] >= @MaxTransAmount_1) AND (@MaxTransAmount_2 IS NULL OR [MaxTransAmount] <= @MaxTransAmount_2) AND (@CustomerBankAccountFK_1 IS NULL OR [CustomerBankAccountFK] >= @CustomerBankAccountFK_1) AND (@CustomerBankAccountFK_2 IS NULL OR [CustomerBankAccountFK] <= @CustomerBankAccountFK_2) AND (@IsAggregatorCharge_1 IS NULL OR [IsAggregatorCharge] >= @IsAggregatorCharge_1) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
+-- ProcessingFeePayrollService: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
+CREATE PROCEDURE dbo.[sp_ProcessingFeePayrollService_Data] @act nvarchar(4000) = NULL, @LoggedUserEntryID int = NULL, @LoggedUserSessionID nvarchar(100) = NULL, @SearchText nvarchar(4000) = NULL, @CurrentPage int = NULL, @RecordsPerPage int = NULL, @FirstEntryID int = NULL, @LastEntryID int = NULL, @PrevEntryID int = NULL, @NextEntryID int = NULL
+AS
+    IF COALESCE(@FirstEntryID, @LastEntryID, @PrevEntryID, @NextEntryID) IS NOT NULL
+        SELECT * FROM dbo.tbProcessingFeePayrollService WHERE EntryID = COALESCE(@FirstEntryID, @LastEntryID, @PrevEntryID, @NextEntryID)
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @RecordsPerPage > 0 THEN @RecordsPerPage ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @CurrentPage > 1 THEN (@CurrentPage - 1) * @Take ELSE 0 END
+        SELECT * FROM dbo.tbProcessingFeePayrollService ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
 -- PublicEventPermitProcessing: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
 CREATE PROCEDURE dbo.[sp_PublicEvent] @p1 nvarchar(4000) = NULL, @xUserFK int = NULL, @SessionID nvarchar(100) = NULL, @search nvarchar(4000) = NULL, @pageNumber int = NULL, @pageSize int = NULL, @id int = NULL
 AS
@@ -56832,16 +56858,11 @@ AS
 GO
 
 -- SchoolDegree: by id
-CREATE PROCEDURE dbo.[SP_SchoolDegree] @EntryID int = NULL
+CREATE PROCEDURE dbo.[SP_SchoolDegree] @EntryID nvarchar(4000) = NULL
 AS
-    IF @EntryID IS NOT NULL
-        SELECT * FROM dbo.tbSchoolDegree WHERE EntryID = @EntryID
-    ELSE
-    BEGIN
-        DECLARE @Take int = 25
-        DECLARE @Skip int = 0
-        SELECT * FROM dbo.tbSchoolDegree ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
-    END
+    DECLARE @Take int = 25
+    DECLARE @Skip int = 0
+    SELECT * FROM dbo.tbSchoolDegree ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
 -- WsElvedorApi: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
@@ -57042,9 +57063,9 @@ AS
 GO
 
 -- WorkItem: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
-CREATE PROCEDURE dbo.[sp_Sys_Read_Data] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @p3 nvarchar(4000) = NULL, @PageNo int = NULL, @p5 nvarchar(4000) = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @WorkItemName_1 nvarchar(4000) = NULL, @ParentFK_1 int = NULL, @ParentFK_2 int = NULL, @BelongsTo_1 int = NULL, @BelongsTo_2 int = NULL
+CREATE PROCEDURE dbo.[sp_Sys_Read_Data] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @WorkItemName_1 nvarchar(4000) = NULL, @ParentFK_1 int = NULL, @ParentFK_2 int = NULL, @BelongsTo_1 int = NULL, @BelongsTo_2 int = NULL
 AS
-    DECLARE @Take int = 25
+    DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
     DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
     SELECT * FROM dbo.WorkItem WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@WorkItemName_1 IS NULL OR [WorkItemName] >= @WorkItemName_1) AND (@ParentFK_1 IS NULL OR [ParentFK] >= @ParentFK_1) AND (@ParentFK_2 IS NULL OR [ParentFK] <= @ParentFK_2) AND (@BelongsTo_1 IS NULL OR [BelongsTo] >= @BelongsTo_1) AND (@BelongsTo_2 IS NULL OR [BelongsTo] <= @BelongsTo_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
@@ -57374,7 +57395,7 @@ CREATE PROCEDURE dbo.[sp_tbSentChat] @p1 nvarchar(4000) = NULL, @UserEntryID int
 AS
     DECLARE @Take int = 25
     DECLARE @Skip int = 0
-    SELECT * FROM dbo.SENTCHAT ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    SELECT * FROM dbo.SentChat ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
 -- SentChatAttachment: Search
@@ -57720,9 +57741,9 @@ AS
 GO
 
 -- RoomCategory: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
-CREATE PROCEDURE dbo.[SP_XE43908DB] @p1 nvarchar(4000) = NULL, @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @p4 nvarchar(4000) = NULL, @PageNo int = NULL, @p6 nvarchar(4000) = NULL
+CREATE PROCEDURE dbo.[SP_XE43908DB] @p1 nvarchar(4000) = NULL, @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL
 AS
-    DECLARE @Take int = 25
+    DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
     DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
     SELECT * FROM dbo.tbRoomCategory ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
@@ -57811,6 +57832,14 @@ AS
     END
 GO
 
+-- AlertType: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
+CREATE PROCEDURE dbo.[spAlertType] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL
+AS
+    DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
+    DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
+    SELECT * FROM dbo.tbAlertType ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
 -- TalviniaApplicationAttachment: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
 CREATE PROCEDURE dbo.[spALL_TalviniaApplicationAttachment] @EntryPersonFK int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @RowFirst int = NULL, @RowLast int = NULL, @RowPrevious int = NULL, @RowNext int = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @TalviniaApplicationFK_1 int = NULL, @TalviniaApplicationFK_2 int = NULL, @Filename_1 nvarchar(4000) = NULL, @FileSize_1 int = NULL, @FileSize_2 int = NULL, @MimeType_1 nvarchar(4000) = NULL, @Notes_1 nvarchar(4000) = NULL, @AttachmentType_1 int = NULL, @AttachmentType_2 int = NULL
 AS
@@ -57875,7 +57904,7 @@ AS
 GO
 
 -- ConfidentialReport: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
-CREATE PROCEDURE dbo.[spApi_DTO_ConfidentialReport] @p1 nvarchar(4000) = NULL, @p2 nvarchar(4000) = NULL, @executeType nvarchar(4000) = NULL, @sqlParamsJSON nvarchar(4000) = NULL
+CREATE PROCEDURE dbo.[spApi_DTO_ConfidentialReport] @executeType nvarchar(4000) = NULL, @sqlParamsJSON nvarchar(4000) = NULL
 AS
     DECLARE @Take int = 25
     DECLARE @Skip int = 0
@@ -58121,6 +58150,19 @@ AS
     END
 GO
 
+-- BankAccount: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
+CREATE PROCEDURE dbo.[spBankAccount] @UserSessionID_Login int = NULL, @UserSessionID_Current nvarchar(100) = NULL, @SelectType nvarchar(4000) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @Id int = NULL
+AS
+    IF @Id IS NOT NULL
+        SELECT * FROM dbo.tbBankAccount WHERE EntryID = @Id
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
+        SELECT * FROM dbo.tbBankAccount ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
 -- BankName: Search
 CREATE PROCEDURE dbo.[spBankName_Search] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @p3 nvarchar(4000) = NULL, @p4 nvarchar(4000) = NULL, @p5 nvarchar(4000) = NULL, @p6 nvarchar(4000) = NULL, @p7 nvarchar(4000) = NULL, @p8 nvarchar(4000) = NULL, @p9 nvarchar(4000) = NULL, @p10 nvarchar(4000) = NULL, @p11 nvarchar(4000) = NULL, @p12 nvarchar(4000) = NULL, @p13 nvarchar(4000) = NULL, @p14 nvarchar(4000) = NULL, @p15 nvarchar(4000) = NULL, @p16 nvarchar(4000) = NULL
 AS
@@ -58243,19 +58285,6 @@ AS
     DECLARE @Take int = 25
     DECLARE @Skip int = 0
     SELECT * FROM dbo.CaseRuling WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@JudicialCaseFK_1 IS NULL OR [JudicialCaseFK] >= @JudicialCaseFK_1) AND (@JudicialCaseFK_2 IS NULL OR [JudicialCaseFK] <= @JudicialCaseFK_2) AND (@CaseFilingFK_1 IS NULL OR [CaseFilingFK] >= @CaseFilingFK_1) AND (@CaseFilingFK_2 IS NULL OR [CaseFilingFK] <= @CaseFilingFK_2) AND (@RulingBy_1 IS NULL OR [RulingBy] >= @RulingBy_1) AND (@RulingBy_2 IS NULL OR [RulingBy] <= @RulingBy_2) AND (@IsMajorityRuling_1 IS NULL OR [IsMajorityRuling] >= @IsMajorityRuling_1) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
-GO
-
--- CaseRulingAttachment: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
-CREATE PROCEDURE dbo.[spCaseRulingAttachment] @handleBy int = NULL, @sys_ses_id nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @FirstRowID int = NULL, @LastRowID int = NULL, @BeforeEntryID int = NULL, @AfterEntryID int = NULL
-AS
-    IF COALESCE(@FirstRowID, @LastRowID, @BeforeEntryID, @AfterEntryID) IS NOT NULL
-        SELECT * FROM dbo.CaseRulingAttachment WHERE EntryID = COALESCE(@FirstRowID, @LastRowID, @BeforeEntryID, @AfterEntryID)
-    ELSE
-    BEGIN
-        DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
-        DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
-        SELECT * FROM dbo.CaseRulingAttachment ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
-    END
 GO
 
 -- LegalProceedingDetails: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
@@ -59064,6 +59093,19 @@ AS
     END
 GO
 
+-- VehicleInsurance: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
+CREATE PROCEDURE dbo.[spGetVehicleInsurance] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @IDFirst int = NULL, @IDLast int = NULL, @IDPrevious int = NULL, @IDNext int = NULL
+AS
+    IF COALESCE(@IDFirst, @IDLast, @IDPrevious, @IDNext) IS NOT NULL
+        SELECT * FROM dbo.tbVehicleInsurance WHERE EntryID = COALESCE(@IDFirst, @IDLast, @IDPrevious, @IDNext)
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
+        SELECT * FROM dbo.tbVehicleInsurance ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
 -- WsRmtAccountEnquiryOut: by id
 CREATE PROCEDURE dbo.[spGetWsRmtAccountEnquiryOut] @EntryID int = NULL
 AS
@@ -59259,16 +59301,11 @@ AS
 GO
 
 -- InvoiceItem: by id
-CREATE PROCEDURE dbo.[spInvoiceItem_ID] @NumberID int = NULL
+CREATE PROCEDURE dbo.[spInvoiceItem_ID] @NumberID nvarchar(4000) = NULL
 AS
-    IF @NumberID IS NOT NULL
-        SELECT * FROM dbo.InvoiceItem WHERE EntryID = @NumberID
-    ELSE
-    BEGIN
-        DECLARE @Take int = 25
-        DECLARE @Skip int = 0
-        SELECT * FROM dbo.InvoiceItem ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
-    END
+    DECLARE @Take int = 25
+    DECLARE @Skip int = 0
+    SELECT * FROM dbo.InvoiceItem ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
 -- InvoiceProcessing: ALL; RowFirst; RowLast; RowNext; RowPrevious
@@ -59579,16 +59616,11 @@ AS
 GO
 
 -- NoncorporateDuplicateFirstLastName: by id
-CREATE PROCEDURE dbo.[spNoncorporateDuplicateFirstLastName] @EntryID int = NULL
+CREATE PROCEDURE dbo.[spNoncorporateDuplicateFirstLastName] @p1 int = NULL
 AS
-    IF @EntryID IS NOT NULL
-        SELECT * FROM dbo.tbNoncorporateDuplicateFirstLastName WHERE EntryID = @EntryID
-    ELSE
-    BEGIN
-        DECLARE @Take int = 25
-        DECLARE @Skip int = 0
-        SELECT * FROM dbo.tbNoncorporateDuplicateFirstLastName ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
-    END
+    DECLARE @Take int = 25
+    DECLARE @Skip int = 0
+    SELECT * FROM dbo.tbNoncorporateDuplicateFirstLastName ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
 -- NqrIssuedAttachmentType: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
@@ -59756,6 +59788,32 @@ AS
         DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
         DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
         SELECT * FROM dbo.V_PickupDetails ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
+-- PlotOwnerShipChangeAttachmentType: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
+CREATE PROCEDURE dbo.[spPlotOwnerShipChangeAttachmentTypes] @p1 nvarchar(4000) = NULL, @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @RowFirstId int = NULL, @RowLastId int = NULL, @RowPreviousId int = NULL, @RowNextId int = NULL
+AS
+    IF COALESCE(@RowFirstId, @RowLastId, @RowPreviousId, @RowNextId) IS NOT NULL
+        SELECT * FROM dbo.PlotOwnerShipChangeAttachmentType WHERE EntryID = COALESCE(@RowFirstId, @RowLastId, @RowPreviousId, @RowNextId)
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
+        SELECT * FROM dbo.PlotOwnerShipChangeAttachmentType ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
+-- PlotOwnershipChangeFrom: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
+CREATE PROCEDURE dbo.[spPlotOwnershipChangeFroms] @p1 nvarchar(4000) = NULL, @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @RowFirstId int = NULL, @RowLastId int = NULL, @RowPreviousId int = NULL, @RowNextId int = NULL
+AS
+    IF COALESCE(@RowFirstId, @RowLastId, @RowPreviousId, @RowNextId) IS NOT NULL
+        SELECT * FROM dbo.PlotOwnershipChangeFrom WHERE EntryID = COALESCE(@RowFirstId, @RowLastId, @RowPreviousId, @RowNextId)
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
+        SELECT * FROM dbo.PlotOwnershipChangeFrom ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
     END
 GO
 
@@ -59962,16 +60020,11 @@ AS
 GO
 
 -- RequestProvider: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; by id; page
-CREATE PROCEDURE dbo.[spRequestProvider_X] @p1 nvarchar(4000) = NULL, @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @p5 nvarchar(4000) = NULL, @EntryID int = NULL, @PageNo int = NULL, @PageSize int = NULL, @p9 int = NULL
+CREATE PROCEDURE dbo.[spRequestProvider_X] @p1 nvarchar(4000) = NULL, @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @p5 nvarchar(4000) = NULL, @p6 nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @p9 int = NULL
 AS
-    IF @EntryID IS NOT NULL
-        SELECT * FROM dbo.RequestProvider WHERE EntryID = @EntryID
-    ELSE
-    BEGIN
-        DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
-        DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
-        SELECT * FROM dbo.RequestProvider ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
-    END
+    DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
+    DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
+    SELECT * FROM dbo.RequestProvider ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
 -- RequestTemplate: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
@@ -60442,12 +60495,38 @@ AS
     SELECT * FROM dbo.tbStaffIssueProgressAttachment ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
+-- StaffLoanRepayment: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
+CREATE PROCEDURE dbo.[spStaffLoanRepayment] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @RowFirst int = NULL, @RowLast int = NULL, @RowPrevious int = NULL, @RowNext int = NULL
+AS
+    IF COALESCE(@RowFirst, @RowLast, @RowPrevious, @RowNext) IS NOT NULL
+        SELECT * FROM dbo.tbStaffLoanRepayment WHERE EntryID = COALESCE(@RowFirst, @RowLast, @RowPrevious, @RowNext)
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
+        SELECT * FROM dbo.tbStaffLoanRepayment ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
 -- StudentAssessment: Search
 CREATE PROCEDURE dbo.[spStudentAssessment_Select] @p1 nvarchar(4000) = NULL, @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @StudentFK_1 int = NULL, @StudentFK_2 int = NULL, @ClassTeacherFK_1 int = NULL, @ClassTeacherFK_2 int = NULL, @PeriodFK_1 int = NULL, @PeriodFK_2 int = NULL, @CriteriaFK_1 int = NULL, @CriteriaFK_2 int = NULL, @NumericScore_1 int = NULL, @NumericScore_2 int = NULL, @AlphabeticScore_1 nvarchar(4000) = NULL
 AS
     DECLARE @Take int = 25
     DECLARE @Skip int = 0
     SELECT * FROM dbo.tbStudentAssessment WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@StudentFK_1 IS NULL OR [StudentFK] >= @StudentFK_1) AND (@StudentFK_2 IS NULL OR [StudentFK] <= @StudentFK_2) AND (@ClassTeacherFK_1 IS NULL OR [ClassTeacherFK] >= @ClassTeacherFK_1) AND (@ClassTeacherFK_2 IS NULL OR [ClassTeacherFK] <= @ClassTeacherFK_2) AND (@PeriodFK_1 IS NULL OR [PeriodFK] >= @PeriodFK_1) AND (@PeriodFK_2 IS NULL OR [PeriodFK] <= @PeriodFK_2) AND (@CriteriaFK_1 IS NULL OR [CriteriaFK] >= @CriteriaFK_1) AND (@CriteriaFK_2 IS NULL OR [CriteriaFK] <= @CriteriaFK_2) AND (@NumericScore_1 IS NULL OR [NumericScore] >= @NumericScore_1) AND (@NumericScore_2 IS NULL OR [NumericScore] <= @NumericScore_2) AND (@AlphabeticScore_1 IS NULL OR [AlphabeticScore] >= @AlphabeticScore_1) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
+-- SupplierRating: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
+CREATE PROCEDURE dbo.[spSupplierRating_X] @UserID int = NULL, @SessionID nvarchar(100) = NULL, @ParentID nvarchar(4000) = NULL, @SearchTerms nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @ID int = NULL, @LastID int = NULL, @PreviousID int = NULL, @NextID int = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @InvoiceFK_1 int = NULL, @InvoiceFK_2 int = NULL, @RatedBy_1 int = NULL, @RatedBy_2 int = NULL, @CriteriaFK_1 int = NULL, @CriteriaFK_2 int = NULL, @Score_1 int = NULL, @Score_2 int = NULL, @Notes_1 nvarchar(4000) = NULL
+AS
+    IF COALESCE(@ID, @LastID, @PreviousID, @NextID) IS NOT NULL
+        SELECT * FROM data.tbl_SupplierRating WHERE EntryID = COALESCE(@ID, @LastID, @PreviousID, @NextID)
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
+        SELECT * FROM data.tbl_SupplierRating WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@InvoiceFK_1 IS NULL OR [InvoiceFK] >= @InvoiceFK_1) AND (@InvoiceFK_2 IS NULL OR [InvoiceFK] <= @InvoiceFK_2) AND (@RatedBy_1 IS NULL OR [RatedBy] >= @RatedBy_1) AND (@RatedBy_2 IS NULL OR [RatedBy] <= @RatedBy_2) AND (@CriteriaFK_1 IS NULL OR [CriteriaFK] >= @CriteriaFK_1) AND (@CriteriaFK_2 IS NULL OR [CriteriaFK] <= @CriteriaFK_2) AND (@Score_1 IS NULL OR [Score] >= @Score_1) AND (@Score_2 IS NULL OR [Score] <= @Score_2) AND (@Notes_1 IS NULL OR [Notes] >= @Notes_1) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
 GO
 
 -- SupportKbAttachmentType: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
@@ -60464,11 +60543,16 @@ AS
 GO
 
 -- TaxRate: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
-CREATE PROCEDURE dbo.[spSys] @p1 nvarchar(4000) = NULL, @p2 nvarchar(4000) = NULL, @p3 nvarchar(4000) = NULL, @p4 nvarchar(4000) = NULL, @p5 nvarchar(4000) = NULL, @p6 nvarchar(4000) = NULL, @p7 nvarchar(4000) = NULL, @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @EntryID int = NULL, @EntryID2 nvarchar(4000) = NULL, @TaxTypeFK int = NULL, @TaxTypeFK2 nvarchar(4000) = NULL, @TaxAuthorityFK int = NULL, @TaxAuthorityFK2 nvarchar(4000) = NULL, @AppliedRate decimal(18,2) = NULL, @AppliedRate2 nvarchar(4000) = NULL, @StartYear smallint = NULL, @StartYear2 nvarchar(4000) = NULL, @StartMonth tinyint = NULL, @StartMonth2 nvarchar(4000) = NULL
+CREATE PROCEDURE dbo.[spSys] @p1 nvarchar(4000) = NULL, @UserID int = NULL, @session nvarchar(100) = NULL, @model nvarchar(4000) = NULL, @search nvarchar(4000) = NULL, @pageNo int = NULL, @pageSize int = NULL, @id int = NULL, @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @EntryID int = NULL, @EntryID2 nvarchar(4000) = NULL, @TaxTypeFK int = NULL, @TaxTypeFK2 nvarchar(4000) = NULL, @TaxAuthorityFK int = NULL, @TaxAuthorityFK2 nvarchar(4000) = NULL, @AppliedRate decimal(18,2) = NULL, @AppliedRate2 nvarchar(4000) = NULL, @StartYear smallint = NULL, @StartYear2 nvarchar(4000) = NULL, @StartMonth tinyint = NULL, @StartMonth2 nvarchar(4000) = NULL
 AS
-    DECLARE @Take int = 25
-    DECLARE @Skip int = 0
-    SELECT * FROM dbo.TaxRate WHERE (@EntryID IS NULL OR [EntryID] = @EntryID) AND (@TaxTypeFK IS NULL OR [TaxTypeFK] = @TaxTypeFK) AND (@TaxAuthorityFK IS NULL OR [TaxAuthorityFK] = @TaxAuthorityFK) AND (@AppliedRate IS NULL OR [AppliedRate] = @AppliedRate) AND (@StartYear IS NULL OR [StartYear] = @StartYear) AND (@StartMonth IS NULL OR [StartMonth] = @StartMonth) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    IF @id IS NOT NULL
+        SELECT * FROM dbo.TaxRate WHERE EntryID = @id
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @pageSize > 0 THEN @pageSize ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @pageNo > 1 THEN (@pageNo - 1) * @Take ELSE 0 END
+        SELECT * FROM dbo.TaxRate WHERE (@EntryID IS NULL OR [EntryID] = @EntryID) AND (@TaxTypeFK IS NULL OR [TaxTypeFK] = @TaxTypeFK) AND (@TaxAuthorityFK IS NULL OR [TaxAuthorityFK] = @TaxAuthorityFK) AND (@AppliedRate IS NULL OR [AppliedRate] = @AppliedRate) AND (@StartYear IS NULL OR [StartYear] = @StartYear) AND (@StartMonth IS NULL OR [StartMonth] = @StartMonth) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
 GO
 
 -- PayrollFiling: Search
@@ -61094,12 +61178,12 @@ GO
 CREATE PROCEDURE dbo.[spTruckRouting] @userEntryID int = NULL, @sessionID nvarchar(100) = NULL, @searchQuery nvarchar(4000) = NULL, @action nvarchar(4000) = NULL, @pageNo nvarchar(4000) = NULL, @pageSize nvarchar(4000) = NULL, @id int = NULL
 AS
     IF @id IS NOT NULL
-        SELECT * FROM dbo.[TruckRouting] WHERE EntryID = @id
+        SELECT * FROM dbo.TruckRouting WHERE EntryID = @id
     ELSE
     BEGIN
         DECLARE @Take int = 25
         DECLARE @Skip int = 0
-        SELECT * FROM dbo.[TruckRouting] ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+        SELECT * FROM dbo.TruckRouting ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
     END
 GO
 
@@ -61122,6 +61206,19 @@ AS
     DECLARE @Take int = 25
     DECLARE @Skip int = 0
     SELECT * FROM dbo.ENVConfigurationFilesView ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
+-- TaxType: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
+CREATE PROCEDURE dbo.[spUI_TaxType] @EntryID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @PrimaryKeyEntryID int = NULL, @LastEntryID int = NULL, @PreviousEntryID int = NULL, @NextEntryID int = NULL
+AS
+    IF COALESCE(@PrimaryKeyEntryID, @LastEntryID, @PreviousEntryID, @NextEntryID) IS NOT NULL
+        SELECT * FROM dbo.TaxType WHERE EntryID = COALESCE(@PrimaryKeyEntryID, @LastEntryID, @PreviousEntryID, @NextEntryID)
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
+        SELECT * FROM dbo.TaxType ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
 GO
 
 -- UserDeviceToken: Search
@@ -61803,11 +61900,16 @@ AS
 GO
 
 -- NoncorporateQualificationAttachment: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
-CREATE PROCEDURE dbo.[sqrysys2Generic_Search] @TableFunction nvarchar(4000) = NULL, @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize nvarchar(4000) = NULL, @RowFirst nvarchar(4000) = NULL, @RowLast nvarchar(4000) = NULL, @RowPrevious nvarchar(4000) = NULL, @RowNext nvarchar(4000) = NULL, @EntryID_2 int = NULL, @NoncorporateQualificationFK_2 int = NULL, @FileSize_1 int = NULL, @MimeType_1 nvarchar(4000) = NULL, @AttachmentType_1 int = NULL
+CREATE PROCEDURE dbo.[sqrysys2Generic_Search] @TableFunction nvarchar(4000) = NULL, @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @RowFirst int = NULL, @RowLast int = NULL, @RowPrevious int = NULL, @RowNext int = NULL, @EntryID_2 int = NULL, @NoncorporateQualificationFK_2 int = NULL, @FileSize_1 int = NULL, @MimeType_1 nvarchar(4000) = NULL, @AttachmentType_1 int = NULL
 AS
-    DECLARE @Take int = 25
-    DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
-    SELECT * FROM dbo.tbNoncorporateQualificationAttachment WHERE (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@NoncorporateQualificationFK_2 IS NULL OR [NoncorporateQualificationFK] <= @NoncorporateQualificationFK_2) AND (@FileSize_1 IS NULL OR [FileSize] >= @FileSize_1) AND (@MimeType_1 IS NULL OR [MimeType] >= @MimeType_1) AND (@AttachmentType_1 IS NULL OR [AttachmentType] >= @AttachmentType_1) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    IF COALESCE(@RowFirst, @RowLast, @RowPrevious, @RowNext) IS NOT NULL
+        SELECT * FROM dbo.tbNoncorporateQualificationAttachment WHERE EntryID = COALESCE(@RowFirst, @RowLast, @RowPrevious, @RowNext)
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
+        SELECT * FROM dbo.tbNoncorporateQualificationAttachment WHERE (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@NoncorporateQualificationFK_2 IS NULL OR [NoncorporateQualificationFK] <= @NoncorporateQualificationFK_2) AND (@FileSize_1 IS NULL OR [FileSize] >= @FileSize_1) AND (@MimeType_1 IS NULL OR [MimeType] >= @MimeType_1) AND (@AttachmentType_1 IS NULL OR [AttachmentType] >= @AttachmentType_1) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
 GO
 
 -- WsElvedorPayApi: ALL; RowFirst; RowLast; RowNext; RowPrevious
@@ -62237,6 +62339,19 @@ AS
     SELECT * FROM dbo.tbPayrollServiceRecurringMembers WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@PayrollServiceRecurringFK_1 IS NULL OR [PayrollServiceRecurringFK] >= @PayrollServiceRecurringFK_1) AND (@PayrollServiceRecurringFK_2 IS NULL OR [PayrollServiceRecurringFK] <= @PayrollServiceRecurringFK_2) AND (@EmployeeFK_1 IS NULL OR [EmployeeFK] >= @EmployeeFK_1) AND (@EmployeeFK_2 IS NULL OR [EmployeeFK] <= @EmployeeFK_2) AND (@PayItemFK_1 IS NULL OR [PayItemFK] >= @PayItemFK_1) AND (@PayItemFK_2 IS NULL OR [PayItemFK] <= @PayItemFK_2) AND (@IsDeduction_1 IS NULL OR [IsDeduction] >= @IsDeduction_1) AND (@ItemAmount_1 IS NULL OR [ItemAmount] >= @ItemAmount_1) AND (@ItemAmount_2 IS NULL OR [ItemAmount] <= @ItemAmount_2) AND (@ItemRate_1 IS NULL OR [ItemRate] >= @ItemRate_1) AND (@ItemRate_2 IS NULL OR [ItemRate] <= @ItemRate_2) AND (@PayrollStartDate_1 IS NULL OR [PayrollStartDate] >= @PayrollStartDate_1) AND (@PayrollStartDate_2 IS NULL OR [PayrollStartDate] <= @PayrollStartDate_2) AND (@PayrollEndDate_1 IS NULL OR [PayrollEndDate] >= @PayrollEndDate_1) AND (@PayrollEndDate_2 IS NULL OR [PayrollEndDate] <= @PayrollEndDate_2) AND (@IsDaily_1 IS NULL OR [IsDaily] >= @IsDaily_1) AND (@IsWeekly_1 IS NULL OR [IsWeekly] >= @IsWeekly_1) AND (@IsMonthly_1 IS NULL OR [IsMonthly] >= @IsMonthly_1) AND (@IsQuarterly_1 IS NULL OR [IsQuarterly] >= @IsQuarterly_1) AND (@IsAnnual_1 IS NULL OR [IsAnnual] >= @IsAnnual_1) AND (@LastPaidDate_1 IS NULL OR [LastPaidDate] >= @LastPaidDate_1) AND (@LastPaidDate_2 IS NULL OR [LastPaidDate] <= @LastPaidDate_2) AND (@DeductionBeneficiaryFK_1 IS NULL OR [DeductionBeneficiaryFK] >= @DeductionBeneficiaryFK_1) AND (@DeductionBeneficiaryFK_2 IS NULL OR [DeductionBeneficiaryFK] <= @DeductionBeneficiaryFK_2) AND (@Notes_1 IS NULL OR [Notes] >= @Notes_1) AND (@DeductionBeneficiaryAccountFK_1 IS NULL OR [DeductionBeneficiaryAccountFK] >= @DeductionBeneficiaryAccountFK_1) AND (@DeductionBeneficiaryAccountFK_2 IS NULL OR [DeductionBeneficiaryAccountFK] <= @DeductionBeneficiaryAccountFK_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
+-- MembershipCorporateBillingPayments: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
+CREATE PROCEDURE [sys].[pMembershipCorporateBillingPayments] @Action nvarchar(4000) = NULL, @_UserEntryID int = NULL, @_SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @First_ID int = NULL, @Last_ID int = NULL, @Previous_ID int = NULL, @Next_ID int = NULL
+AS
+    IF COALESCE(@First_ID, @Last_ID, @Previous_ID, @Next_ID) IS NOT NULL
+        SELECT * FROM dbo.MemberNames WHERE EntryID = COALESCE(@First_ID, @Last_ID, @Previous_ID, @Next_ID)
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
+        SELECT * FROM dbo.MemberNames ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
 -- WsRmtBulkSendPaymentReqStatusOut: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
 CREATE PROCEDURE [sys].[sp_Tab_SelectByKeySys] @UserEntryID int = NULL, @UserSessionId nvarchar(100) = NULL, @FilterSys nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @EntryID int = NULL
 AS
@@ -62281,6 +62396,19 @@ AS
         DECLARE @Take int = CASE WHEN @pageSize > 0 THEN @pageSize ELSE 25 END
         DECLARE @Skip int = CASE WHEN @pageNo > 1 THEN (@pageNo - 1) * @Take ELSE 0 END
         SELECT * FROM dbo.tbFilingServiceAttachmentType WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@FilingServiceAttachmentTypeName_1 IS NULL OR [FilingServiceAttachmentTypeName] >= @FilingServiceAttachmentTypeName_1) AND (@IsRequired_1 IS NULL OR [IsRequired] >= @IsRequired_1) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
+-- GalriniaClient: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
+CREATE PROCEDURE [sys].[usp_GalriniaClient_ALL_JSON] @UserFK int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @FirstEntryID int = NULL
+AS
+    IF @FirstEntryID IS NOT NULL
+        SELECT * FROM dbo.tbGalriniaClient WHERE EntryID = @FirstEntryID
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
+        SELECT * FROM dbo.tbGalriniaClient ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
     END
 GO
 
@@ -62560,19 +62688,6 @@ AS
     DECLARE @Take int = 25
     DECLARE @Skip int = 0
     SELECT * FROM dbo.tbVehicleTestAttachmentType WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@VehicleTestAttachmentTypeName_1 IS NULL OR [VehicleTestAttachmentTypeName] >= @VehicleTestAttachmentTypeName_1) AND (@IsRequired_1 IS NULL OR [IsRequired] >= @IsRequired_1) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
-GO
-
--- Todo: by id
-CREATE PROCEDURE dbo.[Sys_Web_Chat_Todo] @p1 int = NULL, @EntryID int = NULL
-AS
-    IF @EntryID IS NOT NULL
-        SELECT * FROM dbo.Sys_Web_Chat_Todo WHERE EntryID = @EntryID
-    ELSE
-    BEGIN
-        DECLARE @Take int = 25
-        DECLARE @Skip int = 0
-        SELECT * FROM dbo.Sys_Web_Chat_Todo ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
-    END
 GO
 
 -- AddressBuilding: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
@@ -63753,6 +63868,14 @@ AS
     SELECT * FROM dbo.WsSynenexUploadPmtSchIn ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
+-- VehicleTest: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
+CREATE PROCEDURE dbo.[SysDataTablets] @service nvarchar(4000) = NULL, @Parameters nvarchar(4000) = NULL
+AS
+    DECLARE @Take int = 25
+    DECLARE @Skip int = 0
+    SELECT * FROM dbo.VehicleTest ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
 -- LeaveScheduleAttachment: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
 CREATE PROCEDURE dbo.[sysDataUI] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @LeaveScheduleFK_1 int = NULL, @LeaveScheduleFK_2 int = NULL, @Filename_1 nvarchar(4000) = NULL, @FileSize_1 int = NULL, @FileSize_2 int = NULL, @MimeType_1 nvarchar(4000) = NULL, @Notes_1 nvarchar(4000) = NULL, @AttachmentType_1 int = NULL, @AttachmentType_2 int = NULL
 AS
@@ -63859,6 +63982,19 @@ AS
     DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
     DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
     SELECT * FROM dbo.tbWeightRange ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
+-- CorporateFinancial: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
+CREATE PROCEDURE dbo.[SysSP_CorporateFinancial] @UserstrEntryID int = NULL, @SessionidINT nvarchar(100) = NULL, @SearchSTR nvarchar(4000) = NULL, @PageNoINT int = NULL, @PageSizeINT int = NULL, @id int = NULL
+AS
+    IF @id IS NOT NULL
+        SELECT * FROM dbo.CorporateFinancial WHERE EntryID = @id
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @PageSizeINT > 0 THEN @PageSizeINT ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @PageNoINT > 1 THEN (@PageNoINT - 1) * @Take ELSE 0 END
+        SELECT * FROM dbo.CorporateFinancial ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
 GO
 
 -- SchoolCourseCurricula: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
@@ -64127,14 +64263,6 @@ AS
     SELECT * FROM dbo.tbTaxFilingProcessingAction WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@ProcessingActionFK_1 IS NULL OR [ProcessingActionFK] >= @ProcessingActionFK_1) AND (@ProcessingActionFK_2 IS NULL OR [ProcessingActionFK] <= @ProcessingActionFK_2) AND (@ParentFK_1 IS NULL OR [ParentFK] >= @ParentFK_1) AND (@ParentFK_2 IS NULL OR [ParentFK] <= @ParentFK_2) AND (@ActionBy_1 IS NULL OR [ActionBy] >= @ActionBy_1) AND (@ActionBy_2 IS NULL OR [ActionBy] <= @ActionBy_2) AND (@ActionRequired_1 IS NULL OR [ActionRequired] >= @ActionRequired_1) AND (@ExpectedDuration_1 IS NULL OR [ExpectedDuration] >= @ExpectedDuration_1) AND (@ExpectedDuration_2 IS NULL OR [ExpectedDuration] <= @ExpectedDuration_2) AND (@DurationUnit_1 IS NULL OR [DurationUnit] >= @DurationUnit_1) AND (@DurationUnit_2 IS NULL OR [DurationUnit] <= @DurationUnit_2) AND (@SortOrder_1 IS NULL OR [SortOrder] >= @SortOrder_1) AND (@IsRequired_1 IS NULL OR [IsRequired] >= @IsRequired_1) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
--- TaxPayerCategory: Search
-CREATE PROCEDURE dbo.[TaxPayerCategory] @pEntryStaffID int = NULL, @pSessionID nvarchar(4000) = NULL, @pEntryID_1 nvarchar(4000) = NULL, @pEntryID_2 nvarchar(4000) = NULL, @pCustomerTaxAuthorityFK_1 nvarchar(4000) = NULL, @pCustomerTaxAuthorityFK_2 nvarchar(4000) = NULL, @pTaxCategoryFK_1 nvarchar(4000) = NULL, @pTaxCategoryFK_2 nvarchar(4000) = NULL
-AS
-    DECLARE @Take int = 25
-    DECLARE @Skip int = 0
-    SELECT * FROM TaxPayerCategory ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
-GO
-
 -- TaxPaymentExpected: Search
 CREATE PROCEDURE dbo.[TaxPaymentExpected_Get] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @CustomerTaxAuthorityFK_1 int = NULL, @CustomerTaxAuthorityFK_2 int = NULL, @TaxTypeFK_1 int = NULL, @TaxTypeFK_2 int = NULL, @StartDate_1 datetime = NULL, @StartDate_2 datetime = NULL, @EndDate_1 datetime = NULL, @EndDate_2 datetime = NULL, @AnnualAmountExpected_1 decimal(18,2) = NULL, @AnnualAmountExpected_2 decimal(18,2) = NULL, @Notes_1 nvarchar(4000) = NULL
 AS
@@ -64178,19 +64306,6 @@ AS
     DECLARE @Take int = 25
     DECLARE @Skip int = 0
     SELECT * FROM dbo.ApplicationSubmittedAttachment WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@ApplicationSubmittedFK_1 IS NULL OR [ApplicationSubmittedFK] >= @ApplicationSubmittedFK_1) AND (@ApplicationSubmittedFK_2 IS NULL OR [ApplicationSubmittedFK] <= @ApplicationSubmittedFK_2) AND (@Filename_1 IS NULL OR [Filename] >= @Filename_1) AND (@FileSize_1 IS NULL OR [FileSize] >= @FileSize_1) AND (@FileSize_2 IS NULL OR [FileSize] <= @FileSize_2) AND (@MimeType_1 IS NULL OR [MimeType] >= @MimeType_1) AND (@Notes_1 IS NULL OR [Notes] >= @Notes_1) AND (@AttachmentType_1 IS NULL OR [AttachmentType] >= @AttachmentType_1) AND (@AttachmentType_2 IS NULL OR [AttachmentType] <= @AttachmentType_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
-GO
-
--- ApplicationSubmittedAttachmentType: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
-CREATE PROCEDURE dbo.[tbApplicationSubmittedAttachmentType] @p1 nvarchar(4000) = NULL, @userEntryID int = NULL, @sessionID nvarchar(100) = NULL, @search nvarchar(4000) = NULL, @pageNo int = NULL, @pageSize int = NULL, @id int = NULL
-AS
-    IF @id IS NOT NULL
-        SELECT * FROM ApplicationSubmittedAttachmentType WHERE EntryID = @id
-    ELSE
-    BEGIN
-        DECLARE @Take int = CASE WHEN @pageSize > 0 THEN @pageSize ELSE 25 END
-        DECLARE @Skip int = CASE WHEN @pageNo > 1 THEN (@pageNo - 1) * @Take ELSE 0 END
-        SELECT * FROM ApplicationSubmittedAttachmentType ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
-    END
 GO
 
 -- BilledPropertyItem: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
@@ -64256,19 +64371,6 @@ AS
     SELECT * FROM dbo.tbCmsFile ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
--- ContractAwardMilestone: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
-CREATE PROCEDURE dbo.[tbContractAwardMilestone] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @SQLFilter nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @RowFirst int = NULL, @RowLast int = NULL, @RowPrevious int = NULL, @RowNext int = NULL
-AS
-    IF COALESCE(@RowFirst, @RowLast, @RowPrevious, @RowNext) IS NOT NULL
-        SELECT * FROM dbo.tbContractAwardMilestone WHERE EntryID = COALESCE(@RowFirst, @RowLast, @RowPrevious, @RowNext)
-    ELSE
-    BEGIN
-        DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
-        DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
-        SELECT * FROM dbo.tbContractAwardMilestone ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
-    END
-GO
-
 -- DashboardProcedures: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
 CREATE PROCEDURE dbo.[tbDashboardProceduresDataGetAll] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @RowFirst int = NULL, @RowLast int = NULL, @RowPrevious int = NULL, @RowNext int = NULL
 AS
@@ -64303,19 +64405,6 @@ AS
     END
 GO
 
--- EmployeeAttachmentType: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
-CREATE PROCEDURE dbo.[tbEmployeeAttachmentType] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @SearchString nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @RowFirst int = NULL, @RowLast int = NULL, @RowPrevious int = NULL, @RowNext int = NULL
-AS
-    IF COALESCE(@RowFirst, @RowLast, @RowPrevious, @RowNext) IS NOT NULL
-        SELECT * FROM tbEmployeeAttachmentType WHERE EntryID = COALESCE(@RowFirst, @RowLast, @RowPrevious, @RowNext)
-    ELSE
-    BEGIN
-        DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
-        DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
-        SELECT * FROM tbEmployeeAttachmentType ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
-    END
-GO
-
 -- ExpertiseLevel: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
 CREATE PROCEDURE dbo.[tbErp$SysData] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @RowFirst int = NULL, @RowLast int = NULL, @RowPrevious int = NULL, @RowNext int = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @ExpertiseLevelName_1 nvarchar(4000) = NULL
 AS
@@ -64330,28 +64419,15 @@ AS
 GO
 
 -- FeedbackItem: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
-CREATE PROCEDURE dbo.[tbFeedbackItem_Select] @mode nvarchar(4000) = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @First int = NULL, @Last int = NULL, @Previous int = NULL, @Next int = NULL
+CREATE PROCEDURE dbo.[tbFeedbackItem_Select] @mode int = NULL, @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @First int = NULL, @Last int = NULL, @Previous int = NULL, @Next int = NULL
 AS
     IF COALESCE(@First, @Last, @Previous, @Next) IS NOT NULL
         SELECT * FROM dbo.FeedbackItem WHERE EntryID = COALESCE(@First, @Last, @Previous, @Next)
     ELSE
     BEGIN
         DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
-        DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
+        DECLARE @Skip int = CASE WHEN @mode > 1 THEN (@mode - 1) * @Take ELSE 0 END
         SELECT * FROM dbo.FeedbackItem ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
-    END
-GO
-
--- InspectionTypeFees: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
-CREATE PROCEDURE dbo.[tbInspectionTypeFees] @p1 nvarchar(4000) = NULL, @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @RowFirst int = NULL, @RowLast int = NULL, @RowPrevious int = NULL, @RowNext int = NULL
-AS
-    IF COALESCE(@RowFirst, @RowLast, @RowPrevious, @RowNext) IS NOT NULL
-        SELECT * FROM dbo.InspectionTypeFees WHERE EntryID = COALESCE(@RowFirst, @RowLast, @RowPrevious, @RowNext)
-    ELSE
-    BEGIN
-        DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
-        DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
-        SELECT * FROM dbo.InspectionTypeFees ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
     END
 GO
 
@@ -64467,16 +64543,24 @@ AS
     END
 GO
 
--- TaxNotice: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
-CREATE PROCEDURE dbo.[tbTaxNotice] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @RowFirst int = NULL, @RowLast int = NULL, @RowPrevious int = NULL, @RowNext int = NULL
+-- ProjectReportCC: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
+CREATE PROCEDURE dbo.[tbProjectReportCC_Search] @p1 nvarchar(4000) = NULL, @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL
 AS
-    IF COALESCE(@RowFirst, @RowLast, @RowPrevious, @RowNext) IS NOT NULL
-        SELECT * FROM dbo.TaxNotice WHERE EntryID = COALESCE(@RowFirst, @RowLast, @RowPrevious, @RowNext)
+    DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
+    DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
+    SELECT * FROM dbo.ProjectReportCC ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+GO
+
+-- SchoolManager: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
+CREATE PROCEDURE dbo.[tbSchoolManager_PERI_Search] @UserFK int = NULL, @SessionID nvarchar(100) = NULL, @search nvarchar(4000) = NULL, @pageNo int = NULL, @pageSize int = NULL, @rowFirst int = NULL, @rowLast int = NULL, @rowPrevious int = NULL, @rowNext int = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @SchoolFK_1 int = NULL, @SchoolFK_2 int = NULL, @NoncorporateFK_1 int = NULL, @NoncorporateFK_2 int = NULL
+AS
+    IF COALESCE(@rowFirst, @rowLast, @rowPrevious, @rowNext) IS NOT NULL
+        SELECT * FROM dbo.tbSchoolManager WHERE EntryID = COALESCE(@rowFirst, @rowLast, @rowPrevious, @rowNext)
     ELSE
     BEGIN
-        DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
-        DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
-        SELECT * FROM dbo.TaxNotice ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+        DECLARE @Take int = CASE WHEN @pageSize > 0 THEN @pageSize ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @pageNo > 1 THEN (@pageNo - 1) * @Take ELSE 0 END
+        SELECT * FROM dbo.tbSchoolManager WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@SchoolFK_1 IS NULL OR [SchoolFK] >= @SchoolFK_1) AND (@SchoolFK_2 IS NULL OR [SchoolFK] <= @SchoolFK_2) AND (@NoncorporateFK_1 IS NULL OR [NoncorporateFK] >= @NoncorporateFK_1) AND (@NoncorporateFK_2 IS NULL OR [NoncorporateFK] <= @NoncorporateFK_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
     END
 GO
 
@@ -64553,32 +64637,16 @@ AS
     SELECT * FROM dbo.tbWeightRange WHERE (@StartWeightGm_1 IS NULL OR [StartWeightGm] >= @StartWeightGm_1) AND (@StartWeightGm_2 IS NULL OR [StartWeightGm] <= @StartWeightGm_2) AND (@EndWeightGm_1 IS NULL OR [EndWeightGm] >= @EndWeightGm_1) AND (@EndWeightGm_2 IS NULL OR [EndWeightGm] <= @EndWeightGm_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
--- WhtDeductionAttachment: Search
-CREATE PROCEDURE dbo.[tbWhtDeductionAttachment] @UserEntryID int = NULL, @p2 nvarchar(4000) = NULL
-AS
-    DECLARE @Take int = 25
-    DECLARE @Skip int = 0
-    SELECT * FROM dbo.WhtDeductionAttachment ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
-GO
-
--- WhtDeductionAttachmentType: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
-CREATE PROCEDURE dbo.[tbWhtDeductionAttachmentType] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL
-AS
-    DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
-    DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
-    SELECT * FROM dbo.WhtDeductionAttachmentType ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
-GO
-
 -- WsBraberexPmtRequestTrans: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
 CREATE PROCEDURE dbo.[tbWsBraberexPmtRequestTrans_X] @UID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @pageNo int = NULL, @pageSize int = NULL, @RowFirst_ID int = NULL, @RowLast_ID int = NULL, @RowPrevious_ID int = NULL, @RowNext_ID int = NULL
 AS
     IF COALESCE(@RowFirst_ID, @RowLast_ID, @RowPrevious_ID, @RowNext_ID) IS NOT NULL
-        SELECT * FROM dbo.WsBraberexPmtRequestCreateSP WHERE EntryID = COALESCE(@RowFirst_ID, @RowLast_ID, @RowPrevious_ID, @RowNext_ID)
+        SELECT * FROM dbo.WsBraberexPmtRequestTrans WHERE EntryID = COALESCE(@RowFirst_ID, @RowLast_ID, @RowPrevious_ID, @RowNext_ID)
     ELSE
     BEGIN
         DECLARE @Take int = CASE WHEN @pageSize > 0 THEN @pageSize ELSE 25 END
         DECLARE @Skip int = CASE WHEN @pageNo > 1 THEN (@pageNo - 1) * @Take ELSE 0 END
-        SELECT * FROM dbo.WsBraberexPmtRequestCreateSP ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+        SELECT * FROM dbo.WsBraberexPmtRequestTrans ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
     END
 GO
 
@@ -64700,14 +64768,6 @@ AS
     SELECT * FROM dbo.TreatmentProgram WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@PatientFK_1 IS NULL OR [PatientFK] >= @PatientFK_1) AND (@PatientFK_2 IS NULL OR [PatientFK] <= @PatientFK_2) AND (@IsAdmitted_1 IS NULL OR [IsAdmitted] >= @IsAdmitted_1) AND (@TreatmentStarted_1 IS NULL OR [TreatmentStarted] >= @TreatmentStarted_1) AND (@TreatmentStarted_2 IS NULL OR [TreatmentStarted] <= @TreatmentStarted_2) AND (@TreatmentStopped_1 IS NULL OR [TreatmentStopped] >= @TreatmentStopped_1) AND (@TreatmentStopped_2 IS NULL OR [TreatmentStopped] <= @TreatmentStopped_2) AND (@TreatmentStopReasonFK_1 IS NULL OR [TreatmentStopReasonFK] >= @TreatmentStopReasonFK_1) AND (@TreatmentStopReasonFK_2 IS NULL OR [TreatmentStopReasonFK] <= @TreatmentStopReasonFK_2) AND (@HealthInsuranceFK_1 IS NULL OR [HealthInsuranceFK] >= @HealthInsuranceFK_1) AND (@HealthInsuranceFK_2 IS NULL OR [HealthInsuranceFK] <= @HealthInsuranceFK_2) AND (@RetainershipFK_1 IS NULL OR [RetainershipFK] >= @RetainershipFK_1) AND (@RetainershipFK_2 IS NULL OR [RetainershipFK] <= @RetainershipFK_2) AND (@NextOfKin01_1 IS NULL OR [NextOfKin01] >= @NextOfKin01_1) AND (@NextOfKin01_2 IS NULL OR [NextOfKin01] <= @NextOfKin01_2) AND (@NextOfKin02_1 IS NULL OR [NextOfKin02] >= @NextOfKin02_1) AND (@NextOfKin02_2 IS NULL OR [NextOfKin02] <= @NextOfKin02_2) AND (@NextOfKin03_1 IS NULL OR [NextOfKin03] >= @NextOfKin03_1) AND (@NextOfKin03_2 IS NULL OR [NextOfKin03] <= @NextOfKin03_2) AND (@Notes_1 IS NULL OR [Notes] >= @Notes_1) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
--- TruckRouting: Search
-CREATE PROCEDURE dbo.[TruckRouting] @userEntryID int = NULL, @sessionID nvarchar(100) = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @WasteTruckFK_1 int = NULL, @WasteTruckFK_2 int = NULL, @AddressStreetFK_1 int = NULL, @AddressStreetFK_2 int = NULL, @ArrivalDateTime_1 datetime = NULL, @ArrivalDateTime_2 datetime = NULL, @DepartureDateTime_1 datetime = NULL, @DepartureDateTime_2 datetime = NULL, @DriverFK_1 int = NULL, @DriverFK_2 int = NULL
-AS
-    DECLARE @Take int = 25
-    DECLARE @Skip int = 0
-    SELECT * FROM dbo.[TruckRouting] WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@WasteTruckFK_1 IS NULL OR [WasteTruckFK] >= @WasteTruckFK_1) AND (@WasteTruckFK_2 IS NULL OR [WasteTruckFK] <= @WasteTruckFK_2) AND (@AddressStreetFK_1 IS NULL OR [AddressStreetFK] >= @AddressStreetFK_1) AND (@AddressStreetFK_2 IS NULL OR [AddressStreetFK] <= @AddressStreetFK_2) AND (@ArrivalDateTime_1 IS NULL OR [ArrivalDateTime] >= @ArrivalDateTime_1) AND (@ArrivalDateTime_2 IS NULL OR [ArrivalDateTime] <= @ArrivalDateTime_2) AND (@DepartureDateTime_1 IS NULL OR [DepartureDateTime] >= @DepartureDateTime_1) AND (@DepartureDateTime_2 IS NULL OR [DepartureDateTime] <= @DepartureDateTime_2) AND (@DriverFK_1 IS NULL OR [DriverFK] >= @DriverFK_1) AND (@DriverFK_2 IS NULL OR [DriverFK] <= @DriverFK_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
-GO
-
 -- PensionerVerificationAttachment: Search
 CREATE PROCEDURE dbo.[tsPensionerVerificationAttachment_Select] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @PensionerVerificationFK_1 int = NULL, @PensionerVerificationFK_2 int = NULL, @Filename_1 nvarchar(4000) = NULL, @FileSize_1 int = NULL, @FileSize_2 int = NULL, @MimeType_1 nvarchar(4000) = NULL, @Notes_1 nvarchar(4000) = NULL, @AttachmentType_1 int = NULL, @AttachmentType_2 int = NULL
 AS
@@ -64776,19 +64836,6 @@ AS
         DECLARE @Take int = CASE WHEN @SqlPageSize > 0 THEN @SqlPageSize ELSE 25 END
         DECLARE @Skip int = CASE WHEN @SqlPageNo > 1 THEN (@SqlPageNo - 1) * @Take ELSE 0 END
         SELECT * FROM dbo.HealthInsurancePlan ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
-    END
-GO
-
--- TypeOfConfidentialReport: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
-CREATE PROCEDURE dbo.[TypeOfConfidentialReport] @userEntryID int = NULL, @sessionID nvarchar(100) = NULL, @searchQuery nvarchar(4000) = NULL, @action nvarchar(4000) = NULL, @pageNo int = NULL, @pageSize int = NULL, @id int = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @TypeOfConfidentialReportName_1 nvarchar(4000) = NULL
-AS
-    IF @id IS NOT NULL
-        SELECT * FROM dbo.tbTypeOfConfidentialReport WHERE EntryID = @id
-    ELSE
-    BEGIN
-        DECLARE @Take int = CASE WHEN @pageSize > 0 THEN @pageSize ELSE 25 END
-        DECLARE @Skip int = CASE WHEN @pageNo > 1 THEN (@pageNo - 1) * @Take ELSE 0 END
-        SELECT * FROM dbo.tbTypeOfConfidentialReport WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@TypeOfConfidentialReportName_1 IS NULL OR [TypeOfConfidentialReportName] >= @TypeOfConfidentialReportName_1) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
     END
 GO
 
@@ -65331,6 +65378,19 @@ AS
         DECLARE @Take int = CASE WHEN @pPageSize > 0 THEN @pPageSize ELSE 25 END
         DECLARE @Skip int = CASE WHEN @pPageNo > 1 THEN (@pPageNo - 1) * @Take ELSE 0 END
         SELECT * FROM dbo.tbVerificationPinAttempt WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@CustomerFK_1 IS NULL OR [CustomerFK] >= @CustomerFK_1) AND (@CustomerFK_2 IS NULL OR [CustomerFK] <= @CustomerFK_2) AND (@PinCount_1 IS NULL OR [PinCount] >= @PinCount_1) AND (@PinCount_2 IS NULL OR [PinCount] <= @PinCount_2) AND (@ipAddress_1 IS NULL OR [ipAddress] >= @ipAddress_1) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
+-- VesselCrew: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
+CREATE PROCEDURE dbo.[usp_VesselCrew] @EntryNo int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @SelectOption nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @Id int = NULL
+AS
+    IF @Id IS NOT NULL
+        SELECT * FROM dbo.tbVesselCrew WHERE EntryID = @Id
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
+        SELECT * FROM dbo.tbVesselCrew ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
     END
 GO
 
@@ -65893,19 +65953,6 @@ AS
     SELECT * FROM vsl.VesselOperation ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
--- VesselOwnershipAppnProcessingException: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
-CREATE PROCEDURE dbo.[VesselOwnershipAppnProcessingException] @UserEntryID int = NULL, @UserSessionID nvarchar(100) = NULL, @SearchWhere nvarchar(4000) = NULL, @PageNumber int = NULL, @RowsPerPage int = NULL, @EntryID int = NULL
-AS
-    IF @EntryID IS NOT NULL
-        SELECT * FROM dbo.VesselOwnershipApplicationProcessingException WHERE EntryID = @EntryID
-    ELSE
-    BEGIN
-        DECLARE @Take int = CASE WHEN @RowsPerPage > 0 THEN @RowsPerPage ELSE 25 END
-        DECLARE @Skip int = CASE WHEN @PageNumber > 1 THEN (@PageNumber - 1) * @Take ELSE 0 END
-        SELECT * FROM dbo.VesselOwnershipApplicationProcessingException ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
-    END
-GO
-
 -- VesselOwnershipAttachment: by id
 CREATE PROCEDURE dbo.[VesselOwnershipAttachment_S] @p1 int = NULL
 AS
@@ -65948,27 +65995,6 @@ AS
     END
 GO
 
--- Chat: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
-CREATE PROCEDURE dbo.[vwChat] @UserFK int = NULL, @SessionFK nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @pageNo int = NULL, @pageSize int = NULL, @EntryID int = NULL, @LastEntryID int = NULL, @PreviousEntryID int = NULL, @NextEntryID int = NULL
-AS
-    IF COALESCE(@EntryID, @LastEntryID, @PreviousEntryID, @NextEntryID) IS NOT NULL
-        SELECT * FROM dbo.Chat WHERE EntryID = COALESCE(@EntryID, @LastEntryID, @PreviousEntryID, @NextEntryID)
-    ELSE
-    BEGIN
-        DECLARE @Take int = CASE WHEN @pageSize > 0 THEN @pageSize ELSE 25 END
-        DECLARE @Skip int = CASE WHEN @pageNo > 1 THEN (@pageNo - 1) * @Take ELSE 0 END
-        SELECT * FROM dbo.Chat ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
-    END
-GO
-
--- EmployeeGroupMembers: Search
-CREATE PROCEDURE dbo.[vwEmployeeGroupMembers] @UserFK int = NULL, @SessionFK nvarchar(100) = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @EmployeeFK_1 int = NULL, @EmployeeFK_2 int = NULL, @EmployeeGroupFK_1 int = NULL, @EmployeeGroupFK_2 int = NULL
-AS
-    DECLARE @Take int = 25
-    DECLARE @Skip int = 0
-    SELECT * FROM dbo.employee_groups_members WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@EmployeeFK_1 IS NULL OR [EmployeeFK] >= @EmployeeFK_1) AND (@EmployeeFK_2 IS NULL OR [EmployeeFK] <= @EmployeeFK_2) AND (@EmployeeGroupFK_1 IS NULL OR [EmployeeGroupFK] >= @EmployeeGroupFK_1) AND (@EmployeeGroupFK_2 IS NULL OR [EmployeeGroupFK] <= @EmployeeGroupFK_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
-GO
-
 -- NoncorporateLink: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
 CREATE PROCEDURE dbo.[vwNoncorporateLinkPOST] @p1 nvarchar(4000) = NULL, @EntryID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @SortStr nvarchar(4000) = NULL, @OffSet int = NULL, @LastID int = NULL
 AS
@@ -65980,14 +66006,6 @@ AS
         DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
         SELECT * FROM dbo.tbNoncorporateLink ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
     END
-GO
-
--- ProbateLiabilitiesDistribution: Search
-CREATE PROCEDURE dbo.[vwProbateLiabilitiesDistribution] @SessionUserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @PatholigcalAgreementStageFK_1 nvarchar(4000) = NULL, @PatholigcalAgreementStageFK_2 nvarchar(4000) = NULL, @PatholigcalAgreementStageNumber_1 nvarchar(4000) = NULL, @PatholigcalAgreementStageNumber_2 nvarchar(4000) = NULL, @PatholigcalAgreementStageSensitive_1 nvarchar(4000) = NULL, @PatholigcalAgreementStageSensitive_2 nvarchar(4000) = NULL
-AS
-    DECLARE @Take int = 25
-    DECLARE @Skip int = 0
-    SELECT * FROM dbo.ProbateLiabilitiesDistribution WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
 -- VehicleOwnershipChangeFeePayments: Search
@@ -66482,14 +66500,6 @@ AS
     SELECT * FROM dbo.WsAccessAccountStmtTrans WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@WsAccessAccountStmtFK_1 IS NULL OR [WsAccessAccountStmtFK] >= @WsAccessAccountStmtFK_1) AND (@WsAccessAccountStmtFK_2 IS NULL OR [WsAccessAccountStmtFK] <= @WsAccessAccountStmtFK_2) AND (@TrnRefNo_1 IS NULL OR [TrnRefNo] >= @TrnRefNo_1) AND (@TranAmount_1 IS NULL OR [TranAmount] >= @TranAmount_1) AND (@TranAmount_2 IS NULL OR [TranAmount] <= @TranAmount_2) AND (@DrCrInd_1 IS NULL OR [DrCrInd] >= @DrCrInd_1) AND (@TranNarration_1 IS NULL OR [TranNarration] >= @TranNarration_1) AND (@PostedDate_1 IS NULL OR [PostedDate] >= @PostedDate_1) AND (@PostedDate_2 IS NULL OR [PostedDate] <= @PostedDate_2) AND (@ValueDate_1 IS NULL OR [ValueDate] >= @ValueDate_1) AND (@ValueDate_2 IS NULL OR [ValueDate] <= @ValueDate_2) AND (@DrAvailableBalance_1 IS NULL OR [DrAvailableBalance] >= @DrAvailableBalance_1) AND (@DrAvailableBalance_2 IS NULL OR [DrAvailableBalance] <= @DrAvailableBalance_2) AND (@TransPartyBankSortcode_1 IS NULL OR [TransPartyBankSortcode] >= @TransPartyBankSortcode_1) AND (@TransPartyBankAccountNumber_1 IS NULL OR [TransPartyBankAccountNumber] >= @TransPartyBankAccountNumber_1) AND (@TransPartyEmailCsv_1 IS NULL OR [TransPartyEmailCsv] >= @TransPartyEmailCsv_1) AND (@TransPartyPhoneCsv_1 IS NULL OR [TransPartyPhoneCsv] >= @TransPartyPhoneCsv_1) AND (@BankUniqueID_1 IS NULL OR [BankUniqueID] >= @BankUniqueID_1) AND (@TransPartyBankAccountFK_1 IS NULL OR [TransPartyBankAccountFK] >= @TransPartyBankAccountFK_1) AND (@TransPartyBankAccountFK_2 IS NULL OR [TransPartyBankAccountFK] <= @TransPartyBankAccountFK_2) AND (@DrAcctOpeningBalance_1 IS NULL OR [DrAcctOpeningBalance] >= @DrAcctOpeningBalance_1) AND (@DrAcctOpeningBalance_2 IS NULL OR [DrAcctOpeningBalance] <= @DrAcctOpeningBalance_2) AND (@CrAcctOpeningBalance_1 IS NULL OR [CrAcctOpeningBalance] >= @CrAcctOpeningBalance_1) AND (@CrAcctOpeningBalance_2 IS NULL OR [CrAcctOpeningBalance] <= @CrAcctOpeningBalance_2) AND (@CrAvailableBalance_1 IS NULL OR [CrAvailableBalance] >= @CrAvailableBalance_1) AND (@CrAvailableBalance_2 IS NULL OR [CrAvailableBalance] <= @CrAvailableBalance_2) AND (@DrClosingBalance_1 IS NULL OR [DrClosingBalance] >= @DrClosingBalance_1) AND (@DrClosingBalance_2 IS NULL OR [DrClosingBalance] <= @DrClosingBalance_2) AND (@CrClosingBalance_1 IS NULL OR [CrClosingBalance] >= @CrClosingBalance_1) AND (@CrClosingBalance_2 IS NULL OR [CrClosingBalance] <= @CrClosingBalance_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
--- WsBraberexPmtRequestTrans: Search
-CREATE PROCEDURE dbo.[WsBraberexPmtRequestTrans] @Action nvarchar(4000) = NULL, @SessionUserId int = NULL, @SessionID nvarchar(100) = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @WsBraberexPmtRequestFK_1 int = NULL, @WsBraberexPmtRequestFK_2 int = NULL, @uniqueId_1 int = NULL, @uniqueId_2 int = NULL, @BankCode_1 nvarchar(4000) = NULL, @AccountID_1 nvarchar(4000) = NULL, @BeneficiaryName_1 nvarchar(4000) = NULL, @Narration_1 nvarchar(4000) = NULL, @Amount_1 decimal(18,2) = NULL, @Amount_2 decimal(18,2) = NULL, @BeneficiaryFK_1 int = NULL, @BeneficiaryFK_2 int = NULL, @status_1 nvarchar(4000) = NULL, @message_1 nvarchar(4000) = NULL, @IcePaymentFK_1 int = NULL, @IcePaymentFK_2 int = NULL, @EmployeeNetPayFK_1 int = NULL, @EmployeeNetPayFK_2 int = NULL, @BraberexPostedDate_1 datetime = NULL, @BraberexPostedDate_2 datetime = NULL
-AS
-    DECLARE @Take int = 25
-    DECLARE @Skip int = 0
-    SELECT * FROM dbo.WsBraberexPmtRequestCreateSP WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@WsBraberexPmtRequestFK_1 IS NULL OR [WsBraberexPmtRequestFK] >= @WsBraberexPmtRequestFK_1) AND (@WsBraberexPmtRequestFK_2 IS NULL OR [WsBraberexPmtRequestFK] <= @WsBraberexPmtRequestFK_2) AND (@uniqueId_1 IS NULL OR [uniqueId] >= @uniqueId_1) AND (@uniqueId_2 IS NULL OR [uniqueId] <= @uniqueId_2) AND (@BankCode_1 IS NULL OR [BankCode] >= @BankCode_1) AND (@AccountID_1 IS NULL OR [AccountID] >= @AccountID_1) AND (@BeneficiaryName_1 IS NULL OR [BeneficiaryName] >= @BeneficiaryName_1) AND (@Narration_1 IS NULL OR [Narration] >= @Narration_1) AND (@Amount_1 IS NULL OR [Amount] >= @Amount_1) AND (@Amount_2 IS NULL OR [Amount] <= @Amount_2) AND (@BeneficiaryFK_1 IS NULL OR [BeneficiaryFK] >= @BeneficiaryFK_1) AND (@BeneficiaryFK_2 IS NULL OR [BeneficiaryFK] <= @BeneficiaryFK_2) AND (@status_1 IS NULL OR [status] >= @status_1) AND (@message_1 IS NULL OR [message] >= @message_1) AND (@IcePaymentFK_1 IS NULL OR [IcePaymentFK] >= @IcePaymentFK_1) AND (@IcePaymentFK_2 IS NULL OR [IcePaymentFK] <= @IcePaymentFK_2) AND (@EmployeeNetPayFK_1 IS NULL OR [EmployeeNetPayFK] >= @EmployeeNetPayFK_1) AND (@EmployeeNetPayFK_2 IS NULL OR [EmployeeNetPayFK] <= @EmployeeNetPayFK_2) AND (@BraberexPostedDate_1 IS NULL OR [BraberexPostedDate] >= @BraberexPostedDate_1) AND (@BraberexPostedDate_2 IS NULL OR [BraberexPostedDate] <= @BraberexPostedDate_2) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
-GO
-
 -- WsEcoApi: Search
 CREATE PROCEDURE dbo.[WsEcoApi_Search] @MyEntryID int = NULL, @SessionID nvarchar(100) = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @FunctionName_1 nvarchar(4000) = NULL, @HttpEndPoint_1 nvarchar(4000) = NULL, @HttpMethod_1 nvarchar(4000) = NULL, @XmlRoot_1 nvarchar(4000) = NULL, @XmlRootHdr_1 nvarchar(4000) = NULL, @XmlRootIn_1 nvarchar(4000) = NULL, @XmlRootOut_1 nvarchar(4000) = NULL, @Notes_1 nvarchar(4000) = NULL, @HttpResponseEndPoint_1 nvarchar(4000) = NULL
 AS
@@ -66844,19 +66854,6 @@ AS
     END
 GO
 
--- XSysClientCategory: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
-CREATE PROCEDURE dbo.[XSysClientCategory] @XTenantFK int = NULL, @XUserFK nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @First int = NULL, @Last int = NULL, @Previous int = NULL, @Next int = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @ParentFK_1 int = NULL, @ParentFK_2 int = NULL, @CategoryName_1 nvarchar(4000) = NULL
-AS
-    IF COALESCE(@First, @Last, @Previous, @Next) IS NOT NULL
-        SELECT * FROM XSysClientCategory WHERE EntryID = COALESCE(@First, @Last, @Previous, @Next)
-    ELSE
-    BEGIN
-        DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
-        DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
-        SELECT * FROM XSysClientCategory WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@ParentFK_1 IS NULL OR [ParentFK] >= @ParentFK_1) AND (@ParentFK_2 IS NULL OR [ParentFK] <= @ParentFK_2) AND (@CategoryName_1 IS NULL OR [CategoryName] >= @CategoryName_1) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
-    END
-GO
-
 -- XSysGateway: Search
 CREATE PROCEDURE dbo.[xSysGateway_Search] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @EntryID_1_Start nvarchar(4000) = NULL, @EntryID_1_End nvarchar(4000) = NULL, @GatewayName_1 nvarchar(4000) = NULL, @ProductID_1 nvarchar(4000) = NULL, @FullName_1 nvarchar(4000) = NULL, @HashKey_1 nvarchar(4000) = NULL, @MacKey_1 nvarchar(4000) = NULL, @SimSerialNumber_1 nvarchar(4000) = NULL, @HeaderValues_1 nvarchar(4000) = NULL, @DemoPostUrl_1 nvarchar(4000) = NULL, @DemoGetUrl_1 nvarchar(4000) = NULL, @LivePostUrl_1 nvarchar(4000) = NULL, @LiveGetUrl_1 nvarchar(4000) = NULL, @AltPostUrl_1 nvarchar(4000) = NULL, @AltGetUrl_1 nvarchar(4000) = NULL, @CurrencyList_1 nvarchar(4000) = NULL, @Key1_1 nvarchar(4000) = NULL, @Value1_1 nvarchar(4000) = NULL, @Key2_1 nvarchar(4000) = NULL, @Value2_1 nvarchar(4000) = NULL, @Key3_1 nvarchar(4000) = NULL, @Value3_1 nvarchar(4000) = NULL, @Key4_1 nvarchar(4000) = NULL, @Value4_1 nvarchar(4000) = NULL
 AS
@@ -67015,11 +67012,24 @@ AS
 GO
 
 -- WsJalraviaAccountStmtTrans: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
-CREATE PROCEDURE dbo.[zs_WsJalraviaAccountStmtTrans] @UserID int = NULL, @SessionID nvarchar(100) = NULL, @WhereSql1 nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize nvarchar(4000) = NULL, @RowIndex_DirectionNextPrev_1 nvarchar(4000) = NULL
+CREATE PROCEDURE dbo.[zs_WsJalraviaAccountStmtTrans] @UserID int = NULL, @SessionID nvarchar(100) = NULL, @WhereSql1 nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @RowIndex_DirectionNextPrev_1 int = NULL
 AS
-    DECLARE @Take int = 25
+    IF @RowIndex_DirectionNextPrev_1 IS NOT NULL
+        SELECT * FROM Web.WsJalraviaAccountStmtTrans WHERE EntryID = @RowIndex_DirectionNextPrev_1
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
+        SELECT * FROM Web.WsJalraviaAccountStmtTrans ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
+-- ErrorLogging: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
+CREATE PROCEDURE dbo.[zSP_ALL] @p1 nvarchar(4000) = NULL, @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL
+AS
+    DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
     DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
-    SELECT * FROM Web.WsJalraviaAccountStmtTrans ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    SELECT * FROM dbo.tbErrorLogging ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
 -- WhtDeduction: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
@@ -67049,7 +67059,7 @@ AS
 GO
 
 -- BillingServiceAttachmentType: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
-CREATE PROCEDURE dbo.[zSys_BillingServiceAttachmentType_sp] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @Skip int = NULL, @Take int = NULL, @BeforeEntryID int = NULL, @AfterEntryID int = NULL, @SingleSkip int = NULL, @SingleTake int = NULL, @EntryID_1 int = NULL, @EntryID_2 int = NULL, @BillingServiceAttachmentTypeName_1 nvarchar(4000) = NULL, @IsRequired_1 bit = NULL
+CREATE PROCEDURE dbo.[zSys_BillingServiceAttachmentType_sp] @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @Skip int = NULL, @Take int = NULL, @BeforeEntryID int = NULL, @AfterEntryID int = NULL, @SingleSkip int = NULL, @SingleTake int = NULL, @EntryID_1 nvarchar(4000) = NULL, @EntryID_2 nvarchar(4000) = NULL, @BillingServiceAttachmentTypeName_1 nvarchar(4000) = NULL, @IsRequired_1 nvarchar(4000) = NULL
 AS
     IF COALESCE(@BeforeEntryID, @AfterEntryID, @SingleSkip, @SingleTake) IS NOT NULL
         SELECT * FROM dbo.BillingServiceAttachmentType WHERE EntryID = COALESCE(@BeforeEntryID, @AfterEntryID, @SingleSkip, @SingleTake)
@@ -67057,7 +67067,7 @@ AS
     BEGIN
         DECLARE @Take int = CASE WHEN @Take > 0 THEN @Take ELSE 25 END
         DECLARE @Skip int = CASE WHEN @Skip > 1 THEN (@Skip - 1) * @Take ELSE 0 END
-        SELECT * FROM dbo.BillingServiceAttachmentType WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@BillingServiceAttachmentTypeName_1 IS NULL OR [BillingServiceAttachmentTypeName] >= @BillingServiceAttachmentTypeName_1) AND (@IsRequired_1 IS NULL OR [IsRequired] >= @IsRequired_1) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+        SELECT * FROM dbo.BillingServiceAttachmentType ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
     END
 GO
 -- END read procedures (tools/procgen)
