@@ -46684,6 +46684,7 @@ GO
 -- shared: CaseRegistrar_ALL
 -- shared: CE_WebApp
 -- shared: crud_ERP
+-- shared: dbSp.Search
 -- shared: EF6SysDataPelbeTia
 -- shared: erp.Data
 -- shared: ERP_spSysDataSP
@@ -46984,19 +46985,6 @@ AS
         DECLARE @Take int = 25
         DECLARE @Skip int = 0
         SELECT * FROM dbo._Add_SupportKbAttachmentType ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
-    END
-GO
-
--- AddressState: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
-CREATE PROCEDURE dbo.[_GetsystemData] @p1 nvarchar(4000) = NULL, @p2 nvarchar(4000) = NULL, @p3 nvarchar(4000) = NULL, @p4 nvarchar(4000) = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @RowFirst int = NULL, @RowLast int = NULL, @RowPrevious int = NULL, @RowNext int = NULL
-AS
-    IF COALESCE(@RowFirst, @RowLast, @RowPrevious, @RowNext) IS NOT NULL
-        SELECT * FROM dbo.tbAddressState WHERE EntryID = COALESCE(@RowFirst, @RowLast, @RowPrevious, @RowNext)
-    ELSE
-    BEGIN
-        DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
-        DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
-        SELECT * FROM dbo.tbAddressState ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
     END
 GO
 
@@ -59545,16 +59533,11 @@ AS
 GO
 
 -- MembershipCorporate: by id
-CREATE PROCEDURE dbo.[spMembershipCorporateList] @Pk int = NULL
+CREATE PROCEDURE dbo.[spMembershipCorporateList] @Pk nvarchar(4000) = NULL
 AS
-    IF @Pk IS NOT NULL
-        SELECT * FROM dbo.tbMembershipCorporate WHERE EntryID = @Pk
-    ELSE
-    BEGIN
-        DECLARE @Take int = 25
-        DECLARE @Skip int = 0
-        SELECT * FROM dbo.tbMembershipCorporate ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
-    END
+    DECLARE @Take int = 25
+    DECLARE @Skip int = 0
+    SELECT * FROM dbo.tbMembershipCorporate ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
 GO
 
 -- MissingVehicleReportAttachmentType: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
@@ -64936,6 +64919,22 @@ AS
     END
 GO
 
+CREATE SCHEMA [ups]
+GO
+
+-- AddressState: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
+CREATE PROCEDURE [ups].[usp_System_tbAddressState_Search] @UserID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @RowFirst int = NULL, @RowLast int = NULL, @RowPrevious int = NULL, @RowNext int = NULL
+AS
+    IF COALESCE(@RowFirst, @RowLast, @RowPrevious, @RowNext) IS NOT NULL
+        SELECT * FROM dbo.tbAddressState WHERE EntryID = COALESCE(@RowFirst, @RowLast, @RowPrevious, @RowNext)
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
+        SELECT * FROM dbo.tbAddressState ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
 -- RacialGroup: ALL; RowFirst; RowLast; RowNext; RowPrevious; Search; page
 CREATE PROCEDURE dbo.[usd_RacialGroup] @p1 int = NULL, @UserEntryID int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL
 AS
@@ -65378,6 +65377,19 @@ AS
         DECLARE @Take int = CASE WHEN @pPageSize > 0 THEN @pPageSize ELSE 25 END
         DECLARE @Skip int = CASE WHEN @pPageNo > 1 THEN (@pPageNo - 1) * @Take ELSE 0 END
         SELECT * FROM dbo.tbVerificationPinAttempt WHERE (@EntryID_1 IS NULL OR [EntryID] >= @EntryID_1) AND (@EntryID_2 IS NULL OR [EntryID] <= @EntryID_2) AND (@CustomerFK_1 IS NULL OR [CustomerFK] >= @CustomerFK_1) AND (@CustomerFK_2 IS NULL OR [CustomerFK] <= @CustomerFK_2) AND (@PinCount_1 IS NULL OR [PinCount] >= @PinCount_1) AND (@PinCount_2 IS NULL OR [PinCount] <= @PinCount_2) AND (@ipAddress_1 IS NULL OR [ipAddress] >= @ipAddress_1) ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
+    END
+GO
+
+-- VesselClassification: ALL; RowFirst; RowLast; RowNext; RowPrevious; page
+CREATE PROCEDURE dbo.[usp_VesselClassification] @EntryNo int = NULL, @SessionID nvarchar(100) = NULL, @Search nvarchar(4000) = NULL, @SelectOption nvarchar(4000) = NULL, @PageNo int = NULL, @PageSize int = NULL, @Id int = NULL
+AS
+    IF @Id IS NOT NULL
+        SELECT * FROM dbo.tbVesselClassification WHERE EntryID = @Id
+    ELSE
+    BEGIN
+        DECLARE @Take int = CASE WHEN @PageSize > 0 THEN @PageSize ELSE 25 END
+        DECLARE @Skip int = CASE WHEN @PageNo > 1 THEN (@PageNo - 1) * @Take ELSE 0 END
+        SELECT * FROM dbo.tbVesselClassification ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY
     END
 GO
 
