@@ -224,7 +224,7 @@ namespace ErpWeb.Services.Models
             EntityCode += $", IsDeleted = {tempStr}";
 
             SqlDataReader spDataReader = await Utils.I(
-                $"WsBraberexPmtRequestCreateSP",
+                $"WsBraberexPmtRequestTrans",
                 SPParams.Substring(2),
                 SPValues.Substring(2),
                 EntityCode.Substring(2),

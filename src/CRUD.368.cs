@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
   {
     public static async Task<List<DetainedSuspect>> DetainedSuspect(int id)
     {
-      var result = await ErpWeb.Services.MyCode.Utils.V(" DetainedSuspect.EntryID = " + id.ToString(CultureInfo.InvariantCulture));
+      var result = await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM dbo.tblDetainedSuspect DetainedSuspect WHERE DetainedSuspect.EntryID = " + id.ToString(CultureInfo.InvariantCulture));
       return DTO.DetainedSuspect(result);
     }
 
