@@ -42,7 +42,7 @@ namespace ErpWeb.Services.Models
             stmt1 = stmt1 + ",UpdatedOn";
             stmt2 = stmt2 + "," + columnValue;
             _paramsString = _paramsString + ",UpdatedOn=" + columnValue;
-            columnValue = "N";
+            columnValue = "0";
             stmt1 = stmt1 + ",IsDeleted";
             stmt2 = stmt2 + "," + columnValue;
             _paramsString = _paramsString + ",IsDeleted=" + columnValue;
