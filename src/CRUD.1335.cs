@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ProbateExpensesDistribution>> ProbateExpensesDistribution(int ID)
         {
-            return DTO.ProbateExpensesDistribution(await Utils.V(nameof(ProbateExpensesDistribution) + ID.ToString(CultureInfo.InvariantCulture)));
+            return DTO.ProbateExpensesDistribution(await Utils.V(nameof(ProbateExpensesDistribution) + " " + ID.ToString(CultureInfo.InvariantCulture)));
         }
 
         public static async Task<List<ProbateExpensesDistribution>> GetProbateExpensesDistribution()

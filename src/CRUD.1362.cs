@@ -184,7 +184,7 @@ namespace ErpWeb.Services.Models
                                                      (int PageNumber)
         {
             return DTO.NoncorporateDuplicateAllowed(
-                await Utils.V("sp_QUERY_Noncorporate" + "_RECORD_PN" + PageNumber.ToString(CultureInfo.InvariantCulture)));
+                await Utils.V("sp_QUERY_Noncorporate" + "_RECORD_PN " + PageNumber.ToString(CultureInfo.InvariantCulture)));
         }
 
         public static async Task<List<NoncorporateDuplicateAllowed>> NoncorporateDuplicateAllowed

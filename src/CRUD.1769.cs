@@ -56,7 +56,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<HealthInsurancePayments>> HealthInsurancePayments(Int32 EntryID)
         {
             SqlDataReader Temp;
-            Temp = await ErpWeb.Services.MyCode.Utils.V("EXEC HealthInsurancePayments_" + EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            Temp = await ErpWeb.Services.MyCode.Utils.V("EXEC HealthInsurancePayments_ " + EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.HealthInsurancePayments(Temp);
         }
         public static async Task<List<HealthInsurancePayments>> HealthInsurancePayments(string oFilter, string oOrderBy)

@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
         {
             System.Data.SqlClient.SqlDataReader Rdr;
 
-            Rdr = await Utils.V("spGetBillingServiceTax" + EntryID.ToString(CultureInfo.InvariantCulture));
+            Rdr = await Utils.V("spGetBillingServiceTax " + EntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.BillingServiceTax(Rdr);
         }
 
@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception("Invalid Option");
             }
-            var rdr = await Utils.V("spGetBillingServiceTax" + EntryID + ", " + Option);
+            var rdr = await Utils.V("spGetBillingServiceTax " + EntryID + ", " + Option);
             return DTO.BillingServiceTax(rdr);
         }
 

@@ -155,7 +155,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<ShipmentItemsAttachment>> ShipmentItemsAttachment(int iShipmentItemsFK)
         {
-            SqlDataReader DR = await V("S2598" + iShipmentItemsFK.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader DR = await V("S2598 " + iShipmentItemsFK.ToString(CultureInfo.InvariantCulture));
             return DTO.ShipmentItemsAttachment(DR);
         }
 
