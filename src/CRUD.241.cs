@@ -137,9 +137,9 @@ namespace ErpWeb.Services.Models
             SqlDataReader dataReader = await MyCode.Utils.V(ErpWeb.Services.Models.CaseType.ALL(SuffixWhere, pageindex, pagesize));
             return DTO.CaseType(dataReader);
         }
-        public static async Task<List<CaseType>> CaseType(int ParentFK)
+        public static async Task<List<CaseType>> CaseType(int EntryID)
         {
-            SqlDataReader dataReader = await MyCode.Utils.V("exec GetCaseType @strWhere = N'and ParentFK = " + ParentFK.ToString(CultureInfo.InvariantCulture) + "'");
+            SqlDataReader dataReader = await MyCode.Utils.V("exec GetCaseType @strWhere = N'and EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture) + "'");
             return DTO.CaseType(dataReader);
         }
     }
