@@ -123,30 +123,92 @@ def identity(v, call):
 TYPES = {'UserEntryID': 'int', 'SessionID': 'nvarchar(100)', 'EntryID': 'int', 'PageNo': 'int', 'PageSize': 'int', 'Search': 'nvarchar(4000)'}
 
 
+ROWS = ('RowFirst', 'RowLast', 'RowPrevious', 'RowNext')
+# a where text as a value: 'and X = 1', 'where X = 1', 'X = 1', 'X in (...)': the procedure applies it to the rows
+WHERE = re.compile(r"^\s*((and|or|where)\s+\S|[\[\w.\]]+\s*(=|<>|!=|<=|>=|<|>|\bin\s*\(|\blike\b|\bis\s+(not\s+)?null))", re.I | re.S)
+
+
+def unquote(v):
+    m = re.match(r"^N?'(.*)'$", v, re.S)
+    return m.group(1).replace("''", "'") if m else v
+
+
+def meaning_of(v, call):
+    return identity(v, call) or ('Where' if WHERE.match(unquote(v)) else None)
+
+
+def literal(v, sqltype):
+    v = unquote(v)
+    return v if sqltype in ('int', 'bigint') and re.match(r'^-?\d+$', v) else "N'%s'" % v.replace("'", "''")
+
+
+def navigation(uses, vals, params):
+    """{Row kind: (condition or None, id parameter)}: the test that tells each Row* call of the procedure from its other
+    calls by what they send (a value only that kind sends, an id only it sends, a parameter it leaves out, or a few of
+    these together); None where it is the only call; kinds that nothing tells apart are left out."""
+    types = {p.lower(): t for p, _, t in params}
+    sent = lambda k, p: None if (vals[k].get(p.lower()) or 'NULL').upper() == 'NULL' else vals[k][p.lower()]
+    out = {}
+    for kind in ROWS:
+        mine = [k for k, u in enumerate(uses) if u[0] == kind]
+        if not mine:
+            continue
+        other = [k for k in range(len(uses)) if k not in mine]
+        idp = next((p for p, _, _ in params if all(identity(sent(k, p) or '', kind) == 'EntryID' for k in mine)), None)
+        if not other:
+            out[kind] = (None, idp); continue
+        terms = []   # (condition, the other calls it rules out), best kinds first: a value, an id, a parameter left out
+        for rank, test in enumerate(('value', 'id', 'absent')):
+            for p, _, _ in params:
+                got = {sent(k, p) for k in mine}
+                if len(got) != 1:
+                    continue
+                v = got.pop()
+                if test == 'absent' and v is None:
+                    terms.append(('%s IS NULL' % p, {k for k in other if sent(k, p) is not None}))
+                elif test == 'id' and v is not None and identity(v, kind) == 'EntryID':
+                    terms.append(('%s IS NOT NULL' % p, {k for k in other if sent(k, p) is None}))
+                elif test == 'value' and v is not None and identity(v, kind) not in ('EntryID', 'UserEntryID', 'SessionID'):
+                    terms.append(('%s = %s' % (p, literal(v, types[p.lower()])), {k for k in other if sent(k, p) is None or unquote(sent(k, p)) != unquote(v)}))
+        left, cond = set(other), []
+        while left and len(cond) < 3:
+            best = max(terms, key=lambda t: len(t[1] & left), default=None)   # max keeps the first of equals: the better kind
+            if not best or not best[1] & left:
+                break
+            cond.append(best[0]); left -= best[1]
+        if not left:
+            out[kind] = (' AND '.join(cond), idp)
+    return out
+
+
 def make(name, schema, entity, uses, table, columns):
     named = {}   # named parameters as callers send them: lower name -> [name, meaning, type]
     for call, args, _ in uses:
         for p, v in args.items():
-            meaning = identity(v, call)
+            meaning = meaning_of(v, call)
             col = re.sub(r'_[12]$', '', p[1:]).lower()
             if meaning is None and call == 'Search' and col in columns:
                 meaning = 'filter' + (p[-2:] if re.search(r'_[12]$', p) else '')
             sqltype = TYPES.get(meaning) or (columns[col][1] if meaning and meaning.startswith('filter') else 'nvarchar(4000)')
-            named.setdefault(p.lower(), [p, meaning, sqltype])
+            if named.get(p.lower(), [0, None])[1] is None:   # a use that tells what it is (an id, a page ...) names its meaning
+                named[p.lower()] = [p, meaning, sqltype]
     params = []  # [name, meaning, type]: the positions callers send first, then the other names
     for k in range(max((len(pos) for _, _, pos in uses), default=0)):
-        seen = [identity(pos[k], call) for call, _, pos in uses if k < len(pos)]
-        meaning = next((m for m in ('PageNo', 'PageSize', 'EntryID', 'UserEntryID', 'SessionID', 'Search') if m in seen), None)
+        seen = [meaning_of(pos[k], call) for call, _, pos in uses if k < len(pos)]
+        meaning = next((m for m in ('PageNo', 'PageSize', 'EntryID', 'UserEntryID', 'SessionID', 'Where', 'Search') if m in seen), None)
         vals = [pos[k] for _, _, pos in uses if k < len(pos)]
         p = '@' + (meaning or 'p%d' % (k + 1))
         if p.lower() in named and named[p.lower()][1] != meaning or any(x[0].lower() == p.lower() for x in params):
             p = '@p%d' % (k + 1)
         params.append(named.pop(p.lower(), None) or [p, meaning, TYPES.get(meaning) or ('int' if all(re.match(r'^-?\d+$', v) for v in vals) else 'nvarchar(4000)')])
     params += named.values()
+    # what each call sends, by parameter
+    vals = [dict([(p.lower(), v) for p, v in args.items()] + [(params[k][0].lower(), v) for k, v in enumerate(pos)]) for _, args, pos in uses]
     kinds = {p: m for p, m, _ in params}
     ids = [p for p, _, _ in params if kinds.get(p) == 'EntryID']
     page = next((p for p, _, _ in params if kinds.get(p) == 'PageNo'), None)
     size = next((p for p, _, _ in params if kinds.get(p) == 'PageSize'), None)
+    wheres = [(p, unquote(next(v[p.lower()] for v in vals if p.lower() in v))) for p, _, _ in params if kinds.get(p) == 'Where']
     where = []
     for p, _, _ in params:
         k = kinds.get(p) or ''
@@ -155,26 +217,44 @@ def make(name, schema, entity, uses, table, columns):
         col, ctype = columns[re.sub(r'_[12]$', '', p[1:]).lower()]
         op = '>=' if k == 'filter_1' else '<=' if k == 'filter_2' else 'LIKE' if ctype.startswith('nvarchar') else '='
         where.append('(%s IS NULL OR [%s] %s %s)' % (p, col, op, "'%' + " + p + " + '%'" if op == 'LIKE' else p))
+    nav = navigation(uses, vals, params)
     full = ('[%s].[%s]' % (schema, name)) if schema.lower() != 'dbo' else 'dbo.[%s]' % name
     out = ['-- %s: %s' % (entity, '; '.join(sorted({c for c, _, _ in uses})))]
+    out += ['-- %s: no value that it alone sends tells it from the other calls' % k for k in ROWS if any(u[0] == k for u in uses) and k not in nav]
     out.append('CREATE PROCEDURE %s %s' % (full, ', '.join('%s %s = NULL' % (p, t) for p, _, t in params)))
     out.append('AS')
-    body = []
+    # record navigation in EntryID order: the first row, the last, the row before the id, the row after it
+    one = ' ORDER BY EntryID%s OFFSET 0 ROWS FETCH NEXT 1 ROWS ONLY'
+    branches = []
+    for kind, (cond, idp) in sorted(nav.items(), key=lambda x: ROWS.index(x[0])):
+        if kind in ('RowPrevious', 'RowNext') and not idp:
+            continue
+        sel = 'SELECT * FROM %s%s' % (table, {'RowFirst': one % '', 'RowLast': one % ' DESC', 'RowPrevious': ' WHERE EntryID < %s' % idp + one % ' DESC',
+                                              'RowNext': ' WHERE EntryID > %s' % idp + one % ''}[kind])
+        branches.append((cond, [sel]))
+    ids = [p for p in ids if '%s IS NOT NULL' % p not in [c for c, _ in nav.values()]]   # not an id that only a navigation sends
     if ids:
         idv = ids[0] if len(ids) == 1 else 'COALESCE(%s)' % ', '.join(ids)
-        out.append('    IF %s IS NOT NULL' % idv)
-        out.append('        SELECT * FROM %s WHERE EntryID = %s' % (table, idv))
-        out.append('    ELSE')
-        out.append('    BEGIN')
+        branches.append(('%s IS NOT NULL' % idv, ['SELECT * FROM %s WHERE EntryID = %s' % (table, idv)]))
+    body = ['DECLARE @Take int = %s' % ('CASE WHEN %s > 0 THEN %s ELSE 25 END' % (size, size) if size else '25'),
+            'DECLARE @Skip int = %s' % ('CASE WHEN %s > 1 THEN (%s - 1) * @Take ELSE 0 END' % (page, page) if page else '0')]
+    paged = 'SELECT * FROM %s%s ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY' % (table, ' WHERE ' + ' AND '.join(where) if where else '')
+    for p, v in wheres:   # the where text a caller sends, applied to the rows as it is written ('and ...', 'where ...', or a bare condition)
+        lead = re.match(r'\s*(\w+)', v).group(1).lower()
+        body += ["IF NULLIF(%s, '') IS NOT NULL" % p,
+                 "    EXEC('SELECT * FROM %s %s' + %s)" % (table, {'and': 'WHERE 1 = 1 ', 'or': 'WHERE 1 = 0 ', 'where': ''}.get(lead, 'WHERE '), p), 'ELSE']
+    body.append(('    ' if wheres else '') + paged)
+    if branches and branches[0][0] is None:   # the procedure's only call is one kind of navigation
+        branches, body = [], branches[0][1]
+    ind = '    '
+    for k, (cond, sel) in enumerate(branches):
+        out.append('    %sIF %s' % ('ELSE ' if k else '', cond))
+        out += ['        ' + x for x in sel]
+    if branches:
+        out += ['    ELSE', '    BEGIN']
         ind = '        '
-    else:
-        ind = '    '
-    body.append('DECLARE @Take int = %s' % ('CASE WHEN %s > 0 THEN %s ELSE 25 END' % (size, size) if size else '25'))
-    body.append('DECLARE @Skip int = %s' % ('CASE WHEN %s > 1 THEN (%s - 1) * @Take ELSE 0 END' % (page, page) if page else '0'))
-    body.append('SELECT * FROM %s%s ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY'
-                % (table, ' WHERE ' + ' AND '.join(where) if where else ''))
     out += [ind + b for b in body]
-    if ids:
+    if branches:
         out.append('    END')
     return '\n'.join(out) + '\nGO\n'
 
@@ -214,11 +294,13 @@ def main():
             p['entities'].setdefault(entity, []).append((call, named, positional))
     # the table the schema makes for an entity says so: CREATE TABLE dbo.X ( -- Entity
     named = {m.group(2): m.group(1) for m in re.finditer(r'^CREATE\s+TABLE\s+(\S+)\s*\(\s*--\s*(\w+)\s*$', head, re.I | re.M)}
-    made, shared = [], []
+    made, shared, glued = [], [], []
     schemas = {bare(m.group(1)).lower() for m in re.finditer(r'CREATE\s+SCHEMA\s+(\[[^\]]+\]|\w+)', head, re.I)} | {'dbo'}
     for key, p in sorted(procs.items()):
         if key in defined or (p['schema'].lower() == 'dbo' and p['name'].lower() in objects):   # a table or view holds that name
             continue
+        if ID in p['name']:   # a caller glued the id to the name: a name that holds the id is no procedure's
+            glued.append(p['full']); continue
         if len(p['entities']) > 1:
             shared.append(p['full']); continue
         entity, uses = next(iter(p['entities'].items()))
@@ -235,6 +317,7 @@ def main():
     block = [BEGIN, '-- Made by tools/procgen from the reads that built code sends (do not edit by hand).',
              '-- Left out: names that the reads of several entities call, which cannot tell the entity apart.']
     block += ['-- shared: ' + s for s in shared]
+    block += ['-- id glued to the name: ' + s for s in glued]
     open(schema_file, 'w').write(head + '\n\n' + '\n'.join(block) + '\n\n' + '\n'.join(made) + END + '\n')
     print('%d procedures made, %d shared names left out' % (len(made), len(shared)), file=sys.stderr)
 

@@ -21,10 +21,15 @@ static class Sweep {
 	const int User = 7, Id = 913;
 	static string logFile; static long logAt; static TextWriter calls; static string entity;
 	static HashSet<string> shared;
+	static Dictionary<string, string> tables = new Dictionary<string, string>(); // entity -> the table Schema.sql makes for it (CREATE TABLE X ( -- Entity, ...)
 
 	static int Main(string[] args) {
 		var tsv = new StreamWriter(args[0]); logFile = args[1];
 		shared = new HashSet<string>(File.Exists(args[2]) ? File.ReadAllLines(args[2]) : new string[0], StringComparer.OrdinalIgnoreCase);
+		var schema = Environment.GetEnvironmentVariable("SWEEP_SCHEMA");
+		if (schema != null && File.Exists(schema))
+			foreach (Match m in Regex.Matches(File.ReadAllText(schema), @"^CREATE TABLE (\S+) \( -- (.+)$", RegexOptions.Multiline))
+				foreach (var e in m.Groups[2].Value.Split(',')) tables[e.Trim()] = m.Groups[1].Value;
 		var rest = args.Skip(3).ToList(); bool reads = rest.Count > 1 && rest[0] == "--reads";
 		if (reads) { calls = new StreamWriter(rest[1]); rest = rest.Skip(2).ToList(); }
 		Utils.SetSessionValue(Sessions.UserEntryID, User.ToString(), true);
@@ -58,22 +63,97 @@ static class Sweep {
 		try { o = New(t); } catch (Exception ex) { if (insert != null) Failed(tsv, "insert", insert, ex); }
 		r = o == null && insert != null ? Tuple.Create("error", (object)null) : Call(tsv, "insert", insert, o);
 		if (r.Item1 == "worked") { row = First(r.Item2, t); if (row != null) id = (int)t.GetProperty("EntryID").GetValue(row); }
+		// two rows: the second is the one read, changed and deleted; the first must stay as it is
+		int first = id; string table = tables.TryGetValue(t.Name, out var tn) ? tn : null, kept = null;
+		if (id > 0 && !reads) { row = Second(t, insert, row, table); id = (int)t.GetProperty("EntryID").GetValue(row); if (id != first) kept = Row(table, first); }
+		string Other(string what) => kept != null && Row(table, first) != kept ? "the " + what + " of EntryID " + id + " changed or removed the other row (EntryID " + first + ")" : null;
 		r = Call(tsv, "page", page, null, id > 0);
 		if (reads || id > 0) {
-			r = Call(tsv, "by id", byId, reads && id == 0 ? Id : id, id > 0);
+			r = Call(tsv, "by id", byId, reads ? Id : id, id > 0 && !reads, reads ? null : (Func<object, string>)(x => Rows(x, t, id)));
 			if (r.Item1 == "worked" && First(r.Item2, t) != null) row = First(r.Item2, t);
 		} else NoRow(tsv, "by id", byId);
+		if (first > 0 && id != first && !reads) Navigate(tsv, t, first, id, table);
 		if (row != null) {
 			Change(row, t);
-			Call(tsv, "edit", edit, row);
+			Call(tsv, "edit", edit, row, false, x => Other("edit"));
 			r = Call(null, "re-read", byId, id);
 			if (r.Item1 == "worked" && First(r.Item2, t) != null) row = First(r.Item2, t);
-			Call(tsv, "delete", delete, row);
+			Call(tsv, "delete", delete, row, false, x => Other("delete"));
 		} else {
 			NoRow(tsv, "edit", edit);
 			NoRow(tsv, "delete", delete);
 		}
 		if (reads) try { Builders(t); } catch { }
+	}
+
+	// The second row: a second insert with other values; where that finds and updates the first row, a copy of the first row written by SQL.
+	static object Second(Type t, MethodInfo insert, object row, string table) {
+		try {
+			var task = Task.Run(async () => { var x = insert.Invoke(null, new[] { New(t, 2) }.Concat(insert.GetParameters().Skip(1).Select(p => p.HasDefaultValue ? p.DefaultValue : Sample(p.ParameterType, false))).ToArray());
+				if (x is Task tk) { await tk; x = tk.GetType().GetProperty("Result")?.GetValue(tk); } return x; });
+			var second = task.Wait(60000) ? First(task.Result, t) : null;
+			if (second != null && (int)t.GetProperty("EntryID").GetValue(second) != (int)t.GetProperty("EntryID").GetValue(row)) { Logged("insert"); return second; }
+		} catch { }
+		Logged("insert");
+		if (table == null) return row;
+		try {
+			var cols = new List<string>();
+			using (var rd = Utils.V("SELECT * FROM " + table + " WHERE 1 = 0").Result) for (int i = 0; i < rd.FieldCount; i++) if (rd.GetName(i) != "EntryID") cols.Add("[" + rd.GetName(i) + "]");
+			var list = string.Join(", ", cols);
+			using (var rd = Utils.V("INSERT INTO " + table + " (" + list + ") SELECT " + list + " FROM " + table + " WHERE EntryID = @id SELECT CAST(SCOPE_IDENTITY() AS int)",
+				new SqlParameter("@id", t.GetProperty("EntryID").GetValue(row))).Result) {
+				if (rd.Read()) t.GetProperty("EntryID").SetValue(row, Convert.ToInt32(rd.GetValue(0)));
+			}
+		} catch { }
+		Logged("insert");
+		return row;
+	}
+
+	// The read by id gives the row of its id alone.
+	static string Rows(object result, Type t, int id) {
+		var ids = (result is IEnumerable list && !(result is string) ? list.Cast<object>() : new[] { result }).Where(x => x != null && t.IsInstanceOfType(x))
+			.Select(x => (int)t.GetProperty("EntryID").GetValue(x)).ToList();
+		return ids.Count == 1 && ids[0] == id ? null : "the read by id of EntryID " + id + " gave " + (ids.Count == 0 ? "no row" : "EntryID " + string.Join(", ", ids.Take(5)) + (ids.Count > 5 ? " ... (" + ids.Count + " rows)" : ""));
+	}
+
+	// A row's values as text, read by SQL (null where the table is unknown or the row is gone).
+	static string Row(string table, int id) {
+		try {
+			using (var rd = Utils.V("SELECT * FROM " + table + " WHERE EntryID = @id", new SqlParameter("@id", id)).Result) {
+				if (!rd.Read()) return "(gone)";
+				return string.Join("|", Enumerable.Range(0, rd.FieldCount).Select(i => rd.GetName(i) + "=" + Convert.ToString(rd.GetValue(i), System.Globalization.CultureInfo.InvariantCulture)));
+			}
+		} catch { return null; }
+	}
+
+	// Record navigation through the entity's Row* builders, run as the program runs them: RowFirst gives the table's first row,
+	// RowLast its last, RowPrevious of the second row the first, RowNext of the first the second (EntryID order).
+	static void Navigate(TextWriter tsv, Type t, int first, int second, string table) {
+		var builders = t.GetMethods(BindingFlags.Public | BindingFlags.Static).Where(m => m.ReturnType == typeof(string) && m.Name.StartsWith("Row")
+			&& m.GetParameters().Length >= 1 && m.GetParameters()[0].ParameterType == typeof(int) && m.GetParameters().Skip(1).All(p => p.IsOptional)).ToList();
+		int? min = null, max = null;
+		if (table != null) try { using (var rd = Utils.V("SELECT MIN(EntryID), MAX(EntryID) FROM " + table).Result) if (rd.Read() && !rd.IsDBNull(0)) { min = Convert.ToInt32(rd.GetValue(0)); max = Convert.ToInt32(rd.GetValue(1)); } } catch { }
+		var want = new[] { Tuple.Create("RowFirst", second, min), Tuple.Create("RowLast", first, max), Tuple.Create("RowPrevious", second, (int?)first), Tuple.Create("RowNext", first, (int?)second) };
+		string error = null, where = ""; int tried = 0;
+		foreach (var w in want) {
+			var m = builders.FirstOrDefault(b => b.Name == w.Item1); if (m == null || w.Item3 == null) continue;
+			tried++;
+			try {
+				var task = Task.Run(async () => { using (var rd = await Utils.V((string)m.Invoke(null, new object[] { w.Item2 }.Concat(m.GetParameters().Skip(1).Select(p => p.DefaultValue)).ToArray()))) {
+					var got = new List<int>(); int k = -1; for (int i = 0; i < rd.FieldCount; i++) if (rd.GetName(i).Equals("EntryID", StringComparison.OrdinalIgnoreCase)) k = i;
+					while (k >= 0 && rd.Read()) got.Add(Convert.ToInt32(rd.GetValue(k))); return got; } });
+				if (!task.Wait(60000)) throw new TimeoutException("no answer in 60 s");
+				var ids = task.Result;
+				if (ids.Count != 1 || ids[0] != w.Item3) { error = w.Item1 + "(" + w.Item2 + ") gave " + (ids.Count == 0 ? "no row" : "EntryID " + string.Join(", ", ids.Take(5))) + ", not " + w.Item3; break; }
+			} catch (Exception ex) {
+				while ((ex is AggregateException || ex is TargetInvocationException) && ex.InnerException != null) ex = ex.InnerException;
+				error = w.Item1 + ": " + Message(ex); where = Where(ex); if (Outcome(ex) != "other") { Logged("navigate"); Line(tsv, "navigate", null, Outcome(ex), error, where); return; }
+				break;
+			}
+		}
+		Logged("navigate");
+		if (tried == 0) Line(tsv, "navigate", null, "none", "no Row* builders", "");
+		else Line(tsv, "navigate", null, error == null ? "worked" : "other", error ?? "", where);
 	}
 
 	// The entity's ALL/Row* builders (pageNo 3, pageSize 27, id 913) and its X_Search.Search with every filter set, run as the program runs them.
@@ -102,7 +182,7 @@ static class Sweep {
 		Logged(call);
 	}
 
-	static Tuple<string, object> Call(TextWriter tsv, string call, MethodInfo m, object arg, bool wantRow = false) {
+	static Tuple<string, object> Call(TextWriter tsv, string call, MethodInfo m, object arg, bool wantRow = false, Func<object, string> check = null) {
 		if (m == null) { Line(tsv, call, null, "none", "no such CRUD method", ""); return Tuple.Create("none", (object)null); }
 		var ps = m.GetParameters();
 		var a = ps.Select((p, i) => i == 0 && arg != null ? arg : p.HasDefaultValue ? p.DefaultValue : Sample(p.ParameterType, false)).ToArray();
@@ -119,6 +199,8 @@ static class Sweep {
 		Logged(call);
 		if (error != null) { Failed(tsv, call, m, error); return Tuple.Create("error", (object)null); }
 		if (wantRow && First(result, Element(m.ReturnType)) == null) { Line(tsv, call, m, "other", "no row returned", ""); return Tuple.Create("other", result); }
+		var wrong = check?.Invoke(result);
+		if (wrong != null) { Line(tsv, call, m, "other", wrong, ""); return Tuple.Create("other", result); }
 		Line(tsv, call, m, "worked", "", ""); return Tuple.Create("worked", result);
 	}
 
@@ -197,10 +279,10 @@ static class Sweep {
 	}
 
 	// A new record as a user fills it: every plain property set (numbers 1, dates today, texts "sweep"), made by and for the session's user.
-	static object New(Type t) {
+	static object New(Type t, int n = 1) {
 		var o = Activator.CreateInstance(t);
 		foreach (var p in Plain(t).Where(p => p.Name != "EntryID" && p.Name != "SysRowVersion")) {
-			var v = Sample(p.PropertyType, true);
+			var v = Sample(p.PropertyType, true, n);
 			if (p.Name == "CreatedBy" || p.Name == "UpdatedBy") v = User;
 			if (p.Name == "IsDeleted") v = false;
 			if (v != null) try { p.SetValue(o, v); } catch { }
@@ -217,12 +299,13 @@ static class Sweep {
 	// The properties that hold a record's values (instance ones; not the procedure names the builders use).
 	static IEnumerable<PropertyInfo> Plain(Type t) => t.GetProperties(BindingFlags.Public | BindingFlags.Instance).Where(p => p.CanWrite && p.GetIndexParameters().Length == 0 && !p.Name.StartsWith("_") && !p.Name.Contains("SysDataSP") && Sample(p.PropertyType, true) != null);
 
-	static object Sample(Type t, bool nullable) {
+	// n = 2: the second row's values (numbers 2, dates tomorrow, texts "sweepb")
+	static object Sample(Type t, bool nullable, int n = 1) {
 		var u = Nullable.GetUnderlyingType(t);
 		if (u != null) { if (!nullable) return null; t = u; }
-		if (t == typeof(int)) return 1; if (t == typeof(long)) return 1L; if (t == typeof(short)) return (short)1; if (t == typeof(byte)) return (byte)1;
-		if (t == typeof(decimal)) return 1.5m; if (t == typeof(double)) return 1.5; if (t == typeof(float)) return 1.5f;
-		if (t == typeof(bool)) return false; if (t == typeof(DateTime)) return DateTime.Today; if (t == typeof(string)) return "sweep";
+		if (t == typeof(int)) return n; if (t == typeof(long)) return (long)n; if (t == typeof(short)) return (short)n; if (t == typeof(byte)) return (byte)n;
+		if (t == typeof(decimal)) return n + 0.5m; if (t == typeof(double)) return n + 0.5; if (t == typeof(float)) return n + 0.5f;
+		if (t == typeof(bool)) return false; if (t == typeof(DateTime)) return DateTime.Today.AddDays(n - 1); if (t == typeof(string)) return n == 1 ? "sweep" : "sweepb";
 		if (t == typeof(Guid)) return Guid.NewGuid();
 		return null;
 	}
