@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
             vo = Utils.valNull(Old.IsDeleted.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             if (v1 != vo) fi = fi + "," + "IsDeleted" + "=" + v1;
             if (fi == "") return null;
-            SqlDataReader o = await Utils.K("BilledVehicleAttachments", fi.Substring(2), p.Substring(5).Replace("SET ", ""));
+            SqlDataReader o = await Utils.K("BilledVehicleAttachments", fi.Substring(1), p.Substring(5).Replace("SET ", ""));
             List<BilledVehicleAttachment> l = DTO.BilledVehicleAttachment(o);
             return l;
         }
