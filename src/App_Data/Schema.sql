@@ -404,7 +404,17 @@ CREATE TABLE dbo.Account_WhtOnRentRemittances ( -- WhtOnRent
     UpdatedBy int NULL,
     UpdatedOn datetime NULL,
     WhtDeducted decimal(18,4) NOT NULL DEFAULT 0,
-    WhtDeductionFK int NOT NULL DEFAULT 0
+    WhtDeductionFK int NOT NULL DEFAULT 0,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    AmountPaid nvarchar(max) NULL,
+    CurrencyFK nvarchar(max) NULL,
+    CustomerBankAccountFK nvarchar(max) NULL,
+    PaidBy nvarchar(max) NULL,
+    PaymentRef nvarchar(max) NULL,
+    ReceiptRef nvarchar(max) NULL,
+    TransDate nvarchar(max) NULL,
+    ValueDate nvarchar(max) NULL,
+    WhtOnRentFK nvarchar(max) NULL
 )
 GO
 CREATE TABLE Acct.GuestStay ( -- GuestStay
@@ -629,7 +639,9 @@ CREATE TABLE dbo.AddressLocationOwner ( -- AddressLocationOwner
     SysRef nvarchar(max) NULL,
     OwnershipTitleTypeFK int NULL,
     TitleDocReference nvarchar(max) NULL,
-    TitleDocLastValidated datetime NULL
+    TitleDocLastValidated datetime NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    LocationID int NULL
 )
 GO
 CREATE TABLE dbo.AddressLocationUsage ( -- AddressLocationUsage
@@ -751,7 +763,9 @@ CREATE TABLE dbo.AdmissionStopReason ( -- AdmissionStopReason
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    IsActive bit NOT NULL DEFAULT 0
+    IsActive bit NOT NULL DEFAULT 0,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    TouchedOn datetime NULL
 )
 GO
 CREATE TABLE dbo.AffidavitType ( -- AffidavitType
@@ -831,7 +845,10 @@ CREATE TABLE dbo.AllatiaAccountSignatory ( -- AllatiaAccountSignatory
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
+    SysRef nvarchar(150) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    SysDeletedRecord bit NULL,
+    SysRowID nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.AllatiaBankPPD ( -- AllatiaBank
@@ -938,7 +955,10 @@ CREATE TABLE dbo.AllegedCriminalsAttachment ( -- AllegedCriminalsAttachment
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL,
-    Base64Data nvarchar(max) NULL
+    Base64Data nvarchar(max) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    HostIP nvarchar(max) NULL,
+    SessionID nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.AllegedCriminalsAttachmentType ( -- AllegedCriminalsAttachmentType
@@ -980,7 +1000,11 @@ CREATE TABLE Ap.tbl_SchoolCertificateIssued ( -- SchoolCertificateIssued
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
+    SysRef nvarchar(150) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    RecordState bit NULL,
+    SubSystemCode nvarchar(max) NULL,
+    TableCode nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.ApplicantCounsel ( -- ApplicantCounsel
@@ -1014,7 +1038,10 @@ CREATE TABLE dbo.ApplicationSubmittedAttachment ( -- ApplicationSubmittedAttachm
     SysRef nvarchar(max) NULL,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     UpdatedBy int NULL,
-    UpdatedOn datetime NULL
+    UpdatedOn datetime NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    HasAttachment bit NULL,
+    IsActive nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.ApplicationSubmittedAttachmentType ( -- ApplicationSubmittedAttachmentType
@@ -1181,7 +1208,9 @@ CREATE TABLE dbo.AssignedTask ( -- AssignedTask
     ProjectFK int NULL,
     SysRef nvarchar(max) NULL,
     SupportFK int NULL,
-    UrgencyFK int NULL
+    UrgencyFK int NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    Deleted bit NULL
 )
 GO
 CREATE TABLE dbo.AssignedTaskDetails ( -- AssignedTaskDetails
@@ -1197,7 +1226,10 @@ CREATE TABLE dbo.AssignedTaskDetails ( -- AssignedTaskDetails
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL,
     DurationMinutesTakenToComplete int NULL,
-    Priority nvarchar(max) NULL
+    Priority nvarchar(max) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    IsActive bit NULL,
+    IsAuditRow bit NULL
 )
 GO
 CREATE TABLE dbo.AttachmentsType ( -- ContainerTypeAttachment
@@ -1634,7 +1666,10 @@ CREATE TABLE dbo.BankTransactionDownload ( -- BankTransactionDownload
     TransactionType nvarchar(max) NULL,
     BankAccountNo int NULL,
     TransactionBalance decimal(18,4) NULL,
-    Source nvarchar(max) NULL
+    Source nvarchar(max) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    IsLocked bit NULL,
+    Status nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.BankTransactionObject ( -- BankTransactionObject
@@ -1814,7 +1849,9 @@ CREATE TABLE dbo.BillDetailsDiscount ( -- BillDetailsDiscount
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
+    SysRef nvarchar(150) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    DiscountBillDetailsID int NULL
 )
 GO
 CREATE TABLE dbo.BillDetailsTax ( -- BillDetailsTax
@@ -1909,7 +1946,9 @@ CREATE TABLE dbo.BillMeterReadings ( -- BillMeterReadings
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL,
-    DbServerTime datetime NULL
+    DbServerTime datetime NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    IsActive bit NULL
 )
 GO
 CREATE TABLE dbo.BillPayment ( -- BillPayment
@@ -1947,7 +1986,9 @@ CREATE TABLE dbo.BillProcessDetails ( -- BillProcessDetails
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
+    SysRef nvarchar(150) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    BillProcessDetailID int NULL
 )
 GO
 CREATE TABLE dbo.BillProvider ( -- BillProvider
@@ -2046,7 +2087,11 @@ CREATE TABLE dbo.BilledCustomerAttachmentTypes ( -- BilledCustomerAttachmentType
     UpdatedBy int NULL,
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    D_nDocType int NULL,
+    D_szDescription nvarchar(max) NULL,
+    Icon nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.BilledCustomerAttachments ( -- BilledCustomerAttachment
@@ -2209,7 +2254,9 @@ CREATE TABLE dbo.BilledVehicleAttachments ( -- BilledVehicleAttachment
     AttachmentPath nvarchar(max) NULL,
     BilledVehicleAttachmentID int NOT NULL DEFAULT 0,
     BilledVehicleAttachmentTypeID int NOT NULL DEFAULT 0,
-    BilledVehicleID int NOT NULL DEFAULT 0
+    BilledVehicleID int NOT NULL DEFAULT 0,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    ilename nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.BilledVehicleItem ( -- BilledVehicleItem
@@ -2320,7 +2367,9 @@ CREATE TABLE dbo.BillingService ( -- BillingService
     MinChargeAmount decimal(18,4) NULL,
     MinValue int NULL,
     RevenueGlSetupObjectFK int NULL,
-    ThresholdValue decimal(18,4) NULL
+    ThresholdValue decimal(18,4) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    Status bit NULL
 )
 GO
 CREATE TABLE dbo.BillingServiceAttachment ( -- BillingServiceAttachment
@@ -2342,7 +2391,9 @@ CREATE TABLE dbo.BillingServiceAttachment ( -- BillingServiceAttachment
 )
 GO
 CREATE TABLE dbo.BillingServiceAttachmentType ( -- BillingServiceAttachmentType
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    BillingServiceAttachmentTypeName nvarchar(max) NULL
 )
 GO
 CREATE TABLE Bills.Complaints ( -- BillDelivery
@@ -2437,7 +2488,23 @@ CREATE TABLE dbo.BiometricIrisAttachmentType ( -- BiometricIrisAttachmentType
     UpdatedBy int NULL,
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    Active nvarchar(max) NULL,
+    BranchID nvarchar(max) NULL,
+    Code nvarchar(max) NULL,
+    CompanyID nvarchar(max) NULL,
+    ConcurrencyID nvarchar(max) NULL,
+    DeletedBy nvarchar(max) NULL,
+    DeletedOn nvarchar(max) NULL,
+    DeletedReason nvarchar(max) NULL,
+    Entity nvarchar(max) NULL,
+    Family nvarchar(max) NULL,
+    Fields nvarchar(max) NULL,
+    HospitalID nvarchar(max) NULL,
+    Individual nvarchar(max) NULL,
+    Name nvarchar(max) NULL,
+    Notes nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.BiometricIrisProcessing ( -- BiometricIrisProcessing
@@ -2454,7 +2521,9 @@ CREATE TABLE dbo.BiometricIrisProcessing ( -- BiometricIrisProcessing
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
+    SysRef nvarchar(150) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    ConcurrencyID bit NULL
 )
 GO
 CREATE TABLE dbo.BiometricIrisProcessingAction ( -- BiometricIrisProcessingAction
@@ -2475,7 +2544,9 @@ CREATE TABLE dbo.BiometricIrisProcessingAction ( -- BiometricIrisProcessingActio
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL,
     ActionCode nvarchar(max) NULL,
-    Description nvarchar(max) NULL
+    Description nvarchar(max) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    BiometricIrisProcessingActionID int NULL
 )
 GO
 CREATE TABLE dbo.BiometricIrisProcessingException ( -- BiometricIrisProcessingException
@@ -2892,7 +2963,9 @@ CREATE TABLE dbo.CY_LicenseType ( -- LicenseType
     UpdatedBy int NULL,
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    LicenseTypeKey int NULL
 )
 GO
 CREATE TABLE dbo.CacBodMeeting ( -- CacBodMeeting
@@ -2982,7 +3055,10 @@ CREATE TABLE dbo.CacBodMeetingAttendance ( -- CacBodMeetingAttendance
     MeetingDate datetime NOT NULL DEFAULT GETDATE(),
     MeetingTime datetime NULL,
     RecordDate datetime NULL,
-    MeetingNo int NULL
+    MeetingNo int NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    Pattern nvarchar(max) NULL,
+    Statement nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.CacCapitalAllotmentForfeiture ( -- CacCapitalAllotmentForfeiture
@@ -3203,7 +3279,9 @@ CREATE TABLE dbo.CacNameReservationAppnProcessing ( -- CacNameReservationAppnPro
     SysRef nvarchar(max) NULL,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     UpdatedBy int NULL,
-    UpdatedOn datetime NULL
+    UpdatedOn datetime NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    IsActive bit NULL
 )
 GO
 CREATE TABLE dbo.CacNameReservationAppnProcessingAction ( -- CacNameReservationAppnProcessingAction
@@ -3225,7 +3303,9 @@ CREATE TABLE dbo.CacNameReservationAppnProcessingAction ( -- CacNameReservationA
     Type nvarchar(max) NULL,
     UpdatedBy int NULL,
     UpdatedOn datetime NULL,
-    Value nvarchar(max) NULL
+    Value nvarchar(max) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    ParentID int NULL
 )
 GO
 CREATE TABLE dbo.CacNameReservationAppnProcessingException ( -- CacNameReservationAppnProcessingException
@@ -3267,7 +3347,10 @@ CREATE TABLE dbo.CacRegistrationAppn ( -- CacRegistrationAppn
     UpdatedBy int NULL,
     UpdatedOn datetime NULL,
     ReservedBy nvarchar(max) NULL,
-    NoOfShares nvarchar(max) NULL
+    NoOfShares nvarchar(max) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    DeletedBy nvarchar(max) NULL,
+    DeletedOn nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.CacShareholdersMeetingAttachment ( -- CacShareholdersMeetingAttachment
@@ -3583,7 +3666,9 @@ CREATE TABLE dbo.CaseRulingDetails ( -- CaseRulingDetails
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
+    SysRef nvarchar(150) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    DeletedOn nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.CaseType ( -- CaseType
@@ -3785,7 +3870,9 @@ CREATE TABLE dbo.Chat ( -- Chat
     SysRef nvarchar(max) NULL,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     UpdatedBy int NULL,
-    UpdatedOn datetime NULL
+    UpdatedOn datetime NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    Numeric int NULL
 )
 GO
 CREATE TABLE dbo.ChatAttachment ( -- ChatAttachment
@@ -3815,7 +3902,9 @@ CREATE TABLE dbo.ChatAttachmentType ( -- ChatAttachmentType
     IsRequired bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     UpdatedBy int NULL,
-    UpdatedOn datetime NULL
+    UpdatedOn datetime NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    SysRowState int NULL
 )
 GO
 CREATE TABLE dbo.ChatBotIntro ( -- ChatBotIntro
@@ -3842,7 +3931,14 @@ CREATE TABLE dbo.ChatBotNumbers ( -- ChatBotNumbers
     SysRef nvarchar(max) NULL,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     UpdatedBy int NULL,
-    UpdatedOn datetime NULL
+    UpdatedOn datetime NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    Chat_Bot_ClientFK nvarchar(max) NULL,
+    Device_Id nvarchar(max) NULL,
+    Entry_ID int NULL,
+    Is_Deleted bit NULL,
+    Updated_By nvarchar(max) NULL,
+    Updated_On nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.ChatBotSession ( -- ChatBotSession
@@ -3926,7 +4022,9 @@ CREATE TABLE dbo.ChatUserAttachment ( -- ChatUserAttachment
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL,
-    Base64Data nvarchar(max) NULL
+    Base64Data nvarchar(max) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    MarkForDelete bit NULL
 )
 GO
 CREATE TABLE dbo.ChatUserAttachmentType ( -- ChatUserAttachmentType
@@ -3938,7 +4036,10 @@ CREATE TABLE dbo.ChatUserAttachmentType ( -- ChatUserAttachmentType
     IsRequired bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     UpdatedBy int NULL,
-    UpdatedOn datetime NULL
+    UpdatedOn datetime NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    IsActive bit NULL,
+    MarkForDelete bit NULL
 )
 GO
 CREATE TABLE ClassAssignment.Entry ( -- ClassAssignmentDetails
@@ -3988,7 +4089,9 @@ CREATE TABLE dbo.ClassAwarded ( -- ClassAwarded
     UpdatedBy int NULL,
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    ClassAwardedID int NULL
 )
 GO
 CREATE TABLE dbo.ClassRegistration ( -- ClassRegistration
@@ -4121,7 +4224,10 @@ CREATE TABLE dbo.ComplianceReportAttachmentType ( -- ComplianceReportAttachmentT
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     Name nvarchar(max) NULL,
-    Uid int NOT NULL DEFAULT 0
+    Uid int NOT NULL DEFAULT 0,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    ActionType nvarchar(max) NULL,
+    IsActive nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.ComplianceReportedAttachmentType ( -- ComplianceReportedAttachmentType
@@ -4230,7 +4336,9 @@ CREATE TABLE dbo.ConfidentialReportAttachmentType ( -- ConfidentialReportAttachm
     IsRequired bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     UpdatedBy int NULL,
-    UpdatedOn datetime NULL
+    UpdatedOn datetime NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    ConfidentialReportID int NULL
 )
 GO
 CREATE TABLE dbo.Cons_LUC_T_Charge ( -- LucCharge
@@ -4272,7 +4380,9 @@ CREATE TABLE dbo.Cons_LUC_T_PaymentSave ( -- LucPayments
     ValueDate datetime NULL,
     Canceled bit NOT NULL DEFAULT 0,
     RowVersion bigint NOT NULL DEFAULT 0,
-    d nvarchar(max) NULL
+    d nvarchar(max) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    Lockedby bit NULL
 )
 GO
 CREATE TABLE dbo.ContactUs ( -- ContactUs
@@ -4619,7 +4729,9 @@ CREATE TABLE dbo.CorporateTag ( -- CorporateTag
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(max) NULL
+    SysRef nvarchar(max) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    IsActive bit NULL
 )
 GO
 CREATE TABLE dbo.CorporateTaxClassification ( -- CorporateTaxClassification
@@ -4665,7 +4777,10 @@ CREATE TABLE dbo.CorrespondenceAttachment ( -- CorrespondenceAttachment
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL,
-    Base64Data nvarchar(max) NULL
+    Base64Data nvarchar(max) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    IsActive bit NULL,
+    SysRowState int NULL
 )
 GO
 CREATE TABLE dbo.CourierCustomer ( -- CourierCustomer
@@ -4930,7 +5045,9 @@ CREATE TABLE dbo.CourseTimetable ( -- CourseTimetable
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
+    SysRef nvarchar(150) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    CourseTimetableFK int NULL
 )
 GO
 CREATE TABLE dbo.CourseToDoList ( -- CourseToDoList
@@ -5185,7 +5302,9 @@ CREATE TABLE dbo.CsvBankTrans ( -- CsvBankTrans
     UpdatedBy int NULL,
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    CsvTransId int NULL
 )
 GO
 CREATE TABLE dbo.CsvCacAffiliates ( -- CsvCacAffiliates
@@ -5231,7 +5350,10 @@ CREATE TABLE dbo.CustomerAlert ( -- CustomerAlert
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
+    SysRef nvarchar(150) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    IsActive nvarchar(max) NULL,
+    IsSystem bit NULL
 )
 GO
 CREATE TABLE dbo.CustomerAttachment ( -- CustomerAttachment
@@ -5261,7 +5383,10 @@ CREATE TABLE dbo.CustomerAttachmentType ( -- CustomerAttachmentType
     UpdatedBy int NULL,
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    IsActive bit NULL,
+    IsSys bit NULL
 )
 GO
 CREATE TABLE dbo.CustomerIndustryClassification ( -- CustomerIndustryClassification
@@ -5276,7 +5401,9 @@ CREATE TABLE dbo.CustomerIndustryClassification ( -- CustomerIndustryClassificat
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
+    SysRef nvarchar(150) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    RowPointer nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.CustomerMandate ( -- CustomerMandate
@@ -5365,7 +5492,25 @@ CREATE TABLE dbo.CustomerTaxAgents ( -- CustomerTaxAgent
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
+    SysRef nvarchar(150) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    AccountingEcoCode nvarchar(max) NULL,
+    AccountingMobile nvarchar(max) NULL,
+    AccountingName nvarchar(max) NULL,
+    AccountingNationalCode nvarchar(max) NULL,
+    AccountingNationalID nvarchar(max) NULL,
+    ConWithEmployer nvarchar(max) NULL,
+    CustomerDetailsCustomerName nvarchar(max) NULL,
+    CustomerEntityTypeCustomerEntityTypeName nvarchar(max) NULL,
+    CustomerEntryID nvarchar(max) NULL,
+    Deleted nvarchar(max) NULL,
+    Description nvarchar(max) NULL,
+    FinancialAffairsManagerEcoCode nvarchar(max) NULL,
+    FinancialAffairsManagerMobile nvarchar(max) NULL,
+    FinancialAffairsManagerName nvarchar(max) NULL,
+    FinancialAffairsManagerNationalCode nvarchar(max) NULL,
+    ProvidedConList nvarchar(max) NULL,
+    WithFormEcho nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.CustomerTaxAuthorityAttachment ( -- CustomerTaxAuthorityAttachment
@@ -5523,7 +5668,9 @@ CREATE TABLE dbo.DORVIVIK_APP_DLY_Qstn_BNK_Storage ( -- ClassAssignmentSubmitted
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(50) NULL,
     QuestionBankOptionFK int NULL,
-    IsPending bit NOT NULL DEFAULT 0
+    IsPending bit NOT NULL DEFAULT 0,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    IsActive bit NULL
 )
 GO
 CREATE TABLE dbo.DashboardProcedures ( -- DashboardProcedures
@@ -5707,7 +5854,10 @@ CREATE TABLE dbo.DepartmentKpi ( -- DepartmentKpi
     TargetDate datetime NULL,
     TargetQuantity int NOT NULL DEFAULT 0,
     UpdatedBy int NULL,
-    UpdatedOn datetime NULL
+    UpdatedOn datetime NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    IsActive bit NULL,
+    IsNew bit NULL
 )
 GO
 CREATE TABLE dbo.DepartmentKpiActual ( -- DepartmentKpiActual
@@ -5792,7 +5942,10 @@ CREATE TABLE dbo.Diagnosis ( -- Diagnosis
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
+    SysRef nvarchar(150) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    IsActive bit NULL,
+    IsSelectable bit NULL
 )
 GO
 CREATE TABLE dbo.DirectLoanRepayment ( -- DirectLoanRepayment
@@ -6079,7 +6232,10 @@ CREATE TABLE dbo.DrivingLicenseClass ( -- DrivingLicenseClass
     UpdatedBy int NULL,
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    UpsyncPk int NULL,
+    UpsyncStatus bit NULL
 )
 GO
 CREATE TABLE dbo.Duplicated_Noncorporate_Name ( -- DuplicatedNoncorporate
@@ -6139,7 +6295,14 @@ CREATE TABLE ERP.BiometricFingerAttachment ( -- BiometricFinger
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
+    SysRef nvarchar(150) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    AttachmentType nvarchar(max) NULL,
+    BiometricFingerFK nvarchar(max) NULL,
+    Filename nvarchar(max) NULL,
+    FileSize nvarchar(max) NULL,
+    MimeType nvarchar(max) NULL,
+    ref nvarchar(max) NULL
 )
 GO
 CREATE TABLE ERP.NationalHolidays ( -- Holidays
@@ -6185,7 +6348,9 @@ CREATE TABLE ERP.tblERPCorporateIdentification ( -- CorporateIdentification
     TinNo int NULL,
     CountryCodeFk nvarchar(max) NULL,
     IncorporationTypeFk nvarchar(max) NULL,
-    JurisdictionFk nvarchar(max) NULL
+    JurisdictionFk nvarchar(max) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    IsActive bit NULL
 )
 GO
 CREATE TABLE dbo.ERP_BillingServiceItem ( -- BillingServiceItem
@@ -6275,7 +6440,9 @@ CREATE TABLE dbo.ERP_TR_CourtFilingAttachment ( -- CourtFilingAttachment
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL,
-    Base64Data nvarchar(max) NULL
+    Base64Data nvarchar(max) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    CreatedOnUTC datetime NULL
 )
 GO
 CREATE TABLE dbo.ESS_PayRollProcessProcessingAction ( -- PayRollProcessProcessingAction
@@ -6297,7 +6464,18 @@ CREATE TABLE dbo.ESS_PayRollProcessProcessingAction ( -- PayRollProcessProcessin
     SysRef nvarchar(max) NULL,
     Connection_Error_Num int NULL,
     Exception_Message nvarchar(max) NULL,
-    PayRollProcessFK int NULL
+    PayRollProcessFK int NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    ActionDescription nvarchar(max) NULL,
+    ActionNotes nvarchar(max) NULL,
+    DateInitiated nvarchar(max) NULL,
+    InitiatedBy nvarchar(max) NULL,
+    InitiatingRole nvarchar(max) NULL,
+    ProcessingOrder nvarchar(max) NULL,
+    SessionID nvarchar(max) NULL,
+    UpdateNotes nvarchar(max) NULL,
+    UpdateRunStatus nvarchar(max) NULL,
+    WindowID nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.ESS_PayRollProcessProcessingException ( -- PayRollProcessProcessingException
@@ -6314,7 +6492,11 @@ CREATE TABLE dbo.ESS_PayRollProcessProcessingException ( -- PayRollProcessProces
     SysRef nvarchar(max) NULL,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     UpdatedBy int NULL,
-    UpdatedOn datetime NULL
+    UpdatedOn datetime NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    SessionID nvarchar(max) NULL,
+    UserID bit NULL,
+    WindowID nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.EX_EstimateRaw3000NetTWW ( -- WasteWaterCriteria
@@ -6442,7 +6624,13 @@ CREATE TABLE dbo.Email_Folder ( -- EmailFolder
     UpdatedBy int NULL,
     UpdatedOn datetime NULL,
     CreatedAt nvarchar(max) NULL,
-    UpdatedAt nvarchar(max) NULL
+    UpdatedAt nvarchar(max) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    CompanyKey nvarchar(max) NULL,
+    EmailFolderDesc nvarchar(max) NULL,
+    EmailFolderID int NULL,
+    FacilityKey nvarchar(max) NULL,
+    SubFacilityKey nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.EmergencyReportAttachment ( -- EmergencyReportAttachment
@@ -6460,7 +6648,9 @@ CREATE TABLE dbo.EmergencyReportAttachment ( -- EmergencyReportAttachment
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL,
-    Base64Data nvarchar(max) NULL
+    Base64Data nvarchar(max) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    IsActive bit NULL
 )
 GO
 CREATE TABLE dbo.EmergencyReportAttachmentType ( -- EmergencyReportAttachmentType
@@ -6472,7 +6662,10 @@ CREATE TABLE dbo.EmergencyReportAttachmentType ( -- EmergencyReportAttachmentTyp
     UpdatedBy int NULL,
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    DoneBy nvarchar(max) NULL,
+    DoneOn nvarchar(max) NULL
 )
 GO
 CREATE TABLE Employee.EmployeeVerificationAttachment ( -- EmployeeVerificationAttachment
@@ -6595,7 +6788,11 @@ CREATE TABLE dbo.EmployeeEquipment ( -- EmployeeEquipment
     MailerBaseUrl nvarchar(max) NULL,
     RequestUrl nvarchar(max) NULL,
     TestAppReplAt nvarchar(max) NULL,
-    TestAppUrl nvarchar(max) NULL
+    TestAppUrl nvarchar(max) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    crud_action nvarchar(max) NULL,
+    isactive bit NULL,
+    version bit NULL
 )
 GO
 CREATE TABLE dbo.EmployeeGuarantor ( -- EmployeeGuarantor
@@ -6610,7 +6807,9 @@ CREATE TABLE dbo.EmployeeGuarantor ( -- EmployeeGuarantor
     EmployeeFK int NOT NULL DEFAULT 0,
     VerifiedBy int NULL,
     VerifiedOn datetime NULL,
-    Guarantor int NOT NULL DEFAULT 0
+    Guarantor int NOT NULL DEFAULT 0,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    IsActive nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.EmployeeGuarantorAttachment ( -- EmployeeGuarantorAttachment
@@ -6661,7 +6860,12 @@ CREATE TABLE dbo.EmployeeKpiActual ( -- EmployeeKpiActual
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
+    SysRef nvarchar(150) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    CreatedComputerName nvarchar(max) NULL,
+    CreatedFrom nvarchar(max) NULL,
+    CreatedNetwork nvarchar(max) NULL,
+    CreatedWinLoginName bit NULL
 )
 GO
 CREATE TABLE dbo.EmployeePencom ( -- EmployeePencom
@@ -6815,7 +7019,9 @@ CREATE TABLE dbo.EmployeeQueries ( -- EmployeeQueries
     SysRef nvarchar(max) NULL,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     UpdatedBy int NULL,
-    UpdatedOn datetime NULL
+    UpdatedOn datetime NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    ENTRY_ID int NULL
 )
 GO
 CREATE TABLE dbo.EmployeeTaxAuthority ( -- EmployeeTaxAuthority
@@ -6951,7 +7157,10 @@ CREATE TABLE dbo.Employees ( -- ProbateRegistrationPayment
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
+    SysRef nvarchar(150) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    FirstName nvarchar(max) NULL,
+    LastName nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.EmploymentApplication ( -- EmploymentApplication
@@ -6968,7 +7177,11 @@ CREATE TABLE dbo.EmploymentApplication ( -- EmploymentApplication
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(max) NULL,
-    Notes nvarchar(max) NULL
+    Notes nvarchar(max) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    AssessedBy nvarchar(max) NULL,
+    CommiteeMember1 nvarchar(max) NULL,
+    CommiteeMember2 bit NULL
 )
 GO
 CREATE TABLE dbo.EmploymentApplicationAttachment ( -- EmploymentApplicationAttachment
@@ -7050,7 +7263,10 @@ CREATE TABLE dbo.EntryID ( -- InvoiceItemsWithNoBidding
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
+    SysRef nvarchar(150) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    CreatedBySessionID nvarchar(max) NULL,
+    UpdatedBySessionID nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.EntryPost ( -- FrequencyPerMinute
@@ -7373,7 +7589,9 @@ CREATE TABLE dbo.Expertises ( -- Expertise
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
+    SysRef nvarchar(150) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    CompanyID nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.F5401 ( -- InvoiceAdvancePaymentSettlement
@@ -7476,7 +7694,10 @@ CREATE TABLE dbo.Fendetia_Scripts ( -- Shop
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
+    SysRef nvarchar(150) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    Active bit NULL,
+    BlobData nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.FieldOfStudy ( -- FieldOfStudy
@@ -7562,7 +7783,10 @@ CREATE TABLE dbo.Frequency ( -- Frequency
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     HasValue bit NOT NULL DEFAULT 0,
-    Value nvarchar(max) NULL
+    Value nvarchar(max) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    IsActive bit NULL,
+    IsDefault bit NULL
 )
 GO
 CREATE TABLE dbo.FrequencyPerHour ( -- FrequencyPerHour
@@ -7732,7 +7956,11 @@ CREATE TABLE dbo.FuelVoucherPrepayment ( -- FuelVoucherPrepayment
     SysRef nvarchar(max) NULL,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     UpdatedBy int NULL,
-    UpdatedOn datetime NULL
+    UpdatedOn datetime NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    ApplicationStatus nvarchar(max) NULL,
+    RevisedBy nvarchar(max) NULL,
+    RevisedTo nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.FuelVoucherUsage ( -- FuelVoucherUsage
@@ -7847,7 +8075,13 @@ CREATE TABLE dbo.GalriniaSettings ( -- GalriniaSettings
     SettingsName nvarchar(max) NULL,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     UpdatedBy int NULL,
-    UpdatedOn datetime NULL
+    UpdatedOn datetime NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    IsDataSourceArmed bit NULL,
+    SessionID nvarchar(max) NULL,
+    Source nvarchar(max) NULL,
+    V1 int NULL,
+    V2 nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.GarvaliaApp ( -- GarvaliaApp
@@ -7859,7 +8093,9 @@ CREATE TABLE dbo.GarvaliaApp ( -- GarvaliaApp
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     UpdatedBy int NULL,
-    UpdatedOn datetime NULL
+    UpdatedOn datetime NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    GarvaliaEntryID int NULL
 )
 GO
 CREATE TABLE dbo.GarvaliaAppLock ( -- GarvaliaAppLock
@@ -7955,7 +8191,10 @@ CREATE TABLE dbo.GarvarenNewsComment ( -- NewsComment
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL,
-    NewsFK int NOT NULL DEFAULT 0
+    NewsFK int NOT NULL DEFAULT 0,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    booIsLocked bit NULL,
+    IsActive bit NULL
 )
 GO
 CREATE TABLE dbo.GatePass ( -- GatePass
@@ -8169,7 +8408,10 @@ CREATE TABLE dbo.HealthInsurancePremiums ( -- HealthInsurancePremium
     EffectiveDate datetime NOT NULL DEFAULT GETDATE(),
     EndDate datetime NULL,
     HealthInsuranceFK int NOT NULL DEFAULT 0,
-    MaximumBenefitFK int NULL
+    MaximumBenefitFK int NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    IsActive nvarchar(max) NULL,
+    IsApproved bit NULL
 )
 GO
 CREATE TABLE dbo.HealthInsuranceType ( -- HealthInsuranceType
@@ -8225,7 +8467,9 @@ CREATE TABLE dbo.HospitalDiagnosis ( -- HospitalDiagnosis
     SysRef nvarchar(max) NULL,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     UpdatedBy int NULL,
-    UpdatedOn datetime NULL
+    UpdatedOn datetime NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    IsActive bit NULL
 )
 GO
 CREATE TABLE dbo.HospitalVisitsAttachment ( -- HospitalVisitsAttachment
@@ -8246,7 +8490,9 @@ CREATE TABLE dbo.HospitalVisitsAttachment ( -- HospitalVisitsAttachment
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL,
     Base64Data nvarchar(max) NULL,
-    DeletedOn datetime NULL
+    DeletedOn datetime NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    HospitalVisitsAttachmentID int NULL
 )
 GO
 CREATE TABLE dbo.HospitalVisitsAttachmentType ( -- HospitalVisitsAttachmentType
@@ -8422,7 +8668,9 @@ CREATE TABLE dbo.Hris_MV_EmployeeRelatives ( -- EmployeeRelatives
     SysRowVersion bigint NOT NULL DEFAULT 0,
     UpdatedBy int NULL,
     UpdatedOn datetime NULL,
-    Contact nvarchar(max) NULL
+    Contact nvarchar(max) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    IsActive bit NULL
 )
 GO
 CREATE TABLE dbo.ICE_CheckDate ( -- IceCheckDate
@@ -8461,7 +8709,12 @@ CREATE TABLE dbo.ICE_CheckDate ( -- IceCheckDate
     WhtContractAmount decimal(18,4) NULL,
     WhtContractTypeFK int NULL,
     ChequeNo int NULL,
-    WhtRatePercent decimal(18,4) NULL
+    WhtRatePercent decimal(18,4) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    CheckDate nvarchar(max) NULL,
+    CheckDateEntryID int NULL,
+    IcePaymentDateFK nvarchar(max) NULL,
+    VisaNumberFK nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.IIH_InvoiceHeader ( -- InvoiceDetails
@@ -8512,7 +8765,23 @@ CREATE TABLE dbo.IIH_InvoiceHeader ( -- InvoiceDetails
     VatIncludedAmount decimal(18,4) NULL,
     WithHoldingTaxSetupFK int NULL,
     InvoiceType nvarchar(max) NULL,
-    TaxType nvarchar(max) NULL
+    TaxType nvarchar(max) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    dtlTotalSpecificationJson nvarchar(max) NULL,
+    fEmployee_Buyer_FK nvarchar(max) NULL,
+    fEmployee_Seller_FK nvarchar(max) NULL,
+    hAdditionalDiscount nvarchar(max) NULL,
+    hAdditionalTax nvarchar(max) NULL,
+    hInvoiceCaption nvarchar(max) NULL,
+    hInvoiceCreatedBy nvarchar(max) NULL,
+    hInvoiceCreatedOn nvarchar(max) NULL,
+    hInvoiceDate nvarchar(max) NULL,
+    hInvoiceNo nvarchar(max) NULL,
+    hInvoiceNumber nvarchar(max) NULL,
+    hInvoiceRevision nvarchar(max) NULL,
+    hIsCashSalesBill nvarchar(max) NULL,
+    hTotalDiscount nvarchar(max) NULL,
+    idIIH_InvoiceHeader_PK int NULL
 )
 GO
 CREATE TABLE dbo.INVOICE_REQUEST ( -- InvoiceRequest
@@ -8536,7 +8805,9 @@ CREATE TABLE dbo.INVOICE_REQUEST ( -- InvoiceRequest
     ExpectedSettlementDate datetime NULL,
     InvoiceRequestFK int NOT NULL DEFAULT 0,
     Sp1 nvarchar(max) NULL,
-    Sp2 nvarchar(max) NULL
+    Sp2 nvarchar(max) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    IS_DELETED int NULL
 )
 GO
 CREATE TABLE dbo.INVOICE_REQUEST_ATTACHMENT ( -- InvoiceRequestAttachment
@@ -8554,7 +8825,9 @@ CREATE TABLE dbo.INVOICE_REQUEST_ATTACHMENT ( -- InvoiceRequestAttachment
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL,
-    Base64Data nvarchar(max) NULL
+    Base64Data nvarchar(max) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    INVOICE_REQUEST_FK bit NULL
 )
 GO
 CREATE TABLE dbo.IcePaymentDate ( -- IcePaymentDate
@@ -8633,7 +8906,9 @@ CREATE TABLE dbo.IcePaymentEscrowAttachment ( -- IcePaymentEscrowAttachment
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL,
-    Base64Data nvarchar(max) NULL
+    Base64Data nvarchar(max) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    CompanyFK bit NULL
 )
 GO
 CREATE TABLE dbo.IcePaymentEscrowAttachmentType ( -- IcePaymentEscrowAttachmentType
@@ -8897,7 +9172,10 @@ CREATE TABLE dbo.InspectionTypeFees ( -- InspectionTypeFees
     StartDate datetime NOT NULL DEFAULT GETDATE(),
     EndDate datetime NULL,
     RevenueFK int NOT NULL DEFAULT 0,
-    PostingChartFK int NULL
+    PostingChartFK int NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    ApprovedByFK bit NULL,
+    IsApproved bit NULL
 )
 GO
 CREATE TABLE dbo.InsuranceBenefits ( -- InsuranceBenefits
@@ -8944,7 +9222,9 @@ CREATE TABLE dbo.InsuranceBroker ( -- InsuranceBroker
     urlRoot nvarchar(max) NULL,
     fileName nvarchar(max) NULL,
     RedirectUrl nvarchar(max) NULL,
-    RedirectIsPopup bit NOT NULL DEFAULT 0
+    RedirectIsPopup bit NOT NULL DEFAULT 0,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    ENTRY_ID int NULL
 )
 GO
 CREATE TABLE dbo.InsuranceBrokerManager ( -- InsuranceBrokerManager
@@ -9359,7 +9639,10 @@ CREATE TABLE dbo.InvoicePayment ( -- InvoicePayment
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
+    SysRef nvarchar(150) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    Deleted nvarchar(max) NULL,
+    DeletedBy nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.InvoiceProcessing ( -- InvoiceProcessing
@@ -9559,7 +9842,10 @@ CREATE TABLE dbo.InvoiceRequestQuotesProcessingAction ( -- InvoiceRequestQuotesP
     SysRef nvarchar(max) NULL,
     ActionContactFK int NULL,
     ActionDescription nvarchar(max) NULL,
-    InvoiceRequestQuotesProcessingActionFK int NULL
+    InvoiceRequestQuotesProcessingActionFK int NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    IPAddress nvarchar(max) NULL,
+    RowVersion bit NULL
 )
 GO
 CREATE TABLE dbo.InvoiceRequestQuotesRanking ( -- InvoiceRequestQuotesRanking
@@ -9578,7 +9864,10 @@ CREATE TABLE dbo.InvoiceRequestQuotesRanking ( -- InvoiceRequestQuotesRanking
     SysRef nvarchar(max) NULL,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     UpdatedBy int NULL,
-    UpdatedOn datetime NULL
+    UpdatedOn datetime NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    IsActive nvarchar(max) NULL,
+    IsArchived bit NULL
 )
 GO
 CREATE TABLE dbo.InvoiceTaxIncluded ( -- InvoiceTaxIncluded
@@ -9668,7 +9957,11 @@ CREATE TABLE dbo.JobAccountingTaxFees ( -- JobAccountingTaxFees
     TaxAssessmentFeePayable nvarchar(max) NULL,
     TaxFeePayable nvarchar(max) NULL,
     VATFeePayable nvarchar(max) NULL,
-    VATafterAssessmentFeePayable nvarchar(max) NULL
+    VATafterAssessmentFeePayable nvarchar(max) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    ArchivedOn bit NULL,
+    BlockedOn bit NULL,
+    ClosedOn bit NULL
 )
 GO
 CREATE TABLE dbo.JobAdvancePayment ( -- JobAdvancePayment
@@ -9873,7 +10166,9 @@ CREATE TABLE dbo.JobGenFuel ( -- JobGenFuel
     TransDate datetime NULL,
     UpdatedBy int NULL,
     UpdatedOn datetime NULL,
-    UsageReading decimal(18,4) NULL
+    UsageReading decimal(18,4) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    IsActive bit NULL
 )
 GO
 CREATE TABLE dbo.JobProfessionalFees ( -- JobProfessionalFees
@@ -9901,7 +10196,9 @@ CREATE TABLE dbo.JobProfessionalFees ( -- JobProfessionalFees
     TransDate datetime NOT NULL DEFAULT GETDATE(),
     TurnOver decimal(18,4) NULL,
     UpdatedBy int NULL,
-    UpdatedOn datetime NULL
+    UpdatedOn datetime NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    Guid nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.JobSoftwareDevelopmentFees ( -- JobSoftwareDevelopmentFees
@@ -9924,7 +10221,9 @@ CREATE TABLE dbo.JobSoftwareDevelopmentFees ( -- JobSoftwareDevelopmentFees
     Amount decimal(18,4) NOT NULL DEFAULT 0,
     Reference nvarchar(max) NULL,
     JobFK int NOT NULL DEFAULT 0,
-    CostAllocation int NULL
+    CostAllocation int NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    IsActive bit NULL
 )
 GO
 CREATE TABLE dbo.JobSupplies ( -- JobSupplies
@@ -10094,7 +10393,9 @@ CREATE TABLE dbo.LandFeeDetails ( -- LandFeeDetails
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(max) NULL
+    SysRef nvarchar(max) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    ApprovedBy bit NULL
 )
 GO
 CREATE TABLE dbo.LandFeeHeader ( -- LandFeeHeader
@@ -10150,7 +10451,9 @@ CREATE TABLE dbo.LandSurveyors ( -- LandSurveyors
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(max) NULL
+    SysRef nvarchar(max) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    CreatedOnDate datetime NULL
 )
 GO
 CREATE TABLE dbo.LeaveEntitlement ( -- LeaveEntitlement
@@ -10243,7 +10546,12 @@ CREATE TABLE dbo.LedgerJournalTrans ( -- FinancialAudit
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
+    SysRef nvarchar(150) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    AccountType nvarchar(max) NULL,
+    Application int NULL,
+    CurrencyFk nvarchar(max) NULL,
+    PostingLayer nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.LegalProceedingAttachment ( -- LegalProceedingAttachment
@@ -10491,7 +10799,9 @@ CREATE TABLE dbo.LicensedCustomer ( -- LicensedCustomer
     ProductionStatusFK nvarchar(max) NULL,
     RegistrationNumber nvarchar(max) NULL,
     RegistrationTypeFK nvarchar(max) NULL,
-    VatRegistrationNumber nvarchar(max) NULL
+    VatRegistrationNumber nvarchar(max) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    id int NULL
 )
 GO
 CREATE TABLE dbo.LicensedCustomerActivity ( -- LicensedCustomerActivity
@@ -10536,7 +10846,9 @@ CREATE TABLE dbo.LicensedCustomerAttachmentType ( -- LicensedCustomerAttachmentT
     UpdatedBy int NULL,
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    IsActive bit NULL
 )
 GO
 CREATE TABLE dbo.LicensedCustomerRating ( -- LicensedCustomerRating
@@ -10730,7 +11042,10 @@ CREATE TABLE dbo.MaintenanceAction ( -- MaintenanceAction
     UpdatedBy int NULL,
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    Active nvarchar(max) NULL,
+    Deleted nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.MaintenanceSchedule ( -- MaintenanceSchedule
@@ -10991,7 +11306,9 @@ CREATE TABLE dbo.MemberNames ( -- MembershipCorporateBillingPayments
     PaymentRef nvarchar(50) NULL,
     ReceiptRef nvarchar(50) NULL,
     CurrencyFK int NULL,
-    PaidBy int NULL
+    PaidBy int NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    CompanyName nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.MembershipCategoryType ( -- MembershipCategoryType
@@ -11020,7 +11337,10 @@ CREATE TABLE dbo.MembershipNoncorporate ( -- MembershipNoncorporate
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(max) NULL,
     MobilePhone nvarchar(max) NULL,
-    NoncorporateMemberNoncorporateFKName nvarchar(max) NULL
+    NoncorporateMemberNoncorporateFKName nvarchar(max) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    AdStationFK bit NULL,
+    AdUserFK nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.MenuAssign ( -- MenuAssign
@@ -11207,7 +11527,10 @@ CREATE TABLE dbo.NewsMenu ( -- NewsMenu
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(max) NULL
+    SysRef nvarchar(max) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    DeletedBy nvarchar(max) NULL,
+    DeletedOn nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.NewsPaper ( -- NewsPaper
@@ -11471,7 +11794,9 @@ CREATE TABLE dbo.NoncorporateIdentificationAttachmentI ( -- NoncorporateIdentifi
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL,
-    Base64Data nvarchar(max) NULL
+    Base64Data nvarchar(max) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    AmendedBy nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.NoncorporateIdentificationAttachmentType ( -- NoncorporateIdentificationAttachmentType
@@ -11610,7 +11935,9 @@ CREATE TABLE dbo.NoncorporateWorkHistoryAttachment ( -- NoncorporateWorkHistoryA
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL,
-    Base64Data nvarchar(max) NULL
+    Base64Data nvarchar(max) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    IsActive bit NULL
 )
 GO
 CREATE TABLE dbo.NoncorporateWorkHistoryAttachmentType ( -- NoncorporateWorkHistoryAttachmentType
@@ -11653,7 +11980,36 @@ CREATE TABLE dbo.NotificationSmsQueue ( -- NotifySms
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
+    SysRef nvarchar(150) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    AssociatedUserID nvarchar(max) NULL,
+    BulkNotifyPhoneQueueFK nvarchar(max) NULL,
+    CompanyFK nvarchar(max) NULL,
+    ConfirmationStatus nvarchar(max) NULL,
+    DeliveryNo nvarchar(max) NULL,
+    DeliveryRawNo nvarchar(max) NULL,
+    DeliveryStatus nvarchar(max) NULL,
+    EcocashBefId nvarchar(max) NULL,
+    EffectiveDateSchedule nvarchar(max) NULL,
+    LastFailureRaison nvarchar(max) NULL,
+    MaxAllowableMsgSegmentSize nvarchar(max) NULL,
+    MessageID nvarchar(max) NULL,
+    MsgSegmentSize nvarchar(max) NULL,
+    NotificationSmsQueueFK nvarchar(max) NULL,
+    NotificationSmsStatusFK nvarchar(max) NULL,
+    PhoneNos nvarchar(max) NULL,
+    ReceiverNo nvarchar(max) NULL,
+    ReceiverRawNo nvarchar(max) NULL,
+    RelatedTransactionArea nvarchar(max) NULL,
+    RelatedTransactionAreaEntryID nvarchar(max) NULL,
+    SenderNo nvarchar(max) NULL,
+    ServerReply nvarchar(max) NULL,
+    SmsCharCategoryID nvarchar(max) NULL,
+    SmsCharCount nvarchar(max) NULL,
+    SmsMessage nvarchar(max) NULL,
+    SmsRawMessage nvarchar(max) NULL,
+    SmsSupplierFK nvarchar(max) NULL,
+    SmsTemplateFK nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.NotifyEmail ( -- NotifyEmail
@@ -11668,7 +12024,9 @@ CREATE TABLE dbo.NotifyEmail ( -- NotifyEmail
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
+    SysRef nvarchar(150) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    IsActive nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.NotifyPush ( -- NotifyPush
@@ -11729,7 +12087,11 @@ CREATE TABLE dbo.NqrBankNo ( -- NqrBankNo
     SysRef nvarchar(max) NULL,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     UpdatedBy int NULL,
-    UpdatedOn datetime NULL
+    UpdatedOn datetime NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    SysAddedWithBatchEntry bit NULL,
+    SysInternalRecord bit NULL,
+    SysIsReadOnly bit NULL
 )
 GO
 CREATE TABLE dbo.NqrIssued ( -- NqrIssued
@@ -11753,7 +12115,10 @@ CREATE TABLE dbo.NqrIssued ( -- NqrIssued
     SysRef nvarchar(max) NULL,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     UpdatedBy int NULL,
-    UpdatedOn datetime NULL
+    UpdatedOn datetime NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    IsActive bit NULL,
+    IsEntry bit NULL
 )
 GO
 CREATE TABLE dbo.Objects ( -- Objects
@@ -11874,7 +12239,9 @@ CREATE TABLE dbo.OnlineJobReport ( -- OnlineJobReport
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(max) NULL
+    SysRef nvarchar(max) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    IsActive bit NULL
 )
 GO
 CREATE TABLE dbo.OnlineJobReportAttachmentType ( -- OnlineJobReportAttachmentType
@@ -12008,7 +12375,9 @@ CREATE TABLE dbo.ParkingLocationOwner ( -- ParkingLocationOwner
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
+    SysRef nvarchar(150) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    GCRecord nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.ParkingReservation ( -- ParkingReservation
@@ -12153,7 +12522,10 @@ CREATE TABLE dbo.PatientRegistration ( -- PatientRegistration
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
+    SysRef nvarchar(150) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    IsActive bit NULL,
+    IsLocked bit NULL
 )
 GO
 CREATE TABLE dbo.PatientTreatment ( -- PatientTreatment
@@ -12254,7 +12626,11 @@ CREATE TABLE dbo.PayHistory ( -- PayHistory
     PayGradeAmountFK int NULL,
     PayItemDeductionBeneficiaryFK int NULL,
     PayItemScheduleFK int NULL,
-    PayGradeEmployeeFK int NULL
+    PayGradeEmployeeFK int NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    CreatedFromIP nvarchar(max) NULL,
+    CreatedFromLocation nvarchar(max) NULL,
+    CreatedTerminal nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.PayHistoryRemittance ( -- PayHistoryRemittance
@@ -12276,7 +12652,9 @@ CREATE TABLE dbo.PayHistoryRemittance ( -- PayHistoryRemittance
     SysRef nvarchar(150) NULL,
     PayItemFK int NULL,
     SuspensionTypeFK int NULL,
-    PaymentCount int NULL
+    PaymentCount int NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    Id int NULL
 )
 GO
 CREATE TABLE dbo.PayHistoryRemitted ( -- PayHistoryRemitted
@@ -12463,7 +12841,10 @@ CREATE TABLE dbo.PayrollProcess_Create ( -- PayrollFiling
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(max) NULL
+    SysRef nvarchar(max) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    EntryDate nvarchar(max) NULL,
+    EntryUserFK nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.PayrollServicePayment ( -- PayrollServicePayment
@@ -12482,7 +12863,11 @@ CREATE TABLE dbo.PayrollServicePayment ( -- PayrollServicePayment
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(max) NULL
+    SysRef nvarchar(max) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    CreatedOnUTC nvarchar(max) NULL,
+    LocalComputerID nvarchar(max) NULL,
+    NetworkComputerID nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.PayrollServiceRecurring ( -- PayrollServiceRecurring
@@ -12804,7 +13189,47 @@ CREATE TABLE dbo.Plot ( -- Plot
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL,
     IsLeasehold bit NOT NULL DEFAULT 0,
-    IsFreehold bit NOT NULL DEFAULT 0
+    IsFreehold bit NOT NULL DEFAULT 0,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    AreaNote nvarchar(max) NULL,
+    DocumentDate nvarchar(max) NULL,
+    DocumentNo nvarchar(max) NULL,
+    IsActive nvarchar(max) NULL,
+    LastUpdatedBy nvarchar(max) NULL,
+    LastUpdatedOn nvarchar(max) NULL,
+    LocationNote nvarchar(max) NULL,
+    MauzaFK nvarchar(max) NULL,
+    Measurement nvarchar(max) NULL,
+    OwnerLand_BSKhotian nvarchar(max) NULL,
+    OwnerLand_BSPlotNo nvarchar(max) NULL,
+    OwnerLand_BSTotalMaanPlot nvarchar(max) NULL,
+    OwnerLand_BSTotalOwner nvarchar(max) NULL,
+    OwnerLand_CSKhotian nvarchar(max) NULL,
+    OwnerLand_CSPlotNo nvarchar(max) NULL,
+    OwnerLand_CSTotalMaanPlot nvarchar(max) NULL,
+    OwnerLand_CSTotalOwner nvarchar(max) NULL,
+    OwnerLand_KhotianNo nvarchar(max) NULL,
+    OwnerLand_KhotianOwner nvarchar(max) NULL,
+    OwnerLand_KhotianType nvarchar(max) NULL,
+    OwnerLand_LandType nvarchar(max) NULL,
+    OwnerLand_Note nvarchar(max) NULL,
+    OwnerLand_OwnerAll nvarchar(max) NULL,
+    OwnerLand_PlotOwner nvarchar(max) NULL,
+    OwnerLand_RSKhotian nvarchar(max) NULL,
+    OwnerLand_RSPlotNo nvarchar(max) NULL,
+    OwnerLand_RSTotalMaanPlot nvarchar(max) NULL,
+    OwnerLand_SAKhotian nvarchar(max) NULL,
+    OwnerLand_SAPlotNo nvarchar(max) NULL,
+    OwnerLand_SATotalMaanPlot nvarchar(max) NULL,
+    OwnerLand_SATotalOwner nvarchar(max) NULL,
+    PlanAddress nvarchar(max) NULL,
+    PlanNo nvarchar(max) NULL,
+    PlanType nvarchar(max) NULL,
+    PlotName nvarchar(max) NULL,
+    PlotStatus nvarchar(max) NULL,
+    PSNo nvarchar(max) NULL,
+    SectorFK nvarchar(max) NULL,
+    SRO nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.PlotAttachment ( -- PlotAttachment
@@ -12990,7 +13415,9 @@ CREATE TABLE dbo.PlotOwnerShip ( -- PlotOwnerShip
     SysRowVersion bigint NOT NULL DEFAULT 0,
     TransferDate datetime NULL,
     UpdatedBy int NULL,
-    UpdatedOn datetime NULL
+    UpdatedOn datetime NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    PlotOwnerShipSN int NULL
 )
 GO
 CREATE TABLE dbo.PlotOwnerShipChangeAttachmentType ( -- PlotOwnerShipChangeAttachmentType
@@ -13178,7 +13605,9 @@ CREATE TABLE dbo.PrepaidParkingRecharge ( -- PrepaidParkingRecharge
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(max) NULL
+    SysRef nvarchar(max) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    IsLocked bit NULL
 )
 GO
 CREATE TABLE dbo.PrepaidParkingZone ( -- PrepaidParkingZone
@@ -13394,7 +13823,10 @@ CREATE TABLE dbo.ProbateParty ( -- ProbateParty
     SysRef nvarchar(max) NULL,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     UpdatedBy int NULL,
-    UpdatedOn datetime NULL
+    UpdatedOn datetime NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    IsActive bit NULL,
+    VersionNumber bit NULL
 )
 GO
 CREATE TABLE dbo.ProcessingAction ( -- ProcessingAction
@@ -13500,7 +13932,10 @@ CREATE TABLE dbo.ProcessingFeeBill ( -- ProcessingFeeBill
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(max) NULL,
     CustomerBankAccountFK int NULL,
-    IsAggregatorCharge bit NOT NULL DEFAULT 0
+    IsAggregatorCharge bit NOT NULL DEFAULT 0,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    ActiveStateCode bit NULL,
+    IsActive bit NULL
 )
 GO
 CREATE TABLE dbo.ProcessingFeeInvoice ( -- ProcessingFeeInvoice
@@ -13541,7 +13976,10 @@ CREATE TABLE dbo.ProcessingFeePayroll ( -- ProcessingFeePayroll
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(max) NULL,
     CustomerBankAccountFK int NULL,
-    IsAggregatorCharge bit NOT NULL DEFAULT 0
+    IsAggregatorCharge bit NOT NULL DEFAULT 0,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    currentFingerPrint nvarchar(max) NULL,
+    zJsonProps nvarchar(max) NULL
 )
 GO
 CREATE TABLE Production.VesselTypes ( -- VesselType
@@ -13710,7 +14148,13 @@ CREATE TABLE dbo.PropertyOwnershipChangeAttachmentType ( -- PropertyOwnershipCha
     PropertyOwnershipChangeAttachmentTypeName nvarchar(max) NULL,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     UpdatedBy int NULL,
-    UpdatedOn datetime NULL
+    UpdatedOn datetime NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    DateUploaded nvarchar(max) NULL,
+    DigitalLocationFK nvarchar(max) NULL,
+    IsActive nvarchar(max) NULL,
+    Notes nvarchar(max) NULL,
+    PropertyOwnershipChangeFK nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.PropertyOwnershipChangeProcessing ( -- PropertyOwnershipChangeProcessing
@@ -13727,7 +14171,9 @@ CREATE TABLE dbo.PropertyOwnershipChangeProcessing ( -- PropertyOwnershipChangeP
     SysRef nvarchar(max) NULL,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     UpdatedBy int NULL,
-    UpdatedOn datetime NULL
+    UpdatedOn datetime NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    IsActive bit NULL
 )
 GO
 CREATE TABLE dbo.PropertyOwnershipChangeProcessingException ( -- PropertyOwnershipChangeProcessingException
@@ -14091,7 +14537,9 @@ CREATE TABLE dbo.ReportDownloadDuplicate ( -- ReportDownloadDuplicate
     SysRef nvarchar(max) NULL,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     UpdatedBy int NULL,
-    UpdatedOn datetime NULL
+    UpdatedOn datetime NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    ReportBaseNameID int NULL
 )
 GO
 CREATE TABLE dbo.ReportName ( -- ReportName
@@ -14108,7 +14556,10 @@ CREATE TABLE dbo.ReportName ( -- ReportName
     SysRef nvarchar(max) NULL,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     UpdatedBy int NULL,
-    UpdatedOn datetime NULL
+    UpdatedOn datetime NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    CreatedTerminal nvarchar(max) NULL,
+    SessionID nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.Reports_MissingVehicleAttachmentTypes ( -- MissingVehicleReportAttachmentType
@@ -14120,7 +14571,9 @@ CREATE TABLE dbo.Reports_MissingVehicleAttachmentTypes ( -- MissingVehicleReport
     MissingVehicleReportAttachmentTypeName nvarchar(max) NULL,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     UpdatedBy int NULL,
-    UpdatedOn datetime NULL
+    UpdatedOn datetime NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    Rep_MissingVehicleAtcTypeEntryID int NULL
 )
 GO
 CREATE TABLE dbo.RequestProvider ( -- RequestProvider
@@ -14164,7 +14617,9 @@ CREATE TABLE dbo.Requestq ( -- Requestq
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(max) NULL
+    SysRef nvarchar(max) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    isActive nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.RestrictedIp ( -- RestrictedIp
@@ -14439,7 +14894,10 @@ CREATE TABLE dbo.SalesTaxPayment ( -- SalesTaxPayment
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
+    SysRef nvarchar(150) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    IsActive bit NULL,
+    Testdata bit NULL
 )
 GO
 CREATE TABLE dbo.SavedDataDraft ( -- SavedDataDraft
@@ -14542,7 +15000,9 @@ CREATE TABLE dbo.ScheduledTask ( -- ScheduledTask
     UpdatedBy int NULL,
     UpdatedOn datetime NULL,
     Parameters nvarchar(max) NULL,
-    GroupRecipientFK int NULL
+    GroupRecipientFK int NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    ScheduledTaskID int NULL
 )
 GO
 CREATE TABLE dbo.ScheduledTaskHistory ( -- ScheduledTaskHistory
@@ -14662,7 +15122,10 @@ CREATE TABLE dbo.SearchWarrantAttachment ( -- SearchWarrantAttachment
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL,
-    Base64Data nvarchar(max) NULL
+    Base64Data nvarchar(max) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    DeletedBy nvarchar(max) NULL,
+    DeletedOn nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.SearchWarrantAttachmentType ( -- SearchWarrantAttachmentType
@@ -14729,7 +15192,10 @@ CREATE TABLE dbo.SentChat ( -- SentChat
     IsBroadcast bit NOT NULL DEFAULT 0,
     ParentFK int NULL,
     SenderFK int NOT NULL DEFAULT 0,
-    TimeSent datetime NOT NULL DEFAULT GETDATE()
+    TimeSent datetime NOT NULL DEFAULT GETDATE(),
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    IsActive bit NULL,
+    SysUser bit NULL
 )
 GO
 CREATE TABLE dbo.SentChatAttachment ( -- SentChatAttachment
@@ -14920,7 +15386,9 @@ CREATE TABLE dbo.ShipmentItemsAttachment ( -- ShipmentItemsAttachment
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL,
     Base64Data nvarchar(max) NULL,
-    sys_guid nvarchar(max) NULL
+    sys_guid nvarchar(max) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    IsActive bit NULL
 )
 GO
 CREATE TABLE dbo.ShipmentItemsAttachmentType ( -- ShipmentItemsAttachmentType
@@ -14932,7 +15400,10 @@ CREATE TABLE dbo.ShipmentItemsAttachmentType ( -- ShipmentItemsAttachmentType
     UpdatedBy int NULL,
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    ModifiedBy nvarchar(max) NULL,
+    ModifiedOn nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.ShipmentTracking ( -- ShipmentTracking
@@ -15062,7 +15533,9 @@ CREATE TABLE dbo.SocialMediaTalneViotachment ( -- SocialMediaTalneViotachment
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL,
-    Base64Data nvarchar(max) NULL
+    Base64Data nvarchar(max) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    Data nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.SocialPreferenceHead ( -- SocialPreference
@@ -15086,7 +15559,10 @@ CREATE TABLE dbo.SocialPreferenceType ( -- SocialPreferenceType
     SocialPreferenceTypeName nvarchar(max) NULL,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     UpdatedBy int NULL,
-    UpdatedOn datetime NULL
+    UpdatedOn datetime NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    IsActive bit NULL,
+    IsClosed bit NULL
 )
 GO
 CREATE TABLE dbo.Software ( -- Software
@@ -15310,7 +15786,9 @@ CREATE TABLE dbo.StaffIssueAppraisal ( -- StaffIssueAppraisal
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
+    SysRef nvarchar(150) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    IsVerified bit NULL
 )
 GO
 CREATE TABLE dbo.StaffIssueFeedback ( -- StaffIssueFeedback
@@ -15343,7 +15821,10 @@ CREATE TABLE dbo.StaffIssueProgress ( -- StaffIssueProgress
     SysRef nvarchar(max) NULL,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     UpdatedBy int NULL,
-    UpdatedOn datetime NULL
+    UpdatedOn datetime NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    CreatedDevice nvarchar(max) NULL,
+    Post nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.StaffIssueProgressAttachmentType ( -- StaffIssueProgressAttachmentType
@@ -15420,7 +15901,10 @@ CREATE TABLE dbo.StaffLoanRequestProcessingAction ( -- StaffLoanRequestProcessin
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(max) NULL
+    SysRef nvarchar(max) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    IsActive nvarchar(max) NULL,
+    Version bit NULL
 )
 GO
 CREATE TABLE dbo.StaffReportIssuesAttachment ( -- StaffReportIssuesAttachment
@@ -15489,7 +15973,9 @@ CREATE TABLE dbo.StockSharesBonus ( -- StockSharesBonus
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
+    SysRef nvarchar(150) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    DeletedYN bit NULL
 )
 GO
 CREATE TABLE dbo.StockSharesPricingHistory ( -- StockSharesPricingHistory
@@ -15654,7 +16140,9 @@ CREATE TABLE dbo.SupportKbAttachment ( -- SupportKbAttachment
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL,
-    Base64Data nvarchar(max) NULL
+    Base64Data nvarchar(max) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    SessionID nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.SuspensionType ( -- SuspensionType
@@ -15738,7 +16226,11 @@ CREATE TABLE dbo.TBL_TopUp_CA_Principal ( -- TopupGloPrincipal
     SysRowVersion bigint NOT NULL DEFAULT 0,
     TopupAccountId nvarchar(max) NULL,
     UpdatedBy int NULL,
-    UpdatedOn datetime NULL
+    UpdatedOn datetime NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    CreatedFrom nvarchar(max) NULL,
+    FromApplication nvarchar(max) NULL,
+    IsApproved bit NULL
 )
 GO
 CREATE TABLE dbo.TBMST_NoncorporateDuplicateAllowed ( -- NoncorporateDuplicateAllowed
@@ -15756,7 +16248,9 @@ CREATE TABLE dbo.TBMST_NoncorporateDuplicateAllowed ( -- NoncorporateDuplicateAl
     NoncorporateDuplicateFirstLastNameFK int NULL,
     NoncorporateDuplicateFullNameFK int NULL,
     NoncorporateFK int NOT NULL DEFAULT 0,
-    RequestedBy int NOT NULL DEFAULT 0
+    RequestedBy int NOT NULL DEFAULT 0,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    SYSRecordStatus bit NULL
 )
 GO
 CREATE TABLE dbo.TSchoolCourseRegistration ( -- SchoolCourseRegistration
@@ -15772,7 +16266,10 @@ CREATE TABLE dbo.TSchoolCourseRegistration ( -- SchoolCourseRegistration
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
+    SysRef nvarchar(150) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    IsActive nvarchar(max) NULL,
+    SysUpdatedOn bit NULL
 )
 GO
 CREATE TABLE dbo.TXT_OwnershipTitleType ( -- OwnershipTitleType
@@ -15825,7 +16322,11 @@ CREATE TABLE dbo.TableName ( -- ReminderEmail
     SysRef nvarchar(max) NULL,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     UpdatedBy int NULL,
-    UpdatedOn datetime NULL
+    UpdatedOn datetime NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    raise_saveas bit NULL,
+    sys_createdfrom nvarchar(max) NULL,
+    sys_updatedfrom nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.Table_FormqItems ( -- FormqItems
@@ -15842,7 +16343,11 @@ CREATE TABLE dbo.Table_FormqItems ( -- FormqItems
     UnitCost decimal(18,4) NULL,
     UnitsOfMeasureFK int NULL,
     UpdatedBy int NULL,
-    UpdatedOn datetime NULL
+    UpdatedOn datetime NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    Deleted bit NULL,
+    Inactive bit NULL,
+    SortOrder bit NULL
 )
 GO
 CREATE TABLE dbo.TablesA ( -- Amenity
@@ -15868,7 +16373,9 @@ CREATE TABLE dbo.Tag ( -- Tag
     SysRowVersion bigint NOT NULL DEFAULT 0,
     TagName nvarchar(max) NULL,
     UpdatedBy int NULL,
-    UpdatedOn datetime NULL
+    UpdatedOn datetime NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    IsActive bit NULL
 )
 GO
 CREATE TABLE dbo.TalviniaApplicationProcessingAction ( -- TalviniaApplicationProcessingAction
@@ -15887,7 +16394,22 @@ CREATE TABLE dbo.TalviniaApplicationProcessingAction ( -- TalviniaApplicationPro
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
+    SysRef nvarchar(150) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    DeletedBy nvarchar(max) NULL,
+    DeletedOn nvarchar(max) NULL,
+    Guid nvarchar(max) NULL,
+    InsertedBy nvarchar(max) NULL,
+    InsertedOn nvarchar(max) NULL,
+    IsActive nvarchar(max) NULL,
+    IsSystemEntry nvarchar(max) NULL,
+    LanguageEntryID nvarchar(max) NULL,
+    LanguageFK nvarchar(max) NULL,
+    ML nvarchar(max) NULL,
+    SysFirmFK nvarchar(max) NULL,
+    SysLogActionFK nvarchar(max) NULL,
+    SysLogTable nvarchar(max) NULL,
+    SysRowID nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.TalviniaApplicationProcessingException ( -- TalviniaApplicationProcessingException
@@ -15971,7 +16493,9 @@ CREATE TABLE dbo.TaxAuditComplaintNotesAttachments ( -- TaxAuditComplaintNotesAt
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL,
-    Base64Data nvarchar(max) NULL
+    Base64Data nvarchar(max) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    ID int NULL
 )
 GO
 CREATE TABLE dbo.TaxAuditComplaintType ( -- TaxAuditComplaintType
@@ -16002,7 +16526,9 @@ CREATE TABLE dbo.TaxAuditPayments ( -- TaxAuditPayments
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
+    SysRef nvarchar(150) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    DeletedBy bit NULL
 )
 GO
 CREATE TABLE dbo.TaxAuditPaymentsBeneficiaries ( -- TaxAuditPaymentsBeneficiaries
@@ -16128,7 +16654,9 @@ CREATE TABLE dbo.TaxClearanceProcessingAction ( -- TaxClearanceProcessingAction
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
+    SysRef nvarchar(150) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    ProcessingActionID int NULL
 )
 GO
 CREATE TABLE dbo.TaxFilingProcessingPayments ( -- TaxFilingProcessingPayments
@@ -16195,7 +16723,10 @@ CREATE TABLE dbo.TaxIdVerificationLog ( -- TaxIdVerificationLog
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
+    SysRef nvarchar(150) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    ModifiedBy nvarchar(max) NULL,
+    ModifiedOn nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.TaxNotice ( -- TaxNotice
@@ -16325,7 +16856,10 @@ CREATE TABLE dbo.TaxRate ( -- TaxRate
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
+    SysRef nvarchar(150) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    SysCompanyFk bit NULL,
+    SysCurrentPeriod bit NULL
 )
 GO
 CREATE TABLE dbo.TaxRemittanceAccount ( -- TaxRemittanceAccount
@@ -16557,7 +17091,9 @@ CREATE TABLE dbo.Tbl_Poll_Answer_Option ( -- PollAnswerOption
     SysRowVersion bigint NOT NULL DEFAULT 0,
     UpdatedBy int NULL,
     UpdatedOn datetime NULL,
-    PollQuestionFK int NOT NULL DEFAULT 0
+    PollQuestionFK int NOT NULL DEFAULT 0,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    IsActive nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.TcPatrons ( -- CpPatron, CpRider
@@ -16690,7 +17226,10 @@ CREATE TABLE dbo.TodoChatAttachment ( -- TodoChatAttachment
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL,
     Base64Data nvarchar(max) NULL,
-    FilePath nvarchar(max) NULL
+    FilePath nvarchar(max) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    IsActive bit NULL,
+    TodoChatAttachmentTypeName int NULL
 )
 GO
 CREATE TABLE dbo.TodoChatAttachmentType ( -- TodoChatAttachmentType
@@ -16702,7 +17241,9 @@ CREATE TABLE dbo.TodoChatAttachmentType ( -- TodoChatAttachmentType
     SysRowVersion bigint NOT NULL DEFAULT 0,
     TodoChatAttachmentTypeName nvarchar(max) NULL,
     UpdatedBy int NULL,
-    UpdatedOn datetime NULL
+    UpdatedOn datetime NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    IsActive bit NULL
 )
 GO
 CREATE TABLE dbo.TodoGroup ( -- TodoGroup
@@ -16758,7 +17299,9 @@ CREATE TABLE dbo.TodoTag ( -- TodoTag
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(max) NULL
+    SysRef nvarchar(max) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    LoadedOn datetime NULL
 )
 GO
 CREATE TABLE dbo.TopUpGloResponse ( -- TopUpGloResponse
@@ -16857,7 +17400,9 @@ CREATE TABLE dbo.TrafficViolationAttachmentType ( -- TrafficViolationAttachmentT
     SysRowVersion bigint NOT NULL DEFAULT 0,
     TrafficViolationAttachmentTypeName nvarchar(max) NULL,
     UpdatedBy int NULL,
-    UpdatedOn datetime NULL
+    UpdatedOn datetime NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    IsActive bit NULL
 )
 GO
 CREATE TABLE dbo.Trans ( -- TransTypeDebit
@@ -16894,7 +17439,18 @@ CREATE TABLE dbo.TransTypeCredit ( -- TransTypeCredit
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(max) NULL
+    SysRef nvarchar(max) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    Coding nvarchar(max) NULL,
+    DeactivatedBy nvarchar(max) NULL,
+    DeactivatedOn nvarchar(max) NULL,
+    DeactivationReason nvarchar(max) NULL,
+    DescriptionAr nvarchar(max) NULL,
+    DescriptionEn nvarchar(max) NULL,
+    IsActive nvarchar(max) NULL,
+    IsValueDate nvarchar(max) NULL,
+    LockUpFK nvarchar(max) NULL,
+    RestrictedPaymentTransType nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.TransportMode ( -- TransportMode
@@ -17059,7 +17615,9 @@ CREATE TABLE dbo.UserDataAttachment ( -- UserDataAttachment
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL,
     Base64Data nvarchar(max) NULL,
-    SysHashCheckSum nvarchar(max) NULL
+    SysHashCheckSum nvarchar(max) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    Filename nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.UserDataAttachmentType ( -- UserDataAttachmentType
@@ -17138,7 +17696,11 @@ CREATE TABLE dbo.UserRole ( -- UserRole
     SysRowVersion bigint NOT NULL DEFAULT 0,
     UpdatedBy int NULL,
     UpdatedOn datetime NULL,
-    UserDataFK int NOT NULL DEFAULT 0
+    UserDataFK int NOT NULL DEFAULT 0,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    IsSync nvarchar(max) NULL,
+    ModifiedBy nvarchar(max) NULL,
+    ModifiedOn nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.User_CourierCustomerLogins ( -- CourierCustomerLogin
@@ -17196,7 +17758,33 @@ CREATE TABLE dbo.Users ( -- UserData
     ReadOnlyPassword nvarchar(max) NULL,
     SmsPassword nvarchar(max) NULL,
     TitleFK int NULL,
-    ipAddress nvarchar(max) NULL
+    ipAddress nvarchar(max) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    Address nvarchar(max) NULL,
+    BusinessUnit nvarchar(max) NULL,
+    CNIC nvarchar(max) NULL,
+    DateHired nvarchar(max) NULL,
+    DDL_BusinessUnit nvarchar(max) NULL,
+    Department nvarchar(max) NULL,
+    DOB nvarchar(max) NULL,
+    EmergencyContactPerson nvarchar(max) NULL,
+    Extension nvarchar(max) NULL,
+    FullName nvarchar(max) NULL,
+    Gender nvarchar(max) NULL,
+    LastPasswordChangedDate nvarchar(max) NULL,
+    Location nvarchar(max) NULL,
+    Mobile nvarchar(max) NULL,
+    ModifiedBy nvarchar(max) NULL,
+    ModifiedOn nvarchar(max) NULL,
+    Nationality nvarchar(max) NULL,
+    PersonalEmailAddress nvarchar(max) NULL,
+    PicturePath nvarchar(max) NULL,
+    Position nvarchar(max) NULL,
+    PositionTitle nvarchar(max) NULL,
+    PrimaryEmailAddress nvarchar(max) NULL,
+    ReportsToEntryID nvarchar(max) NULL,
+    TelephoneOffice nvarchar(max) NULL,
+    TelephoneResidence nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.Usp_RulingType_Insert ( -- RulingType
@@ -17268,7 +17856,9 @@ CREATE TABLE dbo.V_Processing ( -- VacancyProcessing, VacancyProcessingAction
     IsRequired bit NULL DEFAULT 0,
     ParentFK int NULL,
     ProcessingActionFK int NULL DEFAULT 0,
-    SortOrder nvarchar(max) NULL
+    SortOrder nvarchar(max) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    SysRecordFlag nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.V_S999Customer ( -- BilledPropertyCustomer
@@ -17283,7 +17873,11 @@ CREATE TABLE dbo.V_S999Customer ( -- BilledPropertyCustomer
     SysRef nvarchar(max) NULL,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     UpdatedBy int NULL,
-    UpdatedOn datetime NULL
+    UpdatedOn datetime NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    AddedBy nvarchar(max) NULL,
+    AddedOn nvarchar(max) NULL,
+    BillPropertyFK nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.VatFilingAttachment ( -- VatFilingAttachment
@@ -17485,7 +18079,10 @@ CREATE TABLE dbo.VehicleHackneyAttachment ( -- VehicleHackneyAttachment
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL,
-    Base64Data nvarchar(max) NULL
+    Base64Data nvarchar(max) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    DeletedBy nvarchar(max) NULL,
+    DeletedOn nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.VehicleHackneyAttachmentType ( -- VehicleHackneyAttachmentType
@@ -17539,7 +18136,9 @@ CREATE TABLE dbo.VehicleInspectionAttachment ( -- VehicleInspectionAttachment
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL,
-    Base64Data nvarchar(max) NULL
+    Base64Data nvarchar(max) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    IsActive bit NULL
 )
 GO
 CREATE TABLE dbo.VehicleInspectionAttachmentType ( -- VehicleInspectionAttachmentType
@@ -17591,7 +18190,10 @@ CREATE TABLE dbo.VehicleInspectionPayments ( -- VehicleInspectionPayments
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
+    SysRef nvarchar(150) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    IsActive bit NULL,
+    IsVoided bit NULL
 )
 GO
 CREATE TABLE dbo.VehicleInspectionType ( -- VehicleInspectionType
@@ -17725,7 +18327,13 @@ CREATE TABLE dbo.VehicleOvernightParking ( -- VehicleOvernightParking
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
+    SysRef nvarchar(150) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    SysRowInsertBy int NULL,
+    SysRowInsertTime datetime NULL,
+    SysRowIsDeleted bit NULL,
+    SysRowModifiedBy nvarchar(max) NULL,
+    SysRowModifiedTime nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.VehicleOwnershipChangeProcessing ( -- VehicleOwnershipChangeProcessing
@@ -17850,7 +18458,9 @@ CREATE TABLE dbo.VehicleParkingRate ( -- VehicleParkingRate
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL,
     IsFreeParking bit NOT NULL DEFAULT 0,
-    FreeParkingMinutes int NULL
+    FreeParkingMinutes int NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    SysScreenName nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.VehiclePlateNumber ( -- VehiclePlateNumber
@@ -17915,7 +18525,11 @@ CREATE TABLE dbo.VehiclePlateNumberAppnAttachmentTypeTable ( -- VehiclePlateNumb
     SysRowVersion bigint NOT NULL DEFAULT 0,
     UpdatedBy int NULL,
     UpdatedOn datetime NULL,
-    VehiclePlateNumberAppnAttachmentTypeName nvarchar(max) NULL
+    VehiclePlateNumberAppnAttachmentTypeName nvarchar(max) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    IsActive bit NULL,
+    OwnerPersonFirstLastName bit NULL,
+    UserPersonFirstLastName bit NULL
 )
 GO
 CREATE TABLE dbo.VehiclePlateNumberAppnProcessingAction ( -- VehiclePlateNumberAppnProcessingAction
@@ -17955,7 +18569,10 @@ CREATE TABLE dbo.VehiclePlateNumberAppnProcessingException ( -- VehiclePlateNumb
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(max) NULL
+    SysRef nvarchar(max) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    Deleted bit NULL,
+    DeletedOn nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.VehicleRegistrationRate ( -- VehicleRegistrationRate
@@ -18028,7 +18645,9 @@ CREATE TABLE dbo.VehicleRoadWorthinessAttachmentType ( -- VehicleRoadWorthinessA
     UpdatedBy int NULL,
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    IsActive bit NULL
 )
 GO
 CREATE TABLE dbo.VehicleTag ( -- VehicleTag
@@ -18151,7 +18770,10 @@ CREATE TABLE dbo.Vendor ( -- Vendor
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
+    SysRef nvarchar(150) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    IsActive bit NULL,
+    SysSessionID nvarchar(max) NULL
 )
 GO
 CREATE TABLE Vendure.JobTransportFare ( -- JobTransportFare
@@ -18304,7 +18926,11 @@ CREATE TABLE dbo.VesselAttachmentType ( -- VesselAttachmentType
     SysRowVersion bigint NOT NULL DEFAULT 0,
     UpdatedBy int NULL,
     UpdatedOn datetime NULL,
-    VesselAttachmentTypeName nvarchar(max) NULL
+    VesselAttachmentTypeName nvarchar(max) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    AuthorizedBy nvarchar(max) NULL,
+    AuthorizedOn nvarchar(max) NULL,
+    LogInstanceID nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.VesselClass ( -- VesselClass
@@ -18425,7 +19051,9 @@ CREATE TABLE dbo.VesselNameAppnAttachmentType ( -- VesselNameAppnAttachmentType
     SysRowVersion bigint NOT NULL DEFAULT 0,
     UpdatedBy int NULL,
     UpdatedOn datetime NULL,
-    VesselNameAppnAttachmentTypeName nvarchar(max) NULL
+    VesselNameAppnAttachmentTypeName nvarchar(max) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    A nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.VesselNameAppnProcessingAction ( -- VesselNameAppnProcessingAction
@@ -18539,7 +19167,10 @@ CREATE TABLE dbo.VesselRegister ( -- VesselRegister
     UpdatedOn datetime NULL,
     VesselFK int NOT NULL DEFAULT 0,
     VesselRegisterAppnFK int NULL,
-    VesselRegistryFK int NOT NULL DEFAULT 0
+    VesselRegistryFK int NOT NULL DEFAULT 0,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    ApprovalStatus nvarchar(max) NULL,
+    IsActive nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.VesselRegisterAppn ( -- VesselRegisterAppn
@@ -18652,7 +19283,12 @@ CREATE TABLE dbo.ViewStockSharesDividend ( -- StockSharesDividend
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
+    SysRef nvarchar(150) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    IsActive nvarchar(max) NULL,
+    SysCriticality nvarchar(max) NULL,
+    SysDraft nvarchar(max) NULL,
+    SysPublished nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.View_CourierAddress ( -- CourierAddress
@@ -18725,6 +19361,18 @@ CREATE TABLE dbo.VisitorFeedbackAttachment ( -- VisitorFeedbackAttachment
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL,
     Base64Data nvarchar(max) NULL
+)
+GO
+CREATE TABLE dbo.VisitorFeedbackAttachmentType ( -- VisitorFeedbackAttachmentType
+    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    CreatedBy int NULL,
+    CreatedOn datetime NULL,
+    IsDeleted bit NOT NULL DEFAULT 0,
+    IsRequired bit NOT NULL DEFAULT 0,
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    UpdatedBy int NULL,
+    UpdatedOn datetime NULL,
+    VehicleAttachmentTypeName nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.VisitorFeedbackDetails ( -- VisitorFeedbackDetails
@@ -18851,7 +19499,9 @@ CREATE TABLE dbo.WasteWaterCriteriaDetails_POST ( -- WasteWaterDetails
     UpdatedBy int NULL,
     UpdatedOn datetime NULL,
     WasteWaterCriteriaFK int NOT NULL DEFAULT 0,
-    WasteWaterFK int NOT NULL DEFAULT 0
+    WasteWaterFK int NOT NULL DEFAULT 0,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    IsText bit NULL
 )
 GO
 CREATE TABLE dbo.Web ( -- WsFidelityGetStatement
@@ -18968,7 +19618,11 @@ CREATE TABLE dbo.Wedding ( -- Wedding
     SysRowVersion bigint NOT NULL DEFAULT 0,
     UpdatedBy int NULL,
     UpdatedOn datetime NULL,
-    WeddingDate datetime NOT NULL DEFAULT GETDATE()
+    WeddingDate datetime NOT NULL DEFAULT GETDATE(),
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    DeletedBy bit NULL,
+    EditedBy nvarchar(max) NULL,
+    EditedOn nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.WeddingAttachment ( -- WeddingAttachment
@@ -19074,7 +19728,9 @@ CREATE TABLE dbo.WhtDeductionAttachment ( -- WhtDeductionAttachment
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL,
-    Base64Data nvarchar(max) NULL
+    Base64Data nvarchar(max) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    IsActive nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.WhtDeductionAttachmentType ( -- WhtDeductionAttachmentType
@@ -19502,7 +20158,9 @@ CREATE TABLE dbo.WsElvedorAccountStmt ( -- WsElvedorAccountStmt
     UpdatedBy int NULL,
     UpdatedOn datetime NULL,
     Username nvarchar(max) NULL,
-    WsElvedorApiFK int NOT NULL DEFAULT 0
+    WsElvedorApiFK int NOT NULL DEFAULT 0,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    Trx_Id int NULL
 )
 GO
 CREATE TABLE dbo.WsElvedorAccountStmtTrans ( -- WsElvedorAccountStmtTrans
@@ -19551,7 +20209,15 @@ CREATE TABLE dbo.WsElvedorApiUploadTrans ( -- WsElvedorApiUploadTrans
     VendorCode nvarchar(max) NULL,
     VendorFK int NOT NULL DEFAULT 0,
     VendorName nvarchar(max) NULL,
-    WsElvedorApiUploadFileFK int NOT NULL DEFAULT 0
+    WsElvedorApiUploadFileFK int NOT NULL DEFAULT 0,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    HttpResponseEndPoint nvarchar(max) NULL,
+    HttpResponseMethod nvarchar(max) NULL,
+    HttpUploadEndPoint nvarchar(max) NULL,
+    HttpUploadMethod nvarchar(max) NULL,
+    Notes nvarchar(max) NULL,
+    RevisedBy nvarchar(max) NULL,
+    RevisedOn nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.WsElvedorGetAccountInElvedor ( -- WsElvedorGetAccountInElvedor
@@ -19667,7 +20333,9 @@ CREATE TABLE dbo.WsFidelityApis ( -- WsFidelityApi
     MailerBaseUrl nvarchar(max) NULL,
     RequestUrl nvarchar(max) NULL,
     TestAppReplAt nvarchar(max) NULL,
-    TestAppUrl nvarchar(max) NULL
+    TestAppUrl nvarchar(max) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    WsFidelityApiID int NULL
 )
 GO
 CREATE TABLE dbo.WsHeritageAuthorizationToken ( -- WsHeritageAuthorizationToken
@@ -19827,7 +20495,9 @@ CREATE TABLE dbo.WsRechargeTrans ( -- WsRechargeTrans
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(max) NULL
+    SysRef nvarchar(max) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    SysArchive bit NULL
 )
 GO
 CREATE TABLE dbo.WsRmtBankEnquiryHdr ( -- WsRmtBankEnquiryHdr
@@ -19989,7 +20659,14 @@ CREATE TABLE dbo.WsRmtUnLinkAccountIn ( -- WsRmtUnLinkAccountIn
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL,
-    TransactionId nvarchar(50) NULL
+    TransactionId nvarchar(50) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    AccountNo nvarchar(max) NULL,
+    BankCode nvarchar(max) NULL,
+    BankCountryFK nvarchar(max) NULL,
+    BkOfficeNo nvarchar(max) NULL,
+    StopFlag nvarchar(max) NULL,
+    WsRmtUnLinkAccountInPK int NULL
 )
 GO
 CREATE TABLE dbo.WsRmtUnLinkAccountOut ( -- WsRmtUnLinkAccountOut
@@ -20005,7 +20682,10 @@ CREATE TABLE dbo.WsRmtUnLinkAccountOut ( -- WsRmtUnLinkAccountOut
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
+    SysRef nvarchar(150) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    IsActive bit NULL,
+    NotUsedYN bit NULL
 )
 GO
 CREATE TABLE dbo.WsRmtValidateLinkAccountReqIn ( -- WsRmtValidateLinkAccountReqIn
@@ -20137,7 +20817,9 @@ CREATE TABLE dbo.WsSynenexAccountBalanceTrans ( -- WsSynenexAccountBalanceTrans
     CustomerBankAccountFK int NULL,
     DrAccountBalance decimal(18,4) NULL,
     InstitutionCode nvarchar(max) NULL,
-    WsSynenexAccountBalanceFK int NULL
+    WsSynenexAccountBalanceFK int NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    TransactionId int NULL
 )
 GO
 CREATE TABLE dbo.WsSynenexBalance ( -- WsSynenexBalance
@@ -20269,7 +20951,10 @@ CREATE TABLE dbo.WsSynenexUploadPmtSchIn ( -- WsSynenexUploadPmtSchIn
     SenderFK int NOT NULL DEFAULT 0,
     SenderId nvarchar(max) NULL,
     SenderName nvarchar(max) NULL,
-    WsNibssppApiFK int NOT NULL DEFAULT 0
+    WsNibssppApiFK int NOT NULL DEFAULT 0,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    IsActive bit NULL,
+    IsLocked bit NULL
 )
 GO
 CREATE TABLE dbo.WsSynenexUserNameReset ( -- WsSynenexUserNameReset
@@ -20319,7 +21004,10 @@ CREATE TABLE dbo.WsUbaAccountStmtTrans ( -- WsUbaAccountStmtTrans
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
+    SysRef nvarchar(150) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    IsActive nvarchar(max) NULL,
+    IsCompleted bit NULL
 )
 GO
 CREATE TABLE dbo.WsUbaApi ( -- WsUbaApi
@@ -20338,7 +21026,9 @@ CREATE TABLE dbo.WsUbaApi ( -- WsUbaApi
     UpdatedBy int NULL,
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    ACTIVE bit NULL
 )
 GO
 CREATE TABLE dbo.WsUbnAccountStmt ( -- WsUbnAccountStmt
@@ -20431,7 +21121,9 @@ CREATE TABLE dbo.WsUbnAuthorizationToken ( -- WsUbnAuthorizationToken
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(max) NULL
+    SysRef nvarchar(max) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    IsActive nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.WsUniversalAPI ( -- WsUniversalAPI
@@ -20501,7 +21193,12 @@ CREATE TABLE dbo.WsWrittenApi ( -- WsWrittenApi
     UpdatedBy int NULL,
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    CreatedAt nvarchar(max) NULL,
+    CreatedFrom nvarchar(max) NULL,
+    Id int NULL,
+    IsActive bit NULL
 )
 GO
 CREATE TABLE dbo.WsZbGetAccountBal ( -- WsZbGetAccountBal
@@ -20626,7 +21323,9 @@ CREATE TABLE dbo.XSysClientCategory ( -- XSysClientCategory
     UpdatedBy int NULL,
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    CategoryEntryID int NULL
 )
 GO
 CREATE TABLE dbo.XSysClientCategory_I1 ( -- XSysClientCategoryList
@@ -20638,7 +21337,11 @@ CREATE TABLE dbo.XSysClientCategory_I1 ( -- XSysClientCategoryList
     UpdatedBy int NULL,
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    SysInfo1 nvarchar(max) NULL,
+    SysInfo2 nvarchar(max) NULL,
+    SysInfo3 bit NULL
 )
 GO
 CREATE TABLE dbo.XSysClientMenu ( -- XSysClientMenu
@@ -20742,7 +21445,9 @@ CREATE TABLE dbo.ZPrepaidParking_PrepaidParkingAttachmentTypes ( -- PrepaidParki
     UpdatedBy int NULL,
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    Entry_ID bit NULL
 )
 GO
 CREATE TABLE dbo._Add_SupportKbAttachmentType ( -- SupportKbAttachmentType
@@ -20783,7 +21488,10 @@ CREATE TABLE dbo._FilingType ( -- FilingType
     UpdatedBy int NULL,
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    PossibleCredit nvarchar(max) NULL,
+    PossibleDebit nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.____TableName ( -- BilledMeter
@@ -20877,7 +21585,9 @@ CREATE TABLE dbo.adm_vw_AdmissionApplicationProcessingAction ( -- AdmissionAppli
     ActionComment nvarchar(max) NULL,
     ProcessingActionName nvarchar(max) NULL,
     TimeStamp datetime NULL,
-    ActionedBy nvarchar(max) NULL
+    ActionedBy nvarchar(max) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    AdmissionApplicationFK int NULL
 )
 GO
 CREATE TABLE dbo.admin_QuestionBankOption ( -- QuestionBankOption
@@ -20919,7 +21629,10 @@ CREATE TABLE dbo.app_UserDeviceMotions ( -- UserDeviceMotion
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
+    SysRef nvarchar(150) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    SysMod nvarchar(max) NULL,
+    UpdateDevice nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.applicationsubmitted ( -- ApplicationSubmitted
@@ -20938,7 +21651,9 @@ CREATE TABLE dbo.applicationsubmitted ( -- ApplicationSubmitted
     SysRef nvarchar(max) NULL,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     UpdatedBy int NULL,
-    UpdatedOn datetime NULL
+    UpdatedOn datetime NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    id int NULL
 )
 GO
 CREATE TABLE dbo.appraisal ( -- Appraisal
@@ -20981,7 +21696,10 @@ CREATE TABLE dbo.b00101_AdvertCategory ( -- AdvertCategory
     UpdatedBy int NULL,
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0
+    SysRowVersion bigint NOT NULL DEFAULT 0,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    IsActive nvarchar(max) NULL,
+    SortCode nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.bank ( -- Bank
@@ -21029,7 +21747,11 @@ CREATE TABLE dbo.compliancereportedattachment ( -- ComplianceReportedAttachment
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL,
-    Base64Data nvarchar(max) NULL
+    Base64Data nvarchar(max) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    AssignedBy nvarchar(max) NULL,
+    AssignedOn nvarchar(max) NULL,
+    CreatedByIP nvarchar(max) NULL
 )
 GO
 CREATE TABLE core.sp_SoftwareLicenseDeployed_Create ( -- SoftwareLicenseDeployed
@@ -21109,7 +21831,10 @@ CREATE TABLE dbo.customerbankaccountbalance ( -- CustomerBankAccountBalance
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(max) NULL
+    SysRef nvarchar(max) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    month bit NULL,
+    year bit NULL
 )
 GO
 CREATE TABLE data.tbl_SupplierRating ( -- SupplierRating
@@ -21125,7 +21850,9 @@ CREATE TABLE data.tbl_SupplierRating ( -- SupplierRating
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(max) NULL
+    SysRef nvarchar(max) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    IsActive bit NULL
 )
 GO
 CREATE TABLE dbo.deletionaudit ( -- SqlDeleteAudit
@@ -21149,7 +21876,9 @@ CREATE TABLE dbo.deletionaudit ( -- SqlDeleteAudit
     UpdatedOn datetime NULL,
     RequestedOn datetime NULL,
     ReviewedOn datetime NULL,
-    ApprovedOn datetime NULL
+    ApprovedOn datetime NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    Id int NULL
 )
 GO
 CREATE TABLE dbo.detentionRequest ( -- DetentionRequest
@@ -21201,7 +21930,9 @@ CREATE TABLE ejm.tJobVehicleMtce ( -- JobVehicleMtce
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(max) NULL,
     CostAllocation int NULL,
-    ItemCount int NULL
+    ItemCount int NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    Attachments nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.employee_groups_members ( -- EmployeeGroupMembers
@@ -21317,7 +22048,9 @@ CREATE TABLE evvivan_Unit.BUILDING ( -- Building
     PropertyType nvarchar(max) NULL,
     GrossBuildingArea nvarchar(max) NULL,
     Measures nvarchar(max) NULL,
-    NumberUnits decimal(18,4) NULL
+    NumberUnits decimal(18,4) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    BuildingID int NULL
 )
 GO
 CREATE TABLE express1.VesselOwnershipAppnAttachment ( -- VesselOwnershipAppnAttachment
@@ -21362,7 +22095,9 @@ CREATE TABLE dbo.f112dt_VehicleLicenseFeePayments ( -- VehicleLicenseFeePayments
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
+    SysRef nvarchar(150) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    Status int NULL
 )
 GO
 CREATE TABLE dbo.fnVesselNameAppnProcessing ( -- VesselNameAppnProcessing
@@ -21520,7 +22255,9 @@ CREATE TABLE jalreren_sky.WsBrarerexAccountStmtTransView ( -- WsBrarerexAccountS
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(max) NULL,
     ServiceTypeId int NULL,
-    AccountNumber nvarchar(max) NULL
+    AccountNumber nvarchar(max) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    RecordID int NULL
 )
 GO
 CREATE TABLE dbo.jobHotelStay ( -- JobHotelStay
@@ -21546,7 +22283,11 @@ CREATE TABLE dbo.jobHotelStay ( -- JobHotelStay
     SysRowVersion bigint NOT NULL DEFAULT 0,
     TransDate datetime NOT NULL DEFAULT GETDATE(),
     UpdatedBy int NULL,
-    UpdatedOn datetime NULL
+    UpdatedOn datetime NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    CrudActionID bit NULL,
+    CrudDetail nvarchar(max) NULL,
+    CrudDetailID nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.k123CorporateFinancialDetails ( -- CorporateFinancialDetails
@@ -21608,7 +22349,10 @@ CREATE TABLE dbo.objInvoiceRequestDetails ( -- InvoiceRequestDetails
     UnitPrice decimal(18,4) NOT NULL DEFAULT 0,
     UnitsOfMeasureFK int NULL,
     UpdatedBy int NULL,
-    UpdatedOn datetime NULL
+    UpdatedOn datetime NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    IsActive bit NULL,
+    IsReadOnly bit NULL
 )
 GO
 CREATE TABLE dbo.pZ8ParkingZoneCoverageI ( -- ParkingZoneCoverage
@@ -21647,7 +22391,16 @@ CREATE TABLE parkevents.PublicEventPermitProcessingAction ( -- PublicEventPermit
     SysRowVersion bigint NOT NULL DEFAULT 0,
     UpdatedBy int NULL,
     UpdatedOn datetime NULL,
-    Name nvarchar(max) NULL
+    Name nvarchar(max) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    ActionDeadline nvarchar(max) NULL,
+    ActionTaken nvarchar(max) NULL,
+    ActionTypeFK nvarchar(max) NULL,
+    AssignedBy nvarchar(max) NULL,
+    AssignedTo nvarchar(max) NULL,
+    DateAssigned nvarchar(max) NULL,
+    DateCompleted nvarchar(max) NULL,
+    NextStepDescription nvarchar(max) NULL
 )
 GO
 CREATE TABLE parkevents.PublicEventPermitProcessingException ( -- PublicEventPermitProcessingException
@@ -21828,7 +22581,9 @@ CREATE TABLE dbo.spCourierCustomerFeedback_InUp ( -- CourierCustomerFeedback
     SysRef nvarchar(max) NULL,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     UpdatedBy int NULL,
-    UpdatedOn datetime NULL
+    UpdatedOn datetime NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    Token int NULL
 )
 GO
 CREATE TABLE dbo.spEntERPEmergencyReport ( -- EmergencyReport
@@ -22012,7 +22767,10 @@ CREATE TABLE dbo.spTelecomMastAttachmentPost ( -- TelecomMastAttachment
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL,
-    Base64Data nvarchar(max) NULL
+    Base64Data nvarchar(max) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    File_name nvarchar(max) NULL,
+    Telecom_Mast_FK bit NULL
 )
 GO
 CREATE TABLE dbo.sp_AddTransactionsDebitWS_WS004_WsRmtBulkSendPaymentReq ( -- WsRmtBulkSendPaymentReqOut
@@ -22325,7 +23083,9 @@ CREATE TABLE dbo.talviniaApplicationAttachment ( -- TalviniaApplicationAttachmen
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL,
-    Base64Data nvarchar(max) NULL
+    Base64Data nvarchar(max) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    DeletedBy bit NULL
 )
 GO
 CREATE TABLE dbo.taxtranstaxdetails ( -- TaxTransTaxDetails
@@ -22436,7 +23196,9 @@ CREATE TABLE dbo.tbAddressBookEmployee ( -- AddressBookEmployee
     IsBilling bit NOT NULL DEFAULT 0,
     IsShipping bit NOT NULL DEFAULT 0,
     Notes nvarchar(max) NULL,
-    EmployeeFK int NOT NULL DEFAULT 0
+    EmployeeFK int NOT NULL DEFAULT 0,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    syscomputer bit NULL
 )
 GO
 CREATE TABLE dbo.tbAddressBookUser ( -- AddressBookUser
@@ -23002,7 +23764,9 @@ CREATE TABLE dbo.tbApplicationSubmittedProcessing ( -- ApplicationSubmittedProce
     SysRef nvarchar(max) NULL,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     UpdatedBy int NULL,
-    UpdatedOn datetime NULL
+    UpdatedOn datetime NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    ApplicationSubmittedID int NULL
 )
 GO
 CREATE TABLE dbo.tbApplicationSubmittedProcessingException ( -- ApplicationSubmittedProcessingException
@@ -23624,7 +24388,9 @@ CREATE TABLE dbo.tbBankTransactionBeneficiary ( -- BankTransactionBeneficiary
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(max) NULL
+    SysRef nvarchar(max) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    ClientFK int NULL
 )
 GO
 CREATE TABLE dbo.tbBenefitInKind ( -- BenefitInKind
@@ -24074,7 +24840,9 @@ CREATE TABLE dbo.tbBilledCustomer ( -- BilledCustomer
     SysRef nvarchar(max) NULL,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     UpdatedBy int NULL,
-    UpdatedOn datetime NULL
+    UpdatedOn datetime NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    IsActive bit NULL
 )
 GO
 CREATE TABLE dbo.tbBilledCustomerItem ( -- BilledCustomerItem
@@ -24533,7 +25301,9 @@ CREATE TABLE dbo.tbBiometricFaceProcessing ( -- BiometricFaceProcessing
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL,
-    Remarks nvarchar(max) NULL
+    Remarks nvarchar(max) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    IsActive bit NULL
 )
 GO
 CREATE TABLE dbo.tbBiometricFaceProcessingAction ( -- BiometricFaceProcessingAction
@@ -25481,7 +26251,11 @@ CREATE TABLE dbo.tbCarriageMode ( -- CarriageMode
     SysRowVersion bigint NOT NULL DEFAULT 0,
     UpdatedBy int NULL,
     UpdatedOn datetime NULL,
-    SysRef nvarchar(max) NULL
+    SysRef nvarchar(max) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    AmDesignator nvarchar(max) NULL,
+    DecimalSeparator nvarchar(max) NULL,
+    DigitGroupingSymbol nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.tbCaseApplicant ( -- CaseApplicant
@@ -26130,7 +26904,11 @@ CREATE TABLE dbo.tbComplianceVisitingTeam ( -- ComplianceVisitingTeam
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
+    SysRef nvarchar(150) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    ComplianceVisitingTeam nvarchar(max) NULL,
+    SessionFK int NULL,
+    UserEntryFK int NULL
 )
 GO
 CREATE TABLE dbo.tbConfig ( -- Config
@@ -27546,7 +28324,11 @@ CREATE TABLE dbo.tbDataPlan ( -- DataPlan
     SysRef nvarchar(max) NULL,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     UpdatedBy int NULL,
-    UpdatedOn datetime NULL
+    UpdatedOn datetime NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    CreatedFrom nvarchar(max) NULL,
+    IsActive bit NULL,
+    UpdatedFrom nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.tbDaysOfWeek ( -- DaysOfWeek
@@ -28624,7 +29406,9 @@ CREATE TABLE dbo.tbEquipmentAttachmentType ( -- EquipmentAttachmentType
     SysRowVersion bigint NOT NULL DEFAULT 0,
     UpdatedBy int NULL,
     UpdatedOn datetime NULL,
-    WindowsApp nvarchar(max) NULL
+    WindowsApp nvarchar(max) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    IsActive bit NULL
 )
 GO
 CREATE TABLE dbo.tbErrorLogging ( -- ErrorLogging
@@ -31484,7 +32268,9 @@ CREATE TABLE dbo.tbMergeRequestOthers ( -- MergeRequestOthers
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(max) NULL
+    SysRef nvarchar(max) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    TransactionTypeFK int NULL
 )
 GO
 CREATE TABLE dbo.tbMethodOfBirth ( -- MethodOfBirth
@@ -31922,7 +32708,10 @@ CREATE TABLE dbo.tbNoncorporateRelatives ( -- NoncorporateRelatives
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(max) NULL
+    SysRef nvarchar(max) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    Guid bit NULL,
+    IsActive nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.tbNoncorporateSocialPreference ( -- NoncorporateSocialPreference
@@ -32854,7 +33643,9 @@ CREATE TABLE dbo.tbPayrollServicePaymentInstruction ( -- PayrollServicePaymentIn
     PayrollPaymentTypeFK decimal(18,4) NOT NULL DEFAULT 0,
     SavingsItemFK decimal(18,4) NOT NULL DEFAULT 0,
     SerialNo decimal(18,4) NOT NULL DEFAULT 0,
-    TransactionTypeFk decimal(18,4) NOT NULL DEFAULT 0
+    TransactionTypeFk decimal(18,4) NOT NULL DEFAULT 0,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    PayrollServicePaymentInstructionID int NULL
 )
 GO
 CREATE TABLE dbo.tbPayrollServiceRecurringMembers ( -- PayrollServiceRecurringMembers
@@ -33176,7 +33967,9 @@ CREATE TABLE dbo.tbPickupSchedule ( -- PickupSchedule
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    StartMinute tinyint NULL
+    StartMinute tinyint NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    IsActive bit NULL
 )
 GO
 CREATE TABLE dbo.tbPlayList ( -- PlayList
@@ -33395,7 +34188,9 @@ CREATE TABLE dbo.tbPlotSurvey ( -- PlotSurvey
     SurveyResponsibleMan nvarchar(max) NULL,
     SurveyResponsibleManTel nvarchar(max) NULL,
     SurveyResult nvarchar(max) NULL,
-    SurveyResultFolder nvarchar(max) NULL
+    SurveyResultFolder nvarchar(max) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    PlotSurveyID int NULL
 )
 GO
 CREATE TABLE dbo.tbPlotSurveyAttachmentType ( -- PlotSurveyAttachmentType
@@ -33796,7 +34591,9 @@ CREATE TABLE dbo.tbProbateAssetsLifeInsurancePolicy ( -- ProbateAssetsLifeInsura
     SysRef nvarchar(max) NULL,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     UpdatedBy int NULL,
-    UpdatedOn datetime NULL
+    UpdatedOn datetime NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    IsActive bit NULL
 )
 GO
 CREATE TABLE dbo.tbProbateAssetsLifeInsurancePolicyDistribution ( -- ProbateAssetsLifeInsurancePolicyDistribution
@@ -35482,7 +36279,9 @@ CREATE TABLE dbo.tbStaffLoanRepayment ( -- StaffLoanRepayment
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL,
-    TerminationDate datetime NULL
+    TerminationDate datetime NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    StaffLoanID int NULL
 )
 GO
 CREATE TABLE dbo.tbStaffLoanRepmt ( -- StaffLoanRepmt
@@ -37561,7 +38360,9 @@ CREATE TABLE dbo.tbVehicleOvernightParkingFeePayments ( -- VehicleOvernightParki
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
+    SysRef nvarchar(150) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    IsActive bit NULL
 )
 GO
 CREATE TABLE dbo.tbVehicleOwnershipChange ( -- VehicleOwnershipChange
@@ -38208,18 +39009,6 @@ CREATE TABLE dbo.tbVisitorFeedback ( -- VisitorFeedback
     VisitedEmployee int NULL,
     VisitedMda int NULL,
     Visitor int NOT NULL DEFAULT 0
-)
-GO
-CREATE TABLE dbo.tbVisitorFeedbackAttachmentType ( -- VisitorFeedbackAttachmentType
-    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    CreatedBy int NULL,
-    CreatedOn datetime NULL,
-    IsDeleted bit NOT NULL DEFAULT 0,
-    IsRequired bit NOT NULL DEFAULT 0,
-    SysRowVersion bigint NOT NULL DEFAULT 0,
-    UpdatedBy int NULL,
-    UpdatedOn datetime NULL,
-    VehicleAttachmentTypeName nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.tbWasteBillingPayments ( -- WasteBillingPayments
@@ -39534,7 +40323,9 @@ CREATE TABLE dbo.tbWsPmtGateWayRequest ( -- WsPmtGateWayRequest
     JsonResponse nvarchar(max) NULL,
     Message nvarchar(max) NULL,
     Notes nvarchar(max) NULL,
-    HttpResponseEndPoint nvarchar(max) NULL
+    HttpResponseEndPoint nvarchar(max) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    WsPmtGateWayRequestPK int NULL
 )
 GO
 CREATE TABLE dbo.tbWsPmtGateWayResponse ( -- WsPmtGateWayResponse
@@ -39549,7 +40340,9 @@ CREATE TABLE dbo.tbWsPmtGateWayResponse ( -- WsPmtGateWayResponse
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(max) NULL
+    SysRef nvarchar(max) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    IsActive bit NULL
 )
 GO
 CREATE TABLE dbo.tbWsRegencyAPI ( -- WsRegencyAPI
@@ -39869,7 +40662,9 @@ CREATE TABLE dbo.tbWsRmtBulkSendPaymentReqStatusHdr ( -- WsRmtBulkSendPaymentReq
     DatePosted datetime NULL,
     TransactionId nvarchar(max) NULL,
     WsRmtBulkSendPaymentReqStatusHdrFK int NULL DEFAULT 0,
-    bulkRef nvarchar(max) NULL
+    bulkRef nvarchar(max) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    ID int NULL
 )
 GO
 CREATE TABLE dbo.tbWsRmtBulkSendPaymentReqStatusOutDetails ( -- WsRmtBulkSendPaymentReqStatusOutDetails
@@ -41312,7 +42107,9 @@ CREATE TABLE dbo.tblBillItemTaxes ( -- BillItemTax
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
+    SysRef nvarchar(150) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    InActive bit NULL
 )
 GO
 CREATE TABLE dbo.tblCmsValueAttachment ( -- CmsValueAttachment
@@ -41331,7 +42128,15 @@ CREATE TABLE dbo.tblCmsValueAttachment ( -- CmsValueAttachment
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL,
     Base64Data nvarchar(max) NULL,
-    name nvarchar(max) NULL
+    name nvarchar(max) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    AttachmentFileName nvarchar(max) NULL,
+    AttachmentFileOriginalName nvarchar(max) NULL,
+    AttachmentLinkCode nvarchar(max) NULL,
+    AttachmentName nvarchar(max) NULL,
+    AttachmentNote nvarchar(max) NULL,
+    AttachmentTypeID nvarchar(max) NULL,
+    ValueID nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.tblConfig ( -- TaxClassification
@@ -41505,7 +42310,10 @@ CREATE TABLE dbo.tblNoncorporateLocationAttachment ( -- NoncorporateLocationAtta
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL,
-    Base64Data nvarchar(max) NULL
+    Base64Data nvarchar(max) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    IsActive nvarchar(max) NULL,
+    Visible bit NULL
 )
 GO
 CREATE TABLE dbo.tblPickupDetailsFrequency ( -- PickupDetailsFrequency
@@ -41567,7 +42375,10 @@ CREATE TABLE dbo.tblReversalRequestProcessingAction ( -- ReversalRequestProcessi
     ActionTaken nvarchar(max) NULL,
     Itteration int NOT NULL DEFAULT 0,
     RecordedByAccountName nvarchar(max) NULL,
-    ReversalRequestProcessingActionNotes nvarchar(max) NULL
+    ReversalRequestProcessingActionNotes nvarchar(max) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    IsActive bit NULL,
+    IsSystemGenerated bit NULL
 )
 GO
 CREATE TABLE dbo.tblReversals_RequestProcessings ( -- ReversalRequestProcessing
@@ -41680,7 +42491,9 @@ CREATE TABLE dbo.tblVideoPlayList ( -- VideoPlayList
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(max) NULL
+    SysRef nvarchar(max) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    IsActive bit NULL
 )
 GO
 CREATE TABLE dbo.tblWsElvedorApi ( -- WsElvedorApi
@@ -41910,7 +42723,19 @@ CREATE TABLE dbo.tr_PhysicalVerificationAttachment ( -- PhysicalVerificationAtta
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     SysRef nvarchar(150) NULL,
-    Base64Data nvarchar(max) NULL
+    Base64Data nvarchar(max) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    Column_AttachmentType bit NULL,
+    Column_CreatedBy int NULL,
+    Column_CreatedOn datetime NULL,
+    Column_Filename nvarchar(max) NULL,
+    Column_FileSize bit NULL,
+    Column_IsDeleted bit NULL,
+    Column_MimeType nvarchar(max) NULL,
+    Column_Notes nvarchar(max) NULL,
+    Column_PhysicalVerification_FK_ID bit NULL,
+    Column_UpdatedBy nvarchar(max) NULL,
+    Column_UpdatedOn nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.travelhistory ( -- TravelHistory
@@ -41955,7 +42780,10 @@ CREATE TABLE dbo.type__akaphone ( -- GarvaliaPhone
     SysRef nvarchar(max) NULL,
     SysRowVersion bigint NOT NULL DEFAULT 0,
     UpdatedBy int NULL,
-    UpdatedOn datetime NULL
+    UpdatedOn datetime NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    Active bit NULL,
+    IsDefault bit NULL
 )
 GO
 CREATE TABLE dbo.uspProjectTeam ( -- ProjectTeam
@@ -41988,7 +42816,10 @@ CREATE TABLE dbo.usp_Create_WsBrarerexApi ( -- WsBrarerexApi
     UpdatedOn datetime NULL,
     XmlRoot nvarchar(max) NULL,
     XmlRootTrans nvarchar(max) NULL,
-    XmlRootUser nvarchar(max) NULL
+    XmlRootUser nvarchar(max) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    RevisedBy nvarchar(max) NULL,
+    RevisedOn nvarchar(max) NULL
 )
 GO
 CREATE TABLE dbo.usp_DrivingLicenseAppnProcessingAction_INSERT ( -- DrivingLicenseAppnProcessingAction
@@ -42515,7 +43346,9 @@ CREATE TABLE dbo.vw_TransactionsDebitWS_WS004_WsRmtBulkSendPaymentReqInDetails (
     UpdatedOn datetime NULL,
     IsDeleted bit NOT NULL DEFAULT 0,
     SysRowVersion bigint NOT NULL DEFAULT 0,
-    SysRef nvarchar(150) NULL
+    SysRef nvarchar(150) NULL,
+    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)
+    WsRmtBulkSendPaymentReqInDetailsID int NULL
 )
 GO
 CREATE TABLE web.WsSynenexUserAccounts ( -- WsSynenexUserAccountsTrans
@@ -43348,8 +44181,6 @@ GO
 CREATE VIEW dbo.View_tbCaseFilingAttachmentType AS SELECT * FROM dbo.tbCaseFilingAttachmentType
 GO
 CREATE VIEW dbo.VisitorFeedback AS SELECT * FROM dbo.tbVisitorFeedback
-GO
-CREATE VIEW dbo.VisitorFeedbackAttachmentType AS SELECT * FROM dbo.tbVisitorFeedbackAttachmentType
 GO
 CREATE VIEW dbo.VwPayHistory AS SELECT * FROM dbo.PayHistory
 GO
@@ -45962,6 +46793,8 @@ GO
 CREATE VIEW dbo.tbVisitorAttachmentType AS SELECT * FROM dbo.VisitorAttachmentType
 GO
 CREATE VIEW dbo.tbVisitorFeedbackAttachment AS SELECT * FROM dbo.VisitorFeedbackAttachment
+GO
+CREATE VIEW dbo.tbVisitorFeedbackAttachmentType AS SELECT * FROM dbo.VisitorFeedbackAttachmentType
 GO
 CREATE VIEW dbo.tbVisitorFeedbackDetails AS SELECT * FROM dbo.VisitorFeedbackDetails
 GO

@@ -1,5 +1,5 @@
 // Writes the tables and views of src/App_Data/Schema.sql from the built entities (see tools/schemagen/run).
-// usage: SchemaGen SRC REFS.txt OUT.sql [REPORT.tsv]
+// usage: SchemaGen SRC REFS.txt OUT.sql [REPORT.tsv] [COLUMNS.tsv]
 // The built files are src/**/*.cs less the <Compile Remove> list of src/ErpWeb.Services.csproj. An entity is a class of a
 // Models namespace with an EntryID property (not an X_Search class); its columns are its public settable properties of a
 // SQL type (not [NotMapped], not navigation), EntryID int IDENTITY primary key, SysRowVersion bigint NOT NULL DEFAULT 0.
@@ -8,7 +8,9 @@
 // name, _TableName, class name; names of other entities' classes and of hand-written procedures are not taken. Every
 // other name its reads use ([Table], _TableName, _SelectSQL, its CRUD reads, its class name where any SQL text reads it)
 // becomes a view over it (the _SelectSQL one also gives the [_Column] names it selects). Objects that the rest of
-// Schema.sql declares stay as they are.
+// Schema.sql declares stay as they are. COLUMNS.tsv (tools/schemagen/columns.tsv, made by columns.py from the sweep's
+// logged SQL) lists columns that the entities' own SQL texts name on their tables beyond the mapped ones: each table
+// gets those it lacks, "<type> NULL", after the mapped columns and a "-- not mapped" line.
 using System.Collections.Concurrent;
 using System.Text;
 using System.Text.RegularExpressions;
@@ -191,6 +193,15 @@ static string SqlType(ITypeSymbol t, IPropertySymbol p, out bool nullable)
     return t.ToDisplayString() switch { "System.Guid" => "uniqueidentifier", "System.TimeSpan" => "time", "System.DateTimeOffset" => "datetimeoffset", _ => null };
 }
 
+// columns that the entities' own SQL texts name beyond the mapped ones: table -> (column, type)
+var unmapped = new Dictionary<string, List<(string Name, string Type)>>(StringComparer.OrdinalIgnoreCase);
+if (args.Length > 4 && File.Exists(args[4]))
+    foreach (var f in File.ReadLines(args[4]).Where(l => !l.StartsWith('#')).Select(l => l.Split('\t')).Where(f => f.Length > 2))
+    {
+        if (!unmapped.TryGetValue(Name(f[0]), out var l)) unmapped[Name(f[0])] = l = new();
+        l.Add((f[1], f[2]));
+    }
+
 // ---- names: the table, and the views over it
 var ents = entities.Values.OrderBy(e => e.Type.Name, StringComparer.Ordinal).ToList();
 var outPath = Path.GetFullPath(args[2]);
@@ -234,7 +245,7 @@ sb.Append(Begin).Append("\n-- Made by tools/schemagen/run from the built entitie
   .Append("-- and a view for each other name its reads use. Edit the generator, not this block.\n");
 foreach (var schema in tables.Keys.Concat(views.Keys).Where(n => n.Contains('.')).Select(n => n.Split('.')[0]).Distinct(StringComparer.OrdinalIgnoreCase).OrderBy(x => x, StringComparer.Ordinal))
     sb.Append($"CREATE SCHEMA {Q(schema + ".x").Split('.')[0]}\nGO\n");
-int nt = 0, nv = 0;
+int nt = 0, nv = 0, nc = 0;
 foreach (var (table, es) in tables.OrderBy(k => k.Key, StringComparer.Ordinal))
 {
     var cols = new List<(string Name, string Decl)>();
@@ -244,7 +255,11 @@ foreach (var (table, es) in tables.OrderBy(k => k.Key, StringComparer.Ordinal))
                 cols.Add(es.All(o => o.Columns.Any(x => x.Name.Equals(c.Name, StringComparison.OrdinalIgnoreCase))) ? c : (c.Name, c.Decl.Replace(" NOT NULL", " NULL")));
     sb.Append($"CREATE TABLE {Q(table)} ( -- {string.Join(", ", es.Select(e => e.Type.Name))}\n    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY");
     foreach (var c in cols) sb.Append($",\n    {Q("x." + c.Name).Substring(2)} {c.Decl}");
-    sb.Append("\n)\nGO\n"); nt++;
+    var more = (unmapped.TryGetValue(table, out var u) ? u : new()).Where(c => !c.Name.Equals("EntryID", StringComparison.OrdinalIgnoreCase))
+        .Where(c => !cols.Any(x => x.Name.Equals(c.Name, StringComparison.OrdinalIgnoreCase))).DistinctBy(c => c.Name, StringComparer.OrdinalIgnoreCase).ToList();
+    for (int i = 0; i < more.Count; i++)
+        sb.Append(i == 0 ? ",\n    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)\n    " : ",\n    ").Append($"{Q("x." + more[i].Name).Substring(2)} {more[i].Type} NULL");
+    sb.Append("\n)\nGO\n"); nt++; nc += more.Count;
 }
 foreach (var (view, e) in views.OrderBy(k => k.Key, StringComparer.Ordinal))
 {
@@ -255,7 +270,7 @@ foreach (var (view, e) in views.OrderBy(k => k.Key, StringComparer.Ordinal))
 }
 sb.Append(End).Append('\n');
 File.WriteAllText(outPath, before.TrimEnd('\n') + "\n\n" + sb + (after.Length > 0 ? "\n" + after : ""));
-Console.WriteLine($"{outPath}: {nt} tables, {nv} views");
+Console.WriteLine($"{outPath}: {nt} tables, {nv} views, {nc} columns from {(args.Length > 4 ? args[4] : "no COLUMNS.tsv")}");
 
 // ---- report
 Console.WriteLine($"{files.Count} files, {ents.Count} entities; with writes {ents.Count(e => e.Writes.Count > 0)}, reads {ents.Count(e => e.Reads.Count > 0)}, [Table] {ents.Count(e => e.TableAttr != null)}, _TableName {ents.Count(e => e.TableNameProp != null)}, _SelectSQL {ents.Count(e => e.SelectFrom != null)}");
