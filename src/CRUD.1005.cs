@@ -66,7 +66,7 @@ namespace ErpWeb.Services.Models
          if (updateQuery == "") return null;
 
          return DTO.ClassAssignmentSubmitted(await K("ClassAssignmentSubmitted",
-            updateQuery.Substring(2), strFieldNames.Substring(5).Replace(", ", " AND ")));
+            updateQuery.Substring(2), strFieldNames.Substring(2).Replace(", ", " AND ")));
       }
 
       public async static Task<int> DeleteItem(ClassAssignmentSubmitted classAssignmentSubmitted)
@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models
          if (string.IsNullOrEmpty(SQLCommand)) SQLCommand = "null";
          updateQuery = updateQuery + ", EntryID = " + SQLCommand;
          return await M("ClassAssignmentSubmitted",
-            updateQuery.Substring(5).Replace(", ", " AND "));
+            updateQuery.Substring(2).Replace(", ", " AND "));
       }
 
       private async static Task<ClassAssignmentSubmitted> CheckProcess(ClassAssignmentSubmitted paramItem)

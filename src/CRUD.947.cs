@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
 			if (upd == "") return null;
 			else
 			{
-				SqlDataReader dt = await UPDATE("EmployeeEquipment", upd.Substring(2), log_before.Substring(5).Replace("NULL", "''"));
+				SqlDataReader dt = await UPDATE("EmployeeEquipment", upd.Substring(1), log_before.Substring(1).Replace("NULL", "''"));
 				return DTO.EmployeeEquipment(dt);
 			}
 		}
@@ -154,7 +154,7 @@ namespace ErpWeb.Services.Models
 				log_before = "''";
 			}
 			upd = upd + ",EntryID=" + log_before;
-			int i = await MyCode.Utils.M("EmployeeEquipment", upd.Substring(5).Replace("NULL", "''"));
+			int i = await MyCode.Utils.M("EmployeeEquipment", upd.Substring(1).Replace("NULL", "''"));
 			return i;
 		}
 
