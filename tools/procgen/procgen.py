@@ -240,7 +240,7 @@ def make(name, schema, entity, uses, table, columns):
             'DECLARE @Skip int = %s' % ('CASE WHEN %s > 1 THEN (%s - 1) * @Take ELSE 0 END' % (page, page) if page else '0')]
     paged = 'SELECT * FROM %s%s ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY' % (table, ' WHERE ' + ' AND '.join(where) if where else '')
     for p, v in wheres:   # the where text a caller sends, applied to the rows as it is written ('and ...', 'where ...', or a bare condition)
-        lead = re.match(r'\s*(\w+)', v).group(1).lower()
+        lead = re.match(r'\s*\W*(\w*)', v).group(1).lower()
         body += ["IF NULLIF(%s, '') IS NOT NULL" % p,
                  "    EXEC('SELECT * FROM %s %s' + %s)" % (table, {'and': 'WHERE 1 = 1 ', 'or': 'WHERE 1 = 0 ', 'where': ''}.get(lead, 'WHERE '), p), 'ELSE']
     body.append(('    ' if wheres else '') + paged)

@@ -65,7 +65,7 @@ static class Sweep {
 		if (r.Item1 == "worked") { row = First(r.Item2, t); if (row != null) id = (int)t.GetProperty("EntryID").GetValue(row); }
 		// two rows: the second is the one read, changed and deleted; the first must stay as it is
 		int first = id; string table = tables.TryGetValue(t.Name, out var tn) ? tn : null, kept = null;
-		if (id > 0 && !reads) { row = Second(t, insert, row, table); id = (int)t.GetProperty("EntryID").GetValue(row); if (id != first) kept = Row(table, first); }
+		if (id > 0) { row = Second(t, insert, row, table); id = (int)t.GetProperty("EntryID").GetValue(row); if (id != first) kept = Row(table, first); }
 		string Other(string what) => kept != null && Row(table, first) != kept ? "the " + what + " of EntryID " + id + " changed or removed the other row (EntryID " + first + ")" : null;
 		r = Call(tsv, "page", page, null, id > 0);
 		if (reads || id > 0) {

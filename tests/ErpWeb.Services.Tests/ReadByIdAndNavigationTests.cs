@@ -1,0 +1,27 @@
+using System;
+using System.Threading.Tasks;
+using ErpWeb.Services.Models;
+using ErpWeb.Services.MyCode;
+using Xunit;
+
+namespace ErpWeb.Services.Tests {
+	// With two rows in a table: the read by id through the procedure tools/procgen made for it gives that row alone,
+	// and the record navigation builders move through the rows in EntryID order.
+	public class ReadByIdAndNavigationTests {
+		[Fact]
+		public async Task TheReadByIdGivesItsRowAloneAndRowNextOfTheFirstGivesTheSecond() {
+			Utils.SetSessionValue(Sessions.UserEntryID, "1", true);
+			Utils.SetSessionValue(Sessions.SessionID, "42", true);
+			var first = Assert.Single(await CRUD.Create(new LeaveType { LeaveTypeName = "Annual " + Guid.NewGuid(), CreatedBy = 1, CreatedOn = new DateTime(2026, 5, 1) }));
+			var second = Assert.Single(await CRUD.Create(new LeaveType { LeaveTypeName = "Sick " + Guid.NewGuid(), CreatedBy = 1, CreatedOn = new DateTime(2026, 5, 2) }));
+
+			var read = Assert.Single(await CRUD.LeaveType(second.EntryID));
+			Assert.Equal(second.EntryID, read.EntryID);
+			Assert.Equal(second.LeaveTypeName, read.LeaveTypeName);
+
+			var next = Assert.Single(DTO.LeaveType(await Utils.V(LeaveType.RowNext(first.EntryID))));
+			Assert.Equal(second.EntryID, next.EntryID);
+			Assert.Equal(first.EntryID, Assert.Single(DTO.LeaveType(await Utils.V(LeaveType.RowPrevious(second.EntryID)))).EntryID);
+		}
+	}
+}
