@@ -429,13 +429,14 @@ public sealed class Engine : IDisposable
         foreach (var v in rw.Where(x => x.Kind == K.Var).Select(x => x.Text).Distinct(StringComparer.OrdinalIgnoreCase))
         {
             object val;
-            if (v.StartsWith("@__"))
+            if (s.Vars.TryGetValue(v, out val)) { } // a variable of its own (@__EntryID__), not a @@ system variable
+            else if (v.StartsWith("@__"))
                 val = v.Substring(3) switch
                 {
                     "rowcount" => _rowCount, "trancount" => (long)TranCount, "error" => 0L, "spid" => 51L,
                     "version" => "Microsoft SQL Server (stand-in on SQLite)", "servername" => "STANDIN", _ => (object)DBNull.Value,
                 };
-            else if (!s.Vars.TryGetValue(v, out val))
+            else
                 throw new StandInException(137, $"Must declare the scalar variable \"{v}\".");
             cmd.Parameters.AddWithValue(v, ToSqlite(val));
         }
