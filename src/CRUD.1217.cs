@@ -383,7 +383,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<EquipmentAttachmentType>> EquipmentAttachmentType(int EntryID)
         {
 
-            SqlDataReader reader = await Utils.V(Database.EquipmentAttachmentType.Table + " where " + Database.EquipmentAttachmentType.EntryID + " = " + EntryID.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader reader = await Utils.V("select * from " + Database.EquipmentAttachmentType.Table + " where " + Database.EquipmentAttachmentType.EntryID + " = " + EntryID.ToString(CultureInfo.InvariantCulture));
 
             return DTO.EquipmentAttachmentType(reader);
         }

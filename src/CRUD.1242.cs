@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
 
             List<Models.NqrBankNo> LO;
 
-            LO = await DTO.NqrBankNo( "WHERE EntryID = " + O.EntryID );
+            LO = await DTO.NqrBankNo( "SELECT * FROM [NqrBankNo] WHERE EntryID = " + O.EntryID );
 
             if (LO == null || (LO.Count != 1))
             {
@@ -164,7 +164,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("Error updating. Record has been changed. Try reloading the window. #");
             }
 
-            SqlDataReader LO_R = await Utils.V( "UPDATE [NqrBankNo] Set [NIPCode] = " + Utils.valNull( O.NIPCode ) + ", [CustomerBankAccountFK] = " + Utils.valNull( O.CustomerBankAccountFK.ToString(System.Globalization.CultureInfo.InvariantCulture), true ) + ", [InstitutionName] = " + Utils.valNull( O.InstitutionName ) + ", [CreatedBy] = " + Utils.valNull( O.CreatedBy.ToString(), true ) + ", [CreatedOn] = " + Utils.valNull( Utils.ToDateString( O.CreatedOn ) ) + ", [UpdatedBy] = " + Utils.valNull( Utils.GetSessionValue(Sessions.UserEntryID), true ) + ", [UpdatedOn] = " + Utils.ToDateString( DateTime.UtcNow ) + ", [SysModifiedWithBatchEntry] = " + Utils.valNull( "1" ) + ", [SysInternalRecord] = " + Utils.valNull( "1" ) + ", [SysIsReadOnly] = " + Utils.valNull( "0" ) + " OUTPUT INSERTED.*"  + " WHERE EntryID = " + O.EntryID + " AND SysRowVersion = " + O.SysRowVersion );
+            SqlDataReader LO_R = await Utils.V( "UPDATE [NqrBankNo] Set [NIPCode] = " + Utils.valNull( O.NIPCode ) + ", [CustomerBankAccountFK] = " + Utils.valNull( O.CustomerBankAccountFK.ToString(System.Globalization.CultureInfo.InvariantCulture), true ) + ", [InstitutionName] = " + Utils.valNull( O.InstitutionName ) + ", [CreatedBy] = " + Utils.valNull( O.CreatedBy.ToString(), true ) + ", [CreatedOn] = " + Utils.valNull( Utils.ToDateString( O.CreatedOn ) ) + ", [UpdatedBy] = " + Utils.valNull( Utils.GetSessionValue(Sessions.UserEntryID), true ) + ", [UpdatedOn] = " + Utils.valNull( Utils.ToDateString( DateTime.UtcNow ) ) + ", [SysModifiedWithBatchEntry] = " + Utils.valNull( "1" ) + ", [SysInternalRecord] = " + Utils.valNull( "1" ) + ", [SysIsReadOnly] = " + Utils.valNull( "0" ) + " OUTPUT INSERTED.*"  + " WHERE EntryID = " + O.EntryID + " AND SysRowVersion = " + O.SysRowVersion );
 
             return DTO.NqrBankNo( LO_R );
         }

@@ -40,6 +40,7 @@ namespace ErpWeb.Services.Models
 "SocialMediaTalneViotachment.UpdatedBy," + "\r\n" +
 "SocialMediaTalneViotachment.UpdatedOn," + "\r\n" +
 "SocialMediaTalneViotachment.SysRowVersion," + "\r\n" +
+"SocialMediaTalneViotachment.SysRef," + "\r\n" +
 "SocialMediaTalneViotachment.IsDeleted"+ "\r\n" +
 " FROM SocialMediaTalneViotachment" + "\r\n" +
 " WHERE SocialMediaTalneViotachment.EntryID = ";

@@ -157,7 +157,7 @@ namespace ErpWeb.Services.Models
             string curVal, oldVal;
 
             vStrValue = Utils.valNull(shop.EntryID.ToString(CultureInfo.InvariantCulture), true);
-            strCols += ", [EntryID]" + vStrValue; //INTEGER
+            strCols += ", [EntryID] = " + vStrValue; //INTEGER
 
             vStrValue = Utils.valNull(shop.ShopOwner.ToString(CultureInfo.InvariantCulture), true);
             curVal = vStrValue;
@@ -230,7 +230,7 @@ namespace ErpWeb.Services.Models
             vStrValue = shop.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(vStrValue))
                 vStrValue = "1";
-            strCols += ", [EntryID]" + vStrValue;
+            strCols += ", [EntryID] = " + vStrValue;
 
             result = await ErpWeb.Services.MyCode.Utils.M("Fendetia_Scripts", strCols.Substring(2).Replace(", ", "], ["));
 

@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
         }
         static public async Task<List<AssignedTaskDetails>> AssignedTaskDetails(int taskDetailsEntryID)
         {
-            SqlDataReader dr = await V("TaskDetailsEntryID=" + taskDetailsEntryID.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            SqlDataReader dr = await V("SELECT * FROM AssignedTaskDetails WHERE EntryID=" + taskDetailsEntryID.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.AssignedTaskDetails(dr);
         }
         static public async Task<List<AssignedTaskDetails>> AssignedTaskDetails(string AssignedTaskFK_from, string AssignedTaskFK_to)

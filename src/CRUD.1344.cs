@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(dataEntryID)) { dataEntryID = "%"; }
             fieldValueList = fieldValueList + ", [EntryID] = " + dataEntryID;
 
-            int newID = await Utils.M("sp_DeleteJobProfessionalFees", fieldValueList.Substring(2).Replace("''", "NULL"));
+            int newID = await Utils.M("JobProfessionalFees", fieldValueList.Substring(2).Replace("''", "NULL"));
             return newID;
         }
 

@@ -96,38 +96,38 @@ namespace ErpWeb.Services.Models
             var OriginalEntry = await CRUD.CustomerIndustryClassification(CustomerIndustryClassification);
 
             Temp = Utils.valNull(CustomerIndustryClassification.EntryID.ToString(CultureInfo.InvariantCulture), true);
-            NewValue = NewValue + ", " + Temp;
+            NewValue = NewValue + " AND EntryID = " + Temp;
 
 
             Temp = Utils.valNull(CustomerIndustryClassification.CustomerFK.ToString(CultureInfo.InvariantCulture), true);
             OldValue = Utils.valNull(OriginalEntry.CustomerFK.ToString(CultureInfo.InvariantCulture), true);
-            if (Temp != OldValue) FieldNames = FieldNames + ", CustomerFK" + Temp;
+            if (Temp != OldValue) FieldNames = FieldNames + ", CustomerFK = " + Temp;
 
 
 
             Temp = Utils.valNull(CustomerIndustryClassification.IndustryClassificationFK.ToString(CultureInfo.InvariantCulture), true);
             OldValue = Utils.valNull(OriginalEntry.IndustryClassificationFK.ToString(CultureInfo.InvariantCulture), true);
-            if (Temp != OldValue) FieldNames = FieldNames + ", IndustryClassificationFK" + Temp;
+            if (Temp != OldValue) FieldNames = FieldNames + ", IndustryClassificationFK = " + Temp;
 
             Temp = Utils.valNull(Utils.ToDateString(CustomerIndustryClassification.DateStarted));
             OldValue = Utils.valNull(Utils.ToDateString(OriginalEntry.DateStarted));
-            if (Temp != OldValue) FieldNames = FieldNames + ", DateStarted" + Temp;
+            if (Temp != OldValue) FieldNames = FieldNames + ", DateStarted = " + Temp;
 
             Temp = Utils.valNull(Utils.ToDateString(CustomerIndustryClassification.DateStopped));
             OldValue = Utils.valNull(Utils.ToDateString(OriginalEntry.DateStopped));
-            if (Temp != OldValue) FieldNames = FieldNames + ", DateStopped" + Temp;
+            if (Temp != OldValue) FieldNames = FieldNames + ", DateStopped = " + Temp;
 
             Temp = Utils.valNull(CustomerIndustryClassification.UpdatedBy.ToString(), true);
             OldValue = Utils.valNull(OriginalEntry.UpdatedBy.ToString(), true);
-            if (Temp != OldValue) FieldNames = FieldNames + ", UpdatedBy" + Temp;
+            if (Temp != OldValue) FieldNames = FieldNames + ", UpdatedBy = " + Temp;
 
             Temp = Utils.valNull(Utils.ToDateString(CustomerIndustryClassification.UpdatedOn));
             OldValue = Utils.valNull(Utils.ToDateString(OriginalEntry.UpdatedOn));
-            if (Temp != OldValue) FieldNames = FieldNames + ", UpdatedOn" + Temp;
+            if (Temp != OldValue) FieldNames = FieldNames + ", UpdatedOn = " + Temp;
 
             Temp = Utils.valNull(CustomerIndustryClassification.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             OldValue = Utils.valNull(OriginalEntry.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
-            if (Temp != OldValue) FieldNames = FieldNames + ", IsDeleted" + Temp;
+            if (Temp != OldValue) FieldNames = FieldNames + ", IsDeleted = " + Temp;
 
             if (FieldNames == "") return null;
 
@@ -149,7 +149,7 @@ namespace ErpWeb.Services.Models
 
             OldValue = CustomerIndustryClassification.EntryID.ToString(CultureInfo.InvariantCulture);
             if (String.IsNullOrEmpty(OldValue)) { OldValue = "0"; }
-            FieldNames = FieldNames + ", " + OldValue;
+            FieldNames = FieldNames + " AND EntryID = " + OldValue;
 
             return await Utils.M("CustomerIndustryClassification", FieldNames.Substring(5).Replace("''", "null"));
 

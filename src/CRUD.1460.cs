@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
 			string sets = "", keys = "", newValue = "", oldValue = "";
 			NotifyAttachment current = await GetNotifyAttachment(attachment);
 			newValue = valNull(attachment.EntryID.ToString(CultureInfo.InvariantCulture), true);
-			keys = keys + ",@Id=" + newValue;
+			keys = keys + " AND EntryID=" + newValue;
 			newValue = valNull(attachment.NotifyFK.ToString(CultureInfo.InvariantCulture), true);
 			oldValue = valNull(current.NotifyFK.ToString(CultureInfo.InvariantCulture), true);
 			if (newValue != oldValue) sets = sets + ", [NotifyFK]=" + newValue;
@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
 			{
 				id = "null";
 			}
-			keys = keys + ",@Id=" + id;
+			keys = keys + " AND EntryID=" + id;
 			int deleted = await M("tbNotifyAttachment", keys.Substring(5).Replace(",@SetId", ""));
 			return deleted;
 		}

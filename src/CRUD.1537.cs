@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<ApplicationSubmittedProcessing>> ApplicationSubmittedProcessing(int ApplicationSubmittedID)
         {
-            var reader = await ErpWeb.Services.MyCode.Utils.V(@"SELECT * FROM dbo.tbApplicationSubmittedProcessing app WHERE 1=1 AND app.ApplicationSubmittedID=" + ApplicationSubmittedID.ToString(CultureInfo.InvariantCulture));
+            var reader = await ErpWeb.Services.MyCode.Utils.V(@"SELECT * FROM dbo.tbApplicationSubmittedProcessing app WHERE 1=1 AND app.EntryID=" + ApplicationSubmittedID.ToString(CultureInfo.InvariantCulture));
             return DTO.ApplicationSubmittedProcessing(reader);
         }
 

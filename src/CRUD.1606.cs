@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
     	
     	 public static async Task<List<CauseOfDeath>> CauseOfDeath(int? EntryID)
             {
-                return DTO.CauseOfDeath(await Utils.V(ErpWeb.Services.Models.CauseOfDeath.ALL("", 1, 25)));
+                return DTO.CauseOfDeath(await Utils.V("SELECT * FROM tbl_CauseOfDeath WHERE EntryID = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
             }
             
              public static async Task<List<CauseOfDeath>> Post(CauseOfDeath CauseOfDeath)

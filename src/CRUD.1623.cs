@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ConfidentialReportAttachmentType>> ConfidentialReportAttachmentType(int entryID)
         {
-            var r = DTO.ConfidentialReportAttachmentType(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM ConfidentialReportAttachmentType WHERE ConfidentialReportID = " + entryID.ToString(System.Globalization.CultureInfo.InvariantCulture)));
+            var r = DTO.ConfidentialReportAttachmentType(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM ConfidentialReportAttachmentType WHERE EntryID = " + entryID.ToString(System.Globalization.CultureInfo.InvariantCulture)));
             return r;
         }
 

@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<EmergencyReportAttachmentType>> EmergencyReportAttachmentType(int EntryID)
         {
-            var reader = await V(" and EmergencyReportAttachmentType.EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture));
+            var reader = await V("SELECT * FROM [dbo].[EmergencyReportAttachmentType] EmergencyReportAttachmentType WHERE EmergencyReportAttachmentType.EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.EmergencyReportAttachmentType(reader);
         }
         public async static Task<List<EmergencyReportAttachmentType>> EmergencyReportAttachmentType()

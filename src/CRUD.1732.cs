@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
             _oHist = await CRUD.EmployeeTerminated(oModel);
             _strUpdateCriteria = oModel.EntryID.ToString(CultureInfo.InvariantCulture);
             if (String.IsNullOrEmpty(_strUpdateCriteria)) _strUpdateCriteria = "null";
-            _strUpdateValues += ", " + _strUpdateCriteria;
+            _strUpdateValues += ", EntryID = " + _strUpdateCriteria;
 
             _Result = await Utils.M("dbo.EmployeeTerminated", _strUpdateValues.Substring(2).Replace(", ", " and "));
 

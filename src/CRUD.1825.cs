@@ -71,9 +71,9 @@ namespace ErpWeb.Services.Models
 
             eValue = obj.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(eValue)) eValue = "NULL";
-            sqlCommand = sqlCommand + ",EntryID/" + eValue;
+            sqlCommand = sqlCommand + " AND EntryID=" + eValue;
 
-            int r = await Utils.M(@",SysRowVersion", sqlCommand.Substring(5).Replace(@"XXX", @"WHERE"));
+            int r = await Utils.M(@"dbo.LandFeeDetails", sqlCommand.Substring(5).Replace(@"XXX", @"WHERE"));
             return r;
         }
 

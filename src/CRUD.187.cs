@@ -90,7 +90,7 @@ namespace ErpWeb.Services.Models
 
 		public static async System.Threading.Tasks.Task<System.Collections.Generic.List<ErpWeb.Services.Models.BiometricIrisProcessing>> BiometricIrisProcessing(int EntryID)
 		{
-			var DR = await Utils.V("EntryID=" + EntryID.ToString(CultureInfo.InvariantCulture));
+			var DR = await Utils.V("SELECT * FROM BiometricIrisProcessing WHERE EntryID=" + EntryID.ToString(CultureInfo.InvariantCulture));
 			return DTO.BiometricIrisProcessing(DR);
 		}
 

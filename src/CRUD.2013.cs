@@ -212,7 +212,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<SalesTaxPayment>> SalesTaxPayment(int entryId)
         {
-            SqlDataReader rs = (await Utils.V("SELECT * FROM SalesTaxPayment WHERE (EntryID = " + entryId.ToString(CultureInfo.InvariantCulture)));
+            SqlDataReader rs = (await Utils.V("SELECT * FROM SalesTaxPayment WHERE (EntryID = " + entryId.ToString(CultureInfo.InvariantCulture) + ")"));
             return DTO.SalesTaxPayment(rs);
         }
         public static async Task<List<SalesTaxPayment>> SalesTaxPayment(string field, string value)

@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<SupplierRating>> SupplierRating(int Id)
         {
-            var sqlReader = await Utils.V("EntryId=" + Id.ToString(CultureInfo.InvariantCulture));
+            var sqlReader = await Utils.V("SELECT * FROM tbSupplierRating WHERE EntryId=" + Id.ToString(CultureInfo.InvariantCulture));
             return DTO.SupplierRating(sqlReader);
         }
 

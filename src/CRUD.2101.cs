@@ -34,42 +34,42 @@ namespace ErpWeb.Services.Models
             tempValue = ErpWeb.Services.MyCode.Utils.valNull(TaxRateObj.TaxTypeFK.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             tempValue1 = ErpWeb.Services.MyCode.Utils.valNull(existingRec.TaxTypeFK.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             if (tempValue != tempValue1)
-                updateColumnList = updateColumnList + ",TaxTypeFK " + tempValue;
+                updateColumnList = updateColumnList + ",TaxTypeFK=" + tempValue;
 
             tempValue = ErpWeb.Services.MyCode.Utils.valNull(TaxRateObj.TaxAuthorityFK.ToString(), true);
             tempValue1 = ErpWeb.Services.MyCode.Utils.valNull(existingRec.TaxAuthorityFK.ToString(), true);
             if (tempValue != tempValue1)
-                updateColumnList = updateColumnList + ",TaxAuthorityFK " + tempValue;
+                updateColumnList = updateColumnList + ",TaxAuthorityFK=" + tempValue;
 
             tempValue = ErpWeb.Services.MyCode.Utils.valNull(TaxRateObj.AppliedRate.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             tempValue1 = ErpWeb.Services.MyCode.Utils.valNull(existingRec.AppliedRate.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             if (tempValue != tempValue1)
-                updateColumnList = updateColumnList + ",AppliedRate " + tempValue;
+                updateColumnList = updateColumnList + ",AppliedRate=" + tempValue;
 
             tempValue = ErpWeb.Services.MyCode.Utils.valNull(TaxRateObj.StartYear.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             tempValue1 = ErpWeb.Services.MyCode.Utils.valNull(existingRec.StartYear.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             if (tempValue != tempValue1)
-                updateColumnList = updateColumnList + ",StartYear " + tempValue;
+                updateColumnList = updateColumnList + ",StartYear=" + tempValue;
 
             tempValue = ErpWeb.Services.MyCode.Utils.valNull(TaxRateObj.StartMonth.ToString(), true);
             tempValue1 = ErpWeb.Services.MyCode.Utils.valNull(existingRec.StartMonth.ToString(), true);
             if (tempValue != tempValue1)
-                updateColumnList = updateColumnList + ",StartMonth " + tempValue;
+                updateColumnList = updateColumnList + ",StartMonth=" + tempValue;
 
             tempValue = ErpWeb.Services.MyCode.Utils.valNull(TaxRateObj.UpdatedBy.ToString(), true);
             tempValue1 = ErpWeb.Services.MyCode.Utils.valNull(existingRec.UpdatedBy.ToString(), true);
             if (tempValue != tempValue1)
-                updateColumnList = updateColumnList + ",UpdatedBy " + tempValue;
+                updateColumnList = updateColumnList + ",UpdatedBy=" + tempValue;
 
             tempValue = ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(TaxRateObj.UpdatedOn));
             tempValue1 = ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(existingRec.UpdatedOn));
             if (tempValue != tempValue1)
-                updateColumnList = updateColumnList + ",UpdatedOn " + tempValue;
+                updateColumnList = updateColumnList + ",UpdatedOn=" + tempValue;
 
             tempValue = ErpWeb.Services.MyCode.Utils.valNull(TaxRateObj.IsDeleted.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             tempValue1 = ErpWeb.Services.MyCode.Utils.valNull(existingRec.IsDeleted.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             if (tempValue != tempValue1)
-                updateColumnList = updateColumnList + ",IsDeleted " + tempValue;
+                updateColumnList = updateColumnList + ",IsDeleted=" + tempValue;
 
             if (updateColumnList != string.Empty)
             {

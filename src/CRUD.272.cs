@@ -32,32 +32,32 @@ namespace ErpWeb.Services.Models
             sValues = sValues + " Where EntryID=" + n;
 
             n = Utils.valNull(RowToUpdate.PatientFK.ToString(CultureInfo.InvariantCulture), true); s = Utils.valNull(oR.PatientFK.ToString(CultureInfo.InvariantCulture), true);
-            if (n != s) sKeys = sKeys + ",PatientFK" + n;
+            if (n != s) sKeys = sKeys + ",PatientFK=" + n;
 
             n = Utils.valNull(RowToUpdate.AddressLocationFK.ToString(CultureInfo.InvariantCulture), true); s = Utils.valNull(oR.AddressLocationFK.ToString(CultureInfo.InvariantCulture), true);
-            if (n != s) sKeys = sKeys + ",AddressLocationFK" + n;
+            if (n != s) sKeys = sKeys + ",AddressLocationFK=" + n;
 
             n = Utils.valNull(RowToUpdate.MedicalHospitalFK.ToString(CultureInfo.InvariantCulture), true); s = Utils.valNull(oR.MedicalHospitalFK.ToString(CultureInfo.InvariantCulture), true);
-            if (n != s) sKeys = sKeys + ",MedicalHospitalFK" + n;
+            if (n != s) sKeys = sKeys + ",MedicalHospitalFK=" + n;
 
             n = Utils.valNull(Utils.ToDateString(RowToUpdate.DateRegistered)); s = Utils.valNull(Utils.ToDateString(oR.DateRegistered));
-            if (n != s) sKeys = sKeys + ",DateRegistered" + n;
+            if (n != s) sKeys = sKeys + ",DateRegistered=" + n;
 
             n = Utils.valNull(RowToUpdate.BillingServiceItemFK.ToString(), true); s = Utils.valNull(oR.BillingServiceItemFK.ToString(), true);
-            if (n != s) sKeys = sKeys + ",BillingServiceItemFK" + n;
+            if (n != s) sKeys = sKeys + ",BillingServiceItemFK=" + n;
 
             n = Utils.valNull(RowToUpdate.UpdatedBy.ToString(), true); s = Utils.valNull(oR.UpdatedBy.ToString(), true);
-            if (n != s) sKeys = sKeys + ",UpdatedBy" + n;
+            if (n != s) sKeys = sKeys + ",UpdatedBy=" + n;
 
             n = Utils.valNull(Utils.ToDateString(RowToUpdate.UpdatedOn)); s = Utils.valNull(Utils.ToDateString(oR.UpdatedOn));
-            if (n != s) sKeys = sKeys + ",UpdatedOn" + n;
+            if (n != s) sKeys = sKeys + ",UpdatedOn=" + n;
 
             n = Utils.valNull(RowToUpdate.IsDeleted.ToString(CultureInfo.InvariantCulture), true); s = Utils.valNull(oR.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
-            if (n != s) sKeys = sKeys + ",IsDeleted" + n;
+            if (n != s) sKeys = sKeys + ",IsDeleted=" + n;
 
             if (sKeys == "") return null; // NO CHANGES WERE DONE IN THE RECORD, NO NEED TO CONTINUE, THEREFORE NO NEED TO UPDATE SysRowVersion 
 
-            var oDR = await Utils.K("ErpIntegration", sKeys.Substring(1), sValues.Substring(7).Replace("null", "[LAST_GENERATED_IDENTIFIER]"));
+            var oDR = await Utils.K("PatientRegistration", sKeys.Substring(1), sValues.Substring(7).Replace("null", "[LAST_GENERATED_IDENTIFIER]"));
             return DTO.PatientRegistration(oDR);
         }
 
@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models
 
             sWhereClause = " Where EntryID=" + sWhereClause;
 
-            int i = await Utils.M("ErpIntegration", sWhereClause.Substring(5).Replace("null", "[LAST_GENERATED_IDENTIFIER]"));
+            int i = await Utils.M("PatientRegistration", sWhereClause.Substring(7).Replace("null", "[LAST_GENERATED_IDENTIFIER]"));
             return i;
         }
 

@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<InvoiceBatch>> InvoiceBatch(int eid)
         {
-            var dr = await Utils.V(Models.InvoiceBatch.ALL("", 1, 25));
+            var dr = await Utils.V("SELECT * FROM dbo.InvoiceBatch where EntryID = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", eid));
             return DTO.InvoiceBatch(dr);
         }
         public static async Task<List<InvoiceBatch>> ReadLastX(int NoOfLastAdded)

@@ -22,8 +22,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<VehicleRoadWorthinessAttachmentType>> VehicleRoadWorthinessAttachmentType(int entryId)
         {
-            var cmdText = "" + entryId.ToString((IFormatProvider)CultureInfo.InvariantCulture);
-            var sqlDataReader = await Utils.V(cmdText);
+            var sqlDataReader = await Utils.V("SELECT * FROM dbo.tbVehicleRoadWorthinessAttachmentType WHERE EntryID=@EntryID", new SqlParameter("@EntryID", entryId));
             return DTO.VehicleRoadWorthinessAttachmentType(sqlDataReader);
         }
 
@@ -95,7 +94,7 @@ namespace ErpWeb.Services.Models
             var oldEntity = await Get(entity);
 
             value = Utils.valNull(entity.EntryID.ToString((IFormatProvider)CultureInfo.InvariantCulture), true);
-            whereClause = whereClause + ", " + nameof(entity.EntryID) + value;
+            whereClause = whereClause + ", " + nameof(entity.EntryID) + "=" + value;
 			value = Utils.valNull(entity.VehicleRoadWorthinessAttachmentTypeName);
 			value2 = Utils.valNull(oldEntity.VehicleRoadWorthinessAttachmentTypeName);
 			if (value != value2)  updateSet= updateSet + ", " + nameof(entity.VehicleRoadWorthinessAttachmentTypeName) + "=" + value;
@@ -104,7 +103,7 @@ namespace ErpWeb.Services.Models
 			if (value != value2)  updateSet= updateSet + ", " + nameof(entity.IsRequired) + "=" + value;
 			value = Utils.valNull((entity.UpdatedBy).ToString(), true);
 			value2 = Utils.valNull((oldEntity.UpdatedBy).ToString(), true);
-			if (value != value2)  updateSet= updateSet + ", " + nameof(entity.UpdatedBy) + "='" + value;
+			if (value != value2)  updateSet= updateSet + ", " + nameof(entity.UpdatedBy) + "=" + value;
 			value = Utils.valNull(Utils.ToDateString(entity.UpdatedOn));
 			value2 = Utils.valNull(Utils.ToDateString(oldEntity.UpdatedOn));
 			if (value != value2)  updateSet= updateSet + ", " + nameof(entity.UpdatedOn) + "=" + value;
@@ -128,7 +127,7 @@ namespace ErpWeb.Services.Models
             entryId = entity.EntryID.ToString((IFormatProvider)CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(entryId)) entryId="null";
 
-			whereClause = whereClause + ", " + nameof(entity.EntryID) + entryId;
+			whereClause = whereClause + ", " + nameof(entity.EntryID) + "=" + entryId;
 
 			var rowAffected = await Utils.M("Vehicle.spVehicleRoadWorthinessAttachmentTypeCUD", whereClause.Substring(2).Replace(", ",","));
             return rowAffected;

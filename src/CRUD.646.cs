@@ -85,22 +85,22 @@ namespace ErpWeb.Services.Models {
     		Str3 = MyCode.Utils.valNull(item.responseId); 
 			Str4 = MyCode.Utils.valNull(oldItem.responseId); 
 			if (Str3 != Str4)
-    		{ Str1 = Str1 + ",@responseId=N" + Str3;
+    		{ Str1 = Str1 + ",responseId=N" + Str3;
 			}
     		Str3 = MyCode.Utils.valNull(item.responseCode); 
 			Str4 = MyCode.Utils.valNull(oldItem.responseCode); 
 			if (Str3 != Str4)
-    		{ Str1 = Str1 + ",@responseCode=N" + Str3;
+    		{ Str1 = Str1 + ",responseCode=N" + Str3;
 			}
     		Str3 = MyCode.Utils.valNull(item.status); 
 			Str4 = MyCode.Utils.valNull(oldItem.status); 
 			if (Str3 != Str4)
-    		{ Str1 = Str1 + ",@status=N" + Str3;
+    		{ Str1 = Str1 + ",status=N" + Str3;
 			}
     		Str3 = MyCode.Utils.valNull(item.responseDescription); 
 			Str4 = MyCode.Utils.valNull(oldItem.responseDescription); 
 			if (Str3 != Str4)
-    		{ Str1 = Str1 + ",@responseDescription=N" + Str3;
+    		{ Str1 = Str1 + ",responseDescription=N" + Str3;
 			}
     		
             Str3 = MyCode.Utils.valNull(item.UpdatedBy.ToString(), true); 

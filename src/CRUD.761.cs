@@ -89,8 +89,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<VehiclePlateNumberAppnAttachment>> VehiclePlateNumberAppnAttachment(int EntryID)
         {
-            SqlDataReader sqlDataReader = await Utils.V(ErpWeb.Services.Models.VehiclePlateNumberAppnAttachment.ALL("", 1, 25));
-            return DTO.VehiclePlateNumberAppnAttachment(sqlDataReader);
+            return await VehiclePlateNumberAppnAttachmentByEntryID(EntryID);
         }
 
         public async static Task<List<VehiclePlateNumberAppnAttachment>> VehiclePlateNumberAppnAttachmentByEntryID(int EntryID)

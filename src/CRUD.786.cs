@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
             var old = await CheckBeforeModify(ev);
 
             newvalue = Utils.valNull(ev.EntryID.ToString(CultureInfo.InvariantCulture), true);
-            where = where + "," + newvalue;
+            where = where + ",EntryID=" + newvalue;
 
 
             newvalue = Utils.valNull(ev.EmployeeVerificationAttachmentTypeName);
@@ -58,7 +58,7 @@ namespace ErpWeb.Services.Models
             var old = await CheckBeforeModify(ev);
             id = ev.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(id)) id = "0";
-            where = where + "," + id;
+            where = where + ",EntryID=" + id;
             return await M("[Employee].[EmployeeVerificationAttachmentType]", where.Substring(1).Replace(",", ","));
         }
 

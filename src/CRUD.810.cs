@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<StaffIssueAppraisal>> StaffIssueAppraisal(int EntryID)
         {
-            SqlDataReader dr = await Utils.V($"EntryID=" + EntryID.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader dr = await Utils.V($"SELECT * FROM [dbo].[StaffIssueAppraisal] WHERE EntryID=" + EntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.StaffIssueAppraisal(dr);
         }
 
@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
 
             StaffIssueAppraisal B = await StaffIssueAppraisal(A);
 
-            PkWhere += "ID = " + (x1 = Utils.valNull(A.EntryID.ToString(CultureInfo.InvariantCulture), true));
+            PkWhere += "EntryID = " + (x1 = Utils.valNull(A.EntryID.ToString(CultureInfo.InvariantCulture), true));
 
             x1 = Utils.valNull(A.StaffIssueAssignmentFK.ToString(CultureInfo.InvariantCulture), true); x2 = Utils.valNull(B.StaffIssueAssignmentFK.ToString(CultureInfo.InvariantCulture), true); if (x1 != x2) SQL += ", StaffIssueAssignmentFK = " + x1;
             x1 = Utils.valNull(Utils.ToDateString(A.DateCompleted)); x2 = Utils.valNull(Utils.ToDateString(B.DateCompleted)); if (x1 != x2) SQL += ", DateCompleted = " + x1; 

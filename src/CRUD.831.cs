@@ -47,7 +47,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<WsWrittenApi>> WsWrittenApi(int entryID)
         {
-            return DTO.WsWrittenApi(await Utils.V("SELECT * FROM dbo.WsWrittenApi WHERE 1=1 and Id=" + entryID.ToString(CultureInfo.InvariantCulture)));
+            return DTO.WsWrittenApi(await Utils.V("SELECT * FROM dbo.WsWrittenApi WHERE 1=1 and EntryID=" + entryID.ToString(CultureInfo.InvariantCulture)));
         }
         public async static Task<List<WsWrittenApi>> WsWrittenApi(string name)
         {

@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<StockSharesBonus>> StockSharesBonus(Int32 pi32EntryID)
         {
             //fill stocksharesBonuslist
-            SqlDataReader oDr = await Utils.V(@"SELECT EntryID,StockSharesFK,BonusDate,BonusFactor,Notes,CreatedBy,CreatedOn,UpdatedBy,UpdatedOn,SysRowVersion,IsDeleted
+            SqlDataReader oDr = await Utils.V(@"SELECT EntryID,StockSharesFK,BonusDate,BonusFactor,Notes,CreatedBy,CreatedOn,UpdatedBy,UpdatedOn,SysRowVersion,IsDeleted,SysRef
    FROM StockSharesBonus WHERE IsDeleted = 0 AND EntryID = " + pi32EntryID.ToString(CultureInfo.InvariantCulture));
 
             return DTO.StockSharesBonus(oDr);
