@@ -124,8 +124,8 @@ TYPES = {'UserEntryID': 'int', 'SessionID': 'nvarchar(100)', 'EntryID': 'int', '
 
 
 ROWS = ('RowFirst', 'RowLast', 'RowPrevious', 'RowNext')
-# a where text as a value: 'and X = 1', 'where X = 1', 'X = 1', 'X in (...)': the procedure applies it to the rows
-WHERE = re.compile(r"^\s*((and|or|where)\s+\S|[\[\w.\]]+\s*(=|<>|!=|<=|>=|<|>|\bin\s*\(|\blike\b|\bis\s+(not\s+)?null))", re.I | re.S)
+# a where text as a value: 'and X = 1', 'where X = 1', 'X = 1', 'X in (...)' on a column of the entity: the procedure applies it to the rows
+WHERE = re.compile(r"^\s*(?:(?:and|or|where)\s+)?[(\s]*(?:\w+\s*\(\s*)?(?:\[?\w+\]?\s*\.\s*)?\[?(\w+)\]?[^=<>'!]*?(=|<>|!=|<=|>=|<|>|\bin\s*\(|\blike\b|\bis\s+(not\s+)?null)", re.I | re.S)
 
 
 def unquote(v):
@@ -133,8 +133,9 @@ def unquote(v):
     return m.group(1).replace("''", "'") if m else v
 
 
-def meaning_of(v, call):
-    return identity(v, call) or ('Where' if WHERE.match(unquote(v)) else None)
+def meaning_of(v, call, columns):
+    m = WHERE.match(unquote(v))
+    return identity(v, call) or ('Where' if m and m.group(1).lower() in set(columns) | {'entryid'} else None)
 
 
 def literal(v, sqltype):
@@ -185,16 +186,18 @@ def make(name, schema, entity, uses, table, columns):
     named = {}   # named parameters as callers send them: lower name -> [name, meaning, type]
     for call, args, _ in uses:
         for p, v in args.items():
-            meaning = meaning_of(v, call)
+            meaning = meaning_of(v, call, columns)
             col = re.sub(r'_[12]$', '', p[1:]).lower()
             if meaning is None and call == 'Search' and col in columns:
                 meaning = 'filter' + (p[-2:] if re.search(r'_[12]$', p) else '')
             sqltype = TYPES.get(meaning) or (columns[col][1] if meaning and meaning.startswith('filter') else 'nvarchar(4000)')
-            if named.get(p.lower(), [0, None])[1] is None:   # a use that tells what it is (an id, a page ...) names its meaning
+            if named.get(p.lower(), [0, None])[1] in (None, 'Search') and meaning:   # a use that tells what it is (an id, a page, a where text ...) names its meaning
+                named[p.lower()] = [p, meaning, sqltype]
+            elif p.lower() not in named:
                 named[p.lower()] = [p, meaning, sqltype]
     params = []  # [name, meaning, type]: the positions callers send first, then the other names
     for k in range(max((len(pos) for _, _, pos in uses), default=0)):
-        seen = [meaning_of(pos[k], call) for call, _, pos in uses if k < len(pos)]
+        seen = [meaning_of(pos[k], call, columns) for call, _, pos in uses if k < len(pos)]
         meaning = next((m for m in ('PageNo', 'PageSize', 'EntryID', 'UserEntryID', 'SessionID', 'Where', 'Search') if m in seen), None)
         vals = [pos[k] for _, _, pos in uses if k < len(pos)]
         p = '@' + (meaning or 'p%d' % (k + 1))
@@ -204,11 +207,16 @@ def make(name, schema, entity, uses, table, columns):
     params += named.values()
     # what each call sends, by parameter
     vals = [dict([(p.lower(), v) for p, v in args.items()] + [(params[k][0].lower(), v) for k, v in enumerate(pos)]) for _, args, pos in uses]
+    for q in params:   # a number parameter that some caller sends a word in takes text (and is read as a number where it is one)
+        if q[2] in ('int', 'bigint') and any(re.match(r'^-?\d+$', unquote(v[q[0].lower()])) is None for v in vals if (v.get(q[0].lower()) or 'NULL').upper() != 'NULL'):
+            q[2] = 'nvarchar(4000)'
+    num = lambda p: p if p is None or next(t for x, _, t in params if x == p) in ('int', 'bigint') else 'TRY_CAST(%s AS int)' % p
     kinds = {p: m for p, m, _ in params}
     ids = [p for p, _, _ in params if kinds.get(p) == 'EntryID']
     page = next((p for p, _, _ in params if kinds.get(p) == 'PageNo'), None)
     size = next((p for p, _, _ in params if kinds.get(p) == 'PageSize'), None)
-    wheres = [(p, unquote(next(v[p.lower()] for v in vals if p.lower() in v))) for p, _, _ in params if kinds.get(p) == 'Where']
+    wheres = [(p, unquote(next(v[p.lower()] for v, u in zip(vals, uses) if meaning_of(v.get(p.lower()) or '', u[0], columns) == 'Where')))
+              for p, _, _ in params if kinds.get(p) == 'Where']
     where = []
     for p, _, _ in params:
         k = kinds.get(p) or ''
@@ -229,20 +237,26 @@ def make(name, schema, entity, uses, table, columns):
     for kind, (cond, idp) in sorted(nav.items(), key=lambda x: ROWS.index(x[0])):
         if kind in ('RowPrevious', 'RowNext') and not idp:
             continue
-        sel = 'SELECT * FROM %s%s' % (table, {'RowFirst': one % '', 'RowLast': one % ' DESC', 'RowPrevious': ' WHERE EntryID < %s' % idp + one % ' DESC',
-                                              'RowNext': ' WHERE EntryID > %s' % idp + one % ''}[kind])
+        sel = 'SELECT * FROM %s%s' % (table, {'RowFirst': one % '', 'RowLast': one % ' DESC', 'RowPrevious': ' WHERE EntryID < %s' % num(idp) + one % ' DESC',
+                                              'RowNext': ' WHERE EntryID > %s' % num(idp) + one % ''}[kind] if idp or kind in ('RowFirst', 'RowLast') else '')
         branches.append((cond, [sel]))
     ids = [p for p in ids if '%s IS NOT NULL' % p not in [c for c, _ in nav.values()]]   # not an id that only a navigation sends
     if ids:
-        idv = ids[0] if len(ids) == 1 else 'COALESCE(%s)' % ', '.join(ids)
-        branches.append(('%s IS NOT NULL' % idv, ['SELECT * FROM %s WHERE EntryID = %s' % (table, idv)]))
-    body = ['DECLARE @Take int = %s' % ('CASE WHEN %s > 0 THEN %s ELSE 25 END' % (size, size) if size else '25'),
-            'DECLARE @Skip int = %s' % ('CASE WHEN %s > 1 THEN (%s - 1) * @Take ELSE 0 END' % (page, page) if page else '0')]
+        idv = num(ids[0]) if len(ids) == 1 else 'COALESCE(%s)' % ', '.join(map(num, ids))
+        branches.append(('NULLIF(%s, 0) IS NOT NULL' % idv, ['SELECT * FROM %s WHERE EntryID = %s' % (table, idv)]))   # no row has EntryID 0 ('' is 0)
+    body = ['DECLARE @Take int = %s' % ('CASE WHEN %s > 0 THEN %s ELSE 25 END' % (num(size), num(size)) if size else '25'),
+            'DECLARE @Skip int = %s' % ('CASE WHEN %s > 1 THEN (%s - 1) * @Take ELSE 0 END' % (num(page), num(page)) if page else '0')]
     paged = 'SELECT * FROM %s%s ORDER BY EntryID OFFSET @Skip ROWS FETCH NEXT @Take ROWS ONLY' % (table, ' WHERE ' + ' AND '.join(where) if where else '')
-    for p, v in wheres:   # the where text a caller sends, applied to the rows as it is written ('and ...', 'where ...', or a bare condition)
-        lead = re.match(r'\s*\W*(\w*)', v).group(1).lower()
-        body += ["IF NULLIF(%s, '') IS NOT NULL" % p,
-                 "    EXEC('SELECT * FROM %s %s' + %s)" % (table, {'and': 'WHERE 1 = 1 ', 'or': 'WHERE 1 = 0 ', 'where': ''}.get(lead, 'WHERE '), p), 'ELSE']
+    if wheres:   # the where texts callers send, applied to the rows as they are written ('and ...', 'or ...', 'where ...', or a bare condition)
+        body.append("DECLARE @WhereText nvarchar(max) = ''")
+        for p, v in wheres:
+            lead = re.match(r'\s*\W*(\w*)', v).group(1).lower()
+            plain = sorted({unquote(x[p.lower()]) for x, u in zip(vals, uses) if p.lower() in x and x[p.lower()].upper() != 'NULL'
+                            and unquote(x[p.lower()]) and meaning_of(x[p.lower()], u[0], columns) != 'Where'})   # other values callers send there
+            body += ["IF NULLIF(%s, '') IS NOT NULL%s" % (p, ' AND %s NOT IN (%s)' % (p, ', '.join(literal(x, '') for x in plain)) if plain else ''),
+                     "    SET @WhereText = @WhereText + %s" % {'and': "' ' + %s" % p, 'or': "' ' + %s" % p,
+                                                               'where': "' AND ' + SUBSTRING(LTRIM(%s), 6, 4000)" % p}.get(lead, "' AND ' + %s" % p)]
+        body += ["IF @WhereText <> ''", "    EXEC('SELECT * FROM %s WHERE 1 = 1' + @WhereText)" % table, 'ELSE']
     body.append(('    ' if wheres else '') + paged)
     if branches and branches[0][0] is None:   # the procedure's only call is one kind of navigation
         branches, body = [], branches[0][1]
