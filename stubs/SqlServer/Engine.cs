@@ -941,7 +941,7 @@ public sealed class Engine : IDisposable
         var outputs = new List<(string param, string var, int pos)>();
         foreach (var a0 in args)
         {
-            var a = a0.ToList(); if (a.Count == 0) continue;
+            var a = a0.ToList(); if (a.Count == 0) throw new StandInException(102, "Incorrect syntax near ','."); // an empty argument (1,,2), as SQL Server refuses it
             bool output = a[^1].Is("OUTPUT") || a[^1].Is("OUT"); if (output) a.RemoveAt(a.Count - 1);
             string pname = null;
             if (a.Count >= 3 && a[0].Kind == K.Var && a[1].Is("=")) { pname = a[0].Text; a = a.GetRange(2, a.Count - 2); }
