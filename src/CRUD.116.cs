@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
             #endregion
             #region field: IsText
 
-            fieldValue = "true";
+            fieldValue = "1";
             fieldValues = fieldValues + ", " + fieldValue;
             fieldData += @", IsText";
             fieldName = fieldName + @" IsText , " + fieldValue;

@@ -117,12 +117,12 @@ namespace ErpWeb.Services.Models
             sqlCols += ", CreatedOn";
             sqlSets += ", CreatedOn = " + EntryIDString;
 
-            EntryIDString = "N";
+            EntryIDString = "'N'";
             sqlVals += ", " + EntryIDString;
             sqlCols += ", Deleted";
             sqlSets += ", Deleted = " + EntryIDString;
 
-            EntryIDString = "Y";
+            EntryIDString = "'Y'";
             sqlVals += ", " + EntryIDString;
             sqlCols += ", Active";
             sqlSets += ", Active = " + EntryIDString;

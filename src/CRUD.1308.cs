@@ -218,7 +218,8 @@ namespace ErpWeb.Services.Models
                  + ", [BR_API].[tblCustomerBank].UpdatedBy "
                  + ", [BR_API].[tblCustomerBank].UpdatedOn "
                  + ", [BR_API].[tblCustomerBank].IsDeleted "
-                 + ", [BR_API].[tblCustomerBank].SysRowVersion FROM [BR_API].[tblCustomerBank] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID));
+                 + ", [BR_API].[tblCustomerBank].SysRowVersion "
+                 + ", [BR_API].[tblCustomerBank].SysRef FROM [BR_API].[tblCustomerBank] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EntryID));
             return DTO.CustomerBankTsa(dr);
         }
     }

@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<BillBoardSize>> BillBoardSize(int eid)
         {
-            var reader = await Utils.V(ErpWeb.Services.Models.BillBoardSize.ALL("", 1, 25));
+            var reader = await Utils.V("SELECT * FROM dbo.tbBillBoardSize WHERE EntryID = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", eid));
             return DTO.BillBoardSize(reader);
         }
         public static async Task<List<BillBoardSize>> BillBoardSize(int eid, int sqlMXLrowCount)

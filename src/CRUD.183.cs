@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
         {
             return DTO.BiometricFingerProcessingException(
                 await Utils.V(
-                    ErpWeb.Services.Models.BiometricFingerProcessingException.ALL("", 1, 25)
+                    "SELECT * FROM BiometricFingerProcessingException WHERE EntryID = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)
                     )
                 );
         }

@@ -143,7 +143,7 @@ namespace ErpWeb.Services.Models
             U += ", [IsActive]=" + f;
             IS += ", [IsActive]";
 
-            f = "false";
+            f = "0";
             V += ", " + f;
             U += ", [IsSelectable]=" + f;
             IS += ", [IsSelectable]";

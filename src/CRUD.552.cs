@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<AllatiaCorporateAddress>> AllatiaCorporateAddress(int _EntryID)
         {
-            var d = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.AllatiaCorporateAddress.ALL("", 1, 25)); var _lst = DTO.AllatiaCorporateAddress(d);
+            var d = await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM dbo.tbAllatiaCorporateAddress WHERE EntryID = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", _EntryID)); var _lst = DTO.AllatiaCorporateAddress(d);
             return _lst;
         }
         public static async Task<List<AllatiaCorporateAddress>> AllatiaCorporateAddressAllatiaAccountCorporateFK(int _AllatiaAccountCorporateFK)

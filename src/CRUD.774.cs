@@ -169,7 +169,7 @@ namespace ErpWeb.Services.Models
             Fields = Fields + ", [LocalComputerID]";
             Pairs = Pairs + ", [LocalComputerID] = " + fn;
 
-            fn = "A";
+            fn = "'A'";
             Values = Values + ", " + fn;
             Fields = Fields + ", [NetworkComputerID]";
             Pairs = Pairs + ", [NetworkComputerID] = " + fn;

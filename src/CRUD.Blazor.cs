@@ -172,7 +172,7 @@ namespace ErpWeb.Services.Models
             sqlColumns += ", DeletedBy";
             sqlSets = sqlSets + ", DeletedBy = " + val;
 
-            val = "false";
+            val = "0";
             sqlValues = sqlValues + ", " + val;
             sqlColumns += ", isDeleted";
             sqlSets = sqlSets + ", isDeleted = " + val;

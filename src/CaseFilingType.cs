@@ -73,24 +73,24 @@ namespace ErpWeb.Services.Models
 		#region Generated methods
 
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
-			return "EXEC [dbo]." + SysDataSP + " 'CaseFilingType', '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", '" + MyCode.Utils.valNull(search) + "', " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC [dbo]." + SysDataSP + " 'CaseFilingType', '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + MyCode.Utils.valNull(search) + ", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		public static string RowFirst(int id, string search = "")
 		{
-			return "EXEC [dbo]." + SysDataSP + " 'CaseFilingType', '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", '" + MyCode.Utils.valNull(search) + "', 0 , " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC [dbo]." + SysDataSP + " 'CaseFilingType', '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + MyCode.Utils.valNull(search) + ", 0 , " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowLast(int id, string search = "")
 		{
-			return "EXEC [dbo]." + SysDataSP + " 'CaseFilingType', '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", '" + MyCode.Utils.valNull(search) + "', 1 , " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC [dbo]." + SysDataSP + " 'CaseFilingType', '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + MyCode.Utils.valNull(search) + ", 1 , " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowPrevious(int id, string search = "")
 		{
-			return "EXEC [dbo]." + SysDataSP + " 'CaseFilingType', '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", '" + MyCode.Utils.valNull(search) + "', -1 , " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC [dbo]." + SysDataSP + " 'CaseFilingType', '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + MyCode.Utils.valNull(search) + ", -1 , " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowNext(int id, string search = "")
 		{
-			return "EXEC [dbo]." + SysDataSP + " 'CaseFilingType', '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", '" + MyCode.Utils.valNull(search) + "', 2 , " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC [dbo]." + SysDataSP + " 'CaseFilingType', '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + MyCode.Utils.valNull(search) + ", 2 , " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public string _ModelName { get { return "CaseFilingType"; } }
 		public string _TableName { get { return "erp.tbCaseFilingType"; } }

@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
         {
             string sqlCommand = "EXECUTE " + SysDataSP + ".[CauseOfDeath_ALL] " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + 
                 Utils.GetSessionValue(Sessions.SessionID) +
-                      ", '" + Utils.valNull(search)+ "'"
+                      ", " + Utils.valNull(search)
                       + ", " + pageNo.ToString(CultureInfo.InvariantCulture)
                       + ", " + pageSize.ToString(CultureInfo.InvariantCulture);
             return sqlCommand;
@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models
         {
             string sqlCommand = "EXECUTE " + SysDataSP + ".[CauseOfDeath_ALL] " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + 
                 Utils.GetSessionValue(Sessions.SessionID) +
-                      ", '" + Utils.valNull(search)+ "'"
+                      ", " + Utils.valNull(search)
                       + ", " + id.ToString(CultureInfo.InvariantCulture);
             return sqlCommand;
         }
@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
         {
             string sqlCommand = "EXECUTE " + SysDataSP + ".[CauseOfDeath_ALL] " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + 
                 Utils.GetSessionValue(Sessions.SessionID) +
-                      ", '" + Utils.valNull(search)+ "'"
+                      ", " + Utils.valNull(search)
                       + ", "
                       + ", " + id.ToString(CultureInfo.InvariantCulture);
             return sqlCommand;
@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
         {
             string sqlCommand = "EXECUTE " + SysDataSP + ".[CauseOfDeath_ALL] " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + 
                 Utils.GetSessionValue(Sessions.SessionID) +
-                      ", '" + Utils.valNull(search)+ "'"
+                      ", " + Utils.valNull(search)
                       + ", "
                       + ", "
                       + ", " + id.ToString(CultureInfo.InvariantCulture);
@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
         {
             string sqlCommand = "EXECUTE " + SysDataSP + ".[CauseOfDeath_ALL] " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + 
                 Utils.GetSessionValue(Sessions.SessionID) +
-                      ", '" + Utils.valNull(search)+ "'"
+                      ", " + Utils.valNull(search)
                       + ", "
                       + ", "
                       + ", "

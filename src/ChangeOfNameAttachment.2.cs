@@ -165,7 +165,7 @@ namespace ErpWeb.Services.Models
             ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-77") + ", " +
             ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-77") + ", " +
             "" + Utils.valNull(search) + ", " +
-            "NULL, -- @IndexID = 0 EntryID, 1 ChangeOfNameFK, 2 Filename, 3 FileSize, 4 MimeType, 5 Notes, 6 AttachmentType" +
+            "NULL, -- @IndexID = 0 EntryID, 1 ChangeOfNameFK, 2 Filename, 3 FileSize, 4 MimeType, 5 Notes, 6 AttachmentType\n" +
             pageNo.ToString(CultureInfo.InvariantCulture) + ", " +
             pageSize.ToString(CultureInfo.InvariantCulture);
       }
@@ -177,7 +177,7 @@ namespace ErpWeb.Services.Models
             ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-77") + ", " +
             ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-77") + ", " +
             "" + Utils.valNull(search) + ", " +
-            "0, -- @IndexID = 0 EntryID, 1 ChangeOfNameFK, 2 Filename, 3 FileSize, 4 MimeType, 5 Notes, 6 AttachmentType" +
+            "0, -- @IndexID = 0 EntryID, 1 ChangeOfNameFK, 2 Filename, 3 FileSize, 4 MimeType, 5 Notes, 6 AttachmentType\n" +
             "" + id.ToString(CultureInfo.InvariantCulture);
       }
 
@@ -188,7 +188,7 @@ namespace ErpWeb.Services.Models
             ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-77") + ", " +
             ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-77") + ", " +
             "" + Utils.valNull(search) + ", " +
-            "1, -- @IndexID = 0 EntryID, 1 ChangeOfNameFK, 2 Filename, 3 FileSize, 4 MimeType, 5 Notes, 6 AttachmentType" +
+            "1, -- @IndexID = 0 EntryID, 1 ChangeOfNameFK, 2 Filename, 3 FileSize, 4 MimeType, 5 Notes, 6 AttachmentType\n" +
             "" + id.ToString(CultureInfo.InvariantCulture);
       }
 
@@ -199,7 +199,7 @@ namespace ErpWeb.Services.Models
             ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-77") + ", " +
             ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-77") + ", " +
             "" + Utils.valNull(search) + ", " +
-            "2, -- @IndexID = 0 EntryID, 1 ChangeOfNameFK, 2 Filename, 3 FileSize, 4 MimeType, 5 Notes, 6 AttachmentType" +
+            "2, -- @IndexID = 0 EntryID, 1 ChangeOfNameFK, 2 Filename, 3 FileSize, 4 MimeType, 5 Notes, 6 AttachmentType\n" +
             "" + id.ToString(CultureInfo.InvariantCulture);
       }
 
@@ -210,7 +210,7 @@ namespace ErpWeb.Services.Models
             ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-77") + ", " +
             ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-77") + ", " +
             "" + Utils.valNull(search) + ", " +
-            "3, -- @IndexID = 0 EntryID, 1 ChangeOfNameFK, 2 Filename, 3 FileSize, 4 MimeType, 5 Notes, 6 AttachmentType" +
+            "3, -- @IndexID = 0 EntryID, 1 ChangeOfNameFK, 2 Filename, 3 FileSize, 4 MimeType, 5 Notes, 6 AttachmentType\n" +
             "" + id.ToString(CultureInfo.InvariantCulture);
       }
    }

@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
         }
 
 
-        public static string SysDataSP { private get; set; } = "EXEC LegalCase_v5_1..spSysData 'CourtFilingFee'";
+        public static string SysDataSP { private get; set; } = "LegalCase_v5_1..spSysData 'CourtFilingFee'";
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "EXEC " + SysDataSP + ", " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", " + Utils.valNull(search) + ", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);

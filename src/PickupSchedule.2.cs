@@ -156,19 +156,19 @@ namespace ErpWeb.Services.Models
         #endif
         public static string RowFirst(int id, string search = "")
         {
-            return "SELECT * FROM " + SysDataSP + "('*S*RowFirst', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", " + Utils.valNull(search) + ", " + id.ToString(CultureInfo.InvariantCulture);
+            return "SELECT * FROM " + SysDataSP + "('*S*RowFirst', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", " + Utils.valNull(search) + ", " + id.ToString(CultureInfo.InvariantCulture) + ")";
         }
         public static string RowLast(int id, string search = "")
         {
-            return "SELECT * FROM " + SysDataSP + "('*S*RowLast', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", " + Utils.valNull(search) + ", " + id.ToString(CultureInfo.InvariantCulture);
+            return "SELECT * FROM " + SysDataSP + "('*S*RowLast', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", " + Utils.valNull(search) + ", " + id.ToString(CultureInfo.InvariantCulture) + ")";
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return "SELECT * FROM " + SysDataSP + "('*S*RowPrevious', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", " + Utils.valNull(search) + ", " + id.ToString(CultureInfo.InvariantCulture);
+            return "SELECT * FROM " + SysDataSP + "('*S*RowPrevious', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", " + Utils.valNull(search) + ", " + id.ToString(CultureInfo.InvariantCulture) + ")";
         }
         public static string RowNext(int id, string search = "")
         {
-            return "SELECT * FROM " + SysDataSP + "('*S*RowNext', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", " + Utils.valNull(search) + ", " + id.ToString(CultureInfo.InvariantCulture);
+            return "SELECT * FROM " + SysDataSP + "('*S*RowNext', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", " + Utils.valNull(search) + ", " + id.ToString(CultureInfo.InvariantCulture) + ")";
         }
 
         #endregion

@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
                 ",@_Rows=1" +
                 ",@_Orderby= ' EntryID ' " +
                 ",@_OrderType=0" +
-                ",@_whereClause= 'EntryID<=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                ",@_whereClause= 'EntryID<=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
         }
 
         public static string RowLast(int id, string search = "")
@@ -171,7 +171,7 @@ namespace ErpWeb.Services.Models
                 ",@_Rows=1" +
                 ",@_Orderby= ' EntryID ' " +
                 ",@_OrderType=1" +
-                ",@_whereClause= 'EntryID>=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                ",@_whereClause= 'EntryID>=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
         }
 
         public static string RowPrevious(int id, string search = "")
@@ -184,7 +184,7 @@ namespace ErpWeb.Services.Models
                 ",@_Rows=1" +
                 ",@_Orderby= ' EntryID ' " +
                 ",@_OrderType=1" +
-                ",@_whereClause= 'EntryID<" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                ",@_whereClause= 'EntryID<" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
         }
 
         public static string RowNext(int id, string search = "")
@@ -197,7 +197,7 @@ namespace ErpWeb.Services.Models
                 ",@_Rows=1" +
                 ",@_Orderby= ' EntryID ' " +
                 ",@_OrderType=0" +
-                ",@_whereClause= 'EntryID>" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                ",@_whereClause= 'EntryID>" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
         }
         #endregion
     }
