@@ -8,7 +8,7 @@ Schema.sql. Usage: procgen.py CALLS.tsv SCHEMA.sql"""
 import re, sys
 
 BEGIN, END = '-- BEGIN read procedures (tools/procgen)', '-- END read procedures (tools/procgen)'
-USER, SESSION, ID = '7', '42', '913'   # the values tools/sweep sends: session user, session id, the id read
+USER, SESSION, ID = '7071', '4242', '913'   # the values tools/sweep sends: session user, session id, the id read
 KEYWORDS = {'SELECT', 'INSERT', 'UPDATE', 'DELETE', 'WITH', 'DECLARE', 'SET', 'IF', 'BEGIN', 'EXEC', 'EXECUTE', 'CREATE',
             'DROP', 'ALTER', 'TRUNCATE', 'MERGE', 'WHILE', 'PRINT', 'RETURN', 'USE', 'COMMIT', 'ROLLBACK', 'SP_EXECUTESQL', 'AND',
             'OR', 'NOT', 'WHERE', 'FROM', 'ORDER', 'GROUP', 'HAVING', 'ON', 'JOIN', 'AS', 'NULL', 'CALL', 'VALUES', 'INTO', 'TOP',
@@ -114,13 +114,14 @@ def identity(v, call):
     if v == USER: return 'UserEntryID'
     if v == SESSION: return 'SessionID'
     if v == ID: return 'EntryID'
+    if v == '-' + ID: return 'NegEntryID'   # a navigation that sends the id negated
     if call in ('ALL', 'page') and v in ('3', '1'): return 'PageNo'
     if call in ('ALL', 'page') and v in ('27', '25'): return 'PageSize'
     if call in ('ALL', 'page') and v == '': return 'Search'
     return None
 
 
-TYPES = {'UserEntryID': 'int', 'SessionID': 'nvarchar(100)', 'EntryID': 'int', 'PageNo': 'int', 'PageSize': 'int', 'Search': 'nvarchar(4000)'}
+TYPES = {'UserEntryID': 'int', 'SessionID': 'nvarchar(100)', 'EntryID': 'int', 'NegEntryID': 'int', 'PageNo': 'int', 'PageSize': 'int', 'Search': 'nvarchar(4000)'}
 
 
 ROWS = ('RowFirst', 'RowLast', 'RowPrevious', 'RowNext')
@@ -130,7 +131,7 @@ WHERE = re.compile(r"^\s*(?:(?:and|or|where)\s+)?[(\s]*(?:\w+\s*\(\s*)?(?:\[?\w+
 
 def unquote(v):
     m = re.match(r"^N?'(.*)'$", v, re.S)
-    return m.group(1).replace("''", "'") if m else v
+    return m.group(1).replace("''", "'") if m else v[1:-1] if re.match(r'^(\[[^\]]*\]|"[^"]*")$', v) else v   # a [bracketed] or "quoted" word is a string
 
 
 def meaning_of(v, call, columns):
@@ -143,11 +144,29 @@ def literal(v, sqltype):
     return v if sqltype in ('int', 'bigint') and re.match(r'^-?\d+$', v) else "N'%s'" % v.replace("'", "''")
 
 
+def embedded(p, v):
+    """A text that holds the id ('First=913', an EXEC text with '@id=913'): the test that a value has its form (the text around
+    the id; where the session's user or id stand before it, the part after them), the id read out of it, and the test in Python."""
+    pre, post = v.split(ID, 1)
+    mark = re.split(re.escape(USER) + '|' + re.escape(SESSION), pre)[-1]
+    q = lambda t: "N'%s'" % t.replace("'", "''")
+    if mark == pre:   # the whole text before the id
+        cond = ' AND '.join(['LEFT(%s, %d) = %s' % (p, len(pre), q(pre))] * bool(pre) + ['RIGHT(%s, %d) = %s' % (p, len(post), q(post))] * bool(post))
+        at = '%d' % (len(pre) + 1)
+        fits = lambda t: t.startswith(pre) and t.endswith(post)
+    else:
+        cond = 'CHARINDEX(%s, %s) > 0' % (q(mark), p) + (' AND RIGHT(%s, %d) = %s' % (p, len(post), q(post)) if post else '')
+        at = 'CHARINDEX(%s, %s) + %d' % (q(mark), p, len(mark))
+        fits = lambda t: mark in t and t.endswith(post)
+    return cond, '(TRY_CAST(SUBSTRING(%s, %s, LEN(%s) - %d - (%s) + 1) AS int))' % (p, at, p, len(post), at), fits
+
+
 def navigation(uses, vals, params):
     """{Row kind: (condition or None, id parameter)}: the test that tells each Row* call of the procedure from its other
     calls by what they send (a value only that kind sends, an id only it sends, a parameter it leaves out, or a few of
     these together); None where it is the only call; kinds that nothing tells apart are left out."""
     types = {p.lower(): t for p, _, t in params}
+    num = lambda p: p if types[p.lower()] in ('int', 'bigint') else 'TRY_CAST(%s AS int)' % p
     sent = lambda k, p: None if (vals[k].get(p.lower()) or 'NULL').upper() == 'NULL' else vals[k][p.lower()]
     out = {}
     for kind in ROWS:
@@ -155,7 +174,10 @@ def navigation(uses, vals, params):
         if not mine:
             continue
         other = [k for k in range(len(uses)) if k not in mine]
-        idp = next((p for p, _, _ in params if all(identity(sent(k, p) or '', kind) == 'EntryID' for k in mine)), None)
+        idp = next((p for p, _, _ in params if all(identity(sent(k, p) or '', kind) == 'EntryID' for k in mine)), None) \
+            or next(('-' + p for p, _, _ in params if all(identity(sent(k, p) or '', kind) == 'NegEntryID' for k in mine)), None) \
+            or next((embedded(p, unquote(sent(mine[0], p)))[1] for p, _, _ in params if ID in unquote(sent(mine[0], p) or '')
+                     and all(unquote(sent(k, p) or '') == unquote(sent(mine[0], p)) for k in mine)), None)
         if not other:
             out[kind] = (None, idp); continue
         terms = []   # (condition, the other calls it rules out), best kinds first: a value, an id, a parameter left out
@@ -169,10 +191,16 @@ def navigation(uses, vals, params):
                     terms.append(('%s IS NULL' % p, {k for k in other if sent(k, p) is not None}))
                 elif test == 'id' and v is not None and identity(v, kind) == 'EntryID':
                     terms.append(('%s IS NOT NULL' % p, {k for k in other if sent(k, p) is None}))
-                elif test == 'value' and v is not None and identity(v, kind) not in ('EntryID', 'UserEntryID', 'SessionID'):
+                    terms.append(('%s > 0' % num(p), {k for k in other if sent(k, p) is None or unquote(sent(k, p)).startswith('-')}))
+                elif test == 'id' and v is not None and identity(v, kind) == 'NegEntryID':
+                    terms.append(('%s < 0' % num(p), {k for k in other if sent(k, p) is None or not unquote(sent(k, p)).startswith('-')}))
+                elif test == 'value' and v is not None and ID in unquote(v) and unquote(v) != ID:   # the id inside a text ('First=913'): its form
+                    cond, _, fits = embedded(p, unquote(v))
+                    terms.append((cond, {k for k in other if sent(k, p) is None or not fits(unquote(sent(k, p)))}))
+                elif test == 'value' and v is not None and identity(v, kind) not in ('EntryID', 'NegEntryID', 'UserEntryID', 'SessionID'):
                     terms.append(('%s = %s' % (p, literal(v, types[p.lower()])), {k for k in other if sent(k, p) is None or unquote(sent(k, p)) != unquote(v)}))
         left, cond = set(other), []
-        while left and len(cond) < 3:
+        while left and len(cond) < 4:
             best = max(terms, key=lambda t: len(t[1] & left), default=None)   # max keeps the first of equals: the better kind
             if not best or not best[1] & left:
                 break
@@ -198,7 +226,7 @@ def make(name, schema, entity, uses, table, columns):
     params = []  # [name, meaning, type]: the positions callers send first, then the other names
     for k in range(max((len(pos) for _, _, pos in uses), default=0)):
         seen = [meaning_of(pos[k], call, columns) for call, _, pos in uses if k < len(pos)]
-        meaning = next((m for m in ('PageNo', 'PageSize', 'EntryID', 'UserEntryID', 'SessionID', 'Where', 'Search') if m in seen), None)
+        meaning = next((m for m in ('PageNo', 'PageSize', 'EntryID', 'NegEntryID', 'UserEntryID', 'SessionID', 'Where', 'Search') if m in seen), None)
         vals = [pos[k] for _, _, pos in uses if k < len(pos)]
         p = '@' + (meaning or 'p%d' % (k + 1))
         if p.lower() in named and named[p.lower()][1] != meaning or any(x[0].lower() == p.lower() for x in params):
@@ -210,7 +238,7 @@ def make(name, schema, entity, uses, table, columns):
     for q in params:   # a number parameter that some caller sends a word in takes text (and is read as a number where it is one)
         if q[2] in ('int', 'bigint') and any(re.match(r'^-?\d+$', unquote(v[q[0].lower()])) is None for v in vals if (v.get(q[0].lower()) or 'NULL').upper() != 'NULL'):
             q[2] = 'nvarchar(4000)'
-    num = lambda p: p if p is None or next(t for x, _, t in params if x == p) in ('int', 'bigint') else 'TRY_CAST(%s AS int)' % p
+    num = lambda p: p if p is None or p[0] == '(' else '-' + num(p[1:]) if p[0] == '-' else p if next(t for x, _, t in params if x == p) in ('int', 'bigint') else 'TRY_CAST(%s AS int)' % p
     kinds = {p: m for p, m, _ in params}
     ids = [p for p, _, _ in params if kinds.get(p) == 'EntryID']
     page = next((p for p, _, _ in params if kinds.get(p) == 'PageNo'), None)

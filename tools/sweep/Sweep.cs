@@ -18,7 +18,7 @@ using ErpWeb.Services.Models;
 using ErpWeb.Services.MyCode;
 
 static class Sweep {
-	const int User = 7, Id = 913;
+	const int User = 7071, Id = 913; // values no caller writes itself, so that tools/procgen can tell them in the logged texts
 	static string logFile; static long logAt; static TextWriter calls; static string entity;
 	static HashSet<string> shared;
 	static Dictionary<string, string> tables = new Dictionary<string, string>(); // entity -> the table Schema.sql makes for it (CREATE TABLE X ( -- Entity, ...)
@@ -33,7 +33,7 @@ static class Sweep {
 		var rest = args.Skip(3).ToList(); bool reads = rest.Count > 1 && rest[0] == "--reads";
 		if (reads) { calls = new StreamWriter(rest[1]); rest = rest.Skip(2).ToList(); }
 		Utils.SetSessionValue(Sessions.UserEntryID, User.ToString(), true);
-		Utils.SetSessionValue(Sessions.SessionID, "42", true);
+		Utils.SetSessionValue(Sessions.SessionID, "4242", true);
 		logAt = File.Exists(logFile) ? new FileInfo(logFile).Length : 0;
 		var crud = typeof(CRUD).GetMethods(BindingFlags.Public | BindingFlags.Static).Select(m => new { m, ps = m.GetParameters(), e = Element(m.ReturnType) }).ToList();
 		var byType = crud.SelectMany(x => x.ps.Select(p => p.ParameterType).Concat(new[] { x.e }).Where(t => t != null).Distinct().Select(t => new { t, x }))
