@@ -4,7 +4,7 @@
 // Usage: SqlServerStandIn [--port N] [--data DIR] [--schema FILE] [--log FILE]
 //   env: STANDIN_SQL_PORT (default 14330), STANDIN_SQL_DATA (default /tmp/erpweb-sql), STANDIN_SQL_SCHEMA
 // At start it creates a new, empty database (DIR/erpweb.db) and runs the schema file (batches split on GO lines).
-// --log FILE appends each SQL batch and RPC call it receives to FILE, one a line (line breaks in it become spaces).
+// --log FILE appends each SQL batch and RPC call it receives to FILE, one a line (line breaks in it become spaces, -- comments are left out).
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
@@ -20,6 +20,7 @@ public static class Program
     public static void Logged(string text)
     {
         if (Log == null) return;
+        text = Regex.Replace(text, @"'(?:[^']|'')*'|--[^\r\n]*", m => m.Value.StartsWith("--") ? "" : m.Value); // a -- comment ends at its line break
         lock (typeof(Program)) File.AppendAllText(Log, Regex.Replace(text, @"[\r\n]+", " ") + "\n");
     }
 

@@ -361,7 +361,7 @@ def main():
     block += ['-- shared: ' + s for s in shared]
     block += ['-- id glued to the name: ' + s for s in glued]
     open(schema_file, 'w').write(head + '\n\n' + '\n'.join(block) + '\n\n' + '\n'.join(made) + END + '\n')
-    print('%d procedures made, %d shared names left out' % (len(made), len(shared)), file=sys.stderr)
+    print('%d procedures made (%d schemas), %d shared names left out' % (sum(m.startswith('--') for m in made), sum(not m.startswith('--') for m in made), len(shared)), file=sys.stderr)
 
 
 if __name__ == '__main__':
