@@ -10,7 +10,8 @@
 // becomes a view over it (the _SelectSQL one also gives the [_Column] names it selects). Objects that the rest of
 // Schema.sql declares stay as they are. COLUMNS.tsv (tools/schemagen/columns.tsv, made by columns.py from the sweep's
 // logged SQL) lists columns that the entities' own SQL texts name on their tables beyond the mapped ones: each table
-// gets those it lacks, "<type> NULL", after the mapped columns and a "-- not mapped" line.
+// gets those it lacks, "<type> NULL", after the mapped columns and a "-- not mapped" line; a mapped column listed with type NULL
+// (one that can't be NULL, which the entities' SQL writes NULL to) takes NULL.
 using System.Collections.Concurrent;
 using System.Text;
 using System.Text.RegularExpressions;
@@ -253,9 +254,12 @@ foreach (var (table, es) in tables.OrderBy(k => k.Key, StringComparer.Ordinal))
         foreach (var c in e.Columns)
             if (!cols.Any(x => x.Name.Equals(c.Name, StringComparison.OrdinalIgnoreCase)))
                 cols.Add(es.All(o => o.Columns.Any(x => x.Name.Equals(c.Name, StringComparison.OrdinalIgnoreCase))) ? c : (c.Name, c.Decl.Replace(" NOT NULL", " NULL")));
+    var u = unmapped.TryGetValue(table, out var ul) ? ul : new();
+    foreach (var c in u.Where(c => c.Type == "NULL")) // a mapped column that can't be NULL, which the entities' SQL writes NULL to, takes NULL
+        for (int i = 0; i < cols.Count; i++) if (cols[i].Name.Equals(c.Name, StringComparison.OrdinalIgnoreCase)) cols[i] = (cols[i].Name, cols[i].Decl.Replace(" NOT NULL", " NULL"));
     sb.Append($"CREATE TABLE {Q(table)} ( -- {string.Join(", ", es.Select(e => e.Type.Name))}\n    EntryID int IDENTITY(1,1) NOT NULL PRIMARY KEY");
     foreach (var c in cols) sb.Append($",\n    {Q("x." + c.Name).Substring(2)} {c.Decl}");
-    var more = (unmapped.TryGetValue(table, out var u) ? u : new()).Where(c => !c.Name.Equals("EntryID", StringComparison.OrdinalIgnoreCase))
+    var more = u.Where(c => c.Type != "NULL" && !c.Name.Equals("EntryID", StringComparison.OrdinalIgnoreCase))
         .Where(c => !cols.Any(x => x.Name.Equals(c.Name, StringComparison.OrdinalIgnoreCase))).DistinctBy(c => c.Name, StringComparer.OrdinalIgnoreCase).ToList();
     for (int i = 0; i < more.Count; i++)
         sb.Append(i == 0 ? ",\n    -- not mapped: named by the entities' SQL (tools/schemagen/columns.tsv)\n    " : ",\n    ").Append($"{Q("x." + more[i].Name).Substring(2)} {more[i].Type} NULL");

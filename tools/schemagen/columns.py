@@ -229,17 +229,19 @@ def read_schema(path):
     text = open(path, encoding="utf-8-sig").read()
     m = re.search(r"^-- BEGIN tables and views \(tools/schemagen\)$(.*?)^-- END tables and views", text, re.S | re.M)
     block = m.group(1) if m else ""
-    owner, cols, views, names = {}, {}, {}, {}
+    owner, cols, views, names, notnull = {}, {}, {}, {}, {}
     for m in re.finditer(r"^CREATE TABLE (\S+) \( -- ([^\n]*)\n(.*?)^\)", block, re.S | re.M):
         name = norm(tokens(m.group(1))[0].parts); table = name.lower(); names[table] = name
         lines = [tokens(l) for l in m.group(3).split("    -- not mapped")[0].splitlines()]
         cols[table] = {l[0].parts[0].lower() for l in lines if l and l[0].kind == "name"}
+        notnull[table] = {l[0].parts[0].lower() for l in lines if l and l[0].kind == "name" and "NOT NULL" in " ".join(x.text for x in l).upper()
+                          and "PRIMARY" not in " ".join(x.text for x in l).upper()}
         for e in m.group(2).split(","): owner.setdefault(e.strip(), set()).add(table)
     for m in re.finditer(r"^CREATE VIEW (\S+) AS SELECT \*(.*) FROM (\S+)$", block, re.M):
         table = norm(tokens(m.group(3))[0].parts).lower()
         views[norm(tokens(m.group(1))[0].parts).lower()] = table
         cols.setdefault(table, set()).update(a.lower() for a in re.findall(r" AS \[([^\]]+)\]", m.group(2)))
-    return owner, cols, views, names
+    return owner, cols, views, names, notnull
 
 
 def logged(line):
@@ -331,7 +333,7 @@ def columns(st, own, views, params):
             for r in rows:
                 if len(r) == len(cs) and r[n]:
                     typ, end = value(r[n], 0, params)
-                    out.append((owned(target[0]), c, typ if end == len(r[n]) else None))
+                    out.append((owned(target[0]), c, "null" if len(r[n]) == 1 and r[n][0].word == "NULL" else typ if end == len(r[n]) else None))
     if kind == "SELECT":
         while head and (head[0].word in ("DISTINCT", "ALL", "PERCENT") or head[0].word == "TOP"):  # TOP n, TOP (n) [PERCENT] [WITH TIES]
             head = head[close(head, 1) + 1:] if head[0].word == "TOP" and len(head) > 1 and head[1].text == "(" else head[2:] if head[0].word == "TOP" else head[1:]
@@ -350,7 +352,7 @@ def columns(st, own, views, params):
                 if len(a) > 2 and a[0].kind == "name" and a[1].text in ("=", "+=", "-=", "*=", "/=", "|=", "&="):
                     tab = owned(target[0]) if len(a[0].parts) == 1 else resolve(a[0])
                     typ, end = value(a, 2, params)
-                    if tab: out.append((tab, a[0], typ if end == len(a) and a[1].text == "=" else None))
+                    if tab: out.append((tab, a[0], "null" if len(a) == 3 and a[2].word == "NULL" and a[1].text == "=" else typ if end == len(a) and a[1].text == "=" else None))
                     take(a[2:])
     return out
 
@@ -363,7 +365,7 @@ def clip(text, st, t):
 
 
 def main():
-    owner, cols, views, names = read_schema(sys.argv[1])
+    owner, cols, views, names, notnull = read_schema(sys.argv[1])
     found = {}  # (table, column) -> [column as first written, type, {entity}, evidence]
     for path in sys.argv[2:]:
         for line in open(path, encoding="utf-8", errors="replace"):
@@ -373,11 +375,13 @@ def main():
             for st in sts:
                 for table, t, typ in columns(st, owner[f[0]], views, params):
                     col = t.parts[-1]
+                    if col.lower() in notnull[table] and typ == "null":   # a mapped column that can't be NULL, which the code writes NULL to
+                        found.setdefault((table, col.lower()), [col, "NULL", set(), f[1] + ": " + clip(text, st, t)])[2].add(f[0])
                     if col.lower() in cols[table] or not col.strip() or col[0] in "#@": continue
                     x = found.setdefault((table, col.lower()), [col, None, set(), f[1] + ": " + clip(text, st, t)])
-                    x[1] = merge(x[1], typ); x[2].add(f[0])
+                    x[1] = merge(x[1], None if typ == "null" else typ); x[2].add(f[0])
     print("# The columns that the entities' own SQL texts name on their tables beyond the mapped ones; tools/schemagen/run adds them "
-          "as NULL columns. Made by: python3 tools/schemagen/columns.py src/App_Data/Schema.sql CALLS.tsv > tools/schemagen/columns.tsv "
+          "as NULL columns (type NULL: a mapped column that can't be NULL, which the code writes NULL to, is made to take NULL). Made by: python3 tools/schemagen/columns.py src/App_Data/Schema.sql CALLS.tsv > tools/schemagen/columns.tsv "
           "(CALLS.tsv from tools/sweep/sweep OUT --reads CALLS.tsv). Columns: table, column, type, entities, evidence (call: statement).")
     for (table, c), (col, typ, ents, ev) in sorted(found.items()):
         typ = {"decimal": "decimal(18,4)", "nvarchar": "nvarchar(max)", None: "nvarchar(max)"}.get(typ, typ)
