@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
 		public bool IsDeleted { get; set; }
 		public string MimeType { get; set; }
 		public string Notes { get; set; }
-		public static string SysDataSP { get; set; }
+		public static string SysDataSP { get; set; } = SysDataSPValue;
 		public string SysRef { get; set; }
 		public long SysRowVersion { get; set; }
 		public int? UpdatedBy { get; set; }

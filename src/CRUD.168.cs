@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
 
         public static async System.Threading.Tasks.Task<List<CustomerAlert>> CustomerAlertX(int EntryID)
         {
-            System.Data.SqlClient.SqlDataReader dr = await MyCode.Utils.V("Reference = " + EntryID.ToString(CultureInfo.InvariantCulture));
+            System.Data.SqlClient.SqlDataReader dr = await MyCode.Utils.V("SELECT * FROM CustomerAlert WHERE EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.CustomerAlert(dr);
         }
 

@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<NoncorporateRelatives>> NoncorporateRelatives(int entryId)
         {
-            var reader = await V("" + entryId.ToString(CultureInfo.InvariantCulture));
+            var reader = await V("SELECT * FROM dbo.tbNoncorporateRelatives WHERE EntryID=@EntryID", new SqlParameter("@EntryID", entryId));
             var result = DTO.NoncorporateRelatives(reader);
             return result;
         }

@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
     {
         public static async System.Threading.Tasks.Task<List<PlotOwnerShipAttachment>> PlotOwnerShipAttachment(int EID)
         {
-            using(var rdr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.PlotOwnerShipAttachment.ALL("", 1, 25)))
+            using(var rdr = await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM dbo.tbPlotOwnerShipAttachment WHERE EntryID = @EntryID", new SqlParameter("@EntryID", EID)))
             {
                 return DTO.PlotOwnerShipAttachment(rdr);
             }

@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
 
         public static async System.Threading.Tasks.Task<List<AllatiaAccountSignatory>> AllatiaAccountSignatory(int RowPointer)
         {
-            System.Data.SqlClient.SqlDataReader sqlReader = await Utils.V("entryid=" + RowPointer.ToString(CultureInfo.InvariantCulture));
+            System.Data.SqlClient.SqlDataReader sqlReader = await Utils.V("SELECT * FROM AllatiaAccountSignatory WHERE entryid=" + RowPointer.ToString(CultureInfo.InvariantCulture));
             return DTO.AllatiaAccountSignatory(sqlReader);
         }
 
