@@ -1,7 +1,9 @@
 // The sweep of the entities' record maintenance (tools/sweep; not a test, not run by CI): for each built entity it
 // calls its CRUD insert, first-page read, read by id, edit and delete as a logged-in user's session would, and writes
 // one TSV line a call: entity, call, method, outcome (worked, hidden, shared, host, other, none, no row), first error,
-// and the project file:line that raised it (run under mono --debug for lines).
+// and the project file:line that raised it (run under mono --debug for lines). It works with two rows: the second is
+// read by id (it must come alone), changed and deleted, the first must stay as it was (SWEEP_SCHEMA names the schema
+// whose CREATE TABLE lines give each entity's table); a "navigate" line checks the Row* builders between the two.
 // With --reads it also runs each entity's ALL/Row* builders and its X_Search.Search (filters set), and writes what
 // the stand-in logged for each call (entity, call, logged line) for tools/procgen.
 // Usage: mono --debug Sweep.exe OUT.tsv STANDIN.log SHARED.txt [--reads CALLS.tsv] [ENTITY...]
