@@ -61,6 +61,7 @@ public sealed class Engine : IDisposable
     public int TranCount;
     long _rowCount;
     StandInException _lastError;
+    HashSet<string> _updateSet; // the columns that the UPDATE statement being run sets (UPDATE(col) in a trigger)
     int _tryDepth; // inside BEGIN TRY errors go to the CATCH block; outside, statement-level errors are reported and the batch goes on
     public string Database = "ErpWeb";
 
@@ -153,6 +154,8 @@ public sealed class Engine : IDisposable
         Conn.CreateFunction("ERROR_STATE", () => (long?)_lastError?.State);
         Conn.CreateFunction("ERROR_LINE", () => _lastError == null ? null : (long?)1);
         Conn.CreateFunction("ERROR_PROCEDURE", () => (string)null);
+        // UPDATE(col) of a trigger: whether the UPDATE statement that fired it names col in its SET list
+        Conn.CreateFunction("SS_UPDATED", (string col) => _updateSet != null && _updateSet.Contains(col) ? 1L : 0L);
     }
 
     static DateTime Trunc(DateTime d, long ticks) => new DateTime(d.Ticks - d.Ticks % ticks);
@@ -313,7 +316,8 @@ public sealed class Engine : IDisposable
                     var w = t.Count > k ? t[k].U : "";
                     if (w == "PROC" || w == "PROCEDURE") { DefineProc(t, k + 1); return; }
                     if (w == "SCHEMA") return; // SQLite has no schemas: objects of one are named [Schema.Name] (SqlRewriter.StripSchema)
-                    if (w == "FUNCTION" || w == "TRIGGER") throw new StandInException(50000, $"The stand-in for SQL Server does not support CREATE {w}.");
+                    if (t[0].Is("CREATE") && w == "TRIGGER") { CreateTrigger(t, s); return; }
+                    if (w == "FUNCTION" || w == "TRIGGER") throw new StandInException(50000, $"The stand-in for SQL Server does not support {t[0].U} {w}.");
                     if (t[0].Is("CREATE") && w == "TABLE") { CreateTable(t); return; }
                     if (t[0].Is("CREATE") && (w == "INDEX" || w == "UNIQUE" || w == "CLUSTERED" || w == "NONCLUSTERED")) { CreateIndex(t); return; }
                     if (t[0].Is("ALTER") && w == "TABLE") { AlterTable(t); return; }
@@ -490,6 +494,7 @@ public sealed class Engine : IDisposable
         }
         var rw = Prepare(t, s);
         int curCmd = CurCmd(t);
+        _updateSet = curCmd == 0xC5 ? SetColumns(t) : null;
         try
         {
             using var cmd = Command(rw, s);
@@ -888,6 +893,48 @@ public sealed class Engine : IDisposable
     }
 
     // ------------------------------------------------------------ procedures
+    // The columns an UPDATE statement's SET list assigns (SET a.Col = .., [Col] += ..).
+    static HashSet<string> SetColumns(List<Tok> t)
+    {
+        var r = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+        int set = t.FindIndex(x => x.Is("SET")); if (set < 0) return r;
+        int end = set + 1, d = 0;
+        for (; end < t.Count; end++)
+        {
+            if (t[end].Is("(")) d++; else if (t[end].Is(")")) d--;
+            else if (d == 0 && (t[end].Is("FROM") || t[end].Is("WHERE") || t[end].Is("OUTPUT") || t[end].Is("OPTION"))) break;
+        }
+        foreach (var item in SqlRewriter.SplitCommas(t.GetRange(set + 1, end - set - 1)))
+        {
+            int eq = item.FindIndex(x => x.Is("=") || x.Kind == K.Sym && x.Text.Length == 2 && x.Text[1] == '=');
+            if (eq > 0 && item[eq - 1].IsName) r.Add(item[eq - 1].Name);
+        }
+        return r;
+    }
+
+    // CREATE TRIGGER name ON table AFTER|FOR UPDATE AS [BEGIN] [SET NOCOUNT ON] [IF NOT UPDATE(col)] UPDATE ... [END], where the UPDATE
+    // finds the rows through (SELECT col FROM inserted): a SQLite trigger FOR EACH ROW, WHEN the firing statement doesn't set col.
+    void CreateTrigger(List<Tok> t, Scope s)
+    {
+        StandInException Unsupported() => new(50000, "The stand-in for SQL Server supports CREATE TRIGGER only as ON table AFTER UPDATE AS [IF NOT UPDATE(col)] UPDATE ... (SELECT col FROM inserted).");
+        int asAt = t.FindIndex(x => x.Is("AS"));
+        var h = SqlRewriter.StripSchema(t.GetRange(0, Math.Max(0, asAt)), true); // the trigger's and the table's names, schema and all
+        if (h.Count != 7 || !h[3].Is("ON") || !(h[5].Is("AFTER") || h[5].Is("FOR")) || !h[6].Is("UPDATE")) throw Unsupported();
+        var body = t.GetRange(asAt + 1, t.Count - asAt - 1).Where(x => !x.Is(";")).ToList();
+        if (body.Count > 1 && body[0].Is("BEGIN") && body[^1].Is("END")) body = body.GetRange(1, body.Count - 2);
+        if (body.Count > 3 && body[0].Is("SET") && body[1].Is("NOCOUNT")) body = body.GetRange(3, body.Count - 3);
+        string when = "";
+        if (body.Count > 6 && body[0].Is("IF") && body[1].Is("NOT") && body[2].Is("UPDATE") && body[3].Is("(") && body[4].IsName && body[5].Is(")"))
+        { when = " WHEN SS_UPDATED('" + body[4].Name.Replace("'", "''") + "') = 0"; body = body.GetRange(6, body.Count - 6); }
+        if (body.Count == 0 || !body[0].Is("UPDATE")) throw Unsupported();
+        for (int i = 0; i + 3 < body.Count; i++)
+            if (body[i].Is("SELECT") && body[i + 1].IsName && body[i + 2].Is("FROM") && body[i + 3].Is("inserted"))
+            { var col = body[i + 1]; body.RemoveRange(i + 1, 3); body.InsertRange(i + 1, new[] { new Tok(K.Word, "NEW"), new Tok(K.Sym, "."), col }); }
+        if (body.Any(x => x.Is("inserted") || x.Is("deleted"))) throw Unsupported();
+        Raw($"CREATE TRIGGER [{h[2].Name}] AFTER UPDATE ON [{h[4].Name}] FOR EACH ROW{when} BEGIN {SqlRewriter.Join(Prepare(body, s))}; END");
+        Ddl();
+    }
+
     void DefineProc(List<Tok> t, int k)
     {
         var p = new Proc { Name = t[k].Name }; k++;

@@ -10,13 +10,24 @@ namespace ErpWeb.Services.Tests {
 		[Fact]
 		public async Task AnEditOfAHospitalChangedSinceItWasReadIsRefused() {
 			Hospital read = Assert.Single(await CRUD.Post(new Hospital { CorporateFK = 1772, DateAdded = new DateTime(2026, 4, 1), CreatedBy = 1 }));
-			// another user's edit moves the row's version on
-			using (await Utils.K("Hospital", "SysRowVersion = SysRowVersion + 1", "EntryID = " + read.EntryID)) { }
+			Hospital other = Assert.Single(await CRUD.Post(new Hospital { CorporateFK = 1773, DateAdded = new DateTime(2026, 4, 2), CreatedBy = 1 }));
+			// another user reads the same hospital and edits it: the row's version moves on, the other row's stays
+			Hospital theirs = Assert.Single(await CRUD.Hospital(read.EntryID));
+			theirs.AnnualRetainerShip = 500m;
+			await CRUD.Put(theirs);
+			Assert.Equal(other.SysRowVersion, Assert.Single(await CRUD.Hospital(other.EntryID)).SysRowVersion);
 
 			read.IsSuspended = true;
 			Exception refused = await Assert.ThrowsAsync<Exception>(() => CRUD.Put(read));
 			Assert.Equal("The hospital record has been changed by another user.", refused.Message);
-			Assert.False(Assert.Single(await CRUD.Hospital(read.EntryID)).IsSuspended);
+			Hospital stored = Assert.Single(await CRUD.Hospital(read.EntryID));
+			Assert.False(stored.IsSuspended);
+			Assert.Equal(500m, stored.AnnualRetainerShip);
+
+			// an edit from a new read is taken
+			stored.IsSuspended = true;
+			await CRUD.Put(stored);
+			Assert.True(Assert.Single(await CRUD.Hospital(read.EntryID)).IsSuspended);
 			Assert.Equal(1, await Utils.M("Hospital", "EntryID = " + read.EntryID));
 		}
 	}

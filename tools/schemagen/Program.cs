@@ -11,7 +11,8 @@
 // Schema.sql declares stay as they are. COLUMNS.tsv (tools/schemagen/columns.tsv, made by columns.py from the sweep's
 // logged SQL) lists columns that the entities' own SQL texts name on their tables beyond the mapped ones: each table
 // gets those it lacks, "<type> NULL", after the mapped columns and a "-- not mapped" line; a mapped column listed with type NULL
-// (one that can't be NULL, which the entities' SQL writes NULL to) takes NULL.
+// (one that can't be NULL, which the entities' SQL writes NULL to) takes NULL. Each table with SysRowVersion (here or in the hand-written
+// part) gets an AFTER UPDATE trigger that raises it by one in each row that an UPDATE changes without setting SysRowVersion itself.
 using System.Collections.Concurrent;
 using System.Text;
 using System.Text.RegularExpressions;
@@ -272,9 +273,22 @@ foreach (var (view, e) in views.OrderBy(k => k.Key, StringComparer.Ordinal))
         : new List<string>();
     sb.Append($"CREATE VIEW {Q(view)} AS SELECT *{string.Concat(aliases.Select(a => $", {a} AS [_{a}]"))} FROM {Q(e.Table)}\nGO\n"); nv++;
 }
+// each UPDATE of a row raises its SysRowVersion by one, unless the statement sets SysRowVersion itself: one AFTER UPDATE
+// trigger per table with the column (the tables above and the hand-written ones with EntryID)
+var versioned = tables.Where(k => k.Value.Any(e => e.Columns.Any(c => c.Name == "SysRowVersion"))).Select(k => k.Key)
+    .Concat(Regex.Matches(handWritten, @"^\s*CREATE\s+TABLE\s+([^\s(]+)\s*\(((?:(?!^GO\b)[\s\S])*?)^\)", RegexOptions.Multiline | RegexOptions.IgnoreCase)
+        .Where(m => Regex.IsMatch(m.Groups[2].Value, @"^\s*\[?SysRowVersion\]?\s", RegexOptions.Multiline | RegexOptions.IgnoreCase) && Regex.IsMatch(m.Groups[2].Value, @"^\s*\[?EntryID\]?\s", RegexOptions.Multiline | RegexOptions.IgnoreCase))
+        .Select(m => Name(m.Groups[1].Value)))
+    .Distinct(StringComparer.OrdinalIgnoreCase).OrderBy(x => x, StringComparer.Ordinal).ToList();
+foreach (var table in versioned)
+{
+    var trigger = (table.Contains('.') ? table.Substring(0, table.LastIndexOf('.') + 1) : "") + "TR_" + table.Split('.').Last() + "_SysRowVersion";
+    sb.Append($"CREATE TRIGGER {Q(trigger)} ON {Q(table)} AFTER UPDATE AS\nBEGIN\n    SET NOCOUNT ON\n    IF NOT UPDATE(SysRowVersion)\n")
+      .Append($"        UPDATE {Q(table)} SET SysRowVersion = ISNULL(SysRowVersion, 0) + 1 WHERE EntryID IN (SELECT EntryID FROM inserted)\nEND\nGO\n");
+}
 sb.Append(End).Append('\n');
 File.WriteAllText(outPath, before.TrimEnd('\n') + "\n\n" + sb + (after.Length > 0 ? "\n" + after : ""));
-Console.WriteLine($"{outPath}: {nt} tables, {nv} views, {nc} columns from {(args.Length > 4 ? args[4] : "no COLUMNS.tsv")}");
+Console.WriteLine($"{outPath}: {nt} tables, {nv} views, {versioned.Count} SysRowVersion triggers, {nc} columns from {(args.Length > 4 ? args[4] : "no COLUMNS.tsv")}");
 
 // ---- report
 Console.WriteLine($"{files.Count} files, {ents.Count} entities; with writes {ents.Count(e => e.Writes.Count > 0)}, reads {ents.Count(e => e.Reads.Count > 0)}, [Table] {ents.Count(e => e.TableAttr != null)}, _TableName {ents.Count(e => e.TableNameProp != null)}, _SelectSQL {ents.Count(e => e.SelectFrom != null)}");
