@@ -187,6 +187,7 @@ namespace ErpWeb.Services.Models
                     MyCode.Utils.SingleDataAccessLogic(source: "Core_StockSharesSplits one",
                     condition: "EntryID = " + P.EntryID));
                 List<StockSharesSplit> O = DTO.StockSharesSplit(_sqlDataReader);
+                if (O.First().SysRowVersion != P.SysRowVersion) throw new Exception("The record has been changed by another user.");
                 return await Task.Run(() => { return O.First(); });
             }
             catch (Exception ex)

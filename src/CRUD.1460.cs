@@ -95,6 +95,7 @@ namespace ErpWeb.Services.Models
 		private static async System.Threading.Tasks.Task<NotifyAttachment> GetNotifyAttachment(NotifyAttachment item)
 		{
 			System.Collections.Generic.List<NotifyAttachment> rows = DTO.NotifyAttachment(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM NotifyAttachment WHERE EntryID = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", item.EntryID)));
+			if (rows.Count > 0 && rows[0].SysRowVersion != item.SysRowVersion) throw new System.Exception("The record has been changed by another user.");
 			return rows.Count > 0 ? rows[0] : null;
 		}
 

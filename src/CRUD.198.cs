@@ -148,6 +148,7 @@ namespace ErpWeb.Services.Models
         {
             List<TaxPaymentExpected> list = DTO.TaxPaymentExpected(await Utils.V(DTObject._SelectSQL + " WHERE EntryID = @EntryID", new SqlParameter("@EntryID", DTObject.EntryID)));
             if (list == null || list.Count != 1) throw new Exception("The record does not exist.");
+            if (list[0].SysRowVersion != DTObject.SysRowVersion) throw new Exception("The record has been changed by another user.");
             return list[0];
         }
 

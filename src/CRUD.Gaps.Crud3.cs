@@ -10,10 +10,11 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
-        /// <summary>The stored row of the purpose being edited (CRUD.471.cs: TalviniaPurpose_UPDATE).</summary>
+        /// <summary>The stored row of the purpose being edited (CRUD.471.cs: TalviniaPurpose_UPDATE), refused where another user changed it since it was read (as Talvinia_UPDATE there).</summary>
         public static async Task<TalviniaPurpose> TalviniaPurpose_GetRecord(TalviniaPurpose purpose)
         {
             List<TalviniaPurpose> rows = DTO.TalviniaPurpose(await Utils.V("SELECT * FROM [dbo].[TalviniaPurpose] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", purpose.EntryID)));
+            if (rows != null && rows.Count == 1 && rows[0].SysRowVersion != purpose.SysRowVersion) throw new Exception(@"رکورد جاری پس از بازکردن فرم توسط سایر کاربران به هنگام شده است");
             return rows == null ? null : rows.FirstOrDefault();
         }
 

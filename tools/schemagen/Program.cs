@@ -244,7 +244,8 @@ static string Q(string name) => string.Join(".", (name.Contains('.') ? name : "d
     .Select(p => Regex.IsMatch(p, @"^[A-Za-z_][\w]*$") && !Reserved.Contains(p) ? p : "[" + p.Replace("]", "]]") + "]"));
 var sb = new StringBuilder();
 sb.Append(Begin).Append("\n-- Made by tools/schemagen/run from the built entities: one table per entity under the name its CRUD writes use,\n")
-  .Append("-- and a view for each other name its reads use. Edit the generator, not this block.\n");
+  .Append("-- a view for each other name its reads use, and a trigger per table that raises SysRowVersion on each update.\n")
+  .Append("-- Edit the generator, not this block.\n");
 foreach (var schema in tables.Keys.Concat(views.Keys).Where(n => n.Contains('.')).Select(n => n.Split('.')[0]).Distinct(StringComparer.OrdinalIgnoreCase).OrderBy(x => x, StringComparer.Ordinal))
     sb.Append($"CREATE SCHEMA {Q(schema + ".x").Split('.')[0]}\nGO\n");
 int nt = 0, nv = 0, nc = 0;

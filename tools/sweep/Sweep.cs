@@ -3,7 +3,9 @@
 // one TSV line a call: entity, call, method, outcome (worked, hidden, shared, host, other, none, no row), first error,
 // and the project file:line that raised it (run under mono --debug for lines). It works with two rows: the second is
 // read by id (it must come alone), changed and deleted, the first must stay as it was (SWEEP_SCHEMA names the schema
-// whose CREATE TABLE lines give each entity's table); a "navigate" line checks the Row* builders between the two.
+// whose CREATE TABLE lines give each entity's table); a "navigate" line checks the Row* builders between the two. Where the
+// edit worked, a "stale edit" line tells whether an edit from the read before it (a second screen's) was refused or taken;
+// the row is read again before the delete.
 // With --reads it also runs each entity's ALL/Row* builders and its X_Search.Search (filters set), and writes what
 // the stand-in logged for each call (entity, call, logged line) for tools/procgen.
 // Usage: mono --debug Sweep.exe OUT.tsv STANDIN.log SHARED.txt [--reads CALLS.tsv] [ENTITY...]
@@ -76,10 +78,19 @@ static class Sweep {
 		} else NoRow(tsv, "by id", byId);
 		if (first > 0 && id != first && !reads) Navigate(tsv, t, first, id, table);
 		if (row != null) {
+			var stale = typeof(object).GetMethod("MemberwiseClone", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(row, null); // a second screen's copy of the read
 			Change(row, t);
-			Call(tsv, "edit", edit, row, false, x => Other("edit"));
+			r = Call(tsv, "edit", edit, row, false, x => Other("edit"));
+			if (r.Item1 == "worked" && !reads) {
+				if (Plain(t).Any(x => x.PropertyType == typeof(string) && x.Name != "SysRef")) { Change(stale, t, "sweep3"); StaleEdit(tsv, edit, stale, table, id); }
+				else Line(tsv, "stale edit", edit, "none", "no text to change", "");
+			}
 			r = Call(null, "re-read", byId, id);
 			if (r.Item1 == "worked" && First(r.Item2, t) != null) row = First(r.Item2, t);
+			else if (table != null && t.GetProperty("SysRowVersion") != null) try { // no read by id: the version a reload would show
+				using (var rd = Utils.V("SELECT SysRowVersion FROM " + table + " WHERE EntryID = @id", new SqlParameter("@id", id)).Result)
+					if (rd.Read() && !rd.IsDBNull(0)) t.GetProperty("SysRowVersion").SetValue(row, Convert.ChangeType(rd.GetValue(0), Nullable.GetUnderlyingType(t.GetProperty("SysRowVersion").PropertyType) ?? t.GetProperty("SysRowVersion").PropertyType));
+			} catch { }
 			Call(tsv, "delete", delete, row, false, x => Other("delete"));
 		} else {
 			NoRow(tsv, "edit", edit);
@@ -109,6 +120,21 @@ static class Sweep {
 		} catch { }
 		Logged("insert");
 		return row;
+	}
+
+	// An edit from the read before the last edit: refused as meant (an error, or no change to the row), or taken (the row changed).
+	static void StaleEdit(TextWriter tsv, MethodInfo edit, object stale, string table, int id) {
+		string before = table == null ? null : Row(table, id); Exception error = null;
+		try {
+			var task = Task.Run(async () => { var x = edit.Invoke(null, edit.GetParameters().Select((p, i) => i == 0 ? stale : p.HasDefaultValue ? p.DefaultValue : Sample(p.ParameterType, false)).ToArray()); if (x is Task tk) await tk; });
+			if (!task.Wait(60000)) error = new TimeoutException("no answer in 60 s");
+		} catch (Exception ex) { error = ex; }
+		Logged("stale edit");
+		while ((error is AggregateException || error is TargetInvocationException) && error.InnerException != null) error = error.InnerException;
+		string after = before == null ? null : Row(table, id), message = error == null ? "" : Message(error), where = error == null ? "" : Where(error);
+		if (before != null && after != before) Line(tsv, "stale edit", edit, "taken", message, where);
+		else if (error != null) Line(tsv, "stale edit", edit, Outcome(error) == "other" ? "refused" : Outcome(error), message, where);
+		else Line(tsv, "stale edit", edit, before == null ? "taken" : "refused", before == null ? "no error (the row was not read)" : "no change to the row", "");
 	}
 
 	// The read by id gives the row of its id alone.
@@ -292,9 +318,9 @@ static class Sweep {
 		return o;
 	}
 
-	static void Change(object row, Type t) {
+	static void Change(object row, Type t, string text = "sweep2") {
 		var p = Plain(t).FirstOrDefault(x => x.PropertyType == typeof(string) && x.Name != "SysRef");
-		try { p?.SetValue(row, "sweep2"); } catch { }
+		try { p?.SetValue(row, text); } catch { }
 		try { t.GetProperty("UpdatedBy")?.SetValue(row, User); } catch { }
 	}
 
