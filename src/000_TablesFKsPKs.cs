@@ -68,7 +68,7 @@ namespace ErpWeb.Services.Models
 
         public string ToStringJson(bool withParents = true)
         {
-            return this.ToStringUrlParameters(withParents: withParents).Replace("\":", "\"=").Replace(",\"", "&").Replace("[\"](^|, )&\"", "[\"]$1,\"").Replace("&", ",\"").Replace("&", "");
+            return this.ToStringUrlParameters(withParents: withParents);
         }
 
         public string ToStringUrlParameters(bool withParents = false)
