@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
 		public string Search()
 		{
-			return "SELECT * FROM " + SysDataSP
+			return "EXEC " + SysDataSP
 				+ " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
 				+ ", @SecurityGroupEntryID=" + Utils.GetSessionValue(Sessions.SessionID)
 				+ ((!EntryID_1.HasValue) ? "" : ", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true))
