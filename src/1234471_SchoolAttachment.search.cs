@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in SchoolAttachment.2.cs
 		public string Search()
 		{
-			return "SELECT * FROM " + SysDataSP
+			return "EXEC " + SysDataSP
 				+ " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
 				+ ", @SecurityGroupEntryID=" + Utils.GetSessionValue(Sessions.SessionID)
 				+ ((!EntryID_1.HasValue) ? "" : ", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true))
