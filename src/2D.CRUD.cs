@@ -180,7 +180,7 @@ namespace ErpWeb.Services.Models
                 " and A.SessionID=" + Utils.GetSessionValue(Sessions.SessionID, NullValue) +
                 " inner join dv_settings_product as C on A.ProductCode = C.ProductCode" +
                 " inner join CompanySettings as F on F.EntryID = " + c.CreatedBy.Value.ToString()
-                + " and F.IsActive=" + 1.ToString() + " and F.IsDeleted=" + 1.ToString()
+                + " and F.IsActive=" + 1.ToString() + " and F.IsDeleted=" + 0.ToString()
                 );
             if (DBUserData != null && DBUserData.Count > 0 && DBUserData[0].IsActive
                 && !DBUserData[0].IsDeleted)
