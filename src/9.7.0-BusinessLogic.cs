@@ -97,12 +97,12 @@ namespace ErpWeb.Services.Models
             // request is never blocked by them.
             if (crudAction == MyCode.Utils.CrudAction.Create)
             {
-				var pendingInvoiceRequests = await DTO.InvoiceRequest("List^InvoiceRequest^employeerequestedby");
+				var pendingInvoiceRequests = await DTO.InvoiceRequest("List^InvoiceRequest^employeerequestedby^" + invoiceRequest.RequestedBy.ToString());
                 if (pendingInvoiceRequests != null && pendingInvoiceRequests.Count > 0)
                 {
                     throw new Exception("There is a pending an Invoice Request  applications. Please settle your pending loan application first...");
                 }
-				var invoiceRequestsApproved = await DTO.InvoiceRequest("List^InvoiceRequest^Status^Approved");
+				var invoiceRequestsApproved = await DTO.InvoiceRequest("List^InvoiceRequest^Status^Approved^employeerequestedby^" + invoiceRequest.RequestedBy.ToString());
 				if (invoiceRequestsApproved != null && invoiceRequestsApproved.Count > 0)
                 {
                     throw new Exception("You have an approved loan. Please settle your pending loan application first...");
@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
                 if (invoiceRequest.ExpectedSettlementDate != null) singleMessage += "ExpectedSettlementDate: = " + Convert.ToDateTime(invoiceRequest.ExpectedSettlementDate).ToString("dd-MMM-yyyy") + "<br/>";
                 
                 singleMessage += "<br/>";
-				var invoiceRequestProcessingActions = await DTO.InvoiceRequestProcessingAction("List^InvoiceRequestProcessingAction^InvoiceRequestFK");
+				var invoiceRequestProcessingActions = await DTO.InvoiceRequestProcessingAction("List^InvoiceRequestProcessingAction^InvoiceRequestFK^" + invoiceRequest.EntryID.ToString());
 				// This projection decides the four columns of the history table.
 				var invoiceRequestProcessingActionsList = invoiceRequestProcessingActions.Select(a => new { a.ActionerType, a.ApplicationUser, a.ActionerPosition, a.ActionRemarks });
 				singleMessage += MyCode.Utils.HtmlTableFromList(invoiceRequestProcessingActionsList,"20%", "center");
