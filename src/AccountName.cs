@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Threading.Tasks;
@@ -29,14 +30,14 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in AccountName.2.cs
         [ForeignKey("RevenueFK")]
         [InverseProperty("AccountNameRevenueFKs")]
-        public virtual Revenue RevenueRevenueFK { get => _RevenueRevenueFK ?? (_RevenueRevenueFK = DTO.Revenue(A.OTWB.B(236203) + RevenueFK.ToString()).Result[0]); }
+        public virtual Revenue RevenueRevenueFK { get => _RevenueRevenueFK ?? (_RevenueRevenueFK = DTO.Revenue(A.OTWB.B(236203) + RevenueFK.ToString()).Result.FirstOrDefault()); }
         #endif
 
         private GLChart _GLChartAccountFK;
         #if REPEAT // built in AccountName.2.cs
         [ForeignKey("AccountFK")]
         [InverseProperty("AccountNameAccountFKs")]
-        public virtual GLChart GLChartAccountFK { get => _GLChartAccountFK ?? (_GLChartAccountFK = DTO.GLChart(A.OTWB.B(236296) + AccountFK.ToString()).Result[0]); }
+        public virtual GLChart GLChartAccountFK { get => _GLChartAccountFK ?? (_GLChartAccountFK = DTO.GLChart(A.OTWB.B(236296) + AccountFK.ToString()).Result.FirstOrDefault()); }
         #endif
 
         private static string _SysDataSP = A.OTWB.B(236389);
