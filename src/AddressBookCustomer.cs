@@ -50,8 +50,8 @@ namespace ErpWeb.Services.Models
 
 		public override string ToString()
 		{
-			return ToStringUrlParameters(false).Replace("{", "").Replace("}", "{")
-				.Replace("{??}", "");
+			return ToStringUrlParameters(false).Replace("{??}", "").Replace("{", "")
+				.Replace("}", "");
 		}
 
 		public string ToStringJson(bool withParents = true)
@@ -79,8 +79,8 @@ namespace ErpWeb.Services.Models
 
 		public string ToStringUrl()
 		{
-			return ToStringUrlParameters(false).Replace("{", "").Replace("}", "")
-				.Replace("{??}", "");
+			return ToStringUrlParameters(false).Replace("{??}", "").Replace("{", "")
+				.Replace("}", "");
 		}
 
 		[ForeignKey("CustomerFK")]
