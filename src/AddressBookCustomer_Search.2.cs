@@ -1,4 +1,5 @@
 using System.Web;
+using System.Linq;
 using System.ComponentModel.DataAnnotations;
 using static ErpWeb.Services.MyCode.Utils;
 namespace ErpWeb.Services.Models
@@ -269,7 +270,7 @@ public partial class AddressBookCustomer_Search
         public string Search() 
         {
             return "exec "
-                                 + SysDataSP + " "
+                                 + string.Join(".", SysDataSP.Split('.').Select(p => "[" + p.Replace("]", "]]") + "]")) + " "
                                 + "@UserEntryID = " + GetSessionValue(Sessions.UserEntryID, "")
                                 + ", @SessionID = " + GetSessionValue(Sessions.SessionID, "")
                                 + (EntryID_1 == null ? "" : ", @EntryID_1 = " + valNull(EntryID_1.ToString(), true))
