@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
         {
             return 
              " EXEC [dbo].[" + SysDataSP + "] @UserEntryID = '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "' " +
-             " ,@SessionID = '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") +
+             " ,@SessionID = '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "' " +
             "" + (!EntryID_1.HasValue ? "" : " ,@EntryID_1 = " + MyCode.Utils.valNull(EntryID_1.ToString(), true)) + "" +
              "" + (!EntryID_2.HasValue ? "" : " ,@EntryID_2 = " + MyCode.Utils.valNull(EntryID_2.ToString(), true)) + "" +
              "" + (!EmployeeFK_1.HasValue ? "" : " ,@EmployeeFK_1 = " + MyCode.Utils.valNull(EmployeeFK_1.ToString(), true)) + "" +
