@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " 
             + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "")
-            + ", @SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "")
+            + ", @SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "") + "'"
             + (EntryID_1  == null?"":(", @EntryID_1="  + Utils.valNull(EntryID_1.ToString(), true) )) 
             + (EntryID_2  == null?"":(", @EntryID_2="  + Utils.valNull(EntryID_2.ToString(), true) )) 
             + (AddressStreetFK_1  == null?"":(", @AddressStreetFK_1="  + Utils.valNull(AddressStreetFK_1.ToString(), true) )) 
