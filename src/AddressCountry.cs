@@ -218,7 +218,7 @@ namespace ErpWeb.Services.Models
                 + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + @"', '" 
                 + ErpWeb.Services.MyCode.Utils.valNull(search) + @"', '" 
                 + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + @"', '" 
-                + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + @"'";
         }
         public static string RowFirst(int id, string search = "")
         {
@@ -226,7 +226,7 @@ namespace ErpWeb.Services.Models
                 + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + @", '" 
                 + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + @"', '" 
                 + ErpWeb.Services.MyCode.Utils.valNull(search) + @"', ""RowFirst"", '" 
-                + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + @"'";
         }
         public static string RowLast(int id, string search = "")
         {
@@ -234,7 +234,7 @@ namespace ErpWeb.Services.Models
                 + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + @", '" 
                 + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + @"', '" 
                 + ErpWeb.Services.MyCode.Utils.valNull(search) + @"', ""RowLast"", '" 
-                + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + @"'";
         }
         public static string RowPrevious(int id, string search = "")
         {
@@ -242,7 +242,7 @@ namespace ErpWeb.Services.Models
                 + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + @", '" 
                 + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + @"', '" 
                 + ErpWeb.Services.MyCode.Utils.valNull(search) + @"', ""RowPrevious"", '" 
-                + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + @"'";
         }
         public static string RowNext(int id, string search = "")
         {
@@ -250,7 +250,7 @@ namespace ErpWeb.Services.Models
                 + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + @", '" 
                 + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + @"', '" 
                 + ErpWeb.Services.MyCode.Utils.valNull(search) + @"', ""RowNext"", '" 
-                + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + @"'";
         }
 
         #endregion
@@ -314,17 +314,17 @@ namespace ErpWeb.Services.Models
         {
             return @"exec " + SysDataSP + @"_Select " + 
                 ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + @", '" + 
-                ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") +
-                (EntryID_1 == null ? "" : ", @EntryID_1 = '" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
-                (EntryID_2 == null ? "" : ", @EntryID_2 = '" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
-                (CountryName_1 == null ? "" : ", @CountryName_1 = '" + ErpWeb.Services.MyCode.Utils.valNull(CountryName_1, false)) +
-                (OfficialLanguage_1 == null ? "" : ", @OfficialLanguage_1 = '" + ErpWeb.Services.MyCode.Utils.valNull(OfficialLanguage_1, false)) +
-                (CurrencyFK_1 == null ? "" : ", @CurrencyFK_1 = '" + ErpWeb.Services.MyCode.Utils.valNull(CurrencyFK_1.ToString(), true)) +
-                (CurrencyFK_2 == null ? "" : ", @CurrencyFK_2 = '" + ErpWeb.Services.MyCode.Utils.valNull(CurrencyFK_2.ToString(), true)) +
-                (TimezoneFromGMT_1 == null ? "" : ", @TimezoneFromGMT_1 = '" + ErpWeb.Services.MyCode.Utils.valNull(TimezoneFromGMT_1.ToString(), true)) +
-                (TimezoneFromGMT_2 == null ? "" : ", @TimezoneFromGMT_2 = '" + ErpWeb.Services.MyCode.Utils.valNull(TimezoneFromGMT_2.ToString(), true)) +
-                (PhoneCountryCode_1 == null ? "" : ", @PhoneCountryCode_1 = '" + ErpWeb.Services.MyCode.Utils.valNull(PhoneCountryCode_1.ToString(), true)) +
-                (PhoneCountryCode_2 == null ? "" : ", @PhoneCountryCode_2 = '" + ErpWeb.Services.MyCode.Utils.valNull(PhoneCountryCode_2.ToString(), true));
+                ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "'" +
+                (EntryID_1 == null ? "" : ", @EntryID_1 = '" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) + "'") +
+                (EntryID_2 == null ? "" : ", @EntryID_2 = '" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) + "'") +
+                (CountryName_1 == null ? "" : ", @CountryName_1 = " + ErpWeb.Services.MyCode.Utils.valNull(CountryName_1, false)) +
+                (OfficialLanguage_1 == null ? "" : ", @OfficialLanguage_1 = " + ErpWeb.Services.MyCode.Utils.valNull(OfficialLanguage_1, false)) +
+                (CurrencyFK_1 == null ? "" : ", @CurrencyFK_1 = '" + ErpWeb.Services.MyCode.Utils.valNull(CurrencyFK_1.ToString(), true) + "'") +
+                (CurrencyFK_2 == null ? "" : ", @CurrencyFK_2 = '" + ErpWeb.Services.MyCode.Utils.valNull(CurrencyFK_2.ToString(), true) + "'") +
+                (TimezoneFromGMT_1 == null ? "" : ", @TimezoneFromGMT_1 = '" + ErpWeb.Services.MyCode.Utils.valNull(TimezoneFromGMT_1.ToString(), true) + "'") +
+                (TimezoneFromGMT_2 == null ? "" : ", @TimezoneFromGMT_2 = '" + ErpWeb.Services.MyCode.Utils.valNull(TimezoneFromGMT_2.ToString(), true) + "'") +
+                (PhoneCountryCode_1 == null ? "" : ", @PhoneCountryCode_1 = '" + ErpWeb.Services.MyCode.Utils.valNull(PhoneCountryCode_1.ToString(), true) + "'") +
+                (PhoneCountryCode_2 == null ? "" : ", @PhoneCountryCode_2 = '" + ErpWeb.Services.MyCode.Utils.valNull(PhoneCountryCode_2.ToString(), true) + "'");
         }
         #endif
         #endregion
