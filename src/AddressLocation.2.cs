@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
 			if (CustomFilter.Trim() != "" && !CustomFilter.Trim().ToLower().StartsWith("and"))
 				CustomFilter = "and " + CustomFilter;
 
-			List<AddressLocationAmenity> rawrecords = await DTO.AddressLocationAmenity("DC_EntryID = " + this.EntryID.ToString() + CustomFilter + " ");
+			List<AddressLocationAmenity> rawrecords = await DTO.AddressLocationAmenity("DC_EntryID = " + this.EntryID.ToString() + " " + CustomFilter + " ");
 			return rawrecords; 
 		} 		
 
@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
 			if (CustomFilter.Trim() != "" && !CustomFilter.Trim().ToLower().StartsWith("and"))
 				CustomFilter = "and " + CustomFilter;
 
-			List<AddressLocationAttachment> rawrecords = await DTO.AddressLocationAttachment("DC_EntryID = " + this.EntryID.ToString() + CustomFilter + " ");
+			List<AddressLocationAttachment> rawrecords = await DTO.AddressLocationAttachment("DC_EntryID = " + this.EntryID.ToString() + " " + CustomFilter + " ");
 			return rawrecords; 
 		} 		
 
@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
 			if (CustomFilter.Trim() != "" && !CustomFilter.Trim().ToLower().StartsWith("and"))
 				CustomFilter = "and " + CustomFilter;
 
-			List<AddressLocationGroupMembers> rawrecords = await DTO.AddressLocationGroupMembers("DC_EntryID = " + this.EntryID.ToString() + CustomFilter + " ");
+			List<AddressLocationGroupMembers> rawrecords = await DTO.AddressLocationGroupMembers("DC_EntryID = " + this.EntryID.ToString() + " " + CustomFilter + " ");
 			return rawrecords; 
 		} 		
 
@@ -40,7 +40,7 @@ namespace ErpWeb.Services.Models
 			if (CustomFilter.Trim() != "" && !CustomFilter.Trim().ToLower().StartsWith("and"))
 				CustomFilter = "and " + CustomFilter;
 
-			List<AddressLocationLease> rawrecords = await DTO.AddressLocationLease("DC_EntryID = " + this.EntryID.ToString() + CustomFilter + " ");
+			List<AddressLocationLease> rawrecords = await DTO.AddressLocationLease("DC_EntryID = " + this.EntryID.ToString() + " " + CustomFilter + " ");
 			return rawrecords; 
 		} 		
 
@@ -49,7 +49,7 @@ namespace ErpWeb.Services.Models
 			if (CustomFilter.Trim() != "" && !CustomFilter.Trim().ToLower().StartsWith("and"))
 				CustomFilter = "and " + CustomFilter;
 
-			List<AddressLocationOccupant> rawrecords = await DTO.AddressLocationOccupant("DC_EntryID = " + this.EntryID.ToString() + CustomFilter + " ");
+			List<AddressLocationOccupant> rawrecords = await DTO.AddressLocationOccupant("DC_EntryID = " + this.EntryID.ToString() + " " + CustomFilter + " ");
 			return rawrecords; 
 		} 		
 
@@ -58,7 +58,7 @@ namespace ErpWeb.Services.Models
 			if (CustomFilter.Trim() != "" && !CustomFilter.Trim().ToLower().StartsWith("and"))
 				CustomFilter = "and " + CustomFilter;
 
-			List<AddressLocationOwner> rawrecords = await DTO.AddressLocationOwner("DC_EntryID = " + this.EntryID.ToString() + CustomFilter + " ");
+			List<AddressLocationOwner> rawrecords = await DTO.AddressLocationOwner("DC_EntryID = " + this.EntryID.ToString() + " " + CustomFilter + " ");
 			return rawrecords; 
 		} 		
 
@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models
 			if (CustomFilter.Trim() != "" && !CustomFilter.Trim().ToLower().StartsWith("and"))
 				CustomFilter = "and " + CustomFilter;
 
-			List<AddressLocationUsage> rawrecords = await DTO.AddressLocationUsage("DC_EntryID = " + this.EntryID.ToString() + CustomFilter + " ");
+			List<AddressLocationUsage> rawrecords = await DTO.AddressLocationUsage("DC_EntryID = " + this.EntryID.ToString() + " " + CustomFilter + " ");
 			return rawrecords; 
 		} 		
 
@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
 			if (CustomFilter.Trim() != "" && !CustomFilter.Trim().ToLower().StartsWith("and"))
 				CustomFilter = "and " + CustomFilter;
 
-			List<AddressLocationValuation> rawrecords = await DTO.AddressLocationValuation("DC_EntryID = " + this.EntryID.ToString() + CustomFilter + "  order by DC_EntryDateTime Desc Limit 1");
+			List<AddressLocationValuation> rawrecords = await DTO.AddressLocationValuation("DC_EntryID = " + this.EntryID.ToString() + " " + CustomFilter + "  order by DC_EntryDateTime Desc Limit 1");
 			return rawrecords; 
 		} 		
 
@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
 			if (CustomFilter.Trim() != "" && !CustomFilter.Trim().ToLower().StartsWith("and"))
 				CustomFilter = "and " + CustomFilter;
 
-			List<BankName> rawrecords = await DTO.BankName("DC_EntryID = " + this.EntryID.ToString() + CustomFilter + " ");
+			List<BankName> rawrecords = await DTO.BankName("DC_EntryID = " + this.EntryID.ToString() + " " + CustomFilter + " ");
 			return rawrecords; 
 		} 		
 
@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
 			if (CustomFilter.Trim() != "" && !CustomFilter.Trim().ToLower().StartsWith("and"))
 				CustomFilter = "and " + CustomFilter;
 
-			List<BillBoardBooking> rawrecords = await DTO.BillBoardBooking("DC_EntryID = " + this.EntryID.ToString() + CustomFilter + " ");
+			List<BillBoardBooking> rawrecords = await DTO.BillBoardBooking("DC_EntryID = " + this.EntryID.ToString() + " " + CustomFilter + " ");
 			return rawrecords; 
 		} 		
 
@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
 			if (CustomFilter.Trim() != "" && !CustomFilter.Trim().ToLower().StartsWith("and"))
 				CustomFilter = "and " + CustomFilter;
 
-			List<BilledMeter> rawrecords = await DTO.BilledMeter("DC_EntryID = " + this.EntryID.ToString() + CustomFilter + " ");
+			List<BilledMeter> rawrecords = await DTO.BilledMeter("DC_EntryID = " + this.EntryID.ToString() + " " + CustomFilter + " ");
 			return rawrecords; 
 		} 		
 
@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
 			if (CustomFilter.Trim() != "" && !CustomFilter.Trim().ToLower().StartsWith("and"))
 				CustomFilter = "and " + CustomFilter;
 
-			List<BilledProperty> rawrecords = await DTO.BilledProperty("DC_EntryID = " + this.EntryID.ToString() + CustomFilter + " ");
+			List<BilledProperty> rawrecords = await DTO.BilledProperty("DC_EntryID = " + this.EntryID.ToString() + " " + CustomFilter + " ");
 			return rawrecords; 
 		} 		
 
@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
 			if (CustomFilter.Trim() != "" && !CustomFilter.Trim().ToLower().StartsWith("and"))
 				CustomFilter = "and " + CustomFilter;
 
-			List<BillHeader> rawrecords = await DTO.BillHeader("DC_EntryID = " + this.EntryID.ToString() + CustomFilter + " ");
+			List<BillHeader> rawrecords = await DTO.BillHeader("DC_EntryID = " + this.EntryID.ToString() + " " + CustomFilter + " ");
 			return rawrecords; 
 		} 		
 
@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
 			if (CustomFilter.Trim() != "" && !CustomFilter.Trim().ToLower().StartsWith("and"))
 				CustomFilter = "and " + CustomFilter;
 
-			List<BiometricFace> rawrecords = await DTO.BiometricFace("DC_EntryID = " + this.EntryID.ToString() + CustomFilter + " ");
+			List<BiometricFace> rawrecords = await DTO.BiometricFace("DC_EntryID = " + this.EntryID.ToString() + " " + CustomFilter + " ");
 			return rawrecords; 
 		} 		
 
@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
 			if (CustomFilter.Trim() != "" && !CustomFilter.Trim().ToLower().StartsWith("and"))
 				CustomFilter = "and " + CustomFilter;
 
-			List<BiometricFinger> rawrecords = await DTO.BiometricFinger("DC_EntryID = " + this.EntryID.ToString() + CustomFilter + " ");
+			List<BiometricFinger> rawrecords = await DTO.BiometricFinger("DC_EntryID = " + this.EntryID.ToString() + " " + CustomFilter + " ");
 			return rawrecords; 
 		} 		
 
@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
 			if (CustomFilter.Trim() != "" && !CustomFilter.Trim().ToLower().StartsWith("and"))
 				CustomFilter = "and " + CustomFilter;
 
-			List<BiometricIris> rawrecords = await DTO.BiometricIris("DC_EntryID = " + this.EntryID.ToString() + CustomFilter + " ");
+			List<BiometricIris> rawrecords = await DTO.BiometricIris("DC_EntryID = " + this.EntryID.ToString() + " " + CustomFilter + " ");
 			return rawrecords; 
 		} 		
 
@@ -157,7 +157,7 @@ namespace ErpWeb.Services.Models
 			if (CustomFilter.Trim() != "" && !CustomFilter.Trim().ToLower().StartsWith("and"))
 				CustomFilter = "and " + CustomFilter;
 
-			List<CacBodMeeting> rawrecords = await DTO.CacBodMeeting("DC_EntryID = " + this.EntryID.ToString() + CustomFilter + " ");
+			List<CacBodMeeting> rawrecords = await DTO.CacBodMeeting("DC_EntryID = " + this.EntryID.ToString() + " " + CustomFilter + " ");
 			return rawrecords; 
 		} 		
 
@@ -166,7 +166,7 @@ namespace ErpWeb.Services.Models
 			if (CustomFilter.Trim() != "" && !CustomFilter.Trim().ToLower().StartsWith("and"))
 				CustomFilter = "and " + CustomFilter;
 
-			List<CacCompany> rawrecords = await DTO.CacCompany("DC_EntryID = " + this.EntryID.ToString() + CustomFilter + " ");
+			List<CacCompany> rawrecords = await DTO.CacCompany("DC_EntryID = " + this.EntryID.ToString() + " " + CustomFilter + " ");
 			return rawrecords; 
 		} 		
 
@@ -175,7 +175,7 @@ namespace ErpWeb.Services.Models
 			if (CustomFilter.Trim() != "" && !CustomFilter.Trim().ToLower().StartsWith("and"))
 				CustomFilter = "and " + CustomFilter;
 
-			List<CacReturns> rawrecords = await DTO.CacReturns("DC_EntryID = " + this.EntryID.ToString() + CustomFilter + " ");
+			List<CacReturns> rawrecords = await DTO.CacReturns("DC_EntryID = " + this.EntryID.ToString() + " " + CustomFilter + " ");
 			return rawrecords; 
 		} 		
 
