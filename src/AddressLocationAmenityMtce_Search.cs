@@ -42,24 +42,24 @@ namespace ErpWeb.Services.Models
         {
             string sql = @"exec " + SysDataSP + @" 
 @SessionSysUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @",
-@SessionSysUserToken = '" + Utils.GetSessionValue(Sessions.SessionID) +
-            (EntryID_1 == null ? "" : ", @EntryID_1 = '" + Utils.valNull(EntryID_1.ToString(), true)) +
-            (EntryID_2 == null ? "" : ", @EntryID_2 = '" + Utils.valNull(EntryID_2.ToString(), true)) +
-            (AddressLocationAmenityFK_1 == null ? "" : ", @AddressLocationAmenityFK_1 = '" + Utils.valNull(AddressLocationAmenityFK_1.ToString(), true)) +
-            (AddressLocationAmenityFK_2 == null ? "" : ", @AddressLocationAmenityFK_2 = '" + Utils.valNull(AddressLocationAmenityFK_2.ToString(), true)) +
-            (MaintenanceDate_1 == null ? "" : ", @MaintenanceDate_1 = '" + Utils.valNull(Utils.ToDateString(MaintenanceDate_1))) +
-            (MaintenanceDate_2 == null ? "" : ", @MaintenanceDate_2 = '" + Utils.valNull(Utils.ToDateString(MaintenanceDate_2))) +
-            (MaintainedBy_1 == null ? "" : ", @MaintainedBy_1 = '" + Utils.valNull(MaintainedBy_1.ToString(), true)) +
-            (MaintainedBy_2 == null ? "" : ", @MaintainedBy_2 = '" + Utils.valNull(MaintainedBy_2.ToString(), true)) +
-            (Notes_1 == null ? "" : ", @Notes_1 = '" + Utils.valNull(Notes_1)) +
-            (MaintenanceCharge_1 == null ? "" : ", @MaintenanceCharge_1 = '" + Utils.valNull(MaintenanceCharge_1.ToString(), true)) +
-            (MaintenanceCharge_2 == null ? "" : ", @MaintenanceCharge_2 = '" + Utils.valNull(MaintenanceCharge_2.ToString(), true)) +
-            (MaintenanceChargeIcePaymentFK_1 == null ? "" : ", @MaintenanceChargeIcePaymentFK_1 = '" + Utils.valNull(MaintenanceChargeIcePaymentFK_1.ToString(), true)) +
-            (MaintenanceChargeIcePaymentFK_2 == null ? "" : ", @MaintenanceChargeIcePaymentFK_2 = '" + Utils.valNull(MaintenanceChargeIcePaymentFK_2.ToString(), true)) +
-            (PeriodStart_1 == null ? "" : ", @PeriodStart_1 = '" + Utils.valNull(Utils.ToDateString(PeriodStart_1))) +
-            (PeriodStart_2 == null ? "" : ", @PeriodStart_2 = '" + Utils.valNull(Utils.ToDateString(PeriodStart_2))) +
-            (PeriodEnd_1 == null ? "" : ", @PeriodEnd_1 = '" + Utils.valNull(Utils.ToDateString(PeriodEnd_1))) +
-            (PeriodEnd_2 == null ? "" : ", @PeriodEnd_2 = '" + Utils.valNull(Utils.ToDateString(PeriodEnd_2)))
+@SessionSysUserToken = '" + Utils.GetSessionValue(Sessions.SessionID) + "'" +
+            (EntryID_1 == null ? "" : ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true)) +
+            (EntryID_2 == null ? "" : ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true)) +
+            (AddressLocationAmenityFK_1 == null ? "" : ", @AddressLocationAmenityFK_1 = " + Utils.valNull(AddressLocationAmenityFK_1.ToString(), true)) +
+            (AddressLocationAmenityFK_2 == null ? "" : ", @AddressLocationAmenityFK_2 = " + Utils.valNull(AddressLocationAmenityFK_2.ToString(), true)) +
+            (MaintenanceDate_1 == null ? "" : ", @MaintenanceDate_1 = " + Utils.valNull(Utils.ToDateString(MaintenanceDate_1))) +
+            (MaintenanceDate_2 == null ? "" : ", @MaintenanceDate_2 = " + Utils.valNull(Utils.ToDateString(MaintenanceDate_2))) +
+            (MaintainedBy_1 == null ? "" : ", @MaintainedBy_1 = " + Utils.valNull(MaintainedBy_1.ToString(), true)) +
+            (MaintainedBy_2 == null ? "" : ", @MaintainedBy_2 = " + Utils.valNull(MaintainedBy_2.ToString(), true)) +
+            (Notes_1 == null ? "" : ", @Notes_1 = " + Utils.valNull(Notes_1)) +
+            (MaintenanceCharge_1 == null ? "" : ", @MaintenanceCharge_1 = " + Utils.valNull(MaintenanceCharge_1.ToString(), true)) +
+            (MaintenanceCharge_2 == null ? "" : ", @MaintenanceCharge_2 = " + Utils.valNull(MaintenanceCharge_2.ToString(), true)) +
+            (MaintenanceChargeIcePaymentFK_1 == null ? "" : ", @MaintenanceChargeIcePaymentFK_1 = " + Utils.valNull(MaintenanceChargeIcePaymentFK_1.ToString(), true)) +
+            (MaintenanceChargeIcePaymentFK_2 == null ? "" : ", @MaintenanceChargeIcePaymentFK_2 = " + Utils.valNull(MaintenanceChargeIcePaymentFK_2.ToString(), true)) +
+            (PeriodStart_1 == null ? "" : ", @PeriodStart_1 = " + Utils.valNull(Utils.ToDateString(PeriodStart_1))) +
+            (PeriodStart_2 == null ? "" : ", @PeriodStart_2 = " + Utils.valNull(Utils.ToDateString(PeriodStart_2))) +
+            (PeriodEnd_1 == null ? "" : ", @PeriodEnd_1 = " + Utils.valNull(Utils.ToDateString(PeriodEnd_1))) +
+            (PeriodEnd_2 == null ? "" : ", @PeriodEnd_2 = " + Utils.valNull(Utils.ToDateString(PeriodEnd_2)))
             ;
 
             return sql;
