@@ -43,25 +43,25 @@ namespace ErpWeb.Services.Models
         {
             string sql = @"exec " + SysDataSP + @" 
 @SessionSysUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @",
-@SessionSysUserToken = '" + Utils.GetSessionValue(Sessions.SessionID) +
-            (EntryID_1 == null ? "" : ", @EntryID_1 = '" + Utils.valNull(EntryID_1.ToString(), true)) +
-            (EntryID_2 == null ? "" : ", @EntryID_2 = '" + Utils.valNull(EntryID_2.ToString(), true)) +
-            (AddressLocationFK_1 == null ? "" : ", @AddressLocationFK_1 = '" + Utils.valNull(AddressLocationFK_1.ToString(), true)) +
-            (AddressLocationFK_2 == null ? "" : ", @AddressLocationFK_2 = '" + Utils.valNull(AddressLocationFK_2.ToString(), true)) +
-            (AmenityFK_1 == null ? "" : ", @AmenityFK_1 = '" + Utils.valNull(AmenityFK_1.ToString(), true)) +
-            (AmenityFK_2 == null ? "" : ", @AmenityFK_2 = '" + Utils.valNull(AmenityFK_2.ToString(), true)) +
-            (Capacity_1 == null ? "" : ", @Capacity_1 = '" + Utils.valNull(Capacity_1.ToString(), true)) +
-            (Capacity_2 == null ? "" : ", @Capacity_2 = '" + Utils.valNull(Capacity_2.ToString(), true)) +
-            (OwnedBy_1 == null ? "" : ", @OwnedBy_1 = '" + Utils.valNull(OwnedBy_1.ToString(), true)) +
-            (OwnedBy_2 == null ? "" : ", @OwnedBy_2 = '" + Utils.valNull(OwnedBy_2.ToString(), true)) +
-            (DateInstalled_1 == null ? "" : ", @DateInstalled_1 = '" + Utils.valNull(Utils.ToDateString(DateInstalled_1))) +
-            (DateInstalled_2 == null ? "" : ", @DateInstalled_2 = '" + Utils.valNull(Utils.ToDateString(DateInstalled_2))) +
-            (DateRemoved_1 == null ? "" : ", @DateRemoved_1 = '" + Utils.valNull(Utils.ToDateString(DateRemoved_1))) +
-            (DateRemoved_2 == null ? "" : ", @DateRemoved_2 = '" + Utils.valNull(Utils.ToDateString(DateRemoved_2))) +
-            (BillDetailsFK_1 == null ? "" : ", @BillDetailsFK_1 = '" + Utils.valNull(BillDetailsFK_1.ToString(), true)) +
-            (BillDetailsFK_2 == null ? "" : ", @BillDetailsFK_2 = '" + Utils.valNull(BillDetailsFK_2.ToString(), true)) +
-            (Notes_1 == null ? "" : ", @Notes_1 = '" + Utils.valNull(Notes_1)) +
-            (SerialNo_1 == null ? "" : ", @SerialNo_1 = '" + Utils.valNull(SerialNo_1))
+@SessionSysUserToken = '" + Utils.GetSessionValue(Sessions.SessionID) + "'" +
+            (EntryID_1 == null ? "" : ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true)) +
+            (EntryID_2 == null ? "" : ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true)) +
+            (AddressLocationFK_1 == null ? "" : ", @AddressLocationFK_1 = " + Utils.valNull(AddressLocationFK_1.ToString(), true)) +
+            (AddressLocationFK_2 == null ? "" : ", @AddressLocationFK_2 = " + Utils.valNull(AddressLocationFK_2.ToString(), true)) +
+            (AmenityFK_1 == null ? "" : ", @AmenityFK_1 = " + Utils.valNull(AmenityFK_1.ToString(), true)) +
+            (AmenityFK_2 == null ? "" : ", @AmenityFK_2 = " + Utils.valNull(AmenityFK_2.ToString(), true)) +
+            (Capacity_1 == null ? "" : ", @Capacity_1 = " + Utils.valNull(Capacity_1.ToString(), true)) +
+            (Capacity_2 == null ? "" : ", @Capacity_2 = " + Utils.valNull(Capacity_2.ToString(), true)) +
+            (OwnedBy_1 == null ? "" : ", @OwnedBy_1 = " + Utils.valNull(OwnedBy_1.ToString(), true)) +
+            (OwnedBy_2 == null ? "" : ", @OwnedBy_2 = " + Utils.valNull(OwnedBy_2.ToString(), true)) +
+            (DateInstalled_1 == null ? "" : ", @DateInstalled_1 = " + Utils.valNull(Utils.ToDateString(DateInstalled_1))) +
+            (DateInstalled_2 == null ? "" : ", @DateInstalled_2 = " + Utils.valNull(Utils.ToDateString(DateInstalled_2))) +
+            (DateRemoved_1 == null ? "" : ", @DateRemoved_1 = " + Utils.valNull(Utils.ToDateString(DateRemoved_1))) +
+            (DateRemoved_2 == null ? "" : ", @DateRemoved_2 = " + Utils.valNull(Utils.ToDateString(DateRemoved_2))) +
+            (BillDetailsFK_1 == null ? "" : ", @BillDetailsFK_1 = " + Utils.valNull(BillDetailsFK_1.ToString(), true)) +
+            (BillDetailsFK_2 == null ? "" : ", @BillDetailsFK_2 = " + Utils.valNull(BillDetailsFK_2.ToString(), true)) +
+            (Notes_1 == null ? "" : ", @Notes_1 = " + Utils.valNull(Notes_1)) +
+            (SerialNo_1 == null ? "" : ", @SerialNo_1 = " + Utils.valNull(SerialNo_1))
             ;
 
             return sql;
