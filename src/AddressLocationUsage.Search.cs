@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in AddressLocationUsage_Search.cs
         public string Search()
         {
-            return "DECLARE @" + SysDataSP + " varchar(50) = '" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "', @SysDataSP_ varchar(30) = '" + Utils.GetSessionValue(Sessions.SessionID, "") +
+            return "DECLARE @SysData varchar(50) = '" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "', @SysDataSP_ varchar(30) = '" + Utils.GetSessionValue(Sessions.SessionID, "") + "'; EXEC " + _DbSchema + "." + SysDataSP + " @SysData, @SysDataSP_" +
                     (this.EntryID_1 == null ? "" : ", @EntryId_1 = " + Utils.valNull(EntryID_1.ToString(), isNumber: true)) +
                     (this.EntryID_2 == null ? "" : ", @EntryId_2 = " + Utils.valNull(EntryID_2.ToString(), isNumber: true)) +
                     (this.AddressLocationFK_1 == null ? "" : ", @AddressLocationFK_1 = " + Utils.valNull(AddressLocationFK_1.ToString(), isNumber: true)) +
