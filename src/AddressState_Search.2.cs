@@ -39,12 +39,12 @@ namespace ErpWeb.Services.Models
         {
             string strSearch = "EXEC " + SysDataSP +
                                      " @UserEntryID='" + Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-                                     "' , @UserSessionID='" + Utils.GetSessionValue(Sessions.SessionID, "0") +
-                                                              (EntryID_1    == null ? "" : ", @EntryID_1='"    + Utils.valNull(EntryID_1.ToString(), true)) + 
-                                                              (EntryID_2    == null ? "" : ", @EntryID_2='"    + Utils.valNull(EntryID_2.ToString(), true)) + 
-                                                              (AddressCountryFK_1    == null ? "" : ", @AddressCountryFK_1='"    + Utils.valNull(AddressCountryFK_1.ToString(), true)) + 
-                                                              (AddressCountryFK_2    == null ? "" : ", @AddressCountryFK_2='"    + Utils.valNull(AddressCountryFK_2.ToString(), true)) + 
-                                                              (StateName_1 == null ? "" : ", @StateName_1='" + Utils.valNull(StateName_1, false));
+                                     "' , @UserSessionID='" + Utils.GetSessionValue(Sessions.SessionID, "0") + "'" +
+                                                              (EntryID_1    == null ? "" : ", @EntryID_1='"    + Utils.valNull(EntryID_1.ToString(), true) + "'") + 
+                                                              (EntryID_2    == null ? "" : ", @EntryID_2='"    + Utils.valNull(EntryID_2.ToString(), true) + "'") + 
+                                                              (AddressCountryFK_1    == null ? "" : ", @AddressCountryFK_1='"    + Utils.valNull(AddressCountryFK_1.ToString(), true) + "'") + 
+                                                              (AddressCountryFK_2    == null ? "" : ", @AddressCountryFK_2='"    + Utils.valNull(AddressCountryFK_2.ToString(), true) + "'") + 
+                                                              (StateName_1 == null ? "" : ", @StateName_1=" + Utils.valNull(StateName_1, false));
             
             return strSearch;
         }
