@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP +
                 " @UserID='" + Utils.GetSessionValue(Sessions.UserEntryID, "") +
-                "', @SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "") +
+                "', @SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "") + "'" +
 				(!EntryID_1.HasValue?"":", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) + (!EntryID_2.HasValue?"":", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) + (!AddressCountryFK_1.HasValue?"":", @AddressCountryFK_1=" + Utils.valNull(AddressCountryFK_1.ToString(), true)) + (!AddressCountryFK_2.HasValue?"":", @AddressCountryFK_2=" + Utils.valNull(AddressCountryFK_2.ToString(), true)) + (StateName_1==null ? "" : ", @StateName_1=" + Utils.valNull(StateName_1, false));
         }
         #endif
