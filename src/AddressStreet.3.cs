@@ -134,9 +134,9 @@ namespace ErpWeb.Services.Models
                 + "IsDeleted:" + IsDeleted + MyWeb.Field_Separator
                 + "SysRowVersion:" + SysRowVersion.ToString() + MyWeb.Field_Separator
                 + (String.IsNullOrEmpty(SysRef) ? "" : "SysRef:" + SysRef + MyWeb.Field_Separator)
-                + (!AdjoiningStreet1.HasValue ? "" : !withParents ? "AdjoiningStreet1:" + AdjoiningStreet1.ToString() + MyWeb.Field_Separator : "AdjoiningStreet1:{" + AddressStreetAdjoiningStreet1.ToStringUrlParameters(withParents) + "}" + MyWeb.Field_Separator)
-                + (!AdjoiningStreet2.HasValue ? "" : !withParents ? "AdjoiningStreet2:" + AdjoiningStreet2.ToString() + MyWeb.Field_Separator : "AdjoiningStreet2:{" + AddressStreetAdjoiningStreet2.ToStringUrlParameters(withParents) + "}" + MyWeb.Field_Separator)
-                + (!PreviousStreetNameFK.HasValue ? "" : !withParents ? "PreviousStreetNameFK:" + PreviousStreetNameFK.ToString() + MyWeb.Field_Separator : "PreviousStreetNameFK:{" + AddressStreetPreviousStreetNameFK.ToStringUrlParameters(withParents) + "}" + MyWeb.Field_Separator)
+                + (!AdjoiningStreet1.HasValue ? "" : !withParents ? "AdjoiningStreet1:" + AdjoiningStreet1.ToString() + MyWeb.Field_Separator : "AdjoiningStreet1:{" + AddressStreetAdjoiningStreet1.ToStringUrlParameters(false) + "}" + MyWeb.Field_Separator)
+                + (!AdjoiningStreet2.HasValue ? "" : !withParents ? "AdjoiningStreet2:" + AdjoiningStreet2.ToString() + MyWeb.Field_Separator : "AdjoiningStreet2:{" + AddressStreetAdjoiningStreet2.ToStringUrlParameters(false) + "}" + MyWeb.Field_Separator)
+                + (!PreviousStreetNameFK.HasValue ? "" : !withParents ? "PreviousStreetNameFK:" + PreviousStreetNameFK.ToString() + MyWeb.Field_Separator : "PreviousStreetNameFK:{" + AddressStreetPreviousStreetNameFK.ToStringUrlParameters(false) + "}" + MyWeb.Field_Separator)
                 + (!AdjoiningCount.HasValue ? "" : "AdjoiningCount:" + AdjoiningCount.ToString() + MyWeb.Field_Separator)
                 + (!AddressStreetAdjoinFK.HasValue ? "" : !withParents ? "AddressStreetAdjoinFK:" + AddressStreetAdjoinFK.ToString() + MyWeb.Field_Separator : "AddressStreetAdjoinFK:{" + AddressStreetAdjoinAddressStreetAdjoinFK.ToStringUrlParameters(withParents) + "}" + MyWeb.Field_Separator)
                 + MyWeb.Field_Editor_End;
