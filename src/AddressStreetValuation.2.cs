@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models {
         
         public string ToStringUrl()
         {
-            return ToStringUrlParameters(false).Replace("os/AddressStreetValuation?","").Replace("","").Replace("&","");
+            return ToStringUrlParameters(false).Replace("os/AddressStreetValuation?","").Replace("&","");
 		}
 		
 		private Task<ICollection<BillHeader>> GetListBillHeaderAddressStreetValuationFKs(string sqlFilter = "")
