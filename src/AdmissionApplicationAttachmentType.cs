@@ -207,20 +207,20 @@ namespace ErpWeb.Services.Models
         public string ToStringJson(bool withParents = true)
         {
             return this.ToStringUrlParameters(withParents)
-                                        .Replace("?", "").Replace("&", ",").Replace("%20", " ")
+                                        .Replace("?", "").Replace("&", "',").Replace("%20", " ")
                                         .Replace("=", ":'").Replace("$", ",");
         }
 
         public string ToStringUrlParameters(bool withParents = false)
         {
             return string.Concat("?"
-                                , "EntryID=", this.EntryID < 1 ? "" : "" + this.EntryID.ToString() + "&"
-                                , "AdmissionApplicationAttachmentTypeName=", !string.IsNullOrEmpty(this.AdmissionApplicationAttachmentTypeName) ? "" + this.AdmissionApplicationAttachmentTypeName + "&" : ""
+                                , "EntryID=", this.EntryID < 1 ? "" : "" + this.EntryID.ToString(), "&"
+                                , "AdmissionApplicationAttachmentTypeName=", !string.IsNullOrEmpty(this.AdmissionApplicationAttachmentTypeName) ? "" + this.AdmissionApplicationAttachmentTypeName : "", "&"
                                 , "IsRequired=", this.IsRequired.ToString(), "&"
-                                , "CreatedBy=", !this.CreatedBy.HasValue ? "" : "" + this.CreatedBy.ToString() + "&"
-                                , "CreatedOn=", !this.CreatedOn.HasValue ? "" : "" + this.CreatedOn.ToString() + "&"
-                                , "UpdatedBy=", !this.UpdatedBy.HasValue ? "" : "" + this.UpdatedBy.ToString() + "&"
-                                , "UpdatedOn=", !this.UpdatedOn.HasValue ? "" : "" + this.UpdatedOn.ToString() + "&"
+                                , "CreatedBy=", !this.CreatedBy.HasValue ? "" : "" + this.CreatedBy.ToString(), "&"
+                                , "CreatedOn=", !this.CreatedOn.HasValue ? "" : "" + this.CreatedOn.ToString(), "&"
+                                , "UpdatedBy=", !this.UpdatedBy.HasValue ? "" : "" + this.UpdatedBy.ToString(), "&"
+                                , "UpdatedOn=", !this.UpdatedOn.HasValue ? "" : "" + this.UpdatedOn.ToString(), "&"
                                 , "IsDeleted=", this.IsDeleted.ToString()
                                 , "&SysRowVersion=", this.SysRowVersion.ToString(), "&"
             );
