@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
 
         /// <summary>
         /// Builds a comma-separated list of key:value pairs. The fixed subsystem, menu and
-        /// search-object keys come first, then the session user and session ID, then one pair for
+        /// search-object keys come first, then the procedure name, session user and session ID, then one pair for
         /// each filter that has a value. For example, EntryID_1 = 7 alone adds ",EntryID_1:"
         /// followed by valNull's result for "7".
         /// </summary>
@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
             // The keys are string literals, not nameof, so renaming a property leaves the emitted
             // key unchanged.
             return "SubSystemFK:AdmissionSubSystem,MenuFK:ApplicationProcessingMenu,SearchObjectFK:AdmissionApplicationProcessingAction"
-                    + SysDataSP
+                    + ",SysDataSP:" + SysDataSP
                     + ",UserEntryID:" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
                     + ",SessionID:" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
                     + (EntryID_1.HasValue ? ",EntryID_1:" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) : "")
