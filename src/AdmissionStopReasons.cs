@@ -188,6 +188,7 @@ namespace ErpWeb.Services.Models
     #endregion
 
     #region Attributes
+    [Bind(Exclude = "SysDataSP")]
     public class AdmissionStopReason_Search
     {
 
