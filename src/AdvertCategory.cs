@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<JobAdvert>> JobAdvertAdvertCategoryFKs(string sqlFilter = "")
         {
-          if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by")) { sqlFilter = "AND (" + sqlFilter + ")"; }
+          if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by")) { sqlFilter = " AND (" + sqlFilter + ")"; }
           var listJobAdvert = await DTO.JobAdvert("exec "+SysDataSP+" @UserEntryID=" + GetSessionValue<int?>(Sessions.UserEntryID, null) + ", @SessionID=\"" + GetSessionValue<Guid?>(Sessions.SessionID, null) + "\" ,@AdvertCategoryFK_1="+EntryID + sqlFilter + "");
             return listJobAdvert;
         }
