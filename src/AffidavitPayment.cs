@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
         private Customer _CustomerPaidBy;
         [InverseProperty("AffidavitPaymentPaidBys")]
         [ForeignKey("PaidBy")]
-        public virtual Customer CustomerPaidBy { get => _CustomerPaidBy ?? (_CustomerPaidBy = DTO.Customer($"EntryID = {PaidBy.ToString()}").Result[0]); }
+        public virtual Customer CustomerPaidBy { get => PaidBy == null ? null : (_CustomerPaidBy ?? (_CustomerPaidBy = DTO.Customer($"EntryID = {PaidBy.ToString()}").Result[0])); }
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
