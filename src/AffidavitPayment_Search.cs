@@ -261,12 +261,12 @@ namespace ErpWeb.Services.Models
                 "' \r\n    ,   " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) + " ,   " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) +
                 " \r\n    ,   " + ErpWeb.Services.MyCode.Utils.valNull(AffidavitFK_1.ToString(), true) + " ,   " + ErpWeb.Services.MyCode.Utils.valNull(AffidavitFK_2.ToString(), true) +
                 " \r\n    ,   " + ErpWeb.Services.MyCode.Utils.valNull(Amount_1.ToString(), true) + " ,   " + ErpWeb.Services.MyCode.Utils.valNull(Amount_2.ToString(), true) +
-                " \r\n    , '" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(TransDate_1)) + "' , '" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(TransDate_2)) +
-                "' \r\n    , '" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(ValueDate_1)) + "' , '" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(ValueDate_2)) +
-                "' \r\n    ,   " + ErpWeb.Services.MyCode.Utils.valNull(BankAccountFK_1.ToString(), true) + " ,   " + ErpWeb.Services.MyCode.Utils.valNull(BankAccountFK_2.ToString(), true) +
+                " \r\n    , " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(TransDate_1)) + " , " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(TransDate_2)) +
+                " \r\n    , " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(ValueDate_1)) + " , " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(ValueDate_2)) +
+                " \r\n    ,   " + ErpWeb.Services.MyCode.Utils.valNull(BankAccountFK_1.ToString(), true) + " ,   " + ErpWeb.Services.MyCode.Utils.valNull(BankAccountFK_2.ToString(), true) +
                 " \r\n    ,   " + ErpWeb.Services.MyCode.Utils.valNull(PaidBy_1.ToString(), true) + " ,   " + ErpWeb.Services.MyCode.Utils.valNull(PaidBy_2.ToString(), true) +
-                " \r\n   , '" +  ErpWeb.Services.MyCode.Utils.valNull(EscapeSql(PaymentRef_1), false) + "'  , '" + ErpWeb.Services.MyCode.Utils.valNull(EscapeSql(ReceiptRef_1), false) +
-                "' \r\n   , '" +  ErpWeb.Services.MyCode.Utils.valNull(EscapeSql(Notes_1), false);
+                " \r\n   , " +  ErpWeb.Services.MyCode.Utils.valNull(PaymentRef_1, false) + "  , " + ErpWeb.Services.MyCode.Utils.valNull(ReceiptRef_1, false) +
+                " \r\n   , " +  ErpWeb.Services.MyCode.Utils.valNull(Notes_1, false) + ")";
          }
     }
 }
