@@ -43,7 +43,7 @@ namespace ErpWeb.Services.Models
                 (Recipient < 1 ? "" : (withParents ? "&CustomerRecipient=" + CustomerRecipient.ToStringUrlParameters(withParents) + "。" : "&Recipient=" + Recipient.ToString() + "")) + 
                 "&" + (string.IsNullOrEmpty(Notes) ? "" : "&Notes=" + Notes + "" ) + 
                         "&" + (RecipientTypeFK < 1 ? "" : (withParents ? "&RecipientType=" + RecipientTypeRecipientTypeFK.ToStringUrlParameters(withParents) + "。" : "&RecipientTypeFK=" + RecipientTypeFK + "")) + 
-                    $"CreatedBy={(CreatedBy == null ? "" : "" + $"{CreatedBy}" + "")}" +
+                    $"&CreatedBy={(CreatedBy == null ? "" : "" + $"{CreatedBy}" + "")}" +
 $"&CreatedOn={(CreatedOn == null ? "" : "" + $"{CreatedOn}" + "")}" +
 $"&UpdatedBy={(UpdatedBy == null ? "" : "" + $"{UpdatedBy}" + "")}" +
 $"&UpdatedOn={(UpdatedOn == null ? "" : "" + $"{UpdatedOn}" + "")}" +
