@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
         /// <returns>string.</returns>
         public string ToStringUrl()
         {
-            return ToStringUrlParameters().Replace("?", "").Replace("", "").Replace("&", "");
+            return ToStringUrlParameters().Replace("?", "").Replace("&", "");
         }
 
 
