@@ -192,7 +192,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in Affidavit_Search.cs
         public string Search()
         {
-            return "[" + SysDataSP + "]" +
+            return "[" + (SysDataSP ?? "").Replace("]", "]]") + "]" +
                     " @ResultType = " + Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) +
                     ", @entryID = " + Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) +
                     (EntryID_1.HasValue ? ", @EntryID_From = " + Utils.valNull(EntryID_1.ToString(), true) : "") +
