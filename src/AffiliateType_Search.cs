@@ -39,7 +39,7 @@ namespace ErpWeb.Services.Models
             return "select * from " + this.SysDataSP + " where UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + " and SessionID= " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ""
                 + (EntryID_1.HasValue ? " And EntryID >= " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) : "")
                 + (EntryID_2.HasValue ? " And EntryID <= " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) : "")
-                + (AffiliateTypeName_1 != null ? " And AffiliateTypeName like '%' + " + ErpWeb.Services.MyCode.Utils.valNull(AffiliateTypeName_1, false) : "")
+                + (AffiliateTypeName_1 != null ? " And AffiliateTypeName like '%' + " + ErpWeb.Services.MyCode.Utils.valNull(AffiliateTypeName_1, false) + " + '%'" : "")
                 ;
 
         }
