@@ -6,7 +6,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class AgentBankingTransactions_Search
     {
-        private string _SysDataSP = "exec SysData " + Constants.ModelID + ",";
+        private string _SysDataSP = Constants.ModelID + ",";
 
         public string SysDataSP
         {
