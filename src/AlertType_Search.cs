@@ -34,7 +34,7 @@ namespace ErpWeb.Services.Models
         public string SysDataSP { private get; set; } = @"spAlertType";
         public string Search()
         {
-            return @"SELECT * FROM " + SysDataSP +
+            return @"EXEC " + SysDataSP +
                 " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "'" +
                 ", '" + Utils.GetSessionValue(Sessions.SessionID) + "'" +
                         /*EntryID_1*/ (EntryID_1 == null ? "" : ", " + Utils.valNull(EntryID_1.ToString(), true)) +
