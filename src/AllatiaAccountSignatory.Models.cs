@@ -343,7 +343,7 @@ namespace ErpWeb.Services.Models
                 .Replace("EntryID=", "entryID=")
                 .Replace("IsDeleted=", "isDeleted=")
                 .Replace("=", ":")
-                .Replace("&amp;", ",")
+                .Replace("&", ",")
                 .Replace("'", "\"");
         }
 
