@@ -61,11 +61,11 @@ namespace ErpWeb.Services.Models
                         (this.AllatiaBankAccountId < 1 ? ",'AllatiaBankAccountId':null" : ",'AllatiaBankAccountId':'" + this.AllatiaBankAccountId.ToString() + "'") +
                         (this.AllatiaBankAccountFK < 1 ? "" : (!withParents ? ",'AllatiaBankAccountFK':'" + this.AllatiaBankAccountFK.ToString() + "'" : ",'AllatiaBankAccountAllatiaBankAccountFK':" + this.AllatiaBankAccountAllatiaBankAccountFK.ToStringUrlParameters(withParents) + "")) +
                         (this.SignatoryBVN == null ? ",'SignatoryBVN':null" : ",'SignatoryBVN':'" + this.SignatoryBVN.ToString() + "'") +
-                        (String.IsNullOrEmpty(this.SignatoryFullname) ? ",'SignatoryFullname':null" : ",'SignatoryFullname':'" + this.SignatoryFullname + "'") +
-                        (String.IsNullOrEmpty(this.SignatoryIdDoc) ? ",'SignatoryIdDoc':null" : ",'SignatoryIdDoc':'" + this.SignatoryIdDoc + "'") +
-                        (String.IsNullOrEmpty(this.SignatoryIdDocNumber) ? ",'SignatoryIdDocNumber':null" : ",'SignatoryIdDocNumber':'" + this.SignatoryIdDocNumber + "'") +
+                        (String.IsNullOrEmpty(this.SignatoryFullname) ? ",'SignatoryFullname':null" : ",'SignatoryFullname':'" + EscapeQuoted(this.SignatoryFullname) + "'") +
+                        (String.IsNullOrEmpty(this.SignatoryIdDoc) ? ",'SignatoryIdDoc':null" : ",'SignatoryIdDoc':'" + EscapeQuoted(this.SignatoryIdDoc) + "'") +
+                        (String.IsNullOrEmpty(this.SignatoryIdDocNumber) ? ",'SignatoryIdDocNumber':null" : ",'SignatoryIdDocNumber':'" + EscapeQuoted(this.SignatoryIdDocNumber) + "'") +
                         (this.SignatoryIdDocExpiryDate == null ? ",'SignatoryIdDocExpiryDate':null" : ",'SignatoryIdDocExpiryDate':'" + this.SignatoryIdDocExpiryDate.ToString() + "'") +
-                        (String.IsNullOrEmpty(this.SignatoryTIN) ? ",'SignatoryTIN':null" : ",'SignatoryTIN':'" + this.SignatoryTIN + "'") +
+                        (String.IsNullOrEmpty(this.SignatoryTIN) ? ",'SignatoryTIN':null" : ",'SignatoryTIN':'" + EscapeQuoted(this.SignatoryTIN) + "'") +
                         (this.SignatoryStartedDate == null ? ",'SignatoryStartedDate':null" : ",'SignatoryStartedDate':'" + this.SignatoryStartedDate.ToString() + "'") +
                         (this.SignatoryStoppedDate == null ? ",'SignatoryStoppedDate':null" : ",'SignatoryStoppedDate':'" + this.SignatoryStoppedDate.ToString() + "'") +
                         (this.CreatedBy == null ? ",'CreatedBy':null" : ",'CreatedBy':'" + this.CreatedBy.ToString() + "'") +
@@ -74,8 +74,13 @@ namespace ErpWeb.Services.Models
                         (this.UpdatedOn == null ? ",'UpdatedOn':null" : ",'UpdatedOn':'" + this.UpdatedOn.ToString() + "'") +
                         ",'IsDeleted':" + this.IsDeleted.ToString() +
                         ",'SysRowVersion':'" + this.SysRowVersion.ToString() + "'" +
-                        (String.IsNullOrEmpty(this.SysRef) ? ",'SysRef':null" : ",'SysRef':'" + this.SysRef + "'") +
+                        (String.IsNullOrEmpty(this.SysRef) ? ",'SysRef':null" : ",'SysRef':'" + EscapeQuoted(this.SysRef) + "'") +
                       "}";
+        }
+
+        private static string EscapeQuoted(string value)
+        {
+            return value.Replace("\\", "\\\\").Replace("'", "\\'");
         }
         #endif
 
