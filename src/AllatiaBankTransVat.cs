@@ -219,19 +219,19 @@ namespace ErpWeb.Services.Models
 
         public string Search()
         {
-            return "exec " + SysDataSP + " '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "','" + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
-                (EntryID_1 == null ? "" : ",'EntryID=" + MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
-                (EntryID_2 == null ? "" : ",'EntryID=" + MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
-                (Id_1 == null ? "" : ",'Id=" + MyCode.Utils.valNull(Id_1.ToString(), true)) +
-                (Id_2 == null ? "" : ",'Id=" + MyCode.Utils.valNull(Id_2.ToString(), true)) +
-                (AllatiaBankTransId_1 == null ? "" : ",'AllatiaBankTransId=" + MyCode.Utils.valNull(AllatiaBankTransId_1.ToString(), true)) +
-                (AllatiaBankTransId_2 == null ? "" : ",'AllatiaBankTransId=" + MyCode.Utils.valNull(AllatiaBankTransId_2.ToString(), true)) +
-                (AllatiaBankTransFK_1 == null ? "" : ",'AllatiaBankTransFK=" + MyCode.Utils.valNull(AllatiaBankTransFK_1.ToString(), true)) +
-                (AllatiaBankTransFK_2 == null ? "" : ",'AllatiaBankTransFK=" + MyCode.Utils.valNull(AllatiaBankTransFK_2.ToString(), true)) +
-                (VatAmount_1 == null ? "" : ",'VatAmount=" + MyCode.Utils.valNull(VatAmount_1.ToString(), true)) +
-                (VatAmount_2 == null ? "" : ",'VatAmount=" + MyCode.Utils.valNull(VatAmount_2.ToString(), true)) +
-                (DateRemitted_1 == null ? "" : ",'DateRemitted=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateRemitted_1))) +
-                (DateRemitted_2 == null ? "" : ",'DateRemitted=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateRemitted_2)));
+            return "exec " + SysDataSP + " '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "','" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" +
+                (EntryID_1 == null ? "" : ",'EntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString(), true) + "'") +
+                (EntryID_2 == null ? "" : ",'EntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true) + "'") +
+                (Id_1 == null ? "" : ",'Id_1=" + MyCode.Utils.valNull(Id_1.ToString(), true) + "'") +
+                (Id_2 == null ? "" : ",'Id_2=" + MyCode.Utils.valNull(Id_2.ToString(), true) + "'") +
+                (AllatiaBankTransId_1 == null ? "" : ",'AllatiaBankTransId_1=" + MyCode.Utils.valNull(AllatiaBankTransId_1.ToString(), true) + "'") +
+                (AllatiaBankTransId_2 == null ? "" : ",'AllatiaBankTransId_2=" + MyCode.Utils.valNull(AllatiaBankTransId_2.ToString(), true) + "'") +
+                (AllatiaBankTransFK_1 == null ? "" : ",'AllatiaBankTransFK_1=" + MyCode.Utils.valNull(AllatiaBankTransFK_1.ToString(), true) + "'") +
+                (AllatiaBankTransFK_2 == null ? "" : ",'AllatiaBankTransFK_2=" + MyCode.Utils.valNull(AllatiaBankTransFK_2.ToString(), true) + "'") +
+                (VatAmount_1 == null ? "" : ",'VatAmount_1=" + MyCode.Utils.valNull(VatAmount_1.ToString(), true) + "'") +
+                (VatAmount_2 == null ? "" : ",'VatAmount_2=" + MyCode.Utils.valNull(VatAmount_2.ToString(), true) + "'") +
+                (DateRemitted_1 == null ? "" : ",'DateRemitted_1=" + MyCode.Utils.ToDateString(DateRemitted_1) + "'") +
+                (DateRemitted_2 == null ? "" : ",'DateRemitted_2=" + MyCode.Utils.ToDateString(DateRemitted_2) + "'");
         }
     }
 }
