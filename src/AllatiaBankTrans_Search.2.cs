@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
 		public string Search()
 		{
 
-			string ret = $"Exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID)}, {Utils.GetSessionValue(Sessions.SessionID)}" +
+			string ret = $"Exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID)}, '{Utils.GetSessionValue(Sessions.SessionID)}'" +
 			$"{(EntryID_1 == null ? "" : ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true))}" +
 			$"{(EntryID_2 == null ? "" : ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true))}" +
 			$"{(Id_1 == null ? "" : ", @Id_1 = " + Utils.valNull(Id_1.ToString(), true))}" +
