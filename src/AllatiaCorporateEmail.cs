@@ -71,7 +71,6 @@ namespace ErpWeb.Services.Models
         {
             return ToStringUrlParameters()
                 .Replace("?", "")
-                .Replace("", "")
                 .Replace("=", "");
         }
 
