@@ -79,7 +79,6 @@ namespace ErpWeb.Services.Models
         {
             return ToStringUrlParameters()
                 .Replace("?", "")
-                .Replace("", "")
                 .Replace("=", "");
         }
 
