@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
 
 		public string Search()
 		{
-			return "EXEC " + SysDataSP + "WebMobileSP '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+			return "EXEC " + SysDataSP + "WebMobileSP '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" +
 			(EntryID_1 == null ? "" : ", @EntryID1 = " + MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
 			(EntryID_2 == null ? "" : ", @EntryID2 = " + MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
 			(AllegedCriminalsAttachmentTypeName_1 == null ? "" : ", @AllegedCriminalsAttachmentTypeName_1 = " + MyCode.Utils.valNull(AllegedCriminalsAttachmentTypeName_1, false)) +
