@@ -101,6 +101,7 @@ namespace ErpWeb.Services.Models
                 !UpdatedOn.HasValue ? Strings.Empty : Strings.UpdatedOnEq + UpdatedOn.ToString() + Strings.Amp,
                 Strings.IsDeletedEq,
                 IsDeleted.ToString(),
+                Strings.Amp,
                 Strings.SysRowVersionEq,
                 SysRowVersion.ToString(),
                 Strings.Amp,
