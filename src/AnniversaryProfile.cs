@@ -48,7 +48,7 @@ namespace ErpWeb.Services.Models
 			+(string.IsNullOrEmpty(SysRef)?"":"SysRef=" + SysRef + "&")
 			+ "";
 		}
-		public string ToStringUrl(){ return ToStringUrlParameters().Replace("?","").Replace("", "").Replace("&","");}		
+		public string ToStringUrl(){ return ToStringUrlParameters().Replace("?","").Replace("&","");}		
 		
 		#region NoncorporateFK parents ******************************************************************************************************************************************************
 
