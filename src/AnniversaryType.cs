@@ -40,7 +40,7 @@ namespace ErpWeb.Services.Models
 			+"SysRowVersion=" + SysRowVersion.ToString() + "&"
 			;
 		}
-		public string ToStringUrl(){ return ToStringUrlParameters().Replace("?","").Replace("", "").Replace("&","");}		
+		public string ToStringUrl(){ return ToStringUrlParameters().Replace("?","").Replace("&","");}		
 		
 		#region EntryID dependencies ******************************************************************************************************************************************************
 
