@@ -217,7 +217,7 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "EXEC " + SysDataSP + " '[ApplicationProcessingAction_GET_DATASET]'" +
-                                                        ",'1=1" +
+                                                        ",'1=1'" +
                                                         ",@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
                                                         ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
                                                         ",@SearchOptions = " + Utils.valNull(search) +
@@ -228,7 +228,7 @@ namespace ErpWeb.Services.Models
         public static string RowFirst(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " '[ApplicationProcessingAction_GET_DATASET]'" +
-                                                        ",'1=1" +
+                                                        ",'1=1'" +
                                                         ",@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
                                                         ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
                                                         ",@SearchOptions = " + Utils.valNull(search) +
@@ -238,7 +238,7 @@ namespace ErpWeb.Services.Models
         public static string RowLast(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " '[ApplicationProcessingAction_GET_DATASET]'" +
-                                                        ",'1=1" +
+                                                        ",'1=1'" +
                                                         ",@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
                                                         ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
                                                         ",@SearchOptions = " + Utils.valNull(search) +
@@ -248,7 +248,7 @@ namespace ErpWeb.Services.Models
         public static string RowPrevious(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " '[ApplicationProcessingAction_GET_DATASET]'" +
-                                                        ",'1=1" +
+                                                        ",'1=1'" +
                                                         ",@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
                                                         ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
                                                         ",@SearchOptions = " + Utils.valNull(search) +
@@ -258,7 +258,7 @@ namespace ErpWeb.Services.Models
         public static string RowNext(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " '[ApplicationProcessingAction_GET_DATASET]'" +
-                                                        ",'1=1" +
+                                                        ",'1=1'" +
                                                         ",@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
                                                         ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
                                                         ",@SearchOptions = " + Utils.valNull(search) +
