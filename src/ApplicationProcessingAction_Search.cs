@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return "EXEC " + SysDataSP + " '[ApplicationProcessingAction_GET_DATASET]'" +
-                                                        ",'1=1" +
+                                                        ",'1=1'" +
                                                         ",@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
                                                         ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
                                                         (!EntryID_1.HasValue ? "" : (",@EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true))) +
