@@ -137,7 +137,7 @@ from tbApplicationSubmittedItems A";
 		public string Search()
 		{
 			return
-			  "Exec " + _SysDataSP + " 'ApplicationSubmittedItem_get', @UserEntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID)
+			  "Exec " + _SysDataSP + " 'ApplicationSubmittedItem_get', @UserEntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID) + "'"
 			  + (!EntryID_1.HasValue? "": (", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true)))
 			+ (!EntryID_2.HasValue? "": (", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true)))
 			+ (!ApplicationSubmittedFK_1.HasValue? "": (", @ApplicationSubmittedFK_1 = " + Utils.valNull(ApplicationSubmittedFK_1.ToString(), true)))
