@@ -86,7 +86,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in ApplicationType.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return $"WITH X AS (SELECT *, COUNT(EntryID) OVER() AS XRecVol FROM {SysDataSP}_lstApplicationTypeExtended('{Utils.GetSessionValue(Sessions.UserEntryID)}', {Utils.GetSessionValue(Sessions.SessionID)}, {Utils.valNull(search)}, 1, 1 * 1000000000) WHERE _RowNumber BETWEEN ((({pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)} - 1) * {pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+            return $"WITH X AS (SELECT *, COUNT(EntryID) OVER() AS XRecVol FROM {SysDataSP}_lstApplicationTypeExtended('{Utils.GetSessionValue(Sessions.UserEntryID)}', {Utils.GetSessionValue(Sessions.SessionID)}, {Utils.valNull(search)}, 1, 1 * 1000000000) WHERE _RowNumber BETWEEN ((({pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)} - 1) * {pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}) + 1) AND ({pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)} * {pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)})) SELECT * FROM X ORDER BY X._RowNumber";
         }
         #endif
 
@@ -107,14 +107,14 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in ApplicationType.2.cs
         public static string RowPrevious(int id, string search = "")
         {
-            return $"WITH X AS (SELECT *, COUNT(EntryID) OVER() AS XRecVol FROM {SysDataSP}_lstApplicationTypeExtended('{Utils.GetSessionValue(Sessions.UserEntryID)}', {Utils.GetSessionValue(Sessions.SessionID)}, {Utils.valNull(search)}, 1, 1 * 1000000000)) SELECT TOP(1) X.* FROM X WHERE X.EntryID < {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+            return $"WITH X AS (SELECT *, COUNT(EntryID) OVER() AS XRecVol FROM {SysDataSP}_lstApplicationTypeExtended('{Utils.GetSessionValue(Sessions.UserEntryID)}', {Utils.GetSessionValue(Sessions.SessionID)}, {Utils.valNull(search)}, 1, 1 * 1000000000)) SELECT TOP(1) X.* FROM X WHERE X.EntryID < {id.ToString(System.Globalization.CultureInfo.InvariantCulture)} ORDER BY X.EntryID DESC";
         }
         #endif
 
         #if REPEAT // built in ApplicationType.2.cs
         public static string RowNext(int id, string search = "")
         {
-            return $"WITH X AS (SELECT *, COUNT(EntryID) OVER() AS XRecVol FROM {SysDataSP}_lstApplicationTypeExtended('{Utils.GetSessionValue(Sessions.UserEntryID)}', {Utils.GetSessionValue(Sessions.SessionID)}, {Utils.valNull(search)}, 1, 1 * 1000000000)) SELECT TOP(1) X.* FROM X WHERE X.EntryID > {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+            return $"WITH X AS (SELECT *, COUNT(EntryID) OVER() AS XRecVol FROM {SysDataSP}_lstApplicationTypeExtended('{Utils.GetSessionValue(Sessions.UserEntryID)}', {Utils.GetSessionValue(Sessions.SessionID)}, {Utils.valNull(search)}, 1, 1 * 1000000000)) SELECT TOP(1) X.* FROM X WHERE X.EntryID > {id.ToString(System.Globalization.CultureInfo.InvariantCulture)} ORDER BY X.EntryID ASC";
         }
         #endif
     }
