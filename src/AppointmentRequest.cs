@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
         private AppointmentType _AppointmentTypeAppointmentTypeFK;
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return $"WITH X AS (SELECT *, COUNT(EntryID) OVER() AS XRecVol FROM {SysDataSP}_lstAppointmentRequestExtended('{Utils.GetSessionValue(Sessions.UserEntryID)}', {Utils.GetSessionValue(Sessions.SessionID)}, {Utils.valNull(search)}, 1, 1 * 1000000000) WHERE _RowNumber BETWEEN ((({pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)} - 1) * {pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+            return $"WITH X AS (SELECT *, COUNT(EntryID) OVER() AS XRecVol FROM {SysDataSP}_lstAppointmentRequestExtended('{Utils.GetSessionValue(Sessions.UserEntryID)}', {Utils.GetSessionValue(Sessions.SessionID)}, {Utils.valNull(search)}, 1, 1 * 1000000000) WHERE _RowNumber BETWEEN ((({pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)} - 1) * {pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}) + 1) AND ({pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)} * {pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)})) SELECT * FROM X ORDER BY X._RowNumber";
         }
 
         public static string RowFirst(int id, string search = "")
@@ -132,12 +132,12 @@ namespace ErpWeb.Services.Models
 
         public static string RowPrevious(int id, string search = "")
         {
-            return $"WITH X AS (SELECT *, COUNT(EntryID) OVER() AS XRecVol FROM {SysDataSP}_lstAppointmentRequestExtended('{Utils.GetSessionValue(Sessions.UserEntryID)}', {Utils.GetSessionValue(Sessions.SessionID)}, {Utils.valNull(search)}, 1, 1 * 1000000000)) SELECT TOP(1) X.* FROM X WHERE X.EntryID < {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+            return $"WITH X AS (SELECT *, COUNT(EntryID) OVER() AS XRecVol FROM {SysDataSP}_lstAppointmentRequestExtended('{Utils.GetSessionValue(Sessions.UserEntryID)}', {Utils.GetSessionValue(Sessions.SessionID)}, {Utils.valNull(search)}, 1, 1 * 1000000000)) SELECT TOP(1) X.* FROM X WHERE X.EntryID < {id.ToString(System.Globalization.CultureInfo.InvariantCulture)} ORDER BY X.EntryID DESC";
         }
 
         public static string RowNext(int id, string search = "")
         {
-            return $"WITH X AS (SELECT *, COUNT(EntryID) OVER() AS XRecVol FROM {SysDataSP}_lstAppointmentRequestExtended('{Utils.GetSessionValue(Sessions.UserEntryID)}', {Utils.GetSessionValue(Sessions.SessionID)}, {Utils.valNull(search)}, 1, 1 * 1000000000)) SELECT TOP(1) X.* FROM X WHERE X.EntryID > {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+            return $"WITH X AS (SELECT *, COUNT(EntryID) OVER() AS XRecVol FROM {SysDataSP}_lstAppointmentRequestExtended('{Utils.GetSessionValue(Sessions.UserEntryID)}', {Utils.GetSessionValue(Sessions.SessionID)}, {Utils.valNull(search)}, 1, 1 * 1000000000)) SELECT TOP(1) X.* FROM X WHERE X.EntryID > {id.ToString(System.Globalization.CultureInfo.InvariantCulture)} ORDER BY X.EntryID ASC";
         }
         public int ApplicationSubmittedFK { get; set; }
         public DateTime? AppointmentDateTime { get; set; }
