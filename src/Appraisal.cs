@@ -57,7 +57,7 @@ namespace ErpWeb.Services.Models
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "/"
-                + (EntryID >= 1 ? "?EntryID=" + EntryID.ToString() + "&" : "?EntryID=")
+                + (EntryID >= 1 ? "?EntryID=" + EntryID.ToString() + "&" : "?EntryID=&")
                 + (AppraiseeFK < 1 ? "" : withParents ? "AppraiseeFK=" + NoncorporateAppraiseeFK.ToStringUrlParameters(withParents) + "&" : "AppraiseeFK=" + AppraiseeFK.ToString() + "&")
                 + (AppraiserFK < 1 ? "" : withParents ? "AppraiserFK=" + NoncorporateAppraiserFK.ToStringUrlParameters(withParents) + "&" : "AppraiserFK=" + AppraiserFK.ToString() + "&")
                 +"DateAppraised=" + DateAppraised.ToString() + "&"
