@@ -423,8 +423,8 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return (
-                    " EXEC " + SysDataSP + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@userpass='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
-                    + ((!this.EntryID_1.HasValue) ? "" : "',@EntryID_1=" + ErpWeb.Services.MyCode.Utils.valNull(this.EntryID_1.ToString(), true))
+                    " EXEC " + SysDataSP + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@userpass='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'"
+                    + ((!this.EntryID_1.HasValue) ? "" : ",@EntryID_1=" + ErpWeb.Services.MyCode.Utils.valNull(this.EntryID_1.ToString(), true))
                     + ((!this.EntryID_2.HasValue) ? "" : ",@EntryID_2=" + ErpWeb.Services.MyCode.Utils.valNull(this.EntryID_2.ToString(), true))
                     + ((!this.AppraisalFK_1.HasValue) ? "" : ",@AppraisalFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(this.AppraisalFK_1.ToString(), true))
                     + ((!this.AppraisalFK_2.HasValue) ? "" : ",@AppraisalFK_2=" + ErpWeb.Services.MyCode.Utils.valNull(this.AppraisalFK_2.ToString(), true))
