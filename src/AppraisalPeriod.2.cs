@@ -98,7 +98,7 @@ AppraisalPeriod.CreatedOn,
 AppraisalPeriod.UpdatedBy,
 AppraisalPeriod.UpdatedOn,
 AppraisalPeriod.IsDeleted,
-AppraisalPeriod.SysRowVersion " + 
+AppraisalPeriod.SysRowVersion, " + 
 @"
 AppraisalPeriod.PeriodName,
 AppraisalPeriod.StartDate,
