@@ -100,30 +100,30 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return SysDataSP + " 'Menu','Search', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
-            (EntryID_1.HasValue ? ", EntryID_1= " + MyCode.Utils.valNull(EntryID_1.ToString(), true) : "") +
-            (EntryID_2.HasValue ? ", EntryID_2= " + MyCode.Utils.valNull(EntryID_2.ToString(), true) : "") +
-            (AppraiseeFK_1.HasValue ? ", AppraiseeFK_1= " + MyCode.Utils.valNull(AppraiseeFK_1.ToString(), true) : "") +
-            (AppraiseeFK_2.HasValue ? ", AppraiseeFK_2= " + MyCode.Utils.valNull(AppraiseeFK_2.ToString(), true) : "") +
-            (AppraiserFK_1.HasValue ? ", AppraiserFK_1= " + MyCode.Utils.valNull(AppraiserFK_1.ToString(), true) : "") +
-            (AppraiserFK_2.HasValue ? ", AppraiserFK_2= " + MyCode.Utils.valNull(AppraiserFK_2.ToString(), true) : "") +
-            (DateAppraised_1.HasValue ? ", DateAppraised_1= " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateAppraised_1)) : "") +
-            (DateAppraised_2.HasValue ? ", DateAppraised_2= " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateAppraised_2)) : "") +
-            (AppraisalPeriodFK_1.HasValue ? ", AppraisalPeriodFK_1= " + MyCode.Utils.valNull(AppraisalPeriodFK_1.ToString(), true) : "") +
-            (AppraisalPeriodFK_2.HasValue ? ", AppraisalPeriodFK_2= " + MyCode.Utils.valNull(AppraisalPeriodFK_2.ToString(), true) : "") +
-            (Notes_1 is object ? ", Notes_1= " + MyCode.Utils.valNull(Notes_1, false) : "") +
-            (DepartmentFK_1.HasValue ? ", DepartmentFK_1= " + MyCode.Utils.valNull(DepartmentFK_1.ToString(), true) : "") +
-            (DepartmentFK_2.HasValue ? ", DepartmentFK_2= " + MyCode.Utils.valNull(DepartmentFK_2.ToString(), true) : "") +
-            (ProjectStaffingFK_1.HasValue ? ", ProjectStaffingFK_1= " + MyCode.Utils.valNull(ProjectStaffingFK_1.ToString(), true) : "") +
-            (ProjectStaffingFK_2.HasValue ? ", ProjectStaffingFK_2= " + MyCode.Utils.valNull(ProjectStaffingFK_2.ToString(), true) : "") +
-            (StaffIssueAssignmentFK_1.HasValue ? ", StaffIssueAssignmentFK_1= " + MyCode.Utils.valNull(StaffIssueAssignmentFK_1.ToString(), true) : "") +
-            (StaffIssueAssignmentFK_2.HasValue ? ", StaffIssueAssignmentFK_2= " + MyCode.Utils.valNull(StaffIssueAssignmentFK_2.ToString(), true) : "");
+            (EntryID_1.HasValue ? ", @EntryID_1= " + MyCode.Utils.valNull(EntryID_1.ToString(), true) : "") +
+            (EntryID_2.HasValue ? ", @EntryID_2= " + MyCode.Utils.valNull(EntryID_2.ToString(), true) : "") +
+            (AppraiseeFK_1.HasValue ? ", @AppraiseeFK_1= " + MyCode.Utils.valNull(AppraiseeFK_1.ToString(), true) : "") +
+            (AppraiseeFK_2.HasValue ? ", @AppraiseeFK_2= " + MyCode.Utils.valNull(AppraiseeFK_2.ToString(), true) : "") +
+            (AppraiserFK_1.HasValue ? ", @AppraiserFK_1= " + MyCode.Utils.valNull(AppraiserFK_1.ToString(), true) : "") +
+            (AppraiserFK_2.HasValue ? ", @AppraiserFK_2= " + MyCode.Utils.valNull(AppraiserFK_2.ToString(), true) : "") +
+            (DateAppraised_1.HasValue ? ", @DateAppraised_1= " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateAppraised_1)) : "") +
+            (DateAppraised_2.HasValue ? ", @DateAppraised_2= " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateAppraised_2)) : "") +
+            (AppraisalPeriodFK_1.HasValue ? ", @AppraisalPeriodFK_1= " + MyCode.Utils.valNull(AppraisalPeriodFK_1.ToString(), true) : "") +
+            (AppraisalPeriodFK_2.HasValue ? ", @AppraisalPeriodFK_2= " + MyCode.Utils.valNull(AppraisalPeriodFK_2.ToString(), true) : "") +
+            (Notes_1 is object ? ", @Notes_1= " + MyCode.Utils.valNull(Notes_1, false) : "") +
+            (DepartmentFK_1.HasValue ? ", @DepartmentFK_1= " + MyCode.Utils.valNull(DepartmentFK_1.ToString(), true) : "") +
+            (DepartmentFK_2.HasValue ? ", @DepartmentFK_2= " + MyCode.Utils.valNull(DepartmentFK_2.ToString(), true) : "") +
+            (ProjectStaffingFK_1.HasValue ? ", @ProjectStaffingFK_1= " + MyCode.Utils.valNull(ProjectStaffingFK_1.ToString(), true) : "") +
+            (ProjectStaffingFK_2.HasValue ? ", @ProjectStaffingFK_2= " + MyCode.Utils.valNull(ProjectStaffingFK_2.ToString(), true) : "") +
+            (StaffIssueAssignmentFK_1.HasValue ? ", @StaffIssueAssignmentFK_1= " + MyCode.Utils.valNull(StaffIssueAssignmentFK_1.ToString(), true) : "") +
+            (StaffIssueAssignmentFK_2.HasValue ? ", @StaffIssueAssignmentFK_2= " + MyCode.Utils.valNull(StaffIssueAssignmentFK_2.ToString(), true) : "");
         }
         #endif
 
         #if REPEAT // built in Appraisal_Search.cs
         public string Searchhod()
         {
-            return "AppraisalSearch " + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", EntryID_1= " + MyCode.Utils.valNull(EntryID_1.ToString(), true) + ", EntryID_2= " + MyCode.Utils.valNull(EntryID_2.ToString(), true) + ", AppraiseeFK_1= " + MyCode.Utils.valNull(AppraiseeFK_1.ToString(), true) + ", AppraiseeFK_2= " + MyCode.Utils.valNull(AppraiseeFK_2.ToString(), true) + ", AppraiserFK_1= " + MyCode.Utils.valNull(AppraiserFK_1.ToString(), true) + ", AppraiserFK_2= " + MyCode.Utils.valNull(AppraiserFK_2.ToString(), true) + ", DateAppraised_1= " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateAppraised_1)) + ", DateAppraised_2= " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateAppraised_2)) + ", Notes_1= " + MyCode.Utils.valNull(Notes_1, false);
+            return "AppraisalSearch " + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", @EntryID_1= " + MyCode.Utils.valNull(EntryID_1.ToString(), true) + ", @EntryID_2= " + MyCode.Utils.valNull(EntryID_2.ToString(), true) + ", @AppraiseeFK_1= " + MyCode.Utils.valNull(AppraiseeFK_1.ToString(), true) + ", @AppraiseeFK_2= " + MyCode.Utils.valNull(AppraiseeFK_2.ToString(), true) + ", @AppraiserFK_1= " + MyCode.Utils.valNull(AppraiserFK_1.ToString(), true) + ", @AppraiserFK_2= " + MyCode.Utils.valNull(AppraiserFK_2.ToString(), true) + ", @DateAppraised_1= " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateAppraised_1)) + ", @DateAppraised_2= " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateAppraised_2)) + ", @Notes_1= " + MyCode.Utils.valNull(Notes_1, false);
         }
         #endif
     }
