@@ -49,14 +49,14 @@ namespace ErpWeb.Services.Models
             }
             public string ToStringUrlParameters(bool withParents=false) {
                 return "{"
-                + (EntryID < 1 ? ", Entry_ID : null " : "\"Entry_ID\": \"" + EntryID + "\",")
-                + (string.IsNullOrEmpty(AssetTypeName) ? ", Asset_Type_Name : null " : "\"Asset_Type_Name\": \"" + AssetTypeName + "\",")
-                + (string.IsNullOrEmpty(DepreciationPolicy) ? ", Depreciation_Policy : null " : "\"Depreciation_Policy\": \"" + DepreciationPolicy + "\",")
-                + (string.IsNullOrEmpty(Notes) ? ", Notes : null " : "\"Notes\": \"" + Notes + "\",")
-                + (CreatedBy == null ? ", Created_By : null " : "\"Created_By\": \"" + CreatedBy + "\",")
-                + (CreatedOn == null ? ", Created_On : null " : "\"Created_On\": \"" + CreatedOn + "\",")
-                + (UpdatedBy == null ? ", Updated_By : null " : "\"Updated_By\": \"" + UpdatedBy + "\",")
-                + (UpdatedOn == null ? ", Updated_On : null " : "\"Updated_On\": \"" + UpdatedOn + "\",")
+                + (EntryID < 1 ? "\"Entry_ID\": null," : "\"Entry_ID\": \"" + EntryID + "\",")
+                + (string.IsNullOrEmpty(AssetTypeName) ? "\"Asset_Type_Name\": null," : "\"Asset_Type_Name\": \"" + AssetTypeName + "\",")
+                + (string.IsNullOrEmpty(DepreciationPolicy) ? "\"Depreciation_Policy\": null," : "\"Depreciation_Policy\": \"" + DepreciationPolicy + "\",")
+                + (string.IsNullOrEmpty(Notes) ? "\"Notes\": null," : "\"Notes\": \"" + Notes + "\",")
+                + (CreatedBy == null ? "\"Created_By\": null," : "\"Created_By\": \"" + CreatedBy + "\",")
+                + (CreatedOn == null ? "\"Created_On\": null," : "\"Created_On\": \"" + CreatedOn + "\",")
+                + (UpdatedBy == null ? "\"Updated_By\": null," : "\"Updated_By\": \"" + UpdatedBy + "\",")
+                + (UpdatedOn == null ? "\"Updated_On\": null," : "\"Updated_On\": \"" + UpdatedOn + "\",")
                 + "\"Is_Deleted\": \""+ IsDeleted +"\","
                 + "\"Sys_Row_Version\":\""+ SysRowVersion +"\"}";
             }
@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
                 return ToStringUrlParameters(false).Replace("{", "").Replace("}", "").Replace("\"", "");
             }
             public static string ALL(string search="", int pageNo=1, int pageSize=25) {
-                return "Select  " + SysDataSP + ".sch.getJsonOrDefault('" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', 'SELECT " + Utils.valNull(search) + " Order by  Entry_ID desc OFFSET " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + " ROWS FETCH NEXT " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                return "Select  " + SysDataSP + ".sch.getJsonOrDefault('" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', 'SELECT " + Utils.valNull(search) + " Order by  Entry_ID desc OFFSET " + ((pageNo - 1) * pageSize).ToString(System.Globalization.CultureInfo.InvariantCulture) + " ROWS FETCH NEXT " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
             }
             public static string RowFirst(int id, string search="") {
                 return "Select  " + SysDataSP + ".sch.getJsonOrDefault('" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', 'SELECT " + Utils.valNull(search) + " Where Entry_ID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models
                 return "Select  " + SysDataSP + ".sch.getJsonOrDefault('" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', 'SELECT " + Utils.valNull(search) + " And Entry_ID < " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
             }
             public static string RowPrevious(int id, string search="") {
-                return "Select  " + SysDataSP + ".sch.getJsonOrDefault('" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', 'SELECT " + Utils.valNull(search) + " And Entry_ID > " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                return "Select  " + SysDataSP + ".sch.getJsonOrDefault('" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', 'SELECT " + Utils.valNull(search) + " And Entry_ID < " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
             }
             public static string RowNext(int id, string search="") {
                 return "Select  " + SysDataSP + ".sch.getJsonOrDefault('" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', 'SELECT " + Utils.valNull(search) + " And Entry_ID > " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
