@@ -343,6 +343,7 @@ public class AssignedTask_Search
 				   (this.AssignedTaskName_1 != null ? ", " + Utils.valNull(this.AssignedTaskName_1, false)  : "") +
 					                   (this.ProjectFK_1 != null ? ", " + Utils.valNull(this.ProjectFK_1.ToString(), true) : "") +
 					                   (this.ProjectFK_2 != null ? ", " + Utils.valNull(this.ProjectFK_2.ToString(), true) : "") +
+				   (this.SysRef_1 != null ? ", " + Utils.valNull(this.SysRef_1, false)  : "") +
 					                   (this.SupportFK_1 != null ? ", " + Utils.valNull(this.SupportFK_1.ToString(), true) : "") +
 					                   (this.SupportFK_2 != null ? ", " + Utils.valNull(this.SupportFK_2.ToString(), true) : "") +
 					                   (this.UrgencyFK_1 != null ? ", " + Utils.valNull(this.UrgencyFK_1.ToString(), true) : "") +
