@@ -154,7 +154,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<EmployeeAttendance>> EmployeeAttendanceAttendanceTypeFKs(string sqlFilter = "")
         {
             if(!string.IsNullOrEmpty(sqlFilter.Trim()) 
-                && !sqlFilter.Trim().ToLower().StartsWith(" and ")) 
+                && !sqlFilter.Trim().ToLower().StartsWith("and ")) 
             {
                 sqlFilter = " and " + sqlFilter;
             }
@@ -187,7 +187,7 @@ namespace ErpWeb.Services.Models
             return "Exec " + SysDataSP + "'" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "','" + Utils.GetSessionValue(Sessions.SessionID, "0") + "'" +
                      ",'" + Utils.valNull(search) + "'" +
                      ",'" + pageNo.ToString(CultureInfo.InvariantCulture) + "'" +
-                     ",'" + pageSize.ToString(CultureInfo.InvariantCulture);
+                     ",'" + pageSize.ToString(CultureInfo.InvariantCulture) + "'";
         }
         #endif
         
