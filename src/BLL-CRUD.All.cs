@@ -57,7 +57,7 @@ namespace ErpWeb.Services.Models
         {
             if (!string.IsNullOrEmpty(OrderBy) && !Regex.IsMatch(OrderBy, @"^[\w\[\]\.\s,]+$"))
                 throw new ArgumentException("Invalid sort expression", nameof(OrderBy));
-            SqlDataReader V = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.MembershipCorporate.ALL(Name, Page, PageSize) + " ORDER BY " + OrderBy + " " + Ascending.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader V = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.MembershipCorporate.ALL(Name, Page, PageSize) + " ORDER BY " + OrderBy + " " + (Ascending != 0 ? "ASC" : "DESC"));
             return DTO.MembershipCorporate(V);
         }
 
@@ -158,9 +158,6 @@ namespace ErpWeb.Services.Models
             if (P.UpdatedBy.HasValue && RecordOwner.CreatedBy.HasValue && RecordOwner.CreatedBy.Value != P.UpdatedBy.Value)
             {
                 List<Config> ConfigCreatedBy = await DTO.Config("Select Role from UserData where UserEntryID = " + P.UpdatedBy.Value.ToString());
-                if (ConfigCreatedBy != null)
-                    return RecordOwner;
-
                 List<UserData> RoleCreatedBy = await DTO.UserData("Select " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + " as UserEntryID, " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + " as SessionID, " + RecordOwner.CreatedBy.Value.ToString() + " as UserOnRecordOwner, " + 1.ToString() + " as AllowViewOtherUser, " + 1.ToString() + " as AllowEditOtherUser");
                 if (RoleCreatedBy != null && RoleCreatedBy.Count > 0 && RoleCreatedBy[0].IsActive && !RoleCreatedBy[0].IsDeleted)
                 {
