@@ -27,15 +27,15 @@ namespace ErpWeb.Services.Models
 
         public override string ToString()
         {
-            return this.ToStringUrlParameters().Replace("&w_", "&").Replace("?w_", "?").Replace("er", "");
+            return this.ToStringUrlParameters().Replace("&w_", "&").Replace("?w_", "?");
         }
         public string ToStringJson(bool withParents = true)
         {
             string json = ToStringUrlParameters(withParents)
                 .Replace("&w_", "&")
                 .Replace("?w_", "?")
-                .Replace("\"", "\\\"")
                 .Replace(@"\", @"\\")
+                .Replace("\"", "\\\"")
                 .Replace("error", "");
 
             return json;
@@ -60,8 +60,7 @@ namespace ErpWeb.Services.Models
         {
             return this.ToStringUrlParameters()
                 .Replace("?w_", "")
-                .Replace("&w_", "")
-                .Replace("er", "");
+                .Replace("&w_", "");
         }
 
         //single
