@@ -92,6 +92,7 @@ namespace ErpWeb.Services.Models
               + (EntryID_2 == null ? "" : ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true))
               + (BailRequestFK_1 == null ? "" : ",@BailRequestFK_1=" + Utils.valNull(BailRequestFK_1.ToString(), true))
               + (BailRequestFK_2 == null ? "" : ",@BailRequestFK_2=" + Utils.valNull(BailRequestFK_2.ToString(), true))
+              + (Notes_1 == null ? "" : ",@Notes_1=" + Utils.valNull(Notes_1, false))
             ;
         }
         #endregion
