@@ -51,7 +51,7 @@ namespace ErpWeb.Services.Models
 
         public string ToStringUrl()
         {
-            return ToStringUrlParameters(false).Replace("{D_B_O}", "").Replace("", "").Replace("&", "");
+            return ToStringUrlParameters(false).Replace("{D_B_O}", "").Replace("OTWSTUDENT", "").Replace("&", "");
         }
 
         public BailRequestProcessing()
