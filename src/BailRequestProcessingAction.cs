@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
                 + (ProcessingActionFK < 1 ? "" : (ProcessingActionFK < 1 ? "" : (!withParents ? "ProcessingActionFK=" + ProcessingActionFK.ToString() + "&" : "ProcessingActionProcessingActionFK=" + ProcessingActionProcessingActionFK.ToStringUrlParameters(withParents) + "/")))
                 + (!ParentFK.HasValue ? "" : (withParents ? "BailRequestProcessingActionParentFK=" + BailRequestProcessingActionParentFK.ToStringUrlParameters(withParents) + "/" : "ParentFK=" + ParentFK.ToString() + "&"))
                 + (ActionBy < 1 ? "" : (withParents ? "DepartmentActionBy=" + DepartmentActionBy.ToStringUrlParameters(withParents) + "/" : "ActionBy=" + ActionBy.ToString() + "&"))
-                + (string.IsNullOrEmpty(ActionRequired) ? "ActionRequired=&" : "ActionRequired=" + ActionRequired + "&")
+                + (string.IsNullOrEmpty(ActionRequired) ? "ActionRequired=&" : "ActionRequired=" + Uri.EscapeDataString(ActionRequired) + "&")
                 + (this.ExpectedDuration < 1 ? "ExpectedDuration=&" : "ExpectedDuration=" + this.ExpectedDuration.ToString() + "&")
                 + (DurationUnit < 1 ? "" : (withParents ? "FrequencyDurationUnit=" + FrequencyDurationUnit.ToStringUrlParameters(withParents) + "/" : "DurationUnit=" + DurationUnit.ToString() + "&"))
                 + (string.IsNullOrEmpty(SortOrder) ? "SortOrder=&" : "SortOrder=" + SortOrder.ToString() + "&")
@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
                 + (UpdatedOn.HasValue ? "UpdatedOn=" + UpdatedOn.ToString() + "&" : "UpdatedOn=&")
                 + "IsDeleted=" + IsDeleted.ToString() + "&"
                 + "SysRowVersion=" + SysRowVersion.ToString() + "&"
-                + (string.IsNullOrEmpty(SysRef) ? "SysRef=" : "SysRef=" + SysRef + "&")
+                + (string.IsNullOrEmpty(SysRef) ? "SysRef=&" : "SysRef=" + SysRef + "&")
                 + "Json=1";
         }
         public string ToStringUrl()
