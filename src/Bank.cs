@@ -58,7 +58,7 @@ namespace ErpWeb.Services.Models
                 {
                     if (_AddressCountryAddressCountryFK == null)
                     {
-                        _AddressCountryAddressCountryFK = DTO.AddressCountry_X($"Select Top1 * From vwAddressCountry Where EntryID={this.AddressCountryFK.ToString()}")[0];
+                        _AddressCountryAddressCountryFK = DTO.AddressCountry_X($"Select Top 1 * From vwAddressCountry Where EntryID={this.AddressCountryFK.ToString()}")[0];
                     }
 
                     return _AddressCountryAddressCountryFK;
@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models
                 {
                     if (_CustomerCustomerFK == null)
                     {
-                        _CustomerCustomerFK = DTO.Customer_X($"Select Top1 * From vwCustomer Where EntryID={this.CustomerFK.ToString()}")[0];
+                        _CustomerCustomerFK = DTO.Customer_X($"Select Top 1 * From vwCustomer Where EntryID={this.CustomerFK.ToString()}")[0];
                     }
 
                     return _CustomerCustomerFK;
