@@ -363,7 +363,7 @@ namespace ErpWeb.Services.Models
     public static string ALL(string search = "" , int pageNo = 1 , int pageSize = 25)
     {
         return  "exec " + SysDataSP + " @UserFK = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionFK = " + Utils.GetSessionValue(Sessions.SessionID) + ", @SearchText = " + Utils.valNull(search) +
-        ",PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        ", @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
     public static string RowFirst(int id, string search = "")
     {
