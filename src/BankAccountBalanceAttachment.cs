@@ -213,7 +213,7 @@ namespace ErpWeb.Services.Models
         public string ToStringJson(bool withParents = true)
         {
             string str = 
-                ToStringUrlParameters(withParents).Replace("?", "&").Replace("#", "%23").Replace("=", ":").Replace(",", ",\n").Replace("","");
+                ToStringUrlParameters(withParents).Replace("?", "&").Replace("#", "%23").Replace("=", ":").Replace(",", ",\n");
             return str;
         }
 
