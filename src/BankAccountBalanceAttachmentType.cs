@@ -117,7 +117,19 @@ namespace ErpWeb.Services.Models
 
         public string ToStringJson(bool withParents = true)
         {
-            return ToStringUrlParameters(withParents).Replace("EntryID=", "\"EntryID\":\"").Replace("BankAccountBalanceAttachmentTypeName=", "\"BankAccountBalanceAttachmentTypeName\":\"").Replace("IsRequired=", "\"IsRequired\":\"").Replace("CreatedBy=", "\"CreatedBy\":\"").Replace("CreatedOn=", "\"CreatedOn\":\"");
+            var values = new Dictionary<string, string>
+            {
+                { "EntryID", EntryID < 1 ? "" : EntryID.ToString() },
+                { "BankAccountBalanceAttachmentTypeName", string.IsNullOrEmpty(BankAccountBalanceAttachmentTypeName) ? "" : BankAccountBalanceAttachmentTypeName },
+                { "IsRequired", IsRequired.ToString() },
+                { "CreatedBy", CreatedBy == null ? "" : CreatedBy.ToString() },
+                { "CreatedOn", CreatedOn == null ? "" : CreatedOn.ToString() },
+                { "UpdatedBy", UpdatedBy == null ? "" : UpdatedBy.ToString() },
+                { "UpdatedOn", UpdatedOn == null ? "" : UpdatedOn.ToString() },
+                { "IsDeleted", IsDeleted.ToString() },
+                { "SysRowVersion", SysRowVersion.ToString() }
+            };
+            return JsonConvert.SerializeObject(values);
         }
 
         public string ToStringUrlParameters(bool withParents = false)
