@@ -92,7 +92,7 @@ namespace ErpWeb.Services.Models
         {
             // Only the leading "?" and the "~" marker are stripped. That is enough for a single
             // object, since no parents are included by default.
-            return ToStringUrlParameters().Replace("?","").Replace("~","").Replace("",""); 
+            return ToStringUrlParameters().Replace("?","").Replace("~",""); 
         }
         [InverseProperty(nameof(CustomerBankAccount.CustomerBankAccountGroupCustomerBankAccountFKs))]
         [ForeignKey(nameof(CustomerBankAccountFK))]
