@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
                 (!BankAccountMandateFK_2.HasValue ? "" : ", BankAccountMandateFK_2 := " + Utils.valNull(BankAccountMandateFK_2.ToString(), true)) +
                 (SignatoryClass_1 == null ? "" : ", SignatoryClass_1 := " + Utils.valNull(SignatoryClass_1)) +
                 (!SignatoryCount_1.HasValue ? "" : ", SignatoryCount_1 := " + Utils.valNull(SignatoryCount_1.ToString(), true)) +
-                (!SignatoryCount_2.HasValue ? "" : ", SignatoryCount_2 := " + Utils.valNull(SignatoryCount_2.ToString(), true));
+                (!SignatoryCount_2.HasValue ? "" : ", SignatoryCount_2 := " + Utils.valNull(SignatoryCount_2.ToString(), true)) + ")";
         }
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)] private int? _entryID_1;
