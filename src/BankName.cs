@@ -65,29 +65,29 @@ namespace ErpWeb.Services.Models
         public string ToStringUrlParameters(bool withParents = false)
         {
             var str = "|" +
-                (this.EntryID < 1 ? "" : ("EntryID," + EntryID + ",")) +
+                (this.EntryID < 1 ? "" : ("EntryID=" + EntryID + ",")) +
                  (this.BankFK < 1 ? "" :
-                    (withParents ? "&BankFK~{" + (this.BankBankFK.ToStringUrlParameters(withParents)) + "}," : ("BankFK," + BankFK + ","))
+                    (withParents ? "&BankFK~{" + (this.BankBankFK.ToStringUrlParameters(withParents)) + "}," : ("BankFK=" + BankFK + ","))
                  ) +
-                (string.IsNullOrEmpty(this.BranchName) ? "BranchName," + _Temp_NullFlag_ + "," : "BranchName," + BranchName + ",") +
-                (string.IsNullOrEmpty(this.TerminalId) ? "TerminalId," + _Temp_NullFlag_ + "," : "TerminalId," + TerminalId + ",") +
-                (string.IsNullOrEmpty(this.SwiftCode) ? "SwiftCode," + _Temp_NullFlag_ + "," : "SwiftCode," + SwiftCode + ",") +
-                (string.IsNullOrEmpty(this.SortCode) ? "SortCode," + _Temp_NullFlag_ + "," : "SortCode," + SortCode + ",") +
-                (string.IsNullOrEmpty(this.BranchCode) ? "BranchCode," + _Temp_NullFlag_ + "," : "BranchCode," + BranchCode + ",") +
-                (string.IsNullOrEmpty(this.BIC) ? "BIC," + _Temp_NullFlag_ + "," : "BIC," + BIC + ",") +
+                (string.IsNullOrEmpty(this.BranchName) ? "BranchName=" + _Temp_NullFlag_ + "," : "BranchName=" + BranchName + ",") +
+                (string.IsNullOrEmpty(this.TerminalId) ? "TerminalId=" + _Temp_NullFlag_ + "," : "TerminalId=" + TerminalId + ",") +
+                (string.IsNullOrEmpty(this.SwiftCode) ? "SwiftCode=" + _Temp_NullFlag_ + "," : "SwiftCode=" + SwiftCode + ",") +
+                (string.IsNullOrEmpty(this.SortCode) ? "SortCode=" + _Temp_NullFlag_ + "," : "SortCode=" + SortCode + ",") +
+                (string.IsNullOrEmpty(this.BranchCode) ? "BranchCode=" + _Temp_NullFlag_ + "," : "BranchCode=" + BranchCode + ",") +
+                (string.IsNullOrEmpty(this.BIC) ? "BIC=" + _Temp_NullFlag_ + "," : "BIC=" + BIC + ",") +
                  (!this.AddressLocationFK.HasValue ? "" :
-                    (withParents ? "&AddressLocationFK~{" + (this.AddressLocationAddressLocationFK.ToStringUrlParameters(withParents)) + "}," : ("AddressLocationFK," + AddressLocationFK + ","))
+                    (withParents ? "&AddressLocationFK~{" + (this.AddressLocationAddressLocationFK.ToStringUrlParameters(withParents)) + "}," : ("AddressLocationFK=" + AddressLocationFK + ","))
                  ) +
                  (!this.CustomerFK.HasValue ? "" :
-                    (withParents ? "&CustomerFK~{" + (this.CustomerCustomerFK.ToStringUrlParameters(withParents)) + "}," : ("CustomerFK," + CustomerFK + ","))
+                    (withParents ? "&CustomerFK~{" + (this.CustomerCustomerFK.ToStringUrlParameters(withParents)) + "}," : ("CustomerFK=" + CustomerFK + ","))
                  ) +
-                 (!this.CreatedBy.HasValue ? "CreatedBy,null," : "CreatedBy," + CreatedBy + ",") +
-                 (!this.CreatedOn.HasValue ? "CreatedOn,null," : "CreatedOn," + CreatedOn + ",") +
-                 (!this.UpdatedBy.HasValue ? "UpdatedBy,null," : "UpdatedBy," + UpdatedBy + ",") +
-                 (!this.UpdatedOn.HasValue ? "UpdatedOn,null," : "UpdatedOn," + UpdatedOn + ",") +
-                "IsDeleted," + IsDeleted + "," +
-                "SysRowVersion," + SysRowVersion + "," +
-                 (string.IsNullOrEmpty(this.SysRef) ? "SysRef," + _Temp_NullFlag_ + "," : "SysRef," + SysRef + ",") +
+                 (!this.CreatedBy.HasValue ? "CreatedBy=null," : "CreatedBy=" + CreatedBy + ",") +
+                 (!this.CreatedOn.HasValue ? "CreatedOn=null," : "CreatedOn=" + CreatedOn + ",") +
+                 (!this.UpdatedBy.HasValue ? "UpdatedBy=null," : "UpdatedBy=" + UpdatedBy + ",") +
+                 (!this.UpdatedOn.HasValue ? "UpdatedOn=null," : "UpdatedOn=" + UpdatedOn + ",") +
+                "IsDeleted=" + IsDeleted + "," +
+                "SysRowVersion=" + SysRowVersion + "," +
+                 (string.IsNullOrEmpty(this.SysRef) ? "SysRef=" + _Temp_NullFlag_ + "," : "SysRef=" + SysRef + ",") +
                 "|";
 
             return str;
