@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
         {
             return
                     $"{this.SysDataSP}"
-                    + " @EntryID1=" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL")
+                    + " @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL")
                     + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "NULL")
 
                     + ((EntryID_1 == null) != true ? ",@EntryID1=" + Utils.valNull(EntryID_1.ToString(), true) : "")
