@@ -38,7 +38,21 @@ namespace ErpWeb.Services.Models
         }
         public string ToStringJson(bool withParents = true)
         {
-            return ToStringUrlParameters(withParents).Replace("&", ",").Replace("=", ":").Replace("\\", "\\\\").Replace("\"", "\\\"").Replace("'", "\"");
+            return Newtonsoft.Json.JsonConvert.SerializeObject(new
+            {
+                EntryID,
+                BankTransactionFK = withParents && BankTransactionFK >= 1 ? (object)BankTransactionBankTransactionFK.ToStringUrlParameters(withParents) : BankTransactionFK,
+                BankAccountSignatoryFK = withParents && BankAccountSignatoryFK >= 1 ? (object)BankAccountSignatoryBankAccountSignatoryFK.ToStringUrlParameters(withParents) : BankAccountSignatoryFK,
+                Otp,
+                OtpVerify,
+                CreatedBy,
+                CreatedOn,
+                UpdatedBy,
+                UpdatedOn,
+                IsDeleted,
+                SysRowVersion,
+                SysRef
+            });
         }
         public string ToStringUrlParameters(bool withParents = false)
         {
