@@ -172,7 +172,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in BankTransactionBeneficiary_Search.2.cs
         public  string Search() {
             return "exec sp_SELECT " + SysDataSP + 
-                    " @UserEntryID = " + GetSessionValue(Sessions.UserEntryID) + "," +
+                    ", @UserEntryID = " + GetSessionValue(Sessions.UserEntryID) + "," +
                     " @SessionID = " + GetSessionValue(Sessions.SessionID)+
                     (EntryID_1 == null ?                    "" : ",@EntryID_1 = " + valNull(EntryID_1.ToString(), true)) +
                     (EntryID_2 == null ?                    "" : ",@EntryID_2 = " + valNull(EntryID_2.ToString(), true)) +
