@@ -261,15 +261,15 @@ namespace ErpWeb.Services.Models
                 (this.EntryID < 1 ? "" : "EntryID=" + this.EntryID.ToString() + "&") +
                 (this.BankTransactionFK < 1 ? "" : withParents ? "BankTransactionBankTransactionFK=" + BankTransactionBankTransactionFK.ToStringUrlParameters(withParents) + "&" : "BankTransactionFK=" + this.BankTransactionFK.ToString() + "&") +
                 (this.ObjectsFK < 1 ? "" : withParents ? "ObjectsObjectsFK=" + ObjectsObjectsFK.ToStringUrlParameters(withParents) + "&" : "ObjectsFK=" + this.ObjectsFK.ToString() + "&") +
-                (this.Eid < 1 ? "Eid=" : "Eid=" + this.Eid.ToString() + "&") +
-                (!this.CreatedBy.HasValue ? "CreatedBy=" : "CreatedBy=" + this.CreatedBy.ToString() + "&") +
-                (!this.CreatedOn.HasValue ? "CreatedOn=" : "CreatedOn=" + this.CreatedOn.ToString() + "&") +
-                (!this.UpdatedBy.HasValue ? "UpdatedBy=" : "UpdatedBy=" + this.UpdatedBy.ToString() + "&") +
-                (!this.UpdatedOn.HasValue ? "UpdatedOn=" : "UpdatedOn=" + this.UpdatedOn.ToString() + "&") +
+                (this.Eid < 1 ? "Eid=&" : "Eid=" + this.Eid.ToString() + "&") +
+                (!this.CreatedBy.HasValue ? "CreatedBy=&" : "CreatedBy=" + this.CreatedBy.ToString() + "&") +
+                (!this.CreatedOn.HasValue ? "CreatedOn=&" : "CreatedOn=" + this.CreatedOn.ToString() + "&") +
+                (!this.UpdatedBy.HasValue ? "UpdatedBy=&" : "UpdatedBy=" + this.UpdatedBy.ToString() + "&") +
+                (!this.UpdatedOn.HasValue ? "UpdatedOn=&" : "UpdatedOn=" + this.UpdatedOn.ToString() + "&") +
                 "IsDeleted=" + this.IsDeleted.ToString() +
                 "&SysRowVersion=" + this.SysRowVersion.ToString() + "&" +
-                (string.IsNullOrEmpty(this.SysRef) ? "SysRef=" : "SysRef=" + this.SysRef + "&") +
-                (!this.PaidAmount.HasValue ? "PaidAmount=" : "PaidAmount=" + this.PaidAmount.ToString() + "&") +
+                (string.IsNullOrEmpty(this.SysRef) ? "SysRef=&" : "SysRef=" + this.SysRef + "&") +
+                (!this.PaidAmount.HasValue ? "PaidAmount=&" : "PaidAmount=" + this.PaidAmount.ToString() + "&") +
                 "";
         }
         public string ToStringUrl() { return ToStringUrlParameters().Replace("?", "").Replace("&", "").Replace("&", ""); }
@@ -304,9 +304,9 @@ namespace ErpWeb.Services.Models
 
         public virtual async global::System.Threading.Tasks.Task<global::System.Collections.Generic.ICollection<CustomsDuty>> CustomsDutyBankTransactionObjectFKs(string sqlFilter = "")
         {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where "))
+            if (sqlFilter.Trim() != "")
             {
-                sqlFilter = " Where " + sqlFilter;
+                sqlFilter = " And " + (sqlFilter.Trim().ToLower().StartsWith("where ") ? sqlFilter.Trim().Substring(6) : sqlFilter);
             }
             var results = await DTO.CustomsDuty("Select * from tbCustomsDuty Where BankTransactionObjectFK = " + this.EntryID + " " + sqlFilter + "");
 
@@ -315,9 +315,9 @@ namespace ErpWeb.Services.Models
 
         public virtual async global::System.Threading.Tasks.Task<global::System.Collections.Generic.ICollection<ExpectedFunding>> ExpectedFundingBankTransactionObjectFKs(string sqlFilter = "")
         {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where "))
+            if (sqlFilter.Trim() != "")
             {
-                sqlFilter = " Where " + sqlFilter;
+                sqlFilter = " And " + (sqlFilter.Trim().ToLower().StartsWith("where ") ? sqlFilter.Trim().Substring(6) : sqlFilter);
             }
             var results = await DTO.ExpectedFunding("Select * from tbExpectedFunding Where BankTransactionObjectFK = " + this.EntryID + " " + sqlFilter + "");
 
@@ -326,9 +326,9 @@ namespace ErpWeb.Services.Models
 
         public virtual async global::System.Threading.Tasks.Task<global::System.Collections.Generic.ICollection<FuelVoucherPrepayment>> FuelVoucherPrepaymentBankTransactionObjectFKs(string sqlFilter = "")
         {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where "))
+            if (sqlFilter.Trim() != "")
             {
-                sqlFilter = " Where " + sqlFilter;
+                sqlFilter = " And " + (sqlFilter.Trim().ToLower().StartsWith("where ") ? sqlFilter.Trim().Substring(6) : sqlFilter);
             }
             var results = await DTO.FuelVoucherPrepayment("Select * from tbFuelVoucherPrepayment Where BankTransactionObjectFK = " + this.EntryID + " " + sqlFilter + "");
 
@@ -337,9 +337,9 @@ namespace ErpWeb.Services.Models
 
         public virtual async global::System.Threading.Tasks.Task<global::System.Collections.Generic.ICollection<PayHistory>> PayHistoryBankTransactionObjectFKs(string sqlFilter = "")
         {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where "))
+            if (sqlFilter.Trim() != "")
             {
-                sqlFilter = " Where " + sqlFilter;
+                sqlFilter = " And " + (sqlFilter.Trim().ToLower().StartsWith("where ") ? sqlFilter.Trim().Substring(6) : sqlFilter);
             }
             var results = await DTO.PayHistory("Select * from tbPayHistory Where BankTransactionObjectFK = " + this.EntryID + " " + sqlFilter + "");
 
@@ -348,9 +348,9 @@ namespace ErpWeb.Services.Models
 
         public virtual async global::System.Threading.Tasks.Task<global::System.Collections.Generic.ICollection<SubscriptionPayment>> SubscriptionPaymentBankTransactionObjectFKs(string sqlFilter = "")
         {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where "))
+            if (sqlFilter.Trim() != "")
             {
-                sqlFilter = " Where " + sqlFilter;
+                sqlFilter = " And " + (sqlFilter.Trim().ToLower().StartsWith("where ") ? sqlFilter.Trim().Substring(6) : sqlFilter);
             }
             var results = await DTO.SubscriptionPayment("Select * from tbSubscriptionPayment Where BankTransactionObjectFK = " + this.EntryID + " " + sqlFilter + "");
 
