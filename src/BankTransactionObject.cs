@@ -39,7 +39,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in BankTransactionObject.2.cs
 		public string _ModelName { get => "BankTransactionObject"; }
 		public string _TableName { get => "tbBankTransactionObject"; }
-		public string _SelectSQL { get => "select EntryID, EntryID as BankTransactionObjectPK, BankTransactionObjectFK, ObjectsFK, Eid, CreatedBy, CreatedOn, UpdatedBy, UpdatedOn, IsDeleted, SysRowVersion, SysRef, PaidAmount from tbBankTransactionObject"; }
+		public string _SelectSQL { get => "select EntryID, EntryID as BankTransactionObjectPK, BankTransactionFK, ObjectsFK, Eid, CreatedBy, CreatedOn, UpdatedBy, UpdatedOn, IsDeleted, SysRowVersion, SysRef, PaidAmount from tbBankTransactionObject"; }
 		#endif
 
 		#if REPEAT // built in BankTransactionObject.2.cs
