@@ -51,10 +51,10 @@ namespace ErpWeb.Services.Models
 			+ (!Staff_2.HasValue ? "" : ",@Staff_2=" + Utils.valNull(Staff_2.ToString(),true) + "")
 			+ (!BenefitTypeFK_1.HasValue ? "" : ",@BenefitTypeFK_1=" + Utils.valNull(BenefitTypeFK_1.ToString(),true) + "")
 			+ (!BenefitTypeFK_2.HasValue ? "" : ",@BenefitTypeFK_2=" + Utils.valNull(BenefitTypeFK_2.ToString(),true) + "")
-			+ (!DateStarted_1.HasValue ? "" : ",@DateStarted_1='" + Utils.valNull(Utils.ToDateString(DateStarted_1)))
-			+ (!DateStarted_2.HasValue ? "" : ",@DateStarted_2='" + Utils.valNull(Utils.ToDateString(DateStarted_2)))
-			+ (!DateStopped_1.HasValue ? "" : ",@DateStopped_1='" + Utils.valNull(Utils.ToDateString(DateStopped_1)))
-			+ (!DateStopped_2.HasValue ? "" : ",@DateStopped_2='" + Utils.valNull(Utils.ToDateString(DateStopped_2)))
+			+ (!DateStarted_1.HasValue ? "" : ",@DateStarted_1=" + Utils.valNull(Utils.ToDateString(DateStarted_1)))
+			+ (!DateStarted_2.HasValue ? "" : ",@DateStarted_2=" + Utils.valNull(Utils.ToDateString(DateStarted_2)))
+			+ (!DateStopped_1.HasValue ? "" : ",@DateStopped_1=" + Utils.valNull(Utils.ToDateString(DateStopped_1)))
+			+ (!DateStopped_2.HasValue ? "" : ",@DateStopped_2=" + Utils.valNull(Utils.ToDateString(DateStopped_2)))
 			+ (!MonthlyMonetaryEquivalent_1.HasValue ? "" : ",@MonthlyMonetaryEquivalent_1=" + Utils.valNull(MonthlyMonetaryEquivalent_1.ToString(),true) + "")
 			+ (!MonthlyMonetaryEquivalent_2.HasValue ? "" : ",@MonthlyMonetaryEquivalent_2=" + Utils.valNull(MonthlyMonetaryEquivalent_2.ToString(),true) + "");
 		}
