@@ -133,7 +133,7 @@ LEFT OUTER JOIN tbBenefitType ON x.BenefitTypeFK = tbBenefitType.EntryID  Order 
 		/// </summary>
 		#if REPEAT // built in BenefitType.cs
 		public string ToStringJson(bool withParents = true){
-			return ToStringUrlParameters(withParents).Replace("?","{").Replace("&","}").Replace(",",",\"").Replace(":","\":\"").Replace("{","{\"");
+			return ToStringUrlParameters(withParents).Replace("?","{\"").Replace("=","\":\"").Replace("&","\",\"") + "\"}";
 		}
 		#endif
 		public string ToStringUrlParameters(bool withParents = false){
