@@ -217,7 +217,8 @@ namespace ErpWeb.Services.Models
 
     public string ToStringUrl()
     {
-      return ToStringUrlParameters().Replace("s", "").Replace("e", "").Replace(",", "");
+      string parameters = ToStringUrlParameters();
+      return parameters.Substring(1, parameters.Length - 2);
     }
 
     // Create Virtual Objects
