@@ -129,8 +129,8 @@ namespace ErpWeb.Services.Models {
 
 		#if REPEAT // built in BillBoardBookingAttachment.2.cs
 		public string ToStringUrl() {
-			// Strips "?" and "&" but keeps "=". Replacing "" with "" returns the string unchanged.
-			return ToStringUrlParameters().Replace("?", "").Replace("", "").Replace("&", "");
+			// Strips "?" and "&" but keeps "=".
+			return ToStringUrlParameters().Replace("?", "").Replace("&", "");
 		}
 		#endif
 
