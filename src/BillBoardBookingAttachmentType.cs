@@ -90,7 +90,7 @@ namespace ErpWeb.Services.Models {
 
 		public string ToStringUrl() {
 			// Removes "?" and "&" and leaves "=" in place.
-			return ToStringUrlParameters().Replace("?", "").Replace("", "").Replace("&", "");
+			return ToStringUrlParameters().Replace("?", "").Replace("&", "");
 		}
 
 		/// <summary>
