@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
     {
         public BillBoardBookingPayment() { }
 
-        private static string _SysDataSP = "exec spBillBoardBookingPaymentData ";
+        private static string _SysDataSP = "spBillBoardBookingPaymentData ";
         public static string SysDataSP
         {
             private get { return _SysDataSP; }
@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("CurrencyFK"), InverseProperty("BillBoardBookingPaymentCurrencyFKs")]
         public virtual Currency CurrencyCurrencyFK
         {
-            get { return _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency("and lgCurrencyEntry = " + CurrencyFK.ToString()).Result[0]); }
+            get { return CurrencyFK == null ? null : (_CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency("and lgCurrencyEntry = " + CurrencyFK.ToString()).Result[0])); }
         }
         #endif
         private Currency _CurrencyCurrencyFK;
