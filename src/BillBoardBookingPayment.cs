@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 var Temp = _CurrencyCurrencyFK;
-                if (Temp == null)
+                if (Temp == null && CurrencyFK.HasValue)
                     return _CurrencyCurrencyFK = (DTO.Currency(" exec SysDataJSON 3, '" + "Currency" + "', " + CurrencyFK.ToString()).Result[0]);
                 return Temp;
             }
@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 var Temp = _BankAccountBankAccountFK;
-                if (Temp == null)
+                if (Temp == null && BankAccountFK.HasValue)
                     return _BankAccountBankAccountFK = (DTO.BankAccount(" exec SysDataJSON 3, '" + "BankAccount" + "', " + BankAccountFK.ToString()).Result[0]);
                 return Temp;
             }
@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 var Temp = _CustomerPaidBy;
-                if (Temp == null)
+                if (Temp == null && PaidBy.HasValue)
                     return _CustomerPaidBy = (DTO.Customer(" exec SysDataJSON 3, '" + "Customer" + "', " + PaidBy.ToString()).Result[0]);
                 return Temp;
             }
