@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
         {
             return " exec SysDataJSON 2, '" + SysDataSP + "', " +
                     Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", '" +
-                    Utils.GetSessionValue(Sessions.SessionID, "0") + "', '" +
+                    Utils.GetSessionValue(Sessions.SessionID, "0") + "', '" + Utils.ReplaceQuote(
                     " @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true) +
                     ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true) +
                     ", @BillBoardBookingFK_1 = " + Utils.valNull(BillBoardBookingFK_1.ToString(), true) +
@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
                     ", @PaymentRef_1 = " + Utils.valNull(PaymentRef_1, false) +
                     ", @ReceiptRef_1 = " + Utils.valNull(ReceiptRef_1, false) +
                      ", @PaidBy_1 = " + Utils.valNull(PaidBy_1.ToString(), true) +
-                    ", @PaidBy_2 = " + Utils.valNull(PaidBy_2.ToString(), true);
+                    ", @PaidBy_2 = " + Utils.valNull(PaidBy_2.ToString(), true)) + "'";
         }
 
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
