@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
         {
             string r = $@"Select * from [erp].[R_Search_BillBoardRates]({SysDataSP}{Delim}
                                                                             '{MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")}'{Delim}
-                                                                            '{MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")}";
+                                                                            '{MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")}'";
             if (EntryID_1.HasValue)
                 r += $"{Delim} {MyCode.Utils.valNull(EntryID_1.ToString(), true)}";
             if (EntryID_2.HasValue)
@@ -51,6 +51,7 @@ namespace ErpWeb.Services.Models
                 r += $"{Delim} {MyCode.Utils.valNull(CurrencyFK_1.ToString(), true)}";
             if (CurrencyFK_2.HasValue)
                 r += $"{Delim} {MyCode.Utils.valNull(CurrencyFK_2.ToString(), true)}";
+            r += ")";
             return r;
         }
     }
