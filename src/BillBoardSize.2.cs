@@ -186,10 +186,10 @@ FROM tbBillBoardSize entry
 		#region FKs
         public virtual async Task<ICollection<BillBoardRate>> BillBoardRateBillBoardSizeFKs(string sqlFilter = "")
         {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where "))
-                sqlFilter = " WHERE " + sqlFilter;
+            if (sqlFilter.Trim() != "")
+                sqlFilter = " AND " + (sqlFilter.Trim().ToLower().StartsWith("where ") ? sqlFilter.Trim().Substring(6) : sqlFilter);
 
-            var entity = await DTO.BillBoardRate(@"SELECT entry.*, [zzBillBoardSize].SizeName AS zzBillBoardSize
+            var entity = await DTO.BillBoardRate(@"SELECT entry.*, [BillBoardSize].SizeName AS zzBillBoardSize
                                                 FROM tbBillBoardRate entry 
                                                 LEFT JOIN BillBoardSize ON BillBoardSize.EntryID = entry.BillBoardSizeID
                                                 WHERE BillBoardSize.EntryID = " + this.EntryID.ToString() + sqlFilter + "");
@@ -198,8 +198,8 @@ FROM tbBillBoardSize entry
 
         public virtual async Task<ICollection<BillBoardSizeAttachment>> BillBoardSizeAttachmentBillBoardSizeFKs(string sqlFilter = "")
         {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where "))
-                sqlFilter = " WHERE " + sqlFilter;
+            if (sqlFilter.Trim() != "")
+                sqlFilter = " AND " + (sqlFilter.Trim().ToLower().StartsWith("where ") ? sqlFilter.Trim().Substring(6) : sqlFilter);
 
             var entity = await DTO.BillBoardSizeAttachment(@"SELECT entry.*
                                                 FROM tbBillBoardSizeAttachment entry 
