@@ -62,7 +62,7 @@ namespace ErpWeb.Services.Models
 		{
 			return
 				  "EXEC [" + SysDataSP + "] @Action='search', @SessionUserID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-				", @SessionRef='" + Utils.GetSessionValue(Sessions.SessionID) +
+				", @SessionRef='" + Utils.GetSessionValue(Sessions.SessionID) + "'" +
 				(!EntryID_1.HasValue ? "" : ", @EntryID=" + Utils.valNull(EntryID_1.ToString(), true)) +
 				(!EntryID_2.HasValue ? "" : ", @EntryID_End=" + Utils.valNull(EntryID_2.ToString(), true)) + 
 				(!BillBoardSizeFK_1.HasValue ? "" : ", @BillBoardSizeFK=" + Utils.valNull(BillBoardSizeFK_1.ToString(), true)) +
