@@ -79,8 +79,8 @@ namespace ErpWeb.Services.Models
             return "{" + 
                 (EntryID >= 1 ? Environment.NewLine +  "EntryID:" +  EntryID.ToString() + "," : "") +   
                 (BillComplaintsFK >= 1 ? Environment.NewLine +  "BillComplaintsFK:" +  (!withParents ? BillComplaintsFK.ToString() + "," : "[" + BillComplaintsBillComplaintsFK.ToStringUrlParameters(withParents) + "],") : "") +   
-                (!string.IsNullOrEmpty(ComplaintTitle) ? Environment.NewLine +  "ComplaintTitle: " + @"""" + ComplaintTitle + "," : "") +   
-                (!string.IsNullOrEmpty(ComplaintDetails) ? Environment.NewLine +  "ComplaintDetails: " + @"""" + ComplaintDetails + "," : "") +   
+                (!string.IsNullOrEmpty(ComplaintTitle) ? Environment.NewLine +  "ComplaintTitle: " + @"""" + ComplaintTitle + @"""" + "," : "") +   
+                (!string.IsNullOrEmpty(ComplaintDetails) ? Environment.NewLine +  "ComplaintDetails: " + @"""" + ComplaintDetails + @"""" + "," : "") +   
                 (CreatedBy != null ? Environment.NewLine +  "CreatedBy:" +  CreatedBy + "," : "null,") +   
                 (CreatedOn != null ? Environment.NewLine +  "CreatedOn:" +  CreatedOn + "," : "null,") +   
                 (UpdatedBy != null ? Environment.NewLine +  "UpdatedBy:" +  UpdatedBy + "," : "null,") +   
