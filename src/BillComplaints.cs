@@ -343,7 +343,7 @@ namespace ErpWeb.Services.Models {
 		#if REPEAT // built in BillComplaints_Search.cs
 		public string Search() {
 			return "EXEC " + SysDataSP + " @token = '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "'" +
-				",@sessionID = '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") +
+				",@sessionID = '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "'" +
 				(!EntryID_1.HasValue ? "" : ",@EntryID_1 = " + MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
 				(!EntryID_2.HasValue ? "" : ",@EntryID_2 = " + MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
 				(!BilledCustomerFK_1.HasValue ? "" : ",@BilledCustomerFK_1 = " + MyCode.Utils.valNull(BilledCustomerFK_1.ToString(), true)) +
