@@ -238,18 +238,18 @@ namespace ErpWeb.Services.Models
 			$"{SysDataSP}" +
 			$", {Utils.GetSessionValue(Sessions.UserEntryID, "-1")}" +
 			$", {Utils.GetSessionValue(Sessions.SessionID, "-1")}" +
-			$"{(!EntryID_1.HasValue ? "" : ", " + Utils.valNull(EntryID_1?.ToString(), true) + "")}" +
-			$"{(!EntryID_2.HasValue ? "" : ", " + Utils.valNull(EntryID_2?.ToString(), true) + "")}" +
-			$"{(!BillHeaderFK_1.HasValue ? "" : ", " + Utils.valNull(BillHeaderFK_1?.ToString(), true) + "")}" +
-			$"{(!BillHeaderFK_2.HasValue ? "" : ", " + Utils.valNull(BillHeaderFK_2?.ToString(), true) + "")}" +
-			$"{(!DateDelivered_1.HasValue ? "" : ", " + Utils.valNull(Utils.ToDateString(DateDelivered_1)) + "")}" +
-			$"{(!DateDelivered_2.HasValue ? "" : ", " + Utils.valNull(Utils.ToDateString(DateDelivered_2)) + "")}" +
-			$"{(!DeliveredBy_1.HasValue ? "" : ", " + Utils.valNull(DeliveredBy_1?.ToString(), true) + "")}" +
-			$"{(!DeliveredBy_2.HasValue ? "" : ", " + Utils.valNull(DeliveredBy_2?.ToString(), true) + "")}" +
-			$"{(!ReceivedBy_1.HasValue ? "" : ", " + Utils.valNull(ReceivedBy_1?.ToString(), true) + "")}" +
-			$"{(!ReceivedBy_2.HasValue ? "" : ", " + Utils.valNull(ReceivedBy_2?.ToString(), true) + "")}" +
-			$"{(!BillDeliveryTypeFK_1.HasValue ? "" : ", " + Utils.valNull(BillDeliveryTypeFK_1?.ToString(), true) + "")}" +
-			$"{(!BillDeliveryTypeFK_2.HasValue ? "" : ", " + Utils.valNull(BillDeliveryTypeFK_2?.ToString(), true) + "")}";
+			$"{(!EntryID_1.HasValue ? ", null" : ", " + Utils.valNull(EntryID_1?.ToString(), true) + "")}" +
+			$"{(!EntryID_2.HasValue ? ", null" : ", " + Utils.valNull(EntryID_2?.ToString(), true) + "")}" +
+			$"{(!BillHeaderFK_1.HasValue ? ", null" : ", " + Utils.valNull(BillHeaderFK_1?.ToString(), true) + "")}" +
+			$"{(!BillHeaderFK_2.HasValue ? ", null" : ", " + Utils.valNull(BillHeaderFK_2?.ToString(), true) + "")}" +
+			$"{(!DateDelivered_1.HasValue ? ", null" : ", " + Utils.valNull(Utils.ToDateString(DateDelivered_1)) + "")}" +
+			$"{(!DateDelivered_2.HasValue ? ", null" : ", " + Utils.valNull(Utils.ToDateString(DateDelivered_2)) + "")}" +
+			$"{(!DeliveredBy_1.HasValue ? ", null" : ", " + Utils.valNull(DeliveredBy_1?.ToString(), true) + "")}" +
+			$"{(!DeliveredBy_2.HasValue ? ", null" : ", " + Utils.valNull(DeliveredBy_2?.ToString(), true) + "")}" +
+			$"{(!ReceivedBy_1.HasValue ? ", null" : ", " + Utils.valNull(ReceivedBy_1?.ToString(), true) + "")}" +
+			$"{(!ReceivedBy_2.HasValue ? ", null" : ", " + Utils.valNull(ReceivedBy_2?.ToString(), true) + "")}" +
+			$"{(!BillDeliveryTypeFK_1.HasValue ? ", null" : ", " + Utils.valNull(BillDeliveryTypeFK_1?.ToString(), true) + "")}" +
+			$"{(!BillDeliveryTypeFK_2.HasValue ? ", null" : ", " + Utils.valNull(BillDeliveryTypeFK_2?.ToString(), true) + "")}";
 		}
 	}
 }
