@@ -162,23 +162,23 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in BillDeliveryAttachment.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
-			return "exec " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', 'ErpWeb.Services.Models.BillDeliveryAttachment', '" + Utils.valNull(search) + "', " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+			return "exec " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', 'ErpWeb.Services.Models.BillDeliveryAttachment', " + Utils.valNull(search) + ", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
 		}
 		public static string RowFirst(int id, string search = "")
 		{
-			return "exec " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', 'ErpWeb.Services.Models.BillDeliveryAttachment', '" + Utils.valNull(search) + "', 'first', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "exec " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', 'ErpWeb.Services.Models.BillDeliveryAttachment', " + Utils.valNull(search) + ", 'first', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowLast(int id, string search = "")
 		{
-			return "exec " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', 'ErpWeb.Services.Models.BillDeliveryAttachment', '" + Utils.valNull(search) + "', 'last', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "exec " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', 'ErpWeb.Services.Models.BillDeliveryAttachment', " + Utils.valNull(search) + ", 'last', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowPrevious(int id, string search = "")
 		{
-			return "exec " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', 'ErpWeb.Services.Models.BillDeliveryAttachment', '" + Utils.valNull(search) + "', 'previous', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "exec " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', 'ErpWeb.Services.Models.BillDeliveryAttachment', " + Utils.valNull(search) + ", 'previous', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowNext(int id, string search = "")
 		{
-			return "exec " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', 'ErpWeb.Services.Models.BillDeliveryAttachment', '" + Utils.valNull(search) + "', 'next', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "exec " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', 'ErpWeb.Services.Models.BillDeliveryAttachment', " + Utils.valNull(search) + ", 'next', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endif
 		
