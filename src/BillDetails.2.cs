@@ -51,7 +51,7 @@ namespace ErpWeb.Services.Models
                     _FilterWhere = @"WHERE " + _FilterWhere;
                 }
             }
-            return await DTO.AddressBuildingLease(@"SELECT * FROM GetAddressBuildingLease(" + this.EntryID.ToString() + _FilterWhere + @")");
+            return await DTO.AddressBuildingLease(@"SELECT * FROM GetAddressBuildingLease(" + this.EntryID.ToString() + @") " + _FilterWhere);
         }
         public async Task<ICollection<AddressLocationAmenity>> GetAddressLocationAmenity(string _FilterWhere = "")
         {
@@ -62,7 +62,7 @@ namespace ErpWeb.Services.Models
                     _FilterWhere = @"WHERE " + _FilterWhere;
                 }
             }
-            return await DTO.AddressLocationAmenity(@"SELECT * FROM GetAddressLocationAmenity(" + this.EntryID.ToString() + _FilterWhere + @")");
+            return await DTO.AddressLocationAmenity(@"SELECT * FROM GetAddressLocationAmenity(" + this.EntryID.ToString() + @") " + _FilterWhere);
         }
         public async Task<ICollection<AddressLocationLease>> GetAddressLocationLease(string _FilterWhere = "")
         {
@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models
                     _FilterWhere = @"WHERE " + _FilterWhere;
                 }
             }
-            return await DTO.AddressLocationLease(@"SELECT * FROM GetAddressLocationLease(" + this.EntryID.ToString() + _FilterWhere + @")");
+            return await DTO.AddressLocationLease(@"SELECT * FROM GetAddressLocationLease(" + this.EntryID.ToString() + @") " + _FilterWhere);
         }
         public async Task<ICollection<AddressLocationUsage>> GetAddressLocationUsage(string _FilterWhere = "")
         {
@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
                     _FilterWhere = @"WHERE " + _FilterWhere;
                 }
             }
-            return await DTO.AddressLocationUsage(@"SELECT * FROM GetAddressLocationUsage(" + this.EntryID.ToString() + _FilterWhere + @")");
+            return await DTO.AddressLocationUsage(@"SELECT * FROM GetAddressLocationUsage(" + this.EntryID.ToString() + @") " + _FilterWhere);
         }
         public async Task<ICollection<Affidavit>> GetAffidavit(string _FilterWhere = "")
         {
@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
                     _FilterWhere = @"WHERE " + _FilterWhere;
                 }
             }
-            return await DTO.Affidavit(@"SELECT * FROM GetAffidavit(" + this.EntryID.ToString() + _FilterWhere + @")");
+            return await DTO.Affidavit(@"SELECT * FROM GetAffidavit(" + this.EntryID.ToString() + @") " + _FilterWhere);
         }
         public async Task<ICollection<BankDeposit>> GetBankDeposit(string _FilterWhere = "")
         {
@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
                     _FilterWhere = @"WHERE " + _FilterWhere;
                 }
             }
-            return await DTO.BankDeposit(@"SELECT * FROM GetBankDeposit(" + this.EntryID.ToString() + _FilterWhere + @")");
+            return await DTO.BankDeposit(@"SELECT * FROM GetBankDeposit(" + this.EntryID.ToString() + @") " + _FilterWhere);
         }
         public async Task<ICollection<BankPayment>> GetBankPayment(string _FilterWhere = "")
         {
@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
                     _FilterWhere = @"WHERE " + _FilterWhere;
                 }
             }
-            return await DTO.BankPayment(@"SELECT * FROM GetBankPayment(" + this.EntryID.ToString() + _FilterWhere + @")");
+            return await DTO.BankPayment(@"SELECT * FROM GetBankPayment(" + this.EntryID.ToString() + @") " + _FilterWhere);
         }
         public async Task<ICollection<BankTransaction>> GetBankTransaction(string _FilterWhere = "")
         {
@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
                     _FilterWhere = @"WHERE " + _FilterWhere;
                 }
             }
-            return await DTO.BankTransaction(@"SELECT * FROM GetBankTransaction(" + this.EntryID.ToString() + _FilterWhere + @")");
+            return await DTO.BankTransaction(@"SELECT * FROM GetBankTransaction(" + this.EntryID.ToString() + @") " + _FilterWhere);
         }
         public async Task<ICollection<BillBoardBooking>> GetBillBoardBooking(string _FilterWhere = "")
         {
@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
                     _FilterWhere = @"WHERE " + _FilterWhere;
                 }
             }
-            return await DTO.BillBoardBooking(@"SELECT * FROM GetBillBoardBooking(" + this.EntryID.ToString() + _FilterWhere + @")");
+            return await DTO.BillBoardBooking(@"SELECT * FROM GetBillBoardBooking(" + this.EntryID.ToString() + @") " + _FilterWhere);
         }
         public async Task<ICollection<Births>> GetBirths(string _FilterWhere = "")
         {
@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
                     _FilterWhere = @"WHERE " + _FilterWhere;
                 }
             }
-            return await DTO.Births(@"SELECT * FROM GetBirths(" + this.EntryID.ToString() + _FilterWhere + @")");
+            return await DTO.Births(@"SELECT * FROM GetBirths(" + this.EntryID.ToString() + @") " + _FilterWhere);
         }
         public async Task<ICollection<CacAffiliates>> GetCacAffiliates(string _FilterWhere = "")
         {
@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
                     _FilterWhere = @"WHERE " + _FilterWhere;
                 }
             }
-            return await DTO.CacAffiliates(@"SELECT * FROM GetCacAffiliates(" + this.EntryID.ToString() + _FilterWhere + @")");
+            return await DTO.CacAffiliates(@"SELECT * FROM GetCacAffiliates(" + this.EntryID.ToString() + @") " + _FilterWhere);
         }
         public async Task<ICollection<CacAffiliatesAdded>> GetCacAffiliatesAdded(string _FilterWhere = "")
         {
@@ -172,7 +172,7 @@ namespace ErpWeb.Services.Models
                     _FilterWhere = @"WHERE " + _FilterWhere;
                 }
             }
-            return await DTO.CacAffiliatesAdded(@"SELECT * FROM GetCacAffiliatesAdded(" + this.EntryID.ToString() + _FilterWhere + @")");
+            return await DTO.CacAffiliatesAdded(@"SELECT * FROM GetCacAffiliatesAdded(" + this.EntryID.ToString() + @") " + _FilterWhere);
         }
         public async Task<ICollection<CacAffiliatesRemoved>> GetCacAffiliatesRemoved(string _FilterWhere = "")
         {
@@ -183,7 +183,7 @@ namespace ErpWeb.Services.Models
                     _FilterWhere = @"WHERE " + _FilterWhere;
                 }
             }
-            return await DTO.CacAffiliatesRemoved(@"SELECT * FROM GetCacAffiliatesRemoved(" + this.EntryID.ToString() + _FilterWhere + @")");
+            return await DTO.CacAffiliatesRemoved(@"SELECT * FROM GetCacAffiliatesRemoved(" + this.EntryID.ToString() + @") " + _FilterWhere);
         }
         public async Task<ICollection<CacBodMeeting>> GetCacBodMeeting(string _FilterWhere = "")
         {
@@ -194,7 +194,7 @@ namespace ErpWeb.Services.Models
                     _FilterWhere = @"WHERE " + _FilterWhere;
                 }
             }
-            return await DTO.CacBodMeeting(@"SELECT * FROM GetCacBodMeeting(" + this.EntryID.ToString() + _FilterWhere + @")");
+            return await DTO.CacBodMeeting(@"SELECT * FROM GetCacBodMeeting(" + this.EntryID.ToString() + @") " + _FilterWhere);
         }
     }
 }
