@@ -450,8 +450,25 @@ where
         wheres = " and " + wheres;
 
       var dt = await DTO.VatFiling(@"
-" +
-                                    EntryID.ToString() +
+select 
+	VatExpr as Vat
+	, Refunds
+    , AmountPayable
+	,a.Payee as ContractorName
+	,a.PIN as ContractorPinNo
+    ,a.IsCaptureTaxInvoice as IsCaptureTaxInvoice
+	,a.Quantity as ServicableItems
+    ,a.Quantity as Quantity
+	,Rate as Rate
+	,Rate/100 as Ration
+	,isnull(a.AmountExempted, 0) as AmountExempted
+	,DueDate as DueDate 
+from 
+	tbservicesvat  a
+where 
+    cast([BillDetails_EntryID] as nvarchar(max)) = '" +
+                                    EntryID.ToString() + @"'
+    " +
                                     wheres + @"
 ");
 
