@@ -115,11 +115,13 @@ namespace ErpWeb.Services.Models
         public string ToStringJson(Boolean withParents = true)
         {
             return ToStringUrlParameters(withParents)
-                   .Replace("?", "{")
+                   .TrimEnd('&')
+                   .Replace("?", "{\"")
                    .Replace("&", ", ")
                    .Replace("=", ": ")
                    .Replace(": ", "\": \"")
-                   .Replace(", ", "\", \"");
+                   .Replace(", ", "\", \"")
+                   + "\"}";
         }
 
         public string ToStringUrlParameters(Boolean withParents = false)
