@@ -367,7 +367,7 @@ namespace ErpWeb.Services.Models
                    if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where")) {
                        sqlFilter = "where " + sqlFilter;
                    }
-                   var dtos = await DTO.BilledCacItem("sp_SysBilledCacItem BillGroupFK=" + this.EntryID + sqlFilter + "&pageNo=1&pageSize=99999");
+                   var dtos = await DTO.BilledCacItem("sp_SysBilledCacItem BillGroupFK=" + this.EntryID + (sqlFilter.Trim() == "" ? "" : " " + sqlFilter.Trim()) + "&pageNo=1&pageSize=99999");
                    return dtos;
         } 
         
@@ -378,7 +378,7 @@ namespace ErpWeb.Services.Models
                    if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where")) {
                        sqlFilter = "where " + sqlFilter;
                    }
-                   var dtos = await DTO.BilledCustomer("sp_SysBilledCustomer BillGroupFK=" + this.EntryID + sqlFilter + "&pageNo=1&pageSize=99999");
+                   var dtos = await DTO.BilledCustomer("sp_SysBilledCustomer BillGroupFK=" + this.EntryID + (sqlFilter.Trim() == "" ? "" : " " + sqlFilter.Trim()) + "&pageNo=1&pageSize=99999");
                    return dtos;
         } 
         
@@ -389,7 +389,7 @@ namespace ErpWeb.Services.Models
                    if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where")) {
                        sqlFilter = "where " + sqlFilter;
                    }
-                   var dtos = await DTO.BilledCustomerItem("sp_SysBilledCustomerItem BillGroupFK=" + this.EntryID + sqlFilter + "&pageNo=1&pageSize=99999");
+                   var dtos = await DTO.BilledCustomerItem("sp_SysBilledCustomerItem BillGroupFK=" + this.EntryID + (sqlFilter.Trim() == "" ? "" : " " + sqlFilter.Trim()) + "&pageNo=1&pageSize=99999");
                    return dtos;
         } 
         
@@ -400,7 +400,7 @@ namespace ErpWeb.Services.Models
                    if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where")) {
                        sqlFilter = "where " + sqlFilter;
                    }
-                   var dtos = await DTO.BilledMeter("sp_SysBilledMeter BillGroupFK=" + this.EntryID + sqlFilter + "&pageNo=1&pageSize=99999");
+                   var dtos = await DTO.BilledMeter("sp_SysBilledMeter BillGroupFK=" + this.EntryID + (sqlFilter.Trim() == "" ? "" : " " + sqlFilter.Trim()) + "&pageNo=1&pageSize=99999");
                    return dtos;
         } 
         
@@ -411,7 +411,7 @@ namespace ErpWeb.Services.Models
                    if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where")) {
                        sqlFilter = "where " + sqlFilter;
                    }
-                   var dtos = await DTO.BilledMeterItem("sp_SysBilledMeterItem BillGroupFK=" + this.EntryID + sqlFilter + "&pageNo=1&pageSize=99999");
+                   var dtos = await DTO.BilledMeterItem("sp_SysBilledMeterItem BillGroupFK=" + this.EntryID + (sqlFilter.Trim() == "" ? "" : " " + sqlFilter.Trim()) + "&pageNo=1&pageSize=99999");
                    return dtos;
         } 
         
@@ -422,7 +422,7 @@ namespace ErpWeb.Services.Models
                    if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where")) {
                        sqlFilter = "where " + sqlFilter;
                    }
-                   var dtos = await DTO.BilledProperty("sp_SysBilledProperty BillGroupFK=" + this.EntryID + sqlFilter + "&pageNo=1&pageSize=99999");
+                   var dtos = await DTO.BilledProperty("sp_SysBilledProperty BillGroupFK=" + this.EntryID + (sqlFilter.Trim() == "" ? "" : " " + sqlFilter.Trim()) + "&pageNo=1&pageSize=99999");
                    return dtos;
         } 
         
@@ -433,7 +433,7 @@ namespace ErpWeb.Services.Models
                    if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where")) {
                        sqlFilter = "where " + sqlFilter;
                    }
-                   var dtos = await DTO.BilledPropertyItem("sp_SysBilledPropertyItem BillGroupFK=" + this.EntryID + sqlFilter + "&pageNo=1&pageSize=99999");
+                   var dtos = await DTO.BilledPropertyItem("sp_SysBilledPropertyItem BillGroupFK=" + this.EntryID + (sqlFilter.Trim() == "" ? "" : " " + sqlFilter.Trim()) + "&pageNo=1&pageSize=99999");
                    return dtos;
         } 
         
@@ -444,7 +444,7 @@ namespace ErpWeb.Services.Models
                    if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where")) {
                        sqlFilter = "where " + sqlFilter;
                    }
-                   var dtos = await DTO.BilledStockItem("sp_SysBilledStockItem BillGroupFK=" + this.EntryID + sqlFilter + "&pageNo=1&pageSize=99999");
+                   var dtos = await DTO.BilledStockItem("sp_SysBilledStockItem BillGroupFK=" + this.EntryID + (sqlFilter.Trim() == "" ? "" : " " + sqlFilter.Trim()) + "&pageNo=1&pageSize=99999");
                    return dtos;
         } 
         
@@ -455,7 +455,7 @@ namespace ErpWeb.Services.Models
                    if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where")) {
                        sqlFilter = "where " + sqlFilter;
                    }
-                   var dtos = await DTO.BilledVehicle("sp_SysBilledVehicle BillGroupFK=" + this.EntryID + sqlFilter + "&pageNo=1&pageSize=99999");
+                   var dtos = await DTO.BilledVehicle("sp_SysBilledVehicle BillGroupFK=" + this.EntryID + (sqlFilter.Trim() == "" ? "" : " " + sqlFilter.Trim()) + "&pageNo=1&pageSize=99999");
                    return dtos;
         } 
         
@@ -466,7 +466,7 @@ namespace ErpWeb.Services.Models
                    if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where")) {
                        sqlFilter = "where " + sqlFilter;
                    }
-                   var dtos = await DTO.BilledVehicleItem("sp_SysBilledVehicleItem BillGroupFK=" + this.EntryID + sqlFilter + "&pageNo=1&pageSize=99999");
+                   var dtos = await DTO.BilledVehicleItem("sp_SysBilledVehicleItem BillGroupFK=" + this.EntryID + (sqlFilter.Trim() == "" ? "" : " " + sqlFilter.Trim()) + "&pageNo=1&pageSize=99999");
                    return dtos;
         } 
         
@@ -477,7 +477,7 @@ namespace ErpWeb.Services.Models
                    if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where")) {
                        sqlFilter = "where " + sqlFilter;
                    }
-                   var dtos = await DTO.BillGroup("sp_SysBillGroup ParentFK=" + this.EntryID + sqlFilter + "&pageNo=1&pageSize=99999");
+                   var dtos = await DTO.BillGroup("sp_SysBillGroup ParentFK=" + this.EntryID + (sqlFilter.Trim() == "" ? "" : " " + sqlFilter.Trim()) + "&pageNo=1&pageSize=99999");
                    return dtos;
         } 
         
@@ -488,7 +488,7 @@ namespace ErpWeb.Services.Models
                    if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where")) {
                        sqlFilter = "where " + sqlFilter;
                    }
-                   var dtos = await DTO.BillHeader("sp_SysBillHeader BillGroupFK=" + this.EntryID + sqlFilter + "&pageNo=1&pageSize=99999");
+                   var dtos = await DTO.BillHeader("sp_SysBillHeader BillGroupFK=" + this.EntryID + (sqlFilter.Trim() == "" ? "" : " " + sqlFilter.Trim()) + "&pageNo=1&pageSize=99999");
                    return dtos;
         } 
         
@@ -499,7 +499,7 @@ namespace ErpWeb.Services.Models
                    if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where")) {
                        sqlFilter = "where " + sqlFilter;
                    }
-                   var dtos = await DTO.BillProcess("sp_SysBillProcess BillGroupFK=" + this.EntryID + sqlFilter + "&pageNo=1&pageSize=99999");
+                   var dtos = await DTO.BillProcess("sp_SysBillProcess BillGroupFK=" + this.EntryID + (sqlFilter.Trim() == "" ? "" : " " + sqlFilter.Trim()) + "&pageNo=1&pageSize=99999");
                    return dtos;
         } 
         
