@@ -32,7 +32,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in BillItemDiscount_Search.2.cs
         public string Search()
         {
-            return @"SELECT * FROM " + SysDataSP + @"_X(N'" + Utils.GetSessionValue(Sessions.UserEntryID) + @"','" + Utils.GetSessionValue(Sessions.SessionID) + (!EntryID_1.HasValue ? "" : @" and t.EntryID >= " + Utils.valNull(EntryID_1.ToString(), true)) +
+            return @"SELECT * FROM " + SysDataSP + @"_X(N'" + Utils.GetSessionValue(Sessions.UserEntryID) + @"','" + Utils.GetSessionValue(Sessions.SessionID) + @"') t WHERE 1=1" + (!EntryID_1.HasValue ? "" : @" and t.EntryID >= " + Utils.valNull(EntryID_1.ToString(), true)) +
         (!EntryID_2.HasValue ? "" : @" and t.EntryID <= " + Utils.valNull(EntryID_2.ToString(), true)) +
         (!BillItemFK_1.HasValue ? "" : @" and t.BillItemFK >= " + Utils.valNull(BillItemFK_1.ToString(), true)) +
         (!BillItemFK_2.HasValue ? "" : @" and t.BillItemFK <= " + Utils.valNull(BillItemFK_2.ToString(), true)) +
