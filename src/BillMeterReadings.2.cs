@@ -59,7 +59,7 @@ public string SysRef { get; set; }
 
 		public string _SelectSQL
 		{
-			get { return "Select t.* from dbo.BillMeter t"; }
+			get { return "Select t.* from dbo.tbBillMeterReadings t"; }
 		}
 
 		public override string ToString()
