@@ -56,16 +56,16 @@ namespace ErpWeb.Services.Models
                 " @UserEntryID = " + GetSessionValue(Sessions.UserEntryID, "-1") +
                 ", @SessionID = " + GetSessionValue(Sessions.SessionID, "-1") +
 
-                (!EntryID_1.HasValue ? "" : " DECLARE @EntryID_1 int = " + valNull(EntryID_1.ToString(), true)) +
-                (!EntryID_2.HasValue ? "" : " DECLARE @EntryID_2 int = " + valNull(EntryID_2.ToString(), true)) +
-                (!BillMeterFK_1.HasValue ? "" : " DECLARE @BillMeterFK_1 int = " + valNull(BillMeterFK_1.ToString(), true)) +
-                (!BillMeterFK_2.HasValue ? "" : " DECLARE @BillMeterFK_2 int = " + valNull(BillMeterFK_2.ToString(), true)) +
-                (!ReadingDate_1.HasValue ? "" : " DECLARE @ReadingDate_1 DATETIME  = " + valNull(ReadingDate_1.ToDateString())) +
-                (!ReadingDate_2.HasValue ? "" : " DECLARE @ReadingDate_2 DATETIME  = " + valNull(ReadingDate_2.ToDateString())) +
-                (!MeterReading_1.HasValue ? "" : " DECLARE @MeterReading_1 int = " + valNull(MeterReading_1.ToString(), true)) +
-                (!MeterReading_2.HasValue ? "" : " DECLARE @MeterReading_2 int = " + valNull(MeterReading_2.ToString(), true)) +
-                (!ReadingBy_1.HasValue ? "" : " DECLARE @ReadingBy_1 int = " + valNull(ReadingBy_1.ToString(), true)) +
-                (!ReadingBy_2.HasValue ? "" : " DECLARE @ReadingBy_2 int = " + valNull(ReadingBy_2.ToString(), true)) +
+                (!EntryID_1.HasValue ? "" : ", @EntryID_1 = " + valNull(EntryID_1.ToString(), true)) +
+                (!EntryID_2.HasValue ? "" : ", @EntryID_2 = " + valNull(EntryID_2.ToString(), true)) +
+                (!BillMeterFK_1.HasValue ? "" : ", @BillMeterFK_1 = " + valNull(BillMeterFK_1.ToString(), true)) +
+                (!BillMeterFK_2.HasValue ? "" : ", @BillMeterFK_2 = " + valNull(BillMeterFK_2.ToString(), true)) +
+                (!ReadingDate_1.HasValue ? "" : ", @ReadingDate_1 = " + valNull(ReadingDate_1.ToDateString())) +
+                (!ReadingDate_2.HasValue ? "" : ", @ReadingDate_2 = " + valNull(ReadingDate_2.ToDateString())) +
+                (!MeterReading_1.HasValue ? "" : ", @MeterReading_1 = " + valNull(MeterReading_1.ToString(), true)) +
+                (!MeterReading_2.HasValue ? "" : ", @MeterReading_2 = " + valNull(MeterReading_2.ToString(), true)) +
+                (!ReadingBy_1.HasValue ? "" : ", @ReadingBy_1 = " + valNull(ReadingBy_1.ToString(), true)) +
+                (!ReadingBy_2.HasValue ? "" : ", @ReadingBy_2 = " + valNull(ReadingBy_2.ToString(), true)) +
                 "";
             return SearchFilter;
         }
