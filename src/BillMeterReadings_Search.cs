@@ -32,8 +32,8 @@ namespace ErpWeb.Services.Models
                 (EntryID_2 == null ? "" : ", @EntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
                 (BillMeterFK_1 == null ? "" : ", @BillMeterFK_1=" + MyCode.Utils.valNull(BillMeterFK_1.ToString(), true)) +
                 (BillMeterFK_2 == null ? "" : ", @BillMeterFK_2=" + MyCode.Utils.valNull(BillMeterFK_2.ToString(), true)) +
-                (ReadingDate_1 == null ? "" : ", @ReadingDate_1='" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(ReadingDate_1))) +
-                (ReadingDate_2 == null ? "" : ", @ReadingDate_2='" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(ReadingDate_2))) +
+                (ReadingDate_1 == null ? "" : ", @ReadingDate_1=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(ReadingDate_1))) +
+                (ReadingDate_2 == null ? "" : ", @ReadingDate_2=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(ReadingDate_2))) +
                 (MeterReading_1 == null ? "" : ", @MeterReading_1=" + MyCode.Utils.valNull(MeterReading_1.ToString(), true)) +
                 (MeterReading_2 == null ? "" : ", @MeterReading_2=" + MyCode.Utils.valNull(MeterReading_2.ToString(), true)) +
                 (ReadingBy_1 == null ? "" : ", @ReadingBy_1=" + MyCode.Utils.valNull(ReadingBy_1.ToString(), true)) +
