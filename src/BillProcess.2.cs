@@ -154,17 +154,17 @@ namespace ErpWeb.Services.Models
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "?" +
-                "EntryID=" + (EntryID >= 1 ? EntryID.ToString() + "&" : "") +
-                "BillProcessName=" + (!string.IsNullOrEmpty(BillProcessName) ? BillProcessName + "&" : "") +
+                "EntryID=" + (EntryID >= 1 ? EntryID.ToString() : "") + "&" +
+                "BillProcessName=" + (!string.IsNullOrEmpty(BillProcessName) ? BillProcessName : "") + "&" +
                 (BillGroupFK < 1 ? "" : (withParents ? "BillGroupBillGroupFK=" + this.BillGroupBillGroupFK.ToStringUrlParameters(withParents) + "&" : "BillGroupFK=" + BillGroupFK.ToString() + "&")) +
-                "BillYear=" + (BillYear < 1 ? "" : BillYear.ToString() + "&") +
-                "BillMonth=" + (BillMonth < 1 ? "" : BillMonth.ToString() + "&") +
+                "BillYear=" + (BillYear < 1 ? "" : BillYear.ToString()) + "&" +
+                "BillMonth=" + (BillMonth < 1 ? "" : BillMonth.ToString()) + "&" +
                 "IsClosed=" + (IsClosed.ToString() + "&") +
-                "ClosedDate=" + (!ClosedDate.HasValue ? "" : ClosedDate.ToString() + "&") +
-                "CreatedBy=" + (!CreatedBy.HasValue ? "" : CreatedBy.ToString() + "&") +
-                "CreatedOn=" + (!CreatedOn.HasValue ? "" : CreatedOn.ToString() + "&") +
-                "UpdatedBy=" + (!UpdatedBy.HasValue ? "" : UpdatedBy.ToString() + "&") +
-                "UpdatedOn=" + (!UpdatedOn.HasValue ? "" : UpdatedOn.ToString() + "&") +
+                "ClosedDate=" + (!ClosedDate.HasValue ? "" : ClosedDate.ToString()) + "&" +
+                "CreatedBy=" + (!CreatedBy.HasValue ? "" : CreatedBy.ToString()) + "&" +
+                "CreatedOn=" + (!CreatedOn.HasValue ? "" : CreatedOn.ToString()) + "&" +
+                "UpdatedBy=" + (!UpdatedBy.HasValue ? "" : UpdatedBy.ToString()) + "&" +
+                "UpdatedOn=" + (!UpdatedOn.HasValue ? "" : UpdatedOn.ToString()) + "&" +
                 "IsDeleted=" + (IsDeleted.ToString() + "&") +
                 "SysRowVersion=" + SysRowVersion.ToString() + "&" +
                 "SysRef=" + (!string.IsNullOrEmpty(SysRef) ? SysRef + "&" : "") +
