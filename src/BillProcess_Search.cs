@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
             return SysDataSP + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
                 (EntryID_1 == null ? "" : ", @EntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
                 (EntryID_2 == null ? "" : ", @EntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
-                (BillProcessName_1 == null ? "" : ", @BillProcessName_1='" + MyCode.Utils.valNull(BillProcessName_1)) +
+                (BillProcessName_1 == null ? "" : ", @BillProcessName_1=" + MyCode.Utils.valNull(BillProcessName_1)) +
                 (BillGroupFK_1 == null ? "" : ", @BillGroupFK_1=" + MyCode.Utils.valNull(BillGroupFK_1.ToString(), true)) +
                 (BillGroupFK_2 == null ? "" : ", @BillGroupFK_2=" + MyCode.Utils.valNull(BillGroupFK_2.ToString(), true)) +
                 (BillYear_1 == null ? "" : ", @BillYear_1=" + MyCode.Utils.valNull(BillYear_1.ToString(), true)) +
@@ -38,8 +38,8 @@ namespace ErpWeb.Services.Models
                 (BillMonth_1 == null ? "" : ", @BillMonth_1=" + MyCode.Utils.valNull(BillMonth_1.ToString(), true)) +
                 (BillMonth_2 == null ? "" : ", @BillMonth_2=" + MyCode.Utils.valNull(BillMonth_2.ToString(), true)) +
                 (IsClosed_1 == null ? "" : ", @IsClosed_1=" + MyCode.Utils.valNull(IsClosed_1.ToString(), true)) +
-                (ClosedDate_1 == null ? "" : ", @ClosedDate_1='" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(ClosedDate_1))) +
-                (ClosedDate_2 == null ? "" : ", @ClosedDate_2='" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(ClosedDate_2)))
+                (ClosedDate_1 == null ? "" : ", @ClosedDate_1=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(ClosedDate_1))) +
+                (ClosedDate_2 == null ? "" : ", @ClosedDate_2=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(ClosedDate_2)))
             ;
         }
         #endif
