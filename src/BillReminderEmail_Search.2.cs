@@ -56,12 +56,12 @@ namespace ErpWeb.Services.Models
             return "EXEC" + 
                 " " + SysDataSP +
                 " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-                " @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
-                (EntryID_1.HasValue ? (" @EntryID_1 = " + MyCode.Utils.valNull(EntryID_1.ToString(), true)) : "") + (EntryID_2.HasValue ? (" @EntryID_2 = " + MyCode.Utils.valNull(EntryID_2.ToString(), true)) : "") +
-                (BillTracker_1.HasValue ? (" @BillTracker_1 = " + MyCode.Utils.valNull(BillTracker_1.ToString(), true)) : "") + (BillTracker_2.HasValue ? (" @BillTracker_2 = " + MyCode.Utils.valNull(BillTracker_2.ToString(), true)) : "") +
-                (ReminderEmailFK_1.HasValue ? (" @ReminderEmailFK_1 = " + MyCode.Utils.valNull(ReminderEmailFK_1.ToString(), true)) : "") + (ReminderEmailFK_2.HasValue ? (" @ReminderEmailFK_2 = " + MyCode.Utils.valNull(ReminderEmailFK_2.ToString(), true)) : "") +
-                (ReminderCount_1.HasValue ? (" @ReminderCount_1 = " + MyCode.Utils.valNull(ReminderCount_1.ToString(), true)) : "") + (ReminderCount_2.HasValue ? (" @ReminderCount_2 = " + MyCode.Utils.valNull(ReminderCount_2.ToString(), true)) : "") +
-                (ReminderDate_1.HasValue ? (" @ReminderDate_1 = " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(ReminderDate_1))) : "") + (ReminderDate_2.HasValue ? (" @ReminderDate_2 = " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(ReminderDate_2))) : "")
+                ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+                (EntryID_1.HasValue ? (", @EntryID_1 = " + MyCode.Utils.valNull(EntryID_1.ToString(), true)) : "") + (EntryID_2.HasValue ? (", @EntryID_2 = " + MyCode.Utils.valNull(EntryID_2.ToString(), true)) : "") +
+                (BillTracker_1.HasValue ? (", @BillTracker_1 = " + MyCode.Utils.valNull(BillTracker_1.ToString(), true)) : "") + (BillTracker_2.HasValue ? (", @BillTracker_2 = " + MyCode.Utils.valNull(BillTracker_2.ToString(), true)) : "") +
+                (ReminderEmailFK_1.HasValue ? (", @ReminderEmailFK_1 = " + MyCode.Utils.valNull(ReminderEmailFK_1.ToString(), true)) : "") + (ReminderEmailFK_2.HasValue ? (", @ReminderEmailFK_2 = " + MyCode.Utils.valNull(ReminderEmailFK_2.ToString(), true)) : "") +
+                (ReminderCount_1.HasValue ? (", @ReminderCount_1 = " + MyCode.Utils.valNull(ReminderCount_1.ToString(), true)) : "") + (ReminderCount_2.HasValue ? (", @ReminderCount_2 = " + MyCode.Utils.valNull(ReminderCount_2.ToString(), true)) : "") +
+                (ReminderDate_1.HasValue ? (", @ReminderDate_1 = " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(ReminderDate_1))) : "") + (ReminderDate_2.HasValue ? (", @ReminderDate_2 = " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(ReminderDate_2))) : "")
                 ;
         }
         #endif
