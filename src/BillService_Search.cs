@@ -28,12 +28,12 @@ namespace ErpWeb.Services.Models
 
 		public string Search()
 		{
-			return "EXEC " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID)
+			return "EXEC " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "'"
 				+ (EntryID_1 == null ? "" : ", @entryID_1 = " + Utils.valNull(EntryID_1.ToString(), true)) //range of values between two numbers [different]
 				+ (EntryID_2 == null ? "" : ", @entryID_2 = " + Utils.valNull(EntryID_2.ToString(), true))
 				+ (BillProviderFK_1 == null ? "" : ", @billProviderFK_1 = " + Utils.valNull(BillProviderFK_1.ToString(), true)) //range of values between two numbers [different]
 				+ (BillProviderFK_2 == null ? "" : ", @billProviderFK_2 = " + Utils.valNull(BillProviderFK_2.ToString(), true))
-				+ (ServiceName_1 == null ? "" : ", @serviceName = N'" + Utils.valNull(ServiceName_1,false)); //string chars [same] - varchar normal search						
+				+ (ServiceName_1 == null ? "" : ", @serviceName = N" + Utils.valNull(ServiceName_1,false)); //string chars [same] - varchar normal search						
 		}
 		public int? BillProviderFK_1 { get; set; }
 		public int? BillProviderFK_2 { get; set; }
