@@ -303,18 +303,18 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public string Search() 
         { 
-            return "EXECUTE " + SysDataSP + " @UserEntryID='" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "',@SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "")
-            + (this.EntryID_1.HasValue ? ",@EntryID_1='" + Utils.valNull(this.EntryID_1.ToString(), true) : "")
-            + (this.EntryID_2.HasValue ? ",@EntryID_2='" + Utils.valNull(this.EntryID_2.ToString(), true) : "")
-            + (this.BillTrackerFK_1.HasValue ? ",@BillTrackerFK_1='" + Utils.valNull(this.BillTrackerFK_1.ToString(), true) : "")
-            + (this.BillTrackerFK_2.HasValue ? ",@BillTrackerFK_2='" + Utils.valNull(this.BillTrackerFK_2.ToString(), true) : "")
-            + (this.Filename_1 != null ? ",@Filename_1='" + Utils.valNull(this.Filename_1, false) : "")
-            + (this.FileSize_1.HasValue ? ",@FileSize_1='" + Utils.valNull(this.FileSize_1.ToString(), true) : "")
-            + (this.FileSize_2.HasValue ? ",@FileSize_2='" + Utils.valNull(this.FileSize_2.ToString(), true) : "")
-            + (this.MimeType_1 != null ? ",@MimeType_1='" + Utils.valNull(this.MimeType_1, false) : "")
-            + (this.Notes_1 != null ? ",@Notes_1='" + Utils.valNull(this.Notes_1, false) : "")
-            + (this.AttachmentType_1.HasValue ? ",@AttachmentType_1='" + Utils.valNull(this.AttachmentType_1.ToString(), true) : "")
-            + (this.AttachmentType_2.HasValue ? ",@AttachmentType_2='" + Utils.valNull(this.AttachmentType_2.ToString(), true) : "");
+            return "EXECUTE " + SysDataSP + " @UserEntryID='" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "',@SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "") + "'"
+            + (this.EntryID_1.HasValue ? ",@EntryID_1=" + Utils.valNull(this.EntryID_1.ToString(), true) : "")
+            + (this.EntryID_2.HasValue ? ",@EntryID_2=" + Utils.valNull(this.EntryID_2.ToString(), true) : "")
+            + (this.BillTrackerFK_1.HasValue ? ",@BillTrackerFK_1=" + Utils.valNull(this.BillTrackerFK_1.ToString(), true) : "")
+            + (this.BillTrackerFK_2.HasValue ? ",@BillTrackerFK_2=" + Utils.valNull(this.BillTrackerFK_2.ToString(), true) : "")
+            + (this.Filename_1 != null ? ",@Filename_1=" + Utils.valNull(this.Filename_1, false) : "")
+            + (this.FileSize_1.HasValue ? ",@FileSize_1=" + Utils.valNull(this.FileSize_1.ToString(), true) : "")
+            + (this.FileSize_2.HasValue ? ",@FileSize_2=" + Utils.valNull(this.FileSize_2.ToString(), true) : "")
+            + (this.MimeType_1 != null ? ",@MimeType_1=" + Utils.valNull(this.MimeType_1, false) : "")
+            + (this.Notes_1 != null ? ",@Notes_1=" + Utils.valNull(this.Notes_1, false) : "")
+            + (this.AttachmentType_1.HasValue ? ",@AttachmentType_1=" + Utils.valNull(this.AttachmentType_1.ToString(), true) : "")
+            + (this.AttachmentType_2.HasValue ? ",@AttachmentType_2=" + Utils.valNull(this.AttachmentType_2.ToString(), true) : "");
 
         }
 
