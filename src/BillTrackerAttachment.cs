@@ -171,20 +171,20 @@ namespace ErpWeb.Services.Models
         {
             return
                 '?'
-                + (EntryID < 1 ? "EntryID=" : "EntryID=" + EntryID.ToString() + "&")
+                + (EntryID < 1 ? "EntryID=&" : "EntryID=" + EntryID.ToString() + "&")
                 + (BillTrackerFK < 1 ? "" : !withParents ? "BillTrackerFK=" + BillTrackerFK.ToString() + "&" : "BillTrackerBillTrackerFK=" + this.BillTrackerBillTrackerFK.ToStringUrlParameters(withParents: withParents) + "&")
-                + (String.IsNullOrEmpty(Filename) ? "Filename=" : "Filename=" + Filename + "&")
-                + (FileSize == null ? "FileSize=" : "FileSize=" + FileSize.ToString() + "&")
-                + (String.IsNullOrEmpty(MimeType) ? "MimeType=" : "MimeType=" + MimeType + "&")
-                + (String.IsNullOrEmpty(Notes) ? "Notes=" : "Notes=" + Notes + "&")
+                + (String.IsNullOrEmpty(Filename) ? "Filename=&" : "Filename=" + Filename + "&")
+                + (FileSize == null ? "FileSize=&" : "FileSize=" + FileSize.ToString() + "&")
+                + (String.IsNullOrEmpty(MimeType) ? "MimeType=&" : "MimeType=" + MimeType + "&")
+                + (String.IsNullOrEmpty(Notes) ? "Notes=&" : "Notes=" + Notes + "&")
                 + (AttachmentType == null ? "" : !withParents ? "AttachmentType=" + AttachmentType.ToString() + "&" : "BillTrackerAttachmentTypeAttachmentType=" + this.BillTrackerAttachmentTypeAttachmentType.ToStringUrlParameters(withParents: withParents) + "&")
-                + (CreatedBy == null ? "CreatedBy=" : "CreatedBy=" + CreatedBy.ToString() + "&")
-                + (CreatedOn == null ? "CreatedOn=" : "CreatedOn=" + CreatedOn.ToString() + "&")
-                + (UpdatedBy == null ? "UpdatedBy=" : "UpdatedBy=" + UpdatedBy.ToString() + "&")
-                + (UpdatedOn == null ? "UpdatedOn=" : "UpdatedOn=" + UpdatedOn.ToString() + "&")
+                + (CreatedBy == null ? "CreatedBy=&" : "CreatedBy=" + CreatedBy.ToString() + "&")
+                + (CreatedOn == null ? "CreatedOn=&" : "CreatedOn=" + CreatedOn.ToString() + "&")
+                + (UpdatedBy == null ? "UpdatedBy=&" : "UpdatedBy=" + UpdatedBy.ToString() + "&")
+                + (UpdatedOn == null ? "UpdatedOn=&" : "UpdatedOn=" + UpdatedOn.ToString() + "&")
                 + "IsDeleted="+IsDeleted.ToString()+"&"
                 + "SysRowVersion="+SysRowVersion.ToString()+"&"
-                + (String.IsNullOrEmpty(SysRef) ? "SysRef=" : "SysRef=" + SysRef + "&")
+                + (String.IsNullOrEmpty(SysRef) ? "SysRef=&" : "SysRef=" + SysRef + "&")
                 + "&";
         }
         public string ToStringUrl()
