@@ -219,7 +219,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in BillTracker_Search.cs
 		public string Search()
 		{
-			return "EXEC " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID)
+			return "EXEC " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "'"
 				+ (EntryID_1 == null ? "" : ", @entryID_1 = " + Utils.valNull(EntryID_1.ToString(), true)) //range of values between two numbers [different]
 				+ (EntryID_2 == null ? "" : ", @entryID_2 = " + Utils.valNull(EntryID_2.ToString(), true))
 				+ (BillAccountFK_1 == null ? "" : ", @billAccountFK_1 = " + Utils.valNull(BillAccountFK_1.ToString(), true)) //range of values between two numbers [different]
@@ -228,8 +228,8 @@ namespace ErpWeb.Services.Models
 				+ (BillPeriodFK_2 == null ? "" : ", @billPeriodFK_2 = " + Utils.valNull(BillPeriodFK_2.ToString(), true))
 				+ (AmountDue_1 == null ? "" : ", @amountDue_1 = " + Utils.valNull(AmountDue_1.ToString(), true)) //range of values between two numbers [different]
 				+ (AmountDue_2 == null ? "" : ", @amountDue_2 = " + Utils.valNull(AmountDue_2.ToString(), true))
-				+ (DateDue_1 == null ? "" : ", @dateDue_1 = '" + Utils.valNull(Utils.ToDateString(DateDue_1)))
-				+ (DateDue_2 == null ? "" : ", @dateDue_2 = '" + Utils.valNull(Utils.ToDateString(DateDue_2)))
+				+ (DateDue_1 == null ? "" : ", @dateDue_1 = " + Utils.valNull(Utils.ToDateString(DateDue_1)))
+				+ (DateDue_2 == null ? "" : ", @dateDue_2 = " + Utils.valNull(Utils.ToDateString(DateDue_2)))
 				+ (Balance_1 == null ? "" : ", @balance_1 = " + Utils.valNull(Balance_1.ToString(), true)) //range of values between two numbers [different]
 				+ (Balance_2 == null ? "" : ", @balance_2 = " + Utils.valNull(Balance_2.ToString(), true));
 		}
