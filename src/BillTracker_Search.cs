@@ -103,8 +103,8 @@ namespace ErpWeb.Services.Models
 			// matter. Dates go through ToDateString, unlike the other fields.
 			string query =  
 					"EXEC [" + (SysDataSP ?? "").Replace("]", "]]") + "]" + 
-					" @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-					" ,@SessionID=" + Utils.GetSessionValue(Sessions.SessionID)+ 
+					" @UserEntryID=" + Utils.valNull(Utils.GetSessionValue(Sessions.UserEntryID)) +
+					" ,@SessionID=" + Utils.valNull(Utils.GetSessionValue(Sessions.SessionID)) + 
 					(EntryID_1 == null ? "" : ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) +
 					(EntryID_2 == null ? "" : ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) +
 					(BillAccountFK_1 == null ? "" : ",@BillAccountFK_1=" + Utils.valNull(BillAccountFK_1.ToString(), true)) +
