@@ -164,7 +164,7 @@ namespace ErpWeb.Services.Models
 
         public string ToStringUrl()
         {
-            return this.ToStringUrlParameters(false).Replace("$model$", "").Replace("", "").Replace("url_", "");
+            return this.ToStringUrlParameters(false).Replace("$model$", "").Replace("?&", "?").Replace("url_", "");
         }
 
         [InverseProperty("BilledCustomerAttachmentBilledCustomerFKs")]
