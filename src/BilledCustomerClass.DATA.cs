@@ -222,7 +222,7 @@ namespace ErpWeb.Services.Models
 		public virtual async Task<ICollection<BilledCustomer>>
 			BilledCustomerBilledCustomerClassFKs(String sqlFilter = "")
 		{
-			if(sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith(" and "))
+			if(sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and "))
 			{
 				sqlFilter = " and " + sqlFilter;
 			}
@@ -232,7 +232,7 @@ namespace ErpWeb.Services.Models
 		public virtual async Task<ICollection<BilledCustomerItem>>
 			BilledCustomerItemBilledCustomerClassFKs(String sqlFilter = "")
 		{
-			if(sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith(" and "))
+			if(sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and "))
 			{
 				sqlFilter = " and " + sqlFilter;
 			}
@@ -242,7 +242,7 @@ namespace ErpWeb.Services.Models
 		public virtual async Task<ICollection<BilledStockItem>>
 			BilledStockItemBilledCustomerClassFKs(String sqlFilter = "")
 		{
-			if(sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith(" and "))
+			if(sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and "))
 			{
 				sqlFilter = " and " + sqlFilter;
 			}
@@ -252,7 +252,7 @@ namespace ErpWeb.Services.Models
 		public virtual async Task<ICollection<BillHeader>>
 			BillHeaderBilledCustomerClassFKs(String sqlFilter = "")
 		{
-			if(sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith(" and "))
+			if(sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and "))
 			{
 				sqlFilter = " and " + sqlFilter;
 			}
@@ -303,7 +303,7 @@ namespace ErpWeb.Services.Models
 			return "sys_" + SysDataSP + ".dbo.ssp_billedcustomerclass_("
 				+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
 				+ ",'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) 
-				+ ((EntryID_1 == null) ? "" : ", @EntryID_1="+ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true))
+				+ "'" + ((EntryID_1 == null) ? "" : ", @EntryID_1="+ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true))
 				+ ((EntryID_2 == null) ? "" : ", @EntryID_2="+ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true))
 				+ ((BilledCustomerClassName_1 == null) ? "" : ", @BilledCustomerClassName_1="+ErpWeb.Services.MyCode.Utils.valNull(BilledCustomerClassName_1, false))
 				+ ((CustomerClassRate_1 == null) ? "" : ", @CustomerClassRate_1="+ErpWeb.Services.MyCode.Utils.valNull(CustomerClassRate_1.ToString(), true))
