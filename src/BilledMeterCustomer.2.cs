@@ -197,7 +197,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in BilledMeterCustomer.cs
         public static string RowFirst(int id, string search = "")
         {
-            return $"EXEC {SysDataSP} @User = {GetSessionValue(Sessions.UserEntryID)}, @SessionID = {GetSessionValue(Sessions.SessionID)}, @Where = '{valNull(search)}', @WhereNav = 'EntryID  = {id.ToString(CultureInfo.InvariantCulture)}";
+            return $"EXEC {SysDataSP} @User = {GetSessionValue(Sessions.UserEntryID)}, @SessionID = {GetSessionValue(Sessions.SessionID)}, @Where = '{valNull(search)}', @WhereNav = 'EntryID  = {id.ToString(CultureInfo.InvariantCulture)}'";
         }
         #endif
 
@@ -208,7 +208,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in BilledMeterCustomer.cs
         public static string RowLast(int id, string search = "")
         {
-            return $"EXEC {SysDataSP} @User = {GetSessionValue(Sessions.UserEntryID)}, @SessionID = {GetSessionValue(Sessions.SessionID)}, @Where = '{valNull(search)}', @WhereNav  = 'EntryID = {id.ToString(CultureInfo.InvariantCulture)}";
+            return $"EXEC {SysDataSP} @User = {GetSessionValue(Sessions.UserEntryID)}, @SessionID = {GetSessionValue(Sessions.SessionID)}, @Where = '{valNull(search)}', @WhereNav  = 'EntryID = {id.ToString(CultureInfo.InvariantCulture)}'";
         }
         #endif
 
@@ -219,7 +219,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in BilledMeterCustomer.cs
         public static string RowPrevious(int id, string search = "")
         {
-            return $"EXEC {SysDataSP} @User = {GetSessionValue(Sessions.UserEntryID)}, @SessionID = {GetSessionValue(Sessions.SessionID)}, @Where = '{valNull(search)}', @WhereNav  = 'EntryID = {id.ToString(CultureInfo.InvariantCulture)}";
+            return $"EXEC {SysDataSP} @User = {GetSessionValue(Sessions.UserEntryID)}, @SessionID = {GetSessionValue(Sessions.SessionID)}, @Where = '{valNull(search)}', @WhereNav  = 'EntryID = {id.ToString(CultureInfo.InvariantCulture)}'";
         }
         #endif
 
@@ -230,7 +230,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in BilledMeterCustomer.cs
         public static string RowNext(int id, string search = "")
         {
-            return $"EXEC {SysDataSP} @User = {GetSessionValue(Sessions.UserEntryID)}, @SessionID = {GetSessionValue(Sessions.SessionID)}, @Where = '{valNull(search)}', @WhereNav  = 'EntryID = {id.ToString(CultureInfo.InvariantCulture)}";
+            return $"EXEC {SysDataSP} @User = {GetSessionValue(Sessions.UserEntryID)}, @SessionID = {GetSessionValue(Sessions.SessionID)}, @Where = '{valNull(search)}', @WhereNav  = 'EntryID = {id.ToString(CultureInfo.InvariantCulture)}'";
         }
         #endif
 
