@@ -51,15 +51,15 @@ namespace ErpWeb.Services.Models
         {
             return
                 "BilledMeterCustomer_" +
-                "EntryID=" + (EntryID < 1 ? "" : EntryID.ToString() + "&") +
+                "EntryID=" + (EntryID < 1 ? "&" : EntryID.ToString() + "&") +
                 (BilledMeterFK < 1 ? "" : (withParents ? "&" + "BilledMeterBilledMeterFK=" + BilledMeterBilledMeterFK.ToStringUrlParameters(withParents) + "&" : "BilledMeterFK=" + BilledMeterFK.ToString() + "&")) +
                 (CustomerFK < 1 ? "" : (withParents ? "&" + "CustomerCustomerFK=" + CustomerCustomerFK.ToStringUrlParameters(withParents) + "&" : "CustomerFK=" + CustomerFK.ToString() + "&")) +
                 "DateStarted=" + DateStarted.ToString() + "&" +
-                "DateStopped=" + (DateStopped == null ? "null" : "" + DateStopped.ToString() + "&") +
-                "CreatedBy=" + (CreatedBy == null ? "null" : "" + CreatedBy.ToString() + "&") +
-                "CreatedOn=" + (CreatedOn == null ? "null" : "" + CreatedOn.ToString() + "&") +
-                "UpdatedBy=" + (UpdatedBy == null ? "null" : "" + UpdatedBy.ToString() + "&") +
-                "UpdatedOn=" + (UpdatedOn == null ? "null" : "" + UpdatedOn.ToString() + "&") +
+                "DateStopped=" + (DateStopped == null ? "null&" : "" + DateStopped.ToString() + "&") +
+                "CreatedBy=" + (CreatedBy == null ? "null&" : "" + CreatedBy.ToString() + "&") +
+                "CreatedOn=" + (CreatedOn == null ? "null&" : "" + CreatedOn.ToString() + "&") +
+                "UpdatedBy=" + (UpdatedBy == null ? "null&" : "" + UpdatedBy.ToString() + "&") +
+                "UpdatedOn=" + (UpdatedOn == null ? "null&" : "" + UpdatedOn.ToString() + "&") +
                 "IsDeleted=" + IsDeleted.ToString() + "&" +
                 "SysRowVersion=" + SysRowVersion.ToString() + "&" +
                 "SysRef=" + (string.IsNullOrEmpty(SysRef) ? "null" : "'" + SysRef + "&") + "&" +
