@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
     public string ToStringUrl()
     {
       string sJson = ToStringUrlParameters();
-      sJson = sJson.Replace("?", "").Replace("", "").Replace("&", "");
+      sJson = sJson.Replace("?", "").Replace("&", "");
       return sJson;
     }
     public virtual async System.Threading.Tasks.Task<ICollection<AddressLocationAmenity>> AddressLocationAmenityAddressLocationFKs(string sqlFilter = "")

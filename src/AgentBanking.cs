@@ -84,7 +84,7 @@ string result =
 		
 		public string ToStringUrl()
 		{
-			return ToStringUrlParameters().Replace("?", "").Replace("",  "").Replace("&", "");
+			return ToStringUrlParameters().Replace("?", "").Replace("&", "");
 		}
 		
 		

@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in AllatiaSignatoryPhone.2.cs
 		public string ToStringUrl()
 		{
-			return this.ToStringUrlParameters().Replace("&", "").Replace("", "").Replace("&", "");
+			return this.ToStringUrlParameters().Replace("&", "").Replace("&", "");
 		}
 		#endif
 

@@ -165,7 +165,7 @@ namespace ErpWeb.Services.Models
 
         public string ToStringUrl()
         {
-            return this.ToStringUrlParameters().Replace("?", "").Replace("", "").Replace("&", "");
+            return this.ToStringUrlParameters().Replace("?", "").Replace("&", "");
         }
 
         #endregion Tool

@@ -78,9 +78,7 @@ namespace ErpWeb.Services.Models
         public string ToStringUrl()
         {
             return ToStringUrlParameters()
-                .Replace("&", "")
-                .Replace("", "")
-                .Replace("", "");
+                .Replace("&", "");
         }
 
         [ForeignKey("BillItemFK")]

@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models
                 + (string.IsNullOrEmpty(SysRef) ? "" : "&SysRef=" + SysRef + "")
                 + "";
         }
-        public string ToStringUrl() { return ToStringUrlParameters().Replace("?", "").Replace("", "").Replace("&", ""); }
+        public string ToStringUrl() { return ToStringUrlParameters().Replace("?", "").Replace("&", ""); }
         [InverseProperty("BiometricFingerAttachmentBiometricFingerFKs")]
         [ForeignKey("BiometricFingerFK")]
         public virtual BiometricFinger BiometricFingerBiometricFingerFK

@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
 
         public string ToStringUrl()
         {
-            return this.ToStringUrlParameters().Replace("&", "").Replace("", "").Replace("%EQUL", "");
+            return this.ToStringUrlParameters().Replace("&", "").Replace("%EQUL", "");
         }
 
         [ForeignKey("BiometricIrisFK"), InverseProperty("BiometricIrisAttachmentBiometricIrisFKs")]

@@ -98,7 +98,7 @@ public partial class BudgetAnalysis
 
     public string ToStringUrl()
     {
-        return ToStringUrlParameters().Replace("", "").Replace("", "").Replace("+", "");
+        return ToStringUrlParameters().Replace("+", "");
     }    
 
     [ForeignKey("BudgetFK")]

@@ -93,7 +93,7 @@ public partial class BudgetItem
     #if REPEAT // built in BudgetItem.2.cs
     public string ToStringUrl()
     {
-        return ToStringUrlParameters().Replace("", "").Replace("", "").Replace("+", "");
+        return ToStringUrlParameters().Replace("+", "");
     }    
     #endif
 

@@ -60,7 +60,7 @@ namespace ErpWeb.Services.Models
                 }
 
                 // Add information for the PropertyOwnershipChangeProcessingActionFK
-                dt = await Utils.GetDTAsync(_SQL.Replace("", ""));
+                dt = await Utils.GetDTAsync(_SQL);
                 if (dt == null || dt.Rows.Count == 0)
                 {
                     _Body += "<br><b>Property Ownership Change details could not be retrieved</b>";

@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
 			ValueForSql = ValueForSql + ", " + _tempValue;
 			Column += "";
 			Value = Value + "" + _tempValue;
-			SqlDataReader logs = await Utils.I("", Column.Substring(2), ValueForSql.Substring(2), Value.Substring(2), ValueForEventLog.Substring(5).Replace("", ""));
+			SqlDataReader logs = await Utils.I("", Column.Substring(2), ValueForSql.Substring(2), Value.Substring(2), ValueForEventLog.Substring(5));
 			return DTO.VacancyAttachment(logs);
 		}
 

@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
             Append("", "", "{YmwhRHwh}");
             Append("", "", "{YmwhQVh8QFhlfEQ=}");
 
-            SqlDataReader Data = await Utils.I("tbNoncorporatePassport", Columns.Substring(2), Values.Substring(2), Pairs.Substring(2), Conditions.Substring(5).Replace("", ""));
+            SqlDataReader Data = await Utils.I("tbNoncorporatePassport", Columns.Substring(2), Values.Substring(2), Pairs.Substring(2), Conditions.Substring(5));
             return DTO.NoncorporatePassport(Data);
         }
     }

@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
             FieldValues = FieldValues + " ," + FieldValue;
             sqlA = sqlA + " ,Inactive";
             #endregion
-            var AffectedEntry = await MyCode.Utils.I("tbTaxTransDeposit", sqlA.Substring(2), FieldValues.Substring(2), sqlC.Substring(2), sqlB.Substring(5).Replace("", ""));
+            var AffectedEntry = await MyCode.Utils.I("tbTaxTransDeposit", sqlA.Substring(2), FieldValues.Substring(2), sqlC.Substring(2), sqlB.Substring(5));
             return DTO.TaxTransDeposit(AffectedEntry);
         }
         #endregion

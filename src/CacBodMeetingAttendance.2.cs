@@ -51,7 +51,7 @@ namespace ErpWeb.Services.Models
                 "SysRef=" + (string.IsNullOrEmpty(this.SysRef) ? "''" : this.SysRef + "'") +
                 "";
         }
-        public string ToStringUrl() { return ToStringUrlParameters().Replace(" ", "").Replace("", "").Replace("'", ""); }
+        public string ToStringUrl() { return ToStringUrlParameters().Replace(" ", "").Replace("'", ""); }
 
         [ForeignKey("CacBodMeetingFK"), InverseProperty("CacBodMeetingAttendanceCacBodMeetingFKs")]
         public virtual CacBodMeeting CacBodMeetingCacBodMeetingFK => CacBodMeetingFK >= 1 ? _cacBodMeetingCacBodMeetingFK ?? (_cacBodMeetingCacBodMeetingFK = DTO.CacBodMeeting_X("EntryID=" + CacBodMeetingFK.ToString())[0]) : null;

@@ -179,7 +179,7 @@ namespace ErpWeb.Services.Models
                 (string.IsNullOrEmpty(Notes) ? "" : ("&Notes=" + Notes + "")) +
                 "";
         }
-        public string ToStringUrl() { return ToStringUrlParameters(false).Replace("CacCapitalAllotment?", "").Replace("", "").Replace("&", ""); }
+        public string ToStringUrl() { return ToStringUrlParameters(false).Replace("CacCapitalAllotment?", "").Replace("&", ""); }
         
 		
 		public virtual async Task<ICollection<CacCapitalAllotmentCallUp>> CacCapitalAllotmentCallUpCacCapitalAllotmentFKs(string sqlFilter = "")

@@ -262,7 +262,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in CacCompanyLienAttachment.cs
         public string ToStringUrl()
         {
-            return this.ToStringUrlParameters().Replace("?", "").Replace("", "").Replace("=", "");
+            return this.ToStringUrlParameters().Replace("?", "").Replace("=", "");
         }
         #endif
 

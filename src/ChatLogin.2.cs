@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models {
         #endif
         
         public string ToStringUrl() {
-            return this.ToStringUrlParameters().Replace("ChatLogin?", "").Replace("", "").Replace("&", "");
+            return this.ToStringUrlParameters().Replace("ChatLogin?", "").Replace("&", "");
         }
         
         [InverseProperty("ChatLoginPhoneCountryCodeFKs")]

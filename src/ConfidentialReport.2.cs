@@ -68,7 +68,6 @@ namespace ErpWeb.Services.Models
 		public override string ToString()
 		{
 			return ToStringUrlParameters(false)
-				.Replace("", "ConfidentialReportModel.")
 				.Replace("&", ",")
 				.Replace("&", "");
 		}
@@ -77,7 +76,6 @@ namespace ErpWeb.Services.Models
 		public string ToStringJson(bool withParents = true)
 		{
 		    return ToStringUrlParameters(withParents)
-				.Replace("", "ConfidentialReportModel.")
 				.Replace("&", ",")
 				.Replace("'", "")
 				.Replace("%27", "'")
@@ -107,7 +105,7 @@ namespace ErpWeb.Services.Models
 
         public string ToStringUrl()
         {
-			return ToStringUrlParameters().Replace("", "").Replace("", "").Replace("&", "");
+			return ToStringUrlParameters().Replace("&", "");
         }
 
 

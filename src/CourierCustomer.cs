@@ -146,9 +146,7 @@ namespace ErpWeb.Services.Models
 		{
 			return
 				this.ToStringUrlParameters(false)
-				.Replace("?", "")
-				.Replace("", "")
-				.Replace("", "");
+				.Replace("?", "");
 		}
 
 		#if REPEAT // built in CourierCustomer.2.cs

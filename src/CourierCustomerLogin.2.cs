@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in CourierCustomerLogin.cs
 		public System.String  ToStringUrl()
 		{
-			return ToStringUrlParameters(false).Replace(",", "").Replace("", "").Replace("'", "");
+			return ToStringUrlParameters(false).Replace(",", "").Replace("'", "");
 		}
 		#endif
 		public static string SysDataSP {

@@ -167,7 +167,7 @@ namespace ErpWeb.Services.Models
 
 		public string ToStringUrl()
 		{
-			return ToStringUrlParameters().Replace("?", "").Replace("", "").Replace("&amp;", "");
+			return ToStringUrlParameters().Replace("?", "").Replace("&amp;", "");
 		}
 		#endregion Flattened Model Properties
 

@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
                 (string.IsNullOrEmpty(SysRef) ? "" : "&SysRef=" + SysRef + "") +
                 "";
         }
-        public string ToStringUrl() { return ToStringUrlParameters(false).Replace("?", "").Replace("", "").Replace("", ""); }
+        public string ToStringUrl() { return ToStringUrlParameters(false).Replace("?", ""); }
         #endif
         #endregion
 

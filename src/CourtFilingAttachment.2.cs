@@ -103,12 +103,12 @@ namespace ErpWeb.Services.Models
 
         public override string ToString()
         {
-            return ToStringUrlParameters(false).Replace("",",").Replace("{","").Replace("}","");
+            return ToStringUrlParameters(false).Replace("{","").Replace("}","");
         }
 
         public string ToStringJson(bool withParents = true)
         {
-            return ToStringUrlParameters(withParents).Replace("", ",").Replace("{", "").Replace("}", "").Replace("=", ":").Replace("&", ",");
+            return ToStringUrlParameters(withParents).Replace("{", "").Replace("}", "").Replace("=", ":").Replace("&", ",");
         }
 
         public string ToStringUrlParameters(bool withParents = false) {
@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
 
         public string ToStringUrl()
         {
-            return ToStringUrlParameters(false).Replace("", "").Replace("", "").Replace("", "");
+            return ToStringUrlParameters(false);
         }
 
 

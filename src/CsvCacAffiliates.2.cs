@@ -168,7 +168,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in CsvCacAffiliates.cs
         public string ToStringUrl()
         {
-            return ToStringUrlParameters(false).Replace("?", "").Replace("", "").Replace("&", "");
+            return ToStringUrlParameters(false).Replace("?", "").Replace("&", "");
         }
         #endif
 

@@ -78,7 +78,7 @@ public string ToStringUrlParameters(bool withParents = false)
 #if REPEAT // built in CustomerAttachment.2.cs
 public string ToStringUrl()
 { 
-	return ToStringUrlParameters().Replace("&","").Replace("","").Replace("","");
+	return ToStringUrlParameters().Replace("&","");
 } 
 #endif
 
@@ -286,7 +286,7 @@ public string ToStringUrlParameters(bool withParents = false)
 
 public string ToStringUrl()
 { 
-	return ToStringUrlParameters().Replace("&","").Replace("","").Replace("","");
+	return ToStringUrlParameters().Replace("&","");
 } 
 
 /// <summary> 

@@ -132,7 +132,7 @@ SELECT a.EntryID, a.WsRmtBankEnquiryHdrFK, a.bankCode, a.bankName, a.bankType, a
 
         public string ToStringUrl()
         {
-            return ToStringUrlParameters(false).Replace("?", "").Replace("", "").Replace("&amp;", "");
+            return ToStringUrlParameters(false).Replace("?", "").Replace("&amp;", "");
         }
         #if REPEAT // built in WsRmtBankEnquiryOut.cs
         [ForeignKey("WsRmtBankEnquiryHdrFK")]

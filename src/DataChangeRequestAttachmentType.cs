@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
         }
         public string ToStringUrl()
         {
-            return this.ToStringUrlParameters().Replace("&", "").Replace("", "").Replace("&", "");
+            return this.ToStringUrlParameters().Replace("&", "").Replace("&", "");
         }
 
         [Key]

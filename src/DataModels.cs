@@ -195,7 +195,6 @@ namespace ErpWeb.Services.Models
         {
             return ToStringUrlParameters()
                 .Replace(@"""", "")
-                .Replace("", "")
                 .Replace(",", "");
         }
         /// <summary>

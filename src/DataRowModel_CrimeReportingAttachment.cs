@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
 
         public string ToStringUrl()
 		{
-            return ToStringUrlParameters(false).Replace("/?Id=", "").Replace("", "").Replace("&", "");
+            return ToStringUrlParameters(false).Replace("/?Id=", "").Replace("&", "");
         }
 
         [InverseProperty("CrimeReportingAttachmentCrimeReportingFKs"), ForeignKey("CrimeReportingFK")]

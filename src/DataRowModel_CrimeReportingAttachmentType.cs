@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
 
         public string ToStringUrl()
 		{
-            return ToStringUrlParameters(false).Replace("/?Id=", "").Replace("", "").Replace("&", "");
+            return ToStringUrlParameters(false).Replace("/?Id=", "").Replace("&", "");
         }
 		/// <summary> List of CrimeReportingAttachments where [AttachmentType] = EntryID </summary>
         public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<CrimeReportingAttachment>>

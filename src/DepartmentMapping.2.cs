@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
 
         public string ToStringUrl()
         {
-            return ToStringUrlParameters(false).Replace("ITEMNAME=", "").Replace("", "").Replace("", "");
+            return ToStringUrlParameters(false).Replace("ITEMNAME=", "");
         }
 
         #if REPEAT // built in DepartmentMapping.cs

@@ -138,10 +138,7 @@ namespace ErpWeb.Services.Models
 		
 		public string ToStringUrl()
 		{
-			String _UrlParameters = this.ToStringUrlParameters(false)
-				.Replace("", "")
-				.Replace("", "")
-				.Replace("", "");
+			String _UrlParameters = this.ToStringUrlParameters(false);
 			return _UrlParameters;
 		}
 

@@ -180,7 +180,7 @@ namespace ErpWeb.Services.Models
 		}
 		public string ToStringUrl()
 		{
-			return ToStringUrlParameters(false).Replace("/", "").Replace("", "").Replace("", ""); 
+			return ToStringUrlParameters(false).Replace("/", ""); 
 		}
 		public virtual async Task<ICollection<PatientTreatment>> PatientTreatmentDiagnosisTreatmentFKs(string sqlFilter = "")
 		{

@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models
         }
         public string ToStringUrl()
         {
-            return ToStringUrlParameters().Replace("DirectLoanRequest?", "").Replace("", "").Replace("&", "");
+            return ToStringUrlParameters().Replace("DirectLoanRequest?", "").Replace("&", "");
         }
         #region Foreign Keys  (Section {F})
         /// Get children DirectLoanRepayment(DirectLoanRequestFK) : Many to One

@@ -170,7 +170,7 @@ namespace ErpWeb.Services.Models
 
         public string ToStringUrl()
         {
-            return ToStringUrlParameters().Replace("/?", "").Replace("", "").Replace("&amp;", "");
+            return ToStringUrlParameters().Replace("/?", "").Replace("&amp;", "");
         }
 
         private Noncorporate _noncorporateNoncorporateFK;

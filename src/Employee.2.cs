@@ -221,7 +221,7 @@ namespace ErpWeb.Services.Models
             // After the same "&amp;" clean-up, each "&" becomes "," wrapped in quotes and each "="
             // becomes ":" wrapped in quotes. For example, a=1&b=2 turns into a":"1","b":"2 before
             // the last replacement.
-            return this.ToStringUrlParameters(withParents).Replace("&amp;", String.IsNullOrEmpty("&") ? "" : "&").Replace("&amp;", String.IsNullOrEmpty("&") ? "" : "&").Replace("&", "\",\"").Replace("=", "\":\"").Replace("", "\"" + "");
+            return this.ToStringUrlParameters(withParents).Replace("&amp;", String.IsNullOrEmpty("&") ? "" : "&").Replace("&amp;", String.IsNullOrEmpty("&") ? "" : "&").Replace("&", "\",\"").Replace("=", "\":\"");
         }
     }
 }

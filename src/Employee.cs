@@ -62,7 +62,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in Employee.2.cs
         public override string ToString()
         {
-            return (this.ToStringUrlParameters().Replace("&", "TsProp").Replace("?", "TsName")).Replace("", "");
+            return (this.ToStringUrlParameters().Replace("&", "TsProp").Replace("?", "TsName"));
         }
         public string ToStringJson(bool withParents = true)
         {
@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
         }
         public string ToStringUrl()
         {
-            return (this.ToStringUrlParameters().Replace("?", "").Replace("&", "").Replace("", ""));
+            return (this.ToStringUrlParameters().Replace("?", "").Replace("&", ""));
         }
         #region Parents
         private Title TitleTitleFKField;

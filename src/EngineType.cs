@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in EngineType.2.cs
         public string ToStringUrl()
         {
-            return ToStringUrlParameters().Replace("EngineType/Save/?", "").Replace("", "").Replace("&", "");
+            return ToStringUrlParameters().Replace("EngineType/Save/?", "").Replace("&", "");
         }
         #endif
 

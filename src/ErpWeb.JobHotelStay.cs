@@ -151,10 +151,7 @@ namespace ErpWeb.Services.Models
 
         public string ToStringUrl()
         {
-            return ToStringUrlParameters()
-                .Replace("", "")
-                .Replace("", "")
-                .Replace("", "");
+            return ToStringUrlParameters();
         }
 
 

@@ -68,7 +68,6 @@ namespace ErpWeb.Services.Models {
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace("?", "")
-                .Replace("", "")
                 .Replace("&", "");
         }
         #endif
@@ -202,7 +201,6 @@ namespace ErpWeb.Services.Models {
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace("?", "")
-                .Replace("", "")
                 .Replace("&", "");
         }
 

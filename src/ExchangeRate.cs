@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
 
         public string ToStringUrl()
         {
-            return ToStringUrlParameters().Replace("?", "").Replace("", "").Replace("&", "");
+            return ToStringUrlParameters().Replace("?", "").Replace("&", "");
         }
 
 		#if REPEAT // built in ExchangeRate.tabMap.cs

@@ -27,8 +27,7 @@ namespace ErpWeb.Services.Models
         {
             var param = ToStringUrlParameters();
             var ret = param.Replace("&EntryID", "?EntryID")
-                .Replace("&", ",")
-                .Replace("","");
+                .Replace("&", ",");
             return ret;
         }
         public string ToStringJson(bool withParents = true)
@@ -57,7 +56,7 @@ namespace ErpWeb.Services.Models
         }
         public string ToStringUrl()
         {
-            return ToStringUrlParameters().Replace("&", "").Replace("'", "").Replace("","");
+            return ToStringUrlParameters().Replace("&", "").Replace("'", "");
         }
         
         

@@ -105,9 +105,8 @@ namespace ErpWeb.Services.Models
 
         public string ToStringUrl()
         {
-            // Drops every "&" and quote and keeps the "=" signs. The Replace of an empty string by
-            // an empty string changes nothing.
-            return ToStringUrlParameters(false).Replace("&", "").Replace("", "").Replace("'", "");
+            // Drops every "&" and quote and keeps the "=" signs.
+            return ToStringUrlParameters(false).Replace("&", "").Replace("'", "");
         }
 
 

@@ -78,7 +78,7 @@ FROM tbFilingType"; } }
         #if REPEAT // built in FilingType.2.cs
         public string ToStringUrl()
         {
-            return ToStringUrlParameters().Replace("", "").Replace("", "").Replace("", "");
+            return ToStringUrlParameters();
         }
         #endif
 

@@ -71,7 +71,7 @@ FROM tbFinancialItem"; } }
 
         public string ToStringUrl()
         {
-            return ToStringUrlParameters().Replace("", "").Replace("", "").Replace("", "");
+            return ToStringUrlParameters();
         }
 
 

@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
 
         //---------------------------------------------------------------------------
         #if REPEAT // built in FsRefund.2.cs
-        public string ToStringUrl() { return ToStringUrlParameters(false).Replace("?", "").Replace("", "").Replace("&", ""); }
+        public string ToStringUrl() { return ToStringUrlParameters(false).Replace("?", "").Replace("&", ""); }
         #endif
 
         //-----------------------------------------------------------------------------------------------

@@ -196,7 +196,7 @@ namespace ErpWeb.Services.Models
         }
         public string ToStringUrl()
         {
-            return this.ToStringUrlParameters().Replace("&", "").Replace("", "").Replace("=", "");
+            return this.ToStringUrlParameters().Replace("&", "").Replace("=", "");
         }
         #endif
         #region Action Methods

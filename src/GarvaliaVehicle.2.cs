@@ -153,7 +153,7 @@ namespace ErpWeb.Services.Models
         #endif
         public string ToStringUrl() 
         {
-            return ToStringUrlParameters(false).Replace("&", "").Replace("", "").Replace("", "");
+            return ToStringUrlParameters(false).Replace("&", "");
         }
         // Methods to get data from related tables
 

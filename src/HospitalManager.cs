@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models
         /// <returns>string.</returns>
         public string ToStringUrl()
         {
-            return ToStringUrlParameters().Replace("?", "").Replace("", "").Replace("&", "");
+            return ToStringUrlParameters().Replace("?", "").Replace("&", "");
         }
 
 

@@ -90,7 +90,6 @@ namespace ErpWeb.Services.Models
 		{
 			return ToStringUrlParameters().
 				Replace("?", "").
-				Replace("", "").
 				Replace("&", "");
 		}
 

@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in LeaveSchedule.2.cs
 		public string ToStringUrl()
 		{
-			return ToStringUrlParameters(false).Replace("&", "").Replace("", "").Replace("&", "");
+			return ToStringUrlParameters(false).Replace("&", "").Replace("&", "");
 		}
 		#endif
 

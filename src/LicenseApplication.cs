@@ -76,10 +76,7 @@ namespace ErpWeb.Services.Models
 
         public string ToStringUrl()
         {
-            return ToStringUrlParameters()
-                .Replace("", "")
-                .Replace("", "")
-                .Replace("", "");
+            return ToStringUrlParameters();
         }
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)

@@ -37,8 +37,7 @@ namespace ErpWeb.Services.Models
         {
             var param = ToStringUrlParameters();
             var ret = param.Replace("&EntryID", "?EntryID")
-                .Replace("&", ",")
-                .Replace("","");
+                .Replace("&", ",");
             return ret;
         }
         public string ToStringJson(bool withParents = true)
@@ -75,7 +74,7 @@ namespace ErpWeb.Services.Models
         }
         public string ToStringUrl()
         {
-            return ToStringUrlParameters().Replace("&", "").Replace("'", "").Replace("","");
+            return ToStringUrlParameters().Replace("&", "").Replace("'", "");
         }
         
         /// <summary>

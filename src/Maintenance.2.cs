@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
 				+ "";
 		}
 		public string ToStringUrl() {
-			return ToStringUrlParameters(false).Replace("?", "").Replace("", "").Replace("&", "");
+			return ToStringUrlParameters(false).Replace("?", "").Replace("&", "");
 		}
 		#endif
 		// EXACT MATCH FOREIGN KEY ARRAYS

@@ -381,7 +381,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public string ToStringUrl()
         {
-            return this.ToStringUrlParameters().Replace(" ", "").Replace("", "").Replace("&","");
+            return this.ToStringUrlParameters().Replace(" ", "").Replace("&","");
         }
         #region "ParentFK's for: [tbMeeting]"
 

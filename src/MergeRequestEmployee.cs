@@ -53,7 +53,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public string ToStringUrl()
         {
-			return ToStringUrlParameters(withParents: false).Replace("&", "").Replace("", "").Replace("=", "");
+			return ToStringUrlParameters(withParents: false).Replace("&", "").Replace("=", "");
         }
 
         #region StoredProc - CRUD

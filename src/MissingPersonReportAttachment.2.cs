@@ -176,7 +176,7 @@ public partial class MissingPersonReportAttachment
 
 	public string ToStringUrl()
 	{
-		return ToStringUrlParameters().Replace("&","").Replace("","").Replace("&","");
+		return ToStringUrlParameters().Replace("&","").Replace("&","");
 	}
 
 	/// <summary>

@@ -57,7 +57,7 @@ namespace ErpWeb.Services.Models
       urlStr += ""; 
       return urlStr;
     }
-    public string ToStringUrl() { return ToStringUrlParameters().Replace("?", "").Replace("", "").Replace("&", ""); }
+    public string ToStringUrl() { return ToStringUrlParameters().Replace("?", "").Replace("&", ""); }
     #endregion
     #region LinkedModels
     private PropertyOwnershipChange _PropertyOwnershipChangePropertyOwnershipChangeFK;
@@ -200,7 +200,7 @@ namespace ErpWeb.Services.Models
       return urlStr;
     }
     #if REPEAT // built in PayrollManager.cs
-    public string ToStringUrl() { return ToStringUrlParameters().Replace("?", "").Replace("", "").Replace("&", ""); }
+    public string ToStringUrl() { return ToStringUrlParameters().Replace("?", "").Replace("&", ""); }
     #endif
     #endregion
     #region LinkedModels

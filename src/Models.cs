@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models {
 		/// Removes the model name and the "?" markers, which leaves only the parameter list.
 		/// </summary>
 		#if REPEAT // built in GroupMembers.cs
-		public string ToStringUrl() { return ToStringUrlParameters().Replace("GroupMembers", "").Replace("", "").Replace("?", ""); }
+		public string ToStringUrl() { return ToStringUrlParameters().Replace("GroupMembers", "").Replace("?", ""); }
 		#endif
 
 		/******** PARENT TABLES ********/

@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models {
         }
 
         public string ToStringUrl() {
-            return ToStringUrlParameters(false).Replace("&", "").Replace("", "").Replace("&", "");
+            return ToStringUrlParameters(false).Replace("&", "").Replace("&", "");
         }
 
         public string _ModelName { get { return "JudicialCaseFollower"; } }
@@ -214,7 +214,7 @@ namespace ErpWeb.Services.Models {
         }
 
         public string ToStringUrl() {
-            return ToStringUrlParameters(false).Replace("&", "").Replace("", "").Replace("&", "");
+            return ToStringUrlParameters(false).Replace("&", "").Replace("&", "");
         }
 
         public string _ModelName { get { return "StaffLoanRequestGuarantor"; } }

@@ -76,7 +76,7 @@ public partial class NewsAttachment
     #if REPEAT // built in NewsAttachment.2.cs
     public string ToStringUrl()
     {
-        return ToStringUrlParameters(false).Replace("?", "").Replace("", "").Replace("&", "");
+        return ToStringUrlParameters(false).Replace("?", "").Replace("&", "");
     }
     #endif
 

@@ -77,7 +77,7 @@ public partial class NewsAttachmentType
 
     public string ToStringUrl()
     {
-        return ToStringUrlParameters(false).Replace("?", "").Replace("", "").Replace("&", "");
+        return ToStringUrlParameters(false).Replace("?", "").Replace("&", "");
     }
 
     public virtual async Task<ICollection<NewsAttachment>> NewsAttachmentAttachmentTypes(string sqlFilter = "")

@@ -40,7 +40,7 @@ namespace ErpWeb.Services.Models
                 + "SysRef=" + (!string.IsNullOrEmpty(this.SysRef) ? this.SysRef : "") + "&"
                 + "";
         }
-        public string ToStringUrl() { return ToStringUrlParameters().Replace("&", "").Replace("", "").Replace("&", ""); }
+        public string ToStringUrl() { return ToStringUrlParameters().Replace("&", "").Replace("&", ""); }
         //Parents
         [System.ComponentModel.DataAnnotations.Schema.ForeignKey("NoncorporateFK")]
         [System.ComponentModel.DataAnnotations.Schema.InverseProperty("NoncorporateOccupationNoncorporateFKs")]

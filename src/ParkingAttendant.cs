@@ -224,7 +224,7 @@ public string ToStringUrl()
 {
     // Only the removal of "&" changes the text; the two empty-string replacements leave it as it
     // is.
-    return ToStringUrlParameters().Replace("&", "").Replace("", "").Replace("", "");
+    return ToStringUrlParameters().Replace("&", "");
 }
 
 

@@ -89,7 +89,7 @@ FROM tbPayGroup WHERE  ([IsDeleted] = 0 OR [IsDeleted] IS NULL ) ";
 ;
 
     }
-    public string ToStringUrl() { return ToStringUrlParameters().Replace("?", "").Replace("", "").Replace("&", ""); }
+    public string ToStringUrl() { return ToStringUrlParameters().Replace("?", "").Replace("&", ""); }
 
 
 

@@ -197,7 +197,7 @@ namespace ErpWeb.Services.Models
         // ToString - UrlPath
         public string ToStringUrl()
         {
-            return ToStringUrlParameters().Replace("?", "").Replace("", "").Replace("&", "");
+            return ToStringUrlParameters().Replace("?", "").Replace("&", "");
         }
 
 

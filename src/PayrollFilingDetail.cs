@@ -43,7 +43,7 @@ namespace ErpWeb.Services.Models
          return p.Replace("?", "").Replace("&", "&").Replace("&", ""); 
       }
       
-      public string ToStringJson(bool withParents = true) => ToStringUrlParameters(withParents).Replace("?", "").Replace("&", "&").Replace("", "").Replace("", "").Replace("", "");  
+      public string ToStringJson(bool withParents = true) => ToStringUrlParameters(withParents).Replace("?", "").Replace("&", "&");  
       public string ToStringUrlParameters(bool withParents = false)
       {
          string url = "?";
@@ -62,7 +62,7 @@ namespace ErpWeb.Services.Models
          url += "";
          return url;
       }
-      public string ToStringUrl() => ToStringUrlParameters(false).Replace("?", "").Replace("", "").Replace("&", "");
+      public string ToStringUrl() => ToStringUrlParameters(false).Replace("?", "").Replace("&", "");
       
       
       // Belongs To Parents: 

@@ -223,7 +223,7 @@ namespace ErpWeb.Services.Models {
         /// Get url string<br />
         /// </summary>
         public string ToStringUrl() {
-            return this.ToStringUrlParameters(false).Replace("?", "").Replace("", "").Replace("&", "");
+            return this.ToStringUrlParameters(false).Replace("?", "").Replace("&", "");
         }
 
         /// <summary>

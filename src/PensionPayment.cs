@@ -38,7 +38,7 @@ namespace ErpWeb.Services.Models{
 		public string ToStringUrlParameters(Boolean withParents = false) {
 			return "#" + (EntryID < 1 ? "" : "entryID=" + EntryID + "#") + (PensionerFK < 1 ? "" : withParents ? "PensionerFK=" + PensionerPensionerFK.ToStringUrlParameters(withParents) : "PensionerFK=" + PensionerFK + "#") + (pYear < 1 ? "pYear=" : "pYear=" + pYear + "#") + (pMonth < 1 ? "pMonth=" : "pMonth=" + pMonth + "#") + "DueDate=" + DueDate + "#" + (PaidDate == null ? "paidDate=" : "paidDate=" + PaidDate + "#") + (String.IsNullOrEmpty(PaymentRef) ? "paymentRef=" : "paymentRef=" + PaymentRef + "#") + (CreatedBy == null ? "createdBy=" : "createdBy=" + CreatedBy + "#") + (CreatedOn == null ? "createdOn=" : "createdOn=" + CreatedOn + "#") + (UpdatedBy == null ? "updatedBy=" : "updatedBy=" + UpdatedBy + "#") + (UpdatedOn == null ? "updatedOn=" : "updatedOn=" + UpdatedOn + "#") + "isDeleted=" + IsDeleted + "#sysRowVersion=" + SysRowVersion + "#" + (String.IsNullOrEmpty(SysRef) ? "sysRef=" : "sysRef=" + SysRef + "#") + "";
 		}
-		public string ToStringUrl() { return ToStringUrlParameters(withParents: false).Replace("#", "").Replace("", "").Replace("#", ""); }
+		public string ToStringUrl() { return ToStringUrlParameters(withParents: false).Replace("#", "").Replace("#", ""); }
 		private Pensioner _PensionerPensionerFK;
 		[ForeignKey("PensionerFK"), InverseProperty("PensionPaymentPensionerFKs")]
 		public virtual Pensioner PensionerPensionerFK { get { return PensionerFK < 1 ? null : _PensionerPensionerFK ?? (_PensionerPensionerFK = DTO.Pensioner_X($" AND Pensioner.EntryID = " + (PensionerFK))[0]); } }

@@ -54,7 +54,6 @@ namespace ErpWeb.Services.Models
 		{
 			string data = this.ToStringUrlParameters()
 				.Replace("**", "")
-				.Replace("", "")
 				.Replace("'", "");
 			
 			return data;

@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
 
         public string ToStringUrl()
         {
-            return ToStringUrlParameters(false).Replace("PlotOwnerShip_X", "").Replace("", "").
+            return ToStringUrlParameters(false).Replace("PlotOwnerShip_X", "").
                 Replace(",", "");
         }
 

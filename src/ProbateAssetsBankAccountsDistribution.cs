@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
         public string ToStringUrl()
         {
             string retVal =
-                "" + ToStringUrlParameters().Replace("?", "").Replace("", "").Replace("&", "")
+                "" + ToStringUrlParameters().Replace("?", "").Replace("&", "")
                 ;
             return retVal;
         }

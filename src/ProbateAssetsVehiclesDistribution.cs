@@ -91,7 +91,6 @@ namespace ErpWeb.Services.Models
             // This removes every "&", so adjacent key=value pairs run together with no separator.
             return ToStringUrlParameters()
                 .Replace("&", "")
-                .Replace("", "")
                 .Replace(",", "");
         }
 

@@ -92,7 +92,7 @@ namespace ErpWeb.Services.Models
 
     public string ToStringUrl()
     {
-      return this.ToStringUrlParameters(false).Replace("", "").Replace("", "").Replace("null", "");
+      return this.ToStringUrlParameters(false).Replace("null", "");
     }
     #region Collections
     public virtual async Task<ICollection<RewardPointRedeemed>> RewardPointRedeemedRewardPointEarnedFKs(string sqlFilter = "")

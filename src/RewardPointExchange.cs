@@ -74,7 +74,7 @@ namespace ErpWeb.Services.Models
 
     public string ToStringUrl()
     {
-      return this.ToStringUrlParameters(false).Replace("", "").Replace("", "").Replace("null", "");
+      return this.ToStringUrlParameters(false).Replace("null", "");
     }
     #endregion
 

@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models {
 		// ToStringUrl
 		#if REPEAT // built in Models7_ScheduledTask_ScheduledTaskHistory.cs
 		public string ToStringUrl() {
-			return this.ToStringUrlParameters(false).Replace("?", "").Replace("", "").Replace("+", "");
+			return this.ToStringUrlParameters(false).Replace("?", "").Replace("+", "");
 			}
 		#endif
 		private ScheduledTask _ScheduledTaskScheduledTaskFK;

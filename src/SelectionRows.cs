@@ -71,8 +71,7 @@ namespace ErpWeb.Services.Models
     }
     public string ToStringJson(bool withParents = true)
     {
-      return ToStringUrlParameters(withParents).Replace(":", "=").Replace("<", "&").Replace("",
-        "\"").Replace("≥", ":").Replace("Ω", ",");
+      return ToStringUrlParameters(withParents).Replace(":", "=").Replace("<", "&").Replace("≥", ":").Replace("Ω", ",");
     }
     public string ToStringUrlParameters(bool withParents = false)
     {

@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models {
 		#if REPEAT // built in ProjectTeam.cs
 		public string ToStringUrl()
 		{
-			return this.ToStringUrlParameters().Replace("/", "").Replace("", "").Replace("&", "");
+			return this.ToStringUrlParameters().Replace("/", "").Replace("&", "");
 		}
 		#endif
 
@@ -461,7 +461,7 @@ namespace ErpWeb.Services.Models {
 
 		public string ToStringUrl()
 		{
-			return this.ToStringUrlParameters().Replace("/", "").Replace("", "").Replace("&", "");
+			return this.ToStringUrlParameters().Replace("/", "").Replace("&", "");
 		}
 
 

@@ -545,7 +545,7 @@ public partial class Shipment
 
 		public string ToStringUrl()
 		{
-			return ToStringUrlParameters().Replace("?","").Replace("","").Replace("&","");
+			return ToStringUrlParameters().Replace("?","").Replace("&","");
 		}
 		/// <summary>
 		/// Item Shipment ShipmentFKs

@@ -156,8 +156,6 @@ namespace ErpWeb.Services.Models
         public string ToStringUrl()
         {
             return ToStringUrlParameters()
-                .Replace("", "")
-                .Replace("", "")
                 .Replace("&", "");
         }
         #endregion

@@ -82,7 +82,7 @@ namespace ErpWeb.Services.Models
             + ""
             ;
 
-        public string ToStringUrl() => this.ToStringUrlParameters().Replace("&", "").Replace("", "").Replace("", "");
+        public string ToStringUrl() => this.ToStringUrlParameters().Replace("&", "");
 
         #region Navigation Properties
 

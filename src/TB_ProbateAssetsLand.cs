@@ -52,7 +52,7 @@ namespace ErpWeb.Services.Models
 
         public string ToStringUrl()
         {
-            return ToStringUrlParameters().Replace("?", "").Replace("", "").Replace("&", "");
+            return ToStringUrlParameters().Replace("?", "").Replace("&", "");
         }
 
         [InverseProperty("ProbateAssetsLandProbateFKs"), ForeignKey("ProbateFK")]

@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in TaxNoticeAttachment.2.cs
         public string ToStringUrl()
         {
-            string returnStr = ToStringUrlParameters(false).Replace("?", "").Replace("", "").Replace("&", "");
+            string returnStr = ToStringUrlParameters(false).Replace("?", "").Replace("&", "");
             return returnStr;
         }
         #endif

@@ -60,7 +60,7 @@ namespace ErpWeb.Services.Models
         //Return url string, to be used for HTTP request in razor views.
         public string ToStringUrl()
         {
-            return ToStringUrlParameters().Replace("TaxTransDeposit/Save/?", "").Replace("", "").Replace("&", "");
+            return ToStringUrlParameters().Replace("TaxTransDeposit/Save/?", "").Replace("&", "");
         }
 
 		public virtual async Task<ICollection<TaxTransDeductions>> TaxTransDeductionsTaxTransDepositFKs(string sqlFilter = "") {

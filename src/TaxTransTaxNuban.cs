@@ -42,7 +42,7 @@ namespace ErpWeb.Services.Models
             + "";
         }
 
-        public string ToStringUrl() { return ToStringUrlParameters(false).Replace("?", "").Replace("", "").Replace("&", ""); }
+        public string ToStringUrl() { return ToStringUrlParameters(false).Replace("?", "").Replace("&", ""); }
 
         /// <summary>
         /// For the field used as linkingFieldName:  

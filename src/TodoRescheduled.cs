@@ -48,7 +48,7 @@ namespace ErpWeb.Services.Models
 
         public string ToStringUrl() // Used in Post Requests. Example: PostEmployee("EntryID=45&FirstName=Smith")
         {
-            return ToStringUrlParameters(false).Replace("?", "").Replace("", "").Replace("&", "");
+            return ToStringUrlParameters(false).Replace("?", "").Replace("&", "");
         }
 
         [InverseProperty("TodoRescheduledTodoFKs")]

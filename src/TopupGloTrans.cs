@@ -194,7 +194,7 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// URL friendly ToString method - use model.ToStringUrlParameters() method to get its string representation
 		/// </summary>        
-		public string ToStringUrl() => ToStringUrlParameters().Replace("&", "").Replace("", "").Replace("%", "");
+		public string ToStringUrl() => ToStringUrlParameters().Replace("&", "").Replace("%", "");
 
 		/// <summary>The @Filter value that selects the rows linked to this instance by their TopupGloTransFK.</summary>
 		private string TopupGloTransFKFilter => Utils.SingleQuotes("TopupGloTransFK=" + EntryID.ToString());

@@ -57,7 +57,7 @@ namespace ErpWeb.Services.Models
 		}
 		#if REPEAT // built in VatFilingAttachment.2.cs
 		public string ToStringUrl() {
-			return ToStringUrlParameters(withParents: false).Replace("&", "").Replace("", "").Replace(",", "");
+			return ToStringUrlParameters(withParents: false).Replace("&", "").Replace(",", "");
 		}
 		[ForeignKey("VatFilingFK"), InverseProperty("VatFilingAttachmentVatFilingFKs")]
 		public virtual VatFiling VatFilingVatFilingFK { get {return VatFilingFK >= 1 ? _VatFilingVatFilingFK ?? (_VatFilingVatFilingFK = DTO.VatFiling_X("SELECT * FROM vwVatFiling WHERE EntryID=" + VatFilingFK)[0]) : null;} }

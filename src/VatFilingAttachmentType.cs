@@ -46,7 +46,7 @@ namespace ErpWeb.Services.Models
 			return concat;
 		}
 		public string ToStringUrl() {
-			return ToStringUrlParameters(withParents: false).Replace("&", "").Replace("", "").Replace(",", "");
+			return ToStringUrlParameters(withParents: false).Replace("&", "").Replace(",", "");
 		}
 		public virtual async Task<ICollection<VatFilingAttachment>> VatFilingAttachmentAttachmentTypes(string sqlFilter = "") { return DTO.VatFilingAttachment_X(_VatFilingAttachmentAttachment + EntryID + sqlFilter); }
 

@@ -74,7 +74,7 @@ namespace ErpWeb.Services.Models // VatIn
         }
         public string ToStringUrl()
         {
-            return this.ToStringUrlParameters().Replace("?", "").Replace("", "").Replace("&", "");
+            return this.ToStringUrlParameters().Replace("?", "").Replace("&", "");
         }
 
         [ForeignKey("VatFilingFK")]

@@ -39,7 +39,7 @@ namespace ErpWeb.Services.Models
 	
 		public string ToStringUrl()
 		{
-			return ToStringUrlParameters(false).Replace("?","").Replace("", "").Replace("&","");
+			return ToStringUrlParameters(false).Replace("?","").Replace("&","");
 		}
 	
 		public virtual async Task<System.Collections.Generic.ICollection<VatCollection>> VatCollectionVatRemittanceFKs(string sqlFilter = "")

@@ -93,8 +93,7 @@ namespace ErpWeb.Services.Models
         public string ToStringUrl()
         {
             // Removes the model marker key and all separators while keeping the model name text.
-            // The Replace("", "") call leaves the string as it is.
-            return ToStringUrlParameters(false).Replace("{modelName}=", "").Replace("", "").Replace("|", "");
+            return ToStringUrlParameters(false).Replace("{modelName}=", "").Replace("|", "");
         }
 
         #endregion

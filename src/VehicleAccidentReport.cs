@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
 		{
 		return
 		
-			ToStringUrlParameters(false).Replace("?","").Replace("", "").Replace("", "")
+			ToStringUrlParameters(false).Replace("?","")
 		
 		;
 		}

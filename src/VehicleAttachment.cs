@@ -62,7 +62,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in VehicleAttachment.2.cs
         public string ToStringUrl()
         {
-            return this.ToStringUrlParameters().Replace("&", "").Replace("", "").Replace("", "");
+            return this.ToStringUrlParameters().Replace("&", "");
         }
         #endif
 

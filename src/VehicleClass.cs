@@ -41,12 +41,12 @@ namespace ErpWeb.Services.Models
 
 		public override string ToString() 
 		{
-			return this.ToStringUrlParameters(false).Replace("Â","").Replace("","{").Replace(",","");
+			return this.ToStringUrlParameters(false).Replace("Â","").Replace(",","");
 		}
 
 		public string ToStringJson(bool withParents = true) 
 		{
-			return this.ToStringUrlParameters(withParents).Replace("Â","").Replace("","{").Replace("",",").Replace("",@"""").Replace("",@"""");
+			return this.ToStringUrlParameters(withParents).Replace("Â","");
 		}
 
 		public string ToStringUrlParameters(bool withParents = false) 

@@ -62,8 +62,7 @@ namespace ErpWeb.Services.Models
 		public override string ToString()
 		{
 			return this.ToStringUrlParameters(withParents: false)
-				  .Replace("\"", "'").Replace("::", "\":\"")
-				  .Replace("", "");
+				  .Replace("\"", "'").Replace("::", "\":\"");
 		}
 
 		public string ToStringJson(bool withParents = true)
@@ -91,7 +90,7 @@ namespace ErpWeb.Services.Models
 
 		public string ToStringUrl()
 		{
-			return this.ToStringUrlParameters(withParents: false).Replace("", "").Replace("", "").Replace("", "");
+			return this.ToStringUrlParameters(withParents: false);
 		}
 
 		#endregion

@@ -94,7 +94,6 @@ namespace ErpWeb.Services.Models
         {
             return this.ToStringUrlParameters()
                 .Replace("?", "")
-                .Replace("", "")
                 .Replace("&", "");
         }
 

@@ -184,7 +184,7 @@ namespace ErpWeb.Services.Models
 				#if REPEAT // built in Vessel.cs
 				public string ToStringUrl()
 		{
-			return ToStringUrlParameters().Replace("&", "").Replace("", "").Replace("", "");
+			return ToStringUrlParameters().Replace("&", "");
 		}
 				#endif
 

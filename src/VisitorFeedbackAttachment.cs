@@ -58,7 +58,7 @@ namespace ErpWeb.Services.Models
 
 		#if REPEAT // built in VisitorFeedbackAttachment.2.cs
 		public string ToStringUrl() {
-			return this.ToStringUrlParameters(false).Replace("?", "").Replace("", "").Replace(";", "");
+			return this.ToStringUrlParameters(false).Replace("?", "").Replace(";", "");
 			}
 		#endif
 			#endregion

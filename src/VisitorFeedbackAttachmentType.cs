@@ -42,7 +42,7 @@ namespace ErpWeb.Services.Models
 			}
 
 		public string ToStringUrl() {
-			return this.ToStringUrlParameters(false).Replace("?", "").Replace("", "").Replace(";", "");
+			return this.ToStringUrlParameters(false).Replace("?", "").Replace(";", "");
 			}
 			#endregion
 		#region [ Objects / Children ]

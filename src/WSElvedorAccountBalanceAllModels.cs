@@ -174,7 +174,7 @@ namespace ErpWeb.Services.Models
         }
         public string ToStringUrl()
         {
-            return ToStringUrlParameters().Replace("&", "").Replace("", "").Replace("", "");
+            return ToStringUrlParameters().Replace("&", "");
         }
         [InverseProperty("WsElvedorAccountBalanceAllTransWsElvedorAccountBalanceAllFKs")]
         [ForeignKey("WsElvedorAccountBalanceAllFK")]

@@ -74,7 +74,7 @@ namespace ErpWeb.Services.Models
         }
         public string ToStringUrl()
         {
-            return ToStringUrlParameters().Replace(((char)26) + "", "").Replace("", "").Replace(((char)26) + "", "");
+            return ToStringUrlParameters().Replace(((char)26) + "", "").Replace(((char)26) + "", "");
         }
         #endif
 

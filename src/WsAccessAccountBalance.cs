@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in WsAccessAccountBalance.2.cs
         public string ToStringUrl()
         {
-            return this.ToStringUrlParameters().Replace("&", "").Replace("", "").Replace("=&", "");
+            return this.ToStringUrlParameters().Replace("&", "").Replace("=&", "");
         }
         #endif
 

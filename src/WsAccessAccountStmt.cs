@@ -82,7 +82,6 @@ CREATE TABLE [dbo].[tbWsAccessAccountStmt] (
         {
             return ToStringUrlParameters()
             .Replace("getInfo?InFo=1", "")
-            .Replace("", "")
             .Replace("&", "");
         }
 

@@ -69,7 +69,6 @@ namespace ErpWeb.Services.Models
 		{
 			return this.ToStringUrlParameters(false)
 				.Replace("?", @"")
-				.Replace("", @"")
 				.Replace(@"&", @"")
 				;
 		}

@@ -96,7 +96,6 @@ namespace ErpWeb.Services.Models
 
             return ToStringUrlParameters(false)
                 .Replace("&", "")
-                .Replace("", "")
                 .Replace("&", "");
 
         }

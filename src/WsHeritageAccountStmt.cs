@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
         public string ToStringUrl()
         {
             string ParametersString = ToStringUrlParameters();
-            return ParametersString.Replace("?", "").Replace("", "").Replace("&", "");
+            return ParametersString.Replace("?", "").Replace("&", "");
         }
 
         [ForeignKey("WsHeritageAuthorizationTokenFK")]

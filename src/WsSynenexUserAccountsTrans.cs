@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public string ToStringUrl()
         {
-            return ToStringUrlParameters().Replace("?", "").Replace("", "").Replace("", "");
+            return ToStringUrlParameters().Replace("?", "");
         }
         #endregion
 

@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
         public string ToStringUrl()
         {
             // The empty-string Replace calls do nothing, so only the "?" is stripped.
-            return ToStringUrlParameters().Replace("?", "").Replace("", "").Replace("", "");
+            return ToStringUrlParameters().Replace("?", "");
         }
         #endregion
 

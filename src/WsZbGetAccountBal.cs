@@ -210,8 +210,8 @@ namespace ErpWeb.Services.Models
         public string ToStringUrl()
         {
             // Every '&' is removed here, so the fields run together with no separator, as in
-            // "ID=5RequestDate=...". The empty-string replace changes nothing.
-            return this.ToStringUrlParameters().Replace("?", "").Replace("", "").Replace("&", "");
+            // "ID=5RequestDate=...".
+            return this.ToStringUrlParameters().Replace("?", "").Replace("&", "");
         }
 
         /// <summary>

@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in ChangeOfNameAttachment.2.cs
         public string ToStringUrl()
         {
-            return ToStringUrlParameters().Replace("?", "").Replace("", "").Replace("`", ""); ;
+            return ToStringUrlParameters().Replace("?", "").Replace("`", ""); ;
         }
         #endif
 

@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
         }
         public string ToStringUrl()
         {
-            return this.ToStringUrlParameters().Replace("&", "").Replace("", "").Replace("", "");
+            return this.ToStringUrlParameters().Replace("&", "");
         }
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
