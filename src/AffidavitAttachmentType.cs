@@ -107,8 +107,8 @@ $"&UpdatedOn={(UpdatedOn == null ? "" : "" + $"{UpdatedOn}" + "")}" +
         public string Search()
         {
             string strSql =
-                $"SELECT * FROM [{(SysDataSP ?? "").Replace("]", "]]")}]({Utils.GetSessionValue(Sessions.UserEntryID, "0")}, '{Utils.GetSessionValue(Sessions.SessionID, "0")}" +
-                (EntryID_1.HasValue ? "', " + Utils.valNull(EntryID_1.ToString(), true) : "") +
+                $"SELECT * FROM [{(SysDataSP ?? "").Replace("]", "]]")}]({Utils.GetSessionValue(Sessions.UserEntryID, "0")}, '{Utils.GetSessionValue(Sessions.SessionID, "0")}'" +
+                (EntryID_1.HasValue ? ", " + Utils.valNull(EntryID_1.ToString(), true) : "") +
                 (EntryID_2.HasValue ? ", " + Utils.valNull(EntryID_2.ToString(), true) : "") +
                 (DivorceAttachmentTypeName_1 == null ? "" : ", " + Utils.valNull(DivorceAttachmentTypeName_1, false)) +
                 (IsRequired_1.HasValue ? ", " + Utils.valNull(IsRequired_1.ToString(), true) : "");

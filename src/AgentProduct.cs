@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
         public override string ToString() { return ToStringUrlParameters().Replace("Entry ID=0&", "").Replace("&", "").Replace("=0", ""); }
         public string ToStringJson(bool withParents = true) 
 		{
-			return ToStringUrlParameters(withParents).Replace("Entry ID=0&", "").Replace("&", "").Replace("=","':'").Replace("&","','").Replace("#","");
+			return ToStringUrlParameters(withParents).Replace("Entry ID=0&", "").Replace("=","':'").Replace("&","','").Replace("#","");
 		}
         public string ToStringUrlParameters(bool withParents = false)
         {

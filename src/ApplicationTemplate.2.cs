@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
                     $@",""_SysFilterUserSecurityToken"":""{Utils.GetSessionValue(Sessions.SessionID)}""" + 
                     $@",""Search"":""{Utils.valNull(search)}""" + 
                     $@",""PageNo"":""{ pageNo.ToString(CultureInfo.InvariantCulture) }""" + 
-                    $@",""PageSize"":""{ pageSize.ToString(CultureInfo.InvariantCulture) }"; 
+                    $@",""PageSize"":""{ pageSize.ToString(CultureInfo.InvariantCulture) }""}}"; 
         }
         /// <summary>
         /// The four row-navigation requests share the SearchCount action and differ only in the
@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
                     $@",""_SysFilterUserSecurityToken"":""{Utils.GetSessionValue(Sessions.SessionID)}""" + 
                     $@",""Search"":""{Utils.valNull(search)}""" + 
                     $@",""Action"":""First""" + 
-                    $@",""id"":""{ id.ToString(CultureInfo.InvariantCulture) }"; 
+                    $@",""id"":""{ id.ToString(CultureInfo.InvariantCulture) }""}}"; 
         }
         public static string RowLast(int id, string search = "") { return "{" +
                     $@"""_Action"":""SearchCount""" + 
@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models
                     $@",""_SysFilterUserSecurityToken"":""{Utils.GetSessionValue(Sessions.SessionID)}""" + 
                     $@",""Search"":""{Utils.valNull(search)}""" + 
                     $@",""Action"":""Last""" + 
-                    $@",""id"":""{ id.ToString(CultureInfo.InvariantCulture) }"; 
+                    $@",""id"":""{ id.ToString(CultureInfo.InvariantCulture) }""}}"; 
         }
         public static string RowPrevious(int id, string search = "") { return "{" +
                     $@"""_Action"":""SearchCount""" + 
@@ -165,7 +165,7 @@ namespace ErpWeb.Services.Models
                     $@",""_SysFilterUserSecurityToken"":""{Utils.GetSessionValue(Sessions.SessionID)}""" + 
                     $@",""Search"":""{Utils.valNull(search)}""" + 
                     $@",""Action"":""Previous""" + 
-                    $@",""id"":""{ id.ToString(CultureInfo.InvariantCulture) }"; 
+                    $@",""id"":""{ id.ToString(CultureInfo.InvariantCulture) }""}}"; 
         }
         public static string RowNext(int id, string search = "") { return "{" +
                     $@"""_Action"":""SearchCount""" + 
@@ -174,7 +174,7 @@ namespace ErpWeb.Services.Models
                     $@",""_SysFilterUserSecurityToken"":""{Utils.GetSessionValue(Sessions.SessionID)}""" + 
                     $@",""Search"":""{Utils.valNull(search)}""" + 
                     $@",""Action"":""Next""" + 
-                    $@",""id"":""{ id.ToString(CultureInfo.InvariantCulture) }"; 
+                    $@",""id"":""{ id.ToString(CultureInfo.InvariantCulture) }""}}"; 
         }
         #endregion
     }

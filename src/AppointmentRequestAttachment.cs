@@ -309,7 +309,8 @@ namespace ErpWeb.Services.Models
                 (FileSize_2 == null ? "" : ", @FileSize_2=" + ErpWeb.Services.MyCode.Utils.valNull(FileSize_2.ToString(), true)) +
                 (MimeType_1 == null ? "" : ", @MimeType_1=" + ErpWeb.Services.MyCode.Utils.valNull(MimeType_1, false)) +
                 (AttachmentType_1 == null ? "" : ", @AttachmentType_1=" + ErpWeb.Services.MyCode.Utils.valNull(AttachmentType_1.ToString(), true)) +
-                (AttachmentType_2 == null ? "" : ", @AttachmentType_2=" + ErpWeb.Services.MyCode.Utils.valNull(AttachmentType_2.ToString(), true));
+                (AttachmentType_2 == null ? "" : ", @AttachmentType_2=" + ErpWeb.Services.MyCode.Utils.valNull(AttachmentType_2.ToString(), true)) +
+                (Notes_1 == null ? "" : ", @Notes_1=" + ErpWeb.Services.MyCode.Utils.valNull(Notes_1, false));
         }
     }    
 }

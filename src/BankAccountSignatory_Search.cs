@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
                 (!CustomerBankAccountFK_2.HasValue ? "" : ", CustomerBankAccountFK_2 := " + Utils.valNull(CustomerBankAccountFK_2.ToString(), true)) +
                 (SignatoryClass_1 == null ? "" : ", SignatoryClass_1 := " + Utils.valNull(SignatoryClass_1)) +
                 (!NoncorporateFK_1.HasValue ? "" : ", NoncorporateFK_1 := " + Utils.valNull(NoncorporateFK_1.ToString(), true)) +
-                (!NoncorporateFK_2.HasValue ? "" : ", NoncorporateFK_2 := " + Utils.valNull(NoncorporateFK_2.ToString(), true));
+                (!NoncorporateFK_2.HasValue ? "" : ", NoncorporateFK_2 := " + Utils.valNull(NoncorporateFK_2.ToString(), true)) + ")";
         }
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)] private int? _entryID_1;

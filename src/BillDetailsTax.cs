@@ -375,7 +375,7 @@ namespace ErpWeb.Services.Models
 
         {
 
-            var _tostring = ToStringUrlParameters(withParents).Replace("=", ":").Replace("&amp;", ",")
+            var _tostring = ToStringUrlParameters(withParents).Replace("=", ":").Replace("&", ",")
 
                 .Replace("{", "(").Replace("}", ")").Replace("\"", @"\""");
 

@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models {
         public override string ToString() { return ToStringUrlParameters().Replace("=", ":").Replace("?", "{").Replace("&", ",\",\""); }
         public string ToStringJson(bool withParents = true) { return ToStringUrlParameters(withParents).Replace("=", ":").Replace("?", "{").Replace("&", ",\",\"").Replace("$", "&").Replace("\"\"", "\"}"); }
         public string ToStringUrlParameters(bool withParents = false) { return 
-            "?" + (EntryID >= 1 ? "EntryID=" + EntryID.ToString() + "&" : "EntryID=") + 
+            "?" + (EntryID >= 1 ? "EntryID=" + EntryID.ToString() + "&" : "EntryID=&") + 
             (string.IsNullOrEmpty(BillPeriodName) ? "" : "BillPeriodName=" + BillPeriodName + "&") + 
             "Startdate=" + Startdate.ToString() + 
             "&" + "Enddate=" + Enddate.ToString() + "&" + 

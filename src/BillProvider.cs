@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models {
         public string ToStringJson(bool withParents = true) { return ToStringUrlParameters(withParents).Replace("=", ":").Replace("?", "{").Replace("&", ",\",\"").Replace("$", "&").Replace("\"\"", "\"}"); }
 		#endif
         public string ToStringUrlParameters(bool withParents = false) { return 
-            "?" + (EntryID >= 1 ? "EntryID=" + EntryID.ToString() + "&" : "EntryID=") + 
+            "?" + (EntryID >= 1 ? "EntryID=" + EntryID.ToString() + "&" : "EntryID=&") + 
             (string.IsNullOrEmpty(BillProviderName) ? "" : "BillProviderName=" + BillProviderName + "&") + 
             (!CustomerFK.HasValue ? "" : withParents ? "CustomerFK=" + CustomerCustomerFK.ToStringUrlParameters(withParents) + "&" : "CustomerFK=" + CustomerFK.ToString() + "&") + 
             (!CreatedBy.HasValue ? "" : "CreatedBy=" + CreatedBy.ToString() + "&") + 

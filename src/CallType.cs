@@ -27,15 +27,15 @@ namespace ErpWeb.Services.Models
 
         public override string ToString()
         {
-            return this.ToStringUrlParameters().Replace("&w_", "&").Replace("?w_", "?").Replace("er", "");
+            return this.ToStringUrlParameters().Replace("&w_", "&").Replace("?w_", "?");
         }
         public string ToStringJson(bool withParents = true)
         {
             string json = ToStringUrlParameters(withParents)
                 .Replace("&w_", "&")
                 .Replace("?w_", "?")
-                .Replace("\"", "\\\"")
                 .Replace(@"\", @"\\")
+                .Replace("\"", "\\\"")
                 .Replace("error", "");
 
             return json;
@@ -57,8 +57,7 @@ namespace ErpWeb.Services.Models
         {
             return this.ToStringUrlParameters()
                 .Replace("?w_", "")
-                .Replace("&w_", "")
-                .Replace("er", "");
+                .Replace("&w_", "");
         }
 
         private static string _SysDataSP = "erp_CallType_Data";

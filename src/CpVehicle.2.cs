@@ -220,13 +220,13 @@ namespace ErpWeb.Services.Models
 
 		public virtual async Task<ICollection<CpDriverFromDestination>> CpDriverFromDestinationVehicleFKs(string sqlFilter = "")
 		{
-			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where")) { sqlFilter = " WHERE " + sqlFilter; }
+			if (sqlFilter.Trim() != "") { sqlFilter = " AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter); }
 
 			return await DTO.CpDriverFromDestination("SELECT * FROM [tbCpDriverFromDestination]" + " WHERE [VehicleFK]=" + EntryID + sqlFilter);
 		}
 		public virtual async Task<ICollection<CpDriverToDestination>> CpDriverToDestinationVehicleFKs(string sqlFilter = "")
 		{
-			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where")) { sqlFilter = " WHERE " + sqlFilter; }
+			if (sqlFilter.Trim() != "") { sqlFilter = " AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter); }
 
 			return await DTO.CpDriverToDestination("SELECT * FROM [tbCpDriverToDestination]" + " WHERE [VehicleFK]=" + EntryID + sqlFilter);
 		}

@@ -198,9 +198,9 @@ namespace ErpWeb.Services.Models
         /// <returns>List<CsvCacAffiliates></returns>
         public virtual async Task<ICollection<CsvCacAffiliates>> CsvCacAffiliatesCsvCacCompanyFKs(String sqlFilter = "")
         {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
+            if (sqlFilter.Trim() != "")
             {
-                sqlFilter = " where " + sqlFilter;
+                sqlFilter = " and " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
             }
             return await DTO.CsvCacAffiliates("SELECT * FROM [tbCsvCacAffiliates] WHERE [CsvCacCompanyFK] = " + this.EntryID + 
                     " " + sqlFilter );

@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
 					// The first call fetches the parent and caches it in the field; later calls
 					// reuse it even if DepartmentKpiFK changes. Indexing [0] throws when the
 					// lookup returns no rows.
-					return _DepartmentKpiDepartmentKpiFK ?? (_DepartmentKpiDepartmentKpiFK = DTO.DepartmentKpi_X("{\"EntryID\":" + this.DepartmentKpiFK)[0]);
+					return _DepartmentKpiDepartmentKpiFK ?? (_DepartmentKpiDepartmentKpiFK = DTO.DepartmentKpi_X("{\"EntryID\":" + this.DepartmentKpiFK + "}")[0]);
 				}
 				else return null;
 			}

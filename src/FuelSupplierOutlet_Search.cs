@@ -10,8 +10,8 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             string rCon;
-            rCon = "{  exec " + SysDataSP + " @REC_OR_COUNTS=1,@SysUserEntryID='" + Utils.GetSessionValue(Sessions.UserEntryID) +"',@SysSessionID='" + Utils.GetSessionValue(Sessions.SessionID) +
-                   (EntryID_1.HasValue ? "',@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true) : "") +
+            rCon = "{  exec " + SysDataSP + " @REC_OR_COUNTS=1,@SysUserEntryID='" + Utils.GetSessionValue(Sessions.UserEntryID) +"',@SysSessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "'" +
+                   (EntryID_1.HasValue ? ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true) : "") +
                    (EntryID_2.HasValue ? ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true) : "") +
                    (FuelSupplierFK_1.HasValue ? ",@FuelSupplierFK_1=" + Utils.valNull(FuelSupplierFK_1.ToString(), true) : "") +
                    (FuelSupplierFK_2.HasValue ? ",@FuelSupplierFK_2=" + Utils.valNull(FuelSupplierFK_2.ToString(), true) : "") +

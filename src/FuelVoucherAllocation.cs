@@ -119,8 +119,8 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             string rCon;
-            rCon = "{  exec " + SysDataSP + " @REC_OR_COUNTS=1,@SysUserEntryID='" + Utils.GetSessionValue(Sessions.UserEntryID) +"',@SysSessionID='" + Utils.GetSessionValue(Sessions.SessionID) +
-                   (EntryID_1.HasValue ? "',@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true) : "") +
+            rCon = "{  exec " + SysDataSP + " @REC_OR_COUNTS=1,@SysUserEntryID='" + Utils.GetSessionValue(Sessions.UserEntryID) +"',@SysSessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "'" +
+                   (EntryID_1.HasValue ? ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true) : "") +
                    (EntryID_2.HasValue ? ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true) : "") +
                    (EmployeeVehicleFK_1.HasValue ? ",@EmployeeVehicleFK_1=" + Utils.valNull(EmployeeVehicleFK_1.ToString(), true) : "") +
                    (EmployeeVehicleFK_2.HasValue ? ",@EmployeeVehicleFK_2=" + Utils.valNull(EmployeeVehicleFK_2.ToString(), true) : "") +

@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models
         {
             return
               "ß"
-            + (this.EntryID >= 1 ? "EntryID=" + this.EntryID.ToString() + "&" : "EntryID=")
+            + (this.EntryID >= 1 ? "EntryID=" + this.EntryID.ToString() + "&" : "EntryID=&")
             + (String.IsNullOrEmpty(this.AppName) ? "Entry=&" : "Entry=" + this.AppName + "&")
             + (String.IsNullOrEmpty(this.AppId) ? "EntryCode=&" : "EntryCode=" + this.AppId + "&")
             + (!this.CreatedBy.HasValue ? "CreatedByEntry=&" : "CreatedByEntry=" + this.CreatedBy.ToString() + "&")

@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models
         {
             return
               "ß"
-            + (this.EntryID >= 1 ? "EntryID=" + this.EntryID.ToString() + "&" : "EntryID=")
+            + (this.EntryID >= 1 ? "EntryID=" + this.EntryID.ToString() + "&" : "EntryID=&")
             + (this.GarvaliaDeviceFK < 1 ? "" : (withParents ? "GarvaliaDeviceFK=ß" + GarvaliaDeviceGarvaliaDeviceFK.ToStringUrlParameters(withParents)+"&" : "DeviceFK=" + this.GarvaliaDeviceFK.ToString() + "&"))
             + (this.GarvaliaAppFK < 1 ? "" : (withParents ? "GarvaliaAppFK=ß" + GarvaliaAppGarvaliaAppFK.ToStringUrlParameters(withParents)+"&" : "AppFK=" + this.GarvaliaAppFK.ToString() + "&"))
             + (!this.DateStopped.HasValue ? "DateStopped=&" : "DateStopped=" + this.DateStopped.ToString() + "&")

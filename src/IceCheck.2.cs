@@ -342,9 +342,9 @@ namespace ErpWeb.Services.Models
 
 		public virtual async System.Threading.Tasks.Task<ICollection<AgentBankingTransactions>> AgentBankingTransactionsIceCheckFKs(string sqlFilter = "")
 		{
-			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
+			if (sqlFilter.Trim() != "")
 			{
-				sqlFilter = " Where " + sqlFilter;
+				sqlFilter = " And " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
 			}
 			List<AgentBankingTransactions> AgentBankingTransactionsIceCheckFKs = await DTO.AgentBankingTransactions("SELECT * FROM AgentBankingTransactions AS [Extent1] WHERE [Extent1].[IceCheckFK] = " + this.EntryID + sqlFilter + " ");
 			return AgentBankingTransactionsIceCheckFKs;
@@ -352,9 +352,9 @@ namespace ErpWeb.Services.Models
 
 		public virtual async System.Threading.Tasks.Task<ICollection<DirectLoanRepayment>> DirectLoanRepaymentIceCheckFKs(string sqlFilter = "")
 		{
-			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
+			if (sqlFilter.Trim() != "")
 			{
-				sqlFilter = " Where " + sqlFilter;
+				sqlFilter = " And " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
 			}
 			List<DirectLoanRepayment> DirectLoanRepaymentIceCheckFKs = await DTO.DirectLoanRepayment("SELECT * FROM DirectLoanRepayment AS [Extent1] WHERE [Extent1].[IceCheckFK] = " + this.EntryID + sqlFilter + " ");
 			return DirectLoanRepaymentIceCheckFKs;
@@ -362,9 +362,9 @@ namespace ErpWeb.Services.Models
 
 		public virtual async System.Threading.Tasks.Task<ICollection<ExpectedDeposit>> ExpectedDepositIceCheckFKs(string sqlFilter = "")
 		{
-			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
+			if (sqlFilter.Trim() != "")
 			{
-				sqlFilter = " Where " + sqlFilter;
+				sqlFilter = " And " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
 			}
 			List<ExpectedDeposit> ExpectedDepositIceCheckFKs = await DTO.ExpectedDeposit("SELECT * FROM ExpectedDeposit AS [Extent1] WHERE [Extent1].[IceCheckFK] = " + this.EntryID + sqlFilter + " ");
 			return ExpectedDepositIceCheckFKs;
@@ -372,9 +372,9 @@ namespace ErpWeb.Services.Models
 
 		public virtual async System.Threading.Tasks.Task<ICollection<IceCheckMandate>> IceCheckMandateIceCheckFKs(string sqlFilter = "")
 		{
-			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
+			if (sqlFilter.Trim() != "")
 			{
-				sqlFilter = " Where " + sqlFilter;
+				sqlFilter = " And " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
 			}
 			List<IceCheckMandate> IceCheckMandateIceCheckFKs = await DTO.IceCheckMandate("SELECT * FROM IceCheckMandate AS [Extent1] WHERE [Extent1].[IceCheckFK] = " + this.EntryID + sqlFilter + " ");
 			return IceCheckMandateIceCheckFKs;
@@ -382,9 +382,9 @@ namespace ErpWeb.Services.Models
 
 		public virtual async System.Threading.Tasks.Task<ICollection<IcePayment>> IcePaymentIceCheckFKs(string sqlFilter = "")
 		{
-			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
+			if (sqlFilter.Trim() != "")
 			{
-				sqlFilter = " Where " + sqlFilter;
+				sqlFilter = " And " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
 			}
 			List<IcePayment> IcePaymentIceCheckFKs = await DTO.IcePayment("SELECT * FROM IcePayment AS [Extent1] WHERE [Extent1].[IceCheckFK] = " + this.EntryID + sqlFilter + " ");
 			return IcePaymentIceCheckFKs;
@@ -392,9 +392,9 @@ namespace ErpWeb.Services.Models
 
 		public virtual async System.Threading.Tasks.Task<ICollection<IcePaymentEscrow>> IcePaymentEscrowIceCheckFKs(string sqlFilter = "")
 		{
-			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
+			if (sqlFilter.Trim() != "")
 			{
-				sqlFilter = " Where " + sqlFilter;
+				sqlFilter = " And " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
 			}
 			List<IcePaymentEscrow> IcePaymentEscrowIceCheckFKs = await DTO.IcePaymentEscrow("SELECT * FROM IcePaymentEscrow AS [Extent1] WHERE [Extent1].[IceCheckFK] = " + this.EntryID + sqlFilter + " ");
 			return IcePaymentEscrowIceCheckFKs;
@@ -402,9 +402,9 @@ namespace ErpWeb.Services.Models
 
 		public virtual async System.Threading.Tasks.Task<ICollection<VatIn>> VatInIceCheckFKs(string sqlFilter = "")
 		{
-			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
+			if (sqlFilter.Trim() != "")
 			{
-				sqlFilter = " Where " + sqlFilter;
+				sqlFilter = " And " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
 			}
 			List<VatIn> VatInIceCheckFKs = await DTO.VatIn("SELECT * FROM VatIn AS [Extent1] WHERE [Extent1].[IceCheckFK] = " + this.EntryID + sqlFilter + " ");
 			return VatInIceCheckFKs;
@@ -412,9 +412,9 @@ namespace ErpWeb.Services.Models
 
 		public virtual async System.Threading.Tasks.Task<ICollection<WsBraberexPmtRequest>> WsBraberexPmtRequestIceCheckFKs(string sqlFilter = "")
 		{
-			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
+			if (sqlFilter.Trim() != "")
 			{
-				sqlFilter = " Where " + sqlFilter;
+				sqlFilter = " And " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
 			}
 			List<WsBraberexPmtRequest> WsBraberexPmtRequestIceCheckFKs = await DTO.WsBraberexPmtRequest("SELECT * FROM wsBraberexPmtRequest AS [Extent1] WHERE [Extent1].[IceCheckFK] = " + this.EntryID + sqlFilter + " ");
 			return WsBraberexPmtRequestIceCheckFKs;
@@ -422,9 +422,9 @@ namespace ErpWeb.Services.Models
 
 		public virtual async System.Threading.Tasks.Task<ICollection<WsElvedorApiUploadFile>> WsElvedorApiUploadFileIceCheckFKs(string sqlFilter = "")
 		{
-			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
+			if (sqlFilter.Trim() != "")
 			{
-				sqlFilter = " Where " + sqlFilter;
+				sqlFilter = " And " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
 			}
 			List<WsElvedorApiUploadFile> WsElvedorApiUploadFileIceCheckFKs = await DTO.WsElvedorApiUploadFile("SELECT * FROM wsElvedorApiUploadFile AS [Extent1] WHERE [Extent1].[IceCheckFK] = " + this.EntryID + sqlFilter + " ");
 			return WsElvedorApiUploadFileIceCheckFKs;
@@ -432,9 +432,9 @@ namespace ErpWeb.Services.Models
 
 		public virtual async System.Threading.Tasks.Task<ICollection<WsElvedorUploadFileJson>> WsElvedorUploadFileJsonIceCheckFKs(string sqlFilter = "")
 		{
-			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
+			if (sqlFilter.Trim() != "")
 			{
-				sqlFilter = " Where " + sqlFilter;
+				sqlFilter = " And " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
 			}
 			List<WsElvedorUploadFileJson> WsElvedorUploadFileJsonIceCheckFKs = await DTO.WsElvedorUploadFileJson("SELECT * FROM wsElvedorUploadFileJson AS [Extent1] WHERE [Extent1].[IceCheckFK] = " + this.EntryID + sqlFilter + " ");
 			return WsElvedorUploadFileJsonIceCheckFKs;
@@ -442,9 +442,9 @@ namespace ErpWeb.Services.Models
 
 		public virtual async System.Threading.Tasks.Task<ICollection<WsElvedorUploadFileXml>> WsElvedorUploadFileXmlIceCheckFKs(string sqlFilter = "")
 		{
-			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
+			if (sqlFilter.Trim() != "")
 			{
-				sqlFilter = " Where " + sqlFilter;
+				sqlFilter = " And " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
 			}
 			List<WsElvedorUploadFileXml> WsElvedorUploadFileXmlIceCheckFKs = await DTO.WsElvedorUploadFileXml("SELECT * FROM wsElvedorUploadFileXml AS [Extent1] WHERE [Extent1].[IceCheckFK] = " + this.EntryID + sqlFilter + " ");
 			return WsElvedorUploadFileXmlIceCheckFKs;
@@ -452,9 +452,9 @@ namespace ErpWeb.Services.Models
 
 		public virtual async System.Threading.Tasks.Task<ICollection<WsSynenexUploadPmtSchHdr>> WsSynenexUploadPmtSchHdrIceCheckFKs(string sqlFilter = "")
 		{
-			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
+			if (sqlFilter.Trim() != "")
 			{
-				sqlFilter = " Where " + sqlFilter;
+				sqlFilter = " And " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
 			}
 			List<WsSynenexUploadPmtSchHdr> WsSynenexUploadPmtSchHdrIceCheckFKs = await DTO.WsSynenexUploadPmtSchHdr("SELECT * FROM wsSynenexUploadPmtSchHdr AS [Extent1] WHERE [Extent1].[IceCheckFK] = " + this.EntryID + sqlFilter + " ");
 			return WsSynenexUploadPmtSchHdrIceCheckFKs;
@@ -462,9 +462,9 @@ namespace ErpWeb.Services.Models
 
 		public virtual async System.Threading.Tasks.Task<ICollection<WsTsaRcRequest>> WsTsaRcRequestIceCheckFKs(string sqlFilter = "")
 		{
-			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
+			if (sqlFilter.Trim() != "")
 			{
-				sqlFilter = " Where " + sqlFilter;
+				sqlFilter = " And " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
 			}
 			List<WsTsaRcRequest> WsTsaRcRequestIceCheckFKs = await DTO.WsTsaRcRequest("SELECT * FROM wsTsaRcRequest AS [Extent1] WHERE [Extent1].[IceCheckFK] = " + this.EntryID + sqlFilter + " ");
 			return WsTsaRcRequestIceCheckFKs;
@@ -472,9 +472,9 @@ namespace ErpWeb.Services.Models
 
 		public virtual async System.Threading.Tasks.Task<ICollection<WsWrittenPayment>> WsWrittenPaymentIceCheckFKs(string sqlFilter = "")
 		{
-			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
+			if (sqlFilter.Trim() != "")
 			{
-				sqlFilter = " Where " + sqlFilter;
+				sqlFilter = " And " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
 			}
 			List<WsWrittenPayment> WsWrittenPaymentIceCheckFKs = await DTO.WsWrittenPayment("SELECT * FROM wsWrittenPayment AS [Extent1] WHERE [Extent1].[IceCheckFK] = " + this.EntryID + sqlFilter + " ");
 			return WsWrittenPaymentIceCheckFKs;

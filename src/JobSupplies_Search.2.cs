@@ -182,49 +182,49 @@ namespace ErpWeb.Services.Models
 			string strSql = ""+
 				"Exec " + SysDataSP + 
 				" @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID,"") + 
-				" @SessionID=" + Utils.GetSessionValue(Sessions.SessionID,"") +
+				", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID,"") +
 
-				(EntryID_1 == null ? "" : " @EntryID_1=" + Utils.valNull(EntryID_1.ToString())) +
-				(EntryID_2 == null ? "" : " @EntryID_2=" + Utils.valNull(EntryID_2.ToString())) +
+				(EntryID_1 == null ? "" : ", @EntryID_1=" + Utils.valNull(EntryID_1.ToString())) +
+				(EntryID_2 == null ? "" : ", @EntryID_2=" + Utils.valNull(EntryID_2.ToString())) +
 
-				(JobFK_1 == null ? "" : " @JobFK_1=" + Utils.valNull(JobFK_1.ToString())) +
-				(JobFK_2 == null ? "" : " @JobFK_2=" + Utils.valNull(JobFK_2.ToString())) +
+				(JobFK_1 == null ? "" : ", @JobFK_1=" + Utils.valNull(JobFK_1.ToString())) +
+				(JobFK_2 == null ? "" : ", @JobFK_2=" + Utils.valNull(JobFK_2.ToString())) +
 
-				(SuppliesTypeFK_1 == null ? "" : " @SuppliesTypeFK_1=" + Utils.valNull(SuppliesTypeFK_1.ToString())) +
-				(SuppliesTypeFK_2 == null ? "" : " @SuppliesTypeFK_2=" + Utils.valNull(SuppliesTypeFK_2.ToString())) +
+				(SuppliesTypeFK_1 == null ? "" : ", @SuppliesTypeFK_1=" + Utils.valNull(SuppliesTypeFK_1.ToString())) +
+				(SuppliesTypeFK_2 == null ? "" : ", @SuppliesTypeFK_2=" + Utils.valNull(SuppliesTypeFK_2.ToString())) +
 
-				(Quantity_1 == null ? "" : " @Quantity_1=" + Utils.valNull(Quantity_1.ToString())) +
-				(Quantity_2 == null ? "" : " @Quantity_2=" + Utils.valNull(Quantity_2.ToString())) +
+				(Quantity_1 == null ? "" : ", @Quantity_1=" + Utils.valNull(Quantity_1.ToString())) +
+				(Quantity_2 == null ? "" : ", @Quantity_2=" + Utils.valNull(Quantity_2.ToString())) +
 
-				(UnitsOfMeasureFK_1 == null ? "" : " @UnitsOfMeasureFK_1=" + Utils.valNull(UnitsOfMeasureFK_1.ToString())) +
-				(UnitsOfMeasureFK_2 == null ? "" : " @UnitsOfMeasureFK_2=" + Utils.valNull(UnitsOfMeasureFK_2.ToString())) +
+				(UnitsOfMeasureFK_1 == null ? "" : ", @UnitsOfMeasureFK_1=" + Utils.valNull(UnitsOfMeasureFK_1.ToString())) +
+				(UnitsOfMeasureFK_2 == null ? "" : ", @UnitsOfMeasureFK_2=" + Utils.valNull(UnitsOfMeasureFK_2.ToString())) +
 
-				(SupplierFK_1 == null ? "" : " @SupplierFK_1=" + Utils.valNull(SupplierFK_1.ToString())) +
-				(SupplierFK_2 == null ? "" : " @SupplierFK_2=" + Utils.valNull(SupplierFK_2.ToString())) +
+				(SupplierFK_1 == null ? "" : ", @SupplierFK_1=" + Utils.valNull(SupplierFK_1.ToString())) +
+				(SupplierFK_2 == null ? "" : ", @SupplierFK_2=" + Utils.valNull(SupplierFK_2.ToString())) +
 
-				(AddressLocationFK_1 == null ? "" : " @AddressLocationFK_1=" + Utils.valNull(AddressLocationFK_1.ToString())) +
-				(AddressLocationFK_2 == null ? "" : " @AddressLocationFK_2=" + Utils.valNull(AddressLocationFK_2.ToString())) +
+				(AddressLocationFK_1 == null ? "" : ", @AddressLocationFK_1=" + Utils.valNull(AddressLocationFK_1.ToString())) +
+				(AddressLocationFK_2 == null ? "" : ", @AddressLocationFK_2=" + Utils.valNull(AddressLocationFK_2.ToString())) +
 
-				(Amount_1 == null ? "" : " @Amount_1=" + Utils.valNull(Amount_1.ToString())) +
-				(Amount_2 == null ? "" : " @Amount_2=" + Utils.valNull(Amount_2.ToString())) +
+				(Amount_1 == null ? "" : ", @Amount_1=" + Utils.valNull(Amount_1.ToString())) +
+				(Amount_2 == null ? "" : ", @Amount_2=" + Utils.valNull(Amount_2.ToString())) +
 
-				(CurrencyFK_1 == null ? "" : " @CurrencyFK_1=" + Utils.valNull(CurrencyFK_1.ToString())) +
-				(CurrencyFK_2 == null ? "" : " @CurrencyFK_2=" + Utils.valNull(CurrencyFK_2.ToString())) +
+				(CurrencyFK_1 == null ? "" : ", @CurrencyFK_1=" + Utils.valNull(CurrencyFK_1.ToString())) +
+				(CurrencyFK_2 == null ? "" : ", @CurrencyFK_2=" + Utils.valNull(CurrencyFK_2.ToString())) +
 
-				(TransDate_1 == null ? "" : " @TransDate_1=" + Utils.valNull(TransDate_1.ToDateString())) +
-				(TransDate_2 == null ? "" : " @TransDate_2=" + Utils.valNull(TransDate_2.ToDateString())) +
+				(TransDate_1 == null ? "" : ", @TransDate_1=" + Utils.valNull(TransDate_1.ToDateString())) +
+				(TransDate_2 == null ? "" : ", @TransDate_2=" + Utils.valNull(TransDate_2.ToDateString())) +
 
-				(Reference_1 == null ? "" : " @Reference_1=" + Utils.valNull(Reference_1.ToString(),false)) +
-				(Notes_1 == null ? "" : " @Notes_1=" + Utils.valNull(Notes_1.ToString(),false)) +
+				(Reference_1 == null ? "" : ", @Reference_1=" + Utils.valNull(Reference_1.ToString(),false)) +
+				(Notes_1 == null ? "" : ", @Notes_1=" + Utils.valNull(Notes_1.ToString(),false)) +
 
-				(GoodsReceivedNotesFK_1 == null ? "" : " @GoodsReceivedNotesFK_1=" + Utils.valNull(GoodsReceivedNotesFK_1.ToString())) +
-				(GoodsReceivedNotesFK_2 == null ? "" : " @GoodsReceivedNotesFK_2=" + Utils.valNull(GoodsReceivedNotesFK_2.ToString())) +
+				(GoodsReceivedNotesFK_1 == null ? "" : ", @GoodsReceivedNotesFK_1=" + Utils.valNull(GoodsReceivedNotesFK_1.ToString())) +
+				(GoodsReceivedNotesFK_2 == null ? "" : ", @GoodsReceivedNotesFK_2=" + Utils.valNull(GoodsReceivedNotesFK_2.ToString())) +
 
-				(CostAllocation_1 == null ? "" : " @CostAllocation_1=" + Utils.valNull(CostAllocation_1.ToString())) +
-				(CostAllocation_2 == null ? "" : " @CostAllocation_2=" + Utils.valNull(CostAllocation_2.ToString())) +
+				(CostAllocation_1 == null ? "" : ", @CostAllocation_1=" + Utils.valNull(CostAllocation_1.ToString())) +
+				(CostAllocation_2 == null ? "" : ", @CostAllocation_2=" + Utils.valNull(CostAllocation_2.ToString())) +
 
-				(ItemCount_1 == null ? "" : " @ItemCount_1=" + Utils.valNull(ItemCount_1.ToString())) +
-				(ItemCount_2 == null ? "" : " @ItemCount_2=" + Utils.valNull(ItemCount_2.ToString()))
+				(ItemCount_1 == null ? "" : ", @ItemCount_1=" + Utils.valNull(ItemCount_1.ToString())) +
+				(ItemCount_2 == null ? "" : ", @ItemCount_2=" + Utils.valNull(ItemCount_2.ToString()))
 
 				;
 			return strSql;

@@ -62,7 +62,7 @@ namespace ErpWeb.Services.Models {
 
             var parameters =
                 "?" +
-                (EntryID >= 1 ? "EntryID=" + EntryID.ToString() + "&" : "EntryID=") +
+                (EntryID >= 1 ? "EntryID=" + EntryID.ToString() + "&" : "EntryID=&") +
                 (String.IsNullOrEmpty(LeaveTypeName) ? "LeaveTypeName=" : "LeaveTypeName=" + LeaveTypeName + "&") +
                 (CreatedBy == null ? "CreatedBy=" : "CreatedBy=" + CreatedBy.ToString() + "&") +
                 (CreatedOn == null ? "CreatedOn=" : "CreatedOn=" + CreatedOn.ToString() + "&") +

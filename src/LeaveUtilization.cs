@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models {
 
             var parameters =
                 "?" +
-                (EntryID >= 1 ? "EntryID=" + EntryID.ToString() + "&" : "EntryID=") +
+                (EntryID >= 1 ? "EntryID=" + EntryID.ToString() + "&" : "EntryID=&") +
                 (EmployeeFK < 1 ? "" :
                     withParents ? "EmployeeFK=EmployeeEmployeeFK." + EmployeeEmployeeFK.ToStringUrlParameters(withParents) + "&" :
                     "EmployeeFK=" + EmployeeFK.ToString() + "&") +

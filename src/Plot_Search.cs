@@ -100,8 +100,8 @@ namespace ErpWeb.Services.Models
 
 
 
-            return "exec " + SysDataSP + "'" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "','" + Utils.GetSessionValue(Sessions.SessionID, "0") +
-                       (EntryID_1.HasValue ? "', " + Utils.valNull(EntryID_1.ToString(), true) : "") +
+            return "exec " + SysDataSP + "'" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "','" + Utils.GetSessionValue(Sessions.SessionID, "0") + "'" +
+                       (EntryID_1.HasValue ? ", " + Utils.valNull(EntryID_1.ToString(), true) : "") +
                        (EntryID_2.HasValue ? ", " + Utils.valNull(EntryID_2.ToString(), true) : "") +
                        (LandLayoutFK_1.HasValue ? ", " + Utils.valNull(LandLayoutFK_1.ToString(), true) : "") +
                        (LandLayoutFK_2.HasValue ? ", " + Utils.valNull(LandLayoutFK_2.ToString(), true) : "") +

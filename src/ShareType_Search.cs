@@ -19,8 +19,8 @@ namespace ErpWeb.Services.Models
         #region Generated Methods  
         public string Search()
         {
-            return "select * from " + SysDataSP + " ('" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) +
-                ((EntryID_1.HasValue)? "', " + Utils.valNull(EntryID_1.ToString(), true) : "")  +
+            return "select * from " + SysDataSP + " ('" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "'" +
+                ((EntryID_1.HasValue)? ", " + Utils.valNull(EntryID_1.ToString(), true) : "")  +
                 ((EntryID_2.HasValue) ? ", " + Utils.valNull(EntryID_2.ToString(), true) : "") +
                 ((ShareTypeName_1 != null)? ", " + Utils.valNull(ShareTypeName_1, false) : "");
         }

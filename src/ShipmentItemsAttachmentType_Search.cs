@@ -13,8 +13,8 @@ namespace ErpWeb.Services.Models
 	public string Search()
 	{
 		return ""
-			+ "EXEC " + SysDataSP + " @UserFK='" + GetSessionValue(Sessions.UserEntryID) + "',@SessionID='" + GetSessionValue(Sessions.SessionID)
-			+ (!this.EntryID_1.HasValue ? "" : "',@EntryID_1=" + valNull(this.EntryID_1.ToString(), true))
+			+ "EXEC " + SysDataSP + " @UserFK='" + GetSessionValue(Sessions.UserEntryID) + "',@SessionID='" + GetSessionValue(Sessions.SessionID) + "'"
+			+ (!this.EntryID_1.HasValue ? "" : ",@EntryID_1=" + valNull(this.EntryID_1.ToString(), true))
 			+ (!EntryID_2.HasValue ? "" : ",@EntryID_2=" + valNull(this.EntryID_2.ToString(), true))
 			+ (this.ShipmentItemsAttachmentTypeName_1 == null ? "" : ",@ShipmentItemsAttachmentTypeName_1=" + valNull(this.ShipmentItemsAttachmentTypeName_1))
 			+ (!IsRequired_1.HasValue ? "" : ",@IsRequired_1=" + valNull(this.IsRequired_1.ToString(), true))

@@ -359,7 +359,7 @@ namespace ErpWeb.Services.Models
 		(PostingChartInterestFK_2.HasValue ? @"
 	and a.[PostingChartInterestFK]<=" + Utils.valNull(PostingChartInterestFK_2.ToString(), true) : "") +
 		(Notes_1 != null ? @"
-	and a.[Notes] LIKE N'%'+ " + Utils.valNull(Notes_1, false) : "") +
+	and a.[Notes] LIKE N'%'+ " + Utils.valNull(Notes_1, false) + " + '%'" : "") +
 		(LoanTenorMonths_1.HasValue ? @"
 	and a.[LoanTenorMonths]=" + Utils.valNull(LoanTenorMonths_1.ToString(), true) : "") +
 		(LoanTenorMonths_2.HasValue ? @"

@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models {
 
 		public virtual async Task<ICollection<TaxAgentRating>> TaxAgentRatingCriteriaFKs(string sqlFilter = "") {
 			//Prefix the filter with " and " when needed
-			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith(" and ")) {
+			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and ")) {
 				sqlFilter = " and " + sqlFilter;
 			}
 var ret = await DTO.TaxAgentRating(

@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models {
         public string ToStringUrlParameters(bool withParents = false)
         {
             return $"?" +
-                $"{(this.EntryID >= 1 ? "EntryID=" + this.EntryID.ToString() + "&" : "EntryID=")}" +
+                $"{(this.EntryID >= 1 ? "EntryID=" + this.EntryID.ToString() + "&" : "EntryID=&")}" +
                 $"{(this.ProcessingActionFK >= 1 ? ((withParents == false) ? ("ProcessingActionFK=" + this.ProcessingActionFK.ToString() + "&") : ("ProcessingActionProcessingActionFK=" + this.ProcessingActionProcessingActionFK.ToStringUrlParameters(withParents) + "&&")) : "")}" +
                 $"{(!(this.ParentFK == null) ? ((withParents == false) ? ("ParentFK=" + this.ParentFK.ToString() + "&") : ("TaxClearanceProcessingActionParentFK=" + this.TaxClearanceProcessingActionParentFK.ToStringUrlParameters(withParents) + "&&")) : "")}" +
                 $"{(this.ActionBy >= 1 ? ((withParents == false) ? ("ActionBy=" + this.ActionBy.ToString() + "&") : ("DepartmentActionBy=" + this.DepartmentActionBy.ToStringUrlParameters(withParents) + "&&")) : "")}" +

@@ -130,9 +130,9 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in TicketType.cs
         public virtual async Task<ICollection<EventsFare>> EventsFareTicketTypeFKs(string sqlFilter = "")
         {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
+            if (sqlFilter.Trim() != "")
             {
-                sqlFilter = " where " + sqlFilter;
+                sqlFilter = " and " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
             }
       
             return await DTO.EventsFare($"select A.* from EventsFare A where A.TicketTypeFK = {EntryID}{sqlFilter}");
@@ -143,9 +143,9 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in TicketType.cs
         public virtual async Task<ICollection<EventsTicket>> EventsTicketTicketTypeFKs(string sqlFilter = "")
         {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
+            if (sqlFilter.Trim() != "")
             {
-                sqlFilter = " where " + sqlFilter;
+                sqlFilter = " and " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
             }
       
             return await DTO.EventsTicket($"select A.* from EventsTicket A where A.TicketTypeFK = {EntryID}{sqlFilter}");
@@ -156,9 +156,9 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in TicketType.cs
         public virtual async Task<ICollection<RouteFare>> RouteFareTicketTypeFKs(string sqlFilter = "")
         {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
+            if (sqlFilter.Trim() != "")
             {
-                sqlFilter = " where " + sqlFilter;
+                sqlFilter = " and " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
             }
       
             return await DTO.RouteFare($"select A.* from RouteFare A where A.TicketTypeFK = {EntryID}{sqlFilter}");
@@ -169,9 +169,9 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in TicketType.cs
         public virtual async Task<ICollection<TripTicket>> TripTicketTicketTypeFKs(string sqlFilter = "")
         {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
+            if (sqlFilter.Trim() != "")
             {
-                sqlFilter = " where " + sqlFilter;
+                sqlFilter = " and " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
             }
       
             return await DTO.TripTicket($"select A.* from TripTicket A where A.TicketTypeFK = {EntryID}{sqlFilter}");

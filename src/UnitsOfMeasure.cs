@@ -156,161 +156,161 @@ namespace ErpWeb.Services.Models
 
 		public virtual async Task<ICollection<BankDeposit>> BankDepositUnitsOfMeasureFKs(string sqlFilter = "")
 		{
-			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith(" and "))
+			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and "))
 				sqlFilter = " And " + sqlFilter;
 			return await DTO.BankDeposit("Select * from tbBankDeposit where UnitsOfMeasureFK = " + this.EntryID + sqlFilter + "");
 		}
 
 		public virtual async Task<ICollection<BankPayment>> BankPaymentUnitsOfMeasureFKs(string sqlFilter = "")
 		{
-			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith(" and "))
+			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and "))
 				sqlFilter = " And " + sqlFilter;
 			return await DTO.BankPayment("Select * from tbBankPayment where UnitsOfMeasureFK = " + this.EntryID + sqlFilter + "");
 		}
 
 		public virtual async Task<ICollection<BankTransaction>> BankTransactionUnitsOfMeasureFKs(string sqlFilter = "")
 		{
-			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith(" and "))
+			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and "))
 				sqlFilter = " And " + sqlFilter;
 			return await DTO.BankTransaction("Select * from tbBankTransaction where UnitsOfMeasureFK = " + this.EntryID + sqlFilter + "");
 		}
 
 		public virtual async Task<ICollection<BilledCacItem>> BilledCacItemUnitsOfMeasureFKs(string sqlFilter = "")
 		{
-			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith(" and "))
+			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and "))
 				sqlFilter = " And " + sqlFilter;
 			return await DTO.BilledCacItem("Select * from tbBilledCacItem where UnitsOfMeasureFK = " + this.EntryID + sqlFilter + "");
 		}
 
 		public virtual async Task<ICollection<BilledCustomerItem>> BilledCustomerItemUnitsOfMeasureFKs(string sqlFilter = "")
 		{
-			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith(" and "))
+			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and "))
 				sqlFilter = " And " + sqlFilter;
 			return await DTO.BilledCustomerItem("Select * from tbBilledCustomerItem where UnitsOfMeasureFK = " + this.EntryID + sqlFilter + "");
 		}
 
 		public virtual async Task<ICollection<BilledMeterItem>> BilledMeterItemUnitsOfMeasureFKs(string sqlFilter = "")
 		{
-			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith(" and "))
+			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and "))
 				sqlFilter = " And " + sqlFilter;
 			return await DTO.BilledMeterItem("Select * from tbBilledMeterItem where UnitsOfMeasureFK = " + this.EntryID + sqlFilter + "");
 		}
 
 		public virtual async Task<ICollection<BilledPropertyItem>> BilledPropertyItemUnitsOfMeasureFKs(string sqlFilter = "")
 		{
-			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith(" and "))
+			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and "))
 				sqlFilter = " And " + sqlFilter;
 			return await DTO.BilledPropertyItem("Select * from tbBilledPropertyItem where UnitsOfMeasureFK = " + this.EntryID + sqlFilter + "");
 		}
 
 		public virtual async Task<ICollection<BilledStockItem>> BilledStockItemUnitsOfMeasureFKs(string sqlFilter = "")
 		{
-			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith(" and "))
+			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and "))
 				sqlFilter = " And " + sqlFilter;
 			return await DTO.BilledStockItem("Select * from tbBilledStockItem where UnitsOfMeasureFK = " + this.EntryID + sqlFilter + "");
 		}
 
 		public virtual async Task<ICollection<BilledVehicleItem>> BilledVehicleItemUnitsOfMeasureFKs(string sqlFilter = "")
 		{
-			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith(" and "))
+			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and "))
 				sqlFilter = " And " + sqlFilter;
 			return await DTO.BilledVehicleItem("Select * from tbBilledVehicleItem where UnitsOfMeasureFK = " + this.EntryID + sqlFilter + "");
 		}
 
 		public virtual async Task<ICollection<CreditNotesTransaction>> CreditNotesTransactionUnitsOfMeasureFKs(string sqlFilter = "")
 		{
-			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith(" and "))
+			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and "))
 				sqlFilter = " And " + sqlFilter;
 			return await DTO.CreditNotesTransaction("Select * from tbCreditNotesTransaction where UnitsOfMeasureFK = " + this.EntryID + sqlFilter + "");
 		}
 
 		public virtual async Task<ICollection<GLTrans>> GLTransUnitsOfMeasureFKs(string sqlFilter = "")
 		{
-			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith(" and "))
+			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and "))
 				sqlFilter = " And " + sqlFilter;
 			return await DTO.GLTrans("Select * from tbGLTrans where UnitsOfMeasureFK = " + this.EntryID + sqlFilter + "");
 		}
 
 		public virtual async Task<ICollection<GoodsReceivedNotes>> GoodsReceivedNotesUnitsOfMeasureFKs(string sqlFilter = "")
 		{
-			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith(" and "))
+			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and "))
 				sqlFilter = " And " + sqlFilter;
 			return await DTO.GoodsReceivedNotes("Select * from tbGoodsReceivedNotes where UnitsOfMeasureFK = " + this.EntryID + sqlFilter + "");
 		}
 
 		public virtual async Task<ICollection<InvoiceDetails>> InvoiceDetailsUnitsOfMeasureFKs(string sqlFilter = "")
 		{
-			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith(" and "))
+			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and "))
 				sqlFilter = " And " + sqlFilter;
 			return await DTO.InvoiceDetails("Select * from tbInvoiceDetails where UnitsOfMeasureFK = " + this.EntryID + sqlFilter + "");
 		}
 
 		public virtual async Task<ICollection<InvoiceItem>> InvoiceItemUnitsOfMeasureFKs(string sqlFilter = "")
 		{
-			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith(" and "))
+			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and "))
 				sqlFilter = " And " + sqlFilter;
 			return await DTO.InvoiceItem("Select * from tbInvoiceItem where UnitsOfMeasureFK = " + this.EntryID + sqlFilter + "");
 		}
 
 		public virtual async Task<ICollection<InvoiceRequestDetails>> InvoiceRequestDetailsUnitsOfMeasureFKs(string sqlFilter = "")
 		{
-			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith(" and "))
+			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and "))
 				sqlFilter = " And " + sqlFilter;
 			return await DTO.InvoiceRequestDetails("Select * from tbInvoiceRequestDetails where UnitsOfMeasureFK = " + this.EntryID + sqlFilter + "");
 		}
 
 		public virtual async Task<ICollection<InvoiceRequestQuotesDetails>> InvoiceRequestQuotesDetailsUnitsOfMeasureFKs(string sqlFilter = "")
 		{
-			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith(" and "))
+			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and "))
 				sqlFilter = " And " + sqlFilter;
 			return await DTO.InvoiceRequestQuotesDetails("Select * from tbInvoiceRequestQuotesDetails where UnitsOfMeasureFK = " + this.EntryID + sqlFilter + "");
 		}
 
 		public virtual async Task<ICollection<JobFuelSupply>> JobFuelSupplyUnitsOfMeasureFKs(string sqlFilter = "")
 		{
-			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith(" and "))
+			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and "))
 				sqlFilter = " And " + sqlFilter;
 			return await DTO.JobFuelSupply("Select * from tbJobFuelSupply where UnitsOfMeasureFK = " + this.EntryID + sqlFilter + "");
 		}
 
 		public virtual async Task<ICollection<JobSupplies>> JobSuppliesUnitsOfMeasureFKs(string sqlFilter = "")
 		{
-			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith(" and "))
+			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and "))
 				sqlFilter = " And " + sqlFilter;
 			return await DTO.JobSupplies("Select * from tbJobSupplies where UnitsOfMeasureFK = " + this.EntryID + sqlFilter + "");
 		}
 
 		public virtual async Task<ICollection<JobVehicleFuel>> JobVehicleFuelUnitsOfMeasureFKs(string sqlFilter = "")
 		{
-			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith(" and "))
+			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and "))
 				sqlFilter = " And " + sqlFilter;
 			return await DTO.JobVehicleFuel("Select * from tbJobVehicleFuel where UnitsOfMeasureFK = " + this.EntryID + sqlFilter + "");
 		}
 
 		public virtual async Task<ICollection<MeetingResource>> MeetingResourceUnitsOfMeasureFKs(string sqlFilter = "")
 		{
-			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith(" and "))
+			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and "))
 				sqlFilter = " And " + sqlFilter;
 			return await DTO.MeetingResource("Select * from tbMeetingResource where UnitsOfMeasureFK = " + this.EntryID + sqlFilter + "");
 		}
 
 		public virtual async Task<ICollection<PatientTreatment>> PatientTreatmentUnitsOfMeasureFKs(string sqlFilter = "")
 		{
-			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith(" and "))
+			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and "))
 				sqlFilter = " And " + sqlFilter;
 			return await DTO.PatientTreatment("Select * from tbPatientTreatment where UnitsOfMeasureFK = " + this.EntryID + sqlFilter + "");
 		}
 
 		public virtual async Task<ICollection<PriceCatalog>> PriceCatalogUnitsOfMeasureFKs(string sqlFilter = "")
 		{
-			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith(" and "))
+			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and "))
 				sqlFilter = " And " + sqlFilter;
 			return await DTO.PriceCatalog("Select * from tbPriceCatalog where UnitsOfMeasureFK = " + this.EntryID + sqlFilter + "");
 		}
 
 		public virtual async Task<ICollection<UnitsOfMeasure>> UnitsOfMeasureParentFKs(string sqlFilter = "")
 		{
-			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith(" and "))
+			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and "))
 				sqlFilter = " And " + sqlFilter;
 			return await DTO.UnitsOfMeasure("Select * from tbUnitsOfMeasure where ParentFK = " + this.EntryID + sqlFilter + "");
 		}

@@ -258,7 +258,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "exec " + SysDataSP + 
 				"'','" + Utils.GetSessionValue(Sessions.UserEntryID) + "'" + 
-				",'" + Utils.GetSessionValue(Sessions.SessionID) + 
+				",'" + Utils.GetSessionValue(Sessions.SessionID) + "'" + 
 				"" + (!EntryID_1.HasValue ? "" : "," + Utils.valNull(EntryID_1.ToString(), true)) + 
 				"" + (!EntryID_2.HasValue ? "" : "," + Utils.valNull(EntryID_2.ToString(), true)) + 
 				"" + (!VehicleFK_1.HasValue ? "" : "," + Utils.valNull(VehicleFK_1.ToString(), true)) + 

@@ -52,7 +52,7 @@ namespace ErpWeb.Services.Models
         public string ToStringUrlParameters(bool withParents = false)
         {
             return $"?" +
-                    $"{(EntryID >= 1 ? "EntryID=" + EntryID.ToString() + "&" : "EntryID=")}" +
+                    $"{(EntryID >= 1 ? "EntryID=" + EntryID.ToString() + "&" : "EntryID=&")}" +
                     $"{(VehicleFK < 1 ? "" : (withParents ? "VehicleVehicleFK=" + VehicleVehicleFK.ToStringUrlParameters(withParents) + "&" : $"VehicleFK={VehicleFK.ToString()}&"))}" +
                     $"{(this.InsuranceCompany < 1 ? "" : (withParents ? "CorporateInsuranceCompany=" + CorporateInsuranceCompany.ToStringUrlParameters(withParents) + "&" : $"InsuranceCompany={this.InsuranceCompany.ToString()}&"))}" +
                     $"{(InsuranceTypeFK < 1 ? "" : (withParents ? "InsuranceTypeInsuranceTypeFK=" + InsuranceTypeInsuranceTypeFK.ToStringUrlParameters(withParents) + "&" : $"InsuranceTypeFK={InsuranceTypeFK.ToString()}&"))}" +

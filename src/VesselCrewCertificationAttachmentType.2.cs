@@ -117,9 +117,9 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in VesselCrewCertificationAttachmentType.cs
         public virtual async Task<ICollection<VesselCrewCertificationAttachment>> VesselCrewCertificationAttachmentAttachmentTypes(string sqlFilter = "")
         {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
+            if (sqlFilter.Trim() != "")
 
-                sqlFilter = " where " + sqlFilter;
+                sqlFilter = " and " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
 
             List<VesselCrewCertificationAttachment> data = await DTO.VesselCrewCertificationAttachment("SELECT * from tbVesselCrewCertificationAttachment with (nolock) where AttachmentType=" + this.EntryID + sqlFilter);
 

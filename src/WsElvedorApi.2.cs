@@ -181,70 +181,70 @@ namespace ErpWeb.Services.Models {
 
 		[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Usage", "CA2227:CollectionPropertiesShouldBeReadOnly")]
 		public virtual async Task<ICollection<WsElvedorAccountBalance>> WsElvedorAccountBalanceWsElvedorApiFKs(string sqlFilter = "") {
-			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where")) { sqlFilter = " WHERE " + sqlFilter; }
+			if (sqlFilter.Trim() != "") { sqlFilter = " AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter); }
 			var _WsElvedorAccountBalanceWsElvedorApiFKs = await DTO.WsElvedorAccountBalance("SELECT * FROM tbWsElvedorAccountBalance WHERE WsElvedorApiID=" + this.EntryID + sqlFilter + "");
 			return _WsElvedorAccountBalanceWsElvedorApiFKs;
 		}
 
 		[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Usage", "CA2227:CollectionPropertiesShouldBeReadOnly")]
 		public virtual async Task<ICollection<WsElvedorAccountBalanceAll>> WsElvedorAccountBalanceAllWsElvedorApiFKs(string sqlFilter = "") {
-			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where")) { sqlFilter = " WHERE " + sqlFilter; }
+			if (sqlFilter.Trim() != "") { sqlFilter = " AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter); }
 			var _WsElvedorAccountBalanceAllWsElvedorApiFKs = await DTO.WsElvedorAccountBalanceAll("SELECT * FROM tbWsElvedorAccountBalanceAll WHERE WsElvedorApiID=" + this.EntryID + sqlFilter + "");
 			return _WsElvedorAccountBalanceAllWsElvedorApiFKs;
 		}
 
 		[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Usage", "CA2227:CollectionPropertiesShouldBeReadOnly")]
 		public virtual async Task<ICollection<WsElvedorAccountStmt>> WsElvedorAccountStmtWsElvedorApiFKs(string sqlFilter = "") {
-			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where")) { sqlFilter = " WHERE " + sqlFilter; }
+			if (sqlFilter.Trim() != "") { sqlFilter = " AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter); }
 			var _WsElvedorAccountStmtWsElvedorApiFKs = await DTO.WsElvedorAccountStmt("SELECT * FROM tbWsElvedorAccountStmt WHERE WsElvedorApiID=" + this.EntryID + sqlFilter + "");
 			return _WsElvedorAccountStmtWsElvedorApiFKs;
 		}
 
 		[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Usage", "CA2227:CollectionPropertiesShouldBeReadOnly")]
 		public virtual async Task<ICollection<WsElvedorApiUploadFile>> WsElvedorApiUploadFileWsElvedorApiFKs(string sqlFilter = "") {
-			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where")) { sqlFilter = " WHERE " + sqlFilter; }
+			if (sqlFilter.Trim() != "") { sqlFilter = " AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter); }
 			var _WsElvedorApiUploadFileWsElvedorApiFKs = await DTO.WsElvedorApiUploadFile("SELECT * FROM tbWsElvedorApiUploadFile WHERE WsElvedorApiID=" + this.EntryID + sqlFilter + "");
 			return _WsElvedorApiUploadFileWsElvedorApiFKs;
 		}
 
 		[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Usage", "CA2227:CollectionPropertiesShouldBeReadOnly")]
 		public virtual async Task<ICollection<WsElvedorGetAccountInElvedor>> WsElvedorGetAccountInElvedorWsElvedorApiFKs(string sqlFilter = "") {
-			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where")) { sqlFilter = " WHERE " + sqlFilter; }
+			if (sqlFilter.Trim() != "") { sqlFilter = " AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter); }
 			var _WsElvedorGetAccountInElvedorWsElvedorApiFKs = await DTO.WsElvedorGetAccountInElvedor("SELECT * FROM tbWsElvedorGetAccountInElvedor WHERE WsElvedorApiID=" + this.EntryID + sqlFilter + "");
 			return _WsElvedorGetAccountInElvedorWsElvedorApiFKs;
 		}
 
 		[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Usage", "CA2227:CollectionPropertiesShouldBeReadOnly")]
 		public virtual async Task<ICollection<WsElvedorGetAccountInOther>> WsElvedorGetAccountInOtherWsElvedorApiFKs(string sqlFilter = "") {
-			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where")) { sqlFilter = " WHERE " + sqlFilter; }
+			if (sqlFilter.Trim() != "") { sqlFilter = " AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter); }
 			var _WsElvedorGetAccountInOtherWsElvedorApiFKs = await DTO.WsElvedorGetAccountInOther("SELECT * FROM tbWsElvedorGetAccountInOther WHERE WsElvedorApiID=" + this.EntryID + sqlFilter + "");
 			return _WsElvedorGetAccountInOtherWsElvedorApiFKs;
 		}
 
 		[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Usage", "CA2227:CollectionPropertiesShouldBeReadOnly")]
 		public virtual async Task<ICollection<WsElvedorUploadFileJson>> WsElvedorUploadFileJsonWsElvedorApiFKs(string sqlFilter = "") {
-			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where")) { sqlFilter = " WHERE " + sqlFilter; }
+			if (sqlFilter.Trim() != "") { sqlFilter = " AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter); }
 			var _WsElvedorUploadFileJsonWsElvedorApiFKs = await DTO.WsElvedorUploadFileJson("SELECT * FROM tbWsElvedorUploadFileJson WHERE WsElvedorApiID=" + this.EntryID + sqlFilter + "");
 			return _WsElvedorUploadFileJsonWsElvedorApiFKs;
 		}
 
 		[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Usage", "CA2227:CollectionPropertiesShouldBeReadOnly")]
 		public virtual async Task<ICollection<WsElvedorUploadFileToken>> WsElvedorUploadFileTokenWsElvedorApiFKs(string sqlFilter = "") {
-			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where")) { sqlFilter = " WHERE " + sqlFilter; }
+			if (sqlFilter.Trim() != "") { sqlFilter = " AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter); }
 			var _WsElvedorUploadFileTokenWsElvedorApiFKs = await DTO.WsElvedorUploadFileToken("SELECT * FROM tbWsElvedorUploadFileToken WHERE WsElvedorApiID=" + this.EntryID + sqlFilter + "");
 			return _WsElvedorUploadFileTokenWsElvedorApiFKs;
 		}
 
 		[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Usage", "CA2227:CollectionPropertiesShouldBeReadOnly")]
 		public virtual async Task<ICollection<WsElvedorUploadFileXml>> WsElvedorUploadFileXmlWsElvedorApiFKs(string sqlFilter = "") {
-			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where")) { sqlFilter = " WHERE " + sqlFilter; }
+			if (sqlFilter.Trim() != "") { sqlFilter = " AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter); }
 			var _WsElvedorUploadFileXmlWsElvedorApiFKs = await DTO.WsElvedorUploadFileXml("SELECT * FROM tbWsElvedorUploadFileXml WHERE WsElvedorApiID=" + this.EntryID + sqlFilter + "");
 			return _WsElvedorUploadFileXmlWsElvedorApiFKs;
 		}
 
 		[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Usage", "CA2227:CollectionPropertiesShouldBeReadOnly")]
 		public virtual async Task<ICollection<WsElvedorValidateToken>> WsElvedorValidateTokenWsElvedorApiFKs(string sqlFilter = "") {
-			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where")) { sqlFilter = " WHERE " + sqlFilter; }
+			if (sqlFilter.Trim() != "") { sqlFilter = " AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter); }
 			var _WsElvedorValidateTokenWsElvedorApiFKs = await DTO.WsElvedorValidateToken("SELECT * FROM tbWsElvedorValidateToken WHERE WsElvedorApiID=" + this.EntryID + sqlFilter + "");
 			return _WsElvedorValidateTokenWsElvedorApiFKs;
 		}

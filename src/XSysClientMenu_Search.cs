@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
                 "" + (ObjectMenuFK_2 == null ? "" : "" + " OR E.ObjectMenuFK<=" + Utils.valNull(ObjectMenuFK_2.ToString(), true)) + "" +
                 "" + (CategoryFK_1 == null ? "" : "" + " OR E.CategoryFK>=" + Utils.valNull(CategoryFK_1.ToString(), true)) + "" +
                 "" + (CategoryFK_2 == null ? "" : "" + " OR E.CategoryFK<=" + Utils.valNull(CategoryFK_2.ToString(), true)) + "" +
-                "" + (Notes_1 == null ? "" : "" + " OR E.Notes LIKE '%'+" + Utils.valNull(Notes_1, false)) + "" +
+                "" + (Notes_1 == null ? "" : "" + " OR E.Notes LIKE '%'+" + Utils.valNull(Notes_1, false) + "+'%'") + "" +
                 "" + (ACLRoleFK_1 == null ? "" : "" + " OR E.ACLRoleFK>=" + Utils.valNull(ACLRoleFK_1.ToString(), true)) + "" +
                 "" + (ACLRoleFK_2 == null ? "" : "" + " OR E.ACLRoleFK<=" + Utils.valNull(ACLRoleFK_2.ToString(), true)) + "" +
                 "" + (xSysCategoryMenuFK_1 == null ? "" : "" + " OR E.xSysCategoryMenuFK>=" + Utils.valNull(xSysCategoryMenuFK_1.ToString(), true)) + "" +

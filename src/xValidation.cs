@@ -132,14 +132,14 @@ namespace ErpWeb.Services.Models
 		public string Search()
 		{
 			return "Select * FROM " + SysDataSP + " WHERE SqlID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + " And UserID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + 
-				((EntryID_1.HasValue) ? ("EntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString())) : "") + 
-				((!EntryID_2.HasValue) ? "" : ("EntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString()))) + 
-				((TableName_1 == null) ? "" : ("TableName_1=" + MyCode.Utils.valNull(TableName_1, false))) + 
-				((ErrorMsg_1 == null) ? "" : ("ErrorMsg_1=" + MyCode.Utils.valNull(ErrorMsg_1, false))) + 
-				((!IsDelete_1.HasValue) ? "" : ("IsDelete_1=" + MyCode.Utils.valNull(IsDelete_1.ToString()))) + 
-				((!IsInsert_1.HasValue) ? "" : ("IsInsert_1=" + MyCode.Utils.valNull(IsInsert_1.ToString()))) + 
-				((!IsUpdate_1.HasValue) ? "" : ("IsUpdate_1=" + MyCode.Utils.valNull(IsUpdate_1.ToString()))) + 
-				((!ShouldExist_1.HasValue) ? "" : ("ShouldExist_1=" + MyCode.Utils.valNull(ShouldExist_1.ToString())));
+				((EntryID_1.HasValue) ? (" And EntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString())) : "") + 
+				((!EntryID_2.HasValue) ? "" : (" And EntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString()))) + 
+				((TableName_1 == null) ? "" : (" And TableName_1=" + MyCode.Utils.valNull(TableName_1, false))) + 
+				((ErrorMsg_1 == null) ? "" : (" And ErrorMsg_1=" + MyCode.Utils.valNull(ErrorMsg_1, false))) + 
+				((!IsDelete_1.HasValue) ? "" : (" And IsDelete_1=" + MyCode.Utils.valNull(IsDelete_1.ToString()))) + 
+				((!IsInsert_1.HasValue) ? "" : (" And IsInsert_1=" + MyCode.Utils.valNull(IsInsert_1.ToString()))) + 
+				((!IsUpdate_1.HasValue) ? "" : (" And IsUpdate_1=" + MyCode.Utils.valNull(IsUpdate_1.ToString()))) + 
+				((!ShouldExist_1.HasValue) ? "" : (" And ShouldExist_1=" + MyCode.Utils.valNull(ShouldExist_1.ToString())));
 		}
 		#endif
 	}
