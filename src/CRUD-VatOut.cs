@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
                     List<UserData> UserData = await DTO.UserData("Select top 1 * From UserData Where EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "") + " and Code = '" + Utils.GetSessionValue(Sessions.SessionID, "")?.Replace("'", "''") + "' " +
                         " And EntryID In(Select Entry From Config Where Entity = 'RoleUser' And [Action] = 'User' And Field = '" + VO.CreatedBy.Value.ToString() + "' " +
                         " And Entry In(Select EntryID From Config Where Entity = 'Role' And [Action] = 'Can Update Records of Other Users')) " +
-                        " And IsActive=" + 1.ToString() + " And IsDeleted=" + 1.ToString());
+                        " And IsActive=" + 1.ToString() + " And IsDeleted=" + 0.ToString());
 
                     if (UserData != null && UserData.Count > 0 && UserData[0].IsActive && !UserData[0].IsDeleted)
                     {

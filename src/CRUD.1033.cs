@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
                 List<Config> lstConfigs = await DTO.Config(@" 1=1 AND Name like 'Access Files Without MyRecordsOnly For UserEntryID [" + obj.UpdatedBy.Value.ToString() + @"]' ");
                 if (lstConfigs == null)
                 {
-                    List<UserData> LstUserData = await DTO.UserData(" 1=1" + "" + " AND t1.ApplicationToken = '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID).Replace("'", "''") + "|" + MyCode.Utils.GetSessionValue(Sessions.SessionID).Replace("'", "''") + "'" + " AND t1.EntryID = " + objNew.CreatedBy.Value.ToString() + " AND t1.IsActive=" + 1.ToString() + " AND t1.IsDeleted=" + 1.ToString() + "");
+                    List<UserData> LstUserData = await DTO.UserData(" 1=1" + "" + " AND t1.ApplicationToken = '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID).Replace("'", "''") + "|" + MyCode.Utils.GetSessionValue(Sessions.SessionID).Replace("'", "''") + "'" + " AND t1.EntryID = " + objNew.CreatedBy.Value.ToString() + " AND t1.IsActive=" + 1.ToString() + " AND t1.IsDeleted=" + 0.ToString() + "");
                     if (LstUserData != null && LstUserData.Count > 0 && (LstUserData[0].IsActive == true && LstUserData[0].IsDeleted == false))
                     {
                         DataTable dtOtherUser = await Utils.GetDTAsync("SELECT EntryID FROM Script_Test.dbo.vHotelAttachment WHERE UpdatedBy = " + obj.UpdatedBy.Value.ToString() + " AND EntryID = " + objNew.CreatedBy.Value.ToString() + " AND IsDeleted=0", false);

@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
                 List<Config> config = await DTO.Config("Select * from `config` where TRUE and `config_KEY`='ALLOW_TO_EDIT_TO_CREATED_BY" + c.UpdatedBy.Value.ToString() + "'");
                 if (config == null)
                 {
-                    List<UserData> user = await DTO.UserData("Select * from `qryusers` where `TokenKey`='" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + "' AND sessionID='" + Utils.GetSessionValue(Sessions.SessionID, "null") + "' AND EntryID=" + obj.CreatedBy.Value.ToString() + " AND IsActive=" + 1.ToString() + " AND IsDeleted=" + 1.ToString());
+                    List<UserData> user = await DTO.UserData("Select * from `qryusers` where `TokenKey`='" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + "' AND sessionID='" + Utils.GetSessionValue(Sessions.SessionID, "null") + "' AND EntryID=" + obj.CreatedBy.Value.ToString() + " AND IsActive=" + 1.ToString() + " AND IsDeleted=" + 0.ToString());
                     if (user != null && user.Count > 0 && user[0].IsActive && !user[0].IsDeleted)
                     {
                         var dt = await Utils.GetDTAsync("Select 1 from enggrouprole where GroupFK=" + c.UpdatedBy.Value.ToString() + " AND UserGroupID IN (Select UserGroupFK from `usergroup` where `UserFK`=" + obj.CreatedBy.Value.ToString() + " AND `IsActive`=1 AND `IsDeleted`=0)");

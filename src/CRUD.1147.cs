@@ -176,7 +176,7 @@ namespace ErpWeb.Services.Models
                 {
                     return lastOne;
                 }
-                List<UserData> lData = await DTO.UserData("select TOP 1 *from UserData WHERE UserDataEntryID in(" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "," + Utils.GetSessionValue(Sessions.SessionID, "") + ") and DateSub=" + lastOne.CreatedBy.Value.ToString() + " and IsActive=" + 1.ToString() + " and IsDeleted=" + 1.ToString());
+                List<UserData> lData = await DTO.UserData("select TOP 1 *from UserData WHERE UserDataEntryID in(" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "," + Utils.GetSessionValue(Sessions.SessionID, "") + ") and DateSub=" + lastOne.CreatedBy.Value.ToString() + " and IsActive=" + 1.ToString() + " and IsDeleted=" + 0.ToString());
                 if (lData != null && lData.Count > 0 && lData[0].IsActive && !lData[0].IsDeleted)
                 {
                     DataTable dt = await Utils.GetDTAsync("select 1 from GarvaliaTracking where UpdatedBy=" + Entry.UpdatedBy.Value.ToString() + " and GarvaliaTrackingEntryID=" + lastOne.CreatedBy.Value.ToString() + " and GETDATE()<dateadd(day,1,cast(UpdatedOn as date))", false, "", "");

@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
                 List<Config> lstC = await DTO.Config($"MainRole='{entry.UpdatedBy.Value.ToString()}' ");
                 if (lstC==null)    //NO DELEGATION
                 {
-                    List<UserData> lstUD = await DTO.UserData("Delegate=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "' AND DelegateSession='" + Utils.GetSessionValue(Sessions.SessionID, "") + "' AND MainRole='" + tmp.CreatedBy.Value.ToString() + "' AND IsActive=" + 1.ToString() + " AND IsDeleted=" + 1.ToString());
+                    List<UserData> lstUD = await DTO.UserData("Delegate=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "' AND DelegateSession='" + Utils.GetSessionValue(Sessions.SessionID, "") + "' AND MainRole='" + tmp.CreatedBy.Value.ToString() + "' AND IsActive=" + 1.ToString() + " AND IsDeleted=" + 0.ToString());
                     if (lstUD != null && lstUD.Count > 0 && lstUD[0].IsActive && !lstUD[0].IsDeleted)
                     {
                         DataTable dt = await Utils.GetDTAsync("select top 1 rest from supsys.[user] where entryId=" + entry.UpdatedBy.Value.ToString() + " and userId=" + tmp.CreatedBy.Value.ToString() + " and SessionId='' and SessionBy=''");

@@ -208,7 +208,7 @@ namespace ErpWeb.Services.Models
 
                 if (LC == null)
                 {
-                    List<UserData> LU = await DTO.UserData("select top 1 * from UserData where EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + " and SecKey='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "' and EntryID=" + O.CreatedBy.Value.ToString() + " and IsDeleted=" + 1.ToString() + "o and IsActive=" + 1.ToString());
+                    List<UserData> LU = await DTO.UserData("select top 1 * from UserData where EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + " and SecKey='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "' and EntryID=" + O.CreatedBy.Value.ToString() + " and IsDeleted=" + 0.ToString() + "o and IsActive=" + 1.ToString());
                     if (LU != null && LU.Count > 0 && LU[0].IsActive && !LU[0].IsDeleted)
                     {
                         DataTable dt = await GetDTAsync("Select 'TheStatus'=Case When Exists(Select IsNull(IsDeleted,0) From UserData Where IsActive=1 and IsDeleted=0 and EntryID=" + C.UpdatedBy.Value.ToString() + " and EntryID in (Select AssignedToUserDataFK from UserGroup Where IsDeleted=0 and IsActive=1 and UserGroupFK in (Select UserGroupFK from UserGroup Where IsDeleted=0 and IsActive=1 and AssignedToUserDataFK=" + O.CreatedBy.Value.ToString() + "))) Then 'Exists' Else 'NO' End", false, "", "");

@@ -207,7 +207,7 @@ namespace ErpWeb.Services.Models
                 }
                 var userData = await DTO.UserData("AspNetUsers.AspNetUserID=" 
                     + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " and UserSessions.SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "null") + @"'"
-                    + " and Users.UserEntryID=" + entity.CreatedBy.Value.ToString() + " and UserSessions.IsActive=" + 1.ToString() + " and UserSessions.IsDeleted=" + 1.ToString());
+                    + " and Users.UserEntryID=" + entity.CreatedBy.Value.ToString() + " and UserSessions.IsActive=" + 1.ToString() + " and UserSessions.IsDeleted=" + 0.ToString());
                 var IsUserActive =
                        userData != null
                     && userData.Count > 0

@@ -81,7 +81,7 @@ SELECT EntryID,HRID,CName,EMail,UnitID,TitleID,IsActive,IsDeleted FROM UserData
 )
 SELECT TOP 1 * FROM A WHERE HRID='" + ("" + Utils.GetSessionValue(Sessions.UserEntryID)).Replace("'", "''")
 + "' AND gUUID='" + ("" + Utils.GetSessionValue(Sessions.SessionID)).Replace("'", "''")
-+ "' AND EntryID=" + Ws[0].CreatedBy.Value.ToString() + " AND IsActive=" + 1.ToString() + " AND IsDeleted=" + 1.ToString());
++ "' AND EntryID=" + Ws[0].CreatedBy.Value.ToString() + " AND IsActive=" + 1.ToString() + " AND IsDeleted=" + 0.ToString());
                         if (Data != null && Data.Count > 0 && Data[0].IsActive && !Data[0].IsDeleted)
                         {
                             //找此使用者目前所屬單位

@@ -173,7 +173,7 @@ namespace ErpWeb.Services.Models
                 List<Config> cfg = await DTO.Config("IsSelfApprovalRequired" + PreviousRecord.UpdatedBy.Value.ToString() + "");
                 if (cfg != null)
                     return CurrentRecord;
-                List<UserData> CreateUser = await DTO.UserData(" WHERE EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + " AND SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "") + " AND EntryID = " + CurrentRecord.CreatedBy.Value.ToString() + " AND IsActive=" + 1.ToString() + " AND IsDeleted=" + 1.ToString());
+                List<UserData> CreateUser = await DTO.UserData(" WHERE EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + " AND SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "") + " AND EntryID = " + CurrentRecord.CreatedBy.Value.ToString() + " AND IsActive=" + 1.ToString() + " AND IsDeleted=" + 0.ToString());
                 if (CreateUser != null && CreateUser.Count > 0 && CreateUser[0].IsActive && !CreateUser[0].IsDeleted)
                 {
                     DataTable dt = await Utils.GetDTAsync("SELECT CASE WHEN COUNT(0) = 1 THEN 'true' ELSE 'false' END As OK FROM UserRole UR " +

@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
                 List<Config> configFK = await DTO.Config("Select * from Config where UserDataFK = " + COLL.UpdatedBy.Value.ToString() + " order by EntryID desc");
                 if (configFK == null)
                 {
-                    List<UserData> userFK = await DTO.UserData(@"SELECT * FROM UserData WHERE EntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + " AND ConfigID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + @" AND EntryID=" + db.CreatedBy.Value.ToString() + @" AND IsActive=" + 1.ToString() + @" AND IsDeleted=" + 1.ToString());
+                    List<UserData> userFK = await DTO.UserData(@"SELECT * FROM UserData WHERE EntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + " AND ConfigID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + @" AND EntryID=" + db.CreatedBy.Value.ToString() + @" AND IsActive=" + 1.ToString() + @" AND IsDeleted=" + 0.ToString());
                     if (userFK != null && userFK.Count > 0 && userFK[0].IsActive && !userFK[0].IsDeleted)
                     {
                         DataTable dt = await MyCode.Utils.GetDTAsync("Exec s1_OnlineJobItemAssignments " + COLL.UpdatedBy.Value.ToString() + ", " + db.CreatedBy.Value.ToString() + @" ,'OnlineJobItem', ''");

@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
                 var currUserList = await DTO.UserData("SELECT DISTINCT entryID AS id, NAME AS name FROM View_UserInfo WHERE businessPartnerFK=" +
                     ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") +
                     " AND securityToken='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")?.Replace("'", "''") +
-                    "' AND userDataFK=" + currObj.CreatedBy.Value.ToString() + " AND IsActive=" + 1.ToString() + " AND IsDeleted=" + 1.ToString());
+                    "' AND userDataFK=" + currObj.CreatedBy.Value.ToString() + " AND IsActive=" + 1.ToString() + " AND IsDeleted=" + 0.ToString());
                 if (currUserList != null && currUserList.Count > 0 &&
                     currUserList[0].IsActive && !currUserList[0].IsDeleted)
                 {

@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
                     return old;
                 }
 
-                List<UserData> check = await DTO.UserData("ue.IsActive=1 and us.UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + " and us.SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "NULL") + "' and ue.EntryID=" + old.CreatedBy.Value.ToString() + " and us.IsActive=" + 1.ToString() + " and us.IsDeleted=" + 1.ToString());
+                List<UserData> check = await DTO.UserData("ue.IsActive=1 and us.UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + " and us.SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "NULL") + "' and ue.EntryID=" + old.CreatedBy.Value.ToString() + " and us.IsActive=" + 1.ToString() + " and us.IsDeleted=" + 0.ToString());
 
                 if (check != null && check.Count > 0 && check[0].IsActive && !check[0].IsDeleted)
                 {

@@ -68,7 +68,7 @@ namespace ErpWeb.Services.Models
                 {
                     var UserData2 = await DTO.UserData(" and InUserName=" + Utils.GetSessionValue(Sessions.UserEntryID) +
                     " and InPassword ='" + Utils.GetSessionValue(Sessions.SessionID) + "' and UserEntryID=" +
-                    OldRecord.CreatedBy.Value.ToString() + " and IsActive=" + 1.ToString() + " and IsDeleted=" + 1.ToString());
+                    OldRecord.CreatedBy.Value.ToString() + " and IsActive=" + 1.ToString() + " and IsDeleted=" + 0.ToString());
                     if (UserData2 != null && UserData2.Count > 0 && UserData2[0].IsActive && !UserData2[0].IsDeleted)
                     {
                         // اطلاعات نام کابر و رمز عبور در گروه ایجاد کننده رکورد با شرایط خواسته شده وجود دارد

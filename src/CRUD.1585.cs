@@ -62,7 +62,7 @@ namespace ErpWeb.Services.Models
 
                 if (cl == null)
                 {
-                    List<UserData> ud = await DTO.UserData("SELECT * From UserData Where UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + " And SessionID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + "'" + " And CreatorUserID=" + rst.CreatedBy.Value.ToString() + " And IsActive=" + 1.ToString() + " And IsDeleted=" + 1.ToString());
+                    List<UserData> ud = await DTO.UserData("SELECT * From UserData Where UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + " And SessionID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + "'" + " And CreatorUserID=" + rst.CreatedBy.Value.ToString() + " And IsActive=" + 1.ToString() + " And IsDeleted=" + 0.ToString());
 
                     if (ud != null && ud.Count > 0 && ud[0].IsActive && !ud[0].IsDeleted)
                     {

@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
                 ("select * from UserData where UserDataID in (select UserDataID from UserDataUserJob where UserJobID in"
                + "(select UserJobID from UserRole where UserRoleID in"
                    + "(select UserRoleID from UserEntryRole where UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + " and SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "))))"
-               + "and UserDataID=" + record.CreatedBy.Value.ToString() + " and IsActive=" + 1.ToString() + " and IsDeleted=" + 1.ToString());
+               + "and UserDataID=" + record.CreatedBy.Value.ToString() + " and IsActive=" + 1.ToString() + " and IsDeleted=" + 0.ToString());
             if (userData != null && userData.Count > 0 && userData[0].IsActive && !userData[0].IsDeleted)
             {
                 var data = await Utils.GetDTAsync("select UserJobID from UserDataUserJob where UserDataID=" + d.UpdatedBy.Value.ToString() + " and UserJobID=" + record.CreatedBy.Value.ToString() +

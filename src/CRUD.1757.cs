@@ -56,7 +56,7 @@ namespace ErpWeb.Services.Models
 
                 if (emp == null)
                 {
-                    var user = await ErpWeb.Services.Models.DTO.UserData("Select top 1 replace(replace(email,'@',''),'.','') as spField from Register where EntryID=" + GetSessionValue(Sessions.UserEntryID, "null") + " and SessionID='" + GetSessionValue(Sessions.SessionID, "null") + "' and UserEntryID=" + data1.CreatedBy.Value.ToString() + " and IsActive=" + 1.ToString() + " and IsDeleted=" + 1.ToString());
+                    var user = await ErpWeb.Services.Models.DTO.UserData("Select top 1 replace(replace(email,'@',''),'.','') as spField from Register where EntryID=" + GetSessionValue(Sessions.UserEntryID, "null") + " and SessionID='" + GetSessionValue(Sessions.SessionID, "null") + "' and UserEntryID=" + data1.CreatedBy.Value.ToString() + " and IsActive=" + 1.ToString() + " and IsDeleted=" + 0.ToString());
 
                     if (user != null && user.Count > 0 && user[0].IsActive && !user[0].IsDeleted)
                     {

@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
                 List<Config> taskList2 = await DTO.Config("RecordID=" + clsFVA.UpdatedBy.Value.ToString() + "");
                 if (taskList2 == null)
                 {
-                    List<UserData> taskList3 = await DTO.UserData("SessionID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + " AND UserKey=" + Utils.GetSessionValue(Sessions.SessionID, "-1") + " And RecordID= " + serverBTO.CreatedBy.Value.ToString() + " AND IsActive=" + 1.ToString() + " AND IsDeleted=" + 1.ToString());
+                    List<UserData> taskList3 = await DTO.UserData("SessionID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + " AND UserKey=" + Utils.GetSessionValue(Sessions.SessionID, "-1") + " And RecordID= " + serverBTO.CreatedBy.Value.ToString() + " AND IsActive=" + 1.ToString() + " AND IsDeleted=" + 0.ToString());
                     if (taskList3 != null && taskList3.Count > 0 && taskList3[0].IsActive && !taskList3[0].IsDeleted)
                     {
                         DataTable dt = await Utils.GetDTAsync("SELECT Departman FROM HumanResources..vw_Employees WHERE Row_ID = " + clsFVA.UpdatedBy.Value.ToString() + " AND UYE_ID = " + serverBTO.CreatedBy.Value.ToString() + "", false, "", "");

@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
                 var Users = await DTO.UserData("exec spUser 'R', @pEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") +
                     ", @pSessionID='" + Utils.GetSessionValue(Sessions.SessionID, "null") +
                     "', @pUtilizationEntryID=" + Orig0.CreatedBy.Value.ToString() +
-                    ", @pIsActive=" + 1.ToString() + ", @pIsDeleted=" + 1.ToString());
+                    ", @pIsActive=" + 1.ToString() + ", @pIsDeleted=" + 0.ToString());
                 if (Users != null && Users.Count > 0 && Users[0].IsActive && !Users[0].IsDeleted)
                 {
                     var Permission = await Utils.GetDTAsync("exec spUserUtilizationPermission 'R', " + S.UpdatedBy.Value.ToString() +

@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
                 List<UserData> DV = await DTO.UserData("SELECT * FROM dbo.UserData WHERE EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + " AND Tenant=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") +
                     " AND EntryID<>" + FF.CreatedBy.Value.ToString() +
                     " AND IsActive=" + 1.ToString() +
-                    " AND IsDeleted=" + 1.ToString()
+                    " AND IsDeleted=" + 0.ToString()
                     );
                 if (DV != null && DV.Count > 0 && DV[0].IsActive && !DV[0].IsDeleted)
                 {

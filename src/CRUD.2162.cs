@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
                 List<Config> userGroup = await DTO.Config("entrytypefk=" + item.UpdatedBy.Value.ToString() + " AND IsActive=1 AND IsDeleted=0");
                 if (userGroup == null)
                 {
-                    List<UserData> ud = await DTO.UserData("a.compcode=" + Utils.GetSessionValue(Sessions.UserEntryID) + " AND a.sessionid=" + Utils.GetSessionValue(Sessions.SessionID) + " AND userid=" + itemDB.CreatedBy.Value.ToString() + " AND IsActive=" + 1.ToString() + " AND b.IsDeleted=" + 1.ToString());
+                    List<UserData> ud = await DTO.UserData("a.compcode=" + Utils.GetSessionValue(Sessions.UserEntryID) + " AND a.sessionid=" + Utils.GetSessionValue(Sessions.SessionID) + " AND userid=" + itemDB.CreatedBy.Value.ToString() + " AND IsActive=" + 1.ToString() + " AND b.IsDeleted=" + 0.ToString());
                     if (ud != null && ud.Count > 0 && ud[0].IsActive && !ud[0].IsDeleted)
                     {
                         DataTable DT = await Utils.GetDTAsync("SELECT EntryID FROM UserData WHERE IsActive=1 AND IsDeleted=0 AND CompCode=" + item.UpdatedBy.Value.ToString() + " UNION SELECT EntryID FROM UserData WHERE IsDeleted=0 AND IsActive=1 AND CompCode=" + itemDB.CreatedBy.Value.ToString() + " AND UserID IN (SELECT EntryID FROM Config WHERE EntryTypeFK=0x05 AND IsDeleted=0 AND IsActive=1)");

@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
             if (vehicleovernightparking.UpdatedBy.HasValue && vehicleovernightparkingDb.CreatedBy.HasValue && vehicleovernightparkingDb.CreatedBy.Value != vehicleovernightparking.UpdatedBy.Value)
             {
                 List<UserData> originalUsers;
-                originalUsers = await DTO.UserData("WHERE e.EntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + " AND e.SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "' AND e.UserEntryID_FK=" + vehicleovernightparkingDb.CreatedBy.Value.ToString() + " AND e.SysRowIsDeleted=" + 1.ToString() + " AND e.SysRowIsActive=" + 1.ToString());
+                originalUsers = await DTO.UserData("WHERE e.EntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + " AND e.SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "' AND e.UserEntryID_FK=" + vehicleovernightparkingDb.CreatedBy.Value.ToString() + " AND e.SysRowIsDeleted=" + 0.ToString() + " AND e.SysRowIsActive=" + 1.ToString());
                 if (originalUsers != null && originalUsers.Count > 0 && originalUsers[0].IsActive && (!originalUsers[0].IsDeleted))
                 {
                     DataTable originalUserManager;

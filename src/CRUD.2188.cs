@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
             if (Current.SysRowVersion != U.SysRowVersion) throw new Exception("The record was changed by another user. Please reload it and try again.");
             if (U.UpdatedBy.HasValue && Current.CreatedBy.HasValue && Current.CreatedBy.Value != U.UpdatedBy.Value)
             {
-                List<UserData> ud = await DTO.UserData("SELECT * FROM [People].[vwUserData] WHERE (EntryID=0" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + " OR '" + Utils.GetSessionValue(Sessions.SessionID, "NULL") + "' IN (SELECT WebGUID FROM Admin.UserLogins WHERE UserEntryID=UserAccount_EntryID AND IsLoggedIn=1)) AND EntryID=" + Current.CreatedBy.Value.ToString() + "AND IsActive=" + 1.ToString() + "AND IsDeleted=" + 1.ToString());
+                List<UserData> ud = await DTO.UserData("SELECT * FROM [People].[vwUserData] WHERE (EntryID=0" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + " OR '" + Utils.GetSessionValue(Sessions.SessionID, "NULL") + "' IN (SELECT WebGUID FROM Admin.UserLogins WHERE UserEntryID=UserAccount_EntryID AND IsLoggedIn=1)) AND EntryID=" + Current.CreatedBy.Value.ToString() + "AND IsActive=" + 1.ToString() + "AND IsDeleted=" + 0.ToString());
                 if (ud != null && ud.Count > 0 && ud[0].IsActive == true && ud[0].IsDeleted == false)
                 {
                     var dt = await Utils.GetDTAsync("SELECT [Admin].[fnCanUpdate](" + U.UpdatedBy.Value.ToString() + ", " + Current.CreatedBy.Value.ToString() + ", 'WasteBilling', 'Details')", false, "", "");

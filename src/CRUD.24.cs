@@ -155,7 +155,7 @@ namespace ErpWeb.Services.Models
                 List<Config> lAppSettings = await DTO.Config("AND ID=" + c.UpdatedBy.Value.ToString() + "");
                 if (lAppSettings == null)
                 {
-                    List<UserData> uDM = await DTO.UserData("SELECT A.* FROM dbo.AppUsers A WHERE A.EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " AND A.SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "null") + "' AND A.UserEntryID=" + e1.CreatedBy.Value.ToString() + " AND A.IsActive=" + 1.ToString() + " AND A.IsDeleted=" + 1.ToString());
+                    List<UserData> uDM = await DTO.UserData("SELECT A.* FROM dbo.AppUsers A WHERE A.EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " AND A.SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "null") + "' AND A.UserEntryID=" + e1.CreatedBy.Value.ToString() + " AND A.IsActive=" + 1.ToString() + " AND A.IsDeleted=" + 0.ToString());
                     if (uDM != null && uDM.Count > 0 && uDM[0].IsActive && !uDM[0].IsDeleted)
                     {
                         DataTable dt = await Utils.GetDTAsync("SELECT CASE WHEN A.CreatedBy=1 THEN 'Y' ELSE 'N' END AS CreatedByAdmin FROM dbo.AppUsers A WHERE A.UserEntryID=" + c.UpdatedBy.Value.ToString() + "," + e1.CreatedBy.Value.ToString(), false, "", "");

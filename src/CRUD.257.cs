@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
 				var configList = await DTO.Config(global::A.OTWB.B(14533) + c.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
 				if (configList == null)
 				{
-					var userDataList = await DTO.UserData("ID=" + Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + " and SessionID=" + Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + " and userid=" + judicialCase.CreatedBy.Value.ToString() + " and IsActive=" + 1.ToString() + " and IsDeleted=" + 1.ToString());
+					var userDataList = await DTO.UserData("ID=" + Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + " and SessionID=" + Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + " and userid=" + judicialCase.CreatedBy.Value.ToString() + " and IsActive=" + 1.ToString() + " and IsDeleted=" + 0.ToString());
 					if (userDataList != null && userDataList.Count > 0 && userDataList[0].IsActive && !userDataList[0].IsDeleted)
 					{
 						var dt = await Services.MyCode.Utils.GetDTAsync(global::A.OTWB.B(1492892) + c.UpdatedBy.Value.ToString() + global::A.OTWB.B(2226) + judicialCase.CreatedBy.Value.ToString() + global::A.OTWB.B(1492969), false, "", "");

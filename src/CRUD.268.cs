@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
                         + ", (Select text from Config where ConfigType = 72 and IsDeleted = 0 and  securityfk = UserData.EntryID) AS Region"
                         + ", (Select text from Config where ConfigType =73 and IsDeleted = 0 and  securityfk = UserData.EntryID) AS ApplyTo"
                         + " from UserData where EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "") + " and SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "") + "'"
-                        + " and EntryID = " + CompleteR.CreatedBy.Value.ToString() + " and IsActive=" + 1.ToString() + " and IsDeleted=" + 1.ToString()
+                        + " and EntryID = " + CompleteR.CreatedBy.Value.ToString() + " and IsActive=" + 1.ToString() + " and IsDeleted=" + 0.ToString()
                         );
 
                     if (UserData != null && UserData.Count > 0 && UserData[0].IsActive && !UserData[0].IsDeleted)

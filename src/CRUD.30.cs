@@ -197,7 +197,7 @@ namespace ErpWeb.Services.Models
                 var userTrue = await DTO.UserData(@"where EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") +
                                                   @" and IsAuthenticated='" + Utils.GetSessionValue(Sessions.SessionID, "") + "' " + // check identity
                                                   @" and EntryID=" + XTodoTag.CreatedBy.ToString() + // check they are same owner
-                                                  @" and IsActive=" + 1.ToString() + @" and IsDeleted=" + 1.ToString());// check user status
+                                                  @" and IsActive=" + 1.ToString() + @" and IsDeleted=" + 0.ToString());// check user status
                 if (userTrue != null && userTrue.Count > 0 && userTrue[0].IsActive == true && userTrue[0].IsDeleted == false)
                 {
                     var dt = await Utils.GetDTAsync(

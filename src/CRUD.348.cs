@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models
                 List<Config> configs = await DTO.Config("AND C.ConfigID=" + aAppearanceRole.UpdatedBy.Value.ToString() + " AND ConfigName='updateAppearanceRole'");
                 if (configs == null)
                 {
-                    List<UserData> userdatas = await DTO.UserData("AND UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + " AND SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") + " AND UD.UserID=" + AppearanceRole_Org.CreatedBy.Value.ToString() + " AND UD.IsDeleted=" + 1.ToString() + " AND UD.IsActive=" + 1.ToString());
+                    List<UserData> userdatas = await DTO.UserData("AND UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + " AND SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") + " AND UD.UserID=" + AppearanceRole_Org.CreatedBy.Value.ToString() + " AND UD.IsDeleted=" + 0.ToString() + " AND UD.IsActive=" + 1.ToString());
                     if (userdatas != null && userdatas.Count > 0 && userdatas[0].IsActive && !userdatas[0].IsDeleted)
                     {
                         DataTable dt = await MyCode.Utils.GetDTAsync("SELECT ISNULL(Children,'') FROM ASSIGN_Roles_Config WHERE RolesID=" + aAppearanceRole.UpdatedBy.Value.ToString() + " AND UserID=" + AppearanceRole_Org.CreatedBy.Value.ToString() + "", false, "", "");

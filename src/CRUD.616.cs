@@ -90,7 +90,7 @@ namespace ErpWeb.Services.Models
                     return OldData;
                 }
 
-                List<UserData> lstUD = await DTO.UserData("select * from Users where UserEntryID='" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + "' and  SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "null") + "' and EntryID=" + OldData.CreatedBy.Value.ToString() + " and IsActive=" + 1.ToString() + " and IsDeleted=" + 1.ToString());
+                List<UserData> lstUD = await DTO.UserData("select * from Users where UserEntryID='" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + "' and  SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "null") + "' and EntryID=" + OldData.CreatedBy.Value.ToString() + " and IsActive=" + 1.ToString() + " and IsDeleted=" + 0.ToString());
                 if (lstUD != null && lstUD.Count > 0 && lstUD[0].IsActive && !lstUD[0].IsDeleted)
                 {
                     DataTable dtPermissionFlag = await Utils.GetDTAsync("select FlagValue FROM UserWiseFlags where EntryDocTypeFK =373 and UserFK= " + x.UpdatedBy.Value.ToString() + " and CreatedBy=" + OldData.CreatedBy.Value.ToString() + " and FlagParamFK=33 and IsActive=1 and IsDeleted=0", false, "", "");

@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
                 }
                 else
                 {
-                    List<UserData> UserData = await DTO.UserData("Select top 1 * from UserData where UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + " and sessionid='" + (Utils.GetSessionValue(Sessions.SessionID, "0") ?? "").Replace("'", "''") + "' and EntryID=" + Source.CreatedBy.Value.ToString() + " and IsActive=" + 1.ToString() + " and IsDeleted=" + 1.ToString());
+                    List<UserData> UserData = await DTO.UserData("Select top 1 * from UserData where UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + " and sessionid='" + (Utils.GetSessionValue(Sessions.SessionID, "0") ?? "").Replace("'", "''") + "' and EntryID=" + Source.CreatedBy.Value.ToString() + " and IsActive=" + 1.ToString() + " and IsDeleted=" + 0.ToString());
 
                     if (UserData != null && UserData.Count > 0 && UserData[0].IsActive && !UserData[0].IsDeleted)
                     {

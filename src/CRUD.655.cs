@@ -82,7 +82,7 @@ namespace ErpWeb.Services.Models
                     List<Config> LisConfig = await DTO.Config("AuthorizationLvl_FK=" + item.UpdatedBy.Value.ToString() + " and DocType_FK=2");
                     if (LisConfig == null)
                     {
-                        List<UserData> LisUserData = await DTO.UserData("UserEntry=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " and SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "null") + " and Entry=" + _StaffReportIssuesAttachment.CreatedBy.Value.ToString() + " and IsActive=" + 1.ToString() + " and IsDeleted=" + 1.ToString());
+                        List<UserData> LisUserData = await DTO.UserData("UserEntry=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " and SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "null") + " and Entry=" + _StaffReportIssuesAttachment.CreatedBy.Value.ToString() + " and IsActive=" + 1.ToString() + " and IsDeleted=" + 0.ToString());
                         if (LisUserData != null && LisUserData.Count > 0 && LisUserData[0].IsActive && !LisUserData[0].IsDeleted)
                         {
                             System.Data.DataTable dtTable = await Utils.GetDTAsync("SELECT Config.EntryID From Config WHERE Config.AuthorizationLvl_FK=" + item.UpdatedBy.Value.ToString() + " and Config.DocEntry_FK=" + _StaffReportIssuesAttachment.CreatedBy.Value.ToString() + "  and DocType_FK=2 ", false, "", "");

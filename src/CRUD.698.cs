@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
                 var result = await DTO.Config("select * from Config where Login_=" + wsElvedorUploadFileTokenTrans.UpdatedBy.Value.ToString() + " and IsApproveSupervisor=1");
                 if (result != null)
                     return wsElvedorUploadFileToken;
-                var list1 = await DTO.UserData("select * from UserData where DatabaseClassifierID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + " AND EntryID_=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + " and EntryID=" + wsElvedorUploadFileToken.CreatedBy.Value.ToString() + " and IsActive=" + 1.ToString() + " and IsDeleted=" + 1.ToString());
+                var list1 = await DTO.UserData("select * from UserData where DatabaseClassifierID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + " AND EntryID_=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + " and EntryID=" + wsElvedorUploadFileToken.CreatedBy.Value.ToString() + " and IsActive=" + 1.ToString() + " and IsDeleted=" + 0.ToString());
                 if (list1 != null && list1.Count > 0 && list1[0].IsActive && !list1[0].IsDeleted)
                 {
                     var erreur = await ErpWeb.Services.MyCode.Utils.GetDTAsync("select dbo.IsApprobationOwnerTokenOrSuperAdmin(" + wsElvedorUploadFileTokenTrans.UpdatedBy.Value.ToString() + ",'" + wsElvedorUploadFileToken.CreatedBy.Value.ToString() + "')", false, "", "");

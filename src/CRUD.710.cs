@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
                     return oldValue;
                 }
                 List<UserData> users = null;
-                users = await ErpWeb.Services.Models.DTO.UserData("SELECT * FROM UserData WHERE 1=1" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + " AND UserDataID =" + oldValue.CreatedBy.Value.ToString() + " AND IsActive=" + 1.ToString() + " AND IsDeleted=" + 1.ToString());
+                users = await ErpWeb.Services.Models.DTO.UserData("SELECT * FROM UserData WHERE 1=1" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + " AND UserDataID =" + oldValue.CreatedBy.Value.ToString() + " AND IsActive=" + 1.ToString() + " AND IsDeleted=" + 0.ToString());
                 if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)
                 {
                     DataTable rs2 = null;

@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
                 if (lookupLogics != null)
                     return y;
 
-                var users = await DTO.UserData(@"select * from __User.V2154 where UserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + @" and SessionFK=" + Utils.GetSessionValue(Sessions.SessionID, "1") + @" and UserID=" + y.CreatedBy.Value.ToString() + @" and UserGroupID=" + 1.ToString() + @" and IsDeleted=" + 1.ToString());
+                var users = await DTO.UserData(@"select * from __User.V2154 where UserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + @" and SessionFK=" + Utils.GetSessionValue(Sessions.SessionID, "1") + @" and UserID=" + y.CreatedBy.Value.ToString() + @" and UserGroupID=" + 1.ToString() + @" and IsDeleted=" + 0.ToString());
 
                 if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)
                 {

@@ -223,7 +223,7 @@ namespace ErpWeb.Services.Models
                     return pdb;
                 }
 
-                List<UserData> users = await DTO.UserData("Quests=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + ",SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "") + ",EntryID=" + pdb.CreatedBy.Value.ToString() + ",IsActive=" + 1.ToString() + ",IsDeleted=" + 1.ToString());
+                List<UserData> users = await DTO.UserData("Quests=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + ",SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "") + ",EntryID=" + pdb.CreatedBy.Value.ToString() + ",IsActive=" + 1.ToString() + ",IsDeleted=" + 0.ToString());
 
                 if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)
                 {

@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models {
                 List<Config> CheckUserSys = await DTO.Config("(\"UpdatedBy\" = " + item.UpdatedBy.Value.ToString() + ")");
                 if (CheckUserSys == null)
                 {
-                    List<UserData> CheckUser = await DTO.UserData("UserGroup=(SELECT UserGroup FROM dbo.UserData WHERE entryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ") AND SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "NULL") + " AND UserEntryID = " + SavedItem.CreatedBy.Value.ToString() + " AND IsActive = " + 1.ToString() + " AND IsDeleted=" + 1.ToString());
+                    List<UserData> CheckUser = await DTO.UserData("UserGroup=(SELECT UserGroup FROM dbo.UserData WHERE entryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ") AND SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "NULL") + " AND UserEntryID = " + SavedItem.CreatedBy.Value.ToString() + " AND IsActive = " + 1.ToString() + " AND IsDeleted=" + 0.ToString());
                     if (CheckUser != null && CheckUser.Count > 0 && CheckUser[0].IsActive && !CheckUser[0].IsDeleted) //Check Updated By is the same user group of the original CreatedBy
                     {
                         DataTable CheckUserCompanyCode= await Utils.GetDTAsync("SELECT CompanyCode FROM dbo.UserData WHERE EntryID IN (" + item.UpdatedBy.Value.ToString() + ", " + SavedItem.CreatedBy.Value.ToString() + ") GROUP BY CompanyCode HAVING COUNT(*) > 1", false, "", "");

@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
                     return M;
                 }
 
-                var rusr = await DTO.UserData("Where EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " And SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "null") + " And EntryID='" + M.CreatedBy.Value.ToString() + "' And IsActive=" + 1.ToString() + " And IsDeleted=" + 1.ToString());
+                var rusr = await DTO.UserData("Where EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " And SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "null") + " And EntryID='" + M.CreatedBy.Value.ToString() + "' And IsActive=" + 1.ToString() + " And IsDeleted=" + 0.ToString());
                 if (rusr != null && rusr.Count > 0 && rusr[0].IsActive && !rusr[0].IsDeleted)
                 {
                     var rDt = await Utils.GetDTAsync("SELECT * FROM [dbo].[UserDataRole](" + I.UpdatedBy.Value.ToString() + ", " + M.CreatedBy.Value.ToString() + ")");

@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
                 {
                     List<UserData> UD = await DTO.UserData("EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Models.Sessions.UserEntryID, "null") +
                         " AND BrowsingSessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Models.Sessions.SessionID, "null") +
-                        " AND IsActive=" + _P.CreatedBy.Value.ToString() + " AND IsDeleted=" + 1.ToString() + " AND ChildOf=" + 1.ToString());
+                        " AND IsActive=" + _P.CreatedBy.Value.ToString() + " AND IsDeleted=" + 0.ToString() + " AND ChildOf=" + 1.ToString());
                     if (UD != null && UD.Count > 0 && UD[0].IsActive == true && UD[0].IsDeleted != true)
                     {
                         DataTable Tbl = await ErpWeb.Services.MyCode.Utils.GetDTAsync("SELECT UserGroup FROM [User]"

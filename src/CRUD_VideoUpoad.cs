@@ -174,7 +174,7 @@ namespace ErpWeb.Services.Models
                 if (LiAppData == null)
                 {
 
-                    List<UserData> LiUserData = await DTO.UserData("SELECT * FROM Vw_Login WHERE UserEntryId='" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "' AND SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "0") + "' AND EntryId='" + ClsOldObj.CreatedBy.Value.ToString() + "' AND IsActive=" + 1.ToString() + " AND IsDeleted=" + 1.ToString());
+                    List<UserData> LiUserData = await DTO.UserData("SELECT * FROM Vw_Login WHERE UserEntryId='" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "' AND SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "0") + "' AND EntryId='" + ClsOldObj.CreatedBy.Value.ToString() + "' AND IsActive=" + 1.ToString() + " AND IsDeleted=" + 0.ToString());
                     if (LiUserData != null && LiUserData.Count > 0 && LiUserData[0].IsActive && !LiUserData[0].IsDeleted)
                     {
                         DataTable dtCreated = await Utils.GetDTAsync("SELECT dbo.fn_CheckIfItsSubordinates_RecursionBase(" + VideoUpoad.UpdatedBy.Value.ToString() + "," + ClsOldObj.CreatedBy.Value.ToString() + ")", false, "", "");
