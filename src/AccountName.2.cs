@@ -182,7 +182,7 @@ namespace ErpWeb.Services.Models
             {
                 if (_revenueRevenueFK == null)
                 {
-                    _revenueRevenueFK = DTO.Revenue("select * from dbo.tbRevenue where EntryID = " + RevenueFK.ToString()).Result[0];
+                    _revenueRevenueFK = DTO.Revenue("select * from dbo.tbRevenue where EntryID = " + RevenueFK.ToString()).Result.FirstOrDefault();
                 }
                 return _revenueRevenueFK;
             }
@@ -196,7 +196,7 @@ namespace ErpWeb.Services.Models
             {
                 if (_glChartAccountFK == null)
                 {
-                    _glChartAccountFK = DTO.GLChart("select * from dbo.tbGLChart where EntryID = " + AccountFK.ToString()).Result[0];
+                    _glChartAccountFK = DTO.GLChart("select * from dbo.tbGLChart where EntryID = " + AccountFK.ToString()).Result.FirstOrDefault();
                 }
                 return _glChartAccountFK;
             }

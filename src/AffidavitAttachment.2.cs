@@ -494,7 +494,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return Constants.exec + SysDataSP + " 'fetch" + Utils.GetSessionValue(Sessions.UserEntryID)
-                + "', @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID)
+                + "', @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID) + "'"
                 + (EntryID_1.HasValue ? ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true) : "")
                 + (EntryID_2.HasValue ? ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true) : "")
                 + (AffidavitFK_1.HasValue ? ", @AffidavitFK_1 = " + Utils.valNull(AffidavitFK_1.ToString(), true) : "")

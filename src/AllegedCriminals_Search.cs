@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
         {
             string search = "";
             search += @"EXEC dbo.SysDataSP @SQL='" + this.SysDataSP + @" WHERE 1=1 "
-                + @"', @MemberFK = '" + Utils.GetSessionValue(Sessions.UserEntryID) + @"', @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID)
+                + @"', @MemberFK = '" + Utils.GetSessionValue(Sessions.UserEntryID) + @"', @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID) + "'"
             +(this.EntryID_1==null?"" :@",@EntryID_1=" + Utils.valNull(this.EntryID_1.ToString(), true))
             +(this.EntryID_2==null?"" :@",@EntryID_2=" + Utils.valNull(this.EntryID_2.ToString(), true))
             +(this.CrimeReportingFK_1==null?"" :@",@CrimeReportingFK_1=" + Utils.valNull(this.CrimeReportingFK_1.ToString(), true))

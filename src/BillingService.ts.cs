@@ -218,7 +218,7 @@ namespace ErpWeb.Services.Models
         }
         public string Search() {
             return "exec " + SysDataSP + " @action='Search',@EntryActor='" + Utils.GetSessionValue(Sessions.UserEntryID, "1")
-                                   + "',@SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "1")
+                                   + "',@SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "1") + "'"
                 + (EntryID_1 != null ? ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true) + "" : "")
                 + (EntryID_2 != null ? ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true) + "" : "")
                 + (BillerFK_1 != null ? ",@BillerFK_1=" + Utils.valNull(BillerFK_1.ToString(), true) + "" : "")

@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXECUTE " + SysDataSP + @" @EnquiryType='BR'" + 
                  ",@UserEntryID='" + Utils.GetSessionValue(Sessions.UserEntryID) + @"'" +
-                 ",@SessionID='" + Utils.GetSessionValue(Sessions.SessionID) + 
+                 ",@SessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "'" + 
          			(EntryID_1 == null ? "" : ",@EntryID1= " + Utils.valNull(EntryID_1.ToString(), true)) + 
         			(EntryID_2 == null ? "" : ",@EntryID2= " + Utils.valNull(EntryID_2.ToString(), true)) + 
          			(Hospital_1 == null ? "" : ",@Hospital1= " + Utils.valNull(Hospital_1.ToString(), true)) + 

@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
         public string Search() {
             return "EXEC [dbo]."+SysDataSP+" "+
                     "@UserFK = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", "+
-                    "@SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "null")+
+                    "@SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "null") + "'"+
                     (EntryID_1 == null ? "" : ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true))+
                     (EntryID_2 == null ? "" : ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true))+
                     (CaseFilingFK_1 == null ? "" : ", @CaseFilingFK_1 = " + Utils.valNull(CaseFilingFK_1.ToString(), true))+

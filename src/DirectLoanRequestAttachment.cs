@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return this.DirectLoanRequestFK < 1 ? null : (_DirectLoanRequestDirectLoanRequestFK != null ? _DirectLoanRequestDirectLoanRequestFK
-                    : (_DirectLoanRequestDirectLoanRequestFK = DTO.DirectLoanRequest_X("EntryID:" + DirectLoanRequestFK.ToString())[0]));
+                    : (_DirectLoanRequestDirectLoanRequestFK = DTO.DirectLoanRequest_X("EntryID=" + DirectLoanRequestFK.ToString())[0]));
             }
         }
         #endif
@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return !this.AttachmentType.HasValue ? null : (_DirectLoanRequestAttachmentTypeAttachmentType != null ? _DirectLoanRequestAttachmentTypeAttachmentType
-                    : (_DirectLoanRequestAttachmentTypeAttachmentType = DTO.DirectLoanRequestAttachmentType_X("EntryID:" + AttachmentType.ToString())[0]));
+                    : (_DirectLoanRequestAttachmentTypeAttachmentType = DTO.DirectLoanRequestAttachmentType_X("EntryID=" + AttachmentType.ToString())[0]));
             }
         }
         #endif

@@ -37,7 +37,7 @@ namespace ErpWeb.Services.Models
         {
             return "[dbo].[" + SysDataSP + "]" +
                 " @Username=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-                " ,@SessionID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+                " ,@SessionID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" +
             (!EntryID_1.HasValue ? "" : ",@EntryID_1=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), isNotString: true)) +
             (!EntryID_2.HasValue ? "" : ",@EntryID_2=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), isNotString: true)) +
             (!EmployeeGuarantorFK_1.HasValue ? "" : ",@EmployeeGuarantorFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(EmployeeGuarantorFK_1.ToString(), isNotString: true)) +

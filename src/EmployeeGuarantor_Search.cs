@@ -39,7 +39,7 @@ namespace ErpWeb.Services.Models
         {
             return "[dbo].[" + SysDataSP + "]" +
                 " @Username=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-                " ,@SessionID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+                " ,@SessionID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" +
             (!EntryID_1.HasValue ? "" : ",@EntryID_1=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), isNotString: true)) +
             (!EntryID_2.HasValue ? "" : ",@EntryID_2=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), isNotString: true)) +
             (!EmployeeFK_1.HasValue ? "" : ",@EmployeeFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(EmployeeFK_1.ToString(), isNotString: true)) +

@@ -245,18 +245,18 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " @TableFunction='NoncorporateQualificationAttachment'"
             + ",@UserEntryID='" + Utils.GetSessionValue(Sessions.UserEntryID) + "'"
-            + ",@SessionID='" + Utils.GetSessionValue(Sessions.SessionID)
-            + (!EntryID_1.HasValue ? "" : ",@EntryID_1='" + Utils.valNull(EntryID_1.ToString(), true))
-            + (!EntryID_2.HasValue ? "" : ",@EntryID_2='" + Utils.valNull(EntryID_2.ToString(), true))
-            + (!NoncorporateQualificationFK_1.HasValue ? "" : ",@NoncorporateQualificationFK_1='" + Utils.valNull(NoncorporateQualificationFK_1.ToString(), true))
-            + (!NoncorporateQualificationFK_2.HasValue ? "" : ",@NoncorporateQualificationFK_2='" + Utils.valNull(NoncorporateQualificationFK_2.ToString(), true))
-            + (Filename_1 == null ? "" : ",@Filename_1='" + Utils.valNull(Filename_1, false))
-            + (!FileSize_1.HasValue ? "" : ",@FileSize_1='" + Utils.valNull(FileSize_1.ToString(), true))
-            + (!FileSize_2.HasValue ? "" : ",@FileSize_2='" + Utils.valNull(FileSize_2.ToString(), true))
-            + (MimeType_1 == null ? "" : ",@MimeType_1='" + Utils.valNull(MimeType_1, false))
-            + (Notes_1 == null ? "" : ",@Notes_1='" + Utils.valNull(Notes_1, false))
-            + (!AttachmentType_1.HasValue ? "" : ",@AttachmentType_1='" + Utils.valNull(AttachmentType_1.ToString(), true))
-            + (!AttachmentType_2.HasValue ? "" : ",@AttachmentType_2='" + Utils.valNull(AttachmentType_2.ToString(), true))
+            + ",@SessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "'"
+            + (!EntryID_1.HasValue ? "" : ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true))
+            + (!EntryID_2.HasValue ? "" : ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true))
+            + (!NoncorporateQualificationFK_1.HasValue ? "" : ",@NoncorporateQualificationFK_1=" + Utils.valNull(NoncorporateQualificationFK_1.ToString(), true))
+            + (!NoncorporateQualificationFK_2.HasValue ? "" : ",@NoncorporateQualificationFK_2=" + Utils.valNull(NoncorporateQualificationFK_2.ToString(), true))
+            + (Filename_1 == null ? "" : ",@Filename_1=" + Utils.valNull(Filename_1, false))
+            + (!FileSize_1.HasValue ? "" : ",@FileSize_1=" + Utils.valNull(FileSize_1.ToString(), true))
+            + (!FileSize_2.HasValue ? "" : ",@FileSize_2=" + Utils.valNull(FileSize_2.ToString(), true))
+            + (MimeType_1 == null ? "" : ",@MimeType_1=" + Utils.valNull(MimeType_1, false))
+            + (Notes_1 == null ? "" : ",@Notes_1=" + Utils.valNull(Notes_1, false))
+            + (!AttachmentType_1.HasValue ? "" : ",@AttachmentType_1=" + Utils.valNull(AttachmentType_1.ToString(), true))
+            + (!AttachmentType_2.HasValue ? "" : ",@AttachmentType_2=" + Utils.valNull(AttachmentType_2.ToString(), true))
             + "";
         }
         #endregion

@@ -117,13 +117,13 @@ namespace ErpWeb.Services.Models {
         public string SysDataSP { set { sysDataSP = value; } private get { return sysDataSP; } }
 
         public string Search() {
-            return " EXEC " + SysDataSP + " @Operation='Search', @Entity='JudicialCaseFollower', @LoggedUserId='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "', @SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "")
-                + (!EntryID_1.HasValue ? "" : ", @EntryID_1='" + MyCode.Utils.valNull(EntryID_1.ToString(), true))
-                + (!EntryID_2.HasValue ? "" : ", @EntryID_2='" + MyCode.Utils.valNull(EntryID_2.ToString(), true))
-                + (!JudicialCaseFK_1.HasValue ? "" : ", @JudicialCaseFK_1='" + MyCode.Utils.valNull(JudicialCaseFK_1.ToString(), true))
-                + (!JudicialCaseFK_2.HasValue ? "" : ", @JudicialCaseFK_2='" + MyCode.Utils.valNull(JudicialCaseFK_2.ToString(), true))
-                + (!Follower_1.HasValue ? "" : ", @Follower_1='" + MyCode.Utils.valNull(Follower_1.ToString(), true))
-                + (!Follower_2.HasValue ? "" : ", @Follower_2='" + MyCode.Utils.valNull(Follower_2.ToString(), true))
+            return " EXEC " + SysDataSP + " @Operation='Search', @Entity='JudicialCaseFollower', @LoggedUserId='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "', @SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "'"
+                + (!EntryID_1.HasValue ? "" : ", @EntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString(), true))
+                + (!EntryID_2.HasValue ? "" : ", @EntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true))
+                + (!JudicialCaseFK_1.HasValue ? "" : ", @JudicialCaseFK_1=" + MyCode.Utils.valNull(JudicialCaseFK_1.ToString(), true))
+                + (!JudicialCaseFK_2.HasValue ? "" : ", @JudicialCaseFK_2=" + MyCode.Utils.valNull(JudicialCaseFK_2.ToString(), true))
+                + (!Follower_1.HasValue ? "" : ", @Follower_1=" + MyCode.Utils.valNull(Follower_1.ToString(), true))
+                + (!Follower_2.HasValue ? "" : ", @Follower_2=" + MyCode.Utils.valNull(Follower_2.ToString(), true))
                 + "";
         }
 
@@ -269,15 +269,15 @@ namespace ErpWeb.Services.Models {
         public string SysDataSP { set { sysDataSP = value; } private get { return sysDataSP; } }
 
         public string Search() {
-            return " EXEC " + SysDataSP + " @Operation='Search', @Entity='StaffLoanRequestGuarantor', @LoggedUserId='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "', @SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "")
-                + (!EntryID_1.HasValue ? "" : ", @EntryID_1='" + MyCode.Utils.valNull(EntryID_1.ToString(), true))
-                + (!EntryID_2.HasValue ? "" : ", @EntryID_2='" + MyCode.Utils.valNull(EntryID_2.ToString(), true))
-                + (!StaffLoanRequestFK_1.HasValue ? "" : ", @StaffLoanRequestFK_1='" + MyCode.Utils.valNull(StaffLoanRequestFK_1.ToString(), true))
-                + (!StaffLoanRequestFK_2.HasValue ? "" : ", @StaffLoanRequestFK_2='" + MyCode.Utils.valNull(StaffLoanRequestFK_2.ToString(), true))
-                + (!GuarantorFK_1.HasValue ? "" : ", @GuarantorFK_1='" + MyCode.Utils.valNull(GuarantorFK_1.ToString(), true))
-                + (!GuarantorFK_2.HasValue ? "" : ", @GuarantorFK_2='" + MyCode.Utils.valNull(GuarantorFK_2.ToString(), true))
-                + (!WasRepaidPromptly_1.HasValue ? "" : ", @WasRepaidPromptly_1='" + MyCode.Utils.valNull(WasRepaidPromptly_1.ToString(), true))
-                + (!HasAgreedToGuarantorTermsAndConditions_1.HasValue ? "" : ", @HasAgreedToGuarantorTermsAndConditions_1='" + MyCode.Utils.valNull(HasAgreedToGuarantorTermsAndConditions_1.ToString(), true))
+            return " EXEC " + SysDataSP + " @Operation='Search', @Entity='StaffLoanRequestGuarantor', @LoggedUserId='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "', @SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "'"
+                + (!EntryID_1.HasValue ? "" : ", @EntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString(), true))
+                + (!EntryID_2.HasValue ? "" : ", @EntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true))
+                + (!StaffLoanRequestFK_1.HasValue ? "" : ", @StaffLoanRequestFK_1=" + MyCode.Utils.valNull(StaffLoanRequestFK_1.ToString(), true))
+                + (!StaffLoanRequestFK_2.HasValue ? "" : ", @StaffLoanRequestFK_2=" + MyCode.Utils.valNull(StaffLoanRequestFK_2.ToString(), true))
+                + (!GuarantorFK_1.HasValue ? "" : ", @GuarantorFK_1=" + MyCode.Utils.valNull(GuarantorFK_1.ToString(), true))
+                + (!GuarantorFK_2.HasValue ? "" : ", @GuarantorFK_2=" + MyCode.Utils.valNull(GuarantorFK_2.ToString(), true))
+                + (!WasRepaidPromptly_1.HasValue ? "" : ", @WasRepaidPromptly_1=" + MyCode.Utils.valNull(WasRepaidPromptly_1.ToString(), true))
+                + (!HasAgreedToGuarantorTermsAndConditions_1.HasValue ? "" : ", @HasAgreedToGuarantorTermsAndConditions_1=" + MyCode.Utils.valNull(HasAgreedToGuarantorTermsAndConditions_1.ToString(), true))
                 + "";
         }
 

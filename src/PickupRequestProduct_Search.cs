@@ -39,7 +39,7 @@ namespace ErpWeb.Services.Models
         {
             //                                      Search by variables are all Ands. If range found search between values of same type.
             return "Exec " + SysDataSP
-                    +  " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID,"0")+ ",@SessionID='" + Utils.GetSessionValue(Sessions.SessionID,"0") +
+                    +  " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID,"0")+ ",@SessionID='" + Utils.GetSessionValue(Sessions.SessionID,"0") + "'" +
 
                                  (!EntryID_1.HasValue    ?      "":     ", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(),true)         ) +
                                  (!EntryID_2.HasValue    ?      "":     ", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(),true)         ) +  // Range Search EntryID to EntryID_2

@@ -51,7 +51,7 @@ namespace ErpWeb.Services.Models
         /// <returns>Returns a SQL query.</returns>
         public string Search()
         {
-            return @"exec " + SysDataSP + @" @UserEntryID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @"', @SessionID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+            return @"exec " + SysDataSP + @" @UserEntryID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @"', @SessionID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'"
             + (EntryID_1 == null ? "" : @", @EntryID_1 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true))
             + (EntryID_2 == null ? "" : @", @EntryID_2 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true))
             + (ZoneName_1 == null ? "" : @", @ZoneName_1 = '" + ErpWeb.Services.MyCode.Utils.valNull(ZoneName_1, false))

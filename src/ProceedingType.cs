@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
         {
             return @"EXEC " + SysDataSP
                   + " @UserID='" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "',"
-                  + "@SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "1")
+                  + "@SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "1") + "'"
                   + (EntryID_1.HasValue ? ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true) : "")
                   + (!EntryID_2.HasValue ? "" : ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true))
                   + (ProceedingTypeName_1 == null ? "" : ",@ProceedingTypeName_1=N'" + Utils.valNull(ProceedingTypeName_1))

@@ -98,18 +98,18 @@ namespace ErpWeb.Services.Models
         {
             return " " + SysDataSP +
             " @UserName='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-            "' ,@SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
-            "" + (EntryID_1 == null ? "" : (",@EntryID_1='" + MyCode.Utils.valNull(EntryID_1.ToString(), true))) +
-            "" + (EntryID_2 == null ? "" : (",@EntryID_2='" + MyCode.Utils.valNull(EntryID_2.ToString(), true))) +
-            "" + (QuestionBankFK_1 == null ? "" : (",@QuestionBankFK_1='" + MyCode.Utils.valNull(QuestionBankFK_1.ToString(), true))) +
-            "" + (QuestionBankFK_2 == null ? "" : (",@QuestionBankFK_2='" + MyCode.Utils.valNull(QuestionBankFK_2.ToString(), true))) +
-            "" + (Filename_1 == null ? "" : (",@Filename_1='" + MyCode.Utils.valNull(Filename_1, false))) +
-            "" + (FileSize_1 == null ? "" : (",@FileSize_1='" + MyCode.Utils.valNull(FileSize_1.ToString(), true))) +
-            "" + (FileSize_2 == null ? "" : (",@FileSize_2='" + MyCode.Utils.valNull(FileSize_2.ToString(), true))) +
-            "" + (MimeType_1 == null ? "" : (",@MimeType_1='" + MyCode.Utils.valNull(MimeType_1, false))) +
-            "" + (Notes_1 == null ? "" : (",@Notes_1='" + MyCode.Utils.valNull(Notes_1, false))) +
-            "" + (AttachmentType_1 == null ? "" : (",@AttachmentType_1='" + MyCode.Utils.valNull(AttachmentType_1.ToString(), true))) +
-            "" + (AttachmentType_2 == null ? "" : (",@AttachmentType_2='" + MyCode.Utils.valNull(AttachmentType_2.ToString(), true))) +
+            "' ,@SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" +
+            "" + (EntryID_1 == null ? "" : (",@EntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString(), true))) +
+            "" + (EntryID_2 == null ? "" : (",@EntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true))) +
+            "" + (QuestionBankFK_1 == null ? "" : (",@QuestionBankFK_1=" + MyCode.Utils.valNull(QuestionBankFK_1.ToString(), true))) +
+            "" + (QuestionBankFK_2 == null ? "" : (",@QuestionBankFK_2=" + MyCode.Utils.valNull(QuestionBankFK_2.ToString(), true))) +
+            "" + (Filename_1 == null ? "" : (",@Filename_1=" + MyCode.Utils.valNull(Filename_1, false))) +
+            "" + (FileSize_1 == null ? "" : (",@FileSize_1=" + MyCode.Utils.valNull(FileSize_1.ToString(), true))) +
+            "" + (FileSize_2 == null ? "" : (",@FileSize_2=" + MyCode.Utils.valNull(FileSize_2.ToString(), true))) +
+            "" + (MimeType_1 == null ? "" : (",@MimeType_1=" + MyCode.Utils.valNull(MimeType_1, false))) +
+            "" + (Notes_1 == null ? "" : (",@Notes_1=" + MyCode.Utils.valNull(Notes_1, false))) +
+            "" + (AttachmentType_1 == null ? "" : (",@AttachmentType_1=" + MyCode.Utils.valNull(AttachmentType_1.ToString(), true))) +
+            "" + (AttachmentType_2 == null ? "" : (",@AttachmentType_2=" + MyCode.Utils.valNull(AttachmentType_2.ToString(), true))) +
             "" +
             "";
         }

@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP +
                 " @UserEntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "'" +
-				" ,@SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "") +
+				" ,@SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "") + "'" +
 				(!EntryID_1.HasValue ? "" : " ,@EntryID_1 = " + EntryID_1.ToString().valNull(true))+(!EntryID_2.HasValue ? "" : " ,@EntryID_2 = " + EntryID_2.ToString().valNull(true))+(TaskName_1 is null ? "" : " ,@TaskName_1 = '" + TaskName_1.valNull())+(!FrequencyFK_1.HasValue ? "" : " ,@FrequencyFK_1 = " + FrequencyFK_1.ToString().valNull(true))+(!FrequencyFK_2.HasValue ? "" : " ,@FrequencyFK_2 = " + FrequencyFK_2.ToString().valNull(true))+(Interval_1 is null ? "" : " ,@Interval_1 = '" + Interval_1.valNull())+(Notes_1 is null ? "" : " ,@Notes_1 = '" + Notes_1.valNull())+(IsEnabled_1 is null ? "" : " ,@IsEnabled_1 = " + IsEnabled_1.ToString().valNull(true))+(IsStopOnError_1 is null ? "" : " ,@IsStopOnError_1 = " + IsStopOnError_1.ToString().valNull(true))+(!LastStartDate_1.HasValue ? "" : " ,@LastStartDate_1 = '" + LastStartDate_1.ToDateString().valNull())+(!LastStartDate_2.HasValue ? "" : " ,@LastStartDate_2 = '" + LastStartDate_2.ToDateString().valNull())+(!LastEndDate_1.HasValue ? "" : " ,@LastEndDate_1 = '" + LastEndDate_1.ToDateString().valNull())+(!LastEndDate_2.HasValue ? "" : " ,@LastEndDate_2 = '" + LastEndDate_2.ToDateString().valNull());
 }
         #endif

@@ -75,20 +75,20 @@ namespace ErpWeb.Services.Models
     {
       string Query = "exec " + SysDataSP + " " +
                       "@CustomerUserEntryID = '" +Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', " +
-                      "@SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "0")
-        + ( EntryID_1.HasValue ? ",@EntryID_1='" + Utils.valNull(EntryID_1.ToString(), true) : "")
-        + (  EntryID_2.HasValue ? ",@EntryID_2='" + Utils.valNull(EntryID_2.ToString(), true) : "")
-        + ( SchoolFK_1.HasValue ? ",@SchoolFK_1='" + Utils.valNull(SchoolFK_1.ToString(), true) : "")
-        + ( SchoolFK_2.HasValue ? ",@SchoolFK_2='" + Utils.valNull(SchoolFK_2.ToString(), true) : "")
-        + ( CourseName_1 != null ? ",@CourseName_1='" + Utils.valNull(CourseName_1, false) : "")
-        + ( CourseGradePoint_1.HasValue ? ",@CourseGradePoint_1='" + Utils.valNull(CourseGradePoint_1.ToString(), true) : "")
-        + ( CourseGradePoint_2.HasValue ? ",@CourseGradePoint_2='" + Utils.valNull(CourseGradePoint_2.ToString(), true) : "")
-        + ( RegistrationFee_1.HasValue ? ",@RegistrationFee_1='" + Utils.valNull(RegistrationFee_1.ToString(), true) : "")
-        + ( RegistrationFee_2.HasValue ? ",@RegistrationFee_2='" + Utils.valNull(RegistrationFee_2.ToString(), true) : "")
-        + ( SchoolDegreeFK_1.HasValue ? ",@SchoolDegreeFK_1='" + Utils.valNull(SchoolDegreeFK_1.ToString(), true) : "")
-        + ( SchoolDegreeFK_2.HasValue ? ",@SchoolDegreeFK_2='" + Utils.valNull(SchoolDegreeFK_2.ToString(), true) : "")
-        + ( ParentFK_1.HasValue ? ",@ParentFK_1='" + Utils.valNull(ParentFK_1.ToString(), true) : "")
-        + ( ParentFK_2.HasValue ? ",@ParentFK_2='" + Utils.valNull(ParentFK_2.ToString(), true) : "");
+                      "@SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "'"
+        + ( EntryID_1.HasValue ? ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true) : "")
+        + (  EntryID_2.HasValue ? ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true) : "")
+        + ( SchoolFK_1.HasValue ? ",@SchoolFK_1=" + Utils.valNull(SchoolFK_1.ToString(), true) : "")
+        + ( SchoolFK_2.HasValue ? ",@SchoolFK_2=" + Utils.valNull(SchoolFK_2.ToString(), true) : "")
+        + ( CourseName_1 != null ? ",@CourseName_1=" + Utils.valNull(CourseName_1, false) : "")
+        + ( CourseGradePoint_1.HasValue ? ",@CourseGradePoint_1=" + Utils.valNull(CourseGradePoint_1.ToString(), true) : "")
+        + ( CourseGradePoint_2.HasValue ? ",@CourseGradePoint_2=" + Utils.valNull(CourseGradePoint_2.ToString(), true) : "")
+        + ( RegistrationFee_1.HasValue ? ",@RegistrationFee_1=" + Utils.valNull(RegistrationFee_1.ToString(), true) : "")
+        + ( RegistrationFee_2.HasValue ? ",@RegistrationFee_2=" + Utils.valNull(RegistrationFee_2.ToString(), true) : "")
+        + ( SchoolDegreeFK_1.HasValue ? ",@SchoolDegreeFK_1=" + Utils.valNull(SchoolDegreeFK_1.ToString(), true) : "")
+        + ( SchoolDegreeFK_2.HasValue ? ",@SchoolDegreeFK_2=" + Utils.valNull(SchoolDegreeFK_2.ToString(), true) : "")
+        + ( ParentFK_1.HasValue ? ",@ParentFK_1=" + Utils.valNull(ParentFK_1.ToString(), true) : "")
+        + ( ParentFK_2.HasValue ? ",@ParentFK_2=" + Utils.valNull(ParentFK_2.ToString(), true) : "");
       return Query;
     }
 

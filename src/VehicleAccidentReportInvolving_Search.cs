@@ -9,7 +9,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return "EXEC " + SysDataSP + " @Mode='SEARCH', @UserEntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID)
-                + "', @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID) 
+                + "', @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID) + "'" 
                 + (EntryID_1 == null ? "" : ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true)) 
                 + (EntryID_2 == null ? "" : ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true)) 
                 + (VehicleAccidentReportFK_1 == null ? "" : ", @VehicleAccidentReportFK_1 = " + Utils.valNull(VehicleAccidentReportFK_1.ToString(), true)) 

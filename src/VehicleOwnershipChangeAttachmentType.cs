@@ -174,7 +174,7 @@ namespace ErpWeb.Services.Models
 		public string Search()
 		{
 
-			return "exec " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID='" + Utils.GetSessionValue(Sessions.SessionID) +
+			return "exec " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "'" +
 				(!EntryID_1.HasValue ? "": ", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) +
 				(!EntryID_2.HasValue ? "" : ", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) +
 				(VehicleOwnershipChangeAttachmentTypeName_1 == null ? "" : ", @VehicleOwnershipChangeAttachmentTypeName_1=" + Utils.valNull(VehicleOwnershipChangeAttachmentTypeName_1, false)) +

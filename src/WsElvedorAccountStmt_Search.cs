@@ -311,7 +311,7 @@ namespace ErpWeb.Services.Models
 
             string stmt = "Exec " + SysDataSP + " 'Select' ";
                    stmt += ", @UserEntryId=" + Utils.GetSessionValue(Sessions.UserEntryID, "")
-                   + ", @SessionId='" + Utils.GetSessionValue(Sessions.SessionID, "")
+                   + ", @SessionId='" + Utils.GetSessionValue(Sessions.SessionID, "") + "'"
                          + (EntryID_1 == null ? "" : ", @EntryIdFrom=" + Utils.valNull(EntryID_1.ToString(), true))
                          + (EntryID_2 == null ? "" : ", @EntryIdTo=" + Utils.valNull(EntryID_2.ToString(), true))
                          + (WsElvedorApiFK_1 == null ? "" : ", @WsElvedorApiFKFrom=" + Utils.valNull(WsElvedorApiFK_1.ToString(), true))

@@ -201,23 +201,23 @@ namespace ErpWeb.Services.Models {
 
 		#if REPEAT // built in WsGlobalPayMerchant_Search.cs
 		public string Search() {
-			return "exec " + this.SysDataSP + " @SessionUserID='" + GetSessionValue(Sessions.UserEntryID) + "',@SessionID='" + GetSessionValue(Sessions.SessionID)
-			  + (EntryID_1 == null ? "" : ",@EntryID_1='" + valNull(EntryID_1.ToString(), true))
-			  + (EntryID_2 == null ? "" : ",@EntryID_2='" + valNull(EntryID_2.ToString(), true))
-			  + (WsGlobalPayApiFK_1 == null ? "" : ",@WsGlobalPayApiFK_1='" + valNull(WsGlobalPayApiFK_1.ToString(), true))
-			  + (WsGlobalPayApiFK_2 == null ? "" : ",@WsGlobalPayApiFK_2='" + valNull(WsGlobalPayApiFK_2.ToString(), true))
-			  + (MerchantName_1 == null ? "" : ",@MerchantName_1='" + valNull(MerchantName_1, false))
-			  + (BatchId_1 == null ? "" : ",@BatchId_1='" + valNull(BatchId_1, false))
-			  + (MerchantID_1 == null ? "" : ",@MerchantID_1='" + valNull(MerchantID_1, false))
-			  + (MerchantPassword_1 == null ? "" : ",@MerchantPassword_1='" + valNull(MerchantPassword_1, false))
-			  + (SenderFK_1 == null ? "" : ",@SenderFK_1='" + valNull(SenderFK_1.ToString(), true))
-			  + (SenderFK_2 == null ? "" : ",@SenderFK_2='" + valNull(SenderFK_2.ToString(), true))
-			  + (IcePaymentFK_1 == null ? "" : ",@IcePaymentFK_1='" + valNull(IcePaymentFK_1.ToString(), true))
-			  + (IcePaymentFK_2 == null ? "" : ",@IcePaymentFK_2='" + valNull(IcePaymentFK_2.ToString(), true))
-			  + (DateConfirmed_1 == null ? "" : ",@DateConfirmed_1='" + valNull(ToDateString(DateConfirmed_1)))
-			  + (DateConfirmed_2 == null ? "" : ",@DateConfirmed_2='" + valNull(ToDateString(DateConfirmed_2)))
-			  + (CustomerMandateFK_1 == null ? "" : ",@CustomerMandateFK_1='" + valNull(CustomerMandateFK_1.ToString(), true))
-			  + (CustomerMandateFK_2 == null ? "" : ",@CustomerMandateFK_2='" + valNull(CustomerMandateFK_2.ToString(), true))
+			return "exec " + this.SysDataSP + " @SessionUserID='" + GetSessionValue(Sessions.UserEntryID) + "',@SessionID='" + GetSessionValue(Sessions.SessionID) + "'"
+			  + (EntryID_1 == null ? "" : ",@EntryID_1=" + valNull(EntryID_1.ToString(), true))
+			  + (EntryID_2 == null ? "" : ",@EntryID_2=" + valNull(EntryID_2.ToString(), true))
+			  + (WsGlobalPayApiFK_1 == null ? "" : ",@WsGlobalPayApiFK_1=" + valNull(WsGlobalPayApiFK_1.ToString(), true))
+			  + (WsGlobalPayApiFK_2 == null ? "" : ",@WsGlobalPayApiFK_2=" + valNull(WsGlobalPayApiFK_2.ToString(), true))
+			  + (MerchantName_1 == null ? "" : ",@MerchantName_1=" + valNull(MerchantName_1, false))
+			  + (BatchId_1 == null ? "" : ",@BatchId_1=" + valNull(BatchId_1, false))
+			  + (MerchantID_1 == null ? "" : ",@MerchantID_1=" + valNull(MerchantID_1, false))
+			  + (MerchantPassword_1 == null ? "" : ",@MerchantPassword_1=" + valNull(MerchantPassword_1, false))
+			  + (SenderFK_1 == null ? "" : ",@SenderFK_1=" + valNull(SenderFK_1.ToString(), true))
+			  + (SenderFK_2 == null ? "" : ",@SenderFK_2=" + valNull(SenderFK_2.ToString(), true))
+			  + (IcePaymentFK_1 == null ? "" : ",@IcePaymentFK_1=" + valNull(IcePaymentFK_1.ToString(), true))
+			  + (IcePaymentFK_2 == null ? "" : ",@IcePaymentFK_2=" + valNull(IcePaymentFK_2.ToString(), true))
+			  + (DateConfirmed_1 == null ? "" : ",@DateConfirmed_1=" + valNull(ToDateString(DateConfirmed_1)))
+			  + (DateConfirmed_2 == null ? "" : ",@DateConfirmed_2=" + valNull(ToDateString(DateConfirmed_2)))
+			  + (CustomerMandateFK_1 == null ? "" : ",@CustomerMandateFK_1=" + valNull(CustomerMandateFK_1.ToString(), true))
+			  + (CustomerMandateFK_2 == null ? "" : ",@CustomerMandateFK_2=" + valNull(CustomerMandateFK_2.ToString(), true))
 			  ;
 		}
 		#endif

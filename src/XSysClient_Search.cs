@@ -213,38 +213,38 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return "  exec " + SysDataSP + "  @UserEntryID='" + Utils.GetSessionValue(Sessions.UserEntryID) + "' " + 
-            "  , @SessionID='" + Utils.GetSessionValue(Sessions.SessionID) +
-            (EntryID_1 == null ? "" : "  , @EntryID1='" + Utils.valNull(EntryID_1.ToString(), true)) +
-(EntryID_2 == null ? "" : "  , @EntryID2='" + Utils.valNull(EntryID_2.ToString(), true)) +
-(SubDomain_1 == null ? "" : "  , @SubDomain1='" + Utils.valNull(SubDomain_1, false)) +
-(ElvalorUrl_1 == null ? "" : "  , @ElvalorUrl1='" + Utils.valNull(ElvalorUrl_1, false)) +
-(AltUrl_1 == null ? "" : "  , @AltUrl1='" + Utils.valNull(AltUrl_1, false)) +
-(ClientName_1 == null ? "" : "  , @ClientName1='" + Utils.valNull(ClientName_1, false)) +
-(AddressLocation_1 == null ? "" : "  , @AddressLocation1='" + Utils.valNull(AddressLocation_1, false)) +
-(AddressCountry_1 == null ? "" : "  , @AddressCountry1='" + Utils.valNull(AddressCountry_1, false)) +
-(ClientContacts_1 == null ? "" : "  , @ClientContacts1='" + Utils.valNull(ClientContacts_1, false)) +
-(AccountOfficers_1 == null ? "" : "  , @AccountOfficers1='" + Utils.valNull(AccountOfficers_1, false)) +
-(DateStarted_1 == null ? "" : "  , @DateStarted1='" + Utils.valNull(Utils.ToDateString(DateStarted_1))) +
-(DateStarted_2 == null ? "" : "  , @DateStarted2='" + Utils.valNull(Utils.ToDateString(DateStarted_2))) +
-(IsSuspended_1 == null ? "" : "  , @IsSuspended1='" + Utils.valNull(IsSuspended_1.ToString(), true)) +
-(DbName_1 == null ? "" : "  , @DbName1='" + Utils.valNull(DbName_1, false)) +
-(DbSizeGB_1 == null ? "" : "  , @DbSizeGB1='" + Utils.valNull(DbSizeGB_1.ToString(), true)) +
-(DbSizeGB_2 == null ? "" : "  , @DbSizeGB2='" + Utils.valNull(DbSizeGB_2.ToString(), true)) +
-(ActiveUsers_1 == null ? "" : "  , @ActiveUsers1='" + Utils.valNull(ActiveUsers_1.ToString(), true)) +
-(ActiveUsers_2 == null ? "" : "  , @ActiveUsers2='" + Utils.valNull(ActiveUsers_2.ToString(), true)) +
-(MaxUsers_1 == null ? "" : "  , @MaxUsers1='" + Utils.valNull(MaxUsers_1.ToString(), true)) +
-(MaxUsers_2 == null ? "" : "  , @MaxUsers2='" + Utils.valNull(MaxUsers_2.ToString(), true)) +
-(CommonDB_1 == null ? "" : "  , @CommonDB1='" + Utils.valNull(CommonDB_1, false)) +
-(Notes_1 == null ? "" : "  , @Notes1='" + Utils.valNull(Notes_1, false)) +
-(MenuCategoryListAdmin_1 == null ? "" : "  , @MenuCategoryListAdmin1='" + Utils.valNull(MenuCategoryListAdmin_1, false)) +
-(MenuCategoryListEmployee_1 == null ? "" : "  , @MenuCategoryListEmployee1='" + Utils.valNull(MenuCategoryListEmployee_1, false)) +
-(MenuCategoryListCustomer_1 == null ? "" : "  , @MenuCategoryListCustomer1='" + Utils.valNull(MenuCategoryListCustomer_1, false)) +
-(MenuCategoryListUser_1 == null ? "" : "  , @MenuCategoryListUser1='" + Utils.valNull(MenuCategoryListUser_1, false)) +
-(IsOffLine_1 == null ? "" : "  , @IsOffLine1='" + Utils.valNull(IsOffLine_1.ToString(), true)) +
-(SeoPageTitle_1 == null ? "" : "  , @SeoPageTitle1='" + Utils.valNull(SeoPageTitle_1, false)) +
-(favIconUrl_1 == null ? "" : "  , @favIconUrl1='" + Utils.valNull(favIconUrl_1, false)) +
-(PrivacyUrl_1 == null ? "" : "  , @PrivacyUrl1='" + Utils.valNull(PrivacyUrl_1, false)) +
-(TermsOfServiceUrl_1 == null ? "" : "  , @TermsOfServiceUrl1='" + Utils.valNull(TermsOfServiceUrl_1, false));
+            "  , @SessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "'" +
+            (EntryID_1 == null ? "" : "  , @EntryID1=" + Utils.valNull(EntryID_1.ToString(), true)) +
+(EntryID_2 == null ? "" : "  , @EntryID2=" + Utils.valNull(EntryID_2.ToString(), true)) +
+(SubDomain_1 == null ? "" : "  , @SubDomain1=" + Utils.valNull(SubDomain_1, false)) +
+(ElvalorUrl_1 == null ? "" : "  , @ElvalorUrl1=" + Utils.valNull(ElvalorUrl_1, false)) +
+(AltUrl_1 == null ? "" : "  , @AltUrl1=" + Utils.valNull(AltUrl_1, false)) +
+(ClientName_1 == null ? "" : "  , @ClientName1=" + Utils.valNull(ClientName_1, false)) +
+(AddressLocation_1 == null ? "" : "  , @AddressLocation1=" + Utils.valNull(AddressLocation_1, false)) +
+(AddressCountry_1 == null ? "" : "  , @AddressCountry1=" + Utils.valNull(AddressCountry_1, false)) +
+(ClientContacts_1 == null ? "" : "  , @ClientContacts1=" + Utils.valNull(ClientContacts_1, false)) +
+(AccountOfficers_1 == null ? "" : "  , @AccountOfficers1=" + Utils.valNull(AccountOfficers_1, false)) +
+(DateStarted_1 == null ? "" : "  , @DateStarted1=" + Utils.valNull(Utils.ToDateString(DateStarted_1))) +
+(DateStarted_2 == null ? "" : "  , @DateStarted2=" + Utils.valNull(Utils.ToDateString(DateStarted_2))) +
+(IsSuspended_1 == null ? "" : "  , @IsSuspended1=" + Utils.valNull(IsSuspended_1.ToString(), true)) +
+(DbName_1 == null ? "" : "  , @DbName1=" + Utils.valNull(DbName_1, false)) +
+(DbSizeGB_1 == null ? "" : "  , @DbSizeGB1=" + Utils.valNull(DbSizeGB_1.ToString(), true)) +
+(DbSizeGB_2 == null ? "" : "  , @DbSizeGB2=" + Utils.valNull(DbSizeGB_2.ToString(), true)) +
+(ActiveUsers_1 == null ? "" : "  , @ActiveUsers1=" + Utils.valNull(ActiveUsers_1.ToString(), true)) +
+(ActiveUsers_2 == null ? "" : "  , @ActiveUsers2=" + Utils.valNull(ActiveUsers_2.ToString(), true)) +
+(MaxUsers_1 == null ? "" : "  , @MaxUsers1=" + Utils.valNull(MaxUsers_1.ToString(), true)) +
+(MaxUsers_2 == null ? "" : "  , @MaxUsers2=" + Utils.valNull(MaxUsers_2.ToString(), true)) +
+(CommonDB_1 == null ? "" : "  , @CommonDB1=" + Utils.valNull(CommonDB_1, false)) +
+(Notes_1 == null ? "" : "  , @Notes1=" + Utils.valNull(Notes_1, false)) +
+(MenuCategoryListAdmin_1 == null ? "" : "  , @MenuCategoryListAdmin1=" + Utils.valNull(MenuCategoryListAdmin_1, false)) +
+(MenuCategoryListEmployee_1 == null ? "" : "  , @MenuCategoryListEmployee1=" + Utils.valNull(MenuCategoryListEmployee_1, false)) +
+(MenuCategoryListCustomer_1 == null ? "" : "  , @MenuCategoryListCustomer1=" + Utils.valNull(MenuCategoryListCustomer_1, false)) +
+(MenuCategoryListUser_1 == null ? "" : "  , @MenuCategoryListUser1=" + Utils.valNull(MenuCategoryListUser_1, false)) +
+(IsOffLine_1 == null ? "" : "  , @IsOffLine1=" + Utils.valNull(IsOffLine_1.ToString(), true)) +
+(SeoPageTitle_1 == null ? "" : "  , @SeoPageTitle1=" + Utils.valNull(SeoPageTitle_1, false)) +
+(favIconUrl_1 == null ? "" : "  , @favIconUrl1=" + Utils.valNull(favIconUrl_1, false)) +
+(PrivacyUrl_1 == null ? "" : "  , @PrivacyUrl1=" + Utils.valNull(PrivacyUrl_1, false)) +
+(TermsOfServiceUrl_1 == null ? "" : "  , @TermsOfServiceUrl1=" + Utils.valNull(TermsOfServiceUrl_1, false));
         }
     }
 }

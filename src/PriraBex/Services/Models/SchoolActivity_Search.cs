@@ -41,7 +41,7 @@ namespace PriraBex.Services.Models {
 			string sSql = "EXEC "
 				+ SysDataSP
 				+ " @UserFK = " + Utils.GetSessionValue(Sessions.UserEntryID, "0")
-				+ ", @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "0")
+				+ ", @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "'"
 				+ (this.EntryID_1 == null ? "" : ", @EntryID_1 = " + Utils.valNull(this.EntryID_1.ToString(), true))
 				+ (this.EntryID_2 == null ? "" : ", @EntryID_2 = " + Utils.valNull(this.EntryID_2.ToString(), true))
 				+ (this.SchoolFK_1 == null ? "" : ", @SchoolFK_1 = " + Utils.valNull(this.SchoolFK_1.ToString(), true))
