@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Data.SqlClient;
 using System.Linq;
 using System.Threading.Tasks;
 using ErpWeb.Services.Models;
@@ -18,6 +20,26 @@ namespace ErpWeb.Services.Tests {
 			var read = Assert.Single(page.Where(h => h.EntryID == stored.EntryID));
 			Assert.Equal(31, read.CorporateFK);
 			Assert.Equal(new DateTime(2026, 4, 1), read.DateAdded);
+		}
+
+		// A list page's search with no criteria: the text its _Search class builds runs the entity's search procedure
+		// (AddressState's left the session id's quote open; AlertType's selected FROM the procedure).
+		[Fact]
+		public async Task SearchesWithNoCriteriaRunTheirProcedures() {
+			Utils.SetSessionValue(Sessions.UserEntryID, "1", true);
+			Utils.SetSessionValue(Sessions.SessionID, "42", true);
+			using (await Utils.I("dbo.tbAddressState", "AddressCountryFK, StateName", "5, " + Utils.valNull("Lagos"), "AddressCountryFK = 5", "StateName = " + Utils.valNull("Lagos"))) { }
+			using (await Utils.I("dbo.tbAlertType", "AlertTypeName", Utils.valNull("Overdue"), "IsDeleted = 0", "AlertTypeName = " + Utils.valNull("Overdue"))) { }
+			Assert.Contains("Lagos", await Column(new AddressState_Search().Search(), "StateName"));
+			Assert.Contains("Overdue", await Column(new AlertType_Search().Search(), "AlertTypeName"));
+		}
+
+		static async Task<List<string>> Column(string sql, string column) {
+			var values = new List<string>();
+			using (SqlDataReader read = await Utils.V(sql))
+				while (read.Read())
+					values.Add(read[column].ToString());
+			return values;
 		}
 	}
 }
