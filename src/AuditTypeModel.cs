@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
             }
 
             public string Search() {
-                return "Select  " + SysDataSP + ".sch.getJsonOrDefault('" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID)
+                return "Select  " + SysDataSP + ".sch.getJsonOrDefault('" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "'"
                         + (EntryID_1 == null ? "" : " Entry_ID >=  " + Utils.valNull(EntryID_1.ToString(), true))
                         + ( EntryID_2 == null ? "" : " And Entry_ID <=  " + Utils.valNull(EntryID_2.ToString(), true))
                         + (AuditTypeName_1 == null ? "" : " And Audit_Type_Name like '%' + " + Utils.valNull(AuditTypeName_1, false) + " + '%'");

@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in BalanceCheck_Search.2.cs
         public string Search()
         {
-            return "EXEC " + QuoteProcedureName(SysDataSP) + " @UserEntry = '" + Utils.GetSessionValue(Sessions.UserEntryID)+ "', @Session = '" + Utils.GetSessionValue(Sessions.SessionID)
+            return "EXEC " + QuoteProcedureName(SysDataSP) + " @UserEntry = '" + Utils.GetSessionValue(Sessions.UserEntryID)+ "', @Session = '" + Utils.GetSessionValue(Sessions.SessionID) + "'"
                    + (EntryID_1 == null ? "" : ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true)) 
                    + (EntryID_2 == null ? "" : ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true)) 
                    + (TagId_1 == null ? "" : ", @TagId_1 = " + Utils.valNull(TagId_1)) 

@@ -200,7 +200,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP +
  " '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") +
- "', N'" + Utils.GetSessionValue(Sessions.SessionID, "0") +
+ "', N'" + Utils.GetSessionValue(Sessions.SessionID, "0") + "'" +
  (EntryID_1 == null ? "" : ", " + Utils.valNull(EntryID_1.ToString(), true)) + //Primary Key 1
 (EntryID_2 == null ? "" : ", " + Utils.valNull(EntryID_2.ToString(), true)) + //Primary Key 2
 (BillBoardRateFK_1 == null ? "" : ", " + Utils.valNull(BillBoardRateFK_1.ToString(), true)) + //Immediate FK 1

@@ -92,7 +92,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             string query;
-            query = "exec " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID='" + Utils.GetSessionValue(Sessions.SessionID);
+            query = "exec " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "'";
             query += EntryID_1.HasValue ? ",@EntryID1=" + Utils.valNull(EntryID_1.ToString(), true) : "";
             query += EntryID_2.HasValue ? ",@EntryID2=" + Utils.valNull(EntryID_2.ToString(), true) : "";
             query += BilledVehicleFK_1.HasValue ? ",@BilledVehicleFK1=" + Utils.valNull(BilledVehicleFK_1.ToString(), true) : "";

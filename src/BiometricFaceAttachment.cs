@@ -315,7 +315,7 @@ namespace ErpWeb.Services.Models
 
 		public String Search()
 		{
-			return "EXEC [dbo]." + SysDataSP + " @00Id=N'" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "',@00Sessionid=N'" + Utils.GetSessionValue(Sessions.SessionID, "")
+			return "EXEC [dbo]." + SysDataSP + " @00Id=N'" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "',@00Sessionid=N'" + Utils.GetSessionValue(Sessions.SessionID, "") + "'"
 				+ (EntryID_1 == null ? "" : "--whereand:tBiometricFaceAttachment.EntryID = N'" + Utils.valNull(EntryID_1.ToString(), true))
 				+ (EntryID_2 == null ? "" : "--whereand:tBiometricFaceAttachment.EntryID <=N'" + Utils.valNull(EntryID_2.ToString(), true))
 				+ (BiometricFaceFK_1 == null ? "" : ",@00BiometricFaceFK=N'" + Utils.valNull(BiometricFaceFK_1.ToString(), true))

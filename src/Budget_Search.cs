@@ -19,8 +19,8 @@ namespace ErpWeb.Services.Models
             return "Exec " + _SysDataSP + " @sysModel = '" + nameof(Budget) + "'" +
                     ",@sysIsList = 1" +
                     ",@sysUserEntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "'" +
-                    ",@sysSessionID = '" + Utils.GetSessionValue(Sessions.SessionID) +
-                    (!EntryID_1.HasValue ? "" : "'" + ",@" + nameof(EntryID_1) + " = " + Utils.valNull(EntryID_1.ToString(), true)) +
+                    ",@sysSessionID = '" + Utils.GetSessionValue(Sessions.SessionID) + "'" +
+                    (!EntryID_1.HasValue ? "" : ",@" + nameof(EntryID_1) + " = " + Utils.valNull(EntryID_1.ToString(), true)) +
                     (!EntryID_2.HasValue ? "" : ",@" + nameof(EntryID_2) + " = " + Utils.valNull(EntryID_2.ToString(), true)) +
                     (!AccountChartFK_1.HasValue ? "" : ",@" + nameof(AccountChartFK_1) + " = " + Utils.valNull(AccountChartFK_1.ToString(), true)) +
                     (!AccountChartFK_2.HasValue ? "" : ",@" + nameof(AccountChartFK_2) + " = " + Utils.valNull(AccountChartFK_2.ToString(), true)) +

@@ -276,7 +276,7 @@ namespace ErpWeb.Services.Models
 
 		public String Search() {
 			return "EXEC " + SysDataSP + " Action='Search', ObjectName='CacAffiliates', ReportTitle='Affiliates', " +
-				"UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", SessionID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
+				"UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", SessionID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "'" +
 				(EntryID_1.HasValue ? ", EntryID_1=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) : "") +
 				(EntryID_2.HasValue ? ", EntryID_2=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) : "") +
 				(CacCompanyFK_1.HasValue ? ", CacCompanyFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(CacCompanyFK_1.ToString(), true) : "") +

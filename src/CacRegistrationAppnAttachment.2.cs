@@ -364,8 +364,8 @@ namespace ErpWeb.Services.Models {
         }
         #if REPEAT // built in CacRegistrationAppnAttachment.cs
         public string Search() {
-            return "exec " + SysDataSP + " @SessionUserID = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID) +
-                (_CacRegistrationAppnAttachmentID_1 == null ? "" : "', @EntryID_1 = " + Utils.valNull(_CacRegistrationAppnAttachmentID_1.ToString(), true) ) +
+            return "exec " + SysDataSP + " @SessionUserID = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID) + "'" +
+                (_CacRegistrationAppnAttachmentID_1 == null ? "" : ", @EntryID_1 = " + Utils.valNull(_CacRegistrationAppnAttachmentID_1.ToString(), true) ) +
                 (_CacRegistrationAppnAttachmentID_2 == null ? "" : ",@EntryID_2 = " + Utils.valNull(_CacRegistrationAppnAttachmentID_2.ToString(), true) ) +
                 (_CacRegistrationAppnFK_1 == null ? "" : ",@CacRegistrationAppnFK_1 = " + Utils.valNull(_CacRegistrationAppnFK_1.ToString(), true) ) +
                 (_CacRegistrationAppnFK_2 == null ? "" : ",@CacRegistrationAppnFK_2 = " + Utils.valNull(_CacRegistrationAppnFK_2.ToString(), true) ) +

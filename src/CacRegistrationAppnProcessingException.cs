@@ -278,7 +278,7 @@ namespace ErpWeb.Services.Models
 		{
 					  return "SELECT * FROM "+SysDataSP+"(" +
 			ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", '" +
-			ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") +
+			ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + "'" +
 						  (EntryID_1.HasValue ? ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) : "") + 
 						  (EntryID_2.HasValue ? ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) : "") + 
 						  (CacRegistrationAppnFK_1.HasValue ? ", " + ErpWeb.Services.MyCode.Utils.valNull(CacRegistrationAppnFK_1.ToString(), true) : "") + 

@@ -203,7 +203,7 @@ namespace ErpWeb.Services.Models
             // that the number fields pass.
             return SysDataSP + " '" +
             MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "','" +
-            MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
+            MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "'" +
 
             (EntryID_1.HasValue ? ",@EntryID1='" + MyCode.Utils.valNull(EntryID_1.ToString(), true) : "") +
             (EntryID_2.HasValue ? ",@EntryID2='" + MyCode.Utils.valNull(EntryID_2.ToString(), true) : "") +

@@ -254,7 +254,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return "EXEC " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", @SID = '" + Utils.GetSessionValue(Sessions.SessionID)
+                + ", @SID = '" + Utils.GetSessionValue(Sessions.SessionID) + "'"
                 + (!EntryID_1.HasValue ? "" : ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true))
                 + (!EntryID_2.HasValue ? "" : ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true))
                 + (!ChangeOfNameCorporateFK_1.HasValue ? "" : ", @ChangeOfNameCorporateFK_1 = " + Utils.valNull(ChangeOfNameCorporateFK_1.ToString(), true))

@@ -63,7 +63,7 @@ public string OldNoncorporateFullName_2 {get;set;}
     #if REPEAT // built in ChangeOfName.cs
     public string Search()
     {
-      return SysDataSP + " '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + 
+      return SysDataSP + " '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" + 
         (EntryID_1.HasValue ? "" + MyCode.Utils.valNull(EntryID_1.ToString(), true) : "") + 
         (EntryID_2.HasValue ? "" + MyCode.Utils.valNull(EntryID_2.ToString(), true) : "") + 
         (DateOfChange_1.HasValue ? "" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateOfChange_1)) : "") + 

@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
 
         public string Search()
         {
-            return "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + ", '" + Utils.GetSessionValue(Sessions.SessionID) + (EntryID_1 != null ? ", " + Utils.valNull(EntryID_1.ToString(), true) : "")
+            return "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + ", '" + Utils.GetSessionValue(Sessions.SessionID) + "'" + (EntryID_1 != null ? ", " + Utils.valNull(EntryID_1.ToString(), true) : "")
                  + (EntryID_2 != null ? ", " + Utils.valNull(EntryID_2.ToString(), true) : "")
                  + (ChatGroupFK_1 != null ? ", " + Utils.valNull(ChatGroupFK_1.ToString(), true) : "")
                  + (ChatGroupFK_2 != null ? ", " + Utils.valNull(ChatGroupFK_2.ToString(), true) : "")

@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
         }
         public string Search()
         {
-            return SysDataSP + "@UserEntryID='" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionID='" + Utils.GetSessionValue(Sessions.SessionID) + (EntryID_1.HasValue ? ", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), isNumeric: true) : "") + (EntryID_2.HasValue ? ", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), isNumeric: true) : "") + (CommType_1 == null ? "" : ", @CommType_1=" + Utils.valNull(CommType_1, false)) + "";
+            return SysDataSP + "@UserEntryID='" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "'" + (EntryID_1.HasValue ? ", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), isNumeric: true) : "") + (EntryID_2.HasValue ? ", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), isNumeric: true) : "") + (CommType_1 == null ? "" : ", @CommType_1=" + Utils.valNull(CommType_1, false)) + "";
         }
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }

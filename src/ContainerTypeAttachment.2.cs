@@ -294,7 +294,7 @@ namespace ErpWeb.Services.Models
             return "EXEC "
                         + SysDataSP + " '"
                         + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '"
-                        + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
+                        + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "'" +
                         (!EntryID_1.HasValue ? "" : ", @EntryID = N'" + MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
 						(!EntryID_2.HasValue ? "" : ", @EntryID = N'" + MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
 						(!ContainerTypeFK_1.HasValue ? "" : ", @ContainerTypeFK = N'" + MyCode.Utils.valNull(ContainerTypeFK_1.ToString(), true)) +

@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
             string search = "exec " +
                             SysDataSP + " " +
                             "'','','','" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "','" +
-                            Utils.GetSessionValue(Sessions.SessionID, "-1");
+                            Utils.GetSessionValue(Sessions.SessionID, "-1") + "'";
 
             search += EntryID_1 == null ? "" : " and EntryID >= " + Utils.valNull(EntryID_1.ToString(), true);
             search += EntryID_2 == null ? "" : " and EntryID <= " + Utils.valNull(EntryID_2.ToString(), true);

@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
 
         public string Search()
         {
-            return "EXEC " + SysDataSP + " 'U', '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', 0, '" + Utils.GetSessionValue(Sessions.SessionID, "0") +
+            return "EXEC " + SysDataSP + " 'U', '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', 0, '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "'" +
 					(EntryID_1 == null ? "" : ", and EntryID >=" + Utils.valNull(EntryID_1.ToString(), true)) +
 					(EntryID_2 == null ? "" : ", and EntryID <=" + Utils.valNull(EntryID_2.ToString(), true)) +
 					(TeamName_1 == null ? "" : ", and TeamName >=" + Utils.valNull(TeamName_1, false)) +

@@ -242,7 +242,7 @@ namespace ErpWeb.Services.Models
             return
                 "EXEC @return_value = " + this.SysDataSP + " " +
                 "  @User=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "" +
-                ", @Session='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+                ", @Session='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" +
                 (EntryID_1.HasValue ? ", @EntryID_1='" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) : "") +
                 (EntryID_2.HasValue ? (", @EntryID_2='" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)) : "") +
                 (CourseAttendanceFK_1.HasValue ? (", @CourseAttendanceFK_1='" + ErpWeb.Services.MyCode.Utils.valNull(CourseAttendanceFK_1.ToString(), true)) : "") +

@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
 
             @"exec " + SysDataSP + @".dbo.CourseResults_X " +
             @"'" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @"', " +
-            @"'" + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+            @"'" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" +
 (!EntryID_1.HasValue ? "" : @", @EntryID_" + MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
 (!EntryID_2.HasValue ? "" : @", @EndEntryID_" + MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
 (!SchoolCourseRegistrationFK_1.HasValue ? "" : @", @CourseRegistrationFK_" + MyCode.Utils.valNull(SchoolCourseRegistrationFK_1.ToString(), true)) +

@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
 	    
 	    return "EXEC " + SysDataSP + "\n"
                 + ",@UserFK ='" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "'" + "\n"
-                + ",@SessionFK ='" + Utils.GetSessionValue(Sessions.SessionID, "")
+                + ",@SessionFK ='" + Utils.GetSessionValue(Sessions.SessionID, "") + "'"
 
 			
 				+ (EntryID_1 == null ? "" : ", @EntryID_1 ='" + Utils.valNull(EntryID_1.ToString(), true))

@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + "_CreditNotesTransactionSelect "
                 + " @ClassName = '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "',"
-                + " @UserEntryID = '" + Utils.GetSessionValue(Sessions.SessionID, "0")
+                + " @UserEntryID = '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "'"
                 + (!EntryID_1.HasValue ? "" : " @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true))
                 + (!EntryID_2.HasValue ? "" : " @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true))
                 + (!Debit_1.HasValue ? "" : " @Debit_1 = " + Utils.valNull(Debit_1.ToString(), true))

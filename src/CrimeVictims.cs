@@ -206,7 +206,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " '"
                                 + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "', '"
-                                + MyCode.Utils.GetSessionValue(Sessions.SessionID, "")
+                                + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "'"
                                 + (this.EntryID_1 == null ? "" : ", " + MyCode.Utils.valNull( this.EntryID_1.ToString(), true)) + ""
                                 + (this.EntryID_2 == null ? "" : ", " + MyCode.Utils.valNull( this.EntryID_2.ToString(), true)) + ""
                                 + (this.CrimeReportingFK_1 == null ? "" : ", " + MyCode.Utils.valNull( this.CrimeReportingFK_1.ToString(), true)) + ""

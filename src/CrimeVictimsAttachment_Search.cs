@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
 
         public string Search()
         {
-			return "exec " + SysDataSP + "'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "','" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) 
+			return "exec " + SysDataSP + "'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "','" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" 
 			+ (!EntryID_1.HasValue ? "" : ",@EntryID_1=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true))
 			+ (!EntryID_2.HasValue ? "" : ",@EntryID_2=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true))
 			+ (!CrimeVictimsFK_1.HasValue ? "" : ",@CrimeVictimsFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(CrimeVictimsFK_1.ToString(), true))

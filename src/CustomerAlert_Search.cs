@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
         }
 
         public string Search() => "call " + SysDataSP + "_ALL('" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID) +
-            $"{(EntryID_1.HasValue ? ",'EntryID','='," + Utils.valNull(EntryID_1.ToString(), true) : "")}" +
+            $"'{(EntryID_1.HasValue ? ",'EntryID','='," + Utils.valNull(EntryID_1.ToString(), true) : "")}" +
             $"{(EntryID_2.HasValue ? ",'EntryID','<='," + Utils.valNull(EntryID_2.ToString(), true) : "")}" +
             $"{(CustomerFK_1.HasValue ? ",'CustomerFK','='," + Utils.valNull(CustomerFK_1.ToString(), true) : "")}" +
             $"{(CustomerFK_2.HasValue ? ",'CustomerFK','<='," + Utils.valNull(CustomerFK_2.ToString(), true) : "")}" +

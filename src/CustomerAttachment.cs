@@ -216,7 +216,7 @@ public int? AttachmentType_2 { get; set; }
 public CustomerAttachment_Search(){}	
 public string Search()
 { 
-	return "select * from " + SysDataSP + "_SelectAllX(" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "" + ",'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+	return "select * from " + SysDataSP + "_SelectAllX(" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "" + ",'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'"
 	+ (!EntryID_1.HasValue ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) )
 	+ (!EntryID_2.HasValue ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) )
 	+ (!CustomerFK_1.HasValue ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(CustomerFK_1.ToString(), true) )
@@ -381,7 +381,7 @@ public bool? IsRequired_2 { get; set; }
 public CustomerAttachmentType_Search(){}	
 public string Search()
 { 
-	return "select * from " + SysDataSP + "_SelectAllX(" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "" + ",'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+	return "select * from " + SysDataSP + "_SelectAllX(" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "" + ",'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'"
 	+ (!EntryID_1.HasValue ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) )
 	+ (!EntryID_2.HasValue ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) )
 	+ (CustomerAttachmentTypeName_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(CustomerAttachmentTypeName_1, false) )

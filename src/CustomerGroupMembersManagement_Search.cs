@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in CustomerGroupMembersManagement_Search.2.cs
         public string Search()
         {
-            string sql = "exec dbo." + this.SysDataSP + " @SqlFilter = N'" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "', @SessionID = N'" + Utils.GetSessionValue(Sessions.SessionID, "") +
+            string sql = "exec dbo." + this.SysDataSP + " @SqlFilter = N'" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "', @SessionID = N'" + Utils.GetSessionValue(Sessions.SessionID, "") + "'" +
                                     (!this.EntryID_1.HasValue ? "" : " and [EntryID] >= " + Utils.valNull(this.EntryID_1.ToString(), true)) +
                                     (!this.EntryID_2.HasValue ? "" : " and [EntryID] <= " + Utils.valNull(this.EntryID_2.ToString(), true)) +
                                     (!this.CustomerGroupMembersFK_1.HasValue ? "" : " and [CustomerGroupMembersFK] >= " + Utils.valNull(this.CustomerGroupMembersFK_1.ToString(), true)) +

@@ -264,7 +264,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in DataChangeRequestAttachment.cs
 		public string Search()
 		{
-			return "exec " + SysDataSP + " 'ModuleDataAccess', 'Login', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", '" + Utils.GetSessionValue(Sessions.SessionID) + 
+			return "exec " + SysDataSP + " 'ModuleDataAccess', 'Login', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", '" + Utils.GetSessionValue(Sessions.SessionID) + "'" + 
 				(EntryID_1 == null ? "" : ", @filterEntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) +
 				(EntryID_2 == null ? "" : ", @filterEntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) +
 				(DataChangeRequestFK_1 == null ? "" : ", @filterDataChangeRequestFK_1=" + Utils.valNull(DataChangeRequestFK_1.ToString(), true)) +

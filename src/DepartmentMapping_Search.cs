@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             string sqlWhere = "@" + "SysDataSP=N'" + SysDataSP + "'" + ",@UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1"); // SysData
-            sqlWhere = sqlWhere + ",@TenantFK=" + "'" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + // SysData
+            sqlWhere = sqlWhere + ",@TenantFK=" + "'" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + "'" + // SysData
                                     (!EntryID_1.HasValue ? "" : " AND (EntryID >=" + MyCode.Utils.valNull(EntryID_1.ToString(), true)) + // FilterAdvanced
                                     (!EntryID_2.HasValue ? "" : " AND (EntryID <=" + MyCode.Utils.valNull(EntryID_2.ToString(), true)) + // FilterAdvanced
                                     (!DepartmentStandardNameFK_1.HasValue ? "" : " AND (DepartmentStandardNameFK >=" + MyCode.Utils.valNull(DepartmentStandardNameFK_1.ToString(), true)) + // FilterAdvanced

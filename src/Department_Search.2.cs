@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
         {
             string v = "";
             
-            v = "exec " + SysDataSP + " @Sessions = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @SID = '" + Utils.GetSessionValue(Sessions.SessionID);
+            v = "exec " + SysDataSP + " @Sessions = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @SID = '" + Utils.GetSessionValue(Sessions.SessionID) + "'";
 
             v += EntryID_1 == null ? "" : " @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true);
             v += EntryID_2 == null ? "" : " @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true);

@@ -315,7 +315,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in Deployment.cs
         public string Search()
         {
-            string sql = "exec " + SysDataSP + " 'Deployment', 'Entries', 'PrimaryKey', '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID);
+            string sql = "exec " + SysDataSP + " 'Deployment', 'Entries', 'PrimaryKey', '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'";
             sql += EntryID_1.HasValue ? ", @JSONFilter = '" + MyCode.Utils.valNull(EntryID_1.ToString(), true) : "";
             sql += EntryID_2.HasValue ? ", @JSONFilter2 = '" + MyCode.Utils.valNull(EntryID_2.ToString(), true) : "";
             sql += EmployeeFK_1.HasValue ? ", @JSONFilter11 = '" + MyCode.Utils.valNull(EmployeeFK_1.ToString(), true) : "";

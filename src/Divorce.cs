@@ -228,7 +228,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in Divorce_Search.cs
         public string Search()
         {
-            return "EXEC [" + SysDataSP + "].[_Divorce_Search] " + Utils.GetSessionValue(Sessions.UserEntryID) + @",'" + Utils.GetSessionValue(Sessions.SessionID)
+            return "EXEC [" + SysDataSP + "].[_Divorce_Search] " + Utils.GetSessionValue(Sessions.UserEntryID) + @",'" + Utils.GetSessionValue(Sessions.SessionID) + "'"
 + (EntryID_1 == null ? "" : "," + Utils.valNull(EntryID_1.ToString(), true))
 + (EntryID_2 == null ? "" : "," + Utils.valNull(EntryID_2.ToString(), true))
 + (Wife_1 == null ? "" : "," + Utils.valNull(Wife_1.ToString(), true))

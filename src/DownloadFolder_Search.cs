@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " * from "
                 + " where IsDeleted = '0'"
-                + " and 1 = case when dbo.fnHasEntryAccessed(" + Utils.GetSessionValue(Sessions.UserEntryID, "") + ", '" + Utils.GetSessionValue(Sessions.SessionID, "")
+                + " and 1 = case when dbo.fnHasEntryAccessed(" + Utils.GetSessionValue(Sessions.UserEntryID, "") + ", '" + Utils.GetSessionValue(Sessions.SessionID, "") + "'"
                 + (!EntryID_1.HasValue ? "" : " and EntryID >= " + Utils.valNull(EntryID_1.ToString(), true))
                 + (!EntryID_2.HasValue ? "" : " and EntryID <= " + Utils.valNull(EntryID_2.ToString(), true))
                 + (FolderName_1 == null ? "" : " and FolderName like '" + Utils.valNull(FolderName_1, false))

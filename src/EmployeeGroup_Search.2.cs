@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
 
         public string Search()
         {
-            return "EXEC " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID)
+            return "EXEC " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "'"
                 + (EntryID_1.HasValue ? Utils.valNull(EntryID_1.ToString(), true) : "")
                 + (EntryID_2.HasValue ? Utils.valNull(EntryID_2.ToString(), true) : "")
                 + (ParentFK_1.HasValue ? Utils.valNull(ParentFK_1.ToString(), true) : "")

@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
 
         public string Search()
         {
-            string sql = "exec dbo." + this.SysDataSP + " @SqlFilter = N'" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "', @SessionID = N'" + Utils.GetSessionValue(Sessions.SessionID, "") +
+            string sql = "exec dbo." + this.SysDataSP + " @SqlFilter = N'" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "', @SessionID = N'" + Utils.GetSessionValue(Sessions.SessionID, "") + "'" +
                                     (!this.EntryID_1.HasValue ? "" : " and [EntryID] >= " + Utils.valNull(this.EntryID_1.ToString(), true)) +
                                     (!this.EntryID_2.HasValue ? "" : " and [EntryID] <= " + Utils.valNull(this.EntryID_2.ToString(), true)) +
                                     (!this.ParentFK_1.HasValue ? "" : " and [ParentFK] >= " + Utils.valNull(this.ParentFK_1.ToString(), true)) +

@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models {
                             + SysDataSP
                             + " "
                             + "@parUserEntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "'"
-                            + ",@parWebKey = '" + Utils.GetSessionValue(Sessions.SessionID)
+                            + ",@parWebKey = '" + Utils.GetSessionValue(Sessions.SessionID) + "'"
                             + (!EntryID_1.HasValue ? "" : ",@parEntryID_1 = '" + EntryID_1.ToString().valNull(true))
                             + (!EntryID_2.HasValue ? "" : ",@parEntryID_2 = '" + EntryID_2.ToString().valNull(true))
                             + (!EmployeeFK_1.HasValue ? "" : ",@parEmployeeFK_1 = '" + EmployeeFK_1.ToString().valNull(true))

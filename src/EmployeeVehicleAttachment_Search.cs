@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
 
 		public string Search()
 		{
-			return "exec " + SysDataSP +  " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID)
+			return "exec " + SysDataSP +  " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID) + "'"
 			+ ( EntryID_1.HasValue ? " and t.EntryID >= " + Utils.valNull(EntryID_1.ToString() , true ) : "")
 			+ ( EntryID_2.HasValue ? " and t.EntryID <= " + Utils.valNull(EntryID_2.ToString() , true ) : "")
 			+ ( EmployeeVehicleFK_1.HasValue ? " and t.EmployeeVehicleFK >= " + Utils.valNull(EmployeeVehicleFK_1.ToString() , true ) : "")

@@ -32,7 +32,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in EmployeeVehicle_Search.2.cs
 		public string Search()
 		{
-			return "exec " + SysDataSP +  " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID)
+			return "exec " + SysDataSP +  " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID) + "'"
 			+ ( EntryID_1.HasValue ? " and t.EntryID >= " + Utils.valNull(EntryID_1.ToString() , true ) : "")
 			+ ( EntryID_2.HasValue ? " and t.EntryID <= " + Utils.valNull(EntryID_2.ToString() , true ) : "")
 			+ ( VehicleFK_1.HasValue ? " and t.VehicleFK >= " + Utils.valNull(VehicleFK_1.ToString() , true ) : "")

@@ -298,7 +298,7 @@ namespace ErpWeb.Services.Models
                 + "WHERE pkEntryID=" +
                 SysDataSP + "WHERE pkEntryID"
                     + " = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "' AND pkSessionID"
-                    + " = '" + Utils.GetSessionValue(Sessions.SessionID)
+                    + " = '" + Utils.GetSessionValue(Sessions.SessionID) + "'"
 
                 + (!EntryID_1.HasValue ? "" :
                     " AND pkEntryID=" + Utils.valNull(EntryID_1.ToString(), true))

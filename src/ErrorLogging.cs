@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in ErrorLogging_Search.cs
         public string Search()
         {
-            var s = "execute zSP_ALL " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID, "") +  "', '" + Utils.GetSessionValue(Sessions.SessionID, "");
+            var s = "execute zSP_ALL " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID, "") +  "', '" + Utils.GetSessionValue(Sessions.SessionID, "") + "'";
         	s += this.EntryID_1 == null ? "" : ", @EntryID_1 = " + Utils.valNull(this.EntryID_1.ToString(),true);
         	s += this.EntryID_2 == null ? "" : ", @EntryID_2 = " + Utils.valNull(this.EntryID_2.ToString(),true);
         	s += this.UserDataFK_1 == null ? "" : ", @UserDataFK_1 = " + Utils.valNull(this.UserDataFK_1.ToString(),true);

@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
 
         public string Search()
         {
-            var s = "execute zSP_ALL " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID, "") +  "', '" + Utils.GetSessionValue(Sessions.SessionID, "");
+            var s = "execute zSP_ALL " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID, "") +  "', '" + Utils.GetSessionValue(Sessions.SessionID, "") + "'";
         	s += this.EntryID_1 == null ? "" : ", @EntryID_1 = " + Utils.valNull(this.EntryID_1.ToString(),true);
         	s += this.EntryID_2 == null ? "" : ", @EntryID_2 = " + Utils.valNull(this.EntryID_2.ToString(),true);
         	s += this.EventName_1 == null ? "" : ", @EventName_1 = " + Utils.valNull(this.EventName_1,false);

@@ -175,7 +175,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in FormqWireTransfer_Search.cs
         public string Search()
         {
-            return "Exec " + SysDataSP + "'" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "','" + Utils.GetSessionValue(Sessions.SessionID, "0") +
+            return "Exec " + SysDataSP + "'" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "','" + Utils.GetSessionValue(Sessions.SessionID, "0") + "'" +
                     (!EntryID_1.HasValue ? "" : ",'" + EntryID_1.ToString().valNull(true)) +
                     (!EntryID_2.HasValue ? "" : ",NULL,'" + EntryID_2.ToString().valNull(true)) +
                     (!FormqFK_1.HasValue ? "" : ",'" + FormqFK_1.ToString().valNull(true)) +

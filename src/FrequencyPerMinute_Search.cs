@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in FrequencyPerMinute_Search.2.cs
 		public string Search()
 		{
-			return "exec " + SysDataSP + " '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
+			return "exec " + SysDataSP + " '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "'" +
 					(EntryID_1 == null ? "" : ", @EntryID_1 = " + MyCode.Utils.valNull(EntryID_1.ToString(), true)) + "" +
 					(EntryID_2 == null ? "" : ", @EntryID_2 = " + MyCode.Utils.valNull(EntryID_2.ToString(), true)) + "" +
 					(FrequencyName_1 == null ? "" : ", @FrequencyName_1 = " + MyCode.Utils.valNull(FrequencyName_1, false)) + "" +

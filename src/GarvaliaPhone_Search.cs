@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return "Exec " + SysDataSP +
-            " 'SessionIDX', '" + Utils.GetSessionValue(Sessions.UserEntryID, Utils.DefaultConn) + "', 'SessionID', '" + Utils.GetSessionValue(Sessions.SessionID, Utils.DefaultConn) +
+            " 'SessionIDX', '" + Utils.GetSessionValue(Sessions.UserEntryID, Utils.DefaultConn) + "', 'SessionID', '" + Utils.GetSessionValue(Sessions.SessionID, Utils.DefaultConn) + "'" +
             (EntryID_1 == null ? "" : ", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) +
             (EntryID_2 == null ? "" : ", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) +
             (GarvaliaDeviceFK_1 == null ? "" : ", @GarvaliaDeviceFK_1=" + Utils.valNull(GarvaliaDeviceFK_1.ToString(), true)) +

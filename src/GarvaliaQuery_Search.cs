@@ -32,7 +32,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return "Exec " + SysDataSP +
-            " 'SessionIDX', '" + Utils.GetSessionValue(Sessions.UserEntryID, Utils.DefaultConn) + "', 'SessionID', '" + Utils.GetSessionValue(Sessions.SessionID, Utils.DefaultConn) +
+            " 'SessionIDX', '" + Utils.GetSessionValue(Sessions.UserEntryID, Utils.DefaultConn) + "', 'SessionID', '" + Utils.GetSessionValue(Sessions.SessionID, Utils.DefaultConn) + "'" +
             (EntryID_1 == null ? "" : ", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) +
             (EntryID_2 == null ? "" : ", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) +
             (QueriedBy_1 == null ? "" : ", @QueriedBy_1=" + Utils.valNull(QueriedBy_1.ToString(), true)) +

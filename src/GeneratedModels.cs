@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return "EXEC " + SysDataSP + " N'" + Utils.GetSessionValue(Sessions.UserEntryID) + "', N'"
-                   + Utils.GetSessionValue(Sessions.SessionID)
+                   + Utils.GetSessionValue(Sessions.SessionID) + "'"
                    + (EntryID_1 != null ? ",@EntryID_1=N'" + Utils.valNull(EntryID_1.ToString(), true) : "")
                    + (EntryID_2 != null ? ",@EntryID_2=N'" + Utils.valNull(EntryID_2.ToString(), true) : "")
                    + (EmployeeFK_1 != null ? ",@EmployeeFK_1=N'" + Utils.valNull(EmployeeFK_1.ToString(), true) : "")
@@ -204,7 +204,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return "EXEC " + SysDataSP + " N'" + Utils.GetSessionValue(Sessions.UserEntryID) + "', N'"
-                   + Utils.GetSessionValue(Sessions.SessionID)
+                   + Utils.GetSessionValue(Sessions.SessionID) + "'"
                    + (EntryID_1 != null ? ",@EntryID_1=N'" + Utils.valNull(EntryID_1.ToString(), true) : "")
                    + (EntryID_2 != null ? ",@EntryID_2=N'" + Utils.valNull(EntryID_2.ToString(), true) : "")
                    + (StatusName_1 != null ? (",@StatusName_1=N'" + Utils.valNull(StatusName_1, false)) : "")

@@ -280,7 +280,7 @@ namespace ErpWeb.Services.Models
 
         public string Search()
         {
-            string sql = "select * from " + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",'" + Utils.GetSessionValue(Sessions.SessionID, "0")
+            string sql = "select * from " + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",'" + Utils.GetSessionValue(Sessions.SessionID, "0") + "'"
                  + (EntryID_1 == null ? "" : " and [EntryID] >=" + Utils.valNull(EntryID_1.ToString(), true))
             + (EntryID_2 == null ? "" : " and [EntryID] <=" + Utils.valNull(EntryID_2.ToString(), true))
             + (GoodsReceivedNotesFK_1 == null ? "" : " and [GoodsReceivedNotesFK] >=" + Utils.valNull(GoodsReceivedNotesFK_1.ToString(), true))

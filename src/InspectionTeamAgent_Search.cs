@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
     {
       return SysDataSP +
           Utils.GetSessionValue(Sessions.UserEntryID) + ",N'" +
-          Utils.GetSessionValue(Sessions.SessionID) +
+          Utils.GetSessionValue(Sessions.SessionID) + "'" +
           (EntryID_1.HasValue       ? "" + Utils.valNull(EntryID_1.ToString(), true) : "") +
           (!EntryID_2.HasValue      ? "" : "," + Utils.valNull(EntryID_2.ToString(), true)) +
           (!InspectionFK_1.HasValue ? "" : "," + Utils.valNull(InspectionFK_1.ToString(), true)) +

@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models
     {
       return "EXECUTE [dbo]." + SysDataSP + "@fn='Search_InsuranceCompanyAttachment'" +
         ", @UserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") +
-        ", @AuthenticationToken='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") +
+        ", @AuthenticationToken='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") + "'" +
         (this.EntryID_1.HasValue ? ", @EntryID_1=" + MyCode.Utils.valNull(this.EntryID_1.ToString(), true) : "") +
         (this.EntryID_2.HasValue ? ", @EntryID_2=" + MyCode.Utils.valNull(this.EntryID_2.ToString(), true) : "") +
         (this.InsuranceCompanyFK_1.HasValue ? ", @InsuranceCompanyFK_1=" + MyCode.Utils.valNull(this.InsuranceCompanyFK_1.ToString(), true) : "") +

@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
         {
             string s = SysDataSP + 
                 " @UserEntryID='" + Utils.GetSessionValue(Sessions.UserEntryID) + 
-                "', @WinLogon='" + Utils.GetSessionValue(Sessions.SessionID) + ""
+                "', @WinLogon='" + Utils.GetSessionValue(Sessions.SessionID) + "'"
                 + (EntryID_1 != null ? ", @EntryID_1='" + Utils.valNull(EntryID_1.ToString(), true) : "")
                 + (EntryID_2 != null ? ", @EntryID_2='" + Utils.valNull(EntryID_2.ToString(), true) : "")
                 + (InsuranceCompanyName_1 != null ? ", @InsuranceCompanyName_1='" + Utils.valNull(InsuranceCompanyName_1.ToString(), false) : "")

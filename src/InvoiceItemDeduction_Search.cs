@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in InvoiceItemDeduction_Search.2.cs
 		public string Search()
 		{
-			return "EXEC " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "','" + Utils.GetSessionValue(Sessions.SessionID, "0")
+			return "EXEC " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "','" + Utils.GetSessionValue(Sessions.SessionID, "0") + "'"
 				+ (this.EntryID_1.HasValue == true? ",@EntryID='" + Utils.valNull(this.EntryID_1.ToString(), true) :"")
 				+ (this.EntryID_2.HasValue == true? ",@EntryID_='" + Utils.valNull(this.EntryID_2.ToString(), true) :"") 
 				+ (this.InvoiceItemFK_1.HasValue == true? ",@InvoiceItemFK='" + Utils.valNull(this.InvoiceItemFK_1.ToString(), true) :"") 

@@ -262,7 +262,7 @@ string sqlQuery = @"
     declare
     @login_in varchar(50) = " + SysDataSP + @"[uspLogin]
     ,@userEntryID_in int = nullif('" + Utils.GetSessionValue(Sessions.UserEntryID, "") + @"', '')
-    ,@password_in varchar(8000) = '" + Utils.GetSessionValue(Sessions.SessionID, "") +
+    ,@password_in varchar(8000) = '" + Utils.GetSessionValue(Sessions.SessionID, "") + "'" +
 (EntryID_1.HasValue ? "\r\n	,@entryId_in int = " + Utils.valNull(EntryID_1.ToString(), true) : "") +
 (EntryID_2.HasValue ? "\r\n	,@entryIdTo_in int = " + Utils.valNull(EntryID_2.ToString(), true) : "") +
 (PayeeFK_1.HasValue ? "\r\n	,@payeeFK_in int = " + Utils.valNull(PayeeFK_1.ToString(), true) : "") +

@@ -238,7 +238,7 @@ namespace ErpWeb.Services.Models
             return
                 "EXEC " + SysDataSP +
                 "', @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-                ", @sessionID = '" + Utils.GetSessionValue(Sessions.SessionID) +
+                ", @sessionID = '" + Utils.GetSessionValue(Sessions.SessionID) + "'" +
                 (!EntryID_1.HasValue ? "" : ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true) ) +
                 (!EntryID_2.HasValue ? "" : ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true) ) +
                 (!InvoiceRequestFK_1.HasValue ? "" : ", @InvoiceRequestFK_1 = " + Utils.valNull(InvoiceRequestFK_1.ToString(), true)) +

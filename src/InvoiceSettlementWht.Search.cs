@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return "DECLARE @" + SysDataSP + " varchar(50) = '" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "', @SysDataSP_ varchar(30) = '" + Utils.GetSessionValue(Sessions.SessionID, "") +
-                    ", @EntryId_1 = " + Utils.valNull(EntryID_1.ToString(), isNumber: true) +
+                    "', @EntryId_1 = " + Utils.valNull(EntryID_1.ToString(), isNumber: true) +
                     ", @EntryId_2 = " + Utils.valNull(EntryID_2.ToString(), isNumber: true) +
                     ", @InvoiceFK_1 = " + Utils.valNull(InvoiceFK_1.ToString(), isNumber: true) +
                     ", @InvoiceFK_2 = " + Utils.valNull(InvoiceFK_2.ToString(), isNumber: true) +

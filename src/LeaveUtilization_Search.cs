@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
         {
             string qsrch = "select * from " + SysDataSP + "Search"
                 + "('" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "'"
-                + ",'" + Utils.GetSessionValue(Sessions.SessionID, "")
+                + ",'" + Utils.GetSessionValue(Sessions.SessionID, "") + "'"
 
                 + (!EntryID_1.HasValue ? "" : "," + Utils.valNull(EntryID_1.ToString(), true))
                 + (!EntryID_2.HasValue ? "" : "," + Utils.valNull(EntryID_2.ToString(), true))

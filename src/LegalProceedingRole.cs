@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models {
         public string LegalProceedingRoleName_2 { get; set; }
 
 /*< MvcSearch >*/
-public string Search()      { return "SELECT * FROM " + SysDataSP + " WHERE UserEntryID = '"  + Utils.GetSessionValue(Sessions.UserEntryID) + "' AND SessionID = '"  + Utils.GetSessionValue(Sessions.SessionID) +     (!EntryID_1.HasValue ? "" : " AND EntryID_1 = " + Utils.valNull(EntryID_1.ToString(),                  true) )    + (!EntryID_2.HasValue ? "" : " AND EntryID_2 = " + Utils.valNull(EntryID_2.ToString(),                  true) )  + (LegalProceedingRoleName_1 == null ? "" : " AND LegalProceedingRoleName_1 = " + Utils.valNull(LegalProceedingRoleName_1,                   false) )  ; }
+public string Search()      { return "SELECT * FROM " + SysDataSP + " WHERE UserEntryID = '"  + Utils.GetSessionValue(Sessions.UserEntryID) + "' AND SessionID = '"  + Utils.GetSessionValue(Sessions.SessionID) + "'" +     (!EntryID_1.HasValue ? "" : " AND EntryID_1 = " + Utils.valNull(EntryID_1.ToString(),                  true) )    + (!EntryID_2.HasValue ? "" : " AND EntryID_2 = " + Utils.valNull(EntryID_2.ToString(),                  true) )  + (LegalProceedingRoleName_1 == null ? "" : " AND LegalProceedingRoleName_1 = " + Utils.valNull(LegalProceedingRoleName_1,                   false) )  ; }
 /*</ MvcSearch >*/
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
         public string SysDataSP { get; set; }

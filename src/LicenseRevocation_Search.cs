@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
         {
             return "SELECT * FROM " + SysDataSP 
                 + "('" + Utils.GetSessionValue(Sessions.UserEntryID) 
-                + "','" + Utils.GetSessionValue(Sessions.SessionID)
+                + "','" + Utils.GetSessionValue(Sessions.SessionID) + "'"
                 + (!EntryID_1.HasValue ? "" : "," + Utils.valNull( EntryID_1.ToString() ,true))
                 + (!EntryID_2.HasValue ? "" : "," + Utils.valNull( EntryID_2.ToString() ,true))
                 + (!LicenseApplicationFK_1.HasValue ? "" : "," + Utils.valNull( LicenseApplicationFK_1.ToString() ,true))

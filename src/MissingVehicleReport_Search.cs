@@ -53,7 +53,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in MissingVehicleReport_Search.2.cs
         public string Search()
         {
-            return SysDataSP + " '*','" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID) +
+            return SysDataSP + " '*','" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID) + "'" +
             (!EntryID_1.HasValue ? "" : ",'" + Utils.valNull(EntryID_1.ToString(), true)) +
             (!EntryID_2.HasValue ? "" : ",'" + Utils.valNull(EntryID_2.ToString(), true)) +
             (!VehicleFK_1.HasValue ? "" : ",'" + Utils.valNull(VehicleFK_1.ToString(), true)) +

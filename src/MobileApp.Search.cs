@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
 			return 
 				"EXEC dbo." + SysDataSP + " '" +
 				Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "'" +
-				",'" + Utils.GetSessionValue(Sessions.SessionID, "-1") +
+				",'" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "'" +
 				(!EntryID_1.HasValue ? "" : ",'EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) +
 				(!EntryID_2.HasValue ? "" : ",'EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) +
 				(MobileAppName_1 == null ? "" : ",'MobileAppName_1=" + Utils.valNull(MobileAppName_1, false)) +

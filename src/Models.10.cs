@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
         {
             return "SELECT * FROM " + SysDataSP + "(" +
                 "@LoggedInUserEntryID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'" +
-                ",@SessionID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+                ",@SessionID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" +
                 (EntryID_1 != null ? ",@EntryID_1="+ ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) : "") +
                 (EntryID_2 != null ? ",@EntryID_2="+ ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) : "") +
                 (CustomerFK_1 != null ? ",@CustomerFK_1="+ ErpWeb.Services.MyCode.Utils.valNull(CustomerFK_1.ToString(), true) : "") +

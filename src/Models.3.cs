@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models
         {
             return 
                 @"exec " 
-                + SysDataSP + @" ""ACTIVE"", '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID)
+                + SysDataSP + @" ""ACTIVE"", '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "'"
  
                 + (EntryID_1 == null ? "" : (", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true)))
   
@@ -398,7 +398,7 @@ namespace ErpWeb.Services.Models
         {
             return 
                 @"exec " 
-                + SysDataSP + @" ""ACTIVE"", '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID)
+                + SysDataSP + @" ""ACTIVE"", '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "'"
  
                 + (EntryID_1 == null ? "" : (", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true)))
   

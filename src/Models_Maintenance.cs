@@ -52,7 +52,7 @@ namespace ErpWeb.Services.Models
 		    return
 			    " Select *  From " + SysDataSP + "() " +
 			    " Where UserEntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID) + 
-			    "' And SessionID = '" + Utils.GetSessionValue(Sessions.SessionID) + 
+			    "' And SessionID = '" + Utils.GetSessionValue(Sessions.SessionID) + "'" + 
 
 			    (EntryID_1.HasValue ? " And [EntryID] >= " + Utils.valNull(EntryID_1.ToString(), true) : "") +
 			    (EntryID_2.HasValue ? " And [EntryID] <= " + Utils.valNull(EntryID_2.ToString(), true) : "") +

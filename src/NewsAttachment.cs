@@ -170,7 +170,7 @@ public partial class NewsAttachment_Search
     {
         return "exec " + _SysDataSP + "_NewsAttachment_Search "
             + "@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
-            + ", @UserToken = '" + Utils.GetSessionValue(Sessions.SessionID, "-")
+            + ", @UserToken = '" + Utils.GetSessionValue(Sessions.SessionID, "-") + "'"
             + (!EntryID_1.HasValue ? "" : ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true))
             + "" + (!EntryID_2.HasValue ? "" : ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true))
             + "" + (!NewsFK_1.HasValue ? "" : ", @NewsFK_1 = " + Utils.valNull(NewsFK_1.ToString(), true))

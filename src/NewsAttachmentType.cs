@@ -152,7 +152,7 @@ public partial class NewsAttachmentType_Search
     {
         return "exec " + _SysDataSP + "_NewsAttachmentType_Search "
             + "@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
-            + ", @UserToken = '" + Utils.GetSessionValue(Sessions.SessionID, "-")
+            + ", @UserToken = '" + Utils.GetSessionValue(Sessions.SessionID, "-") + "'"
             + (!EntryID_1.HasValue ? "" : ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true))
             + "" + (!EntryID_2.HasValue ? "" : ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true))
             + "" + (NewsAttachmentTypeName_1 == null ? "" : ", @NewsAttachmentTypeName_1 = " + Utils.valNull(NewsAttachmentTypeName_1, false))

@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
 
 			return " exec " + SysDataSP
 				+ " @pUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1")
-				+ ", @pSessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "1")
+				+ ", @pSessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "1") + "'"
 				+  ( EntryID_1    != null ? " and e.EntryID = " + Utils.valNull(EntryID_1.ToString(), true) : "")
 				+  ( EntryID_2    != null ? " and e.EntryID >= " + Utils.valNull(EntryID_2.ToString(), true) : "")
 				+  ( NoncorporateFK_1    != null ? " and e.NoncorporateFK = " + Utils.valNull(NoncorporateFK_1.ToString(), true) : "")

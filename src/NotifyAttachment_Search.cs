@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
 		public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
 		public string Search()
 		{
-			return "select * from " + SysDataSP + "('" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID)
+			return "select * from " + SysDataSP + "('" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID) + "'"
 				+ (EntryID_1 == null ? "" : ",'> EntryID_1:" + Utils.valNull(EntryID_1.ToString(), true))
 				+ (EntryID_2 == null ? "" : ",'< EntryID_2:" + Utils.valNull(EntryID_2.ToString(), true))
 				+ (NotifyFK_1 == null ? "" : ",'> NotifyFK_1:" + Utils.valNull(NotifyFK_1.ToString(), true))

@@ -255,7 +255,7 @@ namespace ErpWeb.Services.Models
         {
             string st = "{ exec " + SysDataSP + " 'NqrApplication.All', '"
 	            + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + "', '"
-	            + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")
+	            + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + "'"
 	            + (!EntryID_1.HasValue ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true))
 	            + (!EntryID_2.HasValue ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true))
 	            + (EmailAddress_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(EmailAddress_1, false))

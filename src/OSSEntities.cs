@@ -171,7 +171,7 @@ namespace ErpWeb.Services.Models
             public string Search()
             {
             return   
-               "EXEC " + SysDataSP + @" '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + @"', '" + Utils.GetSessionValue(Sessions.SessionID, "0")
+               "EXEC " + SysDataSP + @" '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + @"', '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "'"
                + (EntryID_1 == null ? "" : @", @EntryID, '" + Utils.valNull(EntryID_1.ToString(), true))
                + (EntryID_2 == null ? "" : @", @EntryID, '" + Utils.valNull(EntryID_2.ToString(), true))
                + (ConfigName_1 == null ? "" : @", @ConfigName, '" + Utils.valNull(ConfigName_1, false))
@@ -331,7 +331,7 @@ namespace ErpWeb.Services.Models
             public string Search()
             {
             return   
-               "EXEC " + SysDataSP + @" '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + @"', '" + Utils.GetSessionValue(Sessions.SessionID, "0")
+               "EXEC " + SysDataSP + @" '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + @"', '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "'"
                + (EntryID_1 == null ? "" : @", @EntryID, '" + Utils.valNull(EntryID_1.ToString(), true))
                + (EntryID_2 == null ? "" : @", @EntryID, '" + Utils.valNull(EntryID_2.ToString(), true))
                + (FirstName_1 == null ? "" : @", @FirstName, '" + Utils.valNull(FirstName_1, false))

@@ -665,7 +665,7 @@ namespace ErpWeb.Services.Models
         {
             return
             "EXEC " + SysDataSP + " 'ObjectMenu', 'EntryID Desc' " +
-            ",@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID ='" + Utils.GetSessionValue(Sessions.SessionID, "0") +
+            ",@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID ='" + Utils.GetSessionValue(Sessions.SessionID, "0") + "'" +
 
             (EntryID_1 == null ? "" : @", ""EntryID"" >= " + Utils.valNull(EntryID_1.ToString(), true)) + 
             (EntryID_2 == null ? "" : @", ""EntryID"" <= " + Utils.valNull(EntryID_2.ToString(), true)) + 

@@ -198,7 +198,7 @@ public partial class OverTime_Search
 	{
 		return "select * from " + SysDataSP + "("
 		+ "'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', "
-		+ "'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+		+ "'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'"
 		+ (EntryID_1.HasValue == false ? "" : "@EntryID_1=" + Utils.valNull(EntryID_1.ToString(),true))
 		+ (EntryID_2.HasValue == false ? "" : ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(),true))
 		+ (EmployeeFK_1.HasValue == false ? "" : ",@EmployeeFK_1=" + Utils.valNull(EmployeeFK_1.ToString(),true))

@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in PayGradeAmount_Search.2.cs
 		public string Search()
 		{
-			string S = "EXEC "+ SysDataSP +" '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID);
+			string S = "EXEC "+ SysDataSP +" '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'";
 			S += EntryID_1 == null ? "" : ", @EntryID_1= " + MyCode.Utils.valNull(EntryID_1.ToString(), true);
 			S += EntryID_2 == null ? "" : ", @EntryID_2= " + MyCode.Utils.valNull(EntryID_2.ToString(), true);
 			S += PayGradeFK_1 == null ? "" : ", @PayGradeFK_1= " + MyCode.Utils.valNull(PayGradeFK_1.ToString(), true);

@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return @"EXEC " + SysDataSP + @" @rUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                + @", @rSessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "0")
+                + @", @rSessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "'"
                 + (EntryID_1 == null ? "" : " and t.EntryID >= " + Utils.valNull(EntryID_1.ToString(), true))
                 + (EntryID_2 == null ? "" : " and t.EntryID <= " + Utils.valNull(EntryID_2.ToString(), true))
                 + (ProcessingActionFK_1 == null ? "" : " and t.ProcessingActionFK >= " + Utils.valNull(ProcessingActionFK_1.ToString(), true))

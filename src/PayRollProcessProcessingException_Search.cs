@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
 			return ("EXEC " + SysDataSP + " @Mode='"
 				+ MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
 				+ "', @HKey='"
-				+ MyCode.Utils.GetSessionValue(Sessions.SessionID)
+				+ MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'"
 				+ (EntryID_1 == null ? "" : ", @EntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString(), isNumeric: true))
 				+ (EntryID_2 == null ? "" : ", @EntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString(), isNumeric: true))
 				+ (PayRollProcessFK_1 == null ? "" : ", @PayRollProcessFK_1=" + MyCode.Utils.valNull(PayRollProcessFK_1.ToString(), isNumeric: true))

@@ -598,7 +598,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public string Search()
         {
-            return "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + ", '" + Utils.GetSessionValue(Sessions.SessionID)
+            return "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + ", '" + Utils.GetSessionValue(Sessions.SessionID) + "'"
         + (EntryID_1 == null ? "" : (", " + Utils.valNull(EntryID_1.ToString(), true)))
         + (EntryID_2 == null ? "" : (", " + Utils.valNull(EntryID_2.ToString(), true)))
         + (PlotEncumberanceFK_1 == null ? "" : (", " + Utils.valNull(PlotEncumberanceFK_1.ToString(), true)))

@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in PlotOwnerShipChangeProcessingException_Search.2.cs
         public string Search()
         {
-            return "EXEC " + SysDataSP + " @SysAction='PlotOwnerShipChangeProcessingException_SEARCH', @SysUser='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "', @SysSession='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1") +
+            return "EXEC " + SysDataSP + " @SysAction='PlotOwnerShipChangeProcessingException_SEARCH', @SysUser='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "', @SysSession='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1") + "'" +
                 (EntryID_1.HasValue ? ", @EntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString(), true) : "") +
                 (EntryID_2.HasValue ? ", @EntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true) : "") +
                 (PlotOwnerShipChangeFK_1.HasValue ? ", @PlotOwnerShipChangeFK_1=" + MyCode.Utils.valNull(PlotOwnerShipChangeFK_1.ToString(), true) : "") +

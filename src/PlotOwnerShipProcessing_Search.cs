@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             string Terms = 
-             "exec " + SysDataSP + " 'PlotOwnerShipProcessing','Search','" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "") +
+             "exec " + SysDataSP + " 'PlotOwnerShipProcessing','Search','" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "") + "'" +
 ((EntryID_1 != null) ? " @EntryID_1="+Utils.valNull(EntryID_1.ToString(), true) : "") +
 ((EntryID_2 != null) ? " @EntryID_2="+Utils.valNull(EntryID_2.ToString(), true) : "") +
 ((PlotOwnerShipFK_1 != null) ? " @PlotOwnerShipFK_1="+Utils.valNull(PlotOwnerShipFK_1.ToString(), true) : "") +

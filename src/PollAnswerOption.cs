@@ -194,7 +194,7 @@ private string _ModelName = "PollAnswerOption";
 					return
 "SELECT * FROM "+
 SysDataSP
-+"('"+Utils.GetSessionValue(Sessions.UserEntryID)+"','"+Utils.GetSessionValue(Sessions.SessionID)
++"('"+Utils.GetSessionValue(Sessions.UserEntryID)+"','"+Utils.GetSessionValue(Sessions.SessionID) + "'"
 +(EntryID_1 == null ? "" : ",@EntryID_1="+Utils.valNull(EntryID_1.ToString(), true))
 +(EntryID_2 == null ? "" : ",@EntryID_2="+Utils.valNull(EntryID_2.ToString(), true))
 +(PollQuestionFK_1 == null ? "" : ",@PollQuestionFK_1="+Utils.valNull(PollQuestionFK_1.ToString(), true))

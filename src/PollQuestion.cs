@@ -188,7 +188,7 @@ private string _ModelName = "PollQuestion";
 					return
 "SELECT * FROM "+
 SysDataSP
-+"('"+Utils.GetSessionValue(Sessions.UserEntryID)+"','"+Utils.GetSessionValue(Sessions.SessionID)
++"('"+Utils.GetSessionValue(Sessions.UserEntryID)+"','"+Utils.GetSessionValue(Sessions.SessionID) + "'"
 +(EntryID_1 == null ? "" : ",@EntryID_1="+Utils.valNull(EntryID_1.ToString(), true))
 +(EntryID_2 == null ? "" : ",@EntryID_2="+Utils.valNull(EntryID_2.ToString(), true))
 +(PollFK_1 == null ? "" : ",@PollFK_1="+Utils.valNull(PollFK_1.ToString(), true))

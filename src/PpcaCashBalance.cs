@@ -230,7 +230,7 @@ namespace ErpWeb.Services.Models
         {
             return "SELECT * FROM dbo." + SysDataSP + "('"
                 + Utils.GetSessionValue(Sessions.UserEntryID)
-                + "', '" + Utils.GetSessionValue(Sessions.SessionID)
+                + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "'"
                 + (EntryID_1 == null ? "" : ", '" + Utils.valNull(EntryID_1.ToString(), true)) + ""
                 + (EntryID_2 == null ? "" : ", '" + Utils.valNull(EntryID_2.ToString(), true)) + ""
                 + (CustomerBankAccountFK_1 == null ? "" : ", '" + Utils.valNull(CustomerBankAccountFK_1.ToString(), true)) + ""

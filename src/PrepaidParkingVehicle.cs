@@ -230,7 +230,7 @@ namespace ErpWeb.Services.Models
 		public int? EntryID_2 { get; set; }
 
 		public string Search(){
-			return "exec " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "' , '" + Utils.GetSessionValue(Sessions.SessionID, "0") + (!EntryID_1.HasValue ? "" : ",'EntryID:" + Utils.valNull(EntryID_1.ToString(), true)) + 
+			return "exec " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "' , '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "'" + (!EntryID_1.HasValue ? "" : ",'EntryID:" + Utils.valNull(EntryID_1.ToString(), true)) + 
 				(!EntryID_2.HasValue ? "" : ",'EntryID>" + Utils.valNull(EntryID_2.ToString(), true)) + 
 				(!VehicleFK_1.HasValue ? "" : ",'VehicleFK<" + Utils.valNull(VehicleFK_1.ToString(), true)) + 
 				(!VehicleFK_2.HasValue ? "" : ",'VehicleFK>" + Utils.valNull(VehicleFK_2.ToString(), true)) + 

@@ -90,7 +90,7 @@ namespace ErpWeb.Services.Models
         {
             string search =
                 "exec " + SysDataSP + " 0, '" +
-                Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "-1");
+                Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "'";
 
             search += EntryID_1.HasValue ? " and self.EntryID >= " + Utils.valNull(EntryID_1.ToString(), true) : "";
             search += EntryID_2.HasValue ? " and self.EntryID <= " + Utils.valNull(EntryID_2.ToString(), true) : "";

@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
 		public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
 		public string Search()
 		{
-			string generatedSQL = "Exec " + SysDataSP + "_Select '" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID)
+			string generatedSQL = "Exec " + SysDataSP + "_Select '" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID) + "'"
 			+ (EntryID_1 == null ? "" : " AND EntryID>=" + Utils.valNull(EntryID_1.ToString(), true))
 			+ (EntryID_2 == null ? "" : " AND EntryID<=" + Utils.valNull(EntryID_2.ToString(), true))
 			+ (ProbateExpensesFK_1 == null ? "" : " AND ProbateExpensesFK>=" + Utils.valNull(ProbateExpensesFK_1.ToString(), true))

@@ -38,7 +38,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in ProbateExpenses_Search.2.cs
 		public string Search()
 		{
-			return "Select * from " + SysDataSP + " ('" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID)
+			return "Select * from " + SysDataSP + " ('" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID) + "'"
 				+ (EntryID_1.HasValue ? ", " + Utils.valNull(EntryID_1.ToString(), true) : "")
 				+ (!EntryID_2.HasValue ? "" : ", " + Utils.valNull(EntryID_2.ToString(), true))
 				+ (!ProbateFK_1.HasValue ? "" : ", " + Utils.valNull(ProbateFK_1.ToString(), true))

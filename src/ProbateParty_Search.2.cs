@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return "select * " +
-                "from dbo." + SysDataSP + "('" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) +
+                "from dbo." + SysDataSP + "('" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "'" +
                     (EntryID_1.HasValue ? " where EntryID>=" + Utils.valNull(EntryID_1.ToString(), true) : "") +
                     (EntryID_2.HasValue ? " where EntryID<=" + Utils.valNull(EntryID_2.ToString(), true) : "") +
                     (ProbateFK_1.HasValue ? " where ProbateFK>=" + Utils.valNull(ProbateFK_1.ToString(), true) : "") +

@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
 
         public string Search() 
 	    {
-            return "exec " + SysDataSP + " @WhoID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionGUID='" + Utils.GetSessionValue(Sessions.SessionID)
+            return "exec " + SysDataSP + " @WhoID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionGUID='" + Utils.GetSessionValue(Sessions.SessionID) + "'"
                 + (this.EntryID_1 != null ? ", @EntryID_1=" + Utils.valNull(this.EntryID_1.ToString(), true) : "")
                 + (this.EntryID_2 != null ? ", @EntryID_2=" + Utils.valNull(this.EntryID_2.ToString(), true) : "")
                 + (this.ProjectStaffingFK_1 != null ? ", @ProjectStaffingFK_1=" + Utils.valNull(this.ProjectStaffingFK_1.ToString(), true) : "")

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
         }
 
 		public string Search() {
-            string sSearch = "EXEC " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +", @SessionID='"+ Utils.GetSessionValue(Sessions.SessionID);
+            string sSearch = "EXEC " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +", @SessionID='"+ Utils.GetSessionValue(Sessions.SessionID) + "'";
 			sSearch += EntryID_1.HasValue? ", @EntryID_1="+Utils.valNull(EntryID_1.ToString(), true): "";
 			sSearch += EntryID_2.HasValue? ", @EntryID_2="+Utils.valNull(EntryID_2.ToString(), true): "";
 			sSearch += PropertyOwnershipChangeAttachmentTypeName_1 != null ? ", @PropertyOwnershipChangeAttachmentTypeName_1=" + Utils.valNull(PropertyOwnershipChangeAttachmentTypeName_1) : "";

@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
 
 		#if REPEAT // built in PropertyOwnershipChangeAttachment.2.cs
 		public string Search() {
-            string sSearch = "EXEC " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +", @SessionID='"+ Utils.GetSessionValue(Sessions.SessionID);
+            string sSearch = "EXEC " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +", @SessionID='"+ Utils.GetSessionValue(Sessions.SessionID) + "'";
 			sSearch += EntryID_1.HasValue? ", @EntryID_1="+Utils.valNull(EntryID_1.ToString(), true): "";
 			sSearch += EntryID_2.HasValue? ", @EntryID_2="+Utils.valNull(EntryID_2.ToString(), true): "";
 			sSearch += PropertyOwnershipChangeFK_1.HasValue ? ", @PropertyOwnershipChangeFK_1=" + Utils.valNull(PropertyOwnershipChangeFK_1.ToString(), true) : "";

@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in QualificationVerification.2.cs
         public string Search()
         {
-            return ("EXEC " + SysDataSP + " @UsersSess = '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "0") +
+            return ("EXEC " + SysDataSP + " @UsersSess = '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "'" +
 				(this.EntryID_1 == null ? "" : " EntryID = '" + Utils.valNull(this.EntryID_1.ToString(),true)) +
 				(this.EntryID_2 == null ? "" : " EntryID2 = '" + Utils.valNull(this.EntryID_2.ToString(),true)) +
 				(this.QualificationVerificationFK_1 == null ? "" : " QualificationVerificationFK = '" + Utils.valNull(this.QualificationVerificationFK_1.ToString(),true)) +

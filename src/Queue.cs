@@ -211,7 +211,7 @@ namespace ErpWeb.Services.Models
     public string QueueRequirements_2 { get; set; }
     public string Search()
     {
-      return "Select * from " + this.SysDataSP + " (" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", '" + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+      return "Select * from " + this.SysDataSP + " (" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", '" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" +
         (this.EntryID_1.HasValue ? ", " + MyCode.Utils.valNull(this.EntryID_1.ToString(), true) : "") +
         (!this.EntryID_2.HasValue ? "" : ", " + MyCode.Utils.valNull(this.EntryID_2.ToString(), true)) +
         (this.QueueName_1 == null ? "" : ", " + MyCode.Utils.valNull(this.QueueName_1, false)) +

@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             string sqlSource = " SELECT " + SysDataSP
-                + ", " + Utils.GetSessionValue(Sessions.UserEntryID) + ", '" + Utils.GetSessionValue(Sessions.SessionID)
+                + ", " + Utils.GetSessionValue(Sessions.UserEntryID) + ", '" + Utils.GetSessionValue(Sessions.SessionID) + "'"
                 + (EntryID_1 == null ? "" : " EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true))
                 + (EntryID_2 == null ? "" : " AND EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true))
                 + (RankName_1 == null ? "" : " AND RankName_1 = " + Utils.valNull(RankName_1, false))

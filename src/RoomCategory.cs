@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
 
         public string Search()
         {
-            return "Exec " + SysDataSP + " '" + "Search" + "', '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + (EntryID_1.HasValue ? ", @EntryID_1 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) : "") + (EntryID_2.HasValue ? ", @EntryID_2 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) : "") + (CategoryName_1 == null ? "" : ", @CategoryName_1 = " + ErpWeb.Services.MyCode.Utils.valNull(CategoryName_1));
+            return "Exec " + SysDataSP + " '" + "Search" + "', '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" + (EntryID_1.HasValue ? ", @EntryID_1 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) : "") + (EntryID_2.HasValue ? ", @EntryID_2 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) : "") + (CategoryName_1 == null ? "" : ", @CategoryName_1 = " + ErpWeb.Services.MyCode.Utils.valNull(CategoryName_1));
         }
     }
 

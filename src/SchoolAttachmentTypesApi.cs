@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
 		public string SysDataSP { private get { return sysDataSP; } set { sysDataSP = value; } }
         public string Search()
         {
-			return "SELECT * from " + SysDataSP + "('" + Utils.GetSessionValue(Sessions.UserEntryID) + "." + Utils.GetSessionValue(Sessions.SessionID) +
+			return "SELECT * from " + SysDataSP + "('" + Utils.GetSessionValue(Sessions.UserEntryID) + "." + Utils.GetSessionValue(Sessions.SessionID) + "'" +
 				(EntryID_1==null ? "" : ",'" + Utils.valNull(EntryID_1.ToString(), true))+ 
 				(EntryID_2==null ? "" : ",'" + Utils.valNull(EntryID_2.ToString(), true))+ 
 				(SchoolAttachmentTypeName_1==null ? "" : ",'" + Utils.valNull(SchoolAttachmentTypeName_1, false))+ 

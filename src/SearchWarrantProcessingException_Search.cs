@@ -86,7 +86,7 @@ namespace ErpWeb.Services.Models
             string WhereExpression = "WHERE 'True' = 'True'" +
                 SysDataSP +
                 " AND UserEntryFK = " + Utils.GetSessionValue(Sessions.UserEntryID,"0") +
-                " AND Sessionid = '" + Utils.GetSessionValue(Sessions.SessionID, "0") +
+                " AND Sessionid = '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "'" +
                 (EntryID_1 == null ? "" : " AND SearchWarrantProcessingException.EntryID >= CAST(isnull('" + Utils.valNull(EntryID_1.ToString(),true)) +
                 (EntryID_2 == null ? "" : " AND SearchWarrantProcessingException.EntryID <= CAST(isnull('" + Utils.valNull(EntryID_2.ToString(),true)) +
                 (SearchWarrantFK_1 == null ? "" : " AND SearchWarrantProcessingException.SearchWarrantFK >= CAST(isnull('" + Utils.valNull(SearchWarrantFK_1.ToString(), true)) +

@@ -142,7 +142,7 @@ public partial class TaxAuditProcessing_Search
 		#if REPEAT // built in TaxAuditProcessingReview_Search.cs.cs
 		public string Search()
 		{
-			string SearchQuery = "" + "EXEC [dbo].[" + SysDataSP + "] '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID)
+			string SearchQuery = "" + "EXEC [dbo].[" + SysDataSP + "] '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "'"
 			+(EntryID_1.HasValue ? "@EntryID_1=" + Utils.valNull(EntryID_1.ToString(),true) : "")
 			+(!EntryID_2.HasValue ? "" : "&@EntryID_2=" + Utils.valNull(EntryID_2.ToString(),true))
 			+(!TaxAuditFK_1.HasValue ? "" : "&@TaxAuditFK_1=" + Utils.valNull(TaxAuditFK_1.ToString(),true))

@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
         }
         public string Search()
         {
-	    return "select * from "+SysDataSP+"pSparePartCategory("+Utils.GetSessionValue(Sessions.UserEntryID) +", '"+Utils.GetSessionValue(Sessions.SessionID)
+	    return "select * from "+SysDataSP+"pSparePartCategory("+Utils.GetSessionValue(Sessions.UserEntryID) +", '"+Utils.GetSessionValue(Sessions.SessionID) + "'"
             +(EntryID_1 == null? "" : ", "+Utils.valNull(EntryID_1.ToString(), true))
             +(EntryID_2 == null? "" : ", "+Utils.valNull(EntryID_2.ToString(), true))
             +(CategoryName_1 == null? "" : ", "+Utils.valNull(CategoryName_1, false))

@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
         }
         public string Search()
         {
-	    return "select * from "+SysDataSP+"pSparePartCategoryList("+Utils.GetSessionValue(Sessions.UserEntryID) +", '"+Utils.GetSessionValue(Sessions.SessionID)
+	    return "select * from "+SysDataSP+"pSparePartCategoryList("+Utils.GetSessionValue(Sessions.UserEntryID) +", '"+Utils.GetSessionValue(Sessions.SessionID) + "'"
             +(EntryID_1 == null? "" : ", "+Utils.valNull(EntryID_1.ToString(), true))
             +(EntryID_2 == null? "" : ", "+Utils.valNull(EntryID_2.ToString(), true))
             +(SparepartFK_1 == null? "" : ", "+Utils.valNull(SparepartFK_1.ToString(), true))

@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models {
         public string Search() {
             string queryString = "exec " + SysDataSP + " 'SparepartPrice_Search' "
                 + "@p='" + Utils.GetSessionValue(Sessions.UserEntryID) + "'"
-                + ", @session='" + Utils.GetSessionValue(Sessions.SessionID)
+                + ", @session='" + Utils.GetSessionValue(Sessions.SessionID) + "'"
                 + (EntryID_1.HasValue ? ", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true) : "")
                 + (EntryID_2.HasValue ? ", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true) : "")
                 + (SparepartFK_1.HasValue ? ", @SparepartFK_1=" + Utils.valNull(SparepartFK_1.ToString(), true) : "")

@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
         {
             return @"exec " + SysDataSP + @" @IsSearchQuery = 1
                             , @UserID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @"
-                            , @SessionID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                            , @SessionID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'"
                     + (EntryID_1.HasValue ? (@"
                             , @EntryID_1 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)) : "")
                     + (EntryID_2.HasValue ? (@"

@@ -301,7 +301,7 @@ namespace ErpWeb.Services.Models
             return "EXEC " +
                     SysDataSP + ".StockSharesPricingHistory_ALL N'" +
                      ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', N'" +
-                    ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+                    ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" +
                      ((!EntryID_1.HasValue) ? "" : ",N'" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
 
                     ((!EntryID_2.HasValue) ? "" : ",N'" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)) +

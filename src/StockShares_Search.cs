@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
             return "exec " + this.SysDataSP + " 'Stocks_Shares_Search','"
                 + Utils.GetSessionValue(Sessions.UserEntryID, "")
                 + "','"
-                + Utils.GetSessionValue(Sessions.SessionID, "")
+                + Utils.GetSessionValue(Sessions.SessionID, "") + "'"
                 + (!EntryID_1.HasValue ? "" : ",@EntryID_1='" + Utils.valNull(EntryID_1.ToString(), true)) + (!EntryID_2.HasValue ? "" : ",@EntryID_2='" + Utils.valNull(EntryID_2.ToString(), true))
                 + (!QuotedCompany_1.HasValue ? "" : ",@QuotedCompany_1='" + Utils.valNull(QuotedCompany_1.ToString(), true)) + (!QuotedCompany_2.HasValue ? "" : ",@QuotedCompany_2='" + Utils.valNull(QuotedCompany_2.ToString(), true))
                 + (!SecurityTpeFK_1.HasValue ? "" : ",@SecurityTpeFK_1='" + Utils.valNull(SecurityTpeFK_1.ToString(), true)) + (!SecurityTpeFK_2.HasValue ? "" : ",@SecurityTpeFK_2='" + Utils.valNull(SecurityTpeFK_2.ToString(), true))

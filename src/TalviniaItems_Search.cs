@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models {
         public string Search() {
             return "@SysDataSP='" + (SysDataSP ?? "").Replace("'", "''") + "', "
             + "@SysUserEntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', "
-            + "@SysUserSessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "0")
+            + "@SysUserSessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "'"
             + (EntryID_1 == null ? "" : ", @EntryID = " + Utils.valNull(EntryID_1.ToString(), true))
             + (EntryID_2 == null ? "" : ", @EntryID2 = " + Utils.valNull(EntryID_2.ToString(), true))
             + (TalviniaApplicationFK_1 == null ? "" : ", @TalviniaApplicationFK = " + Utils.valNull(TalviniaApplicationFK_1.ToString(), true))

@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return ""
-                + "exec " + SysDataSP + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                + "exec " + SysDataSP + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'"
                 + (EntryID_1.HasValue ? " ,@a1=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) : "")
                 + (EntryID_2.HasValue ? " ,@a2=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) : "")
                 + (TaxAuditFK_1.HasValue ? " ,@a3=" + ErpWeb.Services.MyCode.Utils.valNull(TaxAuditFK_1.ToString(), true) : "")

@@ -351,7 +351,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in TaxFilingProcessing_Search.cs
         public string Search()
             => new string[] {
-                           "exec " + SysDataSP + "sp_GridTaxFilingProcessing_GD '"+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+"','"+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)+ (this.EntryID_1.HasValue == false ? "" : " and [EntryID] >= " + ErpWeb.Services.MyCode.Utils.valNull(this.EntryID_1.ToString(), true)) +
+                           "exec " + SysDataSP + "sp_GridTaxFilingProcessing_GD '"+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+"','"+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)+"'"+ (this.EntryID_1.HasValue == false ? "" : " and [EntryID] >= " + ErpWeb.Services.MyCode.Utils.valNull(this.EntryID_1.ToString(), true)) +
 (this.EntryID_2.HasValue == false ? "" : " and [EntryID] <= " + ErpWeb.Services.MyCode.Utils.valNull(this.EntryID_2.ToString(), true)) +
 (this.TaxFilingFK_1.HasValue == false ? "" : " and [TaxFilingFK] >= " + ErpWeb.Services.MyCode.Utils.valNull(this.TaxFilingFK_1.ToString(), true)) +
 (this.TaxFilingFK_2.HasValue == false ? "" : " and [TaxFilingFK] <= " + ErpWeb.Services.MyCode.Utils.valNull(this.TaxFilingFK_2.ToString(), true)) +

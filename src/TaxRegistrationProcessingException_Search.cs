@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
         {
             string search = "";
             search = search
-             + " '" + SysDataSP + "', '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'" + ", '" + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+             + " '" + SysDataSP + "', '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'" + ", '" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" +
 (EntryID_1.HasValue ? (" " + "@EntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString())) : "") +
 (EntryID_2.HasValue ? (" " + "@EntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString())) : "") +
 (CustomerTaxAuthorityFK_1.HasValue ? (" " + "@CustomerTaxAuthorityFK_1=" + MyCode.Utils.valNull(CustomerTaxAuthorityFK_1.ToString())) : "") +

@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return "SELECT * FROM " + SysDataSP + " ('" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" +
-                Utils.GetSessionValue(Sessions.SessionID)
+                Utils.GetSessionValue(Sessions.SessionID) + "'"
                 + (EntryID_1 == null ? "" : ",@EntryID_1='" + Utils.valNull(EntryID_1.ToString(), true))
                 + (EntryID_2 == null ? "" : ",@EntryID_2='" + Utils.valNull(EntryID_2.ToString(), true))
                 + (VacancyAttachmentTypeName_1 == null ? "" : ",@VacancyAttachmentTypeName_1='" + Utils.valNull(VacancyAttachmentTypeName_1, false))

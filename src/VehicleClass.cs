@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
 
 		public string Search() 
 		{
-			return "EXEC dbo." + SysDataSP + @" '" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "1") +
+			return "EXEC dbo." + SysDataSP + @" '" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "1") + "'" +
 				(!EntryID_1.HasValue ? "" : "\n AND EntryID >= " + Utils.valNull(EntryID_1.ToString() ,true)) +
 				(!EntryID_2.HasValue ? "" : "\n AND EntryID <= " + Utils.valNull(EntryID_2.ToString() ,true)) +
 				(!VehicleTypeFK_1.HasValue ? "" : "\n AND VehicleTypeFK >= " + Utils.valNull(VehicleTypeFK_1.ToString() ,true)) +

@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
 
         public string Search()
         {
-            return " exec " + SysDataSP + " 'VehicleLicense'," + Utils.GetSessionValue(Sessions.UserEntryID) + ",'" + Utils.GetSessionValue(Sessions.SessionID) +
+            return " exec " + SysDataSP + " 'VehicleLicense'," + Utils.GetSessionValue(Sessions.UserEntryID) + ",'" + Utils.GetSessionValue(Sessions.SessionID) + "'" +
             (EntryID_1 != null ? ",'Entryid','" + Utils.valNull(EntryID_1.ToString(), true) : "") +
             ((EntryID_2 == null) ? "" : ",'Entryid','" + Utils.valNull(EntryID_2.ToString(), true)) +
             ((VehicleFK_1 == null) ? "" : ",'VehicleFK','" + Utils.valNull(VehicleFK_1.ToString(), true)) +

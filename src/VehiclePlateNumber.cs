@@ -275,7 +275,7 @@ namespace ErpWeb.Services.Models
             return "EXEC [" + SysDataSP + "] " +
                 "0," +
                 "'" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'," +
-                "'" + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+                "'" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" +
                 (EntryID_1.HasValue ? ",@EntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString(), true) : "") +
                 (EntryID_2.HasValue ? ",@EntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true) : "") +
                 (VehiclePlateNumberAppnFK_1.HasValue ? ",@VehiclePlateNumberAppnFK_1=" + MyCode.Utils.valNull(VehiclePlateNumberAppnFK_1.ToString(), true) : "") +

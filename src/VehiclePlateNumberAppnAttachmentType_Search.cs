@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models {
         public string SysDataSP { private get; set; } = "dbo.tbVehiclePlateNumberAppnAttachmentType";
         // SELECT: Search parameters
         public string Search() {
-            return "select * from " + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",'" + Utils.GetSessionValue(Sessions.SessionID, "-1")
+            return "select * from " + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",'" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "'"
                 + (EntryID_1.HasValue ? "," + Utils.valNull(EntryID_1.ToString(), true) : "")
                 + (EntryID_2.HasValue ? "," + Utils.valNull(EntryID_2.ToString(), true) : "")
 				+ (VehiclePlateNumberAppnAttachmentTypeName_1 != null ? "," + Utils.valNull(VehiclePlateNumberAppnAttachmentTypeName_1) : "")

@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models {
         // SELECT: Search parameters
         #if REPEAT // built in VehiclePlateNumber.cs
         public string Search() {
-            return "select * from " + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",'" + Utils.GetSessionValue(Sessions.SessionID, "-1")
+            return "select * from " + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",'" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "'"
                 + (EntryID_1.HasValue ? "," + Utils.valNull(EntryID_1.ToString(), true) : "")
                 + (EntryID_2.HasValue ? "," + Utils.valNull(EntryID_2.ToString(), true) : "")
 				+ (VehiclePlateNumberAppnFK_1.HasValue ? "," + Utils.valNull(VehiclePlateNumberAppnFK_1.ToString(), true) : "")

@@ -36,7 +36,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public string Search()
         {
-            return "exec " + SysDataSP + " EntryNo='" + Utils.GetSessionValue(Sessions.UserEntryID,"1") + "', SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "1")
+            return "exec " + SysDataSP + " EntryNo='" + Utils.GetSessionValue(Sessions.UserEntryID,"1") + "', SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "1") + "'"
                 + (EntryID_1 == null ? "" : ", EntryID_1='" + Utils.valNull(EntryID_1.ToString(), true))
                 + (EntryID_2 == null ? "" : ", EntryID_2='" + Utils.valNull(EntryID_2.ToString(), true))
                 + (VesselFK_1 == null ? "" : ", VesselFK_1='" + Utils.valNull(VesselFK_1.ToString(), true))

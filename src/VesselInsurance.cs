@@ -215,7 +215,7 @@ namespace ErpWeb.Services.Models
         {
             return "SELECT * FROM " + SysDataSP + ".ufn_tbVesselInsurance_Search(" +
                 Utils.GetSessionValue(Sessions.UserEntryID, "NULL") +
-                ",'" + Utils.GetSessionValue(Sessions.SessionID, "NULL") +
+                ",'" + Utils.GetSessionValue(Sessions.SessionID, "NULL") + "'" +
                 (EntryID_1 == null ? "" : ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) +
                 (EntryID_2 == null ? "" : ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) +
                 (VesselFK_1 == null ? "" : ",@VesselFK_1=" + Utils.valNull(VesselFK_1.ToString(), true)) +

@@ -196,7 +196,7 @@ namespace ErpWeb.Services.Models
           public string Search()
           {
               return "SELECT * FROM " + SysDataSP +
-                  "(" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ",'" + Utils.GetSessionValue(Sessions.SessionID, "1") +
+                  "(" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ",'" + Utils.GetSessionValue(Sessions.SessionID, "1") + "'" +
                   ((!EntryID_1.HasValue) ? "" : ",@EntryID_1:" + Utils.valNull(EntryID_1.ToString(), true)) +
                   ((!EntryID_2.HasValue) ? "" : ",@EntryID_2:" + Utils.valNull(EntryID_2.ToString(), true)) +
                   ((!TaxPayer_1.HasValue) ? "" : ",@TaxPayer_1:" + Utils.valNull(TaxPayer_1.ToString(), true)) +

@@ -76,7 +76,7 @@ public string Notes_2 {get;set;}
         public string Search()
         {
 
-            return "execute("+SysDataSP+ " 'WhtDeduction_Search','" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID) + "" +
+            return "execute("+SysDataSP+ " 'WhtDeduction_Search','" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID) + "'" +
             		(!EntryID_1.HasValue ? "" : ",@P1:" + Utils.valNull(EntryID_1.ToString(), true))+
             		(!EntryID_2.HasValue ? "" : ",@P2:" + Utils.valNull(EntryID_2.ToString(), true))+						(!TaxPayer_1.HasValue ? "" : ",@P3:" + Utils.valNull(TaxPayer_1.ToString(), true))+
 					(!TaxPayer_2.HasValue ? "" : ",@P4:" + Utils.valNull(TaxPayer_2.ToString(), true))+

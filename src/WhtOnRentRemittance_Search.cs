@@ -37,7 +37,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in WhtOnRentRemittance_Search.2.cs
         public string Search()
         {
-            string _Search = "EXEC " + SysDataSP + " '', '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + "', '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")
+            string _Search = "EXEC " + SysDataSP + " '', '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + "', '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + "'"
             + (!EntryID_1.HasValue ? "" : " +' AND tbWhtOnRentRemittance.EntryID=' + " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(),true) +"")
             + (!EntryID_2.HasValue ? "" : " +' AND tbWhtOnRentRemittance.EntryID<>' + " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(),true) +"")
             + (!WhtOnRentFK_1.HasValue ? "" : " +' AND tbWhtOnRentRemittance.WhtOnRentFK=' + " + ErpWeb.Services.MyCode.Utils.valNull(WhtOnRentFK_1.ToString(),true) +"")

@@ -42,7 +42,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in WsAccessAccountBalance_Search.2.cs
         public string Search()
         {
-            return @"select dbo.ufn_CONVERT_toDATETIME('" + SysDataSP + @"','LIST',null,'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @"','" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+            return @"select dbo.ufn_CONVERT_toDATETIME('" + SysDataSP + @"','LIST',null,'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @"','" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" +
             (EntryID_1 == null ? "" : @",'EntryID_1'," + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
             (EntryID_2 == null ? "" : @",'EntryID_2'," + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
             (WsAccessAuthorizationTokenFK_1 == null ? "" : @",'WsAccessAuthorizationTokenFK_1'," + ErpWeb.Services.MyCode.Utils.valNull(WsAccessAuthorizationTokenFK_1.ToString(), true)) +

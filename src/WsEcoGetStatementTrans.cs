@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models{
 
         public string Search()
         {
-                        return "CALL " + SysDataSP + "('Search', '" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "-1") +
+                        return "CALL " + SysDataSP + "('Search', '" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "'" +
                                (!EntryID_1.HasValue ? "" : ", '" + Utils.valNull(EntryID_1.ToString(), true)) +
                                (!EntryID_2.HasValue ? "" : ", '" + Utils.valNull(EntryID_2.ToString(), true)) +
                                (!WsEcoGetStatementFK_1.HasValue ? "" : ", '" + Utils.valNull(WsEcoGetStatementFK_1.ToString(), true)) +

@@ -225,7 +225,7 @@ namespace ErpWeb.Services.Models
             return
                 "EXEC " + SysDataSP + " @entitytype='table',@jsonfilter='"
                 + Utils.GetSessionValue(Sessions.UserEntryID, "") + "',@sessioncode='"
-                + Utils.GetSessionValue(Sessions.SessionID,"")
+                + Utils.GetSessionValue(Sessions.SessionID,"") + "'"
                 + (!EntryID_1.HasValue ? "" : ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true))
                 + (!EntryID_2.HasValue ? "" : ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true))
                 + (!WsElvedorApiFK_1.HasValue ? "" : ",@WsElvedorApiFK_1=" + Utils.valNull(WsElvedorApiFK_1.ToString(), true))

@@ -46,7 +46,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return ""
-                + "exec " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID)
+                + "exec " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "'"
                 + (EntryID_1 == null ? "" : ", '" + Utils.valNull(EntryID_1.ToString(), true))
                 + (EntryID_2 == null ? "" : ", '" + Utils.valNull(EntryID_2.ToString(), true))
                 + (WsElvedorUploadFileTokenFK_1 == null ? "" : ", '" + Utils.valNull(WsElvedorUploadFileTokenFK_1.ToString(), true))

@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in WsFidelityApi_Search.2.cs
         public string Search()
         {
-            return "exec " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID)
+            return "exec " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "'"
              + ((EntryID_1.HasValue) ? ("@EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true)) : "")
              + ((EntryID_2.HasValue) ? ("@EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true)) : "")
              + ((FunctionName_1 == null) ? "" : ("@FunctionName_1 = " + Utils.valNull(FunctionName_1, false)))

@@ -210,7 +210,7 @@ namespace ErpWeb.Services.Models
             return
 
              @"exec " + SysDataSP + " 'qrySrvAccountEnquiryHdr', '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-             @"', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+             @"', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" +
              (!EntryID_1.HasValue ? "" : " AND A.EntryID = '" + MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
              (!EntryID_2.HasValue ? "" : " OR A.EntryID = '" + MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
              (!WsRmtAccountEnquiryHdrFK_1.HasValue ? "" : " AND A.WsRmtAccountEnquiryHdrFK = '" + MyCode.Utils.valNull(WsRmtAccountEnquiryHdrFK_1.ToString(), true)) +

@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return "EXEC " + SysDataSP + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, DefalutValues.NullString) + ",'"
-                + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, DefalutValues.NullString)
+                + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, DefalutValues.NullString) + "'"
                 + (EntryID_1 == null ? "" : "@EntryID_1='" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true))
                 + (EntryID_2 == null ? "" : "@EntryID_2='" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true))
                 + (WsRmtAddMerchantHdrFK_1 == null ? "" : "@WsRmtAddMerchantHdrFK_1='" + ErpWeb.Services.MyCode.Utils.valNull(WsRmtAddMerchantHdrFK_1.ToString(), true))

@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models
             string top =
                     @" EXEC [dbo]." + SysDataSP + @"
                         @pSessionEntry='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @"'
-                        ,@pSessionID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                        ,@pSessionID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'"
                 + (EntryID_1.HasValue ? ",@pEntryID1=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) : "")
                 + (EntryID_2.HasValue ? ",@pEntryID2=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) : "")
                 + (WsRmtGatewayFunctionsFK_1.HasValue ? ",@pWsRmtGatewayFunctionsFK1=" + ErpWeb.Services.MyCode.Utils.valNull(WsRmtGatewayFunctionsFK_1.ToString(), true) : "")

@@ -291,7 +291,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
 			string sSelectStatement = "EXEC " + SysDataSP + "  @EntryUserId=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-											 + ", @UserSessionId=\'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+											 + ", @UserSessionId=\'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'"
 											 + (EntryID_1.HasValue ?  ", @EntryID_1=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) : "")
 											 + (EntryID_2.HasValue ?  ", @EntryID_2=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) : "")
 											 + (WsStanbicApiFK_1.HasValue ?  ", @WsStanbicApiFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(WsStanbicApiFK_1.ToString(), true) : "")

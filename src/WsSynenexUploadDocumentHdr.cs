@@ -459,7 +459,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return
-"EXEC " + SysDataSP + ",10611,'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "','" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + (!EntryID_1.HasValue ? "" : ",@EntryID_1=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)) + 
+"EXEC " + SysDataSP + ",10611,'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "','" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" + (!EntryID_1.HasValue ? "" : ",@EntryID_1=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)) + 
 (!EntryID_2.HasValue ? "" : ",@EntryID_2=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)) + 
 (!WsNibssppApiFK_1.HasValue ? "" : ",@WsNibssppApiFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(WsNibssppApiFK_1.ToString(), true)) + 
 (!WsNibssppApiFK_2.HasValue ? "" : ",@WsNibssppApiFK_2=" + ErpWeb.Services.MyCode.Utils.valNull(WsNibssppApiFK_2.ToString(), true)) + 

@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return "EXEC " + SysDataSP + "WsSynenexUploadDocumentIn_X " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + 
-                ",'" +  Utils.GetSessionValue(Sessions.SessionID, "NULL") +
+                ",'" +  Utils.GetSessionValue(Sessions.SessionID, "NULL") + "'" +
                 ((EntryID_1.HasValue) ? ",'EntryID >=" + Utils.valNull(EntryID_1.ToString(),true) : "") +
                 ((EntryID_2.HasValue) ? ",'EntryID <=" + Utils.valNull(EntryID_2.ToString(),true) : "") +
                 ((WsSynenexUploadDocumentHdrFK_1.HasValue) ? ",'WsSynenexUploadDocumentHdrFK >=" + Utils.valNull(WsSynenexUploadDocumentHdrFK_1.ToString(),true) : "") +

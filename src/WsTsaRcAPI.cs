@@ -212,7 +212,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " 'SEARCH' " 
                  + ", " + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
-                 + ", '" + Utils.GetSessionValue(Sessions.SessionID, "-1")
+                 + ", '" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "'"
                  + (EntryID_1.HasValue ? ", " + Utils.valNull(EntryID_1.ToString(),true) : "")
                  + (!EntryID_2.HasValue ? "" : ", " + Utils.valNull(EntryID_2.ToString(),true))
                  + (FunctionName_1 == null ? "" : ", " + Utils.valNull(FunctionName_1,false))

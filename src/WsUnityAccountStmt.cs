@@ -185,7 +185,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in WsUnityAccountStmt_Search.cs
         public string Search()
         {
-            return "EXECUTE " + SysDataSP + ",0,'" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "','" + Utils.GetSessionValue(Sessions.SessionID, "-1") +
+            return "EXECUTE " + SysDataSP + ",0,'" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "','" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "'" +
                 (EntryID_1 == null ? "" : ",EntryID=" + Utils.valNull(EntryID_1.ToString(), true)) +
                 (EntryID_2 == null ? "" : ",EntryID<" + Utils.valNull(EntryID_2.ToString(), true)) +
                 (WsUnityApiFK_1 == null ? "" : ",WsUnityApiFK=" + Utils.valNull(WsUnityApiFK_1.ToString(), true)) +

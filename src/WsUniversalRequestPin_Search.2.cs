@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in WsUniversalRequestPin_Search.cs
 		public string Search()
 		{
-			return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + ",'" + Utils.GetSessionValue(Sessions.SessionID) +
+			return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + ",'" + Utils.GetSessionValue(Sessions.SessionID) + "'" +
 			(EntryID_1 != null ? ($",EntryID_1={Utils.valNull(EntryID_1.ToString(), true)}") : "") +
 			(EntryID_2 != null ? ($",EntryID_2={Utils.valNull(EntryID_2.ToString(), true)}") : "") +
 			(WsUniversalRequestFK_1 != null ? ($",WsUniversalRequestFK_1={Utils.valNull(WsUniversalRequestFK_1.ToString(), true)}") : "") +

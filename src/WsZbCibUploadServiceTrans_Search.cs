@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in WsZbCibUploadServiceTrans_Search.2.cs
         public string Search()
         {
-            return "EXEC " + SysDataSP + " '" + "WsZbCibUploadServiceTrans" + "','" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID)
+            return "EXEC " + SysDataSP + " '" + "WsZbCibUploadServiceTrans" + "','" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID) + "'"
                 + (EntryID_1 == null ? "" : " AND (EntryID >= " + Utils.valNull(EntryID_1.ToString(), true))
                 + (EntryID_2 == null ? "" : " AND (EntryID <= " + Utils.valNull(EntryID_2.ToString(), true))
                 + (WsZbCibUploadServiceFK_1 == null ? "" : " AND (WsZbCibUploadServiceFK >= " + Utils.valNull(WsZbCibUploadServiceFK_1.ToString(), true))

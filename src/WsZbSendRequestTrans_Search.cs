@@ -197,7 +197,7 @@ namespace ErpWeb.Services.Models
             + SysDataSP 
                 
                 + @" @UserID = N'" + Utils.GetSessionValue(Sessions.UserEntryID)
-                + @"'" + @", @Key = N'" + Utils.GetSessionValue(Sessions.SessionID)
+                + @"'" + @", @Key = N'" + Utils.GetSessionValue(Sessions.SessionID) + "'"
                 
 					+ (EntryID_1 == null ? "" : ", @EntryID_1 = '" + Utils.valNull(EntryID_1.ToString(), true))
 					+ (EntryID_2 == null ? "" : ", @EntryID_2 = '" + Utils.valNull(EntryID_2.ToString(), true))

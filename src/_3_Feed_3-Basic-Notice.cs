@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in NoticeType_Search.cs
         public string Search()
         {
-            return "exec dbo.[" + SysDataSP + "App_Json] '" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "") + 
+            return "exec dbo.[" + SysDataSP + "App_Json] '" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "") + "'" + 
                 (!EntryID_1.HasValue ? "" : ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true)) + 
                 (!EntryID_2.HasValue ? "" : ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true)) + 
                 (NoticeTypeName_1 == null ? "" : ", @NoticeTypeName_1 = " + Utils.valNull(NoticeTypeName_1, false)) +

@@ -194,7 +194,7 @@ namespace ErpWeb.Services.Models
 
         public string Search()
         {
-            string sql = "SELECT * FROM " + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", '" + Utils.GetSessionValue(Sessions.SessionID, "")
+            string sql = "SELECT * FROM " + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", '" + Utils.GetSessionValue(Sessions.SessionID, "") + "'"
             + (EntryID_1 == null ? "" : ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), isNumeric: true))
             + (EntryID_2 == null ? "" : ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), isNumeric: true))
             + (BilledPropertyClassName_1 == null ? "" : ", @BilledPropertyClassName_1 = " + Utils.valNull(BilledPropertyClassName_1))
@@ -389,7 +389,7 @@ namespace ErpWeb.Services.Models
 
         public string Search()
         {
-            string sql = "SELECT * FROM " + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", '" + Utils.GetSessionValue(Sessions.SessionID, "")
+            string sql = "SELECT * FROM " + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", '" + Utils.GetSessionValue(Sessions.SessionID, "") + "'"
             + (EntryID_1 == null ? "" : ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), isNumeric: true))
             + (EntryID_2 == null ? "" : ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), isNumeric: true))
             + (BilledPropertyFK_1 == null ? "" : ", @BilledPropertyFK_1 = " + Utils.valNull(BilledPropertyFK_1.ToString(), isNumeric: true))

@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models {
             return
                 $@"SELECT * FROM dbo.{SysDataSP}(N'SearchPaging'," 
                 + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",N'" 
-                + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'"
                 + (EntryID_1.HasValue ? ",N'EntryID'," + MyCode.Utils.valNull(EntryID_1.ToString(), true) : "") 
                 + (EntryID_2.HasValue ? ",N'EntryID2'," + MyCode.Utils.valNull(EntryID_2.ToString(), true) : "") 
                 + (TaxClearanceFK_1.HasValue ? ",N'TaxClearanceFK'," + MyCode.Utils.valNull(TaxClearanceFK_1.ToString(), true) : "") 

@@ -185,7 +185,7 @@ namespace ErpWeb.Services.Models
 
 		public string Search()
 		{
-			return "EXEC " + SysDataSP + " @Gateway=1600,@CurrentUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + ",@CurrentSessionID='" + Utils.GetSessionValue(Sessions.SessionID, "")
+			return "EXEC " + SysDataSP + " @Gateway=1600,@CurrentUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + ",@CurrentSessionID='" + Utils.GetSessionValue(Sessions.SessionID, "") + "'"
 			+ (EntryID_1 == null ? "" : ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true))
 			+ (EntryID_2 == null ? "" : ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true))
 			+ (TrackTime_1 == null ? "" : ",@TrackTime_1='" + Utils.valNull(Utils.ToDateString(TrackTime_1)))
