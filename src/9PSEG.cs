@@ -278,7 +278,7 @@ namespace ErpWeb.Services.Models
                 " exec " + SysDataSP +
                 " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + "" +
                 " ,@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + "" +
-                " ,@SearchText = '" + Utils.valNull(search) + "' " +
+                " ,@SearchText = " + Utils.valNull(search) + " " +
                 " ,@PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +
                 " ,@PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
             return sql;
@@ -290,7 +290,7 @@ namespace ErpWeb.Services.Models
                 " exec " + SysDataSP +
                 " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + "" +
                 " ,@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + "" +
-                " ,@SearchText = '" + Utils.valNull(search) + "' " +
+                " ,@SearchText = " + Utils.valNull(search) + " " +
                 " , @RowNo = 'f' " +
                 " , @RowEntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
             return sql;
@@ -302,7 +302,7 @@ namespace ErpWeb.Services.Models
                 " exec " + SysDataSP +
                 " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + "" +
                 " ,@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + "" +
-                " ,@SearchText = '" + Utils.valNull(search) + "' " +
+                " ,@SearchText = " + Utils.valNull(search) + " " +
                 " , @RowNo = 'l' " +
                 " , @RowEntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
             return sql;
@@ -314,7 +314,7 @@ namespace ErpWeb.Services.Models
                 " exec " + SysDataSP +
                 " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + "" +
                 " ,@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + "" +
-                " ,@SearchText = '" + Utils.valNull(search) + "' " +
+                " ,@SearchText = " + Utils.valNull(search) + " " +
                 " , @RowNo = 'p' " +
                 " , @RowEntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
             return sql;
@@ -326,7 +326,7 @@ namespace ErpWeb.Services.Models
                 " exec " + SysDataSP +
                 " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + "" +
                 " ,@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + "" +
-                " ,@SearchText = '" + Utils.valNull(search) + "' " +
+                " ,@SearchText = " + Utils.valNull(search) + " " +
                 " , @RowNo = 'n' " +
                 " , @RowEntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
             return sql;

@@ -267,7 +267,7 @@ namespace ErpWeb.Services.Models
             return
             " EXEC [dbo].[" + SysDataSP + "] @UserEntryID = '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "' "
             + " ,@SessionID = '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "' "
-            + " ,@Search= '" + MyCode.Utils.valNull(search) + "' "
+            + " ,@Search= " + MyCode.Utils.valNull(search) + " "
             + " ,@PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + " "
             + " ,@PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)
 ;
@@ -278,7 +278,7 @@ namespace ErpWeb.Services.Models
             return
             " EXEC [dbo].[" + SysDataSP + "] @UserEntryID = '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "' "
             + " ,@SessionID = '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "' "
-            + " ,@Search = '" + MyCode.Utils.valNull(search) + "' "
+            + " ,@Search = " + MyCode.Utils.valNull(search) + " "
             + " ,@RowID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
 ;
         }
@@ -288,7 +288,7 @@ namespace ErpWeb.Services.Models
             return
             " EXEC [dbo].[" + SysDataSP + "] @UserEntryID = '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "' "
             + " ,@SessionID = '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "' "
-            + " ,@Search = '" + MyCode.Utils.valNull(search) + "' "
+            + " ,@Search = " + MyCode.Utils.valNull(search) + " "
             + " ,@RowID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
             ;
         }
@@ -299,7 +299,7 @@ namespace ErpWeb.Services.Models
             return
             " EXEC [dbo].[" + SysDataSP + "] @UserEntryID = '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "' "
             + " ,@SessionID = '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "' "
-            + " ,@Search = '" + MyCode.Utils.valNull(search) + "' "
+            + " ,@Search = " + MyCode.Utils.valNull(search) + " "
             + " ,@RowID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
 ;
         }
@@ -309,7 +309,7 @@ namespace ErpWeb.Services.Models
             return
             " EXEC [dbo].[" + SysDataSP + "] @UserEntryID = '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "' "
             + " ,@SessionID = '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "' "
-            + " ,@Search = '" + MyCode.Utils.valNull(search) + "' "
+            + " ,@Search = " + MyCode.Utils.valNull(search) + " "
             + " ,@RowID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
 ;
         }

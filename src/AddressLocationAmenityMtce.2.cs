@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
             string sql = @"exec " + SysDataSP + @" 
 @SessionSysUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @",
 @SessionSysUserToken = '" + Utils.GetSessionValue(Sessions.SessionID) + @"',
-@Search = '" + Utils.valNull(search) + @"', 
+@Search = " + Utils.valNull(search) + @", 
 @PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) +
 @", @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture)
 ;
@@ -160,7 +160,7 @@ namespace ErpWeb.Services.Models
             string sql = @"exec " + SysDataSP + @" 
 @SessionSysUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @",
 @SessionSysUserToken = '" + Utils.GetSessionValue(Sessions.SessionID) + @"',
-@Search = '" + Utils.valNull(search) + @"', 
+@Search = " + Utils.valNull(search) + @", 
 @ID_First = '" + id.ToString(CultureInfo.InvariantCulture)
 ;
             return sql;
@@ -170,7 +170,7 @@ namespace ErpWeb.Services.Models
             string sql = @"exec " + SysDataSP + @" 
 @SessionSysUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @",
 @SessionSysUserToken = '" + Utils.GetSessionValue(Sessions.SessionID) + @"',
-@Search = '" + Utils.valNull(search) + @"', 
+@Search = " + Utils.valNull(search) + @", 
 @ID_Last = '" + id.ToString(CultureInfo.InvariantCulture)
 ;
             return sql;
@@ -180,7 +180,7 @@ namespace ErpWeb.Services.Models
             string sql = @"exec " + SysDataSP + @" 
 @SessionSysUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @",
 @SessionSysUserToken = '" + Utils.GetSessionValue(Sessions.SessionID) + @"',
-@Search = '" + Utils.valNull(search) + @"', 
+@Search = " + Utils.valNull(search) + @", 
 @ID_Prev = '" + id.ToString(CultureInfo.InvariantCulture)
 ;
             return sql;
@@ -190,7 +190,7 @@ namespace ErpWeb.Services.Models
             string sql = @"exec " + SysDataSP + @" 
 @SessionSysUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @",
 @SessionSysUserToken = '" + Utils.GetSessionValue(Sessions.SessionID) + @"',
-@Search = '" + Utils.valNull(search) + @"', 
+@Search = " + Utils.valNull(search) + @", 
 @ID_Next = '" + id.ToString(CultureInfo.InvariantCulture)
 ;
             return sql;

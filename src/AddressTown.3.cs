@@ -32,8 +32,8 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " N'AddressTown-List', "
                 + Utils.GetSessionValue(Sessions.UserEntryID) + ", "
-                + Utils.GetSessionValue(Sessions.SessionID) + ", '"
-                + Utils.valNull(search) + "', "
+                + Utils.GetSessionValue(Sessions.SessionID) + ", "
+                + Utils.valNull(search) + ", "
                 + pageNo.ToString(CultureInfo.InvariantCulture) + ", "
                 + pageSize.ToString(CultureInfo.InvariantCulture);
         }
@@ -41,8 +41,8 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " N'AddressTown-ListAny', "
                 + Utils.GetSessionValue(Sessions.UserEntryID) + ", "
-                + Utils.GetSessionValue(Sessions.SessionID) + ", '"
-                + Utils.valNull(search) + "', "
+                + Utils.GetSessionValue(Sessions.SessionID) + ", "
+                + Utils.valNull(search) + ", "
                 + "'First', "
                 + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -50,8 +50,8 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " N'AddressTown-ListAny', "
                 + Utils.GetSessionValue(Sessions.UserEntryID) + ", "
-                + Utils.GetSessionValue(Sessions.SessionID) + ", '"
-                + Utils.valNull(search) + "', "
+                + Utils.GetSessionValue(Sessions.SessionID) + ", "
+                + Utils.valNull(search) + ", "
                 + "'Last', "
                 + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -59,8 +59,8 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " N'AddressTown-ListAny', "
                 + Utils.GetSessionValue(Sessions.UserEntryID) + ", "
-                + Utils.GetSessionValue(Sessions.SessionID) + ", '"
-                + Utils.valNull(search) + "', "
+                + Utils.GetSessionValue(Sessions.SessionID) + ", "
+                + Utils.valNull(search) + ", "
                 + "'Previous', "
                 + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -68,8 +68,8 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " N'AddressTown-ListAny', "
                 + Utils.GetSessionValue(Sessions.UserEntryID) + ", "
-                + Utils.GetSessionValue(Sessions.SessionID) + ", '"
-                + Utils.valNull(search) + "', "
+                + Utils.GetSessionValue(Sessions.SessionID) + ", "
+                + Utils.valNull(search) + ", "
                 + "'Next', "
                 + id.ToString(CultureInfo.InvariantCulture);
         }

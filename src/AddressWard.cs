@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
             return "_SysDataSP'" + SysDataSP + "','" +
               "_SysUserID'" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "','" +
               "_AccessToken'" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "','" +
-              "_Search'" + MyCode.Utils.valNull(search) + "','" +
+              "_Search" + MyCode.Utils.valNull(search) + ",'" +
               "_pageNo'" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "','" +
               "_pageSize'" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) +
               "";
@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
             return "_SysDataSP'" + SysDataSP + "','" +
               "_SysUserID'" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "','" +
               "_AccessToken'" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "','" +
-              "_Search'" + MyCode.Utils.valNull(search) + "','" +
+              "_Search" + MyCode.Utils.valNull(search) + ",'" +
               "_current_id'" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "")
@@ -39,7 +39,7 @@ namespace ErpWeb.Services.Models
             return "_SysDataSP'" + SysDataSP + "','" +
               "_SysUserID'" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "','" +
               "_AccessToken'" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "','" +
-              "_Search'" + MyCode.Utils.valNull(search) + "','" +
+              "_Search" + MyCode.Utils.valNull(search) + ",'" +
               "_current_id'" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search = "")
@@ -47,7 +47,7 @@ namespace ErpWeb.Services.Models
             return "_SysDataSP'" + SysDataSP + "','" +
               "_SysUserID'" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "','" +
               "_AccessToken'" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "','" +
-              "_Search'" + MyCode.Utils.valNull(search) + "','" +
+              "_Search" + MyCode.Utils.valNull(search) + ",'" +
               "_current_id'" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = "")
@@ -55,7 +55,7 @@ namespace ErpWeb.Services.Models
             return "_SysDataSP'" + SysDataSP + "','" +
               "_SysUserID'" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "','" +
               "_AccessToken'" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "','" +
-              "_Search'" + MyCode.Utils.valNull(search) + "','" +
+              "_Search" + MyCode.Utils.valNull(search) + ",'" +
               "_current_id'" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 

@@ -179,7 +179,7 @@ namespace ErpWeb.Services.Models
             return "EXEC " + SysDataSP + " '404',0, " +
                 ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") +
                 ",'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "'" +
-                ",'" + ErpWeb.Services.MyCode.Utils.valNull(search) + "'" +
+                "," + ErpWeb.Services.MyCode.Utils.valNull(search) + 
                 "," + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "" +
                 "," + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
@@ -195,7 +195,7 @@ namespace ErpWeb.Services.Models
             return "EXEC " + SysDataSP + " '403',0, " +
                 ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") +
                 ",'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "'" +
-                ",'" + ErpWeb.Services.MyCode.Utils.valNull(search) + "'" +
+                "," + ErpWeb.Services.MyCode.Utils.valNull(search) + 
                 ",0," + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
 
@@ -210,7 +210,7 @@ namespace ErpWeb.Services.Models
             return "EXEC " + SysDataSP + " '406',0, " +
                 ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") +
                 ",'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "'" +
-                ",'" + ErpWeb.Services.MyCode.Utils.valNull(search) + "'" +
+                "," + ErpWeb.Services.MyCode.Utils.valNull(search) + 
                 ",0," + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
 
@@ -225,7 +225,7 @@ namespace ErpWeb.Services.Models
             return "EXEC " + SysDataSP + " '407',0, " +
                 ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") +
                 ",'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "'" +
-                ",'" + ErpWeb.Services.MyCode.Utils.valNull(search) + "'" +
+                "," + ErpWeb.Services.MyCode.Utils.valNull(search) + 
                 ",0," + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
 
@@ -240,7 +240,7 @@ namespace ErpWeb.Services.Models
             return "EXEC " + SysDataSP + " '405',0, " +
                 ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") +
                 ",'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "'" +
-                ",'" + ErpWeb.Services.MyCode.Utils.valNull(search) + "'" +
+                "," + ErpWeb.Services.MyCode.Utils.valNull(search) + 
                 ",0," + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
     }

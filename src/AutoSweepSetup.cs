@@ -261,7 +261,7 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "EXEC " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID='"
-                + Utils.GetSessionValue(Sessions.SessionID) + "', @Search='" + Utils.valNull(search) + "', @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
+                + Utils.GetSessionValue(Sessions.SessionID) + "', @Search=" + Utils.valNull(search) + ", @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
                 + ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
@@ -274,7 +274,7 @@ namespace ErpWeb.Services.Models
         public static string RowFirst(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID='"
-                + Utils.GetSessionValue(Sessions.SessionID) + "', @Search='" + Utils.valNull(search) + "', @RowGet='First', @EntryID="
+                + Utils.GetSessionValue(Sessions.SessionID) + "', @Search=" + Utils.valNull(search) + ", @RowGet='First', @EntryID="
                 + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
@@ -287,7 +287,7 @@ namespace ErpWeb.Services.Models
         public static string RowLast(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID='"
-                + Utils.GetSessionValue(Sessions.SessionID) + "', @Search='" + Utils.valNull(search) + "', @RowGet='Last', @EntryID="
+                + Utils.GetSessionValue(Sessions.SessionID) + "', @Search=" + Utils.valNull(search) + ", @RowGet='Last', @EntryID="
                 + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
@@ -300,7 +300,7 @@ namespace ErpWeb.Services.Models
         public static string RowPrevious(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID='"
-                + Utils.GetSessionValue(Sessions.SessionID) + "', @Search='" + Utils.valNull(search) + "', @RowGet='Previous', @EntryID="
+                + Utils.GetSessionValue(Sessions.SessionID) + "', @Search=" + Utils.valNull(search) + ", @RowGet='Previous', @EntryID="
                 + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
@@ -313,7 +313,7 @@ namespace ErpWeb.Services.Models
         public static string RowNext(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID='"
-                + Utils.GetSessionValue(Sessions.SessionID) + "', @Search='" + Utils.valNull(search) + "', @RowGet='Next', @EntryID="
+                + Utils.GetSessionValue(Sessions.SessionID) + "', @Search=" + Utils.valNull(search) + ", @RowGet='Next', @EntryID="
                 + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 

@@ -162,27 +162,27 @@ public virtual Noncorporate NoncorporateSurety {
 
     public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
     {
-        return "EXEC " + SysDataSP + " @WCFT='BailSurety',@UserEntryID='" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "',@SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "") + "'," + "@search='" + Utils.valNull(search) + "',@pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",@pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        return "EXEC " + SysDataSP + " @WCFT='BailSurety',@UserEntryID='" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "',@SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "") + "'," + "@search=" + Utils.valNull(search) + ",@pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",@pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
     } // end of All function function
 
     public static string RowFirst(int id, string search = "")
     {
-        return "EXEC " + SysDataSP + " @WCFT='BailSurety',@UserEntryID='" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "',@SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "") + "'," + "@search='" + Utils.valNull(search) + "'" + ",@id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        return "EXEC " + SysDataSP + " @WCFT='BailSurety',@UserEntryID='" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "',@SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "") + "'," + "@search=" + Utils.valNull(search) + ",@id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
     } // end of RowFirst function
 
     public static string RowLast(int id, string search = "")
     {
-        return "EXEC " + SysDataSP + " @WCFT='BailSurety',@UserEntryID='" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "',@SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "") + "'," + "@search='" + Utils.valNull(search) + "'" + ",@id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        return "EXEC " + SysDataSP + " @WCFT='BailSurety',@UserEntryID='" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "',@SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "") + "'," + "@search=" + Utils.valNull(search) + ",@id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
     } // end of RowLast function
 
     public static string RowPrevious(int id, string search = "")
     {
-        return "EXEC " + SysDataSP + " @WCFT='BailSurety',@UserEntryID='" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "',@SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "") + "'," + "@search='" + Utils.valNull(search) + "'" + ",@id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        return "EXEC " + SysDataSP + " @WCFT='BailSurety',@UserEntryID='" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "',@SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "") + "'," + "@search=" + Utils.valNull(search) + ",@id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
     } // end of RowPrevious function
 
     public static string RowNext(int id, string search = "")
     {
-        return "EXEC " + SysDataSP + " @WCFT='BailSurety',@UserEntryID='" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "',@SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "") + "'," + "@search='" + Utils.valNull(search) + "'" + ",@id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        return "EXEC " + SysDataSP + " @WCFT='BailSurety',@UserEntryID='" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "',@SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "") + "'," + "@search=" + Utils.valNull(search) + ",@id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
     } // end of RowNext function
 
 

@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
 
 
 
-             + (BankName_1 == null ? "" : ",@BankName_1 =N'" + ErpWeb.Services.MyCode.Utils.valNull(BankName_1.Replace("'", "''"),false) + "'")
+             + (BankName_1 == null ? "" : ",@BankName_1 =N" + ErpWeb.Services.MyCode.Utils.valNull(BankName_1.Replace("'", "''"),false))
 
 
 
@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
 
 
 
-             + (CentralBankCode_1 == null ? "" : ",@CentralBankCode_1 =N'" + ErpWeb.Services.MyCode.Utils.valNull(CentralBankCode_1.Replace("'", "''"),false) + "'")
+             + (CentralBankCode_1 == null ? "" : ",@CentralBankCode_1 =N" + ErpWeb.Services.MyCode.Utils.valNull(CentralBankCode_1.Replace("'", "''"),false))
 
 
 
@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models
 
 
 
-             + (NIPCode_1 == null ? "" : ",@NIPCode_1 =N'" + ErpWeb.Services.MyCode.Utils.valNull(NIPCode_1.Replace("'", "''"),false) + "'")
+             + (NIPCode_1 == null ? "" : ",@NIPCode_1 =N" + ErpWeb.Services.MyCode.Utils.valNull(NIPCode_1.Replace("'", "''"),false))
 
             ;
 

@@ -154,10 +154,10 @@ namespace ErpWeb.Services.Models
                + (EntryID_2 == null ? "" : " AND EntryID <= " + Utils.valNull(EntryID_2.ToString(), true))
                + (LicenseApplicationFK_1 == null ? "" : " AND LicenseApplicationFK >= " + Utils.valNull(LicenseApplicationFK_1.ToString(), true) )
                + (LicenseApplicationFK_2 == null ? "" : " AND LicenseApplicationFK <= " + Utils.valNull(LicenseApplicationFK_2.ToString(), true) )
-               + (DateRevoked_1 == null ? "" : " AND DateRevoked >= '" + Utils.valNull(Utils.ToDateString(DateRevoked_1)))
-               + (DateRevoked_2 == null ? "" : " AND DateRevoked <= '" + Utils.valNull(Utils.ToDateString(DateRevoked_2)))
-               + (DateReinstated_1 == null ? "" : " AND DateReinstated >= '" + Utils.valNull(Utils.ToDateString(DateReinstated_1)))
-               + (DateReinstated_2 == null ? "" : " AND DateReinstated <= '" + Utils.valNull(Utils.ToDateString(DateReinstated_2)))
+               + (DateRevoked_1 == null ? "" : " AND DateRevoked >= " + Utils.valNull(Utils.ToDateString(DateRevoked_1)))
+               + (DateRevoked_2 == null ? "" : " AND DateRevoked <= " + Utils.valNull(Utils.ToDateString(DateRevoked_2)))
+               + (DateReinstated_1 == null ? "" : " AND DateReinstated >= " + Utils.valNull(Utils.ToDateString(DateReinstated_1)))
+               + (DateReinstated_2 == null ? "" : " AND DateReinstated <= " + Utils.valNull(Utils.ToDateString(DateReinstated_2)))
                + (RevocationReason_1 == null ? "" : " AND RevocationReason LIKE '%' + " + Utils.valNull(RevocationReason_1, false) + " + '%'" )
                ;
 		}

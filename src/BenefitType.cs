@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search="",int pageNo=1,int pageSize=25)
         {
             return "exec " + SysDataSP + " 'BenefitType_ALL'"+ ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "") 
-            	+ ",@_SearchRowsView_BenefitType = N'" + Utils.valNull(search) + "'"
+            	+ ",@_SearchRowsView_BenefitType = N" + Utils.valNull(search)
             	+ ",@PageNumber="+ pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
             	+ ",@PageSize="+ pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
         public static string RowFirst(int id,string search="")
         {
             return "exec " + SysDataSP + " 'BenefitType_ROW_First'" + ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "") 
-             	+ ",@_SearchRowsView_BenefitType = N'" + Utils.valNull(search) + "'"
+             	+ ",@_SearchRowsView_BenefitType = N" + Utils.valNull(search)
             	+ ",@_EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
         public static string RowLast(int id,string search="")
         {
             return "exec " + SysDataSP + " 'BenefitType_ROW_Last'"+ ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "") 
-             	+ ",@_SearchRowsView_BenefitType = N'" + Utils.valNull(search) + "'"
+             	+ ",@_SearchRowsView_BenefitType = N" + Utils.valNull(search)
             	+ ",@_EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
         public static string RowPrevious(int id,string search="")
         {
             return "exec " + SysDataSP + " 'BenefitType_ROW_Previous'"+ ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "") 
-             	+ ",@_SearchRowsView_BenefitType = N'" + Utils.valNull(search) + "'"
+             	+ ",@_SearchRowsView_BenefitType = N" + Utils.valNull(search)
             	+ ",@_EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
         public static string RowNext(int id,string search="")
         {
             return "exec " + SysDataSP + " 'BenefitType_ROW_Next'"+ ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "") 
-            	+ ",@_SearchRowsView_BenefitType = N'" + Utils.valNull(search) + "'"
+            	+ ",@_SearchRowsView_BenefitType = N" + Utils.valNull(search)
             	+ ",@_EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif

@@ -90,7 +90,7 @@ namespace ErpWeb.Services.Models
 					+ " '" + "BillBoardSize'"
 					+ ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
 					+ ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
-					+ ",@search='" + Utils.valNull(search) + "'"
+					+ ",@search=" + Utils.valNull(search)
 					+ ",@pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture)
 					+ ",@pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
 		}
@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
 					+ " '" + "BillBoardSize'"
 					+ ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
 					+ ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
-					+ ",@search='" + Utils.valNull(search) + "'"
+					+ ",@search=" + Utils.valNull(search)
 					+ ",@rowFirst=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 
@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
 					+ " '" + "BillBoardSize'"
 					+ ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
 					+ ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
-					+ ",@search='" + Utils.valNull(search) + "'"
+					+ ",@search=" + Utils.valNull(search)
 					+ ",@rowLast=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 
@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
 					+ " '" + "BillBoardSize'"
 					+ ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
 					+ ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
-					+ ",@search='" + Utils.valNull(search) + "'"
+					+ ",@search=" + Utils.valNull(search)
 					+ ",@rowPrevious=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 
@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
 					+ " '" + "BillBoardSize'"
 					+ ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
 					+ ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
-					+ ",@search='" + Utils.valNull(search) + "'"
+					+ ",@search=" + Utils.valNull(search)
 					+ ",@rowNext=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 

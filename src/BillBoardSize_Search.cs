@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
 					+ ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
 					+ (!EntryID_1.HasValue ? "" : ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true))
 					+ (!EntryID_2.HasValue ? "" : ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true))
-					+ (SizeName_1 == null ? "" : ",@SizeName_1='" + Utils.valNull(SizeName_1, false))
+					+ (SizeName_1 == null ? "" : ",@SizeName_1=" + Utils.valNull(SizeName_1, false))
 					+ (!HeightInCm_1.HasValue ? "" : ",@HeightInCm_1=" + Utils.valNull(HeightInCm_1.ToString(), true))
 					+ (!HeightInCm_2.HasValue ? "" : ",@HeightInCm_2=" + Utils.valNull(HeightInCm_2.ToString(), true))
 					+ (!WidthInCm_1.HasValue ? "" : ",@WidthInCm_1=" + Utils.valNull(WidthInCm_1.ToString(), true))

@@ -215,8 +215,8 @@ namespace ErpWeb.Services.Models
 			return "exec " + SysDataSP + " 'rptBillDetailsAll_tbBillDetails'" 
 				+ ", @UserEntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID, "") 
 				+ "', @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "") 
-				+ "', @searchQuery = '" + Utils.valNull(search) 
-				+ "', @pageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) 
+				+ "', @searchQuery = " + Utils.valNull(search) 
+				+ ", @pageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) 
 				+ ", @pageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 
@@ -227,8 +227,8 @@ namespace ErpWeb.Services.Models
 			return "exec " + SysDataSP + " 'rptBillDetailsAll_tbBillDetails'" 
 				+ ", @UserEntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID, "") 
 				+ "', @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "") 
-				+ "', @searchQuery = '" + Utils.valNull(search)
-				+ "', @RowFirstID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+				+ "', @searchQuery = " + Utils.valNull(search)
+				+ ", @RowFirstID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 
@@ -237,8 +237,8 @@ namespace ErpWeb.Services.Models
 			return "exec " + SysDataSP + " 'rptBillDetailsAll_tbBillDetails'" 
 				+ ", @UserEntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID, "") 
 				+ "', @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "") 
-				+ "', @searchQuery = '" + Utils.valNull(search) 
-				+ "', @RowLastID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+				+ "', @searchQuery = " + Utils.valNull(search) 
+				+ ", @RowLastID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 
@@ -247,8 +247,8 @@ namespace ErpWeb.Services.Models
 			return "exec " + SysDataSP + " 'rptBillDetailsAll_tbBillDetails'" 
 				+ ", @UserEntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID, "") 
 				+ "', @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "") 
-				+ "', @searchQuery = '" + Utils.valNull(search) 
-				+ "', @RowPreviousID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+				+ "', @searchQuery = " + Utils.valNull(search) 
+				+ ", @RowPreviousID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		public static string RowNext(int id, string search = "")
@@ -256,8 +256,8 @@ namespace ErpWeb.Services.Models
 			return "exec " + SysDataSP + " 'rptBillDetailsAll_tbBillDetails'" 
 				+ ", @UserEntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID, "") 
 				+ "', @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "") 
-				+ "', @searchQuery = '" + Utils.valNull(search) 
-				+ "', @RowNextID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+				+ "', @searchQuery = " + Utils.valNull(search) 
+				+ ", @RowNextID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
         public decimal Amount { get { return _Amount; } set { _Amount = value; } }
         public int? BillCount { get { return _BillCount; } set { _BillCount = value; } }

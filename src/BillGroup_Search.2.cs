@@ -367,7 +367,7 @@ namespace ErpWeb.Services.Models
             ",\r\n" + "@p_SessionID" + " = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1") +
             (!this.EntryID_1.HasValue ? "" : ",\r\n" + "@EntryID_1" + " = " + "N'" + ErpWeb.Services.MyCode.Utils.valNull(this.EntryID_1.ToString(), true)) +
             (!this.EntryID_2.HasValue ? "" : ",\r\n" + "@EntryID_2" + " = " + "N'" + ErpWeb.Services.MyCode.Utils.valNull(this.EntryID_2.ToString(), true)) +
-            (this.BillGroupName_1 == null ? "" : ",\r\n" + "@BillGroupName_1" + " = " + "N'" + ErpWeb.Services.MyCode.Utils.valNull(BillGroupName_1, false)) +
+            (this.BillGroupName_1 == null ? "" : ",\r\n" + "@BillGroupName_1" + " = " + "N" + ErpWeb.Services.MyCode.Utils.valNull(BillGroupName_1, false)) +
             (!this.DueDays_1.HasValue ? "" : ",\r\n" + "@DueDays_1" + " = " + "N'" + ErpWeb.Services.MyCode.Utils.valNull(this.DueDays_1.ToString(), true)) +
             (!this.DueDays_2.HasValue ? "" : ",\r\n" + "@DueDays_2" + " = " + "N'" + ErpWeb.Services.MyCode.Utils.valNull(this.DueDays_2.ToString(), true)) +
             (!this.EarlyPaymentDiscountRate_1.HasValue ? "" : ",\r\n" + "@EarlyPaymentDiscountRate_1" + " = " + "N'" + ErpWeb.Services.MyCode.Utils.valNull(this.EarlyPaymentDiscountRate_1.ToString(), true)) +
@@ -378,11 +378,11 @@ namespace ErpWeb.Services.Models
             (!this.EarlyPaymentDaysForDiscount_2.HasValue ? "" : ",\r\n" + "@EarlyPaymentDaysForDiscount_2" + " = " + "N'" + ErpWeb.Services.MyCode.Utils.valNull(this.EarlyPaymentDaysForDiscount_2.ToString(), true)) +
             (!this.LatePaymentDaysForInterest_1.HasValue ? "" : ",\r\n" + "@LatePaymentDaysForInterest_1" + " = " + "N'" + ErpWeb.Services.MyCode.Utils.valNull(this.LatePaymentDaysForInterest_1.ToString(), true)) +
             (!this.LatePaymentDaysForInterest_2.HasValue ? "" : ",\r\n" + "@LatePaymentDaysForInterest_2" + " = " + "N'" + ErpWeb.Services.MyCode.Utils.valNull(this.LatePaymentDaysForInterest_2.ToString(), true)) +
-            (this.Notes1_1 == null ? "" : ",\r\n" + "@Notes1_1" + " = " + "N'" + ErpWeb.Services.MyCode.Utils.valNull(Notes1_1, false)) +
-            (this.Notes2_1 == null ? "" : ",\r\n" + "@Notes2_1" + " = " + "N'" + ErpWeb.Services.MyCode.Utils.valNull(Notes2_1, false)) +
-            (this.Notes3_1 == null ? "" : ",\r\n" + "@Notes3_1" + " = " + "N'" + ErpWeb.Services.MyCode.Utils.valNull(Notes3_1, false)) +
-            (this.Notes4_1 == null ? "" : ",\r\n" + "@Notes4_1" + " = " + "N'" + ErpWeb.Services.MyCode.Utils.valNull(Notes4_1, false)) +
-            (this.Email_1 == null ? "" : ",\r\n" + "@Email_1" + " = " + "N'" + ErpWeb.Services.MyCode.Utils.valNull(Email_1, false)) +
+            (this.Notes1_1 == null ? "" : ",\r\n" + "@Notes1_1" + " = " + "N" + ErpWeb.Services.MyCode.Utils.valNull(Notes1_1, false)) +
+            (this.Notes2_1 == null ? "" : ",\r\n" + "@Notes2_1" + " = " + "N" + ErpWeb.Services.MyCode.Utils.valNull(Notes2_1, false)) +
+            (this.Notes3_1 == null ? "" : ",\r\n" + "@Notes3_1" + " = " + "N" + ErpWeb.Services.MyCode.Utils.valNull(Notes3_1, false)) +
+            (this.Notes4_1 == null ? "" : ",\r\n" + "@Notes4_1" + " = " + "N" + ErpWeb.Services.MyCode.Utils.valNull(Notes4_1, false)) +
+            (this.Email_1 == null ? "" : ",\r\n" + "@Email_1" + " = " + "N" + ErpWeb.Services.MyCode.Utils.valNull(Email_1, false)) +
             (!this.DepartmentFK_1.HasValue ? "" : ",\r\n" + "@DepartmentFK_1" + " = " + "N'" + ErpWeb.Services.MyCode.Utils.valNull(this.DepartmentFK_1.ToString(), true)) +
             (!this.DepartmentFK_2.HasValue ? "" : ",\r\n" + "@DepartmentFK_2" + " = " + "N'" + ErpWeb.Services.MyCode.Utils.valNull(this.DepartmentFK_2.ToString(), true)) +
             (!this.BelongsTo_1.HasValue ? "" : ",\r\n" + "@BelongsTo_1" + " = " + "N'" + ErpWeb.Services.MyCode.Utils.valNull(this.BelongsTo_1.ToString(), true)) +

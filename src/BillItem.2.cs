@@ -621,23 +621,23 @@ namespace ErpWeb.Services.Models
 
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
-			return "exec " + SysDataSP + " @p0='" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "', @SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "', @SearchText='" + Utils.valNull(search) + "', @PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
+			return "exec " + SysDataSP + " @p0='" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "', @SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "', @SearchText=" + Utils.valNull(search) + ", @PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
 		}
 		public static string RowFirst(int id, string search = "")
 		{
-			return "exec " + SysDataSP + " @p0='" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "', @SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "', @SearchText='" + Utils.valNull(search) + "', @First=" + id.ToString(CultureInfo.InvariantCulture);
+			return "exec " + SysDataSP + " @p0='" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "', @SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "', @SearchText=" + Utils.valNull(search) + ", @First=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 		public static string RowLast(int id, string search = "")
 		{
-			return "exec " + SysDataSP + " @p0='" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "', @SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "', @SearchText='" + Utils.valNull(search) + "', @Last=" + id.ToString(CultureInfo.InvariantCulture);
+			return "exec " + SysDataSP + " @p0='" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "', @SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "', @SearchText=" + Utils.valNull(search) + ", @Last=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 		public static string RowPrevious(int id, string search = "")
 		{
-			return "exec " + SysDataSP + " @p0='" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "', @SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "', @SearchText='" + Utils.valNull(search) + "', @Prev=" + id.ToString(CultureInfo.InvariantCulture);
+			return "exec " + SysDataSP + " @p0='" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "', @SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "', @SearchText=" + Utils.valNull(search) + ", @Prev=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 		public static string RowNext(int id, string search = "")
 		{
-			return "exec " + SysDataSP + " @p0='" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "', @SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "', @SearchText='" + Utils.valNull(search) + "', @Next=" + id.ToString(CultureInfo.InvariantCulture);
+			return "exec " + SysDataSP + " @p0='" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "', @SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "', @SearchText=" + Utils.valNull(search) + ", @Next=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 
 		public decimal _BillAmount { get; set; }

@@ -83,35 +83,35 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in BillMeterReadings.2.cs
         public static string ALL(string search="", int pageNo=1, int pageSize=25)
         {
-            return "EXEC " + SysDataSP + " 'BillMeterReadings_ALL '" + ", '" + Utils.GetSessionValue(Sessions.UserEntryID,"1") + "', '" + Utils.GetSessionValue(Sessions.SessionID,"1") + "', '" + Utils.valNull(search) + "', " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " 'BillMeterReadings_ALL '" + ", '" + Utils.GetSessionValue(Sessions.UserEntryID,"1") + "', '" + Utils.GetSessionValue(Sessions.SessionID,"1") + "', " + Utils.valNull(search) + ", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
 
         #if REPEAT // built in BillMeterReadings.2.cs
         public static string RowFirst(int id, string search="")
         {
-            return "EXEC " + SysDataSP + " 'BillMeterReadings_ALL '" + ", '" + Utils.GetSessionValue(Sessions.UserEntryID,"1") + "', '" + Utils.GetSessionValue(Sessions.SessionID,"1") + "', '" + Utils.valNull(search) + "', 1, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " 'BillMeterReadings_ALL '" + ", '" + Utils.GetSessionValue(Sessions.UserEntryID,"1") + "', '" + Utils.GetSessionValue(Sessions.SessionID,"1") + "', " + Utils.valNull(search) + ", 1, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
 
         #if REPEAT // built in BillMeterReadings.2.cs
         public static string RowLast(int id, string search="")
         {
-            return "EXEC " + SysDataSP + " 'BillMeterReadings_ALL '" + ", '" + Utils.GetSessionValue(Sessions.UserEntryID,"1") + "', '" + Utils.GetSessionValue(Sessions.SessionID,"1") + "', '" + Utils.valNull(search) + "', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " 'BillMeterReadings_ALL '" + ", '" + Utils.GetSessionValue(Sessions.UserEntryID,"1") + "', '" + Utils.GetSessionValue(Sessions.SessionID,"1") + "', " + Utils.valNull(search) + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
         
         #if REPEAT // built in BillMeterReadings.2.cs
         public static string RowPrevious(int id, string search="")
         {
-            return "EXEC " + SysDataSP + " 'BillMeterReadings_ALL '" + ", '" + Utils.GetSessionValue(Sessions.UserEntryID,"1") + "', '" + Utils.GetSessionValue(Sessions.SessionID,"1") + "', '" + Utils.valNull(search) + "', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " 'BillMeterReadings_ALL '" + ", '" + Utils.GetSessionValue(Sessions.UserEntryID,"1") + "', '" + Utils.GetSessionValue(Sessions.SessionID,"1") + "', " + Utils.valNull(search) + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
         
         #if REPEAT // built in BillMeterReadings.2.cs
         public static string RowNext(int id, string search="")
         {
-            return "EXEC " + SysDataSP + " 'BillMeterReadings_ALL '" + ", '" + Utils.GetSessionValue(Sessions.UserEntryID,"1") + "', '" + Utils.GetSessionValue(Sessions.SessionID,"1") + "', '" + Utils.valNull(search) + "', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " 'BillMeterReadings_ALL '" + ", '" + Utils.GetSessionValue(Sessions.UserEntryID,"1") + "', '" + Utils.GetSessionValue(Sessions.SessionID,"1") + "', " + Utils.valNull(search) + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
         public DateTime? DbServerTime { get; set; }

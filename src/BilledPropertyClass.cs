@@ -107,14 +107,14 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in _clsDTO.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "EXEC " + SysDataSP + " @UserEntryID='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', @utSearch='" + MyCode.Utils.valNull(search) + "', @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @UserEntryID='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', @utSearch=" + MyCode.Utils.valNull(search) + ", @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
 
         #if REPEAT // built in _clsDTO.cs
         public static string RowFirst(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @UserEntryID='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', @utSearch='" + MyCode.Utils.valNull(search) + "', @cmd='first', @pkValue=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @UserEntryID='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', @utSearch=" + MyCode.Utils.valNull(search) + ", @cmd='first', @pkValue=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 
         }
         #endif
@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in _clsDTO.cs
         public static string RowLast(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @UserEntryID='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', @utSearch='" + MyCode.Utils.valNull(search) + "', @cmd='last', @pkValue=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @UserEntryID='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', @utSearch=" + MyCode.Utils.valNull(search) + ", @cmd='last', @pkValue=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 
         }
         #endif
@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in _clsDTO.cs
         public static string RowPrevious(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @UserEntryID='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', @utSearch='" + MyCode.Utils.valNull(search) + "', @cmd='previous', @pkValue=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @UserEntryID='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', @utSearch=" + MyCode.Utils.valNull(search) + ", @cmd='previous', @pkValue=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 
         }
         #endif
@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in _clsDTO.cs
         public static string RowNext(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @UserEntryID='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', @utSearch='" + MyCode.Utils.valNull(search) + "', @cmd='next', @pkValue=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @UserEntryID='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', @utSearch=" + MyCode.Utils.valNull(search) + ", @cmd='next', @pkValue=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 
         }
         #endif

@@ -112,11 +112,11 @@ namespace ErpWeb.Services.Models
 				(BillItemFK_1 != null ? "BillItemFK_1='" + ErpWeb.Services.MyCode.Utils.valNull(BillItemFK_1.ToString(), true) : string.Empty) +
 				(BillItemFK_2 != null ? "BillItemFK_2='" + ErpWeb.Services.MyCode.Utils.valNull(BillItemFK_2.ToString(), true) : string.Empty) +
 				
-				(DateStarted_1 != null ? "DateStarted_1='" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateStarted_1)) : string.Empty) +
-				(DateStarted_2 != null ? "DateStarted_2='" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateStarted_2)) : string.Empty) +
+				(DateStarted_1 != null ? "DateStarted_1=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateStarted_1)) : string.Empty) +
+				(DateStarted_2 != null ? "DateStarted_2=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateStarted_2)) : string.Empty) +
 				
-				(DateStopped_1 != null ? "DateStopped_1='" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateStopped_1)) : string.Empty) +
-				(DateStopped_2 != null ? "DateStopped_2='" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateStopped_2)) : string.Empty) +
+				(DateStopped_1 != null ? "DateStopped_1=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateStopped_1)) : string.Empty) +
+				(DateStopped_2 != null ? "DateStopped_2=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateStopped_2)) : string.Empty) +
 				
 				(FixedAmount_1 != null ? "FixedAmount_1='" + ErpWeb.Services.MyCode.Utils.valNull(FixedAmount_1.ToString(), true) : string.Empty) +
 				(FixedAmount_2 != null ? "FixedAmount_2='" + ErpWeb.Services.MyCode.Utils.valNull(FixedAmount_2.ToString(), true) : string.Empty) +
@@ -190,7 +190,7 @@ namespace ErpWeb.Services.Models
 				(PostingChartFK_1 != null ? "PostingChartFK_1='" + ErpWeb.Services.MyCode.Utils.valNull(PostingChartFK_1.ToString(), true) : string.Empty) +
 				(PostingChartFK_2 != null ? "PostingChartFK_2='" + ErpWeb.Services.MyCode.Utils.valNull(PostingChartFK_2.ToString(), true) : string.Empty) +
 				
-				(Notes_1 != null ? "Notes_1='" + ErpWeb.Services.MyCode.Utils.valNull(Notes_1, false) : string.Empty) +
+				(Notes_1 != null ? "Notes_1=" + ErpWeb.Services.MyCode.Utils.valNull(Notes_1, false) : string.Empty) +
 				
 				(IsRenewalBillingOnly_1 != null ? "IsRenewalBillingOnly_1='" + ErpWeb.Services.MyCode.Utils.valNull(IsRenewalBillingOnly_1.ToString(), true) : string.Empty);
 			return result;

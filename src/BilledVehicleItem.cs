@@ -535,27 +535,27 @@ namespace ErpWeb.Services.Models
 
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
-			return "EXEC " + SysDataSP + " @sys='" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ":" + Utils.GetSessionValue(Sessions.SessionID, "1") + "',@filter='" + Utils.valNull(search) + "',@pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",@pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC " + SysDataSP + " @sys='" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ":" + Utils.GetSessionValue(Sessions.SessionID, "1") + "',@filter=" + Utils.valNull(search) + ",@pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",@pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		public static string RowFirst(int id, string search = "")
 		{
-			return "EXEC " + SysDataSP + " @sys='" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ":" + Utils.GetSessionValue(Sessions.SessionID, "1") + "',@filter='" + Utils.valNull(search) + "',@rowFirst=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC " + SysDataSP + " @sys='" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ":" + Utils.GetSessionValue(Sessions.SessionID, "1") + "',@filter=" + Utils.valNull(search) + ",@rowFirst=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		public static string RowLast(int id, string search = "")
 		{
-			return "EXEC " + SysDataSP + " @sys='" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ":" + Utils.GetSessionValue(Sessions.SessionID, "1") + "',@filter='" + Utils.valNull(search) + "',@rowLast=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC " + SysDataSP + " @sys='" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ":" + Utils.GetSessionValue(Sessions.SessionID, "1") + "',@filter=" + Utils.valNull(search) + ",@rowLast=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		public static string RowPrevious(int id, string search = "")
 		{
-			return "EXEC " + SysDataSP + " @sys='" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ":" + Utils.GetSessionValue(Sessions.SessionID, "1") + "',@filter='" + Utils.valNull(search) + "',@rowPrevious=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC " + SysDataSP + " @sys='" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ":" + Utils.GetSessionValue(Sessions.SessionID, "1") + "',@filter=" + Utils.valNull(search) + ",@rowPrevious=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		public static string RowNext(int id, string search = "")
 		{
-			return "EXEC " + SysDataSP + " @sys='" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ":" + Utils.GetSessionValue(Sessions.SessionID, "1") + "',@filter='" + Utils.valNull(search) + "',@rowNext=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC " + SysDataSP + " @sys='" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ":" + Utils.GetSessionValue(Sessions.SessionID, "1") + "',@filter=" + Utils.valNull(search) + ",@rowNext=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		public int? BilledAccountFK { get; set; }

@@ -204,40 +204,40 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "EXEC " + SysDataSP + " '|SessionUserEntryID:" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "|', '" + Utils.GetSessionValue(Sessions.SessionID, "1") + "', " +
-                "'" + Utils.valNull(search) +
-                "', " + pageNo.ToString( System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                Utils.valNull(search) +
+                ", " + pageNo.ToString( System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         /// <summary> Gets fully formed sql select command to retrieve specific row from the database view. </summary>
         public static string RowFirst(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " '|SessionUserEntryID:" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "|', '" + Utils.GetSessionValue(Sessions.SessionID, "1") + "', " +
-                "'" + Utils.valNull(search) +
-                "', null, null, 'EntryID', '" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                Utils.valNull(search) +
+                ", null, null, 'EntryID', '" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         /// <summary> Gets fully formed sql select command to retrieve specific row from the database view. </summary>
         public static string RowLast(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " '|SessionUserEntryID:" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "|', '" + Utils.GetSessionValue(Sessions.SessionID, "1") + "', " +
-                "'" + Utils.valNull(search) +
-                "', null, null, 'EntryID Desc', '" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                Utils.valNull(search) +
+                ", null, null, 'EntryID Desc', '" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         /// <summary> Gets fully formed sql select command to retrieve specific row from the database view. </summary>
         public static string RowPrevious(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " '|SessionUserEntryID:" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "|', '" + Utils.GetSessionValue(Sessions.SessionID, "1") + "', " +
-                "'" + Utils.valNull(search) +
-                "', null, null, 'EntryID Desc', '<" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                Utils.valNull(search) +
+                ", null, null, 'EntryID Desc', '<" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         /// <summary> Gets fully formed sql select command to retrieve specific row from the database view. </summary>
         public static string RowNext(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " '|SessionUserEntryID:" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "|', '" + Utils.GetSessionValue(Sessions.SessionID, "1") + "', " +
-                "'" + Utils.valNull(search) +
-                "', null, null, 'EntryID', '>" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                Utils.valNull(search) +
+                ", null, null, 'EntryID', '>" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
     }
 

@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
             query += BillMonth_2.HasValue ? ",@BillMonth2=" + Utils.valNull(BillMonth_2.ToString(), true) : "";
             query += PostingChartFK_1.HasValue ? ",@PostingChartFK1=" + Utils.valNull(PostingChartFK_1.ToString(), true) : "";
             query += PostingChartFK_2.HasValue ? ",@PostingChartFK2=" + Utils.valNull(PostingChartFK_2.ToString(), true) : "";
-            query += Notes_1 != null ? ",@Notes1='" + Utils.valNull(Notes_1, false) : "";
+            query += Notes_1 != null ? ",@Notes1=" + Utils.valNull(Notes_1, false) : "";
             return query;
         }
     }

@@ -73,23 +73,23 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
 		
-			 return ("EXEC " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID, "1000000") + "','" + Utils.GetSessionValue(Sessions.SessionID, "1000000") + "' ,@Search='"+ Utils.valNull(search) + "',@PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + " , @PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture));
+			 return ("EXEC " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID, "1000000") + "','" + Utils.GetSessionValue(Sessions.SessionID, "1000000") + "' ,@Search="+ Utils.valNull(search) + ",@PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + " , @PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture));
         }
         public static string RowFirst(int id, string search = "")
         {
-            return ("EXEC " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID, "1000000") + "','" + Utils.GetSessionValue(Sessions.SessionID, "1000000") + "' ,@Search='" + Utils.valNull(search) + "',@PageNo=1 , @PageSize=1 , @FilterCol='T1.[EntryID]', @FilterOp='=', @FilterValue=" + id.ToString(CultureInfo.InvariantCulture));
+            return ("EXEC " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID, "1000000") + "','" + Utils.GetSessionValue(Sessions.SessionID, "1000000") + "' ,@Search=" + Utils.valNull(search) + ",@PageNo=1 , @PageSize=1 , @FilterCol='T1.[EntryID]', @FilterOp='=', @FilterValue=" + id.ToString(CultureInfo.InvariantCulture));
         }
         public static string RowLast(int id, string search = "")
         {
-            return ("EXEC " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID, "1000000") + "','" + Utils.GetSessionValue(Sessions.SessionID, "1000000") + "' ,@Search='" + Utils.valNull(search) + "',@PageNo=99999 , @PageSize=1 , @FilterCol='T1.[EntryID]', @FilterOp='=', @FilterValue=" + id.ToString(CultureInfo.InvariantCulture));
+            return ("EXEC " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID, "1000000") + "','" + Utils.GetSessionValue(Sessions.SessionID, "1000000") + "' ,@Search=" + Utils.valNull(search) + ",@PageNo=99999 , @PageSize=1 , @FilterCol='T1.[EntryID]', @FilterOp='=', @FilterValue=" + id.ToString(CultureInfo.InvariantCulture));
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return ("EXEC " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID, "1000000") + "','" + Utils.GetSessionValue(Sessions.SessionID, "1000000") + "' ,@Search='" + Utils.valNull(search) + "',@PageNo=0 , @PageSize=2 , @FilterCol='T1.[EntryID]', @FilterOp='<=', @FilterValue=" + id.ToString(CultureInfo.InvariantCulture));
+            return ("EXEC " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID, "1000000") + "','" + Utils.GetSessionValue(Sessions.SessionID, "1000000") + "' ,@Search=" + Utils.valNull(search) + ",@PageNo=0 , @PageSize=2 , @FilterCol='T1.[EntryID]', @FilterOp='<=', @FilterValue=" + id.ToString(CultureInfo.InvariantCulture));
         }
         public static string RowNext(int id, string search = "")
         {
-            return ("EXEC " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID, "1000000") + "','" + Utils.GetSessionValue(Sessions.SessionID, "1000000") + "' ,@Search='" + Utils.valNull(search) + "',@PageNo=1 , @PageSize=2 , @FilterCol='T1.[EntryID]', @FilterOp='>=', @FilterValue=" + id.ToString(CultureInfo.InvariantCulture));
+            return ("EXEC " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID, "1000000") + "','" + Utils.GetSessionValue(Sessions.SessionID, "1000000") + "' ,@Search=" + Utils.valNull(search) + ",@PageNo=1 , @PageSize=2 , @FilterCol='T1.[EntryID]', @FilterOp='>=', @FilterValue=" + id.ToString(CultureInfo.InvariantCulture));
         }
 
         public static async System.Threading.Tasks.Task<System.Collections.Generic.List<BillingServiceRecurringMembers>> Search(string search = "")

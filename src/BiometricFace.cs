@@ -301,31 +301,31 @@ namespace ErpWeb.Services.Models
         /// Returns database stored procedure.
         /// </summary>
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
-        { return "EXEC " + SysDataSP + " @action='" + "grid" + "',@userid='" + Utils.GetSessionValue(Sessions.UserEntryID) + "',@keyid='" + Utils.GetSessionValue(Sessions.SessionID) + "',@search='" + Utils.valNull(search) + "',@pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",@perPage=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        { return "EXEC " + SysDataSP + " @action='" + "grid" + "',@userid='" + Utils.GetSessionValue(Sessions.UserEntryID) + "',@keyid='" + Utils.GetSessionValue(Sessions.SessionID) + "',@search=" + Utils.valNull(search) + ",@pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",@perPage=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture); }
 
         /// <summary>
         /// Returns database stored procedure.
         /// </summary>
         public static string RowFirst(int id, string search = "")
-        { return "EXEC " + SysDataSP + " @action='" + "grid" + "',@userid='" + Utils.GetSessionValue(Sessions.UserEntryID) + "',@keyid='" + Utils.GetSessionValue(Sessions.SessionID) + "',@search='" + Utils.valNull(search) + "',@findid=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        { return "EXEC " + SysDataSP + " @action='" + "grid" + "',@userid='" + Utils.GetSessionValue(Sessions.UserEntryID) + "',@keyid='" + Utils.GetSessionValue(Sessions.SessionID) + "',@search=" + Utils.valNull(search) + ",@findid=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
 
         /// <summary>
         /// Returns database stored procedure.
         /// </summary>
         public static string RowLast(int id, string search = "")
-        { return "EXEC " + SysDataSP + " @action='" + "grid" + "',@userid='" + Utils.GetSessionValue(Sessions.UserEntryID) + "',@keyid='" + Utils.GetSessionValue(Sessions.SessionID) + "',@search='" + Utils.valNull(search) + "',@lastid=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        { return "EXEC " + SysDataSP + " @action='" + "grid" + "',@userid='" + Utils.GetSessionValue(Sessions.UserEntryID) + "',@keyid='" + Utils.GetSessionValue(Sessions.SessionID) + "',@search=" + Utils.valNull(search) + ",@lastid=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
 
         /// <summary>
         /// Returns database stored procedure.
         /// </summary>
         public static string RowPrevious(int id, string search = "")
-        { return "EXEC " + SysDataSP + " @action='" + "grid" + "',@userid='" + Utils.GetSessionValue(Sessions.UserEntryID) + "',@keyid='" + Utils.GetSessionValue(Sessions.SessionID) + "',@search='" + Utils.valNull(search) + "',@previd=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        { return "EXEC " + SysDataSP + " @action='" + "grid" + "',@userid='" + Utils.GetSessionValue(Sessions.UserEntryID) + "',@keyid='" + Utils.GetSessionValue(Sessions.SessionID) + "',@search=" + Utils.valNull(search) + ",@previd=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
 
         /// <summary>
         /// Returns database stored procedure.
         /// </summary>
         public static string RowNext(int id, string search = "")
-        { return "EXEC " + SysDataSP + " @action='" + "grid" + "',@userid='" + Utils.GetSessionValue(Sessions.UserEntryID) + "',@keyid='" + Utils.GetSessionValue(Sessions.SessionID) + "',@search='" + Utils.valNull(search) + "',@nextid=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        { return "EXEC " + SysDataSP + " @action='" + "grid" + "',@userid='" + Utils.GetSessionValue(Sessions.UserEntryID) + "',@keyid='" + Utils.GetSessionValue(Sessions.SessionID) + "',@search=" + Utils.valNull(search) + ",@nextid=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         public static string Links { get; set; }
     }
 }

@@ -204,27 +204,27 @@ namespace ErpWeb.Services.Models
 
 		public static String ALL(String search = "", int pageNo = 1, int pageSize = 25)
 		{
-			return "EXEC [dbo]." + SysDataSP + " @00Id=N'" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "',@00Sessionid=N'" + Utils.GetSessionValue(Sessions.SessionID, "") + "',@00Search=N'" + Utils.valNull(search) + "',@00PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ",@00PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
+			return "EXEC [dbo]." + SysDataSP + " @00Id=N'" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "',@00Sessionid=N'" + Utils.GetSessionValue(Sessions.SessionID, "") + "',@00Search=N" + Utils.valNull(search) + ",@00PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ",@00PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
 		}
 
 		public static String RowFirst(int id, String search = "")
 		{
-			return "EXEC [dbo]." + SysDataSP + " @00Id=N'" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "',@00Sessionid=N'" + Utils.GetSessionValue(Sessions.SessionID, "") + "',@00Search=N'" + Utils.valNull(search) + "',@00Id=" + id.ToString(CultureInfo.InvariantCulture);
+			return "EXEC [dbo]." + SysDataSP + " @00Id=N'" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "',@00Sessionid=N'" + Utils.GetSessionValue(Sessions.SessionID, "") + "',@00Search=N" + Utils.valNull(search) + ",@00Id=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 
 		public static String RowLast(int id, String search = "")
 		{
-			return "EXEC [dbo]." + SysDataSP + " @00Id=N'" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "',@00Sessionid=N'" + Utils.GetSessionValue(Sessions.SessionID, "") + "',@00Search=N'" + Utils.valNull(search) + "',@00Id=" + id.ToString(CultureInfo.InvariantCulture);
+			return "EXEC [dbo]." + SysDataSP + " @00Id=N'" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "',@00Sessionid=N'" + Utils.GetSessionValue(Sessions.SessionID, "") + "',@00Search=N" + Utils.valNull(search) + ",@00Id=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 
 		public static String RowPrevious(int id, String search = "")
 		{
-			return "EXEC [dbo]." + SysDataSP + " @00Id=N'" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "',@00Sessionid=N'" + Utils.GetSessionValue(Sessions.SessionID, "") + "',@00Search=N'" + Utils.valNull(search) + "',@00Id=" + id.ToString(CultureInfo.InvariantCulture);
+			return "EXEC [dbo]." + SysDataSP + " @00Id=N'" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "',@00Sessionid=N'" + Utils.GetSessionValue(Sessions.SessionID, "") + "',@00Search=N" + Utils.valNull(search) + ",@00Id=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 
 		public static String RowNext(int id, String search = "")
 		{
-			return "EXEC [dbo]." + SysDataSP + " @00Id=N'" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "',@00Sessionid=N'" + Utils.GetSessionValue(Sessions.SessionID, "") + "',@00Search=N'" + Utils.valNull(search) + "',@00Id=" + id.ToString(CultureInfo.InvariantCulture);
+			return "EXEC [dbo]." + SysDataSP + " @00Id=N'" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "',@00Sessionid=N'" + Utils.GetSessionValue(Sessions.SessionID, "") + "',@00Search=N" + Utils.valNull(search) + ",@00Id=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 		public static string TableName { get; set; } = "tbBiometricFaceAttachment";
 	}
@@ -320,11 +320,11 @@ namespace ErpWeb.Services.Models
 				+ (EntryID_2 == null ? "" : "--whereand:tBiometricFaceAttachment.EntryID <=N'" + Utils.valNull(EntryID_2.ToString(), true))
 				+ (BiometricFaceFK_1 == null ? "" : ",@00BiometricFaceFK=N'" + Utils.valNull(BiometricFaceFK_1.ToString(), true))
 				+ (BiometricFaceFK_2 == null ? "" : "--whereand:tBiometricFaceAttachment.BiometricFaceFK <=N'" + Utils.valNull(BiometricFaceFK_2.ToString(), true))
-				+ (Filename_1 == null ? "" : ",@00Filename=N'" + Utils.valNull(Filename_1.ToString(), false))
+				+ (Filename_1 == null ? "" : ",@00Filename=N" + Utils.valNull(Filename_1.ToString(), false))
 				+ (FileSize_1 == null ? "" : ",@00FileSize=N'" + Utils.valNull(FileSize_1.ToString(), true))
 				+ (FileSize_2 == null ? "" : "--whereand:tBiometricFaceAttachment.FileSize <=N'" + Utils.valNull(FileSize_2.ToString(), true))
-				+ (MimeType_1 == null ? "" : ",@00MimeType=N'" + Utils.valNull(MimeType_1.ToString(), false))
-				+ (Notes_1 == null ? "" : ",@00Notes=N'" + Utils.valNull(Notes_1.ToString(), false))
+				+ (MimeType_1 == null ? "" : ",@00MimeType=N" + Utils.valNull(MimeType_1.ToString(), false))
+				+ (Notes_1 == null ? "" : ",@00Notes=N" + Utils.valNull(Notes_1.ToString(), false))
 				+ (AttachmentType_1 == null ? "" : ",@00AttachmentType=N'" + Utils.valNull(AttachmentType_1.ToString(), true))
 				+ (AttachmentType_2 == null ? "" : "--whereand:tBiometricFaceAttachment.AttachmentType <=N'" + Utils.valNull(AttachmentType_2.ToString(), true))
 				+ "";

@@ -174,11 +174,11 @@ namespace ErpWeb.Services.Models
                               (BiometricFaceProcessingActionFK_2.HasValue ? ",@BiometricFaceProcessingActionFK_2 = " + Utils.valNull(BiometricFaceProcessingActionFK_2.ToString(), true) : "") +
                               (ActionBy_1.HasValue ? ",@ActionBy_1 = " + Utils.valNull(ActionBy_1.ToString(), true) : "") +
                               (ActionBy_2.HasValue ? ",@ActionBy_2 = " + Utils.valNull(ActionBy_2.ToString(), true) : "") +
-                              (DateStarted_1.HasValue ? ",@DateStarted_1 = '" + Utils.valNull(Utils.ToDateString(DateStarted_1)) : "") +
-                              (DateStarted_2.HasValue ? ",@DateStarted_2 = '" + Utils.valNull(Utils.ToDateString(DateStarted_2)) : "") +
-                              (DateCompleted_1.HasValue ? ",@DateCompleted_1 = '" + Utils.valNull(Utils.ToDateString(DateCompleted_1)) : "") +
-                              (DateCompleted_2.HasValue ? ",@DateCompleted_2 = '" + Utils.valNull(Utils.ToDateString(DateCompleted_2)) : "") +
-                              (Notes_1 != null ? ",@Notes_1 = N'" + Utils.valNull(Notes_1, false) : "")
+                              (DateStarted_1.HasValue ? ",@DateStarted_1 = " + Utils.valNull(Utils.ToDateString(DateStarted_1)) : "") +
+                              (DateStarted_2.HasValue ? ",@DateStarted_2 = " + Utils.valNull(Utils.ToDateString(DateStarted_2)) : "") +
+                              (DateCompleted_1.HasValue ? ",@DateCompleted_1 = " + Utils.valNull(Utils.ToDateString(DateCompleted_1)) : "") +
+                              (DateCompleted_2.HasValue ? ",@DateCompleted_2 = " + Utils.valNull(Utils.ToDateString(DateCompleted_2)) : "") +
+                              (Notes_1 != null ? ",@Notes_1 = N" + Utils.valNull(Notes_1, false) : "")
                               ;
 
             return sQuery;

@@ -185,7 +185,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID) + "',"
                     + " @ModelName='BiometricFingerProcessingAction', "
-                    + @" @filter = N'" + Utils.valNull(search) + " AND EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                    + @" @filter = N" + Utils.valNull(search) + " AND EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowLast(int id, string search = "")

@@ -47,7 +47,7 @@ namespace ErpWeb.Services.Models
                 (BoreHoleCriteriaFK_2.HasValue ? ", @BoreHoleCriteriaFK_2 = " + ErpWeb.Services.MyCode.Utils.valNull(BoreHoleCriteriaFK_2.ToString(),true) : "") +
                 (MeasuredValue_1.HasValue ? ", @MeasuredValue_1 = " + ErpWeb.Services.MyCode.Utils.valNull(MeasuredValue_1.ToString(),true) : "") +
                 (MeasuredValue_2.HasValue ? ", @MeasuredValue_2 = " + ErpWeb.Services.MyCode.Utils.valNull(MeasuredValue_2.ToString(),true) : "") +
-                (Notes_1 != null ? ", @Notes_1 = N'" + ErpWeb.Services.MyCode.Utils.valNull(Notes_1, false) : "");
+                (Notes_1 != null ? ", @Notes_1 = N" + ErpWeb.Services.MyCode.Utils.valNull(Notes_1, false) : "");
         }
         #endregion
         public int? BoreHoleCriteriaFK_1 { get { return _BoreHoleCriteriaFK_1; } set { _BoreHoleCriteriaFK_1 = value; } }

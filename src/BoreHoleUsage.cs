@@ -111,8 +111,8 @@ FROM
             return "EXEC " + SysDataSP +
                 "  @EntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") +
                 ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
-                ", @Search = N'" + ErpWeb.Services.MyCode.Utils.valNull(search) +
-                "'" + ", @Task = 'ALL'" + ", @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +
+                ", @Search = N" + ErpWeb.Services.MyCode.Utils.valNull(search) +
+                ", @Task = 'ALL'" + ", @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +
                 ", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endregion
@@ -122,8 +122,8 @@ FROM
             return "EXEC " + SysDataSP +
                 "  @EntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") +
                 ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
-                ", @Search = N'" + ErpWeb.Services.MyCode.Utils.valNull(search) +
-                "'" + ", @Task = 'ROW.FIRST'" + ", @Id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                ", @Search = N" + ErpWeb.Services.MyCode.Utils.valNull(search) +
+                ", @Task = 'ROW.FIRST'" + ", @Id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endregion
         #region "RowLast"
@@ -132,8 +132,8 @@ FROM
             return "EXEC " + SysDataSP +
                 "  @EntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") +
                 ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
-                ", @Search = N'" + ErpWeb.Services.MyCode.Utils.valNull(search) +
-                "'" + ", @Task = 'ROW.LAST'" + ", @Id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                ", @Search = N" + ErpWeb.Services.MyCode.Utils.valNull(search) +
+                ", @Task = 'ROW.LAST'" + ", @Id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endregion
         #region "RowPrevious"
@@ -142,8 +142,8 @@ FROM
             return "EXEC " + SysDataSP +
                 "  @EntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") +
                 ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
-                ", @Search = N'" + ErpWeb.Services.MyCode.Utils.valNull(search) +
-                "'" + ", @Task = 'ROW.PREVIOUS'" + ", @Id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                ", @Search = N" + ErpWeb.Services.MyCode.Utils.valNull(search) +
+                ", @Task = 'ROW.PREVIOUS'" + ", @Id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endregion
         #region "RowNext"
@@ -152,8 +152,8 @@ FROM
             return "EXEC " + SysDataSP +
                 "  @EntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") +
                 ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
-                ", @Search = N'" + ErpWeb.Services.MyCode.Utils.valNull(search) +
-                "'" + ", @Task = 'ROW.NEXT'" + ", @Id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                ", @Search = N" + ErpWeb.Services.MyCode.Utils.valNull(search) +
+                ", @Task = 'ROW.NEXT'" + ", @Id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endregion
         #endregion

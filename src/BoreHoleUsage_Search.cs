@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
                 (BoreHoleFK_2.HasValue ? ", @BoreHoleFK_2 = " + ErpWeb.Services.MyCode.Utils.valNull(BoreHoleFK_2.ToString(),true) : "") +
                 (BoreHoleUsageTypeFK_1.HasValue ? ", @BoreHoleUsageTypeFK_1 = " + ErpWeb.Services.MyCode.Utils.valNull(BoreHoleUsageTypeFK_1.ToString(),true) : "") +
                 (BoreHoleUsageTypeFK_2.HasValue ? ", @BoreHoleUsageTypeFK_2 = " + ErpWeb.Services.MyCode.Utils.valNull(BoreHoleUsageTypeFK_2.ToString(),true) : "") +
-                (Notes_1 != null ? ", @Notes_1 = N'" + ErpWeb.Services.MyCode.Utils.valNull(Notes_1, false) : "");
+                (Notes_1 != null ? ", @Notes_1 = N" + ErpWeb.Services.MyCode.Utils.valNull(Notes_1, false) : "");
         }
         #endregion
         public int? BoreHoleFK_1 { get { return _BoreHoleFK_1; } set { _BoreHoleFK_1 = value; } }

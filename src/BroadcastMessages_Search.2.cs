@@ -174,25 +174,25 @@ namespace ErpWeb.Services.Models
             (CustomerGroupFK_2 != null ? ",@p8 = '" + MyCode.Utils.valNull(CustomerGroupFK_2.ToString(), true) + "'" : "") +
             (EmployeeGroupFK_1 != null ? ",@p9 = '" + MyCode.Utils.valNull(EmployeeGroupFK_1.ToString(), true) + "'" : "") +
             (EmployeeGroupFK_2 != null ? ",@p10 = '" + MyCode.Utils.valNull(EmployeeGroupFK_2.ToString(), true) + "'" : "") +
-            (MessageName_1 != null ? ",@p11 = '" + MyCode.Utils.valNull(MessageName_1, false) + "'" : "") +
-            (EmailTemplateFile_1 != null ? ",@p12 = '" + MyCode.Utils.valNull(EmailTemplateFile_1, false) + "'" : "") +
-            (SmsTemplateFile_1 != null ? ",@p13 = '" + MyCode.Utils.valNull(SmsTemplateFile_1, false) + "'" : "") +
-            (AttachmentFormat_1 != null ? ",@p15 = '" + MyCode.Utils.valNull(AttachmentFormat_1, false) + "'" : "") +
+            (MessageName_1 != null ? ",@p11 = " + MyCode.Utils.valNull(MessageName_1, false) : "") +
+            (EmailTemplateFile_1 != null ? ",@p12 = " + MyCode.Utils.valNull(EmailTemplateFile_1, false) : "") +
+            (SmsTemplateFile_1 != null ? ",@p13 = " + MyCode.Utils.valNull(SmsTemplateFile_1, false) : "") +
+            (AttachmentFormat_1 != null ? ",@p15 = " + MyCode.Utils.valNull(AttachmentFormat_1, false) : "") +
             (FrequencyFK_1 != null ? ",@p16 = '" + MyCode.Utils.valNull(FrequencyFK_1.ToString(), true) + "'" : "") +
             (FrequencyFK_2 != null ? ",@p17 = '" + MyCode.Utils.valNull(FrequencyFK_2.ToString(), true) + "'" : "") +
-            (LastSentDate_1 != null ? ",@p18 = '" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(LastSentDate_1)) + "'" : "") +
-            (LastSentDate_2 != null ? ",@p19 = '" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(LastSentDate_2)) + "'" : "") +
+            (LastSentDate_1 != null ? ",@p18 = " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(LastSentDate_1)) : "") +
+            (LastSentDate_2 != null ? ",@p19 = " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(LastSentDate_2)) : "") +
             (IsColumnarFormat_1 != null ? ",@p20 = '" + MyCode.Utils.valNull(IsColumnarFormat_1.ToString(), true) + "'" : "") +
             (IsEnabled_1 != null ? ",@p21 = '" + MyCode.Utils.valNull(IsEnabled_1.ToString(), true) + "'" : "") +
-            (Notes_1 != null ? ",@p22 = '" + MyCode.Utils.valNull(Notes_1, false) + "'" : "") +
+            (Notes_1 != null ? ",@p22 = " + MyCode.Utils.valNull(Notes_1, false) : "") +
             (UserGroupFK_1 != null ? ",@p23 = '" + MyCode.Utils.valNull(UserGroupFK_1.ToString(), true) + "'" : "") +
             (UserGroupFK_2 != null ? ",@p24 = '" + MyCode.Utils.valNull(UserGroupFK_2.ToString(), true) + "'" : "") +
             (CustomerFK_1 != null ? ",@p25 = '" + MyCode.Utils.valNull(CustomerFK_1.ToString(), true) + "'" : "") +
             (CustomerFK_2 != null ? ",@p26 = '" + MyCode.Utils.valNull(CustomerFK_2.ToString(), true) + "'" : "") +
-            (StartDate_1 != null ? ",@p27 = '" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(StartDate_1)) + "'" : "") +
-            (StartDate_2 != null ? ",@p28 = '" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(StartDate_2)) + "'" : "") +
-            (StopDate_1 != null ? ",@p29 = '" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(StopDate_1)) + "'" : "") +
-            (StopDate_2 != null ? ",@p30 = '" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(StopDate_2)) + "'" : "")
+            (StartDate_1 != null ? ",@p27 = " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(StartDate_1)) : "") +
+            (StartDate_2 != null ? ",@p28 = " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(StartDate_2)) : "") +
+            (StopDate_1 != null ? ",@p29 = " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(StopDate_1)) : "") +
+            (StopDate_2 != null ? ",@p30 = " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(StopDate_2)) : "")
 ;
         }
         #endif

@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
 				",@sysIsList = 1" +
 				",@sysUserEntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "'" +
 				",@sysSessionID = '" + Utils.GetSessionValue(Sessions.SessionID) + "'" +
-				",@sysSearch = '" + Utils.valNull(search) + "'" +
+				",@sysSearch = " + Utils.valNull(search) + 
 				",@sysPageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) +
 				",@sysPageSize = " + pageSize.ToString(CultureInfo.InvariantCulture) +
 				"";
@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models
 				",@sysIsList = 1" +
 				",@sysUserEntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "'" +
 				",@sysSessionID = '" + Utils.GetSessionValue(Sessions.SessionID) + "'" +
-				",@sysSearch = '" + Utils.valNull(search) + "'" +
+				",@sysSearch = " + Utils.valNull(search) + 
 				",@sysIsRowFirst = " + id.ToString(CultureInfo.InvariantCulture) +
 				"";
 		}
@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
 				",@sysIsList = 1" +
 				",@sysUserEntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "'" +
 				",@sysSessionID = '" + Utils.GetSessionValue(Sessions.SessionID) + "'" +
-				",@sysSearch = '" + Utils.valNull(search) + "'" +
+				",@sysSearch = " + Utils.valNull(search) + 
 				",@sysIsRowLast = " + id.ToString(CultureInfo.InvariantCulture) +
 				"";
 		}
@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
 				",@sysIsList = 1" +
 				",@sysUserEntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "'" +
 				",@sysSessionID = '" + Utils.GetSessionValue(Sessions.SessionID) + "'" +
-				",@sysSearch = '" + Utils.valNull(search) + "'" +
+				",@sysSearch = " + Utils.valNull(search) + 
 				",@sysIsRowPrevious = " + id.ToString(CultureInfo.InvariantCulture) +
 				"";
 		}
@@ -143,7 +143,7 @@ namespace ErpWeb.Services.Models
 				",@sysIsList = 1" +
 				",@sysUserEntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "'" +
 				",@sysSessionID = '" + Utils.GetSessionValue(Sessions.SessionID) + "'" +
-				",@sysSearch = '" + Utils.valNull(search) + "'" +
+				",@sysSearch = " + Utils.valNull(search) + 
 				",@sysIsRowNext = " + id.ToString(CultureInfo.InvariantCulture) +
 				"";
 		}

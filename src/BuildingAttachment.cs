@@ -225,7 +225,7 @@ namespace ErpWeb.Services.Models
 			return $@"{"exec dbo.sys_data "}@sys_sp= '{SysDataSP}', @sys_json ="+
 				$"@UserEntryID='{ Utils.GetSessionValue(Sessions.UserEntryID) }'," +
 				$"@SessionID='{ Utils.GetSessionValue(Sessions.SessionID) }' "+
-				$", @SearchString='" + Utils.valNull(search) + "'" +
+				$", @SearchString=" + Utils.valNull(search) + 
 				$", @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +
 				$", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
@@ -234,7 +234,7 @@ namespace ErpWeb.Services.Models
 			return $@"{"exec dbo.sys_data "}@sys_sp= '{SysDataSP}', @sys_json ="+
 				$"@UserEntryID='{ Utils.GetSessionValue(Sessions.UserEntryID) }'," +
 				$"@SessionID='{ Utils.GetSessionValue(Sessions.SessionID) }' "+
-				$", @SearchString='" + Utils.valNull(search) + "'" +
+				$", @SearchString=" + Utils.valNull(search) + 
 				$", @First="+id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowLast(int id, string search = "")
@@ -242,7 +242,7 @@ namespace ErpWeb.Services.Models
 			return $@"{"exec dbo.sys_data "}@sys_sp= '{SysDataSP}', @sys_json ="+
 				$"@UserEntryID='{ Utils.GetSessionValue(Sessions.UserEntryID) }'," +
 				$"@SessionID='{ Utils.GetSessionValue(Sessions.SessionID) }' "+
-				$", @SearchString='" + Utils.valNull(search) + "'" +
+				$", @SearchString=" + Utils.valNull(search) + 
 				", @Last="+id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowPrevious(int id, string search = "")
@@ -250,7 +250,7 @@ namespace ErpWeb.Services.Models
 			return $@"{"exec dbo.sys_data "}@sys_sp= '{SysDataSP}', @sys_json ="+
 				$"@UserEntryID='{ Utils.GetSessionValue(Sessions.UserEntryID) }'," +
 				$"@SessionID='{ Utils.GetSessionValue(Sessions.SessionID) }' "+
-				$", @SearchString='" + Utils.valNull(search) + "'" +
+				$", @SearchString=" + Utils.valNull(search) + 
 				", @Previous="+id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowNext(int id, string search = "")
@@ -258,7 +258,7 @@ namespace ErpWeb.Services.Models
 			return $@"{"exec dbo.sys_data "}@sys_sp= '{SysDataSP}', @sys_json ="+
 				$"@UserEntryID='{ Utils.GetSessionValue(Sessions.UserEntryID) }'," +
 				$"@SessionID='{ Utils.GetSessionValue(Sessions.SessionID) }' "+
-				$", @SearchString='" + Utils.valNull(search) + "'" +
+				$", @SearchString=" + Utils.valNull(search) + 
 				", @Next="+id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endif

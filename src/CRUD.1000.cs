@@ -330,14 +330,14 @@ UPDATE app.ClassAssignment SET
  SchoolCourseFK = " + Utils.valNull(entry.SchoolCourseFK.ToString(), true) + @"
 ,SchoolClassFK = " + Utils.valNull(entry.SchoolClassFK.ToString(), true) + @"
 ,ClassTeacherFK = " + Utils.valNull(entry.ClassTeacherFK.ToString(), true) + @"
-,AssignmentName = N'" + Utils.valNull(entry.AssignmentName) + @"'
-,DueDate = '" + Utils.valNull(Utils.ToDateString(entry.DueDate)) + @"'
+,AssignmentName = N" + Utils.valNull(entry.AssignmentName) + @"
+,DueDate = " + Utils.valNull(Utils.ToDateString(entry.DueDate)) + @"
 ,AllowLateSubmission = " + Utils.valNull(entry.AllowLateSubmission.ToString(CultureInfo.InvariantCulture), true) + @"
 ,QuestionCount = " + Utils.valNull(entry.QuestionCount.ToString(), true) + @"
 ,MaxMinutesAllowed = " + Utils.valNull(entry.MaxMinutesAllowed.ToString(), true) + @"
 ,MaxScore = " + Utils.valNull(entry.MaxScore.ToString(), true) + @"
 ,UpdatedBy = " + Utils.valNull(entry.UpdatedBy.ToString(), true) + @"
-,UpdatedOn = '" + Utils.valNull(Utils.ToDateString(DateTime.Now)) + @"'
+,UpdatedOn = " + Utils.valNull(Utils.ToDateString(DateTime.Now)) + @"
  WHERE EntryID = " + entry.EntryID.ToString(CultureInfo.InvariantCulture);
 
 
@@ -354,7 +354,7 @@ UPDATE app.ClassAssignment SET
             string sql = @"UPDATE app.ClassAssignment SET
  IsDeleted = 1
 ,UpdatedBy = " + DeletedByUserFK.ToString(CultureInfo.InvariantCulture) + @"
-,UpdatedOn = '" + Utils.valNull(Utils.ToDateString(DateTime.Now)) + @"'
+,UpdatedOn = " + Utils.valNull(Utils.ToDateString(DateTime.Now)) + @"
 WHERE EntryID = " + EntryID;
 
             SqlDataReader sqlRdr = await Utils.V(sql);

@@ -151,22 +151,22 @@ namespace ErpWeb.Services.Models
 
 
 
-            if (o.EntryID != cs.EntryID) { SQ += ",EntryID='" + Utils.valNull(o.EntryID.ToString()) + "'"; SQq += ",EntryID"; SQv += ",'" + Utils.valNull(o.EntryID.ToString()) + "'"; }
+            if (o.EntryID != cs.EntryID) { SQ += ",EntryID=" + Utils.valNull(o.EntryID.ToString()); SQq += ",EntryID"; SQv += "," + Utils.valNull(o.EntryID.ToString()); }
             if (o.CacCompanyFK != cs.CacCompanyFK) { SQ += ",CacCompanyFK='" + Utils.valNull(o.CacCompanyFK.ToString(CultureInfo.InvariantCulture), true) + "'"; SQq += ",CacCompanyFK"; SQv += ",'" + Utils.valNull(o.CacCompanyFK.ToString(CultureInfo.InvariantCulture), true) + "'"; }
-            if (o.CacMeetingTypeFK != cs.CacMeetingTypeFK) { SQ += ",CacMeetingTypeFK='" + Utils.valNull(o.CacMeetingTypeFK.ToString()) + "'"; SQq += ",CacMeetingTypeFK"; SQv += ",'" + Utils.valNull(o.CacMeetingTypeFK.ToString()) + "'"; }
-            if (o.MeetingDate != cs.MeetingDate) { SQ += ",MeetingDate='" + Utils.valNull(Utils.ToDateString(o.MeetingDate)) + "'"; SQq += ",MeetingDate"; SQv += ",'" + Utils.valNull(Utils.ToDateString(o.MeetingDate)) + "'"; }
-            if (o.MeetingVenue != cs.MeetingVenue) { SQ += ",MeetingVenue='" + Utils.valNull(o.MeetingVenue.ToString()) + "'"; SQq += ",MeetingVenue"; SQv += ",'" + Utils.valNull(o.MeetingVenue.ToString()) + "'"; }
-            if (o.NextMeetingDate != cs.NextMeetingDate) { SQ += ",NextMeetingDate='" + Utils.valNull(Utils.ToDateString(o.NextMeetingDate)) + "'"; SQq += ",NextMeetingDate"; SQv += ",'" + Utils.valNull(Utils.ToDateString(o.NextMeetingDate)) + "'"; }
-            if (o.FilingDate != cs.FilingDate) { SQ += ",FilingDate='" + Utils.valNull(Utils.ToDateString(o.FilingDate)) + "'"; SQq += ",FilingDate"; SQv += ",'" + Utils.valNull(Utils.ToDateString(o.FilingDate)) + "'"; }
+            if (o.CacMeetingTypeFK != cs.CacMeetingTypeFK) { SQ += ",CacMeetingTypeFK=" + Utils.valNull(o.CacMeetingTypeFK.ToString()); SQq += ",CacMeetingTypeFK"; SQv += "," + Utils.valNull(o.CacMeetingTypeFK.ToString()); }
+            if (o.MeetingDate != cs.MeetingDate) { SQ += ",MeetingDate=" + Utils.valNull(Utils.ToDateString(o.MeetingDate)); SQq += ",MeetingDate"; SQv += "," + Utils.valNull(Utils.ToDateString(o.MeetingDate)); }
+            if (o.MeetingVenue != cs.MeetingVenue) { SQ += ",MeetingVenue=" + Utils.valNull(o.MeetingVenue.ToString()); SQq += ",MeetingVenue"; SQv += "," + Utils.valNull(o.MeetingVenue.ToString()); }
+            if (o.NextMeetingDate != cs.NextMeetingDate) { SQ += ",NextMeetingDate=" + Utils.valNull(Utils.ToDateString(o.NextMeetingDate)); SQq += ",NextMeetingDate"; SQv += "," + Utils.valNull(Utils.ToDateString(o.NextMeetingDate)); }
+            if (o.FilingDate != cs.FilingDate) { SQ += ",FilingDate=" + Utils.valNull(Utils.ToDateString(o.FilingDate)); SQq += ",FilingDate"; SQv += "," + Utils.valNull(Utils.ToDateString(o.FilingDate)); }
             if (o.FiledBy != cs.FiledBy) { SQ += ",FiledBy='" + Utils.valNull(o.FiledBy.ToString(CultureInfo.InvariantCulture), true) + "'"; SQq += ",FiledBy"; SQv += ",'" + Utils.valNull(o.FiledBy.ToString(CultureInfo.InvariantCulture), true) + "'"; }
-            if (o.DateConfirmed != cs.DateConfirmed) { SQ += ",DateConfirmed='" + Utils.valNull(Utils.ToDateString(o.DateConfirmed)) + "'"; SQq += ",DateConfirmed"; SQv += ",'" + Utils.valNull(Utils.ToDateString(o.DateConfirmed)) + "'"; }
-            if (o.ConfirmedBy != cs.ConfirmedBy) { SQ += ",ConfirmedBy='" + Utils.valNull(o.ConfirmedBy.ToString()) + "'"; SQq += ",ConfirmedBy"; SQv += ",'" + Utils.valNull(o.ConfirmedBy.ToString()) + "'"; }
+            if (o.DateConfirmed != cs.DateConfirmed) { SQ += ",DateConfirmed=" + Utils.valNull(Utils.ToDateString(o.DateConfirmed)); SQq += ",DateConfirmed"; SQv += "," + Utils.valNull(Utils.ToDateString(o.DateConfirmed)); }
+            if (o.ConfirmedBy != cs.ConfirmedBy) { SQ += ",ConfirmedBy=" + Utils.valNull(o.ConfirmedBy.ToString()); SQq += ",ConfirmedBy"; SQv += "," + Utils.valNull(o.ConfirmedBy.ToString()); }
             if (o.BillDetailsFK != cs.BillDetailsFK) { SQ += ",BillDetailsFK='" + Utils.valNull((o.BillDetailsFK ?? 0).ToString(CultureInfo.InvariantCulture), true) + "'"; SQq += ",BillDetailsFK"; SQv += ",'" + Utils.valNull((o.BillDetailsFK ?? 0).ToString(CultureInfo.InvariantCulture), true) + "'"; }
-            if (o.CreatedBy != cs.CreatedBy) { SQ += ",CreatedBy='" + Utils.valNull(o.CreatedBy.ToString()) + "'"; SQq += ",CreatedBy"; SQv += ",'" + Utils.valNull(o.CreatedBy.ToString()) + "'"; }
-            if (o.CreatedOn != cs.CreatedOn) { SQ += ",CreatedOn='" + Utils.valNull(Utils.ToDateString(o.CreatedOn)) + "'"; SQq += ",CreatedOn"; SQv += ",'" + Utils.valNull(Utils.ToDateString(o.CreatedOn)) + "'"; }
-            if (Utils.GetSessionValue(Sessions.UserEntryID) != cs.UpdatedBy.ToString()) { SQ += ",UpdatedBy='" + Utils.valNull(Utils.GetSessionValue(Sessions.UserEntryID)) + "'"; SQq += ",UpdatedBy"; SQv += ",'" + Utils.valNull(Utils.GetSessionValue(Sessions.UserEntryID)) + "'"; }
-            if (Utils.GetSessionValue(Sessions.DOctoday) != cs.UpdatedOn.ToString()) { SQ += ",UpdatedOn='" + Utils.valNull(Utils.GetSessionValue(Sessions.DOctoday)) + "'"; SQq += ",UpdatedOn"; SQv += ",'" + Utils.valNull(Utils.GetSessionValue(Sessions.DOctoday)) + "'"; }
-            if (o.IsDeleted != cs.IsDeleted) { SQ += ",isDeleted='" + Utils.valNull("0") + "'"; SQq += ",isDeleted"; SQv += ",'" + Utils.valNull("0") + "'"; }
+            if (o.CreatedBy != cs.CreatedBy) { SQ += ",CreatedBy=" + Utils.valNull(o.CreatedBy.ToString()); SQq += ",CreatedBy"; SQv += "," + Utils.valNull(o.CreatedBy.ToString()); }
+            if (o.CreatedOn != cs.CreatedOn) { SQ += ",CreatedOn=" + Utils.valNull(Utils.ToDateString(o.CreatedOn)); SQq += ",CreatedOn"; SQv += "," + Utils.valNull(Utils.ToDateString(o.CreatedOn)); }
+            if (Utils.GetSessionValue(Sessions.UserEntryID) != cs.UpdatedBy.ToString()) { SQ += ",UpdatedBy=" + Utils.valNull(Utils.GetSessionValue(Sessions.UserEntryID)); SQq += ",UpdatedBy"; SQv += "," + Utils.valNull(Utils.GetSessionValue(Sessions.UserEntryID)); }
+            if (Utils.GetSessionValue(Sessions.DOctoday) != cs.UpdatedOn.ToString()) { SQ += ",UpdatedOn=" + Utils.valNull(Utils.GetSessionValue(Sessions.DOctoday)); SQq += ",UpdatedOn"; SQv += "," + Utils.valNull(Utils.GetSessionValue(Sessions.DOctoday)); }
+            if (o.IsDeleted != cs.IsDeleted) { SQ += ",isDeleted=" + Utils.valNull("0"); SQq += ",isDeleted"; SQv += "," + Utils.valNull("0"); }
 
 
 

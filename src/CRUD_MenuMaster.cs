@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
             }
             if (mcurrentuser_0.MenuMasterName != MenuMaster.MenuMasterName)
             {
-                str_1 += ",MenuMasterName='" + ErpWeb.Services.MyCode.Utils.valNull(MenuMaster.MenuMasterName) + "'";
+                str_1 += ",MenuMasterName=" + ErpWeb.Services.MyCode.Utils.valNull(MenuMaster.MenuMasterName);
             }
             if (mcurrentuser_0.MenuTypeMstEntryID != MenuMaster.MenuTypeMstEntryID)
             {
@@ -83,20 +83,20 @@ namespace ErpWeb.Services.Models
             }
             if (mcurrentuser_0.ModuleName != MenuMaster.ModuleName)
             {
-                str_1 += ",ModuleName='" + ErpWeb.Services.MyCode.Utils.valNull(MenuMaster.ModuleName)+"'";
+                str_1 += ",ModuleName=" + ErpWeb.Services.MyCode.Utils.valNull(MenuMaster.ModuleName);
             }
             if (mcurrentuser_0.PageName != MenuMaster.PageName)
             {
-                str_1 += ",PageName='" + ErpWeb.Services.MyCode.Utils.valNull(MenuMaster.PageName) + "'";
+                str_1 += ",PageName=" + ErpWeb.Services.MyCode.Utils.valNull(MenuMaster.PageName);
             }
 
             if (mcurrentuser_0.Window_ID != MenuMaster.Window_ID)
             {
-                str_1 += ",Window_ID='" + ErpWeb.Services.MyCode.Utils.valNull(MenuMaster.Window_ID) + "'";
+                str_1 += ",Window_ID=" + ErpWeb.Services.MyCode.Utils.valNull(MenuMaster.Window_ID);
             }
             if (mcurrentuser_0.EntryID_For_Report != MenuMaster.EntryID_For_Report)
             {
-                str_1 += ",EntryID_For_Report='" + ErpWeb.Services.MyCode.Utils.valNull(MenuMaster.EntryID_For_Report) + "'";
+                str_1 += ",EntryID_For_Report=" + ErpWeb.Services.MyCode.Utils.valNull(MenuMaster.EntryID_For_Report);
             }
             if (mcurrentuser_0.MakerCheckerRequired != MenuMaster.MakerCheckerRequired)
             {

@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
             }
             if (mcurrentuser_0.MenuRoleName != MenuRole.MenuRoleName)
             {
-                str_1 += ",MenuRoleName='" + ErpWeb.Services.MyCode.Utils.valNull(MenuRole.MenuRoleName) + "'";
+                str_1 += ",MenuRoleName=" + ErpWeb.Services.MyCode.Utils.valNull(MenuRole.MenuRoleName);
             }
 
 

@@ -203,7 +203,7 @@ namespace ErpWeb.Services.Models
             // The arguments are positional: command, user, session, view, search text, page number
             // and page size. Page numbers use InvariantCulture, so the digits do not depend on the
             // server culture. The search text has its quotes doubled before valNull sees it.
-            return "execute " + SysDataSP + " 'cmdSSP_VIEWDATA' ,'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "','"+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', 'tbrpCacCapitalAllotmentForfeiture', '" + ErpWeb.Services.MyCode.Utils.valNull(QuoteLiteral(search)) + "', '" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "', '" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
+            return "execute " + SysDataSP + " 'cmdSSP_VIEWDATA' ,'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "','"+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', 'tbrpCacCapitalAllotmentForfeiture', " + ErpWeb.Services.MyCode.Utils.valNull(QuoteLiteral(search)) + ", '" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "', '" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
 
         }
 
@@ -222,26 +222,26 @@ namespace ErpWeb.Services.Models
         {
             // The two empty arguments sit where ALL passes the page number and page size. This
             // keeps the direction keyword and the id in the same positions for every Row* call.
-            return "execute " + SysDataSP + " 'cmdSSP_VIEWDATA' ,'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "','" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', 'tbrpCacCapitalAllotmentForfeiture', '" + ErpWeb.Services.MyCode.Utils.valNull(QuoteLiteral(search)) + "', '', '','FIRST', '" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
+            return "execute " + SysDataSP + " 'cmdSSP_VIEWDATA' ,'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "','" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', 'tbrpCacCapitalAllotmentForfeiture', " + ErpWeb.Services.MyCode.Utils.valNull(QuoteLiteral(search)) + ", '', '','FIRST', '" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
         }
 
         // For datatable datasource in a Grid 
         public static string RowLast(int id, string search = "")
         {
-            return "execute " + SysDataSP + " 'cmdSSP_VIEWDATA' ,'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "','" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', 'tbrpCacCapitalAllotmentForfeiture', '" + ErpWeb.Services.MyCode.Utils.valNull(QuoteLiteral(search)) + "', '', '','LAST', '" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
+            return "execute " + SysDataSP + " 'cmdSSP_VIEWDATA' ,'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "','" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', 'tbrpCacCapitalAllotmentForfeiture', " + ErpWeb.Services.MyCode.Utils.valNull(QuoteLiteral(search)) + ", '', '','LAST', '" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
         }
 
 
         // For datatable datasource in a Grid 
         public static string RowPrevious(int id, string search = "")
         {
-            return "execute " + SysDataSP + " 'cmdSSP_VIEWDATA' ,'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "','" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', 'tbrpCacCapitalAllotmentForfeiture', '" + ErpWeb.Services.MyCode.Utils.valNull(QuoteLiteral(search)) + "', '', '','PREVIOUS', '" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
+            return "execute " + SysDataSP + " 'cmdSSP_VIEWDATA' ,'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "','" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', 'tbrpCacCapitalAllotmentForfeiture', " + ErpWeb.Services.MyCode.Utils.valNull(QuoteLiteral(search)) + ", '', '','PREVIOUS', '" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
         }
 
         // For datatable datasource in a Grid 
         public static string RowNext(int id, string search = "")
         {
-            return "execute " + SysDataSP + " 'cmdSSP_VIEWDATA' ,'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "','" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', 'tbrpCacCapitalAllotmentForfeiture', '" + ErpWeb.Services.MyCode.Utils.valNull(QuoteLiteral(search)) + "', '', '','NEXT', '" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
+            return "execute " + SysDataSP + " 'cmdSSP_VIEWDATA' ,'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "','" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', 'tbrpCacCapitalAllotmentForfeiture', " + ErpWeb.Services.MyCode.Utils.valNull(QuoteLiteral(search)) + ", '', '','NEXT', '" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
         }
 
 
@@ -403,7 +403,7 @@ namespace ErpWeb.Services.Models
             // A filter is appended only when its value is set, so an empty search object sends
             // just the command, user and session. Dates pass through ToDateString before valNull;
             // the numeric bounds go through valNull with true.
-            return "execute " + SysDataSP + " 'cmdSSP_VIEWDATA' ,'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "','" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" + (!EntryID_1.HasValue ? "" : "," + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(),true) + "") + (!EntryID_2.HasValue ? "" : "," + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(),true) + "") + (!CacCapitalAllotmentCallUpFK_1.HasValue ? "" : ",'CacCapitalAllotmentCallUpFK', '=', " + ErpWeb.Services.MyCode.Utils.valNull(CacCapitalAllotmentCallUpFK_1.ToString(),true) + "") + (!CacCapitalAllotmentCallUpFK_2.HasValue ? "" : ",'CacCapitalAllotmentCallUpFK', '<=', " + ErpWeb.Services.MyCode.Utils.valNull(CacCapitalAllotmentCallUpFK_2.ToString(),true) + "") + (!DateSharesForfeited_1.HasValue ? "" : ",'DateSharesForfeited', '>=','" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateSharesForfeited_1))) + (!DateSharesForfeited_2.HasValue ? "" : ",'DateSharesForfeited', '<=','" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateSharesForfeited_2))) + (!QuantityForfeited_1.HasValue ? "" : ",'QuantityForfeited', '=', " + ErpWeb.Services.MyCode.Utils.valNull(QuantityForfeited_1.ToString(),true) + "") + (!QuantityForfeited_2.HasValue ? "" : ",'QuantityForfeited', '<=', " + ErpWeb.Services.MyCode.Utils.valNull(QuantityForfeited_2.ToString(),true) + "") + (!SharesForfeitureTypeFK_1.HasValue ? "" : ",'SharesForfeitureTypeFK', '=', " + ErpWeb.Services.MyCode.Utils.valNull(SharesForfeitureTypeFK_1.ToString(),true) + "") + (!SharesForfeitureTypeFK_2.HasValue ? "" : ",'SharesForfeitureTypeFK', '<=', " + ErpWeb.Services.MyCode.Utils.valNull(SharesForfeitureTypeFK_2.ToString(),true) + "") + "";
+            return "execute " + SysDataSP + " 'cmdSSP_VIEWDATA' ,'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "','" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" + (!EntryID_1.HasValue ? "" : "," + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(),true) + "") + (!EntryID_2.HasValue ? "" : "," + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(),true) + "") + (!CacCapitalAllotmentCallUpFK_1.HasValue ? "" : ",'CacCapitalAllotmentCallUpFK', '=', " + ErpWeb.Services.MyCode.Utils.valNull(CacCapitalAllotmentCallUpFK_1.ToString(),true) + "") + (!CacCapitalAllotmentCallUpFK_2.HasValue ? "" : ",'CacCapitalAllotmentCallUpFK', '<=', " + ErpWeb.Services.MyCode.Utils.valNull(CacCapitalAllotmentCallUpFK_2.ToString(),true) + "") + (!DateSharesForfeited_1.HasValue ? "" : ",'DateSharesForfeited', '>='," + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateSharesForfeited_1))) + (!DateSharesForfeited_2.HasValue ? "" : ",'DateSharesForfeited', '<='," + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateSharesForfeited_2))) + (!QuantityForfeited_1.HasValue ? "" : ",'QuantityForfeited', '=', " + ErpWeb.Services.MyCode.Utils.valNull(QuantityForfeited_1.ToString(),true) + "") + (!QuantityForfeited_2.HasValue ? "" : ",'QuantityForfeited', '<=', " + ErpWeb.Services.MyCode.Utils.valNull(QuantityForfeited_2.ToString(),true) + "") + (!SharesForfeitureTypeFK_1.HasValue ? "" : ",'SharesForfeitureTypeFK', '=', " + ErpWeb.Services.MyCode.Utils.valNull(SharesForfeitureTypeFK_1.ToString(),true) + "") + (!SharesForfeitureTypeFK_2.HasValue ? "" : ",'SharesForfeitureTypeFK', '<=', " + ErpWeb.Services.MyCode.Utils.valNull(SharesForfeitureTypeFK_2.ToString(),true) + "") + "";
 
         }
         #endif

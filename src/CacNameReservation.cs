@@ -115,28 +115,28 @@ public virtual CacCompany CacCompanyCacCompanyFK
 
 public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return @"exec " + SysDataSP + @" @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "int") + 
 @", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "int") + 
-@", @Search = '" + Utils.valNull(search) + @"'" + 
+@", @Search = " + Utils.valNull(search) + 
 @", @PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + 
 @", @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture) + 
 @""; }
 public static string RowFirst(int id, string search = "") { return @"exec " + SysDataSP + @" @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "int") + 
 @", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "int") + 
-@", @Search = '" + Utils.valNull(search) + @"'" + 
+@", @Search = " + Utils.valNull(search) + 
 @", @IDFirst = " + id.ToString(CultureInfo.InvariantCulture) +
 @""; }
 public static string RowLast(int id, string search = "") { return @"exec " + SysDataSP + @" @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "int") + 
 @", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "int") + 
-@", @Search = '" + Utils.valNull(search) + @"'" + 
+@", @Search = " + Utils.valNull(search) + 
 @", @IDLast = " + id.ToString(CultureInfo.InvariantCulture) +
 @""; }
 public static string RowPrevious(int id, string search = "") { return @"exec " + SysDataSP + @" @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "int") + 
 @", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "int") + 
-@", @Search = '" + Utils.valNull(search) + @"'" + 
+@", @Search = " + Utils.valNull(search) + 
 @", @IDPrevious = " + id.ToString(CultureInfo.InvariantCulture) +
 @""; }
 public static string RowNext(int id, string search = "") { return @"exec " + SysDataSP + @" @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "int") + 
 @", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "int") + 
-@", @Search = '" + Utils.valNull(search) + @"'" + 
+@", @Search = " + Utils.valNull(search) + 
 @", @IDNext = " + id.ToString(CultureInfo.InvariantCulture) +
 @""; }
 }

@@ -47,19 +47,19 @@ namespace ErpWeb.Services.Models {
 
         #if REPEAT // built in CacRegistrationAppnAttachment.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
-            return "exec " + _SysDataSP + " @SessionUserID = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID) + "', @Params = '" + Utils.valNull(search) + "', @pageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",@pageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec " + _SysDataSP + " @SessionUserID = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID) + "', @Params = " + Utils.valNull(search) + ", @pageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",@pageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowFirst(Int32 id, string search = "") {
-            return "exec " + _SysDataSP + " @SessionUserID = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID) + "', @Params = '" + Utils.valNull(search) + "', @findFirst = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec " + _SysDataSP + " @SessionUserID = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID) + "', @Params = " + Utils.valNull(search) + ", @findFirst = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowLast(Int32 id, string search = "") {
-            return "exec " + _SysDataSP + " @SessionUserID = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID) + "', @Params = '" + Utils.valNull(search) + "', @findLast = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec " + _SysDataSP + " @SessionUserID = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID) + "', @Params = " + Utils.valNull(search) + ", @findLast = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(Int32 id, string search = "") {
-            return "exec " + _SysDataSP + " @SessionUserID = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID) + "', @Params = '" + Utils.valNull(search) + "', @findPrevious = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec " + _SysDataSP + " @SessionUserID = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID) + "', @Params = " + Utils.valNull(search) + ", @findPrevious = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowNext(Int32 id, string search = "") {
-            return "exec " + _SysDataSP + " @SessionUserID = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID) + "', @Params = '" + Utils.valNull(search) + "', @findNext = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec " + _SysDataSP + " @SessionUserID = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID) + "', @Params = " + Utils.valNull(search) + ", @findNext = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
 

@@ -70,23 +70,23 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "exec [dbo].[sysData] '" + QuoteText(SysDataSP) + "', '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) + "', " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) + ", '" + ErpWeb.Services.MyCode.Utils.valNull(search) + "', " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " + pageSize.ToString(CultureInfo.InvariantCulture);
+            return "exec [dbo].[sysData] '" + QuoteText(SysDataSP) + "', '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) + "', " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) + ", " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " + pageSize.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowFirst(int id, string search = "")
         {
-            return "exec [dbo].[sysData] '" + QuoteText(SysDataSP) + "', '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) + "', " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) + ", '" + ErpWeb.Services.MyCode.Utils.valNull(search) + "', " + id.ToString(CultureInfo.InvariantCulture);
+            return "exec [dbo].[sysData] '" + QuoteText(SysDataSP) + "', '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) + "', " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) + ", " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", " + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "")
         {
-            return "exec [dbo].[sysData] '" + QuoteText(SysDataSP) + "', '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) + "', " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) + ", '" + ErpWeb.Services.MyCode.Utils.valNull(search) + "', " + id.ToString(CultureInfo.InvariantCulture);
+            return "exec [dbo].[sysData] '" + QuoteText(SysDataSP) + "', '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) + "', " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) + ", " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", " + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return "exec [dbo].[sysData] '" + QuoteText(SysDataSP) + "', '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) + "', " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) + ", '" + ErpWeb.Services.MyCode.Utils.valNull(search) + "', " + id.ToString(CultureInfo.InvariantCulture);
+            return "exec [dbo].[sysData] '" + QuoteText(SysDataSP) + "', '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) + "', " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) + ", " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", " + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = "")
         {
-            return "exec [dbo].[sysData] '" + QuoteText(SysDataSP) + "', '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) + "', " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) + ", '" + ErpWeb.Services.MyCode.Utils.valNull(search) + "', " + id.ToString(CultureInfo.InvariantCulture);
+            return "exec [dbo].[sysData] '" + QuoteText(SysDataSP) + "', '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) + "', " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) + ", " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", " + id.ToString(CultureInfo.InvariantCulture);
         }
 
         [ForeignKey("CacShareholdersMeetingFK")][InverseProperty("CacShareholdersMeetingAttendanceCacShareholdersMeetingFKs")]public virtual CacShareholdersMeeting CacShareholdersMeetingCacShareholdersMeetingFK

@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
 			return "EXEC [dbo].[" + SysDataSP + "] @Action='tbCaseHearingType_All'"
 			+ ",@UserID = " + Utils.GetSessionValue(Sessions.UserEntryID)
 			+ ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID)
-			+ ",@Criteria = '" + Utils.valNull(search) + "'"
+			+ ",@Criteria = " + Utils.valNull(search)
 			+ ",@PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture)
 			+ ",@PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
 		}
@@ -155,7 +155,7 @@ namespace ErpWeb.Services.Models
 			return "EXEC [dbo].[" + SysDataSP + "] @Action='tbCaseHearingType_Row'"
 			+ ",@UserID = " + Utils.GetSessionValue(Sessions.UserEntryID)
 			+ ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID)
-			+ ",@Criteria = '" + Utils.valNull(search) + "'"
+			+ ",@Criteria = " + Utils.valNull(search)
 			+ ",@CaseHearingTypeID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 
@@ -164,7 +164,7 @@ namespace ErpWeb.Services.Models
 			return "EXEC [dbo].[" + SysDataSP + "] @Action='tbCaseHearingType_Row'"
 			+ ",@UserID = " + Utils.GetSessionValue(Sessions.UserEntryID)
 			+ ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID)
-			+ ",@Criteria = '" + Utils.valNull(search) + "'"
+			+ ",@Criteria = " + Utils.valNull(search)
 			+ ",@CaseHearingTypeID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 		public static string RowPrevious(int id, string search = "")
@@ -172,7 +172,7 @@ namespace ErpWeb.Services.Models
 			return "EXEC [dbo].[" + SysDataSP + "] @Action='tbCaseHearingType_Row'"
 			+ ",@UserID = " + Utils.GetSessionValue(Sessions.UserEntryID)
 			+ ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID)
-			+ ",@Criteria = '" + Utils.valNull(search) + "'"
+			+ ",@Criteria = " + Utils.valNull(search)
 			+ ",@CaseHearingTypeID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 		public static string RowNext(int id, string search = "")
@@ -180,7 +180,7 @@ namespace ErpWeb.Services.Models
 			return "EXEC [dbo].[" + SysDataSP + "] @Action='tbCaseHearingType_Row'"
 			+ ",@UserID = " + Utils.GetSessionValue(Sessions.UserEntryID)
 			+ ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID)
-			+ ",@Criteria = '" + Utils.valNull(search) + "'"
+			+ ",@Criteria = " + Utils.valNull(search)
 			+ ",@CaseHearingTypeID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 		public string CaseHearingTypeCode { get; set; }

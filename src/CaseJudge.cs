@@ -132,14 +132,14 @@ namespace ErpWeb.Services.Models
     static string _sysDataSP = "tbCaseJudge_X";
     public static string SysDataSP { private get { return _sysDataSP; } set { _sysDataSP = value; } }
     public static string ALL(string search = "", int pageNo=1, int pageSize=25) { 
-      return "exec " + SysDataSP + " @EntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', @Search = '" + Utils.valNull(search) + "', @PageNo = " + pageNo + ", @PageSize = " + pageSize;  }
+      return "exec " + SysDataSP + " @EntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', @Search = " + Utils.valNull(search) + ", @PageNo = " + pageNo + ", @PageSize = " + pageSize;  }
     public static string RowFirst(int id, string search = "") {
-      return "exec " + SysDataSP + " @EntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', @Search = '" + Utils.valNull(search) + "', @RowFirst = " + id;  }
+      return "exec " + SysDataSP + " @EntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', @Search = " + Utils.valNull(search) + ", @RowFirst = " + id;  }
     public static string RowLast(int id, string search = "") {
-      return "exec " + SysDataSP + " @EntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', @Search = '" + Utils.valNull(search) + "', @RowLast = " + id;  }
+      return "exec " + SysDataSP + " @EntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', @Search = " + Utils.valNull(search) + ", @RowLast = " + id;  }
     public static string RowPrevious(int id, string search = "") {
-      return "exec " + SysDataSP + " @EntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', @Search = '" + Utils.valNull(search) + "', @RowPrevious = " + id;  }
+      return "exec " + SysDataSP + " @EntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', @Search = " + Utils.valNull(search) + ", @RowPrevious = " + id;  }
     public static string RowNext(int id, string search = "") {
-      return "exec " + SysDataSP + " @EntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', @Search = '" + Utils.valNull(search) + "', @RowNext = " + id;  }
+      return "exec " + SysDataSP + " @EntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', @Search = " + Utils.valNull(search) + ", @RowNext = " + id;  }
   }
 }

@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models
 		{		         
 		  return "EXEC " + SysDataSP + " @UserID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'" +
 						  		  		  ", @SesID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" +
-		  "  , @Search = '" + ErpWeb.Services.MyCode.Utils.valNull(search) + "'" +
+		  "  , @Search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + 
 		  "  , @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)  + "" +
 		  "  , @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)  + "";
 		}
@@ -82,7 +82,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC " + SysDataSP + " @UserID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'" +
 						  		  		  ", @SesID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" +
-									  ", @Search = '" + ErpWeb.Services.MyCode.Utils.valNull(search) + "'" +
+									  ", @Search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + 
 									  ", @RowFirst = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 
@@ -90,14 +90,14 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC " + SysDataSP + " @UserID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'" +
 						  		  		  ", @SesID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" +
-									  ", @Search = '" + ErpWeb.Services.MyCode.Utils.valNull(search) + "'" +
+									  ", @Search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + 
 			    					  ", @RowLast = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowPrevious(int id, string search = "")
 		{
 			return "EXEC " + SysDataSP + " @UserID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'" +
 						  		  		  ", @SesID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" +
-									  ", @Search = '" + ErpWeb.Services.MyCode.Utils.valNull(search) + "'" +
+									  ", @Search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + 
 			                          ", @RowPrevious = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 
@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC " + SysDataSP + " @UserID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'" +
 						  		  		  ", @SesID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" +
-									  ", @Search = '" + ErpWeb.Services.MyCode.Utils.valNull(search) + "'" +
+									  ", @Search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + 
 			                          ", @RowNext = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public string _ModelName        { get { return "CaseType"; } }

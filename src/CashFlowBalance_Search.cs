@@ -209,8 +209,8 @@ namespace ErpWeb.Services.Models
             (EntryID_2.HasValue ? ",@EntryID2='" + MyCode.Utils.valNull(EntryID_2.ToString(), true) : "") +
             (CashFlowFK_1.HasValue ? ",@CashFlowFK1='" + MyCode.Utils.valNull(CashFlowFK_1.ToString(), true) : "") +
             (CashFlowFK_2.HasValue ? ",@CashFlowFK2='" + MyCode.Utils.valNull(CashFlowFK_2.ToString(), true) : "") +
-            (TransactionDate_1.HasValue ? ",@TransactionDate1='" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(TransactionDate_1)) : "") +
-            (TransactionDate_2.HasValue ? ",@TransactionDate2='" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(TransactionDate_2)) : "") +
+            (TransactionDate_1.HasValue ? ",@TransactionDate1=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(TransactionDate_1)) : "") +
+            (TransactionDate_2.HasValue ? ",@TransactionDate2=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(TransactionDate_2)) : "") +
             (PayerBankAccount_1.HasValue ? ",@PayerBankAccount1='" + MyCode.Utils.valNull(PayerBankAccount_1.ToString(), true) : "") +
             (PayerBankAccount_2.HasValue ? ",@PayerBankAccount2='" + MyCode.Utils.valNull(PayerBankAccount_2.ToString(), true) : "") +
             (ReceiverBankAccount_1.HasValue ? ",@ReceiverBankAccount1='" + MyCode.Utils.valNull(ReceiverBankAccount_1.ToString(), true) : "") +

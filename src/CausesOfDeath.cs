@@ -168,7 +168,7 @@ namespace ErpWeb.Services.Models
                 Utils.GetSessionValue(Sessions.SessionID)
                 	+ (EntryID_1.HasValue ? ", " + Utils.valNull(EntryID_1.ToString(), isNumeric: true) : "")
                 	+ (EntryID_2.HasValue ? ", " + Utils.valNull(EntryID_2.ToString(), isNumeric: true) : "")
-                	+ (CauseOfDeathName_1 == null ? "" : ", '" + Utils.valNull(CauseOfDeathName_1))
+                	+ (CauseOfDeathName_1 == null ? "" : ", " + Utils.valNull(CauseOfDeathName_1))
                 ;
             return sqlCommand;
         }

@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
         {
             string sqlCommand = "EXECUTE " + SysDataSP + ".[CertificateType_ALL] " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + 
                 Utils.GetSessionValue(Sessions.SessionID) +
-                      ", '" + Utils.valNull(search)+ "'"
+                      ", " + Utils.valNull(search)
                       + ", " + pageNo.ToString(CultureInfo.InvariantCulture)
                       + ", " + pageSize.ToString(CultureInfo.InvariantCulture);
             return sqlCommand;
@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models
         {
             string sqlCommand = "EXECUTE " + SysDataSP + ".[CertificateType_ALL] " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + 
                 Utils.GetSessionValue(Sessions.SessionID) +
-                      ", '" + Utils.valNull(search)+ "'"
+                      ", " + Utils.valNull(search)
                       + ", " + id.ToString(CultureInfo.InvariantCulture);
             return sqlCommand;
         }
@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models
         {
             string sqlCommand = "EXECUTE " + SysDataSP + ".[CertificateType_ALL] " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + 
                 Utils.GetSessionValue(Sessions.SessionID) +
-                      ", '" + Utils.valNull(search)+ "'"
+                      ", " + Utils.valNull(search)
                       + ", "
                       + ", " + id.ToString(CultureInfo.InvariantCulture);
             return sqlCommand;
@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
         {
             string sqlCommand = "EXECUTE " + SysDataSP + ".[CertificateType_ALL] " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + 
                 Utils.GetSessionValue(Sessions.SessionID) +
-                      ", '" + Utils.valNull(search)+ "'"
+                      ", " + Utils.valNull(search)
                       + ", "
                       + ", "
                       + ", " + id.ToString(CultureInfo.InvariantCulture);
@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
         {
             string sqlCommand = "EXECUTE " + SysDataSP + ".[CertificateType_ALL] " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + 
                 Utils.GetSessionValue(Sessions.SessionID) +
-                      ", '" + Utils.valNull(search)+ "'"
+                      ", " + Utils.valNull(search)
                       + ", "
                       + ", "
                       + ", "
@@ -166,7 +166,7 @@ namespace ErpWeb.Services.Models
                 Utils.GetSessionValue(Sessions.SessionID)
                 	+ (EntryID_1.HasValue ? ", " + Utils.valNull(EntryID_1.ToString(), isNumeric: true) : "")
                 	+ (EntryID_2.HasValue ? ", " + Utils.valNull(EntryID_2.ToString(), isNumeric: true) : "")
-                	+ (CertificateTypeName_1 == null ? "" : ", '" + Utils.valNull(CertificateTypeName_1))
+                	+ (CertificateTypeName_1 == null ? "" : ", " + Utils.valNull(CertificateTypeName_1))
                 ;
             return sqlCommand;
         }

@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
 			"'" +Utils.GetSessionValue(Sessions.UserEntryID, "1")+ "' @user, " +
 			"'" +Utils.GetSessionValue(Sessions.SessionID, "1")+ "' @session, " +
 				
-			"'" +Utils.valNull(search)+ "' @search, " +			
+			Utils.valNull(search)+ " @search, " +			
             "" +pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)+ " pageNumber," +							
             "" +pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);							
 		}
@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
 			"'" +Utils.GetSessionValue(Sessions.UserEntryID, "1")+ "' @user, " +
 			"'" +Utils.GetSessionValue(Sessions.SessionID, "1")+ "' @session, " +
 				
-			"'" +Utils.valNull(search)+ "' @search, " +			
+			Utils.valNull(search)+ " @search, " +			
 			" rowFirst_Or_EntryID " +id.ToString(System.Globalization.CultureInfo.InvariantCulture);							
 		}
 		
@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
 			"'" +Utils.GetSessionValue(Sessions.UserEntryID, "1")+ "' @user, " +
 			"'" +Utils.GetSessionValue(Sessions.SessionID, "1")+ "' @session, " +
 				
-			"'" +Utils.valNull(search)+ "' @search, " +			
+			Utils.valNull(search)+ " @search, " +			
 			" rowLast_Or_EntryID " +id.ToString(System.Globalization.CultureInfo.InvariantCulture);							
 		}
 		
@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
 			"'" +Utils.GetSessionValue(Sessions.UserEntryID, "1")+ "' @user, " +
 			"'" +Utils.GetSessionValue(Sessions.SessionID, "1")+ "' @session, " +
 				
-			"'" +Utils.valNull(search)+ "' @search, " +			
+			Utils.valNull(search)+ " @search, " +			
 			" rowPrevious_Or_EntryID " +id.ToString(System.Globalization.CultureInfo.InvariantCulture);							
 		}
 
@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
 			"'" +Utils.GetSessionValue(Sessions.UserEntryID, "1")+ "' @user, " +
 			"'" +Utils.GetSessionValue(Sessions.SessionID, "1")+ "' @session, " +
 				
-			"'" +Utils.valNull(search)+ "' @search, " +			
+			Utils.valNull(search)+ " @search, " +			
 			" rowNext_Or_EntryID " +id.ToString(System.Globalization.CultureInfo.InvariantCulture);							
 		}
 		

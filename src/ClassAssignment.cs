@@ -229,7 +229,7 @@ namespace ErpWeb.Services.Models
             return "EXEC " + SysDataSP +" " 
                 + "'" + Utils.GetSessionValue(Sessions.UserEntryID)      + "',"
                 + "'" + Utils.GetSessionValue(Sessions.SessionID)        + "',"
-	            + "N'" + Utils.valNull(search)                           + "'," 
+	            + "N" + Utils.valNull(search)                           + "," 
                 + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture ) + "," 
                 + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture );
         }
@@ -238,7 +238,7 @@ namespace ErpWeb.Services.Models
             return "EXEC " + SysDataSP +" " 
                 + "'" + Utils.GetSessionValue(Sessions.UserEntryID)+ "'," 
                 + "'" + Utils.GetSessionValue(Sessions.SessionID)+ "',"                
-                + "N'" + Utils.valNull(search)   + "'," 
+                + "N" + Utils.valNull(search)   + "," 
                 +  id.ToString(System.Globalization.CultureInfo.InvariantCulture );
         }
         public static string RowLast(int id, string search = "")
@@ -246,7 +246,7 @@ namespace ErpWeb.Services.Models
             return "EXEC " + SysDataSP +" " 
                 + "'" + Utils.GetSessionValue(Sessions.UserEntryID)+ "'," 
                 + "'" + Utils.GetSessionValue(Sessions.SessionID)+ "'," 
-                + "N'" + Utils.valNull(search)   + "'," 
+                + "N" + Utils.valNull(search)   + "," 
                 +  id.ToString(System.Globalization.CultureInfo.InvariantCulture );
         }
         public static string RowPrevious(int id, string search = "")
@@ -254,7 +254,7 @@ namespace ErpWeb.Services.Models
             return "EXEC " + SysDataSP +" " 
                 + "'" + Utils.GetSessionValue(Sessions.UserEntryID)+ "'," 
                 + "'" + Utils.GetSessionValue(Sessions.SessionID)+ "'," 
-                + "N'" + Utils.valNull(search)   + "'," 
+                + "N" + Utils.valNull(search)   + "," 
                 +  id.ToString(System.Globalization.CultureInfo.InvariantCulture );
         }
         public static string RowNext(int id, string search = "")
@@ -262,7 +262,7 @@ namespace ErpWeb.Services.Models
             return "EXEC " + SysDataSP +" " 
                 + "'" + Utils.GetSessionValue(Sessions.UserEntryID)+ "'," 
                 + "'" + Utils.GetSessionValue(Sessions.SessionID)+ "'," 
-                + "N'" + Utils.valNull(search)   + "'," 
+                + "N" + Utils.valNull(search)   + "," 
                 +  id.ToString(System.Globalization.CultureInfo.InvariantCulture );
         }
         public int ClassAssignmentId { get; set; }

@@ -58,10 +58,10 @@ namespace ErpWeb.Services.Models
             + (CmsSiteFK_1 != null ? "a.[CmsSiteFK] >= " + MyCode.Utils.valNull(CmsSiteFK_1.ToString(), true) : "")
             + (CmsSiteFK_2 != null ? "a.[CmsSiteFK] <= " + MyCode.Utils.valNull(CmsSiteFK_2.ToString(), true) : "")
 
-            + (Filename_1 != null ? "b.[Filename] LIKE '" + MyCode.Utils.valNull(Filename_1, false) : "")
-            + (PageUrl_1 != null ? "b.[PageUrl] LIKE '" + MyCode.Utils.valNull(PageUrl_1, false) : "")
+            + (Filename_1 != null ? "b.[Filename] LIKE " + MyCode.Utils.valNull(Filename_1, false) : "")
+            + (PageUrl_1 != null ? "b.[PageUrl] LIKE " + MyCode.Utils.valNull(PageUrl_1, false) : "")
 
-            + (Notes_1 != null ? "a.[Notes] LIKE '" + MyCode.Utils.valNull(Notes_1, false) : "")
+            + (Notes_1 != null ? "a.[Notes] LIKE " + MyCode.Utils.valNull(Notes_1, false) : "")
             ;
         }
 
@@ -423,7 +423,7 @@ namespace ErpWeb.Services.Models
             + (EntryID_1 != null ? "a.[EntryID] >= " + MyCode.Utils.valNull(EntryID_1.ToString(), true) : "")
             + (EntryID_2 != null ? "a.[EntryID] <= " + MyCode.Utils.valNull(EntryID_2.ToString(), true) : "")
 
-            + (HtmlName_1 != null ? "a.[HtmlName] LIKE '" + MyCode.Utils.valNull(HtmlName_1, false) : "")
+            + (HtmlName_1 != null ? "a.[HtmlName] LIKE " + MyCode.Utils.valNull(HtmlName_1, false) : "")
 
             + (CmsFileFK_1 != null ? "a.[CmsFileFK] >= " + MyCode.Utils.valNull(CmsFileFK_1.ToString(), true) : "")
             + (CmsFileFK_2 != null ? "a.[CmsFileFK] <= " + MyCode.Utils.valNull(CmsFileFK_2.ToString(), true) : "")
@@ -437,13 +437,13 @@ namespace ErpWeb.Services.Models
             + (ParentFK_1 != null ? "a.[ParentFK] >= " + MyCode.Utils.valNull(ParentFK_1.ToString(), true) : "")
             + (ParentFK_2 != null ? "a.[ParentFK] <= " + MyCode.Utils.valNull(ParentFK_2.ToString(), true) : "")
 
-            + (Notes_1 != null ? "a.[Notes] LIKE '" + MyCode.Utils.valNull(Notes_1, false) : "")
+            + (Notes_1 != null ? "a.[Notes] LIKE " + MyCode.Utils.valNull(Notes_1, false) : "")
 
-            + (StartDisplay_1 != null ? "a.[StartDisplay] >= '" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(StartDisplay_1)) : "")
-            + (StartDisplay_2 != null ? "a.[StartDisplay] <= '" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(StartDisplay_2)) : "")
+            + (StartDisplay_1 != null ? "a.[StartDisplay] >= " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(StartDisplay_1)) : "")
+            + (StartDisplay_2 != null ? "a.[StartDisplay] <= " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(StartDisplay_2)) : "")
 
-            + (StopDisplay_1 != null ? "a.[StopDisplay] >= '" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(StopDisplay_1)) : "")
-            + (StopDisplay_2 != null ? "a.[StopDisplay] <= '" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(StopDisplay_2)) : "")
+            + (StopDisplay_1 != null ? "a.[StopDisplay] >= " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(StopDisplay_1)) : "")
+            + (StopDisplay_2 != null ? "a.[StopDisplay] <= " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(StopDisplay_2)) : "")
             ;
         }
 

@@ -295,7 +295,7 @@ namespace ErpWeb.Services.Models
         /// <param name="pageSize">optional: pagination</param>
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "exec " + SysDataSP + " @Param1 = 'AppData', @Param2 = '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', @Param3 = '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', @Search = '" + Utils.valNull(search) + "', @PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " @Param1 = 'AppData', @Param2 = '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', @Param3 = '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', @Search = " + Utils.valNull(search) + ", @PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
         }
 
         /// <summary>
@@ -308,7 +308,7 @@ namespace ErpWeb.Services.Models
         /// <returns>first row from ID</returns>
         public static string RowFirst(int id, string search = "")
         {
-            return "exec " + SysDataSP + " @Param1 = 'AppData', @Param2 = '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', @Param3 = '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', @Search = '" + Utils.valNull(search) + "', @First = " + id.ToString(CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " @Param1 = 'AppData', @Param2 = '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', @Param3 = '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', @Search = " + Utils.valNull(search) + ", @First = " + id.ToString(CultureInfo.InvariantCulture);
         }
 
         /// <summary>
@@ -320,7 +320,7 @@ namespace ErpWeb.Services.Models
         /// <param name="search">Returns the last row with search criteria starting from Id.</param>
         public static string RowLast(int id, string search = "")
         {
-            return "exec " + SysDataSP + " @Param1 = 'AppData', @Param2 = '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', @Param3 = '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', @Search = '" + Utils.valNull(search) + "', @Last = " + id.ToString(CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " @Param1 = 'AppData', @Param2 = '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', @Param3 = '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', @Search = " + Utils.valNull(search) + ", @Last = " + id.ToString(CultureInfo.InvariantCulture);
         }
 
         /// <summary>
@@ -332,7 +332,7 @@ namespace ErpWeb.Services.Models
         /// <param name="search">Returns the previous row with search criteria starting from Id.</param>
         public static string RowPrevious(int id, string search = "")
         {
-            return "exec " + SysDataSP + " @Param1 = 'AppData', @Param2 = '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', @Param3 = '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', @Search = '" + Utils.valNull(search) + "', @Previous = " + id.ToString(CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " @Param1 = 'AppData', @Param2 = '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', @Param3 = '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', @Search = " + Utils.valNull(search) + ", @Previous = " + id.ToString(CultureInfo.InvariantCulture);
         }
 
         /// <summary>
@@ -344,7 +344,7 @@ namespace ErpWeb.Services.Models
         /// <param name="search">Returns the next row with search criteria starting from Id.</param>
         public static string RowNext(int id, string search = "")
         {
-            return "exec " + SysDataSP + " @Param1 = 'AppData', @Param2 = '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', @Param3 = '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', @Search = '" + Utils.valNull(search) + "', @Next = " + id.ToString(CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " @Param1 = 'AppData', @Param2 = '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', @Param3 = '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', @Search = " + Utils.valNull(search) + ", @Next = " + id.ToString(CultureInfo.InvariantCulture);
         }
 
         #endregion

@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
                 ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," +
                 ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "," +
                 "'[]'," +
-                "'" + ErpWeb.Services.MyCode.Utils.valNull(search) + "'," +
+                ErpWeb.Services.MyCode.Utils.valNull(search) + "," +
                 "'@EntryID_ASC'," +
                 "" + pageNo.ToString(CultureInfo.InvariantCulture) + "," + 
                 "" + pageSize.ToString(CultureInfo.InvariantCulture) + ""
@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
                 ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," +
                 ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "," +
                 "'[]'," +
-                "'" + ErpWeb.Services.MyCode.Utils.valNull(search) + "'," +
+                ErpWeb.Services.MyCode.Utils.valNull(search) + "," +
                 "'@first'," + id.ToString(CultureInfo.InvariantCulture)
                 ;
         }
@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
                 ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," +
                 ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "," +
                 "'[]'," +
-                "'" + ErpWeb.Services.MyCode.Utils.valNull(search) + "'," +
+                ErpWeb.Services.MyCode.Utils.valNull(search) + "," +
                 "'@last'," + id.ToString(CultureInfo.InvariantCulture)
                 ;
         }
@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models
                 ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," +
                 ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "," +
                 "'[]'," +
-                "'" + ErpWeb.Services.MyCode.Utils.valNull(search) + "'," +
+                ErpWeb.Services.MyCode.Utils.valNull(search) + "," +
                 "'@previous'," + id.ToString(CultureInfo.InvariantCulture)
                 ;
         }
@@ -167,7 +167,7 @@ namespace ErpWeb.Services.Models
                 ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," +
                 ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "," +
                 "'[]'," +
-                "'" + ErpWeb.Services.MyCode.Utils.valNull(search) + "'," +
+                ErpWeb.Services.MyCode.Utils.valNull(search) + "," +
                 "'@next'," + id.ToString(CultureInfo.InvariantCulture)
                 ;
         }

@@ -195,27 +195,27 @@ namespace ErpWeb.Services.Models
 		
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "EXEC " + SysDataSP + " '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "', ${select}, '" + MyCode.Utils.valNull(search) + "', " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "', ${select}, " + MyCode.Utils.valNull(search) + ", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowFirst(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "', ${select}, '" + MyCode.Utils.valNull(search) + "', 1, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "', ${select}, " + MyCode.Utils.valNull(search) + ", 1, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowLast(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "', ${select}, '" + MyCode.Utils.valNull(search) + "', 1, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "', ${select}, " + MyCode.Utils.valNull(search) + ", 1, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowPrevious(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "', ${select}, '" + MyCode.Utils.valNull(search) + "', 1, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "', ${select}, " + MyCode.Utils.valNull(search) + ", 1, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowNext(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "', ${select}, '" + MyCode.Utils.valNull(search) + "', 1, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "', ${select}, " + MyCode.Utils.valNull(search) + ", 1, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
     }
 	
@@ -299,11 +299,11 @@ namespace ErpWeb.Services.Models
 						(!EntryID_2.HasValue ? "" : ", @EntryID = N'" + MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
 						(!ContainerTypeFK_1.HasValue ? "" : ", @ContainerTypeFK = N'" + MyCode.Utils.valNull(ContainerTypeFK_1.ToString(), true)) +
 						(!ContainerTypeFK_2.HasValue ? "" : ", @ContainerTypeFK = N'" + MyCode.Utils.valNull(ContainerTypeFK_2.ToString(), true)) +
-						(Filename_1 == null ? "" : ", @Filename = N'" + MyCode.Utils.valNull(Filename_1, false)) +
+						(Filename_1 == null ? "" : ", @Filename = N" + MyCode.Utils.valNull(Filename_1, false)) +
 						(!FileSize_1.HasValue ? "" : ", @FileSize = N'" + MyCode.Utils.valNull(FileSize_1.ToString(), true)) +
 						(!FileSize_2.HasValue ? "" : ", @FileSize = N'" + MyCode.Utils.valNull(FileSize_2.ToString(), true)) +
-						(MimeType_1 == null ? "" : ", @MimeType = N'" + MyCode.Utils.valNull(MimeType_1, false)) +
-						(Notes_1 == null ? "" : ", @Notes = N'" + MyCode.Utils.valNull(Notes_1, false)) +
+						(MimeType_1 == null ? "" : ", @MimeType = N" + MyCode.Utils.valNull(MimeType_1, false)) +
+						(Notes_1 == null ? "" : ", @Notes = N" + MyCode.Utils.valNull(Notes_1, false)) +
 						(!AttachmentType_1.HasValue ? "" : ", @AttachmentType = N'" + MyCode.Utils.valNull(AttachmentType_1.ToString(), true)) +
 						(!AttachmentType_2.HasValue ? "" : ", @AttachmentType = N'" + MyCode.Utils.valNull(AttachmentType_2.ToString(), true)) +
 				""

@@ -188,8 +188,8 @@ namespace ErpWeb.Services.Models
 			return "EXEC [dbo].[c_SD_ContractAttachment_ALL" + SysDataSP + "] " +
 				"@UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") +
 				", @UserSessionID=N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") +
-				"', @UserSearch='" + ErpWeb.Services.MyCode.Utils.valNull(search) +
-				"', @PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) +
+				"', @UserSearch=" + ErpWeb.Services.MyCode.Utils.valNull(search) +
+				", @PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) +
 				", @PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
 		}
 		#endif
@@ -200,8 +200,8 @@ namespace ErpWeb.Services.Models
 			return "EXEC [dbo].[c_SD_ContractAttachment_ALL" + SysDataSP + "] " +
 				"@UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") +
 				", @UserSessionID=N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") +
-				"', @UserSearch='" + ErpWeb.Services.MyCode.Utils.valNull(search) +
-				"', @PageNo=1, @PageSize=1, @RefEntryID=" + id.ToString(CultureInfo.InvariantCulture) + "";
+				"', @UserSearch=" + ErpWeb.Services.MyCode.Utils.valNull(search) +
+				", @PageNo=1, @PageSize=1, @RefEntryID=" + id.ToString(CultureInfo.InvariantCulture) + "";
 		}
 		#endif
 
@@ -211,8 +211,8 @@ namespace ErpWeb.Services.Models
 			return "EXEC [dbo].[c_SD_ContractAttachment_ALL" + SysDataSP + "] " +
 				"@UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") +
 				", @UserSessionID=N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") +
-				"', @UserSearch='" + ErpWeb.Services.MyCode.Utils.valNull(search) +
-				"', @PageNo=1, @PageSize=1, @RefEntryID=" + id.ToString(CultureInfo.InvariantCulture);
+				"', @UserSearch=" + ErpWeb.Services.MyCode.Utils.valNull(search) +
+				", @PageNo=1, @PageSize=1, @RefEntryID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 		#endif
 
@@ -222,8 +222,8 @@ namespace ErpWeb.Services.Models
 			return "EXEC [dbo].[c_SD_ContractAttachment_ALL" + SysDataSP + "] " +
 				"@UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") +
 				", @UserSessionID=N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") +
-				"', @UserSearch='" + ErpWeb.Services.MyCode.Utils.valNull(search) +
-				"', @PageNo=1, @PageSize=1, @RefEntryID=" + id.ToString(CultureInfo.InvariantCulture);
+				"', @UserSearch=" + ErpWeb.Services.MyCode.Utils.valNull(search) +
+				", @PageNo=1, @PageSize=1, @RefEntryID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 		#endif
 
@@ -233,8 +233,8 @@ namespace ErpWeb.Services.Models
 			return "EXEC [dbo].[c_SD_ContractAttachment_ALL" + SysDataSP + "] " +
 				"@UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") +
 				", @UserSessionID=N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") +
-				"', @UserSearch='" + ErpWeb.Services.MyCode.Utils.valNull(search) +
-				"', @PageNo=1, @PageSize=1, @RefEntryID=" + id.ToString(CultureInfo.InvariantCulture);
+				"', @UserSearch=" + ErpWeb.Services.MyCode.Utils.valNull(search) +
+				", @PageNo=1, @PageSize=1, @RefEntryID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 		#endif
 

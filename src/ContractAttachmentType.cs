@@ -117,8 +117,8 @@ namespace ErpWeb.Services.Models
 			return "EXEC [dbo].[c_SD_ContractAttachmentType_ALL" + SysDataSP + "] " +
 				"@UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") +
 				", @UserSessionID=N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") +
-				"', @UserSearch='" + ErpWeb.Services.MyCode.Utils.valNull(search) +
-				"', @PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) +
+				"', @UserSearch=" + ErpWeb.Services.MyCode.Utils.valNull(search) +
+				", @PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) +
 				", @PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
 		}
 
@@ -127,8 +127,8 @@ namespace ErpWeb.Services.Models
 			return "EXEC [dbo].[c_SD_ContractAttachmentType_ALL" + SysDataSP + "] " +
 				"@UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") +
 				", @UserSessionID=N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") +
-				"', @UserSearch='" + ErpWeb.Services.MyCode.Utils.valNull(search) +
-				"', @PageNo=1, @PageSize=1, @RefEntryID=" + id.ToString(CultureInfo.InvariantCulture) + "";
+				"', @UserSearch=" + ErpWeb.Services.MyCode.Utils.valNull(search) +
+				", @PageNo=1, @PageSize=1, @RefEntryID=" + id.ToString(CultureInfo.InvariantCulture) + "";
 		}
 
 		public static string RowLast(int id, string search = "")
@@ -136,8 +136,8 @@ namespace ErpWeb.Services.Models
 			return "EXEC [dbo].[c_SD_ContractAttachmentType_ALL" + SysDataSP + "] " +
 				"@UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") +
 				", @UserSessionID=N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") +
-				"', @UserSearch='" + ErpWeb.Services.MyCode.Utils.valNull(search) +
-				"', @PageNo=1, @PageSize=1, @RefEntryID=" + id.ToString(CultureInfo.InvariantCulture);
+				"', @UserSearch=" + ErpWeb.Services.MyCode.Utils.valNull(search) +
+				", @PageNo=1, @PageSize=1, @RefEntryID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 
 		public static string RowPrevious(int id, string search = "")
@@ -145,8 +145,8 @@ namespace ErpWeb.Services.Models
 			return "EXEC [dbo].[c_SD_ContractAttachmentType_ALL" + SysDataSP + "] " +
 				"@UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") +
 				", @UserSessionID=N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") +
-				"', @UserSearch='" + ErpWeb.Services.MyCode.Utils.valNull(search) +
-				"', @PageNo=1, @PageSize=1, @RefEntryID=" + id.ToString(CultureInfo.InvariantCulture);
+				"', @UserSearch=" + ErpWeb.Services.MyCode.Utils.valNull(search) +
+				", @PageNo=1, @PageSize=1, @RefEntryID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 
 		public static string RowNext(int id, string search = "")
@@ -154,8 +154,8 @@ namespace ErpWeb.Services.Models
 			return "EXEC [dbo].[c_SD_ContractAttachmentType_ALL" + SysDataSP + "] " +
 				"@UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") +
 				", @UserSessionID=N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") +
-				"', @UserSearch='" + ErpWeb.Services.MyCode.Utils.valNull(search) +
-				"', @PageNo=1, @PageSize=1, @RefEntryID=" + id.ToString(CultureInfo.InvariantCulture);
+				"', @UserSearch=" + ErpWeb.Services.MyCode.Utils.valNull(search) +
+				", @PageNo=1, @PageSize=1, @RefEntryID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 
 		#endregion XxxsSP 

@@ -178,31 +178,31 @@ namespace ErpWeb.Services.Models
 
 		#if REPEAT // built in ContractAward.2.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
-			return "EXEC " + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",  @Search='" + Utils.valNull(search) + "', @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC " + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",  @Search=" + Utils.valNull(search) + ", @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endif
 		
 		#if REPEAT // built in ContractAward.2.cs
 		public static string RowFirst(int id, string search = "") {
-			return "EXEC " + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",  @Search='" + Utils.valNull(search) + "', @RowFirst=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC " + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",  @Search=" + Utils.valNull(search) + ", @RowFirst=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endif
 		
 		#if REPEAT // built in ContractAward.2.cs
 		public static string RowLast(int id, string search = "") {
-			return "EXEC " + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",  @Search='" + Utils.valNull(search) + "', @RowLast=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC " + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",  @Search=" + Utils.valNull(search) + ", @RowLast=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endif
 
 		#if REPEAT // built in ContractAward.2.cs
 		public static string RowPrevious(int id, string search = "") {
-			return "EXEC " + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",  @Search='" + Utils.valNull(search) + "', @RowPrevious=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC " + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",  @Search=" + Utils.valNull(search) + ", @RowPrevious=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endif
 
 		#if REPEAT // built in ContractAward.2.cs
 		public static string RowNext(int id, string search = "") {
-			return "EXEC " + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",  @Search='" + Utils.valNull(search) + "', @RowNext=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC " + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",  @Search=" + Utils.valNull(search) + ", @RowNext=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endif
 
@@ -301,9 +301,9 @@ namespace ErpWeb.Services.Models
 				(EntryID_2 == null ? "" : ",  @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true) + "") +
 				(ParentFK_1 == null ? "" : ",  @ParentFK_1=" + Utils.valNull(ParentFK_1.ToString(), true) + "") +
 				(ParentFK_2 == null ? "" : ",  @ParentFK_2=" + Utils.valNull(ParentFK_2.ToString(), true) + "") +
-				(ContractName_1 == null ? "" : ",  @ContractName_1='" + Utils.valNull(ContractName_1, false) + "") +
-				(AwardDate_1 == null ? "" : ",  @AwardDate_1='" + Utils.valNull(Utils.ToDateString(AwardDate_1)) + "") +
-				(AwardDate_2 == null ? "" : ",  @AwardDate_2='" + Utils.valNull(Utils.ToDateString(AwardDate_2)) + "") +
+				(ContractName_1 == null ? "" : ",  @ContractName_1=" + Utils.valNull(ContractName_1, false) + "") +
+				(AwardDate_1 == null ? "" : ",  @AwardDate_1=" + Utils.valNull(Utils.ToDateString(AwardDate_1)) + "") +
+				(AwardDate_2 == null ? "" : ",  @AwardDate_2=" + Utils.valNull(Utils.ToDateString(AwardDate_2)) + "") +
 				(ContractAwardTypeFK_1 == null ? "" : ",  @ContractAwardTypeFK_1=" + Utils.valNull(ContractAwardTypeFK_1.ToString(), true) + "") +
 				(ContractAwardTypeFK_2 == null ? "" : ",  @ContractAwardTypeFK_2=" + Utils.valNull(ContractAwardTypeFK_2.ToString(), true) + "") +
 				(TotalContractSum_1 == null ? "" : ",  @TotalContractSum_1=" + Utils.valNull(TotalContractSum_1.ToString(), true) + "") +
@@ -314,14 +314,14 @@ namespace ErpWeb.Services.Models
 				(WhtAmount_2 == null ? "" : ",  @WhtAmount_2=" + Utils.valNull(WhtAmount_2.ToString(), true) + "") +
 				(OtherTaxAmount_1 == null ? "" : ",  @OtherTaxAmount_1=" + Utils.valNull(OtherTaxAmount_1.ToString(), true) + "") +
 				(OtherTaxAmount_2 == null ? "" : ",  @OtherTaxAmount_2=" + Utils.valNull(OtherTaxAmount_2.ToString(), true) + "") +
-				(ExpectedStartDate_1 == null ? "" : ",  @ExpectedStartDate_1='" + Utils.valNull(Utils.ToDateString(ExpectedStartDate_1)) + "") +
-				(ExpectedStartDate_2 == null ? "" : ",  @ExpectedStartDate_2='" + Utils.valNull(Utils.ToDateString(ExpectedStartDate_2)) + "") +
-				(ExpectedEndDate_1 == null ? "" : ",  @ExpectedEndDate_1='" + Utils.valNull(Utils.ToDateString(ExpectedEndDate_1)) + "") +
-				(ExpectedEndDate_2 == null ? "" : ",  @ExpectedEndDate_2='" + Utils.valNull(Utils.ToDateString(ExpectedEndDate_2)) + "") +
-				(ActualStartDate_1 == null ? "" : ",  @ActualStartDate_1='" + Utils.valNull(Utils.ToDateString(ActualStartDate_1)) + "") +
-				(ActualStartDate_2 == null ? "" : ",  @ActualStartDate_2='" + Utils.valNull(Utils.ToDateString(ActualStartDate_2)) + "") +
-				(ActualEndDate_1 == null ? "" : ",  @ActualEndDate_1='" + Utils.valNull(Utils.ToDateString(ActualEndDate_1)) + "") +
-				(ActualEndDate_2 == null ? "" : ",  @ActualEndDate_2='" + Utils.valNull(Utils.ToDateString(ActualEndDate_2)) + "") +
+				(ExpectedStartDate_1 == null ? "" : ",  @ExpectedStartDate_1=" + Utils.valNull(Utils.ToDateString(ExpectedStartDate_1)) + "") +
+				(ExpectedStartDate_2 == null ? "" : ",  @ExpectedStartDate_2=" + Utils.valNull(Utils.ToDateString(ExpectedStartDate_2)) + "") +
+				(ExpectedEndDate_1 == null ? "" : ",  @ExpectedEndDate_1=" + Utils.valNull(Utils.ToDateString(ExpectedEndDate_1)) + "") +
+				(ExpectedEndDate_2 == null ? "" : ",  @ExpectedEndDate_2=" + Utils.valNull(Utils.ToDateString(ExpectedEndDate_2)) + "") +
+				(ActualStartDate_1 == null ? "" : ",  @ActualStartDate_1=" + Utils.valNull(Utils.ToDateString(ActualStartDate_1)) + "") +
+				(ActualStartDate_2 == null ? "" : ",  @ActualStartDate_2=" + Utils.valNull(Utils.ToDateString(ActualStartDate_2)) + "") +
+				(ActualEndDate_1 == null ? "" : ",  @ActualEndDate_1=" + Utils.valNull(Utils.ToDateString(ActualEndDate_1)) + "") +
+				(ActualEndDate_2 == null ? "" : ",  @ActualEndDate_2=" + Utils.valNull(Utils.ToDateString(ActualEndDate_2)) + "") +
 				(AwardedBy_1 == null ? "" : ",  @AwardedBy_1=" + Utils.valNull(AwardedBy_1.ToString(), true) + "") +
 				(AwardedBy_2 == null ? "" : ",  @AwardedBy_2=" + Utils.valNull(AwardedBy_2.ToString(), true) + "");
 		}

@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in Corporate.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return @"EXEC " + SysDataSP + @" '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + @"', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + @"', '" + MyCode.Utils.valNull(SqlText(search)) + @"', " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + @", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return @"EXEC " + SysDataSP + @" '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + @"', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + @"', " + MyCode.Utils.valNull(SqlText(search)) + @", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + @", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
         #endregion
@@ -130,19 +130,19 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in Corporate.cs
         public static string RowFirst(int id, string search = "")
         {
-            return @"EXEC " + SysDataSP + @" '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + @"', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + @"', '" + MyCode.Utils.valNull(SqlText(search)) + @"', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return @"EXEC " + SysDataSP + @" '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + @"', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + @"', " + MyCode.Utils.valNull(SqlText(search)) + @", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "")
         {
-            return @"EXEC " + SysDataSP + @" '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + @"', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + @"', '" + MyCode.Utils.valNull(SqlText(search)) + @"', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return @"EXEC " + SysDataSP + @" '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + @"', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + @"', " + MyCode.Utils.valNull(SqlText(search)) + @", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return @"EXEC " + SysDataSP + @" '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + @"', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + @"', '" + MyCode.Utils.valNull(SqlText(search)) + @"', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return @"EXEC " + SysDataSP + @" '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + @"', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + @"', " + MyCode.Utils.valNull(SqlText(search)) + @", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = "")
         {
-            return @"EXEC " + SysDataSP + @" '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + @"', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + @"', '" + MyCode.Utils.valNull(SqlText(search)) + @"', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return @"EXEC " + SysDataSP + @" '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + @"', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + @"', " + MyCode.Utils.valNull(SqlText(search)) + @", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
         #endregion

@@ -119,35 +119,35 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in CorporateFinancial.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
-			return "EXEC " + SysDataSP + " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @Search = '" + MyCode.Utils.valNull(search) + "', @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC " + SysDataSP + " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @Search = " + MyCode.Utils.valNull(search) + ", @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endif
 
 		#if REPEAT // built in CorporateFinancial.cs
 		public static string RowFirst(int id, string search = "")
 		{
-			return "EXEC " + SysDataSP + " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @Search = '" + MyCode.Utils.valNull(search) + "', @FirstFromRowID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC " + SysDataSP + " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @Search = " + MyCode.Utils.valNull(search) + ", @FirstFromRowID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endif
 
 		#if REPEAT // built in CorporateFinancial.cs
 		public static string RowLast(int id, string search = "")
 		{
-			return "EXEC " + SysDataSP + " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @Search = '" + MyCode.Utils.valNull(search) + "', @LastToRowID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC " + SysDataSP + " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @Search = " + MyCode.Utils.valNull(search) + ", @LastToRowID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endif
 
 		#if REPEAT // built in CorporateFinancial.cs
 		public static string RowPrevious(int id, string search = "")
 		{
-			return "EXEC " + SysDataSP + " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @Search = '" + MyCode.Utils.valNull(search) + "', @PreviousBeforeRowID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC " + SysDataSP + " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @Search = " + MyCode.Utils.valNull(search) + ", @PreviousBeforeRowID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endif
 
 		#if REPEAT // built in CorporateFinancial.cs
 		public static string RowNext(int id, string search = "")
 		{
-			return "EXEC " + SysDataSP + " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @Search = '" + MyCode.Utils.valNull(search) + "', @NextAfterRowID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC " + SysDataSP + " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @Search = " + MyCode.Utils.valNull(search) + ", @NextAfterRowID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endif
 	}

@@ -152,7 +152,7 @@ namespace ErpWeb.Services.Models
 			return "EXEC [" + SysDataSP + "] '" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "'" 
 				+ (!EntryID_1.HasValue ? "" : " AND [EntryID] BETWEEN " + Utils.valNull(EntryID_1.ToString(), true))
 				+ (!EntryID_2.HasValue ? "" : " AND " + Utils.valNull(EntryID_2.ToString(), true))
-				+ (CorporateLocationAttachmentTypeName_1 == null ? "" : " AND [CorporateLocationAttachmentTypeName] BETWEEN '" + Utils.valNull(CorporateLocationAttachmentTypeName_1, false))
+				+ (CorporateLocationAttachmentTypeName_1 == null ? "" : " AND [CorporateLocationAttachmentTypeName] BETWEEN " + Utils.valNull(CorporateLocationAttachmentTypeName_1, false))
 				+ (!IsRequired_1.HasValue ? "" : " AND [IsRequired] BETWEEN " + Utils.valNull(IsRequired_1.ToString(), true))
 			;
 		}

@@ -245,35 +245,35 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in CourierCustomer.2.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
-			return "EXEC	" + SysDataSP + " @UserEntryID = '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', @SessionID = '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "', @Search = '" + MyCode.Utils.valNull(search) + "', @PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
+			return "EXEC	" + SysDataSP + " @UserEntryID = '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', @SessionID = '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "', @Search = " + MyCode.Utils.valNull(search) + ", @PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
 		}
 		#endif
 
 		#if REPEAT // built in CourierCustomer.2.cs
 		public static string RowFirst(int id, string search = "")
 		{
-			return "EXEC	" + SysDataSP + " @UserEntryID = '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', @SessionID = '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "', @Search = '" + MyCode.Utils.valNull(search) + "' , @EntryID = " + id.ToString(CultureInfo.InvariantCulture);
+			return "EXEC	" + SysDataSP + " @UserEntryID = '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', @SessionID = '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "', @Search = " + MyCode.Utils.valNull(search) + " , @EntryID = " + id.ToString(CultureInfo.InvariantCulture);
 		}
 		#endif
 
 		#if REPEAT // built in CourierCustomer.2.cs
 		public static string RowLast(int id, string search = "")
 		{
-			return "EXEC	" + SysDataSP + " @UserEntryID = '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', @SessionID = '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "', @Search = '" + MyCode.Utils.valNull(search) + "' , @RowLast = " + id.ToString(CultureInfo.InvariantCulture);
+			return "EXEC	" + SysDataSP + " @UserEntryID = '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', @SessionID = '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "', @Search = " + MyCode.Utils.valNull(search) + " , @RowLast = " + id.ToString(CultureInfo.InvariantCulture);
 		}
 		#endif
 
 		#if REPEAT // built in CourierCustomer.2.cs
 		public static string RowPrevious(int id, string search = "")
 		{
-			return "EXEC	" + SysDataSP + " @UserEntryID = '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', @SessionID = '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "', @Search = '" + MyCode.Utils.valNull(search) + "' , @RowPrevious = " + id.ToString(CultureInfo.InvariantCulture);
+			return "EXEC	" + SysDataSP + " @UserEntryID = '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', @SessionID = '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "', @Search = " + MyCode.Utils.valNull(search) + " , @RowPrevious = " + id.ToString(CultureInfo.InvariantCulture);
 		}
 		#endif
 
 		#if REPEAT // built in CourierCustomer.2.cs
 		public static string RowNext(int id, string search = "")
 		{
-			return "EXEC	" + SysDataSP + " @UserEntryID = '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', @SessionID = '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "', @Search = '" + MyCode.Utils.valNull(search) + "' , @RowNext = " + id.ToString(CultureInfo.InvariantCulture);
+			return "EXEC	" + SysDataSP + " @UserEntryID = '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', @SessionID = '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "', @Search = " + MyCode.Utils.valNull(search) + " , @RowNext = " + id.ToString(CultureInfo.InvariantCulture);
 		}
 		#endif
 		public DateTime? BRExpiryDate { get; set; }

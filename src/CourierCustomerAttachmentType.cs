@@ -186,8 +186,8 @@ namespace ErpWeb.Services.Models
             return "exec " +
                                             SysDataSP + " " +
                                             "'','','','" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "','" +
-                                            Utils.GetSessionValue(Sessions.SessionID, "-1") + "','" +
-                                            Utils.valNull(search) + "'," + pageNo.ToString(CultureInfo.InvariantCulture) + "," + pageSize.ToString(CultureInfo.InvariantCulture);
+                                            Utils.GetSessionValue(Sessions.SessionID, "-1") + "'," +
+                                            Utils.valNull(search) + "," + pageNo.ToString(CultureInfo.InvariantCulture) + "," + pageSize.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 
@@ -203,7 +203,7 @@ namespace ErpWeb.Services.Models
             return "exec " +
                                             SysDataSP + " " +
                                             "'','','','" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "','" +
-                                            Utils.GetSessionValue(Sessions.SessionID, "-1") + "','" + Utils.valNull(search) + "'," + id.ToString(CultureInfo.InvariantCulture);
+                                            Utils.GetSessionValue(Sessions.SessionID, "-1") + "'," + Utils.valNull(search) + "," + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 
@@ -219,7 +219,7 @@ namespace ErpWeb.Services.Models
             return "exec " +
                                             SysDataSP + " " +
                                             "'','','','" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "','" +
-                                            Utils.GetSessionValue(Sessions.SessionID, "-1") + "','" + Utils.valNull(search) + "'," + id.ToString(CultureInfo.InvariantCulture);
+                                            Utils.GetSessionValue(Sessions.SessionID, "-1") + "'," + Utils.valNull(search) + "," + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 
@@ -235,7 +235,7 @@ namespace ErpWeb.Services.Models
             return "exec " +
                                             SysDataSP + " " +
                                             "'','','','" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "','" +
-                                            Utils.GetSessionValue(Sessions.SessionID, "-1") + "','" + Utils.valNull(search) + "'," + id.ToString(CultureInfo.InvariantCulture);
+                                            Utils.GetSessionValue(Sessions.SessionID, "-1") + "'," + Utils.valNull(search) + "," + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 
@@ -251,7 +251,7 @@ namespace ErpWeb.Services.Models
             return "exec " +
                                             SysDataSP + " " +
                                             "'','','','" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "','" +
-                                            Utils.GetSessionValue(Sessions.SessionID, "-1") + "','" + Utils.valNull(search) + "'," + id.ToString(CultureInfo.InvariantCulture);
+                                            Utils.GetSessionValue(Sessions.SessionID, "-1") + "'," + Utils.valNull(search) + "," + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
     }

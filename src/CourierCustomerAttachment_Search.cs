@@ -133,11 +133,11 @@ namespace ErpWeb.Services.Models
             search += EntryID_2 == null ? "" : " and EntryID <= " + Utils.valNull(EntryID_2.ToString(), true);
             search += CourierCustomerFK_1 == null ? "" : " and CourierCustomerFK >= " + Utils.valNull(CourierCustomerFK_1.ToString(), true);
             search += CourierCustomerFK_2 == null ? "" : " and CourierCustomerFK <= " + Utils.valNull(CourierCustomerFK_2.ToString(), true);
-            search += Filename_1 == null ? "" : " and Filename = '" + Utils.valNull(Filename_1, false);
+            search += Filename_1 == null ? "" : " and Filename = " + Utils.valNull(Filename_1, false);
             search += FileSize_1 == null ? "" : " and FileSize >= " + Utils.valNull(FileSize_1.ToString(), true);
             search += FileSize_2 == null ? "" : " and FileSize <= " + Utils.valNull(FileSize_2.ToString(), true);
-            search += MimeType_1 == null ? "" : " and MimeType = '" + Utils.valNull(MimeType_1, false);
-            search += Notes_1 == null ? "" : " and Notes = '" + Utils.valNull(Notes_1, false);
+            search += MimeType_1 == null ? "" : " and MimeType = " + Utils.valNull(MimeType_1, false);
+            search += Notes_1 == null ? "" : " and Notes = " + Utils.valNull(Notes_1, false);
             search += AttachmentType_1 == null ? "" : " and AttachmentType >= " + Utils.valNull(AttachmentType_1.ToString(), true);
             search += AttachmentType_2 == null ? "" : " and AttachmentType <= " + Utils.valNull(AttachmentType_2.ToString(), true);
 

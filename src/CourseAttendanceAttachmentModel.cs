@@ -149,7 +149,7 @@ namespace ErpWeb.Services.Models
                 "EXEC @return_value = " + CourseAttendanceAttachment.SysDataSP + " " +
                 "  @User=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "" +
                 ", @Session='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" +
-                ", @Filter='" + ErpWeb.Services.MyCode.Utils.valNull(search) + "'" +
+                ", @Filter=" + ErpWeb.Services.MyCode.Utils.valNull(search) + 
                 ", @pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +
                 ", @pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) +
                 "";
@@ -160,7 +160,7 @@ namespace ErpWeb.Services.Models
                 "EXEC @return_value = " + CourseAttendanceAttachment.SysDataSP + " " +
                 "  @User=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "" +
                 ", @Session='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" +
-                ", @Filter='" + ErpWeb.Services.MyCode.Utils.valNull(search) + "'" +
+                ", @Filter=" + ErpWeb.Services.MyCode.Utils.valNull(search) + 
                 ", @First=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) +
                 "";
         }
@@ -170,7 +170,7 @@ namespace ErpWeb.Services.Models
                 "EXEC @return_value = " + CourseAttendanceAttachment.SysDataSP + " " +
                 "  @User=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "" +
                 ", @Session='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" +
-                ", @Filter='" + ErpWeb.Services.MyCode.Utils.valNull(search) + "'" +
+                ", @Filter=" + ErpWeb.Services.MyCode.Utils.valNull(search) + 
                 ",   @Last=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) +
                 "";
         }
@@ -180,7 +180,7 @@ namespace ErpWeb.Services.Models
                 "EXEC @return_value = " + CourseAttendanceAttachment.SysDataSP + " " +
                 "  @User=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "" +
                 ", @Session='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" +
-                ", @Filter='" + ErpWeb.Services.MyCode.Utils.valNull(search) + "'" +
+                ", @Filter=" + ErpWeb.Services.MyCode.Utils.valNull(search) + 
                 ",  @Previous=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) +
                 "";
         }
@@ -190,7 +190,7 @@ namespace ErpWeb.Services.Models
                 "EXEC @return_value = " + CourseAttendanceAttachment.SysDataSP + " " +
                 "  @User=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "" +
                 ", @Session='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" +
-                ", @Filter='" + ErpWeb.Services.MyCode.Utils.valNull(search) + "'" +
+                ", @Filter=" + ErpWeb.Services.MyCode.Utils.valNull(search) + 
                 ",      @Next=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) +
                 "";
         }
@@ -247,11 +247,11 @@ namespace ErpWeb.Services.Models
                 (EntryID_2.HasValue ? (", @EntryID_2='" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)) : "") +
                 (CourseAttendanceFK_1.HasValue ? (", @CourseAttendanceFK_1='" + ErpWeb.Services.MyCode.Utils.valNull(CourseAttendanceFK_1.ToString(), true)) : "") +
                 (CourseAttendanceFK_2.HasValue ? (", @CourseAttendanceFK_2='" + ErpWeb.Services.MyCode.Utils.valNull(CourseAttendanceFK_2.ToString(), true)) : "") +
-                (Filename_1 != null ? (", @Filename_1='" + ErpWeb.Services.MyCode.Utils.valNull(Filename_1, false)) : "") +
+                (Filename_1 != null ? (", @Filename_1=" + ErpWeb.Services.MyCode.Utils.valNull(Filename_1, false)) : "") +
                 (FileSize_1.HasValue ? (", @FileSize_1='" + ErpWeb.Services.MyCode.Utils.valNull(FileSize_1.ToString(), true)) : "") +
                 (FileSize_2.HasValue ? (", @FileSize_2='" + ErpWeb.Services.MyCode.Utils.valNull(FileSize_2.ToString(), true)) : "") +
-                (MimeType_1 != null ? (", @MimeType_1='" + ErpWeb.Services.MyCode.Utils.valNull(MimeType_1, false)) : "") +
-                (Notes_1 != null ? (", @Notes_1='" + ErpWeb.Services.MyCode.Utils.valNull(Notes_1, false)) : "") +
+                (MimeType_1 != null ? (", @MimeType_1=" + ErpWeb.Services.MyCode.Utils.valNull(MimeType_1, false)) : "") +
+                (Notes_1 != null ? (", @Notes_1=" + ErpWeb.Services.MyCode.Utils.valNull(Notes_1, false)) : "") +
                 (AttachmentType_1.HasValue ? (", @AttachmentType_1='" + ErpWeb.Services.MyCode.Utils.valNull(AttachmentType_1.ToString(), true)) : "") +
                 (AttachmentType_2.HasValue ? (", @AttachmentType_2='" + ErpWeb.Services.MyCode.Utils.valNull(AttachmentType_2.ToString(), true)) : "")
                 ;

@@ -277,7 +277,7 @@ namespace ErpWeb.Services.Models
             "exec " + SysDataSP + ".dbo.CourseTimetable_X " +
             @"'" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @"', " +
             @"'" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + @"'" +
-            @", @search_ = '" + MyCode.Utils.valNull(search) + @"'" +
+            @", @search_ = " + MyCode.Utils.valNull(search) + 
             @", @pageNo_ = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +
             @", @PageSize_ = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)
         ;
@@ -290,7 +290,7 @@ namespace ErpWeb.Services.Models
             "exec " + SysDataSP + ".dbo.CourseTimetable_X " +
             @"'" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @"', " +
             @"'" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + @"'" +
-            @", @search_ = '" + MyCode.Utils.valNull(search) + @"'"+
+            @", @search_ = " + MyCode.Utils.valNull(search) + 
             @", @First = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
             ;
         }
@@ -302,7 +302,7 @@ namespace ErpWeb.Services.Models
             "exec " + SysDataSP + ".dbo.CourseTimetable_X " +
             @"'" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @"', " +
             @"'" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + @"'" +
-            @", @search_ = '" + MyCode.Utils.valNull(search) + @"'" +
+            @", @search_ = " + MyCode.Utils.valNull(search) + 
             @", @Last = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
             ;
         }
@@ -314,7 +314,7 @@ namespace ErpWeb.Services.Models
             "exec " + SysDataSP + ".dbo.CourseTimetable_X " +
             @"'" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @"', " +
             @"'" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + @"'" +
-            @", @search_ = '" + MyCode.Utils.valNull(search) + @"'" +
+            @", @search_ = " + MyCode.Utils.valNull(search) + 
             @", @Previous = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
             ;
         }
@@ -326,7 +326,7 @@ namespace ErpWeb.Services.Models
             "exec " + SysDataSP + ".dbo.CourseTimetable_X " +
             @"'" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @"', " +
             @"'" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + @"'" +
-            @", @search_ = '" + MyCode.Utils.valNull(search) + @"'" +
+            @", @search_ = " + MyCode.Utils.valNull(search) + 
             @", @Next = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
             ;
         }

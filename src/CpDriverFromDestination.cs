@@ -28,8 +28,8 @@ public partial class CpDriverFromDestination
 	public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
 		return "EXEC " + SysDataSP + " @SETUP_FK=" + Utils.GetSessionValue(Sessions.UserEntryID) + 
 		", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
-		", @TableName='" + Utils.valNull(search) +
-		"', @Action='LIST', @TSQL='ALL' " +
+		", @TableName=" + Utils.valNull(search) +
+		", @Action='LIST', @TSQL='ALL' " +
 		", @PageNo=" + pageNo.ToString(global::System.Globalization.CultureInfo.InvariantCulture) +
 		", @PageSize=" + pageSize.ToString(global::System.Globalization.CultureInfo.InvariantCulture);
 	}
@@ -39,8 +39,8 @@ public partial class CpDriverFromDestination
 	public static string RowFirst(int id, string search = "") {
 		return "EXEC " + SysDataSP + " @SETUP_FK=" + Utils.GetSessionValue(Sessions.UserEntryID) + 
 		", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
-		", @TableName='" + Utils.valNull(search) +
-		"', @Action='ROW_FIRST' , @TSQL=" + id.ToString(global::System.Globalization.CultureInfo.InvariantCulture);
+		", @TableName=" + Utils.valNull(search) +
+		", @Action='ROW_FIRST' , @TSQL=" + id.ToString(global::System.Globalization.CultureInfo.InvariantCulture);
 	}
 	#endif
 
@@ -48,8 +48,8 @@ public partial class CpDriverFromDestination
 	public static string RowLast(int id, string search = "") {
 		return "EXEC " + SysDataSP + " @SETUP_FK=" + Utils.GetSessionValue(Sessions.UserEntryID) + 
 		", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + 
-		", @TableName='" + Utils.valNull(search) + 
-		"', @Action='ROW_LAST' , @TSQL=" + id.ToString(global::System.Globalization.CultureInfo.InvariantCulture);
+		", @TableName=" + Utils.valNull(search) + 
+		", @Action='ROW_LAST' , @TSQL=" + id.ToString(global::System.Globalization.CultureInfo.InvariantCulture);
 	}
 	#endif
 
@@ -57,8 +57,8 @@ public partial class CpDriverFromDestination
 	public static string RowPrevious(int id, string search = "") {
 		return "EXEC " + SysDataSP + " @SETUP_FK=" + Utils.GetSessionValue(Sessions.UserEntryID) + 
 		", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + 
-		", @TableName='" + Utils.valNull(search) + 
-		"', @Action='ROW_PREVIUOS' , @TSQL=" + id.ToString(global::System.Globalization.CultureInfo.InvariantCulture);
+		", @TableName=" + Utils.valNull(search) + 
+		", @Action='ROW_PREVIUOS' , @TSQL=" + id.ToString(global::System.Globalization.CultureInfo.InvariantCulture);
 	}
 	#endif
 
@@ -66,8 +66,8 @@ public partial class CpDriverFromDestination
 	public static string RowNext(int id, string search = "") {
 		return "EXEC " + SysDataSP + " @SETUP_FK=" + Utils.GetSessionValue(Sessions.UserEntryID) +
 		", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + 
-		", @TableName='" + Utils.valNull(search) + 
-		"', @Action='ROW_NEXT', @TSQL=" + id.ToString(global::System.Globalization.CultureInfo.InvariantCulture);
+		", @TableName=" + Utils.valNull(search) + 
+		", @Action='ROW_NEXT', @TSQL=" + id.ToString(global::System.Globalization.CultureInfo.InvariantCulture);
 	}
 	#endif
 

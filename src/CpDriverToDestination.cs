@@ -23,8 +23,8 @@ public partial class CpDriverToDestination
 	public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
 		return "EXEC " + SysDataSP + " @SETUP_FK=" + Utils.GetSessionValue(Sessions.UserEntryID) + 
 		", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
-		", @TableName='" + Utils.valNull(search) +
-		"', @Action='LIST', @TSQL='ALL' " +
+		", @TableName=" + Utils.valNull(search) +
+		", @Action='LIST', @TSQL='ALL' " +
 		", @PageNo=" + pageNo.ToString(global::System.Globalization.CultureInfo.InvariantCulture) +
 		", @PageSize=" + pageSize.ToString(global::System.Globalization.CultureInfo.InvariantCulture);
 	}
@@ -32,29 +32,29 @@ public partial class CpDriverToDestination
 	public static string RowFirst(int id, string search = "") {
 		return "EXEC " + SysDataSP + " @SETUP_FK=" + Utils.GetSessionValue(Sessions.UserEntryID) + 
 		", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
-		", @TableName='" + Utils.valNull(search) +
-		"', @Action='ROW_FIRST' , @TSQL=" + id.ToString(global::System.Globalization.CultureInfo.InvariantCulture);
+		", @TableName=" + Utils.valNull(search) +
+		", @Action='ROW_FIRST' , @TSQL=" + id.ToString(global::System.Globalization.CultureInfo.InvariantCulture);
 	}
 
 	public static string RowLast(int id, string search = "") {
 		return "EXEC " + SysDataSP + " @SETUP_FK=" + Utils.GetSessionValue(Sessions.UserEntryID) + 
 		", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + 
-		", @TableName='" + Utils.valNull(search) + 
-		"', @Action='ROW_LAST' , @TSQL=" + id.ToString(global::System.Globalization.CultureInfo.InvariantCulture);
+		", @TableName=" + Utils.valNull(search) + 
+		", @Action='ROW_LAST' , @TSQL=" + id.ToString(global::System.Globalization.CultureInfo.InvariantCulture);
 	}
 
 	public static string RowPrevious(int id, string search = "") {
 		return "EXEC " + SysDataSP + " @SETUP_FK=" + Utils.GetSessionValue(Sessions.UserEntryID) + 
 		", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + 
-		", @TableName='" + Utils.valNull(search) + 
-		"', @Action='ROW_PREVIUOS' , @TSQL=" + id.ToString(global::System.Globalization.CultureInfo.InvariantCulture);
+		", @TableName=" + Utils.valNull(search) + 
+		", @Action='ROW_PREVIUOS' , @TSQL=" + id.ToString(global::System.Globalization.CultureInfo.InvariantCulture);
 	}
 
 	public static string RowNext(int id, string search = "") {
 		return "EXEC " + SysDataSP + " @SETUP_FK=" + Utils.GetSessionValue(Sessions.UserEntryID) +
 		", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + 
-		", @TableName='" + Utils.valNull(search) + 
-		"', @Action='ROW_NEXT', @TSQL=" + id.ToString(global::System.Globalization.CultureInfo.InvariantCulture);
+		", @TableName=" + Utils.valNull(search) + 
+		", @Action='ROW_NEXT', @TSQL=" + id.ToString(global::System.Globalization.CultureInfo.InvariantCulture);
 	}
 
     #endregion

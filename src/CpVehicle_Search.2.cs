@@ -137,8 +137,8 @@ namespace ErpWeb.Services.Models
 					+ (EntryID_2.HasValue ? ", @EntryID_2=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) : "") 
 					+ (PatronFK_1.HasValue ? ", @PatronFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(PatronFK_1.ToString(), true) : "") 
 					+ (PatronFK_2.HasValue ? ", @PatronFK_2=" + ErpWeb.Services.MyCode.Utils.valNull(PatronFK_2.ToString(), true) : "") 
-					+ (VehicleNumber_1 != null ? ", @VehicleNumber_1='" + ErpWeb.Services.MyCode.Utils.valNull(VehicleNumber_1, false) : "")
-					+ (VehichleName_1 != null ? ", @VehichleName_1='" + ErpWeb.Services.MyCode.Utils.valNull(VehichleName_1, false) : "")
+					+ (VehicleNumber_1 != null ? ", @VehicleNumber_1=" + ErpWeb.Services.MyCode.Utils.valNull(VehicleNumber_1, false) : "")
+					+ (VehichleName_1 != null ? ", @VehichleName_1=" + ErpWeb.Services.MyCode.Utils.valNull(VehichleName_1, false) : "")
 					+ (SeatingCapacity_1.HasValue ? ", @SeatingCapacity_1=" + (SeatingCapacity_1.HasValue ? ErpWeb.Services.MyCode.Utils.valNull(SeatingCapacity_1.ToString(), true) : "") : "") 
 					+ (SeatingCapacity_2.HasValue ? ", @SeatingCapacity_2=" + (SeatingCapacity_2.HasValue ? ErpWeb.Services.MyCode.Utils.valNull(SeatingCapacity_2.ToString(), true) : "") : "") 
 					;

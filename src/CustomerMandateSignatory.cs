@@ -136,8 +136,8 @@ namespace ErpWeb.Services.Models
         {
             return CustomerMandateSignatory.SysDataSP + " @sys_op = N'ALL', @sys_user_id=" + MyCode
                 .Utils.GetSessionValue(Sessions.UserEntryID) + ", @sys_check_string=N'" + MyCode.Utils.GetSessionValue(
-                    Sessions.SessionID) + "', @R_json_search=N'" + MyCode.Utils.valNull(search) +
-                "', @R_condition_list=N'// No condition'" + ", @R_page_no=" + pageNo.ToString(
+                    Sessions.SessionID) + "', @R_json_search=N" + MyCode.Utils.valNull(search) +
+                ", @R_condition_list=N'// No condition'" + ", @R_page_no=" + pageNo.ToString(
                     System.Globalization.CultureInfo.InvariantCulture) + ", @R_page_size=" + pageSize.ToString(
                     System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -145,28 +145,28 @@ namespace ErpWeb.Services.Models
         {
             return CustomerMandateSignatory.SysDataSP + " @sys_op = N'ROW_FIRST', @sys_user_id=" + MyCode.Utils
                 .GetSessionValue(Sessions.UserEntryID) + ", @sys_check_string=N'" + MyCode.Utils.GetSessionValue(
-                    Sessions.SessionID) + "', @R_json_search=N'" + MyCode.Utils.valNull(search) + "', @R_last_id=" +
+                    Sessions.SessionID) + "', @R_json_search=N" + MyCode.Utils.valNull(search) + ", @R_last_id=" +
                 id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "")
         {
             return CustomerMandateSignatory.SysDataSP + " @sys_op = N'ROW_LAST', @sys_user_id=" + MyCode.Utils
                 .GetSessionValue(Sessions.UserEntryID) + ", @sys_check_string=N'" + MyCode.Utils.GetSessionValue(
-                    Sessions.SessionID) + "', @R_json_search=N'" + MyCode.Utils.valNull(search) + "', @R_last_id=" +
+                    Sessions.SessionID) + "', @R_json_search=N" + MyCode.Utils.valNull(search) + ", @R_last_id=" +
                 id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search = "")
         {
             return CustomerMandateSignatory.SysDataSP + " @sys_op = N'ROW_PREVIOUS', @sys_user_id=" + MyCode
                 .Utils.GetSessionValue(Sessions.UserEntryID) + ", @sys_check_string=N'" + MyCode.Utils
-                .GetSessionValue(Sessions.SessionID) + "', @R_json_search=N'" + MyCode.Utils.valNull(search)
-                + "', @R_last_id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                .GetSessionValue(Sessions.SessionID) + "', @R_json_search=N" + MyCode.Utils.valNull(search)
+                + ", @R_last_id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = "")
         {
             return CustomerMandateSignatory.SysDataSP + " @sys_op = N'ROW_NEXT', @sys_user_id=" + MyCode.Utils
                 .GetSessionValue(Sessions.UserEntryID) + ", @sys_check_string=N'" + MyCode.Utils.GetSessionValue(
-                    Sessions.SessionID) + "', @R_json_search=N'" + MyCode.Utils.valNull(search) + "', @R_last_id="
+                    Sessions.SessionID) + "', @R_json_search=N" + MyCode.Utils.valNull(search) + ", @R_last_id="
                 + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 

@@ -171,27 +171,27 @@ namespace ErpWeb.Services.Models
 
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
-			return "exec " + SysDataSP + " 'ModuleDataAccess', 'Login', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", '" + Utils.GetSessionValue(Sessions.SessionID) + "', @searchParameters='" + Utils.valNull(search) + "', @pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ", @pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
+			return "exec " + SysDataSP + " 'ModuleDataAccess', 'Login', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", '" + Utils.GetSessionValue(Sessions.SessionID) + "', @searchParameters=" + Utils.valNull(search) + ", @pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ", @pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
 		}
 
 		public static string RowFirst(int id, string search = "")
 		{
-			return "exec " + SysDataSP + " 'ModuleDataAccess', 'Login', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", '" + Utils.GetSessionValue(Sessions.SessionID) + "', @searchParameters='" + Utils.valNull(search) + "', @firstID=" + id.ToString(CultureInfo.InvariantCulture);
+			return "exec " + SysDataSP + " 'ModuleDataAccess', 'Login', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", '" + Utils.GetSessionValue(Sessions.SessionID) + "', @searchParameters=" + Utils.valNull(search) + ", @firstID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 
 		public static string RowLast(int id, string search = "")
 		{
-			return "exec " + SysDataSP + " 'ModuleDataAccess', 'Login', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", '" + Utils.GetSessionValue(Sessions.SessionID) + "', @searchParameters='" + Utils.valNull(search) + "', @lastID=" + id.ToString(CultureInfo.InvariantCulture);
+			return "exec " + SysDataSP + " 'ModuleDataAccess', 'Login', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", '" + Utils.GetSessionValue(Sessions.SessionID) + "', @searchParameters=" + Utils.valNull(search) + ", @lastID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 
 		public static string RowPrevious(int id, string search = "")
 		{
-			return "exec " + SysDataSP + " 'ModuleDataAccess', 'Login', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", '" + Utils.GetSessionValue(Sessions.SessionID) + "', @searchParameters='" + Utils.valNull(search) + "', @previousID=" + id.ToString(CultureInfo.InvariantCulture);
+			return "exec " + SysDataSP + " 'ModuleDataAccess', 'Login', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", '" + Utils.GetSessionValue(Sessions.SessionID) + "', @searchParameters=" + Utils.valNull(search) + ", @previousID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 
 		public static string RowNext(int id, string search = "")
 		{
-			return "exec " + SysDataSP + " 'ModuleDataAccess', 'Login', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", '" + Utils.GetSessionValue(Sessions.SessionID) + "', @searchParameters='" + Utils.valNull(search) + "', @nextID=" + id.ToString(CultureInfo.InvariantCulture);
+			return "exec " + SysDataSP + " 'ModuleDataAccess', 'Login', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", '" + Utils.GetSessionValue(Sessions.SessionID) + "', @searchParameters=" + Utils.valNull(search) + ", @nextID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 
 		#endregion actions

@@ -134,23 +134,23 @@ SysRowVersion.ToString() + "&" +
     }
     public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
     {
-      return "EXEC " + SysDataSP + " 'DataChangeRequestProcessing_ALL', " + Utils.GetSessionValue(Sessions.UserEntryID,"19001") + "," + Utils.GetSessionValue(Sessions.SessionID,"19001") + ",'" + Utils.valNull(search) + "'," + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+      return "EXEC " + SysDataSP + " 'DataChangeRequestProcessing_ALL', " + Utils.GetSessionValue(Sessions.UserEntryID,"19001") + "," + Utils.GetSessionValue(Sessions.SessionID,"19001") + "," + Utils.valNull(search) + "," + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
     public static string RowFirst(int id, string search = "")
     {
-      return "EXEC " + SysDataSP + " 'DataChangeRequestProcessing_ALL', " + Utils.GetSessionValue(Sessions.UserEntryID,"19001") + "," + Utils.GetSessionValue(Sessions.SessionID,"19001") + ",'" + Utils.valNull(search) + "',0,0,0," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+      return "EXEC " + SysDataSP + " 'DataChangeRequestProcessing_ALL', " + Utils.GetSessionValue(Sessions.UserEntryID,"19001") + "," + Utils.GetSessionValue(Sessions.SessionID,"19001") + "," + Utils.valNull(search) + ",0,0,0," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
     public static string RowLast(int id, string search = "")
     {
-      return "EXEC " + SysDataSP + " 'DataChangeRequestProcessing_ALL', " + Utils.GetSessionValue(Sessions.UserEntryID,"19001") + "," + Utils.GetSessionValue(Sessions.SessionID,"19001") + ",'" + Utils.valNull(search) + "',0,0,1," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+      return "EXEC " + SysDataSP + " 'DataChangeRequestProcessing_ALL', " + Utils.GetSessionValue(Sessions.UserEntryID,"19001") + "," + Utils.GetSessionValue(Sessions.SessionID,"19001") + "," + Utils.valNull(search) + ",0,0,1," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
     public static string RowPrevious(int id, string search = "")
     {
-      return "EXEC " + SysDataSP + " 'DataChangeRequestProcessing_ALL', " + Utils.GetSessionValue(Sessions.UserEntryID,"19001") + "," + Utils.GetSessionValue(Sessions.SessionID,"19001") + ",'" + Utils.valNull(search) + "',0,0,2," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+      return "EXEC " + SysDataSP + " 'DataChangeRequestProcessing_ALL', " + Utils.GetSessionValue(Sessions.UserEntryID,"19001") + "," + Utils.GetSessionValue(Sessions.SessionID,"19001") + "," + Utils.valNull(search) + ",0,0,2," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
     public static string RowNext(int id, string search = "")
     {
-      return "EXEC " + SysDataSP + " 'DataChangeRequestProcessing_ALL', " + Utils.GetSessionValue(Sessions.UserEntryID,"19001") + "," + Utils.GetSessionValue(Sessions.SessionID,"19001") + ",'" + Utils.valNull(search) + "',0,0,3," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+      return "EXEC " + SysDataSP + " 'DataChangeRequestProcessing_ALL', " + Utils.GetSessionValue(Sessions.UserEntryID,"19001") + "," + Utils.GetSessionValue(Sessions.SessionID,"19001") + "," + Utils.valNull(search) + ",0,0,3," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
     public int ActionBy { get; set; }
     public int? CreatedBy { get; set; }
@@ -220,11 +220,11 @@ SysRowVersion.ToString() + "&" +
       (DataChangeRequestProcessingActionFK_2 == null ? "" : ",@DataChangeRequestProcessingActionFK_2=" + Utils.valNull(DataChangeRequestProcessingActionFK_2.ToString(), true)) + 
       (ActionBy_1 == null ? "" : ",@ActionBy_1=" + Utils.valNull(ActionBy_1.ToString(), true)) + 
       (ActionBy_2 == null ? "" : ",@ActionBy_2=" + Utils.valNull(ActionBy_2.ToString(), true)) + 
-      (DateStarted_1 == null ? "" : ",@DateStarted_1='" + Utils.valNull(DateStarted_1.ToDateString())) +
-      (DateStarted_2 == null ? "" : ",@DateStarted_2='" + Utils.valNull(DateStarted_2.ToDateString())) + 
-      (DateCompleted_1 == null ? "" : ",@DateCompleted_1='" + Utils.valNull(DateCompleted_1.ToDateString())) +
-      (DateCompleted_2 == null ? "" : ",@DateCompleted_2='" + Utils.valNull(DateCompleted_2.ToDateString())) + 
-      (Notes_1 == null ? "" : ",@Notes_1='" + Utils.valNull(Notes_1, false));
+      (DateStarted_1 == null ? "" : ",@DateStarted_1=" + Utils.valNull(DateStarted_1.ToDateString())) +
+      (DateStarted_2 == null ? "" : ",@DateStarted_2=" + Utils.valNull(DateStarted_2.ToDateString())) + 
+      (DateCompleted_1 == null ? "" : ",@DateCompleted_1=" + Utils.valNull(DateCompleted_1.ToDateString())) +
+      (DateCompleted_2 == null ? "" : ",@DateCompleted_2=" + Utils.valNull(DateCompleted_2.ToDateString())) + 
+      (Notes_1 == null ? "" : ",@Notes_1=" + Utils.valNull(Notes_1, false));
     }
 
   }

@@ -224,27 +224,27 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search="", int pageNo =1, int pageSize = 25)
         {
-            return "EXEC " + SysDataSP + " @Mode=1, @CurrentUserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"1") + ", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID,"1") + ", @Search='" + MyCode.Utils.valNull(search) + "', @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @Mode=1, @CurrentUserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"1") + ", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID,"1") + ", @Search=" + MyCode.Utils.valNull(search) + ", @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowFirst(int id, string search="")
         {
-            return "EXEC " + SysDataSP + " @Mode=2, @CurrentUserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"1") + ", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID,"1") + ", @Search='" + MyCode.Utils.valNull(search) + "', @FK=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @Mode=2, @CurrentUserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"1") + ", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID,"1") + ", @Search=" + MyCode.Utils.valNull(search) + ", @FK=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowLast(int id, string search="")
         {
-            return "EXEC " + SysDataSP + " @Mode=3, @CurrentUserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"1") + ", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID,"1") + ", @Search='" + MyCode.Utils.valNull(search) + "', @FK=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @Mode=3, @CurrentUserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"1") + ", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID,"1") + ", @Search=" + MyCode.Utils.valNull(search) + ", @FK=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowPrevious(int id, string search="")
         {
-            return "EXEC " + SysDataSP + " @Mode=4, @CurrentUserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"1") + ", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID,"1") + ", @Search='" + MyCode.Utils.valNull(search) + "', @FK=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @Mode=4, @CurrentUserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"1") + ", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID,"1") + ", @Search=" + MyCode.Utils.valNull(search) + ", @FK=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowNext(int id, string search="")
         {
-            return "EXEC " + SysDataSP + " @Mode=5, @CurrentUserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"1") + ", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID,"1") + ", @Search='" + MyCode.Utils.valNull(search) + "', @FK=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @Mode=5, @CurrentUserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"1") + ", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID,"1") + ", @Search=" + MyCode.Utils.valNull(search) + ", @FK=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         
@@ -384,13 +384,13 @@ namespace ErpWeb.Services.Models
 
             + (DealerPlateNumberDetailsFK_2.HasValue ? ", @DealerPlateNumberDetailsFK_2=" + ErpWeb.Services.MyCode.Utils.valNull(DealerPlateNumberDetailsFK_2.ToString(),true) : "")
 
-            + (IssuedDate_1.HasValue ? ", @IssuedDate_1='" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(IssuedDate_1)) : "")
+            + (IssuedDate_1.HasValue ? ", @IssuedDate_1=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(IssuedDate_1)) : "")
 
-            + (IssuedDate_2.HasValue ? ", @IssuedDate_2='" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(IssuedDate_2)) : "")
+            + (IssuedDate_2.HasValue ? ", @IssuedDate_2=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(IssuedDate_2)) : "")
 
-            + (ExpiryDate_1.HasValue ? ", @ExpiryDate_1='" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(ExpiryDate_1)) : "")
+            + (ExpiryDate_1.HasValue ? ", @ExpiryDate_1=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(ExpiryDate_1)) : "")
 
-            + (ExpiryDate_2.HasValue ? ", @ExpiryDate_2='" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(ExpiryDate_2)) : "")
+            + (ExpiryDate_2.HasValue ? ", @ExpiryDate_2=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(ExpiryDate_2)) : "")
 
             + (BillDetailsFK_1.HasValue ? ", @BillDetailsFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(BillDetailsFK_1.ToString(),true) : "")
 

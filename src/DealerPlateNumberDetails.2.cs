@@ -172,7 +172,7 @@ namespace ErpWeb.Services.Models
             return "EXEC [dbo].[" + SysDataSP + @"_SEL] "
                 + "@sys_user_fk = '" + Utils.GetSessionValue(Sessions.UserEntryID, "0").Replace("'", "''") + "', "
                 + "@sys_sess_fk = '" + Utils.GetSessionValue(Sessions.SessionID, "x").Replace("'", "''") + "', "
-                + "@search_values = '" + Utils.valNull(search) + "' "
+                + "@search_values = " + Utils.valNull(search) + " "
                 + ", @page_no = " + pageNo.ToString(CultureInfo.InvariantCulture) + " "
                 + ", @page_size = " + pageSize.ToString(CultureInfo.InvariantCulture);
         }
@@ -188,7 +188,7 @@ namespace ErpWeb.Services.Models
             return "EXEC [dbo].[" + SysDataSP + @"_SEL] "
                 + "@sys_user_fk = '" + Utils.GetSessionValue(Sessions.UserEntryID, "0").Replace("'", "''") + "', "
                 + "@sys_sess_fk = '" + Utils.GetSessionValue(Sessions.SessionID, "x").Replace("'", "''") + "', "
-                + "@search_values = '" + Utils.valNull(search) + "' "
+                + "@search_values = " + Utils.valNull(search) + " "
                 + ", @first = 1 "
                 + ", @entry_id = " + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -204,7 +204,7 @@ namespace ErpWeb.Services.Models
             return "EXEC [dbo].[" + SysDataSP + @"_SEL] " 
                 + "@sys_user_fk = '" + Utils.GetSessionValue(Sessions.UserEntryID, "0").Replace("'", "''") + "', "
                 + "@sys_sess_fk = '" + Utils.GetSessionValue(Sessions.SessionID, "x").Replace("'", "''") + "', "
-                + "@search_values = '" + Utils.valNull(search) + "' "
+                + "@search_values = " + Utils.valNull(search) + " "
                 + ", @last = 1 "
                 + ", @entry_id = " + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -220,7 +220,7 @@ namespace ErpWeb.Services.Models
             return "EXEC [dbo].[" + SysDataSP + @"_SEL] "
                 + "@sys_user_fk = '" + Utils.GetSessionValue(Sessions.UserEntryID, "0").Replace("'", "''") + "', "
                 + "@sys_sess_fk = '" + Utils.GetSessionValue(Sessions.SessionID, "x").Replace("'", "''") + "', "
-                + "@search_values = '" + Utils.valNull(search) + "' "
+                + "@search_values = " + Utils.valNull(search) + " "
                 + ", @previous = 1 "
                 + ", @entry_id = " + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -236,7 +236,7 @@ namespace ErpWeb.Services.Models
             return "EXEC [dbo].[" + SysDataSP + @"_SEL] "
                 + "@sys_user_fk = '" + Utils.GetSessionValue(Sessions.UserEntryID, "0").Replace("'", "''") + "', "
                 + "@sys_sess_fk = '" + Utils.GetSessionValue(Sessions.SessionID, "x").Replace("'", "''") + "', "
-                + "@search_values = '" + Utils.valNull(search) + "' "
+                + "@search_values = " + Utils.valNull(search) + " "
                 + ", @next = 1 "
                 + ", @entry_id = " + id.ToString(CultureInfo.InvariantCulture);
         }

@@ -62,11 +62,11 @@ namespace ErpWeb.Services.Models
             sSql += EntryID_2 == null ? "" : ",@EntryID_2= " + MyCode.Utils.valNull(EntryID_2.ToString(), true);
             sSql += DealerPlateNumberFK_1 == null ? "" : ",@DealerPlateNumberFK_1 = " + MyCode.Utils.valNull(DealerPlateNumberFK_1.ToString(), true);
             sSql += DealerPlateNumberFK_2 == null ? "" : ",@DealerPlateNumberFK_2= " + MyCode.Utils.valNull(DealerPlateNumberFK_2.ToString(), true);
-            sSql += PlateNumberFull_1 == null ? "" : ",@PlateNumberFull_1 = '" + MyCode.Utils.valNull(PlateNumberFull_1, false);
-            sSql += PlateNumberPrefix_1 == null ? "" : ",@PlateNumberPrefix_1 = '" + MyCode.Utils.valNull(PlateNumberPrefix_1, false);
+            sSql += PlateNumberFull_1 == null ? "" : ",@PlateNumberFull_1 = " + MyCode.Utils.valNull(PlateNumberFull_1, false);
+            sSql += PlateNumberPrefix_1 == null ? "" : ",@PlateNumberPrefix_1 = " + MyCode.Utils.valNull(PlateNumberPrefix_1, false);
             sSql += PlateNumber_1 == null ? "" : ",@PlateNumber_1 = " + MyCode.Utils.valNull(PlateNumber_1.ToString(), true);
             sSql += PlateNumber_2 == null ? "" : ",@PlateNumber_2= " + MyCode.Utils.valNull(PlateNumber_2.ToString(), true);
-            sSql += PlateNumberSuffix_1 == null ? "" : ",@PlateNumberSuffix_1 = '" + MyCode.Utils.valNull(PlateNumberSuffix_1, false);
+            sSql += PlateNumberSuffix_1 == null ? "" : ",@PlateNumberSuffix_1 = " + MyCode.Utils.valNull(PlateNumberSuffix_1, false);
             return sSql;
         }
 

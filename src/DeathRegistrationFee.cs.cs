@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models{
 			return "exec " + SysDataSP + @"s_SelectAll
            		@UserID ='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'" +
 				", @SessionID ='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" +
-				", @Search=N'" + ErpWeb.Services.MyCode.Utils.valNull(search) + "'"+
+				", @Search=N" + ErpWeb.Services.MyCode.Utils.valNull(search) + 
 				", @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +
 				", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models{
 			return "exec " + SysDataSP + @"s_RowFirst
            		@UserID ='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'" +
 				", @SessionID ='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" +
-				", @Search=N'" + ErpWeb.Services.MyCode.Utils.valNull(search) + "'" +
+				", @Search=N" + ErpWeb.Services.MyCode.Utils.valNull(search) + 
 				", @Id =" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 
@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models{
 			return "exec " + SysDataSP + @"s_RowLast
            		@UserID ='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'" +
 			", @SessionID ='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" +
-			", @Search=N'" + ErpWeb.Services.MyCode.Utils.valNull(search) + "'"+
+			", @Search=N" + ErpWeb.Services.MyCode.Utils.valNull(search) + 
 				", @Id =" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 
@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models{
             return "exec " + SysDataSP + @"s_RowPrevious
            		@UserID ='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'" +
 			", @SessionID ='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" +
-			", @Search=N'" + ErpWeb.Services.MyCode.Utils.valNull(search) + "'"+
+			", @Search=N" + ErpWeb.Services.MyCode.Utils.valNull(search) + 
 				", @Id =" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 
@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models{
 			return "exec " + SysDataSP + @"s_RowNext
            		@UserID ='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'" +
 			", @SessionID ='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" +
-			", @Search=N'" + ErpWeb.Services.MyCode.Utils.valNull(search) + "'"+
+			", @Search=N" + ErpWeb.Services.MyCode.Utils.valNull(search) + 
 				", @Id =" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 
@@ -151,8 +151,8 @@ namespace ErpWeb.Services.Models{
 			", @Amount_End = " + ErpWeb.Services.MyCode.Utils.valNull(Amount_2.ToString(), true) + 
 			", @DueDate_Start = " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DueDate_1)) + 
 			", @DueDate_End = " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DueDate_2)) + 
-			", @WebGUID = N'" + ErpWeb.Services.MyCode.Utils.valNull(WebGUID_1, false) + "'" +
-			", @Notes = N'" + ErpWeb.Services.MyCode.Utils.valNull(Notes_1, false);
+			", @WebGUID = N" + ErpWeb.Services.MyCode.Utils.valNull(WebGUID_1, false) + 
+			", @Notes = N" + ErpWeb.Services.MyCode.Utils.valNull(Notes_1, false);
 		}
 		[Display(Name = "EntryID")]
 		[RegularExpression(@"^\d+$", ErrorMessage="Please enter only numbers")]

@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
                 "Exec " + SysDataSP + " 'SelectAll' " +
                 ", " + Utils.GetSessionValue(Sessions.UserEntryID) +
                 ", N'" + Utils.GetSessionValue(Sessions.SessionID) + "'" +
-                ", N'" + Utils.valNull(search) + "'" +
+                ", N" + Utils.valNull(search) + 
                 ", " + pageNo.ToString(CultureInfo.InvariantCulture) +
                 ", " + pageSize.ToString(CultureInfo.InvariantCulture);
         }
@@ -171,7 +171,7 @@ namespace ErpWeb.Services.Models
                 "Exec " + SysDataSP + " 'RowFirst'" +
                 ", " + Utils.GetSessionValue(Sessions.UserEntryID) +
                 ", N'" + Utils.GetSessionValue(Sessions.SessionID) + "'" +
-                ", N'" + Utils.valNull(search) + "'" +
+                ", N" + Utils.valNull(search) + 
                 ", " + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "")
@@ -180,7 +180,7 @@ namespace ErpWeb.Services.Models
                 "Exec " + SysDataSP + " 'RowLast'" +
                 ", " + Utils.GetSessionValue(Sessions.UserEntryID) +
                 ", N'" + Utils.GetSessionValue(Sessions.SessionID) + "'" +
-                ", N'" + Utils.valNull(search) + "'" +
+                ", N" + Utils.valNull(search) + 
                 ", " + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search = "")
@@ -189,7 +189,7 @@ namespace ErpWeb.Services.Models
                 "Exec " + SysDataSP + " 'RowPrevious'" +
                 ", " + Utils.GetSessionValue(Sessions.UserEntryID) +
                 ", N'" + Utils.GetSessionValue(Sessions.SessionID) + "'" +
-                ", N'" + Utils.valNull(search) + "'" +
+                ", N" + Utils.valNull(search) + 
                 ", " + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = "")
@@ -198,7 +198,7 @@ namespace ErpWeb.Services.Models
                 "Exec " + SysDataSP + " 'RowNext'" +
                 ", " + Utils.GetSessionValue(Sessions.UserEntryID) +
                 ", N'" + Utils.GetSessionValue(Sessions.SessionID) + "'" +
-                ", N'" + Utils.valNull(search) + "'" +
+                ", N" + Utils.valNull(search) + 
                 ", " + id.ToString(CultureInfo.InvariantCulture);
         }
 #endregion

@@ -214,27 +214,27 @@ namespace ErpWeb.Services.Models
        
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "exec "+ SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', '" + Utils.valNull(search) + "', @pageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @pageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) ;
+            return "exec "+ SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', " + Utils.valNull(search) + ", @pageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @pageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) ;
             
         }
 		public static string RowFirst(int id, string search = "")
 		{
-			return "exec "+ SysDataSP + "  '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', '" + Utils.valNull(search) + "', @rowsTop = 1, @rowFrom = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "exec "+ SysDataSP + "  '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', " + Utils.valNull(search) + ", @rowsTop = 1, @rowFrom = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		
 		public static string RowLast(int id, string search = "")
 		{
-			return "exec "+ SysDataSP + "  '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', '" + Utils.valNull(search) + "', @rowsBottom = 1, @rowFrom = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) ;
+			return "exec "+ SysDataSP + "  '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', " + Utils.valNull(search) + ", @rowsBottom = 1, @rowFrom = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) ;
 		}
 		
 		public static string RowPrevious(int id, string search = "")
 		{
-			return "exec "+ SysDataSP + "  '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', '" + Utils.valNull(search) + "', @rowsTop = 1, @previous = 1, @rowFrom = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) ;
+			return "exec "+ SysDataSP + "  '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', " + Utils.valNull(search) + ", @rowsTop = 1, @previous = 1, @rowFrom = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) ;
 		}
 
 		public static string RowNext(int id, string search = "")
 		{
-			return "exec "+ SysDataSP + "  '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', '" + Utils.valNull(search) + "', @rowsTop = 1, @next = 1, @rowFrom = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "exec "+ SysDataSP + "  '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', " + Utils.valNull(search) + ", @rowsTop = 1, @next = 1, @rowFrom = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		
 		#endregion

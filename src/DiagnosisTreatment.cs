@@ -345,10 +345,10 @@ namespace ErpWeb.Services.Models
 			 + (DiagnosisFK_2 == null ? "" : ", @DiagnosisFK_2 = " + Utils.valNull(DiagnosisFK_2.ToString(), true) )
 			 + (DrugCategoryFK_1 == null ? "" : ", @DrugCategoryFK_1 = " + Utils.valNull(DrugCategoryFK_1.ToString(), true) )
 			 + (DrugCategoryFK_2 == null ? "" : ", @DrugCategoryFK_2 = " + Utils.valNull(DrugCategoryFK_2.ToString(), true) )
-			 + (DosageInstruction_1 == null ? "" : ", @DosageInstruction_1 = '" + Utils.valNull(DosageInstruction_1) )
-			 + (Frequency_1 == null ? "" : ", @Frequency_1 = '" + Utils.valNull(Frequency_1) )
-			 + (Duration_1 == null ? "" : ", @Duration_1 = '" + Utils.valNull(Duration_1) )
-			 + (Notes_1 == null ? "" : ", @Notes_1 = '" + Utils.valNull(Notes_1) )
+			 + (DosageInstruction_1 == null ? "" : ", @DosageInstruction_1 = " + Utils.valNull(DosageInstruction_1) )
+			 + (Frequency_1 == null ? "" : ", @Frequency_1 = " + Utils.valNull(Frequency_1) )
+			 + (Duration_1 == null ? "" : ", @Duration_1 = " + Utils.valNull(Duration_1) )
+			 + (Notes_1 == null ? "" : ", @Notes_1 = " + Utils.valNull(Notes_1) )
 			 + "";
 		}
 	}

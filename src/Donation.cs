@@ -26,23 +26,23 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// ALL
         /// </summary>
-        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return "EXEC " + SysDataSP + " 'ALL', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", '" + Utils.GetSessionValue(Sessions.SessionID) + "', '" + Utils.valNull(search) + "', " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return "EXEC " + SysDataSP + " 'ALL', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", '" + Utils.GetSessionValue(Sessions.SessionID) + "', " + Utils.valNull(search) + ", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         /// <summary>
         /// RowFirst
         /// </summary>
-        public static string RowFirst(int id, string search = "") { return "EXEC " + SysDataSP + " 'RowFirst', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", '" + Utils.GetSessionValue(Sessions.SessionID) + "', '" + Utils.valNull(search) + "', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        public static string RowFirst(int id, string search = "") { return "EXEC " + SysDataSP + " 'RowFirst', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", '" + Utils.GetSessionValue(Sessions.SessionID) + "', " + Utils.valNull(search) + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         /// <summary>
         /// RowLast
         /// </summary>
-        public static string RowLast(int id, string search = "") { return "EXEC " + SysDataSP + " 'RowLast', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", '" + Utils.GetSessionValue(Sessions.SessionID) + "', '" + Utils.valNull(search) + "', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        public static string RowLast(int id, string search = "") { return "EXEC " + SysDataSP + " 'RowLast', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", '" + Utils.GetSessionValue(Sessions.SessionID) + "', " + Utils.valNull(search) + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         /// <summary>
         /// RowPrevious
         /// </summary>
-        public static string RowPrevious(int id, string search = "") { return "EXEC " + SysDataSP + " 'RowPrevious', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", '" + Utils.GetSessionValue(Sessions.SessionID) + "', '" + Utils.valNull(search) + "', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        public static string RowPrevious(int id, string search = "") { return "EXEC " + SysDataSP + " 'RowPrevious', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", '" + Utils.GetSessionValue(Sessions.SessionID) + "', " + Utils.valNull(search) + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         /// <summary>
         /// RowNext
         /// </summary>
-        public static string RowNext(int id, string search = "") { return "EXEC " + SysDataSP + " 'RowNext', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", '" + Utils.GetSessionValue(Sessions.SessionID) + "', '" + Utils.valNull(search) + "', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        public static string RowNext(int id, string search = "") { return "EXEC " + SysDataSP + " 'RowNext', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", '" + Utils.GetSessionValue(Sessions.SessionID) + "', " + Utils.valNull(search) + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         public string _ModelName { get { return "Donation"; } }
         public string _TableName { get { return tableName; } }
         public const string tableName = "tbDonation";

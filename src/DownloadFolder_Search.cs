@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
                 + " and 1 = case when dbo.fnHasEntryAccessed(" + Utils.GetSessionValue(Sessions.UserEntryID, "") + ", '" + Utils.GetSessionValue(Sessions.SessionID, "") + "'"
                 + (!EntryID_1.HasValue ? "" : " and EntryID >= " + Utils.valNull(EntryID_1.ToString(), true))
                 + (!EntryID_2.HasValue ? "" : " and EntryID <= " + Utils.valNull(EntryID_2.ToString(), true))
-                + (FolderName_1 == null ? "" : " and FolderName like '" + Utils.valNull(FolderName_1, false))
+                + (FolderName_1 == null ? "" : " and FolderName like " + Utils.valNull(FolderName_1, false))
                 + (!ParentFK_1.HasValue ? "" : " and ParentFK >= " + Utils.valNull(ParentFK_1.ToString(), true))
                 + (!ParentFK_2.HasValue ? "" : " and ParentFK <= " + Utils.valNull(ParentFK_2.ToString(), true))
                 + (!IsPublic_1.HasValue ? "" : " and IsPublic = " + Utils.valNull(IsPublic_1.ToString(), true))

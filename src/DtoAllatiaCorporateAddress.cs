@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return @"exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + ",'" + Utils.GetSessionValue(Sessions.SessionID) + "'" +
-                  ",@Search='" + Utils.valNull(search) + "'" +
+                  ",@Search=" + Utils.valNull(search) + 
                   ",@PageNo=" + pageNo.ToString() +
                   ",@PageSize=" + pageSize.ToString();
         }
@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
         public static string RowFirst(int id, string search = "")
         {
             return @"exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + ",'" + Utils.GetSessionValue(Sessions.SessionID) + "'" +
-            ",@Search='" + Utils.valNull(search) + "'" +
+            ",@Search=" + Utils.valNull(search) + 
             ",@RowFirstId=" + id.ToString();
         }
 
@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
         public static string RowLast(int id, string search = "")
         {
             return @"exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + ",'" + Utils.GetSessionValue(Sessions.SessionID) + "'" +
-            ",@Search='" + Utils.valNull(search) + "'" +
+            ",@Search=" + Utils.valNull(search) + 
             ",@RowLastId=" + id.ToString();
         }
 
@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
         public static string RowPrevious(int id, string search = "")
         {
             return @"exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + ",'" + Utils.GetSessionValue(Sessions.SessionID) + "'" +
-            ",@Search='" + Utils.valNull(search) + "'" +
+            ",@Search=" + Utils.valNull(search) + 
             ",@RowPreviousId=" + id.ToString();
         }
 
@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
         public static string RowNext(int id, string search = "")
         {
             return @"exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + ",'" + Utils.GetSessionValue(Sessions.SessionID) + "'" +
-            ",@Search='" + Utils.valNull(search) + "'" +
+            ",@Search=" + Utils.valNull(search) + 
             ",@RowNextId=" + id.ToString();
         }
 

@@ -203,7 +203,7 @@ namespace ErpWeb.Services.Models
                 (this.EntryID_2.HasValue ? "," + Utils.valNull(this.EntryID_2.ToString(), true) : "") + //x2 
                 (this.InsuranceTypeFK_1.HasValue ? "," + Utils.valNull(this.InsuranceTypeFK_1.ToString(), true) : "") + //x3
                 (this.InsuranceTypeFK_2.HasValue ? "," + Utils.valNull(this.InsuranceTypeFK_2.ToString(), true) : "") + //x4 
-                (this.InsurancePlanName_1 == null ? "" : ",'" + Utils.valNull(this.InsurancePlanName_1, false)) + //x5
+                (this.InsurancePlanName_1 == null ? "" : "," + Utils.valNull(this.InsurancePlanName_1, false)) + //x5
                 ""; //search //x0 //Dto_Class_Search_Code
         }
     }//InsurancePlan_Search 

@@ -158,35 +158,35 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in EmailReceived.2.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
-			return "exec " + SysDataSP + " 0, '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', " + " '" + Utils.valNull(search) + "', " + " " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + " " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "exec " + SysDataSP + " 0, '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', " + " " + Utils.valNull(search) + ", " + " " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + " " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endif
 
 		#if REPEAT // built in EmailReceived.2.cs
 		public static string RowFirst(int id, string search = "")
 		{
-			return "exec " + SysDataSP + " 0, '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', " + " '" + Utils.valNull(search) + "', " + " -1, " + " 0, " + " " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "exec " + SysDataSP + " 0, '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', " + " " + Utils.valNull(search) + ", " + " -1, " + " 0, " + " " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endif
 
 		#if REPEAT // built in EmailReceived.2.cs
 		public static string RowLast(int id, string search = "")
 		{
-			return "exec " + SysDataSP + " 0, '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', " + " '" + Utils.valNull(search) + "', " + " 1, " + " 0, " + " " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "exec " + SysDataSP + " 0, '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', " + " " + Utils.valNull(search) + ", " + " 1, " + " 0, " + " " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endif
 
 		#if REPEAT // built in EmailReceived.2.cs
 		public static string RowPrevious(int id, string search = "")
 		{
-			return "exec " + SysDataSP + " 0, '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', " + " '" + Utils.valNull(search) + "', " + " -2, " + " 0, " + " " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "exec " + SysDataSP + " 0, '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', " + " " + Utils.valNull(search) + ", " + " -2, " + " 0, " + " " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endif
 
 		#if REPEAT // built in EmailReceived.2.cs
 		public static string RowNext(int id, string search = "")
 		{
-			return "exec " + SysDataSP + " 0, '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', " + " '" + Utils.valNull(search) + "', " + " 2, " + " 0, " + " " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "exec " + SysDataSP + " 0, '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', " + " " + Utils.valNull(search) + ", " + " 2, " + " 0, " + " " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}	
 		#endif
 	}

@@ -301,31 +301,31 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "exec "+ SysDataSP + " 3, "+ Sessions.UserEntryID.GetSessionValue() + "," + Sessions.SessionID.GetSessionValue() + ", '" + search.valNull() + "', "
+            return "exec "+ SysDataSP + " 3, "+ Sessions.UserEntryID.GetSessionValue() + "," + Sessions.SessionID.GetSessionValue() + ", " + search.valNull() + ", "
                 + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowFirst(int id, string search = "")
         {
-            return "exec " + SysDataSP + " 4, " + Sessions.UserEntryID.GetSessionValue() + "," + Sessions.SessionID.GetSessionValue() + ", '" + search.valNull() + "', "
+            return "exec " + SysDataSP + " 4, " + Sessions.UserEntryID.GetSessionValue() + "," + Sessions.SessionID.GetSessionValue() + ", " + search.valNull() + ", "
                 + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowLast(int id, string search = "")
         {
-            return "exec " + SysDataSP + " 5, " + Sessions.UserEntryID.GetSessionValue() + "," + Sessions.SessionID.GetSessionValue() + ", '" + search.valNull() + "', "
+            return "exec " + SysDataSP + " 5, " + Sessions.UserEntryID.GetSessionValue() + "," + Sessions.SessionID.GetSessionValue() + ", " + search.valNull() + ", "
                 + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowPrevious(int id, string search = "")
         {
-            return "exec " + SysDataSP + " 6, " + Sessions.UserEntryID.GetSessionValue() + "," + Sessions.SessionID.GetSessionValue() + ", '" + search.valNull() + "', "
+            return "exec " + SysDataSP + " 6, " + Sessions.UserEntryID.GetSessionValue() + "," + Sessions.SessionID.GetSessionValue() + ", " + search.valNull() + ", "
                 + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowNext(int id, string search = "")
         {
-            return "exec " + SysDataSP + " 7, " + Sessions.UserEntryID.GetSessionValue() + "," + Sessions.SessionID.GetSessionValue() + ", '" + search.valNull() + "', "
+            return "exec " + SysDataSP + " 7, " + Sessions.UserEntryID.GetSessionValue() + "," + Sessions.SessionID.GetSessionValue() + ", " + search.valNull() + ", "
                 + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 		#endregion

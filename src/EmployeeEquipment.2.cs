@@ -245,27 +245,27 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "EXEC " + SysDataSP + " @ActionType='All',@Param1='" + Utils.GetSessionValue(Sessions.UserEntryID) + "',@Param2=" + Utils.GetSessionValue(Sessions.SessionID) + ",@Param3 = '" + Utils.valNull(SqlLiteralText(search)) + "',@Param4=" + pageNo.ToString(CultureInfo.InvariantCulture) + ",@Param5=" + pageSize.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @ActionType='All',@Param1='" + Utils.GetSessionValue(Sessions.UserEntryID) + "',@Param2=" + Utils.GetSessionValue(Sessions.SessionID) + ",@Param3 = " + Utils.valNull(SqlLiteralText(search)) + ",@Param4=" + pageNo.ToString(CultureInfo.InvariantCulture) + ",@Param5=" + pageSize.ToString(CultureInfo.InvariantCulture);
         }
 
 
 
         public static string RowFirst(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @ActionType='First',@Param1='" + Utils.GetSessionValue(Sessions.UserEntryID) + "',@Param2=" + Utils.GetSessionValue(Sessions.SessionID) + ",@Param3 = '" + Utils.valNull(SqlLiteralText(search)) + "',@Param4=" + id.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @ActionType='First',@Param1='" + Utils.GetSessionValue(Sessions.UserEntryID) + "',@Param2=" + Utils.GetSessionValue(Sessions.SessionID) + ",@Param3 = " + Utils.valNull(SqlLiteralText(search)) + ",@Param4=" + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @ActionType='Last',@Param1='" + Utils.GetSessionValue(Sessions.UserEntryID) + "',@Param2=" + Utils.GetSessionValue(Sessions.SessionID) + ",@Param3 = '" + Utils.valNull(SqlLiteralText(search)) + "',@Param4=" + id.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @ActionType='Last',@Param1='" + Utils.GetSessionValue(Sessions.UserEntryID) + "',@Param2=" + Utils.GetSessionValue(Sessions.SessionID) + ",@Param3 = " + Utils.valNull(SqlLiteralText(search)) + ",@Param4=" + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @ActionType='Previous',@Param1='" + Utils.GetSessionValue(Sessions.UserEntryID) + "',@Param2=" + Utils.GetSessionValue(Sessions.SessionID) + ",@Param3 = '" + Utils.valNull(SqlLiteralText(search)) + "',@Param4=" + id.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @ActionType='Previous',@Param1='" + Utils.GetSessionValue(Sessions.UserEntryID) + "',@Param2=" + Utils.GetSessionValue(Sessions.SessionID) + ",@Param3 = " + Utils.valNull(SqlLiteralText(search)) + ",@Param4=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowNext(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @ActionType='Next',@Param1='" + Utils.GetSessionValue(Sessions.UserEntryID) + "',@Param2=" + Utils.GetSessionValue(Sessions.SessionID) + ",@Param3 = '" + Utils.valNull(SqlLiteralText(search)) + "',@Param4=" + id.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @ActionType='Next',@Param1='" + Utils.GetSessionValue(Sessions.UserEntryID) + "',@Param2=" + Utils.GetSessionValue(Sessions.SessionID) + ",@Param3 = " + Utils.valNull(SqlLiteralText(search)) + ",@Param4=" + id.ToString(CultureInfo.InvariantCulture);
         }
         #endregion
     }

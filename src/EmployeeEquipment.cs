@@ -94,19 +94,19 @@ namespace ErpWeb.Services.Models
 		#region
 			#if REPEAT // built in EmployeeEquipment.2.cs
 			public static String ALL(string search = "", int pageNo = 1, int pageSize = 25) {
-				return "Exec " + EmployeeEquipment.SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "") + "," + Utils.GetSessionValue(Sessions.SessionID, "") + ",'" + "EmployeeEquipment_ALL" + "','','',0" + ",'" + Utils.valNull(search) + "',0,0,'',''" + "," + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);				
+				return "Exec " + EmployeeEquipment.SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "") + "," + Utils.GetSessionValue(Sessions.SessionID, "") + ",'" + "EmployeeEquipment_ALL" + "','','',0" + "," + Utils.valNull(search) + ",0,0,'',''" + "," + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);				
 			}
 			public static String RowFirst(int id, string search = "") {
-				return "Exec " + EmployeeEquipment.SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "") + "," + Utils.GetSessionValue(Sessions.SessionID, "") + ",'" + "EmployeeEquipment_First" + "','','',0" + ",'" + Utils.valNull(search) + "',0,0,'',''" + ",1,00001," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+				return "Exec " + EmployeeEquipment.SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "") + "," + Utils.GetSessionValue(Sessions.SessionID, "") + ",'" + "EmployeeEquipment_First" + "','','',0" + "," + Utils.valNull(search) + ",0,0,'',''" + ",1,00001," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 			}
 			public static String RowLast(int id, string search = "") {
-				return "Exec " + EmployeeEquipment.SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "") + "," + Utils.GetSessionValue(Sessions.SessionID, "") + ",'" + "EmployeeEquipment_Last" + "','','',0" + ",'" + Utils.valNull(search) + "',0,0,'',''" + ",1,00001," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+				return "Exec " + EmployeeEquipment.SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "") + "," + Utils.GetSessionValue(Sessions.SessionID, "") + ",'" + "EmployeeEquipment_Last" + "','','',0" + "," + Utils.valNull(search) + ",0,0,'',''" + ",1,00001," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 			}
 			public static String RowPrevious(int id, string search = "") {
-				return "Exec " + EmployeeEquipment.SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "") + "," + Utils.GetSessionValue(Sessions.SessionID, "") + ",'" + "EmployeeEquipment_Previous" + "','','',0" + ",'" + Utils.valNull(search) + "',0,0,'',''" + ",1,00001," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+				return "Exec " + EmployeeEquipment.SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "") + "," + Utils.GetSessionValue(Sessions.SessionID, "") + ",'" + "EmployeeEquipment_Previous" + "','','',0" + "," + Utils.valNull(search) + ",0,0,'',''" + ",1,00001," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 			}
 			public static String RowNext(int id, string search = "") {
-				return "Exec " + EmployeeEquipment.SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "") + "," + Utils.GetSessionValue(Sessions.SessionID, "") + ",'" + "EmployeeEquipment_Next" + "','','',0" + ",'" + Utils.valNull(search) + "',0,0,'',''" + ",1,00001," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+				return "Exec " + EmployeeEquipment.SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "") + "," + Utils.GetSessionValue(Sessions.SessionID, "") + ",'" + "EmployeeEquipment_Next" + "','','',0" + "," + Utils.valNull(search) + ",0,0,'',''" + ",1,00001," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 			}
 			#endif
 		#endregion

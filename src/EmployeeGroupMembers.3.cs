@@ -108,35 +108,35 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in EmployeeGroupMembers.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "EXEC " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', '" + Utils.valNull(search) + "', " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " + pageSize.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', " + Utils.valNull(search) + ", " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " + pageSize.ToString(CultureInfo.InvariantCulture);
         }
         #endif
         
         #if REPEAT // built in EmployeeGroupMembers.cs
         public static string RowFirst(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', '" + Utils.valNull(search) + "', 0, 1, " + id.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', " + Utils.valNull(search) + ", 0, 1, " + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
         
         #if REPEAT // built in EmployeeGroupMembers.cs
         public static string RowLast(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', '" + Utils.valNull(search) + "', 0, -1, " + id.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', " + Utils.valNull(search) + ", 0, -1, " + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
         
         #if REPEAT // built in EmployeeGroupMembers.cs
         public static string RowPrevious(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', '" + Utils.valNull(search) + "', 0, -2, " + id.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', " + Utils.valNull(search) + ", 0, -2, " + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 
         #if REPEAT // built in EmployeeGroupMembers.cs
         public static string RowNext(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', '" + Utils.valNull(search) + "', 0, 2, " + id.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', " + Utils.valNull(search) + ", 0, 2, " + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
     }

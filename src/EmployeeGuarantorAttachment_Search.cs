@@ -42,11 +42,11 @@ namespace ErpWeb.Services.Models
             (!EntryID_2.HasValue ? "" : ",@EntryID_2=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), isNotString: true)) +
             (!EmployeeGuarantorFK_1.HasValue ? "" : ",@EmployeeGuarantorFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(EmployeeGuarantorFK_1.ToString(), isNotString: true)) +
             (!EmployeeGuarantorFK_2.HasValue ? "" : ",@EmployeeGuarantorFK_2=" + ErpWeb.Services.MyCode.Utils.valNull(EmployeeGuarantorFK_2.ToString(), isNotString: true)) +
-            (Filename_1 == null ? "" : ",@Filename_1='" + ErpWeb.Services.MyCode.Utils.valNull(Filename_1)) +
+            (Filename_1 == null ? "" : ",@Filename_1=" + ErpWeb.Services.MyCode.Utils.valNull(Filename_1)) +
             (!FileSize_1.HasValue ? "" : ",@FileSize_1=" + ErpWeb.Services.MyCode.Utils.valNull(FileSize_1.ToString(), isNotString: true)) +
             (!FileSize_2.HasValue ? "" : ",@FileSize_2=" + ErpWeb.Services.MyCode.Utils.valNull(FileSize_2.ToString(), isNotString: true)) +
-            (MimeType_1 == null ? "" : ",@MimeType_1='" + ErpWeb.Services.MyCode.Utils.valNull(MimeType_1)) +
-            (Notes_1 == null ? "" : ",@Notes_1='" + ErpWeb.Services.MyCode.Utils.valNull(Notes_1)) +
+            (MimeType_1 == null ? "" : ",@MimeType_1=" + ErpWeb.Services.MyCode.Utils.valNull(MimeType_1)) +
+            (Notes_1 == null ? "" : ",@Notes_1=" + ErpWeb.Services.MyCode.Utils.valNull(Notes_1)) +
             (!AttachmentType_1.HasValue ? "" : ",@AttachmentType_1=" + ErpWeb.Services.MyCode.Utils.valNull(AttachmentType_1.ToString(), isNotString: true)) +
             (!AttachmentType_2.HasValue ? "" : ",@AttachmentType_2=" + ErpWeb.Services.MyCode.Utils.valNull(AttachmentType_2.ToString(), isNotString: true)) +
             "";

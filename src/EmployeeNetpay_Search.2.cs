@@ -174,7 +174,7 @@ namespace ErpWeb.Services.Models {
                             + (!MaxWithdrawalAllowed_2.HasValue ? "" : ",@parMaxWithdrawalAllowed_2 = '" + MaxWithdrawalAllowed_2.ToString().valNull(true))
                             + (!PayeeBankAccountFK_1.HasValue ? "" : ",@parPayeeBankAccountFK_1 = '" + PayeeBankAccountFK_1.ToString().valNull(true))
                             + (!PayeeBankAccountFK_2.HasValue ? "" : ",@parPayeeBankAccountFK_2 = '" + PayeeBankAccountFK_2.ToString().valNull(true))
-                            + (PaySlipUrl_1 == null ? "" : ",@parPaySlipUrl_1 = '" + PaySlipUrl_1.valNull(false))
+                            + (PaySlipUrl_1 == null ? "" : ",@parPaySlipUrl_1 = " + PaySlipUrl_1.valNull(false))
                             + (!JobFK_1.HasValue ? "" : ",@parJobFK_1 = '" + JobFK_1.ToString().valNull(true))
                             + (!JobFK_2.HasValue ? "" : ",@parJobFK_2 = '" + JobFK_2.ToString().valNull(true))
                             ;

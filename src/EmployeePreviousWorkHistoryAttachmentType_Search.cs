@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models
                 + ",@SessionID = '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "'"
                 + (EntryID_1 == null ? "" : ",@EntryID_1 = N'" + MyCode.Utils.valNull(EntryID_1.ToString(), true) + "'")
                 + (EntryID_2 == null ? "" : ",@EntryID_2 = N'" + MyCode.Utils.valNull(EntryID_2.ToString(), true) + "'")
-                + (EmployeePreviousWorkHistoryAttachmentTypeName_1 != null ? ",@EmployeePreviousWorkHistoryAttachmentTypeName_1 = N'" + MyCode.Utils.valNull(EmployeePreviousWorkHistoryAttachmentTypeName_1, false) + "'" : "")
+                + (EmployeePreviousWorkHistoryAttachmentTypeName_1 != null ? ",@EmployeePreviousWorkHistoryAttachmentTypeName_1 = N" + MyCode.Utils.valNull(EmployeePreviousWorkHistoryAttachmentTypeName_1, false) : "")
                 + (IsRequired_1 == null ? "" : ",@IsRequired_1 = N'" + MyCode.Utils.valNull(IsRequired_1.ToString(), true) + "'");
         }
 

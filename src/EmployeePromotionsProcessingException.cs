@@ -95,28 +95,28 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "Exec " + SysDataSP + " @userEntryId=" + Utils.GetSessionValue(Sessions.UserEntryID, Utils.ZERO) + ", @sessionID=" + Utils.GetSessionValue(Sessions.SessionID, Utils.ZERO) + "," +
-                              " @search='" + Utils.valNull(search) + "', @pagingDescriptor=" + pageNo.ToString(CultureInfo.InvariantCulture) + "," + pageSize.ToString(CultureInfo.InvariantCulture);
+                              " @search=" + Utils.valNull(search) + ", @pagingDescriptor=" + pageNo.ToString(CultureInfo.InvariantCulture) + "," + pageSize.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowFirst(int id, string search = "")
         {
             return "Exec " + SysDataSP + " @userEntryId=" + Utils.GetSessionValue(Sessions.UserEntryID, Utils.ZERO) + ", @sessionID=" + Utils.GetSessionValue(Sessions.SessionID, Utils.ZERO) + "," +
-                              " @search='" + Utils.valNull(search) + "', @first=" + id.ToString(CultureInfo.InvariantCulture);
+                              " @search=" + Utils.valNull(search) + ", @first=" + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "")
         {
             return "Exec " + SysDataSP + " @userEntryId=" + Utils.GetSessionValue(Sessions.UserEntryID, Utils.ZERO) + ", @sessionID=" + Utils.GetSessionValue(Sessions.SessionID, Utils.ZERO) + "," +
-                              " @search='" + Utils.valNull(search) + "', @last=" + id.ToString(CultureInfo.InvariantCulture);
+                              " @search=" + Utils.valNull(search) + ", @last=" + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search = "")
         {
             return "Exec " + SysDataSP + " @userEntryId=" + Utils.GetSessionValue(Sessions.UserEntryID, Utils.ZERO) + ", @sessionID=" + Utils.GetSessionValue(Sessions.SessionID, Utils.ZERO) + "," +
-                              " @search='" + Utils.valNull(search) + "', @previous=" + id.ToString(CultureInfo.InvariantCulture);
+                              " @search=" + Utils.valNull(search) + ", @previous=" + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = "")
         {
             return "Exec " + SysDataSP + " @userEntryId=" + Utils.GetSessionValue(Sessions.UserEntryID, Utils.ZERO) + ", @sessionID=" + Utils.GetSessionValue(Sessions.SessionID, Utils.ZERO) + "," +
-                              " @search='" + Utils.valNull(search) + "', @next=" + id.ToString(CultureInfo.InvariantCulture);
+                              " @search=" + Utils.valNull(search) + ", @next=" + id.ToString(CultureInfo.InvariantCulture);
         }
                             
         public int? CreatedBy { get; set; }
@@ -151,12 +151,12 @@ namespace ErpWeb.Services.Models
                 (EmployeePromotionsFK_2.HasValue ? ", @EmployeePromotionsFK_2 = '" + Utils.valNull(EmployeePromotionsFK_2.ToString() , true) : "" ) +
                 (ExceptionTypeFK_1.HasValue ? ", @ExceptionTypeFK_1 = '" + Utils.valNull(ExceptionTypeFK_1.ToString() , true) : "" ) +
                 (ExceptionTypeFK_2.HasValue ? ", @ExceptionTypeFK_2 = '" + Utils.valNull(ExceptionTypeFK_2.ToString() , true) : "" ) +
-                (DateRaised_1.HasValue ? ", @DateRaised_1 = '" + Utils.valNull(Utils.ToDateString(DateRaised_1) ) : "" ) +
-                (DateRaised_2.HasValue ? ", @DateRaised_2 = '" + Utils.valNull(Utils.ToDateString(DateRaised_2) ) : "" ) +
-                (DateResolved_1.HasValue ? ", @DateResolved_1 = '" + Utils.valNull(Utils.ToDateString(DateResolved_1) ) : "" ) +
-                (DateResolved_2.HasValue ? ", @DateResolved_2 = '" + Utils.valNull(Utils.ToDateString(DateResolved_2) ) : "" ) +
-                (ExceptionNotes_1 != null ? ", @ExceptionNotes_1 = '" + Utils.valNull(ExceptionNotes_1 , false) : "" ) +
-                (ResolutionNotes_1 != null ? ", @ResolutionNotes_1 = '" + Utils.valNull(ResolutionNotes_1 , false) : "" );
+                (DateRaised_1.HasValue ? ", @DateRaised_1 = " + Utils.valNull(Utils.ToDateString(DateRaised_1) ) : "" ) +
+                (DateRaised_2.HasValue ? ", @DateRaised_2 = " + Utils.valNull(Utils.ToDateString(DateRaised_2) ) : "" ) +
+                (DateResolved_1.HasValue ? ", @DateResolved_1 = " + Utils.valNull(Utils.ToDateString(DateResolved_1) ) : "" ) +
+                (DateResolved_2.HasValue ? ", @DateResolved_2 = " + Utils.valNull(Utils.ToDateString(DateResolved_2) ) : "" ) +
+                (ExceptionNotes_1 != null ? ", @ExceptionNotes_1 = " + Utils.valNull(ExceptionNotes_1 , false) : "" ) +
+                (ResolutionNotes_1 != null ? ", @ResolutionNotes_1 = " + Utils.valNull(ResolutionNotes_1 , false) : "" );
         }
         #endif
     }

@@ -240,7 +240,7 @@ public class EmployeeTerminatedProcessingAction
 		return "Select table_name = 'tbEmployeeTerminatedProcessingAction', *" + SysDataSP +
 			" '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "'" +
 			", '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "'" +
-			", '" + MyCode.Utils.valNull(search) + "'" +
+			", " + MyCode.Utils.valNull(search) + 
 			", " + pageNo.ToString(CultureInfo.InvariantCulture) +
 			", " + pageSize.ToString(CultureInfo.InvariantCulture) + "";
 	}
@@ -250,7 +250,7 @@ public class EmployeeTerminatedProcessingAction
 		return "Select table_name = 'tbEmployeeTerminatedProcessingAction', *" + SysDataSP +
 			" '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "'" +
 			", '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "'" +
-			", '" + MyCode.Utils.valNull(search) + "'" +
+			", " + MyCode.Utils.valNull(search) + 
 			", 1" +
 			", " + id.ToString(CultureInfo.InvariantCulture) + "";
 	}
@@ -260,7 +260,7 @@ public class EmployeeTerminatedProcessingAction
 		return "Select table_name = 'tbEmployeeTerminatedProcessingAction', *" + SysDataSP +
 			" '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "'" +
 			", '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "'" +
-			", '" + MyCode.Utils.valNull(search) + "'" +
+			", " + MyCode.Utils.valNull(search) + 
 			", 2" +
 			", " + id.ToString(CultureInfo.InvariantCulture) + "";
 	}
@@ -270,7 +270,7 @@ public class EmployeeTerminatedProcessingAction
 		return "Select table_name = 'tbEmployeeTerminatedProcessingAction', *" + SysDataSP +
 			" '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "'" +
 			", '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "'" +
-			", '" + MyCode.Utils.valNull(search) + "'" +
+			", " + MyCode.Utils.valNull(search) + 
 			", 3" +
 			", " + id.ToString(CultureInfo.InvariantCulture) + "";
 	}
@@ -280,7 +280,7 @@ public class EmployeeTerminatedProcessingAction
 		return "Select table_name = 'tbEmployeeTerminatedProcessingAction', *" + SysDataSP +
 			" '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "'" +
 			", '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "'" +
-			", '" + MyCode.Utils.valNull(search) + "'" +
+			", " + MyCode.Utils.valNull(search) + 
 			", 4" +
 			", " + id.ToString(CultureInfo.InvariantCulture) + "";
 	}

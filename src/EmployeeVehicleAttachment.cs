@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
 		#endif
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
-			return "exec "  + SysDataSP + " '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "','" +  Utils.GetSessionValue(Sessions.SessionID) +  "', 	'tbEmployeeVehicleAttachment','MODEL','ALL', '" +Utils.valNull(search)+ "',		"
+			return "exec "  + SysDataSP + " '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "','" +  Utils.GetSessionValue(Sessions.SessionID) +  "', 	'tbEmployeeVehicleAttachment','MODEL','ALL', " +Utils.valNull(search)+ ",		"
 										+ pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +", "
 										+ pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) 
 										;
@@ -111,22 +111,22 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in EmployeeVehicleAttachment.2.cs
 		public static string RowFirst(int id, string search = "")
 		{
-			return "exec "  + SysDataSP + " '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "','" +  Utils.GetSessionValue(Sessions.SessionID) +  "', 'tbEmployeeVehicleAttachment','MODEL','ROW_FIRST', '" +Utils.valNull(search)+ "',		"
+			return "exec "  + SysDataSP + " '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "','" +  Utils.GetSessionValue(Sessions.SessionID) +  "', 'tbEmployeeVehicleAttachment','MODEL','ROW_FIRST', " +Utils.valNull(search)+ ",		"
 										+ id.ToString(System.Globalization.CultureInfo.InvariantCulture) ;
 		}
 		public static string RowLast(int id, string search = "")
 		{
-			return "exec "  + SysDataSP + " '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "','" +  Utils.GetSessionValue(Sessions.SessionID) +  "', '', 'tbEmployeeVehicleAttachment', 'MODEL','ROW_LAST', '" +Utils.valNull(search)+ "',	"
+			return "exec "  + SysDataSP + " '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "','" +  Utils.GetSessionValue(Sessions.SessionID) +  "', '', 'tbEmployeeVehicleAttachment', 'MODEL','ROW_LAST', " +Utils.valNull(search)+ ",	"
 										+ id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowPrevious(int id, string search = "")
 		{
-			return "exec "  + SysDataSP + " '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "','" +  Utils.GetSessionValue(Sessions.SessionID) +  "', '', 'tbEmployeeVehicleAttachment','MODEL','ROW_PREVIOUS', '" +Utils.valNull(search)+ "',	"
+			return "exec "  + SysDataSP + " '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "','" +  Utils.GetSessionValue(Sessions.SessionID) +  "', '', 'tbEmployeeVehicleAttachment','MODEL','ROW_PREVIOUS', " +Utils.valNull(search)+ ",	"
 										+ id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowNext(int id, string search = "")
 		{
-			return "exec "  + SysDataSP + " '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "','" +  Utils.GetSessionValue(Sessions.SessionID) +  "', '', 'tbEmployeeVehicleAttachment','MODEL','ROW_NEXT', '" +Utils.valNull(search)+ "',			"
+			return "exec "  + SysDataSP + " '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "','" +  Utils.GetSessionValue(Sessions.SessionID) +  "', '', 'tbEmployeeVehicleAttachment','MODEL','ROW_NEXT', " +Utils.valNull(search)+ ",			"
 										+ id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endif

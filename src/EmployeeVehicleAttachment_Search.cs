@@ -34,11 +34,11 @@ namespace ErpWeb.Services.Models
 			+ ( EntryID_2.HasValue ? " and t.EntryID <= " + Utils.valNull(EntryID_2.ToString() , true ) : "")
 			+ ( EmployeeVehicleFK_1.HasValue ? " and t.EmployeeVehicleFK >= " + Utils.valNull(EmployeeVehicleFK_1.ToString() , true ) : "")
 			+ ( EmployeeVehicleFK_2.HasValue ? " and t.EmployeeVehicleFK <= " + Utils.valNull(EmployeeVehicleFK_2.ToString() , true ) : "")
-			+ (Filename_1 == null ? "" : " AND t.Filename = N'" + Utils.valNull(Filename_1,false))
+			+ (Filename_1 == null ? "" : " AND t.Filename = N" + Utils.valNull(Filename_1,false))
 			+ ( FileSize_1.HasValue ? " and t.FileSize >= " + Utils.valNull(FileSize_1.ToString() , true ) : "")
 			+ ( FileSize_2.HasValue ? " and t.FileSize <= " + Utils.valNull(FileSize_2.ToString() , true ) : "")
-			+ (MimeType_1 == null ? "" : " AND t.MimeType = N'" + Utils.valNull(MimeType_1,false))
-			+ (Notes_1 == null ? "" : " AND t.Notes = N'" + Utils.valNull(Notes_1,false))
+			+ (MimeType_1 == null ? "" : " AND t.MimeType = N" + Utils.valNull(MimeType_1,false))
+			+ (Notes_1 == null ? "" : " AND t.Notes = N" + Utils.valNull(Notes_1,false))
 			+ ( AttachmentType_1.HasValue ? " and t.AttachmentType >= " + Utils.valNull(AttachmentType_1.ToString() , true ) : "")
 			+ ( AttachmentType_2.HasValue ? " and t.AttachmentType <= " + Utils.valNull(AttachmentType_2.ToString() , true ) : "");
 		}

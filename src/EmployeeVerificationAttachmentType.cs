@@ -94,24 +94,24 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return ("exec " + SysDataSP + " @paramUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @paramSessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "', @tableName='EmployeeVerificationAttachmentType', @search='" + MyCode.Utils.valNull(search) + "', @pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ", @pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture));
+            return ("exec " + SysDataSP + " @paramUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @paramSessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "', @tableName='EmployeeVerificationAttachmentType', @search=" + MyCode.Utils.valNull(search) + ", @pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ", @pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture));
         }
 
         public static string RowFirst(int id, string search="")
         {
-            return ("exec " + SysDataSP + " @paramUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @paramSessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "', @tableName='EmployeeVerificationAttachmentType', @search='" + MyCode.Utils.valNull(search) + "', @FirstID="  + id.ToString(CultureInfo.InvariantCulture));
+            return ("exec " + SysDataSP + " @paramUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @paramSessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "', @tableName='EmployeeVerificationAttachmentType', @search=" + MyCode.Utils.valNull(search) + ", @FirstID="  + id.ToString(CultureInfo.InvariantCulture));
         }
         public static string RowLast(int id, string search="")
         {
-            return ("exec " + SysDataSP + " @paramUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @paramSessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "', @tableName='EmployeeVerificationAttachmentType', @search='" + MyCode.Utils.valNull(search) + "', @LastID="  + id.ToString(CultureInfo.InvariantCulture));
+            return ("exec " + SysDataSP + " @paramUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @paramSessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "', @tableName='EmployeeVerificationAttachmentType', @search=" + MyCode.Utils.valNull(search) + ", @LastID="  + id.ToString(CultureInfo.InvariantCulture));
         }
         public static string RowPrevious(int id, string search="")
         {
-            return ("exec " + SysDataSP + " @paramUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @paramSessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "', @tableName='EmployeeVerificationAttachmentType', @search='" + MyCode.Utils.valNull(search) + "', @PreviousID="  + id.ToString(CultureInfo.InvariantCulture));
+            return ("exec " + SysDataSP + " @paramUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @paramSessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "', @tableName='EmployeeVerificationAttachmentType', @search=" + MyCode.Utils.valNull(search) + ", @PreviousID="  + id.ToString(CultureInfo.InvariantCulture));
         }
         public static string RowNext(int id, string search="")
         {
-            return ("exec " + SysDataSP + " @paramUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @paramSessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "', @tableName='EmployeeVerificationAttachmentType', @search='" + MyCode.Utils.valNull(search) + "', @NextID="  + id.ToString(CultureInfo.InvariantCulture));
+            return ("exec " + SysDataSP + " @paramUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @paramSessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "', @tableName='EmployeeVerificationAttachmentType', @search=" + MyCode.Utils.valNull(search) + ", @NextID="  + id.ToString(CultureInfo.InvariantCulture));
         }
 
 

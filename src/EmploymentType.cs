@@ -105,32 +105,32 @@ namespace ErpWeb.Services.Models
     => "EXEC " + SysDataSP + " @XSQLFilter=1,"
     + "  @XUserFK = " + Utils.GetSessionValue(Sessions.UserEntryID) + ","
     + "  @XSessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ","
-    + "  @XSearch ='" + Utils.valNull(search) + "',"
+    + "  @XSearch =" + Utils.valNull(search) + ","
     + "  @XPageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + ","
     + "  @XPageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
             public static string RowFirst(int id, string search = "")
             => "EXEC " + SysDataSP + " @XSQLFilter=1,"
             + "  @XUserFK = " + Utils.GetSessionValue(Sessions.UserEntryID) + ","
             + "  @XSessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ","
-            + "  @XSearch ='" + Utils.valNull(search) + "',"
+            + "  @XSearch =" + Utils.valNull(search) + ","
             + "  @XFirstid=" + id.ToString(CultureInfo.InvariantCulture);
             public static string RowLast(int id, string search = "")
             => "EXEC " + SysDataSP + " @XSQLFilter=1,"
             + "  @XUserFK = " + Utils.GetSessionValue(Sessions.UserEntryID) + ","
             + "  @XSessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ","
-            + "  @XSearch ='" + Utils.valNull(search) + "',"
+            + "  @XSearch =" + Utils.valNull(search) + ","
             + "  @XLastid=" + id.ToString(CultureInfo.InvariantCulture);
             public static string RowPrevious(int id, string search = "")
             => "EXEC " + SysDataSP + " @XSQLFilter=1,"
             + "  @XUserFK = " + Utils.GetSessionValue(Sessions.UserEntryID) + ","
             + "  @XSessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ","
-            + "  @XSearch ='" + Utils.valNull(search) + "',"
+            + "  @XSearch =" + Utils.valNull(search) + ","
             + "  @XPrevid=" + id.ToString(CultureInfo.InvariantCulture);
             public static string RowNext(int id, string search = "")
             => "EXEC " + SysDataSP + " @XSQLFilter=1,"
             + "  @XUserFK = " + Utils.GetSessionValue(Sessions.UserEntryID) + ","
             + "  @XSessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ","
-            + "  @XSearch ='" + Utils.valNull(search) + "',"
+            + "  @XSearch =" + Utils.valNull(search) + ","
             + "  @XNextid=" + id.ToString(CultureInfo.InvariantCulture);
         #endregion
 

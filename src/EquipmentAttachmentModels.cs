@@ -196,7 +196,7 @@ namespace ErpWeb.Services.Models
                 "@filter = '@row_id, EntryID', " +
                 "@search = '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "', " +
                 "@userID = '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "', " +
-                "@whereClause = '" + MyCode.Utils.valNull(search) + "', " +
+                "@whereClause = " + MyCode.Utils.valNull(search) + ", " +
                 "@sortClause = 'ORDER BY EntryID', " +
                 "@pageNo = '" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "', " +
                 "@pageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -211,7 +211,7 @@ namespace ErpWeb.Services.Models
                 "@filter = '', " +
                 "@search = '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "', " +
                 "@userID = '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "', " +
-                "@whereClause = '" + MyCode.Utils.valNull(search) + "', " +
+                "@whereClause = " + MyCode.Utils.valNull(search) + ", " +
                 "@sortClause = 'ORDER BY EntryID ASC, ', " +
                 "@pageNo = 1, " +
                 "@pageSize = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -226,7 +226,7 @@ namespace ErpWeb.Services.Models
                 "@filter = '', " +
                 "@search = '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "', " +
                 "@userID = '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "', " +
-                "@whereClause = '" + MyCode.Utils.valNull(search) + "', " +
+                "@whereClause = " + MyCode.Utils.valNull(search) + ", " +
                 "@sortClause = 'ORDER BY EntryID DESC'," +
                 "@pageNo = 1," +
                 "@pageSize = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -241,7 +241,7 @@ namespace ErpWeb.Services.Models
                 "@filter = '', " +
                 "@search = '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "', " +
                 "@userID = '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "', " +
-                "@whereClause = '" + MyCode.Utils.valNull(search) + "', " +
+                "@whereClause = " + MyCode.Utils.valNull(search) + ", " +
                 "@sortClause = 'ORDER BY EntryID',  " +
                 "@rowID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -255,7 +255,7 @@ namespace ErpWeb.Services.Models
                 "@filter = '', " +
                 "@search = '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "', " +
                 "@userID = '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "', " +
-                "@whereClause = '" + MyCode.Utils.valNull(search) + "', " +
+                "@whereClause = " + MyCode.Utils.valNull(search) + ", " +
                 "@sortClause = 'ORDER BY EntryID', " + 
                 "@rowID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }

@@ -85,27 +85,27 @@ namespace ErpWeb.Services.Models
 
     public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
     {
-      return "EXEC " + SysDataSP + " @EntryID_1='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "',@EntryID_2='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "',@Search='" + ErpWeb.Services.MyCode.Utils.valNull(search) + "',@pageNo='" + pageNo.ToString(CultureInfo.InvariantCulture) + "',@pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
+      return "EXEC " + SysDataSP + " @EntryID_1='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "',@EntryID_2='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "',@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ",@pageNo='" + pageNo.ToString(CultureInfo.InvariantCulture) + "',@pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
     }
 
     public static string RowFirst(int id, string search = "")
     {
-      return "EXEC " + SysDataSP + " @EntryID_1='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "',@EntryID_2='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "',@Search='" + ErpWeb.Services.MyCode.Utils.valNull(search) + "',@First=" + id.ToString(CultureInfo.InvariantCulture);
+      return "EXEC " + SysDataSP + " @EntryID_1='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "',@EntryID_2='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "',@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ",@First=" + id.ToString(CultureInfo.InvariantCulture);
     }
 
     public static string RowLast(int id, string search = "")
     {
-      return "EXEC " + SysDataSP + " @EntryID_1='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "',@EntryID_2='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "',@Search='" + ErpWeb.Services.MyCode.Utils.valNull(search) + "',@Last=" + id.ToString(CultureInfo.InvariantCulture);
+      return "EXEC " + SysDataSP + " @EntryID_1='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "',@EntryID_2='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "',@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ",@Last=" + id.ToString(CultureInfo.InvariantCulture);
     }
 
     public static string RowPrevious(int id, string search = "")
     {
-      return "EXEC " + SysDataSP + " @EntryID_1='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "',@EntryID_2='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "',@Search='" + ErpWeb.Services.MyCode.Utils.valNull(search) + "',@First=null,@Last=null,@Previous=" + id.ToString(CultureInfo.InvariantCulture);
+      return "EXEC " + SysDataSP + " @EntryID_1='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "',@EntryID_2='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "',@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ",@First=null,@Last=null,@Previous=" + id.ToString(CultureInfo.InvariantCulture);
     }
 
     public static string RowNext(int id, string search = "")
     {
-      return "EXEC " + SysDataSP + " @EntryID_1='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "',@EntryID_2='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "',@Search='" + ErpWeb.Services.MyCode.Utils.valNull(search) + "',@First=null,@Last=null,@Previous=null,@Next=" + id.ToString(CultureInfo.InvariantCulture);
+      return "EXEC " + SysDataSP + " @EntryID_1='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "',@EntryID_2='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "',@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ",@First=null,@Last=null,@Previous=null,@Next=" + id.ToString(CultureInfo.InvariantCulture);
     }
 
     public string Code { get; set; }

@@ -267,7 +267,7 @@ namespace ErpWeb.Services.Models
             return "EXEC "+SysDataSP+" 'get_JobHotelStayAll'"
                 +",'" + Utils.GetSessionValue(Sessions.UserEntryID) + "'"
                 +",'" + Utils.GetSessionValue(Sessions.SessionID) + "'"
-                +",'" + Utils.valNull(EscapeSql(search)) + "'"
+                +"," + Utils.valNull(EscapeSql(search))
                 +"," + pageNo.ToString(CultureInfo.InvariantCulture)
                 +"," + pageSize.ToString(CultureInfo.InvariantCulture);
         }
@@ -279,7 +279,7 @@ namespace ErpWeb.Services.Models
             return "EXEC "+SysDataSP+" 'get_JobHotelStayFirst'"
                 +",'" + Utils.GetSessionValue(Sessions.UserEntryID) + "'"
                 +",'" + Utils.GetSessionValue(Sessions.SessionID) + "'"
-                +",'" + Utils.valNull(EscapeSql(search)) + "'"
+                +"," + Utils.valNull(EscapeSql(search))
                 + "," + id.ToString(CultureInfo.InvariantCulture);
         }
         /// <summary>
@@ -290,7 +290,7 @@ namespace ErpWeb.Services.Models
             return "EXEC "+SysDataSP+" 'get_JobHotelStayLast'"
                 +",'" + Utils.GetSessionValue(Sessions.UserEntryID) + "'"
                 +",'" + Utils.GetSessionValue(Sessions.SessionID) + "'"
-                +",'" + Utils.valNull(EscapeSql(search)) + "'"
+                +"," + Utils.valNull(EscapeSql(search))
                 + "," + id.ToString(CultureInfo.InvariantCulture);
         }
         /// <summary>
@@ -301,7 +301,7 @@ namespace ErpWeb.Services.Models
             return "EXEC "+SysDataSP+" 'get_JobHotelStayPrevious'"
                 +",'" + Utils.GetSessionValue(Sessions.UserEntryID) + "'"
                 +",'" + Utils.GetSessionValue(Sessions.SessionID) + "'"
-                +",'" + Utils.valNull(EscapeSql(search)) + "'"
+                +"," + Utils.valNull(EscapeSql(search))
                 + "," + id.ToString(CultureInfo.InvariantCulture);
         }
         /// <summary>
@@ -312,7 +312,7 @@ namespace ErpWeb.Services.Models
             return "EXEC "+SysDataSP+" 'get_JobHotelStayNext'"
                 +",'" + Utils.GetSessionValue(Sessions.UserEntryID) + "'"
                 +",'" + Utils.GetSessionValue(Sessions.SessionID) + "'"
-                +",'" + Utils.valNull(EscapeSql(search)) + "'"
+                +"," + Utils.valNull(EscapeSql(search))
                 + "," + id.ToString(CultureInfo.InvariantCulture);
         }
 

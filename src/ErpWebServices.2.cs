@@ -157,35 +157,35 @@ namespace  ErpWeb.Services.Models
       	   #if REPEAT // built in ServiceMenu.cs
       	   public static string ALL(string search="", int pageNo =1, int pageSize=25)
             {
-                return "exec " + SysDataSP+ "ServiceMenuAll "+Utils.GetSessionValue(Sessions.UserEntryID, "")+", " + Utils.GetSessionValue(Sessions.SessionID, "")+", '" + Utils.valNull(search)+"', " + pageNo.ToString(CultureInfo.InvariantCulture)+", " + pageSize.ToString(CultureInfo.InvariantCulture);
+                return "exec " + SysDataSP+ "ServiceMenuAll "+Utils.GetSessionValue(Sessions.UserEntryID, "")+", " + Utils.GetSessionValue(Sessions.SessionID, "")+", " + Utils.valNull(search)+", " + pageNo.ToString(CultureInfo.InvariantCulture)+", " + pageSize.ToString(CultureInfo.InvariantCulture);
             }
       	   #endif
 
             #if REPEAT // built in ServiceMenu.cs
             public static string RowFirst(int id, string search="")
             {
-                return "exec " + SysDataSP+ "ServiceMenuAll "+Utils.GetSessionValue(Sessions.UserEntryID, "")+", " + Utils.GetSessionValue(Sessions.SessionID, "")+", '" + Utils.valNull(search) +"', 0, 0,"+ id.ToString(CultureInfo.InvariantCulture);
+                return "exec " + SysDataSP+ "ServiceMenuAll "+Utils.GetSessionValue(Sessions.UserEntryID, "")+", " + Utils.GetSessionValue(Sessions.SessionID, "")+", " + Utils.valNull(search) +", 0, 0,"+ id.ToString(CultureInfo.InvariantCulture);
             }
             #endif
 
             #if REPEAT // built in ServiceMenu.cs
             public static string RowLast(int id, string search="")
             {
-                return "exec " + SysDataSP+ "ServiceMenuAll "+Utils.GetSessionValue(Sessions.UserEntryID, "")+", " + Utils.GetSessionValue(Sessions.SessionID, "")+", '" + Utils.valNull(search) +"', 0, 0, null, "+ id.ToString(CultureInfo.InvariantCulture);
+                return "exec " + SysDataSP+ "ServiceMenuAll "+Utils.GetSessionValue(Sessions.UserEntryID, "")+", " + Utils.GetSessionValue(Sessions.SessionID, "")+", " + Utils.valNull(search) +", 0, 0, null, "+ id.ToString(CultureInfo.InvariantCulture);
             }
             #endif
 
             #if REPEAT // built in ServiceMenu.cs
             public static string RowPrevious(int id, string search="")
             {
-                return "exec " + SysDataSP+ "ServiceMenuAll "+Utils.GetSessionValue(Sessions.UserEntryID, "")+", " + Utils.GetSessionValue(Sessions.SessionID, "")+", '" + Utils.valNull(search) +"', 0, 0, null, null, "+ id.ToString(CultureInfo.InvariantCulture);
+                return "exec " + SysDataSP+ "ServiceMenuAll "+Utils.GetSessionValue(Sessions.UserEntryID, "")+", " + Utils.GetSessionValue(Sessions.SessionID, "")+", " + Utils.valNull(search) +", 0, 0, null, null, "+ id.ToString(CultureInfo.InvariantCulture);
             }
             #endif
 
             #if REPEAT // built in ServiceMenu.cs
             public static string RowNext(int id, string search="")
             {
-                return "exec " + SysDataSP + "ServiceMenuAll "+Utils.GetSessionValue(Sessions.UserEntryID, "")+", " + Utils.GetSessionValue(Sessions.SessionID, "")+", '" + Utils.valNull(search)+"', 0, 0, null, null, null, "+ id.ToString(CultureInfo.InvariantCulture);
+                return "exec " + SysDataSP + "ServiceMenuAll "+Utils.GetSessionValue(Sessions.UserEntryID, "")+", " + Utils.GetSessionValue(Sessions.SessionID, "")+", " + Utils.valNull(search)+", 0, 0, null, null, null, "+ id.ToString(CultureInfo.InvariantCulture);
             }
             #endif
 
@@ -390,27 +390,27 @@ namespace  ErpWeb.Services.Models
            
       	   public static string ALL(string search="", int pageNo =1, int pageSize=25)
             {
-                return "exec " + SysDataSP+ "SmsLogAll "+Utils.GetSessionValue(Sessions.UserEntryID, "")+", " + Utils.GetSessionValue(Sessions.SessionID, "")+", '" + Utils.valNull(search)+"', " + pageNo.ToString(CultureInfo.InvariantCulture)+", " + pageSize.ToString(CultureInfo.InvariantCulture);
+                return "exec " + SysDataSP+ "SmsLogAll "+Utils.GetSessionValue(Sessions.UserEntryID, "")+", " + Utils.GetSessionValue(Sessions.SessionID, "")+", " + Utils.valNull(search)+", " + pageNo.ToString(CultureInfo.InvariantCulture)+", " + pageSize.ToString(CultureInfo.InvariantCulture);
             }
 
             public static string RowFirst(int id, string search="")
             {
-                return "exec " + SysDataSP+ "SmsLogAll "+Utils.GetSessionValue(Sessions.UserEntryID, "")+", " + Utils.GetSessionValue(Sessions.SessionID, "")+", '" + Utils.valNull(search) +"', 0, 0,"+ id.ToString(CultureInfo.InvariantCulture);
+                return "exec " + SysDataSP+ "SmsLogAll "+Utils.GetSessionValue(Sessions.UserEntryID, "")+", " + Utils.GetSessionValue(Sessions.SessionID, "")+", " + Utils.valNull(search) +", 0, 0,"+ id.ToString(CultureInfo.InvariantCulture);
             }
 
             public static string RowLast(int id, string search="")
             {
-                return "exec " + SysDataSP+ "SmsLogAll "+Utils.GetSessionValue(Sessions.UserEntryID, "")+", " + Utils.GetSessionValue(Sessions.SessionID, "")+", '" + Utils.valNull(search) +"', 0, 0, null, "+ id.ToString(CultureInfo.InvariantCulture);
+                return "exec " + SysDataSP+ "SmsLogAll "+Utils.GetSessionValue(Sessions.UserEntryID, "")+", " + Utils.GetSessionValue(Sessions.SessionID, "")+", " + Utils.valNull(search) +", 0, 0, null, "+ id.ToString(CultureInfo.InvariantCulture);
             }
 
             public static string RowPrevious(int id, string search="")
             {
-                return "exec " + SysDataSP+ "SmsLogAll "+Utils.GetSessionValue(Sessions.UserEntryID, "")+", " + Utils.GetSessionValue(Sessions.SessionID, "")+", '" + Utils.valNull(search) +"', 0, 0, null, null, "+ id.ToString(CultureInfo.InvariantCulture);
+                return "exec " + SysDataSP+ "SmsLogAll "+Utils.GetSessionValue(Sessions.UserEntryID, "")+", " + Utils.GetSessionValue(Sessions.SessionID, "")+", " + Utils.valNull(search) +", 0, 0, null, null, "+ id.ToString(CultureInfo.InvariantCulture);
             }
 
             public static string RowNext(int id, string search="")
             {
-                return "exec " + SysDataSP + "SmsLogAll "+Utils.GetSessionValue(Sessions.UserEntryID, "")+", " + Utils.GetSessionValue(Sessions.SessionID, "")+", '" + Utils.valNull(search)+"', 0, 0, null, null, null, "+ id.ToString(CultureInfo.InvariantCulture);
+                return "exec " + SysDataSP + "SmsLogAll "+Utils.GetSessionValue(Sessions.UserEntryID, "")+", " + Utils.GetSessionValue(Sessions.SessionID, "")+", " + Utils.valNull(search)+", 0, 0, null, null, null, "+ id.ToString(CultureInfo.InvariantCulture);
             }
 
         #endregion

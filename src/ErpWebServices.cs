@@ -257,7 +257,7 @@ namespace ErpWeb.Services.Models
 		
         public string Search()
         {
-			return @"exec " + this.SysDataSP + @" @FormUserId='" + Utils.GetSessionValue(Sessions.UserEntryID) + @"',@FormSessionID='" + Utils.GetSessionValue(Sessions.SessionID) + @"',@Search = " + (EntryID_1.HasValue ? @"N'tbSchoolDegree.EntryID >= " + Utils.valNull(EntryID_1.ToString(), true) : "") + (EntryID_2.HasValue ? @" and tbSchoolDegree.EntryID <= " + Utils.valNull(EntryID_2.ToString(), true) : "") + (DegreeName_1 != null ? @" and tbSchoolDegree.DegreeName >= N'" + Utils.valNull(DegreeName_1, false) : "");
+			return @"exec " + this.SysDataSP + @" @FormUserId='" + Utils.GetSessionValue(Sessions.UserEntryID) + @"',@FormSessionID='" + Utils.GetSessionValue(Sessions.SessionID) + @"',@Search = " + (EntryID_1.HasValue ? @"N'tbSchoolDegree.EntryID >= " + Utils.valNull(EntryID_1.ToString(), true) : "") + (EntryID_2.HasValue ? @" and tbSchoolDegree.EntryID <= " + Utils.valNull(EntryID_2.ToString(), true) : "") + (DegreeName_1 != null ? @" and tbSchoolDegree.DegreeName >= N" + Utils.valNull(DegreeName_1, false) : "");
         }
 	}
 }

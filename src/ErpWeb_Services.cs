@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models {
 		    (this.EntryID_2 == null ? "" : (" and tb.[EntryID] <= " + ErpWeb.Services.MyCode.Utils.valNull(this.EntryID_2.ToString(), true))) +
 		    (this.ShipmentFK_1 == null ? "" : (" and (tb.[ShipmentFK] >= " + ErpWeb.Services.MyCode.Utils.valNull(this.ShipmentFK_1.ToString(), true))) +
 		    (this.ShipmentFK_2 == null ? "" : (" and tb.[ShipmentFK] <= " + ErpWeb.Services.MyCode.Utils.valNull(this.ShipmentFK_2.ToString(), true))) +
-		    (this.Filename_1 == null ? "" : (" and tb.[Filename]<'" + ErpWeb.Services.MyCode.Utils.valNull(this.Filename_1, false))) +
+		    (this.Filename_1 == null ? "" : (" and tb.[Filename]<" + ErpWeb.Services.MyCode.Utils.valNull(this.Filename_1, false))) +
 		    (this.FileSize_1 == null ? "" : (" and (tb.[FileSize] >= " + ErpWeb.Services.MyCode.Utils.valNull(this.FileSize_1.ToString(), true))) +
 		    (this.FileSize_2 == null ? "" : (" and tb.[FileSize] <= " + ErpWeb.Services.MyCode.Utils.valNull(this.FileSize_2.ToString(), true))) +
 		    (this.MimeType_1 == null ? "" : (" and (tb.[MimeType] like N'%' + " + ErpWeb.Services.MyCode.Utils.valNull(this.MimeType_1, false) + " + '%'")) +
@@ -175,7 +175,7 @@ namespace ErpWeb.Services.Models {
 		    return "Select " + DB.tbShipmentAttachmentType_Columns + " " + SysDataSP + " " +
 		        ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + " ,  " +
 		        ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + " " +
-		        ", search='" + ErpWeb.Services.MyCode.Utils.valNull(search) + "' " +
+		        ", search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + " " +
 		        ", pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) +
 		        ", pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
 		}
@@ -184,7 +184,7 @@ namespace ErpWeb.Services.Models {
 		    return "Select top 1 " + DB.tbShipmentAttachmentType_Columns + " " + SysDataSP + " " +
 		        ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + " ,  " +
 		        ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + " " +
-		        ", search='" + ErpWeb.Services.MyCode.Utils.valNull(search) + "' " +
+		        ", search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + " " +
 		       ", id=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 		
@@ -192,7 +192,7 @@ namespace ErpWeb.Services.Models {
 		    return "Select top 1 " + DB.tbShipmentAttachmentType_Columns + " " + SysDataSP + " " +
 		        ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + " ,  " +
 		        ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + " " +
-		        ", search='" + ErpWeb.Services.MyCode.Utils.valNull(search) + "' " +
+		        ", search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + " " +
 		       ", id=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 		
@@ -200,7 +200,7 @@ namespace ErpWeb.Services.Models {
 		    return "Select top 1 " + DB.tbShipmentAttachmentType_Columns + " " + SysDataSP + " " +
 		        ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + " ,  " +
 		        ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + " " +
-		        ", search='" + ErpWeb.Services.MyCode.Utils.valNull(search) + "' " +
+		        ", search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + " " +
 		       ", id=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 		
@@ -208,7 +208,7 @@ namespace ErpWeb.Services.Models {
 		    return "Select top 1 " + DB.tbShipmentAttachmentType_Columns + " " + SysDataSP + " " +
 		        ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + " ,  " +
 		        ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + " " +
-		        ", search='" + ErpWeb.Services.MyCode.Utils.valNull(search) + "' " +
+		        ", search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + " " +
 		       ", id=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 		
@@ -427,7 +427,7 @@ namespace ErpWeb.Services.Models {
 		    return "Select " + DB.tbShipmentChargesPayment_Columns + " " + SysDataSP + " " +
 		        ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + " ,  " +
 		        ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + " " +
-		        ", search='" + ErpWeb.Services.MyCode.Utils.valNull(search) + "' " +
+		        ", search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + " " +
 		        ", pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) +
 		        ", pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
 		}
@@ -436,7 +436,7 @@ namespace ErpWeb.Services.Models {
 		    return "Select top 1 " + DB.tbShipmentChargesPayment_Columns + " " + SysDataSP + " " +
 		        ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + " ,  " +
 		        ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + " " +
-		        ", search='" + ErpWeb.Services.MyCode.Utils.valNull(search) + "' " +
+		        ", search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + " " +
 		       ", id=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 		
@@ -444,7 +444,7 @@ namespace ErpWeb.Services.Models {
 		    return "Select top 1 " + DB.tbShipmentChargesPayment_Columns + " " + SysDataSP + " " +
 		        ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + " ,  " +
 		        ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + " " +
-		        ", search='" + ErpWeb.Services.MyCode.Utils.valNull(search) + "' " +
+		        ", search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + " " +
 		       ", id=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 		
@@ -452,7 +452,7 @@ namespace ErpWeb.Services.Models {
 		    return "Select top 1 " + DB.tbShipmentChargesPayment_Columns + " " + SysDataSP + " " +
 		        ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + " ,  " +
 		        ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + " " +
-		        ", search='" + ErpWeb.Services.MyCode.Utils.valNull(search) + "' " +
+		        ", search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + " " +
 		       ", id=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 		
@@ -460,7 +460,7 @@ namespace ErpWeb.Services.Models {
 		    return "Select top 1 " + DB.tbShipmentChargesPayment_Columns + " " + SysDataSP + " " +
 		        ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + " ,  " +
 		        ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + " " +
-		        ", search='" + ErpWeb.Services.MyCode.Utils.valNull(search) + "' " +
+		        ", search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + " " +
 		       ", id=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 	#endregion

@@ -148,37 +148,37 @@ namespace ErpWeb.Services.Models
         {
             return @"Exec  " + SysDataSP + @" @Opr='SELECT', @SortBy='', @ActionBy='" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "'"
                  + @", @SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "") + "'"
-                 + @", @Search='" + Utils.valNull(search) 
-                 + @"', @Skip='" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) 
+                 + @", @Search=" + Utils.valNull(search) 
+                 + @", @Skip='" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) 
                  + @"', @Take=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowFirst(int id, string search = "")
         {
             return @"Exec  " + SysDataSP + @" @Opr='SELECT', @SortBy='', @ActionBy='" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "'"
                  + @", @SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "") + "'"
-                 + @", @Search='" + Utils.valNull(search) 
-                 + @"', @NavRowDir='' , @NavCurrID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                 + @", @Search=" + Utils.valNull(search) 
+                 + @", @NavRowDir='' , @NavCurrID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "")
         {
             return @"Exec  " + SysDataSP + @" @Opr='SELECT', @SortBy='', @ActionBy='" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "'"
                  + @", @SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "") + "'"
-                 + @", @Search='" + Utils.valNull(search) 
-                 + @"', @NavRowDir='Last' , @NavCurrID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                 + @", @Search=" + Utils.valNull(search) 
+                 + @", @NavRowDir='Last' , @NavCurrID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search = "")
         {
             return @"Exec  " + SysDataSP + @" @Opr='SELECT', @SortBy='', @ActionBy='" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "'"
                  + @", @SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "") + "'"
-                 + @", @Search='" + Utils.valNull(search) 
-                 + @"', @NavRowDir='Prev' , @NavCurrID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                 + @", @Search=" + Utils.valNull(search) 
+                 + @", @NavRowDir='Prev' , @NavCurrID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = "")
         {
             return @"Exec  " + SysDataSP + @" @Opr='SELECT', @SortBy='', @ActionBy='" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "'"
                  + @", @SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "") + "'"
-                 + @", @Search='" + Utils.valNull(search) 
-                 + @"', @NavRowDir='Next'  , @NavCurrID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                 + @", @Search=" + Utils.valNull(search) 
+                 + @", @NavRowDir='Next'  , @NavCurrID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
     }
     
@@ -255,13 +255,13 @@ namespace ErpWeb.Services.Models
                 + (!EntryID_2.HasValue ? "" : ", @EntryID_2='" + Utils.valNull(EntryID_2.ToString(), isNumeric: true))
                 + (!BillDetailsFK_1.HasValue ? "" : ", @BillDetailsFK_1='" + Utils.valNull(BillDetailsFK_1.ToString(), isNumeric: true))
                 + (!BillDetailsFK_2.HasValue ? "" : ", @BillDetailsFK_2='" + Utils.valNull(BillDetailsFK_2.ToString(), isNumeric: true))
-                + (!PenaltyDate_1.HasValue ? "" : ", @PenaltyDate_1='" + Utils.valNull(Utils.ToDateString(PenaltyDate_1)))
-                + (!PenaltyDate_2.HasValue ? "" : ", @PenaltyDate_2='" + Utils.valNull(Utils.ToDateString(PenaltyDate_2)))
+                + (!PenaltyDate_1.HasValue ? "" : ", @PenaltyDate_1=" + Utils.valNull(Utils.ToDateString(PenaltyDate_1)))
+                + (!PenaltyDate_2.HasValue ? "" : ", @PenaltyDate_2=" + Utils.valNull(Utils.ToDateString(PenaltyDate_2)))
                 + (!PenaltyAmount_1.HasValue ? "" : ", @PenaltyAmount_1='" + Utils.valNull(PenaltyAmount_1.ToString(), isNumeric: true))
                 + (!PenaltyAmount_2.HasValue ? "" : ", @PenaltyAmount_2='" + Utils.valNull(PenaltyAmount_2.ToString(), isNumeric: true))
                 + (!PostingChartFK_1.HasValue ? "" : ", @PostingChartFK_1='" + Utils.valNull(PostingChartFK_1.ToString(), isNumeric: true))
                 + (!PostingChartFK_2.HasValue ? "" : ", @PostingChartFK_2='" + Utils.valNull(PostingChartFK_2.ToString(), isNumeric: true))
-                + (Notes_1 == null ? "" : ", @Notes_1='" + Utils.valNull(Notes_1));
+                + (Notes_1 == null ? "" : ", @Notes_1=" + Utils.valNull(Notes_1));
         }
     }
 }

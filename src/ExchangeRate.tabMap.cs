@@ -348,7 +348,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in ExchangeRate.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "EXEC " + SysDataSP + " @L_A_03252A='ExchangeRate_ALL',@L_A_10262A='" + Utils.GetSessionValue(Sessions.UserEntryID) + "',@L_A_10262S='" + Utils.GetSessionValue(Sessions.SessionID) + "' , @search='" + Utils.valNull(search) + "', @pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+            return "EXEC " + SysDataSP + " @L_A_03252A='ExchangeRate_ALL',@L_A_10262A='" + Utils.GetSessionValue(Sessions.UserEntryID) + "',@L_A_10262S='" + Utils.GetSessionValue(Sessions.SessionID) + "' , @search=" + Utils.valNull(search) + ", @pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
         #endif
 
@@ -358,7 +358,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in ExchangeRate.cs
         public static string RowFirst(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @L_A_03252A='ExchangeRate_First',@L_A_10262A='" + Utils.GetSessionValue(Sessions.UserEntryID) + "',@L_A_10262S='" + Utils.GetSessionValue(Sessions.SessionID) + "' , @search='" + Utils.valNull(search) + "',@EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @L_A_03252A='ExchangeRate_First',@L_A_10262A='" + Utils.GetSessionValue(Sessions.UserEntryID) + "',@L_A_10262S='" + Utils.GetSessionValue(Sessions.SessionID) + "' , @search=" + Utils.valNull(search) + ",@EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
 
@@ -368,7 +368,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in ExchangeRate.cs
         public static string RowLast(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @L_A_03252A='ExchangeRate_Last',@L_A_10262A='" + Utils.GetSessionValue(Sessions.UserEntryID) + "',@L_A_10262S='" + Utils.GetSessionValue(Sessions.SessionID) + "' , @search='" + Utils.valNull(search) + "',@EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @L_A_03252A='ExchangeRate_Last',@L_A_10262A='" + Utils.GetSessionValue(Sessions.UserEntryID) + "',@L_A_10262S='" + Utils.GetSessionValue(Sessions.SessionID) + "' , @search=" + Utils.valNull(search) + ",@EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
 
@@ -378,7 +378,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in ExchangeRate.cs
         public static string RowPrevious(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @L_A_03252A='ExchangeRate_Previous',@L_A_10262A='" + Utils.GetSessionValue(Sessions.UserEntryID) + "',@L_A_10262S='" + Utils.GetSessionValue(Sessions.SessionID) + "' , @search='" + Utils.valNull(search) + "',@EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @L_A_03252A='ExchangeRate_Previous',@L_A_10262A='" + Utils.GetSessionValue(Sessions.UserEntryID) + "',@L_A_10262S='" + Utils.GetSessionValue(Sessions.SessionID) + "' , @search=" + Utils.valNull(search) + ",@EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
 
@@ -388,7 +388,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in ExchangeRate.cs
         public static string RowNext(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @L_A_03252A='ExchangeRate_Next',@L_A_10262A='" + Utils.GetSessionValue(Sessions.UserEntryID) + "',@L_A_10262S='" + Utils.GetSessionValue(Sessions.SessionID) + "' , @search='" + Utils.valNull(search) + "',@EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @L_A_03252A='ExchangeRate_Next',@L_A_10262A='" + Utils.GetSessionValue(Sessions.UserEntryID) + "',@L_A_10262S='" + Utils.GetSessionValue(Sessions.SessionID) + "' , @search=" + Utils.valNull(search) + ",@EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
         #endregion

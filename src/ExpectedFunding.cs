@@ -168,37 +168,37 @@ namespace ErpWeb.Services.Models
 		{
 			return	"exec " + SysDataSP
                     + " " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID)
-					+ ",'" + Utils.valNull(search == null ? null : search.Replace("'", "''")) 
-					+ "'," + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) 
+					+ "," + Utils.valNull(search == null ? null : search.Replace("'", "''")) 
+					+ "," + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) 
 					+ "," + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowFirst(int id, string search="")
 		{
 			return	"exec " + SysDataSP
                     + " " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) 
-					+ ",'" + Utils.valNull(search == null ? null : search.Replace("'", "''")) 
-					+ "',First," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+					+ "," + Utils.valNull(search == null ? null : search.Replace("'", "''")) 
+					+ ",First," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowLast(int id, string search="")
 		{
 			return	"exec " + SysDataSP
                     + " " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) 
-					+ ",'" + Utils.valNull(search == null ? null : search.Replace("'", "''")) 
-					+ "',Last," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+					+ "," + Utils.valNull(search == null ? null : search.Replace("'", "''")) 
+					+ ",Last," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowPrevious(int id, string search="")
 		{
 			return	"exec " + SysDataSP
                     + " " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) 
-					+ ",'" + Utils.valNull(search == null ? null : search.Replace("'", "''")) 
-					+ "',Previous," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+					+ "," + Utils.valNull(search == null ? null : search.Replace("'", "''")) 
+					+ ",Previous," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowNext(int id, string search="")
 		{
 			return	"exec " + SysDataSP
                     + " " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) 
-					+ ",'" + Utils.valNull(search == null ? null : search.Replace("'", "''")) 
-					+ "',Next," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+					+ "," + Utils.valNull(search == null ? null : search.Replace("'", "''")) 
+					+ ",Next," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
         public int BankFK { get; set; }
         public int? BankTransactionFK { get; set; }

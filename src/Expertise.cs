@@ -227,24 +227,24 @@ namespace ErpWeb.Services.Models
 
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
-			return "exec " + SysDataSP + " @AccessCode='" + Utils.GetSessionValue(Sessions.UserEntryID) + "'" + ", @SessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "'" + ", @wherevalues='" + Utils.valNull(search) + "'" + ", @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) ;
+			return "exec " + SysDataSP + " @AccessCode='" + Utils.GetSessionValue(Sessions.UserEntryID) + "'" + ", @SessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "'" + ", @wherevalues=" + Utils.valNull(search) + ", @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) ;
 		}
 
 		public static string RowFirst(int id, string search = "")
 		{
-			return "exec " + SysDataSP + " @AccessCode='" + Utils.GetSessionValue(Sessions.UserEntryID) + "'" + ", @SessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "'" + ", @wherevalues='" + Utils.valNull(search) + "'" + ", @RowFirst="+id.ToString(System.Globalization.CultureInfo.InvariantCulture) ;
+			return "exec " + SysDataSP + " @AccessCode='" + Utils.GetSessionValue(Sessions.UserEntryID) + "'" + ", @SessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "'" + ", @wherevalues=" + Utils.valNull(search) + ", @RowFirst="+id.ToString(System.Globalization.CultureInfo.InvariantCulture) ;
 		}
 		public static string RowLast(int id, string search = "")
 		{
-			return "exec " + SysDataSP + " @AccessCode='" + Utils.GetSessionValue(Sessions.UserEntryID) + "'" + ", @SessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "'" + ", @wherevalues='" + Utils.valNull(search) + "'" + ", @RowLast="+id.ToString(System.Globalization.CultureInfo.InvariantCulture) ;
+			return "exec " + SysDataSP + " @AccessCode='" + Utils.GetSessionValue(Sessions.UserEntryID) + "'" + ", @SessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "'" + ", @wherevalues=" + Utils.valNull(search) + ", @RowLast="+id.ToString(System.Globalization.CultureInfo.InvariantCulture) ;
 		}
 		public static string RowPrevious(int id, string search = "")
 		{
-			return "exec " + SysDataSP + " @AccessCode='" + Utils.GetSessionValue(Sessions.UserEntryID) + "'" + ", @SessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "'" + ", @wherevalues='" + Utils.valNull(search) + "'" + ", @RowPrevious="+id.ToString(System.Globalization.CultureInfo.InvariantCulture) ;
+			return "exec " + SysDataSP + " @AccessCode='" + Utils.GetSessionValue(Sessions.UserEntryID) + "'" + ", @SessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "'" + ", @wherevalues=" + Utils.valNull(search) + ", @RowPrevious="+id.ToString(System.Globalization.CultureInfo.InvariantCulture) ;
 		}
 		public static string RowNext(int id, string search = "")
 		{
-			return "exec " + SysDataSP + " @AccessCode='" + Utils.GetSessionValue(Sessions.UserEntryID) + "'" + ", @SessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "'" + ", @wherevalues='" + Utils.valNull(search) + "'" + ", @RowNext="+id.ToString(System.Globalization.CultureInfo.InvariantCulture) ;
+			return "exec " + SysDataSP + " @AccessCode='" + Utils.GetSessionValue(Sessions.UserEntryID) + "'" + ", @SessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "'" + ", @wherevalues=" + Utils.valNull(search) + ", @RowNext="+id.ToString(System.Globalization.CultureInfo.InvariantCulture) ;
 		}
 
 		#endregion

@@ -96,7 +96,7 @@ FROM tbFinancialItem"; } }
         #if REPEAT // built in FinancialItem.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "Exec sps" + SysDataSP + "_ListAll @UserEntryID='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" + ", @ListType='" + MyCode.Utils.valNull(search) + "'" + ", @pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "Exec sps" + SysDataSP + "_ListAll @UserEntryID='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" + ", @ListType=" + MyCode.Utils.valNull(search) + ", @pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
 
@@ -104,19 +104,19 @@ FROM tbFinancialItem"; } }
         #if REPEAT // built in FinancialItem.2.cs
         public static string RowFirst(int id, string search = "")
         {
-            return "Exec sps" + SysDataSP + "_ListAll @UserEntryID='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" + ", @ListType='" + MyCode.Utils.valNull(search) + "'" + ", @RowFirstEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "Exec sps" + SysDataSP + "_ListAll @UserEntryID='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" + ", @ListType=" + MyCode.Utils.valNull(search) + ", @RowFirstEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "")
         {
-            return "Exec sps" + SysDataSP + "_ListAll @UserEntryID='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" + ", @ListType='" + MyCode.Utils.valNull(search) + "'" + ", @RowLastEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "Exec sps" + SysDataSP + "_ListAll @UserEntryID='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" + ", @ListType=" + MyCode.Utils.valNull(search) + ", @RowLastEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return "Exec sps" + SysDataSP + "_ListAll @UserEntryID='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" + ", @ListType='" + MyCode.Utils.valNull(search) + "'" + ", @RowPreviousEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "Exec sps" + SysDataSP + "_ListAll @UserEntryID='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" + ", @ListType=" + MyCode.Utils.valNull(search) + ", @RowPreviousEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = "")
         {
-            return "Exec sps" + SysDataSP + "_ListAll @UserEntryID='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" + ", @ListType='" + MyCode.Utils.valNull(search) + "'" + ", @RowNextEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "Exec sps" + SysDataSP + "_ListAll @UserEntryID='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" + ", @ListType=" + MyCode.Utils.valNull(search) + ", @RowNextEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
 
@@ -146,7 +146,7 @@ FROM tbFinancialItem";
             + "Exec sps" + SysDataSP + "_ListAll @UserEntryID='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'"
             + (EntryID_1== null ? "" : ", @EntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString(), true) + "")
             + (EntryID_2== null ? "" : ", @EntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true) + "")
-            + (FinancialItemName_1 == null ? "" : ", @FinancialItemName_1='" + MyCode.Utils.valNull(FinancialItemName_1, false))
+            + (FinancialItemName_1 == null ? "" : ", @FinancialItemName_1=" + MyCode.Utils.valNull(FinancialItemName_1, false))
             + "";
             return u;
         }

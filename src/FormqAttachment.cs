@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
                 + " @Mode='" + Utils.GetSessionValue(Sessions.UserEntryID) + "'"
                 + ",@SessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "'"
 
-                + ",@search='" + Utils.valNull(search) + "'"
+                + ",@search=" + Utils.valNull(search)
                 + ",@pageNo='" + pageNo.ToString(CultureInfo.InvariantCulture) + "'"
                 + ",@pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture)
             ;
@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
                 + " @Mode='" + Utils.GetSessionValue(Sessions.UserEntryID) + "'"
                 + ",@SessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "'"
 
-                + ",@search='" + Utils.valNull(search) + "'"
+                + ",@search=" + Utils.valNull(search)
                 + ",@id=" + id.ToString(CultureInfo.InvariantCulture)
             ;
         }
@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
                 + " @Mode='" + Utils.GetSessionValue(Sessions.UserEntryID) + "'"
                 + ",@SessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "'"
 
-                + ",@search='" + Utils.valNull(search) + "'"
+                + ",@search=" + Utils.valNull(search)
                 + ",@id=" + id.ToString(CultureInfo.InvariantCulture)
             ;
         }
@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
                 + " @Mode='" + Utils.GetSessionValue(Sessions.UserEntryID) + "'"
                 + ",@SessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "'"
 
-                + ",@search='" + Utils.valNull(search) + "'"
+                + ",@search=" + Utils.valNull(search)
                 + ",@id=" + id.ToString(CultureInfo.InvariantCulture)
             ;
         }
@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
                 + " @Mode='" + Utils.GetSessionValue(Sessions.UserEntryID) + "'"
                 + ",@SessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "'"
 
-                + ",@search='" + Utils.valNull(search) + "'"
+                + ",@search=" + Utils.valNull(search)
                 + ",@id=" + id.ToString(CultureInfo.InvariantCulture)
             ;
         }

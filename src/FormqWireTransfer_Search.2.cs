@@ -184,7 +184,7 @@ namespace ErpWeb.Services.Models
                     (!TransferDate_2.HasValue ? "" : "',NULL,'" + TransferDate_2.ToDateString().valNull()) +
                     (!Amount_1.HasValue ? "" : ",'" + Amount_1.ToString().valNull(true)) +
                     (!Amount_2.HasValue ? "" : ",NULL,'" + Amount_2.ToString().valNull(true)) +
-                    (TransferRef_1 == null ? "" : ",'" + TransferRef_1.valNull(false));
+                    (TransferRef_1 == null ? "" : "," + TransferRef_1.valNull(false));
         }
         #endif
         

@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
 			int pageNo = 1, int pageSize = 25)
 		{
 			return "exec " + SysDataSP + " '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "', " +
-				"'" + MyCode.Utils.valNull(search) + "', " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+				MyCode.Utils.valNull(search) + ", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endif
 
@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
 			(int id, string search = "")
 		{
 			return "exec " + SysDataSP + " '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "', " +
-				"'" + MyCode.Utils.valNull(search) + "', 1, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+				MyCode.Utils.valNull(search) + ", 1, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endif
 
@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
 			(int id, string search = "")
 		{
 			return "exec " + SysDataSP + " '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "', " +
-				"'" + MyCode.Utils.valNull(search) + "', -1, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+				MyCode.Utils.valNull(search) + ", -1, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endif
 
@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models
 			(int id, string search = "")
 		{
 			return "exec " + SysDataSP + " '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "', " +
-				"'" + MyCode.Utils.valNull(search) + "', -2, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+				MyCode.Utils.valNull(search) + ", -2, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endif
 
@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
 			(int id, string search = "")
 		{
 			return "exec " + SysDataSP + " '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "', " +
-				"'" + MyCode.Utils.valNull(search) + "', 2, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+				MyCode.Utils.valNull(search) + ", 2, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endif
 		#endregion

@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
 
 					+ (EntryID_1 != null ? ",@EntryID_1 ='" + Utils.valNull(EntryID_1.ToString(), true) + "'" : "")
 					+ (EntryID_2 != null ? ",@EntryID_2 ='" + Utils.valNull(EntryID_2.ToString(), true) + "'" : "")
-					+ (FrequencyName_1 != null ? ",@FrequencyName_1 ='" + Utils.valNull(FrequencyName_1, false) + "'" : "")
+					+ (FrequencyName_1 != null ? ",@FrequencyName_1 =" + Utils.valNull(FrequencyName_1, false) : "")
 					+ (MonthsInterval_1 != null ? ",@MonthsInterval_1 ='" + Utils.valNull(MonthsInterval_1.ToString(), true) + "'" : "")
 					+ (MonthsInterval_2 != null ? ",@MonthsInterval_2 ='" + Utils.valNull(MonthsInterval_2.ToString(), true) + "'" : "")
 					+ (DayOfMonth_1 != null ? ",@DayOfMonth_1 ='" + Utils.valNull(DayOfMonth_1.ToString(), true) + "'" : "")

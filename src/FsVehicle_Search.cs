@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
 			return string.Concat($"EXEC {SysDataSP}dbo.FsVehicle_SEARCH '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}', '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}'",
 				(EntryID_1!=null ? $", @EntryID_1 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) + "" : ""),
 				(EntryID_2!=null ? $", @EntryID_2 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) + "" : ""),
-				(PlateNumber_1!=null ? $", @PlateNumber_1 = N'" + ErpWeb.Services.MyCode.Utils.valNull(PlateNumber_1, false) : ""),
+				(PlateNumber_1!=null ? $", @PlateNumber_1 = N" + ErpWeb.Services.MyCode.Utils.valNull(PlateNumber_1, false) : ""),
 				(FsOwnerFK_1!=null ? $", @FsOwnerFK_1 = " + ErpWeb.Services.MyCode.Utils.valNull(FsOwnerFK_1.ToString(), true) + "" : ""),
 				(FsOwnerFK_2!=null ? $", @FsOwnerFK_2 = " + ErpWeb.Services.MyCode.Utils.valNull(FsOwnerFK_2.ToString(), true) + "" : ""),
 				(TankCapacity_1!=null ? $", @TankCapacity_1 = " + ErpWeb.Services.MyCode.Utils.valNull(TankCapacity_1.ToString(), true) + "" : ""),

@@ -198,35 +198,35 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in FuelType.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "EXEC " + SysDataSP + " N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', N'" + ErpWeb.Services.MyCode.Utils.valNull(search) +  "', " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+            return "EXEC " + SysDataSP + " N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', N" + ErpWeb.Services.MyCode.Utils.valNull(search) +  ", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
         #endif
 
         #if REPEAT // built in FuelType.cs
         public static string RowFirst(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', N'" + ErpWeb.Services.MyCode.Utils.valNull(search) +  "' , NULL, NULL, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', N" + ErpWeb.Services.MyCode.Utils.valNull(search) +  " , NULL, NULL, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
 
         #if REPEAT // built in FuelType.cs
         public static string RowLast(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', N'" + ErpWeb.Services.MyCode.Utils.valNull(search) +  "' , NULL, NULL, NULL, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', N" + ErpWeb.Services.MyCode.Utils.valNull(search) +  " , NULL, NULL, NULL, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
 
         #if REPEAT // built in FuelType.cs
         public static string RowPrevious(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', N'" + ErpWeb.Services.MyCode.Utils.valNull(search) +  "' , NULL, NULL, NULL, NULL, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', N" + ErpWeb.Services.MyCode.Utils.valNull(search) +  " , NULL, NULL, NULL, NULL, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
 
         #if REPEAT // built in FuelType.cs
         public static string RowNext(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', N'" + ErpWeb.Services.MyCode.Utils.valNull(search) +  "' , NULL, NULL, NULL, NULL, NULL, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', N" + ErpWeb.Services.MyCode.Utils.valNull(search) +  " , NULL, NULL, NULL, NULL, NULL, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
    }
@@ -272,7 +272,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in FuelType_Search.cs
         public string Search()
         {
-            return "EXEC " + SysDataSP + " N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" + (EntryID_1.HasValue ? ", '" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) : "" ) + (EntryID_2.HasValue ? ", '" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) : "" ) + (FuelTypeName_1 == null ? "" : ", N'" + ErpWeb.Services.MyCode.Utils.valNull(FuelTypeName_1));
+            return "EXEC " + SysDataSP + " N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" + (EntryID_1.HasValue ? ", '" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) : "" ) + (EntryID_2.HasValue ? ", '" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) : "" ) + (FuelTypeName_1 == null ? "" : ", N" + ErpWeb.Services.MyCode.Utils.valNull(FuelTypeName_1));
         }
         #endif
 

@@ -108,27 +108,27 @@ namespace ErpWeb.Services.Models
     
         public static string ALL(string  search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "'" + SysDataSP + "' exec ws_tbFuelVoucherPrepayment_X " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")  + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + ", '" + ErpWeb.Services.MyCode.Utils.valNull(search) +  "', " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "'" + SysDataSP + "' exec ws_tbFuelVoucherPrepayment_X " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")  + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + ", " + ErpWeb.Services.MyCode.Utils.valNull(search) +  ", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
     
         public static string RowFirst(int id, string  search = "")
         {
-            return "'" + SysDataSP + "' exec ws_tbFuelVoucherPrepayment_X " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")  + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + ", '" + ErpWeb.Services.MyCode.Utils.valNull(search) +  "', 1, 1, 1, 'Entry_ID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "'" + SysDataSP + "' exec ws_tbFuelVoucherPrepayment_X " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")  + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + ", " + ErpWeb.Services.MyCode.Utils.valNull(search) +  ", 1, 1, 1, 'Entry_ID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
     
         public static string RowLast(int id, string  search = "")
         {
-            return "'" + SysDataSP + "' exec ws_tbFuelVoucherPrepayment_X " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")  + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + ", '" + ErpWeb.Services.MyCode.Utils.valNull(search) +  "', 1, 1, 2, 'Entry_ID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "'" + SysDataSP + "' exec ws_tbFuelVoucherPrepayment_X " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")  + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + ", " + ErpWeb.Services.MyCode.Utils.valNull(search) +  ", 1, 1, 2, 'Entry_ID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
     
         public static string RowPrevious(int id, string  search = "")
         {
-            return "'" + SysDataSP + "' exec ws_tbFuelVoucherPrepayment_X " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")  + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + ", '" + ErpWeb.Services.MyCode.Utils.valNull(search) +  "', 1, 1, 3 , 'Entry_ID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "'" + SysDataSP + "' exec ws_tbFuelVoucherPrepayment_X " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")  + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + ", " + ErpWeb.Services.MyCode.Utils.valNull(search) +  ", 1, 1, 3 , 'Entry_ID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
     
         public static string RowNext(int id, string  search = "")
         {
-            return "'" + SysDataSP + "' exec ws_tbFuelVoucherPrepayment_X " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")  + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + ", '" + ErpWeb.Services.MyCode.Utils.valNull(search) +  "', 1, 1, 4, 'Entry_ID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "'" + SysDataSP + "' exec ws_tbFuelVoucherPrepayment_X " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")  + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + ", " + ErpWeb.Services.MyCode.Utils.valNull(search) +  ", 1, 1, 4, 'Entry_ID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         
         #endregion

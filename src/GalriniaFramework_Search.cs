@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
 				+ ",@sysSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
 				+ (EntryID_1 == null ? "" : ",@EntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString(), true))
 				+ (EntryID_2 == null ? "" : ",@EntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true))
-				+ (FrameworkName_1 == null ? "" : ",@FrameworkName_1='" + MyCode.Utils.valNull(FrameworkName_1))
+				+ (FrameworkName_1 == null ? "" : ",@FrameworkName_1=" + MyCode.Utils.valNull(FrameworkName_1))
 			;
 
             return sql_search;

@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models
             return "EXEC " + SysDataSP
                 + " @sysUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
                 + ",@sysSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
-                + ",@search='" + MyCode.Utils.valNull(search) + "'"
+                + ",@search=" + MyCode.Utils.valNull(search)
                 + ",@pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture)
                 + ",@pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture)
             ;
@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models
             return "EXEC " + SysDataSP
                 + " @sysUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
                 + ",@sysSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
-                + ",@search='" + MyCode.Utils.valNull(search) + "'"
+                + ",@search=" + MyCode.Utils.valNull(search)
                 + ",@rowID=" + id.ToString(CultureInfo.InvariantCulture)
             ;
         }
@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
             return "EXEC " + SysDataSP
                 + " @sysUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
                 + ",@sysSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
-                + ",@search='" + MyCode.Utils.valNull(search) + "'"
+                + ",@search=" + MyCode.Utils.valNull(search)
                 + ",@rowID=" + id.ToString(CultureInfo.InvariantCulture)
             ;
         }
@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
             return "EXEC " + SysDataSP
                 + " @sysUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
                 + ",@sysSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
-                + ",@search='" + MyCode.Utils.valNull(search) + "'"
+                + ",@search=" + MyCode.Utils.valNull(search)
                 + ",@rowID=" + id.ToString(CultureInfo.InvariantCulture)
             ;
         }
@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
             return "EXEC " + SysDataSP
                 + " @sysUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
                 + ",@sysSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
-                + ",@search='" + MyCode.Utils.valNull(search) + "'"
+                + ",@search=" + MyCode.Utils.valNull(search)
                 + ",@rowID=" + id.ToString(CultureInfo.InvariantCulture)
             ;
         }

@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
 				+ ",@sysSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
 				+ (EntryID_1 == null ? "" : ",@EntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString(), true))
 				+ (EntryID_2 == null ? "" : ",@EntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true))
-				+ (SettingsName_1 == null ? "" : ",@SettingsName_1='" + MyCode.Utils.valNull(SettingsName_1))
+				+ (SettingsName_1 == null ? "" : ",@SettingsName_1=" + MyCode.Utils.valNull(SettingsName_1))
 			;
 
             return sql_search;

@@ -232,7 +232,7 @@ namespace ErpWeb.Services.Models
 			MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + 
 			MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + 
 			"'sp_GarvaliaDevice', " + 
-			"'" + MyCode.Utils.valNull(search) + "', " +  
+			MyCode.Utils.valNull(search) + ", " +  
 			pageNo.ToString(CultureInfo.InvariantCulture) + ", " +
 			pageSize.ToString(CultureInfo.InvariantCulture);
 	}
@@ -243,7 +243,7 @@ namespace ErpWeb.Services.Models
 			MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + 
 			MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + 
 			"'sp_GarvaliaDevice_First', " + 
-			"'" + MyCode.Utils.valNull(search) + "', " + 
+			MyCode.Utils.valNull(search) + ", " + 
 			id.ToString(CultureInfo.InvariantCulture);
 	}
 	public static string RowLast(int id, string search = "")
@@ -253,7 +253,7 @@ namespace ErpWeb.Services.Models
 			MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + 
 			MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + 
 			"'sp_GarvaliaDevice_Last', " + 
-			"'" + MyCode.Utils.valNull(search) + "', " + 
+			MyCode.Utils.valNull(search) + ", " + 
 			id.ToString(CultureInfo.InvariantCulture);
 	}
 	public static string RowPrevious(int id, string search = "")
@@ -263,7 +263,7 @@ namespace ErpWeb.Services.Models
 			MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + 
 			MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + 
 			"'sp_GarvaliaDevice_Previous', " + 
-			"'" + MyCode.Utils.valNull(search) + "', " + 
+			MyCode.Utils.valNull(search) + ", " + 
 			id.ToString(CultureInfo.InvariantCulture);
 	}
 	public static string RowNext(int id, string search = "")
@@ -273,7 +273,7 @@ namespace ErpWeb.Services.Models
 			MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + 
 			MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + 
 			"'sp_GarvaliaDevice_Next', " + 
-			"'" + MyCode.Utils.valNull(search) + "', " + 
+			MyCode.Utils.valNull(search) + ", " + 
 			id.ToString(CultureInfo.InvariantCulture);
 	}
 	#endregion

@@ -194,35 +194,35 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in GarvaliaDevice.auto.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "EXEC " + _SysDataSP + " @sEntry = N'" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "',@type = N'all', @sKey = N'" + Utils.GetSessionValue(Sessions.SessionID, "") + "', @sSearch = '" + Utils.valNull(search) + "', @sPageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @sPageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + _SysDataSP + " @sEntry = N'" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "',@type = N'all', @sKey = N'" + Utils.GetSessionValue(Sessions.SessionID, "") + "', @sSearch = " + Utils.valNull(search) + ", @sPageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @sPageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
 
         #if REPEAT // built in GarvaliaDevice.auto.cs
         public static string RowFirst(int id, string search = "")
         {
-            return "EXEC " + _SysDataSP + " @sEntry = N'" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "',@type = N'first', @sKey = N'" + Utils.GetSessionValue(Sessions.SessionID, "") + "', @sSearch = '" + Utils.valNull(search) + "', @sEntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + _SysDataSP + " @sEntry = N'" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "',@type = N'first', @sKey = N'" + Utils.GetSessionValue(Sessions.SessionID, "") + "', @sSearch = " + Utils.valNull(search) + ", @sEntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
 
         #if REPEAT // built in GarvaliaDevice.auto.cs
         public static string RowLast(int id, string search = "")
         {
-            return "EXEC " + _SysDataSP + " @sEntry = N'" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "',@type = N'last', @sKey = N'" + Utils.GetSessionValue(Sessions.SessionID, "") + "', @sSearch = '" + Utils.valNull(search) + "', @sEntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + _SysDataSP + " @sEntry = N'" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "',@type = N'last', @sKey = N'" + Utils.GetSessionValue(Sessions.SessionID, "") + "', @sSearch = " + Utils.valNull(search) + ", @sEntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
 
         #if REPEAT // built in GarvaliaDevice.auto.cs
         public static string RowPrevious(int id, string search = "")
         {
-            return "EXEC " + _SysDataSP + " @sEntry = N'" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "',@type = N'previous', @sKey = N'" + Utils.GetSessionValue(Sessions.SessionID, "") + "', @sSearch = '" + Utils.valNull(search) + "', @sEntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + _SysDataSP + " @sEntry = N'" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "',@type = N'previous', @sKey = N'" + Utils.GetSessionValue(Sessions.SessionID, "") + "', @sSearch = " + Utils.valNull(search) + ", @sEntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
 
         #if REPEAT // built in GarvaliaDevice.auto.cs
         public static string RowNext(int id, string search = "")
         {
-            return "EXEC " + _SysDataSP + " @sEntry = N'" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "',@type = N'next', @sKey = N'" + Utils.GetSessionValue(Sessions.SessionID, "") + "', @sSearch = '" + Utils.valNull(search) + "', @sEntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + _SysDataSP + " @sEntry = N'" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "',@type = N'next', @sKey = N'" + Utils.GetSessionValue(Sessions.SessionID, "") + "', @sSearch = " + Utils.valNull(search) + ", @sEntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
         #endregion Public Function

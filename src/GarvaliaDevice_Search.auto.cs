@@ -63,10 +63,10 @@ namespace ErpWeb.Services.Models
 			MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + 
 			MyCode.Utils.GetSessionValue(Sessions.SessionID) + 
 			(EntryID_1 == null ? "" : ", " + MyCode.Utils.valNull(EntryID_1.ToString(), true))  + (EntryID_2 == null ? "" : ", " + MyCode.Utils.valNull(EntryID_2.ToString(), true)) + 
-			(DeviceID_1 == null ? "" : ", '" + MyCode.Utils.valNull(DeviceID_1, false)) + 
-			(EmailAddress_1 == null ? "" : ", '" + MyCode.Utils.valNull(EmailAddress_1, false)) + 
-			(IpAddress_1 == null ? "" : ", '" + MyCode.Utils.valNull(IpAddress_1, false)) + 
-			(DeviceFcmToken_1 == null ? "" : ", '" + MyCode.Utils.valNull(DeviceFcmToken_1, false)) + 
+			(DeviceID_1 == null ? "" : ", " + MyCode.Utils.valNull(DeviceID_1, false)) + 
+			(EmailAddress_1 == null ? "" : ", " + MyCode.Utils.valNull(EmailAddress_1, false)) + 
+			(IpAddress_1 == null ? "" : ", " + MyCode.Utils.valNull(IpAddress_1, false)) + 
+			(DeviceFcmToken_1 == null ? "" : ", " + MyCode.Utils.valNull(DeviceFcmToken_1, false)) + 
 			(Phone_1 == null ? "" : ", " + MyCode.Utils.valNull(Phone_1.ToString(), true))  + (Phone_2 == null ? "" : ", " + MyCode.Utils.valNull(Phone_2.ToString(), true));
 	}
 			public string DeviceFcmToken_1 { get { return _DeviceFcmToken_1; } set { _DeviceFcmToken_1 = value; } }

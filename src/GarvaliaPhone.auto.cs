@@ -183,7 +183,7 @@ namespace ErpWeb.Services.Models
 			MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + 
 			MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + 
 			"'sp_GarvaliaPhone', " + 
-			"'" + MyCode.Utils.valNull(search) + "', " +  
+			MyCode.Utils.valNull(search) + ", " +  
 			pageNo.ToString(CultureInfo.InvariantCulture) + ", " +
 			pageSize.ToString(CultureInfo.InvariantCulture);
 	}
@@ -194,7 +194,7 @@ namespace ErpWeb.Services.Models
 			MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + 
 			MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + 
 			"'sp_GarvaliaPhone_First', " + 
-			"'" + MyCode.Utils.valNull(search) + "', " + 
+			MyCode.Utils.valNull(search) + ", " + 
 			id.ToString(CultureInfo.InvariantCulture);
 	}
 	public static string RowLast(int id, string search = "")
@@ -204,7 +204,7 @@ namespace ErpWeb.Services.Models
 			MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + 
 			MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + 
 			"'sp_GarvaliaPhone_Last', " + 
-			"'" + MyCode.Utils.valNull(search) + "', " + 
+			MyCode.Utils.valNull(search) + ", " + 
 			id.ToString(CultureInfo.InvariantCulture);
 	}
 	public static string RowPrevious(int id, string search = "")
@@ -214,7 +214,7 @@ namespace ErpWeb.Services.Models
 			MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + 
 			MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + 
 			"'sp_GarvaliaPhone_Previous', " + 
-			"'" + MyCode.Utils.valNull(search) + "', " + 
+			MyCode.Utils.valNull(search) + ", " + 
 			id.ToString(CultureInfo.InvariantCulture);
 	}
 	public static string RowNext(int id, string search = "")
@@ -224,7 +224,7 @@ namespace ErpWeb.Services.Models
 			MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + 
 			MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + 
 			"'sp_GarvaliaPhone_Next', " + 
-			"'" + MyCode.Utils.valNull(search) + "', " + 
+			MyCode.Utils.valNull(search) + ", " + 
 			id.ToString(CultureInfo.InvariantCulture);
 	}
 	#endregion

@@ -20,9 +20,9 @@ namespace ErpWeb.Services.Models
                    + (EmployeeFK_2 != null ? ",@EmployeeFK_2=N'" + Utils.valNull(EmployeeFK_2.ToString(), true) : "")
                    + (MaritalStatusFK_1 != null ? ",@MaritalStatusFK_1=N'" + Utils.valNull(MaritalStatusFK_1.ToString(), true) : "")
                    + (MaritalStatusFK_2 != null ? ",@MaritalStatusFK_2=N'" + Utils.valNull(MaritalStatusFK_2.ToString(), true) : "")
-                   + (EffectiveDate_1 != null ? ",@EffectiveDate_1=N'" + Utils.valNull(Utils.ToDateString(EffectiveDate_1)) : "")
-                   + (EffectiveDate_2 != null ? ",@EffectiveDate_2=N'" + Utils.valNull(Utils.ToDateString(EffectiveDate_2)) : "")
-                   + (Notes_1 != null ? (",@Notes_1=N'" + Utils.valNull(Notes_1, false)) : "")
+                   + (EffectiveDate_1 != null ? ",@EffectiveDate_1=N" + Utils.valNull(Utils.ToDateString(EffectiveDate_1)) : "")
+                   + (EffectiveDate_2 != null ? ",@EffectiveDate_2=N" + Utils.valNull(Utils.ToDateString(EffectiveDate_2)) : "")
+                   + (Notes_1 != null ? (",@Notes_1=N" + Utils.valNull(Notes_1, false)) : "")
                    ;
         }
 
@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " N'" + Utils.GetSessionValue(Sessions.UserEntryID) + "', N'"
                    + Utils.GetSessionValue(Sessions.SessionID) + "'"
-                   + ",@ALL_SEARCH=N'" + Utils.valNull(search) + "'"
+                   + ",@ALL_SEARCH=N" + Utils.valNull(search)
                    + ",@ALL_PAGE_NUMBER=N'" + pageNo.ToString(CultureInfo.InvariantCulture) + "'"
                    + ",@ALL_PAGE_SIZE=N'" + pageSize.ToString(CultureInfo.InvariantCulture)
                    ;
@@ -167,7 +167,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " N'" + Utils.GetSessionValue(Sessions.UserEntryID) + "', N'"
                    + Utils.GetSessionValue(Sessions.SessionID) + "'"
-                   + ",@ALL_SEARCH=N'" + Utils.valNull(search) + "'"
+                   + ",@ALL_SEARCH=N" + Utils.valNull(search)
                    + ",@CURRENT_ID=N'" + id.ToString(CultureInfo.InvariantCulture)
                    ;
         }
@@ -175,7 +175,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " N'" + Utils.GetSessionValue(Sessions.UserEntryID) + "', N'"
                    + Utils.GetSessionValue(Sessions.SessionID) + "'"
-                   + ",@ALL_SEARCH=N'" + Utils.valNull(search) + "'"
+                   + ",@ALL_SEARCH=N" + Utils.valNull(search)
                    + ",@CURRENT_ID=N'" + id.ToString(CultureInfo.InvariantCulture)
                    ;
         }
@@ -183,7 +183,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " N'" + Utils.GetSessionValue(Sessions.UserEntryID) + "', N'"
                    + Utils.GetSessionValue(Sessions.SessionID) + "'"
-                   + ",@ALL_SEARCH=N'" + Utils.valNull(search) + "'"
+                   + ",@ALL_SEARCH=N" + Utils.valNull(search)
                    + ",@CURRENT_ID=N'" + id.ToString(CultureInfo.InvariantCulture)
                    ;
         }
@@ -191,7 +191,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " N'" + Utils.GetSessionValue(Sessions.UserEntryID) + "', N'"
                    + Utils.GetSessionValue(Sessions.SessionID) + "'"
-                   + ",@ALL_SEARCH=N'" + Utils.valNull(search) + "'"
+                   + ",@ALL_SEARCH=N" + Utils.valNull(search)
                    + ",@CURRENT_ID=N'" + id.ToString(CultureInfo.InvariantCulture)
                    ;
         }
@@ -207,7 +207,7 @@ namespace ErpWeb.Services.Models
                    + Utils.GetSessionValue(Sessions.SessionID) + "'"
                    + (EntryID_1 != null ? ",@EntryID_1=N'" + Utils.valNull(EntryID_1.ToString(), true) : "")
                    + (EntryID_2 != null ? ",@EntryID_2=N'" + Utils.valNull(EntryID_2.ToString(), true) : "")
-                   + (StatusName_1 != null ? (",@StatusName_1=N'" + Utils.valNull(StatusName_1, false)) : "")
+                   + (StatusName_1 != null ? (",@StatusName_1=N" + Utils.valNull(StatusName_1, false)) : "")
                    ;
         }
 

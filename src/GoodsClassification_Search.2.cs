@@ -64,11 +64,11 @@ namespace ErpWeb.Services.Models
                     @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true)) + "" + (!ParentFK_1.HasValue ? "" : @",
                     @ParentFK_1 = " + Utils.valNull(ParentFK_1.ToString(), true)) + "" + (!ParentFK_2.HasValue ? "" : @",
                     @ParentFK_2 = " + Utils.valNull(ParentFK_2.ToString(), true)) + "" + (Description_1 == null ? "" : @",
-                    @Description_1 = N'" + Utils.valNull(Description_1, false)) + "" + (CustomCode1_1 == null ? "" : @",
-                    @CustomCode1_1 = N'" + Utils.valNull(CustomCode1_1, false)) + "" + (CustomCode2_1 == null ? "" : @",
-                    @CustomCode2_1 = N'" + Utils.valNull(CustomCode2_1, false)) + "" + (CustomCode3_1 == null ? "" : @",
-                    @CustomCode3_1 = N'" + Utils.valNull(CustomCode3_1, false)) + "" + (CustomCode4_1 == null ? "" : @",
-                    @CustomCode4_1 = N'" + Utils.valNull(CustomCode4_1, false));
+                    @Description_1 = N" + Utils.valNull(Description_1, false)) + "" + (CustomCode1_1 == null ? "" : @",
+                    @CustomCode1_1 = N" + Utils.valNull(CustomCode1_1, false)) + "" + (CustomCode2_1 == null ? "" : @",
+                    @CustomCode2_1 = N" + Utils.valNull(CustomCode2_1, false)) + "" + (CustomCode3_1 == null ? "" : @",
+                    @CustomCode3_1 = N" + Utils.valNull(CustomCode3_1, false)) + "" + (CustomCode4_1 == null ? "" : @",
+                    @CustomCode4_1 = N" + Utils.valNull(CustomCode4_1, false));
         }
         #endif
     }

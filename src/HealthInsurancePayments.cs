@@ -71,8 +71,8 @@ namespace ErpWeb.Services.Models
             return "EXEC " + SysDataSP +
                 "'" + Utils.GetSessionValue(Sessions.UserEntryID, "") +
                 "', '" + Utils.GetSessionValue(Sessions.SessionID, "") +
-                "', '" + Utils.valNull(search) +
-                "', " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +
+                "', " + Utils.valNull(search) +
+                ", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +
                 ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
@@ -83,8 +83,8 @@ namespace ErpWeb.Services.Models
             return "EXEC " + SysDataSP +
                 "'" + Utils.GetSessionValue(Sessions.UserEntryID, "") +
                 "', '" + Utils.GetSessionValue(Sessions.SessionID, "") +
-                "', '" + Utils.valNull(search) +
-                "', 1, -" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                "', " + Utils.valNull(search) +
+                ", 1, -" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
 
@@ -94,8 +94,8 @@ namespace ErpWeb.Services.Models
             return "EXEC " + SysDataSP +
                 "'" + Utils.GetSessionValue(Sessions.UserEntryID, "") +
                 "', '" + Utils.GetSessionValue(Sessions.SessionID, "") +
-                "', '" + Utils.valNull(search) +
-                "', -1, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                "', " + Utils.valNull(search) +
+                ", -1, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
 
@@ -105,8 +105,8 @@ namespace ErpWeb.Services.Models
             return "EXEC " + SysDataSP +
                 "'" + Utils.GetSessionValue(Sessions.UserEntryID, "") +
                 "', '" + Utils.GetSessionValue(Sessions.SessionID, "") +
-                "', '" + Utils.valNull(search) +
-                "', 1, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                "', " + Utils.valNull(search) +
+                ", 1, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
 
@@ -116,8 +116,8 @@ namespace ErpWeb.Services.Models
             return "EXEC " + SysDataSP +
                 "'" + Utils.GetSessionValue(Sessions.UserEntryID, "") +
                 "', '" + Utils.GetSessionValue(Sessions.SessionID, "") +
-                "', '" + Utils.valNull(search) +
-                "', 2, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                "', " + Utils.valNull(search) +
+                ", 2, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
 
@@ -178,17 +178,17 @@ namespace ErpWeb.Services.Models
                 "', @EntryID2 = '" + Utils.valNull(EntryID_2.ToString(), true) +
                 "', @HealthInsuranceFK1 = '" + Utils.valNull(HealthInsuranceFK_1.ToString(), true) +
                 "', @HealthInsuranceFK2 = '" + Utils.valNull(HealthInsuranceFK_2.ToString(), true) +
-                "', @TransDate1 = '" + Utils.valNull(Utils.ToDateString(TransDate_1)) +
-                "', @TransDate2 = '" + Utils.valNull(Utils.ToDateString(TransDate_2)) +
-                "', @ValueDate1 = '" + Utils.valNull(Utils.ToDateString(ValueDate_1)) +
-                "', @ValueDate2 = '" + Utils.valNull(Utils.ToDateString(ValueDate_2)) +
-                "', @BankAccountFK1 = '" + Utils.valNull(BankAccountFK_1.ToString(), true) +
+                "', @TransDate1 = " + Utils.valNull(Utils.ToDateString(TransDate_1)) +
+                ", @TransDate2 = " + Utils.valNull(Utils.ToDateString(TransDate_2)) +
+                ", @ValueDate1 = " + Utils.valNull(Utils.ToDateString(ValueDate_1)) +
+                ", @ValueDate2 = " + Utils.valNull(Utils.ToDateString(ValueDate_2)) +
+                ", @BankAccountFK1 = '" + Utils.valNull(BankAccountFK_1.ToString(), true) +
                 "', @BankAccountFK2 = '" + Utils.valNull(BankAccountFK_2.ToString(), true) +
                 "', @Amount1 = '" + Utils.valNull(Amount_1.ToString(), true) +
                 "', @Amount2 = '" + Utils.valNull(Amount_2.ToString(), true) +
-                "', @PaymentRef = N'" + Utils.valNull(PaymentRef_1, false) +
-                "', @ReceiptRef = N'" + Utils.valNull(ReceiptRef_1, false) +
-                "', @CurrencyFK1 = '" + Utils.valNull(CurrencyFK_1.ToString(), true) +
+                "', @PaymentRef = N" + Utils.valNull(PaymentRef_1, false) +
+                ", @ReceiptRef = N" + Utils.valNull(ReceiptRef_1, false) +
+                ", @CurrencyFK1 = '" + Utils.valNull(CurrencyFK_1.ToString(), true) +
                 "', @CurrencyFK2 = '" + Utils.valNull(CurrencyFK_2.ToString(), true) +
                 "', @PaidBy1 = '" + Utils.valNull(PaidBy_1.ToString(), true) +
                 "', @PaidBy2 = '" + Utils.valNull(PaidBy_2.ToString(), true) +

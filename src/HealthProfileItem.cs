@@ -165,7 +165,7 @@ namespace ErpWeb.Services.Models
 	    	return "EXEC " + SysDataSP + " @ModelName='HealthProfileItem'" + 
 	    		           ",@UserEntryID='" + UserEntryID + "'" + 
                            ",@SessionID='" + SessionID + "'" +
-	    		           ",@SearchText='" + Utils.valNull(search) + "'" + 
+	    		           ",@SearchText=" + Utils.valNull(search) + 
 	    		 		   ",@PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) +
 		    		       ",@RowsPerPage=" + pageSize.ToString(CultureInfo.InvariantCulture);
 	    }
@@ -178,7 +178,7 @@ namespace ErpWeb.Services.Models
 	    	return "EXEC " + SysDataSP + " @ModelName='HealthProfileItem'" + 
 	    		           ",@UserEntryID='" + UserEntryID + "'" + 
                            ",@SessionID='" + SessionID + "'" +
-	    		           ",@SearchText='" + Utils.valNull(search) + "'" + 
+	    		           ",@SearchText=" + Utils.valNull(search) + 
 	    		 		   ",@CursorPosition=0" +
 		    		       ",@RowID=" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -191,7 +191,7 @@ namespace ErpWeb.Services.Models
 	    	return "EXEC " + SysDataSP + " @ModelName='HealthProfileItem'" + 
 	    		           ",@UserEntryID='" + UserEntryID + "'" + 
                            ",@SessionID='" + SessionID + "'" +
-	    		           ",@SearchText='" + Utils.valNull(search) + "'" + 
+	    		           ",@SearchText=" + Utils.valNull(search) + 
 	    		 		   ",@CursorPosition=4" +
 		    		       ",@RowID=" + id.ToString(CultureInfo.InvariantCulture);
 	    }
@@ -204,7 +204,7 @@ namespace ErpWeb.Services.Models
 	    	return "EXEC " + SysDataSP + " @ModelName='HealthProfileItem'" + 
 	    		           ",@UserEntryID='" + UserEntryID + "'" + 
                            ",@SessionID='" + SessionID + "'" +
-	    		           ",@SearchText='" + Utils.valNull(search) + "'" + 
+	    		           ",@SearchText=" + Utils.valNull(search) + 
 	    		 		   ",@CursorPosition=2" +
 		    		       ",@RowID=" + id.ToString(CultureInfo.InvariantCulture);
 	    }
@@ -217,7 +217,7 @@ namespace ErpWeb.Services.Models
 	    	return "EXEC " + SysDataSP + " @ModelName='HealthProfileItem'" + 
 	    		           ",@UserEntryID='" + UserEntryID + "'" + 
                            ",@SessionID='" + SessionID + "'" +
-	    		           ",@SearchText='" + Utils.valNull(search) + "'" + 
+	    		           ",@SearchText=" + Utils.valNull(search) + 
 	    		 		   ",@CursorPosition=3" +
 		    		       ",@RowID=" + id.ToString(CultureInfo.InvariantCulture);
 	    }
@@ -264,7 +264,7 @@ namespace ErpWeb.Services.Models
 	    		           (!EntryID_2.HasValue ? "" : ",@Column2Name='EntryID'"  + ",@Column2Value='" + 
 	    		               Utils.valNull(EntryID_2.ToString(), true) + "'") +
                            (ProfileItemName_1 == null ? "" : ",@Column3Name='ProfileItemName'" + 
-                               ",@Column3Value='" + Utils.valNull(ProfileItemName_1) + "'");
+                               ",@Column3Value=" + Utils.valNull(ProfileItemName_1));
         }
 	    #endregion
     }

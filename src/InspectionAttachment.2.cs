@@ -140,15 +140,15 @@ namespace ErpWeb.Services.Models
         public static string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value; }
         #if REPEAT // built in InspectionAttachment.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) =>
-            "EXEC " + InspectionAttachment.SysDataSP + "List @UserFK=" + (Utils.GetSessionValue(Sessions.UserEntryID, "0")) + ",@Session='" + (Utils.GetSessionValue(Sessions.SessionID, "0")) + "',@Search='" + Utils.valNull(search) + "',@PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture) + "";
+            "EXEC " + InspectionAttachment.SysDataSP + "List @UserFK=" + (Utils.GetSessionValue(Sessions.UserEntryID, "0")) + ",@Session='" + (Utils.GetSessionValue(Sessions.SessionID, "0")) + "',@Search=" + Utils.valNull(search) + ",@PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture) + "";
         public static string RowFirst(int id, string search = "") =>
-            "EXEC " + InspectionAttachment.SysDataSP + "List @UserFK=" + (Utils.GetSessionValue(Sessions.UserEntryID, "0")) + ",@Session='" + (Utils.GetSessionValue(Sessions.SessionID, "0")) + "',@Search='" + Utils.valNull(search) + "',@PageNo=1,@PageSize=1,@OrderBy='EntryID ASC',@Previous=1,@EntryID=" + id.ToString(CultureInfo.InvariantCulture) + "";
+            "EXEC " + InspectionAttachment.SysDataSP + "List @UserFK=" + (Utils.GetSessionValue(Sessions.UserEntryID, "0")) + ",@Session='" + (Utils.GetSessionValue(Sessions.SessionID, "0")) + "',@Search=" + Utils.valNull(search) + ",@PageNo=1,@PageSize=1,@OrderBy='EntryID ASC',@Previous=1,@EntryID=" + id.ToString(CultureInfo.InvariantCulture) + "";
         public static string RowLast(int id, string search = "") =>
-            "EXEC " + InspectionAttachment.SysDataSP + "List @UserFK=" + (Utils.GetSessionValue(Sessions.UserEntryID, "0")) + ",@Session='" + (Utils.GetSessionValue(Sessions.SessionID, "0")) + "',@Search='" + Utils.valNull(search) + "',@PageNo=1,@PageSize=1,@OrderBy='EntryID DESC',@Previous=1,@EntryID=" + id.ToString(CultureInfo.InvariantCulture) + "";
+            "EXEC " + InspectionAttachment.SysDataSP + "List @UserFK=" + (Utils.GetSessionValue(Sessions.UserEntryID, "0")) + ",@Session='" + (Utils.GetSessionValue(Sessions.SessionID, "0")) + "',@Search=" + Utils.valNull(search) + ",@PageNo=1,@PageSize=1,@OrderBy='EntryID DESC',@Previous=1,@EntryID=" + id.ToString(CultureInfo.InvariantCulture) + "";
         public static string RowPrevious(int id, string search = "") =>
-            "EXEC " + InspectionAttachment.SysDataSP + "List @UserFK=" + (Utils.GetSessionValue(Sessions.UserEntryID, "0")) + ",@Session='" + (Utils.GetSessionValue(Sessions.SessionID, "0")) + "',@Search='" + Utils.valNull(search) + "',@PageNo=1,@PageSize=1,@OrderBy='EntryID DESC',@Previous=1,@EntryID=" + id.ToString(CultureInfo.InvariantCulture) + "";
+            "EXEC " + InspectionAttachment.SysDataSP + "List @UserFK=" + (Utils.GetSessionValue(Sessions.UserEntryID, "0")) + ",@Session='" + (Utils.GetSessionValue(Sessions.SessionID, "0")) + "',@Search=" + Utils.valNull(search) + ",@PageNo=1,@PageSize=1,@OrderBy='EntryID DESC',@Previous=1,@EntryID=" + id.ToString(CultureInfo.InvariantCulture) + "";
         public static string RowNext(int id, string search = "") =>
-            "EXEC " + InspectionAttachment.SysDataSP + "List @UserFK=" + (Utils.GetSessionValue(Sessions.UserEntryID, "0")) + ",@Session='" + (Utils.GetSessionValue(Sessions.SessionID, "0")) + "',@Search='" + Utils.valNull(search) + "',@PageNo=1,@PageSize=1,@OrderBy='EntryID ASC',@Next=1,@EntryID=" + id.ToString(CultureInfo.InvariantCulture) + "";
+            "EXEC " + InspectionAttachment.SysDataSP + "List @UserFK=" + (Utils.GetSessionValue(Sessions.UserEntryID, "0")) + ",@Session='" + (Utils.GetSessionValue(Sessions.SessionID, "0")) + "',@Search=" + Utils.valNull(search) + ",@PageNo=1,@PageSize=1,@OrderBy='EntryID ASC',@Next=1,@EntryID=" + id.ToString(CultureInfo.InvariantCulture) + "";
         #endif
     }
 }

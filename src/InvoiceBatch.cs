@@ -221,7 +221,7 @@ namespace ErpWeb.Services.Models
       return "exec " + SysDataSP + 
               " @SysUserFK = '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "'" +
               ", @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "'" +
-              ", @Search = '" + Utils.valNull(search) + "'" +
+              ", @Search = " + Utils.valNull(search) + 
               ", @PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) +
               ", @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture); 
     }
@@ -231,7 +231,7 @@ namespace ErpWeb.Services.Models
       return "exec " + SysDataSP +
               " @SysUserFK = '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "'" +
               ", @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "'" +
-              ", @Search = '" + Utils.valNull(search) + "'" +
+              ", @Search = " + Utils.valNull(search) + 
               ", @FirstId = " + id.ToString(CultureInfo.InvariantCulture);
     }
 
@@ -240,7 +240,7 @@ namespace ErpWeb.Services.Models
       return "exec " + SysDataSP +
               " @SysUserFK = '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "'" +
               ", @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "'" +
-              ", @Search = '" + Utils.valNull(search) + "'" +
+              ", @Search = " + Utils.valNull(search) + 
               ", @LastId = " + id.ToString(CultureInfo.InvariantCulture);
     }
 
@@ -249,7 +249,7 @@ namespace ErpWeb.Services.Models
       return "exec " + SysDataSP +
               " @SysUserFK = '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "'" +
               ", @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "'" +
-              ", @Search = '" + Utils.valNull(search) + "'" +
+              ", @Search = " + Utils.valNull(search) + 
               ", @PreviousId = " + id.ToString(CultureInfo.InvariantCulture);
     }
 
@@ -258,7 +258,7 @@ namespace ErpWeb.Services.Models
       return "exec " + SysDataSP +
               " @SysUserFK = '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "'" +
               ", @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "'" +
-              ", @Search = '" + Utils.valNull(search) + "'" +
+              ", @Search = " + Utils.valNull(search) + 
               ", @NextId = " + id.ToString(CultureInfo.InvariantCulture);
     }
 

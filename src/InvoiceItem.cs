@@ -156,23 +156,23 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in InvoiceItem.2.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
-			return @"SELECT " + SysDataSP + @"('tbInvoiceItem','InvoiceItem',NULL,NULL,NULL,'','" + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")) + @"','" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + @"','" + (ErpWeb.Services.MyCode.Utils.valNull(search)) + @"',1,'','" + (pageNo).ToString(CultureInfo.InvariantCulture) + @"','" + (pageSize).ToString(CultureInfo.InvariantCulture);
+			return @"SELECT " + SysDataSP + @"('tbInvoiceItem','InvoiceItem',NULL,NULL,NULL,'','" + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")) + @"','" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + @"'," + (ErpWeb.Services.MyCode.Utils.valNull(search)) + @",1,'','" + (pageNo).ToString(CultureInfo.InvariantCulture) + @"','" + (pageSize).ToString(CultureInfo.InvariantCulture);
 		}
 		public static string RowFirst(int id, string search = "")
 		{
-			return @"SELECT " + SysDataSP + @"('tbInvoiceItem','InvoiceItem',NULL,NULL,NULL,'','" + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")) + @"','" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + @"','" + (ErpWeb.Services.MyCode.Utils.valNull(search)) + @"',1,'tbInvoiceItem.EntryID=" + (id).ToString(CultureInfo.InvariantCulture);
+			return @"SELECT " + SysDataSP + @"('tbInvoiceItem','InvoiceItem',NULL,NULL,NULL,'','" + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")) + @"','" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + @"'," + (ErpWeb.Services.MyCode.Utils.valNull(search)) + @",1,'tbInvoiceItem.EntryID=" + (id).ToString(CultureInfo.InvariantCulture);
 		}
 		public static string RowLast(int id, string search = "")
 		{
-			return @"SELECT " + SysDataSP + @"('tbInvoiceItem','InvoiceItem',NULL,NULL,NULL,'','" + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")) + @"','" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + @"','" + (ErpWeb.Services.MyCode.Utils.valNull(search)) + @"',-1,'tbInvoiceItem.EntryID=" + (id).ToString(CultureInfo.InvariantCulture);
+			return @"SELECT " + SysDataSP + @"('tbInvoiceItem','InvoiceItem',NULL,NULL,NULL,'','" + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")) + @"','" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + @"'," + (ErpWeb.Services.MyCode.Utils.valNull(search)) + @",-1,'tbInvoiceItem.EntryID=" + (id).ToString(CultureInfo.InvariantCulture);
 		}
 		public static string RowPrevious(int id, string search = "")
 		{
-			return @"SELECT " + SysDataSP + @"('tbInvoiceItem','InvoiceItem',NULL,NULL,NULL,'','" + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")) + @"','" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + @"','" + (ErpWeb.Services.MyCode.Utils.valNull(search)) + @"',2,'tbInvoiceItem.EntryID=" + (id).ToString(CultureInfo.InvariantCulture);
+			return @"SELECT " + SysDataSP + @"('tbInvoiceItem','InvoiceItem',NULL,NULL,NULL,'','" + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")) + @"','" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + @"'," + (ErpWeb.Services.MyCode.Utils.valNull(search)) + @",2,'tbInvoiceItem.EntryID=" + (id).ToString(CultureInfo.InvariantCulture);
 		}
 		public static string RowNext(int id, string search = "")
 		{
-			return @"SELECT " + SysDataSP + @"('tbInvoiceItem','InvoiceItem',NULL,NULL,NULL,'','" + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")) + @"','" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + @"','" + (ErpWeb.Services.MyCode.Utils.valNull(search)) + @"',-2,'tbInvoiceItem.EntryID=" + (id).ToString(CultureInfo.InvariantCulture);
+			return @"SELECT " + SysDataSP + @"('tbInvoiceItem','InvoiceItem',NULL,NULL,NULL,'','" + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")) + @"','" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + @"'," + (ErpWeb.Services.MyCode.Utils.valNull(search)) + @",-2,'tbInvoiceItem.EntryID=" + (id).ToString(CultureInfo.InvariantCulture);
 		}
 		public virtual async Task<ICollection<BilledStockItem>> BilledStockItemInvoiceItemFKs(string sqlFilter = "")
 		{

@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
       return "EXEC " + InvoiceItemAttachmentType.SysDataSP + " @_ModelName = 'InvoiceItemAttachmentType'" +
         ",@_userEntryID =" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "" +
         ",@_sessionCode =" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "" +
-        ",@_sqlFilter = '" + MyCode.Utils.valNull(search) + "'" +
+        ",@_sqlFilter = " + MyCode.Utils.valNull(search) + 
         ",@_pageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + "" +
         ",@_pageSize = " + pageSize.ToString(CultureInfo.InvariantCulture) + "";
     }
@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
       return "EXEC " + InvoiceItemAttachmentType.SysDataSP + " @_ModelName = 'InvoiceItemAttachmentType'" +
         ",@_userEntryID =" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "" +
         ",@_sessionCode =" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "" +
-        ",@_sqlFilter = '" + MyCode.Utils.valNull(search) + "'" +
+        ",@_sqlFilter = " + MyCode.Utils.valNull(search) + 
         ",@_lastEntryID=" + id.ToString(CultureInfo.InvariantCulture) + "";
     }
     public static string RowLast(int id, string search="")
@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
       return "EXEC " + InvoiceItemAttachmentType.SysDataSP + " @_ModelName = 'InvoiceItemAttachmentType'" +
       ",@_userEntryID =" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "" +
       ",@_sessionCode =" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "" +
-        ",@_sqlFilter = '" + MyCode.Utils.valNull(search) + "'" +
+        ",@_sqlFilter = " + MyCode.Utils.valNull(search) + 
       ",@_firstEntryID=" + id.ToString(CultureInfo.InvariantCulture) + "";
     }
     public static string RowPrevious(int id, string search="")
@@ -167,7 +167,7 @@ namespace ErpWeb.Services.Models
       return "EXEC " + InvoiceItemAttachmentType.SysDataSP + " @_ModelName = 'InvoiceItemAttachmentType'" +
       ",@_userEntryID =" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "" +
       ",@_sessionCode =" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "" +
-        ",@_sqlFilter = '" + MyCode.Utils.valNull(search) + "'" +
+        ",@_sqlFilter = " + MyCode.Utils.valNull(search) + 
       ",@_nextEntryID=" + id.ToString(CultureInfo.InvariantCulture) + "";
     }
     public static string RowNext(int id, string search="")
@@ -175,7 +175,7 @@ namespace ErpWeb.Services.Models
       return "EXEC " + InvoiceItemAttachmentType.SysDataSP + " @_ModelName = 'InvoiceItemAttachmentType'" +
       ",@_userEntryID =" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "" +
       ",@_sessionCode =" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "" +
-        ",@_sqlFilter = '" + MyCode.Utils.valNull(search) + "'" +
+        ",@_sqlFilter = " + MyCode.Utils.valNull(search) + 
       ",@_previousEntryID=" + id.ToString(CultureInfo.InvariantCulture) + "";
     }
     #endregion
@@ -228,7 +228,7 @@ namespace ErpWeb.Services.Models
           ",@_sessionCode =" + MyCode.Utils.GetSessionValue(Sessions.SessionID) +  "" +
                 (this.EntryID_1.HasValue ? @" AND EntryID=" + MyCode.Utils.valNull(this.EntryID_1.ToString(),true) +  "" : "") +
         (this.EntryID_2.HasValue ? @" AND EntryID>=" + MyCode.Utils.valNull(this.EntryID_2.ToString(),true) +  "" : "") +
-        (this.InvoiceItemAttachmentTypeName_1 == default(string) ? "" : @" AND InvoiceItemAttachmentTypeName='" + MyCode.Utils.valNull(this.InvoiceItemAttachmentTypeName_1,false)) +
+        (this.InvoiceItemAttachmentTypeName_1 == default(string) ? "" : @" AND InvoiceItemAttachmentTypeName=" + MyCode.Utils.valNull(this.InvoiceItemAttachmentTypeName_1,false)) +
         (this.IsRequired_1.HasValue ? @" AND IsRequired=" + MyCode.Utils.valNull(this.IsRequired_1.ToString(),true) +  "" : "")     ;
     }
     #endregion

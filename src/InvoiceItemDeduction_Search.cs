@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
 				+ (this.DateStarted_2.HasValue == true? ",@DateStarted_2=" + Utils.valNull(Utils.ToDateString(this.DateStarted_2)) :"") 
 				+ (this.DateStopped_1.HasValue == true? ",@DateStopped_1=" + Utils.valNull(Utils.ToDateString(this.DateStopped_1)) :"")
 				+ (this.DateStopped_2.HasValue == true? ",@DateStopped_2=" + Utils.valNull(Utils.ToDateString(this.DateStopped_2)) :"") 
-				+ (this.DeductionID_1 == null ? "" : ",@DeductionID='" + Utils.valNull(this.DeductionID_1, false))
+				+ (this.DeductionID_1 == null ? "" : ",@DeductionID=" + Utils.valNull(this.DeductionID_1, false))
 				+ (this.DeductionBeneficiaryAccountFK_1.HasValue == true? ",@DeductionBeneficiaryAccountFK='" + Utils.valNull(this.DeductionBeneficiaryAccountFK_1.ToString(), true) :"") 
 				+ (this.DeductionBeneficiaryAccountFK_2.HasValue == true? ",@DeductionBeneficiaryAccountFK_='" + Utils.valNull(this.DeductionBeneficiaryAccountFK_2.ToString(), true) :"") 
 				+ (this.FixedAmount_1.HasValue == true? ",@FixedAmount='" + Utils.valNull(this.FixedAmount_1.ToString(), true) :"") 
@@ -38,7 +38,7 @@ namespace ErpWeb.Services.Models
 				+ (this.ParentPercent_2.HasValue == true? ",@ParentPercent_='" + Utils.valNull(this.ParentPercent_2.ToString(), true) :"") 
 				+ (this.ParentInvoiceItem_1.HasValue == true? ",@ParentInvoiceItem='" + Utils.valNull(this.ParentInvoiceItem_1.ToString(), true) :"") 
 				+ (this.ParentInvoiceItem_2.HasValue == true? ",@ParentInvoiceItem_='" + Utils.valNull(this.ParentInvoiceItem_2.ToString(), true) :"") 
-				+ (this.Notes_1 == null ? "" : ",@Notes=N'" + Utils.valNull(this.Notes_1, false))
+				+ (this.Notes_1 == null ? "" : ",@Notes=N" + Utils.valNull(this.Notes_1, false))
 			;
 		}
 		#endif

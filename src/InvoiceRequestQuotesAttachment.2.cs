@@ -292,7 +292,7 @@ namespace ErpWeb.Services.Models
             return "Exec " + SysDataSP +  " "
                   + "  @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
                   + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
-                  +", @fun = 'LI' , @JSearch = '" + Utils.valNull(search) + "'"
+                  +", @fun = 'LI' , @JSearch = " + Utils.valNull(search)
                   +", @pageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) 
                   +", @pageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
         }
@@ -302,7 +302,7 @@ namespace ErpWeb.Services.Models
             return "Exec " + SysDataSP + " "
                                    + "  @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
                                    + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
-                                   + ", @fun = 'LI' , @JSearch = '" + Utils.valNull(search) + "'"
+                                   + ", @fun = 'LI' , @JSearch = " + Utils.valNull(search)
                                    + ", @EntryID=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
@@ -311,7 +311,7 @@ namespace ErpWeb.Services.Models
             return "Exec " + SysDataSP + " "
                                    + "  @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
                                    + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
-                                   + ", @fun = 'LI' , @JSearch = '" + Utils.valNull(search) + "'"
+                                   + ", @fun = 'LI' , @JSearch = " + Utils.valNull(search)
                                    + ", @EntryID=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
@@ -320,7 +320,7 @@ namespace ErpWeb.Services.Models
             return "Exec " + SysDataSP + " "
                                    + "  @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
                                    + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
-                                   + ", @fun = 'LI' , @JSearch = '" + Utils.valNull(search) + "'"
+                                   + ", @fun = 'LI' , @JSearch = " + Utils.valNull(search)
                                    + ", @EntryID=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
@@ -329,7 +329,7 @@ namespace ErpWeb.Services.Models
             return "Exec " + SysDataSP + " "
                                    + "  @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
                                    + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
-                                   + ", @fun = 'LI' , @JSearch = '" + Utils.valNull(search) + "'"
+                                   + ", @fun = 'LI' , @JSearch = " + Utils.valNull(search)
                                    + ", @EntryID=" + id.ToString(CultureInfo.InvariantCulture);
         }
         #endregion

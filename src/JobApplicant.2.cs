@@ -427,7 +427,7 @@ namespace ErpWeb.Services.Models
 			return "exec " + _sysDataSP + " a, "
 			+ "@_session_User='" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "', "
 			+ "@_session_Session='" + Utils.GetSessionValue(Sessions.SessionID, "") + "', "
-            +  "@row_search='"+ Utils.valNull(search) + "', " 
+            +  "@row_search="+ Utils.valNull(search) + ", " 
             +  "@page_no="+ pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " 
             +  "@page_size=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -435,28 +435,28 @@ namespace ErpWeb.Services.Models
 			return "exec " + _sysDataSP + " rf, "
 			+ "@_session_User='" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "', "
 			+ "@_session_Session='" + Utils.GetSessionValue(Sessions.SessionID, "") + "', "
-            +  "@row_search='"+ Utils.valNull(search) + "', "
+            +  "@row_search="+ Utils.valNull(search) + ", "
             +  "@row_id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 		public static string RowLast(int id, string search = "") {
 			return "exec " + _sysDataSP + " rl, "
 			+ "@_session_User='" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "', "
 			+ "@_session_Session='" + Utils.GetSessionValue(Sessions.SessionID, "") + "', "
-            +  "@row_search='"+ Utils.valNull(search) + "', "
+            +  "@row_search="+ Utils.valNull(search) + ", "
             +  "@row_id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 		public static string RowPrevious(int id, string search = "") {
 			return "exec " + _sysDataSP + " rp, "
 			+ "@_session_User='" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "', "
 			+ "@_session_Session='" + Utils.GetSessionValue(Sessions.SessionID, "") + "', "
-            +  "@row_search='"+ Utils.valNull(search) + "', "
+            +  "@row_search="+ Utils.valNull(search) + ", "
             +  "@row_id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 		public static string RowNext(int id, string search = "") {
 			return "exec " + _sysDataSP + " rn, "
 			+ "@_session_User='" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "', "
 			+ "@_session_Session='" + Utils.GetSessionValue(Sessions.SessionID, "") + "', "
-            +  "@row_search='"+ Utils.valNull(search) + "', "
+            +  "@row_search="+ Utils.valNull(search) + ", "
             +  "@row_id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif

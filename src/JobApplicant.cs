@@ -40,7 +40,7 @@ namespace ErpWeb.Services.Models
 				+ (EntryID_2 == null ? "" : ", @EntryID_2 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true))
 				+ (ParentFK_1 == null ? "" : ", @ParentFK_1 = " + ErpWeb.Services.MyCode.Utils.valNull(ParentFK_1.ToString(), true))
 				+ (ParentFK_2 == null ? "" : ", @ParentFK_2 = " + ErpWeb.Services.MyCode.Utils.valNull(ParentFK_2.ToString(), true))
-				+ (JobName_1 == null ? "" : ", @JobName_1 = N'" + ErpWeb.Services.MyCode.Utils.valNull(JobName_1, false))
+				+ (JobName_1 == null ? "" : ", @JobName_1 = N" + ErpWeb.Services.MyCode.Utils.valNull(JobName_1, false))
 				+ (EmployeeFK_1 == null ? "" : ", @EmployeeFK_1 = " + ErpWeb.Services.MyCode.Utils.valNull(EmployeeFK_1.ToString(), true))
 				+ (EmployeeFK_2 == null ? "" : ", @EmployeeFK_2 = " + ErpWeb.Services.MyCode.Utils.valNull(EmployeeFK_2.ToString(), true))
 				+ (DepartmentFK_1 == null ? "" : ", @DepartmentFK_1 = " + ErpWeb.Services.MyCode.Utils.valNull(DepartmentFK_1.ToString(), true))
@@ -254,8 +254,8 @@ namespace ErpWeb.Services.Models
 				+ SysDataSP
 				+ " @UserEntryID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
 				+ "' , @SessionID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'"
-				+ " , @WhereParam = '" + ErpWeb.Services.MyCode.Utils.valNull(search)
-				+ "' , @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
+				+ " , @WhereParam = " + ErpWeb.Services.MyCode.Utils.valNull(search)
+				+ " , @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
 				+ " , @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowFirst(int id, string search = "")
@@ -264,8 +264,8 @@ namespace ErpWeb.Services.Models
 				+ SysDataSP
 				+ " @UserEntryID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
 				+ "' , @SessionID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'"
-				+ " , @WhereParam = '" + ErpWeb.Services.MyCode.Utils.valNull(search)
-				+ "' , @RowFirst_Id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+				+ " , @WhereParam = " + ErpWeb.Services.MyCode.Utils.valNull(search)
+				+ " , @RowFirst_Id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		public static string RowLast(int id, string search = "")
@@ -274,8 +274,8 @@ namespace ErpWeb.Services.Models
 				+ SysDataSP
 				+ " @UserEntryID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
 				+ "' , @SessionID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'"
-				+ " , @WhereParam = '" + ErpWeb.Services.MyCode.Utils.valNull(search)
-				+ "' , @RowLast_Id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+				+ " , @WhereParam = " + ErpWeb.Services.MyCode.Utils.valNull(search)
+				+ " , @RowLast_Id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		public static string RowPrevious(int id, string search = "")
@@ -284,8 +284,8 @@ namespace ErpWeb.Services.Models
 				+ SysDataSP
 				+ " @UserEntryID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
 				+ "' , @SessionID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'"
-				+ " , @WhereParam = '" + ErpWeb.Services.MyCode.Utils.valNull(search)
-				+ "' , @RowPrevious_Id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+				+ " , @WhereParam = " + ErpWeb.Services.MyCode.Utils.valNull(search)
+				+ " , @RowPrevious_Id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		public static string RowNext(int id, string search = "")
@@ -294,8 +294,8 @@ namespace ErpWeb.Services.Models
 				+ SysDataSP
 				+ " @UserEntryID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
 				+ "' , @SessionID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'"
-				+ " , @WhereParam = '" + ErpWeb.Services.MyCode.Utils.valNull(search)
-				+ "' , @RowNext_Id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+				+ " , @WhereParam = " + ErpWeb.Services.MyCode.Utils.valNull(search)
+				+ " , @RowNext_Id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 	}
 }

@@ -386,31 +386,31 @@ namespace ErpWeb.Services.Models
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
 			return "EXEC " + SysDataSP + " @UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-			  ", @SessionFK=" + Utils.GetSessionValue(Sessions.SessionID, "0") + ", @Search='" + Utils.valNull(search) +
-			  "', @PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
+			  ", @SessionFK=" + Utils.GetSessionValue(Sessions.SessionID, "0") + ", @Search=" + Utils.valNull(search) +
+			  ", @PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
 		}
 		public static string RowFirst(int id, string search = "")
 		{
 			return "EXEC " + SysDataSP + " @UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-			  ", @SessionFK=" + Utils.GetSessionValue(Sessions.SessionID, "0") + ", @Search='" + Utils.valNull(search) + "'" +
+			  ", @SessionFK=" + Utils.GetSessionValue(Sessions.SessionID, "0") + ", @Search=" + Utils.valNull(search) + 
 			  ", @RowFirstEntryID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 		public static string RowLast(int id, string search = "")
 		{
 			return "EXEC " + SysDataSP + " @UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-			  ", @SessionFK=" + Utils.GetSessionValue(Sessions.SessionID, "0") + ", @Search='" + Utils.valNull(search) + "'" +
+			  ", @SessionFK=" + Utils.GetSessionValue(Sessions.SessionID, "0") + ", @Search=" + Utils.valNull(search) + 
 			  ", @RowEntryID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 		public static string RowPrevious(int id, string search = "")
 		{
 			return "EXEC " + SysDataSP + " @UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-			  ", @SessionFK=" + Utils.GetSessionValue(Sessions.SessionID, "0") + ", @Search='" + Utils.valNull(search) + "'" +
+			  ", @SessionFK=" + Utils.GetSessionValue(Sessions.SessionID, "0") + ", @Search=" + Utils.valNull(search) + 
 			  ", @RowPreviousEntryID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 		public static string RowNext(int id, string search = "")
 		{
 			return "EXEC " + SysDataSP + " @UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-			  ", @SessionFK=" + Utils.GetSessionValue(Sessions.SessionID, "0") + ", @Search='" + Utils.valNull(search) + "'" +
+			  ", @SessionFK=" + Utils.GetSessionValue(Sessions.SessionID, "0") + ", @Search=" + Utils.valNull(search) + 
 			  ", @RowNextEntryID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 		#endif

@@ -57,7 +57,7 @@ namespace ErpWeb.Services.Models
 			return "exec " + SysDataSP +
 			" @GuidID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) +
 			"', @ServiceID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) + "'" +
-			",@Search='" + ErpWeb.Services.MyCode.Utils.valNull(search) + "'" +
+			",@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + 
 			",@PageNo="+ pageNo.ToString(CultureInfo.InvariantCulture) +
 			",@PageSize="+ pageSize.ToString(CultureInfo.InvariantCulture);
 		}
@@ -66,7 +66,7 @@ namespace ErpWeb.Services.Models
 			return "exec " + SysDataSP +
 			" @GuidID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) +
 			"', @ServiceID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) + "'" +
-			",@Search='" + ErpWeb.Services.MyCode.Utils.valNull(search) + "'" +
+			",@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + 
 			",@RowFirst="+ id.ToString(CultureInfo.InvariantCulture);
 		}
 		public static string RowLast(int id, string search="")
@@ -74,7 +74,7 @@ namespace ErpWeb.Services.Models
 			return "exec " + SysDataSP +
 			" @GuidID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) +
 			"', @ServiceID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) + "'" +
-			",@Search='" + ErpWeb.Services.MyCode.Utils.valNull(search) + "'" +
+			",@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + 
 			",@RowLast="+ id.ToString(CultureInfo.InvariantCulture);
 		}
 		public static string RowPrevious(int id, string search="")
@@ -82,7 +82,7 @@ namespace ErpWeb.Services.Models
 			return "exec " + SysDataSP +
 			" @GuidID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) +
 			"', @ServiceID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) + "'" +
-			",@Search='" + ErpWeb.Services.MyCode.Utils.valNull(search) + "'" +
+			",@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + 
 			",@RowPrevious="+ id.ToString(CultureInfo.InvariantCulture);
 		}
 		public static string RowNext(int id, string search="")
@@ -90,7 +90,7 @@ namespace ErpWeb.Services.Models
 			return "exec " + SysDataSP +
 			" @GuidID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) +
 			"', @ServiceID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) + "'" +
-			",@Search='" + ErpWeb.Services.MyCode.Utils.valNull(search) + "'" +
+			",@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + 
 			",@RowNext="+ id.ToString(CultureInfo.InvariantCulture);
 		}
 

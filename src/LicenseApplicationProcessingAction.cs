@@ -176,8 +176,8 @@ namespace ErpWeb.Services.Models
 			return "[sp_Query] '" + SysDataSP 
 			+ "', '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) 
 			+ "', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID) 
-			+ "', '" + MyCode.Utils.valNull(search) 
-			+ "', " +  pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
+			+ "', " + MyCode.Utils.valNull(search) 
+			+ ", " +  pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
 			+ ", " +  pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 
@@ -186,8 +186,8 @@ namespace ErpWeb.Services.Models
 			return "[sp_Query] '" + SysDataSP 
 			+ "', '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) 
 			+ "', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID) 
-			+ "', '" + MyCode.Utils.valNull(search) 
-			+ "', 0, 1,"  +  id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			+ "', " + MyCode.Utils.valNull(search) 
+			+ ", 0, 1,"  +  id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		
 		public static string RowLast(int id, string search = "")
@@ -195,8 +195,8 @@ namespace ErpWeb.Services.Models
 			return "[sp_Query] '" + SysDataSP 
 			+ "', '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) 
 			+ "', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID) 
-			+ "', '" + MyCode.Utils.valNull(search) 
-			+ "', 0, -1,"  +  id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			+ "', " + MyCode.Utils.valNull(search) 
+			+ ", 0, -1,"  +  id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		public static string RowPrevious(int id, string search = "")
@@ -204,8 +204,8 @@ namespace ErpWeb.Services.Models
 			return "[sp_Query] '" + SysDataSP 
 			+ "', '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) 
 			+ "', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID) 
-			+ "', '" + MyCode.Utils.valNull(search) 
-			+ "', 0, -2,"  +  id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			+ "', " + MyCode.Utils.valNull(search) 
+			+ ", 0, -2,"  +  id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
  
 		public static string RowNext(int id, string search = "")
@@ -213,8 +213,8 @@ namespace ErpWeb.Services.Models
 			return "[sp_Query] '" + SysDataSP 
 			+ "', '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) 
 			+ "', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID) 
-			+ "', '" + MyCode.Utils.valNull(search) 
-			+ "', 0, +2,"  +  id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			+ "', " + MyCode.Utils.valNull(search) 
+			+ ", 0, +2,"  +  id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
 		public static string SysDataSP { get; set; }

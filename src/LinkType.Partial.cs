@@ -102,27 +102,27 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return @"EXEC " + SysDataSP + @" @Mode=N'SYSDATA.LinkType.ALL', @UserEntryID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "cf5d3d37-12e1-4f2e-bf62-47aaf2415518") + @"', @sid='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "cf5d3d37-12e1-4f2e-bf62-47aaf2415518") + @"'
-,@search=N'" + ErpWeb.Services.MyCode.Utils.valNull(search) + @"', @page=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + @", @pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+,@search=N" + ErpWeb.Services.MyCode.Utils.valNull(search) + @", @page=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + @", @pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowFirst(int id, string search = "")
         {
             return @"EXEC " + SysDataSP + @" @Mode=N'SYSDATA.LinkType.ALL', @UserEntryID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "cf5d3d37-12e1-4f2e-bf62-47aaf2415518") + @"', @sid='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "cf5d3d37-12e1-4f2e-bf62-47aaf2415518") + @"'
-,@search=N'" + ErpWeb.Services.MyCode.Utils.valNull(search) + @"', @FirstRow=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + @"";
+,@search=N" + ErpWeb.Services.MyCode.Utils.valNull(search) + @", @FirstRow=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + @"";
         }
         public static string RowLast(int id, string search = "")
         {
             return @"EXEC " + SysDataSP + @" @Mode=N'SYSDATA.LinkType.ALL', @UserEntryID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "cf5d3d37-12e1-4f2e-bf62-47aaf2415518") + @"', @sid='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "cf5d3d37-12e1-4f2e-bf62-47aaf2415518") + @"'
-,@search=N'" + ErpWeb.Services.MyCode.Utils.valNull(search) + @"', @LastRow=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + @"";
+,@search=N" + ErpWeb.Services.MyCode.Utils.valNull(search) + @", @LastRow=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + @"";
         }
         public static string RowPrevious(int id, string search = "")
         {
             return @"EXEC " + SysDataSP + @" @Mode=N'SYSDATA.LinkType.ALL', @UserEntryID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "cf5d3d37-12e1-4f2e-bf62-47aaf2415518") + @"', @sid='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "cf5d3d37-12e1-4f2e-bf62-47aaf2415518") + @"'
-,@search=N'" + ErpWeb.Services.MyCode.Utils.valNull(search) + @"', @PreviousRow=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + @"";
+,@search=N" + ErpWeb.Services.MyCode.Utils.valNull(search) + @", @PreviousRow=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + @"";
         }
         public static string RowNext(int id, string search = "")
         {
             return @"EXEC " + SysDataSP + @" @Mode=N'SYSDATA.LinkType.ALL', @UserEntryID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "cf5d3d37-12e1-4f2e-bf62-47aaf2415518") + @"', @sid='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "cf5d3d37-12e1-4f2e-bf62-47aaf2415518") + @"'
-,@search=N'" + ErpWeb.Services.MyCode.Utils.valNull(search) + @"', @NextRow=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + @"";
+,@search=N" + ErpWeb.Services.MyCode.Utils.valNull(search) + @", @NextRow=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + @"";
         }
         #endregion
     }
@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return @"EXEC " + SysDataSP + @" @Mode=N'SYSDATA.LinkType.ALL', @UserEntryID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "cf5d3d37-12e1-4f2e-bf62-47aaf2415518") + @"', @sid='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "cf5d3d37-12e1-4f2e-bf62-47aaf2415518") + @"'" + ((EntryID_1.HasValue) ? ", @EntryID_1=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) + "" : "") + ((EntryID_2.HasValue) ? ", @EntryID_2=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) + "" : "")
-+ ((LinkTypeName_1!=null) ? ", @LinkTypeName_1=N'" + ErpWeb.Services.MyCode.Utils.valNull(LinkTypeName_1, false) + "'" : "");
++ ((LinkTypeName_1!=null) ? ", @LinkTypeName_1=N" + ErpWeb.Services.MyCode.Utils.valNull(LinkTypeName_1, false) : "");
         }
     }
 }

@@ -224,7 +224,7 @@ namespace ErpWeb.Services.Models
             return "declare @ret money exec " + SysDataSP +  
             "@where='" + Utils.GetSessionValue(Sessions.UserEntryID) + "'," +
             "@LanguageCode='" + Utils.GetSessionValue(Sessions.SessionID) + "'," +
-            "@Search='" + Utils.valNull(search) + "'," +
+            "@Search=" + Utils.valNull(search) + "," +
             "@pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," +
             "@pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
@@ -234,7 +234,7 @@ namespace ErpWeb.Services.Models
             return "declare @ret money exec " + SysDataSP +  
             "@where='" + Utils.GetSessionValue(Sessions.UserEntryID) + "'," +
             "@LanguageCode='" + Utils.GetSessionValue(Sessions.SessionID) + "'," +
-            "@Search='" + Utils.valNull(search) + "'," +
+            "@Search=" + Utils.valNull(search) + "," +
             "@ReturnRow=-1," +
             "@EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
@@ -244,7 +244,7 @@ namespace ErpWeb.Services.Models
             return "declare @ret money exec " + SysDataSP +  
             "@where='" + Utils.GetSessionValue(Sessions.UserEntryID) + "'," +
             "@LanguageCode='" + Utils.GetSessionValue(Sessions.SessionID) + "'," +
-            "@Search='" + Utils.valNull(search) + "'," +
+            "@Search=" + Utils.valNull(search) + "," +
             "@ReturnRow=1," +
             "@EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
@@ -254,7 +254,7 @@ namespace ErpWeb.Services.Models
             return "declare @ret money exec " + SysDataSP +  
             "@where='" + Utils.GetSessionValue(Sessions.UserEntryID) + "'," +
             "@LanguageCode='" + Utils.GetSessionValue(Sessions.SessionID) + "'," +
-            "@Search='" + Utils.valNull(search) + "'," +
+            "@Search=" + Utils.valNull(search) + "," +
             "@ReturnRow=-2," +
             "@EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
@@ -264,7 +264,7 @@ namespace ErpWeb.Services.Models
             return "declare @ret money exec " + SysDataSP +  
             "@where='" + Utils.GetSessionValue(Sessions.UserEntryID) + "'," +
             "@LanguageCode='" + Utils.GetSessionValue(Sessions.SessionID) + "'," +
-            "@Search='" + Utils.valNull(search) + "'," +
+            "@Search=" + Utils.valNull(search) + "," +
             "@ReturnRow=2," +
             "@EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }

@@ -184,27 +184,27 @@ namespace ErpWeb.Services.Models
         
         public static string ALL(string search="", int pageNo = 1, int pageSize = 25)
         {
-          return "EXECUTE " + SysDataSP + " 'MembershipCategory_S', '" + MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "0") + "', '" + MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "0") + "', @CountRecords=0, @Search = '" + MyCode.Utils.valNull(search) + "', @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+          return "EXECUTE " + SysDataSP + " 'MembershipCategory_S', '" + MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "0") + "', '" + MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "0") + "', @CountRecords=0, @Search = " + MyCode.Utils.valNull(search) + ", @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowFirst(int id, string search="")
         {
-          return "EXECUTE " + SysDataSP + " 'MembershipCategory_S', '" + MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "0") + "', '" + MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "0") + "', @CountRecords=0, @Search = '" + MyCode.Utils.valNull(search) + "', @EntryID_1 = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+          return "EXECUTE " + SysDataSP + " 'MembershipCategory_S', '" + MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "0") + "', '" + MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "0") + "', @CountRecords=0, @Search = " + MyCode.Utils.valNull(search) + ", @EntryID_1 = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowLast(int id, string search="")
         {
-          return "EXECUTE " + SysDataSP + " 'MembershipCategory_S', '" + MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "0") + "', '" + MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "0") + "', @CountRecords=0, @Search = '" + MyCode.Utils.valNull(search) + "', @EntryID_2 = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+          return "EXECUTE " + SysDataSP + " 'MembershipCategory_S', '" + MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "0") + "', '" + MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "0") + "', @CountRecords=0, @Search = " + MyCode.Utils.valNull(search) + ", @EntryID_2 = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowPrevious(int id, string search="")
         {
-          return "EXECUTE " + SysDataSP + " 'MembershipCategory_S', '" + MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "0") + "', '" + MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "0") + "', @CountRecords=0, @Search = '" + MyCode.Utils.valNull(search) + "', @EntryID_3 = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+          return "EXECUTE " + SysDataSP + " 'MembershipCategory_S', '" + MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "0") + "', '" + MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "0") + "', @CountRecords=0, @Search = " + MyCode.Utils.valNull(search) + ", @EntryID_3 = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowNext(int id, string search="")
         {
-          return "EXECUTE " + SysDataSP + " 'MembershipCategory_S', '" + MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "0") + "', '" + MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "0") + "', @CountRecords=0, @Search = '" + MyCode.Utils.valNull(search) + "', @EntryID_4 = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+          return "EXECUTE " + SysDataSP + " 'MembershipCategory_S', '" + MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "0") + "', '" + MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "0") + "', @CountRecords=0, @Search = " + MyCode.Utils.valNull(search) + ", @EntryID_4 = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
         public System.Nullable<int> CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }

@@ -59,15 +59,15 @@ namespace ErpWeb.Services.Models
         #region StoredProc - CRUD
             public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
 
-            public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return "exec " + SysDataSP + " @Op='All',@EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + ",@Search='" + Utils.valNull(search) + "',@pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ",@pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture); }
+            public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return "exec " + SysDataSP + " @Op='All',@EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + ",@Search=" + Utils.valNull(search) + ",@pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ",@pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture); }
 
-            public static string RowFirst(int id, string search = "") { return "exec " + SysDataSP + " @Op='R.First',@EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + ",@Search='" + Utils.valNull(search) + "',@id=" + id.ToString(CultureInfo.InvariantCulture); }
+            public static string RowFirst(int id, string search = "") { return "exec " + SysDataSP + " @Op='R.First',@EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + ",@Search=" + Utils.valNull(search) + ",@id=" + id.ToString(CultureInfo.InvariantCulture); }
 
-            public static string RowLast(int id, string search = "") { return "exec " + SysDataSP + " @Op='R.Last',@EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + ",@Search='" + Utils.valNull(search) + "',@id=" + id.ToString(CultureInfo.InvariantCulture); }
+            public static string RowLast(int id, string search = "") { return "exec " + SysDataSP + " @Op='R.Last',@EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + ",@Search=" + Utils.valNull(search) + ",@id=" + id.ToString(CultureInfo.InvariantCulture); }
 
-            public static string RowPrevious(int id, string search = "") { return "exec " + SysDataSP + " @Op='R.Previous',@EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + ",@Search='" + Utils.valNull(search) + "',@id=" + id.ToString(CultureInfo.InvariantCulture); }
+            public static string RowPrevious(int id, string search = "") { return "exec " + SysDataSP + " @Op='R.Previous',@EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + ",@Search=" + Utils.valNull(search) + ",@id=" + id.ToString(CultureInfo.InvariantCulture); }
 
-            public static string RowNext(int id, string search = "") { return "exec " + SysDataSP + " @Op='R.Next',@EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + ",@Search='" + Utils.valNull(search) + "',@id=" + id.ToString(CultureInfo.InvariantCulture); }
+            public static string RowNext(int id, string search = "") { return "exec " + SysDataSP + " @Op='R.Next',@EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + ",@Search=" + Utils.valNull(search) + ",@id=" + id.ToString(CultureInfo.InvariantCulture); }
 
         #endregion
 

@@ -178,7 +178,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             string[] x = new string[9];
-            x[0] = "exec " + SysDataSP + " @ModelName='MethodOfBirth'" + ",@UserFK=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + (!(EntryID_1.HasValue) ? "" : ",@Search_EntryID=" + MyCode.Utils.valNull(EntryID_1.ToString(), true)) + (!(EntryID_2.HasValue) ? "" : ",@Search_EntryID_Max=" + MyCode.Utils.valNull(EntryID_2.ToString(), true)) + ((MethodOfBirthName_1 == null) ? "" : ",@Search_MethodOfBirthName='" + MyCode.Utils.valNull(MethodOfBirthName_1, false));
+            x[0] = "exec " + SysDataSP + " @ModelName='MethodOfBirth'" + ",@UserFK=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + (!(EntryID_1.HasValue) ? "" : ",@Search_EntryID=" + MyCode.Utils.valNull(EntryID_1.ToString(), true)) + (!(EntryID_2.HasValue) ? "" : ",@Search_EntryID_Max=" + MyCode.Utils.valNull(EntryID_2.ToString(), true)) + ((MethodOfBirthName_1 == null) ? "" : ",@Search_MethodOfBirthName=" + MyCode.Utils.valNull(MethodOfBirthName_1, false));
             x[8] = "";
             return string.Concat(x);
         }

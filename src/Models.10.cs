@@ -84,12 +84,12 @@ namespace ErpWeb.Services.Models
                 (LicensedActivityTypeFK_2 != null ? ",@LicensedActivityTypeFK_2="+ ErpWeb.Services.MyCode.Utils.valNull(LicensedActivityTypeFK_2.ToString(), true) : "") +
                 (ActivityLocationFK_1 != null ? ",@ActivityLocationFK_1="+ ErpWeb.Services.MyCode.Utils.valNull(ActivityLocationFK_1.ToString(), true) : "") +
                 (ActivityLocationFK_2 != null ? ",@ActivityLocationFK_2="+ ErpWeb.Services.MyCode.Utils.valNull(ActivityLocationFK_2.ToString(), true) : "") +
-                (LicenseID_1 != null ? ",@LicenseID_1='"+ ErpWeb.Services.MyCode.Utils.valNull(LicenseID_1, false) : "") +
-                (Notes_1 != null ? ",@Notes_1='"+ ErpWeb.Services.MyCode.Utils.valNull(Notes_1, false) : "") +
-                (StartDate_1 != null ? ",@StartDate_1='"+ ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(StartDate_1)) : "") +
-                (StartDate_2 != null ? ",@StartDate_2='"+ ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(StartDate_2)) : "") +
-                (EndDate_1 != null ? ",@EndDate_1='"+ ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(EndDate_1)) : "") +
-                (EndDate_2 != null ? ",@EndDate_2='"+ ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(EndDate_2)) : "");
+                (LicenseID_1 != null ? ",@LicenseID_1="+ ErpWeb.Services.MyCode.Utils.valNull(LicenseID_1, false) : "") +
+                (Notes_1 != null ? ",@Notes_1="+ ErpWeb.Services.MyCode.Utils.valNull(Notes_1, false) : "") +
+                (StartDate_1 != null ? ",@StartDate_1="+ ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(StartDate_1)) : "") +
+                (StartDate_2 != null ? ",@StartDate_2="+ ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(StartDate_2)) : "") +
+                (EndDate_1 != null ? ",@EndDate_1="+ ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(EndDate_1)) : "") +
+                (EndDate_2 != null ? ",@EndDate_2="+ ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(EndDate_2)) : "");
         }
 
     }
@@ -210,7 +210,7 @@ namespace ErpWeb.Services.Models
             return "SELECT * FROM " + SysDataSP + "(" +
                 "@LoggedInUserEntryID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'" +
                 ",@SessionID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" +
-                ",@Filter='" + ErpWeb.Services.MyCode.Utils.valNull(search) + "'" +
+                ",@Filter=" + ErpWeb.Services.MyCode.Utils.valNull(search) + 
                 ",@PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +
                 ",@PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -219,7 +219,7 @@ namespace ErpWeb.Services.Models
             return "SELECT * FROM " + SysDataSP + "(" +
                 "@LoggedInUserEntryID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'" +
                 ",@SessionID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" +
-                ",@Filter='" + ErpWeb.Services.MyCode.Utils.valNull(search) + "'" +
+                ",@Filter=" + ErpWeb.Services.MyCode.Utils.valNull(search) + 
                 ",@FirstRowEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "")
@@ -227,7 +227,7 @@ namespace ErpWeb.Services.Models
             return "SELECT * FROM " + SysDataSP + "(" +
                 "@LoggedInUserEntryID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'" +
                 ",@SessionID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" +
-                ",@Filter='" + ErpWeb.Services.MyCode.Utils.valNull(search) + "'" +
+                ",@Filter=" + ErpWeb.Services.MyCode.Utils.valNull(search) + 
                 ",@LastRowEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search = "")
@@ -235,7 +235,7 @@ namespace ErpWeb.Services.Models
             return "SELECT * FROM " + SysDataSP + "(" +
                 "@LoggedInUserEntryID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'" +
                 ",@SessionID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" +
-                ",@Filter='" + ErpWeb.Services.MyCode.Utils.valNull(search) + "'" +
+                ",@Filter=" + ErpWeb.Services.MyCode.Utils.valNull(search) + 
                 ",@PreviousRowEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = "")
@@ -243,7 +243,7 @@ namespace ErpWeb.Services.Models
             return "SELECT * FROM " + SysDataSP + "(" +
                 "@LoggedInUserEntryID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'" +
                 ",@SessionID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" +
-                ",@Filter='" + ErpWeb.Services.MyCode.Utils.valNull(search) + "'" +
+                ",@Filter=" + ErpWeb.Services.MyCode.Utils.valNull(search) + 
                 ",@NextRowEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 

@@ -183,32 +183,32 @@ namespace ErpWeb.Services.Models
                 " EXEC SysGetValues @tablename = '" + SysDataSP + "', " +
                 " @tableentryid = " + GetSessionValue(Sessions.UserEntryID) + ", " +
                 " @sessionid = " + GetSessionValue(Sessions.SessionID) + ", " +
-                " @search = N'" + valNull(search) + "', " +
+                " @search = N" + valNull(search) + ", " +
                 " @pageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " +
                 " @pageSize = " + pageSize.ToString(CultureInfo.InvariantCulture); }
         public static string RowFirst(int id, string search = "") { return 
                 " EXEC SysGetValues @tablename = '" + SysDataSP + "', " +
                 " @tableentryid = " + GetSessionValue(Sessions.UserEntryID) + ", " +
                 " @sessionid = " + GetSessionValue(Sessions.SessionID) + ", " +
-                " @search = N'" + valNull(search) + "', " +
+                " @search = N" + valNull(search) + ", " +
                 " @first = " + id.ToString(CultureInfo.InvariantCulture); }
         public static string RowLast(int id, string search = "") { return 
                 " EXEC SysGetValues @tablename = '" + SysDataSP + "', " +
                 " @tableentryid = " + GetSessionValue(Sessions.UserEntryID) + ", " +
                 " @sessionid = " + GetSessionValue(Sessions.SessionID) + ", " +
-                " @search = N'" + valNull(search) + "', " +
+                " @search = N" + valNull(search) + ", " +
                 " @last = " + id.ToString(CultureInfo.InvariantCulture); }
         public static string RowPrevious(int id, string search = "") { return 
                 " EXEC SysGetValues @tablename = '" + SysDataSP + "', " +
                 " @tableentryid = " + GetSessionValue(Sessions.UserEntryID) + ", " +
                 " @sessionid = " + GetSessionValue(Sessions.SessionID) + ", " +
-                " @search = N'" + valNull(search) + "', " +
+                " @search = N" + valNull(search) + ", " +
                 " @previous = " + id.ToString(CultureInfo.InvariantCulture); }
         public static string RowNext(int id, string search = "") { return 
                 " EXEC SysGetValues @tablename = '" + SysDataSP + "', " +
                 " @tableentryid = " + GetSessionValue(Sessions.UserEntryID) + ", " +
                 " @sessionid = " + GetSessionValue(Sessions.SessionID) + ", " +
-                " @search = N'" + valNull(search) + "', " +
+                " @search = N" + valNull(search) + ", " +
                 " @next = " + id.ToString(CultureInfo.InvariantCulture); }
         #endif
         #endregion

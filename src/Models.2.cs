@@ -305,7 +305,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in NfcCardAttachment.cs
 		static public string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
 			return 
-				"exec  " + SysDataSP + ".NfcCardAttachment_S @SessionFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "1") + "', @SearchWords='" + Utils.valNull(search) + "', @pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+				"exec  " + SysDataSP + ".NfcCardAttachment_S @SessionFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "1") + "', @SearchWords=" + Utils.valNull(search) + ", @pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
 		}
 		#endif
 
@@ -318,7 +318,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in NfcCardAttachment.cs
 		static public string RowFirst(int id, string search = "") {
 			return 
-				"exec  " + SysDataSP + ".NfcCardAttachment_S @SessionFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "1") + "', @SearchWords='" + Utils.valNull(search) + "' , @ROW_first=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) +"";
+				"exec  " + SysDataSP + ".NfcCardAttachment_S @SessionFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "1") + "', @SearchWords=" + Utils.valNull(search) + " , @ROW_first=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) +"";
 		}
 		#endif
 
@@ -330,7 +330,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in NfcCardAttachment.cs
 		static public string RowLast(int id, string search = "") {
 			return 
-				"exec  " + SysDataSP + ".NfcCardAttachment_S @SessionFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "1") + "', @SearchWords='" + Utils.valNull(search) + "' , @ROW_last=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) +"";
+				"exec  " + SysDataSP + ".NfcCardAttachment_S @SessionFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "1") + "', @SearchWords=" + Utils.valNull(search) + " , @ROW_last=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) +"";
 		}
 		#endif
 
@@ -342,7 +342,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in NfcCardAttachment.cs
 		static public string RowPrevious(int id, string search = "") {
 			return 
-				"exec  " + SysDataSP + ".NfcCardAttachment_S @SessionFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "1") + "', @SearchWords='" + Utils.valNull(search) + "' , @ROW_previous=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) +"";
+				"exec  " + SysDataSP + ".NfcCardAttachment_S @SessionFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "1") + "', @SearchWords=" + Utils.valNull(search) + " , @ROW_previous=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) +"";
 		}
 		#endif
 
@@ -354,7 +354,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in NfcCardAttachment.cs
 		static public string RowNext(int id, string search = "") {
 			return 
-				"exec  " + SysDataSP + ".NfcCardAttachment_S @SessionFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "1") + "', @SearchWords='" + Utils.valNull(search) + "' , @ROW_next=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) +"";
+				"exec  " + SysDataSP + ".NfcCardAttachment_S @SessionFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "1") + "', @SearchWords=" + Utils.valNull(search) + " , @ROW_next=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) +"";
 		}
 		#endif
 		#endregion UI_CRUDDHandling

@@ -300,7 +300,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return @"exec " + SysDataSP + @" ""ACTIVE"", '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', '" + Utils.valNull(search) + "', " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + @"";
+            return @"exec " + SysDataSP + @" ""ACTIVE"", '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', " + Utils.valNull(search) + ", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + @"";
         }
         
         //----------------------------------------------------------------------------------------------------
@@ -312,7 +312,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static string RowFirst(int id, string search = "")
         {
-            return @"exec " + SysDataSP + @" ""ACTIVE"", '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', '" + Utils.valNull(search) + "', @id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return @"exec " + SysDataSP + @" ""ACTIVE"", '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', " + Utils.valNull(search) + ", @id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         /// <summary>
@@ -322,7 +322,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static string RowLast(int id, string search = "")
         {
-            return @"exec " + SysDataSP + @" ""ACTIVE"", '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', '" + Utils.valNull(search) + "', @offset = 2, @id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return @"exec " + SysDataSP + @" ""ACTIVE"", '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', " + Utils.valNull(search) + ", @offset = 2, @id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         /// <summary>
@@ -332,7 +332,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static string RowPrevious(int id, string search = "")
         {
-            return @"exec " + SysDataSP + @" ""ACTIVE"", '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', '" + Utils.valNull(search) + "', @offset = 3, @id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return @"exec " + SysDataSP + @" ""ACTIVE"", '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', " + Utils.valNull(search) + ", @offset = 3, @id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         /// <summary>
@@ -342,7 +342,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static string RowNext(int id, string search = "")
         {
-            return @"exec " + SysDataSP + @" ""ACTIVE"", '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', '" + Utils.valNull(search) + "', @offset = 4, @id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return @"exec " + SysDataSP + @" ""ACTIVE"", '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', " + Utils.valNull(search) + ", @offset = 4, @id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
     }
 

@@ -138,10 +138,10 @@ namespace ErpWeb.Services.Models
       (PropertyOwnershipChangeFK_2.HasValue ? ", @PropertyOwnershipChangeFK2=" + MyCode.Utils.valNull(PropertyOwnershipChangeFK_2.ToString(), true) : "") + 
       (ExceptionTypeFK_1.HasValue ? ", @ExceptionTypeFK1=" + MyCode.Utils.valNull(ExceptionTypeFK_1.ToString(), true) : "") + 
       (ExceptionTypeFK_2.HasValue ? ", @ExceptionTypeFK2=" + MyCode.Utils.valNull(ExceptionTypeFK_2.ToString(), true) : "") + 
-      (DateRaised_1.HasValue ? ", @DateRaised1='" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateRaised_1)) : "") + 
-      (DateRaised_2.HasValue ? ", @DateRaised2='" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateRaised_2)) : "") + 
-      (DateResolved_1.HasValue ? ", @DateResolved1='" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateResolved_1)) : "") + 
-      (DateResolved_2.HasValue ? ", @DateResolved2='" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateResolved_2)) : "") + 
+      (DateRaised_1.HasValue ? ", @DateRaised1=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateRaised_1)) : "") + 
+      (DateRaised_2.HasValue ? ", @DateRaised2=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateRaised_2)) : "") + 
+      (DateResolved_1.HasValue ? ", @DateResolved1=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateResolved_1)) : "") + 
+      (DateResolved_2.HasValue ? ", @DateResolved2=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateResolved_2)) : "") + 
       (ExceptionNotes_1 != null ? ", @ExceptionNotes=\"" + MyCode.Utils.valNull(ExceptionNotes_1, false) : "") + 
       (ResolutionNotes_1 != null ? ", @ResolutionNotes=\"" + MyCode.Utils.valNull(ResolutionNotes_1, false) : "");
     }

@@ -76,23 +76,23 @@ namespace ErpWeb.Services.Models {
         #region SPs
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
-            return " EXEC " + SysDataSP + " @Operation='Index', @Entity='JudicialCaseFollower', @LoggedUserId='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "', @SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "', @Search='" + MyCode.Utils.valNull(search) + "', @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return " EXEC " + SysDataSP + " @Operation='Index', @Entity='JudicialCaseFollower', @LoggedUserId='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "', @SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "', @Search=" + MyCode.Utils.valNull(search) + ", @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowFirst(int id, string search = "") {
-            return " EXEC " + SysDataSP + " @Operation='RowFirst', @Entity='JudicialCaseFollower', @LoggedUserId='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "', @SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "', @Search='" + MyCode.Utils.valNull(search) + "', @PageSize=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return " EXEC " + SysDataSP + " @Operation='RowFirst', @Entity='JudicialCaseFollower', @LoggedUserId='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "', @SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "', @Search=" + MyCode.Utils.valNull(search) + ", @PageSize=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowLast(int id, string search = "") {
-            return " EXEC " + SysDataSP + " @Operation='RowLast', @Entity='JudicialCaseFollower', @LoggedUserId='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "', @SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "', @Search='" + MyCode.Utils.valNull(search) + "', @PageSize=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return " EXEC " + SysDataSP + " @Operation='RowLast', @Entity='JudicialCaseFollower', @LoggedUserId='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "', @SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "', @Search=" + MyCode.Utils.valNull(search) + ", @PageSize=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowPrevious(int id, string search = "") {
-            return " EXEC " + SysDataSP + " @Operation='RowPrevious', @Entity='JudicialCaseFollower', @LoggedUserId='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "', @SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "', @Search='" + MyCode.Utils.valNull(search) + "', @PageSize=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return " EXEC " + SysDataSP + " @Operation='RowPrevious', @Entity='JudicialCaseFollower', @LoggedUserId='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "', @SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "', @Search=" + MyCode.Utils.valNull(search) + ", @PageSize=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowNext(int id, string search = "") {
-            return " EXEC " + SysDataSP + " @Operation='RowNext', @Entity='JudicialCaseFollower', @LoggedUserId='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "', @SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "', @Search='" + MyCode.Utils.valNull(search) + "', @PageSize=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return " EXEC " + SysDataSP + " @Operation='RowNext', @Entity='JudicialCaseFollower', @LoggedUserId='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "', @SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "', @Search=" + MyCode.Utils.valNull(search) + ", @PageSize=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         #endregion SPs
@@ -226,23 +226,23 @@ namespace ErpWeb.Services.Models {
         #region SPs
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
-            return " EXEC " + SysDataSP + " @Operation='Index', @Entity='StaffLoanRequestGuarantor', @LoggedUserId='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "', @SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "', @Search='" + MyCode.Utils.valNull(search) + "', @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return " EXEC " + SysDataSP + " @Operation='Index', @Entity='StaffLoanRequestGuarantor', @LoggedUserId='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "', @SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "', @Search=" + MyCode.Utils.valNull(search) + ", @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowFirst(int id, string search = "") {
-            return " EXEC " + SysDataSP + " @Operation='RowFirst', @Entity='StaffLoanRequestGuarantor', @LoggedUserId='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "', @SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "', @Search='" + MyCode.Utils.valNull(search) + "', @PageSize=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return " EXEC " + SysDataSP + " @Operation='RowFirst', @Entity='StaffLoanRequestGuarantor', @LoggedUserId='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "', @SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "', @Search=" + MyCode.Utils.valNull(search) + ", @PageSize=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowLast(int id, string search = "") {
-            return " EXEC " + SysDataSP + " @Operation='RowLast', @Entity='StaffLoanRequestGuarantor', @LoggedUserId='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "', @SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "', @Search='" + MyCode.Utils.valNull(search) + "', @PageSize=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return " EXEC " + SysDataSP + " @Operation='RowLast', @Entity='StaffLoanRequestGuarantor', @LoggedUserId='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "', @SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "', @Search=" + MyCode.Utils.valNull(search) + ", @PageSize=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowPrevious(int id, string search = "") {
-            return " EXEC " + SysDataSP + " @Operation='RowPrevious', @Entity='StaffLoanRequestGuarantor', @LoggedUserId='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "', @SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "', @Search='" + MyCode.Utils.valNull(search) + "', @PageSize=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return " EXEC " + SysDataSP + " @Operation='RowPrevious', @Entity='StaffLoanRequestGuarantor', @LoggedUserId='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "', @SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "', @Search=" + MyCode.Utils.valNull(search) + ", @PageSize=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowNext(int id, string search = "") {
-            return " EXEC " + SysDataSP + " @Operation='RowNext', @Entity='StaffLoanRequestGuarantor', @LoggedUserId='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "', @SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "', @Search='" + MyCode.Utils.valNull(search) + "', @PageSize=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return " EXEC " + SysDataSP + " @Operation='RowNext', @Entity='StaffLoanRequestGuarantor', @LoggedUserId='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "', @SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "', @Search=" + MyCode.Utils.valNull(search) + ", @PageSize=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         #endregion SPs

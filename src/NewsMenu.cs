@@ -145,26 +145,26 @@ namespace ErpWeb.Services.Models
         /// <param name="pageSize"> Number of records to return </param>
         public static string ALL(string search = "",int pageNo = 1, int pageSize = 25)
         {
-            return @"EXEC " + SysDataSP + @" @SysAction = 'NewsMenu__ALL'" + @", @UserEntryID='" + Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) + @"'" + @", @SessionID=N'" + Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) + @"'" + @", @search= N'" + Services.MyCode.Utils.valNull(search) + @"'" + @", @pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + @", @pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return @"EXEC " + SysDataSP + @" @SysAction = 'NewsMenu__ALL'" + @", @UserEntryID='" + Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) + @"'" + @", @SessionID=N'" + Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) + @"'" + @", @search= N" + Services.MyCode.Utils.valNull(search) + @", @pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + @", @pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowFirst(int id,string search = "")
         {
-            return @"EXEC " + SysDataSP + @" @SysAction = 'NewsMenu__RowFirst'" + @", @UserEntryID='" + Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) + @"'" + @", @SessionID=N'" + Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) + @"'" + @", @search= N'" + Services.MyCode.Utils.valNull(search) + @"'" + @", @id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return @"EXEC " + SysDataSP + @" @SysAction = 'NewsMenu__RowFirst'" + @", @UserEntryID='" + Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) + @"'" + @", @SessionID=N'" + Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) + @"'" + @", @search= N" + Services.MyCode.Utils.valNull(search) + @", @id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "")
         {
-            return @"EXEC " + SysDataSP + @" @SysAction = 'NewsMenu__RowLast'" + @", @UserEntryID='" + Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) + @"'" + @", @SessionID=N'" + Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) + @"'" + @", @search= N'" + Services.MyCode.Utils.valNull(search) + @"'" + @", @id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return @"EXEC " + SysDataSP + @" @SysAction = 'NewsMenu__RowLast'" + @", @UserEntryID='" + Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) + @"'" + @", @SessionID=N'" + Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) + @"'" + @", @search= N" + Services.MyCode.Utils.valNull(search) + @", @id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
 
         public static string RowPrevious(int id, string search = "")
         {
-            return @"EXEC " + SysDataSP + @" @SysAction = 'NewsMenu__RowPrevious'" + @", @UserEntryID='" + Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) + @"'" + @", @SessionID=N'" + Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) + @"'" + @", @search= N'" + Services.MyCode.Utils.valNull(search) + @"'" + @", @id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return @"EXEC " + SysDataSP + @" @SysAction = 'NewsMenu__RowPrevious'" + @", @UserEntryID='" + Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) + @"'" + @", @SessionID=N'" + Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) + @"'" + @", @search= N" + Services.MyCode.Utils.valNull(search) + @", @id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = "")
         {
-            return @"EXEC " + SysDataSP + @" @SysAction = 'NewsMenu__RowNext'" + @", @UserEntryID='" + Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) + @"'" + @", @SessionID=N'" + Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) + @"'" + @", @search= N'" + Services.MyCode.Utils.valNull(search) + @"'" + @", @id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return @"EXEC " + SysDataSP + @" @SysAction = 'NewsMenu__RowNext'" + @", @UserEntryID='" + Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) + @"'" + @", @SessionID=N'" + Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) + @"'" + @", @search= N" + Services.MyCode.Utils.valNull(search) + @", @id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endregion Parent Tables
         #region Child Tables
@@ -229,7 +229,7 @@ namespace ErpWeb.Services.Models
             return @"EXEC " + SysDataSP + @" @SysAction = 'NewsMenu__Search'" + @", @UserEntryID='" + Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) + @"'" + @", @SessionID=N'" + Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID)
             + (!EntryID_1.HasValue ? "" : (@", @EntryID=" + Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)))
             + (!EntryID_2.HasValue ? "" : (@", @EntryID=" + Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)))
-            + (MenuName_1 == null ? "" : @", @MenuName=N'" + Services.MyCode.Utils.valNull(MenuName_1, false))
+            + (MenuName_1 == null ? "" : @", @MenuName=N" + Services.MyCode.Utils.valNull(MenuName_1, false))
             + (!ParentFK_1.HasValue ? "" : (@", @ParentFK=" + Services.MyCode.Utils.valNull(ParentFK_1.ToString(), true)))
             + (!ParentFK_2.HasValue ? "" : (@", @ParentFK=" + Services.MyCode.Utils.valNull(ParentFK_2.ToString(), true)))
             ;

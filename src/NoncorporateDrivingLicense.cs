@@ -26,27 +26,27 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search="", int pageNo = 1, int pageSize = 25)
         {
             return "EXEC " + SysDataSP + " @SessionUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionSessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
-                                 ", @Search = N'" + Utils.valNull(search) + "', @pageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @pageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                                 ", @Search = N" + Utils.valNull(search) + ", @pageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @pageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowFirst(int id, string search = "")
         {
             return "EXEC " +SysDataSP+ " @SessionUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionSessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
-                                 ", @Search = N'" + Utils.valNull(search) + "', @RowFirst = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                                 ", @Search = N" + Utils.valNull(search) + ", @RowFirst = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @SessionUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionSessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
-                                  ", @Search = N'" + Utils.valNull(search) + "', @RowLast = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                                  ", @Search = N" + Utils.valNull(search) + ", @RowLast = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @SessionUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionSessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
-                                   ", @Search = N'" + Utils.valNull(search) + "', @RowPrevious = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                                   ", @Search = N" + Utils.valNull(search) + ", @RowPrevious = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = "")
         {
             return "EXEC " +SysDataSP+ " @SessionUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionSessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
-                                    ", @Search = N'" + Utils.valNull(search) + "', @RowNext = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                                    ", @Search = N" + Utils.valNull(search) + ", @RowNext = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public string _ModelName { get => "NoncorporateDrivingLicense"; }

@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models {
 @"EXEC " + SysDataSP + @"
 @EntryID     = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @"',
 @SessionID   = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + @"',
-@OtherValue('search', '" + ErpWeb.Services.MyCode.Utils.valNull(search) + @"'),
+@OtherValue('search', " + ErpWeb.Services.MyCode.Utils.valNull(search) + @"),
 @OtherValue('pageNo', '" + pageNo.ToString(CultureInfo.InvariantCulture) + @"'),
 @OtherValue('pageSize','" + pageSize.ToString(CultureInfo.InvariantCulture) + @"'),
 @action = 'S'";
@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models {
 @"EXEC " + SysDataSP + @"
 @EntryID     = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @"',
 @SessionID   = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + @"',
-@OtherValue('search', '" + ErpWeb.Services.MyCode.Utils.valNull(search) + @"'),
+@OtherValue('search', " + ErpWeb.Services.MyCode.Utils.valNull(search) + @"),
 @OtherValue('current', '" + id.ToString(CultureInfo.InvariantCulture) + @"'),
 @action = 'F'";
         }
@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models {
 @"EXEC " + SysDataSP + @"
 @EntryID     = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @"',
 @SessionID   = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + @"',
-@OtherValue('search', '" + ErpWeb.Services.MyCode.Utils.valNull(search) + @"'),
+@OtherValue('search', " + ErpWeb.Services.MyCode.Utils.valNull(search) + @"),
 @OtherValue('current', '" + id.ToString(CultureInfo.InvariantCulture) + @"'),
 @action = 'L'";
         }
@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models {
 @"EXEC " + SysDataSP + @"
 @EntryID     = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @"',
 @SessionID   = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + @"',
-@OtherValue('search', '" + ErpWeb.Services.MyCode.Utils.valNull(search) + @"'),
+@OtherValue('search', " + ErpWeb.Services.MyCode.Utils.valNull(search) + @"),
 @OtherValue('current', '" + id.ToString(CultureInfo.InvariantCulture) + @"'),
 @action = 'P'";
         }
@@ -149,7 +149,7 @@ namespace ErpWeb.Services.Models {
 @"EXEC " + SysDataSP + @"
 @EntryID     = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @"',
 @SessionID   = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + @"',
-@OtherValue('search', '" + ErpWeb.Services.MyCode.Utils.valNull(search) + @"'),
+@OtherValue('search', " + ErpWeb.Services.MyCode.Utils.valNull(search) + @"),
 @OtherValue('current', '" + id.ToString(CultureInfo.InvariantCulture) + @"'),
 @action = 'N'";
         }

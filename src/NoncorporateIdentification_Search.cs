@@ -32,11 +32,11 @@ namespace ErpWeb.Services.Models
                       (IdentificationTypeFK_2 == null ? "" : ",@IdentificationTypeFK_2=" + Utils.valNull(IdentificationTypeFK_2.ToString(), true)) +
                       (IssuedBy_1 == null ? "" : ",@IssuedBy_1=" + Utils.valNull(IssuedBy_1.ToString(), true)) +
                       (IssuedBy_2 == null ? "" : ",@IssuedBy_2=" + Utils.valNull(IssuedBy_2.ToString(), true)) +
-                      (RefCode_1 == null ? "" : ",@RefCode_1='" + Utils.valNull(RefCode_1, false)) +
-                      (IssuedDate_1 == null ? "" : ",@IssuedDate_1='" + Utils.valNull(Utils.ToDateString(IssuedDate_1))) +
-                      (IssuedDate_2 == null ? "" : ",@IssuedDate_2='" + Utils.valNull(Utils.ToDateString(IssuedDate_2))) +
-                      (ExpiryDate_1 == null ? "" : ",@ExpiryDate_1='" + Utils.valNull(Utils.ToDateString(ExpiryDate_1))) +
-                      (ExpiryDate_2 == null ? "" : ",@ExpiryDate_2='" + Utils.valNull(Utils.ToDateString(ExpiryDate_2))) +
+                      (RefCode_1 == null ? "" : ",@RefCode_1=" + Utils.valNull(RefCode_1, false)) +
+                      (IssuedDate_1 == null ? "" : ",@IssuedDate_1=" + Utils.valNull(Utils.ToDateString(IssuedDate_1))) +
+                      (IssuedDate_2 == null ? "" : ",@IssuedDate_2=" + Utils.valNull(Utils.ToDateString(IssuedDate_2))) +
+                      (ExpiryDate_1 == null ? "" : ",@ExpiryDate_1=" + Utils.valNull(Utils.ToDateString(ExpiryDate_1))) +
+                      (ExpiryDate_2 == null ? "" : ",@ExpiryDate_2=" + Utils.valNull(Utils.ToDateString(ExpiryDate_2))) +
                       (StateOfIssue_1 == null ? "" : ",@StateOfIssue_1=" + Utils.valNull(StateOfIssue_1.ToString(), true)) +
                       (StateOfIssue_2 == null ? "" : ",@StateOfIssue_2=" + Utils.valNull(StateOfIssue_2.ToString(), true))
                       ;

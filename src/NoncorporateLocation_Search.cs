@@ -157,10 +157,10 @@ namespace ErpWeb.Services.Models {
                  + (NoncorporateFK_2 == null ? "" : ", @NoncorporateFK_2=" + Utils.valNull(NoncorporateFK_2.ToString()))
                  + (AddressLocationFK_1 == null ? "" : ", @AddressLocationFK_1=" + Utils.valNull(AddressLocationFK_1.ToString()))
                  + (AddressLocationFK_2 == null ? "" : ", @AddressLocationFK_2=" + Utils.valNull(AddressLocationFK_2.ToString()))
-                 + (DateOccupied_1 == null ? "" : ", @DateOccupied_1='" + Utils.valNull(Utils.ToDateString(DateOccupied_1)))
-                 + (DateOccupied_2 == null ? "" : ", @DateOccupied_2='" + Utils.valNull(Utils.ToDateString(DateOccupied_2)))
-                 + (DateVacated_1 == null ? "" : ", @DateVacated_1='" + Utils.valNull(Utils.ToDateString(DateVacated_1)))
-                 + (DateVacated_2 == null ? "" : ", @DateVacated_2='" + Utils.valNull(Utils.ToDateString(DateVacated_2)))
+                 + (DateOccupied_1 == null ? "" : ", @DateOccupied_1=" + Utils.valNull(Utils.ToDateString(DateOccupied_1)))
+                 + (DateOccupied_2 == null ? "" : ", @DateOccupied_2=" + Utils.valNull(Utils.ToDateString(DateOccupied_2)))
+                 + (DateVacated_1 == null ? "" : ", @DateVacated_1=" + Utils.valNull(Utils.ToDateString(DateVacated_1)))
+                 + (DateVacated_2 == null ? "" : ", @DateVacated_2=" + Utils.valNull(Utils.ToDateString(DateVacated_2)))
                  + (IsOffice_1 == null ? "" : ", @IsOffice_1=" + Utils.valNull(IsOffice_1.ToString()))
                  + (IsResidence_1 == null ? "" : ", @IsResidence_1=" + Utils.valNull(IsResidence_1.ToString()))
                  + (IsGuestHouse_1 == null ? "" : ", @IsGuestHouse_1=" + Utils.valNull(IsGuestHouse_1.ToString()))
@@ -171,12 +171,12 @@ namespace ErpWeb.Services.Models {
                  + (LandlordFK_2 == null ? "" : ", @LandlordFK_2=" + Utils.valNull(LandlordFK_2.ToString()))
                  + (LastInspectionFK_1 == null ? "" : ", @LastInspectionFK_1=" + Utils.valNull(LastInspectionFK_1.ToString()))
                  + (LastInspectionFK_2 == null ? "" : ", @LastInspectionFK_2=" + Utils.valNull(LastInspectionFK_2.ToString()))
-                 + (Notes_1 == null ? "" : ", @Notes_1='" + Utils.valNull(Notes_1, false))
-                 + (LocationName_1 == null ? "" : ", @LocationName_1='" + Utils.valNull(LocationName_1, false))
+                 + (Notes_1 == null ? "" : ", @Notes_1=" + Utils.valNull(Notes_1, false))
+                 + (LocationName_1 == null ? "" : ", @LocationName_1=" + Utils.valNull(LocationName_1, false))
                  + (AddressVerified_1 == null ? "" : ", @AddressVerified_1=" + Utils.valNull(AddressVerified_1.ToString()))
                  + (VerifiedBy_1 == null ? "" : ", @VerifiedBy_1=" + Utils.valNull(VerifiedBy_1.ToString()))
                  + (VerifiedBy_2 == null ? "" : ", @VerifiedBy_2=" + Utils.valNull(VerifiedBy_2.ToString()))
-                 + (AdjoiningStreets_1 == null ? "" : ", @AdjoiningStreets_1='" + Utils.valNull(AdjoiningStreets_1, false));
+                 + (AdjoiningStreets_1 == null ? "" : ", @AdjoiningStreets_1=" + Utils.valNull(AdjoiningStreets_1, false));
         }
         #endif
 

@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
             return " @SysDataSP = '" + SysDataSP + "'" +
                    ", @SysUserEntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "'" +
                    ", @SysSessionID = '" + Utils.GetSessionValue(Sessions.SessionID) + "'" +
-                   ", @LookupSearch = '" + Utils.valNull(search) + "'" +
+                   ", @LookupSearch = " + Utils.valNull(search) + 
                    ", @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "" +
                    ", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -143,7 +143,7 @@ namespace ErpWeb.Services.Models
             return " @SysDataSP = '" + SysDataSP + "'" +
                    ", @SysUserEntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "'" +
                    ", @SysSessionID = '" + Utils.GetSessionValue(Sessions.SessionID) + "'" +
-                   ", @LookupSearch = '" + Utils.valNull(search) + "'" +
+                   ", @LookupSearch = " + Utils.valNull(search) + 
                    ", @EntryID_1 = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "")
@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
             return " @SysDataSP = '" + SysDataSP + "'" +
                    ", @SysUserEntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "'" +
                    ", @SysSessionID = '" + Utils.GetSessionValue(Sessions.SessionID) + "'" +
-                   ", @LookupSearch = '" + Utils.valNull(search) + "'" +
+                   ", @LookupSearch = " + Utils.valNull(search) + 
                    ", @EntryID_1 = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search = "")
@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
             return " @SysDataSP = '" + SysDataSP + "'" +
                    ", @SysUserEntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "'" +
                    ", @SysSessionID = '" + Utils.GetSessionValue(Sessions.SessionID) + "'" +
-                   ", @LookupSearch = '" + Utils.valNull(search) + "'" +
+                   ", @LookupSearch = " + Utils.valNull(search) + 
                    ", @EntryID_1 = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = "")
@@ -167,7 +167,7 @@ namespace ErpWeb.Services.Models
             return " @SysDataSP = '" + SysDataSP + "'" +
                    ", @SysUserEntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "'" +
                    ", @SysSessionID = '" + Utils.GetSessionValue(Sessions.SessionID) + "'" +
-                   ", @LookupSearch = '" + Utils.valNull(search) + "'" +
+                   ", @LookupSearch = " + Utils.valNull(search) + 
                    ", @EntryID_1 = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.

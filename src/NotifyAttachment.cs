@@ -187,7 +187,7 @@ namespace ErpWeb.Services.Models
 			return "EXEC " + SysDataSP + " @SearchMode='Page'"
 				+ ", @u='" + Utils.GetSessionValue(Sessions.UserEntryID) + "'"
 				+ ", @s='" + Utils.GetSessionValue(Sessions.SessionID) + "'"
-				+ ", @SearchValue='" + Utils.valNull(search) + "'"
+				+ ", @SearchValue=" + Utils.valNull(search)
 				+ ", @PageNo=" + (pageNo).ToString(CultureInfo.InvariantCulture)
 				+ ", @PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
 		}
@@ -197,7 +197,7 @@ namespace ErpWeb.Services.Models
 			return "EXEC " + SysDataSP + " @SearchMode='First'"
 				+ ", @u='" + Utils.GetSessionValue(Sessions.UserEntryID) + "'"
 				+ ", @s='" + Utils.GetSessionValue(Sessions.SessionID) + "'"
-				+ ", @SearchValue='" + Utils.valNull(search) + "'"
+				+ ", @SearchValue=" + Utils.valNull(search)
 				+ ", @EntryID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 
@@ -206,7 +206,7 @@ namespace ErpWeb.Services.Models
 			return "EXEC " + SysDataSP + " @SearchMode='Last'"
 				+ ", @u='" + Utils.GetSessionValue(Sessions.UserEntryID) + "'"
 				+ ", @s='" + Utils.GetSessionValue(Sessions.SessionID) + "'"
-				+ ", @SearchValue='" + Utils.valNull(search) + "'"
+				+ ", @SearchValue=" + Utils.valNull(search)
 				+ ", @EntryID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 
@@ -215,7 +215,7 @@ namespace ErpWeb.Services.Models
 			return "EXEC " + SysDataSP + " @SearchMode='Previous'"
 				+ ", @u='" + Utils.GetSessionValue(Sessions.UserEntryID) + "'"
 				+ ", @s='" + Utils.GetSessionValue(Sessions.SessionID) + "'"
-				+ ", @SearchValue='" + Utils.valNull(search) + "'"
+				+ ", @SearchValue=" + Utils.valNull(search)
 				+ ", @EntryID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 
@@ -224,7 +224,7 @@ namespace ErpWeb.Services.Models
 			return "EXEC " + SysDataSP + " @SearchMode='Next'"
 				+ ", @u='" + Utils.GetSessionValue(Sessions.UserEntryID) + "'"
 				+ ", @s='" + Utils.GetSessionValue(Sessions.SessionID) + "'"
-				+ ", @SearchValue='" + Utils.valNull(search) + "'"
+				+ ", @SearchValue=" + Utils.valNull(search)
 				+ ", @EntryID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 		#endregion

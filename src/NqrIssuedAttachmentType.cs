@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
             "tbNqrIssuedAttachmentType.IsDeleted = 0 " +
             " AND tbNqrIssuedAttachmentType.SysUser = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") +
             " AND tbNqrIssuedAttachmentType.SysSource = " + Utils.GetSessionValue(Sessions.SessionID, "0") + "	{search_blank}	{search_NqrIssuedAttachmentTypeName}	{search_IsRequired}	{search_CreatedBy}	{search_CreatedOn}	{search_UpdatedBy}	{search_UpdatedOn}	{search_IsDeleted}'," +
-            "'" + Utils.valNull(search) + "'," + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            Utils.valNull(search) + "," + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
             return sql;
         }
         /// <summary>
@@ -164,7 +164,7 @@ namespace ErpWeb.Services.Models
             "tbNqrIssuedAttachmentType.IsDeleted = 0 " +
             " AND tbNqrIssuedAttachmentType.SysUser = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") +
             " AND tbNqrIssuedAttachmentType.SysSource = " + Utils.GetSessionValue(Sessions.SessionID, "0") + "	{search_blank}	{search_NqrIssuedAttachmentTypeName}	{search_IsRequired}	{search_CreatedBy}	{search_CreatedOn}	{search_UpdatedBy}	{search_UpdatedOn}	{search_IsDeleted}'," +
-            "'" + Utils.valNull(search) + "',0," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            Utils.valNull(search) + ",0," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
             return sql;
         }
         /// <summary>
@@ -177,7 +177,7 @@ namespace ErpWeb.Services.Models
             "tbNqrIssuedAttachmentType.IsDeleted = 0 " +
             " AND tbNqrIssuedAttachmentType.SysUser = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") +
             " AND tbNqrIssuedAttachmentType.SysSource = " + Utils.GetSessionValue(Sessions.SessionID, "0") + "	{search_blank}	{search_NqrIssuedAttachmentTypeName}	{search_IsRequired}	{search_CreatedBy}	{search_CreatedOn}	{search_UpdatedBy}	{search_UpdatedOn}	{search_IsDeleted}'," +
-            "'" + Utils.valNull(search) + "',1," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            Utils.valNull(search) + ",1," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
             return sql;
         }
         /// <summary>
@@ -190,7 +190,7 @@ namespace ErpWeb.Services.Models
             "tbNqrIssuedAttachmentType.IsDeleted = 0 " +
             " AND tbNqrIssuedAttachmentType.SysUser = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") +
             " AND tbNqrIssuedAttachmentType.SysSource = " + Utils.GetSessionValue(Sessions.SessionID, "0") + "	{search_blank}	{search_NqrIssuedAttachmentTypeName}	{search_IsRequired}	{search_CreatedBy}	{search_CreatedOn}	{search_UpdatedBy}	{search_UpdatedOn}	{search_IsDeleted}'," +
-            "'" + Utils.valNull(search) + "',2," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            Utils.valNull(search) + ",2," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
             return sql;
         }
         /// <summary>
@@ -203,7 +203,7 @@ namespace ErpWeb.Services.Models
             "tbNqrIssuedAttachmentType.IsDeleted = 0 " +
             " AND tbNqrIssuedAttachmentType.SysUser = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") +
             " AND tbNqrIssuedAttachmentType.SysSource = " + Utils.GetSessionValue(Sessions.SessionID, "0") + "	{search_blank}	{search_NqrIssuedAttachmentTypeName}	{search_IsRequired}	{search_CreatedBy}	{search_CreatedOn}	{search_UpdatedBy}	{search_UpdatedOn}	{search_IsDeleted}'," +
-            "'" + Utils.valNull(search) + "',3," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            Utils.valNull(search) + ",3," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
             return sql;
         }
 

@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
             "tbNqrType.IsDeleted = 0 " +
             " AND tbNqrType.SysUser = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") +
             " AND tbNqrType.SysSource = " + Utils.GetSessionValue(Sessions.SessionID, "0") + "	{search_blank}	{search_NqrTypeName}	{search_CreatedBy}	{search_CreatedOn}	{search_UpdatedBy}	{search_UpdatedOn}	{search_IsDeleted}'," +
-            "'" + Utils.valNull(search) + "'," + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            Utils.valNull(search) + "," + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
             return sql;
         }
         /// <summary>
@@ -160,7 +160,7 @@ namespace ErpWeb.Services.Models
             "tbNqrType.IsDeleted = 0 " +
             " AND tbNqrType.SysUser = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") +
             " AND tbNqrType.SysSource = " + Utils.GetSessionValue(Sessions.SessionID, "0") + "	{search_blank}	{search_NqrTypeName}	{search_CreatedBy}	{search_CreatedOn}	{search_UpdatedBy}	{search_UpdatedOn}	{search_IsDeleted}'," +
-            "'" + Utils.valNull(search) + "',0," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            Utils.valNull(search) + ",0," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
             return sql;
         }
         /// <summary>
@@ -173,7 +173,7 @@ namespace ErpWeb.Services.Models
             "tbNqrType.IsDeleted = 0 " +
             " AND tbNqrType.SysUser = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") +
             " AND tbNqrType.SysSource = " + Utils.GetSessionValue(Sessions.SessionID, "0") + "	{search_blank}	{search_NqrTypeName}	{search_CreatedBy}	{search_CreatedOn}	{search_UpdatedBy}	{search_UpdatedOn}	{search_IsDeleted}'," +
-            "'" + Utils.valNull(search) + "',1," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            Utils.valNull(search) + ",1," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
             return sql;
         }
         /// <summary>
@@ -186,7 +186,7 @@ namespace ErpWeb.Services.Models
             "tbNqrType.IsDeleted = 0 " +
             " AND tbNqrType.SysUser = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") +
             " AND tbNqrType.SysSource = " + Utils.GetSessionValue(Sessions.SessionID, "0") + "	{search_blank}	{search_NqrTypeName}	{search_CreatedBy}	{search_CreatedOn}	{search_UpdatedBy}	{search_UpdatedOn}	{search_IsDeleted}'," +
-            "'" + Utils.valNull(search) + "',2," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            Utils.valNull(search) + ",2," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
             return sql;
         }
         /// <summary>
@@ -199,7 +199,7 @@ namespace ErpWeb.Services.Models
             "tbNqrType.IsDeleted = 0 " +
             " AND tbNqrType.SysUser = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") +
             " AND tbNqrType.SysSource = " + Utils.GetSessionValue(Sessions.SessionID, "0") + "	{search_blank}	{search_NqrTypeName}	{search_CreatedBy}	{search_CreatedOn}	{search_UpdatedBy}	{search_UpdatedOn}	{search_IsDeleted}'," +
-            "'" + Utils.valNull(search) + "',3," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            Utils.valNull(search) + ",3," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
             return sql;
         }
 

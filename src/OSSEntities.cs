@@ -109,14 +109,14 @@ namespace ErpWeb.Services.Models
         {
          return 
                 @"EXEC " + SysDataSP + @" '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + @"', '" + Utils.GetSessionValue(Sessions.SessionID, "0") + @"', 'S'
-                , '', '" + Utils.valNull(search) + @"', '" + pageNo.ToString(CultureInfo.InvariantCulture) + @"', '" + pageSize.ToString(CultureInfo.InvariantCulture)
+                , '', " + Utils.valNull(search) + @", '" + pageNo.ToString(CultureInfo.InvariantCulture) + @"', '" + pageSize.ToString(CultureInfo.InvariantCulture)
             ;
         }
         public static string RowFirst(int id, string search = "" )
         {
          return 
                 @"EXEC " + SysDataSP + @" '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + @"', '" + Utils.GetSessionValue(Sessions.SessionID, "0") + @"', 'S'
-                , '', '" + Utils.valNull(search) + @"' 
+                , '', " + Utils.valNull(search) + @" 
                 , '" + id.ToString(CultureInfo.InvariantCulture)
             ;
         }
@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
         {
          return 
                 @"EXEC " + SysDataSP + @" '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + @"', '" + Utils.GetSessionValue(Sessions.SessionID, "0") + @"', 'S'
-                , '', '" + Utils.valNull(search) + @"' 
+                , '', " + Utils.valNull(search) + @" 
                 , '" + id.ToString(CultureInfo.InvariantCulture)
             ;
         }
@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
         {
          return 
                 @"EXEC " + SysDataSP + @" '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + @"', '" + Utils.GetSessionValue(Sessions.SessionID, "0") + @"', 'S'
-                , '', '" + Utils.valNull(search) + @"' 
+                , '', " + Utils.valNull(search) + @" 
                 , '" + id.ToString(CultureInfo.InvariantCulture)
             ;
         }
@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
         {
          return 
                 @"EXEC " + SysDataSP + @" '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + @"', '" + Utils.GetSessionValue(Sessions.SessionID, "0") + @"', 'S'
-                , '', '" + Utils.valNull(search) + @"' 
+                , '', " + Utils.valNull(search) + @" 
                 , '" + id.ToString(CultureInfo.InvariantCulture)
             ;
         }
@@ -174,7 +174,7 @@ namespace ErpWeb.Services.Models
                "EXEC " + SysDataSP + @" '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + @"', '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "'"
                + (EntryID_1 == null ? "" : @", @EntryID, '" + Utils.valNull(EntryID_1.ToString(), true))
                + (EntryID_2 == null ? "" : @", @EntryID, '" + Utils.valNull(EntryID_2.ToString(), true))
-               + (ConfigName_1 == null ? "" : @", @ConfigName, '" + Utils.valNull(ConfigName_1, false))
+               + (ConfigName_1 == null ? "" : @", @ConfigName, " + Utils.valNull(ConfigName_1, false))
                + (ParentFK_1 == null ? "" : @", @ParentFK, '" + Utils.valNull(ParentFK_1.ToString(), true))
                + (ParentFK_2 == null ? "" : @", @ParentFK, '" + Utils.valNull(ParentFK_2.ToString(), true))
                ;
@@ -334,11 +334,11 @@ namespace ErpWeb.Services.Models
                "EXEC " + SysDataSP + @" '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + @"', '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "'"
                + (EntryID_1 == null ? "" : @", @EntryID, '" + Utils.valNull(EntryID_1.ToString(), true))
                + (EntryID_2 == null ? "" : @", @EntryID, '" + Utils.valNull(EntryID_2.ToString(), true))
-               + (FirstName_1 == null ? "" : @", @FirstName, '" + Utils.valNull(FirstName_1, false))
-               + (LastName_1 == null ? "" : @", @LastName, '" + Utils.valNull(LastName_1, false))
-               + (TelephoneNumber_1 == null ? "" : @", @TelephoneNumber, '" + Utils.valNull(TelephoneNumber_1, false))
-               + (Email_1 == null ? "" : @", @Email, '" + Utils.valNull(Email_1, false))
-               + (Subject_1 == null ? "" : @", @Subject, '" + Utils.valNull(Subject_1, false))
+               + (FirstName_1 == null ? "" : @", @FirstName, " + Utils.valNull(FirstName_1, false))
+               + (LastName_1 == null ? "" : @", @LastName, " + Utils.valNull(LastName_1, false))
+               + (TelephoneNumber_1 == null ? "" : @", @TelephoneNumber, " + Utils.valNull(TelephoneNumber_1, false))
+               + (Email_1 == null ? "" : @", @Email, " + Utils.valNull(Email_1, false))
+               + (Subject_1 == null ? "" : @", @Subject, " + Utils.valNull(Subject_1, false))
                ;
             }
  

@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
             return @"EXEC " + Models.ObjectRole.SysDataSP + 
                 @" @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "," +
                 @" @SessionID='" +  Utils.GetSessionValue(Sessions.SessionID) + "'," +
-                @" @Search='" +  Utils.valNull(search) + "'," +
+                @" @Search=" +  Utils.valNull(search) + "," +
                 @" @PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + "," +
                 @" @PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture) + 
                 "";
@@ -152,7 +152,7 @@ namespace ErpWeb.Services.Models
             return @"EXEC " + Models.ObjectRole.SysDataSP + 
                 @" @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "," +
                 @" @SessionID='" +  Utils.GetSessionValue(Sessions.SessionID) + "'," +
-                @" @Search='" +  Utils.valNull(search) + "'," +
+                @" @Search=" +  Utils.valNull(search) + "," +
                 @" @EntryID=" + id.ToString(CultureInfo.InvariantCulture) + 
                 "";
         }
@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
             return @"EXEC " + Models.ObjectRole.SysDataSP + 
                 @" @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "," +
                 @" @SessionID='" +  Utils.GetSessionValue(Sessions.SessionID) + "'," +
-                @" @Search='" +  Utils.valNull(search) + "'," +
+                @" @Search=" +  Utils.valNull(search) + "," +
                 @" @EntryIDlast=" + id.ToString(CultureInfo.InvariantCulture) + 
                 "";
         }
@@ -172,7 +172,7 @@ namespace ErpWeb.Services.Models
             return @"EXEC " + Models.ObjectRole.SysDataSP + 
                 @" @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "," +
                 @" @SessionID='" +  Utils.GetSessionValue(Sessions.SessionID) + "'," +
-                @" @Search='" +  Utils.valNull(search) + "'," +
+                @" @Search=" +  Utils.valNull(search) + "," +
                 @" @EntryIDpre=" + id.ToString(CultureInfo.InvariantCulture) + 
                 "";
         }
@@ -182,7 +182,7 @@ namespace ErpWeb.Services.Models
             return @"EXEC " + Models.ObjectRole.SysDataSP + 
                 @" @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "," +
                 @" @SessionID='" +  Utils.GetSessionValue(Sessions.SessionID) + "'," +
-                @" @Search='" +  Utils.valNull(search) + "'," +
+                @" @Search=" +  Utils.valNull(search) + "," +
                 @" @EntryIDnext=" + id.ToString(CultureInfo.InvariantCulture) + 
                 "";
         }

@@ -152,10 +152,10 @@ public partial class OtherExpense_Search
 	         + ",'" + ErpWeb.Services.MyCode.Utils.valNull(EmployeeFK_2.ToString(), true) + "'"
 	         + ",'" + ErpWeb.Services.MyCode.Utils.valNull(SupplierFK_1.ToString(), true) + "'"
 	         + ",'" + ErpWeb.Services.MyCode.Utils.valNull(SupplierFK_2.ToString(), true) + "'"
-	         + ",'" + ErpWeb.Services.MyCode.Utils.valNull(QuoteText(SupplierRef_1), false) + "'"
+	         + "," + ErpWeb.Services.MyCode.Utils.valNull(QuoteText(SupplierRef_1), false)
 	         + ",'" + ErpWeb.Services.MyCode.Utils.valNull(JobFK_1.ToString(), true) + "'"
 	         + ",'" + ErpWeb.Services.MyCode.Utils.valNull(JobFK_2.ToString(), true) + "'"
-	              + ",'" + ErpWeb.Services.MyCode.Utils.valNull(QuoteText(Notes_1), false);
+	              + "," + ErpWeb.Services.MyCode.Utils.valNull(QuoteText(Notes_1), false);
 		}
 
 #pragma warning restore CS0067

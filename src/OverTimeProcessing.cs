@@ -77,27 +77,27 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return $"EXEC {OverTimeProcessing.SysDataSP} @UserEntryID='{Utils.GetSessionValue(Sessions.UserEntryID, "0")}', @SessionID='{Utils.GetSessionValue(Sessions.SessionID, "0")}', @SQL='" + Utils.valNull(search) + "', @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return $"EXEC {OverTimeProcessing.SysDataSP} @UserEntryID='{Utils.GetSessionValue(Sessions.UserEntryID, "0")}', @SessionID='{Utils.GetSessionValue(Sessions.SessionID, "0")}', @SQL=" + Utils.valNull(search) + ", @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowFirst(int id, string search = "")
         {
-            return $"EXEC {OverTimeProcessing.SysDataSP} @UserEntryID='{Utils.GetSessionValue(Sessions.UserEntryID, "0")}', @SessionID='{Utils.GetSessionValue(Sessions.SessionID, "0")}', @SQL='" + Utils.valNull(search) + "', @SeekType='FIRST', @CurrentID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return $"EXEC {OverTimeProcessing.SysDataSP} @UserEntryID='{Utils.GetSessionValue(Sessions.UserEntryID, "0")}', @SessionID='{Utils.GetSessionValue(Sessions.SessionID, "0")}', @SQL=" + Utils.valNull(search) + ", @SeekType='FIRST', @CurrentID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowLast(int id, string search = "")
         {
-            return $"EXEC {OverTimeProcessing.SysDataSP} @UserEntryID='{Utils.GetSessionValue(Sessions.UserEntryID, "0")}', @SessionID='{Utils.GetSessionValue(Sessions.SessionID, "0")}', @SQL='" + Utils.valNull(search) + "', @SeekType='LAST', @CurrentID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return $"EXEC {OverTimeProcessing.SysDataSP} @UserEntryID='{Utils.GetSessionValue(Sessions.UserEntryID, "0")}', @SessionID='{Utils.GetSessionValue(Sessions.SessionID, "0")}', @SQL=" + Utils.valNull(search) + ", @SeekType='LAST', @CurrentID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowPrevious(int id, string search = "")
         {
-            return $"EXEC {OverTimeProcessing.SysDataSP} @UserEntryID='{Utils.GetSessionValue(Sessions.UserEntryID, "0")}', @SessionID='{Utils.GetSessionValue(Sessions.SessionID, "0")}', @SQL='" + Utils.valNull(search) + "', @SeekType='PREVIOUS', @CurrentID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return $"EXEC {OverTimeProcessing.SysDataSP} @UserEntryID='{Utils.GetSessionValue(Sessions.UserEntryID, "0")}', @SessionID='{Utils.GetSessionValue(Sessions.SessionID, "0")}', @SQL=" + Utils.valNull(search) + ", @SeekType='PREVIOUS', @CurrentID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowNext(int id, string search = "")
         {
-            return $"EXEC {OverTimeProcessing.SysDataSP} @UserEntryID='{Utils.GetSessionValue(Sessions.UserEntryID, "0")}', @SessionID='{Utils.GetSessionValue(Sessions.SessionID, "0")}', @SQL='" + Utils.valNull(search) + "', @SeekType='NEXT', @CurrentID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return $"EXEC {OverTimeProcessing.SysDataSP} @UserEntryID='{Utils.GetSessionValue(Sessions.UserEntryID, "0")}', @SessionID='{Utils.GetSessionValue(Sessions.SessionID, "0")}', @SQL=" + Utils.valNull(search) + ", @SeekType='NEXT', @CurrentID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
         public int ActionBy { get; set; }

@@ -699,7 +699,7 @@ namespace ErpWeb.Services.Models
         {
             return @"EXEC " + SysDataSP + A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID) + @", 
                         @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + @", 
-                        @Search = '"+Utils.valNull(search) + @"', 
+                        @Search = "+Utils.valNull(search) + @", 
                         @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + @", 
                         @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }

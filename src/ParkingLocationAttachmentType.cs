@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
             // Safely parse or get default values
             if (!int.TryParse(MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0"), out int userEntryID)) userEntryID = 0;
             if (!int.TryParse(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"), out int sessionID)) sessionID = 0;
-            string sqlFilterParam = "'" + MyCode.Utils.valNull(sqlFilter) + "'";
+            string sqlFilterParam = MyCode.Utils.valNull(sqlFilter);
 
             // Build the SQL string
             string sql = "EXEC dbo." + SysDataSP
@@ -143,8 +143,8 @@ namespace ErpWeb.Services.Models
                 "EXEC dbo." + SysDataSP +
                 " @Action = 'AL', @UserEntryID = " + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")) +
                 ", @SessionID = " + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) +
-                ", @SearchStr = '" + (ErpWeb.Services.MyCode.Utils.valNull(search)) +
-                "', @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +
+                ", @SearchStr = " + (ErpWeb.Services.MyCode.Utils.valNull(search)) +
+                ", @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +
                 ", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowFirst(int id, string search = "")
@@ -153,8 +153,8 @@ namespace ErpWeb.Services.Models
                 "EXEC dbo." + SysDataSP +
                 " @Action = 'FI', @UserEntryID = " + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")) +
                 ", @SessionID = " + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) +
-                ", @SearchStr = '" + (ErpWeb.Services.MyCode.Utils.valNull(search)) +
-                "', @RowID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                ", @SearchStr = " + (ErpWeb.Services.MyCode.Utils.valNull(search)) +
+                ", @RowID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "")
         {
@@ -162,8 +162,8 @@ namespace ErpWeb.Services.Models
                 "EXEC dbo." + SysDataSP +
                 " @Action = 'LA', @UserEntryID = " + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")) +
                 ", @SessionID = " + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) +
-                ", @SearchStr = '" + (ErpWeb.Services.MyCode.Utils.valNull(search)) +
-                "', @RowID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                ", @SearchStr = " + (ErpWeb.Services.MyCode.Utils.valNull(search)) +
+                ", @RowID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search = "")
         {
@@ -171,8 +171,8 @@ namespace ErpWeb.Services.Models
                 "EXEC dbo." + SysDataSP +
                 " @Action = 'PR', @UserEntryID = " + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")) +
                 ", @SessionID = " + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) +
-                ", @SearchStr = '" + (ErpWeb.Services.MyCode.Utils.valNull(search)) +
-                "', @RowID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                ", @SearchStr = " + (ErpWeb.Services.MyCode.Utils.valNull(search)) +
+                ", @RowID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = "")
         {
@@ -180,8 +180,8 @@ namespace ErpWeb.Services.Models
                 "EXEC dbo." + SysDataSP +
                 " @Action = 'RE', @UserEntryID = " + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")) +
                 ", @SessionID = " + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) +
-                ", @SearchStr = '" + (ErpWeb.Services.MyCode.Utils.valNull(search)) +
-                "', @RowID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                ", @SearchStr = " + (ErpWeb.Services.MyCode.Utils.valNull(search)) +
+                ", @RowID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
     }
 }

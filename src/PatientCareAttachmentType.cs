@@ -108,8 +108,8 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + "In '" +
             ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + "','" +
-            ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") + "','" +
-            ErpWeb.Services.MyCode.Utils.valNull(search) + "','PatientCareAttachmentType','" +
+            ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") + "'," +
+            ErpWeb.Services.MyCode.Utils.valNull(search) + ",'PatientCareAttachmentType','" +
             pageNo.ToString(CultureInfo.InvariantCulture) + "'," +
             pageSize.ToString(CultureInfo.InvariantCulture);
         }
@@ -118,8 +118,8 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + "In '" +
             ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + "','" +
-            ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") + "','" +
-            ErpWeb.Services.MyCode.Utils.valNull(search) + "','PatientCareAttachmentType'," + 
+            ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") + "'," +
+            ErpWeb.Services.MyCode.Utils.valNull(search) + ",'PatientCareAttachmentType'," + 
             "-26," + id.ToString(CultureInfo.InvariantCulture);
         }
 
@@ -127,8 +127,8 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + "In '" +
             ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + "','" +
-            ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") + "','" +
-            ErpWeb.Services.MyCode.Utils.valNull(search) + "','PatientCareAttachmentType'," +
+            ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") + "'," +
+            ErpWeb.Services.MyCode.Utils.valNull(search) + ",'PatientCareAttachmentType'," +
             "-27," + id.ToString(CultureInfo.InvariantCulture);
         }
 
@@ -136,8 +136,8 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + "In '" +
             ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + "','" +
-            ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") + "','" +
-            ErpWeb.Services.MyCode.Utils.valNull(search) + "','PatientCareAttachmentType'," +
+            ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") + "'," +
+            ErpWeb.Services.MyCode.Utils.valNull(search) + ",'PatientCareAttachmentType'," +
             "-28," + id.ToString(CultureInfo.InvariantCulture);
         }
 
@@ -145,8 +145,8 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + "In '" +
             ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + "','" +
-            ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") + "','" +
-            ErpWeb.Services.MyCode.Utils.valNull(search) + "','PatientCareAttachmentType'," +
+            ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") + "'," +
+            ErpWeb.Services.MyCode.Utils.valNull(search) + ",'PatientCareAttachmentType'," +
             "-29," + id.ToString(CultureInfo.InvariantCulture);
         }
 

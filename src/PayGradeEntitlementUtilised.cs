@@ -130,23 +130,23 @@ namespace ErpWeb.Services.Models
 /** 1 **/
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
-            { return "exec " + SysDataSP + "_DevEx_System_Routines 'PayGradeEntitlementUtilised_All', " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",'" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "'" + ", '" + Utils.valNull(search) + "'" + ", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+            { return "exec " + SysDataSP + "_DevEx_System_Routines 'PayGradeEntitlementUtilised_All', " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",'" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "'" + ", " + Utils.valNull(search) + ", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture); }
 
 
 
         //*******************************************Extra***********************************************//
 
         public static string RowFirst(int id, string search = "")
-            { return "exec " + SysDataSP + "_DevEx_System_Routines 'PayGradeEntitlementUtilised_Row', " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",'" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "'" + ", '" + Utils.valNull(search) + "'" + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+            { return "exec " + SysDataSP + "_DevEx_System_Routines 'PayGradeEntitlementUtilised_Row', " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",'" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "'" + ", " + Utils.valNull(search) + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
 
         public static string RowLast(int id, string search = "")
-            { return "exec " + SysDataSP + "_DevEx_System_Routines 'PayGradeEntitlementUtilised_Row_Last', " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",'" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "'" + ", '" + Utils.valNull(search) + "'" + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+            { return "exec " + SysDataSP + "_DevEx_System_Routines 'PayGradeEntitlementUtilised_Row_Last', " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",'" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "'" + ", " + Utils.valNull(search) + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
 
         public static string RowPrevious(int id, string search = "")
-            { return "exec " + SysDataSP + "_DevEx_System_Routines 'PayGradeEntitlementUtilised_Row_Previous', " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",'" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "'" + ", '" + Utils.valNull(search) + "'" + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+            { return "exec " + SysDataSP + "_DevEx_System_Routines 'PayGradeEntitlementUtilised_Row_Previous', " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",'" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "'" + ", " + Utils.valNull(search) + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
 
         public static string RowNext(int id, string search = "")
-            { return "exec " + SysDataSP + "_DevEx_System_Routines 'PayGradeEntitlementUtilised_Row_Next', " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",'" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "'" + ", '" + Utils.valNull(search) + "'" + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+            { return "exec " + SysDataSP + "_DevEx_System_Routines 'PayGradeEntitlementUtilised_Row_Next', " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",'" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "'" + ", " + Utils.valNull(search) + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
 
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
         public static string SysDataSP { get; set; }

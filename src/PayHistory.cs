@@ -273,8 +273,8 @@ namespace ErpWeb.Services.Models
             return "SQL_PREFIX" + SysDataSP + "UserEntryID='" 
                 + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "SESSION_DEFAULT")
                 + "', SessionID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "SESSION_DEFAULT") 
-                + "', Model='PayHistory', SearchText='" 
-                + ErpWeb.Services.MyCode.Utils.valNull(search) + "', PageNo=" 
+                + "', Model='PayHistory', SearchText=" 
+                + ErpWeb.Services.MyCode.Utils.valNull(search) + ", PageNo=" 
                 + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
                 + ", PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -283,24 +283,24 @@ namespace ErpWeb.Services.Models
             return "SQL_PREFIX" + SysDataSP + "UserEntryID='" 
                 + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "SESSION_DEFAULT")
                 + "', SessionID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "SESSION_DEFAULT")
-                + "', Model='PayHistory', SearchText='" + ErpWeb.Services.MyCode.Utils.valNull(search)
-                + "', ID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                + "', Model='PayHistory', SearchText=" + ErpWeb.Services.MyCode.Utils.valNull(search)
+                + ", ID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "")
         {
             return "SQL_PREFIX" + SysDataSP + "UserEntryID='" 
                 + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "SESSION_DEFAULT")
                 + "', SessionID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "SESSION_DEFAULT")
-                + "', Model='PayHistory', SearchText='" + ErpWeb.Services.MyCode.Utils.valNull(search)
-                + "', ID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                + "', Model='PayHistory', SearchText=" + ErpWeb.Services.MyCode.Utils.valNull(search)
+                + ", ID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search = "")
         {
             return "SQL_PREFIX" + SysDataSP + "UserEntryID='" 
                 + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "SESSION_DEFAULT")
                 + "', SessionID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "SESSION_DEFAULT")
-                + "', Model='PayHistory', SearchText='"
-                + ErpWeb.Services.MyCode.Utils.valNull(search) + "', ID=" 
+                + "', Model='PayHistory', SearchText="
+                + ErpWeb.Services.MyCode.Utils.valNull(search) + ", ID=" 
                 + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = "")
@@ -308,8 +308,8 @@ namespace ErpWeb.Services.Models
             return "SQL_PREFIX" + SysDataSP + "UserEntryID='" 
                 + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "SESSION_DEFAULT")
                 + "', SessionID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "SESSION_DEFAULT")
-                + "', Model='PayHistory', SearchText='" + ErpWeb.Services.MyCode.Utils.valNull(search)
-                + "', ID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                + "', Model='PayHistory', SearchText=" + ErpWeb.Services.MyCode.Utils.valNull(search)
+                + ", ID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endregion
     }

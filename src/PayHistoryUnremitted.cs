@@ -150,8 +150,8 @@ namespace ErpWeb.Services.Models
             return "exec " + SysDataSP +
             " @Custom_EntryID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "null") +
             "', @SessionID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "null") +
-            "',@pSearch ='" + ErpWeb.Services.MyCode.Utils.valNull(search) +
-            "',@pPageNo ='" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +
+            "',@pSearch =" + ErpWeb.Services.MyCode.Utils.valNull(search) +
+            ",@pPageNo ='" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +
             "',@pPageSize =" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
@@ -160,8 +160,8 @@ namespace ErpWeb.Services.Models
             return "exec " + SysDataSP +
             " @Custom_EntryID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "null") +
             "', @SessionID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "null") +
-            "',@pSearch ='" + ErpWeb.Services.MyCode.Utils.valNull(search) +
-            "',@pRowFirst =" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            "',@pSearch =" + ErpWeb.Services.MyCode.Utils.valNull(search) +
+            ",@pRowFirst =" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowLast(int id, string search = "")
@@ -169,8 +169,8 @@ namespace ErpWeb.Services.Models
             return "exec " + SysDataSP +
             " @Custom_EntryID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "null") +
             "', @SessionID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "null") +
-            "',@pSearch ='" + ErpWeb.Services.MyCode.Utils.valNull(search) +
-            "',@pRowLast =" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            "',@pSearch =" + ErpWeb.Services.MyCode.Utils.valNull(search) +
+            ",@pRowLast =" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowPrevious(int id, string search = "")
@@ -178,8 +178,8 @@ namespace ErpWeb.Services.Models
             return "exec " + SysDataSP +
             " @Custom_EntryID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "null") +
             "', @SessionID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "null") +
-            "',@pSearch ='" + ErpWeb.Services.MyCode.Utils.valNull(search) +
-            "',@pRowPrevious =" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            "',@pSearch =" + ErpWeb.Services.MyCode.Utils.valNull(search) +
+            ",@pRowPrevious =" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowNext(int id, string search = "")
@@ -187,8 +187,8 @@ namespace ErpWeb.Services.Models
             return "exec " + SysDataSP +
             " @Custom_EntryID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "null") +
             "', @SessionID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "null") +
-            "',@pSearch ='" + ErpWeb.Services.MyCode.Utils.valNull(search) +
-            "',@pRowNext =" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            "',@pSearch =" + ErpWeb.Services.MyCode.Utils.valNull(search) +
+            ",@pRowNext =" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         #endregion Auto Web API

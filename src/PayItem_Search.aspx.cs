@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
                    + (EntryID_1 == null ? "" : ", " + MyCode.Utils.valNull(EntryID_1.ToString(), true))
             + (EntryID_2 == null ? "" : ", " + MyCode.Utils.valNull(EntryID_2.ToString(), true))
 
-            + (PayItemName_1 == null ? "" : ", '" + MyCode.Utils.valNull(PayItemName_1, false))
+            + (PayItemName_1 == null ? "" : ", " + MyCode.Utils.valNull(PayItemName_1, false))
             + (IsTaxable_1 == null ? "" : ", " + MyCode.Utils.valNull(IsTaxable_1.ToString(), true))
             + (IsDeduction_1 == null ? "" : ", " + MyCode.Utils.valNull(IsDeduction_1.ToString(), true))
             + (ParentFK_1 == null ? "" : ", " + MyCode.Utils.valNull(ParentFK_1.ToString(), true))

@@ -548,7 +548,7 @@ namespace ErpWeb.Services.Models
 			parts[5] = Utils.GetSessionValue(Sessions.SessionID, "");
 			parts[6] = this.EntryID_1.HasValue ? ", @EntryID_1 = '" + Utils.valNull(this.EntryID_1.ToString(), true) : "";
 			parts[7] = this.EntryID_2.HasValue ? ", @EntryID_2 = '" + Utils.valNull(this.EntryID_2.ToString(), true) : "";
-			parts[8] = this.PayItemName_1 != null ? ", @PayItemName_1 = '" + Utils.valNull(this.PayItemName_1, false) : "";
+			parts[8] = this.PayItemName_1 != null ? ", @PayItemName_1 = " + Utils.valNull(this.PayItemName_1, false) : "";
 			parts[9] = this.IsTaxable_1.HasValue ? ", @IsTaxable_1 = '" + Utils.valNull(this.IsTaxable_1.ToString(), true) : "";
 			parts[10] = this.IsDeduction_1.HasValue ? ", @IsDeduction_1 = '" + Utils.valNull(this.IsDeduction_1.ToString(), true) : "";
 			parts[11] = this.ParentFK_1.HasValue ? ", @ParentFK_1 = '" + Utils.valNull(this.ParentFK_1.ToString(), true) : "";
@@ -587,10 +587,10 @@ namespace ErpWeb.Services.Models
 			parts[44] = this.DeductionBeneficiaryObkectsFK_2.HasValue ? ", @DeductionBeneficiaryObkectsFK_2 = '" + Utils.valNull(this.DeductionBeneficiaryObkectsFK_2.ToString(), true) : "";
 			parts[45] = this.DeductionBeneficiaryCustomerFK_1.HasValue ? ", @DeductionBeneficiaryCustomerFK_1 = '" + Utils.valNull(this.DeductionBeneficiaryCustomerFK_1.ToString(), true) : "";
 			parts[46] = this.DeductionBeneficiaryCustomerFK_2.HasValue ? ", @DeductionBeneficiaryCustomerFK_2 = '" + Utils.valNull(this.DeductionBeneficiaryCustomerFK_2.ToString(), true) : "";
-			parts[47] = this.DateStarted_1.HasValue ? ", @DateStarted_1 = '" + Utils.valNull(Utils.ToDateString(this.DateStarted_1)) : "";
-			parts[48] = this.DateStarted_2.HasValue ? ", @DateStarted_2 = '" + Utils.valNull(Utils.ToDateString(this.DateStarted_2)) : "";
-			parts[49] = this.DateStopped_1.HasValue ? ", @DateStopped_1 = '" + Utils.valNull(Utils.ToDateString(this.DateStopped_1)) : "";
-			parts[50] = this.DateStopped_2.HasValue ? ", @DateStopped_2 = '" + Utils.valNull(Utils.ToDateString(this.DateStopped_2)) : "";
+			parts[47] = this.DateStarted_1.HasValue ? ", @DateStarted_1 = " + Utils.valNull(Utils.ToDateString(this.DateStarted_1)) : "";
+			parts[48] = this.DateStarted_2.HasValue ? ", @DateStarted_2 = " + Utils.valNull(Utils.ToDateString(this.DateStarted_2)) : "";
+			parts[49] = this.DateStopped_1.HasValue ? ", @DateStopped_1 = " + Utils.valNull(Utils.ToDateString(this.DateStopped_1)) : "";
+			parts[50] = this.DateStopped_2.HasValue ? ", @DateStopped_2 = " + Utils.valNull(Utils.ToDateString(this.DateStopped_2)) : "";
 			return string.Concat(parts);
 		}
 		#endif

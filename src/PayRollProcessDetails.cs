@@ -157,8 +157,8 @@ namespace ErpWeb.Services.Models
                 + (!PayRollProcessFK_2.HasValue ? "" : @"and PayRollProcessFK <= " + MyCode.Utils.valNull(PayRollProcessFK_2.ToString(), true))
                 + (!ReviewedBy_1.HasValue ? "" : @"and ReviewedBy >= " + MyCode.Utils.valNull(ReviewedBy_1.ToString(), true))
                 + (!ReviewedBy_2.HasValue ? "" : @"and ReviewedBy <= " + MyCode.Utils.valNull(ReviewedBy_2.ToString(), true))
-                + (!ReviewedOn_1.HasValue ? "" : @"and ReviewedOn >= '" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(ReviewedOn_1)))
-                + (!ReviewedOn_2.HasValue ? "" : @"and ReviewedOn <= '" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(ReviewedOn_2)))
+                + (!ReviewedOn_1.HasValue ? "" : @"and ReviewedOn >= " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(ReviewedOn_1)))
+                + (!ReviewedOn_2.HasValue ? "" : @"and ReviewedOn <= " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(ReviewedOn_2)))
                 + (Notes_1 == null ? "" : @"and Notes like '%' + " + MyCode.Utils.valNull(Notes_1, false) + " + '%'")
                 + (!IsApproved_1.HasValue ? "" : @"and IsApproved = " + MyCode.Utils.valNull(IsApproved_1.ToString(), true));
         }

@@ -209,26 +209,26 @@ namespace ErpWeb.Services.Models
         /// <param name="pageSize"> Number of records to return </param>
         public static string ALL(string search = "",int pageNo = 1, int pageSize = 25)
         {
-            return @"EXEC " + SysDataSP + @" @SysAction = 'PaymentLogging__ALL'" + @", @UserEntryID='" + Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) + @"'" + @", @SessionID=N'" + Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) + @"'" + @", @search= N'" + Services.MyCode.Utils.valNull(search) + @"'" + @", @pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + @", @pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return @"EXEC " + SysDataSP + @" @SysAction = 'PaymentLogging__ALL'" + @", @UserEntryID='" + Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) + @"'" + @", @SessionID=N'" + Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) + @"'" + @", @search= N" + Services.MyCode.Utils.valNull(search) + @", @pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + @", @pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowFirst(int id,string search = "")
         {
-            return @"EXEC " + SysDataSP + @" @SysAction = 'PaymentLogging__RowFirst'" + @", @UserEntryID='" + Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) + @"'" + @", @SessionID=N'" + Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) + @"'" + @", @search= N'" + Services.MyCode.Utils.valNull(search) + @"'" + @", @id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return @"EXEC " + SysDataSP + @" @SysAction = 'PaymentLogging__RowFirst'" + @", @UserEntryID='" + Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) + @"'" + @", @SessionID=N'" + Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) + @"'" + @", @search= N" + Services.MyCode.Utils.valNull(search) + @", @id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "")
         {
-            return @"EXEC " + SysDataSP + @" @SysAction = 'PaymentLogging__RowLast'" + @", @UserEntryID='" + Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) + @"'" + @", @SessionID=N'" + Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) + @"'" + @", @search= N'" + Services.MyCode.Utils.valNull(search) + @"'" + @", @id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return @"EXEC " + SysDataSP + @" @SysAction = 'PaymentLogging__RowLast'" + @", @UserEntryID='" + Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) + @"'" + @", @SessionID=N'" + Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) + @"'" + @", @search= N" + Services.MyCode.Utils.valNull(search) + @", @id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
 
         public static string RowPrevious(int id, string search = "")
         {
-            return @"EXEC " + SysDataSP + @" @SysAction = 'PaymentLogging__RowPrevious'" + @", @UserEntryID='" + Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) + @"'" + @", @SessionID=N'" + Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) + @"'" + @", @search= N'" + Services.MyCode.Utils.valNull(search) + @"'" + @", @id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return @"EXEC " + SysDataSP + @" @SysAction = 'PaymentLogging__RowPrevious'" + @", @UserEntryID='" + Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) + @"'" + @", @SessionID=N'" + Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) + @"'" + @", @search= N" + Services.MyCode.Utils.valNull(search) + @", @id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = "")
         {
-            return @"EXEC " + SysDataSP + @" @SysAction = 'PaymentLogging__RowNext'" + @", @UserEntryID='" + Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) + @"'" + @", @SessionID=N'" + Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) + @"'" + @", @search= N'" + Services.MyCode.Utils.valNull(search) + @"'" + @", @id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return @"EXEC " + SysDataSP + @" @SysAction = 'PaymentLogging__RowNext'" + @", @UserEntryID='" + Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) + @"'" + @", @SessionID=N'" + Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) + @"'" + @", @search= N" + Services.MyCode.Utils.valNull(search) + @", @id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endregion Parent Tables
     }

@@ -62,9 +62,9 @@ namespace ErpWeb.Services.Models
                 ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", " +
                 (EntryID_1 == null ? "" : " and tbPaypoint.EntryID>=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
                 (EntryID_2 == null ? "" : " and tbPaypoint.EntryID<=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
-                (PaypointName_1 == null ? "" : " and tbPaypoint.PaypointName >='" + ErpWeb.Services.MyCode.Utils.valNull(PaypointName_1, false)) +
-                (Location_1 == null ? "" : " and tbPaypoint.Location >='" + ErpWeb.Services.MyCode.Utils.valNull(Location_1, false)) +
-                (Notes_1 == null ? "" : " and tbPaypoint.Notes >='" + ErpWeb.Services.MyCode.Utils.valNull(Notes_1, false));
+                (PaypointName_1 == null ? "" : " and tbPaypoint.PaypointName >=" + ErpWeb.Services.MyCode.Utils.valNull(PaypointName_1, false)) +
+                (Location_1 == null ? "" : " and tbPaypoint.Location >=" + ErpWeb.Services.MyCode.Utils.valNull(Location_1, false)) +
+                (Notes_1 == null ? "" : " and tbPaypoint.Notes >=" + ErpWeb.Services.MyCode.Utils.valNull(Notes_1, false));
         }
         #endif
     }

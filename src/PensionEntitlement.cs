@@ -242,35 +242,35 @@ namespace ErpWeb.Services.Models {
         /// Get list of all <br />
         /// </summary>
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25 ) { 
-            return "EXEC " + SysDataSP + " 'PensionEntitlement_ALL'," + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ",'" + MyCode.Utils.valNull(search) + "'," + pageNo.ToString(CultureInfo.InvariantCulture) + "," + pageSize.ToString(CultureInfo.InvariantCulture); 
+            return "EXEC " + SysDataSP + " 'PensionEntitlement_ALL'," + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "," + MyCode.Utils.valNull(search) + "," + pageNo.ToString(CultureInfo.InvariantCulture) + "," + pageSize.ToString(CultureInfo.InvariantCulture); 
         }
 
         /// <summary>
         /// Get first row<br />
         /// </summary>
         public static string RowFirst(int id, string search = "") { 
-            return "EXEC " + SysDataSP + " 'PensionEntitlement_ROW','" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "','" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "','"+ MyCode.Utils.valNull(search) + "',0," + id.ToString(CultureInfo.InvariantCulture); 
+            return "EXEC " + SysDataSP + " 'PensionEntitlement_ROW','" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "','" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "',"+ MyCode.Utils.valNull(search) + ",0," + id.ToString(CultureInfo.InvariantCulture); 
         }
 
         /// <summary>
         /// Get last row<br />
         /// </summary>
         public static string RowLast(int id, string search = "") { 
-            return "EXEC " + SysDataSP + " 'PensionEntitlement_ROW','" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "','" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "','" + MyCode.Utils.valNull(search) + "',1," + id.ToString(CultureInfo.InvariantCulture); 
+            return "EXEC " + SysDataSP + " 'PensionEntitlement_ROW','" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "','" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'," + MyCode.Utils.valNull(search) + ",1," + id.ToString(CultureInfo.InvariantCulture); 
         }
 
         /// <summary>
         /// Get prev row<br />
         /// </summary>
         public static string RowPrevious(int id, string search = "") { 
-            return "EXEC " + SysDataSP + " 'PensionEntitlement_ROW','" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "','" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "','" + MyCode.Utils.valNull(search) + "',2," + id.ToString(CultureInfo.InvariantCulture); 
+            return "EXEC " + SysDataSP + " 'PensionEntitlement_ROW','" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "','" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'," + MyCode.Utils.valNull(search) + ",2," + id.ToString(CultureInfo.InvariantCulture); 
         }
 
         /// <summary>
         /// Get next row<br />
         /// </summary>
         public static string RowNext(int id, string search = "") { 
-            return "EXEC " + SysDataSP + " 'PensionEntitlement_ROW','" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "','" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "','" + MyCode.Utils.valNull(search) + "',3," + id.ToString(CultureInfo.InvariantCulture); 
+            return "EXEC " + SysDataSP + " 'PensionEntitlement_ROW','" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "','" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'," + MyCode.Utils.valNull(search) + ",3," + id.ToString(CultureInfo.InvariantCulture); 
         }
     }
 }

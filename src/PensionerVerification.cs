@@ -191,10 +191,10 @@ namespace ErpWeb.Services.Models
 			search += (VerifiedOn_1 == null) ? "" : ",@VerifiedOn_1=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(VerifiedOn_1));
 			search += (VerifiedOn_2 == null) ? "" : ",@VerifiedOn_2=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(VerifiedOn_2));
 			search += (IsVerifiedOk_1 == null) ? "" : ",@IsVerifiedOk_1=" + ErpWeb.Services.MyCode.Utils.valNull(IsVerifiedOk_1.ToString(), true);
-			search += (Notes_1 == null) ? "" : ",@Notes_1='" + ErpWeb.Services.MyCode.Utils.valNull(Notes_1, false);
+			search += (Notes_1 == null) ? "" : ",@Notes_1=" + ErpWeb.Services.MyCode.Utils.valNull(Notes_1, false);
 			search += (VerificationModeFK_1 == null) ? "" : ",@VerificationModeFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(VerificationModeFK_1.ToString(), true);
 			search += (VerificationModeFK_2 == null) ? "" : ",@VerificationModeFK_2=" + ErpWeb.Services.MyCode.Utils.valNull(VerificationModeFK_2.ToString(), true);
-			search += (HashKey_1 == null) ? "" : ",@HashKey_1='" + ErpWeb.Services.MyCode.Utils.valNull(HashKey_1, false);
+			search += (HashKey_1 == null) ? "" : ",@HashKey_1=" + ErpWeb.Services.MyCode.Utils.valNull(HashKey_1, false);
 			search += (VerificationRoleFK_1 == null) ? "" : ",@VerificationRoleFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(VerificationRoleFK_1.ToString(), true);
 			search += (VerificationRoleFK_2 == null) ? "" : ",@VerificationRoleFK_2=" + ErpWeb.Services.MyCode.Utils.valNull(VerificationRoleFK_2.ToString(), true);
 			

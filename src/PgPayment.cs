@@ -197,7 +197,7 @@ namespace ErpWeb.Services.Models
 @Command = N'PgPayment.ALL'
 ,@UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) + @"
 ,@SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) + @"
-,@Parameters = N'" + ErpWeb.Services.MyCode.Utils.valNull(search) + @"'
+,@Parameters = N" + ErpWeb.Services.MyCode.Utils.valNull(search) + @"
 ,@PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + @"
 ,@PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture)
 ;
@@ -209,7 +209,7 @@ namespace ErpWeb.Services.Models
 @Command = N'PgPayment.RowFirst'
 ,@UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) + @"
 ,@SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) + @"
-,@Parameters = N'" + ErpWeb.Services.MyCode.Utils.valNull(search) + @"'
+,@Parameters = N" + ErpWeb.Services.MyCode.Utils.valNull(search) + @"
 ,@RowID = " + id.ToString(CultureInfo.InvariantCulture)
 ;
         }
@@ -220,7 +220,7 @@ namespace ErpWeb.Services.Models
 @Command = N'PgPayment.RowLast'
 ,@UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) + @"
 ,@SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) + @"
-,@Parameters = N'" + ErpWeb.Services.MyCode.Utils.valNull(search) + @"'
+,@Parameters = N" + ErpWeb.Services.MyCode.Utils.valNull(search) + @"
 ,@RowID = " + id.ToString(CultureInfo.InvariantCulture)
 ;
         }
@@ -231,7 +231,7 @@ namespace ErpWeb.Services.Models
 @Command = N'PgPayment.RowPrevious'
 ,@UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) + @"
 ,@SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) + @"
-,@Parameters = N'" + ErpWeb.Services.MyCode.Utils.valNull(search) + @"'
+,@Parameters = N" + ErpWeb.Services.MyCode.Utils.valNull(search) + @"
 ,@RowID = " + id.ToString(CultureInfo.InvariantCulture)
 ;
         }
@@ -242,7 +242,7 @@ namespace ErpWeb.Services.Models
 @Command = N'PgPayment.RowNext'
 ,@UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) + @"
 ,@SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) + @"
-,@Parameters = N'" + ErpWeb.Services.MyCode.Utils.valNull(search) + @"'
+,@Parameters = N" + ErpWeb.Services.MyCode.Utils.valNull(search) + @"
 ,@RowID = " + id.ToString(CultureInfo.InvariantCulture)
 ;
         }

@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
           ",@AccountFK=" + Utils.GetSessionValue(Sessions.SessionID, "0")+ 
           (EntryID_1==null?"" :",@EntryID_1="+ Utils.valNull(EntryID_1.ToString(),true) ) +
           (EntryID_2==null?"" :",@EntryID_2="+ Utils.valNull(EntryID_2.ToString(),true) ) +
-          (PhaseTypeName_1==null? "" : ",@PhaseTypeName_1=N'" + Utils.valNull(PhaseTypeName_1)) 
+          (PhaseTypeName_1==null? "" : ",@PhaseTypeName_1=N" + Utils.valNull(PhaseTypeName_1)) 
         ;
       }
       #endregion

@@ -125,7 +125,7 @@ using System.ComponentModel.DataAnnotations.Schema; using System.Diagnostics; us
             return "exec " + SysDataSP
                              + " @UserEntryID = '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'"
                              + ", @SessionID = '" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'"
-                             + ", @Search = '" + MyCode.Utils.valNull(search) + "'"
+                             + ", @Search = " + MyCode.Utils.valNull(search)
                              + ", @PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture)
                              + ", @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture)
                              + "";
@@ -136,7 +136,7 @@ using System.ComponentModel.DataAnnotations.Schema; using System.Diagnostics; us
             return "exec " + SysDataSP
                              + " @UserEntryID = '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'"
                              + ", @SessionID = '" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'"
-                             + ", @Search = '" + MyCode.Utils.valNull(search) + "'"
+                             + ", @Search = " + MyCode.Utils.valNull(search)
                              + ", @FirstRowID = " + id.ToString(CultureInfo.InvariantCulture)
                              + "";
         }
@@ -146,7 +146,7 @@ using System.ComponentModel.DataAnnotations.Schema; using System.Diagnostics; us
             return "exec " + SysDataSP
                              + " @UserEntryID = '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'"
                              + ", @SessionID = '" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'"
-                             + ", @Search = '" + MyCode.Utils.valNull(search) + "'"
+                             + ", @Search = " + MyCode.Utils.valNull(search)
                              + ", @LastRowID = " + id.ToString(CultureInfo.InvariantCulture)
                              + "";
         }
@@ -156,7 +156,7 @@ using System.ComponentModel.DataAnnotations.Schema; using System.Diagnostics; us
             return "exec " + SysDataSP
                              + " @UserEntryID = '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'"
                              + ", @SessionID = '" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'"
-                             + ", @Search = '" + MyCode.Utils.valNull(search) + "'"
+                             + ", @Search = " + MyCode.Utils.valNull(search)
                              + ", @PreviousRowID = " + id.ToString(CultureInfo.InvariantCulture)
                              + "";
         }
@@ -166,7 +166,7 @@ using System.ComponentModel.DataAnnotations.Schema; using System.Diagnostics; us
             return "exec " + SysDataSP
                              + " @UserEntryID = '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'"
                              + ", @SessionID = '" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'"
-                             + ", @Search = '" + MyCode.Utils.valNull(search) + "'"
+                             + ", @Search = " + MyCode.Utils.valNull(search)
                              + ", @NextRowID = " + id.ToString(CultureInfo.InvariantCulture)
                              + "";
         }

@@ -264,11 +264,11 @@ namespace ErpWeb.Services.Models
             (PlotEncumberanceProcessingActionFK_2==null?"":",a.PlotEncumberanceProcessingActionFK="+ErpWeb.Services.MyCode.Utils.valNull(PlotEncumberanceProcessingActionFK_2.ToString(), true)) + 
             (ActionBy_1==null?"":",a.ActionBy="+ErpWeb.Services.MyCode.Utils.valNull(ActionBy_1.ToString(), true)) + 
             (ActionBy_2==null?"":",a.ActionBy="+ErpWeb.Services.MyCode.Utils.valNull(ActionBy_2.ToString(), true)) + 
-            (DateStarted_1==null?"":",a.DateStarted='"+ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateStarted_1))) + 
-            (DateStarted_2==null?"":",a.DateStarted='"+ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateStarted_2))) + 
-            (DateCompleted_1==null?"":",a.DateCompleted='"+ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateCompleted_1))) + 
-            (DateCompleted_2==null?"":",a.DateCompleted='"+ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateCompleted_2))) + 
-            (Notes_1==null?"":",a.Notes='"+ErpWeb.Services.MyCode.Utils.valNull(Notes_1, false));
+            (DateStarted_1==null?"":",a.DateStarted="+ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateStarted_1))) + 
+            (DateStarted_2==null?"":",a.DateStarted="+ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateStarted_2))) + 
+            (DateCompleted_1==null?"":",a.DateCompleted="+ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateCompleted_1))) + 
+            (DateCompleted_2==null?"":",a.DateCompleted="+ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateCompleted_2))) + 
+            (Notes_1==null?"":",a.Notes="+ErpWeb.Services.MyCode.Utils.valNull(Notes_1, false));
         }
         #endif
     }

@@ -28,12 +28,12 @@ namespace ErpWeb.Services.Models
                 (PlotOwnerShipChangeFK_2.HasValue ? ", @PlotOwnerShipChangeFK_2=" + MyCode.Utils.valNull(PlotOwnerShipChangeFK_2.ToString(), true) : "") +
                 (ExceptionTypeFK_1.HasValue ? ", @ExceptionTypeFK_1=" + MyCode.Utils.valNull(ExceptionTypeFK_1.ToString(), true) : "") +
                 (ExceptionTypeFK_2.HasValue ? ", @ExceptionTypeFK_2=" + MyCode.Utils.valNull(ExceptionTypeFK_2.ToString(), true) : "") +
-                (DateRaised_1.HasValue ? ", @DateRaised_1='" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateRaised_1)) : "") +
-                (DateRaised_2.HasValue ? ", @DateRaised_2='" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateRaised_2)) : "") +
-                (DateResolved_1.HasValue ? ", @DateResolved_1='" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateResolved_1)) : "") +
-                (DateResolved_2.HasValue ? ", @DateResolved_2='" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateResolved_2)) : "") +
-                (ExceptionNotes_1 != null ? ", @ExceptionNotes_1='" + MyCode.Utils.valNull(ExceptionNotes_1, false) : "") +
-                (ResolutionNotes_1 != null ? ", @ResolutionNotes_1='" + MyCode.Utils.valNull(ResolutionNotes_1, false) : "") +
+                (DateRaised_1.HasValue ? ", @DateRaised_1=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateRaised_1)) : "") +
+                (DateRaised_2.HasValue ? ", @DateRaised_2=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateRaised_2)) : "") +
+                (DateResolved_1.HasValue ? ", @DateResolved_1=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateResolved_1)) : "") +
+                (DateResolved_2.HasValue ? ", @DateResolved_2=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateResolved_2)) : "") +
+                (ExceptionNotes_1 != null ? ", @ExceptionNotes_1=" + MyCode.Utils.valNull(ExceptionNotes_1, false) : "") +
+                (ResolutionNotes_1 != null ? ", @ResolutionNotes_1=" + MyCode.Utils.valNull(ResolutionNotes_1, false) : "") +
              "";
         }
         #endif

@@ -141,7 +141,7 @@ return "EXEC " + SysDataSP +
 "  NULL" + //@ModelFK int = NULL ,
 "," + Utils.GetSessionValue(Sessions.UserEntryID, "0") + //@sysUserID int ,
 "," + Utils.GetSessionValue(Sessions.SessionID, "0") + //@sysSessionID int ,
-",'" + (Utils.valNull(search)) + "'" + //@search nvarchar(MAX) = null ,
+"," + (Utils.valNull(search)) + //@search nvarchar(MAX) = null ,
 "," + pageNo.ToString(CultureInfo.InvariantCulture) + //@pageNo bigint = 1 ,
 "," + pageSize.ToString(CultureInfo.InvariantCulture) //@pageSize bigint = 25 ,
 ;
@@ -153,7 +153,7 @@ return "EXEC " + SysDataSP +
 "  NULL" + //@ModelFK int = NULL ,
 "," + Utils.GetSessionValue(Sessions.UserEntryID, "0") + //@sysUserID int ,
 "," + Utils.GetSessionValue(Sessions.SessionID, "0") + //@sysSessionID int ,
-",'" + (Utils.valNull(search)) + "'" + //@search nvarchar(MAX) = null ,
+"," + (Utils.valNull(search)) + //@search nvarchar(MAX) = null ,
 "," + id.ToString(CultureInfo.InvariantCulture); //@row_id int = null
  }
 
@@ -163,7 +163,7 @@ return "EXEC " + SysDataSP +
 "  NULL" + //@ModelFK int = NULL ,
 "," + Utils.GetSessionValue(Sessions.UserEntryID, "0") + //@sysUserID int ,
 "," + Utils.GetSessionValue(Sessions.SessionID, "0") + //@sysSessionID int ,
-",'" + (Utils.valNull(search)) + "'" + //@search nvarchar(MAX) = null ,
+"," + (Utils.valNull(search)) + //@search nvarchar(MAX) = null ,
 "," + id.ToString(CultureInfo.InvariantCulture); //@row_id int = null
  }
 
@@ -173,7 +173,7 @@ return "EXEC " + SysDataSP +
 "  NULL" + //@ModelFK int = NULL ,
 "," + Utils.GetSessionValue(Sessions.UserEntryID, "0") + //@sysUserID int ,
 "," + Utils.GetSessionValue(Sessions.SessionID, "0") + //@sysSessionID int ,
-",'" + (Utils.valNull(search)) + "'" + //@search nvarchar(MAX) = null ,
+"," + (Utils.valNull(search)) + //@search nvarchar(MAX) = null ,
 "," + id.ToString(CultureInfo.InvariantCulture); //@row_id int = null
  }
 
@@ -183,7 +183,7 @@ return "EXEC " + SysDataSP +
 "  NULL" + //@ModelFK int = NULL ,
 "," + Utils.GetSessionValue(Sessions.UserEntryID, "0") + //@sysUserID int ,
 "," + Utils.GetSessionValue(Sessions.SessionID, "0") + //@sysSessionID int ,
-",'" + (Utils.valNull(search)) + "'" + //@search nvarchar(MAX) = null ,
+"," + (Utils.valNull(search)) + //@search nvarchar(MAX) = null ,
 "," + id.ToString(CultureInfo.InvariantCulture); //@row_id int = null
  }
 }

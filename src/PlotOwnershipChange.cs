@@ -507,23 +507,23 @@ namespace ErpWeb.Services.Models
 
         #if REPEAT // built in Search.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
-            => "exec " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', '" + Utils.valNull(search) + "', " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " + pageSize.ToString(CultureInfo.InvariantCulture);
+            => "exec " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', " + Utils.valNull(search) + ", " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " + pageSize.ToString(CultureInfo.InvariantCulture);
         #endif
 
         #if REPEAT // built in Search.2.cs
-        public static string RowFirst(int id, string search = "") => "exec " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', '" + Utils.valNull(search) + "', '" + "F', " + id.ToString(CultureInfo.InvariantCulture);
+        public static string RowFirst(int id, string search = "") => "exec " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', " + Utils.valNull(search) + ", '" + "F', " + id.ToString(CultureInfo.InvariantCulture);
         #endif
 
         #if REPEAT // built in Search.2.cs
-        public static string RowLast(int id, string search = "") => "exec " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', '" + Utils.valNull(search) + "', '" + "l', " + id.ToString(CultureInfo.InvariantCulture);
+        public static string RowLast(int id, string search = "") => "exec " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', " + Utils.valNull(search) + ", '" + "l', " + id.ToString(CultureInfo.InvariantCulture);
         #endif
 
         #if REPEAT // built in Search.2.cs
-        public static string RowPrevious(int id, string search = "") => "exec " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', '" + Utils.valNull(search) + "', '" + "p', " + id.ToString(CultureInfo.InvariantCulture);
+        public static string RowPrevious(int id, string search = "") => "exec " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', " + Utils.valNull(search) + ", '" + "p', " + id.ToString(CultureInfo.InvariantCulture);
         #endif
 
         #if REPEAT // built in Search.2.cs
-        public static string RowNext(int id, string search = "") => "exec " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', '" + Utils.valNull(search) + "', '" + "n', " + id.ToString(CultureInfo.InvariantCulture);
+        public static string RowNext(int id, string search = "") => "exec " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', " + Utils.valNull(search) + ", '" + "n', " + id.ToString(CultureInfo.InvariantCulture);
         #endif
         #endregion Sys Data table SP
         #endregion Sys Tables SP

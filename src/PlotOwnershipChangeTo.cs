@@ -61,27 +61,27 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "EXEC " + SysDataSP + " @sysAction='PlotOwnershipChangeTo_ALL', @sysUser='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "', @sysSession='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1") + "', @search='" + MyCode.Utils.valNull(search) + "', @pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ", @pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @sysAction='PlotOwnershipChangeTo_ALL', @sysUser='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "', @sysSession='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1") + "', @search=" + MyCode.Utils.valNull(search) + ", @pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ", @pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
         }
    
         public static string RowFirst(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @sysAction='PlotOwnershipChangeTo_ROW_FIRST', @sysUser='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "', @sysSession='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1") + "', @search='" + MyCode.Utils.valNull(search) + "', @entryId=" + id.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @sysAction='PlotOwnershipChangeTo_ROW_FIRST', @sysUser='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "', @sysSession='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1") + "', @search=" + MyCode.Utils.valNull(search) + ", @entryId=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowLast(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @sysAction='PlotOwnershipChangeTo_ROW_LAST', @sysUser='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "', @sysSession='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1") + "', @search='" + MyCode.Utils.valNull(search) + "', @entryId=" + id.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @sysAction='PlotOwnershipChangeTo_ROW_LAST', @sysUser='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "', @sysSession='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1") + "', @search=" + MyCode.Utils.valNull(search) + ", @entryId=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowPrevious(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @sysAction='PlotOwnershipChangeTo_ROW_PREVIOUS', @sysUser='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "', @sysSession='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1") + "', @search='" + MyCode.Utils.valNull(search) + "', @entryId=" + id.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @sysAction='PlotOwnershipChangeTo_ROW_PREVIOUS', @sysUser='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "', @sysSession='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1") + "', @search=" + MyCode.Utils.valNull(search) + ", @entryId=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowNext(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @sysAction='PlotOwnershipChangeTo_ROW_NEXT', @sysUser='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "', @sysSession='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1") + "', @search='" + MyCode.Utils.valNull(search) + "', @entryId=" + id.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @sysAction='PlotOwnershipChangeTo_ROW_NEXT', @sysUser='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "', @sysSession='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1") + "', @search=" + MyCode.Utils.valNull(search) + ", @entryId=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
 

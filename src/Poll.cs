@@ -40,11 +40,11 @@ namespace ErpWeb.Services.Models
 			}
 		}
 		#if REPEAT // built in Poll.2.cs
-		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) => "EXEC " + SysDataSP + " '" + (Utils.GetSessionValue(Sessions.UserEntryID)) + "', '" + (Utils.GetSessionValue(Sessions.SessionID)) + "', '" + (Utils.valNull(search)) + "' , " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
-		public static string RowFirst(int id, string search = "") => "EXEC " + SysDataSP + " '" + (Utils.GetSessionValue(Sessions.UserEntryID)) + "', '" + (Utils.GetSessionValue(Sessions.SessionID)) + "', '" + (Utils.valNull(search)) + "' , " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
-		public static string RowLast(int id, string search = "") => "EXEC " + SysDataSP + " '" + (Utils.GetSessionValue(Sessions.UserEntryID)) + "', '" + (Utils.GetSessionValue(Sessions.SessionID)) + "', '" + (Utils.valNull(search)) + "' , " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
-		public static string RowPrevious(int id, string search = "") => "EXEC " + SysDataSP + " '" + (Utils.GetSessionValue(Sessions.UserEntryID)) + "', '" + (Utils.GetSessionValue(Sessions.SessionID)) + "', '" + (Utils.valNull(search)) + "' , " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
-		public static string RowNext(int id, string search = "") => "EXEC " + SysDataSP + " '" + (Utils.GetSessionValue(Sessions.UserEntryID)) + "', '" + (Utils.GetSessionValue(Sessions.SessionID)) + "', '" + (Utils.valNull(search)) + "' , " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) => "EXEC " + SysDataSP + " '" + (Utils.GetSessionValue(Sessions.UserEntryID)) + "', '" + (Utils.GetSessionValue(Sessions.SessionID)) + "', " + (Utils.valNull(search)) + " , " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+		public static string RowFirst(int id, string search = "") => "EXEC " + SysDataSP + " '" + (Utils.GetSessionValue(Sessions.UserEntryID)) + "', '" + (Utils.GetSessionValue(Sessions.SessionID)) + "', " + (Utils.valNull(search)) + " , " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+		public static string RowLast(int id, string search = "") => "EXEC " + SysDataSP + " '" + (Utils.GetSessionValue(Sessions.UserEntryID)) + "', '" + (Utils.GetSessionValue(Sessions.SessionID)) + "', " + (Utils.valNull(search)) + " , " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+		public static string RowPrevious(int id, string search = "") => "EXEC " + SysDataSP + " '" + (Utils.GetSessionValue(Sessions.UserEntryID)) + "', '" + (Utils.GetSessionValue(Sessions.SessionID)) + "', " + (Utils.valNull(search)) + " , " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+		public static string RowNext(int id, string search = "") => "EXEC " + SysDataSP + " '" + (Utils.GetSessionValue(Sessions.UserEntryID)) + "', '" + (Utils.GetSessionValue(Sessions.SessionID)) + "', " + (Utils.valNull(search)) + " , " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		#endif
 	}
 

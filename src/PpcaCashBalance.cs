@@ -126,29 +126,29 @@ namespace ErpWeb.Services.Models
         public static String ALL(String search = "", int pageNo = 1, int pageSize = 25) { return "SELECT * FROM dbo." + SysDataSP + "('"
                                         + Utils.GetSessionValue(Sessions.UserEntryID)
                                         + "', '" + Utils.GetSessionValue(Sessions.SessionID)
-                                        + "', '" + Utils.valNull(search == null ? null : search.Replace("'", "''"))
-                                        + "', '" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
+                                        + "', " + Utils.valNull(search == null ? null : search.Replace("'", "''"))
+                                        + ", '" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
                                         + "', '" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         public static String RowFirst(int id, String search = "") { return "SELECT * FROM dbo." + SysDataSP + "('"
                                         + Utils.GetSessionValue(Sessions.UserEntryID)
                                         + "', '" + Utils.GetSessionValue(Sessions.SessionID)
-                                        + "', '" + Utils.valNull(search == null ? null : search.Replace("'", "''"))
-                                        + "', '" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+                                        + "', " + Utils.valNull(search == null ? null : search.Replace("'", "''"))
+                                        + ", '" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         public static String RowLast(int id, String search = "") { return "SELECT * FROM dbo." + SysDataSP + "('"
                                         + Utils.GetSessionValue(Sessions.UserEntryID)
                                         + "', '" + Utils.GetSessionValue(Sessions.SessionID)
-                                        + "', '" + Utils.valNull(search == null ? null : search.Replace("'", "''"))
-                                        + "', '" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+                                        + "', " + Utils.valNull(search == null ? null : search.Replace("'", "''"))
+                                        + ", '" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         public static String RowPrevious(int id, String search = "") { return "SELECT * FROM dbo." + SysDataSP + "('"
                                         + Utils.GetSessionValue(Sessions.UserEntryID)
                                         + "', '" + Utils.GetSessionValue(Sessions.SessionID)
-                                        + "', '" + Utils.valNull(search == null ? null : search.Replace("'", "''"))
-                                        + "', '" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+                                        + "', " + Utils.valNull(search == null ? null : search.Replace("'", "''"))
+                                        + ", '" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         public static String RowNext(int id, String search = "") { return "SELECT * FROM dbo." + SysDataSP + "('"
                                         + Utils.GetSessionValue(Sessions.UserEntryID)
                                         + "', '" + Utils.GetSessionValue(Sessions.SessionID)
-                                        + "', '" + Utils.valNull(search == null ? null : search.Replace("'", "''"))
-                                        + "', '" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+                                        + "', " + Utils.valNull(search == null ? null : search.Replace("'", "''"))
+                                        + ", '" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
     }
 
     public partial class PpcaCashBalance_Search
@@ -235,8 +235,8 @@ namespace ErpWeb.Services.Models
                 + (EntryID_2 == null ? "" : ", '" + Utils.valNull(EntryID_2.ToString(), true)) + ""
                 + (CustomerBankAccountFK_1 == null ? "" : ", '" + Utils.valNull(CustomerBankAccountFK_1.ToString(), true)) + ""
                 + (CustomerBankAccountFK_2 == null ? "" : ", '" + Utils.valNull(CustomerBankAccountFK_2.ToString(), true)) + ""
-                + (BalanceDate_1 == null ? "" : ", '" + Utils.valNull(Utils.ToDateString(BalanceDate_1)))
-                + (BalanceDate_2 == null ? "" : ", '" + Utils.valNull(Utils.ToDateString(BalanceDate_2)))
+                + (BalanceDate_1 == null ? "" : ", " + Utils.valNull(Utils.ToDateString(BalanceDate_1)))
+                + (BalanceDate_2 == null ? "" : ", " + Utils.valNull(Utils.ToDateString(BalanceDate_2)))
                 + (BalanceOnHand_1 == null ? "" : ", '" + Utils.valNull(BalanceOnHand_1.ToString(), true)) + ""
                 + (BalanceOnHand_2 == null ? "" : ", '" + Utils.valNull(BalanceOnHand_2.ToString(), true)) + ""
                 + (AmountReceivedInPeriod_1 == null ? "" : ", '" + Utils.valNull(AmountReceivedInPeriod_1.ToString(), true)) + ""

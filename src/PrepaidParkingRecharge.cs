@@ -136,24 +136,24 @@ namespace ErpWeb.Services.Models
       public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
       {
 
-          return "exec " + SysDataSP + " @UserFk=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "',@search='" + MyCode.Utils.valNull(search) + "',@pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",@pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+          return "exec " + SysDataSP + " @UserFk=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "',@search=" + MyCode.Utils.valNull(search) + ",@pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",@pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
       }
 
       public static string RowFirst(int id, string search = "")
       {
-          return "exec " + SysDataSP + " @UserFk=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "',@search='" + MyCode.Utils.valNull(search) + "',@pageNo=-20002,@PagingRowCurrent=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+          return "exec " + SysDataSP + " @UserFk=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "',@search=" + MyCode.Utils.valNull(search) + ",@pageNo=-20002,@PagingRowCurrent=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
       }
       public static string RowLast(int id, string search = "")
       {
-          return "exec " + SysDataSP + " @UserFk=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "',@search='" + MyCode.Utils.valNull(search) + "',@pageNo=-20003,@PagingRowCurrent=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+          return "exec " + SysDataSP + " @UserFk=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "',@search=" + MyCode.Utils.valNull(search) + ",@pageNo=-20003,@PagingRowCurrent=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
       }
       public static string RowPrevious(int id, string search = "")
       {
-          return "exec " + SysDataSP + " @UserFk=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "',@search='" + MyCode.Utils.valNull(search) + "',@pageNo=-20004,@PagingRowCurrent=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+          return "exec " + SysDataSP + " @UserFk=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "',@search=" + MyCode.Utils.valNull(search) + ",@pageNo=-20004,@PagingRowCurrent=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
       }
       public static string RowNext(int id, string search = "")
       {
-          return "exec " + SysDataSP + " @UserFk=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "',@search='" + MyCode.Utils.valNull(search) + "',@pageNo=-20005,@PagingRowCurrent=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+          return "exec " + SysDataSP + " @UserFk=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "',@search=" + MyCode.Utils.valNull(search) + ",@pageNo=-20005,@PagingRowCurrent=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
       }
    }
 

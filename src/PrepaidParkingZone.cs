@@ -157,7 +157,7 @@ namespace ErpWeb.Services.Models
         /// <returns>Returns a SQL query.</returns>
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return @"exec " + SysDataSP + @" @UserEntryID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @"', @SessionID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + @"', @ModuleID = '" + ErpWeb.Services.MyCode.Utils.valNull(search) + @"', @PageNumber = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + @", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return @"exec " + SysDataSP + @" @UserEntryID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @"', @SessionID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + @"', @ModuleID = " + ErpWeb.Services.MyCode.Utils.valNull(search) + @", @PageNumber = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + @", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         /// <summary>
@@ -168,22 +168,22 @@ namespace ErpWeb.Services.Models
         /// <returns>Returns a SQL query.</returns>
         public static string RowFirst(int id, string search = "")
         {
-            return @"exec " + SysDataSP + @" @UserEntryID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @"', @SessionID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + @"', @ModuleID = '" + ErpWeb.Services.MyCode.Utils.valNull(search) + @"',  @GoTo = '|<', @Id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return @"exec " + SysDataSP + @" @UserEntryID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @"', @SessionID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + @"', @ModuleID = " + ErpWeb.Services.MyCode.Utils.valNull(search) + @",  @GoTo = '|<', @Id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowLast(int id, string search = "")
         {
-            return @"exec " + SysDataSP + @" @UserEntryID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @"', @SessionID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + @"', @ModuleID = '" + ErpWeb.Services.MyCode.Utils.valNull(search) + @"',  @GoTo = '>|', @Id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return @"exec " + SysDataSP + @" @UserEntryID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @"', @SessionID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + @"', @ModuleID = " + ErpWeb.Services.MyCode.Utils.valNull(search) + @",  @GoTo = '>|', @Id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowPrevious(int id, string search = "")
         {
-            return @"exec " + SysDataSP + @" @UserEntryID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @"', @SessionID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + @"', @ModuleID = '" + ErpWeb.Services.MyCode.Utils.valNull(search) + @"',  @GoTo = '<', @Id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return @"exec " + SysDataSP + @" @UserEntryID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @"', @SessionID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + @"', @ModuleID = " + ErpWeb.Services.MyCode.Utils.valNull(search) + @",  @GoTo = '<', @Id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowNext(int id, string search = "")
         {
-            return @"exec " + SysDataSP + @" @UserEntryID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @"', @SessionID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + @"', @ModuleID = '" + ErpWeb.Services.MyCode.Utils.valNull(search) + @"',  @GoTo = '>', @Id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return @"exec " + SysDataSP + @" @UserEntryID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @"', @SessionID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + @"', @ModuleID = " + ErpWeb.Services.MyCode.Utils.valNull(search) + @",  @GoTo = '>', @Id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
     }
 }

@@ -54,9 +54,9 @@ namespace ErpWeb.Services.Models
             return @"exec " + SysDataSP + @" @UserEntryID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @"', @SessionID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'"
             + (EntryID_1 == null ? "" : @", @EntryID_1 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true))
             + (EntryID_2 == null ? "" : @", @EntryID_2 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true))
-            + (ZoneName_1 == null ? "" : @", @ZoneName_1 = '" + ErpWeb.Services.MyCode.Utils.valNull(ZoneName_1, false))
-            + (ColourCode_1 == null ? "" : @", @ColourCode_1 = '" + ErpWeb.Services.MyCode.Utils.valNull(ColourCode_1, false))
-            + (Notes_1 == null ? "" : @", @Notes_1 = '" + ErpWeb.Services.MyCode.Utils.valNull(Notes_1, false))
+            + (ZoneName_1 == null ? "" : @", @ZoneName_1 = " + ErpWeb.Services.MyCode.Utils.valNull(ZoneName_1, false))
+            + (ColourCode_1 == null ? "" : @", @ColourCode_1 = " + ErpWeb.Services.MyCode.Utils.valNull(ColourCode_1, false))
+            + (Notes_1 == null ? "" : @", @Notes_1 = " + ErpWeb.Services.MyCode.Utils.valNull(Notes_1, false))
             ;
         }
     }

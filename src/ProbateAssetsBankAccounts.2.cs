@@ -204,7 +204,7 @@ namespace ErpWeb.Services.Models
             return "EXEC " + SysDataSP + " "
                 + " @UserEntryID="      + Utils.GetSessionValue(Sessions.UserEntryID, "0")
                 + " ,@SessionID="       + Utils.GetSessionValue(Sessions.SessionID, "0")
-                + " ,@SearchString='"   + Utils.valNull(search) + "'"
+                + " ,@SearchString="   + Utils.valNull(search)
                 + " ,@PageNO="          + pageNo.ToString(CultureInfo.InvariantCulture)
                 + " ,@PageSize="        + pageSize.ToString(CultureInfo.InvariantCulture);
         }
@@ -222,7 +222,7 @@ namespace ErpWeb.Services.Models
             return "EXEC " + SysDataSP + " "
                 + " @UserEntryID="      + Utils.GetSessionValue(Sessions.UserEntryID, "0")
                 + " ,@SessionID="       + Utils.GetSessionValue(Sessions.SessionID, "0")
-                + " ,@SearchString='"   + Utils.valNull(search) + "'"
+                + " ,@SearchString="   + Utils.valNull(search)
                 + " ,@ID_First="        + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
@@ -239,7 +239,7 @@ namespace ErpWeb.Services.Models
             return "EXEC " + SysDataSP + " "
                 + " @UserEntryID="      + Utils.GetSessionValue(Sessions.UserEntryID, "0")
                 + " ,@SessionID="       + Utils.GetSessionValue(Sessions.SessionID, "0")
-                + " ,@SearchString='"   + Utils.valNull(search) + "'"
+                + " ,@SearchString="   + Utils.valNull(search)
                 + " ,@ID_Last="         + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
@@ -256,7 +256,7 @@ namespace ErpWeb.Services.Models
             return "EXEC " + SysDataSP + " "
                 + " @UserEntryID="      + Utils.GetSessionValue(Sessions.UserEntryID, "0")
                 + " ,@SessionID="       + Utils.GetSessionValue(Sessions.SessionID, "0")
-                + " ,@SearchString='"   + Utils.valNull(search) + "'"
+                + " ,@SearchString="   + Utils.valNull(search)
                 + " ,@ID_First="        + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
@@ -273,7 +273,7 @@ namespace ErpWeb.Services.Models
             return "EXEC " + SysDataSP + " "
                 + " @UserEntryID="      + Utils.GetSessionValue(Sessions.UserEntryID, "0")
                 + " ,@SessionID="       + Utils.GetSessionValue(Sessions.SessionID, "0")
-                + " ,@SearchString='"   + Utils.valNull(search) + "'"
+                + " ,@SearchString="   + Utils.valNull(search)
                 + " ,@ID_Last="         + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif

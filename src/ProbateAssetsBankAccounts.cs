@@ -127,27 +127,27 @@ namespace ErpWeb.Services.Models
 
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
-			return "execute " + ProbateAssetsBankAccounts.SysDataSP + " @SessionID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "', @UserID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "', @search = N'" + ErpWeb.Services.MyCode.Utils.valNull(search) + "', @pageNo = '" + pageNo.ToString(CultureInfo.InvariantCulture) + "', @pageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
+			return "execute " + ProbateAssetsBankAccounts.SysDataSP + " @SessionID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "', @UserID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "', @search = N" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @pageNo = '" + pageNo.ToString(CultureInfo.InvariantCulture) + "', @pageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
 		}
 
 		public static string RowFirst(int id, string search = "")
 		{
-			return "execute " + ProbateAssetsBankAccounts.SysDataSP + " @SessionID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "', @UserID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "', @search = N'" + ErpWeb.Services.MyCode.Utils.valNull(search) + "', @rowID = " + id.ToString(CultureInfo.InvariantCulture);
+			return "execute " + ProbateAssetsBankAccounts.SysDataSP + " @SessionID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "', @UserID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "', @search = N" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @rowID = " + id.ToString(CultureInfo.InvariantCulture);
 		}
 
 		public static string RowLast(int id, string search = "")
 		{
-			return "execute " + ProbateAssetsBankAccounts.SysDataSP + " @SessionID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "', @UserID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "', @search = N'" + ErpWeb.Services.MyCode.Utils.valNull(search) + "', @rowID_Last = " + id.ToString(CultureInfo.InvariantCulture);
+			return "execute " + ProbateAssetsBankAccounts.SysDataSP + " @SessionID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "', @UserID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "', @search = N" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @rowID_Last = " + id.ToString(CultureInfo.InvariantCulture);
 		}
 
 		public static string RowPrevious(int id, string search = "")
 		{
-			return "execute " + ProbateAssetsBankAccounts.SysDataSP + " @SessionID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "', @UserID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "', @search = N'" + ErpWeb.Services.MyCode.Utils.valNull(search) + "', @rowID_Previous = " + id.ToString(CultureInfo.InvariantCulture);
+			return "execute " + ProbateAssetsBankAccounts.SysDataSP + " @SessionID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "', @UserID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "', @search = N" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @rowID_Previous = " + id.ToString(CultureInfo.InvariantCulture);
 		}
 
 		public static string RowNext(int id, string search = "")
 		{
-			return "execute " + ProbateAssetsBankAccounts.SysDataSP + " @SessionID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "', @UserID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "', @search = N'" + ErpWeb.Services.MyCode.Utils.valNull(search) + "', @rowID_Next = " + id.ToString(CultureInfo.InvariantCulture);
+			return "execute " + ProbateAssetsBankAccounts.SysDataSP + " @SessionID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "', @UserID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "', @search = N" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @rowID_Next = " + id.ToString(CultureInfo.InvariantCulture);
 		}
 		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
 		public DateTime BalanceDate { get { return _BalanceDate; } set { _BalanceDate = value; } }

@@ -255,7 +255,7 @@ namespace ErpWeb.Services.Models
             return "EXEC " + SysDataSP + " "
                 + " @UserEntryID="      + Utils.GetSessionValue(Sessions.UserEntryID, "0")
                 + " ,@SessionID="       + Utils.GetSessionValue(Sessions.SessionID, "0")
-                + " ,@SearchString='"   + Utils.valNull(search) + "'"
+                + " ,@SearchString="   + Utils.valNull(search)
                 + " ,@PageNO="          + pageNo.ToString(CultureInfo.InvariantCulture)
                 + " ,@PageSize="        + pageSize.ToString(CultureInfo.InvariantCulture);
         }
@@ -271,7 +271,7 @@ namespace ErpWeb.Services.Models
             return "EXEC " + SysDataSP + " "
                 + " @UserEntryID="      + Utils.GetSessionValue(Sessions.UserEntryID, "0")
                 + " ,@SessionID="       + Utils.GetSessionValue(Sessions.SessionID, "0")
-                + " ,@SearchString='"   + Utils.valNull(search) + "'"
+                + " ,@SearchString="   + Utils.valNull(search)
                 + " ,@ID_First="        + id.ToString(CultureInfo.InvariantCulture);
         }
 
@@ -286,7 +286,7 @@ namespace ErpWeb.Services.Models
             return "EXEC " + SysDataSP + " "
                 + " @UserEntryID="      + Utils.GetSessionValue(Sessions.UserEntryID, "0")
                 + " ,@SessionID="       + Utils.GetSessionValue(Sessions.SessionID, "0")
-                + " ,@SearchString='"   + Utils.valNull(search) + "'"
+                + " ,@SearchString="   + Utils.valNull(search)
                 + " ,@ID_Last="         + id.ToString(CultureInfo.InvariantCulture);
         }
 
@@ -301,7 +301,7 @@ namespace ErpWeb.Services.Models
             return "EXEC " + SysDataSP + " "
                 + " @UserEntryID="      + Utils.GetSessionValue(Sessions.UserEntryID, "0")
                 + " ,@SessionID="       + Utils.GetSessionValue(Sessions.SessionID, "0")
-                + " ,@SearchString='"   + Utils.valNull(search) + "'"
+                + " ,@SearchString="   + Utils.valNull(search)
                 + " ,@ID_First="        + id.ToString(CultureInfo.InvariantCulture);
         }
 
@@ -316,7 +316,7 @@ namespace ErpWeb.Services.Models
             return "EXEC " + SysDataSP + " "
                 + " @UserEntryID="      + Utils.GetSessionValue(Sessions.UserEntryID, "0")
                 + " ,@SessionID="       + Utils.GetSessionValue(Sessions.SessionID, "0")
-                + " ,@SearchString='"   + Utils.valNull(search) + "'"
+                + " ,@SearchString="   + Utils.valNull(search)
                 + " ,@ID_Last="         + id.ToString(CultureInfo.InvariantCulture);
         }
 

@@ -86,7 +86,7 @@ namespace ErpWeb.Services.Models
             return @"EXEC " + SysDataSP
                  + " @UserID='" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "',"
                  + "@SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "1") + "',"
-                 + "@User_Filter=N'" + Utils.valNull(search) + "',"
+                 + "@User_Filter=N" + Utils.valNull(search) + ","
                  + "@PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ","
                  + "@PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)
             ;
@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
             return @"EXEC " + SysDataSP
                  + " @UserID='" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "',"
                  + "@SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "1") + "',"
-                 + "@User_Filter=N'" + Utils.valNull(search) + "',"
+                 + "@User_Filter=N" + Utils.valNull(search) + ","
                  + "@RowFirst=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
             ;
         }
@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
             return @"EXEC " + SysDataSP
                  + " @UserID='" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "',"
                  + "@SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "1") + "',"
-                 + "@User_Filter=N'" + Utils.valNull(search) + "',"
+                 + "@User_Filter=N" + Utils.valNull(search) + ","
                  + "@RowLast=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
             ;
         }
@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
             return @"EXEC " + SysDataSP
                  + " @UserID='" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "',"
                  + "@SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "1") + "',"
-                 + "@User_Filter=N'" + Utils.valNull(search) + "',"
+                 + "@User_Filter=N" + Utils.valNull(search) + ","
                  + "@RowPrevious=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
             ;
         }
@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
             return @"EXEC " + SysDataSP
                  + " @UserID='" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "',"
                  + "@SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "1") + "',"
-                 + "@User_Filter=N'" + Utils.valNull(search) + "',"
+                 + "@User_Filter=N" + Utils.valNull(search) + ","
                  + "@RowNext=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
             ;
         }
@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
                   + "@SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "1") + "'"
                   + (!EntryID_1.HasValue ? "" : ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true))
                   + (!EntryID_2.HasValue ? "" : ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true))
-                  + (ProbateAttachmentTypeName_1 == null ? "" : ",@ProbateAttachmentTypeName_1=N'" + Utils.valNull(ProbateAttachmentTypeName_1))
+                  + (ProbateAttachmentTypeName_1 == null ? "" : ",@ProbateAttachmentTypeName_1=N" + Utils.valNull(ProbateAttachmentTypeName_1))
                   + (IsRequired_1.HasValue ? ",@IsRequired_1=" + Utils.valNull(IsRequired_1.ToString(), true) : "")
             ;
         }

@@ -82,11 +82,11 @@ namespace ErpWeb.Services.Models
                 (EntryID_2.HasValue ? " AND EntryID = " + Utils.valNull(EntryID_2.ToString(), true) : "") +
                 (ProbateFK_1.HasValue ? " AND ProbateFK = " + Utils.valNull(ProbateFK_1.ToString(), true) : "") +
                 (ProbateFK_2.HasValue ? " AND ProbateFK = " + Utils.valNull(ProbateFK_2.ToString(), true) : "") +
-                (Filename_1 != null ? " and Filename like '" + Utils.valNull(Filename_1, false) : "") +
+                (Filename_1 != null ? " and Filename like " + Utils.valNull(Filename_1, false) : "") +
                 (FileSize_1.HasValue ? " AND FileSize = " + Utils.valNull(FileSize_1.ToString(), true) : "") +
                 (FileSize_2.HasValue ? " AND FileSize = " + Utils.valNull(FileSize_2.ToString(), true) : "") +
-                (MimeType_1 != null ? " and MimeType like '" + Utils.valNull(MimeType_1, false) : "") +
-                (Notes_1 != null ? " and Notes like '" + Utils.valNull(Notes_1, false) : "") +
+                (MimeType_1 != null ? " and MimeType like " + Utils.valNull(MimeType_1, false) : "") +
+                (Notes_1 != null ? " and Notes like " + Utils.valNull(Notes_1, false) : "") +
                 (AttachmentType_1.HasValue ? " AND AttachmentType = " + Utils.valNull(AttachmentType_1.ToString(), true) : "") +
                 (AttachmentType_2.HasValue ? " AND AttachmentType = " + Utils.valNull(AttachmentType_2.ToString(), true) : "");
         }

@@ -42,8 +42,8 @@ set { sysDataSP=value; }
  +(!this.OwedTo_2.HasValue? "" : " , @PatholigcalAgreementStageNumber_2=" + Utils.valNull(this.OwedTo_2.ToString(), true))
  +(!this.AmountPayable_1.HasValue? "" : " , @PatholigcalAgreementStageSensitive_1=" + Utils.valNull(this.AmountPayable_1.ToString(), true))
  +(!this.AmountPayable_2.HasValue? "" : " , @PatholigcalAgreementStageSensitive_2=" + Utils.valNull(this.AmountPayable_2.ToString(), true))
- +(!this.DateDue_1.HasValue? "" : " , @DateDue_1='" + Utils.valNull(Utils.ToDateString(this.DateDue_1)))
- +(!this.DateDue_2.HasValue? "" : " , @DateDue_2='" + Utils.valNull(Utils.ToDateString(this.DateDue_2)))
+ +(!this.DateDue_1.HasValue? "" : " , @DateDue_1=" + Utils.valNull(Utils.ToDateString(this.DateDue_1)))
+ +(!this.DateDue_2.HasValue? "" : " , @DateDue_2=" + Utils.valNull(Utils.ToDateString(this.DateDue_2)))
  +(this.Notes_1 == null? "" : " , @Notes_1=" + Utils.valNull(this.Notes_1, false))
  +(!this.ProbateAttachmentFK_1.HasValue? "" : " , @ProbateAttachmentFK_1=" + Utils.valNull(this.ProbateAttachmentFK_1.ToString(), true))
  +(!this.ProbateAttachmentFK_2.HasValue? "" : " , @ProbateAttachmentFK_2=" + Utils.valNull(this.ProbateAttachmentFK_2.ToString(), true));

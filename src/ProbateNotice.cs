@@ -103,24 +103,24 @@ namespace ErpWeb.Services.Models
         #region SPs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return @"exec " + SysDataSP + @" 'ALL','" + Utils.GetSessionValue(Sessions.UserEntryID) + @"','" + Utils.GetSessionValue(Sessions.SessionID) + @"','" + Utils.valNull(search) + "'," + pageNo.ToString(CultureInfo.InvariantCulture) + "," + pageSize.ToString(CultureInfo.InvariantCulture);
+            return @"exec " + SysDataSP + @" 'ALL','" + Utils.GetSessionValue(Sessions.UserEntryID) + @"','" + Utils.GetSessionValue(Sessions.SessionID) + @"'," + Utils.valNull(search) + "," + pageNo.ToString(CultureInfo.InvariantCulture) + "," + pageSize.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowFirst(int id, string search = "")
         {
-            return @"exec " + SysDataSP + @" 'FIRST','" + Utils.GetSessionValue(Sessions.UserEntryID) + @"','" + Utils.GetSessionValue(Sessions.SessionID) + @"','" + Utils.valNull(search) + @"'," + id.ToString(CultureInfo.InvariantCulture);
+            return @"exec " + SysDataSP + @" 'FIRST','" + Utils.GetSessionValue(Sessions.UserEntryID) + @"','" + Utils.GetSessionValue(Sessions.SessionID) + @"'," + Utils.valNull(search) + @"," + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "")
         {
-            return @"exec " + SysDataSP + @" 'LAST','" + Utils.GetSessionValue(Sessions.UserEntryID) + @"','" + Utils.GetSessionValue(Sessions.SessionID) + @"','" + Utils.valNull(search) + @"'," + id.ToString(CultureInfo.InvariantCulture);
+            return @"exec " + SysDataSP + @" 'LAST','" + Utils.GetSessionValue(Sessions.UserEntryID) + @"','" + Utils.GetSessionValue(Sessions.SessionID) + @"'," + Utils.valNull(search) + @"," + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return @"exec " + SysDataSP + @" 'PREVIOUS','" + Utils.GetSessionValue(Sessions.UserEntryID) + @"','" + Utils.GetSessionValue(Sessions.SessionID) + @"','" + Utils.valNull(search) + @"'," + id.ToString(CultureInfo.InvariantCulture);
+            return @"exec " + SysDataSP + @" 'PREVIOUS','" + Utils.GetSessionValue(Sessions.UserEntryID) + @"','" + Utils.GetSessionValue(Sessions.SessionID) + @"'," + Utils.valNull(search) + @"," + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = "")
         {
-            return @"exec " + SysDataSP + @" 'NEXT','" + Utils.GetSessionValue(Sessions.UserEntryID) + @"','" + Utils.GetSessionValue(Sessions.SessionID) + @"','" + Utils.valNull(search) + @"'," + id.ToString(CultureInfo.InvariantCulture);
+            return @"exec " + SysDataSP + @" 'NEXT','" + Utils.GetSessionValue(Sessions.UserEntryID) + @"','" + Utils.GetSessionValue(Sessions.SessionID) + @"'," + Utils.valNull(search) + @"," + id.ToString(CultureInfo.InvariantCulture);
         }
     }
         #endregion

@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
             return @"EXEC " + SysDataSP
                  + " @UserID='" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "',"
                  + "@SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "1") + "',"
-                 + "@User_Filter=N'" + Utils.valNull(search) + "',"
+                 + "@User_Filter=N" + Utils.valNull(search) + ","
                  + "@PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ","
                  + "@PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)
             ;
@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
             return @"EXEC " + SysDataSP
                  + " @UserID='" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "',"
                  + "@SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "1") + "',"
-                 + "@User_Filter=N'" + Utils.valNull(search) + "',"
+                 + "@User_Filter=N" + Utils.valNull(search) + ","
                  + "@RowFirst=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
             ;
         }
@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
             return @"EXEC " + SysDataSP
                  + " @UserID='" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "',"
                  + "@SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "1") + "',"
-                 + "@User_Filter=N'" + Utils.valNull(search) + "',"
+                 + "@User_Filter=N" + Utils.valNull(search) + ","
                  + "@RowLast=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
             ;
         }
@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models
             return @"EXEC " + SysDataSP
                  + " @UserID='" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "',"
                  + "@SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "1") + "',"
-                 + "@User_Filter=N'" + Utils.valNull(search) + "',"
+                 + "@User_Filter=N" + Utils.valNull(search) + ","
                  + "@RowPrevious=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
             ;
         }
@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
             return @"EXEC " + SysDataSP
                  + " @UserID='" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "',"
                  + "@SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "1") + "',"
-                 + "@User_Filter=N'" + Utils.valNull(search) + "',"
+                 + "@User_Filter=N" + Utils.valNull(search) + ","
                  + "@RowNext=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
             ;
         }
@@ -149,7 +149,7 @@ namespace ErpWeb.Services.Models
                   + "@SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "1") + "'"
                   + (EntryID_1.HasValue ? ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true) : "")
                   + (!EntryID_2.HasValue ? "" : ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true))
-                  + (ProceedingTypeName_1 == null ? "" : ",@ProceedingTypeName_1=N'" + Utils.valNull(ProceedingTypeName_1))
+                  + (ProceedingTypeName_1 == null ? "" : ",@ProceedingTypeName_1=N" + Utils.valNull(ProceedingTypeName_1))
             ;
         }
     }

@@ -38,7 +38,7 @@ namespace ErpWeb.Services.Models
 sqlFilter+= SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID,"0") +" " + Utils.GetSessionValue(Sessions.SessionID,"0") +"";
                     sqlFilter += EntryID_1 == null ? "" : "," +Utils.valNull( EntryID_1.ToString() ,true);
             sqlFilter += EntryID_2 == null ? "" : "," +Utils.valNull( EntryID_2.ToString() ,true);
-            sqlFilter += ProcessingActionName_1 == null ? "" : ",'" +Utils.valNull( ProcessingActionName_1 ,false);
+            sqlFilter += ProcessingActionName_1 == null ? "" : "," +Utils.valNull( ProcessingActionName_1 ,false);
 
 return sqlFilter;
         }

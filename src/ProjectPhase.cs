@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
         return @"exec " + SysDataSP + " @OpCode='ALL'" + 
           ",@EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + 
           ",@AccountFK=" + Utils.GetSessionValue(Sessions.SessionID, "0") + 
-          ",@SearchText=N'" + Utils.valNull(search) + "'" +
+          ",@SearchText=N" + Utils.valNull(search) + 
           ",@PageNumber=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + 
           ",@PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)
         ;
@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
         return @"exec " + SysDataSP + " @OpCode='First'" + 
           ",@EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + 
           ",@AccountFK=" + Utils.GetSessionValue(Sessions.SessionID, "0") + 
-          ",@SearchText=N'" + Utils.valNull(search) + "'" +
+          ",@SearchText=N" + Utils.valNull(search) + 
           ",@RowID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) 
         ;
     }
@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
         return @"exec " + SysDataSP + " @OpCode='Last'" + 
           ",@EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + 
           ",@AccountFK=" + Utils.GetSessionValue(Sessions.SessionID, "0") + 
-          ",@SearchText=N'" + Utils.valNull(search) + "'" +
+          ",@SearchText=N" + Utils.valNull(search) + 
           ",@RowID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) 
         ;
     }
@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models
         return @"exec " + SysDataSP + " @OpCode='Previous'" + 
           ",@EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + 
           ",@AccountFK=" + Utils.GetSessionValue(Sessions.SessionID, "0") + 
-          ",@SearchText=N'" + Utils.valNull(search) + "'" +
+          ",@SearchText=N" + Utils.valNull(search) + 
           ",@RowID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) 
         ;
     }
@@ -154,7 +154,7 @@ namespace ErpWeb.Services.Models
         return @"exec " + SysDataSP + " @OpCode='Next'" + 
           ",@EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + 
           ",@AccountFK=" + Utils.GetSessionValue(Sessions.SessionID, "0") + 
-          ",@SearchText=N'" + Utils.valNull(search) + "'" +
+          ",@SearchText=N" + Utils.valNull(search) + 
           ",@RowID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) 
         ;
     }

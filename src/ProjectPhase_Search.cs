@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
           (ProjectFK_2==null?"" :",@ProjectFK_2="+ Utils.valNull(ProjectFK_2.ToString(),true) ) +
           (PhaseTypeFK_1==null?"" :",@PhaseTypeFK_1="+ Utils.valNull(PhaseTypeFK_1.ToString(),true) ) +
           (PhaseTypeFK_2==null?"" :",@PhaseTypeFK_2="+ Utils.valNull(PhaseTypeFK_2.ToString(),true) ) +
-          (Notes_1==null? "" : ",@Notes_1=N'" + Utils.valNull(Notes_1)) 
+          (Notes_1==null? "" : ",@Notes_1=N" + Utils.valNull(Notes_1)) 
         ;
       }
       #endregion

@@ -247,27 +247,27 @@ namespace ErpWeb.Services.Models
 		
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
-			return "exec [spUx_" + SysDataSP + "ProjectReportingAttachment_X2] UserEntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "' , sessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "', search='"+ Utils.valNull(search) +"', pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ", pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture)  ;
+			return "exec [spUx_" + SysDataSP + "ProjectReportingAttachment_X2] UserEntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "' , sessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "', search="+ Utils.valNull(search) +", pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ", pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture)  ;
 		}
 		
 		public static string RowFirst(int id, string search = "")
 		{
-			return "exec [spUx_" + SysDataSP + "ProjectReportingAttachment_X2] UserEntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "' , sessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "', search='"+ Utils.valNull(search) +"' , RowFirst=" + id.ToString(CultureInfo.InvariantCulture) ;
+			return "exec [spUx_" + SysDataSP + "ProjectReportingAttachment_X2] UserEntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "' , sessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "', search="+ Utils.valNull(search) +" , RowFirst=" + id.ToString(CultureInfo.InvariantCulture) ;
 		}
 		
 		public static string RowLast(int id, string search = "")
 		{
-			return "exec [spUx_" + SysDataSP + "ProjectReportingAttachment_X2] UserEntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "' , sessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "', search='"+ Utils.valNull(search) +"' , RowLast=" + id.ToString(CultureInfo.InvariantCulture) ;
+			return "exec [spUx_" + SysDataSP + "ProjectReportingAttachment_X2] UserEntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "' , sessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "', search="+ Utils.valNull(search) +" , RowLast=" + id.ToString(CultureInfo.InvariantCulture) ;
 		}
 		
 		public static string RowPrevious(int id, string search = "")
 		{
-			return "exec [spUx_" + SysDataSP + "ProjectReportingAttachment_X2] UserEntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "' , sessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "', search='"+ Utils.valNull(search) +"' , RowPrevious=" + id.ToString(CultureInfo.InvariantCulture) ;
+			return "exec [spUx_" + SysDataSP + "ProjectReportingAttachment_X2] UserEntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "' , sessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "', search="+ Utils.valNull(search) +" , RowPrevious=" + id.ToString(CultureInfo.InvariantCulture) ;
 		}
 		
 		public static string RowNext(int id, string search = "")
 		{
-			return "exec [spUx_" + SysDataSP + "ProjectReportingAttachment_X2] UserEntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "' , sessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "', search='"+ Utils.valNull(search) +"' , RowNext=" + id.ToString(CultureInfo.InvariantCulture) ;
+			return "exec [spUx_" + SysDataSP + "ProjectReportingAttachment_X2] UserEntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "' , sessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "', search="+ Utils.valNull(search) +" , RowNext=" + id.ToString(CultureInfo.InvariantCulture) ;
 		}
 		
 		#endregion

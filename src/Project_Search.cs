@@ -57,14 +57,14 @@ namespace ErpWeb.Services.Models
                   (ProjectName_1 == null ? "" : ", N''' + " + ErpWeb.Services.MyCode.Utils.valNull(ProjectName_1, false)) +
                   (ParentFK_1 == null ? "" : ", NULL, " + ErpWeb.Services.MyCode.Utils.valNull(ParentFK_1.ToString(), true)) +
                   (ParentFK_2 == null ? "" : ", NULL, " + ErpWeb.Services.MyCode.Utils.valNull(ParentFK_2.ToString(), true)) +
-                  (TargetStartDate_1 == null ? "" : ", NULL, N'" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(TargetStartDate_1))) +
-                  (TargetStartDate_2 == null ? "" : ", NULL, N'" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(TargetStartDate_2))) +
-                  (TargetCompletionDate_1 == null ? "" : ", NULL, N'" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(TargetCompletionDate_1))) +
-                  (TargetCompletionDate_2 == null ? "" : ", NULL, N'" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(TargetCompletionDate_2))) +
-                  (ActualStartDate_1 == null ? "" : ", NULL, N'" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(ActualStartDate_1))) +
-                  (ActualStartDate_2 == null ? "" : ", NULL, N'" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(ActualStartDate_2))) +
-                  (ActualCompletionDate_1 == null ? "" : ", NULL, N'" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(ActualCompletionDate_1))) +
-                  (ActualCompletionDate_2 == null ? "" : ", NULL, N'" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(ActualCompletionDate_2))) +
+                  (TargetStartDate_1 == null ? "" : ", NULL, N" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(TargetStartDate_1))) +
+                  (TargetStartDate_2 == null ? "" : ", NULL, N" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(TargetStartDate_2))) +
+                  (TargetCompletionDate_1 == null ? "" : ", NULL, N" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(TargetCompletionDate_1))) +
+                  (TargetCompletionDate_2 == null ? "" : ", NULL, N" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(TargetCompletionDate_2))) +
+                  (ActualStartDate_1 == null ? "" : ", NULL, N" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(ActualStartDate_1))) +
+                  (ActualStartDate_2 == null ? "" : ", NULL, N" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(ActualStartDate_2))) +
+                  (ActualCompletionDate_1 == null ? "" : ", NULL, N" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(ActualCompletionDate_1))) +
+                  (ActualCompletionDate_2 == null ? "" : ", NULL, N" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(ActualCompletionDate_2))) +
                   (TeamLeadFK_1 == null ? "" : ", NULL, " + ErpWeb.Services.MyCode.Utils.valNull(TeamLeadFK_1.ToString(), true)) +
                   (TeamLeadFK_2 == null ? "" : ", NULL, " + ErpWeb.Services.MyCode.Utils.valNull(TeamLeadFK_2.ToString(), true)) +
                   (Client_1 == null ? "" : ", NULL, " + ErpWeb.Services.MyCode.Utils.valNull(Client_1.ToString(), true)) +

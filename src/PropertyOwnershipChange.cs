@@ -240,7 +240,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "'" + SysDataSP + "','" + Utils.GetSessionValue(Sessions.UserEntryID, new Guid().ToString()) + "','" + Utils.GetSessionValue(Sessions.SessionID, new Guid().ToString()) + "',@Search='" + Utils.valNull(search) + "',@PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
+            return "'" + SysDataSP + "','" + Utils.GetSessionValue(Sessions.UserEntryID, new Guid().ToString()) + "','" + Utils.GetSessionValue(Sessions.SessionID, new Guid().ToString()) + "',@Search=" + Utils.valNull(search) + ",@PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
         }
 
         /// <summary>
@@ -248,28 +248,28 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static string RowFirst(int id, string search = "")
         {
-            return "'" + SysDataSP + "','" + Utils.GetSessionValue(Sessions.UserEntryID, new Guid().ToString()) + "','" + Utils.GetSessionValue(Sessions.SessionID, new Guid().ToString()) + "',@Search='" + Utils.valNull(search) + "',@MoveFirst=" + id.ToString(CultureInfo.InvariantCulture);
+            return "'" + SysDataSP + "','" + Utils.GetSessionValue(Sessions.UserEntryID, new Guid().ToString()) + "','" + Utils.GetSessionValue(Sessions.SessionID, new Guid().ToString()) + "',@Search=" + Utils.valNull(search) + ",@MoveFirst=" + id.ToString(CultureInfo.InvariantCulture);
         }
         /// <summary>
         /// Get the last page of PropertyOwnershipChanges
         /// </summary>
         public static string RowLast(int id, string search = "")
         {
-            return "'" + SysDataSP + "','" + Utils.GetSessionValue(Sessions.UserEntryID, new Guid().ToString()) + "','" + Utils.GetSessionValue(Sessions.SessionID, new Guid().ToString()) + "',@Search='" + Utils.valNull(search) + "',@MoveLast=" + id.ToString(CultureInfo.InvariantCulture);
+            return "'" + SysDataSP + "','" + Utils.GetSessionValue(Sessions.UserEntryID, new Guid().ToString()) + "','" + Utils.GetSessionValue(Sessions.SessionID, new Guid().ToString()) + "',@Search=" + Utils.valNull(search) + ",@MoveLast=" + id.ToString(CultureInfo.InvariantCulture);
         }
         /// <summary>
         /// Get the previous page of PropertyOwnershipChanges
         /// </summary>
         public static string RowPrevious(int id, string search = "")
         {
-            return "'" + SysDataSP + "','" + Utils.GetSessionValue(Sessions.UserEntryID, new Guid().ToString()) + "','" + Utils.GetSessionValue(Sessions.SessionID, new Guid().ToString()) + "',@Search='" + Utils.valNull(search) + "',@MovePrevious=" + id.ToString(CultureInfo.InvariantCulture);
+            return "'" + SysDataSP + "','" + Utils.GetSessionValue(Sessions.UserEntryID, new Guid().ToString()) + "','" + Utils.GetSessionValue(Sessions.SessionID, new Guid().ToString()) + "',@Search=" + Utils.valNull(search) + ",@MovePrevious=" + id.ToString(CultureInfo.InvariantCulture);
         }
         /// <summary>
         /// Get the next page of PropertyOwnershipChanges
         /// </summary>
         public static string RowNext(int id, string search = "")
         {
-            return "'" + SysDataSP + "','" + Utils.GetSessionValue(Sessions.UserEntryID, new Guid().ToString()) + "','" + Utils.GetSessionValue(Sessions.SessionID, new Guid().ToString()) + "',@Search='" + Utils.valNull(search) + "',@MoveNext=" + id.ToString(CultureInfo.InvariantCulture);
+            return "'" + SysDataSP + "','" + Utils.GetSessionValue(Sessions.UserEntryID, new Guid().ToString()) + "','" + Utils.GetSessionValue(Sessions.SessionID, new Guid().ToString()) + "',@Search=" + Utils.valNull(search) + ",@MoveNext=" + id.ToString(CultureInfo.InvariantCulture);
         }
     } // End Class
 }

@@ -290,15 +290,15 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in PropertyOwnershipChangeAttachment.cs
         public static string SysDataSP { private get { return stringSysDataSP; } set { stringSysDataSP = value; } }
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
-        { return "exec " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "','" + Utils.GetSessionValue(Sessions.SessionID, "") + "','" + Utils.valNull(search) + "','ALL'," + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        { return "exec " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "','" + Utils.GetSessionValue(Sessions.SessionID, "") + "'," + Utils.valNull(search) + ",'ALL'," + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         public static string RowFirst(int id, string search = "")
-        { return "exec " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "','" + Utils.GetSessionValue(Sessions.SessionID, "") + "','" + Utils.valNull(search) + "','RowFirst'," + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        { return "exec " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "','" + Utils.GetSessionValue(Sessions.SessionID, "") + "'," + Utils.valNull(search) + ",'RowFirst'," + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         public static string RowLast(int id, string search = "")
-        { return "exec " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "','" + Utils.GetSessionValue(Sessions.SessionID, "") + "','" + Utils.valNull(search) + "','RowLast'," + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        { return "exec " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "','" + Utils.GetSessionValue(Sessions.SessionID, "") + "'," + Utils.valNull(search) + ",'RowLast'," + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         public static string RowPrevious(int id, string search = "")
-        { return "exec " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "','" + Utils.GetSessionValue(Sessions.SessionID, "") + "','" + Utils.valNull(search) + "','RowPrevious'," + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        { return "exec " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "','" + Utils.GetSessionValue(Sessions.SessionID, "") + "'," + Utils.valNull(search) + ",'RowPrevious'," + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         public static string RowNext(int id, string search = "")
-        { return "exec " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "','" + Utils.GetSessionValue(Sessions.SessionID, "") + "','" + Utils.valNull(search) + "','RowNext'," + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        { return "exec " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "','" + Utils.GetSessionValue(Sessions.SessionID, "") + "'," + Utils.valNull(search) + ",'RowNext'," + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         #endif
     }
 

@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
             sqlSearch += "exec " + SysDataSP;
             sqlSearch += " @UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID);
             sqlSearch += ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID);
-            sqlSearch += ", @Search='" + Utils.valNull(search) + "'";
+            sqlSearch += ", @Search=" + Utils.valNull(search);
             sqlSearch += ", @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture);
             sqlSearch += ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
 
@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
             sqlS += "exec " + SysDataSP;
             sqlS += " @UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID);
             sqlS += ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID);
-            sqlS += ", @Search='" + Utils.valNull(search) + "'";
+            sqlS += ", @Search=" + Utils.valNull(search);
             sqlS += ", @FirstRecord=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 
             return sqlS;
@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
             sqlS += "exec " + SysDataSP;
             sqlS += " @UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID);
             sqlS += ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID);
-            sqlS += ", @Search='" + Utils.valNull(search) + "'";
+            sqlS += ", @Search=" + Utils.valNull(search);
             sqlS += ", @LastRecord=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 
             return sqlS;
@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
             sqlS += "exec " + SysDataSP;
             sqlS += " @UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID);
             sqlS += ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID);
-            sqlS += ", @Search='" + Utils.valNull(search) + "'";
+            sqlS += ", @Search=" + Utils.valNull(search);
             sqlS += ", @PreviousEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 
             return sqlS;
@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
             sqlS += "exec " + SysDataSP;
             sqlS += " @UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID);
             sqlS += ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID);
-            sqlS += ", @Search='" + Utils.valNull(search) + "'";
+            sqlS += ", @Search=" + Utils.valNull(search);
             sqlS += ", @NextEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 
             return sqlS;

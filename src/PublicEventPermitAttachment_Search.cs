@@ -41,11 +41,11 @@ namespace ErpWeb.Services.Models
             sqlSearch += (EntryID_2 == null ? "" : " and EntryID <= " + Utils.valNull(EntryID_2.ToString(), true));
             sqlSearch += (PublicEventPermitFK_1 == null ? "" : " and PublicEventPermitFK >= " + Utils.valNull(PublicEventPermitFK_1.ToString(), true));
             sqlSearch += (PublicEventPermitFK_2 == null ? "" : " and PublicEventPermitFK <= " + Utils.valNull(PublicEventPermitFK_2.ToString(), true));
-            sqlSearch += (Filename_1 == null ? "" : " and Filename like '" + Utils.valNull(Filename_1, false));
+            sqlSearch += (Filename_1 == null ? "" : " and Filename like " + Utils.valNull(Filename_1, false));
             sqlSearch += (FileSize_1 == null ? "" : " and FileSize >= " + Utils.valNull(FileSize_1.ToString(), true));
             sqlSearch += (FileSize_2 == null ? "" : " and FileSize <= " + Utils.valNull(FileSize_2.ToString(), true));
-            sqlSearch += (MimeType_1 == null ? "" : " and MimeType like '" + Utils.valNull(MimeType_1, false));
-            sqlSearch += (Notes_1 == null ? "" : " and Notes like '" + Utils.valNull(Notes_1, false));
+            sqlSearch += (MimeType_1 == null ? "" : " and MimeType like " + Utils.valNull(MimeType_1, false));
+            sqlSearch += (Notes_1 == null ? "" : " and Notes like " + Utils.valNull(Notes_1, false));
             sqlSearch += (AttachmentType_1 == null ? "" : " and AttachmentType >= " + Utils.valNull(AttachmentType_1.ToString(), true));
             sqlSearch += (AttachmentType_2 == null ? "" : " and AttachmentType <= " + Utils.valNull(AttachmentType_2.ToString(), true));
 

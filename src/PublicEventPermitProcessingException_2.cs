@@ -140,8 +140,8 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + _sysDataSP + " " +
                                  Utils.GetSessionValue(Sessions.UserEntryID) + "," +
-                                 Utils.GetSessionValue(Sessions.SessionID) + ",'" +
-                                 Utils.valNull(search) + "'," +
+                                 Utils.GetSessionValue(Sessions.SessionID) + "," +
+                                 Utils.valNull(search) + "," +
                                  pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," +
                                  pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -150,8 +150,8 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + _sysDataSP + " " +
                                  Utils.GetSessionValue(Sessions.UserEntryID) + "," +
-                                 Utils.GetSessionValue(Sessions.SessionID) + ",'" +
-                                 Utils.valNull(search) + "'," +
+                                 Utils.GetSessionValue(Sessions.SessionID) + "," +
+                                 Utils.valNull(search) + "," +
                                  "0," + "0," +
                                  id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -160,8 +160,8 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + _sysDataSP + " " +
                                  Utils.GetSessionValue(Sessions.UserEntryID) + "," +
-                                 Utils.GetSessionValue(Sessions.SessionID) + ",'" +
-                                 Utils.valNull(search) + "'," +
+                                 Utils.GetSessionValue(Sessions.SessionID) + "," +
+                                 Utils.valNull(search) + "," +
                                  "0," + "0," +
                                  id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -170,8 +170,8 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + _sysDataSP + " " +
                               Utils.GetSessionValue(Sessions.UserEntryID) + "," +
-                              Utils.GetSessionValue(Sessions.SessionID) + ",'" +
-                              Utils.valNull(search) + "'," +
+                              Utils.GetSessionValue(Sessions.SessionID) + "," +
+                              Utils.valNull(search) + "," +
                               "0," + "0," +
                               id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -180,8 +180,8 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + _sysDataSP + " " +
                                  Utils.GetSessionValue(Sessions.UserEntryID) + "," +
-                                 Utils.GetSessionValue(Sessions.SessionID) + ",'" +
-                                 Utils.valNull(search) + "'," +
+                                 Utils.GetSessionValue(Sessions.SessionID) + "," +
+                                 Utils.valNull(search) + "," +
                                  "0," + "0," +
                                  id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }

@@ -97,11 +97,11 @@ namespace ErpWeb.Services.Models
                 + (PublicEventPermitProcessingActionFK_2 == null ? "" : ",'" + Utils.valNull(PublicEventPermitProcessingActionFK_2.ToString(), true))
                 + (ActionBy_1 == null ? "" : ",'" + Utils.valNull(ActionBy_1.ToString(), true))
                 + (ActionBy_2 == null ? "" : ",'" + Utils.valNull(ActionBy_2.ToString(), true))
-                + (DateStarted_1 == null ? "" : ",'" + Utils.valNull(Utils.ToDateString(DateStarted_1)))
-                + (DateStarted_2 == null ? "" : ",'" + Utils.valNull(Utils.ToDateString(DateStarted_2)))
-                + (DateCompleted_1 == null ? "" : ",'" + Utils.valNull(Utils.ToDateString(DateCompleted_1)))
-                + (DateCompleted_2 == null ? "" : ",'" + Utils.valNull(Utils.ToDateString(DateCompleted_2)))
-                + (Notes_1 == null ? "" : ",N'" + Utils.valNull(Notes_1));
+                + (DateStarted_1 == null ? "" : "," + Utils.valNull(Utils.ToDateString(DateStarted_1)))
+                + (DateStarted_2 == null ? "" : "," + Utils.valNull(Utils.ToDateString(DateStarted_2)))
+                + (DateCompleted_1 == null ? "" : "," + Utils.valNull(Utils.ToDateString(DateCompleted_1)))
+                + (DateCompleted_2 == null ? "" : "," + Utils.valNull(Utils.ToDateString(DateCompleted_2)))
+                + (Notes_1 == null ? "" : ",N" + Utils.valNull(Notes_1));
 
             return sql;
         }

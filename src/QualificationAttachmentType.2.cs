@@ -116,31 +116,31 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return " Exec " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID) + "'"
-                + ",@Search='"+Utils.valNull(search)+"',@PageNo="+pageNo.ToString(CultureInfo.InvariantCulture)+",@PageSize="+pageSize.ToString(CultureInfo.InvariantCulture);
+                + ",@Search="+Utils.valNull(search)+",@PageNo="+pageNo.ToString(CultureInfo.InvariantCulture)+",@PageSize="+pageSize.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowFirst(int id, string search="")
         {
             return " Exec " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID) + "'"
-                + ",@Search='" + Utils.valNull(search) + "',@ShowFirstRecord=" + id.ToString(CultureInfo.InvariantCulture);
+                + ",@Search=" + Utils.valNull(search) + ",@ShowFirstRecord=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowLast(int id, string search="")
         {
             return " Exec " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID) + "'"
-                + ",@Search='" + Utils.valNull(search) + "',@ShowLastRecord=" + id.ToString(CultureInfo.InvariantCulture);
+                + ",@Search=" + Utils.valNull(search) + ",@ShowLastRecord=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowPrevious(int id, string search="")
         {
             return " Exec " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID) + "'"
-                + ",@Search='" + Utils.valNull(search) + "',@ShowPreviousRecord=" + id.ToString(CultureInfo.InvariantCulture);
+                + ",@Search=" + Utils.valNull(search) + ",@ShowPreviousRecord=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowNext(int id, string search="")
         {
             return " Exec " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID) + "'"
-                + ",@Search='" + Utils.valNull(search) + "',@ShowNextRecord=" + id.ToString(CultureInfo.InvariantCulture);
+                + ",@Search=" + Utils.valNull(search) + ",@ShowNextRecord=" + id.ToString(CultureInfo.InvariantCulture);
         }
     }
 }

@@ -233,7 +233,7 @@ namespace ErpWeb.Services.Models
             return "EXEC " + SysDataSP +
                     " @SysServiceAPI = " + Utils.GetSessionValue(Sessions.UserEntryID) +
                     ", @SysServiceUserSessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
-                    ", @Search='" + Utils.valNull(search) + "'" +
+                    ", @Search=" + Utils.valNull(search) + 
                     ", @PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) +
                     ", @PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
         }
@@ -245,7 +245,7 @@ namespace ErpWeb.Services.Models
             return "EXEC " + SysDataSP +
                     " @SysServiceAPI = " + Utils.GetSessionValue(Sessions.UserEntryID) +
                     ", @SysServiceUserSessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
-                    ", @Search='" + Utils.valNull(search) + "'" +
+                    ", @Search=" + Utils.valNull(search) + 
                     ", @FirstRowKey=" + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "")
@@ -253,7 +253,7 @@ namespace ErpWeb.Services.Models
             return "EXEC " + SysDataSP +
                     " @SysServiceAPI = " + Utils.GetSessionValue(Sessions.UserEntryID) +
                     ", @SysServiceUserSessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
-                    ", @Search='" + Utils.valNull(search) + "'" +
+                    ", @Search=" + Utils.valNull(search) + 
                     ", @LastRowKey=" + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search = "")
@@ -261,7 +261,7 @@ namespace ErpWeb.Services.Models
             return "EXEC " + SysDataSP +
                     " @SysServiceAPI = " + Utils.GetSessionValue(Sessions.UserEntryID) +
                     ", @SysServiceUserSessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
-                    ", @Search='" + Utils.valNull(search) + "'" +
+                    ", @Search=" + Utils.valNull(search) + 
                     ", @PreviousRowKey=" + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = "")
@@ -269,7 +269,7 @@ namespace ErpWeb.Services.Models
             return "EXEC " + SysDataSP +
                     " @SysServiceAPI = " + Utils.GetSessionValue(Sessions.UserEntryID) +
                     ", @SysServiceUserSessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
-                    ", @Search='" + Utils.valNull(search) + "'" +
+                    ", @Search=" + Utils.valNull(search) + 
                     ", @NextRowKey=" + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif

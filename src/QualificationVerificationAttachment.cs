@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
                 "Exec " + SysDataSP +
 
                 "\n@SessionUserEntryID='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + "',\n@SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + "'" +
-                ",\n@Search=N'" + MyCode.Utils.valNull(search) + "'" +
+                ",\n@Search=N" + MyCode.Utils.valNull(search) + 
                 ",\n@PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +
                 ",\n@PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)
                 ;
@@ -170,7 +170,7 @@ namespace ErpWeb.Services.Models
                 "Exec " + SysDataSP +
 
                 "\n@SessionUserEntryID='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + "',\n@SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + "'" +
-                ",\n@Search=N'" + MyCode.Utils.valNull(search) + "'" +
+                ",\n@Search=N" + MyCode.Utils.valNull(search) + 
                 ",\n@RowFirst=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
                 ;
             }
@@ -181,7 +181,7 @@ namespace ErpWeb.Services.Models
                 "Exec " + SysDataSP +
 
                 "\n@SessionUserEntryID='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + "',\n@SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + "'" +
-                ",\n@Search=N'" + MyCode.Utils.valNull(search) + "'" +
+                ",\n@Search=N" + MyCode.Utils.valNull(search) + 
                 ",\n@RowLast=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
                 ;
             }
@@ -192,7 +192,7 @@ namespace ErpWeb.Services.Models
                 "Exec " + SysDataSP +
 
                 "\n@SessionUserEntryID='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + "',\n@SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + "'" +
-                ",\n@Search=N'" + MyCode.Utils.valNull(search) + "'" +
+                ",\n@Search=N" + MyCode.Utils.valNull(search) + 
                 ",\n@RowPrevious=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
                 ;
             }
@@ -203,7 +203,7 @@ namespace ErpWeb.Services.Models
                 "Exec " + SysDataSP +
 
                 "\n@SessionUserEntryID='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + "',\n@SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + "'" +
-                ",\n@Search=N'" + MyCode.Utils.valNull(search) + "'" +
+                ",\n@Search=N" + MyCode.Utils.valNull(search) + 
                 ",\n@RowNext=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
                 ;
             }

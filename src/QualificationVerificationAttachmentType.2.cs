@@ -90,23 +90,23 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in QualificationVerificationAttachmentType.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "EXEC " + SysDataSP + " @UsersSess = '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', " + "@SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', " + "@Search = '" + Utils.valNull(search) + "', " + "@PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @UsersSess = '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', " + "@SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', " + "@Search = " + Utils.valNull(search) + ", " + "@PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowFirst(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @UsersSess = '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', " + "@SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', " + "@Search = '" + Utils.valNull(search) + "', @PageNo = -999999, @PageSize = " + id.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @UsersSess = '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', " + "@SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', " + "@Search = " + Utils.valNull(search) + ", @PageNo = -999999, @PageSize = " + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @UsersSess = '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', " + "@SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', " + "@Search = '" + Utils.valNull(search) + "', @PageNo = -1000000, @PageSize = " + id.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @UsersSess = '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', " + "@SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', " + "@Search = " + Utils.valNull(search) + ", @PageNo = -1000000, @PageSize = " + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @UsersSess = '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', " + "@SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', " + "@Search = '" + Utils.valNull(search) + "', @PageNo = -2000000, @PageSize = " + id.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @UsersSess = '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', " + "@SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', " + "@Search = " + Utils.valNull(search) + ", @PageNo = -2000000, @PageSize = " + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @UsersSess = '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', " + "@SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', " + "@Search = '" + Utils.valNull(search) + "', @PageNo = -3000000, @PageSize = " + id.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @UsersSess = '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', " + "@SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', " + "@Search = " + Utils.valNull(search) + ", @PageNo = -3000000, @PageSize = " + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 

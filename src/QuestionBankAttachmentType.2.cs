@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
             " @UserName='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
             "' ,@SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
             "'" +
-            ",@search='" + MyCode.Utils.valNull(search) + "'" +
+            ",@search=" + MyCode.Utils.valNull(search) + 
             ",@PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "" +
             ",@PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
             " @UserName='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
             "' ,@SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
             "'" +
-            ",@search='" + MyCode.Utils.valNull(search) + "'" +
+            ",@search=" + MyCode.Utils.valNull(search) + 
             ",@id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
         public static string RowLast(int id, string search = "")
@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
             " @UserName='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
             "' ,@SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
             "'" +
-            ",@search='" + MyCode.Utils.valNull(search) + "'" +
+            ",@search=" + MyCode.Utils.valNull(search) + 
             ",@lastid=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
         public static string RowPrevious(int id, string search = "")
@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
             " @UserName='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
             "' ,@SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
             "'" +
-            ",@search='" + MyCode.Utils.valNull(search) + "'" +
+            ",@search=" + MyCode.Utils.valNull(search) + 
             ",@previousId=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
         public static string RowNext(int id, string search = "")
@@ -160,7 +160,7 @@ namespace ErpWeb.Services.Models
             " @UserName='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
             "' ,@SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
             "'" +
-            ",@search='" + MyCode.Utils.valNull(search) + "'" +
+            ",@search=" + MyCode.Utils.valNull(search) + 
             ",@nextId=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
     }

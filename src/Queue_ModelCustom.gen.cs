@@ -30,35 +30,35 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in Queue.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "exec " + SysDataSP + " 'All',@LoggedInUserName='" + Utils.GetSessionValue(Sessions.UserEntryID) + "',@LoggedInSessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "',@Search='" + Utils.valNull(search) + "',@PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " 'All',@LoggedInUserName='" + Utils.GetSessionValue(Sessions.UserEntryID) + "',@LoggedInSessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "',@Search=" + Utils.valNull(search) + ",@PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
 
         #if REPEAT // built in Queue.cs
         public static string RowFirst(int id, string search = "")
         {
-            return "exec " + SysDataSP + " 'RowFirst',@LoggedInUserName='" + Utils.GetSessionValue(Sessions.UserEntryID) + "',@LoggedInSessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "',@Search='" + Utils.valNull(search) + "',@DataID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " 'RowFirst',@LoggedInUserName='" + Utils.GetSessionValue(Sessions.UserEntryID) + "',@LoggedInSessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "',@Search=" + Utils.valNull(search) + ",@DataID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
 
         #if REPEAT // built in Queue.cs
         public static string RowLast(int id, string search = "")
         {
-            return "exec " + SysDataSP + " 'RowLast',@LoggedInUserName='" + Utils.GetSessionValue(Sessions.UserEntryID) + "',@LoggedInSessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "',@Search='" + Utils.valNull(search) + "',@DataID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " 'RowLast',@LoggedInUserName='" + Utils.GetSessionValue(Sessions.UserEntryID) + "',@LoggedInSessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "',@Search=" + Utils.valNull(search) + ",@DataID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
 
         #if REPEAT // built in Queue.cs
         public static string RowPrevious(int id, string search = "")
         {
-            return "exec " + SysDataSP + " 'RowPrevious',@LoggedInUserName='" + Utils.GetSessionValue(Sessions.UserEntryID) + "',@LoggedInSessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "',@Search='" + Utils.valNull(search) + "',@DataID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " 'RowPrevious',@LoggedInUserName='" + Utils.GetSessionValue(Sessions.UserEntryID) + "',@LoggedInSessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "',@Search=" + Utils.valNull(search) + ",@DataID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
 
         #if REPEAT // built in Queue.cs
         public static string RowNext(int id, string search = "")
         {
-            return "exec " + SysDataSP + " 'RowNext',@LoggedInUserName='" + Utils.GetSessionValue(Sessions.UserEntryID) + "',@LoggedInSessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "',@Search='" + Utils.valNull(search) + "',@DataID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " 'RowNext',@LoggedInUserName='" + Utils.GetSessionValue(Sessions.UserEntryID) + "',@LoggedInSessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "',@Search=" + Utils.valNull(search) + ",@DataID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
     }

@@ -93,10 +93,10 @@ namespace ErpWeb.Services.Models
                 ", @RegistryFeesRegistryFee1=" + Utils.valNull(RegistryFee_2.ToString(), true) +
                 ", @RegistryFeesCurrencyFK0=" + Utils.valNull(CurrencyFK_1.ToString(), true) +
                 ", @RegistryFeesCurrencyFK1=" + Utils.valNull(CurrencyFK_2.ToString(), true) +
-                ", @RegistryFeesStartDate0='" + Utils.valNull(Utils.ToDateString(StartDate_1)) + "'" +
-                ", @RegistryFeesStartDate1='" + Utils.valNull(Utils.ToDateString(StartDate_2)) + "'" +
-                ", @RegistryFeesEndDate0='" + Utils.valNull(Utils.ToDateString(EndDate_1)) + "'" +
-                ", @RegistryFeesEndDate1='" + Utils.valNull(Utils.ToDateString(EndDate_2)) + "'" +
+                ", @RegistryFeesStartDate0=" + Utils.valNull(Utils.ToDateString(StartDate_1)) + 
+                ", @RegistryFeesStartDate1=" + Utils.valNull(Utils.ToDateString(StartDate_2)) + 
+                ", @RegistryFeesEndDate0=" + Utils.valNull(Utils.ToDateString(EndDate_1)) + 
+                ", @RegistryFeesEndDate1=" + Utils.valNull(Utils.ToDateString(EndDate_2)) + 
                 ", @RegistryFeesAccountNameFK0=" + Utils.valNull(AccountNameFK_1.ToString(), true) +
                 ", @RegistryFeesAccountNameFK1=" + Utils.valNull(AccountNameFK_2.ToString(), true)
             ;

@@ -121,8 +121,8 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + _sysDataSP + " " +
                    Utils.GetSessionValue(Sessions.UserEntryID) + "," +
-                   Utils.GetSessionValue(Sessions.SessionID) + ",'" +
-                   Utils.valNull(search) + "'," +
+                   Utils.GetSessionValue(Sessions.SessionID) + "," +
+                   Utils.valNull(search) + "," +
                    pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," +
                    pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -131,8 +131,8 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + _sysDataSP + " " +
                    Utils.GetSessionValue(Sessions.UserEntryID) + "," +
-                   Utils.GetSessionValue(Sessions.SessionID) + ",'" +
-                   Utils.valNull(search) + "'," +
+                   Utils.GetSessionValue(Sessions.SessionID) + "," +
+                   Utils.valNull(search) + "," +
                    "0," + "0," +
                    id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -141,8 +141,8 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + _sysDataSP + " " +
                    Utils.GetSessionValue(Sessions.UserEntryID) + "," +
-                   Utils.GetSessionValue(Sessions.SessionID) + ",'" +
-                   Utils.valNull(search) + "'," +
+                   Utils.GetSessionValue(Sessions.SessionID) + "," +
+                   Utils.valNull(search) + "," +
                    "0," + "0," +
                    id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -151,8 +151,8 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + _sysDataSP + " " +
                    Utils.GetSessionValue(Sessions.UserEntryID) + "," +
-                   Utils.GetSessionValue(Sessions.SessionID) + ",'" +
-                   Utils.valNull(search) + "'," +
+                   Utils.GetSessionValue(Sessions.SessionID) + "," +
+                   Utils.valNull(search) + "," +
                    "0," + "0," +
                    id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -161,8 +161,8 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + _sysDataSP + " " +
                    Utils.GetSessionValue(Sessions.UserEntryID) + "," +
-                   Utils.GetSessionValue(Sessions.SessionID) + ",'" +
-                   Utils.valNull(search) + "'," +
+                   Utils.GetSessionValue(Sessions.SessionID) + "," +
+                   Utils.valNull(search) + "," +
                    "0," + "0," +
                    id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }

@@ -195,7 +195,7 @@ namespace ErpWeb.Services.Models {
                     Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " +
                     Utils.GetSessionValue(Sessions.SessionID, "0") + ", " +
                     "'select', null," +
-                    "'" + Utils.valNull(search) + "'," +
+                    Utils.valNull(search) + "," +
                     pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," +
                     pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -205,7 +205,7 @@ namespace ErpWeb.Services.Models {
                     Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " +
                     Utils.GetSessionValue(Sessions.SessionID, "0") + ", " +
                     "'rowFirst', null," +
-                    "'" + Utils.valNull(search) + "'," +
+                    Utils.valNull(search) + "," +
                     @"" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
@@ -214,7 +214,7 @@ namespace ErpWeb.Services.Models {
                     Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " +
                     Utils.GetSessionValue(Sessions.SessionID, "0") + ", " +
                     "'rowLast', null," +
-                    "'" + Utils.valNull(search) + "'," +
+                    Utils.valNull(search) + "," +
                     id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
@@ -223,7 +223,7 @@ namespace ErpWeb.Services.Models {
                     Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " +
                     Utils.GetSessionValue(Sessions.SessionID, "0") + ", " +
                     "'rowPrevious', null," +
-                    "'" + Utils.valNull(search) + "'," +
+                    Utils.valNull(search) + "," +
                     id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
@@ -232,7 +232,7 @@ namespace ErpWeb.Services.Models {
                     Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " +
                     Utils.GetSessionValue(Sessions.SessionID, "0") + ", " +
                     "'rowNext', null," +
-                    "'" + Utils.valNull(search) + "'," +
+                    Utils.valNull(search) + "," +
                     id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endregion

@@ -43,10 +43,10 @@ namespace ErpWeb.Services.Models
                 + (ReversalRequestProcessingActionFK_2 == null ? "" : " AND ReversalRequestProcessingActionFK <= " + Utils.valNull(ReversalRequestProcessingActionFK_2.ToString()))
                 + (ActionBy_1 == null ? "" : " AND ActionBy >= " + Utils.valNull(ActionBy_1.ToString()))
                 + (ActionBy_2 == null ? "" : " AND ActionBy <= " + Utils.valNull(ActionBy_2.ToString()))
-                + (DateStarted_1 == null ? "" : " AND DateStarted >= '" + Utils.valNull(Utils.ToDateString(DateStarted_1)))
-                + (DateStarted_2 == null ? "" : " AND DateStarted <= '" + Utils.valNull(Utils.ToDateString(DateStarted_2)))
-                + (DateCompleted_1 == null ? "" : " AND DateCompleted >= '" + Utils.valNull(Utils.ToDateString(DateCompleted_1)))
-                + (DateCompleted_2 == null ? "" : " AND DateCompleted <= '" + Utils.valNull(Utils.ToDateString(DateCompleted_2)))
+                + (DateStarted_1 == null ? "" : " AND DateStarted >= " + Utils.valNull(Utils.ToDateString(DateStarted_1)))
+                + (DateStarted_2 == null ? "" : " AND DateStarted <= " + Utils.valNull(Utils.ToDateString(DateStarted_2)))
+                + (DateCompleted_1 == null ? "" : " AND DateCompleted >= " + Utils.valNull(Utils.ToDateString(DateCompleted_1)))
+                + (DateCompleted_2 == null ? "" : " AND DateCompleted <= " + Utils.valNull(Utils.ToDateString(DateCompleted_2)))
                 + (Notes_1 == null ? "" : " AND Notes LIKE '%' + " + Utils.valNull(Notes_1, false) + " + '%'")
                 ;
         }

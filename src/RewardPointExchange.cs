@@ -90,7 +90,7 @@ namespace ErpWeb.Services.Models
       return "exec " + SysDataSP + " [RewardPointExchange_ALL]"
       +" @UserEntryID        = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'"
       +",@SessionID          = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'"
-      +",@Search             = '" + ErpWeb.Services.MyCode.Utils.valNull(search) + "'"
+      +",@Search             = " + ErpWeb.Services.MyCode.Utils.valNull(search)
       +",@PageNo             = " + pageNo.ToString(CultureInfo.InvariantCulture) + ""
       +",@PageSize           = " + pageSize.ToString(CultureInfo.InvariantCulture) + "";
     }
@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
       return "exec " + SysDataSP + " [RewardPointExchange_ALL]"
       +" @UserEntryID        = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'"
       +",@SessionID          = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'"
-      +",@Search             = '" + ErpWeb.Services.MyCode.Utils.valNull(search) + "'"
+      +",@Search             = " + ErpWeb.Services.MyCode.Utils.valNull(search)
       +",@ENTRYID           = " + id.ToString(CultureInfo.InvariantCulture);
 
     }
@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models
       return "exec " + SysDataSP + " [RewardPointExchange_ALL]"
       +" @UserEntryID        = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'"
       +",@SessionID          = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'"
-      +",@Search             = '" + ErpWeb.Services.MyCode.Utils.valNull(search) + "'"
+      +",@Search             = " + ErpWeb.Services.MyCode.Utils.valNull(search)
       +",@ENTRYID            = " + id.ToString(CultureInfo.InvariantCulture);
     }
     public static string RowPrevious(int id, string search = "")
@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
       return "exec " + SysDataSP + " [RewardPointExchange_ALL]"
       +" @UserEntryID        = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'"
       +",@SessionID          = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'"
-      +",@Search             = '" + ErpWeb.Services.MyCode.Utils.valNull(search) + "'"
+      +",@Search             = " + ErpWeb.Services.MyCode.Utils.valNull(search)
       +",@ENTRYIDPrevious           = " + id.ToString(CultureInfo.InvariantCulture);
     }
     public static string RowNext(int id, string search = "")
@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
       return "exec " + SysDataSP + " [RewardPointExchange_ALL]"
       +" @UserEntryID        = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'"
       +",@SessionID          = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'"
-      +",@Search             = '" + ErpWeb.Services.MyCode.Utils.valNull(search) + "'"
+      +",@Search             = " + ErpWeb.Services.MyCode.Utils.valNull(search)
       +",@ENTRYIDNext               = " + id.ToString(CultureInfo.InvariantCulture);
 
     }

@@ -66,31 +66,31 @@ Target Table: tbVatFiling, Target Column: VatFilingID
 
 		#if REPEAT // built in SalesTaxPayment.2.cs
 		public static string ALL(string search="", int pageNo=1, int pageSize=25) {
-			return "EXEC "+ SysDataSP +" @JSON, " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", '"+ Utils.valNull(search) +"' , "+ pageNo.ToString(CultureInfo.InvariantCulture) +", "+ pageSize.ToString(CultureInfo.InvariantCulture);
+			return "EXEC "+ SysDataSP +" @JSON, " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", "+ Utils.valNull(search) +" , "+ pageNo.ToString(CultureInfo.InvariantCulture) +", "+ pageSize.ToString(CultureInfo.InvariantCulture);
 		}
 		#endif
 
         #if REPEAT // built in SalesTaxPayment.2.cs
         public static string RowFirst(int id, string search="") {
-            return  "EXEC "+ SysDataSP +" @JSON, " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", '"+ Utils.valNull(search) +"' , 0, "+ id.ToString(CultureInfo.InvariantCulture);
+            return  "EXEC "+ SysDataSP +" @JSON, " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", "+ Utils.valNull(search) +" , 0, "+ id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 
         #if REPEAT // built in SalesTaxPayment.2.cs
         public static string RowLast(int id, string search="") {
-            return  "EXEC "+ SysDataSP +" @JSON, " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", '"+ Utils.valNull(search) +"' , 2, "+ id.ToString(CultureInfo.InvariantCulture);
+            return  "EXEC "+ SysDataSP +" @JSON, " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", "+ Utils.valNull(search) +" , 2, "+ id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 
         #if REPEAT // built in SalesTaxPayment.2.cs
         public static string RowPrevious(int id, string search="") {
-            return  "EXEC "+ SysDataSP +" @JSON, " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", '"+ Utils.valNull(search) +"' , 3, "+ id.ToString(CultureInfo.InvariantCulture);
+            return  "EXEC "+ SysDataSP +" @JSON, " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", "+ Utils.valNull(search) +" , 3, "+ id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 
         #if REPEAT // built in SalesTaxPayment.2.cs
         public static string RowNext(int id, string search="") {
-            return  "EXEC "+ SysDataSP +" @JSON, " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", '"+ Utils.valNull(search) +"' , 4, "+ id.ToString(CultureInfo.InvariantCulture);
+            return  "EXEC "+ SysDataSP +" @JSON, " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", "+ Utils.valNull(search) +" , 4, "+ id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 

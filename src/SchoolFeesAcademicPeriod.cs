@@ -136,32 +136,32 @@ namespace ErpWeb.Services.Models
     => "EXEC " + SysDataSP + " @XSQLFilter=1,"
     + "  @XUserFK = " + Utils.GetSessionValue(Sessions.UserEntryID) + ","
     + "  @XSessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ","
-    + "  @XSearch ='" + Utils.valNull(search) + "',"
+    + "  @XSearch =" + Utils.valNull(search) + ","
     + "  @XPageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + ","
     + "  @XPageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
             public static string RowFirst(int id, string search = "")
             => "EXEC " + SysDataSP + " @XSQLFilter=1,"
             + "  @XUserFK = " + Utils.GetSessionValue(Sessions.UserEntryID) + ","
             + "  @XSessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ","
-            + "  @XSearch ='" + Utils.valNull(search) + "',"
+            + "  @XSearch =" + Utils.valNull(search) + ","
             + "  @XFirstid=" + id.ToString(CultureInfo.InvariantCulture);
             public static string RowLast(int id, string search = "")
             => "EXEC " + SysDataSP + " @XSQLFilter=1,"
             + "  @XUserFK = " + Utils.GetSessionValue(Sessions.UserEntryID) + ","
             + "  @XSessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ","
-            + "  @XSearch ='" + Utils.valNull(search) + "',"
+            + "  @XSearch =" + Utils.valNull(search) + ","
             + "  @XLastid=" + id.ToString(CultureInfo.InvariantCulture);
             public static string RowPrevious(int id, string search = "")
             => "EXEC " + SysDataSP + " @XSQLFilter=1,"
             + "  @XUserFK = " + Utils.GetSessionValue(Sessions.UserEntryID) + ","
             + "  @XSessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ","
-            + "  @XSearch ='" + Utils.valNull(search) + "',"
+            + "  @XSearch =" + Utils.valNull(search) + ","
             + "  @XPrevid=" + id.ToString(CultureInfo.InvariantCulture);
             public static string RowNext(int id, string search = "")
             => "EXEC " + SysDataSP + " @XSQLFilter=1,"
             + "  @XUserFK = " + Utils.GetSessionValue(Sessions.UserEntryID) + ","
             + "  @XSessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ","
-            + "  @XSearch ='" + Utils.valNull(search) + "',"
+            + "  @XSearch =" + Utils.valNull(search) + ","
             + "  @XNextid=" + id.ToString(CultureInfo.InvariantCulture);
         #endregion
 
@@ -234,10 +234,10 @@ namespace ErpWeb.Services.Models
                                                     + (!BillItemFK_2.HasValue ? "" : " ,@XBillItemFK_2=" + Utils.valNull(BillItemFK_2.ToString(), true))
                                                     + (!Amount_1.HasValue ? "" : " ,@XAmount_1=" + Utils.valNull(Amount_1.ToString(), true))
                                                     + (!Amount_2.HasValue ? "" : " ,@XAmount_2=" + Utils.valNull(Amount_2.ToString(), true))
-                                                    + (!DateStarted_1.HasValue ? "" : " ,@XDateStarted_1='" + Utils.valNull(Utils.ToDateString(DateStarted_1)))
-                                                    + (!DateStarted_2.HasValue ? "" : " ,@XDateStarted_2='" + Utils.valNull(Utils.ToDateString(DateStarted_2)))
-                                                    + (!DateStopped_1.HasValue ? "" : " ,@XDateStopped_1='" + Utils.valNull(Utils.ToDateString(DateStopped_1)))
-                                                    + (!DateStopped_2.HasValue ? "" : " ,@XDateStopped_2='" + Utils.valNull(Utils.ToDateString(DateStopped_2)))
+                                                    + (!DateStarted_1.HasValue ? "" : " ,@XDateStarted_1=" + Utils.valNull(Utils.ToDateString(DateStarted_1)))
+                                                    + (!DateStarted_2.HasValue ? "" : " ,@XDateStarted_2=" + Utils.valNull(Utils.ToDateString(DateStarted_2)))
+                                                    + (!DateStopped_1.HasValue ? "" : " ,@XDateStopped_1=" + Utils.valNull(Utils.ToDateString(DateStopped_1)))
+                                                    + (!DateStopped_2.HasValue ? "" : " ,@XDateStopped_2=" + Utils.valNull(Utils.ToDateString(DateStopped_2)))
                                                     + "";
         #endif
     }

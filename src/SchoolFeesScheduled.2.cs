@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models
                             "@Action = 'dbo.[tbSchoolFeesScheduled]', " +
                             "@UserEntryId=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
                             "@SessionId='" + Utils.GetSessionValue(Sessions.SessionID) + "', " +
-                            "@Search='" + Utils.valNull(search) + "', " +
+                            "@Search=" + Utils.valNull(search) + ", " +
                             "@PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ", " +
                             "@NoPerPage=" + pageSize.ToString(CultureInfo.InvariantCulture);
         }
@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
                             "@Action = 'dbo.[tbSchoolFeesScheduled]', " +
                             "@UserEntryId=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
                             "@SessionId='" + Utils.GetSessionValue(Sessions.SessionID) + "', " +
-                            "@Search='" + Utils.valNull(search) + "', " +
+                            "@Search=" + Utils.valNull(search) + ", " +
                             "@FirstId=" + id.ToString(CultureInfo.InvariantCulture) + "";
         }
 
@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
                             "@Action = 'dbo.[tbSchoolFeesScheduled]', " +
                             "@UserEntryId=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
                             "@SessionId='" + Utils.GetSessionValue(Sessions.SessionID) + "', " +
-                            "@Search='" + Utils.valNull(search) + "', " +
+                            "@Search=" + Utils.valNull(search) + ", " +
                             "@LastId=" + id.ToString(CultureInfo.InvariantCulture) + "";
         }
 
@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
                             "@Action = 'dbo.[tbSchoolFeesScheduled]', " +
                             "@UserEntryId=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
                             "@SessionId='" + Utils.GetSessionValue(Sessions.SessionID) + "', " +
-                            "@Search='" + Utils.valNull(search) + "', " +
+                            "@Search=" + Utils.valNull(search) + ", " +
                             "@PreviousId=" + id.ToString(CultureInfo.InvariantCulture) + "";
         }
 
@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
                             "@Action = 'dbo.[tbSchoolFeesScheduled]', " +
                             "@UserEntryId=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
                             "@SessionId='" + Utils.GetSessionValue(Sessions.SessionID) + "', " +
-                            "@Search='" + Utils.valNull(search) + "', " +
+                            "@Search=" + Utils.valNull(search) + ", " +
                             "@NextId=" + id.ToString(CultureInfo.InvariantCulture) + "";
         }
 

@@ -151,23 +151,23 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in SchoolFeesScheduled.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "EXECUTE " + SchoolFeesScheduled.SysDataSP + " @Mode=0" + ",@UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ",@SessionFK=" + Utils.GetSessionValue(Sessions.SessionID, "1") + ",@Search='" + Utils.valNull(search) + "'" + ",@PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
+            return "EXECUTE " + SchoolFeesScheduled.SysDataSP + " @Mode=0" + ",@UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ",@SessionFK=" + Utils.GetSessionValue(Sessions.SessionID, "1") + ",@Search=" + Utils.valNull(search) + ",@PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowFirst(int id, string search = "")
         {
-            return "EXECUTE " + SchoolFeesScheduled.SysDataSP + " @Mode=1" + ",@UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ",@SessionFK=" + Utils.GetSessionValue(Sessions.SessionID, "1") + ",@Search='" + Utils.valNull(search) + "'" + ",@PageSize=" + id.ToString(CultureInfo.InvariantCulture);
+            return "EXECUTE " + SchoolFeesScheduled.SysDataSP + " @Mode=1" + ",@UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ",@SessionFK=" + Utils.GetSessionValue(Sessions.SessionID, "1") + ",@Search=" + Utils.valNull(search) + ",@PageSize=" + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "")
         {
-            return "EXECUTE " + SchoolFeesScheduled.SysDataSP + " @Mode=2" + ",@UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ",@SessionFK=" + Utils.GetSessionValue(Sessions.SessionID, "1") + ",@Search='" + Utils.valNull(search) + "'" + ",@PageSize=" + id.ToString(CultureInfo.InvariantCulture);
+            return "EXECUTE " + SchoolFeesScheduled.SysDataSP + " @Mode=2" + ",@UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ",@SessionFK=" + Utils.GetSessionValue(Sessions.SessionID, "1") + ",@Search=" + Utils.valNull(search) + ",@PageSize=" + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return "EXECUTE " + SchoolFeesScheduled.SysDataSP + " @Mode=3" + ",@UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ",@SessionFK=" + Utils.GetSessionValue(Sessions.SessionID, "1") + ",@Search='" + Utils.valNull(search) + "'" + ",@PageSize=" + id.ToString(CultureInfo.InvariantCulture);
+            return "EXECUTE " + SchoolFeesScheduled.SysDataSP + " @Mode=3" + ",@UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ",@SessionFK=" + Utils.GetSessionValue(Sessions.SessionID, "1") + ",@Search=" + Utils.valNull(search) + ",@PageSize=" + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = "")
         {
-            return "EXECUTE " + SchoolFeesScheduled.SysDataSP + " @Mode=4" + ",@UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ",@SessionFK=" + Utils.GetSessionValue(Sessions.SessionID, "1") + ",@Search='" + Utils.valNull(search) + "'" + ",@PageSize=" + id.ToString(CultureInfo.InvariantCulture);
+            return "EXECUTE " + SchoolFeesScheduled.SysDataSP + " @Mode=4" + ",@UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ",@SessionFK=" + Utils.GetSessionValue(Sessions.SessionID, "1") + ",@Search=" + Utils.valNull(search) + ",@PageSize=" + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
         #endregion

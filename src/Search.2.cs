@@ -187,27 +187,27 @@ namespace ErpWeb.Services.Models
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
 			return "exec " + SysDataSP + " @GetData=0, @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
-			" , @Criteria='" + Utils.valNull(search) + "' , @PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + " , @PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
+			" , @Criteria=" + Utils.valNull(search) + " , @PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + " , @PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
 		}
 		public static string RowFirst(int id, string search = "")
 		{
 			return "exec " + SysDataSP + " @GetData=0, @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
-			" , @Criteria='" + Utils.valNull(search) + "' , @PageNo=1 , @PageSizeNoFilter=" + id.ToString(CultureInfo.InvariantCulture);
+			" , @Criteria=" + Utils.valNull(search) + " , @PageNo=1 , @PageSizeNoFilter=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 		public static string RowLast(int id, string search = "")
 		{
 			return "exec " + SysDataSP + " @GetData=0, @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
-			" , @Criteria='" + Utils.valNull(search) + "' , @PageNo=2 , @PageSizeNoFilter=" + id.ToString(CultureInfo.InvariantCulture);
+			" , @Criteria=" + Utils.valNull(search) + " , @PageNo=2 , @PageSizeNoFilter=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 		public static string RowPrevious(int id, string search = "")
 		{
 			return "exec " + SysDataSP + " @GetData=0, @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
-			" , @Criteria='" + Utils.valNull(search) + "' , @PageNo=3 , @PageSizeNoFilter=" + id.ToString(CultureInfo.InvariantCulture);
+			" , @Criteria=" + Utils.valNull(search) + " , @PageNo=3 , @PageSizeNoFilter=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 		public static string RowNext(int id, string search = "")
 		{
 			return "exec " + SysDataSP + " @GetData=0, @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
-			" , @Criteria='" + Utils.valNull(search) + "' , @PageNo=4 , @PageSizeNoFilter=" + id.ToString(CultureInfo.InvariantCulture);
+			" , @Criteria=" + Utils.valNull(search) + " , @PageNo=4 , @PageSizeNoFilter=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 		#endregion
 	}

@@ -93,10 +93,10 @@ namespace ErpWeb.Services.Models
                 (SearchWarrantFK_2 == null ? "" : " AND SearchWarrantProcessingException.SearchWarrantFK <= CAST(isnull('" + Utils.valNull(SearchWarrantFK_2.ToString(), true)) +
                 (ExceptionTypeFK_1 == null ? "" : " AND SearchWarrantProcessingException.ExceptionTypeFK >= CAST(isnull('" + Utils.valNull(ExceptionTypeFK_1.ToString(), true)) +
                 (ExceptionTypeFK_2 == null ? "" : " AND SearchWarrantProcessingException.ExceptionTypeFK <= CAST(isnull('" + Utils.valNull(ExceptionTypeFK_2.ToString(), true)) +
-                (DateRaised_1 == null ? "" : " AND SearchWarrantProcessingException.DateRaised >= '" + Utils.valNull(Utils.ToDateString(DateRaised_1))) +
-                (DateRaised_2 == null ? "" : " AND SearchWarrantProcessingException.DateRaised <= '" + Utils.valNull(Utils.ToDateString(DateRaised_2))) +
-                (DateResolved_1 == null ? "" : " AND SearchWarrantProcessingException.DateResolved >= '" + Utils.valNull(Utils.ToDateString(DateResolved_1))) +
-                (DateResolved_2 == null ? "" : " AND SearchWarrantProcessingException.DateResolved <= '" + Utils.valNull(Utils.ToDateString(DateResolved_2))) +
+                (DateRaised_1 == null ? "" : " AND SearchWarrantProcessingException.DateRaised >= " + Utils.valNull(Utils.ToDateString(DateRaised_1))) +
+                (DateRaised_2 == null ? "" : " AND SearchWarrantProcessingException.DateRaised <= " + Utils.valNull(Utils.ToDateString(DateRaised_2))) +
+                (DateResolved_1 == null ? "" : " AND SearchWarrantProcessingException.DateResolved >= " + Utils.valNull(Utils.ToDateString(DateResolved_1))) +
+                (DateResolved_2 == null ? "" : " AND SearchWarrantProcessingException.DateResolved <= " + Utils.valNull(Utils.ToDateString(DateResolved_2))) +
                 (ExceptionNotes_1 == null ? "" : " AND SearchWarrantProcessingException.ExceptionNotes like '%' + " + Utils.valNull(ExceptionNotes_1,false) + " + '%'") +
                 (ResolutionNotes_1 == null ? "" : " AND SearchWarrantProcessingException.ResolutionNotes like '%' + " + Utils.valNull(ResolutionNotes_1, false) + " + '%'");
 

@@ -92,11 +92,11 @@ namespace ErpWeb.Services.Models
 /*09*/    + (SearchWarrantProcessingActionFK_2 == null ? "" : ", @SearchWarrantProcessingActionFK_2 = " + Utils.valNull(SearchWarrantProcessingActionFK_2.ToString(), true))
 /*10*/    + (ActionBy_1 == null ? "" : ", @ActionBy_1 = " + Utils.valNull(ActionBy_1.ToString(), true))
 /*11*/    + (ActionBy_2 == null ? "" : ", @ActionBy_2 = " + Utils.valNull(ActionBy_2.ToString(), true))
-/*12*/    + (DateStarted_1 == null ? "" : ", @DateStarted_1 = '" + Utils.valNull(Utils.ToDateString(DateStarted_1)))
-/*13*/    + (DateStarted_2 == null ? "" : ", @DateStarted_2 = '" + Utils.valNull(Utils.ToDateString(DateStarted_2)))
-/*14*/    + (DateCompleted_1 == null ? "" : ", @DateCompleted_1 = '" + Utils.valNull(Utils.ToDateString(DateCompleted_1)))
-/*15*/    + (DateCompleted_2 == null ? "" : ", @DateCompleted_2 = '" + Utils.valNull(Utils.ToDateString(DateCompleted_2)))
-/*16*/    + (Notes_1 == null ? "" : ", @Notes_1 = '" + Utils.valNull(Notes_1, false))
+/*12*/    + (DateStarted_1 == null ? "" : ", @DateStarted_1 = " + Utils.valNull(Utils.ToDateString(DateStarted_1)))
+/*13*/    + (DateStarted_2 == null ? "" : ", @DateStarted_2 = " + Utils.valNull(Utils.ToDateString(DateStarted_2)))
+/*14*/    + (DateCompleted_1 == null ? "" : ", @DateCompleted_1 = " + Utils.valNull(Utils.ToDateString(DateCompleted_1)))
+/*15*/    + (DateCompleted_2 == null ? "" : ", @DateCompleted_2 = " + Utils.valNull(Utils.ToDateString(DateCompleted_2)))
+/*16*/    + (Notes_1 == null ? "" : ", @Notes_1 = " + Utils.valNull(Notes_1, false))
 /*99*/;
             return output;
         }

@@ -166,11 +166,11 @@ namespace ErpWeb.Services.Models
               (EntryID_2 != null ? ",@EntryID_2=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) : "") +
               (SentChatFK_1 != null ? ",@SentChatFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(SentChatFK_1.ToString(), true) : "") +
               (SentChatFK_2 != null ? ",@SentChatFK_2=" + ErpWeb.Services.MyCode.Utils.valNull(SentChatFK_2.ToString(), true) : "") +
-              (Filename_1 != null ? ",@Filename_1=N'" + ErpWeb.Services.MyCode.Utils.valNull(Filename_1, false) : "") +
+              (Filename_1 != null ? ",@Filename_1=N" + ErpWeb.Services.MyCode.Utils.valNull(Filename_1, false) : "") +
               (FileSize_1 != null ? ",@FileSize_1=" + ErpWeb.Services.MyCode.Utils.valNull(FileSize_1.ToString(), true) : "") +
               (FileSize_2 != null ? ",@FileSize_2=" + ErpWeb.Services.MyCode.Utils.valNull(FileSize_2.ToString(), true) : "") +
-              (MimeType_1 != null ? ",@MimeType_1=N'" + ErpWeb.Services.MyCode.Utils.valNull(MimeType_1, false) : "") +
-              (Notes_1 != null ? ",@Notes_1=N'" + ErpWeb.Services.MyCode.Utils.valNull(Notes_1, false) : "") +
+              (MimeType_1 != null ? ",@MimeType_1=N" + ErpWeb.Services.MyCode.Utils.valNull(MimeType_1, false) : "") +
+              (Notes_1 != null ? ",@Notes_1=N" + ErpWeb.Services.MyCode.Utils.valNull(Notes_1, false) : "") +
               (AttachmentType_1 != null ? ",@AttachmentType_1=" + ErpWeb.Services.MyCode.Utils.valNull(AttachmentType_1.ToString(), true) : "") +
               (AttachmentType_2 != null ? ",@AttachmentType_2=" + ErpWeb.Services.MyCode.Utils.valNull(AttachmentType_2.ToString(), true) : "") +
             "";
@@ -335,7 +335,7 @@ namespace ErpWeb.Services.Models
             return SysDataSP + " @ModelAction=4" +
                   ",@UserIDFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") +
                   ",@SessionIDFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") +
-                  ",@SearchAllFilter=N'" + ErpWeb.Services.MyCode.Utils.valNull(search) + "'" +
+                  ",@SearchAllFilter=N" + ErpWeb.Services.MyCode.Utils.valNull(search) + 
                   ",@PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) +
                   ",@PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture) +
             "";
@@ -343,25 +343,25 @@ namespace ErpWeb.Services.Models
         public static string RowFirst(int id, string search = "") => SysDataSP + " @ModelAction=5" +
                   ",@UserIDFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") +
                   ",@SessionIDFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") +
-                  ",@SearchAllFilter=N'" + ErpWeb.Services.MyCode.Utils.valNull(search) + "'" +
+                  ",@SearchAllFilter=N" + ErpWeb.Services.MyCode.Utils.valNull(search) + 
                   ",@EntryIDActual=" + id.ToString(CultureInfo.InvariantCulture) +
             "";
         public static string RowLast(int id, string search = "") => SysDataSP + " @ModelAction=6" +
                   ",@UserIDFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") +
                   ",@SessionIDFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") +
-                  ",@SearchAllFilter=N'" + ErpWeb.Services.MyCode.Utils.valNull(search) + "'" +
+                  ",@SearchAllFilter=N" + ErpWeb.Services.MyCode.Utils.valNull(search) + 
                   ",@EntryIDActual=" + id.ToString(CultureInfo.InvariantCulture) +
             "";
         public static string RowPrevious(int id, string search = "") => SysDataSP + " @ModelAction=7" +
                   ",@UserIDFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") +
                   ",@SessionIDFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") +
-                  ",@SearchAllFilter=N'" + ErpWeb.Services.MyCode.Utils.valNull(search) + "'" +
+                  ",@SearchAllFilter=N" + ErpWeb.Services.MyCode.Utils.valNull(search) + 
                   ",@EntryIDActual=" + id.ToString(CultureInfo.InvariantCulture) +
             "";
         public static string RowNext(int id, string search = "") => SysDataSP + " @ModelAction=8" +
                   ",@UserIDFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") +
                   ",@SessionIDFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") +
-                  ",@SearchAllFilter=N'" + ErpWeb.Services.MyCode.Utils.valNull(search) + "'" +
+                  ",@SearchAllFilter=N" + ErpWeb.Services.MyCode.Utils.valNull(search) + 
                   ",@EntryIDActual=" + id.ToString(CultureInfo.InvariantCulture) +
             "";
     }

@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
             return @"EXEC " + SysDataSP + @"
 @LoggedUserID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @",
 @Call = " + Utils.GetSessionValue(Sessions.SessionID) + @",
-@SearchTerms = '" + Utils.valNull(search) + @"',
+@SearchTerms = " + Utils.valNull(search) + @",
 @RowSerialNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + @",
 @RowsPerPage = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
             return @"EXEC " + SysDataSP + @"
 @LoggedUserID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @",
 @Call = " + Utils.GetSessionValue(Sessions.SessionID) + @",
-@SearchTerms = '" + Utils.valNull(search) + @"',
+@SearchTerms = " + Utils.valNull(search) + @",
 @RowFirst = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
             return @"EXEC " + SysDataSP + @"
 @LoggedUserID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @",
 @Call = " + Utils.GetSessionValue(Sessions.SessionID) + @",
-@SearchTerms = '" + Utils.valNull(search) + @"',
+@SearchTerms = " + Utils.valNull(search) + @",
 @RowLast = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models
             return @"EXEC " + SysDataSP + @"
 @LoggedUserID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @",
 @Call = " + Utils.GetSessionValue(Sessions.SessionID) + @",
-@SearchTerms = '" + Utils.valNull(search) + @"',
+@SearchTerms = " + Utils.valNull(search) + @",
 @RowPrevious = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
@@ -165,7 +165,7 @@ namespace ErpWeb.Services.Models
             return @"EXEC " + SysDataSP + @"
 @LoggedUserID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @",
 @Call = " + Utils.GetSessionValue(Sessions.SessionID) + @",
-@SearchTerms = '" + Utils.valNull(search) + @"',
+@SearchTerms = " + Utils.valNull(search) + @",
 @RowNext = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
     }
@@ -199,7 +199,7 @@ namespace ErpWeb.Services.Models
                  + (!EntryID_2.HasValue ? "" : @",
 @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true))
                  + (AddressType_1 == null ? "" : @",
-@AddressType_1 = '" + Utils.valNull(AddressType_1, false));
+@AddressType_1 = " + Utils.valNull(AddressType_1, false));
         }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
         public string AddressType_1 { get { return _AddressType_1; } set { _AddressType_1 = value; } }
@@ -369,7 +369,7 @@ namespace ErpWeb.Services.Models
             return @"EXEC " + SysDataSP + @"
 @LoggedUserID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @",
 @Call = " + Utils.GetSessionValue(Sessions.SessionID) + @",
-@SearchTerms = '" + Utils.valNull(search) + @"',
+@SearchTerms = " + Utils.valNull(search) + @",
 @RowSerialNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + @",
 @RowsPerPage = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -379,7 +379,7 @@ namespace ErpWeb.Services.Models
             return @"EXEC " + SysDataSP + @"
 @LoggedUserID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @",
 @Call = " + Utils.GetSessionValue(Sessions.SessionID) + @",
-@SearchTerms = '" + Utils.valNull(search) + @"',
+@SearchTerms = " + Utils.valNull(search) + @",
 @RowFirst = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
@@ -388,7 +388,7 @@ namespace ErpWeb.Services.Models
             return @"EXEC " + SysDataSP + @"
 @LoggedUserID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @",
 @Call = " + Utils.GetSessionValue(Sessions.SessionID) + @",
-@SearchTerms = '" + Utils.valNull(search) + @"',
+@SearchTerms = " + Utils.valNull(search) + @",
 @RowLast = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
@@ -397,7 +397,7 @@ namespace ErpWeb.Services.Models
             return @"EXEC " + SysDataSP + @"
 @LoggedUserID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @",
 @Call = " + Utils.GetSessionValue(Sessions.SessionID) + @",
-@SearchTerms = '" + Utils.valNull(search) + @"',
+@SearchTerms = " + Utils.valNull(search) + @",
 @RowPrevious = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
@@ -406,7 +406,7 @@ namespace ErpWeb.Services.Models
             return @"EXEC " + SysDataSP + @"
 @LoggedUserID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @",
 @Call = " + Utils.GetSessionValue(Sessions.SessionID) + @",
-@SearchTerms = '" + Utils.valNull(search) + @"',
+@SearchTerms = " + Utils.valNull(search) + @",
 @RowNext = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
     }

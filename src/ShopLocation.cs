@@ -274,7 +274,7 @@ namespace ErpWeb.Services.Models
                 $" ; Exec " + SysDataSP +
                 $"  @SessionUserID='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'" +
                 $", @SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" +
-                $", @SysSearch='" + MyCode.Utils.valNull(search) + "'" +
+                $", @SysSearch=" + MyCode.Utils.valNull(search) + 
                 $", @PageNo=" + pageNo.ToString() +
                 $", @PageSize=" + pageSize.ToString() +
                 "";
@@ -287,7 +287,7 @@ namespace ErpWeb.Services.Models
                 $" ; Exec " + SysDataSP +
                 $"  @SessionUserID='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'" +
                 $", @SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" +
-                $", @SysSearch='" + MyCode.Utils.valNull(search) + "'" +
+                $", @SysSearch=" + MyCode.Utils.valNull(search) + 
                 $", @DirSearch='first'" +
                 $", @ID=" + id.ToString() +
                 "";
@@ -299,7 +299,7 @@ namespace ErpWeb.Services.Models
                 $" ; Exec " + SysDataSP +
                 $"  @SessionUserID='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'" +
                 $", @SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" +
-                $", @SysSearch='" + MyCode.Utils.valNull(search) + "'" +
+                $", @SysSearch=" + MyCode.Utils.valNull(search) + 
                 $", @DirSearch='last'" +
                 $", @ID=" + id.ToString() +
                 "";
@@ -311,7 +311,7 @@ namespace ErpWeb.Services.Models
                 $" ; Exec " + SysDataSP +
                 $"  @SessionUserID='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'" +
                 $", @SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" +
-                $", @SysSearch='" + MyCode.Utils.valNull(search) + "'" +
+                $", @SysSearch=" + MyCode.Utils.valNull(search) + 
                 $", @DirSearch='previous'" +
                 $", @ID=" + id.ToString() +
                 "";
@@ -323,7 +323,7 @@ namespace ErpWeb.Services.Models
                 $" ; Exec " + SysDataSP +
                 $"  @SessionUserID='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'" +
                 $", @SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" +
-                $", @SysSearch='" + MyCode.Utils.valNull(search) + "'" +
+                $", @SysSearch=" + MyCode.Utils.valNull(search) + 
                 $", @DirSearch='next'" +
                 $", @ID=" + id.ToString() +
                 "";

@@ -147,8 +147,8 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " "
             + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ","
-            + Utils.GetSessionValue(Sessions.SessionID, "0") + ",'"
-            + Utils.valNull(search) + "',"
+            + Utils.GetSessionValue(Sessions.SessionID, "0") + ","
+            + Utils.valNull(search) + ","
             + pageNo.ToString(CultureInfo.InvariantCulture) + ","
             + pageSize.ToString(CultureInfo.InvariantCulture);
         }
@@ -157,8 +157,8 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " "
             + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ","
-            + Utils.GetSessionValue(Sessions.SessionID, "0") + ",'"
-            + Utils.valNull(search) + "',"
+            + Utils.GetSessionValue(Sessions.SessionID, "0") + ","
+            + Utils.valNull(search) + ","
             + "' AND tbSkypeMessage.EntryID=' + " + id.ToString(CultureInfo.InvariantCulture)
             + "";
         }
@@ -167,8 +167,8 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " "
             + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ","
-            + Utils.GetSessionValue(Sessions.SessionID, "0") + ",'"
-            + Utils.valNull(search) + "',"
+            + Utils.GetSessionValue(Sessions.SessionID, "0") + ","
+            + Utils.valNull(search) + ","
             + "' AND tbSkypeMessage.EntryID=' + " + id.ToString(CultureInfo.InvariantCulture)
             + "";
         }
@@ -177,8 +177,8 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " "
             + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ","
-            + Utils.GetSessionValue(Sessions.SessionID, "0") + ",'"
-            + Utils.valNull(search) + "',"
+            + Utils.GetSessionValue(Sessions.SessionID, "0") + ","
+            + Utils.valNull(search) + ","
             + "' AND tbSkypeMessage.EntryID=' + " + id.ToString(CultureInfo.InvariantCulture)
             + "";
         }
@@ -186,8 +186,8 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " "
             + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ","
-            + Utils.GetSessionValue(Sessions.SessionID, "0") + ",'"
-            + Utils.valNull(search) + "',"
+            + Utils.GetSessionValue(Sessions.SessionID, "0") + ","
+            + Utils.valNull(search) + ","
             + "' AND tbSkypeMessage.EntryID=' + " + id.ToString(CultureInfo.InvariantCulture)
             + "";
         }

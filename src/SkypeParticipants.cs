@@ -145,8 +145,8 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " "
             + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ","
-            + Utils.GetSessionValue(Sessions.SessionID, "0") + ",'"
-            + Utils.valNull(search) + "',"
+            + Utils.GetSessionValue(Sessions.SessionID, "0") + ","
+            + Utils.valNull(search) + ","
             + pageNo.ToString(CultureInfo.InvariantCulture) + ","
             + pageSize.ToString(CultureInfo.InvariantCulture);
         }
@@ -155,8 +155,8 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " "
             + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ","
-            + Utils.GetSessionValue(Sessions.SessionID, "0") + ",'"
-            + Utils.valNull(search) + "',"
+            + Utils.GetSessionValue(Sessions.SessionID, "0") + ","
+            + Utils.valNull(search) + ","
             + "' AND tbSkypeParticipants.EntryID=' + " + id.ToString(CultureInfo.InvariantCulture)
             + "";
         }
@@ -165,8 +165,8 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " "
             + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ","
-            + Utils.GetSessionValue(Sessions.SessionID, "0") + ",'"
-            + Utils.valNull(search) + "',"
+            + Utils.GetSessionValue(Sessions.SessionID, "0") + ","
+            + Utils.valNull(search) + ","
             + "' AND tbSkypeParticipants.EntryID=' + " + id.ToString(CultureInfo.InvariantCulture)
             + "";
         }
@@ -175,8 +175,8 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " "
             + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ","
-            + Utils.GetSessionValue(Sessions.SessionID, "0") + ",'"
-            + Utils.valNull(search) + "',"
+            + Utils.GetSessionValue(Sessions.SessionID, "0") + ","
+            + Utils.valNull(search) + ","
             + "' AND tbSkypeParticipants.EntryID=' + " + id.ToString(CultureInfo.InvariantCulture)
             + "";
         }
@@ -184,8 +184,8 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " "
             + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ","
-            + Utils.GetSessionValue(Sessions.SessionID, "0") + ",'"
-            + Utils.valNull(search) + "',"
+            + Utils.GetSessionValue(Sessions.SessionID, "0") + ","
+            + Utils.valNull(search) + ","
             + "' AND tbSkypeParticipants.EntryID=' + " + id.ToString(CultureInfo.InvariantCulture)
             + "";
         }

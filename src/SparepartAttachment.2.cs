@@ -199,7 +199,7 @@ namespace ErpWeb.Services.Models
             return "EXEC [dbo].[" + SysDataSP + "] 'ALL ', " +
                     "'" + Utils.GetSessionValue(Sessions.UserEntryID) + "', " +
                     "'" + Utils.GetSessionValue(Sessions.SessionID) + "', " +
-                    "'" + Utils.valNull(search) + "', " +
+                    Utils.valNull(search) + ", " +
                     "'" + pageNo.ToString(CultureInfo.InvariantCulture) + "', " +
                     "'" + pageSize.ToString(CultureInfo.InvariantCulture) + "'";
         }
@@ -208,7 +208,7 @@ namespace ErpWeb.Services.Models
             return "EXEC [dbo].[" + SysDataSP + "] 'ROWFIRST', " +
                     "'" + Utils.GetSessionValue(Sessions.UserEntryID) + "', " +
                     "'" + Utils.GetSessionValue(Sessions.SessionID) + "', " +
-                    "'" + Utils.valNull(search) + "', " +
+                    Utils.valNull(search) + ", " +
                     "'" + id.ToString(CultureInfo.InvariantCulture) + "'";
         }
         public static string RowLast(int id, string search = "")
@@ -216,7 +216,7 @@ namespace ErpWeb.Services.Models
             return "EXEC [dbo].[" + SysDataSP + "] 'ROWLAST', " +
                     "'" + Utils.GetSessionValue(Sessions.UserEntryID) + "', " +
                     "'" + Utils.GetSessionValue(Sessions.SessionID) + "', " +
-                    "'" + Utils.valNull(search) + "', " +
+                    Utils.valNull(search) + ", " +
                     "'" + id.ToString(CultureInfo.InvariantCulture) + "'";
         }
         public static string RowPrevious(int id, string search = "")
@@ -224,7 +224,7 @@ namespace ErpWeb.Services.Models
             return "EXEC [dbo].[" + SysDataSP + "] 'ROWPREVIOUS', " +
                     "'" + Utils.GetSessionValue(Sessions.UserEntryID) + "', " +
                     "'" + Utils.GetSessionValue(Sessions.SessionID) + "', " +
-                    "'" + Utils.valNull(search) + "', " +
+                    Utils.valNull(search) + ", " +
                     "'" + id.ToString(CultureInfo.InvariantCulture) + "'";
         }
         public static string RowNext(int id, string search = "")
@@ -232,7 +232,7 @@ namespace ErpWeb.Services.Models
             return "EXEC [dbo].[" + SysDataSP + "] 'ROWNEXT', " +
                     "'" + Utils.GetSessionValue(Sessions.UserEntryID) + "', " +
                     "'" + Utils.GetSessionValue(Sessions.SessionID) + "', " +
-                    "'" + Utils.valNull(search) + "', " +
+                    Utils.valNull(search) + ", " +
                     "'" + id.ToString(CultureInfo.InvariantCulture) + "'";
         }
         #endregion
@@ -313,11 +313,11 @@ namespace ErpWeb.Services.Models
                     (EntryID_2.HasValue == false ? "" : ", '" + Utils.valNull(EntryID_2.ToString(), true) + "'") +
                     (SparepartFK_1.HasValue == false ? "" : ", '" + Utils.valNull(SparepartFK_1.ToString(), true) + "'") +
                     (SparepartFK_2.HasValue == false ? "" : ", '" + Utils.valNull(SparepartFK_2.ToString(), true) + "'") +
-                    (Filename_1 == null ? "" : ", '" + Utils.valNull(Filename_1, false) + "'") +
+                    (Filename_1 == null ? "" : ", " + Utils.valNull(Filename_1, false)) +
                     (FileSize_1.HasValue == false ? "" : ", '" + Utils.valNull(FileSize_1.ToString(), true) + "'") +
                     (FileSize_2.HasValue == false ? "" : ", '" + Utils.valNull(FileSize_2.ToString(), true) + "'") +
-                    (MimeType_1 == null ? "" : ", '" + Utils.valNull(MimeType_1, false) + "'") +
-                    (Notes_1 == null ? "" : ", '" + Utils.valNull(Notes_1, false) + "'") +
+                    (MimeType_1 == null ? "" : ", " + Utils.valNull(MimeType_1, false)) +
+                    (Notes_1 == null ? "" : ", " + Utils.valNull(Notes_1, false)) +
                     (AttachmentType_1.HasValue == false ? "" : ", '" + Utils.valNull(AttachmentType_1.ToString(), true) + "'") +
                     (AttachmentType_2.HasValue == false ? "" : ", '" + Utils.valNull(AttachmentType_2.ToString(), true) + "'");
         }

@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "Exec " + SysDataSP + " @userEntryId=" + Utils.GetSessionValue(Sessions.UserEntryID, Utils.ZERO) + ", @sessionID=" + Utils.GetSessionValue(Sessions.SessionID, Utils.ZERO) + "," +
-                              " @search='" + Utils.valNull(search) + "', @pagingDescriptor=" + pageNo.ToString(CultureInfo.InvariantCulture) + "," + pageSize.ToString(CultureInfo.InvariantCulture);
+                              " @search=" + Utils.valNull(search) + ", @pagingDescriptor=" + pageNo.ToString(CultureInfo.InvariantCulture) + "," + pageSize.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 
@@ -110,22 +110,22 @@ namespace ErpWeb.Services.Models
         public static string RowFirst(int id, string search = "")
         {
             return "Exec " + SysDataSP + " @userEntryId=" + Utils.GetSessionValue(Sessions.UserEntryID, Utils.ZERO) + ", @sessionID=" + Utils.GetSessionValue(Sessions.SessionID, Utils.ZERO) + "," +
-                              " @search='" + Utils.valNull(search) + "', @first=" + id.ToString(CultureInfo.InvariantCulture);
+                              " @search=" + Utils.valNull(search) + ", @first=" + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "")
         {
             return "Exec " + SysDataSP + " @userEntryId=" + Utils.GetSessionValue(Sessions.UserEntryID, Utils.ZERO) + ", @sessionID=" + Utils.GetSessionValue(Sessions.SessionID, Utils.ZERO) + "," +
-                              " @search='" + Utils.valNull(search) + "', @last=" + id.ToString(CultureInfo.InvariantCulture);
+                              " @search=" + Utils.valNull(search) + ", @last=" + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search = "")
         {
             return "Exec " + SysDataSP + " @userEntryId=" + Utils.GetSessionValue(Sessions.UserEntryID, Utils.ZERO) + ", @sessionID=" + Utils.GetSessionValue(Sessions.SessionID, Utils.ZERO) + "," +
-                              " @search='" + Utils.valNull(search) + "', @previous=" + id.ToString(CultureInfo.InvariantCulture);
+                              " @search=" + Utils.valNull(search) + ", @previous=" + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = "")
         {
             return "Exec " + SysDataSP + " @userEntryId=" + Utils.GetSessionValue(Sessions.UserEntryID, Utils.ZERO) + ", @sessionID=" + Utils.GetSessionValue(Sessions.SessionID, Utils.ZERO) + "," +
-                              " @search='" + Utils.valNull(search) + "', @next=" + id.ToString(CultureInfo.InvariantCulture);
+                              " @search=" + Utils.valNull(search) + ", @next=" + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
                             

@@ -94,15 +94,15 @@ namespace ErpWeb.Services.Models
             }
         }
 
-        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) => " EXEC " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "','" + Utils.GetSessionValue(Sessions.SessionID, "0") + "','" + Utils.valNull(search) + "',  @PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture) + "";
+        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) => " EXEC " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "','" + Utils.GetSessionValue(Sessions.SessionID, "0") + "'," + Utils.valNull(search) + ",  @PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture) + "";
 
-        public static string RowFirst(int id, string search = "") => " EXEC " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "','" + Utils.GetSessionValue(Sessions.SessionID, "0") + "','" + Utils.valNull(search) + "',  @RowFirst = " + id.ToString(CultureInfo.InvariantCulture) + "";
+        public static string RowFirst(int id, string search = "") => " EXEC " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "','" + Utils.GetSessionValue(Sessions.SessionID, "0") + "'," + Utils.valNull(search) + ",  @RowFirst = " + id.ToString(CultureInfo.InvariantCulture) + "";
 
-        public static string RowLast(int id, string search = "") => " EXEC " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "','" + Utils.GetSessionValue(Sessions.SessionID, "0") + "','" + Utils.valNull(search) + "',  @RowLast = " + id.ToString(CultureInfo.InvariantCulture) + "";
+        public static string RowLast(int id, string search = "") => " EXEC " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "','" + Utils.GetSessionValue(Sessions.SessionID, "0") + "'," + Utils.valNull(search) + ",  @RowLast = " + id.ToString(CultureInfo.InvariantCulture) + "";
 
-        public static string RowPrevious(int id, string search = "") => " EXEC " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "','" + Utils.GetSessionValue(Sessions.SessionID, "0") + "','" + Utils.valNull(search) + "',  @RowPrevious = " + id.ToString(CultureInfo.InvariantCulture) + "";
+        public static string RowPrevious(int id, string search = "") => " EXEC " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "','" + Utils.GetSessionValue(Sessions.SessionID, "0") + "'," + Utils.valNull(search) + ",  @RowPrevious = " + id.ToString(CultureInfo.InvariantCulture) + "";
 
-        public static string RowNext(int id, string search = "") => " EXEC " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "','" + Utils.GetSessionValue(Sessions.SessionID, "0") + "','" + Utils.valNull(search) + "',  @RowNext = " + id.ToString(CultureInfo.InvariantCulture) + "";
+        public static string RowNext(int id, string search = "") => " EXEC " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "','" + Utils.GetSessionValue(Sessions.SessionID, "0") + "'," + Utils.valNull(search) + ",  @RowNext = " + id.ToString(CultureInfo.InvariantCulture) + "";
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
         public System.Nullable<int> CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
         public System.Nullable<System.DateTime> CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }

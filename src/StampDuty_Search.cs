@@ -18,11 +18,11 @@ namespace ErpWeb.Services.Models
                 + (PayableBy_2 == null ? "" : " AND [PayableBy] <= " + ErpWeb.Services.MyCode.Utils.valNull(PayableBy_2.ToString(), true))
                 + (AssessedStampDuty_1 == null ? "" : " AND [AssessedStampDuty] >= " + ErpWeb.Services.MyCode.Utils.valNull(AssessedStampDuty_1.ToString(), true))
                 + (AssessedStampDuty_2 == null ? "" : " AND [AssessedStampDuty] <= " + ErpWeb.Services.MyCode.Utils.valNull(AssessedStampDuty_2.ToString(), true))
-                + (DueDate_1 == null ? "" : " AND [DueDate] >= '" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DueDate_1)))
-                + (DueDate_2 == null ? "" : " AND [DueDate] <= '" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DueDate_2)))
+                + (DueDate_1 == null ? "" : " AND [DueDate] >= " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DueDate_1)))
+                + (DueDate_2 == null ? "" : " AND [DueDate] <= " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DueDate_2)))
                 + (BillDetailsFK_1 == null ? "" : " AND [BillDetailsFK] >= " + ErpWeb.Services.MyCode.Utils.valNull(BillDetailsFK_1.ToString(), true))
                 + (BillDetailsFK_2 == null ? "" : " AND [BillDetailsFK] <= " + ErpWeb.Services.MyCode.Utils.valNull(BillDetailsFK_2.ToString(), true))
-                + (Notes_1 == null ? "" : " AND [Notes] LIKE N'" + ErpWeb.Services.MyCode.Utils.valNull(Notes_1))
+                + (Notes_1 == null ? "" : " AND [Notes] LIKE N" + ErpWeb.Services.MyCode.Utils.valNull(Notes_1))
             ;
         }
 

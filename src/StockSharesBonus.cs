@@ -166,11 +166,11 @@ namespace ErpWeb.Services.Models
     private static string _SysDataSP = "tmp_erp_SysData_StockSharesBonus";
     #if REPEAT // built in StockSharesBonus-Ext.cs
     public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
-    public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return "EXEC " + SysDataSP + " 'ALL'," + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + ",'" + Utils.valNull(search) + "'," + pageNo.ToString() + "," + pageSize.ToString() + ""; }
-    public static string RowFirst(int id, string search = "") { return "EXEC " + SysDataSP + " 'ROW_1'," + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + ",'" + Utils.valNull(search) + "'," + id.ToString() + ""; }
-    public static string RowLast(int id, string search = "") { return "EXEC " + SysDataSP + " 'ROWLAST'," + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + ",'" + Utils.valNull(search) + "'," + id.ToString() + ""; }
-    public static string RowPrevious(int id, string search = "") { return "EXEC " + SysDataSP + " 'ROWPREVIOUS'," + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + ",'" + Utils.valNull(search) + "'," + id.ToString() + ""; }
-    public static string RowNext(int id, string search = "") { return "EXEC " + SysDataSP + " 'ROWNEXT'," + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + ",'" + Utils.valNull(search) + "'," + id.ToString() + ""; }
+    public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return "EXEC " + SysDataSP + " 'ALL'," + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + "," + Utils.valNull(search) + "," + pageNo.ToString() + "," + pageSize.ToString() + ""; }
+    public static string RowFirst(int id, string search = "") { return "EXEC " + SysDataSP + " 'ROW_1'," + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + "," + Utils.valNull(search) + "," + id.ToString() + ""; }
+    public static string RowLast(int id, string search = "") { return "EXEC " + SysDataSP + " 'ROWLAST'," + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + "," + Utils.valNull(search) + "," + id.ToString() + ""; }
+    public static string RowPrevious(int id, string search = "") { return "EXEC " + SysDataSP + " 'ROWPREVIOUS'," + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + "," + Utils.valNull(search) + "," + id.ToString() + ""; }
+    public static string RowNext(int id, string search = "") { return "EXEC " + SysDataSP + " 'ROWNEXT'," + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + "," + Utils.valNull(search) + "," + id.ToString() + ""; }
     #endif
 
     #endregion

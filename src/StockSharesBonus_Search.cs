@@ -27,9 +27,9 @@ namespace ErpWeb.Services.Models
                                                                                                           (!StockSharesFK_2.HasValue ? "" : ',' + Utils.valNull(StockSharesFK_2.ToString(), true)) +
                                                                                                           (!BonusFactor_1.HasValue ? "" : ',' + Utils.valNull(BonusFactor_1.ToString(), true)) +
                                                                                                           (!BonusFactor_2.HasValue ? "" : ',' + Utils.valNull(BonusFactor_2.ToString(), true)) +
-                                                                                                          (!BonusDate_1.HasValue ? "" : ",'" + Utils.valNull(Utils.ToDateString(BonusDate_1))) +
-                                                                                                          (!BonusDate_2.HasValue ? "" : ",'" + Utils.valNull(Utils.ToDateString(BonusDate_2))) +
-                                                                                                          (Notes_1 == null ? "" : ",'" + Utils.valNull(Notes_1, false));
+                                                                                                          (!BonusDate_1.HasValue ? "" : "," + Utils.valNull(Utils.ToDateString(BonusDate_1))) +
+                                                                                                          (!BonusDate_2.HasValue ? "" : "," + Utils.valNull(Utils.ToDateString(BonusDate_2))) +
+                                                                                                          (Notes_1 == null ? "" : "," + Utils.valNull(Notes_1, false));
         } // Search
         #endif
 

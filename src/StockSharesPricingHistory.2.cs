@@ -154,7 +154,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in StockSharesPricingHistory.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "EXEC " + SysDataSP + ".StockSharesPricingHistory_ALL N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', N'" + ErpWeb.Services.MyCode.Utils.valNull(search) + "'," + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + ".StockSharesPricingHistory_ALL N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', N" + ErpWeb.Services.MyCode.Utils.valNull(search) + "," + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
         /// <summary>
@@ -163,7 +163,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in StockSharesPricingHistory.cs
         public static string RowFirst(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + ".StockSharesPricingHistory_ALL N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', N'" + ErpWeb.Services.MyCode.Utils.valNull(search) + "'," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + ".StockSharesPricingHistory_ALL N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', N" + ErpWeb.Services.MyCode.Utils.valNull(search) + "," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
         /// <summary>
@@ -172,7 +172,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in StockSharesPricingHistory.cs
         public static string RowLast(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + ".StockSharesPricingHistory_ALL N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', N'" + ErpWeb.Services.MyCode.Utils.valNull(search) + "',NULL," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + ".StockSharesPricingHistory_ALL N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', N" + ErpWeb.Services.MyCode.Utils.valNull(search) + ",NULL," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
         /// <summary>
@@ -181,7 +181,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in StockSharesPricingHistory.cs
         public static string RowPrevious(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + ".StockSharesPricingHistory_ALL N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', N'" + ErpWeb.Services.MyCode.Utils.valNull(search) + "',NULL,NULL," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + ".StockSharesPricingHistory_ALL N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', N" + ErpWeb.Services.MyCode.Utils.valNull(search) + ",NULL,NULL," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
         /// <summary>
@@ -190,7 +190,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in StockSharesPricingHistory.cs
         public static string RowNext(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + ".StockSharesPricingHistory_ALL N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', N'" + ErpWeb.Services.MyCode.Utils.valNull(search) + "',NULL,NULL,NULL," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + ".StockSharesPricingHistory_ALL N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', N" + ErpWeb.Services.MyCode.Utils.valNull(search) + ",NULL,NULL,NULL," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
     }
@@ -314,11 +314,11 @@ namespace ErpWeb.Services.Models
 
                     ((!QuotedPrice_2.HasValue) ? "" : ",N'" + ErpWeb.Services.MyCode.Utils.valNull(QuotedPrice_2.ToString(), true)) +
 
-                    ((!QuoteDate_1.HasValue) ? "" : ",'" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(QuoteDate_1))) +
+                    ((!QuoteDate_1.HasValue) ? "" : "," + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(QuoteDate_1))) +
 
-                    ((!QuoteDate_2.HasValue) ? "" : ",'" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(QuoteDate_2))) +
+                    ((!QuoteDate_2.HasValue) ? "" : "," + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(QuoteDate_2))) +
 
-                    ((Notes_1 == null) ? "" : ",N'" + ErpWeb.Services.MyCode.Utils.valNull(Notes_1))
+                    ((Notes_1 == null) ? "" : ",N" + ErpWeb.Services.MyCode.Utils.valNull(Notes_1))
                 ;
         }
     }

@@ -34,12 +34,12 @@ namespace ErpWeb.Services.Models
 			return "select * from " + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.GetSessionValue(Sessions.SessionID, "0") +
 				(EntryID_1 == null ? "" : "," + Utils.valNull(EntryID_1.ToString(), true)) +
 				(EntryID_2 == null ? "" : "," + Utils.valNull(EntryID_2.ToString(), true)) +
-				(FeatureName_1 == null ? "" : ",N'" + Utils.valNull(FeatureName_1, false)) +
+				(FeatureName_1 == null ? "" : ",N" + Utils.valNull(FeatureName_1, false)) +
 				(IsBit_1 == null ? "" : "," + Utils.valNull(IsBit_1.ToString(), true)) +
 				(IsNumeric_1 == null ? "" : "," + Utils.valNull(IsNumeric_1.ToString(), true)) +
 				(IsDate_1 == null ? "" : "," + Utils.valNull(IsDate_1.ToString(), true)) +
 				(IsString_1 == null ? "" : "," + Utils.valNull(IsString_1.ToString(), true)) +
-				(FeatureDescription_1 == null ? "" : ",N'" + Utils.valNull(FeatureDescription_1, false));
+				(FeatureDescription_1 == null ? "" : ",N" + Utils.valNull(FeatureDescription_1, false));
 		}
 		#endif
 	}

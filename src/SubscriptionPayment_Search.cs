@@ -36,14 +36,14 @@ namespace ErpWeb.Services.Models
 				(EntryID_2 == null ? "" : "," + Utils.valNull(EntryID_2.ToString(), true)) +
 				(SubscriptionSubscribersFK_1 == null ? "" : "," + Utils.valNull(SubscriptionSubscribersFK_1.ToString(), true)) +
 				(SubscriptionSubscribersFK_2 == null ? "" : "," + Utils.valNull(SubscriptionSubscribersFK_2.ToString(), true)) +
-				(InvoiceDate_1 == null ? "" : ",N'" + Utils.valNull(Utils.ToDateString(InvoiceDate_1))) +
-				(InvoiceDate_2 == null ? "" : ",N'" + Utils.valNull(Utils.ToDateString(InvoiceDate_2))) +
+				(InvoiceDate_1 == null ? "" : ",N" + Utils.valNull(Utils.ToDateString(InvoiceDate_1))) +
+				(InvoiceDate_2 == null ? "" : ",N" + Utils.valNull(Utils.ToDateString(InvoiceDate_2))) +
 				(InvoiceAmount_1 == null ? "" : "," + Utils.valNull(InvoiceAmount_1.ToString(), true)) +
 				(InvoiceAmount_2 == null ? "" : "," + Utils.valNull(InvoiceAmount_2.ToString(), true)) +
-				(InvoiceRef_1 == null ? "" : ",N'" + Utils.valNull(InvoiceRef_1, false)) +
-				(DatePaid_1 == null ? "" : ",N'" + Utils.valNull(Utils.ToDateString(DatePaid_1))) +
-				(DatePaid_2 == null ? "" : ",N'" + Utils.valNull(Utils.ToDateString(DatePaid_2))) +
-				(PaymentRef_1 == null ? "" : ",N'" + Utils.valNull(PaymentRef_1, false)) +
+				(InvoiceRef_1 == null ? "" : ",N" + Utils.valNull(InvoiceRef_1, false)) +
+				(DatePaid_1 == null ? "" : ",N" + Utils.valNull(Utils.ToDateString(DatePaid_1))) +
+				(DatePaid_2 == null ? "" : ",N" + Utils.valNull(Utils.ToDateString(DatePaid_2))) +
+				(PaymentRef_1 == null ? "" : ",N" + Utils.valNull(PaymentRef_1, false)) +
 				(BankTransactionFK_1 == null ? "" : "," + Utils.valNull(BankTransactionFK_1.ToString(), true)) +
 				(BankTransactionFK_2 == null ? "" : "," + Utils.valNull(BankTransactionFK_2.ToString(), true)) +
 				(BankTransactionObjectFK_1 == null ? "" : "," + Utils.valNull(BankTransactionObjectFK_1.ToString(), true)) +

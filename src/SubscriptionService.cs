@@ -165,8 +165,8 @@ public override string ToString() { return ToStringUrlParameters(withParents:fal
 							+(EntryID_2 == null ? "" : ", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), isNumeric:true))
 							+(ParentFK_1 == null ? "" : ", @ParentFK_1=" + Utils.valNull(ParentFK_1.ToString(), isNumeric:true))
 							+(ParentFK_2 == null ? "" : ", @ParentFK_2=" + Utils.valNull(ParentFK_2.ToString(), isNumeric:true))
-							+(ServiceName_1 == null ? "" : ", @ServiceName_1='" + Utils.valNull(ServiceName_1))
-							+(Notes_1 == null ? "" : ", @Notes_1='" + Utils.valNull(Notes_1))
+							+(ServiceName_1 == null ? "" : ", @ServiceName_1=" + Utils.valNull(ServiceName_1))
+							+(Notes_1 == null ? "" : ", @Notes_1=" + Utils.valNull(Notes_1))
 							;
 		}
 		// Columns used by the class and its callers (DTO readers, searches) that no file declared.

@@ -131,7 +131,7 @@ namespace  ErpWeb.Services.Models
 			SQL = @"exec " + QuotedSysDataSP() + " " +
 			 @"  @UserNo = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
 			 @", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
-			 @", @Filter = '" + ErpWeb.Services.MyCode.Utils.valNull(search) + "'" +
+			 @", @Filter = " + ErpWeb.Services.MyCode.Utils.valNull(search) + 
 			 @", @UiAction = 'grid' " +
 			 @", @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +
 			 @", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -144,7 +144,7 @@ namespace  ErpWeb.Services.Models
 			SQL = @"exec " + QuotedSysDataSP() + " " +
 			 @"  @UserNo = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
 			 @", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
-			 @", @Filter = '" + ErpWeb.Services.MyCode.Utils.valNull(search) + "'" +
+			 @", @Filter = " + ErpWeb.Services.MyCode.Utils.valNull(search) + 
 			 @", @UiAction = 'first' " +
 			 @", @ID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 			return SQL;
@@ -156,7 +156,7 @@ namespace  ErpWeb.Services.Models
 			SQL = @"exec " + QuotedSysDataSP() + " " +
 			 @"  @UserNo = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
 			 @", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
-			 @", @Filter = '" + ErpWeb.Services.MyCode.Utils.valNull(search) + "'" +
+			 @", @Filter = " + ErpWeb.Services.MyCode.Utils.valNull(search) + 
 			 @", @UiAction = 'last' " +
 			 @", @ID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 			return SQL;
@@ -168,7 +168,7 @@ namespace  ErpWeb.Services.Models
 			SQL = @"exec " + QuotedSysDataSP() + " " +
 			 @"  @UserNo = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
 			 @", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
-			 @", @Filter = '" + ErpWeb.Services.MyCode.Utils.valNull(search) + "'" +
+			 @", @Filter = " + ErpWeb.Services.MyCode.Utils.valNull(search) + 
 			 @", @UiAction = 'previous' " +
 			 @", @ID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 			return SQL;
@@ -180,7 +180,7 @@ namespace  ErpWeb.Services.Models
 			SQL = @"exec " + QuotedSysDataSP() + " " +
 			 @"  @UserNo = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
 			 @", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
-			 @", @Filter = '" + ErpWeb.Services.MyCode.Utils.valNull(search) + "'" +
+			 @", @Filter = " + ErpWeb.Services.MyCode.Utils.valNull(search) + 
 			 @", @UiAction = 'next' " +
 			 @", @ID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 			return SQL;

@@ -97,23 +97,23 @@ namespace ErpWeb.Services.Models
         }
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "exec [" + SysDataSP + "] @Action='ALL', @UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionFK=" + Utils.GetSessionValue(Sessions.SessionID) + ", @Search='" + Utils.valNull(search) + "', @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec [" + SysDataSP + "] @Action='ALL', @UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionFK=" + Utils.GetSessionValue(Sessions.SessionID) + ", @Search=" + Utils.valNull(search) + ", @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowFirst(int id, string search = "")
         {
-            return "exec [" + SysDataSP + "] @Action='First', @UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionFK=" + Utils.GetSessionValue(Sessions.SessionID) + ", @Search='" + Utils.valNull(search) + "', @id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec [" + SysDataSP + "] @Action='First', @UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionFK=" + Utils.GetSessionValue(Sessions.SessionID) + ", @Search=" + Utils.valNull(search) + ", @id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "")
         {
-            return "exec [" + SysDataSP + "] @Action='Last', @UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionFK=" + Utils.GetSessionValue(Sessions.SessionID) + ", @Search='" + Utils.valNull(search) + "', @id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec [" + SysDataSP + "] @Action='Last', @UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionFK=" + Utils.GetSessionValue(Sessions.SessionID) + ", @Search=" + Utils.valNull(search) + ", @id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return "exec [" + SysDataSP + "] @Action='Previous', @UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionFK=" + Utils.GetSessionValue(Sessions.SessionID) + ", @Search='" + Utils.valNull(search) + "', @id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec [" + SysDataSP + "] @Action='Previous', @UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionFK=" + Utils.GetSessionValue(Sessions.SessionID) + ", @Search=" + Utils.valNull(search) + ", @id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = "")
         {
-            return "exec [" + SysDataSP + "] @Action='Next', @UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionFK=" + Utils.GetSessionValue(Sessions.SessionID) + ", @Search='" + Utils.valNull(search) + "', @id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec [" + SysDataSP + "] @Action='Next', @UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionFK=" + Utils.GetSessionValue(Sessions.SessionID) + ", @Search=" + Utils.valNull(search) + ", @id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
     }
 }

@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models
             return "exec [" + SysDataSP + "].[PROBATE_ASSETS_LAND_ALL] "
             + "\n 	  @UserEntryID	= " + Utils.GetSessionValue(Sessions.UserEntryID)
             + "\n	, @SessionID	= " + Utils.GetSessionValue(Sessions.SessionID)
-            + "\n	, @Search		= '" + Utils.valNull(search) + "'"
+            + "\n	, @Search		= " + Utils.valNull(search)
             + "\n	, @PageNo		= " + pageNo.ToString()
             + "\n	, @PageSize		= " + pageSize.ToString();
         }
@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
             return "exec [" + SysDataSP + "].[PROBATE_ASSETS_LAND_FIRST] "
             + "\n 	  @UserEntryID	= " + Utils.GetSessionValue(Sessions.UserEntryID)
             + "\n	, @SessionID	= " + Utils.GetSessionValue(Sessions.SessionID)
-            + "\n	, @Search		= '" + Utils.valNull(search) + "'"
+            + "\n	, @Search		= " + Utils.valNull(search)
             + "\n	, @EntryID		= " + id.ToString();
         }
 
@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
             return "exec [" + SysDataSP + "].[PROBATE_ASSETS_LAND_LAST] "
             + "\n 	  @UserEntryID	= " + Utils.GetSessionValue(Sessions.UserEntryID)
             + "\n	, @SessionID	= " + Utils.GetSessionValue(Sessions.SessionID)
-            + "\n	, @Search		= '" + Utils.valNull(search) + "'"
+            + "\n	, @Search		= " + Utils.valNull(search)
             + "\n	, @EntryID		= " + id.ToString();
         }
 
@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
             return "exec [" + SysDataSP + "].[PROBATE_ASSETS_LAND_PREV] "
             + "\n 	  @UserEntryID	= " + Utils.GetSessionValue(Sessions.UserEntryID)
             + "\n	, @SessionID	= " + Utils.GetSessionValue(Sessions.SessionID)
-            + "\n	, @Search		= '" + Utils.valNull(search) + "'"
+            + "\n	, @Search		= " + Utils.valNull(search)
             + "\n	, @EntryID		= " + id.ToString();
         }
 
@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
             return "exec [" + SysDataSP + "].[PROBATE_ASSETS_LAND_NEXT] "
             + "\n 	  @UserEntryID	= " + Utils.GetSessionValue(Sessions.UserEntryID)
             + "\n	, @SessionID	= " + Utils.GetSessionValue(Sessions.SessionID)
-            + "\n	, @Search		= '" + Utils.valNull(search) + "'"
+            + "\n	, @Search		= " + Utils.valNull(search)
             + "\n	, @EntryID		= " + id.ToString();
         }
 

@@ -103,29 +103,29 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return  "@SysDataSP='" + SysDataSP + "', "
             + "@SysUserEntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', "
             + "@SysUserSessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', "
-            + "@Search = '" + Utils.valNull(search) + "', "
+            + "@Search = " + Utils.valNull(search) + ", "
             + "@PageNumber = " + pageNo.ToString(CultureInfo.InvariantCulture) + ","
             + "@PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture)
             + ""; }
         public static string RowFirst(int id, string search = "") { return  "@SysDataSP='" + SysDataSP + "', "
             + "@SysUserEntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', "
             + "@SysUserSessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', "
-            + "@Search = '" + Utils.valNull(search) + "', "
+            + "@Search = " + Utils.valNull(search) + ", "
             + "@RowFirstLast = null, @EntryID = " + id.ToString(CultureInfo.InvariantCulture); }
         public static string RowLast(int id, string search = "") { return  "@SysDataSP='" + SysDataSP + "', "
             + "@SysUserEntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', "
             + "@SysUserSessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', "
-            + "@Search = '" + Utils.valNull(search) + "', "
+            + "@Search = " + Utils.valNull(search) + ", "
             + "@RowFirstLast = 1, @EntryID = " + id.ToString(CultureInfo.InvariantCulture); }
         public static string RowPrevious(int id, string search = "") { return  "@SysDataSP='" + SysDataSP + "', "
             + "@SysUserEntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', "
             + "@SysUserSessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', "
-            + "@Search = '" + Utils.valNull(search) + "', "
+            + "@Search = " + Utils.valNull(search) + ", "
             + "@RowPreviousNext = -1, @EntryID = " + id.ToString(CultureInfo.InvariantCulture); }
         public static string RowNext(int id, string search = "") { return  "@SysDataSP='" + SysDataSP + "', "
             + "@SysUserEntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', "
             + "@SysUserSessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', "
-            + "@Search = '" + Utils.valNull(search) + "', "
+            + "@Search = " + Utils.valNull(search) + ", "
             + "@RowPreviousNext = 1, @EntryID = " + id.ToString(CultureInfo.InvariantCulture); }
     }
 }

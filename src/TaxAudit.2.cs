@@ -304,19 +304,19 @@ namespace ErpWeb.Services.Models {
 
         // STATIC METHODS - START
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { 
-            return "dbo." + SysDataSP + " '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "', '" + MyCode.Utils.valNull(search) + "', '" + pageNo.ToString(CultureInfo.InvariantCulture) + "', " + pageSize.ToString(CultureInfo.InvariantCulture);
+            return "dbo." + SysDataSP + " '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "', " + MyCode.Utils.valNull(search) + ", '" + pageNo.ToString(CultureInfo.InvariantCulture) + "', " + pageSize.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowFirst(int id, string search = "") { 
-            return "dbo." + SysDataSP + " '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "', '" + MyCode.Utils.valNull(search) + "', '' , '0', " + id.ToString(CultureInfo.InvariantCulture);
+            return "dbo." + SysDataSP + " '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "', " + MyCode.Utils.valNull(search) + ", '' , '0', " + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "") { 
-            return "dbo." + SysDataSP + " '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "', '" + MyCode.Utils.valNull(search) + "', 'L', '0', " + id.ToString(CultureInfo.InvariantCulture);
+            return "dbo." + SysDataSP + " '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "', " + MyCode.Utils.valNull(search) + ", 'L', '0', " + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search = "") {
-            return "dbo." + SysDataSP + " '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "', '" + MyCode.Utils.valNull(search) + "', '<', '0', " + id.ToString(CultureInfo.InvariantCulture);
+            return "dbo." + SysDataSP + " '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "', " + MyCode.Utils.valNull(search) + ", '<', '0', " + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = "") {
-            return "dbo." + SysDataSP + " '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "', '" + MyCode.Utils.valNull(search) + "', '>', '0', " + id.ToString(CultureInfo.InvariantCulture);
+            return "dbo." + SysDataSP + " '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "', " + MyCode.Utils.valNull(search) + ", '>', '0', " + id.ToString(CultureInfo.InvariantCulture);
         }
         // STATIC METHODS - STOP
         // Columns BusinessLogic.310.cs reads on TaxAudit.

@@ -71,35 +71,35 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) // Search All:
           => "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, c.Debugger) + ", " + 
     				 Utils.GetSessionValue(Sessions.SessionID, c.Debugger) + @",
-    				'" + Utils.valNull(search) + @"', 'ALL',
+    				" + Utils.valNull(search) + @", 'ALL',
     				" + pageNo.ToString(CultureInfo.InvariantCulture) + @", " + pageSize.ToString(CultureInfo.InvariantCulture);
         #endif
     
     	public static string RowFirst(int id, string search = "") // Search FIRST Record:
           => "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, c.Debugger) + ", " + 
     				 Utils.GetSessionValue(Sessions.SessionID, c.Debugger) + @",
-    				'" + Utils.valNull(search) + @"', 'FIRST',
+    				" + Utils.valNull(search) + @", 'FIRST',
     				1, 1,
     				@from_id = " + id.ToString(CultureInfo.InvariantCulture);
 
     	public static string RowLast(int id, string search = "") // Search LAST Record:
           => "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, c.Debugger) + ", " + 
     				 Utils.GetSessionValue(Sessions.SessionID, c.Debugger) + @",
-    				'" + Utils.valNull(search) + @"', 'LAST',
+    				" + Utils.valNull(search) + @", 'LAST',
     				1, 1, 
     				@from_id = " + id.ToString(CultureInfo.InvariantCulture);
     	
     	public static string RowPrevious(int id, string search = "") // Search PREVIOUS Record:
           => "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, c.Debugger) + ", " + 
     				 Utils.GetSessionValue(Sessions.SessionID, c.Debugger) + @",
-    				'" + Utils.valNull(search) + @"', 'PREVIOUS',
+    				" + Utils.valNull(search) + @", 'PREVIOUS',
     				1, 1, 
     				" + id.ToString(CultureInfo.InvariantCulture);
     
     	public static string RowNext(int id, string search = "") // Search NEXT Record: 
           => "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, c.Debugger) + ", " + 
     				 Utils.GetSessionValue(Sessions.SessionID, c.Debugger) + @",
-    				'" + Utils.valNull(search) + @"', 'NEXT',
+    				" + Utils.valNull(search) + @", 'NEXT',
     				1, 1, 
     				" + id.ToString(CultureInfo.InvariantCulture);
         #endregion

@@ -146,8 +146,8 @@ SELECT	A.EntryID, A.TaxAuditProcessingFK, A.IncomeSourceFK, A.TaxableItemFK
             return "EXEC " + SysDataSP + ".TaxAuditProcessingAssessment_Search"
                 + " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
                 + " , @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
-                + " , @Search=N'" + MyCode.Utils.valNull(search)
-                + "' , @PageNumber=N'" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
+                + " , @Search=N" + MyCode.Utils.valNull(search)
+                + " , @PageNumber=N'" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
                 + "' , @PageSize=N'" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowFirst(int id, string search = "")
@@ -155,32 +155,32 @@ SELECT	A.EntryID, A.TaxAuditProcessingFK, A.IncomeSourceFK, A.TaxableItemFK
             return "EXEC " + SysDataSP + ".TaxAuditProcessingAssessment_Search"
                 + " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
                 + " , @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
-                + " , @Search=N'" + MyCode.Utils.valNull(search)
-                + "' , @RowFirst=N'" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                + " , @Search=N" + MyCode.Utils.valNull(search)
+                + " , @RowFirst=N'" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "")
         {
             return "EXEC " + SysDataSP + ".TaxAuditProcessingAssessment_Search"
                 + " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
                 + " , @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
-                + " , @Search=N'" + MyCode.Utils.valNull(search)
-                + "' , @RowLast=N'" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                + " , @Search=N" + MyCode.Utils.valNull(search)
+                + " , @RowLast=N'" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search = "")
         {
             return "EXEC " + SysDataSP + ".TaxAuditProcessingAssessment_Search"
                 + " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
                 + " , @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
-                + " , @Search=N'" + MyCode.Utils.valNull(search)
-                + "' , @RowPrevious=N'" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                + " , @Search=N" + MyCode.Utils.valNull(search)
+                + " , @RowPrevious=N'" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = "")
         {
             return "EXEC " + SysDataSP + ".TaxAuditProcessingAssessment_Search"
                 + " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
                 + " , @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
-                + " , @Search=N'" + MyCode.Utils.valNull(search)
-                + "' , @RowNext=N'" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                + " , @Search=N" + MyCode.Utils.valNull(search)
+                + " , @RowNext=N'" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
@@ -234,8 +234,8 @@ SELECT	A.EntryID, A.TaxAuditProcessingFK, A.IncomeSourceFK, A.TaxableItemFK
                 + (TaxableAmount_2 == null ? "" : " , @TaxableAmount_2=N'" + MyCode.Utils.valNull(TaxableAmount_2.ToString(), true))
                 + (TaxPayableAmount_1 == null ? "" : " , @TaxPayableAmount_1=N'" + MyCode.Utils.valNull(TaxPayableAmount_1.ToString(), true))
                 + (TaxPayableAmount_2 == null ? "" : " , @TaxPayableAmount_2=N'" + MyCode.Utils.valNull(TaxPayableAmount_2.ToString(), true))
-                + (PayableDueDate_1 == null ? "" : " , @PayableDueDate_1=N'" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(PayableDueDate_1)))
-                + (PayableDueDate_2 == null ? "" : " , @PayableDueDate_2=N'" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(PayableDueDate_2)))
+                + (PayableDueDate_1 == null ? "" : " , @PayableDueDate_1=N" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(PayableDueDate_1)))
+                + (PayableDueDate_2 == null ? "" : " , @PayableDueDate_2=N" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(PayableDueDate_2)))
                 + (BillDetailsFK_1 == null ? "" : " , @BillDetailsFK_1=N'" + MyCode.Utils.valNull(BillDetailsFK_1.ToString(), true))
                 + (BillDetailsFK_2 == null ? "" : " , @BillDetailsFK_2=N'" + MyCode.Utils.valNull(BillDetailsFK_2.ToString(), true));
         }

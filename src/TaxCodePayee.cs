@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
           exec " + SysDataSP + @"Entry_Select
 	            @UserEntryId = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @"
 	            ,@SessionID  = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + @"
-              ,@search='" + MyCode.Utils.valNull(search) + @"'
+              ,@search=" + MyCode.Utils.valNull(search) + @"
               ,@pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + @"
               ,@pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
           exec " + SysDataSP + @"Entry_Select
 	            @UserEntryId = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @"
 	            ,@SessionID  = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + @"
-              ,@search='" + MyCode.Utils.valNull(search) + @"'
+              ,@search=" + MyCode.Utils.valNull(search) + @"
               ,@EntryID_1=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id,string search="")
@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
           exec " + SysDataSP + @"Entry_Select
 	            @UserEntryId = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @"
 	            ,@SessionID  = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + @"
-              ,@search='" + MyCode.Utils.valNull(search) + @"'
+              ,@search=" + MyCode.Utils.valNull(search) + @"
               ,@EntryID_2=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id,string search="")
@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
           exec " + SysDataSP + @"Entry_Select
 	            @UserEntryId = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @"
 	            ,@SessionID  = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + @"
-              ,@search='" + MyCode.Utils.valNull(search) + @"'
+              ,@search=" + MyCode.Utils.valNull(search) + @"
               ,@EntryID_1=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id,string search="")
@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
           exec " + SysDataSP + @"Entry_Select
 	            @UserEntryId = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @"
 	            ,@SessionID  = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + @"
-              ,@search='" + MyCode.Utils.valNull(search) + @"'
+              ,@search=" + MyCode.Utils.valNull(search) + @"
               ,@EntryID_2=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
     } // TaxCodePayee

@@ -211,7 +211,7 @@ namespace ErpWeb.Services.Models
                  ", @VerificationLocationFK_1 = " + Utils.valNull(VerificationLocationFK_1.ToString(), true) + ", @VerificationLocationFK_2 = " + Utils.valNull(VerificationLocationFK_2.ToString(), true) +
                  ", @RelatedTransactionTypeFK_1 = " + Utils.valNull(RelatedTransactionTypeFK_1.ToString(), true) + ", @RelatedTransactionTypeFK_2 = " + Utils.valNull(RelatedTransactionTypeFK_2.ToString(), true) +
                  ", @TransactionAmount_1 = " + Utils.valNull(TransactionAmount_1.ToString(), true) + ", @TransactionAmount_2 = " + Utils.valNull(TransactionAmount_2.ToString(), true) +
-                 ", @Notes_1 = '" + Utils.valNull(Notes_1, false)
+                 ", @Notes_1 = " + Utils.valNull(Notes_1, false)
                 ;
 
             return strSPName;

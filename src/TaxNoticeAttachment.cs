@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
 			return " SELECT * FROM dbo." + 
 			SysDataSP + "(" +
 			Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + "," +
-			Utils.GetSessionValue(Sessions.SessionID, "NULL") + ",'" + Utils.valNull(search) + "'," + 
+			Utils.GetSessionValue(Sessions.SessionID, "NULL") + "," + Utils.valNull(search) + "," + 
 			pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + 
 			pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
@@ -174,7 +174,7 @@ namespace ErpWeb.Services.Models
 			return " SELECT * FROM dbo." + 
 			SysDataSP + "(" +
 			Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + "," +
-			Utils.GetSessionValue(Sessions.SessionID, "NULL") + ",'" + Utils.valNull(search) + "',0," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			Utils.GetSessionValue(Sessions.SessionID, "NULL") + "," + Utils.valNull(search) + ",0," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endif
 
@@ -184,7 +184,7 @@ namespace ErpWeb.Services.Models
 			return " SELECT * FROM dbo." + 
 			SysDataSP + "(" +
 			Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + "," +
-			Utils.GetSessionValue(Sessions.SessionID, "NULL") + ",'" + Utils.valNull(search) + "',1," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			Utils.GetSessionValue(Sessions.SessionID, "NULL") + "," + Utils.valNull(search) + ",1," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endif
 
@@ -194,7 +194,7 @@ namespace ErpWeb.Services.Models
 			return " SELECT * FROM dbo." + 
 			SysDataSP + "(" +
 			Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + "," +
-			Utils.GetSessionValue(Sessions.SessionID, "NULL") + ",'" + Utils.valNull(search) + "',2," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			Utils.GetSessionValue(Sessions.SessionID, "NULL") + "," + Utils.valNull(search) + ",2," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endif
 
@@ -204,7 +204,7 @@ namespace ErpWeb.Services.Models
 			return " SELECT * FROM dbo." + 
 			SysDataSP + "(" +
 			Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + "," +
-			Utils.GetSessionValue(Sessions.SessionID, "NULL") + ",'" + Utils.valNull(search) + "',3," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			Utils.GetSessionValue(Sessions.SessionID, "NULL") + "," + Utils.valNull(search) + ",3," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endif
 

@@ -75,9 +75,9 @@ namespace ErpWeb.Services.Models {
 				(EntryID_2 == null ? "" : " AND [EntryID] <= " + MyCode.Utils.valNull(EntryID_2.ToString(), true))+
 				(CustomerFK_1 == null ? "" : " AND [CustomerFK] >= " + MyCode.Utils.valNull(CustomerFK_1.ToString(), true))+
 				(CustomerFK_2 == null ? "" : " AND [CustomerFK] <= " + MyCode.Utils.valNull(CustomerFK_2.ToString(), true))+
-				(DepartmentCode_1 == null ? "" : " AND [DepartmentCode] = N'" + MyCode.Utils.valNull(DepartmentCode_1, false) + "' ")+
-				(RevenueCode_1 == null ? "" : " AND [RevenueCode] = N'" + MyCode.Utils.valNull(RevenueCode_1, false) + "' ")+
-				(TaxTransRef_1 == null ? "" : " AND [TaxTransRef] = N'" + MyCode.Utils.valNull(TaxTransRef_1, false) + "' ")+
+				(DepartmentCode_1 == null ? "" : " AND [DepartmentCode] = N" + MyCode.Utils.valNull(DepartmentCode_1, false) + " ")+
+				(RevenueCode_1 == null ? "" : " AND [RevenueCode] = N" + MyCode.Utils.valNull(RevenueCode_1, false) + " ")+
+				(TaxTransRef_1 == null ? "" : " AND [TaxTransRef] = N" + MyCode.Utils.valNull(TaxTransRef_1, false) + " ")+
 				(Notes_1 == null ? "" : " AND [Notes] LIKE dbo.WildCard(N'" + MyCode.Utils.valNull(Notes_1, false) + "') ")+
 			"";
 		}

@@ -146,27 +146,27 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "Exec " + SysDataSP + ' ' + Utils.GetSessionValue(Sessions.UserEntryID, null) + ", '" + Utils.GetSessionValue(Sessions.SessionID, null) + "'"
-                + ", 'Model.TitleDocValidationAppnProcessing', 'ALL', '" + Utils.valNull(search) + "', " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                + ", 'Model.TitleDocValidationAppnProcessing', 'ALL', " + Utils.valNull(search) + ", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowFirst(int id, string search = "")
         {
             return "Exec " + SysDataSP + ' ' + Utils.GetSessionValue(Sessions.UserEntryID, null) + ", '" + Utils.GetSessionValue(Sessions.SessionID, null) + "'"
-                + ", 'Model.TitleDocValidationAppnProcessing', 'First', '" + Utils.valNull(search) + "', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                + ", 'Model.TitleDocValidationAppnProcessing', 'First', " + Utils.valNull(search) + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "")
         {
             return "Exec " + SysDataSP + ' ' + Utils.GetSessionValue(Sessions.UserEntryID, null) + ", '" + Utils.GetSessionValue(Sessions.SessionID, null) + "'"
-                + ", 'Model.TitleDocValidationAppnProcessing', 'Last', '" + Utils.valNull(search) + "', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                + ", 'Model.TitleDocValidationAppnProcessing', 'Last', " + Utils.valNull(search) + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search = "")
         {
             return "Exec " + SysDataSP + ' ' + Utils.GetSessionValue(Sessions.UserEntryID, null) + ", '" + Utils.GetSessionValue(Sessions.SessionID, null) + "'"
-                + ", 'Model.TitleDocValidationAppnProcessing', 'Prev', '" + Utils.valNull(search) + "', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                + ", 'Model.TitleDocValidationAppnProcessing', 'Prev', " + Utils.valNull(search) + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = "")
         {
             return "Exec " + SysDataSP + ' ' + Utils.GetSessionValue(Sessions.UserEntryID, null) + ", '" + Utils.GetSessionValue(Sessions.SessionID, null) + "'"
-                + ", 'Model.TitleDocValidationAppnProcessing', 'Next', '" + Utils.valNull(search) + "', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                + ", 'Model.TitleDocValidationAppnProcessing', 'Next', " + Utils.valNull(search) + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endregion
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.

@@ -60,24 +60,24 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search = "",int pageNo = 1,int pageSize = 25)
         {
-            return "SQL:EXEC " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID) + "',@Search='"+Utils.valNull(search)+"',@PageNo="+pageNo.ToString(CultureInfo.InvariantCulture)+",@PageSize="+pageSize.ToString(CultureInfo.InvariantCulture);
+            return "SQL:EXEC " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID) + "',@Search="+Utils.valNull(search)+",@PageNo="+pageNo.ToString(CultureInfo.InvariantCulture)+",@PageSize="+pageSize.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowFirst(int id,string search = "")
         {
-            return "SQL:EXEC " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID) + "',@Search='" + Utils.valNull(search) + "',@FirstEntryID="+id.ToString(CultureInfo.InvariantCulture);
+            return "SQL:EXEC " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID) + "',@Search=" + Utils.valNull(search) + ",@FirstEntryID="+id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id,string search = "")
         {
-            return "SQL:EXEC " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID) + "',@Search='" + Utils.valNull(search) + "',@LastEntryID="+id.ToString(CultureInfo.InvariantCulture);
+            return "SQL:EXEC " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID) + "',@Search=" + Utils.valNull(search) + ",@LastEntryID="+id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id,string search = "")
         {
-            return "SQL:EXEC " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID) + "',@Search='" + Utils.valNull(search) + "',@PreviousEntryID="+id.ToString(CultureInfo.InvariantCulture);
+            return "SQL:EXEC " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID) + "',@Search=" + Utils.valNull(search) + ",@PreviousEntryID="+id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id,string search = "")
         {
-            return "SQL:EXEC " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID) + "',@Search='" + Utils.valNull(search) + "',@NextEntryID="+id.ToString(CultureInfo.InvariantCulture);
+            return "SQL:EXEC " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID) + "',@Search=" + Utils.valNull(search) + ",@NextEntryID="+id.ToString(CultureInfo.InvariantCulture);
         }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
         public int? CreatedBy { get; set; }

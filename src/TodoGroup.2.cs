@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
                 + (EntryID_2.HasValue ? ",'" + MyCode.Utils.valNull(EntryID_2.ToString(), true) + "'" : "")
                 + (ChatUserFK_1.HasValue ? ",'" + MyCode.Utils.valNull(ChatUserFK_1.ToString(), true) + "'" : "")
                 + (ChatUserFK_2.HasValue ? ",'" + MyCode.Utils.valNull(ChatUserFK_2.ToString(), true) + "'" : "")
-                + (GroupName_1 != null ? ",'" + MyCode.Utils.valNull(GroupName_1, false) + "'" : "")
+                + (GroupName_1 != null ? "," + MyCode.Utils.valNull(GroupName_1, false) : "")
             ;
             }
     }

@@ -93,35 +93,35 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in TodoRecurring.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "EXEC " + SysDataSP + " '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + "','" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + "','" + MyCode.Utils.valNull(search) + "','" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "','" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
+            return "EXEC " + SysDataSP + " '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + "','" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + "'," + MyCode.Utils.valNull(search) + ",'" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "','" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
         }
         #endif
       
         #if REPEAT // built in TodoRecurring.2.cs
         public static string RowFirst(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + "','" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + "','" + MyCode.Utils.valNull(search) + "','First','" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
+            return "EXEC " + SysDataSP + " '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + "','" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + "'," + MyCode.Utils.valNull(search) + ",'First','" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
             }
         #endif
       
         #if REPEAT // built in TodoRecurring.2.cs
         public static string RowLast(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + "','" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + "','" + MyCode.Utils.valNull(search) + "','Last','" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
+            return "EXEC " + SysDataSP + " '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + "','" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + "'," + MyCode.Utils.valNull(search) + ",'Last','" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
             }
         #endif
       
         #if REPEAT // built in TodoRecurring.2.cs
         public static string RowPrevious(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + "','" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + "','" + MyCode.Utils.valNull(search) + "','Prev','" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
+            return "EXEC " + SysDataSP + " '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + "','" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + "'," + MyCode.Utils.valNull(search) + ",'Prev','" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
             }
         #endif
       
         #if REPEAT // built in TodoRecurring.2.cs
         public static string RowNext(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + "','" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + "','" + MyCode.Utils.valNull(search) + "','Next','" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
+            return "EXEC " + SysDataSP + " '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + "','" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + "'," + MyCode.Utils.valNull(search) + ",'Next','" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
             }
         #endif
     }

@@ -338,7 +338,7 @@ namespace ErpWeb.Services.Models
             return "exec " + _SysDataSP + " " +
                 "@UserID='" + Utils.GetSessionValue(Sessions.UserEntryID) + "', " +
                 "@sid='" + Utils.GetSessionValue(Sessions.SessionID) + "', " +
-                @"@_sParams='" + Utils.valNull(search) + "', " +
+                @"@_sParams=" + Utils.valNull(search) + ", " +
                 "@CurrentPage=" + pageNo.ToString(CultureInfo.InvariantCulture) + ", " +
                 "@PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
         }
@@ -352,7 +352,7 @@ namespace ErpWeb.Services.Models
             return "exec " + _SysDataSP + " " +
                 "@UserID='" + Utils.GetSessionValue(Sessions.UserEntryID) + "', " +
                 "@sid='" + Utils.GetSessionValue(Sessions.SessionID) + "', " +
-                "@_sParams='" + Utils.valNull(search) + "', " +
+                "@_sParams=" + Utils.valNull(search) + ", " +
                 ";Row_First " + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "")
@@ -360,7 +360,7 @@ namespace ErpWeb.Services.Models
             return "exec " + _SysDataSP + " " +
                 "@UserID='" + Utils.GetSessionValue(Sessions.UserEntryID) + "', " +
                 "@sid='" + Utils.GetSessionValue(Sessions.SessionID) + "', " +
-                "@_sParams='" + Utils.valNull(search) + "', " +
+                "@_sParams=" + Utils.valNull(search) + ", " +
                 ";Row_Last " + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search = "")
@@ -368,7 +368,7 @@ namespace ErpWeb.Services.Models
             return "exec " + _SysDataSP + " " +
                 "@UserID='" + Utils.GetSessionValue(Sessions.UserEntryID) + "', " +
                 "@sid='" + Utils.GetSessionValue(Sessions.SessionID) + "', " +
-                "@_sParams='" + Utils.valNull(search) + "', " +
+                "@_sParams=" + Utils.valNull(search) + ", " +
                 ";Row_Previous " + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = "")
@@ -376,7 +376,7 @@ namespace ErpWeb.Services.Models
             return "exec " + _SysDataSP + " " +
                 "@UserID='" + Utils.GetSessionValue(Sessions.UserEntryID) + "', " +
                 "@sid='" + Utils.GetSessionValue(Sessions.SessionID) + "', " +
-                "@_sParams='" + Utils.valNull(search) + "', " +
+                "@_sParams=" + Utils.valNull(search) + ", " +
                 ";Row_Next " + id.ToString(CultureInfo.InvariantCulture);
         }
 

@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
                 + Utils.GetSessionValue(Sessions.SessionID) + "'" 
                 + (EntryID_1 == null ? "" : ", "  + Utils.valNull(EntryID_1.ToString(), true) + "")
                 + (EntryID_2 == null ? "" : ", "  + Utils.valNull(EntryID_2.ToString(), true) + "")
-                + (TripRatingItemName_1 == null ? "" : ", '" + Utils.valNull(TripRatingItemName_1) + "'")
+                + (TripRatingItemName_1 == null ? "" : ", " + Utils.valNull(TripRatingItemName_1))
                 ;
         }
 

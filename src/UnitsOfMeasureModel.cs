@@ -191,7 +191,7 @@ namespace ErpWeb.Services.Models
 			return "EXEC [MyPortal].SysData_Select @ModelName = '" + SysDataSP + "'" +
 				", @User = '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'" + 
 				", @Session = '" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" + 
-				", @FilterName = '" + MyCode.Utils.valNull(QuoteText(search)) + "'" +
+				", @FilterName = " + MyCode.Utils.valNull(QuoteText(search)) + 
 				", @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +
 				", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -201,7 +201,7 @@ namespace ErpWeb.Services.Models
 			return "EXEC [MyPortal].SysData_Select @ModelName = '" + SysDataSP + "'" +
 				", @User = '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'" + 
 				", @Session = '" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" + 
-				", @FilterName = '" + MyCode.Utils.valNull(QuoteText(search)) + "'" + ", @First = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+				", @FilterName = " + MyCode.Utils.valNull(QuoteText(search)) + ", @First = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowLast(int id, string search = "")
@@ -209,7 +209,7 @@ namespace ErpWeb.Services.Models
 			return "EXEC [MyPortal].SysData_Select @ModelName = '" + SysDataSP + "'" +
 				", @User = '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'" + 
 				", @Session = '" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" + 
-				", @FilterName = '" + MyCode.Utils.valNull(QuoteText(search)) + "'" +
+				", @FilterName = " + MyCode.Utils.valNull(QuoteText(search)) + 
 				", @Last = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
@@ -218,7 +218,7 @@ namespace ErpWeb.Services.Models
 			return "EXEC [MyPortal].SysData_Select @ModelName = '" + SysDataSP + "'" +
 				", @User = '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'" + 
 				", @Session = '" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" + 
-				", @FilterName = '" + MyCode.Utils.valNull(QuoteText(search)) + "'" +
+				", @FilterName = " + MyCode.Utils.valNull(QuoteText(search)) + 
 				", @Previous = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
@@ -227,7 +227,7 @@ namespace ErpWeb.Services.Models
 			return "EXEC [MyPortal].SysData_Select @ModelName = '" + SysDataSP + "'" +
 				", @User = '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'" + 
 				", @Session = '" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" + 
-				", @FilterName = '" + MyCode.Utils.valNull(QuoteText(search)) + "'" +
+				", @FilterName = " + MyCode.Utils.valNull(QuoteText(search)) + 
 				", @Next = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 

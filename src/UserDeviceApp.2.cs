@@ -158,23 +158,23 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in UserDeviceApp.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
-			return "EXEC dbo." + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "'" + ",'" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "', '" + Utils.valNull(search) + "','ALL'," + pageNo.ToString(CultureInfo.InvariantCulture) + "," + pageSize.ToString(CultureInfo.InvariantCulture);
+			return "EXEC dbo." + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "'" + ",'" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "', " + Utils.valNull(search) + ",'ALL'," + pageNo.ToString(CultureInfo.InvariantCulture) + "," + pageSize.ToString(CultureInfo.InvariantCulture);
 		}
 		public static string RowFirst(int id, string search = "")
 		{
-			return "EXEC dbo." + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "'" + ",'" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "', '" + Utils.valNull(search) + "','FIRST'," + id.ToString(CultureInfo.InvariantCulture);
+			return "EXEC dbo." + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "'" + ",'" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "', " + Utils.valNull(search) + ",'FIRST'," + id.ToString(CultureInfo.InvariantCulture);
 		}
 		public static string RowLast(int id, string search = "")
 		{
-			return "EXEC dbo." + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "'" + ",'" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "', '" + Utils.valNull(search) + "','LAST'," + id.ToString(CultureInfo.InvariantCulture);
+			return "EXEC dbo." + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "'" + ",'" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "', " + Utils.valNull(search) + ",'LAST'," + id.ToString(CultureInfo.InvariantCulture);
 		}
 		public static string RowPrevious(int id, string search = "")
 		{
-			return "EXEC dbo." + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "'" + ",'" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "', '" + Utils.valNull(search) + "','PREVIOUS'," + id.ToString(CultureInfo.InvariantCulture);
+			return "EXEC dbo." + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "'" + ",'" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "', " + Utils.valNull(search) + ",'PREVIOUS'," + id.ToString(CultureInfo.InvariantCulture);
 		}
 		public static string RowNext(int id, string search = "")
 		{
-			return "EXEC dbo." + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "'" + ",'" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "', '" + Utils.valNull(search) + "','NEXT'," + id.ToString(CultureInfo.InvariantCulture);
+			return "EXEC dbo." + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "'" + ",'" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "', " + Utils.valNull(search) + ",'NEXT'," + id.ToString(CultureInfo.InvariantCulture);
 		}
 		#endif
 	}

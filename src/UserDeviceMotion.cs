@@ -192,7 +192,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return @"EXEC [" + SysDataSP + @"] @Action=N'ALL', @sys_UserID=N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + @"', @sys_UserSessionID=N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + @"', @ActionModel=N'UserDeviceMotion', @ActionSearch=N'" + ErpWeb.Services.MyCode.Utils.valNull(search) + @"', @ActionSearchPageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + @", @ActionSearchPageSize=" + pageSize.ToString(CultureInfo.InvariantCulture) + @"";
+            return @"EXEC [" + SysDataSP + @"] @Action=N'ALL', @sys_UserID=N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + @"', @sys_UserSessionID=N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + @"', @ActionModel=N'UserDeviceMotion', @ActionSearch=N" + ErpWeb.Services.MyCode.Utils.valNull(search) + @", @ActionSearchPageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + @", @ActionSearchPageSize=" + pageSize.ToString(CultureInfo.InvariantCulture) + @"";
         }
 
         /// <summary>
@@ -200,7 +200,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static string RowFirst(int id, string search = "")
         {
-            return @"EXEC [" + SysDataSP + @"] @Action=N'ROW_FIRST', @sys_UserID=N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + @"', @sys_UserSessionID=N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + @"', @ActionModel=N'UserDeviceMotion', @ActionSearch=N'" + ErpWeb.Services.MyCode.Utils.valNull(search) + @"', @ActionID=" + id.ToString(CultureInfo.InvariantCulture);
+            return @"EXEC [" + SysDataSP + @"] @Action=N'ROW_FIRST', @sys_UserID=N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + @"', @sys_UserSessionID=N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + @"', @ActionModel=N'UserDeviceMotion', @ActionSearch=N" + ErpWeb.Services.MyCode.Utils.valNull(search) + @", @ActionID=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
         /// <summary>
@@ -208,7 +208,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static string RowLast(int id, string search = "")
         {
-            return @"EXEC [" + SysDataSP + @"] @Action=N'ROW_LAST', @sys_UserID=N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + @"', @sys_UserSessionID=N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + @"', @ActionModel=N'UserDeviceMotion', @ActionSearch=N'" + ErpWeb.Services.MyCode.Utils.valNull(search) + @"', @ActionID=" + id.ToString(CultureInfo.InvariantCulture);
+            return @"EXEC [" + SysDataSP + @"] @Action=N'ROW_LAST', @sys_UserID=N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + @"', @sys_UserSessionID=N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + @"', @ActionModel=N'UserDeviceMotion', @ActionSearch=N" + ErpWeb.Services.MyCode.Utils.valNull(search) + @", @ActionID=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
         /// <summary>
@@ -216,7 +216,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static string RowPrevious(int id, string search = "")
         {
-            return @"EXEC [" + SysDataSP + @"] @Action=N'ROW_PREVIOUS', @sys_UserID=N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + @"', @sys_UserSessionID=N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + @"', @ActionModel=N'UserDeviceMotion', @ActionSearch=N'" + ErpWeb.Services.MyCode.Utils.valNull(search) + @"', @ActionID=" + id.ToString(CultureInfo.InvariantCulture);
+            return @"EXEC [" + SysDataSP + @"] @Action=N'ROW_PREVIOUS', @sys_UserID=N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + @"', @sys_UserSessionID=N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + @"', @ActionModel=N'UserDeviceMotion', @ActionSearch=N" + ErpWeb.Services.MyCode.Utils.valNull(search) + @", @ActionID=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
         /// <summary>
@@ -224,7 +224,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static string RowNext(int id, string search = "")
         {
-            return @"EXEC [" + SysDataSP + @"] @Action=N'ROW_NEXT', @sys_UserID=N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + @"', @sys_UserSessionID=N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + @"', @ActionModel=N'UserDeviceMotion', @ActionSearch=N'" + ErpWeb.Services.MyCode.Utils.valNull(search) + @"', @ActionID=" + id.ToString(CultureInfo.InvariantCulture);
+            return @"EXEC [" + SysDataSP + @"] @Action=N'ROW_NEXT', @sys_UserID=N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + @"', @sys_UserSessionID=N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + @"', @ActionModel=N'UserDeviceMotion', @ActionSearch=N" + ErpWeb.Services.MyCode.Utils.valNull(search) + @", @ActionID=" + id.ToString(CultureInfo.InvariantCulture);
         }
     }
 }

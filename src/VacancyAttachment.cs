@@ -182,35 +182,35 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in TEMPDOO.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) //getAll
 		{
-            return "exec dbo."+ SysDataSP+ " @sysaction = 'all', @sysuser = '"+ Utils.GetSessionValue(Sessions.UserEntryID)+"', @syssession = '" + Utils.GetSessionValue(Sessions.SessionID) + "', @sysordercolumn = '" + Utils.valNull(search) + "', @pageno = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+            return "exec dbo."+ SysDataSP+ " @sysaction = 'all', @sysuser = '"+ Utils.GetSessionValue(Sessions.UserEntryID)+"', @syssession = '" + Utils.GetSessionValue(Sessions.SessionID) + "', @sysordercolumn = " + Utils.valNull(search) + ", @pageno = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
         #endif
         
         #if REPEAT // built in TEMPDOO.cs
         public static string RowFirst(int id, string search = "") //getFirst
 		{
-            return "exec dbo."+ SysDataSP+ " @sysaction = 'row.first', @sysuser = '"+ Utils.GetSessionValue(Sessions.UserEntryID)+"', @syssession = '" + Utils.GetSessionValue(Sessions.SessionID) + "', @sysordercolumn = '" + Utils.valNull(search) + "', @id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+            return "exec dbo."+ SysDataSP+ " @sysaction = 'row.first', @sysuser = '"+ Utils.GetSessionValue(Sessions.UserEntryID)+"', @syssession = '" + Utils.GetSessionValue(Sessions.SessionID) + "', @sysordercolumn = " + Utils.valNull(search) + ", @id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
         #endif
         
         #if REPEAT // built in TEMPDOO.cs
         public static string RowLast(int id, string search = "") //getLast
 		{
-            return "exec dbo."+ SysDataSP+ " @sysaction = 'row.last', @sysuser = '"+ Utils.GetSessionValue(Sessions.UserEntryID)+"', @syssession = '" + Utils.GetSessionValue(Sessions.SessionID) + "', @sysordercolumn = '" + Utils.valNull(search) + "', @id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+            return "exec dbo."+ SysDataSP+ " @sysaction = 'row.last', @sysuser = '"+ Utils.GetSessionValue(Sessions.UserEntryID)+"', @syssession = '" + Utils.GetSessionValue(Sessions.SessionID) + "', @sysordercolumn = " + Utils.valNull(search) + ", @id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
         #endif
         
         #if REPEAT // built in TEMPDOO.cs
         public static string RowPrevious(int id, string search = "") //getPrevious
 		{
-            return "exec dbo."+ SysDataSP+ " @sysaction = 'row.previous', @sysuser = '"+ Utils.GetSessionValue(Sessions.UserEntryID)+"', @syssession = '" + Utils.GetSessionValue(Sessions.SessionID) + "', @sysordercolumn = '" + Utils.valNull(search) + "', @id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+            return "exec dbo."+ SysDataSP+ " @sysaction = 'row.previous', @sysuser = '"+ Utils.GetSessionValue(Sessions.UserEntryID)+"', @syssession = '" + Utils.GetSessionValue(Sessions.SessionID) + "', @sysordercolumn = " + Utils.valNull(search) + ", @id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
         #endif
         
         #if REPEAT // built in TEMPDOO.cs
         public static string RowNext(int id, string search = "") //getNext
 		{
-            return "exec dbo."+ SysDataSP+ " @sysaction = 'row.next', @sysuser = '"+ Utils.GetSessionValue(Sessions.UserEntryID)+"', @syssession = '" + Utils.GetSessionValue(Sessions.SessionID) + "', @sysordercolumn = '" + Utils.valNull(search) + "', @id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+            return "exec dbo."+ SysDataSP+ " @sysaction = 'row.next', @sysuser = '"+ Utils.GetSessionValue(Sessions.UserEntryID)+"', @syssession = '" + Utils.GetSessionValue(Sessions.SessionID) + "', @sysordercolumn = " + Utils.valNull(search) + ", @id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
         #endif
 

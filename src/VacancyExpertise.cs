@@ -105,31 +105,31 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "SELECT * FROM " + SysDataSP + " ('" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" +
-                Utils.GetSessionValue(Sessions.SessionID) + "','" + Utils.valNull(search) + "'," + pageNo.ToString(CultureInfo.InvariantCulture) + "," + pageSize.ToString(CultureInfo.InvariantCulture);
+                Utils.GetSessionValue(Sessions.SessionID) + "'," + Utils.valNull(search) + "," + pageNo.ToString(CultureInfo.InvariantCulture) + "," + pageSize.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowFirst(int id, string search = "")
         {
             return "SELECT * FROM " + SysDataSP + " ('" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" +
-                Utils.GetSessionValue(Sessions.SessionID) + "','" + Utils.valNull(search) + "','firstRow'," + id.ToString(CultureInfo.InvariantCulture);
+                Utils.GetSessionValue(Sessions.SessionID) + "'," + Utils.valNull(search) + ",'firstRow'," + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowLast(int id, string search = "")
         {
             return "SELECT * FROM " + SysDataSP + " ('" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" +
-                Utils.GetSessionValue(Sessions.SessionID) + "','" + Utils.valNull(search) + "','lastRow'," + id.ToString(CultureInfo.InvariantCulture);
+                Utils.GetSessionValue(Sessions.SessionID) + "'," + Utils.valNull(search) + ",'lastRow'," + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowPrevious(int id, string search = "")
         {
             return "SELECT * FROM " + SysDataSP + " ('" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" +
-                Utils.GetSessionValue(Sessions.SessionID) + "','" + Utils.valNull(search) + "','previousRow'," + id.ToString(CultureInfo.InvariantCulture);
+                Utils.GetSessionValue(Sessions.SessionID) + "'," + Utils.valNull(search) + ",'previousRow'," + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowNext(int id, string search = "")
         {
             return "SELECT * FROM " + SysDataSP + " ('" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" +
-                Utils.GetSessionValue(Sessions.SessionID) + "','" + Utils.valNull(search) + "','nextRow'," + id.ToString(CultureInfo.InvariantCulture);
+                Utils.GetSessionValue(Sessions.SessionID) + "'," + Utils.valNull(search) + ",'nextRow'," + id.ToString(CultureInfo.InvariantCulture);
         }
 
         #endregion
@@ -170,7 +170,7 @@ namespace ErpWeb.Services.Models
                 + (VacancyFK_2 == null ? "" : ",@VacancyFK_2='" + Utils.valNull(VacancyFK_2.ToString(), true))
                 + (ExpertiseAreaFK_1 == null ? "" : ",@ExpertiseAreaFK_1='" + Utils.valNull(ExpertiseAreaFK_1.ToString(), true))
                 + (ExpertiseAreaFK_2 == null ? "" : ",@ExpertiseAreaFK_2='" + Utils.valNull(ExpertiseAreaFK_2.ToString(), true))
-                + (ExpertiseType_1 == null ? "" : ",@ExpertiseType_1='" + Utils.valNull(ExpertiseType_1, false))
+                + (ExpertiseType_1 == null ? "" : ",@ExpertiseType_1=" + Utils.valNull(ExpertiseType_1, false))
                 + (ExpertiseLevelFK_1 == null ? "" : ",@ExpertiseLevelFK_1='" + Utils.valNull(ExpertiseLevelFK_1.ToString(), true))
                 + (ExpertiseLevelFK_2 == null ? "" : ",@ExpertiseLevelFK_2='" + Utils.valNull(ExpertiseLevelFK_2.ToString(), true));
         }

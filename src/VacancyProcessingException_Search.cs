@@ -153,12 +153,12 @@ namespace ErpWeb.Services.Models
                     (!VacancyFK_2.HasValue ? "" : ",@VacancyFK_2=" + ErpWeb.Services.MyCode.Utils.valNull(VacancyFK_2.ToString(), true)) +
                     (!ExceptionTypeFK_1.HasValue ? "" : ",@ExceptionTypeFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(ExceptionTypeFK_1.ToString(), true)) +
                     (!ExceptionTypeFK_2.HasValue ? "" : ",@ExceptionTypeFK_2=" + ErpWeb.Services.MyCode.Utils.valNull(ExceptionTypeFK_2.ToString(), true)) +
-                    (!DateRaised_1.HasValue ? "" : ",@DateRaised_1='" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateRaised_1))) +
-                    (!DateRaised_2.HasValue ? "" : ",@DateRaised_2='" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateRaised_2))) +
-                    (!DateResolved_1.HasValue ? "" : ",@DateResolved_1='" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateResolved_1))) +
-                    (!DateResolved_2.HasValue ? "" : ",@DateResolved_2='" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateResolved_2))) +
-                    (ExceptionNotes_1 == null ? "" : ",@ExceptionNotes_1='" + ErpWeb.Services.MyCode.Utils.valNull(ExceptionNotes_1, false)) +
-                    (ResolutionNotes_1 == null ? "" : ",@ResolutionNotes_1='" + ErpWeb.Services.MyCode.Utils.valNull(ResolutionNotes_1, false))
+                    (!DateRaised_1.HasValue ? "" : ",@DateRaised_1=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateRaised_1))) +
+                    (!DateRaised_2.HasValue ? "" : ",@DateRaised_2=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateRaised_2))) +
+                    (!DateResolved_1.HasValue ? "" : ",@DateResolved_1=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateResolved_1))) +
+                    (!DateResolved_2.HasValue ? "" : ",@DateResolved_2=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateResolved_2))) +
+                    (ExceptionNotes_1 == null ? "" : ",@ExceptionNotes_1=" + ErpWeb.Services.MyCode.Utils.valNull(ExceptionNotes_1, false)) +
+                    (ResolutionNotes_1 == null ? "" : ",@ResolutionNotes_1=" + ErpWeb.Services.MyCode.Utils.valNull(ResolutionNotes_1, false))
                     ;
         }
     }

@@ -116,27 +116,27 @@ namespace ErpWeb.Services.Models
 
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) 
 		{
-			return "EXEC dbo." + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "1") +  "', '" + Utils.valNull(search) + "', 'ALL', " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC dbo." + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "1") +  "', " + Utils.valNull(search) + ", 'ALL', " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		public static string RowFirst(int id, string search = "") 
 		{
-			return "EXEC dbo." + SysDataSP + @" '" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "1") +  "', '" + Utils.valNull(search) + "', 'ROW_FIRST', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC dbo." + SysDataSP + @" '" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "1") +  "', " + Utils.valNull(search) + ", 'ROW_FIRST', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		public static string RowLast(int id, string search = "") 
 		{
-			return "EXEC dbo." + SysDataSP + @" '" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "1") +  "', '" + Utils.valNull(search) + "', 'ROW_LAST', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC dbo." + SysDataSP + @" '" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "1") +  "', " + Utils.valNull(search) + ", 'ROW_LAST', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		public static string RowPrevious(int id, string search = "") 
 		{
-			return "EXEC dbo." + SysDataSP + @" '" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "1") +  "', '" + Utils.valNull(search) + "', 'ROW_PREVIOUS', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC dbo." + SysDataSP + @" '" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "1") +  "', " + Utils.valNull(search) + ", 'ROW_PREVIOUS', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		public static string RowNext(int id, string search = "") 
 		{
-			return "EXEC dbo." + SysDataSP + @" '" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "1") +  "', '" + Utils.valNull(search) + "', 'ROW_NEXT', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC dbo." + SysDataSP + @" '" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "1") +  "', " + Utils.valNull(search) + ", 'ROW_NEXT', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
 		public int? CreatedBy { get; set; }

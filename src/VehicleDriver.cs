@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models
             return "EXEC @@" + SysDataSP +
             " @par1='" + Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "1").ToString() + "'" +
             ", @par2='" + Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "1").ToString() + "'" +
-            ", @par3='" + Utils.valNull(search) + "'" +
+            ", @par3=" + Utils.valNull(search) + 
             ", @par4='" + pageNo.ToString(CultureInfo.InvariantCulture) + "'" +
             ", @par5='" + pageSize.ToString(CultureInfo.InvariantCulture);
         }
@@ -153,7 +153,7 @@ namespace ErpWeb.Services.Models
             return "EXEC @@" + SysDataSP +
             " @par1='" + Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "1").ToString() + "'" +
             ", @par2='" + Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "1").ToString() + "'" +
-            ", @par3='" + Utils.valNull(search) + "'" +
+            ", @par3=" + Utils.valNull(search) + 
             ", @par4='First'" +
             ", @par5='" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
             return "EXEC @@" + SysDataSP +
             " @par1='" + Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "1").ToString() + "'" +
             ", @par2='" + Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "1").ToString() + "'" +
-            ", @par3='" + Utils.valNull(search) + "'" +
+            ", @par3=" + Utils.valNull(search) + 
             ", @par4='Last'" +
             ", @par5='" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -171,7 +171,7 @@ namespace ErpWeb.Services.Models
             return "EXEC @@" + SysDataSP +
             " @par1='" + Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "1").ToString() + "'" +
             ", @par2='" + Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "1").ToString() + "'" +
-            ", @par3='" + Utils.valNull(search) + "'" +
+            ", @par3=" + Utils.valNull(search) + 
             ", @par4='Previous'" +
             ", @par5='" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -180,7 +180,7 @@ namespace ErpWeb.Services.Models
             return "EXEC @@" + SysDataSP +
             " @par1='" + Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "1").ToString() + "'" +
             ", @par2='" + Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "1").ToString() + "'" +
-            ", @par3='" + Utils.valNull(search) + "'" +
+            ", @par3=" + Utils.valNull(search) + 
             ", @par4='Next'" +
             ", @par5='" + id.ToString(CultureInfo.InvariantCulture);
         }

@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
 				" @Action='ALL' " +
 				",@UserEntryID='" + Utils.GetSessionValue(Sessions.UserEntryID) + "' " +
 				",@SessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "' " +
-				",@Search='" + Utils.valNull(search) + "' " +
+				",@Search=" + Utils.valNull(search) + " " +
 				",@PageNo='" + pageNo.ToString(CultureInfo.InvariantCulture) + "' " +
 				",@PageSize='" + pageSize.ToString(CultureInfo.InvariantCulture) + "' " +
 				"";
@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
 				" @Action='ROW_FIRST' " +
 				",@UserEntryID='" + Utils.GetSessionValue(Sessions.UserEntryID) + "' " +
 				",@SessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "' " +
-				",@Search='" + Utils.valNull(search) + "' " +
+				",@Search=" + Utils.valNull(search) + " " +
 				",@EntryID='" + id.ToString(CultureInfo.InvariantCulture) + "' " +
 				"";
 		}
@@ -157,7 +157,7 @@ namespace ErpWeb.Services.Models
 				" @Action='ROW_LAST' " +
 				",@UserEntryID='" + Utils.GetSessionValue(Sessions.UserEntryID) + "' " +
 				",@SessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "' " +
-				",@Search='" + Utils.valNull(search) + "' " +
+				",@Search=" + Utils.valNull(search) + " " +
 				",@EntryID='" + id.ToString(CultureInfo.InvariantCulture) + "' " +
 				"";
 		}
@@ -168,7 +168,7 @@ namespace ErpWeb.Services.Models
 				" @Action='ROW_PREVIOUS' " +
 				",@UserEntryID='" + Utils.GetSessionValue(Sessions.UserEntryID) + "' " +
 				",@SessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "' " +
-				",@Search='" + Utils.valNull(search) + "' " +
+				",@Search=" + Utils.valNull(search) + " " +
 				",@EntryID='" + id.ToString(CultureInfo.InvariantCulture) + "' " +
 				"";
 		}
@@ -179,7 +179,7 @@ namespace ErpWeb.Services.Models
 				" @Action='ROW_NEXT' " +
 				",@UserEntryID='" + Utils.GetSessionValue(Sessions.UserEntryID) + "' " +
 				",@SessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "' " +
-				",@Search='" + Utils.valNull(search) + "' " +
+				",@Search=" + Utils.valNull(search) + " " +
 				",@EntryID='" + id.ToString(CultureInfo.InvariantCulture) + "' " +
 				"";
 		}

@@ -38,7 +38,7 @@ namespace ErpWeb.Services.Models
 				",@SessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "' " +
 				"" + (this.EntryID_1 == null ? "" : ",@EntryID_1='" + Utils.valNull(this.EntryID_1.ToString(), true) + "' ") +
 				"" + (this.EntryID_2 == null ? "" : ",@EntryID_2='" + Utils.valNull(this.EntryID_2.ToString(), true) + "' ") +
-				"" + (this.VehicleInspectionTypeName_1 == null ? "" : ",@VehicleInspectionTypeName_1='" + Utils.valNull(this.VehicleInspectionTypeName_1, false) + "' ") +
+				"" + (this.VehicleInspectionTypeName_1 == null ? "" : ",@VehicleInspectionTypeName_1=" + Utils.valNull(this.VehicleInspectionTypeName_1, false) + " ") +
 				"";
 		}
 		// Columns used by the class and its callers (DTO readers, searches) that no file declared.

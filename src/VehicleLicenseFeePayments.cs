@@ -120,35 +120,35 @@ private String _ModelName;
 		#if REPEAT // built in VehicleLicenseFeePayments.2.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
-			return "{ call " + SysDataSP + "('" + Utils.GetSessionValue(Sessions.UserEntryID,"0") + "','" + Utils.GetSessionValue(Sessions.SessionID,"0") + "','" +Utils.valNull(search) +"'," + pageNo.ToString(CultureInfo.InvariantCulture) + "," + pageSize.ToString(CultureInfo.InvariantCulture);
+			return "{ call " + SysDataSP + "('" + Utils.GetSessionValue(Sessions.UserEntryID,"0") + "','" + Utils.GetSessionValue(Sessions.SessionID,"0") + "'," +Utils.valNull(search) +"," + pageNo.ToString(CultureInfo.InvariantCulture) + "," + pageSize.ToString(CultureInfo.InvariantCulture);
 		}
 		#endif
 
 		#if REPEAT // built in VehicleLicenseFeePayments.2.cs
 		public static string RowFirst(int id, string search = "")
 		{
-			return "{ call " + SysDataSP + "('" + Utils.GetSessionValue(Sessions.UserEntryID,"0") + "','" + Utils.GetSessionValue(Sessions.SessionID, "0") + "','" + Utils.valNull(search) + "'," + id.ToString(CultureInfo.InvariantCulture);
+			return "{ call " + SysDataSP + "('" + Utils.GetSessionValue(Sessions.UserEntryID,"0") + "','" + Utils.GetSessionValue(Sessions.SessionID, "0") + "'," + Utils.valNull(search) + "," + id.ToString(CultureInfo.InvariantCulture);
 		}
 		#endif
 
 		#if REPEAT // built in VehicleLicenseFeePayments.2.cs
 		public static string RowLast(int id, string search = "")
 		{
-			return "{ call " + SysDataSP + "('" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "','" + Utils.GetSessionValue(Sessions.SessionID, "0") + "','" + Utils.valNull(search) + "'," + id.ToString(CultureInfo.InvariantCulture);
+			return "{ call " + SysDataSP + "('" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "','" + Utils.GetSessionValue(Sessions.SessionID, "0") + "'," + Utils.valNull(search) + "," + id.ToString(CultureInfo.InvariantCulture);
 		}
 		#endif
 
 		#if REPEAT // built in VehicleLicenseFeePayments.2.cs
 		public static string RowPrevious(int id, string search = "")
 		{
-			return "{ call " + SysDataSP + "('" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "','" + Utils.GetSessionValue(Sessions.SessionID, "0") + "','" + Utils.valNull(search) + "'," + id.ToString(CultureInfo.InvariantCulture);
+			return "{ call " + SysDataSP + "('" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "','" + Utils.GetSessionValue(Sessions.SessionID, "0") + "'," + Utils.valNull(search) + "," + id.ToString(CultureInfo.InvariantCulture);
 		}
 		#endif
 
 		#if REPEAT // built in VehicleLicenseFeePayments.2.cs
 		public static string RowNext(int id, string search = "")
 		{
-			return "{ call " + SysDataSP + "('" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "','" + Utils.GetSessionValue(Sessions.SessionID, "0") + "','" + Utils.valNull(search) + "'," + id.ToString(CultureInfo.InvariantCulture);
+			return "{ call " + SysDataSP + "('" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "','" + Utils.GetSessionValue(Sessions.SessionID, "0") + "'," + Utils.valNull(search) + "," + id.ToString(CultureInfo.InvariantCulture);
 		}
 		#endif
 
@@ -207,12 +207,12 @@ private Int32? _PaidBy_2 = null;
 			return "{ call " + SysDataSP + "('" + Utils.GetSessionValue(Sessions.UserEntryID,"0") + "','" + Utils.GetSessionValue(Sessions.SessionID,"0") + "'" +
 				", '" + Utils.valNull(EntryID_1.ToString(),true) + "','" + Utils.valNull(EntryID_2.ToString(), true)
 				+ "', '" + Utils.valNull(VehicleLicenseFeeFK_1.ToString(),true) + "','" + Utils.valNull(VehicleLicenseFeeFK_2.ToString(), true)
-				+ "', '" + Utils.valNull(Utils.ToDateString(TransDate_1)) + "','" + Utils.valNull(Utils.ToDateString(TransDate_2))
-				+ "', '" + Utils.valNull(Utils.ToDateString(ValueDate_1)) + "','" + Utils.valNull(Utils.ToDateString(ValueDate_2))
-				+ "', '" + Utils.valNull(BankAccountFK_1.ToString(),true) + "','" + Utils.valNull(BankAccountFK_2.ToString(), true)
+				+ "', " + Utils.valNull(Utils.ToDateString(TransDate_1)) + "," + Utils.valNull(Utils.ToDateString(TransDate_2))
+				+ ", " + Utils.valNull(Utils.ToDateString(ValueDate_1)) + "," + Utils.valNull(Utils.ToDateString(ValueDate_2))
+				+ ", '" + Utils.valNull(BankAccountFK_1.ToString(),true) + "','" + Utils.valNull(BankAccountFK_2.ToString(), true)
 				+ "', '" + Utils.valNull(Amount_1.ToString(),true) + "','" + Utils.valNull(Amount_2.ToString(), true)
-				+ "', '" + Utils.valNull(PaymentRef_1,false) + "','" + Utils.valNull(ReceiptRef_1,false)
-				+ "', '" + Utils.valNull(CurrencyFK_1.ToString(),true) + "','" + Utils.valNull(CurrencyFK_2.ToString(), true)
+				+ "', " + Utils.valNull(PaymentRef_1,false) + "," + Utils.valNull(ReceiptRef_1,false)
+				+ ", '" + Utils.valNull(CurrencyFK_1.ToString(),true) + "','" + Utils.valNull(CurrencyFK_2.ToString(), true)
 				+ "', '" + Utils.valNull(PaidBy_1.ToString(),true) + "','" + Utils.valNull(PaidBy_2.ToString(), true);
 		}
 					

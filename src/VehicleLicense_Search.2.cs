@@ -109,11 +109,11 @@ namespace ErpWeb.Services.Models
             ((EntryID_2 == null) ? "" : ",'Entryid','" + Utils.valNull(EntryID_2.ToString(), true)) +
             ((VehicleFK_1 == null) ? "" : ",'VehicleFK','" + Utils.valNull(VehicleFK_1.ToString(), true)) +
             ((VehicleFK_2 == null) ? "" : ",'VehicleFK','" + Utils.valNull(VehicleFK_2.ToString(), true)) +
-            ((LicenseStartDate_1 == null) ? "" : ",'LicenseStartDate','" + Utils.valNull(Utils.ToDateString(LicenseStartDate_1))) +
-            ((LicenseStartDate_2 == null) ? "" : ",'LicenseStartDate','" + Utils.valNull(Utils.ToDateString(LicenseStartDate_2))) +
-            ((LicenseExpiryDate_1 == null) ? "" : ",'LicenseExpiryDate','" + Utils.valNull(Utils.ToDateString(LicenseExpiryDate_1))) +
-            ((LicenseExpiryDate_2 == null) ? "" : ",'LicenseExpiryDate','" + Utils.valNull(Utils.ToDateString(LicenseExpiryDate_2))) +
-            (LicenseNumber_1 == null ? "" : ",'LicenseNumber','" + Utils.valNull(LicenseNumber_1.Replace("'", "''"))) +
+            ((LicenseStartDate_1 == null) ? "" : ",'LicenseStartDate'," + Utils.valNull(Utils.ToDateString(LicenseStartDate_1))) +
+            ((LicenseStartDate_2 == null) ? "" : ",'LicenseStartDate'," + Utils.valNull(Utils.ToDateString(LicenseStartDate_2))) +
+            ((LicenseExpiryDate_1 == null) ? "" : ",'LicenseExpiryDate'," + Utils.valNull(Utils.ToDateString(LicenseExpiryDate_1))) +
+            ((LicenseExpiryDate_2 == null) ? "" : ",'LicenseExpiryDate'," + Utils.valNull(Utils.ToDateString(LicenseExpiryDate_2))) +
+            (LicenseNumber_1 == null ? "" : ",'LicenseNumber'," + Utils.valNull(LicenseNumber_1.Replace("'", "''"))) +
             ((IssuedBy_1 == null) ? "" : ",'IssuedBy','" + Utils.valNull(IssuedBy_1.ToString(), true)) +
             ((IssuedBy_2 == null) ? "" : ",'IssuedBy','" + Utils.valNull(IssuedBy_2.ToString(), true)) +
             ((BillDetailsFK_1 == null) ? "" : ",'BillDetailsFK','" + Utils.valNull(BillDetailsFK_1.ToString(), true)) +

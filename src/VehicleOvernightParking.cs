@@ -74,7 +74,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in VehicleOvernightParking.2.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
-			return "exec " + SysDataSP + "spu_WebSelectDataTablePagination 'dbo.tbVehicleOvernightParking', 'EntryID', " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",'" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "','" + Utils.valNull(search) + "', '', " + pageNo.ToString(CultureInfo.InvariantCulture) + "," + pageSize.ToString(CultureInfo.InvariantCulture) + "";
+			return "exec " + SysDataSP + "spu_WebSelectDataTablePagination 'dbo.tbVehicleOvernightParking', 'EntryID', " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",'" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "'," + Utils.valNull(search) + ", '', " + pageNo.ToString(CultureInfo.InvariantCulture) + "," + pageSize.ToString(CultureInfo.InvariantCulture) + "";
 		}
 		#endif
 		/// <summary>
@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in VehicleOvernightParking.2.cs
 		public static string RowFirst(int id, string search = "")
 		{
-			return "exec " + SysDataSP + "spu_WebSelectDataTableFirstLastPreviousNext 'dbo.tbVehicleOvernightParking', 'EntryID', " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",'" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "','" + Utils.valNull(search) + "', '" + id.ToString(CultureInfo.InvariantCulture);
+			return "exec " + SysDataSP + "spu_WebSelectDataTableFirstLastPreviousNext 'dbo.tbVehicleOvernightParking', 'EntryID', " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",'" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "'," + Utils.valNull(search) + ", '" + id.ToString(CultureInfo.InvariantCulture);
 		}
 		#endif
 		/// <summary>
@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in VehicleOvernightParking.2.cs
 		public static string RowLast(int id, string search = "")
 		{
-			return "exec " + SysDataSP + "spu_WebSelectDataTableFirstLastPreviousNext 'dbo.tbVehicleOvernightParking', 'EntryID', " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",'" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "','" + Utils.valNull(search) + "', '" + id.ToString(CultureInfo.InvariantCulture);
+			return "exec " + SysDataSP + "spu_WebSelectDataTableFirstLastPreviousNext 'dbo.tbVehicleOvernightParking', 'EntryID', " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",'" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "'," + Utils.valNull(search) + ", '" + id.ToString(CultureInfo.InvariantCulture);
 		}
 		#endif
 		/// <summary>
@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in VehicleOvernightParking.2.cs
 		public static string RowPrevious(int id, string search = "")
 		{
-			return "exec " + SysDataSP + "spu_WebSelectDataTableFirstLastPreviousNext 'dbo.tbVehicleOvernightParking', 'EntryID', " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",'" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "','" + Utils.valNull(search) + "', '" + id.ToString(CultureInfo.InvariantCulture);
+			return "exec " + SysDataSP + "spu_WebSelectDataTableFirstLastPreviousNext 'dbo.tbVehicleOvernightParking', 'EntryID', " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",'" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "'," + Utils.valNull(search) + ", '" + id.ToString(CultureInfo.InvariantCulture);
 		}
 		#endif
 		/// <summary>
@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in VehicleOvernightParking.2.cs
 		public static string RowNext(int id, string search = "")
 		{
-			return "exec " + SysDataSP + "spu_WebSelectDataTableFirstLastPreviousNext 'dbo.tbVehicleOvernightParking', 'EntryID', " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",'" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "','" + Utils.valNull(search) + "', '" + id.ToString(CultureInfo.InvariantCulture);
+			return "exec " + SysDataSP + "spu_WebSelectDataTableFirstLastPreviousNext 'dbo.tbVehicleOvernightParking', 'EntryID', " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",'" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "'," + Utils.valNull(search) + ", '" + id.ToString(CultureInfo.InvariantCulture);
 		}
 		private static string SysDataSP = "sysData.";
 		#endif

@@ -204,30 +204,30 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "SP_dbVehicleOvernightParkingFee '" + VehicleOvernightParkingFee.SysDataSP + "', '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', '" + ErpWeb.Services.MyCode.Utils.valNull(SqlLiteralText(search)) + "', " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " + pageSize.ToString(CultureInfo.InvariantCulture);
+            return "SP_dbVehicleOvernightParkingFee '" + VehicleOvernightParkingFee.SysDataSP + "', '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', " + ErpWeb.Services.MyCode.Utils.valNull(SqlLiteralText(search)) + ", " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " + pageSize.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowFirst(int id, string search = "")
         {
-            return "SP_dbVehicleOvernightParkingFee '" + VehicleOvernightParkingFee.SysDataSP + "', '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', '" + ErpWeb.Services.MyCode.Utils.valNull(SqlLiteralText(search)) + "', 1" //First Row
+            return "SP_dbVehicleOvernightParkingFee '" + VehicleOvernightParkingFee.SysDataSP + "', '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', " + ErpWeb.Services.MyCode.Utils.valNull(SqlLiteralText(search)) + ", 1" //First Row
             + ", " + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowLast(int id, string search = "")
         {
-            return "SP_dbVehicleOvernightParkingFee '" + VehicleOvernightParkingFee.SysDataSP + "', '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', '" + ErpWeb.Services.MyCode.Utils.valNull(SqlLiteralText(search)) + "', 999999" //Last Row
+            return "SP_dbVehicleOvernightParkingFee '" + VehicleOvernightParkingFee.SysDataSP + "', '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', " + ErpWeb.Services.MyCode.Utils.valNull(SqlLiteralText(search)) + ", 999999" //Last Row
             + ", " + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowPrevious(int id, string search = "")
         {
-            return "SP_dbVehicleOvernightParkingFee '" + VehicleOvernightParkingFee.SysDataSP + "', '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', '" + ErpWeb.Services.MyCode.Utils.valNull(SqlLiteralText(search)) + "', -1" //Previous Row
+            return "SP_dbVehicleOvernightParkingFee '" + VehicleOvernightParkingFee.SysDataSP + "', '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', " + ErpWeb.Services.MyCode.Utils.valNull(SqlLiteralText(search)) + ", -1" //Previous Row
             + ", " + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowNext(int id, string search = "")
         {
-            return "SP_dbVehicleOvernightParkingFee '" + VehicleOvernightParkingFee.SysDataSP + "', '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', '" + ErpWeb.Services.MyCode.Utils.valNull(SqlLiteralText(search)) + "', 1" //Next Row
+            return "SP_dbVehicleOvernightParkingFee '" + VehicleOvernightParkingFee.SysDataSP + "', '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', " + ErpWeb.Services.MyCode.Utils.valNull(SqlLiteralText(search)) + ", 1" //Next Row
             + ", " + id.ToString(CultureInfo.InvariantCulture);
         }
 

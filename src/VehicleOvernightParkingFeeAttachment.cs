@@ -41,35 +41,35 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in VehicleOvernightParkingFeeAttachment.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "Select * from " + SysDataSP + "VehicleOvernightParkingFeeAttachment_SEL 0, '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', '" + Utils.valNull(search) + "', " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " + pageSize.ToString(CultureInfo.InvariantCulture);
+            return "Select * from " + SysDataSP + "VehicleOvernightParkingFeeAttachment_SEL 0, '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', " + Utils.valNull(search) + ", " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " + pageSize.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 
         #if REPEAT // built in VehicleOvernightParkingFeeAttachment.2.cs
         public static string RowFirst(int id, string search = "")
         {
-            return "Select * from " + SysDataSP + "VehicleOvernightParkingFeeAttachment_SEL 0, '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', '" + Utils.valNull(search) + "', " + id.ToString(CultureInfo.InvariantCulture);
+            return "Select * from " + SysDataSP + "VehicleOvernightParkingFeeAttachment_SEL 0, '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', " + Utils.valNull(search) + ", " + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 
         #if REPEAT // built in VehicleOvernightParkingFeeAttachment.2.cs
         public static string RowLast(int id, string search = "")
         {
-            return "Select * from " + SysDataSP + "VehicleOvernightParkingFeeAttachment_SEL 0, '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', '" + Utils.valNull(search) + "', " + id.ToString(CultureInfo.InvariantCulture);
+            return "Select * from " + SysDataSP + "VehicleOvernightParkingFeeAttachment_SEL 0, '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', " + Utils.valNull(search) + ", " + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 
         #if REPEAT // built in VehicleOvernightParkingFeeAttachment.2.cs
         public static string RowPrevious(int id, string search = "")
         {
-            return "Select * from " + SysDataSP + "VehicleOvernightParkingFeeAttachment_SEL 0, '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', '" + Utils.valNull(search) + "', " + id.ToString(CultureInfo.InvariantCulture);
+            return "Select * from " + SysDataSP + "VehicleOvernightParkingFeeAttachment_SEL 0, '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', " + Utils.valNull(search) + ", " + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 
         #if REPEAT // built in VehicleOvernightParkingFeeAttachment.2.cs
         public static string RowNext(int id, string search = "")
         {
-            return "Select * from " + SysDataSP + "VehicleOvernightParkingFeeAttachment_SEL 0, '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', '" + Utils.valNull(search) + "', " + id.ToString(CultureInfo.InvariantCulture);
+            return "Select * from " + SysDataSP + "VehicleOvernightParkingFeeAttachment_SEL 0, '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', " + Utils.valNull(search) + ", " + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
     }
@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
 
         public string Search()
         {
-            return "Select * from " + SysDataSP + "VehicleOvernightParkingFeeAttachment_SEL 0, '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', '" + Utils.valNull(EntryID_1.ToString(),true) + "', '" + Utils.valNull(EntryID_2.ToString(),true) + "', '" + Utils.valNull(VehicleOvernightParkingFeeFK_1.ToString(),true) + "', '" + Utils.valNull(VehicleOvernightParkingFeeFK_2.ToString(),true) + "', '" + Utils.valNull(Filename_1, false) + "', '" + Utils.valNull(FileSize_1.ToString(),true) + "', '" + Utils.valNull(FileSize_2.ToString(),true) + "', '" + Utils.valNull(MimeType_1, false) + "', '" + Utils.valNull(Notes_1, false) + "', '" + Utils.valNull(AttachmentType_1.ToString(),true) + "', '" + Utils.valNull(AttachmentType_2.ToString(),true);
+            return "Select * from " + SysDataSP + "VehicleOvernightParkingFeeAttachment_SEL 0, '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', '" + Utils.valNull(EntryID_1.ToString(),true) + "', '" + Utils.valNull(EntryID_2.ToString(),true) + "', '" + Utils.valNull(VehicleOvernightParkingFeeFK_1.ToString(),true) + "', '" + Utils.valNull(VehicleOvernightParkingFeeFK_2.ToString(),true) + "', " + Utils.valNull(Filename_1, false) + ", '" + Utils.valNull(FileSize_1.ToString(),true) + "', '" + Utils.valNull(FileSize_2.ToString(),true) + "', " + Utils.valNull(MimeType_1, false) + ", " + Utils.valNull(Notes_1, false) + ", '" + Utils.valNull(AttachmentType_1.ToString(),true) + "', '" + Utils.valNull(AttachmentType_2.ToString(),true);
         }
     }
 }

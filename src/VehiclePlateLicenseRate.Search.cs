@@ -282,10 +282,10 @@ namespace ErpWeb.Services.Models
 			functionReturnValue += (Amount_2.HasValue ? ", @Amount2=" + ErpWeb.Services.MyCode.Utils.valNull(Amount_2.ToString(), true) : "");
 			// Dates go through ToDateString and the single-argument valNull, not the ToString and
 			// true form used for the numeric filters, so keep the two forms apart when editing.
-			functionReturnValue += (DateStarted_1.HasValue ? ", @DateStarted='" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateStarted_1)) : "");
-			functionReturnValue += (DateStarted_2.HasValue ? ", @DateStarted2='" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateStarted_2)) : "");
-			functionReturnValue += (DateEnded_1.HasValue ? ", @DateEnded='" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateEnded_1)) : "");
-			functionReturnValue += (DateEnded_2.HasValue ? ", @DateEnded2='" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateEnded_2)) : "");
+			functionReturnValue += (DateStarted_1.HasValue ? ", @DateStarted=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateStarted_1)) : "");
+			functionReturnValue += (DateStarted_2.HasValue ? ", @DateStarted2=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateStarted_2)) : "");
+			functionReturnValue += (DateEnded_1.HasValue ? ", @DateEnded=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateEnded_1)) : "");
+			functionReturnValue += (DateEnded_2.HasValue ? ", @DateEnded2=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateEnded_2)) : "");
 			functionReturnValue += (BillItemFK_1.HasValue ? ", @BillItemFK=" + ErpWeb.Services.MyCode.Utils.valNull(BillItemFK_1.ToString(), true) : "");
 			functionReturnValue += (BillItemFK_2.HasValue ? ", @BillItemFK2=" + ErpWeb.Services.MyCode.Utils.valNull(BillItemFK_2.ToString(), true) : "");
 

@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
                 "0," +
                 "'" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'," +
                 "'" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'," +
-                "'" + MyCode.Utils.valNull(search) + "'," +
+                MyCode.Utils.valNull(search) + "," +
                 "" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," +
                 "" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -171,7 +171,7 @@ namespace ErpWeb.Services.Models
                 "0," +
                 "'" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'," +
                 "'" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'," +
-                "'" + MyCode.Utils.valNull(search) + "'," +
+                MyCode.Utils.valNull(search) + "," +
                 "" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "")
@@ -180,7 +180,7 @@ namespace ErpWeb.Services.Models
                 "0," +
                 "'" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'," +
                 "'" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'," +
-                "'" + MyCode.Utils.valNull(search) + "'," +
+                MyCode.Utils.valNull(search) + "," +
                 "" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search = "")
@@ -189,7 +189,7 @@ namespace ErpWeb.Services.Models
                 "0," +
                 "'" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'," +
                 "'" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'," +
-                "'" + MyCode.Utils.valNull(search) + "'," +
+                MyCode.Utils.valNull(search) + "," +
                 "" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = "")
@@ -198,7 +198,7 @@ namespace ErpWeb.Services.Models
                 "0," +
                 "'" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'," +
                 "'" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'," +
-                "'" + MyCode.Utils.valNull(search) + "'," +
+                MyCode.Utils.valNull(search) + "," +
                 "" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
     }

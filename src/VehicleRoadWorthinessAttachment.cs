@@ -192,7 +192,7 @@ namespace ErpWeb.Services.Models
                 return "exec " + SysDataSP + " @AplModel='VehicleRoadWorthinessAttachment'" 
 				 + ", @UserID ='" + Utils.GetSessionValue(Sessions.UserEntryID, ""   ) + "'"
                 + ", @SessionID ='" + Utils.GetSessionValue(Sessions.SessionID, ""   ) + "'"
-				 + ", @Search ='" + Utils.valNull(search) + "'"
+				 + ", @Search =" + Utils.valNull(search)
 			     + ", @PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture)+ ", @RowsPerPage=" + pageSize.ToString(CultureInfo.InvariantCulture)+"";
                 
             }
@@ -202,7 +202,7 @@ namespace ErpWeb.Services.Models
                 return "exec " + SysDataSP + " @AplModel='VehicleRoadWorthinessAttachment'" 
 				 + ", @UserID ='" + Utils.GetSessionValue(Sessions.UserEntryID, ""   ) + "'"
                 + ", @SessionID ='" + Utils.GetSessionValue(Sessions.SessionID, ""   ) + "'"
-				 + ", @Search ='" + Utils.valNull(search) + "'"
+				 + ", @Search =" + Utils.valNull(search)
 			     + ", @FirstID=" + id.ToString(CultureInfo.InvariantCulture) +"";
                 
             }
@@ -212,7 +212,7 @@ namespace ErpWeb.Services.Models
                 return "exec " + SysDataSP + " @AplModel='VehicleRoadWorthinessAttachment'" 
 				 + ", @UserID ='" + Utils.GetSessionValue(Sessions.UserEntryID, ""   ) + "'"
                 + ", @SessionID ='" + Utils.GetSessionValue(Sessions.SessionID, ""   ) + "'"
-				 + ", @Search ='" + Utils.valNull(search) + "'"
+				 + ", @Search =" + Utils.valNull(search)
 			     + ", @LastID=" + id.ToString(CultureInfo.InvariantCulture) +"";
                 
             }
@@ -222,7 +222,7 @@ namespace ErpWeb.Services.Models
                 return "exec " + SysDataSP + " @AplModel='VehicleRoadWorthinessAttachment'" 
 				 + ", @UserID ='" + Utils.GetSessionValue(Sessions.UserEntryID, ""   ) + "'"
                 + ", @SessionID ='" + Utils.GetSessionValue(Sessions.SessionID, ""   ) + "'"
-				 + ", @Search ='" + Utils.valNull(search) + "'"
+				 + ", @Search =" + Utils.valNull(search)
 			     + ", @PreviousID=" + id.ToString(CultureInfo.InvariantCulture) +"";
                 
             }
@@ -232,7 +232,7 @@ namespace ErpWeb.Services.Models
                 return "exec " + SysDataSP + " @AplModel='VehicleRoadWorthinessAttachment'" 
 				 + ", @UserID ='" + Utils.GetSessionValue(Sessions.UserEntryID, ""   ) + "'"
                 + ", @SessionID ='" + Utils.GetSessionValue(Sessions.SessionID, ""   ) + "'"
-				 + ", @Search ='" + Utils.valNull(search) + "'"
+				 + ", @Search =" + Utils.valNull(search)
 			     + ", @NextID=" + id.ToString(CultureInfo.InvariantCulture) +"";
                 
             }
@@ -326,11 +326,11 @@ namespace ErpWeb.Services.Models
 				 + (EntryID_2.HasValue? ", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true) : "")
 				 + (VehicleRoadWorthinessFK_1.HasValue? ", @VehicleRoadWorthinessFK_1=" + Utils.valNull(VehicleRoadWorthinessFK_1.ToString(), true) : "")
 				 + (VehicleRoadWorthinessFK_2.HasValue? ", @VehicleRoadWorthinessFK_2=" + Utils.valNull(VehicleRoadWorthinessFK_2.ToString(), true) : "")
-				 + (Filename_1 != null? ", @Filename_1='" + Utils.valNull(Filename_1, false) : "")
+				 + (Filename_1 != null? ", @Filename_1=" + Utils.valNull(Filename_1, false) : "")
 				 + (FileSize_1.HasValue? ", @FileSize_1=" + Utils.valNull(FileSize_1.ToString(), true) : "")
 				 + (FileSize_2.HasValue? ", @FileSize_2=" + Utils.valNull(FileSize_2.ToString(), true) : "")
-				 + (MimeType_1 != null? ", @MimeType_1='" + Utils.valNull(MimeType_1, false) : "")
-				 + (Notes_1 != null? ", @Notes_1='" + Utils.valNull(Notes_1, false) : "")
+				 + (MimeType_1 != null? ", @MimeType_1=" + Utils.valNull(MimeType_1, false) : "")
+				 + (Notes_1 != null? ", @Notes_1=" + Utils.valNull(Notes_1, false) : "")
 				 + (AttachmentType_1.HasValue? ", @AttachmentType_1=" + Utils.valNull(AttachmentType_1.ToString(), true) : "")
 				 + (AttachmentType_2.HasValue? ", @AttachmentType_2=" + Utils.valNull(AttachmentType_2.ToString(), true) : "")
 				 ;

@@ -264,23 +264,23 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in VehiclesInvolvedAttachment.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return @"EXEC [" + SysDataSP + @"] @UserID='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @"', @SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', @req='VehiclesInvolvedAttachment_X', @search='" + MyCode.Utils.valNull(search) + "', @pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ", @pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
+            return @"EXEC [" + SysDataSP + @"] @UserID='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @"', @SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', @req='VehiclesInvolvedAttachment_X', @search=" + MyCode.Utils.valNull(search) + ", @pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ", @pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowFirst(int id, string search = "")
         {
-            return @"EXEC [" + SysDataSP + @"] @UserID='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @"', @SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', @req='VehiclesInvolvedAttachment_X', @search='" + MyCode.Utils.valNull(search) + "', @recordID=" + id.ToString(CultureInfo.InvariantCulture);
+            return @"EXEC [" + SysDataSP + @"] @UserID='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @"', @SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', @req='VehiclesInvolvedAttachment_X', @search=" + MyCode.Utils.valNull(search) + ", @recordID=" + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "")
         {
-            return @"EXEC [" + SysDataSP + @"] @UserID='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @"', @SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', @req='VehiclesInvolvedAttachment_X', @search='" + MyCode.Utils.valNull(search) + "', @recordID=-" + id.ToString(CultureInfo.InvariantCulture);
+            return @"EXEC [" + SysDataSP + @"] @UserID='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @"', @SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', @req='VehiclesInvolvedAttachment_X', @search=" + MyCode.Utils.valNull(search) + ", @recordID=-" + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return @"EXEC [" + SysDataSP + @"] @UserID='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @"', @SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', @req='VehiclesInvolvedAttachment_X', @search='" + MyCode.Utils.valNull(search) + "', @rowID=" + id.ToString(CultureInfo.InvariantCulture);
+            return @"EXEC [" + SysDataSP + @"] @UserID='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @"', @SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', @req='VehiclesInvolvedAttachment_X', @search=" + MyCode.Utils.valNull(search) + ", @rowID=" + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = "")
         {
-            return @"EXEC [" + SysDataSP + @"] @UserID='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @"', @SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', @req='VehiclesInvolvedAttachment_X', @search='" + MyCode.Utils.valNull(search) + "', @rowID=-" + id.ToString(CultureInfo.InvariantCulture);
+            return @"EXEC [" + SysDataSP + @"] @UserID='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @"', @SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', @req='VehiclesInvolvedAttachment_X', @search=" + MyCode.Utils.valNull(search) + ", @rowID=-" + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
         #endregion SysData

@@ -170,7 +170,7 @@ namespace ErpWeb.Services.Models
             return " " + sSysDataSP + "'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'"
                 + ",'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'"
 
-                + ",'" + Utils.valNull(search) + "'"
+                + "," + Utils.valNull(search)
                 
                 + "," + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) 
                 + "," + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) 
@@ -181,7 +181,7 @@ namespace ErpWeb.Services.Models
             return " " + sSysDataSP + "'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'"
                 + ",'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'"
 
-                + ",'" + ErpWeb.Services.MyCode.Utils.valNull(search) + "'"
+                + "," + ErpWeb.Services.MyCode.Utils.valNull(search)
                 + ",1" 
                 + "," + id.ToString(System.Globalization.CultureInfo.InvariantCulture) 
                 + "";
@@ -191,7 +191,7 @@ namespace ErpWeb.Services.Models
             return " " + sSysDataSP + "'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'"
                 + ",'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'"
 
-                + ",'" + ErpWeb.Services.MyCode.Utils.valNull(search) + "'"
+                + "," + ErpWeb.Services.MyCode.Utils.valNull(search)
                 + ",-1" 
                 + "," + id.ToString(System.Globalization.CultureInfo.InvariantCulture) 
                 + "";
@@ -201,7 +201,7 @@ namespace ErpWeb.Services.Models
             return " " + sSysDataSP + "'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'"
                 + ",'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'"
 
-                + ",'" + ErpWeb.Services.MyCode.Utils.valNull(search) + "'"
+                + "," + ErpWeb.Services.MyCode.Utils.valNull(search)
                 + ",-2" 
                 + "," + id.ToString(System.Globalization.CultureInfo.InvariantCulture) 
                 + "";
@@ -211,7 +211,7 @@ namespace ErpWeb.Services.Models
             return " " + sSysDataSP + "'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'"
                 + ",'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'"
 
-                + ",'" + ErpWeb.Services.MyCode.Utils.valNull(search) + "'"
+                + "," + ErpWeb.Services.MyCode.Utils.valNull(search)
                 + ",2" 
                 + "," + id.ToString(System.Globalization.CultureInfo.InvariantCulture) 
                 + "";

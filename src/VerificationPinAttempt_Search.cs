@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models {
                 + (this.CustomerFK_2.HasValue ? ",@CustomerFK_2=" + Utils.valNull(this.CustomerFK_2.ToString(), true) : "")
                 + (this.PinCount_1.HasValue ? ",@PinCount_1=" + Utils.valNull(this.PinCount_1.ToString(), true) : "")
                 + (this.PinCount_2.HasValue ? ",@PinCount_2=" + Utils.valNull(this.PinCount_2.ToString(), true) : "")
-                + (this.ipAddress_1 == null ? "" : ",@ipAddress_1='" + Utils.valNull(this.ipAddress_1, false))
+                + (this.ipAddress_1 == null ? "" : ",@ipAddress_1=" + Utils.valNull(this.ipAddress_1, false))
             ;
         }
         #endregion

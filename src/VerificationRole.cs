@@ -25,23 +25,23 @@ namespace ErpWeb.Services.Models
         public VerificationRole() { }
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "{EXEC [" + SysDataSP + "].VerificationRole_Select @EntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @DataBase='" + Utils.GetSessionValue(Sessions.SessionID) + "', @Search='" + (Utils.valNull(search)) + "'" + ", @PageNo='" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "', @PageSize='" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "{EXEC [" + SysDataSP + "].VerificationRole_Select @EntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @DataBase='" + Utils.GetSessionValue(Sessions.SessionID) + "', @Search=" + (Utils.valNull(search)) + ", @PageNo='" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "', @PageSize='" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowFirst(int id, string search = "")
         {
-            return "{EXEC [" + SysDataSP + "].VerificationRole_Select @EntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @DataBase='" + Utils.GetSessionValue(Sessions.SessionID) + "', @Search='" + (Utils.valNull(search)) + "'" + ", @First='" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "{EXEC [" + SysDataSP + "].VerificationRole_Select @EntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @DataBase='" + Utils.GetSessionValue(Sessions.SessionID) + "', @Search=" + (Utils.valNull(search)) + ", @First='" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "")
         {
-            return "{EXEC [" + SysDataSP + "].VerificationRole_Select @EntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @DataBase='" + Utils.GetSessionValue(Sessions.SessionID) + "', @Search='" + (Utils.valNull(search)) + "'" + ", @Last='" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "{EXEC [" + SysDataSP + "].VerificationRole_Select @EntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @DataBase='" + Utils.GetSessionValue(Sessions.SessionID) + "', @Search=" + (Utils.valNull(search)) + ", @Last='" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return "{EXEC [" + SysDataSP + "].VerificationRole_Select @EntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @DataBase='" + Utils.GetSessionValue(Sessions.SessionID) + "', @Search='" + (Utils.valNull(search)) + "'" + ", @Previous='" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "{EXEC [" + SysDataSP + "].VerificationRole_Select @EntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @DataBase='" + Utils.GetSessionValue(Sessions.SessionID) + "', @Search=" + (Utils.valNull(search)) + ", @Previous='" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = "")
         {
-            return "{EXEC [" + SysDataSP + "].VerificationRole_Select @EntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @DataBase='" + Utils.GetSessionValue(Sessions.SessionID) + "', @Search='" + (Utils.valNull(search)) + "'" + ", @Next='" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "{EXEC [" + SysDataSP + "].VerificationRole_Select @EntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @DataBase='" + Utils.GetSessionValue(Sessions.SessionID) + "', @Search=" + (Utils.valNull(search)) + ", @Next='" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public override string ToString()
@@ -72,17 +72,17 @@ namespace ErpWeb.Services.Models
         }
         public async virtual Task<ICollection<BiometricFaceVerification>> BiometricFaceVerificationVerificationRoleFKs(string sqlFilter = "")
         {
-            var ci = await DTO.BiometricFaceVerification("EXEC [" + SysDataSP + "].BiometricFaceVerification_Select @EntryID='" + Utils.GetSessionValue(Sessions.UserEntryID) + "',  @UserEntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @I='" + Utils.GetSessionValue(Sessions.SessionID) + "', @VerificationRoleFK='" + EntryID + "', @XtraFilters='" + (Utils.valNull(sqlFilter)) + "'");
+            var ci = await DTO.BiometricFaceVerification("EXEC [" + SysDataSP + "].BiometricFaceVerification_Select @EntryID='" + Utils.GetSessionValue(Sessions.UserEntryID) + "',  @UserEntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @I='" + Utils.GetSessionValue(Sessions.SessionID) + "', @VerificationRoleFK='" + EntryID + "', @XtraFilters=" + (Utils.valNull(sqlFilter)));
             return ci;
         }
         public async virtual Task<ICollection<EmployeeVerification>> EmployeeVerificationVerificationRoleFKs(string sqlFilter = "")
         {
-            var ci = await DTO.EmployeeVerification("EXEC [" + SysDataSP + "].EmployeeVerification_Select @EntryID='" + Utils.GetSessionValue(Sessions.UserEntryID) + "',  @UserEntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @I='" + Utils.GetSessionValue(Sessions.SessionID) + "', @VerificationRoleFK='" + EntryID + "', @XtraFilters='" + (Utils.valNull(sqlFilter)) + "'");
+            var ci = await DTO.EmployeeVerification("EXEC [" + SysDataSP + "].EmployeeVerification_Select @EntryID='" + Utils.GetSessionValue(Sessions.UserEntryID) + "',  @UserEntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @I='" + Utils.GetSessionValue(Sessions.SessionID) + "', @VerificationRoleFK='" + EntryID + "', @XtraFilters=" + (Utils.valNull(sqlFilter)));
             return ci;
         }
         public async virtual Task<ICollection<PensionerVerification>> PensionerVerificationVerificationRoleFKs(string sqlFilter = "")
         {
-            var ci = await DTO.PensionerVerification("EXEC [" + SysDataSP + "].PensionerVerification_Select @EntryID='" + Utils.GetSessionValue(Sessions.UserEntryID) + "',  @UserEntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @I='" + Utils.GetSessionValue(Sessions.SessionID) + "', @VerificationRoleFK='" + EntryID + "', @XtraFilters='" + (Utils.valNull(sqlFilter)) + "'");
+            var ci = await DTO.PensionerVerification("EXEC [" + SysDataSP + "].PensionerVerification_Select @EntryID='" + Utils.GetSessionValue(Sessions.UserEntryID) + "',  @UserEntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @I='" + Utils.GetSessionValue(Sessions.SessionID) + "', @VerificationRoleFK='" + EntryID + "', @XtraFilters=" + (Utils.valNull(sqlFilter)));
             return ci;
         }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
     public VerificationRole_Search() { }
     public string Search()
     {
-        return "{EXEC [" + SysDataSP + "].base_Search @EntryID='" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @I='" + Utils.GetSessionValue(Sessions.SessionID) + "'" + (!EntryID_1.HasValue ? "" : ", @EntryID_1='" + Utils.valNull(EntryID_1.ToString(), true)) + (!EntryID_2.HasValue ? "" : ", @EntryID_2='" + Utils.valNull(EntryID_2.ToString(), true)) + (VerificationRoleName_1 == null ? "" : ", @VerificationRoleName_1='" + Utils.valNull(VerificationRoleName_1, false));
+        return "{EXEC [" + SysDataSP + "].base_Search @EntryID='" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @I='" + Utils.GetSessionValue(Sessions.SessionID) + "'" + (!EntryID_1.HasValue ? "" : ", @EntryID_1='" + Utils.valNull(EntryID_1.ToString(), true)) + (!EntryID_2.HasValue ? "" : ", @EntryID_2='" + Utils.valNull(EntryID_2.ToString(), true)) + (VerificationRoleName_1 == null ? "" : ", @VerificationRoleName_1=" + Utils.valNull(VerificationRoleName_1, false));
     }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
         public int? EntryID_1 { get; set; }

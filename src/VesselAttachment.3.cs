@@ -168,7 +168,7 @@ namespace ErpWeb.Services.Models
             return "Exec [" + SysDataSP + "] " +
                     "@UserFK=" + GetSessionValue(Sessions.UserEntryID) +
                     ", @SessionID='" + GetSessionValue(Sessions.SessionID) + "'" +
-                    ", @SearchText='" + valNull(search) + "'" +
+                    ", @SearchText=" + valNull(search) + 
                     ", @Page=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +
                     ", @RecsPerPage=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)
                     ;
@@ -179,7 +179,7 @@ namespace ErpWeb.Services.Models
             return "Exec [" + SysDataSP + "] " +
                     "@UserFK=" + GetSessionValue(Sessions.UserEntryID) +
                     ", @SessionID='" + GetSessionValue(Sessions.SessionID) + "'" +
-                    ", @SearchText='" + valNull(search) + "'" +
+                    ", @SearchText=" + valNull(search) + 
                     ", @BookmarkFK=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
                     ;
         }
@@ -189,7 +189,7 @@ namespace ErpWeb.Services.Models
             return "Exec [" + SysDataSP + "] " +
                     "@UserFK=" + GetSessionValue(Sessions.UserEntryID) +
                     ", @SessionID='" + GetSessionValue(Sessions.SessionID) + "'" +
-                    ", @SearchText='" + valNull(search) + "'" +
+                    ", @SearchText=" + valNull(search) + 
                     ", @AfterLkp=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
                     ;
         }
@@ -199,7 +199,7 @@ namespace ErpWeb.Services.Models
             return "Exec [" + SysDataSP + "] " +
                     "@UserFK=" + GetSessionValue(Sessions.UserEntryID) +
                     ", @SessionID='" + GetSessionValue(Sessions.SessionID) + "'" +
-                    ", @SearchText='" + valNull(search) + "'" +
+                    ", @SearchText=" + valNull(search) + 
                     ", @BeforeLkp=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
                     ;
         }
@@ -209,7 +209,7 @@ namespace ErpWeb.Services.Models
             return "Exec [" + SysDataSP + "] " +
                     "@UserFK=" + GetSessionValue(Sessions.UserEntryID) +
                     ", @SessionID='" + GetSessionValue(Sessions.SessionID) + "'" +
-                    ", @SearchText='" + valNull(search) + "'" +
+                    ", @SearchText=" + valNull(search) + 
                     ", @AfterLkp=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
                     ;
         }
@@ -346,11 +346,11 @@ namespace ErpWeb.Services.Models
                     ", @EntryID_2=" + valNull(EntryID_2.ToString(), true)) + (VesselFK_1 == null ? "" :
                     ", @VesselFK_1=" + valNull(VesselFK_1.ToString(), true)) + (VesselFK_2 == null ? "" :
                     ", @VesselFK_2=" + valNull(VesselFK_2.ToString(), true)) + (Filename_1 == null ? "" :
-                    ", @Filename_1='" + valNull(Filename_1, false)) + (FileSize_1 == null ? "" :
+                    ", @Filename_1=" + valNull(Filename_1, false)) + (FileSize_1 == null ? "" :
                     ", @FileSize_1=" + valNull(FileSize_1.ToString(), true)) + (FileSize_2 == null ? "" :
                     ", @FileSize_2=" + valNull(FileSize_2.ToString(), true)) + (MimeType_1 == null ? "" :
-                    ", @MimeType_1='" + valNull(MimeType_1, false)) + (Notes_1 == null ? "" :
-                    ", @Notes_1='" + valNull(Notes_1, false)) + (AttachmentType_1 == null ? "" :
+                    ", @MimeType_1=" + valNull(MimeType_1, false)) + (Notes_1 == null ? "" :
+                    ", @Notes_1=" + valNull(Notes_1, false)) + (AttachmentType_1 == null ? "" :
                     ", @AttachmentType_1=" + valNull(AttachmentType_1.ToString(), true)) + (AttachmentType_2 == null ? "" :
                     ", @AttachmentType_2=" + valNull(AttachmentType_2.ToString(), true));
         }

@@ -154,31 +154,31 @@ namespace ErpWeb.Services.Models
         /// <returns>All rows of the EntryDate <see cref="VesselFlag"/> fields.</returns>
         #if REPEAT // built in VesselFlag.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) =>
-            @"EXEC " + SysDataSP + @" @MySqlSelect='SELECT * FROM tbVesselFlag WHERE ', @userId=" + Utils.GetSessionValue(Sessions.UserEntryID)+ @", @sessionId=" + Utils.GetSessionValue(Sessions.SessionID) + @", @myFilter='" + Utils.valNull(search) + @"', @pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + @", @pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            @"EXEC " + SysDataSP + @" @MySqlSelect='SELECT * FROM tbVesselFlag WHERE ', @userId=" + Utils.GetSessionValue(Sessions.UserEntryID)+ @", @sessionId=" + Utils.GetSessionValue(Sessions.SessionID) + @", @myFilter=" + Utils.valNull(search) + @", @pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + @", @pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         #endif
 
 
         /// <returns>First row of the EntryDate <see cref="VesselFlag"/> fields.</returns>
         #if REPEAT // built in VesselFlag.2.cs
         public static string RowFirst(int id, string search = "") =>
-            @"EXEC " + SysDataSP + @" @MySqlSelect='SELECT * FROM tbVesselFlag WHERE ', @userId=" + Utils.GetSessionValue(Sessions.UserEntryID)+ @", @sessionId=" + Utils.GetSessionValue(Sessions.SessionID) + @", @myFilter='" + Utils.valNull(search) + @"', @pageNo=-3, @pageSize=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            @"EXEC " + SysDataSP + @" @MySqlSelect='SELECT * FROM tbVesselFlag WHERE ', @userId=" + Utils.GetSessionValue(Sessions.UserEntryID)+ @", @sessionId=" + Utils.GetSessionValue(Sessions.SessionID) + @", @myFilter=" + Utils.valNull(search) + @", @pageNo=-3, @pageSize=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         #endif
 
         /// <returns>Last row of the EntryDate <see cref="VesselFlag"/> fields.</returns> 
         #if REPEAT // built in VesselFlag.2.cs
         public static string RowLast(int id, string search = "") =>
-            @"EXEC " + SysDataSP + @" @MySqlSelect='SELECT * FROM tbVesselFlag WHERE ', @userId=" + Utils.GetSessionValue(Sessions.UserEntryID)+ @", @sessionId=" + Utils.GetSessionValue(Sessions.SessionID) + @", @myFilter='" + Utils.valNull(search) + @"', @pageNo=-4, @pageSize=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            @"EXEC " + SysDataSP + @" @MySqlSelect='SELECT * FROM tbVesselFlag WHERE ', @userId=" + Utils.GetSessionValue(Sessions.UserEntryID)+ @", @sessionId=" + Utils.GetSessionValue(Sessions.SessionID) + @", @myFilter=" + Utils.valNull(search) + @", @pageNo=-4, @pageSize=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         #endif
    
         /// <returns>Previous row of the EntryDate <see cref="VesselFlag"/> fields.</returns>
         #if REPEAT // built in VesselFlag.2.cs
         public static string RowPrevious(int id, string search = "") =>
-            @"EXEC " + SysDataSP + @" @MySqlSelect='SELECT * FROM tbVesselFlag WHERE ', @userId=" + Utils.GetSessionValue(Sessions.UserEntryID)+ @", @sessionId=" + Utils.GetSessionValue(Sessions.SessionID) + @", @myFilter='" + Utils.valNull(search) + @"', @pageNo=-1, @pageSize=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            @"EXEC " + SysDataSP + @" @MySqlSelect='SELECT * FROM tbVesselFlag WHERE ', @userId=" + Utils.GetSessionValue(Sessions.UserEntryID)+ @", @sessionId=" + Utils.GetSessionValue(Sessions.SessionID) + @", @myFilter=" + Utils.valNull(search) + @", @pageNo=-1, @pageSize=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         #endif
         /// <returns>Next row of the EntryDate <see cref="VesselFlag"/> fields.</returns>
         #if REPEAT // built in VesselFlag.2.cs
         public static string RowNext(int id, string search = "") =>
-            @"EXEC " + SysDataSP + @" @MySqlSelect='SELECT * FROM tbVesselFlag WHERE ', @userId=" + Utils.GetSessionValue(Sessions.UserEntryID)+ @", @sessionId=" + Utils.GetSessionValue(Sessions.SessionID) + @", @myFilter='" + Utils.valNull(search) + @"', @pageNo=-2, @pageSize=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            @"EXEC " + SysDataSP + @" @MySqlSelect='SELECT * FROM tbVesselFlag WHERE ', @userId=" + Utils.GetSessionValue(Sessions.UserEntryID)+ @", @sessionId=" + Utils.GetSessionValue(Sessions.SessionID) + @", @myFilter=" + Utils.valNull(search) + @", @pageNo=-2, @pageSize=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         #endif
 
         #endregion
@@ -226,10 +226,10 @@ namespace ErpWeb.Services.Models
 		 + (VesselFK_2.HasValue? " AND VesselFK >=" + Utils.valNull(VesselFK_2.ToString(), true) + "" : "")
 		 + (FlagFK_1.HasValue? " AND FlagFK=" + Utils.valNull(FlagFK_1.ToString(), true) + "" : "")
 		 + (FlagFK_2.HasValue? " AND FlagFK >=" + Utils.valNull(FlagFK_2.ToString(), true) + "" : "")
-		 + (DateStarted_1.HasValue? " AND DateStarted='" + Utils.valNull(Utils.ToDateString(DateStarted_1)) + "" : "")
-		 + (DateStarted_2.HasValue? " AND DateStarted >'" + Utils.valNull(Utils.ToDateString(DateStarted_2)) + "" : "")
-		 + (DateStopped_1.HasValue? " AND DateStopped='" + Utils.valNull(Utils.ToDateString(DateStopped_1)) + "" : "")
-		 + (DateStopped_2.HasValue? " AND DateStopped >'" + Utils.valNull(Utils.ToDateString(DateStopped_2)) + "" : "")
+		 + (DateStarted_1.HasValue? " AND DateStarted=" + Utils.valNull(Utils.ToDateString(DateStarted_1)) + "" : "")
+		 + (DateStarted_2.HasValue? " AND DateStarted >" + Utils.valNull(Utils.ToDateString(DateStarted_2)) + "" : "")
+		 + (DateStopped_1.HasValue? " AND DateStopped=" + Utils.valNull(Utils.ToDateString(DateStopped_1)) + "" : "")
+		 + (DateStopped_2.HasValue? " AND DateStopped >" + Utils.valNull(Utils.ToDateString(DateStopped_2)) + "" : "")
 		;
         }
     }

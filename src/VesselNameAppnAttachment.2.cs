@@ -240,27 +240,27 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "exec "+SysDataSP+"VesselNameAppnAttachment_Search @UserEntryID= " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + " ,@Search='" + Utils.valNull(search) + "', @PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
+            return "exec "+SysDataSP+"VesselNameAppnAttachment_Search @UserEntryID= " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + " ,@Search=" + Utils.valNull(search) + ", @PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowFirst(int id, string search = "")
         {
-            return "exec "+SysDataSP+"VesselNameAppnAttachment_Search @UserEntryID= " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + " ,@Search='" + Utils.valNull(search) + "', @RowFirst=" + id.ToString(CultureInfo.InvariantCulture);
+            return "exec "+SysDataSP+"VesselNameAppnAttachment_Search @UserEntryID= " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + " ,@Search=" + Utils.valNull(search) + ", @RowFirst=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowLast(int id, string search = "")
         {
-            return "exec "+SysDataSP+"VesselNameAppnAttachment_Search @UserEntryID= " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + " ,@Search='" + Utils.valNull(search) + "', @RowLast=" + id.ToString(CultureInfo.InvariantCulture);
+            return "exec "+SysDataSP+"VesselNameAppnAttachment_Search @UserEntryID= " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + " ,@Search=" + Utils.valNull(search) + ", @RowLast=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowPrevious(int id, string search = "")
         {
-            return "exec "+SysDataSP+"VesselNameAppnAttachment_Search @UserEntryID= " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + " ,@Search='" + Utils.valNull(search) + "', @RowPrevious=" + id.ToString(CultureInfo.InvariantCulture);
+            return "exec "+SysDataSP+"VesselNameAppnAttachment_Search @UserEntryID= " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + " ,@Search=" + Utils.valNull(search) + ", @RowPrevious=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowNext(int id, string search = "")
         {
-            return "exec "+SysDataSP+"VesselNameAppnAttachment_Search @UserEntryID= " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + " ,@Search='" + Utils.valNull(search) + "', @RowNext=" + id.ToString(CultureInfo.InvariantCulture);
+            return "exec "+SysDataSP+"VesselNameAppnAttachment_Search @UserEntryID= " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + " ,@Search=" + Utils.valNull(search) + ", @RowNext=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
     }
@@ -382,11 +382,11 @@ namespace ErpWeb.Services.Models
                     (this.EntryID_2.HasValue ? ", @EntryID_2=" + Utils.valNull(this.EntryID_2.ToString(), true) : "" ) +
                     (this.VesselNameAppnFK_1.HasValue ? ", @VesselNameAppnFK_1=" + Utils.valNull(this.VesselNameAppnFK_1.ToString(), true) : "" ) +
                     (this.VesselNameAppnFK_2.HasValue ? ", @VesselNameAppnFK_2=" + Utils.valNull(this.VesselNameAppnFK_2.ToString(), true) : "" ) +
-                    (this.Filename_1 == null ? "" : ", @Filename_1='" + Utils.valNull(this.Filename_1, false)) +
+                    (this.Filename_1 == null ? "" : ", @Filename_1=" + Utils.valNull(this.Filename_1, false)) +
                     (this.FileSize_1.HasValue ? ", @FileSize_1=" + Utils.valNull(this.FileSize_1.ToString(), true) : "" ) +
                     (this.FileSize_2.HasValue ? ", @FileSize_2=" + Utils.valNull(this.FileSize_2.ToString(), true) : "" ) +
-                    (this.MimeType_1 == null ? "" : ", @MimeType_1='" + Utils.valNull(this.MimeType_1, false)) +
-                    (this.Notes_1 == null ? "" : ", @Notes_1='" + Utils.valNull(this.Notes_1, false)) +
+                    (this.MimeType_1 == null ? "" : ", @MimeType_1=" + Utils.valNull(this.MimeType_1, false)) +
+                    (this.Notes_1 == null ? "" : ", @Notes_1=" + Utils.valNull(this.Notes_1, false)) +
                     (this.AttachmentType_1.HasValue ? ", @AttachmentType_1=" + Utils.valNull(this.AttachmentType_1.ToString(), true) : "" ) +
                     (this.AttachmentType_2.HasValue ? ", @AttachmentType_2=" + Utils.valNull(this.AttachmentType_2.ToString(), true) : "" );
         }

@@ -190,8 +190,8 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "EXEC " + SysDataSP + " '' ,''," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ","
-                + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", '" + ErpWeb.Services.MyCode.Utils.valNull(search)
-                + "' ,'" + pageNo.ToString(CultureInfo.InvariantCulture) + "' ," + pageSize.ToString(CultureInfo.InvariantCulture);
+                + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + ErpWeb.Services.MyCode.Utils.valNull(search)
+                + " ,'" + pageNo.ToString(CultureInfo.InvariantCulture) + "' ," + pageSize.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 
@@ -199,8 +199,8 @@ namespace ErpWeb.Services.Models
         public static string RowFirst(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " '' ,''," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," 
-                + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", '" + ErpWeb.Services.MyCode.Utils.valNull(search) 
-                + "' ,'1' ,'title' ," + id.ToString(CultureInfo.InvariantCulture);
+                + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + ErpWeb.Services.MyCode.Utils.valNull(search) 
+                + " ,'1' ,'title' ," + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 
@@ -208,8 +208,8 @@ namespace ErpWeb.Services.Models
         public static string RowLast(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " '' ,''," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ","
-                + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", '" + ErpWeb.Services.MyCode.Utils.valNull(search)
-                + "' ,'2' ,'title' ," + id.ToString(CultureInfo.InvariantCulture);
+                + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + ErpWeb.Services.MyCode.Utils.valNull(search)
+                + " ,'2' ,'title' ," + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 
@@ -217,8 +217,8 @@ namespace ErpWeb.Services.Models
         public static string RowPrevious(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " '' ,''," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ","
-                + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", '" + ErpWeb.Services.MyCode.Utils.valNull(search)
-                + "' ,'3' ,'title' ," + id.ToString(CultureInfo.InvariantCulture);
+                + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + ErpWeb.Services.MyCode.Utils.valNull(search)
+                + " ,'3' ,'title' ," + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 
@@ -226,8 +226,8 @@ namespace ErpWeb.Services.Models
         public static string RowNext(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " '' ,''," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ","
-                + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", '" + ErpWeb.Services.MyCode.Utils.valNull(search)
-                + "' ,'4' ,'title' ," + id.ToString(CultureInfo.InvariantCulture);
+                + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + ErpWeb.Services.MyCode.Utils.valNull(search)
+                + " ,'4' ,'title' ," + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 

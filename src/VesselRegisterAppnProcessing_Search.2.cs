@@ -206,7 +206,7 @@ namespace ErpWeb.Services.Models
             (DateStarted_2.HasValue ? ", @DateStarted_2=" + Utils.valNull(Utils.ToDateString(DateStarted_2)) : "") +
             (DateCompleted_1.HasValue ? ", @DateCompleted_1=" + Utils.valNull(Utils.ToDateString(DateCompleted_1)) : "") +
             (DateCompleted_2.HasValue ? ", @DateCompleted_2=" + Utils.valNull(Utils.ToDateString(DateCompleted_2)) : "") +
-            (Notes_1 == null ? "" : ", @Notes_1='" + Utils.valNull(Notes_1, false));
+            (Notes_1 == null ? "" : ", @Notes_1=" + Utils.valNull(Notes_1, false));
         }
 
     }

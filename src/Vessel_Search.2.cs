@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
             sFilter += EntryID_2 == null ? "" : ",EntryID_To='" + Utils.valNull(EntryID_2.ToString(), true);
             sFilter += VesselTypeFK_1 == null ? "" : ",VesselTypeFK='" + Utils.valNull(VesselTypeFK_1.ToString(), true);
             sFilter += VesselTypeFK_2 == null ? "" : ",VesselTypeFK_To='" + Utils.valNull(VesselTypeFK_2.ToString(), true);
-            sFilter += OriginalName_1 == null ? "" : ",OriginalName='" + Utils.valNull(OriginalName_1, false);
+            sFilter += OriginalName_1 == null ? "" : ",OriginalName=" + Utils.valNull(OriginalName_1, false);
             sFilter += DeckCount_1 == null ? "" : ",DeckCount='" + Utils.valNull(DeckCount_1.ToString(), true);
             sFilter += DeckCount_2 == null ? "" : ",DeckCount_To='" + Utils.valNull(DeckCount_2.ToString(), true);
             sFilter += MastCount_1 == null ? "" : ",MastCount='" + Utils.valNull(MastCount_1.ToString(), true);
@@ -56,7 +56,7 @@ namespace ErpWeb.Services.Models
             sFilter += MouldedDepth_2 == null ? "" : ",MouldedDepth_To='" + Utils.valNull(MouldedDepth_2.ToString(), true);
             sFilter += VesselMaterialFK_1 == null ? "" : ",VesselMaterialFK='" + Utils.valNull(VesselMaterialFK_1.ToString(), true);
             sFilter += VesselMaterialFK_2 == null ? "" : ",VesselMaterialFK_To='" + Utils.valNull(VesselMaterialFK_2.ToString(), true);
-            sFilter += VesselId_1 == null ? "" : ",VesselId='" + Utils.valNull(VesselId_1, false);
+            sFilter += VesselId_1 == null ? "" : ",VesselId=" + Utils.valNull(VesselId_1, false);
 
             return sFilter;
         }

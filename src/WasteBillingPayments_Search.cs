@@ -97,15 +97,15 @@ namespace ErpWeb.Services.Models
                     Utils.valNull(WasteBillingFK_1.ToString(), true) +
                     "',@WasteBillingFK_To='" +
                     Utils.valNull(WasteBillingFK_2.ToString(), true) +
-                    "',@TransDate_From='" +
+                    "',@TransDate_From=" +
                     Utils.valNull(Utils.ToDateString(TransDate_1)) +
-                    "',@TransDate_To='" +
+                    ",@TransDate_To=" +
                     Utils.valNull(Utils.ToDateString(TransDate_2)) +
-                    "',@ValueDate_From='" +
+                    ",@ValueDate_From=" +
                     Utils.valNull(Utils.ToDateString(ValueDate_1)) +
-                    "',@ValueDate_To='" +
+                    ",@ValueDate_To=" +
                     Utils.valNull(Utils.ToDateString(ValueDate_2)) +
-                    "',@BankAccountFK_From='" +
+                    ",@BankAccountFK_From='" +
                     Utils.valNull(BankAccountFK_1.ToString(), true) +
                     "',@BankAccountFK_To='" +
                     Utils.valNull(BankAccountFK_2.ToString(), true) +
@@ -113,11 +113,11 @@ namespace ErpWeb.Services.Models
                     Utils.valNull(Amount_1.ToString(), true) +
                     "',@Amount_To='" +
                     Utils.valNull(Amount_2.ToString(), true) +
-                    "',@PaymentRef_From='" +
+                    "',@PaymentRef_From=" +
                     Utils.valNull(PaymentRef_1?.Replace("'", "''"), false) +
-                    "',@ReceiptRef_From='" +
+                    ",@ReceiptRef_From=" +
                     Utils.valNull(ReceiptRef_1?.Replace("'", "''"), false) +
-                    "',@CurrencyFK_From='" +
+                    ",@CurrencyFK_From='" +
                     Utils.valNull(CurrencyFK_1.ToString(), true) +
                     "',@CurrencyFK_To='" +
                     Utils.valNull(CurrencyFK_2.ToString(), true) +

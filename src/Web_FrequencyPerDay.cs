@@ -135,23 +135,23 @@ namespace ErpWeb.Services.Models
 		public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
-			return "EXEC " + SysDataSP + " @Command='ALL', @ModelName='FrequencyPerDay'" + ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-9") + ",@SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "-9") + "'" + ",@Search=N'" + Utils.valNull(search) + "',@PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
+			return "EXEC " + SysDataSP + " @Command='ALL', @ModelName='FrequencyPerDay'" + ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-9") + ",@SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "-9") + "'" + ",@Search=N" + Utils.valNull(search) + ",@PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
 		}
 		public static string RowFirst(int id, string search = "")
 		{
-			return "EXEC " + SysDataSP + " @Command='RowFirst', @ModelName='FrequencyPerDay'" + ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-9") + ",@SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "-9") + "'" + ",@Search=N'" + Utils.valNull(search) + "',@EntryID=" + id.ToString(CultureInfo.InvariantCulture);
+			return "EXEC " + SysDataSP + " @Command='RowFirst', @ModelName='FrequencyPerDay'" + ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-9") + ",@SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "-9") + "'" + ",@Search=N" + Utils.valNull(search) + ",@EntryID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 		public static string RowLast(int id, string search = "")
 		{
-			return "EXEC " + SysDataSP + " @Command='RowLast', @ModelName='FrequencyPerDay'" + ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-9") + ",@SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "-9") + "'" + ",@Search=N'" + Utils.valNull(search) + "',@EntryID=" + id.ToString(CultureInfo.InvariantCulture);
+			return "EXEC " + SysDataSP + " @Command='RowLast', @ModelName='FrequencyPerDay'" + ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-9") + ",@SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "-9") + "'" + ",@Search=N" + Utils.valNull(search) + ",@EntryID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 		public static string RowPrevious(int id, string search = "")
 		{
-			return "EXEC " + SysDataSP + " @Command='RowPrevious', @ModelName='FrequencyPerDay'" + ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-9") + ",@SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "-9") + "'" + ",@Search=N'" + Utils.valNull(search) + "',@EntryID=" + id.ToString(CultureInfo.InvariantCulture);
+			return "EXEC " + SysDataSP + " @Command='RowPrevious', @ModelName='FrequencyPerDay'" + ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-9") + ",@SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "-9") + "'" + ",@Search=N" + Utils.valNull(search) + ",@EntryID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 		public static string RowNext(int id, string search = "")
 		{
-			return "EXEC " + SysDataSP + " @Command='RowNext', @ModelName='FrequencyPerDay'" + ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-9") + ",@SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "-9") + "'" + ",@Search=N'" + Utils.valNull(search) + "',@EntryID=" + id.ToString(CultureInfo.InvariantCulture);
+			return "EXEC " + SysDataSP + " @Command='RowNext', @ModelName='FrequencyPerDay'" + ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-9") + ",@SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "-9") + "'" + ",@Search=N" + Utils.valNull(search) + ",@EntryID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 		#endif
 
@@ -248,7 +248,7 @@ namespace ErpWeb.Services.Models
 			+ (EntryID_1 == null ? "" : ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true))
 			+ (EntryID_2 == null ? "" : ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true))
 
-			+ (FrequencyName_1 == null ? "" : ",@FrequencyName_1=N'" + Utils.valNull(FrequencyName_1))
+			+ (FrequencyName_1 == null ? "" : ",@FrequencyName_1=N" + Utils.valNull(FrequencyName_1))
 			+ (DaysInterval_1 == null ? "" : ",@DaysInterval_1=" + Utils.valNull(DaysInterval_1.ToString(), true))
 			+ (DaysInterval_2 == null ? "" : ",@DaysInterval_2=" + Utils.valNull(DaysInterval_2.ToString(), true))
 

@@ -111,37 +111,37 @@ CREATE TABLE [dbo].[tbWsAccessAccountStmt] (
         {
             return @"select dbo.ufn_CONVERT_toDATETIME('" + SysDataSP
             + @"','LIST',null,'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @"','" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
-            + @"','" + ErpWeb.Services.MyCode.Utils.valNull(search)
-            + @"'," + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
+            + @"'," + ErpWeb.Services.MyCode.Utils.valNull(search)
+            + @"," + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
             + @"," + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowFirst(int id, string search = "")
         {
             return @"select dbo.ufn_CONVERT_toDATETIME('" + SysDataSP
             + @"','LIST',null,'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @"','" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
-            + @"','" + ErpWeb.Services.MyCode.Utils.valNull(search)
-            + @"'), 0," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            + @"'," + ErpWeb.Services.MyCode.Utils.valNull(search)
+            + @"), 0," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "")
         {
             return @"select dbo.ufn_CONVERT_toDATETIME('" + SysDataSP
             + @"','LIST',null,'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @"','" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
-            + @"','" + ErpWeb.Services.MyCode.Utils.valNull(search)
-            + @"'), 2," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            + @"'," + ErpWeb.Services.MyCode.Utils.valNull(search)
+            + @"), 2," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search = "")
         {
             return @"select dbo.ufn_CONVERT_toDATETIME('" + SysDataSP
             + @"','LIST',null,'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @"','" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
-            + @"','" + ErpWeb.Services.MyCode.Utils.valNull(search)
-            + @"'), 3," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            + @"'," + ErpWeb.Services.MyCode.Utils.valNull(search)
+            + @"), 3," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = "")
         {
             return @"select dbo.ufn_CONVERT_toDATETIME('" + SysDataSP
             + @"','LIST',null,'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @"','" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
-            + @"','" + ErpWeb.Services.MyCode.Utils.valNull(search)
-            + @"'), 4," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            + @"'," + ErpWeb.Services.MyCode.Utils.valNull(search)
+            + @"), 4," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
         public string AccountNumber { get; set; }

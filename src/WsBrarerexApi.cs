@@ -68,27 +68,27 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "EXEC " + SysDataSP + " @pEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @pSessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
-                ", @pJsonFilter = '" + Utils.valNull(search) + "', @pPageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @pRowsPerPage = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                ", @pJsonFilter = " + Utils.valNull(search) + ", @pPageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @pRowsPerPage = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowFirst(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @pEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @pSessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
-                ", @pJsonFilter = '" + Utils.valNull(search) + "', @pID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+                ", @pJsonFilter = " + Utils.valNull(search) + ", @pID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
         public static string RowLast(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @pEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @pSessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
-                ", @pJsonFilter = '" + Utils.valNull(search) + "', @pLastID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+                ", @pJsonFilter = " + Utils.valNull(search) + ", @pLastID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
         public static string RowPrevious(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @pEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @pSessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
-                ", @pJsonFilter = '" + Utils.valNull(search) + "', @pPrevID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+                ", @pJsonFilter = " + Utils.valNull(search) + ", @pPrevID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
         public static string RowNext(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @pEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @pSessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
-                ", @pJsonFilter = '" + Utils.valNull(search) + "', @pNextID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+                ", @pJsonFilter = " + Utils.valNull(search) + ", @pNextID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
         public int? CreatedBy { get; set; }

@@ -81,11 +81,11 @@ namespace ErpWeb.Services.Models{
         private static string _SP_SysData = "WsEcoGetStatementTrans_SysData";
         public static string SysDataSP { private get { return _SP_SysData; } set { _SP_SysData = value; } }
 
-        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return "CALL " + SysDataSP + "('All', '" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "', '" + Utils.valNull(search) + "', " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture); }
-        public static string RowFirst(int id, string search = "") { return "CALL " + SysDataSP + "('RowFirst', '" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "', '" + Utils.valNull(search) + "', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
-        public static string RowLast(int id, string search = "") { return "CALL " + SysDataSP + "('RowLast', '" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "', '" + Utils.valNull(search) + "', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
-        public static string RowPrevious(int id, string search = "") { return "CALL " + SysDataSP + "('RowPrevious', '" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "', '" + Utils.valNull(search) + "', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
-        public static string RowNext(int id, string search = "") { return "CALL " + SysDataSP + "('RowNext', '" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "', '" + Utils.valNull(search) + "', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return "CALL " + SysDataSP + "('All', '" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "', " + Utils.valNull(search) + ", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        public static string RowFirst(int id, string search = "") { return "CALL " + SysDataSP + "('RowFirst', '" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "', " + Utils.valNull(search) + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        public static string RowLast(int id, string search = "") { return "CALL " + SysDataSP + "('RowLast', '" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "', " + Utils.valNull(search) + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        public static string RowPrevious(int id, string search = "") { return "CALL " + SysDataSP + "('RowPrevious', '" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "', " + Utils.valNull(search) + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        public static string RowNext(int id, string search = "") { return "CALL " + SysDataSP + "('RowNext', '" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "', " + Utils.valNull(search) + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
         public decimal Balance { get; set; }
         public string BankUniqueID { get; set; }
@@ -126,20 +126,20 @@ namespace ErpWeb.Services.Models{
                                (!WsEcoGetStatementFK_2.HasValue ? "" : ", '" + Utils.valNull(WsEcoGetStatementFK_2.ToString(), true)) +
                                (!TransAmount_1.HasValue ? "" : ", '" + Utils.valNull(TransAmount_1.ToString(), true)) +
                                (!TransAmount_2.HasValue ? "" : ", '" + Utils.valNull(TransAmount_2.ToString(), true)) +
-                               (Narration_1 == null ? "" : ", '" + Utils.valNull(Narration_1, false)) +
-                               (TransType_1 == null ? "" : ", '" + Utils.valNull(TransType_1, false)) +
-                               (!TransactionDate_1.HasValue ? "" : ", '" + Utils.valNull(Utils.ToDateString(TransactionDate_1))) +
-                               (!TransactionDate_2.HasValue ? "" : ", '" + Utils.valNull(Utils.ToDateString(TransactionDate_2))) +
-                               (!ValueDate_1.HasValue ? "" : ", '" + Utils.valNull(Utils.ToDateString(ValueDate_1))) +
-                               (!ValueDate_2.HasValue ? "" : ", '" + Utils.valNull(Utils.ToDateString(ValueDate_2))) +
+                               (Narration_1 == null ? "" : ", " + Utils.valNull(Narration_1, false)) +
+                               (TransType_1 == null ? "" : ", " + Utils.valNull(TransType_1, false)) +
+                               (!TransactionDate_1.HasValue ? "" : ", " + Utils.valNull(Utils.ToDateString(TransactionDate_1))) +
+                               (!TransactionDate_2.HasValue ? "" : ", " + Utils.valNull(Utils.ToDateString(TransactionDate_2))) +
+                               (!ValueDate_1.HasValue ? "" : ", " + Utils.valNull(Utils.ToDateString(ValueDate_1))) +
+                               (!ValueDate_2.HasValue ? "" : ", " + Utils.valNull(Utils.ToDateString(ValueDate_2))) +
                                (!Balance_1.HasValue ? "" : ", '" + Utils.valNull(Balance_1.ToString(), true)) +
                                (!Balance_2.HasValue ? "" : ", '" + Utils.valNull(Balance_2.ToString(), true)) +
-                               (TransactionReference_1 == null ? "" : ", '" + Utils.valNull(TransactionReference_1, false)) +
-                               (TransPartyBankSortcode_1 == null ? "" : ", '" + Utils.valNull(TransPartyBankSortcode_1, false)) +
-                               (TransPartyBankAccountNumber_1 == null ? "" : ", '" + Utils.valNull(TransPartyBankAccountNumber_1, false)) +
-                               (TransPartyEmailCsv_1 == null ? "" : ", '" + Utils.valNull(TransPartyEmailCsv_1, false)) +
-                               (TransPartyPhoneCsv_1 == null ? "" : ", '" + Utils.valNull(TransPartyPhoneCsv_1, false)) +
-                               (BankUniqueID_1 == null ? "" : ", '" + Utils.valNull(BankUniqueID_1, false)) +
+                               (TransactionReference_1 == null ? "" : ", " + Utils.valNull(TransactionReference_1, false)) +
+                               (TransPartyBankSortcode_1 == null ? "" : ", " + Utils.valNull(TransPartyBankSortcode_1, false)) +
+                               (TransPartyBankAccountNumber_1 == null ? "" : ", " + Utils.valNull(TransPartyBankAccountNumber_1, false)) +
+                               (TransPartyEmailCsv_1 == null ? "" : ", " + Utils.valNull(TransPartyEmailCsv_1, false)) +
+                               (TransPartyPhoneCsv_1 == null ? "" : ", " + Utils.valNull(TransPartyPhoneCsv_1, false)) +
+                               (BankUniqueID_1 == null ? "" : ", " + Utils.valNull(BankUniqueID_1, false)) +
                                (!TransPartyBankAccountFK_1.HasValue ? "" : ", '" + Utils.valNull(TransPartyBankAccountFK_1.ToString(), true)) +
                                (!TransPartyBankAccountFK_2.HasValue ? "" : ", '" + Utils.valNull(TransPartyBankAccountFK_2.ToString(), true));
         }

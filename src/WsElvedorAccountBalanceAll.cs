@@ -117,23 +117,23 @@ namespace ErpWeb.Services.Models
         public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return @"EXEC " + SysDataSP + @" @Orderby = N'', @UserFilter = N'" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + @"', @SessionID = N'" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + @"'"                + ", @SearchValue = N'" + MyCode.Utils.valNull(search) + "'"                + ", @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ""                + ", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+            return @"EXEC " + SysDataSP + @" @Orderby = N'', @UserFilter = N'" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + @"', @SessionID = N'" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + @"'"                + ", @SearchValue = N" + MyCode.Utils.valNull(search) + ", @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ""                + ", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
         public static string RowFirst(int id, string search = "")
         {
-            return @"EXEC " + SysDataSP + @" @Orderby = N'', @UserFilter = N'" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + @"', @SessionID = N'" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + @"'"                + ", @SearchValue = N'" + MyCode.Utils.valNull(search) + "'"                + ", @SearchTerm = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return @"EXEC " + SysDataSP + @" @Orderby = N'', @UserFilter = N'" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + @"', @SessionID = N'" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + @"'"                + ", @SearchValue = N" + MyCode.Utils.valNull(search) + ", @SearchTerm = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "")
         {
-            return @"EXEC " + SysDataSP + @" @Orderby = N'', @UserFilter = N'" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + @"', @SessionID = N'" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + @"'"                + ", @SearchValue = N'" + MyCode.Utils.valNull(search) + "'"                + ", @SearchTerm1 = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return @"EXEC " + SysDataSP + @" @Orderby = N'', @UserFilter = N'" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + @"', @SessionID = N'" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + @"'"                + ", @SearchValue = N" + MyCode.Utils.valNull(search) + ", @SearchTerm1 = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return @"EXEC " + SysDataSP + @" @Orderby = N'', @UserFilter = N'" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + @"', @SessionID = N'" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + @"'"                + ", @SearchValue = N'" + MyCode.Utils.valNull(search) + "'"                + ", @SearchTerm1 = -1, @SearchTerm2 = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return @"EXEC " + SysDataSP + @" @Orderby = N'', @UserFilter = N'" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + @"', @SessionID = N'" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + @"'"                + ", @SearchValue = N" + MyCode.Utils.valNull(search) + ", @SearchTerm1 = -1, @SearchTerm2 = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = "")
         {
-            return @"EXEC " + SysDataSP + @" @Orderby = N'', @UserFilter = N'" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + @"', @SessionID = N'" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + @"'"                + ", @SearchValue = N'" + MyCode.Utils.valNull(search) + "'"                + ", @SearchTerm1 = 1, @SearchTerm3 = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return @"EXEC " + SysDataSP + @" @Orderby = N'', @UserFilter = N'" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + @"', @SessionID = N'" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + @"'"                + ", @SearchValue = N" + MyCode.Utils.valNull(search) + ", @SearchTerm1 = 1, @SearchTerm3 = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
     }
 } 

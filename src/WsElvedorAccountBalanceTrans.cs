@@ -120,21 +120,21 @@ namespace ErpWeb.Services.Models
         }
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) =>
-        "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + ",'" + Utils.valNull(search) + "'" + ",'" + pageNo.ToString(CultureInfo.InvariantCulture) + "'" + "," + pageSize.ToString(CultureInfo.InvariantCulture);
+        "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + "," + Utils.valNull(search) + ",'" + pageNo.ToString(CultureInfo.InvariantCulture) + "'" + "," + pageSize.ToString(CultureInfo.InvariantCulture);
 
         public static string RowFirst(int id, string search = "") =>
-            "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + ",'" + Utils.valNull(search) + "'" + ",'1'" + ",'1'" + "," + id.ToString(CultureInfo.InvariantCulture);
+            "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + "," + Utils.valNull(search) + ",'1'" + ",'1'" + "," + id.ToString(CultureInfo.InvariantCulture);
 
 
         public static string RowLast(int id, string search = "") =>
-            "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + ",'" + Utils.valNull(search) + "'" + ",'1'" + ",'26'" + "," + id.ToString(CultureInfo.InvariantCulture);
+            "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + "," + Utils.valNull(search) + ",'1'" + ",'26'" + "," + id.ToString(CultureInfo.InvariantCulture);
 
         public static string RowPrevious(int id, string search = "") =>
-            "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + ",'" + Utils.valNull(search) + "'" + ",'O'" + ",'24'" + "," + id.ToString(CultureInfo.InvariantCulture);
+            "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + "," + Utils.valNull(search) + ",'O'" + ",'24'" + "," + id.ToString(CultureInfo.InvariantCulture);
 
 
         public static string RowNext(int id, string search = "") =>
-            "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + ",'" + Utils.valNull(search) + "'" + ",'O'" + ",'25'" + "," + id.ToString(CultureInfo.InvariantCulture);
+            "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + "," + Utils.valNull(search) + ",'O'" + ",'25'" + "," + id.ToString(CultureInfo.InvariantCulture);
 
         #endregion "Static Methods"
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
@@ -217,10 +217,10 @@ namespace ErpWeb.Services.Models
             (LedgerBal_2 == null ? "" : ",'" + Utils.valNull(LedgerBal_2.ToString(), true)) +
             (AvailBal_1 == null ? "" : ",'" + Utils.valNull(AvailBal_1.ToString(), true)) +
             (AvailBal_2 == null ? "" : ",'" + Utils.valNull(AvailBal_2.ToString(), true)) +
-            (Ccy_1 == null ? "" : ",'" + Utils.valNull(Ccy_1, false)) +
-            (AccountNumber_1 == null ? "" : ",'" + Utils.valNull(AccountNumber_1, false)) +
-            (BalDate_1 == null ? "" : ",'" + Utils.valNull(Utils.ToDateString(BalDate_1))) +
-            (BalDate_2 == null ? "" : ",'" + Utils.valNull(Utils.ToDateString(BalDate_2))) +
+            (Ccy_1 == null ? "" : "," + Utils.valNull(Ccy_1, false)) +
+            (AccountNumber_1 == null ? "" : "," + Utils.valNull(AccountNumber_1, false)) +
+            (BalDate_1 == null ? "" : "," + Utils.valNull(Utils.ToDateString(BalDate_1))) +
+            (BalDate_2 == null ? "" : "," + Utils.valNull(Utils.ToDateString(BalDate_2))) +
             "";
         #endif
     }

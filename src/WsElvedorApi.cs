@@ -504,7 +504,7 @@ FROM tbWsElvedorApi AS this
             + Utils.GetSessionValue(Sessions.UserEntryID) + "," 
             + Utils.GetSessionValue(Sessions.SessionID) 
             + ",'ALL'" 
-            + ",'" + Utils.valNull(search) + "'" 
+            + "," + Utils.valNull(search) 
             + "," + pageNo.ToString(CultureInfo.InvariantCulture) 
             + "," + pageSize.ToString(CultureInfo.InvariantCulture);
 
@@ -518,7 +518,7 @@ FROM tbWsElvedorApi AS this
             + Utils.GetSessionValue(Sessions.UserEntryID) + "," 
             + Utils.GetSessionValue(Sessions.SessionID) 
             + ",'ALL'" 
-            + ",'" + Utils.valNull(search) + "'" 
+            + "," + Utils.valNull(search) 
             + "," + id.ToString(CultureInfo.InvariantCulture);
 
             return x;
@@ -531,7 +531,7 @@ FROM tbWsElvedorApi AS this
             + Utils.GetSessionValue(Sessions.UserEntryID) + "," 
             + Utils.GetSessionValue(Sessions.SessionID) 
             + ",'ALL'" 
-            + ",'" + Utils.valNull(search) + "'" 
+            + "," + Utils.valNull(search) 
             + "," + id.ToString(CultureInfo.InvariantCulture);
 
             return x;
@@ -544,7 +544,7 @@ FROM tbWsElvedorApi AS this
             + Utils.GetSessionValue(Sessions.UserEntryID) + "," 
             + Utils.GetSessionValue(Sessions.SessionID) 
             + ",'ALL'" 
-            + ",'" + Utils.valNull(search) + "'" 
+            + "," + Utils.valNull(search) 
             + "," + id.ToString(CultureInfo.InvariantCulture);
 
             return x;
@@ -557,7 +557,7 @@ FROM tbWsElvedorApi AS this
             + Utils.GetSessionValue(Sessions.UserEntryID) + "," 
             + Utils.GetSessionValue(Sessions.SessionID) 
             + ",'ALL'" 
-            + ",'" + Utils.valNull(search) + "'" 
+            + "," + Utils.valNull(search) 
             + "," + id.ToString(CultureInfo.InvariantCulture);
 
             return x;
@@ -875,14 +875,14 @@ FROM tbWsElvedorApi AS this
           + Utils.GetSessionValue(Sessions.SessionID) 
           + (!EntryID_1.HasValue ? "" : ",'" + Utils.valNull(EntryID_1.ToString(), true)) 
           + (!EntryID_2.HasValue ? "" : ",'" + Utils.valNull(EntryID_2.ToString(), true)) 
-          + (FunctionName_1 == null ? "" : ",'" + Utils.valNull(FunctionName_1, false)) 
-          + (HttpEndPoint_1 == null ? "" : ",'" + Utils.valNull(HttpEndPoint_1, false)) 
-          + (HttpMethod_1 == null ? "" : ",'" + Utils.valNull(HttpMethod_1, false)) 
-          + (XmlRoot_1 == null ? "" : ",'" + Utils.valNull(XmlRoot_1, false)) 
-          + (XmlRootUser_1 == null ? "" : ",'" + Utils.valNull(XmlRootUser_1, false)) 
-          + (XmlRootTrans_1 == null ? "" : ",'" + Utils.valNull(XmlRootTrans_1, false)) 
-          + (Notes_1 == null ? "" : ",'" + Utils.valNull(Notes_1, false)) 
-          + (HttpResponseEndPoint_1 == null ? "" : ",'" + Utils.valNull(HttpResponseEndPoint_1, false));
+          + (FunctionName_1 == null ? "" : "," + Utils.valNull(FunctionName_1, false)) 
+          + (HttpEndPoint_1 == null ? "" : "," + Utils.valNull(HttpEndPoint_1, false)) 
+          + (HttpMethod_1 == null ? "" : "," + Utils.valNull(HttpMethod_1, false)) 
+          + (XmlRoot_1 == null ? "" : "," + Utils.valNull(XmlRoot_1, false)) 
+          + (XmlRootUser_1 == null ? "" : "," + Utils.valNull(XmlRootUser_1, false)) 
+          + (XmlRootTrans_1 == null ? "" : "," + Utils.valNull(XmlRootTrans_1, false)) 
+          + (Notes_1 == null ? "" : "," + Utils.valNull(Notes_1, false)) 
+          + (HttpResponseEndPoint_1 == null ? "" : "," + Utils.valNull(HttpResponseEndPoint_1, false));
 
             return x;
         }

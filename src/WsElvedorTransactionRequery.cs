@@ -74,7 +74,7 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "dbo." + SysDataSP + "('" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID) +
-                   "','" + Utils.valNull(search) + "'," +
+                   "'," + Utils.valNull(search) + "," +
                    pageNo.ToString(CultureInfo.InvariantCulture) + "," +
                    pageSize.ToString(CultureInfo.InvariantCulture);
         }
@@ -82,28 +82,28 @@ namespace ErpWeb.Services.Models
         public static string RowFirst(int id, string search = "")
         {
             return "dbo." + SysDataSP + "('" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID) +
-                   "','" + Utils.valNull(search) + "'," +
+                   "'," + Utils.valNull(search) + "," +
                    "1, " + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowLast(int id, string search = "")
         {
             return "dbo." + SysDataSP + "('" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID) +
-                   "','" + Utils.valNull(search) + "'," +
+                   "'," + Utils.valNull(search) + "," +
                    "-1, " + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowPrevious(int id, string search = "")
         {
             return "dbo." + SysDataSP + "('" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID) +
-                   "','" + Utils.valNull(search) + "'," +
+                   "'," + Utils.valNull(search) + "," +
                    "-3, " + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowNext(int id, string search = "")
         {
             return "dbo." + SysDataSP + "('" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID) +
-                   "','" + Utils.valNull(search) + "'," +
+                   "'," + Utils.valNull(search) + "," +
                    "3, " + id.ToString(CultureInfo.InvariantCulture);
         }
 

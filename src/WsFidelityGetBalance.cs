@@ -196,7 +196,7 @@ namespace ErpWeb.Services.Models
               return "EXEC " + SysDataSP 
               + " @EntryID="+ Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ""
               + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") + ""
-              + ", @Search='" + Utils.valNull(search) + "'" + ""
+              + ", @Search=" + Utils.valNull(search) + ""
               + ", @PageNo=" + pageNo.ToString( System.Globalization.CultureInfo.InvariantCulture) + ""
               + ", @PageSize=" + pageSize.ToString( System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -205,7 +205,7 @@ namespace ErpWeb.Services.Models
               return "EXEC " + SysDataSP 
               + " @EntryID="+ Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ""
               + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") + ""
-              + ", @Search='" + Utils.valNull(search) + "'" + ""
+              + ", @Search=" + Utils.valNull(search) + ""
               + ", @First_PK_Value=" + id.ToString( System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "")
@@ -213,7 +213,7 @@ namespace ErpWeb.Services.Models
               return "EXEC " + SysDataSP 
               + " @EntryID="+ Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ""
               + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") + ""
-              + ", @Search='" + Utils.valNull(search) + "'" + ""
+              + ", @Search=" + Utils.valNull(search) + ""
               + ", @Last_PK_Value=" + id.ToString( System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search = "")
@@ -221,7 +221,7 @@ namespace ErpWeb.Services.Models
               return "EXEC " + SysDataSP 
               + " @EntryID="+ Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ""
               + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") + ""
-              + ", @Search='" + Utils.valNull(search) + "'" + ""
+              + ", @Search=" + Utils.valNull(search) + ""
               + ", @Previous_PK_Value=" + id.ToString( System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = "")
@@ -229,7 +229,7 @@ namespace ErpWeb.Services.Models
               return "EXEC " + SysDataSP 
               + " @EntryID="+ Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ""
               + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") + ""
-              + ", @Search='" + Utils.valNull(search) + "'" + ""
+              + ", @Search=" + Utils.valNull(search) + ""
               + ", @Next_PK_Value=" + id.ToString( System.Globalization.CultureInfo.InvariantCulture);
         }
 

@@ -153,7 +153,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "exec " + SysDataSP + " 1" + ", " + GetSessionValue(Sessions.UserEntryID, "0")
 			                                   + ", " + GetSessionValue(Sessions.SessionID, "0")
-			                                   + ", N'" + valNull(search) + "'"
+			                                   + ", N" + valNull(search)
 											   + ", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
 											   + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "exec " + SysDataSP + " 2" + ", " + GetSessionValue(Sessions.UserEntryID, "0")
 			                                   + ", " + GetSessionValue(Sessions.SessionID, "0")
-			                                   + ", N'" + valNull(search) + "'"
+			                                   + ", N" + valNull(search)
 											   +", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 
@@ -170,7 +170,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "exec " + SysDataSP + " 3" + ", " + GetSessionValue(Sessions.UserEntryID, "0")
 			                                   + ", " + GetSessionValue(Sessions.SessionID, "0")
-			                                   + ", N'" + valNull(search) + "'"
+			                                   + ", N" + valNull(search)
 											   +", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 
@@ -178,7 +178,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "exec " + SysDataSP + " 4" + ", " + GetSessionValue(Sessions.UserEntryID, "0")
 			                                   + ", " + GetSessionValue(Sessions.SessionID, "0")
-			                                   + ", N'" + valNull(search) + "'"
+			                                   + ", N" + valNull(search)
 											   +", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 
@@ -186,7 +186,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "exec " + SysDataSP + " 5" + ", " + GetSessionValue(Sessions.UserEntryID, "0")
 			                                   + ", " + GetSessionValue(Sessions.SessionID, "0")
-			                                   + ", N'" + valNull(search) + "'"
+			                                   + ", N" + valNull(search)
 											   +", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 

@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
 				"EXEC " + SysDataSP + " " +
 				Utils.GetSessionValue(Sessions.UserEntryID, "") + ", " +
 				Utils.GetSessionValue(Sessions.SessionID, "") + ", " +
-				"'" + Utils.valNull(search) + "', " +
+				Utils.valNull(search) + ", " +
 				"'List', " +
 				"" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " +
 				"" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + ""
@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
 				"EXEC " + SysDataSP + " " +
 				Utils.GetSessionValue(Sessions.UserEntryID, "") + ", " +
 				Utils.GetSessionValue(Sessions.SessionID, "") + ", " +
-				"'" + Utils.valNull(search) + "', " +
+				Utils.valNull(search) + ", " +
 				"'First', " +
 				"" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ""
 			);
@@ -173,7 +173,7 @@ namespace ErpWeb.Services.Models
 				"EXEC " + SysDataSP + " " +
 				Utils.GetSessionValue(Sessions.UserEntryID, "") + ", " +
 				Utils.GetSessionValue(Sessions.SessionID, "") + ", " +
-				"'" + Utils.valNull(search) + "', " +
+				Utils.valNull(search) + ", " +
 				"'Last', " +
 				"" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ""
 			);
@@ -185,7 +185,7 @@ namespace ErpWeb.Services.Models
 				"EXEC " + SysDataSP + " " +
 				Utils.GetSessionValue(Sessions.UserEntryID, "") + ", " +
 				Utils.GetSessionValue(Sessions.SessionID, "") + ", " +
-				"'" + Utils.valNull(search) + "', " +
+				Utils.valNull(search) + ", " +
 				"'Previous', " +
 				"" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ""
 			);
@@ -197,7 +197,7 @@ namespace ErpWeb.Services.Models
 				"EXEC " + SysDataSP + " " +
 				Utils.GetSessionValue(Sessions.UserEntryID, "") + ", " +
 				Utils.GetSessionValue(Sessions.SessionID, "") + ", " +
-				"'" + Utils.valNull(search) + "', " +
+				Utils.valNull(search) + ", " +
 				"'Next', " +
 				"" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ""
 			);

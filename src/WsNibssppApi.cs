@@ -372,8 +372,8 @@ namespace ErpWeb.Services.Models
                 + "_mdl='WsNibssppApi'"
                 + ",_usrId=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
                 + ",_adtUsrEntrPC='" + MyCode.Utils.GetSessionValue(Sessions.SessionID)
-                + "',_v1='" + MyCode.Utils.valNull(EscapeLiteral(search))
-                + "',_v2='" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
+                + "',_v1=" + MyCode.Utils.valNull(EscapeLiteral(search))
+                + ",_v2='" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
                 + "',_v3='" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
             return sqlCmd;
         }
@@ -386,8 +386,8 @@ namespace ErpWeb.Services.Models
                 + "_mdl='WsNibssppApi'"
                 + ",_usrId=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
                 + ",_adtUsrEntrPC='" + MyCode.Utils.GetSessionValue(Sessions.SessionID)
-                + "',_v1='" + MyCode.Utils.valNull(EscapeLiteral(search))
-                + "',_v2='" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                + "',_v1=" + MyCode.Utils.valNull(EscapeLiteral(search))
+                + ",_v2='" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
             return sqlCmd;
         }
 
@@ -399,8 +399,8 @@ namespace ErpWeb.Services.Models
                 + "_mdl='WsNibssppApi'"
                 + ",_usrId=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
                 + ",_adtUsrEntrPC='" + MyCode.Utils.GetSessionValue(Sessions.SessionID)
-                + "',_v1='" + MyCode.Utils.valNull(EscapeLiteral(search))
-                + "',_v2='" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                + "',_v1=" + MyCode.Utils.valNull(EscapeLiteral(search))
+                + ",_v2='" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
             return sqlCmd;
         }
 
@@ -412,8 +412,8 @@ namespace ErpWeb.Services.Models
                 + "_mdl='WsNibssppApi'"
                 + ",_usrId=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
                 + ",_adtUsrEntrPC='" + MyCode.Utils.GetSessionValue(Sessions.SessionID)
-                + "',_v1='" + MyCode.Utils.valNull(EscapeLiteral(search))
-                + "',_v2='" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                + "',_v1=" + MyCode.Utils.valNull(EscapeLiteral(search))
+                + ",_v2='" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
             return sqlCmd;
         }
 
@@ -425,8 +425,8 @@ namespace ErpWeb.Services.Models
                 + "_mdl='WsNibssppApi'"
                 + ",_usrId=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
                 + ",_adtUsrEntrPC='" + MyCode.Utils.GetSessionValue(Sessions.SessionID)
-                + "',_v1='" + MyCode.Utils.valNull(EscapeLiteral(search))
-                + "',_v2='" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                + "',_v1=" + MyCode.Utils.valNull(EscapeLiteral(search))
+                + ",_v2='" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
             return sqlCmd;
         }
 

@@ -215,27 +215,27 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search="", int pageNo=1, int pageSize=25)
         {
-			return "EXEC " + SysDataSP + " @UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "53") + ", @SessionFK=" + Utils.GetSessionValue(Sessions.SessionID, "53") + ", @TableName='tbWsRmtAccountEnquiryHdr'"+", @Search='" + Utils.valNull(search)+"'"+", @PageNo="+pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)+", @PageSize="+pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC " + SysDataSP + " @UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "53") + ", @SessionFK=" + Utils.GetSessionValue(Sessions.SessionID, "53") + ", @TableName='tbWsRmtAccountEnquiryHdr'"+", @Search=" + Utils.valNull(search)+", @PageNo="+pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)+", @PageSize="+pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowFirst(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "53") + ", @SessionFK=" + Utils.GetSessionValue(Sessions.SessionID, "53") + ", @TableName='tbWsRmtAccountEnquiryHdr'" + ", @Search='" + Utils.valNull(search) + "'" + ", @CurrentRowID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "53") + ", @SessionFK=" + Utils.GetSessionValue(Sessions.SessionID, "53") + ", @TableName='tbWsRmtAccountEnquiryHdr'" + ", @Search=" + Utils.valNull(search) + ", @CurrentRowID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowLast(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "53") + ", @SessionFK=" + Utils.GetSessionValue(Sessions.SessionID, "53") + ", @TableName='tbWsRmtAccountEnquiryHdr'" + ", @Search='" + Utils.valNull(search) + "'" + ", @CurrentRowID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "53") + ", @SessionFK=" + Utils.GetSessionValue(Sessions.SessionID, "53") + ", @TableName='tbWsRmtAccountEnquiryHdr'" + ", @Search=" + Utils.valNull(search) + ", @CurrentRowID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowPrevious(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "53") + ", @SessionFK=" + Utils.GetSessionValue(Sessions.SessionID, "53") + ", @TableName='tbWsRmtAccountEnquiryHdr'" + ", @Search='" + Utils.valNull(search) + "'" + ", @CurrentRowID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "53") + ", @SessionFK=" + Utils.GetSessionValue(Sessions.SessionID, "53") + ", @TableName='tbWsRmtAccountEnquiryHdr'" + ", @Search=" + Utils.valNull(search) + ", @CurrentRowID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowNext(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "53") + ", @SessionFK=" + Utils.GetSessionValue(Sessions.SessionID, "53") + ", @TableName='tbWsRmtAccountEnquiryHdr'" + ", @Search='" + Utils.valNull(search) + "'" + ", @CurrentRowID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "53") + ", @SessionFK=" + Utils.GetSessionValue(Sessions.SessionID, "53") + ", @TableName='tbWsRmtAccountEnquiryHdr'" + ", @Search=" + Utils.valNull(search) + ", @CurrentRowID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endregion
     	// Columns used by the class and its callers (DTO readers, searches) that no file declared.

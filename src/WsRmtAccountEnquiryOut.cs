@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
             return
              @"exec " + SysDataSP + " 'qrySrvAccountEnquiryHdr', '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
              @"', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
-             @"', '" + MyCode.Utils.valNull(search) + "', " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+             @"', " + MyCode.Utils.valNull(search) + ", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         /// <summary>
@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
             return
               @"exec " + SysDataSP + " 'qrySrvAccountEnquiryHdr', '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
              @"', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
-              @"', '" + MyCode.Utils.valNull(search) + "', '?first', '', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+              @"', " + MyCode.Utils.valNull(search) + ", '?first', '', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         /// <summary>
         /// Get Last Page from <see cref="SysDataSP"/>
@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
             return
              @"exec " + SysDataSP + " 'qrySrvAccountEnquiryHdr', '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
              @"', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
-             @"', '" + MyCode.Utils.valNull(search) + "', '?last', '', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+             @"', " + MyCode.Utils.valNull(search) + ", '?last', '', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         /// <summary>
         /// Get Previous Page from <see cref="SysDataSP"/>
@@ -155,7 +155,7 @@ namespace ErpWeb.Services.Models
             return
              @"exec " + SysDataSP + " 'qrySrvAccountEnquiryHdr', '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
              @"', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
-             @"', '" + MyCode.Utils.valNull(search) + "', '?previous', '', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+             @"', " + MyCode.Utils.valNull(search) + ", '?previous', '', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         /// <summary>
         /// Get Next Page from <see cref="SysDataSP"/>
@@ -165,7 +165,7 @@ namespace ErpWeb.Services.Models
             return
              @"exec " + SysDataSP + " 'qrySrvAccountEnquiryHdr', '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
              @"', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
-             @"', '" + MyCode.Utils.valNull(search) + "', '?next', '', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+             @"', " + MyCode.Utils.valNull(search) + ", '?next', '', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endregion
     }

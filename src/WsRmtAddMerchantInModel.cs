@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, MyCode.Consts.strNull) + ",'"
                 + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, MyCode.Consts.strNull) + "'"
-                + ",'GetWsRmtAddMerchantIn'" + ",'" + ErpWeb.Services.MyCode.Utils.valNull(search) + "'"
+                + ",'GetWsRmtAddMerchantIn'" + "," + ErpWeb.Services.MyCode.Utils.valNull(search)
                 + "," + pageNo.ToString(CultureInfo.InvariantCulture) + "," + pageSize.ToString(CultureInfo.InvariantCulture);
         }
 
@@ -31,28 +31,28 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, MyCode.Consts.strNull) + ",'"
                 + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, MyCode.Consts.strNull) + "'"
-                + ",'GetWsRmtAddMerchantInRowFirst'" + ",'" + ErpWeb.Services.MyCode.Utils.valNull(search) + "',"
+                + ",'GetWsRmtAddMerchantInRowFirst'" + "," + ErpWeb.Services.MyCode.Utils.valNull(search) + ","
                 + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, MyCode.Consts.strNull) + ",'"
                 + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, MyCode.Consts.strNull) + "'"
-                + ",'GetWsRmtAddMerchantInRowLast'" + ",'" + ErpWeb.Services.MyCode.Utils.valNull(search) + "',"
+                + ",'GetWsRmtAddMerchantInRowLast'" + "," + ErpWeb.Services.MyCode.Utils.valNull(search) + ","
                 + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, MyCode.Consts.strNull) + ",'"
                 + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, MyCode.Consts.strNull) + "'"
-                + ",'GetWsRmtAddMerchantInRowPrevious'" + ",'" + ErpWeb.Services.MyCode.Utils.valNull(search) + "',"
+                + ",'GetWsRmtAddMerchantInRowPrevious'" + "," + ErpWeb.Services.MyCode.Utils.valNull(search) + ","
                 + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, MyCode.Consts.strNull) + ",'"
                 + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, MyCode.Consts.strNull) + "'"
-                + ",'GetWsRmtAddMerchantInRowNext'" + ",'" + ErpWeb.Services.MyCode.Utils.valNull(search) + "',"
+                + ",'GetWsRmtAddMerchantInRowNext'" + "," + ErpWeb.Services.MyCode.Utils.valNull(search) + ","
                 + id.ToString(CultureInfo.InvariantCulture);
         }
 

@@ -137,32 +137,32 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
             return @"exec " + WsRmtBankEnquiryOut.SysDataSP + " 'SysUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "'" +
                                                             ",'SysSessionId=" + Utils.GetSessionValue(Sessions.SessionID) + "'" +
-                                                            ",'" + Utils.valNull(search) + "'" +
+                                                            "," + Utils.valNull(search) + 
                                                             ",'PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'" +
                                                             ",'PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowFirst(int id, string search = "") {
             return @"exec " + WsRmtBankEnquiryOut.SysDataSP + " 'SysUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "'" +
                                                             ",'SysSessionId=" + Utils.GetSessionValue(Sessions.SessionID) + "'" +
-                                                            ",'" + Utils.valNull(search) + "'" +
+                                                            "," + Utils.valNull(search) + 
                                                             ",'first=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "") {
             return @"exec " + WsRmtBankEnquiryOut.SysDataSP + " 'SysUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "'" +
                                                             ",'SysSessionId=" + Utils.GetSessionValue(Sessions.SessionID) + "'" +
-                                                            ",'" + Utils.valNull(search) + "'" +
+                                                            "," + Utils.valNull(search) + 
                                                             ",'last=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search = "") {
             return @"exec " + WsRmtBankEnquiryOut.SysDataSP + " 'SysUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "'" +
                                                             ",'SysSessionId=" + Utils.GetSessionValue(Sessions.SessionID) + "'" +
-                                                            ",'" + Utils.valNull(search) + "'" +
+                                                            "," + Utils.valNull(search) + 
                                                             ",'previous=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = "") {
             return @"exec " + WsRmtBankEnquiryOut.SysDataSP + " 'SysUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "'" +
                                                             ",'SysSessionId=" + Utils.GetSessionValue(Sessions.SessionID) + "'" +
-                                                            ",'" + Utils.valNull(search) + "'" +
+                                                            "," + Utils.valNull(search) + 
                                                             ",'next=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif

@@ -211,8 +211,8 @@ namespace ErpWeb.Services.Models
             return @"EXEC " + SysDataSP +
                         @" @UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID) +
                        @",  @SessionFK=" + Utils.GetSessionValue(Sessions.SessionID) + 
-                       @", @search=N'" + Utils.valNull(search) +
-                       @"', @pageno=" + pageNo.ToString(CultureInfo.InvariantCulture) +
+                       @", @search=N" + Utils.valNull(search) +
+                       @", @pageno=" + pageNo.ToString(CultureInfo.InvariantCulture) +
                        @", @pagesize=" + pageSize.ToString(CultureInfo.InvariantCulture);
                 
         }
@@ -226,8 +226,8 @@ namespace ErpWeb.Services.Models
             return @"EXEC " + SysDataSP +
                         @" @UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID) +
                         @",  @SessionFK=" + Utils.GetSessionValue(Sessions.SessionID) + 
-                        @", @search=N'" + Utils.valNull(search) +
-                        @"', @rowNo=" + id.ToString(CultureInfo.InvariantCulture);
+                        @", @search=N" + Utils.valNull(search) +
+                        @", @rowNo=" + id.ToString(CultureInfo.InvariantCulture);
              
         }
 
@@ -241,8 +241,8 @@ namespace ErpWeb.Services.Models
             return @"EXEC " + SysDataSP +
                         @" @UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID) +
                         @",  @SessionFK=" + Utils.GetSessionValue(Sessions.SessionID) + 
-                        @", @search=N'" + Utils.valNull(search) +
-                        @"', @rowNo=-" + id.ToString(CultureInfo.InvariantCulture);
+                        @", @search=N" + Utils.valNull(search) +
+                        @", @rowNo=-" + id.ToString(CultureInfo.InvariantCulture);
         }
 
                             /// <summary>
@@ -255,8 +255,8 @@ namespace ErpWeb.Services.Models
             return @"EXEC " + SysDataSP +
                         @" @UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID) +
                         @",  @SessionFK=" + Utils.GetSessionValue(Sessions.SessionID) + 
-                        @", @search=N'" + Utils.valNull(search) +
-                        @"', @rowNo=-" + id.ToString(CultureInfo.InvariantCulture);
+                        @", @search=N" + Utils.valNull(search) +
+                        @", @rowNo=-" + id.ToString(CultureInfo.InvariantCulture);
         }
 
                                     /// <summary>
@@ -269,8 +269,8 @@ namespace ErpWeb.Services.Models
             return @"EXEC " + SysDataSP +
                         @" @UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID) +
                         @",  @SessionFK=" + Utils.GetSessionValue(Sessions.SessionID) + 
-                        @", @search=N'" + Utils.valNull(search) +
-                        @"', @rowNo=" + id.ToString(CultureInfo.InvariantCulture);
+                        @", @search=N" + Utils.valNull(search) +
+                        @", @rowNo=" + id.ToString(CultureInfo.InvariantCulture);
         }
     }
 }

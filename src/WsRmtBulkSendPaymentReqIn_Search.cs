@@ -28,11 +28,11 @@ namespace ErpWeb.Services.Models
 
                   (WsRmtBulkSendPaymentReqHdrFK_2==null ? "" : @", @WsRmtBulkSendPaymentReqHdrFK_2=N'" + Utils.valNull(WsRmtBulkSendPaymentReqHdrFK_2.ToString(), true))+
 
-                  (batchRef_1 == null ? "" : ", @batchRef_1=N'" + Utils.valNull(batchRef_1, false))+
+                  (batchRef_1 == null ? "" : ", @batchRef_1=N" + Utils.valNull(batchRef_1, false))+
 
-                  (debitAccountToken_1 == null ? "" : ", @debitAccountToken_1=N'" + Utils.valNull(debitAccountToken_1, false))+
+                  (debitAccountToken_1 == null ? "" : ", @debitAccountToken_1=N" + Utils.valNull(debitAccountToken_1, false))+
 
-                  (bulkRef_1 == null ? "" : ", @bulkRef_1=N'" + Utils.valNull(bulkRef_1, false))+
+                  (bulkRef_1 == null ? "" : ", @bulkRef_1=N" + Utils.valNull(bulkRef_1, false))+
 
                   (totalAmount_1==null ? "" : @", @totalAmount_1=N'" + Utils.valNull(totalAmount_1.ToString(), true))+
 
@@ -42,12 +42,12 @@ namespace ErpWeb.Services.Models
 
                   (paymentDetailsCount_2==null ? "" : @", @paymentDetailsCount_2=N'" + Utils.valNull(paymentDetailsCount_2.ToString(), true))+
 
-                  (narration_1 == null ? "" : ", @narration_1=N'" + Utils.valNull(narration_1, false))+
+                  (narration_1 == null ? "" : ", @narration_1=N" + Utils.valNull(narration_1, false))+
 
-                  (DatePosted_1 == null ? "" : ", @DatePosted_1=N'" + Utils.valNull(Utils.ToDateString(DatePosted_1)) + "'")+
-                  (DatePosted_2 == null ? "" : ", @DatePosted_2=N'" + Utils.valNull(Utils.ToDateString(DatePosted_2)) +"'")+
+                  (DatePosted_1 == null ? "" : ", @DatePosted_1=N" + Utils.valNull(Utils.ToDateString(DatePosted_1)))+
+                  (DatePosted_2 == null ? "" : ", @DatePosted_2=N" + Utils.valNull(Utils.ToDateString(DatePosted_2)))+
                 
-                  (TransactionId_1 == null ? "" : ", @TransactionId_1=N'" + Utils.valNull(TransactionId_1, false))+
+                  (TransactionId_1 == null ? "" : ", @TransactionId_1=N" + Utils.valNull(TransactionId_1, false))+
 
                   (CustomerBankAccountFK_1==null ? "" : @", @CustomerBankAccountFK_1=N'" + Utils.valNull(CustomerBankAccountFK_1.ToString(), true))+
 

@@ -471,16 +471,16 @@ namespace ErpWeb.Services.Models
 	    (EntryID_2==null ? "" : " ,@EntryID_2   ="+Utils.valNull(EntryID_2.ToString(),true)) +
 	    (WsRmtBulkSendPaymentReqHdrFK_1==null ? "" : " ,@WsRmtBulkSendPaymentReqHdrFK_1   ="+Utils.valNull(WsRmtBulkSendPaymentReqHdrFK_1.ToString(),true)) +
 	    (WsRmtBulkSendPaymentReqHdrFK_2==null ? "" : " ,@WsRmtBulkSendPaymentReqHdrFK_2   ="+Utils.valNull(WsRmtBulkSendPaymentReqHdrFK_2.ToString(),true)) +
-	    (authorizationId_1==null ? "" : " ,@authorizationId_1 ='"+Utils.valNull(authorizationId_1)) +
-	    (transRef_1==null ? "" : " ,@transRef_1 ='"+Utils.valNull(transRef_1)) +
-	    (transDate_1==null ? "" : " ,@transDate_1 ='"+Utils.valNull(Utils.ToDateString(transDate_1))) +
-	    (transDate_2==null ? "" : " ,@transDate_2 ='"+Utils.valNull(Utils.ToDateString(transDate_2))) +
-	    (paymentDate_1==null ? "" : " ,@paymentDate_1 ='"+Utils.valNull(Utils.ToDateString(paymentDate_1))) +
-	    (paymentDate_2==null ? "" : " ,@paymentDate_2 ='"+Utils.valNull(Utils.ToDateString(paymentDate_2))) +
-	    (responseId_1==null ? "" : " ,@responseId_1 ='"+Utils.valNull(responseId_1)) +
-	    (responseCode_1==null ? "" : " ,@responseCode_1 ='"+Utils.valNull(responseCode_1)) +
-	    (status_1==null ? "" : " ,@status_1 ='"+Utils.valNull(status_1)) +
-	    (responseDescription_1==null ? "" : " ,@responseDescription_1 ='"+Utils.valNull(responseDescription_1)) +
+	    (authorizationId_1==null ? "" : " ,@authorizationId_1 ="+Utils.valNull(authorizationId_1)) +
+	    (transRef_1==null ? "" : " ,@transRef_1 ="+Utils.valNull(transRef_1)) +
+	    (transDate_1==null ? "" : " ,@transDate_1 ="+Utils.valNull(Utils.ToDateString(transDate_1))) +
+	    (transDate_2==null ? "" : " ,@transDate_2 ="+Utils.valNull(Utils.ToDateString(transDate_2))) +
+	    (paymentDate_1==null ? "" : " ,@paymentDate_1 ="+Utils.valNull(Utils.ToDateString(paymentDate_1))) +
+	    (paymentDate_2==null ? "" : " ,@paymentDate_2 ="+Utils.valNull(Utils.ToDateString(paymentDate_2))) +
+	    (responseId_1==null ? "" : " ,@responseId_1 ="+Utils.valNull(responseId_1)) +
+	    (responseCode_1==null ? "" : " ,@responseCode_1 ="+Utils.valNull(responseCode_1)) +
+	    (status_1==null ? "" : " ,@status_1 ="+Utils.valNull(status_1)) +
+	    (responseDescription_1==null ? "" : " ,@responseDescription_1 ="+Utils.valNull(responseDescription_1)) +
 
       "";
       return Qry;

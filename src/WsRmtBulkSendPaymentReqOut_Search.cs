@@ -62,16 +62,16 @@ namespace ErpWeb.Services.Models
 				(EntryID_2 == null ? "" : " and EntryID<=" + MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
 				(WsRmtBulkSendPaymentReqHdrFK_1 == null ? "" : " and WsRmtBulkSendPaymentReqHdrFK>=" + MyCode.Utils.valNull(WsRmtBulkSendPaymentReqHdrFK_1.ToString(), true)) +
 				(WsRmtBulkSendPaymentReqHdrFK_2 == null ? "" : " and WsRmtBulkSendPaymentReqHdrFK<=" + MyCode.Utils.valNull(WsRmtBulkSendPaymentReqHdrFK_2.ToString(), true)) +
-				(authorizationId_1 == null ? "" : " and authorizationId like '" + MyCode.Utils.valNull(authorizationId_1, false)) +
-				(transRef_1 == null ? "" : " and transRef like '" + MyCode.Utils.valNull(transRef_1, false)) +
-				(transDate_1 == null ? "" : " and transDate>='" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(transDate_1))) +
-				(transDate_2 == null ? "" : " and transDate<='" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(transDate_2))) +
-				(paymentDate_1 == null ? "" : " and paymentDate>='" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(paymentDate_1))) +
-				(paymentDate_2 == null ? "" : " and paymentDate<='" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(paymentDate_2))) +
-				(responseId_1 == null ? "" : " and responseId like '" + MyCode.Utils.valNull(responseId_1, false)) +
-				(responseCode_1 == null ? "" : " and responseCode like '" + MyCode.Utils.valNull(responseCode_1, false)) +
-				(status_1 == null ? "" : " and status like '" + MyCode.Utils.valNull(status_1, false)) +
-				(responseDescription_1 == null ? "" : " and responseDescription like '" + MyCode.Utils.valNull(responseDescription_1, false));
+				(authorizationId_1 == null ? "" : " and authorizationId like " + MyCode.Utils.valNull(authorizationId_1, false)) +
+				(transRef_1 == null ? "" : " and transRef like " + MyCode.Utils.valNull(transRef_1, false)) +
+				(transDate_1 == null ? "" : " and transDate>=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(transDate_1))) +
+				(transDate_2 == null ? "" : " and transDate<=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(transDate_2))) +
+				(paymentDate_1 == null ? "" : " and paymentDate>=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(paymentDate_1))) +
+				(paymentDate_2 == null ? "" : " and paymentDate<=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(paymentDate_2))) +
+				(responseId_1 == null ? "" : " and responseId like " + MyCode.Utils.valNull(responseId_1, false)) +
+				(responseCode_1 == null ? "" : " and responseCode like " + MyCode.Utils.valNull(responseCode_1, false)) +
+				(status_1 == null ? "" : " and status like " + MyCode.Utils.valNull(status_1, false)) +
+				(responseDescription_1 == null ? "" : " and responseDescription like " + MyCode.Utils.valNull(responseDescription_1, false));
 			return _ret;
 		}
 		#endif

@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
             return "Exec " + SysDataSP 
                 + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," 
                 + "@UserSessionId='" + Utils.GetSessionValue(Sessions.SessionID, "0") + "'," 
-                + "@FilterSys='" + Utils.valNull(search) + "'," 
+                + "@FilterSys=" + Utils.valNull(search) + "," 
                 + "@PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," 
                 + "@PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + ""; 
         }
@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
             return "Exec " + SysDataSP 
                 + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," 
                 + "@UserSessionId='" + Utils.GetSessionValue(Sessions.SessionID, "0") + "'," 
-                + "@FilterSys='" + Utils.valNull(search) + "'," 
+                + "@FilterSys=" + Utils.valNull(search) + "," 
                 + "@EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "" ; 
         }
         public static string RowLast(int id, string search = "")
@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models
             return "Exec " + SysDataSP 
                 + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," 
                 + "@UserSessionId='" + Utils.GetSessionValue(Sessions.SessionID, "0") + "'," 
-                + "@FilterSys='" + Utils.valNull(search) + "'," 
+                + "@FilterSys=" + Utils.valNull(search) + "," 
                 + "@EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ""; 
         }
         public static string RowPrevious(int id, string search = "")
@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
             return "Exec " + SysDataSP 
                 + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," 
                 + "@UserSessionId='" + Utils.GetSessionValue(Sessions.SessionID, "0") + "'," 
-                + "@FilterSys='" + Utils.valNull(search) + "'," 
+                + "@FilterSys=" + Utils.valNull(search) + "," 
                 + "@EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ""; 
         }
         public static string RowNext(int id, string search = "")
@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
             return "Exec " + SysDataSP 
                 + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," 
                 + "@UserSessionId='" + Utils.GetSessionValue(Sessions.SessionID, "0") + "'," 
-                + "@FilterSys='" + Utils.valNull(search) + "'," 
+                + "@FilterSys=" + Utils.valNull(search) + "," 
                 + "@EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ""; 
         }
 

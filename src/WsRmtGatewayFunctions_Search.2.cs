@@ -78,12 +78,12 @@ namespace ErpWeb.Services.Models
             " And SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
             (EntryID_1.HasValue ? " And EntryID = " + Utils.valNull(EntryID_1.ToString(), true) : "") +
             (EntryID_2.HasValue ? " And EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true) : "") +
-            (FunctionName_1 != null ? " And FunctionName = N\'" + Utils.valNull(FunctionName_1, false) : "") +
-            (FunctionCode_1 != null ? " And FunctionCode = N\'" + Utils.valNull(FunctionCode_1, false) : "") +
-            (HttpEndPoint_1 != null ? " And HttpEndPoint = N\'" + Utils.valNull(HttpEndPoint_1, false) : "") +
-            (HttpMethod_1 != null ? " And HttpMethod = N\'" + Utils.valNull(HttpMethod_1, false) : "") +
-            (Notes_1 != null ? " And Notes = N\'" + Utils.valNull(Notes_1, false) : "") +
-            (HttpResponseEndPoint_1 != null ? " And HttpResponseEndPoint = N\'" + Utils.valNull(HttpResponseEndPoint_1, false) : "");
+            (FunctionName_1 != null ? " And FunctionName = N" + Utils.valNull(FunctionName_1, false) : "") +
+            (FunctionCode_1 != null ? " And FunctionCode = N" + Utils.valNull(FunctionCode_1, false) : "") +
+            (HttpEndPoint_1 != null ? " And HttpEndPoint = N" + Utils.valNull(HttpEndPoint_1, false) : "") +
+            (HttpMethod_1 != null ? " And HttpMethod = N" + Utils.valNull(HttpMethod_1, false) : "") +
+            (Notes_1 != null ? " And Notes = N" + Utils.valNull(Notes_1, false) : "") +
+            (HttpResponseEndPoint_1 != null ? " And HttpResponseEndPoint = N" + Utils.valNull(HttpResponseEndPoint_1, false) : "");
             return whereClause;
         }
     }

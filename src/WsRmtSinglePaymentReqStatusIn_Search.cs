@@ -73,10 +73,10 @@ namespace ErpWeb.Services.Models
                        + (!EntryID_2.HasValue ? "" : " ,@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true))
                        + (!WsRmtSinglePaymentReqStatusHdrFK_1.HasValue ? "" : " ,@WsRmtSinglePaymentReqStatusHdrFK_1=" + Utils.valNull(WsRmtSinglePaymentReqStatusHdrFK_1.ToString(), true))
                        + (!WsRmtSinglePaymentReqStatusHdrFK_2.HasValue ? "" : " ,@WsRmtSinglePaymentReqStatusHdrFK_2=" + Utils.valNull(WsRmtSinglePaymentReqStatusHdrFK_2.ToString(), true))
-                       + (transRef_1 == null ? "" : " ,@transRef_1=N'" + Utils.valNull(transRef_1, false))
-                       + (!DatePosted_1.HasValue ? "" : " ,@DatePosted_1=N'" + Utils.valNull(Utils.ToDateString(DatePosted_1)))
-                       + (!DatePosted_2.HasValue ? "" : " ,@DatePosted_2=N'" + Utils.valNull(Utils.ToDateString(DatePosted_2)))
-                       + (TransactionId_1 == null ? "" : " ,@TransactionId_1=N'" + Utils.valNull(TransactionId_1, false))
+                       + (transRef_1 == null ? "" : " ,@transRef_1=N" + Utils.valNull(transRef_1, false))
+                       + (!DatePosted_1.HasValue ? "" : " ,@DatePosted_1=N" + Utils.valNull(Utils.ToDateString(DatePosted_1)))
+                       + (!DatePosted_2.HasValue ? "" : " ,@DatePosted_2=N" + Utils.valNull(Utils.ToDateString(DatePosted_2)))
+                       + (TransactionId_1 == null ? "" : " ,@TransactionId_1=N" + Utils.valNull(TransactionId_1, false))
                        ;
         }
 

@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
 			return "EXEC " + SysDataSP + " " +
 				"@UserID = '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'" +
 				",@SessionID = '" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" +
-				",@search = N'" + MyCode.Utils.valNull(search) + "'" +
+				",@search = N" + MyCode.Utils.valNull(search) + 
 				",@pageNo = " + pageNo + "" +
 				",@pageSize = " + pageSize + "" +
 			"";
@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
 			return "EXEC " + SysDataSP + " 1" +
 				",@UserID = '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'" +
 				",@SessionID = '" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" +
-				",@search = N'" + MyCode.Utils.valNull(search) + "'" +
+				",@search = N" + MyCode.Utils.valNull(search) + 
 				",@id = " + id + ""+
 			"";
 		}
@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
 			return "EXEC " + SysDataSP + " 2" +
 				",@UserID = '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'" +
 				",@SessionID = '" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" +
-				",@search = N'" + MyCode.Utils.valNull(search) + "'" +
+				",@search = N" + MyCode.Utils.valNull(search) + 
 				",@id = " + id + ""+
 			"";
 		}
@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
 			return "EXEC " + SysDataSP + " 3" +
 				",@UserID = '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'" +
 				",@SessionID = '" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" +
-				",@search = N'" + MyCode.Utils.valNull(search) + "'" +
+				",@search = N" + MyCode.Utils.valNull(search) + 
 				",@id = " + id + ""+
 			"";
 		}
@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
 			return "EXEC " + SysDataSP + " 4" +
 				",@UserID = '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'" +
 				",@SessionID = '" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" +
-				",@search = N'" + MyCode.Utils.valNull(search) + "'" +
+				",@search = N" + MyCode.Utils.valNull(search) + 
 				",@id = " + id + ""+
 			"";
 		}

@@ -225,36 +225,36 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return @"
-                    exec " + SysDataSP + " @DataAction = 'ALL', @UserName='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + "', @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + ", @Params = '" + ErpWeb.Services.MyCode.Utils.valNull(search) +
-                           @"', @PageNo= " + pageNo.ToString(CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
+                    exec " + SysDataSP + " @DataAction = 'ALL', @UserName='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + "', @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + ", @Params = " + ErpWeb.Services.MyCode.Utils.valNull(search) +
+                           @", @PageNo= " + pageNo.ToString(CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowFirst(int id, string search = "")
         {
             return @"
-                    exec " + SysDataSP + " @DataAction = 'ROW_FIRST', @UserName='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + "', @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + ", @Params = '" + ErpWeb.Services.MyCode.Utils.valNull(search) +
-                           @"', @EntryID = " + id.ToString(CultureInfo.InvariantCulture);
+                    exec " + SysDataSP + " @DataAction = 'ROW_FIRST', @UserName='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + "', @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + ", @Params = " + ErpWeb.Services.MyCode.Utils.valNull(search) +
+                           @", @EntryID = " + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowLast(int id, string search = "")
         {
             return @"
-                    exec " + SysDataSP + " @DataAction = 'ROW_LAST', @UserName='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + "', @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + ", @Params = '" + ErpWeb.Services.MyCode.Utils.valNull(search) +
-                           @"', @EntryID = " + id.ToString(CultureInfo.InvariantCulture);
+                    exec " + SysDataSP + " @DataAction = 'ROW_LAST', @UserName='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + "', @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + ", @Params = " + ErpWeb.Services.MyCode.Utils.valNull(search) +
+                           @", @EntryID = " + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowPrevious(int id, string search = "")
         {
             return @"
-                    exec " + SysDataSP + " @DataAction = 'ROW_PREVIOUS', @UserName='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + "', @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + ", @Params = '" + ErpWeb.Services.MyCode.Utils.valNull(search) +
-                           @"', @EntryID = " + id.ToString(CultureInfo.InvariantCulture);
+                    exec " + SysDataSP + " @DataAction = 'ROW_PREVIOUS', @UserName='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + "', @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + ", @Params = " + ErpWeb.Services.MyCode.Utils.valNull(search) +
+                           @", @EntryID = " + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowNext(int id, string search = "")
         {
             return @"
-                    exec " + SysDataSP + " @DataAction = 'ROW_NEXT', @UserName='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + "', @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + ", @Params = '" + ErpWeb.Services.MyCode.Utils.valNull(search) +
-                           @"', @EntryID = " + id.ToString(CultureInfo.InvariantCulture);
+                    exec " + SysDataSP + " @DataAction = 'ROW_NEXT', @UserName='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + "', @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + ", @Params = " + ErpWeb.Services.MyCode.Utils.valNull(search) +
+                           @", @EntryID = " + id.ToString(CultureInfo.InvariantCulture);
         }
                 
         #endregion SP

@@ -71,11 +71,11 @@ namespace ErpWeb.Services.Models
 		private CustomerBankAccount CustomerBankAccountFK_;
 
 		public static String SysDataSP { private get; set; } = "dbo.getWsSterlingRequeryAll";
-        public static String ALL(String search = "", int pageNo = 1, int pageSize = 25) { return "EXEC " + SysDataSP + " @UserFK='" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "', @search='" + Utils.valNull(search) + "', @pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture); }
-        public static String RowFirst(int id, String search = "")    { return "EXEC " + SysDataSP + " @UserFK='" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "', @search='" + Utils.valNull(search) + "', @first="    + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
-        public static String RowLast(int id, String search = "")     { return "EXEC " + SysDataSP + " @UserFK='" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "', @search='" + Utils.valNull(search) + "', @last="     + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
-        public static String RowPrevious(int id, String search = "") { return "EXEC " + SysDataSP + " @UserFK='" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "', @search='" + Utils.valNull(search) + "', @previous=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
-        public static String RowNext(int id, String search = "")     { return "EXEC " + SysDataSP + " @UserFK='" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "', @search='" + Utils.valNull(search) + "', @next="     + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        public static String ALL(String search = "", int pageNo = 1, int pageSize = 25) { return "EXEC " + SysDataSP + " @UserFK='" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "', @search=" + Utils.valNull(search) + ", @pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        public static String RowFirst(int id, String search = "")    { return "EXEC " + SysDataSP + " @UserFK='" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "', @search=" + Utils.valNull(search) + ", @first="    + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        public static String RowLast(int id, String search = "")     { return "EXEC " + SysDataSP + " @UserFK='" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "', @search=" + Utils.valNull(search) + ", @last="     + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        public static String RowPrevious(int id, String search = "") { return "EXEC " + SysDataSP + " @UserFK='" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "', @search=" + Utils.valNull(search) + ", @previous=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        public static String RowNext(int id, String search = "")     { return "EXEC " + SysDataSP + " @UserFK='" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "', @search=" + Utils.valNull(search) + ", @next="     + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
     }
     public partial class WsSterlingRequery_Search
     {
@@ -115,11 +115,11 @@ namespace ErpWeb.Services.Models
 			+ (WsSterlingApiFK_2 != null ? ", @WsSterlingApiFK_2=" + Utils.valNull(WsSterlingApiFK_2.ToString(), true) : "")
 			+ (CustomerBankAccountFK_1 != null ? ", @CustomerBankAccountFK_1=" + Utils.valNull(CustomerBankAccountFK_1.ToString(), true) : "")
 			+ (CustomerBankAccountFK_2 != null ? ", @CustomerBankAccountFK_2=" + Utils.valNull(CustomerBankAccountFK_2.ToString(), true) : "")
-			+ (AppID_1 != null ? ", @AppID_1='" + Utils.valNull(AppID_1, false) : "")
-			+ (ReferenceID_1 != null ? ", @ReferenceID_1='" + Utils.valNull(ReferenceID_1, false) : "")
-			+ (RequestType_1 != null ? ", @RequestType_1='" + Utils.valNull(RequestType_1, false) : "")
-			+ (ResponseCode_1 != null ? ", @ResponseCode_1='" + Utils.valNull(ResponseCode_1, false) : "")
-			+ (ResponseText_1 != null ? ", @ResponseText_1='" + Utils.valNull(ResponseText_1, false) : "");
+			+ (AppID_1 != null ? ", @AppID_1=" + Utils.valNull(AppID_1, false) : "")
+			+ (ReferenceID_1 != null ? ", @ReferenceID_1=" + Utils.valNull(ReferenceID_1, false) : "")
+			+ (RequestType_1 != null ? ", @RequestType_1=" + Utils.valNull(RequestType_1, false) : "")
+			+ (ResponseCode_1 != null ? ", @ResponseCode_1=" + Utils.valNull(ResponseCode_1, false) : "")
+			+ (ResponseText_1 != null ? ", @ResponseText_1=" + Utils.valNull(ResponseText_1, false) : "");
 		}
 	}
 }

@@ -90,7 +90,7 @@ namespace ErpWeb.Services.Models
 			return "EXEC " + SysDataSP + ".sp_WsSynenexCppApi_all"
 				+ " @EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")
 				+ ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")
-				+ ",@Search='" + ErpWeb.Services.MyCode.Utils.valNull(search) + "'"
+				+ ",@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search)
 				+ ",@PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture)
 				+ ",@PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture) ;
 		}
@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
 			return "EXEC " + SysDataSP + ".sp_WsSynenexCppApi_all"
 				+ " @EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")
 				+ ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")
-				+ ",@Search='" + ErpWeb.Services.MyCode.Utils.valNull(search) + "'"
+				+ ",@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search)
 				+ ",@First=1"
                 + ",@ExactID=" + id.ToString(CultureInfo.InvariantCulture) ;
 		}
@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models
 			return "EXEC " + SysDataSP + ".sp_WsSynenexCppApi_all"
 				+ " @EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")
 				+ ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")
-				+ ",@Search='" + ErpWeb.Services.MyCode.Utils.valNull(search) + "'"
+				+ ",@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search)
 				+ ",@Last=1"
 				+ ",@ExactID=" + id.ToString(CultureInfo.InvariantCulture) ;
 		}
@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
 			return "EXEC " + SysDataSP + ".sp_WsSynenexCppApi_all"
 				+ " @EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")
 				+ ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")
-				+ ",@Search='" + ErpWeb.Services.MyCode.Utils.valNull(search) + "'"
+				+ ",@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search)
 				+ ",@Previous=1"
 				+ ",@ExactID=" + id.ToString(CultureInfo.InvariantCulture) ;
 		}
@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
 			return "EXEC " + SysDataSP + ".sp_WsSynenexCppApi_all"
 				+ " @EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")
 				+ ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")
-				+ ",@Search='" + ErpWeb.Services.MyCode.Utils.valNull(search) + "'"
+				+ ",@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search)
 				+ ",@Next=1"
 				+ ",@ExactID=" + id.ToString(CultureInfo.InvariantCulture) ;
 		}

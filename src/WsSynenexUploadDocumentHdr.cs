@@ -290,7 +290,7 @@ namespace ErpWeb.Services.Models
         /// <param name="pageSize">The number of items to return per page</param>
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "EXEC " + WsSynenexUploadDocumentHdr.SysDataSP + ",10611,'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "','" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "','" + ErpWeb.Services.MyCode.Utils.valNull(search) + "'," + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + WsSynenexUploadDocumentHdr.SysDataSP + ",10611,'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "','" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'," + ErpWeb.Services.MyCode.Utils.valNull(search) + "," + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
 
@@ -304,7 +304,7 @@ namespace ErpWeb.Services.Models
         /// <param name="search">Simple full text search with the pattern %search%</param>
         public static string RowFirst(int id, string search = "")
         {
-            return "EXEC " + WsSynenexUploadDocumentHdr.SysDataSP + ",10611,'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "','" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "','" + ErpWeb.Services.MyCode.Utils.valNull(search) + "'," + 1 + "," + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+            return "EXEC " + WsSynenexUploadDocumentHdr.SysDataSP + ",10611,'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "','" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'," + ErpWeb.Services.MyCode.Utils.valNull(search) + "," + 1 + "," + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         } 
         /// <summary>
         /// Instant pagination method to return the last row as an array. It is evaluated on the sql server and is very fast.
@@ -316,7 +316,7 @@ namespace ErpWeb.Services.Models
         /// <param name="search">Simple full text search with the pattern %search%</param>
         public static string RowLast(int id, string search = "")
         {
-            return "EXEC " + WsSynenexUploadDocumentHdr.SysDataSP + ",10611,'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "','" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "','" + ErpWeb.Services.MyCode.Utils.valNull(search) + "'," + 2 + "," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + WsSynenexUploadDocumentHdr.SysDataSP + ",10611,'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "','" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'," + ErpWeb.Services.MyCode.Utils.valNull(search) + "," + 2 + "," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
 
@@ -330,7 +330,7 @@ namespace ErpWeb.Services.Models
         /// <param name="search">Simple full text search with the pattern %search%</param>
         public static string RowPrevious(int id, string search = "")
         {
-            return "EXEC " + WsSynenexUploadDocumentHdr.SysDataSP + ",10611,'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "','" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "','" + ErpWeb.Services.MyCode.Utils.valNull(search) + "'," + 2 + "," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + WsSynenexUploadDocumentHdr.SysDataSP + ",10611,'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "','" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'," + ErpWeb.Services.MyCode.Utils.valNull(search) + "," + 2 + "," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         /// <summary>
@@ -343,7 +343,7 @@ namespace ErpWeb.Services.Models
         /// <param name="search">Simple full text search with the pattern %search%</param>
         public static string RowNext(int id, string search = "")
         {
-            return "EXEC " + WsSynenexUploadDocumentHdr.SysDataSP + ",10611,'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "','" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "','" + ErpWeb.Services.MyCode.Utils.valNull(search) + "'," + 1 + "," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + WsSynenexUploadDocumentHdr.SysDataSP + ",10611,'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "','" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'," + ErpWeb.Services.MyCode.Utils.valNull(search) + "," + 1 + "," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         #endregion

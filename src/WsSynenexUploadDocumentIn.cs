@@ -132,28 +132,28 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "EXEC " +SysDataSP + "WsSynenexUploadDocumentIn_ALL " + Utils.GetSessionValue(Sessions.UserEntryID,"NULL") + ",'" + Utils.GetSessionValue(Sessions.SessionID,"NULL") + "','" + Utils.valNull(search) + "'," 
+            return "EXEC " +SysDataSP + "WsSynenexUploadDocumentIn_ALL " + Utils.GetSessionValue(Sessions.UserEntryID,"NULL") + ",'" + Utils.GetSessionValue(Sessions.SessionID,"NULL") + "'," + Utils.valNull(search) + "," 
                 + pageNo.ToString(CultureInfo.InvariantCulture) + "," + pageSize.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowFirst(int id, string search = "")
         {
-            return "EXEC " +SysDataSP + "WsSynenexUploadDocumentIn_X " + Utils.GetSessionValue(Sessions.UserEntryID,"NULL") + ",'" + Utils.GetSessionValue(Sessions.SessionID,"NULL") + "','" + Utils.valNull(search) + "'," + id.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " +SysDataSP + "WsSynenexUploadDocumentIn_X " + Utils.GetSessionValue(Sessions.UserEntryID,"NULL") + ",'" + Utils.GetSessionValue(Sessions.SessionID,"NULL") + "'," + Utils.valNull(search) + "," + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowLast(int id, string search = "")
         {
-            return "EXEC " +SysDataSP + "WsSynenexUploadDocumentIn_X " + Utils.GetSessionValue(Sessions.UserEntryID,"NULL") + ",'" + Utils.GetSessionValue(Sessions.SessionID,"NULL") + "','" + Utils.valNull(search) + "'," + id.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " +SysDataSP + "WsSynenexUploadDocumentIn_X " + Utils.GetSessionValue(Sessions.UserEntryID,"NULL") + ",'" + Utils.GetSessionValue(Sessions.SessionID,"NULL") + "'," + Utils.valNull(search) + "," + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowPrevious(int id, string search = "")
         {
-            return "EXEC " +SysDataSP + "WsSynenexUploadDocumentIn_X " + Utils.GetSessionValue(Sessions.UserEntryID,"NULL") + ",'" + Utils.GetSessionValue(Sessions.SessionID,"NULL") + "','" + Utils.valNull(search) + "'," + id.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " +SysDataSP + "WsSynenexUploadDocumentIn_X " + Utils.GetSessionValue(Sessions.UserEntryID,"NULL") + ",'" + Utils.GetSessionValue(Sessions.SessionID,"NULL") + "'," + Utils.valNull(search) + "," + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowNext(int id, string search = "")
         {
-            return "EXEC " +SysDataSP + "WsSynenexUploadDocumentIn_X " + Utils.GetSessionValue(Sessions.UserEntryID,"NULL") + ",'" + Utils.GetSessionValue(Sessions.SessionID,"NULL") + "','" + Utils.valNull(search) + "'," + id.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " +SysDataSP + "WsSynenexUploadDocumentIn_X " + Utils.GetSessionValue(Sessions.UserEntryID,"NULL") + ",'" + Utils.GetSessionValue(Sessions.SessionID,"NULL") + "'," + Utils.valNull(search) + "," + id.ToString(CultureInfo.InvariantCulture);
         }
 
         #endregion

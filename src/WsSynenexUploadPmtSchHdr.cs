@@ -267,7 +267,7 @@ namespace ErpWeb.Services.Models
             return @"exec " + SysDataSP
                      + " 'ALL', @SessionNo = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")
                      + " , @SessionId = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + "'"
-                     + ", @AnyString = '" + ErpWeb.Services.MyCode.Utils.valNull(SqlText(search)) + "'"
+                     + ", @AnyString = " + ErpWeb.Services.MyCode.Utils.valNull(SqlText(search))
                      + ", @PageNumber = " + pageNo.ToString(CultureInfo.InvariantCulture)
                      + ", @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
         }
@@ -276,7 +276,7 @@ namespace ErpWeb.Services.Models
             return @"exec " + SysDataSP
                      + " 'RowFirst', @SessionNo = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")
                      + " , @SessionId = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + "'"
-                     + ", @AnyString = '" + ErpWeb.Services.MyCode.Utils.valNull(SqlText(search)) + "'"
+                     + ", @AnyString = " + ErpWeb.Services.MyCode.Utils.valNull(SqlText(search))
                      + ", @EntryID = " + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "")
@@ -284,7 +284,7 @@ namespace ErpWeb.Services.Models
             return @"exec " + SysDataSP
                      + " 'RowLast', @SessionNo = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")
                      + " , @SessionId = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + "'"
-                     + ", @AnyString = '" + ErpWeb.Services.MyCode.Utils.valNull(SqlText(search)) + "'"
+                     + ", @AnyString = " + ErpWeb.Services.MyCode.Utils.valNull(SqlText(search))
                      + ", @EntryID = " + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search = "")
@@ -292,7 +292,7 @@ namespace ErpWeb.Services.Models
             return @"exec " + SysDataSP
                      + " 'RowPrevious', @SessionNo = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")
                      + " , @SessionId = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + "'"
-                     + ", @AnyString = '" + ErpWeb.Services.MyCode.Utils.valNull(SqlText(search)) + "'"
+                     + ", @AnyString = " + ErpWeb.Services.MyCode.Utils.valNull(SqlText(search))
                      + ", @EntryID = " + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = "")
@@ -300,7 +300,7 @@ namespace ErpWeb.Services.Models
             return @"exec " + SysDataSP
                      + " 'RowNext', @SessionNo = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")
                      + " , @SessionId = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + "'"
-                     + ", @AnyString = '" + ErpWeb.Services.MyCode.Utils.valNull(SqlText(search)) + "'"
+                     + ", @AnyString = " + ErpWeb.Services.MyCode.Utils.valNull(SqlText(search))
                      + ", @EntryID = " + id.ToString(CultureInfo.InvariantCulture);
         }
         #region DTO related fields

@@ -879,7 +879,7 @@ public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
     return "EXEC " + SysDataSP 
 		+ "  @UserEntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID,"1")  + "' " 
 		+ ", @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID,"1")  + "' " 
-        + ", @Search = '" +  Utils.valNull(search) + "' "
+        + ", @Search = " +  Utils.valNull(search) + " "
         + ", @PageNo = '" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "' "
         + ", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
 }
@@ -889,7 +889,7 @@ public static string RowFirst(int id, string search = "")
     return "EXEC " + SysDataSP
 		+ "  @UserEntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "' "
 		+ ", @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "1") + "' "
-        + ", @Search = '" + Utils.valNull(search) + "' "
+        + ", @Search = " + Utils.valNull(search) + " "
         + ", @RowFirst = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 }
 
@@ -898,7 +898,7 @@ public static string RowLast(int id, string search = "")
     return "EXEC " + SysDataSP
 		+ "  @UserEntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "' "
 		+ ", @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "1") + "' "
-        + ", @Search = '" + Utils.valNull(search) + "' "
+        + ", @Search = " + Utils.valNull(search) + " "
         + ", @RowLast = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 }
 
@@ -907,7 +907,7 @@ public static string RowPrevious(int id, string search = "")
     return "EXEC " + SysDataSP
 		+ "  @UserEntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "' "
 		+ ", @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "1") + "' "
-        + ", @Search = '" + Utils.valNull(search) + "' "
+        + ", @Search = " + Utils.valNull(search) + " "
         + ", @RowPrevious = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 }
 
@@ -916,7 +916,7 @@ public static string RowNext(int id, string search = "")
     return "EXEC " + SysDataSP
 		+ "  @UserEntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "' "
 		+ ", @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "1") + "' "
-        + ", @Search = '" + Utils.valNull(search) + "' "
+        + ", @Search = " + Utils.valNull(search) + " "
         + ", @RowNext = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 }
 

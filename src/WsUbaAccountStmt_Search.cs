@@ -101,21 +101,21 @@ namespace ErpWeb.Services.Models
 (WsUbaApiFK_2 == null ? "" : "declare @ws_uba_api_fk_2 bigint = " + Utils.valNull(WsUbaApiFK_2.ToString(), true) + "; ") +
 (CustomerBankAccountFK_1 == null ? "" : "declare @customer_bank_account_fk_1 bigint = " + Utils.valNull(CustomerBankAccountFK_1.ToString(), true) + "; ") +
 (CustomerBankAccountFK_2 == null ? "" : "declare @customer_bank_account_fk_2 bigint = " + Utils.valNull(CustomerBankAccountFK_2.ToString(), true) + "; ") +
-(AccountNumber_1 == null ? "" : "declare @account_number_1 nvarchar(max) = N'" + Utils.valNull(AccountNumber_1, false) + "'; ") +
-(StartDate_1 == null ? "" : "declare @start_date_1 date = '" + Utils.valNull(Utils.ToDateString(StartDate_1)) + "'; ") +
-(StartDate_2 == null ? "" : "declare @start_date_2 date = '" + Utils.valNull(Utils.ToDateString(StartDate_2)) + "'; ") +
-(EndDate_1 == null ? "" : "declare @end_date_1 date = '" + Utils.valNull(Utils.ToDateString(EndDate_1)) + "'; ") +
-(EndDate_2 == null ? "" : "declare @end_date_2 date = '" + Utils.valNull(Utils.ToDateString(EndDate_2)) + "'; ") +
-(ProcessingCode_1 == null ? "" : "declare @processing_code_1 nvarchar(max) = N'" + Utils.valNull(ProcessingCode_1, false) + "'; ") +
-(CurrencyCode_1 == null ? "" : "declare @currency_code_1 nvarchar(max) = N'" + Utils.valNull(CurrencyCode_1, false) + "'; ") +
-(CountryCode_1 == null ? "" : "declare @country_code_1 nvarchar(max) = N'" + Utils.valNull(CountryCode_1, false) + "'; ") +
+(AccountNumber_1 == null ? "" : "declare @account_number_1 nvarchar(max) = N" + Utils.valNull(AccountNumber_1, false) + "; ") +
+(StartDate_1 == null ? "" : "declare @start_date_1 date = " + Utils.valNull(Utils.ToDateString(StartDate_1)) + "; ") +
+(StartDate_2 == null ? "" : "declare @start_date_2 date = " + Utils.valNull(Utils.ToDateString(StartDate_2)) + "; ") +
+(EndDate_1 == null ? "" : "declare @end_date_1 date = " + Utils.valNull(Utils.ToDateString(EndDate_1)) + "; ") +
+(EndDate_2 == null ? "" : "declare @end_date_2 date = " + Utils.valNull(Utils.ToDateString(EndDate_2)) + "; ") +
+(ProcessingCode_1 == null ? "" : "declare @processing_code_1 nvarchar(max) = N" + Utils.valNull(ProcessingCode_1, false) + "; ") +
+(CurrencyCode_1 == null ? "" : "declare @currency_code_1 nvarchar(max) = N" + Utils.valNull(CurrencyCode_1, false) + "; ") +
+(CountryCode_1 == null ? "" : "declare @country_code_1 nvarchar(max) = N" + Utils.valNull(CountryCode_1, false) + "; ") +
 (NumTrans_1 == null ? "" : "declare @num_trans_1 bigint = " + Utils.valNull(NumTrans_1.ToString(), true) + "; ") +
 (NumTrans_2 == null ? "" : "declare @num_trans_2 bigint = " + Utils.valNull(NumTrans_2.ToString(), true) + "; ") +
-(RequestDate_1 == null ? "" : "declare @request_date_1 date = '" + Utils.valNull(Utils.ToDateString(RequestDate_1)) + "'; ") +
-(RequestDate_2 == null ? "" : "declare @request_date_2 date = '" + Utils.valNull(Utils.ToDateString(RequestDate_2)) + "'; ") +
-(ResponseCode_1 == null ? "" : "declare @response_code_1 nvarchar(max) = N'" + Utils.valNull(ResponseCode_1, false) + "'; ") +
-(DateConfirmed_1 == null ? "" : "declare @date_confirmed_1 date = '" + Utils.valNull(Utils.ToDateString(DateConfirmed_1)) + "'; ") +
-(DateConfirmed_2 == null ? "" : "declare @date_confirmed_2 date = '" + Utils.valNull(Utils.ToDateString(DateConfirmed_2)) + "'; ") +
+(RequestDate_1 == null ? "" : "declare @request_date_1 date = " + Utils.valNull(Utils.ToDateString(RequestDate_1)) + "; ") +
+(RequestDate_2 == null ? "" : "declare @request_date_2 date = " + Utils.valNull(Utils.ToDateString(RequestDate_2)) + "; ") +
+(ResponseCode_1 == null ? "" : "declare @response_code_1 nvarchar(max) = N" + Utils.valNull(ResponseCode_1, false) + "; ") +
+(DateConfirmed_1 == null ? "" : "declare @date_confirmed_1 date = " + Utils.valNull(Utils.ToDateString(DateConfirmed_1)) + "; ") +
+(DateConfirmed_2 == null ? "" : "declare @date_confirmed_2 date = " + Utils.valNull(Utils.ToDateString(DateConfirmed_2)) + "; ") +
 (CustomerMandateFK_1 == null ? "" : "declare @customer_mandate_fk_1 bigint = " + Utils.valNull(CustomerMandateFK_1.ToString(), true) + "; ") +
 (CustomerMandateFK_2 == null ? "" : "declare @customer_mandate_fk_2 bigint = " + Utils.valNull(CustomerMandateFK_2.ToString(), true) + "; ") +
 (IppFundingAccountFK_1 == null ? "" : "declare @ipp_funding_account_fk_1 bigint = " + Utils.valNull(IppFundingAccountFK_1.ToString(), true) + "; ") +

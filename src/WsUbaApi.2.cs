@@ -121,40 +121,40 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in WsUbaApi.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
-			return "exec " + SysDataSP + " @userID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @sessionID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', @search='" + ErpWeb.Services.MyCode.Utils.valNull(search?.Replace("'", "''")) +
-				"', @pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "exec " + SysDataSP + " @userID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @sessionID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', @search=" + ErpWeb.Services.MyCode.Utils.valNull(search?.Replace("'", "''")) +
+				", @pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endif
 
 		#if REPEAT // built in WsUbaApi.cs
 		public static string RowFirst(int id, string search = "")
 		{
-			return "exec " + SysDataSP + " @userID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @sessionID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', @search='" + ErpWeb.Services.MyCode.Utils.valNull(search?.Replace("'", "''")) +
-				"', @id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "exec " + SysDataSP + " @userID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @sessionID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', @search=" + ErpWeb.Services.MyCode.Utils.valNull(search?.Replace("'", "''")) +
+				", @id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endif
 
 		#if REPEAT // built in WsUbaApi.cs
 		public static string RowLast(int id, string search = "")
 		{
-			return "exec " + SysDataSP + " @userID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @sessionID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', @search='" + ErpWeb.Services.MyCode.Utils.valNull(search?.Replace("'", "''")) +
-				"', @last=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "exec " + SysDataSP + " @userID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @sessionID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', @search=" + ErpWeb.Services.MyCode.Utils.valNull(search?.Replace("'", "''")) +
+				", @last=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endif
 
 		#if REPEAT // built in WsUbaApi.cs
 		public static string RowPrevious(int id, string search = "")
 		{
-			return "exec " + SysDataSP + " @userID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @sessionID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', @search='" + ErpWeb.Services.MyCode.Utils.valNull(search?.Replace("'", "''")) +
-				"', @previous=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "exec " + SysDataSP + " @userID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @sessionID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', @search=" + ErpWeb.Services.MyCode.Utils.valNull(search?.Replace("'", "''")) +
+				", @previous=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endif
 
 		#if REPEAT // built in WsUbaApi.cs
 		public static string RowNext(int id, string search = "")
 		{
-			return "exec " + SysDataSP + " @userID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @sessionID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', @search='" + ErpWeb.Services.MyCode.Utils.valNull(search?.Replace("'", "''")) +
-				"', @next=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "exec " + SysDataSP + " @userID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @sessionID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', @search=" + ErpWeb.Services.MyCode.Utils.valNull(search?.Replace("'", "''")) +
+				", @next=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endif
 

@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models
 			return "EXEC "+ SysDataSP  + " '" 
 				+ Utils.GetSessionValue(Sessions.UserEntryID)  +"'" 
 				+ ",'" + Utils.GetSessionValue(Sessions.SessionID)  +"'" 
-				+ ",'Models.WsUbnAuthorizationToken','" + Utils.valNull(search) +"', "
+				+ ",'Models.WsUbnAuthorizationToken'," + Utils.valNull(search) +", "
 				+ pageNo.ToString(CultureInfo.InvariantCulture) +", "+ pageSize.ToString(CultureInfo.InvariantCulture) ;
 		}
 
@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
 			return "EXEC "+ SysDataSP + " '" 
 				+ Utils.GetSessionValue(Sessions.UserEntryID)  +"'" 
 				+ ",'" + Utils.GetSessionValue(Sessions.SessionID)  +"'" 
-				+",'Models.WsUbnAuthorizationToken','" + Utils.valNull(search) +"'" 
+				+",'Models.WsUbnAuthorizationToken'," + Utils.valNull(search) 
 				+ ",'EntryID',NULL," + id.ToString(CultureInfo.InvariantCulture) ;
 		}
 
@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
 			return "EXEC "+ SysDataSP + " '" 
 				+ Utils.GetSessionValue(Sessions.UserEntryID)  +"'" 
 				+ ",'" + Utils.GetSessionValue(Sessions.SessionID)  +"'" 
-				+",'Models.WsUbnAuthorizationToken','" + Utils.valNull(search) +"'" 
+				+",'Models.WsUbnAuthorizationToken'," + Utils.valNull(search) 
 				+ ",'EntryID'," + id.ToString(CultureInfo.InvariantCulture) + ",NULL" ;
 		}
 
@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
 			return "EXEC "+ SysDataSP + " '" 
 				+ Utils.GetSessionValue(Sessions.UserEntryID)  +"'" 
 				+ ",'" + Utils.GetSessionValue(Sessions.SessionID)  +"'" 
-				+",'Models.WsUbnAuthorizationToken','" + Utils.valNull(search) +"'" 
+				+",'Models.WsUbnAuthorizationToken'," + Utils.valNull(search) 
 				+ ",'EntryID'," + id.ToString(CultureInfo.InvariantCulture) + ",'<'" ;
 		}
 
@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models
 			return "EXEC "+ SysDataSP + " '" 
 				+ Utils.GetSessionValue(Sessions.UserEntryID)  +"'" 
 				+ ",'" + Utils.GetSessionValue(Sessions.SessionID)  +"'" 
-				+",'Models.WsUbnAuthorizationToken','" + Utils.valNull(search) +"'" 
+				+",'Models.WsUbnAuthorizationToken'," + Utils.valNull(search) 
 				+ ",'EntryID'," + id.ToString(CultureInfo.InvariantCulture) + ",'>'" ;
 		}
 		#endregion

@@ -175,32 +175,32 @@ this.SysRowVersion.ToString() + @"" +
         #if REPEAT // built in WsZbGetStatementTrans.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-	        return @" EXEC " + SysDataSP + @" @ProcessNo = 'A', @AdminNo = '" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + @"', @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "1") + @"', @Search = N'" + Utils.valNull(search) + @"', @PageIndex = " + pageNo.ToString(CultureInfo.InvariantCulture) + @", @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture) ;
+	        return @" EXEC " + SysDataSP + @" @ProcessNo = 'A', @AdminNo = '" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + @"', @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "1") + @"', @Search = N" + Utils.valNull(search) + @", @PageIndex = " + pageNo.ToString(CultureInfo.InvariantCulture) + @", @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture) ;
         }
         public static string RowFirst(int id, string search = "")
         {
-	        return @" EXEC " + SysDataSP + @" @ProcessNo = 'AT', @AdminNo = '" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + @"', @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "1") + @"', @Search = N'" + Utils.valNull(search) + @"', @CurrentRowId = " + id.ToString(CultureInfo.InvariantCulture);
+	        return @" EXEC " + SysDataSP + @" @ProcessNo = 'AT', @AdminNo = '" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + @"', @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "1") + @"', @Search = N" + Utils.valNull(search) + @", @CurrentRowId = " + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 
         #if REPEAT // built in WsZbGetStatementTrans.2.cs
         public static string RowLast(int id, string search = "")
         {
-	        return @" EXEC " + SysDataSP + @" @ProcessNo = 'AL', @AdminNo = '" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + @"', @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "1") + @"', @Search = N'" + Utils.valNull(search) + @"', @CurrentRowId = " + id.ToString(CultureInfo.InvariantCulture);
+	        return @" EXEC " + SysDataSP + @" @ProcessNo = 'AL', @AdminNo = '" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + @"', @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "1") + @"', @Search = N" + Utils.valNull(search) + @", @CurrentRowId = " + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 
         #if REPEAT // built in WsZbGetStatementTrans.2.cs
         public static string RowPrevious(int id, string search = "")
         {
-	        return @" EXEC " + SysDataSP + @" @ProcessNo = 'AP', @AdminNo = '" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + @"', @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "1") + @"', @Search = N'" + Utils.valNull(search) + @"', @CurrentRowId = " + id.ToString(CultureInfo.InvariantCulture);
+	        return @" EXEC " + SysDataSP + @" @ProcessNo = 'AP', @AdminNo = '" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + @"', @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "1") + @"', @Search = N" + Utils.valNull(search) + @", @CurrentRowId = " + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 
         #if REPEAT // built in WsZbGetStatementTrans.2.cs
         public static string RowNext(int id, string search = "")
         {
-	        return @" EXEC " + SysDataSP + @" @ProcessNo = 'AN', @AdminNo = '" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + @"', @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "1") + @"', @Search = N'" + Utils.valNull(search) + @"', @CurrentRowId = " + id.ToString(CultureInfo.InvariantCulture);
+	        return @" EXEC " + SysDataSP + @" @ProcessNo = 'AN', @AdminNo = '" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + @"', @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "1") + @"', @Search = N" + Utils.valNull(search) + @", @CurrentRowId = " + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 

@@ -138,21 +138,21 @@ namespace ErpWeb.Services.Models
 		
 		
 		public static string ALL(string search = "",  int pageNo = 1, int pageSize = 25) {
-			return $"exec {SysDataSP} @procName = 'GetHospitalBeds' , @UserEntryId={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"1")} , @SessionId = '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID,"1")}' , @search = '" + ErpWeb.Services.MyCode.Utils.valNull(search) + "' , @pageNum = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + " , @pageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return $"exec {SysDataSP} @procName = 'GetHospitalBeds' , @UserEntryId={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"1")} , @SessionId = '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID,"1")}' , @search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + " , @pageNum = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + " , @pageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		
 		
 		public static string RowFirst(int id, string search = "") {
-			return $"exec {SysDataSP} @procName = 'GetHospitalBeds' , @UserEntryId={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"1")} , @SessionId = '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID,"1")}' , @search = '" + ErpWeb.Services.MyCode.Utils.valNull(search) + "' , @rowFirst = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return $"exec {SysDataSP} @procName = 'GetHospitalBeds' , @UserEntryId={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"1")} , @SessionId = '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID,"1")}' , @search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + " , @rowFirst = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowLast(int id, string search = "") {
-			return $"exec {SysDataSP} @procName = 'GetHospitalBeds' , @UserEntryId={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"1")} , @SessionId = '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID,"1")}' , @search = '" + ErpWeb.Services.MyCode.Utils.valNull(search) + "' , @rowLast = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return $"exec {SysDataSP} @procName = 'GetHospitalBeds' , @UserEntryId={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"1")} , @SessionId = '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID,"1")}' , @search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + " , @rowLast = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowPrevious(int id, string search = "") {
-			return $"exec {SysDataSP} @procName = 'GetHospitalBeds' , @UserEntryId={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"1")} , @SessionId = '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID,"1")}' , @search = '" + ErpWeb.Services.MyCode.Utils.valNull(search) + "' , @rowPrevious = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return $"exec {SysDataSP} @procName = 'GetHospitalBeds' , @UserEntryId={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"1")} , @SessionId = '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID,"1")}' , @search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + " , @rowPrevious = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowNext(int id, string search = "") {
-			return $"exec {SysDataSP} @procName = 'GetHospitalBeds' , @UserEntryId={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"1")} , @SessionId = '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID,"1")}' , @search = '" + ErpWeb.Services.MyCode.Utils.valNull(search) + "' , @rowNext = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return $"exec {SysDataSP} @procName = 'GetHospitalBeds' , @UserEntryId={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"1")} , @SessionId = '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID,"1")}' , @search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + " , @rowNext = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endregion
 	}

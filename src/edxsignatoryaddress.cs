@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
             _SQL = "EXEC " + _SysDataSP + " "
                     + " @xEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
                     + ", @xSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID)
-                    + ", @xSearch='" + MyCode.Utils.valNull(search) + "'"
+                    + ", @xSearch=" + MyCode.Utils.valNull(search)
                     + ", @xPageNo=" + pageNo.ToString(CultureInfo.InvariantCulture)
                     + ", @xPageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
             return _SQL;
@@ -154,7 +154,7 @@ namespace ErpWeb.Services.Models
             _SQL = "EXEC " + _SysDataSP + " "
                     + " @xEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
                     + ", @xSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID)
-                    + ", @xSearch='" + MyCode.Utils.valNull(search) + "'"
+                    + ", @xSearch=" + MyCode.Utils.valNull(search)
                     + ", @xGetFirst=" + id.ToString(CultureInfo.InvariantCulture);
             return _SQL;
         }
@@ -165,7 +165,7 @@ namespace ErpWeb.Services.Models
             _SQL = "EXEC " + _SysDataSP + " "
                     + " @xEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
                     + ", @xSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID)
-                    + ", @xSearch='" + MyCode.Utils.valNull(search) + "'"
+                    + ", @xSearch=" + MyCode.Utils.valNull(search)
                     + ", @xGetLast=" + id.ToString(CultureInfo.InvariantCulture);
             return _SQL;
         }
@@ -176,7 +176,7 @@ namespace ErpWeb.Services.Models
             _SQL = "EXEC " + _SysDataSP + " "
                     + " @xEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
                     + ", @xSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID)
-                    + ", @xSearch='" + MyCode.Utils.valNull(search) + "'"
+                    + ", @xSearch=" + MyCode.Utils.valNull(search)
                     + ", @xGetPrevious=" + id.ToString(CultureInfo.InvariantCulture);
             return _SQL;
         }
@@ -187,7 +187,7 @@ namespace ErpWeb.Services.Models
             _SQL = "EXEC " + _SysDataSP + " "
                     + " @xEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
                     + ", @xSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID)
-                    + ", @xSearch='" + MyCode.Utils.valNull(search) + "'"
+                    + ", @xSearch=" + MyCode.Utils.valNull(search)
                     + ", @xGetNext=" + id.ToString(CultureInfo.InvariantCulture);
             return _SQL;
         }

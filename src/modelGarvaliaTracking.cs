@@ -107,31 +107,31 @@ namespace ErpWeb.Services.Models
         /// <summary>Select * GarvaliaTracking.</summary>
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-			return "EXEC " + SysDataSP + " @Gateway=1700,@CurrentUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + ",@CurrentSessionID='" + Utils.GetSessionValue(Sessions.SessionID, "") + "',@Search='" + Utils.valNull(search) + "',@PageNumber=" + pageNo.ToString(CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
+			return "EXEC " + SysDataSP + " @Gateway=1700,@CurrentUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + ",@CurrentSessionID='" + Utils.GetSessionValue(Sessions.SessionID, "") + "',@Search=" + Utils.valNull(search) + ",@PageNumber=" + pageNo.ToString(CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
 		}
 		///<summary>[{GarvaliaTracking}]</summary>
         ///<param name="search">string</param>
         public static string RowFirst(int id, string search = "")
         {
-			return "EXEC " + SysDataSP + " @Gateway=1700,@CurrentUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + ",@CurrentSessionID='" + Utils.GetSessionValue(Sessions.SessionID, "") + "',@Search='" + Utils.valNull(search) + "',@EntryID=" + id.ToString(CultureInfo.InvariantCulture);
+			return "EXEC " + SysDataSP + " @Gateway=1700,@CurrentUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + ",@CurrentSessionID='" + Utils.GetSessionValue(Sessions.SessionID, "") + "',@Search=" + Utils.valNull(search) + ",@EntryID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
         ///<summary>[{GarvaliaTracking}]</summary>
         ///<param name="search">string</param>
         public static string RowLast(int id, string search = "")
         {
-			return "EXEC " + SysDataSP + " @Gateway=1709,@CurrentUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + ",@CurrentSessionID='" + Utils.GetSessionValue(Sessions.SessionID, "") + "',@Search='" + Utils.valNull(search) + "',@EntryID=" + id.ToString(CultureInfo.InvariantCulture);
+			return "EXEC " + SysDataSP + " @Gateway=1709,@CurrentUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + ",@CurrentSessionID='" + Utils.GetSessionValue(Sessions.SessionID, "") + "',@Search=" + Utils.valNull(search) + ",@EntryID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
         ///<summary>[{GarvaliaTracking}]</summary>
         ///<param name="search">string</param>
         public static string RowPrevious(int id, string search = "")
         {
-			return "EXEC " + SysDataSP + " @Gateway=1710,@CurrentUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + ",@CurrentSessionID='" + Utils.GetSessionValue(Sessions.SessionID, "") + "',@Search='" + Utils.valNull(search) + "',@EntryID=" + id.ToString(CultureInfo.InvariantCulture);
+			return "EXEC " + SysDataSP + " @Gateway=1710,@CurrentUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + ",@CurrentSessionID='" + Utils.GetSessionValue(Sessions.SessionID, "") + "',@Search=" + Utils.valNull(search) + ",@EntryID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
         ///<summary>[{GarvaliaTracking}]</summary>
         ///<param name="search">string</param>
         public static string RowNext(int id, string search = "")
         {
-			return "EXEC " + SysDataSP + " @Gateway=1711,@CurrentUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + ",@CurrentSessionID='" + Utils.GetSessionValue(Sessions.SessionID, "") + "',@Search='" + Utils.valNull(search) + "',@EntryID=" + id.ToString(CultureInfo.InvariantCulture);
+			return "EXEC " + SysDataSP + " @Gateway=1711,@CurrentUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + ",@CurrentSessionID='" + Utils.GetSessionValue(Sessions.SessionID, "") + "',@Search=" + Utils.valNull(search) + ",@EntryID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
         public int? CreatedBy { get; set; }
@@ -188,13 +188,13 @@ namespace ErpWeb.Services.Models
 			return "EXEC " + SysDataSP + " @Gateway=1600,@CurrentUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + ",@CurrentSessionID='" + Utils.GetSessionValue(Sessions.SessionID, "") + "'"
 			+ (EntryID_1 == null ? "" : ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true))
 			+ (EntryID_2 == null ? "" : ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true))
-			+ (TrackTime_1 == null ? "" : ",@TrackTime_1='" + Utils.valNull(Utils.ToDateString(TrackTime_1)))
-			+ (TrackTime_2 == null ? "" : ",@TrackTime_2='" + Utils.valNull(Utils.ToDateString(TrackTime_2)))
+			+ (TrackTime_1 == null ? "" : ",@TrackTime_1=" + Utils.valNull(Utils.ToDateString(TrackTime_1)))
+			+ (TrackTime_2 == null ? "" : ",@TrackTime_2=" + Utils.valNull(Utils.ToDateString(TrackTime_2)))
 			+ (Lat_1 == null ? "" : ",@Lat_1=" + Utils.valNull(Lat_1.ToString(), true))
 			+ (Lat_2 == null ? "" : ",@Lat_2=" + Utils.valNull(Lat_2.ToString(), true))
 			+ (Lng_1 == null ? "" : ",@Lng_1=" + Utils.valNull(Lng_1.ToString(), true))
 			+ (Lng_2 == null ? "" : ",@Lng_2=" + Utils.valNull(Lng_2.ToString(), true))
-			+ (IpAddress_1 == null ? "" : ",@IpAddress_1='" + Utils.valNull(IpAddress_1, false))
+			+ (IpAddress_1 == null ? "" : ",@IpAddress_1=" + Utils.valNull(IpAddress_1, false))
 			+ (GsnFK_1 == null ? "" : ",@GsnFK_1=" + Utils.valNull(GsnFK_1.ToString(), true))
 			+ (GsnFK_2 == null ? "" : ",@GsnFK_2=" + Utils.valNull(GsnFK_2.ToString(), true))
 			+ (CourierCustomerFK_1 == null ? "" : ",@CourierCustomerFK_1=" + Utils.valNull(CourierCustomerFK_1.ToString(), true))

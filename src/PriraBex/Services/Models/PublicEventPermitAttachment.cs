@@ -233,37 +233,37 @@ namespace PriraBex.Services.Models
         {
               return "exec " + SysDataSP + " @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") +
                                                        ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") +
-                                                       ", @WhereClause='" + Utils.valNull(search) +
-                                                       "', @PageNumber=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +
+                                                       ", @WhereClause=" + Utils.valNull(search) +
+                                                       ", @PageNumber=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +
                                                        ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
                 }
         public static string RowFirst(int id, string search = "")
         {
               return "exec " + SysDataSP + " @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") +
                                                        ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") +
-                                                       ", @WhereClause='" + Utils.valNull(search) +
-                                                       "', @RowFirst=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                                                       ", @WhereClause=" + Utils.valNull(search) +
+                                                       ", @RowFirst=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
                 }
         public static string RowLast(int id, string search = "")
         {
               return "exec " + SysDataSP + " @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") +
                                                        ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") +
-                                                       ", @WhereClause='" + Utils.valNull(search) +
-                                                       "', @RowLast=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                                                       ", @WhereClause=" + Utils.valNull(search) +
+                                                       ", @RowLast=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
                 }
         public static string RowPrevious(int id, string search = "")
         {
               return "exec " + SysDataSP + " @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") +
                                                        ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") +
-                                                       ", @WhereClause='" + Utils.valNull(search) +
-                                                       "', @RowPrevious=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                                                       ", @WhereClause=" + Utils.valNull(search) +
+                                                       ", @RowPrevious=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
                 }
         public static string RowNext(int id, string search = "")
         {
               return "exec " + SysDataSP + " @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") +
                                                        ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") +
-                                                       ", @WhereClause='" + Utils.valNull(search) +
-                                                       "', @RowNext=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                                                       ", @WhereClause=" + Utils.valNull(search) +
+                                                       ", @RowNext=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
                 }
 
 #endregion Sql Methods
@@ -410,11 +410,11 @@ namespace PriraBex.Services.Models
                                                      (EntryID_2.HasValue ? (", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) : "") +
                                                      (PublicEventPermitFK_1.HasValue ? (", @PublicEventPermitFK_1=" + Utils.valNull(PublicEventPermitFK_1.ToString(), true)) : "") +
                                                      (PublicEventPermitFK_2.HasValue ? (", @PublicEventPermitFK_2=" + Utils.valNull(PublicEventPermitFK_2.ToString(), true)) : "") +
-                                                     (Filename_1 == null ? "" : (", @Filename_1='" + Utils.valNull(Filename_1, false))) +
+                                                     (Filename_1 == null ? "" : (", @Filename_1=" + Utils.valNull(Filename_1, false))) +
                                                      (FileSize_1.HasValue ? (", @FileSize_1=" + Utils.valNull(FileSize_1.ToString(), true)) : "") +
                                                      (FileSize_2.HasValue ? (", @FileSize_2=" + Utils.valNull(FileSize_2.ToString(), true)) : "") +
-                                                     (MimeType_1 == null ? "" : (", @MimeType_1='" + Utils.valNull(MimeType_1, false))) +
-                                                     (Notes_1 == null ? "" : (", @Notes_1='" + Utils.valNull(Notes_1, false))) +
+                                                     (MimeType_1 == null ? "" : (", @MimeType_1=" + Utils.valNull(MimeType_1, false))) +
+                                                     (Notes_1 == null ? "" : (", @Notes_1=" + Utils.valNull(Notes_1, false))) +
                                                      (AttachmentType_1.HasValue ? (", @AttachmentType_1=" + Utils.valNull(AttachmentType_1.ToString(), true)) : "") +
                                                      (AttachmentType_2.HasValue ? (", @AttachmentType_2=" + Utils.valNull(AttachmentType_2.ToString(), true)) : "") +
                                                      "";
