@@ -1,3 +1,4 @@
+using System.Linq;
 using A;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json.Linq;
@@ -33,7 +34,7 @@ namespace ErpWeb.Services.Models
             {
                 if (DBbankPaymentFK == null)
                 {
-                    DBbankPaymentFK = DTO.BankPayment(OTWB.B(180871) + BankPaymentFK.ToString()).Result[0];
+                    DBbankPaymentFK = DTO.BankPayment(OTWB.B(180871) + BankPaymentFK.ToString()).Result.FirstOrDefault();
                 }
                 return DBbankPaymentFK;
             }
@@ -49,7 +50,7 @@ namespace ErpWeb.Services.Models
             {
                 if (DBbeneficiary == null)
                 {
-                    DBbeneficiary = DTO.TaxPayer(OTWB.B(180972) + Beneficiary.ToString()).Result[0];
+                    DBbeneficiary = DTO.TaxPayer(OTWB.B(180972) + Beneficiary.ToString()).Result.FirstOrDefault();
                 }
                 return DBbeneficiary;
             }

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -82,7 +83,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (_AffidavitAffidavitFK == null)
-                    _AffidavitAffidavitFK = DTO.Affidavit("$filter=EntryID eq " + AffidavitFK.ToString()).Result[0];
+                    _AffidavitAffidavitFK = DTO.Affidavit("$filter=EntryID eq " + AffidavitFK.ToString()).Result.FirstOrDefault();
                 return _AffidavitAffidavitFK;
             }
         }

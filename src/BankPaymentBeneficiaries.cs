@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -100,7 +101,7 @@ namespace ErpWeb.Services.Models
                 // Blocks on the service call and takes the first result, so an empty result
                 // throws. The cache is never cleared when BankPaymentFK changes, so the first
                 // payment loaded keeps being returned.
-                _ = bankPaymentBankPaymentFK ?? (bankPaymentBankPaymentFK = DTO.BankPayment(path).Result[0]);
+                _ = bankPaymentBankPaymentFK ?? (bankPaymentBankPaymentFK = DTO.BankPayment(path).Result.FirstOrDefault());
                 return bankPaymentBankPaymentFK;
             }
         }
@@ -116,7 +117,7 @@ namespace ErpWeb.Services.Models
                 // Same pattern as the payment. The first read calls the service and an empty
                 // result throws. Later reads return the cached payee even after Beneficiary
                 // changes.
-                _ = taxPayerBeneficiary ?? (taxPayerBeneficiary = DTO.TaxPayer(path).Result[0]);
+                _ = taxPayerBeneficiary ?? (taxPayerBeneficiary = DTO.TaxPayer(path).Result.FirstOrDefault());
                 return taxPayerBeneficiary;
             }
         }

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -104,7 +105,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("BillBoardBookingFK"), InverseProperty("BillBoardBookingPaymentBillBoardBookingFKs")]
         public virtual BillBoardBooking BillBoardBookingBillBoardBookingFK
         {
-            get { return _BillBoardBookingBillBoardBookingFK ?? (_BillBoardBookingBillBoardBookingFK = DTO.BillBoardBooking("and lgBillBoardBookingEntry = " + BillBoardBookingFK.ToString()).Result[0]); }
+            get { return _BillBoardBookingBillBoardBookingFK ?? (_BillBoardBookingBillBoardBookingFK = DTO.BillBoardBooking("and lgBillBoardBookingEntry = " + BillBoardBookingFK.ToString()).Result.FirstOrDefault()); }
         }
         #endif
         private BillBoardBooking _BillBoardBookingBillBoardBookingFK;
@@ -114,7 +115,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("CurrencyFK"), InverseProperty("BillBoardBookingPaymentCurrencyFKs")]
         public virtual Currency CurrencyCurrencyFK
         {
-            get { return CurrencyFK == null ? null : (_CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency("and lgCurrencyEntry = " + CurrencyFK.ToString()).Result[0])); }
+            get { return CurrencyFK == null ? null : (_CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency("and lgCurrencyEntry = " + CurrencyFK.ToString()).Result.FirstOrDefault())); }
         }
         #endif
         private Currency _CurrencyCurrencyFK;
@@ -124,7 +125,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("BankAccountFK"), InverseProperty("BillBoardBookingPaymentBankAccountFKs")]
         public virtual BankAccount BankAccountBankAccountFK
         {
-            get { return _BankAccountBankAccountFK ?? (_BankAccountBankAccountFK = DTO.BankAccount("and lgBankAccountEntryID = " + BankAccountFK.ToString()).Result[0]); }
+            get { return _BankAccountBankAccountFK ?? (_BankAccountBankAccountFK = DTO.BankAccount("and lgBankAccountEntryID = " + BankAccountFK.ToString()).Result.FirstOrDefault()); }
         }
         #endif
         private BankAccount _BankAccountBankAccountFK;
@@ -132,7 +133,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("PaidBy"), InverseProperty("BillBoardBookingPaymentPaidBys")]
         public virtual Customer CustomerPaidBy
         {
-            get { return _CustomerPaidBy ?? (_CustomerPaidBy = DTO.Customer("and lgCustomerEntryID = " + PaidBy.ToString()).Result[0]); }
+            get { return _CustomerPaidBy ?? (_CustomerPaidBy = DTO.Customer("and lgCustomerEntryID = " + PaidBy.ToString()).Result.FirstOrDefault()); }
         }
         #endif
         private Customer _CustomerPaidBy;

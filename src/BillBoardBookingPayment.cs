@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -69,7 +70,7 @@ namespace ErpWeb.Services.Models
             {
                 var Temp = _BillBoardBookingBillBoardBookingFK;
                 if (Temp == null)
-                    return _BillBoardBookingBillBoardBookingFK = (DTO.BillBoardBooking(" exec SysDataJSON 3, '" + "BillBoardBooking" + "', " + BillBoardBookingFK.ToString()).Result[0]);
+                    return _BillBoardBookingBillBoardBookingFK = (DTO.BillBoardBooking(" exec SysDataJSON 3, '" + "BillBoardBooking" + "', " + BillBoardBookingFK.ToString()).Result.FirstOrDefault());
                 return Temp;
             }
         }
@@ -82,7 +83,7 @@ namespace ErpWeb.Services.Models
             {
                 var Temp = _CurrencyCurrencyFK;
                 if (Temp == null && CurrencyFK.HasValue)
-                    return _CurrencyCurrencyFK = (DTO.Currency(" exec SysDataJSON 3, '" + "Currency" + "', " + CurrencyFK.ToString()).Result[0]);
+                    return _CurrencyCurrencyFK = (DTO.Currency(" exec SysDataJSON 3, '" + "Currency" + "', " + CurrencyFK.ToString()).Result.FirstOrDefault());
                 return Temp;
             }
         }
@@ -95,7 +96,7 @@ namespace ErpWeb.Services.Models
             {
                 var Temp = _BankAccountBankAccountFK;
                 if (Temp == null && BankAccountFK.HasValue)
-                    return _BankAccountBankAccountFK = (DTO.BankAccount(" exec SysDataJSON 3, '" + "BankAccount" + "', " + BankAccountFK.ToString()).Result[0]);
+                    return _BankAccountBankAccountFK = (DTO.BankAccount(" exec SysDataJSON 3, '" + "BankAccount" + "', " + BankAccountFK.ToString()).Result.FirstOrDefault());
                 return Temp;
             }
         }
@@ -108,7 +109,7 @@ namespace ErpWeb.Services.Models
             {
                 var Temp = _CustomerPaidBy;
                 if (Temp == null && PaidBy.HasValue)
-                    return _CustomerPaidBy = (DTO.Customer(" exec SysDataJSON 3, '" + "Customer" + "', " + PaidBy.ToString()).Result[0]);
+                    return _CustomerPaidBy = (DTO.Customer(" exec SysDataJSON 3, '" + "Customer" + "', " + PaidBy.ToString()).Result.FirstOrDefault());
                 return Temp;
             }
         }

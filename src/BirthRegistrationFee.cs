@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -127,7 +128,7 @@ namespace ErpWeb.Services.Models
              {
 			   if (_BirthsBirthsFK == null)
 			   {
-			     _BirthsBirthsFK = DTO.Births("Where EntryID = " + (this.BirthsFK).ToString()).Result[0];
+			     _BirthsBirthsFK = DTO.Births("Where EntryID = " + (this.BirthsFK).ToString()).Result.FirstOrDefault();
 			   }
 			   return _BirthsBirthsFK;
              }

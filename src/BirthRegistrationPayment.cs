@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Globalization;
 using System.Web;
@@ -124,11 +125,11 @@ namespace ErpWeb.Services.Models
 		#region _LazyLoadingProperties
 
 		[InverseProperty("BirthRegistrationPaymentBirthRegistrationFeeFKs"), ForeignKey("BirthRegistrationFeeFK")]
-		public virtual BirthRegistrationFee BirthRegistrationFeeBirthRegistrationFeeFK { get { return _BirthRegistrationFeeBirthRegistrationFeeFK ?? (_BirthRegistrationFeeBirthRegistrationFeeFK = DTO.BirthRegistrationFee("EntryID=" + this.BirthRegistrationFeeFK).Result[0]); } }
+		public virtual BirthRegistrationFee BirthRegistrationFeeBirthRegistrationFeeFK { get { return _BirthRegistrationFeeBirthRegistrationFeeFK ?? (_BirthRegistrationFeeBirthRegistrationFeeFK = DTO.BirthRegistrationFee("EntryID=" + this.BirthRegistrationFeeFK).Result.FirstOrDefault()); } }
 		[InverseProperty("BirthRegistrationPaymentBankAccountFKs"), ForeignKey("BankAccountFK")]
-		public virtual BankAccount BankAccountBankAccountFK { get { return _BankAccountBankAccountFK ?? (_BankAccountBankAccountFK = DTO.BankAccount("EntryID=" + this.BankAccountFK).Result[0]); } }
+		public virtual BankAccount BankAccountBankAccountFK { get { return _BankAccountBankAccountFK ?? (_BankAccountBankAccountFK = DTO.BankAccount("EntryID=" + this.BankAccountFK).Result.FirstOrDefault()); } }
 		[InverseProperty("BirthRegistrationPaymentPaidBys"), ForeignKey("PaidBy")]
-		public virtual Customer CustomerPaidBy { get { return _CustomerPaidBy ?? (_CustomerPaidBy = DTO.Customer("EntryID=" + this.PaidBy).Result[0]); } }
+		public virtual Customer CustomerPaidBy { get { return _CustomerPaidBy ?? (_CustomerPaidBy = DTO.Customer("EntryID=" + this.PaidBy).Result.FirstOrDefault()); } }
 
 		
 		#endregion

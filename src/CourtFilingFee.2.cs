@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Data.SqlClient;
 using System.Collections.Generic;
@@ -85,7 +86,7 @@ namespace ErpWeb.Services.Models
         public virtual CourtFiling CourtFilingCourtFilingFK {
             get
             {
-                return mCourtFilingCourtFilingFK ?? (mCourtFilingCourtFilingFK = DTO.CourtFiling(" and EntryID = " + CourtFilingFK.ToString()).Result[0]);
+                return mCourtFilingCourtFilingFK ?? (mCourtFilingCourtFilingFK = DTO.CourtFiling(" and EntryID = " + CourtFilingFK.ToString()).Result.FirstOrDefault());
             }
         }
         #endif

@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
             get
             {
 
-                return _CourtFilingCourtFilingFK ?? (_CourtFilingCourtFilingFK = DTO.CourtFiling(_SQLFilter.CourtFilingCourtFilingFK + CourtFilingFK.ToString()).Result[0]);
+                return _CourtFilingCourtFilingFK ?? (_CourtFilingCourtFilingFK = DTO.CourtFiling(_SQLFilter.CourtFilingCourtFilingFK + CourtFilingFK.ToString()).Result.FirstOrDefault());
             }
         }
         private CourtFiling _CourtFilingCourtFilingFK;

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -91,7 +92,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return _CourtFilingFeeCourtFilingFeeFK ?? (_CourtFilingFeeCourtFilingFeeFK = DTO.CourtFilingFee("EntryID=" + CourtFilingFeeFK.ToString()).Result[0]);
+				return _CourtFilingFeeCourtFilingFeeFK ?? (_CourtFilingFeeCourtFilingFeeFK = DTO.CourtFilingFee("EntryID=" + CourtFilingFeeFK.ToString()).Result.FirstOrDefault());
 			}
 		}
 		#endif
@@ -131,7 +132,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return _BankAccountBankAccountFK ?? (_BankAccountBankAccountFK = DTO.BankAccount("EntryID=" + BankAccountFK.ToString()).Result[0]);
+				return _BankAccountBankAccountFK ?? (_BankAccountBankAccountFK = DTO.BankAccount("EntryID=" + BankAccountFK.ToString()).Result.FirstOrDefault());
 			}
 		}
 		#endif
@@ -144,7 +145,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency("EntryID=" + CurrencyFK.ToString()).Result[0]);
+				return _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency("EntryID=" + CurrencyFK.ToString()).Result.FirstOrDefault());
 			}
 		}
 		#endif
@@ -157,7 +158,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return _CustomerPaidBy ?? (_CustomerPaidBy = DTO.Customer("EntryID=" + PaidBy.ToString()).Result[0]);
+				return _CustomerPaidBy ?? (_CustomerPaidBy = DTO.Customer("EntryID=" + PaidBy.ToString()).Result.FirstOrDefault());
 			}
 		}
 		#endif

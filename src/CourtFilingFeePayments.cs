@@ -154,7 +154,7 @@ namespace ErpWeb.Services.Models
             get
             {
 
-                return _CourtFilingFeeCourtFilingFeeFK ?? (_CourtFilingFeeCourtFilingFeeFK = DTO.CourtFilingFee(_SQLFilter.CourtFilingFeeCourtFilingFeeFK + CourtFilingFeeFK.ToString()).Result[0]);
+                return _CourtFilingFeeCourtFilingFeeFK ?? (_CourtFilingFeeCourtFilingFeeFK = DTO.CourtFilingFee(_SQLFilter.CourtFilingFeeCourtFilingFeeFK + CourtFilingFeeFK.ToString()).Result.FirstOrDefault());
             }
         }
         #if REPEAT // built in CourtFilingFeePayments.2.cs
@@ -167,7 +167,7 @@ namespace ErpWeb.Services.Models
             get
             {
 
-                return _BankAccountBankAccountFK ?? (_BankAccountBankAccountFK = DTO.BankAccount(_SQLFilter.BankAccountBankAccountFK + BankAccountFK.ToString()).Result[0]);
+                return _BankAccountBankAccountFK ?? (_BankAccountBankAccountFK = DTO.BankAccount(_SQLFilter.BankAccountBankAccountFK + BankAccountFK.ToString()).Result.FirstOrDefault());
             }
         }
         #if REPEAT // built in CourtFilingFeePayments.2.cs
@@ -180,7 +180,7 @@ namespace ErpWeb.Services.Models
             get
             {
 
-                return _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency(_SQLFilter.CurrencyCurrencyFK + CurrencyFK.ToString()).Result[0]);
+                return _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency(_SQLFilter.CurrencyCurrencyFK + CurrencyFK.ToString()).Result.FirstOrDefault());
             }
         }
         #if REPEAT // built in CourtFilingFeePayments.2.cs
@@ -193,7 +193,7 @@ namespace ErpWeb.Services.Models
             get
             {
 
-                return _CustomerPaidBy ?? (_CustomerPaidBy = DTO.Customer(_SQLFilter.CustomerPaidBy + PaidBy.ToString()).Result[0]);
+                return _CustomerPaidBy ?? (_CustomerPaidBy = DTO.Customer(_SQLFilter.CustomerPaidBy + PaidBy.ToString()).Result.FirstOrDefault());
             }
         }
         #if REPEAT // built in CourtFilingFeePayments.2.cs

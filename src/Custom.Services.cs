@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -395,7 +396,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return fTaxAuditPaymentsTaxAuditPaymentsFK ?? (fTaxAuditPaymentsTaxAuditPaymentsFK = DTO.TaxAuditPayments("cstp_TaxAuditPaymentsPrimaryRetrieveUser 0,'','','" + TaxAuditPaymentsFK.ToString()).Result[0]);
+                return fTaxAuditPaymentsTaxAuditPaymentsFK ?? (fTaxAuditPaymentsTaxAuditPaymentsFK = DTO.TaxAuditPayments("cstp_TaxAuditPaymentsPrimaryRetrieveUser 0,'','','" + TaxAuditPaymentsFK.ToString()).Result.FirstOrDefault());
             }
         }
 
@@ -408,7 +409,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return fTaxPayerBeneficiary ?? (fTaxPayerBeneficiary = DTO.TaxPayer("cstp_TaxPayerPrimaryRetrieveUser 0,''," + Beneficiary.ToString()).Result[0]);
+                return fTaxPayerBeneficiary ?? (fTaxPayerBeneficiary = DTO.TaxPayer("cstp_TaxPayerPrimaryRetrieveUser 0,''," + Beneficiary.ToString()).Result.FirstOrDefault());
             }
         }
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -82,7 +83,7 @@ namespace ErpWeb.Services.Models{
 		public virtual Deaths DeathsDeathsFK {
 			get {
 				if (_DeathsDeathsFK == null) {
-					_DeathsDeathsFK = DTO.Deaths(@"where IsDeleted = 0 and EntryID = " + DeathsFK).Result[0];
+					_DeathsDeathsFK = DTO.Deaths(@"where IsDeleted = 0 and EntryID = " + DeathsFK).Result.FirstOrDefault();
 				}
 				return _DeathsDeathsFK;
 			}

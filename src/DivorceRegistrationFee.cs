@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.Web;
@@ -99,7 +100,7 @@ namespace ErpWeb.Services.Models
             get {
                 if (_DivorceDivorceFK == null)
                 {
-                    _DivorceDivorceFK = DTO.Divorce("EntryID = " + DivorceFK.ToString()).Result[0];
+                    _DivorceDivorceFK = DTO.Divorce("EntryID = " + DivorceFK.ToString()).Result.FirstOrDefault();
                 }
                 return _DivorceDivorceFK; 
                 } 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.ComponentModel.DataAnnotations;
@@ -102,7 +103,7 @@ namespace ErpWeb.Services.Models {
         [InverseProperty(@"DivorceRegistrationPaymentDivorceRegistrationFeeFKs")]
         public virtual DivorceRegistrationFee DivorceRegistrationFeeDivorceRegistrationFeeFK {
             get {
-                return this.fDivorceRegistrationFeeDivorceRegistrationFeeFK ?? (this.fDivorceRegistrationFeeDivorceRegistrationFeeFK = DTO.DivorceRegistrationFee($"EntryID = {this.DivorceRegistrationFeeFK.ToString()}").Result[0]);
+                return this.fDivorceRegistrationFeeDivorceRegistrationFeeFK ?? (this.fDivorceRegistrationFeeDivorceRegistrationFeeFK = DTO.DivorceRegistrationFee($"EntryID = {this.DivorceRegistrationFeeFK.ToString()}").Result.FirstOrDefault());
             }
         }
         
@@ -111,7 +112,7 @@ namespace ErpWeb.Services.Models {
         [InverseProperty(@"DivorceRegistrationPaymentBankAccountFKs")]
         public virtual BankAccount BankAccountBankAccountFK {
             get {
-                return this.fBankAccountBankAccountFK ?? (this.fBankAccountBankAccountFK = DTO.BankAccount($"EntryID = {this.BankAccountFK.ToString()}").Result[0]);
+                return this.fBankAccountBankAccountFK ?? (this.fBankAccountBankAccountFK = DTO.BankAccount($"EntryID = {this.BankAccountFK.ToString()}").Result.FirstOrDefault());
             }
         }
         
@@ -120,7 +121,7 @@ namespace ErpWeb.Services.Models {
         [InverseProperty(@"DivorceRegistrationPaymentPaidBys")]
         public virtual Customer CustomerPaidBy {
             get {
-                return this.fCustomerPaidBy ?? (this.fCustomerPaidBy = DTO.Customer($"EntryID = {this.PaidBy.ToString()}").Result[0]);
+                return this.fCustomerPaidBy ?? (this.fCustomerPaidBy = DTO.Customer($"EntryID = {this.PaidBy.ToString()}").Result.FirstOrDefault());
             }
         }
 

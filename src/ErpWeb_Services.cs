@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Globalization;
 using System.Threading.Tasks;
 using ErpWeb.Services.MyCode;
@@ -360,7 +361,7 @@ namespace ErpWeb.Services.Models {
 		public virtual Shipment ShipmentShipmentFK {
 			get {
 				if (shipmentShipmentFK == null)
-					shipmentShipmentFK = DTO.Shipment("EntryID=" + this.ShipmentFK.ToString()).Result[0];
+					shipmentShipmentFK = DTO.Shipment("EntryID=" + this.ShipmentFK.ToString()).Result.FirstOrDefault();
 				return shipmentShipmentFK;
 			}
 		}
@@ -373,7 +374,7 @@ namespace ErpWeb.Services.Models {
 		public virtual Currency CurrencyCurrencyFK {
 			get {
 				if (currencyCurrencyFK == null)
-					currencyCurrencyFK = DTO.Currency("EntryID=" + this.CurrencyFK.ToString()).Result[0];
+					currencyCurrencyFK = DTO.Currency("EntryID=" + this.CurrencyFK.ToString()).Result.FirstOrDefault();
 				return currencyCurrencyFK;
 			}
 		}
@@ -386,7 +387,7 @@ namespace ErpWeb.Services.Models {
 		public virtual CustomerBankAccount CustomerBankAccountDebitBankAccountFK {
 			get {
 				if (customerBankAccountDebitBankAccountFK == null)
-					customerBankAccountDebitBankAccountFK = DTO.CustomerBankAccount("EntryID=" + this.DebitBankAccountFK.ToString()).Result[0];
+					customerBankAccountDebitBankAccountFK = DTO.CustomerBankAccount("EntryID=" + this.DebitBankAccountFK.ToString()).Result.FirstOrDefault();
 				return customerBankAccountDebitBankAccountFK;
 			}
 		}
@@ -399,7 +400,7 @@ namespace ErpWeb.Services.Models {
 		public virtual CustomerBankAccount CustomerBankAccountCreditBankAccountFK {
 			get {
 				if (customerBankAccountCreditBankAccountFK == null)
-					customerBankAccountCreditBankAccountFK = DTO.CustomerBankAccount("EntryID=" + this.CreditBankAccountFK.ToString()).Result[0];
+					customerBankAccountCreditBankAccountFK = DTO.CustomerBankAccount("EntryID=" + this.CreditBankAccountFK.ToString()).Result.FirstOrDefault();
 				return customerBankAccountCreditBankAccountFK;
 			}
 		}
@@ -412,7 +413,7 @@ namespace ErpWeb.Services.Models {
 		public virtual Customer CustomerPaidBy {
 			get {
 				if (customerPaidBy == null)
-					customerPaidBy = DTO.Customer("EntryID=" + this.PaidBy.ToString()).Result[0];
+					customerPaidBy = DTO.Customer("EntryID=" + this.PaidBy.ToString()).Result.FirstOrDefault();
 				return customerPaidBy;
 			}
 		}

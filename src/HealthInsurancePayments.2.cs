@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -107,7 +108,7 @@ namespace ErpWeb.Services.Models
             // Loads on first read only and then keeps the result. Changing HealthInsuranceFK
             // afterwards does not reload this object. The first row of the result is taken, so the
             // filter must match at least one record.
-            get { return _HealthInsuranceHealthInsuranceFK ?? (_HealthInsuranceHealthInsuranceFK = DTO.HealthInsurance("HealthInsuranceFK eq " + HealthInsuranceFK).Result[0]); }
+            get { return _HealthInsuranceHealthInsuranceFK ?? (_HealthInsuranceHealthInsuranceFK = DTO.HealthInsurance("HealthInsuranceFK eq " + HealthInsuranceFK).Result.FirstOrDefault()); }
         }
         #endif
         HealthInsurance _HealthInsuranceHealthInsuranceFK; //avoid multiple calls
@@ -137,7 +138,7 @@ namespace ErpWeb.Services.Models
         {
             // Cached after the first read. A later change to BankAccountFK is not reflected until
             // a new instance is created.
-            get { return _BankAccountBankAccountFK ?? (_BankAccountBankAccountFK = DTO.BankAccount("EntryID eq " + BankAccountFK).Result[0]); }
+            get { return _BankAccountBankAccountFK ?? (_BankAccountBankAccountFK = DTO.BankAccount("EntryID eq " + BankAccountFK).Result.FirstOrDefault()); }
         }
         #endif
         BankAccount _BankAccountBankAccountFK; //avoid multiple calls
@@ -170,7 +171,7 @@ namespace ErpWeb.Services.Models
         {
             // CurrencyFK is nullable. When it is null, the concatenation yields "EntryID eq " with
             // no value. The loaded currency is cached and is not refreshed if CurrencyFK changes.
-            get { return _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency("EntryID eq " + CurrencyFK).Result[0]); }
+            get { return _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency("EntryID eq " + CurrencyFK).Result.FirstOrDefault()); }
         }
         #endif
         Currency _CurrencyCurrencyFK; //avoid multiple calls
@@ -188,7 +189,7 @@ namespace ErpWeb.Services.Models
         {
             // PaidBy is nullable. When it is null, the filter becomes "EntryID eq " with no value.
             // The first loaded customer is kept for the life of this instance.
-            get { return _CustomerPaidBy ?? (_CustomerPaidBy = DTO.Customer("EntryID eq " + PaidBy).Result[0]); }
+            get { return _CustomerPaidBy ?? (_CustomerPaidBy = DTO.Customer("EntryID eq " + PaidBy).Result.FirstOrDefault()); }
         }
         #endif
         Customer _CustomerPaidBy; //avoid multiple calls

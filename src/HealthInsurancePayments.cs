@@ -1,3 +1,4 @@
+using System.Linq;
 using Newtonsoft.Json;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -24,7 +25,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (_HealthInsuranceHealthInsuranceFK == null)
-                    _HealthInsuranceHealthInsuranceFK = DTO.HealthInsurance("EntryID=" + HealthInsuranceFK.ToString()).Result[0];
+                    _HealthInsuranceHealthInsuranceFK = DTO.HealthInsurance("EntryID=" + HealthInsuranceFK.ToString()).Result.FirstOrDefault();
                 return _HealthInsuranceHealthInsuranceFK;
             }
         }
@@ -36,7 +37,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (_BankAccountBankAccountFK == null)
-                    _BankAccountBankAccountFK = DTO.BankAccount("EntryID=" + BankAccountFK.ToString()).Result[0];
+                    _BankAccountBankAccountFK = DTO.BankAccount("EntryID=" + BankAccountFK.ToString()).Result.FirstOrDefault();
                 return _BankAccountBankAccountFK;
             }
         }
@@ -48,7 +49,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (_CurrencyCurrencyFK == null)
-                    _CurrencyCurrencyFK = DTO.Currency("EntryID=" + CurrencyFK.ToString()).Result[0];
+                    _CurrencyCurrencyFK = DTO.Currency("EntryID=" + CurrencyFK.ToString()).Result.FirstOrDefault();
                 return _CurrencyCurrencyFK;
             }
         }
@@ -60,7 +61,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (_CustomerPaidBy == null)
-                    _CustomerPaidBy = DTO.Customer("EntryID=" + PaidBy.ToString()).Result[0];
+                    _CustomerPaidBy = DTO.Customer("EntryID=" + PaidBy.ToString()).Result.FirstOrDefault();
                 return _CustomerPaidBy;
             }
         }

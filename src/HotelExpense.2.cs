@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -156,7 +157,7 @@ namespace ErpWeb.Services.Models
                 if (HotelExpenseGLTransFKs == null)
                 {
                     string qs = "GLTrans/" + this.GLTransFK.ToString();
-                    HotelExpenseGLTransFKs = DTO.GLTrans(qs).Result[0];
+                    HotelExpenseGLTransFKs = DTO.GLTrans(qs).Result.FirstOrDefault();
                 }
                 return HotelExpenseGLTransFKs;
             }
@@ -175,7 +176,7 @@ namespace ErpWeb.Services.Models
                 if (HotelExpenseCurrencyFKs == null)
                 {
                     string qs = "Currency/" + this.CurrencyFK.ToString();
-                    HotelExpenseCurrencyFKs = DTO.Currency(qs).Result[0];
+                    HotelExpenseCurrencyFKs = DTO.Currency(qs).Result.FirstOrDefault();
                 }
                 return HotelExpenseCurrencyFKs;
             }
@@ -192,7 +193,7 @@ namespace ErpWeb.Services.Models
                 if (HotelExpenseEmployeeFKs == null)
                 {
                     string qs = "Employee/" + this.EmployeeFK.ToString();
-                    HotelExpenseEmployeeFKs = DTO.Employee(qs).Result[0];
+                    HotelExpenseEmployeeFKs = DTO.Employee(qs).Result.FirstOrDefault();
                 }
                 return HotelExpenseEmployeeFKs;
             }
@@ -210,7 +211,7 @@ namespace ErpWeb.Services.Models
                 if (HotelExpenseSupplierFKs == null)
                 {
                     string qs = "Customer/" + this.SupplierFK.ToString();
-                    HotelExpenseSupplierFKs = DTO.Customer(qs).Result[0];
+                    HotelExpenseSupplierFKs = DTO.Customer(qs).Result.FirstOrDefault();
                 }
                 return HotelExpenseSupplierFKs;
             }
@@ -228,7 +229,7 @@ namespace ErpWeb.Services.Models
                 if (HotelExpenseJobFKs == null)
                 {
                     string qs = "Job/" + this.JobFK.ToString();
-                    HotelExpenseJobFKs = DTO.Job(qs).Result[0];
+                    HotelExpenseJobFKs = DTO.Job(qs).Result.FirstOrDefault();
                 }
                 return HotelExpenseJobFKs;
             }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Globalization;
@@ -34,7 +35,7 @@ namespace ErpWeb.Services.Models
                 if (_GLTransGLTransFK == null)
                 {
                     var t = "GLTransEntryID=" + GLTransFK.ToString();
-                    _GLTransGLTransFK = DTO.GLTrans(t).Result[0];
+                    _GLTransGLTransFK = DTO.GLTrans(t).Result.FirstOrDefault();
                 }
 
                 return _GLTransGLTransFK;
@@ -52,7 +53,7 @@ namespace ErpWeb.Services.Models
                 if (_CurrencyCurrencyFK == null)
                 {
                     var t = "CurrencyEntryID=" + CurrencyFK.ToString();
-                    _CurrencyCurrencyFK = DTO.Currency(t).Result[0];
+                    _CurrencyCurrencyFK = DTO.Currency(t).Result.FirstOrDefault();
                 }
 
                 return _CurrencyCurrencyFK;
@@ -70,7 +71,7 @@ namespace ErpWeb.Services.Models
                 if (_EmployeeEmployeeFK == null)
                 {
                     var t = "EmployeeEntryID=" + EmployeeFK.ToString();
-                    _EmployeeEmployeeFK = DTO.Employee(t).Result[0];
+                    _EmployeeEmployeeFK = DTO.Employee(t).Result.FirstOrDefault();
                 }
 
                 return _EmployeeEmployeeFK;
@@ -87,7 +88,7 @@ namespace ErpWeb.Services.Models
                 if (_CustomerSupplierFK == null)
                 {
                     var t = "CustomerEntryID=" + SupplierFK.ToString();
-                    _CustomerSupplierFK = DTO.Customer(t).Result[0];
+                    _CustomerSupplierFK = DTO.Customer(t).Result.FirstOrDefault();
                 }
 
                 return _CustomerSupplierFK;
@@ -104,7 +105,7 @@ namespace ErpWeb.Services.Models
                 if (_JobJobFK == null)
                 {
                     var t = "JobEntryID=" + JobFK.ToString();
-                    _JobJobFK = DTO.Job(t).Result[0];
+                    _JobJobFK = DTO.Job(t).Result.FirstOrDefault();
                 }
 
                 return _JobJobFK;

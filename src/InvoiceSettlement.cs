@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using System;
@@ -91,7 +92,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return _InvoiceInvoiceFK == null ? _InvoiceInvoiceFK = DTO.Invoice("EntryID=" + InvoiceFK.ToString()).Result[0] : _InvoiceInvoiceFK;
+                return _InvoiceInvoiceFK == null ? _InvoiceInvoiceFK = DTO.Invoice("EntryID=" + InvoiceFK.ToString()).Result.FirstOrDefault() : _InvoiceInvoiceFK;
             }
         }
         [InverseProperty("InvoiceSettlementSettlementTypeFKs")]
@@ -100,7 +101,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return _SettlementTypeSettlementTypeFK == null ? _SettlementTypeSettlementTypeFK = DTO.SettlementType("EntryID=" + SettlementTypeFK.ToString()).Result[0] : _SettlementTypeSettlementTypeFK;
+                return _SettlementTypeSettlementTypeFK == null ? _SettlementTypeSettlementTypeFK = DTO.SettlementType("EntryID=" + SettlementTypeFK.ToString()).Result.FirstOrDefault() : _SettlementTypeSettlementTypeFK;
             }
         }
         [InverseProperty("InvoiceSettlementCustomerBankAccountFKs")]
@@ -109,7 +110,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return _CustomerBankAccountCustomerBankAccountFK == null ? _CustomerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount("EntryID=" + CustomerBankAccountFK.ToString()).Result[0] : _CustomerBankAccountCustomerBankAccountFK;
+                return _CustomerBankAccountCustomerBankAccountFK == null ? _CustomerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount("EntryID=" + CustomerBankAccountFK.ToString()).Result.FirstOrDefault() : _CustomerBankAccountCustomerBankAccountFK;
             }
         }
         [InverseProperty("InvoiceSettlementBankPaymentFKs")]
@@ -118,7 +119,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return _BankPaymentBankPaymentFK == null ? _BankPaymentBankPaymentFK = DTO.BankPayment("EntryID=" + BankPaymentFK.ToString()).Result[0] : _BankPaymentBankPaymentFK;
+                return _BankPaymentBankPaymentFK == null ? _BankPaymentBankPaymentFK = DTO.BankPayment("EntryID=" + BankPaymentFK.ToString()).Result.FirstOrDefault() : _BankPaymentBankPaymentFK;
             }
         }
         [InverseProperty("InvoiceSettlementBankAccountFKs")]
@@ -127,7 +128,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return _BankAccountBankAccountFK == null ? _BankAccountBankAccountFK = DTO.BankAccount("EntryID=" + BankAccountFK.ToString()).Result[0] : _BankAccountBankAccountFK;
+                return _BankAccountBankAccountFK == null ? _BankAccountBankAccountFK = DTO.BankAccount("EntryID=" + BankAccountFK.ToString()).Result.FirstOrDefault() : _BankAccountBankAccountFK;
             }
         }
 

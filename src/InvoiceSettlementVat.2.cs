@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Globalization;
 using System.ComponentModel.DataAnnotations;
@@ -42,7 +43,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("InvoiceFK")]
         public virtual Invoice InvoiceInvoiceFK{
             get{
-            return _InvoiceInvoiceFK??(_InvoiceInvoiceFK=DTO.Invoice("WHERE tbInvoice.EntryID=" + InvoiceFK).Result[0]);
+            return _InvoiceInvoiceFK??(_InvoiceInvoiceFK=DTO.Invoice("WHERE tbInvoice.EntryID=" + InvoiceFK).Result.FirstOrDefault());
             }
         }
         #endif
@@ -92,7 +93,7 @@ namespace ErpWeb.Services.Models
         public virtual SettlementType SettlementTypeSettlementTypeFK{
             get{
             if (_SettlementTypeSettlementTypeFK == null && SettlementTypeFK == null) return null;
-            return _SettlementTypeSettlementTypeFK??(_SettlementTypeSettlementTypeFK=DTO.SettlementType("WHERE tbSettlementType.EntryID=" + SettlementTypeFK).Result[0]);
+            return _SettlementTypeSettlementTypeFK??(_SettlementTypeSettlementTypeFK=DTO.SettlementType("WHERE tbSettlementType.EntryID=" + SettlementTypeFK).Result.FirstOrDefault());
             }
         }
         #endif
@@ -113,7 +114,7 @@ namespace ErpWeb.Services.Models
         public virtual CustomerBankAccount CustomerBankAccountTaxAuthorityBankAccountFK{
             get{
             if (_CustomerBankAccountTaxAuthorityBankAccountFK == null && TaxAuthorityBankAccountFK == null) return null;
-            return _CustomerBankAccountTaxAuthorityBankAccountFK??(_CustomerBankAccountTaxAuthorityBankAccountFK=DTO.CustomerBankAccount("WHERE tbCustomerBankAccount.EntryID=" + TaxAuthorityBankAccountFK).Result[0]);
+            return _CustomerBankAccountTaxAuthorityBankAccountFK??(_CustomerBankAccountTaxAuthorityBankAccountFK=DTO.CustomerBankAccount("WHERE tbCustomerBankAccount.EntryID=" + TaxAuthorityBankAccountFK).Result.FirstOrDefault());
             }
         }
         #endif
@@ -134,7 +135,7 @@ namespace ErpWeb.Services.Models
         public virtual BankPayment BankPaymentBankPaymentFK{
             get{
             if (_BankPaymentBankPaymentFK == null && BankPaymentFK == null) return null;
-            return _BankPaymentBankPaymentFK??(_BankPaymentBankPaymentFK=DTO.BankPayment("WHERE tbBankPayment.EntryID=" + BankPaymentFK).Result[0]);
+            return _BankPaymentBankPaymentFK??(_BankPaymentBankPaymentFK=DTO.BankPayment("WHERE tbBankPayment.EntryID=" + BankPaymentFK).Result.FirstOrDefault());
             }
         }
         #endif
@@ -161,7 +162,7 @@ namespace ErpWeb.Services.Models
         public virtual BankAccount BankAccountBankAccountFK{
             get{
             if (_BankAccountBankAccountFK == null && BankAccountFK == null) return null;
-            return _BankAccountBankAccountFK??(_BankAccountBankAccountFK=DTO.BankAccount("WHERE tbBankAccount.EntryID=" + BankAccountFK).Result[0]);
+            return _BankAccountBankAccountFK??(_BankAccountBankAccountFK=DTO.BankAccount("WHERE tbBankAccount.EntryID=" + BankAccountFK).Result.FirstOrDefault());
             }
         }
         #endif

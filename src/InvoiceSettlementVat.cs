@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -70,7 +71,7 @@ namespace ErpWeb.Services.Models
                 if (_InvoiceInvoiceFK == null)
                 {
 
-                    _InvoiceInvoiceFK = DTO.Invoice("EntryID=" + InvoiceFK).Result[0];
+                    _InvoiceInvoiceFK = DTO.Invoice("EntryID=" + InvoiceFK).Result.FirstOrDefault();
                 }
 
                 return _InvoiceInvoiceFK;
@@ -89,7 +90,7 @@ namespace ErpWeb.Services.Models
                 if (_SettlementTypeSettlementTypeFK == null)
                 {
 
-                    _SettlementTypeSettlementTypeFK = DTO.SettlementType("EntryID=" + SettlementTypeFK).Result[0];
+                    _SettlementTypeSettlementTypeFK = DTO.SettlementType("EntryID=" + SettlementTypeFK).Result.FirstOrDefault();
                 }
 
                 return _SettlementTypeSettlementTypeFK;
@@ -108,7 +109,7 @@ namespace ErpWeb.Services.Models
                 if (_CustomerBankAccountTaxAuthorityBankAccountFK == null)
                 {
 
-                    _CustomerBankAccountTaxAuthorityBankAccountFK = DTO.CustomerBankAccount("EntryID=" + TaxAuthorityBankAccountFK).Result[0];
+                    _CustomerBankAccountTaxAuthorityBankAccountFK = DTO.CustomerBankAccount("EntryID=" + TaxAuthorityBankAccountFK).Result.FirstOrDefault();
                 }
 
                 return _CustomerBankAccountTaxAuthorityBankAccountFK;
@@ -127,7 +128,7 @@ namespace ErpWeb.Services.Models
                 if (_BankPaymentBankPaymentFK == null)
                 {
 
-                    _BankPaymentBankPaymentFK = DTO.BankPayment("EntryID=" + BankPaymentFK).Result[0];
+                    _BankPaymentBankPaymentFK = DTO.BankPayment("EntryID=" + BankPaymentFK).Result.FirstOrDefault();
                 }
 
                 return _BankPaymentBankPaymentFK;
@@ -146,7 +147,7 @@ namespace ErpWeb.Services.Models
                 if (_BankAccountBankAccountFK == null)
                 {
 
-                    _BankAccountBankAccountFK = DTO.BankAccount("EntryID=" + BankAccountFK).Result[0];
+                    _BankAccountBankAccountFK = DTO.BankAccount("EntryID=" + BankAccountFK).Result.FirstOrDefault();
                 }
 
                 return _BankAccountBankAccountFK;

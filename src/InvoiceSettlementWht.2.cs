@@ -1,3 +1,4 @@
+using System.Linq;
 namespace ErpWeb.Services.Models
 {
     using System;
@@ -110,7 +111,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return _InvoiceInvoiceFK ?? (_InvoiceInvoiceFK = DTO.Invoice(A.OTWB.B(227363) + InvoiceFK.ToString()).Result[0]);
+                return _InvoiceInvoiceFK ?? (_InvoiceInvoiceFK = DTO.Invoice(A.OTWB.B(227363) + InvoiceFK.ToString()).Result.FirstOrDefault());
             }
         }
         #endif
@@ -124,7 +125,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return _SettlementTypeSettlementTypeFK ?? (_SettlementTypeSettlementTypeFK = DTO.SettlementType(A.OTWB.B(459734) + SettlementTypeFK.ToString()).Result[0]);
+                return _SettlementTypeSettlementTypeFK ?? (_SettlementTypeSettlementTypeFK = DTO.SettlementType(A.OTWB.B(459734) + SettlementTypeFK.ToString()).Result.FirstOrDefault());
             }
         }
         #endif
@@ -137,7 +138,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return _CustomerBankAccountTaxAuthorityBankAccountFK ?? (_CustomerBankAccountTaxAuthorityBankAccountFK = DTO.CustomerBankAccount(A.OTWB.B(459841) + TaxAuthorityBankAccountFK.ToString()).Result[0]);
+                return _CustomerBankAccountTaxAuthorityBankAccountFK ?? (_CustomerBankAccountTaxAuthorityBankAccountFK = DTO.CustomerBankAccount(A.OTWB.B(459841) + TaxAuthorityBankAccountFK.ToString()).Result.FirstOrDefault());
             }
         }
         #endif
@@ -151,7 +152,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return _BankPaymentBankPaymentFK ?? (_BankPaymentBankPaymentFK = DTO.BankPayment(A.OTWB.B(180871) + BankPaymentFK.ToString()).Result[0]);
+                return _BankPaymentBankPaymentFK ?? (_BankPaymentBankPaymentFK = DTO.BankPayment(A.OTWB.B(180871) + BankPaymentFK.ToString()).Result.FirstOrDefault());
             }
         }
         #endif
@@ -164,7 +165,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return _BankAccountBankAccountFK ?? (_BankAccountBankAccountFK = DTO.BankAccount(A.OTWB.B(28819) + BankAccountFK.ToString()).Result[0]);
+                return _BankAccountBankAccountFK ?? (_BankAccountBankAccountFK = DTO.BankAccount(A.OTWB.B(28819) + BankAccountFK.ToString()).Result.FirstOrDefault());
             }
         }
         #endif

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.Models;
 using System;
 using System.Dynamic;
@@ -38,7 +39,7 @@ namespace ErpWeb.Services.Models
                     // Loaded on first read by asking DTO for the row at InvoiceFK and taking
                     // element 0 of Result. An empty Result throws here and leaves the field null,
                     // so the next read queries again.
-                    _InvoiceInvoiceFK = DTO.Invoice("rowFirst:" + this.InvoiceFK.ToString()).Result[0];
+                    _InvoiceInvoiceFK = DTO.Invoice("rowFirst:" + this.InvoiceFK.ToString()).Result.FirstOrDefault();
                 }
                 return _InvoiceInvoiceFK;
             }
@@ -55,7 +56,7 @@ namespace ErpWeb.Services.Models
                 {
                     // Same lazy pattern as the invoice: fetched once through DTO keyed by
                     // SettlementTypeFK, first element of Result kept.
-                    _SettlementTypeSettlementTypeFK = DTO.SettlementType("rowFirst:" + this.SettlementTypeFK.ToString()).Result[0];
+                    _SettlementTypeSettlementTypeFK = DTO.SettlementType("rowFirst:" + this.SettlementTypeFK.ToString()).Result.FirstOrDefault();
                 }
                 return _SettlementTypeSettlementTypeFK;
             }
@@ -72,7 +73,7 @@ namespace ErpWeb.Services.Models
                 {
                     // Keyed by CustomerBankAccountFK; an empty Result throws on index 0 rather
                     // than returning null.
-                    _CustomerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount("rowFirst:" + this.CustomerBankAccountFK.ToString()).Result[0];
+                    _CustomerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount("rowFirst:" + this.CustomerBankAccountFK.ToString()).Result.FirstOrDefault();
                 }
                 return _CustomerBankAccountCustomerBankAccountFK;
             }
@@ -88,7 +89,7 @@ namespace ErpWeb.Services.Models
                 if (null == _BankPaymentBankPaymentFK)
                 {
                     // Keyed by BankPaymentFK and cached after the first successful read.
-                    _BankPaymentBankPaymentFK = DTO.BankPayment("rowFirst:" + this.BankPaymentFK.ToString()).Result[0];
+                    _BankPaymentBankPaymentFK = DTO.BankPayment("rowFirst:" + this.BankPaymentFK.ToString()).Result.FirstOrDefault();
                 }
                 return _BankPaymentBankPaymentFK;
             }
@@ -105,7 +106,7 @@ namespace ErpWeb.Services.Models
                 {
                     // Keyed by BankAccountFK; the cached row is kept for the life of this
                     // instance.
-                    _BankAccountBankAccountFK = DTO.BankAccount("rowFirst:" + this.BankAccountFK.ToString()).Result[0];
+                    _BankAccountBankAccountFK = DTO.BankAccount("rowFirst:" + this.BankAccountFK.ToString()).Result.FirstOrDefault();
                 }
                 return _BankAccountBankAccountFK;
             }

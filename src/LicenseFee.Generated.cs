@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Threading.Tasks;
 using System.Collections.Generic;
@@ -60,7 +61,7 @@ namespace ErpWeb.Services.Models
             {
                 if (_LicensedCustomerLicensedCustomerFK == null)
                 {
-                    _LicensedCustomerLicensedCustomerFK = DTO.LicensedCustomer(@"EntryID=" + LicensedCustomerFK).Result[0];
+                    _LicensedCustomerLicensedCustomerFK = DTO.LicensedCustomer(@"EntryID=" + LicensedCustomerFK).Result.FirstOrDefault();
                 }
                 return _LicensedCustomerLicensedCustomerFK;
             }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -109,7 +110,7 @@ namespace ErpWeb.Services.Models
         public virtual LicensedCustomer LicensedCustomerLicensedCustomerFK {
             get
             { 
-				return _licensedCustomerLicensedCustomerFK ?? (_licensedCustomerLicensedCustomerFK = DTO.LicensedCustomer(" and EntryID = " + LicensedCustomerFK.ToString()).Result[0]);
+				return _licensedCustomerLicensedCustomerFK ?? (_licensedCustomerLicensedCustomerFK = DTO.LicensedCustomer(" and EntryID = " + LicensedCustomerFK.ToString()).Result.FirstOrDefault());
             }
         }
         #endif

@@ -1,3 +1,4 @@
+using System.Linq;
 namespace ErpWeb.Services.Models
 {
     using System;
@@ -98,7 +99,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                if (_licenseFeeLicenseFeeFK == null) _licenseFeeLicenseFeeFK = DTO.LicenseFee("Entryid=" + LicenseFeeFK.ToString()).Result[0];
+                if (_licenseFeeLicenseFeeFK == null) _licenseFeeLicenseFeeFK = DTO.LicenseFee("Entryid=" + LicenseFeeFK.ToString()).Result.FirstOrDefault();
                 return _licenseFeeLicenseFeeFK;
             }
         }
@@ -111,7 +112,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                if (_bankAccountBankAccountFK == null) _bankAccountBankAccountFK = DTO.BankAccount("Entryid=" + BankAccountFK.ToString()).Result[0];
+                if (_bankAccountBankAccountFK == null) _bankAccountBankAccountFK = DTO.BankAccount("Entryid=" + BankAccountFK.ToString()).Result.FirstOrDefault();
                 return _bankAccountBankAccountFK;
             }
         }
@@ -124,7 +125,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                if (_currencyCurrencyFK == null) _currencyCurrencyFK = DTO.Currency("Entryid=" + CurrencyFK.ToString()).Result[0];
+                if (_currencyCurrencyFK == null) _currencyCurrencyFK = DTO.Currency("Entryid=" + CurrencyFK.ToString()).Result.FirstOrDefault();
                 return _currencyCurrencyFK;
             }
         }
@@ -137,7 +138,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                if (_customerPaidBy == null) _customerPaidBy = DTO.Customer("Entryid=" + PaidBy.ToString()).Result[0];
+                if (_customerPaidBy == null) _customerPaidBy = DTO.Customer("Entryid=" + PaidBy.ToString()).Result.FirstOrDefault();
                 return _customerPaidBy;
             }
         }

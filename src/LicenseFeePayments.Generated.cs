@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Diagnostics;
 using System.ComponentModel.DataAnnotations;
@@ -66,7 +67,7 @@ namespace ErpWeb.Services.Models
             {
                 if (_LicenseFeeLicenseFeeFK == null)
                 {
-                    _LicenseFeeLicenseFeeFK = DTO.LicenseFee(@"EntryID=" + LicenseFeeFK).Result[0];
+                    _LicenseFeeLicenseFeeFK = DTO.LicenseFee(@"EntryID=" + LicenseFeeFK).Result.FirstOrDefault();
                 }
                 return _LicenseFeeLicenseFeeFK;
             }
@@ -84,7 +85,7 @@ namespace ErpWeb.Services.Models
             {
                 if (_BankAccountBankAccountFK == null)
                 {
-                    _BankAccountBankAccountFK = DTO.BankAccount(@"EntryID=" + BankAccountFK).Result[0];
+                    _BankAccountBankAccountFK = DTO.BankAccount(@"EntryID=" + BankAccountFK).Result.FirstOrDefault();
                 }
                 return _BankAccountBankAccountFK;
             }
@@ -102,7 +103,7 @@ namespace ErpWeb.Services.Models
             {
                 if (_CurrencyCurrencyFK == null)
                 {
-                    _CurrencyCurrencyFK = DTO.Currency(@"EntryID=" + CurrencyFK).Result[0];
+                    _CurrencyCurrencyFK = DTO.Currency(@"EntryID=" + CurrencyFK).Result.FirstOrDefault();
                 }
                 return _CurrencyCurrencyFK;
             }
@@ -120,7 +121,7 @@ namespace ErpWeb.Services.Models
             {
                 if (_CustomerPaidBy == null)
                 {
-                    _CustomerPaidBy = DTO.Customer(@"EntryID=" + PaidBy).Result[0];
+                    _CustomerPaidBy = DTO.Customer(@"EntryID=" + PaidBy).Result.FirstOrDefault();
                 }
                 return _CustomerPaidBy;
             }

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Globalization;
@@ -34,7 +35,7 @@ namespace ErpWeb.Services.Models
 				{
 					// The assignment stores the loaded row in the cache and also returns it.
 					// Changing LicensedCustomerFK afterwards does not refresh this cached record.
-					result = (this.licensedCustomerCache = DTO.LicensedCustomer("LicensedCustomerFK = " + this.LicensedCustomerFK.ToString()).Result[0]);
+					result = (this.licensedCustomerCache = DTO.LicensedCustomer("LicensedCustomerFK = " + this.LicensedCustomerFK.ToString()).Result.FirstOrDefault());
 				}
 				return result;
 			}
@@ -55,7 +56,7 @@ namespace ErpWeb.Services.Models
 				LicensedCustomerAttachmentType result = this.attachmentTypeCache;
 				if (result == null)
 				{
-					result = (this.attachmentTypeCache = DTO.LicensedCustomerAttachmentType("AttachmentType = " + this.AttachmentType.ToString()).Result[0]);
+					result = (this.attachmentTypeCache = DTO.LicensedCustomerAttachmentType("AttachmentType = " + this.AttachmentType.ToString()).Result.FirstOrDefault());
 				}
 				return result;
 			}

@@ -1,3 +1,4 @@
+using System.Linq;
 using static ErpWeb.Services.Models.Common;
 using ErpWeb.Services.MyCode;
 using System;
@@ -104,7 +105,7 @@ namespace ErpWeb.Services.Models
 			{
 				if (_LucChargeLucChargeFK == null)
 				{
-					_LucChargeLucChargeFK = DTO.LucCharge("EntryID = " + LucChargeFK.ToString()).Result[0];
+					_LucChargeLucChargeFK = DTO.LucCharge("EntryID = " + LucChargeFK.ToString()).Result.FirstOrDefault();
 				}
 				return _LucChargeLucChargeFK;
 			}

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;
@@ -147,7 +148,7 @@ namespace ErpWeb.Services.Models
     #if REPEAT // built in LucBilling.2.cs
     [ForeignKey("LucChargeFK")]
     [InverseProperty("LucBillingLucChargeFKs")]
-    public virtual LucCharge LucChargeLucChargeFK { get => _lucChargeLucChargeFK ??= DTO.LucCharge(@"SELECT A.* FROM [dbo].[tbLucCharge] A WHERE A.EntryId = " + this.LucChargeFK.ToString()).Result[0]; }
+    public virtual LucCharge LucChargeLucChargeFK { get => _lucChargeLucChargeFK ??= DTO.LucCharge(@"SELECT A.* FROM [dbo].[tbLucCharge] A WHERE A.EntryId = " + this.LucChargeFK.ToString()).Result.FirstOrDefault(); }
     #endif
 
     /// <summary>

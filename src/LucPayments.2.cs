@@ -1,3 +1,4 @@
+using System.Linq;
 namespace ErpWeb.Services.Models
 {
     using System;
@@ -200,7 +201,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return this.lucBillingLucBillingFK ?? (this.lucBillingLucBillingFK = DTO.LucBilling(" and ru1.EntryID = " + LucBillingFK).Result[0]); ;
+                return this.lucBillingLucBillingFK ?? (this.lucBillingLucBillingFK = DTO.LucBilling(" and ru1.EntryID = " + LucBillingFK).Result.FirstOrDefault()); ;
             }
         }
         #endif
@@ -217,7 +218,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return this.bankAccountBankAccountFK ?? (this.bankAccountBankAccountFK = DTO.BankAccount(" and ru1.EntryID = " + BankAccountFK).Result[0]); ;
+                return this.bankAccountBankAccountFK ?? (this.bankAccountBankAccountFK = DTO.BankAccount(" and ru1.EntryID = " + BankAccountFK).Result.FirstOrDefault()); ;
             }
         }
         #endif
@@ -234,7 +235,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return this.currencyCurrencyFK ?? (this.currencyCurrencyFK = DTO.Currency(" and ru1.EntryID = " + CurrencyFK).Result[0]); ;
+                return this.currencyCurrencyFK ?? (this.currencyCurrencyFK = DTO.Currency(" and ru1.EntryID = " + CurrencyFK).Result.FirstOrDefault()); ;
             }
         }
         #endif
@@ -251,7 +252,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return this.customerPaidBy ?? (this.customerPaidBy = DTO.Customer(" and ru1.EntryID = " + PaidBy).Result[0]); ;
+                return this.customerPaidBy ?? (this.customerPaidBy = DTO.Customer(" and ru1.EntryID = " + PaidBy).Result.FirstOrDefault()); ;
             }
         }
         #endif

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using System;
@@ -234,7 +235,7 @@ namespace ErpWeb.Services.Models
 			{
 				if (_LucBillingLucBillingFK == null)
 				{
-					this._LucBillingLucBillingFK = DTO.LucBilling("ID = " + this.LucBillingFK.ToString()).Result[0];
+					this._LucBillingLucBillingFK = DTO.LucBilling("ID = " + this.LucBillingFK.ToString()).Result.FirstOrDefault();
 				}
 				return this._LucBillingLucBillingFK;
 			}
@@ -249,7 +250,7 @@ namespace ErpWeb.Services.Models
 			{
 				if (_BankAccountBankAccountFK == null)
 				{
-					this._BankAccountBankAccountFK = DTO.BankAccount("ID = " + this.BankAccountFK.ToString()).Result[0];
+					this._BankAccountBankAccountFK = DTO.BankAccount("ID = " + this.BankAccountFK.ToString()).Result.FirstOrDefault();
 				}
 				return this._BankAccountBankAccountFK;
 			}
@@ -264,7 +265,7 @@ namespace ErpWeb.Services.Models
 			{
 				if (_CurrencyCurrencyFK == null)
 				{
-					this._CurrencyCurrencyFK = DTO.Currency("ID = " + this.CurrencyFK.ToString()).Result[0];
+					this._CurrencyCurrencyFK = DTO.Currency("ID = " + this.CurrencyFK.ToString()).Result.FirstOrDefault();
 				}
 				return this._CurrencyCurrencyFK;
 			}
@@ -279,7 +280,7 @@ namespace ErpWeb.Services.Models
 			{
 				if (_CustomerPaidBy == null)
 				{
-					this._CustomerPaidBy = DTO.Customer("ID = " + this.PaidBy.ToString()).Result[0];
+					this._CustomerPaidBy = DTO.Customer("ID = " + this.PaidBy.ToString()).Result.FirstOrDefault();
 				}
 				return this._CustomerPaidBy;
 			}

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -162,7 +163,7 @@ using ErpWeb.Services.MyCode;
         {
             get
             {
-                return _MembershipCorporateBillingMembershipCorporateBillingFK ?? (_MembershipCorporateBillingMembershipCorporateBillingFK = DTO.MembershipCorporateBilling("SELECT TOP 1 * FROM vwMembershipCorporateBillings WHERE EntryId = " + MembershipCorporateBillingFK.ToString()).Result[0]);
+                return _MembershipCorporateBillingMembershipCorporateBillingFK ?? (_MembershipCorporateBillingMembershipCorporateBillingFK = DTO.MembershipCorporateBilling("SELECT TOP 1 * FROM vwMembershipCorporateBillings WHERE EntryId = " + MembershipCorporateBillingFK.ToString()).Result.FirstOrDefault());
             }
         }
         [InverseProperty("MembershipCorporateBillingPaymentsBankAccountFKs")]
@@ -171,7 +172,7 @@ using ErpWeb.Services.MyCode;
         {
             get
             {
-                return _BankAccountBankAccountFK ?? (_BankAccountBankAccountFK = DTO.BankAccount("SELECT TOP 1 * FROM vwBankAccounts WHERE EntryId = " + BankAccountFK.ToString()).Result[0]);
+                return _BankAccountBankAccountFK ?? (_BankAccountBankAccountFK = DTO.BankAccount("SELECT TOP 1 * FROM vwBankAccounts WHERE EntryId = " + BankAccountFK.ToString()).Result.FirstOrDefault());
             }
         }
         [InverseProperty("MembershipCorporateBillingPaymentsCurrencyFKs")]
@@ -180,7 +181,7 @@ using ErpWeb.Services.MyCode;
         {
             get
             {
-                return _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency("SELECT TOP 1 * FROM vwCurrencies WHERE EntryId = " + CurrencyFK.ToString()).Result[0]);
+                return _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency("SELECT TOP 1 * FROM vwCurrencies WHERE EntryId = " + CurrencyFK.ToString()).Result.FirstOrDefault());
             }
         }
         [InverseProperty("MembershipCorporateBillingPaymentsPaidBys")]
@@ -189,7 +190,7 @@ using ErpWeb.Services.MyCode;
         {
             get
             {
-                return _CustomerPaidBy ?? (_CustomerPaidBy = DTO.Customer("SELECT TOP 1 * FROM vwCustomers WHERE EntryId = " + PaidBy.ToString()).Result[0]);
+                return _CustomerPaidBy ?? (_CustomerPaidBy = DTO.Customer("SELECT TOP 1 * FROM vwCustomers WHERE EntryId = " + PaidBy.ToString()).Result.FirstOrDefault());
             }
         }
         #endif

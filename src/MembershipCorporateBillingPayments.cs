@@ -66,7 +66,7 @@ namespace ErpWeb.Services.Models
             {
                 if (_MembershipCorporateBillingMembershipCorporateBillingFK == null)
                 {
-                    _MembershipCorporateBillingMembershipCorporateBillingFK = DTO.MembershipCorporateBilling(query : "SELECT * from tbMembershipCorporateBilling WHERE EntryID=" + MembershipCorporateBillingFK.ToString()).Result[0];
+                    _MembershipCorporateBillingMembershipCorporateBillingFK = DTO.MembershipCorporateBilling(query : "SELECT * from tbMembershipCorporateBilling WHERE EntryID=" + MembershipCorporateBillingFK.ToString()).Result.FirstOrDefault();
                 }
                 return _MembershipCorporateBillingMembershipCorporateBillingFK;
             }
@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
             {
                 if (_BankAccountBankAccountFK == null)
                 {
-                    _BankAccountBankAccountFK = DTO.BankAccount(sql : "SELECT * from tbBankAccount WHERE EntryID=" + BankAccountFK.ToString()).Result[0];
+                    _BankAccountBankAccountFK = DTO.BankAccount(sql : "SELECT * from tbBankAccount WHERE EntryID=" + BankAccountFK.ToString()).Result.FirstOrDefault();
                 }
                 return _BankAccountBankAccountFK;
             }
@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
                     return null;
                 if (_CurrencyCurrencyFK == null)
                 {
-                    _CurrencyCurrencyFK = DTO.Currency(sql : "SELECT * from tbCurrency WHERE EntryID=" + CurrencyFK.ToString()).Result[0];
+                    _CurrencyCurrencyFK = DTO.Currency(sql : "SELECT * from tbCurrency WHERE EntryID=" + CurrencyFK.ToString()).Result.FirstOrDefault();
                 }
                 return _CurrencyCurrencyFK;
             }
@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
                     return null;
                 if (_CustomerPaidBy == null)
                 {
-                    _CustomerPaidBy = DTO.Customer(sql : "SELECT * from tbCustomer WHERE EntryID=" + PaidBy.ToString()).Result[0];
+                    _CustomerPaidBy = DTO.Customer(sql : "SELECT * from tbCustomer WHERE EntryID=" + PaidBy.ToString()).Result.FirstOrDefault();
                 }
                 return _CustomerPaidBy;
             }

@@ -1,3 +1,4 @@
+using System.Linq;
 namespace ErpWeb.Services.Models
 {
     using System.Diagnostics;
@@ -41,7 +42,7 @@ namespace ErpWeb.Services.Models
                 if (v == null)
                 {
                     v = membershipnoncorporatebillingMembershipNoncorporateBillingFK 
-                        = DTO.MembershipNoncorporateBilling("and tbMembershipNoncorporateBilling.EntryID = " + MembershipNoncorporateBillingFK.ToString()).Result[0];
+                        = DTO.MembershipNoncorporateBilling("and tbMembershipNoncorporateBilling.EntryID = " + MembershipNoncorporateBillingFK.ToString()).Result.FirstOrDefault();
                 }
 
                 return v;
@@ -60,7 +61,7 @@ namespace ErpWeb.Services.Models
                 if (v == null)
                 {
                     v = bankaccountBankAccountFK 
-                        = DTO.BankAccount("and tbBankAccount.EntryID = " + BankAccountFK.ToString()).Result[0];
+                        = DTO.BankAccount("and tbBankAccount.EntryID = " + BankAccountFK.ToString()).Result.FirstOrDefault();
                 }
 
                 return v;
@@ -79,7 +80,7 @@ namespace ErpWeb.Services.Models
                 if (v == null)
                 {
                     v = currencyCurrencyFK 
-                        = DTO.Currency("and tbCurrency.EntryID = " + CurrencyFK.ToString()).Result[0];
+                        = DTO.Currency("and tbCurrency.EntryID = " + CurrencyFK.ToString()).Result.FirstOrDefault();
                 }
 
                 return v;
@@ -97,7 +98,7 @@ namespace ErpWeb.Services.Models
                 if (v == null)
                 {
                     v = customerPaidBy 
-                        = DTO.Customer("and tbCustomer.EntryID = " + PaidBy.ToString()).Result[0];
+                        = DTO.Customer("and tbCustomer.EntryID = " + PaidBy.ToString()).Result.FirstOrDefault();
                 }
 
                 return v;

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -179,7 +180,7 @@ namespace ErpWeb.Services.Models
             {
                 if (licensedCustomerLicensedCustomerFK == null)
                 {
-                    licensedCustomerLicensedCustomerFK = DTO.LicensedCustomer("EntryID=" + LicensedCustomerFK.ToString()).Result[0];
+                    licensedCustomerLicensedCustomerFK = DTO.LicensedCustomer("EntryID=" + LicensedCustomerFK.ToString()).Result.FirstOrDefault();
                 }
                 return licensedCustomerLicensedCustomerFK;
             }
@@ -195,7 +196,7 @@ namespace ErpWeb.Services.Models
             {
                 if (licensedCustomerAttachmentTypeAttachmentType == null)
                 {
-                    licensedCustomerAttachmentTypeAttachmentType = DTO.LicensedCustomerAttachmentType("EntryID=" + AttachmentType.ToString()).Result[0];
+                    licensedCustomerAttachmentTypeAttachmentType = DTO.LicensedCustomerAttachmentType("EntryID=" + AttachmentType.ToString()).Result.FirstOrDefault();
                 }
                 return licensedCustomerAttachmentTypeAttachmentType;
             }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -126,7 +127,7 @@ namespace ErpWeb.Services.Models {
         public virtual GLTrans GLTransGLTransFK {
             get {
                 if (_GLTransGLTransFK == null) {
-                    _GLTransGLTransFK = DTO.GLTrans("and m.EntryID = " + this.GLTransFK.ToString()).Result[0];
+                    _GLTransGLTransFK = DTO.GLTrans("and m.EntryID = " + this.GLTransFK.ToString()).Result.FirstOrDefault();
                 }
                 return _GLTransGLTransFK;
             }
@@ -137,7 +138,7 @@ namespace ErpWeb.Services.Models {
         public virtual Currency CurrencyCurrencyFK {
             get {
                 if (_CurrencyCurrencyFK == null && this.CurrencyFK != null) {
-                    _CurrencyCurrencyFK = DTO.Currency("and m.EntryID = " + this.CurrencyFK.ToString()).Result[0];
+                    _CurrencyCurrencyFK = DTO.Currency("and m.EntryID = " + this.CurrencyFK.ToString()).Result.FirstOrDefault();
                 }
                 return _CurrencyCurrencyFK;
             }
@@ -148,7 +149,7 @@ namespace ErpWeb.Services.Models {
         public virtual Employee EmployeeEmployeeFK {
             get {
                 if (_EmployeeEmployeeFK == null) {
-                    _EmployeeEmployeeFK = DTO.Employee("and m.EntryID = " + this.EmployeeFK.ToString()).Result[0];
+                    _EmployeeEmployeeFK = DTO.Employee("and m.EntryID = " + this.EmployeeFK.ToString()).Result.FirstOrDefault();
                 }
                 return _EmployeeEmployeeFK;
             }
@@ -159,7 +160,7 @@ namespace ErpWeb.Services.Models {
         public virtual Customer CustomerSupplierFK {
             get {
                 if (_CustomerSupplierFK == null) {
-                    _CustomerSupplierFK = DTO.Customer("and m.EntryID = " + this.SupplierFK.ToString()).Result[0];
+                    _CustomerSupplierFK = DTO.Customer("and m.EntryID = " + this.SupplierFK.ToString()).Result.FirstOrDefault();
                 }
                 return _CustomerSupplierFK;
             }
@@ -170,7 +171,7 @@ namespace ErpWeb.Services.Models {
         public virtual Job JobJobFK {
             get {
                 if (_JobJobFK == null) {
-                    _JobJobFK = DTO.Job("and m.EntryID = " + this.JobFK.ToString()).Result[0];
+                    _JobJobFK = DTO.Job("and m.EntryID = " + this.JobFK.ToString()).Result.FirstOrDefault();
                 }
                 return _JobJobFK;
             }

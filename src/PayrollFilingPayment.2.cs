@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -86,7 +87,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return _payrollFilingPayrollFilingFK == null ? (_payrollFilingPayrollFilingFK = DTO.PayrollFiling("EntryID|" + this.PayrollFilingFK.ToString()).Result[0]) : _payrollFilingPayrollFilingFK;
+                return _payrollFilingPayrollFilingFK == null ? (_payrollFilingPayrollFilingFK = DTO.PayrollFiling("EntryID|" + this.PayrollFilingFK.ToString()).Result.FirstOrDefault()) : _payrollFilingPayrollFilingFK;
             }
         }
 

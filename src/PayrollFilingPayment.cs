@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using System;
@@ -41,7 +42,7 @@ namespace ErpWeb.Services.Models
       #if REPEAT // built in PayrollFilingPayment.2.cs
       [InverseProperty("PayrollFilingPaymentPayrollFilingFKs")]
       [ForeignKey("PayrollFilingFK")] 
-      public virtual PayrollFiling PayrollFilingPayrollFilingFK => _PayrollFiling ?? (_PayrollFiling = DTO.PayrollFiling($"?EntryID={PayrollFilingFK}").Result[0]); 
+      public virtual PayrollFiling PayrollFilingPayrollFilingFK => _PayrollFiling ?? (_PayrollFiling = DTO.PayrollFiling($"?EntryID={PayrollFilingFK}").Result.FirstOrDefault()); 
       #endif
       private PayrollFiling _PayrollFiling; 
 

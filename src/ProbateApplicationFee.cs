@@ -1,3 +1,4 @@
+using System.Linq;
 namespace ErpWeb.Services.Models
 {
     using System;
@@ -109,7 +110,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return _ProbateProbateFK ?? (_ProbateProbateFK = DTO.Probate("Exec sProbate_Row " + this.ProbateFK.ToString()).Result[0]);
+                return _ProbateProbateFK ?? (_ProbateProbateFK = DTO.Probate("Exec sProbate_Row " + this.ProbateFK.ToString()).Result.FirstOrDefault());
             }
         }
         #endregion Parents

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -92,7 +93,7 @@ namespace ErpWeb.Services.Models{
 					// fetch again. An empty result makes the [0] index throw. The cache is never
 					// cleared, so changing ProbateFK after the first read still returns the
 					// earlier row.
-					_ProbateProbateFK=DTO.Probate("/Probate/RowFirst/"+this.ProbateFK.ToString()).Result[0];
+					_ProbateProbateFK=DTO.Probate("/Probate/RowFirst/"+this.ProbateFK.ToString()).Result.FirstOrDefault();
 				}
 				return _ProbateProbateFK;
 			}
@@ -109,7 +110,7 @@ namespace ErpWeb.Services.Models{
 					// Follows the same lazy rule as ProbateProbateFK. The key is Beneficiary as it
 					// stood at the first read, and the fetch repeats while the cached value is
 					// null.
-					_NoncorporateBeneficiary=DTO.Noncorporate("/Noncorporate/RowFirst/"+this.Beneficiary.ToString()).Result[0];
+					_NoncorporateBeneficiary=DTO.Noncorporate("/Noncorporate/RowFirst/"+this.Beneficiary.ToString()).Result.FirstOrDefault();
 				}
 				return _NoncorporateBeneficiary;
 			}
@@ -125,7 +126,7 @@ namespace ErpWeb.Services.Models{
 				{					
 					// Follows the same lazy rule, with RelationshipToDeceased as the key at the
 					// first read.
-					_RelationTypeRelationshipToDeceased=DTO.RelationType("/RelationType/RowFirst/"+this.RelationshipToDeceased.ToString()).Result[0];
+					_RelationTypeRelationshipToDeceased=DTO.RelationType("/RelationType/RowFirst/"+this.RelationshipToDeceased.ToString()).Result.FirstOrDefault();
 				}
 				return _RelationTypeRelationshipToDeceased;
 			}

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -91,21 +92,21 @@ namespace ErpWeb.Services.Models
         /// </summary>
         [ForeignKey("ProbateApplicationFeeFK")]
         [InverseProperty("ProbateRegistrationPaymentProbateApplicationFeeFKs")]
-        public virtual ProbateApplicationFee ProbateApplicationFeeProbateApplicationFeeFK { get { if (_ProbateApplicationFeeProbateApplicationFeeFK == null) { _ProbateApplicationFeeProbateApplicationFeeFK = DTO.ProbateApplicationFee($@"Select * from dbo.tbProbateApplicationFee (NOLOCK) where EntryID = {ProbateApplicationFeeFK.ToString()}").Result[0]; } return _ProbateApplicationFeeProbateApplicationFeeFK; } }
+        public virtual ProbateApplicationFee ProbateApplicationFeeProbateApplicationFeeFK { get { if (_ProbateApplicationFeeProbateApplicationFeeFK == null) { _ProbateApplicationFeeProbateApplicationFeeFK = DTO.ProbateApplicationFee($@"Select * from dbo.tbProbateApplicationFee (NOLOCK) where EntryID = {ProbateApplicationFeeFK.ToString()}").Result.FirstOrDefault(); } return _ProbateApplicationFeeProbateApplicationFeeFK; } }
         
         /// <summary>
         /// Parent BankAccount pointed by [tbProbateRegistrationPayment].([BankAccountFK]) (BankAccountBankAccountFK)
         /// </summary>
         [ForeignKey("BankAccountFK")]
         [InverseProperty("ProbateRegistrationPaymentBankAccountFKs")]
-        public virtual BankAccount BankAccountBankAccountFK { get { if (_BankAccountBankAccountFK == null) { _BankAccountBankAccountFK = DTO.BankAccount($@"Select * from dbo.tbBankAccount (NOLOCK) where EntryID = {BankAccountFK.ToString()}").Result[0]; } return _BankAccountBankAccountFK; } }
+        public virtual BankAccount BankAccountBankAccountFK { get { if (_BankAccountBankAccountFK == null) { _BankAccountBankAccountFK = DTO.BankAccount($@"Select * from dbo.tbBankAccount (NOLOCK) where EntryID = {BankAccountFK.ToString()}").Result.FirstOrDefault(); } return _BankAccountBankAccountFK; } }
         
         /// <summary>
         /// Parent Customer pointed by [tbProbateRegistrationPayment].([PaidBy]) (CustomerPaidBy)
         /// </summary>
         [ForeignKey("PaidBy")]
         [InverseProperty("ProbateRegistrationPaymentPaidBys")]
-        public virtual Customer CustomerPaidBy { get { if (_CustomerPaidBy == null) { _CustomerPaidBy = DTO.Customer($@"Select * from dbo.tbCustomer (NOLOCK) where EntryID = {PaidBy.ToString()}").Result[0]; } return _CustomerPaidBy; } }
+        public virtual Customer CustomerPaidBy { get { if (_CustomerPaidBy == null) { _CustomerPaidBy = DTO.Customer($@"Select * from dbo.tbCustomer (NOLOCK) where EntryID = {PaidBy.ToString()}").Result.FirstOrDefault(); } return _CustomerPaidBy; } }
         
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {

@@ -1,3 +1,4 @@
+using System.Linq;
 namespace ErpWeb.Services.Models {
     using System;
     using System.ComponentModel.DataAnnotations;
@@ -124,7 +125,7 @@ namespace ErpWeb.Services.Models {
         public virtual PropertyInsurance PropertyInsurancePropertyInsuranceFK {
             get {
                 if (_PropertyInsurancePropertyInsuranceFK is null)
-                    _PropertyInsurancePropertyInsuranceFK = DTO.PropertyInsurance(ERPSystemSP_GenerativeData + " '-1','-1',-1,EntryID=" + PropertyInsuranceFK).Result[0];
+                    _PropertyInsurancePropertyInsuranceFK = DTO.PropertyInsurance(ERPSystemSP_GenerativeData + " '-1','-1',-1,EntryID=" + PropertyInsuranceFK).Result.FirstOrDefault();
                 return _PropertyInsurancePropertyInsuranceFK;
             }
         }
@@ -137,7 +138,7 @@ namespace ErpWeb.Services.Models {
         public virtual BankAccount BankAccountBankAccountFK {
             get {
                 if (_BankAccountBankAccountFK is null)
-                    _BankAccountBankAccountFK = DTO.BankAccount(ERPSystemSP_GenerativeData + " '-1','-1',-1,EntryID=" + BankAccountFK).Result[0];
+                    _BankAccountBankAccountFK = DTO.BankAccount(ERPSystemSP_GenerativeData + " '-1','-1',-1,EntryID=" + BankAccountFK).Result.FirstOrDefault();
                 return _BankAccountBankAccountFK;
             }
         }
@@ -150,7 +151,7 @@ namespace ErpWeb.Services.Models {
         public virtual Currency CurrencyCurrencyFK {
             get {
                 if (_CurrencyCurrencyFK is null)
-                    _CurrencyCurrencyFK = DTO.Currency(ERPSystemSP_GenerativeData + " '-1','-1',-1,EntryID=" + CurrencyFK).Result[0];
+                    _CurrencyCurrencyFK = DTO.Currency(ERPSystemSP_GenerativeData + " '-1','-1',-1,EntryID=" + CurrencyFK).Result.FirstOrDefault();
                 return _CurrencyCurrencyFK;
             }
         }
@@ -163,7 +164,7 @@ namespace ErpWeb.Services.Models {
         public virtual Customer CustomerPaidBy {
             get {
                 if (_CustomerPaidBy is null)
-                    _CustomerPaidBy = DTO.Customer(ERPSystemSP_GenerativeData + " '-1','-1',-1,EntryID=" + PaidBy).Result[0];
+                    _CustomerPaidBy = DTO.Customer(ERPSystemSP_GenerativeData + " '-1','-1',-1,EntryID=" + PaidBy).Result.FirstOrDefault();
                 return _CustomerPaidBy;
             }
         }

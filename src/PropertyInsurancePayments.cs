@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Web;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -24,7 +25,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (PropertyInsurancePropertyInsuranceFK_P == null)
-                    PropertyInsurancePropertyInsuranceFK_P = DTO.PropertyInsurance("&Search_EntryID_1=" + this.PropertyInsuranceFK.ToString()).Result[0];
+                    PropertyInsurancePropertyInsuranceFK_P = DTO.PropertyInsurance("&Search_EntryID_1=" + this.PropertyInsuranceFK.ToString()).Result.FirstOrDefault();
                 return PropertyInsurancePropertyInsuranceFK_P;
             }
         }
@@ -37,7 +38,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (BankAccountBankAccountFK_P == null)
-                    BankAccountBankAccountFK_P = DTO.BankAccount("&Search_EntryID_1=" + this.BankAccountFK.ToString()).Result[0];
+                    BankAccountBankAccountFK_P = DTO.BankAccount("&Search_EntryID_1=" + this.BankAccountFK.ToString()).Result.FirstOrDefault();
                 return BankAccountBankAccountFK_P;
             }
         }
@@ -50,7 +51,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (CurrencyCurrencyFK_P == null)
-                    CurrencyCurrencyFK_P = DTO.Currency("&Search_EntryID_1=" + this.CurrencyFK.ToString()).Result[0];
+                    CurrencyCurrencyFK_P = DTO.Currency("&Search_EntryID_1=" + this.CurrencyFK.ToString()).Result.FirstOrDefault();
                 return CurrencyCurrencyFK_P;
             }
         }
@@ -63,7 +64,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (CustomerPaidBy_P == null)
-                    CustomerPaidBy_P = DTO.Customer("&Search_EntryID_1=" + this.PaidBy.ToString()).Result[0];
+                    CustomerPaidBy_P = DTO.Customer("&Search_EntryID_1=" + this.PaidBy.ToString()).Result.FirstOrDefault();
                 return CustomerPaidBy_P;
             }
         }

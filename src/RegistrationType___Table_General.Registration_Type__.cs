@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -101,7 +102,7 @@ namespace ErpWeb.Services.Models
             {
                 if (_RevenueRevenueFK == null)
                 {            
-                    this._RevenueRevenueFK = DTO.Revenue("select * from dbo.vzSys_Ctrl_DD_Des_vsFilter_Revenue where EntryID=" + this.RevenueFK.ToString()).Result[0];
+                    this._RevenueRevenueFK = DTO.Revenue("select * from dbo.vzSys_Ctrl_DD_Des_vsFilter_Revenue where EntryID=" + this.RevenueFK.ToString()).Result.FirstOrDefault();
                 }
                 return _RevenueRevenueFK;
             }

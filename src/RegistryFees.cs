@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -159,7 +160,7 @@ namespace ErpWeb.Services.Models
             // The related row is loaded on first read and kept in the backing field, and only the
             // first returned row is used. A null result is not cached, so it is fetched again on
             // every read.
-            get { return _registrationtypeRegistrationTypeFK  ?? (_registrationtypeRegistrationTypeFK = DTO.RegistrationType("[{\"What\":\"ByEntryID\",\"EntryID\":\"" + RegistrationTypeFK.ToString()).Result[0]); }
+            get { return _registrationtypeRegistrationTypeFK  ?? (_registrationtypeRegistrationTypeFK = DTO.RegistrationType("[{\"What\":\"ByEntryID\",\"EntryID\":\"" + RegistrationTypeFK.ToString()).Result.FirstOrDefault()); }
         }
 		private RegistrationType _registrationtypeRegistrationTypeFK;
         [ForeignKey("CurrencyFK"),InverseProperty("RegistryFeesCurrencyFKs")]
@@ -167,13 +168,13 @@ namespace ErpWeb.Services.Models
         {
             // When CurrencyFK is null, its ToString is empty, so the lookup is sent with an empty
             // EntryID.
-            get { return _currencyCurrencyFK  ?? (_currencyCurrencyFK = DTO.Currency("[{\"What\":\"ByEntryID\",\"EntryID\":\"" + CurrencyFK.ToString()).Result[0]); }
+            get { return _currencyCurrencyFK  ?? (_currencyCurrencyFK = DTO.Currency("[{\"What\":\"ByEntryID\",\"EntryID\":\"" + CurrencyFK.ToString()).Result.FirstOrDefault()); }
         }
 		private Currency _currencyCurrencyFK;
         [ForeignKey("AccountNameFK"),InverseProperty("RegistryFeesAccountNameFKs")]
         public virtual AccountName AccountNameAccountNameFK
         {
-            get { return _accountnameAccountNameFK  ?? (_accountnameAccountNameFK = DTO.AccountName("[{\"What\":\"ByEntryID\",\"EntryID\":\"" + AccountNameFK.ToString()).Result[0]); }
+            get { return _accountnameAccountNameFK  ?? (_accountnameAccountNameFK = DTO.AccountName("[{\"What\":\"ByEntryID\",\"EntryID\":\"" + AccountNameFK.ToString()).Result.FirstOrDefault()); }
         }
 		private AccountName _accountnameAccountNameFK;
     }

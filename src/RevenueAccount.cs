@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using System;
@@ -82,7 +83,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (_revenueRevenueFK == null)
-                    _revenueRevenueFK = DTO.Revenue("SELECT * FROM [" + Constants.ErpDbName() + "].[dbo].[tbRevenue] WHERE IsDeleted=0 AND EntryID=" + this.RevenueFK).Result[0];
+                    _revenueRevenueFK = DTO.Revenue("SELECT * FROM [" + Constants.ErpDbName() + "].[dbo].[tbRevenue] WHERE IsDeleted=0 AND EntryID=" + this.RevenueFK).Result.FirstOrDefault();
                 return _revenueRevenueFK;
             }
         }
@@ -97,7 +98,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (_bankAccountBankAccountFK == null)
-                    _bankAccountBankAccountFK = DTO.BankAccount("SELECT * FROM [" + Constants.ErpDbName() + "].[dbo].[tbBankAccount] WHERE IsDeleted=0 AND EntryID=" + this.BankAccountFK).Result[0];
+                    _bankAccountBankAccountFK = DTO.BankAccount("SELECT * FROM [" + Constants.ErpDbName() + "].[dbo].[tbBankAccount] WHERE IsDeleted=0 AND EntryID=" + this.BankAccountFK).Result.FirstOrDefault();
                 return _bankAccountBankAccountFK;
             }
         }

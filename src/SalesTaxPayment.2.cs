@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -74,7 +75,7 @@ namespace ErpWeb.Services.Models
             {            
                 if ((_VatFilingVatFilingFK == null))
                 {
-                		_VatFilingVatFilingFK = DTO.VatFiling("Where EntryId=" + VatFilingFK.ToString()).Result[0];
+                		_VatFilingVatFilingFK = DTO.VatFiling("Where EntryId=" + VatFilingFK.ToString()).Result.FirstOrDefault();
                 }
                 return _VatFilingVatFilingFK;
             }

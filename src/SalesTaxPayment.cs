@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Globalization;
@@ -47,7 +48,7 @@ Target Table: tbVatFiling, Target Column: VatFilingID
 		public virtual VatFiling VatFilingVatFilingFK {
 			get {							// GET inner
 				if (vatFilingVatFilingFK == null) {
-					vatFilingVatFilingFK = DTO.VatFiling("WHERE VatFilingID = "+ VatFilingFK.ToString()).Result[0];
+					vatFilingVatFilingFK = DTO.VatFiling("WHERE VatFilingID = "+ VatFilingFK.ToString()).Result.FirstOrDefault();
 				}
 				return vatFilingVatFilingFK;
 			}								// GET inner

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
@@ -67,7 +68,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty( "VehicleInsurancePaymentsVehicleInsuranceFKs" )]
         public virtual VehicleInsurance VehicleInsuranceVehicleInsuranceFK
         {
-            get { return _VehicleInsuranceVehicleInsuranceFK ?? ( _VehicleInsuranceVehicleInsuranceFK = DTO.VehicleInsurance( global::A.OTWB.B(664278) + VehicleInsuranceFK.ToString() ).Result[0] ); } 
+            get { return _VehicleInsuranceVehicleInsuranceFK ?? ( _VehicleInsuranceVehicleInsuranceFK = DTO.VehicleInsurance( global::A.OTWB.B(664278) + VehicleInsuranceFK.ToString() ).Result.FirstOrDefault() ); } 
             set { _VehicleInsuranceVehicleInsuranceFK = value; } 
         }
           
@@ -89,7 +90,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty( "VehicleInsurancePaymentsBankAccountFKs" )]
         public virtual BankAccount BankAccountBankAccountFK
         {
-            get { return _BankAccountBankAccountFK ?? ( _BankAccountBankAccountFK = DTO.BankAccount( global::A.OTWB.B(28819) + BankAccountFK.ToString() ).Result[0] ); } 
+            get { return _BankAccountBankAccountFK ?? ( _BankAccountBankAccountFK = DTO.BankAccount( global::A.OTWB.B(28819) + BankAccountFK.ToString() ).Result.FirstOrDefault() ); } 
             set { _BankAccountBankAccountFK = value; } 
         }
           
@@ -116,7 +117,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty( "VehicleInsurancePaymentsCurrencyFKs" )]
         public virtual Currency CurrencyCurrencyFK
         {
-            get { return _CurrencyCurrencyFK ?? ( _CurrencyCurrencyFK = DTO.Currency( global::A.OTWB.B(290396) + CurrencyFK.ToString() ).Result[0] ); } 
+            get { return _CurrencyCurrencyFK ?? ( _CurrencyCurrencyFK = DTO.Currency( global::A.OTWB.B(290396) + CurrencyFK.ToString() ).Result.FirstOrDefault() ); } 
             set { _CurrencyCurrencyFK = value; } 
         }
           
@@ -128,7 +129,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty( "VehicleInsurancePaymentsPaidBys" )]
         public virtual Customer CustomerPaidBy
         {
-            get { return _CustomerPaidBy ?? ( _CustomerPaidBy = DTO.Customer( global::A.OTWB.B(290491) + PaidBy.ToString() ).Result[0] ); } 
+            get { return _CustomerPaidBy ?? ( _CustomerPaidBy = DTO.Customer( global::A.OTWB.B(290491) + PaidBy.ToString() ).Result.FirstOrDefault() ); } 
             set { _CustomerPaidBy = value; } 
         }
           

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -303,7 +304,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (this._CustomerBankAccountDebitBankAccountFK == null)
-                    this._CustomerBankAccountDebitBankAccountFK = DTO.CustomerBankAccount("SP_ReturnRecord tbCustomerBankAccount, " + DebitBankAccountFK.ToString()).Result[0];
+                    this._CustomerBankAccountDebitBankAccountFK = DTO.CustomerBankAccount("SP_ReturnRecord tbCustomerBankAccount, " + DebitBankAccountFK.ToString()).Result.FirstOrDefault();
 
                 return this._CustomerBankAccountDebitBankAccountFK;
             }
@@ -324,7 +325,7 @@ namespace ErpWeb.Services.Models
                 if (this._CustomerBankAccountCreditBankAccountFK == null)
                     this._CustomerBankAccountCreditBankAccountFK =
                         DTO.CustomerBankAccount("SP_ReturnRecord tbCustomerBankAccount, " +
-                                                CreditBankAccountFK.ToString()).Result[0];
+                                                CreditBankAccountFK.ToString()).Result.FirstOrDefault();
 
                 return this._CustomerBankAccountCreditBankAccountFK;
             }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -110,7 +111,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("TaxAuditFK")]
 	    public virtual TaxAudit TaxAuditTaxAuditFK
         {
-            get { return _TaxAuditTaxAuditFK ?? (_TaxAuditTaxAuditFK = DTO.TaxAudit("Select * from [dbo].[tbTaxAudit] WITH (NOLOCK) where EntryID = " + TaxAuditFK).Result[0]); }
+            get { return _TaxAuditTaxAuditFK ?? (_TaxAuditTaxAuditFK = DTO.TaxAudit("Select * from [dbo].[tbTaxAudit] WITH (NOLOCK) where EntryID = " + TaxAuditFK).Result.FirstOrDefault()); }
 	    }
         #endif
         private static string _SysDataSP = "SP_G_REPORT_DATA";
@@ -156,7 +157,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("CurrencyFK")]
 	    public virtual Currency CurrencyCurrencyFK
         {
-            get { return _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency("Select * from [dbo].[tbCurrency] WITH (NOLOCK) where EntryID = " + CurrencyFK).Result[0]); }
+            get { return _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency("Select * from [dbo].[tbCurrency] WITH (NOLOCK) where EntryID = " + CurrencyFK).Result.FirstOrDefault()); }
 	    }
         #endif
         private BankAccount _BankAccountBankAccountFK;
@@ -165,7 +166,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("TaxAuditPaymentsBankAccountFKs")]
 	    public virtual BankAccount BankAccountBankAccountFK
         {
-            get { return _BankAccountBankAccountFK ?? (_BankAccountBankAccountFK = DTO.BankAccount("Select * from [dbo].[tbBankAccount] WITH (NOLOCK) where EntryID = " + BankAccountFK).Result[0]); }
+            get { return _BankAccountBankAccountFK ?? (_BankAccountBankAccountFK = DTO.BankAccount("Select * from [dbo].[tbBankAccount] WITH (NOLOCK) where EntryID = " + BankAccountFK).Result.FirstOrDefault()); }
 	    }
         #endif
         private Customer _CustomerPaidBy;
@@ -174,7 +175,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("PaidBy")]
 	    public virtual Customer CustomerPaidBy
         {
-            get { return _CustomerPaidBy ?? (_CustomerPaidBy = DTO.Customer("Select * from [dbo].[tbCustomer] WITH (NOLOCK) where EntryID = " + PaidBy).Result[0]); }
+            get { return _CustomerPaidBy ?? (_CustomerPaidBy = DTO.Customer("Select * from [dbo].[tbCustomer] WITH (NOLOCK) where EntryID = " + PaidBy).Result.FirstOrDefault()); }
 	    }
         #endif
     }

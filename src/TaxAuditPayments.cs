@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -77,7 +78,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return _taxAuditTaxAuditFK ??
-                   (_taxAuditTaxAuditFK = DTO.TaxAudit("EntryID = " + TaxAuditFK.ToString()).Result[0]);
+                   (_taxAuditTaxAuditFK = DTO.TaxAudit("EntryID = " + TaxAuditFK.ToString()).Result.FirstOrDefault());
             }
         }
         [InverseProperty("TaxAuditPaymentsCurrencyFKs"), ForeignKey("CurrencyFK")]
@@ -86,7 +87,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return _currencyCurrencyFK ??
-                   (_currencyCurrencyFK = DTO.Currency("EntryID = " + CurrencyFK.ToString()).Result[0]);
+                   (_currencyCurrencyFK = DTO.Currency("EntryID = " + CurrencyFK.ToString()).Result.FirstOrDefault());
             }
         }
         [InverseProperty("TaxAuditPaymentsBankAccountFKs"), ForeignKey("BankAccountFK")]
@@ -95,7 +96,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return _bankAccountBankAccountFK ??
-                   (_bankAccountBankAccountFK = DTO.BankAccount("EntryID = " + BankAccountFK.ToString()).Result[0]);
+                   (_bankAccountBankAccountFK = DTO.BankAccount("EntryID = " + BankAccountFK.ToString()).Result.FirstOrDefault());
             }
         }
         [InverseProperty("TaxAuditPaymentsPaidBys"), ForeignKey("PaidBy")]
@@ -104,7 +105,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return _customerPaidBy ??
-                   (_customerPaidBy = DTO.Customer("EntryID = " + PaidBy.ToString()).Result[0]);
+                   (_customerPaidBy = DTO.Customer("EntryID = " + PaidBy.ToString()).Result.FirstOrDefault());
             }
         }
 		#endregion

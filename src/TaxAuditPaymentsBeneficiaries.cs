@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Data.SqlClient;
@@ -57,7 +58,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return _taxAuditPaymentsTaxAuditPaymentsFK ??
-                   (_taxAuditPaymentsTaxAuditPaymentsFK = DTO.TaxAuditPayments("EntryID = " + TaxAuditPaymentsFK.ToString()).Result[0]);
+                   (_taxAuditPaymentsTaxAuditPaymentsFK = DTO.TaxAuditPayments("EntryID = " + TaxAuditPaymentsFK.ToString()).Result.FirstOrDefault());
             }
         }
         [InverseProperty("TaxAuditPaymentsBeneficiariesBeneficiarys"), ForeignKey("Beneficiary")]
@@ -66,7 +67,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return _taxPayerBeneficiary ??
-                   (_taxPayerBeneficiary = DTO.TaxPayer("EntryID = " + Beneficiary.ToString()).Result[0]);
+                   (_taxPayerBeneficiary = DTO.TaxPayer("EntryID = " + Beneficiary.ToString()).Result.FirstOrDefault());
             }
         }
         #endif

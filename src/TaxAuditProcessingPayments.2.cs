@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -109,7 +110,7 @@ public partial class TaxAuditProcessingPayments
 	{
 		get
 		{
-			return _TaxAuditProcessingTaxAuditProcessingFK ?? (_TaxAuditProcessingTaxAuditProcessingFK = DTO.TaxAuditProcessing("Where EntryID = " + TaxAuditProcessingFK.ToString()).Result[0]);
+			return _TaxAuditProcessingTaxAuditProcessingFK ?? (_TaxAuditProcessingTaxAuditProcessingFK = DTO.TaxAuditProcessing("Where EntryID = " + TaxAuditProcessingFK.ToString()).Result.FirstOrDefault());
 		}
 	}
 
@@ -120,7 +121,7 @@ public partial class TaxAuditProcessingPayments
 	{
 		get
 		{
-			return _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency("Where EntryID = " + CurrencyFK.ToString()).Result[0]);
+			return _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency("Where EntryID = " + CurrencyFK.ToString()).Result.FirstOrDefault());
 		}
 	}
 
@@ -131,7 +132,7 @@ public partial class TaxAuditProcessingPayments
 	{
 		get
 		{
-			return _BankAccountBankAccountFK ?? (_BankAccountBankAccountFK = DTO.BankAccount("Where EntryID = " + BankAccountFK.ToString()).Result[0]);
+			return _BankAccountBankAccountFK ?? (_BankAccountBankAccountFK = DTO.BankAccount("Where EntryID = " + BankAccountFK.ToString()).Result.FirstOrDefault());
 		}
 	}
 
@@ -142,7 +143,7 @@ public partial class TaxAuditProcessingPayments
 	{
 		get
 		{
-			return _CustomerPaidBy ?? (_CustomerPaidBy = DTO.Customer("Where EntryID = " + PaidBy.ToString()).Result[0]);
+			return _CustomerPaidBy ?? (_CustomerPaidBy = DTO.Customer("Where EntryID = " + PaidBy.ToString()).Result.FirstOrDefault());
 		}
 	}
 

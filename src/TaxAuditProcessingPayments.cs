@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -27,7 +28,7 @@ namespace ErpWeb.Services.Models
 		[InverseProperty("TaxAuditProcessingPaymentsTaxAuditProcessingFKs")]
 		public virtual TaxAuditProcessing TaxAuditProcessingTaxAuditProcessingFK {
 			get {
-				return _TaxAuditProcessingFK ?? (_TaxAuditProcessingFK = DTO.TaxAuditProcessing("EntryID=" + TaxAuditProcessingFK.ToString()).Result[0]);
+				return _TaxAuditProcessingFK ?? (_TaxAuditProcessingFK = DTO.TaxAuditProcessing("EntryID=" + TaxAuditProcessingFK.ToString()).Result.FirstOrDefault());
 			}
 		}
 		#endif
@@ -38,7 +39,7 @@ namespace ErpWeb.Services.Models
 		[ForeignKey("CurrencyFK")]
 		public virtual Currency CurrencyCurrencyFK {
 			get {
-				return _CurrencyFK ?? (_CurrencyFK = DTO.Currency("EntryID=" + CurrencyFK.ToString()).Result[0]);
+				return _CurrencyFK ?? (_CurrencyFK = DTO.Currency("EntryID=" + CurrencyFK.ToString()).Result.FirstOrDefault());
 			}
 		}
 		#endif
@@ -49,7 +50,7 @@ namespace ErpWeb.Services.Models
 		[InverseProperty("TaxAuditProcessingPaymentsBankAccountFKs")]
 		public virtual BankAccount BankAccountBankAccountFK {
 			get {
-				return _BankAccountFK ?? (_BankAccountFK = DTO.BankAccount("EntryID=" + BankAccountFK.ToString()).Result[0]);
+				return _BankAccountFK ?? (_BankAccountFK = DTO.BankAccount("EntryID=" + BankAccountFK.ToString()).Result.FirstOrDefault());
 			}
 		}
 		#endif
@@ -60,7 +61,7 @@ namespace ErpWeb.Services.Models
 		[InverseProperty("TaxAuditProcessingPaymentsPaidBys")]
 		public virtual Customer CustomerPaidBy {
 			get {
-				return _PaidBy ?? (_PaidBy = DTO.Customer("EntryID=" + PaidBy.ToString()).Result[0]);
+				return _PaidBy ?? (_PaidBy = DTO.Customer("EntryID=" + PaidBy.ToString()).Result.FirstOrDefault());
 			}
 		}
 		#endif

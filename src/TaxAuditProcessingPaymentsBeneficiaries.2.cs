@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema; 
@@ -141,7 +142,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return _TaxAuditProcessingPaymentsTaxAuditProcessingPaymentsFK ?? (_TaxAuditProcessingPaymentsTaxAuditProcessingPaymentsFK = DTO.TaxAuditProcessingPayments("EntryID=" + TaxAuditProcessingPaymentsFK.ToString()).Result[0]);
+				return _TaxAuditProcessingPaymentsTaxAuditProcessingPaymentsFK ?? (_TaxAuditProcessingPaymentsTaxAuditProcessingPaymentsFK = DTO.TaxAuditProcessingPayments("EntryID=" + TaxAuditProcessingPaymentsFK.ToString()).Result.FirstOrDefault());
 			}
 		}
 
@@ -153,7 +154,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return _TaxPayerBeneficiary ?? (_TaxPayerBeneficiary = DTO.TaxPayer($"TaxPayerID={Beneficiary.ToString()}").Result[0]);
+				return _TaxPayerBeneficiary ?? (_TaxPayerBeneficiary = DTO.TaxPayer($"TaxPayerID={Beneficiary.ToString()}").Result.FirstOrDefault());
 			}
 		}
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Web.UI.WebControls;
@@ -20,7 +21,7 @@ namespace ErpWeb.Services.Models
 		[InverseProperty("TaxAuditProcessingPaymentsBeneficiariesTaxAuditProcessingPaymentsFKs")]
 		public virtual TaxAuditProcessingPayments TaxAuditProcessingPaymentsTaxAuditProcessingPaymentsFK {
 			get {
-				return _TaxAuditProcessingPaymentsFK ?? (_TaxAuditProcessingPaymentsFK = DTO.TaxAuditProcessingPayments("EntryID=" + TaxAuditProcessingPaymentsFK.ToString()).Result[0]);
+				return _TaxAuditProcessingPaymentsFK ?? (_TaxAuditProcessingPaymentsFK = DTO.TaxAuditProcessingPayments("EntryID=" + TaxAuditProcessingPaymentsFK.ToString()).Result.FirstOrDefault());
 			}
 		}
 		#endif
@@ -33,7 +34,7 @@ namespace ErpWeb.Services.Models
 		[InverseProperty("TaxAuditProcessingPaymentsBeneficiariesBeneficiarys")]
 		public virtual TaxPayer TaxPayerBeneficiary {
 			get {
-				return _Beneficiary ?? (_Beneficiary = DTO.TaxPayer("EntryID=" + Beneficiary.ToString()).Result[0]);
+				return _Beneficiary ?? (_Beneficiary = DTO.TaxPayer("EntryID=" + Beneficiary.ToString()).Result.FirstOrDefault());
 			}
 		}
 		#endif

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -108,7 +109,7 @@ namespace ErpWeb.Services.Models
                     // non-null it is never refreshed, so changing TaxCodePayerFK later still
                     // returns the old payer. Only the first row of the reply is used. For example,
                     // FK 42 sends "TaxCodePayerByEntryID~EntryID=42".
-                    return _TaxCodePayerTaxCodePayerFK ?? (_TaxCodePayerTaxCodePayerFK = DTO.TaxCodePayer("TaxCodePayerByEntryID~EntryID=" + TaxCodePayerFK.ToString()).Result[0]);
+                    return _TaxCodePayerTaxCodePayerFK ?? (_TaxCodePayerTaxCodePayerFK = DTO.TaxCodePayer("TaxCodePayerByEntryID~EntryID=" + TaxCodePayerFK.ToString()).Result.FirstOrDefault());
                 }
             }
             private TaxCodePayer _TaxCodePayerTaxCodePayerFK;
@@ -122,7 +123,7 @@ namespace ErpWeb.Services.Models
                 {
                     // This uses the same first-read caching as the payer above, keyed by PayeeFK,
                     // so a later PayeeFK change is not picked up.
-                    return _CustomerPayeeFK ?? (_CustomerPayeeFK = DTO.Customer("CustomerByEntryID~EntryID=" + PayeeFK.ToString()).Result[0]);
+                    return _CustomerPayeeFK ?? (_CustomerPayeeFK = DTO.Customer("CustomerByEntryID~EntryID=" + PayeeFK.ToString()).Result.FirstOrDefault());
                 }
             }
             private Customer _CustomerPayeeFK;

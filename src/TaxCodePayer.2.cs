@@ -90,14 +90,14 @@ namespace ErpWeb.Services.Models {
         [InverseProperty("TaxCodePayerPayerFKs")]
         public virtual Customer CustomerPayerFK {
             get {
-                return _CustomerPayerFK != null ? _CustomerPayerFK : _CustomerPayerFK = DTO.Customer("select * from vwCustomer where EntryID=" + PayerFK.ToString()).Result[0];
+                return _CustomerPayerFK != null ? _CustomerPayerFK : _CustomerPayerFK = DTO.Customer("select * from vwCustomer where EntryID=" + PayerFK.ToString()).Result.FirstOrDefault();
             }
         }
         [ForeignKey("TaxTransTypeFK")]
         [InverseProperty("TaxCodePayerTaxTransTypeFKs")]
         public virtual TaxTransType TaxTransTypeTaxTransTypeFK {
             get {
-                return _TaxTransTypeTaxTransTypeFK != null ? _TaxTransTypeTaxTransTypeFK : _TaxTransTypeTaxTransTypeFK = DTO.TaxTransType("select * from vwTaxTransType where EntryID=" + TaxTransTypeFK.ToString()).Result[0];
+                return _TaxTransTypeTaxTransTypeFK != null ? _TaxTransTypeTaxTransTypeFK : _TaxTransTypeTaxTransTypeFK = DTO.TaxTransType("select * from vwTaxTransType where EntryID=" + TaxTransTypeFK.ToString()).Result.FirstOrDefault();
             }
         }
         [InverseProperty("TaxCodePayerReviewedBys")]
@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models {
         public virtual Employee EmployeeReviewedBy {
             get {
                 if (_EmployeeReviewedBy == null && !ReviewedBy.HasValue) return null;
-                return _EmployeeReviewedBy != null ? _EmployeeReviewedBy : _EmployeeReviewedBy = DTO.Employee("select * from vwEmployee where EntryID = " + ReviewedBy.ToString()).Result[0];
+                return _EmployeeReviewedBy != null ? _EmployeeReviewedBy : _EmployeeReviewedBy = DTO.Employee("select * from vwEmployee where EntryID = " + ReviewedBy.ToString()).Result.FirstOrDefault();
             }
         }
         [InverseProperty("TaxCodePayerApprovedBys")]
@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models {
         public virtual Employee EmployeeApprovedBy {
             get {
                 if (_EmployeeApprovedBy == null && !ApprovedBy.HasValue) return null;
-                return _EmployeeApprovedBy != null ? _EmployeeApprovedBy : _EmployeeApprovedBy = DTO.Employee("select * from vwEmployee where EntryID = " + ApprovedBy.ToString()).Result[0];
+                return _EmployeeApprovedBy != null ? _EmployeeApprovedBy : _EmployeeApprovedBy = DTO.Employee("select * from vwEmployee where EntryID = " + ApprovedBy.ToString()).Result.FirstOrDefault();
             }
         }
         #endif

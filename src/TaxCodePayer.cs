@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -51,7 +52,7 @@ namespace ErpWeb.Services.Models
             {
                 if (_CustomerPayerFK == null)
                 {
-                    _CustomerPayerFK = DTO.Customer("SELECT * FROM tbCustomer WHERE CustomerPK = " + PayerFK.ToString()).Result[0];
+                    _CustomerPayerFK = DTO.Customer("SELECT * FROM tbCustomer WHERE CustomerPK = " + PayerFK.ToString()).Result.FirstOrDefault();
                 }
 
                 return _CustomerPayerFK;
@@ -65,7 +66,7 @@ namespace ErpWeb.Services.Models
             {
                 if (_TaxTransTypeTaxTransTypeFK == null)
                 {
-                    _TaxTransTypeTaxTransTypeFK = DTO.TaxTransType("SELECT * FROM tbTaxTransType WHERE TaxTransTypePK = " + TaxTransTypeFK.ToString()).Result[0];
+                    _TaxTransTypeTaxTransTypeFK = DTO.TaxTransType("SELECT * FROM tbTaxTransType WHERE TaxTransTypePK = " + TaxTransTypeFK.ToString()).Result.FirstOrDefault();
                 }
 
                 return _TaxTransTypeTaxTransTypeFK;
@@ -79,7 +80,7 @@ namespace ErpWeb.Services.Models
             {
                 if (_EmployeeReviewedBy == null)
                 {
-                    _EmployeeReviewedBy = DTO.Employee("SELECT * FROM tbEmployee WHERE EmployeePK = " + ReviewedBy.ToString()).Result[0];
+                    _EmployeeReviewedBy = DTO.Employee("SELECT * FROM tbEmployee WHERE EmployeePK = " + ReviewedBy.ToString()).Result.FirstOrDefault();
                 }
 
                 return _EmployeeReviewedBy;
@@ -93,7 +94,7 @@ namespace ErpWeb.Services.Models
             {
                 if (_EmployeeApprovedBy == null)
                 {
-                    _EmployeeApprovedBy = DTO.Employee("SELECT * FROM tbEmployee WHERE EmployeePK = " + ApprovedBy.ToString()).Result[0];
+                    _EmployeeApprovedBy = DTO.Employee("SELECT * FROM tbEmployee WHERE EmployeePK = " + ApprovedBy.ToString()).Result.FirstOrDefault();
                 }
 
                 return _EmployeeApprovedBy;

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Data.Entity;
@@ -29,10 +30,10 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in TaxFilingsPaymentsBeneficiaries_generated.cs
         [ForeignKey("TaxFilingPaymentsFK")]
         [InverseProperty("TaxFilingsPaymentsBeneficiariesTaxFilingPaymentsFKs")]
-        public virtual TaxFilingPayments TaxFilingPaymentsTaxFilingPaymentsFK { get { return  ( this._TaxFilingPaymentsTaxFilingPaymentsFK ?? (this._TaxFilingPaymentsTaxFilingPaymentsFK = DTO.TaxFilingPayments(B(631900) + TaxFilingPaymentsFK.ToString()).Result[0]) ) ; } }
+        public virtual TaxFilingPayments TaxFilingPaymentsTaxFilingPaymentsFK { get { return  ( this._TaxFilingPaymentsTaxFilingPaymentsFK ?? (this._TaxFilingPaymentsTaxFilingPaymentsFK = DTO.TaxFilingPayments(B(631900) + TaxFilingPaymentsFK.ToString()).Result.FirstOrDefault()) ) ; } }
         [InverseProperty("TaxFilingsPaymentsBeneficiariesBeneficiarys")]
 		    [ForeignKey("Beneficiary")]
-        public virtual TaxPayer TaxPayerBeneficiary { get { return  ( this._TaxPayerBeneficiary ?? (this._TaxPayerBeneficiary = DTO.TaxPayer(B(180972) + Beneficiary.ToString()).Result[0]) ) ; } }
+        public virtual TaxPayer TaxPayerBeneficiary { get { return  ( this._TaxPayerBeneficiary ?? (this._TaxPayerBeneficiary = DTO.TaxPayer(B(180972) + Beneficiary.ToString()).Result.FirstOrDefault()) ) ; } }
         #endif
 
       #if REPEAT // built in TaxFilingsPaymentsBeneficiaries_generated.cs

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services;
 using ErpWeb.Services.Models;
 using ErpWeb.Services.MyCode;
@@ -126,7 +127,7 @@ namespace ErpWeb.Services.Models
                 if (_TaxFilingProcessingPaymentsTaxFilingProcessingPaymentsFK == null)
                 {
                     _TaxFilingProcessingPaymentsTaxFilingProcessingPaymentsFK =
-                        DTO.TaxFilingProcessingPayments("EntryID == " + TaxFilingProcessingPaymentsFK).Result[0];
+                        DTO.TaxFilingProcessingPayments("EntryID == " + TaxFilingProcessingPaymentsFK).Result.FirstOrDefault();
                 }
                 return _TaxFilingProcessingPaymentsTaxFilingProcessingPaymentsFK;
             }
@@ -140,7 +141,7 @@ namespace ErpWeb.Services.Models
                 if (_TaxPayerBeneficiary == null)
                 {
                     _TaxPayerBeneficiary =
-                        DTO.TaxPayer("EntryID == " + Beneficiary).Result[0];
+                        DTO.TaxPayer("EntryID == " + Beneficiary).Result.FirstOrDefault();
                 }
                 return _TaxPayerBeneficiary;
             }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Dynamic;
@@ -28,7 +29,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                if (_TaxFilingProcessingPaymentsTaxFilingProcessingPaymentsFK == null) { _TaxFilingProcessingPaymentsTaxFilingProcessingPaymentsFK = DTO.TaxFilingProcessingPayments("_EntryID = " + TaxFilingProcessingPaymentsFK.ToString()).Result[0]; }
+                if (_TaxFilingProcessingPaymentsTaxFilingProcessingPaymentsFK == null) { _TaxFilingProcessingPaymentsTaxFilingProcessingPaymentsFK = DTO.TaxFilingProcessingPayments("_EntryID = " + TaxFilingProcessingPaymentsFK.ToString()).Result.FirstOrDefault(); }
                 return _TaxFilingProcessingPaymentsTaxFilingProcessingPaymentsFK;
             }
         }
@@ -42,7 +43,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                if (_TaxPayerBeneficiary == null) { _TaxPayerBeneficiary = DTO.TaxPayer("_EntryID = " + Beneficiary.ToString()).Result[0]; }
+                if (_TaxPayerBeneficiary == null) { _TaxPayerBeneficiary = DTO.TaxPayer("_EntryID = " + Beneficiary.ToString()).Result.FirstOrDefault(); }
                 return _TaxPayerBeneficiary;
             }
         }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -83,7 +84,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return _CustomerFK ?? (_CustomerFK = DTO.Customer("/*WHERET*/t0.EntryID = " + CustomerFK.ToString()).Result[0]);
+                return _CustomerFK ?? (_CustomerFK = DTO.Customer("/*WHERET*/t0.EntryID = " + CustomerFK.ToString()).Result.FirstOrDefault());
             }
         }
         #endif

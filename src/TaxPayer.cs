@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
@@ -83,7 +84,7 @@ namespace ErpWeb.Services.Models
                 // first load, changing CustomerFK still returns the customer cached from the
                 // earlier key.
                 return _Customer_Customer_CustomerFK == null ? 
-                    (_Customer_Customer_CustomerFK = DTO.Customer(" AND EntryID = " + CustomerFK).Result[0])
+                    (_Customer_Customer_CustomerFK = DTO.Customer(" AND EntryID = " + CustomerFK).Result.FirstOrDefault())
                     : _Customer_Customer_CustomerFK
                 ;
             }

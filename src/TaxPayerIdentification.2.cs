@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using System;
@@ -81,25 +82,25 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in TaxPayerIdentification.cs
         [ForeignKey("TaxPayerFK")]
         [InverseProperty("TaxPayerIdentificationTaxPayerFKs")]
-        public virtual TaxPayer TaxPayerTaxPayerFK { get { if (_taxPayerTaxPayerFK == null) _taxPayerTaxPayerFK = DTO.TaxPayer($"@pEntryID={TaxPayerFK}").Result[0]; return _taxPayerTaxPayerFK; } }
+        public virtual TaxPayer TaxPayerTaxPayerFK { get { if (_taxPayerTaxPayerFK == null) _taxPayerTaxPayerFK = DTO.TaxPayer($"@pEntryID={TaxPayerFK}").Result.FirstOrDefault(); return _taxPayerTaxPayerFK; } }
         #endif
 
         #if REPEAT // built in TaxPayerIdentification.cs
         [ForeignKey("IdentificationTypeFK")]
         [InverseProperty("TaxPayerIdentificationIdentificationTypeFKs")]
-        public virtual IdentificationType IdentificationTypeIdentificationTypeFK { get { if (_identificationTypeIdentificationTypeFK == null) _identificationTypeIdentificationTypeFK = DTO.IdentificationType($"@pEntryID={IdentificationTypeFK}").Result[0]; return _identificationTypeIdentificationTypeFK; } }
+        public virtual IdentificationType IdentificationTypeIdentificationTypeFK { get { if (_identificationTypeIdentificationTypeFK == null) _identificationTypeIdentificationTypeFK = DTO.IdentificationType($"@pEntryID={IdentificationTypeFK}").Result.FirstOrDefault(); return _identificationTypeIdentificationTypeFK; } }
         #endif
 
         #if REPEAT // built in TaxPayerIdentification.cs
         [ForeignKey("IssuedBy")]
         [InverseProperty("TaxPayerIdentificationIssuedBys")]
-        public virtual Corporate CorporateIssuedBy { get { if (_corporateIssuedBy == null) _corporateIssuedBy = DTO.Corporate($"@pEntryID={IssuedBy}").Result[0]; return _corporateIssuedBy; } }
+        public virtual Corporate CorporateIssuedBy { get { if (_corporateIssuedBy == null) _corporateIssuedBy = DTO.Corporate($"@pEntryID={IssuedBy}").Result.FirstOrDefault(); return _corporateIssuedBy; } }
         #endif
 
         #if REPEAT // built in TaxPayerIdentification.cs
         [ForeignKey("StateOfIssue")]
         [InverseProperty("TaxPayerIdentificationStateOfIssues")]
-        public virtual AddressState AddressStateStateOfIssue { get { if (_addressStateStateOfIssue == null) _addressStateStateOfIssue = DTO.AddressState($"@pEntryID={StateOfIssue}").Result[0]; return _addressStateStateOfIssue; } }
+        public virtual AddressState AddressStateStateOfIssue { get { if (_addressStateStateOfIssue == null) _addressStateStateOfIssue = DTO.AddressState($"@pEntryID={StateOfIssue}").Result.FirstOrDefault(); return _addressStateStateOfIssue; } }
         #endif
         #endregion
 

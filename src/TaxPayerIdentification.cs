@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Globalization;
 using static ErpWeb.Services.Models.DTO;
 using ErpWeb.Services.MyCode;
@@ -33,7 +34,7 @@ namespace ErpWeb.Services.Models
                 // in the backing field. Later reads reuse that cached object until the model is
                 // rebuilt. An empty result throws instead of returning null.
                 return _TaxPayerTaxPayerFK ??
-                       (_TaxPayerTaxPayerFK = DTO.TaxPayer("?_=TaxPayer&_EntryID=" + TaxPayerFK.ToString()).Result[0]);
+                       (_TaxPayerTaxPayerFK = DTO.TaxPayer("?_=TaxPayer&_EntryID=" + TaxPayerFK.ToString()).Result.FirstOrDefault());
             }
         }
 
@@ -50,7 +51,7 @@ namespace ErpWeb.Services.Models
                 // This property is cached like TaxPayerTaxPayerFK. The lookup is keyed by
                 // IdentificationTypeFK, and it throws when no row comes back.
                 return _IdentificationTypeIdentificationTypeFK ??
-                       (_IdentificationTypeIdentificationTypeFK = DTO.IdentificationType("?_=IdentificationType&_EntryID=" + IdentificationTypeFK.ToString()).Result[0]);
+                       (_IdentificationTypeIdentificationTypeFK = DTO.IdentificationType("?_=IdentificationType&_EntryID=" + IdentificationTypeFK.ToString()).Result.FirstOrDefault());
             }
         }
 
@@ -67,7 +68,7 @@ namespace ErpWeb.Services.Models
                 // This property is cached like the other parents. The lookup is keyed by IssuedBy,
                 // and the first access blocks on the call.
                 return _CorporateIssuedBy ??
-                       (_CorporateIssuedBy = DTO.Corporate("?_=Corporate&_EntryID=" + IssuedBy.ToString()).Result[0]);
+                       (_CorporateIssuedBy = DTO.Corporate("?_=Corporate&_EntryID=" + IssuedBy.ToString()).Result.FirstOrDefault());
             }
         }
 
@@ -84,7 +85,7 @@ namespace ErpWeb.Services.Models
                 // This property is cached like the other parents. The lookup is keyed by
                 // StateOfIssue, and an empty result throws.
                 return _AddressStateStateOfIssue ??
-                       (_AddressStateStateOfIssue = DTO.AddressState("?_=AddressState&_EntryID=" + StateOfIssue.ToString()).Result[0]);
+                       (_AddressStateStateOfIssue = DTO.AddressState("?_=AddressState&_EntryID=" + StateOfIssue.ToString()).Result.FirstOrDefault());
             }
         }
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -74,7 +75,7 @@ namespace ErpWeb.Services.Models
     [InverseProperty("TaxTransCodePayerFKs")]
     [ForeignKey("PayerFK")]
     public virtual CustomerBankAccount CustomerBankAccountPayerFK {
-      get { return customerBankAccountPayerFK ?? (customerBankAccountPayerFK = DTO.CustomerBankAccount($"[EntryID]={PayerFK}").Result[0]); }
+      get { return customerBankAccountPayerFK ?? (customerBankAccountPayerFK = DTO.CustomerBankAccount($"[EntryID]={PayerFK}").Result.FirstOrDefault()); }
     }
     #endif
     private CustomerBankAccount customerBankAccountPayeeFK;
@@ -82,7 +83,7 @@ namespace ErpWeb.Services.Models
     [InverseProperty("TaxTransCodePayeeFKs")]
     [ForeignKey("PayeeFK")]
     public virtual CustomerBankAccount CustomerBankAccountPayeeFK {
-      get { return customerBankAccountPayeeFK ?? (customerBankAccountPayeeFK = DTO.CustomerBankAccount($"[EntryID]={PayeeFK}").Result[0]); }
+      get { return customerBankAccountPayeeFK ?? (customerBankAccountPayeeFK = DTO.CustomerBankAccount($"[EntryID]={PayeeFK}").Result.FirstOrDefault()); }
     }
     public virtual async Task<ICollection<TaxTransDetails>> TaxTransDetailsTaxTransCodeFKs(string sqlFilter = "") {
       return (await DTO.TaxTransDetails(sqlFilter));

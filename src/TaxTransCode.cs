@@ -1,3 +1,4 @@
+using System.Linq;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -81,7 +82,7 @@ namespace ErpWeb.Services.Models
             {
                 if (_CustomerBankAccountPayerFK == null)
                 {
-                    _CustomerBankAccountPayerFK = DTO.CustomerBankAccount(" WHERE [tbCustomerBankAccount].EntryID = " + this.PayerFK.ToString()).Result[0];
+                    _CustomerBankAccountPayerFK = DTO.CustomerBankAccount(" WHERE [tbCustomerBankAccount].EntryID = " + this.PayerFK.ToString()).Result.FirstOrDefault();
                 }
                 return _CustomerBankAccountPayerFK;
             }
@@ -95,7 +96,7 @@ namespace ErpWeb.Services.Models
             {
                 if (_CustomerBankAccountPayeeFK == null)
                 {
-                    _CustomerBankAccountPayeeFK = DTO.CustomerBankAccount(" WHERE [tbCustomerBankAccount].EntryID = " + this.PayeeFK.ToString()).Result[0];
+                    _CustomerBankAccountPayeeFK = DTO.CustomerBankAccount(" WHERE [tbCustomerBankAccount].EntryID = " + this.PayeeFK.ToString()).Result.FirstOrDefault();
                 }
                 return _CustomerBankAccountPayeeFK;
             }

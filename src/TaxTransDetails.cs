@@ -1,3 +1,4 @@
+using System.Linq;
 using Newtonsoft.Json;
 using System;
 using System.Globalization;
@@ -65,7 +66,7 @@ namespace ErpWeb.Services.Models
             {
                 if (_TaxTransCodeTaxTransCodeFK == null)
                 {
-                    _TaxTransCodeTaxTransCodeFK = DTO.TaxTransCode(" WHERE [tbTaxTransCode].EntryID = " + this.TaxTransCodeFK.ToString()).Result[0];
+                    _TaxTransCodeTaxTransCodeFK = DTO.TaxTransCode(" WHERE [tbTaxTransCode].EntryID = " + this.TaxTransCodeFK.ToString()).Result.FirstOrDefault();
                 }
                 return _TaxTransCodeTaxTransCodeFK;
             }
@@ -79,7 +80,7 @@ namespace ErpWeb.Services.Models
             {
                 if (_TaxTransTypeTaxTransTypeFK == null)
                 {
-                    _TaxTransTypeTaxTransTypeFK = DTO.TaxTransType(" WHERE [tbTaxTransType].EntryID = " + this.TaxTransTypeFK.ToString()).Result[0];
+                    _TaxTransTypeTaxTransTypeFK = DTO.TaxTransType(" WHERE [tbTaxTransType].EntryID = " + this.TaxTransTypeFK.ToString()).Result.FirstOrDefault();
                 }
                 return _TaxTransTypeTaxTransTypeFK;
             }

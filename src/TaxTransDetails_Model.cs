@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -41,7 +42,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("TaxTransCodeFK")]
         public virtual TaxTransCode TaxTransCodeTaxTransCodeFK
         {
-            get { return _TaxTransCodeTaxTransCodeFK ??= DTO.TaxTransCode($"<search><EntryID>{TaxTransCodeFK}</EntryID></search>").Result[0]; }
+            get { return _TaxTransCodeTaxTransCodeFK ??= DTO.TaxTransCode($"<search><EntryID>{TaxTransCodeFK}</EntryID></search>").Result.FirstOrDefault(); }
         }
         TaxTransCode _TaxTransCodeTaxTransCodeFK;
         #endif
@@ -55,7 +56,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("TaxTransTypeFK")]
         public virtual TaxTransType TaxTransTypeTaxTransTypeFK
         {
-            get { return _TaxTransTypeTaxTransTypeFK ??= DTO.TaxTransType($"<search><EntryID>{TaxTransTypeFK}</EntryID></search>").Result[0]; }
+            get { return _TaxTransTypeTaxTransTypeFK ??= DTO.TaxTransType($"<search><EntryID>{TaxTransTypeFK}</EntryID></search>").Result.FirstOrDefault(); }
         }
         TaxTransType _TaxTransTypeTaxTransTypeFK;
         #endif

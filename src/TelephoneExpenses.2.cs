@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
             get {
                 if (_GLTransGLTransFK == null)
                 {
-                    _GLTransGLTransFK = DTO.GLTrans("select * from view_GLTrans where EntryID = " + GLTransFK.ToString()).Result[0];
+                    _GLTransGLTransFK = DTO.GLTrans("select * from view_GLTrans where EntryID = " + GLTransFK.ToString()).Result.FirstOrDefault();
                 }
                 return _GLTransGLTransFK;
             }
@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
             get {
                 if (_CurrencyCurrencyFK == null)
                 {
-                    _CurrencyCurrencyFK = DTO.Currency("select * from view_Currency where EntryID = " + CurrencyFK.ToString()).Result[0];
+                    _CurrencyCurrencyFK = DTO.Currency("select * from view_Currency where EntryID = " + CurrencyFK.ToString()).Result.FirstOrDefault();
                 }
                 return _CurrencyCurrencyFK;
             }
@@ -149,7 +149,7 @@ namespace ErpWeb.Services.Models
             get {
                 if (_EmployeeEmployeeFK == null)
                 {
-                    _EmployeeEmployeeFK = DTO.Employee("select * from view_Employee where EntryID = " + EmployeeFK.ToString()).Result[0];
+                    _EmployeeEmployeeFK = DTO.Employee("select * from view_Employee where EntryID = " + EmployeeFK.ToString()).Result.FirstOrDefault();
                 }
                 return _EmployeeEmployeeFK;
             }
@@ -163,7 +163,7 @@ namespace ErpWeb.Services.Models
             get {
                 if (_CustomerPhoneTelephoneNumber == null)
                 {
-                    _CustomerPhoneTelephoneNumber = DTO.CustomerPhone("select * from view_CustomerPhone where EntryID = " + TelephoneNumber.ToString()).Result[0];
+                    _CustomerPhoneTelephoneNumber = DTO.CustomerPhone("select * from view_CustomerPhone where EntryID = " + TelephoneNumber.ToString()).Result.FirstOrDefault();
                 }
                 return _CustomerPhoneTelephoneNumber;
             }
@@ -177,7 +177,7 @@ namespace ErpWeb.Services.Models
             get {
                 if (_CustomerSupplierFK == null)
                 {
-                    _CustomerSupplierFK = DTO.Customer("select * from view_Customer where EntryID = " + SupplierFK.ToString()).Result[0];
+                    _CustomerSupplierFK = DTO.Customer("select * from view_Customer where EntryID = " + SupplierFK.ToString()).Result.FirstOrDefault();
                 }
                 return _CustomerSupplierFK;
             }
@@ -191,7 +191,7 @@ namespace ErpWeb.Services.Models
             get {
                 if (_JobJobFK == null)
                 {
-                    _JobJobFK = DTO.Job("select * from view_Job where EntryID = " + JobFK.ToString()).Result[0];
+                    _JobJobFK = DTO.Job("select * from view_Job where EntryID = " + JobFK.ToString()).Result.FirstOrDefault();
                 }
                 return _JobJobFK;
             }

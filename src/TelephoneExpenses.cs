@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -26,7 +27,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return _GLTransGLTransFK ?? (_GLTransGLTransFK = DTO.GLTrans("EntryID="+GLTransFK.ToString()).Result[0]);
+                return _GLTransGLTransFK ?? (_GLTransGLTransFK = DTO.GLTrans("EntryID="+GLTransFK.ToString()).Result.FirstOrDefault());
             }
         }
         private Currency _CurrencyCurrencyFK;
@@ -36,7 +37,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return CurrencyFK == null ? null : _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency("EntryID="+CurrencyFK.ToString()).Result[0]);
+                return CurrencyFK == null ? null : _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency("EntryID="+CurrencyFK.ToString()).Result.FirstOrDefault());
             }
         }
         private Employee _EmployeeEmployeeFK;
@@ -46,7 +47,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return _EmployeeEmployeeFK ?? (_EmployeeEmployeeFK = DTO.Employee("EntryID="+EmployeeFK.ToString()).Result[0]);
+                return _EmployeeEmployeeFK ?? (_EmployeeEmployeeFK = DTO.Employee("EntryID="+EmployeeFK.ToString()).Result.FirstOrDefault());
             }
         }
         private CustomerPhone _CustomerPhoneTelephoneNumber;
@@ -56,7 +57,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return _CustomerPhoneTelephoneNumber ?? (_CustomerPhoneTelephoneNumber = DTO.CustomerPhone("EntryID="+TelephoneNumber.ToString()).Result[0]);
+                return _CustomerPhoneTelephoneNumber ?? (_CustomerPhoneTelephoneNumber = DTO.CustomerPhone("EntryID="+TelephoneNumber.ToString()).Result.FirstOrDefault());
             }
         }
         private Customer _CustomerSupplierFK;
@@ -66,7 +67,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return _CustomerSupplierFK ?? (_CustomerSupplierFK = DTO.Customer("EntryID="+SupplierFK.ToString()).Result[0]);
+                return _CustomerSupplierFK ?? (_CustomerSupplierFK = DTO.Customer("EntryID="+SupplierFK.ToString()).Result.FirstOrDefault());
             }
         }
         private Job _JobJobFK;
@@ -76,7 +77,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return _JobJobFK ?? (_JobJobFK = DTO.Job("EntryID="+JobFK.ToString()).Result[0]);
+                return _JobJobFK ?? (_JobJobFK = DTO.Job("EntryID="+JobFK.ToString()).Result.FirstOrDefault());
             }
         }
         #endif

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Diagnostics;
@@ -228,7 +229,7 @@ namespace ErpWeb.Services.Models
 			{
 				if (_trafficViolationTrafficViolationFK == null)
 				{
-					_trafficViolationTrafficViolationFK = DTO.TrafficViolation("" + TrafficViolationFK.ToString()).Result[0];
+					_trafficViolationTrafficViolationFK = DTO.TrafficViolation("" + TrafficViolationFK.ToString()).Result.FirstOrDefault();
 				}
 				return _trafficViolationTrafficViolationFK;
 			}
@@ -242,7 +243,7 @@ namespace ErpWeb.Services.Models
 			{
 				if (_bankAccountBankAccountFK == null)
 				{
-					_bankAccountBankAccountFK = DTO.BankAccount("" + BankAccountFK.ToString()).Result[0];
+					_bankAccountBankAccountFK = DTO.BankAccount("" + BankAccountFK.ToString()).Result.FirstOrDefault();
 				}
 				return _bankAccountBankAccountFK;
 			}
@@ -256,7 +257,7 @@ namespace ErpWeb.Services.Models
 			{
 				if (_currencyCurrencyFK == null)
 				{
-					_currencyCurrencyFK = DTO.Currency("" + CurrencyFK.ToString()).Result[0];
+					_currencyCurrencyFK = DTO.Currency("" + CurrencyFK.ToString()).Result.FirstOrDefault();
 				}
 				return _currencyCurrencyFK;
 			}
@@ -270,7 +271,7 @@ namespace ErpWeb.Services.Models
 			{
 				if (_customerPaidBy == null)
 				{
-					_customerPaidBy = DTO.Customer("" + PaidBy.ToString()).Result[0];
+					_customerPaidBy = DTO.Customer("" + PaidBy.ToString()).Result.FirstOrDefault();
 				}
 				return _customerPaidBy;
 			}

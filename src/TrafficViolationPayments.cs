@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Data.Entity;
@@ -43,7 +44,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("TrafficViolationPaymentsTrafficViolationFKs")]
         public virtual TrafficViolation TrafficViolationTrafficViolationFK
         {
-            get { return _TrafficViolationTrafficViolationFK ??= DTO.TrafficViolation($"tbTrafficViolation_EntryID={this.TrafficViolationFK}").Result[0]; }
+            get { return _TrafficViolationTrafficViolationFK ??= DTO.TrafficViolation($"tbTrafficViolation_EntryID={this.TrafficViolationFK}").Result.FirstOrDefault(); }
         }
         #endif
         TrafficViolation _TrafficViolationTrafficViolationFK;
@@ -53,7 +54,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("TrafficViolationPaymentsBankAccountFKs")]
         public virtual BankAccount BankAccountBankAccountFK
         {
-            get { return _BankAccountBankAccountFK ??= DTO.BankAccount($"tbBankAccount_EntryID={this.BankAccountFK}").Result[0]; }
+            get { return _BankAccountBankAccountFK ??= DTO.BankAccount($"tbBankAccount_EntryID={this.BankAccountFK}").Result.FirstOrDefault(); }
         }
         #endif
         BankAccount _BankAccountBankAccountFK;
@@ -63,7 +64,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("TrafficViolationPaymentsCurrencyFKs")]
         public virtual Currency CurrencyCurrencyFK
         {
-            get { return _CurrencyCurrencyFK ??= DTO.Currency($"tbCurrency_EntryID={this.CurrencyFK}").Result[0]; }
+            get { return _CurrencyCurrencyFK ??= DTO.Currency($"tbCurrency_EntryID={this.CurrencyFK}").Result.FirstOrDefault(); }
         }
         #endif
         Currency _CurrencyCurrencyFK;
@@ -73,7 +74,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("TrafficViolationPaymentsPaidBys")]
         public virtual Customer CustomerPaidBy
         {
-            get { return _CustomerPaidBy ??= DTO.Customer($"tbCustomer_EntryID={this.PaidBy}").Result[0]; }
+            get { return _CustomerPaidBy ??= DTO.Customer($"tbCustomer_EntryID={this.PaidBy}").Result.FirstOrDefault(); }
         }
         #endif
         Customer _CustomerPaidBy;

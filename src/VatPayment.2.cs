@@ -1,3 +1,4 @@
+using System.Linq;
 #pragma warning disable
 
 namespace ErpWeb.Services.Models
@@ -87,7 +88,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("VatFilingFK")]
         public virtual ErpWeb.Services.Models.VatFiling VatFilingVatFilingFK
         {
-            get { return _VatFilingVatFilingFK ?? (_VatFilingVatFilingFK = DTO.VatFiling("EntryID=" + VatFilingFK.ToString()).Result[0]); }
+            get { return _VatFilingVatFilingFK ?? (_VatFilingVatFilingFK = DTO.VatFiling("EntryID=" + VatFilingFK.ToString()).Result.FirstOrDefault()); }
         }
         #endif
         private ErpWeb.Services.Models.VatFiling _VatFilingVatFilingFK;

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel;
@@ -59,7 +60,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 				if (vatFilingVatFilingFK == null)
-					vatFilingVatFilingFK = DTO.VatFiling("<vat-filing-filter>" + VatFilingFK.ToString()).Result[0];
+					vatFilingVatFilingFK = DTO.VatFiling("<vat-filing-filter>" + VatFilingFK.ToString()).Result.FirstOrDefault();
 				return vatFilingVatFilingFK;
 			}
 		}

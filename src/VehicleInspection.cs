@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -112,7 +113,7 @@ public string ToStringJson(bool withParents = true)
 			get
 			{
 			    if (InspectionGarage >= 1) // ID was set
-				    return _FK_InspectionGarage ??  ( _FK_InspectionGarage = DTO.LicensedCustomer($"{new LicensedCustomer()._SelectSQL} WHERE [EntryID] = {InspectionGarage}" ).Result[0]) ;
+				    return _FK_InspectionGarage ??  ( _FK_InspectionGarage = DTO.LicensedCustomer($"{new LicensedCustomer()._SelectSQL} WHERE [EntryID] = {InspectionGarage}" ).Result.FirstOrDefault()) ;
 				else 
 				    return null;
 			}

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using ErpWeb.Services.Models;
 using Newtonsoft.Json;
@@ -109,7 +110,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return this._VehicleInspectionVehicleInspectionFK ?? (this._VehicleInspectionVehicleInspectionFK = DTO.VehicleInspection("locateEntryID=" + VehicleInspectionFK).Result[0]);
+                return this._VehicleInspectionVehicleInspectionFK ?? (this._VehicleInspectionVehicleInspectionFK = DTO.VehicleInspection("locateEntryID=" + VehicleInspectionFK).Result.FirstOrDefault());
             }
         }
         [ForeignKey("BankAccountFK")]
@@ -118,7 +119,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return this._BankAccountBankAccountFK ?? (this._BankAccountBankAccountFK = DTO.BankAccount("locateEntryID=" + BankAccountFK).Result[0]);
+                return this._BankAccountBankAccountFK ?? (this._BankAccountBankAccountFK = DTO.BankAccount("locateEntryID=" + BankAccountFK).Result.FirstOrDefault());
             }
         }
         [ForeignKey("CurrencyFK")]
@@ -127,7 +128,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return this._CurrencyCurrencyFK ?? (this._CurrencyCurrencyFK = DTO.Currency("locateEntryID=" + CurrencyFK).Result[0]);
+                return this._CurrencyCurrencyFK ?? (this._CurrencyCurrencyFK = DTO.Currency("locateEntryID=" + CurrencyFK).Result.FirstOrDefault());
             }
         }
         [ForeignKey("PaidBy")]
@@ -136,7 +137,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return this._CustomerPaidBy ?? (this._CustomerPaidBy = DTO.Customer("locateEntryID=" + PaidBy).Result[0]);
+                return this._CustomerPaidBy ?? (this._CustomerPaidBy = DTO.Customer("locateEntryID=" + PaidBy).Result.FirstOrDefault());
             }
         }
         #endif

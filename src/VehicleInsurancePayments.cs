@@ -1,3 +1,4 @@
+using System.Linq;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Net.Http;
@@ -34,7 +35,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in Services.Models.VehicleInsurancePayments.cs
         [InverseProperty("VehicleInsurancePaymentsVehicleInsuranceFKs")]
         [ForeignKey("VehicleInsuranceFK")]
-        public virtual VehicleInsurance VehicleInsuranceVehicleInsuranceFK { get { return vehicleInsuranceVehicleInsuranceFK!=null ? vehicleInsuranceVehicleInsuranceFK : (vehicleInsuranceVehicleInsuranceFK = DTO.VehicleInsurance("EntryID="+VehicleInsuranceFK.ToString()).Result[0]); } }
+        public virtual VehicleInsurance VehicleInsuranceVehicleInsuranceFK { get { return vehicleInsuranceVehicleInsuranceFK!=null ? vehicleInsuranceVehicleInsuranceFK : (vehicleInsuranceVehicleInsuranceFK = DTO.VehicleInsurance("EntryID="+VehicleInsuranceFK.ToString()).Result.FirstOrDefault()); } }
         #endif
 
         [Required()]
@@ -53,7 +54,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in Services.Models.VehicleInsurancePayments.cs
         [ForeignKey("BankAccountFK")]
         [InverseProperty("VehicleInsurancePaymentsBankAccountFKs")]
-        public virtual BankAccount BankAccountBankAccountFK { get { return bankAccountBankAccountFK!=null ? bankAccountBankAccountFK : (bankAccountBankAccountFK = DTO.BankAccount("EntryID="+BankAccountFK.ToString()).Result[0]); } }
+        public virtual BankAccount BankAccountBankAccountFK { get { return bankAccountBankAccountFK!=null ? bankAccountBankAccountFK : (bankAccountBankAccountFK = DTO.BankAccount("EntryID="+BankAccountFK.ToString()).Result.FirstOrDefault()); } }
         #endif
 
         [Display(Name = "Amount")]
@@ -74,7 +75,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in Services.Models.VehicleInsurancePayments.cs
         [ForeignKey("CurrencyFK")]
         [InverseProperty("VehicleInsurancePaymentsCurrencyFKs")]
-        public virtual Currency CurrencyCurrencyFK { get { return currencyCurrencyFK!=null ? currencyCurrencyFK : (currencyCurrencyFK = DTO.Currency("EntryID="+CurrencyFK.ToString()).Result[0]); } }
+        public virtual Currency CurrencyCurrencyFK { get { return currencyCurrencyFK!=null ? currencyCurrencyFK : (currencyCurrencyFK = DTO.Currency("EntryID="+CurrencyFK.ToString()).Result.FirstOrDefault()); } }
         #endif
 
         [Display(Name = "Paid By")]
@@ -83,7 +84,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in Services.Models.VehicleInsurancePayments.cs
         [InverseProperty("VehicleInsurancePaymentsPaidBys")]
         [ForeignKey("PaidBy")]
-        public virtual Customer CustomerPaidBy { get { return customerPaidBy!=null ? customerPaidBy : (customerPaidBy = DTO.Customer("EntryID="+PaidBy.ToString()).Result[0]); } }
+        public virtual Customer CustomerPaidBy { get { return customerPaidBy!=null ? customerPaidBy : (customerPaidBy = DTO.Customer("EntryID="+PaidBy.ToString()).Result.FirstOrDefault()); } }
         #endif
 
         [Display(Name = "Created By")]

@@ -224,7 +224,7 @@ namespace ErpWeb.Services.Models {
         public virtual VehicleLicenseFee VehicleLicenseFeeVehicleLicenseFeeFK {
             get {
                 if (_VehicleLicenseFeeVehicleLicenseFeeFK == null)
-                    _VehicleLicenseFeeVehicleLicenseFeeFK = DTO.VehicleLicenseFee("select * from tbVehicleLicenseFee where EntryID=" + VehicleLicenseFeeFK.ToString()).Result[0];
+                    _VehicleLicenseFeeVehicleLicenseFeeFK = DTO.VehicleLicenseFee("select * from tbVehicleLicenseFee where EntryID=" + VehicleLicenseFeeFK.ToString()).Result.FirstOrDefault();
                 return _VehicleLicenseFeeVehicleLicenseFeeFK;
             }
         }
@@ -237,7 +237,7 @@ namespace ErpWeb.Services.Models {
         public virtual VehicleLicenseFeeAttachmentType VehicleLicenseFeeAttachmentTypeAttachmentType {
             get {
                 if (_VehicleLicenseFeeAttachmentTypeAttachmentType == null && AttachmentType.HasValue)
-                    _VehicleLicenseFeeAttachmentTypeAttachmentType = DTO.VehicleLicenseFeeAttachmentType("select * from tbVehicleLicenseFeeAttachmentType where EntryID=" + AttachmentType.ToString()).Result[0];
+                    _VehicleLicenseFeeAttachmentTypeAttachmentType = DTO.VehicleLicenseFeeAttachmentType("select * from tbVehicleLicenseFeeAttachmentType where EntryID=" + AttachmentType.ToString()).Result.FirstOrDefault();
                 return _VehicleLicenseFeeAttachmentTypeAttachmentType;
             }
         }

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using System.ComponentModel.DataAnnotations;
@@ -34,7 +35,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (this._VehicleLicenseFeeVehicleLicenseFeeFK == null)
-                    this._VehicleLicenseFeeVehicleLicenseFeeFK = DTO.VehicleLicenseFee("EntryID " + "=" + this.VehicleLicenseFeeFK.ToString()).Result[0];
+                    this._VehicleLicenseFeeVehicleLicenseFeeFK = DTO.VehicleLicenseFee("EntryID " + "=" + this.VehicleLicenseFeeFK.ToString()).Result.FirstOrDefault();
                 return this._VehicleLicenseFeeVehicleLicenseFeeFK;
             }
         }
@@ -49,7 +50,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (this._VehicleLicenseFeeAttachmentTypeAttachmentType == null)
-                    this._VehicleLicenseFeeAttachmentTypeAttachmentType = DTO.VehicleLicenseFeeAttachmentType("EntryID " + "=" + this.AttachmentType.ToString()).Result[0];
+                    this._VehicleLicenseFeeAttachmentTypeAttachmentType = DTO.VehicleLicenseFeeAttachmentType("EntryID " + "=" + this.AttachmentType.ToString()).Result.FirstOrDefault();
                 return this._VehicleLicenseFeeAttachmentTypeAttachmentType;
             }
         }

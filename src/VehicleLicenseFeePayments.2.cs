@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
                 return _VehicleLicenseFeeVehicleLicenseFeeFK ??
                        (_VehicleLicenseFeeVehicleLicenseFeeFK =
                            DTO.VehicleLicenseFee("Select * from tbVehicleLicenseFee WHERE EntryID=" +
-                                                 VehicleLicenseFeeFK).Result[0]);
+                                                 VehicleLicenseFeeFK).Result.FirstOrDefault());
             }
 
         }
@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
                 if (_BankAccountBankAccountFK == null)
                 {
                     _BankAccountBankAccountFK =
-                        DTO.BankAccount("Select * from tbBankAccount WHERE EntryID=" + BankAccountFK).Result[0];
+                        DTO.BankAccount("Select * from tbBankAccount WHERE EntryID=" + BankAccountFK).Result.FirstOrDefault();
                 }
 
                 return _BankAccountBankAccountFK;
@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
                 if (CurrencyFK == null) return null;
                 return _CurrencyCurrencyFK ??
                        (_CurrencyCurrencyFK =
-                           DTO.Currency("Select * from tbCurrency WHERE EntryID=" + CurrencyFK).Result[0]);
+                           DTO.Currency("Select * from tbCurrency WHERE EntryID=" + CurrencyFK).Result.FirstOrDefault());
             }
 
         }
@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
                 if (PaidBy == null) return null;
                 return _CustomerPaidBy ??
                        (_CustomerPaidBy =
-                           DTO.Customer("Select * from tbCustomer WHERE EntryID=" + PaidBy).Result[0]);
+                           DTO.Customer("Select * from tbCustomer WHERE EntryID=" + PaidBy).Result.FirstOrDefault());
             }
 
         }

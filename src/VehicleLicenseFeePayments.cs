@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Diagnostics;
 using System.ComponentModel.DataAnnotations;
@@ -69,7 +70,7 @@ private String _ModelName;
 		{
 			get
 			{
-				return this._VehicleLicenseFeeVehicleLicenseFeeFK ?? (this._VehicleLicenseFeeVehicleLicenseFeeFK = DTO.VehicleLicenseFee("EntryID = "+this.VehicleLicenseFeeFK.ToString()).Result[0]);
+				return this._VehicleLicenseFeeVehicleLicenseFeeFK ?? (this._VehicleLicenseFeeVehicleLicenseFeeFK = DTO.VehicleLicenseFee("EntryID = "+this.VehicleLicenseFeeFK.ToString()).Result.FirstOrDefault());
 			}
 		}
 		#endif
@@ -83,7 +84,7 @@ private String _ModelName;
 		{
 			get
 			{
-				return this._BankAccountBankAccountFK ?? (this._BankAccountBankAccountFK = DTO.BankAccount("EntryID = "+this.BankAccountFK.ToString()).Result[0]);
+				return this._BankAccountBankAccountFK ?? (this._BankAccountBankAccountFK = DTO.BankAccount("EntryID = "+this.BankAccountFK.ToString()).Result.FirstOrDefault());
 			}
 		}
 		#endif
@@ -97,7 +98,7 @@ private String _ModelName;
 		{
 			get
 			{
-				return this._CurrencyCurrencyFK ?? (this._CurrencyCurrencyFK = DTO.Currency("EntryID = "+this.CurrencyFK.ToString()).Result[0]);
+				return this._CurrencyCurrencyFK ?? (this._CurrencyCurrencyFK = DTO.Currency("EntryID = "+this.CurrencyFK.ToString()).Result.FirstOrDefault());
 			}
 		}
 		#endif
@@ -111,7 +112,7 @@ private String _ModelName;
 		{
 			get
 			{
-				return this._CustomerPaidBy ?? (this._CustomerPaidBy = DTO.Customer("EntryID = "+this.PaidBy.ToString()).Result[0]);
+				return this._CustomerPaidBy ?? (this._CustomerPaidBy = DTO.Customer("EntryID = "+this.PaidBy.ToString()).Result.FirstOrDefault());
 			}
 		}
 		#endif

@@ -108,25 +108,25 @@ namespace ErpWeb.Services.Models
         private VehicleClass _VehicleClassVehicleClassFK = null;
         [InverseProperty("VehicleOvernightParkingVehicleClassFKs")]
         [ForeignKey("VehicleClassFK")]
-        public virtual VehicleClass VehicleClassVehicleClassFK => _VehicleClassVehicleClassFK ?? (_VehicleClassVehicleClassFK = DTO.VehicleClass(" where EntryID = " + this.VehicleClassFK.ToString()).Result[0]);
+        public virtual VehicleClass VehicleClassVehicleClassFK => _VehicleClassVehicleClassFK ?? (_VehicleClassVehicleClassFK = DTO.VehicleClass(" where EntryID = " + this.VehicleClassFK.ToString()).Result.FirstOrDefault());
 
         //PK AddressLocation
         private AddressLocation _AddressLocationAddressLocationFK = null;
         [InverseProperty("VehicleOvernightParkingAddressLocationFKs")]
         [ForeignKey("AddressLocationFK")]
-        public virtual AddressLocation AddressLocationAddressLocationFK => _AddressLocationAddressLocationFK ?? (_AddressLocationAddressLocationFK = DTO.AddressLocation(" where EntryID = " + this.AddressLocationFK.ToString()).Result[0]);
+        public virtual AddressLocation AddressLocationAddressLocationFK => _AddressLocationAddressLocationFK ?? (_AddressLocationAddressLocationFK = DTO.AddressLocation(" where EntryID = " + this.AddressLocationFK.ToString()).Result.FirstOrDefault());
 
         //PK Currency
         private Currency _CurrencyCurrencyFK = null;
         [InverseProperty("VehicleOvernightParkingCurrencyFKs")]
         [ForeignKey("CurrencyFK")]
-        public virtual Currency CurrencyCurrencyFK => _CurrencyCurrencyFK ?? (this.CurrencyFK == null ? null : (_CurrencyCurrencyFK = DTO.Currency(" where EntryID = " + this.CurrencyFK.ToString()).Result[0]));
+        public virtual Currency CurrencyCurrencyFK => _CurrencyCurrencyFK ?? (this.CurrencyFK == null ? null : (_CurrencyCurrencyFK = DTO.Currency(" where EntryID = " + this.CurrencyFK.ToString()).Result.FirstOrDefault()));
 
         //PK Frequency
         private Frequency _FrequencyFeeFrequencyFK = null;
         [InverseProperty("VehicleOvernightParkingFeeFrequencyFKs")]
         [ForeignKey("FeeFrequencyFK")]
-        public virtual Frequency FrequencyFeeFrequencyFK => _FrequencyFeeFrequencyFK ?? (_FrequencyFeeFrequencyFK = DTO.Frequency(" where EntryID = " + this.FeeFrequencyFK.ToString()).Result[0]);
+        public virtual Frequency FrequencyFeeFrequencyFK => _FrequencyFeeFrequencyFK ?? (_FrequencyFeeFrequencyFK = DTO.Frequency(" where EntryID = " + this.FeeFrequencyFK.ToString()).Result.FirstOrDefault());
 
 //This is dynamic, select 25 records by default
 public static String ALL(String search = "", int pageNo = 1, int pageSize = 25)

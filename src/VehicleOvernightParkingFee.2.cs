@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -157,7 +158,7 @@ namespace ErpWeb.Services.Models
             {
                 if (_VehicleOvernightParkingVehicleOvernightParkingFK == null)
                 {
-                    _VehicleOvernightParkingVehicleOvernightParkingFK = DTO.VehicleOvernightParking("SELECT * FROM [dbVehicleOvernightParking] WHERE [EntryID] = " + this.VehicleOvernightParkingFK.ToString()).Result[0];
+                    _VehicleOvernightParkingVehicleOvernightParkingFK = DTO.VehicleOvernightParking("SELECT * FROM [dbVehicleOvernightParking] WHERE [EntryID] = " + this.VehicleOvernightParkingFK.ToString()).Result.FirstOrDefault();
                 }
 
                 return _VehicleOvernightParkingVehicleOvernightParkingFK;
@@ -174,7 +175,7 @@ namespace ErpWeb.Services.Models
             {
                 if (_CustomerCustomerFK == null)
                 {
-                    _CustomerCustomerFK = DTO.Customer("SELECT * FROM [dbCustomer] WHERE [EntryID] = " + this.CustomerFK.ToString()).Result[0];
+                    _CustomerCustomerFK = DTO.Customer("SELECT * FROM [dbCustomer] WHERE [EntryID] = " + this.CustomerFK.ToString()).Result.FirstOrDefault();
                 }
 
                 return _CustomerCustomerFK;

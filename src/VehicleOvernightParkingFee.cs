@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in VehicleOvernightParkingFee.2.cs
 		[ForeignKey("VehicleOvernightParkingFK")]
 		[InverseProperty("VehicleOvernightParkingFeeVehicleOvernightParkingFKs")]
-		public virtual VehicleOvernightParking VehicleOvernightParkingVehicleOvernightParkingFK { get { return VehicleOvernightParking ?? (VehicleOvernightParking = DTO.VehicleOvernightParking("EntryID = " + this.VehicleOvernightParkingFK.ToString()).Result[0]); } }
+		public virtual VehicleOvernightParking VehicleOvernightParkingVehicleOvernightParkingFK { get { return VehicleOvernightParking ?? (VehicleOvernightParking = DTO.VehicleOvernightParking("EntryID = " + this.VehicleOvernightParkingFK.ToString()).Result.FirstOrDefault()); } }
 		#endif
 		/// <summary>
 		/// Parent ErpWeb.Services.Models.Customer pointed by [VehicleOvernightParkingFee].([CustomerFK]) (FK_VehicleOvernightParkingFee_Customer)
@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in VehicleOvernightParkingFee.2.cs
 		[ForeignKey("CustomerFK")]
 		[InverseProperty("VehicleOvernightParkingFeeCustomerFKs")]
-		public virtual Customer CustomerCustomerFK { get { return Customer ?? (Customer = DTO.Customer("EntryID = " + this.CustomerFK.ToString()).Result[0]); } }
+		public virtual Customer CustomerCustomerFK { get { return Customer ?? (Customer = DTO.Customer("EntryID = " + this.CustomerFK.ToString()).Result.FirstOrDefault()); } }
 		#endif
 		/// <summary>
 		/// Child ErpWeb.Services.Models.VehicleOvernightParkingFeeAttachment collection pointed by FK_VehicleOvernightParkingFeeAttachment_VehicleOvernightParkingFee ([VehicleOvernightParkingFeeAttachment].([VehicleOvernightParkingFeeFK]))

@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
                 // Once cached it is never reloaded, so a later change to
                 // VehicleOvernightParkingFeeFK is not reflected here.
                 if(VehicleOvernightParkingFeeVehicleOvernightParkingFeeFK_ == null) 
-                    VehicleOvernightParkingFeeVehicleOvernightParkingFeeFK_  =  DTO.VehicleOvernightParkingFee($"vehicleovernightparkingfee/Entryid?value={VehicleOvernightParkingFeeFK}").Result[0];
+                    VehicleOvernightParkingFeeVehicleOvernightParkingFeeFK_  =  DTO.VehicleOvernightParkingFee($"vehicleovernightparkingfee/Entryid?value={VehicleOvernightParkingFeeFK}").Result.FirstOrDefault();
                   return VehicleOvernightParkingFeeVehicleOvernightParkingFeeFK_; 
             }
         }
@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
                 // AttachmentType is nullable. When it is null the address is sent with an empty
                 // value= part.
                 if(VehicleOvernightParkingFeeAAttachmentTypeAttachmentType_ == null) 
-                    VehicleOvernightParkingFeeAAttachmentTypeAttachmentType_  =  DTO.VehicleOvernightParkingFeeAAttachmentType($"vehicleovernightparkingfeeaattachmenttype/entryid?value={AttachmentType}").Result[0];
+                    VehicleOvernightParkingFeeAAttachmentTypeAttachmentType_  =  DTO.VehicleOvernightParkingFeeAAttachmentType($"vehicleovernightparkingfeeaattachmenttype/entryid?value={AttachmentType}").Result.FirstOrDefault();
                   return VehicleOvernightParkingFeeAAttachmentTypeAttachmentType_; 
             }
         }

@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("VehicleOvernightParkingFeeAttachmentVehicleOvernightParkingFeeFKs")]
         public virtual VehicleOvernightParkingFee VehicleOvernightParkingFeeVehicleOvernightParkingFeeFK
         {
-            get { return _VehicleOvernightParkingFeeVehicleOvernightParkingFeeFK ?? (_VehicleOvernightParkingFeeVehicleOvernightParkingFeeFK = DTO.VehicleOvernightParkingFee("Select * from VehicleOvernightParkingFee WHERE EntryID = " + this.VehicleOvernightParkingFeeFK.ToString()).Result[0]); }
+            get { return _VehicleOvernightParkingFeeVehicleOvernightParkingFeeFK ?? (_VehicleOvernightParkingFeeVehicleOvernightParkingFeeFK = DTO.VehicleOvernightParkingFee("Select * from VehicleOvernightParkingFee WHERE EntryID = " + this.VehicleOvernightParkingFeeFK.ToString()).Result.FirstOrDefault()); }
         }
         #endif
         VehicleOvernightParkingFee _VehicleOvernightParkingFeeVehicleOvernightParkingFeeFK;
@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("AttachmentType")]
         public virtual VehicleOvernightParkingFeeAAttachmentType VehicleOvernightParkingFeeAAttachmentTypeAttachmentType
         {
-            get { return _VehicleOvernightParkingFeeAAttachmentTypeAttachmentType ?? (_VehicleOvernightParkingFeeAAttachmentTypeAttachmentType = DTO.VehicleOvernightParkingFeeAAttachmentType("Select * from VehicleOvernightParkingFeeAAttachmentType WHERE EntryID = " + this.AttachmentType.ToString()).Result[0]); }
+            get { return _VehicleOvernightParkingFeeAAttachmentTypeAttachmentType ?? (_VehicleOvernightParkingFeeAAttachmentTypeAttachmentType = DTO.VehicleOvernightParkingFeeAAttachmentType("Select * from VehicleOvernightParkingFeeAAttachmentType WHERE EntryID = " + this.AttachmentType.ToString()).Result.FirstOrDefault()); }
         }
         #endif
         VehicleOvernightParkingFeeAAttachmentType _VehicleOvernightParkingFeeAAttachmentTypeAttachmentType;

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System;
@@ -113,7 +114,7 @@ namespace ErpWeb.Services.Models
             {
                 if (_VehicleOvernightParkingFeeVehicleOvernightParkingFeeFK == null)
                 {
-                    _VehicleOvernightParkingFeeVehicleOvernightParkingFeeFK = DTO.VehicleOvernightParkingFee("EntryID==" + VehicleOvernightParkingFeeFK).Result[0];
+                    _VehicleOvernightParkingFeeVehicleOvernightParkingFeeFK = DTO.VehicleOvernightParkingFee("EntryID==" + VehicleOvernightParkingFeeFK).Result.FirstOrDefault();
                 }
 
                 return _VehicleOvernightParkingFeeVehicleOvernightParkingFeeFK;
@@ -130,7 +131,7 @@ namespace ErpWeb.Services.Models
             {
                 if (_BankAccountBankAccountFK == null)
                 {
-                    _BankAccountBankAccountFK = DTO.BankAccount("EntryID==" + BankAccountFK).Result[0];
+                    _BankAccountBankAccountFK = DTO.BankAccount("EntryID==" + BankAccountFK).Result.FirstOrDefault();
                 }
 
                 return _BankAccountBankAccountFK;
@@ -147,7 +148,7 @@ namespace ErpWeb.Services.Models
             {
                 if (_CurrencyCurrencyFK == null)
                 {
-                    _CurrencyCurrencyFK = DTO.Currency("EntryID==" + CurrencyFK).Result[0];
+                    _CurrencyCurrencyFK = DTO.Currency("EntryID==" + CurrencyFK).Result.FirstOrDefault();
                 }
 
                 return _CurrencyCurrencyFK;
@@ -164,7 +165,7 @@ namespace ErpWeb.Services.Models
             {
                 if (_CustomerPaidBy == null)
                 {
-                    _CustomerPaidBy = DTO.Customer("EntryID==" + PaidBy).Result[0];
+                    _CustomerPaidBy = DTO.Customer("EntryID==" + PaidBy).Result.FirstOrDefault();
                 }
 
                 return _CustomerPaidBy;

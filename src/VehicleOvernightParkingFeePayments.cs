@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("VehicleOvernightParkingFeePaymentsVehicleOvernightParkingFeeFKs")]
         public virtual VehicleOvernightParkingFee VehicleOvernightParkingFeeVehicleOvernightParkingFeeFK
         {
-            get { return _VehicleOvernightParkingFeeVehicleOvernightParkingFeeFK ?? (_VehicleOvernightParkingFeeVehicleOvernightParkingFeeFK = DTO.VehicleOvernightParkingFee("Select * from VehicleOvernightParkingFee WHERE EntryID = " + this.VehicleOvernightParkingFeeFK.ToString()).Result[0]); }
+            get { return _VehicleOvernightParkingFeeVehicleOvernightParkingFeeFK ?? (_VehicleOvernightParkingFeeVehicleOvernightParkingFeeFK = DTO.VehicleOvernightParkingFee("Select * from VehicleOvernightParkingFee WHERE EntryID = " + this.VehicleOvernightParkingFeeFK.ToString()).Result.FirstOrDefault()); }
         }
         VehicleOvernightParkingFee _VehicleOvernightParkingFeeVehicleOvernightParkingFeeFK;
         #endif
@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("VehicleOvernightParkingFeePaymentsBankAccountFKs")]
         public virtual BankAccount BankAccountBankAccountFK
         {
-            get { return _BankAccountBankAccountFK ?? (_BankAccountBankAccountFK = DTO.BankAccount("Select * from BankAccount WHERE EntryID = " + this.BankAccountFK.ToString()).Result[0]); }
+            get { return _BankAccountBankAccountFK ?? (_BankAccountBankAccountFK = DTO.BankAccount("Select * from BankAccount WHERE EntryID = " + this.BankAccountFK.ToString()).Result.FirstOrDefault()); }
         }
         BankAccount _BankAccountBankAccountFK;
         #endif
@@ -46,7 +46,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("VehicleOvernightParkingFeePaymentsCurrencyFKs")]
         public virtual Currency CurrencyCurrencyFK
         {
-            get { return _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency("Select * from Currency WHERE EntryID = " + this.CurrencyFK.ToString()).Result[0]); }
+            get { return _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency("Select * from Currency WHERE EntryID = " + this.CurrencyFK.ToString()).Result.FirstOrDefault()); }
         }
         Currency _CurrencyCurrencyFK;
         #endif
@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("PaidBy")]
         public virtual Customer CustomerPaidBy
         {
-            get { return _CustomerPaidBy ?? (_CustomerPaidBy = DTO.Customer("Select * from Customer WHERE EntryID = " + this.PaidBy.ToString()).Result[0]); }
+            get { return _CustomerPaidBy ?? (_CustomerPaidBy = DTO.Customer("Select * from Customer WHERE EntryID = " + this.PaidBy.ToString()).Result.FirstOrDefault()); }
         }
         Customer _CustomerPaidBy;
         #endif

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Globalization;
 
 using System.ComponentModel.DataAnnotations;
@@ -37,7 +38,7 @@ namespace ErpWeb.Services.Models
                 {
                     // Result blocks until the DTO call finishes. Indexing [0] throws when no row
                     // comes back for the key.
-                    _VehicleOwnershipChangeFeeVehicleOwnershipChangeFeeFK = DTO.VehicleOwnershipChangeFee(Constants.DTO_BYID_TEXT + VehicleOwnershipChangeFeeFK.ToString()).Result[0];
+                    _VehicleOwnershipChangeFeeVehicleOwnershipChangeFeeFK = DTO.VehicleOwnershipChangeFee(Constants.DTO_BYID_TEXT + VehicleOwnershipChangeFeeFK.ToString()).Result.FirstOrDefault();
                 }
                 return _VehicleOwnershipChangeFeeVehicleOwnershipChangeFeeFK;
             }
@@ -51,7 +52,7 @@ namespace ErpWeb.Services.Models
             {
                 if (_BankAccountBankAccountFK == null)
                 {
-                    _BankAccountBankAccountFK = DTO.BankAccount(Constants.DTO_BYID_TEXT + BankAccountFK.ToString()).Result[0];
+                    _BankAccountBankAccountFK = DTO.BankAccount(Constants.DTO_BYID_TEXT + BankAccountFK.ToString()).Result.FirstOrDefault();
                 }
                 return _BankAccountBankAccountFK;
             }
@@ -66,7 +67,7 @@ namespace ErpWeb.Services.Models
             {
                 if (_CurrencyCurrencyFK == null)
                 {
-                    _CurrencyCurrencyFK = DTO.Currency(Constants.DTO_BYID_TEXT + CurrencyFK.ToString()).Result[0];
+                    _CurrencyCurrencyFK = DTO.Currency(Constants.DTO_BYID_TEXT + CurrencyFK.ToString()).Result.FirstOrDefault();
                 }
                 return _CurrencyCurrencyFK;
             }
@@ -81,7 +82,7 @@ namespace ErpWeb.Services.Models
             {
                 if (_CustomerPaidBy == null)
                 {
-                    _CustomerPaidBy = DTO.Customer(Constants.DTO_BYID_TEXT + PaidBy.ToString()).Result[0];
+                    _CustomerPaidBy = DTO.Customer(Constants.DTO_BYID_TEXT + PaidBy.ToString()).Result.FirstOrDefault();
                 }
                 return _CustomerPaidBy;
             }

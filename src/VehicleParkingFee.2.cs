@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -127,25 +128,25 @@ namespace  ErpWeb.Services.Models
 		#if REPEAT // built in VehicleParkingFee.cs
 		[ForeignKey("VehicleClassFK")]
 		[InverseProperty("VehicleParkingFeeVehicleClassFKs")]
-		public virtual VehicleClass VehicleClassVehicleClassFK { get { return _VehicleClassVehicleClassFK ?? (_VehicleClassVehicleClassFK = DTO.VehicleClass("EntryID-" + VehicleClassFK.ToString()).Result[0]); } }
+		public virtual VehicleClass VehicleClassVehicleClassFK { get { return _VehicleClassVehicleClassFK ?? (_VehicleClassVehicleClassFK = DTO.VehicleClass("EntryID-" + VehicleClassFK.ToString()).Result.FirstOrDefault()); } }
 		#endif
 
 		#if REPEAT // built in VehicleParkingFee.cs
 		[ForeignKey("ParkingLocationFK")]
 		[InverseProperty("VehicleParkingFeeParkingLocationFKs")]
-		public virtual ParkingLocation ParkingLocationParkingLocationFK { get { return _ParkingLocationParkingLocationFK ?? (_ParkingLocationParkingLocationFK = DTO.ParkingLocation("EntryID-" + ParkingLocationFK.ToString()).Result[0]); } }
+		public virtual ParkingLocation ParkingLocationParkingLocationFK { get { return _ParkingLocationParkingLocationFK ?? (_ParkingLocationParkingLocationFK = DTO.ParkingLocation("EntryID-" + ParkingLocationFK.ToString()).Result.FirstOrDefault()); } }
 		#endif
 
 		#if REPEAT // built in VehicleParkingFee.cs
 		[ForeignKey("CurrencyFK")]
 		[InverseProperty("VehicleParkingFeeCurrencyFKs")]
-		public virtual Currency CurrencyCurrencyFK { get { return _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency("EntryID-" + CurrencyFK.ToString()).Result[0]); } }
+		public virtual Currency CurrencyCurrencyFK { get { return _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency("EntryID-" + CurrencyFK.ToString()).Result.FirstOrDefault()); } }
 		#endif
 
 		#if REPEAT // built in VehicleParkingFee.cs
 		[ForeignKey("FeeFrequencyFK")]
 		[InverseProperty("VehicleParkingFeeFeeFrequencyFKs")]
-		public virtual Frequency FrequencyFeeFrequencyFK { get { return _FrequencyFeeFrequencyFK ?? (_FrequencyFeeFrequencyFK = DTO.Frequency("EntryID-" + FeeFrequencyFK.ToString()).Result[0]); } }
+		public virtual Frequency FrequencyFeeFrequencyFK { get { return _FrequencyFeeFrequencyFK ?? (_FrequencyFeeFrequencyFK = DTO.Frequency("EntryID-" + FeeFrequencyFK.ToString()).Result.FirstOrDefault()); } }
 		#endif
 	}
 }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -94,7 +95,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("VehicleParkingPaymentsVehicleParkingFKs")]
         public virtual VehicleParking VehicleParkingVehicleParkingFK 
         {
-          get => _VehicleParkingVehicleParkingFK ?? (_VehicleParkingVehicleParkingFK = DTO.VehicleParking("Where EntryID = " + VehicleParkingFK).Result[0]);
+          get => _VehicleParkingVehicleParkingFK ?? (_VehicleParkingVehicleParkingFK = DTO.VehicleParking("Where EntryID = " + VehicleParkingFK).Result.FirstOrDefault());
         }
         #endif
 
@@ -104,7 +105,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("VehicleParkingPaymentsBankAccountFKs")]
         public virtual BankAccount BankAccountBankAccountFK 
         { 
-          get => _BankAccountBankAccountFK ?? (_BankAccountBankAccountFK = DTO.BankAccount("Where EntryID = " + BankAccountFK).Result[0]);
+          get => _BankAccountBankAccountFK ?? (_BankAccountBankAccountFK = DTO.BankAccount("Where EntryID = " + BankAccountFK).Result.FirstOrDefault());
         }
         #endif
 
@@ -114,7 +115,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("VehicleParkingPaymentsCurrencyFKs")]
         public virtual Currency CurrencyCurrencyFK 
         {
-          get => _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency("Where EntryID = " + CurrencyFK).Result[0]);
+          get => _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency("Where EntryID = " + CurrencyFK).Result.FirstOrDefault());
         }
         #endif
 
@@ -125,7 +126,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("VehicleParkingPaymentsPaidBys")]
         public virtual Customer CustomerPaidBy 
         {
-           get => _CustomerPaidBy ?? (_CustomerPaidBy = DTO.Customer("Where EntryID = " + PaidBy).Result[0]);
+           get => _CustomerPaidBy ?? (_CustomerPaidBy = DTO.Customer("Where EntryID = " + PaidBy).Result.FirstOrDefault());
         }
         #endif
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Globalization;
@@ -240,7 +241,7 @@ namespace ErpWeb.Services.Models
                 // used.
                 return _VehicleVehicleFK ?? 
                     (_VehicleVehicleFK = DTO.Vehicle("http://localhost:48889/Data.svc/prVehicleSel?entryID=" + 
-                    VehicleFK.ToString()).Result[0]);
+                    VehicleFK.ToString()).Result.FirstOrDefault());
             }
         }
         Vehicle _VehicleVehicleFK;
@@ -255,7 +256,7 @@ namespace ErpWeb.Services.Models
                 // afterwards does not reload it. Only the first returned row is used.
                 return _CustomerVerifyingCustomerFK ?? 
                     (_CustomerVerifyingCustomerFK = DTO.Customer("http://localhost:48889/Data.svc/prCustomerSel?entryID=" + 
-                    VerifyingCustomerFK.ToString()).Result[0]);
+                    VerifyingCustomerFK.ToString()).Result.FirstOrDefault());
             }
         }
         Customer _CustomerVerifyingCustomerFK;
@@ -271,7 +272,7 @@ namespace ErpWeb.Services.Models
                 // Only the first returned row is used.
                 return _NoncorporateVerifiedBy ?? 
                     (_NoncorporateVerifiedBy = DTO.Noncorporate("http://localhost:48889/Data.svc/prNoncorporateSel?entryID=" + 
-                    VerifiedBy.ToString()).Result[0]);
+                    VerifiedBy.ToString()).Result.FirstOrDefault());
             }
         }
         Noncorporate _NoncorporateVerifiedBy;
@@ -287,7 +288,7 @@ namespace ErpWeb.Services.Models
                 // reload it. Only the first returned row is used.
                 return _AddressLocationVerificationLocationFK ?? 
                     (_AddressLocationVerificationLocationFK = DTO.AddressLocation("http://localhost:48889/Data.svc/prAddressLocationSel?entryID=" + 
-                    VerificationLocationFK.ToString()).Result[0]);
+                    VerificationLocationFK.ToString()).Result.FirstOrDefault());
             }
         }
         AddressLocation _AddressLocationVerificationLocationFK;
@@ -304,7 +305,7 @@ namespace ErpWeb.Services.Models
                 return _RelatedTransactionTypeRelatedTransactionTypeFK ?? 
                     (_RelatedTransactionTypeRelatedTransactionTypeFK = 
                     DTO.RelatedTransactionType("http://localhost:48889/Data.svc/prRelatedTransactionTypeSel?entryID=" + 
-                    RelatedTransactionTypeFK.ToString()).Result[0]);
+                    RelatedTransactionTypeFK.ToString()).Result.FirstOrDefault());
             }
         }
         RelatedTransactionType _RelatedTransactionTypeRelatedTransactionTypeFK;

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -97,7 +98,7 @@ namespace ErpWeb.Services.Models
             {
                 if (_WasteChargeWasteChargeFK == null)
                 {
-                    _WasteChargeWasteChargeFK = DTO.WasteCharge(@" exec spWasteChargeSelect @EntryID = " + this.WasteChargeFK.ToString()).Result[0];
+                    _WasteChargeWasteChargeFK = DTO.WasteCharge(@" exec spWasteChargeSelect @EntryID = " + this.WasteChargeFK.ToString()).Result.FirstOrDefault();
                 }
                 return _WasteChargeWasteChargeFK;
             }

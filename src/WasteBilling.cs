@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -59,7 +60,7 @@ namespace ErpWeb.Services.Models
 		public virtual WasteCharge WasteChargeWasteChargeFK
 		{
 			get
-			{ return _WasteChargeWasteChargeFK ?? (_WasteChargeWasteChargeFK = DTO.WasteCharge(A.OTWB.B(681387) + WasteChargeFK).Result[0]); }
+			{ return _WasteChargeWasteChargeFK ?? (_WasteChargeWasteChargeFK = DTO.WasteCharge(A.OTWB.B(681387) + WasteChargeFK).Result.FirstOrDefault()); }
 		}
 		#endif
 

@@ -1,3 +1,4 @@
+using System.Linq;
 namespace ErpWeb.Services.Models
 {
     using System;
@@ -129,7 +130,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (_WasteBillingWasteBillingFK == null)
-                    _WasteBillingWasteBillingFK = DTO.WasteBilling("EntryID = " + WasteBillingFK.ToString()).Result[0];
+                    _WasteBillingWasteBillingFK = DTO.WasteBilling("EntryID = " + WasteBillingFK.ToString()).Result.FirstOrDefault();
                 return _WasteBillingWasteBillingFK;
             }
         }
@@ -147,7 +148,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (_BankAccountBankAccountFK == null)
-                    _BankAccountBankAccountFK = DTO.BankAccount("EntryID = " + BankAccountFK.ToString()).Result[0];
+                    _BankAccountBankAccountFK = DTO.BankAccount("EntryID = " + BankAccountFK.ToString()).Result.FirstOrDefault();
                 return _BankAccountBankAccountFK;
             }
         }
@@ -165,7 +166,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (_CurrencyCurrencyFK == null)
-                    _CurrencyCurrencyFK = DTO.Currency("EntryID = " + CurrencyFK.ToString()).Result[0];
+                    _CurrencyCurrencyFK = DTO.Currency("EntryID = " + CurrencyFK.ToString()).Result.FirstOrDefault();
                 return _CurrencyCurrencyFK;
             }
         }
@@ -183,7 +184,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (_CustomerPaidBy == null)
-                    _CustomerPaidBy = DTO.Customer("EntryID = " + PaidBy.ToString()).Result[0];
+                    _CustomerPaidBy = DTO.Customer("EntryID = " + PaidBy.ToString()).Result.FirstOrDefault();
                 return _CustomerPaidBy;
             }
         }

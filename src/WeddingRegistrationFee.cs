@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -83,7 +84,7 @@ namespace ErpWeb.Services.Models
             {
                 if (_WeddingWeddingFK == null)
                 {
-                    _WeddingWeddingFK = DTO.Wedding("[EntryID]=" + WeddingFK).Result[0];
+                    _WeddingWeddingFK = DTO.Wedding("[EntryID]=" + WeddingFK).Result.FirstOrDefault();
                 }
                 return _WeddingWeddingFK;
             }

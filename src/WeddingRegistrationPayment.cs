@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -94,7 +95,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("WeddingRegistrationFeeFK")]
         public virtual WeddingRegistrationFee WeddingRegistrationFeeWeddingRegistrationFeeFK
         {
-            get { return _WeddingRegistrationFeeWeddingRegistrationFeeFK ?? (_WeddingRegistrationFeeWeddingRegistrationFeeFK = DTO.WeddingRegistrationFee("EntryID=" + WeddingRegistrationFeeFK.ToString()).Result[0]); }
+            get { return _WeddingRegistrationFeeWeddingRegistrationFeeFK ?? (_WeddingRegistrationFeeWeddingRegistrationFeeFK = DTO.WeddingRegistrationFee("EntryID=" + WeddingRegistrationFeeFK.ToString()).Result.FirstOrDefault()); }
         }
         WeddingRegistrationFee _WeddingRegistrationFeeWeddingRegistrationFeeFK;
 
@@ -102,7 +103,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("BankAccountFK")]
         public virtual BankAccount BankAccountBankAccountFK
         {
-            get { return _BankAccountBankAccountFK ?? (_BankAccountBankAccountFK = DTO.BankAccount("EntryID=" + BankAccountFK.ToString()).Result[0]); }
+            get { return _BankAccountBankAccountFK ?? (_BankAccountBankAccountFK = DTO.BankAccount("EntryID=" + BankAccountFK.ToString()).Result.FirstOrDefault()); }
         }
         BankAccount _BankAccountBankAccountFK;
 
@@ -110,7 +111,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("PaidBy")]
         public virtual Customer CustomerPaidBy
         {
-            get { return _CustomerPaidBy ?? (_CustomerPaidBy = DTO.Customer("EntryID=" + PaidBy.ToString()).Result[0]); }
+            get { return _CustomerPaidBy ?? (_CustomerPaidBy = DTO.Customer("EntryID=" + PaidBy.ToString()).Result.FirstOrDefault()); }
         }
         Customer _CustomerPaidBy;
 

@@ -1,5 +1,6 @@
 #pragma warning disable 1591
 
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -155,7 +156,7 @@ namespace ErpWeb.Services.Models
             {
                 if (_WhtOnContractWhtOnContractFK == null)
                 {
-                    _WhtOnContractWhtOnContractFK = ErpWeb.Services.Models.DTO.WhtOnContract("WHERE tbWhtOnContract.EntryID=" + this.WhtOnContractFK.ToString()).Result[0];
+                    _WhtOnContractWhtOnContractFK = ErpWeb.Services.Models.DTO.WhtOnContract("WHERE tbWhtOnContract.EntryID=" + this.WhtOnContractFK.ToString()).Result.FirstOrDefault();
                 }
                 return _WhtOnContractWhtOnContractFK;
             }
@@ -173,7 +174,7 @@ namespace ErpWeb.Services.Models
             {
                 if (_CurrencyCurrencyFK == null && this.CurrencyFK.HasValue)
                 {
-                    _CurrencyCurrencyFK = ErpWeb.Services.Models.DTO.Currency("WHERE tbCurrency.EntryID=" + this.CurrencyFK.ToString()).Result[0];
+                    _CurrencyCurrencyFK = ErpWeb.Services.Models.DTO.Currency("WHERE tbCurrency.EntryID=" + this.CurrencyFK.ToString()).Result.FirstOrDefault();
                 }
                 return _CurrencyCurrencyFK;
             }
@@ -191,7 +192,7 @@ namespace ErpWeb.Services.Models
             {
                 if (_BankAccountBankAccountFK == null)
                 {
-                    _BankAccountBankAccountFK = ErpWeb.Services.Models.DTO.BankAccount("WHERE tbBankAccount.EntryID=" + this.BankAccountFK.ToString()).Result[0];
+                    _BankAccountBankAccountFK = ErpWeb.Services.Models.DTO.BankAccount("WHERE tbBankAccount.EntryID=" + this.BankAccountFK.ToString()).Result.FirstOrDefault();
                 }
                 return _BankAccountBankAccountFK;
             }
@@ -209,7 +210,7 @@ namespace ErpWeb.Services.Models
             {
                 if (_CustomerPaidBy == null && this.PaidBy.HasValue)
                 {
-                    _CustomerPaidBy = ErpWeb.Services.Models.DTO.Customer("WHERE tbCustomer.EntryID=" + this.PaidBy.ToString()).Result[0];
+                    _CustomerPaidBy = ErpWeb.Services.Models.DTO.Customer("WHERE tbCustomer.EntryID=" + this.PaidBy.ToString()).Result.FirstOrDefault();
                 }
                 return _CustomerPaidBy;
             }

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -103,7 +104,7 @@ namespace ErpWeb.Services.Models
 			{
 				if (_WhtOnContractWhtOnContractFK == null)
 				{
-					_WhtOnContractWhtOnContractFK = DTO.WhtOnContract($@"WhtOnContract_X {WhtOnContractFK}").Result[0];
+					_WhtOnContractWhtOnContractFK = DTO.WhtOnContract($@"WhtOnContract_X {WhtOnContractFK}").Result.FirstOrDefault();
 				}
 
 				return _WhtOnContractWhtOnContractFK;
@@ -118,7 +119,7 @@ namespace ErpWeb.Services.Models
 			{
 				if (_CurrencyCurrencyFK == null)
 				{
-					_CurrencyCurrencyFK = DTO.Currency($@"Currency_X {CurrencyFK}").Result[0];
+					_CurrencyCurrencyFK = DTO.Currency($@"Currency_X {CurrencyFK}").Result.FirstOrDefault();
 				}
 
 				return _CurrencyCurrencyFK;
@@ -133,7 +134,7 @@ namespace ErpWeb.Services.Models
 			{
 				if (_BankAccountBankAccountFK == null)
 				{
-					_BankAccountBankAccountFK = DTO.BankAccount($@"BankAccount_X {BankAccountFK}").Result[0];
+					_BankAccountBankAccountFK = DTO.BankAccount($@"BankAccount_X {BankAccountFK}").Result.FirstOrDefault();
 				}
 
 				return _BankAccountBankAccountFK;
@@ -148,7 +149,7 @@ namespace ErpWeb.Services.Models
 			{
 				if (_CustomerPaidBy == null)
 				{
-					_CustomerPaidBy = DTO.Customer($@"Customer_X {PaidBy}").Result[0];
+					_CustomerPaidBy = DTO.Customer($@"Customer_X {PaidBy}").Result.FirstOrDefault();
 				}
 
 				return _CustomerPaidBy;

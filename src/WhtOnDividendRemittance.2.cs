@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;
@@ -173,7 +174,7 @@ namespace ErpWeb.Services.Models
             get
             {
 
-                return __WhtOnDividendWhtOnDividendFK ?? (__WhtOnDividendWhtOnDividendFK = ErpWeb.Services.Models.DTO.WhtOnDividend($"where EntryID = {WhtOnDividendFK}").Result[0]);
+                return __WhtOnDividendWhtOnDividendFK ?? (__WhtOnDividendWhtOnDividendFK = ErpWeb.Services.Models.DTO.WhtOnDividend($"where EntryID = {WhtOnDividendFK}").Result.FirstOrDefault());
 
             }
         }
@@ -191,7 +192,7 @@ namespace ErpWeb.Services.Models
             get
             {
 
-                return __TaxAuthorityTaxAuthorityFK ?? (__TaxAuthorityTaxAuthorityFK = ErpWeb.Services.Models.DTO.TaxAuthority($"where EntryID = {TaxAuthorityFK}").Result[0]);
+                return __TaxAuthorityTaxAuthorityFK ?? (__TaxAuthorityTaxAuthorityFK = ErpWeb.Services.Models.DTO.TaxAuthority($"where EntryID = {TaxAuthorityFK}").Result.FirstOrDefault());
 
             }
         }
@@ -209,7 +210,7 @@ namespace ErpWeb.Services.Models
             get
             {
 
-                return __CurrencyCurrencyFK ?? (__CurrencyCurrencyFK = ErpWeb.Services.Models.DTO.Currency($"where EntryID = {CurrencyFK}").Result[0]);
+                return __CurrencyCurrencyFK ?? (__CurrencyCurrencyFK = ErpWeb.Services.Models.DTO.Currency($"where EntryID = {CurrencyFK}").Result.FirstOrDefault());
 
             }
         }
@@ -227,7 +228,7 @@ namespace ErpWeb.Services.Models
             get
             {
 
-                return __BankAccountBankAccountFK ?? (__BankAccountBankAccountFK = ErpWeb.Services.Models.DTO.BankAccount($"where EntryID = {BankAccountFK}").Result[0]);
+                return __BankAccountBankAccountFK ?? (__BankAccountBankAccountFK = ErpWeb.Services.Models.DTO.BankAccount($"where EntryID = {BankAccountFK}").Result.FirstOrDefault());
 
             }
         }
@@ -245,7 +246,7 @@ namespace ErpWeb.Services.Models
             get
             {
 
-                return __CustomerPaidBy ?? (__CustomerPaidBy = ErpWeb.Services.Models.DTO.Customer($"where EntryID = {PaidBy}").Result[0]);
+                return __CustomerPaidBy ?? (__CustomerPaidBy = ErpWeb.Services.Models.DTO.Customer($"where EntryID = {PaidBy}").Result.FirstOrDefault());
 
             }
         }

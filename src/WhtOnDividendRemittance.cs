@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -52,7 +53,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return _WhtOnDividend ?? (_WhtOnDividend = DTO.WhtOnDividend($" ID == {WhtOnDividendFK}").Result[0]);
+                return _WhtOnDividend ?? (_WhtOnDividend = DTO.WhtOnDividend($" ID == {WhtOnDividendFK}").Result.FirstOrDefault());
             }
         }
         [InverseProperty("WhtOnDividendRemittanceTaxAuthorityFKs")]
@@ -61,7 +62,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return _TaxAuthority ?? (_TaxAuthority = DTO.TaxAuthority($" ID == {TaxAuthorityFK}").Result[0]);
+                return _TaxAuthority ?? (_TaxAuthority = DTO.TaxAuthority($" ID == {TaxAuthorityFK}").Result.FirstOrDefault());
             }
         }
         [InverseProperty("WhtOnDividendRemittanceCurrencyFKs")]
@@ -70,7 +71,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return _Currency ?? (_Currency = DTO.Currency($" ID == {CurrencyFK}").Result[0]);
+                return _Currency ?? (_Currency = DTO.Currency($" ID == {CurrencyFK}").Result.FirstOrDefault());
             }
         }
         [InverseProperty("WhtOnDividendRemittanceBankAccountFKs")]
@@ -79,7 +80,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return _BankAccount ?? (_BankAccount = DTO.BankAccount($" ID == {BankAccountFK}").Result[0]);
+                return _BankAccount ?? (_BankAccount = DTO.BankAccount($" ID == {BankAccountFK}").Result.FirstOrDefault());
             }
         }
         [InverseProperty("WhtOnDividendRemittancePaidBys")]
@@ -88,7 +89,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return _Customer ?? (_Customer = DTO.Customer($" ID == {PaidBy}").Result[0]);
+                return _Customer ?? (_Customer = DTO.Customer($" ID == {PaidBy}").Result.FirstOrDefault());
             }
         }
         #endif
