@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
             (UpdatedOn == null ? "UpdatedOn=&" : "UpdatedOn=" + UpdatedOn + "&") +
             "IsDeleted=" + IsDeleted + "&" +
             "SysRowVersion=" + SysRowVersion + "&" +
-            (string.IsNullOrEmpty(SysRef) ? "SysRef=" : "SysRef=" + SysRef + "&") +
+            (string.IsNullOrEmpty(SysRef) ? "SysRef=&" : "SysRef=" + SysRef + "&") +
         "";
 
         public string ToStringUrl() => ToStringUrlParameters().Replace("?", "").Replace("&", "").Replace("=", "");

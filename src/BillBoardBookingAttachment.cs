@@ -108,18 +108,18 @@ namespace ErpWeb.Services.Models {
 				"?" +
 					"x_EntryID=" + (EntryID < 1 ? "" : EntryID.ToString() + "&") +
 					(BillBoardBookingFK < 1 ? "" : (!withParents ? "x_BillBoardBookingFK=" + BillBoardBookingFK.ToString() + "&": "Json_BillBoardBookingBillBoardBookingFK="+BillBoardBookingBillBoardBookingFK.ToStringUrlParameters(withParents)+"&&")) +
-					(string.IsNullOrEmpty(Filename) ? "x_Filename=" : "x_Filename=" + Filename + "&") +
-					(!FileSize.HasValue ? "x_FileSize=" : "x_FileSize=" + FileSize.ToString() + "&") +
-					(string.IsNullOrEmpty(MimeType) ? "x_MimeType=" : "x_MimeType=" + MimeType + "&") +
-					(string.IsNullOrEmpty(Notes) ? "x_Notes=" : "x_Notes=" + Notes + "&") +
+					(string.IsNullOrEmpty(Filename) ? "x_Filename=&" : "x_Filename=" + Filename + "&") +
+					(!FileSize.HasValue ? "x_FileSize=&" : "x_FileSize=" + FileSize.ToString() + "&") +
+					(string.IsNullOrEmpty(MimeType) ? "x_MimeType=&" : "x_MimeType=" + MimeType + "&") +
+					(string.IsNullOrEmpty(Notes) ? "x_Notes=&" : "x_Notes=" + Notes + "&") +
 					(!AttachmentType.HasValue ? "" : (withParents ? "Json_BillBoardBookingAttachmentTypeAttachmentType="+BillBoardBookingAttachmentTypeAttachmentType.ToStringUrlParameters(withParents)+"&&" : "x_AttachmentType=" + AttachmentType.ToString() + "&")) +
-					(!CreatedBy.HasValue ? "x_CreatedBy=" : "x_CreatedBy=" + CreatedBy.ToString() + "&") +
-					(!CreatedOn.HasValue ? "x_CreatedOn=" : "x_CreatedOn=" + CreatedOn.ToString() + "&") +
-					(!UpdatedBy.HasValue ? "x_UpdatedBy=" : "x_UpdatedBy=" + UpdatedBy.ToString() + "&") +
-					(!UpdatedOn.HasValue ? "x_UpdatedOn=" : "x_UpdatedOn=" + UpdatedOn.ToString() + "&") +
+					(!CreatedBy.HasValue ? "x_CreatedBy=&" : "x_CreatedBy=" + CreatedBy.ToString() + "&") +
+					(!CreatedOn.HasValue ? "x_CreatedOn=&" : "x_CreatedOn=" + CreatedOn.ToString() + "&") +
+					(!UpdatedBy.HasValue ? "x_UpdatedBy=&" : "x_UpdatedBy=" + UpdatedBy.ToString() + "&") +
+					(!UpdatedOn.HasValue ? "x_UpdatedOn=&" : "x_UpdatedOn=" + UpdatedOn.ToString() + "&") +
 					"x_IsDeleted=" + IsDeleted.ToString() + "&" +
 					"x_SysRowVersion=" + SysRowVersion.ToString() + "&" +
-					(string.IsNullOrEmpty(SysRef) ? "x_SysRef=" : "x_SysRef=" + SysRef + "&") +
+					(string.IsNullOrEmpty(SysRef) ? "x_SysRef=&" : "x_SysRef=" + SysRef + "&") +
 					"" +
 			"";
 		}

@@ -74,12 +74,12 @@ namespace ErpWeb.Services.Models {
 			return 
 				"?" +
 					"x_EntryID=" + (EntryID < 1 ? "" : EntryID.ToString() + "&") +
-					(string.IsNullOrEmpty(BillBoardBookingAttachmentTypeName) ? "x_BillBoardBookingAttachmentTypeName=" : "x_BillBoardBookingAttachmentTypeName=" + BillBoardBookingAttachmentTypeName + "&") +
+					(string.IsNullOrEmpty(BillBoardBookingAttachmentTypeName) ? "x_BillBoardBookingAttachmentTypeName=&" : "x_BillBoardBookingAttachmentTypeName=" + BillBoardBookingAttachmentTypeName + "&") +
 					"x_IsRequired=" + IsRequired.ToString() + "&" +
-					(!CreatedBy.HasValue ? "x_CreatedBy=" : "x_CreatedBy=" + CreatedBy.ToString() + "&") +
-					(!CreatedOn.HasValue ? "x_CreatedOn=" : "x_CreatedOn=" + CreatedOn.ToString() + "&") +
-					(!UpdatedBy.HasValue ? "x_UpdatedBy=" : "x_UpdatedBy=" + UpdatedBy.ToString() + "&") +
-					(!UpdatedOn.HasValue ? "x_UpdatedOn=" : "x_UpdatedOn=" + UpdatedOn.ToString() + "&") +
+					(!CreatedBy.HasValue ? "x_CreatedBy=&" : "x_CreatedBy=" + CreatedBy.ToString() + "&") +
+					(!CreatedOn.HasValue ? "x_CreatedOn=&" : "x_CreatedOn=" + CreatedOn.ToString() + "&") +
+					(!UpdatedBy.HasValue ? "x_UpdatedBy=&" : "x_UpdatedBy=" + UpdatedBy.ToString() + "&") +
+					(!UpdatedOn.HasValue ? "x_UpdatedOn=&" : "x_UpdatedOn=" + UpdatedOn.ToString() + "&") +
 					"x_IsDeleted=" + IsDeleted.ToString() + "&" +
 					"x_SysRowVersion=" + SysRowVersion.ToString() + "&" +
 					"" +

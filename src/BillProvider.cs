@@ -32,7 +32,7 @@ namespace ErpWeb.Services.Models {
             (!UpdatedOn.HasValue ? "" : "UpdatedOn=" + UpdatedOn.ToString() + "&") + 
             "IsDeleted=" + IsDeleted.ToString() + 
             "&SysRowVersion=" + SysRowVersion.ToString() + 
-            "&" + (string.IsNullOrEmpty(SysRef) ? "SysRef=" : "SysRef=" + SysRef + "&") + "?"; }
+            "&" + (string.IsNullOrEmpty(SysRef) ? "SysRef=&" : "SysRef=" + SysRef + "&") + "?"; }
         #if REPEAT // built in BillProvider.2.cs
         public string ToStringUrl() { return ToStringUrlParameters().Replace("?", "").Replace("\"", "").Replace("&", "}"); }
         #endif

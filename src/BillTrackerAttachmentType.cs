@@ -112,13 +112,13 @@ namespace ErpWeb.Services.Models
         {
             return
                 '?'
-                + (EntryID < 1 ? "EntryID=" : "EntryID=" + EntryID.ToString() + "&")
-                + (String.IsNullOrEmpty(BillTrackerAttachmentTypeName) ? "BillTrackerAttachmentTypeName=" : "BillTrackerAttachmentTypeName=" + BillTrackerAttachmentTypeName + "&")
+                + (EntryID < 1 ? "EntryID=&" : "EntryID=" + EntryID.ToString() + "&")
+                + (String.IsNullOrEmpty(BillTrackerAttachmentTypeName) ? "BillTrackerAttachmentTypeName=&" : "BillTrackerAttachmentTypeName=" + BillTrackerAttachmentTypeName + "&")
                 + "IsRequired="+IsRequired.ToString()+"&"
-                + (CreatedBy == null ? "CreatedBy=" : "CreatedBy=" + CreatedBy.ToString() + "&")
-                + (CreatedOn == null ? "CreatedOn=" : "CreatedOn=" + CreatedOn.ToString() + "&")
-                + (UpdatedBy == null ? "UpdatedBy=" : "UpdatedBy=" + UpdatedBy.ToString() + "&")
-                + (UpdatedOn == null ? "UpdatedOn=" : "UpdatedOn=" + UpdatedOn.ToString() + "&")
+                + (CreatedBy == null ? "CreatedBy=&" : "CreatedBy=" + CreatedBy.ToString() + "&")
+                + (CreatedOn == null ? "CreatedOn=&" : "CreatedOn=" + CreatedOn.ToString() + "&")
+                + (UpdatedBy == null ? "UpdatedBy=&" : "UpdatedBy=" + UpdatedBy.ToString() + "&")
+                + (UpdatedOn == null ? "UpdatedOn=&" : "UpdatedOn=" + UpdatedOn.ToString() + "&")
                 + "IsDeleted="+IsDeleted.ToString()+"&"
                 + "SysRowVersion="+SysRowVersion.ToString()+"&"
                 + "&";

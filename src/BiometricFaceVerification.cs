@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
       urlParameters += !UpdatedOn.HasValue ? "UpdatedOn=&" : "UpdatedOn=" + UpdatedOn + "&";
       urlParameters += "IsDeleted=" + IsDeleted + "&";
       urlParameters += "SysRowVersion=" + SysRowVersion + "&";
-      urlParameters += string.IsNullOrEmpty(SysRef) ? "SysRef=" : "SysRef=" + SysRef + "&";
+      urlParameters += string.IsNullOrEmpty(SysRef) ? "SysRef=&" : "SysRef=" + SysRef + "&";
       urlParameters += "";
       return urlParameters;
     }

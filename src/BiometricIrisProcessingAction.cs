@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
             + (!UpdatedOn.HasValue ? "URLUpdatedOn=&" : "URLUpdatedOn=" + UpdatedOn.ToString() + "&")
             + "URLIsDeleted" + "=" + IsDeleted + "&"
             + "URLSysRowVersion" + "=" + SysRowVersion.ToString() + "&"
-            + (String.IsNullOrEmpty(SysRef) ? "URLSysRef=" : "URLSysRef=" + SysRef + "&") 
+            + (String.IsNullOrEmpty(SysRef) ? "URLSysRef=&" : "URLSysRef=" + SysRef + "&") 
             + "/";            
         }
 

@@ -161,31 +161,31 @@ namespace ErpWeb.Services.Models
 
                "&amp;" +
 
-               (EntryID < 1 ? "EntryID=" : "EntryID=" + EntryID.ToString() + "&") +
+               (EntryID < 1 ? "EntryID=&" : "EntryID=" + EntryID.ToString() + "&") +
 
                (CacCapitalAllotmentCallUpFK < 1 ? "" :  withParents ? "CacCapitalAllotmentCallUpCacCapitalAllotmentCallUpFK=" + CacCapitalAllotmentCallUpCacCapitalAllotmentCallUpFK.ToStringUrlParameters(withParents) + "&" : "CacCapitalAllotmentCallUpFK=" + CacCapitalAllotmentCallUpFK.ToString() + "&") +
 
                ("DateSharesForfeited=" + DateSharesForfeited.ToString()) + "&" +
 
-               (QuantityForfeited < 1 ? "QuantityForfeited=" : "QuantityForfeited=" + QuantityForfeited.ToString() + "&") +
+               (QuantityForfeited < 1 ? "QuantityForfeited=&" : "QuantityForfeited=" + QuantityForfeited.ToString() + "&") +
 
                (SharesForfeitureTypeFK < 1 ? "" :  withParents ? "SharesForfeitureTypeSharesForfeitureTypeFK=" + SharesForfeitureTypeSharesForfeitureTypeFK.ToStringUrlParameters(withParents) + "&" : "SharesForfeitureTypeFK=" + SharesForfeitureTypeFK.ToString() + "&") +
 
-               (string.IsNullOrEmpty(Notes) ? "Notes=" : "Notes=" + Notes + "&") +
+               (string.IsNullOrEmpty(Notes) ? "Notes=&" : "Notes=" + Notes + "&") +
 
-               (!CreatedBy.HasValue ? "CreatedBy=" : "CreatedBy=" + CreatedBy.ToString() + "&") +
+               (!CreatedBy.HasValue ? "CreatedBy=&" : "CreatedBy=" + CreatedBy.ToString() + "&") +
 
-               (!CreatedOn.HasValue ? "CreatedOn=" : "CreatedOn=" + CreatedOn.ToString() + "&") +
+               (!CreatedOn.HasValue ? "CreatedOn=&" : "CreatedOn=" + CreatedOn.ToString() + "&") +
 
-               (!UpdatedBy.HasValue ? "UpdatedBy=" : "UpdatedBy=" + UpdatedBy.ToString() + "&") +
+               (!UpdatedBy.HasValue ? "UpdatedBy=&" : "UpdatedBy=" + UpdatedBy.ToString() + "&") +
 
-               (!UpdatedOn.HasValue ? "UpdatedOn=" : "UpdatedOn=" + UpdatedOn.ToString() + "&") +
+               (!UpdatedOn.HasValue ? "UpdatedOn=&" : "UpdatedOn=" + UpdatedOn.ToString() + "&") +
 
                ("IsDeleted=" + IsDeleted.ToString()) + "&" +
 
                ("SysRowVersion=" + SysRowVersion.ToString()) + "&" +
 
-               (string.IsNullOrEmpty(SysRef) ? "SysRef=" : "SysRef=" + SysRef + "&") + 
+               (string.IsNullOrEmpty(SysRef) ? "SysRef=&" : "SysRef=" + SysRef + "&") + 
                ""
             ;
         }

@@ -200,18 +200,18 @@ namespace ErpWeb.Services.Models {
             return "" +
                 "&EntryID=" + (EntryID >= 1 ? EntryID.ToString() + "&" : "") +
                 (CacRegistrationAppnFK < 1 ? "" : withParents ? "CacRegistrationAppnCacRegistrationAppnFK=" + CacRegistrationAppnCacRegistrationAppnFK.ToStringUrlParameters(withParents) + "&" : "CacRegistrationAppnFK=" + CacRegistrationAppnFK.ToString() + "&") +
-                (string.IsNullOrEmpty(Filename) ? "Filename=" : "Filename=" + Filename + "&") +
-                (FileSize == null ? "FileSize=" : "FileSize=" + FileSize.ToString() + "&") +
-                (string.IsNullOrEmpty(MimeType) ? "MimeType=" : "MimeType=" + MimeType + "&") +
-                (string.IsNullOrEmpty(Notes) ? "Notes=" : "Notes=" + Notes + "&") +
+                (string.IsNullOrEmpty(Filename) ? "Filename=&" : "Filename=" + Filename + "&") +
+                (FileSize == null ? "FileSize=&" : "FileSize=" + FileSize.ToString() + "&") +
+                (string.IsNullOrEmpty(MimeType) ? "MimeType=&" : "MimeType=" + MimeType + "&") +
+                (string.IsNullOrEmpty(Notes) ? "Notes=&" : "Notes=" + Notes + "&") +
                 (AttachmentType == null ? "" : withParents ? "CacRegistrationAppnAttachmentTypeAttachmentType=" + CacRegistrationAppnAttachmentTypeAttachmentType.ToStringUrlParameters(withParents) + "&" : "AttachmentType=" + AttachmentType.ToString() + "&") +
-                (CreatedBy == null ? "CreatedBy=" : "CreatedBy=" + CreatedBy.ToString() + "&") +
-                (CreatedOn == null ? "CreatedOn=" : "CreatedOn=" + CreatedOn.ToString() + "&") +
-                (UpdatedBy == null ? "UpdatedBy=" : "UpdatedBy=" + UpdatedBy.ToString() + "&") +
-                (UpdatedOn == null ? "UpdatedOn=" : "UpdatedOn=" + UpdatedOn.ToString() + "&") +
+                (CreatedBy == null ? "CreatedBy=&" : "CreatedBy=" + CreatedBy.ToString() + "&") +
+                (CreatedOn == null ? "CreatedOn=&" : "CreatedOn=" + CreatedOn.ToString() + "&") +
+                (UpdatedBy == null ? "UpdatedBy=&" : "UpdatedBy=" + UpdatedBy.ToString() + "&") +
+                (UpdatedOn == null ? "UpdatedOn=&" : "UpdatedOn=" + UpdatedOn.ToString() + "&") +
                 "IsDeleted=" + IsDeleted + "&" +
                 "SysRowVersion=" + SysRowVersion + "&" +
-                (string.IsNullOrEmpty(SysRef) ? "SysRef=" : "SysRef=" + SysRef + "&") +
+                (string.IsNullOrEmpty(SysRef) ? "SysRef=&" : "SysRef=" + SysRef + "&") +
                 "";
         }
         public string ToStringUrl() {

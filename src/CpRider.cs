@@ -26,17 +26,17 @@ namespace ErpWeb.Services.Models
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "&"
-             + (EntryID < 1 ? "EntryID=" : "EntryID=" + EntryID.ToString() + "&")
+             + (EntryID < 1 ? "EntryID=&" : "EntryID=" + EntryID.ToString() + "&")
              + (PatronFK < 1 ? "" : (!withParents ? ("PatronFK=" + PatronFK.ToString() + "&") : ("PatronFK=" + CpPatronPatronFK.ToStringUrlParameters(withParents) + "~"))) // Parrent
              + (string.IsNullOrEmpty(RiderName) ? "RiderName=" : ("RiderName=" + RiderName + "&"))
              + (DestinationFK < 1 ? "" : (withParents ? ("DestinationFK=" + CpDestinationDestinationFK.ToStringUrlParameters(withParents) + "~") : ("DestinationFK=" + DestinationFK.ToString() + "&"))) // Parrent
-             + (!CreatedBy.HasValue ? "CreatedBy=" : "CreatedBy=" + CreatedBy.ToString() + "&")
-             + (!CreatedOn.HasValue ? "CreatedOn=" : "CreatedOn=" + CreatedOn.ToString() + "&")
-             + (!UpdatedBy.HasValue ? "UpdatedBy=" : "UpdatedBy=" + UpdatedBy.ToString() + "&")
-             + (!UpdatedOn.HasValue ? "UpdatedOn=" : "UpdatedOn=" + UpdatedOn.ToString() + "&")
+             + (!CreatedBy.HasValue ? "CreatedBy=&" : "CreatedBy=" + CreatedBy.ToString() + "&")
+             + (!CreatedOn.HasValue ? "CreatedOn=&" : "CreatedOn=" + CreatedOn.ToString() + "&")
+             + (!UpdatedBy.HasValue ? "UpdatedBy=&" : "UpdatedBy=" + UpdatedBy.ToString() + "&")
+             + (!UpdatedOn.HasValue ? "UpdatedOn=&" : "UpdatedOn=" + UpdatedOn.ToString() + "&")
              + "IsDeleted=" + IsDeleted.ToString() + "&"
              + "SysRowVersion=" + SysRowVersion.ToString() + "&"
-             + (string.IsNullOrEmpty(SysRef) ? "SysRef=" : "SysRef=" + SysRef + "&")
+             + (string.IsNullOrEmpty(SysRef) ? "SysRef=&" : "SysRef=" + SysRef + "&")
              + "~"
             ;
         }

@@ -24,17 +24,17 @@ namespace ErpWeb.Services.Models
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "&"
-             + (EntryID < 1 ? "EntryID=" : "EntryID=" + EntryID.ToString() + "&")
+             + (EntryID < 1 ? "EntryID=&" : "EntryID=" + EntryID.ToString() + "&")
              + (RiderFK < 1 ? "" : (!withParents ? ("RiderFK=" + RiderFK.ToString() + "&") : ("RiderFK=" + CpRiderRiderFK.ToStringUrlParameters(withParents) + "~"))) // Parrent
              + (ClosingTime < 1 ? "" : (withParents ? ("ClosingTime=" + PickupScheduleClosingTime.ToStringUrlParameters(withParents) + "~") : ("ClosingTime=" + ClosingTime.ToString() + "&"))) // Parrent
              + (DaysOfWeekFK < 1 ? "" : (withParents ? ("DaysOfWeekFK=" + DaysOfWeekDaysOfWeekFK.ToStringUrlParameters(withParents) + "~") : ("DaysOfWeekFK=" + DaysOfWeekFK.ToString() + "&"))) // Parrent
-             + (!CreatedBy.HasValue ? "CreatedBy=" : "CreatedBy=" + CreatedBy.ToString() + "&")
-             + (!CreatedOn.HasValue ? "CreatedOn=" : "CreatedOn=" + CreatedOn.ToString() + "&")
-             + (!UpdatedBy.HasValue ? "UpdatedBy=" : "UpdatedBy=" + UpdatedBy.ToString() + "&")
-             + (!UpdatedOn.HasValue ? "UpdatedOn=" : "UpdatedOn=" + UpdatedOn.ToString() + "&")
+             + (!CreatedBy.HasValue ? "CreatedBy=&" : "CreatedBy=" + CreatedBy.ToString() + "&")
+             + (!CreatedOn.HasValue ? "CreatedOn=&" : "CreatedOn=" + CreatedOn.ToString() + "&")
+             + (!UpdatedBy.HasValue ? "UpdatedBy=&" : "UpdatedBy=" + UpdatedBy.ToString() + "&")
+             + (!UpdatedOn.HasValue ? "UpdatedOn=&" : "UpdatedOn=" + UpdatedOn.ToString() + "&")
              + "IsDeleted=" + IsDeleted.ToString() + "&"
              + "SysRowVersion=" + SysRowVersion.ToString() + "&"
-             + (string.IsNullOrEmpty(SysRef) ? "SysRef=" : "SysRef=" + SysRef + "&")
+             + (string.IsNullOrEmpty(SysRef) ? "SysRef=&" : "SysRef=" + SysRef + "&")
              + "~"
             ;
         }

@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
 + "UpdatedOn=" + (UpdatedOn == null ? "" : UpdatedOn.ToString()) + "&"
 + "IsDeleted=" + IsDeleted.ToString() + "&"
 + "SysRowVersion=" + SysRowVersion.ToString() + "&"
-+ (string.IsNullOrEmpty(SysRef) ? "SysRef=" : "SysRef=" + SysRef + "&")
++ (string.IsNullOrEmpty(SysRef) ? "SysRef=&" : "SysRef=" + SysRef + "&")
 + "&ModelName=ExamScoreGrade";
 		}
 

@@ -134,12 +134,12 @@ namespace ErpWeb.Services.Models
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "?"
-                             + (EntryID < 1 ? "EntryID=" : "EntryID=" + EntryID.ToString() + "&")
-                             + (string.IsNullOrEmpty(FinancialItemName) ? "FinancialItemName=" : "FinancialItemName=" + FinancialItemName + "&")
-                             + (!CreatedBy.HasValue ? "CreatedBy=" : "CreatedBy=" + CreatedBy.ToString() + "&")
-                             + (!CreatedOn.HasValue ? "CreatedOn=" : "CreatedOn=" + CreatedOn.ToString() + "&")
-                             + (!UpdatedBy.HasValue ? "UpdatedBy=" : "UpdatedBy=" + UpdatedBy.ToString() + "&")
-                             + (!UpdatedOn.HasValue ? "UpdatedOn=" : "UpdatedOn=" + UpdatedOn.ToString() + "&")
+                             + (EntryID < 1 ? "EntryID=&" : "EntryID=" + EntryID.ToString() + "&")
+                             + (string.IsNullOrEmpty(FinancialItemName) ? "FinancialItemName=&" : "FinancialItemName=" + FinancialItemName + "&")
+                             + (!CreatedBy.HasValue ? "CreatedBy=&" : "CreatedBy=" + CreatedBy.ToString() + "&")
+                             + (!CreatedOn.HasValue ? "CreatedOn=&" : "CreatedOn=" + CreatedOn.ToString() + "&")
+                             + (!UpdatedBy.HasValue ? "UpdatedBy=&" : "UpdatedBy=" + UpdatedBy.ToString() + "&")
+                             + (!UpdatedOn.HasValue ? "UpdatedOn=&" : "UpdatedOn=" + UpdatedOn.ToString() + "&")
                              + "IsDeleted=" + IsDeleted.ToString() + "&"
                              + "SysRowVersion=" + SysRowVersion.ToString()
                             ;

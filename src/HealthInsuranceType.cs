@@ -49,12 +49,12 @@ namespace ErpWeb.Services.Models
         public string ToStringUrlParameters(bool withParents = false)
         {
             string s = "&";
-            s += (EntryID < 1) ? "EntryID=" : "EntryID=" + EntryID.ToString() + "&";
-            s += string.IsNullOrEmpty(InsuranceTypeName) ? "InsuranceTypeName=" : "InsuranceTypeName=" + InsuranceTypeName + "&";
-            s += (CreatedBy == null) ? "CreatedBy=" : "CreatedBy=" + CreatedBy.ToString() + "&";
-            s += (CreatedOn == null) ? "CreatedOn=" : "CreatedOn=" + CreatedOn.ToString() + "&";
-            s += (UpdatedBy == null) ? "UpdatedBy=" : "UpdatedBy=" + UpdatedBy.ToString() + "&";
-            s += (UpdatedOn == null) ? "UpdatedOn=" : "UpdatedOn=" + UpdatedOn.ToString() + "&";
+            s += (EntryID < 1) ? "EntryID=&" : "EntryID=" + EntryID.ToString() + "&";
+            s += string.IsNullOrEmpty(InsuranceTypeName) ? "InsuranceTypeName=&" : "InsuranceTypeName=" + InsuranceTypeName + "&";
+            s += (CreatedBy == null) ? "CreatedBy=&" : "CreatedBy=" + CreatedBy.ToString() + "&";
+            s += (CreatedOn == null) ? "CreatedOn=&" : "CreatedOn=" + CreatedOn.ToString() + "&";
+            s += (UpdatedBy == null) ? "UpdatedBy=&" : "UpdatedBy=" + UpdatedBy.ToString() + "&";
+            s += (UpdatedOn == null) ? "UpdatedOn=&" : "UpdatedOn=" + UpdatedOn.ToString() + "&";
 
             s += "IsDeleted=" + IsDeleted.ToString() + "&";
             s += "SysRowVersion=" + SysRowVersion.ToString() + "&";

@@ -78,7 +78,7 @@ public partial class InvoiceRequestQuotes	// InvoiceRequestQuotes
 			(UpdatedOn == null ? "UpdatedOn=&" : "UpdatedOn=" + UpdatedOn.ToString() + "&") +
 			"IsDeleted=" + IsDeleted.ToString() + "&" +
 			"SysRowVersion=" + SysRowVersion.ToString() + "&" +
-			(string.IsNullOrEmpty(SysRef) ? "SysRef=" : "SysRef=" + SysRef + "&") +
+			(string.IsNullOrEmpty(SysRef) ? "SysRef=&" : "SysRef=" + SysRef + "&") +
 			"}";
 	}
 	#endif

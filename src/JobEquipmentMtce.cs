@@ -151,26 +151,26 @@ namespace ErpWeb.Services.Models
             string s = "";
 
             s = s + "";
-            s = s + (EntryID < 1 ? "EntryID=" : "EntryID=" + EntryID.ToString() + "&");
+            s = s + (EntryID < 1 ? "EntryID=&" : "EntryID=" + EntryID.ToString() + "&");
             s = s + (JobFK < 1 ? "" : (withParents ? "JobJobFK={" + JobJobFK.ToStringUrlParameters(withParents) + "}&": "JobFK=" + JobFK.ToString() + "&"));
             s = s + (EquipmentFK < 1 ? "" : (withParents ? "EquipmentEquipmentFK={" + EquipmentEquipmentFK.ToStringUrlParameters(withParents) + "}&": "EquipmentFK=" + EquipmentFK.ToString() + "&"));
             s = s + (AddressLocationFK < 1 ? "" : (withParents ? "AddressLocationAddressLocationFK={" + AddressLocationAddressLocationFK.ToStringUrlParameters(withParents) + "}&": "AddressLocationFK=" + AddressLocationFK.ToString() + "&"));
             s = s + (MaintenanceTypeFK < 1 ? "" : (withParents ? "MaintenanceTypeMaintenanceTypeFK={" + MaintenanceTypeMaintenanceTypeFK.ToStringUrlParameters(withParents) + "}&": "MaintenanceTypeFK=" + MaintenanceTypeFK.ToString() + "&"));
             s = s + (ServiceProviderFK < 1 ? "" : (withParents ? "CustomerServiceProviderFK={" + CustomerServiceProviderFK.ToStringUrlParameters(withParents) + "}&": "ServiceProviderFK=" + ServiceProviderFK.ToString() + "&"));
-            s = s + (Amount < decimal.One ? "Amount=" : "Amount=" + Amount.ToString() + "&");
+            s = s + (Amount < decimal.One ? "Amount=&" : "Amount=" + Amount.ToString() + "&");
             s = s + (CurrencyFK == null ? "" : (withParents ? "CurrencyCurrencyFK={" + CurrencyCurrencyFK.ToStringUrlParameters(withParents) + "}&": "CurrencyFK=" + CurrencyFK.ToString() + "&"));
             s = s + "TransDate=" + (TransDate.ToString() + "&");
-            s = s + (string.IsNullOrEmpty(Reference) ? "Reference=" : "Reference=" + Reference + "&");
-            s = s + (string.IsNullOrEmpty(Notes) ? "Notes=" : "Notes=" + Notes + "&");
-            s = s + (CreatedBy == null ? "CreatedBy=" : "CreatedBy=" + CreatedBy.ToString() + "&");
-            s = s + (CreatedOn == null ? "CreatedOn=" : "CreatedOn=" + CreatedOn.ToString() + "&");
-            s = s + (UpdatedBy == null ? "UpdatedBy=" : "UpdatedBy=" + UpdatedBy.ToString() + "&");
-            s = s + (UpdatedOn == null ? "UpdatedOn=" : "UpdatedOn=" + UpdatedOn.ToString() + "&");
+            s = s + (string.IsNullOrEmpty(Reference) ? "Reference=&" : "Reference=" + Reference + "&");
+            s = s + (string.IsNullOrEmpty(Notes) ? "Notes=&" : "Notes=" + Notes + "&");
+            s = s + (CreatedBy == null ? "CreatedBy=&" : "CreatedBy=" + CreatedBy.ToString() + "&");
+            s = s + (CreatedOn == null ? "CreatedOn=&" : "CreatedOn=" + CreatedOn.ToString() + "&");
+            s = s + (UpdatedBy == null ? "UpdatedBy=&" : "UpdatedBy=" + UpdatedBy.ToString() + "&");
+            s = s + (UpdatedOn == null ? "UpdatedOn=&" : "UpdatedOn=" + UpdatedOn.ToString() + "&");
             s = s + "IsDeleted=" + (IsDeleted.ToString() + "&");
             s = s + "SysRowVersion=" + (SysRowVersion.ToString() + "&");
-            s = s + (string.IsNullOrEmpty(SysRef) ? "SysRef=" : "SysRef=" + SysRef + "&");
+            s = s + (string.IsNullOrEmpty(SysRef) ? "SysRef=&" : "SysRef=" + SysRef + "&");
             s = s + (CostAllocation == null ? "" : (withParents ? "JobCostAllocation={" + JobCostAllocation.ToStringUrlParameters(withParents) + "}&": "CostAllocation=" + CostAllocation.ToString() + "&"));
-            s = s + (ItemCount == null ? "ItemCount=" : "ItemCount=" + ItemCount.ToString() + "&");
+            s = s + (ItemCount == null ? "ItemCount=&" : "ItemCount=" + ItemCount.ToString() + "&");
             s = s + "";
 
             return s;

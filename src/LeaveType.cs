@@ -63,11 +63,11 @@ namespace ErpWeb.Services.Models {
             var parameters =
                 "?" +
                 (EntryID >= 1 ? "EntryID=" + EntryID.ToString() + "&" : "EntryID=&") +
-                (String.IsNullOrEmpty(LeaveTypeName) ? "LeaveTypeName=" : "LeaveTypeName=" + LeaveTypeName + "&") +
-                (CreatedBy == null ? "CreatedBy=" : "CreatedBy=" + CreatedBy.ToString() + "&") +
-                (CreatedOn == null ? "CreatedOn=" : "CreatedOn=" + CreatedOn.ToString() + "&") +
-                (UpdatedBy == null ? "UpdatedBy=" : "UpdatedBy=" + UpdatedBy.ToString() + "&") +
-                (UpdatedOn == null ? "UpdatedOn=" : "UpdatedOn=" + UpdatedOn.ToString() + "&") +
+                (String.IsNullOrEmpty(LeaveTypeName) ? "LeaveTypeName=&" : "LeaveTypeName=" + LeaveTypeName + "&") +
+                (CreatedBy == null ? "CreatedBy=&" : "CreatedBy=" + CreatedBy.ToString() + "&") +
+                (CreatedOn == null ? "CreatedOn=&" : "CreatedOn=" + CreatedOn.ToString() + "&") +
+                (UpdatedBy == null ? "UpdatedBy=&" : "UpdatedBy=" + UpdatedBy.ToString() + "&") +
+                (UpdatedOn == null ? "UpdatedOn=&" : "UpdatedOn=" + UpdatedOn.ToString() + "&") +
                 "IsDeleted=" + IsDeleted.ToString() + "&" +
                 "SysRowVersion=" + SysRowVersion.ToString() + "&" +
                 "NonUserSetSearchCriteria=";

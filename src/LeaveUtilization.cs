@@ -103,13 +103,13 @@ namespace ErpWeb.Services.Models {
                 (IsConfirmedByFK == null ? "" :
                     withParents ? "IsConfirmedByFK=EmployeeIsConfirmedByFK." + EmployeeIsConfirmedByFK.ToStringUrlParameters(withParents) + "&" :
                     "IsConfirmedByFK=" + IsConfirmedByFK.ToString() + "&") +
-                (CreatedBy == null ? "CreatedBy=" : "CreatedBy=" + CreatedBy.ToString() + "&") +
-                (CreatedOn == null ? "CreatedOn=" : "CreatedOn=" + CreatedOn.ToString() + "&") +
-                (UpdatedBy == null ? "UpdatedBy=" : "UpdatedBy=" + UpdatedBy.ToString() + "&") +
-                (UpdatedOn == null ? "UpdatedOn=" : "UpdatedOn=" + UpdatedOn.ToString() + "&") +
+                (CreatedBy == null ? "CreatedBy=&" : "CreatedBy=" + CreatedBy.ToString() + "&") +
+                (CreatedOn == null ? "CreatedOn=&" : "CreatedOn=" + CreatedOn.ToString() + "&") +
+                (UpdatedBy == null ? "UpdatedBy=&" : "UpdatedBy=" + UpdatedBy.ToString() + "&") +
+                (UpdatedOn == null ? "UpdatedOn=&" : "UpdatedOn=" + UpdatedOn.ToString() + "&") +
                 "IsDeleted=" + IsDeleted.ToString() + "&" +
                 "SysRowVersion=" + SysRowVersion.ToString() + "&" +
-                (String.IsNullOrEmpty(SysRef) ? "SysRef=" : "SysRef=" + SysRef + "&") +
+                (String.IsNullOrEmpty(SysRef) ? "SysRef=&" : "SysRef=" + SysRef + "&") +
                 "NonUserSetSearchCriteria=";
             return parameters;
         }

@@ -33,10 +33,10 @@ namespace ErpWeb.Services.Models
 		public string ToStringUrlParameters(bool withParents = false) => "?" +
 			"EntryID=" + (EntryID >= 1 ? EntryID.ToString() + "&" : "") +
 			$"{(String.IsNullOrEmpty(MdaName) ? "MdaName=" : $"MdaName={MdaName}" + "&")}" +
-			$"{(!CreatedBy.HasValue ? "CreatedBy=" : "CreatedBy=" + CreatedBy.ToString() + "&")}" +
-			$"{(!CreatedOn.HasValue ? "CreatedOn=" : "CreatedOn=" + CreatedOn.ToString() + "&")}" +
-			$"{(!UpdatedBy.HasValue ? "UpdatedBy=" : "UpdatedBy=" + UpdatedBy.ToString() + "&")}" +
-			$"{(!UpdatedOn.HasValue ? "UpdatedOn=" : "UpdatedOn=" + UpdatedOn.ToString() + "&")}" +
+			$"{(!CreatedBy.HasValue ? "CreatedBy=&" : "CreatedBy=" + CreatedBy.ToString() + "&")}" +
+			$"{(!CreatedOn.HasValue ? "CreatedOn=&" : "CreatedOn=" + CreatedOn.ToString() + "&")}" +
+			$"{(!UpdatedBy.HasValue ? "UpdatedBy=&" : "UpdatedBy=" + UpdatedBy.ToString() + "&")}" +
+			$"{(!UpdatedOn.HasValue ? "UpdatedOn=&" : "UpdatedOn=" + UpdatedOn.ToString() + "&")}" +
 			"IsDeleted=" + IsDeleted.ToString() + "&" +
 			"SysRowVersion=" + SysRowVersion.ToString() + "&" + "?";
 		public string ToStringUrl() => ToStringUrlParameters().Replace("Mda.", "").Replace("?", "").Replace("&", "");

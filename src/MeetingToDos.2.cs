@@ -90,18 +90,18 @@ namespace ErpWeb.Services.Models
         public string ToStringUrlParameters(bool withParents = false)
         {
             string s = "&";
-            s += EntryID < 1 ? "EntryID=" : "EntryID=" + EntryID.ToString() + "&";
+            s += EntryID < 1 ? "EntryID=&" : "EntryID=" + EntryID.ToString() + "&";
             s += MeetingFK < 1 ? "" : withParents ? "MeetingMeetingFK.=" + MeetingMeetingFK.ToStringUrlParameters(withParents) + "&" : "MeetingFK=" + MeetingFK.ToString() + "&";
             s += EmployeeFK < 1 ? "" : withParents ? "EmployeeEmployeeFK.=" + EmployeeEmployeeFK.ToStringUrlParameters(withParents) + "&" : "EmployeeFK=" + EmployeeFK.ToString() + "&";
             s += "Deadline=" + Deadline.ToString() + "&";
-            s += string.IsNullOrEmpty(ToDo) ? "ToDo=" : "ToDo=" + ToDo + "&";
-            s += !CreatedBy.HasValue ? "CreatedBy=" : "CreatedBy=" + CreatedBy.ToString() + "&";
-            s += !CreatedOn.HasValue ? "CreatedOn=" : "CreatedOn=" + CreatedOn.ToString() + "&";
-            s += !UpdatedBy.HasValue ? "UpdatedBy=" : "UpdatedBy=" + UpdatedBy.ToString() + "&";
-            s += !UpdatedOn.HasValue ? "UpdatedOn=" : "UpdatedOn=" + UpdatedOn.ToString() + "&";
+            s += string.IsNullOrEmpty(ToDo) ? "ToDo=&" : "ToDo=" + ToDo + "&";
+            s += !CreatedBy.HasValue ? "CreatedBy=&" : "CreatedBy=" + CreatedBy.ToString() + "&";
+            s += !CreatedOn.HasValue ? "CreatedOn=&" : "CreatedOn=" + CreatedOn.ToString() + "&";
+            s += !UpdatedBy.HasValue ? "UpdatedBy=&" : "UpdatedBy=" + UpdatedBy.ToString() + "&";
+            s += !UpdatedOn.HasValue ? "UpdatedOn=&" : "UpdatedOn=" + UpdatedOn.ToString() + "&";
             s += "IsDeleted=" + IsDeleted.ToString() + "&";
             s += "SysRowVersion=" + SysRowVersion.ToString() + "&";
-            s += string.IsNullOrEmpty(SysRef) ? "SysRef=" : "SysRef=" + SysRef + "&";
+            s += string.IsNullOrEmpty(SysRef) ? "SysRef=&" : "SysRef=" + SysRef + "&";
             s += "&";
             return s;
         }

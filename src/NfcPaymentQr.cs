@@ -76,27 +76,27 @@ namespace ErpWeb.Services.Models
 			// ReceivingCardFK are left out completely.
 			return "{" +
 				((this.EntryID >= 1) ? ("EntryID=" + this.EntryID.ToString() + "&") : "EntryID=") +
-				(this.Amount < 1 ? "Amount=" : "Amount=" + this.Amount.ToString() + "&") +
+				(this.Amount < 1 ? "Amount=&" : "Amount=" + this.Amount.ToString() + "&") +
 				(this.PayingCardFK < 1 ? "" : withParents ? "PayingCardFK={" + this.NfcCardPayingCardFK.ToStringUrlParameters(withParents) + "}&" : "PayingCardFK=" + this.PayingCardFK.ToString() + "&") +
 				"TransDate=" + this.TransDate.ToString() + "&" +
-				(string.IsNullOrEmpty(this.EncryptedCardPIN) ? "EncryptedCardPIN=" : "EncryptedCardPIN=" + this.EncryptedCardPIN + "&") +
-				(string.IsNullOrEmpty(this.ReceivingEmail) ? "ReceivingEmail=" : "ReceivingEmail=" + this.ReceivingEmail + "&") +
-				(this.ReceivingPhone == null ? "ReceivingPhone=" : "ReceivingPhone=" + this.ReceivingPhone.ToString() + "&") +
+				(string.IsNullOrEmpty(this.EncryptedCardPIN) ? "EncryptedCardPIN=&" : "EncryptedCardPIN=" + this.EncryptedCardPIN + "&") +
+				(string.IsNullOrEmpty(this.ReceivingEmail) ? "ReceivingEmail=&" : "ReceivingEmail=" + this.ReceivingEmail + "&") +
+				(this.ReceivingPhone == null ? "ReceivingPhone=&" : "ReceivingPhone=" + this.ReceivingPhone.ToString() + "&") +
 				(this.ReceivingCardFK == null ? "" : withParents ? "ReceivingCardFK={" + this.NfcCardReceivingCardFK.ToStringUrlParameters(withParents) + "}&" : "ReceivingCardFK=" + this.ReceivingCardFK.ToString() + "&") +
-				(this.ExpiryDays < 1 ? "ExpiryDays=" : "ExpiryDays=" + this.ExpiryDays.ToString() + "&") +
-				(string.IsNullOrEmpty(this.QrCode) ? "QrCode=" : "QrCode=" + this.QrCode + "&") +
-				(this.DateReceived == null ? "DateReceived=" : "DateReceived=" + this.DateReceived.ToString() + "&") +
-				(this.Fee == null ? "Fee=" : "Fee=" + this.Fee.ToString() + "&") +
-				(string.IsNullOrEmpty(this.Notes) ? "Notes=" : "Notes=" + this.Notes + "&") +
-				(this.PinCount == null ? "PinCount=" : "PinCount=" + this.PinCount.ToString() + "&") +
-				(this.LastPinAttempt == null ? "LastPinAttempt=" : "LastPinAttempt=" + this.LastPinAttempt.ToString() + "&") +
-				(this.CreatedBy == null ? "CreatedBy=" : "CreatedBy=" + this.CreatedBy.ToString() + "&") +
-				(this.CreatedOn == null ? "CreatedOn=" : "CreatedOn=" + this.CreatedOn.ToString() + "&") +
-				(this.UpdatedBy == null ? "UpdatedBy=" : "UpdatedBy=" + this.UpdatedBy.ToString() + "&") +
-				(this.UpdatedOn == null ? "UpdatedOn=" : "UpdatedOn=" + this.UpdatedOn.ToString() + "&") +
+				(this.ExpiryDays < 1 ? "ExpiryDays=&" : "ExpiryDays=" + this.ExpiryDays.ToString() + "&") +
+				(string.IsNullOrEmpty(this.QrCode) ? "QrCode=&" : "QrCode=" + this.QrCode + "&") +
+				(this.DateReceived == null ? "DateReceived=&" : "DateReceived=" + this.DateReceived.ToString() + "&") +
+				(this.Fee == null ? "Fee=&" : "Fee=" + this.Fee.ToString() + "&") +
+				(string.IsNullOrEmpty(this.Notes) ? "Notes=&" : "Notes=" + this.Notes + "&") +
+				(this.PinCount == null ? "PinCount=&" : "PinCount=" + this.PinCount.ToString() + "&") +
+				(this.LastPinAttempt == null ? "LastPinAttempt=&" : "LastPinAttempt=" + this.LastPinAttempt.ToString() + "&") +
+				(this.CreatedBy == null ? "CreatedBy=&" : "CreatedBy=" + this.CreatedBy.ToString() + "&") +
+				(this.CreatedOn == null ? "CreatedOn=&" : "CreatedOn=" + this.CreatedOn.ToString() + "&") +
+				(this.UpdatedBy == null ? "UpdatedBy=&" : "UpdatedBy=" + this.UpdatedBy.ToString() + "&") +
+				(this.UpdatedOn == null ? "UpdatedOn=&" : "UpdatedOn=" + this.UpdatedOn.ToString() + "&") +
 				"IsDeleted=" + this.IsDeleted.ToString() +
 				"&SysRowVersion=" + this.SysRowVersion.ToString() + "&" +
-				(string.IsNullOrEmpty(this.SysRef) ? "SysRef=" : "SysRef=" + this.SysRef + "&") +
+				(string.IsNullOrEmpty(this.SysRef) ? "SysRef=&" : "SysRef=" + this.SysRef + "&") +
 				"}";
 		}
 

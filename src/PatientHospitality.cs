@@ -127,15 +127,15 @@ namespace ErpWeb.Services.Models {
 		}
 		public string ToStringUrlParameters(bool withParents = false) {
 			return "PatientHospitality?"
-				+ (EntryID < 1 ? "EntryID=" : "EntryID=" + EntryID + "&")
+				+ (EntryID < 1 ? "EntryID=&" : "EntryID=" + EntryID + "&")
 				+ (PatientFK < 1 ? "" : (withParents ? "PatientCarePatientFK=" + PatientCarePatientFK.ToStringUrlParameters(withParents) + "&" : "PatientFK=" + PatientFK + "&" ))
 				+ (HospitalityTypeFK < 1 ? "" : (withParents ? "HospitalityTypeHospitalityTypeFK=" + HospitalityTypeHospitalityTypeFK.ToStringUrlParameters(withParents) + "&" : "HospitalityTypeFK=" + HospitalityTypeFK + "&" ))
 				+ "DateStarted='" + DateStarted.ToString() + "'&"
 				+ (!DateStopped.HasValue ? "DateStopped=" : "DateStopped='" + DateStopped.ToString() + "'&")
 				+ (!BillingServiceItemFK.HasValue ? "" : (withParents ? "BillingServiceItemBillingServiceItemFK=" + BillingServiceItemBillingServiceItemFK.ToStringUrlParameters(withParents) + "&" : "BillingServiceItemFK=" + BillingServiceItemFK + "&" ))
-				+ (!CreatedBy.HasValue ? "CreatedBy=" : "CreatedBy=" + CreatedBy + "&")			
+				+ (!CreatedBy.HasValue ? "CreatedBy=&" : "CreatedBy=" + CreatedBy + "&")			
 				+ (!CreatedOn.HasValue ? "CreatedOn=" : "CreatedOn='" + CreatedOn.ToString() + "'&")
-				+ (!UpdatedBy.HasValue ? "UpdatedBy=" : "UpdatedBy=" + UpdatedBy + "&")			
+				+ (!UpdatedBy.HasValue ? "UpdatedBy=&" : "UpdatedBy=" + UpdatedBy + "&")			
 				+ (!UpdatedOn.HasValue ? "UpdatedOn=" : "UpdatedOn='" + UpdatedOn.ToString() + "'&")
 				+ "IsDeleted='" + IsDeleted + "'&"
 				+ "SysRowVersion='" + SysRowVersion + "'&"

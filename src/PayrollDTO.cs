@@ -270,8 +270,8 @@ namespace ErpWeb.Services.Models
                 $"{(!UpdatedOn.HasValue ? "UpdatedOn=&" : "UpdatedOn=" + UpdatedOn.ToString() + "&")}" +
                 $"IsDeleted={IsDeleted.ToString()}" +
                 "&" + $"SysRowVersion={SysRowVersion.ToString() + "&"}" +
-                $"{(string.IsNullOrEmpty(SysRef) ? "SysRef=" : "SysRef=" + SysRef + "&")}" +
-                $"{(string.IsNullOrEmpty(PencomID) ? "PencomID=" : "PencomID=" + PencomID + "&")}" +
+                $"{(string.IsNullOrEmpty(SysRef) ? "SysRef=&" : "SysRef=" + SysRef + "&")}" +
+                $"{(string.IsNullOrEmpty(PencomID) ? "PencomID=&" : "PencomID=" + PencomID + "&")}" +
                 "";
         }
 

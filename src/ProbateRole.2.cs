@@ -76,8 +76,8 @@ namespace ErpWeb.Services.Models
 
         public string ToStringUrlParameters(bool withParents = false)
         {
-            return "?" + (EntryID < 1 ? "EntryID=" : "EntryID=" + EntryID + "&") + 
-				(string.IsNullOrEmpty(ProbateRoleName) ? "ProbateRoleName=" : "ProbateRoleName=" + ProbateRoleName + "&") + 
+            return "?" + (EntryID < 1 ? "EntryID=&" : "EntryID=" + EntryID + "&") + 
+				(string.IsNullOrEmpty(ProbateRoleName) ? "ProbateRoleName=&" : "ProbateRoleName=" + ProbateRoleName + "&") + 
 				(CreatedBy.HasValue ? "CreatedBy=" + CreatedBy + "&": "CreatedBy=&") + 
 				(CreatedOn.HasValue ? "CreatedOn=" + CreatedOn + "&": "CreatedOn=&") + 
 				(UpdatedBy.HasValue ? "UpdatedBy=" + UpdatedBy + "&": "UpdatedBy=&") + 

@@ -64,22 +64,22 @@ namespace ErpWeb.Services.Models
         {
             return 
                 "&" +
-                ((EntryID<1) ? "EntryID=" : "EntryID=" + this.EntryID.ToString() + "&") +
+                ((EntryID<1) ? "EntryID=&" : "EntryID=" + this.EntryID.ToString() + "&") +
                 ((ProjectFK<1) ? "" : withParents ? "ProjectFK=[" + this.ProjectProjectFK.ToStringUrlParameters(withParents) + "]&" : ("ProjectFK=" + this.ProjectFK.ToString() + "&")) + 
                 ((AssignedPersonFK<1) ? "" : withParents ? "AssignedPersonFK=[" + this.NoncorporateAssignedPersonFK.ToStringUrlParameters(withParents) + "]&" : ("AssignedPersonFK=" + this.AssignedPersonFK.ToString() + "&")) + 
                 "DateAssigned=" + this.DateAssigned + "&" +
-                ((!this.DateLeft.HasValue) ? "DateLeft=" : "DateLeft=" + this.DateLeft + "&") + 
+                ((!this.DateLeft.HasValue) ? "DateLeft=&" : "DateLeft=" + this.DateLeft + "&") + 
                 ((AssignedTaskFK<1) ? "" : withParents ? "AssignedTaskFK=[" + this.AssignedTaskAssignedTaskFK.ToStringUrlParameters(withParents) + "]&" : ("AssignedTaskFK=" + this.AssignedTaskFK.ToString() + "&")) + 
-                ((!this.TargetCompletionDate.HasValue) ? "TargetCompletionDate=" : "TargetCompletionDate=" + this.TargetCompletionDate + "&") + 
-                ((!this.ActualCompletionDate.HasValue) ? "ActualCompletionDate=" : "ActualCompletionDate=" + this.ActualCompletionDate + "&") + 
-                ((!this.CreatedBy.HasValue) ? "CreatedBy=" : "CreatedBy=" + this.CreatedBy + "&") + 
-                ((!this.CreatedOn.HasValue) ? "CreatedOn=" : "CreatedOn=" + this.CreatedOn + "&") + 
-                ((!this.UpdatedBy.HasValue) ? "UpdatedBy=" : "UpdatedBy=" + this.UpdatedBy + "&") + 
-                ((!this.UpdatedOn.HasValue) ? "UpdatedOn=" : "UpdatedOn=" + this.UpdatedOn + "&") + 
+                ((!this.TargetCompletionDate.HasValue) ? "TargetCompletionDate=&" : "TargetCompletionDate=" + this.TargetCompletionDate + "&") + 
+                ((!this.ActualCompletionDate.HasValue) ? "ActualCompletionDate=&" : "ActualCompletionDate=" + this.ActualCompletionDate + "&") + 
+                ((!this.CreatedBy.HasValue) ? "CreatedBy=&" : "CreatedBy=" + this.CreatedBy + "&") + 
+                ((!this.CreatedOn.HasValue) ? "CreatedOn=&" : "CreatedOn=" + this.CreatedOn + "&") + 
+                ((!this.UpdatedBy.HasValue) ? "UpdatedBy=&" : "UpdatedBy=" + this.UpdatedBy + "&") + 
+                ((!this.UpdatedOn.HasValue) ? "UpdatedOn=&" : "UpdatedOn=" + this.UpdatedOn + "&") + 
                 "IsDeleted=" + this.IsDeleted + "&" +
                 "SysRowVersion=" + this.SysRowVersion + "&" +
-                (string.IsNullOrEmpty(this.SysRef) ? "SysRef=" : "SysRef=" + this.SysRef + "&") + 
-                ((!this.DateTested.HasValue) ? "DateTested=" : "DateTested=" + this.DateTested + "&") + 
+                (string.IsNullOrEmpty(this.SysRef) ? "SysRef=&" : "SysRef=" + this.SysRef + "&") + 
+                ((!this.DateTested.HasValue) ? "DateTested=&" : "DateTested=" + this.DateTested + "&") + 
                 ((!this.TestedBy.HasValue) ? "" : withParents ? "TestedBy=[" + this.NoncorporateTestedBy.ToStringUrlParameters(withParents) + "]&" : ("TestedBy=" + this.TestedBy.ToString() + "&")) + 
                 "[]";
         }

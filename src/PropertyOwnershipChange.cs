@@ -212,18 +212,18 @@ namespace ErpWeb.Services.Models
             + (this.PropertyFK < 1 ? "" : withParents ? "PropertyFK=" + this.AddressLocationPropertyFK.ToStringUrlParameters(withParents) + "&" : "PropertyFK=" + this.PropertyFK.ToString() + "&")
             + "TransferDate=" + this.TransferDate.ToString() + "&" 
             + "DateSubmitted=" + this.DateSubmitted.ToString() + "&" 
-            + (!this.DateCompleted.HasValue ? "DateCompleted=" : "DateCompleted=" + this.DateCompleted.ToString() + "&")
-            + (string.IsNullOrEmpty(this.Notes) ? "Notes=" : "Notes=" + this.Notes + "&")
+            + (!this.DateCompleted.HasValue ? "DateCompleted=&" : "DateCompleted=" + this.DateCompleted.ToString() + "&")
+            + (string.IsNullOrEmpty(this.Notes) ? "Notes=&" : "Notes=" + this.Notes + "&")
             + (!this.BillDetailsFK.HasValue ? "" : withParents ? "BillDetailsFK=" + this.BillDetailsBillDetailsFK.ToStringUrlParameters(withParents) + "&" : "BillDetailsFK=" + this.BillDetailsFK.ToString() + "&")
             + (this.Applicant < 1 ? "" : withParents ? "Applicant=" + this.CustomerApplicant.ToStringUrlParameters(withParents) + "&" : "Applicant=" + this.Applicant.ToString() + "&")
-            + (!this.CreatedBy.HasValue ? "CreatedBy=" : "CreatedBy=" + this.CreatedBy.ToString() + "&")
-            + (!this.CreatedOn.HasValue ? "CreatedOn=" : "CreatedOn=" + this.CreatedOn.ToString() + "&")
-            + (!this.UpdatedBy.HasValue ? "UpdatedBy=" : "UpdatedBy=" + this.UpdatedBy.ToString() + "&")
-            + (!this.UpdatedOn.HasValue ? "UpdatedOn=" : "UpdatedOn=" + this.UpdatedOn.ToString() + "&")
+            + (!this.CreatedBy.HasValue ? "CreatedBy=&" : "CreatedBy=" + this.CreatedBy.ToString() + "&")
+            + (!this.CreatedOn.HasValue ? "CreatedOn=&" : "CreatedOn=" + this.CreatedOn.ToString() + "&")
+            + (!this.UpdatedBy.HasValue ? "UpdatedBy=&" : "UpdatedBy=" + this.UpdatedBy.ToString() + "&")
+            + (!this.UpdatedOn.HasValue ? "UpdatedOn=&" : "UpdatedOn=" + this.UpdatedOn.ToString() + "&")
             + "IsDeleted=" + this.IsDeleted.ToString() + "&"
             + "SysRowVersion=" + this.SysRowVersion.ToString() + "&"
-            + (string.IsNullOrEmpty(this.SysRef) ? "SysRef=" : "SysRef=" + this.SysRef + "&")
-            + (!this.ConsiderationAmount.HasValue ? "ConsiderationAmount=" : "ConsiderationAmount=" + this.ConsiderationAmount.ToString() + "&")
+            + (string.IsNullOrEmpty(this.SysRef) ? "SysRef=&" : "SysRef=" + this.SysRef + "&")
+            + (!this.ConsiderationAmount.HasValue ? "ConsiderationAmount=&" : "ConsiderationAmount=" + this.ConsiderationAmount.ToString() + "&")
             + (!this.CurrencyFK.HasValue ? "" : withParents ? "CurrencyFK=" + this.CurrencyCurrencyFK.ToStringUrlParameters(withParents) + "&" : "CurrencyFK=" + this.CurrencyFK.ToString() + "&")
             + "#CurrentDateTime#";
                 }

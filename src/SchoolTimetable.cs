@@ -41,12 +41,12 @@ namespace ErpWeb.Services.Models
 			"EntryID=" + (EntryID >= 1 ? EntryID.ToString() + "&" : "") +
 			$"{(CourseVenueFK < 1 ? "" : withParents ? "CourseVenueCourseVenueFK=" + CourseVenueCourseVenueFK.ToStringUrlParameters(withParents) + "&" : "CourseVenueFK=" + CourseVenueFK.ToString() + "&")}" +
 			$"StartDate={StartDate.ToString()}" + "&" +
-			$"{(!EndDate.HasValue ? "EndDate=" : "EndDate=" + EndDate.ToString() + "&")}" +
+			$"{(!EndDate.HasValue ? "EndDate=&" : "EndDate=" + EndDate.ToString() + "&")}" +
 			$"IsExamTimetable={IsExamTimetable.ToString()}" + "&" +
-			$"{(!CreatedBy.HasValue ? "CreatedBy=" : "CreatedBy=" + CreatedBy.ToString() + "&")}" +
-			$"{(!CreatedOn.HasValue ? "CreatedOn=" : "CreatedOn=" + CreatedOn.ToString() + "&")}" +
-			$"{(!UpdatedBy.HasValue ? "UpdatedBy=" : "UpdatedBy=" + UpdatedBy.ToString() + "&")}" +
-			$"{(!UpdatedOn.HasValue ? "UpdatedOn=" : "UpdatedOn=" + UpdatedOn.ToString() + "&")}" +
+			$"{(!CreatedBy.HasValue ? "CreatedBy=&" : "CreatedBy=" + CreatedBy.ToString() + "&")}" +
+			$"{(!CreatedOn.HasValue ? "CreatedOn=&" : "CreatedOn=" + CreatedOn.ToString() + "&")}" +
+			$"{(!UpdatedBy.HasValue ? "UpdatedBy=&" : "UpdatedBy=" + UpdatedBy.ToString() + "&")}" +
+			$"{(!UpdatedOn.HasValue ? "UpdatedOn=&" : "UpdatedOn=" + UpdatedOn.ToString() + "&")}" +
 			"IsDeleted=" + IsDeleted.ToString() + "&" +
 			"SysRowVersion=" + SysRowVersion.ToString() + "&" + (String.IsNullOrEmpty(SysRef) ? "SysRef=" : $"SysRef={SysRef}" + "&") + "?";
 		public string ToStringUrl() => ToStringUrlParameters().Replace("SchoolTimetable.", "").Replace("?", "").Replace("&", "");

@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
                     (!UpdatedBy.HasValue ? "UpdatedBy=&" : "UpdatedBy=" + UpdatedBy + "&") +
                     (!UpdatedOn.HasValue ? "UpdatedOn=&" : "UpdatedOn=" + UpdatedOn + "&") +
                     "IsDeleted=" + IsDeleted + "&SysRowVersion=" + SysRowVersion + "&" +
-                    (string.IsNullOrEmpty(SysRef)  ? "SysRef=" : "SysRef=" + SysRef + "&") +
+                    (string.IsNullOrEmpty(SysRef)  ? "SysRef=&" : "SysRef=" + SysRef + "&") +
                     "=";
         }
 

@@ -134,15 +134,15 @@ namespace ErpWeb.Services.Models
 		{
 			string parms = "?" +
 				(EntryID < 1 ? "EntryID=0" : "EntryID=" + EntryID.ToString() + "&") +
-				(string.IsNullOrEmpty(LoanPurposeName) ? "LoanPurposeName=" : "LoanPurposeName=" + LoanPurposeName + "&") +
-				(CreatedBy == null ? "CreatedBy=" : "CreatedBy=" + CreatedBy.ToString() + "&") +
-				(CreatedOn == null ? "CreatedOn=" : "CreatedOn=" + CreatedOn.ToString() + "&") +
-				(UpdatedBy == null ? "UpdatedBy=" : "UpdatedBy=" + UpdatedBy.ToString() + "&") +
-				(UpdatedOn == null ? "UpdatedOn=" : "UpdatedOn=" + UpdatedOn.ToString() + "&") +
+				(string.IsNullOrEmpty(LoanPurposeName) ? "LoanPurposeName=&" : "LoanPurposeName=" + LoanPurposeName + "&") +
+				(CreatedBy == null ? "CreatedBy=&" : "CreatedBy=" + CreatedBy.ToString() + "&") +
+				(CreatedOn == null ? "CreatedOn=&" : "CreatedOn=" + CreatedOn.ToString() + "&") +
+				(UpdatedBy == null ? "UpdatedBy=&" : "UpdatedBy=" + UpdatedBy.ToString() + "&") +
+				(UpdatedOn == null ? "UpdatedOn=&" : "UpdatedOn=" + UpdatedOn.ToString() + "&") +
 				"IsDeleted=" + IsDeleted.ToString() + "&" +
 				"SysRowVersion=" + SysRowVersion.ToString() + "&" +
 				(PayItemFK == null ? "" : withParents ? "PayItemPayItemFK=" + PayItemPayItemFK.ToStringUrlParameters(withParents) + "&" : "PayItemFK=" + PayItemFK.ToString() + "&") +
-				(string.IsNullOrEmpty(SysRef) ? "SysRef=" : "SysRef=" + SysRef + "&") +
+				(string.IsNullOrEmpty(SysRef) ? "SysRef=&" : "SysRef=" + SysRef + "&") +
 				"endline=.oOo.";
 			return parms;
 		}

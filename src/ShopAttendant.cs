@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
             + (UpdatedOn == null ? "" : "UpdatedOn=" + this.UpdatedOn.ToString() + "&")
             + ("IsDeleted=" + this.IsDeleted.ToString() + "&")
             + ("SysRowVersion=" + this.SysRowVersion.ToString() + "&")
-            + (string.IsNullOrEmpty(this.SysRef) ? "SysRef=" : "SysRef=" + this.SysRef + "&")
+            + (string.IsNullOrEmpty(this.SysRef) ? "SysRef=&" : "SysRef=" + this.SysRef + "&")
             + @"";
         }
 

@@ -49,14 +49,14 @@ namespace ErpWeb.Services.Models
             return "&"
             + (EntryID < 1 ? "" : "EntryID=" + this.EntryID.ToString() + "&")
             + (ShopLocationFK < 1 ? "" : withParents == false ? "ShopLocationFK=" + this.ShopLocationFK.ToString() + "&" : "ShopLocationFK=" + this.ShopLocationShopLocationFK.ToStringUrlParameters(withParents) + "&")
-            + (string.IsNullOrEmpty(this.EmailAddress) ? "EmailAddress=" : "EmailAddress=" + this.EmailAddress + "&")
+            + (string.IsNullOrEmpty(this.EmailAddress) ? "EmailAddress=&" : "EmailAddress=" + this.EmailAddress + "&")
             + (CreatedBy == null ? "" : "CreatedBy=" + this.CreatedBy.ToString() + "&")
             + (CreatedOn == null ? "" : "CreatedOn=" + this.CreatedOn.ToString() + "&")
             + (UpdatedBy == null ? "" : "UpdatedBy=" + this.UpdatedBy.ToString() + "&")
             + (UpdatedOn == null ? "" : "UpdatedOn=" + this.UpdatedOn.ToString() + "&")
             + ("IsDeleted=" + this.IsDeleted.ToString() + "&")
             + ("SysRowVersion=" + this.SysRowVersion.ToString() + "&")
-            + (string.IsNullOrEmpty(this.SysRef) ? "SysRef=" : "SysRef=" + this.SysRef + "&")
+            + (string.IsNullOrEmpty(this.SysRef) ? "SysRef=&" : "SysRef=" + this.SysRef + "&")
             + @"";
         }
 

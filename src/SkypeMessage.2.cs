@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
                   + (!UpdatedOn.HasValue ? "" : "UpdatedOn=" + UpdatedOn + "&")
                   + "IsDeleted=" + IsDeleted + "&"
                   + "SysRowVersion=" + SysRowVersion + "&"
-                  + (string.IsNullOrEmpty(SysRef) ? "SysRef=" : "SysRef=" + SysRef + "&")
+                  + (string.IsNullOrEmpty(SysRef) ? "SysRef=&" : "SysRef=" + SysRef + "&")
                   + "";
   
         }

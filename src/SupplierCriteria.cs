@@ -39,7 +39,7 @@ namespace ErpWeb.Services.Models
         public string ToStringUrlParameters(bool withParents = false)
         {
             return
-                $"?{(EntryID >= 1 ? "EntryID=" + EntryID.ToString() + "&" : @"")}{(string.IsNullOrEmpty(CriteriaName) ? "CriteriaName=" : "CriteriaName=" + CriteriaName + "&")}{(CreatedBy == null ? "CreatedBy=" : "CreatedBy=" + CreatedBy.ToString() + "&")}{(CreatedOn == null ? "CreatedOn=" : "CreatedOn=" + CreatedOn.ToString() + "&")}{(UpdatedBy == null ? "UpdatedBy=" : "UpdatedBy=" + UpdatedBy.ToString() + "&")}{(UpdatedOn == null ? "UpdatedOn=" : "UpdatedOn=" + UpdatedOn.ToString() + "&")}IsDeleted={IsDeleted.ToString()}&SysRowVersion={SysRowVersion.ToString()}&";
+                $"?{(EntryID >= 1 ? "EntryID=" + EntryID.ToString() + "&" : @"")}{(string.IsNullOrEmpty(CriteriaName) ? "CriteriaName=&" : "CriteriaName=" + CriteriaName + "&")}{(CreatedBy == null ? "CreatedBy=&" : "CreatedBy=" + CreatedBy.ToString() + "&")}{(CreatedOn == null ? "CreatedOn=&" : "CreatedOn=" + CreatedOn.ToString() + "&")}{(UpdatedBy == null ? "UpdatedBy=&" : "UpdatedBy=" + UpdatedBy.ToString() + "&")}{(UpdatedOn == null ? "UpdatedOn=&" : "UpdatedOn=" + UpdatedOn.ToString() + "&")}IsDeleted={IsDeleted.ToString()}&SysRowVersion={SysRowVersion.ToString()}&";
         }
 
         public string ToStringUrl()

@@ -152,7 +152,7 @@ namespace ErpWeb.Services.Models
         {
             return
                       "?" +
-                      (this.EntryID < 1 ? "EntryID=" : "EntryID=" + this.EntryID.ToString() + "&") +
+                      (this.EntryID < 1 ? "EntryID=&" : "EntryID=" + this.EntryID.ToString() + "&") +
                       (this.TalviniaApplicationFK < 1 ? "" : (withParents ?
                        "TalviniaApplicationTalviniaApplicationFK=" + TalviniaApplicationTalviniaApplicationFK.ToStringUrlParameters(withParents) + "&" : "TalviniaApplicationFK=" + this.TalviniaApplicationFK.ToString() + "&")
                        ) +

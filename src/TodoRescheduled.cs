@@ -32,17 +32,17 @@ namespace ErpWeb.Services.Models
         public string ToStringUrlParameters(bool withParents = false) // Method  for example: GetEmployee?Id=45
         {
             return "?" +
-                 ((EntryID < 1) ? "EntryID=" : "EntryID=" + EntryID.ToString() + "&") +
+                 ((EntryID < 1) ? "EntryID=&" : "EntryID=" + EntryID.ToString() + "&") +
                  ((TodoFK < 1) ? "" : (withParents) ? ("TodoFK=" + TodoTodoFK.ToStringUrlParameters(withParents) + "&") : ("TodoFK=" + TodoFK.ToString() + "&")) +
                  "NextDueDate=" + NextDueDate.ToString() + "&" +
                  ((NextDueTime < 1) ? "" : (withParents) ? ("NextDueTime=" + PickupScheduleNextDueTime.ToStringUrlParameters(withParents) + "&") : ("NextDueTime=" + NextDueTime.ToString() + "&")) +
-                 ((CreatedBy == null) ? "CreatedBy=" : "CreatedBy=" + CreatedBy.ToString() + "&") +
-                 ((CreatedOn == null) ? "CreatedOn=" : "CreatedOn=" + CreatedOn.ToString() + "&") +
-                 ((UpdatedBy == null) ? "UpdatedBy=" : "UpdatedBy=" + UpdatedBy.ToString() + "&") +
-                 ((UpdatedOn == null) ? "UpdatedOn=" : "UpdatedOn=" + UpdatedOn.ToString() + "&") +
+                 ((CreatedBy == null) ? "CreatedBy=&" : "CreatedBy=" + CreatedBy.ToString() + "&") +
+                 ((CreatedOn == null) ? "CreatedOn=&" : "CreatedOn=" + CreatedOn.ToString() + "&") +
+                 ((UpdatedBy == null) ? "UpdatedBy=&" : "UpdatedBy=" + UpdatedBy.ToString() + "&") +
+                 ((UpdatedOn == null) ? "UpdatedOn=&" : "UpdatedOn=" + UpdatedOn.ToString() + "&") +
                  "IsDeleted=" + IsDeleted.ToString() + "&" +
                  "SysRowVersion=" + SysRowVersion.ToString() + "&" +
-                 ((string.IsNullOrEmpty(SysRef)) ? "SysRef=" : "SysRef=" + SysRef + "&") +
+                 ((string.IsNullOrEmpty(SysRef)) ? "SysRef=&" : "SysRef=" + SysRef + "&") +
                  "";
         }
 

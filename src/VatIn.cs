@@ -44,8 +44,8 @@ namespace ErpWeb.Services.Models // VatIn
             + (this.VatFilingFK < 1 ? "" : (withParents
                 ? "vatfilingvatfilingfk_=" + this.VatFilingVatFilingFK.ToStringUrlParameters(withParents) + "&"
                 : "vatfilingfk_=" + this.VatFilingFK.ToString() + "&"))
-            + (string.IsNullOrEmpty(this.TransRef) ? "transref_=" : "transref_=" + this.TransRef + "&")
-            + (!this.TransactionDate.HasValue ? "transactiondate_=" : "transactiondate_=" + this.TransactionDate.ToString() + "&")
+            + (string.IsNullOrEmpty(this.TransRef) ? "transref_=&" : "transref_=" + this.TransRef + "&")
+            + (!this.TransactionDate.HasValue ? "transactiondate_=&" : "transactiondate_=" + this.TransactionDate.ToString() + "&")
             + (!this.CustomerFK.HasValue ? "" : (withParents
                 ? "customercustomerfk_=" + this.CustomerCustomerFK.ToStringUrlParameters(withParents) + "&"
                 : "customerfk_=" + this.CustomerFK.ToString() + "&"))
@@ -55,18 +55,18 @@ namespace ErpWeb.Services.Models // VatIn
             + (!this.CurrencyFK.HasValue ? "" : (withParents
                 ? "currencycurrencyfk_=" + this.CurrencyCurrencyFK.ToStringUrlParameters(withParents) + "&"
                 : "currencyfk_=" + this.CurrencyFK.ToString() + "&"))
-            + (this.GrossAmount < 1 ? "grossamount_=" : "grossamount_=" + this.GrossAmount.ToString() + "&")
-            + (!this.VatIncluded.HasValue ? "vatincluded_=" : "vatincluded_=" + this.VatIncluded.ToString() + "&")
+            + (this.GrossAmount < 1 ? "grossamount_=&" : "grossamount_=" + this.GrossAmount.ToString() + "&")
+            + (!this.VatIncluded.HasValue ? "vatincluded_=&" : "vatincluded_=" + this.VatIncluded.ToString() + "&")
             + (!this.SettlementTypeFK.HasValue ? "" : (withParents
                 ? "settlementtypesettlementtypefk_=" + this.SettlementTypeSettlementTypeFK.ToStringUrlParameters(withParents) + "&"
                 : "settlementtypefk_=" + this.SettlementTypeFK.ToString() + "&"))
-            + (!this.CreatedBy.HasValue ? "createdby_=" : "createdby_=" + this.CreatedBy.ToString() + "&")
-            + (!this.CreatedOn.HasValue ? "createdon_=" : "createdon_=" + this.CreatedOn.ToString() + "&")
-            + (!this.UpdatedBy.HasValue ? "updatedby_=" : "updatedby_=" + this.UpdatedBy.ToString() + "&")
-            + (!this.UpdatedOn.HasValue ? "updatedon_=" : "updatedon_=" + this.UpdatedOn.ToString() + "&")
+            + (!this.CreatedBy.HasValue ? "createdby_=&" : "createdby_=" + this.CreatedBy.ToString() + "&")
+            + (!this.CreatedOn.HasValue ? "createdon_=&" : "createdon_=" + this.CreatedOn.ToString() + "&")
+            + (!this.UpdatedBy.HasValue ? "updatedby_=&" : "updatedby_=" + this.UpdatedBy.ToString() + "&")
+            + (!this.UpdatedOn.HasValue ? "updatedon_=&" : "updatedon_=" + this.UpdatedOn.ToString() + "&")
             + "isdeleted_=" + this.IsDeleted.ToString() + "&"
             + "sysrowversion_=" + this.SysRowVersion.ToString() + "&"
-            + (string.IsNullOrEmpty(this.SysRef) ? "sysref_=" : "sysref_=" + this.SysRef + "&")
+            + (string.IsNullOrEmpty(this.SysRef) ? "sysref_=&" : "sysref_=" + this.SysRef + "&")
             + (!this.IceCheckFK.HasValue ? "" : (withParents
                 ? "icecheckicecheckfk_=" + this.IceCheckIceCheckFK.ToStringUrlParameters(withParents) + "&"
                 : "icecheckfk_=" + this.IceCheckFK.ToString() + "&"))

@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
                 (!UpdatedOn.HasValue ? "updatedOn=&" : "updatedOn=" + UpdatedOn.ToString() + "&") +
                 "isDeleted=" + IsDeleted.ToString() + "&" +
                 "sysRowVersion=" + SysRowVersion.ToString() + "&" +
-                (String.IsNullOrEmpty(SysRef) ? "sysRef=" : "sysRef=" + SysRef + "&") +
+                (String.IsNullOrEmpty(SysRef) ? "sysRef=&" : "sysRef=" + SysRef + "&") +
                 "";
         }
 

@@ -153,7 +153,7 @@ namespace ErpWeb.Services.Models {
         +  "UpdatedOn=" + (UpdatedOn==null ? "" : UpdatedOn.ToString() + "&")
         +  "IsDeleted=" + IsDeleted + "&"
         +  "SysRowVersion=" + SysRowVersion + "&"
-           +  (string.IsNullOrEmpty(SysRef) ? "SysRef=" : "SysRef=" + SysRef + "&")
+           +  (string.IsNullOrEmpty(SysRef) ? "SysRef=&" : "SysRef=" + SysRef + "&")
         + "?";
     }
     /// <summary>

@@ -85,18 +85,18 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in VesselFlag.2.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
-            return "" + "?" + (EntryID<1? "EntryID=" : "EntryID=" + EntryID.ToString() + "&")
+            return "" + "?" + (EntryID<1? "EntryID=&" : "EntryID=" + EntryID.ToString() + "&")
              + (VesselFK<1? "" : !withParents? "VesselFK=" + VesselFK.ToString() + "&" : "VesselVesselFK=" + VesselVesselFK.ToStringUrlParameters(withParents) + "&")
              + (FlagFK<1? "" : !withParents? "FlagFK=" + FlagFK.ToString() + "&" : "AddressCountryFlagFK=" + AddressCountryFlagFK.ToStringUrlParameters(withParents) + "&")
              + "DateStarted=" + DateStarted.ToString() + "&"
-             + (!DateStopped.HasValue? "DateStopped=" : "DateStopped=" + DateStopped.ToString() + "&")
-             + (!CreatedBy.HasValue? "CreatedBy=" : "CreatedBy=" + CreatedBy.ToString() + "&")
-             + (!CreatedOn.HasValue? "CreatedOn=" : "CreatedOn=" + CreatedOn.ToString() + "&")
-             + (!UpdatedBy.HasValue? "UpdatedBy=" : "UpdatedBy=" + UpdatedBy.ToString() + "&")
-             + (!UpdatedOn.HasValue? "UpdatedOn=" : "UpdatedOn=" + UpdatedOn.ToString() + "&")
+             + (!DateStopped.HasValue? "DateStopped=&" : "DateStopped=" + DateStopped.ToString() + "&")
+             + (!CreatedBy.HasValue? "CreatedBy=&" : "CreatedBy=" + CreatedBy.ToString() + "&")
+             + (!CreatedOn.HasValue? "CreatedOn=&" : "CreatedOn=" + CreatedOn.ToString() + "&")
+             + (!UpdatedBy.HasValue? "UpdatedBy=&" : "UpdatedBy=" + UpdatedBy.ToString() + "&")
+             + (!UpdatedOn.HasValue? "UpdatedOn=&" : "UpdatedOn=" + UpdatedOn.ToString() + "&")
              + "IsDeleted=" + IsDeleted.ToString() + "&"
              + "SysRowVersion=" + SysRowVersion.ToString() + "&"
-             + (string.IsNullOrEmpty(SysRef) == true? "SysRef=" : "SysRef=" + SysRef + "&")
+             + (string.IsNullOrEmpty(SysRef) == true? "SysRef=&" : "SysRef=" + SysRef + "&")
              + "&";
         }
         #endif

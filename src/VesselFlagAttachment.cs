@@ -88,20 +88,20 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in Data.VesselFlagAttachment.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
-            return "" + "?" + (EntryID<1? "EntryID=" : "EntryID=" + EntryID.ToString() + "&")
+            return "" + "?" + (EntryID<1? "EntryID=&" : "EntryID=" + EntryID.ToString() + "&")
              + (VesselFlagFK<1? "" : !withParents? "VesselFlagFK=" + VesselFlagFK.ToString() + "&" : "VesselFlagVesselFlagFK=" + VesselFlagVesselFlagFK.ToStringUrlParameters(withParents) + "&")
-             + (string.IsNullOrEmpty(Filename) == true? "Filename=" : "Filename=" + Filename + "&")
-             + (!FileSize.HasValue? "FileSize=" : "FileSize=" + FileSize.ToString() + "&")
-             + (string.IsNullOrEmpty(MimeType) == true? "MimeType=" : "MimeType=" + MimeType + "&")
-             + (string.IsNullOrEmpty(Notes) == true? "Notes=" : "Notes=" + Notes + "&")
+             + (string.IsNullOrEmpty(Filename) == true? "Filename=&" : "Filename=" + Filename + "&")
+             + (!FileSize.HasValue? "FileSize=&" : "FileSize=" + FileSize.ToString() + "&")
+             + (string.IsNullOrEmpty(MimeType) == true? "MimeType=&" : "MimeType=" + MimeType + "&")
+             + (string.IsNullOrEmpty(Notes) == true? "Notes=&" : "Notes=" + Notes + "&")
              + (!AttachmentType.HasValue? "" : !withParents? "AttachmentType=" + AttachmentType.ToString() + "&" : "VesselFlagAttachmentTypeAttachmentType=" + VesselFlagAttachmentTypeAttachmentType.ToStringUrlParameters(withParents) + "&")
-             + (!CreatedBy.HasValue? "CreatedBy=" : "CreatedBy=" + CreatedBy.ToString() + "&")
-             + (!CreatedOn.HasValue? "CreatedOn=" : "CreatedOn=" + CreatedOn.ToString() + "&")
-             + (!UpdatedBy.HasValue? "UpdatedBy=" : "UpdatedBy=" + UpdatedBy.ToString() + "&")
-             + (!UpdatedOn.HasValue? "UpdatedOn=" : "UpdatedOn=" + UpdatedOn.ToString() + "&")
+             + (!CreatedBy.HasValue? "CreatedBy=&" : "CreatedBy=" + CreatedBy.ToString() + "&")
+             + (!CreatedOn.HasValue? "CreatedOn=&" : "CreatedOn=" + CreatedOn.ToString() + "&")
+             + (!UpdatedBy.HasValue? "UpdatedBy=&" : "UpdatedBy=" + UpdatedBy.ToString() + "&")
+             + (!UpdatedOn.HasValue? "UpdatedOn=&" : "UpdatedOn=" + UpdatedOn.ToString() + "&")
              + "IsDeleted=" + IsDeleted.ToString() + "&"
              + "SysRowVersion=" + SysRowVersion.ToString() + "&"
-             + (string.IsNullOrEmpty(SysRef) == true? "SysRef=" : "SysRef=" + SysRef + "&")
+             + (string.IsNullOrEmpty(SysRef) == true? "SysRef=&" : "SysRef=" + SysRef + "&")
              + "&";
         }
         #endif

@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
             "IsDeleted=" + IsDeleted + "&" +
             "SysRowVersion=" + SysRowVersion + "&" +
             (string.IsNullOrEmpty(SysRef) ? "SysRef=&" : "SysRef=" + SysRef + "&") +
-            (string.IsNullOrEmpty(TransactionId) ? "TransactionId=" : "TransactionId=" + TransactionId + "&") +
+            (string.IsNullOrEmpty(TransactionId) ? "TransactionId=&" : "TransactionId=" + TransactionId + "&") +
             "";
         }
         /// <summary>
