@@ -100,15 +100,15 @@ namespace ErpWeb.Services.Models
 		{
 			return "exec " + SysDataSP +
 			" 'Approvals', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
-			(EntryID_1 == null ? "" : ", @EntryID_1='" + MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
-			(EntryID_2 == null ? "" : ", @EntryID_2='" + MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
+			(EntryID_1 == null ? "" : ", @EntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
+			(EntryID_2 == null ? "" : ", @EntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
 			(BaseTable_1 == null ? "" : ", @BaseTable_1=" + MyCode.Utils.valNull(BaseTable_1, false)) +
 			(RequestNotes_1 == null ? "" : ", @RequestNotes_1=" + MyCode.Utils.valNull(RequestNotes_1, false)) +
 			(RequestSQL_1 == null ? "" : ", @RequestSQL_1=" + MyCode.Utils.valNull(RequestSQL_1, false)) +
-			(RequestedBy_1 == null ? "" : ", @RequestedBy_1='" + MyCode.Utils.valNull(RequestedBy_1.ToString(), true)) +
-			(RequestedBy_2 == null ? "" : ", @RequestedBy_2='" + MyCode.Utils.valNull(RequestedBy_2.ToString(), true)) +
-			(ApprovedBy_1 == null ? "" : ", @ApprovedBy_1='" + MyCode.Utils.valNull(ApprovedBy_1.ToString(), true)) +
-			(ApprovedBy_2 == null ? "" : ", @ApprovedBy_2='" + MyCode.Utils.valNull(ApprovedBy_2.ToString(), true)) +
+			(RequestedBy_1 == null ? "" : ", @RequestedBy_1=" + MyCode.Utils.valNull(RequestedBy_1.ToString(), true)) +
+			(RequestedBy_2 == null ? "" : ", @RequestedBy_2=" + MyCode.Utils.valNull(RequestedBy_2.ToString(), true)) +
+			(ApprovedBy_1 == null ? "" : ", @ApprovedBy_1=" + MyCode.Utils.valNull(ApprovedBy_1.ToString(), true)) +
+			(ApprovedBy_2 == null ? "" : ", @ApprovedBy_2=" + MyCode.Utils.valNull(ApprovedBy_2.ToString(), true)) +
 			(ApprovedOn_1 == null ? "" : ", @ApprovedOn_1=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(ApprovedOn_1))) +
 			(ApprovedOn_2 == null ? "" : ", @ApprovedOn_2=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(ApprovedOn_2))) +
 				"";

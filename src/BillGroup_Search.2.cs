@@ -365,30 +365,30 @@ namespace ErpWeb.Services.Models
             "(\r\n" + "@p_Source_ID" + " = " + "select" +
             ",\r\n" + "@p_UserEntryId" + " = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") +
             ",\r\n" + "@p_SessionID" + " = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1") +
-            (!this.EntryID_1.HasValue ? "" : ",\r\n" + "@EntryID_1" + " = " + "N'" + ErpWeb.Services.MyCode.Utils.valNull(this.EntryID_1.ToString(), true)) +
-            (!this.EntryID_2.HasValue ? "" : ",\r\n" + "@EntryID_2" + " = " + "N'" + ErpWeb.Services.MyCode.Utils.valNull(this.EntryID_2.ToString(), true)) +
+            (!this.EntryID_1.HasValue ? "" : ",\r\n" + "@EntryID_1" + " = " + ErpWeb.Services.MyCode.Utils.valNull(this.EntryID_1.ToString(), true)) +
+            (!this.EntryID_2.HasValue ? "" : ",\r\n" + "@EntryID_2" + " = " + ErpWeb.Services.MyCode.Utils.valNull(this.EntryID_2.ToString(), true)) +
             (this.BillGroupName_1 == null ? "" : ",\r\n" + "@BillGroupName_1" + " = " + "N" + ErpWeb.Services.MyCode.Utils.valNull(BillGroupName_1, false)) +
-            (!this.DueDays_1.HasValue ? "" : ",\r\n" + "@DueDays_1" + " = " + "N'" + ErpWeb.Services.MyCode.Utils.valNull(this.DueDays_1.ToString(), true)) +
-            (!this.DueDays_2.HasValue ? "" : ",\r\n" + "@DueDays_2" + " = " + "N'" + ErpWeb.Services.MyCode.Utils.valNull(this.DueDays_2.ToString(), true)) +
-            (!this.EarlyPaymentDiscountRate_1.HasValue ? "" : ",\r\n" + "@EarlyPaymentDiscountRate_1" + " = " + "N'" + ErpWeb.Services.MyCode.Utils.valNull(this.EarlyPaymentDiscountRate_1.ToString(), true)) +
-            (!this.EarlyPaymentDiscountRate_2.HasValue ? "" : ",\r\n" + "@EarlyPaymentDiscountRate_2" + " = " + "N'" + ErpWeb.Services.MyCode.Utils.valNull(this.EarlyPaymentDiscountRate_2.ToString(), true)) +
-            (!this.LatePaymentInterestRate_1.HasValue ? "" : ",\r\n" + "@LatePaymentInterestRate_1" + " = " + "N'" + ErpWeb.Services.MyCode.Utils.valNull(this.LatePaymentInterestRate_1.ToString(), true)) +
-            (!this.LatePaymentInterestRate_2.HasValue ? "" : ",\r\n" + "@LatePaymentInterestRate_2" + " = " + "N'" + ErpWeb.Services.MyCode.Utils.valNull(this.LatePaymentInterestRate_2.ToString(), true)) +
-            (!this.EarlyPaymentDaysForDiscount_1.HasValue ? "" : ",\r\n" + "@EarlyPaymentDaysForDiscount_1" + " = " + "N'" + ErpWeb.Services.MyCode.Utils.valNull(this.EarlyPaymentDaysForDiscount_1.ToString(), true)) +
-            (!this.EarlyPaymentDaysForDiscount_2.HasValue ? "" : ",\r\n" + "@EarlyPaymentDaysForDiscount_2" + " = " + "N'" + ErpWeb.Services.MyCode.Utils.valNull(this.EarlyPaymentDaysForDiscount_2.ToString(), true)) +
-            (!this.LatePaymentDaysForInterest_1.HasValue ? "" : ",\r\n" + "@LatePaymentDaysForInterest_1" + " = " + "N'" + ErpWeb.Services.MyCode.Utils.valNull(this.LatePaymentDaysForInterest_1.ToString(), true)) +
-            (!this.LatePaymentDaysForInterest_2.HasValue ? "" : ",\r\n" + "@LatePaymentDaysForInterest_2" + " = " + "N'" + ErpWeb.Services.MyCode.Utils.valNull(this.LatePaymentDaysForInterest_2.ToString(), true)) +
+            (!this.DueDays_1.HasValue ? "" : ",\r\n" + "@DueDays_1" + " = " + ErpWeb.Services.MyCode.Utils.valNull(this.DueDays_1.ToString(), true)) +
+            (!this.DueDays_2.HasValue ? "" : ",\r\n" + "@DueDays_2" + " = " + ErpWeb.Services.MyCode.Utils.valNull(this.DueDays_2.ToString(), true)) +
+            (!this.EarlyPaymentDiscountRate_1.HasValue ? "" : ",\r\n" + "@EarlyPaymentDiscountRate_1" + " = " + ErpWeb.Services.MyCode.Utils.valNull(this.EarlyPaymentDiscountRate_1.ToString(), true)) +
+            (!this.EarlyPaymentDiscountRate_2.HasValue ? "" : ",\r\n" + "@EarlyPaymentDiscountRate_2" + " = " + ErpWeb.Services.MyCode.Utils.valNull(this.EarlyPaymentDiscountRate_2.ToString(), true)) +
+            (!this.LatePaymentInterestRate_1.HasValue ? "" : ",\r\n" + "@LatePaymentInterestRate_1" + " = " + ErpWeb.Services.MyCode.Utils.valNull(this.LatePaymentInterestRate_1.ToString(), true)) +
+            (!this.LatePaymentInterestRate_2.HasValue ? "" : ",\r\n" + "@LatePaymentInterestRate_2" + " = " + ErpWeb.Services.MyCode.Utils.valNull(this.LatePaymentInterestRate_2.ToString(), true)) +
+            (!this.EarlyPaymentDaysForDiscount_1.HasValue ? "" : ",\r\n" + "@EarlyPaymentDaysForDiscount_1" + " = " + ErpWeb.Services.MyCode.Utils.valNull(this.EarlyPaymentDaysForDiscount_1.ToString(), true)) +
+            (!this.EarlyPaymentDaysForDiscount_2.HasValue ? "" : ",\r\n" + "@EarlyPaymentDaysForDiscount_2" + " = " + ErpWeb.Services.MyCode.Utils.valNull(this.EarlyPaymentDaysForDiscount_2.ToString(), true)) +
+            (!this.LatePaymentDaysForInterest_1.HasValue ? "" : ",\r\n" + "@LatePaymentDaysForInterest_1" + " = " + ErpWeb.Services.MyCode.Utils.valNull(this.LatePaymentDaysForInterest_1.ToString(), true)) +
+            (!this.LatePaymentDaysForInterest_2.HasValue ? "" : ",\r\n" + "@LatePaymentDaysForInterest_2" + " = " + ErpWeb.Services.MyCode.Utils.valNull(this.LatePaymentDaysForInterest_2.ToString(), true)) +
             (this.Notes1_1 == null ? "" : ",\r\n" + "@Notes1_1" + " = " + "N" + ErpWeb.Services.MyCode.Utils.valNull(Notes1_1, false)) +
             (this.Notes2_1 == null ? "" : ",\r\n" + "@Notes2_1" + " = " + "N" + ErpWeb.Services.MyCode.Utils.valNull(Notes2_1, false)) +
             (this.Notes3_1 == null ? "" : ",\r\n" + "@Notes3_1" + " = " + "N" + ErpWeb.Services.MyCode.Utils.valNull(Notes3_1, false)) +
             (this.Notes4_1 == null ? "" : ",\r\n" + "@Notes4_1" + " = " + "N" + ErpWeb.Services.MyCode.Utils.valNull(Notes4_1, false)) +
             (this.Email_1 == null ? "" : ",\r\n" + "@Email_1" + " = " + "N" + ErpWeb.Services.MyCode.Utils.valNull(Email_1, false)) +
-            (!this.DepartmentFK_1.HasValue ? "" : ",\r\n" + "@DepartmentFK_1" + " = " + "N'" + ErpWeb.Services.MyCode.Utils.valNull(this.DepartmentFK_1.ToString(), true)) +
-            (!this.DepartmentFK_2.HasValue ? "" : ",\r\n" + "@DepartmentFK_2" + " = " + "N'" + ErpWeb.Services.MyCode.Utils.valNull(this.DepartmentFK_2.ToString(), true)) +
-            (!this.BelongsTo_1.HasValue ? "" : ",\r\n" + "@BelongsTo_1" + " = " + "N'" + ErpWeb.Services.MyCode.Utils.valNull(this.BelongsTo_1.ToString(), true)) +
-            (!this.BelongsTo_2.HasValue ? "" : ",\r\n" + "@BelongsTo_2" + " = " + "N'" + ErpWeb.Services.MyCode.Utils.valNull(this.BelongsTo_2.ToString(), true)) +
-            (!this.ParentFK_1.HasValue ? "" : ",\r\n" + "@ParentFK_1" + " = " + "N'" + ErpWeb.Services.MyCode.Utils.valNull(this.ParentFK_1.ToString(), true)) +
-            (!this.ParentFK_2.HasValue ? "" : ",\r\n" + "@ParentFK_2" + " = " + "N'" + ErpWeb.Services.MyCode.Utils.valNull(this.ParentFK_2.ToString(), true));
+            (!this.DepartmentFK_1.HasValue ? "" : ",\r\n" + "@DepartmentFK_1" + " = " + ErpWeb.Services.MyCode.Utils.valNull(this.DepartmentFK_1.ToString(), true)) +
+            (!this.DepartmentFK_2.HasValue ? "" : ",\r\n" + "@DepartmentFK_2" + " = " + ErpWeb.Services.MyCode.Utils.valNull(this.DepartmentFK_2.ToString(), true)) +
+            (!this.BelongsTo_1.HasValue ? "" : ",\r\n" + "@BelongsTo_1" + " = " + ErpWeb.Services.MyCode.Utils.valNull(this.BelongsTo_1.ToString(), true)) +
+            (!this.BelongsTo_2.HasValue ? "" : ",\r\n" + "@BelongsTo_2" + " = " + ErpWeb.Services.MyCode.Utils.valNull(this.BelongsTo_2.ToString(), true)) +
+            (!this.ParentFK_1.HasValue ? "" : ",\r\n" + "@ParentFK_1" + " = " + ErpWeb.Services.MyCode.Utils.valNull(this.ParentFK_1.ToString(), true)) +
+            (!this.ParentFK_2.HasValue ? "" : ",\r\n" + "@ParentFK_2" + " = " + ErpWeb.Services.MyCode.Utils.valNull(this.ParentFK_2.ToString(), true));
         }
         #endif
 	}

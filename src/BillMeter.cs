@@ -139,16 +139,16 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " 'BillMeter_ALL '" + ", '" + Utils.GetSessionValue(Sessions.UserEntryID,"1") + "', '" + Utils.GetSessionValue(Sessions.SessionID,"1") +
                 (EntryID_1 == null ? "" : "'" + Utils.valNull(EntryID_1.ToString(), true)) +
-                (EntryID_2 == null ? "" : ", '" + Utils.valNull(EntryID_2.ToString(), true)) +
+                (EntryID_2 == null ? "" : ", " + Utils.valNull(EntryID_2.ToString(), true)) +
                 (MeterSerial_1 == null ? "" : ", " + Utils.valNull(MeterSerial_1, false)) +
                 (MakeModel_1 == null ? "" : ", " + Utils.valNull(MakeModel_1, false)) +
                 (PurchaseDate_1 == null ? "" : ", " + Utils.valNull(Utils.ToDateString(PurchaseDate_1))) +
                 (PurchaseDate_2 == null ? "" : ", " + Utils.valNull(Utils.ToDateString(PurchaseDate_2))) +
                 (DeploymentDate_1 == null ? "" : ", " + Utils.valNull(Utils.ToDateString(DeploymentDate_1))) +
                 (DeploymentDate_2 == null ? "" : ", " + Utils.valNull(Utils.ToDateString(DeploymentDate_2))) +
-                (InitialReading_1 == null ? "" : ", '" + Utils.valNull(InitialReading_1.ToString(), true)) +
-                (InitialReading_2 == null ? "" : ", '" + Utils.valNull(InitialReading_2.ToString(), true)) +
-                (IsInActive_1 == null ? "" : ", '" + Utils.valNull(IsInActive_1.ToString(), true)) +
+                (InitialReading_1 == null ? "" : ", " + Utils.valNull(InitialReading_1.ToString(), true)) +
+                (InitialReading_2 == null ? "" : ", " + Utils.valNull(InitialReading_2.ToString(), true)) +
+                (IsInActive_1 == null ? "" : ", " + Utils.valNull(IsInActive_1.ToString(), true)) +
                 (Notes_1 == null ? "" : ", " + Utils.valNull(Notes_1, false)) +
                 "";
         }

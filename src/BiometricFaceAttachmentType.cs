@@ -205,7 +205,7 @@ namespace ErpWeb.Services.Models
 			(EntryID_1.HasValue ? ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true) : "") +
 			(!EntryID_2.HasValue ? "" : ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true)) +
 			(BiometricFaceAttachmentTypeName_1 == null ? "" : ", @BiometricFaceAttachmentTypeName_1 = " + Utils.valNull(BiometricFaceAttachmentTypeName_1, false)) +
-			(!IsRequired_1.HasValue ? "" : ", @IsRequired_1 = '" + Utils.valNull(IsRequired_1.ToString(), true));
+			(!IsRequired_1.HasValue ? "" : ", @IsRequired_1 = " + Utils.valNull(IsRequired_1.ToString(), true));
 		}
 	}
 }

@@ -205,34 +205,34 @@ namespace ErpWeb.Services.Models
             MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "','" +
             MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "'" +
 
-            (EntryID_1.HasValue ? ",@EntryID1='" + MyCode.Utils.valNull(EntryID_1.ToString(), true) : "") +
-            (EntryID_2.HasValue ? ",@EntryID2='" + MyCode.Utils.valNull(EntryID_2.ToString(), true) : "") +
-            (CashFlowFK_1.HasValue ? ",@CashFlowFK1='" + MyCode.Utils.valNull(CashFlowFK_1.ToString(), true) : "") +
-            (CashFlowFK_2.HasValue ? ",@CashFlowFK2='" + MyCode.Utils.valNull(CashFlowFK_2.ToString(), true) : "") +
+            (EntryID_1.HasValue ? ",@EntryID1=" + MyCode.Utils.valNull(EntryID_1.ToString(), true) : "") +
+            (EntryID_2.HasValue ? ",@EntryID2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true) : "") +
+            (CashFlowFK_1.HasValue ? ",@CashFlowFK1=" + MyCode.Utils.valNull(CashFlowFK_1.ToString(), true) : "") +
+            (CashFlowFK_2.HasValue ? ",@CashFlowFK2=" + MyCode.Utils.valNull(CashFlowFK_2.ToString(), true) : "") +
             (TransactionDate_1.HasValue ? ",@TransactionDate1=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(TransactionDate_1)) : "") +
             (TransactionDate_2.HasValue ? ",@TransactionDate2=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(TransactionDate_2)) : "") +
-            (PayerBankAccount_1.HasValue ? ",@PayerBankAccount1='" + MyCode.Utils.valNull(PayerBankAccount_1.ToString(), true) : "") +
-            (PayerBankAccount_2.HasValue ? ",@PayerBankAccount2='" + MyCode.Utils.valNull(PayerBankAccount_2.ToString(), true) : "") +
-            (ReceiverBankAccount_1.HasValue ? ",@ReceiverBankAccount1='" + MyCode.Utils.valNull(ReceiverBankAccount_1.ToString(), true) : "") +
-            (ReceiverBankAccount_2.HasValue ? ",@ReceiverBankAccount2='" + MyCode.Utils.valNull(ReceiverBankAccount_2.ToString(), true) : "") +
-            (PayerStartBalance_1.HasValue ? ",@PayerStartBalance1='" + MyCode.Utils.valNull(PayerStartBalance_1.ToString(), true) : "") +
-            (PayerStartBalance_2.HasValue ? ",@PayerStartBalance2='" + MyCode.Utils.valNull(PayerStartBalance_2.ToString(), true) : "") +
-            (ReceiverStartBalance_1.HasValue ? ",@ReceiverStartBalance1='" + MyCode.Utils.valNull(ReceiverStartBalance_1.ToString(), true) : "") +
-            (ReceiverStartBalance_2.HasValue ? ",@ReceiverStartBalance2='" + MyCode.Utils.valNull(ReceiverStartBalance_2.ToString(), true) : "") +
-            (PayerEndBalance_1.HasValue ? ",@PayerEndBalance1='" + MyCode.Utils.valNull(PayerEndBalance_1.ToString(), true) : "") +
-            (PayerEndBalance_2.HasValue ? ",@PayerEndBalance2='" + MyCode.Utils.valNull(PayerEndBalance_2.ToString(), true) : "") +
-            (ReceiverEndBalanceUnconfirmed_1.HasValue ? ",@ReceiverEndBalanceUnconfirmed1='" + MyCode.Utils.valNull(ReceiverEndBalanceUnconfirmed_1.ToString(), true) : "") +
-            (ReceiverEndBalanceUnconfirmed_2.HasValue ? ",@ReceiverEndBalanceUnconfirmed2='" + MyCode.Utils.valNull(ReceiverEndBalanceUnconfirmed_2.ToString(), true) : "") +
-            (ReceiverEndBalanceConfirmed_1.HasValue ? ",@ReceiverEndBalanceConfirmed1='" + MyCode.Utils.valNull(ReceiverEndBalanceConfirmed_1.ToString(), true) : "") +
-            (ReceiverEndBalanceConfirmed_2.HasValue ? ",@ReceiverEndBalanceConfirmed2='" + MyCode.Utils.valNull(ReceiverEndBalanceConfirmed_2.ToString(), true) : "") +
-            (ParentFK_1.HasValue ? ",@ParentFK1='" + MyCode.Utils.valNull(ParentFK_1.ToString(), true) : "") +
-            (ParentFK_2.HasValue ? ",@ParentFK2='" + MyCode.Utils.valNull(ParentFK_2.ToString(), true) : "") +
-            (IppFundingAccountFK_1.HasValue ? ",@IppFundingAccountFK1='" + MyCode.Utils.valNull(IppFundingAccountFK_1.ToString(), true) : "") +
-            (IppFundingAccountFK_2.HasValue ? ",@IppFundingAccountFK2='" + MyCode.Utils.valNull(IppFundingAccountFK_2.ToString(), true) : "") +
-            (ReceiverParentFK_1.HasValue ? ",@ReceiverParentFK1='" + MyCode.Utils.valNull(ReceiverParentFK_1.ToString(), true) : "") +
-            (ReceiverParentFK_2.HasValue ? ",@ReceiverParentFK2='" + MyCode.Utils.valNull(ReceiverParentFK_2.ToString(), true) : "") +
-            (MaxRows_1.HasValue ? ",@MaxRows1='" + MyCode.Utils.valNull(MaxRows_1.ToString(), true) : "") +
-            (MaxRows_2.HasValue ? ",@MaxRows2='" + MyCode.Utils.valNull(MaxRows_2.ToString(), true) : "");
+            (PayerBankAccount_1.HasValue ? ",@PayerBankAccount1=" + MyCode.Utils.valNull(PayerBankAccount_1.ToString(), true) : "") +
+            (PayerBankAccount_2.HasValue ? ",@PayerBankAccount2=" + MyCode.Utils.valNull(PayerBankAccount_2.ToString(), true) : "") +
+            (ReceiverBankAccount_1.HasValue ? ",@ReceiverBankAccount1=" + MyCode.Utils.valNull(ReceiverBankAccount_1.ToString(), true) : "") +
+            (ReceiverBankAccount_2.HasValue ? ",@ReceiverBankAccount2=" + MyCode.Utils.valNull(ReceiverBankAccount_2.ToString(), true) : "") +
+            (PayerStartBalance_1.HasValue ? ",@PayerStartBalance1=" + MyCode.Utils.valNull(PayerStartBalance_1.ToString(), true) : "") +
+            (PayerStartBalance_2.HasValue ? ",@PayerStartBalance2=" + MyCode.Utils.valNull(PayerStartBalance_2.ToString(), true) : "") +
+            (ReceiverStartBalance_1.HasValue ? ",@ReceiverStartBalance1=" + MyCode.Utils.valNull(ReceiverStartBalance_1.ToString(), true) : "") +
+            (ReceiverStartBalance_2.HasValue ? ",@ReceiverStartBalance2=" + MyCode.Utils.valNull(ReceiverStartBalance_2.ToString(), true) : "") +
+            (PayerEndBalance_1.HasValue ? ",@PayerEndBalance1=" + MyCode.Utils.valNull(PayerEndBalance_1.ToString(), true) : "") +
+            (PayerEndBalance_2.HasValue ? ",@PayerEndBalance2=" + MyCode.Utils.valNull(PayerEndBalance_2.ToString(), true) : "") +
+            (ReceiverEndBalanceUnconfirmed_1.HasValue ? ",@ReceiverEndBalanceUnconfirmed1=" + MyCode.Utils.valNull(ReceiverEndBalanceUnconfirmed_1.ToString(), true) : "") +
+            (ReceiverEndBalanceUnconfirmed_2.HasValue ? ",@ReceiverEndBalanceUnconfirmed2=" + MyCode.Utils.valNull(ReceiverEndBalanceUnconfirmed_2.ToString(), true) : "") +
+            (ReceiverEndBalanceConfirmed_1.HasValue ? ",@ReceiverEndBalanceConfirmed1=" + MyCode.Utils.valNull(ReceiverEndBalanceConfirmed_1.ToString(), true) : "") +
+            (ReceiverEndBalanceConfirmed_2.HasValue ? ",@ReceiverEndBalanceConfirmed2=" + MyCode.Utils.valNull(ReceiverEndBalanceConfirmed_2.ToString(), true) : "") +
+            (ParentFK_1.HasValue ? ",@ParentFK1=" + MyCode.Utils.valNull(ParentFK_1.ToString(), true) : "") +
+            (ParentFK_2.HasValue ? ",@ParentFK2=" + MyCode.Utils.valNull(ParentFK_2.ToString(), true) : "") +
+            (IppFundingAccountFK_1.HasValue ? ",@IppFundingAccountFK1=" + MyCode.Utils.valNull(IppFundingAccountFK_1.ToString(), true) : "") +
+            (IppFundingAccountFK_2.HasValue ? ",@IppFundingAccountFK2=" + MyCode.Utils.valNull(IppFundingAccountFK_2.ToString(), true) : "") +
+            (ReceiverParentFK_1.HasValue ? ",@ReceiverParentFK1=" + MyCode.Utils.valNull(ReceiverParentFK_1.ToString(), true) : "") +
+            (ReceiverParentFK_2.HasValue ? ",@ReceiverParentFK2=" + MyCode.Utils.valNull(ReceiverParentFK_2.ToString(), true) : "") +
+            (MaxRows_1.HasValue ? ",@MaxRows1=" + MyCode.Utils.valNull(MaxRows_1.ToString(), true) : "") +
+            (MaxRows_2.HasValue ? ",@MaxRows2=" + MyCode.Utils.valNull(MaxRows_2.ToString(), true) : "");
         }
     }
 }

@@ -431,8 +431,8 @@ namespace ErpWeb.Services.Models
             + (CmsSiteFK_1 != null ? "a.[CmsSiteFK] >= " + MyCode.Utils.valNull(CmsSiteFK_1.ToString(), true) : "")
             + (CmsSiteFK_2 != null ? "a.[CmsSiteFK] <= " + MyCode.Utils.valNull(CmsSiteFK_2.ToString(), true) : "")
 
-            + (CmsClientFK_1 != null ? "a.[CmsClientFK] >= '" + MyCode.Utils.valNull(CmsClientFK_1.ToString(), true) : "")
-            + (CmsClientFK_2 != null ? "a.[CmsClientFK] <= '" + MyCode.Utils.valNull(CmsClientFK_2.ToString(), true) : "")
+            + (CmsClientFK_1 != null ? "a.[CmsClientFK] >= " + MyCode.Utils.valNull(CmsClientFK_1.ToString(), true) : "")
+            + (CmsClientFK_2 != null ? "a.[CmsClientFK] <= " + MyCode.Utils.valNull(CmsClientFK_2.ToString(), true) : "")
 
             + (ParentFK_1 != null ? "a.[ParentFK] >= " + MyCode.Utils.valNull(ParentFK_1.ToString(), true) : "")
             + (ParentFK_2 != null ? "a.[ParentFK] <= " + MyCode.Utils.valNull(ParentFK_2.ToString(), true) : "")

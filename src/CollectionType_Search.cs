@@ -26,13 +26,13 @@ namespace ErpWeb.Services.Models
 	{
 		return	"exec " + SysDataSP
                     + " " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID)
-					+ (EntryID_1 == null ? "" : (",'" + Utils.valNull(EntryID_1.ToString(),true)))
-					+ (EntryID_2 == null ? "" : (",'" + Utils.valNull(EntryID_2.ToString(),true)))
+					+ (EntryID_1 == null ? "" : ("," + Utils.valNull(EntryID_1.ToString(),true)))
+					+ (EntryID_2 == null ? "" : ("," + Utils.valNull(EntryID_2.ToString(),true)))
 					+ (CollectionTypeName_1 == null ? "" : "," + Utils.valNull(CollectionTypeName_1.Replace("'", "''")))
-					+ (CurrencyFK_1 == null ? "" : (",'" + Utils.valNull(CurrencyFK_1.ToString(),true)))
-					+ (CurrencyFK_2 == null ? "" : (",'" + Utils.valNull(CurrencyFK_2.ToString(),true)))
-					+ (MaxAmount_1 == null ? "" : (",'" + Utils.valNull(MaxAmount_1.ToString(),true)))
-					+ (MaxAmount_2 == null ? "" : (",'" + Utils.valNull(MaxAmount_2.ToString(),true)));
+					+ (CurrencyFK_1 == null ? "" : ("," + Utils.valNull(CurrencyFK_1.ToString(),true)))
+					+ (CurrencyFK_2 == null ? "" : ("," + Utils.valNull(CurrencyFK_2.ToString(),true)))
+					+ (MaxAmount_1 == null ? "" : ("," + Utils.valNull(MaxAmount_1.ToString(),true)))
+					+ (MaxAmount_2 == null ? "" : ("," + Utils.valNull(MaxAmount_2.ToString(),true)));
 	}
 	}
 }

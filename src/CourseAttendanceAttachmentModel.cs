@@ -243,17 +243,17 @@ namespace ErpWeb.Services.Models
                 "EXEC @return_value = " + this.SysDataSP + " " +
                 "  @User=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "" +
                 ", @Session='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" +
-                (EntryID_1.HasValue ? ", @EntryID_1='" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) : "") +
-                (EntryID_2.HasValue ? (", @EntryID_2='" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)) : "") +
-                (CourseAttendanceFK_1.HasValue ? (", @CourseAttendanceFK_1='" + ErpWeb.Services.MyCode.Utils.valNull(CourseAttendanceFK_1.ToString(), true)) : "") +
-                (CourseAttendanceFK_2.HasValue ? (", @CourseAttendanceFK_2='" + ErpWeb.Services.MyCode.Utils.valNull(CourseAttendanceFK_2.ToString(), true)) : "") +
+                (EntryID_1.HasValue ? ", @EntryID_1=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) : "") +
+                (EntryID_2.HasValue ? (", @EntryID_2=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)) : "") +
+                (CourseAttendanceFK_1.HasValue ? (", @CourseAttendanceFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(CourseAttendanceFK_1.ToString(), true)) : "") +
+                (CourseAttendanceFK_2.HasValue ? (", @CourseAttendanceFK_2=" + ErpWeb.Services.MyCode.Utils.valNull(CourseAttendanceFK_2.ToString(), true)) : "") +
                 (Filename_1 != null ? (", @Filename_1=" + ErpWeb.Services.MyCode.Utils.valNull(Filename_1, false)) : "") +
-                (FileSize_1.HasValue ? (", @FileSize_1='" + ErpWeb.Services.MyCode.Utils.valNull(FileSize_1.ToString(), true)) : "") +
-                (FileSize_2.HasValue ? (", @FileSize_2='" + ErpWeb.Services.MyCode.Utils.valNull(FileSize_2.ToString(), true)) : "") +
+                (FileSize_1.HasValue ? (", @FileSize_1=" + ErpWeb.Services.MyCode.Utils.valNull(FileSize_1.ToString(), true)) : "") +
+                (FileSize_2.HasValue ? (", @FileSize_2=" + ErpWeb.Services.MyCode.Utils.valNull(FileSize_2.ToString(), true)) : "") +
                 (MimeType_1 != null ? (", @MimeType_1=" + ErpWeb.Services.MyCode.Utils.valNull(MimeType_1, false)) : "") +
                 (Notes_1 != null ? (", @Notes_1=" + ErpWeb.Services.MyCode.Utils.valNull(Notes_1, false)) : "") +
-                (AttachmentType_1.HasValue ? (", @AttachmentType_1='" + ErpWeb.Services.MyCode.Utils.valNull(AttachmentType_1.ToString(), true)) : "") +
-                (AttachmentType_2.HasValue ? (", @AttachmentType_2='" + ErpWeb.Services.MyCode.Utils.valNull(AttachmentType_2.ToString(), true)) : "")
+                (AttachmentType_1.HasValue ? (", @AttachmentType_1=" + ErpWeb.Services.MyCode.Utils.valNull(AttachmentType_1.ToString(), true)) : "") +
+                (AttachmentType_2.HasValue ? (", @AttachmentType_2=" + ErpWeb.Services.MyCode.Utils.valNull(AttachmentType_2.ToString(), true)) : "")
                 ;
         }
         #endregion

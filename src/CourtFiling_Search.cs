@@ -106,22 +106,22 @@ namespace ErpWeb.Services.Models
                 + ",@SessionFK ='" + Utils.GetSessionValue(Sessions.SessionID, "") + "'"
 
 			
-				+ (EntryID_1 == null ? "" : ", @EntryID_1 ='" + Utils.valNull(EntryID_1.ToString(), true))
-				+ (EntryID_2 == null ? "" : ", @EntryID_2 ='" + Utils.valNull(EntryID_2.ToString(), true))
+				+ (EntryID_1 == null ? "" : ", @EntryID_1 =" + Utils.valNull(EntryID_1.ToString(), true))
+				+ (EntryID_2 == null ? "" : ", @EntryID_2 =" + Utils.valNull(EntryID_2.ToString(), true))
 				+ (FilingRef_1 == null ? "" : ", @FilingRef_1 =" + Utils.valNull(FilingRef_1, false))
-				+ (CustomerFK_1 == null ? "" : ", @CustomerFK_1 ='" + Utils.valNull(CustomerFK_1.ToString(), true))
-				+ (CustomerFK_2 == null ? "" : ", @CustomerFK_2 ='" + Utils.valNull(CustomerFK_2.ToString(), true))
-				+ (CourtFilingTypeFK_1 == null ? "" : ", @CourtFilingTypeFK_1 ='" + Utils.valNull(CourtFilingTypeFK_1.ToString(), true))
-				+ (CourtFilingTypeFK_2 == null ? "" : ", @CourtFilingTypeFK_2 ='" + Utils.valNull(CourtFilingTypeFK_2.ToString(), true))
-				+ (LegalProceedingFK_1 == null ? "" : ", @LegalProceedingFK_1 ='" + Utils.valNull(LegalProceedingFK_1.ToString(), true))
-				+ (LegalProceedingFK_2 == null ? "" : ", @LegalProceedingFK_2 ='" + Utils.valNull(LegalProceedingFK_2.ToString(), true))
+				+ (CustomerFK_1 == null ? "" : ", @CustomerFK_1 =" + Utils.valNull(CustomerFK_1.ToString(), true))
+				+ (CustomerFK_2 == null ? "" : ", @CustomerFK_2 =" + Utils.valNull(CustomerFK_2.ToString(), true))
+				+ (CourtFilingTypeFK_1 == null ? "" : ", @CourtFilingTypeFK_1 =" + Utils.valNull(CourtFilingTypeFK_1.ToString(), true))
+				+ (CourtFilingTypeFK_2 == null ? "" : ", @CourtFilingTypeFK_2 =" + Utils.valNull(CourtFilingTypeFK_2.ToString(), true))
+				+ (LegalProceedingFK_1 == null ? "" : ", @LegalProceedingFK_1 =" + Utils.valNull(LegalProceedingFK_1.ToString(), true))
+				+ (LegalProceedingFK_2 == null ? "" : ", @LegalProceedingFK_2 =" + Utils.valNull(LegalProceedingFK_2.ToString(), true))
 				+ (FilingDate_1 == null ? "" : ", @FilingDate_1 =" + Utils.valNull(Utils.ToDateString(FilingDate_1)))
 				+ (FilingDate_2 == null ? "" : ", @FilingDate_2 =" + Utils.valNull(Utils.ToDateString(FilingDate_2)))
-				+ (CertifiedBy_1 == null ? "" : ", @CertifiedBy_1 ='" + Utils.valNull(CertifiedBy_1.ToString(), true))
-				+ (CertifiedBy_2 == null ? "" : ", @CertifiedBy_2 ='" + Utils.valNull(CertifiedBy_2.ToString(), true))
+				+ (CertifiedBy_1 == null ? "" : ", @CertifiedBy_1 =" + Utils.valNull(CertifiedBy_1.ToString(), true))
+				+ (CertifiedBy_2 == null ? "" : ", @CertifiedBy_2 =" + Utils.valNull(CertifiedBy_2.ToString(), true))
 				+ (Notes_1 == null ? "" : ", @Notes_1 =" + Utils.valNull(Notes_1, false))
-				+ (BillDetailsFK_1 == null ? "" : ", @BillDetailsFK_1 ='" + Utils.valNull(BillDetailsFK_1.ToString(), true))
-				+ (BillDetailsFK_2 == null ? "" : ", @BillDetailsFK_2 ='" + Utils.valNull(BillDetailsFK_2.ToString(), true))
+				+ (BillDetailsFK_1 == null ? "" : ", @BillDetailsFK_1 =" + Utils.valNull(BillDetailsFK_1.ToString(), true))
+				+ (BillDetailsFK_2 == null ? "" : ", @BillDetailsFK_2 =" + Utils.valNull(BillDetailsFK_2.ToString(), true))
 			;
         }
 	}

@@ -72,12 +72,12 @@ namespace ErpWeb.Services.Models
                 + ",@UserFK ='" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "'" + "\n"
                 + ",@SessionFK ='" + Utils.GetSessionValue(Sessions.SessionID, "") + "'"
 
-				+ (EntryID_1 == null ? "" : ", @EntryID_1 ='" + Utils.valNull(EntryID_1.ToString(), true))
-				+ (EntryID_2 == null ? "" : ", @EntryID_2 ='" + Utils.valNull(EntryID_2.ToString(), true))
-				+ (CorporateFK_1 == null ? "" : ", @CorporateFK_1 ='" + Utils.valNull(CorporateFK_1.ToString(), true))
-				+ (CorporateFK_2 == null ? "" : ", @CorporateFK_2 ='" + Utils.valNull(CorporateFK_2.ToString(), true))
-				+ (AddressLocationFK_1 == null ? "" : ", @AddressLocationFK_1 ='" + Utils.valNull(AddressLocationFK_1.ToString(), true))
-				+ (AddressLocationFK_2 == null ? "" : ", @AddressLocationFK_2 ='" + Utils.valNull(AddressLocationFK_2.ToString(), true))
+				+ (EntryID_1 == null ? "" : ", @EntryID_1 =" + Utils.valNull(EntryID_1.ToString(), true))
+				+ (EntryID_2 == null ? "" : ", @EntryID_2 =" + Utils.valNull(EntryID_2.ToString(), true))
+				+ (CorporateFK_1 == null ? "" : ", @CorporateFK_1 =" + Utils.valNull(CorporateFK_1.ToString(), true))
+				+ (CorporateFK_2 == null ? "" : ", @CorporateFK_2 =" + Utils.valNull(CorporateFK_2.ToString(), true))
+				+ (AddressLocationFK_1 == null ? "" : ", @AddressLocationFK_1 =" + Utils.valNull(AddressLocationFK_1.ToString(), true))
+				+ (AddressLocationFK_2 == null ? "" : ", @AddressLocationFK_2 =" + Utils.valNull(AddressLocationFK_2.ToString(), true))
 			;
         }
         public int? AddressLocationFK_1 { get { return _AddressLocationFK_1; } set { _AddressLocationFK_1 = value; } }

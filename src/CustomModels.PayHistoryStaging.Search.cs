@@ -591,36 +591,36 @@ namespace ErpWeb.Services.Models
             string criteriaHead = "EXEC dbo." + QuoteProcedureName(this.SysDataSP) + " @SortOrderType = 1, @SearchKey = \'"
                             + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "Session was break") + "\', @SessionID = \'"
                             + MyCode.Utils.GetSessionValue(Sessions.SessionID, "Session was break") + "\'"
-                            + ("" + (!this.EntryID_1.HasValue ? "" : ", @EntryID_1 = \'" + MyCode.Utils.valNull(this.EntryID_1.ToString(), true)))
-                            + ("" + (!this.EntryID_2.HasValue ? "" : ", @EntryID_2 = \'" + MyCode.Utils.valNull(this.EntryID_2.ToString(), true)))
-                            + ("" + (!this.PayItemFK_1.HasValue ? "" : ", @PayItemFK_1 = \'" + MyCode.Utils.valNull(this.PayItemFK_1.ToString(), true)))
-                            + ("" + (!this.PayItemFK_2.HasValue ? "" : ", @PayItemFK_2 = \'" + MyCode.Utils.valNull(this.PayItemFK_2.ToString(), true)))
-                            + ("" + (!this.Amount_1.HasValue ? "" : ", @Amount_1 = \'" + MyCode.Utils.valNull(this.Amount_1.ToString(), true)))
-                            + ("" + (!this.Amount_2.HasValue ? "" : ", @Amount_2 = \'" + MyCode.Utils.valNull(this.Amount_2.ToString(), true)))
-                            + ("" + (!this.EmployeeFK_1.HasValue ? "" : ", @EmployeeFK_1 = \'" + MyCode.Utils.valNull(this.EmployeeFK_1.ToString(), true)))
-                            + ("" + (!this.EmployeeFK_2.HasValue ? "" : ", @EmployeeFK_2 = \'" + MyCode.Utils.valNull(this.EmployeeFK_2.ToString(), true)))
-                            + ("" + (!this.PayGradeFK_1.HasValue ? "" : ", @PayGradeFK_1 = \'" + MyCode.Utils.valNull(this.PayGradeFK_1.ToString(), true)))
-                            + ("" + (!this.PayGradeFK_2.HasValue ? "" : ", @PayGradeFK_2 = \'" + MyCode.Utils.valNull(this.PayGradeFK_2.ToString(), true)));
+                            + ("" + (!this.EntryID_1.HasValue ? "" : ", @EntryID_1 = " + MyCode.Utils.valNull(this.EntryID_1.ToString(), true)))
+                            + ("" + (!this.EntryID_2.HasValue ? "" : ", @EntryID_2 = " + MyCode.Utils.valNull(this.EntryID_2.ToString(), true)))
+                            + ("" + (!this.PayItemFK_1.HasValue ? "" : ", @PayItemFK_1 = " + MyCode.Utils.valNull(this.PayItemFK_1.ToString(), true)))
+                            + ("" + (!this.PayItemFK_2.HasValue ? "" : ", @PayItemFK_2 = " + MyCode.Utils.valNull(this.PayItemFK_2.ToString(), true)))
+                            + ("" + (!this.Amount_1.HasValue ? "" : ", @Amount_1 = " + MyCode.Utils.valNull(this.Amount_1.ToString(), true)))
+                            + ("" + (!this.Amount_2.HasValue ? "" : ", @Amount_2 = " + MyCode.Utils.valNull(this.Amount_2.ToString(), true)))
+                            + ("" + (!this.EmployeeFK_1.HasValue ? "" : ", @EmployeeFK_1 = " + MyCode.Utils.valNull(this.EmployeeFK_1.ToString(), true)))
+                            + ("" + (!this.EmployeeFK_2.HasValue ? "" : ", @EmployeeFK_2 = " + MyCode.Utils.valNull(this.EmployeeFK_2.ToString(), true)))
+                            + ("" + (!this.PayGradeFK_1.HasValue ? "" : ", @PayGradeFK_1 = " + MyCode.Utils.valNull(this.PayGradeFK_1.ToString(), true)))
+                            + ("" + (!this.PayGradeFK_2.HasValue ? "" : ", @PayGradeFK_2 = " + MyCode.Utils.valNull(this.PayGradeFK_2.ToString(), true)));
             // Continues the same pattern for pYear through PayItemScheduleFK. Each piece starts
             // with its own comma, so any subset of set values joins without a stray separator.
-            string criteriaMiddle = ("" + (!this.pYear_1.HasValue ? "" : ", @pYear_1 = \'" + MyCode.Utils.valNull(this.pYear_1.ToString(), true)))
-                            + ("" + (!this.pYear_2.HasValue ? "" : ", @pYear_2 = \'" + MyCode.Utils.valNull(this.pYear_2.ToString(), true)))
-                            + ("" + (!this.pMonth_1.HasValue ? "" : ", @pMonth_1 = \'" + MyCode.Utils.valNull(this.pMonth_1.ToString(), true)))
-                            + ("" + (!this.pMonth_2.HasValue ? "" : ", @pMonth_2 = \'" + MyCode.Utils.valNull(this.pMonth_2.ToString(), true)))
-                            + ("" + (!this.DeductionBeneficiaryAccountFK_1.HasValue ? "" : ", @DeductionBeneficiaryAccountFK_1 = \'" + MyCode.Utils.valNull(this.DeductionBeneficiaryAccountFK_1.ToString(), true)))
-                            + ("" + (!this.DeductionBeneficiaryAccountFK_2.HasValue ? "" : ", @DeductionBeneficiaryAccountFK_2 = \'" + MyCode.Utils.valNull(this.DeductionBeneficiaryAccountFK_2.ToString(), true)))
-                            + ("" + (!this.PayGradeAmountFK_1.HasValue ? "" : ", @PayGradeAmountFK_1 = \'" + MyCode.Utils.valNull(this.PayGradeAmountFK_1.ToString(), true)))
-                            + ("" + (!this.PayGradeAmountFK_2.HasValue ? "" : ", @PayGradeAmountFK_2 = \'" + MyCode.Utils.valNull(this.PayGradeAmountFK_2.ToString(), true)))
-                            + ("" + (!this.PayItemDeductionBeneficiaryFK_1.HasValue ? "" : ", @PayItemDeductionBeneficiaryFK_1 = \'" + MyCode.Utils.valNull(this.PayItemDeductionBeneficiaryFK_1.ToString(), true)))
-                            + ("" + (!this.PayItemDeductionBeneficiaryFK_2.HasValue ? "" : ", @PayItemDeductionBeneficiaryFK_2 = \'" + MyCode.Utils.valNull(this.PayItemDeductionBeneficiaryFK_2.ToString(), true)))
-                            + ("" + (!this.PayItemScheduleFK_1.HasValue ? "" : ", @PayItemScheduleFK_1 = \'" + MyCode.Utils.valNull(this.PayItemScheduleFK_1.ToString(), true)))
-                            + ("" + (!this.PayItemScheduleFK_2.HasValue ? "" : ", @PayItemScheduleFK_2 = \'" + MyCode.Utils.valNull(this.PayItemScheduleFK_2.ToString(), true)));
+            string criteriaMiddle = ("" + (!this.pYear_1.HasValue ? "" : ", @pYear_1 = " + MyCode.Utils.valNull(this.pYear_1.ToString(), true)))
+                            + ("" + (!this.pYear_2.HasValue ? "" : ", @pYear_2 = " + MyCode.Utils.valNull(this.pYear_2.ToString(), true)))
+                            + ("" + (!this.pMonth_1.HasValue ? "" : ", @pMonth_1 = " + MyCode.Utils.valNull(this.pMonth_1.ToString(), true)))
+                            + ("" + (!this.pMonth_2.HasValue ? "" : ", @pMonth_2 = " + MyCode.Utils.valNull(this.pMonth_2.ToString(), true)))
+                            + ("" + (!this.DeductionBeneficiaryAccountFK_1.HasValue ? "" : ", @DeductionBeneficiaryAccountFK_1 = " + MyCode.Utils.valNull(this.DeductionBeneficiaryAccountFK_1.ToString(), true)))
+                            + ("" + (!this.DeductionBeneficiaryAccountFK_2.HasValue ? "" : ", @DeductionBeneficiaryAccountFK_2 = " + MyCode.Utils.valNull(this.DeductionBeneficiaryAccountFK_2.ToString(), true)))
+                            + ("" + (!this.PayGradeAmountFK_1.HasValue ? "" : ", @PayGradeAmountFK_1 = " + MyCode.Utils.valNull(this.PayGradeAmountFK_1.ToString(), true)))
+                            + ("" + (!this.PayGradeAmountFK_2.HasValue ? "" : ", @PayGradeAmountFK_2 = " + MyCode.Utils.valNull(this.PayGradeAmountFK_2.ToString(), true)))
+                            + ("" + (!this.PayItemDeductionBeneficiaryFK_1.HasValue ? "" : ", @PayItemDeductionBeneficiaryFK_1 = " + MyCode.Utils.valNull(this.PayItemDeductionBeneficiaryFK_1.ToString(), true)))
+                            + ("" + (!this.PayItemDeductionBeneficiaryFK_2.HasValue ? "" : ", @PayItemDeductionBeneficiaryFK_2 = " + MyCode.Utils.valNull(this.PayItemDeductionBeneficiaryFK_2.ToString(), true)))
+                            + ("" + (!this.PayItemScheduleFK_1.HasValue ? "" : ", @PayItemScheduleFK_1 = " + MyCode.Utils.valNull(this.PayItemScheduleFK_1.ToString(), true)))
+                            + ("" + (!this.PayItemScheduleFK_2.HasValue ? "" : ", @PayItemScheduleFK_2 = " + MyCode.Utils.valNull(this.PayItemScheduleFK_2.ToString(), true)));
             // The last two field pairs. These use the same rule: a value that is not set is left
             // out entirely.
-            string criteriaTail = ("" + (!this.PayGradeEmployeeFK_1.HasValue ? "" : ", @PayGradeEmployeeFK_1 = \'" + MyCode.Utils.valNull(this.PayGradeEmployeeFK_1.ToString(), true)))
-                            + ("" + (!this.PayGradeEmployeeFK_2.HasValue ? "" : ", @PayGradeEmployeeFK_2 = \'" + MyCode.Utils.valNull(this.PayGradeEmployeeFK_2.ToString(), true)))
-                            + ("" + (!this.EmployeeStagingFK_1.HasValue ? "" : ", @EmployeeStagingFK_1 = \'" + MyCode.Utils.valNull(this.EmployeeStagingFK_1.ToString(), true)))
-                            + ("" + (!this.EmployeeStagingFK_2.HasValue ? "" : ", @EmployeeStagingFK_2 = \'" + MyCode.Utils.valNull(this.EmployeeStagingFK_2.ToString(), true)));
+            string criteriaTail = ("" + (!this.PayGradeEmployeeFK_1.HasValue ? "" : ", @PayGradeEmployeeFK_1 = " + MyCode.Utils.valNull(this.PayGradeEmployeeFK_1.ToString(), true)))
+                            + ("" + (!this.PayGradeEmployeeFK_2.HasValue ? "" : ", @PayGradeEmployeeFK_2 = " + MyCode.Utils.valNull(this.PayGradeEmployeeFK_2.ToString(), true)))
+                            + ("" + (!this.EmployeeStagingFK_1.HasValue ? "" : ", @EmployeeStagingFK_1 = " + MyCode.Utils.valNull(this.EmployeeStagingFK_1.ToString(), true)))
+                            + ("" + (!this.EmployeeStagingFK_2.HasValue ? "" : ", @EmployeeStagingFK_2 = " + MyCode.Utils.valNull(this.EmployeeStagingFK_2.ToString(), true)));
 
             // The head has to come first, because only it holds EXEC, the procedure name and the
             // fixed arguments. The middle and tail are simply appended after it.

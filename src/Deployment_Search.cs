@@ -316,31 +316,31 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             string sql = "exec " + SysDataSP + " 'Deployment', 'Entries', 'PrimaryKey', '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'";
-            sql += EntryID_1.HasValue ? ", @JSONFilter = '" + MyCode.Utils.valNull(EntryID_1.ToString(), true) : "";
-            sql += EntryID_2.HasValue ? ", @JSONFilter2 = '" + MyCode.Utils.valNull(EntryID_2.ToString(), true) : "";
-            sql += EmployeeFK_1.HasValue ? ", @JSONFilter11 = '" + MyCode.Utils.valNull(EmployeeFK_1.ToString(), true) : "";
-            sql += EmployeeFK_2.HasValue ? ", @JSONFilter12 = '" + MyCode.Utils.valNull(EmployeeFK_2.ToString(), true) : "";
-            sql += SupervisorFK_1.HasValue ? ", @JSONFilter13 = '" + MyCode.Utils.valNull(SupervisorFK_1.ToString(), true) : "";
-            sql += SupervisorFK_2.HasValue ? ", @JSONFilter14 = '" + MyCode.Utils.valNull(SupervisorFK_2.ToString(), true) : "";
-            sql += DepartmentFK_1.HasValue ? ", @JSONFilter15 = '" + MyCode.Utils.valNull(DepartmentFK_1.ToString(), true) : "";
-            sql += DepartmentFK_2.HasValue ? ", @JSONFilter16 = '" + MyCode.Utils.valNull(DepartmentFK_2.ToString(), true) : "";
+            sql += EntryID_1.HasValue ? ", @JSONFilter = " + MyCode.Utils.valNull(EntryID_1.ToString(), true) : "";
+            sql += EntryID_2.HasValue ? ", @JSONFilter2 = " + MyCode.Utils.valNull(EntryID_2.ToString(), true) : "";
+            sql += EmployeeFK_1.HasValue ? ", @JSONFilter11 = " + MyCode.Utils.valNull(EmployeeFK_1.ToString(), true) : "";
+            sql += EmployeeFK_2.HasValue ? ", @JSONFilter12 = " + MyCode.Utils.valNull(EmployeeFK_2.ToString(), true) : "";
+            sql += SupervisorFK_1.HasValue ? ", @JSONFilter13 = " + MyCode.Utils.valNull(SupervisorFK_1.ToString(), true) : "";
+            sql += SupervisorFK_2.HasValue ? ", @JSONFilter14 = " + MyCode.Utils.valNull(SupervisorFK_2.ToString(), true) : "";
+            sql += DepartmentFK_1.HasValue ? ", @JSONFilter15 = " + MyCode.Utils.valNull(DepartmentFK_1.ToString(), true) : "";
+            sql += DepartmentFK_2.HasValue ? ", @JSONFilter16 = " + MyCode.Utils.valNull(DepartmentFK_2.ToString(), true) : "";
             sql += DateResumed_1.HasValue ? ", @JSONFilter17 = " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateResumed_1)) : "";
             sql += DateResumed_2.HasValue ? ", @JSONFilter18 = " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateResumed_2)) : "";
-            sql += RankFK_1.HasValue ? ", @JSONFilter19 = '" + MyCode.Utils.valNull(RankFK_1.ToString(), true) : "";
-            sql += RankFK_2.HasValue ? ", @JSONFilter20 = '" + MyCode.Utils.valNull(RankFK_2.ToString(), true) : "";
+            sql += RankFK_1.HasValue ? ", @JSONFilter19 = " + MyCode.Utils.valNull(RankFK_1.ToString(), true) : "";
+            sql += RankFK_2.HasValue ? ", @JSONFilter20 = " + MyCode.Utils.valNull(RankFK_2.ToString(), true) : "";
             sql += DateLeft_1.HasValue ? ", @JSONFilter21 = " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateLeft_1)) : "";
             sql += DateLeft_2.HasValue ? ", @JSONFilter22 = " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateLeft_2)) : "";
-            sql += SeniorityPosition_1.HasValue ? ", @JSONFilter23 = '" + MyCode.Utils.valNull(SeniorityPosition_1.ToString(), true) : "";
-            sql += SeniorityPosition_2.HasValue ? ", @JSONFilter24 = '" + MyCode.Utils.valNull(SeniorityPosition_2.ToString(), true) : "";
+            sql += SeniorityPosition_1.HasValue ? ", @JSONFilter23 = " + MyCode.Utils.valNull(SeniorityPosition_1.ToString(), true) : "";
+            sql += SeniorityPosition_2.HasValue ? ", @JSONFilter24 = " + MyCode.Utils.valNull(SeniorityPosition_2.ToString(), true) : "";
             sql += ActivityReportEmails_1 != null ? ", @JSONFilter25 = " + MyCode.Utils.valNull(ActivityReportEmails_1, false) : "";
-            sql += IsMainDeployment_1.HasValue ? ", @JSONFilter26 = '" + MyCode.Utils.valNull(IsMainDeployment_1.ToString(), true) : "";
-            sql += IsDailyReporting_1.HasValue ? ", @JSONFilter27 = '" + MyCode.Utils.valNull(IsDailyReporting_1.ToString(), true) : "";
-            sql += IsWeeklyReporting_1.HasValue ? ", @JSONFilter28 = '" + MyCode.Utils.valNull(IsWeeklyReporting_1.ToString(), true) : "";
-            sql += IsMonthlyReporting_1.HasValue ? ", @JSONFilter29 = '" + MyCode.Utils.valNull(IsMonthlyReporting_1.ToString(), true) : "";
-            sql += IsQuarterlyReporting_1.HasValue ? ", @JSONFilter30 = '" + MyCode.Utils.valNull(IsQuarterlyReporting_1.ToString(), true) : "";
-            sql += IsAnnualReporting_1.HasValue ? ", @JSONFilter31 = '" + MyCode.Utils.valNull(IsAnnualReporting_1.ToString(), true) : "";
-            sql += AddressLocationFK_1.HasValue ? ", @JSONFilter33 = '" + MyCode.Utils.valNull(AddressLocationFK_1.ToString(), true) : "";
-            sql += AddressLocationFK_2.HasValue ? ", @JSONFilter34 = '" + MyCode.Utils.valNull(AddressLocationFK_2.ToString(), true) : "";
+            sql += IsMainDeployment_1.HasValue ? ", @JSONFilter26 = " + MyCode.Utils.valNull(IsMainDeployment_1.ToString(), true) : "";
+            sql += IsDailyReporting_1.HasValue ? ", @JSONFilter27 = " + MyCode.Utils.valNull(IsDailyReporting_1.ToString(), true) : "";
+            sql += IsWeeklyReporting_1.HasValue ? ", @JSONFilter28 = " + MyCode.Utils.valNull(IsWeeklyReporting_1.ToString(), true) : "";
+            sql += IsMonthlyReporting_1.HasValue ? ", @JSONFilter29 = " + MyCode.Utils.valNull(IsMonthlyReporting_1.ToString(), true) : "";
+            sql += IsQuarterlyReporting_1.HasValue ? ", @JSONFilter30 = " + MyCode.Utils.valNull(IsQuarterlyReporting_1.ToString(), true) : "";
+            sql += IsAnnualReporting_1.HasValue ? ", @JSONFilter31 = " + MyCode.Utils.valNull(IsAnnualReporting_1.ToString(), true) : "";
+            sql += AddressLocationFK_1.HasValue ? ", @JSONFilter33 = " + MyCode.Utils.valNull(AddressLocationFK_1.ToString(), true) : "";
+            sql += AddressLocationFK_2.HasValue ? ", @JSONFilter34 = " + MyCode.Utils.valNull(AddressLocationFK_2.ToString(), true) : "";
             return sql;
         }
         #endif

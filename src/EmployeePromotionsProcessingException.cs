@@ -145,12 +145,12 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return "Exec " + SysDataSP + " @userEntryId=" + Utils.GetSessionValue(Sessions.UserEntryID, Utils.ZERO) + ", @sessionID=" + Utils.GetSessionValue(Sessions.SessionID, Utils.ZERO) +
-                (EntryID_1.HasValue ? ", @EntryID_1 = '" + Utils.valNull(EntryID_1.ToString() , true) : "" ) +
-                (EntryID_2.HasValue ? ", @EntryID_2 = '" + Utils.valNull(EntryID_2.ToString() , true) : "" ) +
-                (EmployeePromotionsFK_1.HasValue ? ", @EmployeePromotionsFK_1 = '" + Utils.valNull(EmployeePromotionsFK_1.ToString() , true) : "" ) +
-                (EmployeePromotionsFK_2.HasValue ? ", @EmployeePromotionsFK_2 = '" + Utils.valNull(EmployeePromotionsFK_2.ToString() , true) : "" ) +
-                (ExceptionTypeFK_1.HasValue ? ", @ExceptionTypeFK_1 = '" + Utils.valNull(ExceptionTypeFK_1.ToString() , true) : "" ) +
-                (ExceptionTypeFK_2.HasValue ? ", @ExceptionTypeFK_2 = '" + Utils.valNull(ExceptionTypeFK_2.ToString() , true) : "" ) +
+                (EntryID_1.HasValue ? ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString() , true) : "" ) +
+                (EntryID_2.HasValue ? ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString() , true) : "" ) +
+                (EmployeePromotionsFK_1.HasValue ? ", @EmployeePromotionsFK_1 = " + Utils.valNull(EmployeePromotionsFK_1.ToString() , true) : "" ) +
+                (EmployeePromotionsFK_2.HasValue ? ", @EmployeePromotionsFK_2 = " + Utils.valNull(EmployeePromotionsFK_2.ToString() , true) : "" ) +
+                (ExceptionTypeFK_1.HasValue ? ", @ExceptionTypeFK_1 = " + Utils.valNull(ExceptionTypeFK_1.ToString() , true) : "" ) +
+                (ExceptionTypeFK_2.HasValue ? ", @ExceptionTypeFK_2 = " + Utils.valNull(ExceptionTypeFK_2.ToString() , true) : "" ) +
                 (DateRaised_1.HasValue ? ", @DateRaised_1 = " + Utils.valNull(Utils.ToDateString(DateRaised_1) ) : "" ) +
                 (DateRaised_2.HasValue ? ", @DateRaised_2 = " + Utils.valNull(Utils.ToDateString(DateRaised_2) ) : "" ) +
                 (DateResolved_1.HasValue ? ", @DateResolved_1 = " + Utils.valNull(Utils.ToDateString(DateResolved_1) ) : "" ) +

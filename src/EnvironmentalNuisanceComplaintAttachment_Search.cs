@@ -131,28 +131,28 @@ namespace ErpWeb.Services.Models
                 + (EntryID_1.HasValue ? "', @Search = ' AND EnvironmentalNuisanceComplaintAttachment.EntryID >= '"
                     + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) : "")
 
-                   + (EntryID_2.HasValue ? " AND EnvironmentalNuisanceComplaintAttachment.EntryID <= '"
+                   + (EntryID_2.HasValue ? " AND EnvironmentalNuisanceComplaintAttachment.EntryID <= "
                     + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) : "")
-                 + (EnvironmentalNuisanceComplaintFK_1.HasValue ? " AND EnvironmentalNuisanceComplaintAttachment.EnvironmentalNuisanceComplaintFK >= '"
+                 + (EnvironmentalNuisanceComplaintFK_1.HasValue ? " AND EnvironmentalNuisanceComplaintAttachment.EnvironmentalNuisanceComplaintFK >= "
                     + ErpWeb.Services.MyCode.Utils.valNull(EnvironmentalNuisanceComplaintFK_1.ToString(), true) : "")
 
-                   + (EnvironmentalNuisanceComplaintFK_2.HasValue ? " AND EnvironmentalNuisanceComplaintAttachment.EnvironmentalNuisanceComplaintFK <= '"
+                   + (EnvironmentalNuisanceComplaintFK_2.HasValue ? " AND EnvironmentalNuisanceComplaintAttachment.EnvironmentalNuisanceComplaintFK <= "
                     + ErpWeb.Services.MyCode.Utils.valNull(EnvironmentalNuisanceComplaintFK_2.ToString(), true) : "")
                  + (Filename_1 != null ? " AND EnvironmentalNuisanceComplaintAttachment.Filename >= "
                     + ErpWeb.Services.MyCode.Utils.valNull(Filename_1, false) : "")
-                 + (FileSize_1.HasValue ? " AND EnvironmentalNuisanceComplaintAttachment.FileSize >= '"
+                 + (FileSize_1.HasValue ? " AND EnvironmentalNuisanceComplaintAttachment.FileSize >= "
                     + ErpWeb.Services.MyCode.Utils.valNull(FileSize_1.ToString(), true) : "")
 
-                   + (FileSize_2.HasValue ? " AND EnvironmentalNuisanceComplaintAttachment.FileSize <= '"
+                   + (FileSize_2.HasValue ? " AND EnvironmentalNuisanceComplaintAttachment.FileSize <= "
                     + ErpWeb.Services.MyCode.Utils.valNull(FileSize_2.ToString(), true) : "")
                  + (MimeType_1 != null ? " AND EnvironmentalNuisanceComplaintAttachment.MimeType >= "
                     + ErpWeb.Services.MyCode.Utils.valNull(MimeType_1, false) : "")
                  + (Notes_1 != null ? " AND EnvironmentalNuisanceComplaintAttachment.Notes >= "
                     + ErpWeb.Services.MyCode.Utils.valNull(Notes_1, false) : "")
-                 + (AttachmentType_1.HasValue ? " AND EnvironmentalNuisanceComplaintAttachment.AttachmentType >= '"
+                 + (AttachmentType_1.HasValue ? " AND EnvironmentalNuisanceComplaintAttachment.AttachmentType >= "
                     + ErpWeb.Services.MyCode.Utils.valNull(AttachmentType_1.ToString(), true) : "")
 
-                   + (AttachmentType_2.HasValue ? " AND EnvironmentalNuisanceComplaintAttachment.AttachmentType <= '"
+                   + (AttachmentType_2.HasValue ? " AND EnvironmentalNuisanceComplaintAttachment.AttachmentType <= "
                     + ErpWeb.Services.MyCode.Utils.valNull(AttachmentType_2.ToString(), true) : "");
 
             return sql;

@@ -251,16 +251,16 @@ namespace ErpWeb.Services.Models
         {
             return @"Exec  " + SysDataSP + @" @Opr='SELECT', @SortBy='', @ActionBy='" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "'"
                 + @", @SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "") + "'"
-                + (EntryID_1.HasValue ? ", @EntryID_1='" + Utils.valNull(EntryID_1.ToString(), isNumeric: true) : "")
-                + (!EntryID_2.HasValue ? "" : ", @EntryID_2='" + Utils.valNull(EntryID_2.ToString(), isNumeric: true))
-                + (!BillDetailsFK_1.HasValue ? "" : ", @BillDetailsFK_1='" + Utils.valNull(BillDetailsFK_1.ToString(), isNumeric: true))
-                + (!BillDetailsFK_2.HasValue ? "" : ", @BillDetailsFK_2='" + Utils.valNull(BillDetailsFK_2.ToString(), isNumeric: true))
+                + (EntryID_1.HasValue ? ", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), isNumeric: true) : "")
+                + (!EntryID_2.HasValue ? "" : ", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), isNumeric: true))
+                + (!BillDetailsFK_1.HasValue ? "" : ", @BillDetailsFK_1=" + Utils.valNull(BillDetailsFK_1.ToString(), isNumeric: true))
+                + (!BillDetailsFK_2.HasValue ? "" : ", @BillDetailsFK_2=" + Utils.valNull(BillDetailsFK_2.ToString(), isNumeric: true))
                 + (!PenaltyDate_1.HasValue ? "" : ", @PenaltyDate_1=" + Utils.valNull(Utils.ToDateString(PenaltyDate_1)))
                 + (!PenaltyDate_2.HasValue ? "" : ", @PenaltyDate_2=" + Utils.valNull(Utils.ToDateString(PenaltyDate_2)))
-                + (!PenaltyAmount_1.HasValue ? "" : ", @PenaltyAmount_1='" + Utils.valNull(PenaltyAmount_1.ToString(), isNumeric: true))
-                + (!PenaltyAmount_2.HasValue ? "" : ", @PenaltyAmount_2='" + Utils.valNull(PenaltyAmount_2.ToString(), isNumeric: true))
-                + (!PostingChartFK_1.HasValue ? "" : ", @PostingChartFK_1='" + Utils.valNull(PostingChartFK_1.ToString(), isNumeric: true))
-                + (!PostingChartFK_2.HasValue ? "" : ", @PostingChartFK_2='" + Utils.valNull(PostingChartFK_2.ToString(), isNumeric: true))
+                + (!PenaltyAmount_1.HasValue ? "" : ", @PenaltyAmount_1=" + Utils.valNull(PenaltyAmount_1.ToString(), isNumeric: true))
+                + (!PenaltyAmount_2.HasValue ? "" : ", @PenaltyAmount_2=" + Utils.valNull(PenaltyAmount_2.ToString(), isNumeric: true))
+                + (!PostingChartFK_1.HasValue ? "" : ", @PostingChartFK_1=" + Utils.valNull(PostingChartFK_1.ToString(), isNumeric: true))
+                + (!PostingChartFK_2.HasValue ? "" : ", @PostingChartFK_2=" + Utils.valNull(PostingChartFK_2.ToString(), isNumeric: true))
                 + (Notes_1 == null ? "" : ", @Notes_1=" + Utils.valNull(Notes_1));
         }
     }

@@ -272,7 +272,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in FuelType_Search.cs
         public string Search()
         {
-            return "EXEC " + SysDataSP + " N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" + (EntryID_1.HasValue ? ", '" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) : "" ) + (EntryID_2.HasValue ? ", '" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) : "" ) + (FuelTypeName_1 == null ? "" : ", N" + ErpWeb.Services.MyCode.Utils.valNull(FuelTypeName_1));
+            return "EXEC " + SysDataSP + " N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" + (EntryID_1.HasValue ? ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) : "" ) + (EntryID_2.HasValue ? ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) : "" ) + (FuelTypeName_1 == null ? "" : ", N" + ErpWeb.Services.MyCode.Utils.valNull(FuelTypeName_1));
         }
         #endif
 

@@ -102,8 +102,8 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in GarvaliaVehicle.cs
         public string Search()
         {
-            return "exec "+SysDataSP+" 1,'" + Utils.GetSessionValue(Sessions.UserEntryID) +"','"+ Utils.GetSessionValue(Sessions.SessionID) + "'" + (EntryID_1.HasValue ? ",'" + Utils.valNull(EntryID_1.ToString(), true) : "") + (!EntryID_2.HasValue ? "" : ",'" + Utils.valNull(EntryID_2.ToString(), true)) 
-            + (PlateNumberFull_1 == null ? "" : "," + Utils.valNull(PlateNumberFull_1)) + (!IssuedBy_1.HasValue ? "" : ",'" + Utils.valNull(IssuedBy_1.ToString(), true)) + (!IssuedBy_2.HasValue ? "" : ",'" + Utils.valNull(IssuedBy_2.ToString(), true)) + (!GarvaliaDeviceFK_1.HasValue ? "" : ",'" + Utils.valNull(GarvaliaDeviceFK_1.ToString(), true)) + (!GarvaliaDeviceFK_2.HasValue ? "" : ",'" + Utils.valNull(GarvaliaDeviceFK_2.ToString(), true)) + (!DateStopped_1.HasValue ? "" : "," + Utils.valNull(Utils.ToDateString(DateStopped_1))) + (!DateStopped_2.HasValue ? "" : "," + Utils.valNull(Utils.ToDateString(DateStopped_2)));
+            return "exec "+SysDataSP+" 1,'" + Utils.GetSessionValue(Sessions.UserEntryID) +"','"+ Utils.GetSessionValue(Sessions.SessionID) + "'" + (EntryID_1.HasValue ? "," + Utils.valNull(EntryID_1.ToString(), true) : "") + (!EntryID_2.HasValue ? "" : "," + Utils.valNull(EntryID_2.ToString(), true)) 
+            + (PlateNumberFull_1 == null ? "" : "," + Utils.valNull(PlateNumberFull_1)) + (!IssuedBy_1.HasValue ? "" : "," + Utils.valNull(IssuedBy_1.ToString(), true)) + (!IssuedBy_2.HasValue ? "" : "," + Utils.valNull(IssuedBy_2.ToString(), true)) + (!GarvaliaDeviceFK_1.HasValue ? "" : "," + Utils.valNull(GarvaliaDeviceFK_1.ToString(), true)) + (!GarvaliaDeviceFK_2.HasValue ? "" : "," + Utils.valNull(GarvaliaDeviceFK_2.ToString(), true)) + (!DateStopped_1.HasValue ? "" : "," + Utils.valNull(Utils.ToDateString(DateStopped_1))) + (!DateStopped_2.HasValue ? "" : "," + Utils.valNull(Utils.ToDateString(DateStopped_2)));
         }
         #endif
 

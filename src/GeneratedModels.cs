@@ -14,12 +14,12 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " N'" + Utils.GetSessionValue(Sessions.UserEntryID) + "', N'"
                    + Utils.GetSessionValue(Sessions.SessionID) + "'"
-                   + (EntryID_1 != null ? ",@EntryID_1=N'" + Utils.valNull(EntryID_1.ToString(), true) : "")
-                   + (EntryID_2 != null ? ",@EntryID_2=N'" + Utils.valNull(EntryID_2.ToString(), true) : "")
-                   + (EmployeeFK_1 != null ? ",@EmployeeFK_1=N'" + Utils.valNull(EmployeeFK_1.ToString(), true) : "")
-                   + (EmployeeFK_2 != null ? ",@EmployeeFK_2=N'" + Utils.valNull(EmployeeFK_2.ToString(), true) : "")
-                   + (MaritalStatusFK_1 != null ? ",@MaritalStatusFK_1=N'" + Utils.valNull(MaritalStatusFK_1.ToString(), true) : "")
-                   + (MaritalStatusFK_2 != null ? ",@MaritalStatusFK_2=N'" + Utils.valNull(MaritalStatusFK_2.ToString(), true) : "")
+                   + (EntryID_1 != null ? ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true) : "")
+                   + (EntryID_2 != null ? ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true) : "")
+                   + (EmployeeFK_1 != null ? ",@EmployeeFK_1=" + Utils.valNull(EmployeeFK_1.ToString(), true) : "")
+                   + (EmployeeFK_2 != null ? ",@EmployeeFK_2=" + Utils.valNull(EmployeeFK_2.ToString(), true) : "")
+                   + (MaritalStatusFK_1 != null ? ",@MaritalStatusFK_1=" + Utils.valNull(MaritalStatusFK_1.ToString(), true) : "")
+                   + (MaritalStatusFK_2 != null ? ",@MaritalStatusFK_2=" + Utils.valNull(MaritalStatusFK_2.ToString(), true) : "")
                    + (EffectiveDate_1 != null ? ",@EffectiveDate_1=N" + Utils.valNull(Utils.ToDateString(EffectiveDate_1)) : "")
                    + (EffectiveDate_2 != null ? ",@EffectiveDate_2=N" + Utils.valNull(Utils.ToDateString(EffectiveDate_2)) : "")
                    + (Notes_1 != null ? (",@Notes_1=N" + Utils.valNull(Notes_1, false)) : "")
@@ -205,8 +205,8 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " N'" + Utils.GetSessionValue(Sessions.UserEntryID) + "', N'"
                    + Utils.GetSessionValue(Sessions.SessionID) + "'"
-                   + (EntryID_1 != null ? ",@EntryID_1=N'" + Utils.valNull(EntryID_1.ToString(), true) : "")
-                   + (EntryID_2 != null ? ",@EntryID_2=N'" + Utils.valNull(EntryID_2.ToString(), true) : "")
+                   + (EntryID_1 != null ? ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true) : "")
+                   + (EntryID_2 != null ? ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true) : "")
                    + (StatusName_1 != null ? (",@StatusName_1=N" + Utils.valNull(StatusName_1, false)) : "")
                    ;
         }

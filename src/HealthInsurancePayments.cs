@@ -192,7 +192,7 @@ namespace ErpWeb.Services.Models
                 ", @CurrencyFK1 = '" + Utils.valNull(CurrencyFK_1.ToString(), true) +
                 "', @CurrencyFK2 = '" + Utils.valNull(CurrencyFK_2.ToString(), true) +
                 "', @PaidBy1 = '" + Utils.valNull(PaidBy_1.ToString(), true) +
-                "', @PaidBy2 = '" + Utils.valNull(PaidBy_2.ToString(), true) +
+                "', @PaidBy2 = " + Utils.valNull(PaidBy_2.ToString(), true) +
             "";
         }
     }

@@ -107,11 +107,11 @@ namespace ErpWeb.Services.Models
             string s = SysDataSP + 
                 " @UserEntryID='" + Utils.GetSessionValue(Sessions.UserEntryID) + 
                 "', @WinLogon='" + Utils.GetSessionValue(Sessions.SessionID) + "'"
-                + (EntryID_1 != null ? ", @EntryID_1='" + Utils.valNull(EntryID_1.ToString(), true) : "")
-                + (EntryID_2 != null ? ", @EntryID_2='" + Utils.valNull(EntryID_2.ToString(), true) : "")
+                + (EntryID_1 != null ? ", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true) : "")
+                + (EntryID_2 != null ? ", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true) : "")
                 + (InsuranceCompanyName_1 != null ? ", @InsuranceCompanyName_1=" + Utils.valNull(InsuranceCompanyName_1.ToString(), false) : "")
-                + (DepartmentFK_1 != null ? ", @DepartmentFK_1='" + Utils.valNull(DepartmentFK_1.ToString(), true) : "")
-                + (DepartmentFK_2 != null ? ", @DepartmentFK_2='" + Utils.valNull(DepartmentFK_2.ToString(), true) : "")
+                + (DepartmentFK_1 != null ? ", @DepartmentFK_1=" + Utils.valNull(DepartmentFK_1.ToString(), true) : "")
+                + (DepartmentFK_2 != null ? ", @DepartmentFK_2=" + Utils.valNull(DepartmentFK_2.ToString(), true) : "")
                 + (Description_1 != null ? ", @Description_1=" + Utils.valNull(Description_1.ToString(), false) : "");
             return s;
         }

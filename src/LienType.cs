@@ -161,8 +161,8 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return "Exec " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "'" + 
-                  (!EntryID_1.HasValue ? "" : ",@EntryID_1='" + Utils.valNull(EntryID_1.ToString(), true) ) +
-                  (!EntryID_2.HasValue ? "" : ",@EntryID_2='" + Utils.valNull(EntryID_2.ToString(), true) ) +
+                  (!EntryID_1.HasValue ? "" : ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true) ) +
+                  (!EntryID_2.HasValue ? "" : ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true) ) +
                   (LienTypeName_1 == null ? "" : ",@LienTypeName_1=" + Utils.valNull(LienTypeName_1, false)) 
            ;
         }

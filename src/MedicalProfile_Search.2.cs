@@ -56,12 +56,12 @@ namespace ErpWeb.Services.Models
                 "EXEC " + SysDataSP + " '_Search'" +
                 ", @SysUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "") +
                 ", @SysSessionID = " + Utils.GetSessionValue(Sessions.SessionID, "") +
-                (EntryID_1 == null ? "" : ", @EntryID_1 = '" + Utils.valNull(EntryID_1.ToString(), true)) +
-                (EntryID_2 == null ? "" : ", @EntryID_2 = '" + Utils.valNull(EntryID_2.ToString(), true)) +
-                (NoncorporateFK_1 == null ? "" : ", @NoncorporateFK_1 = '" + Utils.valNull(NoncorporateFK_1.ToString(), true)) +
-                (NoncorporateFK_2 == null ? "" : ", @NoncorporateFK_2 = '" + Utils.valNull(NoncorporateFK_2.ToString(), true)) +
-                (MedicalItemFK_1 == null ? "" : ", @MedicalItemFK_1 = '" + Utils.valNull(MedicalItemFK_1.ToString(), true)) +
-                (MedicalItemFK_2 == null ? "" : ", @MedicalItemFK_2 = '" + Utils.valNull(MedicalItemFK_2.ToString(), true)) +
+                (EntryID_1 == null ? "" : ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true)) +
+                (EntryID_2 == null ? "" : ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true)) +
+                (NoncorporateFK_1 == null ? "" : ", @NoncorporateFK_1 = " + Utils.valNull(NoncorporateFK_1.ToString(), true)) +
+                (NoncorporateFK_2 == null ? "" : ", @NoncorporateFK_2 = " + Utils.valNull(NoncorporateFK_2.ToString(), true)) +
+                (MedicalItemFK_1 == null ? "" : ", @MedicalItemFK_1 = " + Utils.valNull(MedicalItemFK_1.ToString(), true)) +
+                (MedicalItemFK_2 == null ? "" : ", @MedicalItemFK_2 = " + Utils.valNull(MedicalItemFK_2.ToString(), true)) +
                 (EntryDate_1 == null ? "" : ", @EntryDate_1 = " + Utils.valNull(Utils.ToDateString(EntryDate_1))) +
                 (EntryDate_2 == null ? "" : ", @EntryDate_2 = " + Utils.valNull(Utils.ToDateString(EntryDate_2))) +
                 (Notes_1 == null ? "" : ", @Notes = " + Utils.valNull(Notes_1, false));

@@ -74,17 +74,17 @@ namespace ErpWeb.Services.Models
             "EXEC " + SysDataSP + " 'SEARCH'," +
                  Utils.GetSessionValue(Sessions.UserEntryID) + ", " +  
                  Utils.GetSessionValue(Sessions.SessionID) +
-                 (EntryID_1 == null ? "" : ",@EntryID_1='" + Utils.valNull(EntryID_1.ToString(), true)) +
-                (EntryID_2 == null ? "" : ",@EntryID_2='" + Utils.valNull(EntryID_2.ToString(), true)) +
-                (MissingItemReportFK_1 == null ? "" : ",@MissingItemReportFK_1='" + Utils.valNull(MissingItemReportFK_1.ToString(), true)) +
-                (MissingItemReportFK_2 == null ? "" : ",@MissingItemReportFK_2='" + Utils.valNull(MissingItemReportFK_2.ToString(), true)) +
+                 (EntryID_1 == null ? "" : ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) +
+                (EntryID_2 == null ? "" : ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) +
+                (MissingItemReportFK_1 == null ? "" : ",@MissingItemReportFK_1=" + Utils.valNull(MissingItemReportFK_1.ToString(), true)) +
+                (MissingItemReportFK_2 == null ? "" : ",@MissingItemReportFK_2=" + Utils.valNull(MissingItemReportFK_2.ToString(), true)) +
                 (Filename_1 == null ? "" : ",@Filename_1=" + Utils.valNull(Filename_1)) +
-                (FileSize_1 == null ? "" : ",@FileSize_1='" + Utils.valNull(FileSize_1.ToString(), true)) +
-                (FileSize_2 == null ? "" : ",@FileSize_2='" + Utils.valNull(FileSize_2.ToString(), true)) +
+                (FileSize_1 == null ? "" : ",@FileSize_1=" + Utils.valNull(FileSize_1.ToString(), true)) +
+                (FileSize_2 == null ? "" : ",@FileSize_2=" + Utils.valNull(FileSize_2.ToString(), true)) +
                 (MimeType_1 == null ? "" : ",@MimeType_1=" + Utils.valNull(MimeType_1)) +
                 (Notes_1 == null ? "" : ",@Notes_1=" + Utils.valNull(Notes_1)) +
-                (AttachmentType_1 == null ? "" : ",@AttachmentType_1='" + Utils.valNull(AttachmentType_1.ToString(), true)) +
-                (AttachmentType_2 == null ? "" : ",@AttachmentType_2='" + Utils.valNull(AttachmentType_2.ToString(), true)) +
+                (AttachmentType_1 == null ? "" : ",@AttachmentType_1=" + Utils.valNull(AttachmentType_1.ToString(), true)) +
+                (AttachmentType_2 == null ? "" : ",@AttachmentType_2=" + Utils.valNull(AttachmentType_2.ToString(), true)) +
             "";
         }               
       }

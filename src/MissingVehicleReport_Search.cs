@@ -54,16 +54,16 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return SysDataSP + " '*','" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID) + "'" +
-            (!EntryID_1.HasValue ? "" : ",'" + Utils.valNull(EntryID_1.ToString(), true)) +
-            (!EntryID_2.HasValue ? "" : ",'" + Utils.valNull(EntryID_2.ToString(), true)) +
-            (!VehicleFK_1.HasValue ? "" : ",'" + Utils.valNull(VehicleFK_1.ToString(), true)) +
-            (!VehicleFK_2.HasValue ? "" : ",'" + Utils.valNull(VehicleFK_2.ToString(), true)) +
-            (!ReportedBy_1.HasValue ? "" : ",'" + Utils.valNull(ReportedBy_1.ToString(), true)) +
-            (!ReportedBy_2.HasValue ? "" : ",'" + Utils.valNull(ReportedBy_2.ToString(), true)) +
+            (!EntryID_1.HasValue ? "" : "," + Utils.valNull(EntryID_1.ToString(), true)) +
+            (!EntryID_2.HasValue ? "" : "," + Utils.valNull(EntryID_2.ToString(), true)) +
+            (!VehicleFK_1.HasValue ? "" : "," + Utils.valNull(VehicleFK_1.ToString(), true)) +
+            (!VehicleFK_2.HasValue ? "" : "," + Utils.valNull(VehicleFK_2.ToString(), true)) +
+            (!ReportedBy_1.HasValue ? "" : "," + Utils.valNull(ReportedBy_1.ToString(), true)) +
+            (!ReportedBy_2.HasValue ? "" : "," + Utils.valNull(ReportedBy_2.ToString(), true)) +
             (!MissingDate_1.HasValue ? "" : "," + Utils.valNull(Utils.ToDateString(MissingDate_1))) +
             (!MissingDate_2.HasValue ? "" : "," + Utils.valNull(Utils.ToDateString(MissingDate_2))) +
-            (!MissingLocation_1.HasValue ? "" : ",'" + Utils.valNull(MissingLocation_1.ToString(), true)) +
-            (!MissingLocation_2.HasValue ? "" : ",'" + Utils.valNull(MissingLocation_2.ToString(), true)) +
+            (!MissingLocation_1.HasValue ? "" : "," + Utils.valNull(MissingLocation_1.ToString(), true)) +
+            (!MissingLocation_2.HasValue ? "" : "," + Utils.valNull(MissingLocation_2.ToString(), true)) +
             (!PoliceReportDate_1.HasValue ? "" : "," + Utils.valNull(Utils.ToDateString(PoliceReportDate_1))) +
             (!PoliceReportDate_2.HasValue ? "" : "," + Utils.valNull(Utils.ToDateString(PoliceReportDate_2))) +
             (!RecoveryDate_1.HasValue ? "" : "," + Utils.valNull(Utils.ToDateString(RecoveryDate_1))) +

@@ -172,11 +172,11 @@ namespace ErpWeb.Services.Models
             {
             return   
                "EXEC " + SysDataSP + @" '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + @"', '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "'"
-               + (EntryID_1 == null ? "" : @", @EntryID, '" + Utils.valNull(EntryID_1.ToString(), true))
-               + (EntryID_2 == null ? "" : @", @EntryID, '" + Utils.valNull(EntryID_2.ToString(), true))
+               + (EntryID_1 == null ? "" : @", @EntryID, " + Utils.valNull(EntryID_1.ToString(), true))
+               + (EntryID_2 == null ? "" : @", @EntryID, " + Utils.valNull(EntryID_2.ToString(), true))
                + (ConfigName_1 == null ? "" : @", @ConfigName, " + Utils.valNull(ConfigName_1, false))
-               + (ParentFK_1 == null ? "" : @", @ParentFK, '" + Utils.valNull(ParentFK_1.ToString(), true))
-               + (ParentFK_2 == null ? "" : @", @ParentFK, '" + Utils.valNull(ParentFK_2.ToString(), true))
+               + (ParentFK_1 == null ? "" : @", @ParentFK, " + Utils.valNull(ParentFK_1.ToString(), true))
+               + (ParentFK_2 == null ? "" : @", @ParentFK, " + Utils.valNull(ParentFK_2.ToString(), true))
                ;
             }
  
@@ -332,8 +332,8 @@ namespace ErpWeb.Services.Models
             {
             return   
                "EXEC " + SysDataSP + @" '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + @"', '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "'"
-               + (EntryID_1 == null ? "" : @", @EntryID, '" + Utils.valNull(EntryID_1.ToString(), true))
-               + (EntryID_2 == null ? "" : @", @EntryID, '" + Utils.valNull(EntryID_2.ToString(), true))
+               + (EntryID_1 == null ? "" : @", @EntryID, " + Utils.valNull(EntryID_1.ToString(), true))
+               + (EntryID_2 == null ? "" : @", @EntryID, " + Utils.valNull(EntryID_2.ToString(), true))
                + (FirstName_1 == null ? "" : @", @FirstName, " + Utils.valNull(FirstName_1, false))
                + (LastName_1 == null ? "" : @", @LastName, " + Utils.valNull(LastName_1, false))
                + (TelephoneNumber_1 == null ? "" : @", @TelephoneNumber, " + Utils.valNull(TelephoneNumber_1, false))

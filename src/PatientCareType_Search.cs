@@ -39,7 +39,7 @@ namespace ErpWeb.Services.Models
 
         public string Search()
         {
-            string strSearch = @"exec [dbo].[" + SysDataSP + "] @user_id='" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @session_id='" + Utils.GetSessionValue(Sessions.SessionID) + "'" + (EntryID_1 == null ? "" : ", @EntryID1='" + Utils.valNull(EntryID_1.ToString(), true)) + (EntryID_2 == null ? "" : ", @EntryID2='" + Utils.valNull(EntryID_2.ToString(), true)) + (CareTypeName_1 == null ? "" : ", @CareTypeName1=" + Utils.valNull(CareTypeName_1));
+            string strSearch = @"exec [dbo].[" + SysDataSP + "] @user_id='" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @session_id='" + Utils.GetSessionValue(Sessions.SessionID) + "'" + (EntryID_1 == null ? "" : ", @EntryID1=" + Utils.valNull(EntryID_1.ToString(), true)) + (EntryID_2 == null ? "" : ", @EntryID2=" + Utils.valNull(EntryID_2.ToString(), true)) + (CareTypeName_1 == null ? "" : ", @CareTypeName1=" + Utils.valNull(CareTypeName_1));
             return strSearch;
         }
 

@@ -70,16 +70,16 @@ namespace ErpWeb.Services.Models
             return "exec " + SysDataSP +
             " @Custom_EntryID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "null") +
             "', @SessionID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "null") +
-            (EntryID_1 == null ? "" : ", @EntryID_1 = '" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
-            (EntryID_2 == null ? "" : ", @EntryID_2 = '" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
-            (PayHistoryUnremittedFK_1 == null ? "" : ", @PayHistoryUnremittedFK_1 = '" + ErpWeb.Services.MyCode.Utils.valNull(PayHistoryUnremittedFK_1.ToString(), true)) +
-            (PayHistoryUnremittedFK_2 == null ? "" : ", @PayHistoryUnremittedFK_2 = '" + ErpWeb.Services.MyCode.Utils.valNull(PayHistoryUnremittedFK_2.ToString(), true)) +
-            (AmountRemitted_1 == null ? "" : ", @AmountRemitted_1 = '" + ErpWeb.Services.MyCode.Utils.valNull(AmountRemitted_1.ToString(), true)) +
-            (AmountRemitted_2 == null ? "" : ", @AmountRemitted_2 = '" + ErpWeb.Services.MyCode.Utils.valNull(AmountRemitted_2.ToString(), true)) +
+            (EntryID_1 == null ? "" : ", @EntryID_1 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
+            (EntryID_2 == null ? "" : ", @EntryID_2 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
+            (PayHistoryUnremittedFK_1 == null ? "" : ", @PayHistoryUnremittedFK_1 = " + ErpWeb.Services.MyCode.Utils.valNull(PayHistoryUnremittedFK_1.ToString(), true)) +
+            (PayHistoryUnremittedFK_2 == null ? "" : ", @PayHistoryUnremittedFK_2 = " + ErpWeb.Services.MyCode.Utils.valNull(PayHistoryUnremittedFK_2.ToString(), true)) +
+            (AmountRemitted_1 == null ? "" : ", @AmountRemitted_1 = " + ErpWeb.Services.MyCode.Utils.valNull(AmountRemitted_1.ToString(), true)) +
+            (AmountRemitted_2 == null ? "" : ", @AmountRemitted_2 = " + ErpWeb.Services.MyCode.Utils.valNull(AmountRemitted_2.ToString(), true)) +
             (DateRemitted_1 == null ? "" : ", @DateRemitted_1 = " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateRemitted_1))) +
             (DateRemitted_2 == null ? "" : ", @DateRemitted_2 = " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateRemitted_2))) +
-            (RemittedProcessFK_1 == null ? "" : ", @RemittedProcessFK_1 = '" + ErpWeb.Services.MyCode.Utils.valNull(RemittedProcessFK_1.ToString(), true)) +
-            (RemittedProcessFK_2 == null ? "" : ", @RemittedProcessFK_2 = '" + ErpWeb.Services.MyCode.Utils.valNull(RemittedProcessFK_2.ToString(), true)) +
+            (RemittedProcessFK_1 == null ? "" : ", @RemittedProcessFK_1 = " + ErpWeb.Services.MyCode.Utils.valNull(RemittedProcessFK_1.ToString(), true)) +
+            (RemittedProcessFK_2 == null ? "" : ", @RemittedProcessFK_2 = " + ErpWeb.Services.MyCode.Utils.valNull(RemittedProcessFK_2.ToString(), true)) +
             "";
         }
 

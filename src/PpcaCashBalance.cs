@@ -231,22 +231,22 @@ namespace ErpWeb.Services.Models
             return "SELECT * FROM dbo." + SysDataSP + "('"
                 + Utils.GetSessionValue(Sessions.UserEntryID)
                 + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "'"
-                + (EntryID_1 == null ? "" : ", '" + Utils.valNull(EntryID_1.ToString(), true)) + ""
-                + (EntryID_2 == null ? "" : ", '" + Utils.valNull(EntryID_2.ToString(), true)) + ""
-                + (CustomerBankAccountFK_1 == null ? "" : ", '" + Utils.valNull(CustomerBankAccountFK_1.ToString(), true)) + ""
-                + (CustomerBankAccountFK_2 == null ? "" : ", '" + Utils.valNull(CustomerBankAccountFK_2.ToString(), true)) + ""
+                + (EntryID_1 == null ? "" : ", " + Utils.valNull(EntryID_1.ToString(), true)) + ""
+                + (EntryID_2 == null ? "" : ", " + Utils.valNull(EntryID_2.ToString(), true)) + ""
+                + (CustomerBankAccountFK_1 == null ? "" : ", " + Utils.valNull(CustomerBankAccountFK_1.ToString(), true)) + ""
+                + (CustomerBankAccountFK_2 == null ? "" : ", " + Utils.valNull(CustomerBankAccountFK_2.ToString(), true)) + ""
                 + (BalanceDate_1 == null ? "" : ", " + Utils.valNull(Utils.ToDateString(BalanceDate_1)))
                 + (BalanceDate_2 == null ? "" : ", " + Utils.valNull(Utils.ToDateString(BalanceDate_2)))
-                + (BalanceOnHand_1 == null ? "" : ", '" + Utils.valNull(BalanceOnHand_1.ToString(), true)) + ""
-                + (BalanceOnHand_2 == null ? "" : ", '" + Utils.valNull(BalanceOnHand_2.ToString(), true)) + ""
-                + (AmountReceivedInPeriod_1 == null ? "" : ", '" + Utils.valNull(AmountReceivedInPeriod_1.ToString(), true)) + ""
-                + (AmountReceivedInPeriod_2 == null ? "" : ", '" + Utils.valNull(AmountReceivedInPeriod_2.ToString(), true)) + ""
-                + (TopupAmountInPeriod_1 == null ? "" : ", '" + Utils.valNull(TopupAmountInPeriod_1.ToString(), true)) + ""
-                + (TopupAmountInPeriod_2 == null ? "" : ", '" + Utils.valNull(TopupAmountInPeriod_2.ToString(), true)) + ""
-                + (ConfirmedBy_1 == null ? "" : ", '" + Utils.valNull(ConfirmedBy_1.ToString(), true)) + ""
-                + (ConfirmedBy_2 == null ? "" : ", '" + Utils.valNull(ConfirmedBy_2.ToString(), true)) + ""
-                + (ReconciledBy_1 == null ? "" : ", '" + Utils.valNull(ReconciledBy_1.ToString(), true)) + ""
-                + (ReconciledBy_2 == null ? "" : ", '" + Utils.valNull(ReconciledBy_2.ToString(), true)) + "";
+                + (BalanceOnHand_1 == null ? "" : ", " + Utils.valNull(BalanceOnHand_1.ToString(), true)) + ""
+                + (BalanceOnHand_2 == null ? "" : ", " + Utils.valNull(BalanceOnHand_2.ToString(), true)) + ""
+                + (AmountReceivedInPeriod_1 == null ? "" : ", " + Utils.valNull(AmountReceivedInPeriod_1.ToString(), true)) + ""
+                + (AmountReceivedInPeriod_2 == null ? "" : ", " + Utils.valNull(AmountReceivedInPeriod_2.ToString(), true)) + ""
+                + (TopupAmountInPeriod_1 == null ? "" : ", " + Utils.valNull(TopupAmountInPeriod_1.ToString(), true)) + ""
+                + (TopupAmountInPeriod_2 == null ? "" : ", " + Utils.valNull(TopupAmountInPeriod_2.ToString(), true)) + ""
+                + (ConfirmedBy_1 == null ? "" : ", " + Utils.valNull(ConfirmedBy_1.ToString(), true)) + ""
+                + (ConfirmedBy_2 == null ? "" : ", " + Utils.valNull(ConfirmedBy_2.ToString(), true)) + ""
+                + (ReconciledBy_1 == null ? "" : ", " + Utils.valNull(ReconciledBy_1.ToString(), true)) + ""
+                + (ReconciledBy_2 == null ? "" : ", " + Utils.valNull(ReconciledBy_2.ToString(), true)) + "";
         }
         #endif
     }

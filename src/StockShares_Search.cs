@@ -125,14 +125,14 @@ namespace ErpWeb.Services.Models
                 + Utils.GetSessionValue(Sessions.UserEntryID, "")
                 + "','"
                 + Utils.GetSessionValue(Sessions.SessionID, "") + "'"
-                + (!EntryID_1.HasValue ? "" : ",@EntryID_1='" + Utils.valNull(EntryID_1.ToString(), true)) + (!EntryID_2.HasValue ? "" : ",@EntryID_2='" + Utils.valNull(EntryID_2.ToString(), true))
-                + (!QuotedCompany_1.HasValue ? "" : ",@QuotedCompany_1='" + Utils.valNull(QuotedCompany_1.ToString(), true)) + (!QuotedCompany_2.HasValue ? "" : ",@QuotedCompany_2='" + Utils.valNull(QuotedCompany_2.ToString(), true))
-                + (!SecurityTpeFK_1.HasValue ? "" : ",@SecurityTpeFK_1='" + Utils.valNull(SecurityTpeFK_1.ToString(), true)) + (!SecurityTpeFK_2.HasValue ? "" : ",@SecurityTpeFK_2='" + Utils.valNull(SecurityTpeFK_2.ToString(), true))
+                + (!EntryID_1.HasValue ? "" : ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) + (!EntryID_2.HasValue ? "" : ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true))
+                + (!QuotedCompany_1.HasValue ? "" : ",@QuotedCompany_1=" + Utils.valNull(QuotedCompany_1.ToString(), true)) + (!QuotedCompany_2.HasValue ? "" : ",@QuotedCompany_2=" + Utils.valNull(QuotedCompany_2.ToString(), true))
+                + (!SecurityTpeFK_1.HasValue ? "" : ",@SecurityTpeFK_1=" + Utils.valNull(SecurityTpeFK_1.ToString(), true)) + (!SecurityTpeFK_2.HasValue ? "" : ",@SecurityTpeFK_2=" + Utils.valNull(SecurityTpeFK_2.ToString(), true))
                 + (SecurityName_1 == null ? "" : ",@SecurityName_1=" + Utils.valNull(SecurityName_1, false)) + (SecuritySymbol_1 == null ? "" : ",@SecuritySymbol_1=" + Utils.valNull(SecuritySymbol_1, false))
-                + (!ExchangeFK_1.HasValue ? "" : ",@ExchangeFK_1='" + Utils.valNull(ExchangeFK_1.ToString(), true)) + (!ExchangeFK_2.HasValue ? "" : ",@ExchangeFK_2='" + Utils.valNull(ExchangeFK_2.ToString(), true))
+                + (!ExchangeFK_1.HasValue ? "" : ",@ExchangeFK_1=" + Utils.valNull(ExchangeFK_1.ToString(), true)) + (!ExchangeFK_2.HasValue ? "" : ",@ExchangeFK_2=" + Utils.valNull(ExchangeFK_2.ToString(), true))
                 + (!DateIssued_1.HasValue ? "" : ",@DateIssued_1=" + Utils.valNull(Utils.ToDateString(DateIssued_1))) + (!DateIssued_2.HasValue ? "" : ",@DateIssued_2=" + Utils.valNull(Utils.ToDateString(DateIssued_2)))
                 + (!MaturityDate_1.HasValue ? "" : ",@MaturityDate_1=" + Utils.valNull(Utils.ToDateString(MaturityDate_1))) + (!MaturityDate_2.HasValue ? "" : ",@MaturityDate_2=" + Utils.valNull(Utils.ToDateString(MaturityDate_2)))
-                + (!Coupon_1.HasValue ? "" : ",@Coupon_1='" + Utils.valNull(Coupon_1.ToString(), true)) + (!Coupon_2.HasValue ? "" : ",@Coupon_2='" + Utils.valNull(Coupon_2.ToString(), true))
+                + (!Coupon_1.HasValue ? "" : ",@Coupon_1=" + Utils.valNull(Coupon_1.ToString(), true)) + (!Coupon_2.HasValue ? "" : ",@Coupon_2=" + Utils.valNull(Coupon_2.ToString(), true))
                 ;
         }
         #endif

@@ -236,7 +236,7 @@ namespace ErpWeb.Services.Models
 					"', @Beneficiary_1 = '" + Utils.valNull(this.Beneficiary_1.ToString(), true) + 
 					"', @Beneficiary_2 = '" + Utils.valNull(this.Beneficiary_2.ToString(), true) +
 					"', @Amount_1 = '" + Utils.valNull(this.Amount_1.ToString(), true) + 
-					"', @Amount_2 = '" + Utils.valNull(this.Amount_2.ToString(), true);
+					"', @Amount_2 = " + Utils.valNull(this.Amount_2.ToString(), true);
 		}
 		public TaxFilingsPaymentsBeneficiaries_Search()
 		{

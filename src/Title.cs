@@ -222,8 +222,8 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return "EXEC " + SysDataSP + " @UserEntryID='" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "'"
-            + (EntryID_1 != null ? ("@EntryID_1='" + Utils.valNull(EntryID_1.ToString(), true)) : "")
-            + (EntryID_2 != null ? ("@EntryID_2='" + Utils.valNull(EntryID_2.ToString(), true)) : "")
+            + (EntryID_1 != null ? ("@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) : "")
+            + (EntryID_2 != null ? ("@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) : "")
             + (TitleName_1 != null ? ("@TitleName_1" + Utils.valNull(TitleName_1, false)) : "");
         }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.

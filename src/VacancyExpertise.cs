@@ -164,15 +164,15 @@ namespace ErpWeb.Services.Models
         {
             return "SELECT * FROM " + SysDataSP + " ('" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" +
                 Utils.GetSessionValue(Sessions.SessionID) + "'"
-                + (EntryID_1 == null ? "" : ",@EntryID_1='" + Utils.valNull(EntryID_1.ToString(), true))
-                + (EntryID_2 == null ? "" : ",@EntryID_2='" + Utils.valNull(EntryID_2.ToString(), true))
-                + (VacancyFK_1 == null ? "" : ",@VacancyFK_1='" + Utils.valNull(VacancyFK_1.ToString(), true))
-                + (VacancyFK_2 == null ? "" : ",@VacancyFK_2='" + Utils.valNull(VacancyFK_2.ToString(), true))
-                + (ExpertiseAreaFK_1 == null ? "" : ",@ExpertiseAreaFK_1='" + Utils.valNull(ExpertiseAreaFK_1.ToString(), true))
-                + (ExpertiseAreaFK_2 == null ? "" : ",@ExpertiseAreaFK_2='" + Utils.valNull(ExpertiseAreaFK_2.ToString(), true))
+                + (EntryID_1 == null ? "" : ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true))
+                + (EntryID_2 == null ? "" : ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true))
+                + (VacancyFK_1 == null ? "" : ",@VacancyFK_1=" + Utils.valNull(VacancyFK_1.ToString(), true))
+                + (VacancyFK_2 == null ? "" : ",@VacancyFK_2=" + Utils.valNull(VacancyFK_2.ToString(), true))
+                + (ExpertiseAreaFK_1 == null ? "" : ",@ExpertiseAreaFK_1=" + Utils.valNull(ExpertiseAreaFK_1.ToString(), true))
+                + (ExpertiseAreaFK_2 == null ? "" : ",@ExpertiseAreaFK_2=" + Utils.valNull(ExpertiseAreaFK_2.ToString(), true))
                 + (ExpertiseType_1 == null ? "" : ",@ExpertiseType_1=" + Utils.valNull(ExpertiseType_1, false))
-                + (ExpertiseLevelFK_1 == null ? "" : ",@ExpertiseLevelFK_1='" + Utils.valNull(ExpertiseLevelFK_1.ToString(), true))
-                + (ExpertiseLevelFK_2 == null ? "" : ",@ExpertiseLevelFK_2='" + Utils.valNull(ExpertiseLevelFK_2.ToString(), true));
+                + (ExpertiseLevelFK_1 == null ? "" : ",@ExpertiseLevelFK_1=" + Utils.valNull(ExpertiseLevelFK_1.ToString(), true))
+                + (ExpertiseLevelFK_2 == null ? "" : ",@ExpertiseLevelFK_2=" + Utils.valNull(ExpertiseLevelFK_2.ToString(), true));
         }
 
         #endregion

@@ -105,19 +105,19 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return " exec " + SysDataSP + " 'VehicleLicense'," + Utils.GetSessionValue(Sessions.UserEntryID) + ",'" + Utils.GetSessionValue(Sessions.SessionID) + "'" +
-            (EntryID_1 != null ? ",'Entryid','" + Utils.valNull(EntryID_1.ToString(), true) : "") +
-            ((EntryID_2 == null) ? "" : ",'Entryid','" + Utils.valNull(EntryID_2.ToString(), true)) +
-            ((VehicleFK_1 == null) ? "" : ",'VehicleFK','" + Utils.valNull(VehicleFK_1.ToString(), true)) +
-            ((VehicleFK_2 == null) ? "" : ",'VehicleFK','" + Utils.valNull(VehicleFK_2.ToString(), true)) +
+            (EntryID_1 != null ? ",'Entryid'," + Utils.valNull(EntryID_1.ToString(), true) : "") +
+            ((EntryID_2 == null) ? "" : ",'Entryid'," + Utils.valNull(EntryID_2.ToString(), true)) +
+            ((VehicleFK_1 == null) ? "" : ",'VehicleFK'," + Utils.valNull(VehicleFK_1.ToString(), true)) +
+            ((VehicleFK_2 == null) ? "" : ",'VehicleFK'," + Utils.valNull(VehicleFK_2.ToString(), true)) +
             ((LicenseStartDate_1 == null) ? "" : ",'LicenseStartDate'," + Utils.valNull(Utils.ToDateString(LicenseStartDate_1))) +
             ((LicenseStartDate_2 == null) ? "" : ",'LicenseStartDate'," + Utils.valNull(Utils.ToDateString(LicenseStartDate_2))) +
             ((LicenseExpiryDate_1 == null) ? "" : ",'LicenseExpiryDate'," + Utils.valNull(Utils.ToDateString(LicenseExpiryDate_1))) +
             ((LicenseExpiryDate_2 == null) ? "" : ",'LicenseExpiryDate'," + Utils.valNull(Utils.ToDateString(LicenseExpiryDate_2))) +
             (LicenseNumber_1 == null ? "" : ",'LicenseNumber'," + Utils.valNull(LicenseNumber_1.Replace("'", "''"))) +
-            ((IssuedBy_1 == null) ? "" : ",'IssuedBy','" + Utils.valNull(IssuedBy_1.ToString(), true)) +
-            ((IssuedBy_2 == null) ? "" : ",'IssuedBy','" + Utils.valNull(IssuedBy_2.ToString(), true)) +
-            ((BillDetailsFK_1 == null) ? "" : ",'BillDetailsFK','" + Utils.valNull(BillDetailsFK_1.ToString(), true)) +
-            ((BillDetailsFK_2 == null) ? "" : ",'BillDetailsFK','" + Utils.valNull(BillDetailsFK_2.ToString(), true));
+            ((IssuedBy_1 == null) ? "" : ",'IssuedBy'," + Utils.valNull(IssuedBy_1.ToString(), true)) +
+            ((IssuedBy_2 == null) ? "" : ",'IssuedBy'," + Utils.valNull(IssuedBy_2.ToString(), true)) +
+            ((BillDetailsFK_1 == null) ? "" : ",'BillDetailsFK'," + Utils.valNull(BillDetailsFK_1.ToString(), true)) +
+            ((BillDetailsFK_2 == null) ? "" : ",'BillDetailsFK'," + Utils.valNull(BillDetailsFK_2.ToString(), true));
         }
     }
 }

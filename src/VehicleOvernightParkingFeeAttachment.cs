@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
 
         public string Search()
         {
-            return "Select * from " + SysDataSP + "VehicleOvernightParkingFeeAttachment_SEL 0, '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', '" + Utils.valNull(EntryID_1.ToString(),true) + "', '" + Utils.valNull(EntryID_2.ToString(),true) + "', '" + Utils.valNull(VehicleOvernightParkingFeeFK_1.ToString(),true) + "', '" + Utils.valNull(VehicleOvernightParkingFeeFK_2.ToString(),true) + "', " + Utils.valNull(Filename_1, false) + ", '" + Utils.valNull(FileSize_1.ToString(),true) + "', '" + Utils.valNull(FileSize_2.ToString(),true) + "', " + Utils.valNull(MimeType_1, false) + ", " + Utils.valNull(Notes_1, false) + ", '" + Utils.valNull(AttachmentType_1.ToString(),true) + "', '" + Utils.valNull(AttachmentType_2.ToString(),true);
+            return "Select * from " + SysDataSP + "VehicleOvernightParkingFeeAttachment_SEL 0, '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', '" + Utils.valNull(EntryID_1.ToString(),true) + "', '" + Utils.valNull(EntryID_2.ToString(),true) + "', '" + Utils.valNull(VehicleOvernightParkingFeeFK_1.ToString(),true) + "', '" + Utils.valNull(VehicleOvernightParkingFeeFK_2.ToString(),true) + "', " + Utils.valNull(Filename_1, false) + ", '" + Utils.valNull(FileSize_1.ToString(),true) + "', '" + Utils.valNull(FileSize_2.ToString(),true) + "', " + Utils.valNull(MimeType_1, false) + ", " + Utils.valNull(Notes_1, false) + ", '" + Utils.valNull(AttachmentType_1.ToString(),true) + "', " + Utils.valNull(AttachmentType_2.ToString(),true);
         }
     }
 }

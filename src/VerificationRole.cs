@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
     public VerificationRole_Search() { }
     public string Search()
     {
-        return "{EXEC [" + SysDataSP + "].base_Search @EntryID='" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @I='" + Utils.GetSessionValue(Sessions.SessionID) + "'" + (!EntryID_1.HasValue ? "" : ", @EntryID_1='" + Utils.valNull(EntryID_1.ToString(), true)) + (!EntryID_2.HasValue ? "" : ", @EntryID_2='" + Utils.valNull(EntryID_2.ToString(), true)) + (VerificationRoleName_1 == null ? "" : ", @VerificationRoleName_1=" + Utils.valNull(VerificationRoleName_1, false));
+        return "{EXEC [" + SysDataSP + "].base_Search @EntryID='" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @I='" + Utils.GetSessionValue(Sessions.SessionID) + "'" + (!EntryID_1.HasValue ? "" : ", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) + (!EntryID_2.HasValue ? "" : ", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) + (VerificationRoleName_1 == null ? "" : ", @VerificationRoleName_1=" + Utils.valNull(VerificationRoleName_1, false));
     }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
         public int? EntryID_1 { get; set; }

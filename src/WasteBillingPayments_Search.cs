@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
                     Utils.valNull(CurrencyFK_2.ToString(), true) +
                     "',@PaidBy_From='" +
                     Utils.valNull(PaidBy_1.ToString(), true) +
-                    "',@PaidBy_To='" +
+                    "',@PaidBy_To=" +
                     Utils.valNull(PaidBy_2.ToString(), true);
         }
     }

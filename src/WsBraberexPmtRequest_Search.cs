@@ -185,7 +185,7 @@ namespace ErpWeb.Services.Models {
                            + (EntryID_1 != null ? ",'" + Utils.valNull(EntryID_1.ToString(), true) : "")
                            + (EntryID_2 != null ? "','" + Utils.valNull(EntryID_2.ToString(), true) : "")
                            + (WsBraberexApiFK_1 != null ? "'," + Utils.valNull(WsBraberexApiFK_1.ToString(), true) : "")
-                           + (WsBraberexApiFK_2 != null ? ",'" + Utils.valNull(WsBraberexApiFK_2.ToString(), true) : "")
+                           + (WsBraberexApiFK_2 != null ? "," + Utils.valNull(WsBraberexApiFK_2.ToString(), true) : "")
                            + (ReqDirection_1 != null ? ",'" + Utils.valNull(ReqDirection_1) : "")
                            + (ReqAction_1 != null ? "','" + Utils.valNull(ReqAction_1) : "")
                            + (ReqId_1 != null ? "','" + Utils.valNull(ReqId_1) : "")
@@ -204,7 +204,7 @@ namespace ErpWeb.Services.Models {
                            + (totalFailed_1 != null ? "'," + Utils.valNull(totalFailed_1.ToString(), true) : "")
                            + (totalFailed_2 != null ? ",'" + Utils.valNull(totalFailed_2.ToString(), true) : "")
                            + (totalSuccess_1 != null ? "'," + Utils.valNull(totalSuccess_1.ToString(), true) : "")
-                           + (totalSuccess_2 != null ? ",'" + Utils.valNull(totalSuccess_2.ToString(), true) : "")
+                           + (totalSuccess_2 != null ? "," + Utils.valNull(totalSuccess_2.ToString(), true) : "")
                            + (error_1 != null ? ",'" + Utils.valNull(error_1) : "")
                            + (message_1 != null ? "','" + Utils.valNull(message_1) : "")
                            + (DateConfirmed_1 != null ? "','" + Utils.valNull(Utils.ToDateString((DateTime)DateConfirmed_1)) : "")
@@ -224,7 +224,7 @@ namespace ErpWeb.Services.Models {
                            + (IceCheckFK_1 != null ? "'," + Utils.valNull(IceCheckFK_1.ToString(), true) : "")
                            + (IceCheckFK_2 != null ? ",'" + Utils.valNull(IceCheckFK_2.ToString(), true) : "")
                            + (IcePaymentFK_1 != null ? "'," + Utils.valNull(IcePaymentFK_1.ToString(), true) : "")
-                           + (IcePaymentFK_2 != null ? ",'" + Utils.valNull(IcePaymentFK_2.ToString(), true) : "");
+                           + (IcePaymentFK_2 != null ? "," + Utils.valNull(IcePaymentFK_2.ToString(), true) : "");
     
             return search;
         }

@@ -873,8 +873,8 @@ FROM tbWsElvedorApi AS this
           + "0," 
           + Utils.GetSessionValue(Sessions.UserEntryID) + "," 
           + Utils.GetSessionValue(Sessions.SessionID) 
-          + (!EntryID_1.HasValue ? "" : ",'" + Utils.valNull(EntryID_1.ToString(), true)) 
-          + (!EntryID_2.HasValue ? "" : ",'" + Utils.valNull(EntryID_2.ToString(), true)) 
+          + (!EntryID_1.HasValue ? "" : "," + Utils.valNull(EntryID_1.ToString(), true)) 
+          + (!EntryID_2.HasValue ? "" : "," + Utils.valNull(EntryID_2.ToString(), true)) 
           + (FunctionName_1 == null ? "" : "," + Utils.valNull(FunctionName_1, false)) 
           + (HttpEndPoint_1 == null ? "" : "," + Utils.valNull(HttpEndPoint_1, false)) 
           + (HttpMethod_1 == null ? "" : "," + Utils.valNull(HttpMethod_1, false)) 

@@ -47,12 +47,12 @@ namespace ErpWeb.Services.Models
         {
             return ""
                 + "exec " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "'"
-                + (EntryID_1 == null ? "" : ", '" + Utils.valNull(EntryID_1.ToString(), true))
-                + (EntryID_2 == null ? "" : ", '" + Utils.valNull(EntryID_2.ToString(), true))
-                + (WsElvedorUploadFileTokenFK_1 == null ? "" : ", '" + Utils.valNull(WsElvedorUploadFileTokenFK_1.ToString(), true))
-                + (WsElvedorUploadFileTokenFK_2 == null ? "" : ", '" + Utils.valNull(WsElvedorUploadFileTokenFK_2.ToString(), true))
-                + (Amount_1 == null ? "" : ", '" + Utils.valNull(Amount_1.ToString(), true))
-                + (Amount_2 == null ? "" : ", '" + Utils.valNull(Amount_2.ToString(), true))
+                + (EntryID_1 == null ? "" : ", " + Utils.valNull(EntryID_1.ToString(), true))
+                + (EntryID_2 == null ? "" : ", " + Utils.valNull(EntryID_2.ToString(), true))
+                + (WsElvedorUploadFileTokenFK_1 == null ? "" : ", " + Utils.valNull(WsElvedorUploadFileTokenFK_1.ToString(), true))
+                + (WsElvedorUploadFileTokenFK_2 == null ? "" : ", " + Utils.valNull(WsElvedorUploadFileTokenFK_2.ToString(), true))
+                + (Amount_1 == null ? "" : ", " + Utils.valNull(Amount_1.ToString(), true))
+                + (Amount_2 == null ? "" : ", " + Utils.valNull(Amount_2.ToString(), true))
                 + (Paymentdate_1 == null ? "" : ", " + Utils.valNull(Paymentdate_1.ToDateString()))
                 + (Paymentdate_2 == null ? "" : ", " + Utils.valNull(Paymentdate_2.ToDateString()))
                 + (Reference_1 == null ? "" : ", " + Utils.valNull(Reference_1))
@@ -62,8 +62,8 @@ namespace ErpWeb.Services.Models
                 + (Vendoracctnumber_1 == null ? "" : ", " + Utils.valNull(Vendoracctnumber_1))
                 + (Vendorbankcode_1 == null ? "" : ", " + Utils.valNull(Vendorbankcode_1))
                 + (Hash_1 == null ? "" : ", " + Utils.valNull(Hash_1))
-                + (VendorFK_1 == null ? "" : ", '" + Utils.valNull(VendorFK_1.ToString(), true))
-                + (VendorFK_2 == null ? "" : ", '" + Utils.valNull(VendorFK_2.ToString(), true))
+                + (VendorFK_1 == null ? "" : ", " + Utils.valNull(VendorFK_1.ToString(), true))
+                + (VendorFK_2 == null ? "" : ", " + Utils.valNull(VendorFK_2.ToString(), true))
                 + "";
             
         }

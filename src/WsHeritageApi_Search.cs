@@ -76,8 +76,8 @@ namespace ErpWeb.Services.Models
 			string sql = $"EXEC {SysDataSP} " +
 				$" @SessionUserID = '{Utils.GetSessionValue(Sessions.UserEntryID, "")}'" +
 				$", @SessionID = '{Utils.GetSessionValue(Sessions.SessionID, "")}'" +
-				(EntryID_1 != null ? ", @EntryID_1 = '" + (Utils.valNull(EntryID_1.ToString(), true)) : "") +
-				(EntryID_2 != null ? ", @EntryID_2 = '" + (Utils.valNull(EntryID_2.ToString(), true)) : "") +
+				(EntryID_1 != null ? ", @EntryID_1 = " + (Utils.valNull(EntryID_1.ToString(), true)) : "") +
+				(EntryID_2 != null ? ", @EntryID_2 = " + (Utils.valNull(EntryID_2.ToString(), true)) : "") +
 				(FunctionName_1 != null ? ", @FunctionName_1 = " + (Utils.valNull(FunctionName_1, false)) : "") +
 				(HttpEndPoint_1 != null ? ", @HttpEndPoint_1 = " + (Utils.valNull(HttpEndPoint_1, false)) : "") +
 				(HttpMethod_1 != null ? ", @HttpMethod_1 = " + (Utils.valNull(HttpMethod_1, false)) : "") +

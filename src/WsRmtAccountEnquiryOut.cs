@@ -211,10 +211,10 @@ namespace ErpWeb.Services.Models
 
              @"exec " + SysDataSP + " 'qrySrvAccountEnquiryHdr', '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
              @"', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" +
-             (!EntryID_1.HasValue ? "" : " AND A.EntryID = '" + MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
-             (!EntryID_2.HasValue ? "" : " OR A.EntryID = '" + MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
-             (!WsRmtAccountEnquiryHdrFK_1.HasValue ? "" : " AND A.WsRmtAccountEnquiryHdrFK = '" + MyCode.Utils.valNull(WsRmtAccountEnquiryHdrFK_1.ToString(), true)) +
-             (!WsRmtAccountEnquiryHdrFK_2.HasValue ? "" : " OR A.WsRmtAccountEnquiryHdrFK = '" + MyCode.Utils.valNull(WsRmtAccountEnquiryHdrFK_2.ToString(), true)) +
+             (!EntryID_1.HasValue ? "" : " AND A.EntryID = " + MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
+             (!EntryID_2.HasValue ? "" : " OR A.EntryID = " + MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
+             (!WsRmtAccountEnquiryHdrFK_1.HasValue ? "" : " AND A.WsRmtAccountEnquiryHdrFK = " + MyCode.Utils.valNull(WsRmtAccountEnquiryHdrFK_1.ToString(), true)) +
+             (!WsRmtAccountEnquiryHdrFK_2.HasValue ? "" : " OR A.WsRmtAccountEnquiryHdrFK = " + MyCode.Utils.valNull(WsRmtAccountEnquiryHdrFK_2.ToString(), true)) +
              (accountName_1 == null ? @"" : " AND A.accountName Like '%' + " + MyCode.Utils.valNull(accountName_1, false) + " + '%'") +
              (accountNo_1 == null ? @"" : " AND A.accountNo Like '%' + " + MyCode.Utils.valNull(accountNo_1, false) + " + '%'") +
              (responseId_1 == null ? @"" : " AND A.responseId Like '%' + " + MyCode.Utils.valNull(responseId_1, false) + " + '%'") +

@@ -20,13 +20,13 @@ namespace ErpWeb.Services.Models
                   @", @SessionFK=" + Utils.GetSessionValue(Sessions.SessionID) +
 
 
-                  (EntryID_1==null ? "" : @", @EntryID_1=N'" + Utils.valNull(EntryID_1.ToString(), true))+
+                  (EntryID_1==null ? "" : @", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true))+
 
-                  (EntryID_2==null ? "" : @", @EntryID_2=N'" + Utils.valNull(EntryID_2.ToString(), true))+
+                  (EntryID_2==null ? "" : @", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true))+
 
-                  (WsRmtBulkSendPaymentReqHdrFK_1==null ? "" : @", @WsRmtBulkSendPaymentReqHdrFK_1=N'" + Utils.valNull(WsRmtBulkSendPaymentReqHdrFK_1.ToString(), true))+
+                  (WsRmtBulkSendPaymentReqHdrFK_1==null ? "" : @", @WsRmtBulkSendPaymentReqHdrFK_1=" + Utils.valNull(WsRmtBulkSendPaymentReqHdrFK_1.ToString(), true))+
 
-                  (WsRmtBulkSendPaymentReqHdrFK_2==null ? "" : @", @WsRmtBulkSendPaymentReqHdrFK_2=N'" + Utils.valNull(WsRmtBulkSendPaymentReqHdrFK_2.ToString(), true))+
+                  (WsRmtBulkSendPaymentReqHdrFK_2==null ? "" : @", @WsRmtBulkSendPaymentReqHdrFK_2=" + Utils.valNull(WsRmtBulkSendPaymentReqHdrFK_2.ToString(), true))+
 
                   (batchRef_1 == null ? "" : ", @batchRef_1=N" + Utils.valNull(batchRef_1, false))+
 
@@ -34,13 +34,13 @@ namespace ErpWeb.Services.Models
 
                   (bulkRef_1 == null ? "" : ", @bulkRef_1=N" + Utils.valNull(bulkRef_1, false))+
 
-                  (totalAmount_1==null ? "" : @", @totalAmount_1=N'" + Utils.valNull(totalAmount_1.ToString(), true))+
+                  (totalAmount_1==null ? "" : @", @totalAmount_1=" + Utils.valNull(totalAmount_1.ToString(), true))+
 
-                  (totalAmount_2==null ? "" : @", @totalAmount_2=N'" + Utils.valNull(totalAmount_2.ToString(), true))+
+                  (totalAmount_2==null ? "" : @", @totalAmount_2=" + Utils.valNull(totalAmount_2.ToString(), true))+
 
-                  (paymentDetailsCount_1==null ? "" : @", @paymentDetailsCount_1=N'" + Utils.valNull(paymentDetailsCount_1.ToString(), true))+
+                  (paymentDetailsCount_1==null ? "" : @", @paymentDetailsCount_1=" + Utils.valNull(paymentDetailsCount_1.ToString(), true))+
 
-                  (paymentDetailsCount_2==null ? "" : @", @paymentDetailsCount_2=N'" + Utils.valNull(paymentDetailsCount_2.ToString(), true))+
+                  (paymentDetailsCount_2==null ? "" : @", @paymentDetailsCount_2=" + Utils.valNull(paymentDetailsCount_2.ToString(), true))+
 
                   (narration_1 == null ? "" : ", @narration_1=N" + Utils.valNull(narration_1, false))+
 
@@ -49,9 +49,9 @@ namespace ErpWeb.Services.Models
                 
                   (TransactionId_1 == null ? "" : ", @TransactionId_1=N" + Utils.valNull(TransactionId_1, false))+
 
-                  (CustomerBankAccountFK_1==null ? "" : @", @CustomerBankAccountFK_1=N'" + Utils.valNull(CustomerBankAccountFK_1.ToString(), true))+
+                  (CustomerBankAccountFK_1==null ? "" : @", @CustomerBankAccountFK_1=" + Utils.valNull(CustomerBankAccountFK_1.ToString(), true))+
 
-                  (CustomerBankAccountFK_2==null ? "" : @", @CustomerBankAccountFK_2=N'" + Utils.valNull(CustomerBankAccountFK_2.ToString(), true));
+                  (CustomerBankAccountFK_2==null ? "" : @", @CustomerBankAccountFK_2=" + Utils.valNull(CustomerBankAccountFK_2.ToString(), true));
 
         }
     }

@@ -109,18 +109,18 @@ namespace ErpWeb.Services.Models
         {
             return @"SELECT 
           * FROM fnInfo('" + QuoteText(SysDataSP) + @"', " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
-           + (EntryID_1.HasValue ? ", EntryID = '" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) : "")
-                    + (EntryID_2.HasValue ? ", EntryID_2 = '" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) : "")
-                    + (WsRmtGatewayFunctionsFK_1.HasValue ? ", WsRmtGatewayFunctionsFK = '" + ErpWeb.Services.MyCode.Utils.valNull(WsRmtGatewayFunctionsFK_1.ToString(), true) : "")
-                    + (WsRmtGatewayFunctionsFK_2.HasValue ? ", WsRmtGatewayFunctionsFK_2 = '" + ErpWeb.Services.MyCode.Utils.valNull(WsRmtGatewayFunctionsFK_2.ToString(), true) : "")
+           + (EntryID_1.HasValue ? ", EntryID = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) : "")
+                    + (EntryID_2.HasValue ? ", EntryID_2 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) : "")
+                    + (WsRmtGatewayFunctionsFK_1.HasValue ? ", WsRmtGatewayFunctionsFK = " + ErpWeb.Services.MyCode.Utils.valNull(WsRmtGatewayFunctionsFK_1.ToString(), true) : "")
+                    + (WsRmtGatewayFunctionsFK_2.HasValue ? ", WsRmtGatewayFunctionsFK_2 = " + ErpWeb.Services.MyCode.Utils.valNull(WsRmtGatewayFunctionsFK_2.ToString(), true) : "")
                     + (REQUEST_ID_1 != null ? ", REQUEST_ID = " + ErpWeb.Services.MyCode.Utils.valNull(REQUEST_ID_1) : "")
                     + (MERCHANT_ID_1 != null ? ", MERCHANT_ID = " + ErpWeb.Services.MyCode.Utils.valNull(MERCHANT_ID_1) : "")
                     + (REQUEST_TS_1 != null ? ", REQUEST_TS = " + ErpWeb.Services.MyCode.Utils.valNull(REQUEST_TS_1) : "")
                     + (REQUEST_HASH_1 != null ? ", REQUEST_HASH = " + ErpWeb.Services.MyCode.Utils.valNull(REQUEST_HASH_1) : "")
                     + (SenderName_1 != null ? ", SenderName = " + ErpWeb.Services.MyCode.Utils.valNull(SenderName_1) : "")
                     + (SenderId_1 != null ? ", SenderId = " + ErpWeb.Services.MyCode.Utils.valNull(SenderId_1) : "")
-                    + (SenderFK_1.HasValue ? ", SenderFK = '" + ErpWeb.Services.MyCode.Utils.valNull(SenderFK_1.ToString(), true) : "")
-                    + (SenderFK_2.HasValue ? ", SenderFK_2 = '" + ErpWeb.Services.MyCode.Utils.valNull(SenderFK_2.ToString(), true) : "");
+                    + (SenderFK_1.HasValue ? ", SenderFK = " + ErpWeb.Services.MyCode.Utils.valNull(SenderFK_1.ToString(), true) : "")
+                    + (SenderFK_2.HasValue ? ", SenderFK_2 = " + ErpWeb.Services.MyCode.Utils.valNull(SenderFK_2.ToString(), true) : "");
         }
 
         #endregion

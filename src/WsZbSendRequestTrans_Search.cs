@@ -199,12 +199,12 @@ namespace ErpWeb.Services.Models
                 + @" @UserID = N'" + Utils.GetSessionValue(Sessions.UserEntryID)
                 + @"'" + @", @Key = N'" + Utils.GetSessionValue(Sessions.SessionID) + "'"
                 
-					+ (EntryID_1 == null ? "" : ", @EntryID_1 = '" + Utils.valNull(EntryID_1.ToString(), true))
-					+ (EntryID_2 == null ? "" : ", @EntryID_2 = '" + Utils.valNull(EntryID_2.ToString(), true))
-					+ (WsZbSendRequestUserFK_1 == null ? "" : ", @WsZbSendRequestUserFK_1 = '" + Utils.valNull(WsZbSendRequestUserFK_1.ToString(), true))
-					+ (WsZbSendRequestUserFK_2 == null ? "" : ", @WsZbSendRequestUserFK_2 = '" + Utils.valNull(WsZbSendRequestUserFK_2.ToString(), true))
-					+ (Amount_1 == null ? "" : ", @Amount_1 = '" + Utils.valNull(Amount_1.ToString(), true))
-					+ (Amount_2 == null ? "" : ", @Amount_2 = '" + Utils.valNull(Amount_2.ToString(), true))
+					+ (EntryID_1 == null ? "" : ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true))
+					+ (EntryID_2 == null ? "" : ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true))
+					+ (WsZbSendRequestUserFK_1 == null ? "" : ", @WsZbSendRequestUserFK_1 = " + Utils.valNull(WsZbSendRequestUserFK_1.ToString(), true))
+					+ (WsZbSendRequestUserFK_2 == null ? "" : ", @WsZbSendRequestUserFK_2 = " + Utils.valNull(WsZbSendRequestUserFK_2.ToString(), true))
+					+ (Amount_1 == null ? "" : ", @Amount_1 = " + Utils.valNull(Amount_1.ToString(), true))
+					+ (Amount_2 == null ? "" : ", @Amount_2 = " + Utils.valNull(Amount_2.ToString(), true))
 					+ (BeneficiaryAccount_1 == null ? "" : ", @BeneficiaryAccount_1 = N'@" + Utils.valNull(BeneficiaryAccount_1, false))
 					+ (BeneficiaryAddress_1 == null ? "" : ", @BeneficiaryAddress_1 = N'@" + Utils.valNull(BeneficiaryAddress_1, false))
 					+ (BeneficiaryBankCode_1 == null ? "" : ", @BeneficiaryBankCode_1 = N'@" + Utils.valNull(BeneficiaryBankCode_1, false))
@@ -225,8 +225,8 @@ namespace ErpWeb.Services.Models
 					+ (ResponseDescription_1 == null ? "" : ", @ResponseDescription_1 = N'@" + Utils.valNull(ResponseDescription_1, false))
 					+ (ResponseCode_1 == null ? "" : ", @ResponseCode_1 = N'@" + Utils.valNull(ResponseCode_1, false))
 					+ (ResponseTransactionRef_1 == null ? "" : ", @ResponseTransactionRef_1 = N'@" + Utils.valNull(ResponseTransactionRef_1, false))
-					+ (BeneficiaryFK_1 == null ? "" : ", @BeneficiaryFK_1 = '" + Utils.valNull(BeneficiaryFK_1.ToString(), true))
-					+ (BeneficiaryFK_2 == null ? "" : ", @BeneficiaryFK_2 = '" + Utils.valNull(BeneficiaryFK_2.ToString(), true))
+					+ (BeneficiaryFK_1 == null ? "" : ", @BeneficiaryFK_1 = " + Utils.valNull(BeneficiaryFK_1.ToString(), true))
+					+ (BeneficiaryFK_2 == null ? "" : ", @BeneficiaryFK_2 = " + Utils.valNull(BeneficiaryFK_2.ToString(), true))
 				;
         }
 

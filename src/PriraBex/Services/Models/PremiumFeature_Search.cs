@@ -23,11 +23,11 @@ namespace PriraBex.Services.Models
             string search = " EXEC " + SysDataSP
              + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null")
              + ", @UserSessionFK = " + Utils.GetSessionValue(Sessions.SessionID, "null")
-             + (!EntryID_1.HasValue ? "" : ", @EntryID_1 ='" + Utils.valNull(EntryID_1.ToString(), true))
-             + (!EntryID_2.HasValue ? "" : ", @EntryID_2 ='" + Utils.valNull(EntryID_2.ToString(), true))
+             + (!EntryID_1.HasValue ? "" : ", @EntryID_1 =" + Utils.valNull(EntryID_1.ToString(), true))
+             + (!EntryID_2.HasValue ? "" : ", @EntryID_2 =" + Utils.valNull(EntryID_2.ToString(), true))
              + (PremiumFeatureName_1 == null ? "" : ", @PremiumFeatureName_1 =" + Utils.valNull(PremiumFeatureName_1, false))
-             + (!ExcessOver_1.HasValue ? "" : ", @ExcessOver_1 ='" + Utils.valNull(ExcessOver_1.ToString(), true))
-             + (!ExcessOver_2.HasValue ? "" : ", @ExcessOver_2 ='" + Utils.valNull(ExcessOver_2.ToString(), true))
+             + (!ExcessOver_1.HasValue ? "" : ", @ExcessOver_1 =" + Utils.valNull(ExcessOver_1.ToString(), true))
+             + (!ExcessOver_2.HasValue ? "" : ", @ExcessOver_2 =" + Utils.valNull(ExcessOver_2.ToString(), true))
              + "";
             return search;
         }
