@@ -215,8 +215,8 @@ namespace ErpWeb.Services.Models
         {
             return @"exec " + SysDataSP + @"_Select " 
                 + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + @", '" 
-                + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + @"', '" 
-                + ErpWeb.Services.MyCode.Utils.valNull(search) + @"', '" 
+                + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + @"', " 
+                + ErpWeb.Services.MyCode.Utils.valNull(search) + @", '" 
                 + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + @"', '" 
                 + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + @"'";
         }
@@ -224,32 +224,32 @@ namespace ErpWeb.Services.Models
         {
             return @"exec " + SysDataSP + @"_Select " 
                 + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + @", '" 
-                + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + @"', '" 
-                + ErpWeb.Services.MyCode.Utils.valNull(search) + @"', ""RowFirst"", '" 
+                + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + @"', " 
+                + ErpWeb.Services.MyCode.Utils.valNull(search) + @", ""RowFirst"", '" 
                 + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + @"'";
         }
         public static string RowLast(int id, string search = "")
         {
             return @"exec " + SysDataSP + @"_Select " 
                 + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + @", '" 
-                + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + @"', '" 
-                + ErpWeb.Services.MyCode.Utils.valNull(search) + @"', ""RowLast"", '" 
+                + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + @"', " 
+                + ErpWeb.Services.MyCode.Utils.valNull(search) + @", ""RowLast"", '" 
                 + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + @"'";
         }
         public static string RowPrevious(int id, string search = "")
         {
             return @"exec " + SysDataSP + @"_Select " 
                 + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + @", '" 
-                + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + @"', '" 
-                + ErpWeb.Services.MyCode.Utils.valNull(search) + @"', ""RowPrevious"", '" 
+                + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + @"', " 
+                + ErpWeb.Services.MyCode.Utils.valNull(search) + @", ""RowPrevious"", '" 
                 + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + @"'";
         }
         public static string RowNext(int id, string search = "")
         {
             return @"exec " + SysDataSP + @"_Select " 
                 + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + @", '" 
-                + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + @"', '" 
-                + ErpWeb.Services.MyCode.Utils.valNull(search) + @"', ""RowNext"", '" 
+                + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + @"', " 
+                + ErpWeb.Services.MyCode.Utils.valNull(search) + @", ""RowNext"", '" 
                 + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + @"'";
         }
 

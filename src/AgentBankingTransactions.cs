@@ -65,7 +65,7 @@ namespace ErpWeb.Services.Models
                  + " 'AgentBankingTransactions',"
                  + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ","
                  + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ","
-                 + "'" + MyCode.Utils.valNull(search) + "',"
+                 + MyCode.Utils.valNull(search) + ","
                  + Convert.ToString(pageNo, System.Globalization.CultureInfo.InvariantCulture) + ","
                  + Convert.ToString(pageSize, System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
                  + " 'AgentBankingTransactions',"
                  + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ","
                  + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ","
-                 + "'" + MyCode.Utils.valNull(search) + "',1," + Convert.ToString(id, System.Globalization.CultureInfo.InvariantCulture);
+                 + MyCode.Utils.valNull(search) + ",1," + Convert.ToString(id, System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "")
         {
@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models
                  + " 'AgentBankingTransactions',"
                  + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ","
                  + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ","
-                 + "'" + MyCode.Utils.valNull(search) + "',-1," + Convert.ToString(id, System.Globalization.CultureInfo.InvariantCulture);
+                 + MyCode.Utils.valNull(search) + ",-1," + Convert.ToString(id, System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search = "")
         {
@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
                  + " 'AgentBankingTransactions',"
                  + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ","
                  + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ","
-                 + "'" + MyCode.Utils.valNull(search) + "',-2," + Convert.ToString(id, System.Globalization.CultureInfo.InvariantCulture);
+                 + MyCode.Utils.valNull(search) + ",-2," + Convert.ToString(id, System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = "")
         {
@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
                  + " 'AgentBankingTransactions',"
                  + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ","
                  + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ","
-                 + "'" + MyCode.Utils.valNull(search) + "',2," + Convert.ToString(id, System.Globalization.CultureInfo.InvariantCulture);
+                 + MyCode.Utils.valNull(search) + ",2," + Convert.ToString(id, System.Globalization.CultureInfo.InvariantCulture);
         }
 
         [ForeignKey(nameof(AgentBankingFK))]

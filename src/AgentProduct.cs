@@ -62,7 +62,7 @@ namespace ErpWeb.Services.Models
                  + " 'AgentProduct',"
                  + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ","
                  + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ","
-                 + "'" + MyCode.Utils.valNull(search) + "',"
+                 + MyCode.Utils.valNull(search) + ","
                  + Convert.ToString(pageNo, System.Globalization.CultureInfo.InvariantCulture) + ","
                  + Convert.ToString(pageSize, System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
                  + " 'AgentProduct',"
                  + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ","
                  + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ","
-                 + "'" + MyCode.Utils.valNull(search) + "',1," + Convert.ToString(id, System.Globalization.CultureInfo.InvariantCulture);
+                 + MyCode.Utils.valNull(search) + ",1," + Convert.ToString(id, System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "")
         {
@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models
                  + " 'AgentProduct',"
                  + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ","
                  + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ","
-                 + "'" + MyCode.Utils.valNull(search) + "',-1," + Convert.ToString(id, System.Globalization.CultureInfo.InvariantCulture);
+                 + MyCode.Utils.valNull(search) + ",-1," + Convert.ToString(id, System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search = "")
         {
@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
                  + " 'AgentProduct',"
                  + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ","
                  + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ","
-                 + "'" + MyCode.Utils.valNull(search) + "',-2," + Convert.ToString(id, System.Globalization.CultureInfo.InvariantCulture);
+                 + MyCode.Utils.valNull(search) + ",-2," + Convert.ToString(id, System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = "")
         {
@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
                  + " 'AgentProduct',"
                  + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ","
                  + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ","
-                 + "'" + MyCode.Utils.valNull(search) + "',2," + Convert.ToString(id, System.Globalization.CultureInfo.InvariantCulture);
+                 + MyCode.Utils.valNull(search) + ",2," + Convert.ToString(id, System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
 

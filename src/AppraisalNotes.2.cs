@@ -243,7 +243,7 @@ namespace ErpWeb.Services.Models
         /// <returns>A string sql command.</returns>
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return " EXEC " + SysDataSP + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@userpass='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', @search='" + ErpWeb.Services.MyCode.Utils.valNull(search) + "',@rowstart=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",@rowend=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return " EXEC " + SysDataSP + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@userpass='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', @search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ",@rowstart=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",@rowend=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         /// <summary>
@@ -254,7 +254,7 @@ namespace ErpWeb.Services.Models
         /// <returns>A string sql command.</returns>
         public static string RowFirst(int id, string search = "")
         {
-            return " EXEC " + SysDataSP + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@userpass='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', @search='" + ErpWeb.Services.MyCode.Utils.valNull(search) + "',@TopRow=1,@fid=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return " EXEC " + SysDataSP + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@userpass='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', @search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ",@TopRow=1,@fid=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         /// <summary>
@@ -265,7 +265,7 @@ namespace ErpWeb.Services.Models
         /// <returns>A string sql command.</returns>
         public static string RowLast(int id, string search = "")
         {
-            return " EXEC " + SysDataSP + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@userpass='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', @search='" + ErpWeb.Services.MyCode.Utils.valNull(search) + "',@TopRow=1,@flast=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return " EXEC " + SysDataSP + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@userpass='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', @search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ",@TopRow=1,@flast=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         /// <summary>
@@ -276,7 +276,7 @@ namespace ErpWeb.Services.Models
         /// <returns>A string sql command.</returns>
         public static string RowPrevious(int id, string search = "")
         {
-            return " EXEC " + SysDataSP + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@userpass='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', @search='" + ErpWeb.Services.MyCode.Utils.valNull(search) + "',@TopRow=1,@Prev=1,@fid=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return " EXEC " + SysDataSP + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@userpass='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', @search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ",@TopRow=1,@Prev=1,@fid=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         /// <summary>
@@ -287,7 +287,7 @@ namespace ErpWeb.Services.Models
         /// <returns>A string sql command.</returns>
         public static string RowNext(int id, string search = "")
         {
-            return " EXEC " + SysDataSP + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@userpass='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', @search='" + ErpWeb.Services.MyCode.Utils.valNull(search) + "',@TopRow=1,@Prev=0,@fid=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return " EXEC " + SysDataSP + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@userpass='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', @search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ",@TopRow=1,@Prev=0,@fid=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         #endregion public members

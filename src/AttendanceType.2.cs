@@ -185,7 +185,7 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "Exec " + SysDataSP + "'" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "','" + Utils.GetSessionValue(Sessions.SessionID, "0") + "'" +
-                     ",'" + Utils.valNull(search) + "'" +
+                     "," + Utils.valNull(search) + 
                      ",'" + pageNo.ToString(CultureInfo.InvariantCulture) + "'" +
                      ",'" + pageSize.ToString(CultureInfo.InvariantCulture) + "'";
         }
@@ -195,7 +195,7 @@ namespace ErpWeb.Services.Models
         public static string RowFirst(int id, string search = "")
         {
             return "Exec " + SysDataSP + "'" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "','" + Utils.GetSessionValue(Sessions.SessionID, "0") + "'" +
-                     ",'" + Utils.valNull(search) + "'" +
+                     "," + Utils.valNull(search) + 
                      "," + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
@@ -204,7 +204,7 @@ namespace ErpWeb.Services.Models
         public static string RowLast(int id, string search = "")
         {
             return "Exec " + SysDataSP + "'" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "','" + Utils.GetSessionValue(Sessions.SessionID, "0") + "'" +
-                     ",'" + Utils.valNull(search) + "'" +
+                     "," + Utils.valNull(search) + 
                      ",-" + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
@@ -213,7 +213,7 @@ namespace ErpWeb.Services.Models
         public static string RowPrevious(int id, string search = "")
         {
             return "Exec " + SysDataSP + "'" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "','" + Utils.GetSessionValue(Sessions.SessionID, "0") + "'" +
-                     ",'" + Utils.valNull(search) + "'" +
+                     "," + Utils.valNull(search) + 
                      ",-" + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
@@ -222,7 +222,7 @@ namespace ErpWeb.Services.Models
         public static string RowNext(int id, string search = "")
         {
             return "Exec " + SysDataSP + "'" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "','" + Utils.GetSessionValue(Sessions.SessionID, "0") + "'" +
-                     ",'" + Utils.valNull(search) + "'" +
+                     "," + Utils.valNull(search) + 
                      "," + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif

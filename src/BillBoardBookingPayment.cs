@@ -20,8 +20,8 @@ namespace ErpWeb.Services.Models
         {
             return " exec SysDataJSON 2, '" + SysDataSP + "', " +
                     Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", '" +
-                    Utils.GetSessionValue(Sessions.SessionID, "0") + "', '" +
-                    Utils.valNull(search) + "', " +
+                    Utils.GetSessionValue(Sessions.SessionID, "0") + "', " +
+                    Utils.valNull(search) + ", " +
                     pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," +
                     pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -30,8 +30,8 @@ namespace ErpWeb.Services.Models
         {
             return " exec SysDataJSON 3, '" + SysDataSP + "', " +
                     Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", '" +
-                    Utils.GetSessionValue(Sessions.SessionID, "0") + "', '" +
-                    Utils.valNull(search) + "', " +
+                    Utils.GetSessionValue(Sessions.SessionID, "0") + "', " +
+                    Utils.valNull(search) + ", " +
                     id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
@@ -39,8 +39,8 @@ namespace ErpWeb.Services.Models
         {
             return " exec SysDataJSON 4, '" + SysDataSP + "', " +
                     Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", '" +
-                    Utils.GetSessionValue(Sessions.SessionID, "0") + "', '" +
-                    Utils.valNull(search) + "', " +
+                    Utils.GetSessionValue(Sessions.SessionID, "0") + "', " +
+                    Utils.valNull(search) + ", " +
                     id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
@@ -48,8 +48,8 @@ namespace ErpWeb.Services.Models
         {
             return " exec SysDataJSON 5, '" + SysDataSP + "', " +
                     Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", '" +
-                    Utils.GetSessionValue(Sessions.SessionID, "0") + "', '" +
-                    Utils.valNull(search) + "', " +
+                    Utils.GetSessionValue(Sessions.SessionID, "0") + "', " +
+                    Utils.valNull(search) + ", " +
                     id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
@@ -57,8 +57,8 @@ namespace ErpWeb.Services.Models
         {
             return " exec SysDataJSON 6, '" + SysDataSP + "', " +
                     Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", '" +
-                    Utils.GetSessionValue(Sessions.SessionID, "0") + "', '" +
-                    Utils.valNull(search) + "', " +
+                    Utils.GetSessionValue(Sessions.SessionID, "0") + "', " +
+                    Utils.valNull(search) + ", " +
                     id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 

@@ -67,11 +67,11 @@ namespace ErpWeb.Services.Models
 				(!EntryID_2.HasValue ? "" : ", @EntryID_End=" + Utils.valNull(EntryID_2.ToString(), true)) + 
 				(!BillBoardSizeFK_1.HasValue ? "" : ", @BillBoardSizeFK=" + Utils.valNull(BillBoardSizeFK_1.ToString(), true)) +
 				(!BillBoardSizeFK_2.HasValue ? "" : ", @BillBoardSizeFK_End=" + Utils.valNull(BillBoardSizeFK_2.ToString(), true)) + 
-				(Filename_1 == null ? "" : ", @Filename='" + Utils.valNull(Filename_1, false)) +
+				(Filename_1 == null ? "" : ", @Filename=" + Utils.valNull(Filename_1, false)) +
 				(!FileSize_1.HasValue ? "" : ", @FileSize=" + Utils.valNull(FileSize_1.ToString(), true)) +
 				(!FileSize_2.HasValue ? "" : ", @FileSize_End=" + Utils.valNull(FileSize_2.ToString(), true)) + 
-				(MimeType_1 == null ? "" : ", @MimeType='" + Utils.valNull(MimeType_1, false)) +
-				(Notes_1 == null ? "" : ", @Notes='" + Utils.valNull(Notes_1, false)) +
+				(MimeType_1 == null ? "" : ", @MimeType=" + Utils.valNull(MimeType_1, false)) +
+				(Notes_1 == null ? "" : ", @Notes=" + Utils.valNull(Notes_1, false)) +
 				(!AttachmentType_1.HasValue ? "" : ", @AttachmentType=" + Utils.valNull(AttachmentType_1.ToString(), true)) +
 				(!AttachmentType_2.HasValue ? "" : ", @AttachmentType_End=" + Utils.valNull(AttachmentType_2.ToString(), true)) +
 				"";

@@ -174,35 +174,35 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in BillProcess.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return SysDataSP + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", Select=1, Search='" + MyCode.Utils.valNull(search) + "', PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ", PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
+            return SysDataSP + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", Select=1, Search=" + MyCode.Utils.valNull(search) + ", PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ", PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 
         #if REPEAT // built in BillProcess.2.cs
         public static string RowFirst(int id, string search = "")
         {
-            return SysDataSP + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", Select=1, Search='" + MyCode.Utils.valNull(search) + "', First=" + id.ToString(CultureInfo.InvariantCulture);
+            return SysDataSP + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", Select=1, Search=" + MyCode.Utils.valNull(search) + ", First=" + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 
         #if REPEAT // built in BillProcess.2.cs
         public static string RowLast(int id, string search = "")
         {
-            return SysDataSP + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", Select=1, Search='" + MyCode.Utils.valNull(search) + "', Last=" + id.ToString(CultureInfo.InvariantCulture);
+            return SysDataSP + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", Select=1, Search=" + MyCode.Utils.valNull(search) + ", Last=" + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 
         #if REPEAT // built in BillProcess.2.cs
         public static string RowPrevious(int id, string search = "")
         {
-            return SysDataSP + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", Select=1, Search='" + MyCode.Utils.valNull(search) + "', Previous=" + id.ToString(CultureInfo.InvariantCulture);
+            return SysDataSP + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", Select=1, Search=" + MyCode.Utils.valNull(search) + ", Previous=" + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 
         #if REPEAT // built in BillProcess.2.cs
         public static string RowNext(int id, string search = "")
         {
-            return SysDataSP + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", Select=1, Search='" + MyCode.Utils.valNull(search) + "', Next=" + id.ToString(CultureInfo.InvariantCulture);
+            return SysDataSP + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", Select=1, Search=" + MyCode.Utils.valNull(search) + ", Next=" + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
         #endregion //Static Methods

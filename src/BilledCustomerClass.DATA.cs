@@ -31,8 +31,8 @@ namespace ErpWeb.Services.Models
 			return "sys_" + SysDataSP + ".dbo.ssp_billedcustomerclass_("
 				+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
 				+ ",'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
-				+ "','" + ErpWeb.Services.MyCode.Utils.valNull(search)
-				+ "'," + pageNo.ToString((System.IFormatProvider)System.Globalization.CultureInfo.InvariantCulture)
+				+ "'," + ErpWeb.Services.MyCode.Utils.valNull(search)
+				+ "," + pageNo.ToString((System.IFormatProvider)System.Globalization.CultureInfo.InvariantCulture)
 				+ "," + pageSize.ToString((System.IFormatProvider)System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static String RowFirst(int id, String search = "")
@@ -40,32 +40,32 @@ namespace ErpWeb.Services.Models
 			return "sys_" + SysDataSP + ".dbo.ssp_billedcustomerclass_("
 				+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
 				+ ",'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
-				+ "','" + ErpWeb.Services.MyCode.Utils.valNull(search)
-				+ "'," + id.ToString((System.IFormatProvider)System.Globalization.CultureInfo.InvariantCulture);
+				+ "'," + ErpWeb.Services.MyCode.Utils.valNull(search)
+				+ "," + id.ToString((System.IFormatProvider)System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static String RowLast(int id, String search = "")
 		{
 			return "sys_" + SysDataSP + ".dbo.ssp_billedcustomerclass_("
 				+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
 				+ ",'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
-				+ "','" + ErpWeb.Services.MyCode.Utils.valNull(search)
-				+ "'," + id.ToString((System.IFormatProvider)System.Globalization.CultureInfo.InvariantCulture);
+				+ "'," + ErpWeb.Services.MyCode.Utils.valNull(search)
+				+ "," + id.ToString((System.IFormatProvider)System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static String RowPrevious(int id, String search = "")
 		{
 			return "sys_" + SysDataSP + ".dbo.ssp_billedcustomerclass_("
 				+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
 				+ ",'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
-				+ "','" + ErpWeb.Services.MyCode.Utils.valNull(search)
-				+ "'," + id.ToString((System.IFormatProvider)System.Globalization.CultureInfo.InvariantCulture);
+				+ "'," + ErpWeb.Services.MyCode.Utils.valNull(search)
+				+ "," + id.ToString((System.IFormatProvider)System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static String RowNext(int id, String search = "")
 		{
 			return "sys_" + SysDataSP + ".dbo.ssp_billedcustomerclass_("
 				+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
 				+ ",'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
-				+ "','" + ErpWeb.Services.MyCode.Utils.valNull(search)
-				+ "'," + id.ToString((System.IFormatProvider)System.Globalization.CultureInfo.InvariantCulture);
+				+ "'," + ErpWeb.Services.MyCode.Utils.valNull(search)
+				+ "," + id.ToString((System.IFormatProvider)System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endregion ConnectionStringsUtility
 		//Types of columns:

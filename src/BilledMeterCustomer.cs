@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
             return "EXEC " + SysDataSP + " @EntryID = -1" +
                 ",@UserEntryID = " + GetSessionValue(Sessions.UserEntryID, "-1") +
                 ",@SessionID = " + GetSessionValue(Sessions.SessionID, "-1") +
-                ",@Search = N'" + valNull(search) + "'" +
+                ",@Search = N" + valNull(search) + 
                 ",@PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) +
                 ",@PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture) +
                 "";
@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
             return "EXEC " + SysDataSP + " @EntryID = -1" +
                 ",@UserEntryID = " + GetSessionValue(Sessions.UserEntryID, "-1") +
                 ",@SessionID = " + GetSessionValue(Sessions.SessionID, "-1") +
-                ",@Search = N'" + valNull(search) + "'" +
+                ",@Search = N" + valNull(search) + 
                 ",@First = " + id.ToString(CultureInfo.InvariantCulture) +
                 "";
         }
@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
             return "EXEC " + SysDataSP + " @EntryID = -1" +
                 ",@UserEntryID = " + GetSessionValue(Sessions.UserEntryID, "-1") +
                 ",@SessionID = " + GetSessionValue(Sessions.SessionID, "-1") +
-                ",@Search = N'" + valNull(search) + "'" +
+                ",@Search = N" + valNull(search) + 
                 ",@Last = " + id.ToString(CultureInfo.InvariantCulture) +
                 "";
         }
@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
             return "EXEC " + SysDataSP + " @EntryID = -1" +
                 ",@UserEntryID = " + GetSessionValue(Sessions.UserEntryID, "-1") +
                 ",@SessionID = " + GetSessionValue(Sessions.SessionID, "-1") +
-                ",@Search = N'" + valNull(search) + "'" +
+                ",@Search = N" + valNull(search) + 
                 ",@Previous = " + id.ToString(CultureInfo.InvariantCulture) +
                 "";
         }
@@ -155,7 +155,7 @@ namespace ErpWeb.Services.Models
             return "EXEC " + SysDataSP + " @EntryID = -1" +
                 ",@UserEntryID = " + GetSessionValue(Sessions.UserEntryID, "-1") +
                 ",@SessionID = " + GetSessionValue(Sessions.SessionID, "-1") +
-                ",@Search = N'" + valNull(search) + "'" +
+                ",@Search = N" + valNull(search) + 
                 ",@Next = " + id.ToString(CultureInfo.InvariantCulture) +
                 "";
         }

@@ -133,8 +133,8 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP
                 + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID)
-                + "','" + Utils.valNull(search)
-                + "'," + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
+                + "'," + Utils.valNull(search)
+                + "," + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
                 + "," + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
@@ -145,8 +145,8 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP
                 + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID)
-                + "','" + Utils.valNull(search)
-                + "'," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                + "'," + Utils.valNull(search)
+                + "," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         /// <summary>
@@ -156,8 +156,8 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP
                 + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID)
-                + "','" + Utils.valNull(search)
-                + "'," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                + "'," + Utils.valNull(search)
+                + "," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         /// <summary>
@@ -167,8 +167,8 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP
                 + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID)
-                + "','" + Utils.valNull(search)
-                + "'," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                + "'," + Utils.valNull(search)
+                + "," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         /// <summary>
@@ -178,8 +178,8 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP
                 + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID)
-                + "','" + Utils.valNull(search)
-                + "'," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                + "'," + Utils.valNull(search)
+                + "," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         #endregion
