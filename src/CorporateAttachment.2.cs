@@ -304,18 +304,19 @@ namespace ErpWeb.Services.Models {
         public string Search() {
             return "exec " + SysDataSP + " " + 
                 ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " +
-                ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
-                (EntryID_1.HasValue ? @"[EntryID].[=]:." + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) : "") +
-                (EntryID_2.HasValue ? @"[EntryID].[=]:." + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) : "") +
-                (CorporateFK_1.HasValue ? @"[CorporateFK].[=]:." + ErpWeb.Services.MyCode.Utils.valNull(CorporateFK_1.ToString(), true) : "") +
-                (CorporateFK_2.HasValue ? @"[CorporateFK].[=]:." + ErpWeb.Services.MyCode.Utils.valNull(CorporateFK_2.ToString(), true) : "") +
+                ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", " +
+                ErpWeb.Services.MyCode.Utils.valNull(
+                (EntryID_1.HasValue ? @"[EntryID].[>=]:." + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) : "") +
+                (EntryID_2.HasValue ? @"[EntryID].[<=]:." + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) : "") +
+                (CorporateFK_1.HasValue ? @"[CorporateFK].[>=]:." + ErpWeb.Services.MyCode.Utils.valNull(CorporateFK_1.ToString(), true) : "") +
+                (CorporateFK_2.HasValue ? @"[CorporateFK].[<=]:." + ErpWeb.Services.MyCode.Utils.valNull(CorporateFK_2.ToString(), true) : "") +
                 (Filename_1 != null ? @"[Filename].[like]:." + ErpWeb.Services.MyCode.Utils.valNull(Filename_1, false) : "") +
-                (FileSize_1.HasValue ? @"[FileSize].[=]:." + ErpWeb.Services.MyCode.Utils.valNull(FileSize_1.ToString(), true) : "") +
-                (FileSize_2.HasValue ? @"[FileSize].[=]:." + ErpWeb.Services.MyCode.Utils.valNull(FileSize_2.ToString(), true) : "") +
+                (FileSize_1.HasValue ? @"[FileSize].[>=]:." + ErpWeb.Services.MyCode.Utils.valNull(FileSize_1.ToString(), true) : "") +
+                (FileSize_2.HasValue ? @"[FileSize].[<=]:." + ErpWeb.Services.MyCode.Utils.valNull(FileSize_2.ToString(), true) : "") +
                 (MimeType_1 != null ? @"[MimeType].[like]:." + ErpWeb.Services.MyCode.Utils.valNull(MimeType_1, false) : "") +
                 (Notes_1 != null ? @"[Notes].[like]:." + ErpWeb.Services.MyCode.Utils.valNull(Notes_1, false) : "") +
-                (AttachmentType_1.HasValue ? @"[AttachmentType].[=]:." + ErpWeb.Services.MyCode.Utils.valNull(AttachmentType_1.ToString(), true) : "") +
-                (AttachmentType_2.HasValue ? @"[AttachmentType].[=]:." + ErpWeb.Services.MyCode.Utils.valNull(AttachmentType_2.ToString(), true) : "");
+                (AttachmentType_1.HasValue ? @"[AttachmentType].[>=]:." + ErpWeb.Services.MyCode.Utils.valNull(AttachmentType_1.ToString(), true) : "") +
+                (AttachmentType_2.HasValue ? @"[AttachmentType].[<=]:." + ErpWeb.Services.MyCode.Utils.valNull(AttachmentType_2.ToString(), true) : ""));
         }
     } // CorporateAttachment_Search
 
