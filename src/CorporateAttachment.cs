@@ -63,7 +63,7 @@ public partial class CorporateAttachment
 	{
 		return
 			("XtbSQL(338711)")+(EntryID < 1 ? @"" : (@"EntryID="+EntryID.ToString()+""))+ 
-			(CorporateFK >= 1 ? (withParents ? "&Corporate="+CorporateCorporateFK.ToStringUrlParameters(withParents)+"" : @"CorporateFK="+CorporateFK.ToString()+"") : "")+ 
+			(CorporateFK >= 1 ? (withParents ? "&Corporate="+CorporateCorporateFK.ToStringUrlParameters(withParents)+"" : @"&CorporateFK="+CorporateFK.ToString()+"") : "")+ 
 			(string.IsNullOrEmpty(Filename) == true ? "&Filename=X" : (@"&Filename="+Filename+""))+ 
 			(!FileSize.HasValue ? "&FileSize=X" : (@"&FileSize="+FileSize.ToString()+""))+ 
 			(string.IsNullOrEmpty(MimeType) == true ? "&MimeType=X" : (@"&MimeType="+MimeType+""))+ 
@@ -73,8 +73,8 @@ public partial class CorporateAttachment
 			(!CreatedOn.HasValue ? "&CreatedOn=X" : (@"&CreatedOn="+CreatedOn.ToString()+""))+ 
 			(!UpdatedBy.HasValue ? "&UpdatedBy=X" : (@"&UpdatedBy="+UpdatedBy.ToString()+""))+ 
 			(!UpdatedOn.HasValue ? "&UpdatedOn=X" : (@"&UpdatedOn="+UpdatedOn.ToString()+""))+ 
-			("&IsDeleted=X")+(IsDeleted)+
-			("&SysRowVersion=X")+(SysRowVersion)+""+
+			("&IsDeleted=")+(IsDeleted)+
+			("&SysRowVersion=")+(SysRowVersion)+""+
 			(string.IsNullOrEmpty(SysRef) == true ? "&SysRef=X" : (@"&SysRef="+SysRef+""))+
 			("")
 		;
@@ -84,7 +84,7 @@ public partial class CorporateAttachment
 	{
 		return ToStringUrlParameters()
 			.Replace(@"COMMA","")
-			.Replace(@"","")
+			.Replace(@"""""","")
 			.Replace("=X","")
 		;
 	}
