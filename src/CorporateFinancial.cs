@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
 
         #if REPEAT // built in CorporateFinancial.2.cs
         public virtual async Task<ICollection<CorporateFinancialDetails>> CorporateFinancialDetailsCorporateFinancialFKs(string sqlFilter="") {
-            return await CorporateFinancialDetails.CorporateFinancialDetailss_X("Where _Corporate_Financial_Details.EntryID = " + EntryID.ToString() + " " + sqlFilter);
+            return await CorporateFinancialDetails.CorporateFinancialDetailss_X("Where _Corporate_Financial_Details.CorporateFinancialFK = " + EntryID.ToString() + " " + sqlFilter);
         }
         #endif
 	}
