@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
                (EntryID < 1 ? "@EntryID = 0&" : "@EntryID = " + EntryID.ToString() + "&") +
                (CorporateFinancialFK < 1 ? "" : withParents ? "@CorporateFinancialFK = " + CorporateFinancialCorporateFinancialFK.ToStringUrlParameters(withParents) + "/&" : "@CorporateFinancialFK = " + CorporateFinancialFK.ToString() + "&") +
                (FinancialItemFK < 1 ? "" : withParents ? "@FinancialItemFK = " + FinancialItemFinancialItemFK.ToStringUrlParameters(withParents) + "/&" : "@FinancialItemFK = " + FinancialItemFK.ToString() + "&") +
-               (Amount < 1 ? "@Amount = 0&" : "@Amount = " + Amount.ToString() + "&") +
+               (Amount == 0 ? "@Amount = 0&" : "@Amount = " + Amount.ToString() + "&") +
                (!CurrencyFK.HasValue ? "" : withParents ? "@CurrencyFK = " + CurrencyCurrencyFK.ToStringUrlParameters(withParents) + "/&" : "@CurrencyFK = " + CurrencyFK.ToString() + "&") +
                (!CreatedBy.HasValue ? "@CreatedBy = null&" : "@CreatedBy = " + CreatedBy.ToString() + "&") +
                (!CreatedOn.HasValue ? "@CreatedOn = null&" : "@CreatedOn = " + CreatedOn.ToString() + "&") +
