@@ -88,7 +88,8 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<System.Collections.Generic.ICollection<CorporateGroupMembersManagement>> CorporateGroupMembersManagementCorporateGroupMembersFKs(string sqlFilter = "")
         {
-            return await Task.Run(() => DTO.CorporateGroupMembersManagement_X(sqlFilter));
+            string filter = "SELECT * FROM tbCorporateGroupMembersManagement WHERE CorporateGroupMembersFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")");
+            return await Task.Run(() => DTO.CorporateGroupMembersManagement_X(filter));
         }
 
 
