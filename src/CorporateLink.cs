@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
             return
 
                 "EXEC " + SysDataSP + " "
-                + ", @_UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
+                + "@_UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
                 + ", @_SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "-1")
                 + ", @_Search = " + search.valNull()
                 + ", @_PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
@@ -163,7 +163,7 @@ namespace ErpWeb.Services.Models
         {
             return
                 "EXEC " + SysDataSP + " "
-                + ", @_UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
+                + "@_UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
                 + ", @_SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "-1")
                 + ", @_Search = " + search.valNull()
                 + ", @_ID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
@@ -176,7 +176,7 @@ namespace ErpWeb.Services.Models
         {
             return
                 "EXEC " + SysDataSP + " "
-                + ", @_UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
+                + "@_UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
                 + ", @_SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "-1")
                 + ", @_Search = " + search.valNull()
                 + ", @_ID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
@@ -189,7 +189,7 @@ namespace ErpWeb.Services.Models
         {
             return
                 "EXEC " + SysDataSP + " "
-                + ", @_UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
+                + "@_UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
                 + ", @_SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "-1")
                 + ", @_Search = " + search.valNull()
                 + ", @_ID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
@@ -202,7 +202,7 @@ namespace ErpWeb.Services.Models
         {
             return
                 "EXEC " + SysDataSP + " "
-                + ", @_UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
+                + "@_UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
                 + ", @_SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "-1")
                 + ", @_Search = " + search.valNull()
                 + ", @_ID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
