@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Web;
 using System.ComponentModel.DataAnnotations;
 using ErpWeb.Services.MyCode;
@@ -184,8 +185,8 @@ namespace ErpWeb.Services.Models
             SqlStatement += (Shareholder_2 == null ? "" : ",@Shareholder_End=" + Utils.valNull(Shareholder_2.ToString(),true));
             SqlStatement += (HoldingQuantity_1 == null ? "" : ",@HoldingQuantity_Start=" + Utils.valNull(HoldingQuantity_1.ToString(),true));
             SqlStatement += (HoldingQuantity_2 == null ? "" : ",@HoldingQuantity_End=" + Utils.valNull(HoldingQuantity_2.ToString(),true));
-            SqlStatement += (HoldingPercent_1 == null ? "" : ",@HoldingPercent_Start=" + Utils.valNull(HoldingPercent_1.ToString(),true));
-            SqlStatement += (HoldingPercent_2 == null ? "" : ",@HoldingPercent_End=" + Utils.valNull(HoldingPercent_2.ToString(),true));
+            SqlStatement += (HoldingPercent_1 == null ? "" : ",@HoldingPercent_Start=" + Utils.valNull(HoldingPercent_1.Value.ToString(CultureInfo.InvariantCulture),true));
+            SqlStatement += (HoldingPercent_2 == null ? "" : ",@HoldingPercent_End=" + Utils.valNull(HoldingPercent_2.Value.ToString(CultureInfo.InvariantCulture),true));
             SqlStatement += (DateStarted_1 == null ? "" : ",@DateStarted_Start=" + Utils.valNull(Utils.ToDateString(DateStarted_1)));
             SqlStatement += (DateStarted_2 == null ? "" : ",@DateStarted_End=" + Utils.valNull(Utils.ToDateString(DateStarted_2)));
             SqlStatement += (DateStopped_1 == null ? "" : ",@DateStopped_Start=" + Utils.valNull(Utils.ToDateString(DateStopped_1)));
