@@ -36,7 +36,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<Correspondence>> GetByWhereFilter(string filter, string compundId, int corrId, int skip, int top)
         {
-            SqlDataReader reader = await MyCode.Utils.V(ErpWeb.Services.Models.Correspondence.ALL(filter, skip, top) + " WHERE Compound_Id = " + compundId + " ORDER BY CORR_ID" + corrId.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader reader = await MyCode.Utils.V(ErpWeb.Services.Models.Correspondence.ALL(filter, skip, top) + " WHERE Compound_Id = " + MyCode.Utils.valNull(compundId) + " AND CORR_ID = " + corrId.ToString(CultureInfo.InvariantCulture) + " ORDER BY CORR_ID");
 
             return DTO.Correspondence(reader);
         }
@@ -60,15 +60,21 @@ namespace ErpWeb.Services.Models
                 $@"
 INSERT INTO dbo.[Correspondence]([CorrespondenceFK],[CorrespondenceType],[CorrespondenceDate],[Subject],[CreatedOn])
 OUTPUT inserted.*
-VALUES({correspondenceFk}
-		,{correspondenceType}
-		,{correspondenceDate}
+VALUES({SqlValueOrNull(correspondenceFk, false)}
+		,{SqlValueOrNull(correspondenceType, false)}
+		,{SqlValueOrNull(correspondenceDate, true)}
 		,{MyCode.Utils.SingleQuotesExceptNull(subject)}
-		,{createdOn}
+		,{SqlValueOrNull(createdOn, false)}
 )
 "));
 
             return DTO.Correspondence(reader);
+        }
+
+        private static string SqlValueOrNull(string value, bool quote)
+        {
+            if (value.ToLower() == "undefined") return "NULL";
+            return quote ? MyCode.Utils.valNull(value) : value;
         }
 
         public static async Task<Correspondence> PutAsync(Correspondence Corr)
