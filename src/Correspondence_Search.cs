@@ -152,30 +152,31 @@ namespace ErpWeb.Services.Models
 
             String whereClause = "";
 
-            whereClause += SysDataSP;
+            whereClause += "EXEC " + SysDataSP + " ";
 
-            whereClause +=xAND+ "CreatedBy="+Utils.GetSessionValue(Sessions.UserEntryID, "0");
-            whereClause +=xAND+ "ModifiedBy="+Utils.GetSessionValue(Sessions.SessionID, "0");
+            whereClause +=xAND+ "@CreatedBy="+Utils.GetSessionValue(Sessions.UserEntryID, "0");
+            xAND = ", ";
+            whereClause +=xAND+ "@ModifiedBy="+Utils.GetSessionValue(Sessions.SessionID, "0");
 
-            whereClause += EntryID_1==null ? "" : xAND + "EntryID" + Utils.valNull(EntryID_1.ToString(), true);
-            whereClause += EntryID_2==null ? "" : xAND + "EntryID" + Utils.valNull(EntryID_2.ToString(), true);
-            whereClause += SentBy_1==null ? "" : xAND + "SentBy" + Utils.valNull(SentBy_1.ToString(), true);
-            whereClause += SentBy_2==null ? "" : xAND + "SentBy" + Utils.valNull(SentBy_2.ToString(), true);
-            whereClause += SentTo_1==null ? "" : xAND + "SentTo" + Utils.valNull(SentTo_1.ToString(), true);
-            whereClause += SentTo_2==null ? "" : xAND + "SentTo" + Utils.valNull(SentTo_2.ToString(), true);
-            whereClause += CorrespondenceModeFK_1==null ? "" : xAND + "CorrespondenceModeFK" + Utils.valNull(CorrespondenceModeFK_1.ToString(), true);
-            whereClause += CorrespondenceModeFK_2==null ? "" : xAND + "CorrespondenceModeFK" + Utils.valNull(CorrespondenceModeFK_2.ToString(), true);
-            whereClause += CorrespondenceDate_1==null ? "" : xAND + "CorrespondenceDate" + Utils.valNull(Utils.ToDateString(CorrespondenceDate_1));
-            whereClause += CorrespondenceDate_2==null ? "" : xAND + "CorrespondenceDate" + Utils.valNull(Utils.ToDateString(CorrespondenceDate_2));
-            whereClause += DateReceived_1==null ? "" : xAND + "DateReceived" + Utils.valNull(Utils.ToDateString(DateReceived_1));
-            whereClause += DateReceived_2==null ? "" : xAND + "DateReceived" + Utils.valNull(Utils.ToDateString(DateReceived_2));
-            whereClause += Subject_1 == null ? "" : xAND + "Subject" + Utils.valNull(Subject_1, false);
-            whereClause += Reference_1 == null ? "" : xAND + "Reference" + Utils.valNull(Reference_1, false);
-            whereClause += ParentFK_1==null ? "" : xAND + "ParentFK" + Utils.valNull(ParentFK_1.ToString(), true);
-            whereClause += ParentFK_2==null ? "" : xAND + "ParentFK" + Utils.valNull(ParentFK_2.ToString(), true);
-            whereClause += ProjectFK_1==null ? "" : xAND + "ProjectFK" + Utils.valNull(ProjectFK_1.ToString(), true);
-            whereClause += ProjectFK_2==null ? "" : xAND + "ProjectFK" + Utils.valNull(ProjectFK_2.ToString(), true);
-            whereClause += IsResponseRequired_1==null ? "" : xAND + "IsResponseRequired" + Utils.valNull(IsResponseRequired_1.ToString(), true);
+            whereClause += EntryID_1==null ? "" : xAND + "@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true);
+            whereClause += EntryID_2==null ? "" : xAND + "@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true);
+            whereClause += SentBy_1==null ? "" : xAND + "@SentBy_1=" + Utils.valNull(SentBy_1.ToString(), true);
+            whereClause += SentBy_2==null ? "" : xAND + "@SentBy_2=" + Utils.valNull(SentBy_2.ToString(), true);
+            whereClause += SentTo_1==null ? "" : xAND + "@SentTo_1=" + Utils.valNull(SentTo_1.ToString(), true);
+            whereClause += SentTo_2==null ? "" : xAND + "@SentTo_2=" + Utils.valNull(SentTo_2.ToString(), true);
+            whereClause += CorrespondenceModeFK_1==null ? "" : xAND + "@CorrespondenceModeFK_1=" + Utils.valNull(CorrespondenceModeFK_1.ToString(), true);
+            whereClause += CorrespondenceModeFK_2==null ? "" : xAND + "@CorrespondenceModeFK_2=" + Utils.valNull(CorrespondenceModeFK_2.ToString(), true);
+            whereClause += CorrespondenceDate_1==null ? "" : xAND + "@CorrespondenceDate_1=" + Utils.valNull(Utils.ToDateString(CorrespondenceDate_1));
+            whereClause += CorrespondenceDate_2==null ? "" : xAND + "@CorrespondenceDate_2=" + Utils.valNull(Utils.ToDateString(CorrespondenceDate_2));
+            whereClause += DateReceived_1==null ? "" : xAND + "@DateReceived_1=" + Utils.valNull(Utils.ToDateString(DateReceived_1));
+            whereClause += DateReceived_2==null ? "" : xAND + "@DateReceived_2=" + Utils.valNull(Utils.ToDateString(DateReceived_2));
+            whereClause += Subject_1 == null ? "" : xAND + "@Subject_1=" + Utils.valNull(Subject_1, false);
+            whereClause += Reference_1 == null ? "" : xAND + "@Reference_1=" + Utils.valNull(Reference_1, false);
+            whereClause += ParentFK_1==null ? "" : xAND + "@ParentFK_1=" + Utils.valNull(ParentFK_1.ToString(), true);
+            whereClause += ParentFK_2==null ? "" : xAND + "@ParentFK_2=" + Utils.valNull(ParentFK_2.ToString(), true);
+            whereClause += ProjectFK_1==null ? "" : xAND + "@ProjectFK_1=" + Utils.valNull(ProjectFK_1.ToString(), true);
+            whereClause += ProjectFK_2==null ? "" : xAND + "@ProjectFK_2=" + Utils.valNull(ProjectFK_2.ToString(), true);
+            whereClause += IsResponseRequired_1==null ? "" : xAND + "@IsResponseRequired_1=" + Utils.valNull(IsResponseRequired_1.ToString(), true);
 
 
             return whereClause;
