@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
 
 		public string ToStringJson(Boolean withParents = true)
     	{
-			return this.ToStringUrlParameters(withParents).Replace("?", "").Replace("&", "\", \"").Replace("=", "\": \"").Replace("^", "").Replace("I", "L");
+			return this.ToStringUrlParameters(withParents).Replace("?", "").Replace("&", "\", \"").Replace("=", "\": \"").Replace("^", "");
    		}
 
 		#if REPEAT // built in Models_MyCode.cs
