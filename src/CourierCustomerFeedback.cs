@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models
 		
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
-			return "exec " + SysDataSP + " @tablename = '" + 
+			return "exec " + SysDataSP + " @tablename = 'tbCourierCustomerFeedback" + 
 				"', @userid = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
 				+ ", @sessionid = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
 				+ ", @search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + " " +
@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
 
 		public static string RowFirst(int id, string search = "")
 		{
-			return "exec " + SysDataSP + " @tablename = '" +
+			return "exec " + SysDataSP + " @tablename = 'tbCourierCustomerFeedback" +
 				"', @userid = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
 				+ ", @sessionid = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
 				+ ", @search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", " +
@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
 
 		public static string RowLast(int id, string search = "")
 		{
-			return "exec " + SysDataSP + " @tablename = '" +
+			return "exec " + SysDataSP + " @tablename = 'tbCourierCustomerFeedback" +
 				"', @userid = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
 				+ ", @sessionid = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
 				+ ", @search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @IsNext = 2, " +
@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models
 
 		public static string RowPrevious(int id, string search = "")
 		{
-			return "exec " + SysDataSP + " @tablename = '" +
+			return "exec " + SysDataSP + " @tablename = 'tbCourierCustomerFeedback" +
 				"', @userid = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
 				+ ", @sessionid = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
 				+ ", @search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @IsNext = 0, " +
@@ -155,7 +155,7 @@ namespace ErpWeb.Services.Models
 
 		public static string RowNext(int id, string search = "")
 		{
-			return "exec " + SysDataSP + " @tablename = '" +
+			return "exec " + SysDataSP + " @tablename = 'tbCourierCustomerFeedback" +
 				"', @userid = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
 				+ ", @sessionid = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
 				+ ", @search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @IsNext = 1, " +
