@@ -49,6 +49,7 @@ namespace ErpWeb.Services.Models
 					(EntryID_1 == null ? "" : ", and EntryID >=" + Utils.valNull(EntryID_1.ToString(), true)) +
 					(EntryID_2 == null ? "" : ", and EntryID <=" + Utils.valNull(EntryID_2.ToString(), true)) +
 					(TeamName_1 == null ? "" : ", and TeamName >=" + Utils.valNull(TeamName_1, false)) +
+					(TeamName_2 == null ? "" : ", and TeamName <=" + Utils.valNull(TeamName_2, false)) +
 					(CorporateFK_1 == null ? "" : ", and CorporateFK >=" + Utils.valNull(CorporateFK_1.ToString(), true)) +
 					(CorporateFK_2 == null ? "" : ", and CorporateFK <=" + Utils.valNull(CorporateFK_2.ToString(), true));
         }
