@@ -74,10 +74,10 @@ namespace ErpWeb.Services.Models
                (!TargetGroupFK.HasValue ? "" : withParents ? "\"CustomerGroupTargetGroupFK\":" + CustomerGroupTargetGroupFK.ToStringUrlParameters(withParents) + "," : "\"TargetGroupFK\":" + TargetGroupFK.ToString() + ",") +
                (!FrequencyFK.HasValue ? "" : withParents ? "\"FrequencyFrequencyFK\":" + FrequencyFrequencyFK.ToStringUrlParameters(withParents) + "," : "\"FrequencyFK\":" + FrequencyFK.ToString() + ",") +
                (!CreatedBy.HasValue ? "\"CreatedBy\":0," : "\"CreatedBy\":" + CreatedBy.ToString() + ",") +
-               (!CreatedOn.HasValue ? "\"CreatedOn\":0," : "\"CreatedOn\":" + CreatedOn.ToString() + ",") +
+               (!CreatedOn.HasValue ? "\"CreatedOn\":0," : "\"CreatedOn\":" + "\"" + CreatedOn.ToString() + "\",") +
                (!UpdatedBy.HasValue ? "\"UpdatedBy\":0," : "\"UpdatedBy\":" + UpdatedBy.ToString() + ",") +
-               (!UpdatedOn.HasValue ? "\"UpdatedOn\":0," : "\"UpdatedOn\":" + UpdatedOn.ToString() + ",") +
-               ("\"IsDeleted\":") + IsDeleted.ToString() +
+               (!UpdatedOn.HasValue ? "\"UpdatedOn\":0," : "\"UpdatedOn\":" + "\"" + UpdatedOn.ToString() + "\",") +
+               ("\"IsDeleted\":") + IsDeleted.ToString().ToLowerInvariant() + "," +
                ("\"SysRowVersion\":") + SysRowVersion.ToString() + "," +
                (string.IsNullOrEmpty(SysRef) ? "\"SysRef\":0" : "\"SysRef\":" + "\"" + SysRef + "\"") +
                "}";
