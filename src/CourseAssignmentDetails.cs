@@ -125,7 +125,8 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<CourseAssignmentSubmitted>> CourseAssignmentSubmittedCourseAssignmentDetailsFKs(string sqlFilter = "")
         {
-            return await Task.FromResult<ICollection<CourseAssignmentSubmitted>>(DTO.CourseAssignmentSubmitted_X(sqlFilter));
+            string filter = "SELECT * FROM tbCourseAssignmentSubmitted WHERE CourseAssignmentDetailsFK = " + EntryID.ToString(CultureInfo.InvariantCulture) + (string.IsNullOrWhiteSpace(sqlFilter) ? "" : " AND (" + sqlFilter + ")");
+            return await Task.FromResult<ICollection<CourseAssignmentSubmitted>>(DTO.CourseAssignmentSubmitted_X(filter));
         }
         public int CourseAssignmentDetailsId { get; set; }
     }
