@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
         {
             return "DECLARE @JsonData NVARCHAR(MAX); EXEC " + SysDataSP + " @JsonData OUTPUT;" +
                 " DECLARE @UserEntryID int = CONVERT(int, " + Utils.GetSessionValue(Sessions.UserEntryID, "Null") + ")," +
-                " @SessionID uniqueidentifier = CONVERT(uniqueidentifier, " + Utils.GetSessionValue(Sessions.SessionID, "Null") +
+                " @SessionID uniqueidentifier = CONVERT(uniqueidentifier, " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "Null")) + ")" +
                 (!EntryID_1.HasValue ? "" : " AND TB.Entry_ID >= " + Utils.valNull(EntryID_1.ToString(), true)) +
                 (!EntryID_2.HasValue ? "" : " AND TB.Entry_ID <= " + Utils.valNull(EntryID_2.ToString(), true)) +
                 (!CourseAssignmentSubmittedFK_1.HasValue ? "" : " AND TB.CourseAssignmentSubmittedFK >= " + Utils.valNull(CourseAssignmentSubmittedFK_1.ToString(), true)) +
