@@ -31,7 +31,8 @@ namespace ErpWeb.Services.Models
         {
             return "DECLARE @JsonData NVARCHAR(MAX); EXEC " + SysDataSP + " @JsonData OUTPUT;" +
                 " DECLARE @UserEntryID int = CONVERT(int, " + Utils.GetSessionValue(Sessions.UserEntryID, "Null") + ")," +
-                " @SessionID uniqueidentifier = CONVERT(uniqueidentifier, " + Utils.GetSessionValue(Sessions.SessionID, "Null") +
+                " @SessionID uniqueidentifier = CONVERT(uniqueidentifier, " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "Null")) + ");" +
+                " SELECT TB.* FROM dbo.tbCourseAssignmentSubmitted TB WHERE 1 = 1" +
                 (!EntryID_1.HasValue ? "" : " AND TB.Entry_ID >= " + Utils.valNull(EntryID_1.ToString(), true)) +
                 (!EntryID_2.HasValue ? "" : " AND TB.Entry_ID <= " + Utils.valNull(EntryID_2.ToString(), true)) +
                 (!CourseAssignmentDetailsFK_1.HasValue ? "" : " AND TB.CourseAssignmentDetailsFK >= " + Utils.valNull(CourseAssignmentDetailsFK_1.ToString(), true)) +
