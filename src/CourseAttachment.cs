@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
                (!CreatedOn.HasValue ? "\"CreatedOn\":0," : "\"CreatedOn\":" + CreatedOn.ToString() + ",") +
                (!UpdatedBy.HasValue ? "\"UpdatedBy\":0," : "\"UpdatedBy\":" + UpdatedBy.ToString() + ",") +
                (!UpdatedOn.HasValue ? "\"UpdatedOn\":0," : "\"UpdatedOn\":" + UpdatedOn.ToString() + ",") +
-               ("\"IsDeleted\":") + IsDeleted.ToString() +
+               ("\"IsDeleted\":") + IsDeleted.ToString() + "," +
                ("\"SysRowVersion\":") + SysRowVersion.ToString() + "," +
                (string.IsNullOrEmpty(SysRef) ? "\"SysRef\":0" : "\"SysRef\":" + "\"" + SysRef + "\"") +
                "}";
