@@ -42,7 +42,8 @@ namespace ErpWeb.Services.Models
                             (CourseProceedingsFK_2 == null ? "" : ", @CourseProceedingsFK_2=" + Utils.valNull(CourseProceedingsFK_2.ToString(), true)) +
                             (NoncorporateFK_1 == null ? "" : ", @NoncorporateFK_1=" + Utils.valNull(NoncorporateFK_1.ToString(), true)) +
                             (NoncorporateFK_2 == null ? "" : ", @NoncorporateFK_2=" + Utils.valNull(NoncorporateFK_2.ToString(), true)) +
-                            (IsLecturer_1 == null ? "" : ", @IsLecturer_1=" + Utils.valNull(IsLecturer_1.ToString(), true));
+                            (IsLecturer_1 == null ? "" : ", @IsLecturer_1=" + Utils.valNull(IsLecturer_1.ToString(), true)) +
+                            (IsLecturer_2 == null ? "" : ", @IsLecturer_2=" + Utils.valNull(IsLecturer_2.ToString(), true));
         }
 
         public string SysDataSP { get; set; }
