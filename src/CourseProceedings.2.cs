@@ -90,7 +90,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return "SELECT * FROM dbo.vwCourseProceedings WHERE (EntryID = 0 OR @EntryID = EntryID)";
+                return "SELECT * FROM dbo.vwCourseProceedings WHERE (@EntryID = 0 OR @EntryID = EntryID)";
             }
         }
 
