@@ -248,7 +248,7 @@ namespace ErpWeb.Services.Models
             return ret;
         }
         #if REPEAT // built in CourseVenue.cs
-        public string ToStringUrl() { return ToStringUrlParameters(withParents: false).Replace("new CourseVenue?{", "").Replace("}", "").Replace("\"", ""); }
+        public string ToStringUrl() { return ToStringUrlParameters(withParents: false).Replace("new CourseVenue? {", "").Replace("}", "").Replace("\"", ""); }
         #endif
         /// <summary>
         /// PK(EntryID) FK(ClassTimetable.CourseVenueFK)
