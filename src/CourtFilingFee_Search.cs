@@ -62,7 +62,7 @@ namespace ErpWeb.Services.Models
         public bool? IsFullyPaid_2 {get; set;}
 
 
-        public string SysDataSP { private get; set; } = "EXEC LegalCase_v5_1..spSysData 'CourtFilingFee'";
+        public string SysDataSP { private get; set; } = "LegalCase_v5_1..spSysData 'CourtFilingFee'";
 
         public string Search()
         {
