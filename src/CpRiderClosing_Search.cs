@@ -46,7 +46,7 @@ namespace ErpWeb.Services.Models
         #region ==========  Search  ==========
 
         /// <summary>
-        /// The request is left open with no closing brace. A field that is null is left out
+        /// The request is closed with a closing brace. A field that is null is left out
         /// entirely rather than sent as null. So with no filters set, only SysSQL, SessionID and
         /// SessionMenu are sent.
         /// </summary>
@@ -63,7 +63,8 @@ namespace ErpWeb.Services.Models
                 + (ClosingTime_1 == null ? "" : $",\"ClosingTime_1\":{Utils.valNull(ClosingTime_1.ToString(), true)}")
                 + (ClosingTime_2 == null ? "" : $",\"ClosingTime_2\":{Utils.valNull(ClosingTime_2.ToString(), true)}")
                 + (DaysOfWeekFK_1 == null ? "" : $",\"DaysOfWeekFK_1\":{Utils.valNull(DaysOfWeekFK_1.ToString(), true)}")
-                + (DaysOfWeekFK_2 == null ? "" : $",\"DaysOfWeekFK_2\":{Utils.valNull(DaysOfWeekFK_2.ToString(), true)}");
+                + (DaysOfWeekFK_2 == null ? "" : $",\"DaysOfWeekFK_2\":{Utils.valNull(DaysOfWeekFK_2.ToString(), true)}")
+                + "}";
         }
         #endregion
         public int? ClosingTime_1 { get { return _ClosingTime_1; } set { _ClosingTime_1 = value; } }
