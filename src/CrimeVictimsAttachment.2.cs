@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in CrimeVictimsAttachment.cs
 		public string ToStringJson(bool withParents=true)
 		{
-			return ToStringUrlParameters(withParents).Replace("&", "%26").Replace("=", "%5B%5D").Replace("%2", "%26").Replace("%3", "%3D").Replace("%5C", "\\");
+			return ToStringUrlParameters(withParents).Replace("%2", "%26").Replace("%3", "%3D").Replace("%5C", "\\").Replace("&", "%26").Replace("=", "%5B%5D");
 		}
 		#endif
 
