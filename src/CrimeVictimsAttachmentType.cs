@@ -42,9 +42,9 @@ from b0 "; } }
 
         public string ToStringJson(bool withParents = true)
         {
-            return this.ToStringUrlParameters(withParents)
-            .Replace("?", "{\"row\":{")
-            .Replace("&", "\"")
+            return this.ToStringUrlParameters(withParents).TrimEnd('&')
+            .Replace("?", "{\"row\":{\"")
+            .Replace("&", "\",\"")
             .Replace("=", "\":\"") + "\"}}";
         }
 
