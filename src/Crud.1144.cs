@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
 		public static async Task<List<GarvaliaDevice>> GarvaliaDevice(string entryId, string search, int phoneId, int page, int perPage)
         {
 			string safeSearch = search == null ? null : search.Replace("'", "''");
-			System.Data.SqlClient.SqlDataReader dr = await Utils.V(Models.GarvaliaDevice.ALL(entryId , page, perPage)+" AND (x.Name LIKE N'%"+safeSearch+"%' OR x.phoneId = "+phoneId.ToString(CultureInfo.InvariantCulture));
+			System.Data.SqlClient.SqlDataReader dr = await Utils.V(Models.GarvaliaDevice.ALL(entryId , page, perPage)+" AND (x.Name LIKE N'%"+safeSearch+"%' OR x.phoneId = "+phoneId.ToString(CultureInfo.InvariantCulture)+")");
 			return DTO.GarvaliaDevice(dr);
         }
 
@@ -43,9 +43,9 @@ namespace ErpWeb.Services.Models
 			
 			string fields = "",values = "",fValue = "",fnames = "",fvalues = "";
 			fValue = Utils.valNull(x.GarvaliaDeviceFK.ToString(CultureInfo.InvariantCulture), true);
-			values += ", " + fValue; fnames += ", " + fValue; fields += ", GarvaliaDeviceFK"; fvalues += ", GarvaliaDeviceFK = " + fValue;
+			values += " AND GarvaliaDeviceFK = " + fValue; fnames += ", " + fValue; fields += ", GarvaliaDeviceFK"; fvalues += ", GarvaliaDeviceFK = " + fValue;
 			fValue = Utils.valNull(x.Phone.ToString(CultureInfo.InvariantCulture), true);
-			values += ", " + fValue; fnames += ", " + fValue; fields += ", Phone"; fvalues += ", Phone = " + fValue;
+			values += " AND Phone = " + fValue; fnames += ", " + fValue; fields += ", Phone"; fvalues += ", Phone = " + fValue;
 			fValue = Utils.valNull(x.CustomerFK.ToString(), true);
 			fnames += ", " + fValue; fields += ", CustomerFK"; fvalues += ", CustomerFK = " + fValue;
 			fValue = Utils.valNull(x.CreatedBy.ToString(), true);
