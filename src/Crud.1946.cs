@@ -183,7 +183,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<PayrollFilingAttachment> Check(PayrollFilingAttachment record)
         {
-            List<PayrollFilingAttachment> l = await PayrollFilingAttachment(record.EntryID);
+            List<PayrollFilingAttachment> l = DTO.PayrollFilingAttachment(await V("select * from PayrollFilingAttachment where IsDeleted=0 and EntryID=" + record.EntryID.ToString(CultureInfo.InvariantCulture)));
             if (l == null || l.Count != 1) throw new Exception("This record has been removed by another user");
 
             PayrollFilingAttachment DR = l[0];
@@ -203,7 +203,7 @@ namespace ErpWeb.Services.Models
                         " AND IsActive=" + 1.ToString());
                     if (lc != null && lc.Count > 0 && lc[0].IsActive && !lc[0].IsDeleted)
                     {
-                        DataTable DT = await Utils.GetDTAsync("SELECT dbo.HasTableRight(" + record.UpdatedBy.Value.ToString() + ", " + DR.CreatedBy.Value.ToString() + ",'',0,PayrollFiling.PayrollFilingAttachment)", false, "", "");
+                        DataTable DT = await Utils.GetDTAsync("SELECT dbo.HasTableRight(" + record.UpdatedBy.Value.ToString() + ", " + DR.CreatedBy.Value.ToString() + ",'',0,'PayrollFiling.PayrollFilingAttachment')", false, "", "");
                         if (DT == null || DT.Rows.Count == 0 || DT.Rows[0][0].ToString() == "0") throw new Exception("You are not allowed to modify a record created by a different employee. Kindly lock it first");
                         DT = null;
                     }
