@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<CpDestination>> CpDestination(string CriteriaClause)
         {
-            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.CpDestination.ALL("", 1, 25));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.CpDestination.ALL(CriteriaClause, 1, 25));
             return DTO.CpDestination(dr);
         }
 
@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
             if (ObjectParam.UpdatedBy.HasValue && DbObj.CreatedBy != null && DbObj.CreatedBy.Value != ObjectParam.UpdatedBy.Value)
             {
                 List<Config> lstSalist = await DTO.Config(A.OTWB.B(14533) + ObjectParam.UpdatedBy.Value.ToString(CultureInfo.InvariantCulture) + A.OTWB.B(14705));
-                if (lstSalist == null)
+                if (lstSalist == null || lstSalist.Count == 0)
                 {
                     List<UserData> lstuser = await DTO.UserData(A.OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(393186) + DbObj.CreatedBy.Value.ToString(CultureInfo.InvariantCulture) + A.OTWB.B(16452) + 1.ToString() + A.OTWB.B(16477) + 1.ToString());
 
