@@ -40,7 +40,7 @@ namespace ErpWeb.Services.Models
             if (apiModel.UpdatedBy.HasValue && current.CreatedBy.HasValue && current.CreatedBy.Value != apiModel.UpdatedBy.Value)
             {
                 List<Config> configs = await DTO.Config(global::A.OTWB.B(14533) + apiModel.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-                if (configs != null)
+                if (configs != null && configs.Count > 0)
                 {
                     return current;
                 }
