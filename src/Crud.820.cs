@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models {
 					" and Roleid = " + OldValue.CreatedBy.Value.ToString() + " And IsActive = " + 1.ToString() + " and User_.IsDeleted <> " + 1.ToString());
 				if (UserDataList != null && UserDataList.Count > 0 && UserDataList[0].IsActive && !UserDataList[0].IsDeleted) {
 					var x = await Utils.GetDTAsync("select top 1 1 from vtbl_RoleAccess where FK_UserEntryID = " + O.UpdatedBy.Value.ToString() + " and FK_RoleID = " + OldValue.CreatedBy.Value.ToString() + " and IsDifferentRoleMustEditCreatedRecord = 1", false, "", "");
-					if (x == null || x.Rows.Count == 0 || x.Rows[0][0].ToString() == "1") {
+					if (x == null || x.Rows.Count == 0 || x.Rows[0][0].ToString() != "1") {
 						throw new Exception("Entered by user's role and logged on user's role is different, so you cannot edit entered user's record");
 					}
 					x = null;
