@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
                     {
                         DataTable res = await Utils.GetDTAsync("SELECT 'OK' AS Role FROM [vwIsSupervisorForUser] WITH(NOLOCK) WHERE  UserEntryID = " + WsSterlingCustomerDetailM.UpdatedBy.Value.ToString() + " AND SupervisorUserEntryID = " + WsSterlingCustomerDetailServer.CreatedBy.Value.ToString() + "", false, "", "");
 
-                        if ((res == null || res.Rows.Count == 0 || res.Rows[0][0].ToString() == "OK"))
+                        if ((res == null || res.Rows.Count == 0 || res.Rows[0][0].ToString() != "OK"))
                             throw new System.Exception("CANT_EDIT_PERMISSION_DENIED");
                         res = null;
                     }
