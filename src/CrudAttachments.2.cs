@@ -82,7 +82,7 @@ namespace ErpWeb.Services.Models
                 xupdate += "<br><b>UpdatedOn</b>: " + fval;
             }
             {
-                fval = (1).ToString();
+                fval = (0).ToString();
                 sqlVAL += "," + fval + "";
                 fldx += ",IsDeleted";
                 xupdate += "<br><b>IsDeleted</b>: " + fval;
