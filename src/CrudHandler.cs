@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
 
 			if (PostedData.UpdatedBy.HasValue && r.CreatedBy.HasValue && r.CreatedBy.Value != PostedData.UpdatedBy.Value) // record lock security
 			{
-				List<Config> cs = await DTO.Config("Select * from Config where UserEntryId= " + PostedData.UpdatedBy.Value.ToString() + " and Name = SecurityRecordLock and Status = 1");
+				List<Config> cs = await DTO.Config("Select * from Config where UserEntryId= " + PostedData.UpdatedBy.Value.ToString() + " and Name = 'SecurityRecordLock' and Status = 1");
 
 				if (cs == null)
 				{
