@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<MeetingAgenda>> MeetingAgenda(string WhereCondition, string OrderBy, int Offset, int pg, int pgSZ)
         {
-            SqlDataReader x = await Utils.V(Models.MeetingAgenda.ALL(WhereCondition, pg, pgSZ) + " ORDER BY " + OrderBy + " OFFSET " + Offset.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader x = await Utils.V(Models.MeetingAgenda.ALL(WhereCondition, pg, pgSZ) + " ORDER BY " + OrderBy + " OFFSET " + Offset.ToString(CultureInfo.InvariantCulture) + " ROWS");
             List<MeetingAgenda> l = DTO.MeetingAgenda(x);
             return l;
         }
@@ -186,7 +186,7 @@ namespace ErpWeb.Services.Models
                 throw (new Exception("SYSTEM|SysRowVersion is different. Somebody edited this data. Your changes cannot be saved. Requery this data"));
             if (L.UpdatedBy.HasValue && M.CreatedBy.HasValue && M.CreatedBy.Value != L.UpdatedBy.Value)
             {
-                List<Config> C = await DTO.Config("Select * from Config WHERE 0=0" + " AND c.EntryID=" +
+                List<Config> C = await DTO.Config("Select * from Config c WHERE 0=0" + " AND c.EntryID=" +
                     L.UpdatedBy.Value.ToString() + " AND c.ConfigName='EverythingIsAdmin'"
                 );
                 if (C != null)
