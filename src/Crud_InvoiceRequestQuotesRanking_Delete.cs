@@ -26,8 +26,8 @@ namespace ErpWeb.Services.Models
 
             value = value + ",EntryID" + ":" + svalue;
 
-            return await Utils.ConnectExecuteNonQuery("sp_InvoiceRequestQuotesRankingUpd",
-                value.Substring(5).Replace(",", "|"));
+            return await Utils.ConnectExecuteNonQuery("sp_InvoiceRequestQuotesRankingDel",
+                value.Substring(1).Replace(",", "|"));
         }
         #endregion
     }
