@@ -90,7 +90,7 @@ namespace ErpWeb.Services.Models
             }
 
             SqlDataReader sdr = await Utils.K("sp_InvoiceRequestQuotesRankingUpd",
-                value.Substring(2), where.Substring(5).Replace(",", "|"));
+                value.Substring(1), where.Substring(1).Replace(",", "|"));
             return DTO.InvoiceRequestQuotesRanking(sdr);
         }
 
