@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<NoncorporateDuplicateFirstLastName>> NoncorporateDuplicateFirstLastName(string sqlWhere, string orderBy, int orderDirection, int currentPageIndex, int pageSize)
         {
-            SqlDataReader readerNoncorporateDuplicateFirstLastName = await Utils.V(ErpWeb.Services.Models.NoncorporateDuplicateFirstLastName.ALL(sqlWhere, currentPageIndex, pageSize) + " ORDER BY " + orderBy + " FOR XML PATH(''),TYPE).value('.','nvarchar(max)'),1,2,'')" + orderDirection.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            SqlDataReader readerNoncorporateDuplicateFirstLastName = await Utils.V(ErpWeb.Services.Models.NoncorporateDuplicateFirstLastName.ALL(sqlWhere, currentPageIndex, pageSize) + " ORDER BY " + orderBy + " " + orderDirection.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.NoncorporateDuplicateFirstLastName(readerNoncorporateDuplicateFirstLastName);
         }
         public static async Task<List<NoncorporateDuplicateFirstLastName>> NoncorporateDuplicateFirstLastName(string sqlWhere, int currentPageIndex, int pageSize, string orderBy)
