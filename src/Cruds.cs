@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
             if (ent.UpdatedBy.HasValue && fari.CreatedBy.HasValue && fari.CreatedBy.Value != ent.UpdatedBy.Value)
             {
                 List<Config> configs = await DTO.Config("" + ent.UpdatedBy.Value.ToString() + "");
-                if (configs != null) return fari;
+                if (configs != null && configs.Count > 0) return fari;
                 List<UserData> users = await DTO.UserData("" + Utils.GetSessionValue(Sessions.UserEntryID, "''") + "" + Utils.GetSessionValue(Sessions.SessionID, "''") + "" + fari.CreatedBy.Value.ToString() + "" + 1.ToString() + "" + 1.ToString());
                 if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)
                 {
