@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
     {
         public async Task<ICollection<RouteFare>> GetRouteFare(string xtra)
         {
-            if (xtra.Trim() != "" && !xtra.Trim().ToLower().StartsWith(" and")) { xtra = " and " + xtra; }
+            if (xtra.Trim() != "" && !xtra.Trim().ToLower().StartsWith("and ")) { xtra = " and " + xtra; }
            return  await DTO.RouteFare("Select * from vwRouteFare Where CurrencyID=" + this.EntryID.ToString() + xtra + " Order by UpdateDate Desc");
         }
 
