@@ -20,9 +20,9 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<Formq>> Formq(string filterWriteSQL)
         {
-            if (filterWriteSQL.Trim() != "" && !filterWriteSQL.Trim().ToLower().StartsWith(" where"))
+            if (filterWriteSQL.Trim() != "" && !filterWriteSQL.Trim().ToLower().StartsWith("where"))
             {
-                filterWriteSQL = " where" + filterWriteSQL;
+                filterWriteSQL = " where " + filterWriteSQL;
             }
 
             var models = (await DTO.Formq("Select top 1000 * from [TbFormq]" +
@@ -34,9 +34,9 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<FormqDutyAssessment>> FormqDutyAssessment(string filterWriteSQL)
         {
-            if (filterWriteSQL.Trim() != "" && !filterWriteSQL.Trim().ToLower().StartsWith(" where"))
+            if (filterWriteSQL.Trim() != "" && !filterWriteSQL.Trim().ToLower().StartsWith("where"))
             {
-                filterWriteSQL = " where" + filterWriteSQL;
+                filterWriteSQL = " where " + filterWriteSQL;
             }
 
             var models = (await DTO.FormqDutyAssessment("Select top 1000 * from [TbFormq]" +
@@ -50,9 +50,9 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<CustomerTurnover>> CustomerTurnover(string filterWriteSQL)
         {
-            if (filterWriteSQL.Trim() != "" && !filterWriteSQL.Trim().ToLower().StartsWith(" where"))
+            if (filterWriteSQL.Trim() != "" && !filterWriteSQL.Trim().ToLower().StartsWith("where"))
             {
-                filterWriteSQL = " where" + filterWriteSQL;
+                filterWriteSQL = " where " + filterWriteSQL;
             }
 
             var models = (await DTO.CustomerTurnover("Select top 1000 * from [TbFormq]" +
@@ -66,9 +66,9 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<Deaths>> Deaths(string filterWriteSQL)
         {
-            if (filterWriteSQL.Trim() != "" && !filterWriteSQL.Trim().ToLower().StartsWith(" where"))
+            if (filterWriteSQL.Trim() != "" && !filterWriteSQL.Trim().ToLower().StartsWith("where"))
             {
-                filterWriteSQL = " where" + filterWriteSQL;
+                filterWriteSQL = " where " + filterWriteSQL;
             }
 
             var models = (await DTO.Deaths("Select top 1000 * from [TbFormq]" +
@@ -81,9 +81,9 @@ namespace ErpWeb.Services.Models
         }
         public virtual async Task<ICollection<EmployeeVerification>> EmployeeVerification(string filterWriteSQL)
         {
-            if (filterWriteSQL.Trim() != "" && !filterWriteSQL.Trim().ToLower().StartsWith(" where"))
+            if (filterWriteSQL.Trim() != "" && !filterWriteSQL.Trim().ToLower().StartsWith("where"))
             {
-                filterWriteSQL = " where" + filterWriteSQL;
+                filterWriteSQL = " where " + filterWriteSQL;
             }
 
             var models = (await DTO.EmployeeVerification("Select top 1000 * from [TbFormq]" +
@@ -96,9 +96,9 @@ namespace ErpWeb.Services.Models
         }
         public virtual async Task<ICollection<DealerPlateNumber>> DealerPlateNumber(string filterWriteSQL)
         {
-            if (filterWriteSQL.Trim() != "" && !filterWriteSQL.Trim().ToLower().StartsWith(" where"))
+            if (filterWriteSQL.Trim() != "" && !filterWriteSQL.Trim().ToLower().StartsWith("where"))
             {
-                filterWriteSQL = " where" + filterWriteSQL;
+                filterWriteSQL = " where " + filterWriteSQL;
             }
 
             var models = (await DTO.DealerPlateNumber("Select top 1000 * from [TbFormq]" +
@@ -111,9 +111,9 @@ namespace ErpWeb.Services.Models
         }
         public virtual async Task<ICollection<EnvironmentalNuisanceComplaint>> EnvironmentalNuisanceComplaint(string filterWriteSQL)
         {
-            if (filterWriteSQL.Trim() != "" && !filterWriteSQL.Trim().ToLower().StartsWith(" where"))
+            if (filterWriteSQL.Trim() != "" && !filterWriteSQL.Trim().ToLower().StartsWith("where"))
             {
-                filterWriteSQL = " where" + filterWriteSQL;
+                filterWriteSQL = " where " + filterWriteSQL;
             }
 
             var models = (await DTO.EnvironmentalNuisanceComplaint("Select top 1000 * from [TbFormq]" +
@@ -126,9 +126,9 @@ namespace ErpWeb.Services.Models
         }
         public virtual async Task<ICollection<EnumerationCustomer>> EnumerationCustomer(string filterWriteSQL)
         {
-            if (filterWriteSQL.Trim() != "" && !filterWriteSQL.Trim().ToLower().StartsWith(" where"))
+            if (filterWriteSQL.Trim() != "" && !filterWriteSQL.Trim().ToLower().StartsWith("where"))
             {
-                filterWriteSQL = " where" + filterWriteSQL;
+                filterWriteSQL = " where " + filterWriteSQL;
             }
 
             var models = (await DTO.EnumerationCustomer("Select top 1000 * from [TbFormq]" +
@@ -141,9 +141,9 @@ namespace ErpWeb.Services.Models
         }
         public virtual async Task<ICollection<FADisposals>> FADisposals(string filterWriteSQL)
         {
-            if (filterWriteSQL.Trim() != "" && !filterWriteSQL.Trim().ToLower().StartsWith(" where"))
+            if (filterWriteSQL.Trim() != "" && !filterWriteSQL.Trim().ToLower().StartsWith("where"))
             {
-                filterWriteSQL = " where" + filterWriteSQL;
+                filterWriteSQL = " where " + filterWriteSQL;
             }
 
             var models = (await DTO.FADisposals("Select top 1000 * from [TbFormq]" +
@@ -156,9 +156,9 @@ namespace ErpWeb.Services.Models
         }
         public virtual async Task<ICollection<Divorce>> Divorce(string filterWriteSQL)
         {
-            if (filterWriteSQL.Trim() != "" && !filterWriteSQL.Trim().ToLower().StartsWith(" where"))
+            if (filterWriteSQL.Trim() != "" && !filterWriteSQL.Trim().ToLower().StartsWith("where"))
             {
-                filterWriteSQL = " where" + filterWriteSQL;
+                filterWriteSQL = " where " + filterWriteSQL;
             }
 
             var models = (await DTO.Divorce("Select top 1000 * from [TbFormq]" +
@@ -171,9 +171,9 @@ namespace ErpWeb.Services.Models
         }
         public virtual async Task<ICollection<CustomsDuty>> CustomsDuty(string filterWriteSQL)
         {
-            if (filterWriteSQL.Trim() != "" && !filterWriteSQL.Trim().ToLower().StartsWith(" where"))
+            if (filterWriteSQL.Trim() != "" && !filterWriteSQL.Trim().ToLower().StartsWith("where"))
             {
-                filterWriteSQL = " where" + filterWriteSQL;
+                filterWriteSQL = " where " + filterWriteSQL;
             }
 
             var models = (await DTO.CustomsDuty("Select top 1000 * from [TbFormq]" +
@@ -186,9 +186,9 @@ namespace ErpWeb.Services.Models
         }
         public virtual async Task<ICollection<CustomsDuty>> PersonalIncomeTaxQuery(string filterWriteSQL)
         {
-            if (filterWriteSQL.Trim() != "" && !filterWriteSQL.Trim().ToLower().StartsWith(" where"))
+            if (filterWriteSQL.Trim() != "" && !filterWriteSQL.Trim().ToLower().StartsWith("where"))
             {
-                filterWriteSQL = " where" + filterWriteSQL;
+                filterWriteSQL = " where " + filterWriteSQL;
             }
 
             var models = (await DTO.CustomsDuty("Select top 1000 * from [TbFormq]" +
@@ -201,9 +201,9 @@ namespace ErpWeb.Services.Models
         }
         public virtual async Task<ICollection<DataChangeRequest>> DataChangeRequest(string filterWriteSQL)
         {
-            if (filterWriteSQL.Trim() != "" && !filterWriteSQL.Trim().ToLower().StartsWith(" where"))
+            if (filterWriteSQL.Trim() != "" && !filterWriteSQL.Trim().ToLower().StartsWith("where"))
             {
-                filterWriteSQL = " where" + filterWriteSQL;
+                filterWriteSQL = " where " + filterWriteSQL;
             }
 
             var models = (await DTO.DataChangeRequest("Select top 1000 * from [TbFormq]" +
