@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
             // desc". The check trims and lowercases first, so "ORDER BY Name" is left unchanged. A
             // blank or whitespace-only value gets no keyword.
             if (orderBy.Trim() != "" && !orderBy.Trim().ToLower().StartsWith("order by")) orderBy = "order by " + orderBy;
-            return await DTO.PhoneLogCall("where LongNum1 = " + this.EntryID.ToString() + orderBy + " ");
+            return await DTO.PhoneLogCall("where LongNum1 = " + this.EntryID.ToString() + " " + orderBy + " ");
         }
 
         /// <summary>
@@ -44,14 +44,14 @@ namespace ErpWeb.Services.Models
         {
             orderBy = SanitizeOrderBy(orderBy);
             if (orderBy.Trim() != "" && !orderBy.Trim().ToLower().StartsWith("order by")) orderBy = "order by " + orderBy;
-            return await DTO.PhoneLogCall("where LongNum1 = " + this.EntryID.ToString() + orderBy + " ");
+            return await DTO.PhoneLogCall("where LongNum1 = " + this.EntryID.ToString() + " " + orderBy + " ");
         }
 
         public async Task<ICollection<PhoneLogSms>> GetPhoneLogSmssAsync(string orderBy)
         {
             orderBy = SanitizeOrderBy(orderBy);
             if (orderBy.Trim() != "" && !orderBy.Trim().ToLower().StartsWith("order by")) orderBy = "order by " + orderBy;
-            return await DTO.PhoneLogSms("where LongNum1 = " + this.EntryID.ToString() + orderBy + " ");
+            return await DTO.PhoneLogSms("where LongNum1 = " + this.EntryID.ToString() + " " + orderBy + " ");
         }
 
 
@@ -62,7 +62,7 @@ namespace ErpWeb.Services.Models
         {
             orderBy = SanitizeOrderBy(orderBy);
             if (orderBy.Trim() != "" && !orderBy.Trim().ToLower().StartsWith("order by")) orderBy = "order by " + orderBy;
-            return await DTO.PhoneLogSms("where LongNum1 = " + this.EntryID.ToString() + orderBy + " ");
+            return await DTO.PhoneLogSms("where LongNum1 = " + this.EntryID.ToString() + " " + orderBy + " ");
         }
 
 
@@ -70,28 +70,28 @@ namespace ErpWeb.Services.Models
         {
             orderBy = SanitizeOrderBy(orderBy);
             if (orderBy.Trim() != "" && !orderBy.Trim().ToLower().StartsWith("order by")) orderBy = "order by " + orderBy;
-            return await DTO.PlotBuildingFinancing("where LongNum1 = " + this.EntryID.ToString() + orderBy + " ");
+            return await DTO.PlotBuildingFinancing("where LongNum1 = " + this.EntryID.ToString() + " " + orderBy + " ");
         }
 
         public async Task<ICollection<PlotEncumberance>> GetPlotEncumberanceAsync(string orderBy)
         {
             orderBy = SanitizeOrderBy(orderBy);
             if (orderBy.Trim() != "" && !orderBy.Trim().ToLower().StartsWith("order by")) orderBy = "order by " + orderBy;
-            return await DTO.PlotEncumberance("where LongNum1 = " + this.EntryID.ToString() + orderBy + " ");
+            return await DTO.PlotEncumberance("where LongNum1 = " + this.EntryID.ToString() + " " + orderBy + " ");
         }
 
         public async Task<ICollection<PlotEncumberanceDetails>> GetPlotEncumberanceDetailssAsync(string orderBy)
         {
             orderBy = SanitizeOrderBy(orderBy);
             if (orderBy.Trim() != "" && !orderBy.Trim().ToLower().StartsWith("order by")) orderBy = "order by " + orderBy;
-            return await DTO.PlotEncumberanceDetails("where LongNum1 = " + this.EntryID.ToString() + orderBy + " ");
+            return await DTO.PlotEncumberanceDetails("where LongNum1 = " + this.EntryID.ToString() + " " + orderBy + " ");
         }
 
         public async Task<ICollection<PlotOwnerShip>> GetPlotOwnerShipsAsync(string orderBy)
         {
             orderBy = SanitizeOrderBy(orderBy);
             if (orderBy.Trim() != "" && !orderBy.Trim().ToLower().StartsWith("order by")) orderBy = "order by " + orderBy;
-            return await DTO.PlotOwnerShip("where LongNum1 = " + this.EntryID.ToString() + orderBy + " ");
+            return await DTO.PlotOwnerShip("where LongNum1 = " + this.EntryID.ToString() + " " + orderBy + " ");
         }
 
         /// <summary>
@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models
         {
             orderBy = SanitizeOrderBy(orderBy);
             if (orderBy.Trim() != "" && !orderBy.Trim().ToLower().StartsWith("order by")) orderBy = "order by " + orderBy;
-            return await DTO.PlotOwnerShip("where LongNum1 = " + this.EntryID.ToString() + orderBy + " ");
+            return await DTO.PlotOwnerShip("where LongNum1 = " + this.EntryID.ToString() + " " + orderBy + " ");
         }
 
 
@@ -109,62 +109,62 @@ namespace ErpWeb.Services.Models
         {
             orderBy = SanitizeOrderBy(orderBy);
             if (orderBy.Trim() != "" && !orderBy.Trim().ToLower().StartsWith("order by")) orderBy = "order by " + orderBy;
-            return await DTO.PlotOwnershipByRelatives("where LongNum1 = " + this.EntryID.ToString() + orderBy + " ");
+            return await DTO.PlotOwnershipByRelatives("where LongNum1 = " + this.EntryID.ToString() + " " + orderBy + " ");
         }
         public async Task<ICollection<PlotOwnershipChange>> GetPlotOwnershipChangesAsync(string orderBy)
         {
             orderBy = SanitizeOrderBy(orderBy);
             if (orderBy.Trim() != "" && !orderBy.Trim().ToLower().StartsWith("order by")) orderBy = "order by " + orderBy;
-            return await DTO.PlotOwnershipChange("where LongNum1 = " + this.EntryID.ToString() + orderBy + " ");
+            return await DTO.PlotOwnershipChange("where LongNum1 = " + this.EntryID.ToString() + " " + orderBy + " ");
         }
 
         public async Task<ICollection<PlotOwnershipChangeFrom>> GetPlotOwnershipChangeFromssAsync(string orderBy)
         {
             orderBy = SanitizeOrderBy(orderBy);
             if (orderBy.Trim() != "" && !orderBy.Trim().ToLower().StartsWith("order by")) orderBy = "order by " + orderBy;
-            return await DTO.PlotOwnershipChangeFrom("where LongNum1 = " + this.EntryID.ToString() + orderBy + " ");
+            return await DTO.PlotOwnershipChangeFrom("where LongNum1 = " + this.EntryID.ToString() + " " + orderBy + " ");
         }
 
         public async Task<ICollection<PlotOwnershipChangeTo>> GetPlotOwnershipChangeTossAsync(string orderBy)
         {
             orderBy = SanitizeOrderBy(orderBy);
             if (orderBy.Trim() != "" && !orderBy.Trim().ToLower().StartsWith("order by")) orderBy = "order by " + orderBy;
-            return await DTO.PlotOwnershipChangeTo("where LongNum1 = " + this.EntryID.ToString() + orderBy + " ");
+            return await DTO.PlotOwnershipChangeTo("where LongNum1 = " + this.EntryID.ToString() + " " + orderBy + " ");
         }
 
         public async Task<ICollection<PriceCatalog>> GetPriceCatalogsAsync(string orderBy)
         {
             orderBy = SanitizeOrderBy(orderBy);
             if (orderBy.Trim() != "" && !orderBy.Trim().ToLower().StartsWith("order by")) orderBy = "order by " + orderBy;
-            return await DTO.PriceCatalog("where LongNum1 = " + this.EntryID.ToString() + orderBy + " ");
+            return await DTO.PriceCatalog("where LongNum1 = " + this.EntryID.ToString() + " " + orderBy + " ");
         }
 
         public async Task<ICollection<Probate>> GetProbatesAsync(string orderBy)
         {
             orderBy = SanitizeOrderBy(orderBy);
             if (orderBy.Trim() != "" && !orderBy.Trim().ToLower().StartsWith("order by")) orderBy = "order by " + orderBy;
-            return await DTO.Probate("where LongNum1 = " + this.EntryID.ToString() + orderBy + " ");
+            return await DTO.Probate("where LongNum1 = " + this.EntryID.ToString() + " " + orderBy + " ");
         }
 
         public async Task<ICollection<ProbateParty>> GetProbatePartysAsync(string orderBy)
         {
             orderBy = SanitizeOrderBy(orderBy);
             if (orderBy.Trim() != "" && !orderBy.Trim().ToLower().StartsWith("order by")) orderBy = "order by " + orderBy;
-            return await DTO.ProbateParty("where LongNum1 = " + this.EntryID.ToString() + orderBy + " ");
+            return await DTO.ProbateParty("where LongNum1 = " + this.EntryID.ToString() + " " + orderBy + " ");
         }
 
         public async Task<ICollection<Project>> GetProjectsAsync(string orderBy)
         {
             orderBy = SanitizeOrderBy(orderBy);
             if (orderBy.Trim() != "" && !orderBy.Trim().ToLower().StartsWith("order by")) orderBy = "order by " + orderBy;
-            return await DTO.Project("where LongNum1 = " + this.EntryID.ToString() + orderBy + " ");
+            return await DTO.Project("where LongNum1 = " + this.EntryID.ToString() + " " + orderBy + " ");
         }
 
         public async Task<ICollection<PropertyInsurance>> GetPropertyInsurancesAsync(string orderBy)
         {
             orderBy = SanitizeOrderBy(orderBy);
             if (orderBy.Trim() != "" && !orderBy.Trim().ToLower().StartsWith("order by")) orderBy = "order by " + orderBy;
-            return await DTO.PropertyInsurance("where LongNum1 = " + this.EntryID.ToString() + orderBy + " ");
+            return await DTO.PropertyInsurance("where LongNum1 = " + this.EntryID.ToString() + " " + orderBy + " ");
         }
 
         /// <summary>
@@ -174,7 +174,7 @@ namespace ErpWeb.Services.Models
         {
             orderBy = SanitizeOrderBy(orderBy);
             if (orderBy.Trim() != "" && !orderBy.Trim().ToLower().StartsWith("order by")) orderBy = "order by " + orderBy;
-            return await DTO.PropertyInsurance("where LongNum1 = " + this.EntryID.ToString() + orderBy + " ");
+            return await DTO.PropertyInsurance("where LongNum1 = " + this.EntryID.ToString() + " " + orderBy + " ");
         }
     }
 }
