@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
                 strWhere = "and " + strWhere;
             }
 
-            var DataViewModels = await DTO.PropertyInsurance(@" where CID=" + this.EntryID + strWhere + @"
+            var DataViewModels = await DTO.PropertyInsurance(@" where CID=" + this.EntryID + " " + strWhere + @"
             ");
             return DataViewModels;
         }
@@ -32,7 +32,7 @@ namespace ErpWeb.Services.Models
                 strWhere = "and " + strWhere;
             }
 
-            var DataViewModels = await DTO.Software(@" where CID=" + this.EntryID + strWhere + @"
+            var DataViewModels = await DTO.Software(@" where CID=" + this.EntryID + " " + strWhere + @"
             ");
             return DataViewModels;
         }
@@ -46,7 +46,7 @@ namespace ErpWeb.Services.Models
                 strWhere = "and " + strWhere;
             }
 
-            var DataViewModels = await DTO.SchoolRating(@" where CID=" + this.EntryID + strWhere + @"
+            var DataViewModels = await DTO.SchoolRating(@" where CID=" + this.EntryID + " " + strWhere + @"
             ");
             return DataViewModels;
         }
@@ -60,7 +60,7 @@ namespace ErpWeb.Services.Models
                 strWhere = "and " + strWhere;
             }
 
-            var DataViewModels = await DTO.PublicEventPermit(@" where CID=" + this.EntryID + strWhere + @"
+            var DataViewModels = await DTO.PublicEventPermit(@" where CID=" + this.EntryID + " " + strWhere + @"
             ");
             return DataViewModels;
         }
@@ -74,7 +74,7 @@ namespace ErpWeb.Services.Models
                 strWhere = "and " + strWhere;
             }
 
-            var DataViewModels = await DTO.RestrictedIp(@" where CID=" + this.EntryID + strWhere + @"
+            var DataViewModels = await DTO.RestrictedIp(@" where CID=" + this.EntryID + " " + strWhere + @"
             ");
             return DataViewModels;
         }
@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
                 strWhere = "and " + strWhere;
             }
 
-            var DataViewModels = await DTO.QualificationVerification(@" where CID=" + this.EntryID + strWhere + @"
+            var DataViewModels = await DTO.QualificationVerification(@" where CID=" + this.EntryID + " " + strWhere + @"
             ");
             return DataViewModels;
         }
@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
                 strWhere = "and " + strWhere;
             }
 
-            var DataViewModels = await DTO.PropertyOwnershipChange(@" where CID=" + this.EntryID + strWhere + @"
+            var DataViewModels = await DTO.PropertyOwnershipChange(@" where CID=" + this.EntryID + " " + strWhere + @"
             ");
             return DataViewModels;
         }
@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models
                 strWhere = "and " + strWhere;
             }
 
-            var DataViewModels = await DTO.PropertyOwnershipChangeTo(@" where CID=" + this.EntryID + strWhere + @"
+            var DataViewModels = await DTO.PropertyOwnershipChangeTo(@" where CID=" + this.EntryID + " " + strWhere + @"
             ");
             return DataViewModels;
         }
@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
                 strWhere = "and " + strWhere;
             }
 
-            var DataViewModels = await DTO.PropertyOwnershipChangeFrom(@" where CID=" + this.EntryID + strWhere + @"
+            var DataViewModels = await DTO.PropertyOwnershipChangeFrom(@" where CID=" + this.EntryID + " " + strWhere + @"
             ");
             return DataViewModels;
         }
@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models
                 strWhere = "and " + strWhere;
             }
 
-            var DataViewModels = await DTO.SmsPayment(@" where CID=" + this.EntryID + strWhere + @"
+            var DataViewModels = await DTO.SmsPayment(@" where CID=" + this.EntryID + " " + strWhere + @"
             ");
             return DataViewModels;
         }
@@ -155,7 +155,7 @@ namespace ErpWeb.Services.Models
                 strWhere = "and " + strWhere;
             }
 
-            var DataViewModels = await DTO.Shipment(@" where CID=" + this.EntryID + strWhere + @"
+            var DataViewModels = await DTO.Shipment(@" where CID=" + this.EntryID + " " + strWhere + @"
             ");
             return DataViewModels;
         }
@@ -169,7 +169,7 @@ namespace ErpWeb.Services.Models
                 strWhere = "and " + strWhere;
             }
 
-            var DataViewModels = await DTO.Shipment(@" where CID=" + this.EntryID + strWhere + @"
+            var DataViewModels = await DTO.Shipment(@" where CID=" + this.EntryID + " " + strWhere + @"
             ");
             return DataViewModels;
         }
@@ -183,7 +183,7 @@ namespace ErpWeb.Services.Models
                 strWhere = "and " + strWhere;
             }
 
-            var DataViewModels = await DTO.Shipment(@" where CID=" + this.EntryID + strWhere + @"
+            var DataViewModels = await DTO.Shipment(@" where CID=" + this.EntryID + " " + strWhere + @"
             ");
             return DataViewModels;
         }
@@ -194,7 +194,7 @@ namespace ErpWeb.Services.Models
                 strWhere = "and " + strWhere;
             }
 
-            var DataViewModels = await DTO.ShipmentItems(@" where CID=" + this.EntryID + strWhere + @"
+            var DataViewModels = await DTO.ShipmentItems(@" where CID=" + this.EntryID + " " + strWhere + @"
             ");
             return DataViewModels;
         }
@@ -205,7 +205,7 @@ namespace ErpWeb.Services.Models
                 strWhere = "and " + strWhere;
             }
 
-            var DataViewModels = await DTO.Shipment(@" where CID=" + this.EntryID + strWhere + @"
+            var DataViewModels = await DTO.Shipment(@" where CID=" + this.EntryID + " " + strWhere + @"
             ");
             return DataViewModels;
         }
@@ -216,7 +216,7 @@ namespace ErpWeb.Services.Models
                 strWhere = "and " + strWhere;
             }
 
-            var DataViewModels = await DTO.Shipment(@" where CID=" + this.EntryID + strWhere + @"
+            var DataViewModels = await DTO.Shipment(@" where CID=" + this.EntryID + " " + strWhere + @"
             ");
             return DataViewModels;
         }
@@ -227,7 +227,7 @@ namespace ErpWeb.Services.Models
                 strWhere = "and " + strWhere;
             }
 
-            var DataViewModels = await DTO.Shipment(@" where CID=" + this.EntryID + strWhere + @"
+            var DataViewModels = await DTO.Shipment(@" where CID=" + this.EntryID + " " + strWhere + @"
             ");
             return DataViewModels;
         }
