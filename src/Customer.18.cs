@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
         {
             if (strWhere.Trim() != "")
             {
-                if (!strWhere.Trim().ToLower().StartsWith("and") ) { strWhere = "and"+ strWhere; }
+                if (!strWhere.Trim().ToLower().StartsWith("and") ) { strWhere = " and "+ strWhere; }
             }
 
             var vatOut = await DTO.VatOut(
@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
         {
             if (strWhere.Trim() != "")
             {
-                if (!strWhere.Trim().ToLower().StartsWith("and")) { strWhere = "and" + strWhere; }
+                if (!strWhere.Trim().ToLower().StartsWith("and")) { strWhere = " and " + strWhere; }
             }
 
             var vehicleAllocation = await DTO.VehicleAllocation(
@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
         {
             if (strWhere.Trim() != "")
             {
-                if (!strWhere.Trim().ToLower().StartsWith("and")) { strWhere = "and" + strWhere; }
+                if (!strWhere.Trim().ToLower().StartsWith("and")) { strWhere = " and " + strWhere; }
             }
 
             var vehicleOwnershipChange = await DTO.VehicleOwnershipChange(
@@ -55,7 +55,7 @@ namespace ErpWeb.Services.Models
         {
             if (strWhere.Trim() != "")
             {
-                if (!strWhere.Trim().ToLower().StartsWith("and")) { strWhere = "and" + strWhere; }
+                if (!strWhere.Trim().ToLower().StartsWith("and")) { strWhere = " and " + strWhere; }
             }
 
             var vehicleOwnershipChange = await DTO.VehicleOwnershipChange(
@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
         {
             if (strWhere.Trim() != "")
             {
-                if (!strWhere.Trim().ToLower().StartsWith("and")) { strWhere = "and" + strWhere; }
+                if (!strWhere.Trim().ToLower().StartsWith("and")) { strWhere = " and " + strWhere; }
             }
 
             var vehiclePlateNumberAppn = await DTO.VehiclePlateNumberAppn(
@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
         {
             if (strWhere.Trim() != "")
             {
-                if (!strWhere.Trim().ToLower().StartsWith("and")) { strWhere = "and" + strWhere; }
+                if (!strWhere.Trim().ToLower().StartsWith("and")) { strWhere = " and " + strWhere; }
             }
 
             var vendor = await DTO.Vendor(
@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
         {
             if (strWhere.Trim() != "")
             {
-                if (!strWhere.Trim().ToLower().StartsWith("and")) { strWhere = "and" + strWhere; }
+                if (!strWhere.Trim().ToLower().StartsWith("and")) { strWhere = " and " + strWhere; }
             }
 
             var verificationAuthorisation = await DTO.VerificationAuthorisation(
@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
         {
             if (strWhere.Trim() != "")
             {
-                if (!strWhere.Trim().ToLower().StartsWith("and")) { strWhere = "and" + strWhere; }
+                if (!strWhere.Trim().ToLower().StartsWith("and")) { strWhere = " and " + strWhere; }
             }
 
             var verificationPin = await DTO.VerificationPin(
@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
         {
             if (strWhere.Trim() != "")
             {
-                if (!strWhere.Trim().ToLower().StartsWith("and")) { strWhere = "and" + strWhere; }
+                if (!strWhere.Trim().ToLower().StartsWith("and")) { strWhere = " and " + strWhere; }
             }
 
             var verificationPinAttempt = await DTO.VerificationPinAttempt(
@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
         {
             if (strWhere.Trim() != "")
             {
-                if (!strWhere.Trim().ToLower().StartsWith("and")) { strWhere = "and" + strWhere; }
+                if (!strWhere.Trim().ToLower().StartsWith("and")) { strWhere = " and " + strWhere; }
             }
 
             var vesselNameAppn = await DTO.VesselNameAppn(
@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models
         {
             if (strWhere.Trim() != "")
             {
-                if (!strWhere.Trim().ToLower().StartsWith("and")) { strWhere = "and" + strWhere; }
+                if (!strWhere.Trim().ToLower().StartsWith("and")) { strWhere = " and " + strWhere; }
             }
 
             var vesselOwnership = await DTO.VesselOwnership(
@@ -170,7 +170,7 @@ namespace ErpWeb.Services.Models
         {
             if (strWhere.Trim() != "")
             {
-                if (!strWhere.Trim().ToLower().StartsWith("and")) { strWhere = "and" + strWhere; }
+                if (!strWhere.Trim().ToLower().StartsWith("and")) { strWhere = " and " + strWhere; }
             }
 
             var vesselOwnershipAppn = await DTO.VesselOwnershipAppn(
@@ -184,7 +184,7 @@ namespace ErpWeb.Services.Models
         {
             if (strWhere.Trim() != "")
             {
-                if (!strWhere.Trim().ToLower().StartsWith("and")) { strWhere = "and" + strWhere; }
+                if (!strWhere.Trim().ToLower().StartsWith("and")) { strWhere = " and " + strWhere; }
             }
 
             var vesselRegisterAppn = await DTO.VesselRegisterAppn(
@@ -198,7 +198,7 @@ namespace ErpWeb.Services.Models
         {
             if (strWhere.Trim() != "")
             {
-                if (!strWhere.Trim().ToLower().StartsWith("and")) { strWhere = "and" + strWhere; }
+                if (!strWhere.Trim().ToLower().StartsWith("and")) { strWhere = " and " + strWhere; }
             }
 
             var wasteCharge = await DTO.WasteCharge(
@@ -212,7 +212,7 @@ namespace ErpWeb.Services.Models
         {
             if (strWhere.Trim() != "")
             {
-                if (!strWhere.Trim().ToLower().StartsWith("and")) { strWhere = "and" + strWhere; }
+                if (!strWhere.Trim().ToLower().StartsWith("and")) { strWhere = " and " + strWhere; }
             }
 
             var wasteTruck = await DTO.WasteTruck(
@@ -226,7 +226,7 @@ namespace ErpWeb.Services.Models
         {
             if (strWhere.Trim() != "")
             {
-                if (!strWhere.Trim().ToLower().StartsWith("and")) { strWhere = "and" + strWhere; }
+                if (!strWhere.Trim().ToLower().StartsWith("and")) { strWhere = " and " + strWhere; }
             }
 
             var wedding = await DTO.Wedding(
@@ -240,7 +240,7 @@ namespace ErpWeb.Services.Models
         {
             if (strWhere.Trim() != "")
             {
-                if (!strWhere.Trim().ToLower().StartsWith("and")) { strWhere = "and" + strWhere; }
+                if (!strWhere.Trim().ToLower().StartsWith("and")) { strWhere = " and " + strWhere; }
             }
 
             var whtCollection = await DTO.WhtCollection(
@@ -254,7 +254,7 @@ namespace ErpWeb.Services.Models
         {
             if (strWhere.Trim() != "")
             {
-                if (!strWhere.Trim().ToLower().StartsWith("and")) { strWhere = "and" + strWhere; }
+                if (!strWhere.Trim().ToLower().StartsWith("and")) { strWhere = " and " + strWhere; }
             }
 
             var whtCollection = await DTO.WhtCollection(
