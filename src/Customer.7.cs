@@ -8,7 +8,7 @@ namespace ErpWeb.Services.Models
         {
             if (strSQL.Trim() != "" && !(strSQL.Trim().ToLower().StartsWith("and")))
             {
-                strSQL = "and" + strSQL;
+                strSQL = " and " + strSQL;
             }
 
             List<BillDelivery> deliveries = await DTO.BillDelivery("WHERE [ClientFK]=" + this.EntryID.ToString() + strSQL + " ORDER BY Entryid DESC");
@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
         {
             if (strSQL.Trim() != "" && !(strSQL.Trim().ToLower().StartsWith("and")))
             {
-                strSQL = "and" + strSQL;
+                strSQL = " and " + strSQL;
             }
 
             List<BilledCustomer> customers = await DTO.BilledCustomer("Where isnull(IsDeleted,0)=0 and ParentFK=" + this.EntryID.ToString() + strSQL + " ORDER BY Entryid DESC");
@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
         {
             if (strSQL.Trim() != "" && !(strSQL.Trim().ToLower().StartsWith("and")))
             {
-                strSQL = "and" + strSQL;
+                strSQL = " and " + strSQL;
             }
 
             List<BilledMeterCustomer> customers = await DTO.BilledMeterCustomer("Where isnull(IsDeleted,0)=0 and  ParentFK=" + this.EntryID.ToString() + strSQL + " ORDER BY Entryid DESC");
@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
         {
             if (strSQL.Trim() != "" && !(strSQL.Trim().ToLower().StartsWith("and")))
             {
-                strSQL = "and" + strSQL;
+                strSQL = " and " + strSQL;
             }
 
             List<BilledPropertyCustomer> customers = await DTO.BilledPropertyCustomer("Where isnull(IsDeleted,0)=0 and ParentFK=" + this.EntryID.ToString() + strSQL + " ORDER BY Entryid DESC");
@@ -52,7 +52,7 @@ namespace ErpWeb.Services.Models
         {
             if (strSQL.Trim() != "" && !(strSQL.Trim().ToLower().StartsWith("and")))
             {
-                strSQL = "and" + strSQL;
+                strSQL = " and " + strSQL;
             }
 
             List<BilledVehicleCustomer> customers = await DTO.BilledVehicleCustomer("WHERE [ParentFK]=" + this.EntryID.ToString() + strSQL + " ORDER BY Entryid DESC");
@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models
         {
             if (strSQL.Trim() != "" && !(strSQL.Trim().ToLower().StartsWith("and")))
             {
-                strSQL = "and" + strSQL;
+                strSQL = " and " + strSQL;
             }
 
             List<BillHeader> headers = await DTO.BillHeader("WHERE [Customer]=" + this.EntryID.ToString() + strSQL + " ORDER BY Entryid DESC");
@@ -74,7 +74,7 @@ namespace ErpWeb.Services.Models
         {
             if (strSQL.Trim() != "" && !(strSQL.Trim().ToLower().StartsWith("and")))
             {
-                strSQL = "and" + strSQL;
+                strSQL = " and " + strSQL;
             }
 
             List<BillHeader> headers = await DTO.BillHeader("WHERE [CustomerFK]=" + this.EntryID.ToString() + strSQL + " ORDER BY Entryid DESC");
@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
             {
                 if (!(strSQL.Trim().ToLower().StartsWith("and")))
                 {
-                    strSQL = "and" + strSQL;
+                    strSQL = " and " + strSQL;
                 }
             }
 
@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models
             {
                 if (!(strSQL.Trim().ToLower().StartsWith("and")))
                 {
-                    strSQL = "and" + strSQL;
+                    strSQL = " and " + strSQL;
                 }
             }
 
@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
         {
             if (strSQL.Trim() != "" && !(strSQL.Trim().ToLower().StartsWith("and")))
             {
-                strSQL = "and" + strSQL;
+                strSQL = " and " + strSQL;
             }
 
             List<BillingServicePaymentInstruction> instructions = await DTO.BillingServicePaymentInstruction("WHERE [ECityCustomerIdFK]=" + this.EntryID.ToString() + strSQL + " ORDER BY Entryid DESC");
@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models
         {
             if (strSQL.Trim() != "" && !(strSQL.Trim().ToLower().StartsWith("and")))
             {
-                strSQL = "and" + strSQL;
+                strSQL = " and " + strSQL;
             }
 
             List<BillPaymentInstruction> instructions = await DTO.BillPaymentInstruction("WHERE [CustomerFK]=" + this.EntryID.ToString() + strSQL + " ORDER BY Entryid DESC");
@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
         {
             if (strSQL.Trim() != "" && !(strSQL.Trim().ToLower().StartsWith("and")))
             {
-                strSQL = "and" + strSQL;
+                strSQL = " and " + strSQL;
             }
 
             List<Births> births = await DTO.Births("WHERE [MotherFk]=" + this.EntryID.ToString() + strSQL + " ORDER BY Entryid DESC");
@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
         {
             if (strSQL.Trim() != "" && !(strSQL.Trim().ToLower().StartsWith("and")))
             {
-                strSQL = "and" + strSQL;
+                strSQL = " and " + strSQL;
             }
 
             List<CacAffiliates> affiliates = await DTO.CacAffiliates("WHERE referrerMemberid=" + this.EntryID.ToString() + strSQL + " ORDER BY Entryid DESC");
@@ -169,7 +169,7 @@ namespace ErpWeb.Services.Models
         {
             if (strSQL.Trim() != "" && !(strSQL.Trim().ToLower().StartsWith("and")))
             {
-                strSQL = "and" + strSQL;
+                strSQL = " and " + strSQL;
             }
 
             List<CacAffiliates> affiliates = await DTO.CacAffiliates("WHERE referrerOrgid=" + this.EntryID.ToString() + strSQL + " ORDER BY Entryid DESC");
