@@ -77,11 +77,11 @@ namespace ErpWeb.Services.Models
                 conditions = "and " + conditions;
             }
 
-            var rs = await DTO.CacBodMeetingAttendance("select dbo.acc_udf_GetCustomValue(EntryID,'BODM', BodMeetingAttendance.Trans_Id,'Date') Date, "
+            var rs = await DTO.CacBodMeetingAttendance("select * from (select dbo.acc_udf_GetCustomValue(EntryID,'BODM', BodMeetingAttendance.Trans_Id,'Date') Date, "
                 + "case BodMeetingAttendance.Attended when 'P' then 'Participated in Person' when 'T' then 'Participated by Teleconferencing' when 'V' then 'Participated by Videoconferencing'"
                 + " else 'Absent' end Attended from tbCacBodMeeting BodMeetingAttendance where EntryID=" + EntryID.ToString() + " and BodMeetingAttendance.Trans_Id not in (dbo.acc_udf_GetLookupId('BODM', 3748)) and BodMeetingAttendance.Name=LoginName and active = 1 and Process_Id = 'CAC10' and Activity_Id Not in (4617,6373)" +
                 "union select dbo.acc_udf_GetCustomValue(EntryID,'BODM', BodMeetingAttendance.Trans_Id,'Date') Date, case BodMeetingAttendance.Attended when 'P' then 'Participated in Person' when 'T' then 'Participated by Teleconferencing' when 'V' then 'Participated by Videoconferencing' " +
-          "else 'Absent' end Attended from tbCacBodMeetingDigitalSignature BodMeetingAttendance where EntryID = " + EntryID.ToString() + " and BodMeetingAttendance.Trans_Id not in(dbo.acc_udf_GetLookupId('BODM', 3748)) and BodMeetingAttendance.Name = LoginName and active = 1 and Process_Id = 'CAC10' and Activity_Id in (4617,6373) " + conditions + " where date is not null");
+          "else 'Absent' end Attended from tbCacBodMeetingDigitalSignature BodMeetingAttendance where EntryID = " + EntryID.ToString() + " and BodMeetingAttendance.Trans_Id not in(dbo.acc_udf_GetLookupId('BODM', 3748)) and BodMeetingAttendance.Name = LoginName and active = 1 and Process_Id = 'CAC10' and Activity_Id in (4617,6373) " + conditions + ") t where date is not null");
             return rs;
         }
 
@@ -233,10 +233,10 @@ namespace ErpWeb.Services.Models
                 }
             }
 
-            var rs = await DTO.CacShareholdersMeetingAttendance("select dbo.acc_udf_GetCustomValue(EntryID,'ShareholderM', SHMeeting.Trans_Id,'Date') Date, "
+            var rs = await DTO.CacShareholdersMeetingAttendance("select * from (select dbo.acc_udf_GetCustomValue(EntryID,'ShareholderM', SHMeeting.Trans_Id,'Date') Date, "
                 + "case SHMeeting.Attended when 'P' then 'Participated in Person' when 'T' then 'Participated by Teleconferencing' when 'V' then 'Participated by Videoconferencing' "
                 + "else 'Absent' end Attended from tbCacShareholderMeeting SHMeeting where EntryID=" + EntryID.ToString() + " and SHMeeting.Name=LoginName and active = 1 and Process_Id = 'CAC5' and Activity_Id Not in ('6376','6374')" +
-                "union select dbo.acc_udf_GetCustomValue(EntryID,'ShareholderM', SHMeeting.Trans_Id,'Date') Date, case SHMeeting.Attended when 'P' then 'Participated in Person' when 'T' then 'Participated by Teleconferencing' when 'V' then 'Participated by Videoconferencing' else 'Absent' end Attended from tbCacShareholderMeetingDigitalSignature SHMeeting where EntryID = " + EntryID.ToString() + " and SHMeeting.Name = LoginName and active = 1 and Process_Id = 'CAC5' and Activity_Id in (6374, 6376)" + conditions + " where date is not null");
+                "union select dbo.acc_udf_GetCustomValue(EntryID,'ShareholderM', SHMeeting.Trans_Id,'Date') Date, case SHMeeting.Attended when 'P' then 'Participated in Person' when 'T' then 'Participated by Teleconferencing' when 'V' then 'Participated by Videoconferencing' else 'Absent' end Attended from tbCacShareholderMeetingDigitalSignature SHMeeting where EntryID = " + EntryID.ToString() + " and SHMeeting.Name = LoginName and active = 1 and Process_Id = 'CAC5' and Activity_Id in (6374, 6376) " + conditions + ") t where date is not null");
             return rs;
         }
 
