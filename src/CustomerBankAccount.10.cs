@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
             if (!strWhere.Trim().Equals("") && !strWhere.Trim().ToLower().StartsWith(@"where"))
             { strWhere = "WHERE " + strWhere; }
             List<WsRmtGetMerchantsHdr> resourceList =
-                await DTO.WsRmtGetMerchantsHdr($"exec WsRmtGetMerchantsHdr {this.EntryID}" + strWhere);
+                await DTO.WsRmtGetMerchantsHdr($"exec WsRmtGetMerchantsHdr {this.EntryID} " + strWhere);
             return resourceList;
 
         }
@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
             if (!strWhere.Trim().Equals("") && !strWhere.Trim().ToLower().StartsWith(@"where"))
             { strWhere = "WHERE " + strWhere; }
             List<WsRmtBankEnquiryHdr> resourceList =
-                await DTO.WsRmtBankEnquiryHdr($"exec WsRmtBankEnquiryHdr {this.EntryID}" + strWhere);
+                await DTO.WsRmtBankEnquiryHdr($"exec WsRmtBankEnquiryHdr {this.EntryID} " + strWhere);
             return resourceList;
 
         }
@@ -37,7 +37,7 @@ namespace ErpWeb.Services.Models
             if (!strWhere.Trim().Equals("") && !strWhere.Trim().ToLower().StartsWith(@"where"))
             { strWhere = "WHERE " + strWhere; }
             List<WsRmtAccountEnquiryHdr> resourceList =
-                await DTO.WsRmtAccountEnquiryHdr($"exec WsRmtAccountEnquiryHdr {this.EntryID}" + strWhere);
+                await DTO.WsRmtAccountEnquiryHdr($"exec WsRmtAccountEnquiryHdr {this.EntryID} " + strWhere);
             return resourceList;
 
         }
@@ -47,7 +47,7 @@ namespace ErpWeb.Services.Models
             if (!strWhere.Trim().Equals("") && !strWhere.Trim().ToLower().StartsWith(@"where"))
             { strWhere = "WHERE " + strWhere; }
             List<WsRmtAddMerchantHdr> resourceList =
-                await DTO.WsRmtAddMerchantHdr($"exec WsRmtAddMerchantHdr {this.EntryID}" + strWhere);
+                await DTO.WsRmtAddMerchantHdr($"exec WsRmtAddMerchantHdr {this.EntryID} " + strWhere);
             return resourceList;
 
         }
@@ -57,7 +57,7 @@ namespace ErpWeb.Services.Models
             if (!strWhere.Trim().Equals("") && !strWhere.Trim().ToLower().StartsWith(@"where"))
             { strWhere = "WHERE " + strWhere; }
             List<WsRmtAddMerchantIn> resourceList =
-                await DTO.WsRmtAddMerchantIn($"exec WsRmtAddMerchantIn {this.EntryID}" + strWhere);
+                await DTO.WsRmtAddMerchantIn($"exec WsRmtAddMerchantIn {this.EntryID} " + strWhere);
             return resourceList;
 
         }
@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models
             if (!strWhere.Trim().Equals("") && !strWhere.Trim().ToLower().StartsWith(@"where"))
             { strWhere = "WHERE " + strWhere; }
             List<WsRmtDeactivateMerchantHdr> resourceList =
-                await DTO.WsRmtDeactivateMerchantHdr($"exec WsRmtDeactivateMerchantHdr {this.EntryID}" + strWhere);
+                await DTO.WsRmtDeactivateMerchantHdr($"exec WsRmtDeactivateMerchantHdr {this.EntryID} " + strWhere);
             return resourceList;
 
         }
@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
             if (!strWhere.Trim().Equals("") && !strWhere.Trim().ToLower().StartsWith(@"where"))
             { strWhere = "WHERE " + strWhere; }
             List<WsRmtDeactivateMerchantIn> resourceList =
-                await DTO.WsRmtDeactivateMerchantIn($"exec WsRmtDeactivateMerchantIn {this.EntryID}" + strWhere);
+                await DTO.WsRmtDeactivateMerchantIn($"exec WsRmtDeactivateMerchantIn {this.EntryID} " + strWhere);
             return resourceList;
 
         }
@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
             if (!strWhere.Trim().Equals("") && !strWhere.Trim().ToLower().StartsWith(@"where"))
             { strWhere = "WHERE " + strWhere; }
             List<WsRmtBulkSendPaymentReqHdr> resourceList =
-                await DTO.WsRmtBulkSendPaymentReqHdr($"exec WsRmtBulkSendPaymentReqHdr {this.EntryID}" + strWhere);
+                await DTO.WsRmtBulkSendPaymentReqHdr($"exec WsRmtBulkSendPaymentReqHdr {this.EntryID} " + strWhere);
             return resourceList;
 
         }
@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
             if (!strWhere.Trim().Equals("") && !strWhere.Trim().ToLower().StartsWith(@"where"))
             { strWhere = "WHERE " + strWhere; }
             List<WsRmtBulkSendPaymentReqInDetails> resourceList =
-                await DTO.WsRmtBulkSendPaymentReqInDetails($"exec WsRmtBulkSendPaymentReqInDetails {this.EntryID}" + strWhere);
+                await DTO.WsRmtBulkSendPaymentReqInDetails($"exec WsRmtBulkSendPaymentReqInDetails {this.EntryID} " + strWhere);
             return resourceList;
 
         }
@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
             if (!strWhere.Trim().Equals("") && !strWhere.Trim().ToLower().StartsWith(@"where"))
             { strWhere = "WHERE " + strWhere; }
             List<WsRmtBulkSendPaymentReqIn> resourceList =
-                await DTO.WsRmtBulkSendPaymentReqIn($"exec WsRmtBulkSendPaymentReqIn {this.EntryID}" + strWhere);
+                await DTO.WsRmtBulkSendPaymentReqIn($"exec WsRmtBulkSendPaymentReqIn {this.EntryID} " + strWhere);
             return resourceList;
 
         }
@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
             if (!strWhere.Trim().Equals("") && !strWhere.Trim().ToLower().StartsWith(@"where"))
             { strWhere = "WHERE " + strWhere; }
             List<WsRmtBulkSendPaymentReqStatusHdr> resourceList =
-                await DTO.WsRmtBulkSendPaymentReqStatusHdr($"exec WsRmtBulkSendPaymentReqStatusHdr {this.EntryID}" + strWhere);
+                await DTO.WsRmtBulkSendPaymentReqStatusHdr($"exec WsRmtBulkSendPaymentReqStatusHdr {this.EntryID} " + strWhere);
             return resourceList;
 
         }
@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
             if (!strWhere.Trim().Equals("") && !strWhere.Trim().ToLower().StartsWith(@"where"))
             { strWhere = "WHERE " + strWhere; }
             List<WsNqrRequest> resourceList =
-                await DTO.WsNqrRequest($"exec WsNqrRequest {this.EntryID}" + strWhere);
+                await DTO.WsNqrRequest($"exec WsNqrRequest {this.EntryID} " + strWhere);
             return resourceList;
 
         }
@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
             if (!strWhere.Trim().Equals("") && !strWhere.Trim().ToLower().StartsWith(@"where"))
             { strWhere = "WHERE " + strWhere; }
             List<WsPmtGateWayRequest> resourceList =
-                await DTO.WsPmtGateWayRequest($"exec WsPmtGateWayRequest {this.EntryID}" + strWhere);
+                await DTO.WsPmtGateWayRequest($"exec WsPmtGateWayRequest {this.EntryID} " + strWhere);
             return resourceList;
 
         }
@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
             if (!strWhere.Trim().Equals("") && !strWhere.Trim().ToLower().StartsWith(@"where"))
             { strWhere = "WHERE " + strWhere; }
             List<WsRmtFirsPmtHdr> resourceList =
-                await DTO.WsRmtFirsPmtHdr($"exec WsRmtFirsPmtHdr {this.EntryID}" + strWhere);
+                await DTO.WsRmtFirsPmtHdr($"exec WsRmtFirsPmtHdr {this.EntryID} " + strWhere);
             return resourceList;
 
         }
@@ -157,7 +157,7 @@ namespace ErpWeb.Services.Models
             if (!strWhere.Trim().Equals("") && !strWhere.Trim().ToLower().StartsWith(@"where"))
             { strWhere = "WHERE " + strWhere; }
             List<WsRmtFirsPmtIn> resourceList =
-                await DTO.WsRmtFirsPmtIn($"exec WsRmtFirsPmtIn {this.EntryID}" + strWhere);
+                await DTO.WsRmtFirsPmtIn($"exec WsRmtFirsPmtIn {this.EntryID} " + strWhere);
             return resourceList;
 
         }
