@@ -38,7 +38,11 @@ namespace ErpWeb.Services.Models
         }
         public async Task<ICollection<WsRmtSinglePaymentReqIn>> WsRmtSinglePaymentReqIn(string qry)
         {
-            return await DTO.WsRmtSinglePaymentReqIn($"Select * from [ws_RmtSinglePaymentReqIn] inner join [CustomerMaster] on [CustomerMaster].[Entryid] = [ws_RmtSinglePaymentReqIn].[EntryId] ");
+            if (qry.Trim() != "" && !qry.Trim().ToLower().StartsWith("where "))
+            {
+                qry = "Where " + qry;
+            }
+            return await DTO.WsRmtSinglePaymentReqIn($"Select * from [ws_RmtSinglePaymentReqIn] inner join [CustomerMaster] on [CustomerMaster].[Entryid] = [ws_RmtSinglePaymentReqIn].[EntryId] " + qry);
         }
         public async Task<ICollection<WsRmtSinglePaymentReqStatusHdr>> WsRmtSinglePaymentReqStatusHdr(string qry)
         {
