@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
                 _params = " and " + _params;
             }
 
-            var retVal = await DTO.WsSterlingRequery(" WITH y AS ( select row_number() OVER(partition by tr.entryid  ORDER BY tr.entryid DESC) AS r, * from tbCustomerBankAccount a (nolock) inner join tbBusinessFundingTransaction_Requey tr (nolock) on tr.accountingmonthid=right(year(getdate()),3)+right('000' + convert(varchar,month(getdate())),3) and tr.bankid=a.BankID and tr.accountnumber=a.AccountNumber Where ProviderID=" + EntryID.ToString() + _params + ") select EntryID, a.BankID BankCode, BankName Bank, AccountNumber,	Amount, Balance,	PaymentList, CreditDebit, CreateDate, ClosedDate from y Where y.r=1");
+            var retVal = await DTO.WsSterlingRequery(" WITH y AS ( select row_number() OVER(partition by tr.entryid  ORDER BY tr.entryid DESC) AS r, tr.* from tbCustomerBankAccount a (nolock) inner join tbBusinessFundingTransaction_Requey tr (nolock) on tr.accountingmonthid=right(year(getdate()),3)+right('000' + convert(varchar,month(getdate())),3) and tr.bankid=a.BankID and tr.accountnumber=a.AccountNumber Where ProviderID=" + EntryID.ToString() + _params + ") select EntryID, BankID BankCode, BankName Bank, AccountNumber,	Amount, Balance,	PaymentList, CreditDebit, CreateDate, ClosedDate from y Where y.r=1");
             return retVal;
         }
 
