@@ -20,27 +20,27 @@ namespace ErpWeb.Services.Models
             // stays as given. An empty or all-space Where gets no keyword, leaving only the
             // account filter.
             if (Where.Trim() != "" && !Where.Trim().ToLower().StartsWith("where")) Where = "where " + Where;
-            return await DTO.WsElvedorAccountStmt("where CustomerBankAccountId = " + this.EntryID.ToString() + Where + " ");
+            return await DTO.WsElvedorAccountStmt("where CustomerBankAccountId = " + this.EntryID.ToString() + (Where.Trim() != "" ? " and (" + Where.Trim().Substring(5) + ")" : "") + " ");
         }
         public async Task<ICollection<WsElvedorAccountStmtTrans>> WsElvedorAccountStmtTrans(string Where = "")
         {
             if (Where.Trim() != "" && !Where.Trim().ToLower().StartsWith("where")) Where = "where " + Where;
-            return await DTO.WsElvedorAccountStmtTrans("where CustomerBankAccountId = " + this.EntryID.ToString() + Where + " ");
+            return await DTO.WsElvedorAccountStmtTrans("where CustomerBankAccountId = " + this.EntryID.ToString() + (Where.Trim() != "" ? " and (" + Where.Trim().Substring(5) + ")" : "") + " ");
         }
         public async Task<ICollection<WsElvedorAccountBalance>> WsElvedorAccountBalance(string Where = "")
         {
             if (Where.Trim() != "" && !Where.Trim().ToLower().StartsWith("where")) Where = "where " + Where;
-            return await DTO.WsElvedorAccountBalance("where CustomerBankAccountId = " + this.EntryID.ToString() + Where + " ");
+            return await DTO.WsElvedorAccountBalance("where CustomerBankAccountId = " + this.EntryID.ToString() + (Where.Trim() != "" ? " and (" + Where.Trim().Substring(5) + ")" : "") + " ");
         }
         public async Task<ICollection<WsElvedorPayMerchant>> WsElvedorPayMerchant(string Where = "")
         {
             if (Where.Trim() != "" && !Where.Trim().ToLower().StartsWith("where")) Where = "where " + Where;
-            return await DTO.WsElvedorPayMerchant("where CustomerBankAccountId = " + this.EntryID.ToString() + Where + " ");
+            return await DTO.WsElvedorPayMerchant("where CustomerBankAccountId = " + this.EntryID.ToString() + (Where.Trim() != "" ? " and (" + Where.Trim().Substring(5) + ")" : "") + " ");
         }
         public async Task<ICollection<WsElvedorPayTrans>> WsElvedorPayTrans(string Where = "")
         {
             if (Where.Trim() != "" && !Where.Trim().ToLower().StartsWith("where")) Where = "where " + Where;
-            return await DTO.WsElvedorPayTrans("where CustomerBankAccountId = " + this.EntryID.ToString() + Where + " ");
+            return await DTO.WsElvedorPayTrans("where CustomerBankAccountId = " + this.EntryID.ToString() + (Where.Trim() != "" ? " and (" + Where.Trim().Substring(5) + ")" : "") + " ");
         }
 
         /// <summary>
@@ -50,56 +50,56 @@ namespace ErpWeb.Services.Models
         public async Task<ICollection<WsElvedorUploadFileJson>> WsElvedorUploadFileJson(string Where = "")
         {
             if (Where.Trim() != "" && !Where.Trim().ToLower().StartsWith("where")) Where = "where " + Where;
-            return await DTO.WsElvedorUploadFileJson("where CustomerBankAccountId = " + this.EntryID.ToString() + Where + " ");
+            return await DTO.WsElvedorUploadFileJson("where CustomerBankAccountId = " + this.EntryID.ToString() + (Where.Trim() != "" ? " and (" + Where.Trim().Substring(5) + ")" : "") + " ");
         }
         public async Task<ICollection<WsElvedorUploadFileJsonTrans>> WsElvedorUploadFileJsonTrans(string Where = "")
         {
             if (Where.Trim() != "" && !Where.Trim().ToLower().StartsWith("where")) Where = "where " + Where;
-            return await DTO.WsElvedorUploadFileJsonTrans("where CustomerBankAccountId = " + this.EntryID.ToString() + Where + " ");
+            return await DTO.WsElvedorUploadFileJsonTrans("where CustomerBankAccountId = " + this.EntryID.ToString() + (Where.Trim() != "" ? " and (" + Where.Trim().Substring(5) + ")" : "") + " ");
         }
         public async Task<ICollection<WsElvedorUploadFileToken>> WsElvedorUploadFileToken(string Where = "")
         {
             if (Where.Trim() != "" && !Where.Trim().ToLower().StartsWith("where")) Where = "where " + Where;
-            return await DTO.WsElvedorUploadFileToken("where CustomerBankAccountId = " + this.EntryID.ToString() + Where + " ");
+            return await DTO.WsElvedorUploadFileToken("where CustomerBankAccountId = " + this.EntryID.ToString() + (Where.Trim() != "" ? " and (" + Where.Trim().Substring(5) + ")" : "") + " ");
         }
         public async Task<ICollection<WsElvedorUploadFileTokenTrans>> WsElvedorUploadFileTokenTrans(string Where = "")
         {
             if (Where.Trim() != "" && !Where.Trim().ToLower().StartsWith("where")) Where = "where " + Where;
-            return await DTO.WsElvedorUploadFileTokenTrans("where CustomerBankAccountId = " + this.EntryID.ToString() + Where + " ");
+            return await DTO.WsElvedorUploadFileTokenTrans("where CustomerBankAccountId = " + this.EntryID.ToString() + (Where.Trim() != "" ? " and (" + Where.Trim().Substring(5) + ")" : "") + " ");
         }
 
         public async Task<ICollection<WsElvedorUploadFileXml>> WsElvedorUploadFileXml(string Where = "")
         {
             if (Where.Trim() != "" && !Where.Trim().ToLower().StartsWith("where")) Where = "where " + Where;
-            return await DTO.WsElvedorUploadFileXml("where CustomerBankAccountId = " + this.EntryID.ToString() + Where + " ");
+            return await DTO.WsElvedorUploadFileXml("where CustomerBankAccountId = " + this.EntryID.ToString() + (Where.Trim() != "" ? " and (" + Where.Trim().Substring(5) + ")" : "") + " ");
         }
         public async Task<ICollection<WsElvedorUploadFileXmlTrans>> WsElvedorUploadFileXmlTrans(string Where = "")
         {
             if (Where.Trim() != "" && !Where.Trim().ToLower().StartsWith("where")) Where = "where " + Where;
-            return await DTO.WsElvedorUploadFileXmlTrans("where CustomerBankAccountId = " + this.EntryID.ToString() + Where + " ");
+            return await DTO.WsElvedorUploadFileXmlTrans("where CustomerBankAccountId = " + this.EntryID.ToString() + (Where.Trim() != "" ? " and (" + Where.Trim().Substring(5) + ")" : "") + " ");
         }
 
         public async Task<ICollection<WsElvedorApiUploadFile>> WsElvedorApiUploadFile(string Where = "")
         {
             if (Where.Trim() != "" && !Where.Trim().ToLower().StartsWith("where")) Where = "where " + Where;
-            return await DTO.WsElvedorApiUploadFile("where CustomerBankAccountId = " + this.EntryID.ToString() + Where + " ");
+            return await DTO.WsElvedorApiUploadFile("where CustomerBankAccountId = " + this.EntryID.ToString() + (Where.Trim() != "" ? " and (" + Where.Trim().Substring(5) + ")" : "") + " ");
         }
         public async Task<ICollection<WsElvedorApiUploadTrans>> WsElvedorApiUploadTrans(string Where = "")
         {
             if (Where.Trim() != "" && !Where.Trim().ToLower().StartsWith("where")) Where = "where " + Where;
-            return await DTO.WsElvedorApiUploadTrans("where CustomerBankAccountId = " + this.EntryID.ToString() + Where + " ");
+            return await DTO.WsElvedorApiUploadTrans("where CustomerBankAccountId = " + this.EntryID.ToString() + (Where.Trim() != "" ? " and (" + Where.Trim().Substring(5) + ")" : "") + " ");
         }
 
         public async Task<ICollection<WsElvedorValidateToken>> WsElvedorValidateToken(string Where = "")
         {
             if (Where.Trim() != "" && !Where.Trim().ToLower().StartsWith("where")) Where = "where " + Where;
-            return await DTO.WsElvedorValidateToken("where CustomerBankAccountId = " + this.EntryID.ToString() + Where + " ");
+            return await DTO.WsElvedorValidateToken("where CustomerBankAccountId = " + this.EntryID.ToString() + (Where.Trim() != "" ? " and (" + Where.Trim().Substring(5) + ")" : "") + " ");
         }
 
         public async Task<ICollection<WsHeritageAccountBalance>> WsHeritageAccountBalance(string Where = "")
         {
             if (Where.Trim() != "" && !Where.Trim().ToLower().StartsWith("where")) Where = "where " + Where;
-            return await DTO.WsHeritageAccountBalance("where CustomerBankAccountId = " + this.EntryID.ToString() + Where + " ");
+            return await DTO.WsHeritageAccountBalance("where CustomerBankAccountId = " + this.EntryID.ToString() + (Where.Trim() != "" ? " and (" + Where.Trim().Substring(5) + ")" : "") + " ");
         }
     }
 }
