@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
         {
              if (param.Trim() != "" && !param.Trim().ToLower().StartsWith("where"))
             {
-                param = "where " + param;
+                param = " and " + param;
             }
 
             var b = await DTO.WsSynenexBalance(@"select * from tbHeritageAccountExchg where AccountExchgID=" + this.EntryID.ToString() + param + "");
@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
         {
             if (param.Trim() != "" && !param.Trim().ToLower().StartsWith("where"))
             {
-                param = "where " + param;
+                param = " and " + param;
             }
             var result = await DTO.WsHeritageAccountStmt(@"select * from tbSalesRecpt Where BankAccountID=" + this.EntryID.ToString() + " " + param + "");
             return result;
@@ -36,7 +36,7 @@ namespace ErpWeb.Services.Models
         {
             if (param.Trim() != "" && !param.Trim().ToLower().StartsWith("where"))
             {
-                param = "where " + param;
+                param = " and " + param;
             }
 
             var result = await DTO.WsHeritageAccountStmtTrans(@"select * from tbSalesRecpt Where BankAccountID=" + this.EntryID.ToString() + param + "");
@@ -48,7 +48,7 @@ namespace ErpWeb.Services.Models
         {
             if (param.Trim() != "" && !param.Trim().ToLower().StartsWith("where"))
             {
-                param = "where " + param;
+                param = " and " + param;
             }
 
 
@@ -60,7 +60,7 @@ namespace ErpWeb.Services.Models
         {
             if (param.Trim() != "" && !param.Trim().ToLower().StartsWith("where"))
             {
-                param = "where " + param;
+                param = " and " + param;
             }
 
 
@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
         {
             if (param.Trim() != "" && !param.Trim().ToLower().StartsWith("where"))
             {
-                param = "where " + param;
+                param = " and " + param;
             }
 
             var result = await DTO.WsSynenexCppTrans(@"select * from tbSynenexCppTrans Where BankAccountID=" + this.EntryID.ToString() + param + "");
@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
         {
             if (param.Trim() != "" && !param.Trim().ToLower().StartsWith("where"))
             {
-                param = "where " + param;
+                param = " and " + param;
             }
 
             var result = await DTO.WsSynenexFundTransfer(@"select * from tbSynenexFundTransfer Where BankAccountID=" + this.EntryID.ToString() + param + "");
@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
 
             if (param.Trim() != "" && !param.Trim().ToLower().StartsWith("where"))
             {
-                param = "where " + param;
+                param = " and " + param;
             }
 
             var result = await DTO.WsSynenexUploadDocumentIn(@"select * from tbSynenexUploadDocIn Where BankAccountID=" + this.EntryID.ToString() + param + "");
@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
         {
             if (param.Trim() != "" && !param.Trim().ToLower().StartsWith("where"))
             {
-                param = "where " + param;
+                param = " and " + param;
             }
 
             var result = await DTO.WsSynenexUploadNewVendorsIn(@"select * from tbSynenexUploadNewVendorsIn Where BankAccountID=" + this.EntryID.ToString() + " " + param + "");
@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
         {
             if (param.Trim() != "" && !param.Trim().ToLower().StartsWith("where"))
             {
-                param = "where " + param;
+                param = " and " + param;
             }
 
             var result = await DTO.WsSynenexUploadPmtSchHdr(@"select * from tbSynenexUploadPmtSchHdr Where BankAccountID=" + this.EntryID.ToString() + param + "");
@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
         {
             if (param.Trim() != "" && !param.Trim().ToLower().StartsWith("where"))
             {
-                param = "where " + param;
+                param = " and " + param;
             }
 
             var result = await DTO.WsSynenexUploadPmtSchHdr(@"select * from tbSynenexUploadPmtSchHdr Where BankAccountID=" + this.EntryID.ToString() + param + "");
@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
         {
             if (param.Trim() != "" && !param.Trim().ToLower().StartsWith("where"))
             {
-                param = "where " + param;
+                param = " and " + param;
             }
 
             var result = await DTO.WsSynenexUploadPmtSchHdr(@"select * from tbSynenexUploadPmtSchHdr Where BankAccountID=" + this.EntryID.ToString() + param + "");
@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
         {
             if (param.Trim() != "" && !param.Trim().ToLower().StartsWith("where"))
             {
-                param = "where " + param;
+                param = " and " + param;
             }
 
             var result = await DTO.WsSynenexUploadPmtSchIn(@"select * from tbSynenexUploadPmtSchIn Where BankAccountID=" + this.EntryID.ToString() + param + "");
