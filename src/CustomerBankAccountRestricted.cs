@@ -154,12 +154,12 @@ namespace ErpWeb.Services.Models
        (CustomerFK < 1 ? "" : withParents ? "CustomerFK=" + CustomerCustomerFK.ToStringUrlParameters(withParents) + "&" : "CustomerFK=" + CustomerFK.ToString() + "&") +
        (RestrictionTypeFK < 1 ? "" : withParents ? "RestrictionTypeFK=" + RestrictionTypeRestrictionTypeFK.ToStringUrlParameters(withParents) + "&" : "RestrictionTypeFK=" + RestrictionTypeFK.ToString() + "&") +
        "&RestrictionStarted=" + RestrictionStarted.ToString() + "&" +
-       (!RestrictionEnded.HasValue ? "RestrictionEnded=NULL!DateTime" : "RestrictionEnded=" + RestrictionEnded.ToString() + "&") +
+       (!RestrictionEnded.HasValue ? "RestrictionEnded=NULL!DateTime&" : "RestrictionEnded=" + RestrictionEnded.ToString() + "&") +
        (string.IsNullOrEmpty(Notes) ? "Notes=NULL&" : "Notes=" + Notes + "&") +
-       (!CreatedBy.HasValue ? "CreatedBy=NULL!Int32" : "CreatedBy=" + CreatedBy.ToString() + "&") +
-       (!CreatedOn.HasValue ? "CreatedOn=NULL!DateTime" : "CreatedOn=" + CreatedOn.ToString() + "&") +
-       (!UpdatedBy.HasValue ? "UpdatedBy=NULL!Int32" : "UpdatedBy=" + UpdatedBy.ToString() + "&") +
-       (!UpdatedOn.HasValue ? "UpdatedOn=NULL!DateTime" : "UpdatedOn=" + UpdatedOn.ToString() + "&") +
+       (!CreatedBy.HasValue ? "CreatedBy=NULL!Int32&" : "CreatedBy=" + CreatedBy.ToString() + "&") +
+       (!CreatedOn.HasValue ? "CreatedOn=NULL!DateTime&" : "CreatedOn=" + CreatedOn.ToString() + "&") +
+       (!UpdatedBy.HasValue ? "UpdatedBy=NULL!Int32&" : "UpdatedBy=" + UpdatedBy.ToString() + "&") +
+       (!UpdatedOn.HasValue ? "UpdatedOn=NULL!DateTime&" : "UpdatedOn=" + UpdatedOn.ToString() + "&") +
        "&IsDeleted=" + IsDeleted.ToString() +
        "&SysRowVersion=" + SysRowVersion.ToString() + "&" +
        (string.IsNullOrEmpty(SysRef) ? "SysRef=NULL&" : "SysRef=" + SysRef + "&") +
