@@ -136,35 +136,35 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return $"Exec {SysDataSP} @strStat='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-                $"', @strSessID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
-                 (EntryID_1.HasValue ? "', @iEntryID=" + MyCode.Utils.valNull(EntryID_1.ToString(), true) : "") +
- (!EntryID_2.HasValue ? "" : "', @iEntryID2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
- (!CustomerFK_1.HasValue ? "" : "', @iCustomerFK=" + MyCode.Utils.valNull(CustomerFK_1.ToString(), true)) +
- (!CustomerFK_2.HasValue ? "" : "', @iCustomerFK2=" + MyCode.Utils.valNull(CustomerFK_2.ToString(), true)) +
- (!BankNameFK_1.HasValue ? "" : "', @iBankNameFK=" + MyCode.Utils.valNull(BankNameFK_1.ToString(), true)) +
- (!BankNameFK_2.HasValue ? "" : "', @iBankNameFK2=" + MyCode.Utils.valNull(BankNameFK_2.ToString(), true)) +
- (AccountName_1 == null ? "" : "', @vcAccountName=" + MyCode.Utils.valNull(AccountName_1, false)) +
- (AccountNumber_1 == null ? "" : "', @vcAccountNumber=" + MyCode.Utils.valNull(AccountNumber_1, false)) +
- (IBAN_1 == null ? "" : "', @vcIBAN=" + MyCode.Utils.valNull(IBAN_1, false)) +
- (!CurrencyFK_1.HasValue ? "" : "', @iCurrencyFK=" + MyCode.Utils.valNull(CurrencyFK_1.ToString(), true)) +
- (!CurrencyFK_2.HasValue ? "" : "', @iCurrencyFK2=" + MyCode.Utils.valNull(CurrencyFK_2.ToString(), true)) +
- (!DateOpened_1.HasValue ? "" : "', @dDateOpened=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateOpened_1))) +
- (!DateOpened_2.HasValue ? "" : "', @dDateOpened2=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateOpened_2))) +
- (!DateClosed_1.HasValue ? "" : "', @dDateClosed=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateClosed_1))) +
- (!DateClosed_2.HasValue ? "" : "', @dDateClosed2=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateClosed_2))) +
- (BVN_1 == null ? "" : "', @vcBVN=" + MyCode.Utils.valNull(BVN_1, false)) +
- (AccountID_1 == null ? "" : "', @vcAccountID=" + MyCode.Utils.valNull(AccountID_1, false)) +
- (Notes_1 == null ? "" : "', @vcNotes=" + MyCode.Utils.valNull(Notes_1, false)) +
- (!BankFK_1.HasValue ? "" : "', @iBankFK=" + MyCode.Utils.valNull(BankFK_1.ToString(), true)) +
- (!BankFK_2.HasValue ? "" : "', @iBankFK2=" + MyCode.Utils.valNull(BankFK_2.ToString(), true)) +
- (!IsInactive_1.HasValue ? "" : "', @bIsInactive=" + MyCode.Utils.valNull(IsInactive_1.ToString(), true)) +
- (!PostingChartFK_1.HasValue ? "" : "', @iPostingChartFK=" + MyCode.Utils.valNull(PostingChartFK_1.ToString(), true)) +
- (!PostingChartFK_2.HasValue ? "" : "', @iPostingChartFK2=" + MyCode.Utils.valNull(PostingChartFK_2.ToString(), true)) +
- (!AllowApi_1.HasValue ? "" : "', @bAllowApi=" + MyCode.Utils.valNull(AllowApi_1.ToString(), true)) +
- (!IsNibbsVerified_1.HasValue ? "" : "', @bIsNibbsVerified=" + MyCode.Utils.valNull(IsNibbsVerified_1.ToString(), true)) +
- (KycLevel_1 == null ? "" : "', @vcKycLevel=" + MyCode.Utils.valNull(KycLevel_1, false)) +
- (!SettlementAccountFK_1.HasValue ? "" : "', @iSettlementAccountFK=" + MyCode.Utils.valNull(SettlementAccountFK_1.ToString(), true)) +
- (!SettlementAccountFK_2.HasValue ? "" : "', @iSettlementAccountFK2=" + MyCode.Utils.valNull(SettlementAccountFK_2.ToString(), true));
+                $"', @strSessID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" +
+                 (EntryID_1.HasValue ? ", @iEntryID=" + MyCode.Utils.valNull(EntryID_1.ToString(), true) : "") +
+ (!EntryID_2.HasValue ? "" : ", @iEntryID2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
+ (!CustomerFK_1.HasValue ? "" : ", @iCustomerFK=" + MyCode.Utils.valNull(CustomerFK_1.ToString(), true)) +
+ (!CustomerFK_2.HasValue ? "" : ", @iCustomerFK2=" + MyCode.Utils.valNull(CustomerFK_2.ToString(), true)) +
+ (!BankNameFK_1.HasValue ? "" : ", @iBankNameFK=" + MyCode.Utils.valNull(BankNameFK_1.ToString(), true)) +
+ (!BankNameFK_2.HasValue ? "" : ", @iBankNameFK2=" + MyCode.Utils.valNull(BankNameFK_2.ToString(), true)) +
+ (AccountName_1 == null ? "" : ", @vcAccountName=" + MyCode.Utils.valNull(AccountName_1, false)) +
+ (AccountNumber_1 == null ? "" : ", @vcAccountNumber=" + MyCode.Utils.valNull(AccountNumber_1, false)) +
+ (IBAN_1 == null ? "" : ", @vcIBAN=" + MyCode.Utils.valNull(IBAN_1, false)) +
+ (!CurrencyFK_1.HasValue ? "" : ", @iCurrencyFK=" + MyCode.Utils.valNull(CurrencyFK_1.ToString(), true)) +
+ (!CurrencyFK_2.HasValue ? "" : ", @iCurrencyFK2=" + MyCode.Utils.valNull(CurrencyFK_2.ToString(), true)) +
+ (!DateOpened_1.HasValue ? "" : ", @dDateOpened=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateOpened_1))) +
+ (!DateOpened_2.HasValue ? "" : ", @dDateOpened2=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateOpened_2))) +
+ (!DateClosed_1.HasValue ? "" : ", @dDateClosed=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateClosed_1))) +
+ (!DateClosed_2.HasValue ? "" : ", @dDateClosed2=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateClosed_2))) +
+ (BVN_1 == null ? "" : ", @vcBVN=" + MyCode.Utils.valNull(BVN_1, false)) +
+ (AccountID_1 == null ? "" : ", @vcAccountID=" + MyCode.Utils.valNull(AccountID_1, false)) +
+ (Notes_1 == null ? "" : ", @vcNotes=" + MyCode.Utils.valNull(Notes_1, false)) +
+ (!BankFK_1.HasValue ? "" : ", @iBankFK=" + MyCode.Utils.valNull(BankFK_1.ToString(), true)) +
+ (!BankFK_2.HasValue ? "" : ", @iBankFK2=" + MyCode.Utils.valNull(BankFK_2.ToString(), true)) +
+ (!IsInactive_1.HasValue ? "" : ", @bIsInactive=" + MyCode.Utils.valNull(IsInactive_1.ToString(), true)) +
+ (!PostingChartFK_1.HasValue ? "" : ", @iPostingChartFK=" + MyCode.Utils.valNull(PostingChartFK_1.ToString(), true)) +
+ (!PostingChartFK_2.HasValue ? "" : ", @iPostingChartFK2=" + MyCode.Utils.valNull(PostingChartFK_2.ToString(), true)) +
+ (!AllowApi_1.HasValue ? "" : ", @bAllowApi=" + MyCode.Utils.valNull(AllowApi_1.ToString(), true)) +
+ (!IsNibbsVerified_1.HasValue ? "" : ", @bIsNibbsVerified=" + MyCode.Utils.valNull(IsNibbsVerified_1.ToString(), true)) +
+ (KycLevel_1 == null ? "" : ", @vcKycLevel=" + MyCode.Utils.valNull(KycLevel_1, false)) +
+ (!SettlementAccountFK_1.HasValue ? "" : ", @iSettlementAccountFK=" + MyCode.Utils.valNull(SettlementAccountFK_1.ToString(), true)) +
+ (!SettlementAccountFK_2.HasValue ? "" : ", @iSettlementAccountFK2=" + MyCode.Utils.valNull(SettlementAccountFK_2.ToString(), true));
         }
     }
 }
