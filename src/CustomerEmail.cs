@@ -126,8 +126,7 @@ namespace ErpWeb.Services.Models
         [Display(Name = "Sys Ref")]
         public String SysRef { get; set; }
 
-        [DataType(DataType.EmailAddress)]
-        [EmailAddress(ErrorMessage = "Invalid Email Address")]
+        [DataType(DataType.Password)]
         [Display(Name = "Email Password")]
         [MaxLength(50)]
         public String EmailPassword { get; set; }
@@ -138,7 +137,7 @@ namespace ErpWeb.Services.Models
 
         public String _ModelName => "CustomerEmail";
         public String _TableName => "tbCustomerEmail";
-        public String _SelectSQL => "SELECT *, [EntryID]+'/'+[EmailAddress]+'/'+Convert(varchar(20),[DateUsageStarted],106) AS [SysRef] FROM [CustomerEmail] WHERE [EntryID]>0 AND [EntryID]<>'151110619'";
+        public String _SelectSQL => "SELECT *, Convert(varchar(20),[EntryID])+'/'+[EmailAddress]+'/'+Convert(varchar(20),[DateUsageStarted],106) AS [SysRef] FROM [CustomerEmail] WHERE [EntryID]>0 AND [EntryID]<>'151110619'";
 
         #endregion
 
