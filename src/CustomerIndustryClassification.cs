@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
         { 
             get 
             { 
-                return CustomerFK >= 1 ? _CustomerCustomerFK ?? (_CustomerCustomerFK = DTO.Customer_X("CustomerFK=" + CustomerFK.ToString())[0]) : null; 
+                return CustomerFK >= 1 ? _CustomerCustomerFK ?? (_CustomerCustomerFK = DTO.Customer_X("EntryID=" + CustomerFK.ToString())[0]) : null; 
             }
         }
         private Customer _CustomerCustomerFK;
