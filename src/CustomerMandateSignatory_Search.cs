@@ -40,7 +40,7 @@ namespace ErpWeb.Services.Models
         {
             return this.SysDataSP + " @sys_op = N'SEARCH', @sys_user_id=" + MyCode
                 .Utils.GetSessionValue(Sessions.UserEntryID) + ", @sys_check_string=N'" + MyCode.Utils
-                .GetSessionValue(Sessions.SessionID) +
+                .GetSessionValue(Sessions.SessionID) + "'" +
                 (EntryID_1 != null ? ", @EntryID_1=" + MyCode.Utils.valNull(this.EntryID_1 +"", true) : "") +
                 (EntryID_2 == null ? "" : ", @EntryID_2=" + MyCode.Utils.valNull(this.EntryID_2 +"", true)) +
                 (CustomerMandateFK_1 == null ? "" : ", @CustomerMandateFK_1=" + MyCode.Utils.valNull(this.CustomerMandateFK_1 +"", true)) +
