@@ -60,7 +60,7 @@ namespace ErpWeb.Services.Models
 		           /// </summary>
 		           #if REPEAT // built in CustomerServiceFee_Search.2.cs
 		           public string Search() {
-            return "{\"execute\":\"" + SysDataSP + "\", \"userEntryID\":" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", \"sessionID\":\"" + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+            return "{\"execute\":\"" + SysDataSP + "\", \"userEntryID\":" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", \"sessionID\":\"" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "\""
                     + (EntryID_1 == null ? "" : (", \"entryID_1\":" + MyCode.Utils.valNull(EntryID_1.ToString(), true)))
                 + (EntryID_2 == null ? "" : (", \"entryID_2\":" + MyCode.Utils.valNull(EntryID_2.ToString(), true)))
                 + (CustomerFK_1 == null ? "" : (", \"customerFK_1\":" + MyCode.Utils.valNull(CustomerFK_1.ToString(), true)))
@@ -75,7 +75,8 @@ namespace ErpWeb.Services.Models
                 + (StartDate_1 == null ? "" : (", \"startDate_1\":" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(StartDate_1))))
                 + (StartDate_2 == null ? "" : (", \"startDate_2\":" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(StartDate_2))))
                 + (EndDate_1 == null ? "" : (", \"endDate_1\":" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(EndDate_1))))
-                + (EndDate_2 == null ? "" : (", \"endDate_2\":" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(EndDate_2))));
+                + (EndDate_2 == null ? "" : (", \"endDate_2\":" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(EndDate_2))))
+                + "}";
         }
 		           #endif
 
