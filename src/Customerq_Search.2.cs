@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
 			return ""
 				+ " Exec " + SysDataSP
 				+ " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, (string)null)
-				+ " ,@SearchOperation=" + Utils.GetSessionValue(Sessions.SessionID, (string)null)
+				+ " ,@SessionID=" + Utils.valNull(Utils.GetSessionValue(Sessions.SessionID, (string)null), false)
 				+ (!EntryID_1.HasValue ? "" : " ,@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true))
 				+ (!EntryID_2.HasValue ? "" : " ,@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true))
 				+ (!CourierCustomerFK_1.HasValue ? "" : " ,@CourierCustomerFK_1=" + Utils.valNull(CourierCustomerFK_1.ToString(), true))
