@@ -173,7 +173,7 @@ namespace ErpWeb.Services.Models
             return B(8419)
                    + (EntryID < 1 ? B(15109) : B(15084) + EntryID.ToString() + B(6461))
                    + (GoodsClassificationFK < 1 ? "" : withParents ? B(587880) + GoodsClassificationGoodsClassificationFK.ToStringUrlParameters(withParents) + B(3607) : B(587827) + GoodsClassificationFK.ToString() + B(6461))
-                   + (DutyRatePercent < decimal.One ? B(905162) : B(905121) + DutyRatePercent.ToString() + B(6461))
+                   + (DutyRatePercent <= decimal.Zero ? B(905162) : B(905121) + DutyRatePercent.ToString() + B(6461))
                    + B(905205) + DutyRateStartDate.ToString() + B(6461)
                    + (!DutyRateEndDate.HasValue ? B(905291) : B(905250) + DutyRateEndDate.ToString() + B(6461))
                    + (!CreatedBy.HasValue ? B(15897) : B(15868) + CreatedBy.ToString() + B(6461))
