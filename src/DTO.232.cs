@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<VesselRegister>> VesselRegister(string sSql)
         {
             // Initialisations
-            SqlDataReader R = await Utils.V(sSql);
+            using (SqlDataReader R = await Utils.V(sSql))
             // Returns null, not an empty list, when the query yields no rows, so callers must
             // check for null. A DBNull in any Convert.ToInt32 or Convert.ToDecimal column throws,
             // so those columns must be non-null. DateRegistered is kept as text in the current
