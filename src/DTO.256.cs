@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models {
                 , VehicleAlert.CreatedByStudTrptMgntServiceStudentRegId
                 , UPPER(CONCAT(STUD_TRPT_MGNT_SERVICE_STUDENT_REGISTRATION.LastName, ', ', STUD_TRPT_MGNT_SERVICE_STUDENT_REGISTRATION.FirstName, ' ', STUD_TRPT_MGNT_SERVICE_STUDENT_REGISTRATION.MiddleName)) AS StudentFullName
                 , AlertIconName
-                , ValnevikBarangayId
+                , VehicleAlert.ValnevikBarangayId
                 , VehicleAlert.RoutingTripCoordinatesId
                 , Latitude
                 , Longitude
