@@ -491,7 +491,7 @@ namespace ErpWeb.Services.Models
                     Id = dr["Id"] == DBNull.Value ? 0 : (int)dr["Id"],
                     CallCenterId = dr["CallCenterId"] == DBNull.Value ? 0 : (int)dr["CallCenterId"],
                     Name = dr["Name"] == DBNull.Value ? "" : (string)dr["Name"],
-                    BackupCallContactList = dr["BackupCallContactList"] == DBNull.Value ? new List<BackupContact> { } : (List<BackupContact>)dr["BackupCallContactList"]
+                    BackupCallContactList = dr["BackupCallContactList"] == DBNull.Value ? new List<BackupContact> { } : JsonConvert.DeserializeObject<List<BackupContact>>((string)dr["BackupCallContactList"])
                 });
             }
             dr.Close();
