@@ -21,6 +21,7 @@ namespace ErpWeb.Services.Models {
         #if REPEAT // built in DTO.9.4.cs
         public static List<BilledVehicleItem> BilledVehicleItem(SqlDataReader reader) {
             var list = new List<BilledVehicleItem>();
+            using (reader)
             while (reader.Read()) {
                 var item = new BilledVehicleItem();
                 {
