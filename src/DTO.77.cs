@@ -15,13 +15,16 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in DTO.245.cs
 		public static async System.Threading.Tasks.Task<System.Collections.Generic.List<ErpWeb.Services.Models.CacAffiliatesAdded>> CacAffiliatesAdded(string sql)
 		{
-			// The connection is not wrapped in a using block. It is released only when the reader
-			// built below is disposed, which the reader overload does in its using block.
+			// The connection is not wrapped in a using block. It is released when the reader
+			// built below is disposed, which the reader overload does in its using block, or at
+			// once if the query fails before a reader is returned.
 			var cn = MyCode.Utils.NewConnection(); await cn.OpenAsync();
             SqlCommand cmd = new SqlCommand(sql, cn);
             // CloseConnection ties the connection's lifetime to the reader. Only the query
             // execution is awaited; the rows are then read synchronously by the reader overload.
-            var rdr = await cmd.ExecuteReaderAsync(CommandBehavior.CloseConnection);
+            SqlDataReader rdr;
+            try { rdr = await cmd.ExecuteReaderAsync(CommandBehavior.CloseConnection); }
+            catch { cn.Dispose(); throw; }
 			return CacAffiliatesAdded(rdr);
 		}
 		#endif
@@ -100,7 +103,9 @@ namespace ErpWeb.Services.Models
 		{
 			var cn = MyCode.Utils.NewConnection(); await cn.OpenAsync();
             SqlCommand cmd = new SqlCommand(sql, cn);
-            var rdr = await cmd.ExecuteReaderAsync(CommandBehavior.CloseConnection);
+            SqlDataReader rdr;
+            try { rdr = await cmd.ExecuteReaderAsync(CommandBehavior.CloseConnection); }
+            catch { cn.Dispose(); throw; }
 			return CacAffiliatesRemoved(rdr);
 		}
 		#endif
@@ -162,7 +167,9 @@ namespace ErpWeb.Services.Models
 		{
 			var cn = MyCode.Utils.NewConnection(); await cn.OpenAsync();
             SqlCommand cmd = new SqlCommand(sql, cn);
-            var rdr = await cmd.ExecuteReaderAsync(CommandBehavior.CloseConnection);
+            SqlDataReader rdr;
+            try { rdr = await cmd.ExecuteReaderAsync(CommandBehavior.CloseConnection); }
+            catch { cn.Dispose(); throw; }
 			return CacBodMeeting(rdr);
 		}
 		#endif
@@ -223,7 +230,9 @@ namespace ErpWeb.Services.Models
 		{
 			var cn = MyCode.Utils.NewConnection(); await cn.OpenAsync();
             SqlCommand cmd = new SqlCommand(sql, cn);
-            var rdr = await cmd.ExecuteReaderAsync(CommandBehavior.CloseConnection);
+            SqlDataReader rdr;
+            try { rdr = await cmd.ExecuteReaderAsync(CommandBehavior.CloseConnection); }
+            catch { cn.Dispose(); throw; }
 			return CacBodMeetingAttachment(rdr);
 		}
 		#endif
@@ -282,7 +291,9 @@ namespace ErpWeb.Services.Models
 		{
 			var cn = MyCode.Utils.NewConnection(); await cn.OpenAsync();
             SqlCommand cmd = new SqlCommand(sql, cn);
-            var rdr = await cmd.ExecuteReaderAsync(CommandBehavior.CloseConnection);
+            SqlDataReader rdr;
+            try { rdr = await cmd.ExecuteReaderAsync(CommandBehavior.CloseConnection); }
+            catch { cn.Dispose(); throw; }
 			return CacBodMeetingAttachmentType(rdr);
 		}
 
@@ -333,7 +344,9 @@ namespace ErpWeb.Services.Models
 		{
 			var cn = MyCode.Utils.NewConnection(); await cn.OpenAsync();
             SqlCommand cmd = new SqlCommand(sql, cn);
-            var rdr = await cmd.ExecuteReaderAsync(CommandBehavior.CloseConnection);
+            SqlDataReader rdr;
+            try { rdr = await cmd.ExecuteReaderAsync(CommandBehavior.CloseConnection); }
+            catch { cn.Dispose(); throw; }
 			return CacBodMeetingAttendance(rdr);
 		}
 
@@ -386,7 +399,9 @@ namespace ErpWeb.Services.Models
 		{
 			var cn = MyCode.Utils.NewConnection(); await cn.OpenAsync();
             SqlCommand cmd = new SqlCommand(sql, cn);
-            var rdr = await cmd.ExecuteReaderAsync(CommandBehavior.CloseConnection);
+            SqlDataReader rdr;
+            try { rdr = await cmd.ExecuteReaderAsync(CommandBehavior.CloseConnection); }
+            catch { cn.Dispose(); throw; }
 			return CacCapitalAllotment(rdr);
 		}
 
@@ -445,7 +460,9 @@ namespace ErpWeb.Services.Models
 		{
 			var cn = MyCode.Utils.NewConnection(); await cn.OpenAsync();
             SqlCommand cmd = new SqlCommand(sql, cn);
-            var rdr = await cmd.ExecuteReaderAsync(CommandBehavior.CloseConnection);
+            SqlDataReader rdr;
+            try { rdr = await cmd.ExecuteReaderAsync(CommandBehavior.CloseConnection); }
+            catch { cn.Dispose(); throw; }
 			return CacCapitalChange(rdr);
 		}
 
@@ -513,7 +530,9 @@ namespace ErpWeb.Services.Models
 		{
 			var cn = MyCode.Utils.NewConnection(); await cn.OpenAsync();
             SqlCommand cmd = new SqlCommand(sql, cn);
-            var rdr = await cmd.ExecuteReaderAsync(CommandBehavior.CloseConnection);
+            SqlDataReader rdr;
+            try { rdr = await cmd.ExecuteReaderAsync(CommandBehavior.CloseConnection); }
+            catch { cn.Dispose(); throw; }
 			return CacCompany(rdr);
 		}
 
@@ -575,12 +594,14 @@ namespace ErpWeb.Services.Models
 		#region CacCompanyLien
 		public static async System.Threading.Tasks.Task<System.Collections.Generic.List<ErpWeb.Services.Models.CacCompanyLien>> CacCompanyLien(string sql)
 		{
-			// The connection is released only when the reader that the overload receives is
-			// disposed, because the command uses CloseConnection.
+			// The connection is released when the reader that the overload receives is
+			// disposed, because the command uses CloseConnection, or at once if the query fails.
 			var cn = MyCode.Utils.NewConnection(); await cn.OpenAsync();
             SqlCommand cmd = new SqlCommand(sql, cn);
             // The reader is handed straight to the reader overload, which owns it from here on.
-            var rdr = await cmd.ExecuteReaderAsync(CommandBehavior.CloseConnection);
+            SqlDataReader rdr;
+            try { rdr = await cmd.ExecuteReaderAsync(CommandBehavior.CloseConnection); }
+            catch { cn.Dispose(); throw; }
 			return CacCompanyLien(rdr);
 		}
 		#endregion CacCompanyLien
