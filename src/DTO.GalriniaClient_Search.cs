@@ -48,7 +48,7 @@ namespace ErpWeb.Services.Models
 
             return
                 $@"
-EXEC [{SysDataSP}]
+EXEC {SysDataSP}
  @UserFK = {Utils.GetSessionValue(Sessions.UserEntryID)},@SessionID = '{Utils.GetSessionValue(Sessions.SessionID)}'{
                     (EntryID_1 != null ? $",@EntryID_1 = { Utils.valNull(EntryID_1.ToString(), true)}" : "")}{
                     (EntryID_2 != null ? $",@EntryID_2 = { Utils.valNull(EntryID_2.ToString(), true)}" : "")}{
