@@ -40,7 +40,7 @@ namespace ErpWeb.Services.Models
                 temp.VehicleFK_Vehicle.EntryID = reader["EntryID~VehicleClass"]==DBNull.Value ? (int?) null : Convert.ToInt32(reader["EntryID~VehicleClass"]);
                 temp.VehicleFK_Vehicle.TrackerNo = reader["TrackerNo~Asset"].ToString();
                 temp.VehicleFK_Vehicle.ImeiNo = reader["ImeiNo~Asset"].ToString();
-                temp.VehicleFK_Vehicle.DateOfTransaction = Convert.ToDateTime(reader["DateOfTransaction~Asset"]);
+                temp.VehicleFK_Vehicle.DateOfTransaction = reader["DateOfTransaction~Asset"]==DBNull.Value ? (DateTime?) null : Convert.ToDateTime(reader["DateOfTransaction~Asset"]);
                 temp.VehicleFK_Vehicle.VehicleClassFK = reader["VehicleClassFK~Asset"]==DBNull.Value ? (int?) null : Convert.ToInt32(reader["VehicleClassFK~Asset"]);
                 temp.VehicleFK_Vehicle.StationFK = reader["StationFK~Asset"]==DBNull.Value ? (int?) null : Convert.ToInt32(reader["StationFK~Asset"]);
                 temp.VehicleFK_Vehicle.ShortLimit = reader["ShortLimit~Asset"]==DBNull.Value ? (decimal?) null : Convert.ToDecimal(reader["ShortLimit~Asset"]);
