@@ -155,7 +155,7 @@ namespace ErpWeb.Services.Models
             // only EntryID_2 is 9, only @EntryID_max is added for that field. Number bounds go
             // through valNull with true. Date bounds pass through ToDateString before valNull.
             return "Exec amConfigurationGET "
-            + (SysDataSP == null ? "" : "N'" + SysDataSP.Replace("'", "''") + "'")
+            + (SysDataSP == null ? "" : "N'" + SysDataSP.Replace("'", "''") + "',")
             + " @SessionUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL")
             + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "NULL")
             + (EntryID_1.HasValue ? ",@EntryID_min=" + Utils.valNull(EntryID_1.ToString(), true) : "")
