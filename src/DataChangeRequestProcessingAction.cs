@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
                     ",EntryID:" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
                     ",SessionID:" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
                     ",Search:" + ErpWeb.Services.MyCode.Utils.valNull(search) + 
-                    ",EntryID:" + id.ToString(CultureInfo.InvariantCulture);
+                    ",IDFirst:" + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = @"") {
             return 
@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
                     ",EntryID:" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
                     ",SessionID:" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
                     ",Search:" + ErpWeb.Services.MyCode.Utils.valNull(search) + 
-                    ",EntryID:" + id.ToString(CultureInfo.InvariantCulture);
+                    ",IDPrevious:" + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = @"") {
             return 
@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
                     ",EntryID:" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
                     ",SessionID:" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
                     ",Search:" + ErpWeb.Services.MyCode.Utils.valNull(search) + 
-                    ",EntryID:" + id.ToString(CultureInfo.InvariantCulture);
+                    ",IDNext:" + id.ToString(CultureInfo.InvariantCulture);
         }
         public int ActionBy { get; set; }
         public string ActionRequired { get; set; }
