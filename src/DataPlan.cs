@@ -39,7 +39,7 @@ namespace ErpWeb.Services.Models
 
     public string ToStringJson(bool withParents = true)
     {
-      return ToStringUrlParameters(withParents).Replace("&amp;", "&").Replace("&quot;", @"""").Replace("&comma", ",").Replace("&apos;", "'").Replace("&quote;", @"""");
+      return "{" + ToStringUrlParameters(withParents).Replace("&amp;", "&").Replace("&quot;", @"""").Replace("&comma", ",").Replace("&apos;", "'").Replace("&quote;", @"""") + "}";
     }
 
     public string ToStringUrlParameters(bool withParents = false)
@@ -77,12 +77,12 @@ namespace ErpWeb.Services.Models
       ? @"""UpdatedOn"":null,"
 			: @"""UpdatedOn"":""" + UpdatedOn.ToString() + @"""," )
 
-      + @"""IsDeleted"":" + IsDeleted.ToString() + @","
+      + @"""IsDeleted"":" + (IsDeleted ? "true" : "false") + @","
       + @"""SysRowVersion"":""" + SysRowVersion.ToString() + @"""" + ","
       + (string.IsNullOrEmpty(SysRef)
         ? @"""SysRef"":null"
         : @"""SysRef"":""" + SysRef + @"""")
-      + "&quot;";
+      + "";
     }
 
     public string ToStringUrl()
@@ -234,9 +234,9 @@ namespace ErpWeb.Services.Models
     {
       return "EXEC " + SysDataSP + " " +
         ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-        ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+        ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + SearchArg(
         (EntryID_1.HasValue
-          ? @", '*EntryID >= = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)
+          ? @"*EntryID >= = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)
          : "")
         + (EntryID_2.HasValue
           ? @" <= = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)
@@ -258,7 +258,12 @@ namespace ErpWeb.Services.Models
         : "")
         + (Notes_1 != null
           ? @"*Notes = " + ErpWeb.Services.MyCode.Utils.valNull(Notes_1)
-          : "");
+          : ""));
+    }
+
+    private static string SearchArg(string criteria)
+    {
+      return criteria.Length == 0 ? "" : ", '" + criteria.Replace("'", "''") + "'";
     }
 
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
