@@ -34,7 +34,7 @@ namespace ErpWeb.Services.Models
             if (filter2.ToLower() != "null" && !int.TryParse(filter2, out CreatedBy))
                 throw new Exception("Invalid CreatedBy.");
             SqlDataReader rdr;
-            rdr = await Utils.V("SELECT * FROM VesselCrewCertification WHERE (0=0) AND VesselCrewCertificationFK=" + filter1 + " AND CreatedBy=" + filter2);
+            rdr = await Utils.V("SELECT * FROM VesselCrewCertification WHERE (0=0) AND VesselCrewCertificationFK" + (filter1.ToLower() == "null" ? " IS NULL" : "=" + VesselCrewCertificationFK.ToString(CultureInfo.InvariantCulture)) + " AND CreatedBy" + (filter2.ToLower() == "null" ? " IS NULL" : "=" + CreatedBy.ToString(CultureInfo.InvariantCulture)));
             return DTO.VesselCrewCertification(rdr);
         }
         public static async Task<List<VesselCrewCertification>> GetVesselCrewCertificationByFilter(string filter1, int filter2, int filter3)
