@@ -23,9 +23,9 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public string Search()
 		{
-			var EntryID_1 = this.EntryID_1 == null ? "" : " AND (tbDaysOfWeek.EntryID >= " + ErpWeb.Services.MyCode.Utils.valNull(this.EntryID_1.ToString(), true);
-			var EntryID_2 = this.EntryID_2 == null ? "" : " AND (tbDaysOfWeek.EntryID <= " + ErpWeb.Services.MyCode.Utils.valNull(this.EntryID_2.ToString(), true);
-			var DaysOfWeekName_1 = this.DaysOfWeekName_1 == null ? "" : " AND (tbDaysOfWeek.DaysOfWeekName=" + ErpWeb.Services.MyCode.Utils.valNull(this.DaysOfWeekName_1, false);
+			var EntryID_1 = this.EntryID_1 == null ? "" : " AND (tbDaysOfWeek.EntryID >= " + ErpWeb.Services.MyCode.Utils.valNull(this.EntryID_1.ToString(), true) + ")";
+			var EntryID_2 = this.EntryID_2 == null ? "" : " AND (tbDaysOfWeek.EntryID <= " + ErpWeb.Services.MyCode.Utils.valNull(this.EntryID_2.ToString(), true) + ")";
+			var DaysOfWeekName_1 = this.DaysOfWeekName_1 == null ? "" : " AND (tbDaysOfWeek.DaysOfWeekName=" + ErpWeb.Services.MyCode.Utils.valNull(this.DaysOfWeekName_1, false) + ")";
 
 
 			return $"{"exec spGetListTable"}{SysDataSP}{" @UserFK="}{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")}{",@SessionFK="}{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")}{EntryID_1 + EntryID_2 + DaysOfWeekName_1}";
