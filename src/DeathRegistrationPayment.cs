@@ -187,7 +187,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                if (this._CustomerPaidBy == null)
+                if (this._CustomerPaidBy == null && this.PaidBy.HasValue)
                 {
                     this._CustomerPaidBy = DTO.Customer("EntryID=" + this.PaidBy.ToString())
                                 .Result[0];
