@@ -28,9 +28,9 @@ namespace ErpWeb.Services.Models
 
         public string _TableName
         {
-            // This table name differs from the one in the Table attribute above, so callers that
-            // use _TableName do not reach tbDeathsAttachment through it.
-            get { return "dbDeathsAttachment"; }
+            // This table name matches the one in the Table attribute above, so callers that
+            // use _TableName reach tbDeathsAttachment through it.
+            get { return "tbDeathsAttachment"; }
         }
 
         #if REPEAT // built in DeathsAttachment.2.cs
@@ -58,7 +58,7 @@ namespace ErpWeb.Services.Models
             // Turns the URL form into JSON-like text by string replacement alone.
             // "?EntryID=7&...&SysRef=&#" becomes "\"EntryID\":\"7\",\"...\",\"SysRef\":\"\"". Any
             // '=', '&' or '?' inside Filename or Notes changes the output shape.
-            return ToStringUrlParameters(withParents).Replace("=", "\":\"").Replace("&#", "?").Replace("?", "\"").Replace("&", "\",\"").Replace("\"\"", "\"");
+            return ToStringUrlParameters(withParents).Replace("=", "\":\"").Replace("&#", "?").Replace("?", "\"").Replace("&", "\",\"");
         }
         #endif
 
