@@ -171,23 +171,23 @@ namespace ErpWeb.Services.Models
                    ",'<SessionID>" + Utils.GetSessionValue(Sessions.SessionID).ToString() + "</SessionID>' " +
                    ",'<SEARCH>" +
                 (this.EntryID_1.HasValue == false ? "" : "<EntryID>" + Utils.valNull(this.EntryID_1.ToString(), true) + "</EntryID>") +
-                    (this.EntryID_2.HasValue == false ? "" : "<EntryID_" + Utils.valNull(this.EntryID_2.ToString(), true) + "</EntryID>") +
+                    (this.EntryID_2.HasValue == false ? "" : "<EntryID_2>" + Utils.valNull(this.EntryID_2.ToString(), true) + "</EntryID_2>") +
                 (this.Hospital_1.HasValue == false ? "" : "<Hospital>" + Utils.valNull(this.Hospital_1.ToString(), true) + "</Hospital>") +
-                    (this.Hospital_2.HasValue == false ? "" : "<Hospital_" + Utils.valNull(this.Hospital_2.ToString(), true) + "</Hospital>") +
+                    (this.Hospital_2.HasValue == false ? "" : "<Hospital_2>" + Utils.valNull(this.Hospital_2.ToString(), true) + "</Hospital_2>") +
                 (this.Deceased_1.HasValue == false ? "" : "<Deceased>" + Utils.valNull(this.Deceased_1.ToString(), true) + "</Deceased>") +
-                    (this.Deceased_2.HasValue == false ? "" : "<Deceased_" + Utils.valNull(this.Deceased_2.ToString(), true) + "</Deceased>") +
+                    (this.Deceased_2.HasValue == false ? "" : "<Deceased_2>" + Utils.valNull(this.Deceased_2.ToString(), true) + "</Deceased_2>") +
                 (this.DateOfDeath_1.HasValue == false ? "" : "<DateOfDeath>" + Utils.valNull(Utils.ToDateString(this.DateOfDeath_1)) + "</DateOfDeath>") +
-                    (this.DateOfDeath_2.HasValue == false ? "" : "<DateOfDeath_" + Utils.valNull(Utils.ToDateString(this.DateOfDeath_2)) + "</DateOfDeath>") +
+                    (this.DateOfDeath_2.HasValue == false ? "" : "<DateOfDeath_2>" + Utils.valNull(Utils.ToDateString(this.DateOfDeath_2)) + "</DateOfDeath_2>") +
                 (this.CauseOfDeathFK_1.HasValue == false ? "" : "<CauseOfDeathFK>" + Utils.valNull(this.CauseOfDeathFK_1.ToString(), true) + "</CauseOfDeathFK>") +
-                    (this.CauseOfDeathFK_2.HasValue == false ? "" : "<CauseOfDeathFK_" + Utils.valNull(this.CauseOfDeathFK_2.ToString(), true) + "</CauseOfDeathFK>") +
+                    (this.CauseOfDeathFK_2.HasValue == false ? "" : "<CauseOfDeathFK_2>" + Utils.valNull(this.CauseOfDeathFK_2.ToString(), true) + "</CauseOfDeathFK_2>") +
                 (this.PrimaryDoctor_1.HasValue == false ? "" : "<PrimaryDoctor>" + Utils.valNull(this.PrimaryDoctor_1.ToString(), true) + "</PrimaryDoctor>") +
-                    (this.PrimaryDoctor_2.HasValue == false ? "" : "<PrimaryDoctor_" + Utils.valNull(this.PrimaryDoctor_2.ToString(), true) + "</PrimaryDoctor>") +
+                    (this.PrimaryDoctor_2.HasValue == false ? "" : "<PrimaryDoctor_2>" + Utils.valNull(this.PrimaryDoctor_2.ToString(), true) + "</PrimaryDoctor_2>") +
                 (this.PlaceOfBurial_1.HasValue == false ? "" : "<PlaceOfBurial>" + Utils.valNull(this.PlaceOfBurial_1.ToString(), true) + "</PlaceOfBurial>") +
-                    (this.PlaceOfBurial_2.HasValue == false ? "" : "<PlaceOfBurial_" + Utils.valNull(this.PlaceOfBurial_2.ToString(), true) + "</PlaceOfBurial>") +
+                    (this.PlaceOfBurial_2.HasValue == false ? "" : "<PlaceOfBurial_2>" + Utils.valNull(this.PlaceOfBurial_2.ToString(), true) + "</PlaceOfBurial_2>") +
                 (this.BillDetailsFK_1.HasValue == false ? "" : "<BillDetailsFK>" + Utils.valNull(this.BillDetailsFK_1.ToString(), true) + "</BillDetailsFK>") +
-                    (this.BillDetailsFK_2.HasValue == false ? "" : "<BillDetailsFK_" + Utils.valNull(this.BillDetailsFK_2.ToString(), true) + "</BillDetailsFK>") +
+                    (this.BillDetailsFK_2.HasValue == false ? "" : "<BillDetailsFK_2>" + Utils.valNull(this.BillDetailsFK_2.ToString(), true) + "</BillDetailsFK_2>") +
                 (this.Applicant_1.HasValue == false ? "" : "<Applicant>" + Utils.valNull(this.Applicant_1.ToString(), true) + "</Applicant>") +
-                    (this.Applicant_2.HasValue == false ? "" : "<Applicant_" + Utils.valNull(this.Applicant_2.ToString(), true) + "</Applicant>") +
+                    (this.Applicant_2.HasValue == false ? "" : "<Applicant_2>" + Utils.valNull(this.Applicant_2.ToString(), true) + "</Applicant_2>") +
                                              "</SEARCH>'";
             }
         }
