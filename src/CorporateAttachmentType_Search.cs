@@ -17,13 +17,13 @@ namespace ErpWeb.Services.Models
 
         public string Search()
         {
-            return "Select " + SysDataSP
+            return "Select " + SysDataSP + " "
                 + "@UserstrEntryID=N'" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"1") +"', "
                 + "@SessionidINT=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + ""
-                + (this.EntryID_1 == null ? "" : "@EntryID_1INT=" + MyCode.Utils.valNull(this.EntryID_1.ToString(), true)+"")
-                + (this.EntryID_2 == null ? "" : "@EntryID_2INT=" + MyCode.Utils.valNull(this.EntryID_2.ToString(), true)+"")
-                                            + (this.CorporateAttachmentTypeName_1 == null ? "" : "@CorporateAttachmentTypeName_1STR=N" + MyCode.Utils.valNull(this.CorporateAttachmentTypeName_1, false))
-                                            + (this.IsRequired_1 == null ? "" : "@IsRequired_1BOOL=" + MyCode.Utils.valNull(this.IsRequired_1.ToString(), true) + "");
+                + (this.EntryID_1 == null ? "" : ", @EntryID_1INT=" + MyCode.Utils.valNull(this.EntryID_1.ToString(), true)+"")
+                + (this.EntryID_2 == null ? "" : ", @EntryID_2INT=" + MyCode.Utils.valNull(this.EntryID_2.ToString(), true)+"")
+                                            + (this.CorporateAttachmentTypeName_1 == null ? "" : ", @CorporateAttachmentTypeName_1STR=N" + MyCode.Utils.valNull(this.CorporateAttachmentTypeName_1, false))
+                                            + (this.IsRequired_1 == null ? "" : ", @IsRequired_1BOOL=" + MyCode.Utils.valNull(this.IsRequired_1.ToString(), true) + "");
         }
 
         public string CorporateAttachmentTypeName_1 { get; set; }
