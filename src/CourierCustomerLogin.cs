@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
 		
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
-			return "exec " + SysDataSP + " @tablename = '" + 
+			return "exec " + SysDataSP + " @tablename = 'tbCourierCustomerLogin" + 
 				"', @userid = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
 				+ ", @sessionid = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
 				+ ", @search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + " " +
@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models
 
 		public static string RowFirst(int id, string search = "")
 		{
-			return "exec " + SysDataSP + " @tablename = '" +
+			return "exec " + SysDataSP + " @tablename = 'tbCourierCustomerLogin" +
 				"', @userid = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
 				+ ", @sessionid = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
 				+ ", @search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", " +
@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
 
 		public static string RowLast(int id, string search = "")
 		{
-			return "exec " + SysDataSP + " @tablename = '" +
+			return "exec " + SysDataSP + " @tablename = 'tbCourierCustomerLogin" +
 				"', @userid = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
 				+ ", @sessionid = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
 				+ ", @search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @IsNext = 2, " +
@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
 
 		public static string RowPrevious(int id, string search = "")
 		{
-			return "exec " + SysDataSP + " @tablename = '" +
+			return "exec " + SysDataSP + " @tablename = 'tbCourierCustomerLogin" +
 				"', @userid = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
 				+ ", @sessionid = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
 				+ ", @search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @IsNext = 0, " +
@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
 
 		public static string RowNext(int id, string search = "")
 		{
-			return "exec " + SysDataSP + " @tablename = '" +
+			return "exec " + SysDataSP + " @tablename = 'tbCourierCustomerLogin" +
 				"', @userid = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
 				+ ", @sessionid = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
 				+ ", @search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @IsNext = 1, " +
@@ -163,7 +163,7 @@ namespace ErpWeb.Services.Models
 
 		public string Search()
 		{
-			return ExecProc(SysDataSP) + " @tablename = '" + 
+			return ExecProc(SysDataSP) + " @tablename = 'tbCourierCustomerLogin" + 
 				"', @userid = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
 				+ ", @sessionid = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
 				(EntryID_1 == null ? "" : ", @EntryID_1 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
