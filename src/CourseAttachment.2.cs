@@ -262,7 +262,7 @@ public partial class CourseAttachment_Search  {
 	[RegularExpression("^\\d+$",ErrorMessage="Please enter only numbers")]
 	public int? AttachmentType_2 { get; set; }
 
-		string _SysDataSP = "EXEC dbo.SysData";
+		string _SysDataSP = "dbo.SysData";
 		public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
 		#if REPEAT // built in CourseAttachment_Search.cs
 		public string Search() {
