@@ -180,6 +180,7 @@ namespace ErpWeb.Services.Models
             get
             {
 
+                if (CurrencyFK == null) return null;
                 return _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency(_SQLFilter.CurrencyCurrencyFK + CurrencyFK.ToString()).Result.FirstOrDefault());
             }
         }
@@ -193,6 +194,7 @@ namespace ErpWeb.Services.Models
             get
             {
 
+                if (PaidBy == null) return null;
                 return _CustomerPaidBy ?? (_CustomerPaidBy = DTO.Customer(_SQLFilter.CustomerPaidBy + PaidBy.ToString()).Result.FirstOrDefault());
             }
         }
