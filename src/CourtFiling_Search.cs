@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
         { 
 	    
 	    return "EXEC " + SysDataSP + "\n"
-                + ",@UserFK ='" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "'" + "\n"
+                + "@UserFK ='" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "'" + "\n"
                 + ",@SessionFK ='" + Utils.GetSessionValue(Sessions.SessionID, "") + "'"
 
 			
