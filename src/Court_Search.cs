@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models
         { 
 	    
 	    return "EXEC " + SysDataSP + "\n"
-                + ",@UserFK ='" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "'" + "\n"
+                + "@UserFK ='" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "'" + "\n"
                 + ",@SessionFK ='" + Utils.GetSessionValue(Sessions.SessionID, "") + "'"
 
 				+ (EntryID_1 == null ? "" : ", @EntryID_1 =" + Utils.valNull(EntryID_1.ToString(), true))
