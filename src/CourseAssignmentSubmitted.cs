@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
         {
             return "DECLARE @JsonData NVARCHAR(MAX); EXEC " + SysDataSP + " @JsonData OUTPUT;" +
                 " DECLARE @UserEntryID int = CONVERT(int, " + Utils.GetSessionValue(Sessions.UserEntryID, "Null") + ")," +
-                " @SessionID uniqueidentifier = CONVERT(uniqueidentifier, " + Utils.GetSessionValue(Sessions.SessionID, "Null") +
+                " @SessionID uniqueidentifier = CONVERT(uniqueidentifier, " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "Null")) +
                 "), @Search NVARCHAR(MAX) = " + Utils.valNull(search) +
                 ", @PageNo int = " + pageNo.ToString(CultureInfo.InvariantCulture) +
                 ", @PageSize int = " + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
         {
             return "DECLARE @JsonData NVARCHAR(MAX); EXEC " + SysDataSP + " @JsonData OUTPUT;" +
                 " DECLARE @UserEntryID int = CONVERT(int, " + Utils.GetSessionValue(Sessions.UserEntryID, "Null") + ")," +
-                " @SessionID uniqueidentifier = CONVERT(uniqueidentifier, " + Utils.GetSessionValue(Sessions.SessionID, "Null") +
+                " @SessionID uniqueidentifier = CONVERT(uniqueidentifier, " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "Null")) +
                 "), @Search NVARCHAR(MAX) = " + Utils.valNull(search) +
                 ", @RowFirst int = " + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
         {
             return "DECLARE @JsonData NVARCHAR(MAX); EXEC " + SysDataSP + " @JsonData OUTPUT;" +
                 " DECLARE @UserEntryID int = CONVERT(int, " + Utils.GetSessionValue(Sessions.UserEntryID, "Null") + ")," +
-                " @SessionID uniqueidentifier = CONVERT(uniqueidentifier, " + Utils.GetSessionValue(Sessions.SessionID, "Null") +
+                " @SessionID uniqueidentifier = CONVERT(uniqueidentifier, " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "Null")) +
                 "), @Search NVARCHAR(MAX) = " + Utils.valNull(search) +
                 ", @RowLast int = " + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
         {
             return "DECLARE @JsonData NVARCHAR(MAX); EXEC " + SysDataSP + " @JsonData OUTPUT;" +
                 " DECLARE @UserEntryID int = CONVERT(int, " + Utils.GetSessionValue(Sessions.UserEntryID, "Null") + ")," +
-                " @SessionID uniqueidentifier = CONVERT(uniqueidentifier, " + Utils.GetSessionValue(Sessions.SessionID, "Null") +
+                " @SessionID uniqueidentifier = CONVERT(uniqueidentifier, " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "Null")) +
                 "), @Search NVARCHAR(MAX) = " + Utils.valNull(search) +
                 ", @RowPrevious int = " + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
         {
             return "DECLARE @JsonData NVARCHAR(MAX); EXEC " + SysDataSP + " @JsonData OUTPUT;" +
                 " DECLARE @UserEntryID int = CONVERT(int, " + Utils.GetSessionValue(Sessions.UserEntryID, "Null") + ")," +
-                " @SessionID uniqueidentifier = CONVERT(uniqueidentifier, " + Utils.GetSessionValue(Sessions.SessionID, "Null") +
+                " @SessionID uniqueidentifier = CONVERT(uniqueidentifier, " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "Null")) +
                 "), @Search NVARCHAR(MAX) = " + Utils.valNull(search) +
                 ", @RowNext int = " + id.ToString(CultureInfo.InvariantCulture);
         }
