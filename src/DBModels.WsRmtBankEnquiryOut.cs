@@ -104,7 +104,8 @@ SELECT a.EntryID, a.WsRmtBankEnquiryHdrFK, a.bankCode, a.bankName, a.bankType, a
         #if REPEAT // built in WsRmtBankEnquiryOut.cs
         public string ToStringJson(bool withParents = true)
         {
-            return ToStringUrlParameters(withParents).Replace("{", "{{").Replace("}", "}}").Replace("=", "\":\"").Replace("?", "{\"").Replace("&amp;", "\",\"");
+            string json = ToStringUrlParameters(withParents).Replace("=", "\":\"").Replace("?", "{\"").Replace("&amp;", "\",\"");
+            return json.Substring(0, json.Length - 2) + "}";
         }
         #endif
 
