@@ -91,10 +91,10 @@ namespace ErpWeb.Services.Models
     public string ToStringUrlParameters(bool withParents = false) =>
        "?EntryID=" + (EntryID < 1 ? "" : "" + EntryID.ToString() + "&") +
        (string.IsNullOrEmpty(RestrictionTypeName) ? "RestrictionTypeName=NULL&" : "RestrictionTypeName=" + RestrictionTypeName + "&") +
-       (!CreatedBy.HasValue ? "CreatedBy=NULL!Int32" : "CreatedBy=" + CreatedBy.ToString() + "&") +
-       (!CreatedOn.HasValue ? "CreatedOn=NULL!DateTime" : "CreatedOn=" + CreatedOn.ToString() + "&") +
-       (!UpdatedBy.HasValue ? "UpdatedBy=NULL!Int32" : "UpdatedBy=" + UpdatedBy.ToString() + "&") +
-       (!UpdatedOn.HasValue ? "UpdatedOn=NULL!DateTime" : "UpdatedOn=" + UpdatedOn.ToString() + "&") +
+       (!CreatedBy.HasValue ? "CreatedBy=NULL!Int32&" : "CreatedBy=" + CreatedBy.ToString() + "&") +
+       (!CreatedOn.HasValue ? "CreatedOn=NULL!DateTime&" : "CreatedOn=" + CreatedOn.ToString() + "&") +
+       (!UpdatedBy.HasValue ? "UpdatedBy=NULL!Int32&" : "UpdatedBy=" + UpdatedBy.ToString() + "&") +
+       (!UpdatedOn.HasValue ? "UpdatedOn=NULL!DateTime&" : "UpdatedOn=" + UpdatedOn.ToString() + "&") +
        "&IsDeleted=" + IsDeleted.ToString() +
        "&SysRowVersion=" + SysRowVersion.ToString() +
        "";
