@@ -367,7 +367,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return "SELECT [EntryID],[InvoiceRequestFK],[Filename],[FileSize],[MimeType],[Notes],[AttachmentType],[CreatedBy],[CreatedOn],[UpdatedBy],[UpdatedOn],[IsDeleted],[SysRowVersion],[SysRef],OtherInfo=[EntryID]+'/'+COALESCE(CAST([InvoiceRequestFK] as VARCHAR),'') FROM [tbInvoiceRequestAttachment]";
+                return "SELECT [EntryID],[InvoiceRequestFK],[Filename],[FileSize],[MimeType],[Notes],[AttachmentType],[CreatedBy],[CreatedOn],[UpdatedBy],[UpdatedOn],[IsDeleted],[SysRowVersion],[SysRef],OtherInfo=Convert(varchar(20),[EntryID])+'/'+COALESCE(CAST([InvoiceRequestFK] as VARCHAR),'') FROM [tbInvoiceRequestAttachment]";
             }
         }
         public static string SysDataSP { private get; set; } = "usp__tbInvoiceRequestAttachment";
