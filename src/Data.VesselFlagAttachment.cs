@@ -149,48 +149,48 @@ namespace ErpWeb.Services.Models{
 
 
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
-				return "EXEC " + SysDataSP + " pMode = 'G'" +
-				", pUserEntryFK = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + 
-				", pUserSessionFK = " + Utils.GetSessionValue(Sessions.SessionID, "0") + 
-				", pSearch = " + Utils.valNull(search) + 
-				", pPageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + 
-				", pPageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + 
+				return "EXEC " + SysDataSP + " @pMode = 'G'" +
+				", @pUserEntryFK = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + 
+				", @pUserSessionFK = " + Utils.GetSessionValue(Sessions.SessionID, "0") + 
+				", @pSearch = " + Utils.valNull(search) + 
+				", @pPageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + 
+				", @pPageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + 
 				"";		
 		}
 		
 		public static string RowFirst(int id, string search = "") {
-	      return "EXEC " + SysDataSP + " pMode='F'" +
-	      ", pUserEntryFK = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + 
-	      ", pUserSessionFK = " + Utils.GetSessionValue(Sessions.SessionID, "0") + 
-	      ", pSearch = " + Utils.valNull(search) + 
-	      ", pRowID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture)	;      
+	      return "EXEC " + SysDataSP + " @pMode='F'" +
+	      ", @pUserEntryFK = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + 
+	      ", @pUserSessionFK = " + Utils.GetSessionValue(Sessions.SessionID, "0") + 
+	      ", @pSearch = " + Utils.valNull(search) + 
+	      ", @pRowID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture)	;      
 		}
 		
 		public static string RowLast(int id, string search = "") {
 	      return "EXEC " + SysDataSP + ""
-	      + " pMode = 'L'" 
-	      +", pUserEntryFK = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") 
-	      + ", pUserSessionFK = " + Utils.GetSessionValue(Sessions.SessionID, "0") 
-	      + ", pSearch = " + Utils.valNull(search) 
-	      +", pRowID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);	      
+	      + " @pMode = 'L'" 
+	      +", @pUserEntryFK = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") 
+	      + ", @pUserSessionFK = " + Utils.GetSessionValue(Sessions.SessionID, "0") 
+	      + ", @pSearch = " + Utils.valNull(search) 
+	      +", @pRowID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);	      
 		}
 		
 		public static string RowPrevious(int id, string search = "") {
 	      return "EXEC " + SysDataSP + ""
-	      +" pMode = 'R'" 
-	      + ", pUserEntryFK = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") 
-	      + ", pUserSessionFK = " + Utils.GetSessionValue(Sessions.SessionID, "0") 
-	      + ", pSearch = " + Utils.valNull(search) 
-	      +", pRowID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);	      
+	      +" @pMode = 'R'" 
+	      + ", @pUserEntryFK = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") 
+	      + ", @pUserSessionFK = " + Utils.GetSessionValue(Sessions.SessionID, "0") 
+	      + ", @pSearch = " + Utils.valNull(search) 
+	      +", @pRowID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);	      
 		}
 		
 		public static string RowNext(int id , string search = "") {
 	      return "EXEC " + SysDataSP + ""
-	      +" pMode='N'" 
-	      + ", pUserEntryFK = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") 
-	      + ", pUserSessionFK = " + Utils.GetSessionValue(Sessions.SessionID, "0") 
-	      + ", pSearch = " + Utils.valNull(search)
-	      +", pRowID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);	      
+	      +" @pMode='N'" 
+	      + ", @pUserEntryFK = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") 
+	      + ", @pUserSessionFK = " + Utils.GetSessionValue(Sessions.SessionID, "0") 
+	      + ", @pSearch = " + Utils.valNull(search)
+	      +", @pRowID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);	      
 		}
     }	
 }
