@@ -63,8 +63,8 @@ namespace ErpWeb.Services.Models{
 		[Display(Name = "Sys Ref")]
 		public string SysRef {get; set;}
 		public virtual async Task<ICollection<DeathRegistrationPayment>> DeathRegistrationPaymentDeathRegistrationFeeFKs(string sqlFilter = "") {
-		    if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where")){
-		        sqlFilter = "where " + sqlFilter;
+		    if (sqlFilter.Trim() != ""){
+		        sqlFilter = " and " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
 		    }
 
             return await DTO.DeathRegistrationPayment(@"exec spDeathRegistrationPayment
