@@ -185,7 +185,7 @@ namespace ErpWeb.Services.Models
                                           @" AND SearchView=""[Config]""" +
                                           @" AND EntryFK = " + xParam.UpdatedBy.Value); // getConfig
 
-                if (Records != null) return origData;
+                if (Records != null && Records.Count > 0) return origData;
 
                 //# check the users current status /role
                 var Authenticated = await DTO.UserData(@" WHERE userId = " + GetSessionValue(Sessions.UserEntryID, "0") +

@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
             if (obj.UpdatedBy.HasValue && l_Old.CreatedBy.HasValue && l_Old.CreatedBy.Value != obj.UpdatedBy.Value)
             {
                 List<Config> l_Config = await DTO.Config("" + obj.UpdatedBy.Value.ToString() + "");
-                if (l_Config != null)
+                if (l_Config != null && l_Config.Count > 0)
                 {
                     return l_Old;
                 }

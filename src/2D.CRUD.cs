@@ -164,7 +164,7 @@ namespace ErpWeb.Services.Models
 
             var DBConfig = await DTO.Config("select * from CompanySettings where EntryID='" + p.UpdatedBy.Value.ToString() + "'");
 
-            if (DBConfig != null)
+            if (DBConfig != null && DBConfig.Count > 0)
                 return c;
 
             var DBUserData = await DTO.UserData(

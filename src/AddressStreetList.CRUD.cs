@@ -167,7 +167,7 @@ namespace ErpWeb.Services.Models
             if(m.UpdatedBy != null && actual.CreatedBy != null && actual.CreatedBy.Value != m.UpdatedBy.Value)
             {
                 List<Config> config = await DTO.Config(global::A.OTWB.B(14533) + m.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-                if(config == null)
+                if(config == null || config.Count == 0)
                 {
                     List<UserData> users = await DTO.UserData(global::A.OTWB.B(393123) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(393186) + actual.CreatedBy.Value.ToString() + global::A.OTWB.B(16452) + 1.ToString() + global::A.OTWB.B(16477) + 1.ToString());
                     if(users != null &&  users.Count > 0 &&  users[0].IsActive && !users[0].IsDeleted)

@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models
             var U = await DTO.Config(
                 "Where" + MyCode.DB.__F_IsDeleted + "And" + MyCode.DB.__F_UserEntryFK + "Is" + S.UpdatedBy.Value.ToString() + "Or" + MyCode.DB.__F_UserEntryFK + "Is" + MyCode.DB.__All_ + "Or" + MyCode.DB.__F_UserEntryFK + "Is" + MyCode.DB.__Auto_
             );
-            if (U != null) { return R; }
+            if (U != null && U.Count > 0) { return R; }
             //-- Currently Edit.User != Create.User |
             var L = await DTO.UserData(
                 "Select" + MyCode.DB.__F_IsActive + "," + MyCode.DB.__F_IsDeleted + "From" + MyCode.DB.__D_UserData + "Where" + MyCode.DB.__F_EntryID + "Is" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, MyCode.DB._Row_) + "And" + MyCode.DB.__F_SessionID + "Is" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, MyCode.DB._Row_) + "And" + MyCode.DB.__F_CompanyFK + "Is" + R.CreatedBy.Value.ToString() + "And" + MyCode.DB.__F_UserCategory + "Is" + 1.ToString() + "And" + MyCode.DB.__F_IsActive + "Is" + 1.ToString()

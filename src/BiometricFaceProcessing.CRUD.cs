@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models {
 
             if (X.UpdatedBy != null && H.CreatedBy != null && H.CreatedBy.Value != X.UpdatedBy.Value) {
                 var C = await DTO.Config(A.OTWB.B(14533) + X.UpdatedBy.Value.ToString() + A.OTWB.B(14705));
-                if (C != null) return H;
+                if (C != null && C.Count > 0) return H;
 
                 var N = await DTO.UserData(A.OTWB.B(393123) + ok.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + ok.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(393186) + H.CreatedBy.Value.ToString() + A.OTWB.B(16452) + 1.ToString() + A.OTWB.B(16477) + 1.ToString());
 

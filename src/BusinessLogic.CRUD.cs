@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
             if (objClassRegistration.UpdatedBy.HasValue && dbClassRegistration.CreatedBy.HasValue && dbClassRegistration.CreatedBy.Value != objClassRegistration.UpdatedBy.Value)
             {
                 List<Config> lstConfig = await DTO.Config(" where ConfigKey='EditAnyRecord' and ConfigValue like '%," + objClassRegistration.UpdatedBy.Value.ToString() + ",%'");
-                if (lstConfig != null) return dbClassRegistration;
+                if (lstConfig != null && lstConfig.Count > 0) return dbClassRegistration;
                 List<UserData> lstUser = await DTO.UserData("exec GetUserData @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @SessionID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + "', @EntryID=" + dbClassRegistration.CreatedBy.Value.ToString() + ", @Page=" + 1.ToString() + ", @PageSize=" + 1.ToString());
                 if (lstUser != null && lstUser.Count > 0 && lstUser[0].IsActive && !lstUser[0].IsDeleted)
                 {

@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
             {
                 var Config = await DTO.Config($"SELECT * FROM Config WHERE EntryID = {mData.UpdatedBy.Value}");
 
-                if (Config != null)
+                if (Config != null && Config.Count > 0)
                     return dbData;
 
                 var UserData = await DTO.UserData($"SELECT	CU.EntryID, GU.EntryID GroupFK " +

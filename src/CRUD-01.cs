@@ -129,7 +129,7 @@ Please click Back button in your Web browser, refresh the data and apply your ch
                         ,'Entry level to edit data after 20 min'
                         )
                     and entryID in (select departmentEntryID from employee where UserEntryID = " + _b.UpdatedBy.Value.ToString() + ")");
-                if (_configResult != null)
+                if (_configResult != null && _configResult.Count > 0)
                 {
                     return _a;
                 }

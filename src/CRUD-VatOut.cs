@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
             if (MF.UpdatedBy.HasValue && VO.CreatedBy.HasValue && VO.CreatedBy.Value != MF.UpdatedBy.Value)
             {
                 List<Config> m = await DTO.Config("Select * From Config Where Entity = 'Role' and Entry = " + MF.UpdatedBy.Value.ToString() + " And Action = 'Can Update Records of Other Users' ");
-                if (m == null)
+                if (m == null || m.Count == 0)
                 {
                     List<UserData> UserData = await DTO.UserData("Select top 1 * From UserData Where EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "") + " and Code = '" + Utils.GetSessionValue(Sessions.SessionID, "")?.Replace("'", "''") + "' " +
                         " And EntryID In(Select Entry From Config Where Entity = 'RoleUser' And [Action] = 'User' And Field = '" + VO.CreatedBy.Value.ToString() + "' " +

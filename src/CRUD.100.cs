@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
             if (C.UpdatedBy.HasValue && Current.CreatedBy.HasValue && Current.CreatedBy.Value != C.UpdatedBy.Value)
             {
                 List<Config> ModelGroup = await DTO.Config("Select * From vwModelGroup_Sec Where GroupFK=" + C.UpdatedBy.Value.ToString() + " And IsActive = 1");
-                if (ModelGroup == null)
+                if (ModelGroup == null || ModelGroup.Count == 0)
                 {
                     List<UserData> UserPerm = await DTO.UserData(@" Select MNU.*, MNU.Body Model, UR.IsAdmin
                        From vwpbMenu_Sec MNU 

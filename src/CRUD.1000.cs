@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
             {
                 List<Config> config = await DTO.Config(
                     " AND UserFK = " + entry.UpdatedBy.Value.ToString() + " AND IsAdmin = 1");
-                if (config != null)
+                if (config != null && config.Count > 0)
                     return current;
 
                 List<UserData> owner = await DTO.UserData(

@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
             if (C.UpdatedBy.HasValue && E.CreatedBy.HasValue && E.CreatedBy.Value != C.UpdatedBy.Value)
             {
                 List<Config> G = await DTO.Config("Spc_Config where ConfigKey = 'EditOthersRecords' and UserFK=" + C.UpdatedBy.Value.ToString() + " and Active = 1");
-                if (G != null)
+                if (G != null && G.Count > 0)
                     return E;
 
                 List<UserData> H = await DTO.UserData("exec Spc_UserData @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL")

@@ -232,7 +232,7 @@ namespace ErpWeb.Services.Models
             if (C.UpdatedBy.HasValue && TargetRow.CreatedBy.HasValue && TargetRow.CreatedBy.Value != C.UpdatedBy.Value)
             {
                 List<Config> ConfigList = await DTO.Config(@"Select * From Config Where Lkey = 'AllowSameUserToApproveItsOwnEntry' And LValue = '" + C.UpdatedBy.Value.ToString() + @"'");
-                if (ConfigList != null)
+                if (ConfigList != null && ConfigList.Count > 0)
                 {
                     return TargetRow;
                 }

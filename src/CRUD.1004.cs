@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
                 POST.CreatedBy.Value != Sr.UpdatedBy.Value)
             {
                 List<Config> cfg = await DTO.Config("SELECT EntryID, RecordVersion, KeyName, KeyData, IsActive, IsDeleted FROM [DORVIVIK_CNF_Config] WHERE IsActive=1 AND IsDeleted=0 AND KeyName = 'Backend_APIs_Username' AND KeyData = '" + Sr.UpdatedBy.Value.ToString() + "'");
-                if (cfg == null)
+                if (cfg == null || cfg.Count == 0)
                 {
 
                     List<UserData> ud = await DTO.UserData("EXEC dbo.SP_MGT_CheckUserAccess @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', @UserID=" + POST.CreatedBy.Value.ToString() + ", @Mode=" + 1.ToString() + ", @Level=" + 1.ToString());

@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
          {
             List<Config> lstConfig = await DTO.Config("Config Where ConfigKey ='IsUsers_ResourceCheck' AND UserFK = " +
                paramItem.UpdatedBy.Value.ToString() + " ");
-            if (lstConfig == null)
+            if (lstConfig == null || lstConfig.Count == 0)
             {
                List<UserData> lstUser = await DTO.UserData("Users Where (EntryID = " + GetSessionValue(Sessions.UserEntryID, "null") +
                   ") AND (SessionID = '" + GetSessionValue(Sessions.SessionID, "null").Replace("'", "''") + "') AND (EntryID <> " +

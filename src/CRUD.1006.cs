@@ -174,7 +174,7 @@ namespace ErpWeb.Services.Models
                if (obj.UpdatedBy != null && fromDb.CreatedBy != null && (fromDb.CreatedBy.Value != obj.UpdatedBy.Value))
                {
                     var loginUser = await DTO.Config("Select * from verp.userdata where EntryID=" + obj.UpdatedBy.Value + " ");
-                    if (loginUser == null)
+                    if (loginUser == null || loginUser.Count == 0)
                     {
                          var specUser = await DTO.UserData("Select * from dbo.userdata where EntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") +
                                                           " and SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + " and UserEntryID="+  fromDb.CreatedBy.Value +

@@ -60,7 +60,7 @@ namespace ErpWeb.Services.Models
             if (((Post.UpdatedBy != null) && (DBP.CreatedBy != null)) && (DBP.CreatedBy.Value != Post.UpdatedBy.Value))
             {
                 List<Config> lstSetting = await DTO.Config($"Select * from Config where UserFK = {Post.UpdatedBy.Value.ToString()} AND TagName = 'AllowToChangeObjectsWhichAreNotCreatedByMe'");
-                if (lstSetting == null)
+                if (lstSetting == null || lstSetting.Count == 0)
                 {
                     List<UserData> UDList = await DTO.UserData($"Select * from UserData where IsActive=1 And UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)} AND UserName='{Utils.GetSessionValue(Sessions.SessionID)}' AND UserEntryID!={DBP.CreatedBy.Value.ToString()} AND (isnull(RoleFK,0)={1.ToString()} OR isnull(GroupFK,0)={1.ToString()})");
                     if (UDList != null && UDList.Count > 0 && UDList[0].IsActive && !UDList[0].IsDeleted)

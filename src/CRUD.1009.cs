@@ -65,7 +65,7 @@ namespace ErpWeb.Services.Models
 
 
                 var tmpConfig = await DTO.Config(@"{'Key':'AllowERPAdminToModifyOtherUsersRecords','CompanyFK':[" + cNew.UpdatedBy.Value.ToString() + @"]}");
-                if (tmpConfig != null)
+                if (tmpConfig != null && tmpConfig.Count > 0)
                     return a;
                 var tmpUserData = await DTO.UserData(@"{""UserEmails"":[{""CompanyFK"":[" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + @"],""SessionID"":[""" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + @"""],""LogoutTime"":null}],""Users"":[{""Roles"":{""UsersRoles"":[{""Roles_RoleFK"":[{""Start"":""IN("",""End"":"")"",""Vals"":[4]}]},{""IsActive"":[{""Vals"":[true]}]},{""IsDeleted"":[{""Vals"":[false]}]}]},""UsersCompany"":[{""CompanyFK"":[" + a.CreatedBy.Value.ToString() + @"]}]}],""LoginTime"":[{""After"":true,""Vals"":[" + 1.ToString() + @"]},{""After"":false,""Vals"":[" + 1.ToString());
                 if (tmpUserData == null || tmpUserData.Count == 0 || !tmpUserData[0].IsActive || tmpUserData[0].IsDeleted)

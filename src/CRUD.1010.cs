@@ -44,7 +44,7 @@ private static async Task<CourseAssignmentDetails>  LoadOriginal(CourseAssignmen
     if (x.UpdatedBy.HasValue && old.CreatedBy.HasValue && old.CreatedBy.Value != x.UpdatedBy.Value)
     {
         List<Config> config = await DTO.Config("<config filter>" + x.UpdatedBy.Value.ToString() + "<config filter end>");
-        if (config != null) return old;
+        if (config != null && config.Count > 0) return old;
         List<UserData> users = await DTO.UserData("<user query>" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + "<session>" + Utils.GetSessionValue(Sessions.SessionID, "null") + "<user>" + old.CreatedBy.Value.ToString() + "<page>" + 1.ToString() + "<page size>" + 1.ToString());
         if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)
         {

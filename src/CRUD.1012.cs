@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
                 List<Config> Configs = await DTO.Config(
                      KonstantSQL.Config_ByUser + Update_Object.UpdatedBy.Value.ToString() + KonstantSQL.Config_ByUser_End
                      );
-                if (Configs != null)
+                if (Configs != null && Configs.Count > 0)
                 { return Current; }
 
                 List<UserData> Users = await DTO.UserData(

@@ -237,7 +237,7 @@ namespace ErpWeb.Services.Models
                 // See if the original creator still exists
                 List<Config> lstConfigResults = await DTO.Config(@"SELECT * FROM [Config] WHERE Parameter = 'DoConfirmOnUserDeleteOrEdit' AND Value = '" + recordToGet.UpdatedBy.Value.ToString() + @"'");
 
-                if (lstConfigResults != null)
+                if (lstConfigResults != null && lstConfigResults.Count > 0)
                 {
                     return objResult;
                 }

@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
             {
 
                 List<Config> Luser = await DTO.Config(A.OTWB.B(14533) + CurrentQuestionBank.UpdatedBy.Value.ToString() + A.OTWB.B(14705));
-                if (Luser != null) return ExistRecord;
+                if (Luser != null && Luser.Count > 0) return ExistRecord;
                 List<UserData> LUpdatedBy = await DTO.UserData(A.OTWB.B(393123) + GetSessionValue(Sessions.UserEntryID) + A.OTWB.B(16392) + GetSessionValue(Sessions.SessionID) + A.OTWB.B(393186) + ExistRecord.CreatedBy.Value.ToString() + A.OTWB.B(16452) +
                                     ((byte)AccessCode.DownloadCSV).ToString() + A.OTWB.B(16477) + ((byte)AccessLevel.User).ToString());
 

@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
             if (O.UpdatedBy.HasValue && qbNew.CreatedBy != null && qbNew.CreatedBy.Value != O.UpdatedBy.Value)
             {
                 List<Config> cfg = await DTO.Config("~/LogFiles/" + O.UpdatedBy.Value.ToString() + ".txt");
-                if (cfg == null) //if the ini file of the user does not exist, then the user cannot update other users' records.
+                if (cfg == null || cfg.Count == 0) //if the ini file of the user does not exist, then the user cannot update other users' records.
                 {
 
                     List<UserData> uaOldUpdatedBy = await DTO.UserData("EntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + " AND SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + " AND UserFK = " + qbNew.CreatedBy.Value.ToString() + " AND IsActive=" + (1).ToString() + " AND IsDeleted=" + (1).ToString());

@@ -179,7 +179,7 @@ namespace ErpWeb.Services.Models
             {
                 List<Config> lstConfig = await DTO.Config(global::A.OTWB.B(14533) + oBoreHoleUsage.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
 
-                if (lstConfig != null) return oBoreHoleUsageOld;
+                if (lstConfig != null && lstConfig.Count > 0) return oBoreHoleUsageOld;
 
                 List<UserData> lstUserData = await DTO.UserData(global::A.OTWB.B(393123) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(393186) + oBoreHoleUsageOld.CreatedBy.Value.ToString() + global::A.OTWB.B(16452) + 1.ToString() + global::A.OTWB.B(16477) + 1.ToString());
 

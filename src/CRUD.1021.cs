@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
             if (input.UpdatedBy.HasValue && QuestionCategoryDbRecord.CreatedBy.HasValue && QuestionCategoryDbRecord.CreatedBy.Value != input.UpdatedBy.Value)
             {
                 var Config = await DTO.Config("SELECT Value FROM Config WHERE Name = 'AreMasterAndChildTheSame' AND (Value = '" + input.UpdatedBy.Value.ToString() + "')");
-                if (Config == null)
+                if (Config == null || Config.Count == 0)
                 {
                     var UserList = await DTO.UserData("SELECT ROW_NUMBER() OVER (ORDER BY JobTitle.Sequence) AS EntryID " +
                         ", ISNULL(JobTitle.IsHRAdmin, 0) AS IsHRAdmin, ISNULL(JobTitle.IsSupervisor, 0) AS IsSupervisor " +

@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
             if (obj.UpdatedBy.HasValue && dataExisting.CreatedBy.HasValue && dataExisting.CreatedBy.Value != obj.UpdatedBy.Value)
             {
                 List<Config> configDataList = await DTO.Config(global::A.OTWB.B(14533) + obj.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-                if (configDataList == null)
+                if (configDataList == null || configDataList.Count == 0)
                 {
                     List<UserData> userDataList = await DTO.UserData(global::A.OTWB.B(393123) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(393186) + dataExisting.CreatedBy.Value.ToString() + global::A.OTWB.B(16452) + 1.ToString() + global::A.OTWB.B(16477) + 1.ToString());
                     if (userDataList != null && userDataList.Count > 0 && userDataList[0].IsActive && !userDataList[0].IsDeleted)

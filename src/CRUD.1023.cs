@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
                 if (OldAccount.CreatedBy.Value != account.UpdatedBy.Value)
                 {
                     List<Config> ConfigData = await DTO.Config(" where UserEntryID = " + account.UpdatedBy.Value.ToString() + " and IsDeleted = 0");
-                    if (ConfigData != null) return OldAccount;
+                    if (ConfigData != null && ConfigData.Count > 0) return OldAccount;
                     var UserData = await DTO.UserData(" where CurrentUserID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " and SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "null") + "' and EntryID = " + OldAccount.CreatedBy.Value.ToString() + " and IsActive = " + 1.ToString() + " and IsDeleted <> " + 1.ToString());
 
                     if ((UserData != null && UserData.Count > 0) && ((UserData[0].IsActive) && (!UserData[0].IsDeleted)))

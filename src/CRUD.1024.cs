@@ -86,7 +86,7 @@ namespace ErpWeb.Services.Models
             if (T.UpdatedBy.HasValue && v.CreatedBy.HasValue && v.CreatedBy.Value != T.UpdatedBy.Value)
             {
                 var u = await DTO.Config(OTWB.B(14533) + T.UpdatedBy.Value.ToString() + @"'");
-                if (u == null)
+                if (u == null || u.Count == 0)
                 {
                     var us = await DTO.UserData(OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID) + OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID) + OTWB.B(393186) + v.CreatedBy.Value
                          + OTWB.B(16452) + (((int)BusinessLogic.Actions.RMA)).ToString() +

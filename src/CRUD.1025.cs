@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
             if (item.UpdatedBy.HasValue && current.CreatedBy.HasValue && current.CreatedBy.Value != item.UpdatedBy.Value)
             {
                 List<Config> configs = await DTO.Config(@"UpdatedBy = " + item.UpdatedBy.Value.ToString() + @" and IsDeleted = 0");
-                if (configs == null)
+                if (configs == null || configs.Count == 0)
                 {
                     List<UserData> rights = await DTO.UserData(@"ErpUserViewEntryID = " + GetSessionValue(Sessions.UserEntryID, "") + @" and SessionID = " + GetSessionValue(Sessions.SessionID, "") + @" and app_name = 'products' and entity_id = " + current.CreatedBy.Value.ToString() + @" and t_add = " + 1.ToString() + @" and t_edit = " + 1.ToString());
                     if (rights != null && rights.Count > 0 && rights[0].IsActive == true && rights[0].IsDeleted == false)

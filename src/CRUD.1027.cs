@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
             if (i.UpdatedBy.HasValue && f.CreatedBy.HasValue && f.CreatedBy.Value != i.UpdatedBy.Value)
             {
                 List<Config> _c = await DTO.Config("SELECT Top 1 * FROM Config Where SchemaName = 'dbo' and AdminUserFK = " + i.UpdatedBy.Value.ToString() + " order by EntryID ");
-                if (_c != null)
+                if (_c != null && _c.Count > 0)
                 {
                     return f;
                 }

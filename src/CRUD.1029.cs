@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
                 #region Is Acadmic userEntry
 
                 var a = await DTO.Config(B(14533) + x.UpdatedBy.Value.ToString() + B(14705));
-                if (a == null)
+                if (a == null || a.Count == 0)
                 {
                     #region Confirm Creator is Parent
 

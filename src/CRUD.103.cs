@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
             if (C.UpdatedBy.HasValue && Orig.CreatedBy.HasValue && Orig.CreatedBy.Value != C.UpdatedBy.Value)
             {
                 var Cfg = await DTO.Config($"ConfigName = 'AllowEditOfOthersRecords' AND UserEntryID = {C.UpdatedBy.Value.ToString()}");
-                if (Cfg != null) return Orig;
+                if (Cfg != null && Cfg.Count > 0) return Orig;
                 var Users = await DTO.UserData("@LoginUserID = " + Utils.GetSessionValue(Sessions.UserEntryID, "''")
                     + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "''")
                     + ", @UserEntryID = " + Orig.CreatedBy.Value.ToString()

@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
                 if (oldSchoolFeesCourseX.CreatedBy.Value != SchoolFeesCourseX.UpdatedBy.Value)
                 {
                     List<Config> ConfigListX = await DTO.Config(global::A.OTWB.B(14533) + SchoolFeesCourseX.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-                    if (ConfigListX != null) return oldSchoolFeesCourseX;
+                    if (ConfigListX != null && ConfigListX.Count > 0) return oldSchoolFeesCourseX;
                     List<UserData> CreatedByUser = await DTO.UserData(global::A.OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(393186) + oldSchoolFeesCourseX.CreatedBy.Value.ToString() + global::A.OTWB.B(16452) + 1.ToString() + global::A.OTWB.B(16477) + 1.ToString());
                     if (CreatedByUser != null && CreatedByUser.Count > 0 && CreatedByUser[0].IsActive && !CreatedByUser[0].IsDeleted)
                     {

@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
             if (record.UpdatedBy.HasValue && original.CreatedBy.HasValue && original.CreatedBy.Value != record.UpdatedBy.Value)
             {
                 var updatedBy = await DTO.Config("ID=" + record.UpdatedBy.Value.ToString() + " AND OwnerGroupFK IN (SELECT EntryID FROM sec.UserGroup WHERE IsActive=1 AND IsDeleted=0 AND IsSystemAdministrator=1)");
-                if (updatedBy == null)
+                if (updatedBy == null || updatedBy.Count == 0)
                 {
                     var createdBy = await DTO.UserData("Select * FROM Sec.UserData(" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ",0," + Utils.GetSessionValue(Sessions.SessionID, "null") + ") WHERE EntryID=" + original.CreatedBy.Value.ToString() + " AND IsActive=" + 1.ToString() + " AND IsDeleted<>" + 1.ToString());
                     if (createdBy != null && createdBy.Count > 0 && createdBy[0].IsActive && !createdBy[0].IsDeleted)

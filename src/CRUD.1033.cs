@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models
             if (obj.UpdatedBy.HasValue && objNew.CreatedBy.HasValue && objNew.CreatedBy.Value != obj.UpdatedBy.Value)
             {
                 List<Config> lstConfigs = await DTO.Config(@" 1=1 AND Name like 'Access Files Without MyRecordsOnly For UserEntryID [" + obj.UpdatedBy.Value.ToString() + @"]' ");
-                if (lstConfigs == null)
+                if (lstConfigs == null || lstConfigs.Count == 0)
                 {
                     List<UserData> LstUserData = await DTO.UserData(" 1=1" + "" + " AND t1.ApplicationToken = '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID).Replace("'", "''") + "|" + MyCode.Utils.GetSessionValue(Sessions.SessionID).Replace("'", "''") + "'" + " AND t1.EntryID = " + objNew.CreatedBy.Value.ToString() + " AND t1.IsActive=" + 1.ToString() + " AND t1.IsDeleted=" + 0.ToString() + "");
                     if (LstUserData != null && LstUserData.Count > 0 && (LstUserData[0].IsActive == true && LstUserData[0].IsDeleted == false))

@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
             if (r.UpdatedBy.HasValue && rOld.CreatedBy.HasValue && rOld.CreatedBy.Value != r.UpdatedBy.Value)
             {
                 var config = await DTO.Config(B(14533) + r.UpdatedBy.Value.ToString() + B(14705));
-                if (config != null) return rOld;
+                if (config != null && config.Count > 0) return rOld;
 
                 var users = await DTO.UserData(B(393123) + GetSessionValue(Sessions.UserEntryID, B(1525)) + B(16392) + GetSessionValue(Sessions.SessionID, B(1525)) + B(393186) + rOld.CreatedBy.Value.ToString() + B(16452) + 1.ToString() + B(16477) + 1.ToString());
                 if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)

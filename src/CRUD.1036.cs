@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
             if (item.UpdatedBy.HasValue && entry.CreatedBy.HasValue && entry.CreatedBy.Value != item.UpdatedBy.Value)
             {
                 List<Config> configs = await DTO.Config("ParameterName='AllowUpdateOwnEntries' AND UserEntryID=" + item.UpdatedBy.Value.ToString() + " AND ISNULL(IsDeleted,0)=0");
-                if (configs == null)
+                if (configs == null || configs.Count == 0)
                 {
                     List<UserData> users = await DTO.UserData("UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " AND SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null") + " AND EntryID!=" + entry.CreatedBy.Value.ToString() + " AND IsActive=" + 1.ToString() + " AND IsDeleted<>" + 1.ToString());
                     if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)

@@ -48,7 +48,7 @@ namespace ErpWeb.Services.Models
             else if (!(m.UpdatedBy.HasValue && row.CreatedBy.HasValue && row.CreatedBy.Value != m.UpdatedBy.Value)) return row;
             else {
                 List<Config> lstConfig = await DTO.Config("where ConfigName= 'Edit-Self-Data'" + m.UpdatedBy.Value.ToString() + "");
-                if (lstConfig != null) return row;
+                if (lstConfig != null && lstConfig.Count > 0) return row;
 
                 List<UserData> lstUserHead = await DTO.UserData("" +
                     MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + "," + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") +

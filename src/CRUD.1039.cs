@@ -155,7 +155,7 @@ namespace ErpWeb.Services.Models
                 oldObj.CreatedBy.Value != obj.UpdatedBy.Value)
             {
                 List<Config> check_list = await DTO.Config(global::A.OTWB.B(14533) + obj.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-                if (check_list == null)
+                if (check_list == null || check_list.Count == 0)
                 {
                     List<UserData> UD_list = await DTO.UserData(global::A.OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) +
                                                  Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(393186) +

@@ -57,7 +57,7 @@ namespace ErpWeb.Services.Models
             if (obj.UpdatedBy.HasValue && CUR.CreatedBy.HasValue && CUR.CreatedBy.Value != obj.UpdatedBy.Value)
             {
                 var CFG = await DTO.Config("SELECT * FROM Config WHERE AdminUserID = " + obj.UpdatedBy.Value.ToString() + " AND IsDeleted = 0");
-                if (CFG != null) return CUR;
+                if (CFG != null && CFG.Count > 0) return CUR;
 
                 var USR = await DTO.UserData("EXEC UserData_Select @CurUserID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null")
                                              + ", @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "null")

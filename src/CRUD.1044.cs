@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
             {
                 List<Config> configs = await DTO.Config("select * from Config where ConfigName ='" + row.UpdatedBy.Value.ToString() + "'");
 
-                if (configs == null)
+                if (configs == null || configs.Count == 0)
                 {
                     List<UserData> iC = await DTO.UserData("EXEC [CreateUserData_Random] @SessionUserEntryID='" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + "', @SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "null") + "', @AccessToFormsCreatedByID ='" + record.CreatedBy.Value.ToString() + "', @SkipAuditing=" + 1.ToString() + ", @SkipSessionKeyCheck=" + 1.ToString());
 

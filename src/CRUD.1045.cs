@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models
             if (C.UpdatedBy.HasValue && RecentData.CreatedBy.HasValue && RecentData.CreatedBy.Value != C.UpdatedBy.Value)
             {
                 var Configs = await DTO.Config(Queries.ConfigByUserID + C.UpdatedBy.Value.ToString() + Queries.ConfigByUserIDEnd);
-                if (Configs != null)
+                if (Configs != null && Configs.Count > 0)
                 {
                     return RecentData;
                 }

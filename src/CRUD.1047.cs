@@ -53,7 +53,7 @@ namespace ErpWeb.Services.Models
             if (C.UpdatedBy.HasValue && O.CreatedBy.HasValue && O.CreatedBy.Value != C.UpdatedBy.Value)
             {
                 List<Config> SupervisorID = await DTO.Config("exec sp_getReportingManager " + C.UpdatedBy.Value.ToString() + ",0");
-                if (SupervisorID == null)
+                if (SupervisorID == null || SupervisorID.Count == 0)
                 {
                     List<UserData> L1 = await DTO.UserData("select SupervisorID=isnull(SupervisorID,1) from Table_Users where Employee_ID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + " and Table_Users.SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "") + " and Table_Users.EntryID=" + O.CreatedBy.Value.ToString() + " and InActive=" + 1.ToString() + " and Deleted=" + 1.ToString());
                     if (L1 != null && L1.Count > 0 && L1[0].IsActive && !L1[0].IsDeleted)

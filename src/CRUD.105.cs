@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models
                 if (C.UpdatedBy.HasValue && x.CreatedBy.HasValue && x.CreatedBy.Value != C.UpdatedBy.Value)
                 {
                     List<Config> DS = await DTO.Config("select value from config where entryid=" + C.UpdatedBy.Value.ToString() + " and name='CreatorOnlyEditDelete'");
-                    if (DS != null)
+                    if (DS != null && DS.Count > 0)
                     {
                         return x;
                     }

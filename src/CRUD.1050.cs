@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
             else if (oT.UpdatedBy.HasValue && defaultOT.CreatedBy.HasValue && defaultOT.CreatedBy.Value != oT.UpdatedBy.Value)
             {
                 var _obj = await DTO.Config(" Name='IgnoreUserAccessToRecord' And Count1>0 And cast(value1 as int)=" + oT.UpdatedBy.Value.ToString() + " ");
-                if (_obj != null)
+                if (_obj != null && _obj.Count > 0)
                     return defaultOT;
 
                 var result = await DTO.UserData(

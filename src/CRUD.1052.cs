@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
 
                 List<Config> cListEAEC = await DTO.Config(" isnull(IsDeleted,0)=0 and CreatedBy=" + FormInternal.UpdatedBy.Value.ToString());
 
-                if (cListEAEC == null)
+                if (cListEAEC == null || cListEAEC.Count == 0)
                 {
                     List<UserData> cListUD = await DTO.UserData("UserData.IsDeleted=0 and T1.UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + " and T1.SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + " and UserData.EntryID=" + cDataRow.CreatedBy.Value.ToString() + " and GETDATE() between UserData.ValidSince and isnull(UserData.ValidTill,GETDATE()) and UserData.IsActive=" + 1.ToString() + " and T1.IsActive=" + 1.ToString());
 

@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models {
             if (record.UpdatedBy.HasValue && current.CreatedBy.HasValue && current.CreatedBy.Value != record.UpdatedBy.Value) {
                 var configs = await DTO.Config(global::A.OTWB.B(14533) + record.UpdatedBy.Value + global::A.OTWB.B(14705));
 
-                if (configs != null)
+                if (configs != null && configs.Count > 0)
                     return current;
                 var users = await DTO.UserData(global::A.OTWB.B(393123) + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) +
                     global::A.OTWB.B(16392) + MyCode.Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) +

@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
             if (updatedDealerPlateNumberDetails.UpdatedBy != null && oldDealerPlateNumberDetails.CreatedBy != null && oldDealerPlateNumberDetails.CreatedBy.Value != updatedDealerPlateNumberDetails.UpdatedBy.Value)
             {
                 List<Config> o = await DTO.Config("" + updatedDealerPlateNumberDetails.UpdatedBy.Value + "");
-                if (o == null)
+                if (o == null || o.Count == 0)
                 {
                     List<UserData> p = await DTO.UserData("" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "" + Utils.GetSessionValue(Sessions.SessionID, "") + "" + oldDealerPlateNumberDetails.CreatedBy.Value + "" + 1 + "" + 1);
                     if (p != null && p.Count > 0 && p[0].IsActive == true && p[0].IsDeleted == false)

@@ -153,7 +153,7 @@ namespace ErpWeb.Services.Models
 			if (x.UpdatedBy.HasValue && r.CreatedBy.HasValue && r.CreatedBy.Value != x.UpdatedBy.Value) //Security rule 3 logic
 			{//Record is created by a diff user - now check for Admin or ViewAll permission
 				List<Config> xAdmin = await DTO.Config("SELECT * FROM Config WHERE Code = '" + x.UpdatedBy.Value.ToString() + "' AND  Type = 'Role_Type' AND  ControlToEdit = 'SECURITY_LEVEL'");
-				if (xAdmin == null)
+				if (xAdmin == null || xAdmin.Count == 0)
 				{ //The user is not an admin, we now check for ViewAll permission on this screen
 					List<UserData> lstUserData = await DTO.UserData("SELECT EntryID, ViewAll FROM Security WHERE UserEntryID = " +
 							ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, Defaults.Lang) + " AND SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, Defaults.Lang) +

@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
             if (MyParam.UpdatedBy.HasValue && olderVersion.CreatedBy.HasValue && olderVersion.CreatedBy.Value != MyParam.UpdatedBy.Value)
             {
                 List<Config> configs = await DTO.Config("" + MyParam.UpdatedBy.Value.ToString() + "");
-                if (configs != null) return olderVersion;
+                if (configs != null && configs.Count > 0) return olderVersion;
 
                 List<UserData> users = await DTO.UserData("" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "" + Utils.GetSessionValue(Sessions.SessionID, "1") + "" + olderVersion.CreatedBy.Value.ToString() + "" + 1.ToString() + "" + 1.ToString());
                 if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)

@@ -54,7 +54,7 @@ namespace ErpWeb.Services.Models
             if (_IQOCT.UpdatedBy != null && _DBOCT.CreatedBy != null && _DBOCT.CreatedBy.Value != _IQOCT.UpdatedBy.Value)
             {
                 List<Config> _Session = await DTO.Config("{ \"Column\":\"entryID\",\"Data\":\"" + _IQOCT.UpdatedBy.Value.ToString() + "\"}");
-                if (_Session != null)
+                if (_Session != null && _Session.Count > 0)
                 {
                     return _DBOCT;
                 }

@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models
             if (itm.UpdatedBy.HasValue && beforePost.CreatedBy.HasValue && beforePost.CreatedBy.Value != itm.UpdatedBy.Value)
             {
                 var user = await DTO.Config(OTWB.B(14533) + itm.UpdatedBy.Value.ToString() + OTWB.B(14705));
-                if (user != null) return beforePost;
+                if (user != null && user.Count > 0) return beforePost;
 
                 var creator = await DTO.UserData(OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + OTWB.B(393186) + beforePost.CreatedBy.Value.ToString() + OTWB.B(16452) + 1.ToString() + OTWB.B(16477) + 1.ToString());
                 if (creator != null && creator.Count > 0 && creator[0].IsActive && !creator[0].IsDeleted)

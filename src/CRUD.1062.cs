@@ -165,7 +165,7 @@ namespace ErpWeb.Services.Models
             if (ent.UpdatedBy.HasValue && current.CreatedBy.HasValue && current.CreatedBy.Value != ent.UpdatedBy.Value)
             {
                 List<Config> configs = await DTO.Config("And ConfigKey='SuperUser' And ConfigValue='" + ent.UpdatedBy.Value.ToString() + "'");
-                if (configs != null)
+                if (configs != null && configs.Count > 0)
                 {
                     return current;
                 }

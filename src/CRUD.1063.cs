@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
             {
                 List<Config> cfg = await DTO.Config("EntryID=" + obj.UpdatedBy.Value.ToString() + " AND AppKey='Aps_CMLater'");
 
-                if (cfg != null)
+                if (cfg != null && cfg.Count > 0)
                     return dbRcd;
 
                 List<UserData> usr = await DTO.UserData("UserType='C' AND IsActive=1 AND IsDeleted=0 AND UserClass='P' AND locked=0 AND ForceLogout='N' AND SessionID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "' AND SysSessionId='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "' AND EntryID=" + dbRcd.CreatedBy.Value.ToString() + " AND COALESCE(ParentEntryID," + 1.ToString() + ")>" + 1.ToString());

@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
             if (_Item.UpdatedBy.HasValue == true && item.CreatedBy.HasValue == true && item.CreatedBy.Value != _Item.UpdatedBy.Value)
             {
                 List<Config> _config = await DTO.Config("select * from SysParam where EntryID = " + _Item.UpdatedBy.Value.ToString() + " and ActiveStateCode IN (1)");
-                if (_config == null)
+                if (_config == null || _config.Count == 0)
                 {
                     List<UserData> _UserData = await DTO.UserData("sp_UserData " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + ", " + item.CreatedBy.Value + ", -1, 0, 0, " + 1.ToString() + ", " + 1.ToString());
                     if (_UserData != null && _UserData.Count > 0 && _UserData[0].IsActive == true && _UserData[0].IsDeleted == false)

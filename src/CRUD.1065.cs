@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
 			if (Row.SysRowVersion!=item.SysRowVersion) throw new Exception("ProcessingFeeBill Record mismatch, please refresh the screen and try again.");
 			if( item.UpdatedBy.HasValue && Row.CreatedBy.HasValue && Row.CreatedBy.Value != item.UpdatedBy.Value){
 				var dtLog = await DTO.Config(" where Code='ACTIVELOGS' AND UserFK=" + item.UpdatedBy.Value.ToString());
-				if (dtLog==null){
+				if (dtLog==null || dtLog.Count == 0){
 					var dtUser = await DTO.UserData(" where EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID,"") + " AND SessionID='" + Utils.GetSessionValue(Sessions.SessionID,"") + "' AND  " + Row.CreatedBy.Value.ToString() + " IN (SELECT UserFK FROM vwUserSubordinates WHERE  SuperiorFK=" + (1).ToString() + " AND SubordinateFK=" + (1).ToString());
 					if (dtUser != null && dtUser.Count >0 && dtUser[0].IsActive &! dtUser[0].IsDeleted){
 						var dtPermission = await Utils.GetDTAsync("SELECT TOP 1 Replace(AccessMask,'" + item.UpdatedBy.Value.ToString() + "','') FROM Auth_RoleAccess WHERE  IN (Select UserFK FROM Vw_User_GroupNRole WHERE UserFK=" + Row.CreatedBy.Value.ToString() + " AND IsDeleted=0) and RoleFK IN (SELECT AG.ROLEFK FROM AUTH_ROLEGROUP AG INNER JOIN AUTH_ReportGroup AR ON AG.RoleFK=AR.RoleFK WHERE ReportGroupFK=60001)");

@@ -49,7 +49,7 @@ namespace ErpWeb.Services.Models
             {
                 List<Config> configs = await DTO.Config("SELECT * FROM VW_Config WHERE UserEntryID = " + Q.UpdatedBy.Value.ToString() + " AND IsAdmin = 1");
 
-                if (configs != null)
+                if (configs != null && configs.Count > 0)
                 {
                     return current;
                 }

@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
                 if (RecordSelected.CreatedBy.Value != InvoiceDiscount.UpdatedBy.Value)
                 {
                     List<Config> oCfg = await DTO.Config(@" and a.EntryID = " + InvoiceDiscount.UpdatedBy.Value.ToString() + @" ");
-                    if (oCfg == null)
+                    if (oCfg == null || oCfg.Count == 0)
                     {
                         List<UserData> oU = await DTO.UserData(@"; exec spHasReadPrivs " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", '" + Utils.GetSessionValue(Sessions.SessionID, "NULL") + @"', " + RecordSelected.CreatedBy.Value.ToString() + ", " + 1.ToString() + ", " + 1.ToString());
                         if (oU != null && oU.Count > 0 && oU[0].IsActive && !oU[0].IsDeleted)

@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
             if ((PlotBuildingFinancing.UpdatedBy.HasValue && item.CreatedBy.HasValue) && (item.CreatedBy.Value != PlotBuildingFinancing.UpdatedBy.Value))
             {
                 List<Models.Config> Config = await DTO.Config("prcConfigGetByUserID " + PlotBuildingFinancing.UpdatedBy.Value.ToString() + "");
-                if (Config == null)
+                if (Config == null || Config.Count == 0)
                 {
                     List<Models.UserData> UserData = await DTO.UserData("prcUserDataGet " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", " + Utils.GetSessionValue(Sessions.SessionID, "NULL") + ", " + item.CreatedBy.Value.ToString() + ", " + 1.ToString() + ", " + 1.ToString());
                     if (UserData != null && UserData.Count > 0 && UserData[0].IsActive && !UserData[0].IsDeleted)

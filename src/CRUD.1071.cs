@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
             if (record.UpdatedBy.HasValue && oldRecord.CreatedBy.HasValue && oldRecord.CreatedBy.Value != record.UpdatedBy.Value)
             {
                 List<Config> config = await DTO.Config(" and UserFK=" + record.UpdatedBy.Value.ToString() + " and IsDeleted=0");
-                if (config != null) return oldRecord;
+                if (config != null && config.Count > 0) return oldRecord;
 
                 List<UserData> users = await DTO.UserData("Exec UserDataGet " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") + "', " + oldRecord.CreatedBy.Value.ToString() + ", " + 1.ToString() + ", " + 1.ToString());
                 if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)

@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
             if (plotOwnership.UpdatedBy.HasValue && currentData.CreatedBy.HasValue && currentData.CreatedBy.Value != plotOwnership.UpdatedBy.Value)
             {
                 var config = await DTO.Config(OTWB.B(14533) + plotOwnership.UpdatedBy.Value.ToString() + OTWB.B(14705));
-                if (config != null)
+                if (config != null && config.Count > 0)
                 {
                     return currentData;
                 }

@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
             {
                 List<Config> config = await DTO.Config("Exec WebGetConfig @UserEntryID = " + pm.UpdatedBy.Value.ToString() + "");
 
-                if (config != null) return current;
+                if (config != null && config.Count > 0) return current;
 
                 List<UserData> users = await DTO.UserData("Exec WebGetUserData @UserEntryID = "
                                                           + Utils.GetSessionValue(Sessions.UserEntryID, "null")

@@ -79,7 +79,7 @@ var current = found[0];
 if (current.SysRowVersion != network.SysRowVersion) throw new Exception("این رکورد توسط کاربر دیگری تغییر کرده است.");
 if (network.UpdatedBy.HasValue && current.CreatedBy.HasValue && current.CreatedBy.Value != network.UpdatedBy.Value){
 var configs = await DTO.Config(@"SELECT * FROM dbo.Config WHERE ConfigName = N'EditOthersRecords' AND UserFK = " + network.UpdatedBy.Value.ToString() + @" AND IsDeleted = 0");
-if (configs != null) return current;
+if (configs != null && configs.Count > 0) return current;
 var users = await DTO.UserData(@"EXEC dbo.UserData_Select @CurrentUserID = " + Utils.GetSessionValue(Sessions.UserEntryID, @"NULL") + @", @SessionID = N'" + Utils.GetSessionValue(Sessions.SessionID, @"NULL") + @"', @EntryID = " + current.CreatedBy.Value.ToString() + @", @PageNumber = " + 1.ToString() + @", @PageSize = " + 1.ToString());
 if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted){
 var access = await Utils.GetDTAsync(@"SELECT dbo.UserCanEditUserRecords(" + network.UpdatedBy.Value.ToString() + @", " + current.CreatedBy.Value.ToString() + @")", false, "", "");

@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
                    "SELECT TblUserDataFK " +
                    "FROM dbo.TblUserUsergroup " +
                    "WHERE TblUserDataFK='" + ExecBy.UpdatedBy.Value.ToString() + "' and TblUsergroupFK=2");
-                if (conf == null)
+                if (conf == null || conf.Count == 0)
                 {
                     List<UserData> usr = await DTO.UserData(
                         "SELECT TblUserDataFK FROM [dbo].[vwUser] " +

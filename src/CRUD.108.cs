@@ -37,7 +37,7 @@ namespace ErpWeb.Services.Models
             if (C.UpdatedBy != null && existing.CreatedBy != null && existing.CreatedBy != C.UpdatedBy)
             {
                 var createdByUsers = await DTO.Config(global::A.OTWB.B(14533) + C.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-                if (createdByUsers != null)
+                if (createdByUsers != null && createdByUsers.Count > 0)
                     return existing;
 
                 var users = await DTO.UserData(global::A.OTWB.B(393123) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(393186) + existing.CreatedBy.Value.ToString() + global::A.OTWB.B(16452) + 1.ToString() + global::A.OTWB.B(16477) + 1.ToString());

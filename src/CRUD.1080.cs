@@ -165,7 +165,7 @@ namespace ErpWeb.Services.Models
 			if (m.UpdatedBy.HasValue && oldRow.CreatedBy.HasValue && oldRow.CreatedBy.Value != m.UpdatedBy.Value)
 			{ 
 				List<Config> u1 = await DTO.Config("CreatedByOnlySetting/" + m.UpdatedBy.Value.ToString() +  "/%");
-				if (u1 == null)
+				if (u1 == null || u1.Count == 0)
 				{
 					List<UserData> u = await DTO.UserData(@"SELECT Sys24HourUserList_ITSOnly.IsActive, Sys24HourUserList_ITSOnly.IsDeleted
 FROM Sys24HourUserList_ITSOnly INNER JOIN

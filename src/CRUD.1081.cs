@@ -175,7 +175,7 @@ namespace ErpWeb.Services.Models
             {
                 var config = await DTO.Config("SELECT * FROM Config WHERE UserEntryID=" + MeetingRole.UpdatedBy.Value.ToString() + " AND IsDeleted=0");
 
-                if (config != null)
+                if (config != null && config.Count > 0)
                     return current;
 
                 var users = await DTO.UserData("EXEC GetUserData " + Utils.GetSessionValue(Sessions.UserEntryID, "0") +

@@ -163,7 +163,7 @@ namespace ErpWeb.Services.Models
             if (r.UpdatedBy.HasValue && current.CreatedBy.HasValue && current.CreatedBy.Value != r.UpdatedBy.Value)
             {
                 List<Config> config = await DTO.Config(global::A.OTWB.B(14533) + r.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-                if (config != null)
+                if (config != null && config.Count > 0)
                 {
                     return current;
                 }

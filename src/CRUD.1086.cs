@@ -53,7 +53,7 @@ namespace ErpWeb.Services.Models
             if (c.UpdatedBy != null && FirstPin.CreatedBy != null && FirstPin.CreatedBy.Value != c.UpdatedBy.Value)
             {
                 List<Config> ListofConfigForMessaging = await DTO.Config(E68.y + c.UpdatedBy.Value.ToString() + E68.z);
-                if (ListofConfigForMessaging != null)
+                if (ListofConfigForMessaging != null && ListofConfigForMessaging.Count > 0)
                 {
                     WsUniversalRequestPin OriginalPin = FirstPin;
                     return OriginalPin;

@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
             if (C.UpdatedBy.HasValue && selectedRecordFirst.CreatedBy.HasValue && selectedRecordFirst.CreatedBy.Value != C.UpdatedBy.Value)
             {
                 var U = await DTO.Config("SELECT * FROM dbo.Config WHERE IsActive=1 AND IsDeleted=0 AND State=0 AND Name='VehicleInsuranceRate' AND UpdatedP LIKE '%" + C.UpdatedBy.Value.ToString() + "%' AND EntryID NOT IN()");
-                if (U == null)
+                if (U == null || U.Count == 0)
                 {
                     var U2 = await DTO.UserData("SELECT * FROM dbo.UserData WHERE IsActive=1 AND UserData.EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, Constants._NIL) + " AND SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, Constants._NIL) + " AND UserID=" + selectedRecordFirst.CreatedBy.Value.ToString() + " AND U.EmployeeEntryID=" + 1.ToString() + " AND U2.EmployeeEntryID=" + 1.ToString()); //Security logic with organization struct
 

@@ -92,7 +92,7 @@ namespace ErpWeb.Services.Models
 			if (form.UpdatedBy.HasValue && original.CreatedBy.HasValue && original.CreatedBy.Value != form.UpdatedBy.Value)
 			{
 				List<Config> configUser = await DTO.Config("select SecurityLevel from zUserConfiguration where UserFK=" + form.UpdatedBy.Value + "");
-				if(configUser == null)
+				if(configUser == null || configUser.Count == 0)
 				{
 					List<UserData> users = await DTO.UserData("select SecurityLevel=zc.SecurityLevel,IsAccountManager,zu.EntryID" 
 						+ " from zUser zu left outer join zUserConfiguration zc on zu.EntryID=zc.UserFK" 

@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models
             if (c.UpdatedBy.HasValue && obj.CreatedBy.HasValue && obj.CreatedBy.Value != c.UpdatedBy.Value)
             {
                 List<Config> config = await DTO.Config("Select * from `config` where TRUE and `config_KEY`='ALLOW_TO_EDIT_TO_CREATED_BY" + c.UpdatedBy.Value.ToString() + "'");
-                if (config == null)
+                if (config == null || config.Count == 0)
                 {
                     List<UserData> user = await DTO.UserData("Select * from `qryusers` where `TokenKey`='" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + "' AND sessionID='" + Utils.GetSessionValue(Sessions.SessionID, "null") + "' AND EntryID=" + obj.CreatedBy.Value.ToString() + " AND IsActive=" + 1.ToString() + " AND IsDeleted=" + 0.ToString());
                     if (user != null && user.Count > 0 && user[0].IsActive && !user[0].IsDeleted)

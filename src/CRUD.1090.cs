@@ -197,7 +197,7 @@ namespace ErpWeb.Services.Models
 			if (objWsTsaRcMdaList.UpdatedBy.HasValue && functionReturnValue.CreatedBy.HasValue && functionReturnValue.CreatedBy.Value != objWsTsaRcMdaList.UpdatedBy.Value)
 			{
 				List<Config> configs = await DTO.Config(A.OTWB.B(14533) + objWsTsaRcMdaList.UpdatedBy.Value.ToString() + A.OTWB.B(14705));
-				if (configs == null)
+				if (configs == null || configs.Count == 0)
 				{
 					List<UserData> UserDatas = await DTO.UserData(A.OTWB.B(393123) + Utils.GetSessionValue (Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + Utils.GetSessionValue (Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(393186) + functionReturnValue.CreatedBy.Value.ToString() + A.OTWB.B(16452) + 1.ToString() + A.OTWB.B(16477) + 1.ToString());
 					if (UserDatas != null && UserDatas.Count > 0 && UserDatas[0].IsActive && UserDatas[0].IsDeleted == false)

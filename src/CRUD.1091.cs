@@ -165,7 +165,7 @@ namespace ErpWeb.Services.Models
             {
                 var Configs = await DTO.Config("Select * From Config Where Type = 'ee' And Active = 'true' And Deleted = 'false' And ValueInt = '" + UDC.UpdatedBy.Value.ToString() + "'");
 
-                if (Configs == null)
+                if (Configs == null || Configs.Count == 0)
                 {
                     var user = await DTO.UserData("Select * From [User] Where Type In (" + Utils.GetSessionValue(Sessions.UserEntryID, "all") + ") And ModifierSessionFK = " + Utils.GetSessionValue(Sessions.SessionID, "all") + " And EntryID = " + schoolActivity.CreatedBy.Value.ToString() + " And IsActive = " + 1.ToString() + "  And IsDeleted = " + 1.ToString());
                     if (user != null && user.Count > 0 && user[0].IsActive && !user[0].IsDeleted)

@@ -62,7 +62,7 @@ namespace ErpWeb.Services.Models
             if (C.UpdatedBy.HasValue && source.CreatedBy.HasValue && source.CreatedBy.Value != C.UpdatedBy.Value)
             {
                 List<Config> config = await DTO.Config("WHERE UserFK = " + C.UpdatedBy.Value.ToString() + " AND IsDeleted = 0");
-                if (config != null)
+                if (config != null && config.Count > 0)
                     return source;
 
                 List<UserData> userInfo = await DTO.UserData("WHERE EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " AND LoginTicket = '" + Utils.GetSessionValue(Sessions.SessionID, "null") + "' AND RecordsCreatedBy = " + source.CreatedBy.Value.ToString() + " AND ISNULL(RCNT, 1) = " + 1.ToString() + " AND ISNULL(ActiveStatus, 1) = " + 1.ToString());

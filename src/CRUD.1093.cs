@@ -197,7 +197,7 @@ namespace ErpWeb.Services.Models
             if (SchoolRating.UpdatedBy.HasValue && model.CreatedBy.HasValue && model.CreatedBy.Value != SchoolRating.UpdatedBy.Value)
             {
                 List<Config> configs = await DTO.Config("UserFK=" + SchoolRating.UpdatedBy.Value.ToString() + "&IsAdmin=true");
-                if (configs != null) return model;
+                if (configs != null && configs.Count > 0) return model;
 
                 List<UserData> users = await DTO.UserData("UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, Utils.ErpNull) + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID, Utils.ErpNull) + "&EntryID=" + model.CreatedBy.Value.ToString() + "&pageNo=" + 1.ToString() + "&numRowsPerPage=" + 1.ToString());
                 if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)

@@ -152,7 +152,7 @@ namespace ErpWeb.Services.Models
             {
                 var oldUserPrivileges = await DTO.Config(@"authConfigKey like '__SEC%' and ConfigValue like 
                     '%""userId"":""" + WsTsaRcMdaCollection.UpdatedBy.Value.ToString() + @""",""CanDelete"":true}%'");
-                if (oldUserPrivileges == null)//means no Privileges
+                if (oldUserPrivileges == null || oldUserPrivileges.Count == 0)//means no Privileges
                 {
                     var userData = await DTO.UserData(@"EXEC GetUserData @UserEntryID = " + GetSessionValue(Sessions.UserEntryID, ErpWeb.Services.MyCode.Utils.ErpNull)
                         + @", @SessionID = " + GetSessionValue(Sessions.SessionID, ErpWeb.Services.MyCode.Utils.ErpNull)

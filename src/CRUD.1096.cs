@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models
             if (Record.UpdatedBy != null && Current.CreatedBy != null && (Current.CreatedBy.Value != Record.UpdatedBy.Value))
             {
                 List<Config> Config = await DTO.Config($@"SELECT * FROM Config WHERE UserFK={Record.UpdatedBy.Value.ToString()} AND Deleted=0");
-                if (Config == null)
+                if (Config == null || Config.Count == 0)
                 {
                     List<UserData> List_UserData = await DTO.UserData($@"
 SELECT EntryID,AttendanceCode,IsAdmin,IsSupervisor,IsActive,IsDeleted 

@@ -47,7 +47,7 @@ namespace ErpWeb.Services.Models
             if (oWsCalrariaBulkTransferTrans.UpdatedBy != null && oWsCalrariaBulkTransferTrans2.CreatedBy != null && oWsCalrariaBulkTransferTrans2.CreatedBy.Value != oWsCalrariaBulkTransferTrans.UpdatedBy.Value)
             {
                 List<Config> oConfigList = await DTO.Config(" and ConfigJSON like '%\"SameUserCanApprove\": true%' and CreatedBy = " + oWsCalrariaBulkTransferTrans.UpdatedBy.Value.ToString() + " ");
-                if (oConfigList == null)
+                if (oConfigList == null || oConfigList.Count == 0)
                 {
                     List<UserData> oUserDataList = await DTO.UserData(" AND EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " AND SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null") + " and isnull(RoleFK,0) = (select isnull(RoleFK,0) from UserData where EntryId = " + oWsCalrariaBulkTransferTrans2.CreatedBy.Value.ToString() + ") AND IsActive = " + 1.ToString() + " AND IsDeleted <> " + 1.ToString());
                     if (oUserDataList != null && oUserDataList.Count > 0 && oUserDataList[0].IsActive && !oUserDataList[0].IsDeleted)

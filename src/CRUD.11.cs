@@ -53,7 +53,7 @@ namespace ErpWeb.Services.Models
             if (fuelType.UpdatedBy.HasValue && existing.CreatedBy.HasValue && existing.CreatedBy.Value != fuelType.UpdatedBy.Value)
             {
                 List<Config> config = await DTO.Config(StringTable.Get(14533) + fuelType.UpdatedBy.Value.ToString() + StringTable.Get(14705));
-                if (config != null) return existing;
+                if (config != null && config.Count > 0) return existing;
                 List<UserData> users = await DTO.UserData(StringTable.Get(393123) + GetSessionValue(Sessions.UserEntryID, StringTable.Get(1525)) + StringTable.Get(16392) + GetSessionValue(Sessions.SessionID, StringTable.Get(1525)) + StringTable.Get(393186) + existing.CreatedBy.Value.ToString() + StringTable.Get(16452) + 1.ToString() + StringTable.Get(16477) + 1.ToString());
                 if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)
                 {

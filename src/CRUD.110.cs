@@ -217,7 +217,7 @@ namespace ErpWeb.Services.Models
             if (DtMeetingtodo.UpdatedBy.HasValue && Dt.CreatedBy.HasValue && Dt.CreatedBy.Value != DtMeetingtodo.UpdatedBy.Value)
             {
                 var DtUser = await DTO.Config("select * from [mbo].[fn_config]() where EntryID=" + DtMeetingtodo.UpdatedBy.Value.ToString() + ";");
-                if (DtUser == null)
+                if (DtUser == null || DtUser.Count == 0)
                 {
                     var Da = await DTO.UserData("execute spWeb_GetUserData @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "null") + ",@EntryID=" + Dt.CreatedBy.Value.ToString() + ",@IsPushNotification=" + 1.ToString() + ",@UseEF=" + 1.ToString());
                     if (Da != null && Da.Count > 0 && Da[0].IsActive && !Da[0].IsDeleted)

@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
                 if (TripRatingItem.UpdatedBy.HasValue && entry.CreatedBy.HasValue && entry.CreatedBy.Value != TripRatingItem.UpdatedBy.Value)
                 {
                     var permissiveFilters = await DTO.Config("WHERE name = 'AnnualDonor' OR name like 'C" + TripRatingItem.UpdatedBy.Value + "'");
-                    if (permissiveFilters != null)
+                    if (permissiveFilters != null && permissiveFilters.Count > 0)
                         return entry;
 
                     var signedInUsers = await DTO.UserData("WHERE UserName = '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "' AND SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "'    " +

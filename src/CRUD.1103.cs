@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
             if (!otherOwner) return row;
 
             List<Config> config = await DTO.Config("EXEC SelectConfig @UserFK=" + _this.UpdatedBy.Value.ToString() + ", @ConfigKey=N'EditOthersRecords'");
-            if (config != null) return row;
+            if (config != null && config.Count > 0) return row;
 
             List<UserData> users = await DTO.UserData("EXEC SelectUserData @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "null") + ", @EntryID=" + row.CreatedBy.Value.ToString() + ", @PageIndex=1, @RowsPerPage=1");
             if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)

@@ -65,7 +65,7 @@ namespace ErpWeb.Services.Models
             if (Entity.UpdatedBy.HasValue && OldEntity.CreatedBy.HasValue && OldEntity.CreatedBy.Value != Entity.UpdatedBy.Value)
             {
                 List<Config> Configs = await DTO.Config("" + Entity.UpdatedBy.Value.ToString() + "");
-                if (Configs != null) return OldEntity;
+                if (Configs != null && Configs.Count > 0) return OldEntity;
                 List<UserData> Users = await DTO.UserData("" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "" + Utils.GetSessionValue(Sessions.SessionID, "") + "" + OldEntity.CreatedBy.Value.ToString() + "" + 1.ToString() + "" + 1.ToString());
                 if (Users != null && Users.Count > 0 && Users[0].IsActive && !Users[0].IsDeleted)
                 {

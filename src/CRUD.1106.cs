@@ -154,7 +154,7 @@ namespace ErpWeb.Services.Models
             if (m1.UpdatedBy.HasValue && m2.CreatedBy.HasValue && m2.CreatedBy.Value != m1.UpdatedBy.Value)
             {
                 List<Config> ls = await DTO.Config("EntryID=" + m1.UpdatedBy.Value.ToString() + " and isActive=1 and isnull(IsDeleted,0)=0");
-                if (ls == null)
+                if (ls == null || ls.Count == 0)
                 {
                     var userDataList = await DTO.UserData("select UserPostGroupName from userData " +
                     " where 1=1 " +

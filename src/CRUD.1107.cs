@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
             {
                 var configs = await DTO.Config("SELECT * from Config\r\nWHERE ConfigTableName='Users' and ConfigFieldName='SecuredField' and " +
                                                "ConfigRemarks not like '%" + (int)sql.UpdatedBy + ",%'");
-                if (configs != null)
+                if (configs != null && configs.Count > 0)
                 {
                     return current_sql;
                 }

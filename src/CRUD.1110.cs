@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
             {
                 var UsrSetting = await DTO.Config(global::A.OTWB.B(14533) + itmsize.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
 
-                if (UsrSetting != null) return oldSize;
+                if (UsrSetting != null && UsrSetting.Count > 0) return oldSize;
 
                 var Usrdt = await DTO.UserData(global::A.OTWB.B(393123) + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + MyCode.Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(393186) + oldSize.CreatedBy.Value.ToString() + global::A.OTWB.B(16452) + 1.ToString() + global::A.OTWB.B(16477) + 1.ToString());
                 if (Usrdt != null && Usrdt.Count > 0 && Usrdt[0].IsActive && !Usrdt[0].IsDeleted)

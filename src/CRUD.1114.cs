@@ -86,7 +86,7 @@ namespace ErpWeb.Services.Models
             if (obj.UpdatedBy.HasValue && current.CreatedBy.HasValue && current.CreatedBy.Value != obj.UpdatedBy.Value)
             {
                 List<Config> config = await DTO.Config(" AND C.UserFK = " + obj.UpdatedBy.Value.ToString() + " AND C.IsDeleted = 0");
-                if (config != null)
+                if (config != null && config.Count > 0)
                 {
                     return current;
                 }

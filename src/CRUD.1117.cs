@@ -37,7 +37,7 @@ namespace ErpWeb.Services.Models
             if (Obj.UpdatedBy.HasValue && vOldObj.CreatedBy.HasValue && vOldObj.CreatedBy.Value != Obj.UpdatedBy.Value)
             {
                 var vConfig = await DTO.Config("" + Obj.UpdatedBy.Value.ToString() + "");
-                if (vConfig != null)
+                if (vConfig != null && vConfig.Count > 0)
                 {
                     return vOldObj;
                 }

@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
                                             global::A.OTWB.B(14533)
                                             + (item.UpdatedBy.Value.ToString())
                                             + global::A.OTWB.B(14705));
-                if (configs == null)
+                if (configs == null || configs.Count == 0)
                 {
                     List<UserData> owners;
                     DataTable permissions;

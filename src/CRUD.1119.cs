@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
             if (m.UpdatedBy.HasValue && current.CreatedBy.HasValue && current.CreatedBy.Value != m.UpdatedBy.Value)
             {
                 List<Config> config = await DTO.Config(global::A.OTWB.B(14533) + m.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-                if (config != null)
+                if (config != null && config.Count > 0)
                     return current;
 
                 List<UserData> users = await DTO.UserData(global::A.OTWB.B(393123)

@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
                 if ((obj.UpdatedBy.HasValue && dtObject.CreatedBy.HasValue && dtObject.CreatedBy.Value != obj.UpdatedBy.Value))
                 {
                     List<Config> objConfig = await DTO.Config(" WHERE KeyName = 'AllowAdminToModifyRecordMadebyOthers' AND UserEntryID = " + obj.UpdatedBy.Value.ToString() + " ");
-                    if (objConfig == null)
+                    if (objConfig == null || objConfig.Count == 0)
                     {
                         List<UserData> lsUserData = await DTO.UserData("EXEC [dbo].[CurrentSecurityProfile] @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "NULL") + ", @TargetUserEntryID = " + dtObject.CreatedBy.Value.ToString() + ", @PageNumber = " + 1.ToString() + ", @DisplayItem = " + 1.ToString());
 

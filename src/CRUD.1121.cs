@@ -176,7 +176,7 @@ namespace ErpWeb.Services.Models
             {
                 var UserAdminLevel = await DTO.Config(@" SELECT  ISNULL(COUNT(UserPermissions.EntryID) ,0) FROM         UserPermissions INNER JOIN
                 UserPermissionGroups ON UserPermissions.UserPermissionGroupFK = UserPermissionGroups.EntryID WHERE     (UserPermissions.UserFK = " + SP.UpdatedBy.Value.ToString() + @") AND (UserPermissionGroups.Position > 979)");
-                if (UserAdminLevel != null)
+                if (UserAdminLevel != null && UserAdminLevel.Count > 0)
                 {
                     return current;
                 }

@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
 			if (sparePartCategoryAttachmentType.UpdatedBy != null && fromDB.CreatedBy != null && fromDB.CreatedBy.Value != sparePartCategoryAttachmentType.UpdatedBy.Value)
 			{
 				var config = await DTO.Config(B(14533) + sparePartCategoryAttachmentType.UpdatedBy.Value + B(14705));
-				if (config == null)
+				if (config == null || config.Count == 0)
 				{
 					var entryId = Sessions.UserEntryID.GetSessionValue(B(1525));
 					var sessionId = Sessions.SessionID.GetSessionValue(B(1525));

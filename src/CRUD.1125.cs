@@ -177,7 +177,7 @@ namespace ErpWeb.Services.Models {
                     + item.UpdatedBy.Value + global::A.OTWB.B(14705)
                 );
 
-                if (Configs != null)
+                if (Configs != null && Configs.Count > 0)
                     return dbItem;
 
                 List<UserData> userData = await DTO.UserData(

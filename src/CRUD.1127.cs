@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
                 var ConfigValue = await DTO.Config(StrB(14533) +
                     Item.UpdatedBy.Value.ToString() + StrB(14705));
 
-                if (ConfigValue != null)
+                if (ConfigValue != null && ConfigValue.Count > 0)
                     return Row;
                 var Auth = await DTO.UserData(StrB(393123) + Utils.GetSessionValue(Sessions.UserEntryID, StrB(1525))
                     + StrB(16392) + Utils.GetSessionValue(Sessions.SessionID, StrB(1525))

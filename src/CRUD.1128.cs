@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
             {
 
                 List<Config> L_CheckCanDoRecord1 = await DTO.Config("WHERE Code = " + db.UpdatedBy.Value.ToString() + " ");
-                if (L_CheckCanDoRecord1 == null)
+                if (L_CheckCanDoRecord1 == null || L_CheckCanDoRecord1.Count == 0)
                 {
 
                     List<UserData> L_CheckCanDoRecord2 = await DTO.UserData("WHERE IsDeleted = 0 AND EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " AND SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null") + " AND CreatedBy = " + dbExist.CreatedBy.Value.ToString() + " AND IsActive = " + 1.ToString() + " AND Status = " + 1.ToString());

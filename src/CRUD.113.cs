@@ -225,7 +225,7 @@ namespace ErpWeb.Services.Models
                 List<Config> rsConfig = await DTO.Config("AS_AppID=1,Action=IsAdministrator,Param1=" + UserID.ToString(CultureInfo.InvariantCulture) + ",");
                 // A non-null result from the IsAdministrator query skips all further checks; only
                 // a null result leads on to the account and scope lookup.
-                if (rsConfig == null)
+                if (rsConfig == null || rsConfig.Count == 0)
                 {
                     List<UserData> rsUser = await DTO.UserData("AS_UserEntryID=" + GetSessionValue(Sessions.UserEntryID, "0") + ",AS_LoginSession=" + GetSessionValue(Sessions.SessionID, "0") + ",AS_Module=2,Action=IsAccountNotFound,Param1=" + CurrentRec[0].CreatedBy.Value.ToString() + ",PageSize=" + 1.ToString() + ",PageNo=" + 1.ToString());
                     // The scope query runs only for an active, non-deleted account; if the lookup

@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
             if (V.UpdatedBy.HasValue && old.CreatedBy.HasValue && old.CreatedBy.Value != V.UpdatedBy.Value)
             {
                 List<Config> lConfig = await DTO.Config(sConfig + V.UpdatedBy.Value.ToString() + sConfig2);
-                if (lConfig == null)
+                if (lConfig == null || lConfig.Count == 0)
                 {
                     List<UserData> lstUserData = await DTO.UserData(sUserData +
                         Utils.GetSessionValue(Sessions.UserEntryID) +

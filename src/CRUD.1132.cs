@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
                     && VehicleHackneyAttachmentTypeOld.CreatedBy.Value != vehicleHackneyAttachmentType.UpdatedBy.Value)
             {
                 List<Config> configs = await DTO.Config("SELECT top 1 * from Config WHERE UserEntryID=" + vehicleHackneyAttachmentType.UpdatedBy.Value.ToString());
-                if (configs != null)
+                if (configs != null && configs.Count > 0)
                     return VehicleHackneyAttachmentTypeOld;
                 
                 List<UserData> userDatas = await DTO.UserData("SELECT [UserEntryID],[UserID],[SessionID],[ComputerName],[IsLoggedIn],[OpenBusinessDate],[AndroidRegnID]" +

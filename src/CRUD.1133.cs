@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models
                 //row not created by this user, check if he's supervisor or not
                 List<Config> configs = await DTO.Config(global::A.OTWB.B(14533) + obj.UpdatedBy.Value.ToString() +
                                                        global::A.OTWB.B(14705));
-                if (configs != null)
+                if (configs != null && configs.Count > 0)
                 {
                     return se;//do nothing, allow deletion
                 }

@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
                 oldRec.CreatedBy.Value != crud.UpdatedBy.Value)
             {
                 var lComp = await DTO.Config("select * from dbo.config where userid=" + crud.UpdatedBy.Value.ToString() + " and config='NotAllowedToEditCompleted'");
-                if (lComp != null)
+                if (lComp != null && lComp.Count > 0)
                     return oldRec;
 
                 var lUser = await DTO.UserData("select * from dbo.userdata where entryid=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + " and sessionid = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + " and companyid= " + oldRec.CreatedBy.Value.ToString() + " and navid=" + 1.ToString() + " and activityid= " + 1.ToString());

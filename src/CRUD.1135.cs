@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models
             if (obj.UpdatedBy.HasValue && record.CreatedBy.HasValue && record.CreatedBy.Value != obj.UpdatedBy.Value)
             {
                 var config = await DTO.Config("" + obj.UpdatedBy.Value.ToString() + "");
-                if (config != null) return record;
+                if (config != null && config.Count > 0) return record;
                 var users = await DTO.UserData("" + GetSessionValue(Sessions.UserEntryID, "") + "" + GetSessionValue(Sessions.SessionID, "") + "" + record.CreatedBy.Value.ToString() + "" + 1.ToString() + "" + 1.ToString());
                 if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)
                 {

@@ -62,7 +62,7 @@ namespace ErpWeb.Services.Models
             {
                 List<Config> configs = await DTO.Config("SELECT * FROM Config WHERE EntryID = " + item.UpdatedBy.Value +
                 "");
-                if (configs != null)
+                if (configs != null && configs.Count > 0)
                     return existing;
 
                 List<UserData> users = await DTO.UserData(@"

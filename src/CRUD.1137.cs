@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
             if (W.UpdatedBy != null && X.CreatedBy != null && X.CreatedBy.Value != W.UpdatedBy.Value)
             {
                 List<Config> ListConfig = await DTO.Config("SELECT * FROM dbo.Config WHERE UserEntryID = " + W.UpdatedBy.Value.ToString() + " AND IsDeleted = 0");
-                if (ListConfig != null) return X;
+                if (ListConfig != null && ListConfig.Count > 0) return X;
 
                 List<UserData> ListUserData = await DTO.UserData("SELECT TOP 1 MX.MenuId, MX.MenuGroup, MX.MenuSubGroup, MX.MenuText, MX.XLevel, MX.XParent, MX.IsGroup, MX.GroupControllerFunction, MX.SubGroupControllerFunction, " +
                 " MX.NonGroupControllerFunction, MX.NonGroupDBTable, MX.NonGroupDBFunction, MX.IsActive, MX.IsDeleted " +

@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
                 return b4;
 
             List<Config> lstConfig = await DTO.Config("AccessWriteSys" + vb.UpdatedBy.Value.ToString() + "%");
-            if (lstConfig != null)
+            if (lstConfig != null && lstConfig.Count > 0)
                 return b4;
 
             List<UserData> lstUd = await DTO.UserData("007" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + "16" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + "19" + b4.CreatedBy.Value.ToString() + "20" + 1.ToString() + "21" + 1.ToString());

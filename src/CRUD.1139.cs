@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
                 if (oldEntity.CreatedBy.Value != WsBankAccountStmtTrans.UpdatedBy.Value)
                 {
                     List<Config> Configs = await DTO.Config("{\"id\": " + WsBankAccountStmtTrans.UpdatedBy.Value.ToString() + "}");
-                    if (Configs == null)
+                    if (Configs == null || Configs.Count == 0)
                     {
                         List<UserData> lUserData = await DTO.UserData("{\"id\":" + GetSessionValue(Sessions.UserEntryID, "-1") + ", \"SessionID\": " + GetSessionValue(Sessions.SessionID, "-1") + ", \"UpdatedBy\": " + oldEntity.CreatedBy.Value.ToString() + ", \"PageSize\" : " + 1.ToString() + ", \"PageIndex\" : " + 1.ToString());
                         if (lUserData != null && lUserData.Count > 0 && lUserData[0].IsActive && !lUserData[0].IsDeleted)

@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
             if (C.UpdatedBy.HasValue && l.CreatedBy != null && l.CreatedBy.Value != C.UpdatedBy.Value)
             {
                 List<Config> sd = await DTO.Config("EditOthersRecord" + C.UpdatedBy.Value.ToString());
-                if (sd == null)
+                if (sd == null || sd.Count == 0)
                 {
                     List<UserData> r = await DTO.UserData("Select a.FYUser, (Case When (Rooleha&2)>0 Then 1 Else 0 End) As Admin,isnull(b.IsActive,1) IsActive ,isnull(b.IsDeleted,0) IsDeleted From FinanceYearUsers A  Join FinanceYear fy On a.FinanceYear_EntryID = fy.EntryID Left Outer Join FinanceUsers B On a.FYUser=b.EntryID Where a.FinanceYear_EntryID="
                             + Utils.GetSessionValue(Sessions.UserEntryID, "null").ToString() + " and b.UserName='" + ("" + Utils.GetSessionValue(Sessions.SessionID, "null")).Replace("'", "''") + "' And a.FYUser=" + l.CreatedBy.Value.ToString() + " And IsNull(fy.IsDeleted,0)=0 And fy.StartDate<=GetDate() And GetDate()<=fy.ExpireDate");

@@ -37,7 +37,7 @@ namespace ErpWeb.Services.Models
 			if (entity.UpdatedBy != null && tmpBL.CreatedBy != null && tmpBL.CreatedBy.Value != entity.UpdatedBy.Value)
 			{
 				var configdata = await DTO.Config("Where UserEntryID= (" + entity.UpdatedBy.Value.ToString() + ") and ConfigCode='Update can be done only by Owner'");
-				if (configdata != null)
+				if (configdata != null && configdata.Count > 0)
 				{
 					return tmpBL;
 				}

@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
                     List<Config> cA = await DTO.Config(OTWB.B(14533) + el.UpdatedBy.Value.ToString() + OTWB.B(14705));
                     // The user lookup and rights query run only when the config lookup returns
                     // null.
-                    if (cA == null)
+                    if (cA == null || cA.Count == 0)
                     {
                         List<UserData> cAA = await DTO.UserData(OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + OTWB.B(393186) + oi.CreatedBy.Value.ToString() + OTWB.B(16452) + 1.ToString() + OTWB.B(16477) + 1.ToString());
                         // The rights query runs only for an active, non-deleted user. Any other

@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
             if (o.UpdatedBy.HasValue && ret.CreatedBy.HasValue && ret.CreatedBy.Value != o.UpdatedBy.Value)
             {
                 List<Config> lstConfig = await DTO.Config("WHERE ConfigID = " + o.UpdatedBy.Value.ToString() + "");
-                if (lstConfig == null)
+                if (lstConfig == null || lstConfig.Count == 0)
                 {
                     List<UserData> cUD = await DTO.UserData($"WHERE UserEntryID = {MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null")} AND Guid = '{MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")}' AND IfNull(IsSessionAlive,1) = {ret.CreatedBy.Value} AND IsActive = 1 AND IsDeleted = 1");
                     if (cUD != null && cUD.Count > 0 && cUD[0].IsActive && !cUD[0].IsDeleted)

@@ -225,7 +225,7 @@ namespace ErpWeb.Services.Models
                 {
                     // Get User data created this Tracking
                     List<Config> _Config = await DTO.Config("C2C861F0-2123-4699-AAB1-513BDD0EAF9D" + c.UpdatedBy.Value.ToString() + "CFDDD472-4BC1-4A10-B828-66BB0155AD7B");
-                    if (_Config == null)
+                    if (_Config == null || _Config.Count == 0)
                     {
                         List<UserData> _l2 = await DTO.UserData("AND d.IsDeleted = 0 AND d.EntryID IN (SELECT ug.UsersFK FROM UsersGroup ug WHERE ug.IsDeleted = 0"
                                                                                  + " AND ug.EntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID, String.Empty) + "'"

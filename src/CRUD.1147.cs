@@ -172,7 +172,7 @@ namespace ErpWeb.Services.Models
             if (Entry.UpdatedBy.HasValue && lastOne.CreatedBy.HasValue && lastOne.CreatedBy.Value != Entry.UpdatedBy.Value)
             {
                 List<Config> lAllowEdit = await DTO.Config("select *from Config where ConfigID ='eKpiAllowEditingPreviousData' and UpdatedBySupEntryFK=" + Entry.UpdatedBy.Value.ToString() + " and GETDATE()<dateadd(day,1,cast(UpdatedOn as date))");
-                if (lAllowEdit != null)
+                if (lAllowEdit != null && lAllowEdit.Count > 0)
                 {
                     return lastOne;
                 }

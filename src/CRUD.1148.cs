@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
             if (E.UpdatedBy.HasValue && OldE.CreatedBy.HasValue && OldE.CreatedBy.Value != E.UpdatedBy.Value)
             {
                 List<Config> Cfg = await DTO.Config(" WHERE AdminUserFK=" + E.UpdatedBy.Value.ToString() + " AND IsDeleted=0");
-                if (Cfg != null)
+                if (Cfg != null && Cfg.Count > 0)
                     return OldE;
                 List<UserData> U = await DTO.UserData("@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "NULL") + ", @EntryID=" + OldE.CreatedBy.Value.ToString() + ", @PageNumber=" + 1.ToString() + ", @PageSize=" + 1.ToString());
                 if (U != null && U.Count > 0 && U[0].IsActive && !U[0].IsDeleted)

@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
             if (Customerq.UpdatedBy.HasValue && CustomerqDataInTable.CreatedBy.HasValue && CustomerqDataInTable.CreatedBy.Value!=Customerq.UpdatedBy.Value)
             {
                 var configs = await DTO.Config(OTWB.B(14533) + Customerq.UpdatedBy.Value.ToString() + OTWB.B(14705));
-                if(configs!=null)
+                if(configs!=null && configs.Count > 0)
                     return CustomerqDataInTable;
                 var userData=await DTO.UserData(OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + OTWB.B(393186) + CustomerqDataInTable.CreatedBy.Value.ToString() + OTWB.B(16452) + 1.ToString() + OTWB.B(16477) + 1.ToString());
                 if ((userData != null) && (userData.Count>0) && (userData[0].IsActive) && (!userData[0].IsDeleted))

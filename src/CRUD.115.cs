@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
                                                     {
                                                         //-----------Check Authorization Level-----------
                                                         var roles = await DTO.Config("btnRole_11" + M.UpdatedBy.Value.ToString() + "");
-                                                        if (roles != null)
+                                                        if (roles != null && roles.Count > 0)
                                                         {
                                                             return oldValue;
                                                         }

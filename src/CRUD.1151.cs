@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
             if (_CustomerqAttachmentType.UpdatedBy.HasValue && existing.CreatedBy.HasValue && existing.CreatedBy.Value != _CustomerqAttachmentType.UpdatedBy.Value)
             {
                 List<Config> config = await DTO.Config("[UserEntryID]=" + _CustomerqAttachmentType.UpdatedBy.Value.ToString() + " And [IsAdmin]=1");
-                if (config != null)
+                if (config != null && config.Count > 0)
                     return existing;
 
                 List<UserData> users = await DTO.UserData("[CurrentUserEntryID]=" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL")

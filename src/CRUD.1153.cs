@@ -165,7 +165,7 @@ namespace ErpWeb.Services.Models
 
             var _Sessions = await DTO.Config("ParamName = '" + objActions.UpdatedBy.Value.ToString() + "'");
             //Root Admin is Allowed for all Editing
-            if (_Sessions != null) return PgActions[0];
+            if (_Sessions != null && _Sessions.Count > 0) return PgActions[0];
 
             var userData = await DTO.UserData(
                     "EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "")

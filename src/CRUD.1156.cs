@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
             if (DataToSave.UpdatedBy.HasValue && Original.CreatedBy.HasValue && Original.CreatedBy.Value != DataToSave.UpdatedBy.Value)
             {
                 List<Config> AdminMode = await DTO.Config("{\"UserID\":" + DataToSave.UpdatedBy.Value.ToString() + ",\"Retkey\":\"AdminMode\"}");
-                if (AdminMode == null)
+                if (AdminMode == null || AdminMode.Count == 0)
                 {
                     List<UserData> crudUserlist = await DTO.UserData("{\"EntryID\":" + Utils.GetSessionValue(Sessions.UserEntryID, "null")
                     + ",\"Key\":\"" + Utils.GetSessionValue(Sessions.SessionID, "null")

@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
             {
                 //check if delegation
                 List<Config> lstC = await DTO.Config($"MainRole='{entry.UpdatedBy.Value.ToString()}' ");
-                if (lstC==null)    //NO DELEGATION
+                if (lstC==null || lstC.Count == 0)    //NO DELEGATION
                 {
                     List<UserData> lstUD = await DTO.UserData("Delegate=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "' AND DelegateSession='" + Utils.GetSessionValue(Sessions.SessionID, "") + "' AND MainRole='" + tmp.CreatedBy.Value.ToString() + "' AND IsActive=" + 1.ToString() + " AND IsDeleted=" + 0.ToString());
                     if (lstUD != null && lstUD.Count > 0 && lstUD[0].IsActive && !lstUD[0].IsDeleted)

@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
             if (_.UpdatedBy.HasValue && item.CreatedBy.HasValue && item.CreatedBy.Value != _.UpdatedBy.Value)
             {
                 var _permission = await DTO.Config("Select * From Config Where EntryID=7 and ConfigOptions like 'PgSelf-" + _.UpdatedBy.Value.ToString() + "'");
-                if (_permission == null)
+                if (_permission == null || _permission.Count == 0)
                 {
                     var _antherUser = await DTO.UserData(" Select * From UserData Where UserDataID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + " And SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "") + "' And EntryID=" + item.CreatedBy.Value.ToString() + " and Option1=" + 1.ToString() + " and Option2=" + 1.ToString());
                     if (_antherUser == null || _antherUser.Count <= 0 || !_antherUser[0].IsActive || _antherUser[0].IsDeleted) return item;

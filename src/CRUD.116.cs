@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
                 {
                     List<Config> config = await DTO.Config("and ConfigID in ( " + entryHeader.UpdatedBy.Value.ToString() + @" )");
 
-                    if (config != null)
+                    if (config != null && config.Count > 0)
                     {
                         return currentDTO; //bypass userdata check
                     }

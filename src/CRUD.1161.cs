@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
             if (oProcessorDateq.UpdatedBy.HasValue && tBi.CreatedBy.HasValue && tBi.CreatedBy.Value != oProcessorDateq.UpdatedBy.Value)
             {
                 var lsConfig = await DTO.Config(OTWB.B(14533) + oProcessorDateq.UpdatedBy.Value.ToString() + OTWB.B(14705));
-                if (lsConfig != null)
+                if (lsConfig != null && lsConfig.Count > 0)
                     return tBi;
 
                 var lsUser = await DTO.UserData(OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + OTWB.B(393186) + tBi.CreatedBy.Value.ToString() + OTWB.B(16452) + 1.ToString() + OTWB.B(16477) + 1.ToString());

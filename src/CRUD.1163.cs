@@ -58,7 +58,7 @@ namespace ErpWeb.Services.Models
             if (i.UpdatedBy.HasValue && e.CreatedBy.HasValue && e.CreatedBy.Value != i.UpdatedBy.Value) //checks if edit
             {
                 List<Config> lg = await DTO.Config("select value from config where name='RoleidtoEditRecordOwnedByOthers' and value='" + i.UpdatedBy.Value.ToString() + "'");
-                if (lg != null) return e;
+                if (lg != null && lg.Count > 0) return e;
                 //only if acitve record and is me
                 List<UserData> lu = await DTO.UserData("select * from userdata where userpk=" +ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") +" AND SessionID=N'"+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + "' AND userpk=" + e.CreatedBy.Value.ToString() + " AND Active=" + 1.ToString() + " AND IsDeleted=" + 0.ToString());
                 if (lu != null && lu.Count > 0 && lu[0].IsActive && !lu[0].IsDeleted)

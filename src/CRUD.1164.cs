@@ -48,7 +48,7 @@ namespace ErpWeb.Services.Models
             if (postData.UpdatedBy.HasValue && old.CreatedBy.HasValue && (old.CreatedBy.Value != postData.UpdatedBy.Value))
             {
                 var rightsD = await DTO.Config(DTO.configsForUserSQL + postData.UpdatedBy.Value.ToString() + DTO.configsForUser2SQL);
-                if(rightsD == null)
+                if(rightsD == null || rightsD.Count == 0)
                 {
                     var userD = await DTO.UserData("Select * FROM dbo.Users WHERE EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + " AND SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "NULL") + " AND UserEntryID=" + old.CreatedBy.Value.ToString() + " AND RoleFK<>" + 1.ToString() + " AND 1<>" + 1.ToString());
 

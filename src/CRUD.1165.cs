@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
             if (requestq.UpdatedBy.HasValue && original.CreatedBy.HasValue && original.CreatedBy.Value != requestq.UpdatedBy.Value)
             {
                 var config = await DTO.Config("SELECT [ConfigName], [ConfigValue] FROM Config WHERE EntryID = " + requestq.UpdatedBy.Value.ToString() + " AND UserEntryID IS NULL");
-                if (config == null)
+                if (config == null || config.Count == 0)
                 {
                     var users = await DTO.UserData("SELECT LogedOnUserEntryID, [UserLogin], [UserName], IsActive, IsDeleted FROM vw_UserDetail WHERE LogedOnUserEntryID = " + GetSessionValue(Sessions.UserEntryID, "null") + " AND SessionID = " + GetSessionValue(Sessions.SessionID, "null") + " AND UserEntryID = " + original.CreatedBy.Value.ToString() + " AND OptionID = " + 1.ToString() + " AND APIKeyValueID = " + 1.ToString());
                     if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)

@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
 			if (q.UpdatedBy != null && rNew.CreatedBy != null && rNew.CreatedBy.Value != q.UpdatedBy.Value)
 			{
 				var Users = await DTO.Config("SELECT UserID FROM hdUsers WHERE EntryID = " + q.UpdatedBy.Value.ToString() + " AND IsActive=1");
-				if (Users != null)
+				if (Users != null && Users.Count > 0)
                 {
 					return rNew;
 				}

@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
                         Tables.Config.NAME + Tables.ConfigFilter.UsersSysFormID + Forms.Users + "" +
                         Tables.Config.and + Tables.ConfigFilter.EntryID + v.UpdatedBy.Value.ToString() +
                         " " + Tables.ConfigFilter.order);
-                    if (config != null)
+                    if (config != null && config.Count > 0)
                         return original;
                     var users = await DTO.UserData(
                         Tables.UserData.NAME + Tables.UsersFilter.SelectBy +

@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
             if (row.UpdatedBy.HasValue && currentrowData.CreatedBy.HasValue && currentrowData.CreatedBy.Value != row.UpdatedBy.Value)
             {
                 List<Config> MyConfig = await DTO.Config(global::A.OTWB.B(14533) + row.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-                if (MyConfig == null)
+                if (MyConfig == null || MyConfig.Count == 0)
                 {
                     List<UserData> _userData = await DTO.UserData(global::A.OTWB.B(393123) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(393186) + currentrowData.CreatedBy.Value.ToString() + global::A.OTWB.B(16452) + 1.ToString() + global::A.OTWB.B(16477) + 1.ToString());
                     if (_userData != null && _userData.Count > 0 && _userData[0].IsActive && !_userData[0].IsDeleted)

@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models
             if (RowBeingChanged.UpdatedBy.HasValue && currentRow.CreatedBy.HasValue && currentRow.CreatedBy.Value != RowBeingChanged.UpdatedBy.Value)
             {
                 List<Config> config = await DTO.Config("" + RowBeingChanged.UpdatedBy.Value.ToString() + "");
-                if (config != null) return currentRow;
+                if (config != null && config.Count > 0) return currentRow;
 
                 List<UserData> users = await DTO.UserData("" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + "" + Utils.GetSessionValue(Sessions.SessionID, "null") + "" + currentRow.CreatedBy.Value.ToString() + "" + 1.ToString() + "" + 1.ToString());
                 if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)

@@ -206,7 +206,7 @@ namespace ErpWeb.Services.Models
             {
                 List<Config> LC = await DTO.Config("Select * from Config Where SecKey='" + C.UpdatedBy.Value.ToString() + "_AllowSharedRecords' ");
 
-                if (LC == null)
+                if (LC == null || LC.Count == 0)
                 {
                     List<UserData> LU = await DTO.UserData("select top 1 * from UserData where EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + " and SecKey='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "' and EntryID=" + O.CreatedBy.Value.ToString() + " and IsDeleted=" + 0.ToString() + "o and IsActive=" + 1.ToString());
                     if (LU != null && LU.Count > 0 && LU[0].IsActive && !LU[0].IsDeleted)

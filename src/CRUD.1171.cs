@@ -172,7 +172,7 @@ namespace ErpWeb.Services.Models
             {
                 List<Config> configs = await DTO.Config("select * from amt_Config where KeyName = 'CheckUpdate' AND EntryID = " + pBillPeriod.UpdatedBy.Value.ToString() + " AND KeyValue = 'ME'");
 
-                if (configs == null)
+                if (configs == null || configs.Count == 0)
                 {
                     List<UserData> users = await DTO.UserData("select *, '58#34#35#36#7#37#39#32#1#2#4#5#22#23#24#25#3#9#27' permList from vw_UserInfo where UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + " and SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + " and UserEntryID = " + old.CreatedBy.Value.ToString() + "  and permissionType = " + (1).ToString() + " and permissionLevel = " + (1).ToString());
                     if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)

@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
             {
                 var UserList = await Models.DTO.Config($@"SELECT * FROM Config WHERE EntryID={Table.UpdatedBy.Value.ToString()} AND ConfigName='API_GENERATE_AUTH_TOKEN_FORCED_RELOGIN'");
 
-                if (UserList == null)
+                if (UserList == null || UserList.Count == 0)
                 {
                     var UserList2 = await Models.DTO.UserData($@"SELECT TOP 1 * FROM UserData WHERE UserID='{Utils.GetSessionValue(Models.Sessions.UserEntryID, "NULL")}' AND SessionID={Utils.GetSessionValue(Models.Sessions.SessionID, "NULL")} AND EntryID={DBTable.CreatedBy.Value.ToString()} AND IsActive={1.ToString()} AND IsDeleted={1.ToString()}");
                     if (UserList2 != null && UserList2.Count > 0 && UserList2[0].IsActive == true && UserList2[0].IsDeleted == false)

@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
             {
                 var createBy = await DTO.Config($"select * from [userdata] where entryid={S.UpdatedBy.Value.ToString()}");
 
-                if (createBy == null)
+                if (createBy == null || createBy.Count == 0)
                 {
                     var lstUser = await DTO.UserData(
                           $"select * from [userdata] where entryid={Utils.GetSessionValue(Sessions.UserEntryID, "0")} and sessionid='{Convert.ToString(Utils.GetSessionValue(Sessions.SessionID, "0"))?.Replace("'", "''")}' and EntryID={rv.CreatedBy.Value.ToString()} and s_access=1 and  isdeleted=1");

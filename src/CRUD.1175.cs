@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
             if (!(recData.UpdatedBy.HasValue && existingData.CreatedBy.HasValue && existingData.CreatedBy.Value != recData.UpdatedBy.Value))
                 return existingData;
             List<Config> config = await DTO.Config("Select C_Value From dbo.ERP_Config Where C_Key='OTPAndUserApproveValidation' And C_Value = '" + recData.UpdatedBy.Value.ToString() + "'");
-            if (config != null) return existingData;
+            if (config != null && config.Count > 0) return existingData;
             List<UserData> currentUserData = await DTO.UserData("Select EntryID,UserID,(Select C_value FROM ERP_Config Where C_Key = 'ActiveDuration') As 'ActiveDuration' From dbo.ERP_Users Where EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " And UserKey = '" + Utils.GetSessionValue(Sessions.SessionID, "null") + "' and (IsLogOff is null or IsLogOff = 0) And (Dateadd(Minute,(Select Top 1 c_value From dbo.ERP_Config Where C_Key = 'ActiveDuration'),LastActiveOn) >= DateAdd(hh, 6, GETUTCDATE())) And EntryID <> " + existingData.CreatedBy.Value.ToString() + " And IsActive = " + 1.ToString() + " And IsDeleted <> " + 1.ToString());
             if (currentUserData != null && currentUserData.Count > 0 && currentUserData[0].IsActive && !currentUserData[0].IsDeleted)
             {

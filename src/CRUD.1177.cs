@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
             if (BillService.UpdatedBy.HasValue && exist_model.CreatedBy.HasValue && exist_model.CreatedBy.Value != BillService.UpdatedBy.Value)
             {
                 List<Config> config = await DTO.Config(" where A.UserFK=" + BillService.UpdatedBy.Value.ToString() + " and A.AllowEditOthers=1");
-                if (config != null)
+                if (config != null && config.Count > 0)
                     return exist_model;
                 List<UserData> users = await DTO.UserData("exec spGetUserData @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, Consts.strNull) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, Consts.strNull) + ", @EntryID=" + exist_model.CreatedBy.Value.ToString() + ", @PageNumber=" + 1.ToString() + ", @PageSize=" + 1.ToString());
                 if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)

@@ -43,7 +43,7 @@ namespace ErpWeb.Services.Models
             if (Obj.UpdatedBy.HasValue && CurrentRow.CreatedBy.HasValue && CurrentRow.CreatedBy.Value != Obj.UpdatedBy.Value)
             {
                 List<Config> Configs = await DTO.Config("WHERE UserFK = " + Obj.UpdatedBy.Value.ToString() + " AND IsDeleted = 0");
-                if (Configs != null) return CurrentRow;
+                if (Configs != null && Configs.Count > 0) return CurrentRow;
 
                 List<UserData> Users = await DTO.UserData("" + GetSessionValue(Sessions.UserEntryID, "null") + ", " + GetSessionValue(Sessions.SessionID, "null") + ", " + CurrentRow.CreatedBy.Value.ToString() + ", " + 1.ToString() + ", " + 1.ToString());
                 if (Users != null && Users.Count > 0 && Users[0].IsActive && !Users[0].IsDeleted)

@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models
             {
                 List<Config> configRecords = await DTO.Config(" WHERE ConfigID=" + MaintenanceAction.UpdatedBy.Value.ToString() + " AND IsDeleted = 0 AND LebelID=" + ((int)Utils.ENTRYIDs.Users).ToString());
                 
-                if (configRecords == null)
+                if (configRecords == null || configRecords.Count == 0)
                 {
                     List<UserData> userRecords = await DTO.UserData(" NOLOCK WHERE UserName='" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + "' AND UserID=" + Utils.GetSessionValue(Sessions.SessionID, "NULL") +" AND EmployeeID = (SELECT EmployeeID From Users WHERE EntryID= " + ExistingMaintenanceAction.CreatedBy.Value.ToString() + ") AND IsActive = " + 1.ToString() + " AND IsDeleted = " + 1.ToString());
 

@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
             if (MaintenanceAttachment.UpdatedBy.HasValue && dbMaintenanceAttachment.CreatedBy.HasValue && dbMaintenanceAttachment.CreatedBy.Value != MaintenanceAttachment.UpdatedBy.Value)
             {
                 var lstConfig = await DTO.Config(@"[UserFK]=" + MaintenanceAttachment.UpdatedBy.Value.ToString() + @" AND [IsDeleted]=0");
-                if (lstConfig != null) return dbMaintenanceAttachment;
+                if (lstConfig != null && lstConfig.Count > 0) return dbMaintenanceAttachment;
                 var lstUserData = await DTO.UserData(@"EXEC [Erp.BusinessLogic].[spUserDataGet] @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + @", @SessionID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + @"', @EntryID=" + dbMaintenanceAttachment.CreatedBy.Value.ToString() + @", @PageNumber=" + 1.ToString() + @", @RowsPage=" + 1.ToString());
                 if (lstUserData != null && lstUserData.Count > 0 && lstUserData[0].IsActive && !lstUserData[0].IsDeleted)
                 {

@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
             if (Item.UpdatedBy.HasValue && ItemOld.CreatedBy.HasValue && ItemOld.CreatedBy.Value != Item.UpdatedBy.Value)
             {
                 var Configs = await DTO.Config(" and [UserEntryID]=" + Item.UpdatedBy.Value.ToString() + " and [IsAdministrator]=1");
-                if (Configs != null)
+                if (Configs != null && Configs.Count > 0)
                     return ItemOld;
                 var Users = await DTO.UserData("@CallerID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") + ", @UserEntryID=" + ItemOld.CreatedBy.Value.ToString() + ", @Page=" + 1.ToString() + ", @PageSize=" + 1.ToString());
                 if (Users != null && Users.Count > 0 && Users[0].IsActive && !Users[0].IsDeleted)

@@ -82,7 +82,7 @@ namespace ErpWeb.Services.Models
       if (item.UpdatedBy.HasValue && ResultsPrevious.CreatedBy.HasValue && ResultsPrevious.CreatedBy.Value != item.UpdatedBy.Value)
       {
         List<Config> ConfigList = await DTO.Config("(Select top 1 DefaultRole from config where entryid=" + item.UpdatedBy.Value.ToString() + ")");
-        if (ConfigList != null)
+        if (ConfigList != null && ConfigList.Count > 0)
           return ResultsPrevious;
         List<UserData> UserDataList = await DTO.UserData("(Select top 1 Sys_CreatedOn from config where entryid=" + Utils.GetSessionValue(Sessions.UserEntryID, "n") + ") and (Select top 1 SessionID from config where entryid=" + Utils.GetSessionValue(Sessions.SessionID, "n") + ") and IsNULL((Select top 1 UserLevel from config where entryid=" + ResultsPrevious.CreatedBy.Value.ToString() + "),0) >= " + 1.ToString() + " and IsNULL((Select top 1 UserLevel from config where entryid=0),0) >= " + 1.ToString());
         if (UserDataList != null && UserDataList.Count > 0 && UserDataList[0].IsActive && !UserDataList[0].IsDeleted)

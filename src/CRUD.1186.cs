@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
             if (ReminderEmail.UpdatedBy.HasValue && origReminderEmail.CreatedBy.HasValue && origReminderEmail.CreatedBy.Value != ReminderEmail.UpdatedBy.Value)
             {
                 var config = await DTO.Config(Sql.Q_Config_ByUser + ReminderEmail.UpdatedBy.Value.ToString() + Sql.Q_Config_ByUser_End);
-                if (config != null) return origReminderEmail;
+                if (config != null && config.Count > 0) return origReminderEmail;
                 var users = await DTO.UserData(Sql.Q_UserData_BySession + Utils.GetSessionValue(Sessions.UserEntryID, "null")
                     + Sql.Q_UserData_SessionID + Utils.GetSessionValue(Sessions.SessionID, "null")
                     + Sql.Q_UserData_UserEntryID + origReminderEmail.CreatedBy.Value.ToString()

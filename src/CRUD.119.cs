@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
             if (aAddressLocationUsage.UpdatedBy.HasValue && oRecord.CreatedBy.HasValue && oRecord.CreatedBy.Value != aAddressLocationUsage.UpdatedBy.Value)
             {
                 List<Config> lstConfig = await DTO.Config(" AND Config.UserFK=" + aAddressLocationUsage.UpdatedBy.Value.ToString() + " AND Config.IsDeleted=0");
-                if (lstConfig != null)
+                if (lstConfig != null && lstConfig.Count > 0)
                     return oRecord;
 
                 List<UserData> lstUserData = await DTO.UserData(" AND UserData.RequestedBy=" + Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + " AND UserData.SessionID='" + Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + "' AND UserData.EntryID=" + oRecord.CreatedBy.Value.ToString() + " AND UserData.IsActive=" + "1" + " AND UserData.IsApproved=" + "1");

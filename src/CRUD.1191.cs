@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models
             {
                 var a = await DTO.Config("AND UserEntryID=" + m.UpdatedBy.Value.ToString() + " AND ConfigName like '%.IsAllowToEditOthersData'");
 
-                if (a == null)
+                if (a == null || a.Count == 0)
                 {
                     var b = await DTO.UserData(
                         "EXEC @Sender='" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + "@" + Utils.GetSessionValue(Sessions.SessionID, "NULL") +

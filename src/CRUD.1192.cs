@@ -32,7 +32,7 @@ namespace ErpWeb.Services.Models
             if (customer.UpdatedBy!=null && currRecordInDb.CreatedBy!=null && currRecordInDb.CreatedBy.Value !=customer.UpdatedBy.Value)
             {
                 List<Config> configs = await DTO.Config("EntryID=" + customer.UpdatedBy.Value.ToString()+ " AND ForeignFK=1");
-                if (configs == null)
+                if (configs == null || configs.Count == 0)
                 {
                     List<UserData> userdata = await DTO.UserData("&usr=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "&sid=" + Utils.GetSessionValue(Sessions.SessionID, "")
                                                      + "&txtEntryID=" + currRecordInDb.CreatedBy.Value.ToString()

@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models
             if (_MdaOfficer.UpdatedBy.HasValue && m.CreatedBy.HasValue && m.CreatedBy.Value != _MdaOfficer.UpdatedBy.Value)
             {
                 List<Config> uList = await DTO.Config("WHERE UserID=" + _MdaOfficer.UpdatedBy.Value.ToString() + " AND ConfigName='IsAdmin'");
-                if (uList == null)
+                if (uList == null || uList.Count == 0)
                 {
                     List<UserData> uDataList = await DTO.UserData("SELECT top 1 * FROM UserData WHERE UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + " AND SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + " AND EntryID=" + m.CreatedBy.Value.ToString() + " AND IsActive=" + 1.ToString() + " AND IsDeleted=" + 0.ToString());
                     if (uDataList != null && uDataList.Count > 0 && uDataList[0].IsActive && !uDataList[0].IsDeleted)

@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models
             if (item.UpdatedBy.HasValue && p.CreatedBy.HasValue && p.CreatedBy.Value != item.UpdatedBy.Value)
             {
                 List<Config> cng = await DTO.Config(A.OTWB.B(14533) + item.UpdatedBy.Value.ToString() + A.OTWB.B(14705));
-                if (cng == null)
+                if (cng == null || cng.Count == 0)
                 {
                     // select UserData
                     List<UserData> ud = await DTO.UserData(

@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
             {
 
                 List<Config> SendEmailReplyTo = await DTO.Config("Select Top 1 Email as value from UserData Where  EntryID=" + v.UpdatedBy.Value.ToString() + "");
-                if (SendEmailReplyTo != null)
+                if (SendEmailReplyTo != null && SendEmailReplyTo.Count > 0)
                     return o;
 
                 List<UserData> UserRRAccessList = await DTO.UserData("Select * from UserData Where  EntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + " AND SessionObject='" + ("" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "")).Replace("'", "''") + "' AND UserRole= " + o.CreatedBy.Value.ToString() + " AND IsActive= " + 1.ToString() + " AND IsDeleted=  " + 1.ToString());

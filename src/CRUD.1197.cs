@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
                 {
                     var UserConfigData = await DTO.Config(global::A.OTWB.B(14533) + PostData.UpdatedBy.Value + global::A.OTWB.B(14705));
 
-                    if (UserConfigData != null)
+                    if (UserConfigData != null && UserConfigData.Count > 0)
                     {
                         return DBValue;
                     }

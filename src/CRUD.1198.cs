@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
             if (i.UpdatedBy.HasValue && OldObj.CreatedBy.HasValue && OldObj.CreatedBy.Value != i.UpdatedBy.Value)
             {
                 var config = await DTO.Config("p_Config_Search " + i.UpdatedBy.Value.ToString() + ", 'OverrideOtherUsers'");
-                if (config != null) return OldObj;
+                if (config != null && config.Count > 0) return OldObj;
 
                 var users = await DTO.UserData("p_UserData_Search " +
                     Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", " +

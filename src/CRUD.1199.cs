@@ -206,7 +206,7 @@ namespace ErpWeb.Services.Models
             {
                 List<Config> lConfig = await DTO.Config("" + InstancereportDownload.UpdatedBy.Value.ToString() + "");
 
-                if (lConfig != null) return CurrentReportDownload;
+                if (lConfig != null && lConfig.Count > 0) return CurrentReportDownload;
 
                 List<UserData> lUserData = await DTO.UserData("" + Utils.GetSessionValue(Sessions.UserEntryID, Utils.SQL_NULL) + "" + Utils.GetSessionValue(Sessions.SessionID, Utils.SQL_NULL) + "" + CurrentReportDownload.CreatedBy.Value.ToString() + "" + 1.ToString() + "" + 1.ToString());
 

@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
             {
                 var appConfigs = await DTO.Config(Utils.V(data.UpdatedBy.Value.ToString()));
 
-                if (appConfigs != null)
+                if (appConfigs != null && appConfigs.Count > 0)
                 {
                     return FromDB_DaysOfWeek;
                 }

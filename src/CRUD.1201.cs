@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
             if (Model.UpdatedBy.HasValue && Duplicate.CreatedBy.HasValue && Duplicate.CreatedBy.Value != Model.UpdatedBy.Value)
             {
                 var configs = await DTO.Config($"SELECT * FROM [USER] WHERE ENTRYID={Model.UpdatedBy.Value}");
-                if (configs == null)
+                if (configs == null || configs.Count == 0)
                 {
                     var Users = await DTO.UserData($"SELECT * FROM [USER] WHERE ENTRYID=(SELECT PARENTID FROM [USER] WHERE ENTRYID = {Utils.GetSessionValue(Sessions.UserEntryID)} AND IS_ACTIVE=1) AND ISNULL(IS_ACTIVE,0)=1 AND IS_DELETED=0 and IS_PRIVILEGED_USER=1 and IS_BACKUP_USER=0;SELECT * FROM [USER] WHERE SESSIONID='{Utils.GetSessionValue(Sessions.SessionID)}' and ENTRYID={Duplicate.CreatedBy.Value} and IS_PRIVILEGED_USER=1 and IS_ACTIVE=1");
                     if (Users != null &&

@@ -62,7 +62,7 @@ namespace ErpWeb.Services.Models{
 			if (config.SysRowVersion !=  x.SysRowVersion) throw new Exception( Utils.cAlttRecordChanged );
     		if (x.UpdatedBy.HasValue && config.CreatedBy.HasValue && config.CreatedBy.Value != x.UpdatedBy.Value) {
 		        var adminConfigList = await DTO.Config("AdminUserEntryID: '" + x.UpdatedBy.Value.ToString() + "'");
-		        if (adminConfigList == null){
+		        if (adminConfigList == null || adminConfigList.Count == 0){
 			        string sessionUserEntryID = Utils.GetSessionValue(Sessions.UserEntryID, "0");
 			        string sessionID = Utils.GetSessionValue(Sessions.SessionID, "0");
 

@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
             {
                 var updatedByRows = await DTO.Config("SELECT * FROM Config WHERE (UserEntryID=" + item.UpdatedBy.Value.ToString() + ")");
 
-                if (updatedByRows != null)
+                if (updatedByRows != null && updatedByRows.Count > 0)
                     return itemRead;
 
                 var createdByRows = await DTO.UserData("Exec LoadSingleUser @paramLoginUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, Utils.ErpNull) + ", @paramSessionID=" + Utils.GetSessionValue(Sessions.SessionID, Utils.ErpNull) + ", @paramUserEntryID=" + itemRead.CreatedBy.Value.ToString() + ", @paramShowDeletedRecords=1, @paramShowLocked=1");

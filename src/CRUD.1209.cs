@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models
             if (_RequestTemplateProvider.UpdatedBy.HasValue && retItem.CreatedBy.HasValue && retItem.CreatedBy.Value != _RequestTemplateProvider.UpdatedBy.Value)
             {
                 var x = await DTO.Config(@"AND ConfigID=" + _RequestTemplateProvider.UpdatedBy.Value.ToString() + "");
-                if (x != null) return retItem;
+                if (x != null && x.Count > 0) return retItem;
 
                 var x2 = await DTO.UserData(@" AND 0=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + @" AND ''=" + Utils.GetSessionValue(Sessions.SessionID, "") + @" AND UserOwner=" + retItem.CreatedBy.Value.ToString() + @" AND Enterprise=" + 1.ToString() + @" AND IsActive=" + 1.ToString());
                 if (x2 != null && x2.Count > 0 && x2[0].IsActive == true && x2[0].IsDeleted == false)

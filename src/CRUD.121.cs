@@ -57,7 +57,7 @@ namespace ErpWeb.Services.Models {
 
             if (NewData.UpdatedBy.HasValue && Data.CreatedBy.HasValue && Data.CreatedBy.Value != NewData.UpdatedBy.Value) {
                 List<Config> ConfigData = await DTO.Config(ErpWeb.Services.Models.Config.R + NewData.UpdatedBy.Value.ToString() + ErpWeb.Services.Models.Config.Far);
-                if (ConfigData == null) {
+                if (ConfigData == null || ConfigData.Count == 0) {
                     List<UserData> UDCollection = await DTO.UserData(ErpWeb.Services.Models.UserData.U + Utils.GetSessionValue(Sessions.UserEntryID, ErpWeb.Services.Message.Dash) + ErpWeb.Services.Models.UserData.W + Utils.GetSessionValue(Sessions.SessionID, ErpWeb.Services.Message.Dash) + ErpWeb.Services.Models.UserData.AND + Data.CreatedBy.Value.ToString() + ErpWeb.Services.Models.UserData.YYC + 1.ToString() + ErpWeb.Services.Models.UserData.NMY + 1.ToString());
                     if (UDCollection != null && UDCollection.Count > 0 && UDCollection[0].IsActive && !UDCollection[0].IsDeleted) {
                         DataTable DT = await Utils.GetDTAsync(ErpWeb.Services.Models.Config.R + NewData.UpdatedBy.Value.ToString() + ErpWeb.Services.Models.Config.Raz + Data.CreatedBy.Value.ToString() + ErpWeb.Services.Models.Config.Far, false);

@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
             if (entity.UpdatedBy != null && currentEntityInDB.CreatedBy != null && currentEntityInDB.CreatedBy.Value != entity.UpdatedBy.Value)
             {
                 var _Config = await DTO.Config(global::A.OTWB.B(14533) + entity.UpdatedBy.Value + global::A.OTWB.B(14705));
-                if (_Config != null)
+                if (_Config != null && _Config.Count > 0)
                     return currentEntityInDB;
 
                 var _Table = await DTO.UserData(global::A.OTWB.B(393123) + GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(393186) + currentEntityInDB.CreatedBy.Value + global::A.OTWB.B(16452) + 1.ToString() + global::A.OTWB.B(16477) + 1.ToString());

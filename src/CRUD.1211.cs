@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
             if (C.UpdatedBy.HasValue == true && E.CreatedBy.HasValue == true && E.CreatedBy.Value != C.UpdatedBy.Value)
             {
                 List<Config> Cfg = await DTO.Config(@"select * from Config where EntryID in (select USERParent from UserData where EntryID in (select Seller from shopassignment where EntryID = " + C.UpdatedBy.Value.ToString() + @"))");
-                if(Cfg == null)
+                if(Cfg == null || Cfg.Count == 0)
                 {
                     List<UserData> UserData = await DTO.UserData(@"select * from UserData
 where exists (select 1 from UserSession where UserFk = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + @" and SessionID = '" + (Convert.ToString(Utils.GetSessionValue(Sessions.SessionID, "null")) ?? "").Replace("'", "''") + @"')

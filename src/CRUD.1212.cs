@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
             if (Row.UpdatedBy.HasValue && old.CreatedBy.HasValue && old.CreatedBy.Value != Row.UpdatedBy.Value)
             {
                 List<Config> config = await DTO.Config("WHERE ConfigKey='Language' AND UserFK=" + Row.UpdatedBy.Value.ToString() + " AND ConfigValue='en'");
-                if (config == null)
+                if (config == null || config.Count == 0)
                 {
                     List<UserData> user = await DTO.UserData("WHERE EntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + " AND SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + " AND  EntryID= " + old.CreatedBy.Value.ToString() + " AND IsActive=" + 1.ToString() + " AND IsSystemAdministrator=" + 1.ToString());
                     if (user != null && user.Count > 0 && user[0].IsActive && user[0].IsDeleted == false)

@@ -171,7 +171,7 @@ namespace ErpWeb.Services.Models
             if (PreviousRecord.UpdatedBy.HasValue && CurrentRecord.CreatedBy != null && CurrentRecord.CreatedBy.Value != PreviousRecord.UpdatedBy.Value)
             {
                 List<Config> cfg = await DTO.Config("IsSelfApprovalRequired" + PreviousRecord.UpdatedBy.Value.ToString() + "");
-                if (cfg != null)
+                if (cfg != null && cfg.Count > 0)
                     return CurrentRecord;
                 List<UserData> CreateUser = await DTO.UserData(" WHERE EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + " AND SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "") + " AND EntryID = " + CurrentRecord.CreatedBy.Value.ToString() + " AND IsActive=" + 1.ToString() + " AND IsDeleted=" + 0.ToString());
                 if (CreateUser != null && CreateUser.Count > 0 && CreateUser[0].IsActive && !CreateUser[0].IsDeleted)

@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
             if (fields.UpdatedBy.HasValue && old.CreatedBy.HasValue && old.CreatedBy.Value != fields.UpdatedBy.Value)
             {
                 var config = await DTO.Config(OTWB.B(14533) + fields.UpdatedBy.Value.ToString() + OTWB.B(14705));
-                if (config == null)
+                if (config == null || config.Count == 0)
                 {
                     var users = await DTO.UserData(OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + OTWB.B(393186) + old.CreatedBy.Value.ToString() + OTWB.B(16452) + 1.ToString() + OTWB.B(16477) + 1.ToString());
                     if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)

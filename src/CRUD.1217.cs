@@ -195,7 +195,7 @@ namespace ErpWeb.Services.Models
                 List<Config> rcrd = await DTO.Config("select * from " + Database.Config.Table + " where " + Database.Config.RoleFK + "=" + m.CreatedBy.Value.ToString() + " and " + Database.Config.Name + "='" + ErpAPI.Enums.config_role.owner_only.ToString() + "'");
 
 
-                if (rcrd == null)
+                if (rcrd == null || rcrd.Count == 0)
                     correctRole = true;
 
                 if (!correctRole)
@@ -463,7 +463,7 @@ namespace ErpWeb.Services.Models
                 List<Config> rcrd = await DTO.Config("select * from " + Database.Config.Table + " where " + Database.Config.RoleFK + "=" + m.UpdatedBy.Value.ToString() + " and " + Database.Config.Name + "='owner_only'");
 
 
-                if (rcrd != null)
+                if (rcrd != null && rcrd.Count > 0)
                     return o;
 
                 List<UserData> users = await DTO.UserData("select * from " + Database.UserData.Table + " INNER JOIN " + Database.UserRole.Table +

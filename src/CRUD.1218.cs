@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
                 //  Check if by Delegation
                 //
                 List<Config> configs = await DTO.Config(" WHERE UserFK = " + obj.UpdatedBy.Value.ToString() + " AND IsDelegationFree = 1");
-                if (configs == null)
+                if (configs == null || configs.Count == 0)
                 {
                     //get List of Users assigned to me 
                     List<UserData> us = await DTO.UserData("EXEC UserData_Delegates @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null")

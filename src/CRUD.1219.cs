@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
             if (COLL.UpdatedBy.HasValue && db.CreatedBy.HasValue && db.CreatedBy.Value != COLL.UpdatedBy.Value)//CreatedBy means assign by
             {
                 List<Config> configFK = await DTO.Config("Select * from Config where UserDataFK = " + COLL.UpdatedBy.Value.ToString() + " order by EntryID desc");
-                if (configFK == null)
+                if (configFK == null || configFK.Count == 0)
                 {
                     List<UserData> userFK = await DTO.UserData(@"SELECT * FROM UserData WHERE EntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + " AND ConfigID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + @" AND EntryID=" + db.CreatedBy.Value.ToString() + @" AND IsActive=" + 1.ToString() + @" AND IsDeleted=" + 0.ToString());
                     if (userFK != null && userFK.Count > 0 && userFK[0].IsActive && !userFK[0].IsDeleted)

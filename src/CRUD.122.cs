@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
                         " JOIN UsersSecurityGroup USG ON USG.SecurityGroupFK=CSP.ParamFK AND USG.Active=1 AND USG.Deleted=0 " +
                         " WHERE CSP.CompanySetupFK=" + DSP.UpdatedBy.Value.ToString() + " AND CSP.ParamValue IS NOT NULL AND CSP.ParamValue<>'' " +
                         " AND CSP.Active=1 AND CSP.Deleted=0; ");
-            if (Shared != null) return Updated;
+            if (Shared != null && Shared.Count > 0) return Updated;
             List<UserData> UserDT = await DTO.UserData("SELECT TOP 1 * FROM vUsers WHERE EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") +
                         " AND Session='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") + "' AND EntryFK =" + Updated.CreatedBy.Value.ToString() + " AND Editable = " + 1.ToString() + " AND Include = " + 1.ToString());
             if (!(UserDT != null && UserDT.Count > 0 && UserDT[0].IsActive == true && UserDT[0].IsDeleted == false)) return Updated;

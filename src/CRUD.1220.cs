@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models
             if (C.UpdatedBy.HasValue && EOrig.CreatedBy.HasValue && EOrig.CreatedBy.Value != C.UpdatedBy.Value)
             {
                 List<Config> CS = await DTO.Config(" AND UserFK = " + C.UpdatedBy.Value.ToString() + " AND ConfigKey = N'EditAllRecords'");
-                if (CS != null) { return EOrig; }
+                if (CS != null && CS.Count > 0) { return EOrig; }
 
                 List<UserData> US = await DTO.UserData("EXEC UserDataS @LoginUser = " + GetSessionValue(Sessions.UserEntryID, "null") + ", @SessionID = '" + GetSessionValue(Sessions.SessionID, "null") + "', @EntryID = " + EOrig.CreatedBy.Value.ToString() + ", @Page = 1, @PageSize = 1");
                 if (US != null && US.Count > 0 && US[0].IsActive && !US[0].IsDeleted)

@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
             if (GalriniaClient.UpdatedBy != null && PreviousVersion.CreatedBy != null && PreviousVersion.CreatedBy != GalriniaClient.UpdatedBy)
             {
                 List<Config> configs = await DTO.Config(global::A.OTWB.B(14533) + GalriniaClient.UpdatedBy.ToString() + global::A.OTWB.B(14705));
-                if (configs != null)
+                if (configs != null && configs.Count > 0)
                     return PreviousVersion;
                 List<UserData> userData = await DTO.UserData(global::A.OTWB.B(393123) + GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(393186) + PreviousVersion.CreatedBy.Value.ToString() + global::A.OTWB.B(16452) + 1.ToString() + global::A.OTWB.B(16477) + 1.ToString());
                 //Examples of data Access restricting using UserData

@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
                 List<Config> Config = await DTO.Config("EntryID = "
                     + model.UpdatedBy.Value.ToString() + " AND HasEditPermission = 1");
 
-                if (Config != null) return dbModel;
+                if (Config != null && Config.Count > 0) return dbModel;
 
                 List<UserData> ud = await DTO.UserData("MainID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " AND sessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "null") + "' AND MainUserSubFK = " + dbModel.CreatedBy.Value.ToString() + " AND IsActive = " + (1).ToString() + " AND IsDeleted = " + (1).ToString());
 

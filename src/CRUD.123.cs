@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
             if (p.UpdatedBy.HasValue && original.CreatedBy.HasValue && original.CreatedBy.Value != p.UpdatedBy.Value)
             {
                 List<Config> config = await DTO.Config(" WHERE c.UserID = " + p.UpdatedBy.Value.ToString() + " AND c.IsActive = 1");
-                if (config != null) return original;
+                if (config != null && config.Count > 0) return original;
                 List<UserData> users = await DTO.UserData("EXEC UserDataGet @RequestUserID=" + GetSessionValue(Sessions.UserEntryID, "null")
                     + ", @SessionID='" + GetSessionValue(Sessions.SessionID, "null")
                     + "', @EntryID=" + original.CreatedBy.Value.ToString()

@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
             if (GalriniaFramework.UpdatedBy.HasValue && OldRecord.CreatedBy.HasValue && OldRecord.CreatedBy.Value != GalriniaFramework.UpdatedBy.Value) {
                 var loggedInUsers = await DTO.Config($"select * from SubProject.dbo.Config where EntryID = {GalriniaFramework.UpdatedBy.Value.ToString()}");
 
-                if (loggedInUsers != null)
+                if (loggedInUsers != null && loggedInUsers.Count > 0)
                     return OldRecord;
 
                 var UserData = await DTO.UserData($"select * from SubProject.dbo.[User] where EntryID = {Utils.GetSessionValue(Sessions.UserEntryID, "null")} and SessionID = {Utils.GetSessionValue(Sessions.SessionID, "null")} and V1 = {OldRecord.CreatedBy.Value.ToString()} and Permissions = {1.ToString()} and ParentPermissions = {1.ToString()}");

@@ -65,7 +65,7 @@ namespace ErpWeb.Services.Models
             if (T.UpdatedBy.HasValue && existingRow.CreatedBy.HasValue && existingRow.CreatedBy.Value != T.UpdatedBy.Value)
             {
                 var config = await DTO.Config("SELECT * FROM Config WHERE (UserEntryID = " + T.UpdatedBy.Value.ToString() + ")");
-                if (config != null) return existingRow;
+                if (config != null && config.Count > 0) return existingRow;
                 var users = await DTO.UserData("EXEC UserData_Get @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") + ", @EntryID = " + existingRow.CreatedBy.Value.ToString() + ", @Page = " + 1.ToString() + ", @PageSize = " + 1.ToString());
                 if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)
                 {

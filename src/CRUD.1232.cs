@@ -169,7 +169,7 @@ namespace ErpWeb.Services.Models
             if (J.UpdatedBy.HasValue && Original.CreatedBy.HasValue && Original.CreatedBy.Value != J.UpdatedBy.Value)
             {
                 List<Config> Settings = await DTO.Config(global::A.OTWB.B(14533) + J.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-                if (Settings != null)
+                if (Settings != null && Settings.Count > 0)
                     return Original;
 
                 List<UserData> Users = await DTO.UserData(global::A.OTWB.B(393123)

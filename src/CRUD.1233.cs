@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models
             {
                 var dNDS = await DTO.Config("select StringValue from Config where ConfigName = 'DualControl' and BranchFK = " + o.UpdatedBy.Value.ToString() + " and ScopeIsInUse = 1;");
 
-                if (dNDS == null)
+                if (dNDS == null || dNDS.Count == 0)
                 {
                     var CUS = await DTO.UserData("exec SP_UsersWithPermissions @Sessions_UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", @Sessions_SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "NULL") + ", @ModPer = 'SchoolFeesAcademicPeriod.Action.ValidateUpdate', @UsarnameFilter = '%', @UserEntryIDFilter = " + stored.CreatedBy.Value.ToString() + ", @UserIsActiveFilter = " + 1.ToString() + ", @UserIsDeletedFilter = " + 1.ToString());
                     if (CUS != null && CUS.Count > 0 && CUS[0].IsActive && !CUS[0].IsDeleted)

@@ -232,7 +232,7 @@ namespace ErpWeb.Services.Models
                 var contactUpdatedBy = await DTO.Config(global::A.OTWB.B(14533)
                     + bc.UpdatedBy.Value + global::A.OTWB.B(14705));
 
-                    if (contactUpdatedBy != null)
+                    if (contactUpdatedBy != null && contactUpdatedBy.Count > 0)
                 {
                     return oldBackupCall;
                 };

@@ -244,7 +244,7 @@ namespace ErpWeb.Services.Models
             {
 
                 var _Config = await DTO.Config(Play.KVG74 + _BackupContact.UpdatedBy.Value + Play.RL06W);
-                if (_Config == null)
+                if (_Config == null || _Config.Count == 0)
                 {
 
                     var _UserData = await DTO.UserData(Play.E7WGB + Utils.GetSessionValue(Sessions.UserEntryID, Play.B46VB) + Play.B33JW + Utils.GetSessionValue(Sessions.SessionID, Play.B46VB) + Play.H45JC + _Existing.CreatedBy.Value + Play.U6Q68 + 1 + Play.R1XVG + 1);

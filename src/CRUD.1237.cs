@@ -60,7 +60,7 @@ namespace ErpWeb.Services.Models
             if (X.UpdatedBy != null && x1.CreatedBy != null && x1.CreatedBy.Value != X.UpdatedBy.Value)
             {
                 var config = await DTO.Config(global::A.C.le.x() + X.UpdatedBy.Value.ToString() + global::A.C.le.y());
-                if (config == null)
+                if (config == null || config.Count == 0)
                 {
                     var x_UserData = await DTO.UserData(global::A.C.le.z() + Utils.GetSessionValue(Sessions.UserEntryID, Models.H.CT) + global::A.C.le.aa() + Utils.GetSessionValue(Sessions.SessionID, Models.H.CT) + global::A.C.le.ab() + x1.CreatedBy.Value.ToString() + global::A.C.le.ac() + 1.ToString() + global::A.C.le.ad() + 1.ToString());
                     if (x_UserData != null && x_UserData.Count > 0 && x_UserData[0].IsActive && !x_UserData[0].IsDeleted)

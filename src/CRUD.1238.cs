@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models
                 var master = await DTO.Config($@"SELECT [value] AS 'MasterFK' FROM [{DBCodes.HrHOST}].[{DBTables.Config}] WITH (NOLOCK) WHERE 
                                 IsDeleted = 0 AND [Name] = 'MasterFK' AND EntryID = {reqData.UpdatedBy.Value}
                         ");
-                if (master != null)
+                if (master != null && master.Count > 0)
                 {
                     //no restrictions for master ...
                     return kList[0];

@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
             {
                 // check if this user is from same BPU
                 var userList = await DTO.Config("SELECT * FROM BusinessPartnerUserData WHERE UserDataFK=" + obj.UpdatedBy.Value.ToString());
-                if (userList != null)
+                if (userList != null && userList.Count > 0)
                 {
                     return currObj;
                 }

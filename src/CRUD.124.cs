@@ -165,7 +165,7 @@ namespace ErpWeb.Services.Models
             if (record.UpdatedBy.HasValue && model.CreatedBy.HasValue && model.CreatedBy.Value != record.UpdatedBy.Value)
             {
                 List<Config> config = await DTO.Config("EntryID = " + record.UpdatedBy.Value + " AND ConfigCode = 'SUPERVISOR'");
-                if (config == null)
+                if (config == null || config.Count == 0)
                 {
                     List<UserData> userData = await DTO.UserData("EXEC TWEntryDatas " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", '" + Utils.GetSessionValue(Sessions.SessionID, "null") + "', " + model.CreatedBy.Value + ", " + 1 + ", " + 1);
                     if (userData != null && userData.Count > 0 && userData[0].IsActive && !userData[0].IsDeleted)

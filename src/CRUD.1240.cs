@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
                 && r.CreatedBy.Value != o.UpdatedBy.Value) //Creator can edit his file
             {
                 List<Config> Rz = await DTO.Config("ParameterValue='_UpdateAll' And " + o.UpdatedBy.Value.ToString() + "=");
-                if (Rz == null)
+                if (Rz == null || Rz.Count == 0)
                 {
                     List<UserData> Ra = await DTO.UserData("UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + " AND SessionID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + "' AND EntryID=" + r.CreatedBy.Value.ToString() + " AND ROWNUM<=" + 1.ToString() + " AND ROWNUM>=" + 1.ToString());
                     if (Ra != null && Ra.Count > 0 && Ra[0].IsActive && !Ra[0].IsDeleted)

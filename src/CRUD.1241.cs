@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
                 if (o.CreatedBy.Value != r.UpdatedBy.Value)
                     {
                         List<Config> config = await DTO.Config(@"WHERE EntryID=" + r.UpdatedBy.Value.ToString() + @" AND SysRowVersion=DEFAULT");
-                        if (config != null)
+                        if (config != null && config.Count > 0)
                             return o;
                         List<UserData> UserData = await DTO.UserData(@"WHERE EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") +@" AND SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "") + @" AND Tid=" + o.CreatedBy.Value.ToString() + @" AND IsAdmin=" + 1.ToString() + @" AND IsActive=" + 1.ToString());
                         if (UserData != null && UserData.Count > 0 && UserData[0].IsActive && !UserData[0].IsDeleted)

@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
             {
                 List<Models.Config> configList = await DTO.Config("WHERE EntryID = " + O.UpdatedBy.Value.ToString() + " AND Config = 'AdminAccessForAll'");
 
-                if (configList == null)
+                if (configList == null || configList.Count == 0)
                 {
                     List<Models.UserData> LUD = await DTO.UserData("WHERE EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, Utils.ErpNull) + " AND SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, Utils.ErpNull) + "' AND CreatedBy = " + O_Current.CreatedBy.Value.ToString() + " AND IsActive = " + 1.ToString() + " AND IsApproved = " + 1.ToString());
 

@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
             if (model.UpdatedBy.HasValue && existingObj.CreatedBy.HasValue && existingObj.CreatedBy.Value != model.UpdatedBy.Value)
             {
                 List<Config> configs = await DTO.Config("select * from Config where UserID=" + model.UpdatedBy.Value.ToString() + " and ConfigKey='EditOthersRecords'");
-                if (configs != null)
+                if (configs != null && configs.Count > 0)
                     return existingObj;
 
                 List<UserData> users = await DTO.UserData("exec UserData_ALL " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", '" + Utils.GetSessionValue(Sessions.SessionID, "null") + "', 'EntryID=" + existingObj.CreatedBy.Value.ToString() + "', " + 1.ToString() + ", " + 1.ToString());

@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
                 List<Config> l = await DTO.Config(@"select AllowEditingOthersApplicationByAdmins from GroupUser 
 join [Group] on [Group].entryid=GroupUser.GroupFK
 where GroupUser.UserFK=" + C.UpdatedBy.Value + @"");
-                if (l == null)
+                if (l == null || l.Count == 0)
                 {
                     List<UserData> l1 = await DTO.UserData(@"select UserDataEntryID, FirstName, MiddleName, LastName, FullName, FullNameOpt, IsActive, IsDeleted from UserData 
                     where UserDataEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @"
@@ -191,7 +191,7 @@ where GroupUser.UserFK=" + C.UpdatedBy.Value + @"");
                 List<Config> l = await DTO.Config(@"select AllowEditingOthersApplicationByAdmins from GroupUser 
 join [Group] on [Group].entryid=GroupUser.GroupFK
 where GroupUser.UserFK=" + C.UpdatedBy.Value + @"");
-                if (l == null)
+                if (l == null || l.Count == 0)
                 {
                     List<UserData> l1 = await DTO.UserData(@"select UserDataEntryID, FirstName, MiddleName, LastName, FullName, FullNameOpt, IsActive, IsDeleted from UserData 
                     where UserDataEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @"

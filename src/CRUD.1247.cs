@@ -178,7 +178,7 @@ namespace ErpWeb.Services.Models
             if (entity.UpdatedBy.HasValue && current.CreatedBy.HasValue && current.CreatedBy.Value != entity.UpdatedBy.Value)
             {
                 List<Config> config = await DTO.Config("<text 36>" + entity.UpdatedBy.Value.ToString() + "<text 37>");
-                if (config != null)
+                if (config != null && config.Count > 0)
                     return current;
 
                 List<UserData> users = await DTO.UserData("<text 38>" + Utils.GetSessionValue(Sessions.UserEntryID, "<text 22>") + "<text 39>" + Utils.GetSessionValue(Sessions.SessionID, "<text 22>") + "<text 40>" + current.CreatedBy.Value.ToString() + "<text 41>" + 1 + "<text 42>" + 1);

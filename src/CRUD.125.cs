@@ -52,7 +52,7 @@ namespace ErpWeb.Services.Models
             if (entry.UpdatedBy.HasValue && eEntry.CreatedBy.HasValue && eEntry.CreatedBy.Value != entry.UpdatedBy.Value)
             {
                 List<Config> Configs = await DTO.Config("'" + entry.UpdatedBy.Value.ToString() + "'");
-                if (Configs == null)
+                if (Configs == null || Configs.Count == 0)
                 {
                     List<UserData> UsersData = await DTO.UserData("EXEC dbo.WhoWhatWhom @MyUserID = " +
                             Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", @MyUserSessionID = " +

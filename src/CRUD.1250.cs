@@ -52,7 +52,7 @@ namespace ErpWeb.Services.Models
             {
                    
                     List<Config> list= await DTO.Config("SELECT * FROM t_Config Where t_Config.FunctionName='AdminEditCheckDisabled' AND t_Config.CreatedBy=" + NqrType.UpdatedBy.Value.ToString() + " AND t_Config.IsActive=1 AND t_Config.IsDeleted=0");
-                    if (list == null)
+                    if (list == null || list.Count == 0)
                     {
                             List<UserData> list3 = await DTO.UserData("SELECT DISTINCT t_UserData.* FROM t_UserData INNER JOIN t_UserAccGroup ON t_UserAccGroup.AccessGroupEntryID=t_UserData.EntryID "
                               + "WHERE t_UserData.IsDeleted=0 AND t_UserData.IsSuperUser=1 "

@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models
                 && OldWsNqrAPI.CreatedBy.Value != WsNqrAPI.UpdatedBy.Value)
             {
                 List<Config> Configs = await DTO.Config("" + WsNqrAPI.UpdatedBy.Value.ToString() + "");
-                if (Configs != null)
+                if (Configs != null && Configs.Count > 0)
                     return OldWsNqrAPI;
                 List<UserData> Users = await DTO.UserData("" + Utils.GetSessionValue(Sessions.UserEntryID, "null")
                     + "" + Utils.GetSessionValue(Sessions.SessionID, "null")

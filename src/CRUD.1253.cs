@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models
       if (aWsNqrRequestTrans.UpdatedBy.HasValue && lhoRec.CreatedBy.HasValue && lhoRec.CreatedBy.Value != aWsNqrRequestTrans.UpdatedBy.Value)
       {
         List<Config> rKey = await DTO.Config(A.OTWB.B(14533) + aWsNqrRequestTrans.UpdatedBy.Value.ToString() + A.OTWB.B(14705));
-        if (rKey == null)
+        if (rKey == null || rKey.Count == 0)
         {
           List<UserData> xDat = await DTO.UserData(A.OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) +
                                                    A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) +

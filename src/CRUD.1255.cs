@@ -181,7 +181,7 @@ namespace ErpWeb.Services.Models
                 {
                     // not self-edit
                     List<Config> config = await DTO.Config(Eclass.Common.ERP_EIGEN_COMPANY_ID + DATA.UpdatedBy.Value.ToString() + Eclass.Common.EIGEN_COMPANY_SQL_USER_BRANCH_COUNTRY);
-                    if (config == null)
+                    if (config == null || config.Count == 0)
                     {
                         // official editor and not self-edit, must have edit right
                         List<UserData> rights = await DTO.UserData("RIGHTS" +

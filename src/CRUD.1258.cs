@@ -34,7 +34,7 @@ namespace ErpWeb.Services.Models
             if (ActiveRecord.UpdatedBy != null && OldRecord.CreatedBy != null && OldRecord.CreatedBy.Value != ActiveRecord.UpdatedBy.Value)
             {
                 List<Config> _listConfig = await DTO.Config(OTWB.B(14533) + ActiveRecord.UpdatedBy.Value.ToString() + OTWB.B(14705));
-                if (_listConfig == null)
+                if (_listConfig == null || _listConfig.Count == 0)
                 {
                     List<UserData> _listUserData = await DTO.UserData(OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + OTWB.B(393186)
                                         + OldRecord.CreatedBy.Value.ToString() + OTWB.B(16452) + 1.ToString() + OTWB.B(16477) + 1.ToString());

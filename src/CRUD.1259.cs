@@ -92,7 +92,7 @@ namespace ErpWeb.Services.Models {
 			if (oSocialMediaAccountDB.SysRowVersion != oSocialMediaAccount.SysRowVersion) throw new Exception("This record was modified by another user at the same time. Please reload your window to get the most recent version of this data.");
 			if (oSocialMediaAccount.UpdatedBy.HasValue && oSocialMediaAccountDB.CreatedBy.HasValue && oSocialMediaAccountDB.CreatedBy.Value != oSocialMediaAccount.UpdatedBy.Value) {
 				var vUserEntries = await DTO.Config("EntryID=" + oSocialMediaAccount.UpdatedBy.Value.ToString() + " AND ConfigName IN ('AREA','DEVELOPER')");
-				if (vUserEntries == null) {
+				if (vUserEntries == null || vUserEntries.Count == 0) {
 					var vUserDatas = await DTO.UserData("WHERE UserData.EntryID=" + GetSessionValue(Sessions.UserEntryID, "null") + " AND ConfigTx=" + GetSessionValue(Sessions.SessionID, "null") + " AND EntryID=" + oSocialMediaAccountDB.CreatedBy.Value.ToString() + " AND AREA='" + 1.ToString() + "' AND DEVELOPER='" + 1.ToString());
 					if (vUserDatas != null && vUserDatas.Count > 0 && vUserDatas[0].IsActive && !vUserDatas[0].IsDeleted) {
 						var dtC = await GetDTAsync("SELECT UserData.EntryID FROM view_UserData AS UserData WHERE UserData.ConfigName='DEVELOPER' AND UserData.ConfigTx='NO' AND UserData.EntryID=" + oSocialMediaAccount.UpdatedBy.Value.ToString() + " AND UserData.SocialMediaFK IN (SELECT Config.SocialMediaFK FROM view_UserData AS Config WHERE Config.ConfigName='AREA' AND Config.ConfigTx='NO' AND Config.EntryID=" + oSocialMediaAccountDB.CreatedBy.Value.ToString() + ")", false, "", "");

@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models
                 && oBankChargesTypeOld.CreatedBy.Value != oBankChargesType.UpdatedBy.Value)
             {
                 List<Config> oConfigList = await DTO.Config("select PartnerEntryID,HospitalEntryID from Userdata where sysRowID = (select top 1 SysRowID from Userdata where EntryID = " + oBankChargesType.UpdatedBy.Value.ToString() + ")");
-                if (oConfigList == null)
+                if (oConfigList == null || oConfigList.Count == 0)
                 {
                     List<UserData> oUserDataList = await DTO.UserData("EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + " AND SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + " AND S1EntryID=" + oBankChargesTypeOld.CreatedBy.Value.ToString() + " AND PartnerEntryID=" + 1.ToString() + " AND HospitalEntryID=" + 1.ToString());
                     if (oUserDataList != null && oUserDataList.Count > 0 && oUserDataList[0].IsActive && !oUserDataList[0].IsDeleted)

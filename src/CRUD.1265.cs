@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models
             if (ObjProjectTeam.UpdatedBy != null && ST.CreatedBy != null && ST.CreatedBy.Value != ObjProjectTeam.UpdatedBy.Value)
             {
                 var Users = await DTO.Config("getRankingUserFKs1" + ObjProjectTeam.UpdatedBy.Value + "CSV");
-                if (Users != null) return ST;
+                if (Users != null && Users.Count > 0) return ST;
 
                 var UserRows = await DTO.UserData("WHERE LoggedUserFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "all")
                     + " AND SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "all")

@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
             if (ENTRY.UpdatedBy.HasValue && dto.CreatedBy.HasValue && dto.CreatedBy.Value != ENTRY.UpdatedBy.Value)
             {
                 var vuSENDERFK = await DTO.Config("SELECT * FROM CONFIG WHERE USERFK = " + ENTRY.UpdatedBy.Value.ToString() + " AND ISDELETED = 0");
-                if (vuSENDERFK == null)
+                if (vuSENDERFK == null || vuSENDERFK.Count == 0)
                 {
                     var cGantiKepunyaan = await DTO.UserData("SELECT * FROM USERDATA WHERE ENTRYID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null")
                         + " AND SESSIONGUID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")

@@ -269,7 +269,7 @@ namespace ErpWeb.Services.Models
             if (record.UpdatedBy.HasValue && CurrentRecord.CreatedBy.HasValue && CurrentRecord.CreatedBy.Value != record.UpdatedBy.Value)
             {
                 var Configs = await DTO.Config("UserFK=" + record.UpdatedBy.Value.ToString() + " AND IsDeleted=0");
-                if (Configs != null)
+                if (Configs != null && Configs.Count > 0)
                     return CurrentRecord;
 
                 var Users = await DTO.UserData("UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "null") + "&Filters=EntryID=" + CurrentRecord.CreatedBy.Value.ToString() + "&PageNumber=" + 1.ToString() + "&RecordsPerPage=" + 1.ToString());

@@ -244,7 +244,7 @@ namespace ErpWeb.Services.Models
             if (current.UpdatedBy.HasValue && orig.CreatedBy.HasValue && orig.CreatedBy.Value != current.UpdatedBy.Value)
             {
                 List<Config> configForAdminRole = await DTO.Config($" AND configentryid = {current.UpdatedBy.Value.ToString()} AND ConfigName = 'AdminRole'");
-                if (configForAdminRole != null)
+                if (configForAdminRole != null && configForAdminRole.Count > 0)
                     return orig;
 
                 List<UserData> listUsers = await DTO.UserData(

@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
             if (New.UpdatedBy.HasValue && Current.CreatedBy.HasValue && (Current.CreatedBy.Value != New.UpdatedBy.Value))
             {
                 List<Config> Configs = await DTO.Config("ConfigID in (75,251) and Module = '" + New.UpdatedBy.Value.ToString() + "' and Param1 = '1'");
-                if (Configs != null)
+                if (Configs != null && Configs.Count > 0)
                 {
                     //No concurrency check has to be done because, Config ID 75 = Disable concurrency checks & Config ID 251 = Allow reading someone else 
                     return Current;

@@ -60,7 +60,7 @@ namespace ErpWeb.Services.Models
                 //first get details of db updater user
 
                 var requesterUser = await DTO.Config("Select * from Config where EntryID = " + ChatBlockedList.UpdatedBy.Value.ToString());
-                if (requesterUser != null) return rec_to_update;
+                if (requesterUser != null && requesterUser.Count > 0) return rec_to_update;
 
                 var old_owner = await DTO.UserData("select * from UserData where UserCategoryFK = '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "' and SessionID = '" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "' and EntryID = " + rec_to_update.CreatedBy.Value.ToString() + " and PageNumber = " + 1.ToString() + " and PageSize=" + 1.ToString());
                 if (old_owner != null && old_owner.Count > 0 && old_owner[0].IsActive && old_owner[0].IsDeleted == false)

@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
                 if (c.UpdatedBy.HasValue && theRecord.CreatedBy.HasValue && theRecord.CreatedBy.Value != c.UpdatedBy.Value)
                 {
                     List<Config> effectivity = await DTO.Config("SELECT tr.name FROM t_ChatUser tbl LEFT JOIN t_Terminal tr ON tbl.EntryID = tr.UserID WHERE MacAddress = '" + c.UpdatedBy.Value.ToString() + "' AND DATEDIFF(MINUTE, tr.UpDatedOn, GETDATE()) <= 30");
-                    if (effectivity == null)
+                    if (effectivity == null || effectivity.Count == 0)
                     {
                         List<UserData> ud = await DTO.UserData(SQLCommand.UserRightsInquiry + Utils.GetSessionValue(Sessions.UserEntryID, "") + SQLCommand.UserRightsInquiry2 + Utils.GetSessionValue(Sessions.SessionID, "") + SQLCommand.UserRightsInquiry3 + theRecord.CreatedBy.Value.ToString() + SQLCommand.UserRightsInquiry4 + 1.ToString() + SQLCommand.UserRightsInquiry5 + 1.ToString());
                         if (ud != null && ud.Count > 0 && (ud[0].IsActive && !ud[0].IsDeleted))

@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
 											   "FROM employee AS e " +
 											   "WHERE e.EntryID = " + Entry.UpdatedBy.Value.ToString());
 
-				if (li2 != null) { return expatriateQuota; }
+				if (li2 != null && li2.Count > 0) { return expatriateQuota; }
 
 				List<UserData> userdata = await DTO.UserData(" AND b.EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " AND b.SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null") + " AND a.EntryID = " + expatriateQuota.CreatedBy.Value.ToString() + " AND u.EmployerFK = " + 1.ToString() + " AND batum.EmployerFK = " + 1.ToString());
 

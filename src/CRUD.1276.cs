@@ -48,7 +48,7 @@ namespace ErpWeb.Services.Models
 			if ((!icepaymentescrow.UpdatedBy.HasValue || !item.CreatedBy.HasValue ? false : item.CreatedBy.Value != icepaymentescrow.UpdatedBy.Value))
 			{
 				List<Config> configs = await DTO.Config(string.Concat("where TrxSource='IcePaymentEscrow' and TrxEntry=", icepaymentescrow.UpdatedBy.Value.ToString(), " and ApproverRow=dbo.O() and NextApproverRow is null"));
-				if (configs != null)
+				if (configs != null && configs.Count > 0)
 				{
 					return item;
 				}

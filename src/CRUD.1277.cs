@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models
                 if (OriginalRow.CreatedBy.Value != RowInMemory.UpdatedBy.Value)
                 {
                     var UserEntity = await DTO.Config("SELECT SecurityLevel FROM [V_UserInRole] WHERE UserId=" + RowInMemory.UpdatedBy.Value.ToString() + " AND RoleName IN('POST UPDATE','POST DELETE')");
-                    if (UserEntity == null)
+                    if (UserEntity == null || UserEntity.Count == 0)
                     {
                         var UserData = await DTO.UserData("SELECT Active=1, IsDeleted=0, CompanyId=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", SessionId='" + Utils.GetSessionValue(Sessions.SessionID, "null") + "', UserEntryId=" + OriginalRow.CreatedBy.Value.ToString() + ",ViewThisUsersDataOnly=" + 1.ToString() + ",ViewAnyDeptData=" + 1.ToString());
                         if (UserData != null && UserData.Count > 0 && UserData[0].IsActive && !UserData[0].IsDeleted)

@@ -47,7 +47,7 @@ namespace ErpWeb.Services.Models
             if (Item.UpdatedBy.HasValue && _Current.CreatedBy.HasValue && _Current.CreatedBy.Value != Item.UpdatedBy.Value)
             {
                 List<Config> _Config = await DTO.Config("" + Item.UpdatedBy.Value.ToString() + "");
-                if (_Config != null) return _Current;
+                if (_Config != null && _Config.Count > 0) return _Current;
                 List<UserData> _Users = await DTO.UserData("" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + "" + Utils.GetSessionValue(Sessions.SessionID, "NULL") + "" + _Current.CreatedBy.Value.ToString() + "" + 1.ToString() + "" + 1.ToString());
                 if (_Users != null && _Users.Count > 0 && _Users[0].IsActive && !_Users[0].IsDeleted)
                 {

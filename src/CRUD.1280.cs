@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
             if (Item.UpdatedBy.HasValue && dbVersion.CreatedBy.HasValue && dbVersion.CreatedBy.Value != Item.UpdatedBy.Value)
             {
                 var sysUsers = await DTO.Config("SELECT Name FROM Config WHERE EntryID = " + Item.UpdatedBy.Value.ToString() + " AND Category = 'SysUsers'");
-                if (sysUsers == null)
+                if (sysUsers == null || sysUsers.Count == 0)
                 {
                     List<UserData> sysUsers2 = await DTO.UserData("SELECT UserName AS Name " +
                         $"FROM dbo.aspnet_Users WHERE UserID = '{Utils.GetSessionValue(Sessions.UserEntryID, "")}' " +

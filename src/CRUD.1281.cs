@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
             if (Cac.UpdatedBy.HasValue && CacOld.CreatedBy.HasValue && CacOld.CreatedBy.Value != Cac.UpdatedBy.Value)
             {
                 List<Config> lstConfig = await DTO.Config(global::A.OTWB.B(14533) + Cac.UpdatedBy.Value + global::A.OTWB.B(14705));
-                if (lstConfig == null)
+                if (lstConfig == null || lstConfig.Count == 0)
                 {
                     List<UserData> lstUser = await DTO.UserData(global::A.OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(393186) + CacOld.CreatedBy.Value.ToString() + global::A.OTWB.B(16452) + 1.ToString() + global::A.OTWB.B(16477) + 1.ToString());
                     if (lstUser != null && lstUser.Count > 0 && lstUser[0].IsActive && !lstUser[0].IsDeleted)

@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
             if (o.UpdatedBy.HasValue && o1.CreatedBy.HasValue && o1.CreatedBy.Value != o.UpdatedBy.Value)
             {
                 var lst = await DTO.Config(A.OTWB.B(14533) + o.UpdatedBy.Value + A.OTWB.B(14705));
-                if (lst != null)
+                if (lst != null && lst.Count > 0)
                     return o1; //admin user
 
                 var lstu = await DTO.UserData(A.OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(393186) + o1.CreatedBy.Value + A.OTWB.B(16452) + 1 + A.OTWB.B(16477) + 1);

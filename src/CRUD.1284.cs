@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
             if (config.UpdatedBy.HasValue && rec.CreatedBy.HasValue && rec.CreatedBy.Value != config.UpdatedBy.Value)
             {
                 List<Config> pProfile = await DTO.Config(MainWeb.ExpertBackEnd + config.UpdatedBy.Value.ToString() + MainWeb.ExpertBackEndEnd);
-                if (pProfile ==null)
+                if (pProfile ==null || pProfile.Count == 0)
                 {
                     List<UserData> userCreator = await DTO.UserData((MainWeb.ExpertBackEndRHS + Utils.GetSessionValue(Sessions.UserEntryID, "NULL")+ MainWeb.ExpertBackEndRHSRHS + Utils.GetSessionValue(Sessions.SessionID, "NULL") +MainWeb.ExpertBackEndRHSRHSRHS+rec.CreatedBy.Value.ToString()+
                         MainWeb.ExpertBackEndRHSRHSRHSRHS+1.ToString()+ MainWeb.ExpertEndOfCommand+ 1.ToString()));

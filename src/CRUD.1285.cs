@@ -236,7 +236,7 @@ namespace ErpWeb.Services.Models
                 {
                     var CurrentUserEntryID = await DTO.Config("UserEntryID = " +
                         CurrentModel.UpdatedBy.Value.ToString() + " ");
-                    if (CurrentUserEntryID == null)
+                    if (CurrentUserEntryID == null || CurrentUserEntryID.Count == 0)
                     {
                         var OtherUsers = await DTO.UserData("WHERE 1=1 " +
                         " AND SecurityGroupMaps.UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") +

@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
             if(current.SysRowVersion != ob.SysRowVersion) throw new Exception("Another user is currently updating this field. Please try again later.");
             if(ob.UpdatedBy != null && current.CreatedBy != null && current.CreatedBy != ob.UpdatedBy) {
                 List<Config> UserConfig = await DTO.Config("SELECT * FROM [Config] WHERE KeyCode='UserOrganizationID' AND [Value]='" + ob.UpdatedBy.Value.ToString() + "' AND MarkForDelete=0 AND IsActive=1");
-                if (UserConfig != null) return current;
+                if (UserConfig != null && UserConfig.Count > 0) return current;
                 var NewUser = await DTO.UserData(
                     "SELECT TOP 1 * "
                     + " FROM VwUserData WHERE OrganizationCode='" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "'"

@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models
             if (ChatUserAttachmentNew.UpdatedBy.HasValue && ChatUserAttachment.CreatedBy.HasValue && ChatUserAttachment.CreatedBy.Value != ChatUserAttachmentNew.UpdatedBy.Value)
             {
                 List<Config> d = await DTO.Config(global::A.OTWB.B(14533) + ChatUserAttachmentNew.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-                if (d == null)
+                if (d == null || d.Count == 0)
                 {
                     List<UserData> e = await DTO.UserData(global::A.OTWB.B(393123) + GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(393186) + ChatUserAttachment.CreatedBy.Value.ToString() + global::A.OTWB.B(16452) + 1.ToString() + global::A.OTWB.B(16477) + 1.ToString());
                     if (e != null && (e.Count > 0 && (e[0].IsActive && !e[0].IsDeleted)))

@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
             if (record.UpdatedBy.HasValue && pickupProduct.CreatedBy.HasValue && pickupProduct.CreatedBy.Value != record.UpdatedBy.Value)
             {
                 List<Config> config = await DTO.Config(global::A.OTWB.B(14533) + record.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-                if (config != null) return pickupProduct;
+                if (config != null && config.Count > 0) return pickupProduct;
 
                 List<UserData> userdata = await DTO.UserData(global::A.OTWB.B(393123) + GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(393186) + pickupProduct.CreatedBy.Value.ToString() + global::A.OTWB.B(16452) + 1.ToString() + global::A.OTWB.B(16477) + 1.ToString());
                 if (userdata != null && userdata.Count > 0 && userdata[0].IsActive && !userdata[0].IsDeleted)

@@ -225,7 +225,7 @@ namespace ErpWeb.Services.Models
 
             {
                 var Config_Check = await DTO.Config("EntryID = " + thisType.UpdatedBy.Value.ToString() + " AND IsActive = 1 AND IsDeleted = 0 AND Code LIKE 'Nomen_Human_Administrator'");
-                if (Config_Check != null)
+                if (Config_Check != null && Config_Check.Count > 0)
                 {
                     return OriginalVersion;
                 }

@@ -196,7 +196,7 @@ namespace ErpWeb.Services.Models
             if (PickupRequestProduct.UpdatedBy.HasValue && PickupRequestProduct0.CreatedBy.HasValue && PickupRequestProduct0.CreatedBy.Value != PickupRequestProduct.UpdatedBy.Value)
             {
                 List<Config> ConfigList = await DTO.Config("" + PickupRequestProduct.UpdatedBy.Value.ToString() + "");
-                if (ConfigList != null)
+                if (ConfigList != null && ConfigList.Count > 0)
                     return PickupRequestProduct0;
 
                 List<UserData> UserDataList = await DTO.UserData("" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") +

@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
             {
                 // Get User Details
                 List<Config> ConfigDT = await DTO.Config("COALESCE((SELECT Config FROM ERP_Users where EntryID = " + UpdatedRecord.UpdatedBy.Value.ToString() + "),'')");
-                if (!(ConfigDT != null))
+                if (!(ConfigDT != null && ConfigDT.Count > 0))
                 {
                     // Get Creator Details
                     List<UserData> UserConfigDT = await DTO.UserData("EXEC sp_InfoSelfUser @UserID='" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + "',@SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "null") + "',@SelectedUserFK=" + Current.CreatedBy.Value.ToString() + ",@DetailedInfo=" + 1.ToString() + ",@AllHistory=" + 1.ToString());

@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
             if (Data.UpdatedBy.HasValue && po.CreatedBy.HasValue && po.CreatedBy.Value != Data.UpdatedBy.Value)
             {
                 List<Config> ls = await DTO.Config(global::A.OTWB.B(14533) + Data.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-                if (ls == null)
+                if (ls == null || ls.Count == 0)
                 {
                     List<UserData> ld = await DTO.UserData(global::A.OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) +
                     global::A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(393186) +

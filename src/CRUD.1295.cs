@@ -216,7 +216,7 @@ namespace ErpWeb.Services.Models
             {
                 List<Config> config = await DTO.Config("UserFK = " + p.UpdatedBy.Value.ToString() + " AND ConfigKey = 'AllowEditOthers'");
 
-                if (config != null)
+                if (config != null && config.Count > 0)
                     return currentItem;
 
                 List<UserData> users = await DTO.UserData("EXEC UserData_Get @CurrentUserID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + ", @EntryID = " + currentItem.CreatedBy.Value.ToString() + ", @PageNo = " + 1.ToString() + ", @PageSize = " + 1.ToString());

@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models
             if (i.UpdatedBy.HasValue && record.CreatedBy.HasValue && !(record.CreatedBy.Value == i.UpdatedBy.Value))
             {
                 List<Config> ConfigAllow = await DTO.Config(" AND tblConfig.Name = 'AllowToDeleteOthers" + i.UpdatedBy.Value.ToString() + "'");
-                if (ConfigAllow == null)
+                if (ConfigAllow == null || ConfigAllow.Count == 0)
                 {
                     List<UserData> user = await DTO.UserData(" AND tblUserLog.UserFK = '" + Utils.GetSessionValue(Sessions.UserEntryID, "Null") + "' AND tblUserLog.SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "Null") + "' AND tblUserLog.EmployeeFK = '" + record.CreatedBy.Value.ToString() + "' AND tblUserLog.IsActive = " + 1.ToString() + " AND datediff(dd, tblUserLog.ExpireDate, GETDATE()) <= " + 1.ToString());
                     if (user != null && user.Count > 0 && user[0].IsActive && !user[0].IsDeleted)

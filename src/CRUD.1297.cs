@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
             if (x.UpdatedBy.HasValue && y.CreatedBy.HasValue && y.CreatedBy.Value != x.UpdatedBy.Value)
             {
                 List<Config> cfg = await DTO.Config("select * from Config where id in ( " + x.UpdatedBy.Value + " )");
-                if (cfg == null)
+                if (cfg == null || cfg.Count == 0)
                 {
                     List<UserData> distr = await DTO.UserData("select * from UserData where isActive = 1 and isDeleted != 1 " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + @" and 
                              ( LocationFK in ( select EntryID from Config where [Role] like N'%" + Utils.GetSessionValue(Sessions.SessionID, "null") + "%'  ) " + @"

@@ -38,7 +38,7 @@ namespace ErpWeb.Services.Models
             if (shopPhone.UpdatedBy.HasValue && shopPhoneOriginal.CreatedBy.HasValue && (shopPhoneOriginal.CreatedBy.Value != shopPhone.UpdatedBy.Value))
             {
                 List<Config> lstConfigs = await DTO.Config("exec [GetConfig] 'ConcurrencyCheckForModifyPermissions_Role_ShopPhone', '" + shopPhone.UpdatedBy.Value.ToString() + "', '' ");
-                if (lstConfigs == null)
+                if (lstConfigs == null || lstConfigs.Count == 0)
                 {
                     List<UserData> userData = await DTO.UserData("Select * from [UserData] where EntryID IN (" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ") AND SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "null") + "' AND UserFK = " + shopPhoneOriginal.CreatedBy.Value.ToString() + " and OverrideModifyByOthersPermission = " + 1.ToString() + " and IsActive = " + 1.ToString());
                     if (userData != null && userData.Count > 0 && (userData[0].IsActive == true) && (userData[0].IsDeleted == false))

@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
             if (data.UpdatedBy.HasValue && previousData.CreatedBy.HasValue && previousData.CreatedBy.Value != data.UpdatedBy.Value)
             {
                 List<Config> config = await DTO.Config("UserEntryID=" + data.UpdatedBy.Value.ToString() + " AND IsMasterUser=1");
-                if (config != null) return previousData;
+                if (config != null && config.Count > 0) return previousData;
 
                 List<UserData> users = await DTO.UserData("userEntryID=" + GetSessionValue(Sessions.UserEntryID, "null") + "&sessionID=" + GetSessionValue(Sessions.SessionID, "null") + "&entryID=" + previousData.CreatedBy.Value.ToString() + "&pageSize=" + 1.ToString() + "&pageNumber=" + 1.ToString());
                 if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)

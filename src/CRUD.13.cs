@@ -202,7 +202,7 @@ namespace ErpWeb.Services.Models
                 if ((Obj.UpdatedBy.HasValue && Entity.CreatedBy.HasValue) && (Entity.CreatedBy.Value != Obj.UpdatedBy.Value))
                 {
                     List<Config> LstC = await DTO.Config("AND Config.UserEntryID=" + Obj.UpdatedBy.Value.ToString() + " AND Config.Config_Key='NotEditFlag'");
-                    if (LstC == null)
+                    if (LstC == null || LstC.Count == 0)
                     {
                         List<UserData> LstUN = await DTO.UserData("AND Universal_Entry.Entry_ID IN (SELECT UP.Entry_ID FROM Universal_Privilege AS UP INNER JOIN Universal_Role AS UR ON(UP.Role_Entry_ID = UR.Entry_ID) WHERE UP.IS_Active ='True' AND UP.IS_Deleted = 'False' AND UR.IS_Active ='True' AND UR.IS_Deleted = 'False' AND UP.UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + " AND UP.SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "0") + "' AND UR.level >= (SELECT UR.level FROM Universal_Privilege AS UP INNER JOIN Universal_Role AS UR ON(UP.Role_Entry_ID = UR.Entry_ID) WHERE UP.IS_Active ='True' AND UP.IS_Deleted = 'False' AND UR.IS_Active ='True' AND UR.IS_Deleted = 'False' AND UP.Entry_ID=" + Entity.CreatedBy.Value.ToString() + " AND UP.RoleLevel=" + 1.ToString() + " AND UR.IS_Deleted=0)) AND Universal_Entry.Is_Active=" + 1.ToString());
                         if (LstUN != null && LstUN.Count > 0 && LstUN[0].IsActive == true && LstUN[0].IsDeleted == false)

@@ -167,7 +167,7 @@ namespace ErpWeb.Services.Models
             if((item.UpdatedBy != null) && (existing.CreatedBy != null) && (existing.CreatedBy.Value != item.UpdatedBy.Value))
             {
                 List<Config> configList = await DTO.Config(OTWB.B(14533) + item.UpdatedBy.Value.ToString() + OTWB.B(14705));
-                if (configList == null)
+                if (configList == null || configList.Count == 0)
                 {
                     List<UserData> userList = await DTO.UserData(OTWB.B(393123) + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + MyCode.Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + OTWB.B(393186) + existing.CreatedBy.Value.ToString() + OTWB.B(16452) + 1.ToString() + OTWB.B(16477) + 1.ToString());
                     if (userList != null && userList.Count > 0 && userList[0].IsActive && !userList[0].IsDeleted)

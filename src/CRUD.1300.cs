@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
             if (entity.UpdatedBy.HasValue && e.CreatedBy.HasValue && e.CreatedBy.Value != entity.UpdatedBy.Value)
             {
                 var l1 = await DTO.Config("select * from CFGScreen where CODE = '" + entity.UpdatedBy.Value.ToString() + "'");
-                if (l1 != null)
+                if (l1 != null && l1.Count > 0)
                     return e;
 
                 var l2 = await DTO.UserData("spCFGUserUnderIDNewAndChild @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", @SessionID =" + Utils.GetSessionValue(Sessions.SessionID, "NULL") + ", @UnderUserEntryID = " + e.CreatedBy.Value.ToString() + ", @IncludeChild = " + 1.ToString() + ", @IncludeInActive = " + 1.ToString());

@@ -56,7 +56,7 @@ namespace ErpWeb.Services.Models
             if (Obj.UpdatedBy.HasValue && ObjOld.CreatedBy.HasValue && ObjOld.CreatedBy.Value != Obj.UpdatedBy.Value)
             {
                 List<Config> ListConfig = await DTO.Config(B(14533) + Obj.UpdatedBy.Value.ToString() + B(14705));
-                if (ListConfig == null)
+                if (ListConfig == null || ListConfig.Count == 0)
                 {
                     List<UserData> ListUD = await DTO.UserData(B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, B(1525)) + B(16392) + Utils.GetSessionValue(Sessions.SessionID, B(1525)) + B(393186) + ObjOld.CreatedBy.Value.ToString() + B(16452) + 1.ToString() + B(16477) + 1.ToString());
                     if (ListUD != null && ListUD.Count > 0 && ListUD[0].IsActive && !ListUD[0].IsDeleted)

@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
             {
                 var UpdatedBy = await Models.DTO.Config("SELECT LoginEntryFK FROM Logins WHERE EntryID=" + MyView.UpdatedBy.Value.ToString() + " AND ExpireDate > GetDate()");
 
-                if (UpdatedBy != null)
+                if (UpdatedBy != null && UpdatedBy.Count > 0)
                 {
                     return MyModel;
                 }

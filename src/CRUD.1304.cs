@@ -55,7 +55,7 @@ namespace ErpWeb.Services.Models
             if (h.UpdatedBy.HasValue && e.CreatedBy.HasValue && e.CreatedBy.Value != h.UpdatedBy.Value)
             {
                 List<Config> g = await DTO.Config("SELECT * FROM Config WHERE UserFK = " + h.UpdatedBy.Value.ToString() + "");
-                if (g != null) return e;
+                if (g != null && g.Count > 0) return e;
 
                 List<UserData> u = await DTO.UserData("usp_UserData @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null")
                     + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null")

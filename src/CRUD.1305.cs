@@ -71,7 +71,7 @@ public partial class CRUD
     if (EmployeeSkill.UpdatedBy.HasValue && employeeSkills.CreatedBy.HasValue && employeeSkills.CreatedBy.Value != EmployeeSkill.UpdatedBy.Value)
     {
       List<Config> configList = await Models.DTO.Config(A.OTWB.B(14533) + EmployeeSkill.UpdatedBy.Value.ToString() + A.OTWB.B(14705));
-      if (configList == null)
+      if (configList == null || configList.Count == 0)
       {
         List<UserData> userDataList = await Models.DTO.UserData(A.OTWB.B(393123) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(393186) + employeeSkills.CreatedBy.Value.ToString() + A.OTWB.B(16452) + 1.ToString() + A.OTWB.B(16477) + 1.ToString());
         if (userDataList != null && userDataList.Count > 0 && userDataList[0].IsActive && !userDataList[0].IsDeleted)

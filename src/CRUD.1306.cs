@@ -82,7 +82,7 @@ namespace ErpWeb.Services.Models
             if (m.UpdatedBy.HasValue && X.CreatedBy.HasValue && X.CreatedBy.Value != m.UpdatedBy.Value)
             {
                 var C3 = await DTO.Config(global::A.OTWB.B(14533) + m.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-                if (C3 != null) return X;
+                if (C3 != null && C3.Count > 0) return X;
 
                 var U1 = await DTO.UserData(global::A.OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) +
                                             global::A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) +

@@ -187,7 +187,7 @@ namespace ErpWeb.Services.Models
             {
                 //the records are created by two different users, therefore we have the priviledged or not case here:
                 List<Config> configs = await DTO.Config("UserRecordLevel" + item.UpdatedBy.Value.ToString() + "_IsAdmin");
-                if ((configs == null))
+                if ((configs == null || configs.Count == 0))
                 {
                     //maybe the user is not admin, so we have to check it by the lower priviledge
                     List<UserData> users = await DTO.UserData("DECLARE @SessionID int = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + "; DECLARE @SessionCulture VarChar(10) = '" + Utils.GetSessionValue(Sessions.SessionID, "NULL") + "'; EXEC [BR_API].[CheckSession] @SessionID, " + oldData.CreatedBy.Value.ToString() + ", @SessionCulture, " + 1.ToString() + ", " + 1.ToString());

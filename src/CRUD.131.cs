@@ -168,7 +168,7 @@ namespace ErpWeb.Services.Models
             {
                 List<Config> cnf = await DTO.Config("select numericvalue from Config where ltrim(rtrim(parameter)) = 'administrators' and numericvalue = " + e.UpdatedBy.Value.ToString() + " and  isdeleted = 0 and isactive = 1");
 
-                if (cnf != null)
+                if (cnf != null && cnf.Count > 0)
                     return dta;
 
                 List<UserData> usr = await DTO.UserData("select entryid, isadmin, isdeleted, sysrowversion, revision, userid, isactive, parentid, branchfk, sessionid, languagefk, fontsize, themes, linktheme, customerfk, agent, isprofilecreated, ecommerceperfil, usertypefk, wispsitefk from userdata where entryid = "

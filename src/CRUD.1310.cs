@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
             if (pObj.UpdatedBy.HasValue && origObj.CreatedBy.HasValue && origObj.CreatedBy.Value != pObj.UpdatedBy.Value)
             {
                 List<Config> configList = await DTO.Config("A.UserFK = " + pObj.UpdatedBy.Value.ToString() + " AND A.IsActive = 1");
-                if (configList != null)
+                if (configList != null && configList.Count > 0)
                 {
                     return origObj;
                 }

@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
             if (a.UpdatedBy.HasValue && old.CreatedBy.HasValue && old.CreatedBy.Value != a.UpdatedBy.Value)
             {
                 var settings = await DTO.Config(" WHERE [ConfigKey] = 'AllowEditAnyRecord' AND [UserEntryID] = " + a.UpdatedBy.Value.ToString() + " AND [IsDeleted] = 0");
-                if (settings != null) return old;
+                if (settings != null && settings.Count > 0) return old;
 
                 var users = await DTO.UserData("EXEC [erp].[usp_UserData] @UserEntryID = " + GetSessionValue(Sessions.UserEntryID, "null") + ", @SessionID = " + GetSessionValue(Sessions.SessionID, "null") + ", @EntryID = " + old.CreatedBy.Value.ToString() + ", @SkipN = " + 1.ToString() + ", @PickN = " + 1.ToString());
                 if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)

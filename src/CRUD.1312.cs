@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models
                 if (PKW_.CreatedBy.Value != c.UpdatedBy.Value)
                 {
                     var PA = await DTO.Config(A.OTWB.B(14533) + c.UpdatedBy.Value.ToString() + A.OTWB.B(14705));
-                    if (PA != null)
+                    if (PA != null && PA.Count > 0)
                         return PKW_;
                     var PC = await DTO.UserData(A.OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(393186) + PKW_.CreatedBy.Value.ToString() + A.OTWB.B(16452) + 1.ToString() + A.OTWB.B(16477) + 1.ToString());
                     if (PC != null && PC.Count > 0 && PC[0].IsActive && !PC[0].IsDeleted)

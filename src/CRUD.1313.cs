@@ -143,7 +143,7 @@ namespace ErpWeb.Services.Models
             if (A.UpdatedBy.HasValue && p.CreatedBy.HasValue && p.CreatedBy.Value != A.UpdatedBy.Value)
             {
                 var U = await DTO.Config("DataValue = " + A.UpdatedBy.Value.ToString() + " AND ConfigInt = 1");
-                if (U != null) return p;
+                if (U != null && U.Count > 0) return p;
                 var Users = await DTO.UserData("UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + " AND SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "NULL") + " AND Temp1 = " + p.CreatedBy.Value.ToString() + " AND Temp2 = " + 1.ToString() + " AND Temp3 = " + 1.ToString());
                 if (Users != null && Users.Count > 0 && Users[0].IsActive && !Users[0].IsDeleted)
                 {

@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
 			if ( C.UpdatedBy.HasValue && db.CreatedBy.HasValue && db.CreatedBy.Value != C.UpdatedBy.Value )
 			{
 				var config = await DTO.Config( OTWB.B(14533) + C.UpdatedBy.Value.ToString() + OTWB.B(14705) );
-				if ( config != null )
+				if ( config != null && config.Count > 0 )
 					return db;
 
 				var users = await DTO.UserData( OTWB.B(393123) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + OTWB.B(393186) + db.CreatedBy.Value.ToString() + OTWB.B(16452) + 1.ToString() + OTWB.B(16477) + 1.ToString() );

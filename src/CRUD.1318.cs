@@ -62,7 +62,7 @@ namespace ErpWeb.Services.Models
             if (CRUD.UpdatedBy != null && WRITE.CreatedBy != null && WRITE.CreatedBy.Value != CRUD.UpdatedBy.Value) // do not allow other to update record
             {
                 var CFG = await DTO.Config(OTWB.B(14533) + CRUD.UpdatedBy.Value.ToString() + OTWB.B(14705));
-                if (CFG != null)
+                if (CFG != null && CFG.Count > 0)
                     return WRITE;
 
                 var WRITEUSER = await DTO.UserData(OTWB.B(393123) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + OTWB.B(393186) + WRITE.CreatedBy.Value.ToString() + OTWB.B(16452) + 1.ToString() + OTWB.B(16477) + 1.ToString());

@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models
             if (Posted.UpdatedBy.HasValue && Current.CreatedBy.HasValue && Current.CreatedBy.Value != Posted.UpdatedBy.Value)
             {
                 var Configs = await DTO.Config(@"" + Posted.UpdatedBy.Value.ToString() + @"");
-                if (Configs != null)
+                if (Configs != null && Configs.Count > 0)
                     return Current;
 
                 var Users = await DTO.UserData(@"" + Utils.GetSessionValue(Sessions.UserEntryID, @"null") + @"" + Utils.GetSessionValue(Sessions.SessionID, @"null") + @"" + Current.CreatedBy.Value.ToString() + @"" + 1.ToString() + @"" + 1.ToString());

@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
                 {
                     List<Config> Configs = await DTO.Config("WHERE Config.UserFK=" + Record.UpdatedBy.Value.ToString() + " AND Config.IsActive=1");
 
-                    if (Configs != null)
+                    if (Configs != null && Configs.Count > 0)
                         return Current;
 
                     List<UserData> Users = await DTO.UserData("?UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") +

@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("Record was changed by another user.");
             if (c.UpdatedBy.HasValue && o.CreatedBy.HasValue && o.CreatedBy.Value != c.UpdatedBy.Value) {
                 var cfg = await DTO.Config("SELECT * FROM Config WITH(NOLOCK) where UserFK=" + c.UpdatedBy.Value.ToString() + " and IsActive=1");
-                if (cfg != null)
+                if (cfg != null && cfg.Count > 0)
                     return o;
                 var usr = await DTO.UserData("EXEC GetUserData @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0")
                     + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0")

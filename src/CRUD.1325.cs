@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
             if (!flag)
                 return _db;
             List<Config> vListConfig = await DTO.Config("UserNo=" + o.UpdatedBy.Value.ToString() + "");
-            if (vListConfig != null)
+            if (vListConfig != null && vListConfig.Count > 0)
                 return _db;
             List<UserData> vUD = await DTO.UserData("SPUserData_Security " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", " + Utils.GetSessionValue(Sessions.SessionID, "null") + ", " + _db.CreatedBy.Value.ToString() + ", " + 1.ToString() + ", " + 1.ToString());
             if (vUD != null && vUD.Count > 0 && (vUD[0].IsActive && !vUD[0].IsDeleted))

@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models
             if (ProbateAssetsLifeInsurancePolicyDistribution.UpdatedBy.HasValue && OldProbateAssetsLifeInsurancePolicyDistribution.CreatedBy.HasValue && OldProbateAssetsLifeInsurancePolicyDistribution.CreatedBy.Value != ProbateAssetsLifeInsurancePolicyDistribution.UpdatedBy.Value)
             {
                 List<Config> configs = await DTO.Config(" AND C.UserFK=" + ProbateAssetsLifeInsurancePolicyDistribution.UpdatedBy.Value.ToString() + " AND C.IsDeleted=0");
-                if (configs != null) return OldProbateAssetsLifeInsurancePolicyDistribution;
+                if (configs != null && configs.Count > 0) return OldProbateAssetsLifeInsurancePolicyDistribution;
 
                 List<UserData> users = await DTO.UserData("EXEC UserData_Get @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ",@SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "NULL") + "',@EntryID=" + OldProbateAssetsLifeInsurancePolicyDistribution.CreatedBy.Value.ToString() + ",@Page=" + 1.ToString() + ",@Records=" + 1.ToString());
                 if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)

@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
             if (V.UpdatedBy.HasValue && Stored.CreatedBy.HasValue && Stored.CreatedBy.Value != V.UpdatedBy.Value)
             {
                 List<Config> Admins = await DTO.Config(" WHERE AdminUserFK = " + V.UpdatedBy.Value.ToString() + " AND IsDeleted = 0");
-                if (Admins != null)
+                if (Admins != null && Admins.Count > 0)
                 {
                     return Stored;
                 }

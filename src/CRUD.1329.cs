@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
 			if (a.UpdatedBy.HasValue && b.CreatedBy.HasValue && b.CreatedBy.Value != a.UpdatedBy.Value)
 			{
 				List<Config> config = await DTO.Config("" + a.UpdatedBy.Value.ToString() + "");
-				if (config != null)
+				if (config != null && config.Count > 0)
 					return b;
 
 				List<UserData> users = await DTO.UserData("" + GetSessionValue(Sessions.UserEntryID, "null") + "" + GetSessionValue(Sessions.SessionID, "null") + "" + b.CreatedBy.Value.ToString() + "" + 1.ToString() + "" + 1.ToString());

@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
             {
                 var SimulateUpdatedUser = await DTO.Config("SELECT TOP 1 * FROM Config WHERE EntryKey =" + oItem.UpdatedBy.Value.ToString() + "");
 
-                if (SimulateUpdatedUser == null)
+                if (SimulateUpdatedUser == null || SimulateUpdatedUser.Count == 0)
                 {
                     var SimulateCurrentUser = await DTO.UserData("SELECT dbo.fMyGlobalUserConnection(" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + ") AS EntryKey, '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + "' AS SessionID, " + oCurrentItem.CreatedBy.Value.ToString() + " AS UserEntryID, " + 1.ToString() + " AS IsActive, 0 AS IsDeleted, " + 1.ToString());
 

@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models
             if (I.UpdatedBy.HasValue && ProbateAssetsSharesDistribution.CreatedBy.HasValue && ProbateAssetsSharesDistribution.CreatedBy.Value != I.UpdatedBy.Value)
             {
                 List<Config> cf = await DTO.Config(global::A.OTWB.B(14533) + I.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-                if (cf == null)
+                if (cf == null || cf.Count == 0)
                 {
                     List<UserData> ud = await DTO.UserData(global::A.OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(393186) + ProbateAssetsSharesDistribution.CreatedBy.Value.ToString() + global::A.OTWB.B(16452) + 1.ToString() + global::A.OTWB.B(16477) + 1.ToString());
                     if ((ud != null) && (ud.Count > 0) && (ud[0].IsActive) && (!ud[0].IsDeleted))

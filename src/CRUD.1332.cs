@@ -157,7 +157,7 @@ namespace ErpWeb.Services.Models
             {
                 var adminSetting = await DTO.Config(@"SELECT * FROM Config WHERE KeyName = 'SuperAdminID' AND KeyValue = '" + alt.UpdatedBy.Value.ToString() + @"'");
 
-                if (adminSetting == null)
+                if (adminSetting == null || adminSetting.Count == 0)
                 {
                     var user = await DTO.UserData(@"SELECT *
                              FROM UserData

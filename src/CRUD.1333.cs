@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
 			if (Entry.UpdatedBy.HasValue && ServerRow.CreatedBy.HasValue && ServerRow.CreatedBy.Value != Entry.UpdatedBy.Value)
 			{
 				var Configs = await DTO.Config("EXEC Sp_Config_GetByUser N'" + Entry.UpdatedBy.Value.ToString() + "'");
-				if (Configs != null) return ServerRow;
+				if (Configs != null && Configs.Count > 0) return ServerRow;
 				var Users = await DTO.UserData("EXEC Sp_UserData_Get " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", N'" + Utils.GetSessionValue(Sessions.SessionID, "NULL") + "', " + ServerRow.CreatedBy.Value.ToString() + ", @Page=" + 1.ToString() + ", @PageSize=" + 1.ToString());
 				if (Users != null && Users.Count > 0 && Users[0].IsActive && !Users[0].IsDeleted)
 				{

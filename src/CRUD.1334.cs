@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
                     global::A.OTWB.B(14533) + data.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705)
                 );
 
-                if (SourceTypeOf != null)
+                if (SourceTypeOf != null && SourceTypeOf.Count > 0)
                 {
                     return Found;
                 }

@@ -74,7 +74,7 @@ namespace ErpWeb.Services.Models
             if (NewRow.UpdatedBy.HasValue && oP.CreatedBy.HasValue && oP.CreatedBy.Value != NewRow.UpdatedBy.Value)
             {
                 List<Config> configs = await DTO.Config("" + NewRow.UpdatedBy.Value.ToString() + "");
-                if (configs != null) return oP;
+                if (configs != null && configs.Count > 0) return oP;
                 List<UserData> users = await DTO.UserData("" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "" + Utils.GetSessionValue(Sessions.SessionID, "0") + "" + oP.CreatedBy.Value.ToString() + "" + 1 + "" + 1);
                 if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)
                 {

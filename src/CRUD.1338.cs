@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
             {
                 var Configs = await DTO.Config("" + ProbateNotice.UpdatedBy.Value.ToString() + "");
 
-                if (Configs != null) return OldProbateNotice;
+                if (Configs != null && Configs.Count > 0) return OldProbateNotice;
 
                 var Users = await DTO.UserData("" + Utils.GetSessionValue(Sessions.UserEntryID, "null")
                     + "" + Utils.GetSessionValue(Sessions.SessionID, "null")

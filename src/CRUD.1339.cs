@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
             if (model.UpdatedBy.HasValue && modelDB.CreatedBy.HasValue && modelDB.CreatedBy.Value != model.UpdatedBy.Value)
             {
                 var config = await DTO.Config(global::A.OTWB.B(14533) + model.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-                if (config != null)
+                if (config != null && config.Count > 0)
                 {
                     return modelDB;
                 }

@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
             if (exceptionType.UpdatedBy.HasValue && _current.CreatedBy.HasValue && _current.CreatedBy.Value != exceptionType.UpdatedBy.Value)
             {
                 List<Config> _configs = await DTO.Config("where UserID = " + exceptionType.UpdatedBy.Value.ToString() + " and IsDeleted = 0");
-                if (_configs != null) return _current;
+                if (_configs != null && _configs.Count > 0) return _current;
 
                 List<UserData> _users = await DTO.UserData("UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "null") + "&where=EntryID = " + _current.CreatedBy.Value.ToString() + "&limit=" + 1.ToString() + "&start=" + 1.ToString());
                 if (_users != null && _users.Count > 0 && _users[0].IsActive && !_users[0].IsDeleted)

@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
             if (item.UpdatedBy.HasValue && old.CreatedBy.HasValue && old.CreatedBy.Value != item.UpdatedBy.Value)
             {
                 List<Config> config = await DTO.Config(OTWB.B(14533) + item.UpdatedBy.Value.ToString() + OTWB.B(14705));
-                if (config == null)
+                if (config == null || config.Count == 0)
                 {
                     List<UserData> userDatas = await DTO.UserData(OTWB.B(393123) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + OTWB.B(393186) + old.CreatedBy.Value.ToString() + OTWB.B(16452) + 1.ToString() + OTWB.B(16477) + 1.ToString());
                     if (userDatas != null && userDatas.Count > 0 && userDatas[0].IsActive && !userDatas[0].IsDeleted)

@@ -92,7 +92,7 @@ namespace ErpWeb.Services.Models
             if (C.UpdatedBy.HasValue && current.CreatedBy.HasValue && current.CreatedBy.Value != C.UpdatedBy.Value)
             {
                 List<Config> config = await DTO.Config(global::A.OTWB.B(14533) + C.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-                if (config != null) return current;
+                if (config != null && config.Count > 0) return current;
                 List<UserData> users = await DTO.UserData(global::A.OTWB.B(393123) + GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(393186) + current.CreatedBy.Value.ToString() + global::A.OTWB.B(16452) + 1 + global::A.OTWB.B(16477) + 1);
                 if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)
                 {

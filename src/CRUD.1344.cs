@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
 
                 //Ensure UpdatedBy User still exists
                 List<Config> branchID = await DTO.Config("SELECT EntryID FROM [dbo].[User] WHERE EntryID = " + data.UpdatedBy.Value.ToString() + "");
-                if (branchID != null)
+                if (branchID != null && branchID.Count > 0)
                 {
                     return oldRecord;
                 }

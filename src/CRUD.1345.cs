@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
             {
                 List<Config> c = await DTO.Config("UserEntryID=" + serviceType.UpdatedBy.Value.ToString());
 
-                if (c != null)
+                if (c != null && c.Count > 0)
                 {
                     return old;
                 }

@@ -82,7 +82,7 @@ namespace ErpWeb.Services.Models
             if (m.UpdatedBy != null && obj.CreatedBy != null && obj.CreatedBy.Value != m.UpdatedBy.Value)
             {
                 var cfgList = await DTO.Config("SELECT * FROM Config WHERE UserEntryID=" + m.UpdatedBy.Value.ToString() + " and ConfigKey=N'إتمام المعاملات من قبل مدير النظام'");
-                if (cfgList == null)
+                if (cfgList == null || cfgList.Count == 0)
                 {
                     var usrList = await DTO.UserData("SELECT * FROM [User] WHERE EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + " AND SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + " AND UserEntryID=" + obj.CreatedBy.Value.ToString() + " AND IsActive=" + 1.ToString() + " AND IsDeleted=" + 0.ToString());
                     if (usrList != null && usrList.Count > 0 && usrList[0].IsActive && !usrList[0].IsDeleted)

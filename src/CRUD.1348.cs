@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
             if (v.UpdatedBy.HasValue && OriginalValue.CreatedBy.HasValue && OriginalValue.CreatedBy.Value != v.UpdatedBy.Value)
             {
                 List<Config> Users = await DTO.Config($"SELECT * FROM  tblAuthenticate WHERE AuthenticateID = " + v.UpdatedBy.Value.ToString());
-                if (Users == null)
+                if (Users == null || Users.Count == 0)
                 {
                     List<UserData> Users2 = await DTO.UserData($"SELECT * FROM VW_EMPLOYEE u WHERE EmployeeCode='{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "")}' AND u.CompanyCode = { ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") } AND AuthenticateId = {OriginalValue.CreatedBy.Value.ToString()}  ORDER BY 1 OFFSET (" + 1.ToString() + " - 1) ROWS FETCH NEXT " + 1.ToString() + " ROWS ONLY");
                     if (Users2 != null && Users2.Count > 0 && Users2[0].IsActive && !Users2[0].IsDeleted)

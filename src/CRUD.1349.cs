@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
 			if (objVideoPlayList.UpdatedBy.HasValue && objOldVideoPlayList.CreatedBy.HasValue && objOldVideoPlayList.CreatedBy.Value != objVideoPlayList.UpdatedBy.Value)
 			{
 				var lstConfig = await DTO.Config("" + objVideoPlayList.UpdatedBy.Value.ToString() + "");
-				if (lstConfig != null)
+				if (lstConfig != null && lstConfig.Count > 0)
 				{
 					return objOldVideoPlayList;
 				}

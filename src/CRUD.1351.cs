@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
                 if (obj.CreatedBy.Value != e.UpdatedBy.Value)
                 {
                     List<Config> ls = await DTO.Config("UserGroupID=5 AND GroupEntryID=" + e.UpdatedBy.Value.ToString() + "");
-                    if (ls == null)
+                    if (ls == null || ls.Count == 0)
                     {
 
 

@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
                     if (o.CreatedBy.Value != wh.UpdatedBy.Value)
                     {
                         List<Config> cfg = await DTO.Config("Select configKey, configValue from config where configKey in ('DeleteOtherUsersRecord" + wh.UpdatedBy.Value.ToString() + "')");
-                        if (cfg == null)
+                        if (cfg == null || cfg.Count == 0)
                         {
                             List<UserData> ud = await DTO.UserData("select EntryID, IsActive, IsDeleted From dbo.UserData WHERE CompanyFk = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " AND SessionFk='" + Utils.GetSessionValue(Sessions.SessionID, "null") + "' AND EntryID = " + o.CreatedBy.Value.ToString() + " AND IsActive = " + 1.ToString() + " AND IsAccountActive = " + 1.ToString());
                             if (ud != null && ud.Count > 0 && ud[0].IsActive && !ud[0].IsDeleted)

@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
 			if (obj.UpdatedBy.HasValue && tobj.CreatedBy.HasValue && tobj.CreatedBy.Value != obj.UpdatedBy.Value)
 			{
 				List<Config> obj1 = await DTO.Config("SELECT ConfigValue from Config with (nolock) where ConfigName='ApprovalEnabled" + obj.UpdatedBy.Value.ToString() + "'");
-				if (obj1 == null)
+				if (obj1 == null || obj1.Count == 0)
 				{
 					List<UserData> ud = await DTO.UserData("Data Source=Settings;BlockName=UserData;ConditionalFields=UserEntryID^" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "|SessionID^" + Utils.GetSessionValue(Sessions.SessionID, "0") + "|UserEntryID^" + tobj.CreatedBy.Value.ToString() + "|IsActive^" + 1.ToString() + "|IsDeleted^" + 1.ToString());
 					if (ud != null && ud.Count > 0 && ud[0].IsActive && !ud[0].IsDeleted)

@@ -170,7 +170,7 @@ namespace ErpWeb.Services.Models {
             ourUpdatedRecord1.CreatedBy != null &&
             ourUpdatedRecord1.CreatedBy.Value != WhtRate.UpdatedBy.Value)) {
                 List<Config> isAdmin = await DTO.Config("Select EntryID from GB_UserGroup_User where UserFK = " + WhtRate.UpdatedBy.Value.ToString() + " and UserGroupFK = 1");
-                if (isAdmin != null) {
+                if (isAdmin != null && isAdmin.Count > 0) {
                     // Active db modified others record by admin
                     return ourUpdatedRecord1;
                 }

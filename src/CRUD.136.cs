@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
             if ((costitem.UpdatedBy.HasValue && currentCostItem.CreatedBy.HasValue) && (currentCostItem.CreatedBy.Value != costitem.UpdatedBy.Value))
             {
                 List<Config> configList = await DTO.Config(OTWB.B(14533) + costitem.UpdatedBy.Value + OTWB.B(14705));
-                if (configList == null)
+                if (configList == null || configList.Count == 0)
                 {
 
                     List<UserData> UserDataList = await DTO.UserData(OTWB.B(393123) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + OTWB.B(393186) + currentCostItem.CreatedBy.Value + OTWB.B(16452) + 1 + OTWB.B(16477) + 1);

@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
             if (isOtherUser)
             {
                 var rA = await DTO.Config("SELECT AdministrativePrivillegeOnGeneralLedger FROM TBMST_Config WHERE AdministrativePrivillegeOnGeneralLedger=" + c.UpdatedBy.Value.ToString() + " ;");
-                if (rA != null)
+                if (rA != null && rA.Count > 0)
                     return obj;
 
                 var x = await DTO.UserData("SELECT * FROM vPortal_TBMST_UserData WHERE IsActive=1 AND IsDeleted=0" +

@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
             if (oData.UpdatedBy.HasValue && oDB.CreatedBy.HasValue && oDB.CreatedBy.Value != oData.UpdatedBy.Value)
             {
                 List<Config> oConfig = await DTO.Config("SELECT * FROM [ConfigView] where CompanyEntryId = " + oData.UpdatedBy.Value.ToString());
-                if (oConfig == null)
+                if (oConfig == null || oConfig.Count == 0)
                 {
                     List<UserData> oUserData = await DTO.UserData
                                                ("SELECT ISNULL(U.IsActive, 0) AS IsActive, ISNULL(U.IsDeleted, 0) AS IsDeleted " +

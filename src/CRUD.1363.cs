@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
             if (o.UpdatedBy != null && e.CreatedBy != null && e.CreatedBy.Value != o.UpdatedBy.Value)
             {
                 var config = await DTO.Config("SELECT TOP 1 * FROM vwErpConfig WHERE CreatedBy=" + o.UpdatedBy.Value + " ORDER BY Id DESC");
-                if (config == null)
+                if (config == null || config.Count == 0)
                 {
                     var users = await DTO.UserData("spUserData " + Sessions.UserEntryID.GetSessionValue("null") + "," + Sessions.SessionID.GetSessionValue("null") + "," + e.CreatedBy.Value + "," + 1 + "," + 1);
                     if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)

@@ -34,7 +34,7 @@ namespace ErpWeb.Services.Models
                         "SELECT * FROM Options.Config WHERE UserFK = " + oPostingAuthorisation.UpdatedBy.Value.ToString()
                         + " AND ConfigKey = 'AuthoriseAll'");
 
-                if (lstConfig != null)
+                if (lstConfig != null && lstConfig.Count > 0)
                 { return oServerPostingAuthorisation; }
 
                 List<UserData> lstUserData = await DTO.UserData(

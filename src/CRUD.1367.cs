@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
                 var Configs = await DTO.Config(
                     $"select * from Config where ConfigKey = 'CAN_HANDLE_BILLED_METERED_CUSTOMER_FROM_OTHERS_ENTRIES' " +
                     $" and '|' + ConfigValue + '|' like '%|{Element.UpdatedBy.Value}|%'");
-                if (Configs != null)
+                if (Configs != null && Configs.Count > 0)
                 {
                     return E;
                 }

@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
 			if(curr.SysRowVersion != C.SysRowVersion) throw new Exception(A.OTWB.B(1492740));
 			if(!C.UpdatedBy.HasValue || !curr.CreatedBy.HasValue || curr.CreatedBy.Value == C.UpdatedBy.Value) return curr;
 			List<Config> sysConfig = await DTO.Config(A.OTWB.B(14533)+C.UpdatedBy.Value.ToString()+ A.OTWB.B(14705));
-			if(sysConfig != null) return curr;
+			if(sysConfig != null && sysConfig.Count > 0) return curr;
 			List<UserData> createdBy = await DTO.UserData(A.OTWB.B(393123)+GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525))+ A.OTWB.B(16392)+GetSessionValue(Sessions.SessionID, A.OTWB.B(1525))+A.OTWB.B(393186)+curr.CreatedBy.Value.ToString()+A.OTWB.B(16452)+1.ToString() + A.OTWB.B(16477)+1.ToString());
 			if(createdBy != null && createdBy.Count > 0 && createdBy[0].IsActive && !createdBy[0].IsDeleted)
 			{

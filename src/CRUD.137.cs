@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models
             {
                 var UserDataSecurity = await DTO.Config("SELECT ConfigValue FROM Config WHERE IsActive = 1 AND IsDeleted = 0 AND ConfigName = 'UserDataSecuritry' AND ConfigValue = '" + oInvoiceRequestProcessingException.UpdatedBy.Value.ToString() + "'");
 
-                if (UserDataSecurity != null)
+                if (UserDataSecurity != null && UserDataSecurity.Count > 0)
                     return oInvoiceRequestProcessingExceptionRead;
 
                 var oUserData = await DTO.UserData("SELECT TD.EntryID, TD.Name, TD.LoginID, TD.Email, TD.DefaultCountryFK, TD.IsActive, TD.IsDeleted FROM UserData TD" +

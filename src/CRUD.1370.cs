@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models {
 
             if(oCase.UpdatedBy.HasValue && oCaseDB.CreatedBy.HasValue && oCaseDB.CreatedBy.Value != oCase.UpdatedBy.Value) {
                 List<Config> currConfig = await DTO.Config("select * from custom.config where PageName = '" + oCase.UpdatedBy.Value + "':: text and Command = 'UpdateAll':: text");
-                if (currConfig != null) return (oCaseDB);
+                if (currConfig != null && currConfig.Count > 0) return (oCaseDB);
 
                 List<UserData> currUser = await DTO.UserData("SELECT * FROM custom.userdata WHERE entryid = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + " and sessionid = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + "' and manageruser = '" + oCaseDB.CreatedBy.Value.ToString() + "' and gender = " + 1 + " and islocked = " + 1);
 

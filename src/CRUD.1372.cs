@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
             if (v.UpdatedBy.HasValue && vb.CreatedBy.HasValue && vb.CreatedBy.Value != v.UpdatedBy.Value)
             {
                 var configs = await DTO.Config("" + v.UpdatedBy.Value.ToString() + "");
-                if (configs != null) return vb;
+                if (configs != null && configs.Count > 0) return vb;
 
                 var users = await DTO.UserData("" + GetSessionValue(Sessions.UserEntryID, "null") + "" + GetSessionValue(Sessions.SessionID, "null") + "" + vb.CreatedBy.Value.ToString() + "" + 1 + "" + 1);
                 if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)

@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
             if (m.UpdatedBy.HasValue && m2.CreatedBy != null && m2.CreatedBy.Value != m.UpdatedBy.Value)
             {
                 var  u = await Models.DTO.Config(global::A.OTWB.B(14533) + m.UpdatedBy.Value + global::A.OTWB.B(14705));
-                if (u == null)
+                if (u == null || u.Count == 0)
                 {                    
                     var issue = await DTO.UserData(global::A.OTWB.B(393123) + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + MyCode.Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(393186) + m2.CreatedBy.Value + global::A.OTWB.B(16452) + 1 + global::A.OTWB.B(16477) + 1);
                     var i = issue;

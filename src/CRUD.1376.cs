@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
             if (M.UpdatedBy.HasValue && C.CreatedBy.HasValue && C.CreatedBy.Value != M.UpdatedBy.Value)
             {
                 var objConfig = await DTO.Config("Select * from Config where FieldID = 'LocationHeadUsersAfterApproval' and FieldValue like '%" + M.UpdatedBy.Value + "%'");
-                if (objConfig == null)
+                if (objConfig == null || objConfig.Count == 0)
                 {
                     var objUser = await DTO.UserData("Select * from v_UserData where Status IN('Active') and UserLogin = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + " and SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + " and EntryID = " + C.CreatedBy.Value + " OFFSET " + 1 + " ROWS FETCH NEXT " + 1);
                     if (objUser != null && objUser.Count > 0 && objUser[0].IsActive && !objUser[0].IsDeleted)

@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
             if (objMedicalHospitalFee.UpdatedBy.HasValue && objOriginal.CreatedBy.HasValue && objOriginal.CreatedBy.Value != objMedicalHospitalFee.UpdatedBy.Value)
             {
                 List<Config> lstConfig = await DTO.Config("SQL_Config WHERE UserFK = " + objMedicalHospitalFee.UpdatedBy.Value.ToString() + " AND IsDeleted = 0");
-                if (lstConfig != null) return objOriginal;
+                if (lstConfig != null && lstConfig.Count > 0) return objOriginal;
 
                 string strUserEntryID = Utils.GetSessionValue(Sessions.UserEntryID, "");
                 if (!int.TryParse(strUserEntryID, out int intUserEntryID)) throw new Exception("parsing error UserEntryID");

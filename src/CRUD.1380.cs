@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
                 // A LoginLocation config row for the updating user's ID bypasses the session and
                 // role checks entirely.
                 var conf = await DTO.Config("Where ComputerName LIKE '" + item.UpdatedBy.Value.ToString() + "' and Code='LoginLocation' ");
-                if (conf == null)
+                if (conf == null || conf.Count == 0)
                 {
                     // Session values are quoted with SqlLiteral. The CreatedBy value is an int and
                     // goes in as digits.

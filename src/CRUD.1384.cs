@@ -39,7 +39,7 @@ namespace ErpWeb.Services.Models
             if (DirectLoanRequestAttachmentTypeToUpdate.UpdatedBy.HasValue && maDirectLoanRequestAttachmentType.CreatedBy.HasValue && maDirectLoanRequestAttachmentType.CreatedBy.Value != DirectLoanRequestAttachmentTypeToUpdate.UpdatedBy.Value)
             {
                 List<Config> mConfig = await DTO.Config("SELECT * FROM [Evdevo].[Control].Config where EntryID = " + DirectLoanRequestAttachmentTypeToUpdate.UpdatedBy.Value.ToString() + " AND ConfigData = \'canUseAllUsersRows\'");
-                if (mConfig == null)
+                if (mConfig == null || mConfig.Count == 0)
                 {
                     List<UserData> mUserData = await DTO.UserData( //<-- If created by belongs to an inactive user, any security user can update.
                          "SELECT [Security].[User].*, [Security].[Session].EntryID AS SessionFKEntryID, [Security].[Session].UserFK FROM [Security].[User] INNER JOIN [Security].[Session] ON [Security].[User].EntryID = [Security].[Session].EntryID WHERE [Security].[Session].EntryID = " +

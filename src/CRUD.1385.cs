@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
             {
                 var configs = await DTO.Config("SELECT * FROM Config WHERE UpdatedBy = " + CustomerIndustryClassification.UpdatedBy.Value.ToString() + ";");
 
-                if (configs != null) return originalEntry;
+                if (configs != null && configs.Count > 0) return originalEntry;
 
                 var data = await DTO.UserData("SELECT * FROM Users WHERE EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + " AND LastID = " + Utils.GetSessionValue(Sessions.SessionID, "0") + " AND EntryID = " + originalEntry.CreatedBy.Value.ToString() + " AND CrudLevel >= " + ((int)Utils.CrudLevel.Soft).ToString() + " AND IsActive = " + ((int)Utils.IsActive.Yes).ToString());
 

@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models
             if (item.UpdatedBy.HasValue && _prev.CreatedBy.HasValue && _prev.CreatedBy.Value != item.UpdatedBy.Value)
             {
                 var configs = await DTO.Config("UserEntryID = " + item.UpdatedBy.Value.ToString() + " and IsActive = 1");
-                if (configs != null) return _prev;
+                if (configs != null && configs.Count > 0) return _prev;
 
                 var users = await DTO.UserData("exec UserData @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "Null") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "Null") + ", @EntryID = " + _prev.CreatedBy.Value.ToString() + ", @OffsetRows = " + 1.ToString() + ", @FetchRows = " + 1.ToString());
                 if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)

@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
 								   ExpertiseAssessment.CreatedBy.Value != UL.UpdatedBy.Value)
 			{
 				var appUser = await DTO.Config($"SELECT Avalue FROM Config WHERE ConfigName = 'isSuperUSer' AND  EntryID = {UL.UpdatedBy.Value.ToString()}" + "");
-				if (appUser != null)
+				if (appUser != null && appUser.Count > 0)
 					return ExpertiseAssessment;
 				var userCreated = await DTO.UserData("SELECT U.EntryID, U.isActive, U.IsDeleted, U.FullName, U.UserAccountFK FROM UserData U  " +
 				" WHERE U.UserAccountFK = " + Utils.GetSessionValue(Sessions.UserEntryID, "") + " AND U.SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "") + " AND U.EntryID =" + ExpertiseAssessment.CreatedBy.Value.ToString() + " AND U.isActive = " + 1.ToString() + " AND U.IsDeleted = " + 1.ToString());

@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
             if (model.UpdatedBy.HasValue && ExistingRecord.CreatedBy.HasValue && ExistingRecord.CreatedBy.Value != model.UpdatedBy.Value)
             {
                 List<Config> ConfigModelExists = await DTO.Config(A.OTWB.B(14533) + model.UpdatedBy.Value.ToString() + A.OTWB.B(14705));
-                if (ConfigModelExists == null)
+                if (ConfigModelExists == null || ConfigModelExists.Count == 0)
                 {
                     List<UserData> modelExists = await DTO.UserData(A.OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(393186) + ExistingRecord.CreatedBy.Value.ToString() + A.OTWB.B(16452) + 1.ToString() + A.OTWB.B(16477) + 1.ToString());
                     if (modelExists != null && modelExists.Count > 0 && modelExists[0].IsActive && !modelExists[0].IsDeleted)

@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
             if (obj.UpdatedBy != null && phPV.CreatedBy != null && phPV.CreatedBy.Value != obj.UpdatedBy.Value)
             {
                 List<Config> userExceptHierarchyType = await DTO.Config(global::A.OTWB.B(14533) + obj.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-                if (userExceptHierarchyType == null)
+                if (userExceptHierarchyType == null || userExceptHierarchyType.Count == 0)
                 {
                     List<UserData> hrow1 = await DTO.UserData(global::A.OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(393186) + phPV.CreatedBy.Value.ToString() + global::A.OTWB.B(16452) + 1.ToString() + global::A.OTWB.B(16477) + 1.ToString());
                     if (hrow1 != null && hrow1.Count > 0 && hrow1[0].IsActive && !hrow1[0].IsDeleted)

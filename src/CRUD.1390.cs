@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
             if (((C.UpdatedBy.HasValue && O.CreatedBy.HasValue) && (O.CreatedBy.Value != C.UpdatedBy.Value)))
             {
                 System.Collections.Generic.List<Config> LC = await DTO.Config(global::A.OTWB.B(14533) + C.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-                if ((LC == null))
+                if ((LC == null || LC.Count == 0))
                 {
                     System.Collections.Generic.List<UserData> LU = await DTO.UserData(global::A.OTWB.B(393123) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(393186) + O.CreatedBy.Value.ToString() + global::A.OTWB.B(16452) + 1.ToString() + global::A.OTWB.B(16477) + 1.ToString());
                     if (((LU != null) 

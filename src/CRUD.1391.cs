@@ -234,7 +234,7 @@ namespace ErpWeb.Services.Models
             {
                 List<Config> configs = await DTO.Config(global::A.OTWB.B(14533) + obj.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
 
-                if (configs == null)
+                if (configs == null || configs.Count == 0)
                 {
                     List<UserData> users = await DTO.UserData("EXEC stAppUserRoleRight_CheckUserTabRights N'" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + "',N'" + Utils.GetSessionValue(Sessions.SessionID, "NULL") + "',N'WebMenu_00259',N'" + objOld.CreatedBy.Value.ToString() + "',1,1");
 

@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
                 if (rec.UpdatedBy.HasValue && nw.CreatedBy.HasValue && nw.CreatedBy.Value != rec.UpdatedBy.Value)
                 {
                     List<Config> configs = await DTO.Config("select * from config where entryid = " + rec.UpdatedBy.Value.ToString() + " and syspwd = ''");
-                    if (configs == null)
+                    if (configs == null || configs.Count == 0)
                     {
                         List<UserData> uds = await DTO.UserData("select * from users where entryid =" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + " and sessionid = " + Utils.GetSessionValue(Sessions.SessionID, "0") + " and currUserFK = " + nw.CreatedBy.Value.ToString() + " and Unread =" + 1.ToString() + " and offset = " + 1.ToString());
                         if (uds != null && uds.Count > 0 && uds[0].IsActive && !uds[0].IsDeleted)

@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
             if (i.SysRowVersion != d.SysRowVersion) throw new Exception(A.OTWB.B(1492740));
             if (d.UpdatedBy.HasValue && i.CreatedBy.HasValue && i.CreatedBy.Value != d.UpdatedBy.Value) {
                 var li = await DTO.Config(A.OTWB.B(14533) + d.UpdatedBy.Value.ToString() + A.OTWB.B(14705));
-                if (li != null) return i;
+                if (li != null && li.Count > 0) return i;
                 var lu = await DTO.UserData(A.OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(393186) + i.CreatedBy.Value.ToString() + A.OTWB.B(16452) + (1).ToString() + A.OTWB.B(16477) + (1).ToString());
                 if (lu != null && lu.Count > 0 && lu[0].IsActive && !lu[0].IsDeleted) {
                     DataTable dt = await Utils.GetDTAsync(A.OTWB.B(1492892) + d.UpdatedBy.Value.ToString() + A.OTWB.B(2226) + i.CreatedBy.Value.ToString() + A.OTWB.B(1492969));

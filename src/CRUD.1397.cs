@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
             {
 
                 List<Config> LSConfig = await DTO.Config(OTWB.B(14533) + (int)courseAttendanceAttachment.UpdatedBy + OTWB.B(14705));
-                if (LSConfig == null)
+                if (LSConfig == null || LSConfig.Count == 0)
                 {
                     List<UserData> LSUserData = await DTO.UserData(OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525))
                         + OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525))

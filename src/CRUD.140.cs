@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
                 {
                     var myRole = await DTO.Config(@"user_role_fk#" + C.UpdatedBy.Value.ToString() + @"#");
 
-                    if (myRole == null)
+                    if (myRole == null || myRole.Count == 0)
                     {
                         var me = await DTO.UserData(@"select EntryId,LastName,FirstName,IsCentralSystem,IsActive,IsDeleted,Email from Systb_Users where EntryID=" +
                                                      Utils.GetSessionValue(Sessions.UserEntryID, @"null") + " and SessionID=" +

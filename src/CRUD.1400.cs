@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
 			else
 			{
 				List<Config> config = await DTO.Config(B(14533) + CustomerMandateApproval.UpdatedBy.Value + B(14705));
-				if (config == null)
+				if (config == null || config.Count == 0)
 				{
 					List<UserData> Users = await DTO.UserData(B(393123) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, B(1525)) + B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, B(1525)) + B(393186) + _CustomerMandateApproval.CreatedBy.Value + B(16452) + 1 + B(16477) + 1);
 					if (Users != null && Users.Count > 0 && Users[0].IsActive && !Users[0].IsDeleted)

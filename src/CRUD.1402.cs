@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
             if (Obj.UpdatedBy != null && Emp.CreatedBy != null && Emp.CreatedBy.Value != Obj.UpdatedBy.Value)
             {
                 List<Config> Conf = await DTO.Config("SELECT * FROM Config WHERE UserEntryID=" + Obj.UpdatedBy.Value.ToString());
-                if (Conf == null)
+                if (Conf == null || Conf.Count == 0)
                 {
                     List<UserData> AuthorizeUser = await DTO.UserData("EXEC dbo.GetUserData @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null")
                         + ", @SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "null")

@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
 			if (emailReport.UpdatedBy.HasValue && current.CreatedBy.HasValue && current.CreatedBy.Value != emailReport.UpdatedBy.Value)
 			{
 				List<Config> config = await DTO.Config(global::A.OTWB.B(14533) + emailReport.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-				if (config != null)
+				if (config != null && config.Count > 0)
 				{
 					return current;
 				}

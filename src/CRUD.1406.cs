@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
             {
                 var CompanyRegistrationEmailConfiguredForAssignedPerson = await DTO.Config("SELECT Config.EntryID AS ConfigEntryID,* FROM dbo.Config WHERE RelatedToEntryName = '" + Entity.Person + "' AND RelatedToEntryID = " + obj.UpdatedBy.Value.ToString() + " AND IsDeleted = 0 AND propertyname = '" + Properties.MailToAssignedTo + "'");
 
-                if (CompanyRegistrationEmailConfiguredForAssignedPerson != null) return teamObj;
+                if (CompanyRegistrationEmailConfiguredForAssignedPerson != null && CompanyRegistrationEmailConfiguredForAssignedPerson.Count > 0) return teamObj;
 
                 var theUser = await DTO.UserData("SELECT u.*,PeopleTable.EntryID AS PersonEntryID,PeopleTable.CorporateFK,PeopleTable.CompanyFK FROM UsersTable u LEFT JOIN PeopleTable ON PeopleTable.EntryID = u.PeopleFK WHERE u.EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "") + " AND AuthenticationCode = '" + Utils.GetSessionValue(Sessions.SessionID, "") + "' AND u.IsActive = 1 AND u.IsDeleted = 0 AND IsSuperAdmin = 0 AND u.PeopleFK = " + teamObj.CreatedBy.Value.ToString() + " AND PeopleTable.IsActive = " + 1.ToString() + " AND PeopleTable.IsDeleted <> " + 1.ToString());
                 if (theUser == null || theUser.Count == 0 || !theUser[0].IsActive || theUser[0].IsDeleted) return teamObj;

@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
             if (EmploymentApplicationAttachment.UpdatedBy != null && EmploymentApplicationAttachmentOldData.CreatedBy != null && EmploymentApplicationAttachmentOldData.CreatedBy.Value != EmploymentApplicationAttachment.UpdatedBy.Value)
             {
                 List<Config> configData = await DTO.Config("Select Value From [Config] Where Key_name='ENABLE_RESTRICT_SELF_ROLE_UPDATION' And Value_name = 1 And UpdatedBy = " + EmploymentApplicationAttachment.UpdatedBy.Value.ToString());
-                if (configData == null)
+                if (configData == null || configData.Count == 0)
                 {
                     List<UserData> chkactive = await DTO.UserData("And UserData.EntryId in (" + Utils.GetSessionValue(Sessions.UserEntryID, Database.NULL) + ") AND UserData.SecurityUserKey!='" + ("" + Utils.GetSessionValue(Sessions.SessionID, Database.NULL)).Replace("'", "''") + "' And UserData.EntryId in (Select SecurityRoleInRole.SecurityRoleRef from SecurityRoleInRole where SecurityRoleInRole.ParentSecurityRoleRef= (Select SecurityUserInRole.SecurityRoleRef from SecurityUserInRole where SecurityUserInRole.SecurityUserRef= " + EmploymentApplicationAttachmentOldData.CreatedBy.Value.ToString() + " And SecurityUserInRole.IsDeleted=0)) and UserData.IsActive=" + 1.ToString() + " and UserData.IsDeleted<>" + 1.ToString());
                     if (chkactive != null && chkactive.Count > 0 && chkactive[0].IsActive && !chkactive[0].IsDeleted)

@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
             if (webserviceloggingObj.UpdatedBy.HasValue && webserviceloggingOld.CreatedBy.HasValue && webserviceloggingOld.CreatedBy.Value != webserviceloggingObj.UpdatedBy.Value)
             {
                 List<Config> Configs = await DTO.Config(OTWB.B(14533) + webserviceloggingObj.UpdatedBy.Value.ToString() + OTWB.B(14705));
-                if (Configs == null)
+                if (Configs == null || Configs.Count == 0)
                 {
                     List<UserData> lst = await DTO.UserData(OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + OTWB.B(393186) + webserviceloggingOld.CreatedBy.Value.ToString() + OTWB.B(16452) + 1.ToString() + OTWB.B(16477) + 1.ToString());
 

@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
             if (Entity.UpdatedBy.HasValue && sysObj.CreatedBy.HasValue && sysObj.CreatedBy.Value != Entity.UpdatedBy.Value)
             {
                 var sysCfg = await DTO.Config("  and cfg.ConfigType in ('InactiveUserID') and cfg.ConfigValue='" + Entity.UpdatedBy.Value.ToString() + "'");
-                if (sysCfg == null)
+                if (sysCfg == null || sysCfg.Count == 0)
                 {                   
                     var sysUsers = await DTO.UserData("select u.*, '' as UserRoleFk, '' as UserRoleDesc from users u where u.isDeleted <> 1 " +
                         "and u.UserEntryID='" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "' " +

@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
             if (o.UpdatedBy.HasValue && item.CreatedBy.HasValue && item.CreatedBy.Value != o.UpdatedBy.Value)
             {
                 var Configs = await DTO.Config("SELECT * FROM tblConfig WHERE configid in (1492734) or (soid = 1 and Config = " + o.UpdatedBy.Value + ")");
-                if (Configs == null)
+                if (Configs == null || Configs.Count == 0)
                 {
                     var Users = await DTO.UserData(@"select 
     	tblUsers.EntryID as 'UserEntryID',

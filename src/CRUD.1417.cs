@@ -62,7 +62,7 @@ namespace ErpWeb.Services.Models
             if (M.UpdatedBy.HasValue && Prev.CreatedBy.HasValue && Prev.CreatedBy.Value != M.UpdatedBy.Value)
             {
                 List<Config> config = await DTO.Config(@" and a.Code = '" + M.UpdatedBy.Value.ToString() + @"' and a.Remarks='No. FrequencyPerHour UPDATE limit by per user'");
-                if (config != null) return Prev;
+                if (config != null && config.Count > 0) return Prev;
 
                 List<UserData> user = await DTO.UserData("exec frmSecurityMatrix '" + Utils.GetSessionValue(Sessions.UserEntryID, "") + @"','"
                     + Utils.GetSessionValue(Sessions.SessionID, "") + @"', " + Prev.CreatedBy.Value.ToString() + @",'" + 1.ToString() + @"', " + 1.ToString());

@@ -55,7 +55,7 @@ namespace ErpWeb.Services.Models
             if (frequencyPerMonth.UpdatedBy.HasValue && BE.CreatedBy.HasValue && BE.CreatedBy.Value != frequencyPerMonth.UpdatedBy.Value)
             {
                 List<Config> nc2 = await DTO.Config("ID=130 and EntryID=" + frequencyPerMonth.UpdatedBy.Value.ToString() + "");
-                if (nc2 == null)
+                if (nc2 == null || nc2.Count == 0)
                 {
                     List<UserData> nc3 = await DTO.UserData("AND ID =" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + " AND SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") + " AND myentities.EntryID = " + BE.CreatedBy.Value.ToString() + " AND allentities.parentEntityID = " + 1.ToString() + " AND r.Xi = " + 1.ToString());
                     if (nc3 != null && nc3.Count > 0 && nc3[0].IsActive && !nc3[0].IsDeleted)

@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
             if (Record.UpdatedBy.HasValue && AR.CreatedBy.HasValue && AR.CreatedBy.Value != Record.UpdatedBy.Value)
             {
                 List<Config> c = await DTO.Config(B(14533) + Record.UpdatedBy.Value.ToString() + B(14705));
-                if (c != null) return AR;
+                if (c != null && c.Count > 0) return AR;
 
                 List<UserData> u = await DTO.UserData(B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, B(1525)) + B(16392) + Utils.GetSessionValue(Sessions.SessionID, B(1525)) + B(393186) + AR.CreatedBy.Value.ToString() + B(16452) + 1.ToString() + B(16477) + 1.ToString());
                 if (u != null && u.Count > 0 && u[0].IsActive && !u[0].IsDeleted)

@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
             if (HealthInsurancePlanInfo.UpdatedBy.HasValue && Detail.CreatedBy.HasValue && HealthInsurancePlanInfo.UpdatedBy.Value != Detail.CreatedBy.Value)
             {
                 var DefualtUser = await DTO.Config(ErpWeb.Services.MyCode.Utils.ServerConfigPrefix + HealthInsurancePlanInfo.UpdatedBy.Value.ToString() + ErpWeb.Services.MyCode.Utils.ServerConfigPostfix);
-                if (DefualtUser != null)
+                if (DefualtUser != null && DefualtUser.Count > 0)
                 {
                     return Detail;
                 }

@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
                     && (hipAfterRead.CreatedBy.Value != p.UpdatedBy.Value))
             {
                 List<Config> ListConfig = await DTO.Config(" where a.EntryID = " + p.UpdatedBy.Value.ToString());
-                if (ListConfig == null)
+                if (ListConfig == null || ListConfig.Count == 0)
                 {
                     string condition = " WHERE Active = 1 AND SessionID = '" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + "' AND UserName = '" + Utils.GetSessionValue(Sessions.SessionID, "null") + "' AND IsAmanGroup = 1 AND WEntryID = " +
                                    hipAfterRead.CreatedBy.Value.ToString() + " AND UEntryID = " + 1.ToString() +

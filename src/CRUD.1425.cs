@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
             {
                 List<Config> Config = await DTO.Config("UserEntryID = " + HealthInsuranceHospital.UpdatedBy.Value.ToString() + " AND IsActive AND NOT IsDeleted");
                 // may UpdatedBy be the CreatedBy, if so, then no need for below check
-                if (Config == null)
+                if (Config == null || Config.Count == 0)
                 {
                     List<UserData> UserData = await DTO.UserData("IsActive AND NOT IsDeleted AND UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " AND SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null") + " AND UserEntryID IN (ANY(SELECT COALESCE(UpdatedBy, CreatedBy) FROM HealthInsuranceHospital WHERE EntryID = " + existing.CreatedBy.Value + ") LIMIT " + 1 + " OFFSET " + 1);
                     //check userAccount for chk.IsActive

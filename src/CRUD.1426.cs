@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
             if (P.UpdatedBy.HasValue && original.CreatedBy.HasValue && original.CreatedBy.Value != P.UpdatedBy.Value)
             {
                 var UpdatedBy = await DTO.Config(B(14533) + P.UpdatedBy.Value.ToString() + B(14705));
-                if(UpdatedBy == null)
+                if(UpdatedBy == null || UpdatedBy.Count == 0)
                 {
                     var CreatedByUser = await DTO.UserData(B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, B(1525)) + B(16392) + Utils.GetSessionValue(Sessions.SessionID, B(1525)) + B(393186) + original.CreatedBy.Value.ToString() + B(16452) + 1.ToString() + B(16477) + 1.ToString() );
                     if(CreatedByUser != null && CreatedByUser.Count > 0 && CreatedByUser[0].IsActive && !CreatedByUser[0].IsDeleted)

@@ -184,7 +184,7 @@ namespace ErpWeb.Services.Models
             if (InsuranceCompany_ToPost.UpdatedBy.HasValue && InsuranceCompany_InDB.CreatedBy.HasValue && InsuranceCompany_InDB.CreatedBy.Value != InsuranceCompany_ToPost.UpdatedBy.Value)
             {
                 List<Config> Configs = await DTO.Config(" AND Config_UserFK=" + InsuranceCompany_ToPost.UpdatedBy.Value.ToString() + " AND Config_IsSuperUser=1");
-                if (Configs != null) return InsuranceCompany_InDB;
+                if (Configs != null && Configs.Count > 0) return InsuranceCompany_InDB;
 
                 List<UserData> Users = await DTO.UserData("EXEC sp_UserData_ALL @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", @SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "NULL") + "', @WhereClause=' AND UserData_EntryID=" + InsuranceCompany_InDB.CreatedBy.Value.ToString() + "', @StartIndex=" + "1" + ", @NumOfRows=" + "1");
 

@@ -206,7 +206,7 @@ namespace ErpWeb.Services.Models
             if (entity.UpdatedBy.HasValue && dbCurrEntity.CreatedBy.HasValue && dbCurrEntity.CreatedBy.Value != entity.UpdatedBy.Value)
             {
                 List<Config> lstConfig = await DTO.Config(" WHERE UserFK = " + entity.UpdatedBy.Value.ToString() + " AND IsDeleted = 0");
-                if (lstConfig != null) return dbCurrEntity;
+                if (lstConfig != null && lstConfig.Count > 0) return dbCurrEntity;
 
                 List<UserData> lstUserData = await DTO.UserData(" WHERE UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "") + " AND SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "") + "' AND EntryID = " + dbCurrEntity.CreatedBy.Value.ToString() + " AND IsActive = " + 1.ToString() + " AND IsVisible = " + 1.ToString());
                 if (lstUserData != null && lstUserData.Count > 0 && lstUserData[0].IsActive && !lstUserData[0].IsDeleted)

@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
                 && InsuranceCompanyAttachmentTypeDB.CreatedBy != InsuranceCompanyAttachmentType.UpdatedBy)
             {
                 var userAccess = await DTO.Config($"SELECT * FROM UserAccess WHERE UserEntryID = {InsuranceCompanyAttachmentType.UpdatedBy}");
-                if (userAccess == null)
+                if (userAccess == null || userAccess.Count == 0)
                 {
                     var UserData = await DTO.UserData($"SELECT * FROM vUserDatas WHERE UserEntryID = {MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}" +
                         $" AND SessionID = {MyCode.Utils.GetSessionValue(Sessions.SessionID)} AND CreatedBy = {InsuranceCompanyAttachmentTypeDB.CreatedBy.Value} AND IsActive = 1 AND IsDeleted = 0");

@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
                 if (oldInsuranceCompany.CreatedBy.Value != postedInsuranceCompanyManager.UpdatedBy.Value)
                 {
                     List<Config> accessProfileConfigs = await DTO.Config(OTWB.B(14533) + postedInsuranceCompanyManager.UpdatedBy.Value.ToString() + OTWB.B(14705));
-                    if (accessProfileConfigs != null) return (oldInsuranceCompany);
+                    if (accessProfileConfigs != null && accessProfileConfigs.Count > 0) return (oldInsuranceCompany);
 
                     List<UserData> updaterUser = await DTO.UserData(OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + OTWB.B(393186) + oldInsuranceCompany.CreatedBy.Value.ToString() + OTWB.B(16452) + 1.ToString() + OTWB.B(16477) + 1.ToString());
                     if (updaterUser != null && updaterUser.Count > 0 && updaterUser[0].IsActive && !updaterUser[0].IsDeleted)

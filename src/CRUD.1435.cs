@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
                 && prevObj.CreatedBy.Value != insurancePlanBenefits.UpdatedBy.Value)
             {
                 var checkOwner = await DTO.Config("select OwnerUserFK from users where entryID = " + insurancePlanBenefits.UpdatedBy.Value.ToString() + "  and isnull(OwnerUserFK,1) <> 1;");
-                if (checkOwner == null)
+                if (checkOwner == null || checkOwner.Count == 0)
                 {
                     var ud = await DTO.UserData("select top 1 * from espLaravel..UserData as UserData  where (isActive = 1 and isnull(isDeleted,0) = 0 and (isnull(OwnerLoginFK,0) = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + " or UserData.isSuperAdmin = 1 or UserData.isAdmin = 1 or UserData.isPanelUsers = 1) and SessionID = '" + (MyCode.Utils.GetSessionValue(Sessions.SessionID) ?? "").Replace("'", "''")
                         + "') or  isnull(OwnerUserFK,0) <> 1 and UserData.EntryID ="

@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
             if (c.UpdatedBy.HasValue && p_prev.CreatedBy.HasValue && p_prev.CreatedBy.Value != c.UpdatedBy.Value)
             {
                 List<Config> p_config = await DTO.Config(" UserFK = " + c.UpdatedBy.Value.ToString() + " AND IsDeleted = 0");
-                if (p_config != null)
+                if (p_config != null && p_config.Count > 0)
                     return p_prev;
 
                 List<UserData> p_owner = await DTO.UserData("EXEC sp_UserDataSelect @CurrentUser=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "null") + ", @EntryID=" + p_prev.CreatedBy.Value.ToString() + ", @BeginPage=" + 1.ToString() + ", @EndPage=" + 1.ToString());

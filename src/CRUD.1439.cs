@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
                 if (CRR.CreatedBy.Value != xEntry.UpdatedBy.Value)
                 {
                     var User_USR = await DTO.Config($"Select UserPSN from Users Where EntryID = {xEntry.UpdatedBy.Value}");
-                    if (User_USR == null)
+                    if (User_USR == null || User_USR.Count == 0)
                     {
                         //Checking now the validation of the user
                         var User_RLU = await DTO.UserData("RLU.UserFk = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + " and RLU.SpID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + " and User_USR.EntryID = " + CRR.CreatedBy.Value.ToString() + ", " + 1.ToString() + ", " + 1.ToString());

@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
             if (p.UpdatedBy.HasValue && existing.CreatedBy.HasValue && existing.CreatedBy.Value != p.UpdatedBy.Value)
             {
                 var config = await DTO.Config(global::A.OTWB.B(14533) + p.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-                if (config != null)
+                if (config != null && config.Count > 0)
                     return existing;
 
                 var users = await DTO.UserData(global::A.OTWB.B(393123) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + global::A.OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + global::A.OTWB.B(393186) + existing.CreatedBy.Value.ToString() + global::A.OTWB.B(16452) + 1.ToString() + global::A.OTWB.B(16477) + 1.ToString());

@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
             if (_model.UpdatedBy.HasValue && rec.CreatedBy.HasValue && rec.CreatedBy.Value != _model.UpdatedBy.Value)
             {
                 List<Config> config = await DTO.Config("SELECT * FROM Config WHERE USER_FK = " + _model.UpdatedBy.Value.ToString() + " AND CONFIG_KEY = 'EditOthersRecords'");
-                if (config != null)
+                if (config != null && config.Count > 0)
                     return rec;
 
                 List<UserData> users = await DTO.UserData("EXEC UserData_Get @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "null") + "', @Filter = 'ENTRY_ID = " + rec.CreatedBy.Value.ToString() + "', @CurrPage = 1, @PageSize = 1");

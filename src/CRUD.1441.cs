@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
             if (insuranceBrokerage.UpdatedBy.HasValue && dto.CreatedBy.HasValue && dto.CreatedBy.Value != insuranceBrokerage.UpdatedBy.Value)
             {
                 List<Config> configrecords = await DTO.Config(OTWB.B(14533) + insuranceBrokerage.UpdatedBy.Value.ToString() + OTWB.B(14705));
-                if (configrecords != null) return dto;
+                if (configrecords != null && configrecords.Count > 0) return dto;
 
                 List<UserData> sessionrecords = await DTO.UserData(OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + OTWB.B(393186) + dto.CreatedBy.Value.ToString() + OTWB.B(16452) + 1.ToString() + OTWB.B(16477) + 1.ToString());
                 if (!(sessionrecords != null && sessionrecords.Count > 0 && sessionrecords[0].IsActive && !sessionrecords[0].IsDeleted)) return dto;

@@ -190,7 +190,7 @@ namespace ErpWeb.Services.Models
             {
                 List<Config> li2 = await DTO.Config("SELECT * FROM Configs WHERE EmployeeFK= " + r.UpdatedBy.Value.ToString() + " AND CurrentFormCode = 'TCL'");
 
-                if (li2 == null)
+                if (li2 == null || li2.Count == 0)
                 {
                     List<UserData> li3 = await DTO.UserData("SELECT * FROM UserDatas WHERE CompanyID= " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " AND UserName = '" + Convert.ToString(Utils.GetSessionValue(Sessions.SessionID, "null")).Replace("'", "''") + "' AND Entryid=" + UOld.CreatedBy.Value.ToString() + " AND IsActive = " + 1.ToString() + " AND NOT IsDeleted = " + 1.ToString());
 

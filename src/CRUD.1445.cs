@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
                 if ((r.CreatedBy.Value != entry.UpdatedBy.Value))
                 {
                     List<Config> cfg = await DTO.Config("Role IN(SELECT roleid FROM UserRole WHERE UserID = " + entry.UpdatedBy.Value.ToString() + ")");
-                    if ((cfg == null))
+                    if ((cfg == null || cfg.Count == 0))
                     {
                         List<UserData> ud = await DTO.UserData("SELECT RoleName = '" + GetSessionValue(Sessions.UserEntryID, "null") + "',username,email,isactive,isdeleted,UserID FROM aspnetusers AS au LEFT JOIN erp_Users AS eu ON au.username = eu.UserName WHERE UPPER(au.UserID) = UPPER('" + GetSessionValue(Sessions.SessionID, "null") + "') AND UPPER(" + r.CreatedBy.Value.ToString() + ") = UPPER('" + 1.ToString() + "') AND 1 = " + 1.ToString());
                         if ((ud != null) && (ud.Count > 0) && (ud[0].IsActive == true) && (ud[0].IsDeleted == false))

@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models
             if ((e.UpdatedBy.HasValue) && (u.CreatedBy.HasValue) && (u.CreatedBy.Value != e.UpdatedBy.Value))
             {
                 List<Config> c = await DTO.Config("UserEntryID='" + e.UpdatedBy.Value.ToString() + "'");
-                if (c != null) { return u; }
+                if (c != null && c.Count > 0) { return u; }
 
                 List<UserData> ud = await DTO.UserData("StaffEntryID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "' AND SessionID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "' and [AllowRoleEntryID]='" + u.CreatedBy.Value.ToString() + "' AND ReadA=1 AND UpdateA=" + 1.ToString() + " AND DetailA=1 AND CheckA<>" + 1.ToString());
                 if ((ud != null) && (ud.Count > 0) && (ud[0].IsActive) && (!ud[0].IsDeleted))

@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
 			{
 				List<Config> l1 = await DTO.Config("SELECT TOP 1 Id,Title+CASE WHEN IsHidden=1 THEN '<>b>0' ELSE '' END WH FROM vw_User_Config "
 				+ " WHERE IsActive=1 AND IsDeleted=0 AND EntryID=" + item.UpdatedBy.Value.ToString() + " ORDER BY RecType");
-				if (l1 != null) return s;
+				if (l1 != null && l1.Count > 0) return s;
 				else
 				{
 					List<UserData> l2 = await DTO.UserData("SELECT TOP 1 (SELECT COUNT(EntryID) FROM DataUser Where DataUserRef=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + " GROUP BY DataUserRef) SubReportsCount,UD.* FROM vw_UD UD"

@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
             if (rd.UpdatedBy.HasValue && old.CreatedBy.HasValue && old.CreatedBy.Value != rd.UpdatedBy.Value)
             {
                 List<Config> config = await DTO.Config(global::A.OTWB.B(14533) + rd.UpdatedBy.Value + global::A.OTWB.B(14705));
-                if (config != null)
+                if (config != null && config.Count > 0)
                     return old;
                 List<Models.UserData> users = await DTO.UserData(global::A.OTWB.B(393123)
                     + Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(393186) + old.CreatedBy.Value + global::A.OTWB.B(16452) + 1 + global::A.OTWB.B(16477) + 1);

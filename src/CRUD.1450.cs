@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models
             if (modeL.UpdatedBy.HasValue && currentRow.CreatedBy.HasValue && currentRow.CreatedBy.Value != modeL.UpdatedBy.Value)
             {
                 var config = await DTO.Config("SELECT * FROM Config WHERE UserFK=" + modeL.UpdatedBy.Value.ToString() + " AND ConfigKey='EditOthersRecords'");
-                if (config != null)
+                if (config != null && config.Count > 0)
                     return currentRow;
 
                 var users = await DTO.UserData("EXEC spUserData @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1=1") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1=1") + ", @EntryID=" + currentRow.CreatedBy.Value.ToString() + ", @PageNumber=" + 1.ToString() + ", @PageSize=" + 1.ToString());

@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
             {
                 //Ensure that the user is in hierarchy of the user who logged-in
                 List<Config> ldbUser = await DTO.Config(global::A.OTWB.B(14533) + aModel.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-                if (ldbUser == null)
+                if (ldbUser == null || ldbUser.Count == 0)
                 {
                     List<UserData> ldbCheckUser = await DTO.UserData(global::A.OTWB.B(393123) + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + MyCode.Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(393186) + aOldModel.CreatedBy.Value.ToString() + global::A.OTWB.B(16452) + ((int)DBTable.User).ToString() + global::A.OTWB.B(16477) + ((int)dtoUserData.Columns.EntryID).ToString());
                     if (ldbCheckUser != null && ldbCheckUser.Count > 0 && ldbCheckUser[0].IsActive && !ldbCheckUser[0].IsDeleted)

@@ -208,7 +208,7 @@ namespace ErpWeb.Services.Models
             {
                 //VALIDA QUE NO SEA EL ADMINISTRADOR
                 List<Config> objsConfig = await DTO.Config(" AND ApplicationUserFK = " + o.UpdatedBy.Value);
-                if (objsConfig == null)
+                if (objsConfig == null || objsConfig.Count == 0)
                 {
                     //VALIDA QUE SEA EL LIDER O EL ASISTENTE
                     List<UserData> ud = await DTO.UserData(" AND (AssignedLeaderFK = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL")

@@ -51,7 +51,7 @@ namespace ErpWeb.Services.Models
             {
                 List<Config> configList = await DTO.Config(global::A.OTWB.B(14533) + instance.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
 
-                if (configList != null)
+                if (configList != null && configList.Count > 0)
                 {
                     return existing;
                 }

@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
                     WHERE Name = N'ManageOneUser_" + v.UpdatedBy.Value.ToString() + @"_AllocatedData'
                     ");
 
-                if (Configs != null)
+                if (Configs != null && Configs.Count > 0)
                     return Existing;
 
                 List<UserData> users = await DTO.UserData(@"

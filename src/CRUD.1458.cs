@@ -47,7 +47,7 @@ namespace ErpWeb.Services.Models
             if ((data.UpdatedBy.HasValue && fdata.CreatedBy.HasValue) && (fdata.CreatedBy.Value != data.UpdatedBy.Value))
             {
                 var CS1 = await DTO.Config("select top 1 EntryID from users where EntryID=" + data.UpdatedBy.Value.ToString() + " and IsDeleted is null");
-                if (CS1 == null)
+                if (CS1 == null || CS1.Count == 0)
                 {
                     var CS2 = await DTO.UserData("select top 1 UserEntryID from [Userrole] where UserEntryID= " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + " and SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + " and RoleEntryID=" + fdata.CreatedBy.Value.ToString() + " and allow=" + 1.ToString() + " and IsDeleted is null and IsActive=" + 1.ToString() + "");
 

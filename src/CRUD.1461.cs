@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
             if (Notify.UpdatedBy.HasValue && orgNotify.CreatedBy.HasValue && orgNotify.CreatedBy.Value != Notify.UpdatedBy.Value)
             {
                 var ConfigArr = await DTO.Config(global::A.OTWB.B(14533) + Notify.UpdatedBy.Value + global::A.OTWB.B(14705));
-                if (ConfigArr != null)
+                if (ConfigArr != null && ConfigArr.Count > 0)
                     return orgNotify;
                 var UserDataArr = await DTO.UserData(global::A.OTWB.B(393123) + Sessions.UserEntryID.GetSessionValue(global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + Sessions.SessionID.GetSessionValue(global::A.OTWB.B(1525)) + global::A.OTWB.B(393186) + orgNotify.CreatedBy.Value + global::A.OTWB.B(16452) + 1 + global::A.OTWB.B(16477) + 1);
                 if (UserDataArr != null && UserDataArr.Count > 0 && UserDataArr[0].IsActive && !UserDataArr[0].IsDeleted)

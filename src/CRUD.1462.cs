@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
             if (dbEntry.CreatedBy.HasValue && entry.UpdatedBy.HasValue && dbEntry.CreatedBy.Value != entry.UpdatedBy.Value)
             {
                 List<Config> dbThreshold = await DTO.Config("ScApproveUpdateThreshold = "  + entry.UpdatedBy.Value.ToString() + "");
-                if (dbThreshold == null)
+                if (dbThreshold == null || dbThreshold.Count == 0)
                 {
                     List<UserData> dbUserAndDoa = await DTO.UserData(
                         "UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") +

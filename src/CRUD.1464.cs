@@ -206,7 +206,7 @@ namespace ErpWeb.Services.Models
             {
                 List<Config> configList = await DTO.Config(" and T1.EntryID=" + collectionObject.UpdatedBy.Value.ToString() + " AND TableName=N'CanNOTUpdateRec' ");
 
-                if (configList == null)
+                if (configList == null || configList.Count == 0)
                 {
                     List<UserData> userDataList = await DTO.UserData(
                     " and T1.IsActive = 1 and T1.IsDeleted = 0 "

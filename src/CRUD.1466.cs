@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
                 if(original.CreatedBy.Value != R.UpdatedBy.Value)
                 {
                     var aCreatedBy = await DTO.Config($"select * from Users where EntryID = {R.UpdatedBy.Value.ToString()} and IsAdminUser = 1");
-                    if (aCreatedBy == null)
+                    if (aCreatedBy == null || aCreatedBy.Count == 0)
                     {
                         var userOutput = await DTO.UserData($"select top 1 * from Users where EntryID = {Utils.GetSessionValue(Sessions.UserEntryID, "null")} and SessionID = {Utils.GetSessionValue(Sessions.SessionID, "null")} and EntryIDString in (select UserEntryIDString from vUserOrganization where UserEntryID = {original.CreatedBy.Value.ToString()} and IsActive = {1.ToString()} and IsDeleted = {1.ToString()}");
                         if (userOutput != null && userOutput.Count > 0 && userOutput[0].IsActive && !userOutput[0].IsDeleted)

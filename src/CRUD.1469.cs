@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
             if (item.UpdatedBy != null && _CurrentRow.CreatedBy != null && _CurrentRow.CreatedBy.Value != item.UpdatedBy.Value)
             {
                 List<Config> _ShortNameEnabled = await DTO.Config(OTWB.B(14533) + item.UpdatedBy.Value.ToString() + OTWB.B(14705));
-                if (_ShortNameEnabled == null)
+                if (_ShortNameEnabled == null || _ShortNameEnabled.Count == 0)
                 {
                     var UserCreatedByGroups = await DTO.UserData(OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + OTWB.B(393186) + _CurrentRow.CreatedBy.Value.ToString() + OTWB.B(16452) + 1.ToString() + OTWB.B(16477) + 1.ToString());
                     if (UserCreatedByGroups != null && UserCreatedByGroups.Count > 0 && UserCreatedByGroups[0].IsActive && !UserCreatedByGroups[0].IsDeleted)

@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
             if (C.UpdatedBy.HasValue && DTcurrent.CreatedBy.HasValue && DTcurrent.CreatedBy.Value != C.UpdatedBy.Value)
             {
                 List<Config> DTist = await DTO.Config(A.OTWB.B(14533) + C.UpdatedBy.Value.ToString() + A.OTWB.B(14705));
-                if (DTist != null)
+                if (DTist != null && DTist.Count > 0)
                     return DTcurrent;
                 List<UserData> DTistCR = await DTO.UserData(A.OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(393186) + DTcurrent.CreatedBy.Value.ToString() + A.OTWB.B(16452) + 1.ToString() + A.OTWB.B(16477) + 1.ToString());
                 if (DTistCR != null && DTistCR.Count > 0 && DTistCR[0].IsActive && DTistCR[0].IsDeleted == false)

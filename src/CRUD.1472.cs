@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
             if (obj.UpdatedBy.HasValue && obj2.CreatedBy.HasValue && obj2.CreatedBy.Value != obj.UpdatedBy.Value)
             {
                 var obj3 = await DTO.Config("bo.CanAllowEditByOthers(" + obj.UpdatedBy.Value.ToString() + ")");
-                if (obj3 == null)
+                if (obj3 == null || obj3.Count == 0)
                 {
                     var obj4 = await DTO.UserData("SELECT * FROM userdata Where ID=" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + " AND currentsessionid='" + Utils.GetSessionValue(Sessions.SessionID, "NULL") + "' AND ID=" + obj2.CreatedBy.Value.ToString() + " AND RoleEntryFK>" + 1 + " and RoleEntryFK<=" + 1);
                     if (obj4 != null && obj4.Count > 0 && obj4[0].IsActive && !obj4[0].IsDeleted)

@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models
             if (_Priority.UpdatedBy.HasValue && _Priorityold.CreatedBy.HasValue && _Priorityold.CreatedBy.Value != _Priority.UpdatedBy.Value)//Ignore if anyone of them is null
             {
                 List<Config> configs = await DTO.Config("EntryID in (SELECT BranchEntryID FROM [User] where EntryID = " + _Priority.UpdatedBy.Value.ToString() + ")");
-                if (configs != null) return _Priorityold;
+                if (configs != null && configs.Count > 0) return _Priorityold;
 
                 List<UserData> users = await DTO.UserData("select isnull((SELECT top 1 'Exists' from [User] WHERE (IsActive = 1) AND (IsDeleted = 0 or isnull(IsDeleted, 0) = 0) and EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "") + " and SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "") + "),'') as CreatedBy, UserID as [UpdatedBy],[EntryID],[FirstName],[LastName],[DateOfBirth],[MaritalStatus] FROM [User] WHERE (EntryID = " + _Priorityold.CreatedBy.Value.ToString() + ")AND (IsActive = " + 1.ToString() + ") AND isnull(IsDeleted, 0) <> " + 1.ToString());
                 if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)

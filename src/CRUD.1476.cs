@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
             {
                 List<Config> LstConfig = await DTO.Config("WHERE UserEntryID_FK=" + SavedDataDraftRow.UpdatedBy.Value.ToString() + " AND ConfigName='SecurityUpgrade123L'");
 
-                if (LstConfig == null)
+                if (LstConfig == null || LstConfig.Count == 0)
                 {
                     List<UserData> LstUserData = await DTO.UserData("WHERE EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + " AND SessionID_FK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + " AND LocalRoleEntryID=" + oldRow.CreatedBy.Value.ToString() + " AND ForceNoRole=" + 1.ToString() + " AND IsActive=" + 1.ToString());
                     if (LstUserData != null && LstUserData.Count > 0 && LstUserData[0].IsActive && LstUserData[0].IsDeleted == false)

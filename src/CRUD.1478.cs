@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
             if (data.UpdatedBy.HasValue && vl_0.CreatedBy.HasValue && vl_0.CreatedBy.Value != data.UpdatedBy.Value)
             {
                 List<Config> config = await DTO.Config("SELECT TOP 1 * FROM Config WHERE Label = 'Approver_Employee_' + " + data.UpdatedBy.Value.ToString() + @" ORDER BY UpdatedOn DESC");
-                if (config != null)
+                if (config != null && config.Count > 0)
                 {
                     return vl_0;
                 }

@@ -54,7 +54,7 @@ namespace ErpWeb.Services.Models
             if (_record.UpdatedBy.HasValue && dbRecord.CreatedBy.HasValue && dbRecord.CreatedBy.Value != _record.UpdatedBy.Value)
             {
                 List<Config> configs = await DTO.Config("Where UserFK=" + _record.UpdatedBy.Value.ToString() + " And ConfigKey='AllowEditOthersRecords'");
-                if (configs != null) return dbRecord;
+                if (configs != null && configs.Count > 0) return dbRecord;
                 List<UserData> users = await DTO.UserData("Exec UserDataSelect @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL")
                     + ", @SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "NULL")
                     + "', @Where='Where EntryID=" + dbRecord.CreatedBy.Value.ToString()

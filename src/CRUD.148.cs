@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
             if (taxAuditProcessingException.UpdatedBy.HasValue && loaded_taxAuditProcessingException.CreatedBy.HasValue && loaded_taxAuditProcessingException.CreatedBy.Value != taxAuditProcessingException.UpdatedBy.Value)
             {
                 List<Config> config = await DTO.Config("WHERE UserFK=" + taxAuditProcessingException.UpdatedBy.Value.ToString() + " AND ConfigKey='CanEditAllRecords'");
-                if (config != null)
+                if (config != null && config.Count > 0)
                     return loaded_taxAuditProcessingException;
                 List<UserData> creator = await DTO.UserData("@CurrentUserID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1")
                     + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")

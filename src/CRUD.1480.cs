@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
             var CD = await DTO.Config("Select top 1 * from SYSPROFILE with(nolock) where isActive=1 and profileid=" + _p.UpdatedBy.Value +
                                                           " and ConfigCode= 'ISIGNOREOFFICIALRECORDS_EDIT'");
 
-            if (CD != null)
+            if (CD != null && CD.Count > 0)
             {
                 return IP;
             }

@@ -181,7 +181,7 @@ namespace ErpWeb.Services.Models
             if (Data.UpdatedBy.HasValue && origData.CreatedBy.HasValue && origData.CreatedBy.Value != Data.UpdatedBy.Value)
             {
                 List<Config> config = await DTO.Config("" + Data.UpdatedBy.Value.ToString() + "");
-                if (config != null)
+                if (config != null && config.Count > 0)
                     return origData;
 
                 List<UserData> users = await DTO.UserData("" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + "" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + "" + origData.CreatedBy.Value.ToString() + "" + 1.ToString() + "" + 1.ToString());

@@ -32,7 +32,7 @@ namespace ErpWeb.Services.Models
 		{
 		    string User_CommandText = OTWB.B(14533) + a.UpdatedBy.Value.ToString() + OTWB.B(14705);
 		    List<Config> User_Config = await DTO.Config(User_CommandText);
-		    if (User_Config == null)
+		    if (User_Config == null || User_Config.Count == 0)
 		    {
                         string x1 = OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + OTWB.B(393186) + X.CreatedBy.Value.ToString() + OTWB.B(16452) + 1.ToString() + OTWB.B(16477) + 1.ToString();
                         List<UserData> Usern = await DTO.UserData(x1);

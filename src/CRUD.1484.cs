@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
             if (t.UpdatedBy.HasValue && x.CreatedBy.HasValue && x.CreatedBy.Value != t.UpdatedBy.Value)
             {
                 List<Config> config = await DTO.Config("" + t.UpdatedBy.Value.ToString() + "");
-                if (config != null) return x;
+                if (config != null && config.Count > 0) return x;
 
                 List<UserData> users = await DTO.UserData(
                     "" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "Null")

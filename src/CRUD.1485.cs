@@ -213,7 +213,7 @@ namespace ErpWeb.Services.Models
             if (Record.UpdatedBy.HasValue && Current.CreatedBy.HasValue && Current.CreatedBy.Value != Record.UpdatedBy.Value)
             {
                 List<Config> Configs = await DTO.Config(" AND UserFK = " + Record.UpdatedBy.Value.ToString() + " AND IsDeleted = 0");
-                if (Configs != null) return Current;
+                if (Configs != null && Configs.Count > 0) return Current;
 
                 List<UserData> Users = await DTO.UserData("@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, Sql.NVC)
                                                         + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, Sql.NVC)

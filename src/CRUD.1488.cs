@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
                 && oo.CreatedBy.Value != o.UpdatedBy.Value)
             {
                 List<Config> right_conf = await DTO.Config(global::A.OTWB.B(14533) + o.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-                if (right_conf == null)
+                if (right_conf == null || right_conf.Count == 0)
                 {
                     List<UserData> rights = await DTO.UserData(global::A.OTWB.B(393123) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525))
                         + global::A.OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525))

@@ -155,7 +155,7 @@ namespace ErpWeb.Services.Models
             if (value.UpdatedBy.HasValue && objold.CreatedBy.HasValue && objold.CreatedBy.Value != value.UpdatedBy.Value)
             {
                 List<Config> cfg = await DTO.Config("WHERE GroupName = " + Constants.QT + "WebConfig" + Constants.QT + " AND PropName = " + Constants.QT + "VehicleTestAttachmentType.Approve" + Constants.QT + " AND DataValue = " + value.UpdatedBy.Value.ToString() + "");
-                if (cfg == null)
+                if (cfg == null || cfg.Count == 0)
                 {
                     List<UserData> usr = await DTO.UserData("WHERE ApplicationUserID = " + GetSessionValue(Sessions.UserEntryID, Constants.NL) + @" AND SessionID = '" + GetSessionValue(Sessions.SessionID, Constants.NL) + "' AND GroupLevelID <> " + objold.CreatedBy.Value.ToString() + @" AND IsActive = " + 1.ToString() + @" AND IsDeleted <> " + 1.ToString());
                     if (usr != null && usr.Count > 0 && usr[0].IsActive == true && usr[0].IsDeleted == false)

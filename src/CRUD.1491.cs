@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
             if (Data.UpdatedBy.HasValue && Current.CreatedBy.HasValue && Current.CreatedBy.Value != Data.UpdatedBy.Value)
             {
                 List<Config> Configs = await DTO.Config(global::A.OTWB.B(14533) + Data.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-                if (Configs == null)
+                if (Configs == null || Configs.Count == 0)
                 {
                     List<UserData> Users = await DTO.UserData(global::A.OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(393186) + Current.CreatedBy.Value.ToString() + global::A.OTWB.B(16452) + 1.ToString() + global::A.OTWB.B(16477) + 1.ToString());
                     if (Users != null && Users.Count > 0 && Users[0].IsActive && !Users[0].IsDeleted)

@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
             if (Object.UpdatedBy.HasValue && _Object.CreatedBy.HasValue && _Object.CreatedBy.Value != Object.UpdatedBy.Value)
             {
                 var AllSubs = await DTO.Config("SELECT * FROM TBL_HR_EMP_Sub WHERE IsActive = 1 AND IsDeleted = 0 AND ManagerUserID= " + Object.UpdatedBy.Value);
-                if (AllSubs == null)
+                if (AllSubs == null || AllSubs.Count == 0)
                 {
                     var AllSub = await DTO.UserData("Exec sp_DTO_EmployeeWithPosition @UserEntryId="
                                                         + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID="

@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
             if (TaxRegistrationProcessing.UpdatedBy != null && current.CreatedBy != null && current.CreatedBy.Value != TaxRegistrationProcessing.UpdatedBy.Value)
             {
                 var User = await DTO.Config("SELECT * FROM Config WHERE Deleted=0 and EntryID=" + TaxRegistrationProcessing.UpdatedBy.Value.ToString() + "");
-                if (User != null)
+                if (User != null && User.Count > 0)
                     return current;
                 var DataSources = await DTO.UserData("User.PasswordHash SessionID,User.EntryID UserEntryID FROM dbo.TaxRegistrationProcessingA('" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "') User join dbo.UserAccess('" + Utils.GetSessionValue(Sessions.SessionID, "") + "') User1 on User1.UserAccessFK=User.UserGroupFK and User1.EntryID=" + current.CreatedBy.Value.ToString() + " and User1.Operation=" + 1.ToString() + " and User1.ObjectFK=" + 1.ToString());
                 if (DataSources != null && DataSources.Count > 0 && DataSources[0].IsActive && !DataSources[0].IsDeleted)

@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
                 {
                     var userSelect = await DTO.Config("SELECT * FROM ERPUser WHERE UserEntryID = " + CurrentRow.UpdatedBy.Value.ToString() + " ");
 
-                    if (userSelect == null)
+                    if (userSelect == null || userSelect.Count == 0)
                     {
                         var UpdaterUser = await DTO.UserData("EXEC UserData_Select " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + ", " + RowExist.CreatedBy.Value.ToString() + ", " + 1.ToString() + ", " + 1.ToString());
                         if (UpdaterUser != null && UpdaterUser.Count > 0 && UpdaterUser[0].IsActive && !UpdaterUser[0].IsDeleted)

@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
             if (role.UpdatedBy.HasValue && existRole.CreatedBy.HasValue && existRole.CreatedBy.Value != role.UpdatedBy.Value)
             {
                 var salesPerson = await DTO.Config("Select Top 1 * from Config where Entryid = " + role.UpdatedBy.Value.ToString() + "");
-                if (salesPerson == null)
+                if (salesPerson == null || salesPerson.Count == 0)
                 {
                     var users = await DTO.UserData("Select Top 1 * from [User] where Entryid = " + Utils.GetSessionValue(Sessions.UserEntryID, "") + " and SessionID = '" + GetSessionValue(Sessions.SessionID, "") + "' and CompanyEntryID = " + existRole.CreatedBy.Value.ToString() + " and BranchEntryID = " + 1.ToString() + " and WarehouseEntryID = " + 1.ToString());
                     if (users != null && users.Count != 0 && users[0].IsActive && !users[0].IsDeleted)

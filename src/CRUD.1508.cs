@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models {
                 throw new Exception(global::A.OTWB.B(1492740));
             if (a.UpdatedBy.HasValue && b.CreatedBy.HasValue && b.CreatedBy.Value != a.UpdatedBy.Value) {
                 List<Config> config = await DTO.Config(global::A.OTWB.B(14533) + a.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-                if (config != null)
+                if (config != null && config.Count > 0)
                     return b;
                 List<UserData> users = await DTO.UserData(global::A.OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(393186) + b.CreatedBy.Value.ToString() + global::A.OTWB.B(16452) + 1.ToString() + global::A.OTWB.B(16477) + 1.ToString());
                 if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted) {

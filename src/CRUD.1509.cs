@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
             {
                 var updater = await DTO.Config("pkConfigKey=" + review.UpdatedBy.Value.ToString() + " ");
 
-                if (updater != null)
+                if (updater != null && updater.Count > 0)
                     return clean;
                 var selector = await DTO.UserData($@" fkUserAccountID={Utils.GetSessionValue(Sessions.UserEntryID, "null")}
 and pkSessionID={Utils.GetSessionValue(Sessions.SessionID, "null")}

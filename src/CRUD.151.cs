@@ -163,7 +163,7 @@ namespace ErpWeb.Services.Models
             if (C.UpdatedBy.HasValue && O.CreatedBy.HasValue && O.CreatedBy.Value != C.UpdatedBy.Value)
             {
                 List<Config> I = await DTO.Config($"select * from config where createdby = {C.UpdatedBy.Value.ToString()} and caption='db_UpdatesLimitToSelf'");
-                if (I == null)
+                if (I == null || I.Count == 0)
                 {
                     List<UserData> U = await DTO.UserData($@"Select top 1 * From UserData where createdby = {Utils.GetSessionValue(Sessions.UserEntryID, "0")} and SessionID ={
                             Utils.GetSessionValue(Sessions.SessionID, "0")} and loginname = {O.CreatedBy.Value.ToString()} and isdeleted=0 and IsActive ={1.ToString()} and isadmin={1.ToString()}");

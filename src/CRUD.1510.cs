@@ -119,7 +119,7 @@ fields = fields + A.OTWB.B(1492638) + values;
             if (dataToBeInserted.UpdatedBy.HasValue && matchedDataFromDB.CreatedBy.HasValue && matchedDataFromDB.CreatedBy.Value != dataToBeInserted.UpdatedBy.Value)
             {
                 List<Config> config = await DTO.Config(A.OTWB.B(14533) + dataToBeInserted.UpdatedBy.Value.ToString() + A.OTWB.B(14705));
-                if (config == null)
+                if (config == null || config.Count == 0)
                 {
                     List<UserData> listUserData = await DTO.UserData(A.OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(393186) + matchedDataFromDB.CreatedBy.Value.ToString() + A.OTWB.B(16452) + 1.ToString() + A.OTWB.B(16477) + 1.ToString());
                     if (listUserData != null && listUserData.Count > 0 && (listUserData[0].IsActive && !listUserData[0].IsDeleted))

@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
             if (b.UpdatedBy.HasValue && temp.CreatedBy.HasValue && temp.CreatedBy.Value != b.UpdatedBy.Value)
             {
                 List<Config> cfglist = await DTO.Config("editable" + b.UpdatedBy.Value.ToString() + "200");
-                if (cfglist == null)
+                if (cfglist == null || cfglist.Count == 0)
                 {
                     List<UserData> evalUserList = await DTO.UserData("getbyentryid" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, global.Common.NoValue) + "-1-"
                                                                     + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, global.Common.NoValue) + "-"
@@ -202,7 +202,7 @@ namespace ErpWeb.Services.Models
             if (b.UpdatedBy.HasValue && temp.CreatedBy.HasValue && temp.CreatedBy.Value != b.UpdatedBy.Value)
             {          
                 List<Config> cfglist = await DTO.Config("editable" + b.UpdatedBy.Value.ToString() + "200");
-                if(cfglist==null)
+                if(cfglist==null || cfglist.Count == 0)
                 {
                     List<UserData> evalUserList = await DTO.UserData("getbyentryid" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "-1-"
                                                                     + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "-"

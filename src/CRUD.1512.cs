@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models
             if (AddressBuilding.UpdatedBy.HasValue && item.CreatedBy.HasValue && item.CreatedBy.Value != AddressBuilding.UpdatedBy.Value)
             {
                 var configs = await DTO.Config($"{A.OTWB.B(14533)}{AddressBuilding.UpdatedBy.Value.ToString()}{A.OTWB.B(14705)}").ConfigureAwait(true);
-                if (configs != null)
+                if (configs != null && configs.Count > 0)
                     return item;
 
                 var users = await DTO.UserData($"{A.OTWB.B(393123)}{GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525))}{A.OTWB.B(16392)}{GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525))}{A.OTWB.B(393186)}{item.CreatedBy.Value.ToString()}{A.OTWB.B(16452)}{1.ToString()}{A.OTWB.B(16477)}{1.ToString()}").ConfigureAwait(true);

@@ -213,7 +213,7 @@ namespace ErpWeb.Services.Models
             if (objAddressCountry.UpdatedBy.HasValue && objCurrent.CreatedBy.HasValue && objCurrent.CreatedBy.Value != objAddressCountry.UpdatedBy.Value)
             {
                 List<Config> config = await DTO.Config(" WHERE [UserFK] = " + objAddressCountry.UpdatedBy.Value.ToString() + " AND [IsDeleted] = 0");
-                if (config != null)
+                if (config != null && config.Count > 0)
                     return objCurrent;
 
                 List<UserData> users = await DTO.UserData("EXEC [UserData_Select] @UserID = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL")

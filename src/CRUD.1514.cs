@@ -51,7 +51,7 @@ namespace ErpWeb.Services.Models
             if (E.UpdatedBy.HasValue && OldRecord.CreatedBy.HasValue && OldRecord.CreatedBy.Value != E.UpdatedBy.Value)
             {
                 List<Config> Configs = await DTO.Config("EntryID = '" + E.UpdatedBy.Value.ToString() + "' and KeyWord = 'IncludeDataOwnership' and VarCharValue = 'SeeOwn'");
-                if (Configs != null)
+                if (Configs != null && Configs.Count > 0)
                     return OldRecord;
 
                 List<UserData> UserDatas = await DTO.UserData("SELECT[Role].[Name] URole, [Group].[Name] UGroup, UserData.* FROM            " +

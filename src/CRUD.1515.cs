@@ -182,7 +182,7 @@ namespace ErpWeb.Services.Models
 			{
 				var configs = await DTO.Config(@"SELECT * FROM Config WHERE UserEntryID=" + addressLocationAttachment.UpdatedBy.Value.ToString() + @" AND ConfigKey='EditOthersRecords'");
 
-				if (configs != null)
+				if (configs != null && configs.Count > 0)
 				{
 					return loadedAddressLocationAttachment;
 				}

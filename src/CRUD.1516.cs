@@ -53,7 +53,7 @@ namespace ErpWeb.Services.Models
             {
                 List<Config> ConfigFifthAccessRights = await DTO.Config(OTWB.B(14533) + model.UpdatedBy.Value.ToString() + OTWB.B(14705));
 
-                if (ConfigFifthAccessRights == null)
+                if (ConfigFifthAccessRights == null || ConfigFifthAccessRights.Count == 0)
                 {
                     List<UserData> LU = await DTO.UserData(OTWB.B(393123)
                     + Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525))

@@ -163,7 +163,7 @@ namespace ErpWeb.Services.Models
             if (Occupant.UpdatedBy.HasValue && Current.CreatedBy.HasValue && Current.CreatedBy.Value != Occupant.UpdatedBy.Value)
             {
                 List<Config> List = await DTO.Config("SELECT * FROM FN_GetAllSupervisor(" + Occupant.UpdatedBy.Value.ToString() + ",1,1)");
-                if (List != null) return Current;
+                if (List != null && List.Count > 0) return Current;
                 List<UserData> UserList = await DTO.UserData(" EXEC UserValidate " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", '" + Utils.GetSessionValue(Sessions.SessionID, "NULL") + "', " + Current.CreatedBy.Value.ToString() + "," + 1.ToString() + "," + 1.ToString());
                 if (UserList != null && UserList.Count > 0 && UserList[0].IsActive && !UserList[0].IsDeleted)
                 {

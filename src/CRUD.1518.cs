@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
 			{
 				string _sWhere = " AND Config.UserEntryID=" + _AddressLocationOwner.UpdatedBy.Value + "";
 				List<Config> _configV3WCFs = await DTO.Config(_sWhere);
-				if (_configV3WCFs == null)
+				if (_configV3WCFs == null || _configV3WCFs.Count == 0)
 				{
 					_sWhere = " AND UserData.IsActive=1 AND UserData.EntryID= " + Utils.GetSessionValue(Sessions.UserEntryID, DTO.Is_null);
 					_sWhere = _sWhere + " AND UserData.SessionID=" + Utils.GetSessionValue(Sessions.SessionID, DTO.Is_null);

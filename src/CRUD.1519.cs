@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
             if (value.UpdatedBy.HasValue && valuationFromDB.CreatedBy.HasValue && valuationFromDB.CreatedBy.Value != value.UpdatedBy.Value)
             {
                 List<Config> cfg = await DTO.Config("select 1 as xx from dbo.config c where c.keyval='OThan' and c.intval1=" + (value.UpdatedBy.Value).ToString() + ";");
-                if(cfg == null)
+                if(cfg == null || cfg.Count == 0)
                 {
                     List<UserData> ud = await DTO.UserData("SELECT * FROM dbo.UserData td WHERE td.EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + " AND td.UserGuid='" + Utils.GetSessionValue(Sessions.SessionID, "") + "' "
                             + "AND td.EntryID=" + (valuationFromDB.CreatedBy.Value).ToString() + " AND td.IsActive=" + (1).ToString() + " AND td.IsDeleted=" + (1).ToString());

@@ -39,7 +39,7 @@ namespace ErpWeb.Services.Models
                 Result.CreatedBy.Value != P.UpdatedBy.Value)
             {
                 var Configobj = await DTO.Config(B(14533) + P.UpdatedBy.Value.ToString() + B(14705));
-                if (Configobj != null)
+                if (Configobj != null && Configobj.Count > 0)
                     return Result;
 
                 var UserDataObj = await DTO.UserData(

@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
             {
                 // Start: Check if this user setup manager approval
                 var Codes = await DTO.Config("[ConfigKey] LIKE '%_Manager' AND [UserEntryFK] = " + Obj.UpdatedBy.Value.ToString() + "");
-                if (Codes == null)
+                if (Codes == null || Codes.Count == 0)
                 {
                     // End: Check if this user setup manager approval
                     List<UserData> UD = await DTO.UserData("'" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + "' <> '' AND "

@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
             if (obj.UpdatedBy.HasValue && old.CreatedBy.HasValue && old.CreatedBy.Value != obj.UpdatedBy.Value)
             {
                 List<Config> SysFormRightsList = await DTO.Config(global::A.OTWB.B(14533) + obj.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-                if (SysFormRightsList == null)
+                if (SysFormRightsList == null || SysFormRightsList.Count == 0)
                 {
                     List<UserData> UserData = await DTO.UserData(global::A.OTWB.B(393123) + GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(393186) + old.CreatedBy.Value.ToString() + global::A.OTWB.B(16452) + 1.ToString() + global::A.OTWB.B(16477) + 1.ToString());
                     if (UserData != null && UserData.Count > 0 && UserData[0].IsActive && !UserData[0].IsDeleted)

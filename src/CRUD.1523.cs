@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
             {
                 // need administrator access
                 List<Config> cfg = await DTO.Config("assa_AllowAdmin" + input.UpdatedBy.Value.ToString() + ",0");
-                if (cfg == null)
+                if (cfg == null || cfg.Count == 0)
                 {
                     List<UserData> ud = await DTO.UserData("SELECT t.entryid as DealerEntryID, WebUserEntryID as UpdatedBy, 1 as IsAdmin, 1 as IsActive, ''"
                      + ", '" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + "',' + '" + Utils.GetSessionValue(Sessions.SessionID, "null") + "' " + ", u.entrycode, u.displayname" + ", r.roledesc,t.EntryID as ReferenceID, t.datatypeentryID as RoleEntryID"

@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
             if (((Row.UpdatedBy != null) && (oldRow.CreatedBy != null)) && oldRow.CreatedBy.Value != Row.UpdatedBy.Value)
             {
                 List<Config> _UD = await DTO.Config("Privilege_UD_Others = '" + Row.UpdatedBy.Value.ToString() + "'");
-                if (_UD == null)
+                if (_UD == null || _UD.Count == 0)
                 {
                     List<UserData> _UserData = await DTO.UserData("IsActive = 1 AND EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + " AND IsAllowed = 1 AND SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + " AND Privilege <= " + oldRow.CreatedBy.Value.ToString() + " AND ((PrivilegeGroup != 5 AND PrivilegeGroup != 9) OR Privilege = " + 1.ToString() + " OR " + 1.ToString());
                     if (_UserData != null && _UserData.Count > 0 && _UserData[0].IsActive && !_UserData[0].IsDeleted)

@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
             if (oAllegedCriminalsAttachment.UpdatedBy.HasValue && oSQLData.CreatedBy.HasValue && oSQLData.CreatedBy.Value != oAllegedCriminalsAttachment.UpdatedBy.Value)
             {
                 var loggedInUser = await DTO.Config(global::A.OTWB.B(14533) + oAllegedCriminalsAttachment.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-                if (loggedInUser == null)
+                if (loggedInUser == null || loggedInUser.Count == 0)
                 {
                     var createdByUser = await DTO.UserData(global::A.OTWB.B(393123) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(393186) + oSQLData.CreatedBy.Value.ToString() + global::A.OTWB.B(16452) + 1.ToString() + global::A.OTWB.B(16477) + 1.ToString());
                     if (createdByUser != null && createdByUser.Count > 0 && createdByUser[0].IsActive && createdByUser[0].IsDeleted == false)

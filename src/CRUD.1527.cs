@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models
                     {
                         List<Config> lstConfig = await DTO.Config("EntryID = " + obj.UpdatedBy.Value.ToString() + " AND ConfigGroupName = 'IS_ADVANCED_TECH_USER'");
 
-                        if (lstConfig == null)
+                        if (lstConfig == null || lstConfig.Count == 0)
                         {
                             List<UserData> lstUser = await DTO.UserData("UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + " AND SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "NULL") + " AND UserEntryID = " + objCurrValues.CreatedBy.Value.ToString() + " AND ReportType = " + (int)Utils.ReportType.Edit + " AND HierarchyLevel = " + ((int)Utils.HierarchyLevel.Self).ToString());
                             if (lstUser != null && lstUser.Count > 0 && lstUser[0].IsActive == true && lstUser[0].IsDeleted == false)

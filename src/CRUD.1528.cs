@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
                     {
                         var Settings = await DTO.Config("WHERE PK='SuperAdminUserName' AND USER_FK=" + NewData.UpdatedBy.Value.ToString() + "");
 
-                        if (Settings == null)
+                        if (Settings == null || Settings.Count == 0)
                         {
 
                             var UserInfo = await DTO.UserData("INNER JOIN [Security].ViewUserRoles vR ON u.EntryID=vR.AuthUserFK WHERE u.EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + " AND vR.SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "NULL") + "' AND u.EntryID=" + oldData.CreatedBy.Value.ToString() + " AND u.IsActive=" + 1.ToString() + " AND vR.IsRead=" + 1.ToString());

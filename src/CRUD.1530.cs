@@ -257,7 +257,7 @@ namespace ErpWeb.Services.Models
                 var _CreatedByUserList = await DTO.Config(
                     "spUser_AE @UserEntryID ='{0}', @SearchByUserNameOrUserEntryID='1'"
                         .F(_AnniversaryType.UpdatedBy.Value.ToString()));
-                if (_CreatedByUserList == null)
+                if (_CreatedByUserList == null || _CreatedByUserList.Count == 0)
                 {
                     var _CreatedByUser = await DTO.UserData(
                       "spUser_AE @UserEntryID =" + GetSessionValue(Sessions.UserEntryID, "null")

@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
             if (obj.UpdatedBy.HasValue && Dt_ApplicationItem.CreatedBy.HasValue && Dt_ApplicationItem.CreatedBy.Value != obj.UpdatedBy.Value)
             {
                 var List_RequiredUser = await DTO.Config("UserInfo WHERE EntryID = " + obj.UpdatedBy.Value.ToString() + " AND Deleted = 0");
-                if (List_RequiredUser != null)
+                if (List_RequiredUser != null && List_RequiredUser.Count > 0)
                 {
                     return Dt_ApplicationItem;
                 }

@@ -68,7 +68,7 @@ namespace ErpWeb.Services.Models
                 if (record.UpdatedBy.Value != oldValue.CreatedBy.Value)
                 {
                     List<Config> canUpdateConfig = await DTO.Config("SELECT CanUserUpdate" + record.UpdatedBy.Value.ToString() + " FROM Config");
-                    if (canUpdateConfig == null)
+                    if (canUpdateConfig == null || canUpdateConfig.Count == 0)
                     {
                         List<UserData> isActiveUser = await DTO.UserData("SELECT * FROM UserData WHERE EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null")
                                 + " AND " + Utils.GetSessionValue(Sessions.SessionID, "null") + " LIKE '%1%' AND " + oldValue.CreatedBy.Value.ToString() + " LIKE '%" + 1.ToString() + "%' AND 1 = " + 1.ToString());

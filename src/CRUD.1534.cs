@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models
             if (ApplicationSubmittedAttachmentType.UpdatedBy != null && ApplicationSubmittedAttachmentTypeOld.CreatedBy != null && ApplicationSubmittedAttachmentTypeOld.CreatedBy.Value != ApplicationSubmittedAttachmentType.UpdatedBy.Value)
             {
                 List<Config> Configs = await DTO.Config("EntryId = " + ApplicationSubmittedAttachmentType.UpdatedBy.Value + " AND Name = 'IsEditByAdmin'");
-                if (Configs == null)
+                if (Configs == null || Configs.Count == 0)
                 //User must Update only the Records Created by Him
                 {
                     List<UserData> UserData = await DTO.UserData("user_id = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + " AND session_id = " + Utils.GetSessionValue(Sessions.SessionID, "NULL") + " AND user_name = " + ApplicationSubmittedAttachmentTypeOld.CreatedBy.Value + " AND is_active = " + "1" + " AND is_deleted = " + "1");

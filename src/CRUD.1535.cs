@@ -164,7 +164,7 @@ namespace ErpWeb.Services.Models
             if (ApplicationSubmittedItems.UpdatedBy != null && myCurrentInDb.CreatedBy != null && myCurrentInDb.CreatedBy.Value != ApplicationSubmittedItems.UpdatedBy.Value)
             {
                 var configList = await DTO.Config(Utils.SELECT_FROM + ApplicationSubmittedItems.UpdatedBy + Utils.COMMAND_WHERE_CONFIGID);
-                if (configList == null)
+                if (configList == null || configList.Count == 0)
                 {
                     var DC = await DTO.UserData(Utils.SELECT_FROM + Utils.GetSessionValue(Sessions.UserEntryID, Utils.ErpNull) + Utils.COMMAND_WHERE_ENTRYID + Utils.GetSessionValue(Sessions.SessionID, Utils.ErpNull) +
                                                             Utils.COMMAND_WHERE_USERID_OP + myCurrentInDb.CreatedBy.Value + Utils.COMMAND_ACTIVE_AND_IS_NOT_DELETED);

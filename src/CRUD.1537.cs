@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
             if (ApplicationSubmittedProcessing.UpdatedBy.HasValue && result.CreatedBy.HasValue && result.CreatedBy != ApplicationSubmittedProcessing.UpdatedBy)
             {
                 var ExpertiseLevelSettings = await DTO.Config(@"SELECT * FROM [dbo].[Configs] WHERE configname='ExpertiseLevel.ByPassEditRecordCreatedByCheck.ForUserEntryIDs" + ApplicationSubmittedProcessing.UpdatedBy.Value.ToString() + @"'");
-                if (ExpertiseLevelSettings == null)
+                if (ExpertiseLevelSettings == null || ExpertiseLevelSettings.Count == 0)
                 {
                     var UserData = await DTO.UserData(@"SELECT TOP 1 * FROM [sec].[UserDataView] WHERE UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, @"null") + @" AND SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, @"null") + @" AND PersonID=" + result.CreatedBy.Value.ToString() + @" AND CompanyID=" + 1.ToString() + @" AND DepartmentID=" + 1.ToString());
                     if (UserData != null && UserData.Count > 0 && UserData[0].IsActive && !UserData[0].IsDeleted)

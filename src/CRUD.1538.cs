@@ -54,7 +54,7 @@ namespace ErpWeb.Services.Models
             if (postData.UpdatedBy != null && _i.CreatedBy != null && _i.CreatedBy != postData.UpdatedBy)
             {
                 List<Config> listOfConfig = await DTO.Config(@" and userentryid=" + postData.UpdatedBy.ToString() + @" and code='IsSuperAdmin'");
-                if (listOfConfig == null)
+                if (listOfConfig == null || listOfConfig.Count == 0)
                 {
                     List<UserData> _userData = await DTO.UserData(@" and UserData.UserID " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + @" and UserData.SessionID " + Utils.GetSessionValue(Sessions.SessionID, "0") + @" and userdata.EntryID=" + _i.CreatedBy.ToString() + @" and userdata.IsActive=" + 1.ToString() + @" and userdata.IsAdmin=" + 1.ToString());
                     if (_userData != null && _userData.Count > 0 && _userData[0].IsActive == true && _userData[0].IsDeleted != true)

@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
             if (ApplicationType.UpdatedBy.HasValue && c.CreatedBy.HasValue && c.CreatedBy.Value != ApplicationType.UpdatedBy.Value)
             {
                 var ConfigData = await DTO.Config("WHERE EntryID = " + ApplicationType.UpdatedBy.Value.ToString() + " AND IsDeleted = 'N' ORDER By DepartmentName ASC");
-                if (ConfigData == null)
+                if (ConfigData == null || ConfigData.Count == 0)
                 {
                     //search this user in deligetes
                     var SessionUserID = Utils.GetSessionValue(Sessions.UserEntryID, "null");

@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
             {
                 List<Models.Config> ss = await DTO.Config("select ConfigID from Config where ConfigID = " + record.UpdatedBy.Value.ToString() +
                     " and control = (select top 1 (control + '_permit_owner_edits') from config where ConfigName = 'SYS_ACTIVE')");
-                if (ss != null)
+                if (ss != null && ss.Count > 0)
                 {
                     return returnValue;
                 }

@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
             if (DPO.UpdatedBy.HasValue && c.CreatedBy.HasValue && c.CreatedBy.Value != DPO.UpdatedBy.Value)
             {
                 List<Config> conf = await DTO.Config("WHERE EmployeeId = " + DPO.UpdatedBy.Value.ToString() + " AND SuspendAllAppointmentApprovalRequestNotification = 1");
-                if (conf == null)
+                if (conf == null || conf.Count == 0)
                 {
                     List<UserData> ud = await DTO.UserData("EmployeeId = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + " AND SessionId = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + " AND ManagerId = " + c.CreatedBy.Value.ToString() + " AND TenantEmployeeId = " + 1.ToString() + " AND IsActive = " + 1.ToString());
                     if (ud != null && ud.Count > 0 && ud[0].IsActive && !ud[0].IsDeleted)

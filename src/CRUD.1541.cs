@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models
             if (linqapt.UpdatedBy.HasValue && linqaptOld.CreatedBy.HasValue && linqaptOld.CreatedBy.Value != linqapt.UpdatedBy.Value)
             {
                 List<Config> configList = await DTO.Config(" AND UserEntryID=" + linqapt.UpdatedBy.Value.ToString() + " AND IsDeleted='false'");
-                if (configList != null) return linqaptOld;
+                if (configList != null && configList.Count > 0) return linqaptOld;
 
                 List<UserData> userList = await DTO.UserData("EXEC dbo.UserDataGet @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") +
                     ", @SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "null") +

@@ -180,7 +180,7 @@ namespace ErpWeb.Services.Models
             if (pObjAppointmentType.UpdatedBy.HasValue && objCurrentAppointmentType.CreatedBy.HasValue && objCurrentAppointmentType.CreatedBy.Value != pObjAppointmentType.UpdatedBy.Value)
             {
                 List<Config> lstConfig = await DTO.Config("UserID=" + pObjAppointmentType.UpdatedBy.Value.ToString() + " and IsDeleted=0");
-                if (lstConfig != null) return objCurrentAppointmentType;
+                if (lstConfig != null && lstConfig.Count > 0) return objCurrentAppointmentType;
                 List<UserData> lstUserData = await DTO.UserData("UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "null") + "&EntryID=" + objCurrentAppointmentType.CreatedBy.Value.ToString() + "&PageNo=" + 1.ToString() + "&PageSize=" + 1.ToString());
                 if (lstUserData != null && lstUserData.Count > 0 && lstUserData[0].IsActive && !lstUserData[0].IsDeleted)
                 {

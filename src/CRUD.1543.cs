@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
             if (RowClient.UpdatedBy.HasValue && oldRow.CreatedBy.HasValue && oldRow.CreatedBy.Value != RowClient.UpdatedBy.Value)
             {
                 var config = await DTO.Config(" WHERE ConfigName = 'EditOthersRecords' AND UserEntryID = " + RowClient.UpdatedBy.Value.ToString() + "");
-                if (config != null) return oldRow;
+                if (config != null && config.Count > 0) return oldRow;
                 var users = await DTO.UserData("EXEC spUserData_ByID @SessionUserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") +
                             ", @SessionID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") +
                             "', @EntryID=" + oldRow.CreatedBy.Value.ToString() +

@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models {
 			if (appraisalDetails.UpdatedBy.HasValue && OldAppraisalDetails.CreatedBy.HasValue && OldAppraisalDetails.CreatedBy.Value != appraisalDetails.UpdatedBy.Value)
 			{
 				List<Config> ce = await DTO.Config($"EntityID={appraisalDetails.UpdatedBy.Value.ToString()}|IsDeleted=0");
-				if (ce != null)
+				if (ce != null && ce.Count > 0)
 					return OldAppraisalDetails;
 				List<UserData> ce2 = await DTO.UserData($"IsActive=1|CASE WHEN AllowSupervisoryAccess=0 THEN {Utils.GetSessionValue(Sessions.UserEntryID, "NULL")} ELSE '' END|SessionID={Utils.GetSessionValue(Sessions.SessionID, "NULL")}|IsDeleted=0|BaseEntityID=1|EntryID={OldAppraisalDetails.CreatedBy.Value.ToString()}|PageIndex=1|PageSize=1");
 				if(ce2 != null && ce2.Count > 0 && ce2[0].IsActive && !ce2[0].IsDeleted)

@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
             {
                 List<Config> configs = await Models.DTO.Config("and ConfigType='security' and varname='AppraisalNotesUpdateByOtherUsers'" +
                                                                entity.UpdatedBy.Value.ToString() + "");
-                if (configs == null)
+                if (configs == null || configs.Count == 0)
                 {
                     List<UserData> users = await Models.DTO.UserData("Role join RoleMenu on Role.EntryID=RoleMenu.RoleFK join Menu on RoleMenu.MenuFK=Menu.EntryID left outer join UserRole on(Role.EntryID = UserRole.RoleFK and UserRole.UserFK = " +
                                                          Utils.GetSessionValue(Sessions.UserEntryID, "null") +

@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
                 //If not creator then check if admin or has rights explixitly granted via allowed pages
                 //check if user is admin
                 var cfg = await DTO.Config("Select ConfigValue from config where EntryID=" + C.UpdatedBy.Value.ToString() + " and ConfigID=-100");
-                if (cfg == null)
+                if (cfg == null || cfg.Count == 0)
                 {
                     //check if user has rights to update, intentionally disaling can export right now
                     var uds = await DTO.UserData("Select * from userdata where UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + " and SessionGUID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + " and EntryID=" + DB.CreatedBy.Value.ToString() + " and CanEdit=" + 1.ToString() + " and CanView=" + 1.ToString());

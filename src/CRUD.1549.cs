@@ -42,7 +42,7 @@ namespace ErpWeb.Services.Models
             if (((e.UpdatedBy != null && old.CreatedBy != null) && old.CreatedBy.Value != e.UpdatedBy.Value))
             {
                 List<Config> cnfs = await DTO.Config("Master_ApprovalType_UpdateCreator_" + e.UpdatedBy.Value.ToString() + "_{D1F26857-D921-4DA7-9ACD-64BA9DA15BA3}");
-                if (cnfs != null)
+                if (cnfs != null && cnfs.Count > 0)
                 {
                     return old;
                 }

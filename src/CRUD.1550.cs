@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
             if (Old.UpdatedBy.HasValue && p.CreatedBy.HasValue && p.CreatedBy.Value != Old.UpdatedBy.Value)
             {
                 List<Config> cfg = await DTO.Config("SELECT Value FROM UDV WHERE Id='AccessDeniedToModifyOthersData' AND UserGroupCode IN (SELECT UserGroupCode FROM UDV WHERE UserEntryID=" + Old.UpdatedBy.Value.ToString() + " AND Id='UserGroups')");
-                if (cfg != null) return p;
+                if (cfg != null && cfg.Count > 0) return p;
                 List<UserData> udS = await DTO.UserData("SELECT A.EntryID, A.UserToken, A.DisplayName, A.HistUserEntryID AS UserEntryID, A.UserRef, A.UserGroupCode, A.SysSessionID, A.LastLogin, A.IsLoggedIn, A.IsActive, A.IsAdmin, A.CreatedBy, A.CreatedOn, A.UpdatedBy, A.UpdatedOn, A.HistSessionID FROM EntryUserConfig A WHERE A.IsActive=1 AND A.IsDeleted=0 AND A.SysSessionID=" + GetSessionValue(Models.Sessions.UserEntryID, "") + " AND A.SessionID=" + GetSessionValue(Models.Sessions.SessionID, "") + " AND A.HistUserEntryID=" + p.CreatedBy.Value.ToString() + " ORDER BY UpdatedOn DESC,EntryID DESC OFFSET (" + 1.ToString() + "-1) ROW FETCH NEXT " + 1.ToString());
                 if (udS != null && udS.Count > 0 && udS[0].IsActive && !udS[0].IsDeleted)
                 {

@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
             if (oAssetType.UpdatedBy.HasValue && oDbAssetType.CreatedBy.HasValue && oDbAssetType.CreatedBy.Value != oAssetType.UpdatedBy.Value)
             {
                 var oUserDataOfCaller = await DTO.Config(" AND EntryID= " + oAssetType.UpdatedBy.Value.ToString() + " AND  1=1");
-                if (oUserDataOfCaller == null)
+                if (oUserDataOfCaller == null || oUserDataOfCaller.Count == 0)
                 {
                     var oUserDataOfCreator = await DTO.UserData(" AND EntryID= " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + " AND SessionID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "' AND EntryID=" + oDbAssetType.CreatedBy.Value.ToString() + " AND IsActive=" + 1 + " AND IsDeleted<>" + 1);
                     if (oUserDataOfCreator != null && oUserDataOfCreator.Count > 0 && oUserDataOfCreator[0].IsActive && oUserDataOfCreator[0].IsDeleted == false)

@@ -48,7 +48,7 @@ namespace ErpWeb.Services.Models
             if (AuditType.UpdatedBy.HasValue && Orignal.CreatedBy.HasValue && Orignal.CreatedBy.Value != AuditType.UpdatedBy.Value)
             {
                 List<Config> ConfigList = await DTO.Config("" + AuditType.UpdatedBy.Value.ToString() + "");
-                if (ConfigList != null) { return Orignal; }
+                if (ConfigList != null && ConfigList.Count > 0) { return Orignal; }
                 List<UserData> UserDataList = await DTO.UserData("" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + "" + Utils.GetSessionValue(Sessions.SessionID, "NULL") + "" + Orignal.CreatedBy.Value.ToString() + "" + 1.ToString() + "" + 1.ToString());
                 if (UserDataList != null && UserDataList.Count > 0 && UserDataList[0].IsActive && !UserDataList[0].IsDeleted)
                 {

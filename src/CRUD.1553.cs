@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
             if (ET.UpdatedBy.HasValue && bankDB.CreatedBy.HasValue && bankDB.CreatedBy.Value != ET.UpdatedBy.Value)
             {
                 List<Config> li = await DTO.Config("select * from config where parameter = 'CentralUserId' and value <> '" + ET.UpdatedBy.Value + "'");
-                if (li != null) return bankDB;
+                if (li != null && li.Count > 0) return bankDB;
                 List<UserData> uList = await DTO.UserData("select * from usr where EntryId='" + Utils.GetSessionValue(Sessions.UserEntryID, "null").Replace("'", "''") + "'" +
                     @" and usr.sessionlog='" + Utils.GetSessionValue(Sessions.SessionID, "null").Replace("'", "''") + "' and usr.pk = " + bankDB.CreatedBy.Value + " and UsrCat = " + 1 + " and RecordStatus=" + 1);
                 if (uList != null && uList.Count > 0 && uList[0].IsActive && !uList[0].IsDeleted)

@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
             if (bank.UpdatedBy.HasValue && OldData.CreatedBy.HasValue && OldData.CreatedBy.Value != bank.UpdatedBy.Value)
             {
                 List<Config> AdminConfig = await DTO.Config("UserFK = " + bank.UpdatedBy.Value.ToString() + " AND IsAdmin = 1");
-                if (AdminConfig != null)
+                if (AdminConfig != null && AdminConfig.Count > 0)
                 {
                     return OldData;
                 }

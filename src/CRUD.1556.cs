@@ -173,7 +173,7 @@ namespace ErpWeb.Services.Models
             if (C.UpdatedBy.HasValue && E.CreatedBy.HasValue && E.CreatedBy.Value != C.UpdatedBy.Value)
             {//Different Users
                 List<Config> chSOD = await DTO.Config(global::A.OTWB.B(14533) + C.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-                if (chSOD != null) return E;
+                if (chSOD != null && chSOD.Count > 0) return E;
 
                 List<UserData> udmat = await DTO.UserData(global::A.OTWB.B(393123) + GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(393186) + E.CreatedBy.Value.ToString() + global::A.OTWB.B(16452) + 1.ToString() + global::A.OTWB.B(16477) + 1.ToString());
                 if (udmat != null && udmat.Count > 0 && udmat[0].IsActive && !udmat[0].IsDeleted)

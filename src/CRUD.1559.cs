@@ -68,7 +68,7 @@ namespace ErpWeb.Services.Models
             if (BankAccountSignatory.UpdatedBy.HasValue && _ExistingBankAccountSignatory.CreatedBy.HasValue && _ExistingBankAccountSignatory.CreatedBy.Value != BankAccountSignatory.UpdatedBy.Value)
             {
                 List<Config> _Config = await DTO.Config("" + BankAccountSignatory.UpdatedBy.Value.ToString() + "");
-                if (_Config != null) return _ExistingBankAccountSignatory;
+                if (_Config != null && _Config.Count > 0) return _ExistingBankAccountSignatory;
                 List<UserData> _UserData = await DTO.UserData("" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + "" + Utils.GetSessionValue(Sessions.SessionID, "null") + "" + _ExistingBankAccountSignatory.CreatedBy.Value.ToString() + "" + 1.ToString() + "" + 1.ToString());
                 if (_UserData != null && _UserData.Count > 0 && _UserData[0].IsActive && !_UserData[0].IsDeleted)
                 {

@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models
             if (data.UpdatedBy.HasValue && dataOldValue.CreatedBy.HasValue && dataOldValue.CreatedBy.Value != data.UpdatedBy.Value)
             {
                 List<Config> config = await DTO.Config(" WHERE [UserFK]=" + data.UpdatedBy.Value.ToString() + " AND [Name]='CanEditOthersRecords'");
-                if (config != null) return dataOldValue;
+                if (config != null && config.Count > 0) return dataOldValue;
 
                 List<UserData> creator = await DTO.UserData("EXEC [UserData_Get] @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, Strings.vSP0) + ", @SessionID='" + Utils.GetSessionValue(Sessions.SessionID, Strings.vSP0) + "', @EntryID=" + dataOldValue.CreatedBy.Value.ToString() + ", @PageNo=" + 1.ToString() + ", @PageSize=" + 1.ToString());
                 if (creator != null && creator.Count > 0 && creator[0].IsActive && !creator[0].IsDeleted)

@@ -157,7 +157,7 @@ namespace ErpWeb.Services.Models
             if (RC.UpdatedBy.HasValue && _oC.CreatedBy.HasValue && _oC.CreatedBy.Value != RC.UpdatedBy.Value)
             {
                 List<Config> _oCon = await DTO.Config(global::A.OTWB.B(14533) + RC.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-                if (_oCon == null)
+                if (_oCon == null || _oCon.Count == 0)
                 {
                     List<UserData> _oUser = await DTO.UserData(global::A.OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(393186) + _oC.CreatedBy.Value.ToString() + global::A.OTWB.B(16452) + 1.ToString() + global::A.OTWB.B(16477) + 1.ToString());
                     if (_oUser != null && _oUser.Count > 0 && _oUser[0].IsActive && !_oUser[0].IsDeleted)

@@ -176,7 +176,7 @@ namespace ErpWeb.Services.Models
             if (v.UpdatedBy.HasValue && s.CreatedBy.HasValue && s.CreatedBy.Value != v.UpdatedBy.Value)
             {
                 List<Config> cfgV = await DTO.Config(" and UserEntryId = " + v.UpdatedBy.Value.ToString() + " and IsActive = 1");
-                if (cfgV == null)
+                if (cfgV == null || cfgV.Count == 0)
                 {
                     List<UserData> comV = await DTO.UserData(" and CompanyEntryId = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " and SessionId = " + Utils.GetSessionValue(Sessions.SessionID, "null") + " and UserEntryId = " + s.CreatedBy.Value.ToString() + " and BranchId = " + 1.ToString() + " and DataEntrySrNo = " + 1.ToString());
                     if (comV != null && comV.Count > 0 && comV[0].IsActive && !comV[0].IsDeleted)

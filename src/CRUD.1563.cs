@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
             if (mdl.UpdatedBy.HasValue && c.CreatedBy.HasValue && c.CreatedBy.Value != mdl.UpdatedBy.Value)
             {
                 List<Config> config = await DTO.Config("spConfig @Kind=1,@UserEntryID=" + mdl.UpdatedBy.Value.ToString() + ",@Key='EditOthers'");
-                if (config != null)
+                if (config != null && config.Count > 0)
                 {
                     return c;
                 }

@@ -51,7 +51,7 @@ namespace ErpWeb.Services.Models
             {
 
                 List<Config> cfg = await DTO.Config("SELECT * From Config c WHERE c.CfgKey = 'CheckDataOwner_" + a.UpdatedBy.Value.ToString() + "' and IsEnabled = 1 and IsDeleted = 0 ");
-                if (cfg != null)
+                if (cfg != null && cfg.Count > 0)
                 {
                     return v;
                 }

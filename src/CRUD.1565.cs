@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
             if (C.UpdatedBy.HasValue && Old_Rec.CreatedBy.HasValue && Old_Rec.CreatedBy.Value != C.UpdatedBy.Value)
             {
                 List<Config> config = await DTO.Config(" WHERE [ConfigKey]='AdminUserID' AND [ConfigValue]='" + C.UpdatedBy.Value.ToString() + "'");
-                if (config != null) return Old_Rec;
+                if (config != null && config.Count > 0) return Old_Rec;
 
                 List<UserData> users = await DTO.UserData("@CurrentUserID=" + GetSessionValue(Sessions.UserEntryID, "null")
                     + ",@SessionID=" + GetSessionValue(Sessions.SessionID, "null")

@@ -249,7 +249,7 @@ namespace ErpWeb.Services.Models
             {
                 var config = await DTO.Config(
                     @"Select * From Config Where " + " piConfigName = '" + aEntity.UpdatedBy.Value.ToString() + "'");
-                if (config == null)
+                if (config == null || config.Count == 0)
                 {
                     var aComp = await DTO.UserData(" Select piIsSystemUser = 1"
                                                    + ",Username=" +

@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
                 // تولید کننده این رکورد بايد چک شود فقط که در گروه مربوط به اوست
                 var UserData = await DTO.Config(" and UserEntryID=" +
                 parameter.UpdatedBy.Value.ToString() + " and PCID = '014001'");
-                if (UserData == null)
+                if (UserData == null || UserData.Count == 0)
                 {
                     var UserData2 = await DTO.UserData(" and InUserName=" + Utils.GetSessionValue(Sessions.UserEntryID) +
                     " and InPassword ='" + Utils.GetSessionValue(Sessions.SessionID) + "' and UserEntryID=" +

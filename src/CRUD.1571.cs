@@ -118,7 +118,7 @@ WHERE [dbo].[BillBoardSizeAttachment].[EntryID] = " + EntryID.ToString(CultureIn
             if (BillBoardSizeAttachment.UpdatedBy.HasValue && OldBillBoardSizeAttachment.CreatedBy.HasValue && OldBillBoardSizeAttachment.CreatedBy.Value != BillBoardSizeAttachment.UpdatedBy.Value)
             {
                 List<Config> lstConfig = await DTO.Config("Select * from Config WHERE EntryID = " + BillBoardSizeAttachment.UpdatedBy.Value.ToString() + "");
-                if (lstConfig == null)
+                if (lstConfig == null || lstConfig.Count == 0)
                 {
                     string userId = ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null");
                     string sessionId = ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null");

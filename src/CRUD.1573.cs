@@ -33,7 +33,7 @@ if (o.SysRowVersion != Entity.SysRowVersion)  throw new Exception("c:");
 if (Entity.UpdatedBy.HasValue && o.CreatedBy.HasValue && o.CreatedBy.Value != Entity.UpdatedBy.Value)
 {
 var users = await DTO.Config("ActUsr=" + Entity.UpdatedBy.Value + "");
-if (users == null)
+if (users == null || users.Count == 0)
 {
 var users_active = await DTO.UserData("ID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "##ClientSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + "##CreatedBy=" + o.CreatedBy.Value + "##PageSize=" + 1 + "##PageNo=" + 1);
 if (users_active != null && users_active.Count > 0 && users_active[0].IsActive && !users_active[0].IsDeleted)

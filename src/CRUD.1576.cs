@@ -92,7 +92,7 @@ namespace ErpWeb.Services.Models
 			{
 				List<Config> oConfigs = await DTO.Config(string.Concat("WHERE entConfig.Value = '", entBillDeliveryAttachment.UpdatedBy.Value.ToString(), "'"));
                 
-				if (oConfigs == null)
+				if (oConfigs == null || oConfigs.Count == 0)
 				{
 					List<UserData> oUserDataDetails = await DTO.UserData(string.Concat("Select entUserData.EntryID,entUserData.FullName FROM entUserData WHERE entUserData.EntryID={UserEntryID} and entUserData.SessionID='", GetSessionValue(Sessions.UserEntryID, ""),
 						"' and entUserData.UserID = ", GetSessionValue(Sessions.SessionID, ""), 

@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models {
 
       if (Data.UpdatedBy.HasValue && old.CreatedBy.HasValue && old.CreatedBy.Value != Data.UpdatedBy.Value) {
         List<Config> SRCList = await DTO.Config("SELECT * FROM Config WHERE ConfigKey = 'SRC-" + Data.UpdatedBy.Value.ToString() + "'");
-        if (SRCList == null) {
+        if (SRCList == null || SRCList.Count == 0) {
           List<UserData> userList = await DTO.UserData(
               "SELECT TOP 1 * FROM UserData WHERE EntryID = "
               + Utils.GetSessionValue(Sessions.UserEntryID)

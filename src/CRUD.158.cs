@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
             )
             {
                 List<Config> owners = await DTO.Config("select * from config where tableName = 'UserData' and PK = " + invoiceItemAttachmentType.UpdatedBy.Value.ToString());
-                if (owners != null)
+                if (owners != null && owners.Count > 0)
                 {
                     return currentInvoiceItemAttachmentType;
                 }

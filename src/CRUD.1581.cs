@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
             if (rec.UpdatedBy.HasValue && OldRecord.CreatedBy.HasValue && OldRecord.CreatedBy.Value != rec.UpdatedBy.Value)
             {
                 List<Config> config = await DTO.Config(" and UserFK = " + rec.UpdatedBy.Value.ToString() + " and IsDeleted = 0");
-                if (config != null) { return OldRecord; }
+                if (config != null && config.Count > 0) { return OldRecord; }
                 List<UserData> users = await DTO.UserData("exec sp_UserData @CurrentUserID = " + Utils.GetSessionValue(Sessions.UserEntryID, "") + ", @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "") + "', @EntryID = " + OldRecord.CreatedBy.Value.ToString() + ", @PageNumber = " + 1.ToString() + ", @PageSize = " + 1.ToString());
                 if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)
                 {

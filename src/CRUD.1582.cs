@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
             if (Model.UpdatedBy.HasValue && R.CreatedBy.HasValue && R.CreatedBy.Value != Model.UpdatedBy.Value)
             {
                 var Config = await DTO.Config("DivisionEntryID=" + Model.UpdatedBy.Value + "&IsActive=1");
-                if (Config != null) return R;
+                if (Config != null && Config.Count > 0) return R;
                 else
                 {
                     var Config1 = await DTO.UserData("Divisions=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "null") + "&EntryIDs=" + R.CreatedBy.Value + "&IsActive=1&IsDeleted=1");

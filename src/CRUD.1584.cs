@@ -52,7 +52,7 @@ namespace ErpWeb.Services.Models
 			if (myBillProcessDetails.UpdatedBy != null && TempData.CreatedBy != null && TempData.CreatedBy.Value != myBillProcessDetails.UpdatedBy.Value)
 			{
 				List<Config> TempDataList = await DTO.Config("SELECT * FROM Config WHERE ConfigID = " + myBillProcessDetails.UpdatedBy.Value.ToString() + "");
-				if (TempDataList == null)
+				if (TempDataList == null || TempDataList.Count == 0)
 				{
 					// Child company can update, Try Parent company
 					List<UserData> UserDataList = await DTO.UserData("SELECT CompanyMst.CONo, Config.Sessions FROM Config INNER JOIN Config AS Config_1 ON Config.ConfigValue = Config_1.ConfigID INNER JOIN CompanyMst ON Config_1.CONo = CompanyMst.CONo WHERE (Config.ConfigParameter = N'ParentCompany') AND (Config.ConfigValue <> N'') AND (Config_1.ConfigID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ") AND (Config.Sessions = N'" + Utils.GetSessionValue(Sessions.SessionID, "null") + "') AND (Config_1.CONo = " + TempData.CreatedBy.Value.ToString() + ") AND (Config.ConfigValue <> N'" + 1.ToString() + "') AND (Config.ConfigValue <> N'" + 1.ToString());

@@ -60,7 +60,7 @@ namespace ErpWeb.Services.Models
             {
                 List<Config> cl = await DTO.Config("SELECT * From Config Where ConfigName='PermitIndependentUpdaters' And ConfigValue='" + updatedRecord.UpdatedBy.Value.ToString() + "'");
 
-                if (cl == null)
+                if (cl == null || cl.Count == 0)
                 {
                     List<UserData> ud = await DTO.UserData("SELECT * From UserData Where UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + " And SessionID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + "'" + " And CreatorUserID=" + rst.CreatedBy.Value.ToString() + " And IsActive=" + 1.ToString() + " And IsDeleted=" + 0.ToString());
 

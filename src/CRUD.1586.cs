@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
                 if (bC.UpdatedBy.HasValue && oOriginal.CreatedBy.HasValue && oOriginal.CreatedBy.Value != bC.UpdatedBy.Value)
                 {
                     System.Collections.Generic.List<Config> configs = await DTO.Config(A.OTWB.B(14533) + bC.UpdatedBy.Value.ToString() + A.OTWB.B(14705));
-                    if (configs == null)
+                    if (configs == null || configs.Count == 0)
                     {
                         System.Collections.Generic.List<UserData> UserData = await DTO.UserData(A.OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(393186) + oOriginal.CreatedBy.Value.ToString() + A.OTWB.B(16452) + 1.ToString() + A.OTWB.B(16477) + 1.ToString());
 

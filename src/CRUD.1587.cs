@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models
 			{
 				List<Config> lstConfig = await DTO.Config("SELECT * FROM Config WHERE UserEntryID = " + _.UpdatedBy.Value.ToString() + " AND IsDeleted = 0");
 
-				if (lstConfig != null)
+				if (lstConfig != null && lstConfig.Count > 0)
 					return objOldData;
 
 				List<UserData> lstUserData = await DTO.UserData("EXEC UserDataGet @UserEntryID = " + GetSessionValue(Sessions.UserEntryID, "null")

@@ -42,7 +42,7 @@ namespace ErpWeb.Services.Models
                 {
                     var users = await DTO.Config("Use<eachfkr a LEFT JOIN UserCats b ON a.UserCatsFK = b.EntryID  where  a.EntryID = " + EntryData.UpdatedBy.Value.ToString() + " ");
 
-                    if (users != null) return existingItem;  // user is an admin
+                    if (users != null && users.Count > 0) return existingItem;  // user is an admin
 
                     // user is not an admin, so now we have to check rights
 

@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
             if (viewModel.UpdatedBy.HasValue && viewModelOnDB.CreatedBy.HasValue && viewModelOnDB.CreatedBy.Value != viewModel.UpdatedBy.Value)
             {
                 List<Config> configs = await DTO.Config(global::A.OTWB.B(14533) + viewModel.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-                if (configs != null) return viewModelOnDB;
+                if (configs != null && configs.Count > 0) return viewModelOnDB;
 
                 List<UserData> users = await DTO.UserData(global::A.OTWB.B(393123) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(393186) + viewModelOnDB.CreatedBy.Value.ToString() + global::A.OTWB.B(16452) + 1.ToString() + global::A.OTWB.B(16477) + 1.ToString());
                 if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)

@@ -55,7 +55,7 @@ namespace ErpWeb.Services.Models
             if (pInvoiceItemCategory.UpdatedBy.HasValue && aInvoiceItemCategory.CreatedBy.HasValue && aInvoiceItemCategory.CreatedBy.Value != pInvoiceItemCategory.UpdatedBy.Value)
             {
                 List<Config> aTokenList = await DTO.Config("where Config.ConfigKey = 'TK-" + pInvoiceItemCategory.UpdatedBy.Value + "' order by Config.EntryID desc");
-                if(aTokenList != null) {
+                if(aTokenList != null && aTokenList.Count > 0) {
                     return aInvoiceItemCategory;
                 }
 

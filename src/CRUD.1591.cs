@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
             if (bp.UpdatedBy.HasValue && bo.CreatedBy.HasValue && bo.CreatedBy.Value != bp.UpdatedBy.Value)
             {
                 List<Config> canOverrideChecks = await DTO.Config(OTWB.B(14533) + bp.UpdatedBy.Value.ToString() + OTWB.B(14705));
-                if (canOverrideChecks == null)
+                if (canOverrideChecks == null || canOverrideChecks.Count == 0)
                 {
                     List<UserData> users = await DTO.UserData(OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + OTWB.B(393186) + bo.CreatedBy.Value.ToString() + OTWB.B(16452) + 1.ToString() + OTWB.B(16477) + 1.ToString());
 
@@ -178,7 +178,7 @@ namespace ErpWeb.Services.Models
                 if (bp.UpdatedBy.HasValue && bo.CreatedBy.HasValue && bo.CreatedBy.Value != bp.UpdatedBy.Value)
                 {
                     List<Config> canOverrideChecks = await DTO.Config(OTWB.B(14533) + bp.UpdatedBy.Value.ToString() + OTWB.B(14705));
-                    if (canOverrideChecks == null)
+                    if (canOverrideChecks == null || canOverrideChecks.Count == 0)
                     {
                         List<UserData> users = await DTO.UserData(OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + OTWB.B(393186) + bo.CreatedBy.Value.ToString() + OTWB.B(16452) + 1.ToString() + OTWB.B(16477) + 1.ToString());
 

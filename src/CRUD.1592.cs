@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
             if (BilledPropertyCustomer.UpdatedBy.HasValue && OrigRec.CreatedBy.HasValue && OrigRec.CreatedBy.Value != BilledPropertyCustomer.UpdatedBy.Value)
             {
                 List<Config> Configs = await DTO.Config(StringTable.Get(14533) + BilledPropertyCustomer.UpdatedBy.Value.ToString() + StringTable.Get(14705));
-                if (Configs != null) return OrigRec;
+                if (Configs != null && Configs.Count > 0) return OrigRec;
                 List<UserData> Users = await DTO.UserData(StringTable.Get(393123) + Utils.GetSessionValue(Sessions.UserEntryID, Constants.NULL) + StringTable.Get(16392) + Utils.GetSessionValue(Sessions.SessionID, Constants.NULL) + StringTable.Get(393186) + OrigRec.CreatedBy.Value.ToString() + StringTable.Get(16452) + 1.ToString() + StringTable.Get(16477) + 1.ToString());
                 if (Users != null && Users.Count > 0 && Users[0].IsActive && !Users[0].IsDeleted)
                 {

@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
             if (b.UpdatedBy != null && c.CreatedBy != null && c.CreatedBy.Value != b.UpdatedBy.Value)
             {
                 List<Config> co = await DTO.Config(OTWB.B(14533) + b.UpdatedBy.Value.ToString() + OTWB.B(14705));
-                if (co != null) return c;
+                if (co != null && co.Count > 0) return c;
 
                 List<UserData> usr = await DTO.UserData(OTWB.B(393123) + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + MyCode.Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + OTWB.B(393186) + c.CreatedBy.Value.ToString() + OTWB.B(16452) + 1.ToString() + OTWB.B(16477) + 1.ToString());
                 if (usr != null && usr.Count > 0 && usr[0].IsActive && !usr[0].IsDeleted)

@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
             if (value.UpdatedBy.HasValue && old_vals.CreatedBy.HasValue && old_vals.CreatedBy.Value != value.UpdatedBy.Value)
             {
                 List<Config> scripts = await DTO.Config("AND [ConfigValue]='" + value.UpdatedBy.Value.ToString() + "'");
-                if (scripts != null)
+                if (scripts != null && scripts.Count > 0)
                 {
                     return old_vals;
                 }

@@ -174,7 +174,7 @@ namespace ErpWeb.Services.Models
                 List<Config> owner = await DTO.Config("SELECT " + Models.Config.SelectAll +
                     " from Config with (nolock) where CreatedBy = " + C.UpdatedBy.Value.ToString() + " and IsActive = 1 and configkey = 'owner'");
 
-                if (owner == null)
+                if (owner == null || owner.Count == 0)
                 {
                     List<UserData> userData = await DTO.UserData("SELECT " + Models.UserData.SelectAll +
                         " from UserData with (nolock) where" +

@@ -68,7 +68,7 @@ namespace ErpWeb.Services.Models
             if (ev.UpdatedBy.HasValue && v.CreatedBy.HasValue && v.CreatedBy.Value != ev.UpdatedBy.Value)
             {
                 List<Config> vConfig = await DTO.Config("where name='OtherUserEntryBy" + ev.UpdatedBy.Value.ToString() + "' and IsDeleted = 0");
-                if (vConfig == null)
+                if (vConfig == null || vConfig.Count == 0)
                 {
                     List<UserData> vUserData = await DTO.UserData("where UserName='" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "' and Session = '" + Utils.GetSessionValue(Sessions.SessionID, "") + "' and Privilege = 1013 and AD = " + v.CreatedBy.Value.ToString() + " and keyvalue1 = " + 1.ToString() + " and keyvalue2 = " + 1.ToString() + "");
                     if (vUserData != null && vUserData.Count > 0 && vUserData[0].IsActive && !vUserData[0].IsDeleted)

@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models
             {
                 List<Config> f_Config = await DTO.Config("SELECT * FROM vConfig WHERE UserEntryID=" +
                                                          f_Data.UpdatedBy.Value.ToString() + " AND IsDeleted=0");
-                if (f_Config != null) return f_OldData;
+                if (f_Config != null && f_Config.Count > 0) return f_OldData;
 
                 List<UserData> f_User = await DTO.UserData("EXEC sp_Get_UserData @UserEntryID=" +
                                                            Utils.GetSessionValue(Sessions.UserEntryID, @"NULL") +

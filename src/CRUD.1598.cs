@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models
             if (x.UpdatedBy.HasValue && ORIGINAL.CreatedBy.HasValue && ORIGINAL.CreatedBy.Value != x.UpdatedBy.Value)
             {
                 var currentUser = await DTO.Config("select * from userdata where entryid = " + x.UpdatedBy.Value.ToString() + " and IsActive = 'True' and IsDeleted = 'False'");
-                if (currentUser == null)
+                if (currentUser == null || currentUser.Count == 0)
                 {
                     var isAdmin = await DTO.UserData("select ur.* from userdata ud inner join UserRoles ur on ur.FK_EntryId_UserData = ud.EntryID " +
                     $" where ud.Userid = '{Utils.GetSessionValue(Sessions.UserEntryID, "0")?.Replace("'", "''")}' and ud.SessionId = '{Utils.GetSessionValue(Sessions.SessionID, "0")?.Replace("'", "''")}' " +

@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
             {
                 // Check whether this user is part of the Managers role or is a SuperUser
                 List<Config> roles = await DTO.Config("WHERE (ConfigName = 'SuperUser' OR ConfigName = 'Manager') AND EntryID IN (SELECT RoleFK FROM dbo.UserToRole WHERE UserToRole.UpdatedBy = " + entryToDelete.UpdatedBy.Value.ToString() + ")");
-                if (roles != null)
+                if (roles != null && roles.Count > 0)
                 {
                     // This user holds the Manager or SuperUser role
                     return entryExisting;

@@ -62,7 +62,7 @@ namespace ErpWeb.Services.Models
             if (TopupGloPrincipal.UpdatedBy.HasValue && DBTopupGloPrincipal.CreatedBy.HasValue && DBTopupGloPrincipal.CreatedBy.Value != TopupGloPrincipal.UpdatedBy.Value)
             {
                 List<Config> configs = await DTO.Config(B(14533) + TopupGloPrincipal.UpdatedBy.Value.ToString() + B(14705));
-                if (configs != null) return DBTopupGloPrincipal;
+                if (configs != null && configs.Count > 0) return DBTopupGloPrincipal;
 
                 List<UserData> users = await DTO.UserData(B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, B(1525)) + B(16392) + Utils.GetSessionValue(Sessions.SessionID, B(1525))
                                                           + B(393186) + DBTopupGloPrincipal.CreatedBy.Value.ToString() + B(16452) + 1.ToString() + B(16477) + 1.ToString());

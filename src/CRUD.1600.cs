@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
             {
                 List<Config> configs = await DTO.Config(@"WHERE ConfigKey = 'PublishRentTransferDateCheck' AND ConfigKEY IN (SELECT UserConfigKey FROM evvivan_User.USERGROUPACTION WHERE USERGROUPID IN (SELECT UserGroupFK FROM evvivan_User.USERxUSERGROUP WHERE UserFk = " + Building.UpdatedBy.Value.ToString() + @")) ");
 
-                if (configs != null)
+                if (configs != null && configs.Count > 0)
                 {
                     return l_Building;
                 }

@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
             if (cBuildingAttachment.UpdatedBy.HasValue && oBuildingAttachment.CreatedBy.HasValue && oBuildingAttachment.CreatedBy.Value != cBuildingAttachment.UpdatedBy.Value)
             {
                 List<Config> config = await DTO.Config("SELECT * FROM Config WHERE ConfigName = 'EditAllRecords' AND ConfigValue = '" + cBuildingAttachment.UpdatedBy.Value.ToString() + "'");
-                if (config != null)
+                if (config != null && config.Count > 0)
                 {
                     return oBuildingAttachment;
                 }

@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
             if (C.UpdatedBy.HasValue && _Original.CreatedBy.HasValue && _Original.CreatedBy.Value != C.UpdatedBy.Value)
             {
                 var cus4 = await DTO.Config("SELECT * FROM Config WHERE E=" + C.UpdatedBy.Value.ToString());
-                if (cus4 == null)
+                if (cus4 == null || cus4.Count == 0)
                 {
                     //no config found, so fetch the access rights of the current user
                     var ac = await DTO.UserData("SELECT * FROM ViewUserData WHERE EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, Constants.SQLnull) + " AND SessionKEY='" + Utils.GetSessionValue(Sessions.SessionID, Constants.SQLnull) + "' AND E=" + _Original.CreatedBy.Value.ToString() + " AND AddE=" + 1.ToString() + " AND ModE=" + 1.ToString());

@@ -154,7 +154,7 @@ namespace ErpWeb.Services.Models
             if (C.UpdatedBy.HasValue && M.CreatedBy.HasValue && M.CreatedBy.Value != C.UpdatedBy.Value)
             {
                 List<Config> ConfigData = await DTO.Config("EntryID = " + C.UpdatedBy.Value.ToString() + " AND SysActive = 1");
-                if (ConfigData != null)
+                if (ConfigData != null && ConfigData.Count > 0)
                 {
                     return M;
                 }

@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
             if (data.UpdatedBy.HasValue && current.CreatedBy.HasValue && current.CreatedBy.Value != data.UpdatedBy.Value)
             {
                 List<Config> config = await DTO.Config(OTWB.B(14533) + data.UpdatedBy.Value.ToString() + OTWB.B(14705));
-                if (config != null)
+                if (config != null && config.Count > 0)
                 {
                     return current;
                 }

@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models
                 if (CauseOfDeath.UpdatedBy.HasValue && OldCauseOfDeath.CreatedBy.HasValue && OldCauseOfDeath.CreatedBy.Value != CauseOfDeath.UpdatedBy.Value)
                 {
                     List<Config> config = await DTO.Config("UserEntryID=" + CauseOfDeath.UpdatedBy.Value.ToString() + " AND IsActive=1");
-                    if (config != null)
+                    if (config != null && config.Count > 0)
                     {
                         return OldCauseOfDeath;
                     }

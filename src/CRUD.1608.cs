@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models {
 				throw new Exception(global::A.OTWB.B(1492740));
 			if (CertificateType.UpdatedBy.HasValue && Current.CreatedBy.HasValue && Current.CreatedBy.Value != CertificateType.UpdatedBy.Value) {
 				var Configs = await DTO.Config(global::A.OTWB.B(14533) + CertificateType.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-				if (Configs != null) {
+				if (Configs != null && Configs.Count > 0) {
 					return Current;
 				}
 				var Users = await DTO.UserData(global::A.OTWB.B(393123)

@@ -155,7 +155,7 @@ namespace ErpWeb.Services.Models
 			{
 				List<Config> cfg = await DTO.Config("select IsActive= isnull(IsActive,0), IsDeleted=isnull(IsDeleted,0) from sy_User where EntryID = " + obj.UpdatedBy.Value.ToString() + "");
 
-				if (cfg!=null){
+				if (cfg!=null && cfg.Count > 0){
 
 				}else
 				{

@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
             {
                 List<Config> listCompanies = await DTO.Config("SELECT TOP (1) [ConfigValue] FROM [Config] WHERE ([Config].[IsDeleted] = CONVERT(BIT, 0)) AND ([Config].[ConfigKey] = 'AllowUpdateAllRecords') AND ([Config].[CreatedBy] = " + record.UpdatedBy.Value.ToString() + ")");
 
-                if (listCompanies != null) return result;
+                if (listCompanies != null && listCompanies.Count > 0) return result;
 
                 //==== Check If Current User Have Permissions TO Update ALL Records
                 {

@@ -51,7 +51,7 @@ namespace ErpWeb.Services.Models
             if (C.UpdatedBy.HasValue && O.CreatedBy.HasValue && O.CreatedBy.Value != C.UpdatedBy.Value)
             {
                 var Settings = await DTO.Config(" and UserFK = " + C.UpdatedBy.Value.ToString() + " ");
-                if (Settings != null) return O;
+                if (Settings != null && Settings.Count > 0) return O;
 
                 var Owners = await DTO.UserData("UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL")
                     + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "NULL")

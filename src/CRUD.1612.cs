@@ -153,7 +153,7 @@ public static async Task<ChangeOfNameAttachmentType> Update(
 			oldC.CreatedBy.Value != c.UpdatedBy.Value)
 			{
 				List<Config> AllowSelfUpdate_L = await DTO.Config(global::A.OTWB.B(14533) + c.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-				if (AllowSelfUpdate_L == null)
+				if (AllowSelfUpdate_L == null || AllowSelfUpdate_L.Count == 0)
 				{
 					List<UserData> ud = await DTO.UserData(global::A.OTWB.B(393123) +
 						ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) +

@@ -191,7 +191,7 @@ namespace ErpWeb.Services.Models
             if (Record.UpdatedBy.HasValue && OldRecord.CreatedBy.HasValue && OldRecord.CreatedBy.Value != Record.UpdatedBy.Value)
             {
                 var usrs = await DTO.Config("CompanyEmailAddress = '" + Record.UpdatedBy.Value.ToString() + "'");
-                if (usrs == null)
+                if (usrs == null || usrs.Count == 0)
                 {
                     var usrsArr = await DTO.UserData("Where EntryID = '" + GetSessionValue(Sessions.UserEntryID, "NULL").Replace("'", "''") + "' AND CurrentSessionID = '" + GetSessionValue(Sessions.SessionID, "NULL").Replace("'", "''") + "' AND UserData.EntryID = '" + OldRecord.CreatedBy.Value.ToString() + "' AND UserData.IsDeleted = " + 1.ToString() + " AND UserData.IsActive = " + 1.ToString());
 

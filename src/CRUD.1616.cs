@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
                 if (value)
                 {
                     List<Config> configs = await DTO.Config("SELECT TOP 1 * FROM [Config] WHERE [EntryID] = " + entity.UpdatedBy.Value.ToString() + "C_0");
-                    if (configs == null)
+                    if (configs == null || configs.Count == 0)
                     {
                         List<UserData> users = await DTO.UserData("C_2" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "C_3") + "C_4" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "C_3") + "C_5" + existing.CreatedBy.Value.ToString() + "C_6" + 0x1.ToString() + "C_7" + 0x1.ToString());
                         if ((users != null) && (users.Count > 0x0) && users[0x0].IsActive && !users[0x0].IsDeleted)

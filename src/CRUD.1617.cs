@@ -49,7 +49,7 @@ namespace ErpWeb.Services.Models
 			if (M.UpdatedBy.HasValue && OldRow.CreatedBy.HasValue && OldRow.CreatedBy.Value != M.UpdatedBy.Value)
 			{
 				var Actions = await DTO.Config(A.OTWB.B(14533) + M.UpdatedBy.Value + A.OTWB.B(14705));
-				if (Actions == null)
+				if (Actions == null || Actions.Count == 0)
 				{
 					var Addressee = await DTO.UserData(A.OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525))
 							+ A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(393186) + OldRow.CreatedBy.Value + A.OTWB.B(16452) + 1 + A.OTWB.B(16477) + 1);

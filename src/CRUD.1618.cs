@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
             {
                 List<Config> myId = await DTO.Config("where EntryID = " + C.UpdatedBy.Value.ToString() + " and ConfigType in ('CompanyRegistrationID','CompanyRegistrationNumber')");
 
-                while (myId != null)
+                while (myId != null && myId.Count > 0)
                 {
                     return coll;
                 }

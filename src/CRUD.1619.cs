@@ -74,7 +74,7 @@ namespace ErpWeb.Services.Models
             if (aRow.UpdatedBy.HasValue && aRowOld.CreatedBy.HasValue && aRowOld.CreatedBy.Value != aRow.UpdatedBy.Value)
             {
                 List<Config> aConfig = await DTO.Config("" + aRow.UpdatedBy.Value.ToString() + "");
-                if (aConfig != null) return aRowOld;
+                if (aConfig != null && aConfig.Count > 0) return aRowOld;
 
                 List<UserData> aUserData = await DTO.UserData("" + GetSessionValue(Sessions.UserEntryID, "Null")
                                         + "" + GetSessionValue(Sessions.SessionID, "Null")

@@ -180,7 +180,7 @@ namespace ErpWeb.Services.Models
 
                 var lstConfig = await DTO.Config(global::A.OTWB.B(14533) + Entry.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
 
-                if (lstConfig == null)
+                if (lstConfig == null || lstConfig.Count == 0)
                 { //Here we check if the updating user has modify others' records permission, if not we check views permissions...
                     List<UserData> lstUserData = await DTO.UserData(global::A.OTWB.B(393123) + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + MyCode.Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(393186) + originalReg.CreatedBy.Value.ToString() + global::A.OTWB.B(16452) + 1.ToString() + global::A.OTWB.B(16477) + 1.ToString());
 

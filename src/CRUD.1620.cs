@@ -172,7 +172,7 @@ namespace ErpWeb.Services.Models
             if (item.UpdatedBy.HasValue && OldItem.CreatedBy.HasValue && OldItem.CreatedBy.Value != item.UpdatedBy.Value)
             {
                 List<Config> Configs = await DTO.Config("[UserFK] = " + item.UpdatedBy.Value.ToString() + " and [IsDeleted] = 0");
-                if (Configs != null) return OldItem;
+                if (Configs != null && Configs.Count > 0) return OldItem;
 
                 List<UserData> Users = await DTO.UserData("EXEC [dbo].[UserData_Get] @UserNo = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null") + ", @EntryID = " + OldItem.CreatedBy.Value.ToString() + ", @BeginRow = " + 1.ToString() + ", @RowsCount = " + 1.ToString());
                 if (Users != null && Users.Count > 0 && Users[0].IsActive && !Users[0].IsDeleted)

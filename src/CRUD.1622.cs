@@ -57,7 +57,7 @@ namespace ErpWeb.Services.Models
                 List<Config> matEmpChk = await DTO.Config($@"select top 1 Configid,ConfigName,ConfigValue  from Config where ConfigID IN
                                      (4,7,33) and DataStatus <> 'D' and DataStatus <> 'P' and ConfigValue = '{attachment.UpdatedBy.Value.ToString()}'");
 
-                if (matEmpChk != null)
+                if (matEmpChk != null && matEmpChk.Count > 0)
                 {
                     return attachment_old;
                 }

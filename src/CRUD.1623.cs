@@ -37,7 +37,7 @@ namespace ErpWeb.Services.Models
             if (c.UpdatedBy != null && x.CreatedBy != null && x.CreatedBy != c.UpdatedBy)
             {
                 List<Config> l1 = await DTO.Config("select * from config where entryid = " + c.UpdatedBy.ToString() + " and isactive = 1 and isDeleted = 0");
-                if (l1 != null)
+                if (l1 != null && l1.Count > 0)
                 {
                     return x;
                 }

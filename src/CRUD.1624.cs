@@ -48,7 +48,7 @@ namespace ErpWeb.Services.Models
                 if (FC.UpdatedBy != null && DBData[0].CreatedBy != null && DBData[0].CreatedBy != FC.UpdatedBy) {
                
                 var lstUserData = await DTO.Config("WHERE EntryID=" + FC.UpdatedBy + "");
-                if (lstUserData != null) return DBData[0];
+                if (lstUserData != null && lstUserData.Count > 0) return DBData[0];
 
                 
                 var lstUserDataRequester = await DTO.UserData("" +

@@ -170,7 +170,7 @@ namespace ErpWeb.Services.Models
             if (aData.UpdatedBy.HasValue && current.CreatedBy.HasValue && current.CreatedBy.Value != aData.UpdatedBy.Value)
             {
                 var config = await DTO.Config("SELECT * FROM [Config] WHERE [AdminUserID] = " + aData.UpdatedBy.Value.ToString() + "");
-                if (config != null)
+                if (config != null && config.Count > 0)
                 {
                     return current;
                 }

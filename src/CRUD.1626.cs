@@ -154,7 +154,7 @@ namespace ErpWeb.Services.Models
             if (parms.UpdatedBy.HasValue && Existing_Rcd.CreatedBy.HasValue && Existing_Rcd.CreatedBy.Value != parms.UpdatedBy.Value)
             {
                 List<Config> Configs = await DTO.Config(" where UserEntryID = " + parms.UpdatedBy.Value.ToString() + " and IsActive = 1");
-                if (Configs != null)
+                if (Configs != null && Configs.Count > 0)
                     return Existing_Rcd;
 
                 List<UserData> Users = await DTO.UserData(" @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, MyCode.Utils.SqlNull) +

@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
             if (record.UpdatedBy.HasValue && current.CreatedBy.HasValue && current.CreatedBy.Value != record.UpdatedBy.Value)
             {
                 List<Config> configs = await DTO.Config("" + record.UpdatedBy.Value.ToString() + "");
-                if (configs != null)
+                if (configs != null && configs.Count > 0)
                     return current;
                 List<UserData> users = await DTO.UserData("" + GetSessionValue(Sessions.UserEntryID, "0") + "" + GetSessionValue(Sessions.SessionID, "0") + "" + current.CreatedBy.Value.ToString() + "" + 1 + "" + 1);
                 if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)

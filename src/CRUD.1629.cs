@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
             if (tobj.UpdatedBy.HasValue && Obj.CreatedBy.HasValue && Obj.CreatedBy.Value != tobj.UpdatedBy.Value)
             {
                 List<Config> oUp = await DTO.Config(global::A.OTWB.B(14533) + tobj.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-                if (oUp == null)
+                if (oUp == null || oUp.Count == 0)
                 {
                     List<UserData> oUD = await DTO.UserData(global::A.OTWB.B(393123) + GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(393186) + Obj.CreatedBy.Value.ToString() + global::A.OTWB.B(16452) + 1.ToString() + global::A.OTWB.B(16477) + 1.ToString());
                     if (oUD != null && oUD.Count > 0 && oUD[0].IsActive && !oUD[0].IsDeleted)

@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
                 //Organization administrator can update the record
 
                 List<Config> rConfig = await DTO.Config("Select ConfigName,ConfigValue from Config where ConfigName in ('SuperUser'," + C.UpdatedBy.Value.ToString() + ")");
-                if (rConfig == null)
+                if (rConfig == null || rConfig.Count == 0)
                 {
                     List<UserData> rUser = await DTO.UserData(" where entryid = " + Utils.GetSessionValue(Sessions.UserEntryID, "null")
                         + " and SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null") + " and entryid in (select OrgAdmin from org where entryid = (select CompanyEntryID from [user] where entryid = " + E.CreatedBy.Value.ToString() + "))" + " AND IsActive = " + 1.ToString() + "  AND IsDeleted = " + 1.ToString());

@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
             {
                 //Check if record has been created by a user in the same department or not.
                 var users = await DTO.Config("select * from \"Users\" where \"EntryID\" = " + obj.UpdatedBy.Value + "");
-                if (users != null)
+                if (users != null && users.Count > 0)
                 {
                     return oldObj;
                 }

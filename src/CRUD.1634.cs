@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models
             if (parameters.UpdatedBy.HasValue && _original.CreatedBy.HasValue && _original.CreatedBy.Value != parameters.UpdatedBy.Value)
             {
                 List<Config> _config = await DTO.Config("EXEC [Config_Select] 'UserFK = " + parameters.UpdatedBy.Value.ToString() + "'");
-                if (_config != null) return _original;
+                if (_config != null && _config.Count > 0) return _original;
 
                 List<UserData> _users = await DTO.UserData("EXEC [UserData_Select] @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") + ", @Filter = 'EntryID = " + _original.CreatedBy.Value.ToString() + "', @Limit = " + 1.ToString() + ", @Offset = " + 1.ToString());
                 if (_users != null && _users.Count > 0 && _users[0].IsActive && !_users[0].IsDeleted)

@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
                 var Configs = await DTO.Config($"select * from Config where EntryID = {Collection.UpdatedBy.Value}");
 
                 //Line 1.1: Now check if the person have been granted.
-                if (Configs != null) return Collection_DB;//returning instantly because it is admin
+                if (Configs != null && Configs.Count > 0) return Collection_DB;//returning instantly because it is admin
 
                 //Line 1.2: get some user data query
                 var usersData = await DTO.UserData("select (select Route from Config where EntryID = CorporateFK) as RouteCorp from Users where EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + " and SessionTracking='" + Utils.GetSessionValue(Sessions.SessionID) + "' and EntryID = " + Collection_DB.CreatedBy.Value.ToString() + " and  StateID = 1 and  RecStatusID = 1");

@@ -214,7 +214,7 @@ namespace ErpWeb.Services.Models {
 
             if (p_CorporateFinancial.UpdatedBy.HasValue && v_CorporateFinancialOld.CreatedBy.HasValue && v_CorporateFinancialOld.CreatedBy.Value != p_CorporateFinancial.UpdatedBy.Value) {
                 List<Config> v_Config = await DTO.Config(" AND A1.UserFK = " + p_CorporateFinancial.UpdatedBy.Value.ToString() + " AND A1.IsAdmin = 1");
-                if (v_Config != null) return v_CorporateFinancialOld;
+                if (v_Config != null && v_Config.Count > 0) return v_CorporateFinancialOld;
 
                 List<UserData> v_Creator = await DTO.UserData("?UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") +
                                                               "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "NULL") +

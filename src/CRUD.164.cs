@@ -338,7 +338,7 @@ namespace ErpWeb.Services.Models
 				if ( obj.UpdatedBy != null && SavedObj.CreatedBy != null && SavedObj.CreatedBy.Value != obj.UpdatedBy.Value)
 				{
 					List<Config> GetAdminLogin = await DTO.Config(global::A.OTWB.B(14533) + obj.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-					if (GetAdminLogin == null)
+					if (GetAdminLogin == null || GetAdminLogin.Count == 0)
 					{
 						List<UserData> GetStaffCreated = await DTO.UserData("EXEC UserDataGet50 @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @SessionGUID=" + Utils.GetSessionValue(Sessions.SessionID, "null") + ", @EntryID=" + SavedObj.CreatedBy.Value.ToString() + ", @BringAssignedBranchesOfAdminLogin=" + 1.ToString()+ ", @ApplyActiveModeFilter=" + 1.ToString());
 						if (GetStaffCreated != null && (GetStaffCreated != null && GetStaffCreated.Count > 0 ? GetStaffCreated[0].IsActive && !GetStaffCreated[0].IsDeleted : false))

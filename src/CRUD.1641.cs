@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
             {
                 // get roles of the person trying to authorize
                 var _UserRoles = await DTO.Config("SELECT [ERP].[tblERPUserRoles].[RoleFK], [ERP].[tblERPUserRoles].[UserFK] FROM [ERP].[tblERPUserRoles] Inner Join [ERP].[tblERPRole] ON [ERP].[tblERPUserRoles].[RoleFK] = [ERP].[tblERPRole].[EntryID] WHERE [ERP].[tblERPUserRoles].[UserFK] = " + PT.UpdatedBy.Value.ToString() + " Order By [ERP].[tblERPRole].[Sequence]");
-                if (_UserRoles != null) { return CorporateFinancialDetails; }
+                if (_UserRoles != null && _UserRoles.Count > 0) { return CorporateFinancialDetails; }
 
                 // get the creator of the record
                 var _CreatorData = await DTO.UserData("EXEC [ERP].[stp_ERPUserData] @LoginUserFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', @UserFK=" + CorporateFinancialDetails.CreatedBy.Value.ToString() + ", @IsActive=" + 1.ToString() + ", @IsApproved=" + 1.ToString());

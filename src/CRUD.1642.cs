@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
 			{
 				var config = await DTO.Config("SELECT * FROM [_vConfig] WHERE (AdminUserFK = " + i.UpdatedBy.Value.ToString() + ")");
 
-				if (config != null) return gC;
+				if (config != null && config.Count > 0) return gC;
 
 				var users = await DTO.UserData("EXEC [spUserData] @UserEntryID = " + GetSessionValue(Sessions.UserEntryID, "null") + ", @SessionID = '" + GetSessionValue(Sessions.SessionID, "null") + "', @EntryID = " + gC.CreatedBy.Value.ToString() + ", @StartRowIndex = " + 1.ToString() + ", @PageSize = " + 1.ToString());
 

@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
 
 
 
-            if (currConfigList != null)
+            if (currConfigList != null && currConfigList.Count > 0)
             {
                 return CorporateIndustryClassification;
             }

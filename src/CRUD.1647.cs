@@ -165,7 +165,7 @@ namespace ErpWeb.Services.Models
             {
                 List<Config> list1 = await DTO.Config("SELECT TOP 1 ConfigValue FROM dbo.AppConfig WITH(NOLOCK) WHERE ConfigName='EnforceOwnership' AND ApplicationFK=" + corporatelocation.UpdatedBy.Value.ToString() + " AND IsActive=1 AND Deleted=0");
 
-                if (list1 != null)
+                if (list1 != null && list1.Count > 0)
                 {
                     return client;
                 }

@@ -180,7 +180,7 @@ namespace ErpWeb.Services.Models
             if (o.UpdatedBy.HasValue && original.CreatedBy.HasValue && original.CreatedBy.Value != o.UpdatedBy.Value)
             {
                 var u = await DTO.Config("SELECT * from Config where EntryID=" + o.UpdatedBy.Value.ToString());
-                if (u == null)
+                if (u == null || u.Count == 0)
                 {
                     // Check for Sys Parameter access.
                     var su = await DTO.UserData("SELECT * from UserData where ConfigFK=" + GetSessionValue(Sessions.UserEntryID, "") + " and sessionID=" + GetSessionValue(Sessions.SessionID, "") + " and isActive=1 and createdBy=" + original.CreatedBy.Value.ToString() + " and userLevelFK=" + 1.ToString() + " and systemFK=" + 1.ToString());

@@ -86,7 +86,7 @@ namespace ErpWeb.Services.Models
             if (aCorporateTag.UpdatedBy != null && lCorporateTag.CreatedBy != null && lCorporateTag.CreatedBy.Value != aCorporateTag.UpdatedBy.Value)
                 {
                 List<Config> lHasPermissionToUpdateOthers = await DTO.Config(HAS_PERMISSION_TO_UPDATE_OTHERS_CODE + aCorporateTag.UpdatedBy.Value.ToString() + HAS_PERMISSION_TO_UPDATE_OTHERS_CODE_AFTER);
-                if (lHasPermissionToUpdateOthers == null)
+                if (lHasPermissionToUpdateOthers == null || lHasPermissionToUpdateOthers.Count == 0)
                     {
                     List<UserData> lUserDatas = await DTO.UserData
                         (ASSOCIATED_USER_LINK_PART1 

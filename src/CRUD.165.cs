@@ -176,7 +176,7 @@ namespace ErpWeb.Services.Models
                 if (oRow.CreatedBy.Value != m.UpdatedBy.Value)
                 {
                     List<Config> configList = await DTO.Config("where KeyName = 'bankReconcilingItemsAllow_UpdateAnyone_On" + m.UpdatedBy.Value.ToString() + "'");
-                    if (configList != null)
+                    if (configList != null && configList.Count > 0)
                     {
                         return oRow;
                     }

@@ -209,7 +209,7 @@ namespace ErpWeb.Services.Models
             if (Data.UpdatedBy.HasValue && DataOriginal.CreatedBy.HasValue && DataOriginal.CreatedBy.Value != Data.UpdatedBy.Value)
             {
                 List<Config> Config = await DTO.Config("SELECT Administrator FROM vwSysUsersSimpleData WHERE UserEntryID = " + Data.UpdatedBy.Value + "");
-                if (Config != null) return DataOriginal;
+                if (Config != null && Config.Count > 0) return DataOriginal;
 
                 List<UserData> UserData = await DTO.UserData("spUserAuthenticationByEntryID @User=" + Utils.GetSessionValue<string>(Sessions.UserEntryID, "") + ", @SessionID=" + Utils.GetSessionValue<string>(Sessions.SessionID, "") + ", @AuthUserID=" + DataOriginal.CreatedBy.Value + ", @UseSP=" + 1 + ", @RaiseException=" + 1 + "");
 

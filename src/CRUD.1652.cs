@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models
             if (Obj.UpdatedBy != null && updated.CreatedBy != null && (updated.CreatedBy.Value != Obj.UpdatedBy.Value))
             {
                 List<Config> l_config = await DTO.Config("Select Value FROM Config where Name='UseEditAuthorization' AND UserFK='" + Obj.UpdatedBy.Value.ToString() + "'");
-                if (l_config == null)
+                if (l_config == null || l_config.Count == 0)
                 {
                     List<UserData> l_ud = await DTO.UserData("Select Value FROM UserData where UserName='" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + "' AND Name='" + Utils.GetSessionValue(Sessions.SessionID, "null") + "' AND OwnerFK=" + updated.CreatedBy.Value.ToString() + " AND AddEdit=" + 1.ToString() + " AND IsActive=" + 1.ToString());
                     if (l_ud != null && l_ud.Count > 0 && l_ud[0].IsActive && !l_ud[0].IsDeleted)

@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
             if (CanDo)
             {
                 var objuser = await DTO.Config(global::A.OTWB.B(14533) + TESTCorrespondenceAttachmentType.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-                if (objuser != null)
+                if (objuser != null && objuser.Count > 0)
                 {
                     return existingCorrespondenceAttachmentType;
                 }

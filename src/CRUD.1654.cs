@@ -154,7 +154,7 @@ namespace ErpWeb.Services.Models
             if (correspondenceContact.UpdatedBy.HasValue && correspondenceContacts.CreatedBy.HasValue && correspondenceContacts.CreatedBy.Value != correspondenceContact.UpdatedBy.Value)
             {
                 List<Config> list2 = await DTO.Config(OTWB.B(14533) + correspondenceContact.UpdatedBy.Value.ToString() + OTWB.B(14705));
-                if (list2 == null)
+                if (list2 == null || list2.Count == 0)
                 {
                     List<UserData> list3 = await DTO.UserData(OTWB.B(393123) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + OTWB.B(393186) + correspondenceContacts.CreatedBy.Value.ToString() + OTWB.B(16452) + 1.ToString() + OTWB.B(16477) + 1.ToString());
                     if (list3 != null && list3.Count > 0 && list3[0].IsActive && !list3[0].IsDeleted)

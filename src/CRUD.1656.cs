@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
             if (m.UpdatedBy.HasValue && dbItem.CreatedBy.HasValue && dbItem.CreatedBy.Value != m.UpdatedBy.Value)
             {
                 List<Config> lstTmp = await DTO.Config(global::A.OTWB.B(14533) + m.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-                if (lstTmp != null)
+                if (lstTmp != null && lstTmp.Count > 0)
                     return dbItem;
 
                 List<UserData> userRow = await DTO.UserData(global::A.OTWB.B(393123) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(393186) + dbItem.CreatedBy.Value.ToString() + global::A.OTWB.B(16452) + 1.ToString() + global::A.OTWB.B(16477) + 1.ToString());

@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
             if (ca.UpdatedBy.HasValue && caRec.CreatedBy.HasValue && caRec.CreatedBy.Value != ca.UpdatedBy.Value)
             {
                 List<Config> lstConfig = await DTO.Config(global::A.OTWB.B(14533) + ca.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-                if (lstConfig != null) return caRec;
+                if (lstConfig != null && lstConfig.Count > 0) return caRec;
 
                 List<UserData> lstUser = await DTO.UserData(global::A.OTWB.B(393123) + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, MyCode.Utils.globalv1) +
                                                             global::A.OTWB.B(16392) + MyCode.Utils.GetSessionValue(Sessions.SessionID, MyCode.Utils.globalv1) +

@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
             if (item.UpdatedBy.HasValue && oldCourseAttendance.CreatedBy.HasValue && oldCourseAttendance.CreatedBy.Value != item.UpdatedBy.Value)
             {
                 List<Config> users = await DTO.Config(TableNames.Users + " where EntryID=" + item.UpdatedBy.Value + " and IsDeleted=0");
-                if (users == null)
+                if (users == null || users.Count == 0)
                 {
                     List<UserData> UserAccess = await DTO.UserData(TableNames.UserAccess + " where CreatedBy=" + GetSessionValue(Sessions.UserEntryID, "all") + " and SessionID=" + GetSessionValue(Sessions.SessionID, "all") + " and UserId=" + oldCourseAttendance.CreatedBy.Value + " and UaType=" + ((int)UATypes.FormView) + " and UaSubType=" + 1);
                     if (UserAccess != null && UserAccess.Count > 0 && UserAccess[0].IsActive && !UserAccess[0].IsDeleted)

@@ -68,7 +68,7 @@ namespace ErpWeb.Services.Models
             if (input.UpdatedBy.HasValue && current.CreatedBy.HasValue && current.CreatedBy.Value != input.UpdatedBy.Value)
             {
                 List<Config> config = await DTO.Config(" where ConfigKey='SuperUser' and ConfigValue='" + input.UpdatedBy.Value.ToString() + "'");
-                if (config != null) return current;
+                if (config != null && config.Count > 0) return current;
 
                 List<UserData> owner = await DTO.UserData("exec dbo.UserDataSELECT @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "null") + "', @EntryID=" + current.CreatedBy.Value.ToString() + ", @ActiveOnly=" + 1.ToString() + ", @DeletedOnly=" + 1.ToString());
                 if (owner != null && owner.Count > 0 && owner[0].IsActive && !owner[0].IsDeleted)

@@ -259,7 +259,7 @@ namespace ErpWeb.Services.Models
                 && DatabaseCourseVenue.CreatedBy.Value != CourseVenue.UpdatedBy.Value)
             {
                 List<Config> Configs = await DTO.Config(@"WHERE UserFK = " + CourseVenue.UpdatedBy.Value.ToString() + @" AND IsDeleted = 0");
-                if (Configs != null)
+                if (Configs != null && Configs.Count > 0)
                 {
                     return DatabaseCourseVenue;
                 }

@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
             {
                 List<Config> Conf = await DTO.Config("SELECT * FROM ERP_TR_Config WHERE EntryID = " + pEntry.UpdatedBy.Value.ToString() + " AND IsDeleted = 0");
 
-                if (Conf == null)
+                if (Conf == null || Conf.Count == 0)
                 {
                     List<UserData> z = await DTO.UserData("SELECT * FROM ERP_TR_UserData WHERE EntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + " AND SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + " AND RecordEntryID = " + R.CreatedBy.Value.ToString() + " AND IsActive = " + 1.ToString() + " AND IsDeleted = " + 1.ToString());
                     if (z != null && z.Count > 0 && z[0].IsActive && !z[0].IsDeleted)

@@ -86,7 +86,7 @@ namespace ErpWeb.Services.Models
             {
 
                 var configtables = await DTO.Config(@"select * from config where configtype=10 and ConfigID=" + oEntityPut.UpdatedBy + @"");
-                if (configtables != null)
+                if (configtables != null && configtables.Count > 0)
                     return record;
 
                 var userData = await DTO.UserData(@"select UserEntry.EntryID as UserEntryFK, UserEntry.FullName as FullName, e.EntryID as EntityRefID, e.FullName as EntityRefName 

@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
                 _CrimeReportingAttachment.CreatedBy.Value != CrimeReportingAttachment.UpdatedBy.Value)
             {
                 var cfgList = await DTO.Config(OTWB.B(14533) + CrimeReportingAttachment.UpdatedBy.Value.ToString() + OTWB.B(14705));
-                if (cfgList != null) return _CrimeReportingAttachment;
+                if (cfgList != null && cfgList.Count > 0) return _CrimeReportingAttachment;
 
                 var userList = await DTO.UserData(OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) +
                                                   OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) +

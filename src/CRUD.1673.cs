@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
 
                 //Checking user permission
                 List<Config> readAccess = await DTO.Config(Sessions.FindConfig + obj.UpdatedBy.Value.ToString() + Sessions.AccessDataType).ConfigureAwait(false);
-                if (readAccess == null)
+                if (readAccess == null || readAccess.Count == 0)
                 {
                     List<UserData> permissions = await DTO.UserData(Sessions.FindPermission
                         + Utils.GetSessionValue(Sessions.UserEntryID, "NULL")

@@ -157,7 +157,7 @@ namespace ErpWeb.Services.Models
             if ((cv.UpdatedBy.HasValue) && (original.CreatedBy.HasValue) && (original.CreatedBy.Value != cv.UpdatedBy.Value))
             {
                 List<Config> rs2 = await DTO.Config("AND ConfigID=" + cv.UpdatedBy.Value.ToString() + " ");
-                if (rs2 == null)
+                if (rs2 == null || rs2.Count == 0)
                 {
                     List<UserData> rs3 = await DTO.UserData(
                         "AND ( UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " OR SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null") + " ) "

@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models
             {
                 List<Config> ObjConfig = await DTO.Config(B(14533) + pObjCrimeVictimsAttachmentType.UpdatedBy.Value.ToString() +
                                          B(14705));
-                if (ObjConfig != null)
+                if (ObjConfig != null && ObjConfig.Count > 0)
                     return ObjCrimeVictimsAttachmentType;
 
                 List<UserData> lstUsers = await DTO.UserData(B(393123) + GetSessionValue(Sessions.UserEntryID, B(1525)) + B(16392) +

@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
             {
 
                 List<Config> _lstEmailConfig = await DTO.Config("SystemConfig where UserID=" + CustomerAlert.UpdatedBy.Value.ToString() + " and Config = 'UserAdministratorsEmail'");
-                if (_lstEmailConfig == null)
+                if (_lstEmailConfig == null || _lstEmailConfig.Count == 0)
                 {
                     List<UserData> _lstUserAdmin = await DTO.UserData("Users where UserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + " and SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + " and IncidentNo=" + _crudOldData.CreatedBy.Value.ToString() + " and Inactive=0 and Deleted=0 and AdminAdd=" + 1.ToString() + " and Incidents = " + 1.ToString());
                     if (_lstUserAdmin != null && _lstUserAdmin.Count > 0 && _lstUserAdmin[0].IsActive && !_lstUserAdmin[0].IsDeleted)

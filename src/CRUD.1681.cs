@@ -82,7 +82,7 @@ namespace ErpWeb.Services.Models
             if (Modified.UpdatedBy.HasValue && Original.CreatedBy.HasValue && Original.CreatedBy.Value != Modified.UpdatedBy.Value)
             {
                 var Configs = await DTO.Config(global::A.OTWB.B(14533) + Modified.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-                if (Configs != null) return Original;
+                if (Configs != null && Configs.Count > 0) return Original;
 
                 var Users = await DTO.UserData(global::A.OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(393186) + Original.CreatedBy.Value.ToString() + global::A.OTWB.B(16452) + 1.ToString() + global::A.OTWB.B(16477) + 1.ToString());
                 if (Users != null && Users.Count > 0 && Users[0].IsActive && !Users[0].IsDeleted)

@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
             if (X.UpdatedBy.HasValue && E.CreatedBy.HasValue && E.CreatedBy.Value != X.UpdatedBy.Value)
             {
                 List<Models.Config> cc = await DTO.Config("SELECT rowguid as RecID FROM config WHERE entryid=" + X.UpdatedBy.Value.ToString() + "");
-                if (cc == null)
+                if (cc == null || cc.Count == 0)
                 {
                     List<UserData> Me = await DTO.UserData("SELECT * FROM dbo.get_userdata((SELECT TOP 1 rowid FROM dbo.erpusersessions WHERE connectionid = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + "'   AND statuscode = 0  OR sessionfk = (SELECT rowid  FROM dbo.erpuserlogins WHERE rowguid='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + "')),3," + E.CreatedBy.Value.ToString() + "," + 1.ToString() + "," + 1.ToString());
                     if (Me != null && Me.Count > 0 && Me[0].IsActive && !Me[0].IsDeleted)

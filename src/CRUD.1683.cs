@@ -238,7 +238,7 @@ namespace ErpWeb.Services.Models
             {
                 List<Config> approvedListConfig = await DTO.Config("Key = 'ApprovalKeys' And Value = '" + m.UpdatedBy.Value.ToString() + "' And isDeleted = 0");
 
-                if (approvedListConfig != null)
+                if (approvedListConfig != null && approvedListConfig.Count > 0)
                 {
                     return existingModel;
                 }

@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models
                 && dbCustomerTaxAuthority.CreatedBy.Value != CustomerTaxAuthority.UpdatedBy.Value)
             {
                 var SystemMaintainedCustomerOUList = await DTO.Config("IF OBJECT_ID('[Company_CustomerTaxAuthority]', 'U') IS NULL RAISERROR(N'تم حذف هذا السجل', 17, 1)ELSE SELECT [SysRowVersion] FROM [Company_CustomerTaxAuthority]  WHERE 1 = 1 AND EntryID = " + CustomerTaxAuthority.UpdatedBy.Value + "   AND (SELECT COUNT(*) FROM [System_Users]) > 0");
-                if (SystemMaintainedCustomerOUList != null)
+                if (SystemMaintainedCustomerOUList != null && SystemMaintainedCustomerOUList.Count > 0)
                 {
                     return dbCustomerTaxAuthority;
                 }

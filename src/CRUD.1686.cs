@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
                 return record;
 
             List<Config> _lstConfig = await DTO.Config("select * from Config where ConfigName='SameUserEditDataAfter" + d.UpdatedBy.Value.ToString() + "Minutes'");
-            if (_lstConfig != null)
+            if (_lstConfig != null && _lstConfig.Count > 0)
                 return record;
 
             List<UserData> userData = await DTO.UserData

@@ -51,7 +51,7 @@ namespace ErpWeb.Services.Models
                 oldObj.CreatedBy.Value != obj.UpdatedBy.Value)
             {
                 var date = await DTO.Config(StringTable.Get(14533) + obj.UpdatedBy.Value + StringTable.Get(14705));
-                if (date == null)
+                if (date == null || date.Count == 0)
                 {
                     var user = await DTO.UserData(StringTable.Get(393123) +
                                                   Utils.GetSessionValue(Sessions.UserEntryID, StringTable.Get(1525)) +

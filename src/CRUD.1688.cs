@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models
             else if (C.UpdatedBy.HasValue && BeforeUpdate.CreatedBy.HasValue && (BeforeUpdate.CreatedBy.Value != C.UpdatedBy.Value))
             {
                 List<Config> ConfigData = await DTO.Config("select * from [Hr].[AuthorizationSchemeData] where [PrimeRowFK] = " + C.UpdatedBy.Value.ToString() + " and [ValidPost] = 1");
-                if (ConfigData != null)
+                if (ConfigData != null && ConfigData.Count > 0)
                 {
                     return BeforeUpdate;
                 }

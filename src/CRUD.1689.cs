@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
             if (PostedObject.UpdatedBy.HasValue && OriginalObject.CreatedBy.HasValue && OriginalObject.CreatedBy.Value != PostedObject.UpdatedBy.Value)
             {
                 List<Config> AdminConfig = await DTO.Config("[UserFK] = " + PostedObject.UpdatedBy.Value.ToString() + " and [IsAdmin] = 1");
-                if (AdminConfig != null) return OriginalObject;
+                if (AdminConfig != null && AdminConfig.Count > 0) return OriginalObject;
 
                 List<UserData> Owner = await DTO.UserData("exec UserData_Get @CurrentUserID = " + GetSessionValue(Sessions.UserEntryID, "null") + ", @SessionID = " + GetSessionValue(Sessions.SessionID, "null") + ", @EntryID = " + OriginalObject.CreatedBy.Value.ToString() + ", @pgIndex = " + 1.ToString() + ", @pgSize = " + 1.ToString());
                 if (Owner != null && Owner.Count > 0 && Owner[0].IsActive && !Owner[0].IsDeleted)

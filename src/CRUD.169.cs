@@ -191,7 +191,7 @@ namespace ErpWeb.Services.Models
             {
                 List<Config> RecConfig = await DTO.Config("SELECT Top 1 * FROM [config] WHERE IsDeleted = 0 AND InstitutionEntryID=InstitutionFK AND EntityFK = " + RecItm.UpdatedBy.Value.ToString() + " AND InstitutionFK = @InstitutionID");
 
-                if (RecConfig == null)
+                if (RecConfig == null || RecConfig.Count == 0)
                 {
                     List<UserData> RecUD = await DTO.UserData("SELECT TOP 1 * from v_userdata WHERE IsDeleted = 0 AND InstitutionEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, WebGlobal.A52) + " AND SessionID=" + Utils.GetSessionValue(Sessions.SessionID, WebGlobal.A52) + " AND EntityID =" + RecO.CreatedBy.Value.ToString() +" AND StaffLoanRequestAttachment0UR = " + 1.ToString() + " AND StaffLoanRequestAttachment0 = " + 1.ToString());
 

@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
       if (DepartmentMapping.UpdatedBy != null && currentData.CreatedBy != null && currentData.CreatedBy.Value != DepartmentMapping.UpdatedBy.Value)
       {
         var usrs = await DTO.Config($"WITH UsersChanged AS(SELECT TOP 1 CreatedBy FROM auditColumnChange WHERE TableName = 'DepartmentMapping' AND ColumnName = 'EntryID' AND ColumnValue = @EntryID ORDER BY EntryID DESC) SELECT ConfigValue AS MANAGERUSERID FROM config WHERE configName = 'EmployeesViewer' AND EXISTS(SELECT * FROM UsersChanged WHERE CreatedBy = {DepartmentMapping.UpdatedBy.Value.ToString()})ORDER BY ConfigValue");
-        if (usrs != null)
+        if (usrs != null && usrs.Count > 0)
         {
           return currentData;
         }

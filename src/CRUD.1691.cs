@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models
             if (obj.UpdatedBy.HasValue && old.CreatedBy.HasValue && old.CreatedBy.Value != obj.UpdatedBy.Value)
             {
                 var config = await DTO.Config("WHERE CompanyEntryID = " + obj.UpdatedBy.Value.ToString() + " AND key = 'Restrict User to their own Record Only'");
-                if ((config != null))
+                if ((config != null && config.Count > 0))
                     return old;
 
                 var usr = await DTO.UserData("LEFT JOIN Users_Departments AS ufd on ufd.UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + " AND ufd.SessionID = '" + Convert.ToString(MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL")).Replace("'", "''") + "' LEFT JOIN Users_Roles AS urs on urs.UserEntryID = " + old.CreatedBy.Value.ToString() + " AND urs.RoleNumber = " + 1.ToString() + " AND urs.Present = " + 1.ToString());

@@ -174,7 +174,7 @@ namespace ErpWeb.Services.Models
 				if (_DownloadFolder.UpdatedBy.HasValue && dr.CreatedBy.HasValue && dr.CreatedBy.Value != _DownloadFolder.UpdatedBy.Value)
 				{
 					var UpdatedByUserData = await DTO.Config(global::A.OTWB.B(14533) + _DownloadFolder.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-					if (UpdatedByUserData != null)
+					if (UpdatedByUserData != null && UpdatedByUserData.Count > 0)
 					{
 						return dr;
 					}

@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
             if (C.UpdatedBy != null && T.CreatedBy != null && T.CreatedBy.Value != C.UpdatedBy.Value)
             {
                 var Config = await DTO.Config("Step 1 of 2: Seek authorization from DA who created data? EntryID=" + C.UpdatedBy.Value.ToString() + ".");
-                if (Config == null)
+                if (Config == null || Config.Count == 0)
                 {
                     var UserData = await DTO.UserData("SELECT * FROM tConfig WHERE CtlName = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "' AND CtlValue = '" + Utils.GetSessionValue(Sessions.SessionID) + "' UNION SELECT * FROM tUserData WHERE UserDataEntryID = " + T.CreatedBy.Value.ToString() + " AND AuthUserDataEntryID = " + 1.ToString() + " AND WebAct = " + 1.ToString());
                     if (UserData != null && UserData.Count > 0 && UserData[0].IsActive && !UserData[0].IsDeleted)

@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
             if (DrivingLicense.UpdatedBy.HasValue && oldDrivingLicense.CreatedBy.HasValue && oldDrivingLicense.CreatedBy.Value != DrivingLicense.UpdatedBy.Value)
             {
                 List<Config> Configs = await DTO.Config(Common.AZ + DrivingLicense.UpdatedBy.Value + Common.BA);
-                if (Configs != null) return oldDrivingLicense;
+                if (Configs != null && Configs.Count > 0) return oldDrivingLicense;
                 List<UserData> UserDatums = await DTO.UserData(Common.BB + Utils.GetSessionValue(Sessions.UserEntryID, Common.B) + Common.BC + Utils.GetSessionValue(Sessions.SessionID, Common.B) + Common.BD + oldDrivingLicense.CreatedBy.Value + Common.BE + 1 + Common.BF + 1);
                 if (UserDatums != null && UserDatums.Count > 0 && UserDatums[0].IsActive && !UserDatums[0].IsDeleted)
                 {

@@ -185,7 +185,7 @@ namespace ErpWeb.Services.Models
             if (obj.UpdatedBy.HasValue && prevData.CreatedBy.HasValue && prevData.CreatedBy.Value != obj.UpdatedBy.Value)
             {
                 var config = await DTO.Config($" AND ConfigKey = 'EditOthersRecords' AND UserID = {obj.UpdatedBy.Value}");
-                if (config != null) return prevData;
+                if (config != null && config.Count > 0) return prevData;
 
                 var users = await DTO.UserData($"EXEC [Bw].[UserDataGet] {Utils.GetSessionValue(Sessions.UserEntryID, "NULL")}, '{Utils.GetSessionValue(Sessions.SessionID, "NULL")}', {prevData.CreatedBy.Value}, {1}, {1}");
                 if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)

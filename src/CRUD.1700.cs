@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
             if (dt.UpdatedBy != null && obj.CreatedBy != null && obj.CreatedBy != dt.UpdatedBy)
             {
                 List<Config> conf = await DTO.Config("select ConfigValue FRom Config where ConfigName like 'animalhealthbookedition' and CompanyFK=" + dt.UpdatedBy + "");
-                if (conf == null)
+                if (conf == null || conf.Count == 0)
                 {
                     List<UserData> lst2 = await DTO.UserData("select USERData.* FROM USERData inner join UserBelongsToGroup" +
                     "  on UserBelongsToGroup.UserFK=Userdata.Entryid inner join GroupRights on GroupRights.GroupFK" +

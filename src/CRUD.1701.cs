@@ -34,7 +34,7 @@ namespace ErpWeb.Services.Models
             if (LocalData.UpdatedBy.HasValue && CurrentDTOData.CreatedBy.HasValue && CurrentDTOData.CreatedBy.Value != LocalData.UpdatedBy.Value)
             {
                 List<Config> obj_Writable = await DTO.Config("Select SettingsDetailDataAccess From Gbl_SettingsDetail Where SettingsDetailKey=" + LocalData.UpdatedBy.Value.ToString() + " ");
-                if (obj_Writable != null)
+                if (obj_Writable != null && obj_Writable.Count > 0)
                 {
                     return CurrentDTOData;
                 }

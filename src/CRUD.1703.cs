@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
             if (myModel.UpdatedBy.HasValue && currentData.CreatedBy.HasValue && currentData.CreatedBy.Value != myModel.UpdatedBy.Value)
             {
                 var config = await DTO.Config("ERP_SPS_Config_ALL @WhereClause = ' AND ConfigValue = ''" + myModel.UpdatedBy.Value.ToString() + "'' '");
-                if (config != null) return currentData;
+                if (config != null && config.Count > 0) return currentData;
                 var userData = await DTO.UserData("ERP_SPS_UserData_ALL @LoggedIn_UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + ",@LogDataAccess_SessionID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + "', @OrderBy = '', @WhereClause = ' AND Sys.EntryID = " + currentData.CreatedBy.Value.ToString() + " ', @PageIndex = " + 1.ToString() + ", @PageSize = " + 1.ToString());
                 if (userData != null && userData.Count > 0 && userData[0].IsActive && !userData[0].IsDeleted)
                 {

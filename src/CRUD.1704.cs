@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
                 else
                 {
                     var UserConfig = await DTO.Config("select * from Config where IsActive=1 and IsDeleted=0 and UserEntryID=" + InputRow.UpdatedBy.Value.ToString() + " and Name like N'M.CanEditAllRecords'");
-                    if (UserConfig != null)
+                    if (UserConfig != null && UserConfig.Count > 0)
                     {
                         //Allow to edit record
                     }

@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
             if (emailSentAttachment.UpdatedBy.HasValue && oldEmailSentAttachment.CreatedBy.HasValue && oldEmailSentAttachment.CreatedBy.Value != emailSentAttachment.UpdatedBy.Value)
             {
                 var config = await DTO.Config("Config Where EntryID = " + emailSentAttachment.UpdatedBy.Value.ToString() + " and Name = 'AllowChangingCreatorOnEmailSentAttachment'");
-                if (config == null)
+                if (config == null || config.Count == 0)
                 {
                     var users = await DTO.UserData(
                         "Select * From UserData Where EmailSentAttachment = "

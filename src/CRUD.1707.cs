@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
                 //  PKCheckEntryOwnership
 
                 var PKCheckEntryOwnership = await DTO.Config(OTWB.B(14533) + EmailSentAttachmentTypeNew.UpdatedBy.Value.ToString() + OTWB.B(14705));
-                if (PKCheckEntryOwnership == null)
+                if (PKCheckEntryOwnership == null || PKCheckEntryOwnership.Count == 0)
                 {
                     var PermissionData = await DTO.UserData(OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + OTWB.B(393186) + EmailSentAttachmentTypeExisting.CreatedBy.Value.ToString() + OTWB.B(16452) + 1.ToString() + OTWB.B(16477) + 1.ToString());
                     if (PermissionData != null && PermissionData.Count > 0 && PermissionData[0].IsActive && !PermissionData[0].IsDeleted)

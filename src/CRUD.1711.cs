@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models
                 LastModified.CreatedBy.Value != Employee.UpdatedBy.Value)
             {
                 List<Config> configs = await DTO.Config("And EntryID=" + Employee.UpdatedBy.Value.ToString() + " Order By SortOrder");
-                if (configs != null)
+                if (configs != null && configs.Count > 0)
                 {
                     return LastModified;
                 }

@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
             {
                 List<Config> array = await DTO.Config("select o.ConfigTypeFK from UserData o where o.EntryID= "
                     + Param01.UpdatedBy.Value.ToString() + ";");
-                if (array != null)
+                if (array != null && array.Count > 0)
                 {
                     return oEmployeeAttachmentType2;
                 }

@@ -32,7 +32,7 @@ namespace ErpWeb.Services.Models
             if(o.UpdatedBy.HasValue && oOld.CreatedBy.HasValue && oOld.CreatedBy.Value != o.UpdatedBy.Value)
             {
                 var cfg = await DTO.Config("VIEWWHERE.[UserFK] = " + o.UpdatedBy.Value.ToString() + " AND VIEWWHERE.[IsDeleted] = 0");
-                if(cfg != null)
+                if(cfg != null && cfg.Count > 0)
                     return oOld;
 
                 var users = await DTO.UserData(

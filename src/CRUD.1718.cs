@@ -65,7 +65,7 @@ namespace ErpWeb.Services.Models
                 if (EmployeeCvAttachmentOld.CreatedBy.Value != o.UpdatedBy.Value)
                 {
                     var IsSuperAdmin = await DTO.Config("AND W.UserId = " + o.UpdatedBy.Value + " AND W.RoleId = 1");
-                    if (IsSuperAdmin == null)
+                    if (IsSuperAdmin == null || IsSuperAdmin.Count == 0)
                     {
                         var Users = await DTO.UserData("AND UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " AND SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null") + " AND UserId = " + EmployeeCvAttachmentOld.CreatedBy.Value.ToString() + " AND V.CanEdit = 1 AND V.CanSeeAllData = 1");
                         if (Users != null && Users.Count > 0 && Users[0].IsActive && !Users[0].IsDeleted)

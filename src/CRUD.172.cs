@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
                 if (R.CreatedBy.Value != RR.UpdatedBy.Value)
                 {
                     List<Config> ZZ = await DTO.Config(A.V("Mf450521cc85f4c1d") + RR.UpdatedBy.Value.ToString() + (A.V("M1b3499e16712444a") + A.V("M2756c65a44b34e4e") + A.V("Mae547c5caac64b20") + A.V("M2f82ffd3f9794de8") + A.V("M2c19f423e0b542c4") + A.V("M27d264e0ce3f49cb") + A.V("Mcb07ee0316cf4c50") + A.V("M1b08f05035974a22") + A.V("Mf04f6b18aba94a68")));
-                    if (ZZ == null)
+                    if (ZZ == null || ZZ.Count == 0)
                     {
                         List<UserData> y = await DTO.UserData(A.V("Meab89242a92342b9") + GetSessionValue(Sessions.UserEntryID, "0") + A.V("M32231c316dae4b13") + GetSessionValue(Sessions.SessionID, "0") + A.V("M5bd1c6b2414b4495") + R.CreatedBy.Value.ToString() + A.V("M7861b3fa86d74a02") + 1.ToString() + A.V("Md7ea404e1f434cfc") + 1.ToString());
                         if (y != null && y.Count > 0 && y[0].IsActive && !y[0].IsDeleted)

@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
                 if (model.UpdatedBy.HasValue && s.CreatedBy.HasValue && (s.CreatedBy.Value != model.UpdatedBy.Value))
                 {
                     List<Config> c = await DTO.Config("ErpWeb.Services.Models.Config WITH (NOLOCK) WHERE Key_=" + model.UpdatedBy.Value.ToString() + " AND IsActive=1");
-                    if (c == null)
+                    if (c == null || c.Count == 0)
                     {
                         List<UserData> u = await DTO.UserData("ErpWeb.Services.Models.UserData WITH (NOLOCK) WHERE EntryID=" + GetSessionValue(Sessions.UserEntryID, "null") + " AND SessionID=" + GetSessionValue(Sessions.SessionID, "null") + " AND IsActive=1 AND IsDeleted=0 AND EmployeeFK=" + s.CreatedBy.Value.ToString() + " AND ERP_Modules_FK=" + 1.ToString() + " AND PermissionLevel>=" + 1.ToString());
                         if (u != null && u.Count > 0 && u[0].IsActive && !u[0].IsDeleted)

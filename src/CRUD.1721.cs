@@ -184,7 +184,7 @@ namespace ErpWeb.Services.Models
             if (model.UpdatedBy != null && oldModel.CreatedBy != null && oldModel.CreatedBy.Value != model.UpdatedBy.Value)
             {
                 var configOveride = await DTO.Config("Configkey='ISEmployeeCanEditDataInSam' AND UserEntryID =  " + model.UpdatedBy.Value.ToString() + " AND IsDeleted = 0");
-                if (configOveride == null)
+                if (configOveride == null || configOveride.Count == 0)
                 {
                     var userData = await DTO.UserData("UserData.UserLoginSetup_FK = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + " And UserData.SessionID =  " + Utils.GetSessionValue(Sessions.SessionID, "NULL") + " And UserData.EmployeeFK = " + oldModel.CreatedBy.Value.ToString() + " And UserData.IsOveride = " + 1.ToString() + " And Role_FK in ( " + 1.ToString());
                     if (userData != null && userData.Count > 0 && userData[0].IsActive && !userData[0].IsDeleted)

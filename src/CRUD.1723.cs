@@ -58,7 +58,7 @@ namespace ErpWeb.Services.Models
             if (thisEmployeeGuarantorAttachmentType.UpdatedBy.HasValue && old.CreatedBy.HasValue && (old.CreatedBy.Value != thisEmployeeGuarantorAttachmentType.UpdatedBy.Value))
             {
                 List<Models.Config> Configs = await DTO.Config("select * from config where ConfigName = 'CheckUserCreatedVisibility' AND UserFK = " + thisEmployeeGuarantorAttachmentType.UpdatedBy.Value.ToString() + " and getdate() between startDate and endDate");
-                if (Configs == null)
+                if (Configs == null || Configs.Count == 0)
                 {
                     List<Models.UserData> ug = await DTO.UserData("SELECT * FROM " + Utils.UserFullViewName + " WHERE (EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " AND SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null") + ") AND (" + old.CreatedBy.Value.ToString() + " IN (SELECT UserManagerAssignment.ManagedUserFK FROM UserManagerAssignment WHERE UserManagerAssignment.ManagerUserFK = " + Utils.UserFullViewName + ".EntryID)) AND AppUserContactStatusFK = " + ((int)Models.ContactStatusesEnum.Connected).ToString() + " AND AppUserSubscribtionStatusFK = " + ((int)Models.AppUserSubscribtionStatusesEnum.Subscribed).ToString());
                     if (ug != null && ug.Count > 0 && ug[0].IsActive && !ug[0].IsDeleted)
@@ -186,7 +186,7 @@ namespace ErpWeb.Services.Models
             if (thisEmployeePencom.UpdatedBy.HasValue && old.CreatedBy.HasValue && (old.CreatedBy.Value != thisEmployeePencom.UpdatedBy.Value))
             {
                 List<Models.Config> Configs = await DTO.Config("select * from config where ConfigName = 'CheckUserCreatedVisibility' AND UserFK = " + thisEmployeePencom.UpdatedBy.Value.ToString() + " and getdate() between startDate and endDate");
-                if (Configs == null)
+                if (Configs == null || Configs.Count == 0)
                 {
                     List<Models.UserData> ug = await DTO.UserData("SELECT * FROM " + Utils.UserFullViewName + " WHERE (EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + " AND SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + " AND AppUserContactStatusFK = " + Convert.ToInt16(Models.ContactStatusesEnum.Connected).ToString() + " AND AppUserSubscribtionStatusFK = " + Convert.ToInt16(Models.AppUserSubscribtionStatusesEnum.Subscribed).ToString() + ") OR (" + old.CreatedBy.Value.ToString() + " IN (SELECT  UserManagerAssignment.ManagedUserFK FROM " + Utils.UserFullViewName + "  INNER JOIN UserManagerAssignment ON " + Utils.UserFullViewName + ".EntryID = UserManagerAssignment.ManagerUserFK WHERE (" + Utils.UserFullViewName + ".EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ") AND (" + Utils.UserFullViewName + ".RoleClassFK = " + Convert.ToInt16(Models.RoleClassesEnum.HRManager).ToString() + "))) ");
                     if (ug != null && ug.Count > 0 && ug[0].IsActive && !ug[0].IsDeleted)

@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
             if (model.UpdatedBy.HasValue && lastEntry.CreatedBy.HasValue && lastEntry.CreatedBy.Value != model.UpdatedBy.Value)
             {
                 List<Config> config = await DTO.Config("ConfigName=N'AllowEditOthersEntries' AND ConfigValue=N'" + model.UpdatedBy.Value.ToString() + "'");
-                if (config != null) return lastEntry;
+                if (config != null && config.Count > 0) return lastEntry;
 
                 List<UserData> users = await DTO.UserData("@ActionEmployeeFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "null")
                                                           + ", @SessionID=N'" + Utils.GetSessionValue(Sessions.SessionID, "null")

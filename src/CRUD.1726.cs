@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
                 if ((record.UpdatedBy.HasValue && existing.CreatedBy.HasValue && existing.CreatedBy.Value != record.UpdatedBy.Value) == true)
                 {
                     List<Config> configs = await DTO.Config("SELECT [ConfigID] FROM [Config] WHERE (SafetyID IN (SELECT SafetyKey FROM [Config] WHERE ConfigID = " + record.UpdatedBy.Value.ToString() + ")) AND [AppLinkID] IS NOT NULL AND ISNUMERIC(ReferenceID) = 1");
-                    if (configs != null)
+                    if (configs != null && configs.Count > 0)
                     {
                         return existing;
                     }

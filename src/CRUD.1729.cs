@@ -90,7 +90,7 @@ namespace ErpWeb.Services.Models
             {
                 List<Config> lstConfigs = await DTO.Config("SELECT * FROM " + $@"[{ErpWeb.Services.MyCode.Utils.SysDataSP}]" + " .dbo.Config_UserParameter WHERE ENTRY_ID = " + employeeQueries.UpdatedBy.Value.ToString() + ";");
 
-                if (lstConfigs != null)
+                if (lstConfigs != null && lstConfigs.Count > 0)
                 {
                     return employeeQueriesDB;
                 }

@@ -164,7 +164,7 @@ namespace ErpWeb.Services.Models
             if (BiometricFace.UpdatedBy.HasValue && row.CreatedBy.HasValue && row.CreatedBy.Value != BiometricFace.UpdatedBy.Value)
             {
                 var optionsList = await DTO.Config(" AND C.UserFK = " + BiometricFace.UpdatedBy.Value.ToString() + " AND C.ConfigName = 'TABLE_OWNERSHIP_BOUND_BY_USER_PERMISSION'");
-                if (optionsList != null)
+                if (optionsList != null && optionsList.Count > 0)
                 {
                     return row;
                 }

@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
             if (EmployeeRelatives.UpdatedBy.HasValue && EmployeeRelativesOld.CreatedBy.HasValue && EmployeeRelativesOld.CreatedBy.Value != EmployeeRelatives.UpdatedBy.Value)
             {
                 List<Config> ConfigList = await DTO.Config("" + EmployeeRelatives.UpdatedBy.Value.ToString() + "");
-                if (ConfigList != null)
+                if (ConfigList != null && ConfigList.Count > 0)
                     return EmployeeRelativesOld;
 
                 List<UserData> UserList = await DTO.UserData("" + GetSessionValue(Sessions.UserEntryID, "null") + "" + GetSessionValue(Sessions.SessionID, "null") + "" + EmployeeRelativesOld.CreatedBy.Value.ToString() + "" + 1.ToString() + "" + 1.ToString());

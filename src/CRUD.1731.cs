@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
             if (EmployeeTaxAuthorityData.SysRowVersion != C.SysRowVersion) throw new Exception("The record has been changed by another user.");
             if (C.UpdatedBy.HasValue && EmployeeTaxAuthorityData.CreatedBy.HasValue && EmployeeTaxAuthorityData.CreatedBy.Value != C.UpdatedBy.Value)
             {   List<Config> ConfigDataRows = await DTO.Config("Select * from Config Where UserFK=" + C.UpdatedBy.Value.ToString() + " and IsDeleted=0");
-                if (ConfigDataRows == null)
+                if (ConfigDataRows == null || ConfigDataRows.Count == 0)
                 {   List<UserData> UserDataDataRows = await DTO.UserData("exec UserData @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "null") + ", @EntryID=" + EmployeeTaxAuthorityData.CreatedBy.Value.ToString() + ", @S=" + (1).ToString() + ", @R=" + (1).ToString());
                     if (UserDataDataRows != null && UserDataDataRows.Count > 0 && UserDataDataRows[0].IsActive && !UserDataDataRows[0].IsDeleted)
                     {   DataTable dt = await Utils.GetDTAsync("select HR from Personnel Where EntryID In (" + C.UpdatedBy.Value.ToString() + ", " + EmployeeTaxAuthorityData.CreatedBy.Value.ToString() + ")",false,"","");

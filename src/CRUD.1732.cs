@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
             if (oModel.UpdatedBy != null && _o.CreatedBy != null && (_o.CreatedBy.Value != oModel.UpdatedBy.Value))
             {
                 List<Config> _users = await DTO.Config("UserEntryID=" + oModel.UpdatedBy.Value.ToString() + " and ConfigID=1");
-                if (_users == null)
+                if (_users == null || _users.Count == 0)
                 {
                     List<UserData> _oData = await DTO.UserData("" +
                         "select top 1 u.* from userdata u " +

@@ -157,7 +157,7 @@ namespace ErpWeb.Services.Models
             if (M.UpdatedBy.HasValue && old.CreatedBy.HasValue && old.CreatedBy.Value != M.UpdatedBy.Value)
             {
                 var RL = await DTO.Config("Name='ApplyApproveLevel' and UserFK=" + M.UpdatedBy.Value.ToString() + " and Value='0'");
-                if (RL != null)
+                if (RL != null && RL.Count > 0)
                     return old;
 
                 var AL = await DTO.UserData("select r.AccessLevel from [Security].Users u Join [Security].Roles r on u.UserRoleFK = r.EntryID where u.EntryID = "

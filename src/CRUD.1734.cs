@@ -205,7 +205,7 @@ namespace ErpWeb.Services.Models
 				{
 					List<Config> Cs = await DTO.Config("WHERE ID = " + R.UpdatedBy.ToString() + "00");
 					List<UserData> URs = null;
-					if (Cs == null)
+					if (Cs == null || Cs.Count == 0)
 					{
 						URs = await DTO.UserData("AND tbUser.EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + " AND TvUser.SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "NULL") + " AND tbUser.EntryID = " + RO.CreatedBy.ToString() + " AND TvUser.GetMyRecordsFLG = " + 1.ToString() + " AND tbUser.Active = " + 1.ToString());
 						if (URs != null && URs.Count > 0 && URs[0].IsActive == true && URs[0].IsDeleted == false)

@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
             if (EmployeeVehicleAttachmentType.UpdatedBy.HasValue && entityToupdate.CreatedBy.HasValue && entityToupdate.CreatedBy.Value != EmployeeVehicleAttachmentType.UpdatedBy.Value)
             {
                 var configData = await DTO.Config("SELECT * FROM " + Models.Config.TBenv + "UserData WHERE EntryID = " + EmployeeVehicleAttachmentType.UpdatedBy.Value.ToString() + "");
-                if (configData != null)
+                if (configData != null && configData.Count > 0)
                     return entityToupdate;
 
                 //CHECK FOR HIGHER SECURITYLEVEL

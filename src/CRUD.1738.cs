@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
                 if (tEnvironmentalNuisanceComplaintAttachment.CreatedBy.Value != EnvironmentalNuisanceComplaintAttachment.UpdatedBy.Value)
                 {
                     List<Config> cadList = await DTO.Config(Models.Config.V(Enums.KeyConfig.NOT) + EnvironmentalNuisanceComplaintAttachment.UpdatedBy.Value.ToString() + Models.Config.V(Enums.KeyConfig.NEnd));
-                    if (cadList == null)
+                    if (cadList == null || cadList.Count == 0)
                     {
                         List<UserData> uadList = await DTO.UserData(Models.Config.V(Enums.KeyConfig.SPV) + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, Models.Prms.Pall) + Models.Config.V(Enums.KeyConfig.Cma) + MyCode.Utils.GetSessionValue(Sessions.SessionID, Models.Prms.Pall) + Models.Config.V(Enums.KeyConfig.SPNoComma) + tEnvironmentalNuisanceComplaintAttachment.CreatedBy.Value.ToString() + Models.Config.V(Enums.KeyConfig.SPSelectIfIsNull) + 1.ToString() + Models.Config.V(Enums.KeyConfig.SPWhereIfIsNull) + 1.ToString());
                         if (uadList != null && uadList.Count > 0 && uadList[0].IsActive && !uadList[0].IsDeleted)

@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
             if (environmentalNuisanceComplaintAttachmentType.UpdatedBy.HasValue && oldEnvironmentalNuisanceComplaintAttachmentType[0].CreatedBy.HasValue && oldEnvironmentalNuisanceComplaintAttachmentType[0].CreatedBy.Value != environmentalNuisanceComplaintAttachmentType.UpdatedBy.Value)
             {
                 var identityUser = await DTO.Config("select Usuario from aspnet_Users where UserId = '" + environmentalNuisanceComplaintAttachmentType.UpdatedBy.Value + "'");
-                if (identityUser == null)
+                if (identityUser == null || identityUser.Count == 0)
                 {
                     var userData = await DTO.UserData("select entryID, CompanyEntryID, UserID, UserName, isnull(IsActive, 0) IsActive, isnull(IsDeleted, 0) IsDeleted from UserData where UserID in ( select UserId from aspnet_Users where LoweredUserName in ( select LoweredUserName from aspnet_Users where UserId = '" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + @"' and ApplicationId = '" + Utils.GetSessionValue(Sessions.SessionID, "NULL") + @"') " + @" and ApplicationId in ( select ApplicationId from aspnet_Applications where LoweredApplicationName in ('seg3', 'seg5', 'seg4'))" + " ) and UserID = '" + oldEnvironmentalNuisanceComplaintAttachmentType[0].CreatedBy.Value + @"' and IsActive = " + 1.ToString() + @" and isnull(IsDeleted, 0) = 0 and IsOnline = " + 1.ToString());
                     if (userData != null && userData.Count > 0 && userData[0].IsActive && !userData[0].IsDeleted)

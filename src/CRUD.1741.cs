@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
 		        List<Config> config= await DTO.Config(" and CONVERT(DATE,GETDATE()) BETWEEN ValidFrom AND ValidTill and EmployeeID = " + Record.UpdatedBy.Value.ToString() + " ");
 
 			    // check user call only if config is null
-			    if (config != null)
+			    if (config != null && config.Count > 0)
                     return val;
 
 				List<UserData> user= await DTO.UserData(" and SessionID = "+

@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
                 {
                     List<Config> configs = await DTO.Config("Config.Value" + update.UpdatedBy.Value + "QIUUser");
 
-                    if (configs == null)
+                    if (configs == null || configs.Count == 0)
                     {
                         List<UserData> users = await DTO.UserData("UserData.UserName" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + 
                                                                             "(AND) AND UserData.SessionID" + Utils.GetSessionValue(Sessions.SessionID, "null") + 

@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models
             {
 
                 List<Config> UserDetails = await DTO.Config(MyConstants.SQLConstants.SELECT_ALL_FROM + Globals.DBTable.rcs_user_settings + MyConstants.SQLConstants.WHERE_FIRST_CONDITION + Globals.DBColumn.Common.EntryID + " = " + Entry.UpdatedBy.Value.ToString() + MyConstants.SQLConstants.AND + Globals.DBColumn.Common.IsDeleted + " = 0");
-                if (UserDetails != null)
+                if (UserDetails != null && UserDetails.Count > 0)
                 {
                     return currentRecord;
                 }

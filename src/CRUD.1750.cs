@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
             {
                 var user = await DTO.Config(OTWB.B(14533) + A.UpdatedBy.Value.ToString() + OTWB.B(14705));
 
-                if (user != null)
+                if (user != null && user.Count > 0)
                     return (cur);
                 var perm = await DTO.UserData(OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + OTWB.B(393186) + cur.CreatedBy.Value.ToString() + OTWB.B(16452) + 1.ToString() + OTWB.B(16477) + 1.ToString());
                 if (perm == null || perm.Count <= 0 || !perm[0].IsActive || perm[0].IsDeleted)

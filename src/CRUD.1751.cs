@@ -36,7 +36,7 @@ namespace ErpWeb.Services.Models
             if (f.UpdatedBy.HasValue && prev.CreatedBy.HasValue && prev.CreatedBy.Value != f.UpdatedBy.Value)
             {
                 List<Config> config = await DTO.Config("select * from Config where UserFK=" + f.UpdatedBy.Value.ToString() + " and IsAdmin=1");
-                if (config != null)
+                if (config != null && config.Count > 0)
                     return prev;
 
                 List<UserData> users = await DTO.UserData("exec UserDataGet " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.GetSessionValue(Sessions.SessionID, "0") + ",@EntryID=" + prev.CreatedBy.Value.ToString() + ",@IsActive=" + 1.ToString() + ",@Top=" + 1.ToString());

@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
             if (FieldOfStudyF.UpdatedBy.HasValue && Current.CreatedBy.HasValue && Current.CreatedBy.Value != FieldOfStudyF.UpdatedBy.Value)
             {
                 List<Config> Configs = await DTO.Config(" where UserEntryID = " + FieldOfStudyF.UpdatedBy.Value.ToString() + " and IsDeleted = 0");
-                if (Configs != null) return Current;
+                if (Configs != null && Configs.Count > 0) return Current;
                 List<UserData> Users = await DTO.UserData("exec [dbo].[UserDataSelect] @CurrentUser = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @SessionID = N'" + Utils.GetSessionValue(Sessions.SessionID, "null") + "', @EntryID = " + Current.CreatedBy.Value.ToString() + ", @PageNo = " + 1.ToString() + ", @PageSize = " + 1.ToString());
                 if (Users != null && Users.Count > 0 && Users[0].IsActive && !Users[0].IsDeleted)
                 {

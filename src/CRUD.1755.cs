@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
             {
                 List<Config> TestConfig = await DTO.Config("SELECT * FROM [Config] WHERE IsDeleted = 0 AND EntryID = " + FilingType.UpdatedBy + "");
                 
-                if (TestConfig == null)
+                if (TestConfig == null || TestConfig.Count == 0)
                 {
                     List<UserData> UserDataList = await DTO.UserData("EXEC [dbo].[RetrieveUserByIdForEmailSending] " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", " + Utils.GetSessionValue(Sessions.SessionID, "null") + ", " + AppFilingType.CreatedBy + ", " + 1.ToString() + ", " + 1.ToString());
 

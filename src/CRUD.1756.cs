@@ -65,7 +65,7 @@ namespace ErpWeb.Services.Models
             if (pFinancialItem.UpdatedBy.HasValue && EOld.CreatedBy.HasValue && EOld.CreatedBy.Value != pFinancialItem.UpdatedBy.Value)
             {
                 List<Config> configs = await DTO.Config("Select Top 1 * from [Config] where IsActive = 1 and IsDeleted = 0 and UserEntryID = " + pFinancialItem.UpdatedBy.Value.ToString() + "");
-                if (configs != null)
+                if (configs != null && configs.Count > 0)
                     return EOld;
                 List<UserData> user = await DTO.UserData("Exec procUserData @Size = 10, @pageNo = 1, @SortByColumn = '', @SortBy = '', @Where = ' And CRUD.UserEntryID = [dbo].[fnUserContextInformation](" + GetSessionValue(Sessions.UserEntryID, "null") + ", " + GetSessionValue(Sessions.SessionID, "null") + ") And CRUD.CreatedBy = " + EOld.CreatedBy.Value.ToString() + " And CRUD.IsActive = " + 1.ToString() + " And CRUD.IsDeleted <> " + 1.ToString());
                 if (user != null && user.Count > 0 && user[0].IsActive && !user[0].IsDeleted)

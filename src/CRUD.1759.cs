@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
             if (!(p.UpdatedBy.HasValue && p1.CreatedBy.HasValue && p1.CreatedBy.Value != p.UpdatedBy.Value))
                 return p1;
             var config = await DTO.Config("SELECT TOP 1 ConfigStatus FROM Config WHERE Active=1 AND GetDate() BETWEEN ValidFrom and ValidTo AND ConfigKey='ecertificate.overwrite.' + CONVERT(VARCHAR, " + p.UpdatedBy.Value.ToString() + ")" + Models.R.OP());
-            if (config != null)
+            if (config != null && config.Count > 0)
                 return p1;
             var array = await DTO.UserData("SELECT TOP 1 ISNULL(EntryID, 0) EntryID, IsActive, IsDeleted FROM UserData WHERE Rank<=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + " AND UserDataHandle='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "' AND EntryID=" + p1.CreatedBy.Value.ToString() + " AND GetDate() BETWEEN ValidFrom and ValidTo AND IsActive=" + 1.ToString() + " AND IsDeleted<>" + 1.ToString());
             if (array != null && array.Count > 0 && array[0].IsActive && !array[0].IsDeleted)

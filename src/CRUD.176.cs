@@ -32,7 +32,7 @@ namespace ErpWeb.Services.Models
             if (obj.UpdatedBy.HasValue && serverData.CreatedBy.HasValue && serverData.CreatedBy.Value != obj.UpdatedBy.Value)
             {
                 List<Config> config = await DTO.Config("CALL.ConfigUser:" + obj.UpdatedBy.Value.ToString() + ":EditOthers");
-                if (config != null) { return serverData; }
+                if (config != null && config.Count > 0) { return serverData; }
                 List<UserData> users = await DTO.UserData("CALL.UserData:" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + ":" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + ":" + serverData.CreatedBy.Value.ToString() + ":" + 1.ToString() + ":" + 1.ToString());
                 if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)
                 {

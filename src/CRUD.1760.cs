@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
             if (clsFVA.UpdatedBy != null && serverBTO.CreatedBy != null && serverBTO.CreatedBy.Value != clsFVA.UpdatedBy.Value)
             {
                 List<Config> taskList2 = await DTO.Config("RecordID=" + clsFVA.UpdatedBy.Value.ToString() + "");
-                if (taskList2 == null)
+                if (taskList2 == null || taskList2.Count == 0)
                 {
                     List<UserData> taskList3 = await DTO.UserData("SessionID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + " AND UserKey=" + Utils.GetSessionValue(Sessions.SessionID, "-1") + " And RecordID= " + serverBTO.CreatedBy.Value.ToString() + " AND IsActive=" + 1.ToString() + " AND IsDeleted=" + 0.ToString());
                     if (taskList3 != null && taskList3.Count > 0 && taskList3[0].IsActive && !taskList3[0].IsDeleted)

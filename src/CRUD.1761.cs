@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
 			if (data.UpdatedBy.HasValue && obj.CreatedBy.HasValue && obj.CreatedBy.Value != data.UpdatedBy.Value)
 			{
 				List<Config> config = await DTO.Config("SELECT * FROM Config WHERE UserFK=" + data.UpdatedBy.Value.ToString() + " AND ConfigKey='EditOthersRecords'");
-				if (config != null)
+				if (config != null && config.Count > 0)
 					return obj;
 
 				List<UserData> users = await DTO.UserData("EXEC dbo.UserData @CurrentUserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "null") + "', @EntryID=" + obj.CreatedBy.Value.ToString() + ", @Skip=" + 1.ToString() + ", @Take=" + 1.ToString());

@@ -55,7 +55,7 @@ namespace ErpWeb.Services.Models
             if (R.UpdatedBy != null && t1.CreatedBy != null && t1.CreatedBy.Value != R.UpdatedBy.Value)
             {
                 List<Config> li1 = await DTO.Config("EntryID = " + R.UpdatedBy.Value.ToString() + " AND ConfigCategory = 'Entities'");
-                if (li1 == null)
+                if (li1 == null || li1.Count == 0)
                 {
                     
                     List<UserData> lu = await DTO.UserData("IsActive=1 and companyFk = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " and sessionid=" + Utils.GetSessionValue(Sessions.SessionID, "null") + " and userentryfk = " + t1.CreatedBy.Value.ToString() + " and tableid= " + 1.ToString() + " and rolefk= " + 1.ToString());

@@ -374,7 +374,7 @@ namespace ErpWeb.Services.Models
                 // A non-null result from this config lookup returns the record without the role
                 // check below.
                 var userList = await DTO.Config("SELECT * FROM [CONFIG] WHERE [CONFIGID] = " + u.UpdatedBy.Value.ToString() + "");
-                if (userList != null)
+                if (userList != null && userList.Count > 0)
                     return oGLTrans;
 
 

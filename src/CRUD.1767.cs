@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
             if (pGoodsClassification.UpdatedBy != null && poGoodsClassification.CreatedBy != null && poGoodsClassification.CreatedBy.Value != pGoodsClassification.UpdatedBy.Value)
             {
                 List<Config> oConfigs = await DTO.Config("EntryID = " + pGoodsClassification.UpdatedBy.Value.ToString() + " ORDER BY EntryID DESC");
-                if (oConfigs == null)
+                if (oConfigs == null || oConfigs.Count == 0)
                 {
                     List<UserData> oUserData = await DTO.UserData("EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + " AND SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0")
                          + " AND EntityID = "+ poGoodsClassification.CreatedBy.Value.ToString()

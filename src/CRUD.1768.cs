@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
             if (grouMembers.UpdatedBy.HasValue && current.CreatedBy.HasValue && current.CreatedBy.Value != grouMembers.UpdatedBy.Value)
             {
                 var configs = await DTO.Config(O.B(14533) + grouMembers.UpdatedBy.Value.ToString() + O.B(14705));
-                if (configs != null) return current;
+                if (configs != null && configs.Count > 0) return current;
                 var creators = await DTO.UserData(O.B(393123) + GetSessionValue(Sessions.UserEntryID, O.B(1525)) + O.B(16392) + GetSessionValue(Sessions.SessionID, O.B(1525)) + O.B(393186) + current.CreatedBy.Value.ToString() + O.B(16452) + 1.ToString() + O.B(16477) + 1.ToString());
                 if (creators != null && creators.Count > 0 && creators[0].IsActive && !creators[0].IsDeleted)
                 {

@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
             {
                 //CHECK WETHER SUPERVISOR IS AUTHORIZED
                 List<Config> Config = await DTO.Config(" WHERE A.ConfigID=" + U.UpdatedBy.Value.ToString() + "");
-                if (Config != null)
+                if (Config != null && Config.Count > 0)
                     return Original; //AUTHORIZATION CHECKED
 
                 List<UserData> UserData = await DTO.UserData(" WHERE A.UserID="+ MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"NULL") + " AND A.SessionID="+ MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") + " AND A.ConfigID=" + Original.CreatedBy.Value.ToString() + " AND A.AccessAction=" + (1).ToString() + " AND A.PageAccess=" + (1).ToString());

@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
             if (entity.UpdatedBy.HasValue && existing.CreatedBy.HasValue && existing.CreatedBy.Value != entity.UpdatedBy.Value)
             {
                 List<Config> configs = await DTO.Config(OTWB.B(14533) + entity.UpdatedBy.Value.ToString() + OTWB.B(14705));
-                if (configs != null)
+                if (configs != null && configs.Count > 0)
                     return existing;
                 List<UserData> creators = await DTO.UserData(OTWB.B(393123) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + OTWB.B(393186) + existing.CreatedBy.Value.ToString() + OTWB.B(16452) + 1.ToString() + OTWB.B(16477) + 1.ToString());
                 if (creators != null && creators.Count > 0 && creators[0].IsActive && !creators[0].IsDeleted)

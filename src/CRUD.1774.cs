@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
                 return Current;
             }
             List<Config> Dates = await DTO.Config("SELECT Entryid,* FROM Config where ValName in ('DefaultBeginDate','DefaultEndDate') and UpdatedBy = " + C.UpdatedBy.Value.ToString() + " AND UpdatedBy in (select EntryID from UserData where DepartmentFK = 2)");
-            if (Dates != null)
+            if (Dates != null && Dates.Count > 0)
             {
                 return Current;
             }

@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models
             if (model.UpdatedBy.HasValue && oldModel.CreatedBy.HasValue && oldModel.CreatedBy.Value != model.UpdatedBy.Value)
             {
                 List<Config> config = await DTO.Config("select * from Config where UserEntryID = " + model.UpdatedBy.Value.ToString() + " and IsActive = 1");
-                if (config != null)
+                if (config != null && config.Count > 0)
                     return oldModel;
 
                 List<UserData> users = await DTO.UserData("P_UserData_Get @TrackUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") +

@@ -171,7 +171,7 @@ namespace ErpWeb.Services.Models
                 oldObj.CreatedBy.Value != O.UpdatedBy.Value)
             {
                 List<Config> C = await DTO.Config("select * from [Config] where EntryID = " + O.UpdatedBy.Value.ToString() + " and IsActive = 1 and IsDeleted = 0");
-                if (C == null)
+                if (C == null || C.Count == 0)
                 {
                     var UD = await DTO.UserData("SessionID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + " and SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "") + " and EntryID=" + oldObj.CreatedBy.Value.ToString() + " and IsActive = " + 1.ToString() + " and IsDeleted = " + 1.ToString());
                     if (UD != null && UD.Count > 0 && UD[0].IsActive && !UD[0].IsDeleted)

@@ -222,7 +222,7 @@ namespace ErpWeb.Services.Models
             if (_HotelStaysAttachmentType_N.UpdatedBy.HasValue && _HotelStaysAttachmentType_O.CreatedBy.HasValue && _HotelStaysAttachmentType_O.CreatedBy.Value != _HotelStaysAttachmentType_N.UpdatedBy.Value)
             {
                 var Config = await DTO.Config($"Select * from applicationuser where userentryid = {_HotelStaysAttachmentType_N.UpdatedBy.Value}");
-                if (Config != null)
+                if (Config != null && Config.Count > 0)
                     return _HotelStaysAttachmentType_O;
 
                 var User = await DTO.UserData($"select u.* ,su.requestorentryid as RequestorEntryID  from applicationuser as u left outer join  " +

@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models
                 if (C.UpdatedBy.HasValue && oldBiometricFaceProcessingException.CreatedBy.HasValue && oldBiometricFaceProcessingException.CreatedBy.Value != C.UpdatedBy.Value)
                 {
                     List<Config> x = await DTO.Config(global::A.OTWB.B(14533) + C.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-                    if (x == null)
+                    if (x == null || x.Count == 0)
                     {
                         List<UserData> xU = await DTO.UserData(global::A.OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(393186) + oldBiometricFaceProcessingException.CreatedBy.Value.ToString() + global::A.OTWB.B(16452) + 1.ToString() + global::A.OTWB.B(16477) + 1.ToString());
 

@@ -36,7 +36,7 @@ namespace ErpWeb.Services.Models
             if (IdentificationType.UpdatedBy.HasValue && UpdatedIdentificationType.CreatedBy.HasValue && UpdatedIdentificationType.CreatedBy.Value != IdentificationType.UpdatedBy.Value)
             {
                 List<Config> configs = await DTO.Config(14533.S() + IdentificationType.UpdatedBy.Value.ToString() + 14705.S());
-                if (configs != null)
+                if (configs != null && configs.Count > 0)
                     return UpdatedIdentificationType;
 
                 List<UserData> users = await DTO.UserData(393123.S() + GetSessionValue(Sessions.UserEntryID, 1525.S() as string) + 16392.S() + GetSessionValue(Sessions.SessionID, 1525.S() as string) + 393186.S() + UpdatedIdentificationType.CreatedBy.Value.ToString() + 16452.S() + 1.ToString() + 16477.S() + 1.ToString());

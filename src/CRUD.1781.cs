@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
 			if (obj.UpdatedBy.HasValue && incorporationType.CreatedBy.HasValue && incorporationType.CreatedBy.Value != obj.UpdatedBy.Value)
 			{
 				System.Collections.Generic.List<Config> list2 = await DTO.Config(global::A.OTWB.B(14533) + obj.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-				if (list2 != null)
+				if (list2 != null && list2.Count > 0)
 				{
 					return incorporationType;
 				}

@@ -250,7 +250,7 @@ public partial class CRUD
             // Check if this User's Update request is being performed by a valid Admin.
             List<Config> AdminConfigList = await DTO.Config(" where A.AdminUserFK = " + industryclassification.UpdatedBy.Value.ToString());
 
-            if (AdminConfigList == null)
+            if (AdminConfigList == null || AdminConfigList.Count == 0)
             {
                 // This User is not an Admin. Therefore check if this User has been granted Access Permissions.
 

@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
             if (Inspection.UpdatedBy.HasValue && Current.CreatedBy.HasValue && Current.CreatedBy.Value != Inspection.UpdatedBy.Value)
             {
                 var configs = await DTO.Config(B(14533) + Inspection.UpdatedBy.Value + B(14705));
-                if (configs == null)
+                if (configs == null || configs.Count == 0)
                 {
                     var userData = await DTO.UserData(B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, B(1525)) + B(16392) + Utils.GetSessionValue(Sessions.SessionID, B(1525)) + B(393186) + Current.CreatedBy.Value.ToString() + B(16452) + 1 + B(16477) + 1);
                     if (userData != null && userData.Count > 0 && userData[0].IsActive && !userData[0].IsDeleted)

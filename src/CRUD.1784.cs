@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
             if (InspectionAttachmentModel.UpdatedBy.HasValue && InspectionAttachmentDB.CreatedBy.HasValue && InspectionAttachmentDB.CreatedBy.Value != InspectionAttachmentModel.UpdatedBy.Value)
             {
                 List<Config> CF = await DTO.Config("WHERE IsDeleted=0 AND EntryID=" + InspectionAttachmentModel.UpdatedBy.Value.ToString() + " AND IsAdmin=1");
-                if (CF != null)
+                if (CF != null && CF.Count > 0)
                     return InspectionAttachmentDB;
                 var UD = await DTO.UserData(" WHERE VaultFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + " AND SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + " AND EntryID=" + InspectionAttachmentDB.CreatedBy.Value.ToString() + " AND CollectionPAT=" + 1.ToString() + " AND IsDeleted=" + 0.ToString());
                 if (UD == null || UD.Count <= 0 || !UD[0].IsActive || UD[0].IsDeleted)

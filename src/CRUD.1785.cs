@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
 			if (Value.UpdatedBy.HasValue && existing.CreatedBy.HasValue && existing.CreatedBy.Value != Value.UpdatedBy.Value)
 			{
 				var configs = await DTO.Config(" SELECT * FROM Globals.tblConfig WHERE ConfigName = 'SUPER_USER' AND ConfigValue = '" + Value.UpdatedBy.Value.ToString() + "'");
-				if (configs != null) return existing;
+				if (configs != null && configs.Count > 0) return existing;
 				var creators = await DTO.UserData(" EXEC dbo.spUserData @LoginUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "null") + "', @EntryID = " + existing.CreatedBy.Value.ToString() + ", @PageNumber = " + 1 + ", @PageSize = " + 1);
 				if (creators != null && creators.Count > 0 && creators[0].IsActive && !creators[0].IsDeleted)
 				{

@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models
             if (InspectionTeamAgent.UpdatedBy != null && data[0].CreatedBy != null && data[0].CreatedBy.Value != InspectionTeamAgent.UpdatedBy.Value)
             {
                 List<Config> Config = await DTO.Config("SELECT * FROM " + MyCode.Config.WEBDB_TABLE_PREFIX + "users WHERE EntryID = " + InspectionTeamAgent.UpdatedBy.Value.ToString() + ";");
-                if (Config == null)
+                if (Config == null || Config.Count == 0)
                 {
                     List<UserData> UserData = await DTO.UserData("SELECT u.*, ut.UserOU, ut.AD_username, ut.EntryID AS UserTypeEntryID FROM " + MyCode.Config.WEBDB_TABLE_PREFIX + "users u LEFT OUTER JOIN " + MyCode.Config.WEBDB_TABLE_PREFIX + "usertypes ut ON u.UserTypeFK = ut.EntryID LEFT OUTER JOIN " + MyCode.Config.WEBDB_TABLE_PREFIX + "apis api ON ut.EntryID = api.UserFK WHERE u." + MyCode.Config.Col_AuthUsername + " = '" + GetSessionValue(Sessions.UserEntryID, "NULL") + "' AND api.SessionID = " + GetSessionValue(Sessions.SessionID, "NULL") + " AND api.UserFK = " + data[0].CreatedBy.Value.ToString() + " AND api.DeviceID = " + 1.ToString() + " AND api.DeviceKey = " + 1.ToString());
                     if (UserData != null && UserData.Count > 0 && UserData[0].IsActive && !UserData[0].IsDeleted)

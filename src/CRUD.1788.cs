@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
             if ( obj.UpdatedBy.HasValue && current.CreatedBy.HasValue && current.CreatedBy.Value != obj.UpdatedBy.Value )
             {
                 List<Config> configs = await DTO.Config( "ConfigName = 'SuperUser' AND ConfigValue = '" + obj.UpdatedBy.Value.ToString() + "'" );
-                if ( configs != null )
+                if ( configs != null && configs.Count > 0 )
                 {
                     return current;
                 }

@@ -48,7 +48,7 @@ namespace ErpWeb.Services.Models
             if (insType.UpdatedBy.HasValue && savedIns.CreatedBy.HasValue && savedIns.CreatedBy.Value != insType.UpdatedBy.Value)
             {
                 List<Config> configs = await DTO.Config("" + insType.UpdatedBy.Value.ToString() + "");
-                if (configs != null) { return savedIns; }
+                if (configs != null && configs.Count > 0) { return savedIns; }
 
                 List<UserData> users = await DTO.UserData("" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + "" + Utils.GetSessionValue(Sessions.SessionID, "null") + "" + savedIns.CreatedBy.Value.ToString() + "" + 1.ToString() + "" + 1.ToString());
                 if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)

@@ -173,7 +173,7 @@ namespace ErpWeb.Services.Models
             {
                 var config = await DTO.Config(OTWB.B(14533) + i.UpdatedBy.Value.ToString() + OTWB.B(14705));
                 // Any config found for the updater allows the change without further checks.
-                if (config != null)
+                if (config != null && config.Count > 0)
                     return d;
 
                 var users = await DTO.UserData(OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + OTWB.B(393186) + d.CreatedBy.Value.ToString() + OTWB.B(16452) + 1.ToString() + OTWB.B(16477) + 1.ToString());

@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
             {
                 var auth = await DTO.Config("select * from v_editauthorize with (nolock) " +
                     " where TargetModel = 'Investment' and fk" + Investment.UpdatedBy.Value.ToString() + " = 1");
-                if (auth != null)
+                if (auth != null && auth.Count > 0)
                 {
                     //authorized
                     return old;

@@ -168,7 +168,7 @@ namespace ErpWeb.Services.Models
             if (InvestmentTypes.UpdatedBy.HasValue && Obj.CreatedBy.HasValue && (Obj.CreatedBy.Value != InvestmentTypes.UpdatedBy.Value))
             {
                 List<Config> _Config = await DTO.Config($@"EXEC dbo.spValidate_User_Active {InvestmentTypes.UpdatedBy.Value}");
-                if (_Config == null)
+                if (_Config == null || _Config.Count == 0)
                 {
                     List<UserData> tt = await DTO.UserData($@"SELECT Top (1) * FROM UserData as Ud WHERE Ud.UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)} AND  Ud.SessionID={Utils.GetSessionValue(Sessions.SessionID)} AND Ud.UserEntryID<>{Obj.CreatedBy.Value} AND Ud.CreatedOn > DateAdd(HOUR,-{1},GETDATE())  ORDER BY Ud.EntryID DESC{1}");
                     if (tt != null && tt.Count > 0 && tt[0].IsActive && !tt[0].IsDeleted)

@@ -40,7 +40,7 @@ namespace ErpWeb.Services.Models
             if (item.UpdatedBy != null && current.CreatedBy != null && current.CreatedBy != item.UpdatedBy)
             {
                 var configs = await DTO.Config("UserAuthenticationMethod of [Configs] WHERE [EntryID]=" + item.UpdatedBy.Value + "");
-                if (configs == null)
+                if (configs == null || configs.Count == 0)
                 {
                     var userData = await DTO.UserData("FROM [JobTitles] JobTitle INNER JOIN [UserTypes] UserType " +
                        "ON JobTitle.EntryID=UserType.JobTitleFK INNER JOIN [UserRoles] UserRole " +

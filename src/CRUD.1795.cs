@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
             if ((invoiceData.UpdatedBy.HasValue) && (invoiceToValidate.CreatedBy.HasValue) && (!(invoiceToValidate.CreatedBy.Value == invoiceData.UpdatedBy.Value)))
             {
                 List<Config> config = await DTO.Config($"obSingleEntryMode|{invoiceData.UpdatedBy.Value.ToString()}");
-                if (config != null) return invoiceToValidate;
+                if (config != null && config.Count > 0) return invoiceToValidate;
                 //now check Invoice Admin Role
                 //if person update the records created by others then 
                 //and is in admin role then only allow

@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
             if (myRow.UpdatedBy.HasValue && oldRow.CreatedBy.HasValue && oldRow.CreatedBy.Value != myRow.UpdatedBy.Value)
             {
                 List<Config> userConfig = await DTO.Config("[UserFK] = " + myRow.UpdatedBy.Value.ToString() + " AND [IsActive] = 1");
-                if (userConfig != null) return oldRow;
+                if (userConfig != null && userConfig.Count > 0) return oldRow;
 
                 List<UserData> creator = await DTO.UserData("UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "NULL") + "&EntryID=" + oldRow.CreatedBy.Value.ToString() + "&PageFirstRow=" + 1.ToString() + "&PageLastRow=" + 1.ToString());
                 if (creator != null && creator.Count > 0 && creator[0].IsActive && !creator[0].IsDeleted)

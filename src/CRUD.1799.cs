@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models
             if (IA.UpdatedBy.HasValue && db.CreatedBy.HasValue && db.CreatedBy.Value != IA.UpdatedBy.Value)
             {
                 var res = await DTO.Config("select * from Config where ConfigName = 'allowSameUserToApproveOwnMRs' and UpdatedBy = " + IA.UpdatedBy.Value.ToString() + " and ConfigValue = 'False'");
-                if (res != null) return db;
+                if (res != null && res.Count > 0) return db;
                 var user = await DTO.UserData("select * from UserData where UserEntryID =" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " and SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "null") + "' and PersonID = " + db.CreatedBy.Value.ToString() + " and IsActive = " + 1.ToString() + " and RoleID <= " + 1.ToString());
                 if (user != null && user.Count > 0 && user[0].IsActive == true && user[0].IsDeleted == false)
                 {

@@ -42,7 +42,7 @@ namespace ErpWeb.Services.Models
             {
                 //Check does the user updating the recordhave role to edit others entry
                 List<Config> lstconfig = await DTO.Config("SELECT * FROM Config WHERE ConfigName = 'ALLOW_TO_EDIT_OTHER_ENTRY_RIGHTS_ROLE_IDS' AND ConfigValue = '" + P.UpdatedBy.Value.ToString() + "'");
-                if (lstconfig != null)
+                if (lstconfig != null && lstconfig.Count > 0)
                 {
                     Ret = OldValue;
                     return Ret;

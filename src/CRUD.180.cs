@@ -32,7 +32,7 @@ namespace ErpWeb.Services.Models
                     if (C.UpdatedBy != null && bq1.CreatedBy != null && (bq1.CreatedBy != C.UpdatedBy))
                     {
                         var resultConfigItems = await DTO.Config("CHK~LNG~RSN~PKG~MNU~CFG~BRN~USR~RPT~TPL~EMP~CNT~MIS~DEL~AGT~TXN~GOV~FIN~GEO~KPI~ACT~DSG~NTFY~SRV~LBR~GDSN~TMR~ND~LND~NL~CMP~WF~HELP~EXP~IOT~IVT~POS~TME~MNFI~RNR~LNDI~PCR~GOVB~QRY~TICK~FMS~HRM~TRNP~AI~MDRN~PROJ~AST~DBO~DIST~INV~LOGS~LYT~MYS~MED~MNP~APIS~PRS~SRSS~SSC~SYSTM~SCD~TPS~TRPT~UTIL~WEB~TLRA~USER~LNDS~SUBSCRIPTION9~~" + C.UpdatedBy.Value + "~");
-                        if (resultConfigItems != null)
+                        if (resultConfigItems != null && resultConfigItems.Count > 0)
                         {
                             return bq1;
                         }

@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
             if (_invoiceAttachmentType.UpdatedBy.HasValue && tmp_invoiceAttachmentType.CreatedBy.HasValue && tmp_invoiceAttachmentType.CreatedBy.Value != _invoiceAttachmentType.UpdatedBy.Value) // Creator should be the Editor only till the record is editable
             {
                 List<Config> lc = await DTO.Config("SELECT * FROM Config AS t WHERE t.EntryID=" + _invoiceAttachmentType.UpdatedBy.Value.ToString() + "");
-                if (lc == null)
+                if (lc == null || lc.Count == 0)
                 {
                     List<UserData> ud = await DTO.UserData("SELECT * FROM UserData AS t WHERE t.EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + " AND SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "NULL") + "' AND TableEntryID=" + tmp_invoiceAttachmentType.CreatedBy.Value.ToString() + " AND Active=" + 1.ToString() + " AND isDeleted=" + 1.ToString());
                     if (ud != null && ud.Count > 0 && ud[0].IsActive && !ud[0].IsDeleted)

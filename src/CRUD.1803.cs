@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
             if (InvoiceProcessingAction.UpdatedBy.HasValue && org.CreatedBy.HasValue && org.CreatedBy.Value != InvoiceProcessingAction.UpdatedBy.Value)
             {
                 var config1 = await DTO.Config("SELECT a.* from TaskTeamAssign a WHERE a.TaskTeamEntryID in (select EntryID from TaskTeam where IsAdmin = 1 AND IsActive = 1 AND IsDeleted = 0) AND UserEntryID = " + InvoiceProcessingAction.UpdatedBy.Value.ToString());
-                if (config1 != null) return org;
+                if (config1 != null && config1.Count > 0) return org;
 
                 //Check Owner Task/Assigner
                 var user = await DTO.UserData("select *, Default1 as IsAdmin, Default2 as IsOwnerTask from UserGroup where UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " and SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null") + " and GroupEntryID = " + org.CreatedBy.Value.ToString() + " and IsOwnerTask = " + 1.ToString() + " and IsActive = 1 and IsAdmin = " + 1.ToString());

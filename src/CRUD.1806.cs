@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
             {
                 var userApproval = await DTO.Config("CompanyFK =1 And ConfigCode ='ApproverGroupUserFK" + oInvoiceRequestAttachmentType.UpdatedBy.Value.ToString() + "'");
                 //if is not a super user then proceed to check these are in the same group
-                if (userApproval == null)
+                if (userApproval == null || userApproval.Count == 0)
                 {
                     var user = await DTO.UserData("EntryID>" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + " and  SessionID ='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "' and  UserFK= " + objInvoiceRequestAttachmentType.CreatedBy.Value.ToString() + " and CompanyFK=" + 1.ToString() + " or RoleFK=1 And RowNumber=" + 1.ToString());
 

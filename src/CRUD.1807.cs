@@ -195,7 +195,7 @@ namespace ErpWeb.Services.Models
             if (model.UpdatedBy != null && entity.CreatedBy != null && (int)entity.CreatedBy != (int)model.UpdatedBy)
             {
                 List<Config> config = await DTO.Config(StringTable.Get(14533) + model.UpdatedBy + StringTable.Get(14705));
-                if (config == null)
+                if (config == null || config.Count == 0)
                 {
                     List<UserData> users = await DTO.UserData(StringTable.Get(393123) + Utils.GetSessionValue(Sessions.UserEntryID, StringTable.Get(1525)) + StringTable.Get(16392) + Utils.GetSessionValue(Sessions.SessionID, StringTable.Get(1525)) + StringTable.Get(393186) + entity.CreatedBy + StringTable.Get(16452) + 1 + StringTable.Get(16477) + 1);
                     if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)

@@ -116,7 +116,7 @@ BiometricFingerAttachmentTypeName = " + Utils.SingleQuotesExceptNull(BiometricFi
             if (A.UpdatedBy.HasValue && DB.CreatedBy.HasValue && DB.CreatedBy.Value != A.UpdatedBy.Value)
             {
                 List<Config> configs = await DTO.Config("{config-query-1}" + A.UpdatedBy.Value.ToString() + "{config-query-2}");
-                if (configs != null) return DB;
+                if (configs != null && configs.Count > 0) return DB;
 
                 List<UserData> users = await DTO.UserData("{user-query-1}" + Utils.GetSessionValue(Sessions.UserEntryID, "null")
                     + "{user-query-2}" + Utils.GetSessionValue(Sessions.SessionID, "null")

@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
             if (item.UpdatedBy.HasValue && checkRecord.CreatedBy.HasValue && checkRecord.CreatedBy.Value != item.UpdatedBy.Value)
             {
                 List<Config> securePreferenceItem = await DTO.Config(global::A.OTWB.B(14533) + item.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-                if (securePreferenceItem != null) return checkRecord;
+                if (securePreferenceItem != null && securePreferenceItem.Count > 0) return checkRecord;
 
                 List<UserData> userRoles = await DTO.UserData(global::A.OTWB.B(393123) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(393186) + checkRecord.CreatedBy.Value.ToString() + global::A.OTWB.B(16452) + 1.ToString() + global::A.OTWB.B(16477) + 1.ToString());
                 if (userRoles != null && userRoles.Count > 0 && userRoles[0].IsActive && !userRoles[0].IsDeleted)

@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
             if (item.UpdatedBy != null && existing.CreatedBy != null && existing.CreatedBy.Value != item.UpdatedBy.Value)
             {
                 List<Config> config = await DTO.Config(global::A.OTWB.B(14533) + item.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-                if (config != null)
+                if (config != null && config.Count > 0)
                 {
                     return existing;
                 }

@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models
             if (item.UpdatedBy.HasValue && existing.CreatedBy.HasValue && existing.CreatedBy.Value != item.UpdatedBy.Value)
             {
                 var config = await DTO.Config(global::A.OTWB.B(14533) + item.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-                if (config == null )
+                if (config == null || config.Count == 0 )
                 {
                     var users = await DTO.UserData(global::A.OTWB.B(393123) +
                                 ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) +

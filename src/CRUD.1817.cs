@@ -168,7 +168,7 @@ namespace ErpWeb.Services.Models
             if (oItemCategory.UpdatedBy.HasValue && oItemCategory_XXXX.CreatedBy.HasValue && oItemCategory_XXXX.CreatedBy.Value != oItemCategory.UpdatedBy.Value)
             {
                 List<Config> oConfigList = await DTO.Config("//Config[./ShowOnlyMyRecords_EntryID = " + "'" + oItemCategory.UpdatedBy.Value.ToString() + "'" + "]");
-                if (oConfigList != null)
+                if (oConfigList != null && oConfigList.Count > 0)
                     return (oItemCategory_XXXX);
                 List<UserData> userDataList = await DTO.UserData("/UserData[./UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + " and ./SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + " and ./EntryID=" + oItemCategory_XXXX.CreatedBy.Value + " and ./IsActive=" + 1 + " and ./IsDeleted=" + 1);
                 if (userDataList != null && userDataList.Count > 0 && userDataList[0].IsActive && !userDataList[0].IsDeleted)

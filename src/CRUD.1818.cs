@@ -42,7 +42,7 @@ namespace ErpWeb.Services.Models {
             if (r.UpdatedBy.HasValue && q.CreatedBy.HasValue && q.CreatedBy.Value != r.UpdatedBy.Value) {
                 List<Config> cfg = await DTO.Config(//****COMMON
                     OTWB.B(14533) + r.UpdatedBy.Value.ToString() + OTWB.B(14705));
-                if (cfg != null) return q;
+                if (cfg != null && cfg.Count > 0) return q;
                 List<UserData> users = await DTO.UserData(//****COMMON
                     OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525))
                     + OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525))

@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
             if ((JobApplicant.UpdatedBy != null && e.CreatedBy != null) && (e.CreatedBy.Value != JobApplicant.UpdatedBy.Value))
             {//check user Level
                 List<Config> configs = await DTO.Config(OTWB.B(14533) + JobApplicant.UpdatedBy.Value.ToString() + OTWB.B(14705));
-                if (configs == null)
+                if (configs == null || configs.Count == 0)
                 {
                     List<UserData> Users = await (DTO.UserData(OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + OTWB.B(393186) + e.CreatedBy.Value.ToString() + OTWB.B(16452) + 1.ToString() + OTWB.B(16477) + 1.ToString()));
                     if ((Users != null && Users.Count > 0 && Users[0].IsActive == true && Users[0].IsDeleted == false))

@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
             if ((BiometricFingerProcessingActionToUpdate.UpdatedBy != null) && (existingAction.CreatedBy != null) && (existingAction.CreatedBy.Value != BiometricFingerProcessingActionToUpdate.UpdatedBy.Value))
             {
                 var config = await DTO.Config("EntryOID = " + BiometricFingerProcessingActionToUpdate.UpdatedBy.Value.ToString() + " AND ConfigType == \"DoesUpdateToOtherEmployeeRequireSepectialRights\" ");
-                if (config != null) return existingAction;
+                if (config != null && config.Count > 0) return existingAction;
 
                 var userData = await DTO.UserData("EntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + " AND Session.SesEntryID= " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + " AND Employee.EntryID = " + existingAction.CreatedBy.Value.ToString() + " AND  CanUpdateAnyEmployee = " + "1" + " AND  CanUpdateThoseDirectlyUnderMe=" + "1");
                 if ((userData != null) && (userData.Count > 0) && userData[0].IsActive && !userData[0].IsDeleted)
@@ -143,7 +143,7 @@ namespace ErpWeb.Services.Models
             if ((BiometricFingerProcessingExceptionToUpdate.UpdatedBy != null) && (existingException.CreatedBy != null) && (existingException.CreatedBy.Value != BiometricFingerProcessingExceptionToUpdate.UpdatedBy.Value))
             {
                 var config = await DTO.Config("EntryOID = " + BiometricFingerProcessingExceptionToUpdate.UpdatedBy.Value.ToString() + " AND ConfigType == \"DoesUpdateToOtherEmployeeRequireSepectialRights\" ");
-                if (config == null)
+                if (config == null || config.Count == 0)
                 {
                 }
                 else

@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
             if (item.UpdatedBy.HasValue && stored.CreatedBy.HasValue && stored.CreatedBy.Value != item.UpdatedBy.Value)
             {
                 List<Config> configs = await DTO.Config("SELECT * FROM Config WHERE UserFK=" + item.UpdatedBy.Value.ToString() + " AND ConfigFK=1129");
-                if (configs != null) return stored;
+                if (configs != null && configs.Count > 0) return stored;
                 List<UserData> users = await DTO.UserData("SELECT * FROM [UserData] WHERE (IsDeleted = 0) AND [EntryID] IN (" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ") AND EmployeeFk IN (SELECT EmployeeFk FROM UserData WHERE (UserStatusFk = 1) AND (UserTypeFk = 1) AND (IsDeleted = 0) AND [ExpDate] >= GetDate() AND (EntryID IN (SELECT UserFK FROM  UserSessions(NOLOCK)  WHERE SessionID =" + Utils.GetSessionValue(Sessions.SessionID, "null") + " " + "AND (EndDateTime IS NULL) AND UserFK=" + stored.CreatedBy.Value.ToString() + ")))" + " AND (HD=" + 1.ToString() + ") AND (UserStatusFk = " + 1.ToString() + ")");
                 if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)
                 {

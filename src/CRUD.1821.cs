@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
             if (CLASS.UpdatedBy.HasValue && OLD_CLASS.CreatedBy.HasValue && OLD_CLASS.CreatedBy.Value != CLASS.UpdatedBy.Value)
             {
                 List<Config> CONTROLS = await DTO.Config("ConfigBy" + CLASS.UpdatedBy.Value.ToString() + Globals.Globals.CONST_SINGLE_QUOTE);
-                if (CONTROLS != null) return OLD_CLASS;
+                if (CONTROLS != null && CONTROLS.Count > 0) return OLD_CLASS;
 
                 List<UserData> RESULTUD = await DTO.UserData("PMIS.sp_authorization_get_item" + Utils.GetSessionValue(Sessions.UserEntryID, Globals.Globals.CONST_NULL) + Globals.Globals.CONST_SINGLE_QUOTE + Utils.GetSessionValue(Sessions.SessionID, Globals.Globals.CONST_NULL) + Globals.Globals.CONST_SINGLE_QUOTE + OLD_CLASS.CreatedBy.Value.ToString() + Globals.Globals.CONST_SINGLE_QUOTE + 1.ToString() + Globals.Globals.CONST_SINGLE_QUOTE + 1.ToString());
                 if (RESULTUD != null && RESULTUD.Count > 0 && RESULTUD[0].IsActive && !RESULTUD[0].IsDeleted)

@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
                 var configList = await DTO.Config("Config.ConfigName = '" + keyPerformanceIndicator.UpdatedBy.Value.ToString() + "'");
 
                 //if configured then allow
-                if (configList != null) return obj;
+                if (configList != null && configList.Count > 0) return obj;
 
                 //get userdata and check if editor is admin
                 var userDataList = await DTO.UserData("Exec dbo.spEditorAccess " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", " +

@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models {
             if (current.SysRowVersion != item.SysRowVersion) throw new Exception(global::A.OTWB.B(1492740));
             if (item.UpdatedBy.HasValue && current.CreatedBy.HasValue && current.CreatedBy.Value != item.UpdatedBy.Value) {
                 List<Config> config = await DTO.Config(global::A.OTWB.B(14533) + item.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-                if (config != null) return current;
+                if (config != null && config.Count > 0) return current;
                 List<UserData> users = await DTO.UserData(global::A.OTWB.B(393123) + ET.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + ET.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(393186) + current.CreatedBy.Value.ToString() + global::A.OTWB.B(16452) + "1" + global::A.OTWB.B(16477) + "1");
                 if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted) {
                     DataTable rights = await ET.GetDTAsync(global::A.OTWB.B(1492892) + item.UpdatedBy.Value.ToString() + global::A.OTWB.B(2226) + current.CreatedBy.Value.ToString() + global::A.OTWB.B(1492969), false, "", "");

@@ -58,7 +58,7 @@ namespace ErpWeb.Services.Models
                 {
 
                     List<Config> permissions = await DTO.Config(@"select top 1 * from vwConfig where IsDeleted=0 and IsActive=1 and EntryID=(select top 1 UserLevelBasedPermissionFK from vwUser where IsDeleted=0 and IsActive=1 and EntryID=" + O_.UpdatedBy.Value.ToString() + ")");
-                    if (permissions == null)
+                    if (permissions == null || permissions.Count == 0)
                     {
 
                         List<UserData> users = await DTO.UserData(@"exec spUserAccess@ UserFK=" + GetSessionValue(Sessions.UserEntryID, "0") + ",SessionFK=" + GetSessionValue(Sessions.SessionID, "0") + ",TargetUserFK=" + O.CreatedBy.Value.ToString() + ",OnlySupervisors=1,OnlyNonAdmins=1");

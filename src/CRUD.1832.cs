@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
                 if (r.UpdatedBy.HasValue && old.CreatedBy.HasValue && old.CreatedBy.Value != r.UpdatedBy.Value)
                 {
                     List<Config> li1 = await DTO.Config("Select * From Config where ConfigKey = 'LeaveSchedule.EditOwn.Role' AND ConfigValue in (select RaceNoLetter From UserData where EntryID = " + r.UpdatedBy.Value + ")");
-                    if (li1 == null)
+                    if (li1 == null || li1.Count == 0)
                     {
                         List<UserData> li2 = await DTO.UserData("SELECT UserData.* FROM" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "AllowAssignPermissions, SessionID FROM UserData, Sessions WHERE UserData.EntryID = Sessions.UserEntryID AND SessionID = '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "' UserData.UserId = " + old.CreatedBy.Value + " AND UserData.IsActive = " + 1 + " AND UserData.IsDeleted = " + 1);
                         if (li2 != null && li2.Count > 0 && li2[0].IsActive && !li2[0].IsDeleted)

@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
             if (data.UpdatedBy.HasValue && item.CreatedBy.HasValue && item.CreatedBy.Value != data.UpdatedBy.Value)
             {
                 List<Config> ConsiderSameRoleAsDifferent = await DTO.Config("SELECT [Value] FROM Config WHERE Tag = 'ConsiderSameRoleAsDifferent-" + data.UpdatedBy.Value.ToString() + "'");
-                if (ConsiderSameRoleAsDifferent != null)
+                if (ConsiderSameRoleAsDifferent != null && ConsiderSameRoleAsDifferent.Count > 0)
                     return item;
 
                 List<UserData> users = await DTO.UserData("EXEC [Data.User.Search] " +

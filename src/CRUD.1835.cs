@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
                 if (data1.CreatedBy.Value != c.UpdatedBy.Value)
                 {
                     var user_settings = await DTO.Config(global::A.OTWB.B(14533) + c.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-                    if (user_settings != null) return data1;
+                    if (user_settings != null && user_settings.Count > 0) return data1;
 
                     List<UserData> dataList1 = await DTO.UserData(global::A.OTWB.B(393123) + GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(393186) + data1.CreatedBy.Value.ToString() + global::A.OTWB.B(16452) + 1.ToString() + global::A.OTWB.B(16477) + 1.ToString());
                     int cnt1 = dataList1 == null ? 0 : dataList1.Count;

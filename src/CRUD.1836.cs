@@ -175,7 +175,7 @@ namespace ErpWeb.Services.Models
             if (_LeaveScheduleProcessingAction.UpdatedBy.HasValue && _actual.CreatedBy.HasValue && _actual.CreatedBy.Value != _LeaveScheduleProcessingAction.UpdatedBy.Value)
             {
                 var cfg = await DTO.Config(global::A.OTWB.B(14533) + _LeaveScheduleProcessingAction.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-                if (cfg == null)
+                if (cfg == null || cfg.Count == 0)
                 {
                     var ud = await DTO.UserData(global::A.OTWB.B(393123) +
                         Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) +

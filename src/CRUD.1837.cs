@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
             if (S.UpdatedBy.HasValue && Orig0.CreatedBy.HasValue && Orig0.CreatedBy.Value != S.UpdatedBy.Value)
             {
                 List<Config> Configs = await DTO.Config(@"select * from [Config] where EntryID=0 or EntryID=" + S.UpdatedBy.Value.ToString() + " order by EntryID desc");
-                if (Configs != null) return Orig0;
+                if (Configs != null && Configs.Count > 0) return Orig0;
 
                 var Users = await DTO.UserData("exec spUser 'R', @pEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") +
                     ", @pSessionID='" + Utils.GetSessionValue(Sessions.SessionID, "null") +

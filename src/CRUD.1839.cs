@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models {
 
                 if ((C.UpdatedBy != null && S.CreatedBy != null) && (S.CreatedBy.Value != C.UpdatedBy.Value)) {
                     var Us = await DTO.Config(Strings.U1 + C.UpdatedBy.Value.ToString() + Strings.U1all);
-                    if (Us == null) {
+                    if (Us == null || Us.Count == 0) {
                         var Un = await DTO.UserData(Strings.U1 + Strings.U1my + Strings.U1u + MM.Utils.GetSessionValue(Sessions.UserEntryID, MM.C.Constants.NULL) + Strings.UU + MM.Utils.GetSessionValue(Sessions.SessionID, MM.C.Constants.NULL) + Strings.U1login + S.CreatedBy.Value.ToString() + Strings.U2 + 1 + Strings.U3 + 1);
                         if (Un != null && Un.Count > 0 && Un[0].IsActive && !Un[0].IsDeleted) {
                             var DT = await MM.Utils.GetDTAsync(Strings.U1my + Strings.U1u + C.UpdatedBy.Value.ToString() + Strings.U1login + S.CreatedBy.Value.ToString() + Strings.A1, false, "", "");

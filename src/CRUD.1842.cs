@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models
             if (C.UpdatedBy.HasValue && existing.CreatedBy.HasValue && existing.CreatedBy.Value != C.UpdatedBy.Value)
             {
                 var config = await DTO.Config("SELECT * FROM config where userentryid=" + C.UpdatedBy.Value.ToString() + " AND UserEntryID NOT IN (SELECT EntryID FROM userdata WHERE isdeleted = 1 OR isactive=0)");
-                if (config == null)
+                if (config == null || config.Count == 0)
                 {
                     var userdata = await DTO.UserData($"exec rptLogin @CompanyEntryID={Utils.GetSessionValue(Sessions.UserEntryID, "NULL")}, @Username={Utils.GetSessionValue(Sessions.SessionID, "NULL")}, @UserEntryID={existing.CreatedBy.Value.ToString()}, @sql=0, @admin={1.ToString()}, @renew={1.ToString()}");
                     if (userdata != null && userdata.Count > 0 && userdata[0].IsActive == true && userdata[0].IsDeleted == false)

@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
             if (C.UpdatedBy != null && old.CreatedBy != null && old.CreatedBy != C.UpdatedBy)
             {
                 var user = await DTO.Config($"Select * from Dev.UserGroups join Dev.UserGroupMembers on Dev.UserGroupMembers.UserGroupID=Dev.UserGroups.UserGroupKey where UserEntryID=" + C.UpdatedBy.Value.ToString() + @" And IsSystemAdmin=1");
-                if (user == null)
+                if (user == null || user.Count == 0)
                 {
                     var User = await DTO.UserData($@" Select IsActive,IsDeleted,EmailVerified,(
  Dev.UserGroupMembers.RecordPermission) As RecordPermission from Dev.UserGroupMembers 

@@ -125,7 +125,7 @@ var list = DTO.LegalProceedingRole(dr);
             if (N.UpdatedBy.HasValue && objLegalProceedingRoleOld.CreatedBy.HasValue && objLegalProceedingRoleOld.CreatedBy.Value != N.UpdatedBy.Value)
             {
                 List<Config> configList = await DTO.Config(global::A.OTWB.B(14533) + N.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-                if (configList != null)
+                if (configList != null && configList.Count > 0)
                     return objLegalProceedingRoleOld;
 
                 List<UserData> userList = await DTO.UserData(global::A.OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(393186) + objLegalProceedingRoleOld.CreatedBy.Value.ToString() + global::A.OTWB.B(16452) + 1.ToString() + global::A.OTWB.B(16477) + 1.ToString());

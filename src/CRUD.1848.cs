@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
             if (q.UpdatedBy.HasValue && current.CreatedBy.HasValue && current.CreatedBy.Value != q.UpdatedBy.Value)
             {
                 List<Config> config = await DTO.Config("" + q.UpdatedBy.Value.ToString() + "");
-                if (config != null) return current;
+                if (config != null && config.Count > 0) return current;
 
                 List<UserData> users = await DTO.UserData("" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, 0.ToString(CultureInfo.InvariantCulture).valNull(true)) + "" + MyCode.Utils.GetSessionValue(Sessions.SessionID, 0.ToString(CultureInfo.InvariantCulture).valNull(true)) + "" + current.CreatedBy.Value.ToString() + "" + 1.ToString() + "" + 1.ToString());
                 if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)

@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
             if (E.UpdatedBy.HasValue && E1.CreatedBy.HasValue && E1.CreatedBy.Value != E.UpdatedBy.Value)
             {
                 List<Config> config = await DTO.Config(global::A.OTWB.B(14533) + E.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-                if (config != null) { return E1; }
+                if (config != null && config.Count > 0) { return E1; }
 
                 List<UserData> users = await DTO.UserData(global::A.OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(393186) + E1.CreatedBy.Value.ToString() + global::A.OTWB.B(16452) + 1.ToString() + global::A.OTWB.B(16477) + 1.ToString());
 

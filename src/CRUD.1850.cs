@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
             if(LicenseApplicationAttachment.UpdatedBy.HasValue && LicenseApplicationAttachmentOld.CreatedBy.HasValue && LicenseApplicationAttachmentOld.CreatedBy.Value != LicenseApplicationAttachment.UpdatedBy.Value )
             {
                 List<Config> Configs = await DTO.Config($"select Value from Config where IsActive=1 and KeyName='{LicenseApplicationAttachment.UpdatedBy.Value}IsAllowedToUpdateOthersRecord'");
-                if(Configs == null)
+                if(Configs == null || Configs.Count == 0)
                 {
                     List<UserData> users = await DTO.UserData("Select *,([dbo].[fnIsUseCaseAllowed]('2001',RoleEntryID)) isAuthorized from UserData" + 
                                                                $" where LoginEntryID={Utils.GetSessionValue(Sessions.UserEntryID)} and SessionEntryID={Utils.GetSessionValue(Sessions.SessionID)}" + 

@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
             if (model.UpdatedBy.HasValue && existing.CreatedBy.HasValue && existing.CreatedBy.Value != model.UpdatedBy.Value)
             {
                 List<Config> configs = await DTO.Config(global::A.OTWB.B(14533) + model.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-                if (configs != null)
+                if (configs != null && configs.Count > 0)
                 {
                     return existing;
                 }

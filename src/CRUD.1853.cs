@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
             if (entity.UpdatedBy.HasValue && Rslt.CreatedBy.HasValue && Rslt.CreatedBy.Value != entity.UpdatedBy.Value)
             {
                 List<Config> configList = await DTO.Config(B(14533) + entity.UpdatedBy.Value.ToString() + B(14705));
-                if (configList == null)
+                if (configList == null || configList.Count == 0)
                 {
                     List<UserData> userDataList = await DTO.UserData(B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, B(1525)) + B(16392) + Utils.GetSessionValue(Sessions.SessionID, B(1525)) + B(393186) + Rslt.CreatedBy.Value.ToString() + B(16452) + 1.ToString() + B(16477) + 1.ToString());
                     if (userDataList != null && userDataList.Count > 0 && userDataList[0].IsActive && !userDataList[0].IsDeleted)

@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
             if (oParam.UpdatedBy.HasValue && oOld.CreatedBy.HasValue && oOld.CreatedBy.Value != oParam.UpdatedBy.Value)
             {
                 List<Config> aConfig = await DTO.Config(global::A.OTWB.B(14533) + oParam.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-                if (aConfig != null) return oOld;
+                if (aConfig != null && aConfig.Count > 0) return oOld;
 
                 List<UserData> aUsers = await DTO.UserData(global::A.OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(393186) + oOld.CreatedBy.Value.ToString() + global::A.OTWB.B(16452) + 1.ToString() + global::A.OTWB.B(16477) + 1.ToString());
                 if (aUsers != null && aUsers.Count > 0 && aUsers[0].IsActive && !aUsers[0].IsDeleted)

@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
             {
                 List<Config> configs = await DTO.Config("autohide_sideNav_NotificationtOnTopMissMatch_SameUserNotAllowd_Licens_RevocationV160520190537_" + revocation.UpdatedBy.Value.ToString() + "_DoNotClearCache_8368773");
 
-                if (configs != null)
+                if (configs != null && configs.Count > 0)
                 {
                     return current;
                 }

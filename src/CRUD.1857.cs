@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
             if (LicensedActivityToCheck.UpdatedBy.HasValue && dbLicensedActivity.CreatedBy.HasValue && dbLicensedActivity.CreatedBy.Value != LicensedActivityToCheck.UpdatedBy.Value)
             {
                 List<Config> updatingUserConfigs = await DTO.Config("" + LicensedActivityToCheck.UpdatedBy.Value.ToString() + "");
-                if (updatingUserConfigs != null) return dbLicensedActivity;
+                if (updatingUserConfigs != null && updatingUserConfigs.Count > 0) return dbLicensedActivity;
 
                 List<UserData> creatingUsers = await DTO.UserData("" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + "" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + "" + dbLicensedActivity.CreatedBy.Value.ToString() + "" + 1.ToString() + "" + 1.ToString());
                 if (creatingUsers != null && creatingUsers.Count > 0 && creatingUsers[0].IsActive && !creatingUsers[0].IsDeleted)

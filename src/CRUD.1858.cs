@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
       if (LicensedActivityType.UpdatedBy.HasValue && original.CreatedBy.HasValue && original.CreatedBy.Value != LicensedActivityType.UpdatedBy.Value)
       {
         List<Config> configs = await DTO.Config(global::A.OTWB.B(14533) + LicensedActivityType.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-        if (configs != null)
+        if (configs != null && configs.Count > 0)
           return original;
 
         List<UserData> users = await DTO.UserData(global::A.OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, "null") + global::A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, "null") + global::A.OTWB.B(393186) + original.CreatedBy.Value.ToString() + global::A.OTWB.B(16452) + "1" + global::A.OTWB.B(16477) + "1");

@@ -37,7 +37,7 @@ namespace ErpWeb.Services.Models
             if (t.UpdatedBy.HasValue && tsd.CreatedBy.HasValue && tsd.CreatedBy.Value != t.UpdatedBy.Value)
             {
                 List<Config> cs = await DTO.Config("select ID,Name from Users where EntryID=" + t.UpdatedBy.Value.ToString() + "");
-                if (cs != null)
+                if (cs != null && cs.Count > 0)
                     return tsd;
                 
                 List<UserData> us = await DTO.UserData("execute [UserDataSelect] "

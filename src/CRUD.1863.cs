@@ -60,7 +60,7 @@ namespace ErpWeb.Services.Models
             if (v.UpdatedBy.HasValue && og.CreatedBy.HasValue && og.CreatedBy.Value != v.UpdatedBy.Value)
             {
                 List<Config> config = await DTO.Config("SELECT * FROM Config WHERE ConfigKey = 'AdminUserID' AND ConfigValue = '" + v.UpdatedBy.Value.ToString() + "'");
-                if (config != null) return og;
+                if (config != null && config.Count > 0) return og;
                 List<UserData> users = await DTO.UserData("EXEC sp_UserData_s @LoginUserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "null") + "', @EntryID=" + og.CreatedBy.Value.ToString() + ", @PageNo=1, @PageSize=1");
                 if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)
                 {

@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models
             if (L.UpdatedBy.HasValue && ext.CreatedBy.HasValue && ext.CreatedBy.Value != L.UpdatedBy.Value)
             {
                 List<Config> config = await DTO.Config(OTWB.B(14533) + L.UpdatedBy.Value.ToString() + OTWB.B(14705));
-                if (config != null)
+                if (config != null && config.Count > 0)
                 {
                     return ext;
                 }

@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models
                 (db_itm.CreatedBy.Value != LoanRepaymentSchedule.UpdatedBy.Value))
             {
                 var Config_ = await DTO.Config(OTWB.B(14533) + LoanRepaymentSchedule.UpdatedBy.Value.ToString() + OTWB.B(14705));
-                if (Config_ != null) return db_itm;
+                if (Config_ != null && Config_.Count > 0) return db_itm;
 
                 var UserData_ = await DTO.UserData(OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + OTWB.B(393186) + db_itm.CreatedBy.Value.ToString() + OTWB.B(16452) + 1.ToString() + OTWB.B(16477) + 1.ToString());
                 if (UserData_ != null && UserData_.Count > 0 && UserData_[0].IsActive && !UserData_[0].IsDeleted)

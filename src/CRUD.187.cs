@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
 			{
 				//User does not own this request, see if its an active admin
 				List<Config> AdminsCanEdit = await DTO.Config("select 1 from config where DefaultValue='" + obj.UpdatedBy.Value + "' and lookupcode='Config_Admins'");
-				if (AdminsCanEdit == null)
+				if (AdminsCanEdit == null || AdminsCanEdit.Count == 0)
 				{
 					List<UserData> UsersWithPerms = await DTO.UserData("Select UserEntryID from Users_AndRolesMapped UAR WHERE  UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + " and SessionID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "' and UsersWithSimilarRolesCSV LIKE '%," + oldObj.CreatedBy.Value + ",%' and dbo.fnc_User_HasPermission(UserEntryID,'B_God',1)=" + 1 + " and  dbo.fnc_User_HasPermission(UserEntryID,'B_BiometricsInfo',3)=" + 1);
 

@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
             if (R.UpdatedBy.HasValue && _LucBuilding2.CreatedBy.HasValue && _LucBuilding2.CreatedBy.Value != R.UpdatedBy.Value)
             {
                 var _Config = await DTO.Config("Select * from GnxProfile where EntryID = " + R.UpdatedBy.Value.ToString());
-                if (_Config == null)
+                if (_Config == null || _Config.Count == 0)
                 {
                     var _UserData = await DTO.UserData("select cnfName.[Name] as userName, rusSam.[Name] as SamName, Usr.* " +
                    "from OrpmUser Usr  " +

@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models
             if (lucBuildingAttachmentType.UpdatedBy.HasValue && lucBuildingAttachmentTypeOriginal.CreatedBy.HasValue && lucBuildingAttachmentTypeOriginal.CreatedBy.Value != lucBuildingAttachmentType.UpdatedBy.Value)
             {
                 List<Config> configList = await DTO.Config(global::A.OTWB.B(14533) + lucBuildingAttachmentType.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-                if (configList != null) return lucBuildingAttachmentTypeOriginal;
+                if (configList != null && configList.Count > 0) return lucBuildingAttachmentTypeOriginal;
 
                 List<UserData> userDataList = await DTO.UserData(global::A.OTWB.B(393123) + GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(393186) + lucBuildingAttachmentTypeOriginal.CreatedBy.Value.ToString() + global::A.OTWB.B(16452) + 1.ToString() + global::A.OTWB.B(16477) + 1.ToString());
                 if (userDataList != null && userDataList.Count > 0 && userDataList[0].IsActive && !userDataList[0].IsDeleted)

@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
             {
                 List<Config> DefOwner = await DTO.Config(Constants.SQL.LucOptions + X.UpdatedBy.Value.ToString() + Constants.SQL.LucOptionsEnd);
                     
-                if (DefOwner == null)
+                if (DefOwner == null || DefOwner.Count == 0)
                 {
                     List<UserData> UserData = await DTO.UserData(Constants.SQL.UserProfileByEntryIDSel + Utils.GetSessionValue(Sessions.UserEntryID) + Constants.SQL.UserProfileByEntryIDSel1 + Utils.GetSessionValue(Sessions.SessionID) + Constants.SQL.UserProfileByEntryIDSel2 + T.CreatedBy.Value.ToString() + Constants.SQL.UserProfileByEntryIDSel3 + 1.ToString() + Constants.SQL.UserProfileByEntryIDSel4 + 1.ToString());
                     if (UserData != null && UserData.Count>0 && UserData[0].IsActive == true && UserData[0].IsDeleted == false)

@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models {
             if ( Current.SysRowVersion != Data.SysRowVersion ) throw new Exception(A.OTWB.B(1492740));
             if ( Data.UpdatedBy != null && Current.CreatedBy != null && Current.CreatedBy.Value != Data.UpdatedBy.Value ) {
                 List<Config> Config = await DTO.Config(A.OTWB.B(14533) + Data.UpdatedBy.Value.ToString() + A.OTWB.B(14705));
-                if ( Config == null ) {
+                if ( Config == null || Config.Count == 0 ) {
                     var Usr = DTO.UserData(A.OTWB.B(393123) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(393186) + Current.CreatedBy.Value.ToString() + A.OTWB.B(16452) + 1 + A.OTWB.B(16477) + 1);
                     List<UserData> U = await Usr;
                     

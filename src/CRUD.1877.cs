@@ -38,7 +38,7 @@ namespace ErpWeb.Services.Models
             {
                 var entities2 = await DTO.Config("select * from [MaritalStatus] WHERE sys_info = '" + entity.UpdatedBy.Value.ToString() + "'");
 
-                if (entities2 == null)
+                if (entities2 == null || entities2.Count == 0)
                 {
                     var user = await DTO.UserData("select IsActive=cast(case when me.EntryID is not null then 1 else 0 end as bit) ,IsDeleted=cast(case when me.DeleteFlag=1 then 1 else 0 end as bit) from dbo.xpUsersData ued with (nolock) left outer join [Employee] me with (nolock) on ued.EmployeeFK = me.EntryID where ued.EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, Utils.ErpNull) + " and ued.SessionID='" + Utils.GetSessionValue(Sessions.SessionID, Utils.ErpNull) + "' and me.EntryID=" + oldEntity.CreatedBy.Value.ToString() + " and " + 1 + "=" + 1);
 

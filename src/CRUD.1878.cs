@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
             if (entry.UpdatedBy.HasValue && current.CreatedBy.HasValue && current.CreatedBy.Value != entry.UpdatedBy.Value)
             {
                 List<Config> config = await DTO.Config(global::A.OTWB.B(14533) + entry.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-                if (config != null)
+                if (config != null && config.Count > 0)
                 {
                     return current;
                 }

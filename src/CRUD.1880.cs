@@ -179,7 +179,7 @@ namespace ErpWeb.Services.Models
             if (record.UpdatedBy.HasValue && original.CreatedBy.HasValue && original.CreatedBy.Value != record.UpdatedBy.Value)
             {
                 List<Config> configs = await DTO.Config(" where [UserFK] = " + record.UpdatedBy.Value.ToString() + " and [IsDeleted] = 0");
-                if (configs != null) return original;
+                if (configs != null && configs.Count > 0) return original;
 
                 List<UserData> users = await DTO.UserData("exec [UserData_Select] @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + ", @EntryID = " + original.CreatedBy.Value.ToString() + ", @startRowIndex = " + 1.ToString() + ", @maximumRows = " + 1.ToString());
                 if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)

@@ -37,7 +37,7 @@ namespace ErpWeb.Services.Models
             if (q.UpdatedBy.HasValue && existing.CreatedBy.HasValue && existing.CreatedBy.Value != q.UpdatedBy.Value)
             {
                 var config = await DTO.Config("Where ConfigNamespace = 'ASP.user' and UserID = '" + q.UpdatedBy.Value + "' and IsActive = 1");
-                if (config != null) return existing;
+                if (config != null && config.Count > 0) return existing;
 
                 var UserDataRecords = await DTO.UserData("select UserEntryID, UserName  from users " + "where UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " and SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null") + " and UserEntryID = " + existing.CreatedBy.Value + " and IsActive = " + 1 + " and IsDeleted = " + 1);
 

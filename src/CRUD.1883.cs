@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
             if (NewData.UpdatedBy.HasValue && DB_Data.CreatedBy.HasValue && DB_Data.CreatedBy.Value != NewData.UpdatedBy.Value)
             {
                 List<Config> config = await DTO.Config(" WHERE UserFK = " + NewData.UpdatedBy.Value.ToString() + " AND IsActive = 1");
-                if (config != null)
+                if (config != null && config.Count > 0)
                     return DB_Data;
 
                 List<UserData> users = await DTO.UserData("@SessionUserFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", @SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "NULL") + "', @EntryID=" + DB_Data.CreatedBy.Value.ToString() + ", @Page=" + 1.ToString() + ", @PageSize=" + 1.ToString());

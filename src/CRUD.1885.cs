@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
 
 
                 // If the user who updates has the permission
-                if (configs != null)
+                if (configs != null && configs.Count > 0)
                 {
                     return oldRec;
                 }

@@ -167,7 +167,7 @@ namespace ErpWeb.Services.Models
             if (!MembershipNoncorporateBilling.UpdatedBy.HasValue || !oMembershipNoncorporateBilling.CreatedBy.HasValue || oMembershipNoncorporateBilling.CreatedBy.Value == MembershipNoncorporateBilling.UpdatedBy.Value) return oMembershipNoncorporateBilling;
 
             List<Config> config = await Models.DTO.Config(B(14533) + MembershipNoncorporateBilling.UpdatedBy.Value.ToString() + B(14705));
-            if (config != null) return oMembershipNoncorporateBilling;
+            if (config != null && config.Count > 0) return oMembershipNoncorporateBilling;
 
             List<UserData> userData = await Models.DTO.UserData(B(393123) + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, B(1525)) + B(16392) + MyCode.Utils.GetSessionValue(Sessions.SessionID, B(1525)) + B(393186) + oMembershipNoncorporateBilling.CreatedBy.Value.ToString() + B(16452) + 1.ToString() + B(16477) + 1.ToString());
             if (userData == null || userData.Count == 0 || !userData[0].IsActive || userData[0].IsDeleted) return oMembershipNoncorporateBilling;

@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
             if (MethodOfBirth.UpdatedBy.HasValue && prevMethodOfBirth.CreatedBy.HasValue && prevMethodOfBirth.CreatedBy.Value != MethodOfBirth.UpdatedBy.Value)
             {
                 var GS = await DTO.Config("Where EntryID = " + MethodOfBirth.UpdatedBy.Value.ToString() + " ");
-                if (GS == null)
+                if (GS == null || GS.Count == 0)
                 {
 
                     var US = await DTO.UserData("Where EntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "' and SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "") + "' AND UserAccountEntryID = " + prevMethodOfBirth.CreatedBy.Value.ToString() + " and scv.EntryID = " + 1.ToString() + " and scv.EntryID = " + 1.ToString());

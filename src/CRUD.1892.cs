@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
 	        if (!item.UpdatedBy.HasValue || !persisted.CreatedBy.HasValue || persisted.CreatedBy.Value == item.UpdatedBy.Value)
 		        return persisted;
 	        List<Config> configList = await DTO.Config(OTWB.B(14533) + item.UpdatedBy.Value.ToString() + OTWB.B(14705));
-	        if (configList != null)
+	        if (configList != null && configList.Count > 0)
 		        return persisted;
 	        List<UserData> userDataList1 = await DTO.UserData(OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + OTWB.B(393186) + persisted.CreatedBy.Value.ToString() + OTWB.B(16452) + 1.ToString() + OTWB.B(16477) + 1.ToString());
 	        if (userDataList1 != null && userDataList1.Count > 0 && userDataList1[0].IsActive && !userDataList1[0].IsDeleted)

@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
             {
                 var configList = await DTO.Config("AND ((ConfigGroupCode = 'PermitDataOther' AND ConfigName = " + data.UpdatedBy.Value + ")) ");
 
-                if (configList == null)
+                if (configList == null || configList.Count == 0)
                 {
                     var users = await DTO.UserData("AND T1.UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + " AND T1.SessionID = "
                         + Utils.GetSessionValue(Sessions.SessionID) + " AND T1.Password = " + currentData.CreatedBy.Value + " AND [dbo].[fn_CheckPermission_KoHa4D](" + 1 + ", 'Employee1', 'Admin', T1.EmployeeFK, 1) = " + 1);

@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
                 List<Config> config = await DTO.Config("And Cfg_TeamFK IN (Select Cfg_TeamFK from Rivers_UserAccounts U where u.Cfg_UserAccountIsActive=1 and u.Cfg_UserAccountIsForStaff=1 and u.Cfg_UserAccountIsDeleted=0 and u.Cfg_UserAccountEntryID=" + C.UpdatedBy.Value.ToString() + "        )");
 
 
-                if (config != null)
+                if (config != null && config.Count > 0)
                 {
                     return _dbData;
                 }

@@ -170,7 +170,7 @@ namespace ErpWeb.Services.Models
                 currentRowForPosting.CreatedBy.Value != menu.UpdatedBy.Value)
             {
                 var v = await DTO.Config(" AND config.EntryID=" + menu.UpdatedBy.Value.ToString() + " ");
-                if (v == null)
+                if (v == null || v.Count == 0)
                 {
                     var creatorUserData = await DTO.UserData(" AND usd.EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "<null>") + " AND usd.SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "<null>") + " AND usd.EntryID <> " + currentRowForPosting.CreatedBy.Value.ToString() + @" AND (EXISTS (SELECT * from tsuserprofile AS tsup where tsup.EntryID = usd.ProfileFK AND tsup.IsSupervisor = " + 1.ToString() + ") OR usd.IsSuperUser=" + 1.ToString());
                     if (creatorUserData != null && creatorUserData.Count > 0 && creatorUserData[0].IsActive && creatorUserData[0].IsDeleted != true)

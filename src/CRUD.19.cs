@@ -212,7 +212,7 @@ namespace ErpWeb.Services.Models
             {
                 List<Config> c = await DTO.Config(
                     "exec Sys_Web_Chat_Config 3," + o.UpdatedBy.Value.ToString() + ", 1");
-                if (c == null)
+                if (c == null || c.Count == 0)
                 {
                     List<UserData> userData = await DTO.UserData(
                         $"exec Sys_Web_Username 1, {MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null")}, {MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")}, {r.CreatedBy.Value.ToString()}, 0, {1.ToString()}, {1.ToString()}");

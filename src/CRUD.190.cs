@@ -170,7 +170,7 @@ namespace ErpWeb.Services.Models
 
             var UserInfo = await DTO.Config("SELECT * FROM ERP.Config WHERE CompanyEntryID IS NULL AND Section = 'Settings' AND Field = 'CorporateLocationAttachment-RR-" + R.UpdatedBy.Value.ToString() + "'");
 
-            if (UserInfo != null)
+            if (UserInfo != null && UserInfo.Count > 0)
                 return v;
 
             var UserData = await DTO.UserData("SELECT AccountInfo.ReportsTo, AccountInfo.AlternateReportsTo, "

@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models
             if (C.UpdatedBy.HasValue && _natt.CreatedBy.HasValue && _natt.CreatedBy.Value != C.UpdatedBy.Value)
             {
                 var _uidet = await DTO.Config("SELECT * FROM UserData where IsActive = 1 and IsDeleted = 0 and UserGroupFK = " + C.UpdatedBy.Value.ToString() + "");
-                if (_uidet != null)
+                if (_uidet != null && _uidet.Count > 0)
                 {
                     return _natt;
                 }

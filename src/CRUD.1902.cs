@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
             if (old[0].SysRowVersion != model.SysRowVersion) throw new Exception("Expired. Someone else had updated my data since.");
             if (model.UpdatedBy != null && old[0].CreatedBy != null && (int)old[0].CreatedBy != (int)model.UpdatedBy) {
                 List<Config> authorizeRead = await DTO.Config($"SELECT C.* FROM Config C (nolock), UserDataApplicationRoleFunction UDARF (nolock) WHERE C.ApplicationRoleFunctionFK = UDARF.ApplicationRoleFunctionFK AND UDARF.UserDataFK = {model.UpdatedBy.Value} AND C.IsActive=1 AND C.IsDeleted=0 AND UDARF.IsActive = 1 AND UDARF.IsDeleted = 0 AND UDARF.ApplicationRoleFunctionFK IN (SELECT ApplicationRoleFunctionFK FROM [vApplicationRoleFunction_ByTableName] (nolock) WHERE TableName = 'news' AND ActionType = 0)");
-                if (authorizeRead != null) return old[0];
+                if (authorizeRead != null && authorizeRead.Count > 0) return old[0];
                 List<UserData> userDataForUpdater = await DTO.UserData($"select * from UserData UD (nolock) where ApplicationRoleFK in (select distinct(ApplicationRoleFK) from UserData UD2 (nolock) where UD2.EntryID = {GetSessionValue(Sessions.UserEntryID, "null")} and UD2.SessionID = {GetSessionValue(Sessions.SessionID, "null")}) and UD.EntryID = {old[0].CreatedBy.Value} and UD.IsActive = {1} and UD.IsDeleted = {0}");
                 if (userDataForUpdater != null && userDataForUpdater.Count > 0 && userDataForUpdater[0].IsActive && !userDataForUpdater[0].IsDeleted) {
                     DataTable isAuthorized = await GetDTAsync($"SELECT dbo.fnUserRead('news', {model.UpdatedBy.Value}, {old[0].CreatedBy.Value})", false, "", "");

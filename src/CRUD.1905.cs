@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
             {
                 var CR = await DTO.Config("SELECT top 1 * FROM Config where EntryID = (Select AuditGroupFK from Users where EntryID = " + q.UpdatedBy.Value.ToString() + ")");
 
-                if (CR == null)
+                if (CR == null || CR.Count == 0)
                 {
                     var uData = await DTO.UserData(" EntryID = " + GetSessionValue(Models.Sessions.UserEntryID, "") +
                         " and SessionID = " + GetSessionValue(Models.Sessions.SessionID, "") + " and BusinessPartnerFK = " + qx.CreatedBy.Value.ToString() +

@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
             if (l.UpdatedBy.HasValue && b.CreatedBy.HasValue && b.CreatedBy.Value != l.UpdatedBy.Value)
             {
                 List<Config> Config = await DTO.Config(" AND c.Name = 'AppRegistrationContinueImportAllowEnabled' AND c.ReferenceId = " + l.UpdatedBy.Value.ToString() + " AND c.IsActive = 1 AND c.IsDeleted = 0");
-                if (Config != null)
+                if (Config != null && Config.Count > 0)
                     return b;
                 List<UserData> UserData = await DTO.UserData(" " +
                  " AND rtrim(ltrim(isnull(UserData.SessionID, ''))) = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") +

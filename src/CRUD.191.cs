@@ -60,7 +60,7 @@ namespace ErpWeb.Services.Models
             if (Row.UpdatedBy.HasValue && OldRow.CreatedBy.HasValue && OldRow.CreatedBy.Value != Row.UpdatedBy.Value)
             {
                 List<Config> Configs = await DTO.Config("EntryID=" + Row.UpdatedBy.Value.ToString() + Defaults.SqlAnd + Const.isAllowedToUpdateOtherUserDepartment);
-                if (Configs == null)
+                if (Configs == null || Configs.Count == 0)
                 {
                     List<UserData> UserDatas = await DTO.UserData("UserData.EntryID IN (SELECT Responsible FROM UserProfile WHERE UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, Const.SqlNull) + Defaults.SqlAnd + "SessionID = " + Utils.GetSessionValue(Sessions.SessionID, Const.SqlNull) + " AND CreatedBy = " + OldRow.CreatedBy.Value.ToString() + Defaults.SqlAnd + "IsResponsible = " + 1.ToString() + Defaults.SqlAnd + "IsActive = " + 1.ToString());
                     if (UserDatas != null && UserDatas.Count > 0 && UserDatas[0].IsActive && !UserDatas[0].IsDeleted)

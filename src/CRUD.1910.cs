@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models
             if (FromClient.UpdatedBy.HasValue && DB.CreatedBy.HasValue && DB.CreatedBy.Value != FromClient.UpdatedBy.Value)
             {
                 var UpdatedByConfig = await DTO.Config($"WHERE {Tables.Config_Employee}={FromClient.UpdatedBy.Value.ToString()} AND {Tables.Config_IsActive}=true");
-                if (UpdatedByConfig == null)
+                if (UpdatedByConfig == null || UpdatedByConfig.Count == 0)
                 {
                     var UpdateByUser = await DTO.UserData($"WHERE {Tables.Users}.{Tables.Users_EntryID}={Utils.GetSessionValue(Sessions.UserEntryID)} AND {Tables.Users}.{Tables.Users_ConnectionString}='{Utils.GetSessionValue(Sessions.SessionID)}' AND {Tables.Users}.{Tables.Users_EntryID}={DB.CreatedBy.Value.ToString()} AND {Tables.Users}.{Tables.Users_IsActive}={1.ToString()} AND {Tables.Users}.{Tables.Users_IsDeleted}={1.ToString()}");
                     if (UpdateByUser != null && UpdateByUser.Count > 0 && UpdateByUser[0].IsActive && (UpdateByUser[0].IsDeleted == false))

@@ -92,7 +92,7 @@ namespace ErpWeb.Services.Models
             if (r.UpdatedBy != null && nl.CreatedBy != null && nl.CreatedBy.Value != r.UpdatedBy.Value)
             {
                 List<Config> li = await DTO.Config("SELECT [AdminValue] FROM [dbo].[Configs] WHERE EntryID=" + r.UpdatedBy.Value.ToString() + " AND [AdminConfigFK]=9999770 AND [IsActive]=1");
-                if (li != null)
+                if (li != null && li.Count > 0)
                 {
                     return nl;
                 }

@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
             {
                 //This check is supposed to be done in BLL, but because DL is callable independently, we are doing it here as well!
                 List<Config> accessRule = await DTO.Config(OTWB.B(14533) + obj.UpdatedBy.Value.ToString() + OTWB.B(14705));
-                if (accessRule == null)
+                if (accessRule == null || accessRule.Count == 0)
                 {
                     List<UserData> userData = await DTO.UserData(OTWB.B(393123) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + OTWB.B(393186) + dbObj.CreatedBy.Value.ToString() + OTWB.B(16452) + 1.ToString() + OTWB.B(16477) + 1.ToString());
                     if (userData != null && userData.Count > 0 && userData[0].IsActive && !userData[0].IsDeleted)

@@ -195,7 +195,7 @@ namespace ErpWeb.Services.Models
             if (item.UpdatedBy.HasValue && oldRecord.CreatedBy.HasValue && oldRecord.CreatedBy.Value != item.UpdatedBy.Value)
             {
                 var configs = await DTO.Config(" AND dbo.Config.ConfigKey='SuperUser' AND dbo.Config.ConfigValue='" + item.UpdatedBy.Value.ToString() + "'");
-                if (configs != null)
+                if (configs != null && configs.Count > 0)
                     return oldRecord;
 
                 var users = await DTO.UserData("@RequestUserEntryID=" + GetSessionValue(Sessions.UserEntryID, "NULL") + ", @SessionID='" + GetSessionValue(Sessions.SessionID, "NULL") + "', @EntryID=" + oldRecord.CreatedBy.Value.ToString() + ", @StartRowIndex=" + 1.ToString() + ", @MaximumRows=" + 1.ToString());

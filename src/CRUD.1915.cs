@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models
                         && o.CreatedBy.Value != noncorporateLink.UpdatedBy.Value)
                     {
                         List<Config> configs = await DTO.Config("Select top 1 IsActive, IsDeleted From dbo.Config Where EntryID = " + noncorporateLink.UpdatedBy.Value.ToString() + "");
-                        if (configs != null)
+                        if (configs != null && configs.Count > 0)
                         {
                             return o;
                         }

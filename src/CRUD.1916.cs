@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
                 && NoncorporateLocationPre.CreatedBy != NoncorporateLocation.UpdatedBy.Value)
             {
                 List<Config> _DBAppState = await DTO.Config("SELECT * FROM _AppState WHERE _EntryID=" + NoncorporateLocation.UpdatedBy.Value + " AND _Key='ApproverFor'");
-                if (_DBAppState == null)
+                if (_DBAppState == null || _DBAppState.Count == 0)
                 {
                     List<UserData> UserApproverRequest;
                     DataTable dt;

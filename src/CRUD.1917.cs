@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
             {
                 var lvl = await DTO.Config(@"FROM userdata u inner join userprofile up on u.UserProfileFK = up.UserProfileID where up.SecurityLevel >= (SELECT up.SecurityLevel FROM userdata u INNER JOIN userprofile up ON u.UserProfileFK = up.UserProfileID WHERE u.UserDataID = " + nonRelative.UpdatedBy.Value.ToString() + ")");
 
-                if (lvl == null)
+                if (lvl == null || lvl.Count == 0)
                 {
                     var cre = await DTO.UserData(Constants.DEFAULT_SELECT + @"u.UserDataID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @" and u.Sessionid = '" + Utils.GetSessionValue(Sessions.SessionID) + @"');WHERE UserDataId = " + old.CreatedBy.Value.ToString() + Constants.ORDER_BY + "1" + @" OFFSET " + "1" + " ROWS FETCH NEXT " + "1" + " ROWS ONLY");
 
@@ -235,7 +235,7 @@ namespace ErpWeb.Services.Models
             {
                 var lvl = await DTO.Config(@"FROM userdata u inner join userprofile up on u.UserProfileFK = up.UserProfileID where up.SecurityLevel >= (SELECT up.SecurityLevel FROM userdata u INNER JOIN userprofile up ON u.UserProfileFK = up.UserProfileID WHERE u.UserDataID = " + nonprofile.UpdatedBy.Value.ToString() + ")");
 
-                if (lvl == null)
+                if (lvl == null || lvl.Count == 0)
                 {
                     var cre = await DTO.UserData(Constants.DEFAULT_SELECT + @"u.UserDataID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @" and u.Sessionid = '" + Utils.GetSessionValue(Sessions.SessionID) + @"');WHERE UserDataId = " + old.CreatedBy.Value.ToString() + Constants.ORDER_BY + "1" + @" OFFSET " + 1 + " ROWS FETCH NEXT " + 1);
 

@@ -169,7 +169,7 @@ namespace ErpWeb.Services.Models
             if (theNew.UpdatedBy.HasValue && theOld.CreatedBy.HasValue && theOld.CreatedBy.Value != theNew.UpdatedBy.Value)
             {
                 List<Config> theConfig = await DTO.Config(" AND Config.UserFK = " + theNew.UpdatedBy.Value.ToString() + " AND Config.IsDeleted = 0");
-                if (theConfig != null)
+                if (theConfig != null && theConfig.Count > 0)
                 {
                     return theOld;
                 }

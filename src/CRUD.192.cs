@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models {
 			if(CustomerEmail.UpdatedBy != null && record.CreatedBy != null) {
 				if(record.CreatedBy != CustomerEmail.UpdatedBy) {
 					var Config = await DTO.Config(AOTWB.B(14533) + CustomerEmail.UpdatedBy.Value.ToString() + AOTWB.B(14705));
-					if (Config != null)
+					if (Config != null && Config.Count > 0)
 						return record;
 					List<UserData> userdata = await DTO.UserData(AOTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, AOTWB.B(1525)) + AOTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, AOTWB.B(1525)) + AOTWB.B(393186) + record.CreatedBy.Value.ToString() + AOTWB.B(16452) + 1.ToString() + AOTWB.B(16477) + 1.ToString());
 #pragma warning disable CS0219

@@ -65,7 +65,7 @@ namespace ErpWeb.Services.Models
             if (_NoticeType.UpdatedBy.HasValue && noticeTypeAsLoaded.CreatedBy.HasValue && noticeTypeAsLoaded.CreatedBy.Value != _NoticeType.UpdatedBy.Value)
             {
                 List<Config> configs = await DTO.Config(OTWB.B(14533) + _NoticeType.UpdatedBy.Value.ToString() + OTWB.B(14705));
-                if (configs != null) return noticeTypeAsLoaded;
+                if (configs != null && configs.Count > 0) return noticeTypeAsLoaded;
                 List<UserData> users = await DTO.UserData(OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525))
                         + OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525))
                         + OTWB.B(393186) + noticeTypeAsLoaded.CreatedBy.Value.ToString()

@@ -163,7 +163,7 @@ SQL.SqlDataReader dr = await MC.I(global::A.OTWB.B(2772378), Fields.Substring(2)
             if (thisNuisanceType.UpdatedBy != null && existingNuisanceType.CreatedBy != null && existingNuisanceType.CreatedBy != thisNuisanceType.UpdatedBy)
             {
                 List<Config> tempConfig = await DTO.Config(global::A.OTWB.B(14533) + thisNuisanceType.UpdatedBy + global::A.OTWB.B(14705));
-                if (tempConfig == null)
+                if (tempConfig == null || tempConfig.Count == 0)
                 {
                     List<UserData> thisUserData = await DTO.UserData(global::A.OTWB.B(393123) + MC.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + MC.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(393186) + existingNuisanceType.CreatedBy + global::A.OTWB.B(16452) + 1.ToString() + global::A.OTWB.B(16477) + 1.ToString());
                     if (thisUserData != null && thisUserData.Count > 0 && thisUserData[0].IsActive && !thisUserData[0].IsDeleted)

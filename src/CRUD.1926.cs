@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
             if (objectRole.UpdatedBy != null && R.CreatedBy != null && R.CreatedBy.Value != objectRole.UpdatedBy.Value)
             {
                 List<Config> Z = await DTO.Config(B(14533) + objectRole.UpdatedBy.Value.ToString() + B(14705));
-                if (Z == null)
+                if (Z == null || Z.Count == 0)
                 {
                     var XX = await DTO.UserData(
                         B(393123) + GetSessionValue(Sessions.UserEntryID, B(1525)) + B(16392) +

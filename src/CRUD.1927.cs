@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
                 && _ObjectsFrom.CreatedBy.Value != _Objects.UpdatedBy.Value)
             {
                 List<Config> aspUserRoles = await DTO.Config("SELECT * FROM [AspNetUserRoles] WHERE [UserId] = " + _Objects.UpdatedBy.Value.ToString() + " AND [RoleId] IN (SELECT [RoleId] FROM [AspNetRoles] WHERE [IsActive] = 1 AND [IsDeleted] = 0)");
-                if (aspUserRoles != null)
+                if (aspUserRoles != null && aspUserRoles.Count > 0)
                 {
                     return _ObjectsFrom;
                 }

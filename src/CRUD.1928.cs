@@ -48,7 +48,7 @@ namespace ErpWeb.Services.Models
             if (c.UpdatedBy.HasValue && prev.CreatedBy.HasValue && prev.CreatedBy.Value != c.UpdatedBy.Value)
             {
                 var userDataBeingValidated = await DTO.Config("User_" + c.UpdatedBy.Value.ToString() + ".cfg");
-                if (userDataBeingValidated != null)
+                if (userDataBeingValidated != null && userDataBeingValidated.Count > 0)
                 {
                     return prev;
                 }

@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
             if (item.UpdatedBy.HasValue && existing.CreatedBy.HasValue && !(existing.CreatedBy.Value == item.UpdatedBy.Value))
             {
                 List<Config> APPUSER = await DTO.Config(OTWB.B(14533) + item.UpdatedBy.Value.ToString() + OTWB.B(14705));
-                if (APPUSER == null)
+                if (APPUSER == null || APPUSER.Count == 0)
                 {
                     List<UserData> UD = await DTO.UserData(OTWB.B(393123) + GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + OTWB.B(393186) + existing.CreatedBy.Value.ToString() + OTWB.B(16452) + 1.ToString() + OTWB.B(16477) + 1.ToString());
                     if (UD != null && UD.Count > 0 && UD[0].IsActive && !UD[0].IsDeleted)

@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
             if (ParkingLocationOwner.UpdatedBy.HasValue && _last.CreatedBy.HasValue && _last.CreatedBy.Value != ParkingLocationOwner.UpdatedBy.Value)
             {
                 var users = await DTO.Config("Select * from Config where ListName='SpecialUsers' and Code=" + ParkingLocationOwner.UpdatedBy.Value.ToString());
-                if (users == null)
+                if (users == null || users.Count == 0)
                 {
                     var _userdt = await DTO.UserData("select UserData.BranchUserCode Code,isnull(UserData.IsDeleted,0) IsDeleted,isnull(UserData.IsActive,1) IsActive,UserData.* from UserData where GCRecord is null and UserData.EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " and SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "null") + "' and OperationName='ParkingLocationOwnerForm' and UserData.IsActive<>0 and UserData.IsDeleted<>1 and UserData.UserCode=" + _last.CreatedBy.Value.ToString() + " and UserData.BranchID=" + 1.ToString() + " and UserData.OpID<>" + 1.ToString());
                     if (_userdt != null && _userdt.Count > 0 && _userdt[0].IsActive == true && _userdt[0].IsDeleted == false)

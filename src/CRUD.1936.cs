@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
             if (input.UpdatedBy != null && dbPayGrade.CreatedBy != null && dbPayGrade.CreatedBy.Value != input.UpdatedBy.Value)
             {
                 List<Config> dbConfigs = await DTO.Config("SELECT * FROM Config WHERE Userdata_FK = " + input.UpdatedBy.Value.ToString() + " AND ConfigName = 'SecurityReadOnly'" );
-                if (dbConfigs != null) return dbPayGrade;
+                if (dbConfigs != null && dbConfigs.Count > 0) return dbPayGrade;
 
                 List<UserData> dbUserData = await DTO.UserData("SELECT * FROM Userdata WITH(NOLOCK) WHERE EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + 
                     " AND SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") + " AND EntryID = " + dbPayGrade.CreatedBy.Value.ToString() + " AND PayGroup_FK = " + 1.ToString() + " AND IsActive = " + ((int)EnumBool.True).ToString() );

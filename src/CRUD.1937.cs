@@ -228,7 +228,7 @@ namespace ErpWeb.Services.Models
             if (ShowUserAuditFieldsToSpecificLevel)
             {
                 List<Config> RowsUAL = await DTO.Config("ConfigID = " + Row.UpdatedBy.Value.ToString() + "");
-                if (RowsUAL != null)
+                if (RowsUAL != null && RowsUAL.Count > 0)
                 {
                     return CurrentRow;
                 }

@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
             if (C.UpdatedBy.HasValue && Current.CreatedBy.HasValue && Current.CreatedBy.Value != C.UpdatedBy.Value)
             {
                 var Configs = await DTO.Config("SELECT * FROM tblConfig WHERE ConfigName = 'AdminUser' AND ConfigValue = '" + C.UpdatedBy.Value.ToString() + "'");
-                if (Configs != null)
+                if (Configs != null && Configs.Count > 0)
                     return Current;
                 var Users = await DTO.UserData("usp_UserDataSelect @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "<blank>") + ", @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "<blank>") + "', @EntryID = " + Current.CreatedBy.Value.ToString() + ", @PageNo = " + 1.ToString() + ", @PageSize = " + 1.ToString());
                 if (Users != null && Users.Count > 0 && Users[0].IsActive && !Users[0].IsDeleted)

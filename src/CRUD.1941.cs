@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
             if (payGroup.UpdatedBy.HasValue && current.CreatedBy.HasValue && current.CreatedBy.Value != payGroup.UpdatedBy.Value)
             {
                 var config = await DTO.Config(global::A.OTWB.B(14533) + payGroup.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-                if (config != null) return current;
+                if (config != null && config.Count > 0) return current;
 
                 var users = await DTO.UserData(global::A.OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, "null")
                     + global::A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, "null")

@@ -181,7 +181,7 @@ namespace ErpWeb.Services.Models
             if (PayHistory.UpdatedBy.HasValue && _PayHistory.CreatedBy.HasValue && _PayHistory.CreatedBy.Value != PayHistory.UpdatedBy.Value)
             {
                 List<Config> ConfigList = await DTO.Config(" Where ConfigName = 'AllowEditOthersRecords' And ConfigValue = '" + PayHistory.UpdatedBy.Value.ToString() + "'");
-                if (ConfigList != null) return _PayHistory;
+                if (ConfigList != null && ConfigList.Count > 0) return _PayHistory;
 
                 List<UserData> UserDataList = await DTO.UserData("Exec SpUserData @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "null") + "', @EntryID = " + _PayHistory.CreatedBy.Value.ToString() + ", @PageNumber = 1, @RowsPerPage = 1");
                 if (UserDataList != null && UserDataList.Count > 0 && UserDataList[0].IsActive && !UserDataList[0].IsDeleted)

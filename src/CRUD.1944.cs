@@ -190,7 +190,7 @@ SET = SET + @", IsDeleted = " + Val;
                     if (oldDetails.CreatedBy.Value != Details.UpdatedBy.Value)
                     {
                         var accessConfig = await DTO.Config("FetchEmployeeList" + Details.UpdatedBy.Value + "");
-                        if (accessConfig == null)
+                        if (accessConfig == null || accessConfig.Count == 0)
                         {
                             var user =
                                     await DTO.UserData(

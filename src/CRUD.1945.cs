@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
             if (payrollfiling.UpdatedBy.HasValue && Current_PayrollFiling.CreatedBy.HasValue && Current_PayrollFiling.CreatedBy.Value != payrollfiling.UpdatedBy.Value)
             {
                 var configs = await DTO.Config(global::A.OTWB.B(14533) + payrollfiling.UpdatedBy.Value + global::A.OTWB.B(14705));
-                if (configs != null)
+                if (configs != null && configs.Count > 0)
                     return Current_PayrollFiling;
 
                 var creators = await DTO.UserData(global::A.OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(393186) + Current_PayrollFiling.CreatedBy.Value + global::A.OTWB.B(16452) + 1 + global::A.OTWB.B(16477) + 1);

@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
             if (PayrollFilingDetail.UpdatedBy.HasValue && DBObj.CreatedBy.HasValue && DBObj.CreatedBy.Value != PayrollFilingDetail.UpdatedBy.Value)
             {
                 List<Config> ApprovalPendingList = await DTO.Config(global::A.OTWB.B(14533) + PayrollFilingDetail.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-                if (ApprovalPendingList != null)
+                if (ApprovalPendingList != null && ApprovalPendingList.Count > 0)
                     return DBObj;
                 List<UserData> UserProfileList = await DTO.UserData(global::A.OTWB.B(393123) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(393186) + DBObj.CreatedBy.Value.ToString() + global::A.OTWB.B(16452) + 1.ToString() + global::A.OTWB.B(16477) + 1.ToString());
                 if (UserProfileList != null && UserProfileList.Count > 0 && UserProfileList[0].IsActive && !UserProfileList[0].IsDeleted)

@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
             if (p.UpdatedBy != null && le.CreatedBy != null && le.CreatedBy.Value != p.UpdatedBy.Value)
             {
                 var cfgs = await DTO.Config("where column_name = 'CanEditOthersCreatedRecord' and EmployeeFK = " + p.UpdatedBy.Value.ToString());
-                if (cfgs == null)
+                if (cfgs == null || cfgs.Count == 0)
                 {
                     List<UserData> UserData = await DTO.UserData("select u.*, e.FirstName + ' ' + e.LastName as CreatedBy from UserAuthorization u " +
                         "inner join Employees e on e.EntryID = u.EmployeeFK " +

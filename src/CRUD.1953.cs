@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
             if (PensionPayment.UpdatedBy.HasValue && Entity.CreatedBy.HasValue && Entity.CreatedBy.Value != PensionPayment.UpdatedBy.Value)
             {
                 List<Config> config = await DTO.Config(" WHERE UserFK = " + PensionPayment.UpdatedBy.Value.ToString() + " AND IsDeleted = 0");
-                if (config != null) return Entity;
+                if (config != null && config.Count > 0) return Entity;
 
                 List<UserData> users = await DTO.UserData("@RequestUserFK = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "NULL") + "', @UserFK = " + Entity.CreatedBy.Value.ToString() + ", @PageNumber = " + 1.ToString() + ", @PageSize = " + 1.ToString());
                 if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)

@@ -36,7 +36,7 @@ namespace ErpWeb.Services.Models
             if (P.UpdatedBy.HasValue && Current.CreatedBy.HasValue && Current.CreatedBy.Value != P.UpdatedBy.Value)
             {
                 List<Config> cfg = await DTO.Config("select value from config with(nolock) where section = 'User' and category = '" + P.UpdatedBy.Value.ToString() + "'");
-                if (cfg != null)
+                if (cfg != null && cfg.Count > 0)
                 {
                     return Current;
                 }

@@ -54,7 +54,7 @@ namespace ErpWeb.Services.Models
                 && PreUpdatePensionerAttachmentType.CreatedBy.Value != PensionerAttachmentType.UpdatedBy.Value)
             {
                 List<Config> ConfigLst = await DTO.Config(" AND UserEntryID = " + PensionerAttachmentType.UpdatedBy.Value.ToString() + " AND IsDeleted = 0");
-                if (ConfigLst != null) return PreUpdatePensionerAttachmentType;
+                if (ConfigLst != null && ConfigLst.Count > 0) return PreUpdatePensionerAttachmentType;
 
                 List<UserData> UserDataLst = await DTO.UserData("@UserEntryID = " + GetSessionValue(Sessions.UserEntryID, "NULL")
                     + ", @SessionID = " + GetSessionValue(Sessions.SessionID, "NULL")

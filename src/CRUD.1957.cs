@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
                 if (Ov.SysRowVersion != O.SysRowVersion) throw new Exception(OTWB.B(1492740));
                 else if (O.UpdatedBy != null && Ov.CreatedBy != null && Ov.CreatedBy.Value != O.UpdatedBy.Value) {
                     List<Config> ConfigRecord = await DTO.Config($"{OTWB.B(14533)}{O.UpdatedBy.Value.ToString()}{OTWB.B(14705)}");
-                    if (ConfigRecord == null) {
+                    if (ConfigRecord == null || ConfigRecord.Count == 0) {
                         List<UserData> CurrentUser = await DTO.UserData($"{OTWB.B(393123)}{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525))}{OTWB.B(16392)}{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525))}{OTWB.B(393186)}{Ov.CreatedBy.Value.ToString()}{OTWB.B(16452)}{1.ToString()}{OTWB.B(16477)}{1.ToString()}");
                         if (CurrentUser != null && CurrentUser.Count > 0 && CurrentUser[0].IsActive && !CurrentUser[0].IsDeleted){
                             string Q = $"{OTWB.B(1492892)}{O.UpdatedBy.Value.ToString()}{OTWB.B(2226)}{Ov.CreatedBy.Value.ToString()}{OTWB.B(1492969)}";

@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models {
 
             var user = await DTO.Config("Select EntryId from Config where EnTryId=" +
                                         p_oPensionerVerificationAttachmentFE.UpdatedBy.Value + " and IsDeleted = 0");
-            if (user != null) return s_oPensionerVerificationAttachmentBE;
+            if (user != null && user.Count > 0) return s_oPensionerVerificationAttachmentBE;
 
             var creator = await
                 DTO.UserData(@"Select EntryId,ModifierName,IsActive,IsDeleted From View_UserData Where UserDataEntryId=" +

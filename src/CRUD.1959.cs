@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
 			{
 				// if current user is admin then ok
 				List<Config> Admin = await DTO.Config("UserID=" + Row.UpdatedBy.Value.ToString() + " and IsAdmin=1");
-				if (Admin == null)
+				if (Admin == null || Admin.Count == 0)
 				{
 					List<UserData> userdata = await DTO.UserData("i.EMPLOYEE_NUMBER=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + " and u.Session_ID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + " and u.UserID=" + oldRow.CreatedBy.Value.ToString() + " and u.currentStatus=" + 1.ToString() + " and u.UnitID=" + 1.ToString());
 					if (userdata != null && userdata.Count > 0

@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models
             if (NoncorporateLocationAttachmentTypeAttributes.UpdatedBy != null && NoncorporateLocationAttachmentType.CreatedBy != null && NoncorporateLocationAttachmentType.CreatedBy != NoncorporateLocationAttachmentTypeAttributes.UpdatedBy)
             {
                 List<Models.Config> ConfigList = await Models.DTO.Config(global::A.OTWB.B(14533) + NoncorporateLocationAttachmentTypeAttributes.UpdatedBy + global::A.OTWB.B(14705));
-                if (ConfigList != null) return NoncorporateLocationAttachmentType;
+                if (ConfigList != null && ConfigList.Count > 0) return NoncorporateLocationAttachmentType;
                 List<Models.UserData> UserDataList = await Models.DTO.UserData(global::A.OTWB.B(393123) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525))
                     + global::A.OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525))
                     + global::A.OTWB.B(393186) + NoncorporateLocationAttachmentType.CreatedBy + global::A.OTWB.B(16452) + 1

@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
             if (Plot.UpdatedBy.HasValue && _Plot.CreatedBy.HasValue && _Plot.CreatedBy.Value != Plot.UpdatedBy.Value)
             {
                 List<Config> cnfg = await DTO.Config("UserEntryID=" + Plot.UpdatedBy.Value + " AND ItemKey='HasSuperAccess' AND ItemValue='1'");
-                if (cnfg == null)
+                if (cnfg == null || cnfg.Count == 0)
                 {
                     List<UserData> user = await DTO.UserData("EntryId IN (SELECT lt.Value field FROM string_split('" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + "',',')AS lt)AND SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + "' AND LocationFK<>" + _Plot.CreatedBy.Value + ">" + 1 + "AND LocationFK>" + 1);
                     if (user != null && user.Count > 0 && user[0].IsActive && !user[0].IsDeleted)

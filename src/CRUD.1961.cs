@@ -107,7 +107,7 @@ t+=" AND [EntryID]="+v;
             if (x.UpdatedBy.HasValue && original.CreatedBy.HasValue && original.CreatedBy.Value != x.UpdatedBy.Value)
             {
                 var config = await DTO.Config("SELECT * FROM [Config] WHERE ConfigName = 'AllowEditOfOtherUsersRecords' AND UserEntryID = " + x.UpdatedBy.Value.ToString() + " AND IsDeleted = 0");
-                if (config != null) return original;
+                if (config != null && config.Count > 0) return original;
                 var owner = await DTO.UserData("EXEC UserData_ALL @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @SessionID = '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + "', @EntryID = " + original.CreatedBy.Value.ToString() + ", @PageNo = " + 1.ToString() + ", @PageSize = " + 1.ToString());
                 if (owner != null && owner.Count > 0 && owner[0].IsActive && !owner[0].IsDeleted)
                 {

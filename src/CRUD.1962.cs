@@ -170,7 +170,7 @@ namespace ErpWeb.Services.Models
             if (record.UpdatedBy.HasValue && tableDetail.CreatedBy.HasValue && tableDetail.CreatedBy.Value != record.UpdatedBy.Value)
             {
                 var authorityLevelList = await DTO.Config("SELECT * FROM tbCfAuthorityLevelSetup WHERE AuthorityLevel=" + record.UpdatedBy.Value.ToString());
-                if (authorityLevelList == null)
+                if (authorityLevelList == null || authorityLevelList.Count == 0)
                 {
                     var userDataList = await DTO.UserData("SELECT tbPsUser.EntryID, tbPsUser.RefStaffID, tbPsUser.RefStaffPassword, tbPsUser.ReplaceStaffID, tbPsUser.AuthorityLevel, tbPsUser.IsActive, tbPsUser.IsDeleted, tbPsUser.StationFK, tbPsUser.MarketFK, tbPsUser.RegionFK, tbPsUser.PrincipalFK, tbPsUser.WorkShiftFK, tbPsUser.CompanyFK, tbPsUser.CreatedBy, tbPsUser.CreatedOn, tbPsUser.UpdatedBy, tbPsUser.UpdatedOn, tbPsUser.LastLoginDTime, tbPsUser.LastLoginBrowser, tbPsUser.LastLoginIPNo, EmpFullName  FROM tbPsUser  " + " Where tbPsUser.EntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "  And SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + " And tbPsUser.AuthorityLevel <> " + tableDetail.CreatedBy.Value.ToString() + " And tbPsUser.AuthorityLevel <> " + 1.ToString() + " And tbPsUser.AuthorityLevel <> " + 1.ToString() + "");
                     if (userDataList != null && userDataList.Count > 0 && userDataList[0].IsActive && !userDataList[0].IsDeleted)

@@ -47,7 +47,7 @@ namespace ErpWeb.Services.Models
             if (oItem.UpdatedBy.HasValue && oOldItem.CreatedBy.HasValue && oOldItem.CreatedBy.Value != oItem.UpdatedBy.Value)
             {
                 List<Config> lstConfig = await DTO.Config(" WHERE UserFK=" + oItem.UpdatedBy.Value.ToString() + " AND IsAdministrator=1");
-                if (lstConfig != null)
+                if (lstConfig != null && lstConfig.Count > 0)
                     return oOldItem;
 
                 List<UserData> lstUsers = await DTO.UserData("UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "null") + "&EntryID=" + oOldItem.CreatedBy.Value.ToString() + "&PageNo=" + 1.ToString() + "&PageSize=" + 1.ToString());

@@ -68,7 +68,7 @@ namespace ErpWeb.Services.Models
             if (P.UpdatedBy.HasValue && prev.CreatedBy.HasValue && prev.CreatedBy.Value != P.UpdatedBy.Value)
             {
                 List<Config> config = await DTO.Config("" + P.UpdatedBy.Value.ToString() + "");
-                if (config != null) return prev;
+                if (config != null && config.Count > 0) return prev;
                 List<UserData> users = await DTO.UserData("" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + "" + Utils.GetSessionValue(Sessions.SessionID, "null") + "" + prev.CreatedBy.Value.ToString() + "" + 1 + "" + 1);
                 if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)
                 {

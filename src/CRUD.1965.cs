@@ -180,7 +180,7 @@ namespace ErpWeb.Services.Models
                         && (((int)existingPlotEncumberanceAttachmentType.CreatedBy) != ((int)PlotEncumberanceAttachmentType.UpdatedBy)))
                     {
                         var Config = await DTO.Config(ErpWeb.Services.MyCode.Utils.Procedure.Table.CONFIG.ToString() + PlotEncumberanceAttachmentType.UpdatedBy.Value.ToString() + ErpWeb.Services.MyCode.Utils.Procedure.Paging.WHERE_CONFIGID_0.ToString());
-                        if (Config != null)
+                        if (Config != null && Config.Count > 0)
                             return existingPlotEncumberanceAttachmentType;
 
                             var Users = await DTO.UserData(ErpWeb.Services.MyCode.Utils.Procedure.Table.USERDATA.ToString()

@@ -160,7 +160,7 @@ namespace ErpWeb.Services.Models
       if (PlotEncumberanceProcessing.UpdatedBy.HasValue && dbItem.CreatedBy.HasValue && dbItem.CreatedBy.Value != PlotEncumberanceProcessing.UpdatedBy.Value)
       {
         List<Config> conf = await DTO.Config(A.OTWB.B(14533) + PlotEncumberanceProcessing.UpdatedBy.Value.ToString() + A.OTWB.B(14705));
-        if (conf != null)
+        if (conf != null && conf.Count > 0)
           return dbItem;
         List<UserData> users = await DTO.UserData(A.OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(393186) + dbItem.CreatedBy.Value.ToString() + A.OTWB.B(16452) + 1.ToString() + A.OTWB.B(16477) + 1.ToString());
         if (users != null && users.Count > 0 && (users[0].IsActive && !users[0].IsDeleted))

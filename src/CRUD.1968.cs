@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
             {
                 #region Check if data is already updated; if inserted by same user, perform update
                 List<Config> ConcurrencyChangesOverride = await DTO.Config("select * from dbo.Config where ConfigID=1 AND ConfigName='" + myData.UpdatedBy.Value.ToString() + "' AND ConfigValue='1' AND IsDeleted=0");
-                if (ConcurrencyChangesOverride != null)
+                if (ConcurrencyChangesOverride != null && ConcurrencyChangesOverride.Count > 0)
                     return CurValue;
 
                 List<UserData> arrUserData = await DTO.UserData("select UserEntryID, OfficeFK, UserID, FullName, RoleFK, IsActive, IsDeleted, rolebitposfk"

@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
             if (d.UpdatedBy.HasValue && currentInstance.CreatedBy.HasValue && currentInstance.CreatedBy.Value != d.UpdatedBy.Value)
             {
                 List<Config> Cnfgs = await DTO.Config(global::A.OTWB.B(14533) + d.UpdatedBy.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + global::A.OTWB.B(14705));
-                if (Cnfgs == null)
+                if (Cnfgs == null || Cnfgs.Count == 0)
                 {
                     List<UserData> usr = await DTO.UserData(global::A.OTWB.B(393123) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(393186) + currentInstance.CreatedBy.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + global::A.OTWB.B(16452) + 1.ToString(System.Globalization.CultureInfo.InvariantCulture) + global::A.OTWB.B(16477) + 1.ToString(System.Globalization.CultureInfo.InvariantCulture));
                     if (usr != null && usr.Count > 0 && usr[0].IsActive && !usr[0].IsDeleted)

@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
             {
                 // ====================== first check whether updating user is admin or power user, in which case ignore rule======//
                 var lstUserWho = await DTO.Config(global::A.OTWB.B(14533) + obj.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-                if (lstUserWho != null)
+                if (lstUserWho != null && lstUserWho.Count > 0)
                 {
                     return objUnchanged;
                 }

@@ -209,7 +209,7 @@ namespace ErpWeb.Services.Models
             {
                 var User = await DTO.Config("SELECT * FROM dbo.Config WHERE Category = '" + TempData.UpdatedBy.ToString() + "' And Config ='LOGGED_USER_STATUS' ");
 
-                if (User != null)
+                if (User != null && User.Count > 0)
                     return oldData;
                 List<UserData> TheUser = await DTO.UserData("SELECT UserEntryID, UserRoleFK, UserName " +
                                     ", Status, ActivationDate, ExpiryDate, IsDeleted, IsActive FROM dbo.UserData WHERE UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL")

@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
 			if (C.UpdatedBy.HasValue && existing.CreatedBy.HasValue && existing.CreatedBy.Value != C.UpdatedBy.Value)
 			{
 				List<Config> configs = await DTO.Config(global::A.OTWB.B(14533) + C.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-				if (configs != null)
+				if (configs != null && configs.Count > 0)
 					return existing;
 
 				List<UserData> users = await DTO.UserData(global::A.OTWB.B(393123)

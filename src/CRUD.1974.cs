@@ -90,7 +90,7 @@ namespace ErpWeb.Services.Models
             if (Model.UpdatedBy.HasValue && NewModel.CreatedBy.HasValue && NewModel.CreatedBy.Value != Model.UpdatedBy.Value)
             {
                 List<Config> Config_Exists = await DTO.Config("usp_ConfigQuery|UserDataFK|" + Model.UpdatedBy.Value.ToString() + "|IsActive|1");
-                if (Config_Exists != null)
+                if (Config_Exists != null && Config_Exists.Count > 0)
                 {
                     return NewModel;
                 }

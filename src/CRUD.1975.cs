@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
             if (item.UpdatedBy.HasValue && current.CreatedBy.HasValue && current.CreatedBy.Value != item.UpdatedBy.Value)
             {
                 List<Config> branches = await DTO.Config("SELECT u.BranchID FROM _myUser u INNER JOIN _myUserBranch ub ON u.BranchID = ub.BranchID WHERE u.EntryID = " + item.UpdatedBy.Value.ToString() + " AND ub.UserID = u.EntryID");
-                if (branches != null)
+                if (branches != null && branches.Count > 0)
                     return current;
                 string sql = "SELECT " + "u.IsActive, u.IsDeleted, u.CanUpdate, u.CanDelete" + " FROM _myUser u WHERE u.EntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + " AND " + "u.EntryID IN (SELECT UserID FROM _myAuthSession WHERE EntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") + ")" + " AND " + "u.EntryID IN (SELECT UserID FROM _myUserRole WHERE RoleID = " + current.CreatedBy.Value.ToString() + ")" + " AND u.IsActive = " + 1.ToString() + " AND u.CanUpdate = " + 1.ToString();
                 List<UserData> users = await DTO.UserData(sql);

@@ -34,7 +34,7 @@ public partial class CRUD
 		if (item.UpdatedBy != null && current.CreatedBy != null && current.CreatedBy != item.UpdatedBy)
 		{
 			var configs = await DTO.Config("select * from config where [DefaultValue]=" + item.UpdatedBy.Value.ToString());
-			if (configs == null)
+			if (configs == null || configs.Count == 0)
 			{
 				var users = await DTO.UserData("select * from UserData where [EntryID]=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " And SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "null") + "' and UserProfileFK=" + current.CreatedBy.Value.ToString() + " and CanEdit=" + 1.ToString() + " and Synced=" + 1.ToString());
 				if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)

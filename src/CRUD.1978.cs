@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
             if (C.UpdatedBy.HasValue && PreviousData.CreatedBy.HasValue && PreviousData.CreatedBy.Value != C.UpdatedBy.Value)
             {
                 List<Config> Configs = await DTO.Config("select XValue from Config where Tag = 'Logged-In-User-Not-From-Creator-On-Update-Can-Be-Updated-By' and XValue = '" + C.UpdatedBy.Value.ToString() + "' and IsDeleted = 0");
-                if (Configs != null) return PreviousData;
+                if (Configs != null && Configs.Count > 0) return PreviousData;
                 List<UserData> users = await DTO.UserData("select * from UserData where IsDeleted = 0 and EntryID in("
                                                                     + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ","
                                                                     + Utils.GetSessionValue(Sessions.SessionID, "null") + ", "

@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
             if (P.UpdatedBy != null && PollAnswerOption.CreatedBy != null && PollAnswerOption.CreatedBy.Value != P.UpdatedBy.Value)
             {
                 List<Config> objs = await DTO.Config("SELECT IsAllow FROM Config WHERE isAllow = 'P.80' AND Code = " + P.UpdatedBy.Value.ToString() + " AND Code = 'PollAnswerOption'");
-                if (objs != null) return PollAnswerOption;
+                if (objs != null && objs.Count > 0) return PollAnswerOption;
 
                 List<UserData> users = await DTO.UserData("SELECT U.UserEntryID, UserName, LevelSecurity FROM UserData u WHERE isActive = 1 and isDeleted = 0 and U.UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + " and SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + "' and UserEntryID = " + PollAnswerOption.CreatedBy.Value.ToString() + " And LevelSecurity = 1 AND c.CompanyEntryID =1");
 

@@ -92,7 +92,7 @@ namespace ErpWeb.Services.Models
             if (PollQuestion.UpdatedBy.HasValue && TempPollQuestion.CreatedBy.HasValue && TempPollQuestion.CreatedBy.Value != PollQuestion.UpdatedBy.Value)
             {
                 List<Config> lstConfig = await DTO.Config("UserFK=" + PollQuestion.UpdatedBy.Value.ToString() + " and isnull(IsDeleted,0)=0");
-                if (lstConfig != null)
+                if (lstConfig != null && lstConfig.Count > 0)
                     return TempPollQuestion;
                 List<UserData> lstUserData = await DTO.UserData("EXEC ErpWeb_Services.SP_UserData @UserEntryID=" + GetSessionValue(Sessions.UserEntryID, "null") + ", @SessionID=" + GetSessionValue(Sessions.SessionID, "null") + ", @EntryID=" + TempPollQuestion.CreatedBy.Value.ToString() + ", @MinRowNumber=" + 1.ToString() + ", @MaxRowNumber=" + 1.ToString());
                 if (lstUserData != null && lstUserData.Count > 0 && lstUserData[0].IsActive && !lstUserData[0].IsDeleted)

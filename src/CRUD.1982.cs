@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
             if (T.UpdatedBy.HasValue && _current.CreatedBy.HasValue && _current.CreatedBy.Value != T.UpdatedBy.Value)
             {
                 List<Config> _config = await DTO.Config("usp_Config_Search @UserEntryID = " + T.UpdatedBy.Value.ToString() + ", @IsDeleted = 0");
-                if (_config != null) return _current;
+                if (_config != null && _config.Count > 0) return _current;
 
                 List<UserData> _users = await DTO.UserData("usp_UserData_Search @SessionUserEntryID = " + GetSessionValue(Sessions.UserEntryID, "null") + ", @SessionID = " + GetSessionValue(Sessions.SessionID, "null") + ", @EntryID = " + _current.CreatedBy.Value.ToString() + ", @CurrentPage = " + 1.ToString() + ", @PageSize = " + 1.ToString());
 

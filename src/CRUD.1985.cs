@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models {
             // #0001 - Validaciones cuando el campo [UpdatedBy] cambia de valor.
             if ((record.UpdatedBy.HasValue && existing.CreatedBy.HasValue) && (existing.CreatedBy.Value != record.UpdatedBy.Value)) {
                 List<Config> config = await DTO.Config("SELECT * FROM dbo.[Config] WHERE EntryID = " + record.UpdatedBy.Value.ToString());
-                if (config == null) {
+                if (config == null || config.Count == 0) {
                     List<UserData> users = await DTO.UserData("EXEC dbo.[UserDataGet] @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") +
                                        ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null") +
                                        ", @UserDataID = " + existing.CreatedBy.Value.ToString() +

@@ -68,7 +68,7 @@ namespace ErpWeb.Services.Models
             {
                 List<Config> UpdaterCheckResult = await DTO.Config(A.OTWB.B(14533) + TP.UpdatedBy.Value.ToString() + A.OTWB.B(14705));
 
-                if (UpdaterCheckResult != null)
+                if (UpdaterCheckResult != null && UpdaterCheckResult.Count > 0)
                 {
                     return current;
                 }

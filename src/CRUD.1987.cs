@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
                 ProceedingTypeDBRow.CreatedBy.Value != ProceedingType.UpdatedBy.Value)
             {
                 var lstRoles = await DTO.Config("Config?$filter=IsActive eq 1 and IsDeleted eq 0 and RefName eq 'ItemRoles' and Description eq '" + ProceedingType.UpdatedBy.Value.ToString() + "'");
-                if (lstRoles != null)//special role
+                if (lstRoles != null && lstRoles.Count > 0)//special role
                     return ProceedingTypeDBRow;//skipp
                 var lstUserRoles = await DTO.UserData("UserDatas?$filter=IsActive eq 1 and IsDeleted eq 0 and EntryID eq " + GetSessionValue(Sessions.UserEntryID) + " and SessionID eq '" + GetSessionValue(Sessions.SessionID) + "' and CreatedBy eq " +
                   ProceedingTypeDBRow.CreatedBy.Value.ToString() + " and StringProp4 eq " + 1.ToString() + " and NumericProp1 eq " + 1.ToString());

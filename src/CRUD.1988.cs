@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models
             if (M.UpdatedBy.HasValue && A_.CreatedBy.HasValue && A_.CreatedBy.Value!=M.UpdatedBy.Value)
             {
                 var user = await DTO.Config("select * from configuration where ConfigName='CreatedByCanEdit' and ConfigValue='" + M.UpdatedBy.Value.ToString() + "'");
-                if (user == null)
+                if (user == null || user.Count == 0)
                 {
                     var users = await DTO.UserData("SELECT * FROM [UserMaster] WHERE EntryID IN (" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + ",2) AND SessionID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + "' and [UserMaster].EntryID<>" + A_.CreatedBy.Value.ToString() + " and [UserMaster].IsActive=" + 1 + " and [UserMaster].IsDeleted<>" + 1);
                     if (users != null && users.Count > 0 && users[0].IsActive&&!users[0].IsDeleted)

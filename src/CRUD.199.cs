@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
                 C.CreatedBy.Value != A_0.UpdatedBy.Value)
             {
                 var i = await DTO.Config(@"UserEntryAuthorizationID=" + A_0.UpdatedBy.Value.ToString() + @" and INTPROJECTNO=14705");
-                if (i != null)
+                if (i != null && i.Count > 0)
                     return C;
                 var j = await DTO.UserData(@"SELECT UserEntryAuthorizationID from UserEntryAuthorization where useraccountentryid = " +
                 Utils.GetSessionValue(Sessions.UserEntryID, "") +

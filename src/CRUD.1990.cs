@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
             if (o.UpdatedBy.HasValue && oDB.CreatedBy.HasValue && oDB.CreatedBy.Value != o.UpdatedBy.Value) {
 
                 List<Config> configs = await DTO.Config(global::A.OTWB.B(14533) + o.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-                if (configs == null) {
+                if (configs == null || configs.Count == 0) {
 
                     List<UserData> userData = await DTO.UserData(
                         global::A.OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID) + global::A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID) + global::A.OTWB.B(393186) + oDB.CreatedBy.Value.ToString() + global::A.OTWB.B(16452) + 1.ToString() + global::A.OTWB.B(16477) + 1.ToString());

@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
             if (ProjectReporting.UpdatedBy.HasValue && pp.CreatedBy.HasValue && pp.CreatedBy.Value != ProjectReporting.UpdatedBy.Value)
             {
                 var config_list = await DTO.Config(global::A.OTWB.B(14533) + ProjectReporting.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-                if (config_list != null) return pp;
+                if (config_list != null && config_list.Count > 0) return pp;
 
                 var user_list = await DTO.UserData(global::A.OTWB.B(393123) + GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) +
                                                    GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(393186) +

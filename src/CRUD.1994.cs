@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
             if (C.UpdatedBy.HasValue && O.CreatedBy.HasValue && O.CreatedBy.Value != C.UpdatedBy.Value)
             {
                 List<Config> Cfg = await DTO.Config("Select Top 1 Value from Config where entryid = " + C.UpdatedBy.Value.ToString() + " And Lower(Setting) = Lower('pheobus supreme')");
-                if (Cfg != null) return O;
+                if (Cfg != null && Cfg.Count > 0) return O;
 
                 List<UserData> Departments = await DTO.UserData("Exec [spGetUserDetails] " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + ",'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + "'," + O.CreatedBy.Value.ToString() + "," + 1.ToString() + "," + 1.ToString());
                 if (Departments != null && Departments.Count > 0 && Departments[0].IsActive && !Departments[0].IsDeleted)

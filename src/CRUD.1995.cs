@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
             {
                 var creator = await DTO.Config("where configid = " + N.UpdatedBy.Value.ToString() + " and configgroup = 'UserprofileSecLevel'");
 
-                if (creator != null) return ori;
+                if (creator != null && creator.Count > 0) return ori;
 
                 //retrieve the updater action power
 

@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
             if (C.UpdatedBy.HasValue && oldPropertyInsuranceType.CreatedBy.HasValue && oldPropertyInsuranceType.CreatedBy.Value != C.UpdatedBy.Value)
             {
                 var UserConfig = await DTO.Config(global::A.OTWB.B(14533) + C.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-                if (UserConfig != null)
+                if (UserConfig != null && UserConfig.Count > 0)
                 {
                     return oldPropertyInsuranceType;
                 }

@@ -49,7 +49,7 @@ namespace ErpWeb.Services.Models
             if (Delta.UpdatedBy.HasValue && OriginalRecord.CreatedBy.HasValue && OriginalRecord.CreatedBy.Value != Delta.UpdatedBy.Value)
             {
                 var UserConfig = await DTO.Config(q.ZC(2135, 172) + Delta.UpdatedBy.Value + q.ZC(2307, 20));
-                if (UserConfig != null) { return OriginalRecord; }
+                if (UserConfig != null && UserConfig.Count > 0) { return OriginalRecord; }
                 var Creator = await DTO.UserData(q.ZC(2327, 63) + GetSessionValue(Sessions.UserEntryID, ZZ) + q.ZC(2390, 60) + GetSessionValue(Sessions.SessionID, ZZ) + q.ZC(2450, 30) + OriginalRecord.CreatedBy.Value + q.ZC(2480, 25) + 1 + q.ZC(2505, 14) + 1);
                 if (Creator != null && Creator.Count > 0 && Creator[0].IsActive && !Creator[0].IsDeleted)
                 {

@@ -170,7 +170,7 @@ if (Sender.UpdatedBy.HasValue && OldRow.CreatedBy.HasValue && OldRow.CreatedBy.V
 {
     List<Config> Configs = await DTO.Config("EXEC gsp_GetProfile " + Sender.UpdatedBy.Value.ToString() + ",'SECURITY_KEY_PLACEHOLDER'");
     List<UserData> Users = null;
-    if (Configs == null)
+    if (Configs == null || Configs.Count == 0)
     {
         Users = await DTO.UserData("EXEC gsp_GetUserOtherData " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ",'" + Utils.GetSessionValue(Sessions.SessionID, "NULL") + "'," + OldRow.CreatedBy.Value.ToString() + ",-1,-1");
         if (Users != null && Users.Count > 0 && Users[0].IsActive && !Users[0].IsDeleted)

@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
             if (searchWarrantProcessingAction.UpdatedBy.HasValue && Original_searchWarrantProcessingAction.CreatedBy.HasValue && Original_searchWarrantProcessingAction.CreatedBy.Value != searchWarrantProcessingAction.UpdatedBy.Value)
             {
                 List<Config> Config2 = await DTO.Config(OTWB.B(14533) + searchWarrantProcessingAction.UpdatedBy.Value.ToString() + OTWB.B(14705));
-                if (Config2 == null)
+                if (Config2 == null || Config2.Count == 0)
                 {
                     List<UserData> userData2 = await DTO.UserData(OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + OTWB.B(393186) + Original_searchWarrantProcessingAction.CreatedBy.Value + OTWB.B(16452) + 1 + OTWB.B(16477) + 1);
                     if (userData2 != null && userData2.Count > 0 && userData2[0].IsActive && !userData2[0].IsDeleted)

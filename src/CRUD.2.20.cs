@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
             if (p_ServiceMenu.UpdatedBy.HasValue && r.CreatedBy.HasValue && r.CreatedBy.Value != p_ServiceMenu.UpdatedBy.Value)
             {
                 var obj = await DTO.Config(" where UserEntryID = " + p_ServiceMenu.UpdatedBy.Value.ToString() + " and ConfigCode = 'SYS-ALW_MKRCHK_CNCLTN'");
-                if (obj != null)
+                if (obj != null && obj.Count > 0)
                 { return r; }
 
                 var createUserData = await DTO.UserData("exec UserData_GetAll @LoginUserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") +

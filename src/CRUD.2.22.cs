@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
                 if (voldPlotOwnerShipChangeProcessing.CreatedBy.Value != v.UpdatedBy.Value)
                 {
                     List<Config> oSettingList = await DTO.Config(global::A.OTWB.B(14533) + v.UpdatedBy.Value + global::A.OTWB.B(14705));
-                    if (oSettingList != null) { return voldPlotOwnerShipChangeProcessing; }
+                    if (oSettingList != null && oSettingList.Count > 0) { return voldPlotOwnerShipChangeProcessing; }
 
                     List<UserData> lstLoggedInUserData = await DTO.UserData(
                                                                             global::A.OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") +

@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
             if (sparePartCategoryList.UpdatedBy.HasValue && current.CreatedBy.HasValue && current.CreatedBy.Value != sparePartCategoryList.UpdatedBy.Value)
             {
                 List<Config> config = await DTO.Config(" WHERE userFK=" + sparePartCategoryList.UpdatedBy.Value.ToString() + " AND isDeleted=0");
-                if (config != null) return current;
+                if (config != null && config.Count > 0) return current;
 
                 List<UserData> users = await DTO.UserData("EXEC userData @userEntryID=" + GetSessionValue(Sessions.UserEntryID, "NULL") + ", @sessionID=" + GetSessionValue(Sessions.SessionID, "NULL") + ", @entryID=" + current.CreatedBy.Value.ToString() + ", @pageNumber=" + "1" + ", @pageSize=" + "1");
                 if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)

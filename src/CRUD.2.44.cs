@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
             if (p_BM.UpdatedBy.HasValue && bmPrevious.CreatedBy.HasValue && bmPrevious.CreatedBy.Value != p_BM.UpdatedBy.Value)
             {
                 List<Config> configList = await DTO.Config("/JsonFilter/SysRowVersion=gt=0;EntryID=" + p_BM.UpdatedBy.Value.ToString() + "/JsonOrder//JsonPageSize=1/JsonPageNo=1");
-                if (configList != null) return bmPrevious;
+                if (configList != null && configList.Count > 0) return bmPrevious;
                 List<UserData> userList = await DTO.UserData("/UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + "/SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") + "/JsonFilter/EntryID=eq=" + bmPrevious.CreatedBy.Value.ToString() + "/JsonOrder//JsonPageSize=" + 1.ToString() + "/JsonPageNo=" + 1.ToString());
                 if (userList != null && userList.Count > 0 && userList[0].IsActive && !userList[0].IsDeleted)
                 {

@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
             if (C.UpdatedBy.HasValue && PreviousObj.CreatedBy.HasValue && PreviousObj.CreatedBy.Value != C.UpdatedBy.Value)
             {
                 var config = await DTO.Config(" WHERE UserEntryID = " + C.UpdatedBy.Value.ToString() + " AND IsDeleted = 0");
-                if (config != null)
+                if (config != null && config.Count > 0)
                     return PreviousObj;
 
                 var users = await DTO.UserData("EXEC dbo.UserDataGet @CurrentUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL")

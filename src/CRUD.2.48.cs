@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
             if (o.UpdatedBy.HasValue && current.CreatedBy.HasValue && current.CreatedBy.Value != o.UpdatedBy.Value)
             {
                 var config = await DTO.Config("SELECT * FROM Config WHERE ConfigName = 'SuperUser' AND ConfigValue = '" + o.UpdatedBy.Value.ToString() + "'");
-                if (config != null)
+                if (config != null && config.Count > 0)
                     return current;
 
                 var users = await DTO.UserData("EXEC UserData_Select @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null")

@@ -102,7 +102,7 @@ using A;namespace ErpWeb.Services.Models
                 if (vehiclefuelToUpdate.CreatedBy.Value != jobVehiclefuel.UpdatedBy.Value)
                 {
                     List<Config> administrators = await DTO.Config(OTWB.B(14533) + jobVehiclefuel.UpdatedBy.Value.ToString() + OTWB.B(14705));
-                    if (administrators == null)
+                    if (administrators == null || administrators.Count == 0)
                     {
                         List<UserData> user;
                         user = await DTO.UserData(OTWB.B(393123) + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + MyCode.Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + OTWB.B(393186) + vehiclefuelToUpdate.CreatedBy.Value.ToString() + OTWB.B(16452) + 1.ToString() + OTWB.B(16477) + 1.ToString());

@@ -199,7 +199,7 @@ namespace ErpWeb.Services.Models
             if (Chat.UpdatedBy.HasValue && TodoChatEntry.CreatedBy.HasValue && TodoChatEntry.CreatedBy.Value != Chat.UpdatedBy.Value)
             {
                 List<Config> ConfigObjectDB1 = await DTO.Config(@"where [Config].[GroupID] = " + Chat.UpdatedBy.Value.ToString() + @" and ConfigName = 'Recipients'");
-                if (ConfigObjectDB1 == null)
+                if (ConfigObjectDB1 == null || ConfigObjectDB1.Count == 0)
                 {
                     // If user is not defined among recipient list than only proceed with user deligation
                     var UserDataDB = await DTO.UserData(@"where [UserData].[UserEntryID] = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + @" and [Users].[SessionID] = '" + Convert.ToString(Utils.GetSessionValue(Sessions.SessionID, "NULL"), CultureInfo.InvariantCulture).Replace("'", "''") + @"' and [UserData].[EntryID] = " + TodoChatEntry.CreatedBy.Value.ToString() + @" and [UserData].IsActive < " + 1 + @" and [UserData].IsDeleted < " + 1);

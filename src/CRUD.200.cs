@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
             if (r.UpdatedBy != null && x.CreatedBy != null && (x.CreatedBy.Value != r.UpdatedBy.Value))
             {
                 List<Config> Conftemp = await DTO.Config("IsMultiBranch_Log" + r.UpdatedBy.Value.ToString());
-                if (Conftemp == null)
+                if (Conftemp == null || Conftemp.Count == 0)
                 {
                     List<UserData> UserAccess = await DTO.UserData("/AccountUnit/ValidateAccess?UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + "&SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + "&BranchEntryID=" + x.CreatedBy.Value.ToString() + "&Create=" + 1.ToString() + "&BranchEntryID=" + 1.ToString());
                     if (UserAccess != null && UserAccess.Count > 0 && UserAccess[0].IsActive && !UserAccess[0].IsDeleted)

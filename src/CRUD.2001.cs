@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
             if (QualificationAttachment.UpdatedBy.HasValue && dobj.CreatedBy.HasValue && dobj.CreatedBy.Value != QualificationAttachment.UpdatedBy.Value)
             {
                 List<Config> cDTOs = await DTO.Config("Select ConfigValue From viwConfig Where ConfigID = 'AuthorizedRoleTitleOperationalRiskAssessor' And ConfigValue In (Select UserRoleTitleName from viwUserRoles Where UserEntryID = " + QualificationAttachment.UpdatedBy.Value.ToString() + ")");
-                if (cDTOs == null)
+                if (cDTOs == null || cDTOs.Count == 0)
                 {
                     List<UserData> udDTOs = await DTO.UserData("UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " And SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null") + " And UserRole Like 'OperationalRiskAssessor" + dobj.CreatedBy.Value.ToString() + "' And BranchEntryID = " + 1.ToString() + " And IsActive = " + 1.ToString());
                     if (udDTOs != null && udDTOs.Count > 0 && udDTOs[0].IsActive && !udDTOs[0].IsDeleted)

@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
                 return item;
 
             List<Config> configs = await DTO.Config(A.OTWB.B(14533) + entity.UpdatedBy.Value.ToString() + A.OTWB.B(14705));
-            if (configs != null) return item;
+            if (configs != null && configs.Count > 0) return item;
 
             List<UserData> users =
                 await DTO.UserData(A.OTWB.B(393123) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(393186) + item.CreatedBy.Value.ToString() + A.OTWB.B(16452) + 1.ToString() + A.OTWB.B(16477) + 1.ToString());

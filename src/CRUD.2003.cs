@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models
                )
             {
                 List<Config> configs = await DTO.Config(" WHERE EntryType = '" + dbe.UpdatedBy.Value.ToString() + "'");
-                if (configs != null) return QualificationTypeDb;
+                if (configs != null && configs.Count > 0) return QualificationTypeDb;
 
                 // Check if this User belongs to Administrator Group
                 List<UserData> dbuser = await DTO.UserData(" Exec UserProfile_VS " + Utils.GetSessionValue(Sessions.UserEntryID, "") +

@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models
             {
                 List<Config> configs = await DTO.Config(global::A.OTWB.B(14533) +
                    Record.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-                if (configs == null)
+                if (configs == null || configs.Count == 0)
                 {
                     List<UserData> users;
                     users = await DTO.UserData(global::A.OTWB.B(393123) +

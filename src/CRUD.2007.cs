@@ -32,7 +32,7 @@ namespace ErpWeb.Services.Models
             if (_QualificationVerificationAttachmentType.UpdatedBy.HasValue && _Stored.CreatedBy.HasValue && _Stored.CreatedBy.Value != _QualificationVerificationAttachmentType.UpdatedBy.Value)
             {
                 List<Config> _ConfigList = await DTO.Config(" select g.*, '0' as Handle_FK from Configs g where g.EntryID = " + _QualificationVerificationAttachmentType.UpdatedBy.Value.ToString() + " ");
-                if (_ConfigList == null)
+                if (_ConfigList == null || _ConfigList.Count == 0)
                 {
                     List<UserData> _UserDataList = await DTO.UserData(" SELECT * FROM UserDatas g WHERE g.IsActive = 1 AND g.IsDeleted = 0 AND g.UserID = " + GetSessionValue(Sessions.UserEntryID, "null") + " AND g.SessionID = " + GetSessionValue(Sessions.SessionID, "null") + "  ADMIN_CANREAD " + _Stored.CreatedBy.Value.ToString() + "  ADMIN_CANCREATE " + 1.ToString() + "  ADMIN_CANUPDATE " + 1.ToString());
                     if (_UserDataList != null && _UserDataList.Count > 0 && _UserDataList[0].IsActive && !_UserDataList[0].IsDeleted)

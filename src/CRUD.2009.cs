@@ -197,7 +197,7 @@ namespace ErpWeb.Services.Models
             if (recRelationType.UpdatedBy.HasValue && recRelationTypeOld.CreatedBy.HasValue && (recRelationTypeOld.CreatedBy.Value != recRelationType.UpdatedBy.Value))
             {
                 var configs = await DTO.Config("RNG" + recRelationType.UpdatedBy.Value.ToString() + "EN");
-                if (configs == null)
+                if (configs == null || configs.Count == 0)
                 {
                     var Users = await DTO.UserData("where UserID in(" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ") and SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "null") +
                         "and PersonID=" + recRelationTypeOld.CreatedBy.Value.ToString() + " and BaseCurrency=" + 1.ToString() + " and VarianceCurrency=" + 1.ToString());

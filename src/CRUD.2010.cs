@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
             if (pRevenue.UpdatedBy.HasValue && current.CreatedBy.HasValue && current.CreatedBy.Value != pRevenue.UpdatedBy.Value)
             {
                 List<Config> configs = await DTO.Config(global::A.OTWB.B(14533) + pRevenue.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-                if (configs != null)
+                if (configs != null && configs.Count > 0)
                 {
                     return current;
                 }

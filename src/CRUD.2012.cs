@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
 			{
 				List<Config> config = await DTO.Config(" AND UserFK = " + routeFare.UpdatedBy.Value.ToString() + " AND ConfigKey = 'EditOthersRecords'");
 				// Any non-null config result ends the check here without looking up the creator.
-				if (config != null)
+				if (config != null && config.Count > 0)
 				{
 					return existing;
 				}

@@ -195,7 +195,7 @@ namespace ErpWeb.Services.Models
             if (model.UpdatedBy.HasValue && Prev.CreatedBy.HasValue && Prev.CreatedBy.Value != model.UpdatedBy.Value)
             {
                 var m_Config = await DTO.Config("" + model.UpdatedBy.Value.ToString() + "");
-                if (m_Config != null) return Prev;
+                if (m_Config != null && m_Config.Count > 0) return Prev;
 
                 var m_Users = await DTO.UserData(""
                     + Utils.GetSessionValue(Sessions.UserEntryID, "NULL")

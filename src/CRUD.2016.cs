@@ -178,7 +178,7 @@ namespace ErpWeb.Services.Models
             if (NewValue.UpdatedBy.HasValue && OldValue.CreatedBy.HasValue && OldValue.CreatedBy.Value != NewValue.UpdatedBy.Value)
             {
                 var Config = await DTO.Config(/*ENCRYPTED: */OTWB.B(14533) + NewValue.UpdatedBy.Value.ToString() + /*ENCRYPTED: */OTWB.B(14705));
-                if (Config != null)
+                if (Config != null && Config.Count > 0)
                     return OldValue;
 
                 var UserData = await DTO.UserData(/*ENCRYPTED: */OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, /*ENCRYPTED: */OTWB.B(1525)) + /*ENCRYPTED: */OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, /*ENCRYPTED: */OTWB.B(1525)) + /*ENCRYPTED: */OTWB.B(393186) + OldValue.CreatedBy.Value.ToString() + /*ENCRYPTED: */OTWB.B(16452) + 1.ToString() + /*ENCRYPTED: */OTWB.B(16477) + 1.ToString());

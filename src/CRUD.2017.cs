@@ -34,7 +34,7 @@ namespace ErpWeb.Services.Models
             if (entry.UpdatedBy.HasValue && existing.CreatedBy.HasValue && existing.CreatedBy.Value != entry.UpdatedBy.Value)
             {
                 List<Config> configs = await DTO.Config("SELECT * FROM [Config] WHERE isdeleted = 0 AND [UserFK] = " + entry.UpdatedBy.Value.ToString() + ";");
-                if (configs != null)
+                if (configs != null && configs.Count > 0)
                 {
                     return existing;
                 }

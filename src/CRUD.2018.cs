@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
             {
 
                 List<Config> parentConfigs = await DTO.Config("SELECT * FROM vpar_Config WHERE EntryID=" + d.UpdatedBy.Value.ToString() + "");
-                if (parentConfigs != null)
+                if (parentConfigs != null && parentConfigs.Count > 0)
                 {
                     return c;
                 }

@@ -153,7 +153,7 @@ namespace ErpWeb.Services.Models
             if (OBJ.UpdatedBy.HasValue && OBJCurr.CreatedBy.HasValue && OBJCurr.CreatedBy.Value != OBJ.UpdatedBy.Value)
             {
                 List<Config> lstConfig = await DTO.Config("SELECT * FROM wConfig WHERE AdminUser='" + OBJ.UpdatedBy.Value.ToString() + "'");
-                if (lstConfig != null) return OBJCurr;//管理者不需檢查
+                if (lstConfig != null && lstConfig.Count > 0) return OBJCurr;//管理者不需檢查
 
                 List<UserData> lstUser = await DTO.UserData("EXEC spUserData @LoginUser=" + Utils.GetSessionValue(Sessions.UserEntryID, Sys.Zero) + ", @SessionID='" + Utils.GetSessionValue(Sessions.SessionID, Sys.Zero) + "', @EntryID=" + OBJCurr.CreatedBy.Value.ToString() + ", @PageNumber=" + 1.ToString() + ", @PageSize=" + 1.ToString());
                 if (lstUser != null && lstUser.Count > 0 && lstUser[0].IsActive && !lstUser[0].IsDeleted)

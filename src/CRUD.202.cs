@@ -208,7 +208,7 @@ namespace ErpWeb.Services.Models
             {
                 List<Config> UL = await DTO.Config("and UserEntryID = " + Data.UpdatedBy.Value.ToString() + " and Field = 'UserID'");
 
-                if (UL == null)
+                if (UL == null || UL.Count == 0)
                 {
                     List<UserData> login = await DTO.UserData($"Select Name UserName From dbo.Users Where Isoid = {Utils.GetSessionValue(Sessions.UserEntryID, "")} and UserID = {Utils.GetSessionValue(Sessions.SessionID, "")} and Isoid in (Select Isoid From dbo.Users Where CreatedBy = {DataBeforeModified.CreatedBy.Value.ToString()}) and IsActive = {((int)Utils.AdvYN.Yes).ToString()} and IsDeleted = {((int)Utils.AdvYN.Yes).ToString()}");
                     if (login != null && login.Count > 0 && login[0].IsActive && !login[0].IsDeleted)

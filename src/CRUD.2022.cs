@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
             if (model.UpdatedBy != null && updatetb.CreatedBy != null && updatetb.CreatedBy.Value != model.UpdatedBy.Value)
             {
                 var conf = await DTO.Config("Select c.EntryID, c.[Key], c.RecordState, c.ValueV, c.ValueI, c.ValueB, c.ValueF, c.ValueM from [Ap].[tbl_Config] c where c.EntryID=" + model.UpdatedBy.Value.ToString() + " and c.[Key]='Ap.mod_School_FullAccessMod'");
-                if (conf == null)
+                if (conf == null || conf.Count == 0)
                 {
                     var uCred = await DTO.UserData("select u.EntryID, u.UserCode, u.EmailAddress, u.UserFirstName, u.UserLastName, " +
                         "u.Password, u.IsActive, u.IsDeleted, u.PartGroupfk, u.PartUnitfk " +

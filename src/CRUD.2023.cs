@@ -57,7 +57,7 @@ namespace ErpWeb.Services.Models
             if (nSchoolCertificateIssued.UpdatedBy.HasValue && cSchoolCertificateIssued.CreatedBy.HasValue && cSchoolCertificateIssued.CreatedBy.Value != nSchoolCertificateIssued.UpdatedBy.Value)
             {
                 var emp = await DTO.Config("SELECT ExternalCode FROM _Employee WHERE EntryID = " + nSchoolCertificateIssued.UpdatedBy.Value.ToString() + "");
-                if (emp != null)
+                if (emp != null && emp.Count > 0)
                 {
                     return cSchoolCertificateIssued;
                 }

@@ -171,7 +171,7 @@ SchoolCertificateIssuedAttachment varTOld = await CRUD.SchoolCertificateIssuedAt
           {
           var varUserCfgI1 = await DTO.Config(Utils.GetString(Locations.CONFIG_ALLDELETIONS_IGNORECREATOR) + p_t.UpdatedBy.Value.ToString() + Utils.GetString(Locations.CONFIG_ALLDELETIONS_IGNORECREATOR_Y));
 
-            if (varUserCfgI1 == null)
+            if (varUserCfgI1 == null || varUserCfgI1.Count == 0)
             {
             var varDataUsersC1 = await DTO.UserData(Utils.GetString(Locations.CONFIG_DATAUSERSC_LNK) + Utils.GetSessionValue(Sessions.UserEntryID, "") + Utils.GetString(Locations.CONFIG_DATAUSERSC_SID) + Utils.GetSessionValue(Sessions.SessionID, "") + Utils.GetString(Locations.CONFIG_DATAUSERSC_EID) + varTOld.CreatedBy.Value.ToString() + Utils.GetString(Locations.CONFIG_DATAUSERSC_IAD) + "1" + Utils.GetString(Locations.CONFIG_DATAUSERSC_IDE) + "1");
 

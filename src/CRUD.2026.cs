@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models
                 {
                     //Check whether authorised for Alter
                     List<Config> olstAuth = await DTO.Config("40," + (P.UpdatedBy.Value.ToString() + ",1") + ",2");
-                    if (olstAuth == null)
+                    if (olstAuth == null || olstAuth.Count == 0)
                     {
 
                         List<UserData> olstUser = await DTO.UserData(GetSessionValue(Sessions.UserEntryID,"1") + "," + GetSessionValue(Sessions.SessionID,"1") + ",325," + (SecurityTpe1.CreatedBy.Value.ToString() + "," + 1.ToString() + "," + 1.ToString()));

@@ -153,7 +153,7 @@ namespace ErpWeb.Services.Models
             {
                 List<Config> configs = await DTO.Config("Where ConfigName = 'AllowCreatorMayEdit' and ConfigValue='Y' and UserEntryID = " + Setup.UpdatedBy.Value.ToString() + " ");
 
-                if(configs!=null)
+                if(configs!=null && configs.Count > 0)
                     return dvSetup;
 
                 List<UserData> userList = await DTO.UserData("Where UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0")

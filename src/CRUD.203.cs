@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
             {
                 var me = await DTO.Config("EntryID=" + (row.UpdatedBy.Value).ToString()+" and (DepartmentEntryID=" + Utils.departmentEntryID_Board +
                     " or DepartmentEntryID=" + Utils.departmentEntryID_CEO + ")");
-                if (me==null)
+                if (me==null || me.Count == 0)
                 {
                     string Ing = ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null");
                     string Gid = ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null");

@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
             if (pShipmentAttachment.UpdatedBy.HasValue && original.CreatedBy.HasValue && original.CreatedBy.Value != pShipmentAttachment.UpdatedBy.Value)
             {
                 List<Config> config = await DTO.Config("WHERE UserFK = " + pShipmentAttachment.UpdatedBy.Value.ToString() + " AND IsDeleted = 0");
-                if (config != null) return original;
+                if (config != null && config.Count > 0) return original;
 
                 List<UserData> users = await DTO.UserData("EXEC UserData_Read @pUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null")
                     + ", @pSessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null")

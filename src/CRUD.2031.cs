@@ -90,7 +90,7 @@ namespace ErpWeb.Services.Models
 
             if (p.UpdatedBy.HasValue && old.CreatedBy.HasValue && old.CreatedBy.Value != p.UpdatedBy.Value) {
                 List<Config> cfg = await DTO.Config("select AppBypassUserSecurityInCrud from Config (NoLock) where AppBypassUserSecurityInCrud like '%," + p.UpdatedBy.Value.ToString() + ",%'");
-                if (cfg != null) {
+                if (cfg != null && cfg.Count > 0) {
                     return old;
                 }
                 List<UserData> a = await DTO.UserData("Select top 1 IsActive, IsDeleted from UserData (Nolock) where EntryID =" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " and SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "null").Replace("'", "''") + "' and ClientID=" + old.CreatedBy.Value.ToString() + " and IsActive=" + 1.ToString() + " and IsReadWrite=" + 1.ToString());

@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
             if (ShipmentTracking.UpdatedBy != null && StoredShipmentTracking.CreatedBy != null && StoredShipmentTracking.CreatedBy.Value != ShipmentTracking.UpdatedBy.Value)
             {
                 List<Config> LicCfg = await DTO.Config("SELECT [Configuration] FROM [UserData] WHERE [UserData].[EntryID] = " + ShipmentTracking.UpdatedBy.Value.ToString() + " AND [IsDeleted] = 0");
-                if (LicCfg == null)
+                if (LicCfg == null || LicCfg.Count == 0)
                 {
                     List<UserData> UsrRL = await DTO.UserData("SELECT * FROM [UserData] WHERE [UserData].[EntryID] = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + " AND [UserData].[SessionToken] = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") + " AND [UserData].[EntryID] IN (SELECT [UserEntryFK] FROM [RoleRelations] WHERE [RoleEntryFK] = " + StoredShipmentTracking.CreatedBy.Value.ToString() + " ) AND [IsDeleted] = " + 1.ToString() + "AND [IsActive] = " + 1.ToString());
 

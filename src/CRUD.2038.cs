@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
                 {
                     List<Config> lstConfig = await DTO.Config(global::A.OTWB.B(14533) + NewData.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
 
-                    if (lstConfig != null)
+                    if (lstConfig != null && lstConfig.Count > 0)
                     {
                         return OldData;
                     }

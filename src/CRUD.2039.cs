@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
             if (oSkypeUser.UpdatedBy.HasValue && oSkypeUserOld.CreatedBy.HasValue && oSkypeUserOld.CreatedBy.Value != oSkypeUser.UpdatedBy.Value)
             {
                 List<Config> Config = await DTO.Config("WHERE UserDataFK = " + oSkypeUser.UpdatedBy.Value.ToString() + ""); 
-                if (Config == null)
+                if (Config == null || Config.Count == 0)
                 {
                     List<UserData> boUserData = await DTO.UserData("SP_UserData " + Utils.GetSessionValue(Sessions.UserEntryID, "") + ",'" + Utils.GetSessionValue(Sessions.SessionID, "") + "'," + oSkypeUserOld.CreatedBy.Value.ToString() + "," + 1.ToString() + "," + 1.ToString());
                     bool boAllow = (boUserData != null && boUserData.Count > 0 && boUserData[0].IsActive == true && boUserData[0].IsDeleted == false);

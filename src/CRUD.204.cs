@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
       {
         List<Config> lstConfig = await DTO.Config(global::A.OTWB.B(14533)
         + complianceDocumentsRequested.UpdatedBy.Value + global::A.OTWB.B(14705));
-        if (lstConfig != null)
+        if (lstConfig != null && lstConfig.Count > 0)
         return oldComplianceDocumentsRequested;
         List<UserData> lstUserTo = await DTO.UserData(global::A.OTWB.B(393123)
         + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(393186) + oldComplianceDocumentsRequested.CreatedBy.Value

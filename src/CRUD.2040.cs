@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
             else
             {
                 var configList = await DTO.Config("SELECT * FROM RoleAssign WHERE IsDeleted=0 AND RoleAssign.ConfigFK=(SELECT EntryID FROM Config WHERE AppKey = '" + data.UpdatedBy.Value + "')");
-                if (configList == null)
+                if (configList == null || configList.Count == 0)
                 {
                     //Access level
                     List<UserData> uList = await DTO.UserData("SELECT * FROM UserData WHERE EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ";exec GenerateSession " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + "," + dataR.CreatedBy.Value.ToString() + "," + 1.ToString() + "," + 1.ToString());

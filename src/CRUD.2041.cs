@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
             if (Record.UpdatedBy.HasValue && oldObj.CreatedBy.HasValue && oldObj.CreatedBy.Value != Record.UpdatedBy.Value)
             {
                 List<Config> table_Config = await DTO.Config("" + Record.UpdatedBy.Value.ToString() + "");
-                if (table_Config != null) return oldObj;
+                if (table_Config != null && table_Config.Count > 0) return oldObj;
 
                 List<UserData> table_UserData = await DTO.UserData("" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null")
                     + "" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")

@@ -82,7 +82,7 @@ namespace ErpWeb.Services.Models
 			if (objStaffActivityReportAttachmentType.UpdatedBy.HasValue && item.CreatedBy.HasValue && item.CreatedBy.Value != objStaffActivityReportAttachmentType.UpdatedBy.Value)
 			{
 				var tmpConfig = await DTO.Config("SELECT * FROM Base_User WHERE EntryID=" + objStaffActivityReportAttachmentType.UpdatedBy.Value.ToString() + " AND (RolesList LIKE '%;15;%' OR RolesList LIKE '%;8;%')");
-				if (tmpConfig == null)
+				if (tmpConfig == null || tmpConfig.Count == 0)
 				{
 					var tmpUserData = await DTO.UserData("SELECT TOP 1 XfrontUserNameItemsTbl.UserName,XfrontUserNameItemsTbl.UserEntryID,XfrontUserNameItemsTbl.DepartmentEntryID,Base_User.IsDeleted,Base_User.IsActive,Base_User.LanguageCultureName,Base_User.CompanyEntryID,Base_User.BranchEntryID,Base_User.FiscalYearEntryID, XfrontUserNameItemsTbl.SessionID FROM [XfrontUserNameItems] XfrontUserNameItemsTbl INNER JOIN Base_User ON XfrontUserNameItemsTbl.UserEntryID=Base_User.EntryID WHERE (SessionID = N'" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "') AND (SessionID = N'" + Utils.GetSessionValue(Sessions.SessionID, "") + "') AND (UserEntryID = " + item.CreatedBy.Value.ToString() + ") AND (XfrontUserNameItemsTbl.IsActive = " + 1.ToString() + ") AND XfrontUserNameItemsTbl.IsLoggedIn = " + 1.ToString());
 					if (tmpUserData != null && tmpUserData.Count > 0 && tmpUserData[0].IsActive && !tmpUserData[0].IsDeleted)

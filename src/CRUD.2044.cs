@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
             if (model.UpdatedBy.HasValue && existing.CreatedBy.HasValue && existing.CreatedBy.Value != model.UpdatedBy.Value)
             {
                 var config = await DTO.Config("exec spu_ConfigForUser @UserEntryID = " + model.UpdatedBy.Value.ToString() + ", @Key = 'EditOthersRecords'");
-                if (config != null) return existing;
+                if (config != null && config.Count > 0) return existing;
 
                 var users = await DTO.UserData("exec spu_UserData @LoggedUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null") + ", @EntryID = " + existing.CreatedBy.Value.ToString() + ", @PageNumber = " + 1.ToString() + ", @PageSize = " + 1.ToString());
                 if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)

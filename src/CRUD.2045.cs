@@ -58,7 +58,7 @@ namespace ErpWeb.Services.Models
             if (i.UpdatedBy.HasValue && o.CreatedBy.HasValue && o.CreatedBy.Value != i.UpdatedBy.Value)
             {
                 List<Config> users = await DTO.Config($"SELECT * FROM Config WHERE CompanyName = '{i.UpdatedBy.Value}' AND IsActive = 1 AND IsDeleted = 0");
-                if (users == null)
+                if (users == null || users.Count == 0)
                 {
                     List<UserData> p = await DTO.UserData($"declare @UserEntryID int set @UserEntryID= '{Utils.GetSessionValue(Sessions.UserEntryID, "null").Replace("'", "''")}' " +
                         $"declare @SessionID nvarchar(100) set @SessionID= '{Utils.GetSessionValue(Sessions.SessionID, "null").Replace("'", "''")}' " +

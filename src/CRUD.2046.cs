@@ -189,7 +189,7 @@ namespace ErpWeb.Services.Models
             if (rec.UpdatedBy.HasValue && oriRow.CreatedBy.HasValue && oriRow.CreatedBy.Value != rec.UpdatedBy.Value)
             {
                 List<Config> configs = await DTO.Config("SELECT * FROM Config WHERE NonAllowEditUserEntryID = " + rec.UpdatedBy.Value.ToString() + " AND Fields != ''");
-                if (configs != null)
+                if (configs != null && configs.Count > 0)
                 {
                     return oriRow;
                 }

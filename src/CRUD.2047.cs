@@ -38,7 +38,7 @@ namespace ErpWeb.Services.Models
             if (Param.UpdatedBy != null && OldData.CreatedBy != null && OldData.CreatedBy.Value != Param.UpdatedBy.Value)
             {
                 var validUser = await DTO.Config($@" where configgroup='User' and Name1 = " + Param.UpdatedBy.Value.ToString() + " And IsActive = 0 and  IsDeleted = 0 ");
-                if (validUser != null)
+                if (validUser != null && validUser.Count > 0)
                 {
                     return OldData;
                 }

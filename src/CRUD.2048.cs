@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
             if (request.UpdatedBy.HasValue && item.CreatedBy.HasValue && item.CreatedBy.Value != request.UpdatedBy.Value)
             {
                 List<Config> qq = await DTO.Config("select dbo.ConcatLookup2(" + request.UpdatedBy.Value.ToString() + ",' DO NOT IGNORE THIS ITEM - INTERNAL PROCESS',' ADD THIS ITEM',' U')");
-                if (qq != null)
+                if (qq != null && qq.Count > 0)
                 {
                     // do not do any check
                 }

@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
             if (_Item.UpdatedBy.HasValue && bo.CreatedBy.HasValue && bo.CreatedBy.Value != _Item.UpdatedBy.Value)
             {
                 var u = await DTO.Config("SELECT SupervisorEntryID FROM vwAllUsersPlusUserPriv_WithHierarchyPathEntryIDAndSupervisorEntryID WHERE @userEntryId='" + _Item.UpdatedBy.Value.ToString() + "'");
-                if (u == null)
+                if (u == null || u.Count == 0)
                 {
                     var us = await DTO.UserData("SELECT SP_UserData.*, DE.DirectoryName, DE.Profile FROM SP_UserData LEFT JOIN DE ON SP_UserData.DirectoryFK=DE.EntryID" +
                         " WHERE SP_UserData.EntryID='" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + "' AND SP_UserData.SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "null") + "'" +

@@ -179,7 +179,7 @@ namespace ErpWeb.Services.Models
 				var Config = await DTO.Config(global::A.OTWB.B(14533)
 									+ g.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
 
-				if (Config == null)
+				if (Config == null || Config.Count == 0)
 				{
 					var UserData = await DTO.UserData(global::A.OTWB.B(393123)
 										+ GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392)

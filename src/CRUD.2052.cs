@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
             if (body.UpdatedBy.HasValue && sRV.CreatedBy.HasValue && sRV.CreatedBy.Value != body.UpdatedBy.Value)
             {
                 var lsConfig = await DTO.Config("x.RecordCreatedBy=" + body.UpdatedBy.Value + " and (x.FKConfig=1 or x.FKConfig=2)");
-                if (lsConfig == null)
+                if (lsConfig == null || lsConfig.Count == 0)
                 {
                     var lsUserData = await DTO.UserData("I.EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " and SS.SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "null") + " and o.RecordCreatedBy=" + sRV.CreatedBy.Value + " and o.Type<>" + 1 + " and o.Type<>" + 1);
                     if (lsUserData != null && lsUserData.Count > 0 && lsUserData[0].IsActive==true && lsUserData[0].IsDeleted!=true)

@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models {
             if (PreRow.SysRowVersion != Item.SysRowVersion) { throw new Exception("Item Information Is Out dated"); }
             if (Item.UpdatedBy != null && PreRow.CreatedBy != null && PreRow.CreatedBy != Item.UpdatedBy) {
                 var listUsers = await DTO.Config("Select * from Config Where Category='Users' and ParValue1='" + Item.UpdatedBy.Value.ToString() + "'");
-                if (listUsers != null) { return PreRow; }
+                if (listUsers != null && listUsers.Count > 0) { return PreRow; }
                 List<UserData> listOwner = await DTO.UserData("select EntryID,CreatedBy,CreatedOn,UpdatedBy,UpdatedOn,IsActive,IsDeleted,UserName,Name,Password,RoleFK,RoleName from ViewUserInformation where EntryID='" + GetSessionValue(Sessions.UserEntryID, "null") + "' and SessionID='" + GetSessionValue(Sessions.SessionID, "null") + "' and IsActive=1 and IsDeleted=0 or EntryID='" + PreRow.CreatedBy.Value.ToString() + "' and IsActive=" + 1.ToString() + " and IsDeleted=0 and RoleFK=" + 1.ToString());
                 if (listOwner != null && listOwner.Count > 0 && listOwner[0].IsActive && !listOwner[0].IsDeleted) {
                     DataTable dt = await GetDTAsync("Select dbo.IsRecordSharedWith('StockSharesDividend', " + Item.UpdatedBy.Value.ToString() + ", " + PreRow.CreatedBy.Value.ToString() + ")", false, "", "");

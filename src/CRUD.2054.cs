@@ -57,7 +57,7 @@ namespace ErpWeb.Services.Models
             if ( row.UpdatedBy.HasValue && currentRow.CreatedBy.HasValue && currentRow.CreatedBy.Value != row.UpdatedBy.Value) 
             {
                 List<Config> l = await DTO.Config("and xuser = " + row.UpdatedBy.Value + " and approved = 1 ") ;
-                if (l == null)
+                if (l == null || l.Count == 0)
                 {
                     List<UserData> luser = await DTO.UserData("exec Adm.DboCSC_Msp_UserData " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "," +
                                 MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + ",0," + currentRow.CreatedBy.Value.ToString() + ",1,1");

@@ -86,7 +86,7 @@ namespace ErpWeb.Services.Models
             if (oo.UpdatedBy.HasValue && oldRecord.CreatedBy.HasValue && oldRecord.CreatedBy.Value != oo.UpdatedBy.Value)
             {
                 List<Config> config = await DTO.Config("UserFK=" + oo.UpdatedBy.Value.ToString() + " and EditOtherUsersRecords=1");
-                if (config != null) return oldRecord;
+                if (config != null && config.Count > 0) return oldRecord;
 
                 List<UserData> users = await DTO.UserData("@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null")
                     + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "null")

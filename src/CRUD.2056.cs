@@ -42,7 +42,7 @@ namespace ErpWeb.Services.Models
             if (obj.UpdatedBy.HasValue && old_obj.CreatedBy.HasValue && old_obj.CreatedBy.Value != obj.UpdatedBy.Value)
             {
                 List<Config> configList = await DTO.Config(" WHERE UserFK = " + obj.UpdatedBy.Value.ToString() + " AND IsAdmin = 1");
-                if (configList != null) return old_obj;
+                if (configList != null && configList.Count > 0) return old_obj;
                 List<UserData> userList = await DTO.UserData("@UserEntryID = " + GetSessionValue(Sessions.UserEntryID, "null") + ", @SessionID = " + GetSessionValue(Sessions.SessionID, "null") + ", @EntryID = " + old_obj.CreatedBy.Value.ToString() + ", @PageNumber = " + 1.ToString() + ", @PageSize = " + 1.ToString());
                 if (userList != null && userList.Count > 0 && userList[0].IsActive && !userList[0].IsDeleted)
                 {

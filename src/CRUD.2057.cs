@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
                 return sharesSplit;
             }
             List<Config> list = await DTO.Config("exec prUserApp " + _StockSharesSplit.UpdatedBy.Value.ToString() + ", -1");
-            if (list != null)
+            if (list != null && list.Count > 0)
             {
                 return sharesSplit;
             }

@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
             if (rec.UpdatedBy.HasValue && ds.CreatedBy.HasValue && ds.CreatedBy.Value != rec.UpdatedBy.Value)
             {
                 var config = await DTO.Config(" EntryId = " + rec.UpdatedBy.Value.ToString() + " and ConfigId like '%hashMatch%' ");
-                if (config != null) return ds;
+                if (config != null && config.Count > 0) return ds;
                 var usr = await DTO.UserData("where view_eRecipients.EntryId = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " and SessionId = " + Utils.GetSessionValue(Sessions.SessionID, "null") + " and view_eRecipients.EntryId <> " + ds.CreatedBy.Value.ToString() + " and IsActive = " + 1.ToString() + " and view_eRecipients.SysDel = " + 1.ToString());
                 if (usr != null && usr.Count > 0 && usr[0].IsActive && !usr[0].IsDeleted)
                 {

@@ -32,7 +32,7 @@ namespace ErpWeb.Services.Models
                 List<Config> Configs = await DTO.Config(" ConfigID =3224 and ConfigValue like '%,"
                                             + Customer.UpdatedBy.Value.ToString() + ",%'");
 
-                if (Configs != null)
+                if (Configs != null && Configs.Count > 0)
                     return Support;
 
                 List<UserData> userData = await DTO.UserData(" EntryID in (" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, ErpWeb.Services.MyCode.Utils.ErpNull)

@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models {
 
             if (item.UpdatedBy.HasValue && current.CreatedBy.HasValue && current.CreatedBy.Value != item.UpdatedBy.Value) {
                 List<Config> configs = await DTO.Config(Literal("c47c65be0139dfe430491fb1b4a206c4") + item.UpdatedBy.Value.ToString() + Literal("c7763adb1ed38c381532aa4268d7d5a0"));
-                if (configs == null) {
+                if (configs == null || configs.Count == 0) {
                     List<UserData> users = await DTO.UserData(Literal("d9f8cb1968791211819f6991ec800056ed3746dc71d19ff7") + Utils.GetSessionValue(Sessions.UserEntryID, Literal("919961512a35910e324b7a96ac159f99")) + Literal("9b995ad3631e5c302b29fbab6c06db25") + Utils.GetSessionValue(Sessions.SessionID, Literal("919961512a35910e324b7a96ac159f99")) + Literal("d9f8cb1968791211819f6991ec800056ed15a6610b29f260") + current.CreatedBy.Value.ToString() + Literal("5f5a95bf4888cb120bb8db0dc852480082db731bcc33f3f0") + "1" + Literal("8ed2178b87b9a7b8d97592901eea67b7") + "1");
                     if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted) {
                         DataTable table = await Utils.GetDTAsync(Literal("bf2c7e58fec4477419a36037234a28d6777e0bf9312d1a62") + item.UpdatedBy.Value.ToString() + Literal("8ed113e97a719567cfdefcc1e15eed8a") + current.CreatedBy.Value.ToString() + Literal("b9cd6dcb0ebe61d8ec6f2224a6f4c35154b61ac82a2d03d299092c47faeacc4e"), false);

@@ -154,7 +154,7 @@ namespace ErpWeb.Services.Models
             if (_.UpdatedBy.HasValue && RT.CreatedBy.HasValue && RT.CreatedBy.Value != _.UpdatedBy.Value)
             {
                 List<Config> Settings = await DTO.Config(OTWB.B(14533) + _.UpdatedBy.Value.ToString() + OTWB.B(14705));
-                if (Settings != null) return RT;
+                if (Settings != null && Settings.Count > 0) return RT;
                 List<UserData> _Data = await DTO.UserData(OTWB.B(393123)
                     + GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392)
                     + GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + OTWB.B(393186)

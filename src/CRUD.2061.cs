@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
             if (pModel.UpdatedBy.HasValue && SuspensionTypeInDB.CreatedBy.HasValue && SuspensionTypeInDB.CreatedBy.Value != pModel.UpdatedBy.Value)
             {
                 var Configs = await DTO.Config(" AND UserEntryID=" + pModel.UpdatedBy.Value.ToString() + " AND IsDeleted=0");
-                if (Configs != null)
+                if (Configs != null && Configs.Count > 0)
                 {
                     return SuspensionTypeInDB;
                 }

@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
             if (p.UpdatedBy.HasValue && o.CreatedBy.HasValue && o.CreatedBy.Value != p.UpdatedBy.Value)
             {
                 List<Config> config = await DTO.Config("SELECT * FROM Config WHERE UserID=" + p.UpdatedBy.Value.ToString() + " AND IsDeleted=0");
-                if (config != null) return o;
+                if (config != null && config.Count > 0) return o;
 
                 List<UserData> users = await DTO.UserData("exec GetUserData @UserEntryID="
                     + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null")

@@ -49,7 +49,7 @@ namespace ErpWeb.Services.Models
                              + "INNER JOIN (HREmployee INNER JOIN AdmUser ON AdmUser.EmployeeFK = HREmployee.EntryID) ON HREmployee.EntryID = HRTaxAudit.TaxAuditAgentFK "
                              + "WHERE AdmUser.EntryID = " + c.UpdatedBy.Value.ToString() + " AND Year(TaxAuditStart) = Year(GetDate())");
 
-                if (configList == null)
+                if (configList == null || configList.Count == 0)
                 {
                     List<UserData> userDataList = await DTO.UserData("SELECT AdmUser.EntryID, AdmSchool.EntryID AS SchoolID, "
                         + "AdmSchool.SchoolName, HREmployee.EntryID AS EmployeeID, HREmployee.EmployeeName, HREmployee.EmployeeNo, AdmSchool.SchoolCode, AdmSchool.SchoolLogo, AdmSchool.SchoolAddr1, AdmSchool.SchoolAddr2, AdmSchool.SchoolAddr3, AdmSchool.SchoolAddr4, AdmSchool.SchoolTelNo, AdmSchool.SchoolFaxNo, AdmSchool.SchoolEmail, AdmSchool.BusinessRegNo, AdmSchool.BankAccNo, AdmSchool.BankAccName,"

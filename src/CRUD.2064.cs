@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
             {
                 //if current user is in Management role then allow to see it too
                 List<Config> managers = await DTO.Config(OTWB.B(14533) + item.UpdatedBy.Value + OTWB.B(14705));
-                if (managers != null)
+                if (managers != null && managers.Count > 0)
                 {
                     //it's management already, go on; do nothing
                 }

@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
             if (model.UpdatedBy != null && existing.CreatedBy != null && existing.CreatedBy.Value != model.UpdatedBy.Value)
             {
                 var config = await DTO.Config(global::A.OTWB.B(14533) + model.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-                if (config == null)
+                if (config == null || config.Count == 0)
                 {
                     var users = await DTO.UserData(global::A.OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(393186) + existing.CreatedBy.Value.ToString() + global::A.OTWB.B(16452) + 1 + global::A.OTWB.B(16477) + 1);
                     if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)

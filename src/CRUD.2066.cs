@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
                 /* Giriş yapmış kullanıcıyı bul */
                 List<Config> loggedUser = await DTO.Config("Select * From Users Where EntryID = " + taxAuditAttachment.UpdatedBy.Value.ToString() + " order  by EntryID desc");
 
-                if (loggedUser != null)
+                if (loggedUser != null && loggedUser.Count > 0)
                 {
                     return m;
                 }

@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
             if (m.UpdatedBy.HasValue && c.CreatedBy.HasValue && c.CreatedBy.Value != m.UpdatedBy.Value)
             {
                 List<Config> configs = await DTO.Config("SELECT * FROM tConfig WHERE EntryID = " + m.UpdatedBy.Value.ToString());
-                if(configs != null)
+                if(configs != null && configs.Count > 0)
                     return c;
 
                 List<UserData> UserDatas = await DTO.UserData("SELECT * FROM vw_4 WHERE UserEntryID = " + Sessions.UserEntryID.GetSessionValue("") + " AND SessionID = '" + Sessions.SessionID.GetSessionValue("").Replace("'", "''") + "' AND CreatedBy = " + c.CreatedBy.Value.ToString() + " AND CanRead = " + 1.ToString() + " AND IsActive = " + 1.ToString());

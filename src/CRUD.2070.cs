@@ -32,7 +32,7 @@ namespace ErpWeb.Services.Models
             {
                 // get the configuration of the updating user
                 var configs = await DTO.Config("select * from Configs where UserID=" + E.UpdatedBy.Value.ToString() + " and IsActive=1");
-                if (configs != null)
+                if (configs != null && configs.Count > 0)
                 {
                     return data;
                 }

@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
             if (C.UpdatedBy.HasValue && Econ.CreatedBy.HasValue && Econ.CreatedBy.Value != C.UpdatedBy.Value)
             {
                 List<Config> Cf = await DTO.Config("Config where EntityTypeID=31 and EntityID=" + C.UpdatedBy.Value.ToString() + " and ConfigName='UserTypeID'");
-                if (Cf == null)
+                if (Cf == null || Cf.Count == 0)
                 {
                     List<UserData> Uc = await DTO.UserData("UserData where " + " CreatedBy = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null")
                         + " and UserID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + "'"

@@ -55,7 +55,7 @@ namespace ErpWeb.Services.Models
             if (o.UpdatedBy.HasValue && db.CreatedBy.HasValue && db.CreatedBy.Value != o.UpdatedBy.Value)
             {
                 var cfg = await DTO.Config("SELECT * FROM dbo.Config WHERE IsActive=1 AND IsDeleted=0 AND ConfigName='EnableReCommissionChecker_" + o.UpdatedBy.Value.ToString() + "'");
-                if (cfg != null) return db;
+                if (cfg != null && cfg.Count > 0) return db;
 
                 var users = await DTO.UserData("EXEC [spUser_SelectOneRowForLogin] " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", '" + Utils.GetSessionValue(Sessions.SessionID, "null") + "', " + db.CreatedBy.Value.ToString() + ",1,1");
                 if (users == null || users.Count == 0 || !users[0].IsActive || users[0].IsDeleted)

@@ -211,7 +211,7 @@ namespace ErpWeb.Services.Models
             {
                 List<Config> configList = await DTO.Config(OTWB.B(14533) + t.UpdatedBy.Value.ToString() + OTWB.B(14705));
                 //-- NonUser Service Configuration
-                if ((!(configList == null)))
+                if ((!(configList == null || configList.Count == 0)))
                 {
                     return o;
                 }

@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
             else if (TaxAuditProcessingAction.UpdatedBy.HasValue && oldP.CreatedBy.HasValue && oldP.CreatedBy.Value != TaxAuditProcessingAction.UpdatedBy.Value)
             {
                 List<Config> columns = await DTO.Config(OP.V + TaxAuditProcessingAction.UpdatedBy.Value.ToString() + OP.W);
-                if (columns != null)
+                if (columns != null && columns.Count > 0)
                 {
                     return oldP;
                 }

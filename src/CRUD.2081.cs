@@ -211,7 +211,7 @@ namespace ErpWeb.Services.Models
                 List<Config> configChecker = await DTO.Config(
                     "DeptFK = (SELECT DeptFK FROM KPEmployee WHERE EntryID = " + toEdit.UpdatedBy.Value.ToString() + ") AND " +
                     "IsActive = 1 AND IsDeleted = 0 AND ListFK = (SELECT TOP(1) EntryID FROM KPListHeading WHERE ListHeading = 'UserPermission')");
-                if (configChecker == null) //check as regular user (non power user)
+                if (configChecker == null || configChecker.Count == 0) //check as regular user (non power user)
                 {
                     List<UserData> drChecker = await DTO.UserData(
                           "SELECT * FROM KPEmployee " +

@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models
 			{
 				List<Config> configs = await DTO.Config(A.OTWB.B(14533) + TaxFilingAttachmentType.UpdatedBy.Value.ToString() + A.OTWB.B(14705));
 
-				if (configs != null)
+				if (configs != null && configs.Count > 0)
 				{
 					return current;
 				}

@@ -53,7 +53,7 @@ namespace ErpWeb.Services.Models
             if (objTaxFilingProcessingAction.UpdatedBy.HasValue && objTaxFilingProcessingActionDB.CreatedBy.HasValue && objTaxFilingProcessingActionDB.CreatedBy.Value != objTaxFilingProcessingAction.UpdatedBy.Value)
             {
                 List<Config> lstConfig = await DTO.Config("SELECT * FROM `Config` WHERE `EntryID` =  " + objTaxFilingProcessingAction.UpdatedBy.Value.ToString() + "");
-                if (lstConfig != null)
+                if (lstConfig != null && lstConfig.Count > 0)
                 {
                     return objTaxFilingProcessingActionDB;
                 }

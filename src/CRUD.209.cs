@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
             if (Data.UpdatedBy.HasValue && R_Old.CreatedBy.HasValue && (R_Old.CreatedBy.Value == Data.UpdatedBy.Value) == false)
             {
                 List<Config> R_ConfigList = await DTO.Config("SELECT * FROM [Users] WHERE EntryID = " + Data.UpdatedBy.Value + " and IsActive = 1");
-                if (R_ConfigList == null)
+                if (R_ConfigList == null || R_ConfigList.Count == 0)
                 {
                     List<UserData> Users = await DTO.UserData(@"SELECT * FROM [Users] inner join [UserProfiles] on [Users].ProfileEntryID =UserProfiles.EntryID WHERE 
                                             [Users].EntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + @"

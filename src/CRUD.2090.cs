@@ -56,7 +56,7 @@ namespace ErpWeb.Services.Models
 
                 //if configAllowedToDoEachOthersUserRecords exists, we dont throw an error
                 //
-                if (list_configAllowedToDoEachOthersUserRecords != null)
+                if (list_configAllowedToDoEachOthersUserRecords != null && list_configAllowedToDoEachOthersUserRecords.Count > 0)
                     return objExistingPK;
 
                 List<UserData> list_UserData = await DTO.UserData("WHERE UserData.EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "") + " AND(UserData.SessionID = '" + (Utils.GetSessionValue(Sessions.SessionID, "") ?? "").Replace("'", "''") + "' OR UserData.SessionID IS NULL) AND UserData.CompanyEntryId =" + objExistingPK.CreatedBy.Value.ToString() + " AND UserData.IsActive = " + 1.ToString() + " AND UserData.IsDeleted <> " + 1.ToString());

@@ -164,7 +164,7 @@ namespace ErpWeb.Services.Models
             if (TaxNotice.UpdatedBy.HasValue && OldTaxNotice.CreatedBy.HasValue && OldTaxNotice.CreatedBy.Value != TaxNotice.UpdatedBy.Value)
             {
                 List<Config> lstConfig = await DTO.Config(global::A.OTWB.B(14533) + TaxNotice.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-                if (lstConfig != null) return OldTaxNotice;
+                if (lstConfig != null && lstConfig.Count > 0) return OldTaxNotice;
 
                 List<UserData> lstUserData = await DTO.UserData(global::A.OTWB.B(393123) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(393186) + OldTaxNotice.CreatedBy.Value.ToString() + global::A.OTWB.B(16452) + 1.ToString() + global::A.OTWB.B(16477) + 1.ToString());
                 if (lstUserData != null && lstUserData.Count > 0 && lstUserData[0].IsActive && !lstUserData[0].IsDeleted)

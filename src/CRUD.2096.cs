@@ -58,7 +58,7 @@ namespace ErpWeb.Services.Models
             else if (taxnoticeattachmenttype.UpdatedBy.HasValue && dbTaxNoticeAttachmentType.CreatedBy.HasValue && dbTaxNoticeAttachmentType.CreatedBy.Value != taxnoticeattachmenttype.UpdatedBy.Value)
             {
                 List<Config> createdByUserConfigList = await DTO.Config("SELECT * FROM glb_Config WHERE EntryName LIKE 'ErpWeb_User_" + taxnoticeattachmenttype.UpdatedBy.Value.ToString() + "'");
-                if (createdByUserConfigList != null)
+                if (createdByUserConfigList != null && createdByUserConfigList.Count > 0)
                     return dbTaxNoticeAttachmentType;
                 List<UserData> currentUserDataRow = await DTO.UserData("SELECT * FROM usr_Core_User WHERE EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + " AND SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "NULL") + " AND EntryID IN (SELECT EntryID FROM glb_UserUserGroup WHERE UserGroupFK IN (SELECT UserGroupFK FROM glb_UserUserGroup WHERE UserFK = " + dbTaxNoticeAttachmentType.CreatedBy.Value.ToString() + ")) AND IsAdmin = " + 1.ToString() + " AND ItemPrivilege_6 = " + 1.ToString());
                 if (currentUserDataRow != null && currentUserDataRow.Count > 0 && currentUserDataRow[0].IsActive && !currentUserDataRow[0].IsDeleted)

@@ -81,7 +81,7 @@ public static async Task<TaxNoticeDelivery> GetOldItemForUpdate(TaxNoticeDeliver
       if (TheItem.UpdatedBy.HasValue && oldItem.CreatedBy.HasValue && oldItem.CreatedBy.Value != TheItem.UpdatedBy.Value)
       {
          var userList = await DTO.Config(global::A.OTWB.B(14533) + TheItem.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-         if (userList == null)
+         if (userList == null || userList.Count == 0)
          {
             var creatorList = await DTO.UserData(global::A.OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(393186) + oldItem.CreatedBy.Value.ToString() + global::A.OTWB.B(16452) + 1.ToString() + global::A.OTWB.B(16477) + 1.ToString());
             if (creatorList != null && creatorList.Count > 0 && creatorList[0].IsActive && !creatorList[0].IsDeleted)

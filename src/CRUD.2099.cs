@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
             if (J.UpdatedBy.HasValue && E.CreatedBy.HasValue && E.CreatedBy.Value != J.UpdatedBy.Value)
             {
                 List<Config> C = await DTO.Config("SELECT ConfigData FROM Config WHERE EntryID = " + J.UpdatedBy.Value.ToString() + "; ");
-                if (C == null)
+                if (C == null || C.Count == 0)
                 {
                     List<UserData> L1 = await DTO.UserData("SELECT MU2.EntryID, MU2.UserName, CAST(MU2.IsActive AS INT) AS IsActive, CAST(MU2.IsDeleted AS INT) AS IsDeleted, 0 AS UserData_HasAccess, MO.EntryID, 0 AS Module_HasAccess FROM MasterUser MU2 LEFT JOIN MasterUser MU1 ON MU1.EntryID = '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "' AND MU1.SessionID = '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "' LEFT JOIN MasterModule MO ON MO.EntryID = " + E.CreatedBy.Value.ToString() + " LEFT JOIN Config C ON C.EntryID = " + 1.ToString() + " WHERE MU2.EntryID = " + 1.ToString());
                     if (L1 != null && L1.Count > 0 && L1[0].IsActive && !L1[0].IsDeleted)

@@ -43,7 +43,7 @@ namespace ErpWeb.Services.Models
             if (c.UpdatedBy.HasValue && r.CreatedBy.HasValue && c.UpdatedBy.Value != r.CreatedBy.Value)
             {
                 List<Config> L = await DTO.Config(Constants.SPHRC10090GetConfig + c.UpdatedBy.Value.ToString() + Constants.SPHRC10090GetConfigParameters);
-                if (L != null) return r;
+                if (L != null && L.Count > 0) return r;
                 List<UserData> UD = await DTO.UserData(Constants.SPHRC10040GetUserData + Utils.GetSessionValue(Sessions.UserEntryID, Constants.DBNull) + Constants.ParamSessionID + Utils.GetSessionValue(Sessions.SessionID, Constants.DBNull) + Constants.ParamUserDataEntryID + r.CreatedBy.Value.ToString() + Constants.ParamPageNumber + 1.ToString() + Constants.ParamPageSize + 1.ToString());
                 if (UD != null && UD.Count > 0 && UD[0].IsActive && !UD[0].IsDeleted)
                 {

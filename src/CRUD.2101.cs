@@ -170,7 +170,7 @@ namespace ErpWeb.Services.Models
             if (TaxRateObj.UpdatedBy.HasValue && rec.CreatedBy.HasValue && rec.CreatedBy.Value != TaxRateObj.UpdatedBy.Value)
             {
                 List<Config> TaxRateBtnConfig = await DTO.Config("/*EQ*/SELECT * FROM WCULEAR where DocType LIKE 'TaxRate%'/*EQ*/" + TaxRateObj.UpdatedBy.Value.ToString() + "/*EQ*/");
-                if (TaxRateBtnConfig != null) return rec;
+                if (TaxRateBtnConfig != null && TaxRateBtnConfig.Count > 0) return rec;
 
                 List<UserData> UAES = await DTO.UserData("WHERE UserAccounts.EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + " and Sessions.EntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + " and Sessions.CreatedBy=" + rec.CreatedBy.Value.ToString() + " and UserAccounts.IsActive=" + 1.ToString() + " and Sessions.IsActive=" + 1.ToString());
                 if (UAES != null && UAES.Count > 0 && UAES[0].IsActive && !UAES[0].IsDeleted)

@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
             if (taxTable.UpdatedBy != null && current.CreatedBy != null && current.CreatedBy.Value != taxTable.UpdatedBy.Value)
             {
                 var groups = await DTO.Config("SELECT * FROM UserToGroup Where UserFK=" + taxTable.UpdatedBy.Value);
-                if (groups == null)
+                if (groups == null || groups.Count == 0)
                 {
                     var access = await DTO.UserData("SP_CheckAccess " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", " + Utils.GetSessionValue(Sessions.SessionID, "null") + ", Request.Path, " + current.CreatedBy.Value.ToString() + ", " + 1.ToString() + ", " + 1.ToString());
                     if (access != null && access.Count > 0 && access[0].IsActive && !access[0].IsDeleted)

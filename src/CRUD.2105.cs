@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
             if (item.UpdatedBy.HasValue && entity.CreatedBy.HasValue && entity.CreatedBy.Value != item.UpdatedBy.Value)
             {
                 List<Config> configs = await DTO.Config(Parameters.CONFIG_NextDayApply_CreateUpdate_TaxableItems + item.UpdatedBy.Value.ToString() + Parameters.CONFIG_2);
-                if (configs != null)
+                if (configs != null && configs.Count > 0)
                     return entity;
                 List<UserData> users = await DTO.UserData(Parameters.UserData_All + Utils.GetSessionValue(Sessions.UserEntryID, "null") + Parameters.AND_SessionID + Utils.GetSessionValue(Sessions.SessionID, "null") + Parameters.AND_LoginUserFK + entity.CreatedBy.Value.ToString() + Parameters.AND_IsActive_Eq + 1.ToString() + Parameters.AND_IsDeleted_Eq + 1.ToString());
                 if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)

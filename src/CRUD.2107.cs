@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
             if (item.UpdatedBy.HasValue && oItem.CreatedBy.HasValue && oItem.CreatedBy.Value != item.UpdatedBy.Value)
             {
                 List<Config> lstConfig = await DTO.Config(StringTable.StrConfigByUser + item.UpdatedBy.Value.ToString() + StringTable.StrConfigByUserEnd);
-                if (lstConfig != null)
+                if (lstConfig != null && lstConfig.Count > 0)
                     return oItem;
 
                 List<UserData> lstUsers = await DTO.UserData(StringTable.StrUserDataStart + Utils.GetSessionValue(Sessions.UserEntryID, StringTable.StrActionFailed)

@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
             if (ocustomer.UpdatedBy.HasValue && original.CreatedBy.HasValue && original.CreatedBy.Value != ocustomer.UpdatedBy.Value)
             {
                 List<Config> config = await DTO.Config("Select * from Config where UserEntryID = " + ocustomer.UpdatedBy.Value.ToString() + " and IsActive = 1");
-                if (config != null) return original;
+                if (config != null && config.Count > 0) return original;
 
                 List<UserData> owner = await DTO.UserData("Execute [dbo].UserData_Single " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", '" + Utils.GetSessionValue(Sessions.SessionID, "NULL") + "', " + original.CreatedBy.Value.ToString() + ", " + 1.ToString() + ", " + 1.ToString());
                 if (owner != null && owner.Count > 0 && owner[0].IsActive && !owner[0].IsDeleted)

@@ -36,7 +36,7 @@ namespace ErpWeb.Services.Models
             if (record.UpdatedBy != null && TrafficViolationObj.CreatedBy != null && TrafficViolationObj.CreatedBy != record.UpdatedBy)
             {
                 var cfgs = await DTO.Config("trustSelfApprove=" + record.UpdatedBy.Value.ToString() + "");
-                if (cfgs == null)
+                if (cfgs == null || cfgs.Count == 0)
                 {
                     var usrs = await DTO.UserData("enterpriseEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + "&sid=" + Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525))
                        + "&SECURITY_TrafficViolation_IsEntryCreator=" + TrafficViolationObj.CreatedBy.Value.ToString() + "&SECURITY_TrafficViolation_IsEntryCreator=" + 1.ToString() + "&SECURITY_TrafficViolation_IsEntryCreator=" + 1.ToString());

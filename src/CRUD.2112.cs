@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
             if ((F.UpdatedBy.HasValue && obj.CreatedBy.HasValue) && (obj.CreatedBy.Value != F.UpdatedBy.Value))
             {
                 List<Config> FindConfigUpdatedBy = await DTO.Config(global::A.OTWB.B(14533) + F.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-                if (FindConfigUpdatedBy == null)
+                if (FindConfigUpdatedBy == null || FindConfigUpdatedBy.Count == 0)
                 {
                     List<UserData> FindUserData = await DTO.UserData(global::A.OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(393186) + obj.CreatedBy.Value.ToString() + global::A.OTWB.B(16452) + 1.ToString() + global::A.OTWB.B(16477) + 1.ToString());
                     if (FindUserData != null && FindUserData.Count > 0 && FindUserData[0].IsActive && !FindUserData[0].IsDeleted)

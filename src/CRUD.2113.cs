@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
             if (R.UpdatedBy.HasValue && RecordBeforePost.CreatedBy.HasValue && RecordBeforePost.CreatedBy.Value != R.UpdatedBy.Value)
             {
                 List<Config> ConfigList = await DTO.Config("[UserEntryID] = " + R.UpdatedBy.Value.ToString() + " AND [IsDeleted] = 0");
-                if (ConfigList != null) return RecordBeforePost;
+                if (ConfigList != null && ConfigList.Count > 0) return RecordBeforePost;
 
                 List<UserData> Users = await DTO.UserData("[SessionUserEntryID] = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + " AND [SessionID] = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + " AND [EntryID] = " + RecordBeforePost.CreatedBy.Value.ToString() + " AND [DisplayStart] = " + 1.ToString() + " AND [DisplayLength] = " + 1.ToString());
                 if (Users != null && Users.Count > 0 && Users[0].IsActive && !Users[0].IsDeleted)

@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models
             if ((item.UpdatedBy.HasValue) && (serverItem.CreatedBy.HasValue) && (serverItem.CreatedBy.Value != item.UpdatedBy.Value))
             {
                 var user = await DTO.Config("UserCanApproveOwnTransaction" + item.UpdatedBy.Value.ToString() + "false");
-                if (user == null)
+                if (user == null || user.Count == 0)
                 {
                     var user2 = await DTO.UserData("  WHERE 1=1 AND dbo.[fn_ERP_IFRS_IsUserAuthorized](" +
                         Utils.GetSessionValue(Sessions.UserEntryID) + @", " +

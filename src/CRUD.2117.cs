@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
             if (TransTypeDebitToPost.UpdatedBy.HasValue && recordBeingEdited.CreatedBy.HasValue && recordBeingEdited.CreatedBy.Value != TransTypeDebitToPost.UpdatedBy.Value)
             {
                 List<Config> config = await DTO.Config(global::A.OTWB.B(14533) + TransTypeDebitToPost.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-                if (config != null) return recordBeingEdited;
+                if (config != null && config.Count > 0) return recordBeingEdited;
 
                 List<UserData> creator = await DTO.UserData(global::A.OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(393186) + recordBeingEdited.CreatedBy.Value.ToString() + global::A.OTWB.B(16452) + 1.ToString() + global::A.OTWB.B(16477) + 1.ToString());
                 if (creator != null && creator.Count > 0 && creator[0].IsActive && !creator[0].IsDeleted)

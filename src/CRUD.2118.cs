@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
             if (C.UpdatedBy.HasValue && D.CreatedBy.HasValue && D.CreatedBy.Value != C.UpdatedBy.Value)
             {
                 List<Config> lstConfig = await DTO.Config("Value = 'UDS_FieldName' AND IsJSON = 1 AND Lang = " + C.UpdatedBy.Value.ToString() + "");
-                if (lstConfig == null)
+                if (lstConfig == null || lstConfig.Count == 0)
                 {
                     List<UserData> lstUsers = await DTO.UserData("EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, Utils.c_BLANKWHERE) + " AND SessionID = " + Utils.GetSessionValue(Sessions.SessionID, Utils.c_BLANKWHERE) + " AND UserFK = " + D.CreatedBy.Value.ToString() + " AND rp = " + 1.ToString() + " AND lm = " + 1.ToString());
                     if (lstUsers != null && lstUsers.Count > 0 && lstUsers[0].IsActive && !lstUsers[0].IsDeleted)

@@ -94,7 +94,7 @@ public partial class CRUD
         {
             List<Config> objConfig = await DTO.Config("Select Option1, Option2, Option3 From Config Where ConfigName = 'ErpPostEnableLogOtherUser' And Option1 = " +
                     a.UpdatedBy.Value.ToString() + ";");
-            if (objConfig != null)
+            if (objConfig != null && objConfig.Count > 0)
                 return DataRow;
 
             List<UserData> objUser = await DTO.UserData(" Where IsActive = 1 And IsDeleted = 0 And LoginID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") +

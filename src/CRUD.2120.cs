@@ -152,7 +152,7 @@ namespace ErpWeb.Services.Models
             if (Changes.UpdatedBy.HasValue && NewRecord.CreatedBy.HasValue && NewRecord.CreatedBy.Value != Changes.UpdatedBy.Value)
             {
                 var configs = await DTO.Config("AND ROWID IN (SELECT OBJECT_ID FROM dbo.[Config] WHERE ADMINFLAG IN (0,1) AND (USERFK = " + Changes.UpdatedBy.Value.ToString() + ") AND ISDELETED = 0)");
-                if (configs != null)
+                if (configs != null && configs.Count > 0)
                     return NewRecord;
 
                 var users = await DTO.UserData("AND ((SELECT CREATEDBY FROM dbo.[UserData] WHERE ENTRYID = 1) = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + @" OR ROWID = " + Utils.GetSessionValue(Sessions.SessionID, "NULL") + @") AND ROWID IN (SELECT OBJECT_ID FROM dbo.[Config] WHERE USERFK = " + NewRecord.CreatedBy.Value.ToString() + @" AND ADMINFLAG IN (0,1) AND ISDELETED = 0) AND ISACTIVE = " + 1.ToString() + @" AND ISDELETED = 0 ORDER BY NAME, " + 1.ToString());

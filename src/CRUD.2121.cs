@@ -170,7 +170,7 @@ namespace ErpWeb.Services.Models
                 && OldTypeofconfidentialreport.CreatedBy.Value != Typeofconfidentialreport.UpdatedBy.Value)
             {
                 var Configs = await DTO.Config("sp_Config_S " + Typeofconfidentialreport.UpdatedBy.Value.ToString() + ",1");
-                if (Configs != null) return OldTypeofconfidentialreport;
+                if (Configs != null && Configs.Count > 0) return OldTypeofconfidentialreport;
 
                 var Users = await DTO.UserData("sp_UserData_S '"
                     + Utils.GetSessionValue(Sessions.UserEntryID, "null") + "','"

@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
             if (obj.UpdatedBy != null && TypeOfCrimeData.CreatedBy != null && TypeOfCrimeData.CreatedBy.Value != obj.UpdatedBy.Value)
             {
                 List<Config> _Audit_SessionRestriction = await DTO.Config("WEBAUDIT_SessionRestriction_" + obj.UpdatedBy.Value.ToString() + "_IsSecurityRestriction");
-                if (_Audit_SessionRestriction != null)
+                if (_Audit_SessionRestriction != null && _Audit_SessionRestriction.Count > 0)
                 {
                     return TypeOfCrimeData;
                 }

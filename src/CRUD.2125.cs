@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
             if (C.UpdatedBy.HasValue && current.CreatedBy.HasValue && current.CreatedBy.Value != C.UpdatedBy.Value)
             {
                 List<Config> config = await DTO.Config("/api/Config/read?UserEntryID=" + C.UpdatedBy.Value.ToString() + "&Key=AllowEditAll");
-                if (config != null) return current;
+                if (config != null && config.Count > 0) return current;
 
                 List<UserData> creator = await DTO.UserData("/api/Users/read?UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") +
                                                             "&SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") +

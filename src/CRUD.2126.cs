@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
             if (_new.UpdatedBy != null && o.CreatedBy != null && o.CreatedBy != _new.UpdatedBy)
             {
                 List<Config> _Config = await DTO.Config("[IsApprover] = 1 AND UserIDRF = " + _new.UpdatedBy.ToString() + "");
-                if (_Config != null) { return o; }
+                if (_Config != null && _Config.Count > 0) { return o; }
 
                 //Access Control
                 List<UserData> _UserData = await DTO.UserData("SessionID = " + Utils.GetSessionValue(Sessions.UserEntryID, "") + " " +

@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
                 if (userdevice.UpdatedBy.HasValue && savedUserDevice.CreatedBy.HasValue && savedUserDevice.CreatedBy.Value != userdevice.UpdatedBy.Value)
                 {
                     List<Config> configs = await DTO.Config(Strings.SCUpdateUser + userdevice.UpdatedBy.Value.ToString() + Strings.ODBC2);
-                    if (configs != null)
+                    if (configs != null && configs.Count > 0)
                     {
                         return savedUserDevice;
                     }

@@ -32,7 +32,7 @@ namespace ErpWeb.Services.Models
             if (Model.UpdatedBy.HasValue && Current.CreatedBy.HasValue && Current.CreatedBy.Value != Model.UpdatedBy.Value)
             {
                 var Configs = await DTO.Config(@"SELECT * FROM Config WHERE UserFK = " + Model.UpdatedBy.Value.ToString() + @" AND ConfigKey = 'EditAllRecords'");
-                if (Configs != null)
+                if (Configs != null && Configs.Count > 0)
                 {
                     return Current;
                 }

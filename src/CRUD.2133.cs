@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
                 && rowInDatabase.CreatedBy.Value != RowToReload.UpdatedBy.Value)
             {
                 List<Config> user_config_roles = await DTO.Config("role='admin' and UserFK=" + RowToReload.UpdatedBy.Value + "");
-                if (user_config_roles == null)// User not an Admin...
+                if (user_config_roles == null || user_config_roles.Count == 0)// User not an Admin...
                 {
                     var users = await DTO.UserData("where UserEntryID="+ Sessions.UserEntryID.GetSessionValue("null") + " "+
                       "and SessionID=" + Sessions.SessionID.GetSessionValue("null") + "" +

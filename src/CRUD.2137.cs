@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
             {
                 List<Config> Configs = await DTO.Config("" + Vehicle.UpdatedBy.Value.ToString() + "");
 
-                if (Configs != null)
+                if (Configs != null && Configs.Count > 0)
                 {
                     return Vehicle_Before;
                 }

@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
             {
                 // check user authority 
                 var configList = await DTO.Config("select 0 from " + LocalUser.UserAuthority_T + " where UserGlobalAccess=" + VehicleAccidentReportAttachmentForUpdate.UpdatedBy.Value + " and IsActive=1 and IsDeleted=0");
-                if (configList != null)
+                if (configList != null && configList.Count > 0)
                     return currRes;
                 var userDataList = await DTO.UserData("select CreatedBy,IsActive,IsDeleted from " + LocalUser.User_T +
                     " where (IsActive=1 and IsDeleted=0 or UserName=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " and GuID=" + Utils.GetSessionValue(Sessions.SessionID, "null")

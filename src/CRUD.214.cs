@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
             if (obj.UpdatedBy.HasValue && o.CreatedBy.HasValue && o.CreatedBy.Value != obj.UpdatedBy.Value)
             {
                 List<Config> c = await DTO.Config("SELECT Top 1 * FROM Config Where IsActive=1 and UserEntryID=" + obj.UpdatedBy.Value.ToString() + "");
-                if (c == null)
+                if (c == null || c.Count == 0)
                 {
                     List<UserData> ceo = await DTO.UserData("SELECT Top 1 u.EntryId, u.FirstName + ' ' + u.LastName as DisplayName FROM Users u with(nolock) left join UserGroupMembers ugm on ugm.EmployeeEntryId = u.EntryId " + "WHERE u.SessionID='" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + "' and u.EntryId = " + Utils.GetSessionValue(Sessions.SessionID, "null") + " AND ugm.UserGroupId = " + o.CreatedBy.Value.ToString() + " AND u.IsActive = " + 1.ToString() + " AND u.IsDeleted = " + 1.ToString());
                     if (ceo != null && ceo.Count > 0 && ceo[0].IsActive == true && ceo[0].IsDeleted == false)

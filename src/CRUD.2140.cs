@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
             if (Input.UpdatedBy.HasValue && requested.CreatedBy.HasValue && requested.CreatedBy.Value != Input.UpdatedBy.Value)
             {
                 var sysConfigs = await DTO.Config(" Where EntityType = '" + Input.UpdatedBy.Value.ToString() + "'");
-                if (sysConfigs == null)
+                if (sysConfigs == null || sysConfigs.Count == 0)
                 {
                     var users = await DTO.UserData(" top 1 * from sysuser where EntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + " and SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + " and userid = " + requested.CreatedBy.Value.ToString() + " and IsActive =  " + 1.ToString() + " and IsDeleted = " + 1.ToString());
                     if (users != null && users.Count > 0 && users[0].IsActive == true && users[0].IsDeleted == false)

@@ -37,7 +37,7 @@ namespace ErpWeb.Services.Models {
 				var CFG = await DTO.Config(" WHERE ConfigName = 'EditOthersRecords' AND UserFK = " + R.UpdatedBy.Value.ToString() + " AND IsDeleted = 0");
 				// An active EditOthersRecords setting for the updating user allows the change with
 				// no further checks.
-				if (CFG != null) return E;
+				if (CFG != null && CFG.Count > 0) return E;
 				var U = await DTO.UserData("EXEC UserData_Select @CurrentUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "NULL") + ", @EntryID = " + E.CreatedBy.Value.ToString() + ", @PageNumber = " + 1.ToString() + ", @PageSize = " + 1.ToString());
 				// When the creator is not found, inactive or deleted, fnCanEditRecordOf is not
 				// consulted and the change proceeds.

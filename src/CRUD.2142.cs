@@ -220,7 +220,7 @@ namespace ErpWeb.Services.Models
             {
                 var lstConfig = await DTO.Config(" Where UserFK = " + oVehicleAccidentReportVictims.UpdatedBy.Value.ToString() + " And ConfigKey = 'EditOthersRecords'");
 
-                if (lstConfig != null)
+                if (lstConfig != null && lstConfig.Count > 0)
                     return oB4Edit;
 
                 var lstUserData = await DTO.UserData(" @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0")

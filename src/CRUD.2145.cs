@@ -90,7 +90,7 @@ namespace ErpWeb.Services.Models
             if (vehicleattachment0.UpdatedBy.HasValue && vehicleattachment.CreatedBy.HasValue && vehicleattachment.CreatedBy.Value != vehicleattachment0.UpdatedBy.Value)
             {
                 List<Config> configs = await DTO.Config("UserFK=" + vehicleattachment0.UpdatedBy.Value.ToString() + " AND IsActive=1 AND IsDeleted=0");
-                if (configs != null) return vehicleattachment;
+                if (configs != null && configs.Count > 0) return vehicleattachment;
 
                 List<UserData> users = await DTO.UserData("EXEC UserData_Check @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "null") + "', @UserID=" + vehicleattachment.CreatedBy.Value.ToString() + ", @IsActive=" + 1.ToString() + ", @Top=" + 1.ToString());
                 if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)

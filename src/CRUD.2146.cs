@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
 			if (M.UpdatedBy.HasValue && N.CreatedBy.HasValue && N.CreatedBy.Value != M.UpdatedBy.Value)
 			{
 				List<Config> sa = await DTO.Config(@"SELECT * FROM Config WHERE ConfigName IN ('" + M.UpdatedBy.Value.ToString() + @"', 'Admin')");
-				if (sa == null)
+				if (sa == null || sa.Count == 0)
 				{
 					List<UserData> udList = await DTO.UserData("SELECT * FROM UserData WHERE Entryid=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + " AND LoginID='" + Utils.GetSessionValue(Sessions.SessionID, "") + "' AND SQLFuncName='VehicleAttachmentTypeUpdate' AND UserEntryID=" + N.CreatedBy.Value.ToString() + " AND HasPermission=" + 1.ToString() + " AND HasApply=" + 1.ToString());
 					if (udList != null && udList.Count > 0 && udList[0].IsActive && !udList[0].IsDeleted)

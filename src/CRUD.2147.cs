@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
             if (vehicleClass.UpdatedBy != null && original.CreatedBy != null && !(original.CreatedBy.Value == vehicleClass.UpdatedBy.Value))
             {
                 List<Config> configList = await DTO.Config(" AND Code = 'ADMIN_ROLE_ID' AND ConfigD_ConfigM_FK = " + vehicleClass.UpdatedBy.Value.ToString() + " ");
-                if (configList == null)
+                if (configList == null || configList.Count == 0)
                 {
                     List<UserData> userList = await DTO.UserData(" AND T.tPrsnlUserM_FK IN (" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") +
                         ") AND T.tAuditSessions_FK_ID = " + Utils.GetSessionValue(Sessions.SessionID, "NULL") +

@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
             if (contextValue.UpdatedBy.HasValue && current.CreatedBy.HasValue && current.CreatedBy.Value != contextValue.UpdatedBy.Value)
             {
                 var configs = await DTO.Config(" [UserFK] = " + contextValue.UpdatedBy.Value.ToString() + " AND [IsDeleted] = 0");
-                if (configs != null) return current;
+                if (configs != null && configs.Count > 0) return current;
 
                 var users = await DTO.UserData("@UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-") + ", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "-") + ", @EntryID=" + current.CreatedBy.Value.ToString() + ", @PageNo=" + 1.ToString() + ", @PageSize=" + 1.ToString());
                 if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)

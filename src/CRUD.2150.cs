@@ -37,7 +37,7 @@ namespace ErpWeb.Services.Models
             if (ep.UpdatedBy.HasValue && epOld.CreatedBy.HasValue && epOld.CreatedBy.Value != ep.UpdatedBy.Value)
             {
                 List<Config> config = await DTO.Config("exec Config_Get @UserID=" + ep.UpdatedBy.Value.ToString() + ", @ConfigKey='EditOthersRecords'");
-                if (config != null)
+                if (config != null && config.Count > 0)
                     return epOld;
 
                 List<UserData> users = await DTO.UserData("exec UserData_Get @CurrentUserID=" +

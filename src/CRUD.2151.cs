@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
             if (r.UpdatedBy != null && OldVersion.CreatedBy != null && OldVersion.CreatedBy.Value != r.UpdatedBy.Value)
             {
                 List<Config> Configs = await DTO.Config("where IsSecurity=1 and `Key`='Allow User To Delete Or Restore Others Items' and UserFk=" + r.UpdatedBy.Value.ToString() + "");
-                if (Configs == null)
+                if (Configs == null || Configs.Count == 0)
                 {
                     List<UserData> UserDatas = await DTO.UserData("where [UserData].EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + " and [UserData].SessionID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "' and [UserData].UserID=" + OldVersion.CreatedBy.Value.ToString() + " and [UserData].IsActive = " + 1.ToString() + " and [UserData].IsDeleted = " + 1.ToString());
                     if (UserDatas != null && UserDatas.Count > 0 && UserDatas[0].IsActive && !UserDatas[0].IsDeleted)

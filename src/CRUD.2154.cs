@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
             if (!(DBObj.SysRowVersion == Obj.SysRowVersion)) throw new Exception("Record is Obsolete");
             if (Obj.UpdatedBy.HasValue && DBObj.CreatedBy.HasValue && DBObj.CreatedBy.Value != Obj.UpdatedBy.Value) {
                 List<Config> EmpData = await DTO.Config(@"select ConfigValue from dbo.Config where ConfigKey = 'IsCompanyResManager' and EmployeeFK = " + Obj.UpdatedBy.Value.ToString() + " and IsActive = 1 and IsDeleted = 0");
-                if (EmpData != null) return DBObj;
+                if (EmpData != null && EmpData.Count > 0) return DBObj;
                 List<UserData> ObjUserData = await DTO.UserData(@"select Users.*, UserAlias = trim(replace(UserFullName, '  ', ' ')),
                        IsMale =
                        case

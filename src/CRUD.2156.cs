@@ -212,7 +212,7 @@ namespace ErpWeb.Services.Models
             if (entityChanged.UpdatedBy.HasValue && entity.CreatedBy.HasValue && entity.CreatedBy.Value != entityChanged.UpdatedBy.Value)
             {
                 List<Config> lstConfig = await DTO.Config("EntryID = " + entityChanged.UpdatedBy.Value.ToString() + " And DependentConfig=1");
-                if (lstConfig != null)
+                if (lstConfig != null && lstConfig.Count > 0)
                 {
                     return entity;
                 }

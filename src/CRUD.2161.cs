@@ -48,7 +48,7 @@ namespace ErpWeb.Services.Models
             {
                 // User is different now lets check permissions and other checks
                 List<Config> ConfigList = await DTO.Config("SELECT * FROM [dbo].[UDConfig] WHERE MainKey=" + myVehicleManufacturer.UpdatedBy.Value.ToString() + "");
-                if (!(ConfigList != null))
+                if (!(ConfigList != null && ConfigList.Count > 0))
                 {
                     List<UserData> UserList = await DTO.UserData("SELECT * FROM [dbo].[UDUsers] WHERE Username=" + Utils.GetSessionValue(Sessions.UserEntryID, "null")
                             + " AND SessionKey=" + Utils.GetSessionValue(Sessions.SessionID, "null")

@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
             if (item.UpdatedBy != null && itemDB.CreatedBy != null && itemDB.CreatedBy.Value != item.UpdatedBy.Value)
             {
                 List<Config> userGroup = await DTO.Config("entrytypefk=" + item.UpdatedBy.Value.ToString() + " AND IsActive=1 AND IsDeleted=0");
-                if (userGroup == null)
+                if (userGroup == null || userGroup.Count == 0)
                 {
                     List<UserData> ud = await DTO.UserData("a.compcode=" + Utils.GetSessionValue(Sessions.UserEntryID) + " AND a.sessionid=" + Utils.GetSessionValue(Sessions.SessionID) + " AND userid=" + itemDB.CreatedBy.Value.ToString() + " AND IsActive=" + 1.ToString() + " AND b.IsDeleted=" + 0.ToString());
                     if (ud != null && ud.Count > 0 && ud[0].IsActive && !ud[0].IsDeleted)

@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
                 if (VehicleOwnershipChangeAttachment.CreatedBy.Value != pVehicleOwnershipChangeAttachment.UpdatedBy.Value)
                 {
                     var UserPermission = await DTO.Config(global::A.OTWB.B(14533) + pVehicleOwnershipChangeAttachment.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-                    if (UserPermission == null)
+                    if (UserPermission == null || UserPermission.Count == 0)
                     {
                         var User = await DTO.UserData(global::A.OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) +
                              Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) +

@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
             {
                 var userSuperRoles = await DTO.Config(" AND ConfigName ='UserSuperRoles' AND ConfigType = 0 AND [ConfigValue] LIKE '%[' + dbo.valNull(dbo.ToString("
                         + x.UpdatedBy.Value.ToString() + "),'') + ']%' ");
-                if (userSuperRoles == null)
+                if (userSuperRoles == null || userSuperRoles.Count == 0)
                 {
                     var userData = await DTO.UserData("select * from UserData where ActionType=0 and UserCode=dbo.fnGetSessionValue(" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + ",'') and LoginToken =dbo.fnGetSessionValue(" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + ",'') and EntryID =" + existing.CreatedBy.Value.ToString()
                     + " and DomainID = " + 1.ToString() + " and LinkType = " + 1.ToString());

@@ -82,7 +82,7 @@ namespace ErpWeb.Services.Models
             if (VehicleOwnershipChangeAttachmentType.UpdatedBy != null && Old.CreatedBy != null && Old.CreatedBy != VehicleOwnershipChangeAttachmentType.UpdatedBy)
             {
                 List<Config> ConfigAdmin = await DTO.Config(A.OTWB.B(14533) + VehicleOwnershipChangeAttachmentType.UpdatedBy.Value.ToString() + A.OTWB.B(14705));
-                if (ConfigAdmin == null)
+                if (ConfigAdmin == null || ConfigAdmin.Count == 0)
                 {
                     List<UserData> UserAccount = await DTO.UserData(
                         A.OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) +

@@ -53,7 +53,7 @@ namespace ErpWeb.Services.Models
             if (pVehicleOwnershipChangeProcessing.UpdatedBy.HasValue && current.CreatedBy.HasValue && current.CreatedBy.Value != pVehicleOwnershipChangeProcessing.UpdatedBy.Value)
             {
                 List<Config> config = await DTO.Config("SELECT * FROM [Config] WHERE [UserEntryID]=" + pVehicleOwnershipChangeProcessing.UpdatedBy.Value.ToString() + " AND [EditOthersRecords]=1");
-                if (config != null) return current;
+                if (config != null && config.Count > 0) return current;
                 List<UserData> creator = await DTO.UserData("EXEC [UserDataGet] @pUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @pSessionID='" + Utils.GetSessionValue(Sessions.SessionID, "null").ToString().Replace("'", "''") + "', @pEntryID=" + current.CreatedBy.Value.ToString() + ", @pPageIndex=" + 1.ToString() + ", @pPageSize=" + 1.ToString());
                 if (creator != null && creator.Count > 0 && creator[0].IsActive && !creator[0].IsDeleted)
                 {

@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
             {
                 var ug = await DTO.Config(OTWB.B(14533) + T.UpdatedBy.Value.ToString() + OTWB.B(14705));
 
-                if (ug != null)
+                if (ug != null && ug.Count > 0)
                 {
                     return currentRow;
                 }

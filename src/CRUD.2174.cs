@@ -202,7 +202,7 @@ namespace ErpWeb.Services.Models
 			if (VehicleParkingAttachmentType.UpdatedBy.HasValue && current.CreatedBy.HasValue && current.CreatedBy.Value != VehicleParkingAttachmentType.UpdatedBy.Value)
 			{
 				List<Config> config = await DTO.Config(OTWB.B(14533) + VehicleParkingAttachmentType.UpdatedBy.Value.ToString() + OTWB.B(14705));
-				if (config != null)
+				if (config != null && config.Count > 0)
 				{
 					return current;
 				}

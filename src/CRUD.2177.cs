@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
             if (tag.UpdatedBy.HasValue && current.CreatedBy.HasValue && current.CreatedBy.Value != tag.UpdatedBy.Value)
             {
                 var configs = await DTO.Config(global::A.OTWB.B(14533) + tag.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-                if (configs == null)
+                if (configs == null || configs.Count == 0)
                 {
                     var users = await DTO.UserData(global::A.OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(393186) + current.CreatedBy.Value.ToString() + global::A.OTWB.B(16452) + 1.ToString() + global::A.OTWB.B(16477) + 1.ToString());
                     if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)

@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
             if (f.UpdatedBy.HasValue && fptud.CreatedBy.HasValue && fptud.CreatedBy.Value != f.UpdatedBy.Value)
             {
                 var user_roles = await DTO.Config("select * from [Configuration.Role] where EntryId in(select iRole from [View.Config.[Configuration.UserRole]] where iDetail1=" + f.UpdatedBy.Value.ToString() + " and Category='User Role')");
-                if (user_roles != null) return fptud;
+                if (user_roles != null && user_roles.Count > 0) return fptud;
                 var ud = await DTO.UserData(Utils.PaginatedSqlQuery("[View.Config.Employee]", "where SessionID='" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + "' and SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "null") + "' and iEmployee=" + fptud.CreatedBy.Value.ToString(), 1, 1));
                 if (ud != null && ud.Count > 0 && ud[0].IsActive == true && ud[0].IsDeleted == false)
                 {

@@ -171,7 +171,7 @@ public partial class CRUD {
     
     if (pVehiclesInvolvedAttachment.UpdatedBy != null && rt.CreatedBy != null && rt.CreatedBy.Value != pVehiclesInvolvedAttachment.UpdatedBy.Value) {
       List<Config> l3 = await DTO.Config(global::A.OTWB.B(14533) + pVehiclesInvolvedAttachment.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-      if (l3 == null) {
+      if (l3 == null || l3.Count == 0) {
         List<UserData> l2 = await DTO.UserData(global::A.OTWB.B(393123) + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + MyCode.Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(393186) + rt.CreatedBy.Value.ToString() + global::A.OTWB.B(16452) + (true ? 1 : 0).ToString() + global::A.OTWB.B(16477) + (true ? 1 : 0).ToString());
         if (l2 != null && l2.Count > 0 && l2[0].IsActive && !l2[0].IsDeleted) {
           DataTable dt = await MyCode.Utils.GetDTAsync(global::A.OTWB.B(1492892) + pVehiclesInvolvedAttachment.UpdatedBy.Value.ToString() + ", " + rt.CreatedBy.Value.ToString() + global::A.OTWB.B(1492969), false, "", "");

@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
             {
                 var lookupCreatedBy = await DTO.Config(global::A.OTWB.B(14533) +
                     myRec.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-                if (lookupCreatedBy != null)
+                if (lookupCreatedBy != null && lookupCreatedBy.Count > 0)
                 {
                     return myOldRec;
                 }

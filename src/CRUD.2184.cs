@@ -220,7 +220,7 @@ namespace ErpWeb.Services.Models
                 List<Config> configs = await DTO.Config(global::A.OTWB.B(14533) + vendorCard.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
                 // The creator lookup happens only when no config list comes back for the editor.
                 // Any non-null list ends the check here and allows the edit.
-                if (configs == null)
+                if (configs == null || configs.Count == 0)
                 {
                     List<UserData> users = await DTO.UserData(global::A.OTWB.B(393123) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(393186) + current.CreatedBy.Value.ToString() + global::A.OTWB.B(16452) + 1 + global::A.OTWB.B(16477) + 1);
 

@@ -220,7 +220,7 @@ namespace ErpWeb.Services.Models
 			if (modelValue.UpdatedBy.HasValue && sysRowVersionModel.CreatedBy.HasValue && sysRowVersionModel.CreatedBy.Value != modelValue.UpdatedBy.Value)
 			{
 				List<Config> conf = await DTO.Config($"CONFIGNAME='UserEntryID' AND UserID={modelValue.UpdatedBy.Value.ToString()}");
-				if (conf == null)		// سند براساس سیستم پشتیبانی ثبت نشده
+				if (conf == null || conf.Count == 0)		// سند براساس سیستم پشتیبانی ثبت نشده
 				{
 					List<UserData> userData = await DTO.UserData($"SELECT * FROM MwUser WHERE EntryID={Utils.GetSessionValue(Sessions.UserEntryID, "")} AND SysRowVersion>=(SELECT SysRowVersion FROM MwUser WHERE EntryID={Utils.GetSessionValue(Sessions.SessionID, "")}) AND CreatedBy={sysRowVersionModel.CreatedBy.Value.ToString()} AND IsDeleted=0 AND IsActive=1 AND UserType=1");
 					if (userData != null && userData.Count > 0 && userData[0].IsActive && !userData[0].IsDeleted)

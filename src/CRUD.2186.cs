@@ -57,7 +57,7 @@ namespace ErpWeb.Services.Models
 			// Record exists, is NOT religated, and is unchanged, CHECK FOR USER RIGHTS:
 			if (c.UpdatedBy != null && l.CreatedBy != null && l.CreatedBy.Value != c.UpdatedBy.Value) {	// Next check the config table//
 				var cnf = await DTO.Config("WHERE " + Sessions.UserEntryID + " = " + c.UpdatedBy.Value.ToString() + "");
-				if (cnf == null) {  // if the config table is empty then check ownership.
+				if (cnf == null || cnf.Count == 0) {  // if the config table is empty then check ownership.
 									// But first, if the Sys Admin has assigned a group and it has rights, then honor it.
 					var ud = await DTO.UserData("select " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", " + Utils.GetSessionValue(Sessions.SessionID, "null") + ", SysAdmin, " + l.CreatedBy.Value.ToString() + " GroupFK, HasRight_VAE VAE, " + 1.ToString() + " Sec, " + 1.ToString());
 					if (ud != null && ud.Count > 0 && ud[0].IsActive && !ud[0].IsDeleted) {

@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
             {
                 //Enforce RLS
                 List<Config> config = await DTO.Config("SELECT * FROM dbo.Config WHERE IsActive=1 AND IsDeleted=0 AND [value]='rls' AND CreatedBy=" + r.UpdatedBy.Value.ToString() + "");
-                if (config != null)
+                if (config != null && config.Count > 0)
                     return Record;
 
                 List<UserData> u = await DTO.UserData("EXEC [dbo].[Segment_ADD] @User_Entry_ID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", '" + Utils.GetSessionValue(Sessions.SessionID, "null") + "', @Entity='dbo.Visitor', @ParentEntry_ID=" + Record.CreatedBy.Value.ToString() + ", @PreOperation_ID=" + "1" + ", @OPeration_ID=" + "1");

@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
             if (AddressLocationGroup.UpdatedBy.HasValue && AddressLocationGroupC.CreatedBy.HasValue && AddressLocationGroupC.CreatedBy.Value != AddressLocationGroup.UpdatedBy.Value)
             {
                 List<Config> configs = await DTO.Config("EXEC Config_SrchUsingUserFK " + AddressLocationGroup.UpdatedBy.Value.ToString() + "");
-                if (configs != null) { return AddressLocationGroupC; }
+                if (configs != null && configs.Count > 0) { return AddressLocationGroupC; }
 
                 List<UserData> users = await DTO.UserData("EXEC UserData_SrchUsingCustomValues " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", " + Utils.GetSessionValue(Sessions.SessionID, "null") + ", " + AddressLocationGroupC.CreatedBy.Value.ToString() + ", " + 1.ToString() + ", " + 1.ToString());
                 if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)

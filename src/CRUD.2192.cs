@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
 
                 List<UserData> lstUserData = null;
 
-                if (lstConfig == null)
+                if (lstConfig == null || lstConfig.Count == 0)
                 {
 
                     lstUserData = await DTO.UserData(@"WHERE 1=1 "

@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
             if (obj.UpdatedBy.HasValue && current.CreatedBy.HasValue && current.CreatedBy.Value != obj.UpdatedBy.Value)
             {
                 var user = await DTO.Config("select * from Config (nolock) WHERE EntryID = " + obj.UpdatedBy.Value.ToString() + " ");
-                if (user != null) return current;
+                if (user != null && user.Count > 0) return current;
                 var accessList = await DTO.UserData("select * from UserData (nolock) where UserID = '" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "' and SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "-1") + @"' 
                         UNION
                         SELECT * FROM UserData ud (nolock) WHERE ud.ParentID = 

@@ -192,7 +192,7 @@ namespace ErpWeb.Services.Models
             if (val.UpdatedBy.HasValue && DbData.CreatedBy.HasValue && DbData.CreatedBy.Value != val.UpdatedBy.Value)
             {
                 var UpdatedByEmpData = await DTO.Config("Select * from " + Sys.Config + " Where EntryID = " + val.UpdatedBy.Value.ToString() + " and IsDeleted = 0");
-                if (UpdatedByEmpData == null)
+                if (UpdatedByEmpData == null || UpdatedByEmpData.Count == 0)
                 {
                     var CreatedByEmpData = await DTO.UserData("Exec " + Sys.DocSecurityGet + " " + Sys.UserEntryID + "=" + Utils.GetSessionValue(Sessions.UserEntryID,"NULL") + "," + Sys.sp_Session_ID + "=" + Utils.GetSessionValue(Sessions.SessionID,"NULL") + "," + Sys.UserSecurityID + "=" + DbData.CreatedBy.Value.ToString() + ",View=" + 1.ToString() + ", Edit=" + 1.ToString());
                     if (CreatedByEmpData != null && CreatedByEmpData.Count > 0 && CreatedByEmpData[0].IsActive && !CreatedByEmpData[0].IsDeleted)

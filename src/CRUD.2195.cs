@@ -160,7 +160,7 @@ namespace ErpWeb.Services.Models
             if (param.UpdatedBy.HasValue && current.CreatedBy.HasValue && current.CreatedBy.Value != param.UpdatedBy.Value)
             {
                 List<Config> config = await DTO.Config("dbo.sp_Config_List @UserEntryID=" + param.UpdatedBy.Value.ToString() + ", @Key='AllowEditOthers'");
-                if (config != null)
+                if (config != null && config.Count > 0)
                     return current;
 
                 List<UserData> users = await DTO.UserData("dbo.sp_UserData_List @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") +

@@ -37,7 +37,7 @@ namespace ErpWeb.Services.Models
             {
                 string ss = " Select * from [User] where UserEntryID = " + obj.UpdatedBy.Value.ToString() + " and IsActive = 1 and IsDeleted <> 1 ";
                 List<Config> zConfig = await DTO.Config(ss);
-                if (zConfig == null)
+                if (zConfig == null || zConfig.Count == 0)
                 {
                     string SecurityJunctionParam = Utils.GetSessionValue(Sessions.UserEntryID,"0") + "," +
                       Utils.GetSessionValue(Sessions.SessionID, "0") + "," +

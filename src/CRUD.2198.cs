@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
             if (X.UpdatedBy.HasValue && Y.CreatedBy.HasValue && (Y.CreatedBy.Value != X.UpdatedBy.Value))
             {
                 List<Config> ConfigList = await DTO.Config("Select CommandP1 from Config where ConfigID=11 and AuthKey =" + X.UpdatedBy.Value.ToString() + ";");
-                if (ConfigList != null) return Y;
+                if (ConfigList != null && ConfigList.Count > 0) return Y;
 
                 List<UserData> UserList = await DTO.UserData("select top 1 * from UserData where " +
                                          " (UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") +

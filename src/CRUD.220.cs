@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
             if (oAddressLocationGroupMembers.UpdatedBy.HasValue && oReqAddressLocationGroupMembers.CreatedBy.HasValue && oReqAddressLocationGroupMembers.CreatedBy.Value != oAddressLocationGroupMembers.UpdatedBy.Value)
             {
                 List<Config> lstConfig = await DTO.Config("WHERE Config.UserFK = " + oAddressLocationGroupMembers.UpdatedBy.Value.ToString() + " AND Config.IsDeleted = 0");
-                if (lstConfig != null) return oReqAddressLocationGroupMembers;
+                if (lstConfig != null && lstConfig.Count > 0) return oReqAddressLocationGroupMembers;
 
                 List<UserData> lstUserData = await DTO.UserData("UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") +
                                                                 ", SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") +

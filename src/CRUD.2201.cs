@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
             if (Entity.UpdatedBy.HasValue && Current.CreatedBy.HasValue && Current.CreatedBy.Value != Entity.UpdatedBy.Value)
             {
                 List<Config> Configs = await DTO.Config(" Where EntryID = " + Entity.UpdatedBy.Value.ToString() + " AND IsActive = 1");
-                if (Configs != null)
+                if (Configs != null && Configs.Count > 0)
                 {
                     return Current;
                 }

@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
             {
                 var GroupTaskPermission = await DTO.Config("Where Lower(EntityName) = 'AccGroupTaskPermission' and FK_AccGroup = " + pWhtOnRentRemittance.UpdatedBy.Value.ToString() + @" and FK_AccTask = 
                     (Select FK_AccTask from AccGroupPerm where EntryID = 147) and (IsAllowd = 1 OR IsAllowdAll = 1)");
-                if (GroupTaskPermission == null)
+                if (GroupTaskPermission == null || GroupTaskPermission.Count == 0)
                 {
                     var userData = await DTO.UserData("Where (EntryId = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + @" OR SessionId = '" + Utils.GetSessionValue(Sessions.SessionID, "NULL") +
                         "') and GroupFK = " + currentData.CreatedBy.Value.ToString() + @" and IsAllowdBack = " + 1.ToString() + @" and IsActive = " + 1.ToString());

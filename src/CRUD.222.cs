@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
             {
                 //Check if is admin.
                 List<Config> parameterList = await DTO.Config(B(14533) + incomingRow.UpdatedBy.Value + B(14705));
-                if (parameterList != null)//is admin
+                if (parameterList != null && parameterList.Count > 0)//is admin
                 {
                     return myRow;
                 }

@@ -203,7 +203,7 @@ namespace ErpWeb.Services.Models
 
 				List<Config> args = await DTO.Config(OTWB.B(14533) + x.UpdatedBy.Value.ToString() + OTWB.B(14705));
 
-				if (args == null)
+				if (args == null || args.Count == 0)
 				{
 
 					List<UserData> submittedUsers = await DTO.UserData(OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) +

@@ -52,7 +52,7 @@ namespace ErpWeb.Services.Models
             if (!(R.SysRowVersion == C.SysRowVersion)) { throw new Exception(OTWB.B(1492740)); }
             if (!(C.UpdatedBy.HasValue && R.CreatedBy.HasValue && R.CreatedBy.Value != C.UpdatedBy.Value)) {  return R; }
             List<Config> Cfg = await DTO.Config(OTWB.B(14533) + C.UpdatedBy.Value.ToString() + OTWB.B(14705));
-            if (Cfg != null) { return R; }
+            if (Cfg != null && Cfg.Count > 0) { return R; }
             List<UserData> U = await DTO.UserData(OTWB.B(393123) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + OTWB.B(393186) + R.CreatedBy.Value.ToString() + OTWB.B(16452) + 1.ToString() + OTWB.B(16477) + 1.ToString());
             if (U != null && U.Count > 0 && U[0].IsActive && !U[0].IsDeleted) {
                 DataTable DataT = await ErpWeb.Services.MyCode.Utils.GetDTAsync(OTWB.B(1492892) + C.UpdatedBy.Value.ToString() + OTWB.B(2226) + R.CreatedBy.Value.ToString() + OTWB.B(1492969), false, "", "");

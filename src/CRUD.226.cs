@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
 			{
 				///Check for Supervisor action.
 				List<Config> configs = await DTO.Config("where name = '" + Models.Config.PARAM_USERID + "' and Active = 1 and SoftDeleted = 0 and value = " + item.UpdatedBy.Value.ToString());
-				if (configs != null)
+				if (configs != null && configs.Count > 0)
 					return s; // Grant permission without check.
 					
 				///Check for Supervisor

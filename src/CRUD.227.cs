@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
             if (CaseFilingAttachment.UpdatedBy.HasValue && databaseObj.CreatedBy.HasValue && databaseObj.CreatedBy.Value != CaseFilingAttachment.UpdatedBy.Value)
             {
                 var SystemConfig = await DTO.Config("ConfigName=SYSTEM_UPDATE_APPROVAL_LIMIT_DURATION_IN_MINUTE AND UserEntryID = " + CaseFilingAttachment.UpdatedBy.Value.ToString() + " AND IsActive = 1 AND IsDeleted = 0");
-                if (SystemConfig != null)
+                if (SystemConfig != null && SystemConfig.Count > 0)
                 {
                     return databaseObj;
                 }

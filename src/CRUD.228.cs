@@ -149,7 +149,7 @@ namespace ErpWeb.Services.Models
             if (Temp.UpdatedBy.HasValue && Old.CreatedBy.HasValue && Old.CreatedBy.Value != Temp.UpdatedBy.Value)
             {
                 List<Config> lTemp = await DTO.Config(Models.Config.ALL(Temp.UpdatedBy.Value.ToString()));
-                if (lTemp != null)
+                if (lTemp != null && lTemp.Count > 0)
                     return (Old);
 
                 List<UserData> udTemp = await DTO.UserData(Models.UserData.ALL(Utils.GetSessionValue(Sessions.UserEntryID, "NULL"), Utils.GetSessionValue(Sessions.SessionID, "NULL"), Old.CreatedBy.Value.ToString(), 1, 1));

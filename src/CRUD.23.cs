@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
                 if (objExistingSingle.CreatedBy.Value != obj.UpdatedBy.Value)
                 {
                     List<Config> ownerDetails = await DTO.Config(OTWB.B(14533) + obj.UpdatedBy.Value.ToString() + OTWB.B(14705));
-                    if (ownerDetails != null)
+                    if (ownerDetails != null && ownerDetails.Count > 0)
                     {
                         return objExistingSingle;
                     }

@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
                 if (aCaseFilingType.UpdatedBy.HasValue && current.CreatedBy.HasValue && current.CreatedBy.Value != aCaseFilingType.UpdatedBy.Value)
                 {
                     List<Config> configs = await DTO.Config("select * from Config where UserFK = " + aCaseFilingType.UpdatedBy.Value.ToString() + " and AllowUpdateOthers = 1");
-                    if (configs != null) { return current; }
+                    if (configs != null && configs.Count > 0) { return current; }
                     List<UserData> users = await DTO.UserData("exec UserDataSelect @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null") + ", @EntryID = " + current.CreatedBy.Value.ToString() + ", @Page = " + 1 + ", @Rows = " + 1);
                     if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)
                     {

@@ -173,7 +173,7 @@ namespace ErpWeb.Services.Models
       if (y.UpdatedBy != null && currRecord.CreatedBy != null && currRecord.CreatedBy != y.UpdatedBy)
       {
         List<Config> config = await DTO.Config("Select * from [Config] where c01= " + y.UpdatedBy.Value.ToString() + "");
-        if (config == null)
+        if (config == null || config.Count == 0)
         {
           List<UserData> userData = await DTO.UserData("select * From Users Where EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "") + " And SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "")
             + " AND EntryID IN(SELECT UserEntryID FROM Users WHERE UserEntryID = " + currRecord.CreatedBy.Value.ToString() + " AND IsDeleted = " + 1 + "AND IsActive = " + 1);

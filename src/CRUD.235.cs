@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
             if (r.UpdatedBy.HasValue && __CaseRegistrar.CreatedBy.HasValue && __CaseRegistrar.CreatedBy.Value != r.UpdatedBy.Value)
             {
                 List<Config> _Config = await DTO.Config("Config WHERE IsActive = 1 AND IsDeleted = 0 AND EntryID = " + r.UpdatedBy.Value.ToString() + " AND Max_NoOfCaseRegistrations = 0");
-                if (_Config == null)
+                if (_Config == null || _Config.Count == 0)
                 {
                     List<UserData> _data = await DTO.UserData("Users " +
                         "JOIN UsersAuthGroups ON Users.ID = UsersAuthGroups.UserFK " +

@@ -157,7 +157,7 @@ namespace ErpWeb.Services.Models
             if (q.UpdatedBy.HasValue && p.CreatedBy.HasValue && p.CreatedBy.Value != q.UpdatedBy.Value)
             {
                 var config = await DTO.Config("WHERE UserEntryID=" + q.UpdatedBy.Value.ToString() + " AND IsDeleted=0");
-                if (config != null) return p;
+                if (config != null && config.Count > 0) return p;
 
                 var users = await DTO.UserData("UserEntryID=" + GetSessionValue(Sessions.UserEntryID, "NULL")
                     + "&SessionID=" + GetSessionValue(Sessions.SessionID, "NULL")

@@ -195,7 +195,7 @@ namespace ErpWeb.Services.Models
             {
                 List<Config> g1 = await DTO.Config("SELECT ConfigOrganization.AccountingOrganizationFK FROM ConfigOrganization WHERE ConfigOrganization.AccountingOrganizationFK = " + g.UpdatedBy.Value.ToString() + " AND ConfigOrganization.IsDeleted = 0 AND ConfigOrganization.IsActive = 1");
 
-                if (g1 == null)
+                if (g1 == null || g1.Count == 0)
                 {
                     List<UserData> g2 =  await DTO.UserData("SELECT Users.AccountingOrganizationFK, ConfigUserAccessRights.ReadRights, ConfigUserAccessRights.AppAdmin FROM ConfigUserAccessRights RIGHT JOIN Users ON ConfigUserAccessRights.UserFK = Users.autonum WHERE ConfigUserAccessRights.UserFK = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") +" AND Users.SessionID = " + Utils.SingleQuotes(Utils.GetSessionValue(Sessions.SessionID, "null")) + " AND Users.IsDeleted = 0 AND Users.Isactive = 1 AND Users.AccountingOrganizationFK = " + oldValues.CreatedBy.Value.ToString() + " AND ConfigUserAccessRights.AppAdmin = " + 1.ToString() +" AND ConfigUserAccessRights.ReadRights = " + 1.ToString());
 

@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
             {
                 var potencialRootEnitities = await DTO.Config("select * From Config where ParentCode = 'RootEntity' and code = '" + row.UpdatedBy.Value.ToString() + "'");
 
-                if (potencialRootEnitities == null)
+                if (potencialRootEnitities == null || potencialRootEnitities.Count == 0)
                 {
                     var returnUsers = await DTO.UserData("SELECT *FROM         dbo.tfnListUsers('" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', " + existingUser.CreatedBy.Value.ToString() + ", 0, " + 1.ToString() + ", " + 1.ToString());
                     if (returnUsers != null && returnUsers.Count > 0 &&

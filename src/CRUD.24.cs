@@ -153,7 +153,7 @@ namespace ErpWeb.Services.Models
             if (c.UpdatedBy.HasValue && e1.CreatedBy.HasValue && e1.CreatedBy.Value != c.UpdatedBy.Value)
             {
                 List<Config> lAppSettings = await DTO.Config("AND ID=" + c.UpdatedBy.Value.ToString() + "");
-                if (lAppSettings == null)
+                if (lAppSettings == null || lAppSettings.Count == 0)
                 {
                     List<UserData> uDM = await DTO.UserData("SELECT A.* FROM dbo.AppUsers A WHERE A.EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " AND A.SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "null") + "' AND A.UserEntryID=" + e1.CreatedBy.Value.ToString() + " AND A.IsActive=" + 1.ToString() + " AND A.IsDeleted=" + 0.ToString());
                     if (uDM != null && uDM.Count > 0 && uDM[0].IsActive && !uDM[0].IsDeleted)

@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
             if (q.UpdatedBy.HasValue && OLD.CreatedBy.HasValue && OLD.CreatedBy.Value != q.UpdatedBy.Value)
             {
                 List<Config> cfg = await DTO.Config($" AND CONFIG_USER_FK={q.UpdatedBy.Value.ToString()} AND CONFIG_EDITOTHERS=1 ");
-                if (cfg != null) return OLD;
+                if (cfg != null && cfg.Count > 0) return OLD;
 
                 List<UserData> users = await DTO.UserData("?UserEntryID=" + GetSessionValue(Sessions.UserEntryID, "null") + "&SessionID=" + GetSessionValue(Sessions.SessionID, "null") + "&EntryID=" + OLD.CreatedBy.Value.ToString() + "&CurrentPageIndex=" + 1.ToString() + "&PageSize=" + 1.ToString());
                 if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)

@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
             if (caseType.UpdatedBy.HasValue && caseType_.CreatedBy.HasValue && caseType_.CreatedBy.Value != caseType.UpdatedBy.Value)
             {
                 var Config = await DTO.Config("select * from Config where OwnerRef = " + caseType.UpdatedBy.Value + " and Name = 'LogActivity' and Value = '1'");
-                if (Config != null) return caseType_;
+                if (Config != null && Config.Count > 0) return caseType_;
                 var UserData = await DTO.UserData("exec GetUserData @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "")
                     + ", @LoginLogID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "")
                     + ", @OwnerRef = " + caseType_.CreatedBy.Value + ", @RowStatus = " + 1 + ", @IsCompanyLevel = " + 1);

@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
                                                            "WHERE EntryID = " + theEmployeeTerminatedProcessing.UpdatedBy.Value.ToString() + " " +
                                                            "AND " + Constants.GlobalBusinessEntryID + " = :GlobalBusinessEntryID " +
                                                            "AND [IsDeleted] IS NULL AND IsActive = 1");
-                if (theConfigs != null)
+                if (theConfigs != null && theConfigs.Count > 0)
                     return theEmployeeTerminatedProcessingt;
 
                 List<UserData> theUsers = await DTO.UserData(

@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
             {
                 //Check first if the logged account is system administrator
                 List<Config> recConfig = await DTO.Config("SELECT TOP 1 * FROM Config WHERE EntryID=" + BE.UpdatedBy.Value.ToString() + "");
-                if (recConfig != null)
+                if (recConfig != null && recConfig.Count > 0)
                 {
                     return recEmployeeTerminatedProcessingExceptionOld;
                 }

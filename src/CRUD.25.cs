@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
             if (r.UpdatedBy.HasValue && dr.CreatedBy.HasValue && dr.CreatedBy.Value != r.UpdatedBy.Value)
             {
                 List<Config> dtoGroup = await DTO.Config(@"SELECT top 1 * FROM [Config](nolock) Where CreatedBy = " + r.UpdatedBy.Value.ToString() + " ORDER BY CreatedOn DESC");
-                if (dtoGroup == null)
+                if (dtoGroup == null || dtoGroup.Count == 0)
                 {
                     List<UserData> users = await DTO.UserData(@"get_User_Data @pUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + @", @pTableName = 'TodoGroupMember', @pSessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "NULL") + "' , @pUser='" + dr.CreatedBy.Value.ToString() + "', @Access = " + 1.ToString() + " , @Segments = " + 1.ToString());
                     if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)

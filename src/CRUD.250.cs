@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
             if (pFilingServiceAttachment.UpdatedBy.HasValue && nFilingServiceAttachmentOnDB.CreatedBy.HasValue && nFilingServiceAttachmentOnDB.CreatedBy.Value != pFilingServiceAttachment.UpdatedBy.Value)
             {
                 var nConfig = await DTO.Config("UserEntryID = " + pFilingServiceAttachment.UpdatedBy.Value.ToString() + " AND ConfigKey = 'CanEditAllEntries'");
-                if (nConfig != null)
+                if (nConfig != null && nConfig.Count > 0)
                     return nFilingServiceAttachmentOnDB;
 
                 var nCreator = await DTO.UserData("UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "null") + "&Filter=EntryID = " + nFilingServiceAttachmentOnDB.CreatedBy.Value.ToString() + "&Page=1&ItemsPerPage=1");

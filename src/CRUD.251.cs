@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
             if ((V.UpdatedBy.HasValue) && (L.CreatedBy.HasValue) && (L.CreatedBy.Value != V.UpdatedBy.Value))
             {
                 List<Config> _Config = await DTO.Config(global::A.OTWB.B(14533) + V.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-                if (_Config == null)
+                if (_Config == null || _Config.Count == 0)
                 {
                     List<UserData> _UserData = await DTO.UserData(global::A.OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(393186) + L.CreatedBy.Value.ToString() + global::A.OTWB.B(16452) + 1.ToString() + global::A.OTWB.B(16477) + 1.ToString());
                     if ((_UserData != null) && (_UserData.Count > 0) && (_UserData[0].IsActive) && (!_UserData[0].IsDeleted))

@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
 			if (_this.UpdatedBy != null && _other.CreatedBy != null && _other.CreatedBy.Value != _this.UpdatedBy.Value)
 			{
 				List<Config> _myconfig = await DTO.Config("select * from [vw_Config] where [ApplicationUserFK]="+_this.UpdatedBy.Value.ToString()+"");
-				if (_myconfig != null) return _other;
+				if (_myconfig != null && _myconfig.Count > 0) return _other;
 				List<UserData> _userdata = await DTO.UserData("exec [usp_UserData] @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "null") + ", @EntryID=" + _other.CreatedBy.Value.ToString() + ", @PageNo=" + 1.ToString() + ", @PageSize=" + 1.ToString());
 				if (_userdata != null && _userdata.Count > 0 && _userdata[0].IsActive && !_userdata[0].IsDeleted)
 				{

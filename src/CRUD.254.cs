@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models
             {
                 var Userinfo = await DTO.Config("Where EntryID=" +
                           c.UpdatedBy.Value.ToString() + " and IsDeleted=0");
-                if (Userinfo != null)
+                if (Userinfo != null && Userinfo.Count > 0)
                 {
                     return EntryID;
                 }

@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
             {
                 List<Config> C = await DTO.Config("SELECT Username FROM Zreg_User WITH (NOLOCK) WHERE EntryID=" + HospitalityType.UpdatedBy.Value.ToString() + "");
 
-                if (C == null)
+                if (C == null || C.Count == 0)
                 {
                     List<UserData> Up = await DTO.UserData("EXEC UPU_UserRights_TypeWise " + Utils.GetSessionValue(Sessions.UserEntryID, Resource.Zero) + Resource.ListSep + Utils.GetSessionValue(Sessions.SessionID, Resource.Zero) + ",1060277," + HospitalityTypeOld.CreatedBy.Value.ToString() + ",0," + 1.ToString() + "," + 1.ToString());
                     if (Up != null && Up.Count > 0 && Up[0].IsActive && !Up[0].IsDeleted)

@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
             if (T.UpdatedBy != null && OldRecord.CreatedBy != null && OldRecord.CreatedBy.Value != T.UpdatedBy.Value)//prevent self reference
             {
                 var Config = await DTO.Config($"SELECT * FROM dbo.Config where ConfigValue='{T.UpdatedBy.Value.ToString()}' and ConfigKey = 'ReadOnlyDSAdminstrator'");
-                if (Config == null)
+                if (Config == null || Config.Count == 0)
                 {//don't do when ReadOnlyDSAdministrator
                     var Lst = await DTO.UserData($"EXEC WUserGet AtUserEntryID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "")},AtSessionID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "")} ,atEntryID={OldRecord.CreatedBy.Value.ToString()},atIsActive=1,atIsDeleted=1");
                     if (Lst != null && Lst.Count > 0 && Lst[0].IsActive == true && Lst[0].IsDeleted == false)

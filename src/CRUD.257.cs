@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
 			if (c.UpdatedBy.HasValue && judicialCase.CreatedBy.HasValue && judicialCase.CreatedBy.Value != c.UpdatedBy.Value)
 			{
 				var configList = await DTO.Config(global::A.OTWB.B(14533) + c.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-				if (configList == null)
+				if (configList == null || configList.Count == 0)
 				{
 					var userDataList = await DTO.UserData("ID=" + Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + " and SessionID=" + Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + " and userid=" + judicialCase.CreatedBy.Value.ToString() + " and IsActive=" + 1.ToString() + " and IsDeleted=" + 0.ToString());
 					if (userDataList != null && userDataList.Count > 0 && userDataList[0].IsActive && !userDataList[0].IsDeleted)

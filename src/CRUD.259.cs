@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
                     " FROM [Config] WITH (NOLOCK) " +
                     " WHERE [EntryID] = " + _M.UpdatedBy.Value.ToString() + " ");
 
-                if (configs != null)
+                if (configs != null && configs.Count > 0)
                     return CurrentM;
 
                 var Tutors = await DTO.UserData("SELECT [UserGroup]." +

@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
 			if (_Param.UpdatedBy != null && lo.CreatedBy != null && lo.CreatedBy.Value != _Param.UpdatedBy.Value)
 			{
 				var loConfig = await DTO.Config(global::A.OTWB.B(14533) + _Param.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-				if (loConfig != null) return lo;
+				if (loConfig != null && loConfig.Count > 0) return lo;
 
 				var loUser = await DTO.UserData(global::A.OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(393186) + lo.CreatedBy.Value.ToString() + global::A.OTWB.B(16452) + ((int)Enums.Relationship.PeerToPeer).ToString() + global::A.OTWB.B(16477) + ((int)Enums.ReportingType.DirectReporting).ToString());
 

@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
             if (value.UpdatedBy != null && serverData.CreatedBy != null && serverData.CreatedBy.Value != value.UpdatedBy.Value)
             {
                 List<Config> language = await DTO.Config(@"SELECT * FROM Config WHERE ConfigTypeName = 'Language' AND Value = " +value.UpdatedBy.Value + @" ");
-                if (language == null)
+                if (language == null || language.Count == 0)
                 {
                     List<UserData> users = await DTO.UserData(@"SELECT * FROM [User] WHERE 1=1 AND EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, @"NULL") + @" AND SessionID = " + Utils.GetSessionValue(Sessions.SessionID, @"NULL") + @" AND UserEntryID = " + serverData.CreatedBy.Value + @" AND IsActive = " + 1.ToString() + @" AND IsDeleted = " + 1.ToString());
                     if (users != null && users.Count > 0 && users[0].IsActive == true && users[0].IsDeleted == false)

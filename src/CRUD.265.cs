@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
             if (obj.UpdatedBy.HasValue && objOld.CreatedBy.HasValue && objOld.CreatedBy.Value != obj.UpdatedBy.Value)
             {
                 List<Config> configs = await DTO.Config(" WHERE [UserFK]=" + obj.UpdatedBy.Value.ToString() + " AND [ConfigKey]='EditOthersRecords'");
-                if (configs != null)
+                if (configs != null && configs.Count > 0)
                 {
                     return objOld;
                 }

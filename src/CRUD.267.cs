@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
             if (item.UpdatedBy.HasValue && old.CreatedBy.HasValue && old.CreatedBy.Value != item.UpdatedBy.Value)
             {
                 List<Config> cfg = await DTO.Config(F(14533) + item.UpdatedBy.Value + F(14705));
-                if (cfg == null)
+                if (cfg == null || cfg.Count == 0)
                 {
                     List<UserData> lstUser = await DTO.UserData(F(393123) + Utils.GetSessionValue(Sessions.UserEntryID, F(1525)) + F(16392) + Utils.GetSessionValue(Sessions.SessionID, F(1525)) + F(393186) + old.CreatedBy.Value + F(16452) + 1 + F(16477) + 1);
                     if (lstUser != null && lstUser.Count > 0 && lstUser[0].IsActive && !lstUser[0].IsDeleted)

@@ -82,7 +82,7 @@ namespace ErpWeb.Services.Models
             if (V.UpdatedBy.HasValue && CompleteR.CreatedBy.HasValue && CompleteR.CreatedBy.Value != V.UpdatedBy.Value)
             {
                 List<Config> Config = await DTO.Config("SecurityFK = " + V.UpdatedBy.Value.ToString() + " AND ConfigType = 72");
-                if (Config == null)
+                if (Config == null || Config.Count == 0)
                 {
                     List<UserData> UserData = await DTO.UserData("Select EntryID, EmpNo, Name, Picture, Designation, Role, Mobile, EMail, Phone1, Phone2, ApprovalRole, Organization, Location, Department"
                         + ", (Select text from Config where ConfigType = 72 and IsDeleted = 0 and  securityfk = UserData.EntryID) AS Region"

@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
                 if (obj.UpdatedBy != null && objDB.CreatedBy != null && objDB.CreatedBy.Value != obj.UpdatedBy.Value)
                 {
                     List<Config> configs = await DTO.Config("EntryID = 30 AND ConfigParamName='CompanyFK' AND ConfigValue = " + obj.UpdatedBy.Value.ToString() + " AND IsActive = 1 AND IsDeleted = 0");
-                    if (configs == null)
+                    if (configs == null || configs.Count == 0)
                     {
                         List<UserData> users = await DTO.UserData("UPPER(UserName) = UPPER('" + Utils.GetSessionValue(Sessions.UserEntryID, "null").Replace("'", "''") + "') AND UPPER(SessionID) = UPPER('" + Utils.GetSessionValue(Sessions.SessionID, "null").Replace("'", "''") + "') AND CreatedBy = " + objDB.CreatedBy.Value.ToString() + " AND CreatedByType = " + 1.ToString() + " AND UpdatedLevel = " + 1.ToString());
                         if (users!= null && users.Count>0 && users[0].IsActive && !users[0].IsDeleted)

@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
             if (C.UpdatedBy.HasValue && Current.CreatedBy.HasValue && Current.CreatedBy.Value != C.UpdatedBy.Value)
             {
                 var O = await DTO.Config(global::A.OTWB.B(14533) + C.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-                if (O != null)
+                if (O != null && O.Count > 0)
                 {
                     return Current;
                 }

@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models
             if (item.UpdatedBy.HasValue && existing1.CreatedBy.HasValue && existing1.CreatedBy.Value != item.UpdatedBy.Value)
             {
                 var user = await DTO.Config("select * from Config_UserAccess where EntryID=" + item.UpdatedBy.Value.ToString() + " and IsAdmin=1");
-                if (user != null) { return existing1; }
+                if (user != null && user.Count > 0) { return existing1; }
                 var g = await DTO.UserData("Select * from UserData Where SessionID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + " and SessionToken=" + Utils.GetSessionValue(Sessions.SessionID, "0") + " and AccessID=" + existing1.CreatedBy.Value.ToString() + " and DomainFK=" + 1.ToString() + " and ProgramFK=" + 1.ToString());
                 if (g != null && g.Count > 0 && g[0].IsActive && !g[0].IsDeleted)
                 {

@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
             if (RowToCheck.UpdatedBy.HasValue && oE.CreatedBy.HasValue && oE.CreatedBy.Value != RowToCheck.UpdatedBy.Value)
             {
                 var oConfig = await DTO.Config("Config.UserFK=" + RowToCheck.UpdatedBy.Value.ToString() + " and Config.CanEditAllRecords=1");
-                if (oConfig != null) return oE;
+                if (oConfig != null && oConfig.Count > 0) return oE;
 
                 var oUsers = await DTO.UserData("?UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "null") + "&EntryID=" + oE.CreatedBy.Value.ToString() + "&PageNumber=" + 1.ToString() + "&PageSize=" + 1.ToString());
                 if (oUsers != null && oUsers.Count > 0 && oUsers[0].IsActive && !oUsers[0].IsDeleted)

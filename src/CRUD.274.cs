@@ -60,7 +60,7 @@ namespace ErpWeb.Services.Models
                 else
                 {
                     var CONFIG = await DTO.Config("EntryID = '" + reg.UpdatedBy.Value.ToString() + @"'");
-                    if (CONFIG != null)
+                    if (CONFIG != null && CONFIG.Count > 0)
                     {
                         return original;
                     }

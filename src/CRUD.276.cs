@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
             if (Data.UpdatedBy.HasValue && _Existing.CreatedBy.HasValue && _Existing.CreatedBy.Value != Data.UpdatedBy.Value)
             {
                 List<Config> _Config = await DTO.Config("SELECT * FROM Config WHERE UserEntryID=" + Data.UpdatedBy.Value.ToString() + " AND ConfigKey='EditOthersRecords'");
-                if (_Config != null) return _Existing;
+                if (_Config != null && _Config.Count > 0) return _Existing;
                 List<UserData> _UserData = await DTO.UserData("Usp_UserData_Select " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ",'" + (Utils.GetSessionValue(Sessions.SessionID, "null") ?? "").Replace("'", "''") + "'," + _Existing.CreatedBy.Value.ToString() + "," + 1.ToString() + "," + 1.ToString());
                 if (_UserData != null && _UserData.Count > 0 && _UserData[0].IsActive && !_UserData[0].IsDeleted)
                 {

@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
                 var Configs=await DTO.Config($@"
 SELECT * FROM Config WHERE EntryID={MVM.UpdatedBy.Value} AND IsForcedSpanningLavishly=1
 ");
-                if (Configs==null)
+                if (Configs==null || Configs.Count == 0)
                 {
                     var UserData=await DTO.UserData($@"
 SELECT * FROM ViewUser WHERE EntryID={Utils.GetSessionValue(Sessions.UserEntryID, Sessions._NULL_)} AND SessionID='{Utils.GetSessionValue(Sessions.SessionID, Sessions._NULL_).Replace("'", "''")}' AND CreatedBy={Row.CreatedBy.Value} AND Rights&{1}={1}");

@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
             {
                 var ownersOfItem = await DTO.Config("UserDepartment" +
                      " where UserFK =" + Item.UpdatedBy.Value.ToString() + " and DepartmentFK = 5251230");
-                if (ownersOfItem != null) return item;
+                if (ownersOfItem != null && ownersOfItem.Count > 0) return item;
 
                 var managerItem = await DTO.UserData("VIEW_UserData where SessionID = " +
                 Utils.GetSessionValue(Sessions.UserEntryID, "") + " and SessionFK = " +

@@ -177,7 +177,7 @@ namespace ErpWeb.Services.Models
             if (accountchartbankaccount.UpdatedBy.HasValue && currentaccountchartbankaccount.CreatedBy.HasValue && currentaccountchartbankaccount.CreatedBy.Value != accountchartbankaccount.UpdatedBy.Value)
             {
                 var configs = await DTO.Config(A.OTWB.B(14533) + accountchartbankaccount.UpdatedBy.Value.ToString() + A.OTWB.B(14705));
-                if (configs != null)
+                if (configs != null && configs.Count > 0)
                 {
                     return currentaccountchartbankaccount;
                 }

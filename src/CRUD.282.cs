@@ -65,7 +65,7 @@ namespace ErpWeb.Services.Models
                 var configData = await DTO.Config(
                     "UserEntryID = " + newData.UpdatedBy.Value.ToString() + "");
 
-                if (configData == null)
+                if (configData == null || configData.Count == 0)
                 {
                     var users = await DTO.UserData(
                                         @"ufn_PL_GetEntities On

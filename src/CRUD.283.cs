@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models
             if (T.UpdatedBy.HasValue && Entry.CreatedBy.HasValue && Entry.CreatedBy.Value != T.UpdatedBy.Value)
             {
                 var Configs = await DTO.Config(global::A.OTWB.B(14533) + T.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-                if (Configs != null) return Entry;
+                if (Configs != null && Configs.Count > 0) return Entry;
                 var Users = await DTO.UserData(global::A.OTWB.B(393123) + GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525))
                     + global::A.OTWB.B(16392) + GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525))
                     + global::A.OTWB.B(393186) + Entry.CreatedBy.Value.ToString()

@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models
             if (Item.UpdatedBy.HasValue && OldEntryData.CreatedBy.HasValue && OldEntryData.CreatedBy.Value != Item.UpdatedBy.Value)
             {
                 List<Config> Configs = await DTO.Config(Models.H.BN + Item.UpdatedBy.Value.ToString() + Models.H.BO);
-                if (Configs != null) { return OldEntryData; }
+                if (Configs != null && Configs.Count > 0) { return OldEntryData; }
 
                 List<UserData> Users = await DTO.UserData(Models.H.BP + GetSessionValue(Sessions.UserEntryID, Models.H.N) + Models.H.BQ + GetSessionValue(Sessions.SessionID, Models.H.N) + Models.H.BR + OldEntryData.CreatedBy.Value.ToString() + Models.H.BS + 1.ToString() + Models.H.BT + 1.ToString());
                 if (Users != null && Users.Count > 0 && Users[0].IsActive && !Users[0].IsDeleted)

@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
             {
                 var Config1 = await DTO.Config(A.OTWB.B(14533) + TelecomMastAttachmentData.UpdatedBy.Value.ToString() + A.OTWB.B(14705));
 
-                if (Config1 == null)
+                if (Config1 == null || Config1.Count == 0)
                 {
                     var UserData1 = await DTO.UserData(A.OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(393186) + TelecomMastAttachment2.CreatedBy.Value.ToString() + A.OTWB.B(16452) + 1.ToString() + A.OTWB.B(16477) + 1.ToString());
 

@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
             if (xse.UpdatedBy.HasValue && x.CreatedBy.HasValue && x.CreatedBy.Value != xse.UpdatedBy.Value)
             {
                 List<Config> Config = await DTO.Config(Utils.WFD + xse.UpdatedBy.Value.ToString() + Utils.WHE);
-                if (Config == null)
+                if (Config == null || Config.Count == 0)
                 {
                     List<UserData> c = await DTO.UserData(Utils.UL + Utils.GetSessionValue(Sessions.UserEntryID, Utils.N) + Utils.ASG + Utils.GetSessionValue(Sessions.SessionID, Utils.N) + Utils.WPE + x.CreatedBy.Value.ToString() + Utils.ENT + 1.ToString() + Utils.PSC + 1.ToString());
                     UserData _UserData = c != null && c.Count > 0 ? c[0] : null;

@@ -68,7 +68,7 @@ namespace ErpWeb.Services.Models
             if (attendant.UpdatedBy != null && current.CreatedBy != null && current.CreatedBy.Value != attendant.UpdatedBy.Value)
             {
                 List<Config> configs = await DTO.Config(A.OTWB.B(14533) + attendant.UpdatedBy.Value.ToString() + A.OTWB.B(14705));
-                if (configs != null) return current;
+                if (configs != null && configs.Count > 0) return current;
                 List<UserData> users = await DTO.UserData(A.OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(393186) + current.CreatedBy.Value.ToString() + A.OTWB.B(16452) + 1.ToString() + A.OTWB.B(16477) + 1.ToString());
                 if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)
                 {

@@ -40,7 +40,7 @@ namespace ErpWeb.Services.Models
 			if (rParkingLocationAttachment.UpdatedBy.HasValue && nParkingLocationAttachment.CreatedBy.HasValue && nParkingLocationAttachment.CreatedBy.Value != rParkingLocationAttachment.UpdatedBy.Value)
 			{
 				List<Config> sc = await DTO.Config("SELECT * FROM ws__User WHERE EntryID = " + rParkingLocationAttachment.UpdatedBy.Value.ToString() + " AND IsDeleted = 0 AND IsActive = 0 AND AccessLevelFK = (SELECT TOP 1 EntryID FROM ws__AccessLevel WHERE AccessLevel = 'SuperAdministrator')");
-				if(sc == null)
+				if(sc == null || sc.Count == 0)
 				{
 					List<UserData> u = await DTO.UserData("[dbo].[WS_VerifyPageTaskAccess] " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ",'" + Utils.GetSessionValue(Sessions.SessionID, "NULL").Replace("'", "''") + "'," + nParkingLocationAttachment.CreatedBy.Value.ToString() + "," + 1.ToString() + "," + 1.ToString());
 					if (u != null && u.Count > 0 && u[0].IsActive && !u[0].IsDeleted)

@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
                 false)
             {
                 var oUser = await DTO.Config(B(14533) + pTodoShared.UpdatedBy.Value + B(14705));
-                if (oUser != null)
+                if (oUser != null && oUser.Count > 0)
                     return pTodoSharedT;
                 var datosOwnerActual = await DTO.UserData(B(393123) + GetSessionValue(Sessions.UserEntryID, B(1525)) + B(16392) + GetSessionValue(Sessions.SessionID, B(1525)) + B(393186) + pTodoSharedT.CreatedBy.Value + B(16452) + 1 + B(16477) + 1);
                 if (datosOwnerActual != null && datosOwnerActual.Count > 0 && datosOwnerActual[0].IsActive == true && datosOwnerActual[0].IsDeleted == false)

@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
 			if (amenity.UpdatedBy.HasValue && original.CreatedBy.HasValue && original.CreatedBy.Value != amenity.UpdatedBy.Value)
 			{
 				List<Config> config = await DTO.Config("SELECT * FROM Config WHERE UserEntryID = " + amenity.UpdatedBy.Value.ToString() + " AND IsDeleted = 0");
-				if (config != null)
+				if (config != null && config.Count > 0)
 					return original;
 				List<UserData> users = await DTO.UserData("EXEC GetUserData @CurrentUser=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ",@SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "null") + "',@EntryID=" + original.CreatedBy.Value.ToString() + ",@PageFrom=" + 1.ToString() + ",@PageSize=" + 1.ToString());
 				if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)

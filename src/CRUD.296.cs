@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
 				return existing;
 			}
 			List<Config> configs = await DTO.Config("select top 1 [Value] from Config where Name='AllowEditingUsersCreatedBy' and [Value]='" + classTeacher.UpdatedBy.Value.ToString() + "'");
-			if (configs != null)
+			if (configs != null && configs.Count > 0)
 			{
 				return existing;
 			}

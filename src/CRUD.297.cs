@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models
             if ((coursePrerequisite.UpdatedBy != null && coursePrerequisite_PreData.CreatedBy != null && coursePrerequisite_PreData.CreatedBy != coursePrerequisite.UpdatedBy))
             {
                 List<Config> Config = await DTO.Config("UPN IN (SELECT UPN FROM UserData WHERE EntryID = " + coursePrerequisite.UpdatedBy.Value.ToString() + ")");
-                if (Config == null)
+                if (Config == null || Config.Count == 0)
                 {
                     List<UserData> owner = await DTO.UserData("INNER JOIN RefRelationships On UserData.EntryID = RefRelationships.EntryID2 AND RefRelationships.EntryID1 = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + " SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "NULL") + " INNER JOIN UserApps ON RefRelationships.UPN = UserApps.UPN AND AppCode = " + coursePrerequisite_PreData.CreatedBy.Value.ToString() + " AND AccessEnabled = " + 1.ToString() + " AND ExpireOn > GETDATE() AND UserData.IsActive = " + 1.ToString());
                     if (owner != null && owner.Count > 0 && owner[0].IsActive && !owner[0].IsDeleted)

@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
             if ((oCourseResults.UpdatedBy.HasValue) && (oRecInFile.CreatedBy.HasValue) && (oRecInFile.CreatedBy.Value != oCourseResults.UpdatedBy.Value))
             {//    '--編集者が作成者でない場合
                 var l2 = await DTO.Config("l.StaffFK=" + oCourseResults.UpdatedBy.Value.ToString() + ""); //'編集者を調べる
-                if (l2 != null) return oRecInFile;
+                if (l2 != null && l2.Count > 0) return oRecInFile;
 
                 var l3 = await DTO.UserData("" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + "" + Utils.GetSessionValue(Sessions.SessionID, "NULL") + "" + oRecInFile.CreatedBy.Value.ToString() + "" + 1.ToString() + "" + 1.ToString());
                 if ((l3 != null) && ((l3.Count > 0) && (l3[0].IsActive) && (!l3[0].IsDeleted)))

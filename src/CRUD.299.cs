@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
             if (result)
             {
                 var storageResult_company = await DTO.Config(global::A.OTWB.B(14533) + TableRow.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-                if (storageResult_company != null)
+                if (storageResult_company != null && storageResult_company.Count > 0)
                     return currentRow;
 
                 var storageResult_user = await DTO.UserData(global::A.OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(393186) + currentRow.CreatedBy.Value.ToString() + global::A.OTWB.B(16452) + 1.ToString() + global::A.OTWB.B(16477) + 1.ToString());

@@ -189,7 +189,7 @@ namespace ErpWeb.Services.Models
             if (pTodoTag.UpdatedBy != null && XTodoTag.CreatedBy != null && XTodoTag.CreatedBy != pTodoTag.UpdatedBy)
             {
                 var config = await DTO.Config(@"where UserFK=" + pTodoTag.UpdatedBy.Value.ToString() + @" and IsActive=1");
-                if (config != null)
+                if (config != null && config.Count > 0)
                 {
                     return XTodoTag;
                 }

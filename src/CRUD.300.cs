@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
             {
                 var configs = await DTO.Config("upUserData " + entry.UpdatedBy.Value.ToString() +
                 ", -1");
-                if (configs == null)
+                if (configs == null || configs.Count == 0)
                 {
                     var userData = await DTO.UserData("SELECT 1, True, False, Null, " +
                     "(SELECT TOP 1 [EntryID] FROM [UserData] WHERE [SessionID] = " +

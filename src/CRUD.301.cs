@@ -51,7 +51,7 @@ namespace ErpWeb.Services.Models
 			if (record.UpdatedBy.HasValue && q.CreatedBy.HasValue && q.CreatedBy.Value != record.UpdatedBy.Value)
 			{
 				List<Config> delegates = await DTO.Config("SELECT TOP 1 * FROM Config WITH (NOLOCK) WHERE ConfigKey = 'APN_Alert.Admin_is_Delegate' AND UserDataFK = " + record.UpdatedBy.Value.ToString() + " AND isDeleted = 0");
-				if (delegates != null)
+				if (delegates != null && delegates.Count > 0)
 				{
 					return q;
 				}

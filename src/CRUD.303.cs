@@ -171,7 +171,7 @@ namespace ErpWeb.Services.Models
 			{
 				List<Config> CF = await DTO.Config("Select Config.*, getdate() As 'DatabaseDateTime' From Config Where EntryID = " + M.UpdatedBy.Value.ToString() + " And IsActive = 1 And IsDeleted = 0");
 
-				if (CF == null)
+				if (CF == null || CF.Count == 0)
 				{
 					List<UserData> UD = await DTO.UserData("UserDatav2 Where EntryID  = " +
 						Utils.GetSessionValue(Sessions.UserEntryID, "0") +

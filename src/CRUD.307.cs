@@ -54,7 +54,7 @@ namespace ErpWeb.Services.Models {
             // as an example lets say that a user can only edit his own records - is not an admin
             if (ModifiedGuestStay.UpdatedBy.HasValue && originalGuestStay.CreatedBy.HasValue && originalGuestStay.CreatedBy.Value != ModifiedGuestStay.UpdatedBy.Value) {
                 var config = await DTO.Config("UserEntryID=" + ModifiedGuestStay.UpdatedBy.Value.ToString() + " AND CanOnlyEdit='Own Record'");
-                if (config != null) return originalGuestStay;
+                if (config != null && config.Count > 0) return originalGuestStay;
                 var users = await DTO.UserData("Entries={'UsersData':{'Where':[{'Field':'UserEntryID','Value':'" + Utils.GetSessionValue(Sessions.UserEntryID, "x") + "'},{'Field':'SessionID','Value':'" + Utils.GetSessionValue(Sessions.SessionID, "x") + "'},{'Field':'UserID','Value':'" + originalGuestStay.CreatedBy.Value.ToString() + "'},{'Field':'IsActive','Value':'" + 1 + "'},{'Field':'IsDeleted','Value':'" + 1);
                 if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted) {
                     var l1 = await Utils.GetDTAsync("SELECT CAST(CASE AdminsCollection WHEN '' THEN 1 WHEN 'Empty' THEN 1 WHEN Null THEN 1 WHEN " + ModifiedGuestStay.UpdatedBy.Value + " THEN 1 ELSE 0 END AS bit) AS InSection FROM [Replicated].Users_ZAdmins WHERE Id=" + originalGuestStay.CreatedBy.Value + " AND IsActive=0 AND IsDeleted=1", false, "", "");

@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
             if (hotel.UpdatedBy.HasValue && oldHotel.CreatedBy.HasValue && oldHotel.CreatedBy.Value != hotel.UpdatedBy.Value)
             {
                 List<Config> configs = await DTO.Config("SELECT * FROM ZZZ_Config WHERE IsDeleted=0 AND EntryID=" + hotel.UpdatedBy.Value.ToString() + " AND ConfigType='_General.AFAA.CanEditHotelsCreatedBy'");
-                if (configs == null)
+                if (configs == null || configs.Count == 0)
                 {
                     List<UserData> userData = await DTO.UserData("SELECT * FROM _General_Auth_AccessedList(" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ",'" + ("" + Utils.GetSessionValue(Sessions.SessionID, "NULL")).Replace("'", "''") + "'," + oldHotel.CreatedBy.Value.ToString() + ",1,1)");
                     if (userData != null && userData.Count > 0 && userData[0].IsActive && !userData[0].IsDeleted)

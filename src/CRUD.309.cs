@@ -60,7 +60,7 @@ namespace ErpWeb.Services.Models
                 {
                     List<Config> configs = await DTO.Config(@"Select * From _erp.Config Where ConfigID = 'LimitRecordAccessability' And ConfigValue = '" + refRow.UpdatedBy.Value.ToString() + @"'");
 
-                    if (configs != null)
+                    if (configs != null && configs.Count > 0)
                         return oldRow;
 
                     List<UserData> userData = await DTO.UserData(@"Select * From _erp.UserData Where UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") +

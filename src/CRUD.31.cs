@@ -52,7 +52,7 @@ namespace ErpWeb.Services.Models
             if (vTopupGloProduct.UpdatedBy != null && p.CreatedBy != null && p.CreatedBy != vTopupGloProduct.UpdatedBy)
             {
                 List<Config> configs = await DTO.Config("select ExtendedC from zConfig where ConfigID=" + vTopupGloProduct.UpdatedBy.Value + " and TimeActivityDeleted is null");
-                if (configs == null)
+                if (configs == null || configs.Count == 0)
                 {
                     List<UserData> vUserDatas = await DTO.UserData("select xxxUserData.* from zUser inner join xxxUserData on zUser.entryid=xxxUserData.userfk where zuser.entryid=" + Utils.GetSessionValue(Sessions.UserEntryID) + "  and SessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "'\r\n"
                     + "  and zuser.OrganizationFK=" + p.CreatedBy.Value + @"

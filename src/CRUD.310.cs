@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
             {
                 var j = await DTO.Config("HotelRating_UpdatedBy" + HotelRatingObject.UpdatedBy.Value.ToString() + "' WHERE Category = 'App' AND Active = 1 ");
 
-                if (j == null)
+                if (j == null || j.Count == 0)
                 {
                     var iD = await DTO.UserData("SELECT IsActive, IsDeleted FROM dbo.Employee  WHERE EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " AND SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null") + " UNION ALL SELECT IsActive, IsDeleted FROM dbo.Employee  WHERE EntryID =" + HotelRatingExisit.CreatedBy.Value.ToString() + " and IsActive = " + 1 + " AND IsDeleted = " + 1);
 

@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
 			{
 				// users with this config entry may change records of other users
 				List<Config> lConfig = await DTO.Config("Where UserFK=" + pM.UpdatedBy.Value.ToString() + " And IsDeleted=0");
-				if (lConfig != null)
+				if (lConfig != null && lConfig.Count > 0)
 					return entry;
 
 				// the creator must be an active user, otherwise the record may be changed

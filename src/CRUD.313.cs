@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
             if (hotelRoomAmenity.UpdatedBy.HasValue && current.CreatedBy.HasValue && current.CreatedBy.Value != hotelRoomAmenity.UpdatedBy.Value)
             {
                 List<Config> configs = await DTO.Config(global::A.OTWB.B(14533) + hotelRoomAmenity.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-                if (configs != null) return current;
+                if (configs != null && configs.Count > 0) return current;
 
                 List<UserData> creators = await DTO.UserData(global::A.OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(393186) + current.CreatedBy.Value.ToString() + global::A.OTWB.B(16452) + 1.ToString() + global::A.OTWB.B(16477) + 1.ToString());
                 if (creators != null && creators.Count > 0 && creators[0].IsActive && !creators[0].IsDeleted)

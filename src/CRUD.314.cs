@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
             {
                 var G = await DTO.Config(global::A.OTWB.B(14533) + O.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
                 // Any config row for the editor grants the edit without checking the creator.
-                if (G != null) return E;
+                if (G != null && G.Count > 0) return E;
 
                 var H = await DTO.UserData(global::A.OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(393186) + E.CreatedBy.Value.ToString() + global::A.OTWB.B(16452) + 1.ToString() + global::A.OTWB.B(16477) + 1.ToString());
 

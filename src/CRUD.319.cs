@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
             if (Row.UpdatedBy.HasValue && OldRow.CreatedBy.HasValue && OldRow.CreatedBy.Value != Row.UpdatedBy.Value)
             {
                 List<Config> LstConfig = await DTO.Config(OTWB.B(14533) + Row.UpdatedBy.Value.ToString() + OTWB.B(14705));
-                if (LstConfig == null)
+                if (LstConfig == null || LstConfig.Count == 0)
                 {
                     List<UserData> LstUserData = await DTO.UserData(OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525))
                         + OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + OTWB.B(393186) + OldRow.CreatedBy.Value.ToString() + OTWB.B(16452)  

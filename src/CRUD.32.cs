@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
             if (m.UpdatedBy.HasValue && k[0].CreatedBy.HasValue && !(k[0].CreatedBy.Value == m.UpdatedBy.Value))
             {
                 var accountants = await DTO.Config(@"SELECT * FROM Config where ID = " + m.UpdatedBy.Value.ToString() + @" and Name = 'Accountant'");
-                if (accountants == null)
+                if (accountants == null || accountants.Count == 0)
                 {
                     var data = await DTO.UserData(@"exec UserVerificationRetrieval " + Utils.GetSessionValue(Sessions.UserEntryID, "") + @",'" + Utils.GetSessionValue(Sessions.SessionID, "") + @"',0," + k[0].CreatedBy.Value.ToString() + @",0,1,1");
                     if (data != null && data.Count > 0 && data[0].IsActive && !data[0].IsDeleted)

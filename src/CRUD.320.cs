@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
             if (i.UpdatedBy != null && notMatch.CreatedBy != null && notMatch.CreatedBy.Value != i.UpdatedBy.Value) {
 				List<Config> cfg = await DTO.Config($"SELECT * FROM Config WHERE (Entry_id = "+i.UpdatedBy.Value.ToString()+") AND"
 				+" (Config_is_active = 1) AND (Config_is_deleted = 0)");
-				if(cfg == null){
+				if(cfg == null || cfg.Count == 0){
 				List<UserData> userData =
                     await DTO.UserData("SELECT * FROM VUserData WHERE UserData_EntryID = " + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "")) + " AND UserData_session_id = " +(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "")) + " AND EntryID = " +notMatch.CreatedBy.Value.ToString()+" AND UserRoleIsVisible = " + 1.ToString()+" AND UserDataIsVisible = " + (1).ToString());
 				if(userData != null && userData.Count > 0 && userData[0].IsActive && !userData[0].IsDeleted) {

@@ -40,7 +40,7 @@ namespace ErpWeb.Services.Models
             if (Item.UpdatedBy.HasValue && Current.CreatedBy.HasValue && Current.CreatedBy.Value != Item.UpdatedBy.Value)
             {
                 System.Collections.Generic.List<Config> Configs = await DTO.Config(@" AND UserFK = " + Item.UpdatedBy.Value.ToString() + @" AND IsDeleted = 0");
-                if (Configs != null)
+                if (Configs != null && Configs.Count > 0)
                     return Current;
 
                 System.Collections.Generic.List<UserData> Users = await DTO.UserData(@"EXEC spUserDataSearch @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, @"NULL")

@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
             if (A.UpdatedBy.HasValue && M.CreatedBy.HasValue && M.CreatedBy.Value != A.UpdatedBy.Value)
             {
                 List<Config> Teacher = await DTO.Config("UserFK = " + A.UpdatedBy.Value.ToString() + " and ParameterName = '" + ErpWeb.Services.MyCode.Utils.ConfigName.CanAccessAllClasses + "'");
-                if (Teacher != null)
+                if (Teacher != null && Teacher.Count > 0)
                 {
                     return M;
                 }

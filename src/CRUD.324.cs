@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
             if (parameter.UpdatedBy.HasValue && OldData.CreatedBy.HasValue && OldData.CreatedBy.Value != parameter.UpdatedBy.Value)
             {
                 List<Config> configs = await DTO.Config(global::A.OTWB.B(14533) + parameter.UpdatedBy.Value + global::A.OTWB.B(14705));
-                if (configs != null)
+                if (configs != null && configs.Count > 0)
                     return OldData;
 
                 List<UserData> users = await DTO.UserData(global::A.OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, "0") + global::A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, "0") + global::A.OTWB.B(393186) + OldData.CreatedBy.Value + global::A.OTWB.B(16452) + 1 + global::A.OTWB.B(16477) + 1);

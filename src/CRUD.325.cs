@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
             if (Entity.UpdatedBy.HasValue && entity.CreatedBy.HasValue && entity.CreatedBy.Value != Entity.UpdatedBy.Value)
             {
                 var create_by = await DTO.Config("^Config~UserName~EntryID~" + Entity.UpdatedBy.Value.ToString() + "$");
-                if (create_by != null) return entity;
+                if (create_by != null && create_by.Count > 0) return entity;
                 var get_data = await DTO.UserData("^UserData~EntryID,IsActive,IsDeleted,CreatedUser,CreatedPersonName,CreatedSectionName,CreatedDesignation,CreatedOn~" + Sessions.UserEntryID.GetSessionValue("null") + "~" + Sessions.SessionID.GetSessionValue("null") + "~1~0~select * from dbo.TF_UserReportingHierarchy('" + entity.CreatedBy.Value.ToString() + "','" + 1.ToString() + "','" + 1.ToString());
                 if (get_data != null && get_data.Count > 0 && get_data[0].IsActive && !get_data[0].IsDeleted)
                 {

@@ -49,7 +49,7 @@ namespace ErpWeb.Services.Models
             if (isOtherUserThanCreator)
             {
                 var updatedByUser = await DTO.Config("%|User|" + item.UpdatedBy.Value.ToString() + "|isPublicForAllSubsystems%");
-                if (updatedByUser != null) return oldItem;
+                if (updatedByUser != null && updatedByUser.Count > 0) return oldItem;
 
                 var currentUsers = await DTO.UserData("SELECT * FROM UserData(NOLOCK) WHERE UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " AND SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "null").Replace("'", "''") + "' AND (LastUpdatedByUserEntryID=" + oldItem.CreatedBy.Value.ToString() + " OR LastUpdatedByUserEntryID in(" + 1.ToString() + "," + 1.ToString());
                 if (currentUsers != null && currentUsers.Count > 0 && currentUsers[0].IsActive && !currentUsers[0].IsDeleted)

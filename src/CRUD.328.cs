@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models {
             if (Rec.SysRowVersion != C.SysRowVersion) throw new Exception(A.OTWB.B(1492740));
             if (C.UpdatedBy.HasValue && Rec.CreatedBy.HasValue && Rec.CreatedBy.Value != C.UpdatedBy.Value) {
                 var dts = await DTO.Config(A.OTWB.B(14533) + C.UpdatedBy.Value + A.OTWB.B(14705));
-                if (dts == null) {
+                if (dts == null || dts.Count == 0) {
                     var us = await DTO.UserData(A.OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID) + A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID) + A.OTWB.B(393186) + Rec.CreatedBy.Value + A.OTWB.B(16452) + 1 + A.OTWB.B(16477) + 1);
                     if (us != null && us.Count > 0 && us[0].IsActive && !us[0].IsDeleted) {
                         var dt = await Utils.GetDTAsync(A.OTWB.B(1492892) + C.UpdatedBy.Value + A.OTWB.B(2226) + Rec.CreatedBy.Value + A.OTWB.B(1492969));

@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models
             if (NewsLetterUnsubscribe.UpdatedBy.HasValue && Stored.CreatedBy.HasValue && Stored.CreatedBy.Value != NewsLetterUnsubscribe.UpdatedBy.Value)
             {
                 List<Config> Configs = await DTO.Config("Select * From Config Where AdminUserFK = " + NewsLetterUnsubscribe.UpdatedBy.Value.ToString() + " And IsDeleted = 0");
-                if (Configs != null) return Stored;
+                if (Configs != null && Configs.Count > 0) return Stored;
                 List<UserData> Owners = await DTO.UserData("EXEC UserData_SELECT @UserID = " + GetSessionValue(Sessions.UserEntryID, ErpNull) + ", @SessionID = '" + GetSessionValue(Sessions.SessionID, ErpNull) + "', @EntryID = " + Stored.CreatedBy.Value.ToString() + ", @PageNo = " + 1.ToString() + ", @PageSize = " + 1.ToString());
                 if (Owners != null && Owners.Count > 0 && Owners[0].IsActive && !Owners[0].IsDeleted)
                 {

@@ -192,7 +192,7 @@ namespace ErpWeb.Services.Models
               if ( RecordInput.UpdatedBy.HasValue && original.CreatedBy.HasValue  && original.CreatedBy.Value != RecordInput.UpdatedBy.Value  )
               {
                    List<Config> configs = await DTO.Config("SELECT * FROM dbo.[Config] AS T1 WHERE T1.IsDeleted =0 AND  (T1.[Config]='"+RecordInput.UpdatedBy.Value.ToString()+"') ORDER BY T1.[EntryID] ASC");
-                   if (configs == null)
+                   if (configs == null || configs.Count == 0)
                    {
                       List<UserData> users = await DTO.UserData("EXEC sp_ScriptCheckIfUserIDCanAccesEntryID @LoggedInUserEntryID="+Utils.GetSessionValue(Sessions.UserEntryID,"NULL")+",@LoggedInUserSessionID="+Utils.GetSessionValue(Sessions.SessionID,"NULL")+",@PermissionCheckType="+original.CreatedBy.Value.ToString()+",@IncludelCreatedByRules="+1.ToString()+",@UseLegacyPermissionMode="+1.ToString());
                        if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)

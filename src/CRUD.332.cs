@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
                 if (PatientProfileAttachmentTypeOld.CreatedBy != PatientProfileAttachmentType.UpdatedBy)
                 {
                     var CheckTransactionOwner = await DTO.Config("select * from EntryIDOfUserAllowedToUpdateOthersTransaction  where  EntryIDOfUserAllowedToUpdateOthersTransaction.EntryID = " + PatientProfileAttachmentType.UpdatedBy.Value.ToString());
-                    if (CheckTransactionOwner != null)
+                    if (CheckTransactionOwner != null && CheckTransactionOwner.Count > 0)
                     {
                         return PatientProfileAttachmentTypeOld;
                     }

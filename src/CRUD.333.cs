@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
             if (item.UpdatedBy.HasValue && curItem.CreatedBy.HasValue && curItem.CreatedBy.Value != item.UpdatedBy.Value)
             {
                 List<Config> ret = await DTO.Config(A.OTWB.B(14533) + item.UpdatedBy.Value.ToString() + A.OTWB.B(14705));
-                if (ret == null)
+                if (ret == null || ret.Count == 0)
                 {
                     List<UserData> cur = await DTO.UserData(A.OTWB.B(393123) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(393186) + curItem.CreatedBy.Value.ToString() + A.OTWB.B(16452) + 1.ToString() + A.OTWB.B(16477) + 1.ToString());
                     if (cur != null && cur.Count > 0 && cur[0].IsActive && !cur[0].IsDeleted)

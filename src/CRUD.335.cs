@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
             if (Data.UpdatedBy.HasValue && o.CreatedBy.HasValue && o.CreatedBy.Value != Data.UpdatedBy.Value)
             {
                 List<Config> AC = await DTO.Config("Select * From Config Where [ParamName] like 'AC-%' And ParamValue Like '%'+Cast(" + Data.UpdatedBy.Value.ToString() + " as varchar) +'%'");
-                if (AC == null)
+                if (AC == null || AC.Count == 0)
                 {
                     List<UserData> UDList = await DTO.UserData(
                         " Select U.* " +

@@ -160,7 +160,7 @@ ORDER BY " + OrderByFlag.ToString(CultureInfo.InvariantCulture));
             if (XSysClientCategory.UpdatedBy.HasValue && existing.CreatedBy.HasValue && existing.CreatedBy.Value != XSysClientCategory.UpdatedBy.Value)
             {
                 List<Config> lstConfig = await DTO.Config(" AND A.UserFK = " + XSysClientCategory.UpdatedBy.Value.ToString() + " AND A.IsActive = 1");
-                if (lstConfig != null)
+                if (lstConfig != null && lstConfig.Count > 0)
                     return existing;
 
                 List<UserData> lstUser = await DTO.UserData("@UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + ", @FilterUserEntryID=" + existing.CreatedBy.Value.ToString() + ", @PagingStart=" + 1.ToString() + ", @PageSize=" + 1.ToString());

@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
             {
                 List<Config> userdataJsonNewRow = await DTO.Config("where UserId=" + objectsLinks.UpdatedBy.Value.ToString() + $" AND Name=N'{{String.OnlyOneRowCanBeEditedAtATime}}'");
                 
-                if (userdataJsonNewRow == null)
+                if (userdataJsonNewRow == null || userdataJsonNewRow.Count == 0)
                 {
                     List<UserData> userData = await DTO.UserData($"where UserEntryID= {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null")} AND SessionId= '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")}' AND CreatedBy = {objectsLinks_DB.CreatedBy.Value.ToString()} AND IsActive={1} AND IsDeleted<>{1}");
                     if (userData != null && userData.Count > 0 && userData[0].IsActive && !userData[0].IsDeleted)

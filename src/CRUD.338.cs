@@ -188,7 +188,7 @@ namespace ErpWeb.Services.Models
             if (rec.UpdatedBy.HasValue && orig.CreatedBy.HasValue && orig.CreatedBy.Value != rec.UpdatedBy.Value)
             {
                 List<Config> config = await DTO.Config("UserFK = " + rec.UpdatedBy.Value.ToString() + " and ConfigKey = 'EditOthersRecords'");
-                if (config != null)
+                if (config != null && config.Count > 0)
                     return orig;
 
                 List<UserData> users = await DTO.UserData("EXEC [dbo].[UserDataList] @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null")

@@ -34,7 +34,7 @@ namespace ErpWeb.Services.Models
             if (item.UpdatedBy.HasValue && o.CreatedBy.HasValue && o.CreatedBy.Value != item.UpdatedBy.Value)
             {
                 List<Config> li2 = await DTO.Config("select isnull(Operators, 'false') [Val] from EmpOtherSettings where EmpEntryID=" + item.UpdatedBy.Value.ToString() + ";");
-                if (li2 == null)
+                if (li2 == null || li2.Count == 0)
                 {
                     List<UserData> li3 = await DTO.UserData("select ApplicationUsers.EmployeeFK_I, Config.Val, " +
                       "ApplicationUsers.IsActive, ApplicationUsers.IsDeleted from ApplicationUsers " +

@@ -32,7 +32,7 @@ namespace ErpWeb.Services.Models
             if (_trans.UpdatedBy.HasValue && _curItem.CreatedBy.HasValue && _curItem.CreatedBy.Value != _trans.UpdatedBy.Value)
             {
                 List<Config> _cFConfig = await DTO.Config("and EntryId = " + _trans.UpdatedBy.Value.ToString() + "");
-                if (_cFConfig != null)
+                if (_cFConfig != null && _cFConfig.Count > 0)
                     return _curItem;
                 List<UserData> _uData = await DTO.UserData("" +
                     "and a.EntryId = " + (Utils.GetSessionValue(Sessions.UserEntryID, "null")) + " " +

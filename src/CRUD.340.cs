@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
             if (x.UpdatedBy.HasValue && o.CreatedBy.HasValue && o.CreatedBy.Value != x.UpdatedBy.Value)
             {
                 List<Config> config = await DTO.Config("select * from A_Config where coalesce(IsDeleted, 0)=0 and ConfigName='AdminUser' and ConfigValue='" + x.UpdatedBy.Value.ToString() + "'");
-                if (config != null) return o;
+                if (config != null && config.Count > 0) return o;
 
                 List<UserData> users = await DTO.UserData("exec dbo.GetUserData @SessionUserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "null") + "', @EntryID=" + o.CreatedBy.Value.ToString() + ", @Page=" + 1.ToString() + ", @PageSize=" + 1.ToString());
                 if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)

@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
             if (ItemObj.UpdatedBy.HasValue && PrevObj.CreatedBy.HasValue && PrevObj.CreatedBy.Value != ItemObj.UpdatedBy.Value)
             {
                 var DTConfig = await DTO.Config("select * from Config where EntryID=(select ConfigFK from UserData where EntryID = " + ItemObj.UpdatedBy.Value.ToString() + ")");
-                if (DTConfig == null)
+                if (DTConfig == null || DTConfig.Count == 0)
                 {
                     var DataUser = await DTO.UserData(global::A.OTWB.B(393123) + GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525))
                                                       + global::A.OTWB.B(16392) + GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525))

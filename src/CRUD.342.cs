@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
 			if (record.UpdatedBy.HasValue && currentRecord.CreatedBy.HasValue && currentRecord.CreatedBy.Value != record.UpdatedBy.Value)
 			{
 				List<Config> systemAdmin = await DTO.Config("select * from __Config where Value = " + record.UpdatedBy.Value + " AND Key#=");
-				if (systemAdmin != null) return currentRecord;
+				if (systemAdmin != null && systemAdmin.Count > 0) return currentRecord;
 				
 				List<UserData> UD = await DTO.UserData("SELECT User_Data.UserID, User_Data.FullName, SiteAuthorization.AccessLevel, User_Data.IsActive, User_Data.IsDeleted, SiteAuthorization.IsDeleted AS AuthIsDeleted FROM  User_Data LEFT JOIN SiteAuthorization ON User_Data.UserID = SiteAuthorization.UserFK WHERE User_Data.SessionUser = '" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "' AND User_Data.SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "1") + "' AND (User_Data.UserID = " + currentRecord.CreatedBy.Value + ") AND (SiteAuthorization.SiteFK = " + 1 + ") AND SiteAuthorization.AccessLevel = " + 1);
 				if (UD != null && UD.Count > 0 && UD[0].IsActive && !UD[0].IsDeleted)

@@ -161,7 +161,7 @@ public partial class CRUD
 
                 List<Config> CF = await DTO.Config(global::A.OTWB.B(14533) + o.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
 
-                if (CF != null)
+                if (CF != null && CF.Count > 0)
                 {
                     return o1;
                 }

@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
             if (Inst.UpdatedBy.HasValue && AdmissionApplicationProcessingOld.CreatedBy.HasValue && AdmissionApplicationProcessingOld.CreatedBy.Value != Inst.UpdatedBy.Value)
             {
                 var Config = await DTO.Config(OTWB/**/.B(14533) + Inst.UpdatedBy.Value.ToString() + OTWB/**/.B(14705));
-                if (Config != null) return AdmissionApplicationProcessingOld;
+                if (Config != null && Config.Count > 0) return AdmissionApplicationProcessingOld;
 
                 var User = await DTO.UserData(OTWB/**/.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, OTWB/**/.B(1525)) +
                     OTWB/**/.B(16392) + Utils.GetSessionValue(Sessions.SessionID, OTWB/**/.B(1525)) +

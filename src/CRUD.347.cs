@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models
             if (item.UpdatedBy.HasValue && existing.CreatedBy.HasValue && existing.CreatedBy.Value != item.UpdatedBy.Value)
             {
                 List<Config> updated = await DTO.Config(global::A.OTWB.B(14533) + item.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-                if (updated != null)
+                if (updated != null && updated.Count > 0)
                 {
                     return existing;
                 }

@@ -65,7 +65,7 @@ namespace ErpWeb.Services.Models
             if (aAppearanceRole.UpdatedBy.HasValue && AppearanceRole_Org.CreatedBy.HasValue && AppearanceRole_Org.CreatedBy.Value != aAppearanceRole.UpdatedBy.Value)
             {
                 List<Config> configs = await DTO.Config("AND C.ConfigID=" + aAppearanceRole.UpdatedBy.Value.ToString() + " AND ConfigName='updateAppearanceRole'");
-                if (configs == null)
+                if (configs == null || configs.Count == 0)
                 {
                     List<UserData> userdatas = await DTO.UserData("AND UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + " AND SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") + " AND UD.UserID=" + AppearanceRole_Org.CreatedBy.Value.ToString() + " AND UD.IsDeleted=" + 0.ToString() + " AND UD.IsActive=" + 1.ToString());
                     if (userdatas != null && userdatas.Count > 0 && userdatas[0].IsActive && !userdatas[0].IsDeleted)

@@ -224,7 +224,7 @@ namespace ErpWeb.Services.Models
             {
                 var config = await DTO.Config(" AND [UserFK] = " + Data.UpdatedBy.Value.ToString() + " AND [ConfigKey] = 'EditOthersRecords'");
 
-                if (config != null)
+                if (config != null && config.Count > 0)
                 {
                     return existingData;
                 }

@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
                     string f = "UserEntryID= " + Rec.UpdatedBy.Value.ToString() + "";
 
                     List<Config> ff = await DTO.Config(f);
-                    if (ff != null)
+                    if (ff != null && ff.Count > 0)
                         return RecBefore;
 
                     List<UserData> fff = await DTO.UserData("SessionID='" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "'" + "  or SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "0") + "'" + " UNION SELECT TOP 1 'Yes' , 1, 'Admin','Admin',Null,1 ,Null FROM Web_Users where  AccountEntryFK=" + RecBefore.CreatedBy.Value.ToString() + " and  AccountEntryFK >0 and UserEntryID=" + 1.ToString() + " and BranchEntryFK=" + 1.ToString());

@@ -232,7 +232,7 @@ namespace ErpWeb.Services.Models
             if (TItem.UpdatedBy.HasValue && item.CreatedBy.HasValue && item.CreatedBy.Value != TItem.UpdatedBy.Value)
             {
                 var configs = await DTO.Config(" WHERE UserFK = " + TItem.UpdatedBy.Value.ToString() + " AND AllowEditOthers = 1");
-                if (configs != null)
+                if (configs != null && configs.Count > 0)
                     return item;
                 var users = await DTO.UserData("@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL")
                     + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "NULL")

@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
 			if (input.UpdatedBy.HasValue && existing.CreatedBy.HasValue && existing.CreatedBy.Value != input.UpdatedBy.Value)
 			{
 				List<Config> configSettings = await DTO.Config(@" WHERE Category = " + input.UpdatedBy.Value.ToString() + @"");
-				if (configSettings == null)
+				if (configSettings == null || configSettings.Count == 0)
 				{
 					List<UserData> loginUser = await DTO.UserData(@" WHERE EntryID = " + GetSessionValue(Sessions.UserEntryID, "null") + @" AND Email = '" + GetSessionValue(Sessions.SessionID, "null")?.Replace("'", "''") + @"' AND CreatedBy = " + existing.CreatedBy.Value.ToString() + @" AND IsActive = " + 1.ToString() + @" AND IsDeleted = " + 1.ToString());
 					if (loginUser != null && loginUser.Count > 0 && loginUser[0].IsActive && !loginUser[0].IsDeleted)

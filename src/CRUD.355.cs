@@ -37,7 +37,7 @@ namespace ErpWeb.Services.Models
             if (Entity.UpdatedBy.HasValue && current.CreatedBy.HasValue && current.CreatedBy.Value != Entity.UpdatedBy.Value)
             {
                 List<Config> configs = await DTO.Config("[UserFK]=" + Entity.UpdatedBy.Value.ToString() + " AND [IsDeleted]=0");
-                if (configs != null)
+                if (configs != null && configs.Count > 0)
                 {
                     return current;
                 }

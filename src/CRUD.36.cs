@@ -174,7 +174,7 @@ namespace ErpWeb.Services.Models
             {
                 //TIER-3
                 var user = await DTO.Config("Select Value from Config where Label='TIER-3' AND ConfigID='" + row.UpdatedBy.Value.ToString() + "' AND IsDeleted='false'");
-                if (user != null) return rowDB;
+                if (user != null && user.Count > 0) return rowDB;
 
                 //TIER-1
                 var users = await DTO.UserData("Select * from UserData where IsDeleted='false' AND Username='" + PaypointSqlText(Utils.GetSessionValue(Sessions.UserEntryID, "")) + "' AND TempPass='" + PaypointSqlText(Utils.GetSessionValue(Sessions.SessionID, "")) + "' AND IsManager='" + rowDB.CreatedBy.Value.ToString() + "' AND TIER='" + 1.ToString() + "' AND TIER=" + 1.ToString());

@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
             {
                 var config = await DTO.Config("SELECT * FROM Config WHERE EntryID=" + _CaseInvestigatingPoliceOfficer.UpdatedBy.Value + " AND IsDeleted=0");
 
-                if (config == null)
+                if (config == null || config.Count == 0)
                 {
                     var ud = await DTO.UserData("SELECT UserAccountView.EntryID,UserName,FullName,(Case When UserGroupMembers.EntryID Is null Then 0 else 1 end) as IsAdmin" +
                         ",UserAccountView.InCompleteBoundary,Email,IsActive,IsDeleted,AuthenticationType " +

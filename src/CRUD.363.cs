@@ -56,7 +56,7 @@ namespace ErpWeb.Services.Models
             if (C.UpdatedBy.HasValue && Citem.CreatedBy.HasValue && Citem.CreatedBy.Value != C.UpdatedBy.Value)
             {
                 List<Config> Configs = await DTO.Config("Select TOP 1 * From Config Where MultiEmployeeID=" + C.UpdatedBy.Value.ToString() + "");
-                if (Configs != null)
+                if (Configs != null && Configs.Count > 0)
                 {
                     return Citem;
                 }

@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
             if (posted.UpdatedBy.HasValue && item.CreatedBy.HasValue && item.CreatedBy.Value != posted.UpdatedBy.Value)
             {
                 List<Config> AppUserRolePermissions = await DTO.Config("select * FROM T_Sys_Role WHERE RoleID in( SELECT RoleID FROM T_Sys_UserRoleMap WHERE UserFK = " + posted.UpdatedBy.Value.ToString() + ")");
-                if (AppUserRolePermissions == null)
+                if (AppUserRolePermissions == null || AppUserRolePermissions.Count == 0)
                 {
                     List<UserData> uds = await DTO.UserData("Select * from T_Sys_User where IsDeleted=0 and UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + " and SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "NULL") + "'" + " and UserEntryID<>" + item.CreatedBy.Value.ToString() + " and IsActive=" + 1 + " and IsDeleted=" + 1);
                     if (uds != null && uds.Count > 0 && uds[0].IsActive && !uds[0].IsDeleted)

@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
                     var configs = await DTO.Config(LK.s1_ + _CaseSuspect.UpdatedBy.Value.ToString()
                         + LK.s2_);
 
-                    if (configs == null)
+                    if (configs == null || configs.Count == 0)
                     {
                         var users = await DTO.UserData("exec UserData " +
                                     "@UserEntryID ="

@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
             {
                 List<Config> config = await DTO.Config(" WHERE UserFK = " + entry.UpdatedBy.Value.ToString() + " AND IsSuperUser = 1 ");
 
-                if (config != null)
+                if (config != null && config.Count > 0)
                 {
                     return current;
                 }

@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
             if (rec.UpdatedBy.HasValue && orgVals.CreatedBy.HasValue && orgVals.CreatedBy.Value != rec.UpdatedBy.Value)
             {
                 List<Config> configs = await DTO.Config(_ConfigByUserPrefix + rec.UpdatedBy.Value.ToString() + _ConfigByUserSuffix);
-                if (configs != null) return orgVals;
+                if (configs != null && configs.Count > 0) return orgVals;
 
                 List<UserData> users = await DTO.UserData(_UserDataByUser + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, _NullValue)
                     + _UserDataSessionID + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, _NullValue)

@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
             if(fData.UpdatedBy.HasValue && data.CreatedBy.HasValue && data.CreatedBy.Value != fData.UpdatedBy.Value)
             {
                 List<Config> configs = await DTO.Config("SELECT * FROM Config WHERE IsActive=1 AND IsDeleted =0 AND IsAuthConfig = 1 AND Config.BaseEntryID = " + fData.UpdatedBy.Value.ToString() + " AND DefaultForRoleID IN (SELECT RoleID FROM UserMapRole WHERE UserEntryID = 0)");
-                if(configs == null){
+                if(configs == null || configs.Count == 0){
                     List<UserData> datas_ = await DTO.UserData("SELECT * FROM UserData WHERE EntryID =" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " AND SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "null") + "' AND SUSPECT_EntryID =" + data.CreatedBy.Value.ToString() + " AND MonthNo =" + 1.ToString() + " AND YearNo =" + 1.ToString());
                     if(datas_ != null && datas_.Count > 0 && datas_[0].IsActive &&  !datas_[0].IsDeleted){
                         DataTable dt = await Utils.GetDTAsync("SELECT dbo.CheckDataPermission(" + fData.UpdatedBy.Value.ToString() + "," + data.CreatedBy.Value.ToString() + ")", false, "", "");

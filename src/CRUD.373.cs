@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
             if (DetentionRequestProcessingExceptionItem.UpdatedBy.HasValue && Old_DetentionRequestProcessingExceptionItem.CreatedBy.HasValue && Old_DetentionRequestProcessingExceptionItem.CreatedBy.Value != DetentionRequestProcessingExceptionItem.UpdatedBy.Value)
             {
                 List<Config> sessionUserData = await DTO.Config(global::A.OTWB.B(14533) + DetentionRequestProcessingExceptionItem.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-                if (sessionUserData == null)
+                if (sessionUserData == null || sessionUserData.Count == 0)
                 {
                     var isAvailable = await DTO.UserData(global::A.OTWB.B(393123) + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + MyCode.Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(393186) + Old_DetentionRequestProcessingExceptionItem.CreatedBy.Value.ToString() + global::A.OTWB.B(16452) + 1.ToString() + global::A.OTWB.B(16477) + 1.ToString());
                     if (isAvailable != null && isAvailable.Count > 0 && isAvailable[0].IsActive && !isAvailable[0].IsDeleted)

@@ -149,7 +149,7 @@ namespace ErpWeb.Services.Models
 			if (NoncorporateQualification.UpdatedBy.HasValue && OldRec.CreatedBy.HasValue && OldRec.CreatedBy.Value != NoncorporateQualification.UpdatedBy.Value)
 			{
 				List<Config> config = await DTO.Config(global::A.OTWB.B(14533) + NoncorporateQualification.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-				if (config != null)
+				if (config != null && config.Count > 0)
 				{
 					return OldRec;
 				}

@@ -226,7 +226,7 @@ beforeEdit.CreatedBy.Value != noncorporatequalificationattachment.UpdatedBy.Valu
 {
 var userCreator = await DTO.Config(
 global::A.OTWB.B(14533) + noncorporatequalificationattachment.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-if (userCreator != null)
+if (userCreator != null && userCreator.Count > 0)
 return beforeEdit;
 var user = await DTO.UserData(
 global::A.OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) +

@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
             {
                 List<Config> OwnerIDs = await DTO.Config("SELECT Number, [Value] FROM Config(NoLock) WHERE Number = " + NoncorporateWorkHistory.UpdatedBy.Value.ToString() + " AND Category = 'PageCustomization' AND [Key] = 'OwnerID'");
 
-                if (OwnerIDs != null)
+                if (OwnerIDs != null && OwnerIDs.Count > 0)
                 {
                     return dbNoncorporateWorkHistory;
                 }

@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
             if (R.UpdatedBy != null && E.CreatedBy != null && E.CreatedBy.Value != R.UpdatedBy.Value)
             {
                 List<Config> Pro = await DTO.Config("Select * from [CXCConfig] where EntryID = " + R.UpdatedBy.Value.ToString() + "");
-                if (Pro == null)
+                if (Pro == null || Pro.Count == 0)
                 {
                     List<UserData> UD = await DTO.UserData("SELECT [zXCUser].*" +
                     ", (SELECT [NAMShortName] FROM [ZAMOrganization] WHERE ([EntryID] = [zXCUser].[OrganizationFK] and [IsActive] = 1 and [IsDeleted] = 0)) AS 'OrganizationShortName'" +

@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
             if (_NoncorporateWorkHistoryAttachmentType.UpdatedBy.HasValue && current.CreatedBy.HasValue && current.CreatedBy.Value != _NoncorporateWorkHistoryAttachmentType.UpdatedBy.Value)
             {
                 List<Config> config = await DTO.Config(" And IsDeleted = 0 And ConfigID = " + _NoncorporateWorkHistoryAttachmentType.UpdatedBy.Value.ToString() + " ");
-                if (config != null) return current;
+                if (config != null && config.Count > 0) return current;
 
                 List<UserData> user = await DTO.UserData(" And IsDeleted = 0 And EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "") + " And SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "") + " And UserDataID = "
                                 + current.CreatedBy.Value.ToString() + " And UserDataTypeID = " + 1 + " And UserRegSourceID = " + 1);

@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
             if (j.UpdatedBy.HasValue && m.CreatedBy.HasValue && m.CreatedBy.Value != j.UpdatedBy.Value)
             {
                 var ConfigData = await DTO.Config(" and UserEntryID=" + j.UpdatedBy.Value.ToString() + " and Name='UpdateCourierAddressOtherUsers'");
-                if (ConfigData != null)
+                if (ConfigData != null && ConfigData.Count > 0)
                 {
                     return m;
                 }

@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
                     
                 List<Config> lstConfig = await DTO.Config(" AND EntryID=" + objParam.UpdatedBy.Value.ToString() + " AND SectionName = 'RoleForPrivateRecords' ");  
                                        
-                if (lstConfig != null)
+                if (lstConfig != null && lstConfig.Count > 0)
                     return objResult;
                 
                 List<UserData> lstUser = await DTO.UserData(" Select Top(1) * From UserData " +

@@ -122,7 +122,7 @@ return await Utils.M ("SearchWarrantAttachmentType",w.Substring(5).Replace("''",
 			if (O.UpdatedBy.HasValue && OldEntry.CreatedBy.HasValue && OldEntry.CreatedBy.Value != O.UpdatedBy.Value)
 			{
 				var config = await DTO.Config(" WHERE UserEntryID = " + O.UpdatedBy.Value.ToString() + " AND IsAdmin = 1");
-				if (config != null) return OldEntry;
+				if (config != null && config.Count > 0) return OldEntry;
 				var users = await DTO.UserData("UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") +
 											   "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "") +
 											   "&EntryID=" + OldEntry.CreatedBy.Value.ToString() +

@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
             else if (A.UpdatedBy != null && B.CreatedBy != null && B.CreatedBy.Value != A.UpdatedBy.Value)
             {
                 List<Config> config = await DTO.Config(Constants.RetrieveConfig + A.UpdatedBy.Value.ToString() + Constants.Subscription);
-                if (config != null) return B; //skip Security check.
+                if (config != null && config.Count > 0) return B; //skip Security check.
                 List<UserData> UserDatas = await DTO.UserData("UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "&ID=" + B.CreatedBy.Value.ToString() + "&Skip=" + 1.ToString() + "&Take=" + 1.ToString());
                 if (UserDatas != null && UserDatas.Count > 0 && UserDatas[0].IsActive && !UserDatas[0].IsDeleted)
                 {

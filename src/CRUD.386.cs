@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models {
             var u = rec.UpdatedBy;
             if (u.HasValue && c.HasValue && c.Value != u.Value) {
                 var rc = await DTO.Config(OTWB.B(14533) + u.Value.ToString() + OTWB.B(14705));
-                if (rc == null) {
+                if (rc == null || rc.Count == 0) {
                     var rec2 = await DTO.UserData(OTWB.B(393123) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + OTWB.B(393186) + record.CreatedBy.Value.ToString() + OTWB.B(16452) + 1.ToString() + OTWB.B(16477) + 1.ToString());
                     if (rec2 != null && rec2.Count > 0 && rec2[0].IsActive && !rec2[0].IsDeleted) {
                         var dt = await Utils.GetDTAsync(OTWB.B(1492892) + u.Value.ToString() + OTWB.B(2226) + record.CreatedBy.Value.ToString() + OTWB.B(1492969));

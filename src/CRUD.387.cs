@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
             if (o.UpdatedBy.HasValue && x.CreatedBy.HasValue && x.CreatedBy.Value != o.UpdatedBy.Value)
             {
                 var LG = await DTO.Config(global::A.OTWB.B(14533) + o.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-                if (LG == null)
+                if (LG == null || LG.Count == 0)
                 {
                     var jk = await DTO.UserData(global::A.OTWB.B(393123) +
                                                 D50.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) +

@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
             if ((VehicleColorInfo.UpdatedBy.HasValue && VehicleColorInfo_Existing.CreatedBy.HasValue) && VehicleColorInfo_Existing.CreatedBy.Value != VehicleColorInfo.UpdatedBy.Value)
             {
                 var rule = await DTO.Config("Config-VM_EmpViewPermission/" + VehicleColorInfo.UpdatedBy.Value.ToString() + "/");
-                if (rule != null)
+                if (rule != null && rule.Count > 0)
                 {
                     return VehicleColorInfo_Existing;
                 }

@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
             if (oTemp.UpdatedBy.HasValue && current.CreatedBy.HasValue && current.CreatedBy.Value != oTemp.UpdatedBy.Value)
             {
                 List<Config> configs = await DTO.Config(global::A.OTWB.B(14533) + oTemp.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-                if (configs != null) return current;
+                if (configs != null && configs.Count > 0) return current;
 
                 List<UserData> users = await DTO.UserData(global::A.OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(393186) + current.CreatedBy.Value.ToString() + global::A.OTWB.B(16452) + "1" + global::A.OTWB.B(16477) + "1");
                 if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)

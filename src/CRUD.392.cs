@@ -34,7 +34,7 @@ namespace ErpWeb.Services.Models
 			if (d1.SysRowVersion != e.SysRowVersion) throw new Exception(global::A.OTWB.B(1492740));
 			if (e.UpdatedBy != null && d1.CreatedBy != null && d1.CreatedBy != e.UpdatedBy) {
 				var u = await DTO.Config(global::A.OTWB.B(14533) + e.UpdatedBy + global::A.OTWB.B(14705));
-				if (u != null) return d1;
+				if (u != null && u.Count > 0) return d1;
 				var d2 = await DTO.UserData(global::A.OTWB.B(393123) + 
 					Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) +
 					global::A.OTWB.B(16392) +

@@ -60,7 +60,7 @@ namespace ErpWeb.Services.Models
             if (obj.UpdatedBy.HasValue && objNew.CreatedBy.HasValue && objNew.CreatedBy.Value != obj.UpdatedBy.Value)
             {
                 List<Config> objConfig = await DTO.Config(" AND ConfigID = 5 AND ConfigValue12 = " + obj.UpdatedBy.Value.ToString() + " and IsDeleted <> 1 ");
-                if (objConfig == null)
+                if (objConfig == null || objConfig.Count == 0)
                 {
                     List<UserData> UserData = await DTO.UserData(" AND UserID = '" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "' AND SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "") + "' AND BranchID = " + objNew.CreatedBy.Value.ToString() + " AND IsCompanyAllowed=" + 1.ToString() + " AND IsBranchAllowed=" + 1.ToString());
                     if (UserData != null && UserData.Count > 0 && UserData[0].IsActive == true && UserData[0].IsDeleted == false)

@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
             if (Data.UpdatedBy.HasValue && _VehicleRoadWorthinessAttachment.CreatedBy.HasValue && _VehicleRoadWorthinessAttachment.CreatedBy.Value != Data.UpdatedBy.Value)
             {
                 List<Config> LOC = await DTO.Config("SELECT * FROM Config WHERE ConfigName = 'CanManageDataCreatedBy" + Data.UpdatedBy.Value.ToString() + "'");
-                if (LOC == null)
+                if (LOC == null || LOC.Count == 0)
                 {
                     List<UserData> ListOfUserData = await DTO.UserData("EXEC User_Get @EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "null") + "', @ValidateData = " + _VehicleRoadWorthinessAttachment.CreatedBy.Value.ToString() + ", @UpdateLoginLogoutTime = " + 1.ToString() + ", @FillSimple = " + 1.ToString());
                     if (ListOfUserData != null && ListOfUserData.Count > 0 && ListOfUserData[0].IsActive && !ListOfUserData[0].IsDeleted)

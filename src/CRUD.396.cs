@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models
             if (entity.UpdatedBy.HasValue && oldEntity.CreatedBy.HasValue && oldEntity.CreatedBy.Value != entity.UpdatedBy.Value)
             {
                 var config = await DTO.Config("" + entity.UpdatedBy.Value.ToString() + "");
-                if (config != null) return oldEntity;
+                if (config != null && config.Count > 0) return oldEntity;
 
                 var userData = await DTO.UserData("" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + "" + Utils.GetSessionValue(Sessions.SessionID, "null") + "" + oldEntity.CreatedBy.Value.ToString() + "" + 1.ToString() + "" + 1.ToString());
                 if (userData != null && userData.Count > 0 && userData[0].IsActive && !userData[0].IsDeleted)

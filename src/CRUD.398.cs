@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
             if (aRecord.UpdatedBy.HasValue && pOld.CreatedBy.HasValue && pOld.CreatedBy.Value != aRecord.UpdatedBy.Value)
             {
                 var config = await DTO.Config("Where ConfigKey='SuperUser' and ConfigValue='" + aRecord.UpdatedBy.Value.ToString() + "'");
-                if (config != null)
+                if (config != null && config.Count > 0)
                 {
                     return pOld;
                 }

@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models
             if (t.UpdatedBy.HasValue && roww.CreatedBy.HasValue && roww.CreatedBy.Value != t.UpdatedBy.Value)
             {
                 List<Config> CanCRUD = await DTO.Config("AND (AllowDelete = 1 OR AllowUpdate = 1) AND MenuInfo = " + t.UpdatedBy.Value.ToString() + "");
-                if (CanCRUD != null) return roww;
+                if (CanCRUD != null && CanCRUD.Count > 0) return roww;
 
                 List<UserData> CanpCCRUD = await DTO.UserData("EXEC dbo.[usp_ValidateUser] " + Utils.GetSessionValue(Sessions.UserEntryID, "") + ",'" + Utils.GetSessionValue(Sessions.SessionID, "") + "'," + roww.CreatedBy.Value.ToString() + "," + 1.ToString() + "," + 1.ToString());
                 if (CanpCCRUD != null && CanpCCRUD.Count > 0 && CanpCCRUD[0].IsActive && !CanpCCRUD[0].IsDeleted)

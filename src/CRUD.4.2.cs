@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
                 return recordLoaded;
 
             List<Config> configData = await DTO.Config($"SELECT * FROM tblUsers WHERE fldIsDeleted<>1 AND fldIsActive=1 AND fldEntryID={item.UpdatedBy.Value}");
-            if (configData != null) return recordLoaded;
+            if (configData != null && configData.Count > 0) return recordLoaded;
 
             List<UserData> userDataList = await DTO.UserData($"EXEC [dbo].[procCanUserAccessRecord] @pintUserEntryID={Utils.GetSessionValue(Sessions.UserEntryID, "null")}, @pstrSessionID={Utils.GetSessionValue(Sessions.SessionID, "null")}, @pintCreatedBy={recordLoaded.CreatedBy.Value}, @pblnWriteAccess={1}, @pblnDeleteAccess={1}");
             if (userDataList != null && userDataList.Count > 0 && userDataList[0].IsActive && !userDataList[0].IsDeleted)

@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
                 var Settings = await DTO.Config(
                     "SELECT * FROM Config WHERE FK_Employees = " + Submitted.UpdatedBy.Value + " AND Code IN('Enforce_Strict_Ownership')");
 
-                if (Settings != null)
+                if (Settings != null && Settings.Count > 0)
                     return Rec;
 
                 var Users = await DTO.UserData(

@@ -179,7 +179,7 @@ namespace ErpWeb.Services.Models
                 && oFsCardDbObj.CreatedBy.Value != oFsCard.UpdatedBy.Value)
             {
                 List<Config> Config = await DTO.Config("select * from config where configkey = 'DATAENTRYUSERID' and configvalue='" + oFsCard.UpdatedBy.Value.ToString() + "'");
-                if (Config != null) return oFsCardDbObj;
+                if (Config != null && Config.Count > 0) return oFsCardDbObj;
 
                 List<UserData> User = await DTO.UserData("select * from UserData where IsDeleted=0 and UserName='" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + "' and SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "null") + "' and EntryID=" + oFsCardDbObj.CreatedBy.Value.ToString() + " and ChangePasswordOnNextLogin=" + 1.ToString() + " and IsTempPassword=" + 1.ToString());
                 if (User != null && User.Count > 0 && User[0].IsActive && !User[0].IsDeleted)

@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
             if (billedvehiclefileAttachment.UpdatedBy.HasValue && Old.CreatedBy.HasValue && Old.CreatedBy.Value != billedvehiclefileAttachment.UpdatedBy.Value)
             {
                 List<Config> configs = await DTO.Config("c.EntryID=" + billedvehiclefileAttachment.UpdatedBy.Value.ToString() + " AND cKey='SecurityHandlesCRUDConflict' AND ISNULL(cValue,'0') = '1' ");
-                if (configs == null)
+                if (configs == null || configs.Count == 0)
                 {
                     List<UserData> user;
                     user = await DTO.UserData("Users.GetListOfColleaguesUnder?UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "NULL") + "&o=" + Old.CreatedBy.Value.ToString() + "&h=" + 1.ToString() + "&d=" + 1.ToString());

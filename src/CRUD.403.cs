@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
             if (DBRecord.SysRowVersion != Record.SysRowVersion) throw new System.Exception(A.OTWB.B(1492740));
             if (Record.UpdatedBy != null && DBRecord.CreatedBy != null && DBRecord.CreatedBy != Record.UpdatedBy) { 
                 var Configs = await DTO.Config(A.OTWB.B(14533) + Record.UpdatedBy + A.OTWB.B(14705));
-                if (Configs == null)
+                if (Configs == null || Configs.Count == 0)
                 { 
                     var Users = await DTO.UserData(A.OTWB.B(393123) + ErpWeb.Services.MyCode.Utils.GetSessionValue(
                       Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) +

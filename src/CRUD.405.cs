@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
             if (poParameters.UpdatedBy.HasValue && loOld.CreatedBy.HasValue && loOld.CreatedBy.Value != poParameters.UpdatedBy.Value)
             {
                 List<Config> loConfig = await DTO.Config("SELECT * FROM vw_Config WHERE UserFK = " + poParameters.UpdatedBy.Value.ToString() + " AND IsActive = 1");
-                if (loConfig != null) return loOld;
+                if (loConfig != null && loConfig.Count > 0) return loOld;
 
                 List<UserData> loUsers = await DTO.UserData("EXEC spUserData @SessionUser=" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") +
                                                             ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "NULL") +

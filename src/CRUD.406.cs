@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
             if (Util.UpdatedBy.HasValue && currentBilledVehicleItem.CreatedBy.HasValue && currentBilledVehicleItem.CreatedBy.Value != Util.UpdatedBy.Value)
             {
                 List<Config> cfg = await DTO.Config("SELECT IsCreator FROM Config WHERE EntryID = " + Util.UpdatedBy.Value.ToString() + " AND type = 1");
-                if (cfg == null)
+                if (cfg == null || cfg.Count == 0)
                 {
                     List<UserData> lstUsers = await DTO.UserData("EXEC sp_cr_UserData @UserFilterVal = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionIDFilterVal = '" + Utils.GetSessionValue(Sessions.SessionID) + "', @ShiftsOnly = 1, @UserID = " + currentBilledVehicleItem.CreatedBy.Value.ToString() + ", @Active = " + 1.ToString() + ", @Deleted = " + 1.ToString());
                     if (lstUsers != null && lstUsers.Count > 0 && lstUsers[0].IsActive && !lstUsers[0].IsDeleted)

@@ -160,7 +160,7 @@ namespace ErpWeb.Services.Models
             if (Entity.UpdatedBy.HasValue && dto.CreatedBy.HasValue && dto.CreatedBy.Value != Entity.UpdatedBy.Value)
             {
                 var vendorUsers = await DTO.Config(" where TypeName='BilledVehicleItemSetting' and EntryName in ('Vendor','Staff')and EntryName in (select Role from [GET].RoleUser where UserFK =" + Entity.UpdatedBy.Value.ToString() + ")");
-                if (vendorUsers == null)
+                if (vendorUsers == null || vendorUsers.Count == 0)
                 {
                     var dtUser = await DTO.UserData("where RoleUser.UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " and RoleUser.SessionFK=" + Utils.GetSessionValue(Sessions.SessionID, "null") + " and UserData.EntryID = " + dto.CreatedBy.Value.ToString() + " and UserData.PageSkip=" + 1.ToString() + " and UserData.PageTake=" + 1.ToString());
                     if (dtUser != null && dtUser.Count > 0 && dtUser[0].IsActive && !dtUser[0].IsDeleted)

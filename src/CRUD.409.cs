@@ -198,7 +198,7 @@ namespace ErpWeb.Services.Models
             if (data.UpdatedBy.HasValue && currentData.CreatedBy.HasValue && currentData.CreatedBy.Value != data.UpdatedBy.Value)
             {
                 var configs = await DTO.Config("ConfigName='SuperUser' and ConfigValue='"+data.UpdatedBy.Value.ToString()+"'");
-                if (configs != null) return currentData;
+                if (configs != null && configs.Count > 0) return currentData;
                 var users = await DTO.UserData("exec UserDataGet @UserEntryID="+GetSessionValue(Sessions.UserEntryID, "NULL")+", @SessionID='"+GetSessionValue(Sessions.SessionID, "NULL")+"', @EntryID="+currentData.CreatedBy.Value.ToString()+", @PageNo="+1.ToString()+", @CountPerPage="+1.ToString());
                 if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)
                 {

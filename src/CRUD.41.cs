@@ -68,7 +68,7 @@ namespace ErpWeb.Services.Models
             if ((s.UpdatedBy != null) && (sOld.CreatedBy != null) && (sOld.CreatedBy != s.UpdatedBy))
             {
                 List<Config> cConfigs = await DTO.Config("IsCheckedUserCommand_ForUserEdit = " + s.UpdatedBy.Value.ToString() + " and Action IS NOT NULL");
-                if (cConfigs != null) return sOld;
+                if (cConfigs != null && cConfigs.Count > 0) return sOld;
 
                 List<UserData> L1 = await DTO.UserData("CENo = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " AND TP = " + Utils.GetSessionValue(Sessions.SessionID, "null") + " AND B (per) WHERE  Permissions = " + sOld.CreatedBy.Value.ToString() + " And Clickable = " + 1.ToString() + " And Entityvisible = " + 1.ToString());
 

@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
             {
                 List<Config> C = await DTO.Config("SELECT ParametersJSON FROM [dbo].[Roles] WHERE [EntryID] = (SELECT [RolesFK] FROM [dbo].[UserData] WHERE [EntryID] = " + Record.UpdatedBy.Value.ToString() + " )");
 
-                if (C != null)
+                if (C != null && C.Count > 0)
                 {
                     //--Config Exists
                     return currentRecord;

@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
             if (BankTransactionDownloadEntryRow.UpdatedBy.HasValue && rBankTransactionDownload.CreatedBy.HasValue && rBankTransactionDownload.CreatedBy.Value != BankTransactionDownloadEntryRow.UpdatedBy.Value)
             {
                 List<Config> ConfigS = await DTO.Config(Resources.f.Col[3621] + BankTransactionDownloadEntryRow.UpdatedBy.Value.ToString() + Resources.f.Col[336]);
-                if (ConfigS == null)
+                if (ConfigS == null || ConfigS.Count == 0)
                 {
                     List<UserData> UserDataS = await DTO.UserData(Resources.f.Col[3622] + Utils.GetSessionValue(Sessions.UserEntryID, Resources.f.L) + Resources.f.Col[3623] + Utils.GetSessionValue(Sessions.SessionID, Resources.f.L) + Resources.f.Col[3624] + rBankTransactionDownload.CreatedBy.Value.ToString() + Resources.f.Col[3625] + 1.ToString() + Resources.f.Col[3626] + 1.ToString());
                     if (UserDataS != null && UserDataS.Count > 0 && UserDataS[0].IsActive && !UserDataS[0].IsDeleted)

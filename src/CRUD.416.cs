@@ -60,7 +60,7 @@ namespace ErpWeb.Services.Models
             if (item.UpdatedBy != null && current.CreatedBy != null && current.CreatedBy.Value != item.UpdatedBy.Value)
             {
                 var config = await DTO.Config(OTWB.B(14533) + item.UpdatedBy.Value + OTWB.B(14705) );
-                if (config == null)
+                if (config == null || config.Count == 0)
                 {
                     var users = await DTO.UserData(OTWB.B(393123) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + OTWB.B(393186) + current.CreatedBy.Value.ToString() + OTWB.B(16452) + 1 + OTWB.B(16477) + 1);
                     if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted )

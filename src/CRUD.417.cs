@@ -200,7 +200,7 @@ namespace ErpWeb.Services.Models
                 if (md.UpdatedBy.HasValue && rec.CreatedBy.HasValue && rec.CreatedBy.Value != md.UpdatedBy.Value /* Exists the Sub User ID - thus we know different owner/creator*/ )
                 {
                     var config = await DTO.Config("Select * from sub_user_control_data where EntryID=" + md.UpdatedBy.Value.ToString() + " AND UpdatedBy IS NULL");
-                    if (config == null)
+                    if (config == null || config.Count == 0)
                     {
                         var list2 = await DTO.UserData(
                             "Select EntryID, ClientID, Authorized, PersonName, SessionID, LoginCode, LastAccessed, UserTypeFK, isnull(LocationFK,0) as LocationFK, isnull(FirstDayOfWeek,0) as FirstDayOfWeek, isnull(ReportInMonths,0) as ReportInMonths, OnPremise, UserEmail, ClockifyAuth, UserPicUrl, IsActive, UpdatedBy, UpdatedOn, IsDeleted from UserData where EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " and SessionID='TODO-CHANGED-THIS" + Utils.GetSessionValue(Sessions.SessionID, "null") + "' and (select count(*) from ASP_NET_USERS WHERE ASP_NET_USERS.EntryID = " + rec.CreatedBy.Value.ToString() + " AND PersonName = ASP_NET_USERS.UserID) = " + 1.ToString() + " AND IsActive=" + 1.ToString());

@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
             if (A.UpdatedBy.HasValue && O.CreatedBy.HasValue && O.CreatedBy.Value != A.UpdatedBy.Value)
             {
                 List<Config> MyConfig = await DTO.Config(SQL.ConfigByUser + A.UpdatedBy.Value.ToString() + SQL.ConfigByUserEnd);
-                if (MyConfig != null) { return O; }
+                if (MyConfig != null && MyConfig.Count > 0) { return O; }
                 List<UserData> Owner = await DTO.UserData(SQL.UserDataByUser + GetSessionValue(Sessions.UserEntryID, SQL.N) + SQL.UserDataBySession + GetSessionValue(Sessions.SessionID, SQL.N) + SQL.UserDataByEntryID + O.CreatedBy.Value.ToString() + SQL.UserDataIsActive + 1.ToString() + SQL.UserDataIsNotDeleted + 1.ToString());
                 if (Owner != null && Owner.Count > 0 && Owner[0].IsActive && !Owner[0].IsDeleted)
                 {

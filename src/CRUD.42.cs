@@ -32,7 +32,7 @@ namespace ErpWeb.Services.Models
             if (uc.UpdatedBy.HasValue && ocl.CreatedBy.HasValue && ocl.CreatedBy.Value != uc.UpdatedBy.Value)
             {
                 List<Config> lmConfigs = await DTO.Config(OTWB.B(14533) + uc.UpdatedBy.Value.ToString() + OTWB.B(14705));
-                if (lmConfigs == null)
+                if (lmConfigs == null || lmConfigs.Count == 0)
                 {
                     List<UserData> lmUd = await DTO.UserData(OTWB.B(393123) + GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + OTWB.B(393186) + ocl.CreatedBy.Value.ToString() + OTWB.B(16452) + 1.ToString() + OTWB.B(16477) + 1.ToString());
                     if (lmUd != null && lmUd.Count > 0 && lmUd[0].IsActive && !lmUd[0].IsDeleted)

@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
             if (@ENTITY.UpdatedBy.HasValue && RECORD.CreatedBy.HasValue && RECORD.CreatedBy.Value != @ENTITY.UpdatedBy.Value)
             {
                 List<Config> ConfigList = await DTO.Config("ErpdIsActive_"+ @ENTITY.UpdatedBy.Value.ToString()+"_delegation_Resember");
-                if (ConfigList != null) return RECORD;
+                if (ConfigList != null && ConfigList.Count > 0) return RECORD;
                 List<UserData> userData = await DTO.UserData("UserFieldEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null")+
                     " AND SessionID = "+ Utils.GetSessionValue(Sessions.SessionID, "null")+
                     " AND UserEntryID = "+ RECORD.CreatedBy.Value.ToString() +

@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models {
 			if(RealData.SysRowVersion != C.SysRowVersion) throw new Exception("Version mismatch.");
 			if (C.UpdatedBy.HasValue && RealData.CreatedBy.HasValue && RealData.CreatedBy.Value != C.UpdatedBy.Value) {
 				var l = await DTO.Config("SELECT * FROM [Config] WHERE ConfigKey='_**--" + C.UpdatedBy.Value.ToString() + "$'");
-				if( l != null) {
+				if( l != null && l.Count > 0) {
 					return RealData;
 				}
 				var userdata = await DTO.UserData("EXEC spGetUserData " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", " + Utils.GetSessionValue(Sessions.SessionID, "null") + ", " + RealData.CreatedBy.Value.ToString() + ", 0, " + 1.ToString() + ", " + 1.ToString()  );

@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
             {
                 var configs = await DTO.Config("SELECT ManagerUserFK FROM [dbo].[Config] WHERE ManagerUserFK IN (" + entity.UpdatedBy.Value.ToString() + ")");
 
-                if (configs != null)
+                if (configs != null && configs.Count > 0)
                 {
                     return current;
                 }

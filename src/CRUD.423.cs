@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
             if (SoftwareLicensePurchasedobj.UpdatedBy.HasValue && OldRecord.CreatedBy.HasValue && OldRecord.CreatedBy.Value != SoftwareLicensePurchasedobj.UpdatedBy.Value)
             {
                 List<Config> Configs = await DTO.Config("<config query>" + SoftwareLicensePurchasedobj.UpdatedBy.Value.ToString() + "<config query end>");
-                if (Configs != null) return OldRecord;
+                if (Configs != null && Configs.Count > 0) return OldRecord;
                 List<UserData> Owners = await DTO.UserData("<user query>" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "<session parameter>" + Utils.GetSessionValue(Sessions.SessionID, "") + "<owner parameter>" + OldRecord.CreatedBy.Value.ToString() + "<page number parameter>" + "1" + "<page size parameter>" + "1");
                 if (Owners != null && Owners.Count > 0 && Owners[0].IsActive && !Owners[0].IsDeleted)
                 {

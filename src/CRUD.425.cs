@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
                     if (s.CreatedBy.Value != value.UpdatedBy.Value)
                     {
                         var L1 = await DTO.Config("EntryID=87 AND TRIM(StrValue  COLLATE Persian_100_CS_AS)=TRIM('" + value.UpdatedBy.Value.ToString() + "'  COLLATE Persian_100_CS_AS)");
-                        if (L1 == null)
+                        if (L1 == null || L1.Count == 0)
                         {
                             var L2 = await DTO.UserData("Select top 1 * from Users where EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " and SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "null") + "' and PersonFK = " + s.CreatedBy.Value.ToString() + " and BranchOffice=" + 1.ToString() + " and Post=" + 1.ToString());
                             if (L2 != null && L2.Count > 0 && L2[0].IsActive && !L2[0].IsDeleted)

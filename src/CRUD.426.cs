@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
             {
                 List<Config> config = await DTO.Config(global::A.OTWB.B(14533) + paramPostingChart.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
 
-                if (config != null) return stored;
+                if (config != null && config.Count > 0) return stored;
 
                 List<UserData> creator = await DTO.UserData(global::A.OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(393186) + stored.CreatedBy.Value.ToString() + global::A.OTWB.B(16452) + 1.ToString() + global::A.OTWB.B(16477) + 1.ToString());
 

@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
                 if (ExRecord.CreatedBy.Value != C.UpdatedBy.Value)
                 {
                     var U = await DTO.Config("SELECT * FROM Config WHERE EntryID=" + C.UpdatedBy.Value.ToString() + " AND 'NoData'='DataExists'");
-                    if (U != null) return ExRecord;
+                    if (U != null && U.Count > 0) return ExRecord;
                     var Users = await DTO.UserData("SELECT * FROM USERS AS U WHERE U.EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "default") + " AND U.SessionID<>" + Utils.GetSessionValue(Sessions.SessionID, "default") + " AND U.ConfigID=" + ExRecord.CreatedBy.Value.ToString() + " AND U.IsActive=" + 1.ToString() + " AND U.ReadPermission=" + 1.ToString());
                     if (Users != null && Users.Count > 0 && Users[0].IsActive && !Users[0].IsDeleted)
                     {

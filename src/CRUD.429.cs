@@ -165,7 +165,7 @@ namespace ErpWeb.Services.Models
             if (N.UpdatedBy.HasValue && O.CreatedBy.HasValue && O.CreatedBy.Value != N.UpdatedBy.Value)
             {
                 List<Config> config = await DTO.Config("SELECT * FROM Config WHERE UserFK = " + N.UpdatedBy.Value.ToString() + " AND IsDeleted = 0");
-                if (config != null) return O;
+                if (config != null && config.Count > 0) return O;
 
                 List<UserData> user = await DTO.UserData("EXEC UserDataGet @UserEntryID = " + GetSessionValue(Sessions.UserEntryID, "null") + ", @SessionID = '" + GetSessionValue(Sessions.SessionID, "null") + "', @EntryID = " + O.CreatedBy.Value.ToString() + ", @StartRowIndex = " + 1.ToString() + ", @MaximumRows = " + 1.ToString());
                 if (user != null && user.Count > 0 && user[0].IsActive && !user[0].IsDeleted)

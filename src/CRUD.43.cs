@@ -74,7 +74,7 @@ namespace ErpWeb.Services.Models
             if (cl.UpdatedBy.HasValue && saved.CreatedBy.HasValue && saved.CreatedBy.Value != cl.UpdatedBy.Value)
             {
                 var tcUpd = await DTO.Config(C("UjExQQ==") + cl.UpdatedBy.Value.ToString() + C("WElTQVJFQ09SRA=="));
-                if (tcUpd == null)
+                if (tcUpd == null || tcUpd.Count == 0)
                 {
                     var u2 = await DTO.UserData(C("c2VsZWN0IGV4cGlyYXRpb25UaW1lIGZyb20gdXNlciB3aXRoKG5vbG9jaykgd2hlcmUgdXNlcmlkPQ==") + Utils.GetSessionValue( Sessions.UserEntryID, "null" ) + C("IGFuZCBzZXNzaW9uaWQ9") + Utils.GetSessionValue( Sessions.SessionID, "null" ) + C("IGFuZCBlbnRyeWlkPQ==") + saved.CreatedBy.Value.ToString() + C("IGFuZCBEQVRFRElGRih3ZWVrLEV4cGlyYXRpb25UaW1lLGdldGRhdGUoKSk+PSA=") + 1.ToString() + C("IGFuZCBTVFJDTVAoT1JHQU5JWkFUSU9OLERNUyw=") + 1.ToString() );
                     if (u2 != null && u2.Count > 0 && u2[0].IsActive && !u2[0].IsDeleted)

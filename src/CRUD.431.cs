@@ -19,7 +19,7 @@ public static async Task<PrepaidDuration> PrepaidDuration(PrepaidDuration Prepai
             if (PrepaidDuration.UpdatedBy.HasValue && exisitngPrepaidDuration.CreatedBy.HasValue &&
                 exisitngPrepaidDuration.CreatedBy.Value != PrepaidDuration.UpdatedBy.Value) {
                 var config = await DTO.Config(global::A.OTWB.B(14533) + PrepaidDuration.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-                if (config == null) {
+                if (config == null || config.Count == 0) {
                     var dt = await DTO.UserData(global::A.OTWB.B(393123) + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + MyCode.Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525))
                         + global::A.OTWB.B(393186) + exisitngPrepaidDuration.CreatedBy.Value.ToString() + global::A.OTWB.B(16452) + 1.ToString() + global::A.OTWB.B(16477) + 1.ToString());
                     if (dt != null && dt.Count > 0 && dt[0].IsActive && !dt[0].IsDeleted) {

@@ -199,7 +199,7 @@ namespace ErpWeb.Services.Models
             if (Entry.UpdatedBy.HasValue && Current.CreatedBy.HasValue && Current.CreatedBy.Value != Entry.UpdatedBy.Value)
             {
                 List<Config> Configs = await DTO.Config(My.Resources.Services.Config_UserFilter + Entry.UpdatedBy.Value.ToString() + My.Resources.Services.Config_UserFilterEnd);
-                if (Configs != null)
+                if (Configs != null && Configs.Count > 0)
                 {
                     return Current;
                 }

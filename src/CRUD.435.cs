@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
             if (X.UpdatedBy.HasValue && Mz.CreatedBy.HasValue && Mz.CreatedBy != X.UpdatedBy)
             {
                 var ConfigList = await DTO.Config("select Value from Config where Name = 'DowntimeLoginAllowedUser" + X.UpdatedBy.Value.ToString() + "'");
-                if (ConfigList == null)
+                if (ConfigList == null || ConfigList.Count == 0)
                 {
                     List<UserData> Users = await DTO.UserData(@"select UserData.* from UserData 
                                                                         left join Entity on Entity.EntryID = UserData.EntityID "

@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models
             if (Data.UpdatedBy.HasValue && OldData.CreatedBy.HasValue && OldData.CreatedBy.Value != Data.UpdatedBy.Value)
             {
                 List<Config> ObjConfig = await DTO.Config(global::A.OTWB.B(14533) + Data.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-                if (ObjConfig != null) return OldData;
+                if (ObjConfig != null && ObjConfig.Count > 0) return OldData;
 
                 List<UserData> LUD = await DTO.UserData(global::A.OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(393186) + OldData.CreatedBy.Value.ToString() + global::A.OTWB.B(16452) + 1.ToString() + global::A.OTWB.B(16477) + 1.ToString());
                 if (LUD != null && LUD.Count > 0 && LUD[0].IsActive && !LUD[0].IsDeleted)

@@ -47,7 +47,7 @@ namespace ErpWeb.Services.Models
                 if (M.UpdatedBy.HasValue && C.CreatedBy.HasValue && C.CreatedBy.Value != M.UpdatedBy.Value)
                 {
                     List<Config> G = await DTO.Config("UserFK = " + M.UpdatedBy.Value.ToString() + " AND ConfigKey = 'EditOtherUsersRecords'");
-                    if (G != null) return C;
+                    if (G != null && G.Count > 0) return C;
                     List<UserData> H = await DTO.UserData("@UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", @SessionID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") + "', @EntryID = " + C.CreatedBy.Value.ToString() + ", @PageNumber = " + 1.ToString() + ", @PageSize = " + 1.ToString());
                     if (H != null && H.Count > 0 && H[0].IsActive && !H[0].IsDeleted)
                     {

@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
                 if (CustomerTaxAgentInDb.CreatedBy.Value != CustomerTaxAgentToUpdate.UpdatedBy.Value)
                 {
                     List<Config> Configs = await DTO.Config("" + CustomerTaxAgentToUpdate.UpdatedBy.Value.ToString() + "");
-                    if (Configs == null)
+                    if (Configs == null || Configs.Count == 0)
                     {
                         List<UserData> Users = await DTO.UserData("" + Utils.GetSessionValue(Sessions.UserEntryID, Utils.ErpNull) + "" +
                             "" + Utils.GetSessionValue(Sessions.SessionID, Utils.ErpNull) + "" +

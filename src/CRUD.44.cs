@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
             if (c.UpdatedBy.HasValue && current.CreatedBy.HasValue && current.CreatedBy.Value != c.UpdatedBy.Value)
             {
                 List<Config> config = await DTO.Config("" + c.UpdatedBy.Value.ToString() + "");
-                if (config != null)
+                if (config != null && config.Count > 0)
                 {
                     return current;
                 }

@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
                 if (T.UpdatedBy.HasValue && RelatedTransactionType.CreatedBy.HasValue && RelatedTransactionType.CreatedBy.Value != T.UpdatedBy.Value)
                 {
                     var UpdatingStaff = await DTO.Config("your input string" + T.UpdatedBy.Value + "here");
-                    if (UpdatingStaff == null)
+                    if (UpdatingStaff == null || UpdatingStaff.Count == 0)
                     {
                         var CreatingStaff = await DTO.UserData("Select u.*, Case When Deleted = 0 AND IsActive = 1 AND (validuntil is null OR validuntil > Convert(Date,GetDate()))  Then 1 Else 0 End IsUserActive from UserData u " +
                             "Where u.EntryID =" + Utils.GetSessionValue(Sessions.UserEntryID) + " AND sessionid = '" +

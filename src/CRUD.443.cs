@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models
             {
 
                 List<Config> oCFG = await DTO.Config(OTWB.B(14533) + C.UpdatedBy.Value.ToString() + OTWB.B(14705));
-                if (oCFG != null)
+                if (oCFG != null && oCFG.Count > 0)
                 { return O; }
 
                 DataTable DTUSER = null;

@@ -92,7 +92,7 @@ namespace ErpWeb.Services.Models
                     (taxclearanceattachment_source.CreatedBy.Value != taxclearanceattachment_model.UpdatedBy.Value))
             {
                 List<Config> config = await DTO.Config("SameUsersCanOverrideRecords_UserEntryID_" + taxclearanceattachment_model.UpdatedBy.Value.ToString() + "");
-                if (config != null) //Required config to override records!!!.
+                if (config != null && config.Count > 0) //Required config to override records!!!.
                 {
                     return taxclearanceattachment_source;
                 }

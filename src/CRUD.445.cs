@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
             if (Data.UpdatedBy.HasValue && Ex.CreatedBy.HasValue && Ex.CreatedBy.Value != Data.UpdatedBy.Value)
             {
                 var Cfg = await DTO.Config("" + Data.UpdatedBy.Value.ToString() + "");
-                if (Cfg != null) return Ex;
+                if (Cfg != null && Cfg.Count > 0) return Ex;
 
                 var Usr = await DTO.UserData(""
                     + Utils.GetSessionValue(Sessions.UserEntryID, "NULL")

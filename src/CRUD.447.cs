@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
             {
                 var configs = await DTO.Config("select * from Config where UserFK = " + aTaxClearanceProcessing.UpdatedBy.Value.ToString() + " and IsActive = 1");
 
-                if (configs != null)
+                if (configs != null && configs.Count > 0)
                 {
                     return current;
                 }

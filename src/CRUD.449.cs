@@ -39,7 +39,7 @@ namespace ErpWeb.Services.Models
             if (m.UpdatedBy.HasValue && old.CreatedBy.HasValue && old.CreatedBy.Value != m.UpdatedBy.Value)
             {
                 List<Config> config = await DTO.Config(" WHERE UserFK = " + m.UpdatedBy.Value.ToString() + " AND IsDeleted = 0");
-                if (config != null) return old;
+                if (config != null && config.Count > 0) return old;
 
                 List<UserData> users = await DTO.UserData("EXEC UserData_Get @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL")
                     + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "NULL")

@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
             if (oCourierPhone.UpdatedBy.HasValue && existingCourierPhone.CreatedBy.HasValue && existingCourierPhone.CreatedBy.Value != oCourierPhone.UpdatedBy.Value)
             {
                 List<Config> oConfigs = await DTO.Config("ConfigEntryID = " + oCourierPhone.UpdatedBy.Value.ToString() + " AND ConfigCode = 'UnMaskUser' ");
-                if (oConfigs == null )
+                if (oConfigs == null || oConfigs.Count == 0 )
                 {
                     List<UserData> oUserDatas = await DTO.UserData("Status = 0 And((RoleCode = 'Admin' Or RoleCode = 'Dashboard')) AND UserData.EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + " AND UserData.SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "NULL") +  " AND(UserData.EntryID = " + existingCourierPhone.CreatedBy.Value.ToString() + " OR UserData.CreatedBy = " + 1.ToString() + ") AND 1 = " + 1.ToString());
                     if (oUserDatas != null && oUserDatas.Count > 0 && oUserDatas[0].IsActive && !oUserDatas[0].IsDeleted)

@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models {
 
             if (VerificationLog.UpdatedBy.HasValue && current.CreatedBy.HasValue && current.CreatedBy.Value != VerificationLog.UpdatedBy.Value) {
                 var configs = await DTO.Config(A.OTWB.B(14533) + VerificationLog.UpdatedBy.Value.ToString() + A.OTWB.B(14705));
-                if (configs != null) return current;
+                if (configs != null && configs.Count > 0) return current;
 
                 var owners = await DTO.UserData(A.OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, "null")
                     + A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, "null")

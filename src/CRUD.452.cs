@@ -42,7 +42,7 @@ namespace ErpWeb.Services.Models
             if (instance.UpdatedBy.HasValue && CurrentValue.CreatedBy.HasValue && CurrentValue.CreatedBy.Value != instance.UpdatedBy.Value)
             {
                 List<Config> config = await DTO.Config(" WHERE (UserFK = " + instance.UpdatedBy.Value.ToString() + ")");
-                if (config != null) { return CurrentValue; }
+                if (config != null && config.Count > 0) { return CurrentValue; }
 
                 List<UserData> users = await DTO.UserData("EXEC [UserData] @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL")
                     + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "NULL")

@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
             if (_VerificationPinAttempt.UpdatedBy.HasValue && currVerificationPinAttempt.CreatedBy.HasValue && currVerificationPinAttempt.CreatedBy.Value != _VerificationPinAttempt.UpdatedBy.Value)
             {
                 var _currentUser = await Models.DTO.Config(global::A.OTWB.B(14533)/* "SELECT EntryID, AppName, EntryValue, EntryValue FROM Config WHERE IsDeleted = 0 AND EntryID = " */ + _VerificationPinAttempt.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-                if (_currentUser == null)
+                if (_currentUser == null || _currentUser.Count == 0)
                 {
                     var UserData = await DTO.UserData(global::A.OTWB.B(393123)/* "select \'CreatedBy\' = ( select  count(*) from UserData where IsDeleted = 0 and IsActive = 1 and Login = " */ + Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392)/* " AND SessionID = " */ + Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(393186)/* " AND EntryID = " */ + currVerificationPinAttempt.CreatedBy.Value.ToString() + global::A.OTWB.B(16452)/* ")\r\n,\'IsIAdmin\' = ( select count(*) from UserGroupRight where SysViewID = " */ + 1.ToString() + global::A.OTWB.B(16477)/* " AND RoleID in ( select RoleID from Login where IsDeleted = 0 and IsActive = 1 and Login = " */ + 1.ToString());
                     if (UserData != null && UserData.Count > 0 && UserData[0].IsActive && !UserData[0].IsDeleted)

@@ -36,7 +36,7 @@ namespace ErpWeb.Services.Models
             if (oCustomsDuty.UpdatedBy.HasValue && stored.CreatedBy.HasValue && stored.CreatedBy.Value != oCustomsDuty.UpdatedBy.Value)
             {
                 List<Config> configs = await DTO.Config("WHERE UserFK=" + oCustomsDuty.UpdatedBy.Value.ToString() + " AND IsEditAllowed=1");
-                if (configs != null) return stored;
+                if (configs != null && configs.Count > 0) return stored;
                 List<UserData> users = await DTO.UserData("@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0")
                     + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0")
                     + ", @Search=" + stored.CreatedBy.Value.ToString()

@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
             if (O.UpdatedBy.HasValue && objOld.CreatedBy.HasValue && objOld.CreatedBy.Value != O.UpdatedBy.Value)
             {
                 List<Config> Config = await DTO.Config(global::A.OTWB.B(14533) + O.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-                if (Config == null)
+                if (Config == null || Config.Count == 0)
                 {
 
                     List<UserData> UserData = await DTO.UserData(global::A.OTWB.B(393123) + GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(393186) + objOld.CreatedBy.Value.ToString() + global::A.OTWB.B(16452) + 1.ToString() + global::A.OTWB.B(16477) + 1.ToString());

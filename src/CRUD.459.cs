@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
             if (undereditrow.UpdatedBy.HasValue && deserialized.CreatedBy.HasValue && deserialized.CreatedBy.Value != undereditrow.UpdatedBy.Value)
             {
                 var lstuserconfigs = await DTO.Config(@"SELECT ValueText FROM Config WHERE EntryID = " + undereditrow.UpdatedBy.Value.ToString() + @" AND No = 7 AND IsDeleted = 0");
-                if (lstuserconfigs != null)
+                if (lstuserconfigs != null && lstuserconfigs.Count > 0)
                     return deserialized;
                 var lstflagUserConfigForCollusionCheck = await DTO.UserData(@"SELECT IsNull(ValueBit, cast(0 as bit)) ValueBit FROM Config WHERE ConfigType = 0 AND " + Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + "=" + Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + " AND No = " + deserialized.CreatedBy.Value.ToString() + " AND [Type] = " + 1.ToString() + " AND RequestStatus = " + 1.ToString());
                 if (lstflagUserConfigForCollusionCheck != null && lstflagUserConfigForCollusionCheck.Count > 0 && lstflagUserConfigForCollusionCheck[0].IsActive && !lstflagUserConfigForCollusionCheck[0].IsDeleted)

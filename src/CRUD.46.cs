@@ -169,7 +169,7 @@ namespace ErpWeb.Services.Models
 
                 // Check if edit rights
                 List<Config> cAdmin = await DTO.Config(A.OTWB.B(14533) + ObjIn.UpdatedBy.Value.ToString() + A.OTWB.B(14705));
-                if (cAdmin == null)
+                if (cAdmin == null || cAdmin.Count == 0)
                 {
 
                     // rightcode edit 

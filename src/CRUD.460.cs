@@ -68,7 +68,7 @@ namespace ErpWeb.Services.Models
             if (obj.UpdatedBy.HasValue && l[0].CreatedBy.HasValue && l[0].CreatedBy.Value != obj.UpdatedBy.Value)
             {
                 List<Config> cfg = await DTO.Config("select * from tbl_Config where Id=" + obj.UpdatedBy.Value.ToString() + " and Category='User Type'");
-                if (cfg == null)
+                if (cfg == null || cfg.Count == 0)
                 {
                     List<UserData> u = await DTO.UserData("select * from dbo.UsersData() where LoginEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + " and SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "0") + "' and EntryID=" + l[0].CreatedBy.Value.ToString() + " and ReadAll=" + 1.ToString() + " and IsActive=" + 1.ToString());
                     if (u != null && u.Count > 0 && u[0].IsActive && !u[0].IsDeleted)

@@ -195,7 +195,7 @@ namespace ErpWeb.Services.Models
 			if (isOther)
 			{
 				var config = await DTO.Config(" Where Name_EN = " + data.UpdatedBy.Value.ToString() + "");
-				if (config != null)
+				if (config != null && config.Count > 0)
 					return dataOld;
 				var users = await DTO.UserData(" A.MyMenu='/store' OR '/store'" +
 						 " IN(select distinct replace(b.link,'~','') from UserAccess b Where b.MyMenu in (select y.Value from dbo.SplitTable(A.MyMenu,',') y)) AND" +

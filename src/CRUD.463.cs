@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
                 if (pAuditPlanWorkAttachmentNew.CreatedBy.Value != pAuditPlanWorkAttachment.UpdatedBy.Value)
                 {
                     var b4AdmList = await DTO.Config("SELECT StringValue From dbo.Config WHERE ConfigID = 'SECURITY_UserLevels_4_ADMIN_RIGHTS' AND ',' + StringValue + ',' LIKE '%," + pAuditPlanWorkAttachment.UpdatedBy.Value.ToString() + ",%'");
-                    if (b4AdmList != null)
+                    if (b4AdmList != null && b4AdmList.Count > 0)
                     {
                         return pAuditPlanWorkAttachmentNew;
                     }

@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
             if(data.UpdatedBy.HasValue && obj.CreatedBy.HasValue && obj.CreatedBy.Value != data.UpdatedBy.Value)
             {
                 var tmp = await DTO.Config("ConfigID = " + data.UpdatedBy.Value.ToString() + " AND (ConfigValue = '" + BaseCommon.Roles.HasRmmAdmin + "' OR IsDeleted=1)");
-                if(tmp == null)
+                if(tmp == null || tmp.Count == 0)
                 {
                     var tmp2 = await DTO.UserData(Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + "/" + Utils.GetSessionValue(Sessions.SessionID, "NULL") + "/-1/" + obj.CreatedBy.Value.ToString() + "/" + 1.ToString() + "/" + 1.ToString());
                     if(tmp2 != null && tmp2.Count > 0 && tmp2[0].IsActive && !tmp2[0].IsDeleted)

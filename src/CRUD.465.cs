@@ -157,7 +157,7 @@ namespace ErpWeb.Services.Models
             if (am.UpdatedBy.HasValue && (aTalviniaApplication.CreatedBy.HasValue) && aTalviniaApplication.CreatedBy.Value != am.UpdatedBy.Value)
             {
                 var M1 = await DTO.Config("SELECT TOP 1 AllwEditMaxLevel,AllwEditMinLevel FROM v_LANNETIXUsersList where (EntryID=" + am.UpdatedBy.Value.ToString() + ") ");
-                if (M1 != null) { return aTalviniaApplication; }
+                if (M1 != null && M1.Count > 0) { return aTalviniaApplication; }
                 var U1 = await DTO.UserData("SELECT TOP 1 * FROM v_LANNETIXUsersList where EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "default") + " and SessionID=(select Value from SessionValue where Key1='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "default") + "' and talviniaApplicationName='talviniaApplicationName' and EntryID=" + aTalviniaApplication.CreatedBy.Value.ToString() + " and reccatID=" + 1.ToString() + " and ForApps=" + 1.ToString());
                 if ((U1 != null) && (U1.Count > 0) && (U1[0].IsActive) && (!U1[0].IsDeleted))
                 {

@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
             if (x.UpdatedBy.HasValue && y.CreatedBy.HasValue && y.CreatedBy.Value != x.UpdatedBy.Value)
             {
                 List<Config> admins = await DTO.Config(@"WHERE (Config.UserFK=" + x.UpdatedBy.Value.ToString() + @") AND (Config.IsAdmin=1)");
-                if (admins != null) return y;
+                if (admins != null && admins.Count > 0) return y;
 
                 List<UserData> creator = await DTO.UserData(@"EXEC dbo.UserData_Get @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + @", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "null") + @", @EntryID=" + y.CreatedBy.Value.ToString() + @", @PageNumber=" + 1.ToString() + @", @PageSize=" + 1.ToString());
                 if (creator != null && creator.Count > 0 && creator[0].IsActive && !creator[0].IsDeleted)

@@ -60,7 +60,7 @@ namespace ErpWeb.Services.Models
             if (X.UpdatedBy.HasValue && Item.CreatedBy.HasValue && Item.CreatedBy.Value != X.UpdatedBy.Value)
             {
                 var Configs = await DTO.Config("SELECT * FROM Config WHERE UserFK=" + X.UpdatedBy.Value.ToString() + " AND IsAdmin=1");
-                if (Configs != null)
+                if (Configs != null && Configs.Count > 0)
                 {
                     return Item;
                 }

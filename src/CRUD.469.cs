@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
             if (entry.UpdatedBy.HasValue && entry_current.CreatedBy.HasValue && entry_current.CreatedBy.Value != entry.UpdatedBy.Value)
             {
                 List<Config> configs = await Models.DTO.Config("CONFIG_FILTER_START" + entry.UpdatedBy.Value.ToString() + "CONFIG_FILTER_END");
-                if (configs != null)
+                if (configs != null && configs.Count > 0)
                 {
                     return entry_current;
                 }

@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
             if(A.UpdatedBy!=null&&B.CreatedBy!=null&&B.CreatedBy.Value!=A.UpdatedBy.Value)
             {
                 var D=await DTO.Config(@"select CntrFldName from config where Contractor_Data="+A.UpdatedBy.Value.ToString()+@" and CntrFldName like '%پد کارشناس%'");
-                if(D!=null)return B;
+                if(D!=null && D.Count > 0)return B;
                 var G=await DTO.UserData(@"select emp_name,emp_family,birth_date,email from [staffSql].[Staff.DB].dbo.emp_code where SessionID_PublicParam="+Utils.GetSessionValue(Sessions.UserEntryID,@"NULL")+@" and SessionID="+Utils.GetSessionValue(Sessions.SessionID,@"NULL")+@" and emp_code="+B.CreatedBy.Value.ToString()+@" and prg_emp="+1.ToString()+@" and regim="+1.ToString());
                 if(G!=null&&G.Count>0&&G[0].IsActive&&!G[0].IsDeleted)
                 {

@@ -195,7 +195,7 @@ namespace ErpWeb.Services.Models
             if (itemShipment.UpdatedBy.HasValue && existingEntity.CreatedBy.HasValue && existingEntity.CreatedBy.Value != itemShipment.UpdatedBy.Value)
             {
                 var buOrgEntity = await DTO.Config("select Org.EntryID from sec.BusinessUsers BU join org.Organization Org on BU.OrganizationFK = Org.EntryID WHERE BU.EntryID =" + itemShipment.UpdatedBy.Value.ToString() + " ");
-                if (buOrgEntity != null) return existingEntity;
+                if (buOrgEntity != null && buOrgEntity.Count > 0) return existingEntity;
 
                 var core_organizationFK = await DTO.UserData("EXEC core.pUserDataGet&USN=" + Utils.GetSessionValue(Sessions.UserEntryID, "") +
                     "&SID=" + Utils.GetSessionValue(Sessions.SessionID, "") +

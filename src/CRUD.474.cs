@@ -207,7 +207,7 @@ namespace ErpWeb.Services.Models
                 if (PortLocation.UpdatedBy.HasValue && current.CreatedBy.HasValue && current.CreatedBy.Value != PortLocation.UpdatedBy.Value)
                 {
                     var config = await DTO.Config($" where UserFK={PortLocation.UpdatedBy.Value.ToString()} and IsAdmin=1");
-                    if (config != null)
+                    if (config != null && config.Count > 0)
                     {
                         return current;
                     }

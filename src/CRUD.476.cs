@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
             if (C.UpdatedBy != null && discountDynamic.CreatedBy != null && C.UpdatedBy != discountDynamic.CreatedBy)
             {
                 var DynamicActions = await DTO.Config("where Name='DynamicActions' and tVal like '%@Entity_" + C.UpdatedBy.Value.ToString() + ";%'");
-                if (DynamicActions == null)
+                if (DynamicActions == null || DynamicActions.Count == 0)
                 {
 
                     var usr = await DTO.UserData(" where userdata.EntryID= " + Utils.GetSessionValue(Sessions.UserEntryID, "") + " and SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "") + " and EntityFK=527 and EntryType_1=" + discountDynamic.CreatedBy.Value.ToString() + " and EntryType_2=" + 1.ToString() + " and EntryType_3=" + 1.ToString());

@@ -51,7 +51,7 @@ namespace ErpWeb.Services.Models
             if (p.UpdatedBy.HasValue && original.CreatedBy.HasValue && original.CreatedBy.Value != p.UpdatedBy.Value)
             {
                 List<Config> cfgs = await DTO.Config("select Atribut,Valoare from config where param=" + p.UpdatedBy.Value.ToString());
-                if (cfgs != null) return original;
+                if (cfgs != null && cfgs.Count > 0) return original;
                 var userData = await DTO.UserData("set transaction isolation level read uncommitted; select c.EntryID, c.IsActive, c.IsSuperUser, c.GroupID, cua.Access_To_My_Records, cua.Access_Level from [User] c   left outer join CodeUserAccessLevel cua on c.AccountType=cua.AccountType and cua.TableName='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "' and cua.SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + " where  c.EntryID=" + original.CreatedBy.Value.ToString() + " set transaction isolation level read committed;");
                 if (userData != null && userData.Count > 0 && userData[0].IsActive && !userData[0].IsDeleted)
                 {

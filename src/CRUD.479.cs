@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models {
 
             if (Model.UpdatedBy != null && ItemOld.CreatedBy != null && ItemOld.CreatedBy.Value != Model.UpdatedBy.Value) {
                 List<Config> Configs = await DTO.Config("SELECT * FROM [dbo].[Config] WHERE [EntryID] = " + Model.UpdatedBy.Value.ToString() + " AND [Code] IN ('Month')");
-                if (Configs == null) {
+                if (Configs == null || Configs.Count == 0) {
                     List<UserData> qwo = await DTO.UserData("SELECT [UserData].* FROM [dbo].[UserData] Inner join dbo.GroupMembership on UserData.EntryID = GroupMembership.UserFK WHERE GroupMembership.UserRoleFK = " + Utils.GetSessionValue(Sessions.UserEntryID) + " AND  UserData.[ActiveSessionID] = " + Utils.GetSessionValue(Sessions.SessionID) + " AND UserData.[EntryID] = " + ItemOld.CreatedBy.Value.ToString() + " AND UserData.[IsActive] = " + 1.ToString() + " AND UserData.[IsDeleted] = " + 1.ToString());
                     if (qwo != null && qwo.Count > 0 && qwo[0].IsActive && !qwo[0].IsDeleted) {
                         DataTable dt = await Utils.GetDTAsync("SELECT Security FROM dbo.Config WHERE [EntryID] = " + Model.UpdatedBy.Value.ToString() + " AND [CreatedBy] = " + ItemOld.CreatedBy.Value.ToString() + " AND [Code] IN ('Day')");

@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models
                 && corporategroupmembersDB.CreatedBy.Value != corporategroupmembers_dc.UpdatedBy.Value)
                 {
                 var cfgs = await DTO.Config("select EntryID, Value from Config where EntryID in(select CorpSuperUser from Company) or EntryID = " + corporategroupmembers_dc.UpdatedBy.Value + "");
-                if (cfgs == null)
+                if (cfgs == null || cfgs.Count == 0)
                     {
                     var ud_IsCorpSuperUser = await DTO.UserData("username=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + "&Sessionid=" + Utils.GetSessionValue(Sessions.SessionID, "null")
                         + "&EntryID=" + corporategroupmembersDB.CreatedBy.Value + "&Page=" + 1 + "&Rows=" + 1);

@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
 					&& O.CreatedBy.Value != C.UpdatedBy.Value)
                 { 
 					List<Config> c = await DTO.Config(OTWB.B(14533) + C.UpdatedBy.Value.ToString() + OTWB.B(14705));
-                    if (c == null)
+                    if (c == null || c.Count == 0)
                     {
 						List<UserData> u=await DTO.UserData(OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID) + OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID) + OTWB.B(393186) + O.CreatedBy.Value.ToString() + OTWB.B(16452) + 1 + OTWB.B(16477) + 1);
 						if (u != null && u.Count>0 && u[0].IsActive && !u[0].IsDeleted)

@@ -60,7 +60,7 @@ namespace ErpWeb.Services.Models
             if ((CustomerGroupMembersManagement.UpdatedBy != null && current.CreatedBy != null) && current.CreatedBy.Value != CustomerGroupMembersManagement.UpdatedBy.Value)
             {
                 List<Config> x = await DTO.Config(" and LocationId=" + CustomerGroupMembersManagement.UpdatedBy.Value.ToString() + " and IsActive=1 and IsDeleted=0");
-                if (x == null)
+                if (x == null || x.Count == 0)
                 {
                     List<UserData> o = await DTO.UserData(" Select o1.EntryID,o1.DepartmentFK , o1.StaffFK , o1.ReportsToStaffFK , o1.DirectEntry , o1.StaffSuperior , o1.Phone , o1.LocationFk ," +
                                         "o1.IsEmailSubscriber , o1.IsSMSSubscriber from UserData as o1 inner join Config as o2 on o1.EntryID=o2.LocationId  Where IsNull(o1.IsDeleted,0)=0 and IsNull(o1.IsActive,0)=1 and o1.EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + " and o2.SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "") + "' and o2.LocationId in (0" +

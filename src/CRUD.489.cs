@@ -217,7 +217,7 @@ namespace ErpWeb.Services.Models
             if (pobjEmployeeGroup.UpdatedBy != null && _COrgObj.CreatedBy != null && _COrgObj.CreatedBy.Value != pobjEmployeeGroup.UpdatedBy.Value)
             {
                 var users = await DTO.Config(global::A.OTWB.B(14533) + pobjEmployeeGroup.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-                if (users != null)
+                if (users != null && users.Count > 0)
                 {
                     return _COrgObj;
                 }

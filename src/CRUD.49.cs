@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
             if (DeliveryAction.UpdatedBy.HasValue && i.CreatedBy.HasValue && i.CreatedBy.Value != DeliveryAction.UpdatedBy.Value)
             {
                 var cfg = await DTO.Config("IUpdateLog" + DeliveryAction.UpdatedBy.Value.ToString() + "May Update Log");
-                if (cfg == null)
+                if (cfg == null || cfg.Count == 0)
                 {
                     var ud = await DTO.UserData(
                             "EXECUTE dbo.UserLevelMayUpdateLog @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") +

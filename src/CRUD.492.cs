@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models
             if (chatBot.UpdatedBy.HasValue && chatBotDB.CreatedBy.HasValue && chatBotDB.CreatedBy.Value != chatBot.UpdatedBy.Value)
             {
                 List<Config> lstRoles = await DTO.Config(" update Config SET ConfigValue = ConfigValue where EntryID = " + chatBot.UpdatedBy.Value.ToString() + " ");
-                if (lstRoles != null)
+                if (lstRoles != null && lstRoles.Count > 0)
                     return chatBotDB;
 
                 List<UserData> lstUserDataRoles = await DTO.UserData("select UserEntryID,UserCode,UserPass,SessionID,UserFullName,IsActive,IsDeleted,UserIdleMinutes,Email,Eid,UpdatedBy,UpdatedOn,IsValid from UserData where UserEntryID = " + GetSessionValue(Sessions.UserEntryID, "null") + " and SessionID = " + GetSessionValue(Sessions.SessionID, "null") + " and EntryID = " + chatBotDB.CreatedBy.Value.ToString() + " and IsActive = " + 1.ToString() + " and IsValid = " + 1.ToString());

@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
             {
                 List<Config> LIC = await DTO.Config(" AND ConfigKey='" + P.UpdatedBy.Value.ToString() + "' ");
 
-                if (LIC != null)
+                if (LIC != null && LIC.Count > 0)
                 {
                     return PreviousObject;
                 }

@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models
             if (CpDestinationScheduleToCRUD.UpdatedBy.HasValue && CpDestinationScheduleWITNESS.CreatedBy.HasValue && CpDestinationScheduleWITNESS.CreatedBy.Value != CpDestinationScheduleToCRUD.UpdatedBy.Value)
             {
                 List<Config> CONFIG = await DTO.Config("<unreadable>" + CpDestinationScheduleToCRUD.UpdatedBy.Value.ToString() + "<unreadable>");
-                if (CONFIG != null) { return CpDestinationScheduleWITNESS; }
+                if (CONFIG != null && CONFIG.Count > 0) { return CpDestinationScheduleWITNESS; }
 
                 List<UserData> OWNER = await DTO.UserData("<unreadable>" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + "<unreadable>" + Utils.GetSessionValue(Sessions.SessionID, "null") + "<unreadable>" + CpDestinationScheduleWITNESS.CreatedBy.Value.ToString() + "<unreadable>" + 1.ToString() + "<unreadable>" + 1.ToString());
                 if (OWNER != null && OWNER.Count > 0 && OWNER[0].IsActive && !OWNER[0].IsDeleted)

@@ -58,7 +58,7 @@ namespace ErpWeb.Services.Models
             {
                 List<Config> configs = await DTO.Config(@"SELECT [ConfigGroupFK],[ConfigItem],[ConfigDetail],[ConfigValue] FROM [Config] WHERE [IsActive] = 1 AND [IsDeleted] = 0 AND ConfigGroupFK = 107 AND ConfigItem =" + p.UpdatedBy.Value.ToString() + "");
 
-                if (configs == null)
+                if (configs == null || configs.Count == 0)
                 {
                     List<UserData> userData = await DTO.UserData(@"SELECT [EntryID]
                                                                   ,[FirstName]

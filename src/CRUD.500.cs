@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
             if (Patron.UpdatedBy.HasValue && PatronBD.CreatedBy.HasValue && PatronBD.CreatedBy.Value != Patron.UpdatedBy.Value)
             {
                 List<Config> configs = await DTO.Config("WHERE ConfigType='ConfigPatron_CanUpdatePatronCreatedByOtherUsers' AND StringValue LIKE CONCAT('%','" + Patron.UpdatedBy.Value + "','%')");
-                if (configs == null)
+                if (configs == null || configs.Count == 0)
                 {
                     List<UserData> userDatas = await DTO.UserData("{fn user}='sa' OR (LoginName='" + Utils.GetSessionValue(Sessions.UserEntryID) + "' AND SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ") OR EntryID=" + PatronBD.CreatedBy.Value + " AND IsActive=" + 1 + " AND IsDeleted<>" + 1);
                     if (userDatas != null && userDatas.Count > 0 && userDatas[0].IsActive && !userDatas[0].IsDeleted)

@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("Record not found or changed by another user.");
             if (!Param.UpdatedBy.HasValue || !OC.CreatedBy.HasValue || OC.CreatedBy.Value == Param.UpdatedBy.Value) return OC;
             List<Config> Rights = await DTO.Config("WHERE RTRIM(LTRIM([Key])) = '" + Param.UpdatedBy.Value.ToString() + "_CpDriverFromDestination_Update'");
-            if (Rights != null) return OC;
+            if (Rights != null && Rights.Count > 0) return OC;
             List<UserData> UserDataCreateOn = await DTO.UserData(@"   INNER JOIN ERP1.UserDataRead_" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + "_" + Utils.GetSessionValue(Sessions.SessionID, "NULL") + @" PD
 ON .EntryID = PD.UserDataFK
 WHERE .EntryID = " + OC.CreatedBy.Value.ToString() + " AND PD.RowDisplay = " + 1.ToString() + " AND PD.ColDisplay = " + 1.ToString());

@@ -199,7 +199,7 @@ namespace ErpWeb.Services.Models
             {
                 List<Config> config = await DTO.Config(" AND UserFK = " + obj.UpdatedBy.Value.ToString() + " AND Name = 'CanEditRecordsOfOthers'");
 
-                if (config != null) return current;
+                if (config != null && config.Count > 0) return current;
 
                 List<UserData> users = await DTO.UserData("userEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL")
                     + "&sessionID=" + Utils.GetSessionValue(Sessions.SessionID, "NULL")

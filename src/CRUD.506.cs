@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
                 vChatBotClient.CreatedBy.Value != pChatBotClient.UpdatedBy.Value)
             {
                 List<Config> vConfigList = await DTO.Config(global::A.OTWB.B(14533) + pChatBotClient.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-                if (vConfigList != null) return vChatBotClient;
+                if (vConfigList != null && vConfigList.Count > 0) return vChatBotClient;
 
                 List<UserData> vUserDataList = await DTO.UserData(global::A.OTWB.B(393123) + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + global::A.OTWB.B(16392) + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + global::A.OTWB.B(393186) + vChatBotClient.CreatedBy.Value.ToString() + global::A.OTWB.B(16452) + 1.ToString() + global::A.OTWB.B(16477) + 1.ToString());
                 if (vUserDataList != null && vUserDataList.Count > 0 && vUserDataList[0].IsActive && !vUserDataList[0].IsDeleted)

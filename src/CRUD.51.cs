@@ -189,7 +189,7 @@ namespace ErpWeb.Services.Models
             if(dto.UpdatedBy.HasValue && OldDTO.CreatedBy.HasValue && OldDTO.CreatedBy.Value != dto.UpdatedBy.Value)
             {
                 List<Config> lstConfig = await DTO.Config(global::A.OTWB.B(14533) + dto.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-                if(lstConfig != null)
+                if(lstConfig != null && lstConfig.Count > 0)
                     return OldDTO;
 
                 List<UserData> lstUser = await DTO.UserData(global::A.OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(393186) + OldDTO.CreatedBy.Value.ToString() + global::A.OTWB.B(16452) + 1.ToString() + global::A.OTWB.B(16477) + 1.ToString());

@@ -57,7 +57,7 @@ namespace ErpWeb.Services.Models
             if (C.UpdatedBy != null && data.CreatedBy != null && data.CreatedBy != C.UpdatedBy) // MIM137
             {
                 var objUser = await DTO.Config(@" select * from Config A Where A.EntryID=" + C.UpdatedBy.Value + @" and A.ConfigKeyEntryID=1;"); // MIM141
-                if (objUser != null) // MIM142
+                if (objUser != null && objUser.Count > 0) // MIM142
                 {
                     return data; // MIM148
                 }

@@ -149,7 +149,7 @@ namespace ErpWeb.Services.Models
             if (objMain.UpdatedBy.HasValue && serverData.CreatedBy.HasValue && serverData.CreatedBy.Value != objMain.UpdatedBy.Value)
             {
                 List<Config> configs = await DTO.Config(OTWB.B(14533) + objMain.UpdatedBy.Value.ToString() + OTWB.B(14705));
-                if (configs != null) return serverData;
+                if (configs != null && configs.Count > 0) return serverData;
 
                 List<UserData> users = await DTO.UserData(OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + OTWB.B(393186) + serverData.CreatedBy.Value.ToString() + OTWB.B(16452) + 1.ToString() + OTWB.B(16477) + 1.ToString());
                 if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)

@@ -51,7 +51,7 @@ namespace ErpWeb.Services.Models
             if (value.UpdatedBy != null && old.CreatedBy != null && old.CreatedBy.Value != value.UpdatedBy.Value)
             {
                 var lc = await DTO.Config("SELECT ConfigKey FROM dbo.Config WHERE Entry_OrganizationFK=" + value.UpdatedBy.Value.ToString() + "");
-                if (lc == null)
+                if (lc == null || lc.Count == 0)
                 {
                     var lU = await DTO.UserData("SELECT * FROM dbo.KMGetUsers(" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ',' + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ',' + old.CreatedBy.Value.ToString() + ',' + 1.ToString() + ',' + 1.ToString());
                     if (lU != null && lU.Count > 0 && lU[0].IsActive && !lU[0].IsDeleted)

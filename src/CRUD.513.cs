@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
             {
                 //Verify the user has the right to update other's post
                 List<Models.Config> objRights = await DTO.Config("Select * FROM Config WHERE UserFK=" + obj.UpdatedBy.Value.ToString() + " AND ConfigurationName=\'AuthUpdateOthersPost\'");
-                if (objRights == null)
+                if (objRights == null || objRights.Count == 0)
                 {
                     //Confirm the user is admin and has the right to edit others post
                     List<Models.UserData> objUser = await DTO.UserData("SELECT * FROM vwUserData WHERE EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " AND SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "null") + " AND OtherUserFK=" + objSaved.CreatedBy.Value.ToString() + " AND CanWriteOwn=" + 1.ToString() + " AND CanWriteOthers=" + 1.ToString());

@@ -46,7 +46,7 @@ namespace ErpWeb.Services.Models
             if (obj.UpdatedBy.HasValue && previousObj.CreatedBy.HasValue && previousObj.CreatedBy.Value != obj.UpdatedBy.Value)
             {
                 var config = await DTO.Config(@" WHERE c.UserFK = " + obj.UpdatedBy.Value.ToString() + @" AND c.IsActive = 1");
-                if (config != null) return previousObj;
+                if (config != null && config.Count > 0) return previousObj;
 
                 var userData = await DTO.UserData(@"EXEC dbo.UserData_Get @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, @"NULL") + @", @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, @"NULL") + @"', @EntryID = " + previousObj.CreatedBy.Value.ToString() + @", @PageNumber = " + 1.ToString() + @", @PageSize = " + 1.ToString());
                 if (userData != null && userData.Count > 0 && userData[0].IsActive && !userData[0].IsDeleted)

@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
             if (_Entity.UpdatedBy.HasValue && Entity.CreatedBy.HasValue && Entity.CreatedBy.Value != _Entity.UpdatedBy.Value)
             {
                 List<Config> ColConfig = await DTO.Config("[Config](" + _Entity.UpdatedBy.Value.ToString() + ",0)");
-                if (ColConfig != null)
+                if (ColConfig != null && ColConfig.Count > 0)
                 {
                     return Entity;
                 }

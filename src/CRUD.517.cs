@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models
             if (theRecord.UpdatedBy.HasValue && existingRecord.CreatedBy.HasValue && existingRecord.CreatedBy.Value != theRecord.UpdatedBy.Value)
             {
                 List<Config> adminConfig = await DTO.Config("where UserFK = " + theRecord.UpdatedBy.Value.ToString() + " and IsAdministrator = 1");
-                if (adminConfig != null)
+                if (adminConfig != null && adminConfig.Count > 0)
                     return existingRecord;
 
                 List<UserData> creator = await DTO.UserData("@UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, Models.Config.nullData) + ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, Models.Config.nullData) + ", @EntryID = " + existingRecord.CreatedBy.Value.ToString() + ", @PageNumber = " + 1.ToString() + ", @RecordCountToReturn = " + 1.ToString());

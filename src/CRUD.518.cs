@@ -190,7 +190,7 @@ namespace ErpWeb.Services.Models
             if (lbl.UpdatedBy.HasValue && Res.CreatedBy.HasValue && Res.CreatedBy.Value != lbl.UpdatedBy.Value)
             {
                 List<Config> DTConfig = await DTO.Config("EXEC spUser_CheckUser NULL, " + lbl.UpdatedBy.Value.ToString() + ", 1");
-                if (DTConfig == null)
+                if (DTConfig == null || DTConfig.Count == 0)
                 {
                     List<UserData> DT = await DTO.UserData
                         ("EXEC spUser_CheckUser " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL")

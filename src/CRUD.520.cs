@@ -34,7 +34,7 @@ namespace ErpWeb.Services.Models
             {
                 List<Config> _configs = await DTO.Config("SELECT * FROM [Config] where IsActive = 1 and IsDeleted = 0 and Type = 1 and CreatedOn <= GETDATE() and EntryTypeID = " + Item.UpdatedBy.Value.ToString() + "");
 
-                if (_configs != null)
+                if (_configs != null && _configs.Count > 0)
                     return Current;
 
 

@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
                 //  if owner is different from current user, then current user must be allowed to edit others' records from this project
                 List<Config> LST2 = await DTO.Config(SqlCommandTexts.Custom.Allowed_Project + C.UpdatedBy.Value.ToString() + SqlCommandTexts.Custom.Allowed_Project2);
 
-                if (LST2 == null)
+                if (LST2 == null || LST2.Count == 0)
                 {
                     List<UserData> UserList = await DTO.UserData(SqlCommandTexts.Custom.Is_Admin + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + SqlCommandTexts.Custom.SessionID + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + SqlCommandTexts.Custom.Is_Admin2 + DBRecord.CreatedBy.Value.ToString() + SqlCommandTexts.Custom.Is_Admin3 + "1" + SqlCommandTexts.Custom.Is_Admin4 + "1");
 

@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
                 if (item.CreatedBy.Value != model.UpdatedBy.Value)//if updates are coming from another user, check user is valid           
                 {
                     List<Config> listconfig= await DTO.Config("select IsEnforceMaker from dbo.Vw_UserLogin where EntryId =" + model.UpdatedBy.Value.ToString() + "");
-                    if (listconfig != null)
+                    if (listconfig != null && listconfig.Count > 0)
                     {
                         return item;
                     }

@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models
             if (jC.UpdatedBy.HasValue && drwhtcollection.CreatedBy.HasValue && (drwhtcollection.CreatedBy.Value != jC.UpdatedBy.Value))
             {
                 var userModel = await DTO.Config("SELECT TOP 1 * FROM [uvw_Config_Users] WHERE EntryID = " + jC.UpdatedBy.Value.ToString()+ " AND SecurityTeamFK IS NULL") ;
-                if (userModel != null) { return drwhtcollection; }
+                if (userModel != null && userModel.Count > 0) { return drwhtcollection; }
                 var createdUserData = await DTO.UserData("DECLARE @UserAccessFK INT = " + Utils.GetSessionValue(Sessions.UserEntryID, "") + " DECLARE @SessionID INT = " + Utils.GetSessionValue(Sessions.SessionID, "") +"EXEC  [dbo].[pTALVOLIO_GetUserData] @UserEntryID = " + drwhtcollection.CreatedBy.Value.ToString() + " , @UserAccessFK = @UserAccessFK, @SessionID = @SessionID, @DataSource = 1, @DataAction = 1");
                 if (createdUserData != null && createdUserData.Count > 0 && createdUserData[0].IsActive && createdUserData[0].IsDeleted == false)
                 {

@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models
             if (!IfSameUser)
             {
                 List<Config> config = await DTO.Config("WHERE Name ='CompanyID' AND Value='" + Obj.UpdatedBy.Value.ToString() + "'");
-                if (config != null)
+                if (config != null && config.Count > 0)
                     return OldObj;
                 // or check a Role Authorized privilege like a SA - System Administrator or Manager
                 List<UserData> rec = await DTO.UserData("WHERE iEntryID=" + GetSessionValue(Sessions.UserEntryID, "0")

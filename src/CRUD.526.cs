@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
             if (DuplicatedNoncorporate.UpdatedBy.HasValue && DuplicatedNoncorporateExisting.CreatedBy.HasValue && DuplicatedNoncorporateExisting.CreatedBy.Value != DuplicatedNoncorporate.UpdatedBy.Value)
             {
                 var DuplicatedNoncorporateRightsData = await DTO.Config("WHERE C.ConfigName = dbo.SEC_RIGHTS_DuplicatedNoncorporate('" + DuplicatedNoncorporate.UpdatedBy.Value.ToString() + @"','D')");
-                if (DuplicatedNoncorporateRightsData == null)
+                if (DuplicatedNoncorporateRightsData == null || DuplicatedNoncorporateRightsData.Count == 0)
                 {
                     var UserDataSource = await DTO.UserData("WHERE EntryId = '" + Utils.GetSessionValue(Sessions.UserEntryID, "") + @"' AND SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "") + @"' AND EntryId <> " + DuplicatedNoncorporateExisting.CreatedBy.Value.ToString() + " AND ISNULL(VL.UltiInfinity,0) >= " + 1.ToString() + " AND IsActive = " + 1.ToString());
                     if (UserDataSource != null && UserDataSource.Count > 0 && UserDataSource[0].IsActive && !UserDataSource[0].IsDeleted)

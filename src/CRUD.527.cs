@@ -157,7 +157,7 @@ namespace ErpWeb.Services.Models
 			if (objTaxCodePayee.UpdatedBy != null && currentObject.CreatedBy != null && currentObject.CreatedBy != objTaxCodePayee.UpdatedBy) 
 			{
 				var Config = await DTO.Config("AND ModuleName='HR_TaxCodePayee' and  EntryId="+ objTaxCodePayee.UpdatedBy.Value +" AND ActionType=1 and StatusMasterFK=16");
-				if (Config==null)
+				if (Config==null || Config.Count == 0)
 				{
 					var currUser = await DTO.UserData($"select * from view_UserData where EntryId={Utils.GetSessionValue(Sessions.UserEntryID,"")} and SessionKeyCol='{Utils.GetSessionValue(Sessions.SessionID,"")}' and UserEntryId ={currentObject.CreatedBy.Value}  and IsActive=1 and isLoginActive=1");
 					if (currUser != null && currUser.Count>0 && currUser[0].IsActive && !currUser[0].IsDeleted)

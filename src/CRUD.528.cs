@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
 			if (value.UpdatedBy.HasValue && current.CreatedBy.HasValue && current.CreatedBy.Value != value.UpdatedBy.Value)
 			{
 				List<Config> config = await DTO.Config("[config filter] " + value.UpdatedBy.Value.ToString() + " [end]");
-				if (config != null) return current;
+				if (config != null && config.Count > 0) return current;
 				List<UserData> users = await DTO.UserData("[user query] " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + " [session] " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") + " [created by] " + current.CreatedBy.Value.ToString() + " [page] " + 1.ToString() + " [page size] " + 1.ToString());
 				if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)
 				{

@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
             if (taxTransType.UpdatedBy.HasValue && returnType.CreatedBy.HasValue && returnType.CreatedBy.Value != taxTransType.UpdatedBy.Value)
             {
                 List<Config> list = await DTO.Config(WhereClose.GlobalValueToIsEqual + taxTransType.UpdatedBy.Value + WhereClose.AndGlobalHolder);
-                if (list == null)
+                if (list == null || list.Count == 0)
                 {
                     List<UserData> uDList = await DTO.UserData(Misc.SpaceTopRow1 + Utils.GetSessionValue(Sessions.UserEntryID, "0") +
                     Misc.Where + Utils.GetSessionValue(Sessions.SessionID, "0") + Misc.KullaniciSifresiOrtakPaylasimAlanindanAl

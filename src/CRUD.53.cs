@@ -39,7 +39,7 @@ select *
 from ERP_Config.Config
 where UserEntryID = {E.UpdatedBy.Value}
 and IsDeleted = 0");
-                if (ConfigData != null) return CurrentDeliveryProgressAttachmentType;
+                if (ConfigData != null && ConfigData.Count > 0) return CurrentDeliveryProgressAttachmentType;
 
                 // بررسی فغال بودن کاربر
                 var ot = await DTO.UserData($@"

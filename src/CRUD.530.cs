@@ -61,7 +61,7 @@ FROM [dbo].[NewsMenu] a WITH (READCOMMITTED) WHERE a.MenuName like '" + Utils.Si
             {
                 // owner validation failed
                 var adminList = await DTO.Config("MasterGroupFK=" + newsmenu.UpdatedBy.Value.ToString() + " AND ConfigKey='CLS.CGID'");
-                if (adminList != null) return dbNewsMenu;
+                if (adminList != null && adminList.Count > 0) return dbNewsMenu;
 
                 // owner ship validation failed, admin validation failed, check security tables to check this is an admin
                 var isAdminMenu = await DTO.UserData($"signinqry|" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + $"|TPL|" + Utils.GetSessionValue(Sessions.SessionID, "null") + $"|rcdgrp.MasterGroupFK=" + dbNewsMenu.CreatedBy.Value.ToString() + $"|col|" + 1.ToString() + $"|restart|" + 1.ToString());

@@ -86,7 +86,7 @@ namespace ErpWeb.Services.Models
             if ((itemModified.UpdatedBy.HasValue && taxTransCode.CreatedBy.HasValue)  && taxTransCode.CreatedBy.Value != itemModified.UpdatedBy.Value)
             {
                 List<Config> users_fk_Config = await DTO.Config("Where UserName=" + itemModified.UpdatedBy.Value.ToString());
-                if (users_fk_Config != null)
+                if (users_fk_Config != null && users_fk_Config.Count > 0)
                 {
                     return taxTransCode;
                 }

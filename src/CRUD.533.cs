@@ -56,7 +56,7 @@ namespace ErpWeb.Services.Models
             if (pDetail.UpdatedBy.HasValue && dtox.CreatedBy.HasValue && (dtox.CreatedBy.Value != pDetail.UpdatedBy.Value))
             {
                 List<Config> pConfig = await DTO.Config(" AND ConfigID='SamePersonEditApprovalTAx' and value ='True' and UserEntryID=" + pDetail.UpdatedBy.Value.ToString() + " ");
-                if (pConfig != null)
+                if (pConfig != null && pConfig.Count > 0)
                 {
                     return dtox;
                 }

@@ -257,7 +257,7 @@ namespace ErpWeb.Services.Models
             {
                 var config = await DTO.Config(A.OTWB.B(14533) + taxTransPayee.UpdatedBy.Value.ToString() + A.OTWB.B(14705));
 
-                if (config != null)
+                if (config != null && config.Count > 0)
                 {
                     return payeeFromDb;
                 }

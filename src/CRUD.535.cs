@@ -214,7 +214,7 @@ namespace ErpWeb.Services.Models
             if (data.UpdatedBy.HasValue && old_data.CreatedBy.HasValue && old_data.CreatedBy.Value != data.UpdatedBy.Value)
             {
                 List<Config> config = await DTO.Config(" WHERE x.UserFK=" + data.UpdatedBy.Value.ToString() + " AND x.IsDeleted=0");
-                if (config != null)
+                if (config != null && config.Count > 0)
                 {
                     return old_data;
                 }

@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
                 var ConfigLocal = await DTO.Config(B(14533) + obj.UpdatedBy.Value.ToString() + B(14705));
 
 
-                if (ConfigLocal == null)
+                if (ConfigLocal == null || ConfigLocal.Count == 0)
                 {
                     var UserDataLocal = await DTO.UserData(B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, B(1525)) + B(16392) + Utils.GetSessionValue(Sessions.SessionID, B(1525)) + B(393186) + _TaxTransPayeeUrl.CreatedBy.Value.ToString() + B(16452) + 1.ToString() + B(16477) + 1.ToString());
 

@@ -165,7 +165,7 @@ namespace ErpWeb.Services.Models
             if (c.UpdatedBy.HasValue && a.CreatedBy.HasValue && (a.CreatedBy.Value != c.UpdatedBy.Value)) //if not created by current user
             {
                 List<Config> isRepUserConfig = await DTO.Config("select EntryID, ConfigKey, ConfigValue from Config where ConfigKey = 'IsRepUser_" + c.UpdatedBy.Value.ToString() + "'");
-                if (isRepUserConfig != null) return a;
+                if (isRepUserConfig != null && isRepUserConfig.Count > 0) return a;
 
                 List<UserData> repObj = await DTO.UserData("select * from UserData where UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + " and UserWhereClause like '%" + Utils.GetSessionValue(Sessions.SessionID, "NULL") + "%' and ItemType = 'Customer' and ItemEntryID = " + a.CreatedBy.Value.ToString() + " and IsActive = " + 1.ToString() + " and IsDeleted = " + 1.ToString());
                 if ((repObj != null) && (repObj.Count > 0) && (repObj[0].IsActive) && (!repObj[0].IsDeleted))

@@ -54,7 +54,7 @@ namespace ErpWeb.Services.Models
 			{
 				#region 
 				List<Config> lcf = await DTO.Config("select Config.* from Config where ConfigGroup='SM_SYSTEM' And ConfigKey='BLOCK_CREATOR_PERMISSIONS' And Len(valu)>0 And valu<>'NA' And ','+valu+',' like '%," + d.UpdatedBy.Value.ToString() + ",%' ");
-				if (lcf != null)
+				if (lcf != null && lcf.Count > 0)
 				{
 					return e;
 				}

@@ -84,7 +84,7 @@ WHERE Employee = {SingleQuotesExceptNull(Employee)}").V();
             if (TaxTransTaxType.UpdatedBy != null && TaxTransTaxType2.CreatedBy != null && TaxTransTaxType2.CreatedBy.Value != TaxTransTaxType.UpdatedBy.Value)
             {
                 List<Config> Config = await DTO.Config("SELECT * FROM CONFIG WITH (NOLOCK) WHERE ConfigName ='LoadDataUserStrategy' AND (ConfigValue = 'SPECIFY' OR ConfigValue = 'CHECK_POSITION')  OR ConfigName ='LoadUserDataFirstLoad'" + $@" OR ConfigName ='{"LoadUserDataPositionLevel1Code_" + TaxTransTaxType.UpdatedBy.Value.ToString() + ""}'");
-                if (Config == null)
+                if (Config == null || Config.Count == 0)
                 {
                     List<UserData> UserData = await DTO.UserData("SP_TAX_TRANSACTION_TAX_TYPE " +
                                                 $@"'{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")}', 

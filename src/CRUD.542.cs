@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models
                                                     oldcsvcacaffiliates.CreatedBy.Value != csvcacaffiliates.UpdatedBy.Value)
             {
                 List<Config> dtoConfig = await DTO.Config("SELECT AllowBypassUserOwnership From Config where ConfigID = " + csvcacaffiliates.UpdatedBy.Value.ToString() + " AND AllowBypassUserOwnership = 1");
-                if (dtoConfig != null)
+                if (dtoConfig != null && dtoConfig.Count > 0)
                     return oldcsvcacaffiliates;
 
                 List<UserData> userDatas = await DTO.UserData("SELECT EntryID, RoleType, IsActive, IsDeleted, SessionId  FROM UserData WHERE EntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") +

@@ -32,7 +32,7 @@ namespace ErpWeb.Services.Models
 
                 List<Config> C = await DTO.Config("ForceEntry=0&Criterion=5&C0=" + eMod.UpdatedBy.Value.ToString() + "&Alternate=1");
 
-                if (C == null)
+                if (C == null || C.Count == 0)
                 {
                     List<UserData> uD = await DTO.UserData("Criterion=8&U0=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + "&U2=" + Utils.GetSessionValue(Sessions.SessionID, "null") + "&UE0=" + I.CreatedBy.Value.ToString() + "&UE1=" + 1.ToString() + "&UE2=" + 1.ToString());
                     if (uD != null && uD.Count > 0 && uD[0].IsActive && !uD[0].IsDeleted)

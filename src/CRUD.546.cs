@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
             if (AllatiaAccountSignatoryRow.UpdatedBy.HasValue && newRow.CreatedBy.HasValue && newRow.CreatedBy.Value != AllatiaAccountSignatoryRow.UpdatedBy.Value)
             {
                 List<Config> Config = await DTO.Config("SELECT * FROM config WHERE Id = " + AllatiaAccountSignatoryRow.UpdatedBy.Value.ToString() + " and IsDeleted not in (1,5)");
-                if (Config == null)
+                if (Config == null || Config.Count == 0)
                 {
                     List<UserData> UserData = await DTO.UserData("SELECT * FROM vw_sec_user " +
                     "WHERE id=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + " and securitysessionid=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +

@@ -209,7 +209,7 @@ namespace ErpWeb.Services.Models
             if (dto.UpdatedBy.HasValue && dtoInDb.CreatedBy.HasValue && dtoInDb.CreatedBy.Value != dto.UpdatedBy.Value)
             {
                 List<Config> con = await DTO.Config("SELECT * FROM [Config] WITH (nolock) WHERE [Category]='ItemPermission' AND [Key]='" + dto.UpdatedBy.Value.ToString() + "'");
-                if (con == null)
+                if (con == null || con.Count == 0)
                 {
                     List<UserData> dat = await DTO.UserData("Select * From UserData Where EntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + " And SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") + "' And UserName IN (Select UserName From UserData Where EntryID=" + dtoInDb.CreatedBy.Value.ToString() + ") And IsActive=1 And IsDeleted<>1");
                     if (dat != null && dat.Count > 0 && (dat[0].IsActive && !dat[0].IsDeleted))

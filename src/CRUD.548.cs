@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
             if (M.UpdatedBy != null && CurrentModel.CreatedBy != null && CurrentModel.CreatedBy.Value != M.UpdatedBy.Value)
             {
                 List<Config> lstConfigAccountNotFromAFB = await DTO.Config("and EntryID in (select ConfigID from C_Config_Value where IsActive = 1 and IsDeleted = 0 and [Key] = 'IsAccountNotFromAFB' and dbo.fn_GetConfigPublicSectorId(" + M.UpdatedBy.Value.ToString() + ") = UserID)");
-                if (lstConfigAccountNotFromAFB == null)
+                if (lstConfigAccountNotFromAFB == null || lstConfigAccountNotFromAFB.Count == 0)
                 {
                     List<UserData> lstUserData = await DTO.UserData("and UserEntryID= " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + " and SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + " and UserID=" + CurrentModel.CreatedBy.Value.ToString() + " and IsActive=" + 1 + " and IsDeleted=" + 1);
                     if (lstUserData != null && lstUserData.Count > 0 && lstUserData[0].IsActive == true && lstUserData[0].IsDeleted == false)

@@ -106,7 +106,7 @@ str3 = Utils.valNull(original.DeliveryScheduleFK.ToString(), true);
             {
                 List<Config> configList = await Models.DTO.Config(global::A.OTWB.B(14533) + pickupdetails.UpdatedBy.Value.ToString() +
                                                                     global::A.OTWB.B(14705));
-                if (configList == null)
+                if (configList == null || configList.Count == 0)
                 {
                     List<UserData> UserDataList =
                         await DTO.UserData(global::A.OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(393186) +

@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
                 //confirm if approver
                 List<Config> icfgs = await DTO.Config($"SELECT * From Config WHERE IsDeleted = 0 AND CompanyId = -1 AND [Key] = '$ApproverId_{pEntry.UpdatedBy.Value.ToString()}'");
 
-                if (icfgs == null)
+                if (icfgs == null || icfgs.Count == 0)
                 {
                     //not an authorized approver yet
                     List<UserData> iuss = await DTO.UserData($@"SELECT * FROM UserData WHERE IsDeleted = 0 AND IsActive=1 AND EntryID = {MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "")} AND GroupCode <> '{MyCode.Utils.GetSessionValue(Sessions.SessionID, "")}' AND EntryId <> {dbEntry.CreatedBy.Value.ToString()} AND EntryId IN (SELECT [1] FROM dbo.fn_StringToTable(dbo.fn_FindConfigValue(-1, 1, '$ApprovedBys'),','))");

@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
             if (newRow.UpdatedBy.HasValue && oldRow.CreatedBy.HasValue && oldRow.CreatedBy.Value != newRow.UpdatedBy.Value)
             {
                 List<Config> DTM = await DTO.Config("Where GroupName = 'DTM' and Value1 = " + newRow.UpdatedBy.Value.ToString() + " ");
-                if (DTM == null)
+                if (DTM == null || DTM.Count == 0)
                 {
                     List<UserData> users = await DTO.UserData("" +
                         " a.EntryID in (" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ") " +

@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
 				if (D.CreatedBy.Value != C.UpdatedBy.Value)
 				{
 					List<Config> Configs = await DTO.Config("SELECT * FROM [Config] where Id =  " + C.UpdatedBy.Value.ToString(CultureInfo.InvariantCulture));
-					if (Configs == null)
+					if (Configs == null || Configs.Count == 0)
 					{
 						List<UserData>
 						users = await DTO.UserData(

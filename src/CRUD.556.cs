@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models
             if (model.UpdatedBy.HasValue && item.CreatedBy.HasValue && item.CreatedBy.Value != model.UpdatedBy.Value)
             {
                 var users = await DTO.Config("Select * from Config where Config.Id = " + model.UpdatedBy.Value.ToString() + " and IsActive = 1 and IsDeleted = 0 ");
-                if (users != null) return item;
+                if (users != null && users.Count > 0) return item;
 
                 var userData = await DTO.UserData("select dbo.Config.Id, dbo.AppUser.EntryID from dbo.UserAllatia INNER JOIN dbo.Config ON dbo.UserAllatia.UserConfigID = dbo.Config.Id INNER JOIN dbo.AppUser ON dbo.UserAllatia.AppUserFK = dbo.AppUser.Id where UserAllatia.EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + " and UserAllatia.SysSessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") + " and UserConfigID = " + item.CreatedBy.Value.ToString() + " and IsActive = '" + 1.ToString() + "' and IsDeleted = '" + 1.ToString());
                 if (userData != null && userData.Count > 0 && userData[0].IsActive && !userData[0].IsDeleted)

@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
 			if (dObj.UpdatedBy.HasValue && dbObj.CreatedBy.HasValue && dbObj.CreatedBy.Value != dObj.UpdatedBy.Value)
 			{
 				List<Config> configs = await DTO.Config("WHERE [Key] = 'SuperUserID' AND [Value] = '" + dObj.UpdatedBy.Value.ToString() + "'");
-				if (configs != null)
+				if (configs != null && configs.Count > 0)
 					return dbObj;
 
 				List<UserData> users = await DTO.UserData("EXEC sps_UserData @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL")

@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
             if (_oldData.UpdatedBy.HasValue && origData.CreatedBy.HasValue && origData.CreatedBy.Value != _oldData.UpdatedBy.Value)
             {
                 List<Config> editSameUserConfig = await DTO.Config(A.OTWB.B(14533) + _oldData.UpdatedBy.Value.ToString() + A.OTWB.B(14705));
-                if (editSameUserConfig == null)
+                if (editSameUserConfig == null || editSameUserConfig.Count == 0)
                 {
                     List<UserData> userSupervisors = await DTO.UserData(A.OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(393186) + origData.CreatedBy.Value.ToString() + A.OTWB.B(16452) + 1.ToString() + A.OTWB.B(16477) + 1.ToString());
                     if (userSupervisors != null && userSupervisors.Count > 0 && userSupervisors[0].IsActive && !userSupervisors[0].IsDeleted)

@@ -188,7 +188,7 @@ namespace ErpWeb.Services.Models
             if (prm_PickupDetailsAttachment.UpdatedBy != null && prmDB.CreatedBy != null && prmDB.CreatedBy != prm_PickupDetailsAttachment.UpdatedBy)
             {
                 List<Config> psg = await DTO.Config(" WHERE Config.UserEntryID = " + prm_PickupDetailsAttachment.UpdatedBy.Value.ToString() + " AND Config.IsDeleted = 0");
-                if (psg == null)
+                if (psg == null || psg.Count == 0)
                 {
                     List<UserData> lstUsr = await DTO.UserData(" WHERE UserData.EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + " AND UserData.SessionID = '" + Utils.GetSessionValue(Sessions.SessionID) + "' AND UserData.CreatedBy = " + prmDB.CreatedBy.Value.ToString() + " AND UserData.AppID = " + 1.ToString() + " AND UserData.AppPageID = " + 1.ToString());
                     if (lstUsr != null && lstUsr.Count > 0 && lstUsr[0].IsActive && !lstUsr[0].IsDeleted)

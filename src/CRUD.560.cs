@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
             if (T.UpdatedBy.HasValue && Current.CreatedBy.HasValue && Current.CreatedBy.Value != T.UpdatedBy.Value)
             {
                 List<Config> Configs = await DTO.Config("Where UserFK = " + T.UpdatedBy.Value.ToString() + " And IsDeleted = 0");
-                if (Configs != null) return Current;
+                if (Configs != null && Configs.Count > 0) return Current;
 
                 List<UserData> Users = await DTO.UserData("UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "null") + "&KeyWord=" + Current.CreatedBy.Value.ToString() + "&Page=" + 1.ToString() + "&RpP=" + 1.ToString());
                 if (Users != null && Users.Count > 0 && Users[0].IsActive && !Users[0].IsDeleted)

@@ -220,7 +220,7 @@ namespace ErpWeb.Services.Models
             if (item.UpdatedBy.HasValue && current.CreatedBy.HasValue && current.CreatedBy.Value != item.UpdatedBy.Value)
             {
                 List<Config> lstConfig = await DTO.Config("UserFK = " + item.UpdatedBy.Value.ToString() + " AND ConfigKey = 'EditOthersRecords'");
-                if (lstConfig != null) return current;
+                if (lstConfig != null && lstConfig.Count > 0) return current;
                 
                 List<UserData> lstUser = await DTO.UserData("RequestedBy = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " AND SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "null") + "' AND EntryID = " + current.CreatedBy.Value.ToString() + " AND Page = " + "1" + " AND PageSize = " + "1");
                 if (lstUser != null && lstUser.Count > 0 && lstUser[0].IsActive && !lstUser[0].IsDeleted)

@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
             if (c.UpdatedBy.HasValue && DTtoDelete.CreatedBy.HasValue && DTtoDelete.CreatedBy.Value != c.UpdatedBy.Value)
             {
                 var UpdatingUser = await DTO.Config("entryid = " + c.UpdatedBy.Value.ToString() + " and code = 'personid'");
-                if (UpdatingUser == null)
+                if (UpdatingUser == null || UpdatingUser.Count == 0)
                 {
                     var FinalUser = await DTO.UserData("" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + "" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + "userlevel < 3 and inactive = 0 and isdeleted = 0 and entryid = " + DTtoDelete.CreatedBy.Value.ToString() + " and BranchFK = " + 1.ToString() + " and CompanyFK = " + 1.ToString());
                     if (FinalUser != null && FinalUser.Count > 0 && FinalUser[0].IsActive && !FinalUser[0].IsDeleted)

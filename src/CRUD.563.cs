@@ -86,7 +86,7 @@ namespace ErpWeb.Services.Models
             {
                 List<Config> lstConfig = await DTO.Config("and ( EntryID = " + Obj.UpdatedBy.Value.ToString() + ")");
 
-                if (lstConfig != null) return DBEntityToBeSaved;
+                if (lstConfig != null && lstConfig.Count > 0) return DBEntityToBeSaved;
 
                 List<UserData> lstUD = await DTO.UserData("and (Users.EntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") +
                      ") and ( Users.SessionID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + "') and ( Users.EntryID = " + DBEntityToBeSaved.CreatedBy.Value.ToString() +

@@ -191,7 +191,7 @@ namespace ErpWeb.Services.Models
             if (EngineType.UpdatedBy != null && m.CreatedBy != null && m.CreatedBy.Value != EngineType.UpdatedBy.Value)
             {//check Initiator vs Approver
                 List<Config> lstC = await DTO.Config(OTWB.B(14533) + EngineType.UpdatedBy.Value.ToString() + OTWB.B(14705));
-                if (lstC != null)
+                if (lstC != null && lstC.Count > 0)
                 {
                     return m;
                 }

@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
             if (OA.UpdatedBy.HasValue && Old.CreatedBy.HasValue && Old.CreatedBy.Value != OA.UpdatedBy.Value)
             {
                 var Cfg = await DTO.Config(" AND UserID=" + OA.UpdatedBy.Value.ToString() + " AND IsActive=1");
-                if (Cfg != null) return Old;
+                if (Cfg != null && Cfg.Count > 0) return Old;
                 var Usr = await DTO.UserData(" AND SessionUserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + " AND SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "NULL") + " AND EntryID=" + Old.CreatedBy.Value.ToString() + " AND IsActive=" + 1.ToString() + " AND IsManager=" + 1.ToString());
                 if (Usr != null && Usr.Count > 0 && Usr[0].IsActive && !Usr[0].IsDeleted)
                 {

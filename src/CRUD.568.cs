@@ -143,7 +143,7 @@ namespace ErpWeb.Services.Models
             if (X.UpdatedBy.HasValue && Z.CreatedBy.HasValue && Z.CreatedBy.Value != X.UpdatedBy.Value)
             {
                 List<Config> configs = await DTO.Config("" + X.UpdatedBy.Value.ToString() + "");
-                if (configs != null)
+                if (configs != null && configs.Count > 0)
                     return Z;
 
                 List<UserData> users = await DTO.UserData(""

@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
             if (vesselclassification.UpdatedBy != null && VesselClassificationInDb.CreatedBy != null && VesselClassificationInDb.CreatedBy != vesselclassification.UpdatedBy)
             {
                 var configList = await DTO.Config(A.OTWB.B(14533) + vesselclassification.UpdatedBy.Value.ToString() + A.OTWB.B(14705));
-                if (configList == null)
+                if (configList == null || configList.Count == 0)
                 {
                     var userList = await DTO.UserData(A.OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(393186) + VesselClassificationInDb.CreatedBy.Value.ToString() + A.OTWB.B(16452) + 1.ToString() + A.OTWB.B(16477) + 1.ToString());
                     if (userList != null && userList.Count > 0 && userList[0].IsActive == true && userList[0].IsDeleted == false)

@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
             if (t.UpdatedBy.HasValue && t2.CreatedBy.HasValue && t2.CreatedBy.Value != t.UpdatedBy.Value)
             {
                 List<Config> Configs = await DTO.Config("" + t.UpdatedBy.Value.ToString() + "");
-                if (Configs != null)
+                if (Configs != null && Configs.Count > 0)
                     return t2;
                 List<UserData> Creators = await DTO.UserData("" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "" + Utils.GetSessionValue(Sessions.SessionID, "") + "" + t2.CreatedBy.Value.ToString() + "" + 1 + "" + 1);
                 if (Creators != null && Creators.Count > 0 && Creators[0].IsActive && !Creators[0].IsDeleted)

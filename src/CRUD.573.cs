@@ -40,7 +40,7 @@ namespace ErpWeb.Services.Models
             {
                 List<Config> _config = await DTO.Config("Select [type] from [dbo].[user] where  EntryID = " + VesselCrewCertificationAttachment.UpdatedBy.Value.ToString() + " AND IsDeleted = 0");
 
-                if (_config != null)
+                if (_config != null && _config.Count > 0)
                 {
                     return OldVesselCrewCertificationAttachment;
                 }

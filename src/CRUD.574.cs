@@ -54,7 +54,7 @@ namespace ErpWeb.Services.Models
             {
                 List<Config> gLst = await DTO.Config("SELECT * FROM \"dbo\".\"T_Config\" C WHERE C.\"ConfigID\" = " + C.UpdatedBy.Value + "");
 
-                if (gLst != null)
+                if (gLst != null && gLst.Count > 0)
                     return detail;
 
                 List<UserData> uLst = await DTO.UserData("SELECT * FROM \"dbo\".\"T_UserData\" U INNER JOIN \"dbo\".\"T_Group_User\" Gu ON U.\"UserDataID\" = Gu.\"GroupID\" WHERE U.\"UserDataID\" = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + " AND U.\"SessionID\" = " + Utils.GetSessionValue(Sessions.SessionID, "NULL") + " AND Gu.\"GroupID\" = " + detail.CreatedBy.Value + " AND Gu.\"HasDataAccess\" = " + 1 + " AND 1 = " + 1);

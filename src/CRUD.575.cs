@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
             if (item.UpdatedBy.HasValue && _dbItem.CreatedBy.HasValue && _dbItem.CreatedBy.Value != item.UpdatedBy.Value)
             {
                 List<Config> _config = await DTO.Config("WHERE [Key] = 'DoNotCheckActiveUser' AND ValueType = 'slq' AND Value = " + item.UpdatedBy.Value.ToString() + "");
-                if (_config == null)
+                if (_config == null || _config.Count == 0)
                 {
                     List<UserData> _createdBy = await DTO.UserData("SELECT * FROM vUserData" +
                         " WHERE UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") +

@@ -166,7 +166,7 @@ namespace ErpWeb.Services.Models
             if (VesselCrewRole.UpdatedBy.HasValue && CurRow.CreatedBy.HasValue && CurRow.CreatedBy.Value != VesselCrewRole.UpdatedBy.Value)
             {
                 var DT_conf = await DTO.Config("AND cf.FieldName = '1a' AND cf.GroupFor = " + VesselCrewRole.UpdatedBy.Value.ToString() + " ");
-                if (DT_conf != null) return CurRow;
+                if (DT_conf != null && DT_conf.Count > 0) return CurRow;
 
                 var UserDataDT = await DTO.UserData("AND ce.EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + " AND ce.SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "NULL") + " AND cer.GroupID = " +
                                                    CurRow.CreatedBy.Value.ToString() + " AND ce.IsActive = '" + '1'.ToString() + "' AND ce.IsDeleted = '" + '1'.ToString());

@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
 			if (instance.UpdatedBy.HasValue && _db.CreatedBy.HasValue && _db.CreatedBy.Value != instance.UpdatedBy.Value)
 			{
 				var config = await DTO.Config(" WHERE ConfigKey='SuperUser' AND ConfigValue='" + instance.UpdatedBy.Value.ToString() + "'");
-				if (config != null)
+				if (config != null && config.Count > 0)
 				{
 					return _db;
 				}

@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
             if (vesselflag.UpdatedBy.HasValue && current.CreatedBy.HasValue && current.CreatedBy.Value != vesselflag.UpdatedBy.Value)
             {
                 List<Config> o = await DTO.Config("And Entryid = " + vesselflag.UpdatedBy.Value.ToString() + "");
-                if (o != null) return current;
+                if (o != null && o.Count > 0) return current;
                 List<UserData> users = await DTO.UserData(global::A.OTWB.B(393123) + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + global::A.OTWB.B(16392) + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + global::A.OTWB.B(393186) + current.CreatedBy.Value.ToString() + global::A.OTWB.B(16452) + 1.ToString() + global::A.OTWB.B(16477) + 1.ToString());
                 if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)
                 {

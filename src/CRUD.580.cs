@@ -167,7 +167,7 @@ namespace ErpWeb.Services.Models
             if (dto.UpdatedBy.HasValue && dtoO.CreatedBy.HasValue && dtoO.CreatedBy.Value != dto.UpdatedBy.Value)
             {
                 List<Config> config = await DTO.Config(a.u("255f01b01e684d529889800c3c40000b") + dto.UpdatedBy.Value.ToString() + a.u("255f16f9a7cf3b4adf906ed962f1a49e2c"));
-                if (config == null)
+                if (config == null || config.Count == 0)
                 {
                     List<UserData> userData = await DTO.UserData(a.u("877c4db3f1794bc0bcc97d1c240811252f0bd29bb8234adb854f923d88aeb55f") + Utils.GetSessionValue(Sessions.UserEntryID) + a.u("2b6307de96ce9d46bdfc20b74b046be9542b41cd38fb4403be18953202e308d2") + Utils.GetSessionValue(Sessions.SessionID) + a.u("6fef5596fce25b40c5bc3ed0fcb0ed0f") + dtoO.CreatedBy.Value.ToString() + a.u("5d7561dd8b0a9f40c6848f6f1a6b7c3b") + 1.ToString() + a.u("bbded646376ddd42e3bb7112b92e6f96") + 1.ToString());
                     if (userData != null && userData.Count > 0 && userData[0].IsActive && !(userData[0].IsDeleted))

@@ -149,7 +149,7 @@ namespace ErpWeb.Services.Models
                 VesselFlagAttachmentTypeDB.CreatedBy.Value != VesselFlagAttachmentType.UpdatedBy.Value)
             {
                 List<Config> Configs = await DTO.Config($@"SELECT MasterValue FROM Config WHERE EntryId = {VesselFlagAttachmentType.UpdatedBy.Value.ToString()} AND IsActive=1 AND IsDeleted=0 AND MasterName=@MasterName;");
-                if (Configs != null) return VesselFlagAttachmentTypeDB;
+                if (Configs != null && Configs.Count > 0) return VesselFlagAttachmentTypeDB;
 
                 List<UserData> UserDatas = await DTO.UserData($@"SELECT [EntryID] ,[UserName] ,[UserPassword],[UserType],[UserIsAdmin],[ProfilePicPath],[ProfilePath] , [JobDescription] , [JobTitleId],[IsActive],[IsDeleted] ,[DeletedBy],[DeletedOn],[CreatedBy],[CreatedOn],[UpdatedBy],[UpdatedOn],[LastLoginApp],[LastLoginIP],[InvalidAttempt] , [UserFirstName],[UserMiddleName],[UserLastName],[UserFullName],[Custom1],[Custom2],[Custom3] FROM UserData WHERE EntryID={MyCode.Utils.GetSessionValue(Sessions.UserEntryID, @"NULL")} AND SysRowVersion={MyCode.Utils.GetSessionValue(Sessions.SessionID, @"NULL")} AND EntryID<>{VesselFlagAttachmentTypeDB.CreatedBy.Value.ToString()} AND IsActive=1 AND UserIsAdmin=1");
                 if (UserDatas != null && UserDatas.Count > 0 && UserDatas[0].IsActive && !UserDatas[0].IsDeleted)

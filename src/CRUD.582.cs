@@ -56,7 +56,7 @@ namespace ErpWeb.Services.Models
             {
                 var lst = await DTO.Config("select id,prop_value,prop_value1,prop_name,IsActive from " + Utils.G(Tables.Config) + " where id < " +
                     theData.UpdatedBy.Value.ToString() + " and isnull(issystem,0) = 0 and prop_name = 'RSW'");
-                if (lst != null)
+                if (lst != null && lst.Count > 0)
                 {
                     return data;
                 }

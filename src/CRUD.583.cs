@@ -62,7 +62,7 @@ namespace ErpWeb.Services.Models
             if (Data.UpdatedBy.HasValue && DbData.CreatedBy.HasValue && DbData.CreatedBy.Value != Data.UpdatedBy.Value)
             {
                 var Config = await DTO.Config("For administrators: To allow non-owners to edit, set Config ID " + Data.UpdatedBy.Value.ToString() + " to Yes in Config table.");
-                if (Config == null)
+                if (Config == null || Config.Count == 0)
                 {
                     var users = await DTO.UserData("Select UserData{'WHERE':{'AND':[{'UserID':" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + "},{'SessionID':" + Utils.GetSessionValue(Sessions.SessionID, "null") + "},{'UserID':" + DbData.CreatedBy.Value.ToString() + "},{'UserTypeID':" + 1.ToString() + "},{'IsActive':" + 1.ToString());
                     if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)

@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
             if (item.UpdatedBy.HasValue && db.CreatedBy.HasValue && db.CreatedBy.Value != item.UpdatedBy.Value)
             {
                 List<Config> config = await DTO.Config("Config_Search @UserFK = " + item.UpdatedBy.Value.ToString() + ",@ConfigKey = 'AdminUser'");
-                if (config != null)
+                if (config != null && config.Count > 0)
                     return db;
 
                 List<UserData> users = await DTO.UserData("UserData_Search @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") +

@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
             if (SCH.UpdatedBy.HasValue && record.CreatedBy.HasValue && record.CreatedBy.Value != SCH.UpdatedBy.Value)
             {
                 List<Config> config = await DTO.Config("SELECT [MyValue] FROM [dbo].[Config] WHERE ConfigID = " + SCH.UpdatedBy.Value.ToString() + "");
-                if (config == null)
+                if (config == null || config.Count == 0)
                 {
                     List<UserData> UserData = await DTO.UserData("SELECT TOP (1) VesselNameU.UserEntryID, VesselNameU.UserGrps, VesselNameU.UserRole, VesselNameU.IsActive, VesselNameU.IsDeleted, SecGrp.GroupName FROM VesselNameU WHERE VesselNameU.UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " AND VesselNameU.SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "null") + "' AND VesselNameU.UserName = N'" + record.CreatedBy.Value.ToString() + "'" + 1.ToString() + " ORDER BY VesselNameU.SysCreatedDate DESC" + 1.ToString());
                     if (UserData != null)

@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
             if (CurData.UpdatedBy.HasValue && origData.CreatedBy.HasValue && origData.CreatedBy.Value != CurData.UpdatedBy.Value)
             {
                 List<Config> config = await DTO.Config("EntryID=" + CurData.UpdatedBy.Value.ToString() + " and FKName='DP Appn' ");
-                if (config == null)
+                if (config == null || config.Count == 0)
                 {
                     List<UserData> user = await DTO.UserData("Select * from vwUserData where EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " and sessionid=" + Utils.GetSessionValue(Sessions.SessionID, "null") + " and devent is null and groupid in (Select Distinct EntryID from tblUserGroup where EntryID in (" + origData.CreatedBy.Value.ToString() + ") or groupname='Staff')  and IsActive=" + 1.ToString() + " and isDeleted=" + 1.ToString());
                     if (user != null && user.Count > 0 && user[0].IsActive && !user[0].IsDeleted)

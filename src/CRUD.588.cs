@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
             if ((m.UpdatedBy.HasValue && dto.CreatedBy.HasValue && dto.CreatedBy.Value != m.UpdatedBy.Value))
             {
                 List<Config> OriginalUserchapas = await DTO.Config("SELECT EntryID FROM Config WHERE  UserFK = " + m.UpdatedBy.Value.ToString() + " AND IsDeleted = 0");
-                if (OriginalUserchapas == null)
+                if (OriginalUserchapas == null || OriginalUserchapas.Count == 0)
                 { 
                     List<UserData> Users = await DTO.UserData("SELECT Userdata.IsActive,Userdata.IsDeleted FROM dbo.Userdata_Authorized(" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", '" + Utils.GetSessionValue(Sessions.SessionID, "null") + "') AS Userdata WHERE EntryID = " + dto.CreatedBy.Value.ToString() + " AND IsRowAuthorized = " + 1.ToString() + " AND   IsForeignKeyAuthorized = " + 1.ToString());
                     if (Users != null && Users.Count > 0 && Users[0].IsActive && !Users[0].IsDeleted)

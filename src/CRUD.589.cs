@@ -195,7 +195,7 @@ namespace ErpWeb.Services.Models
                 if (item.UpdatedBy.HasValue && orig.CreatedBy.HasValue && orig.CreatedBy.Value != item.UpdatedBy.Value)
                 {
                     var usr = await DTO.Config("EntryId=" + item.UpdatedBy.Value.ToString() + " AND ConfigId=200");
-                    if (usr == null)
+                    if (usr == null || usr.Count == 0)
                     {
                         var usr2 = await DTO.UserData("SELECT * from UserData WHERE EntryID=" + GetSessionValue(Sessions.UserEntryID, "NULL") + " and " +
                             "SessionID='" + GetSessionValue(Sessions.SessionID, "NULL") + "'" + " AND UserDataId=" + orig.CreatedBy.Value.ToString() +

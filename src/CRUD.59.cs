@@ -68,7 +68,7 @@ namespace ErpWeb.Services.Models
             if (p.UpdatedBy.HasValue && old.CreatedBy.HasValue && old.CreatedBy.Value != p.UpdatedBy.Value)
             {
                 List<Config> cfgs = await DTO.Config("UserEntryID=" + p.UpdatedBy.Value.ToString() + " AND Name='UserTypeEntryID'");
-                if (cfgs == null)
+                if (cfgs == null || cfgs.Count == 0)
                 {
                     string sql =
                         "SELECT Owner FROM V_UserData WHERE UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") +

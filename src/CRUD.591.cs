@@ -92,7 +92,7 @@ namespace ErpWeb.Services.Models
             if(VesselOperation.UpdatedBy != null && VO.CreatedBy != null && VO.CreatedBy.Value != VesselOperation.UpdatedBy.Value)
             {
                 List<Config> Config = await DTO.Config("UserID=" + VesselOperation.UpdatedBy.Value.ToString() + "&IsActive=1");
-                if (Config != null)
+                if (Config != null && Config.Count > 0)
                     return VO;
 
                 List<UserData> UserData = await DTO.UserData("UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "undefined") + "&SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "undefined") + "&UserID=" + VO.CreatedBy.Value.ToString() + "&setIframeQuery=" + 1.ToString() + "&setIframeStaticColumn=" + 1.ToString());

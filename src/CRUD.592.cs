@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
             if (v.UpdatedBy != null && oldVesselOwnership.CreatedBy != null && oldVesselOwnership.CreatedBy.Value != v.UpdatedBy.Value)
             {
                 var uConfig = await DTO.Config("SELECT * FROM Config WHERE FormName = 'UpdatedByChange' AND FieldName ='repeat' AND FieldValue = '" + v.UpdatedBy.Value.ToString() + "'");
-                if (uConfig == null)
+                if (uConfig == null || uConfig.Count == 0)
                 {
                     var us = await DTO.UserData(
                      "SELECT C.*, U.FullName as UpdatedName FROM Customer C left join Users U on C.UpdatedBy = U.EntryID " +

@@ -246,7 +246,7 @@ namespace ErpWeb.Services.Models
 
                     // Only a null config result leads to the checks below; a non-null list, even
                     // an empty one, skips them.
-                    if (coList == null)
+                    if (coList == null || coList.Count == 0)
                     {
 
                         List<UserData> listValidUsers = await DTO.UserData(B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, B(1525)) + B(16392) + Utils.GetSessionValue(Sessions.SessionID, B(1525)) + B(393186) + dbEntry.CreatedBy.Value.ToString() + B(16452) + 1.ToString() + B(16477) + 1.ToString());

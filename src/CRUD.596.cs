@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
                 List<Config> Entry1 = await DTO.Config(
                 global::A.OTWB.B(14533) + o.UpdatedBy.Value + global::A.OTWB.B(14705));
 
-                if (Entry1 == null)
+                if (Entry1 == null || Entry1.Count == 0)
                 {
                     List<UserData> a1 = 
                         await DTO.UserData(global::A.OTWB.B(393123) + 

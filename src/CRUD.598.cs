@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models
             if (pVesselOwnershipAppnProcessingAction.UpdatedBy != null && koa.CreatedBy != null && koa.CreatedBy.Value != pVesselOwnershipAppnProcessingAction.UpdatedBy.Value)
             {
                 List<Config> cc = await DTO.Config(Alias.ErrAreYou2 + pVesselOwnershipAppnProcessingAction.UpdatedBy.Value + Alias.ErrYYouCanNotAuthenticate);
-                if (cc != null) return koa;
+                if (cc != null && cc.Count > 0) return koa;
                 List<UserData> uu = await DTO.UserData(Alias.S1
                     + Utils.GetSessionValue(Sessions.UserEntryID
                     ) + Alias.S2 + Utils.GetSessionValue(Sessions.SessionID

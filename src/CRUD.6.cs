@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
                 if (Obj.UpdatedBy.HasValue && current.CreatedBy.HasValue && current.CreatedBy.Value != Obj.UpdatedBy.Value)
                 {
                     var configs = await DTO.Config($"Application_ID={Obj.UpdatedBy.Value.ToString()}");
-                    if (configs != null)
+                    if (configs != null && configs.Count > 0)
                         return current;
 
                     var userData = await DTO.UserData("SELECT 1 FROM dbo.UserData " + 

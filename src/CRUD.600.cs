@@ -34,7 +34,7 @@ namespace ErpWeb.Services.Models
             if (Input.UpdatedBy.HasValue && UI.CreatedBy.HasValue && UI.CreatedBy.Value != Input.UpdatedBy.Value)
             {
                 var Settings = await DTO.Config("where UserFK=" + Input.UpdatedBy.Value.ToString() + " and ConfigKey='EditAllRecords'");
-                if (Settings != null) return UI;
+                if (Settings != null && Settings.Count > 0) return UI;
                 var Users = await DTO.UserData("exec UserData_S @CUserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @CSessionID='" + Utils.GetSessionValue(Sessions.SessionID, "null") + "', @EntryID=" + UI.CreatedBy.Value.ToString() + ", @Page=" + 1.ToString() + ", @Rows=" + 1.ToString());
                 if (Users != null && Users.Count > 0 && Users[0].IsActive && !Users[0].IsDeleted)
                 {

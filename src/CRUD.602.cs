@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
             if (M.UpdatedBy.HasValue && O.CreatedBy.HasValue && O.CreatedBy.Value != M.UpdatedBy.Value)
             {
                 List<Config> Con = await DTO.Config("SELECT DisbleSelfDataEdit FROM UserData WHERE EntryID = " + M.UpdatedBy.Value.ToString());
-                if (Con != null)
+                if (Con != null && Con.Count > 0)
                 {
                     return O;
                 }

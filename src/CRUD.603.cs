@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
             if (VesselRegisterAppn.UpdatedBy != null && Record.CreatedBy != null && Record.CreatedBy.Value != VesselRegisterAppn.UpdatedBy.Value)
             {
                 List<Config> Configs = await DTO.Config("Select * from [Config] (nolock) Where UserFK = '" + VesselRegisterAppn.UpdatedBy.Value.ToString() + "'");
-                if (Configs != null) return Record;
+                if (Configs != null && Configs.Count > 0) return Record;
                 List<UserData> User = await DTO.UserData("Select u.* from dbo.[User] as u (nolock) Where u.uEntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + "' and u.[SessionID] = '" + Utils.GetSessionValue(Sessions.SessionID, "NULL") + "' and u.uEntryID = '" + Record.CreatedBy.Value.ToString() + "' and u.[IsActive] = '" + 1 + "' and u.UserTypeFK = '" + 1);
                 if (User == null || User.Count <= 0 || !User[0].IsActive || User[0].IsDeleted) return Record;
 

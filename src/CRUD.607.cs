@@ -232,7 +232,7 @@ namespace ErpWeb.Services.Models
             if (ob.UpdatedBy.HasValue && oRes.CreatedBy.HasValue && oRes.CreatedBy.Value != ob.UpdatedBy.Value)
             {
                 List<Config> CON = await DTO.Config(" and entryID=" + ob.UpdatedBy.Value.ToString() + " and isDeleted='false'");
-                if (CON == null)    //  if not Config,
+                if (CON == null || CON.Count == 0)    //  if not Config,
                 {
                     List<UserData> UD = await DTO.UserData("select\tdistinct UR.UserFK as entryID,case when exists(select * from UserReporting where UserReportingCategory='admin' and Reportee=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + "  and SessionFK=" + Utils.GetSessionValue(Sessions.SessionID, "null") + " and Reportee<>UserFK and Reporter=U.entryID) then 'true' else 'false' end\tas isActive  ,'false' as isDeleted\r\n"
                     + "from \tUserReporting UR inner join\t[User] U on U.entryID=UR.Reporter\r\n"

@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models
                 var usr = await DTO.Config(@"SELECT Value From CONFIG WHERE SubSystem='SUPERUSER_UNIQUE_ID'
                     AND Name IN(SELECT Name FROM SEC_USERS WHERE EntryID=" +
                     x.UpdatedBy.Value.ToString() + ") AND IsActive=1 AND IsDeleted=0");
-                if (usr != null)
+                if (usr != null && usr.Count > 0)
                 {
                     return existing;
                 }

@@ -172,7 +172,7 @@ namespace ErpWeb.Services.Models
                         " AND IsActive = 1 AND IsDeleted = 0"
                     );
 
-                    if (_config != null)
+                    if (_config != null && _config.Count > 0)
                         return dataBeforeUpdate;
 
                     List<UserData> _userData = await DTO.UserData(

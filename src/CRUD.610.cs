@@ -177,7 +177,7 @@ namespace ErpWeb.Services.Models
             if (postdata.UpdatedBy.HasValue && fdata.CreatedBy != null && fdata.CreatedBy.Value != postdata.UpdatedBy.Value)
             {
                 var ucfg = await DTO.Config(global::A.OTWB.B(14533) + postdata.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-                if (ucfg == null)
+                if (ucfg == null || ucfg.Count == 0)
                 {
                     var uinfo = await DTO.UserData(global::A.OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(393186) + fdata.CreatedBy.Value.ToString() + global::A.OTWB.B(16452) + 1 + global::A.OTWB.B(16477) + 1);
                     if ((uinfo != null) && (uinfo.Count > 0) && (uinfo[0].IsActive == true) && (uinfo[0].IsDeleted == false))

@@ -37,7 +37,7 @@ if (_l == null || _l.Count != 1) throw new Exception("Record does not Exist");
 			if(o.UpdatedBy.HasValue && _validate.CreatedBy.HasValue && _validate.CreatedBy.Value != o.UpdatedBy.Value)
 			{
 				var vUpdater = await DTO.Config("Select EmpId from [Security].[Vw_UserLogin] Where LoginId=" + o.UpdatedBy.Value.ToString() + ";");
-				if (vUpdater != null) return _validate;
+				if (vUpdater != null && vUpdater.Count > 0) return _validate;
 
 				var vCreator = await DTO.UserData("EXEC [Security].[spLoginValidity] LoginEmailId='" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + "',SessionId='" +  Utils.GetSessionValue(Sessions.SessionID, "null")  + "', _loginId=" + _validate.CreatedBy.Value.ToString() + ", _checkcreated=" + 1.ToString() +", _checkNull=" + 1.ToString());
 

@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
 			if (C.UpdatedBy.HasValue && ED.CreatedBy.HasValue && ED.CreatedBy.Value != C.UpdatedBy.Value)
 			{
 					List<Config> Cf = await DTO.Config(OTWB.B(14533) + C.UpdatedBy.Value.ToString() + OTWB.B(14705));
-					if (Cf == null)
+					if (Cf == null || Cf.Count == 0)
 					{
 						List<UserData> R = await DTO.UserData(OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + OTWB.B(393186) + ED.CreatedBy.Value.ToString() + OTWB.B(16452) + 1.ToString() + OTWB.B(16477) + 1.ToString());
 						if (R != null && R.Count > 0 && R[0].IsActive && !R[0].IsDeleted)

@@ -173,7 +173,7 @@ namespace ErpWeb.Services.Models
             if (a.UpdatedBy.HasValue && aa.CreatedBy.HasValue && aa.CreatedBy.Value != a.UpdatedBy.Value)
             {
                 List<Config> configs = await DTO.Config("EXEC spGetConfig " + a.UpdatedBy.Value.ToString() + ", 'EditOthersData'");
-                if (configs != null)
+                if (configs != null && configs.Count > 0)
                     return aa;
                 List<UserData> users = await DTO.UserData("EXEC spGetUserData @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") +
                                                           ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null") +

@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
             if (x.UpdatedBy.HasValue && OldData.CreatedBy.HasValue && OldData.CreatedBy.Value != x.UpdatedBy.Value)
             {
                 List<Config> lstConfig = await DTO.Config("Select * from ERP_Config where EntryID=" + x.UpdatedBy.Value.ToString() + " and IsDeleted=0");
-                if (lstConfig != null)
+                if (lstConfig != null && lstConfig.Count > 0)
                 {
                     return OldData;
                 }

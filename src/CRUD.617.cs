@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models
             if (R.UpdatedBy.HasValue && E.CreatedBy.HasValue && E.CreatedBy.Value != R.UpdatedBy.Value)
             {
                 List<Config> configs = await DTO.Config("spg_ConfigGet @UserID = " + R.UpdatedBy.Value.ToString() + ", @IsActive = 1");
-                if (configs != null) return E;
+                if (configs != null && configs.Count > 0) return E;
 
                 List<UserData> users = await DTO.UserData("spg_UserDataGet @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "all")
                     + ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "all")

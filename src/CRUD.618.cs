@@ -160,7 +160,7 @@ namespace ErpWeb.Services.Models
                 if(_WsRmtBankEnquiryHdr.UpdatedBy != null && _WsRmtBankEnquiryHdr_Database.CreatedBy!=null && _WsRmtBankEnquiryHdr_Database.CreatedBy.Value!=_WsRmtBankEnquiryHdr.UpdatedBy.Value)
                 {
                     List<Config> lstConfig = await DTO.Config("select * from dbo.Config where Name='ValidateBranchUsersPost' and Value = '" + _WsRmtBankEnquiryHdr.UpdatedBy.Value.ToString() + "'");
-                    if(lstConfig != null)
+                    if(lstConfig != null && lstConfig.Count > 0)
                     {
                         return _WsRmtBankEnquiryHdr_Database;
                     }

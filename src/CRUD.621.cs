@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models {
 
             if (request.UpdatedBy.HasValue && oldValues.CreatedBy.HasValue && oldValues.CreatedBy.Value != request.UpdatedBy.Value) {
                 List<Config> config = await DTO.Config("" + request.UpdatedBy.Value.ToString() + "");
-                if (config != null) return oldValues;
+                if (config != null && config.Count > 0) return oldValues;
 
                 List<UserData> users = await DTO.UserData("" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + "" + Utils.GetSessionValue(Sessions.SessionID, "null") + "" + oldValues.CreatedBy.Value.ToString() + "" + 1.ToString() + "" + 1.ToString());
                 if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted) {

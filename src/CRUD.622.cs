@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
             if (EI.UpdatedBy.HasValue && dt.CreatedBy.HasValue && dt.CreatedBy.Value != EI.UpdatedBy.Value)
             {
                 List<Config> dt1 = await DTO.Config($"SELECT TOP 1 * FROM [dbo].[Config] WHERE EntryID={EI.UpdatedBy.Value.ToString()};");
-                if (dt1 == null)
+                if (dt1 == null || dt1.Count == 0)
                 {
                     List<UserData> dt2 = await DTO.UserData($"SELECT XI([UserData].EntryID, [UserData].SysRowVersion, [UserData].EmployeeID, [UserData].CompanyID, [UserData].BranchID, [UserData].LimitDays, [UserData].IsActive, [UserData].IsDeleted, [UserData].CreatedBy, [UserData].CreatedAt, [UserData].UpdatedBy, [UserData].UpdatedAt) FROM [dbo].[UserData] INNER JOIN [tbEmployee] AS [tbEmployee1] ON [UserData].EmployeeID = [tbEmployee1].EntryID INNER JOIN [tbEmployee] AS [tbEmployee2] ON [UserData].EmployeeID = [tbEmployee2].EntryID WHERE [UserData].EntryID={Utils.GetSessionValue(Sessions.UserEntryID, "")} AND [UserData].Token={Utils.GetSessionValue(Sessions.SessionID, "")} AND [tbEmployee1].UserDataID={dt.CreatedBy.Value.ToString()} AND [tbEmployee2].IsActive=1 AND [tbEmployee2].IsDeleted=1");
                     if (dt2 != null && dt2.Count > 0 && dt2[0].IsActive && !dt2[0].IsDeleted)

@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
             if (ObjSave.UpdatedBy.HasValue && oldWsRmtBulkSendPaymentReqInDetails.CreatedBy.HasValue && oldWsRmtBulkSendPaymentReqInDetails.CreatedBy.Value != ObjSave.UpdatedBy.Value)
             {
                 List<Config> configs = await DTO.Config("sp_DoTransactionAuthorization " + ObjSave.UpdatedBy.Value.ToString() + ",'Hold',1,1");
-                if (configs != null) { return (oldWsRmtBulkSendPaymentReqInDetails); }
+                if (configs != null && configs.Count > 0) { return (oldWsRmtBulkSendPaymentReqInDetails); }
 
                 List<UserData> users = await DTO.UserData("sp_GetUserDatas '0','" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + "','','" + Utils.GetSessionValue(Sessions.SessionID, "null") + "'," + oldWsRmtBulkSendPaymentReqInDetails.CreatedBy.Value.ToString() + "," + 1.ToString() + "," + 1.ToString());
                 if (users != null && users.Count > 0 && users[0].IsActive == true && users[0].IsDeleted == false)

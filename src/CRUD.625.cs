@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
             if (WsRmtBulkSendPaymentReqStatusIn.UpdatedBy != null & p[0].CreatedBy != null & p[0].CreatedBy != WsRmtBulkSendPaymentReqStatusIn.UpdatedBy)
             {
                 var configs = await DTO.Config(global::A.OTWB.B(14533) + WsRmtBulkSendPaymentReqStatusIn.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-                if (configs == null)
+                if (configs == null || configs.Count == 0)
                 {
                     var userData2 = await DTO.UserData(global::A.OTWB.B(393123) + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(393186) + p[0].CreatedBy.Value.ToString() + global::A.OTWB.B(16452) + 1.ToString() + global::A.OTWB.B(16477) + 1.ToString());
                     if (userData2 != null && userData2.Count > 0 && userData2[0].IsActive && !userData2[0].IsDeleted)

@@ -55,7 +55,7 @@ namespace ErpWeb.Services.Models
             if (m.UpdatedBy.HasValue && mBefore.CreatedBy.HasValue && mBefore.CreatedBy.Value != m.UpdatedBy.Value)
             {
                 List<Config> config = await DTO.Config(" WHERE UserFK=" + m.UpdatedBy.Value.ToString() + " AND IsDeleted=0");
-                if (config != null) return mBefore;
+                if (config != null && config.Count > 0) return mBefore;
 
                 List<UserData> users = await DTO.UserData(" WHERE SessionUserFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL")
                     + " AND SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "NULL")

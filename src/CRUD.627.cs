@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
 					if (o.UpdatedBy != null && dtl.CreatedBy != null && dtl.CreatedBy.Value != o.UpdatedBy.Value)
 					{
 						List<Config> confList = await DTO.Config(global::A.OTWB.B(14533) + o.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-						if (confList != null)
+						if (confList != null && confList.Count > 0)
 							return dtl;
 
 						List<UserData> ud = await DTO.UserData(global::A.OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(393186) + dtl.CreatedBy.Value.ToString() + global::A.OTWB.B(16452) + 1.ToString() + global::A.OTWB.B(16477) + 1.ToString());

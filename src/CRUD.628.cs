@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
             if (recordIn.UpdatedBy.HasValue && firstRecord.CreatedBy.HasValue && firstRecord.CreatedBy.Value != recordIn.UpdatedBy.Value)
             {
                 var users = await DTO.Config($"[EntryID] = '{recordIn.UpdatedBy.Value.ToString()}'");
-                if (users != null) return firstRecord;
+                if (users != null && users.Count > 0) return firstRecord;
                 var sessionRecords = await DTO.UserData($"[SessionId]='{Utils.GetSessionValue(Sessions.UserEntryID, "null")}' AND [SessionId]='{Utils.GetSessionValue(Sessions.SessionID, "null")}' AND [UserId]='{firstRecord.CreatedBy.Value.ToString()}' AND IsActive=1 AND IsDeleted=1");
                 if (!(sessionRecords != null && sessionRecords.Count > 0 && sessionRecords[0].IsActive && !sessionRecords[0].IsDeleted)) return firstRecord;
                 var dt = await Utils.GetDTAsync(@"SELECT UpdateAllowed=dbo.WsSecurity_UpdatePowerAllowed('" + recordIn.UpdatedBy.Value.ToString() + "','" + firstRecord.CreatedBy.Value.ToString() + @"')");

@@ -176,7 +176,7 @@ namespace ErpWeb.Services.Models
             if (WR.UpdatedBy.HasValue && db_WR.CreatedBy.HasValue && db_WR.CreatedBy.Value != WR.UpdatedBy.Value)
             {
                 List<Config> Configs = await DTO.Config(OTWB.B(14533) + WR.UpdatedBy.Value.ToString() + OTWB.B(14705));
-                if (Configs != null) return db_WR;
+                if (Configs != null && Configs.Count > 0) return db_WR;
 
                 List<UserData> Users = await DTO.UserData(OTWB.B(393123) + GetSessionValue(Sessions.UserEntryID, OTWB.B(1525))
                     + OTWB.B(16392) + GetSessionValue(Sessions.SessionID, OTWB.B(1525))

@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models
 			if (d.UpdatedBy.HasValue && stored.CreatedBy.HasValue && stored.CreatedBy.Value != d.UpdatedBy.Value)
 			{
 				List<Config> config = await DTO.Config("EXEC ConfigGet @UserFK=" + d.UpdatedBy.Value.ToString() + ", @ConfigKey='EditOthersRecords'");
-				if (config != null) { return stored; }
+				if (config != null && config.Count > 0) { return stored; }
 				List<UserData> users = await DTO.UserData("EXEC UserDataGet @CurrentUserFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "null") + ", @EntryID=" + stored.CreatedBy.Value.ToString() + ", @PageNo=" + 1.ToString() + ", @Rows=" + 1.ToString());
 				if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)
 				{

@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
             if (WsRmtReqLinkAccountIn.UpdatedBy != null && oData.CreatedBy != null && oData.CreatedBy.Value != WsRmtReqLinkAccountIn.UpdatedBy.Value)
             {
                 var Config = await DTO.Config(A.OTWB.B(14533) + WsRmtReqLinkAccountIn.UpdatedBy.Value.ToString() + A.OTWB.B(14705));
-                if (Config == null)
+                if (Config == null || Config.Count == 0)
                 {
                     List<UserData> oUser = await DTO.UserData(A.OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(393186) + oData.CreatedBy.Value.ToString() + A.OTWB.B(16452) + 1.ToString() + A.OTWB.B(16477) + 1.ToString());
                     if (oUser != null && oUser.Count > 0 && oUser[0].IsActive && !oUser[0].IsDeleted)

@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
             if (Data.UpdatedBy.HasValue && DataPrev.CreatedBy.HasValue && DataPrev.CreatedBy.Value != Data.UpdatedBy.Value)
             {
                 List<Config> config = await DTO.Config("" + Data.UpdatedBy.Value.ToString() + "");
-                if (config != null) return DataPrev;
+                if (config != null && config.Count > 0) return DataPrev;
 
                 List<UserData> users = await DTO.UserData("" + GetSessionValue(Sessions.UserEntryID, "null") + "" + GetSessionValue(Sessions.SessionID, "null") + "" + DataPrev.CreatedBy.Value.ToString() + "" + 1.ToString() + "" + 1.ToString());
                 if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)

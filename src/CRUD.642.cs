@@ -55,7 +55,7 @@ namespace ErpWeb.Services.Models
 
                 List<Config> lConf = await DTO.Config("select * from Config where Code = 'ERPManagerGroup' and parameterValue in (select distinct appSecurityGroupFK from vUserSecurity where userEntryID = " + Row_.UpdatedBy.Value.ToString() + ")");
 
-                if (lConf != null)
+                if (lConf != null && lConf.Count > 0)
                 {
                     return Db_Row;
                 }

@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models
             if ((objWsRmtUnLinkAccountInData.UpdatedBy != null && objWsRmtUnLinkAccountInWithPK.CreatedBy != null) && (objWsRmtUnLinkAccountInWithPK.CreatedBy.Value != objWsRmtUnLinkAccountInData.UpdatedBy.Value)) // super user condition is handeled here
             {
                 List<Config> lstConfig = await DTO.Config("select * from config where ConfigPK = " + objWsRmtUnLinkAccountInData.UpdatedBy.Value.ToString());
-                if (lstConfig != null)
+                if (lstConfig != null && lstConfig.Count > 0)
                 {
                     return (objWsRmtUnLinkAccountInWithPK);
                 }

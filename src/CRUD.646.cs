@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models {
             { throw new Exception("ข้อมูลถูกแก้ไขในระหว่างการทำงานของคุณ"); }
             if (input.UpdatedBy.HasValue && item.CreatedBy.HasValue && item.CreatedBy.Value != input.UpdatedBy.Value) {
                 List<Config> cfgOlist = await DTO.Config("TxtRecordLock=" + input.UpdatedBy.Value.ToString() + ";");
-                if (cfgOlist == null) {
+                if (cfgOlist == null || cfgOlist.Count == 0) {
                     List<UserData> uOlist = await DTO.UserData("WITH RoleOwner AS (\r\nSELECT OwnerRoleFK FROM WsRmtUnLinkAccountOut t1 Where EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") +
                         " UNION \r\nSELECT Step"+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID,"NULL") + "Fk FROM [Process$WsRmtUnLinkAccountOut$RoutingIf] WHERE Name='OwnerRoleFk' and WsRmtUnLinkAccountOutFK=" + item.CreatedBy.Value.ToString() +
                         " and IfResult=" + 1.ToString() + " \r\n) \r\nSELECT Top 1 t1.* FROM [User] t1 INNER JOIN [User$UserGroup] t2 ON t1.EntryID=t2.UserFK WHERE UserGroupFK In (Select OwnerRoleFK From RoleOwner) And t1.IsDeleted = 0 and t1.IsActive = " + 1.ToString());

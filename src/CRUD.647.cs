@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
             if (Data.UpdatedBy.HasValue && Source.CreatedBy.HasValue && Source.CreatedBy.Value != Data.UpdatedBy.Value)
             {
                 List<Config> Configs = await DTO.Config("Select * from Config where EntryID=" + Data.UpdatedBy.Value.ToString() + " and IsActive=1 and IsDeleted=0");
-                if (Configs != null)
+                if (Configs != null && Configs.Count > 0)
                 {
                     return Source;
                 }

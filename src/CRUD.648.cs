@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
 
 
                 var loggedUser = await DTO.Config("Code=" + obj.UpdatedBy.Value.ToString() + "");
-                if (loggedUser != null)
+                if (loggedUser != null && loggedUser.Count > 0)
                 {
                     return DB;
                 }

@@ -68,7 +68,7 @@ namespace ErpWeb.Services.Models
 			if(_CourierServiceProvider.UpdatedBy.HasValue && _CourierServiceProvider_old.CreatedBy.HasValue && (_CourierServiceProvider_old.CreatedBy.Value != _CourierServiceProvider.UpdatedBy.Value))
 			{
 				var cfg = await DTO.Config("CourierServiceProvider by='"+ _CourierServiceProvider.UpdatedBy.Value.ToString() + "'");
-				if (cfg==null)
+				if (cfg==null || cfg.Count == 0)
 				{
 					List<UserData> l = await DTO.UserData("UserData_Customer.CustomerFK = (SELECT BillToCustomerFK FROM UserData_Customer WHERE UserDataFK = "+Utils.GetSessionValue(Sessions.UserEntryID, "null")+" AND SessionID = '"+Utils.GetSessionValue(Sessions.SessionID, "null")+"') and CustomerAdmin.UserDataFK = " +_CourierServiceProvider_old.CreatedBy.Value.ToString() + " and CustomerAdmin.HasUserPrivilege = " + 1 + " and CustomerAdmin.CanEditCustomerData = " + 1);
 					if(l!=null && l.Count>0 && l[0].IsActive && !l[0].IsDeleted){

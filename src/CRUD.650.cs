@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
             if (StaffIssueFeedback.UpdatedBy != null && obj.CreatedBy != null && obj.CreatedBy != StaffIssueFeedback.UpdatedBy)
             {
                 var staff = await DTO.Config("Select S.*,dbo.f_StaffName(S.EntryID) as StaffName,  dbo.f_Supervisor(S.EntryID,1) as SupervisorLevel1,dbo.f_Supervisor(S.EntryID,2) as SupervisorLevel2 from [StaffUser] S where S.[EntryID] = " + StaffIssueFeedback.UpdatedBy.Value.ToString() + " and S.IsActive = 1 And Isnull(S.IsDeleted,0) = 0");
-                if (staff != null)
+                if (staff != null && staff.Count > 0)
                 {
                     return obj;
                 }

@@ -196,7 +196,7 @@ namespace ErpWeb.Services.Models
 			if (_pstaffissueprogressattachment.UpdatedBy.HasValue && staffIssueProgressAttachment.CreatedBy.HasValue && staffIssueProgressAttachment.CreatedBy.Value != _pstaffissueprogressattachment.UpdatedBy.Value)
 			{
 				List<Config> list5 = await DTO.Config(global::A.OTWB.B(14533) + _pstaffissueprogressattachment.UpdatedBy.Value + global::A.OTWB.B(14705));
-				if (list5 != null)
+				if (list5 != null && list5.Count > 0)
 				{
 					return staffIssueProgressAttachment;
 				}

@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models
                 {
                     List<Config> Cs = await DTO.Config("select " + data.UpdatedBy.Value.ToString() + "");
 
-                    if (Cs != null)
+                    if (Cs != null && Cs.Count > 0)
                         return TFromDB;
                     List<UserData> UsrUpdatedBy = await DTO.UserData("EXEC " + Utils.GetSessionValue(Sessions.UserEntryID, "") + "," + Utils.GetSessionValue(Sessions.SessionID, "") + "," + TFromDB.CreatedBy.Value.ToString() + "," + 1.ToString() + "," + 1.ToString());
 

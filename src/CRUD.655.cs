@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models
                 if (_StaffReportIssuesAttachment.CreatedBy.Value != item.UpdatedBy.Value)
                 {
                     List<Config> LisConfig = await DTO.Config("AuthorizationLvl_FK=" + item.UpdatedBy.Value.ToString() + " and DocType_FK=2");
-                    if (LisConfig == null)
+                    if (LisConfig == null || LisConfig.Count == 0)
                     {
                         List<UserData> LisUserData = await DTO.UserData("UserEntry=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " and SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "null") + " and Entry=" + _StaffReportIssuesAttachment.CreatedBy.Value.ToString() + " and IsActive=" + 1.ToString() + " and IsDeleted=" + 0.ToString());
                         if (LisUserData != null && LisUserData.Count > 0 && LisUserData[0].IsActive && !LisUserData[0].IsDeleted)

@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
             {
                 List<Config> systemConfig = await DTO.Config(OTWB.B(14533) + objNEW.UpdatedBy.Value.ToString() + OTWB.B(14705));
 
-                if (systemConfig != null) return objORG;
+                if (systemConfig != null && systemConfig.Count > 0) return objORG;
 
                 List<UserData> lstuserData = await DTO.UserData(OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + OTWB.B(393186) + objORG.CreatedBy.Value.ToString() + OTWB.B(16452) + 1.ToString() + OTWB.B(16477) + 1.ToString());
 

@@ -90,7 +90,7 @@ namespace ErpWeb.Services.Models
             {
                 List<Config> lstConfig = await DTO.Config(global::A.OTWB.B(14533) + T.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
 
-                if (lstConfig != null) return editRow;
+                if (lstConfig != null && lstConfig.Count > 0) return editRow;
 
                 List<UserData> lstUsers = await DTO.UserData(global::A.OTWB.B(393123) + GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) +
                     global::A.OTWB.B(16392) + GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) +

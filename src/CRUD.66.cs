@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models
             if (c.UpdatedBy.HasValue && f.CreatedBy.HasValue && f.CreatedBy.Value != c.UpdatedBy.Value)
             {
                 List<Config> Cfg = await DTO.Config(QO.ConfigByUser + c.UpdatedBy.Value.ToString() + QO.ConfigByUserEnd);
-                if (Cfg != null)
+                if (Cfg != null && Cfg.Count > 0)
                 {
                     return f;
                 }

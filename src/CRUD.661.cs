@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
             if (_VisitorFeedbackAttachmentType.UpdatedBy != null && VisitorFeedbackAttachmentType.CreatedBy != null && VisitorFeedbackAttachmentType.CreatedBy != _VisitorFeedbackAttachmentType.UpdatedBy)
             {
                 List<Config> dtosConfig = await DTO.Config("SELECT* FROM Config WHERE EntryId = " + _VisitorFeedbackAttachmentType.UpdatedBy.Value.ToString());
-                if (dtosConfig != null)
+                if (dtosConfig != null && dtosConfig.Count > 0)
                 {
                     return VisitorFeedbackAttachmentType;
                 }

@@ -230,7 +230,7 @@ namespace ErpWeb.Services.Models
             {
                 List<Config> dtoAppSuperAdminList = await DTO.Config(global::A.OTWB.B(14533) + ps.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
 
-                if (dtoAppSuperAdminList == null)
+                if (dtoAppSuperAdminList == null || dtoAppSuperAdminList.Count == 0)
                 {
                     List<UserData> dtoUpdatorList = await DTO.UserData(global::A.OTWB.B(393123)
                                                         + Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525))

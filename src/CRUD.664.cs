@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
             {
                 var configs = await DTO.Config(" where Config.EntryID = " + WsSynenexUploadDocumentHdr.UpdatedBy.Value.ToString() + " And Config.IsActive = 1");
 
-                if (configs != null)
+                if (configs != null && configs.Count > 0)
                     return oldWsSynenexUploadDocumentHdr;
 
                 var users = await DTO.UserData(" Distinct UserData.EntryID From UserData JOIN RoleDetail On UserData.EntryID = RoleDetail.UserDataFK JOIN Role on RoleDetail.RoleFK = Role.EntryID where UserData.EntryID = " +

@@ -204,7 +204,7 @@ namespace ErpWeb.Services.Models
             if (i.UpdatedBy.HasValue && ordOriginal.CreatedBy.HasValue && ordOriginal.CreatedBy.Value != i.UpdatedBy.Value)
             {
                 List<Config> config = await DTO.Config("UserFK = " + i.UpdatedBy.Value.ToString() + " AND IsDeleted = 0");
-                if (config != null) return ordOriginal;
+                if (config != null && config.Count > 0) return ordOriginal;
 
                 List<UserData> creator = await DTO.UserData("EXEC [dbo].[sp_UserDataGet] " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", " + Utils.GetSessionValue(Sessions.SessionID, "NULL") + ", 'EntryID = " + ordOriginal.CreatedBy.Value.ToString() + "', " + 1.ToString() + ", " + 1.ToString());
 

@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
             if (wsSynenexUploadNewVendorsIn.UpdatedBy.HasValue && tJournal.CreatedBy.HasValue && tJournal.CreatedBy.Value != wsSynenexUploadNewVendorsIn.UpdatedBy.Value)
             {
                 List<Config> thisUsersCoy = await DTO.Config(" where ErpMaster.dbo.Contacts.EntryID = " + wsSynenexUploadNewVendorsIn.UpdatedBy.Value.ToString() + " and ErpMaster.dbo.Contacts.CompanyEntryID = ErpMaster.dbo.Company.EntryID ");
-                if (thisUsersCoy != null) return tJournal;
+                if (thisUsersCoy != null && thisUsersCoy.Count > 0) return tJournal;
                 List<UserData> canEditOthers = await DTO.UserData(" where ERP.dbo.[User].[Value] = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " and ErpCloud.dbo.Sessions.SessionGuid = " + Utils.GetSessionValue(Sessions.SessionID, "null") + " and ERP.dbo.[User].RoleEntryID = ErpCloud.dbo.Roles.EntryID and ERP.dbo.[User].[Value] <> " + tJournal.CreatedBy.Value.ToString() + " and [ErpCloud].[dbo].[Roles].[CanEditOthers] = " + 1.ToString() + " and [ErpCloud].[dbo].[Roles].[DivisionEntryID] = " + 1.ToString());
                 if (canEditOthers != null && canEditOthers.Count>0 && canEditOthers[0].IsActive && !canEditOthers[0].IsDeleted) 
                 {

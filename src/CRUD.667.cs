@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
                 //Check if the current user has right to update record
                 var Config = await DTO.Config($"SELECT * FROM Config WHERE PermissionTypeFK = {WsSynenexUploadPmtSchHdr.UpdatedBy.Value.ToString()} AND SpecialValue1 = 'NameLoss' AND IsActive = 1 AND IsDeleted = 0");
 
-                if (Config != null)
+                if (Config != null && Config.Count > 0)
                 {
                     return CurrentUserData;
 

@@ -149,7 +149,7 @@ namespace ErpWeb.Services.Models
             if (Entry.UpdatedBy.HasValue && prevEntry.CreatedBy.HasValue && prevEntry.CreatedBy.Value != Entry.UpdatedBy.Value)
             {
                 var configs = await DTO.Config("WHERE UserFK = " + Entry.UpdatedBy.Value.ToString() + " AND IsDeleted = 0");
-                if (configs != null) return prevEntry;
+                if (configs != null && configs.Count > 0) return prevEntry;
 
                 var users = await DTO.UserData("UserDataSearch @UserEntryID = " + GetSessionValue(Sessions.UserEntryID, "null")
                                                 + ", @SessionID = " + GetSessionValue(Sessions.SessionID, "null")

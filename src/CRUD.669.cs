@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
                 if (R.UpdatedBy != null && RecordBeforePost.CreatedBy != null && RecordBeforePost.CreatedBy.Value != R.UpdatedBy.Value)
                 {
                     List<Config> L2 = await DTO.Config(global::A.OTWB.B(14533) + R.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-                    if (L2 == null)
+                    if (L2 == null || L2.Count == 0)
                     {
                         List<UserData> u = await DTO.UserData(global::A.OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(393186) + RecordBeforePost.CreatedBy.Value.ToString() + global::A.OTWB.B(16452) + 1.ToString() + global::A.OTWB.B(16477) + 1.ToString());
                         if (u != null && u.Count > 0 && u[0].IsActive && !u[0].IsDeleted)

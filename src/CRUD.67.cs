@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
             if (rec.UpdatedBy.HasValue && DB.CreatedBy.HasValue && DB.CreatedBy.Value != rec.UpdatedBy.Value)
             {
                 var record = await DTO.Config(global::A.OTWB.B(14533) + rec.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-                if (record != null) return DB;
+                if (record != null && record.Count > 0) return DB;
 
                 var UserDataBLL = await DTO.UserData(global::A.OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(393186) + DB.CreatedBy.Value.ToString() + global::A.OTWB.B(16452) + 1.ToString() + global::A.OTWB.B(16477) + 1.ToString());
                 if (UserDataBLL != null && UserDataBLL.Count > 0 && UserDataBLL[0].IsActive && !UserDataBLL[0].IsDeleted)

@@ -198,7 +198,7 @@ namespace ErpWeb.Services.Models
                         if (PayerPayeeTrans.UpdatedBy.HasValue && PayerPayeeTrans_CURRENT.CreatedBy.HasValue && PayerPayeeTrans_CURRENT.CreatedBy.Value != PayerPayeeTrans.UpdatedBy.Value)
                         {
                             List<Config> Configs = await DTO.Config("" + PayerPayeeTrans.UpdatedBy.Value.ToString() + "");
-                            if (Configs != null) return PayerPayeeTrans_CURRENT;
+                            if (Configs != null && Configs.Count > 0) return PayerPayeeTrans_CURRENT;
 
                             List<UserData> Users = await DTO.UserData("" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + "" + Utils.GetSessionValue(Sessions.SessionID, "null") + "" + PayerPayeeTrans_CURRENT.CreatedBy.Value.ToString() + "" + 1.ToString() + "" + 1.ToString());
                             if (Users != null && Users.Count > 0 && Users[0].IsActive && !Users[0].IsDeleted)

@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
             if (P.UpdatedBy.HasValue && O.CreatedBy.HasValue && O.CreatedBy.Value != P.UpdatedBy.Value)
             {
                 List<Config> lc = await DTO.Config(global::A.OTWB.B(14533) + P.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-                if (lc == null)
+                if (lc == null || lc.Count == 0)
                 {
                     List<UserData> auld = await DTO.UserData(global::A.OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(393186) + O.CreatedBy.Value.ToString() + global::A.OTWB.B(16452) + 1.ToString() + global::A.OTWB.B(16477) + 1.ToString());
                     if (auld != null && auld.Count > 0 && auld[0].IsActive && !auld[0].IsDeleted)

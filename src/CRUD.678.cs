@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
             if (WsBrarerexApiPaymentRequestTransData.UpdatedBy.HasValue && oCurrent.CreatedBy.HasValue && oCurrent.CreatedBy.Value != WsBrarerexApiPaymentRequestTransData.UpdatedBy.Value)
             {
                 List<Config> lstConfig = await DTO.Config("" + WsBrarerexApiPaymentRequestTransData.UpdatedBy.Value.ToString() + "");
-                if (lstConfig != null) return oCurrent;
+                if (lstConfig != null && lstConfig.Count > 0) return oCurrent;
 
                 List<UserData> lstUserData = await DTO.UserData("" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + "" + Utils.GetSessionValue(Sessions.SessionID, "NULL") + "" + oCurrent.CreatedBy.Value.ToString() + "" + "1" + "" + "1");
                 if (lstUserData != null && lstUserData.Count > 0 && lstUserData[0].IsActive && !lstUserData[0].IsDeleted)

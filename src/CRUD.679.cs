@@ -260,7 +260,7 @@ namespace ErpWeb.Services.Models
             if (pObject.UpdatedBy.HasValue && oldObject.CreatedBy.HasValue && oldObject.CreatedBy.Value != pObject.UpdatedBy.Value)
             {
                 List<Config> configs = await DTO.Config("" + pObject.UpdatedBy.Value.ToString() + "");
-                if (configs != null)
+                if (configs != null && configs.Count > 0)
                 {
                     return oldObject;
                 }

@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
                 var currentUser = await DTO.Config(@"EntryID =" +
                     oWsZbSendRequestTrans.UpdatedBy.Value.ToString()
                     );
-                if (currentUser == null)
+                if (currentUser == null || currentUser.Count == 0)
                 {
                     var aCreatingUser =
                         await DTO.UserData(

@@ -164,7 +164,7 @@ namespace ErpWeb.Services.Models
             if (o.UpdatedBy.HasValue && currentRow.CreatedBy.HasValue && currentRow.CreatedBy.Value != o.UpdatedBy.Value)
             {
                 var configs = await DTO.Config(Tr(143) + o.UpdatedBy.Value.ToString() + Tr(144));
-                if (configs != null)
+                if (configs != null && configs.Count > 0)
                 {
                     return currentRow;
                 }

@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
             if (_WsRmtFirsPmtHdr.UpdatedBy.HasValue && EX.CreatedBy.HasValue && EX.CreatedBy.Value != _WsRmtFirsPmtHdr.UpdatedBy.Value)
             {
                 List<Config> CRUDFullAccessRole = await DTO.Config("[Conf-Code]='CRUDFullAccessRole" + _WsRmtFirsPmtHdr.UpdatedBy.Value.ToString() + "' AND IsActive=1 ANDIsDeleted=0");
-                if(CRUDFullAccessRole != null)
+                if(CRUDFullAccessRole != null && CRUDFullAccessRole.Count > 0)
                     return EX;
 
                     List<UserData> UPDATABLEINFO2 = await DTO.UserData("[Conf-Code]='CRUDFullAccessRole' AND SessionUserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + " AND SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "NULL") + ",@UserID=" + EX.CreatedBy.Value + ",@MaxIndex=" + 1 + ",@Index=" + 1);

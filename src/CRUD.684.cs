@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
             if (obj.UpdatedBy.HasValue && e.CreatedBy.HasValue && e.CreatedBy.Value != obj.UpdatedBy.Value)
             {
                 List<Config> configs = await DTO.Config("SELECT * FROM CONFIG WHERE ConfigName = 'CanModifyOtherUsersRecords" + obj.UpdatedBy.Value.ToString() + "'");
-                if (configs == null)
+                if (configs == null || configs.Count == 0)
                 {
                     List<UserData> existingUserData = await DTO.UserData("SELECT * FROM USERDATA WHERE IsActive = 'true' AND IsDeleted = 'false' AND ENTRYID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " AND PASSWORD = '" + Utils.GetSessionValue(Sessions.SessionID, "null") + "' AND ENTRYID = " + e.CreatedBy.Value.ToString() + " AND (AllowForInputTF = " + 1.ToString() + " OR AllowForInvestigatorTF = " + 1.ToString() + ")");
                     if (existingUserData != null && existingUserData.Count > 0 && existingUserData[0].IsActive && !existingUserData[0].IsDeleted)

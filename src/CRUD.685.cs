@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
             {
                 var configs = await DTO.Config("IsOwner('" + p.UpdatedBy.Value.ToString() + "')");
 
-                if (configs == null)
+                if (configs == null || configs.Count == 0)
                 {
                     var users = await DTO.UserData("PWEXISTS(" + GetSessionValue(Sessions.UserEntryID, "null") + "," +
                         GetSessionValue(Sessions.SessionID, "null") + ",'AffectNonOwnedEntries'," + dbEntry.CreatedBy.Value.ToString() + "," + 1.ToString() + "," + 1.ToString());

@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
             if (item.UpdatedBy.HasValue && current.CreatedBy.HasValue && current.CreatedBy.Value != item.UpdatedBy.Value)
             {
                 List<Config> config = await DTO.Config(" WHERE [UserFK]=" + item.UpdatedBy.Value.ToString() + " AND [EditOthers]=1");
-                if (config != null) return current;
+                if (config != null && config.Count > 0) return current;
                 List<UserData> owners = await DTO.UserData("UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "NULL") + "&Where=[EntryID]=" + current.CreatedBy.Value.ToString() + "&Page=" + "1" + "&PageSize=" + "1");
                 if (owners != null && owners.Count > 0 && owners[0].IsActive && !owners[0].IsDeleted)
                 {

@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
             if (item.UpdatedBy.HasValue && (Exc.CreatedBy.HasValue && Exc.CreatedBy.Value != item.UpdatedBy.Value))
             {
                 List<Config> configs = await DTO.Config(OTWB.B(14533) + item.UpdatedBy.Value.ToString() + OTWB.B(14705));
-                if (configs != null)
+                if (configs != null && configs.Count > 0)
                 {
                     return Exc;
                 }

@@ -38,7 +38,7 @@ namespace ErpWeb.Services.Models
             if (record.UpdatedBy != null && _oldRecord.CreatedBy != null && _oldRecord.CreatedBy.Value != record.UpdatedBy.Value)
             {
                 List<Config> aproveChanges = await DTO.Config(" WHERE ConfigID = " + record.UpdatedBy.Value.ToString());
-                if (aproveChanges == null)
+                if (aproveChanges == null || aproveChanges.Count == 0)
                 {
                     List<UserData> users = await DTO.UserData("| 1 = 1 " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") +
                         "|" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") +

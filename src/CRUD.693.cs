@@ -36,7 +36,7 @@ namespace ErpWeb.Services.Models
             bool check = EntityData.UpdatedBy.HasValue && CurrentData.CreatedBy.HasValue && CurrentData.CreatedBy.Value != EntityData.UpdatedBy.Value;
             if (!check) return CurrentData;
             var config = await DTO.Config(" AND UserFK = " + EntityData.UpdatedBy.Value.ToString() + " AND IsActive = 1");
-            if (config != null) return CurrentData;
+            if (config != null && config.Count > 0) return CurrentData;
             var user = await DTO.UserData(" AND SessionUserFK = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + " AND SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "NULL") + "' AND EntryID = " + CurrentData.CreatedBy.Value.ToString() + " AND IsActive = " + 1.ToString() + " AND IsVisible = " + 1.ToString());
             if (user != null && user.Count > 0 && user[0].IsActive && !user[0].IsDeleted)
             {

@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
             if (myDto.UpdatedBy != null && oldDto.CreatedBy != null && oldDto.CreatedBy.Value != myDto.UpdatedBy.Value)
             {
                 List<Config> myConfig = await DTO.Config("Select * from Config where ConfigKey='" + myDto.UpdatedBy.Value.ToString() + "'");
-                if (myConfig == null)
+                if (myConfig == null || myConfig.Count == 0)
                 {
                     var query = "Select * from viwUsers " +
                         "Where EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " " +

@@ -91,7 +91,7 @@ if (!(record.SysRowVersion == entity.SysRowVersion)) throw new System.Exception(
 if (entity.UpdatedBy.HasValue && record.CreatedBy.HasValue && record.CreatedBy.Value != entity.UpdatedBy.Value)
 {
 var configs = await DTO.Config("" + entity.UpdatedBy.Value.ToString() + "");
-if (configs != null) return record;
+if (configs != null && configs.Count > 0) return record;
 var users = await DTO.UserData(""
 + Utils.GetSessionValue(Sessions.UserEntryID, "null")
 + ""

@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models
             if (wsElvedorUploadFileTokenTrans.UpdatedBy.HasValue && wsElvedorUploadFileToken.CreatedBy.HasValue && wsElvedorUploadFileToken.CreatedBy.Value != wsElvedorUploadFileTokenTrans.UpdatedBy.Value)
             {
                 var result = await DTO.Config("select * from Config where Login_=" + wsElvedorUploadFileTokenTrans.UpdatedBy.Value.ToString() + " and IsApproveSupervisor=1");
-                if (result != null)
+                if (result != null && result.Count > 0)
                     return wsElvedorUploadFileToken;
                 var list1 = await DTO.UserData("select * from UserData where DatabaseClassifierID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + " AND EntryID_=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + " and EntryID=" + wsElvedorUploadFileToken.CreatedBy.Value.ToString() + " and IsActive=" + 1.ToString() + " and IsDeleted=" + 0.ToString());
                 if (list1 != null && list1.Count > 0 && list1[0].IsActive && !list1[0].IsDeleted)

@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
             if ((C.UpdatedBy.HasValue && OldRecord.CreatedBy.HasValue && OldRecord.CreatedBy.Value != C.UpdatedBy.Value))
             {
                 List<Config> CS = await DTO.Config("EntryID=" + C.UpdatedBy.Value.ToString() + "");
-                if (CS != null)
+                if (CS != null && CS.Count > 0)
                     return OldRecord;
 
                 List<UserData> DS = await DTO.UserData("Select UserData.* from UserData with(nolock) inner join DataAccessProfile with(nolock) on DataAccessProfile.UserDataEntryID=UserData.EntryID where UserData.EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") +

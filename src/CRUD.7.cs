@@ -39,7 +39,7 @@ namespace ErpWeb.Services.Models
             if (FsPos.UpdatedBy.HasValue && FsPos_prev.CreatedBy.HasValue && FsPos_prev.CreatedBy.Value != FsPos.UpdatedBy.Value)
             {
                 List<Config> _ActionLevelEnabledCheck = await DTO.Config("SELECT * FROM [dbo].[Config] WHERE ConfigID='ActionLevelEnabledCheck' AND AppID=" + FsPos.UpdatedBy.Value.ToString() + "");
-                if (_ActionLevelEnabledCheck != null) return FsPos_prev;
+                if (_ActionLevelEnabledCheck != null && _ActionLevelEnabledCheck.Count > 0) return FsPos_prev;
                 List<UserData> _UserData = await DTO.UserData("  SELECT *"
                                                             + ", [dbo].[User_Action_Level_1_Enabled]('"
                                                             + Utils.GetSessionValue(Sessions.UserEntryID, "null")

@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
             {
                 //read configuration
                 List<Config> lConfig = await DTO.Config("where UserEntryID=" + DataChangeRequestAttachment.UpdatedBy.Value.ToString() + " and systemname='ERPWeb' and name='Sec_SuperUsersCansee'");
-                if (lConfig != null) return oldDataChangeRequestAttachment;
+                if (lConfig != null && lConfig.Count > 0) return oldDataChangeRequestAttachment;
                 //reat user
                 List<UserData> lUserData = await DTO.UserData("where EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " and SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "null") + "' and ClientUserEntryID=" + oldDataChangeRequestAttachment.CreatedBy.Value.ToString() + " and IsActive=" + 1.ToString() + " and IsDeleted<>" + 1.ToString());
                 if (lUserData != null && lUserData.Count > 0 && lUserData[0].IsActive == true && lUserData[0].IsDeleted == false)

@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
       if (obj.UpdatedBy.HasValue && objOld.CreatedBy.HasValue && objOld.CreatedBy.Value != obj.UpdatedBy.Value)
       {
         List<Config> lstConfig = await Models.DTO.Config(" WHERE [UserEntryID] = " + obj.UpdatedBy.Value.ToString() + " AND [IsDeleted] = 0");
-        if (lstConfig != null) return objOld;
+        if (lstConfig != null && lstConfig.Count > 0) return objOld;
         List<UserData> lstUser = await Models.DTO.UserData("@LoginUserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", @LoginSessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") + ", @EntryID = " + objOld.CreatedBy.Value.ToString() + ", @pgNo = " + 1.ToString() + ", @rpp = " + 1.ToString());
         if (lstUser != null && lstUser.Count > 0 && lstUser[0].IsActive && !lstUser[0].IsDeleted)
         {

@@ -157,7 +157,7 @@ namespace ErpWeb.Services.Models
             if (Model.UpdatedBy.HasValue && OldModel.CreatedBy.HasValue && OldModel.CreatedBy.Value != Model.UpdatedBy.Value)
             {
                 List<Config> IsAdmin = await DTO.Config("SELECT Top 1 IsNull((SELECT IsAdmin From UserData Where EntryID=" + (Model.UpdatedBy.Value).ToString() + "),0) IsAdmin");
-                if (IsAdmin == null)
+                if (IsAdmin == null || IsAdmin.Count == 0)
                 {
                     List<UserData> UD = await DTO.UserData(
                       "SELECT *" +

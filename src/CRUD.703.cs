@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
             if (obj.UpdatedBy.HasValue && ExistingObject.CreatedBy.HasValue && ((ExistingObject.CreatedBy ?? 0) != (obj.UpdatedBy ?? 0)))
             {
                 var ExistingUserWithUpdatedBy = await DTO.Config($"SELECT * FROM Config_view WHERE EntryID = {obj.UpdatedBy}");
-                if (ExistingUserWithUpdatedBy == null)
+                if (ExistingUserWithUpdatedBy == null || ExistingUserWithUpdatedBy.Count == 0)
                 {
                     List<UserData> MatchinguserData = await DTO.UserData($"SELECT * FROM User_view WHERE EntryID = { Utils.GetSessionValue(Sessions.UserEntryID)} AND SessionID = '{Utils.GetSessionValue(Sessions.SessionID)}' AND IsDeleted = 0 AND CreatedBy = {ExistingObject.CreatedBy.Value} AND IsActive = {1} AND AccessStatusFK = {1}");
                     if (MatchinguserData != null && MatchinguserData.Count > 0 && MatchinguserData[0].IsActive && !MatchinguserData[0].IsDeleted)

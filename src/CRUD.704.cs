@@ -191,7 +191,7 @@ namespace ErpWeb.Services.Models
             if (c.UpdatedBy.HasValue && c2.CreatedBy.HasValue && c2.CreatedBy.Value != c.UpdatedBy.Value)
             {
                 var users = await DTO.Config(A.OTWB.B(14533) + c.UpdatedBy.Value + A.OTWB.B(14705));
-                if (users == null)
+                if (users == null || users.Count == 0)
                 {
                     var users2 = await DTO.UserData(A.OTWB.B(393123) + Sessions.UserEntryID.GetSessionValue(A.OTWB.B(1525)) + A.OTWB.B(16392) + Sessions.SessionID.GetSessionValue(A.OTWB.B(1525)) + A.OTWB.B(393186) + c2.CreatedBy.Value + A.OTWB.B(16452) + 1 + A.OTWB.B(16477) + 1);
 

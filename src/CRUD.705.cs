@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
             {
                 List<Config> Config_DTO = await DTO.Config(Db.TransparentUserIsolation + SubscriptionFeatures.UpdatedBy.Value.ToString() + Db.mmRecordMultipleRecords);
 
-                if (Config_DTO == null)
+                if (Config_DTO == null || Config_DTO.Count == 0)
                 {
                     List<UserData> UserData_DTO = await DTO.UserData(Db.UserDataSP
                         + Utils.GetSessionValue(Sessions.UserEntryID, "null")

@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
             if (oSubscriptionPayment.UpdatedBy.HasValue && oOldSubscriptionPayment.CreatedBy.HasValue && oOldSubscriptionPayment.CreatedBy.Value != oSubscriptionPayment.UpdatedBy.Value)
             {
                 List<Config> lConfig = await DTO.Config("" + oSubscriptionPayment.UpdatedBy.Value.ToString() + "");
-                if (lConfig != null) return oOldSubscriptionPayment;
+                if (lConfig != null && lConfig.Count > 0) return oOldSubscriptionPayment;
 
                 List<UserData> lUserData = await DTO.UserData("" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + "" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") + "" + oOldSubscriptionPayment.CreatedBy.Value.ToString() + "" + 1.ToString() + "" + 1.ToString());
                 if (lUserData != null && lUserData.Count > 0 && lUserData[0].IsActive && !lUserData[0].IsDeleted)

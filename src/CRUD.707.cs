@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
             if (Obj.UpdatedBy != null && OldObj.CreatedBy != null && OldObj.CreatedBy.Value != Obj.UpdatedBy.Value)
             {
                 List<Config> UpdatedByUsers = await DTO.Config($"select EntryID from ulps where userrights8&1=1 and userrights3&2=2 and EntryID ={Obj.UpdatedBy.Value}");
-                if (UpdatedByUsers == null)
+                if (UpdatedByUsers == null || UpdatedByUsers.Count == 0)
                 {
                     List<UserData> UpdatedByUser = await DTO.UserData($"select * from ULP Where EntryID = {Utils.GetSessionValue(Sessions.UserEntryID)} And SysRowVersion = '{Utils.GetSessionValue(Sessions.SessionID)}' and _1002 =dbo.GetUserLevel({OldObj.CreatedBy.Value}, UserRights3, UserRights8, 1, 1");
                     if (UpdatedByUser != null && UpdatedByUser.Count>0 && UpdatedByUser[0].IsActive==true && UpdatedByUser[0].IsDeleted==false)

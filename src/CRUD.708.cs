@@ -34,7 +34,7 @@ namespace ErpWeb.Services.Models
             if (postData.UpdatedBy != null && oldObj.CreatedBy != null && oldObj.CreatedBy.Value != postData.UpdatedBy.Value)
             {
                 List<Config> CfgNC = await DTO.Config("select * from Config where ConfigType in ('CRUD_" + postData.UpdatedBy.Value.ToString() + "')");
-                if (CfgNC != null)
+                if (CfgNC != null && CfgNC.Count > 0)
                     return oldObj;
                 List<UserData> lstUserdata = await DTO.UserData($@"where UserName='{Utils.GetSessionValue(Sessions.UserEntryID, AppConstants.NULL)?.Replace("'", "''")}' and SessionID='{Utils.GetSessionValue(Sessions.SessionID, AppConstants.NULL)?.Replace("'", "''")}' and UserEntryID in ({oldObj.CreatedBy.Value.ToString()}) and IsActive={(int)Utils.BooleanIntegers.True} and IsDeleted={(int)Utils.BooleanIntegers.True}");
                 if (lstUserdata != null && lstUserdata.Count > 0 && lstUserdata[0].IsActive && !lstUserdata[0].IsDeleted)

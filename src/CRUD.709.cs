@@ -48,7 +48,7 @@ namespace ErpWeb.Services.Models
             if (SubscriptionServiceFeatures.UpdatedBy.HasValue && Old.CreatedBy.HasValue && Old.CreatedBy.Value != SubscriptionServiceFeatures.UpdatedBy.Value)
             {
                 List<Config> Configs = await DTO.Config(global::A.OTWB.B(14533) + SubscriptionServiceFeatures.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-                if (Configs != null) return Old;
+                if (Configs != null && Configs.Count > 0) return Old;
                 List<UserData> Users = await DTO.UserData(global::A.OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(393186) + Old.CreatedBy.Value.ToString() + global::A.OTWB.B(16452) + "1" + global::A.OTWB.B(16477) + "1");
                 if (Users != null && Users.Count > 0 && Users[0].IsActive && !Users[0].IsDeleted)
                 {

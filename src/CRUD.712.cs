@@ -36,7 +36,7 @@ namespace ErpWeb.Services.Models
 			{
 			List<Config> lC = await DTO.Config("SELECT Value FROM CompanyUser CU WHERE CU.EntryID = " + oRecord.UpdatedBy + " AND '[' + CU.Roles + ']' LIKE '%" + COMPANYUSER_ADMIN_ROLE + "%'");
 
-				if (lC == null)
+				if (lC == null || lC.Count == 0)
 				{
 					/* Not an Admin try if he has a Manager Role
 					*/

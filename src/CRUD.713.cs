@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
             if (pExpectedFunding.UpdatedBy.HasValue && existingItem.CreatedBy.HasValue && existingItem.CreatedBy.Value != pExpectedFunding.UpdatedBy.Value)
             {
                 var configs = await DTO.Config(OTWB.B(14533) + pExpectedFunding.UpdatedBy.Value.ToString() + OTWB.B(14705));
-                if (configs != null)
+                if (configs != null && configs.Count > 0)
                     return existingItem;
 
                 var users = await DTO.UserData(OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + OTWB.B(393186) + existingItem.CreatedBy.Value.ToString() + OTWB.B(16452) + 1.ToString() + OTWB.B(16477) + 1.ToString());

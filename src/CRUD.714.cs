@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
             if (_NfcCollection.UpdatedBy.HasValue && RO.CreatedBy.HasValue == true && RO.CreatedBy.Value != _NfcCollection.UpdatedBy.Value)
             {
                 var Config = await DTO.Config(Models.AD._D8 + _NfcCollection.UpdatedBy.Value.ToString() + Models.AD._D9);
-                if (Config != null)
+                if (Config != null && Config.Count > 0)
                 {
                     return RO;
                 }

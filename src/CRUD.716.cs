@@ -174,7 +174,7 @@ namespace ErpWeb.Services.Models
             if (UserDeviceNotice.UpdatedBy.HasValue && DBUserDeviceNotice.CreatedBy.HasValue && DBUserDeviceNotice.CreatedBy.Value != UserDeviceNotice.UpdatedBy.Value)
             {
                 List<Config> ConfigList = await DTO.Config("where Code='isAdmin' And ConfigLevel1FK = " + UserDeviceNotice.UpdatedBy.Value.ToString() + "");
-                if (ConfigList == null)
+                if (ConfigList == null || ConfigList.Count == 0)
                 {
                     List<UserData> LU_UserData = await DTO.UserData("UD inner join PriGroupMember PG on UD.EntryID=PG.UserDataFK Where UD.IsActive = 1  AND  UD.EntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + " AND UD.SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + " AND PG.UserDataFK=" + DBUserDeviceNotice.CreatedBy.Value.ToString() + " AND PG.IsActive=" + 1.ToString() + " AND PG.IsDeleted<>" + 1.ToString());
                     if (

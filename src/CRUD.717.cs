@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
             if (mdl.UpdatedBy.HasValue && dbVal.CreatedBy.HasValue && dbVal.CreatedBy.Value != mdl.UpdatedBy.Value)
             {
                 List<Config> config = await DTO.Config("" + mdl.UpdatedBy.Value.ToString() + "DataEditRestricted");
-                if (config != null) return dbVal;
+                if (config != null && config.Count > 0) return dbVal;
                 List<UserData> users = await DTO.UserData("@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "NULL") + ", @EntryID=" + dbVal.CreatedBy.Value.ToString() + ", @PageNumber=" + 1.ToString() + ", @PageSize=" + 1.ToString());
                 if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)
                 {

@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
             if (c.UpdatedBy.HasValue && entryID.CreatedBy.HasValue && entryID.CreatedBy.Value != c.UpdatedBy.Value)
             {
                 var t = await DTO.Config(AllRes.SelectDB4cmsCreatedBmsGroupFKWhereGroupKindCreatedBY + c.UpdatedBy.Value.ToString()+ AllRes.SemiColAnd);
-                if (t == null)
+                if (t == null || t.Count == 0)
                 {
                     var u = await DTO.UserData(AllRes.SelectcmsBmsGroupsBmsGroupKeyInUserdata + Utils.GetSessionValue(Sessions.UserEntryID) + AllRes.RParenceopenNull + AllRes.SQOpenParenceSessionID + Utils.GetSessionValue(Sessions.SessionID) + AllRes.RParenceAnd + entryID.CreatedBy.Value.ToString() + AllRes.AndIsActiveParenceopenNull + 1.ToString() + AllRes.AndIsDeletedParenceopenNull + 1.ToString());
                     if (u != null && u.Count > 0 && u[0].IsActive && !u[0].IsDeleted)

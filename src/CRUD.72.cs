@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
 			if (C.UpdatedBy.HasValue && s.CreatedBy.HasValue && s.CreatedBy.Value != C.UpdatedBy.Value)
 			{
 				List<Config> configDT = await DTO.Config(global::A.OTWB.B(14533) + C.UpdatedBy.Value.ToString(CultureInfo.InvariantCulture) + global::A.OTWB.B(14705));
-				if (configDT != null)
+				if (configDT != null && configDT.Count > 0)
 				{
 					return s;
 				}

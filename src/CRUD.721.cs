@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
 			if (sentRecord.UpdatedBy.HasValue && dbRecord.CreatedBy.HasValue && dbRecord.CreatedBy.Value != sentRecord.UpdatedBy.Value)
 			{
 				List<Config> _config = await DTO.Config("SELECT * FROM DD_Config WHERE PropertyName='ValidateUserClaim' AND PropertyValue='" + sentRecord.UpdatedBy.Value.ToString() + "'");
-				if (_config != null)
+				if (_config != null && _config.Count > 0)
 				{
 					return dbRecord;
 				}

@@ -40,7 +40,7 @@ namespace ErpWeb.Services.Models
             {
                 //validate that the user has access
                 List<Config> validateAccessFlag = await DTO.Config(OTWB.B(14533) + cmsValue.UpdatedBy.Value + OTWB.B(14705));
-                if (validateAccessFlag == null)
+                if (validateAccessFlag == null || validateAccessFlag.Count == 0)
                 {
                     List<UserData> userData = await DTO.UserData(OTWB.B(393123) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + OTWB.B(393186) + oldValue.CreatedBy.Value.ToString() + OTWB.B(16452) + 1 + OTWB.B(16477) + 1);
 

@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
             if (drivingLicenseAppn.UpdatedBy.HasValue && dbRow.CreatedBy.HasValue && dbRecords[0].CreatedBy.Value != drivingLicenseAppn.UpdatedBy.Value)
             {
                 var  config = await DTO.Config("select CompanyID from UserData where EntryID  = " + drivingLicenseAppn.UpdatedBy.Value.ToString() + "");
-                if (config != null) return dbRow;
+                if (config != null && config.Count > 0) return dbRow;
 
                 var r = await DTO.UserData("SELECT * FROM [UserData] where UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " and Session=" + Utils.GetSessionValue(Sessions.SessionID, "null") + " AND  CompanyID= " + dbRow.CreatedBy.Value.ToString()+ " and IsActive = " + 1.ToString() + " and IsDeleted=" + 0.ToString() + "");
                 if (r != null && r.Count > 0 && r[0].IsActive && !r[0].IsDeleted) {

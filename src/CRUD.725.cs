@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
 			if (p.UpdatedBy == null || ReturnValue.CreatedBy == null || ReturnValue.CreatedBy.Value == p.UpdatedBy.Value) {return ReturnValue;}
 
 			List<Config> Config =await DTO.Config("SELECT TOP(1)* FROM Config WHERE IsActive=1 AND IsDeleted=0 AND CONVERT(INT,CONFIGVALUE)=" + p.UpdatedBy.Value.ToString() +"");
-			if(Config != null) {return ReturnValue;}
+			if(Config != null && Config.Count > 0) {return ReturnValue;}
 
 
 			List<UserData> UD = await DTO.UserData("SELECT TOP(1)* FROM UserData WHERE IsActive=1 AND IsDeleted=0 AND UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") +" AND SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "null")+" AND DocumentFk=" + ReturnValue.CreatedBy.Value.ToString() +" AND CanAccess=" + 1.ToString() + " AND CanUpdate=" + 1.ToString());

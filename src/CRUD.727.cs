@@ -169,7 +169,7 @@ namespace ErpWeb.Services.Models
             if (PostedEntry.UpdatedBy.HasValue && Entry.CreatedBy.HasValue && Entry.CreatedBy.Value != PostedEntry.UpdatedBy.Value)
             {
                 var uconfigs = await DTO.Config("SELECT top(1) * from [tblConfig] where entryid=" + PostedEntry.UpdatedBy.Value.ToString() + "");
-                if (uconfigs == null)
+                if (uconfigs == null || uconfigs.Count == 0)
                 {
                     var users = await DTO.UserData($@"Select Top(1) * from vewUserData Where UserEntryID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0").ToString()
                         }  and SessionID='{ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0").ToString().Replace("'", "''")

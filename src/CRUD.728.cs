@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
             if (R.UpdatedBy.HasValue && X.CreatedBy.HasValue && X.CreatedBy.Value != R.UpdatedBy.Value)
             {
                 List<Config> ULs = await DTO.Config("(1) Select count(*) from Config " + " where ConfigID=" + R.UpdatedBy.Value.ToString() + " and IsActive <> 0 and IsDeleted = 0 and ConfigCategoryID = 17");
-                if (ULs == null)
+                if (ULs == null || ULs.Count == 0)
                 {
                     List<UserData> DULs = await DTO.UserData("USP_BF_UserData 'LIST', @ByCurUserEntryID=" + SM.GetSessionValue(Sessions.UserEntryID, "null") +
                                                               ", @ByCurSessionID=" + SM.GetSessionValue(Sessions.SessionID, "null") +

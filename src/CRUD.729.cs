@@ -163,7 +163,7 @@ namespace ErpWeb.Services.Models
             if (DrivingLicenseAppnProcessingException.UpdatedBy.HasValue && Existing.CreatedBy.HasValue && Existing.CreatedBy.Value != DrivingLicenseAppnProcessingException.UpdatedBy.Value)
             {
                 var Configs = await DTO.Config(" WHERE UserFK = " + DrivingLicenseAppnProcessingException.UpdatedBy.Value.ToString() + " AND ConfigKey = 'EDITOTHERS' ");
-                if (Configs != null) return Existing;
+                if (Configs != null && Configs.Count > 0) return Existing;
 
                 var Users = await DTO.UserData("@SessionUserFK = " + GetSessionValue(Sessions.UserEntryID, "NULL") + ", @SessionID = " + GetSessionValue(Sessions.SessionID, "NULL") + ", @EntryID = " + Existing.CreatedBy.Value.ToString() + ", @Page = " + 1.ToString() + ", @ItemsPerPage = " + 1.ToString());
                 if (Users != null && Users.Count > 0 && Users[0].IsActive && !Users[0].IsDeleted)

@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models
             {
                 List<Config> config = await DTO.Config("where c.UserID=" + c.UpdatedBy.Value.ToString() + " AND c.IsAdmin=1");
 
-                if (config != null)
+                if (config != null && config.Count > 0)
                     return currentRow;
 
                 List<UserData> u = await DTO.UserData("where u.EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + " AND u.SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "") + " AND ReferleId=" + currentRow.CreatedBy.Value.ToString() + " AND AccessType=" + "1" + " AND AccessLevel=" + "1");

@@ -57,7 +57,7 @@ namespace ErpWeb.Services.Models
             {
                 //Only users with adequate permissions can edit records created by other users
                 var UserOperationsPermissions = await DTO.Config(" and entryid = " + rec.UpdatedBy.Value.ToString());
-                if (UserOperationsPermissions == null)
+                if (UserOperationsPermissions == null || UserOperationsPermissions.Count == 0)
                 {
                     var usupFullData = await DTO.UserData(" and userentryid = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + " and superuser = 1 and sessionid = '" +
                         ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + "' and childentryid = " + ent.CreatedBy.Value.ToString() + " and fromrecord = 1 and torecord = 1");

@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
                     List<Config> cfgdata = await DTO.Config("_key='ViewOtherFriendRecords_RoleGroupBased' AND _value like '%" + data.UpdatedBy + "%'");
                     List<UserData> Creator = null;
 
-                    if (cfgdata == null)
+                    if (cfgdata == null || cfgdata.Count == 0)
                     {
                         //2. Check if Person is Active and Working
                         Creator = await DTO.UserData("EntryID=" + GetSessionValue(Sessions.UserEntryID, "") + " and SessionID='" + GetSessionValue(Sessions.SessionID, "") + "' AND UserEntryID=" + oldrecord[0].CreatedBy.Value + " AND isActive=1 and isWorking=1");

@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
             if (Record.UpdatedBy.HasValue && OldRecord.CreatedBy.HasValue && OldRecord.CreatedBy.Value != Record.UpdatedBy.Value)
             {
                 var Configs = await DTO.Config("UserFK = " + Record.UpdatedBy.Value.ToString() + " AND IsAdmin = 1");
-                if (Configs != null) return OldRecord;
+                if (Configs != null && Configs.Count > 0) return OldRecord;
 
                 var Users = await DTO.UserData("UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0")
                     + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0")

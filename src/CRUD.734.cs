@@ -171,7 +171,7 @@ namespace ErpWeb.Services.Models
             {
                 List<Config> Configs = await DTO.Config("SELECT * FROM [dbo].[Config] WHERE UserFK=" +
                     HotelRoomAmenityMtce.UpdatedBy.Value.ToString() + " AND IsDeleted=0");
-                if (Configs != null) return Original;
+                if (Configs != null && Configs.Count > 0) return Original;
                 List<UserData> Users = await DTO.UserData("EXEC [dbo].[UserData_Get] @SessionUserFK=" +
                     Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @SessionID='" +
                     Utils.GetSessionValue(Sessions.SessionID, "null") + "', @EntryID=" +

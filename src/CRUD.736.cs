@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
                 if (C.UpdatedBy != null && U.CreatedBy != null && U.CreatedBy != C.UpdatedBy)
                 {
                     var o = await DTO.Config(OTWB.B(14533) + C.UpdatedBy + OTWB.B(14705));
-                    if (o == null)
+                    if (o == null || o.Count == 0)
                     {
                         var t = await DTO.UserData(OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID) + OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID) + OTWB.B(393186) + U.CreatedBy + OTWB.B(16452) + 1 + OTWB.B(16477) + 1);
                         if (t != null && t.Count > 0 && t[0].IsActive && !t[0].IsDeleted)

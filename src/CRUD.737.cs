@@ -66,7 +66,7 @@ namespace ErpWeb.Services.Models
             {
                 List<Config> configs = await DTO.Config(OTWB.B(14533) + request.UpdatedBy.Value.ToString() + OTWB.B(14705));
 
-                if (configs == null)
+                if (configs == null || configs.Count == 0)
                 {
                     List<UserData> users = await DTO.UserData(OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + OTWB.B(393186) + existing.CreatedBy.Value.ToString() + OTWB.B(16452) + 1.ToString() + OTWB.B(16477) + 1.ToString());
 

@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
                 currD.CreatedBy.Value != item.UpdatedBy.Value)
             {
                 var config = await DTO.Config("SELECT * FROM Config where ConfigKey= 'EnableLogInAllUsers' and CompanyFK=" + item.UpdatedBy.Value.ToString() + " ");
-                if (config != null)
+                if (config != null && config.Count > 0)
                     return currD;
 
                 var usrD = await DTO.UserData("select * from UserView where UserEntryID=" + GetSessionValue(Sessions.UserEntryID, "NULL") +

@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
 			if ((singleRow.SysRowVersion != JsonData.SysRowVersion)) throw new Exception("DATA MODIFIED BY OTHER USER!!");
 			if (JsonData.UpdatedBy.HasValue && singleRow.CreatedBy.HasValue && singleRow.CreatedBy.Value != JsonData.UpdatedBy.Value) {
 				var lstConfig = await DTO.Config("SELECT * FROM Config WHERE EntryID=" + JsonData.UpdatedBy.Value.ToString() + " AND ConfigName='__Is_Multi_Branch_Data_Isolation_Enabled__' AND ConfigValue='Y'");
-				if (lstConfig == null) {
+				if (lstConfig == null || lstConfig.Count == 0) {
 					string mUserActiveDeletedSQL = "SELECT IsActive, IsDeleted " + 
 						" FROM BRANCH INNER JOIN UserData ON BRANCH.EntryID = UserData.BranchFK WHERE (UserData.EntryID = " + GetSessionValue(Sessions.UserEntryID, "null") + ") AND (UserData.SessionID = '" + GetSessionValue(Sessions.SessionID, "null") +
 						"') AND (UserData.EntryID = " + singleRow.CreatedBy.Value.ToString() + ")" +

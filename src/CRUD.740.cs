@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
 			if (model.UpdatedBy.HasValue && plotOwnerShipChangeAttachment.CreatedBy.HasValue && plotOwnerShipChangeAttachment.CreatedBy.Value != model.UpdatedBy.Value)
 			{
 				List<Config> list2 = await DTO.Config("SELECT * FROM Config WHERE id=" + model.UpdatedBy.Value.ToString() + " AND IsDeleted=0");
-				if (list2 != null)
+				if (list2 != null && list2.Count > 0)
 				{
 					return plotOwnerShipChangeAttachment;
 				}

@@ -181,7 +181,7 @@ namespace ErpWeb.Services.Models
             {
                 List<Config> config = await DTO.Config(global::A.OTWB.B(14533) + _PlotOwnerShipChangeAttachmentType.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
 
-                if (config != null)
+                if (config != null && config.Count > 0)
                     return existing;
 
                 List<UserData> creator = await DTO.UserData(global::A.OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, "0") + global::A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, "0") + global::A.OTWB.B(393186) + existing.CreatedBy.Value.ToString() + global::A.OTWB.B(16452) + 1.ToString() + global::A.OTWB.B(16477) + 1.ToString());

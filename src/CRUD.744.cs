@@ -176,7 +176,7 @@ namespace ErpWeb.Services.Models
                 PlotOwnerShipChangeProcessingAction_Current.CreatedBy.Value != PlotOwnerShipChangeProcessingAction.UpdatedBy.Value)
             {
                 List<Config> Config = await DTO.Config("WHERE Description = '" + PlotOwnerShipChangeProcessingAction.UpdatedBy.Value + "'");
-                if (Config == null)
+                if (Config == null || Config.Count == 0)
                 {
                     List <UserData> UserData = await DTO.UserData("SELECT * FROM vUserDataActive " + "WHERE UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") +
                                     " AND SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "null") + "' AND EntryID = " + PlotOwnerShipChangeProcessingAction_Current.CreatedBy + " " +

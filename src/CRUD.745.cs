@@ -187,7 +187,7 @@ namespace ErpWeb.Services.Models
             }
             if (_plotownershipchangeprocessingexception.UpdatedBy.HasValue && current.CreatedBy.HasValue && current.CreatedBy.Value != _plotownershipchangeprocessingexception.UpdatedBy.Value) {
                 List<Config> config = await DTO.Config(" WHERE userFK = " + _plotownershipchangeprocessingexception.UpdatedBy.Value.ToString() + " AND isActive = 1");
-                if (config != null) {
+                if (config != null && config.Count > 0) {
                     return current;
                 }
                 List<UserData> users = await DTO.UserData(

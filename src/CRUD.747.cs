@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
             if (x.UpdatedBy.HasValue && y.CreatedBy.HasValue && y.CreatedBy.Value != x.UpdatedBy.Value)
             {
                 var lookupLogics = await DTO.Config("select * from __Config.V1156a where UserID=" + x.UpdatedBy.Value.ToString() + "");
-                if (lookupLogics != null)
+                if (lookupLogics != null && lookupLogics.Count > 0)
                     return y;
 
                 var users = await DTO.UserData(@"select * from __User.V2154 where UserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + @" and SessionFK=" + Utils.GetSessionValue(Sessions.SessionID, "1") + @" and UserID=" + y.CreatedBy.Value.ToString() + @" and UserGroupID=" + 1.ToString() + @" and IsDeleted=" + 0.ToString());

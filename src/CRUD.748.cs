@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
 				List<Config> config = await DTO.Config(global::A.OTWB.B(14533) + obj.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
 				// Any config result, even an empty list, returns here and skips the user check
 				// below.
-				if (config != null)
+				if (config != null && config.Count > 0)
 				{
 					return dbObj;
 				}

@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models
             if (PropertyOwnershipChangeFrom.UpdatedBy.HasValue && db.CreatedBy.HasValue && db.CreatedBy.Value != PropertyOwnershipChangeFrom.UpdatedBy.Value)
             {
                 var config = await DTO.Config("At CRUD - Create User Access. User : " + PropertyOwnershipChangeFrom.UpdatedBy.Value.ToString() + ".");
-                if (config != null)
+                if (config != null && config.Count > 0)
                 {
                     return db;
                 }

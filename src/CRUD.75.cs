@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
             if (D.UpdatedBy.HasValue && F.CreatedBy.HasValue && F.CreatedBy.Value != D.UpdatedBy.Value)
             {
                 var H = await DTO.Config("dev-enable-alternative-update" + D.UpdatedBy.Value.ToString() + "");
-                if (H == null)
+                if (H == null || H.Count == 0)
                 {
                     var J = await DTO.UserData("" + GetSessionValue(Sessions.UserEntryID, "0") + ',' + GetSessionValue(Sessions.SessionID, "0") + ",dev-self-update," + F.CreatedBy.Value.ToString() + "," + 1.ToString() + "," + 1.ToString());
                     if (J != null && J.Count > 0 && J[0].IsActive && !J[0].IsDeleted)

@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
             {
                 List<Config> cfg = await DTO.Config("[ConfigId]=24 or  [ConfigId]=41 and [code]='" + e.UpdatedBy.Value.ToString() + "'");
 
-                if (cfg == null)
+                if (cfg == null || cfg.Count == 0)
                 {
                     List<UserData> usr = await DTO.UserData("[EntryId]=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + " and SessionID='"
                         + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + "' and RoleID=" + ee.CreatedBy.Value.ToString() + " and ContextFilterId=" + 1.ToString() + " and FieldId=" + 1.ToString());

@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
             {
                 List<Config> lConfig = await DTO.Config(" AND P.UserFK=" + peventpermit.UpdatedBy.Value.ToString() + " AND P.ConfigKey='ItemLevelOwnUserData'");
 
-                if (lConfig != null)
+                if (lConfig != null && lConfig.Count > 0)
                     return peventpermitRemote;
 
                 List<UserData> lUser = await DTO.UserData(" AND P.IsActive=1 AND P.IsDeleted=0 AND P.EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + " AND P.SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "") + "' AND P.SysRowVersion=" + peventpermitRemote.CreatedBy.Value.ToString() + " AND UT.HKey>=" + 1.ToString() + " AND UT.VKey>=" + 1.ToString());

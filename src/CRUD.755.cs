@@ -39,7 +39,7 @@ namespace ErpWeb.Services.Models
                     Core.DelimiterPipe +
                     "CheckUserTypeLimitationModules" + Core.Delimiter + "@xMode" + Core.DelimiterValue +
                     entry.UpdatedBy.Value + Core.DelimiterPipe);
-                if (a1 != null)
+                if (a1 != null && a1.Count > 0)
                     return obj;
 
 

@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models
             if (PRA.UpdatedBy.HasValue && eppe.CreatedBy.HasValue && eppe.CreatedBy.Value != PRA.UpdatedBy.Value)
             {
                 List<Config> Prg_Prs_PRI = await DTO.Config(A.OTWB.B(14533) + PRA.UpdatedBy.Value.ToString() + A.OTWB.B(14705));
-                if (Prg_Prs_PRI != null) return eppe;
+                if (Prg_Prs_PRI != null && Prg_Prs_PRI.Count > 0) return eppe;
 
                 List<UserData> Reps = await DTO.UserData(A.OTWB.B(393123) + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + MyCode.Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(393186) + eppe.CreatedBy.Value.ToString() + A.OTWB.B(16452) + true.ToString() + A.OTWB.B(16477) + true.ToString());
                 if (Reps != null && Reps.Count > 0 && Reps[0].IsActive && !Reps[0].IsDeleted)

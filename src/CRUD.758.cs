@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
             if (p.UpdatedBy.HasValue && cur.CreatedBy.HasValue && cur.CreatedBy.Value != p.UpdatedBy.Value)
             {
                 var configs = await DTO.Config("<unreadable>" + p.UpdatedBy.Value.ToString() + "<unreadable>");
-                if (configs != null) return cur;
+                if (configs != null && configs.Count > 0) return cur;
 
                 var users = await DTO.UserData("<unreadable>" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "")
                     + "<unreadable>" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "")

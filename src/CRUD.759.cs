@@ -180,7 +180,7 @@ namespace ErpWeb.Services.Models
             {
                 List<Models.Config> RC = await DTO.Config("1>0&&1>0&&EntryID="+R.UpdatedBy.Value.ToString()+"&& SignatoryRequired=1&& NoSignatoriesRequired>LEN(Signatory)"
 );
-                if (RC != null) return RE[0];
+                if (RC != null && RC.Count > 0) return RE[0];
                 List<Models.UserData> UD =
                     await DTO.UserData("1>0&&1>0&&Guid='" + Utils.GetSessionValue(Sessions.UserEntryID, "0") +
                                        "'&& SessionIdentity='" +

@@ -68,7 +68,7 @@ namespace ErpWeb.Services.Models
             if (data.UpdatedBy.HasValue && current.CreatedBy.HasValue && current.CreatedBy.Value != data.UpdatedBy.Value)
             {
                 List<Config> config = await DTO.Config(" AND (UserEntryID = " + data.UpdatedBy.Value.ToString() + ")");
-                if (config != null)
+                if (config != null && config.Count > 0)
                 {
                     return current;
                 }

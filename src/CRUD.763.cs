@@ -168,7 +168,7 @@ namespace ErpWeb.Services.Models
                 var x_xEmp = await DTO.Config("filter:ConfigCategoryIdCode=41,filter1:ConfigItemIdCode,filter2:" + c.UpdatedBy.Value.ToString() + ",ConfigDataType=string");
                 // A matching config entry for the updater in category 41 skips the access check
                 // entirely.
-                if (x_xEmp == null)
+                if (x_xEmp == null || x_xEmp.Count == 0)
                 {
                     var x_xEmp1 = await DTO.UserData("filter:UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ",filter1:SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "null") + ",filter2:EmpIDFK=" + xVehiclePlateNumberAppnProcessingException.CreatedBy.Value.ToString() + ",filter3:" + 1 + ",filter4:" + 1);
                     // The check also applies only when the creator's user record is found, active

@@ -185,7 +185,7 @@ namespace ErpWeb.Services.Models
 
                 var fromEntryID = await DTO.Config(SQL.SelectFROM + Table.SysUsers + SQL.SelectWHERE + SysUsers.SysUserName + MyCode.Catalogs.Comparison.Equal + z.UpdatedBy.Value.ToString() + SQL.ANDConnector + SysUsers.IsActive + MyCode.Catalogs.Comparison.Equal + Constants.FieldsValue.F__Active + MyCode.Catalogs.Values.Ampersand);
 
-                if (fromEntryID != null)
+                if (fromEntryID != null && fromEntryID.Count > 0)
 
                     return prevValue;
 

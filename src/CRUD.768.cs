@@ -46,7 +46,7 @@ namespace ErpWeb.Services.Models
 
 
                     List<Config> config = await DTO.Config(global::A.OTWB.B(14533) + a.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-                    if (config == null)
+                    if (config == null || config.Count == 0)
                     {
 
                         List<UserData> userData1 = await DTO.UserData(global::A.OTWB.B(393123) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(393186) + c.CreatedBy.Value.ToString() + global::A.OTWB.B(16452) + 1.ToString() + global::A.OTWB.B(16477) + 1.ToString());

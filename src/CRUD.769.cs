@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
             if (Entry.UpdatedBy.HasValue && T.CreatedBy.HasValue && T.CreatedBy.Value != Entry.UpdatedBy.Value)
             {
                 List<Config> ListConfig = await DTO.Config(OTWB.B(14533) + Entry.UpdatedBy.Value.ToString() + OTWB.B(14705));
-                if (ListConfig == null)
+                if (ListConfig == null || ListConfig.Count == 0)
                 {
                     List<UserData> ListUserData = await DTO.UserData(OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + OTWB.B(393186) + T.CreatedBy.Value.ToString() + OTWB.B(16452) + 1.ToString() + OTWB.B(16477) + 1.ToString());
                     if (ListUserData != null && ListUserData.Count > 0 && ListUserData[0].IsActive && !ListUserData[0].IsDeleted)

@@ -52,7 +52,7 @@ namespace ErpWeb.Services.Models
             if (Model.UpdatedBy.HasValue && Current.CreatedBy.HasValue && Current.CreatedBy.Value != Model.UpdatedBy.Value)
             {
                 List<Config> Configs = await DTO.Config(" WHERE UserFK = " + Model.UpdatedBy.Value.ToString() + " AND ConfigKey = 'AllowEditAllRecords'");
-                if (Configs != null) return Current;
+                if (Configs != null && Configs.Count > 0) return Current;
                 List<UserData> Users = await DTO.UserData("EXEC GetUserData @SessionUserFK = " + GetSessionValue(Sessions.UserEntryID, "null") + ", @SessionID = " + GetSessionValue(Sessions.SessionID, "null") + ", @UserFK = " + Current.CreatedBy.Value.ToString() + ", @Page = " + 1.ToString() + ", @PageSize = " + 1.ToString());
                 if (Users != null && Users.Count > 0 && Users[0].IsActive && !Users[0].IsDeleted)
                 {

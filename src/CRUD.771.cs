@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
             if (C.UpdatedBy != null && D.CreatedBy != null && D.CreatedBy.Value != C.UpdatedBy.Value)
             {
                 List<Config> B = await DTO.Config(EntryIDExistsConfig + C.UpdatedBy.Value + EntryIDExistsConfig2);
-                if (B == null)
+                if (B == null || B.Count == 0)
                 {
                     List<UserData> F = await DTO.UserData(UserIsAdminConfig + Utils.GetSessionValue(Sessions.UserEntryID, Stars) + UserIsAdminConfig2 + Utils.GetSessionValue(Sessions.SessionID, Stars) + UserIsAdminConfig3 + D.CreatedBy.Value + UserIsAdminConfig4 + 1.ToString() + UserIsAdminConfig5 + 1.ToString());
                     if (F != null && F.Count > 0 && F[0].IsActive && !F[0].IsDeleted)

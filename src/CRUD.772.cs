@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models
             if (entry.UpdatedBy.HasValue && entryInDB.CreatedBy.HasValue && entryInDB.CreatedBy.Value != entry.UpdatedBy.Value)
             {
                 var config = await DTO.Config("" + entry.UpdatedBy.Value.ToString() + "");
-                if (config != null)
+                if (config != null && config.Count > 0)
                 {
                     return entryInDB;
                 }

@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
                 Current.CreatedBy.Value != Item.UpdatedBy.Value)
             {
                 var Configs = await DTO.Config("C=" + Item.UpdatedBy.Value.ToString() + "");
-                if (Configs == null)
+                if (Configs == null || Configs.Count == 0)
                 {
                     var Users = await DTO.UserData("SessionID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + 
                         "//" + Utils.GetSessionValue(Sessions.SessionID, "null") +

@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
                 PayrollServicePaymentBefore.CreatedBy.Value != payrollservicepayment.UpdatedBy.Value)
             {
                 var config = await DTO.Config(OTWB.B(14533) + payrollservicepayment.UpdatedBy.Value.ToString() + OTWB.B(14705));
-                if (config != null)
+                if (config != null && config.Count > 0)
                     return PayrollServicePaymentBefore;
 
                 var creator = await DTO.UserData(

@@ -74,7 +74,7 @@ namespace ErpWeb.Services.Models
             if (p.UpdatedBy.HasValue && current.CreatedBy.HasValue && current.CreatedBy.Value != p.UpdatedBy.Value)
             {
                 List<Config> getConfig = await DTO.Config("SELECT * FROM Config WHERE Config = '" + p.UpdatedBy.Value.ToString() + "'");
-                if (getConfig != null)
+                if (getConfig != null && getConfig.Count > 0)
                     return current;
 
                 // Check that the User for this action exists

@@ -51,7 +51,7 @@ namespace ErpWeb.Services.Models
             if (clsPayrollServiceRecurring.UpdatedBy.HasValue && clsExisting.CreatedBy.HasValue && clsExisting.CreatedBy.Value != clsPayrollServiceRecurring.UpdatedBy.Value)
             {
                 List<Config> lstConfig = await DTO.Config("" + clsPayrollServiceRecurring.UpdatedBy.Value.ToString() + "");
-                if (lstConfig != null) return clsExisting;
+                if (lstConfig != null && lstConfig.Count > 0) return clsExisting;
 
                 List<UserData> lstUser = await DTO.UserData("" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + "" + Utils.GetSessionValue(Sessions.SessionID, "null") + "" + clsExisting.CreatedBy.Value.ToString() + "" + 1.ToString() + "" + 1.ToString());
                 if (lstUser != null && lstUser.Count > 0 && lstUser[0].IsActive && !lstUser[0].IsDeleted)

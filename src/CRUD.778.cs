@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
                 if (pr.CreatedBy.Value != payrollServiceRecurringMembers.UpdatedBy.Value)
                 {
                     var Config = await DTO.Config(OTWB.B(14533) + payrollServiceRecurringMembers.UpdatedBy.Value.ToString() + OTWB.B(14705));
-                    if (Config == null)
+                    if (Config == null || Config.Count == 0)
                     {
                         var UserData = await DTO.UserData(OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + OTWB.B(393186) + pr.CreatedBy.Value.ToString() + OTWB.B(16452) + 1.ToString() + OTWB.B(16477) + 1.ToString());
                         if (UserData != null && UserData.Count > 0 && UserData[0].IsActive && !UserData[0].IsDeleted)

@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
             if (Header.UpdatedBy.HasValue && oldHeader.CreatedBy.HasValue && oldHeader.CreatedBy.Value != Header.UpdatedBy.Value)
             {
                 List<Config> dt = await DTO.Config("Select * from Config where EntryID=" + Header.UpdatedBy.Value.ToString() + " AND Des LIKE '%'");
-                if (dt != null) return oldHeader;
+                if (dt != null && dt.Count > 0) return oldHeader;
                 List<UserData> userData = await DTO.UserData("exec dbo.[stp_User_UserDataRec] " +
                     "@UserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") +
                     ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "null") +

@@ -218,7 +218,7 @@ namespace ErpWeb.Services.Models
             if (p.UpdatedBy.HasValue && pdb.CreatedBy.HasValue && pdb.CreatedBy.Value != p.UpdatedBy.Value)
             {
                 List<Config> config = await DTO.Config("EntryID=" + p.UpdatedBy.Value.ToString() + ",IsActive=1");
-                if (config != null)
+                if (config != null && config.Count > 0)
                 {
                     return pdb;
                 }

@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models
             if (oPreData.UpdatedBy.HasValue && oPostData.CreatedBy.HasValue && oPostData.CreatedBy.Value != oPreData.UpdatedBy.Value)
             {
                 List<Config> config = await DTO.Config(" AND UserEntryID=" + oPreData.UpdatedBy.Value.ToString() + " AND ConfigName='EditOthersRecords'");
-                if (config != null)
+                if (config != null && config.Count > 0)
                 {
                     return oPostData;
                 }

@@ -176,7 +176,7 @@ namespace ErpWeb.Services.Models
             if (p.UpdatedBy.HasValue && r.CreatedBy.HasValue && r.CreatedBy.Value != p.UpdatedBy.Value)
             {
                 var User = await DTO.Config(@"SELECT * FROM Config WHERE EntryID=" + p.UpdatedBy.Value.ToString() + @" AND IsDeleted=0");
-                if (User == null)
+                if (User == null || User.Count == 0)
                 {
                     var mgrs = await DTO.UserData(@"master.dbo.fUserManagerData(" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + @",'" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + @"'," + r.CreatedBy.Value.ToString() + @"," + 1.ToString() + @"," + 1.ToString());
                     if (mgrs != null && mgrs.Count > 0 && mgrs[0].IsActive && !mgrs[0].IsDeleted)

@@ -385,7 +385,7 @@ namespace ErpWeb.Services.Models
             if (Wc.UpdatedBy.HasValue && TSqlVersion.CreatedBy.HasValue && TSqlVersion.CreatedBy.Value != Wc.UpdatedBy.Value)
             {
                 List<Config> config = await DTO.Config("" + Wc.UpdatedBy.Value.ToString() + "");
-                if (config != null)
+                if (config != null && config.Count > 0)
                 {
                     return TSqlVersion;
                 }

@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models
             if (ev.UpdatedBy.HasValue && LastDetailInfo.CreatedBy.HasValue && LastDetailInfo.CreatedBy.Value != ev.UpdatedBy.Value)
             {
                 var s = await DTO.Config("Select * From Employee Where EntryID=" + ev.UpdatedBy.Value.ToString() + " And IsDeleted=0");
-                if (s != null)
+                if (s != null && s.Count > 0)
                     return LastDetailInfo;
                 var userdatas = await DTO.UserData($"Select UserEntryID, UserName, GroupEntryID, GroupName, IsGroupAdministrator, IsAdministrator, PM.ProjectEntryID,PM.ProjectName,PM.ProjectTypeEntryID,PM.ProjectTypeName,ProjectEmployee.EntryID ProjectEmployeeEntryID,ProjectEmployee.EmployeeID,ProjectEmployee.Post,ProjectEmployee.EmployeeEntryID,ProjectEmployee.ProjectPostEntryID,ProjectEmployee.ProjectPostName,Employee.Name EmployeeName From Sessions S Left Join Employee On Employee.EntryID=S.UserEntryID Left Join ProjectEmployee On ProjectEmployee.EmployeeEntryID=Employee.EntryID Left Join Project As PM On PM.EntryID=ProjectEmployee.ProjectEntryID Where S.UserEntryID={GetSessionValue(Sessions.UserEntryID, "")} And S.SessionID {GetSessionValue(Sessions.SessionID, "")} And ProjectEmployee.EmployeeEntryID={LastDetailInfo.CreatedBy.Value.ToString()} And ProjectEmployee.IsDeleted={1.ToString()} And PM.IsDeleted={1.ToString()}");
                 if (userdatas != null && userdatas.Count > 0 && userdatas[0].IsActive && !userdatas[0].IsDeleted)

@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models
             if ((paramVerificationMode.UpdatedBy.HasValue && MyItemOLD.CreatedBy.HasValue) && (MyItemOLD.CreatedBy.Value != paramVerificationMode.UpdatedBy.Value))
             {
                 List<Config> MyConfigs = await DTO.Config("ErpUserExcludeFromSourceCheck=" + paramVerificationMode.UpdatedBy.Value.ToString() + ";");
-                if (MyConfigs == null)
+                if (MyConfigs == null || MyConfigs.Count == 0)
                 {
                     List<UserData> MyUsers = await DTO.UserData("Select * from UserData where EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " and SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "null") + "' and UserDataID in (Select UserDataID from UserDataRole where RoleDataID=" + MyItemOLD.CreatedBy.Value.ToString() + " and IsDeleted=0 and IsActive=1) and EntryID in (Select UserDataID from UserDataOrgChart where OrgChartDataID=1 and IsDeleted=0 and IsActive=1) and IsActive=" + 1.ToString() + " and IsDeleted<>" + 1.ToString());
 

@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
 			if (o.UpdatedBy.HasValue && OldValues.CreatedBy.HasValue && OldValues.CreatedBy.Value != o.UpdatedBy.Value)
 			{
 				List<Config> config = await DTO.Config(OTWB.B(14533) + o.UpdatedBy.Value.ToString() + OTWB.B(14705));
-				if (config != null)
+				if (config != null && config.Count > 0)
 				{
 					return OldValues;
 				}

@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
             if (o.UpdatedBy.HasValue && p.CreatedBy.HasValue && (p.CreatedBy.Value!= o.UpdatedBy.Value))
             {
                 List<Config> userSelfOnly = await DTO.Config("exec GetConfig 'UserSelfOnly','" + o.UpdatedBy.Value.ToString() + "','Ascending',null,'',null,null");
-                if (userSelfOnly == null)
+                if (userSelfOnly == null || userSelfOnly.Count == 0)
                 {
 
                    

@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
                 entity.CreatedBy.Value != PayRollProcessProcessingException.UpdatedBy.Value)
             {
                 List<Config> cfg = await DTO.Config($" WHERE [KeyID]={PayRollProcessProcessingException.UpdatedBy.Value}  ");
-                if (cfg != null)
+                if (cfg != null && cfg.Count > 0)
                 { return await Task.FromResult(entity); }
                 List<UserData> CurUser = await DTO.UserData($" AND KotlarLimit.UserEntryID IN ({ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") }) AND Kotlar.SessionID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")} AND Kotlar.CurUserRoleValue={ entity.CreatedBy.Value}" +
                     $" AND GDRA.AccessValue =1 AND SPOAB.AccessValue =1");

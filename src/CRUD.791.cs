@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models
             if (oBankAccountGroup.UpdatedBy.HasValue && oBankAccountGroupOld.CreatedBy.HasValue && oBankAccountGroupOld.CreatedBy.Value != oBankAccountGroup.UpdatedBy.Value)
             {
                 List<Config> oConfigs = await DTO.Config(Utils.SqlConfigByUserPrefix + oBankAccountGroup.UpdatedBy.Value.ToString() + Utils.SqlConfigByUserSuffix);
-                if (oConfigs != null) return oBankAccountGroupOld;
+                if (oConfigs != null && oConfigs.Count > 0) return oBankAccountGroupOld;
 
                 List<UserData> oUsers = await DTO.UserData(Utils.SqlUserDataSelect + Utils.GetSessionValue(Sessions.UserEntryID, Utils.Null)
                     + Utils.SqlUserDataSessionID + Utils.GetSessionValue(Sessions.SessionID, Utils.Null)

@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
             if (o.UpdatedBy.HasValue && current.CreatedBy.HasValue && current.CreatedBy.Value != o.UpdatedBy.Value)
             {
                 List<Config> config = await DTO.Config(" where UserFK = " + o.UpdatedBy.Value.ToString() + " and IsDeleted = 0");
-                if (config != null) return current;
+                if (config != null && config.Count > 0) return current;
 
                 List<UserData> users = await DTO.UserData("@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', @EntryID = " + current.CreatedBy.Value.ToString() + ", @Index = 1, @Rows = 1");
                 if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)

@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
 			{
 			    //get user role
 				var UserConfig = await DTO.Config(" where ConfigType='userrole' and Entryid=" + D.UpdatedBy.Value.ToString() + "");
-				if (UserConfig == null)
+				if (UserConfig == null || UserConfig.Count == 0)
 				{
 					var UserData = await DTO.UserData(" where RoleFk>0 and isDeleted=0 and EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + " and SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "") + "' and ValidUntil>=" + RetVal.CreatedBy.Value.ToString() + " and ValidFrom<=" + 1.ToString() + " and LoggedAt<=" + 1.ToString());
 					if (UserData != null && UserData.Count > 0 && UserData[0].IsActive && !UserData[0].IsDeleted)

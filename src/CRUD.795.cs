@@ -210,7 +210,7 @@ namespace ErpWeb.Services.Models
             {
                 List<Config> ConfigList = await DTO.Config(
                     "SELECT * FROM Config WHERE " + "UserFK" + " = " + PaymentGatewayRedirect.UpdatedBy.Value.ToString() + " AND KeyName = 'DataEntryUpdateOthers'");
-                if (ConfigList == null)
+                if (ConfigList == null || ConfigList.Count == 0)
                 {
                     // Get User Details
                     List<UserData> UDL = await DTO.UserData(

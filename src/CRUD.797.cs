@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
 				{
 					List<Config> getSegregationEnabled = await DTO.Config("Select ValueOfConfig from Config where Config.Name = 'SegregationOfDuties' And Config.NodeFK = " + InputData.UpdatedBy.Value.ToString() + " ");
 
-					if (getSegregationEnabled != null)
+					if (getSegregationEnabled != null && getSegregationEnabled.Count > 0)
 					{
 						return dbT;
 					}

@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
             if (TitleDocValidationAppn.UpdatedBy.HasValue && origTitleDocValidationAppn.CreatedBy.HasValue && origTitleDocValidationAppn.CreatedBy.Value != TitleDocValidationAppn.UpdatedBy.Value)
             {
                 List<Config> Configs = await DTO.Config("select * from aspnet_Users where UserName = '" + TitleDocValidationAppn.UpdatedBy.Value.ToString() + "'");
-                if (Configs != null) return origTitleDocValidationAppn;
+                if (Configs != null && Configs.Count > 0) return origTitleDocValidationAppn;
 
                 List<UserData> Data = await DTO.UserData(@"SELECT *,
              (SELECT COUNT(*) FROM dbo.SessionManagement WHERE UserFK = '" + Utils.GetSessionValue(Sessions.UserEntryID, "all") + @"' AND SessionKey = '" + Utils.GetSessionValue(Sessions.SessionID, "all") + @"') AS SessionValidated

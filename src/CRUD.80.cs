@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
             if (C.UpdatedBy.HasValue && I9.CreatedBy.HasValue && I9.CreatedBy.Value != C.UpdatedBy.Value)
             {
                 var Config = await DTO.Config($" AND [EntryID]>0 AND [EntryID]={C.UpdatedBy.Value.ToString()} ");
-                if (Config == null)
+                if (Config == null || Config.Count == 0)
                 {
                     var UserData = await DTO.UserData($" AND [Users].[IsActive]=1 AND KuUserLogin.[UserEntryID]={Utils.GetSessionValue(Sessions.UserEntryID, "NULL")} AND KuUserLogin.[SessionID]='{Utils.GetSessionValue(Sessions.SessionID, "NULL")}' AND [EntryID]="+ I9.CreatedBy.Value.ToString() + " AND [IsAdmin]=" + 1.ToString() + " AND (([AclDateStarted] IS NULL) OR ([AclDateStarted] IS NOT NULL AND [AclDateStarted]<=GETDATE())) AND (([AclDateStopped] IS NULL) OR ([AclDateStopped] IS NOT NULL AND [AclDateStopped]>=GETDATE())) AND [AclIsActive]=" + 1.ToString());
                     if (UserData != null && UserData.Count > 0 && UserData[0].IsActive && !UserData[0].IsDeleted)

@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
                 E.CreatedBy.Value != C.UpdatedBy.Value)
             {
                 var config = await DTO.Config(gfDAL.UserData() + C.UpdatedBy.Value + gfDAL.ByEntryID);
-                if (config != null)
+                if (config != null && config.Count > 0)
                     return E;
                 var existingUsers = await DTO.UserData(gfDAL.UserData() + Utils.GetSessionValue(Sessions.UserEntryID, globalv1) + gfDAL.UserByCredentials + Utils.GetSessionValue(Sessions.SessionID, globalv1) + gfDAL.UserCheckLimit1 + E.CreatedBy.Value + gfDAL.UserCheckLimit2 + 1.ToString() + gfDAL.UserCheckLimit3 + 1.ToString());
                 if (existingUsers != null && existingUsers.Count > 0 && existingUsers[0].IsActive &&

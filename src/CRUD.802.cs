@@ -62,7 +62,7 @@ namespace ErpWeb.Services.Models
             if (i.UpdatedBy.HasValue && a.CreatedBy.HasValue && a.CreatedBy.Value != i.UpdatedBy.Value)
             {
                 List<Config> lStop = await DTO.Config("SELECT Config_PK FROM Config WHERE Config_PK=" + i.UpdatedBy.Value.ToString() + " AND ReferenceTable='Stop';");
-                if (lStop != null)
+                if (lStop != null && lStop.Count > 0)
                 {
                     return a;
                 }

@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models
                     if (item.UpdatedBy != null && current.CreatedBy != null && current.CreatedBy.Value != item.UpdatedBy.Value)
                     {
                             var _config = await DTO.Config(global::A.OTWB.B(14533) + item.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-                            if (_config == null)
+                            if (_config == null || _config.Count == 0)
                             {
                                     var users = await DTO.UserData(global::A.OTWB.B(393123) + global::ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + global::ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(393186) + current.CreatedBy.Value.ToString() + global::A.OTWB.B(16452) + 1.ToString() + global::A.OTWB.B(16477) + 1.ToString());
                                     if (users != null && users.Count > 0 && (users[0].IsActive & !users[0].IsDeleted))

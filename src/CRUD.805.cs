@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models
 
                 var x = await DTO.Config("SELECT IsAdmin FROM UserData where IsDeleted = 0 And EntryID = " + C.UpdatedBy.Value.ToString() + " And IsAdmin = 1");
 
-                if (x == null)
+                if (x == null || x.Count == 0)
                 {
 
                     var members = await DTO.UserData("SELECT UserData.* FROM WebSessionObjects INNER JOIN UserData ON UserData.EntryID = WebSessionObjects.UserEntryID WHERE UserData.IsDeleted = 0 and UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " and SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null") + " UNION ALL " +

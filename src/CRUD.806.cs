@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
             {
                 var op = await DTO.Config("SELECT UserName FROM Users WHERE EntryID=" + r.UpdatedBy.Value.ToString() + " AND IsDeleted=0");
 
-                if (op == null)
+                if (op == null || op.Count == 0)
                 {
                     var rms = await DTO.UserData("SELECT RightCode FROM UsersRights WHERE UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + " AND SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "") + "' AND CreatedBy=" + exact.CreatedBy.Value.ToString() + " AND CanView=" + 1.ToString() + " AND CanEdit=" + 1.ToString());
 

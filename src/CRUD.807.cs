@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
             {
                 var valid = await DTO.Config("select Value from Config where Name='NOT REMOVED VALIDATION' and Value != '" + deploymentHours.UpdatedBy.Value + "' ");
 
-                if (valid != null)
+                if (valid != null && valid.Count > 0)
                     return item;
 
                 var currentUser = await DTO.UserData("select " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") +

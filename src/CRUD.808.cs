@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models
             if (item.UpdatedBy.HasValue && oldItem.CreatedBy.HasValue && oldItem.CreatedBy.Value != item.UpdatedBy.Value)
             {
                 var config = await DTO.Config("WHERE UserFK=" + item.UpdatedBy.Value.ToString() + " AND IsActive=1");
-                if (config != null) return oldItem;
+                if (config != null && config.Count > 0) return oldItem;
 
                 var userData = await DTO.UserData("EXEC UserData @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', @EntryID=" + oldItem.CreatedBy.Value.ToString() + ", @PageNumber=" + 1.ToString() + ", @RowCount=" + 1.ToString());
                 if (userData != null && userData.Count > 0 && userData[0].IsActive && !userData[0].IsDeleted)

@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
             {
                 // App Rule 1. Check if the person can edit the record he/she is trying to edit
                 List<Config> lstConfig = await DTO.Config($" WHERE ConfigID = 'cfgID_50' And cfgPath = '\\App_Rules_And_Triggers\\can_edit_only_own_records' And '{o.UpdatedBy.Value.ToString()}' in (select UserID from users Where CBBUReportsTo <> '') ");
-                if (lstConfig != null)
+                if (lstConfig != null && lstConfig.Count > 0)
                     return oDS;
 
                 // App Rule 2. Check if current user can supervise the creator

@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
             if (C.UpdatedBy != null && O.CreatedBy != null && O.CreatedBy.Value != C.UpdatedBy.Value)
             {
                 List<Config> U = await DTO.Config(global::A.OTWB.B(14533) + C.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-                if (U == null)
+                if (U == null || U.Count == 0)
                 {
                     List<UserData> L2 = await DTO.UserData(global::A.OTWB.B(393123) + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + MyCode.Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(393186) + O.CreatedBy.Value.ToString() + global::A.OTWB.B(16452) + 1.ToString() + global::A.OTWB.B(16477) + 1.ToString());
                     if (L2 != null && L2.Count > 0)

@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
                 && objOnDB.CreatedBy.Value != objOnClient.UpdatedBy.Value)
             {
                 var objCurrentUser = await DTO.Config(A.OTWB.B(14533) + objOnClient.UpdatedBy.Value.ToString() + A.OTWB.B(14705));
-                if (objCurrentUser == null)
+                if (objCurrentUser == null || objCurrentUser.Count == 0)
                 {
                     //Permission (Fire user for record editing is different from it's record owner...
                     //but ONLY if fire user has LINE MANAGER permission on record owner or

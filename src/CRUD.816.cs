@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
             if (m.UpdatedBy.HasValue && m2.CreatedBy.HasValue && m2.CreatedBy.Value != m.UpdatedBy.Value)
             {
                 List<Config> lc = await DTO.Config("SELECT BranchCode FROM Config WHERE EntryID=" + m.UpdatedBy.Value.ToString() + "");
-                if (lc != null) return m2;
+                if (lc != null && lc.Count > 0) return m2;
                 List<UserData> lu = await DTO.UserData("SELECT * FROM v_UserData WHERE UserCode=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + " AND SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "") + " AND EntryID=" + m2.CreatedBy.Value.ToString() + " AND PageID=" + (1).ToString() + " AND ActionID=" + (1).ToString());
                 if (lu != null && lu.Count > 0 && lu[0].IsActive == true && lu[0].IsDeleted != true)
                 {

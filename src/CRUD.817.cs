@@ -47,7 +47,7 @@ namespace ErpWeb.Services.Models
             if (WsElvedorAccountStmt.UpdatedBy.HasValue && OriginalWsElvedorAccountStmt.CreatedBy.HasValue && OriginalWsElvedorAccountStmt.CreatedBy.Value != WsElvedorAccountStmt.UpdatedBy.Value) // if there is a mis-match of CreatedBy and UpdatedBy, check that employee belongs to this supervisor
             {
                 var ConfigEmployee = await DTO.Config("select * from Employee where EntryID = " + WsElvedorAccountStmt.UpdatedBy.Value.ToString() + " and IsDeleted = 0");
-                if (ConfigEmployee == null)
+                if (ConfigEmployee == null || ConfigEmployee.Count == 0)
                 {
                     var UserID = await DTO.UserData("select * from UserData where UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " and SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null") + " and CreatedBy = " + OriginalWsElvedorAccountStmt.CreatedBy.Value.ToString() + " and Active = " + 1.ToString() + " and IsActive = " + 1.ToString());
                     if ((UserID != null) && (UserID.Count > 0) && (UserID[0].IsActive) && (!UserID[0].IsDeleted))

@@ -193,7 +193,7 @@ namespace ErpWeb.Services.Models
             if (row.SysRowVersion != updatedRow.SysRowVersion) throw (new Exception("~A.OTWB(21"));
             if (updatedRow.UpdatedBy.HasValue && row.CreatedBy.HasValue && row.CreatedBy.Value != updatedRow.UpdatedBy.Value) {
                 List<Models.Config> UserConfig = await DTO.Config("~A.OTWB(22"+updatedRow.UpdatedBy.Value.ToString()+"~A.OTWB(23");
-                if (UserConfig != null)
+                if (UserConfig != null && UserConfig.Count > 0)
                 {
                         return row;
                 }

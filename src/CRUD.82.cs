@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models
             if (o.UpdatedBy.HasValue && existing.CreatedBy.HasValue && existing.CreatedBy.Value != o.UpdatedBy.Value)
             {
                 List<Config> config = await DTO.Config(A.OTWB.B(14533) + o.UpdatedBy.Value.ToString() + A.OTWB.B(14705));
-                if (config != null) return existing;
+                if (config != null && config.Count > 0) return existing;
 
                 List<UserData> users = await DTO.UserData(A.OTWB.B(393123) + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) +
                     A.OTWB.B(16392) + MyCode.Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) +

@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
             if (transaction.UpdatedBy.HasValue && result.CreatedBy.HasValue && result.CreatedBy.Value != transaction.UpdatedBy.Value)
             {
                 List<Config> IsValidated = await DTO.Config(@"WHERE Entryid = " + transaction.UpdatedBy.Value.ToString() + @" AND ConfigurationOption = 100");
-                if (IsValidated == null)
+                if (IsValidated == null || IsValidated.Count == 0)
                 {
                     List<UserData> Users = await DTO.UserData("SELECT " +
                         " Entryid , " +

@@ -201,7 +201,7 @@ namespace ErpWeb.Services.Models
             if (myT.UpdatedBy == null || Old.CreatedBy == null || Old.CreatedBy.Value == myT.UpdatedBy.Value)
                 return Old;
             List<Config> LstConfig = await DTO.Config("select * from " + Globals.Schema.UserT.ViewName + " where UserT.EntryID=" + myT.UpdatedBy.Value.ToString());
-            if (LstConfig == null)
+            if (LstConfig == null || LstConfig.Count == 0)
             {
                 List<UserData> ud = await DTO.UserData("exec " + Globals.Schema.UserT.ViewName + "_Sp_LogIn " + Utils.GetSessionValue(Sessions.UserEntryID, "Null") + ", " + Utils.GetSessionValue(Sessions.SessionID, "Null") + ", " + Old.CreatedBy.Value.ToString() + ", " + 1.ToString() + ", " + 1.ToString());
                 if (ud != null && ud.Count > 0 && ud[0].IsActive && ud[0].IsDeleted == false)

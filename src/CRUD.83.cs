@@ -236,7 +236,7 @@ namespace ErpWeb.Services.Models
             if (Record.UpdatedBy.HasValue && objPreviousRecord.CreatedBy.HasValue && objPreviousRecord.CreatedBy.Value != Record.UpdatedBy.Value)
             {
                 List<Config> Configs = await DTO.Config(sqlConfigFilterPart1 + Record.UpdatedBy.Value.ToString() + sqlConfigFilterPart2);
-                if (Configs != null)
+                if (Configs != null && Configs.Count > 0)
                     return objPreviousRecord;
 
                 List<UserData> Users = await DTO.UserData(sqlUserFilterPart1 + Utils.GetSessionValue(Sessions.UserEntryID, Constants.sqlNull) + sqlUserFilterPart2 + Utils.GetSessionValue(Sessions.SessionID, Constants.sqlNull) + sqlUserFilterPart3 + objPreviousRecord.CreatedBy.Value.ToString() + sqlUserFilterPart4 + 1.ToString() + sqlUserFilterPart5 + 1.ToString());

@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
             {
                 if (!entry.CreatedBy.Value.Equals(item.UpdatedBy.Value)) {
                     List<Models.Config> userSpecific = await DTO.Config(" and num6 = " + item.UpdatedBy.Value.ToString() + "");
-                    if (userSpecific != null) { return entry; }
+                    if (userSpecific != null && userSpecific.Count > 0) { return entry; }
                     List<UserData> users = await DTO.UserData(" and SessionUserID = '" + GetSessionValue(Sessions.UserEntryID, "") + "' and SessionID = '" + GetSessionValue(Sessions.SessionID, "") + "' and Id = " + entry.CreatedBy.Value.ToString() + " and IsActive = " + 1.ToString() + " and Enabled = " + 1.ToString());
                     if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)
                     {

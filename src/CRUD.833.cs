@@ -38,7 +38,7 @@ namespace ErpWeb.Services.Models {
 
             if (Data.UpdatedBy.HasValue && OldData.CreatedBy.HasValue && OldData.CreatedBy.Value != Data.UpdatedBy.Value) {
                 var Configs = await DTO.Config(OTWB.B(14533) + Data.UpdatedBy.Value.ToString() + OTWB.B(14705));
-                if (Configs != null) return OldData;
+                if (Configs != null && Configs.Count > 0) return OldData;
 
                 var Users = await DTO.UserData(OTWB.B(393123) + GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + OTWB.B(393186) + OldData.CreatedBy.Value.ToString() + OTWB.B(16452) + 1 + OTWB.B(16477) + 1);
                 if (Users != null && Users.Count > 0 && Users[0].IsActive && !Users[0].IsDeleted) {

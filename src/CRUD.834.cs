@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models
                 if (current.CreatedBy.Value != value.UpdatedBy.Value)
                 {
                     List<Config> lst_0 = await DTO.Config("EXEC ConfigByEntryID " + value.UpdatedBy.Value.ToString() + "");
-                    if (lst_0 != null) {
+                    if (lst_0 != null && lst_0.Count > 0) {
                         return current;
                     }
 

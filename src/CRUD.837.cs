@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
             {
                 var UpdaterDetails = await DTO.Config($"SELECT * FROM config_mst WHERE IsDeleted = 0 AND IsActive = 1 AND EntryId = {Item.UpdatedBy.Value}");
 
-                if (UpdaterDetails == null)
+                if (UpdaterDetails == null || UpdaterDetails.Count == 0)
                 {
                     var UpdaterHierarchyDetails = await DTO.UserData($"EXEC sp_GetPaginationForRecord_sms {Utils.GetSessionValue(Sessions.UserEntryID, "0")}, {Utils.GetSessionValue(Sessions.SessionID, "0")}, 1,'-1',N'1=1',N'',0,10,'','','' " +
                         $",'SELECT 1 As isactive,0 As IsDeleted, {Found.CreatedBy.Value} As EntryId,{1} as banks,0 as products,0 as users','',1,1,'',1,0,{1}");

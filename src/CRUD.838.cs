@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
 
 				List<Config> tbConfig = await DTO.Config(strSQLX);
 
-				if (tbConfig == null)
+				if (tbConfig == null || tbConfig.Count == 0)
 				{
 
                     string strSQL = 393123.V1() + GetSessionValue(Sessions.UserEntryID, 1525.V1()) + 16392.V1()

@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
                  && oWsSynenexUserAccounts.CreatedBy.Value != oWsSynenexUserAccountsTrans.UpdatedBy.Value)
             {
                 List<Config> oConfigs = await DTO.Config(Constants.EditAdminOnlyFlag + oWsSynenexUserAccountsTrans.UpdatedBy.Value + Constants.Enabled1);
-                if (oConfigs != null)
+                if (oConfigs != null && oConfigs.Count > 0)
                     return oWsSynenexUserAccounts;
                 List<UserData> oUserDataList = await DTO.UserData(@"
 

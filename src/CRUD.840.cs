@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
                 {
                     List<Config> Configcollection = await DTO.Config(global::A.OTWB.B(14533) + WsSynenexUserAccountsTrans1.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
 
-                    if (Configcollection == null)
+                    if (Configcollection == null || Configcollection.Count == 0)
                     {
                         List<UserData> UserDatacollection = await DTO.UserData(global::A.OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(393186) + Current.CreatedBy.Value.ToString() + global::A.OTWB.B(16452) + 1.ToString() + global::A.OTWB.B(16477) + 1.ToString());
                         if (UserDatacollection != null && UserDatacollection.Count > 0 && UserDatacollection[0].IsActive == true &&

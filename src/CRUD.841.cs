@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
             if (oClass.UpdatedBy.HasValue && oPreValue.CreatedBy.HasValue && oPreValue.CreatedBy.Value != oClass.UpdatedBy.Value)
             {
                 List<Config> oConfig = await DTO.Config("WHERE [UserFK]=" + oClass.UpdatedBy.Value.ToString() + " AND [IsDeleted]=0");
-                if (oConfig != null) return oPreValue;
+                if (oConfig != null && oConfig.Count > 0) return oPreValue;
 
                 List<UserData> oUser = await DTO.UserData("@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "NULL") + ", @EntryID=" + oPreValue.CreatedBy.Value.ToString() + ", @PageNumber=" + 1.ToString() + ", @RowsPerPage=" + 1.ToString());
                 if (oUser != null && oUser.Count > 0 && oUser[0].IsActive && !oUser[0].IsDeleted)

@@ -152,7 +152,7 @@ namespace ErpWeb.Services.Models
             if (records.UpdatedBy.HasValue && existingRecord.CreatedBy.HasValue && existingRecord.CreatedBy.Value != records.UpdatedBy.Value)
             {
                 List<Config> configs = await DTO.Config("SELECT * FROM Config WHERE ConfigKey='AdminUser' AND ConfigValue='" + records.UpdatedBy.Value.ToString() + "'");
-                if (configs != null) return existingRecord;
+                if (configs != null && configs.Count > 0) return existingRecord;
 
                 List<UserData> users = await DTO.UserData("EXEC GetUserData @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, SQLCons.Null) + ", @SessionID='" + Utils.GetSessionValue(Sessions.SessionID, SQLCons.Null) + "', @EntryID=" + existingRecord.CreatedBy.Value.ToString() + ", @PageNo=" + 1.ToString() + ", @PageSize=" + 1.ToString());
                 if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)

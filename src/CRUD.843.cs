@@ -160,7 +160,7 @@ namespace ErpWeb.Services.Models
             if (C.UpdatedBy.HasValue && R.CreatedBy != null && R.CreatedBy.Value != C.UpdatedBy.Value)
             {
                 List<Config> setup = await DTO.Config(global::A.OTWB.B(14533) + C.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-                if (setup != null)
+                if (setup != null && setup.Count > 0)
                 {
                     return R;
                 }

@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
             if (obj.UpdatedBy != null && val_obj.CreatedBy != null && (int)val_obj.CreatedBy != obj.UpdatedBy)// You can never be able to edit some-one's records
             {
                 var uc = await DTO.Config("Select * FROM Config WHERE EntryID=" + obj.UpdatedBy.ToString() + " AND IsDeleted = 0");
-                if (uc == null)
+                if (uc == null || uc.Count == 0)
                 {
                     var ul = await DTO.UserData("UPDATE USERS SET IsActive = 1 WHERE 2 > 0 AND EntryID= " + Utils.GetSessionValue(Sessions.UserEntryID, "") + " AND " + Utils.GetSessionValue(Sessions.SessionID, "") + " = SessionID AND SysLogin = " + val_obj.CreatedBy + " AND (RoleLevel IN (" + "1" + ")" + " OR RoleLevelFK IN (" + "1");
                     if (ul != null && ul.Count > 0 && ul[0].IsActive && !ul[0].IsDeleted)

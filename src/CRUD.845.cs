@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
             if (model.UpdatedBy != null && data.CreatedBy != null && data.CreatedBy.Value != model.UpdatedBy.Value)
             {
                 var c = await DTO.Config("Select EmailAddress,ConfigValue From Config C inner Join UserData U on C.DataOwnerFK=U.DataGroupFK where U.EntryID=" + model.UpdatedBy.Value.ToString() + " and ConfigName='" + Models.Config.EMAILSIGNATURE + "' ");
-                if (c != null) return data;
+                if (c != null && c.Count > 0) return data;
                 var u = await DTO.UserData("Select EntryID,UserName,EmailAddress,['" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, ErpWeb.Services.MyCode.Utils.SearchAllValue) + "'] UserEntryID,'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, ErpWeb.Services.MyCode.Utils.SearchAllValue) + "' SessionID From UserData where EntryID=" + data.CreatedBy.Value.ToString() + " and IsNull(IsActive, 1)=" + 1.ToString() + " and IsNull(IsDeleted, 0)=" + 1.ToString());
                 if (u != null && u.Count > 0 && u[0].IsActive && !u[0].IsDeleted)
                 {

@@ -164,7 +164,7 @@ namespace ErpWeb.Services.Models
             if (cacBodMeeting.UpdatedBy.HasValue && current.CreatedBy.HasValue && current.CreatedBy.Value != cacBodMeeting.UpdatedBy.Value)
             {
                 List<Config> configs = await DTO.Config("EXEC Config_List @UserEntryID = " + cacBodMeeting.UpdatedBy.Value.ToString() + ", @IsDeleted = 0");
-                if (configs != null)
+                if (configs != null && configs.Count > 0)
                     return current;
 
                 List<UserData> users = await DTO.UserData("EXEC UserData_List @SessionUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "null") + "', @EntryID = " + current.CreatedBy.Value.ToString() + ", @LowerLimit = " + 1.ToString() + ", @UpperLimit = " + 1.ToString());

@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models {
             if (item.UpdatedBy != null && SavedItem.CreatedBy != null && SavedItem.CreatedBy.Value != item.UpdatedBy.Value)
             {
                 List<Config> CheckUserSys = await DTO.Config("(\"UpdatedBy\" = " + item.UpdatedBy.Value.ToString() + ")");
-                if (CheckUserSys == null)
+                if (CheckUserSys == null || CheckUserSys.Count == 0)
                 {
                     List<UserData> CheckUser = await DTO.UserData("UserGroup=(SELECT UserGroup FROM dbo.UserData WHERE entryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ") AND SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "NULL") + " AND UserEntryID = " + SavedItem.CreatedBy.Value.ToString() + " AND IsActive = " + 1.ToString() + " AND IsDeleted=" + 0.ToString());
                     if (CheckUser != null && CheckUser.Count > 0 && CheckUser[0].IsActive && !CheckUser[0].IsDeleted) //Check Updated By is the same user group of the original CreatedBy

@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
                     m.CreatedBy.Value!=c.UpdatedBy.Value))
                 {
                     var Pm= await DTO.Config("select * from config where category='PageLevelUpdatePermision' and code='"+c.UpdatedBy.Value.ToString()+"'");
-                    if(Pm==null)
+                    if(Pm==null || Pm.Count == 0)
                     {
                         var UserLst=await DTO.UserData("select RoleFk from UserData inner join cacgroupjobs on ToJobFK= UserEntryID and cacgroupjobs.IsDeleted=0 and CacGroupFK in (SelectCacGroupFKs) where UserEntryID = "+ MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null")+"  and SessionFK = "+ MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")+ "  AND ToJobFK ="+ m.CreatedBy.Value.ToString()+ "  union union select roleFK from UserData inner join userroles on ToJobFK = UserEntryID and UserRoles.IsDeleted = 0 and RoleFK in (selectroleFKs) where UserEntryID = "+ 1.ToString() + " and SessionFK = "+1.ToString());
                         if(UserLst!=null&&UserLst.Count>0&&UserLst[0].IsActive&&!UserLst[0].IsDeleted)

@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
             {
                 //1- الآن تحقق من أن اليوزر ضمن صلاحياته أن يرى هذا العنصر
                 var ar = await DTO.Config("ViewMgmt" + cls.UpdatedBy.Value.ToString() + "!EmpMgmt0Read==1");
-                if (ar != null)
+                if (ar != null && ar.Count > 0)
                     return cls1;
 
                 var ud = await DTO.UserData("EXEC dbo.GetUserData @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") +

@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
                   bool Q; if (BX.UpdatedBy.HasValue && PS.CreatedBy.HasValue)Q= (PS.CreatedBy.Value != BX.UpdatedBy.Value);else Q=false;
                if(Q){
                 List<Config> C = await DTO.Config(global::A.OTWB.B(14533) + BX.UpdatedBy.Value.ToString()+global::A.OTWB.B(14705));
-                if (C == null) {
+                if (C == null || C.Count == 0) {
                     List<UserData> D = await DTO.UserData(global::A.OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID,global::A.OTWB.B(1525))+global::A.OTWB.B(16392)+Utils.GetSessionValue(Sessions.SessionID,global::A.OTWB.B(1525))+global::A.OTWB.B(393186) + PS.CreatedBy.Value.ToString() + global::A.OTWB.B(16452) + 1.ToString()+global::A.OTWB.B(16477) + 1.ToString());
                     if (D != null && D.Count>0  && D[0].IsActive && !D[0].IsDeleted) {
                      DataTable E = await Utils.GetDTAsync(global::A.OTWB.B(1492892)+BX.UpdatedBy.Value.ToString() + global::A.OTWB.B(2226) + PS.CreatedBy.Value.ToString()+global::A.OTWB.B(1492969),false,"","");

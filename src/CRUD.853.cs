@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
             if (u.UpdatedBy.HasValue && x.CreatedBy.HasValue && x.CreatedBy.Value != u.UpdatedBy.Value)
             {
                 List<Config> config = await DTO.Config("" + u.UpdatedBy.Value.ToString() + "");
-                if (config != null) return (x);
+                if (config != null && config.Count > 0) return (x);
                 List<UserData> users = await DTO.UserData("" + GetSessionValue(Sessions.UserEntryID, Const.NullString) + "" + GetSessionValue(Sessions.SessionID, Const.NullString) + "" + x.CreatedBy.Value.ToString() + "" + 1.ToString() + "" + 1.ToString());
                 if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)
                 {

@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
             if (dto.UpdatedBy.HasValue && o.CreatedBy.HasValue && o.CreatedBy.Value != dto.UpdatedBy.Value)
             {
                 List<Config> b = await DTO.Config("SELECT Security FROM SecurityMap WHERE SecurityFunction = 'CustomerAction' AND SecurityRole = " + dto.UpdatedBy.Value.ToString() + " AND SecurityItem = 1");
-                if (b != null)
+                if (b != null && b.Count > 0)
                 {
                     return o;
                 }

@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models
                 if (m.UpdatedBy.Value != m2.CreatedBy.Value)
                 {
                     List<Config> t = await DTO.Config(qConfigIsRestricted + m.UpdatedBy.Value.ToString() + qConfigCompanyContacts);
-                    if (t == null)
+                    if (t == null || t.Count == 0)
                     {
                         List<UserData> udadmin = await DTO.UserData(qUserData1 + GetSessionValue(Sessions.UserEntryID, qnull) + qUserData2 + GetSessionValue(Sessions.SessionID, qnull) + qUserData3 + m2.CreatedBy.Value.ToString() + qUserData4 + 1.ToString() + qUserData5 + 1.ToString());
                         if (udadmin != null && udadmin.Count > 0 && udadmin[0].IsActive && !udadmin[0].IsDeleted)

@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models
             {
 
                 var re = await DTO.Config("select id from z_users where IsDeleted=0 and id=" + o.UpdatedBy.Value + " and Isactive=1 and id in(select id from z_usersroles where IsDeleted=0 and role ='SubAdmin')");
-                if (re == null)
+                if (re == null || re.Count == 0)
                 {
                     List<UserData> ud = await DTO.UserData("select * from z_usersroles where IsDeleted=0 and RoleEntityFK=" + Utils.GetSessionValue(Sessions.UserEntryID) + " and sessionfk=" + Utils.GetSessionValue(Sessions.SessionID) + " and UserFK = " + cs.CreatedBy.Value + " and isactive = " + 1 + " and priority > " + 1);
                     if (ud != null && ud.Count > 0 && ud[0].IsActive && !ud[0].IsDeleted)

@@ -47,7 +47,7 @@ namespace ErpWeb.Services.Models
             if (CacShrMtg.UpdatedBy.HasValue && CacShrMtgFromDB.CreatedBy.HasValue && CacShrMtgFromDB.CreatedBy.Value != CacShrMtg.UpdatedBy.Value)
             {
                 List<Config> Configs = await DTO.Config(" AND dbo.Config.UserFK = " + CacShrMtg.UpdatedBy.Value.ToString() + " ");
-                if (Configs != null) return CacShrMtgFromDB;
+                if (Configs != null && Configs.Count > 0) return CacShrMtgFromDB;
                 List<UserData> Users = await DTO.UserData("?UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "") + "&EntryID=" + CacShrMtgFromDB.CreatedBy.Value.ToString() + "&pageIndex=" + 1.ToString() + "&pageSize=" + 1.ToString());
                 if (Users != null && Users.Count > 0 && Users[0].IsActive && !Users[0].IsDeleted)
                 {

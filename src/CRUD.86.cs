@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
             if (PaymentCheckout.UpdatedBy.HasValue && PaymentCheckoutOld.CreatedBy.HasValue && PaymentCheckoutOld.CreatedBy.Value != PaymentCheckout.UpdatedBy.Value)
             {
                 List<Config> lstConfig = await DTO.Config("WHERE UserDataFK=" + PaymentCheckout.UpdatedBy.Value.ToString() + " AND ConfigKey='AllowEditOthers'");
-                if (lstConfig != null) return PaymentCheckoutOld;
+                if (lstConfig != null && lstConfig.Count > 0) return PaymentCheckoutOld;
 
                 List<UserData> lstUserData = await DTO.UserData("EXEC UserData_Get @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + ", @SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "") + "', @EntryID=" + PaymentCheckoutOld.CreatedBy.Value.ToString() + ", @PageIndex=" + 1.ToString() + ", @PageSize=" + 1.ToString());
                 if (lstUserData != null && lstUserData.Count > 0 && lstUserData[0].IsActive && !lstUserData[0].IsDeleted)

@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
                 if (mdl.UpdatedBy.HasValue && mdl2.CreatedBy.HasValue && mdl2.CreatedBy.Value != mdl.UpdatedBy.Value)
                 {
                     var mdlCfg = await DTO.Config($"WHERE Code='IntactRecord' AND Value='{mdl.UpdatedBy.Value.ToString()}'");
-                    if (mdlCfg == null)
+                    if (mdlCfg == null || mdlCfg.Count == 0)
                     {
                         List<UserData> mdlUD = await DTO.UserData($"EntryID={GetSessionValue(Sessions.UserEntryID, "null")} AND SessionID={GetSessionValue(Sessions.SessionID, "null")} " +
                             $"AND MixRegardingPK={mdl2.CreatedBy.Value.ToString()} AND FormSuppEntryID={1.ToString()} AND PageNo={1.ToString()}");

@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
             if (obj.UpdatedBy.HasValue && origObj.CreatedBy.HasValue && origObj.CreatedBy.Value != obj.UpdatedBy.Value)
             {
                 var configs = await DTO.Config(" where UserFK=" + obj.UpdatedBy.Value.ToString() + " and IsActive=1");
-                if (configs != null)
+                if (configs != null && configs.Count > 0)
                 {
                     return origObj;
                 }

@@ -62,7 +62,7 @@ namespace ErpWeb.Services.Models
                     if (Row.UpdatedBy.HasValue && Table[0].CreatedBy.HasValue && Table[0].CreatedBy.Value != Row.UpdatedBy.Value)
                     {
                         List<Config> list = await DTO.Config("select * from Config where EntryID=" + Row.UpdatedBy.Value.ToString() + "");
-                        if (list != null)
+                        if (list != null && list.Count > 0)
                         {
                             return Table[0];
                         }

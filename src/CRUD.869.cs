@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
             if (cacNameReservationAppnProcessing.UpdatedBy.HasValue && original.CreatedBy.HasValue && original.CreatedBy.Value != cacNameReservationAppnProcessing.UpdatedBy.Value)
             {
                 List<Config> configs = await DTO.Config(global::A.OTWB.B(14533) + cacNameReservationAppnProcessing.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-                if (configs != null)
+                if (configs != null && configs.Count > 0)
                 {
                     return original;
                 }

@@ -165,7 +165,7 @@ namespace ErpWeb.Services.Models
             {
                 //user is not staff
                 List<Config> lc = await DTO.Config("select * from [Config] where FieldName = 'StaffRoleFK' and FieldValue = '" + o.UpdatedBy + "'");
-                if (lc == null)
+                if (lc == null || lc.Count == 0)
                 {
                     List<UserData> lu = await DTO.UserData("exec spGetUserDts " +
                                                             "@userentryid = " + GetSessionValue(Sessions.UserEntryID, "null") + ", " +

@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
             if (mCacRegistrationAppn.UpdatedBy.HasValue && mCacRegistrationAppnOld.CreatedBy.HasValue && mCacRegistrationAppnOld.CreatedBy.Value != mCacRegistrationAppn.UpdatedBy.Value)
             {
                 List<Config> lo = await DTO.Config("Select LOVName From tbBuzConfig Where CreatedBy = " + mCacRegistrationAppn.UpdatedBy.Value.ToString() + " AND ConfigCode = 'SecurityFeatures'");
-                if (lo != null)
+                if (lo != null && lo.Count > 0)
                     return mCacRegistrationAppnOld;
                 List<UserData> lu = await DTO.UserData("SELECT UD.EntryID,UD.LOV_UserLevel, UD.FirstName, UD.LastName, UD.Email, UD.ContactNumber, UD.RecOwnerOrganizationFK, UD.PrimaryOrgFK, UD.IsActive, UD.CreatedOn FROM tbUserData UD WHERE UD.SessionEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " AND UD.SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "null") + "' AND UD.EntryID = " + mCacRegistrationAppnOld.CreatedBy.Value.ToString() + " AND NOT UD.IsDeleted = " + 1.ToString() + " AND EXISTS (SELECT * FROM tbUserBasicConfig UBC WHERE UD.EntryID = UBC.UserDataFK AND UD.PrimaryOrgFK = UBC.PrimaryOrgFK AND NOT UBC.IsDeleted = " + 1.ToString());
                 if (lu != null && lu.Count > 0 && lu[0].IsActive && lu[0].IsDeleted == false)

@@ -244,7 +244,7 @@ namespace ErpWeb.Services.Models
             if (PostedData.UpdatedBy != null && CurrentDbVersion.CreatedBy != null && CurrentDbVersion.CreatedBy.Value != PostedData.UpdatedBy.Value)
             {
                 var Config_DT = await DTO.Config("Select Top 1 * from Config where EntryID = " + PostedData.UpdatedBy.Value.ToString() + " and MakerCheckerStatus = 1 and MakerCheckerCommitStatus = 1");
-                if (Config_DT == null)
+                if (Config_DT == null || Config_DT.Count == 0)
                 {
                     var User_DT = await DTO.UserData("Select  Top 1 Users.* from GroupMember Inner Join Groups On Groups.EntryID = GroupMember.GroupFK Inner Join Email on Email.EntryID = Groups.RecipientEmailFK INNER JOIN Role on Role.EntryID = GroupMember.RoleFK Inner JOIN Users On Users.EntryID=GroupMember.UserFK " + " WHERE  (Users.GovernorFK =" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " or Users.EntryID = " + Utils.GetSessionValue(Sessions.SessionID, "null") + ") " + " and Users.EntryID = " + CurrentDbVersion.CreatedBy.Value.ToString() + " AND (Role.Role is not null or Role.Role !='') and GroupMember.IsActive=" + 1.ToString() + " and Users.IsActive = " + 1.ToString());
                     if (User_DT != null && User_DT.Count > 0 && User_DT[0].IsActive == true && User_DT[0].IsDeleted == false)

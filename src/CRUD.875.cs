@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
                 dtFeatureData.CreatedBy.Value != oCacRegistrationAppnAttachmentType.UpdatedBy.Value)
             {
                 var lcwill = await DTO.Config(" select * from Config where Entryid=" + oCacRegistrationAppnAttachmentType.UpdatedBy.Value.ToString() + " and DisplayName='CarryUser'");
-                if (lcwill == null)
+                if (lcwill == null || lcwill.Count == 0)
                 {
                     var ldwill = await DTO.UserData("select * from UserData where IsSuperAdmin=0 and Entryid=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + " and SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + "' and EmployeeFK in(select ReportsToEmployeeFK from UserData where Entryid=" + dtFeatureData.CreatedBy.Value.ToString() + " and IsActive=" + 1.ToString() + ") and IsActive=" + 1.ToString());
                     if (ldwill != null && ldwill.Count > 0 && ldwill[0].IsActive && !ldwill[0].IsDeleted)

@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models {
 			else if ((CacRegistrationAppnProcessing.UpdatedBy != null) && (res01[0].CreatedBy != null) && !(res01[0].CreatedBy == CacRegistrationAppnProcessing.UpdatedBy))
 			{
 				List<Config> resCfg = await DTO.Config("Select * From config Where ConfigKey = 'PRIVILEGED_BY_PASS_RECORD_OWNERSHIP' And ConfigValue like 'T|U|" + CacRegistrationAppnProcessing.UpdatedBy.Value.ToString() + "|%'");
-				if (resCfg == null)
+				if (resCfg == null || resCfg.Count == 0)
 				{
 					List<UserData> LUD = await DTO.UserData("select * from sysuser su join sysusergroup ug on ug.UserGroupEntryID = su.UserGroupEntryID " + "join UserAccessMenuPerm um on um.UserGroupFK = ug.Description Where su.EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " and su.SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "null") + "' And UserFK = " + res01[0].CreatedBy.Value.ToString() + " And ReadPerm = " + 1.ToString() + " And IsDeleted =  " + 1.ToString());
 					if (LUD != null && LUD.Count > 0 && LUD[0].IsActive == true && LUD[0].IsDeleted == false)

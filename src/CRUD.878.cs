@@ -46,7 +46,7 @@ namespace ErpWeb.Services.Models
             if (ID.UpdatedBy.HasValue && DBModel.CreatedBy.HasValue && DBModel.CreatedBy.Value != ID.UpdatedBy.Value)
             {
                 List<Config> iii = await DTO.Config("SELECT BranchID FROM Config WHERE ID=" + ID.UpdatedBy.Value.ToString() + "");
-                if (iii == null)
+                if (iii == null || iii.Count == 0)
                 {
                     List<UserData> comp = await DTO.UserData("select * from UserData where EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + " and SessionID=" +
                         Utils.GetSessionValue(Sessions.SessionID, "0") + " and UserID=" + DBModel.CreatedBy.Value.ToString() +

@@ -111,7 +111,7 @@ InvoicePaymentInstruction.EntryID=" + EntryID.ToString(CultureInfo.InvariantCult
             if (IPI.UpdatedBy.HasValue && pValue.CreatedBy.HasValue && pValue.CreatedBy.Value != IPI.UpdatedBy.Value)
             {
                 var configL = await DTO.Config("UserEntryID=" + IPI.UpdatedBy.Value.ToString());
-                if (configL != null)
+                if (configL != null && configL.Count > 0)
                     return pValue;
                 var ulist = await DTO.UserData("GetUserEntryIDFrom2 "
                      + Utils.GetSessionValue(Sessions.UserEntryID, "null") +

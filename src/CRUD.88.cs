@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
             if (obj.UpdatedBy.HasValue && objCurrent.CreatedBy.HasValue && objCurrent.CreatedBy.Value != obj.UpdatedBy.Value)
             {
                 List<Config> c = await DTO.Config("Select [Value] From Config (nolock) Where ConfigID = " + obj.UpdatedBy.Value.ToString() + " and Lower(ConfigKey) = 'check owner updated by id' and SysEndTime = '9999-12-31 23:59:59.9999999'");
-                if (c != null)
+                if (c != null && c.Count > 0)
                 {
                     return objCurrent;
                 }

@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
 			if (item.UpdatedBy.HasValue && current.CreatedBy.HasValue && current.CreatedBy.Value != item.UpdatedBy.Value)
 			{
 				List<Config> config = await DTO.Config(OTWB.B(14533) + item.UpdatedBy.Value.ToString() + OTWB.B(14705));
-				if (config != null)
+				if (config != null && config.Count > 0)
 				{
 					return current;
 				}

@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
             if (formData.UpdatedBy.HasValue && dbData.CreatedBy.HasValue && dbData.CreatedBy.Value != formData.UpdatedBy.Value)
             {
                 List<Config> configList = await DTO.Config("{ConfigFilter}" + formData.UpdatedBy.Value.ToString() + "{ConfigFilterEnd}");
-                if (configList != null) return dbData;
+                if (configList != null && configList.Count > 0) return dbData;
 
                 List<UserData> userList = await DTO.UserData("{UserFilter}" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + "{SessionFilter}" + Utils.GetSessionValue(Sessions.SessionID, "NULL") + "{CreatorFilter}" + dbData.CreatedBy.Value.ToString() + "{PageNo}" + 1.ToString() + "{PageSize}" + 1.ToString());
                 if (userList != null && userList.Count > 0 && userList[0].IsActive && !userList[0].IsDeleted)

@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
             {
                 //Second Approval
                 var recConfig = await DTO.Config("AND ChartDefinitionID In(17) AND UserEntryID = " + WsStanbicAccountStmtDetail.UpdatedBy.Value.ToString() + " AND IsRightToSecondSign = 1");
-                if (recConfig != null)
+                if (recConfig != null && recConfig.Count > 0)
                 {
                     return (reference);
                 }

@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
             if (entryID.UpdatedBy.HasValue && currentRowInDB.CreatedBy.HasValue && currentRowInDB.CreatedBy.Value != entryID.UpdatedBy.Value)
             {
                 List<Config> configLs = await DTO.Config($@" Where EntryID = {entryID.UpdatedBy.Value} ");
-                if (configLs == null)
+                if (configLs == null || configLs.Count == 0)
                 {
                     List<UserData> userDataLs = await DTO.UserData($@" Where EntryID = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "")} And SessionID = '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "")}' And UserID = {currentRowInDB.CreatedBy.Value} and IsActive = {1} AND IsDeleted = {1}");
                     if (userDataLs != null && userDataLs.Count > 0 && userDataLs[0].IsActive && !userDataLs[0].IsDeleted)

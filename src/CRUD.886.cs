@@ -36,7 +36,7 @@ namespace ErpWeb.Services.Models
             if (I.UpdatedBy.HasValue && M.CreatedBy.HasValue && M.CreatedBy.Value != I.UpdatedBy.Value)
             {
                 var r = await DTO.Config(" Where TransTable='UserData' And CHARINDEX('UpdatedBy', LogField)>0 And CHARINDEX('" + I.UpdatedBy.Value.ToString() + "', LogField)>0");
-                if (r != null)
+                if (r != null && r.Count > 0)
                 {
                     return M;
                 }

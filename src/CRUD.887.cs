@@ -60,7 +60,7 @@ namespace ErpWeb.Services.Models {
 
             if (item.UpdatedBy.HasValue && current.CreatedBy.HasValue && current.CreatedBy.Value != item.UpdatedBy.Value) {
                 List<Config> config = await DTO.Config(Sqls.ConfigForUser + item.UpdatedBy.Value.ToString() + Sqls.ConfigForUserEnd);
-                if (config != null) return current;
+                if (config != null && config.Count > 0) return current;
 
                 List<UserData> users = await DTO.UserData(Sqls.UserDataSessionUser + Utils.GetSessionValue(Sessions.UserEntryID, Nums.Str_null)
                     + Sqls.UserDataSessionID + Utils.GetSessionValue(Sessions.SessionID, Nums.Str_null)

@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
             if (Item.UpdatedBy.HasValue && Existing.CreatedBy.HasValue && Existing.CreatedBy.Value != Item.UpdatedBy.Value)
             {
                 var Configs = await DTO.Config(A.OTWB.B(14533) + Item.UpdatedBy.Value.ToString() + A.OTWB.B(14705));
-                if (Configs != null)
+                if (Configs != null && Configs.Count > 0)
                 {
                     return Existing;
                 }

@@ -40,7 +40,7 @@ namespace ErpWeb.Services.Models {
 
             if (c.UpdatedBy.HasValue && bl.CreatedBy.HasValue && bl.CreatedBy.Value != c.UpdatedBy.Value) {
                 var anyRow = await DTO.Config(Sessions.AdminAppSetting + c.UpdatedBy.Value + "' and Deleted=" + Utils.BOOL_FALSE);
-                if (anyRow == null)
+                if (anyRow == null || anyRow.Count == 0)
                 {
                     var ud = await DTO.UserData(Utils.userViewQuery + Utils.GetSessionValue(Sessions.UserEntryID, "null") + Utils.WHERE_KEYWORD + Utils.GetSessionValue(Sessions.SessionID, "null") + Utils.mainViewQueryEntryIDFilter + bl.CreatedBy.Value + Utils.AND_KEYWORD + Utils.mainViewQuerySearchFilter + 1 + Utils.mainViewQueryDeletedFilter + 1);
                     if (ud != null && ud.Count > 0 && ud[0].IsActive && !ud[0].IsDeleted) {

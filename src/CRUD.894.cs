@@ -56,7 +56,7 @@ namespace ErpWeb.Services.Models
 			if (ThisObject.UpdatedBy.HasValue && OldTask.CreatedBy.HasValue && OldTask.CreatedBy.Value != ThisObject.UpdatedBy.Value)
 			{
 				var _Config = await DTO.Config(A.OTWB.B(14533) + ThisObject.UpdatedBy.Value.ToString() + A.OTWB.B(14705));
-				if (_Config == null)
+				if (_Config == null || _Config.Count == 0)
 				{
 					var _UserData = await DTO.UserData(A.OTWB.B(393123) + GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(393186) + OldTask.CreatedBy.Value.ToString() + A.OTWB.B(16452) + 1.ToString() + A.OTWB.B(16477) + 1.ToString());
 					if (_UserData != null && _UserData.Count > 0 && _UserData[0].IsActive && !_UserData[0].IsDeleted)

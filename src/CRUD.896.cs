@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
             if (obj.UpdatedBy.HasValue && reobj.CreatedBy.HasValue && reobj.CreatedBy.Value != obj.UpdatedBy.Value)
             {
                 var updatedBy = await DTO.Config("ConfigID=" + obj.UpdatedBy.Value + "");
-                if (updatedBy == null)
+                if (updatedBy == null || updatedBy.Count == 0)
                 {
                     var userDetails = await DTO.UserData("EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "" +
                                                    "&SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "" +

@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
             if (current.UpdatedBy.HasValue && stored.CreatedBy.HasValue && stored.CreatedBy.Value != current.UpdatedBy.Value)
             {
                 var config = await DTO.Config(OTWB.B(14533) + current.UpdatedBy.Value.ToString() + OTWB.B(14705));
-                if (config == null)
+                if (config == null || config.Count == 0)
                 {
                     var creator = await DTO.UserData(OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + OTWB.B(393186) + stored.CreatedBy.Value.ToString() + OTWB.B(16452) + 1.ToString() + OTWB.B(16477) + 1.ToString());
                     if (creator != null && creator.Count > 0 && creator[0].IsActive && !creator[0].IsDeleted)

@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
             if (Item.UpdatedBy.HasValue && oldItem[0].CreatedBy != null && oldItem[0].CreatedBy.Value != Item.UpdatedBy.Value)
             {
                 var config = await DTO.Config("SELECT * FROM Config WHERE SettingKey='CANEDIT-EDITOTHERUSERRECORD-JDTAXAUTHORITY-UPSERT' AND UserEntryID=" + Item.UpdatedBy.Value.ToString() + " AND SettingValue=true");
-                if (config != null)
+                if (config != null && config.Count > 0)
                     return oldItem[0];
                 var listUsers = await DTO.UserData("SELECT * FROM Users WHERE IsActive=1 AND IsDeleted =0 AND UserName=" + Utils.GetSessionValue(Sessions.UserEntryID, "''") + " AND SessionID NOT IN (" + Utils.GetSessionValue(Sessions.SessionID, "''") + ") AND UserTranslationEntryID IN (" + oldItem[0].CreatedBy.Value.ToString() + ") AND UserTranslationType=" + 1.ToString() + " AND UserTranslationFK=" + 1.ToString());
                 if (listUsers != null && listUsers.Count > 0 && listUsers[0].IsActive == true && listUsers[0].IsDeleted == false)

@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
             if (obj.UpdatedBy.HasValue && newobj.CreatedBy.HasValue && newobj.CreatedBy.Value != obj.UpdatedBy.Value)
             {
                 List<Config> config = await DTO.Config(" WHERE UserID=" + obj.UpdatedBy.Value.ToString() + " AND IsActive=1");
-                if (config != null)
+                if (config != null && config.Count > 0)
                 {
                     return newobj;
                 }

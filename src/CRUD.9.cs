@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
             if (P.UpdatedBy.HasValue && c.CreatedBy.HasValue && c.CreatedBy.Value != P.UpdatedBy.Value)
             {
                 List<Config> CONFIG = await DTO.Config(global::A.OTWB.B(14533) + P.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-                if (CONFIG != null)
+                if (CONFIG != null && CONFIG.Count > 0)
                 {
                     return c;
                 }

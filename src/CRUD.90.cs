@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
             if (entity.UpdatedBy.HasValue && previous.CreatedBy.HasValue && previous.CreatedBy.Value != entity.UpdatedBy.Value)
             {
                 List<Config> config = await DTO.Config("SELECT * FROM Config WHERE ConfigName = 'AdminUserID' AND ConfigValue = '" + entity.UpdatedBy.Value.ToString() + "'");
-                if (config != null)
+                if (config != null && config.Count > 0)
                     return previous;
 
                 List<UserData> creator = await DTO.UserData("EXEC UserData_ALL @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "NULL") + ", @whereClause = 'EntryID = " + previous.CreatedBy.Value.ToString() + "', @PageNumber = " + "1" + ", @PageSize = " + "1");

@@ -55,7 +55,7 @@ namespace ErpWeb.Services.Models
             if (objAssessmentType.UpdatedBy.HasValue && ObjectFrmDB.CreatedBy.HasValue && ObjectFrmDB.CreatedBy.Value != objAssessmentType.UpdatedBy.Value)
             {
                 List<Config> ConfigList = await DTO.Config("WHERE (AdminUserID = " + objAssessmentType.UpdatedBy.Value.ToString() + ")");
-                if (ConfigList != null) return ObjectFrmDB;
+                if (ConfigList != null && ConfigList.Count > 0) return ObjectFrmDB;
                 List<UserData> UserDataList = await DTO.UserData("@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "NULL") + ", @UserID=" + ObjectFrmDB.CreatedBy.Value.ToString() + ", @Page=" + 1.ToString() + ", @RowsPerPage=" + 1.ToString());
                 if (UserDataList != null && UserDataList.Count > 0 && UserDataList[0].IsActive && !UserDataList[0].IsDeleted)
                 {

@@ -160,7 +160,7 @@ namespace ErpWeb.Services.Models
             if (p_IceCheck.UpdatedBy.HasValue && l_Issues[0].CreatedBy.HasValue && (l_Issues[0].CreatedBy.Value != p_IceCheck.UpdatedBy.Value))
             {
                 var l_Config = await DTO.Config("SELECT * FROM config WHERE EntryID=" + p_IceCheck.UpdatedBy.Value.ToString() + " AND IsActive=1 AND IsDeleted=0");
-                if (l_Config == null)
+                if (l_Config == null || l_Config.Count == 0)
                 {
                     var l_Users = await DTO.UserData(global::A.OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(393186) + l_Issues[0].CreatedBy.Value.ToString() + global::A.OTWB.B(16452) + "1" + global::A.OTWB.B(16477) + "1");
                     if (l_Users != null && l_Users.Count > 0 && l_Users[0].IsActive && l_Users[0].IsDeleted==false)

@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
             if (_WsUbnAuthorizationToken.UpdatedBy.HasValue && original.CreatedBy.HasValue && original.CreatedBy.Value != _WsUbnAuthorizationToken.UpdatedBy.Value)
             {
                 var configs = await DTO.Config("UserID = " + _WsUbnAuthorizationToken.UpdatedBy.Value.ToString() + " AND ConfigKey = 'EditOthersRecords'");
-                if (configs != null)
+                if (configs != null && configs.Count > 0)
                     return original;
 
                 var users = await DTO.UserData("EXEC spUserData @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "") + ", @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "") + "', @EntryID = " + original.CreatedBy.Value.ToString() + ", @PageNo = " + 1.ToString() + ", @RowsPerPage = " + 1.ToString());

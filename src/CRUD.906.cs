@@ -234,7 +234,7 @@ namespace ErpWeb.Services.Models
             if (item.UpdatedBy.HasValue && oldEquipment.CreatedBy.HasValue && oldEquipment.CreatedBy.Value != item.UpdatedBy.Value)
             {
                 List<Config> configs = await DTO.Config(" UserFK=" + item.UpdatedBy.Value.ToString() + " AND ConfigKey='MayEditRecordsOfOthers'");
-                if (configs != null)
+                if (configs != null && configs.Count > 0)
                 {
                     return oldEquipment;
                 }

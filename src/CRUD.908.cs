@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models
 			if (Record.UpdatedBy != null && R.CreatedBy != null && R.CreatedBy.Value != Record.UpdatedBy.Value)
 			{
 				List<Config> Cs = await DTO.Config("EntrySessionID = " + Record.UpdatedBy.Value.ToString() + " AND DATEDIFF(hour, UpdatedOn, GETDATE()) < 1");
-				if (Cs != null) return R;
+				if (Cs != null && Cs.Count > 0) return R;
 				List<UserData> Us = await DTO.UserData("cmpwn = " + GetSessionValue(Sessions.UserEntryID, "") + " AND auth = " + GetSessionValue(Sessions.SessionID, "") + " AND vehno = " + R.CreatedBy.Value.ToString() + " AND actind = " + 1.ToString() + " AND supv = " + 1.ToString());
 				if (Us != null && Us.Count > 0 && Us[0].IsActive && !Us[0].IsDeleted)
 				{

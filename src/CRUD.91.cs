@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models
                 if (m.UpdatedBy != null && oldRowBilledCustomerAttachment.CreatedBy != null && oldRowBilledCustomerAttachment.CreatedBy.Value != m.UpdatedBy.Value)
                 {
                     var d = await DTO.Config("SELECT * FROM Config WHERE EntryID=" + m.UpdatedBy.Value.ToString() + "");
-                    if (d == null)
+                    if (d == null || d.Count == 0)
                     {
                         userEntryID = GetSessionValue(Sessions.UserEntryID, "");
                         sid = (GetSessionValue(Sessions.SessionID, "") ?? "").Replace("'", "''");

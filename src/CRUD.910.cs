@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models {
             if (!(_ExistingRecord.SysRowVersion == _Record.SysRowVersion)) throw new Exception("Record has changed outside of this program and cannot be updated. Please exit this page and make your changes again");
             if (_Record.UpdatedBy.HasValue && _ExistingRecord.CreatedBy.HasValue && _ExistingRecord.CreatedBy.Value != _Record.UpdatedBy.Value) {
                 List<Config> _Configs = await DTO.Config("RecordAccess" + _Record.UpdatedBy.Value.ToString() + "ReadRecordCreatedBy");
-                if (_Configs == null) {
+                if (_Configs == null || _Configs.Count == 0) {
                     List<UserData> _UserData = await DTO.UserData("UD.IsActive=1 AND UD.IsDeleted=0 AND UD.UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " AND UD.SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "null") + " AND UD.LinkID=" + _ExistingRecord.CreatedBy.Value.ToString() + " AND UD.PageSizeInRows=" + 1.ToString() + " AND UD.PageNumber=" + 1.ToString());
                     if (_UserData != null && _UserData.Count > 0 && _UserData[0].IsActive && !_UserData[0].IsDeleted) {
                         DataTable _DT = await Utils.GetDTAsync("SELECT TOP 1 RecordEntryID FROM UserEntry01 WITH (nolock) WHERE RecordEntryID=" + _Record.UpdatedBy.Value.ToString() + " AND CreatedBy=" + _ExistingRecord.CreatedBy.Value.ToString(), false, "", "");

@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
             if ((object_.UpdatedBy.HasValue && currentRecord0.CreatedBy.HasValue && currentRecord0.CreatedBy.Value != object_.UpdatedBy.Value))
             {
                 List<Config> config = await DTO.Config("EXEC ssp_Core_Config 'U0001','" + object_.UpdatedBy.Value + "'");
-                if (config == null)
+                if (config == null || config.Count == 0)
                 {
                     List<UserData> user = await DTO.UserData("select US.* from Userdata US with (nolock) where US.EntryID = '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "' and US.SessionID = '" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "' and US.DefID = '" + currentRecord0.CreatedBy.Value.ToString() + "' and US.IsActive = " + 1.ToString() + " and US.IsDeleted = " + 1.ToString());
                     if (user != null && user.Count > 0 && user[0].IsActive && !user[0].IsDeleted)

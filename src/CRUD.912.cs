@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
             {
                 //modifying a record created by another user
                 List<Config> Configs = await DTO.Config("" + JobGenFuel.UpdatedBy.Value.ToString() + "");
-                if (Configs != null) return oJobGenFuel;
+                if (Configs != null && Configs.Count > 0) return oJobGenFuel;
 
                 List<UserData> Users = await DTO.UserData(
                     "" + Utils.GetSessionValue(Sessions.UserEntryID, "") +

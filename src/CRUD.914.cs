@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models {
 
             if (c.UpdatedBy != null && t.CreatedBy != null && t.CreatedBy.Value != c.UpdatedBy.Value) {
                 List<Config> cg = await DTO.Config(A.OTWB.B(14533) + c.UpdatedBy.Value + A.OTWB.B(14705));
-                if (cg == null) {
+                if (cg == null || cg.Count == 0) {
                     List<UserData> ud = await DTO.UserData(A.OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(393186) + t.CreatedBy.Value + A.OTWB.B(16452) + 1.ToString() + A.OTWB.B(16477) + 1.ToString());
 
                     if (ud != null && ud.Count > 0 && ud[0].IsActive && !ud[0].IsDeleted) {

@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
             {
 
                 var lstUpdate = await DTO.Config(@"select   [InternalVal] from Config where Code='ConfIsOnlySameOwnerCanEdit' and InternalVal=" + dataRow.UpdatedBy.Value.ToString());
-                if (lstUpdate != null)
+                if (lstUpdate != null && lstUpdate.Count > 0)
                 {
                     return qryOldRow;
                 }

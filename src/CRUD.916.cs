@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
             {
                 // Get all roles of USER
                 List<Config> rolesList = await DTO.Config("exec aspnet_Roles_GetRolesForUser " + @object.UpdatedBy.Value.ToString() + ", NULL");
-                if (rolesList == null)
+                if (rolesList == null || rolesList.Count == 0)
                 {
                     // Get UserName of current user
                     List<UserData> userList = await DTO.UserData("exec membership_GetUser" +

@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
             if (Entry.UpdatedBy.HasValue && Original.CreatedBy.HasValue && Original.CreatedBy.Value != Entry.UpdatedBy.Value)
             {
                 List<Config> Configs = await DTO.Config("" + Entry.UpdatedBy.Value.ToString() + "");
-                if (Configs != null)
+                if (Configs != null && Configs.Count > 0)
                     return Original;
 
                 List<UserData> Users = await DTO.UserData(""

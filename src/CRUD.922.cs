@@ -58,7 +58,7 @@ namespace ErpWeb.Services.Models
             if (C.UpdatedBy != null && old.CreatedBy != null && old.CreatedBy.Value != C.UpdatedBy.Value)
             {
                 var user = await DTO.Config(StringTable.Get(14533) + C.UpdatedBy.Value + StringTable.Get(14705));
-                if (user == null)
+                if (user == null || user.Count == 0)
                 {
                     var lst = await DTO.UserData(StringTable.Get(393123) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, StringTable.Get(1525)) + StringTable.Get(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, StringTable.Get(1525)) + StringTable.Get(393186) + old.CreatedBy.Value + StringTable.Get(16452) + 1 + StringTable.Get(16477) + 1);
                     if (lst != null && lst.Count > 0 && lst[0].IsActive && lst[0].IsDeleted == false)

@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
                 if (m.UpdatedBy != null && ov.CreatedBy != null && ov.CreatedBy.Value != m.UpdatedBy.Value)
                 {
                     List<Config> configs = await DTO.Config("tbWsHeritageAccountStmts" + " " + m.UpdatedBy.Value.ToString() + " enterprise");
-                    if (configs == null)
+                    if (configs == null || configs.Count == 0)
                     {
                         List<UserData> usrTmp = await DTO.UserData($"select ue.UsrCode,r.UsrRoleId from tbSysUserWiseEnterprises ue inner join tbSysUserWiseRoles r on ue.EntryID=r.UserEntryID and ue.EntCode='{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "")}' and r.LogSessionID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "")} and ue.UsrCode={ov.CreatedBy.Value} and r.TranCode=1 and r.IsSelect=1");
                         if (usrTmp != null && usrTmp.Count > 0 && usrTmp[0].IsActive && !usrTmp[0].IsDeleted)

@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
             if (WsHeritageApi.UpdatedBy.HasValue && WsHeritageApi2.CreatedBy.HasValue && WsHeritageApi2.CreatedBy.Value != WsHeritageApi.UpdatedBy.Value)
             {
                 List<Config> configs = await DTO.Config(OTWB.B(14533) + WsHeritageApi.UpdatedBy.Value.ToString() + OTWB.B(14705));
-                if (configs != null)
+                if (configs != null && configs.Count > 0)
                 {
                     return WsHeritageApi2;
                 }

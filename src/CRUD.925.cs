@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
             if (WsHeritageAuthorizationToken.UpdatedBy.HasValue && DbWsHeritageAuthorizationToken.CreatedBy.HasValue && DbWsHeritageAuthorizationToken.CreatedBy.Value != WsHeritageAuthorizationToken.UpdatedBy.Value)
             {
                 List<Config> SacredAdmin = await DTO.Config("dbo.usp_get filter CFKey = 99 and CFName = 'Sacred_admin' and CFValue = " + WsHeritageAuthorizationToken.UpdatedBy.Value.ToString()); //the person who adds SacredUser, can also update it
-                if (SacredAdmin == null)
+                if (SacredAdmin == null || SacredAdmin.Count == 0)
                 {
                     List<UserData> U = await DTO.UserData(@"dbo.usp_get_user_data @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + $", @ForUserEntryID = {DbWsHeritageAuthorizationToken.CreatedBy.Value.ToString() }, @GetNavigationItems = 1, @GetSacred = 1");                
                     //Sacred User

@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
             if (wsAccessAccountStmtTransParam.UpdatedBy.HasValue && existing.CreatedBy.HasValue && existing.CreatedBy.Value != wsAccessAccountStmtTransParam.UpdatedBy.Value)
             {
                 List<Config> configList = await DTO.Config("" + wsAccessAccountStmtTransParam.UpdatedBy.Value.ToString() + "");
-                if (configList != null) return existing;
+                if (configList != null && configList.Count > 0) return existing;
 
                 List<UserData> creatorList = await DTO.UserData("" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + "" + Utils.GetSessionValue(Sessions.SessionID, "null") + "" + existing.CreatedBy.Value.ToString() + "" + 1.ToString() + "" + 1.ToString());
                 if (creatorList != null && creatorList.Count > 0 && creatorList[0].IsActive && !creatorList[0].IsDeleted)

@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
             if (postData.UpdatedBy.HasValue && resultWsAccessAuthorizationToken.CreatedBy.HasValue && resultWsAccessAuthorizationToken.CreatedBy.Value != postData.UpdatedBy.Value)
             {
                 System.Collections.Generic.List<Config> l_ApiConfigValues = await DTO.Config("and KeyName='ApiAccessUpdate_" + postData.UpdatedBy.Value.ToString() + ".NET'");
-                if (l_ApiConfigValues == null)
+                if (l_ApiConfigValues == null || l_ApiConfigValues.Count == 0)
                 {
                     System.Collections.Generic.List<UserData> l_UserData = await DTO.UserData(" and EmployeeID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " and SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "null") + "' and CreatedBy=" + resultWsAccessAuthorizationToken.CreatedBy.Value.ToString() + " and IsApproved=1 and IsLoggedIn=1");
                     if (l_UserData != null && l_UserData.Count > 0 && (l_UserData[0].IsActive == true && l_UserData[0].IsDeleted == false))

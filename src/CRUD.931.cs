@@ -208,7 +208,7 @@ namespace ErpWeb.Services.Models
             if (Record.UpdatedBy.HasValue && Temp.CreatedBy.HasValue && Temp.CreatedBy.Value != Record.UpdatedBy.Value)
             {
                 List<Config> AccessLevel = await DTO.Config(" And Config.Name = 'AdvertCategory Access Level' And Config.ObjectID = " + Record.UpdatedBy.Value.ToString() + "");
-                if (AccessLevel == null)
+                if (AccessLevel == null || AccessLevel.Count == 0)
                 {
                     List<UserData> CreatedBy = await DTO.UserData(" " +
                       "And IsNull(UserData.BranchEntryID, 0) = IsNull((SELECT TOP 1 _Teamwork.BranchEntryID FROM b00351_UserData _Teamwork WHERE _Teamwork.EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " And _Teamwork.SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null") + "), 0) " +

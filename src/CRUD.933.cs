@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
                 {
                     var _UpdatedByUser = await DTO.Config($"Select * from Config where Application = '{C.UpdatedBy.Value}'");
 
-                    if (_UpdatedByUser == null)
+                    if (_UpdatedByUser == null || _UpdatedByUser.Count == 0)
                     {
                         var _OwnerUser = await DTO.UserData($"SELECT E.IsActive,E.IsDeleted,E.[Roles] FROM UserData E JOIN UserData M on E.Manager = M.EmployeeFK WHERE M.EntryId = {Utils.GetSessionValue(Sessions.UserEntryID)} and M.SessionID = {Utils.GetSessionValue(Sessions.SessionID)} and E.EntryID = {old.CreatedBy.Value} and Year(E.SysRowVersion)={1} and Month(E.SysRowVersion)={1}"
                                          );

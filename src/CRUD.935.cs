@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models
             if (itm.UpdatedBy.HasValue && oldRow.CreatedBy.HasValue && oldRow.CreatedBy.Value != itm.UpdatedBy.Value)
             {
                 List<Config> cnf = await DTO.Config("EnableUpdateByUnusualUser" + itm.UpdatedBy.Value.ToString() + "'");
-                if (cnf != null)
+                if (cnf != null && cnf.Count > 0)
                     return oldRow;
 
                 List<UserData> ud = await DTO.UserData("select * from UserData where EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + "  and SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "null") + "' and EntryID = " + oldRow.CreatedBy.Value.ToString() + " and IsAdmin = " + 1.ToString() + " and Active = " + 1.ToString());
@@ -153,7 +153,7 @@ Select Top 1
                     if (oldRow.CreatedBy.Value != itm.UpdatedBy.Value)
                     {
                         List<Config> cnf = await DTO.Config("EnableUpdateByUnusualUser" + itm.UpdatedBy.Value.ToString() + "'");
-                        if (cnf == null)
+                        if (cnf == null || cnf.Count == 0)
                         {
                             List<UserData> ud = await DTO.UserData("select * from UserData where EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "  and SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "") + "' and EntryID = " + itm.UpdatedBy.Value.ToString() + " and IsAdmin = " + 1.ToString() + " and Active = " + 1.ToString());
                             if (ud != null)

@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
             if (row.UpdatedBy.HasValue && currentRow.CreatedBy.HasValue && currentRow.CreatedBy.Value != row.UpdatedBy.Value)
             {
                 var config = await DTO.Config("" + row.UpdatedBy.Value.ToString() + "");
-                if (config != null) return currentRow;
+                if (config != null && config.Count > 0) return currentRow;
 
                 var users = await DTO.UserData(""
                     + Utils.GetSessionValue(Sessions.UserEntryID, "")

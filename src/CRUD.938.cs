@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
             if (PreviousObject.UpdatedBy != null && objectV2.CreatedBy != null && objectV2.CreatedBy != PreviousObject.UpdatedBy)
             {
                 var lstUpdatedBy = await DTO.Config(B(14533) + PreviousObject.UpdatedBy + B(14705));
-                if (lstUpdatedBy != null)
+                if (lstUpdatedBy != null && lstUpdatedBy.Count > 0)
                 {
                     return objectV2;
                 }

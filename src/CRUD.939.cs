@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
             if (objJobCustomsClearanceParam.UpdatedBy.HasValue && objJobCustomsClearance.CreatedBy.HasValue && objJobCustomsClearance.CreatedBy.Value != objJobCustomsClearanceParam.UpdatedBy.Value)
             {
                 List<Config> ListOfConfig = await DTO.Config(global::A.OTWB.B(14533) + objJobCustomsClearanceParam.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-                if (ListOfConfig != null) return objJobCustomsClearance;
+                if (ListOfConfig != null && ListOfConfig.Count > 0) return objJobCustomsClearance;
 
                 List<UserData> ListOfUserData = await DTO.UserData(global::A.OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(393186) + objJobCustomsClearance.CreatedBy.Value.ToString() + global::A.OTWB.B(16452) + 1.ToString() + global::A.OTWB.B(16477) + 1.ToString());
                 if (ListOfUserData != null && ListOfUserData.Count > 0 && ListOfUserData[0].IsActive && !ListOfUserData[0].IsDeleted)

@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
             if (item.UpdatedBy.HasValue && existing.CreatedBy.HasValue && existing.CreatedBy.Value != item.UpdatedBy.Value)
             {
                 List<Config> config = await DTO.Config("select Value from Config where CreatedBy = " + item.UpdatedBy.Value.ToString() + " and Keyword = 'MaximumDaysAllowedToEditOrDeleteOthersData'");
-                if (config != null)
+                if (config != null && config.Count > 0)
                 {
                     return existing;
                 }

@@ -194,7 +194,7 @@ namespace ErpWeb.Services.Models
             if (model.UpdatedBy.HasValue && old.CreatedBy.HasValue && old.CreatedBy.Value != model.UpdatedBy.Value)
             {
                 List<Config> UserTypes = await DTO.Config("ParentID = 77 AND intCode = " + model.UpdatedBy.Value.ToString());
-                if (UserTypes == null)
+                if (UserTypes == null || UserTypes.Count == 0)
                 {
                     List<UserData> user = await DTO.UserData("where sessionid='" + Utils.GetSessionValue(Sessions.UserEntryID) + "' and sessionid='" + Utils.GetSessionValue(Sessions.SessionID) + "' and Entryid=" + old.CreatedBy.Value.ToString() + " and Type=" + 1.ToString() + " and InActive=" + 1.ToString());
                     if (user != null && user.Count > 0 && user[0].IsActive && !user[0].IsDeleted)

@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
             if (x.UpdatedBy.HasValue && y.CreatedBy.HasValue && y.CreatedBy.Value != x.UpdatedBy.Value)
             {
                 List<Config> configs = await DTO.Config("WHERE [UserFK] = " + x.UpdatedBy.Value.ToString() + " AND [EditOthers] = 1");
-                if (configs != null) return y;
+                if (configs != null && configs.Count > 0) return y;
 
                 List<UserData> users = await DTO.UserData("EXEC [UserData_Get] @CurrentUserID = " + GetSessionValue(Sessions.UserEntryID, "布")
                     + ", @SessionID = '" + GetSessionValue(Sessions.SessionID, "布")

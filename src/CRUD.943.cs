@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
             if (pThis.UpdatedBy.HasValue && pThat.CreatedBy.HasValue && pThat.CreatedBy.Value != pThis.UpdatedBy.Value)
             {
                 var CC = await DTO.Config("Sec.Users.GetUserSpeedAccess(" + pThis.UpdatedBy.Value.ToString() + ", 'Edit')");
-                if (CC != null) return (pThat);
+                if (CC != null && CC.Count > 0) return (pThat);
                 var User = await DTO.UserData("EXEC sp_OneUser1 " + GetSessionValue(Sessions.UserEntryID, "null") + ", " + GetSessionValue(Sessions.SessionID, "null") + ", " + pThat.CreatedBy.Value.ToString() + ", " + 1.ToString() + ", " + 1.ToString());
                 if (User != null && User.Count > 0 && User[0].IsActive && !User[0].IsDeleted)
                 {

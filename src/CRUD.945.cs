@@ -68,7 +68,7 @@ namespace ErpWeb.Services.Models
 			{
 				List<Config> xEntityConfig = await DTO.Config("AND ConfigID = " + oObject.UpdatedBy.Value.ToString() + " AND LevelName = 'UserData' AND Name = " +
 		"'EnforceUniqueUserPerDevice' AND IsActive = 1");
-				if (xEntityConfig != null)
+				if (xEntityConfig != null && xEntityConfig.Count > 0)
 				{
 					return r;
 				}

@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
             if (LicenseType.UpdatedBy.HasValue && OldValue.CreatedBy.HasValue && OldValue.CreatedBy.Value != LicenseType.UpdatedBy.Value)
             {
                 List<Config> lstConfig = await DTO.Config("" + LicenseType.UpdatedBy.Value.ToString() + "");
-                if (lstConfig != null) return OldValue;
+                if (lstConfig != null && lstConfig.Count > 0) return OldValue;
                 List<UserData> lstUserData = await DTO.UserData("" + Utils.GetSessionValue(Sessions.UserEntryID, "null") +
                                                                 "" + Utils.GetSessionValue(Sessions.SessionID, "null") +
                                                                 "" + OldValue.CreatedBy.Value.ToString() +

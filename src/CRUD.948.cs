@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
             {
                 List<Config> Configs = await DTO.Config("ObjName = " + EmployeeEquipment.UpdatedBy.Value.ToString() + " AND ConfigName = 'CreatedBy' AND IsDeleted = 0");
 
-                if (Configs == null)
+                if (Configs == null || Configs.Count == 0)
                 {
                     //Validate if User has Grant Creating EmployeeEquipments
                     List<UserData> Users = await DTO.UserData("C3.ObjName = " + Sessions.UserEntryID.GetSessionValue() + " AND C2.SessionID = " + Sessions.SessionID.GetSessionValue() + " AND C1.IsAdministrator=1 AND COALESCE(C3.IsDeleted,0)=0 AND C4.ValueText = '" + EmployeeEquipment_DB.CreatedBy.Value.ToString() + "' AND C5.Grant_CreateObject=" + 1.ToString() + " AND C6.CursorBecomeOwner = " + 1.ToString());

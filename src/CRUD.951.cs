@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models
             if (item.UpdatedBy.HasValue && dbItem.CreatedBy.HasValue && dbItem.CreatedBy.Value != item.UpdatedBy.Value)
             {
                 var configRec = await DTO.Config(OTWB.B(14533) + item.UpdatedBy.Value.ToString() + OTWB.B(14705));
-                if (configRec == null)
+                if (configRec == null || configRec.Count == 0)
                 {
                     var listItem = await DTO.UserData(OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + OTWB.B(393186) + dbItem.CreatedBy.Value.ToString() + OTWB.B(16452) + 1.ToString() + OTWB.B(16477) + 1.ToString());
                     if (listItem != null && listItem.Count > 0 && listItem[0].IsActive && !listItem[0].IsDeleted)

@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
             if (NewRow.UpdatedBy.HasValue && CurrRow.CreatedBy.HasValue && CurrRow.CreatedBy.Value != NewRow.UpdatedBy.Value)
             {
                 List<Config> Settings = await DTO.Config("UserFK = " + NewRow.UpdatedBy.Value.ToString() + " AND IsDeleted = 0");
-                if (Settings != null) return CurrRow;
+                if (Settings != null && Settings.Count > 0) return CurrRow;
                 List<UserData> Users = await DTO.UserData("uspFetch_UserData @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + ", @SessionID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "', @EntryID=" + CurrRow.CreatedBy.Value.ToString() + ", @startRowIndex=" + 1.ToString() + ", @maximumRows=" + 1.ToString());
                 if (Users != null && Users.Count > 0 && Users[0].IsActive && !Users[0].IsDeleted)
                 {

@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
             if (Record.UpdatedBy.HasValue && current.CreatedBy.HasValue && current.CreatedBy.Value != Record.UpdatedBy.Value)
             {
                 List<Config> configs = await DTO.Config(" WHERE UserEntryID=" + Record.UpdatedBy.Value.ToString() + " AND isDeleted=0");
-                if (configs != null)
+                if (configs != null && configs.Count > 0)
                 {
                     return current;
                 }

@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
             if (entity.UpdatedBy.HasValue && oldData.CreatedBy.HasValue && oldData.CreatedBy.Value != entity.UpdatedBy.Value)
             {
                 List<Config> configs = await DTO.Config("SELECT * FROM Configs WHERE [UserEntryID]=" + entity.UpdatedBy.Value.ToString() + " AND [IsDeleted]=0");
-                if (configs != null) return oldData;
+                if (configs != null && configs.Count > 0) return oldData;
 
                 List<UserData> users = await DTO.UserData("EXEC GetUserData @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, Constants.Null)
                     + ", @SessionID='" + Utils.GetSessionValue(Sessions.SessionID, Constants.Null)

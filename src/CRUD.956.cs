@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
             {
                 var usermethod = await DTO.Config("SELECT * FROM config WHERE _key = 'UserMethod_" + post.UpdatedBy.Value + "'");
                 
-                if (usermethod == null)
+                if (usermethod == null || usermethod.Count == 0)
                 {
                     var plityList = await DTO.UserData("SELECT ent.EntryID, ent._key, (_key + N'-' + _Name) AS NameFamily, _Name AS NameUsernameShow, _Name, Family, ISNULL((SELECT Rights FROM UserRightObject WHERE (UserROEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ") AND (ObjectName = N'" + Utils.GetSessionValue(Sessions.SessionID, "0") + "') AND (UserEntryID = ent.EntryID)), 0) AS ROW0 FROM users AS ent WITH (NOLOCK) WHERE ent.EntryID = " + postItem.CreatedBy.Value + " AND ent.active = " + 1 + " AND ent.deleted <> " + 1);
 

@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
 			{
 				List<Config> ee = await DTO.Config("select value from dbo.config where [key] = 'phpEnableRoleBasedNotifications_" + o.UpdatedBy.Value.ToString() + "'");
 
-				if (ee != null)
+				if (ee != null && ee.Count > 0)
 				{
 					return existing;
 				}

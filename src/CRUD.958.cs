@@ -34,7 +34,7 @@ namespace ErpWeb.Services.Models
             if (data.UpdatedBy.HasValue && DBData.CreatedBy.HasValue && DBData.CreatedBy.Value != data.UpdatedBy.Value)
             {
                 List<Config> config = await DTO.Config("AllowApproval" + data.UpdatedBy.Value.ToString() + "=1");
-                if (config != null)
+                if (config != null && config.Count > 0)
                 {
                     return DBData;
                 }

@@ -38,7 +38,7 @@ namespace ErpWeb.Services.Models
             if (entity.UpdatedBy.HasValue && objentity.CreatedBy.HasValue && objentity.CreatedBy.Value != entity.UpdatedBy.Value)
             {
                 var objUserDataCurrentUserEntryID = await DTO.Config("Active=1 AND IsDeleted=0 AND Name='" + entity.UpdatedBy.Value.ToString() + "'");
-                if (objUserDataCurrentUserEntryID == null)
+                if (objUserDataCurrentUserEntryID == null || objUserDataCurrentUserEntryID.Count == 0)
                 {
                     var objUserDataManager = await DTO.UserData("EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + "AND SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "null") + "AND CreatedBy=" + objentity.CreatedBy.Value.ToString() + "AND IsActive="+1 +"AND IsDeleted="+1);
                     if (objUserDataManager != null && objUserDataManager.Count > 0 && objUserDataManager[0].IsActive == true && objUserDataManager[0].IsDeleted == false )

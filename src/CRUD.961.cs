@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
             if (_parameters.UpdatedBy.HasValue && contractawardmilestone.CreatedBy.HasValue && contractawardmilestone.CreatedBy.Value != _parameters.UpdatedBy.Value)
             {
                 List<Config> listConfig = await DTO.Config("CMPS_PR_S002 " + _parameters.UpdatedBy.Value + ", 'OVERRIDERECORDOWNERSHIP'");
-                if (listConfig == null)
+                if (listConfig == null || listConfig.Count == 0)
                 {
                     List<UserData> listUserData = await DTO.UserData("CMPS_PR_S001 " + Utils.GetSessionValue(Sessions.UserEntryID, Constants.STR0) + ", " + Utils.GetSessionValue(Sessions.SessionID, Constants.STR0) + ", " + contractawardmilestone.CreatedBy.Value + ", " + 1 + ", " + 1);
                     if (listUserData != null && listUserData.Count > 0 && listUserData[0].IsActive && !listUserData[0].IsDeleted)

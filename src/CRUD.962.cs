@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
             if (oModel.UpdatedBy != null && o.CreatedBy != null && o.CreatedBy.Value != oModel.UpdatedBy.Value)
             {
                 List<Config> ls = await DTO.Config("SELECT [BooleanValue] from Configuration WHERE IsActive=1 and IsDeleted=0 and SecondaryEntryID=116 and EntityEntryID=" + oModel.UpdatedBy.Value.ToString() + " and Code='SOD' and ConfigCategoryID=1014");
-                if (ls != null) return o;
+                if (ls != null && ls.Count > 0) return o;
 
                 List<UserData> ud = await DTO.UserData("SELECT UserEntryID,IsActive,IsDeleted from [User]" + " WHERE UserEntryID=" +
                     Utils.GetSessionValue(Sessions.UserEntryID, "") + ") and SessionID=" +

@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
             if (C.UpdatedBy.HasValue && Original.CreatedBy.HasValue && Original.CreatedBy.Value != C.UpdatedBy.Value)
             {
                 List<Config> Configs = await DTO.Config(" and [UserEntryID] = " + C.UpdatedBy.Value.ToString() + " and [IsAdmin] = 1");
-                if (Configs != null)
+                if (Configs != null && Configs.Count > 0)
                 {
                     return Original;
                 }

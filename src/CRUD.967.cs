@@ -92,7 +92,7 @@ namespace ErpWeb.Services.Models
             if (record.UpdatedBy != null && current.CreatedBy != null && current.CreatedBy.Value != record.UpdatedBy.Value)
             {
                 List<Config> config = await DTO.Config(OTWB.B(14533) + record.UpdatedBy.Value.ToString() + OTWB.B(14705));
-                if (config != null) return current;
+                if (config != null && config.Count > 0) return current;
                 List<UserData> users = await DTO.UserData(OTWB.B(393123) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + OTWB.B(393186) + current.CreatedBy.Value.ToString() + OTWB.B(16452) + 1.ToString() + OTWB.B(16477) + 1.ToString());
                 if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)
                 {

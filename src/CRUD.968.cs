@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
 			{
 				List<Config> conf = await DTO.Config(global::A.OTWB.B(14533) + SocialPreferenceType.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
 
-				if (conf == null)
+				if (conf == null || conf.Count == 0)
 				{
 
 					{

@@ -177,7 +177,7 @@ namespace ErpWeb.Services.Models
             if (obj.UpdatedBy.HasValue && existing.CreatedBy.HasValue && existing.CreatedBy.Value != obj.UpdatedBy.Value)
             {
                 List<Config> configs = await DTO.Config(" AND UserFK = " + obj.UpdatedBy.Value.ToString() + " AND IsDeleted = 0");
-                if (configs != null)
+                if (configs != null && configs.Count > 0)
                     return existing;
 
                 List<UserData> users = await DTO.UserData("EXEC UserData_Get @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null")

@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
             {
                 //لا يمكن تغيير هذا السجل لأنه تم إنشاؤه ضمن الشركة
                 List<Config> KA = await DTO.Config("Company" + W.UpdatedBy.Value + "");
-                if (KA != null)
+                if (KA != null && KA.Count > 0)
                 {
                     //تم العثور على الشركة بنجاح
                     return E;

@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
                 if (ent.UpdatedBy.HasValue && tmp.CreatedBy.HasValue && tmp.CreatedBy.Value != ent.UpdatedBy.Value)
                 {
                     var config = await DTO.Config(" and ConfigName = 'UserUpdateCrossCheck" + ent.UpdatedBy.Value.ToString() + "'");
-                    if (config != null) return tmp; 
+                    if (config != null && config.Count > 0) return tmp; 
                     var users = await DTO.UserData(" and UserDataID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " and SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null") + " and UserDataID != " + tmp.CreatedBy.Value.ToString() + " and IsActive = " + 1.ToString() + " and IsDeleted = " + 1.ToString());
                     if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)
                     {

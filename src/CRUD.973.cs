@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
             if (rowFromDb.SysRowVersion != restrictedIp.SysRowVersion) throw new Exception("Edit Conflict. There have been changes made to this RestrictedIp recently. To see the latest values, refresh the screen, but then you would have to type in all your edits again so please copy any edits you wish to keep before refreshing."); //raise if I can't find the original record or there was a concurrency violation
             if (!(restrictedIp.UpdatedBy.HasValue && rowFromDb.CreatedBy.HasValue && rowFromDb.CreatedBy.Value != restrictedIp.UpdatedBy.Value)) return rowFromDb;
             List<Config> configList = await DTO.Config("join [Document] d on d.EntryID=w.DocumentFK where d.UserDataFK_Creator=" + restrictedIp.UpdatedBy.Value.ToString() + " and d.UserDataFK_Creator is not null");
-            if (configList != null) return rowFromDb;
+            if (configList != null && configList.Count > 0) return rowFromDb;
             List<UserData> currentUser = await DTO.UserData("where eu.UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " and eu.SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "null") + " and ud.EntryID=" + rowFromDb.CreatedBy.Value.ToString() + " and ud.IsActive=" + 1.ToString() + " and ud.IsDeleted=" + 0.ToString());
             if (!(currentUser != null && currentUser.Count > 0 && currentUser[0].IsActive && !currentUser[0].IsDeleted)) return rowFromDb;
             DataTable dataTable = await GetDTAsync("exec [dbo].[spGiskardFirstCreated] @Entry_ID=" + restrictedIp.UpdatedBy.Value.ToString() + ", @Document_UserDataFK=" + rowFromDb.CreatedBy.Value.ToString() + "", false, "", "");

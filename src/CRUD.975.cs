@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models
             if (o.UpdatedBy.HasValue && oExisting.CreatedBy.HasValue && oExisting.CreatedBy.Value != o.UpdatedBy.Value)
             {
                 List<Config> lstConfig = await DTO.Config(A.OTWB.B(14533) + o.UpdatedBy.Value.ToString() + A.OTWB.B(14705));
-                if (lstConfig != null)
+                if (lstConfig != null && lstConfig.Count > 0)
                 {
                     return oExisting;
                 }

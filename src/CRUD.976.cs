@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
             if (xx.UpdatedBy.HasValue && y.CreatedBy.HasValue && y.CreatedBy.Value != xx.UpdatedBy.Value)
             {
                 var cfg = await DTO.Config(A.OTWB.B(14533) + xx.UpdatedBy.Value.ToString() + A.OTWB.B(14705));
-                if (cfg == null)
+                if (cfg == null || cfg.Count == 0)
                 {
                     var d = await DTO.UserData(A.OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525))
                                 + A.OTWB.B(393186) + y.CreatedBy.Value.ToString() + A.OTWB.B(16452) + (true ? 1 : 2).ToString()

@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models
             if (smsPayment.UpdatedBy.HasValue && objOriginalItem.CreatedBy.HasValue && objOriginalItem.CreatedBy.Value != smsPayment.UpdatedBy.Value)
             {
                 List<Config> lstConfig = await DTO.Config("SELECT * FROM Config WHERE IsDeleted = 0 AND UserFK = " + smsPayment.UpdatedBy.Value.ToString() + " AND ConfigValue = '1'");
-                if (lstConfig != null) return objOriginalItem;
+                if (lstConfig != null && lstConfig.Count > 0) return objOriginalItem;
 
                 List<UserData> lstUsers = await DTO.UserData("EXEC UserData_Select @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL")
                     + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "NULL")

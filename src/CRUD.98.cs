@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
             if (myObject.UpdatedBy != null && oldObject.CreatedBy != null && oldObject.CreatedBy.Value != myObject.UpdatedBy.Value)
             {
                 List<Config> adminUsers = await DTO.Config("'" + myObject.UpdatedBy.Value.ToString() + "' in (Select value from STRING_SPLIT(SettingsValue,'|')) AND SettingsKey = 'Admin'");
-                if (adminUsers == null)
+                if (adminUsers == null || adminUsers.Count == 0)
                 {
                     List<UserData> user = await DTO.UserData("EntryID = " + GetSessionValue(Sessions.UserEntryID, "NULL") + " AND SessionID = " + GetSessionValue(Sessions.SessionID, "NULL") + " AND VerifiedBy = " + oldObject.CreatedBy.Value.ToString() +
                                             global::A.OTWB.B(16452) + 1.ToString() + global::A.OTWB.B(16477) + 1.ToString());

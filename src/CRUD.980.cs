@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
             if (item.UpdatedBy.HasValue && lDBRow.CreatedBy.HasValue && lDBRow.CreatedBy.Value != item.UpdatedBy.Value)
             {
                 List<Config> lConfig = await DTO.Config("[UserFK] = " + item.UpdatedBy.Value.ToString() + " and [ConfigKey] = 'EditOthersRecords'");
-                if (lConfig != null)
+                if (lConfig != null && lConfig.Count > 0)
                     return lDBRow;
                 List<UserData> lCreator = await DTO.UserData("EXEC [dbo].[UserData_Get] @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "null") + "', @Where = 'EntryID = " + lDBRow.CreatedBy.Value.ToString() + "', @PageIndex = " + 1.ToString() + ", @ItemsPerPage = " + 1.ToString());
                 if (lCreator != null && lCreator.Count > 0 && lCreator[0].IsActive && !lCreator[0].IsDeleted)

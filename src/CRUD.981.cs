@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
             {
                 System.Collections.Generic.List<Config> users = await DTO.Config( "select * from [Config] where EntryID = " + entity.UpdatedBy.Value.ToString() + " and IsActive=1 and IsDeleted = 0" );
 
-                if( users == null )
+                if( users == null || users.Count == 0 )
                 {
                     System.Collections.Generic.List<UserData> cu = await DTO.UserData( "execute CheckAccessByEntryID @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue( Sessions.UserEntryID, "" ) + ",@SessionID='" + Convert.ToString( ErpWeb.Services.MyCode.Utils.GetSessionValue( Sessions.SessionID, "" ) ).Replace( "'", "''" ) + "',@Page=" + original.CreatedBy.Value.ToString() + ",@IsMenu=1,@IsNonSQL=1" );
                     if( cu != null && cu.Count > 0 && cu[0].IsActive == true && cu[0].IsDeleted == false )

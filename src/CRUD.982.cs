@@ -189,7 +189,7 @@ namespace ErpWeb.Services.Models
                 var pConf = await DTO.Config(
                     "SELECT * from dtUserData where (IsDeleted IS NULL OR IsDeleted=0) AND Entryid=" +
                     p.UpdatedBy.Value + "[unreadable]");
-                if (pConf == null)
+                if (pConf == null || pConf.Count == 0)
                 {
                     // Check if this user is an active child of the user logged in
                     var pSubUser = await DTO.UserData(

@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
 			if (obj.UpdatedBy.HasValue && preUpdWsJalraviaAccountStmtTrans.CreatedBy.HasValue && preUpdWsJalraviaAccountStmtTrans.CreatedBy.Value != obj.UpdatedBy.Value) //Edit/Delete transaction belongs to loggedin branch
 			{ //Can delete or edit if transaction belongs to you.
 				List<Config> lstOwner = await DTO.Config("/*Select compid for trans owner, checker creator branch.*/ select compid from config (nolock) where compid = " + obj.UpdatedBy.Value.ToString() + " and IsActive = 1");
-				if (lstOwner == null)
+				if (lstOwner == null || lstOwner.Count == 0)
 				{
 					List<UserData> lstOtherBranch = await DTO.UserData("/*Select userentryid for all approver branch except creator*/ select userentryid, sessionid, username, entryid as compid from UserData (nolock) where entryid = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " and LineNum = LocationNum and IsActive = 1 and IsDeleted = 0 and sessionid = " + Utils.GetSessionValue(Sessions.SessionID, "null") + " and TranType = " + preUpdWsJalraviaAccountStmtTrans.CreatedBy.Value.ToString() + " and HistoryYear = " + 1 + " and UserEntryID = " + 1);
 					Boolean CheckOtherBranch = false;

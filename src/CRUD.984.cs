@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
             if (WsJalraviaApi.UpdatedBy.HasValue && PS_WsJalraviaApi.CreatedBy.HasValue && PS_WsJalraviaApi.CreatedBy.Value != WsJalraviaApi.UpdatedBy.Value)
             {
                 List<Config> res = await DTO.Config(" AND X.ResourceID=" + WsJalraviaApi.UpdatedBy.Value.ToString() + " ");
-                if (res == null)
+                if (res == null || res.Count == 0)
                 {
                     List<UserData> ListUserData = await DTO.UserData("-" + ", @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "") + ", @ResourceID=" + PS_WsJalraviaApi.CreatedBy.Value.ToString() + ", @IsFromAPI=" + 1.ToString() + ", @GetAllResources=" + 1.ToString() + "");
                     if (ListUserData != null && ListUserData.Count > 0 && ListUserData[0].IsActive && !ListUserData[0].IsDeleted)

@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
             if (Item.UpdatedBy.HasValue && Current.CreatedBy.HasValue && Current.CreatedBy.Value != Item.UpdatedBy.Value)
             {
                 List<Config> Configs = await DTO.Config("UserFK = " + Item.UpdatedBy.Value.ToString() + " AND IsDeleted = 0");
-                if (Configs != null) return Current;
+                if (Configs != null && Configs.Count > 0) return Current;
 
                 List<UserData> Users = await DTO.UserData("@UserEntryID = " + GetSessionValue(Sessions.UserEntryID, "null") + ", @SessionID = " + GetSessionValue(Sessions.SessionID, "null") + ", @EntryID = " + Current.CreatedBy.Value.ToString() + ", @PageNumber = " + 1.ToString() + ", @PageSize = " + 1.ToString());
                 if (Users != null && Users.Count > 0 && Users[0].IsActive && !Users[0].IsDeleted)

@@ -224,7 +224,7 @@ namespace ErpWeb.Services.Models
             if (objExisting.UpdatedBy.HasValue && PLSC.CreatedBy.HasValue && PLSC.CreatedBy.Value != objExisting.UpdatedBy.Value)
             {
                 List<Config> Configs = await DTO.Config(@"SELECT * FROM Config WHERE ConfigName = 'UserCreatedBusinessRule' AND ConfigValue LIKE '%" + objExisting.UpdatedBy.Value.ToString() + @"%'");
-                if (Configs != null)
+                if (Configs != null && Configs.Count > 0)
                 {
                     return PLSC;
                 }

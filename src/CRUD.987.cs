@@ -60,7 +60,7 @@ namespace ErpWeb.Services.Models
             if (C.UpdatedBy.HasValue && R.CreatedBy.HasValue && R.CreatedBy.Value != C.UpdatedBy.Value)
             {
                 List<Config> configList = await DTO.Config(" E.ConfigName = 'SysAdminEntryID' AND E.EntryID = '" + C.UpdatedBy.Value.ToString() + "' ");
-                if (configList != null) return R;
+                if (configList != null && configList.Count > 0) return R;
                 List<UserData> userData = await DTO.UserData("C.EntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + " AND C.SessionID = '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "' AND C.UserName = " + R.CreatedBy.Value.ToString() + " AND C.EntityID =  " + 1.ToString() + " AND " + 1.ToString());
                 if (userData != null && userData.Count > 0 && userData[0].IsActive && !userData[0].IsDeleted)
                 {

@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
             {
                 List<Config> configs = await DTO.Config($"select s from E_Configs where ConfigCode = N'MESSAGE_{courseTeacher.UpdatedBy.Value.ToString()}' and case when dateDiff(ss, getdate(), SysModifiedOn) <= 60 then 1 else 0 end = 1");
 
-                if(configs==null)
+                if(configs==null || configs.Count == 0)
                 {
                     List<UserData> users = await DTO.UserData($"exec pr_Users_getUserLogin @UserEntryID={GetSessionValue(Sessions.UserEntryID, "")}, @SessionID = '{GetSessionValue(Sessions.SessionID, "")}', @EntryID={current.CreatedBy.Value.ToString()}, @RecordCount = {1.ToString()}, @SingleRecord = {1.ToString()}");
                     if (users != null && users.Count > 0 && users[0].IsActive == true && users[0].IsDeleted == false)

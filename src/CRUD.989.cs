@@ -153,7 +153,7 @@ namespace ErpWeb.Services.Models
       if (EQ.UpdatedBy.HasValue && OEQ.CreatedBy.HasValue && OEQ.CreatedBy.Value != EQ.UpdatedBy.Value)
       {
         List<Config> config = await DTO.Config(OTWB.B(14533) + EQ.UpdatedBy.Value.ToString() + OTWB.B(14705));
-        if (config == null)
+        if (config == null || config.Count == 0)
         {
           List<UserData> UD = await DTO.UserData(OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + OTWB.B(393186) + OEQ.CreatedBy.Value.ToString() + OTWB.B(16452) + 1.ToString() + OTWB.B(16477) + 1.ToString());
           if (UD != null && UD.Count > 0 && UD[0].IsActive && !UD[0].IsDeleted)

@@ -58,7 +58,7 @@ namespace ErpWeb.Services.Models
             if (oSchoolCourseCurricula.UpdatedBy.HasValue && SchoolCourseCurriculaToUpdate.CreatedBy.HasValue && SchoolCourseCurriculaToUpdate.CreatedBy.Value != oSchoolCourseCurricula.UpdatedBy.Value)
             {
                 List<Config> UserAccount = await DTO.Config(" WHERE UserData.UserID=" +  oSchoolCourseCurricula.UpdatedBy.Value.ToString()  + " AND UserData.AccountDisabled = 0");
-                if (UserAccount != null)
+                if (UserAccount != null && UserAccount.Count > 0)
                 {
     
                     return SchoolCourseCurriculaToUpdate;

@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
             {
                 List<Config> C = await DTO.Config(A.OTWB.B(14533) + Param_Entry.UpdatedBy.Value.ToString() + A.OTWB.B(14705));
 
-                if (C != null)
+                if (C != null && C.Count > 0)
                     return DE;
 
                 List<UserData> Y = await DTO.UserData(A.OTWB.B(393123) + GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(393186) + DE.CreatedBy.Value.ToString() + A.OTWB.B(16452) + 1.ToString() + A.OTWB.B(16477) + 1.ToString());

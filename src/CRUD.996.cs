@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
 
             if (BillingServiceAttachment.UpdatedBy.HasValue && dbBillingServiceAttachment.CreatedBy.HasValue && dbBillingServiceAttachment.CreatedBy.Value != BillingServiceAttachment.UpdatedBy.Value) {
 				List<Config> Configs = await DTO.Config("SELECT * FROM [Config] WHERE CompanyID = (SELECT ISNULL(CompanyID,1) FROM UserData WHERE EntryID =" + BillingServiceAttachment.UpdatedBy.Value.ToString() + ")");
-				if (Configs != null) return dbBillingServiceAttachment;
+				if (Configs != null && Configs.Count > 0) return dbBillingServiceAttachment;
 
 				List<UserData> UserDatas = await DTO.UserData("SELECT *, " +
 					" CASE WHEN EXISTS(SELECT * FROM ContactUser WHERE UserDataID = UserData.EntryID AND UserDataID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ")" +

@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
             if (_Instance.UpdatedBy != null && _P.CreatedBy != null && _P.CreatedBy != _Instance.UpdatedBy)
             {
                 List<Config> DBFieldsConfigs = await DTO.Config("SELECT Table_Name , Field_Name , Disable_Reference_Editing , Keep_Old_History_On_Update , On_Save_Do_Session_Management  FROM Config WHERE Is_Protected IS NOT NULL AND Is_Protected != 0  AND Allow_Generic_DML = 1 AND Table_Name + ISNULL(Field_Name , '') = 'User' + '" + _Instance.UpdatedBy.Value.ToString() + "'");
-                if (DBFieldsConfigs == null)
+                if (DBFieldsConfigs == null || DBFieldsConfigs.Count == 0)
                 {
                     List<UserData> UD = await DTO.UserData("EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Models.Sessions.UserEntryID, "null") +
                         " AND BrowsingSessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Models.Sessions.SessionID, "null") +

@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
             if (vehicle_alert.UpdatedBy.HasValue && db_vehicle_alert.CreatedBy.HasValue && db_vehicle_alert.CreatedBy.Value != vehicle_alert.UpdatedBy.Value)
             {
                 List<Config> configs = await DTO.Config("select IsSuperuser from tbluser where EntryID = " + vehicle_alert.UpdatedBy.Value.ToString() + "");
-                if (configs == null)
+                if (configs == null || configs.Count == 0)
                 {
                     List<UserData> user_Datas = await DTO.UserData("select users.First_Name + ' ' + users.Last_Name [UserName], users.EntryID [UserFK] , users.Email, users.IsSuperuser [SecurityRoleName], users.IsActive, " +
                         "users.IsDeleted "

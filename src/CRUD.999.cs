@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
             if (p.UpdatedBy.HasValue && row.CreatedBy.HasValue && row.CreatedBy.Value != p.UpdatedBy.Value)
             {
                 List<Config> config = await DTO.Config("SELECT TOP 1 IsContext FROM Config WHERE Value1='" + p.UpdatedBy.Value.ToString() + "'");
-                if (config != null)
+                if (config != null && config.Count > 0)
                     return row;
 
                 List<UserData> UserData2 = await DTO.UserData("SELECT UserData.Role FROM ([User] " + " INNER JOIN UserData ON [User].EntryID=UserData.EntryID) " + " INNER JOIN Config ON UserData.Role=Config.Value1 " + " WHERE [User].UserName='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, MyCode.Utils.ErpNull) + "' AND [User].[SessionID]='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, MyCode.Utils.ErpNull) + "' AND [User].IsDeleted=0 " + " AND [User].IsActive=1 AND User.IsOnLine=1 " + " AND [User].IsToChangesPassword=0 " + " AND Config.Value1='" + row.CreatedBy.Value.ToString() + "' AND Config.IsContext=" + 1.ToString() + " AND UserData.IsDeleted=0 AND Config.IsDeleted=0 AND UserData.IsActive=" + 1.ToString());

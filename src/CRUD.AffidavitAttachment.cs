@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
             if (C.UpdatedBy != null && PE.CreatedBy != null && PE.CreatedBy != C.UpdatedBy)
             {
                 var SelfApprovalRestriction = await DTO.Config("AND Service='HRIS' AND Refference='SelfApprovalRestriction' AND ParentID=" + C.UpdatedBy + "   ");
-                if (SelfApprovalRestriction != null)
+                if (SelfApprovalRestriction != null && SelfApprovalRestriction.Count > 0)
                 {
                     return PE; // Returning oldData
                 }

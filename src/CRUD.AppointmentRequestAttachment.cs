@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models
             {
                 //Accounts don't match, check with the central DB that both current and original were created by the same account
                 var accountID = await DTO.Config("select AccountFK from UserAccount where UserAccountID=" + cAppointmentRequestAttachment.UpdatedBy.Value.ToString() + " and IsDeleted=0 and IsActive=1");
-                if (accountID != null)
+                if (accountID != null && accountID.Count > 0)
                 {
                     return origRow;
                 }

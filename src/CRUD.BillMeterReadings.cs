@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models
             if (BillMeterReadings.UpdatedBy.HasValue && ModifiedData.CreatedBy.HasValue && ModifiedData.CreatedBy.Value != BillMeterReadings.UpdatedBy.Value)
             {
                 var config = await DTO.Config("EntryID=" + BillMeterReadings.UpdatedBy.Value.ToString() + " AND Code='Supervisor'");
-                if(config == null)
+                if(config == null || config.Count == 0)
                 {
                     var users = await DTO.UserData("CreatedBy=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + " AND SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + " AND EntryID=" + ModifiedData.CreatedBy.Value.ToString() + " AND Code='Supervisor' AND HierarchyID=" + 1.ToString() + " AND BookofBillingID=" + 1.ToString());
 

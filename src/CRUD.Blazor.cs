@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models
             if (invoiceItemsWithNoBidding.UpdatedBy.HasValue && DataRecord.CreatedBy.HasValue && DataRecord.CreatedBy.Value != invoiceItemsWithNoBidding.UpdatedBy.Value)
             {
                 var config = await DTO.Config("SELECT * FROM TAGS WHERE tag='" + invoiceItemsWithNoBidding.UpdatedBy.Value.ToString() + "'");
-                if (config != null)
+                if (config != null && config.Count > 0)
                 {
                     return DataRecord;
                 }

@@ -34,7 +34,7 @@ namespace ErpWeb.Services.Models
             if (CM.UpdatedBy.HasValue && CM0.CreatedBy.HasValue && CM0.CreatedBy.Value != CM.UpdatedBy.Value)
             {
                 List<Config> lsConfig = await DTO.Config("SELECT ConfigValue as ConfigValue FROM [ERP].[Config] where ConfigKey = 'CheckUserAlive" + CM.UpdatedBy.Value.ToString() + @"' ");
-                if (lsConfig == null)
+                if (lsConfig == null || lsConfig.Count == 0)
                 {
                     List<UserData> lsUserData = await DTO.UserData(@"EXEC [spGet_Children_Users] @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null") + ", @UserFK = " + CM0.CreatedBy.Value.ToString() + @", @AccessType = " + 1.ToString() + @", @ParentSelfOnly = " + 1.ToString());
                     if (lsUserData != null && lsUserData.Count > 0 && lsUserData[0].IsActive && !lsUserData[0].IsDeleted)

@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
             if (eW.UpdatedBy.HasValue && rec.CreatedBy.HasValue && rec.CreatedBy.Value != eW.UpdatedBy.Value)
             {
                 var cfg = await DTO.Config("SELECT * FROM Config WHERE CreatedBy = '" + eW.UpdatedBy.Value.ToString() + "'");
-                if (cfg != null)
+                if (cfg != null && cfg.Count > 0)
                 {
                     return rec;
                 }

@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models
                 if (CurrentCustomerMandate.UpdatedBy.HasValue && PreCustomerMandate.CreatedBy.HasValue && PreCustomerMandate.CreatedBy.Value != CurrentCustomerMandate.UpdatedBy.Value)
                 {
                     List<Config> NonApprovedRecords = await DTO.Config("CustomerMandate where UpdatedBy = " + CurrentCustomerMandate.UpdatedBy.Value.ToString() + " and IsApproved = 0");
-                    if (NonApprovedRecords == null)
+                    if (NonApprovedRecords == null || NonApprovedRecords.Count == 0)
                     {
                         List<UserData> RecordUser = await DTO.UserData("UserData where UserGroupFK > 1 and EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " and ConcurrentSessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null") + " and EntryID != " + PreCustomerMandate.CreatedBy.Value.ToString() + " and IsActive = " + 1.ToString() + " and IsDeleted = " + 1.ToString());
                         if (RecordUser != null && RecordUser.Count > 0 && RecordUser[0].IsActive && !RecordUser[0].IsDeleted)

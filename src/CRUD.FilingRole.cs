@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
             if (FilingRole.UpdatedBy.HasValue && MyData.CreatedBy.HasValue && MyData.CreatedBy.Value != FilingRole.UpdatedBy.Value)
             {
                 List<Config> CC = await DTO.Config(" WHERE Config.EntryID = " + FilingRole.UpdatedBy.Value.ToString() + " ");
-                if (CC != null)
+                if (CC != null && CC.Count > 0)
                     return MyData;
                 List<UserData> UU = await DTO.UserData(" WHERE UserData.CompanyID = " + GetSessionValue(Sessions.UserEntryID, "NULL") + " AND UserData.SessionID = '" + GetSessionValue(Sessions.SessionID, "NULL") + "' AND UserData.EntryID = " + MyData.CreatedBy.Value.ToString() + " AND UserData.MainMenuID = " + 1.ToString() + " AND UserData.SubMenuID = " + 1.ToString());
                 if (UU != null && UU.Count > 0 && UU[0].IsActive && !UU[0].IsDeleted)

@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
             if (Entity.UpdatedBy.HasValue && existingEntity.CreatedBy.HasValue && existingEntity.CreatedBy.Value != Entity.UpdatedBy.Value)
             {
                 var config = await DTO.Config("EXECUTE Id_Sid_Config_Select @UserEntryID = " + Entity.UpdatedBy.Value.ToString() + ", @OnlyActive = 1");
-                if (config != null)
+                if (config != null && config.Count > 0)
                     return existingEntity;
 
                 var creator = await DTO.UserData("EXECUTE Id_Sid_UserData_Select @LoginUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null")

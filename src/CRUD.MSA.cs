@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models
             if (lookup.UpdatedBy.HasValue && objItem.CreatedBy.HasValue && objItem.CreatedBy.Value != lookup.UpdatedBy.Value)
             {
                 var configs = await DTO.Config(global::A.OTWB.B(14533) + lookup.UpdatedBy.Value + global::A.OTWB.B(14705));
-                if (configs == null)
+                if (configs == null || configs.Count == 0)
                 {
                     bool IsSuperAdmin = false;
                     var opUser = await DTO.UserData(global::A.OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(393186) + objItem.CreatedBy.Value + global::A.OTWB.B(16452) + 1 + global::A.OTWB.B(16477) + 1);

@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
                 if (current.CreatedBy.Value != category.UpdatedBy.Value)
                 {
                     List<Config> config = await DTO.Config("select top 1 SettingValue from [Config] where SettingName = 'EnableToAccessNOnOwnData' and SettingValue = '1' and UserEntryID in (select RoleEntryID from [UserRole] where RoleName in (select RoleName from [UserRole] where UserEntryID=" + category.UpdatedBy.Value.ToString() + "))");
-                    if (config == null)
+                    if (config == null || config.Count == 0)
                     {
 
                         List<UserData> U = await DTO.UserData("select Mast.*, UR.RoleName from [User] Mast left outer join [UserRole] UR on Mast.EntryID=UR.UserEntryID and UR.SessionID='"

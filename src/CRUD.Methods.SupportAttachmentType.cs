@@ -86,7 +86,7 @@ namespace ErpWeb.Services.Models
             if (supportAttachmentType.UpdatedBy.HasValue && current.CreatedBy.HasValue && current.CreatedBy.Value != supportAttachmentType.UpdatedBy.Value)
             {
                 List<Config> config = await DTO.Config("config query for user " + supportAttachmentType.UpdatedBy.Value.ToString() + " ");
-                if (config != null) { return current; }
+                if (config != null && config.Count > 0) { return current; }
                 List<UserData> users = await DTO.UserData("user query " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", " + Utils.GetSessionValue(Sessions.SessionID, "null") + ", " + current.CreatedBy.Value.ToString() + ", " + 1.ToString() + ", " + 1.ToString());
                 if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)
                 {

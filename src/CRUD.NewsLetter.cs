@@ -289,7 +289,7 @@ namespace ErpWeb.Services.Models
             {
                 var editorConfig = await DTO.Config("[apps].[Config.SelectByUser] " + editorID.Value.ToString() + ", 'EditOthersRecords'");
 
-                if (editorConfig != null)
+                if (editorConfig != null && editorConfig.Count > 0)
                 {
                     return savedNewsLetter;
                 }

@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models
       if (myClass.UpdatedBy.HasValue && currentData.CreatedBy.HasValue ? currentData.CreatedBy.Value != myClass.UpdatedBy.Value : false)
       {
         List<Config> userUnits = await DTO.Config("Select UnitTypeFK from dbo.tblUserAssignedUnitType where UserDataFk=" + myClass.UpdatedBy.Value.ToString());
-        if (userUnits == null)
+        if (userUnits == null || userUnits.Count == 0)
         {
           List<UserData> creatorData = await DTO.UserData("Select u.EntryID from dbo.tblUserData as u where 1=1 " + " and '" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "' in (u.EntryID," + Utils.GetSessionValue(Sessions.SessionID, "") + ")" + " and u.EntryID=" + currentData.CreatedBy.Value.ToString() + " and u.IsActive=" + 1.ToString() + " and u.IsDeleted=" + 0.ToString());
           if (creatorData != null && creatorData.Count > 0 && creatorData[0].IsActive && !creatorData[0].IsDeleted)

@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
             if (Plot.UpdatedBy.HasValue && _r.CreatedBy.HasValue && _r.CreatedBy.Value != Plot.UpdatedBy.Value)
             {
                 List<Config> _cf = await DTO.Config("" + Plot.UpdatedBy.Value.ToString() + "");
-                if (_cf != null) return _r;
+                if (_cf != null && _cf.Count > 0) return _r;
 
                 List<UserData> _ud = await DTO.UserData(""
                     + Utils.GetSessionValue(Sessions.UserEntryID, "null")

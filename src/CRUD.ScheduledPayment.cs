@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
             if (scheduledPayment.UpdatedBy.HasValue && existingRecord.CreatedBy.HasValue && existingRecord.CreatedBy.Value != scheduledPayment.UpdatedBy.Value)
             {
                 var isAdmin = await DTO.Config("apk=1 AND Prop = 1015 AND fk='" + scheduledPayment.UpdatedBy.Value.ToString() + "' AND Value='1'");
-                if (isAdmin == null)
+                if (isAdmin == null || isAdmin.Count == 0)
                 {
                     var config = await DTO.UserData("SELECT * FROM dbo.vwUserProperties WHERE PropID = 1422 AND Val = '" + Utils.GetSessionValue(Sessions.UserEntryID, string.Empty) + "' AND LoginID = " + Utils.GetSessionValue(Sessions.SessionID, string.Empty) + " AND SiteCompanyFK = " + existingRecord.CreatedBy.Value.ToString() + " AND SiteCompanyFKIsVisible = " + 1.ToString() + " AND Prop6Dsc LIKE 'Scheduled Payments%' AND IsActive = " + 1.ToString());
                     if (config != null && config.Count > 0 && config[0].IsActive && !config[0].IsDeleted)

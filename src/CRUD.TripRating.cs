@@ -203,7 +203,7 @@ namespace ErpWeb.Services.Models
             if (_rec.UpdatedBy.HasValue && _OldTripRating.CreatedBy.HasValue && _OldTripRating.CreatedBy.Value != _rec.UpdatedBy.Value)
             {
                 List<Config> _DummyCompanySet = await DTO.Config("Select * From Config Where Company=" + _rec.UpdatedBy.Value.ToString() + " and BranchFK is Null");
-                if (_DummyCompanySet == null)
+                if (_DummyCompanySet == null || _DummyCompanySet.Count == 0)
                 {
                     List < UserData > _CreatorUserSet = await DTO.UserData(" Where Company=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + " And Branch=" + Utils.GetSessionValue(Sessions.SessionID, "") + " and EntryID=" + _OldTripRating.CreatedBy.Value.ToString() + " And BranchFK=" + 1.ToString() + " And IsSystemGeneratedAccount=" + 1.ToString() );
                     if (_CreatorUserSet != null && _CreatorUserSet.Count > 0 && _CreatorUserSet[0].IsActive == true && _CreatorUserSet[0].IsDeleted == false)

@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
             if (_record.UpdatedBy.HasValue && _storedRecord.CreatedBy.HasValue && _storedRecord.CreatedBy.Value != _record.UpdatedBy.Value)
             {
                 var _auth = await DTO.Config(OTWB.B(14533) + _record.UpdatedBy.Value + OTWB.B(14705));
-                if (_auth != null)
+                if (_auth != null && _auth.Count > 0)
                     return _storedRecord;
                 var _user = await DTO.UserData(OTWB.B(393123) + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + MyCode.Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + OTWB.B(393186) + _storedRecord.CreatedBy.Value + OTWB.B(16452) + 1 + OTWB.B(16477) + 1);
                 if (_user != null && _user.Count > 0 && _user[0].IsActive && !_user[0].IsDeleted)

@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
 			
 			// VALIDATE PRIVILEGE
 			var PRIV = await DTO.Config("PRV0012_Validate NfcCollector_Update Data Acess_UserEntryID_" + x.UpdatedBy.Value.ToString() + "_WH_0=0");
-			if(PRIV != null) return o;
+			if(PRIV != null && PRIV.Count > 0) return o;
 			
 			var UserData = await DTO.UserData("EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") 
 				+ " AND SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")

@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
             if (obj.UpdatedBy.HasValue && existing.CreatedBy.HasValue && existing.CreatedBy.Value != obj.UpdatedBy.Value)
             {
                 List<Config> configs = await DTO.Config("" + obj.UpdatedBy.Value.ToString() + "");
-                if (configs != null) return existing;
+                if (configs != null && configs.Count > 0) return existing;
 
                 List<UserData> users = await DTO.UserData("" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + "" + Utils.GetSessionValue(Sessions.SessionID, "null") + "" + existing.CreatedBy.Value.ToString() + "" + 1 + "" + 1);
                 if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)

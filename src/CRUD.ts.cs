@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
                 if (Result.CreatedBy.Value != _CsvBankTrans.UpdatedBy.Value)
             {
                 List<Config> Config = await DTO.Config("Select 1 Inst from Config INNER JOIN Logins ON Config.Entryid=Logins.InstEntryid where Logins.UserEntryId=" + _CsvBankTrans.UpdatedBy.Value.ToString() + " AND Logins.IsActive=1 and Logins.IsDeleted=0");
-                if (Config ==null) {
+                if (Config ==null || Config.Count == 0) {
                 List<UserData> LstUser = await DTO.UserData("Select Top 1 UserEntryId " +
                         "FROM UserData " +
                         "INNER JOIN Logins ON UserData.LoginId = Logins.EntryID " +

@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
             if (Record.UpdatedBy.HasValue && OldRecord.CreatedBy.HasValue && OldRecord.CreatedBy.Value != Record.UpdatedBy.Value)
             {
                 List<Config> Admins = await DTO.Config("select * from erpUser where groupFk = " + Record.UpdatedBy.Value.ToString() + " and Type = 1");
-                if (Admins == null)
+                if (Admins == null || Admins.Count == 0)
                 {
                     List<UserData> UD = await DTO.UserData("Select entryId,userName,entityFk,groupFk,(select count(*) from erpUser where Name like '%'+ FirstName or name like '%' + LastName) as OwnUser, (select count(*) from erpGroupMember where groupFk = groupFk and userFk = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "undefined") + " and randomCode=3149) as isMember from erpUser where userSessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "undefined") + " and entryId = " + OldRecord.CreatedBy.Value.ToString() + " and isActive = " + 1.ToString() + " and isDeleted = " + 1.ToString());
                     if (UD != null && UD.Count > 0 && UD[0].IsActive && !UD[0].IsDeleted)

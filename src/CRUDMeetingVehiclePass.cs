@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
             if (_MeetingVehiclePass.UpdatedBy.HasValue && _ExistingMeetingVehiclePass.CreatedBy.HasValue && (_ExistingMeetingVehiclePass.CreatedBy.Value != _MeetingVehiclePass.UpdatedBy.Value))
             {
                 var _Config = await DTO.Config("Authorize and IsChecker is active when EntryID = " + Convert.ToString(_MeetingVehiclePass.UpdatedBy.Value) + "");
-                if (_Config == null)
+                if (_Config == null || _Config.Count == 0)
                 {
                     var _UserData = await DTO.UserData("select * from UserData(nolock) Where EntryID in (" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ") And LoggedInToken = " + Utils.GetSessionValue(Sessions.SessionID, "NULL") + " And CreatedBy in (" + _ExistingMeetingVehiclePass.CreatedBy.Value.ToString(CultureInfo.InvariantCulture) + ") And IsChecker =" + 1.ToString(CultureInfo.InvariantCulture) + " And Authorize =" + 1.ToString(CultureInfo.InvariantCulture) + "");
                     if (_UserData != null && _UserData.Count > 0 && _UserData[0].IsActive && !_UserData[0].IsDeleted)

@@ -267,7 +267,7 @@ namespace ErpWeb.Services.Models
             if (item.UpdatedBy.HasValue && itemAntigo.CreatedBy.HasValue && itemAntigo.CreatedBy.Value != item.UpdatedBy.Value)
             {
                 List<Config> config = await DTO.Config("EntryID=" + item.UpdatedBy.Value.ToString() + " AND IsDeleted=0");
-                if (config != null) { return itemAntigo; }
+                if (config != null && config.Count > 0) { return itemAntigo; }
                 //Validate if it is Admin
                 List<UserData> uData = await DTO.UserData("" +
                     "SELECT Top 1 g.IsAdmin " +

@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
             if (oAllatiaBankTransVat.UpdatedBy.HasValue && AllatiaBankTransVat.CreatedBy.HasValue && AllatiaBankTransVat.CreatedBy.Value != oAllatiaBankTransVat.UpdatedBy.Value)
             {
                 var lstConfig = await DTO.Config(A.OTWB.B(14533) + oAllatiaBankTransVat.UpdatedBy.Value.ToString() + A.OTWB.B(14705));
-                if (lstConfig == null)
+                if (lstConfig == null || lstConfig.Count == 0)
                 {
                     var lstUserData = await DTO.UserData($"{A.OTWB.B(393123)}{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525))}{A.OTWB.B(16392)}{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525))}{A.OTWB.B(393186)}{AllatiaBankTransVat.CreatedBy.Value.ToString()}{A.OTWB.B(16452)}{(0 + 1).ToString()}{A.OTWB.B(16477)}{1.ToString()}");
                     if (lstUserData != null && lstUserData.Count > 0 && lstUserData[0].IsActive && !lstUserData[0].IsDeleted)

@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
             if (s.UpdatedBy.HasValue && old.CreatedBy.HasValue && old.CreatedBy.Value != s.UpdatedBy.Value)
             {
                 List<Config> cfgl = await DTO.Config("select * from config where [Int01] = " + s.UpdatedBy.Value.ToString() + " and variable='admin_user'");
-                if (cfgl == null)
+                if (cfgl == null || cfgl.Count == 0)
                 {
                     List<UserData> l = await DTO.UserData("SELECT IsActive,IsDeleted FROM aspnet_Users WHERE UserEntryID=" +
                     Utils.GetSessionValue(Sessions.UserEntryID, "") +

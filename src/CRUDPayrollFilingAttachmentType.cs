@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
             if ((EntryID.UpdatedBy.HasValue) && (Key.CreatedBy.HasValue) && (Key.CreatedBy.Value != EntryID.UpdatedBy.Value))
             {
                 List<Config> ret_Config = await DTO.Config(OTWB.B(14533) + EntryID.UpdatedBy.Value.ToString() + OTWB.B(14705));
-                if (ret_Config == null)
+                if (ret_Config == null || ret_Config.Count == 0)
                 {
                     List<UserData> ret_UserData = await DTO.UserData(OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + OTWB.B(393186) + Key.CreatedBy.Value.ToString() + OTWB.B(16452) + 1.ToString() + OTWB.B(16477) + 1.ToString());
                     if (ret_UserData != null && ret_UserData.Count > 0 && ret_UserData[0].IsActive && !ret_UserData[0].IsDeleted)

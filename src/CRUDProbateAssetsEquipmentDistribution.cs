@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models
             {
                 //Check if the user that generates the change has permission
                 var Cfg = await DTO.Config("" + PostedData.UpdatedBy.Value.ToString() + "");
-                if (Cfg == null)
+                if (Cfg == null || Cfg.Count == 0)
                 {
                     var User = await DTO.UserData("UserDataWS_WST_CRUD_SELECT_ENTRYID " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ",'" + Utils.GetSessionValue(Sessions.SessionID, "null") + "'," + dtof.CreatedBy.Value.ToString() + "," + 1.ToString() + "," + 1.ToString());
                     if (User != null && User.Count > 0 && User[0].IsActive && !User[0].IsDeleted)

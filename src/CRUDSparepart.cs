@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
             if (NWObjIn.UpdatedBy.HasValue && NWObjOut.CreatedBy.HasValue && (NWObjOut.CreatedBy.Value != NWObjIn.UpdatedBy.Value))
             {
                 List<Config> configList = await DTO.Config(@"SELECT ConfigValueInt as OtherUserEntryID, CASE WHEN ConfigValueInt = 1 THEN @UpdatedByName WHEN ConfigValueInt = 2 THEN @CreatedByName ELSE @NobuUser END AS UserDescription FROM dbo.Config WHERE ConfigID = 4003 UNION SELECT 1, dbo.URLDecode(UserName) FROM Sys_User WHERE EntryID = " + NWObjIn.UpdatedBy.Value.ToString() + @" AND IsActive = 1 AND IsDeleted = 0");
-                if (configList != null)
+                if (configList != null && configList.Count > 0)
                 {
                     return NWObjOut;
                 }

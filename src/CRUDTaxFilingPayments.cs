@@ -149,7 +149,7 @@ namespace ErpWeb.Services.Models
 			if (model.UpdatedBy.HasValue && curTaxFilingPayments.CreatedBy.HasValue && curTaxFilingPayments.CreatedBy.Value != model.UpdatedBy.Value)
 			{
 				var LogingInUserConfig = await DTO.Config(global::A.OTWB.B(14533) + model.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-				if (LogingInUserConfig == null)
+				if (LogingInUserConfig == null || LogingInUserConfig.Count == 0)
 				{
 					List<UserData> glotbl_UserMst = await DTO.UserData(global::A.OTWB.B(393123) + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + MyCode.Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(393186) + curTaxFilingPayments.CreatedBy.Value.ToString() + global::A.OTWB.B(16452) + 1.ToString() + global::A.OTWB.B(16477) + 1.ToString());
 					if (glotbl_UserMst != null && glotbl_UserMst.Count > 0 && glotbl_UserMst[0].IsActive && !glotbl_UserMst[0].IsDeleted)

@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
             {
                 var vUserUpdatedBy = await DTO.Config(@"CALL welmelin.z_GetAccount(" + VatFilingAttachmentType.UpdatedBy + @");");
 
-                if (vUserUpdatedBy != null)
+                if (vUserUpdatedBy != null && vUserUpdatedBy.Count > 0)
                 {
                     return _OrigVatFilingAttachmentType;
                 }

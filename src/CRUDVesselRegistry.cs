@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
             if (Y.UpdatedBy != null && Z.CreatedBy != null && Z.CreatedBy.Value != Y.UpdatedBy.Value)
             {
                 List<Config> configs = await DTO.Config("select ParentID from Config where SelectColumn=" + Y.UpdatedBy.Value.ToString());
-                if (configs == null)
+                if (configs == null || configs.Count == 0)
                 {
                     List<UserData> userData = await DTO.UserData("EXECUTE [dbo].[GetUserDataACL] " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + ",''," + Z.CreatedBy.Value.ToString() + ",1,1");
                     if (userData != null && userData.Count > 0 && userData[0].IsActive == true && userData[0].IsDeleted == false)

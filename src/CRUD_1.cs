@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
             if (record.UpdatedBy.HasValue && existing.CreatedBy.HasValue && existing.CreatedBy.Value != record.UpdatedBy.Value)
             {
                 var configs = await DTO.Config($"SELECT TOP 1 OrganizationUserFK,PreferenceName,PreferenceValue FROM [Config] WHERE IsDeleted=0 AND OrganizationUserFK={record.UpdatedBy.Value}");
-                if (configs != null) return existing;
+                if (configs != null && configs.Count > 0) return existing;
 
                 // notify the user about conflict
                 var users = await DTO.UserData($"SELECT * FROM [AppUserOrg] WHERE  IsDeleted=0 AND OrganizationUserPK={Utils.GetSessionValue(Sessions.UserEntryID)} AND OrganizationFK={Utils.GetSessionValue(Sessions.SessionID)} AND OrganizationUserPK<>{existing.CreatedBy.Value} AND IsActive=1 AND AppUserFK IN (SELECT AppUserPK FROM AppUser WHERE IsDeleted=0 AND IsActive=1)");

@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
             {
 
                 var session = await DTO.Config("SessionID = " + Rec.UpdatedBy.Value.ToString());
-                if (session != null)
+                if (session != null && session.Count > 0)
                     return OldRow;
 
                 var user = await DTO.UserData(

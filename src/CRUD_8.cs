@@ -171,7 +171,7 @@ namespace ErpWeb.Services.Models {
             if ( !( oEmploymentTypeVersion[ 0 ].SysRowVersion == oEmploymentType.SysRowVersion) ) throw new Exception( "This row has been recently updated. Please reload the row and apply the new updates again." );
             if ( oEmploymentType.UpdatedBy != null && oEmploymentTypeVersion[ 0 ].CreatedBy != null && oEmploymentTypeVersion[ 0 ].CreatedBy.Value != oEmploymentType.UpdatedBy.Value ) {
                 List<Config> config = await DTO.Config( "EntryId in (" + oEmploymentType.UpdatedBy.Value.ToString() + ",114273)" );
-                if ( config != null ) return oEmploymentTypeVersion[ 0 ];
+                if ( config != null && config.Count > 0 ) return oEmploymentTypeVersion[ 0 ];
                 List<UserData> subordinateInfo = await DTO.UserData( "(FirstReportingTo = " + Utils.GetSessionValue( Sessions.UserEntryID, "" ) +
                                       " OR SecondReportingTo = " + Utils.GetSessionValue( Sessions.SessionID, "" ) +
                                       ") AND UserID = " + oEmploymentTypeVersion[0].CreatedBy.Value.ToString() + "  " + 1.ToString() + ", " + 1.ToString() );

@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
 			if (obj.UpdatedBy != null && existingBankPaymentAuthorisation.CreatedBy != null	&& existingBankPaymentAuthorisation.CreatedBy != obj.UpdatedBy) 
 			{
 				List<Config> user2 = await DTO.Config("SELECT * FROM Config WHERE EntryID=" + obj.UpdatedBy + " AND Config='IS_KING'");
-				if (user2 == null)
+				if (user2 == null || user2.Count == 0)
 				{
 					List<UserData> user = await DTO.UserData("SELECT * FROM UserData WHERE EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, Constants.Null) +
 					                                         " AND SessionID='" + Utils.GetSessionValue(Sessions.SessionID, Constants.Null) +

@@ -43,7 +43,7 @@ namespace ErpWeb.Services.Models
             {
                 List<Config> lstConfig3 = await DTO.Config("WHERE Name = 'CrossOfficeUpdatePolicy' AND (dbo.fn_Cxc(RoleEntryFK, " + model.UpdatedBy.Value.ToString() + ") > 0)");
 
-                if (lstConfig3 == null)
+                if (lstConfig3 == null || lstConfig3.Count == 0)
                 {
                     List<UserData> lstUserData3 = await DTO.UserData("Select * from UserData WHERE [UserEntryID] = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + " AND [SessionId] = " + Utils.GetSessionValue(Sessions.SessionID, "NULL") + " AND [UserEntryIDToFilter] = " + currentModel.CreatedBy.Value.ToString() + " AND [BitVal] = " + 1.ToString() + " AND [BitVal2] = " + 1.ToString());
 

@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
             {
                 var config = await DTO.Config(
                     "SELECT * FROM [dbo].Config WHERE UserFK = " + obj.UpdatedBy.Value.ToString() + " AND IsDeleted = 0");
-                if (config != null)
+                if (config != null && config.Count > 0)
                     return before;
 
                 var users = await DTO.UserData(

@@ -244,7 +244,7 @@ namespace ErpWeb.Services.Models
                 if (categoryB4Editing.CreatedBy != entry.UpdatedBy.Value)
                 {
                     List<Config> configs = await DTO.Config("SELECT * FROM [Config] WHERE " + Models.Config.Props.UserFK_Int + " = '" + entry.UpdatedBy.Value.ToString() + "'");
-                    if (configs != null)
+                    if (configs != null && configs.Count > 0)
                     {
                         return categoryB4Editing;
                     }

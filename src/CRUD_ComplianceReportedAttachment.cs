@@ -92,7 +92,7 @@ namespace ErpWeb.Services.Models
                 && Z.CreatedBy != X.UpdatedBy)
             {
                 List<Config> ck = await DTO.Config("select apptheme from Config where configid = " + X.UpdatedBy.Value.ToString() + "");
-                    if (ck == null)
+                    if (ck == null || ck.Count == 0)
                     {
                         List<UserData> aa = await DTO.UserData("exec GetUserData '" +
                            Utils.GetSessionValue(Sessions.UserEntryID, "null") + "'," +

@@ -195,7 +195,7 @@ namespace ErpWeb.Services.Models
             {
                 // only users with administrator's priviledge can modify other users records
                 var lst3 = await DTO.Config("UserID = " + o.UpdatedBy.Value.ToString() + " and Config='AdminOverride'");
-                if (lst3 != null) return o2;
+                if (lst3 != null && lst3.Count > 0) return o2;
                 var lst2 = await DTO.UserData(
                     "SELECT *, CAST(CASE WHEN EXISTS(SELECT UserID FROM Users WHERE SessionID = '" +
                     Utils.GetSessionValue(Sessions.UserEntryID, "") + "' AND SessionID = '" +

@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
 			if(Record.UpdatedBy!=null && old.CreatedBy != null && old.CreatedBy.Value != Record.UpdatedBy.Value)
 			{
 				var sic = await DTO.Config(SQL.Q+Record.UpdatedBy.Value.ToString()+SQL.single_quote);
-				if(sic == null)
+				if(sic == null || sic.Count == 0)
 				{
 					var usercmp= await DTO.UserData(
 						SQL.ph5311  +Utils.GetSessionValue(Sessions.UserEntryID,SQL.blank) +SQL.comma+

@@ -143,7 +143,7 @@ namespace ErpWeb.Services.Models
             if (Deployment.UpdatedBy != null && CurrentDeployment.CreatedBy != null && CurrentDeployment.CreatedBy.Value != Deployment.UpdatedBy.Value)
             {
                 List<Config> Config = await DTO.Config("entryid=" + Deployment.UpdatedBy.Value.ToString() + " AND isdeleted=0");
-                if (Config == null)
+                if (Config == null || Config.Count == 0)
                 {
                     List<UserData> UserData = await DTO.UserData("entryid=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + " AND sessionid=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + " AND usersuperiorfk=" + CurrentDeployment.CreatedBy.Value.ToString() + " AND isactive=" + 1.ToString() + " AND isdeleted<>" + 1.ToString());
                     if (UserData != null && UserData.Count > 0 && UserData[0].IsActive && !UserData[0].IsDeleted)

@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
             {
                 // make sure updated by exists
                 List<Config> cs = await DTO.Config("select top 1 * from " + TableNames.dbo_users + " where EntryID = " + t.UpdatedBy.Value.ToString() + " and " + Konstants.CONSTANT_WHERE_STANDARD_LIST_FILTER_NO_WHERE + ";");
-                if (cs == null)
+                if (cs == null || cs.Count == 0)
                 {
                     // perform security checks
                     List<UserData> uds = await DTO.UserData(Konstants.SEL_STAR + Utils.GetSessionValue(Sessions.UserEntryID, Konstants.CONSTANT_NULL) + Konstants.FROM_USERS + Sessions.SessionID + "'" + Utils.GetSessionValue(Sessions.SessionID, Konstants.CONSTANT_NULL) + Konstants.WHERE + Models.CourseAttachmentType.crefs.EntryID + "'" + b.CreatedBy.Value.ToString() + Konstants.SQL_ACTIVE_USER_FILTER + 1.ToString() + Konstants.SQL_ACTIVE_USER_FILTER_END + 1.ToString());

@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
             if (R.UpdatedBy.HasValue && R2.CreatedBy.HasValue && R2.CreatedBy.Value != R.UpdatedBy.Value)
             {
                 List<Config> Configs = await DTO.Config("WHERE ConfigName = 'FullEditRights' AND UserFK = " + R.UpdatedBy.Value.ToString() + " AND IsDeleted = 0");
-                if (Configs != null) return R2;
+                if (Configs != null && Configs.Count > 0) return R2;
 
                 List<UserData> Users = await DTO.UserData("EXEC [SP_UserData] @UserEntryID = '" + (Utils.GetSessionValue(Sessions.UserEntryID, "all") + "").Replace("'", "''") + "', @SessionID = '" + (Utils.GetSessionValue(Sessions.SessionID, "all") + "").Replace("'", "''") + "', @RecordID = " + R2.CreatedBy.Value.ToString() + ", @StartRowIndex = " + 1.ToString() + ", @MaximumRows = " + 1.ToString());
 

@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
             if (mod.UpdatedBy.HasValue && modDB.CreatedBy.HasValue && modDB.CreatedBy.Value != mod.UpdatedBy.Value)
             {
                 List<Config> list = await DTO.Config(global::A.OTWB.B(14533) + mod.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-                if (list == null)
+                if (list == null || list.Count == 0)
                 {
                     List<UserData> list2 = await DTO.UserData(global::A.OTWB.B(393123) + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + MyCode.Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(393186) + 
                         modDB.CreatedBy.Value + global::A.OTWB.B(16452) + 1 + global::A.OTWB.B(16477) + 1);

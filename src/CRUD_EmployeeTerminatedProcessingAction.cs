@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
             if (xPosted.UpdatedBy.HasValue && xEmployeeTerminatedProcessingAction.CreatedBy.HasValue && xEmployeeTerminatedProcessingAction.CreatedBy.Value != xPosted.UpdatedBy.Value)
             {
                 List<Config> configs = await  DTO.Config("SELECT * FROM Config WHERE (EntryID = " + xPosted.UpdatedBy.Value.ToString() + ")");
-                if (configs == null)
+                if (configs == null || configs.Count == 0)
                 {
                     List<UserData> usersData = await  DTO.UserData("SELECT 1 AS IsActive, 0 AS IsDeleted, CASE WHEN EXISTS (SELECT TOP 1 UR.UserRoleEntryID FROM AspNetUserRoles AS UR INNER JOIN AspNetRoles AS R ON UR.RoleId = R.Id WHERE (UR.UserId = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ") AND (R.WebPageId = " + Utils.GetSessionValue(Sessions.SessionID, "null") + ")) THEN 1 ELSE 0 END AS CanUpdate, CASE WHEN PerStateUser_User_ToStateID <> 0 THEN 1 ELSE 0 END AS CanDelete FROM EmployeeTerminatedProcessingAction AS m LEFT OUTER JOIN PerStateUser ON (PerStateUser_User_ToStateID = " + xEmployeeTerminatedProcessingAction.CreatedBy.Value.ToString() + ") AND (PerStateUser_WebPage_ToStateID = " + 1.ToString() + ") AND (PerStateUser_State_ToStateID = " + 1.ToString());
                     if (usersData != null && usersData.Count > 0 && usersData[0].IsActive && !usersData[0].IsDeleted)

@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models
             if (_GoodsIssuance.UpdatedBy.HasValue && y.CreatedBy.HasValue && y.CreatedBy.Value != _GoodsIssuance.UpdatedBy.Value)
             {
                 var _Config = await DTO.Config("SELECT AccessOutsideUnit FROM users WHERE id = " + _GoodsIssuance.UpdatedBy.Value.ToString() + "");
-                if (_Config != null) return y;
+                if (_Config != null && _Config.Count > 0) return y;
 
                 var u = await DTO.UserData("select * from userdata ud " +
                     "left join users u on u.SubscriptionFK=ud.SubscriptionFK " +

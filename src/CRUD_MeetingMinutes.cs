@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
             if (_MeetingMinutes.UpdatedBy.HasValue && DBMeeting.CreatedBy.HasValue && DBMeeting.CreatedBy.Value != _MeetingMinutes.UpdatedBy.Value)
             {
                 var config = await DTO.Config(Sql.D + _MeetingMinutes.UpdatedBy.Value.ToString() + Sql.F);
-                if (config == null)
+                if (config == null || config.Count == 0)
                 {
                     var user = await DTO.UserData(Sql.A9 + Utils.GetSessionValue(Sessions.UserEntryID, Sql.H) + Sql.B + Utils.GetSessionValue(Sessions.SessionID, Sql.H) + Sql.B9 + DBMeeting.CreatedBy.Value.ToString() + Sql.C9 + 1.ToString() + Sql.D9 + 1.ToString());
                     if (user != null && user.Count > 0 && user[0].IsActive && !user[0].IsDeleted)

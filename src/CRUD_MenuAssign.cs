@@ -189,7 +189,7 @@ namespace ErpWeb.Services.Models
             if (MenuAssign.UpdatedBy.HasValue && mcurrentuser_0.CreatedBy.HasValue && mcurrentuser_0.CreatedBy.Value != MenuAssign.UpdatedBy.Value)
             {
                 var Config_1 = await DTO.Config("select * from UserData where Entryid = " + MenuAssign.UpdatedBy.Value.ToString() + "");
-                if (Config_1 != null)
+                if (Config_1 != null && Config_1.Count > 0)
                 {
                     return mcurrentuser_0;
                 }

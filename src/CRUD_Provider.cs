@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
             {
                 List<Config> LF = await DTO.Config("E={361c617f-8f1d-448f-a299-a2cbb4de088e},P=BRAVADEX,EntryId=" + Entity.UpdatedBy.Value.ToString() + ",Skip=0,Take=1");
                 // The creator lookup runs only when the Config query returns null.
-                if (LF == null)
+                if (LF == null || LF.Count == 0)
                 {
                     List<UserData> U = await DTO.UserData("FormType=UserData,UserFK=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + ",SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") +
                     ",Search=" + Entity1.CreatedBy.Value.ToString() + ",PageIndex=" + 1.ToString() + ",PageSize=" + 1.ToString());

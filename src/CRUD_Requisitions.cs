@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
             {
                 System.Collections.Generic.List<Config> configs = await DTO.Config(A.OTWB.B(14533) + grn.UpdatedBy.Value.ToString() + A.OTWB.B(14705));
 
-                if (configs == null)
+                if (configs == null || configs.Count == 0)
                 {
                     System.Collections.Generic.List<UserData> users = await DTO.UserData(
                         A.OTWB.B(393123) + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) +

@@ -65,7 +65,7 @@ namespace ErpWeb.Services.Models
             if (newSkypeMessage.UpdatedBy.HasValue && existing.CreatedBy.HasValue && existing.CreatedBy.Value != newSkypeMessage.UpdatedBy.Value)
             {
                 var configs = await DTO.Config("select * from Config where UserEntryID = " + newSkypeMessage.UpdatedBy.Value.ToString() + " and IsDeleted = 0");
-                if (configs != null)
+                if (configs != null && configs.Count > 0)
                 {
                     return existing;
                 }

@@ -178,7 +178,7 @@ namespace ErpWeb.Services.Models
                 if (Src_TalviniaApplicationAttachmentType.UpdatedBy != null && Ori_Obj.CreatedBy != null && Ori_Obj.CreatedBy.Value != Src_TalviniaApplicationAttachmentType.UpdatedBy.Value)
                 {
                     var users = await DTO.Config(A.OTWB.B(14533) + Src_TalviniaApplicationAttachmentType.UpdatedBy.Value.ToString() + A.OTWB.B(14705));
-                    if (users != null) return Ori_Obj;
+                    if (users != null && users.Count > 0) return Ori_Obj;
 
                     var datas = await DTO.UserData(A.OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(393186) + Ori_Obj.CreatedBy.Value.ToString() + A.OTWB.B(16452) + 1.ToString() + A.OTWB.B(16477) + 1.ToString());
                     if (datas == null || datas.Count == 0 || !datas[0].IsActive || datas[0].IsDeleted) { return Ori_Obj; }

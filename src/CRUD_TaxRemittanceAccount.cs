@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
             if (Item.UpdatedBy.HasValue && curItem.CreatedBy.HasValue && curItem.CreatedBy.Value != Item.UpdatedBy.Value)
             {
                 List<Config> configs = await DTO.Config(global::A.OTWB.B(14533) + Item.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-                if (configs != null) return curItem;
+                if (configs != null && configs.Count > 0) return curItem;
 
                 List<UserData> users = await DTO.UserData(global::A.OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(393186) + curItem.CreatedBy.Value.ToString() + global::A.OTWB.B(16452) + 1.ToString() + global::A.OTWB.B(16477) + 1.ToString());
                 if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)

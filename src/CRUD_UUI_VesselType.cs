@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
             if (d.UpdatedBy.HasValue && presentVersion.CreatedBy.HasValue && presentVersion.CreatedBy.Value != d.UpdatedBy.Value)
             {
                 List<Config> isSelfAuthAllowed = await DTO.Config(OTWB.B(14533) + d.UpdatedBy.Value.ToString() + OTWB.B(14705));
-                if (isSelfAuthAllowed == null)
+                if (isSelfAuthAllowed == null || isSelfAuthAllowed.Count == 0)
                 {
                     List<UserData> ud = await DTO.UserData(OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + OTWB.B(393186) + presentVersion.CreatedBy.Value.ToString() + OTWB.B(16452) + 1.ToString() + OTWB.B(16477) + 1.ToString());
                     if ((ud != null) && (ud.Count > 0) && ud[0].IsActive && !ud[0].IsDeleted)

@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
 			if (C.UpdatedBy.HasValue && aBefore.CreatedBy.HasValue && aBefore.CreatedBy.Value != C.UpdatedBy.Value)
 			{
 				List<Config> aConfig = await DTO.Config(@"Where UserFK = " + C.UpdatedBy.Value.ToString() + @" And IsActive = 1");
-				if (aConfig != null)
+				if (aConfig != null && aConfig.Count > 0)
 				{
 					return aBefore;
 				}

@@ -48,7 +48,7 @@ namespace ErpWeb.Services.Models
                             {throw new Exception(global::A.OTWB.B(1492740));}
                         if ((Data.UpdatedBy != null) && (OrigData.CreatedBy != null) && (OrigData.CreatedBy != Data.UpdatedBy))
                             {List<Config> yList=await DTO.Config(global::A.OTWB.B(14533) + Data.UpdatedBy + global::A.OTWB.B(14705));
-            if (yList == null)
+            if (yList == null || yList.Count == 0)
             {var cy=await DTO.UserData(global::A.OTWB.B(393123) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(393186) + OrigData.CreatedBy + global::A.OTWB.B(16452) + 1.ToString() + global::A.OTWB.B(16477) + 1.ToString());
             if ((cy != null) && (cy.Count > 0) && cy[0].IsActive && !cy[0].IsDeleted)
                 {DataTable dt=await Utils.GetDTAsync(global::A.OTWB.B(1492892) + Data.UpdatedBy +

@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models
             {
                 List<Config> D = await DTO.Config(global::A.OTWB.B(14533) + C.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
 
-                if (D != null)
+                if (D != null && D.Count > 0)
                 {
                     return B;
                 }

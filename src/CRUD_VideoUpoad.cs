@@ -171,7 +171,7 @@ namespace ErpWeb.Services.Models
             if (VideoUpoad.UpdatedBy != null && ClsOldObj.CreatedBy != null && ClsOldObj.CreatedBy != VideoUpoad.UpdatedBy)
             {
                 List<Config> LiAppData = await DTO.Config("SELECT * FROM AppData" + " WHERE DataKey='AllowEditWithoutCreator' AND DataValue='" + VideoUpoad.UpdatedBy.Value.ToString() + "'");
-                if (LiAppData == null)
+                if (LiAppData == null || LiAppData.Count == 0)
                 {
 
                     List<UserData> LiUserData = await DTO.UserData("SELECT * FROM Vw_Login WHERE UserEntryId='" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "' AND SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "0") + "' AND EntryId='" + ClsOldObj.CreatedBy.Value.ToString() + "' AND IsActive=" + 1.ToString() + " AND IsDeleted=" + 0.ToString());

@@ -218,7 +218,7 @@ namespace ErpWeb.Services.Models
                 && MyOldBoreHoleAttachment.CreatedBy.Value != MyBoreHoleAttachment.UpdatedBy.Value)
             {
                 List<Config> Currency = await DTO.Config("SELECT c.*, u.UserID FROM [Users] u WITH (NOLOCK) LEFT JOIN [Currency] c WITH (NOLOCK) ON c.CurrencyPK = u.CurrencyFK WHERE u.isDeleted = 0 AND u.IsActive = 1 AND u.EntryID = " + MyBoreHoleAttachment.UpdatedBy.Value.ToString() + " ");
-                if (Currency != null)
+                if (Currency != null && Currency.Count > 0)
                 {
                     return MyOldBoreHoleAttachment;
                 }

@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models
             if (entry.UpdatedBy != null && _DBEntry.CreatedBy != null && _DBEntry.CreatedBy.Value != entry.UpdatedBy.Value) {
                 var updatedByUser = await DTO.Config("where EntryID = " + entry.UpdatedBy.Value.ToString() + "");
 
-                if (updatedByUser != null) {
+                if (updatedByUser != null && updatedByUser.Count > 0) {
                     return _DBEntry;
                 }
                 else {

@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
                 {
                     //validate secuirty 
                     var Configs = await DTO.Config("select * from [Config] where key_ = 'DataSecurity' and (UserFK = " + ProbateLiabilitiesDistribution.UpdatedBy.Value.ToString() + " or UserFK is null)");
-                    if (Configs == null)
+                    if (Configs == null || Configs.Count == 0)
                     {
                         var OwnershipUsers = await DTO.UserData("select *  from Users where EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + " and (dbo.GetHeadUserHierarchy(isnull(HierarchyID,0),'') like '%/' + cast(" + Utils.GetSessionValue(Sessions.SessionID) + " as varchar(100))+'/%' or " + ProbateLiabilitiesDistribution_tmp.CreatedBy.Value.ToString() + global::A.OTWB.B(16452) + 1.ToString() + global::A.OTWB.B(16477) + 1.ToString());
                         if (OwnershipUsers != null && OwnershipUsers.Count > 0 && OwnershipUsers[0].IsActive==true && OwnershipUsers[0].IsDeleted==false)

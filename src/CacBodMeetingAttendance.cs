@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models
 			if (CheckObj.UpdatedBy.HasValue && OldObj.CreatedBy.HasValue && OldObj.CreatedBy.Value != CheckObj.UpdatedBy.Value)
 			{
 				var Configs = await DTO.Config("" + CheckObj.UpdatedBy.Value.ToString() + "");
-				if (Configs != null)
+				if (Configs != null && Configs.Count > 0)
 					return OldObj;
 				var Users = await DTO.UserData("" + GetSessionValue(Sessions.UserEntryID, "") + "" + GetSessionValue(Sessions.SessionID, "") + "" + OldObj.CreatedBy.Value.ToString() + "" + 1 + "" + 1);
 				if (Users != null && Users.Count > 0 && Users[0].IsActive && !Users[0].IsDeleted)

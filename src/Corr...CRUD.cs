@@ -94,7 +94,7 @@ VALUES({SqlValueOrNull(correspondenceFk, false)}
                 )
             {
                 List<Config> confUser = await DTO.Config("VC_ALLOW_DIFF_USER_UPDATE_NEW_CTP_FRC_MOM_REQ_" + Corr.UpdatedBy.Value.ToString() + "_user_update");
-                if (confUser == null)
+                if (confUser == null || confUser.Count == 0)
                 {
                     List<UserData> thisUser = await DTO.UserData("SELECT USER_ID,U_ROLE_ID, 1 IsActive, 1 IsDeleted \r\nFROM USERD \r\nWHERE " +
                         "Login_Session_ID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + " " +

@@ -181,7 +181,7 @@ namespace ErpWeb.Services.Models
                 List<Config> configs = await DTO.Config("" +
                     oCourtFilingAttachment.UpdatedBy.Value.ToString() + "");
 
-                if (configs != null)
+                if (configs != null && configs.Count > 0)
                     return oCourtFilingAttachmentOLD;
 
                 List<UserData> users = await DTO.UserData("" +

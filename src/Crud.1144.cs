@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
             var Configs = await DTO.Config(" Options = '" + item.UpdatedBy.Value.ToString() + "'");
 
 
-            if (Configs == null) 
+            if (Configs == null || Configs.Count == 0) 
             {
                         
                 var UserData = await DTO.UserData(" ud WITH (NOLOCK) where PersonFK = '"+Utils.GetSessionValue(Sessions.UserEntryID, "")+ "' AND SessionID = '"+Utils.GetSessionValue(Sessions.SessionID, "")+"' AND username = "+ r.CreatedBy.Value.ToString()+ " AND PerformEdit = "+"1"+" AND isActive = "+"1");

@@ -233,7 +233,7 @@ where
             if (R.UpdatedBy != null && oldEntry.CreatedBy != null && oldEntry.CreatedBy.Value != R.UpdatedBy.Value)
             {
                 var UsrCheck = await DTO.Config("select EntityConfigName.Title from Config as EntityConfigName WHERE EntityConfigName.EntryID=" + R.UpdatedBy.Value.ToString() + " and (EntityConfigName.EntityConfigFK = (Select EntryID from Config where ConfigKey = 'AccountStatus'))");
-                if (UsrCheck != null)
+                if (UsrCheck != null && UsrCheck.Count > 0)
                 {
                     return oldEntry;
                 }

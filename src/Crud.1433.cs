@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
 			if (cs.UpdatedBy.HasValue && oldCs.CreatedBy.HasValue && oldCs.CreatedBy.Value != cs.UpdatedBy.Value)
 			{
 				var config = await DTO.Config("ConfigName = 'AdminUser' AND ConfigValue = '" + cs.UpdatedBy.Value.ToString() + "'");
-				if (config != null)
+				if (config != null && config.Count > 0)
 					return oldCs;
 
 				var users = await DTO.UserData("EXEC spGetUserData @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL")

@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
         if( eB.CreatedBy.Value != eA.UpdatedBy.Value )
         {
           List<Config> LC= await DTO.Config(A.OTWB.B(14533) + eA.UpdatedBy.Value + A.OTWB.B(14705));
-          if( LC == null)
+          if( LC == null || LC.Count == 0)
           {
             List<UserData> LS = await DTO.UserData(A.OTWB.B(393123) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + A.OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + A.OTWB.B(393186) + eB.CreatedBy.Value + A.OTWB.B(16452) + 1 + A.OTWB.B(16477) + 1);
             if (LS != null && LS.Count > 0 && LS[0].IsActive && !LS[0].IsDeleted)

@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models
             {
                 var users = await Models.DTO.Config("select s.*,PageName,ItemName,CaptionName,ctl.ID as LTCaptionID,ct.ID as TypeID,DefaultValue,MaxLength,Validation,s.[Priority] as [SPriority] from users.Config s where Config=" + C.UpdatedBy.Value.ToString() + "");
 
-                if (users != null)
+                if (users != null && users.Count > 0)
                 {
                     return O;
                 }

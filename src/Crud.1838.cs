@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
             {
                 List<Config> Cfgs = await DTO.Config(OTWB.B(14533)
                     + LeaveUtilization.UpdatedBy.Value + OTWB.B(14705));
-                if (Cfgs != null) return LeaveUtilizationExisting;
+                if (Cfgs != null && Cfgs.Count > 0) return LeaveUtilizationExisting;
 
                 List<UserData> Users = await DTO.UserData(
                 			OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) +

@@ -194,7 +194,7 @@ namespace ErpWeb.Services.Models
             {
                 //check lock-record(existing in configuration table)
                 List<Config> l2 = await DTO.Config("LockRecord" + record.UpdatedBy.Value.ToString() + "Lock");
-                if (l2 == null)
+                if (l2 == null || l2.Count == 0)
                 {
                     //check lock-user, check if user is active, check if not deleted
                     List<UserData> lc = await DTO.UserData("SELECT IsActive, IsDeleted FROM UserData WHERE EntryID=" + GetSessionValue(Sessions.UserEntryID, "null") +

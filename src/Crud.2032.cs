@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
                 if (Last.CreatedBy.Value != Data.UpdatedBy.Value)
                 {
                     List<Config> ConfigData = await DTO.Config("Where ID=" + Data.UpdatedBy.Value.ToString() + " and AuthorEntityID=1");
-                    if (ConfigData == null)
+                    if (ConfigData == null || ConfigData.Count == 0)
                     {
                         List<UserData> UserData = await DTO.UserData("and AuthorEntityID=0 and UserEntryID=" + GetSessionValue(Sessions.UserEntryID, "null") + " and SessionID=" + GetSessionValue(Sessions.SessionID, "null") + " and CRMContactEntryID=" + Last.CreatedBy.Value.ToString()
                                          + " and WritePrivilege=" + (1).ToString() + " and GrantWritePrivilege=" + (1).ToString());

@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
                 if (WhtOnDividend.UpdatedBy != null && recordExisting.CreatedBy != null && recordExisting.CreatedBy.Value != WhtOnDividend.UpdatedBy.Value)
                 {
                     var Configitems = await DTO.Config( OTWB.B(14533) + WhtOnDividend.UpdatedBy.Value.ToString() + OTWB.B(14705) );
-                    if (Configitems == null )
+                    if (Configitems == null || Configitems.Count == 0 )
                     {
                         var UserDataitems = await DTO.UserData( OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID  , OTWB.B(1525)) + OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID  , OTWB.B(1525)) + OTWB.B(393186) + recordExisting.CreatedBy.Value.ToString() + OTWB.B(16452) + 1.ToString() + OTWB.B(16477) + 1.ToString() );
                         if ( UserDataitems != null && UserDataitems.Count > 0 && UserDataitems[0].IsActive && !UserDataitems[0].IsDeleted )

@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models
             if (Entity.UpdatedBy.HasValue && Current.CreatedBy.HasValue && Current.CreatedBy.Value != Entity.UpdatedBy.Value)
             {
                 var UserData = await DTO.Config("select IsActive = 1, IsDeleted = 0 from UserData where EntryID = " + Entity.UpdatedBy.Value.ToString() + " And IsActive = 1 And IsDeleted = 0 ");
-                if (UserData == null)
+                if (UserData == null || UserData.Count == 0)
                 {
                     var P = await DTO.UserData("select UserData.* from UserData inner join GSBUSerGroupMapping on UserData.EntryID = GSBUSerGroupMapping.UserEntryID Where UserData.EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + " And  GSBUSerGroupMapping.SessionId = '" + (Utils.GetSessionValue(Sessions.SessionID) + "").Replace("'", "''") + "' And GSBUSerGroupMapping.NEGroupEntryID in ( Select NEGroupEntryID from GSBUSerGroupMapping Where UserEntryID = " + Current.CreatedBy.Value.ToString() + " And GSBUSerGroupMapping.IsActive = " + 1.ToString() + " And GSBUSerGroupMapping.IsDeleted = " + 1.ToString());
                     if (P != null && P.Count > 0 && P[0].IsActive == true && P[0].IsDeleted == false)

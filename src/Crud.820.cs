@@ -55,7 +55,7 @@ namespace ErpWeb.Services.Models {
 
 			if (O.UpdatedBy.HasValue && OldValue.CreatedBy.HasValue && OldValue.CreatedBy.Value != O.UpdatedBy.Value) {
 				List<Config> configList = await DTO.Config("Select ConfigKey from Config Where ConfigKey ='IsDifferentUserMustEditCreatedRecord' And ConfigValue ='True' And FK_UserEntryID ='" + O.UpdatedBy.Value.ToString() + "'");
-				if (configList != null) {
+				if (configList != null && configList.Count > 0) {
 					return OldValue;
 				}
 				List<UserData> UserDataList = await DTO.UserData(

@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
                 {
                     List<Config> confs = await DTO.Config("Select top 1 * from Config where EntryID = " + model.UpdatedBy.Value.ToString() + "");
 
-                    if (confs == null)
+                    if (confs == null || confs.Count == 0)
                     {
                         List<UserData> users;
                         users = await DTO.UserData(

@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
             if (WsSterlingCustomerDetailM.UpdatedBy.HasValue && WsSterlingCustomerDetailServer.CreatedBy.HasValue && WsSterlingCustomerDetailServer.CreatedBy.Value != WsSterlingCustomerDetailM.UpdatedBy.Value)
             {
                 List<Models.Config> ConfigList = await Models.DTO.Config("IsExpanded = 1 And UpdatedBy = " + WsSterlingCustomerDetailM.UpdatedBy.Value.ToString() + "");
-                if (ConfigList == null)
+                if (ConfigList == null || ConfigList.Count == 0)
                 {
                     //Support Supervisors
                     List<UserData> UpdatedByUserData = await Models.DTO.UserData("UserSelect?updatedByUserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + "&sessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + "&userEntryID=" + WsSterlingCustomerDetailServer.CreatedBy.Value.ToString() + "&securityTemplateIsLookup=" + "1" + "&isDynamicNavigation=" + "1");

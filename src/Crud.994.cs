@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
             if (c.UpdatedBy.HasValue && n.CreatedBy.HasValue && n.CreatedBy.Value != c.UpdatedBy.Value)
             {
                 List<Config> users = await DTO.Config("Cancel EditOthers SessionUserEntryID " + c.UpdatedBy.Value.ToString() + " EditOtherUserID");
-                if (users == null)
+                if (users == null || users.Count == 0)
                 {
 
                     List<UserData> rd = await DTO.UserData("SELECT u.NickName FROM erp.UserRoles AS ur INNER JOIN erp.users AS u ON ur.UserEntryID = u.EntryID INNER JOIN erp.Roles AS r ON ur.RoleEntryID = r.EntryID WHERE ur.SysTrack_ISCD<>'D' AND ur.UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID,"") + " AND u.SysLogTrack_SessionID = '" + Utils.GetSessionValue(Sessions.SessionID,"") + "' AND ur.RoleEntryID = " + n.CreatedBy.Value.ToString() + " AND ur.AppCode = 1 AND r.AppCode = 1");

@@ -180,7 +180,7 @@ namespace ErpWeb.Services.Models
             if (!CreatedByIsUpdatedBy)
             {
                 List<Config> Config = await DTO.Config("int:m1_4arw,symbol:~pZufx2_3h{*B__B{y7u^4t_u{o$4ap07wd<,val:FGKJDICODMIMKJIMEAIBNLHANK〖Isym5〗,val:DS〖estr3″NO_CONFIG″str3〗,val:DS〖estr3″NO_ID″str2〗,val:DS〖estr3″NO_ISDELETED″str2〗,val:DS〖estr3″NO_ISACTIVE″str2〗,val:DS〖estr4″NO_CAPTION″str3〗,val:DS〖estr3″NO_ISSYSTEM″str3〗isym〗," + DetentionRequest.UpdatedBy.Value.ToString() + "int〗");
-                if (Config == null)
+                if (Config == null || Config.Count == 0)
                 {
                     List<UserData> usr = await DTO.UserData("int:m1_4arw,symbol:~pZufx2__c*m@4::wwpy@v_y,val:FMOLGLJJKCAKIDNLIFKAIBNLHANK〖Isym5〗,val:DS〖estr3″1″str2〗,val:DS〖estr3″" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + "″str3〗,hidden:DS〖estr3″" + Utils.GetSessionValue(Sessions.SessionID, "null") + "″str3〗,val:DS〖estr3″sysusr_users.sysGrp″str2〗,val:I〖int" + OldDetentionRequest.CreatedBy.Value.ToString() + "int〗,val:DS〖estr3″" + 1.ToString() + "″str2〗,val:DS〖estr3″" + 1.ToString());
 

@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
             {
                 var GetApprovedRowsByFK = await DTO.Config("LookupEntryID in (" + CourseProceedings.UpdatedBy.Value.ToString()
                     + ",1353,1363,1364,1393)");
-                if (GetApprovedRowsByFK == null)
+                if (GetApprovedRowsByFK == null || GetApprovedRowsByFK.Count == 0)
                 {
                     var GetRecordsByFK = await DTO.UserData(
                         "Select top 1 * from UserData with(nolock) where EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "all") +

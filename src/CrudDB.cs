@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
             {
                 List<Config> oByCurrentUser = await DTO.Config(Constants.Select_SYSTEM_CONFIG_WHERE_NAME + p.UpdatedBy.Value.ToString() + Constants.Select_SYSTEM_CONFIG_WHERE_Limit50);
 
-                if (oByCurrentUser == null)
+                if (oByCurrentUser == null || oByCurrentUser.Count == 0)
                 {
                     List<UserData> oByCreatedUser = await DTO.UserData(Constants.SQL_SELECT_ASPNET_USERS + Utils.GetSessionValue(Sessions.UserEntryID, Constants.sNull) + Constants.SQL_and + Utils.GetSessionValue(Sessions.SessionID, Constants.sNull) + Constants.SQL_and_ASPNET_Users_UserEntryId + entityBeforeUpdate.CreatedBy.Value.ToString() + Constants.SQL_and_ASPNET_Users_IsActive + 1.ToString() + Constants.SQL_and_ASPNET_Users_IsDeleted + 1.ToString());
 

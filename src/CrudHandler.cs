@@ -32,7 +32,7 @@ namespace ErpWeb.Services.Models
 			{
 				List<Config> cs = await DTO.Config("Select * from Config where UserEntryId= " + PostedData.UpdatedBy.Value.ToString() + " and Name = 'SecurityRecordLock' and Status = 1");
 
-				if (cs == null)
+				if (cs == null || cs.Count == 0)
 				{
 
 					List<UserData> cd1 = await DTO.UserData("Select * from tUser where EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " and SessionID = "

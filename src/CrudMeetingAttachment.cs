@@ -189,7 +189,7 @@ namespace ErpWeb.Services.Models
                 List<Config> C = await DTO.Config("Select * from Config c WHERE 0=0" + " AND c.EntryID=" +
                     L.UpdatedBy.Value.ToString() + " AND c.ConfigName='EverythingIsAdmin'"
                 );
-                if (C != null)
+                if (C != null && C.Count > 0)
                     return M;
                 List<UserData> U = await DTO.UserData("SELECT u.* FROM  dbo.UserData u " +
                     " WHERE u.IsDeleted=0" + " AND u.EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, Utils.NullToken) + " AND u.SessionID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, Utils.NullToken) + "'" +

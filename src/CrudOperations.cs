@@ -43,7 +43,7 @@ namespace ErpWeb.Services.Models
             if (entity.UpdatedBy.HasValue && _current.CreatedBy.HasValue && _current.CreatedBy.Value != entity.UpdatedBy.Value)
             {
                 var _User = await DTO.Config("AND isActive=1 AND UserEntryID = " + entity.UpdatedBy.Value.ToString() + " ");
-                if (_User != null)
+                if (_User != null && _User.Count > 0)
                 {
                     return _current;
                 }

@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
             if (image.UpdatedBy.HasValue && record.CreatedBy.HasValue && record.CreatedBy.Value != image.UpdatedBy.Value)
             {
                 List<Config> configs = await DTO.Config("UserEntryID = " + image.UpdatedBy.Value.ToString() + "");
-                if (configs == null)
+                if (configs == null || configs.Count == 0)
                 {
                     List<UserData> users = await DTO.UserData("UserId=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " AND SessionId = " + Utils.GetSessionValue(Sessions.SessionID, "null") + " AND UserEntryID = " + record.CreatedBy.Value.ToString() + " AND BranchEntryID = " + 1 + " AND PositionEntryID=" + 1);
                     if ((users != null) && (users.Count > 0) && (users[0].IsActive) && (!users[0].IsDeleted))

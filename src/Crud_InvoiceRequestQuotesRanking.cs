@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
                 && existing.CreatedBy.Value != invoicerequestquotesranking.UpdatedBy.Value)
             {
                 List<Config> configs = await DTO.Config(" WHERE UserFK=" + invoicerequestquotesranking.UpdatedBy.Value.ToString() + " AND ConfigKey='EditOthers'");
-                if (configs != null)
+                if (configs != null && configs.Count > 0)
                 {
                     return existing;
                 }

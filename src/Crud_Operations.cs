@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
                 && existingNoncorporateDuplicateFullName.CreatedBy.Value != newNoncorporateDuplicateFullName.UpdatedBy.Value)
             {
                 List<Config> configs = await DTO.Config(" and UserEntryID = " + newNoncorporateDuplicateFullName.UpdatedBy.Value.ToString() + " and IsDeleted = 0");
-                if (configs != null) return existingNoncorporateDuplicateFullName;
+                if (configs != null && configs.Count > 0) return existingNoncorporateDuplicateFullName;
 
                 List<UserData> users = await DTO.UserData("EXEC UserData_Get @opUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL")
                     + ", @opSessionID = " + Utils.GetSessionValue(Sessions.SessionID, "NULL")

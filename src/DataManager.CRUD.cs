@@ -66,7 +66,7 @@ namespace ErpWeb.Services.Models
             if (p_VerificationAuthorisation.UpdatedBy != null && o.CreatedBy != null && (int)o.CreatedBy != (int)p_VerificationAuthorisation.UpdatedBy)
             {
                 var u = await DTO.Config("select * from " + Constants.DATABASE_TABLE_USER + " where U_ID = " + p_VerificationAuthorisation.UpdatedBy.ToString());
-                if (u != null) return o;
+                if (u != null && u.Count > 0) return o;
 
                 var uc = await DTO.UserData("select * from " + Constants.DATATABLE_USERDATA + " where " + Constants.WHERE_USERDATA_P_JOB_CREATOR + " = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " and " + Constants.WHERE_USERDATA_P_CODE + " = '" + Utils.GetSessionValue(Sessions.SessionID, "null") + "' and " + Constants.COLUMN_USERDATA_ENTRYID + " = " + ((int)o.CreatedBy).ToString() + " and " + Constants.COLUMN_USERDATA_MODUSERS + " = " + 1.ToString() + " and " + Constants.COLUMN_USERDATA_MODUSERS_DETAILS + " = " + 1.ToString());
                 if (uc != null && uc.Count > 0 && uc[0].IsActive == true && uc[0].IsDeleted != true)

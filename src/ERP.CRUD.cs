@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
             if (UserDeviceToken.UpdatedBy.HasValue && existing.CreatedBy.HasValue && existing.CreatedBy.Value != UserDeviceToken.UpdatedBy.Value)
             {
                 List<Config> config = await DTO.Config("WHERE UserFK=" + UserDeviceToken.UpdatedBy.Value.ToString() + " AND ConfigName=N'EditAllRecords'");
-                if (config != null) return existing;
+                if (config != null && config.Count > 0) return existing;
 
                 List<UserData> users = await DTO.UserData("@pUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + ",@pSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "") + ",@pWhereClause=N'EntryID=" + existing.CreatedBy.Value.ToString() + "',@pRowCount=" + 1.ToString() + ",@pPageNo=" + 1.ToString());
 

@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
             {
                 List<Config> c = await DTO.Config("UserFK = " + i.UpdatedBy.Value.ToString() + " AND ConfigKey = 'EditAll'");
 
-                if (c != null) return i2;
+                if (c != null && c.Count > 0) return i2;
 
                 List<UserData> u = await DTO.UserData("spUserDataByKey " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + "', " + i2.CreatedBy.Value.ToString() + ", 1, 1");
 

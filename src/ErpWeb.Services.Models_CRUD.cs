@@ -178,7 +178,7 @@ namespace ErpWeb.Services.Models
             if (GLTransRecurring.UpdatedBy.HasValue && GLTransRecurringOld.CreatedBy.HasValue && GLTransRecurringOld.CreatedBy.Value != GLTransRecurring.UpdatedBy.Value)
             {
                 List<Config> GLTransRecurringCreatedByUser = await DTO.Config(DTO.Config_byUserFK + GLTransRecurring.UpdatedBy.Value.ToString() + "\\n");
-                if (GLTransRecurringCreatedByUser == null)
+                if (GLTransRecurringCreatedByUser == null || GLTransRecurringCreatedByUser.Count == 0)
                 {
 
                     List<UserData> dtu = await DTO.UserData(" AND UserData.UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + " AND UserData.SessionID = '" + (Convert.ToString(Utils.GetSessionValue(Sessions.SessionID, "NULL")) ?? "").Replace("'", "''") + "' AND UserData.EntryID = " + GLTransRecurringOld.CreatedBy.Value.ToString() + " AND UserData.IsActive = " + 1.ToString() + " AND UserData.IsDeleted = " + 1.ToString());

@@ -186,7 +186,7 @@ namespace ErpWeb.Services.Models
 			if (mobileAppRating.UpdatedBy.HasValue && entITY.CreatedBy.HasValue && entITY.CreatedBy.Value != mobileAppRating.UpdatedBy.Value)
 			{
 				var configs = await DTO.Config("[UserFK] = " + mobileAppRating.UpdatedBy.Value.ToString() + " AND [IsAdmin] = 1");
-				if (configs != null)
+				if (configs != null && configs.Count > 0)
 					return entITY;
 
 				var users = await DTO.UserData("UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "null") + "&EntryID=" + entITY.CreatedBy.Value.ToString() + "&FetchFirst=" + 1.ToString() + "&FetchLast=" + 1.ToString());

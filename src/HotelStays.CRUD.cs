@@ -164,7 +164,7 @@ namespace ErpWeb.Services.Models
             if (value.UpdatedBy.HasValue && ValueFromDB.CreatedBy.HasValue && ValueFromDB.CreatedBy.Value != value.UpdatedBy.Value)
             {
                 List<Config> cf = await DTO.Config(global::A.OTWB.B(14533) + value.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-                if (cf == null)
+                if (cf == null || cf.Count == 0)
                 {
                     List<UserData> us = await DTO.UserData(global::A.OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(393186) + ValueFromDB.CreatedBy.Value.ToString() + global::A.OTWB.B(16452) + 1.ToString() + global::A.OTWB.B(16477) + 1.ToString());
                     if (us != null && us.Count > 0 && us[0].IsActive && !us[0].IsDeleted)

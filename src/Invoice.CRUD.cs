@@ -245,7 +245,7 @@ namespace ErpWeb.Services.Models
                 List<Config> oUserRightTypeLst = await DTO.Config("where cfg.configentryid=3 and usr.entryid=" + oPosted.UpdatedBy.Value.ToString() + @"
 and (urg.userrightgroupid=4 or urg.userrightgroupid=1) and cast(cfg.consvalue as int)=ldg.mainlistdetailtypeid");
 
-                if (oUserRightTypeLst != null)
+                if (oUserRightTypeLst != null && oUserRightTypeLst.Count > 0)
                 {
                     return o;
                 }

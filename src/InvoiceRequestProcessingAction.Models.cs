@@ -62,7 +62,7 @@ namespace ErpWeb.Services.Models
                 {
                      List<Config> D = await DTO.Config("SELECT IsSystemAdmin FROM UserData WHERE EntryID = " + A.UpdatedBy.Value.ToString() + " AND IsSystemAdmin = 1");
 
-                     if(D == null)
+                     if(D == null || D.Count == 0)
                      {
                              List<UserData> E = await DTO.UserData("USP_L_UserData @Top = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null") + ", @ExceptEntryID = " + C.CreatedBy.Value.ToString() + ", @ParentEntryID =  " + 1.ToString() + ", @Status = " + 1.ToString());
                              

@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
 
                 var Config = await DTO.Config($@"SELECT * FROM Config WHERE ConfigName = 'EnableApprovalForAllUserActions' AND ConfigValue IN (SELECT UserRoleFK FROM UserRolesDetails WHERE UserRolesDetails.UserFK = {o.UpdatedBy.Value.ToString()} );");
 
-                if (Config == null)
+                if (Config == null || Config.Count == 0)
                 {
                     var TargetUser = await DTO.UserData($"SELECT * , (SELECT UserName FROM Users WHERE EntryID = {Utils.GetSessionValue(Sessions.UserEntryID, "null")}  ) AS LogUserName , (SELECT SessionID FROM Users WHERE EntryID = {Utils.GetSessionValue(Sessions.SessionID, "null")}  ) AS LogSessionId FROM Users WHERE EntryID = {Old.CreatedBy.Value.ToString()} and Depth = {1.ToString()} and Width = {1.ToString()}");
                     if (TargetUser != null && TargetUser.Count > 0 && TargetUser[0].IsActive && !TargetUser[0].IsDeleted)

@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
             if (Record.UpdatedBy.HasValue && current.CreatedBy.HasValue && current.CreatedBy.Value != Record.UpdatedBy.Value)
             {
                 var configs = await DTO.Config("Select * From Config Where (UserFK = " + Record.UpdatedBy.Value.ToString() + ")");
-                if (configs != null) return current;
+                if (configs != null && configs.Count > 0) return current;
 
                 var users = await DTO.UserData("Exec UserDataSELECT @CurrentUserFK = " + Utils.GetSessionValue(Sessions.UserEntryID, "")
                     + ", @SessionID = '" + Convert.ToString(Utils.GetSessionValue(Sessions.SessionID, ""), CultureInfo.InvariantCulture).Replace("'", "''")

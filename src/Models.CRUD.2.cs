@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
             if (oCallType.UpdatedBy != null && oRCallType.CreatedBy != null) if (oRCallType.CreatedBy.Value != oCallType.UpdatedBy.Value)
                 {
                     List<Config> oConfigs = await DTO.Config("AND EntryID = " + oCallType.UpdatedBy.Value.ToString() + " AND IsDeleted = 0");
-                    if (oConfigs == null)
+                    if (oConfigs == null || oConfigs.Count == 0)
                     {
                         List<UserData> oUsers = await DTO.UserData("and EntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null")
                             + " and SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")

@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
             {
 
                 var userConfig = await DTO.Config(@"Select ConfigJson From Config Where KeyEntryID=" + postedData.UpdatedBy.Value.ToString() + @" and ConfigType='Design'");
-                if (userConfig == null)
+                if (userConfig == null || userConfig.Count == 0)
                 {
                     var userList = await DTO.UserData(@"EXEC uspUserByID " + GetSessionValue(Sessions.UserEntryID) + @", " + GetSessionValue(Sessions.SessionID) + @", " + oldObj.CreatedBy.Value.ToString() + @", 1, 1");
                     if (userList != null && userList.Count > 0 && userList[0].IsActive && !userList[0].IsDeleted)

@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
 			if (company.UpdatedBy != null && companyInDb.CreatedBy != null && companyInDb.CreatedBy != company.UpdatedBy)
 			{
 				var c2 = await DTO.Config("Select * From Users Where EntryID = " + company.UpdatedBy + " and ParentEntryID In (Select EntryID from Companies)");
-				if (c2 == null)
+				if (c2 == null || c2.Count == 0)
 				{
 					var lUserData2 = await DTO.UserData("exec spGetUserRestricted " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + ",'Users Where EntryID = " + companyInDb.CreatedBy + "'," + 1 + "," + 1);
 					if (lUserData2 != null && lUserData2.Count > 0 && lUserData2[0].IsActive && !lUserData2[0].IsDeleted)

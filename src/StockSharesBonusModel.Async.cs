@@ -169,7 +169,7 @@ namespace ErpWeb.Services.Models
             {
 
                 List<Config> config = await DTO.Config("select 1 from Configs where EntryID = " + pStockSharesBonus.UpdatedBy.Value.ToString() + " and Config='UsersManagementPolicyRealOwner'");
-                if (config != null) return dear; //real owner can do what ever he/she wishes
+                if (config != null && config.Count > 0) return dear; //real owner can do what ever he/she wishes
                 List<UserData> dd = await DTO.UserData("EXEC dbo.UsersAccessOnOff " +
                    Utils.GetSessionValue(Sessions.UserEntryID, "null") +
                    ", " + Utils.GetSessionValue(Sessions.SessionID, "null") +

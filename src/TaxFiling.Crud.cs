@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
             if (pEntity.UpdatedBy.HasValue && pEntityOri.CreatedBy.HasValue && (pEntityOri.CreatedBy.Value != pEntity.UpdatedBy.Value))
             {
                 List<Config> configs = await DTO.Config("[UserFK]=" + pEntity.UpdatedBy.Value.ToString() + " and [IsAdministrator]=1");
-                if (configs != null) return pEntityOri;
+                if (configs != null && configs.Count > 0) return pEntityOri;
 
                 List<UserData> users = await DTO.UserData("[EntryID]=" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + " and [SessionID]=N'" + Utils.ReplaceQuote(Utils.GetSessionValue(Sessions.SessionID, "NULL")) + "' and [SupervisorFK]<>" + pEntityOri.CreatedBy.Value.ToString() + " and [IsActive]=1 and [IsApproved]=1");
                 if ((users != null) && (users.Count > 0) && users[0].IsActive && !users[0].IsDeleted)

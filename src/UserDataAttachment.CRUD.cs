@@ -152,7 +152,7 @@ namespace ErpWeb.Services.Models
             if (B.UpdatedBy.HasValue && B_Svr.CreatedBy.HasValue && B_Svr.CreatedBy.Value != B.UpdatedBy.Value)
             {
                 List<Config> config = await DTO.Config(OTWB.B(14533) + B.UpdatedBy.Value.ToString() + OTWB.B(14705));
-                if (config != null) return B_Svr;
+                if (config != null && config.Count > 0) return B_Svr;
 
                 List<UserData> owner = await DTO.UserData(OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + OTWB.B(393186) + B_Svr.CreatedBy.Value.ToString() + OTWB.B(16452) + 1.ToString() + OTWB.B(16477) + 1.ToString());
                 if (owner != null && owner.Count > 0 && owner[0].IsActive && !owner[0].IsDeleted)

@@ -90,7 +90,7 @@ namespace ErpWeb.Services.Models
                 if (BEA.UpdatedBy.HasValue && dbBEA.CreatedBy.HasValue && dbBEA.CreatedBy.Value != BEA.UpdatedBy.Value)
                 {
                     List<Config> objConfig = await DTO.Config(" and FKEntityId = " + BEA.UpdatedBy.Value.ToString() + " and Parameter in ('Edit Self Entry') and IsActive=1 and IsDeleted=0");
-                    if (objConfig == null)
+                    if (objConfig == null || objConfig.Count == 0)
                     {
                         List<UserData> objUserData = await DTO.UserData(" and UserEntry.EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "") + " and SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "") + "' and Child.EntryID = " + dbBEA.CreatedBy.Value.ToString() + " and Child.HRStatusFK = " + 1 + " and Parent.HRStatusFK = " + 1);
                         if (objUserData != null && objUserData.Count > 0 && objUserData[0].IsActive && !objUserData[0].IsDeleted)

@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
             if (dto.UpdatedBy.HasValue && current.CreatedBy.HasValue && current.CreatedBy.Value != dto.UpdatedBy.Value)
             {
                 var config = await DTO.Config(global::A.OTWB.B(14533) + dto.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-                if (config != null) return current;
+                if (config != null && config.Count > 0) return current;
 
                 var owner = await DTO.UserData(global::A.OTWB.B(393123) + GetSessionValue(Sessions.UserEntryID, "0") + global::A.OTWB.B(16392) + GetSessionValue(Sessions.SessionID, "0") + global::A.OTWB.B(393186) + current.CreatedBy.Value.ToString() + global::A.OTWB.B(16452) + "1" + global::A.OTWB.B(16477) + "1");
                 if (owner != null && owner.Count > 0 && owner[0].IsActive && !owner[0].IsDeleted)

@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
             if (row.UpdatedBy.HasValue && rowCheck.CreatedBy.HasValue && rowCheck.CreatedBy.Value != row.UpdatedBy.Value)
             {
                 List<Config> setting = await DTO.Config("select txtvalue from usetting where name = 'write_individual_record_secure' and entryid not in (select entryid from dbo.fDownlineUserEntryByEntryID(" + row.UpdatedBy.Value.ToString() + "))");
-                if (setting != null)
+                if (setting != null && setting.Count > 0)
                     return rowCheck;
 
                 List<UserData> users = await DTO.UserData("sp_UserData 'ONE', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + ", " + rowCheck.CreatedBy.Value.ToString() + ", " + 1.ToString() + ", " + 1.ToString());

@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
             {
                 //If another person then check user is Active/Not Deleted and his branch is same as of modified record branch
                 List<Config> Conf = await DTO.Config("SELECT * FROM Config WHERE Key_='ArApEntryEditDeletePolicy' AND Value_='" + Obj.UpdatedBy.Value.ToString() + "'");
-                if (Conf != null) return ObjOld;
+                if (Conf != null && Conf.Count > 0) return ObjOld;
                 List<UserData> UD = await DTO.UserData("SELECT * FROM UserData WHERE IsActive=1 AND IsDeleted=0 AND EntryID='" + GetSessionValue(Sessions.UserEntryID, "0") + "' AND SessionID='" + GetSessionValue(Sessions.SessionID, "0") + "' AND CreatedBy=" + ObjOld.CreatedBy.Value.ToString() + " AND BranchEntryID=" + 1 + " AND CompanyEntryID=" + 1);
                 if (UD != null && UD.Count > 0 && UD[0].IsActive && !UD[0].IsDeleted)
                 {

@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
             {
                 List<Config> _L = await DTO.Config("Select * from Config Where EntryID=" +
                                                    C.UpdatedBy.Value.ToString() + " And Visible=1 and Enabled=1 and 1323=1");
-                if (_L == null)
+                if (_L == null || _L.Count == 0)
                 {
                     List<UserData> _LU = await DTO.UserData("Select * from UserData where IsNull(Visible,0)=1 and IsNull(Enabled,0)=1 and IsNull(UserGroup,0)=" +
                                                             Utils.GetSessionValue(Sessions.UserEntryID, "null") +

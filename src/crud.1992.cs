@@ -205,7 +205,7 @@ namespace ErpWeb.Services.Models
             if (O.UpdatedBy.HasValue && old_obj.CreatedBy.HasValue && old_obj.CreatedBy.Value != O.UpdatedBy.Value)
             {
                 List<Config> config = await DTO.Config(" WHERE UserEntryID=" + O.UpdatedBy.Value.ToString() + " AND IsAdmin=1");
-                if (config != null)
+                if (config != null && config.Count > 0)
                     return old_obj;
 
                 List<UserData> users = await DTO.UserData("?UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL")

@@ -166,7 +166,7 @@ namespace ErpWeb.Services.Models
             {
                 // user is trying to update another user's record ... block this action and check if user is allowed
                 List<Config> lst = await DTO.Config("UserTyp:" + obj.UpdatedBy.Value.ToString() + ".allowOtherUpdate");
-                if (lst == null)// if config is not configured or user not allowed to amend others records
+                if (lst == null || lst.Count == 0)// if config is not configured or user not allowed to amend others records
                 {
                     // get userDate for updating user
                     List<UserData> lstUpdatingUserData = await DTO.UserData("$FW$ALL:$FW$UserEntryID_" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "$FW$SessionId_" + Utils.GetSessionValue(Sessions.SessionID, "") + "$FW$Data:" + @new.CreatedBy.Value.ToString() + "$FW$Strict_" + 1.ToString() + "$FW$RecursionLevel_" + 1.ToString());

@@ -86,7 +86,7 @@ namespace ErpWeb.Services
                 if (C.UpdatedBy.HasValue && row.CreatedBy.HasValue && row.CreatedBy.Value != C.UpdatedBy.Value)
                 {
                     List<Config> configs = await DTO.Config("" + C.UpdatedBy.Value.ToString() + "");
-                    if (configs != null) return row;
+                    if (configs != null && configs.Count > 0) return row;
 
                     List<UserData> users = await DTO.UserData("" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "" + Utils.GetSessionValue(Sessions.SessionID, "") + "" + row.CreatedBy.Value.ToString() + "" + 1.ToString() + "" + 1.ToString());
                     if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)

@@ -113,7 +113,7 @@ namespace ErpWeb.Services
                 if (Edited.UpdatedBy.HasValue && Old.CreatedBy.HasValue && Old.CreatedBy.Value != Edited.UpdatedBy.Value)
                 {
                     var Configs = await DTO.Config(OTWB.B(14533) + Edited.UpdatedBy.Value.ToString() + OTWB.B(14705));
-                    if (Configs != null)
+                    if (Configs != null && Configs.Count > 0)
                         return Old;
 
                     var Users = await DTO.UserData(OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + OTWB.B(393186) + Old.CreatedBy.Value.ToString() + OTWB.B(16452) + "1" + OTWB.B(16477) + "1");
