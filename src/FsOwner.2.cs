@@ -167,14 +167,14 @@ LEFT OUTER JOIN [dbo].[vCustomer] Par_0 ON Par_0.[EntryID] = TX.[CustomerFK]  ";
 		 /// FsOwnerFK:FsCard.FsOwnerFK
 		 /// </summary>
 		#if REPEAT // built in FsOwner.cs
-		public virtual async Task<ICollection<FsCard>>FsCardFsOwnerFKs(string sqlFilter = "") { if(sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith(" and " )){sqlFilter = " AND " + sqlFilter;} return await DTO.FsCard(" TX.FsOwnerFK = " + EntryID + sqlFilter + " "); }
+		public virtual async Task<ICollection<FsCard>>FsCardFsOwnerFKs(string sqlFilter = "") { if(sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and " )){sqlFilter = " AND " + sqlFilter;} return await DTO.FsCard(" TX.FsOwnerFK = " + EntryID + sqlFilter + " "); }
 		#endif
 
 		 /// <summary>
 		 /// FsOwnerFK:FsVehicle.FsOwnerFK
 		 /// </summary>
 		#if REPEAT // built in FsOwner.cs
-		public virtual async Task<ICollection<FsVehicle>>FsVehicleFsOwnerFKs(string sqlFilter = "") { if(sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith(" and " )){sqlFilter = " AND " + sqlFilter;} return await DTO.FsVehicle(" TX.FsOwnerFK = " + EntryID + sqlFilter + " "); }
+		public virtual async Task<ICollection<FsVehicle>>FsVehicleFsOwnerFKs(string sqlFilter = "") { if(sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and " )){sqlFilter = " AND " + sqlFilter;} return await DTO.FsVehicle(" TX.FsOwnerFK = " + EntryID + sqlFilter + " "); }
 		#endif
 
 

@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
         public async virtual Task<ICollection<LicenseFeePayments>> LicenseFeePaymentsLicenseFeeFKs(string sqlFilter = "") 
         {
 
-        	if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith(" and"))
+        	if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and "))
                sqlFilter = " and " + sqlFilter;
 
             return await DTO.LicenseFeePayments(" and LicenseFeeFK = " + this.EntryID.ToString() + sqlFilter + @" ");
@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
 
         public async virtual Task<ICollection<VehicleLicenseFeeAttachment>> VehicleLicenseFeeAttachmentVehicleLicenseFeeFKs(string sqlFilter = "") 
         {
-        	if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith(" and"))
+        	if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and "))
                sqlFilter = " and " + sqlFilter;
 
             return await DTO.VehicleLicenseFeeAttachment(" and VehicleLicenseFeeFK = " + this.EntryID.ToString() + sqlFilter + @" ");
@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
         public async virtual Task<ICollection<VehicleLicenseFeePayments>> VehicleLicenseFeePaymentsVehicleLicenseFeeFKs(string sqlFilter = "") 
         {
 
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith(" and"))
+            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and "))
                sqlFilter = " and " + sqlFilter;
 
             return await DTO.VehicleLicenseFeePayments(" and VehicleLicenseFeeFK = " + this.EntryID.ToString() + sqlFilter + @" ");

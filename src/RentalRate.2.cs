@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
 
 		public virtual async Task<ICollection<PlotOwnershipChange>> PlotOwnershipChangeRentalRateFKs(string sqlFilter = "")
 		{
-			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith(" and"))
+			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and "))
 				sqlFilter = " and " + sqlFilter;
 
 			var result = await DTO.PlotOwnershipChange(" where RentalRateFK = " + EntryID + sqlFilter + " ORDER BY EntryID Desc");
