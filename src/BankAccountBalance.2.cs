@@ -177,9 +177,9 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<BankAccountBalanceAttachment>> BankAccountBalanceAttachmentBankAccountBalanceFKs(String sqlFilter = "")
         {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
+            if (sqlFilter.Trim() != "")
             {
-                sqlFilter = "where " + sqlFilter;
+                sqlFilter = " and " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
             }
 
             return await DTO.BankAccountBalanceAttachment("select x.* from tbBankAccountBalanceAttachment x where x.BankAccountBalanceFK = " + this.EntryID + sqlFilter + " ");
@@ -189,9 +189,9 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<BankDeposit>> BankDepositBankAccountBalanceFKs(String sqlFilter = "")
         {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
+            if (sqlFilter.Trim() != "")
             {
-                sqlFilter = "where " + sqlFilter;
+                sqlFilter = " and " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
             }
 
             return await DTO.BankDeposit("select x.* from tbBankDeposit x where x.BankAccountBalanceFK = " + this.EntryID + " " + sqlFilter + " ");
@@ -201,9 +201,9 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<BankPayment>> BankPaymentBankAccountBalanceFKs(String sqlFilter = "")
         {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
+            if (sqlFilter.Trim() != "")
             {
-                sqlFilter = "where " + sqlFilter;
+                sqlFilter = " and " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
             }
 
             return await DTO.BankPayment("select x.* from tbBankPayment x where x.BankAccountBalanceFK = " + this.EntryID + sqlFilter + " ");
@@ -213,9 +213,9 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<BankReconciliation>> BankReconciliationBankAccountBalanceFKs(String sqlFilter = "")
         {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
+            if (sqlFilter.Trim() != "")
             {
-                sqlFilter = "where " + sqlFilter;
+                sqlFilter = " and " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
             }
 
             return await DTO.BankReconciliation("select x.* from tbBankReconciliation x where x.BankAccountBalanceFK = " + this.EntryID + sqlFilter + " ");
@@ -225,9 +225,9 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<BankTransaction>> BankTransactionSenderBankAccountBalanceFKs(String sqlFilter = "")
         {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
+            if (sqlFilter.Trim() != "")
             {
-                sqlFilter = "where " + sqlFilter;
+                sqlFilter = " and " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
             }
 
             return await DTO.BankTransaction("select x.* from tbSender x where x.BankAccountBalanceFK = " + this.EntryID + sqlFilter + " ");
@@ -237,9 +237,9 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<BankTransaction>> BankTransactionRecipientBankAccountBalanceFKs(String sqlFilter = "")
         {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
+            if (sqlFilter.Trim() != "")
             {
-                sqlFilter = "where " + sqlFilter;
+                sqlFilter = " and " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
             }
 
             return await DTO.BankTransaction("select x.* from tbRecipient x where x.BankAccountBalanceFK = " + this.EntryID + " " + sqlFilter + " ");

@@ -116,9 +116,9 @@ namespace ErpWeb.Services.Models
         public async virtual System.Threading.Tasks.Task<ICollection<BillService>> BillServiceBillProviderFKs(string sqlFilter = "")
         {
             #region Set FK value in child sqlFilter 
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
+            if (sqlFilter.Trim() != "")
             {
-                sqlFilter = "WHERE " + sqlFilter;
+                sqlFilter = " AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
             }
 
             List<BillService> BillServiceBillProviderFKs = await DTO.BillService(@"SELECT * FROM BillService WHERE BillProviderFK = " + this.EntryID.ToString() + sqlFilter + ";");

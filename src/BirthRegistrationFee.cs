@@ -111,9 +111,9 @@ namespace ErpWeb.Services.Models
 		
 		public virtual async Task<ICollection<BirthRegistrationPayment>> BirthRegistrationPaymentBirthRegistrationFeeFKs(string sqlFilter = "")
         {
-			if(sqlFilter.Trim() != "" && (!sqlFilter.Trim().ToLower().StartsWith("where")))
+			if(sqlFilter.Trim() != "")
 			{
-				sqlFilter = "Where " + sqlFilter;
+				sqlFilter = " and " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
 			}
 			List<BirthRegistrationPayment> list=await DTO.BirthRegistrationPayment("Where BirthRegistrationFeeFK = " + this.EntryID.ToString() + sqlFilter+" ");
 			

@@ -124,8 +124,8 @@ namespace ErpWeb.Services.Models
 
     public virtual async Task<ICollection<BudgetAnalysis>> BudgetAnalysisBudgetItemFKs(string sqlFilter = "")
       {
-      if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where")) {
-        sqlFilter = "where " + sqlFilter;
+      if (sqlFilter.Trim() != "") {
+        sqlFilter = " and " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
       }
       List<BudgetAnalysis> Objects = await DTO.BudgetAnalysis("select tbBudgetAnalysis.* from tbBudgetAnalysis where BudgetItemFK = " + this.EntryID + sqlFilter + "; ");
       return Objects;
@@ -133,8 +133,8 @@ namespace ErpWeb.Services.Models
 
     public virtual async Task<ICollection<BudgetItem>> BudgetItemParentFKs(string sqlFilter = "")
       {
-      if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where")) {
-        sqlFilter = "where " + sqlFilter;
+      if (sqlFilter.Trim() != "") {
+        sqlFilter = " and " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
       }
       List<BudgetItem> Objects = await DTO.BudgetItem("select tbBudgetItem.* from tbBudgetItem where ParentFK = " + this.EntryID + sqlFilter + "; ");
       return Objects;

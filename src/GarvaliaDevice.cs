@@ -142,47 +142,47 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<GarvaliaAppLock>> GarvaliaAppLockGarvaliaDeviceFKs(string sqlFilter = "")
         {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
-                sqlFilter = " WHERE " + sqlFilter;
+            if (sqlFilter.Trim() != "")
+                sqlFilter = " AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
 
             return await DTO.GarvaliaAppLock(" WHERE h.DeviceID_EntryID = " + this.EntryID.ToString() + sqlFilter + " ORDER BY Name");
         }
         public virtual async Task<ICollection<GarvaliaContact>> GarvaliaContactGarvaliaDeviceFKs(string sqlFilter = "")
         {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
-                sqlFilter = " WHERE " + sqlFilter;
+            if (sqlFilter.Trim() != "")
+                sqlFilter = " AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
 
             return await DTO.GarvaliaContact(" WHERE h.DeviceID_EntryID = " + this.EntryID.ToString() + sqlFilter + " ORDER BY Code");
         }
         #if REPEAT // built in GarvaliaDevice.auto.cs
         public virtual async Task<ICollection<GarvaliaPhone>> GarvaliaPhoneGarvaliaDeviceFKs(string sqlFilter = "")
         {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
-                sqlFilter = " WHERE " + sqlFilter;
+            if (sqlFilter.Trim() != "")
+                sqlFilter = " AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
             return await DTO.GarvaliaPhone(" WHERE h.DeviceID_EntryID = " + this.EntryID.ToString() + sqlFilter + " ORDER BY Name");
         }
         #endif
 
         public virtual async Task<ICollection<GarvaliaQuery>> GarvaliaQueryQueriedBys(string sqlFilter = "")
         {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
-                sqlFilter = " WHERE " + sqlFilter;
+            if (sqlFilter.Trim() != "")
+                sqlFilter = " AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
 
             return await DTO.GarvaliaQuery(" WHERE h.Queried_by = " + this.EntryID.ToString() + sqlFilter + " ORDER BY Message");
         }
 
         public virtual async Task<ICollection<GarvaliaTracking>> GarvaliaTrackingGarvaliaDeviceFKs(string sqlFilter = "")
         {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
-                sqlFilter = " WHERE " + sqlFilter;
+            if (sqlFilter.Trim() != "")
+                sqlFilter = " AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
 
             return await DTO.GarvaliaTracking(" WHERE h.DeviceID_EntryID = " + this.EntryID.ToString() + sqlFilter + " ORDER BY StartTime");
         }
         #if REPEAT // built in GarvaliaDevice.auto.cs
         public virtual async Task<ICollection<GarvaliaVehicle>> GarvaliaVehicleGarvaliaDeviceFKs(string sqlFilter = "")
         {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
-                sqlFilter = " WHERE " + sqlFilter;
+            if (sqlFilter.Trim() != "")
+                sqlFilter = " AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
             return await DTO.GarvaliaVehicle(" WHERE h.DeviceID_EntryID = " + this.EntryID.ToString() + sqlFilter + " ORDER BY Vehicle");
         }
         #endif

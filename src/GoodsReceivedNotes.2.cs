@@ -203,91 +203,91 @@ namespace ErpWeb.Services.Models
 
   		public virtual async Task<ICollection<BillDetails>> BillDetailsSourceFKs(string sqlFilter = "")
 		{
-			if (!string.IsNullOrEmpty(sqlFilter.Trim()) && !sqlFilter.Trim().ToLower().StartsWith("where")) { sqlFilter = "WHERE " + sqlFilter; }
+			if (!string.IsNullOrEmpty(sqlFilter.Trim())) { sqlFilter = " AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter); }
 			return await DTO.BillDetails("SELECT * FROM dbo.tbBillDetails where SourceFK = " + EntryID.ToString() + sqlFilter + " ORDER BY BillOfMaterials ASC");
 		}
 
 		public virtual async Task<ICollection<Equipment>> EquipmentGoodsReceivedNotesFKs(string sqlFilter = "")
 		{
-			if (!string.IsNullOrEmpty(sqlFilter.Trim()) && !sqlFilter.Trim().ToLower().StartsWith("where")) { sqlFilter = "WHERE " + sqlFilter; }
+			if (!string.IsNullOrEmpty(sqlFilter.Trim())) { sqlFilter = " AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter); }
 			return await DTO.Equipment("SELECT * FROM dbo.tbEquipment where GoodsReceivedNotesFK = " + EntryID.ToString() + sqlFilter + " ORDER BY DateReceived DESC");
 		}
 
 		public virtual async Task<ICollection<FADisposals>> FADisposalsGoodsReceivedNotesFKs(string sqlFilter = "")
 		{
-			if (!string.IsNullOrEmpty(sqlFilter.Trim()) && !sqlFilter.Trim().ToLower().StartsWith("where")) { sqlFilter = "WHERE " + sqlFilter; }
+			if (!string.IsNullOrEmpty(sqlFilter.Trim())) { sqlFilter = " AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter); }
 			return await DTO.FADisposals("SELECT * FROM dbo.tbFADisposals where GoodsReceivedNotesFK = " + EntryID.ToString() + sqlFilter + " ORDER BY DisposalCode DESC");
 		}
 
 		public virtual async Task<ICollection<GoodsIssuance>> GoodsIssuanceGoodsReceivedNotesFKs(string sqlFilter = "")
 		{
-			if (!string.IsNullOrEmpty(sqlFilter.Trim()) && !sqlFilter.Trim().ToLower().StartsWith("where")) { sqlFilter = "WHERE " + sqlFilter; }
+			if (!string.IsNullOrEmpty(sqlFilter.Trim())) { sqlFilter = " AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter); }
 			return await DTO.GoodsIssuance("SELECT * FROM dbo.tbGoodsIssuance where GoodsReceivedNotesFK = " + EntryID.ToString() + sqlFilter + " ORDER BY IssuanceDate DESC");
 		}
 
 		public virtual async Task<ICollection<GoodsIssuanceAuthorisation>> GoodsIssuanceAuthorisationGoodsReceivedNotesFKs(string sqlFilter = "")
 		{
-			if (!string.IsNullOrEmpty(sqlFilter.Trim()) && !sqlFilter.Trim().ToLower().StartsWith("where")) { sqlFilter = "WHERE " + sqlFilter; }
+			if (!string.IsNullOrEmpty(sqlFilter.Trim())) { sqlFilter = " AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter); }
 			return await DTO.GoodsIssuanceAuthorisation("SELECT * FROM dbo.tbGoodsIssuanceAuthorisation where GoodsReceivedNotesFK = " + EntryID.ToString() + sqlFilter + " ORDER BY IssuanceAuthorisationCode ASC");
 		}
 
 		public virtual async Task<ICollection<GoodsReceivedNotesAttachment>> GoodsReceivedNotesAttachmentGoodsReceivedNotesFKs(string sqlFilter = "")
 		{
-			if (!string.IsNullOrEmpty(sqlFilter.Trim()) && !sqlFilter.Trim().ToLower().StartsWith("where")) { sqlFilter = "WHERE " + sqlFilter; }
+			if (!string.IsNullOrEmpty(sqlFilter.Trim())) { sqlFilter = " AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter); }
 			return await DTO.GoodsReceivedNotesAttachment("SELECT * FROM dbo.tbGoodsReceivedNotesAttachment where GoodsReceivedNotesFK = " + EntryID.ToString() + sqlFilter + " ORDER BY AttachmentDescription ASC");
 		}
 
 		public virtual async Task<ICollection<InvoiceDetails>> InvoiceDetailsGoodsReceivedNotesFKs(string sqlFilter = "")
 		{
-			if (!string.IsNullOrEmpty(sqlFilter.Trim()) && !sqlFilter.Trim().ToLower().StartsWith("where")) { sqlFilter = "WHERE " + sqlFilter; }
+			if (!string.IsNullOrEmpty(sqlFilter.Trim())) { sqlFilter = " AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter); }
 			return await DTO.InvoiceDetails("SELECT * FROM dbo.tbInvoiceDetails where GoodsReceivedNotesFK = " + EntryID.ToString() + sqlFilter + " ORDER BY InvoiceNo ASC");
 		}
 
 		public virtual async Task<ICollection<JobCustomsClearance>> JobCustomsClearanceGoodsReceivedNotesFKs(string sqlFilter = "")
 		{
-			if (!string.IsNullOrEmpty(sqlFilter.Trim()) && !sqlFilter.Trim().ToLower().StartsWith("where")) { sqlFilter = "WHERE " + sqlFilter; }
+			if (!string.IsNullOrEmpty(sqlFilter.Trim())) { sqlFilter = " AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter); }
 			return await DTO.JobCustomsClearance("SELECT * FROM dbo.tbJobCustomsClearance where GoodsReceivedNotesFK = " + EntryID.ToString() + sqlFilter + " ORDER BY DateOfCustomsClearance DESC");
 		}
 
 		public virtual async Task<ICollection<JobSupplies>> JobSuppliesGoodsReceivedNotesFKs(string sqlFilter = "")
 		{
-			if (!string.IsNullOrEmpty(sqlFilter.Trim()) && !sqlFilter.Trim().ToLower().StartsWith("where")) { sqlFilter = "WHERE " + sqlFilter; }
+			if (!string.IsNullOrEmpty(sqlFilter.Trim())) { sqlFilter = " AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter); }
 			return await DTO.JobSupplies("SELECT * FROM dbo.tbJobSupplies where GoodsReceivedNotesFK = " + EntryID.ToString() + sqlFilter + " ORDER BY UnitsOfIssue ASC");
 		}
 
 		public virtual async Task<ICollection<MaintenanceSchedule>> MaintenanceScheduleGoodsReceivedNotesFKs(string sqlFilter = "")
 		{
-			if (!string.IsNullOrEmpty(sqlFilter.Trim()) && !sqlFilter.Trim().ToLower().StartsWith("where")) { sqlFilter = "WHERE " + sqlFilter; }
+			if (!string.IsNullOrEmpty(sqlFilter.Trim())) { sqlFilter = " AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter); }
 			return await DTO.MaintenanceSchedule("SELECT * FROM dbo.tbMaintenanceSchedule where GoodsReceivedNotesFK = " + EntryID.ToString() + sqlFilter + " ORDER BY FirstDayOfMaintenance DESC");
 		}
 
 		public virtual async Task<ICollection<PhysicalVerification>> PhysicalVerificationGoodsReceivedNotesFKs(string sqlFilter = "")
 		{
-			if (!string.IsNullOrEmpty(sqlFilter.Trim()) && !sqlFilter.Trim().ToLower().StartsWith("where")) { sqlFilter = "WHERE " + sqlFilter; }
+			if (!string.IsNullOrEmpty(sqlFilter.Trim())) { sqlFilter = " AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter); }
 			return await DTO.PhysicalVerification("SELECT * FROM dbo.tbPhysicalVerification where GoodsReceivedNotesFK = " + EntryID.ToString() + sqlFilter + " ORDER BY LocationCode DESC");
 		}
 
 		public virtual async Task<ICollection<PowerGenerator>> PowerGeneratorGoodsReceivedNotesFKs(string sqlFilter = "")
 		{
-			if (!string.IsNullOrEmpty(sqlFilter.Trim()) && !sqlFilter.Trim().ToLower().StartsWith("where")) { sqlFilter = "WHERE " + sqlFilter; }
+			if (!string.IsNullOrEmpty(sqlFilter.Trim())) { sqlFilter = " AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter); }
 			return await DTO.PowerGenerator("SELECT * FROM dbo.tbPowerGenerator where GoodsReceivedNotesFK = " + EntryID.ToString() + sqlFilter + " ORDER BY InstallationStartDate DESC");
 		}
 
 		public virtual async Task<ICollection<SoftwareLicenseDeployed>> SoftwareLicenseDeployedDeviceFKs(string sqlFilter = "")
 		{
-			if (!string.IsNullOrEmpty(sqlFilter.Trim()) && !sqlFilter.Trim().ToLower().StartsWith("where")) { sqlFilter = "WHERE " + sqlFilter; }
+			if (!string.IsNullOrEmpty(sqlFilter.Trim())) { sqlFilter = " AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter); }
 			return await DTO.SoftwareLicenseDeployed("SELECT * FROM dbo.tbSoftwareLicenseDeployed where DeviceFK = " + EntryID.ToString() + sqlFilter + " ORDER BY Notes ASC");
 		}
 
 		public virtual async Task<ICollection<SoftwareLicensePurchased>> SoftwareLicensePurchasedGoodsReceivedNotesFKs(string sqlFilter = "")
 		{
-			if (!string.IsNullOrEmpty(sqlFilter.Trim()) && !sqlFilter.Trim().ToLower().StartsWith("where")) { sqlFilter = "WHERE " + sqlFilter; }
+			if (!string.IsNullOrEmpty(sqlFilter.Trim())) { sqlFilter = " AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter); }
 			return await DTO.SoftwareLicensePurchased("SELECT * FROM dbo.tbSoftwareLicensePurchased where GoodsReceivedNotesFK = " + EntryID.ToString() + sqlFilter + " ORDER BY NoOfLicenses DESC");
 		}
 
 		public virtual async Task<ICollection<VehicleAllocation>> VehicleAllocationGoodsReceivedNotesFKs(string sqlFilter = "")
 		{
-			if (!string.IsNullOrEmpty(sqlFilter.Trim()) && !sqlFilter.Trim().ToLower().StartsWith("where")) { sqlFilter = "WHERE " + sqlFilter; }
+			if (!string.IsNullOrEmpty(sqlFilter.Trim())) { sqlFilter = " AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter); }
 			return await DTO.VehicleAllocation("SELECT * FROM dbo.tbVehicleAllocation where GoodsReceivedNotesFK = " + EntryID.ToString() + sqlFilter + " ORDER BY VehicleAllocationCode ASC");
 		}
 

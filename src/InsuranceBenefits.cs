@@ -137,10 +137,10 @@ public partial class InsuranceBenefits
 	#region "ChildLists"
 	public async virtual System.Threading.Tasks.Task<ICollection<InsurancePlanBenefits>> InsurancePlanBenefitsInsuranceBenefitsFKs(string sqlFilter = "")
 	{
-		// If a filter is sent that doesn't begin with a WHERE then add a WHERE
-		if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
+		// If a filter is sent then join it to the FK condition with AND, without its own WHERE
+		if (sqlFilter.Trim() != "")
 		{
-			sqlFilter = "WHERE " + sqlFilter;
+			sqlFilter = " AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
 		}
 		// Add in the FK or Link
 		sqlFilter = "WHERE InsuranceBenefitsFK = " + EntryID.ToString() + " " + sqlFilter + " Order by InsurancePlanBenefits.EntryID ";

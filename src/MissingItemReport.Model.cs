@@ -259,10 +259,7 @@ namespace ErpWeb.Services.Models
 		{
 			if (sqlFilter.Trim() != "")
 			{
-				if (!sqlFilter.Trim().ToLower().StartsWith("where"))
-				{
-					sqlFilter = "WHERE " +  sqlFilter;
-				}
+				sqlFilter = " AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
 			}
 			return await DTO.MissingItemReportAttachment("Where MissingItemReportFK = " + this.EntryID 
 				+ sqlFilter

@@ -272,67 +272,67 @@ namespace ErpWeb.Services.Models {
         #region Objects Relation
 
         #if REPEAT // built in Objects.cs
-        public virtual async Task<ICollection<ApplicationItem>> ApplicationItemObjectsFKs(string sqlFilter = "") { if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where")) { sqlFilter = "WHERE " + sqlFilter; } return await DTO.ApplicationItem("SELECT * FROM [dbo].[tbApplicationItem] " + " WHERE(ObjectFK = '" + this.EntryID + "')  " + sqlFilter + " ;"); }
+        public virtual async Task<ICollection<ApplicationItem>> ApplicationItemObjectsFKs(string sqlFilter = "") { if (sqlFilter.Trim() != "") { sqlFilter = " AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter); } return await DTO.ApplicationItem("SELECT * FROM [dbo].[tbApplicationItem] " + " WHERE(ObjectFK = '" + this.EntryID + "')  " + sqlFilter + " ;"); }
         #endif
 
         #if REPEAT // built in Objects.cs
-        public virtual async Task<ICollection<BankReconcilingItems>> BankReconcilingItemsObjectsFKs(string sqlFilter = "") { if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where")) { sqlFilter = "WHERE " + sqlFilter; } return await DTO.BankReconcilingItems("SELECT * FROM [dbo].[tbBankReconcilingItems] " + " WHERE(BankTransactionFK = '" + this.EntryID + "')  " + sqlFilter + " ;"); }
+        public virtual async Task<ICollection<BankReconcilingItems>> BankReconcilingItemsObjectsFKs(string sqlFilter = "") { if (sqlFilter.Trim() != "") { sqlFilter = " AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter); } return await DTO.BankReconcilingItems("SELECT * FROM [dbo].[tbBankReconcilingItems] " + " WHERE(BankTransactionFK = '" + this.EntryID + "')  " + sqlFilter + " ;"); }
         #endif
 
         #if REPEAT // built in Objects.cs
-        public virtual async Task<ICollection<BankTransactionObject>> BankTransactionObjectObjectsFKs(string sqlFilter = "") { if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where")) { sqlFilter = "WHERE " + sqlFilter; } return await DTO.BankTransactionObject("SELECT * FROM [dbo].[tbBankTransactionObject] " + " WHERE(ObjectFK = '" + this.EntryID + "')  " + sqlFilter + " ;"); }
+        public virtual async Task<ICollection<BankTransactionObject>> BankTransactionObjectObjectsFKs(string sqlFilter = "") { if (sqlFilter.Trim() != "") { sqlFilter = " AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter); } return await DTO.BankTransactionObject("SELECT * FROM [dbo].[tbBankTransactionObject] " + " WHERE(ObjectFK = '" + this.EntryID + "')  " + sqlFilter + " ;"); }
         #endif
 
         #if REPEAT // built in Objects.cs
-        public virtual async Task<ICollection<BillDetails>> BillDetailsObjectsFKs(string sqlFilter = "") { if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where")) { sqlFilter = "WHERE " + sqlFilter; } return await DTO.BillDetails("SELECT * FROM [dbo].[tbBillDetails] " + " WHERE(Description = '" + this.EntryID + "')  " + sqlFilter + " ;"); }
+        public virtual async Task<ICollection<BillDetails>> BillDetailsObjectsFKs(string sqlFilter = "") { if (sqlFilter.Trim() != "") { sqlFilter = " AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter); } return await DTO.BillDetails("SELECT * FROM [dbo].[tbBillDetails] " + " WHERE(Description = '" + this.EntryID + "')  " + sqlFilter + " ;"); }
         #endif
 
         #if REPEAT // built in Objects.cs
-        public virtual async Task<ICollection<BroadcastObjects>> BroadcastObjectsObjectsFKs(string sqlFilter = "") { if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where")) { sqlFilter = "WHERE " + sqlFilter; } return await DTO.BroadcastObjects("SELECT * FROM [dbo].[tbBroadcastObjects] " + " WHERE(ObjectFK = '" + this.EntryID + "')  " + sqlFilter + " ;"); }
+        public virtual async Task<ICollection<BroadcastObjects>> BroadcastObjectsObjectsFKs(string sqlFilter = "") { if (sqlFilter.Trim() != "") { sqlFilter = " AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter); } return await DTO.BroadcastObjects("SELECT * FROM [dbo].[tbBroadcastObjects] " + " WHERE(ObjectFK = '" + this.EntryID + "')  " + sqlFilter + " ;"); }
         #endif
 
         #if REPEAT // built in Objects.cs
-        public virtual async Task<ICollection<DataChangeRequest>> DataChangeRequestObjectsFKs(string sqlFilter = "") { if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where")) { sqlFilter = "WHERE " + sqlFilter; } return await DTO.DataChangeRequest("SELECT * FROM [dbo].[tbDataChangeRequest] " + " WHERE(ObjectFK = '" + this.EntryID + "')  " + sqlFilter + " ;"); }
+        public virtual async Task<ICollection<DataChangeRequest>> DataChangeRequestObjectsFKs(string sqlFilter = "") { if (sqlFilter.Trim() != "") { sqlFilter = " AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter); } return await DTO.DataChangeRequest("SELECT * FROM [dbo].[tbDataChangeRequest] " + " WHERE(ObjectFK = '" + this.EntryID + "')  " + sqlFilter + " ;"); }
         #endif
 
         #if REPEAT // built in Objects.cs
-        public virtual async Task<ICollection<ExpectedDeposit>> ExpectedDepositObjectsFKs(string sqlFilter = "") { if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where")) { sqlFilter = "WHERE " + sqlFilter; } return await DTO.ExpectedDeposit("SELECT * FROM [dbo].[tbExpectedDeposit] " + " WHERE(ObjectFK = '" + this.EntryID + "')  " + sqlFilter + " ;"); }
+        public virtual async Task<ICollection<ExpectedDeposit>> ExpectedDepositObjectsFKs(string sqlFilter = "") { if (sqlFilter.Trim() != "") { sqlFilter = " AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter); } return await DTO.ExpectedDeposit("SELECT * FROM [dbo].[tbExpectedDeposit] " + " WHERE(ObjectFK = '" + this.EntryID + "')  " + sqlFilter + " ;"); }
         #endif
 
         #if REPEAT // built in Objects.cs
-        public virtual async Task<ICollection<IceCheck>> IceCheckObjectsFKs(string sqlFilter = "") { if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where")) { sqlFilter = "WHERE " + sqlFilter; } return await DTO.IceCheck("SELECT * FROM [dbo].[tbIceCheck] " + " WHERE(ObjectFK = '" + this.EntryID + "')  " + sqlFilter + " ;"); }
+        public virtual async Task<ICollection<IceCheck>> IceCheckObjectsFKs(string sqlFilter = "") { if (sqlFilter.Trim() != "") { sqlFilter = " AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter); } return await DTO.IceCheck("SELECT * FROM [dbo].[tbIceCheck] " + " WHERE(ObjectFK = '" + this.EntryID + "')  " + sqlFilter + " ;"); }
         #endif
 
         #if REPEAT // built in Objects.cs
-        public virtual async Task<ICollection<IcePayment>> IcePaymentObjectsFKs(string sqlFilter = "") { if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where")) { sqlFilter = "WHERE " + sqlFilter; } return await DTO.IcePayment("SELECT * FROM [dbo].[tbIcePayment] " + " WHERE(ObjectFK = '" + this.EntryID + "')  " + sqlFilter + " ;"); }
+        public virtual async Task<ICollection<IcePayment>> IcePaymentObjectsFKs(string sqlFilter = "") { if (sqlFilter.Trim() != "") { sqlFilter = " AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter); } return await DTO.IcePayment("SELECT * FROM [dbo].[tbIcePayment] " + " WHERE(ObjectFK = '" + this.EntryID + "')  " + sqlFilter + " ;"); }
         #endif
 
         #if REPEAT // built in Objects.cs
-        public virtual async Task<ICollection<ObjectMenu>> ObjectMenuObjectsFKs(string sqlFilter = "") { if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where")) { sqlFilter = "WHERE " + sqlFilter; } return await DTO.ObjectMenu("SELECT * FROM [dbo].[tbObjectMenu] " + " WHERE(ObjectFK = '" + this.EntryID + "')  " + sqlFilter + " ;"); }
+        public virtual async Task<ICollection<ObjectMenu>> ObjectMenuObjectsFKs(string sqlFilter = "") { if (sqlFilter.Trim() != "") { sqlFilter = " AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter); } return await DTO.ObjectMenu("SELECT * FROM [dbo].[tbObjectMenu] " + " WHERE(ObjectFK = '" + this.EntryID + "')  " + sqlFilter + " ;"); }
         #endif
 
         #if REPEAT // built in Objects.cs
-        public virtual async Task<ICollection<ObjectRole>> ObjectRoleObjectsFKs(string sqlFilter = "") { if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where")) { sqlFilter = "WHERE " + sqlFilter; } return await DTO.ObjectRole("SELECT * FROM [dbo].[tbObjectRole] " + " WHERE(ObjectFK = '" + this.EntryID + "')  " + sqlFilter + " ;"); }
+        public virtual async Task<ICollection<ObjectRole>> ObjectRoleObjectsFKs(string sqlFilter = "") { if (sqlFilter.Trim() != "") { sqlFilter = " AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter); } return await DTO.ObjectRole("SELECT * FROM [dbo].[tbObjectRole] " + " WHERE(ObjectFK = '" + this.EntryID + "')  " + sqlFilter + " ;"); }
         #endif
 
         #if REPEAT // built in Objects.cs
-        public virtual async Task<ICollection<ObjectsLinks>> ObjectsLinksObjectsFKs(string sqlFilter = "") { if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where")) { sqlFilter = "WHERE " + sqlFilter; } return await DTO.ObjectsLinks("SELECT * FROM [dbo].[tbObjectsLinks] " + " WHERE(ObjectFK = '" + this.EntryID + "')  " + sqlFilter + " ;"); }
+        public virtual async Task<ICollection<ObjectsLinks>> ObjectsLinksObjectsFKs(string sqlFilter = "") { if (sqlFilter.Trim() != "") { sqlFilter = " AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter); } return await DTO.ObjectsLinks("SELECT * FROM [dbo].[tbObjectsLinks] " + " WHERE(ObjectFK = '" + this.EntryID + "')  " + sqlFilter + " ;"); }
         #endif
 
         #if REPEAT // built in Objects.cs
-        public virtual async Task<ICollection<ObjectsMenu>> ObjectsMenuObjectsFKs(string sqlFilter = "") { if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where")) { sqlFilter = "WHERE " + sqlFilter; } return await DTO.ObjectsMenu("SELECT * FROM [dbo].[tbObjectsMenu] " + " WHERE(ObjectFK = '" + this.EntryID + "')  " + sqlFilter + " ;"); }
+        public virtual async Task<ICollection<ObjectsMenu>> ObjectsMenuObjectsFKs(string sqlFilter = "") { if (sqlFilter.Trim() != "") { sqlFilter = " AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter); } return await DTO.ObjectsMenu("SELECT * FROM [dbo].[tbObjectsMenu] " + " WHERE(ObjectFK = '" + this.EntryID + "')  " + sqlFilter + " ;"); }
         #endif
 
         #if REPEAT // built in Objects.cs
-        public virtual async Task<ICollection<SelectionRows>> SelectionRowsObjectsFKs(string sqlFilter = "") { if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where")) { sqlFilter = "WHERE " + sqlFilter; } return await DTO.SelectionRows("SELECT * FROM [dbo].[tbSelectionRows] " + " WHERE(ObjectFK = '" + this.EntryID + "')  " + sqlFilter + " ;"); }
+        public virtual async Task<ICollection<SelectionRows>> SelectionRowsObjectsFKs(string sqlFilter = "") { if (sqlFilter.Trim() != "") { sqlFilter = " AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter); } return await DTO.SelectionRows("SELECT * FROM [dbo].[tbSelectionRows] " + " WHERE(ObjectFK = '" + this.EntryID + "')  " + sqlFilter + " ;"); }
         #endif
 
         #if REPEAT // built in Objects.cs
-        public virtual async Task<ICollection<WsSynenexUploadPmtSchHdr>> WsSynenexUploadPmtSchHdrObjectsFKs(string sqlFilter = "") { if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where")) { sqlFilter = "WHERE " + sqlFilter; } return await DTO.WsSynenexUploadPmtSchHdr("SELECT * FROM [dbo].[tbWsSynenexUploadPmtSchHdr] " + " WHERE(ObjectFK = '" + this.EntryID + "')  " + sqlFilter + " ;"); }
+        public virtual async Task<ICollection<WsSynenexUploadPmtSchHdr>> WsSynenexUploadPmtSchHdrObjectsFKs(string sqlFilter = "") { if (sqlFilter.Trim() != "") { sqlFilter = " AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter); } return await DTO.WsSynenexUploadPmtSchHdr("SELECT * FROM [dbo].[tbWsSynenexUploadPmtSchHdr] " + " WHERE(ObjectFK = '" + this.EntryID + "')  " + sqlFilter + " ;"); }
         #endif
 
         #if REPEAT // built in Objects.cs
-        public virtual async Task<ICollection<WsSynenexUploadPmtSchIn>> WsSynenexUploadPmtSchInObjectsFKs(string sqlFilter = "") { if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where")) { sqlFilter = "WHERE " + sqlFilter; } return await DTO.WsSynenexUploadPmtSchIn("SELECT * FROM [dbo].[tbWsSynenexUploadPmtSchIn] " + " WHERE(ObjectFK = '" + this.EntryID + "')  " + sqlFilter + " ;"); }
+        public virtual async Task<ICollection<WsSynenexUploadPmtSchIn>> WsSynenexUploadPmtSchInObjectsFKs(string sqlFilter = "") { if (sqlFilter.Trim() != "") { sqlFilter = " AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter); } return await DTO.WsSynenexUploadPmtSchIn("SELECT * FROM [dbo].[tbWsSynenexUploadPmtSchIn] " + " WHERE(ObjectFK = '" + this.EntryID + "')  " + sqlFilter + " ;"); }
         #endif
 
 

@@ -177,8 +177,8 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<SchoolClass>> SchoolClassSchoolYearFKs(string sqlFilter = "")
         {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
-                sqlFilter = "WHERE " + sqlFilter;
+            if (sqlFilter.Trim() != "")
+                sqlFilter = " AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
 
             List<SchoolClass> tbs = await DTO.SchoolClass("SELECT Extent1.* FROM [dbo].[tbSchoolClass] AS Extent1 WHERE Extent1.SchoolYearFK = " + this.EntryID + sqlFilter + " ORDER BY Extent1.EntryID");
 
@@ -187,8 +187,8 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<SchoolYear>> SchoolYearParentFKs(string sqlFilter = "")
         {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
-                sqlFilter = "WHERE " + sqlFilter;
+            if (sqlFilter.Trim() != "")
+                sqlFilter = " AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
 
             List<SchoolYear> tbs = await DTO.SchoolYear("SELECT Extent1.* FROM [dbo].[tbSchoolYear] AS Extent1 WHERE Extent1.ParentFK = " + this.EntryID + sqlFilter + " ORDER BY Extent1.EntryID");
 
@@ -197,8 +197,8 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<SchoolYearCurricula>> SchoolYearCurriculaSchoolYearFKs(string sqlFilter = "")
         {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
-                sqlFilter = "WHERE " + sqlFilter;
+            if (sqlFilter.Trim() != "")
+                sqlFilter = " AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
 
             List<SchoolYearCurricula> tbs = await DTO.SchoolYearCurricula("SELECT Extent1.* FROM [dbo].[tbSchoolYearCurricula] AS Extent1 WHERE Extent1.SchoolYearFK = " + this.EntryID + sqlFilter + " ORDER BY Extent1.EntryID");
 
@@ -207,8 +207,8 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<StudentRegistration>> StudentRegistrationSchoolYearFKs(string sqlFilter = "")
         {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
-                sqlFilter = "WHERE " + sqlFilter;
+            if (sqlFilter.Trim() != "")
+                sqlFilter = " AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
 
             List<StudentRegistration> tbs = await DTO.StudentRegistration("SELECT Extent1.* FROM [dbo].[tbStudentRegistration] AS Extent1 WHERE Extent1.SchoolYearFK = " + this.EntryID + sqlFilter + " ORDER BY Extent1.EntryID");
 

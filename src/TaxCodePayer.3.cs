@@ -134,8 +134,8 @@ namespace ErpWeb.Services.Models
 		// ForeignKeys
         public virtual async Task<ICollection<TaxTransDetails>> TaxTransDetailsTaxTransTypeFKs(string sqlFilter = "")
         {
-			if(sqlFilter.Trim()!="" && !sqlFilter.Trim().ToLower().StartsWith("where")){
-				sqlFilter = "WHERE " + sqlFilter;
+			if(sqlFilter.Trim()!=""){
+				sqlFilter = " AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
 			}
 			return await DTO.TaxTransDetails("Where TaxTransTypeFK=" + this.EntryID.ToString() + sqlFilter + " Order By SortOrder");
 		}

@@ -106,9 +106,9 @@ namespace ErpWeb.Services.Models
 
 		public virtual async Task<ICollection<VendorCard>> VendorCardVendorFKs(string sqlFilter = "")
 		{
-				if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
+				if (sqlFilter.Trim() != "")
 				{
-					sqlFilter = "where" + sqlFilter;
+					sqlFilter = " and " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
 				}
 				List<VendorCard> listRows = await DTO.VendorCard("SELECT * FROM dbo.tbVendorCard DataRow WHERE entryID=" + EntryID.ToString() + sqlFilter + " ");
 				return listRows;

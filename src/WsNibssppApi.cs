@@ -118,8 +118,8 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in ErpWeb.Services.Models.WSNibssppApi.cs
         public async virtual Task<ICollection<WsSynenexAccountBalance>> WsSynenexAccountBalanceWsNibssppApiFKs(string sqlFilter = "")
         {
-            if (sqlFilter.Trim() != "" && sqlFilter.Trim().ToLower().StartsWith("where") == false)
-                sqlFilter = "WHERE " + sqlFilter;
+            if (sqlFilter.Trim() != "")
+                sqlFilter = " AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
 
             var lst = await DTO.WsSynenexAccountBalance("SELECT tbWsSynenexAccountBalance.* FROM dbo.tbWsSynenexAccountBalance " + " " +
                 "WHERE tbWsSynenexAccountBalance.intWsNibssppApi = " + EntryID.ToString() +
@@ -135,8 +135,8 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in ErpWeb.Services.Models.WSNibssppApi.cs
         public async virtual Task<ICollection<WsSynenexBalance>> WsSynenexBalanceWsNibssppApiFKs(string sqlFilter = "")
         {
-            if (sqlFilter.Trim() != "" && sqlFilter.Trim().ToLower().StartsWith("where") == false)
-                sqlFilter = "WHERE " + sqlFilter;
+            if (sqlFilter.Trim() != "")
+                sqlFilter = " AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
 
             var lst = await DTO.WsSynenexBalance("SELECT tbWsSynenexBalance.* FROM dbo.tbWsSynenexBalance " + " " +
                 "WHERE tbWsSynenexBalance.intWsNibssppApi = " + EntryID.ToString() +
@@ -151,8 +151,8 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in ErpWeb.Services.Models.WSNibssppApi.cs
         public async virtual Task<ICollection<WsSynenexBvn>> WsSynenexBvnWsNibssppApiFKs(string sqlFilter = "")
         {
-            if (sqlFilter.Trim() != "" && sqlFilter.Trim().ToLower().StartsWith("where") == false)
-                sqlFilter = "WHERE " + sqlFilter;
+            if (sqlFilter.Trim() != "")
+                sqlFilter = " AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
 
             var lst = await DTO.WsSynenexBvn("SELECT tbWsSynenexBvn.* FROM dbo.tbWsSynenexBvn " + " " +
                 "WHERE tbWsSynenexBvn.intWsNibssppApi = " + EntryID.ToString() +
@@ -167,8 +167,8 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in ErpWeb.Services.Models.WSNibssppApi.cs
         public async virtual Task<ICollection<WsSynenexFundTransfer>> WsSynenexFundTransferWsNibssppApiFKs(string sqlFilter = "")
         {
-            if (sqlFilter.Trim() != "" && sqlFilter.Trim().ToLower().StartsWith("where") == false)
-                sqlFilter = "WHERE " + sqlFilter;
+            if (sqlFilter.Trim() != "")
+                sqlFilter = " AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
 
             var lst = await DTO.WsSynenexFundTransfer("SELECT tbWsSynenexFundTransfer.* FROM dbo.tbWsSynenexFundTransfer " + " " +
                 "WHERE tbWsSynenexFundTransfer.intWsNibssppApi = " + EntryID.ToString() +
@@ -183,8 +183,8 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in ErpWeb.Services.Models.WSNibssppApi.cs
         public async virtual Task<ICollection<WsSynenexNameEnquiry>> WsSynenexNameEnquiryWsNibssppApiFKs(string sqlFilter = "")
         {
-            if (sqlFilter.Trim() != "" && sqlFilter.Trim().ToLower().StartsWith("where") == false)
-                sqlFilter = "WHERE " + sqlFilter;
+            if (sqlFilter.Trim() != "")
+                sqlFilter = " AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
 
             var lst = await DTO.WsSynenexNameEnquiry("SELECT tbWsSynenexNameEnquiry.* FROM dbo.tbWsSynenexNameEnquiry " + " " +
                 "WHERE tbWsSynenexNameEnquiry.intWsNibssppApi = " + EntryID.ToString() +
@@ -199,8 +199,8 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in ErpWeb.Services.Models.WSNibssppApi.cs
         public async virtual Task<ICollection<WsSynenexUploadDocumentHdr>> WsSynenexUploadDocumentHdrWsNibssppApiFKs(string sqlFilter = "")
         {
-            if (sqlFilter.Trim() != "" && sqlFilter.Trim().ToLower().StartsWith("where") == false)
-                sqlFilter = "WHERE " + sqlFilter;
+            if (sqlFilter.Trim() != "")
+                sqlFilter = " AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
 
             var lst = await DTO.WsSynenexUploadDocumentHdr("SELECT tbWsSynenexUploadDocumentHdr.* FROM dbo.tbWsSynenexUploadDocumentHdr " + " " +
                 "WHERE tbWsSynenexUploadDocumentHdr.intWsNibssppApi = " + EntryID.ToString() +
@@ -215,8 +215,8 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in ErpWeb.Services.Models.WSNibssppApi.cs
         public async virtual Task<ICollection<WsSynenexUploadNewVendorsHdr>> WsSynenexUploadNewVendorsHdrWsNibssppApiFKs(string sqlFilter = "")
         {
-            if (sqlFilter.Trim() != "" && sqlFilter.Trim().ToLower().StartsWith("where") == false)
-                sqlFilter = "WHERE " + sqlFilter;
+            if (sqlFilter.Trim() != "")
+                sqlFilter = " AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
 
             var lst = await DTO.WsSynenexUploadNewVendorsHdr("SELECT tbWsSynenexUploadNewVendorsHdr.* FROM dbo.tbWsSynenexUploadNewVendorsHdr " + " " +
                 "WHERE tbWsSynenexUploadNewVendorsHdr.intWsNibssppApi = " + EntryID.ToString() +
@@ -231,8 +231,8 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in ErpWeb.Services.Models.WSNibssppApi.cs
         public async virtual Task<ICollection<WsSynenexUploadPmtSchHdr>> WsSynenexUploadPmtSchHdrWsNibssppApiFKs(string sqlFilter = "")
         {
-            if (sqlFilter.Trim() != "" && sqlFilter.Trim().ToLower().StartsWith("where") == false)
-                sqlFilter = "WHERE " + sqlFilter;
+            if (sqlFilter.Trim() != "")
+                sqlFilter = " AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
 
             var lst = await DTO.WsSynenexUploadPmtSchHdr("SELECT tbWsSynenexUploadPmtSchHdr.* FROM dbo.tbWsSynenexUploadPmtSchHdr " + " " +
                 "WHERE tbWsSynenexUploadPmtSchHdr.intWsNibssppApi = " + EntryID.ToString() +
@@ -247,8 +247,8 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in ErpWeb.Services.Models.WSNibssppApi.cs
         public async virtual Task<ICollection<WsSynenexUserAccounts>> WsSynenexUserAccountsWsNibssppApiFKs(string sqlFilter = "")
         {
-            if (sqlFilter.Trim() != "" && sqlFilter.Trim().ToLower().StartsWith("where") == false)
-                sqlFilter = "WHERE " + sqlFilter;
+            if (sqlFilter.Trim() != "")
+                sqlFilter = " AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
 
             var lst = await DTO.WsSynenexUserAccounts("SELECT tbWsSynenexUserAccounts.* FROM dbo.tbWsSynenexUserAccounts " + " " +
                 "WHERE tbWsSynenexUserAccounts.intWsNibssppApi = " + EntryID.ToString() +
@@ -263,8 +263,8 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in ErpWeb.Services.Models.WSNibssppApi.cs
         public async virtual Task<ICollection<WsSynenexUserNameReset>> WsSynenexUserNameResetWsNibssppApiFKs(string sqlFilter = "")
         {
-            if (sqlFilter.Trim() != "" && sqlFilter.Trim().ToLower().StartsWith("where") == false)
-                sqlFilter = "WHERE " + sqlFilter;
+            if (sqlFilter.Trim() != "")
+                sqlFilter = " AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
 
             var lst = await DTO.WsSynenexUserNameReset("SELECT tbWsSynenexUserNameReset.* FROM dbo.tbWsSynenexUserNameReset " + " " +
                 "WHERE tbWsSynenexUserNameReset.intWsNibssppApi = " + EntryID.ToString() +

@@ -149,16 +149,16 @@ namespace ErpWeb.Services.Models {
         #endif
 
         public virtual async Task<ICollection<WsTsaRcMdaCollection>> WsTsaRcMdaCollectionWsTsaRcMdaListFKs(string sqlFilter = "") {
-            if(sqlFilter.Trim() != "" && ! sqlFilter.Trim().ToLower().StartsWith("where")){
-                sqlFilter = "where " + sqlFilter;
+            if(sqlFilter.Trim() != ""){
+                sqlFilter = " and " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
             }
             var jc = await DTO.WsTsaRcMdaCollection("select * from [dbo].[tbWsTsaRcMdaCollection] where MdaListFK=" + this.EntryID.ToString() + sqlFilter + "order by EntryId desc");
             return jc;
         }
 
         public virtual async Task<ICollection<WsTsaRcNotifications>> WsTsaRcNotificationsMdaRecipientFKs(string sqlFilter = "") {
-            if(sqlFilter.Trim() != "" && ! sqlFilter.Trim().ToLower().StartsWith("where")){
-                sqlFilter = "where " + sqlFilter;
+            if(sqlFilter.Trim() != ""){
+                sqlFilter = " and " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
             }
             var jc = await DTO.WsTsaRcNotifications("select * from [dbo].[tbWsTsaRcNotifications] where MdaRecipient=" + this.EntryID.ToString() + sqlFilter + "order by EntryId desc");
             return jc;

@@ -106,9 +106,9 @@ namespace ErpWeb.Services.Models
 		#region Children
 		public virtual async Task<ICollection<WsUbaAccountStmt>> WsUbaAccountStmtWsUbaApiFKs(string sqlFilter = "")
 		{
-			if (!"".Equals(sqlFilter.Trim()) && !sqlFilter.Trim().ToLower().StartsWith("where"))
+			if (!"".Equals(sqlFilter.Trim()))
 			{
-				sqlFilter = "WHERE " + sqlFilter;
+				sqlFilter = " AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
 			}
 
 			List<WsUbaAccountStmt> rows = await DTO.WsUbaAccountStmt("SELECT * FROM dbo.vWsUbaAccountStmt WHERE WsUbaApiEntryID = " + EntryID + sqlFilter); // <== Lazy Loading
