@@ -426,7 +426,7 @@ namespace ErpWeb.Services.Models
         {
 
             SqlDataReader reader = await Utils.V(
-                Models.EquipmentAttachmentType.ALL(SQLWhereClause, StartRowNum, EndRowNum) + " order by " + OrderBy + " OFFSET " + OffsetRows.ToString(CultureInfo.InvariantCulture)
+                Models.EquipmentAttachmentType.ALL(SQLWhereClause, StartRowNum, EndRowNum) + " order by " + OrderBy + " OFFSET " + OffsetRows.ToString(CultureInfo.InvariantCulture) + " ROWS"
                 );
 
             return DTO.EquipmentAttachmentType(reader);

@@ -170,7 +170,7 @@ namespace ErpWeb.Services.Models
 
             SqlDataReader reader;
             List<CourseAttendanceAttachmentType> result;
-            reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.CourseAttendanceAttachmentType.ALL(search, page, pageSize) + " ORDER BY " + orderBy + " OFFSET " + offset.ToString(CultureInfo.InvariantCulture));
+            reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.CourseAttendanceAttachmentType.ALL(search, page, pageSize) + " ORDER BY " + orderBy + " OFFSET " + offset.ToString(CultureInfo.InvariantCulture) + " ROWS");
 
             result = DTO.CourseAttendanceAttachmentType(reader);
             return result;

@@ -52,7 +52,7 @@ namespace ErpWeb.Services.Models
             SqlDataReader reader;
             List<TopupGloChannel> objList;
 
-            reader = await Utils.V(Models.TopupGloChannel.ALL(Fields, count, skip) + " WHERE " + Where + " ORDER BY EntryId" + " OFFSET " + offset.ToString(CultureInfo.InvariantCulture));
+            reader = await Utils.V(Models.TopupGloChannel.ALL(Fields, count, skip) + " WHERE " + Where + " ORDER BY EntryId" + " OFFSET " + offset.ToString(CultureInfo.InvariantCulture) + " ROWS");
 
             objList = DTO.TopupGloChannel(reader);
             return objList;

@@ -37,7 +37,7 @@ namespace ErpWeb.Services.Models
         {
             if (sortExp != null && !Regex.IsMatch(sortExp, @"^[\w\s,\.\[\]]*$"))
                 { throw new Exception("Invalid SortExpression"); };
-            SqlDataReader sdr = await Utils.V(Models.LicensedCustomerActivity.ALL(searchKey, fromYear, toYear) + " ORDER BY " + sortExp + " OFFSET " + startRowIndex.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            SqlDataReader sdr = await Utils.V(Models.LicensedCustomerActivity.ALL(searchKey, fromYear, toYear) + " ORDER BY " + sortExp + " OFFSET " + startRowIndex.ToString(System.Globalization.CultureInfo.InvariantCulture) + " ROWS");
             return DTO.LicensedCustomerActivity(sdr);
         }
 

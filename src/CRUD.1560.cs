@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<BankName>> BankName(string Order, string Column, int Skip, int Reverse, int Search)
         {
-            return DTO.BankName(await Utils.V(Models.BankName.ALL(Order, Reverse, Search) + " ORDER BY A." + QuoteIdentifier(Column) + " DESC OFFSET " + Skip.ToString(CultureInfo.InvariantCulture)));
+            return DTO.BankName(await Utils.V(Models.BankName.ALL(Order, Reverse, Search) + " ORDER BY A." + QuoteIdentifier(Column) + " DESC OFFSET " + Skip.ToString(CultureInfo.InvariantCulture) + " ROWS"));
         }
 
         #if REPEAT // built in CRUD.1422.cs

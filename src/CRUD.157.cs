@@ -47,7 +47,7 @@ namespace ErpWeb.Services.Models
         {
             SqlDataReader dr = await Utils.GetDataReaderAsync(Models.InvoiceItemAttachment.ALL(invoiceID, offset, innerLoop) +
                 " WHERE " + searchQuery +
-                " ORDER BY EntryID DESC OFFSET " + start.ToString(CultureInfo.InvariantCulture));
+                " ORDER BY EntryID DESC OFFSET " + start.ToString(CultureInfo.InvariantCulture) + " ROWS");
             return DTO.InvoiceItemAttachment(dr);
         }
 

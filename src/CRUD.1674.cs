@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
         {
             SqlDataReader reader = await Utils.V(Models.CrimeReportingAttachmentType.ALL(whereClause, top, skip)
                 + " ORDER BY " + orderBy
-                + " OFFSET " + offset.ToString(CultureInfo.InvariantCulture));
+                + " OFFSET " + offset.ToString(CultureInfo.InvariantCulture) + " ROWS");
             return DTO.CrimeReportingAttachmentType(reader);
         }
 

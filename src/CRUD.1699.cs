@@ -43,7 +43,7 @@ namespace ErpWeb.Services.Models
         {
             SqlDataReader reader;
 
-            reader = await Utils.V(Models.DrivingLicenseAttachment.ALL(context, parameter1, parameter2) + " Where " + condition + " Offset " + offset.ToString(CultureInfo.InvariantCulture));
+            reader = await Utils.V(Models.DrivingLicenseAttachment.ALL(context, parameter1, parameter2) + " Where " + condition + " Offset " + offset.ToString(CultureInfo.InvariantCulture) + " ROWS");
             return DTO.DrivingLicenseAttachment(reader);
         }
 

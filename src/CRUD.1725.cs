@@ -47,7 +47,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<EmployeePreviousWorkHistory>> EmployeePreviousWorkHistoryGetDynamicQuery(string subCondition, string moreQuery, int offset, int ChildID, int CreatedBy)
         {
             System.Data.SqlClient.SqlDataReader dr;
-            dr = await Utils.V(EmployeePreviousWorkHistory.ALL(subCondition, ChildID, CreatedBy) + " " + moreQuery + " OFFSET " + offset.ToString(CultureInfo.InvariantCulture));
+            dr = await Utils.V(EmployeePreviousWorkHistory.ALL(subCondition, ChildID, CreatedBy) + " " + moreQuery + " OFFSET " + offset.ToString(CultureInfo.InvariantCulture) + " ROWS");
             return DTO.EmployeePreviousWorkHistory(dr);
         }
 

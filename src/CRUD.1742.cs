@@ -39,7 +39,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<List<Events>> Events(string orderBy, string wherePredicat, int offset, int skip, int take)
         {
-            SqlDataReader DR = await Utils.V(Models.Events.ALL(orderBy, skip, take) + " and " + wherePredicat + " OFFSET " + offset.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader DR = await Utils.V(Models.Events.ALL(orderBy, skip, take) + " and " + wherePredicat + " OFFSET " + offset.ToString(CultureInfo.InvariantCulture) + " ROWS");
             return DTO.Events(DR);
         }
 

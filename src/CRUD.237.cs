@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<CaseRuling>> CaseRuling(string AppName, string OrderBy, int Offset, int FilterOrganizationFK, int FilterCaseFK)
         {
             List<CaseRuling> o;
-            SqlDataReader dr = await Utils.V(Models.CaseRuling.ALL(AppName, FilterOrganizationFK, FilterCaseFK) + "ORDER BY " + OrderBy + " DESC OFFSET " + Offset.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            SqlDataReader dr = await Utils.V(Models.CaseRuling.ALL(AppName, FilterOrganizationFK, FilterCaseFK) + "ORDER BY " + OrderBy + " DESC OFFSET " + Offset.ToString(System.Globalization.CultureInfo.InvariantCulture) + " ROWS");
 
             o = DTO.CaseRuling(dr);
 

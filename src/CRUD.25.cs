@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
             string SQL = Models.TodoGroup.ALL(Filter, page, RecordsPerPage)
                 + @" ORDER BY " + sorting +
                 @"
-                    OFFSET " + offset.ToString(CultureInfo.InvariantCulture);
+                    OFFSET " + offset.ToString(CultureInfo.InvariantCulture) + " ROWS";
 
             SqlDataReader dr = await Utils.V(SQL);
 

@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<List<CaseFilingFee>> GetCaseFilingFeeList(int Page)
         {
-            var reader = await MyCode.Utils.V("SELECT * FROM CaseFilingFee ORDER BY ID OFFSET " + Page.ToString(CultureInfo.InvariantCulture));
+            var reader = await MyCode.Utils.V("SELECT * FROM CaseFilingFee ORDER BY ID OFFSET " + Page.ToString(CultureInfo.InvariantCulture) + " ROWS");
             List<CaseFilingFee> list = DTO.CaseFilingFee(reader);
             return list;
         }

@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<List<BillingServiceTax>> BillingServiceTax(string AdditionalWhere, string OrderBy, int numRows, int Rows, int Pages)
         {
-            var rdr = await Utils.V(Models.BillingServiceTax.ALL(AdditionalWhere, Rows, Pages) + " Order By " + OrderBy + " OFFSET " + numRows.ToString(CultureInfo.InvariantCulture));
+            var rdr = await Utils.V(Models.BillingServiceTax.ALL(AdditionalWhere, Rows, Pages) + " Order By " + OrderBy + " OFFSET " + numRows.ToString(CultureInfo.InvariantCulture) + " ROWS");
             return DTO.BillingServiceTax(rdr);
         }
     }

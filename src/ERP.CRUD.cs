@@ -242,7 +242,7 @@ namespace ErpWeb.Services.Models
 
             try
             {
-                SqlDataReader dr2 = await Utils.V(Models.UserDeviceToken.ALL(whereClause, pRowCount, pPageNo) + " ORDER BY " + pOrderBy + " OFFSET " + pTotalRecords.ToString(System.Globalization.CultureInfo.InvariantCulture));
+                SqlDataReader dr2 = await Utils.V(Models.UserDeviceToken.ALL(whereClause, pRowCount, pPageNo) + " ORDER BY " + pOrderBy + " OFFSET " + pTotalRecords.ToString(System.Globalization.CultureInfo.InvariantCulture) + " ROWS");
                 temp = DTO.UserDeviceToken(dr2);
             }
             catch (Exception ex)

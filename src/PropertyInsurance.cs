@@ -245,7 +245,7 @@ namespace ErpWeb.Services.Models
             U.GetSessionValue(Sessions.UserEntryID) + ", " +
             U.GetSessionValue(Sessions.SessionID) + ", " +
             U.valNull(search) +
-            ") ORDER BY 1 OFFSET " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            ") ORDER BY 1 OFFSET " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + " ROWS";
         }
         public static string RowPrevious(int id, string search = "")
         {
@@ -254,7 +254,7 @@ namespace ErpWeb.Services.Models
             U.GetSessionValue(Sessions.UserEntryID) + ", " +
             U.GetSessionValue(Sessions.SessionID) + ", " +
             U.valNull(search) +
-            ") ORDER BY 1 OFFSET " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            ") ORDER BY 1 OFFSET " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + " ROWS";
         }
         public static string RowNext(int id, string search = "")
         {
@@ -263,7 +263,7 @@ namespace ErpWeb.Services.Models
             U.GetSessionValue(Sessions.UserEntryID) + ", " +
             U.GetSessionValue(Sessions.SessionID) + ", " +
             U.valNull(search) +
-            ") ORDER BY 1 OFFSET " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            ") ORDER BY 1 OFFSET " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + " ROWS";
         }
 
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
