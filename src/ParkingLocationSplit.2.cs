@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
 		{
 
 		}
-		static string sysDataSP = "EXEC usp_Search_FinEPS_EonParkingLocationSplit";
+		static string sysDataSP = "usp_Search_FinEPS_EonParkingLocationSplit";
 		public static string SysDataSP { private get => sysDataSP; set => sysDataSP = value; }
 
 		#region Generated Columns

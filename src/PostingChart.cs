@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
 
         #region Proxies
 
-        private static string _SysDataSP = "exec dbo.PostingChart_Crud 'Row'";
+        private static string _SysDataSP = "dbo.PostingChart_Crud 'Row'";
         #if REPEAT // built in PostingChart.2.cs
         public static string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value; }
         #endif

@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
 		
         public ProbateAssetsEquipmentDistribution(){}
 
-        private static string _SysDataSP  = "exec spProbateAssetsEquipmentDistribution_SEL ";
+        private static string _SysDataSP  = "spProbateAssetsEquipmentDistribution_SEL ";
 
 		public string _ModelName{
 			get{return "ProbateAssetsEquipmentDistribution";}

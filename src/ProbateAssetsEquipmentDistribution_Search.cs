@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
 		public int? ProbateRelativesFK_2 { get; set; }
 		public decimal? AmountDue_1 { get; set; }
 		public decimal? AmountDue_2 { get; set; }
-		private string _SysDataSP = "exec spProbateAssetsEquipmentDistribution_SEL ";
+		private string _SysDataSP = "spProbateAssetsEquipmentDistribution_SEL ";
 		
 		public ProbateAssetsEquipmentDistribution_Search(){}
 		

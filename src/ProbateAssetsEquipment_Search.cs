@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
 		public int? ProbateAttachmentFK_1 { get; set; }
 		public int? ProbateAttachmentFK_2 { get; set; }
         #endif
-		private string _SysDataSP = "exec spProbateAssetsEquipment_SEL ";
+		private string _SysDataSP = "spProbateAssetsEquipment_SEL ";
 		
 		public ProbateAssetsEquipment_Search(){}
 		

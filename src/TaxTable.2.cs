@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
     {
         #region fields
         
-        private static string _SysDataSP = "EXEC erp_GetData";
+        private static string _SysDataSP = "erp_GetData";
 
 		[Key, System.ComponentModel.DataAnnotations.Schema.DatabaseGeneratedAttribute(System.ComponentModel.DataAnnotations.Schema.DatabaseGeneratedOption.Identity)]
 		[Display(Name = "Id")]
@@ -249,7 +249,7 @@ namespace ErpWeb.Services.Models
 		#endregion fields
 
 		#region methods
-		private string _SysDataSP = "EXEC erp_GetData";
+		private string _SysDataSP = "erp_GetData";
 
 		//Passes your stored procedure/SQL query as an extra URL parameter
 		public string SysDataSP
