@@ -111,7 +111,10 @@ namespace ErpWeb.Services.Models
                     System.Data.SqlClient.SqlCommand command = new System.Data.SqlClient.SqlCommand("EXEC dbo.spGetCorporateByEntryID @EntryID = @EntryID", connection);
                     command.Parameters.Add(new System.Data.SqlClient.SqlParameter("@EntryID", InsuranceCompany.Value));
                     connection.Open();
-                    List<Corporate> rows = DTO.Corporate(command.ExecuteReader(System.Data.CommandBehavior.CloseConnection));
+                    System.Data.SqlClient.SqlDataReader reader;
+                    try { reader = command.ExecuteReader(System.Data.CommandBehavior.CloseConnection); }
+                    catch { connection.Dispose(); throw; }
+                    List<Corporate> rows = DTO.Corporate(reader);
                     corporateInsuranceCompany = rows.Count == 0 ? null : rows[0];
                 }
                 return corporateInsuranceCompany;
