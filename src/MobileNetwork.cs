@@ -39,13 +39,13 @@ namespace ErpWeb.Services.Models
 
     public string ToStringJson(bool withParents = true)
     {
-      return ToStringUrlParameters(withParents).Replace("&amp;", "&").Replace("&quot;", @"""").Replace("&comma", ",").Replace("&apos;", "'").Replace("&quote;", @"""");
+      return "{" + ToStringUrlParameters(withParents).Replace("&amp;", "&").Replace("&quot;", @"""").Replace("&comma", ",").Replace("&apos;", "'").Replace("&quote;", @"""") + "}";
     }
 
     public string ToStringUrlParameters(bool withParents = false)
     {
       return ""
-      + "&quot;"
+      + ""
       + (EntryID >= 1
       ? @"""EntryID"":""" + EntryID.ToString() + @""","
 			: @"""EntryID"":null,")
@@ -71,12 +71,12 @@ namespace ErpWeb.Services.Models
       ? @"""UpdatedOn"":null,"
 			: @"""UpdatedOn"":""" + UpdatedOn.ToString() + @"""," )
 
-      + @"""IsDeleted"":" + IsDeleted.ToString() + @","
+      + @"""IsDeleted"":" + (IsDeleted ? "true" : "false") + @","
       + @"""SysRowVersion"":""" + SysRowVersion.ToString() + @"""" + ","
       + (string.IsNullOrEmpty(SysRef)
         ? @"""SysRef"":null"
         : @"""SysRef"":""" + SysRef + @"""")
-      + "&quot;";
+      + "";
     }
 
     public string ToStringUrl()
