@@ -10,5 +10,13 @@ namespace ErpWeb.Services.Tests {
 			Assert.StartsWith("EntryID=3RoleName=Clerk", text);
 			Assert.Contains("SecLevel=2", text);
 		}
+
+		// An empty field's X marker is taken out of the URL text, and a filled one keeps its '&' and '='.
+		[Fact]
+		public void AnAttachmentsUrlTextKeepsItsKeysApart() {
+			var text = new CorporateAttachment { EntryID = 1, CorporateFK = 2, Filename = "a.pdf" }.ToStringUrl();
+			Assert.Contains("EntryID=1&CorporateFK=2&Filename=a.pdf&FileSize&", text);
+			Assert.Contains("&IsDeleted=False&SysRowVersion=0&", text);
+		}
 	}
 }

@@ -23,7 +23,8 @@ namespace ErpWeb.Services.Tests {
 		}
 
 		// A list page's search with no criteria: the text its _Search class builds runs the entity's search procedure
-		// (AddressState's left the session id's quote open; AlertType's selected FROM the procedure).
+		// (AddressState's and CustomerBankAccount's left the session id's quote open; AlertType's selected FROM the procedure;
+		// GalriniaClient's bracketed the procedure's name twice).
 		[Fact]
 		public async Task SearchesWithNoCriteriaRunTheirProcedures() {
 			Utils.SetSessionValue(Sessions.UserEntryID, "1", true);
@@ -32,6 +33,10 @@ namespace ErpWeb.Services.Tests {
 			using (await Utils.I("dbo.tbAlertType", "AlertTypeName", Utils.valNull("Overdue"), "IsDeleted = 0", "AlertTypeName = " + Utils.valNull("Overdue"))) { }
 			Assert.Contains("Lagos", await Column(new AddressState_Search().Search(), "StateName"));
 			Assert.Contains("Overdue", await Column(new AlertType_Search().Search(), "AlertTypeName"));
+			using (await Utils.I("dbo.tbCustomerBankAccount", "AccountName", Utils.valNull("Ade Ventures"), "IsDeleted = 0", "AccountName = " + Utils.valNull("Ade Ventures"))) { }
+			using (await Utils.I("dbo.tbGalriniaClient", "MainEmailAddress", Utils.valNull("desk@example.org"), "IsDeleted = 0", "MainEmailAddress = " + Utils.valNull("desk@example.org"))) { }
+			Assert.Contains("Ade Ventures", await Column(new CustomerBankAccount_Search().Search(), "AccountName"));
+			Assert.Contains("desk@example.org", await Column(new GalriniaClient_Search().Search(), "MainEmailAddress"));
 		}
 
 		static async Task<List<string>> Column(string sql, string column) {
