@@ -11,9 +11,9 @@ namespace ErpWeb.Services.Models
 	{
 		public async Task<ICollection<IcePayment>> IcePaymentAsync(string q)
 		{
-			if (q.Trim() != "" && !q.Trim().ToLower().StartsWith("where"))
+			if (q.Trim() != "")
 			{
-				q = " Where " + q;
+				q = " And " + (q.Trim().ToLower().StartsWith("where") ? q.Trim().Substring(5) : q);
 			}
 
 			return await DTO.IcePayment(@" Select * From dbo.IcePayment Where LocationID = " + this.EntryID.ToString() + q);
@@ -22,9 +22,9 @@ namespace ErpWeb.Services.Models
 
 		public async Task<ICollection<Inspection>> InspectionAsync(string q)
 		{
-			if (q.Trim() != "" && !q.Trim().ToLower().StartsWith("where"))
+			if (q.Trim() != "")
 			{
-				q = " Where " + q;
+				q = " And " + (q.Trim().ToLower().StartsWith("where") ? q.Trim().Substring(5) : q);
 			}
 
 			return await DTO.Inspection(@" Select * From dbo.Inspection Where LocationID = " + this.EntryID.ToString() + q);
@@ -47,9 +47,9 @@ namespace ErpWeb.Services.Models
 
 		public async Task<ICollection<JobCustomsClearance>> JobCustomsClearanceAsync(string q)
 		{
-			if (q.Trim() != "" && !q.Trim().ToLower().StartsWith("where"))
+			if (q.Trim() != "")
 			{
-				q = " Where " + q;
+				q = " And " + (q.Trim().ToLower().StartsWith("where") ? q.Trim().Substring(5) : q);
 			}
 
 			return await DTO.JobCustomsClearance(@" Select * From dbo.JobCustomsClearance Where LocationID = " + this.EntryID.ToString() + q);
@@ -58,9 +58,9 @@ namespace ErpWeb.Services.Models
 
 		public async Task<ICollection<JobElectricty>> JobElectrictyAsync(string q)
 		{
-			if (q.Trim() != "" && !q.Trim().ToLower().StartsWith("where"))
+			if (q.Trim() != "")
 			{
-				q = " Where " + q;
+				q = " And " + (q.Trim().ToLower().StartsWith("where") ? q.Trim().Substring(5) : q);
 			}
 
 			return await DTO.JobElectricty(@" Select * From dbo.JobElectricty Where LocationID = " + this.EntryID.ToString() + q);
@@ -83,9 +83,9 @@ namespace ErpWeb.Services.Models
 
 		public async Task<ICollection<JobGenFuel>> JobGenFuelAsync(string q)
 		{
-			if (q.Trim() != "" && !q.Trim().ToLower().StartsWith("where"))
+			if (q.Trim() != "")
 			{
-				q = " Where " + q;
+				q = " And " + (q.Trim().ToLower().StartsWith("where") ? q.Trim().Substring(5) : q);
 			}
 
 			return await DTO.JobGenFuel(@" Select * From dbo.JobGenFuel Where LocationID = " + this.EntryID.ToString() + q);
@@ -94,9 +94,9 @@ namespace ErpWeb.Services.Models
 
 		public async Task<ICollection<JobGenMtce>> JobGenMtceAsync(string q)
 		{
-			if (q.Trim() != "" && !q.Trim().ToLower().StartsWith("where"))
+			if (q.Trim() != "")
 			{
-				q = " Where " + q;
+				q = " And " + (q.Trim().ToLower().StartsWith("where") ? q.Trim().Substring(5) : q);
 			}
 
 			return await DTO.JobGenMtce(@" Select * From dbo.JobGenMtce Where LocationID = " + this.EntryID.ToString() + q);
@@ -119,9 +119,9 @@ namespace ErpWeb.Services.Models
 
 		public async Task<ICollection<JobTransportFare>> JobTransportFareAsync(string q)
 		{
-			if (q.Trim() != "" && !q.Trim().ToLower().StartsWith("where"))
+			if (q.Trim() != "")
 			{
-				q = " Where " + q;
+				q = " And " + (q.Trim().ToLower().StartsWith("where") ? q.Trim().Substring(5) : q);
 			}
 
 			return await DTO.JobTransportFare(@" Select * From dbo.JobTransportFare Where LocationID = " + this.EntryID.ToString() + q);
@@ -130,9 +130,9 @@ namespace ErpWeb.Services.Models
 
 		public async Task<ICollection<JobTransportFare>> JobTransportFareAsync_1(string q)
 		{
-			if (q.Trim() != "" && !q.Trim().ToLower().StartsWith("where"))
+			if (q.Trim() != "")
 			{
-				q = " Where " + q;
+				q = " And " + (q.Trim().ToLower().StartsWith("where") ? q.Trim().Substring(5) : q);
 			}
 
 			return await DTO.JobTransportFare(@" Select * From dbo.JobTransportFare Where LocationID = " + this.EntryID.ToString() + q);
@@ -141,9 +141,9 @@ namespace ErpWeb.Services.Models
 
 		public async Task<ICollection<JudicialCase>> JudicialCaseAsync(string q)
 		{
-			if (q.Trim() != "" && !q.Trim().ToLower().StartsWith("where"))
+			if (q.Trim() != "")
 			{
-				q = " Where " + q;
+				q = " And " + (q.Trim().ToLower().StartsWith("where") ? q.Trim().Substring(5) : q);
 			}
 
 			return await DTO.JudicialCase(@" Select * From dbo.JudicialCase Where LocationID = " + this.EntryID.ToString() + q);
@@ -152,9 +152,9 @@ namespace ErpWeb.Services.Models
 
 		public async Task<ICollection<JudicialCourt>> JudicialCourtAsync(string q)
 		{
-			if (q.Trim() != "" && !q.Trim().ToLower().StartsWith("where"))
+			if (q.Trim() != "")
 			{
-				q = " Where " + q;
+				q = " And " + (q.Trim().ToLower().StartsWith("where") ? q.Trim().Substring(5) : q);
 			}
 
 			return await DTO.JudicialCourt(@" Select * From dbo.JudicialCourt Where LocationID = " + this.EntryID.ToString() + q);
@@ -163,9 +163,9 @@ namespace ErpWeb.Services.Models
 
 		public async Task<ICollection<LicenseApplicationAddress>> LicenseApplicationAddressAsync(string q)
 		{
-			if (q.Trim() != "" && !q.Trim().ToLower().StartsWith("where"))
+			if (q.Trim() != "")
 			{
-				q = " Where " + q;
+				q = " And " + (q.Trim().ToLower().StartsWith("where") ? q.Trim().Substring(5) : q);
 			}
 
 			return await DTO.LicenseApplicationAddress(@" Select * From dbo.LicenseApplicationAddress Where LocationID = " + this.EntryID.ToString() + q);
@@ -174,9 +174,9 @@ namespace ErpWeb.Services.Models
 
 		public async Task<ICollection<LocationServiceProvider>> LocationServiceProviderAsync(string q)
 		{
-			if (q.Trim() != "" && !q.Trim().ToLower().StartsWith("where"))
+			if (q.Trim() != "")
 			{
-				q = " Where " + q;
+				q = " And " + (q.Trim().ToLower().StartsWith("where") ? q.Trim().Substring(5) : q);
 			}
 
 			return await DTO.LocationServiceProvider(@" Select * From dbo.LocationServiceProvider Where LocationID = " + this.EntryID.ToString() + q);
@@ -185,9 +185,9 @@ namespace ErpWeb.Services.Models
 
 		public async Task<ICollection<MedicalHospital>> MedicalHospitalAsync(string q)
 		{
-			if (q.Trim() != "" && !q.Trim().ToLower().StartsWith("where"))
+			if (q.Trim() != "")
 			{
-				q = " Where " + q;
+				q = " And " + (q.Trim().ToLower().StartsWith("where") ? q.Trim().Substring(5) : q);
 			}
 
 			return await DTO.MedicalHospital(@" Select * From dbo.MedicalHospital Where LocationID = " + this.EntryID.ToString() + q);

@@ -10,8 +10,7 @@ namespace ErpWeb.Services.Models
         {
             if (condition.Trim() != "")
             {
-                if (!condition.Trim().ToLower().StartsWith("where"))
-                    condition = "where " + condition;
+                condition = " and " + (condition.Trim().ToLower().StartsWith("where") ? condition.Trim().Substring(5) : condition);
             }
             List<WhtOnDividendBeneficiaries> whtOnDividendBeneficiaries = await DTO.WhtOnDividendBeneficiaries("select * from [tbWhtOnDividendBeneficiaries] where TransactionID='" + EntryID.ToString() + "'" + condition + " order by row_id asc");
             return whtOnDividendBeneficiaries;
@@ -21,8 +20,7 @@ namespace ErpWeb.Services.Models
         {
             if (condition.Trim() != "")
             {
-                if (!condition.Trim().ToLower().StartsWith("where"))
-                    condition = "where " + condition;
+                condition = " and " + (condition.Trim().ToLower().StartsWith("where") ? condition.Trim().Substring(5) : condition);
             }
             List<WhtOnContract> whtOnContracts = await DTO.WhtOnContract("select * from [tbWhtOnContracts] where TransactionID='" + EntryID.ToString() + "'" + condition + " order by row_id asc");
             return whtOnContracts;
@@ -32,8 +30,7 @@ namespace ErpWeb.Services.Models
         {
             if (condition.Trim() != "")
             {
-                if (!condition.Trim().ToLower().StartsWith("where"))
-                    condition = "where " + condition;
+                condition = " and " + (condition.Trim().ToLower().StartsWith("where") ? condition.Trim().Substring(5) : condition);
             }
             List<Wedding> wedding = await DTO.Wedding("select * from [tbWedding] where TransactionID='" + EntryID.ToString() + "'" + condition + " order by row_id asc");
             return wedding;
@@ -43,8 +40,7 @@ namespace ErpWeb.Services.Models
         {
             if (condition.Trim() != "")
             {
-                if (!condition.Trim().ToLower().StartsWith("where"))
-                    condition = "where " + condition;
+                condition = " and " + (condition.Trim().ToLower().StartsWith("where") ? condition.Trim().Substring(5) : condition);
             }
             List<WasteCharge> wasteCharge = await DTO.WasteCharge("select * from [tbWasteCharge] where TransactionID='" + EntryID.ToString() + "'" + condition + " order by row_id asc");
             return wasteCharge;
@@ -55,8 +51,7 @@ namespace ErpWeb.Services.Models
         {
             if (condition.Trim() != "")
             {
-                if (!condition.Trim().ToLower().StartsWith("where"))
-                    condition = "where " + condition;
+                condition = " and " + (condition.Trim().ToLower().StartsWith("where") ? condition.Trim().Substring(5) : condition);
             }
             List<VesselRegisterAppn> vesselRegisterAppn = await DTO.VesselRegisterAppn("select * from [tbVesselRegisterAppn] where TransactionID='" + EntryID.ToString() + "'" + condition + " order by row_id asc");
             return vesselRegisterAppn;
@@ -66,8 +61,7 @@ namespace ErpWeb.Services.Models
         {
             if (condition.Trim() != "")
             {
-                if (!condition.Trim().ToLower().StartsWith("where"))
-                    condition = "where " + condition;
+                condition = " and " + (condition.Trim().ToLower().StartsWith("where") ? condition.Trim().Substring(5) : condition);
             }
             List<VesselOwnershipAppn> vesselOwnershipAppn = await DTO.VesselOwnershipAppn("select * from [tbVesselOwnershipAppn] where TransactionID='" + EntryID.ToString() + "'" + condition + " order by row_id asc");
             return vesselOwnershipAppn;
@@ -77,8 +71,7 @@ namespace ErpWeb.Services.Models
         {
             if (condition.Trim() != "")
             {
-                if (!condition.Trim().ToLower().StartsWith("where"))
-                    condition = "where " + condition;
+                condition = " and " + (condition.Trim().ToLower().StartsWith("where") ? condition.Trim().Substring(5) : condition);
             }
             List<VesselNameAppn> vesselNameAppn = await DTO.VesselNameAppn("select * from [tbVesselNameAppn] where TransactionID='" + EntryID.ToString() + "'" + condition + " order by row_id asc");
             return vesselNameAppn;
@@ -89,8 +82,7 @@ namespace ErpWeb.Services.Models
         {
             if (condition.Trim() != "")
             {
-                if (!condition.Trim().ToLower().StartsWith("where"))
-                    condition = "where " + condition;
+                condition = " and " + (condition.Trim().ToLower().StartsWith("where") ? condition.Trim().Substring(5) : condition);
             }
             List<VesselInsurance> vesselInsurance = await DTO.VesselInsurance("select * from [tbVesselInsurance] where TransactionID='" + EntryID.ToString() + "'" + condition + " order by row_id asc");
             return vesselInsurance;
@@ -100,8 +92,7 @@ namespace ErpWeb.Services.Models
         {
             if (condition.Trim() != "")
             {
-                if (!condition.Trim().ToLower().StartsWith("where"))
-                    condition = "where " + condition;
+                condition = " and " + (condition.Trim().ToLower().StartsWith("where") ? condition.Trim().Substring(5) : condition);
             }
             List<VehicleOwnershipChange> vehicleOwnershipChange = await DTO.VehicleOwnershipChange("select * from [tbVesselOwnershipChange] where TransactionID='" + EntryID.ToString() + "'" + condition + " order by row_id asc");
             return vehicleOwnershipChange;
@@ -110,8 +101,7 @@ namespace ErpWeb.Services.Models
         {
             if (condition.Trim() != "")
             {
-                if (!condition.Trim().ToLower().StartsWith("where"))
-                    condition = "where " + condition;
+                condition = " and " + (condition.Trim().ToLower().StartsWith("where") ? condition.Trim().Substring(5) : condition);
             }
             List<VerificationLog> verificationLog = await DTO.VerificationLog("select * from [tbVerificationLog] where TransactionID='" + EntryID.ToString() + "'" + condition + " order by row_id asc");
             return verificationLog;
@@ -122,8 +112,7 @@ namespace ErpWeb.Services.Models
         {
             if (condition.Trim() != "")
             {
-                if (!condition.Trim().ToLower().StartsWith("where"))
-                    condition = "where " + condition;
+                condition = " and " + (condition.Trim().ToLower().StartsWith("where") ? condition.Trim().Substring(5) : condition);
             }
             List<VehicleParking> vehicleParking = await DTO.VehicleParking("select * from [bgoParkingGarageDetails] where TransactionID='" + EntryID.ToString() + "'" + condition + " order by row_id asc");
             return vehicleParking;
@@ -133,8 +122,7 @@ namespace ErpWeb.Services.Models
         {
             if (condition.Trim() != "")
             {
-                if (!condition.Trim().ToLower().StartsWith("where"))
-                    condition = "where " + condition;
+                condition = " and " + (condition.Trim().ToLower().StartsWith("where") ? condition.Trim().Substring(5) : condition);
             }
             List<VehicleRoadWorthiness> vehicleRoadWorthiness = await DTO.VehicleRoadWorthiness("select * from [tbVehicleRoadWorthiness] where TransactionID='" + EntryID.ToString() + "'" + condition + " order by row_id asc");
             return vehicleRoadWorthiness;
@@ -143,8 +131,7 @@ namespace ErpWeb.Services.Models
         {
             if (condition.Trim() != "")
             {
-                if (!condition.Trim().ToLower().StartsWith("where"))
-                    condition = "where " + condition;
+                condition = " and " + (condition.Trim().ToLower().StartsWith("where") ? condition.Trim().Substring(5) : condition);
             }
             List<VehiclePlateNumberAppn> vehiclePlateNumberAppn = await DTO.VehiclePlateNumberAppn("select * from [bgoPlateNumber] where TransactionID='" + EntryID.ToString() + "'" + condition + " order by row_id asc");
             return vehiclePlateNumberAppn;
@@ -154,8 +141,7 @@ namespace ErpWeb.Services.Models
         {
             if (condition.Trim() != "")
             {
-                if (!condition.Trim().ToLower().StartsWith("where"))
-                    condition = "where " + condition;
+                condition = " and " + (condition.Trim().ToLower().StartsWith("where") ? condition.Trim().Substring(5) : condition);
             }
             List<VehiclePlateAssigned> vehiclePlateAssigned = await DTO.VehiclePlateAssigned("select * from [tbVehiclePlateAssigned] where TransactionID='" + EntryID.ToString() + "'" + condition + " order by row_id asc");
             return vehiclePlateAssigned;

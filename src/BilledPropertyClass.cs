@@ -149,7 +149,7 @@ namespace ErpWeb.Services.Models
 
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order"))
             {
-                sqlFilter = " WHERE " + sqlFilter;
+                sqlFilter = " AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
             }
             List<BilledMeter> _BilledMeter = await DTO.BilledMeter("SELECT * FROM [erp].[vwBilledMeter_Brief] WHERE [BilledPropertyClassEntryID] = " + EntryID + "" + sqlFilter + "");
 
@@ -163,7 +163,7 @@ namespace ErpWeb.Services.Models
 
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order"))
             {
-                sqlFilter = " WHERE " + sqlFilter;
+                sqlFilter = " AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
             }
             List<BilledProperty> _BilledProperty = await DTO.BilledProperty("SELECT * FROM [erp].[vwBilledProperty_Brief] WHERE [BilledPropertyClassEntryID] = " + EntryID + "" + sqlFilter + "");
 
@@ -177,7 +177,7 @@ namespace ErpWeb.Services.Models
 
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order"))
             {
-                sqlFilter = " WHERE " + sqlFilter;
+                sqlFilter = " AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
             }
             List<BilledPropertyItem> _BilledPropertyItem = await DTO.BilledPropertyItem("SELECT * FROM [erp].[vwBilledPropertyItem_Brief] WHERE [BilledPropertyClassEntryID] = " + EntryID + "" + sqlFilter + "");
 
@@ -191,7 +191,7 @@ namespace ErpWeb.Services.Models
 
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order"))
             {
-                sqlFilter = " WHERE " + sqlFilter;
+                sqlFilter = " AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
             }
             List<BillHeader> _BillHeader = await DTO.BillHeader("SELECT * FROM [erp].[vwBillHeader_Brief] WHERE [BilledPropertyClassEntryID] = " + EntryID + "" + sqlFilter + "");
 

@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
         {
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by"))
             {
-                sqlFilter = "where " + sqlFilter;
+                sqlFilter = " and " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
             }
             var dtoParents = await DTO.CustomerMandateApproval("select * from winview_CashFlowMandateApproval where IsDeleted = 0 And CashFlowMandateFK=" + EntryID + sqlFilter + " order by ds_seq");
             return dtoParents;

@@ -12,9 +12,9 @@ namespace ErpWeb.Services.Models
         {
             string where = filterString;
 
-            if (where.Trim() != "" && !where.Trim().ToLower().StartsWith("where"))
+            if (where.Trim() != "")
             {
-                where = $" where {where}";
+                where = " and " + (where.Trim().ToLower().StartsWith("where") ? where.Trim().Substring(5) : where);
             }
 
             List<DuplicatedCorporate> records = await DTO.DuplicatedCorporate($"SELECT * FROM tbDuplicatedCorporate Where EntryID = {corporate.EntryID} {where}");
@@ -26,9 +26,9 @@ namespace ErpWeb.Services.Models
         {
             string where = filterString;
 
-            if (where.Trim() != "" && !where.Trim().ToLower().StartsWith("where"))
+            if (where.Trim() != "")
             {
-                where = $" where {where}";
+                where = " and " + (where.Trim().ToLower().StartsWith("where") ? where.Trim().Substring(5) : where);
             }
 
             List<DuplicatedCorporate> records = await DTO.DuplicatedCorporate($"SELECT * FROM tbDuplicatedCorporate Where EntryID = {corporate.EntryID} {where}");
@@ -40,9 +40,9 @@ namespace ErpWeb.Services.Models
         {
             string where = filterString;
 
-            if (where.Trim() != "" && !where.Trim().ToLower().StartsWith("where"))
+            if (where.Trim() != "")
             {
-                where = $" where {where}";
+                where = " and " + (where.Trim().ToLower().StartsWith("where") ? where.Trim().Substring(5) : where);
             }
 
             List<Employee> records = await DTO.Employee($"SELECT * FROM tbEmployee Where EntryID = {corporate.EntryID} {where}");
@@ -54,9 +54,9 @@ namespace ErpWeb.Services.Models
         {
             string where = filterString;
 
-            if (where.Trim() != "" && !where.Trim().ToLower().StartsWith("where"))
+            if (where.Trim() != "")
             {
-                where = $" where {where}";
+                where = " and " + (where.Trim().ToLower().StartsWith("where") ? where.Trim().Substring(5) : where);
             }
 
             List<EmployeePencom> records = await DTO.EmployeePencom($"SELECT * FROM tbEmployeePencom Where EntryID = {corporate.EntryID} {where}");
@@ -68,9 +68,9 @@ namespace ErpWeb.Services.Models
         {
             string where = filterString;
 
-            if (where.Trim() != "" && !where.Trim().ToLower().StartsWith("where"))
+            if (where.Trim() != "")
             {
-                where = $" where {where}";
+                where = " and " + (where.Trim().ToLower().StartsWith("where") ? where.Trim().Substring(5) : where);
             }
 
             List<EmployeePreviousWorkHistory> records = await DTO.EmployeePreviousWorkHistory($"SELECT * FROM tbEmployeePreviousWorkHistory Where EntryID = {corporate.EntryID} {where}");
@@ -82,9 +82,9 @@ namespace ErpWeb.Services.Models
         {
             string where = filterString;
 
-            if (where.Trim() != "" && !where.Trim().ToLower().StartsWith("where"))
+            if (where.Trim() != "")
             {
-                where = $" where {where}";
+                where = " and " + (where.Trim().ToLower().StartsWith("where") ? where.Trim().Substring(5) : where);
             }
 
             List<EngineType> records = await DTO.EngineType($"SELECT * FROM tbEngineType Where EntryID = {corporate.EntryID} {where}");
@@ -96,9 +96,9 @@ namespace ErpWeb.Services.Models
         {
             string where = filterString;
 
-            if (where.Trim() != "" && !where.Trim().ToLower().StartsWith("where"))
+            if (where.Trim() != "")
             {
-                where = $" where {where}";
+                where = " and " + (where.Trim().ToLower().StartsWith("where") ? where.Trim().Substring(5) : where);
             }
 
             List<FuelSupplier> records = await DTO.FuelSupplier($"SELECT * FROM tbFuelSupplier Where EntryID = {corporate.EntryID} {where}");
@@ -110,9 +110,9 @@ namespace ErpWeb.Services.Models
         {
             string where = filterString;
 
-            if (where.Trim() != "" && !where.Trim().ToLower().StartsWith("where"))
+            if (where.Trim() != "")
             {
-                where = $" where {where}";
+                where = " and " + (where.Trim().ToLower().StartsWith("where") ? where.Trim().Substring(5) : where);
             }
 
             List<Hospital> records = await DTO.Hospital($"SELECT * FROM tbHospital Where EntryID = {corporate.EntryID} {where}");
@@ -124,9 +124,9 @@ namespace ErpWeb.Services.Models
         {
             string where = filterString;
 
-            if (where.Trim() != "" && !where.Trim().ToLower().StartsWith("where"))
+            if (where.Trim() != "")
             {
-                where = $" where {where}";
+                where = " and " + (where.Trim().ToLower().StartsWith("where") ? where.Trim().Substring(5) : where);
             }
 
             List<HotelRating> records = await DTO.HotelRating($"SELECT * FROM tbHotelRating Where EntryID = {corporate.EntryID} {where}");
@@ -138,9 +138,9 @@ namespace ErpWeb.Services.Models
         {
             string where = filterString;
 
-            if (where.Trim() != "" && !where.Trim().ToLower().StartsWith("where"))
+            if (where.Trim() != "")
             {
-                where = $" where {where}";
+                where = " and " + (where.Trim().ToLower().StartsWith("where") ? where.Trim().Substring(5) : where);
             }
 
             List<JobAirfare> records = await DTO.JobAirfare($"SELECT * FROM tbJobAirfare Where EntryID = {corporate.EntryID} {where}");
@@ -152,9 +152,9 @@ namespace ErpWeb.Services.Models
         {
             string where = filterString;
 
-            if (where.Trim() != "" && !where.Trim().ToLower().StartsWith("where"))
+            if (where.Trim() != "")
             {
-                where = $" where {where}";
+                where = " and " + (where.Trim().ToLower().StartsWith("where") ? where.Trim().Substring(5) : where);
             }
 
             List<JobHotelStay> records = await DTO.JobHotelStay($"SELECT * FROM tbJobHotelStay Where EntryID = {corporate.EntryID} {where}");
@@ -166,9 +166,9 @@ namespace ErpWeb.Services.Models
         {
             string where = filterString;
 
-            if (where.Trim() != "" && !where.Trim().ToLower().StartsWith("where"))
+            if (where.Trim() != "")
             {
-                where = $" where {where}";
+                where = " and " + (where.Trim().ToLower().StartsWith("where") ? where.Trim().Substring(5) : where);
             }
 
             List<JobMedical> records = await DTO.JobMedical($"SELECT * FROM tbJobMedical Where EntryID = {corporate.EntryID} {where}");
@@ -180,9 +180,9 @@ namespace ErpWeb.Services.Models
         {
             string where = filterString;
 
-            if (where.Trim() != "" && !where.Trim().ToLower().StartsWith("where"))
+            if (where.Trim() != "")
             {
-                where = $" where {where}";
+                where = " and " + (where.Trim().ToLower().StartsWith("where") ? where.Trim().Substring(5) : where);
             }
 
             List<MeetingParticipant> records = await DTO.MeetingParticipant($"SELECT * FROM tbMeetingParticipant Where EntryID = {corporate.EntryID} {where}");
@@ -196,10 +196,7 @@ namespace ErpWeb.Services.Models
 
             if (where.Trim() != "")
             {
-                if (where.Trim().ToLower().StartsWith("where") == false)
-                {
-                    where = $" where {where}";
-                }
+                where = " and " + (where.Trim().ToLower().StartsWith("where") ? where.Trim().Substring(5) : where);
             }
 
             List<MembershipCorporate> records = await DTO.MembershipCorporate($"SELECT * FROM tbMembershipCorporate Where EntryID = {corporate.EntryID} {where}");
@@ -211,9 +208,9 @@ namespace ErpWeb.Services.Models
         {
             string where = filterString;
 
-            if (where.Trim() != "" && !where.Trim().ToLower().StartsWith("where"))
+            if (where.Trim() != "")
             {
-                where = $" where {where}";
+                where = " and " + (where.Trim().ToLower().StartsWith("where") ? where.Trim().Substring(5) : where);
             }
 
             List<MembershipCorporate> records = await DTO.MembershipCorporate($"SELECT * FROM tbMembershipNoncorporate Where EntryID = {corporate.EntryID} {where}");
@@ -225,9 +222,9 @@ namespace ErpWeb.Services.Models
         {
             string where = filterString;
 
-            if (where.Trim() != "" && !where.Trim().ToLower().StartsWith("where"))
+            if (where.Trim() != "")
             {
-                where = $" where {where}";
+                where = " and " + (where.Trim().ToLower().StartsWith("where") ? where.Trim().Substring(5) : where);
             }
 
             List<MembershipNoncorporate> records = await DTO.MembershipNoncorporate($"SELECT * FROM tbMembershipNoncorporate Where EntryID = {corporate.EntryID} {where}");
@@ -239,9 +236,9 @@ namespace ErpWeb.Services.Models
         {
             string where = filterString;
 
-            if (where.Trim() != "" && !where.Trim().ToLower().StartsWith("where"))
+            if (where.Trim() != "")
             {
-                where = $" where {where}";
+                where = " and " + (where.Trim().ToLower().StartsWith("where") ? where.Trim().Substring(5) : where);
             }
 
             List<NoncorporateIdentification> records = await DTO.NoncorporateIdentification($"SELECT * FROM tbNoncorporateIdentification Where EntryID = {corporate.EntryID} {where}");

@@ -237,8 +237,8 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in CourierCustomer.cs
         public virtual async Task<ICollection<GarvaliaTracking>> GarvaliaTrackingCourierCustomerFKs(string sqlFilter = "")
         {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
-                sqlFilter = " where " + sqlFilter;
+            if (sqlFilter.Trim() != "")
+                sqlFilter = " and " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
 
             return await DTO.GarvaliaTracking($@"select tbGarvaliaTracking.EntryID, tbGarvaliaTracking.Detail, tbGarvaliaTracking.Latitude, tbGarvaliaTracking.Longitude, tbGarvaliaTracking.OrderFK, tbGarvaliaTracking.CustomerFK, tbGarvaliaTracking.CourierCustomerFK, tbGarvaliaTracking.CourierAgentFK, tbGarvaliaTracking.LinkToExternalSys, tbGarvaliaTracking.ExternalSys, tbGarvaliaTracking.LoginToken, tbGarvaliaTracking.CreatedBy, tbGarvaliaTracking.CreatedOn, tbGarvaliaTracking.UpdatedBy, tbGarvaliaTracking.UpdatedOn, tbGarvaliaTracking.IsDeleted, tbGarvaliaTracking.SysRowVersion, tbGarvaliaTracking.SysRef from tbGarvaliaTracking where tbGarvaliaTracking.CourierCustomerFK = {EntryID} " + sqlFilter+ " ");
         }
@@ -247,8 +247,8 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in CourierCustomer.cs
         public virtual async Task<ICollection<CourierAgent>> CourierAgentCourierCustomerFKs(string sqlFilter = "")
         {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
-                sqlFilter = " where " + sqlFilter;
+            if (sqlFilter.Trim() != "")
+                sqlFilter = " and " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
 
             return await DTO.CourierAgent($@"select tbCourierAgent.EntryID, tbCourierAgent.FullName, tbCourierAgent.Gender, tbCourierAgent.Birthdate, tbCourierAgent.PhoneNumber, tbCourierAgent.EmailAddress, tbCourierAgent.ApprovalStatusFK, tbCourierAgent.ServiceProviderFK, tbCourierAgent.CourierCustomerFK, tbCourierAgent.Picture, tbCourierAgent.IdentityCardNumber, tbCourierAgent.LicenceNumber, tbCourierAgent.IntroducedBy, tbCourierAgent.DocumentCount, tbCourierAgent.AttachmentCount, tbCourierAgent.CreatedBy, tbCourierAgent.CreatedOn, tbCourierAgent.UpdatedBy, tbCourierAgent.UpdatedOn, tbCourierAgent.IsDeleted, tbCourierAgent.SysRowVersion, tbCourierAgent.SysRef, tbCourierAgent.VehicleNumber from tbCourierAgent where tbCourierAgent.CourierCustomerFK = {EntryID} " + sqlFilter+ " ");
         }
@@ -257,8 +257,8 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in CourierCustomer.cs
         public virtual async Task<ICollection<CourierCustomerAddress>> CourierCustomerAddressCourierCustomerFKs(string sqlFilter = "")
         {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
-                sqlFilter = " where " + sqlFilter;
+            if (sqlFilter.Trim() != "")
+                sqlFilter = " and " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
 
             return await DTO.CourierCustomerAddress($@"select tbCourierCustomerAddress.EntryID, tbCourierCustomerAddress.StreetNo, tbCourierCustomerAddress.Latitude, tbCourierCustomerAddress.Longitude, tbCourierCustomerAddress.LocationGooglePlus, tbCourierCustomerAddress.LocationMark, tbCourierCustomerAddress.TownFK, tbCourierCustomerAddress.EstateFK, tbCourierCustomerAddress.PhoneNumber, tbCourierCustomerAddress.EmailAddress, tbCourierCustomerAddress.CourierCustomerFK, tbCourierCustomerAddress.CreatedBy, tbCourierCustomerAddress.CreatedOn, tbCourierCustomerAddress.UpdatedBy, tbCourierCustomerAddress.UpdatedOn, tbCourierCustomerAddress.IsDeleted, tbCourierCustomerAddress.SysRowVersion, tbCourierCustomerAddress.SysRef from tbCourierCustomerAddress where tbCourierCustomerAddress.CourierCustomerFK = {EntryID} " + sqlFilter+ " ");
         }
@@ -267,8 +267,8 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in CourierCustomer.cs
         public virtual async Task<ICollection<CourierCustomerAddress>> CourierCustomerAddressBelongsTos(string sqlFilter = "")
         {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
-                sqlFilter = " where " + sqlFilter;
+            if (sqlFilter.Trim() != "")
+                sqlFilter = " and " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
 
             return await DTO.CourierCustomerAddress($@"select tbCourierCustomerAddress.EntryID, tbCourierCustomerAddress.StreetNo, tbCourierCustomerAddress.Latitude, tbCourierCustomerAddress.Longitude, tbCourierCustomerAddress.LocationGooglePlus, tbCourierCustomerAddress.LocationMark, tbCourierCustomerAddress.TownFK, tbCourierCustomerAddress.EstateFK, tbCourierCustomerAddress.PhoneNumber, tbCourierCustomerAddress.EmailAddress, tbCourierCustomerAddress.CourierCustomerFK, tbCourierCustomerAddress.CreatedBy, tbCourierCustomerAddress.CreatedOn, tbCourierCustomerAddress.UpdatedBy, tbCourierCustomerAddress.UpdatedOn, tbCourierCustomerAddress.IsDeleted, tbCourierCustomerAddress.SysRowVersion, tbCourierCustomerAddress.SysRef from tbCourierCustomerAddress where tbCourierCustomerAddress.EntryID = {EntryID} " + sqlFilter+ " ");
         }
@@ -277,8 +277,8 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in CourierCustomer.cs
         public virtual async Task<ICollection<CourierCustomerAttachment>> CourierCustomerAttachmentCourierCustomerFKs(string sqlFilter = "")
         {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
-                sqlFilter = " where " + sqlFilter;
+            if (sqlFilter.Trim() != "")
+                sqlFilter = " and " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
 
             return await DTO.CourierCustomerAttachment($@"select tbCourierCustomerAttachment.EntryID, tbCourierCustomerAttachment.Name, tbCourierCustomerAttachment.URL, tbCourierCustomerAttachment.CourierCustomerFK, tbCourierCustomerAttachment.CreatedBy, tbCourierCustomerAttachment.CreatedOn, tbCourierCustomerAttachment.UpdatedBy, tbCourierCustomerAttachment.UpdatedOn, tbCourierCustomerAttachment.IsDeleted, tbCourierCustomerAttachment.SysRowVersion, tbCourierCustomerAttachment.SysRef from tbCourierCustomerAttachment where tbCourierCustomerAttachment.CourierCustomerFK = {EntryID} " + sqlFilter+ " ");
         }
@@ -287,8 +287,8 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in CourierCustomer.cs
         public virtual async Task<ICollection<CourierCustomerFeedback>> CourierCustomerFeedbackCourierCustomerFKs(string sqlFilter = "")
         {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
-                sqlFilter = " where " + sqlFilter;
+            if (sqlFilter.Trim() != "")
+                sqlFilter = " and " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
 
             return await DTO.CourierCustomerFeedback($@"select tbCourierCustomerFeedback.EntryID, tbCourierCustomerFeedback.Feedback, tbCourierCustomerFeedback.OrderFK, tbCourierCustomerFeedback.CourierCustomerFK, tbCourierCustomerFeedback.CreatedBy, tbCourierCustomerFeedback.CreatedOn, tbCourierCustomerFeedback.UpdatedBy, tbCourierCustomerFeedback.UpdatedOn, tbCourierCustomerFeedback.IsDeleted, tbCourierCustomerFeedback.SysRowVersion, tbCourierCustomerFeedback.SysRef from tbCourierCustomerFeedback where tbCourierCustomerFeedback.CourierCustomerFK = {EntryID} " + sqlFilter+ " ");
         }
@@ -297,8 +297,8 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in CourierCustomer.cs
         public virtual async Task<ICollection<CourierCustomerLogin>> CourierCustomerLoginCourierCustomerFKs(string sqlFilter = "")
         {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
-                sqlFilter = " where " + sqlFilter;
+            if (sqlFilter.Trim() != "")
+                sqlFilter = " and " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
 
             return await DTO.CourierCustomerLogin($@"select tbCourierCustomerLogin.EntryID, tbCourierCustomerLogin.LoginName, tbCourierCustomerLogin.PIN, tbCourierCustomerLogin.LoginStatusFK, tbCourierCustomerLogin.CourierCustomerFK, tbCourierCustomerLogin.CreatedBy, tbCourierCustomerLogin.CreatedOn, tbCourierCustomerLogin.UpdatedBy, tbCourierCustomerLogin.UpdatedOn, tbCourierCustomerLogin.IsDeleted, tbCourierCustomerLogin.SysRowVersion, tbCourierCustomerLogin.SysRef from tbCourierCustomerLogin where tbCourierCustomerLogin.CourierCustomerFK = {EntryID} " + sqlFilter+ " ");
         }
@@ -307,8 +307,8 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in CourierCustomer.cs
         public virtual async Task<ICollection<CourierEmail>> CourierEmailCourierCustomerFKs(string sqlFilter = "")
         {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
-                sqlFilter = " where " + sqlFilter;
+            if (sqlFilter.Trim() != "")
+                sqlFilter = " and " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
 
             return await DTO.CourierEmail($@"select tbCourierEmail.EntryID, tbCourierEmail.EmailAddress, tbCourierEmail.CourierCustomerFK, tbCourierEmail.CreatedBy, tbCourierEmail.CreatedOn, tbCourierEmail.UpdatedBy, tbCourierEmail.UpdatedOn, tbCourierEmail.IsDeleted, tbCourierEmail.SysRowVersion, tbCourierEmail.SysRef from tbCourierEmail where tbCourierEmail.CourierCustomerFK = {EntryID} " + sqlFilter+ " ");
         }
@@ -317,8 +317,8 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in CourierCustomer.cs
         public virtual async Task<ICollection<CourierPhone>> CourierPhoneCourierCustomerFKs(string sqlFilter = "")
         {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
-                sqlFilter = " where " + sqlFilter;
+            if (sqlFilter.Trim() != "")
+                sqlFilter = " and " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
 
             return await DTO.CourierPhone($@"select tbCourierPhone.EntryID, tbCourierPhone.Phone, tbCourierPhone.CourierCustomerFK, tbCourierPhone.CreatedBy, tbCourierPhone.CreatedOn, tbCourierPhone.UpdatedBy, tbCourierPhone.UpdatedOn, tbCourierPhone.IsDeleted, tbCourierPhone.SysRowVersion, tbCourierPhone.SysRef from tbCourierPhone where tbCourierPhone.CourierCustomerFK = {EntryID} " + sqlFilter+ " ");
         }
@@ -327,8 +327,8 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in CourierCustomer.cs
         public virtual async Task<ICollection<CourierServiceProvider>> CourierServiceProviderCourierCustomerFKs(string sqlFilter = "")
         {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
-                sqlFilter = " where " + sqlFilter;
+            if (sqlFilter.Trim() != "")
+                sqlFilter = " and " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
 
             return await DTO.CourierServiceProvider($@"select tbCourierServiceProvider.EntryID, tbCourierServiceProvider.FullName, tbCourierServiceProvider.Gender, tbCourierServiceProvider.Birthdate, tbCourierServiceProvider.PhoneNumber, tbCourierServiceProvider.EmailAddress, tbCourierServiceProvider.CourierCustomerFK, tbCourierServiceProvider.ApprovalStatusFK, tbCourierServiceProvider.Picture, tbCourierServiceProvider.TraderBocraNo, tbCourierServiceProvider.IdentityCardNumber, tbCourierServiceProvider.PhysicalAddress, tbCourierServiceProvider.PostalAddress, tbCourierServiceProvider.DocumentCount, tbCourierServiceProvider.AttachmentCount, tbCourierServiceProvider.CreatedBy, tbCourierServiceProvider.CreatedOn, tbCourierServiceProvider.UpdatedBy, tbCourierServiceProvider.UpdatedOn, tbCourierServiceProvider.IsDeleted, tbCourierServiceProvider.SysRowVersion, tbCourierServiceProvider.SysRef from tbCourierServiceProvider where tbCourierServiceProvider.CourierCustomerFK = {EntryID} " + sqlFilter+ " ");
         }
@@ -337,8 +337,8 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in CourierCustomer.cs
         public virtual async Task<ICollection<Customerq>> CustomerqCourierCustomerFKs(string sqlFilter = "")
         {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
-                sqlFilter = " where " + sqlFilter;
+            if (sqlFilter.Trim() != "")
+                sqlFilter = " and " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
 
             return await DTO.Customerq($@"select tbCustomerq.EntryID, tbCustomerq.Name, tbCustomerq.EmailAddress, tbCustomerq.Phone, tbCustomerq.Password, tbCustomerq.Picture, tbCustomerq.Location, tbCustomerq.BusinessType, tbCustomerq.BusinessStatus, tbCustomerq.BusinessName, tbCustomerq.Gender, tbCustomerq.ContactPerson, tbCustomerq.DOB, tbCustomerq.IdentityCardNumber, tbCustomerq.Longitude, tbCustomerq.Latitude, tbCustomerq.IsViewOrder, tbCustomerq.IsViewChat, tbCustomerq.CommissionSType, tbCustomerq.CommissionValue, tbCustomerq.CommissionFType, tbCustomerq.CommissionCreatedOn, tbCustomerq.CommissionCycle, tbCustomerq.LoginName, tbCustomerq.PIN, tbCustomerq.UserType, tbCustomerq.IsDeleted, tbCustomerq.UpdatedOn, tbCustomerq.UpdatedBy, tbCustomerq.CreatedOn, tbCustomerq.CreatedBy, tbCustomerq.DocumentCount, tbCustomerq.AttachmentCount, tbCustomerq.IpAddress, tbCustomerq.DeviceID, tbCustomerq.SysRowVersion, tbCustomerq.IsMedicalHandler, tbCustomerq.SysRef, tbCustomerq.SellerReference, tbCustomerq.BuyerRegistrationToken, tbCustomerq.SellerRegistrationToken, tbCustomerq.LoginQrCode, tbCustomerq.QrCodeDate, tbCustomerq.ReqCategoryFK, tbCustomerq.RegistrationStatusFK, tbCustomerq.ChatLoginFK, tbCustomerq.CourierCustomerFK, tbCustomerq.CourierServiceProviderFK, tbCustomerq.CourierAgentFK, tbCustomerq.AgentApprovalStatusFK, tbCustomerq.IDCardBackBase64 from tbCustomerq where tbCustomerq.CourierCustomerFK = {EntryID} " + sqlFilter+ " ");
         }
@@ -347,8 +347,8 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in CourierCustomer.cs
         public virtual async Task<ICollection<PickupRequest>> PickupRequestCourierCustomerFKs(string sqlFilter = "")
         {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
-                sqlFilter = " where " + sqlFilter;
+            if (sqlFilter.Trim() != "")
+                sqlFilter = " and " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
 
             return await DTO.PickupRequest($@"select tbPickupRequest.EntryID, tbPickupRequest.ItemCategoryFK, tbPickupRequest.ItemType, tbPickupRequest.Quantity, tbPickupRequest.Remarks, tbPickupRequest.AttachmentCount, tbPickupRequest.ItemToDeliver, tbPickupRequest.CustomerFK, tbPickupRequest.CourierCustomerOwnerFK, tbPickupRequest.CourierCustomerFK, tbPickupRequest.CourierServiceProviderFK, tbPickupRequest.CourierAgentFK, tbPickupRequest.ContactPersonName, tbPickupRequest.ContactPersonPhone, tbPickupRequest.ContactPersonEmail, tbPickupRequest.PickupLocationStreetNo, tbPickupRequest.PickupLocationLatitude, tbPickupRequest.PickupLocationLongitude, tbPickupRequest.PickupLocationLocationGooglePlus, tbPickupRequest.PickupLocationLocationMark, tbPickupRequest.PickupLocationPhoneNumber, tbPickupRequest.PickupLocationEmailAddress, tbPickupRequest.DeliveryLocationStreetNo, tbPickupRequest.DeliveryLocationLatitude, tbPickupRequest.DeliveryLocationLongitude, tbPickupRequest.DeliveryLocationLocationGooglePlus, tbPickupRequest.DeliveryLocationLocationMark, tbPickupRequest.DeliveryLocationPhoneNumber, tbPickupRequest.DeliveryLocationEmailAddress, tbPickupRequest.PaymentModeFK, tbPickupRequest.OrderStatusFK, tbPickupRequest.OrderCode, tbPickupRequest.ExternalSysOrderID, tbPickupRequest.ExternalSysOrderGroupID, tbPickupRequest.ExternalSysOrderGroupTransNo, tbPickupRequest.OrderCost, tbPickupRequest.PaymentInitType, tbPickupRequest.PaymentStatus, tbPickupRequest.PaymentServiceProvider, tbPickupRequest.PaymentMsisdn, tbPickupRequest.PaymentAmount, tbPickupRequest.PaymentCurrency, tbPickupRequest.OurRefNumber, tbPickupRequest.ExternalRefNumber, tbPickupRequest.PaymentConfirmedAt, tbPickupRequest.PaymentStatusMessage, tbPickupRequest.PaymentFailMessage, tbPickupRequest.PaymentExpiredMessage, tbPickupRequest.IsCreatedViaCSandOnlineOrderList, tbPickupRequest.CreatedBy, tbPickupRequest.CreatedOn, tbPickupRequest.UpdatedBy, tbPickupRequest.UpdatedOn, tbPickupRequest.IsDeleted, tbPickupRequest.SysRowVersion, tbPickupRequest.SysRef, tbPickupRequest.IsGuestOrder, tbPickupRequest.GuestName, tbPickupRequest.GuestEmailAddress, tbPickupRequest.GuestPhone, tbPickupRequest.GuestPassword, tbPickupRequest.GuestStreetNo, tbPickupRequest.GuestLocation, tbPickupRequest.GuestLatitude, tbPickupRequest.GuestLongitude, tbPickupRequest.PaymentIPNVerificationCode, tbPickupRequest.PaymentAmountEx2, tbPickupRequest.CostedEx2, tbPickupRequest.DeliveryStatusFK, tbPickupRequest.DeliveryCompletedDate, tbPickupRequest.ApprovalsCount, tbPickupRequest.ApprovalsAccepted, tbPickupRequest.PickupRequestAprovalsCount, tbPickupRequest.PickupRequestAprovalsAccepted, tbPickupRequest.ShowProviders, tbPickupRequest.CourierAgentCanMakeORderCourierFK, tbPickupRequest.ServiceProviderCanMakeORderCourierFK, tbPickupRequest.OrderStatusDeliveryFK, tbPickupRequest.OrderCostDelivery, tbPickupRequest.ReasonForRejection, tbPickupRequest.PaymentRefundMessage, tbPickupRequest.OrderCodeServiceProviderCreated, tbPickupRequest.OrderCodeCustomerCreated, tbPickupRequest.StatusCode from tbPickupRequest where tbPickupRequest.CourierCustomerFK = {EntryID} " + sqlFilter+ " ");
         }

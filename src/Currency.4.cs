@@ -10,8 +10,7 @@ namespace ErpWeb.Services.Models
         public async Task<ICollection<JobAdvert>> JobAdverts(string Condition)
         { 
             if (Condition.Trim() != "")
-                if (!Condition.Trim().ToLower().StartsWith("where "))
-                    Condition = " Where " + Condition;
+                Condition = " And " + (Condition.Trim().ToLower().StartsWith("where") ? Condition.Trim().Substring(5) : Condition);
             List<JobAdvert> J = await DTO.JobAdvert("Select * From vtJobAdverts Where CurrID=" + this.EntryID.ToString() + Condition + " Order By EntryID");
             return J;
         }
@@ -19,8 +18,7 @@ namespace ErpWeb.Services.Models
         public async Task<ICollection<JobAirfare>> JobAirfares(string Condition)
         {
             if (Condition.Trim() != "")
-                if (!Condition.Trim().ToLower().StartsWith("where "))
-                    Condition = " Where " + Condition;
+                Condition = " And " + (Condition.Trim().ToLower().StartsWith("where") ? Condition.Trim().Substring(5) : Condition);
             List<JobAirfare> J = await DTO.JobAirfare("Select * From vtJobAirfares Where CurrID=" + this.EntryID.ToString() + Condition + " Order By EntryID");
             return J;
         }
@@ -28,8 +26,7 @@ namespace ErpWeb.Services.Models
         public async Task<ICollection<JobAllowance>> JobAllowances(string Condition)
         { 
             if (Condition.Trim() != "")
-                if (!Condition.Trim().ToLower().StartsWith("where "))
-                    Condition = " Where " + Condition;
+                Condition = " And " + (Condition.Trim().ToLower().StartsWith("where") ? Condition.Trim().Substring(5) : Condition);
             List<JobAllowance> J = await DTO.JobAllowance("Select * From vtJobAllowances Where CurrID=" + this.EntryID.ToString() + Condition + " Order By EntryID");
             return J;
         }
@@ -37,8 +34,7 @@ namespace ErpWeb.Services.Models
         public async Task<ICollection<JobAuditFees>> JobAuditFees(string Condition)
         {
             if (Condition.Trim() != "")
-                if (!Condition.Trim().ToLower().StartsWith("where "))
-                    Condition = " Where " + Condition;
+                Condition = " And " + (Condition.Trim().ToLower().StartsWith("where") ? Condition.Trim().Substring(5) : Condition);
             List<JobAuditFees> J = await DTO.JobAuditFees("Select * From vtJobAuditFees Where CurrID=" + this.EntryID.ToString() + Condition + " Order By EntryID");
             return J;
         }
@@ -46,8 +42,7 @@ namespace ErpWeb.Services.Models
         public async Task<ICollection<JobBandwidth>> JobBandwidths(string Condition)
         {
             if (Condition.Trim() != "")
-                if (!Condition.Trim().ToLower().StartsWith("where "))
-                    Condition = " Where " + Condition;
+                Condition = " And " + (Condition.Trim().ToLower().StartsWith("where") ? Condition.Trim().Substring(5) : Condition);
             List<JobBandwidth> J = await DTO.JobBandwidth("Select * From vtJobBandwidth Where CurrID=" + this.EntryID.ToString() + Condition + " Order By EntryID");
             return J;
         }
@@ -55,8 +50,7 @@ namespace ErpWeb.Services.Models
         public async Task<ICollection<JobBuildingInsurance>> JobBuildingInsurances(string Condition)
         {
             if (Condition.Trim() != "")
-                if (!Condition.Trim().ToLower().StartsWith("where "))
-                    Condition = " Where " + Condition;
+                Condition = " And " + (Condition.Trim().ToLower().StartsWith("where") ? Condition.Trim().Substring(5) : Condition);
             List<JobBuildingInsurance> J = await DTO.JobBuildingInsurance("Select * From vtJobBuildingInsurance Where CurrID=" + this.EntryID.ToString() + Condition + " Order By EntryID");
             return J;
         }
@@ -64,8 +58,7 @@ namespace ErpWeb.Services.Models
         public async Task<ICollection<JobBuildingMtce>> JobBuildingMtces(string Condition)
         {
             if (Condition.Trim() != "")
-                if (!Condition.Trim().ToLower().StartsWith("where "))
-                    Condition = " Where " + Condition;
+                Condition = " And " + (Condition.Trim().ToLower().StartsWith("where") ? Condition.Trim().Substring(5) : Condition);
             List<JobBuildingMtce> J = await DTO.JobBuildingMtce("Select * From vtJobBuildingMtce Where CurrID=" + this.EntryID.ToString() + Condition + " Order By EntryID");
             return J;
         }
@@ -73,8 +66,7 @@ namespace ErpWeb.Services.Models
         public async Task<ICollection<JobContractPayment>> JobContractPayments(string Condition)
         { 
             if (Condition.Trim() != "")
-                if (!Condition.Trim().ToLower().StartsWith("where "))
-                    Condition = " Where " + Condition;
+                Condition = " And " + (Condition.Trim().ToLower().StartsWith("where") ? Condition.Trim().Substring(5) : Condition);
             List<JobContractPayment> J = await DTO.JobContractPayment("Select * From vtJobContractPayment Where CurrID=" + this.EntryID.ToString() + Condition + " Order By EntryID");
             return J;
         }
@@ -82,8 +74,7 @@ namespace ErpWeb.Services.Models
         public async Task<ICollection<JobCustomsClearance>> JobCustomsClearances(string Condition)
         {
             if (Condition.Trim() != "")
-                if (!Condition.Trim().ToLower().StartsWith("where "))
-                    Condition = " Where " + Condition;
+                Condition = " And " + (Condition.Trim().ToLower().StartsWith("where") ? Condition.Trim().Substring(5) : Condition);
             List<JobCustomsClearance> J = await DTO.JobCustomsClearance("Select * From vtJobCustomsClearance Where CurrID=" + this.EntryID.ToString() + Condition + " Order By EntryID");
             return J;
         }
@@ -91,8 +82,7 @@ namespace ErpWeb.Services.Models
         public async Task<ICollection<JobCustomsClearance>> JobDmes(string Condition)
         {
             if (Condition.Trim() != "")
-                if (!Condition.Trim().ToLower().StartsWith("where "))
-                    Condition = " Where " + Condition;
+                Condition = " And " + (Condition.Trim().ToLower().StartsWith("where") ? Condition.Trim().Substring(5) : Condition);
             List<JobCustomsClearance> J = await DTO.JobCustomsClearance("Select * From vtJobDms Where CurrID=" + this.EntryID.ToString() + Condition + " Order By EntryID");
             return J;
         }
@@ -100,8 +90,7 @@ namespace ErpWeb.Services.Models
         public async Task<ICollection<JobDrivingLicense>> JobDrivingLicenses(string Condition)
         { 
             if (Condition.Trim() != "")
-                if (!Condition.Trim().ToLower().StartsWith("where "))
-                    Condition = " Where " + Condition;
+                Condition = " And " + (Condition.Trim().ToLower().StartsWith("where") ? Condition.Trim().Substring(5) : Condition);
             List<JobDrivingLicense> J = await DTO.JobDrivingLicense("Select * From vtJobDrivingLicense Where CurrID=" + this.EntryID.ToString() + Condition + " Order By EntryID");
             return J;
         }
@@ -109,8 +98,7 @@ namespace ErpWeb.Services.Models
         public async Task<ICollection<JobElectricty>> JobElectricties(string Condition)
         {
             if (Condition.Trim() != "")
-                if (!Condition.Trim().ToLower().StartsWith("where "))
-                    Condition = " Where " + Condition;
+                Condition = " And " + (Condition.Trim().ToLower().StartsWith("where") ? Condition.Trim().Substring(5) : Condition);
             List<JobElectricty> J = await DTO.JobElectricty("Select * From vtJobElectricty Where CurrID=" + this.EntryID.ToString() + Condition + " Order By EntryID");
             return J;
         }
@@ -118,8 +106,7 @@ namespace ErpWeb.Services.Models
         public async Task<ICollection<JobEntertainement>> JobEntertainements(string Condition)
         {
             if (Condition.Trim() != "")
-                if (!Condition.Trim().ToLower().StartsWith("where "))
-                    Condition = " Where " + Condition;
+                Condition = " And " + (Condition.Trim().ToLower().StartsWith("where") ? Condition.Trim().Substring(5) : Condition);
             List<JobEntertainement> J = await DTO.JobEntertainement("Select * From vtJobEntertainement Where CurrID=" + this.EntryID.ToString() + Condition + " Order By EntryID");
             return J;
         }
@@ -127,8 +114,7 @@ namespace ErpWeb.Services.Models
         public async Task<ICollection<JobEquipmentMtce>> JobEquipmentMtces(string Condition)
         {
             if (Condition.Trim() != "")
-                if (!Condition.Trim().ToLower().StartsWith("where "))
-                    Condition = " Where " + Condition;
+                Condition = " And " + (Condition.Trim().ToLower().StartsWith("where") ? Condition.Trim().Substring(5) : Condition);
             List<JobEquipmentMtce> J = await DTO.JobEquipmentMtce("Select * From vtJobEquipmentMtce Where CurrID=" + this.EntryID.ToString() + Condition + " Order By EntryID");
             return J;
         }
@@ -136,8 +122,7 @@ namespace ErpWeb.Services.Models
         public async Task<ICollection<JobFuelSupply>> JobFuelSupplies(string Condition)
         {
             if (Condition.Trim() != "")
-                if (!Condition.Trim().ToLower().StartsWith("where "))
-                    Condition = " Where " + Condition;
+                Condition = " And " + (Condition.Trim().ToLower().StartsWith("where") ? Condition.Trim().Substring(5) : Condition);
             List<JobFuelSupply> J = await DTO.JobFuelSupply("Select * From vtJobFuelSupply Where CurrID=" + this.EntryID.ToString() + Condition + " Order By EntryID");
             return J;
         }
@@ -145,8 +130,7 @@ namespace ErpWeb.Services.Models
         public async Task<ICollection<JobGenFuel>> JobGenFuels(string Condition)
         {
             if (Condition.Trim() != "")
-                if (!Condition.Trim().ToLower().StartsWith("where "))
-                    Condition = " Where " + Condition;
+                Condition = " And " + (Condition.Trim().ToLower().StartsWith("where") ? Condition.Trim().Substring(5) : Condition);
             List<JobGenFuel> J = await DTO.JobGenFuel("Select * From vtJobGenFuel Where CurrID=" + this.EntryID.ToString() + Condition + " Order By EntryID");
             return J;
         }
@@ -154,8 +138,7 @@ namespace ErpWeb.Services.Models
         public async Task<ICollection<JobGenMtce>> JobGenMtces(string Condition)
         {
             if (Condition.Trim() != "")
-                if (!Condition.Trim().ToLower().StartsWith("where "))
-                    Condition = " Where " + Condition;
+                Condition = " And " + (Condition.Trim().ToLower().StartsWith("where") ? Condition.Trim().Substring(5) : Condition);
             List<JobGenMtce> J = await DTO.JobGenMtce("Select * From vtJobGenMtce Where CurrID=" + this.EntryID.ToString() + Condition + " Order By EntryID");
             return J;
         }
@@ -163,8 +146,7 @@ namespace ErpWeb.Services.Models
         public async Task<ICollection<JobHotelStay>> JobHotelStays(string Condition)
         {
             if (Condition.Trim() != "")
-                if (!Condition.Trim().ToLower().StartsWith("where "))
-                    Condition = " Where " + Condition;
+                Condition = " And " + (Condition.Trim().ToLower().StartsWith("where") ? Condition.Trim().Substring(5) : Condition);
             List<JobHotelStay> J = await DTO.JobHotelStay("Select * From vtJobHotelStays Where CurrID=" + this.EntryID.ToString() + Condition + " Order By EntryID");
             return J;
         }

@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<GalriniaClientProject>> GalriniaClientProjectGalriniaClientFKs(string sqlFilter = "")
         {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order ")) { sqlFilter = " WHERE " + sqlFilter; }
+            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order ")) { sqlFilter = " AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter); }
             var childs = await DTO.GalriniaClientProject($@"SELECT
                                     ptbGalriniaClientProject.[EntryID] AS EntryID,
                                     ptbGalriniaClientProject.[Title] AS Title,

@@ -209,7 +209,7 @@ namespace ErpWeb.Services.Models
 
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by"))
             {
-                sqlFilter = " WHERE " + sqlFilter;
+                sqlFilter = " AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
             }
 
             var result = await DTO.PayHistoryStaging(

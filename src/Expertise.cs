@@ -175,7 +175,7 @@ namespace ErpWeb.Services.Models
 		#region tail
 
 		public virtual async Task<ICollection<ExpertiseAssessment>> ExpertiseAssessmentExpertiseFKs(string sqlFilter = "") {
-			if(sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where")) sqlFilter = "where " + sqlFilter ;
+			if(sqlFilter.Trim() != "") sqlFilter = " and " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
 			var res = await DTO.ExpertiseAssessment( "where tbExpertiseAssessment.ExpertiseFK = "+ EntryID + sqlFilter+ "  " ) ;
 			return res ;
 		}

@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
         // helper to get (reverse) FKs
         public async virtual Task<ICollection<Expertise>> ExpertiseExpertiseLevelFKs(string sqlFilter = "")
         {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by")) { sqlFilter = " where " + sqlFilter; }
+            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by")) { sqlFilter = " and " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter); }
             
             List<Expertise> items = await DTO.Expertise("select * from tbExpertise where (ExpertiseLevel = " + EntryID + ")" + sqlFilter + "");
             return items;
@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
         // helper to get (reverse) FKs
         public async virtual Task<ICollection<ExpertiseAssessment>> ExpertiseAssessmentExpertiseLevelFKs(string sqlFilter = "")
         {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by")) { sqlFilter = " where " + sqlFilter; }
+            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by")) { sqlFilter = " and " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter); }
             
             List<ExpertiseAssessment> items = await DTO.ExpertiseAssessment("select * from ams$ExpertiseAssessment where (ExpertiseLevel = " + EntryID + ")" + sqlFilter + "");
             return items;
@@ -149,7 +149,7 @@ namespace ErpWeb.Services.Models
         // helper to get (reverse) FKs
         public async virtual Task<ICollection<VacancyExpertise>> VacancyExpertiseExpertiseLevelFKs(string sqlFilter = "")
         {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by")) { sqlFilter = " where " + sqlFilter; }
+            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by")) { sqlFilter = " and " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter); }
             
             List<VacancyExpertise> items = await DTO.VacancyExpertise("select * from hr$VacancyExpertise where (ExpertiseLevel = " + EntryID + ")" + sqlFilter + "");
             return items;

@@ -103,8 +103,8 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in FrequencyPerMinute.cs
         public virtual async Task<ICollection<EmailReportSchedule>> EmailReportScheduleFrequencyPerMinuteFKs(string sqlFilter = "")
         {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
-                sqlFilter = " where " + sqlFilter;
+            if (sqlFilter.Trim() != "")
+                sqlFilter = " and " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
 
             var fkEmailReportSchedule = await DTO.EmailReportSchedule(new EmailReportSchedule()._SelectSQL + " where FrequencyPerMinuteID = " + this.EntryID + sqlFilter + DTO.OrderBy);
             return fkEmailReportSchedule;

@@ -155,35 +155,35 @@ namespace ErpWeb.Services.Models
         
         public virtual async Task<ICollection<CorporateLocation>> CorporateLocationLastInspectionFKs(string sqlFilter = "")
         {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where")) { sqlFilter = " WHERE " + sqlFilter; }
+            if (sqlFilter.Trim() != "") { sqlFilter = " AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter); }
             var list = await DTO.CorporateLocation(" WHERE LastInspectionFK = " + EntryID + sqlFilter + " ");
             return list;
         }
         
         public virtual async Task<ICollection<InspectionAttachment>> InspectionAttachmentInspectionFKs(string sqlFilter = "")
         {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where")) { sqlFilter = " WHERE " + sqlFilter; }
+            if (sqlFilter.Trim() != "") { sqlFilter = " AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter); }
             var list = await DTO.InspectionAttachment(" WHERE InspectionFK = " + EntryID + sqlFilter + " ");
             return list;
         }
         
         public virtual async Task<ICollection<InspectionTeamAgent>> InspectionTeamAgentInspectionFKs(string sqlFilter = "")
         {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where")) { sqlFilter = " WHERE " + sqlFilter; }
+            if (sqlFilter.Trim() != "") { sqlFilter = " AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter); }
             var list = await DTO.InspectionTeamAgent(" WHERE InspectionFK = " + EntryID + sqlFilter + " ");
             return list;
         }
         
         public virtual async Task<ICollection<InspectionTeamStaff>> InspectionTeamStaffInspectionFKs(string sqlFilter = "")
         {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where")) { sqlFilter = " WHERE " + sqlFilter; }
+            if (sqlFilter.Trim() != "") { sqlFilter = " AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter); }
             var list = await DTO.InspectionTeamStaff(" WHERE InspectionFK = " + EntryID + sqlFilter + " ");
             return list;
         }
         
         public virtual async Task<ICollection<NoncorporateLocation>> NoncorporateLocationLastInspectionFKs(string sqlFilter = "")
         {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where")) { sqlFilter = " WHERE " + sqlFilter; }
+            if (sqlFilter.Trim() != "") { sqlFilter = " AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter); }
             var list = await DTO.NoncorporateLocation(" WHERE LastInspectionFK = " + EntryID + sqlFilter + " ");
             return list;
         }

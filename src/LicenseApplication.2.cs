@@ -299,9 +299,9 @@ namespace ErpWeb.Services.Models
 			
 		public virtual async Task<ICollection<HospitalVisits>> HospitalVisitsPrimaryDoctorFKs(string sqlFilter = "")
 		{
-			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where "))
+			if (sqlFilter.Trim() != "")
 			{
-				sqlFilter = "WHERE " + sqlFilter;
+				sqlFilter = " AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
 			}
 		
 			return await DTO.HospitalVisits("SELECT * FROM tbHospitalVisits WHERE " +
@@ -310,9 +310,9 @@ namespace ErpWeb.Services.Models
 		
 		public virtual async Task<ICollection<LicenseApplicationAddress>> LicenseApplicationAddressLicenseApplicationFKs(string sqlFilter = "")
 		{
-			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where "))
+			if (sqlFilter.Trim() != "")
 			{
-				sqlFilter = "WHERE " + sqlFilter;
+				sqlFilter = " AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
 			}
 		
 			return await DTO.LicenseApplicationAddress("SELECT * FROM tbLicenseApplicationAddress WHERE " +
@@ -321,9 +321,9 @@ namespace ErpWeb.Services.Models
 		
 		public virtual async Task<ICollection<LicenseApplicationAttachment>> LicenseApplicationAttachmentLicenseApplicationFKs(string sqlFilter = "")
 		{
-			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where "))
+			if (sqlFilter.Trim() != "")
 			{
-				sqlFilter = "WHERE " + sqlFilter;
+				sqlFilter = " AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
 			}
 		
 			return await DTO.LicenseApplicationAttachment("SELECT * FROM tbLicenseApplicationAttachment WHERE " +
@@ -332,9 +332,9 @@ namespace ErpWeb.Services.Models
 		
 		public virtual async Task<ICollection<LicenseApplicationOfficers>> LicenseApplicationOfficersLicenseApplicationFKs(string sqlFilter = "")
 		{
-			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where "))
+			if (sqlFilter.Trim() != "")
 			{
-				sqlFilter = "WHERE " + sqlFilter;
+				sqlFilter = " AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
 			}
 		
 			return await DTO.LicenseApplicationOfficers("SELECT * FROM tbLicenseApplicationOfficers WHERE " +
@@ -343,9 +343,9 @@ namespace ErpWeb.Services.Models
 		
 		public virtual async Task<ICollection<LicenseApplicationProcessing>> LicenseApplicationProcessingLicenseApplicationFKs(string sqlFilter = "")
 		{
-			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where "))
+			if (sqlFilter.Trim() != "")
 			{
-				sqlFilter = "WHERE " + sqlFilter;
+				sqlFilter = " AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
 			}
 		
 			return await DTO.LicenseApplicationProcessing("SELECT * FROM tbLicenseApplicationProcessing WHERE " +
@@ -354,9 +354,9 @@ namespace ErpWeb.Services.Models
 		
 		public virtual async Task<ICollection<LicenseApplicationProcessingException>> LicenseApplicationProcessingExceptionLicenseApplicationFKs(string sqlFilter = "")
 		{
-			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where "))
+			if (sqlFilter.Trim() != "")
 			{
-				sqlFilter = "WHERE " + sqlFilter;
+				sqlFilter = " AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
 			}
 		
 			return await DTO.LicenseApplicationProcessingException("SELECT * FROM tbLicenseApplicationProcessingException WHERE " +
@@ -365,9 +365,9 @@ namespace ErpWeb.Services.Models
 		
 		public virtual async Task<ICollection<LicenseRevocation>> LicenseRevocationLicenseApplicationFKs(string sqlFilter = "")
 		{
-			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where "))
+			if (sqlFilter.Trim() != "")
 			{
-				sqlFilter = "WHERE " + sqlFilter;
+				sqlFilter = " AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
 			}
 		
 			return await DTO.LicenseRevocation("SELECT * FROM tbLicenseRevocation WHERE " +

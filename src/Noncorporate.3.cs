@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
         {
             if (!string.IsNullOrWhiteSpace(Parameter))
             {
-                if (!Parameter.Trim().ToLower().StartsWith("where")) { Parameter = " where " + Parameter; }
+                if (Parameter.Trim() != "") { Parameter = " and " + (Parameter.Trim().ToLower().StartsWith("where") ? Parameter.Trim().Substring(5) : Parameter); }
             }
             var _AP = await DTO.AnniversaryProfile("select * from AnniversaryProfile where EntryID = " + this.EntryID.ToString() + Parameter + "");
             return await Task.FromResult(_AP);
@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
         {
             if (!string.IsNullOrWhiteSpace(Parameter))
             {
-                if (!Parameter.Trim().ToLower().StartsWith("where")) { Parameter = " where " + Parameter; }
+                if (Parameter.Trim() != "") { Parameter = " and " + (Parameter.Trim().ToLower().StartsWith("where") ? Parameter.Trim().Substring(5) : Parameter); }
             }
             var _AC = await DTO.AllegedCriminals("select * from AllegedCriminals where EntryID = " + this.EntryID.ToString() + Parameter + "");
             return await Task.FromResult(_AC);
@@ -34,7 +34,7 @@ namespace ErpWeb.Services.Models
         {
             if (!string.IsNullOrWhiteSpace(Parameter))
             {
-                if (!Parameter.Trim().ToLower().StartsWith("where")) { Parameter = " where " + Parameter; }
+                if (Parameter.Trim() != "") { Parameter = " and " + (Parameter.Trim().ToLower().StartsWith("where") ? Parameter.Trim().Substring(5) : Parameter); }
             }
             var _ApptL = await DTO.AppointmentRequest("select * from AppointmentRequest where EntryID = " + this.EntryID.ToString() + Parameter + "");
             return await Task.FromResult(_ApptL);
@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
         {
             if (!string.IsNullOrWhiteSpace(Parameter))
             {
-                if (!Parameter.Trim().ToLower().StartsWith("where")) { Parameter = " where " + Parameter; }
+                if (Parameter.Trim() != "") { Parameter = " and " + (Parameter.Trim().ToLower().StartsWith("where") ? Parameter.Trim().Substring(5) : Parameter); }
             }
             var _AP = await DTO.Appraisal("select * from Appraisal where EntryID = " + this.EntryID.ToString() + Parameter + "");
             return await Task.FromResult(_AP);
@@ -56,7 +56,7 @@ namespace ErpWeb.Services.Models
         {
             if (!string.IsNullOrWhiteSpace(Parameter))
             {
-                if (!Parameter.Trim().ToLower().StartsWith("where")) { Parameter = " where " + Parameter; }
+                if (Parameter.Trim() != "") { Parameter = " and " + (Parameter.Trim().ToLower().StartsWith("where") ? Parameter.Trim().Substring(5) : Parameter); }
             }
             var _AP = await DTO.Appraisal("select * from Appraisal where EntryID = " + this.EntryID.ToString() + Parameter + "");
             return await Task.FromResult(_AP);
@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models
         {
             if (!string.IsNullOrWhiteSpace(Parameter))
             {
-                if (!Parameter.Trim().ToLower().StartsWith("where")) { Parameter = " where " + Parameter; }
+                if (Parameter.Trim() != "") { Parameter = " and " + (Parameter.Trim().ToLower().StartsWith("where") ? Parameter.Trim().Substring(5) : Parameter); }
             }
             var _BS = await DTO.BailSurety("select * from BailSurety where EntryID = " + this.EntryID.ToString() + Parameter + "");
             return await Task.FromResult(_BS);
@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
         {
             if (!string.IsNullOrWhiteSpace(Parameter))
             {
-                if (!Parameter.Trim().ToLower().StartsWith("where")) { Parameter = " where " + Parameter; }
+                if (Parameter.Trim() != "") { Parameter = " and " + (Parameter.Trim().ToLower().StartsWith("where") ? Parameter.Trim().Substring(5) : Parameter); }
             }
             var _BS = await DTO.BankAccountSignatory("select * from BankAccountSignatory where EntryID = " + this.EntryID.ToString() + Parameter + "");
             return await Task.FromResult(_BS);
@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
         {
             if (!string.IsNullOrWhiteSpace(Parameter))
             {
-                if (!Parameter.Trim().ToLower().StartsWith("where")) { Parameter = " where " + Parameter; }
+                if (Parameter.Trim() != "") { Parameter = " and " + (Parameter.Trim().ToLower().StartsWith("where") ? Parameter.Trim().Substring(5) : Parameter); }
             }
             var _BS = await DTO.BenefitInKind("select * from BenefitInKind where EntryID = " + this.EntryID.ToString() + Parameter + "");
             return await Task.FromResult(_BS);
@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
         {
             if (!string.IsNullOrWhiteSpace(Parameter))
             {
-                if (!Parameter.Trim().ToLower().StartsWith("where")) { Parameter = " where " + Parameter; }
+                if (Parameter.Trim() != "") { Parameter = " and " + (Parameter.Trim().ToLower().StartsWith("where") ? Parameter.Trim().Substring(5) : Parameter); }
             }
             var _BS = await DTO.BillGroup("select * from BillGroup where EntryID = " + this.EntryID.ToString() + Parameter + "");
             return await Task.FromResult(_BS);
@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
         {
             if (!string.IsNullOrWhiteSpace(Parameter))
             {
-                if (!Parameter.Trim().ToLower().StartsWith("where")) { Parameter = " where " + Parameter; }
+                if (Parameter.Trim() != "") { Parameter = " and " + (Parameter.Trim().ToLower().StartsWith("where") ? Parameter.Trim().Substring(5) : Parameter); }
             }
             var _BS = await DTO.BillItem("select * from BillItem where EntryID = " + this.EntryID.ToString() + Parameter + "");
             return await Task.FromResult(_BS);
@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
         {
             if (!string.IsNullOrWhiteSpace(Parameter))
             {
-                if (!Parameter.Trim().ToLower().StartsWith("where")) { Parameter = " where " + Parameter; }
+                if (Parameter.Trim() != "") { Parameter = " and " + (Parameter.Trim().ToLower().StartsWith("where") ? Parameter.Trim().Substring(5) : Parameter); }
             }
             var _BS = await DTO.BiometricFace("select * from BiometricFace where EntryID = " + this.EntryID.ToString() + Parameter + "");
             return await Task.FromResult(_BS);
@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
         {
             if (!string.IsNullOrWhiteSpace(Parameter))
             {
-                if (!Parameter.Trim().ToLower().StartsWith("where")) { Parameter = " where " + Parameter; }
+                if (Parameter.Trim() != "") { Parameter = " and " + (Parameter.Trim().ToLower().StartsWith("where") ? Parameter.Trim().Substring(5) : Parameter); }
             }
             var _BS = await DTO.BiometricFaceVerification("select * from BiometricFaceVerification where EntryID = " + this.EntryID.ToString() + Parameter + "");
             return await Task.FromResult(_BS);
@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models
         {
             if (!string.IsNullOrWhiteSpace(Parameter))
             {
-                if (!Parameter.Trim().ToLower().StartsWith("where")) { Parameter = " where " + Parameter; }
+                if (Parameter.Trim() != "") { Parameter = " and " + (Parameter.Trim().ToLower().StartsWith("where") ? Parameter.Trim().Substring(5) : Parameter); }
             }
             var _BS = await DTO.BiometricFinger("select * from BiometricFinger where EntryID = " + this.EntryID.ToString() + Parameter + "");
             return await Task.FromResult(_BS);
@@ -155,7 +155,7 @@ namespace ErpWeb.Services.Models
         {
             if (!string.IsNullOrWhiteSpace(Parameter))
             {
-                if (!Parameter.Trim().ToLower().StartsWith("where")) { Parameter = " where " + Parameter; }
+                if (Parameter.Trim() != "") { Parameter = " and " + (Parameter.Trim().ToLower().StartsWith("where") ? Parameter.Trim().Substring(5) : Parameter); }
             }
             var _BS = await DTO.BiometricIris("select * from BiometricIris where EntryID = " + this.EntryID.ToString() + Parameter + "");
             return await Task.FromResult(_BS);
@@ -166,7 +166,7 @@ namespace ErpWeb.Services.Models
         {
             if (!string.IsNullOrWhiteSpace(Parameter))
             {
-                if (!Parameter.Trim().ToLower().StartsWith("where")) { Parameter = " where " + Parameter; }
+                if (Parameter.Trim() != "") { Parameter = " and " + (Parameter.Trim().ToLower().StartsWith("where") ? Parameter.Trim().Substring(5) : Parameter); }
             }
             var _Births = await DTO.Births("select * from Births where EntryID = " + this.EntryID.ToString() + Parameter + "");
             return await Task.FromResult(_Births);
@@ -177,7 +177,7 @@ namespace ErpWeb.Services.Models
         {
             if (!string.IsNullOrWhiteSpace(Parameter))
             {
-                if (!Parameter.Trim().ToLower().StartsWith("where")) { Parameter = " where " + Parameter; }
+                if (Parameter.Trim() != "") { Parameter = " and " + (Parameter.Trim().ToLower().StartsWith("where") ? Parameter.Trim().Substring(5) : Parameter); }
             }
             var _Births = await DTO.Births("select * from Births where EntryID = " + this.EntryID.ToString() + Parameter + "");
             return await Task.FromResult(_Births);
@@ -188,7 +188,7 @@ namespace ErpWeb.Services.Models
         {
             if (!string.IsNullOrWhiteSpace(Parameter))
             {
-                if (!Parameter.Trim().ToLower().StartsWith("where")) { Parameter = " where " + Parameter; }
+                if (Parameter.Trim() != "") { Parameter = " and " + (Parameter.Trim().ToLower().StartsWith("where") ? Parameter.Trim().Substring(5) : Parameter); }
             }
             var _CacAffiliates = await DTO.CacAffiliates("select * from CacAffiliates where EntryID = " + this.EntryID.ToString() + Parameter + "");
             return await Task.FromResult(_CacAffiliates);
@@ -199,7 +199,7 @@ namespace ErpWeb.Services.Models
         {
             if (!string.IsNullOrWhiteSpace(Parameter))
             {
-                if (!Parameter.Trim().ToLower().StartsWith("where")) { Parameter = " where " + Parameter; }
+                if (Parameter.Trim() != "") { Parameter = " and " + (Parameter.Trim().ToLower().StartsWith("where") ? Parameter.Trim().Substring(5) : Parameter); }
             }
             var _AA = await DTO.CacAffiliatesAdded("select * from CacAffiliatesAdded where EntryID = " + this.EntryID.ToString() + Parameter + "");
             return await Task.FromResult(_AA);
@@ -210,7 +210,7 @@ namespace ErpWeb.Services.Models
         {
             if (!string.IsNullOrWhiteSpace(Parameter))
             {
-                if (!Parameter.Trim().ToLower().StartsWith("where")) { Parameter = " where " + Parameter; }
+                if (Parameter.Trim() != "") { Parameter = " and " + (Parameter.Trim().ToLower().StartsWith("where") ? Parameter.Trim().Substring(5) : Parameter); }
             }
             var _AA = await DTO.CacAffiliatesRemoved("select * from CacAffiliatesRemoved where EntryID = " + this.EntryID.ToString() + Parameter + "");
             return await Task.FromResult(_AA);

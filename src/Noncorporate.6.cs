@@ -26,9 +26,9 @@ namespace ErpWeb.Services.Models
         }
         public async Task<ICollection<Deaths>> Deaths(string select)
         {
-            if (select.Trim() != "" && !select.Trim().ToLower().StartsWith("where"))
+            if (select.Trim() != "")
             {
-                select = "Where " + select;
+                select = " And " + (select.Trim().ToLower().StartsWith("where") ? select.Trim().Substring(5) : select);
             }
 
             var result = await DTO.Deaths("where [Deaths].NoncorporateID = " +
@@ -40,9 +40,9 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<Divorce>> Divorce(string select)
         {
-            if (select.Trim() != "" && !select.Trim().ToLower().StartsWith("where"))
+            if (select.Trim() != "")
             {
-                select = "Where " + select;
+                select = " And " + (select.Trim().ToLower().StartsWith("where") ? select.Trim().Substring(5) : select);
             }
 
             var result = await DTO.Divorce("where [Divorce].NoncorporateID = " +
@@ -54,9 +54,9 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<Divorce>> Divorce1(string select)
         {
-            if (select.Trim() != "" && !select.Trim().ToLower().StartsWith("where"))
+            if (select.Trim() != "")
             {
-                select = "Where " + select;
+                select = " And " + (select.Trim().ToLower().StartsWith("where") ? select.Trim().Substring(5) : select);
             }
 
             var result = await DTO.Divorce("where [Divorce].NoncorporateID = " +
@@ -68,9 +68,9 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<DrivingLicense>> DrivingLicense(string select)
         {
-            if (select.Trim() != "" && !select.Trim().ToLower().StartsWith("where"))
+            if (select.Trim() != "")
             {
-                select = "Where " + select;
+                select = " And " + (select.Trim().ToLower().StartsWith("where") ? select.Trim().Substring(5) : select);
             }
 
             var result = await DTO.DrivingLicense("where [DrivingLicense].NoncorporateID = " +
@@ -152,9 +152,9 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<Employee>> Employee(string select)
         {
-            if (select.Trim() != "" && !select.Trim().ToLower().StartsWith("where"))
+            if (select.Trim() != "")
             {
-                select = "Where " + select;
+                select = " And " + (select.Trim().ToLower().StartsWith("where") ? select.Trim().Substring(5) : select);
             }
 
             var result = await DTO.Employee("where [Employee].NoncorporateID = " +
@@ -166,9 +166,9 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<EmployeeGuarantor>> EmployeeGuarantor(string select)
         {
-            if (select.Trim() != "" && !select.Trim().ToLower().StartsWith("where"))
+            if (select.Trim() != "")
             {
-                select = "Where " + select;
+                select = " And " + (select.Trim().ToLower().StartsWith("where") ? select.Trim().Substring(5) : select);
             }
 
             var result = await DTO.EmployeeGuarantor("where [EmployeeGuarantor].NoncorporateID = " +

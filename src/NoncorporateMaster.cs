@@ -12,9 +12,9 @@ namespace ErpWeb.Services.Models
     {
         public async Task<ICollection<LinkBook>> LinkBooks(string where)
         {
-            if (where.Trim() != "" && !where.Trim().ToLower().StartsWith("where"))
+            if (where.Trim() != "")
             {
-                where = "Where " + where;
+                where = " And " + (where.Trim().ToLower().StartsWith("where") ? where.Trim().Substring(5) : where);
             }
             var accounts = await DTO.LinkBook($"With Unions as (Select * from vLinkBook Where NoncorporateID = " + this.EntryID.ToString() + where + ") Select * From Unions");
             return accounts.ToList();
@@ -22,9 +22,9 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<MedicalProfile>> MedicalProfiles(string where)
         {
-            if (where.Trim() != "" && !where.Trim().ToLower().StartsWith("where"))
+            if (where.Trim() != "")
             {
-                where = "Where " + where;
+                where = " And " + (where.Trim().ToLower().StartsWith("where") ? where.Trim().Substring(5) : where);
             }
             var bloods = await DTO.MedicalProfile($"With Unions as (Select * from vMedicalProfile  Where NoncorporateID = " + this.EntryID.ToString() + where + ") Select * From Unions");
             return bloods.ToList();
@@ -32,9 +32,9 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<Meeting>> RHMeetings(string where)
         {
-            if (where.Trim() != "" && !where.Trim().ToLower().StartsWith("where"))
+            if (where.Trim() != "")
             {
-                where = "Where " + where;
+                where = " And " + (where.Trim().ToLower().StartsWith("where") ? where.Trim().Substring(5) : where);
             }
             var meetings = await DTO.Meeting($"With Unions as (Select * from vMeeting Where RHMemberNoncorporateID = " + this.EntryID.ToString() + where + ") Select * From Unions");
             return meetings.ToList();
@@ -42,9 +42,9 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<Meeting>> Meetings(string where)
         {
-            if (where.Trim() != "" && !where.Trim().ToLower().StartsWith("where"))
+            if (where.Trim() != "")
             {
-                where = "Where " + where;
+                where = " And " + (where.Trim().ToLower().StartsWith("where") ? where.Trim().Substring(5) : where);
             }
             var meetings = await DTO.Meeting($"With Unions as (Select * from vMeeting Where NoncorporateID = " + this.EntryID.ToString() + where + ") Select * From Unions");
             return meetings.ToList();
@@ -52,9 +52,9 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<MeetingAgenda>> MeetingAgendasFlatFormated(string where)
         {
-            if (where.Trim() != "" && !where.Trim().ToLower().StartsWith("where"))
+            if (where.Trim() != "")
             {
-                where = "Where " + where;
+                where = " And " + (where.Trim().ToLower().StartsWith("where") ? where.Trim().Substring(5) : where);
             }
             var agendas = await DTO.MeetingAgenda($"With Unions as (Select * from vgMeetingAgenda Where AddedByNCID = " + this.EntryID.ToString() + where + ") Select * From Unions");
             return agendas.ToList();
@@ -62,9 +62,9 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<MeetingParticipant>> MeetingParticipants(string where)
         {
-            if (where.Trim() != "" && !where.Trim().ToLower().StartsWith("where"))
+            if (where.Trim() != "")
             {
-                where = "Where " + where;
+                where = " And " + (where.Trim().ToLower().StartsWith("where") ? where.Trim().Substring(5) : where);
             }
             var meetingParticipants = await DTO.MeetingParticipant($"With Unions as (Select * from vMeetingParticipant Where ParticipantNoncorporateID = " + this.EntryID.ToString() + where + ") Select * From Unions");
             return meetingParticipants.ToList();
@@ -72,9 +72,9 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<MeetingParticipant>> MeetingParticipants1(string where)
         {
-            if (where.Trim() != "" && !where.Trim().ToLower().StartsWith("where"))
+            if (where.Trim() != "")
             {
-                where = "Where " + where;
+                where = " And " + (where.Trim().ToLower().StartsWith("where") ? where.Trim().Substring(5) : where);
             }
             var meetingParticipants = await DTO.MeetingParticipant($"With Unions as (Select * from vMeetingParticipant Where AddedByNCID = " + this.EntryID.ToString() + where + ") Select * From Unions");
             return meetingParticipants.ToList();
@@ -82,9 +82,9 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<MeetingResource>> MeetingResources(string where)
         {
-            if (where.Trim() != "" && !where.Trim().ToLower().StartsWith("where"))
+            if (where.Trim() != "")
             {
-                where = "Where " + where;
+                where = " And " + (where.Trim().ToLower().StartsWith("where") ? where.Trim().Substring(5) : where);
             }
             var meetingResources = await DTO.MeetingResource($"With Unions as (Select * from vMeetingResource Where AddedByNCID = " + this.EntryID.ToString() + where + ") Select * From Unions");
             return meetingResources.ToList();
@@ -92,18 +92,18 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<MeetingVehiclePass>> MeetingVehiclePasses(string where)
         {
-            if (where.Trim() != "" && !where.Trim().ToLower().StartsWith("where"))
+            if (where.Trim() != "")
             {
-                where = "Where " + where;
+                where = " And " + (where.Trim().ToLower().StartsWith("where") ? where.Trim().Substring(5) : where);
             }
             var meetingVehiclePass = await DTO.MeetingVehiclePass($"With Unions as (Select * from vMeetingVehiclePass Where DriverNoncorporateID = " + this.EntryID.ToString() + where + ") Select * From Unions");
             return meetingVehiclePass.ToList();
         }
         public async Task<ICollection<MeetingVehiclePass>> MeetingVehiclePasses1(string where)
         {
-            if (where.Trim() != "" && !where.Trim().ToLower().StartsWith("where"))
+            if (where.Trim() != "")
             {
-                where = "Where " + where;
+                where = " And " + (where.Trim().ToLower().StartsWith("where") ? where.Trim().Substring(5) : where);
             }
             var meetingVehiclePass = await DTO.MeetingVehiclePass($"With Unions as (Select * from vMeetingVehiclePass Where AddedByNCID = " + this.EntryID.ToString() + where + ") Select * From Unions");
             return meetingVehiclePass.ToList();
@@ -111,9 +111,9 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<MembershipNoncorporate>> MembershipNoncorporates(string where)
         {
-            if (where.Trim() != "" && !where.Trim().ToLower().StartsWith("where"))
+            if (where.Trim() != "")
             {
-                where = "Where " + where;
+                where = " And " + (where.Trim().ToLower().StartsWith("where") ? where.Trim().Substring(5) : where);
             }
             var endorseNoncorporates = await DTO.MembershipNoncorporate($"With Unions as (Select * from vEndorseNoncorporate  Where NoncorporateID = " + this.EntryID.ToString() + where + ") Select * From Unions");
             return endorseNoncorporates.ToList();
@@ -121,18 +121,18 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<MissingPersonReport>> MissingPersonReports(string where)
         {
-            if (where.Trim() != "" && !where.Trim().ToLower().StartsWith("where"))
+            if (where.Trim() != "")
             {
-                where = "Where " + where;
+                where = " And " + (where.Trim().ToLower().StartsWith("where") ? where.Trim().Substring(5) : where);
             }
             var missingPersonReports = await DTO.MissingPersonReport($"With Unions as (Select * from vMissingPersonReport Where NoncorporateID = " + this.EntryID.ToString() + where + ") Select * From Unions");
             return missingPersonReports.ToList();
         }
         public async Task<ICollection<MissingPersonReport>> MissingPersonReports1(string where)
         {
-            if (where.Trim() != "" && !where.Trim().ToLower().StartsWith("where"))
+            if (where.Trim() != "")
             {
-                where = "Where " + where;
+                where = " And " + (where.Trim().ToLower().StartsWith("where") ? where.Trim().Substring(5) : where);
             }
             var missingPersonReports = await DTO.MissingPersonReport($"With Unions as (Select * from vMissingPersonReport Where ReportedBy = " + this.EntryID.ToString() + where + ") Select * From Unions");
             return missingPersonReports.ToList();
@@ -140,9 +140,9 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<MissingVehicleReport>> MissingVehicleReports(string where)
         {
-            if (where.Trim() != "" && !where.Trim().ToLower().StartsWith("where"))
+            if (where.Trim() != "")
             {
-                where = "Where " + where;
+                where = " And " + (where.Trim().ToLower().StartsWith("where") ? where.Trim().Substring(5) : where);
             }
             var missingVehicleReports = await DTO.MissingVehicleReport($"With Unions as (Select * from vMissingVehicleReport Where AddedByNCID = " + this.EntryID.ToString() + where + ") Select * From Unions");
             return missingVehicleReports.ToList();
@@ -150,9 +150,9 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<Noncorporate>> Noncorporates(string where)
         {
-            if (where.Trim() != "" && !where.Trim().ToLower().StartsWith("where"))
+            if (where.Trim() != "")
             {
-                where = "Where " + where;
+                where = " And " + (where.Trim().ToLower().StartsWith("where") ? where.Trim().Substring(5) : where);
             }
             var noncorporate = await DTO.Noncorporate($"With Unions as (Select * from vNoncorporate Where AddedByNCID = " + this.EntryID.ToString() + where + ") Select * From Unions");
             return noncorporate.ToList();
@@ -161,9 +161,9 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<NoncorporateAttachment>> NoncorporateAttachments(string where)
         {
-            if (where.Trim() != "" && !where.Trim().ToLower().StartsWith("where"))
+            if (where.Trim() != "")
             {
-                where = "Where " + where;
+                where = " And " + (where.Trim().ToLower().StartsWith("where") ? where.Trim().Substring(5) : where);
             }
             var noncorporateAttachment = await DTO.NoncorporateAttachment($"With Unions as (Select * from vNoncorporateAttachment Where NoncorporateID = " + this.EntryID.ToString() + where + ") Select * From Unions");
             return noncorporateAttachment.ToList();
@@ -171,9 +171,9 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<NoncorporateDrivingLicense>> NoncorporateLicenses(string where)
         {
-            if (where.Trim() != "" && !where.Trim().ToLower().StartsWith("where"))
+            if (where.Trim() != "")
             {
-                where = "Where " + where;
+                where = " And " + (where.Trim().ToLower().StartsWith("where") ? where.Trim().Substring(5) : where);
             }
             var noncorporateLicenses = await DTO.NoncorporateDrivingLicense($"With Unions as (Select * from vNoncorporateDrivingLicense Where NoncorporateID = " + this.EntryID.ToString() + where + ") Select * From Unions");
             return noncorporateLicenses.ToList();
@@ -181,9 +181,9 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<NoncorporateDrivingLicense>> NoncorporateLicenses1(string where)
         {
-            if (where.Trim() != "" && !where.Trim().ToLower().StartsWith("where"))
+            if (where.Trim() != "")
             {
-                where = "Where " + where;
+                where = " And " + (where.Trim().ToLower().StartsWith("where") ? where.Trim().Substring(5) : where);
             }
             var noncorporateLicenses1 = await DTO.NoncorporateDrivingLicense($"With Unions as (Select * from vNoncorporateDrivingLicense Where ReceivedBy = " + this.EntryID.ToString() + where + ") Select * From Unions");
             return noncorporateLicenses1.ToList();

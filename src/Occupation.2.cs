@@ -142,9 +142,9 @@ namespace ErpWeb.Services.Models
         #region OccupationFKs
         public virtual async Task<ICollection<ErpWeb.Services.Models.NoncorporateOccupation>> NoncorporateOccupationOccupationFKs(string sqlFilter = "")
         {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
+            if (sqlFilter.Trim() != "")
             {
-                sqlFilter = $" Where {sqlFilter}";
+                sqlFilter = " And " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
             }
             var retVal = await MyCode.Utils.GetModelsAsync<ErpWeb.Services.Models.NoncorporateOccupation>(0, $"SELECT * FROM [{Common.SchemaName}].[tbNoncorporateOccupation] WHERE [{Common.SchemaName}].[tbNoncorporateOccupation].[OccupationFK]={this.EntryID}{sqlFilter}");
             return retVal;

@@ -229,7 +229,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async System.Threading.Tasks.Task<ICollection<BankPayment>> BankPaymentPayrollProcessFKs(string sqlFilter = "")
         {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where")) sqlFilter = "WHERE " + sqlFilter;
+            if (sqlFilter.Trim() != "") sqlFilter = " AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
             var result = await DTO.BankPayment("SELECT * FROM dbo.tbBankPayment Where PayProcDetailsPayRollProcessFK = " + EntryID + sqlFilter + " ; ");
              return result;
         }
@@ -242,7 +242,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async System.Threading.Tasks.Task<ICollection<BankTransaction>> BankTransactionPayrollProcessFKs(string sqlFilter = "")
         {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where")) sqlFilter = "WHERE " + sqlFilter;
+            if (sqlFilter.Trim() != "") sqlFilter = " AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
             var result = await DTO.BankTransaction("SELECT * FROM dbo.tbBankTransaction Where DateRefPayrollProcessFK = " + EntryID + sqlFilter + " ; ");
              return result;
         }
@@ -255,7 +255,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async System.Threading.Tasks.Task<ICollection<PayHistory>> PayHistoryPayRollProcessFKs(string sqlFilter = "")
         {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where")) sqlFilter = "WHERE " + sqlFilter;
+            if (sqlFilter.Trim() != "") sqlFilter = " AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
             var result = await DTO.PayHistory("SELECT * FROM dbo.tbPayHistory Where ProcessPayRollProcessFK = " + EntryID + sqlFilter + " ; ");
              return result;
         }
@@ -268,7 +268,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async System.Threading.Tasks.Task<ICollection<PayRollProcessDetails>> PayRollProcessDetailsPayRollProcessFKs(string sqlFilter = "")
         {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where")) sqlFilter = "WHERE " + sqlFilter;
+            if (sqlFilter.Trim() != "") sqlFilter = " AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
             var result = await DTO.PayRollProcessDetails("SELECT * FROM dbo.tbPayRollProcessDetails Where ProcessPayRollProcessFK = " + EntryID + sqlFilter + " ; ");
              return result;
         }
@@ -281,7 +281,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async System.Threading.Tasks.Task<ICollection<PayRollProcessProcessing>> PayRollProcessProcessingPayRollProcessFKs(string sqlFilter = "")
         {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where")) sqlFilter = "WHERE " + sqlFilter;
+            if (sqlFilter.Trim() != "") sqlFilter = " AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
             var result = await DTO.PayRollProcessProcessing("SELECT * FROM dbo.tbPayRollProcessProcessing Where ProcessPayRollProcessFK = " + EntryID + sqlFilter + " ; ");
              return result;
         }
@@ -293,7 +293,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async System.Threading.Tasks.Task<ICollection<PayRollProcessProcessingException>> PayRollProcessProcessingExceptionPayRollProcessFKs(string sqlFilter = "")
         {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where")) sqlFilter = "WHERE " + sqlFilter;
+            if (sqlFilter.Trim() != "") sqlFilter = " AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
             var result = await DTO.PayRollProcessProcessingException("SELECT * FROM dbo.tbPayRollProcessProcessingException Where ProcessPayRollProcessFK = " + EntryID + sqlFilter + " ; ");
              return result;
         }

@@ -326,7 +326,7 @@ namespace ErpWeb.Services.Models
      {
            if ((sqlFilter.Trim() != "") && (!sqlFilter.Trim().ToLower().StartsWith("order "))) 
            { 
-                sqlFilter = " WHERE " + sqlFilter; 
+                sqlFilter = " AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter); 
            }
            return  await DTO.BillReminderCall(" WHERE BillReminderCalls.ReminderPhoneFK = " + this.EntryID + sqlFilter + " /**SORT(ORDER BY EntryID DESC)**/"); 
      }
@@ -335,7 +335,7 @@ namespace ErpWeb.Services.Models
      {
            if ((sqlFilter.Trim() != "") && (!sqlFilter.Trim().ToLower().StartsWith("order "))) 
            { 
-                sqlFilter = " WHERE " + sqlFilter; 
+                sqlFilter = " AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter); 
            }
            return  await DTO.BillReminderSms(" WHERE BillReminderSmss.ReminderPhoneFK = " + this.EntryID + sqlFilter + " /**SORT(ORDER BY EntryID DESC)**/"); 
      }

@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<VehicleLicenseFeeAttachment>> VehicleLicenseFeeAttachmentAttachmentTypes(string sqlFilter = "")
         {
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order"))
-            { sqlFilter = "WHERE " + sqlFilter; }
+            { sqlFilter = " AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter); }
 
             var relatedRows = await DTO.VehicleLicenseFeeAttachment($@"SELECT * FROM tbVehicleLicenseFeeAttachment WHERE VehicleLicenseFeeAttachmentTypeId = {this.EntryID}{sqlFilter} ORDER BY VehicleLicenseFeeAttachmentTypeId");
             return relatedRows;

@@ -98,8 +98,8 @@ namespace ErpWeb.Services.Models
 		{
 			//get from db
 
-			if (sqlFilter.Trim() != "" && sqlFilter.Trim().ToLower().StartsWith("where") == false)
-                sqlFilter = " where " + sqlFilter;
+			if (sqlFilter.Trim() != "")
+                sqlFilter = " and " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
 
 			return await DTO.VehicleOvernightParkingFee(" where VehicleOvernightParkingFK = " + this.EntryID.ToString() + sqlFilter);
 		}

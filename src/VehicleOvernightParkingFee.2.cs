@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
 
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by"))
             {
-                sqlFilter = "WHERE " + sqlFilter;
+                sqlFilter = " AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
             }
 
             return await DTO.VehicleOvernightParkingFeePayments("SELECT * FROM [dbVehicleOvernightParkingFeePayments] WHERE [VehicleOvernightParkingFeeFK] = " + this.EntryID.ToString() + sqlFilter + " ");
