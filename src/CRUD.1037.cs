@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
                     "(SELECT tbl_Department.SchoolEntryID FROM tbl_User_Employee as tbl_User_Employee_Updater " +
                     "INNER JOIN tbl_Department on tbl_Department.DepartmentEntryID = tbl_User_Employee_Updater.DepartmentEntryID WHERE (tbl_User_Employee_Updater.UserEntryID = " 
                     + row.CreatedBy.Value.ToString() + ") OR (tbl_User_Employee_Updater.UserEntryID = @CreatedBy)", false, "", "");
-                        if (dt == null || dt.Rows.Count == 0 || dt.Rows[0][0].ToString() == "1") throw new Exception("CREATOR_IS_NOT_SCHOOL_DEAN");
+                        if (dt == null || dt.Rows.Count == 0 || dt.Rows[0][0].ToString() != "1") throw new Exception("CREATOR_IS_NOT_SCHOOL_DEAN");
                     dt = null;
                 }
                 lstUserHead = null;

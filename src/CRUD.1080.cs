@@ -185,7 +185,7 @@ AND SomeTransRecords=1) AND NOT EXISTS
 INNER JOIN ProfileMenu PM ON PM.MenuEntryID=UM.MenuEntryID AND PM.IsDeleted is null AND PM.ProfileName not in (Select ProfilesExceptCreator FROM LoginPageSetting) 
 INNER JOIN Profile2 on Profile2.EntryID=PM.ProfileEntryID and Profile2.IsDeleted is null
 WHERE UM.IsActive=1 AND UM.IsDeleted is null AND UM.UserEntryID=" + oldRow.CreatedBy.Value.ToString() + @")", false, "", "");
-						if (dt == null || dt.Rows.Count == 0 || dt.Rows[0][0].ToString() == "1")
+						if (dt == null || dt.Rows.Count == 0 || dt.Rows[0][0].ToString() != "1")
 						{
 							throw new Exception("You cannot update this record.");							
 						}

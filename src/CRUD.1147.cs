@@ -180,7 +180,7 @@ namespace ErpWeb.Services.Models
                 if (lData != null && lData.Count > 0 && lData[0].IsActive && !lData[0].IsDeleted)
                 {
                     DataTable dt = await Utils.GetDTAsync("select 1 from GarvaliaTracking where UpdatedBy=" + Entry.UpdatedBy.Value.ToString() + " and GarvaliaTrackingEntryID=" + lastOne.CreatedBy.Value.ToString() + " and GETDATE()<dateadd(day,1,cast(UpdatedOn as date))", false, "", "");
-                    if (dt == null || dt.Rows.Count == 0 || dt.Rows[0][0].ToString() == "1")
+                    if (dt == null || dt.Rows.Count == 0 || dt.Rows[0][0].ToString() != "1")
                     {
                         throw new Exception("過期的資料，無法修改");
                     }

@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
                     if (b != null && b.Count > 0 && b[0].IsActive && !b[0].IsDeleted)
                     {
                         var g = await Utils.GetDTAsync("Select Setting from Config Where ConfigName='Config.IsAllowToEditOthersData' AND UserEntryID IN (" + m.UpdatedBy.Value.ToString() + ", " + d.CreatedBy.Value.ToString() + ")", false, "", "");
-                        if (g == null || g.Rows.Count == 0 || g.Rows[0][0].ToString() == "1")
+                        if (g == null || g.Rows.Count == 0 || g.Rows[0][0].ToString() != "1")
                         {
                             throw new Exception("Editing other's data is not allowed");
                         }

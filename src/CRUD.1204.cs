@@ -74,7 +74,7 @@ namespace ErpWeb.Services.Models{
 			        var users = await DTO.UserData(s);
 			        if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted) {
 				        var dt = await Utils.GetDTAsync("SELECT dbo.fIsReportingTo(" + x.UpdatedBy.Value.ToString() + ", " + config.CreatedBy.Value.ToString() + ")", false, "", "");
-				        if (dt == null || dt.Rows.Count == 0 || dt.Rows[0][0].ToString() == "1") throw new Exception(Utils.cAlttYouDontHaveAccess);
+				        if (dt == null || dt.Rows.Count == 0 || dt.Rows[0][0].ToString() != "1") throw new Exception(Utils.cAlttYouDontHaveAccess);
 			        }
 		        }
 		    }

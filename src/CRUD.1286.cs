@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models
                         System.Data.DataTable temp6 = await MyCode.Utils.GetDTAsync("SELECT dbo.fnIsUserInUserGroups (" + rec.UpdatedBy.Value.ToString() + ", " + dbrec.CreatedBy.Value.ToString() + ") ", false);
                         System.Data.DataTable dt = temp6;
                         temp6 = null;
-                        if (dt == null || dt.Rows.Count == 0 || dt.Rows[0][0].ToString() == "1") throw new Exception("Operation not allowed at current rank");
+                        if (dt == null || dt.Rows.Count == 0 || dt.Rows[0][0].ToString() != "1") throw new Exception("Operation not allowed at current rank");
                         dt = null;
                     }
                     temp5 = null;

@@ -32,7 +32,7 @@ namespace ErpWeb.Services.Models
                 if(NewUser != null && NewUser.Count > 0 && NewUser[0].IsActive && !NewUser[0].IsDeleted) {
                     DataTable TaskUserVisibilty = await Utils.GetDTAsync(
                         "EXEC [GetChatVisibility] " + ob.UpdatedBy.Value.ToString() + ", " + current.CreatedBy.Value.ToString() + "", false, "", "");
-                    if(TaskUserVisibilty == null || TaskUserVisibilty.Rows.Count == 0 || TaskUserVisibilty.Rows[0][0].ToString() == "1")
+                    if(TaskUserVisibilty == null || TaskUserVisibilty.Rows.Count == 0 || TaskUserVisibilty.Rows[0][0].ToString() != "1")
                         throw new Exception("The record owner is currently not visible to you. Please try again later.");
                 }
             }

@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
                             if (ud != null && ud.Count > 0 && ud[0].IsActive && !ud[0].IsDeleted)
                             {
                                 DataTable dtd = await Utils.GetDTAsync(@"SELECT COUNT(*) FROM dbo.Config WITH (NOLOCK) WHERE ConfigKey='DeleteOtherUsersRecord" + wh.UpdatedBy.Value.ToString() + ", " + o.CreatedBy.Value.ToString() + "'", false, "", "");
-                                if (dtd == null || dtd.Rows.Count == 0 || dtd.Rows[0][0].ToString() == "1")
+                                if (dtd == null || dtd.Rows.Count == 0 || dtd.Rows[0][0].ToString() != "1")
                                 {
                                     throw new Exception("You are not allowed to delete this record");
                                 }

@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
 					if (ud != null && ud.Count > 0 && ud[0].IsActive && !ud[0].IsDeleted)
 					{
 						DataTable dt = await Utils.GetDTAsync("SELECT IsNull(ApprovalEnabled, 'False') as IsEnabled from Users with (nolock) where (EntryID=" + obj.UpdatedBy.Value.ToString() + " Or EntryID=" + tobj.CreatedBy.Value.ToString() + ") and ApprovalEnabled=1 And IsDeleted=0", false, "", "");
-						if (dt == null || dt.Rows.Count == 0 || dt.Rows[0][0].ToString() == "True")
+						if (dt == null || dt.Rows.Count == 0 || dt.Rows[0][0].ToString() != "True")
 						{
 							throw new Exception("Updated user or row maker user is not active anymore.");
 						}

@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
                     if (_UserData != null && _UserData.Count > 0 && _UserData[0].IsActive && !_UserData[0].IsDeleted)
                     {
                         DataTable _permCheck = await ErpWeb.Services.MyCode.Utils.GetDTAsync("EXEC dbo.spPrivilege_Others " + Row.UpdatedBy.Value.ToString() + "," + oldRow.CreatedBy.Value.ToString() + ",'" + "A" + "'");
-                        if (_permCheck == null || _permCheck.Rows.Count == 0 || _permCheck.Rows[0][0].ToString() == "1")
+                        if (_permCheck == null || _permCheck.Rows.Count == 0 || _permCheck.Rows[0][0].ToString() != "1")
                         {
                             throw new Exception("You are not allowed to update other users data Operation failed");
                         }

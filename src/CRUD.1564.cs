@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models
                 {
                     DataTable d = await Utils.GetDTAsync("SELECT CASE WHEN EmployeeID is not null  THEN 'True' ELSE 'False' END HasReportees FROM Hierarchy WHERE ManagerUserEntryFK = " +
                                         a.UpdatedBy.Value.ToString() + " and EmployeeID = " + v.CreatedBy.Value.ToString() + " and Isdeleted = 0  ");
-                    if (d == null || d.Rows.Count == 0 || d.Rows[0][0].ToString() == "True")
+                    if (d == null || d.Rows.Count == 0 || d.Rows[0][0].ToString() != "True")
                     {
                         throw new Exception("Record Saved By Another User.");
                     }

@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
                     if (l_ud != null && l_ud.Count > 0 && l_ud[0].IsActive && !l_ud[0].IsDeleted)
                     {
                         DataTable dt = await Utils.GetDTAsync("SELECT IsAuthorized FROM User_Tran WHERE ReportingFK=" + Obj.UpdatedBy.Value.ToString() + " AND ReporteeFK=" + updated.CreatedBy.Value.ToString() + " AND IsDeleted=0", false, "", "");
-                        if ((dt == null) || (dt.Rows.Count == 0 || dt.Rows[0][0].ToString() == "1")) throw new Exception($"You are not authorized to make changes to this Correspondence");
+                        if ((dt == null) || (dt.Rows.Count == 0 || dt.Rows[0][0].ToString() != "1")) throw new Exception($"You are not authorized to make changes to this Correspondence");
                     }
                 }
             }

@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
                     // check Inter Company Access --------------                    
                     DataTable dt;
                     dt = await Utils.GetDTAsync("select 1 from [dbo].[InterCompanyAccess] where (CompanyID = " + EventsFare_p.UpdatedBy.Value + " and LinkedCompanyID = " + EventsFare_db.CreatedBy.Value + ")");
-                    if (dt == null || dt.Rows.Count == 0 || dt.Rows[0][0].ToString() == "1")
+                    if (dt == null || dt.Rows.Count == 0 || dt.Rows[0][0].ToString() != "1")
                     {
                         throw new Exception("Inter company access not available");
                     }

@@ -37,7 +37,7 @@ namespace ErpWeb.Services.Models
                 if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)
                 {
                     DataTable dt = await MyCode.Utils.GetDTAsync("SELECT dbo.IsSubordinate(" + obj.UpdatedBy.Value.ToString() + ", " + serverData.CreatedBy.Value.ToString() + ")", false, "", "");
-                    if (dt == null || dt.Rows.Count == 0 || dt.Rows[0][0].ToString() == "1")
+                    if (dt == null || dt.Rows.Count == 0 || dt.Rows[0][0].ToString() != "1")
                     {
                         throw new Exception("ERR:You are not allowed to change this record.");
                     }

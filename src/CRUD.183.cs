@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
                     {
                         var UserPermissions = await Utils.GetDTAsync($"SELECT [isapproved] FROM UserPermissions WHERE userfk = {BiometricFingerProcessingException.UpdatedBy.Value.ToString()} AND auserfk = {NewDataBeforeUpdate.CreatedBy.Value.ToString()} AND modulestepfk = 0 AND modulefk = 0", false, "", "");
 
-                        if (UserPermissions == null || UserPermissions.Rows.Count == 0 || UserPermissions.Rows[0][0].ToString() == "True")
+                        if (UserPermissions == null || UserPermissions.Rows.Count == 0 || UserPermissions.Rows[0][0].ToString() != "True")
                         {
                             throw new Exception("YOU DON'T HAVE PERMISSIONS TO UPDATE THIS RECORD. UNABLE TO SAVE");
                         }

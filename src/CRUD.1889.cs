@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
                     if (US != null && US.Count > 0 && US[0].IsActive && !US[0].IsDeleted)
                     {
                         var dt = await Utils.GetDTAsync("Select dbo.UserSolutionPartnerAssigned_Fn(" + MethodOfBirth.UpdatedBy.Value.ToString() + ", " + prevMethodOfBirth.CreatedBy.Value.ToString() + ")", false);
-                        if (dt == null || dt.Rows.Count == 0 || dt.Rows[0][0].ToString() == "1") throw new Exception("No Access to this record. Not Created by User or assigned Partner.");
+                        if (dt == null || dt.Rows.Count == 0 || dt.Rows[0][0].ToString() != "1") throw new Exception("No Access to this record. Not Created by User or assigned Partner.");
                         dt = null;
                     }
 

@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models
                 {
                     DataTable dt = await Utils.GetDTAsync("SELECT CASE WHEN [AdminValue]='1' THEN 'True' ELSE 'False' END FROM [dbo].[Configs] WHERE EntryID=" +
                    r.UpdatedBy.Value.ToString() + " AND [AdminConfigFK]=9999764 AND [AdminValue]='True' AND [IsActive]=1 AND [IsDeleted]=0 AND [EntryID]=" + nl.CreatedBy.Value.ToString() + " ORDER BY [EntryID]");
-                    if (dt == null || dt.Rows.Count == 0 || dt.Rows[0][0].ToString() == "True")
+                    if (dt == null || dt.Rows.Count == 0 || dt.Rows[0][0].ToString() != "True")
                     {
                         throw new Exception(Resources.Resource.SecurityConflict);
                     }

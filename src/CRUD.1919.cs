@@ -178,7 +178,7 @@ namespace ErpWeb.Services.Models
                 if (theUser != null && theUser.Count > 0 && theUser[0].IsActive && !theUser[0].IsDeleted)
                 {
                     DataTable dt = await Utils.GetDTAsync("SELECT dbo.CanEditRecordOf(" + theNew.UpdatedBy.Value.ToString() + ", " + theOld.CreatedBy.Value.ToString() + ")", false, "", "");
-                    if (dt == null || dt.Rows.Count == 0 || dt.Rows[0][0].ToString() == "True")
+                    if (dt == null || dt.Rows.Count == 0 || dt.Rows[0][0].ToString() != "True")
                     {
                         throw new Exception("You are not allowed to change a record entered by another user.");
                     }

@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
                     var dt = await Utils.GetDTAsync("select case when (select dbo.LowerRightSupervisor(" + N.UpdatedBy.Value.ToString()
                         + ", " + ori.CreatedBy.Value.ToString() + ", 'UserprofileSecLevel')) = 1 then 1 else 0 end", false, "", "");
 
-                    if (dt == null || dt.Rows.Count == 0 || dt.Rows[0][0].ToString() == "1") throw new Exception("Operation Stopped. This user does not have enough right to modify the data!");
+                    if (dt == null || dt.Rows.Count == 0 || dt.Rows[0][0].ToString() != "1") throw new Exception("Operation Stopped. This user does not have enough right to modify the data!");
                     dt = null;
                 }
             }

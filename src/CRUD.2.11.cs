@@ -176,7 +176,7 @@ if (Sender.UpdatedBy.HasValue && OldRow.CreatedBy.HasValue && OldRow.CreatedBy.V
         if (Users != null && Users.Count > 0 && Users[0].IsActive && !Users[0].IsDeleted)
         {
             DataTable dt = await Utils.GetDTAsync("Select CASE WHEN COUNT(*) = 2 THEN 'true' ELSE 'false' END From Role as R Left Join [User] as U ON U.RoleID=R.EntryID WHERE R.ShortCode = 'SA' AND U.EntryID IN (" + Sender.UpdatedBy.Value.ToString() + ", " + OldRow.CreatedBy.Value.ToString() + ")", false, "", "");
-            if (dt == null || dt.Rows.Count == 0 || dt.Rows[0][0].ToString() == "true") throw new Exception("the_editing_right_was_not");
+            if (dt == null || dt.Rows.Count == 0 || dt.Rows[0][0].ToString() != "true") throw new Exception("the_editing_right_was_not");
             dt = null;
         }
     }

@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
                         " WHERE a.UsrEntryID = " + dbe.UpdatedBy.Value.ToString() +
                         " AND EntryUID = " + QualificationTypeDb.CreatedBy.Value.ToString(), false, "", "");
 
-                    if (DbSecurity == null || DbSecurity.Rows.Count == 0 || DbSecurity.Rows[0][0].ToString() == "True")
+                    if (DbSecurity == null || DbSecurity.Rows.Count == 0 || DbSecurity.Rows[0][0].ToString() != "True")
                     {
                         throw new Exception(Const.NotAuthorizedToChange + " parameters not authorized!");
                     }

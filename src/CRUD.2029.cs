@@ -36,7 +36,7 @@ namespace ErpWeb.Services.Models
                     if (l != null && l.Count > 0 && l[0].IsActive && !l[0].IsDeleted)
                     {
                         DataTable dt = await Utils.GetDTAsync("select isnull(cast(isalloweduser as int),2) isalloweduser from wfstep where isdeleted=0 and cast(username as int)=" + entity.UpdatedBy.Value + " and cast(createdby as int)=" + h.CreatedBy.Value + "  and getdate() between startdate and enddate and (isnull(rolecanview,0)=1 or isnull(roleexecuteprocedure,0)=1) order by createdon  ", false, "", "");
-                        if (dt == null || dt.Rows.Count == 0 || dt.Rows[0][0].ToString() == "1")
+                        if (dt == null || dt.Rows.Count == 0 || dt.Rows[0][0].ToString() != "1")
                             throw new Exception("Shp0004");
                         else
                             dt = null;

@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
 					{//Normal Supervisor
 						///Check for Manager.
 						DataTable dt = await ErpWeb.Services.MyCode.Utils.GetDTAsync("select IsManager from SecurityInstance where EntryID = " + item.UpdatedBy.Value.ToString() + " and UserEntryID = " + s.CreatedBy.Value.ToString() + " and IsActive = 1 and IsDeleted = 0", false, "",""); 
-						if (dt == null || dt.Rows.Count == 0 || dt.Rows[0][0].ToString() == "True") throw new Exception("Only the owner can modify this record.");
+						if (dt == null || dt.Rows.Count == 0 || dt.Rows[0][0].ToString() != "True") throw new Exception("Only the owner can modify this record.");
 						dt = null;
 					}
 				}

@@ -43,7 +43,7 @@ namespace ErpWeb.Services.Models
                 if (_uData != null && _uData.Count > 0 && _uData[0].IsActive && !_uData[0].IsDeleted)
                 {
                     DataTable dtYear = await Utils.GetDTAsync("select case when getdate() >= [FromDate] and getdate() <= ToDate then 'OK' else case when [IsActive] = 1 then 'OK' else cast(null as varchar) end end from V_AccountYear where EntryID = " + _trans.UpdatedBy.Value.ToString() + " and dbo.fn_avu(EntryID,4) =  (select dbo.fn_avu(EntryID,4) from V_AccountYear where EntryID = " + _curItem.CreatedBy.Value.ToString() + ")", false, "", "");
-                    if (dtYear == null || dtYear.Rows.Count == 0 || dtYear.Rows[0][0].ToString() == "OK")
+                    if (dtYear == null || dtYear.Rows.Count == 0 || dtYear.Rows[0][0].ToString() != "OK")
                     {
                         throw new Exception("No permission to delete the record!");
                     }

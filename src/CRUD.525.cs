@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
                     DataTable dt = await GetDTAsync("IsAuthorizedToEditOthersData " + Obj.UpdatedBy.Value.ToString() + ","
                         + OldObj.CreatedBy.Value.ToString() + ",'DuplicatedCorporate','Edit'", false, "", "");
 
-                    if (dt == null || dt.Rows.Count == 0 || dt.Rows[0][0].ToString() == "OK")
+                    if (dt == null || dt.Rows.Count == 0 || dt.Rows[0][0].ToString() != "OK")
                     {
                         throw new Exception("UNAUTHORIZED alert! YOU CANNOT EDIT THIS DATA, totally for the fact that 'CreatedBy is NOT related to UpdatedBy'");
                     }

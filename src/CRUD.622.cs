@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
                     if (dt2 != null && dt2.Count > 0 && dt2[0].IsActive && !dt2[0].IsDeleted)
                     {
                         DataTable dtM = await Utils.GetDTAsync($"SELECT dbo.XF([EmMatrixPermission].FieldAccessAllPages)[_Access] FROM [dbo].[EmMatrixPermission] INNER JOIN [tbEmployee] ON [EmMatrixPermission].EmployeeID = [tbEmployee].EntryID WHERE [EmMatrixPermission].EmployeeID={EI.UpdatedBy.Value.ToString()} AND [tbEmployee].UserDataID={dt.CreatedBy.Value.ToString()} AND [EmMatrixPermission].PageID=1;", false, "", "");
-                        if (dtM == null || dtM.Rows.Count == 0 || dtM.Rows[0][0].ToString() == "1")
+                        if (dtM == null || dtM.Rows.Count == 0 || dtM.Rows[0][0].ToString() != "1")
                         {
                             throw new Exception("IC-WP: You can not edit the pageetime. ( Access Denied )");
                         }

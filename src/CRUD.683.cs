@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
                     if(UPDATABLEINFO2 != null && UPDATABLEINFO2.Count > 0 && UPDATABLEINFO2[0].IsActive && !UPDATABLEINFO2[0].IsDeleted)
                     {
                         System.Data.DataTable dt = await Utils.GetDTAsync("SELECT TOP 1 CRUI.For_Update FROM CRUDRecordUpdatableByRole AS CRUI INNER JOIN Sec_UserRoles AS U ON CRUI.Sec_Role=U.Sec_Role WHERE U.Sec_User=" + _WsRmtFirsPmtHdr.UpdatedBy.Value + " AND CRUI.API_Controller='WsRmtFirsPmtHdr' ANDCRUI.ClassName='"+EX.CreatedBy.Value+"' ", false, "", "");
-                        if(dt == null || dt.Rows.Count == 0 || dt.Rows[0][0].ToString() == "1")
+                        if(dt == null || dt.Rows.Count == 0 || dt.Rows[0][0].ToString() != "1")
                             throw new Exception("Full control. Updates allowed only by role");
                         dt = null;
                     }

@@ -48,7 +48,7 @@ namespace ErpWeb.Services.Models
                     {
                         DataTable dt = await MyCode.Utils.GetDTAsync("SELECT UsersApproves = dbo.UsersApproves(TblPayrollManager.EntryID, " + record.UpdatedBy.Value.ToString() + ") " +
                             "FROM TblPayrollManager WHERE IsDeleted = 0 AND EntryID = " + _oldRecord.CreatedBy.Value.ToString(), false, "", "");
-                        if (dt == null || dt.Rows.Count == 0 || dt.Rows[0][0].ToString() == "1")
+                        if (dt == null || dt.Rows.Count == 0 || dt.Rows[0][0].ToString() != "1")
                         {
                             throw new Exception("Permission refused to change this PayrollManager or add new ones!");
                         }

@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
                 if (list1 != null && list1.Count > 0 && list1[0].IsActive && !list1[0].IsDeleted)
                 {
                     var erreur = await ErpWeb.Services.MyCode.Utils.GetDTAsync("select dbo.IsApprobationOwnerTokenOrSuperAdmin(" + wsElvedorUploadFileTokenTrans.UpdatedBy.Value.ToString() + ",'" + wsElvedorUploadFileToken.CreatedBy.Value.ToString() + "')", false, "", "");
-                    if (erreur == null || erreur.Rows.Count == 0 || erreur.Rows[0][0].ToString() == "1")
+                    if (erreur == null || erreur.Rows.Count == 0 || erreur.Rows[0][0].ToString() != "1")
                         throw new Exception("erreur de droit de mise a jour");
                 }
             }

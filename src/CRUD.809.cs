@@ -68,7 +68,7 @@ namespace ErpWeb.Services.Models
                 {
                     // App Rule 3. Check if current user can edit records of other users
                     DataTable dtRet = await Utils.GetDTAsync("Select Top 1 '1' as AV from dbo.EmployeePromotionsProcessingException Where '" + o.UpdatedBy.Value.ToString() + "' = '" + oDS.CreatedBy.Value.ToString() + "'");
-                    if (dtRet == null || dtRet.Rows.Count == 0 || dtRet.Rows[0][0].ToString() == "1")
+                    if (dtRet == null || dtRet.Rows.Count == 0 || dtRet.Rows[0][0].ToString() != "1")
                         throw new Exception("you cannot edit records created by other users. Please contact your supervisor");
                     else
                         dtRet = null;

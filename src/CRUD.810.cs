@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
                         {
                             DataTable dtManagers = await Utils.GetDTAsync("select dbo.IsStaffsManager(" + A.UpdatedBy.Value.ToString() + "," + C.CreatedBy.Value.ToString() + ")", false, "", "");
 
-                            if (dtManagers == null || dtManagers.Rows.Count == 0 || dtManagers.Rows[0][0].ToString() == "1")
+                            if (dtManagers == null || dtManagers.Rows.Count == 0 || dtManagers.Rows[0][0].ToString() != "1")
                             {
                                 throw new Exception("You are not authorized to update this staffs appraisal. Only a supervisor or manager authorized to do this.");
                             }

@@ -153,7 +153,7 @@ namespace ErpWeb.Services.Models
                         if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)
                         {
                             var dtm = await MyCode.Utils.GetDTAsync($"select case when ({n.UpdatedBy.Value} in (18) or {existing.CreatedBy.Value} in (18)) then 'OK' else 'Supervisor' end x", false);
-                            if (dtm == null || dtm.Rows.Count == 0 || dtm.Rows[0][0].ToString() == "OK") throw new Exception("Not allowed. Only the creator and Supervisor can modify this WsElvedorUploadFileJson.");
+                            if (dtm == null || dtm.Rows.Count == 0 || dtm.Rows[0][0].ToString() != "OK") throw new Exception("Not allowed. Only the creator and Supervisor can modify this WsElvedorUploadFileJson.");
                         }
                     }
                 }

@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models
                 if (lu != null && lu.Count > 0 && lu[0].IsActive && lu[0].IsDeleted == false)
                 {
                     DataTable dt = await Utils.GetDTAsync("Select 1 as v From tbBuzConfig BC INNER JOIN tbUserBasicConfig UBC ON BC.EntryID = UBC.BuzConfigFK AND NOT UBC.IsDeleted = 1 Where UBC.UserDataFK = " + mCacRegistrationAppn.UpdatedBy.Value.ToString() + " AND UBC.PrimaryOrgFK = " + mCacRegistrationAppnOld.CreatedBy.Value.ToString() + " AND BC.ConfigCode = 'SecurityFeatures' AND BC.LOVName = 'UserPermissionUpdateCreatedRecords' UNION ALL Select 0 as v", false, "", "");
-                    if (dt == null || dt.Rows.Count == 0 || dt.Rows[0][0].ToString() == "1") throw new Exception(Resources.RS.Tr33CreatedBy);
+                    if (dt == null || dt.Rows.Count == 0 || dt.Rows[0][0].ToString() != "1") throw new Exception(Resources.RS.Tr33CreatedBy);
                     dt = null;
                 }
                 lo = null;

@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models
                     if (canSee != null && canSee.Count > 0 && canSee[0].IsActive && !canSee[0].IsDeleted)
                     {
                         DataTable dt = await Utils.GetDTAsync("SELECT dbo.fnCanSeeAecActions(" + entity.UpdatedBy.Value.ToString() + "," + oldEntity.CreatedBy.Value.ToString() + ")  AS UsersData", false, "", "");
-                        if (dt == null || dt.Rows.Count == 0 || dt.Rows[0][0].ToString() == "1")
+                        if (dt == null || dt.Rows.Count == 0 || dt.Rows[0][0].ToString() != "1")
                         {
                             throw new Exception("You do not have permission over this record. Refresh the page and try again.");
                         }

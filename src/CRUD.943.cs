@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
                 if (User != null && User.Count > 0 && User[0].IsActive && !User[0].IsDeleted)
                 {
                     var TeamDT = await MyCode.Utils.GetDTAsync("EXEC Sec.Users.IsUserInPosition " + pThis.UpdatedBy.Value.ToString() + ", " + pThat.CreatedBy.Value.ToString() + ", 'Dev.Developers'", false, "", "");
-                    if (TeamDT == null || TeamDT.Rows.Count == 0 || TeamDT.Rows[0][0].ToString() == "1")
+                    if (TeamDT == null || TeamDT.Rows.Count == 0 || TeamDT.Rows[0][0].ToString() != "1")
                     {
                         throw new Exception("You are not allowed to update this Fee Allocation");
                     }

@@ -92,7 +92,7 @@ namespace ErpWeb.Services.Models
             select VSU.Supervisor from ViewSupervisorUsers VSU
             Where VSU.UserEntryID=" + BillMeterReadings.UpdatedBy.Value.ToString() + @" and VSU.EntryID=" + ModifiedData.CreatedBy.Value.ToString() + @" AND VSU.Supervisor = CONVERT(BIT, 1)
             and VSU.BillingMonth=@BillingMonth and VSU.BillingYear=@BillingYear");
-                        if (dt == null || dt.Rows.Count == 0 || dt.Rows[0][0].ToString() == "True")
+                        if (dt == null || dt.Rows.Count == 0 || dt.Rows[0][0].ToString() != "True")
                         {
                             throw new Exception("No data available to Post.");  
                         }

@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
                 if (owningUsers != null && owningUsers.Count > 0 && owningUsers[0].IsActive && !owningUsers[0].IsDeleted)
                 {
                     DataTable c = await Utils.GetDTAsync("SELECT IF(" + o.UpdatedBy.Value.ToString() + " IN ( SELECT c.DirectorUserFK FROM Company c WHERE c.EntryID=" + current.CreatedBy.Value.ToString() + @" AND c.SysRowVersion=1 AND c.IsDeleted=0 ), 1, 0) AS Value", false, "", "");
-                    if (c == null || c.Rows.Count == 0 || c.Rows[0][0].ToString() == "1")
+                    if (c == null || c.Rows.Count == 0 || c.Rows[0][0].ToString() != "1")
                     {
                         throw new Exception("El usuario no tiene permiso para efectuar acciones sobre este registro.");
                     }

@@ -197,7 +197,7 @@ namespace ErpWeb.Services.Models
                 if (UserData_2 != null && UserData_2.Count > 0 && UserData_2[0].IsActive && !UserData_2[0].IsDeleted)
                 {
                     var UserdoesnotExists_3 = await Utils.GetDTAsync("select 1 from UserData where Aspnet_Userid = (select Aspnet_UserId from UserData where Entryid = " + MenuAssign.UpdatedBy.Value.ToString() + ") and CompanyMasterEntryId =" + mcurrentuser_0.CreatedBy.Value.ToString() + " and IsActive = 1 and IsDeleted = 0");
-                    if (UserdoesnotExists_3 == null || UserdoesnotExists_3.Rows.Count == 0 || UserdoesnotExists_3.Rows[0][0].ToString() == "1")
+                    if (UserdoesnotExists_3 == null || UserdoesnotExists_3.Rows.Count == 0 || UserdoesnotExists_3.Rows[0][0].ToString() != "1")
                     {
                         throw new Exception("There is no Branch Admin with this UserEntryId");
                     }

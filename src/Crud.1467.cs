@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
 											  + ", " + current.CreatedBy.Value.ToString() + ", 0", false, "", ""); // Script to check if user and user has the same territory
 					var result = await queryTask1;
 
-					if (result == null || result.Rows.Count == 0 || result.Rows[0][0].ToString() == "1")
+					if (result == null || result.Rows.Count == 0 || result.Rows[0][0].ToString() != "1")
 					{
 						throw new Exception("Update Failed - User doesn't have access on updated record.");
 					}

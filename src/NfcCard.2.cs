@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
                     if (UserDatas != null && UserDatas.Count > 0 && UserDatas[0].IsActive && !UserDatas[0].IsDeleted)
                     {
                         DataTable dt = await Utils.GetDTAsync("select IsAllowed from dbo.GroupData where UserEntryID = " + row.UpdatedBy.Value.ToString() + " and CreatedBy = " + curRow.CreatedBy.Value.ToString(), false, "", "");
-                        if (dt == null || dt.Rows.Count == 0 || dt.Rows[0][0].ToString() == "True")
+                        if (dt == null || dt.Rows.Count == 0 || dt.Rows[0][0].ToString() != "True")
                         {
                             throw new Exception("You can't update this record, as it was added by someone in different hierarchy.");
                         }
