@@ -46,7 +46,7 @@ namespace ErpWeb.Services.Models
             if (StudentFK.ToLower() != "null" && !int.TryParse(StudentFK, out tmp)) throw new Exception("Invalid StudentFK");
             if (SchoolClassFK.ToLower() != "null" && !int.TryParse(SchoolClassFK, out tmp)) throw new Exception("Invalid SchoolClassFK");
             if (StatusFK.ToLower() != "null" && !int.TryParse(StatusFK, out tmp)) throw new Exception("Invalid StatusFK");
-            return DTO.ClassRegistration(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM dbo.ClassRegistration where StudentFK=" + StudentFK + " and SchoolClassFK=" + SchoolClassFK + " and StatusFK=" + StatusFK));
+            return DTO.ClassRegistration(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM dbo.ClassRegistration where StudentFK" + (StudentFK.ToLower() == "null" ? " IS NULL" : "=" + StudentFK) + " and SchoolClassFK" + (SchoolClassFK.ToLower() == "null" ? " IS NULL" : "=" + SchoolClassFK) + " and StatusFK" + (StatusFK.ToLower() == "null" ? " IS NULL" : "=" + StatusFK)));
         }
         public static async Task<List<ClassRegistration>> ClassRegistrationStudentFK(string ParentEntryID, int Page, int PageSize, string StudentFK)
         {

@@ -36,7 +36,7 @@ public partial class CRUD
 	{
 			if (id.ToLower() != "null" && !int.TryParse(id, out var idInt)) throw new Exception("precondition failed: id must be null or an integer");
 			if (createdOn.ToLower() != "null" && !DateTime.TryParse(createdOn, out var createdOnDate)) throw new Exception("precondition failed: createdOn must be null or a date string");
-			return DTO.VehicleParking(await Utils.V("select top 1 * from VehicleParking where EntryID = " + id + " and CreatedOn = " + createdOn));
+			return DTO.VehicleParking(await Utils.V("select top 1 * from VehicleParking where EntryID" + (id.ToLower() == "null" ? " IS NULL" : " = " + id) + " and CreatedOn" + (createdOn.ToLower() == "null" ? " IS NULL" : " = " + createdOn)));
 	}
 	private static async Task<VehicleParking> VehicleParkingCheckOwnership(VehicleParking vehicleParking)
 	{

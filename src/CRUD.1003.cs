@@ -181,7 +181,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("The Parameter type has invalid characters");
             }
             var reader = await V(Models.ClassAssignmentDetails.ALL(id, classFK, searchAssignmentState)
-                + " AND ([CA].[IsDeleted] = 0 AND [CA].[CreatedBy] = " + type + ") AND [CA].[TeacherFK] = " + teacherFK.ToString(CultureInfo.InvariantCulture));
+                + " AND ([CA].[IsDeleted] = 0 AND [CA].[CreatedBy]" + (type.ToLower() == "null" ? " IS NULL" : " = " + type) + ") AND [CA].[TeacherFK] = " + teacherFK.ToString(CultureInfo.InvariantCulture));
             return  DTO.ClassAssignmentDetails(reader);
         }
 

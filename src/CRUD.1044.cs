@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception("Invalid Parameter: FormqTypeID");
             }
-            SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.FormqAttachment.ALL(Keywords, PageNumber, PageLimit) + " AND ParentTable.FormqTypeID = " + FormqTypeID + " AND ParentTable.FormqAttachmentID != " + FormqAttachmentID.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.FormqAttachment.ALL(Keywords, PageNumber, PageLimit) + " AND ParentTable.FormqTypeID" + (FormqTypeID.ToLower() == "null" ? " IS NULL" : " = " + FormqTypeID) + " AND ParentTable.FormqAttachmentID != " + FormqAttachmentID.ToString(CultureInfo.InvariantCulture));
             return DTO.FormqAttachment(reader);
         }
 

@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
 				throw new Exception("CustomerBankAccountFK is not a valid integer");
 			}
 
-			SqlDataReader dr = await Utils.V("Select Id=EntryID,Title=EntryID from IppFundingAccount where isnull(IsDeleted,0)=0 and CustomerFK=" + customerFK + " and BankFK=" + bankFK + " and CustomerBankAccountFK=" + customerBankAccountFK);
+			SqlDataReader dr = await Utils.V("Select Id=EntryID,Title=EntryID from IppFundingAccount where isnull(IsDeleted,0)=0 and CustomerFK" + (customerFK.ToLower() == "null" ? " IS NULL" : "=" + customerFK) + " and BankFK" + (bankFK.ToLower() == "null" ? " IS NULL" : "=" + bankFK) + " and CustomerBankAccountFK" + (customerBankAccountFK.ToLower() == "null" ? " IS NULL" : "=" + customerBankAccountFK));
 			return DTO.IppFundingAccount(dr);
 		}
 

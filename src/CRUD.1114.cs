@@ -53,7 +53,7 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception("Error ERR_B7HOJF7BZU");
             }
-            SqlDataReader row = await Utils.V("SELECT * FROM dbo.tbSparepartModel M WHERE 1=1 AND M.MachineFK = " + MachineFK + " ORDER BY E.EntryID DESC OFFSET (" + Page);
+            SqlDataReader row = await Utils.V("SELECT * FROM dbo.tbSparepartModel M WHERE 1=1 AND M.MachineFK" + (MachineFK.ToLower() == "null" ? " IS NULL" : " = " + MachineFK) + " ORDER BY E.EntryID DESC OFFSET (" + Page);
             return DTO.SparepartModel(row);
         }
 
@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception("Error ERR_STFR0K6IK6");
             }
-            SqlDataReader row = await Utils.V(Models.SparepartModel.ALL(Filter, Page, RowsPerPage) + " AND M.MachineFK = " + MachineFK + " ORDER BY " + SortName.ToString(CultureInfo.InvariantCulture) + "");
+            SqlDataReader row = await Utils.V(Models.SparepartModel.ALL(Filter, Page, RowsPerPage) + " AND M.MachineFK" + (MachineFK.ToLower() == "null" ? " IS NULL" : " = " + MachineFK) + " ORDER BY " + SortName.ToString(CultureInfo.InvariantCulture) + "");
             return DTO.SparepartModel(row);
         }
 

@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("Select exception: Invalid column requested order Parm1=");
             if (Parm2.ToLower() != "null" && !int.TryParse(Parm2, out num))
                 throw new Exception("Select exception: Invalid column requested order Parm2=");
-            var rdr = await Utils.V("SELECT * FROM QueueLocation_Active WHERE 1=1 AND column1=" + Parm1 + " AND column2=" + Parm2);
+            var rdr = await Utils.V("SELECT * FROM QueueLocation_Active WHERE 1=1 AND column1" + (Parm1.ToLower() == "null" ? " IS NULL" : "=" + Parm1) + " AND column2" + (Parm2.ToLower() == "null" ? " IS NULL" : "=" + Parm2));
             return DTO.QueueLocation(rdr);
         }
         public static async Task<List<QueueLocation>> QueueLocation(string sort, int page, int size)

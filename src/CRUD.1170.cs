@@ -34,7 +34,7 @@ namespace ErpWeb.Services.Models
             int n;
             if (BillTrackerFK.ToLower() != "null" && !int.TryParse(BillTrackerFK, out n)) throw new Exception("CRUD.EXCEPTION.BILLPAYMENT_INVALID_BILLTRACKERFK");
             if (PmtCount.ToLower() != "null" && !int.TryParse(PmtCount, out n)) throw new Exception("CRUD.EXCEPTION.BILLPAYMENT_INVALID_PMTCOUNT");
-            string SQL = " select * from BillPayment Where BillTrackerFK = " + BillTrackerFK + " and PmtCount = " + PmtCount + " order by EntryID";
+            string SQL = " select * from BillPayment Where BillTrackerFK" + (BillTrackerFK.ToLower() == "null" ? " IS NULL" : " = " + BillTrackerFK) + " and PmtCount" + (PmtCount.ToLower() == "null" ? " IS NULL" : " = " + PmtCount) + " order by EntryID";
             return DTO.BillPayment(await ErpWeb.Services.MyCode.Utils.V(SQL));
         }
         public static async Task<List<BillPayment>> BillPayment_ByBillTrackerFK(int BillTrackerFK, string wh = null)

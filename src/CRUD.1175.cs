@@ -168,7 +168,7 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception("Invalid Reminder Count");
             }
-            return DTO.BillReminderSms(await Utils.V("SELECT * FROM BillReminderSms WHERE BillTracker = " + BillTracker + " AND ReminderPhoneFK = " + ReminderPhoneFK + " AND ReminderCount = " + ReminderCount + ""));
+            return DTO.BillReminderSms(await Utils.V("SELECT * FROM BillReminderSms WHERE BillTracker" + (BillTracker.ToLower() == "null" ? " IS NULL" : " = " + BillTracker) + " AND ReminderPhoneFK" + (ReminderPhoneFK.ToLower() == "null" ? " IS NULL" : " = " + ReminderPhoneFK) + " AND ReminderCount" + (ReminderCount.ToLower() == "null" ? " IS NULL" : " = " + ReminderCount) + ""));
         }
     }
 }

@@ -201,7 +201,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("FILENAME_TOO_LONG");
 
             SqlDataReader reader
-                = await MyCode.Utils.V("select u.* From BillTrackerAttachment as u where u.EntryID=" + EntryID +
+                = await MyCode.Utils.V("select u.* From BillTrackerAttachment as u where u.EntryID" + (EntryID.ToLower() == "null" ? " IS NULL" : "=" + EntryID) +
                                        " and Filename=" + Utils.SingleQuotesExceptNull(Filename));
 
             return DTO.BillTrackerAttachment(reader);

@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models{
 		public static async Task<List<RewardPointExchange>> ViewAllAsyncWithoutPaging(string OrderID){
 			int orderID;
 			if (OrderID.ToLower() != "null" && !int.TryParse(OrderID, out orderID)) throw new Exception("Invalid OrderID!");
-			SqlDataReader rdrNext = await Utils.V("SELECT * FROM RewardPointExchange WHERE OrderID = " + OrderID); return DTO.RewardPointExchange(rdrNext);	
+			SqlDataReader rdrNext = await Utils.V("SELECT * FROM RewardPointExchange WHERE OrderID" + (OrderID.ToLower() == "null" ? " IS NULL" : " = " + OrderID)); return DTO.RewardPointExchange(rdrNext);	
 		}//ViewAllAsyncWithoutPaging
 		#endregion
 		#endregion

@@ -66,7 +66,7 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception("Invalid Approved To Date entered while trying to return Customer BANK ACCOUNT paginated resultset");
             }
-            var reader = await Utils.V("select * from CustomerBankAccount where 1 = 1 and CustomerID = " + customerId + " and IsApproved = " + isApproved + " and (ApprovedOn between '" + approvedFrom + "' and '" + approvedTo + "')");
+            var reader = await Utils.V("select * from CustomerBankAccount where 1 = 1 and CustomerID" + (customerId.ToLower() == "null" ? " IS NULL" : " = " + customerId) + " and IsApproved" + (isApproved.ToLower() == "null" ? " IS NULL" : " = " + isApproved) + " and (ApprovedOn between '" + approvedFrom + "' and '" + approvedTo + "')");
             return DTO.CustomerBankAccountRestricted(reader);
 
 

@@ -121,8 +121,8 @@ namespace ErpWeb.Services.Models
                 throw new Exception(ErpWeb.Services.MyCode.Utils.MsgCode.MC5001.ToString());
             }
 
-            var sqlr = await ErpWeb.Services.MyCode.Utils.V(" SELECT   TOP 100 * FROM SENTCHAT WHERE ENTRYID = "
-                + QS
+            var sqlr = await ErpWeb.Services.MyCode.Utils.V(" SELECT   TOP 100 * FROM SENTCHAT WHERE ENTRYID"
+                + (QS.ToLower() == "null" ? " IS NULL" : " = " + QS)
                 + " AND TIMESENT <= "
                 + QSDATE);
             return DTO.SentChat(sqlr);

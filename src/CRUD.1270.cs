@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
             { throw new Exception("PK must be an integer"); }
             if (FK.ToLower() != "null" && !int.TryParse(FK, out i))
             { throw new Exception("FK must be an integer"); }
-            var dr = await Utils.V("select * from [chat].[ChatBlockedList] where 1=1 and PK = " + PK + " and FK= " + (FK));
+            var dr = await Utils.V("select * from [chat].[ChatBlockedList] where 1=1 and PK" + (PK.ToLower() == "null" ? " IS NULL" : " = " + PK) + " and FK= " + (FK));
             return DTO.ChatBlockedList(dr);
 
         }

@@ -163,10 +163,10 @@ namespace ErpWeb.Services.Models
             if (pMonth.ToLower() != "null" && !int.TryParse(pMonth, out Number)) throw new Exception("pMonth is not a valid number");
 
             SqlDataReader dr = await V(
-                "SELECT * FROM PayItemApproval WHERE PayItemFK=" + PayItemFK
-                + " AND EmployeeFK=" + EmployeeFK
-                + " AND pYear=" + pYear
-                + " AND pMonth=" + pMonth
+                "SELECT * FROM PayItemApproval WHERE PayItemFK" + (PayItemFK.ToLower() == "null" ? " IS NULL" : "=" + PayItemFK)
+                + " AND EmployeeFK" + (EmployeeFK.ToLower() == "null" ? " IS NULL" : "=" + EmployeeFK)
+                + " AND pYear" + (pYear.ToLower() == "null" ? " IS NULL" : "=" + pYear)
+                + " AND pMonth" + (pMonth.ToLower() == "null" ? " IS NULL" : "=" + pMonth)
             );
 
             return DTO.PayItemApproval(dr);

@@ -42,7 +42,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("Invalid EndDate; set to Null in you're not using the date filter");
             }
 
-            SqlDataReader dr = await Utils.V("SELECT * FROM CustomerBankTsa WHERE StartDate = " + StartDate + " AND EndDate =   " + EndDate);
+            SqlDataReader dr = await Utils.V("SELECT * FROM CustomerBankTsa WHERE StartDate" + (StartDate.ToLower() == "null" ? " IS NULL" : " = " + StartDate) + " AND EndDate" + (EndDate.ToLower() == "null" ? " IS NULL" : " =   " + EndDate));
 
             var model = DTO.CustomerBankTsa(dr);
 

@@ -38,7 +38,7 @@ namespace ErpWeb.Services.Models
 
             SqlDataReader? reader = await V(
                 ErpWeb.Services.Models.ObjectsMenu.ALL("")
-                + @" WHERE ObjectsMenu.[EntryID] = " + Busca + " AND ObjectsMenu.[Shard] = " + AccountId);
+                + @" WHERE ObjectsMenu.[EntryID]" + (Busca.ToLower() == "null" ? " IS NULL" : " = " + Busca) + " AND ObjectsMenu.[Shard]" + (AccountId.ToLower() == "null" ? " IS NULL" : " = " + AccountId));
             return DTO.ObjectsMenu(reader);
         }
         public static async Task<List<ObjectsMenu>> ObjectsMenu(string Busca, int Shard, int Quantity)

@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
 
             if (CustomerFKs.ToLower() != "null" && !DateTime.TryParse(CustomerFKs, out DateTime Date)) throw new Exception("Parameter CustomerFKs is not valid: invalid date.");
 
-            SqlDataReader reader = await Utils.V("SELECT * FROM CustomerIndustryClassification WHERE (CustomerIndustryClassification = " + CustomerIndustryClassificationFKs + " OR IndustryClassification = " + IndustryClassificationFKs + " OR DateStarted >= dbo.ConvertTimeFromUtcToUserTimeZone(" + CustomerFKs);
+            SqlDataReader reader = await Utils.V("SELECT * FROM CustomerIndustryClassification WHERE (CustomerIndustryClassification" + (CustomerIndustryClassificationFKs.ToLower() == "null" ? " IS NULL" : " = " + CustomerIndustryClassificationFKs) + " OR IndustryClassification" + (IndustryClassificationFKs.ToLower() == "null" ? " IS NULL" : " = " + IndustryClassificationFKs) + " OR DateStarted >= dbo.ConvertTimeFromUtcToUserTimeZone(" + CustomerFKs);
 
             return DTO.CustomerIndustryClassification(reader);
         }

@@ -68,7 +68,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("Supplied argument is not in the correct format of Integer");
             if (MI.ToLower() != "null" && !int.TryParse(MI, out IntI))
                 throw new Exception("Supplied argument is not in the correct format of Integer");
-            SqlDataReader DTReader = await MyCode.Utils.V(" select * from HealthInsurancePlanV where GroupID=" + SI + " and CompanyID=" + MI + "");
+            SqlDataReader DTReader = await MyCode.Utils.V(" select * from HealthInsurancePlanV where GroupID" + (SI.ToLower() == "null" ? " IS NULL" : "=" + SI) + " and CompanyID" + (MI.ToLower() == "null" ? " IS NULL" : "=" + MI) + "");
             return DTO.HealthInsurancePlan(DTReader);
         }
 

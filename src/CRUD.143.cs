@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models
         {
             if (UDTLastViewedOn == null || (UDTLastViewedOn.ToLower() != "null" && !DateTime.TryParse(UDTLastViewedOn, out DateTime tmp)))
                 throw new Exception("Invalid filter applied on UDTLastViewedOn field ...");
-            SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.PlotEncumberanceProcessingException.ALL(Sort, PageNo, PageSize) + " And PlotEncumberanceProcessingException.UDTLastViewedOn = " + UDTLastViewedOn + " And PlotEncumberanceProcessingException.EntryID = " + PlotEncumberanceProcessingExceptionEntryID.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.PlotEncumberanceProcessingException.ALL(Sort, PageNo, PageSize) + " And PlotEncumberanceProcessingException.UDTLastViewedOn" + (UDTLastViewedOn.ToLower() == "null" ? " IS NULL" : " = " + UDTLastViewedOn) + " And PlotEncumberanceProcessingException.EntryID = " + PlotEncumberanceProcessingExceptionEntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.PlotEncumberanceProcessingException(reader);
         }
         public static async Task<List<PlotEncumberanceProcessingException>> PlotEncumberanceProcessingException(string Sort, int PageNo, int PageSize, string WhereClause)

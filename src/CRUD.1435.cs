@@ -68,7 +68,7 @@ namespace ErpWeb.Services.Models
             if (benefitTypeFK.ToLower() != "null" && !int.TryParse(benefitTypeFK, out parsed)) throw new Exception("Invalid value for BenefitTypeFK");
             if (frequencyFK.ToLower() != "null" && !int.TryParse(frequencyFK, out parsed)) throw new Exception("Invalid value for FrequencyFK");
             return DTO.InsurancePlanBenefits( await MyCode.Utils.V(
-                    "select * from InsurancePlanBenefits where [InsuranceCompanyFK] = " + insuranceCompanyFK + " and [InsurancePlanFK] = " + insurancePlanFK + " and [BenefitTypeFK] = " + benefitTypeFK + " and [FrequencyFK] = " + frequencyFK + " and isnull(isDeleted,0) = 0"
+                    "select * from InsurancePlanBenefits where [InsuranceCompanyFK]" + (insuranceCompanyFK.ToLower() == "null" ? " IS NULL" : " = " + insuranceCompanyFK) + " and [InsurancePlanFK]" + (insurancePlanFK.ToLower() == "null" ? " IS NULL" : " = " + insurancePlanFK) + " and [BenefitTypeFK]" + (benefitTypeFK.ToLower() == "null" ? " IS NULL" : " = " + benefitTypeFK) + " and [FrequencyFK]" + (frequencyFK.ToLower() == "null" ? " IS NULL" : " = " + frequencyFK) + " and isnull(isDeleted,0) = 0"
             ));
         }
                 

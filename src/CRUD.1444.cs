@@ -56,8 +56,8 @@ namespace ErpWeb.Services.Models
                 throw new System.Exception("Search String is too big (maximum 50 characters");
             }
 
-            string sql = "SELECT * FROM [Expertises]  WHERE [EmployeeFK] = " + EmployeeID +
-                " AND [CheckedInFK] = " + CheckedInFK + " AND (NOT IsDeleted = 1) AND [Notes] LIKE '%' + ISNULL(" + Utils.SingleQuotesExceptNull(strSearch) + ", '') + '%'";
+            string sql = "SELECT * FROM [Expertises]  WHERE [EmployeeFK]" + (EmployeeID.ToLower() == "null" ? " IS NULL" : " = " + EmployeeID) +
+                " AND [CheckedInFK]" + (CheckedInFK.ToLower() == "null" ? " IS NULL" : " = " + CheckedInFK) + " AND (NOT IsDeleted = 1) AND [Notes] LIKE '%' + ISNULL(" + Utils.SingleQuotesExceptNull(strSearch) + ", '') + '%'";
  
             dr = await Utils.V(sql);
 

@@ -39,7 +39,7 @@ namespace ErpWeb.Services.Models
                 "SELECT NotificationSmsQueue.EntryID, NotificationSmsQueue.* , SmsTemplate.GroupFK " +
                 "FROM NotificationSmsQueue INNER JOIN SmsTemplate " +
                 "ON NotificationSmsQueue.SmsTemplateFK = SmsTemplate.EntryID " +
-                "WHERE PhoneNos = '" + ph + "' AND SmsTemplateFK = " + SmsTemplateFK +
+                "WHERE PhoneNos = '" + ph + "' AND SmsTemplateFK" + (SmsTemplateFK.ToLower() == "null" ? " IS NULL" : " = " + SmsTemplateFK) +
                 " AND EffectiveDateSchedule = '" + dt + "'");
             return DTO.NotifySms(R);
         }

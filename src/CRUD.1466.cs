@@ -60,7 +60,7 @@ public static async Task<List<PayHistoryRemitted>> PayHistoryRemitted(string Amo
         throw new Exception("date entry is not valid date");
     }
 
-    var x = await Utils.V("select * from PayHistoryRemitted where AmountRemitted = " + AmountRemitted + " and CreatedOn = " + CreatedOn);
+    var x = await Utils.V("select * from PayHistoryRemitted where AmountRemitted" + (AmountRemitted.ToLower() == "null" ? " IS NULL" : " = " + AmountRemitted) + " and CreatedOn" + (CreatedOn.ToLower() == "null" ? " IS NULL" : " = " + CreatedOn));
     return DTO.PayHistoryRemitted(x);
 }
 public static async Task<List<PayHistoryRemitted>> PayHistoryRemitted(string filter, int page, int pageSize)

@@ -52,7 +52,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("Increment value must be INT (a whole number data type)");
             }
 
-            var rs = await Utils.V(@"SELECT * FROM [dbo].[PayHistoryRemittance] pyr WHERE pyr.[EmployeeFK] = " + Search + @" AND pyr.[PayYear] >= " + YearFrom + @" AND pyr.[PayMonth] >= " + MonthFrom + @" AND pyr.[PayYear] <= " + YearTo + @" AND pyr.[PayMonth] <= " + MonthTo + @" ORDER BY pyr.[PayYear] DESC OFFSET 0 ROWS FETCH NEXT " + Increment + @" ROWS ONLY");
+            var rs = await Utils.V(@"SELECT * FROM [dbo].[PayHistoryRemittance] pyr WHERE pyr.[EmployeeFK]" + (Search.ToLower() == "null" ? " IS NULL" : " = " + Search) + @" AND pyr.[PayYear] >= " + YearFrom + @" AND pyr.[PayMonth] >= " + MonthFrom + @" AND pyr.[PayYear] <= " + YearTo + @" AND pyr.[PayMonth] <= " + MonthTo + @" ORDER BY pyr.[PayYear] DESC OFFSET 0 ROWS FETCH NEXT " + Increment + @" ROWS ONLY");
             return DTO.PayHistoryRemittance(rs);
         }
 

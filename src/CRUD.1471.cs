@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
             if (payItemFK.ToLower() != "null" && !int.TryParse(payItemFK, out tmpInt)) throw new Exception("PayItemFK must be numeric or the value 'null'.");
             if (payItemScheduleFK.ToLower() != "null" && !int.TryParse(payItemScheduleFK, out tmpInt)) throw new Exception("PayItemScheduleFK must be numeric or the value 'null'.");
             if (payGradeAmountFK.ToLower() != "null" && !int.TryParse(payGradeAmountFK, out tmpInt)) throw new Exception("PayGradeAmountFK must be numeric or the value 'null'.");
-            SqlDataReader DT = await V(@"select * FROM PayHistoryStagingView WHERE pYear = " + year + " AND pMonth = " + month + " AND PayItemFK = " + payItemFK + " AND PayItemScheduleFK = " + payItemScheduleFK + " AND PayGradeAmountFK = " + payGradeAmountFK);
+            SqlDataReader DT = await V(@"select * FROM PayHistoryStagingView WHERE pYear" + (year.ToLower() == "null" ? " IS NULL" : " = " + year) + " AND pMonth" + (month.ToLower() == "null" ? " IS NULL" : " = " + month) + " AND PayItemFK" + (payItemFK.ToLower() == "null" ? " IS NULL" : " = " + payItemFK) + " AND PayItemScheduleFK" + (payItemScheduleFK.ToLower() == "null" ? " IS NULL" : " = " + payItemScheduleFK) + " AND PayGradeAmountFK" + (payGradeAmountFK.ToLower() == "null" ? " IS NULL" : " = " + payGradeAmountFK));
             return (DTO.PayHistoryStaging(DT));
         }
     }

@@ -40,7 +40,7 @@ namespace ErpWeb.Services.Models
 
             if (exceptionDate.ToLower() != "null" && !DateTime.TryParse(exceptionDate, out DateTime date)) throw new System.Exception("Invalid ExceptionDate value.");
 
-            return DTO.TaxFilingProcessingException(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [TaxFilingProcessingException] WHERE TaxFilingFK = " + taxFilingFK + " AND TaxFilingProcessingFK = " + taxFilingProcessingFK + " AND ExceptionDate = " + exceptionDate));
+            return DTO.TaxFilingProcessingException(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [TaxFilingProcessingException] WHERE TaxFilingFK" + (taxFilingFK.ToLower() == "null" ? " IS NULL" : " = " + taxFilingFK) + " AND TaxFilingProcessingFK" + (taxFilingProcessingFK.ToLower() == "null" ? " IS NULL" : " = " + taxFilingProcessingFK) + " AND ExceptionDate" + (exceptionDate.ToLower() == "null" ? " IS NULL" : " = " + exceptionDate)));
         }
 
         public static async Task<List<TaxRegistrationProcessing>> CreateTaxRegistrationProcessing(TaxRegistrationProcessing item)

@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception("isDeleted is numeric only.");
             }
-            SqlDataReader dr = await Utils.V("select * from ServiceAffidavitRecipient where ChannelId=" + channeId + " and EntryID=isnull(" + serviceRecipientId + ", EntryID) and ServiceId=isnull(" + serviceId + ", ServiceId) and ServiceStatusId=isnull(" + serviceStatusId + ", ServiceStatusId) and StatusDetailsId=isnull(" + statusDetailsId + ", StatusDetailsId) and CreatedBy=isnull(" + createdBy + ", CreatedBy) and IsDeleted=isnull(" + isDeleted + ", IsDeleted) ");
+            SqlDataReader dr = await Utils.V("select * from ServiceAffidavitRecipient where ChannelId" + (channeId.ToLower() == "null" ? " IS NULL" : "=" + channeId) + " and EntryID=isnull(" + serviceRecipientId + ", EntryID) and ServiceId=isnull(" + serviceId + ", ServiceId) and ServiceStatusId=isnull(" + serviceStatusId + ", ServiceStatusId) and StatusDetailsId=isnull(" + statusDetailsId + ", StatusDetailsId) and CreatedBy=isnull(" + createdBy + ", CreatedBy) and IsDeleted=isnull(" + isDeleted + ", IsDeleted) ");
             return DTO.AffidavitRecipient(dr);
         }
 

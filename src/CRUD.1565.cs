@@ -154,12 +154,12 @@ namespace ErpWeb.Services.Models
                 throw new Exception("Invalid DueDate input");
 
             SqlDataReader r = await V("SELECT * FROM BillBoardBooking "
-                + " WHERE BillBoardRateFK=" + BillBoardRateFK
-                + " AND CustomerFK=" + CustomerFK
-                + " AND AddressLocationFK=" + AddressLocationFK
-                + " AND DisplayStartDate=" + DisplayStartDate
-                + " AND DisplayEndDate=" + DisplayEndDate
-                + " AND DueDate=" + DueDate);
+                + " WHERE BillBoardRateFK" + (BillBoardRateFK.ToLower() == "null" ? " IS NULL" : "=" + BillBoardRateFK)
+                + " AND CustomerFK" + (CustomerFK.ToLower() == "null" ? " IS NULL" : "=" + CustomerFK)
+                + " AND AddressLocationFK" + (AddressLocationFK.ToLower() == "null" ? " IS NULL" : "=" + AddressLocationFK)
+                + " AND DisplayStartDate" + (DisplayStartDate.ToLower() == "null" ? " IS NULL" : "=" + DisplayStartDate)
+                + " AND DisplayEndDate" + (DisplayEndDate.ToLower() == "null" ? " IS NULL" : "=" + DisplayEndDate)
+                + " AND DueDate" + (DueDate.ToLower() == "null" ? " IS NULL" : "=" + DueDate));
             return DTO.BillBoardBooking(r);
         }
     }

@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("سند بانکی موردنظر یافت نشد");
             }
             SqlDataReader dr = await Utils.GetDataReaderAsync("Select * FROM InvoiceItemAttachment " +
-                "WHERE InvoiceID=" + invoiceID +
+                "WHERE InvoiceID" + (invoiceID.ToLower() == "null" ? " IS NULL" : "=" + invoiceID) +
                 " AND EntryID IN (0" + SingleQuotesExceptNull(idFilter));
             return DTO.InvoiceItemAttachment(dr);
         }

@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception("Invalid Data.");
             }
-            SqlDataReader result = await Utils.V("Select * From BillProcess Where IsDeleted=0 And PCP=" + PeriodFK + " And Mill=" + CompanyFK + " And Buyer=" + PartyFK);
+            SqlDataReader result = await Utils.V("Select * From BillProcess Where IsDeleted=0 And PCP" + (PeriodFK.ToLower() == "null" ? " IS NULL" : "=" + PeriodFK) + " And Mill" + (CompanyFK.ToLower() == "null" ? " IS NULL" : "=" + CompanyFK) + " And Buyer" + (PartyFK.ToLower() == "null" ? " IS NULL" : "=" + PartyFK));
             return DTO.BillProcess(result);
         }
 

@@ -204,7 +204,7 @@ namespace ErpWeb.Services.Models
             if(TaxAuthorityFK.ToLower() != "null" && !int.TryParse(TaxAuthorityFK, out EntryID)) throw new Exception("invalid TaxAuthorityFK");
             
             return DTO.CorporateTaxClassification(
-                await Utils.V("SELECT * FROM CorporateTaxClassification a WHERE a.CorporateFK = " + CorporateFK + " AND a.TaxClassificationFK = " + TaxClassificationFK + " AND a.TaxAuthorityFK = " + TaxAuthorityFK));
+                await Utils.V("SELECT * FROM CorporateTaxClassification a WHERE a.CorporateFK" + (CorporateFK.ToLower() == "null" ? " IS NULL" : " = " + CorporateFK) + " AND a.TaxClassificationFK" + (TaxClassificationFK.ToLower() == "null" ? " IS NULL" : " = " + TaxClassificationFK) + " AND a.TaxAuthorityFK" + (TaxAuthorityFK.ToLower() == "null" ? " IS NULL" : " = " + TaxAuthorityFK)));
         }
     
     }

@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("FIELD_WHERE_MAX_LENGTH_IS_250_CHARACTERS");
 
             var dt = await Utils.V(
-                "SELECT * FROM StaffLoanRequestAttachment WHERE EntryID=" + _EntryID +
+                "SELECT * FROM StaffLoanRequestAttachment WHERE EntryID" + (_EntryID.ToLower() == "null" ? " IS NULL" : "=" + _EntryID) +
                 " AND " + Utils.SingleQuotesExceptNull(_Where));
             return DTO.StaffLoanRequestAttachment(dt);
         }

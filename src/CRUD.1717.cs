@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
                 throw new System.Exception("dUpdatedOnFrom is of a wrong format.");
             }
 
-            loSqlDataReader = await MyCode.Utils.V("SELECT * FROM EmployeeCv WHERE EmployeeCvFK=" + cEmployeeCvFKFrom + " AND UpdatedOn>='" + dUpdatedOnFrom + "'");
+            loSqlDataReader = await MyCode.Utils.V("SELECT * FROM EmployeeCv WHERE EmployeeCvFK" + (cEmployeeCvFKFrom.ToLower() == "null" ? " IS NULL" : "=" + cEmployeeCvFKFrom) + " AND UpdatedOn>='" + dUpdatedOnFrom + "'");
 
             return DTO.EmployeeCv(loSqlDataReader);
         }

@@ -133,9 +133,9 @@ namespace ErpWeb.Services.Models
             if (dateStarted.ToLower() != "null" && !DateTime.TryParse(dateStarted, out dateValue))
                 throw new Exception("The start date is not valid.");
 
-            SqlDataReader r = await Utils.V("SELECT * FROM EmployeePencom WHERE EmployeeFK=" + employeeFK
-                                            + " AND PencomManagerFK=" + pencomManagerFK
-                                            + " AND DateStarted=" + dateStarted);
+            SqlDataReader r = await Utils.V("SELECT * FROM EmployeePencom WHERE EmployeeFK" + (employeeFK.ToLower() == "null" ? " IS NULL" : "=" + employeeFK)
+                                            + " AND PencomManagerFK" + (pencomManagerFK.ToLower() == "null" ? " IS NULL" : "=" + pencomManagerFK)
+                                            + " AND DateStarted" + (dateStarted.ToLower() == "null" ? " IS NULL" : "=" + dateStarted));
             return DTO.EmployeePencom(r);
         }
 

@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
             if (startDate.ToLower() != "null" && !DateTime.TryParse(startDate, out date))
                 throw new Exception("startDate required DateTime");
             System.Data.SqlClient.SqlDataReader dr;
-            dr = await Utils.V("SELECT * FROM [EmployeePreviousWorkHistory] WHERE EmployeePreviousWorkHistoryFK = " + EmployeePreviousWorkHistoryFK + " AND subCondition = " + subCondition + " AND CreatedOn >= '" + startDate + "'");
+            dr = await Utils.V("SELECT * FROM [EmployeePreviousWorkHistory] WHERE EmployeePreviousWorkHistoryFK" + (EmployeePreviousWorkHistoryFK.ToLower() == "null" ? " IS NULL" : " = " + EmployeePreviousWorkHistoryFK) + " AND subCondition" + (subCondition.ToLower() == "null" ? " IS NULL" : " = " + subCondition) + " AND CreatedOn >= '" + startDate + "'");
             return DTO.EmployeePreviousWorkHistory(dr);
         }
 

@@ -181,7 +181,7 @@ namespace ErpWeb.Services.Models
             SqlDataReader drd = await Utils.V(@"
                 SELECT *
 	                FROM dbo.EmployeeTerminated EntryID
-	                WHERE EntryID=" + strWhere);
+	                WHERE EntryID" + (strWhere.ToLower() == "null" ? " IS NULL" : "=" + strWhere));
             return DTO.EmployeeTerminated(drd);
         } 
         #endregion

@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception(Resources.MsgInvalidGLTransRecurringName);
             }
-            SqlDataReader sr = await Utils.V("SELECT * FROM GLTransRecurring WHERE Id = " + SearchKey + " And EntryId = " + FromDate);
+            SqlDataReader sr = await Utils.V("SELECT * FROM GLTransRecurring WHERE Id" + (SearchKey.ToLower() == "null" ? " IS NULL" : " = " + SearchKey) + " And EntryId" + (FromDate.ToLower() == "null" ? " IS NULL" : " = " + FromDate));
             return DTO.GLTransRecurring(sr);
         }
 

@@ -33,8 +33,8 @@ namespace ErpWeb.Services.Models {
                 + " FROM dbo.Hospital "
                 + "   WHERE EntryID IN (  "
                 + "     SELECT CRM.HospitalFK FROM dbo.Customer_At_Hospital AS CRM "
-                + "       WHERE CRM.AccountManagerFK = " + AEntryID +
-                "           AND CRM.MarketManagerFK  = " + MEntryID +
+                + "       WHERE CRM.AccountManagerFK" + (AEntryID.ToLower() == "null" ? " IS NULL" : " = " + AEntryID) +
+                "           AND CRM.MarketManagerFK" + (MEntryID.ToLower() == "null" ? " IS NULL" : "  = " + MEntryID) +
                 ")");
             return DTO.Hospital(dr);
         }

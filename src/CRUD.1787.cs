@@ -42,8 +42,8 @@ namespace ErpWeb.Services.Models
 
             return DTO.InspectionTeamAgent(
                     await Utils.V(
-                        "SELECT * FROM [dbo].[InspectionTeamAgent] WHERE InspectionFK = " + team
-                        + " AND EmployeeFK = " + employee
+                        "SELECT * FROM [dbo].[InspectionTeamAgent] WHERE InspectionFK" + (team.ToLower() == "null" ? " IS NULL" : " = " + team)
+                        + " AND EmployeeFK" + (employee.ToLower() == "null" ? " IS NULL" : " = " + employee)
                         + " AND DateStarted = '" + dateStarted + "'"
                     )
                 );

@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception( "Invalid date." );
             }
 
-            return DTO.InspectionTeamStaff( await Utils.V( "SELECT * FROM dbo.InspectionTeamStaff WHERE ParentID = " + parentID + " AND StaffID = " + staffID + " AND CreatedOn >= '" + onDate + "' ORDER BY EntryID" ) );
+            return DTO.InspectionTeamStaff( await Utils.V( "SELECT * FROM dbo.InspectionTeamStaff WHERE ParentID" + (parentID.ToLower() == "null" ? " IS NULL" : " = " + parentID) + " AND StaffID" + (staffID.ToLower() == "null" ? " IS NULL" : " = " + staffID) + " AND CreatedOn >= '" + onDate + "' ORDER BY EntryID" ) );
         }
 
         public static async Task<List<InspectionTeamStaff>> InspectionTeamStaffByField( string filter, string field, int value, int page, int record )

@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
 					{
 						throw new Exception("Invalid key value");
 					}
-					data = await Utils.V("SELECT * FROM ERP.BiometricFinger WHERE [EntryID] = " + key);
+					data = await Utils.V("SELECT * FROM ERP.BiometricFinger WHERE [EntryID]" + (key.ToLower() == "null" ? " IS NULL" : " = " + key));
 					return DTO.BiometricFinger(data);
 				}
 				catch (Exception e)

@@ -52,7 +52,7 @@ namespace ErpWeb.Services.Models
             if (param2.ToLower() != "null" && !int.TryParse(param2, out tmp)) throw new Exception("Invalid owner type");
             if (param3.ToLower() != "null" && !int.TryParse(param3, out tmp)) throw new Exception("Invalid site");
 
-            var reader = await Utils.V("select * from InvoiceProcessingAction where AuthorityType = \'" + param1 + "\' and WorkflowEntryID = " + param2 + " and IsApprove = " + param3);
+            var reader = await Utils.V("select * from InvoiceProcessingAction where AuthorityType = \'" + param1 + "\' and WorkflowEntryID" + (param2.ToLower() == "null" ? " IS NULL" : " = " + param2) + " and IsApprove" + (param3.ToLower() == "null" ? " IS NULL" : " = " + param3));
             return DTO.InvoiceProcessingAction(reader);
         }
 

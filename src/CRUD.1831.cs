@@ -165,7 +165,7 @@ namespace ErpWeb.Services.Models
 				throw new Exception("002314|736255");
 			if(PayGradeFK.ToLower() != "null" && !int.TryParse(PayGradeFK, out int zz))
 				throw new Exception("002314|719841");
-			using (var reader = await Utils.V("SELECT * FROM [LeaveEntitlement] WITH (NOLOCK) WHERE [LeaveTypeFK] = " + LeaveTypeFK + " AND [PayGradeFK] = " + PayGradeFK))
+			using (var reader = await Utils.V("SELECT * FROM [LeaveEntitlement] WITH (NOLOCK) WHERE [LeaveTypeFK]" + (LeaveTypeFK.ToLower() == "null" ? " IS NULL" : " = " + LeaveTypeFK) + " AND [PayGradeFK]" + (PayGradeFK.ToLower() == "null" ? " IS NULL" : " = " + PayGradeFK)))
 			{
 				return DTO.LeaveEntitlement(reader);
 			}

@@ -40,8 +40,8 @@ namespace ErpWeb.Services.Models
             { throw new Exception(@" KeyWord needs to be passed as Null or less than 500 Characters. Jump to  line #167 in WebApi.ErpApi.LicensedActivity.cs and remove the 500 char limit if this is not a bug. "); }
 
             SqlDataReader mySqlDataReader = await ErpWeb.Services.MyCode.Utils.V(@" SELECT * FROM LicensedActivity 
-	WHERE LicensedActivityTypeFK=" + LicensedActivityType_ss + @"
-	AND  LicensedCustomerIdOrName=" + LicensedCustomerIdOrName + @"
+	WHERE LicensedActivityTypeFK" + (LicensedActivityType_ss.ToLower() == "null" ? " IS NULL" : "=" + LicensedActivityType_ss) + @"
+	AND  LicensedCustomerIdOrName" + (LicensedCustomerIdOrName.ToLower() == "null" ? " IS NULL" : "=" + LicensedCustomerIdOrName) + @"
 	AND  CONTAINS((ActivitySummary,ActivityDetails, LicensedCustomerId,LicensedCustomerName), " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(KeyWords));
             return DTO.LicensedActivity(mySqlDataReader);
 

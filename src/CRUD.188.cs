@@ -66,7 +66,7 @@ namespace ErpWeb.Services.Models
             if (CreatedBy.ToLower() != "null" && !int.TryParse(CreatedBy, out a))
                 throw new Exception("Invalid CreatedBy");
 
-            sR = await Utils.V("SELECT * FROM BiometricIrisProcessingAction Where BiometricIrisProcessingActionID = " + BiometricIrisProcessingActionID + " AND BiometircIrisProcessingExceptionFK = " + BiometircIrisProcessingExceptionFK + " AND CreatedBy = " + CreatedBy);
+            sR = await Utils.V("SELECT * FROM BiometricIrisProcessingAction Where BiometricIrisProcessingActionID" + (BiometricIrisProcessingActionID.ToLower() == "null" ? " IS NULL" : " = " + BiometricIrisProcessingActionID) + " AND BiometircIrisProcessingExceptionFK" + (BiometircIrisProcessingExceptionFK.ToLower() == "null" ? " IS NULL" : " = " + BiometircIrisProcessingExceptionFK) + " AND CreatedBy" + (CreatedBy.ToLower() == "null" ? " IS NULL" : " = " + CreatedBy));
 
             return DTO.BiometricIrisProcessingAction(sR);
         }

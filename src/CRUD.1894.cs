@@ -164,7 +164,7 @@ namespace ErpWeb.Services.Models
             FROM [MissingVehicleReport1] T1 WITH (NOLOCK)
             LEFT OUTER JOIN [Vehicle1] A1 WITH (NOLOCK) ON A1.[EntryID] = T1.[VehicleFK] 
             LEFT OUTER JOIN [Employee1] A2 WITH (NOLOCK) ON A2.[EntryID] = T1.[ReportedBy] 
- WHERE T1.[VehicleFK] = " + parVehicleFK + " AND T1.[ReportedBy] = " + parReportedBy + " AND T1.[MissingDate] between '" + parMinMissingDate + "' AND '" + parMaxMissingDate + @"' 
+ WHERE T1.[VehicleFK]" + (parVehicleFK.ToLower() == "null" ? " IS NULL" : " = " + parVehicleFK) + " AND T1.[ReportedBy]" + (parReportedBy.ToLower() == "null" ? " IS NULL" : " = " + parReportedBy) + " AND T1.[MissingDate] between '" + parMinMissingDate + "' AND '" + parMaxMissingDate + @"' 
             FOR JSON AUTO, INCLUDE_NULL_VALUES");
             var result = DTO.MissingVehicleReport(dr);
             return result;

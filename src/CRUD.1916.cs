@@ -199,8 +199,8 @@ namespace ErpWeb.Services.Models
             if (LocationName.ToLower() != "null" && LocationName.Length > 150)
                 throw new Exception("LocationName is too long");
 
-            SqlDataReader DR = await V("SELECT * FROM NoncorporateLocation WHERE NoncorporateFK=" + NoncorporateFK
-                + " AND AddressLocationFK=" + AddressLocationFK + " AND DateOccupied='" + DateOccupied
+            SqlDataReader DR = await V("SELECT * FROM NoncorporateLocation WHERE NoncorporateFK" + (NoncorporateFK.ToLower() == "null" ? " IS NULL" : "=" + NoncorporateFK)
+                + " AND AddressLocationFK" + (AddressLocationFK.ToLower() == "null" ? " IS NULL" : "=" + AddressLocationFK) + " AND DateOccupied='" + DateOccupied
                 + "' AND LocationName=" + SingleQuotesExceptNull(LocationName) + " AND IsDeleted=0");
             return DTO.NoncorporateLocation(DR);
         }

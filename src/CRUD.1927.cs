@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
 
             SqlDataReader dr = await Utils.V(
                 "SELECT * FROM [Objects] WHERE [ObjectsName] LIKE '%' + " + Utils.SingleQuotesExceptNull(search) + " + '%' COLLATE Latin1_General_CI_AI" +
-                " AND [PartID] = " + partID +
+                " AND [PartID]" + (partID.ToLower() == "null" ? " IS NULL" : " = " + partID) +
                 " ORDER BY [ObjectsName]");
             return DTO.Objects(dr);
         }

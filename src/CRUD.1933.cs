@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("Invalid EntryID!");
             }
 
-            return DTO.ParkingLocation(await MyCode.Utils.V("SELECT * FROM [dbo].[vParkingLocation] WHERE EntryID = " + EntryID));
+            return DTO.ParkingLocation(await MyCode.Utils.V("SELECT * FROM [dbo].[vParkingLocation] WHERE EntryID" + (EntryID.ToLower() == "null" ? " IS NULL" : " = " + EntryID)));
         }
 
         public static async Task<List<ParkingLocation>> GetParkingLocations(string Search, int Page, int PageSize)

@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
         {
             if (PollQuestionFK.ToLower() != "null" && !int.TryParse(PollQuestionFK, out int i)) throw new Exception("Please inter a number or Null into the [PollQuestionFK] field!");
             if (PollAnswer.ToLower() != "null" && !int.TryParse(PollAnswer, out int j)) throw new Exception("Please inter a number or Null into the [PollAnswer] field!");
-            SqlDataReader dr = await MyCode.Utils.V(@"SELECT EntryID, PollQuestionFK, PollAnswer, IsActive, IsDeleted, CreatedBy, CreatedOn, UpdatedBy, UpdatedOn FROM Tbl_Poll_Answer_Option WHERE isDeleted = 0 and PollQuestionFK = " + PollQuestionFK + " AND PollAnswer = " + PollAnswer);
+            SqlDataReader dr = await MyCode.Utils.V(@"SELECT EntryID, PollQuestionFK, PollAnswer, IsActive, IsDeleted, CreatedBy, CreatedOn, UpdatedBy, UpdatedOn FROM Tbl_Poll_Answer_Option WHERE isDeleted = 0 and PollQuestionFK" + (PollQuestionFK.ToLower() == "null" ? " IS NULL" : " = " + PollQuestionFK) + " AND PollAnswer" + (PollAnswer.ToLower() == "null" ? " IS NULL" : " = " + PollAnswer));
             return DTO.PollAnswerOption(dr);
         }
 

@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
         {
             if (PollFK.ToLower() != "null" && !int.TryParse(PollFK, out _))
                 throw new Exception("Invalid Foreign Key value");
-            SqlDataReader myReader = await V("SELECT * from ErpWeb_Services.PollQuestion where isnull(IsDeleted,0)=0 and PollFK=" + PollFK);
+            SqlDataReader myReader = await V("SELECT * from ErpWeb_Services.PollQuestion where isnull(IsDeleted,0)=0 and PollFK" + (PollFK.ToLower() == "null" ? " IS NULL" : "=" + PollFK));
             return DTO.PollQuestion(myReader);
         }
 

@@ -51,7 +51,7 @@ namespace ErpWeb.Services.Models
 
             var tmpReader = await Utils.V("SELECT [EntryID],[ProjectFK],[ReportingFrequencyFK],[ReportTo],[CreatedBy],[CreatedOn],[UpdatedBy],[UpdatedOn],[IsDeleted] " +
                                           "FROM [ProjectReportCC] " +
-                                          "WHERE [Dossier] LIKE " + Utils.SingleQuotesExceptNull(q) + " AND [ReportingFrequencyFK] = " + rc);
+                                          "WHERE [Dossier] LIKE " + Utils.SingleQuotesExceptNull(q) + " AND [ReportingFrequencyFK]" + (rc.ToLower() == "null" ? " IS NULL" : " = " + rc));
 
             return DTO.Project(tmpReader);
         }

@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
             SqlDataReader oSDR = await Utils.V(
                                              global::A.OTWB.B(2011838) + strFirstFK +
                                              global::A.OTWB.B(2011230) + strSecondFK +
-                                             " AND ActionBy = " + strActionBy +
+                                             " AND ActionBy" + (strActionBy.ToLower() == "null" ? " IS NULL" : " = " + strActionBy) +
                                              global::A.OTWB.B(1494544) + strDate
                                             );
 

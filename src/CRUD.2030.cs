@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
             if (EntryID.ToLower() != "null" && !int.TryParse(EntryID, out i)) throw new Exception("Not valid EntryID");
             if (Notes.ToLower() != "null" && Notes.Length > 250) throw new Exception("Notes exceed max length");
 
-            SqlDataReader RDR = await Utils.V("SELECT * FROM ShipmentAttachment (NOLOCK) WHERE EntryID = " + EntryID + " OR Notes = " + Utils.SingleQuotesExceptNull(Notes));
+            SqlDataReader RDR = await Utils.V("SELECT * FROM ShipmentAttachment (NOLOCK) WHERE EntryID" + (EntryID.ToLower() == "null" ? " IS NULL" : " = " + EntryID) + " OR Notes = " + Utils.SingleQuotesExceptNull(Notes));
             return DTO.ShipmentAttachment(RDR);
         }
 

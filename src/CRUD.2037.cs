@@ -51,7 +51,7 @@ namespace ErpWeb.Services.Models
             if (ConversationsEntryID.ToLower() != "null" && !int.TryParse(ConversationsEntryID, out Val)) throw new Exception($@"Invalid value for {nameof(ConversationsEntryID)} in Query String");
             if (UserEntryID.ToLower() != "null" && !int.TryParse(UserEntryID, out Val)) throw new Exception($@"Invalid value for {nameof(UserEntryID)} in Query String");
             if (IsExternal.ToLower() != "null" && !int.TryParse(IsExternal, out Val)) throw new Exception($@"Invalid value for {nameof(IsExternal)} in Query String");
-            SqlDataReader dr = await Utils.V("SELECT * from SkypeParticipants where ConversationsEntryID = " + ConversationsEntryID + " and UserEntryID = " + UserEntryID + " and IsExternal = " + IsExternal);
+            SqlDataReader dr = await Utils.V("SELECT * from SkypeParticipants where ConversationsEntryID" + (ConversationsEntryID.ToLower() == "null" ? " IS NULL" : " = " + ConversationsEntryID) + " and UserEntryID" + (UserEntryID.ToLower() == "null" ? " IS NULL" : " = " + UserEntryID) + " and IsExternal" + (IsExternal.ToLower() == "null" ? " IS NULL" : " = " + IsExternal));
             return DTO.SkypeParticipants(dr);
         }
         public static async Task<List<SkypeParticipants>> SkypeParticipants(string ConversationsEntryID, int UserEntryID, int IsExternal) {

@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
             if (updatedBy.ToLower() != "null" && !int.TryParse(updatedBy, out _)) throw new Exception("updatedBy is not valid");
             if (visit.ToLower() != "null" && !DateTime.TryParse(visit, out _)) throw new Exception("visit is not valid");
 
-            return DTO.StaffLoanRequestProcessing(await Utils.V("SELECT * FROM StaffLoanRequestProcessing WHERE StaffLoanRequest = " + entry + " AND CreatedBy = " + createdBy + " AND ActionBy = " + updatedBy + " AND ViewedOn = " + visit));
+            return DTO.StaffLoanRequestProcessing(await Utils.V("SELECT * FROM StaffLoanRequestProcessing WHERE StaffLoanRequest" + (entry.ToLower() == "null" ? " IS NULL" : " = " + entry) + " AND CreatedBy" + (createdBy.ToLower() == "null" ? " IS NULL" : " = " + createdBy) + " AND ActionBy" + (updatedBy.ToLower() == "null" ? " IS NULL" : " = " + updatedBy) + " AND ViewedOn" + (visit.ToLower() == "null" ? " IS NULL" : " = " + visit)));
         }
         public static async Task<List<StaffLoanRequestProcessing>> StaffLoanRequestProcessing(string condition, int page, int size) { return DTO.StaffLoanRequestProcessing(await Utils.V(ErpWeb.Services.Models.StaffLoanRequestProcessing.ALL(condition, page, size))); }
         public static async Task<List<StaffLoanRequestProcessing>> StaffLoanRequestProcessing(string condition, string fieldName, int fieldValue, int page, int size) { return DTO.StaffLoanRequestProcessing(await Utils.V(ErpWeb.Services.Models.StaffLoanRequestProcessing.ALL(condition, page, size) + " and " + fieldName + " = " + fieldValue.ToString(CultureInfo.InvariantCulture))); }

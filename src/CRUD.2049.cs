@@ -144,8 +144,8 @@ namespace ErpWeb.Services.Models
             if (StartDate.ToLower() != "null" && !int.TryParse(StartDate, out i)) throw new Exception("Invalid StartDate");
 
             System.Data.SqlClient.SqlDataReader dr = await Utils.V(
-                "SELECT * FROM StaffLoanRequestProcessingAction WHERE ProcessingActionFK = "
-                + ProcessingActionFK + " And ActionBy = " + ActionBy + " And StartDate = " + StartDate);
+                "SELECT * FROM StaffLoanRequestProcessingAction WHERE ProcessingActionFK"
+                + (ProcessingActionFK.ToLower() == "null" ? " IS NULL" : " = " + ProcessingActionFK) + " And ActionBy" + (ActionBy.ToLower() == "null" ? " IS NULL" : " = " + ActionBy) + " And StartDate" + (StartDate.ToLower() == "null" ? " IS NULL" : " = " + StartDate));
             return DTO.StaffLoanRequestProcessingAction(dr);
         }
         public static async Task<List<StaffLoanRequestProcessingAction>> StaffLoanRequestProcessingAction(string SortOrder, string FieldName, int FieldValue, int Skip, int Take)

@@ -179,7 +179,7 @@ namespace ErpWeb.Services.Models
             if (p2.ToLower() != "null" && !int.TryParse(p2, out int _)) throw new Exception("Not Allowed");
 
             SqlDataReader r = await ErpWeb.Services.MyCode.Utils.V("select [Id], [Name] from SysMail where Name like '%"
-                + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(p1) + "%' AND IsDeleted=" + p2);
+                + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(p1) + "%' AND IsDeleted" + (p2.ToLower() == "null" ? " IS NULL" : "=" + p2));
 
             //return the result
             return DTO.SysMail(r);

@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
             int id;
             if (EID.ToLower() != "null" && !int.TryParse(EID, out id)) { throw new Exception("Records.Get.InvalidID"); } //not a number
             if (name.ToLower() != "null" && name.Length > 250) { throw new Exception("Records.Get.InvalidName"); } //name length > 250
-            return DTO.TaxAuditComplaintNotesAttachment(await Utils.V("select * from TaxAuditComplaintNotesAttachments where ID=" + EID + " or Name=" + Utils.SingleQuotesExceptNull(name)));
+            return DTO.TaxAuditComplaintNotesAttachment(await Utils.V("select * from TaxAuditComplaintNotesAttachments where ID" + (EID.ToLower() == "null" ? " IS NULL" : "=" + EID) + " or Name=" + Utils.SingleQuotesExceptNull(name)));
 		}
 
 		/* Inserts a TaxAuditComplaintNotesAttachmentType */
