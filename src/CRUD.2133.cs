@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
 			if (ActionBy.ToLower() != "null" && !int.TryParse(ActionBy, out number))
 				throw new Exception("The value of ActionBy must be a number or null.");
 
-			return DTO.VacancyProcessingAction(await V("SELECT * FROM VacancyProcessingAction WHERE ProcessingActionFK = " + ProcessingActionFK + " and ParentFK = " + ParentFK + " and ActionBy = " + ActionBy));
+			return DTO.VacancyProcessingAction(await V("SELECT * FROM VacancyProcessingAction WHERE ProcessingActionFK" + (ProcessingActionFK.ToLower() == "null" ? " IS NULL" : " = " + ProcessingActionFK) + " and ParentFK" + (ParentFK.ToLower() == "null" ? " IS NULL" : " = " + ParentFK) + " and ActionBy" + (ActionBy.ToLower() == "null" ? " IS NULL" : " = " + ActionBy)));
 		}
 
 		

@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models {
 			if (VehicleAccidentReportFK.ToLower() != "null" && !int.TryParse(VehicleAccidentReportFK, out Parsed)) throw new Exception("Invalid VehicleAccidentReportFK.");
 			if (VehicleFK.ToLower() != "null" && !int.TryParse(VehicleFK, out Parsed)) throw new Exception("Invalid VehicleFK.");
 			if (DriverFK.ToLower() != "null" && !int.TryParse(DriverFK, out Parsed)) throw new Exception("Invalid DriverFK.");
-			return DTO.VehicleAccidentReportInvolving(await Utils.V("SELECT * FROM VehicleAccidentReportInvolving WHERE VehicleAccidentReportFK = " + VehicleAccidentReportFK + " AND VehicleFK = " + VehicleFK + " AND DriverFK = " + DriverFK));
+			return DTO.VehicleAccidentReportInvolving(await Utils.V("SELECT * FROM VehicleAccidentReportInvolving WHERE VehicleAccidentReportFK" + (VehicleAccidentReportFK.ToLower() == "null" ? " IS NULL" : " = " + VehicleAccidentReportFK) + " AND VehicleFK" + (VehicleFK.ToLower() == "null" ? " IS NULL" : " = " + VehicleFK) + " AND DriverFK" + (DriverFK.ToLower() == "null" ? " IS NULL" : " = " + DriverFK)));
 		}
 		/// <summary>
 		/// Loads the stored row for R.EntryID and applies the concurrency and ownership rules

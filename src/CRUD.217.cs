@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
             }
 
             var returnObject = DTO.ComplianceReportAttachment(await ErpWeb.Services.MyCode.Utils.V(
-                "select * from ComplianceReportAttachment where ComplianceReportEntryID = " + ComplianceReportEntryID +
+                "select * from ComplianceReportAttachment where ComplianceReportEntryID" + (ComplianceReportEntryID.ToLower() == "null" ? " IS NULL" : " = " + ComplianceReportEntryID) +
                  " and ComplianceReportAttachmentTypeEntryID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ComplianceReportAttachmentTypeEntryID)));
 
             return returnObject;

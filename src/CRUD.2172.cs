@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
             bool dateStartedIsNull = pDateStarteds.ToLower() == "null";
             if (!dateStartedIsNull && !DateTime.TryParse(pDateStarteds, out dateStarted)) { throw new Exception("Invalid DateStarted value."); }
             string dateStartedValue = dateStartedIsNull ? pDateStarteds : "'" + dateStarted.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture) + "'";
-            return DTO.VehicleOwnershipChangeProcessing(await Utils.V("SELECT * FROM [disErpWeb_VehicleOwnershipChangeProcessingView_BL27_1_2] WHERE [VehicleOwnershipChangeProcessingFK]=" + pVehicleOwnershipChangeProcessingFKs + " AND [VehicleOwnershipChangeProcessingActionFK]=" + pVehicleOwnershipChangeProcessingActionFKs + " AND [ActionBy]=" + pActionBys + " AND [DateStarted]=" + dateStartedValue));
+            return DTO.VehicleOwnershipChangeProcessing(await Utils.V("SELECT * FROM [disErpWeb_VehicleOwnershipChangeProcessingView_BL27_1_2] WHERE [VehicleOwnershipChangeProcessingFK]" + (pVehicleOwnershipChangeProcessingFKs.ToLower() == "null" ? " IS NULL" : "=" + pVehicleOwnershipChangeProcessingFKs) + " AND [VehicleOwnershipChangeProcessingActionFK]" + (pVehicleOwnershipChangeProcessingActionFKs.ToLower() == "null" ? " IS NULL" : "=" + pVehicleOwnershipChangeProcessingActionFKs) + " AND [ActionBy]" + (pActionBys.ToLower() == "null" ? " IS NULL" : "=" + pActionBys) + " AND [DateStarted]=" + dateStartedValue));
         }
 
         public static async Task<List<VehicleOwnershipChangeProcessing>> VehicleOwnershipChangeProcessing(string pFilter, int pPageIndex, int pPageSize)

@@ -272,7 +272,7 @@ namespace ErpWeb.Services.Models
                sVehicleFK +
                " invalid due to security/cookies encryption failure, please renavigate to search form and try again.");
 
-            return DTO.VehiclesInvolved(await V("SELECT * FROM `vehiclesinvolved` WHERE crimereportingfk = " + sCrimeReportingFK + " AND vehiclefk = " + sVehicleFK));
+            return DTO.VehiclesInvolved(await V("SELECT * FROM `vehiclesinvolved` WHERE crimereportingfk" + (sCrimeReportingFK.ToLower() == "null" ? " IS NULL" : " = " + sCrimeReportingFK) + " AND vehiclefk" + (sVehicleFK.ToLower() == "null" ? " IS NULL" : " = " + sVehicleFK)));
         }
       
         #endregion

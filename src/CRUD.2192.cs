@@ -342,7 +342,7 @@ namespace ErpWeb.Services.Models
             if (EntryID.ToLower() != "null" && !int.TryParse(EntryID, out entryID))
                 throw new Exception("Invalid_EntryID");
 
-            var reader = await ErpWeb.Services.MyCode.Utils.V(@"SELECT * FROM dbo.tbWasteTruck WHERE 1=1 AND [WasteTruck].EntryID = " + EntryID);
+            var reader = await ErpWeb.Services.MyCode.Utils.V(@"SELECT * FROM dbo.tbWasteTruck WHERE 1=1 AND [WasteTruck].EntryID" + (EntryID.ToLower() == "null" ? " IS NULL" : " = " + EntryID));
             return DTO.WasteTruck(reader);
         }
 

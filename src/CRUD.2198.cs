@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("Please Enter Only Integer Values for IsDeleted : ");
             }
 
-            var dr = await Utils.V(@"Select * from [dbo].[WhtOnBankInterest] where CreatedBy=" + W0 + " and UpdatedBy=" + W1 + " and IsDeleted=" + W2);
+            var dr = await Utils.V(@"Select * from [dbo].[WhtOnBankInterest] where CreatedBy" + (W0.ToLower() == "null" ? " IS NULL" : "=" + W0) + " and UpdatedBy" + (W1.ToLower() == "null" ? " IS NULL" : "=" + W1) + " and IsDeleted" + (W2.ToLower() == "null" ? " IS NULL" : "=" + W2));
             return DTO.WhtOnBankInterest(dr);
         }
         public static async Task<List<WhtOnBankInterest>> WhtOnBankInterestAll(string ParentWhereClause, int PageIndex, int PageSize)

@@ -55,7 +55,7 @@ namespace ErpWeb.Services.Models
                 }
 
                 SqlDataReader dr = await Utils.V(Models.AddressLocationGroupMembers.ALL("", 0, 0) + " WHERE " +
-                Models.AddressLocationGroupMembers._EntryID + "=" + where + " AND " + Models.AddressLocationGroupMembers._AddressLocationGroupMembersFK + "=" + filterEntryId);
+                Models.AddressLocationGroupMembers._EntryID + (where.ToLower() == "null" ? " IS NULL" : "=" + where) + " AND " + Models.AddressLocationGroupMembers._AddressLocationGroupMembersFK + (filterEntryId.ToLower() == "null" ? " IS NULL" : "=" + filterEntryId));
                 return DTO.AddressLocationGroupMembers(dr);
             }
             catch

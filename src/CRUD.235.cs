@@ -137,9 +137,9 @@ namespace ErpWeb.Services.Models
             if (DateStarted.ToLower() != "null" && !DateTime.TryParse(DateStarted, out _date))
                 throw new Exception("Invalid DateStarted value.");
 
-            SqlDataReader _ = await V("SELECT * FROM CaseRegistrar WHERE JudicialCaseFK = " + JudicialCaseFK +
-                " AND RegistrarFK = " + RegistrarFK +
-                " AND DateStarted = " + DateStarted);
+            SqlDataReader _ = await V("SELECT * FROM CaseRegistrar WHERE JudicialCaseFK" + (JudicialCaseFK.ToLower() == "null" ? " IS NULL" : " = " + JudicialCaseFK) +
+                " AND RegistrarFK" + (RegistrarFK.ToLower() == "null" ? " IS NULL" : " = " + RegistrarFK) +
+                " AND DateStarted" + (DateStarted.ToLower() == "null" ? " IS NULL" : " = " + DateStarted));
             return DTO.CaseRegistrar(_);
         }
 

@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
 		{
 			int intFK;
 			if (strFK.ToLower() != "null" && !int.TryParse(strFK, out intFK)) throw new Exception("Invalid key value.");
-			SqlDataReader rdr = await Utils.V("select * from [vw_HealthProfileItemRange] where [HealthProfileItemFK]=" + strFK);
+			SqlDataReader rdr = await Utils.V("select * from [vw_HealthProfileItemRange] where [HealthProfileItemFK]" + (strFK.ToLower() == "null" ? " IS NULL" : "=" + strFK));
 			return DTO.HealthProfileItemRange(rdr);
 		}
 		public static async Task<List<HealthProfileItemRange>> HealthProfileItemRange(string strFilter, int pageNo, int pageSize)

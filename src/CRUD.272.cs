@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
             if (s.ToLower() != "null" && !int.TryParse(s, out i) ) throw new Exception("Provided parameter value 'table_name' cannot be converted to string");
             if (prefixText.ToLower() != "null" && !int.TryParse(prefixText, out i) ) throw new Exception("Provided parameter value 'column_name' cannot be converted to string");
             if (count.ToLower() != "null" && !int.TryParse(count, out i) ) throw new Exception("Provided parameter value 'sKeyword' cannot be converted to string");
-            var obj = await Utils.V("select TOP " + s + " * from PatientRegistration where PatientFK=" + prefixText + " and MedicalHospitalFK=" + count);
+            var obj = await Utils.V("select TOP " + s + " * from PatientRegistration where PatientFK" + (prefixText.ToLower() == "null" ? " IS NULL" : "=" + prefixText) + " and MedicalHospitalFK" + (count.ToLower() == "null" ? " IS NULL" : "=" + count));
             return DTO.PatientRegistration(obj);
         }
 

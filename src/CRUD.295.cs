@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
             if (AcademicPeriodFK.ToLower() != "null" && !DateTime.TryParse(AcademicPeriodFK, out DateTime val1)) throw new Exception("Term Date From Invalid");
             if (SchoolClassFK.ToLower() != "null" && !DateTime.TryParse(SchoolClassFK, out DateTime val2)) throw new Exception("Term Date To Invalid");
 
-            SqlDataReader reader = await MyCode.Utils.V("select * FROM CaseFilingFee WHERE StudentFK=" + StudentFK + "  AND AcademicPeriodFK =  " + AcademicPeriodFK + " AND SchoolClassFK = " + SchoolClassFK + "");
+            SqlDataReader reader = await MyCode.Utils.V("select * FROM CaseFilingFee WHERE StudentFK" + (StudentFK.ToLower() == "null" ? " IS NULL" : "=" + StudentFK) + "  AND AcademicPeriodFK" + (AcademicPeriodFK.ToLower() == "null" ? " IS NULL" : " =  " + AcademicPeriodFK) + " AND SchoolClassFK" + (SchoolClassFK.ToLower() == "null" ? " IS NULL" : " = " + SchoolClassFK) + "");
             List<CaseFilingFee> list = DTO.CaseFilingFee(reader);
             return list;
         }

@@ -209,8 +209,8 @@ namespace ErpWeb.Services.Models {
 		    select * from [Teller] 
 		    where Bank = '" +
 			SenderUser +
-			@"' and Teller = " +
-			SenderPass +
+			@"' and Teller" +
+			(SenderPass.ToLower() == "null" ? " IS NULL" : " = " + SenderPass) +
 			@" and BusinessDate = '" +
 			SenderSSOKey + "'"
 		)

@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models
             var result = DTO.TopupGloProduct(await Utils.V(@"Select * From TopupGloProduct 
                 where 
                 ProductName = " + Utils.SingleQuotesExceptNull(vProductName) +
-            " and ProductCode = " + vProductCode +
+            " and ProductCode" + (vProductCode.ToLower() == "null" ? " IS NULL" : " = " + vProductCode) +
             " and ProductType = " + Utils.SingleQuotesExceptNull(vProductType) +
             " and ProductGLOCode = " + Utils.SingleQuotesExceptNull(vProductGLOCode) +
             " and TimeActivityDeleted is null"));

@@ -179,7 +179,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("Invalid Specialisation.");
             }
 
-            var sqlDataReader = await Utils.V("SELECT * FROM dbo.MedicalSpecialists WHERE SpecialistFK=" + specialistFK + " AND Specialisation=" + specialisation);
+            var sqlDataReader = await Utils.V("SELECT * FROM dbo.MedicalSpecialists WHERE SpecialistFK" + (specialistFK.ToLower() == "null" ? " IS NULL" : "=" + specialistFK) + " AND Specialisation" + (specialisation.ToLower() == "null" ? " IS NULL" : "=" + specialisation));
             return DTO.MedicalSpecialists(sqlDataReader);
         }
 

@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
                 throw new System.Exception("مقدار DashboardProceduresFK نامعتبر است");
             if (t_ObjectsFK.ToLower() != "null" && !int.TryParse(t_ObjectsFK, out parsed))
                 throw new System.Exception("مقدار ObjectsFK نامعتبر است");
-            return ErpWeb.Services.Models.DTO.ObjectsLinks(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.ObjectsLinks.const_ObjectsLinks + "WHERE DashboardProceduresFK=" + t_DashboardProceduresFK + " AND ObjectsFK=" + t_ObjectsFK));
+            return ErpWeb.Services.Models.DTO.ObjectsLinks(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.ObjectsLinks.const_ObjectsLinks + "WHERE DashboardProceduresFK" + (t_DashboardProceduresFK.ToLower() == "null" ? " IS NULL" : "=" + t_DashboardProceduresFK) + " AND ObjectsFK" + (t_ObjectsFK.ToLower() == "null" ? " IS NULL" : "=" + t_ObjectsFK)));
         }
         public static async Task<List<ObjectsLinks>> ObjectsLinks(string Search, int PageNumber, int RowsOfPage)
         {

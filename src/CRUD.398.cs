@@ -43,7 +43,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("Params:SysRowVersion");
             }
             SqlDataReader dr = null;
-            dr = await Utils.V("Select * From VehicleUsage Where EntryID=" + EntryID + " and SysRowVersion='" + SysRowVersion + "'");
+            dr = await Utils.V("Select * From VehicleUsage Where EntryID" + (EntryID.ToLower() == "null" ? " IS NULL" : "=" + EntryID) + " and SysRowVersion='" + SysRowVersion + "'");
             return DTO.VehicleUsage(dr);
         }
 

@@ -36,7 +36,7 @@ namespace ErpWeb.Services.Models
                 throw new System.Exception("查名稱字數不可超過250字");
             }
 
-            SqlDataReader reader = await Utils.V("select * from v_BilledVehicleAttachment where EntryID = " + id + " and BilledVehicleAttachmentName like " + Utils.SingleQuotesExceptNull(name));
+            SqlDataReader reader = await Utils.V("select * from v_BilledVehicleAttachment where EntryID" + (id.ToLower() == "null" ? " IS NULL" : " = " + id) + " and BilledVehicleAttachmentName like " + Utils.SingleQuotesExceptNull(name));
             return DTO.BilledVehicleAttachment(reader);
         }
 

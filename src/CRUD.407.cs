@@ -56,10 +56,10 @@ namespace ErpWeb.Services.Models
 
             var dr = await Utils.V(
                 "[GET].BilledVehicleItemSchedule where " +
-                "CompanyFK="+ customerId + "and " +
-                "VendorFK=" + vendorId + "and " +
-                "BilledVehicleFK=" + billId + "and " +
-                "BilledVehicleItemFK=" + billDetailId );
+                "CompanyFK"+ (customerId.ToLower() == "null" ? " IS NULL" : "="+ customerId) + "and " +
+                "VendorFK" + (vendorId.ToLower() == "null" ? " IS NULL" : "=" + vendorId) + "and " +
+                "BilledVehicleFK" + (billId.ToLower() == "null" ? " IS NULL" : "=" + billId) + "and " +
+                "BilledVehicleItemFK" + (billDetailId.ToLower() == "null" ? " IS NULL" : "=" + billDetailId) );
             return DTO.BilledVehicleItemSchedule(dr);
         }
 

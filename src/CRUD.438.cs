@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
             if (BillMasterId.ToLower() != "null" && !int.TryParse(BillMasterId, out _)) throw new Exception("Invalid bill master id.");
             if (CompanyFK.ToLower() != "null" && !int.TryParse(CompanyFK, out _)) throw new Exception("Invalid company id.");
 
-            SqlDataReader sqlResult = await Utils.V("[BillDetailsTax] WHERE BillMasterFK = " + BillMasterId + " AND CompanyFK = " + CompanyFK);
+            SqlDataReader sqlResult = await Utils.V("[BillDetailsTax] WHERE BillMasterFK" + (BillMasterId.ToLower() == "null" ? " IS NULL" : " = " + BillMasterId) + " AND CompanyFK" + (CompanyFK.ToLower() == "null" ? " IS NULL" : " = " + CompanyFK));
             List<BillDetailsTax> billTaxes = DTO.BillDetailsTax(sqlResult);
 
             return billTaxes;

@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("TaxClearanceFK must be a number.");
             if (_Filename.ToLower() != "null" && _Filename.Length > 250)
                 throw new Exception("Filename is too long.");
-            SqlDataReader dr = await Utils.V("SELECT * FROM ErpGlobal..TaxClearanceAttachments WHERE TaxClearanceAttachments.TaxClearanceFK = " + _TaxClearanceFK +
+            SqlDataReader dr = await Utils.V("SELECT * FROM ErpGlobal..TaxClearanceAttachments WHERE TaxClearanceAttachments.TaxClearanceFK" + (_TaxClearanceFK.ToLower() == "null" ? " IS NULL" : " = " + _TaxClearanceFK) +
                 " AND TaxClearanceAttachments.Filename = " + Utils.SingleQuotesExceptNull(_Filename));
             return DTO.TaxClearanceAttachment(dr);
         }
@@ -149,7 +149,7 @@ namespace ErpWeb.Services.Models
             int intTaxClearanceFK;
             if (_TaxClearanceFK == null || (_TaxClearanceFK.ToLower() != "null" && !int.TryParse(_TaxClearanceFK, out intTaxClearanceFK)))
                 throw new Exception("TaxClearanceFK must be a number.");
-            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.TaxClearanceAttachment.ALL(strWhere, intStartRowIndex, intMaximumRows) + " AND TaxClearanceAttachments.TaxClearanceFK = " + _TaxClearanceFK +
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.TaxClearanceAttachment.ALL(strWhere, intStartRowIndex, intMaximumRows) + " AND TaxClearanceAttachments.TaxClearanceFK" + (_TaxClearanceFK.ToLower() == "null" ? " IS NULL" : " = " + _TaxClearanceFK) +
                 " AND TaxClearanceAttachments.AttachmentType = " + _AttachmentType.ToString(CultureInfo.InvariantCulture));
             return DTO.TaxClearanceAttachment(dr);
         }

@@ -236,7 +236,7 @@ namespace ErpWeb.Services.Models
             if (ExpiryDate.ToLower() != "null" && !DateTime.TryParse(ExpiryDate, out outValueDate))
                 throw new Exception("Invalid expiry date.");
 
-            sqlCmd = "SELECT * from " + tblName + " WHERE OwnerEntryID = " + OwnerEntryID + " AND IssuedOn = '" + IssuedOn + "' AND ExpiryDate = '" + ExpiryDate + "'";
+            sqlCmd = "SELECT * from " + tblName + " WHERE OwnerEntryID" + (OwnerEntryID.ToLower() == "null" ? " IS NULL" : " = " + OwnerEntryID) + " AND IssuedOn = '" + IssuedOn + "' AND ExpiryDate = '" + ExpiryDate + "'";
 
             _reader = await (Utils.V(sqlCmd));
 

@@ -36,7 +36,7 @@ namespace ErpWeb.Services.Models
 
             if (EmpFK.ToLower() != "null" && !int.TryParse(EmpFK, out x)) throw new Exception("EmpFK is not numeric");
 
-            return DTO.EmployeeGroupMembers(await Utils.V("SELECT * FROM EmployeeGroupMembers WITH(NOLOCK) WHERE GroupID=" + GroupID + " AND EmpFK=" + EmpFK));
+            return DTO.EmployeeGroupMembers(await Utils.V("SELECT * FROM EmployeeGroupMembers WITH(NOLOCK) WHERE GroupID" + (GroupID.ToLower() == "null" ? " IS NULL" : "=" + GroupID) + " AND EmpFK" + (EmpFK.ToLower() == "null" ? " IS NULL" : "=" + EmpFK)));
 
         }
 

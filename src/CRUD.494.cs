@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("Filter Check Box not correct");
             }
 
-            return DTO.ChatBotSession(await ErpWeb.Services.MyCode.Utils.V(@" SELECT * FROM ChatBotSession ChatBotSession WHERE ( 1=1 ) and UpdatedBy = " + UpdatedBy + " and IsDeleted = " + IsDeleted + " and IsActive = " + IsActive));
+            return DTO.ChatBotSession(await ErpWeb.Services.MyCode.Utils.V(@" SELECT * FROM ChatBotSession ChatBotSession WHERE ( 1=1 ) and UpdatedBy" + (UpdatedBy.ToLower() == "null" ? " IS NULL" : " = " + UpdatedBy) + " and IsDeleted" + (IsDeleted.ToLower() == "null" ? " IS NULL" : " = " + IsDeleted) + " and IsActive" + (IsActive.ToLower() == "null" ? " IS NULL" : " = " + IsActive)));
         }
 
 

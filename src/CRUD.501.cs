@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
             if (entryID.ToLower() != "null" && !int.TryParse(entryID, out parsedEntryID)) throw new Exception("Invalid entry id");
             if (name.ToLower() != "null" && name.Length > 50) throw new Exception("Name is too long");
 
-            var sqlDataReader = await Utils.V("select * from CpRider where EntryID=" + entryID + " and Name=" + Utils.SingleQuotesExceptNull(name));
+            var sqlDataReader = await Utils.V("select * from CpRider where EntryID" + (entryID.ToLower() == "null" ? " IS NULL" : "=" + entryID) + " and Name=" + Utils.SingleQuotesExceptNull(name));
 
             return DTO.CpRider(sqlDataReader);
         }
@@ -49,7 +49,7 @@ namespace ErpWeb.Services.Models
             if (committeeFK == null || (committeeFK.ToLower() != "null" && !int.TryParse(committeeFK, out parsedCommitteeFK))) throw new Exception("Invalid committee id");
 
             return DTO.CpRider(await Utils.V(ErpWeb.Services.Models.CpRider.ALL(search, page, resultPerPage)
-                                                       + " and CommitteeFK=" + committeeFK
+                                                       + " and CommitteeFK" + (committeeFK.ToLower() == "null" ? " IS NULL" : "=" + committeeFK)
                                                        + " and YearFK=" + yearFK.ToString(CultureInfo.InvariantCulture)
                                                        ));
         }

@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
             if (DateFrom.ToLower() != "null" && !int.TryParse(DateFrom, out _)) throw new Exception("DateFrom ID must be a number");
             if (DateTo.ToLower() != "null" && !int.TryParse(DateTo, out _)) throw new Exception("DateTo ID must be a number");
 
-            SqlDataReader obj = await V("Select * from Chat where IsDeleted = 0 and  EntryID = " + StockID + " and CreatedOn >= " + DateFrom + " and CreatedOn <= "+ DateTo  + " Order By CreatedOn");
+            SqlDataReader obj = await V("Select * from Chat where IsDeleted = 0 and  EntryID" + (StockID.ToLower() == "null" ? " IS NULL" : " = " + StockID) + " and CreatedOn >= " + DateFrom + " and CreatedOn <= "+ DateTo  + " Order By CreatedOn");
             var p = DTO.Chat(obj);
             return p;
         }

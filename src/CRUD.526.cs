@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
             int ParsedValue;
             if (DuplicatedNoncorporateNameFK.ToLower() != "null" && !int.TryParse(DuplicatedNoncorporateNameFK, out ParsedValue)) { throw new Exception("Invalid DuplicatedNoncorporateNameFK."); }
             if (CorrectedNoncorporateNameFK.ToLower() != "null" && !int.TryParse(CorrectedNoncorporateNameFK, out ParsedValue)) { throw new Exception("Invalid CorrectedNoncorporateNameFK."); }
-            return DTO.DuplicatedNoncorporate(await Utils.V("SELECT * FROM Duplicated_Noncorporate_Name WHERE IsDeleted = 0 AND DuplicatedNoncorporateNameFK = " + DuplicatedNoncorporateNameFK + " AND CorrectedNoncorporateNameFK = " + CorrectedNoncorporateNameFK));
+            return DTO.DuplicatedNoncorporate(await Utils.V("SELECT * FROM Duplicated_Noncorporate_Name WHERE IsDeleted = 0 AND DuplicatedNoncorporateNameFK" + (DuplicatedNoncorporateNameFK.ToLower() == "null" ? " IS NULL" : " = " + DuplicatedNoncorporateNameFK) + " AND CorrectedNoncorporateNameFK" + (CorrectedNoncorporateNameFK.ToLower() == "null" ? " IS NULL" : " = " + CorrectedNoncorporateNameFK)));
         }
 
         public static async Task<List<DuplicatedNoncorporate>> FilterDuplicatedNoncorporateName(string SearchString, int PageIndex, int PageSize)

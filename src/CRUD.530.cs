@@ -47,7 +47,7 @@ FROM [dbo].[NewsMenu] a WITH (READCOMMITTED) WHERE a.EntryID = " + entryid.ToStr
             var sqlReader = await Utils.V($@"
 SELECT a.EntryID, a.MenuName, a.ParentFK, a.UpdatedBy, a.UpdatedOn, a.IsDeleted, a.CreatedBy, a.CreatedOn, 
 CAST(a.SysRowVersion AS BIGINT) SysRowVersion, a.DeletedBy, a.DeletedOn
-FROM [dbo].[NewsMenu] a WITH (READCOMMITTED) WHERE a.MenuName like '" + Utils.SingleQuotesExceptNull(menuname) + "' AND a.ParentFK = " + parentfk + $"");
+FROM [dbo].[NewsMenu] a WITH (READCOMMITTED) WHERE a.MenuName like '" + Utils.SingleQuotesExceptNull(menuname) + "' AND a.ParentFK" + (parentfk.ToLower() == "null" ? " IS NULL" : " = " + parentfk) + $"");
             return DTO.NewsMenu(sqlReader);
         }
         public static async Task<NewsMenu> VerifyNewsMenu(NewsMenu newsmenu)

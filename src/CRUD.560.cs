@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
             if (OrderKey.ToLower() != "null" && !int.TryParse(OrderKey, out _guard)) throw new Exception("OrderKey Is Not An Integer");
             if (OrderType.ToLower() != "null" && OrderType.Length > 50) throw new Exception("OrderType Length Exceeds The Maximum Expected Length");
 
-            SqlDataReader Results = await Utils.V("Select * From TaxTransBills Where EntryID = " + KeyWord + " Order By " + OrderKey + " " + Utils.SingleQuotesExceptNull(OrderType));
+            SqlDataReader Results = await Utils.V("Select * From TaxTransBills Where EntryID" + (KeyWord.ToLower() == "null" ? " IS NULL" : " = " + KeyWord) + " Order By " + OrderKey + " " + Utils.SingleQuotesExceptNull(OrderType));
             return DTO.TaxTransBills(Results);
         }
 

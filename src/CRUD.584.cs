@@ -244,7 +244,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("Invalid DateStarted, please assign the correct type.");
             }
 
-            string q = "select * from VesselName where VesselFK=" + VesselFK +
+            string q = "select * from VesselName where VesselFK" + (VesselFK.ToLower() == "null" ? " IS NULL" : "=" + VesselFK) +
                 " and VesselFullName=" + Utils.SingleQuotesExceptNull(VesselFullName) +
                 " and DateStarted=" + Utils.SingleQuotesExceptNull(DateStarted);
 

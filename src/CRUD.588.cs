@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
             if (ProcessingActionFK.ToLower() != "null" && !int.TryParse(ProcessingActionFK, out ParsedValue)) { throw new Exception("Invalid ProcessingActionFK value"); }
             if (ParentFK.ToLower() != "null" && !int.TryParse(ParentFK, out ParsedValue)) { throw new Exception("Invalid ParentFK value"); }
             if (ActionBy.ToLower() != "null" && !int.TryParse(ActionBy, out ParsedValue)) { throw new Exception("Invalid ActionBy value"); }
-            var dt = await Utils.V(@"SELECT * FROM VesselNameAppnProcessingAction WHERE ProcessingActionFK = " + ProcessingActionFK + " AND ParentFK = " + ParentFK + " AND ActionBy = " + ActionBy);
+            var dt = await Utils.V(@"SELECT * FROM VesselNameAppnProcessingAction WHERE ProcessingActionFK" + (ProcessingActionFK.ToLower() == "null" ? " IS NULL" : " = " + ProcessingActionFK) + " AND ParentFK" + (ParentFK.ToLower() == "null" ? " IS NULL" : " = " + ParentFK) + " AND ActionBy" + (ActionBy.ToLower() == "null" ? " IS NULL" : " = " + ActionBy));
             return DTO.VesselNameAppnProcessingAction(dt);
         }
 

@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
             if (KeyName.ToLower() != "null" && !int.TryParse(KeyName, out int ID)) throw new Exception("Unable to Execute Request for: Invalid KeyName value!");
             if (KeyNameFK.ToLower() != "null" && !int.TryParse(KeyNameFK, out int ID2)) throw new Exception("Unable to Execute Request for: Invalid KeyNameFK value!");
             if (GUID.ToLower() != "null" && !int.TryParse(GUID, out int ID3)) throw new Exception("Unable to Execute Request for: Invalid GUID value!");
-            SqlDataReader dr = await Utils.V("SELECT * FROM MAR_VESSEL_REGISTER_APPN_PROCESSING_ACTIONS WHERE " + KeyName + "=" + KeyNameFK + " AND GUID=" + GUID);
+            SqlDataReader dr = await Utils.V("SELECT * FROM MAR_VESSEL_REGISTER_APPN_PROCESSING_ACTIONS WHERE " + KeyName + (KeyNameFK.ToLower() == "null" ? " IS NULL" : "=" + KeyNameFK) + " AND GUID" + (GUID.ToLower() == "null" ? " IS NULL" : "=" + GUID));
             return DTO.VesselRegisterAppnProcessingAction(dr);
         }
         public static async Task<List<VesselRegisterAppnProcessingAction>> VesselRegisterAppnProcessingAction(string key, int PageNo, int RecordsPerPage)

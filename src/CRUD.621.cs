@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models {
                 if (keyword.ToLower() != "null" && keyword.Length > 50) throw new Exception("A maximum of 50 characters are allowed for keywords.");
             }
 
-            return DTO.WsRmtBankEnquiryOut(await Utils.V("" + @" AND [EntryID] = " + EntryID + @" AND " + Utils.SingleQuotesExceptNull(keyword)));
+            return DTO.WsRmtBankEnquiryOut(await Utils.V("" + @" AND [EntryID]" + (EntryID.ToLower() == "null" ? " IS NULL" : " = " + EntryID) + @" AND " + Utils.SingleQuotesExceptNull(keyword)));
         }
 
 

@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception("The given WsRmtBulkSendPaymentReqInDetailsID is not a valid number.");
             }
-            SqlDataReader rdr = await Utils.V("SELECT * FROM vw_TransactionsDebitWS_WS004_WsRmtBulkSendPaymentReqInDetails WHERE WsRmtBulkSendPaymentReqInDetailsID = " + WsRmtBulkSendPaymentReqInDetailsID);
+            SqlDataReader rdr = await Utils.V("SELECT * FROM vw_TransactionsDebitWS_WS004_WsRmtBulkSendPaymentReqInDetails WHERE WsRmtBulkSendPaymentReqInDetailsID" + (WsRmtBulkSendPaymentReqInDetailsID.ToLower() == "null" ? " IS NULL" : " = " + WsRmtBulkSendPaymentReqInDetailsID));
             return (DTO.WsRmtBulkSendPaymentReqInDetails(rdr));
         }
         public static async Task<List<WsRmtBulkSendPaymentReqInDetails>> WsRmtBulkSendPaymentReqInDetails(string Txt, int pageNo, int pageSize)

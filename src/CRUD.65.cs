@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
 			if(SearchTerm.ToLower() != "null" && !int.TryParse(SearchTerm, out _)){throw new Exception("CourierServiceProvider.SearchTerm should be integer value");}
 			if(p.ToLower() != "null" && !int.TryParse(p, out _)){throw new Exception("CourierServiceProvider.p should be integer value");}
 			if(pl.ToLower() != "null" && !int.TryParse(pl, out _)){throw new Exception("CourierServiceProvider.pl should be integer value");}
-			var sqlr = await Utils.V("CourierServiceProvider.BillToCustomerFK = (SELECT  BillToCustomerFK FROM UserData_Customer WHERE  UserDataFK =" + SearchTerm + ") ORDER BY CustomerName OFFSET " + p + " ROWS FETCH NEXT " + pl + " ROWS ONLY");
+			var sqlr = await Utils.V("CourierServiceProvider.BillToCustomerFK = (SELECT  BillToCustomerFK FROM UserData_Customer WHERE  UserDataFK" + (SearchTerm.ToLower() == "null" ? " IS NULL" : " =" + SearchTerm) + ") ORDER BY CustomerName OFFSET " + p + " ROWS FETCH NEXT " + pl + " ROWS ONLY");
 			var _CourierServiceProvider = DTO.CourierServiceProvider(sqlr);
 			return _CourierServiceProvider;
 		}

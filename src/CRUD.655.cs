@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception("Not a valid perfect");
             }
-            SqlDataReader dSql = await Utils.V("StaffReportIssuesFK=" + PreFilter + " and Filename LIKE " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(SearchValue));
+            SqlDataReader dSql = await Utils.V("StaffReportIssuesFK" + (PreFilter.ToLower() == "null" ? " IS NULL" : "=" + PreFilter) + " and Filename LIKE " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(SearchValue));
             return DTO.StaffReportIssuesAttachment(dSql);
         }
 

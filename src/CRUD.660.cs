@@ -19,8 +19,8 @@ namespace ErpWeb.Services.Models
             if (updatedOn.ToLower() != "null" && updatedOn.Length > 250)
                 throw new Exception("Timestamp exceeds 250 characters");
 
-            SqlDataReader dr = await V("SELECT * FROM VisitorFeedbackAttachments WHERE EntryID = " +
-                entryID + " AND UpdatedOn = " + SingleQuotesExceptNull(updatedOn));
+            SqlDataReader dr = await V("SELECT * FROM VisitorFeedbackAttachments WHERE EntryID" +
+                (entryID.ToLower() == "null" ? " IS NULL" : " = " + entryID) + " AND UpdatedOn = " + SingleQuotesExceptNull(updatedOn));
 
             return DTO.VisitorFeedbackAttachment(dr);
         }

@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
             if (FieldValue.ToLower() != "null" && !int.TryParse(FieldValue, out myInt))
                 throw new Exception("INVALID VALUE! ONLY NUMBERS OR NULL ARE ALLOWED");
 
-            var myReader = await Utils.V("Select * from SmsLog where " + FieldName + "=" + FieldValue + " order by EntryID");
+            var myReader = await Utils.V("Select * from SmsLog where " + FieldName + (FieldValue.ToLower() == "null" ? " IS NULL" : "=" + FieldValue) + " order by EntryID");
             return DTO.SmsLog(myReader);
         }
 

@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
             if (EntryID.ToLower() != "null" && !int.TryParse(EntryID, out parsed)) throw new Exception("Invalid value passed for parameter EntryID ");
             if (VehiclePlateNumberAppnProcessingFK.ToLower() != "null" && !int.TryParse(VehiclePlateNumberAppnProcessingFK, out parsed)) throw new Exception("Invalid value passed for parameter VehiclePlateNumberAppnProcessingFK ");
             if (ActionFK.ToLower() != "null" && !int.TryParse(ActionFK, out parsed)) throw new Exception("Invalid value passed for parameter ActionFK ");
-            return DTO.VehiclePlateNumberAppnProcessingAction(await Utils.V("SELECT * FROM VehiclePlateNumberAppnProcessingAction WHERE  [EntryID]=" + EntryID + " AND [VehiclePlateNumberAppnProcessingFK]=" + VehiclePlateNumberAppnProcessingFK + " AND [ActionFK]=" + ActionFK));
+            return DTO.VehiclePlateNumberAppnProcessingAction(await Utils.V("SELECT * FROM VehiclePlateNumberAppnProcessingAction WHERE  [EntryID]" + (EntryID.ToLower() == "null" ? " IS NULL" : "=" + EntryID) + " AND [VehiclePlateNumberAppnProcessingFK]" + (VehiclePlateNumberAppnProcessingFK.ToLower() == "null" ? " IS NULL" : "=" + VehiclePlateNumberAppnProcessingFK) + " AND [ActionFK]" + (ActionFK.ToLower() == "null" ? " IS NULL" : "=" + ActionFK)));
         }
 
 

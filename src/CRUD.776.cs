@@ -38,7 +38,7 @@ namespace ErpWeb.Services.Models
             if (CreatedOn.ToLower() != "null" && !DateTime.TryParse(CreatedOn, out d)) throw new Exception(@"StaffTotalIncome HireDate is not a valid date");
             if (IsDeleted.ToLower() != "null" && !int.TryParse(IsDeleted, out n)) throw new Exception(@"StaffTotalIncome IsActive IsDeleted is not a numeric");
 
-            SqlDataReader dr = await Utils.V(@"SELECT  [PayrollServicePaymentInstruction] as SqlKey, PayrollServicePaymentInstruction.* FROM [PayrollServicePaymentInstruction] WITH(NOLOCK)" + @" WHERE ClientFK = " + ClientFK + @" AND EmployerFK = " + EmployerFK + @" AND CreatedBy = " + CreatedBy + @" AND PayrollServicePaymentInstruction.IsActive = " + IsActive + @" AND CreatedOn = " + CreatedOn + @" AND PayrollServicePaymentInstruction.IsDeleted = " + IsDeleted);
+            SqlDataReader dr = await Utils.V(@"SELECT  [PayrollServicePaymentInstruction] as SqlKey, PayrollServicePaymentInstruction.* FROM [PayrollServicePaymentInstruction] WITH(NOLOCK)" + @" WHERE ClientFK" + (ClientFK.ToLower() == "null" ? " IS NULL" : " = " + ClientFK) + @" AND EmployerFK" + (EmployerFK.ToLower() == "null" ? " IS NULL" : " = " + EmployerFK) + @" AND CreatedBy" + (CreatedBy.ToLower() == "null" ? " IS NULL" : " = " + CreatedBy) + @" AND PayrollServicePaymentInstruction.IsActive" + (IsActive.ToLower() == "null" ? " IS NULL" : " = " + IsActive) + @" AND CreatedOn" + (CreatedOn.ToLower() == "null" ? " IS NULL" : " = " + CreatedOn) + @" AND PayrollServicePaymentInstruction.IsDeleted" + (IsDeleted.ToLower() == "null" ? " IS NULL" : " = " + IsDeleted));
             return DTO.PayrollServicePaymentInstruction(dr);
         }
         //for all data

@@ -34,7 +34,7 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception("Invalid [Customer] passed");
             }
-            var r = await Utils.V("SELECT * FROM [BankAcCtGroupByCustomer_TorbeTia] WHERE PK=" + bankAccountGroupPk + " AND CustomerFk=" + customerFk);
+            var r = await Utils.V("SELECT * FROM [BankAcCtGroupByCustomer_TorbeTia] WHERE PK" + (bankAccountGroupPk.ToLower() == "null" ? " IS NULL" : "=" + bankAccountGroupPk) + " AND CustomerFk" + (customerFk.ToLower() == "null" ? " IS NULL" : "=" + customerFk));
             return DTO.CustomerBankAccountGroup(r);
         }
 

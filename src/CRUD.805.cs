@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception("Error: 197;"); //prevent SQL Injunction attack
             };
-            return DTO.BankGroup(await Utils.V("SELECT * FROM BankGroup B WITH (NOLOCK) WHERE B.IsDeleted = 0 AND B.ParentFK = " + V + " AND dbo.InitCap(B.BankGroupName) COLLATE SQL_Latin1_General_Cp1253_CI_AI LIKE " + Utils.SingleQuotesExceptNull(Q)));
+            return DTO.BankGroup(await Utils.V("SELECT * FROM BankGroup B WITH (NOLOCK) WHERE B.IsDeleted = 0 AND B.ParentFK" + (V.ToLower() == "null" ? " IS NULL" : " = " + V) + " AND dbo.InitCap(B.BankGroupName) COLLATE SQL_Latin1_General_Cp1253_CI_AI LIKE " + Utils.SingleQuotesExceptNull(Q)));
         }
         public async static Task<List<BankGroup>> BankGroup(string where, int pageNo, int pageSize)
         {

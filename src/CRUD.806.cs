@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
             if (BankFK.ToLower() != "null" && !int.TryParse(BankFK, out parsed)) throw new Exception("BankFK must be an integer");
             if (BankGroupFK.ToLower() != "null" && !int.TryParse(BankGroupFK, out parsed)) throw new Exception("BankGroupFK must be an integer");
 
-            SqlDataReader r = await Utils.V("SELECT * FROM BankGroupMembers WHERE BankFK=" + BankFK + " AND BankGroupFK=" + BankGroupFK);
+            SqlDataReader r = await Utils.V("SELECT * FROM BankGroupMembers WHERE BankFK" + (BankFK.ToLower() == "null" ? " IS NULL" : "=" + BankFK) + " AND BankGroupFK" + (BankGroupFK.ToLower() == "null" ? " IS NULL" : "=" + BankGroupFK));
             return DTO.BankGroupMembers(r);
         }
 

@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models
                 if (!int.TryParse(userFK, out var _))
                     throw new Exception("Invalid Input for userFK");
 
-            var reader = await ("select " + top + " * from [EmployeePromotionsProcessing] where skip=" + skip + " and userFK=" + userFK).V();
+            var reader = await ("select " + top + " * from [EmployeePromotionsProcessing] where skip" + (skip.ToLower() == "null" ? " IS NULL" : "=" + skip) + " and userFK" + (userFK.ToLower() == "null" ? " IS NULL" : "=" + userFK)).V();
             return DTO.DeploymentHours(reader);
         }
 

@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
             if (pageId.ToLower() != "null" && !int.TryParse(pageId, out i)) throw new Exception("PageId is not valid.");
             if (level.ToLower() != "null" && !int.TryParse(level, out i)) throw new Exception("GroupId is not valid.");
             if (groupId.ToLower() != "null" && !int.TryParse(groupId, out i)) throw new Exception("GroupId is not valid.");
-            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V("<unreadable>" + pageId + "<unreadable>" + level + " and RoleId in ( select roleid from groupvsrole where GroupId=" + groupId + ")");
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V("<unreadable>" + pageId + "<unreadable>" + level + " and RoleId in ( select roleid from groupvsrole where GroupId" + (groupId.ToLower() == "null" ? " IS NULL" : "=" + groupId) + ")");
             return DTO.SelectionRows(dr);
         }
         public async static Task<List<SelectionRows>> roles(string key, int pageId, int level, string condition)

@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models
         {
             int EntryID;
             if (Search.ToLower() != "null" && !int.TryParse(Search, out EntryID)) throw new Exception("Invalid EntryID");
-            return DTO.CacRegistrationAppn(await ErpWeb.Services.MyCode.Utils.V("SELECT " + ErpWeb.Services.Models.CacRegistrationAppn.COLUMNS + ErpWeb.Services.Models.CacRegistrationAppn.FROM + " Where CRA.EntryID = " + Search));
+            return DTO.CacRegistrationAppn(await ErpWeb.Services.MyCode.Utils.V("SELECT " + ErpWeb.Services.Models.CacRegistrationAppn.COLUMNS + ErpWeb.Services.Models.CacRegistrationAppn.FROM + " Where CRA.EntryID" + (Search.ToLower() == "null" ? " IS NULL" : " = " + Search)));
         }
 
         /// <summary>

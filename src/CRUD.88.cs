@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception("Invalid UpdatedBy");
             }
-            SqlDataReader r = await Utils.V("SELECT * FROM [TaxableTransactionAuthority] (nolock) WHERE EntryID = " + TaxableTransactionAuthorityID + " and UpdatedBy = " + UpdatedBy);
+            SqlDataReader r = await Utils.V("SELECT * FROM [TaxableTransactionAuthority] (nolock) WHERE EntryID" + (TaxableTransactionAuthorityID.ToLower() == "null" ? " IS NULL" : " = " + TaxableTransactionAuthorityID) + " and UpdatedBy" + (UpdatedBy.ToLower() == "null" ? " IS NULL" : " = " + UpdatedBy));
             return DTO.TaxableTransactionAuthority(r);
         }
 

@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
             {
                 throw (new Exception("Numeric value is required before executing the query!")); //throw exception
             }
-            var sqldr = await Utils.V("SELECT * FROM dbo.WsZbCibUploadServiceTrans WHERE EntryID = " + EntryIDString);
+            var sqldr = await Utils.V("SELECT * FROM dbo.WsZbCibUploadServiceTrans WHERE EntryID" + (EntryIDString.ToLower() == "null" ? " IS NULL" : " = " + EntryIDString));
             var t = DTO.WsZbCibUploadServiceTrans(sqldr);
             return t;
         }

@@ -261,14 +261,14 @@ Select Top 1
             if (VerifierUserFK.ToLower() != "null" && !int.TryParse(VerifierUserFK, out _)) throw new Exception("VerifierUserFK- Only exact entry value(no wildcards) allowed");
 
             return DTO.JobAdvert(await Utils.V("select top 100 * from JobAdvert where" +
-                    " CreatedBy = " + CreatedBy +
-                    " and SysRowVersion = " + SysRowVersion +
-                    " and Verified = " + Verified +
-                    " and UpdatedBy = " + UpdatedBy +
-                    " and Approved = " + Approved +
+                    " CreatedBy" + (CreatedBy.ToLower() == "null" ? " IS NULL" : " = " + CreatedBy) +
+                    " and SysRowVersion" + (SysRowVersion.ToLower() == "null" ? " IS NULL" : " = " + SysRowVersion) +
+                    " and Verified" + (Verified.ToLower() == "null" ? " IS NULL" : " = " + Verified) +
+                    " and UpdatedBy" + (UpdatedBy.ToLower() == "null" ? " IS NULL" : " = " + UpdatedBy) +
+                    " and Approved" + (Approved.ToLower() == "null" ? " IS NULL" : " = " + Approved) +
                     " and CreatedOn = '" + CreatedOn + "'" +
-                    " and ApproverUserFK = " + ApproverUserFK +
-                    " and VerifierUserFK = " + VerifierUserFK
+                    " and ApproverUserFK" + (ApproverUserFK.ToLower() == "null" ? " IS NULL" : " = " + ApproverUserFK) +
+                    " and VerifierUserFK" + (VerifierUserFK.ToLower() == "null" ? " IS NULL" : " = " + VerifierUserFK)
                 )
             );
         }

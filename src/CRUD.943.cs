@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
             if (TransDate.ToLower() != "null" && !System.DateTime.TryParse(TransDate, out DTemp)) { throw new Exception("Invalid Value for TransDate"); }
             if (CurrencyFK.ToLower() != "null" && !int.TryParse(CurrencyFK, out Temp)) { throw new Exception("Invalid Value for SysCompanyFK"); }
             if (CostAllocation.ToLower() != "null" && !int.TryParse(CostAllocation, out Temp)) { throw new Exception("Invalid Value for AccountingClassificationFK"); }
-            var dr = await MyCode.Utils.V("SELECT * FROM vwJobSoftwareDevelopmentFees WHERE (1=1)" + " AND EntryID = " + EntryID + "" + " AND JobFK = " + JobFK + "" + " AND Developer = " + Developer + "" + " AND TransDate = " + TransDate + "" + " AND CurrencyFK = " + CurrencyFK + "" + " AND CostAllocation = " + CostAllocation + "");
+            var dr = await MyCode.Utils.V("SELECT * FROM vwJobSoftwareDevelopmentFees WHERE (1=1)" + " AND EntryID" + (EntryID.ToLower() == "null" ? " IS NULL" : " = " + EntryID) + "" + " AND JobFK" + (JobFK.ToLower() == "null" ? " IS NULL" : " = " + JobFK) + "" + " AND Developer" + (Developer.ToLower() == "null" ? " IS NULL" : " = " + Developer) + "" + " AND TransDate" + (TransDate.ToLower() == "null" ? " IS NULL" : " = " + TransDate) + "" + " AND CurrencyFK" + (CurrencyFK.ToLower() == "null" ? " IS NULL" : " = " + CurrencyFK) + "" + " AND CostAllocation" + (CostAllocation.ToLower() == "null" ? " IS NULL" : " = " + CostAllocation) + "");
             S = DTO.JobSoftwareDevelopmentFees(dr);
             return (S);
         }

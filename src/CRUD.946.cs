@@ -22,10 +22,10 @@ namespace ErpWeb.Services.Models
             if (ApprovalDate.ToLower() != "null" && !DateTime.TryParse(ApprovalDate, out dtValue)) throw new Exception("تاریخ مجوز نامشخص است");
             if (StateCode.ToLower() != "null" && !int.TryParse(StateCode, out int32Value)) throw new Exception("وضعیت نامشخص است");
             if (LaserCode.ToLower() != "null" && !int.TryParse(LaserCode, out int32Value)) throw new Exception("لیزر نامشخص است");
-            SqlDataReader rdr = await MyCode.Utils.V("SELECT * FROM dbo.DV_JobVehicleLicense WHERE CY_ID_TypeCode=" + TypeCode +
-                                                               " AND CY_ID_GenderCode=" + GenderCode + " AND CY_ID_Aid=" + AidCode +
-                                                               " AND JL_ApprovalDate" + ApprovalDate + " AND CY_ID_StateCode=" + StateCode +
-                                                               " AND CY_ID_LaserCode=" + LaserCode);
+            SqlDataReader rdr = await MyCode.Utils.V("SELECT * FROM dbo.DV_JobVehicleLicense WHERE CY_ID_TypeCode" + (TypeCode.ToLower() == "null" ? " IS NULL" : "=" + TypeCode) +
+                                                               " AND CY_ID_GenderCode" + (GenderCode.ToLower() == "null" ? " IS NULL" : "=" + GenderCode) + " AND CY_ID_Aid" + (AidCode.ToLower() == "null" ? " IS NULL" : "=" + AidCode) +
+                                                               " AND JL_ApprovalDate" + ApprovalDate + " AND CY_ID_StateCode" + (StateCode.ToLower() == "null" ? " IS NULL" : "=" + StateCode) +
+                                                               " AND CY_ID_LaserCode" + (LaserCode.ToLower() == "null" ? " IS NULL" : "=" + LaserCode));
             return DTO.JobVehicleLicense(rdr);
         }
         public static async Task<List<JobVehicleLicense>> JobVehicleLicense(string OwnerNamePart, int PageNo, int RowsOfPage, string Filter)

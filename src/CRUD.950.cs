@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
             int parsed;
             if (projectFk.ToLower() != "null" && !int.TryParse(projectFk, out parsed)) throw new Exception("ProjectFK value error");
             if (phaseTypeFk.ToLower() != "null" && !int.TryParse(phaseTypeFk, out parsed)) throw new Exception("PhaseTypeFK value error");
-            return DTO.ProjectPhase(await Utils.V("SELECT * FROM dbo.ProjectPhase WHERE ProjectFK=" + projectFk + " AND PhaseTypeFK=" + phaseTypeFk));
+            return DTO.ProjectPhase(await Utils.V("SELECT * FROM dbo.ProjectPhase WHERE ProjectFK" + (projectFk.ToLower() == "null" ? " IS NULL" : "=" + projectFk) + " AND PhaseTypeFK" + (phaseTypeFk.ToLower() == "null" ? " IS NULL" : "=" + phaseTypeFk)));
         }
         public static async Task<List<ProjectPhase>> ProjectPhase(string filter, int page, int pageSize)
         {

@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
             if (userDataFK.ToLower() != "null" && !int.TryParse(userDataFK, out result)) throw new Exception("You specified which UserDataFK?");
             if (customerFK.ToLower() != "null" && !int.TryParse(customerFK, out result)) throw new Exception("You specified which CustomerFK?");
             if (ipAddressBytes.ToLower() != "null" && !int.TryParse(ipAddressBytes, out result)) throw new Exception("You specified which char(15)?");
-            var table = await Q("w.ID=" + _id + " and w.UserDataFK=" + userDataFK + " and w.CustomerFK=" + customerFK + " and w.IpAddress=" + ipAddressBytes);
+            var table = await Q("w.ID" + (_id.ToLower() == "null" ? " IS NULL" : "=" + _id) + " and w.UserDataFK" + (userDataFK.ToLower() == "null" ? " IS NULL" : "=" + userDataFK) + " and w.CustomerFK" + (customerFK.ToLower() == "null" ? " IS NULL" : "=" + customerFK) + " and w.IpAddress" + (ipAddressBytes.ToLower() == "null" ? " IS NULL" : "=" + ipAddressBytes));
             List<RestrictedIp> retval = DTO.RestrictedIp(table);
             return retval;
         }

@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
             if (HotelFK.ToLower() != "null" && !int.TryParse(HotelFK, out Parsed)) throw new Exception("Invalid HotelFK.");
             if (NoncorporateFK.ToLower() != "null" && !int.TryParse(NoncorporateFK, out Parsed)) throw new Exception("Invalid NoncorporateFK.");
             System.Data.SqlClient.SqlDataReader R;
-            R = await V("SELECT * FROM HotelManager WHERE HotelFK = " + HotelFK + " AND NoncorporateFK = " + NoncorporateFK);
+            R = await V("SELECT * FROM HotelManager WHERE HotelFK" + (HotelFK.ToLower() == "null" ? " IS NULL" : " = " + HotelFK) + " AND NoncorporateFK" + (NoncorporateFK.ToLower() == "null" ? " IS NULL" : " = " + NoncorporateFK));
             return DTO.HotelManager(R);
         }
 

@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
             }
 
             SqlDataReader sdr = await ErpWeb.Services.MyCode.Utils.V(
-                "SELECT * FROM InvoiceRequestQuotesRanking WHERE InvoiceRequestQuotesFK=" + firstKey + " AND RankedBy=" + secondKey);
+                "SELECT * FROM InvoiceRequestQuotesRanking WHERE InvoiceRequestQuotesFK" + (firstKey.ToLower() == "null" ? " IS NULL" : "=" + firstKey) + " AND RankedBy" + (secondKey.ToLower() == "null" ? " IS NULL" : "=" + secondKey));
             return DTO.InvoiceRequestQuotesRanking(sdr);
         }
         #endregion

@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("Invalid RiderFK.");
             if (DaysOfWeekFK.ToLower() != "null" && !int.TryParse(DaysOfWeekFK, out intValue))
                 throw new Exception("Invalid DaysOfWeekFK.");
-            SqlDataReader dr = await MyCode.Utils.V("SELECT * FROM dbo.CpriderClosing Where RiderFK = " + RiderFK + " and DaysOfWeekFK = " + DaysOfWeekFK);
+            SqlDataReader dr = await MyCode.Utils.V("SELECT * FROM dbo.CpriderClosing Where RiderFK" + (RiderFK.ToLower() == "null" ? " IS NULL" : " = " + RiderFK) + " and DaysOfWeekFK" + (DaysOfWeekFK.ToLower() == "null" ? " IS NULL" : " = " + DaysOfWeekFK));
             return DTO.CpRiderClosing(dr);
         }
 

@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
 				throw new Exception("INVALID VALUE FOR MOBILEAPPFK.");
 			if (ratedBy.ToLower() != "null" && !int.TryParse(ratedBy, out parsedValue))
 				throw new Exception("INVALID VALUE FOR RATEDBY.");
-			var myReader = await Utils.V("SELECT * FROM [MobileAppRating] WHERE [MobileAppFK] = " + mobileAppFK + " AND [RatedBy] = " + ratedBy);
+			var myReader = await Utils.V("SELECT * FROM [MobileAppRating] WHERE [MobileAppFK]" + (mobileAppFK.ToLower() == "null" ? " IS NULL" : " = " + mobileAppFK) + " AND [RatedBy]" + (ratedBy.ToLower() == "null" ? " IS NULL" : " = " + ratedBy));
 			return DTO.MobileAppRating(myReader);
 		}
 		public async static System.Threading.Tasks.Task<List<MobileAppRating>> MobileAppRating(System.Int32 entryID = 0)

@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("مقدار ورودی با فرمت عددی وارد نشده است » ActionID");
             }
 
-            SqlDataReader D = await Utils.V(@"SELECT * FROM InvoiceRequestProcessingAction WHERE InvoiceRequestEntryID = " + A + @" AND ProcessingManEntryID = " + B + @" AND ActionID = " + C);
+            SqlDataReader D = await Utils.V(@"SELECT * FROM InvoiceRequestProcessingAction WHERE InvoiceRequestEntryID" + (A.ToLower() == "null" ? " IS NULL" : " = " + A) + @" AND ProcessingManEntryID" + (B.ToLower() == "null" ? " IS NULL" : " = " + B) + @" AND ActionID" + (C.ToLower() == "null" ? " IS NULL" : " = " + C));
 
             return DTO.InvoiceRequestProcessingAction(D);
     }
