@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
         public async static Task<List<ClassAssignmentSubmittedAttachmentType>> ClassAssignmentSubmittedAttachmentType(string Name)
         {
             if (Name.ToLower() != "null" && Name.Length > 150) { throw new Exception("Name must be less then 150 chars"); }
-            SqlDataReader SqlDataReader = await Utils.V("Select * from [ClassAssignmentSubmittedAttachmentType] where Name=" + Name.SingleQuotesExceptNull());
+            SqlDataReader SqlDataReader = await Utils.V("Select * from [ClassAssignmentSubmittedAttachmentType] where Name" + (Name.ToLower() == "null" ? " IS NULL" : "=" + Name.SingleQuotesExceptNull()));
             return DTO.ClassAssignmentSubmittedAttachmentType(SqlDataReader);
         }
 

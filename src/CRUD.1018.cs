@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
             if (CID.ToLower() != "null" && CID.Length > 250)
                 throw new Exception("CID exceeds the maximum length.");
 
-            SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM QuestionBankAttachment p INNER JOIN RecordRights r ON p.EntryID = r.EntryID INNER JOIN UserData uCreated ON p.CreatedBy = uCreated.EntryID LEFT OUTER JOIN UserData uModified ON p.UpdatedBy = uModified.EntryID WHERE p.EntryID" + (ID.ToLower() == "null" ? " IS NULL" : " = " + ID) + " AND Filename = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(CID));
+            SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM QuestionBankAttachment p INNER JOIN RecordRights r ON p.EntryID = r.EntryID INNER JOIN UserData uCreated ON p.CreatedBy = uCreated.EntryID LEFT OUTER JOIN UserData uModified ON p.UpdatedBy = uModified.EntryID WHERE p.EntryID" + (ID.ToLower() == "null" ? " IS NULL" : " = " + ID) + " AND Filename" + (CID.ToLower() == "null" ? " IS NULL" : " = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(CID)));
             return DTO.QuestionBankAttachment(reader);
         }
 

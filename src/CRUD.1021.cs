@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
 
             return DTO.QuestionCategory(await ErpWeb.Services.MyCode.Utils.V("SELECT EntryID, QuestionCategoryName, CreatedBy" +
                 ", CreatedOn, UpdatedBy, UpdatedOn, IsDeleted, SysRowVersion " +
-                "FROM QuestionCategory WHERE QuestionCategoryName = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(CriteriaName) + " ORDER BY EntryID Desc OFFSET " + EntryID + " ROWS"));
+                "FROM QuestionCategory WHERE QuestionCategoryName" + (CriteriaName.ToLower() == "null" ? " IS NULL" : " = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(CriteriaName)) + " ORDER BY EntryID Desc OFFSET " + EntryID + " ROWS"));
         }
 
         public static async Task<List<QuestionCategory>> QuestionCategory(string Filter, int pageIndex, int pageSize)

@@ -60,7 +60,7 @@ namespace ErpWeb.Services.Models
             if (EntryID.ToLower() != "null" && !int.TryParse(EntryID, out int NEntryID)) throw new Exception("EntryIDFormatIsInvalidInSearchCondition");
             if (Parameter.ToLower() != "null" && Parameter.Length > 250) throw new Exception("ParameterMaximumLengthExceeded");
 
-            List<HotelRoomCategoryAttachment> entries = DTO.HotelRoomCategoryAttachment(await Utils.V("SELECT TOP 501 * FROM dbo.HotelRoomCategoryAttachment WHERE EntryID = ISNULL(" + EntryID + ", EntryID) AND Parameter = " + Utils.SingleQuotesExceptNull(Parameter)));
+            List<HotelRoomCategoryAttachment> entries = DTO.HotelRoomCategoryAttachment(await Utils.V("SELECT TOP 501 * FROM dbo.HotelRoomCategoryAttachment WHERE EntryID = ISNULL(" + EntryID + ", EntryID) AND Parameter" + (Parameter.ToLower() == "null" ? " IS NULL" : " = " + Utils.SingleQuotesExceptNull(Parameter))));
             return entries;
         }
 

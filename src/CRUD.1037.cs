@@ -98,8 +98,8 @@ namespace ErpWeb.Services.Models
         {
             if (name.ToLower() != "null" && name.Length > 150) throw new Exception("Exceeding Length Record found for name");
 
-            SqlDataReader RS = await Utils.V("Select * from HotelRoomCategoryAttachmentType where HotelRoomCategoryAttachmentTypeName = "
-                + Utils.SingleQuotesExceptNull(name));
+            SqlDataReader RS = await Utils.V("Select * from HotelRoomCategoryAttachmentType where HotelRoomCategoryAttachmentTypeName"
+                + (name.ToLower() == "null" ? " IS NULL" : " = " + Utils.SingleQuotesExceptNull(name)));
             return DTO.HotelRoomCategoryAttachmentType(RS);
         }
 

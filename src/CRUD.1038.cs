@@ -211,7 +211,7 @@ namespace ErpWeb.Services.Models
                 {
                     throw new Exception("Filename must not be longer than 250 characters.");
                 }
-                SqlDataReader dr = await Utils.V("select * from SchoolAttachment where SchoolFK" + (SchoolFK.ToLower() == "null" ? " IS NULL" : " = " + SchoolFK) + " and Filename = " + SingleQuotesExceptNull(Filename));
+                SqlDataReader dr = await Utils.V("select * from SchoolAttachment where SchoolFK" + (SchoolFK.ToLower() == "null" ? " IS NULL" : " = " + SchoolFK) + " and Filename" + (Filename.ToLower() == "null" ? " IS NULL" : " = " + SingleQuotesExceptNull(Filename)));
                 return DTO.SchoolAttachment(dr);
             }
             catch (Exception)

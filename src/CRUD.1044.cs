@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception("Incorrect Parameter: EntryID");
             }
-            SqlDataReader reader = await Utils.V("SELECT ParentTable.* FROM Formq AS ParentTable WHERE FormqAttachmentTypeID ='" + FormqAttachmentTypeID + "' AND EntryID = " + Utils.SingleQuotesExceptNull(EntryID));
+            SqlDataReader reader = await Utils.V("SELECT ParentTable.* FROM Formq AS ParentTable WHERE FormqAttachmentTypeID ='" + FormqAttachmentTypeID + "' AND EntryID" + (EntryID.ToLower() == "null" ? " IS NULL" : " = " + Utils.SingleQuotesExceptNull(EntryID)));
             return DTO.FormqAttachment(reader);
         }
 

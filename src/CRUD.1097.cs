@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models
         {
             if (id.ToLower() != "null" && !int.TryParse(id, out int v)) throw new Exception("Invalid EntryID");
             if (pid.ToLower() != "null" && pid.Length > 150) throw new Exception("Invalid AnswerOption");
-            var SQLcommand = "SELECT * from admin_QuestionBankOption where EntryID" + (id.ToLower() == "null" ? " IS NULL" : " = " + id) + " and AnswerOption = " + Utils.SingleQuotesExceptNull(pid);
+            var SQLcommand = "SELECT * from admin_QuestionBankOption where EntryID" + (id.ToLower() == "null" ? " IS NULL" : " = " + id) + " and AnswerOption" + (pid.ToLower() == "null" ? " IS NULL" : " = " + Utils.SingleQuotesExceptNull(pid));
             SqlDataReader SQLdr = await Utils.V(SQLcommand);
             return DTO.QuestionBankOption(SQLdr);
         }

@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("Name parameter check failed. Please contact errors@erp.example with the details of what are you upto !");
             }
         
-            var query = "SELECT * FROM [t_SparePartCategory] (nolock) where IsDeleted = 0 AND [CategoryName] = " + Utils.SingleQuotesExceptNull(Name);
+            var query = "SELECT * FROM [t_SparePartCategory] (nolock) where IsDeleted = 0 AND [CategoryName]" + (Name.ToLower() == "null" ? " IS NULL" : " = " + Utils.SingleQuotesExceptNull(Name));
             var reader = await Utils.V(query);
             return DTO.SparePartCategory(reader);
         }

@@ -170,7 +170,7 @@ namespace ErpWeb.Services.Models
         public async static Task<List<VehicleHackneyAttachmentType>> VehicleHackneyAttachmentType(string entryID)
         {
             if (entryID.ToLower() != "null" && entryID.Length > 150) throw new Exception("Invalid EntryID when trying to get VehicleHackneyAttachmentType");
-            return DTO.VehicleHackneyAttachmentType(await Utils.V("SELECT top 10 * FROM VehicleHackneyAttachmentType WHERE EntryID = " + Utils.SingleQuotesExceptNull(entryID)));
+            return DTO.VehicleHackneyAttachmentType(await Utils.V("SELECT top 10 * FROM VehicleHackneyAttachmentType WHERE EntryID" + (entryID.ToLower() == "null" ? " IS NULL" : " = " + Utils.SingleQuotesExceptNull(entryID))));
         }
     }
 }

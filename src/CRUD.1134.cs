@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("transdatetime: date expected");
             }
 
-            SqlDataReader lReader = await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM dbo.tbWsUbaAccountStmt WHERE AccountNumber" + (accountnumber.ToLower() == "null" ? " IS NULL" : "=" + accountnumber) + " and TransPartyBankAccountNumber=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(transpartybankaccountnumber) + " and TranDateTime=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(transdatetime));
+            SqlDataReader lReader = await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM dbo.tbWsUbaAccountStmt WHERE AccountNumber" + (accountnumber.ToLower() == "null" ? " IS NULL" : "=" + accountnumber) + " and TransPartyBankAccountNumber" + (transpartybankaccountnumber.ToLower() == "null" ? " IS NULL" : "=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(transpartybankaccountnumber)) + " and TranDateTime" + (transdatetime.ToLower() == "null" ? " IS NULL" : "=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(transdatetime)));
             return DTO.WsUbaAccountStmt(lReader);
         }
         public static async Task<List<WsUbaAccountStmt>> GetWsUbaAccountStmt(string filter, int startRowIndex, int pageSize)

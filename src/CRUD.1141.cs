@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
 			{
 				throw new System.Exception("The value may not be longer than 250 characters.");
 			}
-			var reader = await Utils.V("SELECT * FROM dbo.GarvaliaApp Where GarvaliaAppCode = " + Utils.SingleQuotesExceptNull(value));
+			var reader = await Utils.V("SELECT * FROM dbo.GarvaliaApp Where GarvaliaAppCode" + (value.ToLower() == "null" ? " IS NULL" : " = " + Utils.SingleQuotesExceptNull(value)));
 			return DTO.GarvaliaApp(reader);
 		}
 

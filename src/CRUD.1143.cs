@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<GarvaliaDevice>> GarvaliaDevice(string EmailAddress)
         {
             if (EmailAddress.ToLower() != "null" && EmailAddress.Length > 250) throw new Exception("MaxLength of EmailAddress (250) Exceeds! Fix it!");
-            SqlDataReader dr = await MyCode.Utils.V("SELECT * FROM dbo.GarvaliaDevice WHERE EmailAddress = " + MyCode.Utils.SingleQuotesExceptNull(EmailAddress));
+            SqlDataReader dr = await MyCode.Utils.V("SELECT * FROM dbo.GarvaliaDevice WHERE EmailAddress" + (EmailAddress.ToLower() == "null" ? " IS NULL" : " = " + MyCode.Utils.SingleQuotesExceptNull(EmailAddress)));
             return DTO.GarvaliaDevice(dr);
         }
         #endregion GarvaliaDevice

@@ -153,7 +153,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<PgProcessing>> PgProcessingByHref(string _)
         {
             if (_.ToLower() != "null" && _.Length > 50) throw new Exception("HRef: Max 50 chars only!!");
-            return DTO.PgProcessing(await Utils.V("Select * From PgProcessing Where Href=" + Utils.SingleQuotesExceptNull(_)));
+            return DTO.PgProcessing(await Utils.V("Select * From PgProcessing Where Href" + (_.ToLower() == "null" ? " IS NULL" : "=" + Utils.SingleQuotesExceptNull(_))));
         }
 
         public static async Task<List<PgSelf>> PgSelf(int EntryID)

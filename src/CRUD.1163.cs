@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
         {
             if (p1.ToLower() != "null" && p1.Length > 150) throw new Exception(Utils.RC);//chk injection
             if (p2.ToLower() != "null" && !int.TryParse(p2, out int n)) throw new Exception(Utils.RRT);  //chk injection
-            SqlDataReader sqldr = await Utils.V("SELECT * FROM  [queue] WHERE company=" + Utils.SingleQuotesExceptNull(p1) + " and arc" + (p2.ToLower() == "null" ? " IS NULL" : "=" + p2));
+            SqlDataReader sqldr = await Utils.V("SELECT * FROM  [queue] WHERE company" + (p1.ToLower() == "null" ? " IS NULL" : "=" + Utils.SingleQuotesExceptNull(p1)) + " and arc" + (p2.ToLower() == "null" ? " IS NULL" : "=" + p2));
             return DTO.Queue(sqldr);
         }
         public static async Task<List<Queue>> Queue(string SrchString, int p2, int skip)

@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
             if (Pending.ToLower() != "null" && Pending.Length > 150)
                 throw new System.Exception("Pending cannot be longer than 150 characters.");
 
-            var dr = await V("SELECT * FROM dbo.tbWsPmtGateWayRequest where [WsPmtGateWayRequestFK]" + (WsPmtGateWayRequestFK.ToLower() == "null" ? " IS NULL" : "=" + WsPmtGateWayRequestFK) + " and [Pending]=" + SingleQuotesExceptNull(Pending));
+            var dr = await V("SELECT * FROM dbo.tbWsPmtGateWayRequest where [WsPmtGateWayRequestFK]" + (WsPmtGateWayRequestFK.ToLower() == "null" ? " IS NULL" : "=" + WsPmtGateWayRequestFK) + " and [Pending]" + (Pending.ToLower() == "null" ? " IS NULL" : "=" + SingleQuotesExceptNull(Pending)));
             return DTO.WsPmtGateWayRequest(dr);
         }
         /// <summary>

@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
         {
             if (BillID.ToLower() != "null" && BillID.Length > 150)
                 throw new Exception("Possible SQL Inject attack format! Contact MELMENO Administrator for assistance");
-            SqlDataReader rd = await V("Select * from BillProvider where ProviderID = " + SingleQuotesExceptNull(BillID));
+            SqlDataReader rd = await V("Select * from BillProvider where ProviderID" + (BillID.ToLower() == "null" ? " IS NULL" : " = " + SingleQuotesExceptNull(BillID)));
             return DTO.BillProvider(rd);
         }
 

@@ -202,7 +202,7 @@ namespace ErpWeb.Services.Models
 
             SqlDataReader reader
                 = await MyCode.Utils.V("select u.* From BillTrackerAttachment as u where u.EntryID" + (EntryID.ToLower() == "null" ? " IS NULL" : "=" + EntryID) +
-                                       " and Filename=" + Utils.SingleQuotesExceptNull(Filename));
+                                       " and Filename" + (Filename.ToLower() == "null" ? " IS NULL" : "=" + Utils.SingleQuotesExceptNull(Filename)));
 
             return DTO.BillTrackerAttachment(reader);
         }

@@ -396,7 +396,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("خطأ في عرض البيانات, الرجاء التواصل مع الدعم الفني, شكرا");
             }
 
-            SqlDataReader reader = await Utils.V(Database.EquipmentAttachmentType.Table + " where EntryID = " + Utils.SingleQuotesExceptNull(ID));
+            SqlDataReader reader = await Utils.V(Database.EquipmentAttachmentType.Table + " where EntryID" + (ID.ToLower() == "null" ? " IS NULL" : " = " + Utils.SingleQuotesExceptNull(ID)));
 
             return DTO.EquipmentAttachmentType(reader);
         }

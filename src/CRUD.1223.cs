@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models
         {
             if (ConfigValue.ToLower() != "null" && ConfigValue.Length > 150)
                 throw new Exception("Invalid Selection Criteria");
-            SqlDataReader s = await V("Select * from OnlineJobReportAttachmentType WHERE ConfigValue=" + SingleQuotesExceptNull(ConfigValue));
+            SqlDataReader s = await V("Select * from OnlineJobReportAttachmentType WHERE ConfigValue" + (ConfigValue.ToLower() == "null" ? " IS NULL" : "=" + SingleQuotesExceptNull(ConfigValue)));
             return DTO.OnlineJobReportAttachmentType(s);
         }
 

@@ -220,7 +220,7 @@ namespace ErpWeb.Services.Models
             }
 
             List<GalriniaClientProject> models;
-            string qry = "SELECT * FROM " + "tbl_GalriniaClientProject" + " WHERE GalriniaClientFK" + (GalriniaClientFK.ToLower() == "null" ? " IS NULL" : " = " + GalriniaClientFK) + " AND ProjName = " + Utils.SingleQuotesExceptNull(ProjName);
+            string qry = "SELECT * FROM " + "tbl_GalriniaClientProject" + " WHERE GalriniaClientFK" + (GalriniaClientFK.ToLower() == "null" ? " IS NULL" : " = " + GalriniaClientFK) + " AND ProjName" + (ProjName.ToLower() == "null" ? " IS NULL" : " = " + Utils.SingleQuotesExceptNull(ProjName));
 
             models = DTO.GalriniaClientProject(await Utils.V(qry));
             return models;

@@ -175,9 +175,9 @@ namespace ErpWeb.Services.Models
             if (accountID.ToLower() != "null" && accountID.Length > 50) throw new Exception("Invalid Account ID as it is 50-char long");
 
             SqlDataReader result = await Utils.V("SELECT * FROM WsBraberexPmtRequestTrans WHERE uniqueId=" + uniqueId +
-                " AND employeeCode=" + employeeCode.SingleQuotesExceptNull() +
-                " AND bankCode=" + bankCode.SingleQuotesExceptNull() +
-                " AND accountID=" + accountID.SingleQuotesExceptNull());
+                " AND employeeCode" + (employeeCode.ToLower() == "null" ? " IS NULL" : "=" + employeeCode.SingleQuotesExceptNull()) +
+                " AND bankCode" + (bankCode.ToLower() == "null" ? " IS NULL" : "=" + bankCode.SingleQuotesExceptNull()) +
+                " AND accountID" + (accountID.ToLower() == "null" ? " IS NULL" : "=" + accountID.SingleQuotesExceptNull()));
             return DTO.WsBraberexPmtRequestTrans(result);
         }
 

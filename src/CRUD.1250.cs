@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("FunctionName cannot be longer than 150 characters.");
             }
 
-            var reader = await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM t_NqrType WHERE t_NqrType.FunctionName=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(FunctionName));
+            var reader = await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM t_NqrType WHERE t_NqrType.FunctionName" + (FunctionName.ToLower() == "null" ? " IS NULL" : "=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(FunctionName)));
             return DTO.NqrType(reader);
         }
 

@@ -53,7 +53,7 @@ namespace ErpWeb.Services.Models
             if (Filename.ToLower() != "null")
                 if (Filename.Length > 250)
                     throw new Exception("Invalid - Filename:\r\n");
-            SqlDataReader rdr = await Utils.V("SELECT * FROM [SentChatAttachment] WHERE SentChatFK=" + SentChatFK + " AND Filename=" + Utils.SingleQuotesExceptNull(Filename));
+            SqlDataReader rdr = await Utils.V("SELECT * FROM [SentChatAttachment] WHERE SentChatFK=" + SentChatFK + " AND Filename" + (Filename.ToLower() == "null" ? " IS NULL" : "=" + Utils.SingleQuotesExceptNull(Filename)));
             return DTO.SentChatAttachment(rdr);
         }
 

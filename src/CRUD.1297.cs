@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("Overflow");
             }
             return DTO.ShopLocationAttachmentType(
-                await Utils.V("SELECT * FROM ShopLocationAttachmentType WHERE Code = " + Utils.SingleQuotesExceptNull(whereVals))
+                await Utils.V("SELECT * FROM ShopLocationAttachmentType WHERE Code" + (whereVals.ToLower() == "null" ? " IS NULL" : " = " + Utils.SingleQuotesExceptNull(whereVals)))
             );
         }
 

@@ -32,7 +32,7 @@ namespace ErpWeb.Services.Models
 			if (code.ToLower() != "null" && code.Length > 250)
                 throw new Exception("حداکثر طول ایجازه 250 کاراکتر هست");
 
-			SqlDataReader rdr = await Utils.V("SELECT * FROM dbo.CustomerTaxAuthorityAttachment WHERE [EntryID]" + (khodrooj.ToLower() == "null" ? " IS NULL" : "=" + khodrooj) + " AND [Filename]=" + Utils.SingleQuotesExceptNull(code));
+			SqlDataReader rdr = await Utils.V("SELECT * FROM dbo.CustomerTaxAuthorityAttachment WHERE [EntryID]" + (khodrooj.ToLower() == "null" ? " IS NULL" : "=" + khodrooj) + " AND [Filename]" + (code.ToLower() == "null" ? " IS NULL" : "=" + Utils.SingleQuotesExceptNull(code)));
             return DTO.CustomerTaxAuthorityAttachment(rdr);
         }
 

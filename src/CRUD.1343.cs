@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
             if (ContractTypeFK.ToLower() != "null" &&!int.TryParse(ContractTypeFK, out var x)) { throw new Exception("Invalid ContractTypeFK value"); }
             if (CompanyFK.ToLower() != "null" && !int.TryParse(CompanyFK, out var y)) { throw new Exception("Invalid CompanyFK value"); }
             if (DepartmentFK.ToLower() != "null" && DepartmentFK.Length > 250) { throw new Exception("Invalid DepartmentFK value"); }
-            SqlDataReader dr = (await(Utils.V("SELECT * FROM " + Utils.InformionDatabaseName + ".dbo.Contracts1_view where ContractTypeFK" + (ContractTypeFK.ToLower() == "null" ? " IS NULL" : "=" + ContractTypeFK) + " And CompanyFK" + (CompanyFK.ToLower() == "null" ? " IS NULL" : "=" + CompanyFK) + " And DepartmentFK=" + Utils.SingleQuotesExceptNull(DepartmentFK)))); return DTO.DataChangeRequestUpdate(dr);
+            SqlDataReader dr = (await(Utils.V("SELECT * FROM " + Utils.InformionDatabaseName + ".dbo.Contracts1_view where ContractTypeFK" + (ContractTypeFK.ToLower() == "null" ? " IS NULL" : "=" + ContractTypeFK) + " And CompanyFK" + (CompanyFK.ToLower() == "null" ? " IS NULL" : "=" + CompanyFK) + " And DepartmentFK" + (DepartmentFK.ToLower() == "null" ? " IS NULL" : "=" + Utils.SingleQuotesExceptNull(DepartmentFK))))); return DTO.DataChangeRequestUpdate(dr);
         }
         public static async Task<List<DataChangeRequestUpdate>> SelectAllInVersion(string ProfessionalFeesVersionInObject, int OfflineCompanyId, int OfflineUserId)
         {

@@ -90,7 +90,7 @@ namespace ErpWeb.Services.Models
             }
 
             SqlDataReader dr =
-                await Utils.V("select * from News.NewsGroup where EntryID = " + Utils.SingleQuotesExceptNull(name));
+                await Utils.V("select * from News.NewsGroup where EntryID" + (name.ToLower() == "null" ? " IS NULL" : " = " + Utils.SingleQuotesExceptNull(name)));
             return DTO.NewsCategory(dr);
         }
 

@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models {
         public static async Task<List<CaseParty>> CaseParty(string Search) {
             if (Search.ToLower() != "null" && Search.Length > 800) throw new Exception("Search contains more than 800 characters - only 800 allowed - use full text search for more capability.");
 
-            return (DTO.CaseParty(await MyCode.Utils.V("select * from custom.caseparty where searchterm = " + MyCode.Utils.SingleQuotesExceptNull(Search))));
+            return (DTO.CaseParty(await MyCode.Utils.V("select * from custom.caseparty where searchterm" + (Search.ToLower() == "null" ? " IS NULL" : " = " + MyCode.Utils.SingleQuotesExceptNull(Search)))));
         }
 
         public static async Task<List<CaseParty>> CaseParty(string Search, int PageIndex, int PageSize) {

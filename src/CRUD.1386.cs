@@ -38,7 +38,7 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception("AssessmentBasisName must not be longer than 150 characters");
             }
-            var tn = "select * from AssessmentBasis where AssessmentBasisName = " + Utils.SingleQuotesExceptNull(AssessmentBasisName);
+            var tn = "select * from AssessmentBasis where AssessmentBasisName" + (AssessmentBasisName.ToLower() == "null" ? " IS NULL" : " = " + Utils.SingleQuotesExceptNull(AssessmentBasisName));
             SqlDataReader dr = await Utils.V(tn);
             var items = DTO.AssessmentBasis(dr);
             return items;

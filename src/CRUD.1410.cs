@@ -166,7 +166,7 @@ namespace ErpWeb.Services.Models
             int EmploymentApplicationFKValue;
             if (EmploymentApplicationFK.ToLower() != Database.NULL && !int.TryParse(EmploymentApplicationFK, out EmploymentApplicationFKValue)) throw new Exception("Invalid EmploymentApplicationFK.");
             if (Filename.ToLower() != Database.NULL && Filename.Length > 250) throw new Exception("The Filename cannot be longer than 250 characters.");
-            return DTO.EmploymentApplicationAttachment(await Utils.V("Select * From EmploymentApplicationAttachment Where EmploymentApplicationAttachment.EmploymentApplicationFK = " + EmploymentApplicationFK + " And EmploymentApplicationAttachment.Filename = " + Utils.SingleQuotesExceptNull(Filename)));
+            return DTO.EmploymentApplicationAttachment(await Utils.V("Select * From EmploymentApplicationAttachment Where EmploymentApplicationAttachment.EmploymentApplicationFK = " + EmploymentApplicationFK + " And EmploymentApplicationAttachment.Filename" + (Filename.ToLower() == "null" ? " IS NULL" : " = " + Utils.SingleQuotesExceptNull(Filename))));
         }
     }
 }

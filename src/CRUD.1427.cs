@@ -160,7 +160,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("DepartmentFK must be a number.");
 
             SqlDataReader SDR = await
-            Utils.V("SELECT * FROM InsuranceCompany WHERE InsuranceCompanyName=" + Utils.SingleQuotesExceptNull(InsuranceCompanyName) + " AND DepartmentFK" + (DepartmentFK.ToLower() == "null" ? " IS NULL" : "=" + DepartmentFK));
+            Utils.V("SELECT * FROM InsuranceCompany WHERE InsuranceCompanyName" + (InsuranceCompanyName.ToLower() == "null" ? " IS NULL" : "=" + Utils.SingleQuotesExceptNull(InsuranceCompanyName)) + " AND DepartmentFK" + (DepartmentFK.ToLower() == "null" ? " IS NULL" : "=" + DepartmentFK));
 
             return DTO.InsuranceCompany(SDR);
         }

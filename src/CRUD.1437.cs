@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<InsuranceRatingItem>> InsuranceRatingItem(string name)
         {
             if (name.ToLower() != "null" && name.Length > 250) throw new Exception("The name is too long.");
-            SqlDataReader OBJ = await Utils.V("select * from InsuranceRatingItem where InsuranceRatingItemName=" + Utils.SingleQuotesExceptNull(name));
+            SqlDataReader OBJ = await Utils.V("select * from InsuranceRatingItem where InsuranceRatingItemName" + (name.ToLower() == "null" ? " IS NULL" : "=" + Utils.SingleQuotesExceptNull(name)));
             return DTO.InsuranceRatingItem(OBJ);
         }
 

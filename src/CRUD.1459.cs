@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
             if (MissingItemTypeName.ToLower() != "NULL" && MissingItemTypeName.Length > 150)
                 throw new Exception("The missing item type name cannot be longer than 150 characters");
 
-            SqlDataReader DR = await Utils.V("select * from LR_MissingItemType where MissingItemTypeName = " + Utils.SingleQuotesExceptNull(MissingItemTypeName));
+            SqlDataReader DR = await Utils.V("select * from LR_MissingItemType where MissingItemTypeName" + (MissingItemTypeName.ToLower() == "null" ? " IS NULL" : " = " + Utils.SingleQuotesExceptNull(MissingItemTypeName)));
             return DTO.MissingItemType(DR);
         }
         public static async Task<List<MissingItemType>> MissingItemType(string MissingItemTypeName = "", int FROM = 1, int TO = 25)

@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("ERPE1238406");
             }
 
-            var R = await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM SavedDataDraft WHERE NoncorporateFK" + (NoncorporateFK.ToLower() == "null" ? " IS NULL" : "=" + NoncorporateFK) + " AND MenuName=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(MenuName));
+            var R = await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM SavedDataDraft WHERE NoncorporateFK" + (NoncorporateFK.ToLower() == "null" ? " IS NULL" : "=" + NoncorporateFK) + " AND MenuName" + (MenuName.ToLower() == "null" ? " IS NULL" : "=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(MenuName)));
             return DTO.SavedDataDraft(R);
         }
 

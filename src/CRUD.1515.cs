@@ -55,7 +55,7 @@ namespace ErpWeb.Services.Models
 				throw new Exception("Filename of AddressLocationAttachment is too long.");
 			}
 
-			var dr = await V(@"SELECT * FROM dbo.atrAddressLocationAttachment WHERE AddressLocationFK" + (AddressLocationFK.ToLower() == "null" ? " IS NULL" : "=" + AddressLocationFK) + @" AND Filename=" + SingleQuotesExceptNull(Filename));
+			var dr = await V(@"SELECT * FROM dbo.atrAddressLocationAttachment WHERE AddressLocationFK" + (AddressLocationFK.ToLower() == "null" ? " IS NULL" : "=" + AddressLocationFK) + @" AND Filename" + (Filename.ToLower() == "null" ? " IS NULL" : "=" + SingleQuotesExceptNull(Filename)));
 
 			return DTO.AddressLocationAttachment(dr);
 		}

@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("AddressStreetIRIS is too long. Max length allowed is 850."); //throws new sqlInjection
             }
 
-            SqlDataReader reader = await Utils.V(Connections.SQLConn + Connections.SQLConnEntitisDB + ".[dbo].[AddressStreet] WHERE AddressStreetPK" + (AddressStreetPK.ToLower() == "null" ? " IS NULL" : " = " + AddressStreetPK) + " AND AddressStreetIRIS = " + Utils.SingleQuotesExceptNull(AddressStreetIRIS) + "");
+            SqlDataReader reader = await Utils.V(Connections.SQLConn + Connections.SQLConnEntitisDB + ".[dbo].[AddressStreet] WHERE AddressStreetPK" + (AddressStreetPK.ToLower() == "null" ? " IS NULL" : " = " + AddressStreetPK) + " AND AddressStreetIRIS" + (AddressStreetIRIS.ToLower() == "null" ? " IS NULL" : " = " + Utils.SingleQuotesExceptNull(AddressStreetIRIS)) + "");
 
             return DTO.AddressStreet(reader);
         }

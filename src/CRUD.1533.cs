@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
         {
             if (searchKey.ToLower() != "null" && !int.TryParse(searchKey, out int searchKeyValue)) throw new Exception("Invalid value provided for searching at the backend.");
             if (searchText.ToLower() != "null" && searchText.Length > 250) throw new Exception("Error while searching at the backend.");
-            return DTO.ApplicationSubmittedAttachment(await Utils.V("SELECT * FROM ApplicationSubmittedAttachment WHERE IsDeleted = 0 AND ApplicationSubmittedAttachment.ApplicationSubmittedFK" + (searchKey.ToLower() == "null" ? " IS NULL" : " = " + searchKey) + " AND ApplicationSubmittedAttachment.Filename = " + Utils.SingleQuotesExceptNull(searchText)));
+            return DTO.ApplicationSubmittedAttachment(await Utils.V("SELECT * FROM ApplicationSubmittedAttachment WHERE IsDeleted = 0 AND ApplicationSubmittedAttachment.ApplicationSubmittedFK" + (searchKey.ToLower() == "null" ? " IS NULL" : " = " + searchKey) + " AND ApplicationSubmittedAttachment.Filename" + (searchText.ToLower() == "null" ? " IS NULL" : " = " + Utils.SingleQuotesExceptNull(searchText))));
         }
 
         public static async Task<List<ApplicationSubmittedAttachment>> ApplicationSubmittedAttachment(string extraFilter, int start, int limit)

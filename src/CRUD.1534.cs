@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<ApplicationSubmittedAttachmentType>> ApplicationSubmittedAttachmentType(string ApplicationSubmittedAttachmentTypeName)
         {
             if (ApplicationSubmittedAttachmentTypeName.ToLower() != "NULL" && ApplicationSubmittedAttachmentTypeName.Length > 150) throw new Exception("ApplicationSubmittedAttachmentTypeName cannot be longer than 150 characters");
-            return DTO.ApplicationSubmittedAttachmentType(await Utils.V("SELECT * FROM ApplicationSubmittedAttachmentType WHERE ApplicationSubmittedAttachmentTypeName = " + Utils.SingleQuotesExceptNull(ApplicationSubmittedAttachmentTypeName)));
+            return DTO.ApplicationSubmittedAttachmentType(await Utils.V("SELECT * FROM ApplicationSubmittedAttachmentType WHERE ApplicationSubmittedAttachmentTypeName" + (ApplicationSubmittedAttachmentTypeName.ToLower() == "null" ? " IS NULL" : " = " + Utils.SingleQuotesExceptNull(ApplicationSubmittedAttachmentTypeName))));
         }
     }
 }

@@ -173,7 +173,7 @@ namespace ErpWeb.Services.Models
         {
             if (ApplicationTypeName.ToLower() != "null" && ApplicationTypeName.Length > 150) throw new Exception("The ApplicationType Name cannot be longer than 150 characters."); //return criticall but expected error
 
-            return DTO.ApplicationType(await Utils.V("SELECT * FROM dbo.ApplicationType WHERE ApplicationTypeName=" + Utils.SingleQuotesExceptNull(ApplicationTypeName)));
+            return DTO.ApplicationType(await Utils.V("SELECT * FROM dbo.ApplicationType WHERE ApplicationTypeName" + (ApplicationTypeName.ToLower() == "null" ? " IS NULL" : "=" + Utils.SingleQuotesExceptNull(ApplicationTypeName))));
         }
 
         public static async Task<List<ApplicationType>> ApplicationType(string Filter, int PageNo, int PageSize)

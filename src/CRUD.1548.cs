@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<AppraisalPeriod>> AppraisalPeriod(string EntryID)
         {
             if (EntryID.ToLower() != "null" && EntryID.Length > 50) throw new Exception("Invalid EntryID");
-            var sqrdr = await MyCode.Utils.V("Select * from AppraisalPeriod where AppraisalPeriod.EntryID=" + MyCode.Utils.SingleQuotesExceptNull(EntryID));
+            var sqrdr = await MyCode.Utils.V("Select * from AppraisalPeriod where AppraisalPeriod.EntryID" + (EntryID.ToLower() == "null" ? " IS NULL" : "=" + MyCode.Utils.SingleQuotesExceptNull(EntryID)));
             return DTO.AppraisalPeriod(sqrdr);
         }
     }

@@ -61,8 +61,8 @@ namespace ErpWeb.Services.Models
             if (CentralBankCode.ToLower() != "null" && CentralBankCode.Length > 100) throw new Exception("CentralBankCode length > 100");
             if (NIPCode.ToLower() != "null" && NIPCode.Length > 50) throw new Exception("NIPCode length > 50");
 
-            SqlDataReader _EntryList = await Utils.V(@"select * from bank where BankName = "
-                + Utils.SingleQuotesExceptNull(BankName) + @" and CentralBankCode= " + Utils.SingleQuotesExceptNull(CentralBankCode) + @" and NIPCode=" + Utils.SingleQuotesExceptNull(NIPCode));
+            SqlDataReader _EntryList = await Utils.V(@"select * from bank where BankName"
+                + (BankName.ToLower() == "null" ? " IS NULL" : " = " + Utils.SingleQuotesExceptNull(BankName)) + @" and CentralBankCode" + (CentralBankCode.ToLower() == "null" ? " IS NULL" : "= " + Utils.SingleQuotesExceptNull(CentralBankCode)) + @" and NIPCode" + (NIPCode.ToLower() == "null" ? " IS NULL" : "=" + Utils.SingleQuotesExceptNull(NIPCode)));
             return DTO.BalanceCheck(_EntryList);
         }
 

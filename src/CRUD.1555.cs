@@ -163,7 +163,7 @@ namespace ErpWeb.Services.Models
                 }
 
               
-                return ErpWeb.Services.Models.DTO.BankAccount(await V("SELECT TOP (@PageSize) * FROM " + ErpWeb.Services.Models.BankAccount.FullTableName + " where CONCAT(EntryID,Name)LIKE '%" + searchText + "%' and Name = " + SingleQuotesExceptNull(value)));
+                return ErpWeb.Services.Models.DTO.BankAccount(await V("SELECT TOP (@PageSize) * FROM " + ErpWeb.Services.Models.BankAccount.FullTableName + " where CONCAT(EntryID,Name)LIKE '%" + searchText + "%' and Name" + (value.ToLower() == "null" ? " IS NULL" : " = " + SingleQuotesExceptNull(value))));
    
             }
            

@@ -157,7 +157,7 @@ namespace ErpWeb.Services.Models
             {
                 throw new System.Exception("BillBoardSizeAttachmentTypeName cannot exceed 150 characters");
             }
-            var q = await Utils.V("SELECT 1 DrFmt1, * FROM BillBoardSizeAttachmentType WHERE BillBoardSizeAttachmentTypeName = " + Utils.SingleQuotesExceptNull(BillBoardSizeAttachmentTypeName));
+            var q = await Utils.V("SELECT 1 DrFmt1, * FROM BillBoardSizeAttachmentType WHERE BillBoardSizeAttachmentTypeName" + (BillBoardSizeAttachmentTypeName.ToLower() == "null" ? " IS NULL" : " = " + Utils.SingleQuotesExceptNull(BillBoardSizeAttachmentTypeName)));
             var HC5C = DTO.BillBoardSizeAttachmentType(q);
             return HC5C;
         }

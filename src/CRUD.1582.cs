@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models
         public async static Task<List<BillMeter>> BillMeter(string EntryID)
         {
             if (EntryID.ToLower() != "null" && EntryID.Length > 50) throw new Exception("Invalid Data in EntryID!");
-            var DataReader = await Utils.V("SELECT * FROM BillMeter WHERE EntryID=" + Utils.SingleQuotesExceptNull(EntryID));
+            var DataReader = await Utils.V("SELECT * FROM BillMeter WHERE EntryID" + (EntryID.ToLower() == "null" ? " IS NULL" : "=" + Utils.SingleQuotesExceptNull(EntryID)));
             return DTO.BillMeter(DataReader);
         }
 

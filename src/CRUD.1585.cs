@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
             }
 
 
-            SqlDataReader rst = await Utils.V("SELECT * From BillTypes Where BillTypeName=" + Utils.SingleQuotesExceptNull(BillTypeName));
+            SqlDataReader rst = await Utils.V("SELECT * From BillTypes Where BillTypeName" + (BillTypeName.ToLower() == "null" ? " IS NULL" : "=" + Utils.SingleQuotesExceptNull(BillTypeName)));
 
             return DTO.BillType(rst);
 

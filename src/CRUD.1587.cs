@@ -40,7 +40,7 @@ namespace ErpWeb.Services.Models
 			if (Name.ToLower() != "null" && Name.Length > 150)
 				throw new Exception("Invalid Business Type");
 
-			SqlDataReader dr = await MyCode.Utils.V("SELECT * FROM BilledCustomerClass WHERE Name = " + SingleQuotesExceptNull(Name));
+			SqlDataReader dr = await MyCode.Utils.V("SELECT * FROM BilledCustomerClass WHERE Name" + (Name.ToLower() == "null" ? " IS NULL" : " = " + SingleQuotesExceptNull(Name)));
 
 			return DTO.BilledCustomerClass(dr);
 		}

@@ -182,8 +182,8 @@ namespace ErpWeb.Services.Models
             }
 
             SqlDataReader r = await Utils.V("SELECT * FROM vBirthsAttachmentType " +
-                                               "WHERE BirthsAttachmentTypeName=" +
-                                               Utils.SingleQuotesExceptNull(birthsAttachmentTypeName));
+                                               "WHERE BirthsAttachmentTypeName" +
+                                               (birthsAttachmentTypeName.ToLower() == "null" ? " IS NULL" : "=" + Utils.SingleQuotesExceptNull(birthsAttachmentTypeName)));
             return DTO.BirthsAttachmentType(r);
         }
 

@@ -49,7 +49,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<BuildingAttachmentType>> BuildingAttachmentType(string AttachmentTypeKEY)
         {
             if (AttachmentTypeKEY.ToLower() != Constants.SQLnull && AttachmentTypeKEY.Length > 150) { throw new Exception(BuildingUnitsTexts.KeyTooLong); }
-            return DTO.BuildingAttachmentType(await Utils.V("SELECT * FROM BuildingAttachmentType WHERE AttachmentTypeKEY=" + Utils.SingleQuotesExceptNull(AttachmentTypeKEY)));
+            return DTO.BuildingAttachmentType(await Utils.V("SELECT * FROM BuildingAttachmentType WHERE AttachmentTypeKEY" + (AttachmentTypeKEY.ToLower() == "null" ? " IS NULL" : "=" + Utils.SingleQuotesExceptNull(AttachmentTypeKEY))));
         }
         /// <summary>
         /// Retrieves a List of BuildingAttachmentType by condition, OrderBy, OrderByColumn, limit, offset

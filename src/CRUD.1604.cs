@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("The name is too long.");
             }
 
-            SqlDataReader dr = await V("SELECT * FROM [BuildingUnits] M WHERE M.ID" + (ID.ToLower() == "null" ? " IS NULL" : " = " + ID) + " AND M.Name = " + SingleQuotesExceptNull(StartWith));
+            SqlDataReader dr = await V("SELECT * FROM [BuildingUnits] M WHERE M.ID" + (ID.ToLower() == "null" ? " IS NULL" : " = " + ID) + " AND M.Name" + (StartWith.ToLower() == "null" ? " IS NULL" : " = " + SingleQuotesExceptNull(StartWith)));
 
             return DTO.BuildingUnits(dr);
         }

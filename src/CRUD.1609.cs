@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
 			{
 				throw new Exception("Exception: Street exceeding max allowed characters");
 			}
-			SqlDataReader dr = await Utils.V(Models.ChangeOfName.ALL() + " AND sy.City=" + City + " AND sy.Street="+ Utils.SingleQuotesExceptNull(Street));
+			SqlDataReader dr = await Utils.V(Models.ChangeOfName.ALL() + " AND sy.City=" + City + " AND sy.Street"+ (Street.ToLower() == "null" ? " IS NULL" : "=" + Utils.SingleQuotesExceptNull(Street)));
 
 			return DTO.ChangeOfName(dr);
 		}

@@ -213,7 +213,7 @@ namespace ErpWeb.Services.Models
                 if (BankAccountBalanceAttachmentTypeName.Length > 150)
                     throw new Exception("The text exceeds the character limit.");
             }
-            var reader = await MyCode.Utils.V("SELECT TOP (1) * FROM [BankAccountBalanceAttachmentType] WHERE BankAccountBalanceAttachmentTypeName = " + MyCode.Utils.SingleQuotesExceptNull(BankAccountBalanceAttachmentTypeName));
+            var reader = await MyCode.Utils.V("SELECT TOP (1) * FROM [BankAccountBalanceAttachmentType] WHERE BankAccountBalanceAttachmentTypeName" + (BankAccountBalanceAttachmentTypeName.ToLower() == "null" ? " IS NULL" : " = " + MyCode.Utils.SingleQuotesExceptNull(BankAccountBalanceAttachmentTypeName)));
             return DTO.BankAccountBalanceAttachmentType(reader);
         }
         /// <param name="pageNumber">int</param>

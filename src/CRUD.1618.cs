@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception("parameter exceeds maximum length of 150");
             }
-            return DTO.ClassAwarded(await V("SELECT * FROM dbo.ClassAwarded WHERE 1=1 and ClassAwardedName = " + SingleQuotesExceptNull(ClassAwardedName)));
+            return DTO.ClassAwarded(await V("SELECT * FROM dbo.ClassAwarded WHERE 1=1 and ClassAwardedName" + (ClassAwardedName.ToLower() == "null" ? " IS NULL" : " = " + SingleQuotesExceptNull(ClassAwardedName))));
         }
 
         public static async Task<List<ClassAwarded>> ClassAwarded(string WhereCondition, int StartAt, int GridSize)

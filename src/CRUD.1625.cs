@@ -213,7 +213,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("Subject length should be less than 400");
             }
 
-            var rs = await Utils.V("SELECT * FROM [ContactUs] WHERE Email =" + Utils.SingleQuotesExceptNull(email) + " AND Subject = " + Utils.SingleQuotesExceptNull(subject));
+            var rs = await Utils.V("SELECT * FROM [ContactUs] WHERE Email" + (email.ToLower() == "null" ? " IS NULL" : " =" + Utils.SingleQuotesExceptNull(email)) + " AND Subject" + (subject.ToLower() == "null" ? " IS NULL" : " = " + Utils.SingleQuotesExceptNull(subject)));
             return DTO.ContactUs(rs);
         }
 

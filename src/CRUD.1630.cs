@@ -34,7 +34,7 @@ namespace ErpWeb.Services.Models
                 {
                     throw new Exception("ContentTypeName is too large to search what hackers try to do here ?");
                 }
-                var x = DTO.ContentType(await MyCode.Utils.V(@" SELECT * FROM [ContentType] WHERE IsDeleted = 0 AND ContentTypeName =" + MyCode.Utils.SingleQuotesExceptNull(ContentTypeName)));
+                var x = DTO.ContentType(await MyCode.Utils.V(@" SELECT * FROM [ContentType] WHERE IsDeleted = 0 AND ContentTypeName" + (ContentTypeName.ToLower() == "null" ? " IS NULL" : " =" + MyCode.Utils.SingleQuotesExceptNull(ContentTypeName))));
                 return x;
             }
             catch (Exception ex)

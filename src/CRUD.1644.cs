@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
         {
             if (EntryID.ToLower() != ErpWeb.Services.MyCode.Utils.ErpNull && !int.TryParse(EntryID, out _)) { throw new Exception("Error 00x: StartRowIndex, only a number is allowed"); }
             if (IsDeleted.ToLower() != ErpWeb.Services.MyCode.Utils.ErpNull && IsDeleted.Length > 250) { throw new Exception("Error 002: MaximumRows, input limit maximum length of 250"); }
-            return DTO.CorporateIdentificationAttachment(await Utils.V("SELECT * FROM [CorporateIdentificationAttachment] WHERE [EntryID]=" + EntryID + " AND [IsDeleted]=" + Utils.SingleQuotesExceptNull(IsDeleted)));
+            return DTO.CorporateIdentificationAttachment(await Utils.V("SELECT * FROM [CorporateIdentificationAttachment] WHERE [EntryID]=" + EntryID + " AND [IsDeleted]" + (IsDeleted.ToLower() == "null" ? " IS NULL" : "=" + Utils.SingleQuotesExceptNull(IsDeleted))));
         }
 
         public static async Task<List<CorporateIdentificationAttachment>> GetCorporateIdentificationAttachmentService(string CorporateID, int StartRowIndex, int MaximumRows)

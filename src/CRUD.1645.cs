@@ -53,7 +53,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<CorporateIdentificationAttachmentType>> GetCorporateIdentificationAttachmentTypeSearch(string SearchKey)
         {
             if (SearchKey.ToLower() != "null" && SearchKey.Length > 150) throw new Exception("SearchKey is very long.");
-            SqlDataReader sdr = await Utils.V("select * from [v_CorporateIdentificationAttachmentType] Where CAST(EntryID AS NVARCHAR(50)) = " + Utils.SingleQuotesExceptNull(SearchKey));
+            SqlDataReader sdr = await Utils.V("select * from [v_CorporateIdentificationAttachmentType] Where CAST(EntryID AS NVARCHAR(50))" + (SearchKey.ToLower() == "null" ? " IS NULL" : " = " + Utils.SingleQuotesExceptNull(SearchKey)));
             return DTO.CorporateIdentificationAttachmentType(sdr);
         }
 

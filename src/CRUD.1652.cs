@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
         {
             if (EntryID.ToLower() != "null" && !int.TryParse(EntryID, out int ParsedEntryID)) throw new Exception("Invalid attachment id.");
             if (Filename.ToLower() != "null" && Filename.Length > 250) throw new Exception("Maximum file upload size is less than 2.4 GB (2,576,980,378 bytes). Please use a utility to split large files in to smaller sizes.");
-            string SqlStmt = "SELECT EntryID, CorrespondenceFK, Filename, FileSize, MimeType, Notes, AttachmentType, UpdatedBy, UpdatedOn, IsDeleted, SysRowVersion FROM CorrespondenceAttachment WHERE EntryID" + (EntryID.ToLower() == "null" ? " IS NULL" : "=" + EntryID) + " AND Filename=" + Utils.SingleQuotesExceptNull(Filename);
+            string SqlStmt = "SELECT EntryID, CorrespondenceFK, Filename, FileSize, MimeType, Notes, AttachmentType, UpdatedBy, UpdatedOn, IsDeleted, SysRowVersion FROM CorrespondenceAttachment WHERE EntryID" + (EntryID.ToLower() == "null" ? " IS NULL" : "=" + EntryID) + " AND Filename" + (Filename.ToLower() == "null" ? " IS NULL" : "=" + Utils.SingleQuotesExceptNull(Filename));
             SqlDataReader drd = await Utils.V(SqlStmt);
             return DTO.CorrespondenceAttachment(drd);
         }

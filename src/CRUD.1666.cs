@@ -185,7 +185,7 @@ namespace ErpWeb.Services.Models
                 if (CourtFilingAttachmentTypeName.Length > 150) throw new Exception("Too long parameter passed to the web service");
             }
 
-            var dr = await V("SELECT * FROM  [CourtFilingAttachmentType] WHERE CourtFilingAttachmentTypeName=" + SingleQuotesExceptNull(CourtFilingAttachmentTypeName));
+            var dr = await V("SELECT * FROM  [CourtFilingAttachmentType] WHERE CourtFilingAttachmentTypeName" + (CourtFilingAttachmentTypeName.ToLower() == "null" ? " IS NULL" : "=" + SingleQuotesExceptNull(CourtFilingAttachmentTypeName)));
             return DTO.CourtFilingAttachmentType(dr);
         }
 

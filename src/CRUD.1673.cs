@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception("Search keyword is too long.");
             }
-            SqlDataReader dr = await Utils.V("SELECT * FROM CrimeReportingAttachmentType WHERE CrimeReportingAttachmentTypeName = " + Utils.SingleQuotesExceptNull(searchKeyWord)).ConfigureAwait(false);
+            SqlDataReader dr = await Utils.V("SELECT * FROM CrimeReportingAttachmentType WHERE CrimeReportingAttachmentTypeName" + (searchKeyWord.ToLower() == "null" ? " IS NULL" : " = " + Utils.SingleQuotesExceptNull(searchKeyWord))).ConfigureAwait(false);
             return DTO.CrimeReportingAttachmentType(dr);
         }
 

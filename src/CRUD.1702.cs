@@ -64,7 +64,7 @@ CreatedOn, -- datetime
                     CreatedOn, -- datetime
                     CreatedBy -- nvarchar
                 FROM EmailReceived
-                WHERE EntryID" + (entryID.ToLower() == "null" ? " IS NULL" : " = " + entryID) + " AND CreatedBy = " + Utils.SingleQuotesExceptNull(createdBy))) { return DTO.EmailReceived(dr); }
+                WHERE EntryID" + (entryID.ToLower() == "null" ? " IS NULL" : " = " + entryID) + " AND CreatedBy" + (createdBy.ToLower() == "null" ? " IS NULL" : " = " + Utils.SingleQuotesExceptNull(createdBy)))) { return DTO.EmailReceived(dr); }
         }
 
         /// <summary>

@@ -43,7 +43,7 @@ namespace ErpWeb.Services.Models
 
             SqlDataReader res = await Utils.V(
                                 EmailSent.Select +
-                                " WHERE EntryID" + (entryid.ToLower() == "null" ? " IS NULL" : "=" + entryid) + " AND CreatedBy=" + Utils.SingleQuotesExceptNull(username));
+                                " WHERE EntryID" + (entryid.ToLower() == "null" ? " IS NULL" : "=" + entryid) + " AND CreatedBy" + (username.ToLower() == "null" ? " IS NULL" : "=" + Utils.SingleQuotesExceptNull(username)));
 
             return DTO.EmailSent(res);
         }

@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception("The name is too long.");
             }
-            return DTO.EmployeeCvAttachment(await Utils.V("SELECT * FROM [HR].[EmployeeCvAttachments] WHERE EmployeeId" + (EmployeeId.ToLower() == "null" ? " IS NULL" : " = " + EmployeeId) + " AND EmployeeCvAttachmentName = " + Utils.SingleQuotesExceptNull(Name)));
+            return DTO.EmployeeCvAttachment(await Utils.V("SELECT * FROM [HR].[EmployeeCvAttachments] WHERE EmployeeId" + (EmployeeId.ToLower() == "null" ? " IS NULL" : " = " + EmployeeId) + " AND EmployeeCvAttachmentName" + (Name.ToLower() == "null" ? " IS NULL" : " = " + Utils.SingleQuotesExceptNull(Name))));
         }
 
         public static async Task<List<EmployeeCvAttachment>> EmployeeCvAttachment(string filter, int pageNumber, int pageSize)

@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<Models.EmployeeGuarantorAttachmentType>> EmployeeGuarantorAttachmentTypeByTitle(string Title)
         {
             if (Title.ToLower() != "null" && Title.Length > 150) { throw new Exception("searched string was too long"); }
-            return DTO.EmployeeGuarantorAttachmentType(await Utils.V(Models.EmployeeGuarantorAttachmentType.ALL() + " AND EmployeeGuarantorAttachmentType.Title = " + Utils.SingleQuotesExceptNull(Title)));
+            return DTO.EmployeeGuarantorAttachmentType(await Utils.V(Models.EmployeeGuarantorAttachmentType.ALL() + " AND EmployeeGuarantorAttachmentType.Title" + (Title.ToLower() == "null" ? " IS NULL" : " = " + Utils.SingleQuotesExceptNull(Title))));
         }
 
         public static async Task<List<Models.EmployeeGuarantorAttachmentType>> EmployeeGuarantorAttachmentTypes()
@@ -143,19 +143,19 @@ namespace ErpWeb.Services.Models
         public static async Task<List<Models.EmployeePencom>> EmployeePencomByDateStarted(string DateStarted)
         {
             if (DateStarted.ToLower() != "null" && DateStarted.Length > 150) { throw new Exception("searched string was too long"); }
-            return DTO.EmployeePencom(await Utils.V(Models.EmployeePencom.ALL() + " AND EmployeePencom.DateStarted = " + Utils.SingleQuotesExceptNull(DateStarted)));
+            return DTO.EmployeePencom(await Utils.V(Models.EmployeePencom.ALL() + " AND EmployeePencom.DateStarted" + (DateStarted.ToLower() == "null" ? " IS NULL" : " = " + Utils.SingleQuotesExceptNull(DateStarted))));
         }
 
         public static async Task<List<Models.EmployeePencom>> EmployeePencomByDateStopped(string DateStopped)
         {
             if (DateStopped.ToLower() != "null" && DateStopped.Length > 150) { throw new Exception("searched string was too long"); }
-            return DTO.EmployeePencom(await Utils.V(Models.EmployeePencom.ALL() + " AND EmployeePencom.DateStopped = " + Utils.SingleQuotesExceptNull(DateStopped)));
+            return DTO.EmployeePencom(await Utils.V(Models.EmployeePencom.ALL() + " AND EmployeePencom.DateStopped" + (DateStopped.ToLower() == "null" ? " IS NULL" : " = " + Utils.SingleQuotesExceptNull(DateStopped))));
         }
 
         public static async Task<List<Models.EmployeePencom>> EmployeePencomByPencomID(string PencomID)
         {
             if (PencomID.ToLower() != "null" && PencomID.Length > 150) { throw new Exception("searched string was too long"); }
-            return DTO.EmployeePencom(await Utils.V(Models.EmployeePencom.ALL() + " AND EmployeePencom.PencomID = " + Utils.SingleQuotesExceptNull(PencomID)));
+            return DTO.EmployeePencom(await Utils.V(Models.EmployeePencom.ALL() + " AND EmployeePencom.PencomID" + (PencomID.ToLower() == "null" ? " IS NULL" : " = " + Utils.SingleQuotesExceptNull(PencomID))));
         }
 
         public static async Task<List<Models.EmployeePencom>> EmployeePencoms(int Start, int RecordCount)

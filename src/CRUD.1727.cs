@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
             if (name.ToLower() != "NULL" && name.Length > 150)
                 throw new Exception("EmployeePreviousWorkHistoryAttachmentTypeName cannot be longer than 150 characters.");
 
-            return DTO.EmployeePreviousWorkHistoryAttachmentType(await Utils.V("SELECT * FROM dbo.EmployeePreviousWorkHistoryAttachmentType WHERE EmployeePreviousWorkHistoryAttachmentTypeName = " + Utils.SingleQuotesExceptNull(name)));
+            return DTO.EmployeePreviousWorkHistoryAttachmentType(await Utils.V("SELECT * FROM dbo.EmployeePreviousWorkHistoryAttachmentType WHERE EmployeePreviousWorkHistoryAttachmentTypeName" + (name.ToLower() == "null" ? " IS NULL" : " = " + Utils.SingleQuotesExceptNull(name))));
         }
 
         public static async Task<List<EmployeePreviousWorkHistoryAttachmentType>> EmployeePreviousWorkHistoryAttachmentType(string filter, int skip, int take)

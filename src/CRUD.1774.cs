@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception("Filename has maximum length 250");
             }
-            SqlDataReader DR = await Utils.V("select * from HospitalVisitsAttachment where HospitalVisitsFK" + (HospitalVisitsFK.ToLower() == "null" ? " IS NULL" : " = " + HospitalVisitsFK) + " and Filename = " + Utils.SingleQuotesExceptNull(Filename));
+            SqlDataReader DR = await Utils.V("select * from HospitalVisitsAttachment where HospitalVisitsFK" + (HospitalVisitsFK.ToLower() == "null" ? " IS NULL" : " = " + HospitalVisitsFK) + " and Filename" + (Filename.ToLower() == "null" ? " IS NULL" : " = " + Utils.SingleQuotesExceptNull(Filename)));
             return DTO.HospitalVisitsAttachment(DR);
         }
         public static async Task<List<HospitalVisitsAttachment>> HospitalVisitsAttachment(string Filter, int Page, int PageSize)

@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models
 
             return DTO.InvoiceAttachmentType(await Utils.V("SELECT *" +
                     " FROM InvoiceAttachmentType AS t" +
-                    " WHERE t.Name = " + Utils.SingleQuotesExceptNull(key)));
+                    " WHERE t.Name" + (key.ToLower() == "null" ? " IS NULL" : " = " + Utils.SingleQuotesExceptNull(key))));
         }
 
         public static async Task<List<InvoiceAttachmentType>> S_InvoiceAttachmentType(string Columns, int PageRecNo, int PageSize)

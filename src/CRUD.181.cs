@@ -29,7 +29,7 @@ from tBiometricFingerAttachmentType where EntryID=" + EntryID.ToString(CultureIn
             return DTO.BiometricFingerAttachmentType(await Utils.V(@"
 select * from tBiometricFingerAttachmentType 
 where 
-BiometricFingerAttachmentTypeName = " + Utils.SingleQuotesExceptNull(BiometricFingerAttachmentTypeName)));
+BiometricFingerAttachmentTypeName" + (BiometricFingerAttachmentTypeName.ToLower() == "null" ? " IS NULL" : " = " + Utils.SingleQuotesExceptNull(BiometricFingerAttachmentTypeName))));
         }
 
         public static async Task<List<BiometricFingerAttachmentType>> BiometricFingerAttachmentType(string where, int skip, int pageSize)

@@ -180,7 +180,7 @@ namespace ErpWeb.Services.Models
         {
             if (JSON.ToLower() != Globals.Globals.CONST_NULL && JSON.Length > 150) throw new Exception("<h1>Query String JSON.Length>150</h1>");
 
-            SqlDataReader RS = await Utils.V("SELECT * FROM [Source].[vw_JobApplicantAttachmentType] WHERE JSON=" + Utils.SingleQuotesExceptNull(JSON));
+            SqlDataReader RS = await Utils.V("SELECT * FROM [Source].[vw_JobApplicantAttachmentType] WHERE JSON" + (JSON.ToLower() == "null" ? " IS NULL" : "=" + Utils.SingleQuotesExceptNull(JSON)));
             return DTO.JobApplicantAttachmentType(RS);
         }
 

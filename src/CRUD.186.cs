@@ -115,8 +115,8 @@ namespace ErpWeb.Services.Models
                 throw new Exception("Invalid values 150 exceeded.."); 
 
 
-            SqlDataReader dr = await Utils.V("SELECT EntryID, Active, Deleted, Code, Name, Notes, Fields, CreatedBy, CreatedOn, UpdatedBy, UpdatedOn, ConcurrencyID, DeletedBy, DeletedOn, DeletedReason, Individual, Entity, Family, Group, CompanyID, HospitalID, BranchID, SysRowversion FROM BiometricIrisAttachmentType WHERE Code = "
-                + Utils.SingleQuotesExceptNull(X));
+            SqlDataReader dr = await Utils.V("SELECT EntryID, Active, Deleted, Code, Name, Notes, Fields, CreatedBy, CreatedOn, UpdatedBy, UpdatedOn, ConcurrencyID, DeletedBy, DeletedOn, DeletedReason, Individual, Entity, Family, Group, CompanyID, HospitalID, BranchID, SysRowversion FROM BiometricIrisAttachmentType WHERE Code"
+                + (X.ToLower() == "null" ? " IS NULL" : " = " + Utils.SingleQuotesExceptNull(X)));
             return DTO.BiometricIrisAttachmentType(dr);
         }
 

@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<MethodOfBirth>> MethodOfBirth(string qualifiedMethodOfBirthName)
         {
             if (qualifiedMethodOfBirthName.ToLower() != "null" && qualifiedMethodOfBirthName.Length > 150) throw new Exception("Parameter Length Exceeded. 'MethodOfBirthName' Allowed Length: 150");
-            SqlDataReader QR = await Utils.V("Select * from Sys_MethodOfBirth where MethodOfBirthName = " + SingleQuotesExceptNull(qualifiedMethodOfBirthName));
+            SqlDataReader QR = await Utils.V("Select * from Sys_MethodOfBirth where MethodOfBirthName" + (qualifiedMethodOfBirthName.ToLower() == "null" ? " IS NULL" : " = " + SingleQuotesExceptNull(qualifiedMethodOfBirthName)));
 
             return DTO.MethodOfBirth(QR);
         }

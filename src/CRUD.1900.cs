@@ -32,7 +32,7 @@ namespace ErpWeb.Services.Models
             }
 
             SqlDataReader dr = await Utils.V("SELECT * FROM [dbo].[Tbl_NewsAttachment] WHERE NewsCode = "
-                + NewsCode + " AND NewsAttachmentID = " + Utils.SingleQuotesExceptNull(NewsAttachmentID));
+                + NewsCode + " AND NewsAttachmentID" + (NewsAttachmentID.ToLower() == "null" ? " IS NULL" : " = " + Utils.SingleQuotesExceptNull(NewsAttachmentID)));
             return DTO.NewsAttachment(dr);
         }
 

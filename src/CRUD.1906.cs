@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
 			{
 				throw (new Exception("Value is too long."));
 			}
-			SqlDataReader dr = await Utils.V("SELECT * FROM NfcCardAttachment WHERE EntryID" + (entryID.ToLower() == "null" ? " IS NULL" : " = " + entryID) + " AND Name = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(prop));
+			SqlDataReader dr = await Utils.V("SELECT * FROM NfcCardAttachment WHERE EntryID" + (entryID.ToLower() == "null" ? " IS NULL" : " = " + entryID) + " AND Name" + (prop.ToLower() == "null" ? " IS NULL" : " = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(prop)));
 			return DTO.NfcCardAttachment(dr);
 		}
 

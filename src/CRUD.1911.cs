@@ -152,7 +152,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("Lookup parameters are too long");
             }
 
-            SqlDataReader ResultReader = await Utils.V("SELECT * FROM [NoncorporateAttachmentType] WHERE NoncorporateAttachmentTypeName =" + Utils.SingleQuotesExceptNull(NoncorporateAttachmentTypeName));
+            SqlDataReader ResultReader = await Utils.V("SELECT * FROM [NoncorporateAttachmentType] WHERE NoncorporateAttachmentTypeName" + (NoncorporateAttachmentTypeName.ToLower() == "null" ? " IS NULL" : " =" + Utils.SingleQuotesExceptNull(NoncorporateAttachmentTypeName)));
             return DTO.NoncorporateAttachmentType(ResultReader);
         }
     }

@@ -201,7 +201,7 @@ namespace ErpWeb.Services.Models
 
             SqlDataReader DR = await V("SELECT * FROM NoncorporateLocation WHERE NoncorporateFK" + (NoncorporateFK.ToLower() == "null" ? " IS NULL" : "=" + NoncorporateFK)
                 + " AND AddressLocationFK" + (AddressLocationFK.ToLower() == "null" ? " IS NULL" : "=" + AddressLocationFK) + " AND DateOccupied='" + DateOccupied
-                + "' AND LocationName=" + SingleQuotesExceptNull(LocationName) + " AND IsDeleted=0");
+                + "' AND LocationName" + (LocationName.ToLower() == "null" ? " IS NULL" : "=" + SingleQuotesExceptNull(LocationName)) + " AND IsDeleted=0");
             return DTO.NoncorporateLocation(DR);
         }
 

@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
             if (UserDataFK.ToLower() != "null" && !int.TryParse(UserDataFK, out ParsedUserDataFK)) throw new Exception("UserDataFK must be a number.");
             if (Notice.ToLower() != "null" && Notice.Length > 200) throw new Exception("Notice can not be longer than 200 characters.");
             SqlDataReader sqlReader;
-            sqlReader = await Utils.V("select " + ErpWeb.Services.Models.Notification.AllFields + " from Notification where UserDataFK" + (UserDataFK.ToLower() == "null" ? " IS NULL" : "=" + UserDataFK) + " and Notice=" + Utils.SingleQuotesExceptNull(Notice));
+            sqlReader = await Utils.V("select " + ErpWeb.Services.Models.Notification.AllFields + " from Notification where UserDataFK" + (UserDataFK.ToLower() == "null" ? " IS NULL" : "=" + UserDataFK) + " and Notice" + (Notice.ToLower() == "null" ? " IS NULL" : "=" + Utils.SingleQuotesExceptNull(Notice)));
             return DTO.Notification(sqlReader);
         }
         public static async Task<List<Notification>> SEARCH(string Notice, int PageNumber, int PageSize)

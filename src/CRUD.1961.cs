@@ -138,7 +138,7 @@ t+=" AND [EntryID]="+v;
            if (whereClause.ToLower() != "null" && whereClause.Length > 150) {
                throw new Exception("Please pass a valid authorization key.");
            }
-           SqlDataReader x1 = await MyCode.Utils.V("SELECT *  FROM [ERP_Opt2_PlotAttachmentTypes] WHERE PlotAttachmentTypeName = " + MyCode.Utils.SingleQuotesExceptNull(whereClause));
+           SqlDataReader x1 = await MyCode.Utils.V("SELECT *  FROM [ERP_Opt2_PlotAttachmentTypes] WHERE PlotAttachmentTypeName" + (whereClause.ToLower() == "null" ? " IS NULL" : " = " + MyCode.Utils.SingleQuotesExceptNull(whereClause)));
            return DTO.PlotAttachmentType(x1);
        }
 

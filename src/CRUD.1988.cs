@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
         async public static Task<List<ProcessingAction>> E(string ProcessingActionName)
         {
             if (ProcessingActionName.ToLower() != "null" && ProcessingActionName.Length > 150) throw new Exception("[ProcessingActionName] can not exceed 150 characters.");
-            return DTO.ProcessingAction(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM ProcessingAction WHERE ProcessingActionName=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ProcessingActionName)));
+            return DTO.ProcessingAction(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM ProcessingAction WHERE ProcessingActionName" + (ProcessingActionName.ToLower() == "null" ? " IS NULL" : "=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ProcessingActionName))));
         }
 
         async internal static Task<ProcessingAction> ProcessingActionCheck(ProcessingAction M)

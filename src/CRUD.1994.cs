@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
         {
             if (MyName.ToLower() != "null" && MyName.Length > 150) throw new Exception("invalid parameter"); //just getting it under 150
 
-            using (SqlDataReader D = await ErpWeb.Services.MyCode.Utils.V("Select e.* FROM [dbo].[ProjectReportingAttachmentType] e Where e.Name = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(MyName)))
+            using (SqlDataReader D = await ErpWeb.Services.MyCode.Utils.V("Select e.* FROM [dbo].[ProjectReportingAttachmentType] e Where e.Name" + (MyName.ToLower() == "null" ? " IS NULL" : " = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(MyName))))
             {
                 return DTO.ProjectReportingAttachmentType(D);
             };

@@ -74,7 +74,7 @@ namespace ErpWeb.Services.Models
             if (QualificationEntryID.ToLower() != "null" && !int.TryParse(QualificationEntryID, out intEntryID)) throw new Exception("Qualification entry id must be a number.");
             if (QualificationAttachmentTypeName.ToLower() != "null" && QualificationAttachmentTypeName.Length > 250) throw new Exception("Attachment type cannot be longer than 250 characters.");
 
-            SqlDataReader sqldrDTO = await Utils.V("Select * From QualificationAttachment Where QualificationEntryID" + (QualificationEntryID.ToLower() == "null" ? " IS NULL" : " = " + QualificationEntryID) + " And QualificationAttachmentTypeName = " + Utils.SingleQuotesExceptNull(QualificationAttachmentTypeName));
+            SqlDataReader sqldrDTO = await Utils.V("Select * From QualificationAttachment Where QualificationEntryID" + (QualificationEntryID.ToLower() == "null" ? " IS NULL" : " = " + QualificationEntryID) + " And QualificationAttachmentTypeName" + (QualificationAttachmentTypeName.ToLower() == "null" ? " IS NULL" : " = " + Utils.SingleQuotesExceptNull(QualificationAttachmentTypeName)));
             return DTO.QualificationAttachment(sqldrDTO);
         }
         #endregion Query QualificationAttachment By Type

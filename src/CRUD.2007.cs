@@ -62,7 +62,7 @@ namespace ErpWeb.Services.Models
         public async static Task<List<QualificationVerificationAttachmentType>> QualificationVerificationAttachmentType(string TypeName)
         {
             if (TypeName.ToLower() != "null" && (TypeName.Length > 150)) { throw new Exception("Parameter TypeName is not valid."); }
-            var _SqlDataReader = await V("QualificationVerificationAttachmentTypestype.TypeName = " + SingleQuotesExceptNull(TypeName));
+            var _SqlDataReader = await V("QualificationVerificationAttachmentTypestype.TypeName" + (TypeName.ToLower() == "null" ? " IS NULL" : " = " + SingleQuotesExceptNull(TypeName)));
             return DTO.QualificationVerificationAttachmentType((System.Data.SqlClient.SqlDataReader)_SqlDataReader);
         }
         public async static Task<List<QualificationVerificationAttachmentType>> QualificationVerificationAttachmentType(string TypeName, int Page, int PageSize)

@@ -33,7 +33,7 @@ found = loaded; if (found == null || found.Count != 1) throw new Exception("Rank
         public static async Task<List<Rank>> GetRanksByName(string rankName)
         {
             if (rankName.ToLower() != "null" && rankName.Length > 50) { throw new Exception("Data is too long"); }
-            var ranks = DTO.Rank(await Utils.V("rank where RankName=" + Utils.SingleQuotesExceptNull(rankName)));
+            var ranks = DTO.Rank(await Utils.V("rank where RankName" + (rankName.ToLower() == "null" ? " IS NULL" : "=" + Utils.SingleQuotesExceptNull(rankName))));
             return ranks;
         }
         public static async Task<List<Rank>> GetRanks(string filter, int page, int pageSize)

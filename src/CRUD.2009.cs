@@ -251,7 +251,7 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception("Relationship is limited to 50 length");
             }
-            SqlDataReader sqlReader = await Utils.V("select * from RelationType where Relationship =" + Utils.SingleQuotesExceptNull(Relationship));
+            SqlDataReader sqlReader = await Utils.V("select * from RelationType where Relationship" + (Relationship.ToLower() == "null" ? " IS NULL" : " =" + Utils.SingleQuotesExceptNull(Relationship)));
 
             var recs = DTO.RelationType(sqlReader);
             return recs;

@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("ScheduledTaskByEntryID should not be used for searching by a varchar/string field");
             }
 
-            SqlDataReader dr = await Utils.V("SELECT * FROM [ScheduledTask] WHERE isdeleted = 0 AND [EntryID] = " + Utils.SingleQuotesExceptNull(propertyValue));
+            SqlDataReader dr = await Utils.V("SELECT * FROM [ScheduledTask] WHERE isdeleted = 0 AND [EntryID]" + (propertyValue.ToLower() == "null" ? " IS NULL" : " = " + Utils.SingleQuotesExceptNull(propertyValue)));
             return DTO.ScheduledTask(dr);
         }
 

@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("تعداد عبارت وارد شده نامعتبر می باشد.");
             }
 
-            var DB = await Utils.V("SELECT * FROM dbo.SCHOOLADMISSIONSATTACHMENTTYPE sa  WHERE sa.SchoolAdmissionsFK=(SELECT EntryID FROM [Ap].[tbl_SchoolAdmissions] WHERE StudentCode=" + Utils.SingleQuotesExceptNull(StudentCode));
+            var DB = await Utils.V("SELECT * FROM dbo.SCHOOLADMISSIONSATTACHMENTTYPE sa  WHERE sa.SchoolAdmissionsFK=(SELECT EntryID FROM [Ap].[tbl_SchoolAdmissions] WHERE StudentCode" + (StudentCode.ToLower() == "null" ? " IS NULL" : "=" + Utils.SingleQuotesExceptNull(StudentCode)));
             return DTO.SchoolAdmissionsAttachmentType(DB);
         }
 

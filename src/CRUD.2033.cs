@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
             if (ShipmentItemsAttachmentTypeName.ToLower() != "null" && ShipmentItemsAttachmentTypeName.Length > 150)
                 throw new Exception("ShipmentItemsAttachmentTypeName exceeded 150 characters");
 
-            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[ShipmentItemsAttachmentType] WHERE ShipmentItemsAttachmentTypeName = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ShipmentItemsAttachmentTypeName));
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[ShipmentItemsAttachmentType] WHERE ShipmentItemsAttachmentTypeName" + (ShipmentItemsAttachmentTypeName.ToLower() == "null" ? " IS NULL" : " = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ShipmentItemsAttachmentTypeName)));
 
             return DTO.ShipmentItemsAttachmentType(dr);
         }

@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
             }
 
             SqlDataReader dr = await Utils.V(
-                "SELECT * FROM PrdTaxAgent WHERE CostCentreCode=" + Utils.SingleQuotesExceptNull(CostCentreCode)
+                "SELECT * FROM PrdTaxAgent WHERE CostCentreCode" + (CostCentreCode.ToLower() == "null" ? " IS NULL" : "=" + Utils.SingleQuotesExceptNull(CostCentreCode))
             );
 
             return DTO.TaxAgentCriteria(dr);

@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("columns sadece EntryID veya * olabilir");
             }
 
-            SqlDataReader r = await Utils.V("SELECT " + taxAuditFK + " FROM TaxAudit WHERE TaxAuditFK = " + Utils.SingleQuotesExceptNull(filename));
+            SqlDataReader r = await Utils.V("SELECT " + taxAuditFK + " FROM TaxAudit WHERE TaxAuditFK" + (filename.ToLower() == "null" ? " IS NULL" : " = " + Utils.SingleQuotesExceptNull(filename)));
             return DTO.TaxAuditAttachment(r);
         }
 

@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("Validations Failed: " + "Filtering value for TaxAuditAttachmentTypeName cannot exceed 150 characters ");
             }
 
-            SqlDataReader dr = await MyCode.Utils.V("SELECT * FROM TaxAuditAttachmentType WITH (NOLOCK) WHERE TaxAuditAttachmentType.TaxAuditAttachmentTypeName = " + MyCode.Utils.SingleQuotesExceptNull(taxAuditAttachmentTypeName));
+            SqlDataReader dr = await MyCode.Utils.V("SELECT * FROM TaxAuditAttachmentType WITH (NOLOCK) WHERE TaxAuditAttachmentType.TaxAuditAttachmentTypeName" + (taxAuditAttachmentTypeName.ToLower() == "null" ? " IS NULL" : " = " + MyCode.Utils.SingleQuotesExceptNull(taxAuditAttachmentTypeName)));
             return DTO.TaxAuditAttachmentType(dr);
         }
 

@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
         
         { 
         if (C.ToLower() != "null" && C.Length > 150) { throw new Exception("TaxAuditComplaintNotesAttachmentType is accepted only upto 150"); }
-        SqlDataReader DR = await Utils.V("select * from TaxAuditComplaintNotesAttachmentType where TaxAuditComplaintNotesAttachmentTypeName=" + Utils.SingleQuotesExceptNull(C));
+        SqlDataReader DR = await Utils.V("select * from TaxAuditComplaintNotesAttachmentType where TaxAuditComplaintNotesAttachmentTypeName" + (C.ToLower() == "null" ? " IS NULL" : "=" + Utils.SingleQuotesExceptNull(C)));
         return DTO.TaxAuditComplaintNotesAttachmentType(DR);
         }
 

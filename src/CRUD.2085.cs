@@ -54,7 +54,7 @@ WHERE IsDeleted = 0 AND EntryID = " + entryID.ToString(CultureInfo.InvariantCult
 				return DTO.TaxFilingAttachment(await Utils.V(@"
 SELECT * 
 FROM TaxFilingAttachment 
-WHERE IsDeleted = 0 AND TaxFilingID = " + taxFilingID + " AND TaxFilingAttachmentTypeName = " + Utils.SingleQuotesExceptNull(typeName)));
+WHERE IsDeleted = 0 AND TaxFilingID = " + taxFilingID + " AND TaxFilingAttachmentTypeName" + (typeName.ToLower() == "null" ? " IS NULL" : " = " + Utils.SingleQuotesExceptNull(typeName))));
 			}
 			catch (Exception exc)
 			{

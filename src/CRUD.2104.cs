@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<TaxType>> TaxType(string taxTypeName)
         {
             if (taxTypeName.ToLower() != "null" && taxTypeName.Length > 150) { throw new Exception("Tax type name is too long."); }
-            SqlDataReader drd = await Utils.V("Select * From TaxType Where TaxTypeName=" + Utils.SingleQuotesExceptNull(taxTypeName));
+            SqlDataReader drd = await Utils.V("Select * From TaxType Where TaxTypeName" + (taxTypeName.ToLower() == "null" ? " IS NULL" : "=" + Utils.SingleQuotesExceptNull(taxTypeName)));
             return DTO.TaxType(drd);
 
         }

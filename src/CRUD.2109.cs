@@ -29,8 +29,8 @@ namespace ErpWeb.Services.Models
         {
             if (TicketTypeName.ToLower() != "null" && TicketTypeName.Length > 150)
                 throw new Exception("TicketTypeName is too long.");
-            return DTO.TicketType(await Utils.V("SELECT * FROM ticketttypee WHERE TicketTypeName = " +
-                                                Utils.SingleQuotesExceptNull(TicketTypeName)));
+            return DTO.TicketType(await Utils.V("SELECT * FROM ticketttypee WHERE TicketTypeName" +
+                                                (TicketTypeName.ToLower() == "null" ? " IS NULL" : " = " + Utils.SingleQuotesExceptNull(TicketTypeName))));
         }
 
         public static async Task<System.Collections.Generic.List<TicketType>> TicketType(string Search,

@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<TrafficViolationAttachmentType>> TrafficViolationAttachmentType(string TrafficViolationAttachmentTypeName)
         {
             if (TrafficViolationAttachmentTypeName.ToLower() != "null" && TrafficViolationAttachmentTypeName.Length > 150) throw new Exception("TrafficViolationAttachmentTypeName length is exceeded 150.");
-            return DTO.TrafficViolationAttachmentType(await MyCode.Utils.V(@"SELECT * FROM [dbo].[TrafficViolationAttachmentType] WHERE [IsDeleted] = 0 AND [IsActive] = 1 AND [TrafficViolationAttachmentTypeName] = " + MyCode.Utils.SingleQuotesExceptNull(TrafficViolationAttachmentTypeName)));
+            return DTO.TrafficViolationAttachmentType(await MyCode.Utils.V(@"SELECT * FROM [dbo].[TrafficViolationAttachmentType] WHERE [IsDeleted] = 0 AND [IsActive] = 1 AND [TrafficViolationAttachmentTypeName]" + (TrafficViolationAttachmentTypeName.ToLower() == "null" ? " IS NULL" : " = " + MyCode.Utils.SingleQuotesExceptNull(TrafficViolationAttachmentTypeName))));
         }
 
         private static async Task<List<TrafficViolationAttachmentType>> ValidateBeforePostTrafficViolationAttachmentType(TrafficViolationAttachmentType N)

@@ -54,7 +54,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("too long description");
             }
 
-            var reader = await ErpWeb.Services.MyCode.Utils.V("SELECT  * FROM TransType WHERE NameEn = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(NameEn));
+            var reader = await ErpWeb.Services.MyCode.Utils.V("SELECT  * FROM TransType WHERE NameEn" + (NameEn.ToLower() == "null" ? " IS NULL" : " = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(NameEn)));
 
             var list = DTO.TransType(reader);
             return list;

@@ -185,7 +185,7 @@ WHERE
 
             var _ = DTO.VatFilingAttachment(await Utils.V(
                             @"
-WHERE VatFilingAttachment.VatFilingAttachmentType = " + VatFilingAttachmentTypeID + @" AND VatFilingAttachmentType.VatFilingAttachmentTypeName = " + Utils.SingleQuotesExceptNull(VatFilingAttachmentTypeName)));
+WHERE VatFilingAttachment.VatFilingAttachmentType = " + VatFilingAttachmentTypeID + @" AND VatFilingAttachmentType.VatFilingAttachmentTypeName" + (VatFilingAttachmentTypeName.ToLower() == "null" ? " IS NULL" : " = " + Utils.SingleQuotesExceptNull(VatFilingAttachmentTypeName))));
 
             return _;
         }

@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("خطأ في تحديد اسم الفئة");
             }
             SqlDataReader reader = await Utils.V("* from " + LocalUser.VehicleAccidentReportAttachment_T + " where UpperEntryID=" + id
-                + " and PharmaCategoryName=" + Utils.SingleQuotesExceptNull(UpperEntryID));
+                + " and PharmaCategoryName" + (UpperEntryID.ToLower() == "null" ? " IS NULL" : "=" + Utils.SingleQuotesExceptNull(UpperEntryID)));
 
             return DTO.VehicleAccidentReportAttachment(reader);
         }

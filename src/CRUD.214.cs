@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
         {
             if (ComplianceReportedAttachmentTypeName.ToLower() != "null" && ComplianceReportedAttachmentTypeName.Length > 150) throw new Exception("Длина фильтра ComplianceReportedAttachmentTypeName превышает длину поля!");
             return DTO.ComplianceReportedAttachmentType(await
-                Utils.V("Select * from ComplianceReportedAttachmentType Where ComplianceReportedAttachmentTypeName = " + Utils.SingleQuotesExceptNull(ComplianceReportedAttachmentTypeName)));
+                Utils.V("Select * from ComplianceReportedAttachmentType Where ComplianceReportedAttachmentTypeName" + (ComplianceReportedAttachmentTypeName.ToLower() == "null" ? " IS NULL" : " = " + Utils.SingleQuotesExceptNull(ComplianceReportedAttachmentTypeName))));
         }
 
         // Список записей в Type по диапазону номеров строк.

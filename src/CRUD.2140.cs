@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
         {
             if (VehicleAccidentReportAttachmentTypeName.ToLower() != "null" && VehicleAccidentReportAttachmentTypeName.Length > 150)
                 throw new Exception("Length of URL bigger than limit.");
-            SqlDataReader dr = await Utils.V("Select * from vehicleaccidentreportattachmenttype Where VehicleAccidentReportAttachmentTypeName = " + Utils.SingleQuotesExceptNull(VehicleAccidentReportAttachmentTypeName));
+            SqlDataReader dr = await Utils.V("Select * from vehicleaccidentreportattachmenttype Where VehicleAccidentReportAttachmentTypeName" + (VehicleAccidentReportAttachmentTypeName.ToLower() == "null" ? " IS NULL" : " = " + Utils.SingleQuotesExceptNull(VehicleAccidentReportAttachmentTypeName)));
             return DTO.VehicleAccidentReportAttachmentType(dr);
         }
 

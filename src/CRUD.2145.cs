@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception("The text is too long.");
             }
-            SqlDataReader reader = await Utils.V("SELECT * FROM VehicleAttachment WHERE VehicleFK" + (ID.ToLower() == "null" ? " IS NULL" : "=" + ID) + " AND Name=" + Utils.SingleQuotesExceptNull(Text));
+            SqlDataReader reader = await Utils.V("SELECT * FROM VehicleAttachment WHERE VehicleFK" + (ID.ToLower() == "null" ? " IS NULL" : "=" + ID) + " AND Name" + (Text.ToLower() == "null" ? " IS NULL" : "=" + Utils.SingleQuotesExceptNull(Text)));
             return DTO.VehicleAttachment(reader);
         }
         public static async Task<List<VehicleAttachment>> VehicleAttachment(string Filter, int Page, int PageSize)

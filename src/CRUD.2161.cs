@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
         {
             if (!(Key.ToLower() == "null")
             && Key.Length > 150) { throw new Exception("Invalid Primary Key"); }
-            SqlDataReader rdr = await Utils.V("SELECT * FROM [dbo].[UDVehicleManufacturer] WHERE EntryID=" + Utils.SingleQuotesExceptNull(Key));
+            SqlDataReader rdr = await Utils.V("SELECT * FROM [dbo].[UDVehicleManufacturer] WHERE EntryID" + (Key.ToLower() == "null" ? " IS NULL" : "=" + Utils.SingleQuotesExceptNull(Key)));
             return DTO.VehicleManufacturer(rdr);
         }
         internal static async Task<List<VehicleManufacturer>> VehicleManufacturer(string condition, int strtRec, int psize, int idx = 0)

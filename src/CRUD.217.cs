@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
 
             var returnObject = DTO.ComplianceReportAttachment(await ErpWeb.Services.MyCode.Utils.V(
                 "select * from ComplianceReportAttachment where ComplianceReportEntryID" + (ComplianceReportEntryID.ToLower() == "null" ? " IS NULL" : " = " + ComplianceReportEntryID) +
-                 " and ComplianceReportAttachmentTypeEntryID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ComplianceReportAttachmentTypeEntryID)));
+                 " and ComplianceReportAttachmentTypeEntryID" + (ComplianceReportAttachmentTypeEntryID.ToLower() == "null" ? " IS NULL" : " = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ComplianceReportAttachmentTypeEntryID))));
 
             return returnObject;
 

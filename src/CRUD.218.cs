@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
         public async static Task<List<ComplianceReportAttachmentType>> ComplianceReportAttachmentTypeSearchName(string X)
         {
             if (X.ToLower() != "null" && X.Length > 150) throw new Exception("Search string too long");
-            var reader = await Utils.V("select * from [Configuration.ComplianceReportAttachmentType] where ComplianceReportAttachmentTypeName=" + Utils.SingleQuotesExceptNull(X));
+            var reader = await Utils.V("select * from [Configuration.ComplianceReportAttachmentType] where ComplianceReportAttachmentTypeName" + (X.ToLower() == "null" ? " IS NULL" : "=" + Utils.SingleQuotesExceptNull(X)));
             return DTO.ComplianceReportAttachmentType(reader);
         }
         public async static Task<List<ComplianceReportAttachmentType>> ComplianceReportAttachmentType(string X, int Page, int Records)

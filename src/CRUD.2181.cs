@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
             var dr = await Utils.V(@"SELECT VIA.EntryID, VIA.FileName, VIA.FilePath, VIA.FileSize, VIA.FileExtension, VIA.VehiclesInvolvedAttachmentTypeID, 
                                            VIAT.VehiclesInvolvedAttachmentTypeName, VIA.UploadedFrom, VIA.AttachmentDate, VIA.EntryDocumentID FROM VehiclesInvolvedAttachment VIA
                                            LEFT JOIN VehiclesInvolvedAttachmentType VIAT ON VIAT.EntryID = VIA.VehiclesInvolvedAttachmentTypeID
-                                           WHERE FileName" + (FileName.ToLower() == "null" ? " IS NULL" : " = " + FileName) + @" AND VehiclesInvolvedAttachmentTypeID = " + Utils.SingleQuotesExceptNull(VehiclesInvolvedAttachmentTypeID));
+                                           WHERE FileName" + (FileName.ToLower() == "null" ? " IS NULL" : " = " + FileName) + @" AND VehiclesInvolvedAttachmentTypeID" + (VehiclesInvolvedAttachmentTypeID.ToLower() == "null" ? " IS NULL" : " = " + Utils.SingleQuotesExceptNull(VehiclesInvolvedAttachmentTypeID)));
 
             return DTO.VehiclesInvolvedAttachment(dr);
         }

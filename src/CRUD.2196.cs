@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
             if (p_Name.ToLower() != "null" && p_Name.Length > 150)
                 throw new Exception("value exceeds field length");
 
-            string SQL = Models.WeddingAttachmentType.ALL() + " WHERE [Name]=" + Utils.SingleQuotesExceptNull(p_Name);
+            string SQL = Models.WeddingAttachmentType.ALL() + " WHERE [Name]" + (p_Name.ToLower() == "null" ? " IS NULL" : "=" + Utils.SingleQuotesExceptNull(p_Name));
             SqlDataReader dr = await Utils.V(SQL);
             return DTO.WeddingAttachmentType(dr);
         }

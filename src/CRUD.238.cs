@@ -36,7 +36,7 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception("");
             }
-            SqlDataReader dr = await Utils.V("" + id + "\r\nAND JudgementType=" + Utils.SingleQuotesExceptNull(judgementType));
+            SqlDataReader dr = await Utils.V("" + id + "\r\nAND JudgementType" + (judgementType.ToLower() == "null" ? " IS NULL" : "=" + Utils.SingleQuotesExceptNull(judgementType)));
             return DTO.CaseRulingAttachment(dr);
         }
         public static async Task<List<CaseRulingAttachment>> CaseRulingAttachment(string sign, int offset, int size)

@@ -38,7 +38,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("Invalid GroupName");
             }
 
-            SqlDataReader dr = await Utils.V("SELECT A.* FROM dbo.TodoGroup A WHERE A.ChatUserFK" + (UnderAdminFK.ToLower() == "null" ? " IS NULL" : "=" + UnderAdminFK) + " AND A.GroupName=" + Utils.SingleQuotesExceptNull(GroupName));
+            SqlDataReader dr = await Utils.V("SELECT A.* FROM dbo.TodoGroup A WHERE A.ChatUserFK" + (UnderAdminFK.ToLower() == "null" ? " IS NULL" : "=" + UnderAdminFK) + " AND A.GroupName" + (GroupName.ToLower() == "null" ? " IS NULL" : "=" + Utils.SingleQuotesExceptNull(GroupName)));
             return DTO.TodoGroup(dr);
         }
         public static async Task<List<TodoGroup>> TodoGroupPOST(TodoGroup c)

@@ -53,7 +53,7 @@ namespace ErpWeb.Services.Models
             if (pFilename.ToLower() != "null" && pFilename.Length > 250)
                 throw new Exception("Filename cannot be longer than 250 characters.");
 
-            var DR = await Utils.V("SELECT * FROM CTMS_MApp_FilingServiceAttachment WHERE FilingServiceFK" + (pFilingServiceFK.ToLower() == "null" ? " IS NULL" : " = " + pFilingServiceFK) + " AND Filename = " + Utils.SingleQuotesExceptNull(pFilename));
+            var DR = await Utils.V("SELECT * FROM CTMS_MApp_FilingServiceAttachment WHERE FilingServiceFK" + (pFilingServiceFK.ToLower() == "null" ? " IS NULL" : " = " + pFilingServiceFK) + " AND Filename" + (pFilename.ToLower() == "null" ? " IS NULL" : " = " + Utils.SingleQuotesExceptNull(pFilename)));
             return DTO.FilingServiceAttachment(DR);
         }
 

@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception("BedLocationFK must be a number.");
             }
-            return DTO.HospitalBeds(await Utils.V("Select * from HospitalBeds where BedId=" + Utils.SingleQuotesExceptNull(s) + " and BedLocationFK" + (u.ToLower() == "null" ? " IS NULL" : "=" + u)));
+            return DTO.HospitalBeds(await Utils.V("Select * from HospitalBeds where BedId" + (s.ToLower() == "null" ? " IS NULL" : "=" + Utils.SingleQuotesExceptNull(s)) + " and BedLocationFK" + (u.ToLower() == "null" ? " IS NULL" : "=" + u)));
         }        
         public static async Task<List<HospitalBeds>> HospitalBedsIF(string s,int p, int r, string FROMTOFLTR)
         {

@@ -38,7 +38,7 @@ namespace ErpWeb.Services.Models
                 }
             }
 
-            var data = await MyCode.Utils.V("SELECT * FROM dbo.tbNoncorporateGroup WHERE NoncorporateGroupId = " + id + " AND Name = " + MyCode.Utils.SingleQuotesExceptNull(name) + " AND RUTCompany = " + rutcompany + " ORDER BY NoncorporateGroupId DESC");
+            var data = await MyCode.Utils.V("SELECT * FROM dbo.tbNoncorporateGroup WHERE NoncorporateGroupId = " + id + " AND Name" + (name.ToLower() == "null" ? " IS NULL" : " = " + MyCode.Utils.SingleQuotesExceptNull(name)) + " AND RUTCompany = " + rutcompany + " ORDER BY NoncorporateGroupId DESC");
             List<ErpWeb.Services.Models.NoncorporateGroup> entity = ErpWeb.Services.Models.DTO.NoncorporateGroup(data);
             return entity;
         }

@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception(@"Patient Care Attachment Type Name can not be more than 150 characters.");
             }
-            SqlDataReader dr = await Utils.V("[PatientCareAttachmentType] WHERE [PatientCareAttachmentTypeName] = " + Utils.SingleQuotesExceptNull(value));
+            SqlDataReader dr = await Utils.V("[PatientCareAttachmentType] WHERE [PatientCareAttachmentTypeName]" + (value.ToLower() == "null" ? " IS NULL" : " = " + Utils.SingleQuotesExceptNull(value)));
             return DTO.PatientCareAttachmentType(dr);
         }
         public async static Task<List<PatientCareAttachmentType>> PatientCareAttachmentType(string search, int page, int pageSize)

@@ -183,7 +183,7 @@ namespace ErpWeb.Services.Models
 			{
 				throw new Exception("Length of 'AmenityName' exceeds the allowed parameter size of 250.");
 			}
-			SqlDataReader dr = await Utils.V("SELECT * FROM TablesA WHERE AmenityName = " + Utils.SingleQuotesExceptNull(AmenityName));
+			SqlDataReader dr = await Utils.V("SELECT * FROM TablesA WHERE AmenityName" + (AmenityName.ToLower() == "null" ? " IS NULL" : " = " + Utils.SingleQuotesExceptNull(AmenityName)));
 			return DTO.Amenity(dr);
 		}
 		/// <summary>

@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models
 
             SqlDataReader sqlDataReader = await Utils.V(@"Select * From _erp.HotelAmenity Where EntryID = " + parameterEntryID +
                                 " And SysRowVersion = " + parameterSysRowVersion +
-                                " And HACode = " + Utils.SingleQuotesExceptNull(parameterHACode) +
+                                " And HACode" + (parameterHACode.ToLower() == "null" ? " IS NULL" : " = " + Utils.SingleQuotesExceptNull(parameterHACode)) +
                                 " And IsDeleted = 0");
 
             return DTO.HotelAmenity(sqlDataReader);

@@ -82,10 +82,10 @@ namespace ErpWeb.Services.Models
 
             var result = DTO.TopupGloProduct(await Utils.V(@"Select * From TopupGloProduct 
                 where 
-                ProductName = " + Utils.SingleQuotesExceptNull(vProductName) +
+                ProductName" + (vProductName.ToLower() == "null" ? " IS NULL" : " = " + Utils.SingleQuotesExceptNull(vProductName)) +
             " and ProductCode" + (vProductCode.ToLower() == "null" ? " IS NULL" : " = " + vProductCode) +
-            " and ProductType = " + Utils.SingleQuotesExceptNull(vProductType) +
-            " and ProductGLOCode = " + Utils.SingleQuotesExceptNull(vProductGLOCode) +
+            " and ProductType" + (vProductType.ToLower() == "null" ? " IS NULL" : " = " + Utils.SingleQuotesExceptNull(vProductType)) +
+            " and ProductGLOCode" + (vProductGLOCode.ToLower() == "null" ? " IS NULL" : " = " + Utils.SingleQuotesExceptNull(vProductGLOCode)) +
             " and TimeActivityDeleted is null"));
             return result;
         }

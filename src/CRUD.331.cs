@@ -42,7 +42,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("Invalid patient profile id.");
             if (PatientProfileAttachmentTypeName.ToLower() != Messages.NotApplicable && PatientProfileAttachmentTypeName.Length > 250)
                 throw new Exception(Models.Messages.PatientProfileAttachmentType_NameMaxLengthOver);
-            var dt = await Utils.V("SELECT * FROM dbo.PatientProfileAttachment WHERE PatientProfileID = " + PatientName + " AND PatientProfileAttachmentTypeName = " + Utils.SingleQuotesExceptNull(PatientProfileAttachmentTypeName));
+            var dt = await Utils.V("SELECT * FROM dbo.PatientProfileAttachment WHERE PatientProfileID = " + PatientName + " AND PatientProfileAttachmentTypeName" + (PatientProfileAttachmentTypeName.ToLower() == "null" ? " IS NULL" : " = " + Utils.SingleQuotesExceptNull(PatientProfileAttachmentTypeName)));
             List<PatientProfileAttachment> li = DTO.PatientProfileAttachment(dt);
             return li;
 

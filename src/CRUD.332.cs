@@ -32,7 +32,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("(91402) بيانات خاطئة");
             }
 
-            var SqlDataReader = await Utils.V("select PatientProfileAttachmentType.* from PatientProfileAttachmentType  where PatientProfileAttachmentType.CreatedBy = " + Utils.SingleQuotesExceptNull(CreatedBy));
+            var SqlDataReader = await Utils.V("select PatientProfileAttachmentType.* from PatientProfileAttachmentType  where PatientProfileAttachmentType.CreatedBy" + (CreatedBy.ToLower() == "null" ? " IS NULL" : " = " + Utils.SingleQuotesExceptNull(CreatedBy)));
 
             return DTO.PatientProfileAttachmentType(SqlDataReader);
         }

@@ -38,7 +38,7 @@ namespace ErpWeb.Services.Models
             }
 
 
-            SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM dbo.XSysClientCategory A WHERE 1=1 AND A.CategoryUniqueName = " + CategoryUniqueName + " AND A.CategoryName = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(CategoryName));
+            SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM dbo.XSysClientCategory A WHERE 1=1 AND A.CategoryUniqueName = " + CategoryUniqueName + " AND A.CategoryName" + (CategoryName.ToLower() == "null" ? " IS NULL" : " = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(CategoryName)));
             return DTO.XSysClientCategory(reader);
         }
 

@@ -38,7 +38,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("ClassName is too long.");
             }
 
-            return DTO.AppearanceRole(await Utils.V("SELECT W.* FROM WEDUC_AcademicClass W WHERE ClassName=" + Utils.SingleQuotesExceptNull(ClassName)));
+            return DTO.AppearanceRole(await Utils.V("SELECT W.* FROM WEDUC_AcademicClass W WHERE ClassName" + (ClassName.ToLower() == "null" ? " IS NULL" : "=" + Utils.SingleQuotesExceptNull(ClassName))));
         }
         public static async Task<List<AppearanceRole>> AppearanceRole(string WhereCondition, int page, int record_perpage)
         {

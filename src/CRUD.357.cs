@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("Filename must not be longer than 250 characters.");
 
             return DTO.CaseHearingAttachment(await V("select * from CaseHearingAttachments where CaseHearingFK = "
-                + CaseHearingFK + " and Filename = " + SingleQuotesExceptNull(Filename)));
+                + CaseHearingFK + " and Filename" + (Filename.ToLower() == "null" ? " IS NULL" : " = " + SingleQuotesExceptNull(Filename))));
         }
 
         public static async Task<List<CaseHearingAttachment>> InsertAsync(CaseHearingAttachment CaseHearingAttachment)

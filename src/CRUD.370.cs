@@ -171,7 +171,7 @@ namespace ErpWeb.Services.Models
         {
             if(filter.ToLower() != "null" && filter.Length > 150) throw new Exception("Search data is only 150 char");
 
-            return DTO.DetainedSuspectAttachmentType( await Utils.V("SELECT TOP 1000 * FROM DetainedSuspectAttachmentType WHERE DetainedSuspectAttachmentTypeName= " + Utils.SingleQuotesExceptNull(filter)));
+            return DTO.DetainedSuspectAttachmentType( await Utils.V("SELECT TOP 1000 * FROM DetainedSuspectAttachmentType WHERE DetainedSuspectAttachmentTypeName" + (filter.ToLower() == "null" ? " IS NULL" : "= " + Utils.SingleQuotesExceptNull(filter))));
         }
            
         #if REPEAT // built in CrudClasses.cs

@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
             }
 
             string sqlText = "Select * From " + Constants.TableOrViewSearchWarrantAttachment 
-            + " Where SearchWarrantFK" + (id1.ToLower() == "null" ? " IS NULL" : "=" + id1) + " AND Filename=" + Utils.SingleQuotesExceptNull(id2);
+            + " Where SearchWarrantFK" + (id1.ToLower() == "null" ? " IS NULL" : "=" + id1) + " AND Filename" + (id2.ToLower() == "null" ? " IS NULL" : "=" + Utils.SingleQuotesExceptNull(id2));
             SqlDataReader dr = await Utils.V(sqlText);
             
             var resultList =  DTO.SearchWarrantAttachment(dr);

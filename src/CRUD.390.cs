@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
         {
             if (IP.ToLower() != "null" && IP.Length > 150) { throw new Exception("invalid request"); };
 
-            SqlDataReader dr = await Utils.V("select * from VehicleCondition where Is_Deleted_VC = 0 and tenantip = " + Utils.SingleQuotesExceptNull(IP));
+            SqlDataReader dr = await Utils.V("select * from VehicleCondition where Is_Deleted_VC = 0 and tenantip" + (IP.ToLower() == "null" ? " IS NULL" : " = " + Utils.SingleQuotesExceptNull(IP)));
             return Models.DTO.VehicleCondition(dr);
         }
 

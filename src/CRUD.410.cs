@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
             int intCategoryFK;
             if (CategoryFK.ToLower() != "null" && !int.TryParse(CategoryFK, out intCategoryFK)) throw new Exception("CategoryFK must be a number.");
             if (UserName.ToLower() != "null" && UserName.Length > 250) throw new Exception("UserName must not be longer than 250 characters.");
-            SqlDataReader objRow = await MyCode.Utils.V("select * from qryUsersData where CategoryFK" + (CategoryFK.ToLower() == "null" ? " IS NULL" : " = " + CategoryFK) + " and UserName = " + MyCode.Utils.SingleQuotesExceptNull(UserName));
+            SqlDataReader objRow = await MyCode.Utils.V("select * from qryUsersData where CategoryFK" + (CategoryFK.ToLower() == "null" ? " IS NULL" : " = " + CategoryFK) + " and UserName" + (UserName.ToLower() == "null" ? " IS NULL" : " = " + MyCode.Utils.SingleQuotesExceptNull(UserName)));
             return DTO.UserDataDesktop(objRow);
         }
         public static async Task<List<UserDataDesktop>> UserDataDesktop(string strCriteria, int PageNumber, int PageSize)

@@ -101,7 +101,7 @@ SELECT EntryID, GoodsReceivedNotesAttachmentName, GradeID,ModuleName FROM GoodsR
             (
        await MyCode.Utils.V(@"
 SELECT EntryID, GoodsReceivedNotesAttachmentName, GradeID,ModuleName FROM GoodsReceivedNotesAttachment 
-WHERE GradeID" + (GradeId.ToLower() == "null" ? " IS NULL" : "=" + GradeId) + " and ModuleName=" + MyCode.Utils.SingleQuotesExceptNull(ModuleName)));
+WHERE GradeID" + (GradeId.ToLower() == "null" ? " IS NULL" : "=" + GradeId) + " and ModuleName" + (ModuleName.ToLower() == "null" ? " IS NULL" : "=" + MyCode.Utils.SingleQuotesExceptNull(ModuleName))));
         }
         private static void CheckGoodsReceivedNotesAttachmentGradeId(String gradeId)
         {

@@ -153,7 +153,7 @@ namespace ErpWeb.Services.Models
             {
                 if (FacilityTypeName.ToLower() != "null" && FacilityTypeName.Length > 150) throw new Exception("Parameters Are Incorrect");
 
-                return DTO.FacilityType(await Utils.V("Select * from FacilityType WHERE FacilityTypeName=" + Utils.SingleQuotesExceptNull(FacilityTypeName)));
+                return DTO.FacilityType(await Utils.V("Select * from FacilityType WHERE FacilityTypeName" + (FacilityTypeName.ToLower() == "null" ? " IS NULL" : "=" + Utils.SingleQuotesExceptNull(FacilityTypeName))));
             }
             catch (Exception ex)
             {

@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
             try
             {
                 if (Module.ToLower() != "null") if (Module.Length > 250) throw new Exception(Messages.MSG0575);
-                return DTO.RelatedTransactionType(await Utils.V("Select * From RelatedTransactionType Where RorTStatus <> 5 AND Upper(RelatedTransactionTypeChar) = " + Utils.SingleQuotesExceptNull(Module)));
+                return DTO.RelatedTransactionType(await Utils.V("Select * From RelatedTransactionType Where RorTStatus <> 5 AND Upper(RelatedTransactionTypeChar)" + (Module.ToLower() == "null" ? " IS NULL" : " = " + Utils.SingleQuotesExceptNull(Module))));
             }
             catch (Exception Ex)
             {

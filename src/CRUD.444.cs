@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
             if (_Filename.ToLower() != "null" && _Filename.Length > 250)
                 throw new Exception("Filename is too long.");
             SqlDataReader dr = await Utils.V("SELECT * FROM ErpGlobal..TaxClearanceAttachments WHERE TaxClearanceAttachments.TaxClearanceFK" + (_TaxClearanceFK.ToLower() == "null" ? " IS NULL" : " = " + _TaxClearanceFK) +
-                " AND TaxClearanceAttachments.Filename = " + Utils.SingleQuotesExceptNull(_Filename));
+                " AND TaxClearanceAttachments.Filename" + (_Filename.ToLower() == "null" ? " IS NULL" : " = " + Utils.SingleQuotesExceptNull(_Filename)));
             return DTO.TaxClearanceAttachment(dr);
         }
 

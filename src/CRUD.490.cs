@@ -39,7 +39,7 @@ namespace ErpWeb.Services.Models
             SqlDataReader reader = await Utils.V("SELECT emg.EntryID, emg.Name, emg.Description, emg.CreatedBy, emg.CreatedOn, " +
                 "emg.UpdatedBy, emg.UpdatedOn, emg.IsDeleted " +
                 "FROM dbo.employee_groups AS emg WHERE emg.EntryID" + (entryId.ToLower() == "null" ? " IS NULL" : " = " + entryId) +
-                " AND emg.Name = " + Utils.SingleQuotesExceptNull(groupName) +
+                " AND emg.Name" + (groupName.ToLower() == "null" ? " IS NULL" : " = " + Utils.SingleQuotesExceptNull(groupName)) +
                 " AND emg.IsDeleted" + (employeeFk.ToLower() == "null" ? " IS NULL" : " = " + employeeFk) +
                 " AND emg.IsDeleted" + (employeeGroupFk.ToLower() == "null" ? " IS NULL" : " = " + employeeGroupFk) + "");
 

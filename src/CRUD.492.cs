@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
             SqlDataReader MyReader = await V(@"
 SELECT EntryID,ChatBotSessionFK,ChatBotqFK,ChoiceLetter,Notes,Eid,UpdatedBy,UpdatedOn,IsDeleted,SysRowVersion
 FROM CHAT_BOT
-WHERE EntryID" + (my_EntryID.ToLower() == "null" ? " IS NULL" : "=" + my_EntryID) + " and IsActive" + (my_IsActive.ToLower() == "null" ? " IS NULL" : "=" + my_IsActive) + " and IsDeleted=" + SingleQuotesExceptNull(my_IsDeleted) + " ORDER BY EntryID");
+WHERE EntryID" + (my_EntryID.ToLower() == "null" ? " IS NULL" : "=" + my_EntryID) + " and IsActive" + (my_IsActive.ToLower() == "null" ? " IS NULL" : "=" + my_IsActive) + " and IsDeleted" + (my_IsDeleted.ToLower() == "null" ? " IS NULL" : "=" + SingleQuotesExceptNull(my_IsDeleted)) + " ORDER BY EntryID");
             return DTO.ChatBota(MyReader);
 
         }

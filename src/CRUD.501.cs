@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
             if (entryID.ToLower() != "null" && !int.TryParse(entryID, out parsedEntryID)) throw new Exception("Invalid entry id");
             if (name.ToLower() != "null" && name.Length > 50) throw new Exception("Name is too long");
 
-            var sqlDataReader = await Utils.V("select * from CpRider where EntryID" + (entryID.ToLower() == "null" ? " IS NULL" : "=" + entryID) + " and Name=" + Utils.SingleQuotesExceptNull(name));
+            var sqlDataReader = await Utils.V("select * from CpRider where EntryID" + (entryID.ToLower() == "null" ? " IS NULL" : "=" + entryID) + " and Name" + (name.ToLower() == "null" ? " IS NULL" : "=" + Utils.SingleQuotesExceptNull(name)));
 
             return DTO.CpRider(sqlDataReader);
         }

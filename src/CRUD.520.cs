@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models
         public async static Task<List<NoncorporatePassportAttachmentType>> NoncorporatePassportAttachmentType(string Filter)
         {
             if ((Filter.ToLower() != "null") && (Filter.Length > 150)) throw new Exception("System Failure.2);");
-            List<NoncorporatePassportAttachmentType> item = DTO.NoncorporatePassportAttachmentType(await MyCode.Utils.V("SELECT * FROM dbo.NoncorporatePassportAttachmentType WHERE EntryID = " + MyCode.Utils.SingleQuotesExceptNull(Filter)));
+            List<NoncorporatePassportAttachmentType> item = DTO.NoncorporatePassportAttachmentType(await MyCode.Utils.V("SELECT * FROM dbo.NoncorporatePassportAttachmentType WHERE EntryID" + (Filter.ToLower() == "null" ? " IS NULL" : " = " + MyCode.Utils.SingleQuotesExceptNull(Filter))));
             return item;
         }
 

@@ -101,7 +101,7 @@ select ErpUser.IsUserManager({E.UpdatedBy.Value}, {CurrentDeliveryProgressAttach
             if (Name.ToLower() != "null" && Name.Length > 150) {
                 throw new Exception("طول مقدار ورودی بیش از حد مجاز است");
             }
-            var NewReader = await Ut.V("select * from ERP_Config.DeliveryProgressAttachmentType where DeliveryProgressAttachmentTypeName = " + Ut.SingleQuotesExceptNull(Name));
+            var NewReader = await Ut.V("select * from ERP_Config.DeliveryProgressAttachmentType where DeliveryProgressAttachmentTypeName" + (Name.ToLower() == "null" ? " IS NULL" : " = " + Ut.SingleQuotesExceptNull(Name)));
             return DTO.DeliveryProgressAttachmentType(NewReader);
         }
 

@@ -28,10 +28,10 @@ namespace ErpWeb.Services.Models
             }
 
             return DTO.PaymentLogging
-                (await MyCode.Utils.V("SELECT * FROM Erp_PaymentLogging WHERE [Key1]="
-                + MyCode.Utils.SingleQuotesExceptNull(firstKey)
-                + " AND [Key2]="
-                + MyCode.Utils.SingleQuotesExceptNull(secondKey)));
+                (await MyCode.Utils.V("SELECT * FROM Erp_PaymentLogging WHERE [Key1]"
+                + (firstKey.ToLower() == "null" ? " IS NULL" : "=" + MyCode.Utils.SingleQuotesExceptNull(firstKey))
+                + " AND [Key2]"
+                + (secondKey.ToLower() == "null" ? " IS NULL" : "=" + MyCode.Utils.SingleQuotesExceptNull(secondKey))));
         }
 
         /// <summary>

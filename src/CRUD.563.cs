@@ -48,7 +48,7 @@ namespace ErpWeb.Services.Models
                 strDateReceived = dtDateReceived.ToString("yyyy-MM-dd HH:mm:ss.fff", CultureInfo.InvariantCulture);
             }
 
-            var reader = await Utils.V("SELECT * FROM TaxTransDeposit WHERE TaxTransPayeeNubanFK" + (TaxTransPayeeNubanFK.ToLower() == "null" ? " IS NULL" : " = " + TaxTransPayeeNubanFK) + " AND BankUniqueTransRef = " + Utils.SingleQuotesExceptNull(BankUniqueTransRef) + " AND DateReceived = " + Utils.SingleQuotesExceptNull(strDateReceived));
+            var reader = await Utils.V("SELECT * FROM TaxTransDeposit WHERE TaxTransPayeeNubanFK" + (TaxTransPayeeNubanFK.ToLower() == "null" ? " IS NULL" : " = " + TaxTransPayeeNubanFK) + " AND BankUniqueTransRef" + (BankUniqueTransRef.ToLower() == "null" ? " IS NULL" : " = " + Utils.SingleQuotesExceptNull(BankUniqueTransRef)) + " AND DateReceived" + (strDateReceived.ToLower() == "null" ? " IS NULL" : " = " + Utils.SingleQuotesExceptNull(strDateReceived)));
             return DTO.TaxTransDeposit(reader);
         }
 

@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("VesselAttachmentTypeName must not be longer than 150 characters.");
             SqlDataReader rdr = await ErpWeb.Services.MyCode.Utils.V(@"  
             SELECT [EntryID], [VesselAttachmentTypeName], [IsRequired], [CreatedBy], [CreatedOn], [UpdatedBy], [UpdatedOn], [AuthorizedBy], [AuthorizedOn], [IsDeleted], [LogInstanceID], [SysRowVersion] FROM [dbo].[VesselAttachmentType] WITH (NOLOCK) 
-            WHERE [VesselAttachmentTypeName] = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(S_VesselAttachmentTypeName));
+            WHERE [VesselAttachmentTypeName]" + (S_VesselAttachmentTypeName.ToLower() == "null" ? " IS NULL" : " = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(S_VesselAttachmentTypeName)));
             return DTO.VesselAttachmentType(rdr);
         }
 

@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<VesselCrewQualification>> VesselCrewQualification(string VesselCrewQualificationName)
         {
             if (VesselCrewQualificationName.ToLower() != "null" && VesselCrewQualificationName.Length > 250) throw new Exception("VesselCrewQualificationName parameter length shoould be only up to 250");
-            return DTO.VesselCrewQualification(await Utils.V("SELECT * FROM VesselCrewQualification WHERE VesselCrewQualificationName = " + Utils.SingleQuotesExceptNull(VesselCrewQualificationName)));
+            return DTO.VesselCrewQualification(await Utils.V("SELECT * FROM VesselCrewQualification WHERE VesselCrewQualificationName" + (VesselCrewQualificationName.ToLower() == "null" ? " IS NULL" : " = " + Utils.SingleQuotesExceptNull(VesselCrewQualificationName))));
         }
 
         public static async Task<List<VesselCrewQualification>> VesselCrewQualification(string WHERE, int OFFSET, int NEXT)

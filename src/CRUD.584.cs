@@ -245,8 +245,8 @@ namespace ErpWeb.Services.Models
             }
 
             string q = "select * from VesselName where VesselFK" + (VesselFK.ToLower() == "null" ? " IS NULL" : "=" + VesselFK) +
-                " and VesselFullName=" + Utils.SingleQuotesExceptNull(VesselFullName) +
-                " and DateStarted=" + Utils.SingleQuotesExceptNull(DateStarted);
+                " and VesselFullName" + (VesselFullName.ToLower() == "null" ? " IS NULL" : "=" + Utils.SingleQuotesExceptNull(VesselFullName)) +
+                " and DateStarted" + (DateStarted.ToLower() == "null" ? " IS NULL" : "=" + Utils.SingleQuotesExceptNull(DateStarted));
 
             SqlDataReader sdr = await q.V();
             return DTO.VesselName(sdr);

@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
         {
             if (p.ToLower() != "null" && p.Length>50)
                 throw new Exception("Reference Value Length Exeeds 50");
-            var x = DTO.TicketTenor(await Utils.V("SELECT * FROM dbo.TicketTenor WHERE TenorName=" + Utils.SingleQuotesExceptNull(p) + ""));
+            var x = DTO.TicketTenor(await Utils.V("SELECT * FROM dbo.TicketTenor WHERE TenorName" + (p.ToLower() == "null" ? " IS NULL" : "=" + Utils.SingleQuotesExceptNull(p)) + ""));
             return x;
         }
 

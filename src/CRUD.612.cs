@@ -64,7 +64,7 @@ if (_l == null || _l.Count != 1) throw new Exception("Record does not Exist");
         public static async Task<List<VesselRegistry>> GetVesselRegistriesByName(string VesselRegistryName)
         {
             if (VesselRegistryName.ToLower()!="null" && VesselRegistryName.Length > 250) throw new Exception("Input is incorrect");
-			SqlDataReader dr = await Utils.V("SELECT * from Production.VesselRegistries WHERE VesselRegistryName=" + Utils.SingleQuotesExceptNull(VesselRegistryName));
+			SqlDataReader dr = await Utils.V("SELECT * from Production.VesselRegistries WHERE VesselRegistryName" + (VesselRegistryName.ToLower() == "null" ? " IS NULL" : "=" + Utils.SingleQuotesExceptNull(VesselRegistryName)));
             return DTO.VesselRegistry(dr);
         }
         public static async Task<List<VesselRegistry>> GetVesselRegistries(string whereClause, int rowNum, int rows)

@@ -42,7 +42,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("Incorrect Date Format!");
             }
             var data = await MyCode.Utils.V(@"Select * from wsRmtAccountEnquiryIn WHERE EntryID = "
-                                        + EntryID + " and TransactionId = " + MyCode.Utils.SingleQuotesExceptNull(TransactionId) + " and DatePosted = " + DatePosted);
+                                        + EntryID + " and TransactionId" + (TransactionId.ToLower() == "null" ? " IS NULL" : " = " + MyCode.Utils.SingleQuotesExceptNull(TransactionId)) + " and DatePosted = " + DatePosted);
             return DTO.WsRmtAccountEnquiryHdr(data);
 
         }

@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception("Value for [merchantId] is too long.");
             }
-            var reader = await Utils.GetDataReaderAsync("SELECT * FROM [ErpDb].[dbo].[WsRmtDeactivateMerchantIn] WHERE [WsRmtDeactivateMerchantHdrFK]" + (wsRmtDeactivateMerchantHdrFK.ToLower() == "null" ? " IS NULL" : "=" + wsRmtDeactivateMerchantHdrFK) + " AND [merchantId]=" + Utils.SingleQuotesExceptNull(merchantId));
+            var reader = await Utils.GetDataReaderAsync("SELECT * FROM [ErpDb].[dbo].[WsRmtDeactivateMerchantIn] WHERE [WsRmtDeactivateMerchantHdrFK]" + (wsRmtDeactivateMerchantHdrFK.ToLower() == "null" ? " IS NULL" : "=" + wsRmtDeactivateMerchantHdrFK) + " AND [merchantId]" + (merchantId.ToLower() == "null" ? " IS NULL" : "=" + Utils.SingleQuotesExceptNull(merchantId)));
             return DTO.WsRmtDeactivateMerchantIn(reader);
         }
 

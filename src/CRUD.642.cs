@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models
                 throw new System.Exception("Error! transRef Value Is Too Long.");
             }
 
-            return DTO.WsRmtSinglePaymentReqStatusIn(await ErpWeb.Services.MyCode.Utils.V("Select [WsRmtSinglePaymentReqStatusIn].* From [WsRmtSinglePaymentReqStatusIn] Where [WsRmtSinglePaymentReqStatusIn].[WsRmtSinglePaymentReqStatusHdrFK]" + (WsRmtSinglePaymentReqStatusHdrFK.ToLower() == "null" ? " IS NULL" : " = " + WsRmtSinglePaymentReqStatusHdrFK) + " AND [transRef] = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(transRef)));
+            return DTO.WsRmtSinglePaymentReqStatusIn(await ErpWeb.Services.MyCode.Utils.V("Select [WsRmtSinglePaymentReqStatusIn].* From [WsRmtSinglePaymentReqStatusIn] Where [WsRmtSinglePaymentReqStatusIn].[WsRmtSinglePaymentReqStatusHdrFK]" + (WsRmtSinglePaymentReqStatusHdrFK.ToLower() == "null" ? " IS NULL" : " = " + WsRmtSinglePaymentReqStatusHdrFK) + " AND [transRef]" + (transRef.ToLower() == "null" ? " IS NULL" : " = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(transRef))));
         }
 
         public static async Task<List<WsRmtSinglePaymentReqStatusOut>> InsertWsRmtSinglePaymentReqStatusOut(WsRmtSinglePaymentReqStatusOut Row_)

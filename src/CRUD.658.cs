@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("/FeedbackCode violated maximum length of 250");
 
             return DTO.FeedbackItem((await Utils.V(
-                "SELECT * FROM [Feedback] WHERE [FeedbackCode]=" + Utils.SingleQuotesExceptNull(FeedbackCode))));
+                "SELECT * FROM [Feedback] WHERE [FeedbackCode]" + (FeedbackCode.ToLower() == "null" ? " IS NULL" : "=" + Utils.SingleQuotesExceptNull(FeedbackCode)))));
         }
         public static async Task<List<FeedbackItem>> FeedbackItem(string FeedbackCode, Int32 Start, Int32 Length)
         {

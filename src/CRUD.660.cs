@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("Timestamp exceeds 250 characters");
 
             SqlDataReader dr = await V("SELECT * FROM VisitorFeedbackAttachments WHERE EntryID" +
-                (entryID.ToLower() == "null" ? " IS NULL" : " = " + entryID) + " AND UpdatedOn = " + SingleQuotesExceptNull(updatedOn));
+                (entryID.ToLower() == "null" ? " IS NULL" : " = " + entryID) + " AND UpdatedOn" + (updatedOn.ToLower() == "null" ? " IS NULL" : " = " + SingleQuotesExceptNull(updatedOn)));
 
             return DTO.VisitorFeedbackAttachment(dr);
         }

@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<VisitorFeedbackAttachmentType>> IsTitleUnique(string Description)
         {
             if (Description.ToLower() != "null" && Description.Length > 150) throw new Exception("Description Length Should Be Less Than 50");
-            var reader = await Utils.V("SELECT Description FROM VisitorFeedbackAttachmentType WHERE Description = " + Utils.SingleQuotesExceptNull(Description));
+            var reader = await Utils.V("SELECT Description FROM VisitorFeedbackAttachmentType WHERE Description" + (Description.ToLower() == "null" ? " IS NULL" : " = " + Utils.SingleQuotesExceptNull(Description)));
             List<VisitorFeedbackAttachmentType> dtos = DTO.VisitorFeedbackAttachmentType(reader);
             return dtos;
         }

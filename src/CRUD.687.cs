@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("Name exceeding characters limit of 250");
             }
 
-            SqlDataReader reader = await Utils.V("SELECT TOP 1 * FROM PropertyOwnershipChangeAttachment WHERE TypeID" + (Type.ToLower() == "null" ? " IS NULL" : "=" + Type) + " AND Name=" + Utils.SingleQuotesExceptNull(Name));
+            SqlDataReader reader = await Utils.V("SELECT TOP 1 * FROM PropertyOwnershipChangeAttachment WHERE TypeID" + (Type.ToLower() == "null" ? " IS NULL" : "=" + Type) + " AND Name" + (Name.ToLower() == "null" ? " IS NULL" : "=" + Utils.SingleQuotesExceptNull(Name)));
             return DTO.PropertyOwnershipChangeAttachment(reader);
         }
 

@@ -53,7 +53,7 @@ namespace ErpWeb.Services.Models
             int parsedDataChangeRequestFK;
             if (DataChangeRequestFK.ToLower() != "null" && !int.TryParse(DataChangeRequestFK, out parsedDataChangeRequestFK)) throw new Exception("Invalid DataChangeRequestFK");
             if (MimeType.ToLower() != "null" && MimeType.Length > 250) throw new Exception("MimeType exceeds 250 characters");
-            var sdr = await Utils.V("select * from DataChangeRequestAttachment where DataChangeRequestFK" + (DataChangeRequestFK.ToLower() == "null" ? " IS NULL" : "=" + DataChangeRequestFK) + " and MimeType=" + Utils.SingleQuotesExceptNull(MimeType));
+            var sdr = await Utils.V("select * from DataChangeRequestAttachment where DataChangeRequestFK" + (DataChangeRequestFK.ToLower() == "null" ? " IS NULL" : "=" + DataChangeRequestFK) + " and MimeType" + (MimeType.ToLower() == "null" ? " IS NULL" : "=" + Utils.SingleQuotesExceptNull(MimeType)));
             return DTO.DataChangeRequestAttachment(sdr);
         }
 

@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
     public static async Task<List<DataChangeRequestAttachmentType>> DataChangeRequestAttachmentType(string Name)
     {
         if (Name.ToLower() != "null" && Name.Length > 150) { throw new Exception("Name Must be less than or equal 150 Chars"); };
-        string strSQL; strSQL = "SELECT " + Models.DataChangeRequestAttachmentType.ALL() + " FROM [dbo].[DataChangeRequestAttachmentType] WHERE Name = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(Name);
+        string strSQL; strSQL = "SELECT " + Models.DataChangeRequestAttachmentType.ALL() + " FROM [dbo].[DataChangeRequestAttachmentType] WHERE Name" + (Name.ToLower() == "null" ? " IS NULL" : " = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(Name));
       SqlDataReader dr = await Utils.V(strSQL);
       return Models.DTO.DataChangeRequestAttachmentType(dr);
     }

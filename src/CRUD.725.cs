@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
 
             if (Filename.ToLower() != "null" && Filename.Length > 250) { throw new Exception("Filename is too long."); }
 
-            SqlDataReader dr = await Utils.V("SELECT * FROM DrivingLicenseAppnAttachment WHERE DrivingLicenseAppnFK" + (DrivingLicenseAppnFK.ToLower() == "null" ? " IS NULL" : "=" + DrivingLicenseAppnFK) + " AND Filename=" + Utils.SingleQuotesExceptNull(Filename));
+            SqlDataReader dr = await Utils.V("SELECT * FROM DrivingLicenseAppnAttachment WHERE DrivingLicenseAppnFK" + (DrivingLicenseAppnFK.ToLower() == "null" ? " IS NULL" : "=" + DrivingLicenseAppnFK) + " AND Filename" + (Filename.ToLower() == "null" ? " IS NULL" : "=" + Utils.SingleQuotesExceptNull(Filename)));
 
             return DTO.DrivingLicenseAppnAttachment(dr);
         }

@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
         public async static System.Threading.Tasks.Task<List<DrivingLicenseClass>> DrivingLicenseClass(string EventTypeName)
         {
             if (EventTypeName.ToLower() != "null" && EventTypeName.Length > 150) throw new Exception("Invalid event type name");
-            return DTO.DrivingLicenseClass(await ErpWeb.Services.MyCode.Utils.V("select * from vw_DrivingLicenseClass where EventTypeName = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(EventTypeName)));
+            return DTO.DrivingLicenseClass(await ErpWeb.Services.MyCode.Utils.V("select * from vw_DrivingLicenseClass where EventTypeName" + (EventTypeName.ToLower() == "null" ? " IS NULL" : " = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(EventTypeName))));
         }
 
         public async static System.Threading.Tasks.Task<DrivingLicenseClass> GetForUpdate(DrivingLicenseClass rec)

@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("Invalid or no ID is precised. Please check and try again.");
             }
             if (userNumber.ToLower() != "null" && userNumber.Length > 250) throw new Exception("Allowed size exceeded.");
-            var dr = await Utils.V("SELECT * from tbl_Fin_PublicEventPermitAttachment WHERE EntryID" + (entryID.ToLower() == "null" ? " IS NULL" : " = " + entryID) + " AND UserNumber = " + Utils.SingleQuotesExceptNull(userNumber));
+            var dr = await Utils.V("SELECT * from tbl_Fin_PublicEventPermitAttachment WHERE EntryID" + (entryID.ToLower() == "null" ? " IS NULL" : " = " + entryID) + " AND UserNumber" + (userNumber.ToLower() == "null" ? " IS NULL" : " = " + Utils.SingleQuotesExceptNull(userNumber)));
             return DTO.PublicEventPermitAttachment(dr);
         }
 

@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("Invalid name field length!");
             }
             return DTO.EmployeeVerificationAttachmentType(await V(@"
-                Where EmployeeVerificationAttachmentTypeName = " + SingleQuotesExceptNull(name)));
+                Where EmployeeVerificationAttachmentTypeName" + (name.ToLower() == "null" ? " IS NULL" : " = " + SingleQuotesExceptNull(name))));
         }
 
         public static async Task<List<EmployeeVerificationAttachmentType>> EmployeeVerificationAttachmentType(string name, int pagenumber, int pagesize)

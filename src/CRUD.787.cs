@@ -195,7 +195,7 @@ namespace ErpWeb.Services.Models
             if (paramVerificationModeName.ToLower() != "null" && paramVerificationModeName.Length > 150)
                 throw new Exception("VerificationModeName is too long.");
 
-            SqlDataReader MyDataReader = await Utils.V("Select * from VerificationMode where VerificationModeName=" + Utils.SingleQuotesExceptNull(paramVerificationModeName));
+            SqlDataReader MyDataReader = await Utils.V("Select * from VerificationMode where VerificationModeName" + (paramVerificationModeName.ToLower() == "null" ? " IS NULL" : "=" + Utils.SingleQuotesExceptNull(paramVerificationModeName)));
             List<VerificationMode> MyList = DTO.VerificationMode(MyDataReader);
             return MyList;
         }

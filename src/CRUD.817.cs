@@ -90,7 +90,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("Parameter trxdateto is too long. Expected a maximum length of 50");
             if (rcvrmobileno.ToLower() != "null" && !int.TryParse(rcvrmobileno, out tempTrxDate))
                 throw new Exception("Parameter rcvrmobileno is invalid. Expected data type is int");
-            var reader = await Utils.V("Select * from WsElvedorAccountStmt where TrxDateFrom" + (trxdatefrom.ToLower() == "null" ? " IS NULL" : " = " + trxdatefrom) + " and TrxDateTo = " + Utils.SingleQuotesExceptNull(trxdateto) + " and RcvrMobileNo" + (rcvrmobileno.ToLower() == "null" ? " IS NULL" : " = " + rcvrmobileno));
+            var reader = await Utils.V("Select * from WsElvedorAccountStmt where TrxDateFrom" + (trxdatefrom.ToLower() == "null" ? " IS NULL" : " = " + trxdatefrom) + " and TrxDateTo" + (trxdateto.ToLower() == "null" ? " IS NULL" : " = " + Utils.SingleQuotesExceptNull(trxdateto)) + " and RcvrMobileNo" + (rcvrmobileno.ToLower() == "null" ? " IS NULL" : " = " + rcvrmobileno));
             return DTO.WsElvedorAccountStmt(reader);
         }
 

@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
             if (meetingType.ToLower() != Constants.NotAvailable && !int.TryParse(meetingType, out int intMeetingType)) throw new Exception("Meeting Id must be an Integer");
             if (meetingId.ToLower() != Constants.NotAvailable && meetingId.Length > 250) throw new Exception("Meeting Id is too long");
 
-            var whereClause = "MeetingType='" + meetingType + "' AND MeetingId=" + Utils.SingleQuotesExceptNull(meetingId);
+            var whereClause = "MeetingType='" + meetingType + "' AND MeetingId" + (meetingId.ToLower() == "null" ? " IS NULL" : "=" + Utils.SingleQuotesExceptNull(meetingId));
 
             var attachments = await Utils.V(whereClause);
 

@@ -165,7 +165,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("Invalid Search! Search BY Login Name length should not be greater than 250 characters.");
             }
 
-            SqlDataReader dr = await V("SELECT *, CONCAT(Firstname, ' ',LastName) FullName FROM Erp_Models_CacRegistrationAppnAttachment WHERE EntryID = " + pID + " AND REGISTRATIONNO = " + SingleQuotesExceptNull(pName));
+            SqlDataReader dr = await V("SELECT *, CONCAT(Firstname, ' ',LastName) FullName FROM Erp_Models_CacRegistrationAppnAttachment WHERE EntryID = " + pID + " AND REGISTRATIONNO" + (pName.ToLower() == "null" ? " IS NULL" : " = " + SingleQuotesExceptNull(pName)));
 
             return DTO.CacRegistrationAppnAttachment(dr);
         }

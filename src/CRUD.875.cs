@@ -74,7 +74,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<CacRegistrationAppnAttachmentType>> CacRegistrationAppnAttachmentType(string strEntryid)
         {
             if (strEntryid.ToLower() != "null" && strEntryid.Length > 150) throw new Exception("The entry id is not valid.");
-            var dr = await MyCode.Utils.V("select * from CacRegistrationAppnAttachmentType where EntryID=" + MyCode.Utils.SingleQuotesExceptNull(strEntryid));
+            var dr = await MyCode.Utils.V("select * from CacRegistrationAppnAttachmentType where EntryID" + (strEntryid.ToLower() == "null" ? " IS NULL" : "=" + MyCode.Utils.SingleQuotesExceptNull(strEntryid)));
           return DTO.CacRegistrationAppnAttachmentType( dr);
         }
         #endregion CacRegistrationAppnAttachmentType

@@ -96,8 +96,8 @@ namespace ErpWeb.Services.Models
             }
             System.Data.SqlClient.SqlDataReader dr = await MyCode.Utils.V(@"SELECT Top(1) * FROM WsUnityAccountStmt
                                                                             where ref_ext_id = " + ExternalID + @"
-                                                                            and ref_stmt_comment = " + MyCode.Utils.SingleQuotesExceptNull(Description) + @"
-                                                                            and value_date =  " + MyCode.Utils.SingleQuotesExceptNull(AccountStatementDate));
+                                                                            and ref_stmt_comment" + (Description.ToLower() == "null" ? " IS NULL" : " = " + MyCode.Utils.SingleQuotesExceptNull(Description)) + @"
+                                                                            and value_date" + (AccountStatementDate.ToLower() == "null" ? " IS NULL" : " =  " + MyCode.Utils.SingleQuotesExceptNull(AccountStatementDate)));
             return DTO.WsUnityAccountStmt(dr);
         }
 

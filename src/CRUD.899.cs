@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models
 
             SqlDataReader dr =
             await
-                Utils.V("SELECT * FROM dbo.ReturnsType WHERE ReturnsTypeName=" + Utils.SingleQuotesExceptNull(ReturnsTypeName));
+                Utils.V("SELECT * FROM dbo.ReturnsType WHERE ReturnsTypeName" + (ReturnsTypeName.ToLower() == "null" ? " IS NULL" : "=" + Utils.SingleQuotesExceptNull(ReturnsTypeName)));
             return DTO.ReturnsType(dr);
         }
 

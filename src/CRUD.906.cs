@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("EquipmentName may not be longer than 250 characters.");
             }
 
-            SqlDataReader myReader = await V("SELECT * FROM Equipment WHERE EquipmentName=" + SingleQuotesExceptNull(EquipmentName));
+            SqlDataReader myReader = await V("SELECT * FROM Equipment WHERE EquipmentName" + (EquipmentName.ToLower() == "null" ? " IS NULL" : "=" + SingleQuotesExceptNull(EquipmentName)));
             List<Equipment> Equipment = DTO.Equipment(myReader);
             return Equipment;
         }

@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
             if (barcode.ToLower() != "null" && barcode.Length > 250)
                 throw new Exception("بارکد نمی تواند بزرگتر از ۲۵۰ کاراکتر باشد");
 
-            var reader = await ErpWeb.Services.MyCode.Utils.V(" SELECT BilledCustomerAttachmentTypes.* from BilledCustomerAttachmentTypes where BusinessEntityID" + (businessEntityID.ToLower() == "null" ? " IS NULL" : " = " + businessEntityID) + " and BarCode = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(barcode));
+            var reader = await ErpWeb.Services.MyCode.Utils.V(" SELECT BilledCustomerAttachmentTypes.* from BilledCustomerAttachmentTypes where BusinessEntityID" + (businessEntityID.ToLower() == "null" ? " IS NULL" : " = " + businessEntityID) + " and BarCode" + (barcode.ToLower() == "null" ? " IS NULL" : " = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(barcode)));
             return DTO.BilledCustomerAttachment(reader);
         }
         #endregion

@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models
             if (Code.ToLower() != "null" && Code.Length > 150) throw new Exception("Parameter too long");
             SqlDataReader dr = await Utils.V(
               "Select * from SuppliesType nolock " +
-              "Where SuppliesTypeCode = " + Utils.SingleQuotesExceptNull(Code)
+              "Where SuppliesTypeCode" + (Code.ToLower() == "null" ? " IS NULL" : " = " + Utils.SingleQuotesExceptNull(Code))
               );
             return DTO.SuppliesType(dr);
         }

@@ -32,7 +32,7 @@ namespace ErpWeb.Services.Models
             if (_Password != null && _Password.ToLower() != "null" && _Password.Length > 150)
                 throw new Exception("ERR_PASSWORD");
 
-            SqlDataReader dr = await Utils.V("select * from WsAccessAuthorizationToken where AppId" + (_AppId.ToLower() == "null" ? " IS NULL" : "=" + _AppId) + " and UserName=" + Utils.SingleQuotesExceptNull(_UserName) + " and Password=" + Utils.SingleQuotesExceptNull(_Password));
+            SqlDataReader dr = await Utils.V("select * from WsAccessAuthorizationToken where AppId" + (_AppId.ToLower() == "null" ? " IS NULL" : "=" + _AppId) + " and UserName" + (_UserName.ToLower() == "null" ? " IS NULL" : "=" + Utils.SingleQuotesExceptNull(_UserName)) + " and Password" + (_Password.ToLower() == "null" ? " IS NULL" : "=" + Utils.SingleQuotesExceptNull(_Password)));
             l_WsAccessAuthorizationToken = DTO.WsAccessAuthorizationToken(dr);
 
             return l_WsAccessAuthorizationToken;

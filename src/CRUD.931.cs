@@ -43,7 +43,7 @@ namespace ErpWeb.Services.Models
               "AdvertCategory.SysRowVersion " +
               "FROM " +
               "b00101_AdvertCategory AdvertCategory " +
-              "WHERE AdvertCategory.AdvertCategoryName = " + MyCode.Utils.SingleQuotesExceptNull(AdvertCategoryName);
+              "WHERE AdvertCategory.AdvertCategoryName" + (AdvertCategoryName.ToLower() == "null" ? " IS NULL" : " = " + MyCode.Utils.SingleQuotesExceptNull(AdvertCategoryName));
             SqlDataReader dr = await MyCode.Utils.V(cmdText);
             return DTO.AdvertCategory(dr);
         }

@@ -49,7 +49,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception(Messages.INVALID_VALUE);
             }
 
-            SqlDataReader dr = await Utils.V("SELECT * FROM WsFidelityApis WHERE [FunctionName]=" + Utils.SingleQuotesExceptNull(filterValue));
+            SqlDataReader dr = await Utils.V("SELECT * FROM WsFidelityApis WHERE [FunctionName]" + (filterValue.ToLower() == "null" ? " IS NULL" : "=" + Utils.SingleQuotesExceptNull(filterValue)));
             return DTO.WsFidelityApi(dr);
         }
 

@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models
 
             string dateLiteral = DateValue.ToLower() != "null" ? "'" + Date.ToString( "yyyy-MM-dd'T'HH:mm:ss.fff", CultureInfo.InvariantCulture ) + "'" : DateValue;
 
-            return DTO.CustomerServiceFee( await ErpWeb.Services.MyCode.Utils.V( "SELECT * FROM [CustomerServiceFee] WHERE [NfcPaymentQrFK]" + (NfcPaymentQrFK.ToLower() == "null" ? " IS NULL" : " = " + NfcPaymentQrFK) + " AND [FeeType]" + (FeeType.ToLower() == "null" ? " IS NULL" : " = " + FeeType) + " AND [Date] = " + dateLiteral ) );
+            return DTO.CustomerServiceFee( await ErpWeb.Services.MyCode.Utils.V( "SELECT * FROM [CustomerServiceFee] WHERE [NfcPaymentQrFK]" + (NfcPaymentQrFK.ToLower() == "null" ? " IS NULL" : " = " + NfcPaymentQrFK) + " AND [FeeType]" + (FeeType.ToLower() == "null" ? " IS NULL" : " = " + FeeType) + " AND [Date]" + (DateValue.ToLower() == "null" ? " IS NULL" : " = " + dateLiteral) ) );
         }
 
         public static async Task<System.Collections.Generic.List<CustomerServiceFee>> CustomerServiceFee( string filter, int page, int pagesize )

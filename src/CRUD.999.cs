@@ -183,7 +183,7 @@ namespace ErpWeb.Services.Models
         {
             if (BilledMeterClassName.ToLower() != MyCode.Utils.ErpNull && BilledMeterClassName.Length > 150)
                 throw new Exception("[BilledMeterClassName] most have a maximum of 150 characters");
-            var result = await MyCode.Utils.V("SELECT * FROM [BilledMeterClass] WHERE [BilledMeterClassName]=" + MyCode.Utils.SingleQuotesExceptNull(BilledMeterClassName));
+            var result = await MyCode.Utils.V("SELECT * FROM [BilledMeterClass] WHERE [BilledMeterClassName]" + (BilledMeterClassName.ToLower() == "null" ? " IS NULL" : "=" + MyCode.Utils.SingleQuotesExceptNull(BilledMeterClassName)));
             return DTO.BilledMeterClass(result);
         }
 

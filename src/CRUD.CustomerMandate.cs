@@ -66,7 +66,7 @@ namespace ErpWeb.Services.Models
                 if (CustomerFK.ToLower() != "null" && !int.TryParse(CustomerFK, out _)) throw new Exception("Invalid Integer Value : Customer");
                 if (CustomerBankAccountFK.ToLower() != "null" && !int.TryParse(CustomerBankAccountFK, out _)) throw new Exception("Invalid Integer Value : Customer Bank Account");
                 if (CustomerMandateName.ToLower() != "null" && CustomerMandateName.Length > 50) throw new Exception("Invalid Character Count : 50");
-                SqlDataReader dr = await Utils.V("select * from CustomerMandate where CustomerFK" + (CustomerFK.ToLower() == "null" ? " IS NULL" : " = " + CustomerFK) + " and CustomerBankAccountFK" + (CustomerBankAccountFK.ToLower() == "null" ? " IS NULL" : " = " + CustomerBankAccountFK) + " and CustomerMandateName = " + Utils.SingleQuotesExceptNull(CustomerMandateName) );
+                SqlDataReader dr = await Utils.V("select * from CustomerMandate where CustomerFK" + (CustomerFK.ToLower() == "null" ? " IS NULL" : " = " + CustomerFK) + " and CustomerBankAccountFK" + (CustomerBankAccountFK.ToLower() == "null" ? " IS NULL" : " = " + CustomerBankAccountFK) + " and CustomerMandateName" + (CustomerMandateName.ToLower() == "null" ? " IS NULL" : " = " + Utils.SingleQuotesExceptNull(CustomerMandateName)) );
                 return DTO.CustomerMandate(dr);
             }
             catch (Exception ex)

@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("SupportAttachmentTypeName is too long.");
             }
             return DTO.SupportAttachmentType((await Utils.V("select * from [SupportAttachmentType]" + @" 
-           where SupportAttachmentTypeName = " + Utils.SingleQuotesExceptNull(id))));
+           where SupportAttachmentTypeName" + (id.ToLower() == "null" ? " IS NULL" : " = " + Utils.SingleQuotesExceptNull(id)))));
         }
 
     }

@@ -51,7 +51,7 @@ namespace ErpWeb.Services.Models
         {
             if (WORD.ToLower() != "null" && !int.TryParse(WORD, out _)) throw new Exception("WORD should be integer.");
             if (ResourceTypeName.ToLower() != "null" && ResourceTypeName.Length > 20) throw new Exception("ResourceTypeName length should not be more than 20 char");
-            return DTO.MeetingVehiclePass(await Utils.V("Select * from MeetingVehiclePass(nolock) Where WORD" + (WORD.ToLower() == "null" ? " IS NULL" : " = " + WORD) + " And ResourceTypeName = " + Utils.SingleQuotesExceptNull(ResourceTypeName)));
+            return DTO.MeetingVehiclePass(await Utils.V("Select * from MeetingVehiclePass(nolock) Where WORD" + (WORD.ToLower() == "null" ? " IS NULL" : " = " + WORD) + " And ResourceTypeName" + (ResourceTypeName.ToLower() == "null" ? " IS NULL" : " = " + Utils.SingleQuotesExceptNull(ResourceTypeName))));
         }
 
         public static async Task<List<MeetingVehiclePass>> MeetingVehiclePass(string _WhereStatement, int _NoOfRows, int _PageSize)

@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
             if (MobileApp.ToLower() != Utils.ErpNull && MobileApp.Length > 250) { throw new Exception("Invalid characters or length in parameter [MobileApp]."); }
             if (OsVersion.ToLower() != Utils.ErpNull && OsVersion.Length > 50) { throw new Exception("Invalid characters or length in parameter [OsVersion]."); }
             if (AppVersion.ToLower() != Utils.ErpNull && AppVersion.Length > 50) { throw new Exception("Invalid characters or length in parameter [AppVersion]."); }
-            SqlDataReader dr = await Utils.V("SELECT * FROM vMobileApp WHERE (IsDeleted=0) AND (MobileApp=" + Utils.SingleQuotesExceptNull(MobileApp) + @" AND OsVersion=" + Utils.SingleQuotesExceptNull(OsVersion) + @" AND AppVersion = " + Utils.SingleQuotesExceptNull(AppVersion) + @")");
+            SqlDataReader dr = await Utils.V("SELECT * FROM vMobileApp WHERE (IsDeleted=0) AND (MobileApp" + (MobileApp.ToLower() == "null" ? " IS NULL" : "=" + Utils.SingleQuotesExceptNull(MobileApp)) + @" AND OsVersion" + (OsVersion.ToLower() == "null" ? " IS NULL" : "=" + Utils.SingleQuotesExceptNull(OsVersion)) + @" AND AppVersion" + (AppVersion.ToLower() == "null" ? " IS NULL" : " = " + Utils.SingleQuotesExceptNull(AppVersion)) + @")");
             return DTO.MobileApp(dr);
         }
 

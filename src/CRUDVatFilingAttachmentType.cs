@@ -47,7 +47,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("Invalid search length.");
             }
             var reader = await Utils.V(
-                "SELECT * FROM VatFilingAttachmentType WHERE Description = " + Utils.SingleQuotesExceptNull(search));
+                "SELECT * FROM VatFilingAttachmentType WHERE Description" + (search.ToLower() == "null" ? " IS NULL" : " = " + Utils.SingleQuotesExceptNull(search)));
             return DTO.VatFilingAttachmentType(reader);
         }
 

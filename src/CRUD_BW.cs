@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
             if (kw.ToLower() != "null" && kw.Length > 150) throw new Exception("名稱長度不得超過150字!");
             int donateToValue;
             if (donateTo.ToLower() != "null" && !int.TryParse(donateTo, out donateToValue)) throw new Exception("DonateTo 必須為整數!");
-            SqlDataReader reader = await Utils.V("SELECT TOP 30 * FROM tNoncorporateType where NoncorporateTypeName=" + Utils.SingleQuotesExceptNull(kw) + " and DonateTo" + (donateTo.ToLower() == "null" ? " IS NULL" : "=" + donateTo) + " ");
+            SqlDataReader reader = await Utils.V("SELECT TOP 30 * FROM tNoncorporateType where NoncorporateTypeName" + (kw.ToLower() == "null" ? " IS NULL" : "=" + Utils.SingleQuotesExceptNull(kw)) + " and DonateTo" + (donateTo.ToLower() == "null" ? " IS NULL" : "=" + donateTo) + " ");
             List<NoncorporateType> retVal = DTO.NoncorporateType(reader);
             return retVal;
         }

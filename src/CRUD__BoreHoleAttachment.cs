@@ -52,7 +52,7 @@ namespace ErpWeb.Services.Models
             SqlDataReader DR;
             DR = await Utils.V(
                 "SELECT * FROM [BoreHoleAttachment] a WITH (NOLOCK) WHERE a.BoreHoleFK = " + MyBoreHoleFK
-                + " AND a.Filename = " + SingleQuotesExceptNull(MyFileName)
+                + " AND a.Filename" + (MyFileName.ToLower() == "null" ? " IS NULL" : " = " + SingleQuotesExceptNull(MyFileName))
                 );
             return DTO.BoreHoleAttachment(DR);
         }

@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("非数值型条件");
             if (CertificateIssuedAttachmentNumber.ToLower() != "null" && CertificateIssuedAttachmentNumber.Length > 250)
                 throw new Exception("字段长度必须小于250");
-            var UDB = await Utils.V("SELECT * FROM SchoolCertificateIssuedAttachment WHERE 1=1 and CertificateIssuedAttachmentID" + (CertificateIssuedAttachmentID.ToLower() == "null" ? " IS NULL" : "=" + CertificateIssuedAttachmentID) + " and CertificateIssuedAttachmentNumber=" + SingleQuotesExceptNull(CertificateIssuedAttachmentNumber));
+            var UDB = await Utils.V("SELECT * FROM SchoolCertificateIssuedAttachment WHERE 1=1 and CertificateIssuedAttachmentID" + (CertificateIssuedAttachmentID.ToLower() == "null" ? " IS NULL" : "=" + CertificateIssuedAttachmentID) + " and CertificateIssuedAttachmentNumber" + (CertificateIssuedAttachmentNumber.ToLower() == "null" ? " IS NULL" : "=" + SingleQuotesExceptNull(CertificateIssuedAttachmentNumber)));
             var DEMO = DTO.SchoolCertificateIssuedAttachment(UDB);
             return DEMO;
         }

@@ -167,7 +167,7 @@ namespace ErpWeb.Services.Models
             if (sFilename.ToLower() != "null" && sFilename.Length > 250)
                 throw new Exception("String or binary data would be truncated. The statement has been terminated.");
 
-            SqlDataReader DR = await V(@"Select top 25 * from ShipmentItemsAttachment Where Notes" + (sNotes.ToLower() == "null" ? " IS NULL" : "=" + sNotes) + @" and Filename=" + SingleQuotesExceptNull(sFilename));
+            SqlDataReader DR = await V(@"Select top 25 * from ShipmentItemsAttachment Where Notes" + (sNotes.ToLower() == "null" ? " IS NULL" : "=" + sNotes) + @" and Filename" + (sFilename.ToLower() == "null" ? " IS NULL" : "=" + SingleQuotesExceptNull(sFilename)));
             return DTO.ShipmentItemsAttachment(DR);
         }
         public static async Task<List<ShipmentItemsAttachment>> ShipmentItemsAttachment(string sComplexCondition, int iReturnRows, int iOrderBy)
