@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return "tbTemplates";
+				return "tbDeliveryProgressAttachment";
 			}
 		}
 
