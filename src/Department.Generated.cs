@@ -808,7 +808,7 @@ namespace ErpWeb.Services.Models
                     return null;
 
                 if (parentFK == null)
-                    parentFK = DTO.Department_X("ParentFK = " + ParentFK.ToString())[0]; 
+                    parentFK = DTO.Department_X("SELECT * FROM dbo.tbDepartment WHERE EntryID = " + ParentFK.ToString())[0]; 
 
                 return parentFK;
             }
@@ -826,7 +826,7 @@ namespace ErpWeb.Services.Models
                     return null;
 
                 if (addressLocationFK == null)
-                    addressLocationFK = DTO.AddressLocation_X("AddressLocationFK = " + AddressLocationFK.ToString())[0]; 
+                    addressLocationFK = DTO.AddressLocation_X("SELECT * FROM dbo.tbAddressLocation WHERE EntryID = " + AddressLocationFK.ToString())[0]; 
 
                 return addressLocationFK;
             }
@@ -844,7 +844,7 @@ namespace ErpWeb.Services.Models
                     return null;
 
                 if (corporateFK == null)
-                    corporateFK = DTO.Corporate_X("CorporateFK = " + CorporateFK.ToString())[0]; 
+                    corporateFK = DTO.Corporate_X("SELECT * FROM dbo.tbCorporate WHERE EntryID = " + CorporateFK.ToString())[0]; 
 
                 return corporateFK;
             }
@@ -862,7 +862,7 @@ namespace ErpWeb.Services.Models
                     return null;
 
                 if (jobFK == null)
-                    jobFK = DTO.Job_X("JobFK = " + JobFK.ToString())[0]; 
+                    jobFK = DTO.Job_X("SELECT * FROM dbo.tbJob WHERE EntryID = " + JobFK.ToString())[0]; 
 
                 return jobFK;
             }
