@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
         public async Task<ICollection<BankAccount>> GetBankAccounts(string criteria = "")
         {
             if (criteria.Trim() != "" && !criteria.Trim().ToLower().StartsWith("select") ) { 
-            criteria = "WHERE " + criteria;
+            criteria = " AND " + criteria;
             }
             List < BankAccount > TM = await DTO.BankAccount(" [DepartmentEntryID] =" + EntryID.ToString() + criteria );
             return TM;
@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
         {
             if (criteria.Trim() != "" && !criteria.Trim().ToLower().StartsWith("select"))
             {
-                criteria = "WHERE " + criteria;
+                criteria = " AND " + criteria;
             }
             List< BillGroup > TM = await DTO.BillGroup(" [DepartmentEntryID] =" + EntryID.ToString() + criteria );
             return TM;
@@ -34,7 +34,7 @@ namespace ErpWeb.Services.Models
         {
             if (criteria.Trim() != "" && !criteria.Trim().ToLower().StartsWith("select"))
             {
-                criteria = "WHERE " + criteria;
+                criteria = " AND " + criteria;
             }
             List< BillItem > TM = await DTO.BillItem(" [DepartmentEntryID] =" + EntryID.ToString() + criteria );
             return TM;
@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models
         {
             if (criteria.Trim() != "" && !criteria.Trim().ToLower().StartsWith("select"))
             {
-                criteria = "WHERE " + criteria;
+                criteria = " AND " + criteria;
             }
             List< BiometricFaceProcessingAction > TM = await DTO.BiometricFaceProcessingAction(" [DepartmentEntryID] =" + EntryID.ToString() + criteria );
             return TM;
@@ -54,7 +54,7 @@ namespace ErpWeb.Services.Models
         {
             if (criteria.Trim() != "" && !criteria.Trim().ToLower().StartsWith("select"))
             {
-                criteria = "WHERE " + criteria;
+                criteria = " AND " + criteria;
             }
             List< BiometricFingerProcessingAction > TM = await DTO.BiometricFingerProcessingAction(" [DepartmentEntryID] =" + EntryID.ToString() + criteria );
             return TM;
@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
         {
             if (criteria.Trim() != "" && !criteria.Trim().ToLower().StartsWith("select"))
             {
-                criteria = "WHERE " + criteria;
+                criteria = " AND " + criteria;
             }
             List< BiometricIrisProcessingAction > TM = await DTO.BiometricIrisProcessingAction(" [DepartmentEntryID] =" + EntryID.ToString() + criteria );
             return TM;
@@ -74,7 +74,7 @@ namespace ErpWeb.Services.Models
         {
             if (criteria.Trim() != "" && !criteria.Trim().ToLower().StartsWith("select"))
             {
-                criteria = "WHERE " + criteria;
+                criteria = " AND " + criteria;
             }
             List< CacNameReservationAppnProcessingAction > TM = await DTO.CacNameReservationAppnProcessingAction(" [DepartmentEntryID] =" + EntryID.ToString() + criteria );
             return TM;
@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
         {
             if (criteria.Trim() != "" && !criteria.Trim().ToLower().StartsWith("select"))
             {
-                criteria = "WHERE " + criteria;
+                criteria = " AND " + criteria;
             }
             List< CacRegistrationAppnProcessingAction > TM = await DTO.CacRegistrationAppnProcessingAction(" [DepartmentEntryID] =" + EntryID.ToString() + criteria );
             return TM;
@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
         {
             if (criteria.Trim() != "" && !criteria.Trim().ToLower().StartsWith("select"))
             {
-                criteria = "WHERE " + criteria;
+                criteria = " AND " + criteria;
             }
             List< ChatGroup > TM = await DTO.ChatGroup(" [DepartmentEntryID] =" + EntryID.ToString() + criteria );
             return TM;
@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
         {
             if (criteria.Trim() != "" && !criteria.Trim().ToLower().StartsWith("select"))
             {
-                criteria = "WHERE " + criteria;
+                criteria = " AND " + criteria;
             }
             List< ClientServiceManager > TM = await DTO.ClientServiceManager(" [DepartmentEntryID] =" + EntryID.ToString() + criteria );
             return TM;
@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
         {
             if (criteria.Trim() != "" && !criteria.Trim().ToLower().StartsWith("select"))
             {
-                criteria = "WHERE " + criteria;
+                criteria = " AND " + criteria;
             }
             List< CorporateGroup > TM = await DTO.CorporateGroup(" [DepartmentEntryID] =" + EntryID.ToString() + criteria );
             return TM;
@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
         {
             if (criteria.Trim() != "" && !criteria.Trim().ToLower().StartsWith("select"))
             {
-                criteria = "WHERE " + criteria;
+                criteria = " AND " + criteria;
             }
             List< CorporateGroupMembersManagement > TM = await DTO.CorporateGroupMembersManagement(" [DepartmentEntryID] =" + EntryID.ToString() + criteria );
             return TM;
@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
         {
             if (criteria.Trim() != "" && !criteria.Trim().ToLower().StartsWith("select"))
             {
-                criteria = "WHERE " + criteria;
+                criteria = " AND " + criteria;
             }
             List< CustomerGroup > TM = await DTO.CustomerGroup(" [DepartmentEntryID] =" + EntryID.ToString() + criteria );
             return TM;
@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models
         {
             if (criteria.Trim() != "" && !criteria.Trim().ToLower().StartsWith("select"))
             {
-                criteria = "WHERE " + criteria;
+                criteria = " AND " + criteria;
             }
             List< CustomerGroupMembersManagement > TM = await DTO.CustomerGroupMembersManagement(" [DepartmentEntryID] =" + EntryID.ToString() + criteria );
             return TM;
