@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
         }
         public String ToStringUrl()
         {
-            return ToStringUrlParameters().RemoveParameterInitilization().Replace("" + "", "").RemoveParameterSeperator();
+            return ToStringUrlParameters().RemoveParameterInitilization().RemoveParameterSeperator();
         }
 
         #region Generated Relationships
