@@ -116,7 +116,8 @@ namespace ErpWeb.Services.Models
                     + (ActualQuantity_2.HasValue ? @", " + MyCode.Utils.valNull(ActualQuantity_2.ToString(), true) : "")
                     + (ActualDate_1.HasValue ? @", " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(ActualDate_1)) : "")
                     + (ActualDate_2.HasValue ? @", " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(ActualDate_2)) : "")
-                    + (Notes_1 != null ? @", " + MyCode.Utils.valNull(Notes_1, false) : "");
+                    + (Notes_1 != null ? @", " + MyCode.Utils.valNull(Notes_1, false) : "")
+                    + @"]}";
         }
 
         #endregion
