@@ -105,17 +105,17 @@ namespace ErpWeb.Services.Models
         {
             return "SELECT * FROM View_" + SysDataSP + "  WHERE IsDeleted=0 AND UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + " AND UserSessionID=" + Utils.GetSessionValue(Sessions.SessionID)
 
-                + (EntryID_1 == null ? "" : " AND EntryID = " + Utils.valNull(EntryID_1.ToString(), true))
+                + (EntryID_1 == null ? "" : " AND EntryID " + (EntryID_2 == null ? "=" : ">=") + " " + Utils.valNull(EntryID_1.ToString(), true))
                 + (EntryID_2 == null ? "" : " AND EntryID <= " + Utils.valNull(EntryID_2.ToString(), true))
-                + (DepartmentFK_1 == null ? "" : " AND DepartmentFK = " + Utils.valNull(DepartmentFK_1.ToString(), true))
+                + (DepartmentFK_1 == null ? "" : " AND DepartmentFK " + (DepartmentFK_2 == null ? "=" : ">=") + " " + Utils.valNull(DepartmentFK_1.ToString(), true))
                 + (DepartmentFK_2 == null ? "" : " AND DepartmentFK <= " + Utils.valNull(DepartmentFK_2.ToString(), true))
-                + (KeyPerformanceIndicatorFK_1 == null ? "" : " AND KeyPerformanceIndicatorFK = " + Utils.valNull(KeyPerformanceIndicatorFK_1.ToString(), true))
+                + (KeyPerformanceIndicatorFK_1 == null ? "" : " AND KeyPerformanceIndicatorFK " + (KeyPerformanceIndicatorFK_2 == null ? "=" : ">=") + " " + Utils.valNull(KeyPerformanceIndicatorFK_1.ToString(), true))
                 + (KeyPerformanceIndicatorFK_2 == null ? "" : " AND KeyPerformanceIndicatorFK <= " + Utils.valNull(KeyPerformanceIndicatorFK_2.ToString(), true))
-                + (TargetQuantity_1 == null ? "" : " AND TargetQuantity = " + Utils.valNull(TargetQuantity_1.ToString(), true))
+                + (TargetQuantity_1 == null ? "" : " AND TargetQuantity " + (TargetQuantity_2 == null ? "=" : ">=") + " " + Utils.valNull(TargetQuantity_1.ToString(), true))
                 + (TargetQuantity_2 == null ? "" : " AND TargetQuantity <= " + Utils.valNull(TargetQuantity_2.ToString(), true))
                 + (TargetDate_1 == null ? "" : " AND TargetDate >= " + Utils.valNull(Utils.ToDateString(TargetDate_1)))
                 + (TargetDate_2 == null ? "" : " AND TargetDate <= " + Utils.valNull(Utils.ToDateString(TargetDate_2)))
-                + (AssessmentFrequencyFK_1 == null ? "" : " AND AssessmentFrequencyFK = " + Utils.valNull(AssessmentFrequencyFK_1.ToString(), true))
+                + (AssessmentFrequencyFK_1 == null ? "" : " AND AssessmentFrequencyFK " + (AssessmentFrequencyFK_2 == null ? "=" : ">=") + " " + Utils.valNull(AssessmentFrequencyFK_1.ToString(), true))
                 + (AssessmentFrequencyFK_2 == null ? "" : " AND AssessmentFrequencyFK <= " + Utils.valNull(AssessmentFrequencyFK_2.ToString(), true))
 
                 + (Notes_1 == null ? "" : " AND Notes LIKE " + Utils.valNull(Notes_1));
