@@ -174,7 +174,7 @@ namespace ErpWeb.Services.Models
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) { sqlFilter = " AND " + sqlFilter; }
 
             return await DTO.DepartmentMapping(
-                "SELECT * FROM dbo.tbDepartmentMapping WHERE ISNULL(IsDeleted, 0) = 0 AND EntryID = " + this.EntryID.ToString() + sqlFilter + " ");
+                "SELECT * FROM dbo.tbDepartmentMapping WHERE ISNULL(IsDeleted, 0) = 0 AND DepartmentStandardNameFK = " + this.EntryID.ToString() + sqlFilter + " ");
         }
 
 
