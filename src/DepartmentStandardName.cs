@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DepartmentStandardName.2.cs
         public string ToStringJson(bool withParents = true)
         {
-            return ToStringUrlParameters(withParents).Replace("\"", "'").Replace("{", "").Replace(":", "\":\"").Replace("&", "\",\"").Replace("=", "'"); // ToString
+            return JsonConvert.SerializeObject(new { EntryID, StandardName, CreatedBy, CreatedOn, UpdatedBy, UpdatedOn, IsDeleted, SysRowVersion }); // ToString
         }
         #endif
 
