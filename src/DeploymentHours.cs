@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (this.DeploymentFK < 1) { return null; }
-                return _DeploymentDeploymentFK ?? (_DeploymentDeploymentFK = DTO.Deployment_X(@" <EntryID>  = " + this.DeploymentFK)[0]);
+                return _DeploymentDeploymentFK ?? (_DeploymentDeploymentFK = DTO.Deployment_X(@"SELECT * FROM tbDeployment WHERE EntryID = " + this.DeploymentFK)[0]);
             }
         }
         [ForeignKey("ApprovedBy")]
@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (this.ApprovedBy == null) { return null; }
-                return _EmployeeApprovedBy ?? (_EmployeeApprovedBy = DTO.Employee_X(@" EntryID = " + this.ApprovedBy)[0]);
+                return _EmployeeApprovedBy ?? (_EmployeeApprovedBy = DTO.Employee_X(@"SELECT * FROM tbEmployee WHERE EntryID = " + this.ApprovedBy)[0]);
             }
         }
 
