@@ -165,7 +165,7 @@ namespace ErpWeb.Services.Models
                 + ((UserDataDesktopFK < 1) ? "" : (withParents) ? ",UserDataDesktopFK: " + UserDataDesktopUserDataDesktopFK.ToStringUrlParameters(withParents) + "" : ",'UserDataDesktopFK':'" + UserDataDesktopFK.ToString() + "'") + ""
                 + ",'IdleTimeStarted':'" + IdleTimeStarted.ToString() + "'" + ""
                 + "" + ((IdleTimeStopped == null) ? ",'IdleTimeStopped':null" : ",'IdleTimeStopped':'" + IdleTimeStopped.ToString() + "'") + ""
-                + "" + ((string.IsNullOrEmpty(Notes)) ? ",'Notes':null" : ",'Notes':'" + Notes + "'") + ""
+                + "" + ((string.IsNullOrEmpty(Notes)) ? ",'Notes':null" : ",'Notes':" + JsonConvert.ToString(Notes, '\'', StringEscapeHandling.EscapeHtml)) + ""
                 + "" + ((CreatedBy == null) ? ",'CreatedBy':null" : ",'CreatedBy':'" + CreatedBy.ToString() + "'") + ""
                 + "" + ((CreatedOn == null) ? ",'CreatedOn':null" : ",'CreatedOn':'" + CreatedOn.ToString() + "'") + ""
                 + "" + ((UpdatedBy == null) ? ",'UpdatedBy':null" : ",'UpdatedBy':'" + UpdatedBy.ToString() + "'") + ""
