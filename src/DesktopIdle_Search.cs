@@ -68,11 +68,11 @@ namespace ErpWeb.Services.Models
             + ((EntryID_2.HasValue) ? "," + Utils.valNull(EntryID_2.ToString(), true) : ", null")
             + ((UserDataDesktopFK_1.HasValue) ? ", " + Utils.valNull(UserDataDesktopFK_1.ToString(), true) : ", null")
             + ((UserDataDesktopFK_2.HasValue) ? "," + Utils.valNull(UserDataDesktopFK_2.ToString(), true) : ", null")
-            + ((IdleTimeStarted_1.HasValue) ? ", " + Utils.valNull(Utils.ToDateString(IdleTimeStarted_1)) : "")
-            + ((IdleTimeStarted_2.HasValue) ? "," + Utils.valNull(Utils.ToDateString(IdleTimeStarted_2)) : "")
-            + ((IdleTimeStopped_1.HasValue) ? ", " + Utils.valNull(Utils.ToDateString(IdleTimeStopped_1)) : "")
-            + ((IdleTimeStopped_2.HasValue) ? "," + Utils.valNull(Utils.ToDateString(IdleTimeStopped_2)) : "")
-            + ((Notes_1 == null) ? ", ," : ", " + Utils.valNull(Notes_1, false) + "") + "";
+            + ((IdleTimeStarted_1.HasValue) ? ", " + Utils.valNull(Utils.ToDateString(IdleTimeStarted_1)) : ", null")
+            + ((IdleTimeStarted_2.HasValue) ? "," + Utils.valNull(Utils.ToDateString(IdleTimeStarted_2)) : ", null")
+            + ((IdleTimeStopped_1.HasValue) ? ", " + Utils.valNull(Utils.ToDateString(IdleTimeStopped_1)) : ", null")
+            + ((IdleTimeStopped_2.HasValue) ? "," + Utils.valNull(Utils.ToDateString(IdleTimeStopped_2)) : ", null")
+            + ((Notes_1 == null) ? ", null" : ", " + Utils.valNull(Notes_1, false) + "") + "";
         }
     }
 }
