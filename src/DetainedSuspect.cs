@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
 	public string ToStringUrl() { return ToStringUrlParameters(false).Replace("&&", "").Replace("=&", "").Replace("&", ""); }
 	// Related tables.
 	public virtual async Task<ICollection<DetainedSuspectAttachment>> DetainedSuspectAttachmentDetainedSuspectFKs(string sqlFilter = "") {
-		return DTO.DetainedSuspectAttachment_X(sqlFilter + " AND DetainedSuspectFK = '" + EntryID.ToString() + "'");
+		return DTO.DetainedSuspectAttachment_X((String.IsNullOrWhiteSpace(sqlFilter) ? "SELECT * FROM tbDetainedSuspectAttachment WHERE 1 = 1" : sqlFilter) + " AND DetainedSuspectFK = '" + EntryID.ToString() + "'");
 	}
 	[InverseProperty("DetainedSuspectCaseSuspectFKs")]
 	[ForeignKey("CaseSuspectFK")]
@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
 	  get {
 		if (CaseSuspectFK < 1) { return null; } // when 0 entry does not exist.
 		if (_CaseSuspectCaseSuspectFK == null) {
-		  _CaseSuspectCaseSuspectFK = DTO.CaseSuspect_X("WHERE EntryID = " + CaseSuspectFK.ToString())[0];
+		  _CaseSuspectCaseSuspectFK = DTO.CaseSuspect_X("SELECT * FROM tbCaseSuspect WHERE EntryID = " + CaseSuspectFK.ToString())[0];
 		}
 		return _CaseSuspectCaseSuspectFK;
 	  }
@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
 	  get {
 		if (DetentionRoomFK < 1) { return null; } // when 0 entry does not exist.
 		if (_AddressLocationDetentionRoomFK == null) {
-		  _AddressLocationDetentionRoomFK = DTO.AddressLocation_X("WHERE EntryID = " + DetentionRoomFK.ToString())[0];
+		  _AddressLocationDetentionRoomFK = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID = " + DetentionRoomFK.ToString())[0];
 		}
 		return _AddressLocationDetentionRoomFK;
 	  }
@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
 	  get {
 		if (DetentionRequestFK < 1) { return null; } // when 0 entry does not exist.
 		if (_DetentionRequestDetentionRequestFK == null) {
-		  _DetentionRequestDetentionRequestFK = DTO.DetentionRequest_X("WHERE EntryID = " + DetentionRequestFK.ToString())[0];
+		  _DetentionRequestDetentionRequestFK = DTO.DetentionRequest_X("SELECT * FROM tbDetentionRequest WHERE EntryID = " + DetentionRequestFK.ToString())[0];
 		}
 		return _DetentionRequestDetentionRequestFK;
 	  }
