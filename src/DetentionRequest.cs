@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
         public string SysRef { get; set; }
 
         public string _ModelName => $"{nameof(DetentionRequest)}";
-        public string _TableName => "tbTbDetentionRequest";
+        public string _TableName => "tbDetentionRequest";
         public string _SelectSQL => $"exec {nameof(DetentionRequest)}_X";
 
         /// <summary>
@@ -95,8 +95,6 @@ namespace ErpWeb.Services.Models
         public string ToStringJson(bool withParents = true)
         {
             return ToStringUrlParameters(withParents)
-                .Replace("?", "")
-                .Replace("&", "/")
                 .Replace("?", "{")
                 .Replace("&", @"""\r""\n")
                 .Replace("=", @":""");
