@@ -63,6 +63,8 @@ namespace ErpWeb.Services.Models
             $"{(!CaseSuspectFK_2.HasValue ? "" : $", @CaseSuspectFK_2={Utils.valNull(CaseSuspectFK_2.ToString(), true)}")}" +
             $"{(!RequestedDuration_1.HasValue ? "" : $", @RequestedDuration_1={Utils.valNull(RequestedDuration_1.ToString(), true)}")}" +
             $"{(!RequestedDuration_2.HasValue ? "" : $", @RequestedDuration_2={Utils.valNull(RequestedDuration_2.ToString(), true)}")}" +
+            $"{(string.IsNullOrEmpty(DetentionReason_1) ? "" : $", @DetentionReason_1=N'{DetentionReason_1.Replace("'", "''")}'")}" +
+            $"{(string.IsNullOrEmpty(DetentionReason_2) ? "" : $", @DetentionReason_2=N'{DetentionReason_2.Replace("'", "''")}'")}" +
             "";
         }
     }
