@@ -33,11 +33,11 @@ namespace ErpWeb.Services.Models {
 
 		public override string ToString() {
 			// fix json characters...
-			return ToStringUrlParameters().Replace("'", "\\'").Replace("\\", "\\\\").Replace("~~AMP~~", "&");
+			return ToStringUrlParameters().Replace("\\", "\\\\").Replace("'", "\\'").Replace("~~AMP~~", "&");
 		}
 		// use where json data has to be within quotes...
 		public string ToStringJson(bool withParents = true) {
-			return ToStringUrlParameters(withParents).Replace("'", "\\'").Replace("\\", "\\\\").Replace("\n", "<br>").Replace("\r", "<br>").Replace("\"", "&quot;");
+			return ToStringUrlParameters(withParents).Replace("\\", "\\\\").Replace("'", "\\'").Replace("\n", "<br>").Replace("\r", "<br>").Replace("\"", "&quot;");
 		}
 		public string ToStringUrlParameters(bool withParents = false) {
 			return "?"
