@@ -4,6 +4,7 @@ using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Globalization;
+using System.Text.RegularExpressions;
 
 namespace ErpWeb.Services.Models
 {
@@ -33,8 +34,8 @@ namespace ErpWeb.Services.Models
         #endif
 
         #if REPEAT // built in DirectLoanRequestAttachment.2.cs
-        public override string ToString() { return ToStringUrlParameters().Replace("[", "{").Replace(":", ":\"").Replace("],", "\","); }
-        public string ToStringJson(bool withParents = true) { return ToStringUrlParameters(withParents).Replace("[", "{").Replace(":", ":\"").Replace("]", "\"}").Replace("{,", "{").Replace(",,", ","); }
+        public override string ToString() { return Regex.Replace(ToStringUrlParameters(), @"(?<=(^|\[|\],)\w+):", ":\"").Replace("[", "{").Replace("],", "\","); }
+        public string ToStringJson(bool withParents = true) { return Regex.Replace(ToStringUrlParameters(withParents), @"(?<=(^|\[|\],)\w+):", ":\"").Replace("[", "{").Replace("]", "\"}").Replace("{,", "{").Replace(",,", ","); }
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "["
