@@ -158,19 +158,19 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return "EXEC " + SysDataSP + " " +
-                "UserID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", " +
-                "Ses = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + ", " +
-                (EntryID_1.HasValue ? ("EntryID_1 = " + MyCode.Utils.valNull(EntryID_1.ToString(), true)) : "") +
-                (EntryID_2.HasValue ? (", EntryID_2 = " + MyCode.Utils.valNull(EntryID_2.ToString(), true)) : "") +
-                (DivorceFK_1.HasValue ? (", DivorceFK_1 = " + MyCode.Utils.valNull(DivorceFK_1.ToString(), true)) : "") +
-                (DivorceFK_2.HasValue ? (", DivorceFK_2 = " + MyCode.Utils.valNull(DivorceFK_2.ToString(), true)) : "") +
-                (Filename_1 != null ? (", Filename_1 = " + MyCode.Utils.valNull(Filename_1)) : "") +
-                (FileSize_1.HasValue ? (", FileSize_1 = " + MyCode.Utils.valNull(FileSize_1.ToString(), true)) : "") +
-                (FileSize_2.HasValue ? (", FileSize_2 = " + MyCode.Utils.valNull(FileSize_2.ToString(), true)) : "") +
-                (MimeType_1 != null ? (", MimeType_1 = " + MyCode.Utils.valNull(MimeType_1)) : "") +
-                (Notes_1 != null ? (", Notes_1 = " + MyCode.Utils.valNull(Notes_1)) : "") +
-                (AttachmentType_1.HasValue ? (", AttachmentType_1 = " + MyCode.Utils.valNull(AttachmentType_1.ToString(), true)) : "") +
-                (AttachmentType_2.HasValue ? (", AttachmentType_2 = " + MyCode.Utils.valNull(AttachmentType_2.ToString(), true)) : "");
+                "@UserID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", " +
+                "@Ses = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") +
+                (EntryID_1.HasValue ? (", @EntryID_1 = " + MyCode.Utils.valNull(EntryID_1.ToString(), true)) : "") +
+                (EntryID_2.HasValue ? (", @EntryID_2 = " + MyCode.Utils.valNull(EntryID_2.ToString(), true)) : "") +
+                (DivorceFK_1.HasValue ? (", @DivorceFK_1 = " + MyCode.Utils.valNull(DivorceFK_1.ToString(), true)) : "") +
+                (DivorceFK_2.HasValue ? (", @DivorceFK_2 = " + MyCode.Utils.valNull(DivorceFK_2.ToString(), true)) : "") +
+                (Filename_1 != null ? (", @Filename_1 = " + MyCode.Utils.valNull(Filename_1)) : "") +
+                (FileSize_1.HasValue ? (", @FileSize_1 = " + MyCode.Utils.valNull(FileSize_1.ToString(), true)) : "") +
+                (FileSize_2.HasValue ? (", @FileSize_2 = " + MyCode.Utils.valNull(FileSize_2.ToString(), true)) : "") +
+                (MimeType_1 != null ? (", @MimeType_1 = " + MyCode.Utils.valNull(MimeType_1)) : "") +
+                (Notes_1 != null ? (", @Notes_1 = " + MyCode.Utils.valNull(Notes_1)) : "") +
+                (AttachmentType_1.HasValue ? (", @AttachmentType_1 = " + MyCode.Utils.valNull(AttachmentType_1.ToString(), true)) : "") +
+                (AttachmentType_2.HasValue ? (", @AttachmentType_2 = " + MyCode.Utils.valNull(AttachmentType_2.ToString(), true)) : "");
         }
         #endif
         #endregion
