@@ -206,7 +206,7 @@ namespace ErpWeb.Services.Models
         #region SP's
         public string Search()
         {
-            return "EXEC " + SysDataSP + " 'Search', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", " + Utils.valNull(EntryID_1.ToString(), true) + ", " + Utils.valNull(EntryID_2.ToString(), true) + ", " + Utils.valNull(DivorceFK_1.ToString(), true) + ", " + Utils.valNull(DivorceFK_2.ToString(), true) + ", " + Utils.valNull(Amount_1.ToString(), true) + ", " + Utils.valNull(Amount_2.ToString(), true) + ", " + Utils.valNull(Utils.ToDateString(DueDate_1)) + ", " + Utils.valNull(Utils.ToDateString(DueDate_2)) + ", " + Utils.valNull(WebGUID_1, false) + ", " + Utils.valNull(Notes_1, false); 
+            return "EXEC " + SysDataSP + " 'Search', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", " + Utils.valNull(EntryID_1.ToString(), true) + ", " + Utils.valNull(EntryID_2.ToString(), true) + ", " + Utils.valNull(DivorceFK_1.ToString(), true) + ", " + Utils.valNull(DivorceFK_2.ToString(), true) + ", " + Utils.valNull(Amount_1.HasValue ? Amount_1.Value.ToString(CultureInfo.InvariantCulture) : "", true) + ", " + Utils.valNull(Amount_2.HasValue ? Amount_2.Value.ToString(CultureInfo.InvariantCulture) : "", true) + ", " + Utils.valNull(Utils.ToDateString(DueDate_1)) + ", " + Utils.valNull(Utils.ToDateString(DueDate_2)) + ", " + Utils.valNull(WebGUID_1, false) + ", " + Utils.valNull(Notes_1, false); 
         }
         #endregion
     }
