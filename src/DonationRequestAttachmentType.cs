@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
         public string _TableName { get { return "tbDonationRequestAttachmentType"; } }
         public string _SelectSQL { get { return "SELECT * FROM tbDonationRequestAttachmentType x"; } }
         public override string ToString() { return ToStringUrlParameters(false).Replace("=", ": ").Replace("&", ", ").Replace("{, ", ""); }
-        public string ToStringJson(bool withParents = true) { return ToStringUrlParameters(withParents).Replace("=", ": ").Replace("&", ", ").Replace("{", "{\"").Replace(", ", "\", \"").Replace("}", "\"}"); }
+        public string ToStringJson(bool withParents = true) { return ToStringUrlParameters(withParents).Replace("&}", "}").Replace("=", "\": \"").Replace("&", "\", \"").Replace("{", "{\"").Replace("}", "\"}"); }
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "{" +
