@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<string> WrittenByJalrelixSolutionsServicesOnAsync()
         {
-            return await Task.Run(() => "\n\n/*\nWritten By:\nJalrelix Solutions Services\n*/\n\nUSE " + System.Configuration.ConfigurationManager.AppSettings["DatabaseName"].ToString() + " /* DATABASE NAME */\n\nBEGIN TRANSACTION " + System.Guid.NewGuid().ToString() + "\nBEGIN\n\n");
+            return await Task.Run(() => "\n\n/*\nWritten By:\nJalrelix Solutions Services\n*/\n\nUSE " + System.Configuration.ConfigurationManager.AppSettings["DatabaseName"].ToString() + " /* DATABASE NAME */\n\nBEGIN TRANSACTION [" + System.Guid.NewGuid().ToString("N") + "]\nBEGIN\n\n");
         }
 
         public static async  Task<string> EndAsync()
