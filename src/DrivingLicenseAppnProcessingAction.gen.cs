@@ -24,7 +24,7 @@ namespace  ErpWeb.Services.Models {
         }
 
         public string ToStringJson(bool withParents = true) {
-            return ToStringUrlParameters(withParents).Replace("&","\",\n\"").Replace("=","\": \"").Replace("?", "{\"").Replace("\"\"","\"") + "\"}";
+            return ToStringUrlParameters(withParents).Replace("?&","?").TrimEnd('&').Replace("&","\",\n\"").Replace("=","\": \"").Replace("?", "{\"").Replace("\"\"","\"") + "\"}";
         }        
 
         public string ToStringUrlParameters(bool withParents = false) {
