@@ -48,7 +48,7 @@ namespace ErpWeb.Services.Models
 
         public string ToStringJson(bool withParents = true)
         {
-            return ToStringUrlParameters(withParents).Replace("=", ":").Replace("&", ",").Replace("'", "\"")
+            return ("{" + ToStringUrlParameters(withParents).TrimStart(',')).Replace("=", ":").Replace("&", ",").Replace("'", "\"")
                 .Replace("SysRowVersion", "RowVersion").Replace(";", "}"); //for Json
         }
 
@@ -58,7 +58,7 @@ namespace ErpWeb.Services.Models
                    (EntryID < 1 ? @"EntryID=null" : "EntryID='" + EntryID.ToString() + "'") + //EntryID
                    (Id < 1 ? @"&Id=null" : "&Id='" + Id.ToString() + "'") + //Id
                    (AllatiaAccountCorporateId < 1 ? @"&AllatiaAccountCorporateId=null" : "&AllatiaAccountCorporateId='" + AllatiaAccountCorporateId.ToString() + "'") + //AllatiaAccountCorporateId
-                   (AllatiaAccountCorporateFK < 1 ? "" : withParents ? "&AllatiaAccountCorporateFK={" + AllatiaAccountCorporateAllatiaAccountCorporateFK.ToStringUrlParameters(withParents) + "}" : "&AllatiaAccountCorporateFK='" + AllatiaAccountCorporateFK.ToString() + "'") + //AllatiaAccountCorporateAllatiaAccountCorporateFK
+                   (AllatiaAccountCorporateFK < 1 ? "" : withParents ? "&AllatiaAccountCorporateFK={" + AllatiaAccountCorporateAllatiaAccountCorporateFK.ToStringUrlParameters(withParents).TrimStart('?').TrimEnd('}', '&') + "}" : "&AllatiaAccountCorporateFK='" + AllatiaAccountCorporateFK.ToString() + "'") + //AllatiaAccountCorporateAllatiaAccountCorporateFK
                    (string.IsNullOrEmpty(CorporateAddress) ? @"&CorporateAddress=null" : "&CorporateAddress='" + CorporateAddress + "'") + //CorporateAddress
                    (CreatedBy == null ? @"&CreatedBy=null" : "&CreatedBy='" + CreatedBy.ToString() + "'") + //CreatedBy
                    (CreatedOn == null ? @"&CreatedOn=null" : "&CreatedOn='" + CreatedOn.ToString() + "'") + //CreatedOn
