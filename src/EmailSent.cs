@@ -211,7 +211,7 @@ namespace ErpWeb.Services.Models
 		private EmailFolder _EmailFolderEmailFolderFK;
 		
 		// SystemData(SP) only used to select data, not insert/update/delete
-		private static string _SysDataSP = "EXEC spEmailSent @Action='SELECT', @DBUserEntryID=";
+		private static string _SysDataSP = "spEmailSent";
 		public static string SysDataSP { 
 			private get { return _SysDataSP; } 
 			set { _SysDataSP = value;}
