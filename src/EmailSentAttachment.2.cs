@@ -5,6 +5,7 @@ namespace ErpWeb.Services.Models
 	using System.ComponentModel.DataAnnotations.Schema;
 	using System.Data.SqlClient;
 	using System.Globalization;
+	using System.Linq;
 	using System.Web.Mvc;
 	using ErpWeb.Services.MyCode;
 
@@ -129,12 +130,12 @@ namespace ErpWeb.Services.Models
             return
             $"{{"
             + $"{(EntryID < 1 ? "" : $"{nameof(EntryID)}:{EntryID},")}"
-            + $"{(EmailSentFK < 1 ? "" : $"{(withParents ? $"{nameof(EmailSentEmailSentFK)}:{EmailSentEmailSentFK.ToStringUrlParameters(withParents)}," : $"{nameof(EmailSentFK)}:{EmailSentFK},")}")}"
+            + $"{(EmailSentFK < 1 ? "" : $"{(withParents ? $"{nameof(EmailSentEmailSentFK)}:{EmailSentEmailSentFK?.ToStringUrlParameters(withParents)}," : $"{nameof(EmailSentFK)}:{EmailSentFK},")}")}"
             + $"{(string.IsNullOrEmpty(Filename) ? "" : $"{nameof(Filename)}:{Filename},")}"
             + $"{(FileSize == null ? "" : $"{nameof(FileSize)}:{FileSize},")}"
             + $"{(string.IsNullOrEmpty(MimeType) ? "" : $"{nameof(MimeType)}:{MimeType},")}"
             + $"{(string.IsNullOrEmpty(Notes) ? "" : $"{nameof(Notes)}:{Notes},")}"
-            + $"{(AttachmentType == null ? "" : $"{(withParents ? $"{nameof(EmailSentAttachmentTypeAttachmentType)}:{EmailSentAttachmentTypeAttachmentType.ToStringUrlParameters(withParents)}," : $"{nameof(AttachmentType)}:{AttachmentType},")}")}"
+            + $"{(AttachmentType == null ? "" : $"{(withParents ? $"{nameof(EmailSentAttachmentTypeAttachmentType)}:{EmailSentAttachmentTypeAttachmentType?.ToStringUrlParameters(withParents)}," : $"{nameof(AttachmentType)}:{AttachmentType},")}")}"
             + $"{(CreatedBy == null ? "" : $"{nameof(CreatedBy)}:{CreatedBy},")}"
             + $"{(CreatedOn == null ? "" : $"{nameof(CreatedOn)}:{CreatedOn},")}"
             + $"{(UpdatedBy == null ? "" : $"{nameof(UpdatedBy)}:{UpdatedBy},")}"
@@ -159,7 +160,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("EmailSentAttachmentEmailSentFKs")]
         public virtual EmailSent EmailSentEmailSentFK
         {
-            get { return EmailSentFK >= 1 ? _EmailSentEmailSentFK ?? (_EmailSentEmailSentFK = DTO.EmailSent_X($"where {Utils.TestDeleted()} and [EntryId]={EmailSentFK}")[0]) : null; }
+            get { return EmailSentFK >= 1 ? _EmailSentEmailSentFK ?? (_EmailSentEmailSentFK = DTO.EmailSent_X($"where {Utils.TestDeleted()} and [EntryId]={EmailSentFK}").FirstOrDefault()) : null; }
         }
         private EmailSent _EmailSentEmailSentFK;
         #endif
@@ -169,7 +170,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("EmailSentAttachmentAttachmentTypes")]
         public virtual EmailSentAttachmentType EmailSentAttachmentTypeAttachmentType
         {
-            get { return AttachmentType != null ? _EmailSentAttachmentTypeAttachmentType ?? (_EmailSentAttachmentTypeAttachmentType = DTO.EmailSentAttachmentType_X($"where {Utils.TestDeleted()} and [EntryId]={AttachmentType}")[0]) : null; }
+            get { return AttachmentType != null ? _EmailSentAttachmentTypeAttachmentType ?? (_EmailSentAttachmentTypeAttachmentType = DTO.EmailSentAttachmentType_X($"where {Utils.TestDeleted()} and [EntryId]={AttachmentType}").FirstOrDefault()) : null; }
         }
         private EmailSentAttachmentType _EmailSentAttachmentTypeAttachmentType;
         #endif
