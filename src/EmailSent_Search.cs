@@ -109,6 +109,7 @@ namespace ErpWeb.Services.Models
                 + (SentOn_1 == null ? "" : ",@SentOn=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(SentOn_1)))
                 + (SentOn_2 == null ? "" : ",@SentOn_2=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(SentOn_2)))
                 + (Subject_1 == null ? "" : ",@Subject=" + ErpWeb.Services.MyCode.Utils.valNull(Subject_1, false))
+                + (Body_1 == null ? "" : ",@Body=" + ErpWeb.Services.MyCode.Utils.valNull(Body_1, false))
                 + (IsPlaintext_1 == null ? "" : ",@IsPlaintext=" + ErpWeb.Services.MyCode.Utils.valNull(IsPlaintext_1.ToString(), true))
                 + (EmailFolderFK_1 == null ? "" : ",@EmailFolderFK=" + ErpWeb.Services.MyCode.Utils.valNull(EmailFolderFK_1.ToString(), true))
                 + (EmailFolderFK_2 == null ? "" : ",@EmailFolderFK_2=" + ErpWeb.Services.MyCode.Utils.valNull(EmailFolderFK_2.ToString(), true));
