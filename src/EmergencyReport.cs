@@ -75,8 +75,9 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public string ToStringJson(bool withParents = true)
 		{
-			return ToStringUrlParameters(withParents).Replace("?","#").Replace("EmergencyReport","")
-						.Replace("&","\","+ "\"" + "").Replace("=","\":\"").Replace("#", "\"}");
+			string json = ToStringUrlParameters(withParents).Replace("?","#").Replace("EmergencyReport","")
+						.Replace("&","\","+ "\"" + "").Replace("=","\":\"").Replace("#", "{\"");
+			return (json.EndsWith(",\"") ? json.Substring(0, json.Length - 2) : json) + "}";
 		}
 
 		/// <summary>
