@@ -34,7 +34,7 @@ namespace ErpWeb.Services.Models
 		#endif
 
         #if REPEAT // built in EmployeeAttachment.2.cs
-        public string ToStringJson(bool withParents = true) { return ToStringUrlParameters(withParents).Replace("?", "&").Replace("EntryID", "id").Replace("\"", @"\""").Replace("\\", @"\\").Replace("\n", @"\n"); }
+        public string ToStringJson(bool withParents = true) { return ToStringUrlParameters(withParents).Replace("?", "&").Replace("EntryID", "id").Replace("\\", @"\\").Replace("\"", @"\""").Replace("\n", @"\n"); }
         #endif
         
 		#if REPEAT // built in EmployeeAttachment.2.cs
