@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
 
 		public override string ToString() { return ToStringUrlParameters().Replace("?", "&").Replace("EntryID", "id").Replace("&", ""); }
 
-        public string ToStringJson(bool withParents = true) { return ToStringUrlParameters(withParents).Replace("?", "&").Replace("EntryID", "id").Replace("\"", @"\""").Replace("\\", @"\\").Replace("\n", @"\n"); }
+        public string ToStringJson(bool withParents = true) { return ToStringUrlParameters(withParents).Replace("?", "&").Replace("EntryID", "id").Replace("\\", @"\\").Replace("\"", @"\""").Replace("\n", @"\n"); }
         
 		public string ToStringUrlParameters(bool withParents = false)
         {
