@@ -39,13 +39,13 @@ namespace ErpWeb.Services.Models {
 		//---------------------
 		public string ToStringUrlParameters(bool withParents=false) {
 			return "?"+
-("EntryID=" + (EntryID<1? "" : EntryID.ToString()+"&"))+
-("EmployeeCvAttachmentTypeName=" + (string.IsNullOrEmpty(EmployeeCvAttachmentTypeName)? "" : EmployeeCvAttachmentTypeName+"&"))+
+("EntryID=" + (EntryID<1? "" : EntryID.ToString())+"&")+
+("EmployeeCvAttachmentTypeName=" + (string.IsNullOrEmpty(EmployeeCvAttachmentTypeName)? "" : EmployeeCvAttachmentTypeName)+"&")+
 "IsRequired=" + IsRequired.ToString() +"&"+
-("CreatedBy=" + (CreatedBy==null? "" : CreatedBy.ToString()+"&"))+
-("CreatedOn=" + (CreatedOn==null? "" : CreatedOn.ToString()+"&"))+
-("UpdatedBy=" + (UpdatedBy==null? "" : UpdatedBy.ToString()+"&"))+
-("UpdatedOn=" + (UpdatedOn==null? "" : UpdatedOn.ToString()+"&"))+
+("CreatedBy=" + (CreatedBy==null? "" : CreatedBy.ToString())+"&")+
+("CreatedOn=" + (CreatedOn==null? "" : CreatedOn.ToString())+"&")+
+("UpdatedBy=" + (UpdatedBy==null? "" : UpdatedBy.ToString())+"&")+
+("UpdatedOn=" + (UpdatedOn==null? "" : UpdatedOn.ToString())+"&")+
 "IsDeleted=" + IsDeleted.ToString() +"&"+
 "SysRowVersion=" + SysRowVersion.ToString() +"";
 		}
@@ -95,8 +95,8 @@ namespace ErpWeb.Services.Models {
             (MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) +
                 ")" +
                 " Where 1=1 " + (MyCode.Utils.valNull(search)) + " Order by SysRowVersion desc"
-                + " OFFSET " + pageNo.ToString(CultureInfo.InvariantCulture) + 
-                " ROWS FETCH NEXT " + pageSize.ToString(CultureInfo.InvariantCulture);
+                + " OFFSET " + ((pageNo - 1) * pageSize).ToString(CultureInfo.InvariantCulture) + 
+                " ROWS FETCH NEXT " + pageSize.ToString(CultureInfo.InvariantCulture) + " ROWS ONLY";
 		}
 //-------------------------
 public static string RowFirst (int id, string search="") {
