@@ -12,9 +12,9 @@ namespace ErpWeb.Services.Models
             string _filterStr;
             _filterStr = "Select *" +
                 " from " + SysDataSP + "(" + (MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")) + "," +
-            (MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"));
-            _filterStr += (EntryID_1 == null ? "" : " Where EntryID=" + MyCode.Utils.valNull(EntryID_1.ToString(), true));
-            _filterStr += (EntryID_2 == null ? "" : " Where EntryID=" + MyCode.Utils.valNull(EntryID_2.ToString(), true));
+            (MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ") Where 1=1";
+            _filterStr += (EntryID_1 == null ? "" : " And EntryID=" + MyCode.Utils.valNull(EntryID_1.ToString(), true));
+            _filterStr += (EntryID_2 == null ? "" : " And EntryID=" + MyCode.Utils.valNull(EntryID_2.ToString(), true));
 
             _filterStr += (EmployeeCvAttachmentTypeName_1 == null ? "" : " And EmployeeCvAttachmentTypeName=" + MyCode.Utils.valNull(EmployeeCvAttachmentTypeName_1, false));
             _filterStr += (IsRequired_1 == null ? "" : " And IsRequired=" + MyCode.Utils.valNull(IsRequired_1.ToString(), true));
