@@ -143,13 +143,13 @@ namespace ErpWeb.Services.Models
 		public String Search()
 		{
 			return "Exec " + this.SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "") + "," + Utils.GetSessionValue(Sessions.SessionID, "") 
-					+ (!this.EntryID_1.HasValue ? "" : ",' ',' < '," + Utils.valNull(this.EntryID_1.ToString(), true)) + (!this.EntryID_2.HasValue ? "" : ",' ',' > '," + Utils.valNull(this.EntryID_2.ToString(), true)) 
+					+ (!this.EntryID_1.HasValue ? "" : ",' EntryID',' < '," + Utils.valNull(this.EntryID_1.ToString(), true)) + (!this.EntryID_2.HasValue ? "" : ",' EntryID',' > '," + Utils.valNull(this.EntryID_2.ToString(), true)) 
 					+ (!this.EquipmentFK_1.HasValue ? "" : ",' EquipmentFK',' < '," + Utils.valNull(this.EquipmentFK_1.ToString(), true)) + (!this.EquipmentFK_2.HasValue ? "" : ",' EquipmentFK',' > '," + Utils.valNull(this.EquipmentFK_2.ToString(), true)) 
 					+ (!this.EmployeeFK_1.HasValue ? "" : ",' EmployeeFK',' < '," + Utils.valNull(this.EmployeeFK_1.ToString(), true)) + (!this.EmployeeFK_2.HasValue ? "" : ",' EmployeeFK',' > '," + Utils.valNull(this.EmployeeFK_2.ToString(), true)) 
-					+ (!this.StartDate_1.HasValue ? "" : ",' ',' > '," + Utils.valNull(Utils.ToDateString(this.StartDate_1)))
-					+ (!this.StartDate_2.HasValue ? "" : ",' ',' < '," + Utils.valNull(Utils.ToDateString(this.StartDate_2)))
-					+ (!this.EndDate_1.HasValue ? "" : ",' ',' > '," + Utils.valNull(Utils.ToDateString(this.EndDate_1)))
-					+ (!this.EndDate_2.HasValue ? "" : ",' ',' < '," + Utils.valNull(Utils.ToDateString(this.EndDate_2)));
+					+ (!this.StartDate_1.HasValue ? "" : ",' StartDate',' > '," + Utils.valNull(Utils.ToDateString(this.StartDate_1)))
+					+ (!this.StartDate_2.HasValue ? "" : ",' StartDate',' < '," + Utils.valNull(Utils.ToDateString(this.StartDate_2)))
+					+ (!this.EndDate_1.HasValue ? "" : ",' EndDate',' > '," + Utils.valNull(Utils.ToDateString(this.EndDate_1)))
+					+ (!this.EndDate_2.HasValue ? "" : ",' EndDate',' < '," + Utils.valNull(Utils.ToDateString(this.EndDate_2)));
 		}
 		#endif
 	}
