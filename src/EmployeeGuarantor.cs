@@ -117,8 +117,8 @@ namespace ErpWeb.Services.Models {
             (MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) +
                 ")" +
                 " Where 1=1 " + (MyCode.Utils.valNull(search)) + " Order by SysRowVersion desc"
-                + " OFFSET " + pageNo.ToString(CultureInfo.InvariantCulture) + 
-                " ROWS FETCH NEXT " + pageSize.ToString(CultureInfo.InvariantCulture);
+                + " OFFSET " + ((pageNo - 1) * pageSize).ToString(CultureInfo.InvariantCulture) + 
+                " ROWS FETCH NEXT " + pageSize.ToString(CultureInfo.InvariantCulture) + " ROWS ONLY";
 		}
 //-------------------------
 public static string RowFirst (int id, string search="") {
