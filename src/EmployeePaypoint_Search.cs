@@ -57,13 +57,13 @@ namespace ErpWeb.Services.Models
             return "exec " +
                 SysDataSP + " " +
                 ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " +
-                ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", " +
+                ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", '" + (
                 (EntryID_1 == null ? "" : " and tbEmployeePaypoint.EntryID>=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
                 (EntryID_2 == null ? "" : " and tbEmployeePaypoint.EntryID<=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
                 (EmployeeFK_1 == null ? "" : " and tbEmployeePaypoint.EmployeeFK>=" + ErpWeb.Services.MyCode.Utils.valNull(EmployeeFK_1.ToString(), true)) +
                 (EmployeeFK_2 == null ? "" : " and tbEmployeePaypoint.EmployeeFK<=" + ErpWeb.Services.MyCode.Utils.valNull(EmployeeFK_2.ToString(), true)) +
                 (PaypointFK_1 == null ? "" : " and tbEmployeePaypoint.PaypointFK>=" + ErpWeb.Services.MyCode.Utils.valNull(PaypointFK_1.ToString(), true)) +
-                (PaypointFK_2 == null ? "" : " and tbEmployeePaypoint.PaypointFK<=" + ErpWeb.Services.MyCode.Utils.valNull(PaypointFK_2.ToString(), true));
+                (PaypointFK_2 == null ? "" : " and tbEmployeePaypoint.PaypointFK<=" + ErpWeb.Services.MyCode.Utils.valNull(PaypointFK_2.ToString(), true))).Replace("'", "''") + "'";
         }
         #endif
     }
