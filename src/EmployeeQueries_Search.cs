@@ -56,7 +56,10 @@ namespace ErpWeb.Services.Models
         (!QueriedByFK_2.HasValue ? "" : ", " + Utils.valNull(QueriedByFK_2.ToString(), true)) +
         (!QueriedOn_1.HasValue ? "" : ", " + Utils.valNull(Utils.ToDateString(QueriedOn_1))) +
         (!QueriedOn_2.HasValue ? "" : ", " + Utils.valNull(Utils.ToDateString(QueriedOn_2))) +
-        (QueySubject_1 == null ? "" : ", " + Utils.valNull(QueySubject_1, false));
+        (QueySubject_1 == null ? "" : ", " + Utils.valNull(QueySubject_1, false)) +
+        (QueySubject_2 == null ? "" : ", " + Utils.valNull(QueySubject_2, false)) +
+        (QueryNotes_1 == null ? "" : ", " + Utils.valNull(QueryNotes_1, false)) +
+        (QueryNotes_2 == null ? "" : ", " + Utils.valNull(QueryNotes_2, false));
     }
 
     #endregion
