@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
 		private string m_SysRef;
 		private EmployeeQueries m_EmployeeQueriesEmployeeQueriesFK;
 
-		static string m_SysDataSP = "Select ";
+		static string m_SysDataSP = "eGenericData";
         #if REPEAT // built in Generated_EmployeeQueryResponse.cs
         public static string SysDataSP
         {
