@@ -86,7 +86,7 @@ namespace ErpWeb.Services.Models
         }
         public string ToStringJson(bool withParents = true)
         {
-            return ToStringUrlParameters(withParents).Replace("|", "&").Replace("@@", "=")
+            return ToStringUrlParameters(withParents).Replace("|", "&").Replace("@@", "$")
                 .Replace("&", ",").Replace("$", @""":""").Replace(@"""""", "null");
         }
         public string ToStringUrlParameters(bool withParents = false)
