@@ -87,8 +87,8 @@ namespace ErpWeb.Services.Models
 			// the command. For example, EmployeeFK_1 = 5 adds ", @EmployeeFK_1= " plus valNull's
 			// output for "5". A flag set to true passes "True" through bool.ToString.
 			string result = "exec " + SysDataSP 
-                + " @EntryID_1 = " +  ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                + " @SessionID = " +  ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
+                + " @UserEntryID = " +  ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
+                + ", @SessionID = " +  ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
 
 			+ (EntryID_1.HasValue ? ", @EntryID_1= " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) : "")
 			+ (EntryID_2.HasValue ? ", @EntryID_2= " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) : "")
