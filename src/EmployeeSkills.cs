@@ -196,7 +196,7 @@ namespace ErpWeb.Services.Models
 		    return $"set context_info {SysDataSP};exec dbo.usp_tbEmployeeSkills_ROW_Search " + 
 						Utils.GetSessionValue(Sessions.UserEntryID) + "," + 
 						Utils.GetSessionValue(Sessions.SessionID) + 
-						(EntryID_1   == null ? "" : "EntryID = "   + Utils.valNull(EntryID_1.ToString(), true)) +
+						(EntryID_1   == null ? "" : ",EntryID = "   + Utils.valNull(EntryID_1.ToString(), true)) +
 						(EntryID_2   == null ? "" : ","            + Utils.valNull(EntryID_2.ToString(), true)) +
 						(EmployeeFK_1   == null ? "" : ",EmployeeFK = "   + Utils.valNull(EmployeeFK_1.ToString(), true)) +
 						(EmployeeFK_2   == null ? "" : ","            + Utils.valNull(EmployeeFK_2.ToString(), true)) +
