@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models
 
                ((DateStopped_2 == null) ? "" : " @DateStopped2=" + Utils.valNull(Utils.ToDateString(DateStopped_2))) +
 
-               ((TaxID_1 == null) ? "" : " @TaxID1=" + Utils.valNull(TaxID_1, false));
+               ((TaxID_1 == null) ? "" : " @TaxID1=" + Utils.valNull(TaxID_1, false)) + "}";
         }
     }
 }
