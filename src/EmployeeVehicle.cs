@@ -76,13 +76,13 @@ namespace ErpWeb.Services.Models
 
 		public virtual async Task<ICollection<EmployeeVehicleAttachment>> EmployeeVehicleAttachmentEmployeeVehicleFKs(string sqlFilter = "")
 		{
-			return DTO.EmployeeVehicleAttachment_X("EmployeeVehicleFK=" + this.EntryID.ToString());
+			return DTO.EmployeeVehicleAttachment_X("EmployeeVehicleFK=" + this.EntryID.ToString() + (string.IsNullOrWhiteSpace(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
 
 		}
 
 		public virtual async Task<ICollection<FuelVoucherAllocation>> FuelVoucherAllocationEmployeeVehicleFKs(string sqlFilter = "")
 		{
-			return DTO.FuelVoucherAllocation_X("EmployeeVehicleFK=" + this.EntryID.ToString());
+			return DTO.FuelVoucherAllocation_X("EmployeeVehicleFK=" + this.EntryID.ToString() + (string.IsNullOrWhiteSpace(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
 
 		}
 
