@@ -107,12 +107,12 @@ namespace ErpWeb.Services.Models
 
         public override string ToString()
         {
-            return ToStringUrlParameters().Replace("?", "%26").Replace("&", "%3f").Replace(" ", "%20");
+            return ToStringUrlParameters().Replace("?", "%3f").Replace("&", "%26").Replace(" ", "%20");
         }
 
         public string ToStringJson(bool withParents = true)
         {
-            return ToStringUrlParameters(withParents).Replace("?", "%26").Replace("&", "%3f").Replace("\"", "%22").Replace(@"/", @"%2f").Replace(@"\", @"%5c");
+            return ToStringUrlParameters(withParents).Replace("?", "%3f").Replace("&", "%26").Replace("\"", "%22").Replace(@"/", @"%2f").Replace(@"\", @"%5c");
         }
 
         #if REPEAT // built in EmployeeVehicleAttachment.cs
