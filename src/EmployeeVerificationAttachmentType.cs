@@ -59,6 +59,7 @@ namespace ErpWeb.Services.Models
                 .Replace("| ", "").Replace("|", "")
                 .Replace(@"\", @"\\")   // backslashes
                 .Replace("\"", "\\\"") // quotes
+                .Replace("\r", "")
                 .Replace("\n", "<br />")   // EOL
             ;
         }
