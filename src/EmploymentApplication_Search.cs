@@ -44,18 +44,18 @@ namespace ErpWeb.Services.Models
 		public string Search()
 		{
 			return "Search" + SysDataSP + " @pUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @pSessionStateID=" + Utils.GetSessionValue(Sessions.SessionID, "0")
-				+ (!EntryID_1.HasValue ? "" : ", @rEntryID_1 " + Utils.valNull(EntryID_1.ToString(), true))
-				+ (!EntryID_2.HasValue ? "" : ", @rEntryID_2 " + Utils.valNull(EntryID_2.ToString(), true))
-				+ (!VacancyFK_1.HasValue ? "" : ", @rVacancyFK_1 " + Utils.valNull(VacancyFK_1.ToString(), true))
-				+ (!VacancyFK_2.HasValue ? "" : ", @rVacancyFK_2 " + Utils.valNull(VacancyFK_2.ToString(), true))
-				+ (!NoncorporateFK_1.HasValue ? "" : ", @rNoncorporateFK_1 " + Utils.valNull(NoncorporateFK_1.ToString(), true))
-				+ (!NoncorporateFK_2.HasValue ? "" : ", @rNoncorporateFK_2 " + Utils.valNull(NoncorporateFK_2.ToString(), true))
-				+ (CoverLetter_1 == null ? "" : ", @rCoverLetter_1 " + Utils.valNull(CoverLetter_1, false))
-				+ (!DateAccepted_1.HasValue ? "" : ", @rDateAccepted_1 " + Utils.valNull(Utils.ToDateString(DateAccepted_1)))
-				+ (!DateAccepted_2.HasValue ? "" : ", @rDateAccepted_2 " + Utils.valNull(Utils.ToDateString(DateAccepted_2)))
-				+ (!DateRejected_1.HasValue ? "" : ", @rDateRejected_1 " + Utils.valNull(Utils.ToDateString(DateRejected_1)))
-				+ (!DateRejected_2.HasValue ? "" : ", @rDateRejected_2 " + Utils.valNull(Utils.ToDateString(DateRejected_2)))
-				+ (Notes_1 == null ? "" : ", @rNotes_1 " + Utils.valNull(Notes_1, false));
+				+ (!EntryID_1.HasValue ? "" : ", @rEntryID_1=" + Utils.valNull(EntryID_1.ToString(), true))
+				+ (!EntryID_2.HasValue ? "" : ", @rEntryID_2=" + Utils.valNull(EntryID_2.ToString(), true))
+				+ (!VacancyFK_1.HasValue ? "" : ", @rVacancyFK_1=" + Utils.valNull(VacancyFK_1.ToString(), true))
+				+ (!VacancyFK_2.HasValue ? "" : ", @rVacancyFK_2=" + Utils.valNull(VacancyFK_2.ToString(), true))
+				+ (!NoncorporateFK_1.HasValue ? "" : ", @rNoncorporateFK_1=" + Utils.valNull(NoncorporateFK_1.ToString(), true))
+				+ (!NoncorporateFK_2.HasValue ? "" : ", @rNoncorporateFK_2=" + Utils.valNull(NoncorporateFK_2.ToString(), true))
+				+ (CoverLetter_1 == null ? "" : ", @rCoverLetter_1=" + Utils.valNull(CoverLetter_1, false))
+				+ (!DateAccepted_1.HasValue ? "" : ", @rDateAccepted_1=" + Utils.valNull(Utils.ToDateString(DateAccepted_1)))
+				+ (!DateAccepted_2.HasValue ? "" : ", @rDateAccepted_2=" + Utils.valNull(Utils.ToDateString(DateAccepted_2)))
+				+ (!DateRejected_1.HasValue ? "" : ", @rDateRejected_1=" + Utils.valNull(Utils.ToDateString(DateRejected_1)))
+				+ (!DateRejected_2.HasValue ? "" : ", @rDateRejected_2=" + Utils.valNull(Utils.ToDateString(DateRejected_2)))
+				+ (Notes_1 == null ? "" : ", @rNotes_1=" + Utils.valNull(Notes_1, false));
 		}
 		#endif
 	}
