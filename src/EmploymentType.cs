@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
             using (var oCon = new SqlConnection(connectionString))
             {
                 oCon.Open();
-                var cmd = new SqlCommand("SELECT * FROM tbEmployee WHERE EmploymentTypeFK = " + EntryID + " ORDER BY EntryID DESC", oCon);
+                var cmd = new SqlCommand("SELECT * FROM tbEmployee WHERE EmploymentTypeFK = " + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")") + " ORDER BY EntryID DESC", oCon);
                 var dr = cmd.ExecuteReader();
                 tdt.Load(dr);
             }
