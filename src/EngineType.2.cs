@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
                 ",\"SessionID\":\"" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "\"" +
                 ",\"SearchStr\":" + Utils.valNull(search) +
                 ",\"pageNo\":" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +
-                ",\"pageSize\":" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                ",\"pageSize\":" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "}";
         }
 
         public static string RowFirst(int id, string search = "")
@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
                 ",\"EntryID\":\"" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "\"" +
                 ",\"SessionID\":\"" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "\"" +
                 ",\"SearchStr\":" + Utils.valNull(search) +
-                ",\"RowFirst\":" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                ",\"RowFirst\":" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "}";
         }
 
         public static string RowLast(int id, string search = "")
@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models
                 ",\"EntryID\":\"" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "\"" +
                 ",\"SessionID\":\"" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "\"" +
                 ",\"SearchStr\":" + Utils.valNull(search) +
-                ",\"RowLast\":" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                ",\"RowLast\":" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "}";
         }
 
         public static string RowPrevious(int id, string search = "")
@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
                 ",\"EntryID\":\"" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "\"" +
                 ",\"SessionID\":\"" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "\"" +
                 ",\"SearchStr\":" + Utils.valNull(search) +
-                ",\"RowPrevious\":" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                ",\"RowPrevious\":" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "}";
         }
 
         public static string RowNext(int id, string search = "")
@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
                 ",\"EntryID\":\"" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "\"" +
                 ",\"SessionID\":\"" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "\"" +
                 ",\"SearchStr\":" + Utils.valNull(search) +
-                ",\"RowNext\":" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                ",\"RowNext\":" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "}";
         }
 
         public string _ModelName { get { return "EngineType"; } }
@@ -168,10 +168,10 @@ namespace ErpWeb.Services.Models
                 + (CylinderCount == null ? ",\"Cylinder Count\":null" : ",\"Cylinder Count\":" + CylinderCount.ToString() + "")
                 + (StrokeLength == null ? ",\"Stroke Length\":null" : ",\"Stroke Length\":" + StrokeLength.ToString() + "")
                 + (CreatedBy == null ? ",\"Created By\":null" : ",\"Created By\":" + CreatedBy.ToString() + "")
-                + (CreatedOn == null ? ",\"Created On\":null" : ",\"Created On\":" + CreatedOn.ToString() + "")
+                + (CreatedOn == null ? ",\"Created On\":null" : ",\"Created On\":\"" + CreatedOn.Value.ToString("s", System.Globalization.CultureInfo.InvariantCulture) + "\"")
                 + (UpdatedBy == null ? ",\"Updated By\":null" : ",\"Updated By\":" + UpdatedBy.ToString() + "")
-                + (UpdatedOn == null ? ",\"Updated On\":null" : ",\"Updated On\":" + UpdatedOn.ToString() + "")
-                + ",\"Deleted?\":" + IsDeleted.ToString() + ""
+                + (UpdatedOn == null ? ",\"Updated On\":null" : ",\"Updated On\":\"" + UpdatedOn.Value.ToString("s", System.Globalization.CultureInfo.InvariantCulture) + "\"")
+                + ",\"Deleted?\":" + (IsDeleted ? "true" : "false") + ""
                 + ",\"Sys RowVersion\":" + SysRowVersion.ToString() + ""
                 + (string.IsNullOrEmpty(SysRef) ? ",\"Sys Ref\":null" : ",\"Sys Ref\":\"" + SysRef + "\"")
                 + "}";
