@@ -73,8 +73,8 @@ EXECUTE @RC = " + SysDataSP + @"
 @ActionType = 'ALL'
 ,@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
 @"  ,@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
-(EntryID_1.HasValue ? "," + Utils.valNull(EntryID_1.ToString(), true) : "") +
-(EntryID_2.HasValue ? "," + Utils.valNull(EntryID_2.ToString(), true) : "") +
+(EntryID_1.HasValue ? ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true) : "") +
+(EntryID_2.HasValue ? ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true) : "") +
 (EngineTypeName_1 != null ? ",@EngineTypeName_1=" + Utils.valNull(EngineTypeName_1) : "") +
 (BuiltBy_1.HasValue ? ",@BuiltBy_1=" + Utils.valNull(BuiltBy_1.ToString(), true) : "") +
 (BuiltBy_2.HasValue ? ",@BuiltBy_2=" + Utils.valNull(BuiltBy_2.ToString(), true) : "") +
