@@ -36,7 +36,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in EquipmentAttachmentModels.cs
 		public override string ToString() { return ToStringUrlParameters().Replace(@"""", "").Replace(@"""", "").Replace(",", "");} 
 		public string ToStringJson(bool withParents = true) {
-			return this.ToStringUrlParameters(withParents).Replace(@"""", "").Replace(@"""", "").Replace(":", @""":""").Replace(",", @""",""").Replace(" ", " ");
+			return this.ToStringUrlParameters(withParents).Replace(@", isDeleted: """, "\u0002 isDeleted\u0001 ").Replace(@", SysrowVersion: """, "\u0002 SysrowVersion\u0001 ").Replace(@""":""", "\u0001").Replace(@""": ", "\u0001 ").Replace(@", """, "\u0002 ").Replace(@"""", "").Replace(@"""", "").Replace("\u0001", @""":""").Replace("\u0002", @""",""").Replace(" ", " ");
         }
 		public string ToStringUrlParameters(bool withParents = false)
 	 	{
