@@ -109,14 +109,12 @@ namespace ErpWeb.Services.Models
         {
             return this.ToStringUrlParameters(false)
                         .Replace("{", "")
-                        .Replace("}", "{")
+                        .Replace("}", "")
                         .Replace("\",", "");
         }
         public String ToStringJson(Boolean withParents = true)
         {
             return this.ToStringUrlParameters(withParents)
-                        .Replace("{", "")
-                        .Replace("}", "{")
                         .Replace("\"1\",", "true,")
                         .Replace("\"0\",", "false,")
                         .Replace("null", "undefined");
@@ -124,26 +122,26 @@ namespace ErpWeb.Services.Models
         public String ToStringUrlParameters(Boolean withParents = false)
         {
             return "{" +
-                 "entryID : " + (EntryID < 1 ? "undefined" : "\"" + EntryID.ToString() + "\",") +
+                 "entryID : " + (EntryID < 1 ? "undefined," : "\"" + EntryID.ToString() + "\",") +
                  (EquipmentFK >= 1
                                         ? (withParents == false
                                                 ? "equipmentFK : \"" + EquipmentFK.ToString() + "\","
                                                 : "equipmentFK : " + EquipmentEquipmentFK.ToStringUrlParameters(withParents) + ",")
                                         : "") +
-                 "filename : " + (String.IsNullOrEmpty(Filename) ? "undefined" : "\"" + Filename + "\",") +
-                 "fileSize : " + (FileSize == null ? "undefined" : "\"" + FileSize.ToString() + "\",") +
-                 "mimeType : " + (String.IsNullOrEmpty(MimeType) ? "undefined" : "\"" + MimeType + "\",") +
-                 "notes : " + (String.IsNullOrEmpty(Notes) ? "null" : "\"" + Notes + "\",") +
+                 "filename : " + (String.IsNullOrEmpty(Filename) ? "undefined," : "\"" + Filename + "\",") +
+                 "fileSize : " + (FileSize == null ? "undefined," : "\"" + FileSize.ToString() + "\",") +
+                 "mimeType : " + (String.IsNullOrEmpty(MimeType) ? "undefined," : "\"" + MimeType + "\",") +
+                 "notes : " + (String.IsNullOrEmpty(Notes) ? "null," : "\"" + Notes + "\",") +
                  (AttachmentType == null ? "" : (withParents == false
                                         ? "attachmentType : \"" + AttachmentType.ToString() + "\","
                                         : "attachmentType : " + EquipmentAttachmentTypeAttachmentType.ToStringUrlParameters(withParents) + ",")) +
-                 "createdBy : " + (CreatedBy == null ? "undefined" : "\"" + CreatedBy.ToString() + "\",") +
-                 "createdOn : " + (CreatedOn == null ? "undefined" : "\"" + CreatedOn.ToString() + "\",") +
-                 "updatedBy : " + (UpdatedBy == null ? "undefined" : "\"" + UpdatedBy.ToString() + "\",") +
-                 "updatedOn : " + (UpdatedOn == null ? "undefined" : "\"" + UpdatedOn.ToString() + "\",") +
-                 "isDeleted : " + IsDeleted.ToString() +
-                 "sysRowVersion : " + SysRowVersion.ToString() + "\"," +
-                 "sysRef : " + (String.IsNullOrEmpty(SysRef) ? "undefined" : "\"" + SysRef + "\",") +
+                 "createdBy : " + (CreatedBy == null ? "undefined," : "\"" + CreatedBy.ToString() + "\",") +
+                 "createdOn : " + (CreatedOn == null ? "undefined," : "\"" + CreatedOn.ToString() + "\",") +
+                 "updatedBy : " + (UpdatedBy == null ? "undefined," : "\"" + UpdatedBy.ToString() + "\",") +
+                 "updatedOn : " + (UpdatedOn == null ? "undefined," : "\"" + UpdatedOn.ToString() + "\",") +
+                 "isDeleted : " + IsDeleted.ToString() + "," +
+                 "sysRowVersion : \"" + SysRowVersion.ToString() + "\"," +
+                 "sysRef : " + (String.IsNullOrEmpty(SysRef) ? "undefined," : "\"" + SysRef + "\",") +
                  "}";
         }
         #if REPEAT // built in EquipmentAttachment.cs
@@ -351,7 +349,7 @@ namespace ErpWeb.Services.Models
                    (MimeType_1 == null ? "" : "', @iMimeType = '" + MyCode.Utils.valNull(MimeType_1, false)) +
                    (Notes_1 == null ? "" : "', @iNotes = '" + MyCode.Utils.valNull(Notes_1, false)) +
                    (!AttachmentType_1.HasValue ? "" : "', @iAttachmentType = '" + MyCode.Utils.valNull(AttachmentType_1.ToString(), true)) +
-                   (!AttachmentType_2.HasValue ? "" : "', @iAttachmentType = '" + MyCode.Utils.valNull(AttachmentType_2.ToString(), true));
+                   (!AttachmentType_2.HasValue ? "" : "', @iAttachmentType = '" + MyCode.Utils.valNull(AttachmentType_2.ToString(), true)) + "'";
         }
         #endif
         #endregion
