@@ -288,12 +288,9 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             
-            return "select * from " + SysDataSP + "('select * from tbClassAwarded where IsDeleted=0', " +                                                                                                                                                                         
-                                                                   ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + 
-                                                                   "," +
-                                                                   ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")+
+            return "select * from " + SysDataSP + "('select * from tbClassAwarded where IsDeleted=0" +
                   
-                   (EntryID_1 == null ? "" : " and EntryID>=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
+                   ((EntryID_1 == null ? "" : " and EntryID>=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
                     
                   
                    (EntryID_2 == null ? "" : " and EntryID<=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
@@ -302,7 +299,11 @@ namespace ErpWeb.Services.Models
                    (ClassAwardedName_1 == null ? "" : " and ClassAwardedName like  " + ErpWeb.Services.MyCode.Utils.valNull(ClassAwardedName_1, false)) +
                     
                   
-                   (AlternativeName_1 == null ? "" : " and AlternativeName like  " + ErpWeb.Services.MyCode.Utils.valNull(AlternativeName_1, false));
+                   (AlternativeName_1 == null ? "" : " and AlternativeName like  " + ErpWeb.Services.MyCode.Utils.valNull(AlternativeName_1, false))).Replace("'", "''") +
+                   "', " +
+                                                                   ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + 
+                                                                   "," +
+                                                                   ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ")";
         }
         
 	
