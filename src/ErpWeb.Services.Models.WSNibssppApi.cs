@@ -47,7 +47,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in WsNibssppApi.cs
 		public override string ToString()
 		{
-			return ToStringUrlParameters().Replace(":null", ":\"\"").Replace("{&", "{").Replace("&", "");
+			return ToStringUrlParameters().Replace(":null", ":\"\"").Replace("{&", "{").Replace("&&}", "}").Replace("&\"", ",\"").Replace("&", "");
 					   
 		}
 		#endif
@@ -58,7 +58,8 @@ namespace ErpWeb.Services.Models
 			return ToStringUrlParameters(withParents).Replace(":null", ":\"\"").Replace("{&", "{")
 													 .Replace("&\":\"", "\":\"")
 													 .Replace(",&", ",")
-													 .Replace("&\"", "\"");
+													 .Replace("&&}", "}")
+													 .Replace("&\"", ",\"");
 
 		}
 
