@@ -72,19 +72,19 @@ namespace ErpWeb.Services.Models
             string out_Value = "";
             string insert_Value = "";
             value = pa.EmployeePromotionsFK.ToString().valNull(true);
-            valuepair = valuepair + ",EmployeePromotionsFK='" + value;
+            valuepair = valuepair + " and EmployeePromotionsFK='" + value;
             out_Value = out_Value + ",'" + value;
             column = column + ",EmployeePromotionsFK";
             insert_Value = insert_Value + ",EmployeePromotionsFK='" + value;
 
             value = pa.ExceptionTypeFK.ToString().valNull(true);
-            valuepair = valuepair + ",ExceptionTypeFK='" + value;
+            valuepair = valuepair + " and ExceptionTypeFK='" + value;
             out_Value = out_Value + ",'" + value;
             column = column + ",ExceptionTypeFK";
             insert_Value = insert_Value + ",ExceptionTypeFK='" + value;
 
             value = pa.DateRaised.ToDateString().valNull();
-            valuepair = valuepair + ",DateRaised='" + value;
+            valuepair = valuepair + " and DateRaised='" + value;
             out_Value = out_Value + ",'" + value;
             column = column + ",DateRaised";
             insert_Value = insert_Value + ",DateRaised='" + value;
