@@ -87,6 +87,8 @@ namespace ErpWeb.Services.MyCode
                 dt = null;
                 resultMsg = null;
             }
+
+            await dbExecutenUpdate(ssql, "", "");
         }
 
         public static async Task<DataTable> GetDataTable(string ssql, string xmlParameters = "", string languageCode = "")
