@@ -30,7 +30,18 @@ namespace ErpWeb.Services.MyCode
                 bccAddress = s[i];
                 bool result = await IsValidEmailAsync(bccAddress, clientName);
                 if (result)
-                    msgMail.ReplyToList.Add(bccAddress);
+                    msgMail.Bcc.Add(bccAddress);
+            }
+            return msgMail;
+        }
+
+        private static async Task<MailMessage> AddReplyToRecepient(MailMessage msgMail, string replyToEmails, string clientName)
+        {
+            replyToEmails = CleanEmailList(replyToEmails);
+            foreach (string replyToAddress in replyToEmails.Split(new char[] { ',', ';' }))
+            {
+                if (await IsValidEmailAsync(replyToAddress, clientName))
+                    msgMail.ReplyToList.Add(replyToAddress);
             }
             return msgMail;
         }
@@ -104,7 +115,7 @@ namespace ErpWeb.Services.MyCode
             #endregion Add Recepient E-mail addresses
 
             msgMail = await AddBCCRecepient(msgMail, bccEmails, clientName);
-            msgMail = await AddBCCRecepient(msgMail, replyToEmails, clientName);
+            msgMail = await AddReplyToRecepient(msgMail, replyToEmails, clientName);
 
             msgMail.Body = str;
             msgMail.Subject = subject;
@@ -130,7 +141,7 @@ namespace ErpWeb.Services.MyCode
                 string sqlErrorLog = "ERP_InsertErrorLog "
                     + "@codeMessage = '" + errorSave.Message.Replace("'", "''") + "', "
                     + "@codeMessage2 = '', "
-                    + "@processFlag = '" + msgMail.Sender.ToString().Replace("'", "''") + "',"
+                    + "@processFlag = '" + msgMail.From.ToString().Replace("'", "''") + "',"
                     + "@subject = '" + msgMail.Subject.Replace("'", "''") + "',"
                     + "@bodyMessage = '" + msgMail.Body.Replace("'", "''") + "'";
 
