@@ -49,7 +49,8 @@ namespace ErpWeb.Services.MyCode
                 if (dt == null || dt.Rows.Count == 0) continue;
                 string dtsqlTable = dr["EntityTableName"].ToString().Trim(new char[] { '>' });
                 int lastSpaceIndex = dtsqlTable.LastIndexOf(" ");
-                int nextSpaceIndex = dtsqlTable.IndexOf(" ", lastSpaceIndex);
+                int nextSpaceIndex = dtsqlTable.IndexOf(" ", lastSpaceIndex + 1);
+                if (nextSpaceIndex < 0) nextSpaceIndex = dtsqlTable.Length;
                 string dtsqlAlias = dtsqlTable.Substring(lastSpaceIndex + 1, nextSpaceIndex - lastSpaceIndex - 1).ToLower();
                 // Each source that does not match the alias keeps this placeholder, so the "or"
                 // expression below always has three operands. At most one of them carries a real
