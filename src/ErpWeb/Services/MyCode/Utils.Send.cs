@@ -57,7 +57,7 @@ namespace ErpWeb.Services.MyCode
             else
             {
                 msMemoryStream.Position = 0;//just in case, if it is not cleared
-                Attachment attach = Attachment.CreateAttachmentFromString(Utils.StreamToString(msMemoryStream), sFileName);
+                Attachment attach = new Attachment(new MemoryStream(msMemoryStream.ToArray()), sFileName);
                 attach.ContentDisposition.Size = msMemoryStream.Length;
                 // The content type comes from the file name's extension.
                 System.Net.Mime.ContentType contentType = new System.Net.Mime.ContentType(MimeMapping.GetMimeMapping(sFileName));
