@@ -51,14 +51,14 @@ namespace ErpWeb.Services.Models
         #region Model name
 
         public string _ModelName
-        { get { return "Client"; } }
+        { get { return "Events"; } }
 
         #endregion
 
         #region Table name
 
         public string _TableName
-        { get { return "tbClient"; } }
+        { get { return "tbEvents"; } }
 
         #endregion
 
@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models
 
         public string _SelectSQL
         {
-            get { return "SELECT * FROM dbo.Client"; }
+            get { return "SELECT * FROM dbo.tbEvents"; }
         }
 
         #endregion
