@@ -234,7 +234,7 @@ namespace ErpWeb.Services.Models
             // SecurityElement.Escape turns <, >, &, " and ' in the search text into XML entities.
             // The text therefore cannot close the XML attribute or the single-quoted SQL literal
             // around the XML. The search goes through Utils.valNull before that escaping.
-            return $@"EXEC {SysDataSP} @XML = '<DataIn UserEntryID=""{Utils.GetSessionValue(Sessions.UserEntryID)}"" DataMethod=""ALL"" SessionID = ""{Utils.GetSessionValue(Sessions.SessionID)}"" Search=""{SecurityElement.Escape(Utils.valNull(search))}"" PageNo=""{pageNo.ToString(CultureInfo.InvariantCulture)}"" PageSize=""{pageSize.ToString(CultureInfo.InvariantCulture)}";
+            return $@"EXEC {SysDataSP} @XML = '<DataIn UserEntryID=""{Utils.GetSessionValue(Sessions.UserEntryID)}"" DataMethod=""ALL"" SessionID = ""{Utils.GetSessionValue(Sessions.SessionID)}"" Search=""{SecurityElement.Escape(Utils.valNull(search))}"" PageNo=""{pageNo.ToString(CultureInfo.InvariantCulture)}"" PageSize=""{pageSize.ToString(CultureInfo.InvariantCulture)}"" />'";
         }
         /// <summary>
         /// Same call shape as ALL but with DataMethod ROW_FIRST, and the current EntryID in place
@@ -242,28 +242,28 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static string RowFirst(int id, string search = "")
         {
-            return $@"EXEC {SysDataSP} @XML = '<DataIn UserEntryID=""{Utils.GetSessionValue(Sessions.UserEntryID)}"" DataMethod=""ROW_FIRST"" SessionID = ""{Utils.GetSessionValue(Sessions.SessionID)}"" Search=""{SecurityElement.Escape(Utils.valNull(search))}"" EntryID=""{id.ToString(CultureInfo.InvariantCulture)}";
+            return $@"EXEC {SysDataSP} @XML = '<DataIn UserEntryID=""{Utils.GetSessionValue(Sessions.UserEntryID)}"" DataMethod=""ROW_FIRST"" SessionID = ""{Utils.GetSessionValue(Sessions.SessionID)}"" Search=""{SecurityElement.Escape(Utils.valNull(search))}"" EntryID=""{id.ToString(CultureInfo.InvariantCulture)}"" />'";
         }
         /// <summary>
         /// As RowFirst, with DataMethod ROW_LAST.
         /// </summary>
         public static string RowLast(int id, string search = "")
         {
-            return $@"EXEC {SysDataSP} @XML = '<DataIn UserEntryID=""{Utils.GetSessionValue(Sessions.UserEntryID)}"" DataMethod=""ROW_LAST"" SessionID = ""{Utils.GetSessionValue(Sessions.SessionID)}"" Search=""{SecurityElement.Escape(Utils.valNull(search))}"" EntryID=""{id.ToString(CultureInfo.InvariantCulture)}";
+            return $@"EXEC {SysDataSP} @XML = '<DataIn UserEntryID=""{Utils.GetSessionValue(Sessions.UserEntryID)}"" DataMethod=""ROW_LAST"" SessionID = ""{Utils.GetSessionValue(Sessions.SessionID)}"" Search=""{SecurityElement.Escape(Utils.valNull(search))}"" EntryID=""{id.ToString(CultureInfo.InvariantCulture)}"" />'";
         }
         /// <summary>
         /// As RowFirst, with DataMethod ROW_PREVIOUS.
         /// </summary>
         public static string RowPrevious(int id, string search = "")
         {
-            return $@"EXEC {SysDataSP} @XML = '<DataIn UserEntryID=""{Utils.GetSessionValue(Sessions.UserEntryID)}"" DataMethod=""ROW_PREVIOUS"" SessionID = ""{Utils.GetSessionValue(Sessions.SessionID)}"" Search=""{SecurityElement.Escape(Utils.valNull(search))}"" EntryID=""{id.ToString(CultureInfo.InvariantCulture)}";
+            return $@"EXEC {SysDataSP} @XML = '<DataIn UserEntryID=""{Utils.GetSessionValue(Sessions.UserEntryID)}"" DataMethod=""ROW_PREVIOUS"" SessionID = ""{Utils.GetSessionValue(Sessions.SessionID)}"" Search=""{SecurityElement.Escape(Utils.valNull(search))}"" EntryID=""{id.ToString(CultureInfo.InvariantCulture)}"" />'";
         }
         /// <summary>
         /// As RowFirst, with DataMethod ROW_NEXT.
         /// </summary>
         public static string RowNext(int id, string search = "")
         {
-            return $@"EXEC {SysDataSP} @XML = '<DataIn UserEntryID=""{Utils.GetSessionValue(Sessions.UserEntryID)}"" DataMethod=""ROW_NEXT"" SessionID = ""{Utils.GetSessionValue(Sessions.SessionID)}"" Search=""{SecurityElement.Escape(Utils.valNull(search))}"" EntryID=""{id.ToString(CultureInfo.InvariantCulture)}";
+            return $@"EXEC {SysDataSP} @XML = '<DataIn UserEntryID=""{Utils.GetSessionValue(Sessions.UserEntryID)}"" DataMethod=""ROW_NEXT"" SessionID = ""{Utils.GetSessionValue(Sessions.SessionID)}"" Search=""{SecurityElement.Escape(Utils.valNull(search))}"" EntryID=""{id.ToString(CultureInfo.InvariantCulture)}"" />'";
         }
 
         public override string ToString()
