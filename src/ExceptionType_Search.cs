@@ -33,7 +33,8 @@ namespace ErpWeb.Services.Models
             return $"EXEC {this.SysDataSP} 'GENERAL_EXCEPTIONTYPE_LIST', @WebUserID={Utils.GetSessionValue(Sessions.UserEntryID)}, @WebSessionID={Utils.GetSessionValue(Sessions.SessionID)}" +
                 (this.EntryID_1.HasValue ? ", @EntryID_1=" + Utils.valNull(this.EntryID_1.ToString(), true) : "") +
                 (this.EntryID_2.HasValue ? ", @EntryID_2=" + Utils.valNull(this.EntryID_2.ToString(), true) : "") +
-                (this.ExceptionTypeName_1 != null ? ", @ExceptionTypeName_1=" + Utils.valNull(this.ExceptionTypeName_1, false) : "");
+                (this.ExceptionTypeName_1 != null ? ", @ExceptionTypeName_1=" + Utils.valNull(this.ExceptionTypeName_1, false) : "") +
+                (this.ExceptionTypeName_2 != null ? ", @ExceptionTypeName_2=" + Utils.valNull(this.ExceptionTypeName_2, false) : "");
         }
     }
 }
