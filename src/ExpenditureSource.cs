@@ -37,15 +37,14 @@ namespace ErpWeb.Services.Models
 		    @"SELECT E.*,
                      (SELECT dbo.TranslateCode('tbEmployee',CA.EmpCode_2,CA.EmpCode_3)) AS CreatedByEmployeeCode,
                      (SELECT dbo.TranslateCode('tbEmployee',UA.EmpCode_2,UA.EmpCode_3)) AS UpdatedByEmployeeCode,
-                     (SELECT dbo.TranslateCode('tbEmployee',VA.EmpCode_2,VA.EmpCode_3)) AS VoidedByEmployeeCode					
+                     NULL AS VoidedByEmployeeCode					
 			        ,E.*
 			        ,CA.EmpCode_2 as CreatedByEmpCode, 
                      (E.SysRowVersion - convert(bigint, getdate())) as _SysRowVersionDiff,
-                    CreatedByEmp.FirstName_2 as CreatedByFirstName_2, CreatedByEmp.LastName_2 as CreatedByLastName_2, VaT.vatRate As VatRate, VatOut.VATCollectionTypeID 
+                    CreatedByEmp.FirstName_2 as CreatedByFirstName_2, CreatedByEmp.LastName_2 as CreatedByLastName_2, NULL As VatRate, NULL AS VATCollectionTypeID 
                     FROM dbo.tbExpenditureSource E 
                     LEFT JOIN dbo.tbCompanyUser CA ON E.CreatedBy=CA.EntryID 
                     LEFT JOIN dbo.tbCompanyUser UA ON E.UpdatedBy=UA.EntryID 
-                    LEFT JOIN dbo.tbCompanyUser VA ON E.VoidedBy=VA.EntryID 
                     LEFT JOIN dbo.tbEmployee CreatedByEmp ON CA.EmpCode_3=CreatedByEmp.EmpCode AND CA.EmpCode_2=CreatedByEmp.Company "
             ;
 		public override string ToString()
