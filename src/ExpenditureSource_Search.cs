@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
 			       + ",@TxnName=" + Utils.GetSessionValue (Sessions.SessionID) 
 			       + (EntryID_1 == null ? "" : ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) 
 			       + (EntryID_2 == null ? "" : ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) 
-			       + (ExpenditureSourceName_1 == null ? "" : ",@ExpenditureSourceName_1#=" + Utils.valNull(ExpenditureSourceName_1, false)) + "" + "";
+			       + (ExpenditureSourceName_1 == null ? "" : ",@ExpenditureSourceName_1=" + Utils.valNull(ExpenditureSourceName_1, false)) + "" + "";
 		}
 
 		private static string QuoteProcedureName(string name)
