@@ -176,7 +176,7 @@ namespace ErpWeb.Services.Models
             return Common.UrlParamBegin
                 + (EntryID >= 1 ? Common.UrlParamQuote + EntryID + Common.UrlParamSeparator : Common.UrlParamQuoteAndNullAndSeparator) // Integer type.
                 + (string.IsNullOrEmpty(ExpertiseAreaName) ? Common.UrlParamQuoteAndNullAndSeparator : Common.UrlParamQuote + ExpertiseAreaName + Common.UrlParamSeparator) // NOT numeric, and NOT boolean.
-                + (!ParentFK.HasValue ? "" : withParents ? Common.UrlParamQuote + ExpertiseAreaParentFK.ToStringUrlParameters(withParents) + Common.UrlParamQuoteNoSeparator : Common.UrlParamQuote + ParentFK + Common.UrlParamSeparator) // Integer type.
+                + (!ParentFK.HasValue ? Common.UrlParamQuoteAndNullAndSeparator : withParents ? Common.UrlParamQuote + ExpertiseAreaParentFK.ToStringUrlParameters(withParents) + Common.UrlParamQuoteNoSeparator : Common.UrlParamQuote + ParentFK + Common.UrlParamSeparator) // Integer type.
                 + (!CreatedBy.HasValue ? Common.UrlParamQuoteAndNullAndSeparator : Common.UrlParamQuote + CreatedBy + Common.UrlParamSeparator) // Integer type.
                 + (!CreatedOn.HasValue ? Common.UrlParamQuoteAndNullAndSeparator : Common.UrlParamQuote + CreatedOn + Common.UrlParamSeparator) // NOT numeric, and NOT boolean.
                 + (!UpdatedBy.HasValue ? Common.UrlParamQuoteAndNullAndSeparator : Common.UrlParamQuote + UpdatedBy + Common.UrlParamSeparator) // Integer type.
@@ -251,6 +251,7 @@ namespace ErpWeb.Services.Models
                 + (EntryID_1 == null ? "" : SP.WhereClause.AND + Utils.valNull(EntryID_1.ToString(), true))
                 + (EntryID_2 == null ? "" : SP.WhereClause.AND + Utils.valNull(EntryID_2.ToString(), true))
                 + (ExpertiseAreaName_1 == null ? "" : SP.WhereClause.AND + Utils.valNull(ExpertiseAreaName_1, false))
+                + (ExpertiseAreaName_2 == null ? "" : SP.WhereClause.AND + Utils.valNull(ExpertiseAreaName_2, false))
                 + (ParentFK_1 == null ? "" : SP.WhereClause.AND + Utils.valNull(ParentFK_1.ToString(), true))
                 + (ParentFK_2 == null ? "" : SP.WhereClause.AND + Utils.valNull(ParentFK_2.ToString(), true))
              ;
