@@ -39,18 +39,19 @@ namespace ErpWeb.Services.Models
             return "{\"SysDataSP\":\""
             + SysDataSP + @""",""UserEntryID"":"""
             + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @""",""SessionID"":"""
-            + MyCode.Utils.GetSessionValue(Sessions.SessionID)
-            + (!EntryID_1.HasValue ? "" : @",""EntryID_1"":""" + MyCode.Utils.valNull(EntryID_1.ToString(),true))
-            + (!EntryID_2.HasValue ? "" : @",""EntryID_2"":""" + MyCode.Utils.valNull(EntryID_2.ToString(),true))
-            + (!ExpertiseFK_1.HasValue ? "" : @",""ExpertiseFK_1"":""" + MyCode.Utils.valNull(ExpertiseFK_1.ToString(),true))
-            + (!ExpertiseFK_2.HasValue ? "" : @",""ExpertiseFK_2"":""" + MyCode.Utils.valNull(ExpertiseFK_2.ToString(),true))
-            + (!AssessedBy_1.HasValue ? "" : @",""AssessedBy_1"":""" + MyCode.Utils.valNull(AssessedBy_1.ToString(),true))
-            + (!AssessedBy_2.HasValue ? "" : @",""AssessedBy_2"":""" + MyCode.Utils.valNull(AssessedBy_2.ToString(),true))
-            + (!ExpertiseLevelFK_1.HasValue ? "" : @",""ExpertiseLevelFK_1"":""" + MyCode.Utils.valNull(ExpertiseLevelFK_1.ToString(),true))
-            + (!ExpertiseLevelFK_2.HasValue ? "" : @",""ExpertiseLevelFK_2"":""" + MyCode.Utils.valNull(ExpertiseLevelFK_2.ToString(),true))
-            + (!AssessmentBasisFK_1.HasValue ? "" : @",""AssessmentBasisFK_1"":""" + MyCode.Utils.valNull(AssessmentBasisFK_1.ToString(),true))
-            + (!AssessmentBasisFK_2.HasValue ? "" : @",""AssessmentBasisFK_2"":""" + MyCode.Utils.valNull(AssessmentBasisFK_2.ToString(),true))
-            + (Notes_1 == null ? "" : @",""Notes_1"":""" + MyCode.Utils.valNull(Notes_1,false))
+            + MyCode.Utils.GetSessionValue(Sessions.SessionID) + @""""
+            + (!EntryID_1.HasValue ? "" : @",""EntryID_1"":""" + MyCode.Utils.valNull(EntryID_1.ToString(),true) + @"""")
+            + (!EntryID_2.HasValue ? "" : @",""EntryID_2"":""" + MyCode.Utils.valNull(EntryID_2.ToString(),true) + @"""")
+            + (!ExpertiseFK_1.HasValue ? "" : @",""ExpertiseFK_1"":""" + MyCode.Utils.valNull(ExpertiseFK_1.ToString(),true) + @"""")
+            + (!ExpertiseFK_2.HasValue ? "" : @",""ExpertiseFK_2"":""" + MyCode.Utils.valNull(ExpertiseFK_2.ToString(),true) + @"""")
+            + (!AssessedBy_1.HasValue ? "" : @",""AssessedBy_1"":""" + MyCode.Utils.valNull(AssessedBy_1.ToString(),true) + @"""")
+            + (!AssessedBy_2.HasValue ? "" : @",""AssessedBy_2"":""" + MyCode.Utils.valNull(AssessedBy_2.ToString(),true) + @"""")
+            + (!ExpertiseLevelFK_1.HasValue ? "" : @",""ExpertiseLevelFK_1"":""" + MyCode.Utils.valNull(ExpertiseLevelFK_1.ToString(),true) + @"""")
+            + (!ExpertiseLevelFK_2.HasValue ? "" : @",""ExpertiseLevelFK_2"":""" + MyCode.Utils.valNull(ExpertiseLevelFK_2.ToString(),true) + @"""")
+            + (!AssessmentBasisFK_1.HasValue ? "" : @",""AssessmentBasisFK_1"":""" + MyCode.Utils.valNull(AssessmentBasisFK_1.ToString(),true) + @"""")
+            + (!AssessmentBasisFK_2.HasValue ? "" : @",""AssessmentBasisFK_2"":""" + MyCode.Utils.valNull(AssessmentBasisFK_2.ToString(),true) + @"""")
+            + (Notes_1 == null ? "" : @",""Notes_1"":""" + MyCode.Utils.valNull(Notes_1,false) + @"""")
+            + "}"
             ;
         }
     }
