@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
 	        {
 	            // Relationship. tbFilingServiceAttachment_FilingServiceAttachment_ID. Many records as children. Order using Key.
 				string _SQL = "SELECT * from SelfMeta.tbFilingServiceAttachment FilingServiceAttachment_ID" +
-							" WHERE (1 = 1) ";
+							" WHERE (1 = 1) AND FilingServiceAttachment_ID.AttachmentType = " + EntryID.ToString(CultureInfo.InvariantCulture) + " ";
 			   	var FilingServiceAttachmentAttachmentTypes = await context.Database.SqlQuery<ErpWeb.Services.Models.FilingServiceAttachment>(_SQL + sqlFilter).ToListAsync();
 			   	return FilingServiceAttachmentAttachmentTypes;
 	        }
