@@ -250,9 +250,9 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<JobAuditFees>> JobAuditFeesFinancialAuditFKs(string sqlFilter = "")
         {
-            sqlFilter = ((sqlFilter.Trim() != "") && (! sqlFilter.Trim().ToLower().StartsWith("where"))) ? "where " + sqlFilter : sqlFilter;
+            sqlFilter = (sqlFilter.Trim() != "") ? " and " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter) : sqlFilter;
 
-            return await DTO.JobAuditFees("EntryID=" +  EntryID + sqlFilter + "");                           
+            return await DTO.JobAuditFees("SELECT * FROM JobAuditFees WHERE FinancialAuditFK=" +  EntryID + sqlFilter + "");                           
         }
         #endregion
 
