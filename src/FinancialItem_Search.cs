@@ -68,6 +68,7 @@ namespace ErpWeb.Services.Models
                 + (EntryID_1.HasValue ? ", @SP_WHERE_EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true): "")
                 + (EntryID_2.HasValue ? ", @SP_WHERE_EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true): "")
                 + (FinancialItemName_1 == null ? "" : ", @SP_WHERE_FinancialItemName_1 = " + Utils.valNull(FinancialItemName_1, false))
+                + (FinancialItemName_2 == null ? "" : ", @SP_WHERE_FinancialItemName_2 = " + Utils.valNull(FinancialItemName_2, false))
                 ;
         }
 
