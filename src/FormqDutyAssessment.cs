@@ -122,14 +122,14 @@ namespace ErpWeb.Services.Models
                 + (this.DutyAssessed         <  1    ? "=null&" : "="          + this.DutyAssessed.ToString()                              + "&")
                 + (this.DateAssessed         == null ? "=null&" : "="          + this.DateAssessed.ToString()                              + "&")
                 + (this.ExpectedPaymentDate  == null ? "=null&" : "="          + this.ExpectedPaymentDate.ToString()                       + "&")
-                + ("="          + (this.Notes                == null || this.Notes               == "" ? "null" : this.Notes               + "&"))
+                + ("="          + (this.Notes                == null || this.Notes               == "" ? "null" : this.Notes)               + "&")
                 + "="          + (this.CreatedBy            == null ? "null" : this.CreatedBy.ToString())                + "&"
                 + "="          + (this.CreatedOn            == null ? "null" : this.CreatedOn.ToString())                + "&"
                 + "="          + (this.UpdatedBy            == null ? "null" : this.UpdatedBy.ToString())                + "&"
                 + "="          + (this.UpdatedOn            == null ? "null" : this.UpdatedOn.ToString())                + "&"
                 + "="         + this.IsDeleted.ToString()  + "&"
                 + "="         + this.SysRowVersion.ToString()  + "&"
-                + ("="          + (this.SysRef               == null || this.SysRef              == "" ? "null" : this.SysRef              + "&"))
+                + ("="          + (this.SysRef               == null || this.SysRef              == "" ? "null" : this.SysRef)              + "&")
                 + "null";
         }
 
