@@ -56,15 +56,15 @@ namespace ErpWeb.Services.Models
         {
             return ""
                 + "?"
-                + "EntryID=" + (EntryID < 1 ? "" : EntryID.ToString() + "&") 
+                + "EntryID=" + (EntryID < 1 ? "" : EntryID.ToString()) + "&" 
                 + (this.FormqFK < 1 ? "" : (withParents ? "FormqFK={{/" + this.FormqFormqFK.ToStringUrlParameters(withParents) + "/}}": "FormqFK=" + FormqFK.ToString() + "&")) 
                 + "TransferDate=" + TransferDate.ToString() + "&"
-                + "Amount=" + (Amount < 1M ? "" : Amount.ToString() + "&")
-                + "TransferRef=" + (string.IsNullOrEmpty(TransferRef) ? "" : TransferRef + "&") 
-                + "CreatedBy=" + (!CreatedBy.HasValue ? "" : CreatedBy.ToString() + "&")
-                + "CreatedOn=" + (!CreatedOn.HasValue ? "" : CreatedOn.ToString() + "&")
-                + "UpdatedBy=" + (!UpdatedBy.HasValue ? "" : UpdatedBy.ToString() + "&")
-                + "UpdatedOn=" + (!UpdatedOn.HasValue ? "" : UpdatedOn.ToString() + "&")
+                + "Amount=" + (Amount < 1M ? "" : Amount.ToString()) + "&"
+                + "TransferRef=" + (string.IsNullOrEmpty(TransferRef) ? "" : TransferRef) + "&" 
+                + "CreatedBy=" + (!CreatedBy.HasValue ? "" : CreatedBy.ToString()) + "&"
+                + "CreatedOn=" + (!CreatedOn.HasValue ? "" : CreatedOn.ToString()) + "&"
+                + "UpdatedBy=" + (!UpdatedBy.HasValue ? "" : UpdatedBy.ToString()) + "&"
+                + "UpdatedOn=" + (!UpdatedOn.HasValue ? "" : UpdatedOn.ToString()) + "&"
                 + "IsDeleted=" + IsDeleted.ToString() + "&"
                 + "SysRowVersion=" + SysRowVersion.ToString() + "&" 
                 + "SysRef=" + (string.IsNullOrEmpty(SysRef) ? "" : SysRef + "&") 
