@@ -459,6 +459,7 @@ namespace ErpWeb.Services.Models
                 (SupplierBankAccountFK_1.HasValue ? " and SupplierBankAccountFK >= " + Utils.valNull(SupplierBankAccountFK_1.ToString(), true) : "") +
                 (SupplierBankAccountFK_2.HasValue ? " and SupplierBankAccountFK <= " + Utils.valNull(SupplierBankAccountFK_2.ToString(), true) : "") +
                 (SupplierInvoiceRef_1 != null ? " and SupplierInvoiceRef >= " + Utils.valNull(SupplierInvoiceRef_1, false) : "") +
+                (SupplierInvoiceRef_2 != null ? " and SupplierInvoiceRef <= " + Utils.valNull(SupplierInvoiceRef_2, false) : "") +
                 (OriginPortFK_1.HasValue ? " and OriginPortFK >= " + Utils.valNull(OriginPortFK_1.ToString(), true) : "") +
                 (OriginPortFK_2.HasValue ? " and OriginPortFK <= " + Utils.valNull(OriginPortFK_2.ToString(), true) : "") +
                 (ShipmentDate_1.HasValue ? " and ShipmentDate >= " + Utils.valNull(Utils.ToDateString(ShipmentDate_1)) : "") +
