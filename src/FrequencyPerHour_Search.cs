@@ -46,8 +46,8 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return
-                "EXEC " + SysDataSP + " EntryUserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SysSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") +
-                ((EntryID_1 == null) ? "" : "@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true) + "") +
+                "EXEC " + SysDataSP + " @EntryUserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SysSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") +
+                ((EntryID_1 == null) ? "" : ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true) + "") +
                 ((EntryID_2 == null) ? "" : ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true) + "") +
                 ((FrequencyName_1 == null) ? "" : ",@FrequencyName_1=" + Utils.valNull(FrequencyName_1, false) + "") +
                 ((HoursInterval_1 == null) ? "" : ",@HoursInterval_1=" + Utils.valNull(HoursInterval_1.ToString(), true) + "") +
