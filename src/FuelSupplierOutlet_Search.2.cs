@@ -162,7 +162,8 @@ namespace ErpWeb.Services.Models
                (FuelSupplierFK_2.HasValue ? " , @FuelSupplierFK_2=" + Utils.valNull(FuelSupplierFK_2.ToString(), true) : "") +
                (Outlet_1.HasValue ? " , @Outlet_1=" + Utils.valNull(Outlet_1.ToString(), true) : "") +
                (Outlet_2.HasValue ? " , @Outlet_2=" + Utils.valNull(Outlet_2.ToString(), true) : "") +
-               (OutletName_1 != null ? " , @OutletName_1=" + Utils.valNull(OutletName_1, false) : "");
+               (OutletName_1 != null ? " , @OutletName_1=" + Utils.valNull(OutletName_1, false) : "") +
+               (OutletName_2 != null ? " , @OutletName_2=" + Utils.valNull(OutletName_2, false) : "");
         }
     }
 }
