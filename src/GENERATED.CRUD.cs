@@ -32,6 +32,8 @@ namespace ErpWeb.Services.Models
 		}
 		public async static System.Threading.Tasks.Task<List<MobileAppRating>> MobileAppRating(System.Int32 entryID = 0)
 		{
+			if (entryID != 0)
+				return await MobileAppRatingByEntryID(entryID);
 			var myReader = await Utils.V(Models.MobileAppRating.ALL("", 1, 25));
 			return  DTO.MobileAppRating(myReader);
 		}
