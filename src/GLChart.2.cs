@@ -127,10 +127,10 @@ namespace ErpWeb.Services.Models
         return "{"
           + (EntryID < 1 ? "\"EntryID\":null," : "\"EntryID\":\"" + EntryID.ToString() + "\",")
           + (!ParentFK.HasValue ? "" : withParents ? ("\"GLChartParentFK\":" + GLChartParentFK.ToStringUrlParameters(withParents) + ",") : ("\"ParentFK\":\"" + ParentFK.ToString() + "\","))
-          + (string.IsNullOrEmpty(AccountCode) ? "\"AccountCode\":null," : "\"AccountCode\":\"" + AccountCode + "\",")
-          + (string.IsNullOrEmpty(AccountName) ? "\"AccountName\":null," : "\"AccountName\":\"" + AccountName + "\",")
+          + (string.IsNullOrEmpty(AccountCode) ? "\"AccountCode\":null," : "\"AccountCode\":\"" + AccountCode.Replace("\\", "\\\\").Replace("\"", "\\\"") + "\",")
+          + (string.IsNullOrEmpty(AccountName) ? "\"AccountName\":null," : "\"AccountName\":\"" + AccountName.Replace("\\", "\\\\").Replace("\"", "\\\"") + "\",")
           + (!ClosedDate.HasValue ? "\"ClosedDate\":null," : "\"ClosedDate\":\"" + ClosedDate.ToString() + "\",")
-          + (string.IsNullOrEmpty(DetailsTable) ? "\"DetailsTable\":null," : "\"DetailsTable\":\"" + DetailsTable + "\",")
+          + (string.IsNullOrEmpty(DetailsTable) ? "\"DetailsTable\":null," : "\"DetailsTable\":\"" + DetailsTable.Replace("\\", "\\\\").Replace("\"", "\\\"") + "\",")
           + "\"IsPostingAllowed\":\"" + IsPostingAllowed.ToString() + "\","
           + (!CreatedBy.HasValue ? "\"CreatedBy\":null," : "\"CreatedBy\":\"" + CreatedBy.ToString() + "\",")
           + (!CreatedOn.HasValue ? "\"CreatedOn\":null," : "\"CreatedOn\":\"" + CreatedOn.ToString() + "\",")
@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
           + (!UpdatedOn.HasValue ? "\"UpdatedOn\":null," : "\"UpdatedOn\":\"" + UpdatedOn.ToString() + "\",")
           + "\"IsDeleted\":\"" + IsDeleted.ToString()
           + "\",\"SysRowVersion\":\"" + SysRowVersion.ToString() + "\","
-          + (string.IsNullOrEmpty(SysRef) ? "\"SysRef\":null," : "\"SysRef\":\"" + SysRef + "\",")
+          + (string.IsNullOrEmpty(SysRef) ? "\"SysRef\":null," : "\"SysRef\":\"" + SysRef.Replace("\\", "\\\\").Replace("\"", "\\\"") + "\",")
           + "\"IsExpense\":\"" + IsExpense.ToString()
           + "\",\"IsRevenue\":\"" + IsRevenue.ToString()
           + "\",\"IsAsset\":\"" + IsAsset.ToString()
