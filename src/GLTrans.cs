@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (AccountDebitFK < 1) return null;
-                else return _GLChartAccountDebitFK ?? (_GLChartAccountDebitFK = DTO.GLChart_X(@"GLChartID=" + AccountDebitFK.ToString())[0]);
+                else return _GLChartAccountDebitFK ?? (_GLChartAccountDebitFK = DTO.GLChart_X(@"SELECT * FROM [dbo].[tbGLChart] WHERE EntryID=" + AccountDebitFK.ToString())[0]);
             }
         }
         [ForeignKey("AccountCreditFK"), InverseProperty("GLTransAccountCreditFKs")]
@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (AccountCreditFK < 1) return null;
-                else return _GLChartAccountCreditFK ?? (_GLChartAccountCreditFK = DTO.GLChart_X(@"GLChartID=" + AccountCreditFK.ToString())[0]);
+                else return _GLChartAccountCreditFK ?? (_GLChartAccountCreditFK = DTO.GLChart_X(@"SELECT * FROM [dbo].[tbGLChart] WHERE EntryID=" + AccountCreditFK.ToString())[0]);
             }
         }
         [ForeignKey("JobFK"), InverseProperty("GLTransJobFKs")]
