@@ -136,29 +136,29 @@ namespace ErpWeb.Services.Models
             
             v = "exec " + SysDataSP + " @Sessions = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @SID = '" + Utils.GetSessionValue(Sessions.SessionID) + "'";
 
-            v += EntryID_1 == null ? "" : " @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true);
-            v += EntryID_2 == null ? "" : " @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true);
+            v += EntryID_1 == null ? "" : ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true);
+            v += EntryID_2 == null ? "" : ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true);
             
-            v += ParentFK_1 == null ? "" : " @ParentFK_1 = " + Utils.valNull(ParentFK_1.ToString(), true);
-            v += ParentFK_2 == null ? "" : " @ParentFK_2 = " + Utils.valNull(ParentFK_2.ToString(), true);
-            v += DepartmentName_1 == null ? "" : " @DepartmentName_1 = " + Utils.valNull(DepartmentName_1, false);
+            v += ParentFK_1 == null ? "" : ", @ParentFK_1 = " + Utils.valNull(ParentFK_1.ToString(), true);
+            v += ParentFK_2 == null ? "" : ", @ParentFK_2 = " + Utils.valNull(ParentFK_2.ToString(), true);
+            v += DepartmentName_1 == null ? "" : ", @DepartmentName_1 = " + Utils.valNull(DepartmentName_1, false);
             
-            v += IsInternal_1 == null ? "" : " @IsInternal_1 = " + Utils.valNull(IsInternal_1.ToString(), true);
-            v += AgencyCode_1 == null ? "" : " @AgencyCode_1 = " + Utils.valNull(AgencyCode_1, false);
-            v += AltCode_1 == null ? "" : " @AltCode_1 = " + Utils.valNull(AltCode_1, false);
-            v += Abbreviation_1 == null ? "" : " @Abbreviation_1 = " + Utils.valNull(Abbreviation_1, false);
-            v += EmailHod_1 == null ? "" : " @EmailHod_1 = " + Utils.valNull(EmailHod_1, false);
-            v += EmailDhod_1 == null ? "" : " @EmailDhod_1 = " + Utils.valNull(EmailDhod_1, false);
-            v += EmailAll_1 == null ? "" : " @EmailAll_1 = " + Utils.valNull(EmailAll_1, false);
+            v += IsInternal_1 == null ? "" : ", @IsInternal_1 = " + Utils.valNull(IsInternal_1.ToString(), true);
+            v += AgencyCode_1 == null ? "" : ", @AgencyCode_1 = " + Utils.valNull(AgencyCode_1, false);
+            v += AltCode_1 == null ? "" : ", @AltCode_1 = " + Utils.valNull(AltCode_1, false);
+            v += Abbreviation_1 == null ? "" : ", @Abbreviation_1 = " + Utils.valNull(Abbreviation_1, false);
+            v += EmailHod_1 == null ? "" : ", @EmailHod_1 = " + Utils.valNull(EmailHod_1, false);
+            v += EmailDhod_1 == null ? "" : ", @EmailDhod_1 = " + Utils.valNull(EmailDhod_1, false);
+            v += EmailAll_1 == null ? "" : ", @EmailAll_1 = " + Utils.valNull(EmailAll_1, false);
             
-            v += AddressLocationFK_1 == null ? "" : " @AddressLocationFK_1 = " + Utils.valNull(AddressLocationFK_1.ToString(), true);
-            v += AddressLocationFK_2 == null ? "" : " @AddressLocationFK_2 = " + Utils.valNull(AddressLocationFK_2.ToString(), true);
+            v += AddressLocationFK_1 == null ? "" : ", @AddressLocationFK_1 = " + Utils.valNull(AddressLocationFK_1.ToString(), true);
+            v += AddressLocationFK_2 == null ? "" : ", @AddressLocationFK_2 = " + Utils.valNull(AddressLocationFK_2.ToString(), true);
             
-            v += CorporateFK_1 == null ? "" : " @CorporateFK_1 = " + Utils.valNull(CorporateFK_1.ToString(), true);
-            v += CorporateFK_2 == null ? "" : " @CorporateFK_2 = " + Utils.valNull(CorporateFK_2.ToString(), true);
+            v += CorporateFK_1 == null ? "" : ", @CorporateFK_1 = " + Utils.valNull(CorporateFK_1.ToString(), true);
+            v += CorporateFK_2 == null ? "" : ", @CorporateFK_2 = " + Utils.valNull(CorporateFK_2.ToString(), true);
             
-            v += JobFK_1 == null ? "" : " @JobFK_1 = " + Utils.valNull(JobFK_1.ToString(), true);
-            v += JobFK_2 == null ? "" : " @JobFK_2 = " + Utils.valNull(JobFK_2.ToString(), true);
+            v += JobFK_1 == null ? "" : ", @JobFK_1 = " + Utils.valNull(JobFK_1.ToString(), true);
+            v += JobFK_2 == null ? "" : ", @JobFK_2 = " + Utils.valNull(JobFK_2.ToString(), true);
 
             return v;
         }
