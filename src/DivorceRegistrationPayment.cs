@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models {
         [InverseProperty(@"DivorceRegistrationPaymentPaidBys")]
         public virtual Customer CustomerPaidBy {
             get {
-                return this.fCustomerPaidBy ?? (this.fCustomerPaidBy = DTO.Customer($"EntryID = {this.PaidBy.ToString()}").Result.FirstOrDefault());
+                return this.fCustomerPaidBy ?? (this.PaidBy == null ? null : (this.fCustomerPaidBy = DTO.Customer($"EntryID = {this.PaidBy.ToString()}").Result.FirstOrDefault()));
             }
         }
 
