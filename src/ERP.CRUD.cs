@@ -143,7 +143,7 @@ namespace ErpWeb.Services.Models
 
             try
             {
-                SqlDataReader dr2 = await Utils.V("SELECT EntryID,UserDeviceFK,MobileAppFK,TokenID,TokenDate,UpdatedBy,UpdatedOn,IsDeleted FROM UserDeviceToken WHERE EntryID=" + EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture));
+                SqlDataReader dr2 = await Utils.V("SELECT EntryID,UserDeviceFK,MobileAppFK,TokenID,TokenDate,UpdatedBy,UpdatedOn,IsDeleted,SysRowVersion,CreatedBy,CreatedOn,SysRef FROM UserDeviceToken WHERE EntryID=" + EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture));
                 temp = DTO.UserDeviceToken(dr2);
             }
             catch (Exception ex)
@@ -187,7 +187,7 @@ namespace ErpWeb.Services.Models
                     throw new Exception("Pass out of range invalid ID for parameter sessionID");
                 }
 
-                SqlDataReader dr2 = await Utils.V("SELECT EntryID,UserDeviceFK,MobileAppFK,TokenID,TokenDate,UpdatedBy,UpdatedOn,IsDeleted FROM UserDeviceToken WHERE EntryID=" + whereClause + " AND UpdatedBy=" + sessionID);
+                SqlDataReader dr2 = await Utils.V("SELECT EntryID,UserDeviceFK,MobileAppFK,TokenID,TokenDate,UpdatedBy,UpdatedOn,IsDeleted,SysRowVersion,CreatedBy,CreatedOn,SysRef FROM UserDeviceToken WHERE EntryID=" + whereClause + " AND UpdatedBy=" + sessionID);
                 temp = DTO.UserDeviceToken(dr2);
             }
             catch (Exception ex)
