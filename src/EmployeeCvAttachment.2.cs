@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
     {
         public EmployeeCvAttachment() { }
 
-        private static string _SysDataSP = "st_ReadDataSet 'SQLServerName',1,@UserEntryID,@SessionID";
+        private static string _SysDataSP = "st_ReadDataSet 'SQLServerName',1";
         [DatabaseGenerated(DatabaseGeneratedOption.Identity), RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers"), Key, Display(Name = "Id")]
         public int EntryID { get; set; }
 
@@ -153,7 +153,7 @@ namespace ErpWeb.Services.Models
         [Display(Name = "AttachmentType"), RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers"), GenericCompare(CompareToPropertyName = "AttachmentType_1", OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
         public int? AttachmentType_2 { get; set; }
         
-        private string _SysDataSP = "st_ReadDataSet 'SQLServerName',1,@UserEntryID,@SessionID";
+        private string _SysDataSP = "st_ReadDataSet 'SQLServerName',1";
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
         
         public string Search()
