@@ -116,17 +116,17 @@ namespace ErpWeb.Services.Models
 		}
 		public static string RowLast(int id, string search = "")
 		{
-			return "exec "  + SysDataSP + " '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "','" +  Utils.GetSessionValue(Sessions.SessionID) +  "', '', 'tbEmployeeVehicleAttachment', 'MODEL','ROW_LAST', " +Utils.valNull(search)+ ",	"
+			return "exec "  + SysDataSP + " '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "','" +  Utils.GetSessionValue(Sessions.SessionID) +  "', 'tbEmployeeVehicleAttachment', 'MODEL','ROW_LAST', " +Utils.valNull(search)+ ",	"
 										+ id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowPrevious(int id, string search = "")
 		{
-			return "exec "  + SysDataSP + " '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "','" +  Utils.GetSessionValue(Sessions.SessionID) +  "', '', 'tbEmployeeVehicleAttachment','MODEL','ROW_PREVIOUS', " +Utils.valNull(search)+ ",	"
+			return "exec "  + SysDataSP + " '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "','" +  Utils.GetSessionValue(Sessions.SessionID) +  "', 'tbEmployeeVehicleAttachment','MODEL','ROW_PREVIOUS', " +Utils.valNull(search)+ ",	"
 										+ id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowNext(int id, string search = "")
 		{
-			return "exec "  + SysDataSP + " '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "','" +  Utils.GetSessionValue(Sessions.SessionID) +  "', '', 'tbEmployeeVehicleAttachment','MODEL','ROW_NEXT', " +Utils.valNull(search)+ ",			"
+			return "exec "  + SysDataSP + " '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "','" +  Utils.GetSessionValue(Sessions.SessionID) +  "', 'tbEmployeeVehicleAttachment','MODEL','ROW_NEXT', " +Utils.valNull(search)+ ",			"
 										+ id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endif
