@@ -195,7 +195,7 @@ namespace ErpWeb.Services.Models
 		
 		public static string ALL(string search="", int pageNo=1, int pageSize=25)
 		{
-            return $"Select * from { SysDataSP }(nolock) Where UserEntryID={ Utils.GetSessionValue(Sessions.UserEntryID) } and SessionID={ Utils.GetSessionValue(Sessions.SessionID) } and '{ Utils.valNull(search) }' in ('first','last','next','previous','') Order By EntryID OFFSET ({ pageNo }-1)*{ pageSize } ROWS";
+            return $"Select * from { SysDataSP }(nolock) Where UserEntryID={ Utils.GetSessionValue(Sessions.UserEntryID) } and SessionID={ Utils.GetSessionValue(Sessions.SessionID) } and '{ Utils.valNull(search) }' in ('first','last','next','previous','') Order By EntryID OFFSET ({ pageNo }-1)*{ pageSize } ROWS FETCH NEXT { pageSize } ROWS ONLY";
 		}
 
         public static string RowFirst(int id, string search = "")
