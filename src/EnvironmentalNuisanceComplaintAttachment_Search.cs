@@ -128,7 +128,8 @@ namespace ErpWeb.Services.Models
                 + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
                 + "',@SessionID = '"
                 + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
-                + (EntryID_1.HasValue ? "', @Search = ' AND EnvironmentalNuisanceComplaintAttachment.EntryID >= '"
+                + "', @Search = '"
+                + ((EntryID_1.HasValue ? " AND EnvironmentalNuisanceComplaintAttachment.EntryID >= "
                     + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) : "")
 
                    + (EntryID_2.HasValue ? " AND EnvironmentalNuisanceComplaintAttachment.EntryID <= "
@@ -140,6 +141,8 @@ namespace ErpWeb.Services.Models
                     + ErpWeb.Services.MyCode.Utils.valNull(EnvironmentalNuisanceComplaintFK_2.ToString(), true) : "")
                  + (Filename_1 != null ? " AND EnvironmentalNuisanceComplaintAttachment.Filename >= "
                     + ErpWeb.Services.MyCode.Utils.valNull(Filename_1, false) : "")
+                 + (Filename_2 != null ? " AND EnvironmentalNuisanceComplaintAttachment.Filename <= "
+                    + ErpWeb.Services.MyCode.Utils.valNull(Filename_2, false) : "")
                  + (FileSize_1.HasValue ? " AND EnvironmentalNuisanceComplaintAttachment.FileSize >= "
                     + ErpWeb.Services.MyCode.Utils.valNull(FileSize_1.ToString(), true) : "")
 
@@ -147,13 +150,18 @@ namespace ErpWeb.Services.Models
                     + ErpWeb.Services.MyCode.Utils.valNull(FileSize_2.ToString(), true) : "")
                  + (MimeType_1 != null ? " AND EnvironmentalNuisanceComplaintAttachment.MimeType >= "
                     + ErpWeb.Services.MyCode.Utils.valNull(MimeType_1, false) : "")
+                 + (MimeType_2 != null ? " AND EnvironmentalNuisanceComplaintAttachment.MimeType <= "
+                    + ErpWeb.Services.MyCode.Utils.valNull(MimeType_2, false) : "")
                  + (Notes_1 != null ? " AND EnvironmentalNuisanceComplaintAttachment.Notes >= "
                     + ErpWeb.Services.MyCode.Utils.valNull(Notes_1, false) : "")
+                 + (Notes_2 != null ? " AND EnvironmentalNuisanceComplaintAttachment.Notes <= "
+                    + ErpWeb.Services.MyCode.Utils.valNull(Notes_2, false) : "")
                  + (AttachmentType_1.HasValue ? " AND EnvironmentalNuisanceComplaintAttachment.AttachmentType >= "
                     + ErpWeb.Services.MyCode.Utils.valNull(AttachmentType_1.ToString(), true) : "")
 
                    + (AttachmentType_2.HasValue ? " AND EnvironmentalNuisanceComplaintAttachment.AttachmentType <= "
-                    + ErpWeb.Services.MyCode.Utils.valNull(AttachmentType_2.ToString(), true) : "");
+                    + ErpWeb.Services.MyCode.Utils.valNull(AttachmentType_2.ToString(), true) : "")).Replace("'", "''")
+                + "'";
 
             return sql;
         }
