@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models {
 		    (this.EntryID_2 == null ? "" : (" and tb.[EntryID] <= " + ErpWeb.Services.MyCode.Utils.valNull(this.EntryID_2.ToString(), true))) +
 		    (this.ShipmentFK_1 == null ? "" : (" and (tb.[ShipmentFK] >= " + ErpWeb.Services.MyCode.Utils.valNull(this.ShipmentFK_1.ToString(), true))) +
 		    (this.ShipmentFK_2 == null ? "" : (" and tb.[ShipmentFK] <= " + ErpWeb.Services.MyCode.Utils.valNull(this.ShipmentFK_2.ToString(), true))) +
-		    (this.Filename_1 == null ? "" : (" and tb.[Filename]<" + ErpWeb.Services.MyCode.Utils.valNull(this.Filename_1, false))) +
+		    (this.Filename_1 == null ? "" : (" and tb.[Filename] like N'%' + " + ErpWeb.Services.MyCode.Utils.valNull(this.Filename_1, false) + " + '%'")) +
 		    (this.FileSize_1 == null ? "" : (" and (tb.[FileSize] >= " + ErpWeb.Services.MyCode.Utils.valNull(this.FileSize_1.ToString(), true))) +
 		    (this.FileSize_2 == null ? "" : (" and tb.[FileSize] <= " + ErpWeb.Services.MyCode.Utils.valNull(this.FileSize_2.ToString(), true))) +
 		    (this.MimeType_1 == null ? "" : (" and (tb.[MimeType] like N'%' + " + ErpWeb.Services.MyCode.Utils.valNull(this.MimeType_1, false) + " + '%'")) +
