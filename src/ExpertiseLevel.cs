@@ -73,12 +73,12 @@ namespace ErpWeb.Services.Models
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "?" +
-                   "EntryID=" + (EntryID < 1 ? "" : EntryID + "&") +
-                   "ExpertiseLevelName=" + (string.IsNullOrEmpty(ExpertiseLevelName) ? "" : ExpertiseLevelName + "&") +
-                   "CreatedBy=" + (!CreatedBy.HasValue ? "" : CreatedBy + "&") +
-                   "CreatedOn=" + (!CreatedOn.HasValue ? "" : CreatedOn + "&") +
-                   "UpdatedBy=" + (!UpdatedBy.HasValue ? "" : UpdatedBy + "&") +
-                   "UpdatedOn=" + (!UpdatedOn.HasValue ? "" : UpdatedOn + "&") +
+                   "EntryID=" + (EntryID < 1 ? "" : EntryID.ToString()) + "&" +
+                   "ExpertiseLevelName=" + (string.IsNullOrEmpty(ExpertiseLevelName) ? "" : ExpertiseLevelName) + "&" +
+                   "CreatedBy=" + (!CreatedBy.HasValue ? "" : CreatedBy.ToString()) + "&" +
+                   "CreatedOn=" + (!CreatedOn.HasValue ? "" : CreatedOn.ToString()) + "&" +
+                   "UpdatedBy=" + (!UpdatedBy.HasValue ? "" : UpdatedBy.ToString()) + "&" +
+                   "UpdatedOn=" + (!UpdatedOn.HasValue ? "" : UpdatedOn.ToString()) + "&" +
                    "IsDeleted=" + IsDeleted + "&" +
                    "SysRowVersion=" + SysRowVersion + "&" +
                    "";
