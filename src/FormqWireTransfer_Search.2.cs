@@ -176,14 +176,14 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return "Exec " + SysDataSP + "'" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "','" + Utils.GetSessionValue(Sessions.SessionID, "0") + "'" +
-                    (!EntryID_1.HasValue ? "" : ",'" + EntryID_1.ToString().valNull(true)) +
-                    (!EntryID_2.HasValue ? "" : ",NULL,'" + EntryID_2.ToString().valNull(true)) +
-                    (!FormqFK_1.HasValue ? "" : ",'" + FormqFK_1.ToString().valNull(true)) +
-                    (!FormqFK_2.HasValue ? "" : ",NULL,'" + FormqFK_2.ToString().valNull(true)) +
-                    (!TransferDate_1.HasValue ? "" : ",'" + TransferDate_1.ToDateString().valNull()) +
-                    (!TransferDate_2.HasValue ? "" : "',NULL,'" + TransferDate_2.ToDateString().valNull()) +
-                    (!Amount_1.HasValue ? "" : ",'" + Amount_1.ToString().valNull(true)) +
-                    (!Amount_2.HasValue ? "" : ",NULL,'" + Amount_2.ToString().valNull(true)) +
+                    (!EntryID_1.HasValue ? "" : "," + EntryID_1.ToString().valNull(true)) +
+                    (!EntryID_2.HasValue ? "" : ",NULL," + EntryID_2.ToString().valNull(true)) +
+                    (!FormqFK_1.HasValue ? "" : "," + FormqFK_1.ToString().valNull(true)) +
+                    (!FormqFK_2.HasValue ? "" : ",NULL," + FormqFK_2.ToString().valNull(true)) +
+                    (!TransferDate_1.HasValue ? "" : "," + TransferDate_1.ToDateString().valNull()) +
+                    (!TransferDate_2.HasValue ? "" : ",NULL," + TransferDate_2.ToDateString().valNull()) +
+                    (!Amount_1.HasValue ? "" : "," + Amount_1.ToString().valNull(true)) +
+                    (!Amount_2.HasValue ? "" : ",NULL," + Amount_2.ToString().valNull(true)) +
                     (TransferRef_1 == null ? "" : "," + TransferRef_1.valNull(false));
         }
         #endif
