@@ -93,17 +93,17 @@ namespace ErpWeb.Services.Models
           return ""
       + "?"
 
-      + (EntryID < 1 ? "EntryID=NULL" : "EntryID=" + EntryID.ToString() + "&")
+      + (EntryID < 1 ? "EntryID=NULL&" : "EntryID=" + EntryID.ToString() + "&")
 
-      + (string.IsNullOrEmpty(FuelTypeName) ? "FuelTypeName=NULL" : "FuelTypeName=" + FuelTypeName + "&")
+      + (string.IsNullOrEmpty(FuelTypeName) ? "FuelTypeName=NULL&" : "FuelTypeName=" + FuelTypeName + "&")
 
-      + (!CreatedBy.HasValue ? "CreatedBy=NULL" : "CreatedBy=" + CreatedBy.ToString() + "&")
+      + (!CreatedBy.HasValue ? "CreatedBy=NULL&" : "CreatedBy=" + CreatedBy.ToString() + "&")
 
-      + (!CreatedOn.HasValue ? "CreatedOn=NULL" : "CreatedOn=" + CreatedOn.ToString() + "&")
+      + (!CreatedOn.HasValue ? "CreatedOn=NULL&" : "CreatedOn=" + CreatedOn.ToString() + "&")
 
-      + (!UpdatedBy.HasValue ? "UpdatedBy=NULL" : "UpdatedBy=" + UpdatedBy.ToString() + "&")
+      + (!UpdatedBy.HasValue ? "UpdatedBy=NULL&" : "UpdatedBy=" + UpdatedBy.ToString() + "&")
 
-      + (!UpdatedOn.HasValue ? "UpdatedOn=NULL" : "UpdatedOn=" + UpdatedOn.ToString() + "&")
+      + (!UpdatedOn.HasValue ? "UpdatedOn=NULL&" : "UpdatedOn=" + UpdatedOn.ToString() + "&")
 
       + "IsDeleted=" + IsDeleted
 
@@ -272,7 +272,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in FuelType_Search.cs
         public string Search()
         {
-            return "EXEC " + SysDataSP + " N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" + (EntryID_1.HasValue ? ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) : "" ) + (EntryID_2.HasValue ? ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) : "" ) + (FuelTypeName_1 == null ? "" : ", N" + ErpWeb.Services.MyCode.Utils.valNull(FuelTypeName_1));
+            return "EXEC " + SysDataSP + " N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" + (EntryID_1.HasValue ? ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) : (EntryID_2.HasValue ? ", NULL" : "") ) + (EntryID_2.HasValue ? ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) : "" ) + (FuelTypeName_1 == null ? "" : ", N" + ErpWeb.Services.MyCode.Utils.valNull(FuelTypeName_1));
         }
         #endif
 
