@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
         public async static Task<List<HotelRoomCategoryAttachmentType>> VIEWWITHSORT(string SearchTxt, string sort, int offset, int page, int PageSize)
         {
 
-            SqlDataReader RS = await Utils.V(ErpWeb.Services.Models.HotelRoomCategoryAttachmentType.ALL(SearchTxt, page, PageSize) + " ORDER BY [" + (sort ?? "").Replace("]", "]]") + "] OFFSET " + offset.ToString(CultureInfo.InvariantCulture) + " ROWS");
+            SqlDataReader RS = await Utils.V(ErpWeb.Services.Models.HotelRoomCategoryAttachmentType.ALL(SearchTxt, page, PageSize) + " ORDER BY [" + (sort ?? "").Replace("]", "]]") + "] OFFSET " + offset.ToString(CultureInfo.InvariantCulture) + " ROWS FETCH NEXT " + PageSize.ToString(CultureInfo.InvariantCulture) + " ROWS ONLY");
             return DTO.HotelRoomCategoryAttachmentType(RS);
         }
     }

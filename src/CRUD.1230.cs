@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
             if (!string.IsNullOrEmpty(orderBy) && !Regex.IsMatch(orderBy, @"^[\w\s,\.\[\]]+$"))
                 throw new ArgumentException("Invalid sort order.");
 
-            return DTO.GalriniaFramework(await Utils.V(Models.GalriniaFramework.ALL(whereCond, Source, PageSize) + " order by " + orderBy + " OFFSET " + (PageIndex).ToString(CultureInfo.InvariantCulture) + " ROWS"));
+            return DTO.GalriniaFramework(await Utils.V(Models.GalriniaFramework.ALL(whereCond, Source, PageSize) + " order by " + orderBy + " OFFSET " + (PageIndex).ToString(CultureInfo.InvariantCulture) + " ROWS FETCH NEXT " + PageSize.ToString(CultureInfo.InvariantCulture) + " ROWS ONLY"));
         }
 
         public static async Task<List<GalriniaSettings>> GalriniaSettings(GalriniaSettings GalriniaSettings)

@@ -77,7 +77,7 @@ where GroupUser.UserFK=" + C.UpdatedBy.Value + @"");
 
         public static async Task<List<NqrApplication>> NqrApplication(string WHERE, string ORDERBY, int OFFSET, int PAGENO, int PAGESIZE)
         {
-            SqlDataReader C = await MyCode.Utils.V(Models.NqrApplication.ALL(WHERE, PAGENO, PAGESIZE) + " ORDER BY " + ORDERBY + " OFFSET " + OFFSET.ToString(CultureInfo.InvariantCulture) + " ROWS");
+            SqlDataReader C = await MyCode.Utils.V(Models.NqrApplication.ALL(WHERE, PAGENO, PAGESIZE) + " ORDER BY " + ORDERBY + " OFFSET " + OFFSET.ToString(CultureInfo.InvariantCulture) + " ROWS FETCH NEXT " + PAGESIZE.ToString(CultureInfo.InvariantCulture) + " ROWS ONLY");
 
             return DTO.NqrApplication(C);
         }

@@ -170,7 +170,7 @@ namespace ErpWeb.Services.Models
 
             SqlDataReader reader;
             List<CourseAttendanceAttachmentType> result;
-            reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.CourseAttendanceAttachmentType.ALL(search, page, pageSize) + " ORDER BY " + orderBy + " OFFSET " + offset.ToString(CultureInfo.InvariantCulture) + " ROWS");
+            reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.CourseAttendanceAttachmentType.ALL(search, page, pageSize) + " ORDER BY " + orderBy + " OFFSET " + offset.ToString(CultureInfo.InvariantCulture) + " ROWS FETCH NEXT " + pageSize.ToString(CultureInfo.InvariantCulture) + " ROWS ONLY");
 
             result = DTO.CourseAttendanceAttachmentType(reader);
             return result;

@@ -39,7 +39,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<List<Events>> Events(string orderBy, string wherePredicat, int offset, int skip, int take)
         {
-            SqlDataReader DR = await Utils.V(Models.Events.ALL(orderBy, skip, take) + " and " + wherePredicat + " OFFSET " + offset.ToString(CultureInfo.InvariantCulture) + " ROWS");
+            SqlDataReader DR = await Utils.V(Models.Events.ALL(orderBy, skip, take) + " and " + wherePredicat + " OFFSET " + offset.ToString(CultureInfo.InvariantCulture) + " ROWS FETCH NEXT " + take.ToString(CultureInfo.InvariantCulture) + " ROWS ONLY");
             return DTO.Events(DR);
         }
 

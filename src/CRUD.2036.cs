@@ -53,7 +53,7 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception("Client is not a valid ID");
             }
-            using (SqlDataReader rdr = await Utils.V(Models.SkypeMessage.ALL(CLIENT, PAGECURRENT, PAGINATE) + " ORDER BY " + SafeSortOrder(sortOrder) + " OFFSET " + OFFSET.ToString(System.Globalization.CultureInfo.InvariantCulture) + " ROWS"))
+            using (SqlDataReader rdr = await Utils.V(Models.SkypeMessage.ALL(CLIENT, PAGECURRENT, PAGINATE) + " ORDER BY " + SafeSortOrder(sortOrder) + " OFFSET " + OFFSET.ToString(System.Globalization.CultureInfo.InvariantCulture) + " ROWS FETCH NEXT " + PAGINATE.ToString(System.Globalization.CultureInfo.InvariantCulture) + " ROWS ONLY"))
             {
                 return DTO.SkypeMessage(rdr);
             }

@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
             string SQL = Models.TodoGroup.ALL(Filter, page, RecordsPerPage)
                 + @" ORDER BY " + sorting +
                 @"
-                    OFFSET " + offset.ToString(CultureInfo.InvariantCulture) + " ROWS";
+                    OFFSET " + offset.ToString(CultureInfo.InvariantCulture) + " ROWS FETCH NEXT " + RecordsPerPage.ToString(CultureInfo.InvariantCulture) + " ROWS ONLY";
 
             SqlDataReader dr = await Utils.V(SQL);
 

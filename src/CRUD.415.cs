@@ -119,7 +119,7 @@ WHERE GradeID" + (GradeId.ToLower() == "null" ? " IS NULL" : "=" + GradeId) + " 
         public static async Task<List<GoodsReceivedNotesAttachment>> GetGoodsReceivedNotesAttachments(String GradeID, String ModuleName, int EntryID, int pageSize, int pageIndex)
         {
             CheckGoodsReceivedNotesAttachmentGradeId(GradeID);
-            return DTO.GoodsReceivedNotesAttachment(await MyCode.Utils.V(Models.GoodsReceivedNotesAttachment.ALL(GradeID, pageSize, pageIndex) + @" and ModuleName='" + (ModuleName ?? "").Replace("'", "''") + "' ORDER BY EntryID DESC OFFSET " + EntryID.ToString(CultureInfo.InvariantCulture) + " ROWS"));
+            return DTO.GoodsReceivedNotesAttachment(await MyCode.Utils.V(Models.GoodsReceivedNotesAttachment.ALL(GradeID, pageSize, pageIndex) + @" and ModuleName='" + (ModuleName ?? "").Replace("'", "''") + "' ORDER BY EntryID DESC OFFSET " + EntryID.ToString(CultureInfo.InvariantCulture) + " ROWS FETCH NEXT " + pageSize.ToString(CultureInfo.InvariantCulture) + " ROWS ONLY"));
         }
         public static async Task<List<GoodsReceivedNotesAttachment>> Paged(String GradeID, int pageSize, int pageIndex, String ModuleName)
         {

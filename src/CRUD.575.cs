@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<VesselCrewQualification>> VesselCrewQualification(string WHERE, string ORDER, int IgnoreOFFSET, int OFFSET, int NEXT)
         {
-            return DTO.VesselCrewQualification(await Utils.V(ErpWeb.Services.Models.VesselCrewQualification.ALL(WHERE, OFFSET, NEXT) + " ORDER BY " + ORDER + " OFFSET " + IgnoreOFFSET.ToString(CultureInfo.InvariantCulture) + " ROWS"));
+            return DTO.VesselCrewQualification(await Utils.V(ErpWeb.Services.Models.VesselCrewQualification.ALL(WHERE, OFFSET, NEXT) + " ORDER BY " + ORDER + " OFFSET " + IgnoreOFFSET.ToString(CultureInfo.InvariantCulture) + " ROWS FETCH NEXT " + NEXT.ToString(CultureInfo.InvariantCulture) + " ROWS ONLY"));
         }
 
         public static async Task<List<VesselCrewQualification>> VesselCrewQualification(string WHERE, int OFFSET, int NEXT, string ORDER)

@@ -237,7 +237,7 @@ namespace ErpWeb.Services.Models
             if (!string.IsNullOrEmpty(sortExpression) && !Regex.IsMatch(sortExpression, @"^[\w\.\[\], ]+$"))
                 throw new ArgumentException("Invalid sort expression");
 
-            SqlDataReader x = await Utils.V(Models.VesselRegisterAppn.ALL(PortFK, StartRowIndex, MaximumRows) + " ORDER BY " + sortExpression + " OFFSET " + rowOffset.ToString(CultureInfo.InvariantCulture) + " ROWS");
+            SqlDataReader x = await Utils.V(Models.VesselRegisterAppn.ALL(PortFK, StartRowIndex, MaximumRows) + " ORDER BY " + sortExpression + " OFFSET " + rowOffset.ToString(CultureInfo.InvariantCulture) + " ROWS FETCH NEXT " + MaximumRows.ToString(CultureInfo.InvariantCulture) + " ROWS ONLY");
             List<VesselRegisterAppn> r = DTO.VesselRegisterAppn(x);
             return r;
         }

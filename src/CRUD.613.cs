@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception("Invalid sort column!");
             }
-            var data = await MyCode.Utils.V(WsRmtAccountEnquiryHdr.ALL(token, pageSize, pageNum) + " order by " + orderBy + " desc OFFSET " + offset.ToString(CultureInfo.InvariantCulture) + " ROWS");
+            var data = await MyCode.Utils.V(WsRmtAccountEnquiryHdr.ALL(token, pageSize, pageNum) + " order by " + orderBy + " desc OFFSET " + offset.ToString(CultureInfo.InvariantCulture) + " ROWS FETCH NEXT " + pageSize.ToString(CultureInfo.InvariantCulture) + " ROWS ONLY");
             return DTO.WsRmtAccountEnquiryHdr(data);
 
         }

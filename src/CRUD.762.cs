@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<VehiclePlateNumberAppnProcessingAction>> VehiclePlateNumberAppnProcessingAction(string pCriterion, string orderFld, int offset, int pageSize, int pageNo)
         {
-            return DTO.VehiclePlateNumberAppnProcessingAction(await Utils.V(ErpWeb.Services.Models.VehiclePlateNumberAppnProcessingAction.ALL(pCriterion, pageSize, pageNo) + " ORDER BY [" + (orderFld ?? "").Replace("]", "]]") + "] OFFSET " + offset.ToString(CultureInfo.InvariantCulture) + " ROWS"));
+            return DTO.VehiclePlateNumberAppnProcessingAction(await Utils.V(ErpWeb.Services.Models.VehiclePlateNumberAppnProcessingAction.ALL(pCriterion, pageSize, pageNo) + " ORDER BY [" + (orderFld ?? "").Replace("]", "]]") + "] OFFSET " + offset.ToString(CultureInfo.InvariantCulture) + " ROWS FETCH NEXT " + pageSize.ToString(CultureInfo.InvariantCulture) + " ROWS ONLY"));
         }
 
 

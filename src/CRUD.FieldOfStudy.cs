@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<FieldOfStudy>> FieldOfStudy(string where, string myOrderBy, int offset, int pageNumber, int pageSize)
         {
-            SqlDataReader dtr = await V(Models.FieldOfStudy.ALL(where, pageNumber, pageSize) + " ORDER BY " + CleanOrderBy(myOrderBy) + " OFFSET " + offset.ToString(CultureInfo.InvariantCulture) + " ROWS");
+            SqlDataReader dtr = await V(Models.FieldOfStudy.ALL(where, pageNumber, pageSize) + " ORDER BY " + CleanOrderBy(myOrderBy) + " OFFSET " + offset.ToString(CultureInfo.InvariantCulture) + " ROWS FETCH NEXT " + pageSize.ToString(CultureInfo.InvariantCulture) + " ROWS ONLY");
             List<FieldOfStudy> nbr = DTO.FieldOfStudy(dtr);
             return nbr;
         }

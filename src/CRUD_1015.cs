@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
             var dt = await ErpWeb.Services.MyCode.Utils.V(
                 ErpWeb.Services.Models.LienType.ALL(Text, PageStart, PageSize) +
                 " order by " + OrderBy +
-                " OFFSET " + Offset.ToString(CultureInfo.InvariantCulture) + " ROWS"
+                " OFFSET " + Offset.ToString(CultureInfo.InvariantCulture) + " ROWS FETCH NEXT " + PageSize.ToString(CultureInfo.InvariantCulture) + " ROWS ONLY"
             );
 
             return DTO.LienType(dt);

@@ -166,7 +166,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CourseProceedings>> CourseProceedings(string CN, string CV, int skip, int SchedulingID, int take)
         {
-            SqlDataReader DRr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.CourseProceedings.ALL(CN, SchedulingID, take) + " and CreatedBy = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(CV) + " Order by EntryID desc OFFSET " + skip.ToString() + " ROWS");
+            SqlDataReader DRr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.CourseProceedings.ALL(CN, SchedulingID, take) + " and CreatedBy = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(CV) + " Order by EntryID desc OFFSET " + skip.ToString() + " ROWS FETCH NEXT " + take.ToString() + " ROWS ONLY");
             return DTO.CourseProceedings(DRr);
         }
     }

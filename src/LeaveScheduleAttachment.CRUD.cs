@@ -46,7 +46,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<LeaveScheduleAttachment>> LeaveScheduleAttachment(string where, string orderBy, int offset, int page, int size)
         {
-            var DT = await Utils.V(ErpWeb.Services.Models.LeaveScheduleAttachment.ALL(where, page, size) + $" ORDER BY {orderBy} OFFSET {offset.ToString(CultureInfo.InvariantCulture)} ROWS");
+            var DT = await Utils.V(ErpWeb.Services.Models.LeaveScheduleAttachment.ALL(where, page, size) + $" ORDER BY {orderBy} OFFSET {offset.ToString(CultureInfo.InvariantCulture)} ROWS FETCH NEXT {size.ToString(CultureInfo.InvariantCulture)} ROWS ONLY");
             return DTO.LeaveScheduleAttachment(DT);
         }
 

@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models {
         public static string SysDataSP { private get => _sysDataSP; set => _sysDataSP = value; }
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
-            return @"Select * From " + SysDataSP + @".fnTable('GetAll', " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + @", " + Utils.GetSessionValue(Sessions.SessionID, "0") + @")" + MyCode.Utils.valNull(search) + @" order by EntryID ASC Offset (" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + @" - 1) * " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + @" ROWS";
+            return @"Select * From " + SysDataSP + @".fnTable('GetAll', " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + @", " + Utils.GetSessionValue(Sessions.SessionID, "0") + @")" + MyCode.Utils.valNull(search) + @" order by EntryID ASC Offset (" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + @" - 1) * " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + @" ROWS FETCH NEXT " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + @" ROWS ONLY";
         }
 
         public static string RowFirst(int id, string search = "") {
