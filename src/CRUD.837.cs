@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<WsSynenexChannelCode>> WsSynenexChannelCode(string NativeSQL, string Extend, int PageNumber, int PageSize, int Action)
         {
-            SqlDataReader SDR = await Utils.V(ErpWeb.Services.Models.WsSynenexChannelCode.ALL(NativeSQL, PageSize, Action) + " " + Extend + $" ORDER BY Id ASC OFFSET {PageNumber.ToString(System.Globalization.CultureInfo.InvariantCulture)} ROWS FETCH NEXT {PageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)} ROWS ONLY");
+            SqlDataReader SDR = await Utils.V(ErpWeb.Services.Models.WsSynenexChannelCode.ALL(NativeSQL, PageSize, Action) + " " + Extend + $" ORDER BY Id ASC OFFSET {((PageNumber - 1) * PageSize).ToString(System.Globalization.CultureInfo.InvariantCulture)} ROWS FETCH NEXT {PageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)} ROWS ONLY");
 
             var Data = DTO.WsSynenexChannelCode(SDR);
             return Data;

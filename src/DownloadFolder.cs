@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
                    + " where (IsDeleted = '0' or IsDeleted is null)"
                     + " and 1 = case when dbo.fnHasEntryAccessed(" + Utils.GetSessionValue(Sessions.UserEntryID, "") + ", '" + Utils.GetSessionValue(Sessions.SessionID, "") + "', 'SalesInvoice', EntryID, 'SELECT') = 1 then 1 else 0 end"
                    + Utils.valNull(search)
-                    + " OFFSET " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
+                    + " OFFSET " + ((pageNo - 1) * pageSize).ToString(System.Globalization.CultureInfo.InvariantCulture)
                     + " ROWS FETCH NEXT " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowFirst(int id, string search = "")

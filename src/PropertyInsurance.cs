@@ -226,7 +226,7 @@ namespace ErpWeb.Services.Models
             U.GetSessionValue(Sessions.UserEntryID) + ", " +
             U.GetSessionValue(Sessions.SessionID) + ", " +
             U.valNull(search) + ") " +
-            "ORDER BY 1 OFFSET " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +
+            "ORDER BY 1 OFFSET " + ((pageNo - 1) * pageSize).ToString(System.Globalization.CultureInfo.InvariantCulture) +
             " ROWS FETCH NEXT " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowFirst(int id, string search = "")
