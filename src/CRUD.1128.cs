@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("The StartRow should be an integer value");
             if (RowsCount.ToLower() != "null" && !(int.TryParse(RowsCount, out ponit)))
                 throw new Exception("The RowsCount should be an integer value");
-            r = await Utils.V("SqlChangeDeleteDetails WHERE " + Filter + " ORDER BY " + OrderBy + " OFFSET " + StartRow + " ROWS FETCH NEXT " + RowsCount);
+            r = await Utils.V("SqlChangeDeleteDetails WHERE " + Filter + " ORDER BY " + OrderBy + " OFFSET " + StartRow + " ROWS FETCH NEXT " + RowsCount + " ROWS ONLY");
             return DTO.SqlChangeDeleteDetails(r);
         }
 

@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception("Cont value must be INT (a whole number data type)");
             }
-            var rs = await Utils.V(ErpWeb.Services.Models.PayHistoryRemittance.ALL(Search, LoadPayYear, LoadPayMonth) + @" ORDER BY eData.ADNO DESC OFFSET " + offset.ToString(CultureInfo.InvariantCulture) + " ROWS FETCH NEXT " + Increment.ToString(CultureInfo.InvariantCulture));
+            var rs = await Utils.V(ErpWeb.Services.Models.PayHistoryRemittance.ALL(Search, LoadPayYear, LoadPayMonth) + @" ORDER BY eData.ADNO DESC OFFSET " + offset.ToString(CultureInfo.InvariantCulture) + " ROWS FETCH NEXT " + Increment.ToString(CultureInfo.InvariantCulture) + " ROWS ONLY");
             return DTO.PayHistoryRemittance(rs);
         }
 

@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<BirthRegistrationPayment>> BirthRegistrationPayment(string WHR, string Offset, int PageSize, int OrderBy, int OrderDir)
         {
-            SqlDataReader x = (await Utils.V(ErpWeb.Services.Models.BirthRegistrationPayment.ALL(WHR, OrderBy, OrderDir) + " OFFSET " + Offset + " ROWS FETCH NEXT " + PageSize.ToString(CultureInfo.InvariantCulture)));
+            SqlDataReader x = (await Utils.V(ErpWeb.Services.Models.BirthRegistrationPayment.ALL(WHR, OrderBy, OrderDir) + " OFFSET " + Offset + " ROWS FETCH NEXT " + PageSize.ToString(CultureInfo.InvariantCulture) + " ROWS ONLY"));
 
             return DTO.BirthRegistrationPayment(x);
         }

@@ -34,7 +34,7 @@ namespace ErpWeb.Services.Models
         public async Task<List<CauseOfDeath>> GetCauseOfDeathPage(string On, string offset, int pageLimit, int Id, int Option)
         {
             int offsetRows = int.Parse(offset.Trim(), NumberStyles.Integer, CultureInfo.InvariantCulture);
-            return DTO.CauseOfDeath(await Utils.V(Models.CauseOfDeath.ALL(On, Id, Option) + $@" ORDER BY Id DESC OFFSET " + offsetRows.ToString(CultureInfo.InvariantCulture) + $@" ROWS FETCH NEXT " + pageLimit.ToString(CultureInfo.InvariantCulture)));
+            return DTO.CauseOfDeath(await Utils.V(Models.CauseOfDeath.ALL(On, Id, Option) + $@" ORDER BY Id DESC OFFSET " + offsetRows.ToString(CultureInfo.InvariantCulture) + $@" ROWS FETCH NEXT " + pageLimit.ToString(CultureInfo.InvariantCulture) + $@" ROWS ONLY"));
         }
 
         public async Task<List<CauseOfDeath>> GetCauseOfDeathWhere(string On, int Id, int Option, string condition)

@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CorporateIdentificationAttachment>> CorporateIdentificationAttachmentPager(string CorporateID, string SearchValue, int PageButtonCount, int StartRowIndex, int MaximumRows)
         {
-            return DTO.CorporateIdentificationAttachment(await Utils.V($"{Models.CorporateIdentificationAttachment.ALL(CorporateID, StartRowIndex, MaximumRows)} {SearchValue} FETCH NEXT {PageButtonCount.ToString(CultureInfo.InvariantCulture)}"));
+            return DTO.CorporateIdentificationAttachment(await Utils.V($"{Models.CorporateIdentificationAttachment.ALL(CorporateID, StartRowIndex, MaximumRows)} {SearchValue} FETCH NEXT {PageButtonCount.ToString(CultureInfo.InvariantCulture)} ROWS ONLY"));
         }
 
         public static async Task<List<CorporateIdentificationAttachment>> GetCorporateIdentificationAttachmentListByEntryIDandIsDeleted(string CorporateID, int StartRowIndex, int MaximumRows, string Value)

@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
         public async static Task<List<EmailTemplate>> EmailTemplateGet(string Keys, string sqlAftr, Int32 perPage, int FilterCode, int PageIndex)
         {
             SqlDataReader RD = await MyCode.Utils.V(ErpWeb.Services.Models.EmailTemplate.ALL(Keys, FilterCode, PageIndex) + " " + sqlAftr
-                + " FETCH NEXT " + perPage.ToString(CultureInfo.InvariantCulture)
+                + " FETCH NEXT " + perPage.ToString(CultureInfo.InvariantCulture) + " ROWS ONLY"
                 );
 
             return DTO.EmailTemplate(RD);

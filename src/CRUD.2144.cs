@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("Unable to parse StartRowIndex...");
             }
 
-            SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.VehicleAllocation.ALL(WhereCondition, SortBy, SortDirection) + " OFFSET " + startRow.ToString(CultureInfo.InvariantCulture) + " ROWS FETCH NEXT " + PageSize.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.VehicleAllocation.ALL(WhereCondition, SortBy, SortDirection) + " OFFSET " + startRow.ToString(CultureInfo.InvariantCulture) + " ROWS FETCH NEXT " + PageSize.ToString(CultureInfo.InvariantCulture) + " ROWS ONLY");
 
 
             return DTO.VehicleAllocation(reader);

@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
 			{
 				throw new Exception("ค่าของ SkipRecords ต้องเป็นตัวเลขจำนวนเต็มเท่านั้น โปรดเปลี่ยนค่า.");
 			}
-			return DTO.CourseScheduling(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.CourseScheduling.ALL(EntryID, RowsCount, NewSkipRecords) + " ORDER BY CreatedOn DESC OFFSET " + skip.ToString(CultureInfo.InvariantCulture) + " ROWS FETCH NEXT " + FetchRecords.ToString(CultureInfo.InvariantCulture)));
+			return DTO.CourseScheduling(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.CourseScheduling.ALL(EntryID, RowsCount, NewSkipRecords) + " ORDER BY CreatedOn DESC OFFSET " + skip.ToString(CultureInfo.InvariantCulture) + " ROWS FETCH NEXT " + FetchRecords.ToString(CultureInfo.InvariantCulture) + " ROWS ONLY"));
 		}
 
 		public static async Task<List<CourseScheduling>> ALLByCreatedBy(string UserID, int RowsCount, int NewSkipRecords, string OrderBy)

@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
                     + " and 1 = case when dbo.fnHasEntryAccessed(" + Utils.GetSessionValue(Sessions.UserEntryID, "") + ", '" + Utils.GetSessionValue(Sessions.SessionID, "") + "', 'SalesInvoice', EntryID, 'SELECT') = 1 then 1 else 0 end"
                    + Utils.valNull(search)
                     + " OFFSET " + ((pageNo - 1) * pageSize).ToString(System.Globalization.CultureInfo.InvariantCulture)
-                    + " ROWS FETCH NEXT " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                    + " ROWS FETCH NEXT " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + " ROWS ONLY";
         }
         public static string RowFirst(int id, string search = "")
         {

@@ -178,7 +178,7 @@ public partial class InvoiceRequestQuotes	// InvoiceRequestQuotes
 	#if REPEAT // built in InvoiceRequestQuotes.2.cs
 	public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 	{
-		return $@"SELECT * FROM {SysDataSP}.{ Utils.GetSessionValue(Sessions.UserEntryID, "1")}.{ Utils.GetSessionValue(Sessions.SessionID, "1")}.{Utils.valNull(search)}.tbInvoiceRequestQuotes ORDER BY EntryID DESC OFFSET {((pageNo - 1) * pageSize).ToString(CultureInfo.InvariantCulture)} ROWS FETCH NEXT {pageSize.ToString(CultureInfo.InvariantCulture)}";
+		return $@"SELECT * FROM {SysDataSP}.{ Utils.GetSessionValue(Sessions.UserEntryID, "1")}.{ Utils.GetSessionValue(Sessions.SessionID, "1")}.{Utils.valNull(search)}.tbInvoiceRequestQuotes ORDER BY EntryID DESC OFFSET {((pageNo - 1) * pageSize).ToString(CultureInfo.InvariantCulture)} ROWS FETCH NEXT {pageSize.ToString(CultureInfo.InvariantCulture)} ROWS ONLY";
 	}
 	public static string RowFirst(int id, string search = "")
 	{

@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "SELECT * FROM " + SysDataSP + " WHERE Try!=0 AND Try!=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") + " AND Try!=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1") + " AND Search=" + MyCode.Utils.valNull(search) + " OFFSET " + ((pageNo - 1) * pageSize).ToString(CultureInfo.InvariantCulture) + " ROWS FETCH NEXT " + pageSize.ToString(CultureInfo.InvariantCulture);
+            return "SELECT * FROM " + SysDataSP + " WHERE Try!=0 AND Try!=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") + " AND Try!=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1") + " AND Search=" + MyCode.Utils.valNull(search) + " OFFSET " + ((pageNo - 1) * pageSize).ToString(CultureInfo.InvariantCulture) + " ROWS FETCH NEXT " + pageSize.ToString(CultureInfo.InvariantCulture) + " ROWS ONLY";
         }
 
         public static string RowFirst(int id, string search = "")

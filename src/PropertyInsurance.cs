@@ -227,7 +227,7 @@ namespace ErpWeb.Services.Models
             U.GetSessionValue(Sessions.SessionID) + ", " +
             U.valNull(search) + ") " +
             "ORDER BY 1 OFFSET " + ((pageNo - 1) * pageSize).ToString(System.Globalization.CultureInfo.InvariantCulture) +
-            " ROWS FETCH NEXT " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            " ROWS FETCH NEXT " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + " ROWS ONLY";
         }
         public static string RowFirst(int id, string search = "")
         {
@@ -236,7 +236,7 @@ namespace ErpWeb.Services.Models
             U.GetSessionValue(Sessions.UserEntryID) + ", " +
             U.GetSessionValue(Sessions.SessionID) + ", " +
             U.valNull(search) +
-            ") ORDER BY 1 OFFSET 0 ROWS FETCH NEXT " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            ") ORDER BY 1 OFFSET 0 ROWS FETCH NEXT " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + " ROWS ONLY";
         }
         public static string RowLast(int id, string search = "")
         {
