@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<Approvals>> ApprovalsPos(string Filter, string SortOrder, int EntryID, int PageSize, int PageIndex)
         {
-            return DTO.Approvals(await Utils.V(Models.Approvals.ALL(Filter,PageSize,PageIndex)+" OFFSET (SELECT X.rn-1 FROM (SELECT EntryID,ROW_NUMBER() OVER (ORDER BY " + SortOrder + ") rn FROM Approvals WHERE IsDeleted=0) X WHERE X.EntryID=" + EntryID.ToString(CultureInfo.InvariantCulture)));
+            return DTO.Approvals(await Utils.V(Models.Approvals.ALL(Filter,PageSize,PageIndex)+" OFFSET (SELECT X.rn-1 FROM (SELECT EntryID,ROW_NUMBER() OVER (ORDER BY " + SortOrder + ") rn FROM Approvals WHERE IsDeleted=0) X WHERE X.EntryID=" + EntryID.ToString(CultureInfo.InvariantCulture) + ") ROWS FETCH NEXT " + PageSize.ToString(CultureInfo.InvariantCulture) + " ROWS ONLY"));
         }
         public static async Task<List<Approvals>> Approvals(int EntryID)
         {

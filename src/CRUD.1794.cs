@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
             if (!string.IsNullOrEmpty(orderBy) && !Regex.IsMatch(orderBy, @"^[\w\[\]\.\s,]*$")) { throw new Exception("Invalid sort order!"); }
             SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.InvestmentType.ALL(filter, pageIndex, pageSize) +
                                             " ORDER BY " + orderBy +
-                                            " OFFSET (" + sPageFrom.ToString(CultureInfo.InvariantCulture));
+                                            " OFFSET (" + sPageFrom.ToString(CultureInfo.InvariantCulture) + ") ROWS FETCH NEXT " + pageSize.ToString(CultureInfo.InvariantCulture) + " ROWS ONLY");
             return (DTO.InvestmentType(reader));
         }
         public static async Task<List<InvestmentType>> InvestmentType(string filter, int pageIndex, int pageSize, string clause)

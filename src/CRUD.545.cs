@@ -60,7 +60,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<AllatiaAccountCorporate>> ReadAllAllatiaAccountCorporate(int pageIndex)
         {
-            SqlDataReader dr = await Utils.V("SELECT *,TotalRecords = count(*) over() FROM AllatiaAccountCorporate ORDER BY EntryID ASC OFFSET (25 * " + pageIndex.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader dr = await Utils.V("SELECT *,TotalRecords = count(*) over() FROM AllatiaAccountCorporate ORDER BY EntryID ASC OFFSET (25 * " + pageIndex.ToString(CultureInfo.InvariantCulture) + ") ROWS FETCH NEXT 25 ROWS ONLY");
             return DTO.AllatiaAccountCorporate(dr);
         }
 
