@@ -23,5 +23,16 @@ namespace ErpWeb.Services.Tests {
 			Assert.Equal(second.EntryID, next.EntryID);
 			Assert.Equal(first.EntryID, Assert.Single(DTO.LeaveType(await Utils.V(LeaveType.RowPrevious(second.EntryID)))).EntryID);
 		}
+
+		// A row's parents are read through its navigation properties, each by its own key (GLTrans handed the chart's reader
+		// a bare GLChartID filter, which the reader runs as a whole statement).
+		[Fact]
+		public async Task ATransactionsDebitAndCreditAccountsAreReadThroughItsNavigationProperties() {
+			GLChart cash = Assert.Single(DTO.GLChart(await Utils.I("dbo.tbGLChart", "AccountCode, AccountName", "'1000', 'Cash'", "IsDeleted = 0", "AccountCode = '1000'")));
+			GLChart sales = Assert.Single(DTO.GLChart(await Utils.I("dbo.tbGLChart", "AccountCode, AccountName", "'4000', 'Sales'", "IsDeleted = 0", "AccountCode = '4000'")));
+			var trans = new GLTrans { AccountDebitFK = cash.EntryID, AccountCreditFK = sales.EntryID };
+			Assert.Equal("Cash", trans.GLChartAccountDebitFK.AccountName);
+			Assert.Equal("Sales", trans.GLChartAccountCreditFK.AccountName);
+		}
 	}
 }
