@@ -106,8 +106,8 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return this.SysDataSP +
-            " @pSessionID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-            ", @pUserentryid = " + Utils.GetSessionValue(Sessions.SessionID) +
+            " @pSessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
+            ", @pUserentryid = " + Utils.GetSessionValue(Sessions.UserEntryID) +
             (!EntryID_1.HasValue ? "" : ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true)) +
             (!EntryID_2.HasValue ? "" : ",@EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true)) +
             (!JobFK_1.HasValue ? "" : ",@JobFK_1 = " + Utils.valNull(JobFK_1.ToString(), true)) +

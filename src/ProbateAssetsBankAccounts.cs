@@ -127,27 +127,27 @@ namespace ErpWeb.Services.Models
 
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
-			return "execute " + ProbateAssetsBankAccounts.SysDataSP + " @SessionID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "', @UserID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "', @search = N" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @pageNo = '" + pageNo.ToString(CultureInfo.InvariantCulture) + "', @pageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
+			return "execute " + ProbateAssetsBankAccounts.SysDataSP + " @SessionID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "', @UserID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "', @search = N" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @pageNo = '" + pageNo.ToString(CultureInfo.InvariantCulture) + "', @pageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
 		}
 
 		public static string RowFirst(int id, string search = "")
 		{
-			return "execute " + ProbateAssetsBankAccounts.SysDataSP + " @SessionID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "', @UserID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "', @search = N" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @rowID = " + id.ToString(CultureInfo.InvariantCulture);
+			return "execute " + ProbateAssetsBankAccounts.SysDataSP + " @SessionID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "', @UserID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "', @search = N" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @rowID = " + id.ToString(CultureInfo.InvariantCulture);
 		}
 
 		public static string RowLast(int id, string search = "")
 		{
-			return "execute " + ProbateAssetsBankAccounts.SysDataSP + " @SessionID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "', @UserID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "', @search = N" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @rowID_Last = " + id.ToString(CultureInfo.InvariantCulture);
+			return "execute " + ProbateAssetsBankAccounts.SysDataSP + " @SessionID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "', @UserID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "', @search = N" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @rowID_Last = " + id.ToString(CultureInfo.InvariantCulture);
 		}
 
 		public static string RowPrevious(int id, string search = "")
 		{
-			return "execute " + ProbateAssetsBankAccounts.SysDataSP + " @SessionID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "', @UserID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "', @search = N" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @rowID_Previous = " + id.ToString(CultureInfo.InvariantCulture);
+			return "execute " + ProbateAssetsBankAccounts.SysDataSP + " @SessionID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "', @UserID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "', @search = N" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @rowID_Previous = " + id.ToString(CultureInfo.InvariantCulture);
 		}
 
 		public static string RowNext(int id, string search = "")
 		{
-			return "execute " + ProbateAssetsBankAccounts.SysDataSP + " @SessionID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "', @UserID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "', @search = N" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @rowID_Next = " + id.ToString(CultureInfo.InvariantCulture);
+			return "execute " + ProbateAssetsBankAccounts.SysDataSP + " @SessionID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "', @UserID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "', @search = N" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @rowID_Next = " + id.ToString(CultureInfo.InvariantCulture);
 		}
 		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
 		public DateTime BalanceDate { get { return _BalanceDate; } set { _BalanceDate = value; } }
@@ -185,7 +185,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in ProbateAssetsBankAccounts_Search.cs
 		public string Search()
 		{
-			return "execute " + this.SysDataSP + " @SessionID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "', @UserID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") +
+			return "execute " + this.SysDataSP + " @SessionID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "', @UserID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") +
 				((!this.EntryID_1.HasValue) ? "" : "& EntryID between " + ErpWeb.Services.MyCode.Utils.valNull(this.EntryID_1.ToString(), true)) +
 				((!this.EntryID_2.HasValue) ? "" : " and " + ErpWeb.Services.MyCode.Utils.valNull(this.EntryID_2.ToString(), true)) +
 				((!this.ProbateFK_1.HasValue) ? "" : " and ProbateFK between " + ErpWeb.Services.MyCode.Utils.valNull(this.ProbateFK_1.ToString(), true)) +

@@ -96,8 +96,8 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "EXEC " + SysDataSP +
-            " ,@SessionId=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-            " ,@UserId=" + Utils.GetSessionValue(Sessions.SessionID) +
+            " ,@SessionId=" + Utils.GetSessionValue(Sessions.SessionID) +
+            " ,@UserId=" + Utils.GetSessionValue(Sessions.UserEntryID) +
             "" + Utils.valNull(search) +
             "" + pageNo.ToString(CultureInfo.InvariantCulture) +
             "" + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -106,8 +106,8 @@ namespace ErpWeb.Services.Models
         public static string RowFirst(int id, string search = "")
         {
             return "EXEC " + SysDataSP +
-            " ,@SessionId=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-            " ,@UserId=" + Utils.GetSessionValue(Sessions.SessionID) +
+            " ,@SessionId=" + Utils.GetSessionValue(Sessions.SessionID) +
+            " ,@UserId=" + Utils.GetSessionValue(Sessions.UserEntryID) +
             "" + Utils.valNull(search) +
             "" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -115,8 +115,8 @@ namespace ErpWeb.Services.Models
         public static string RowLast(int id, string search = "")
         {
             return "EXEC " + SysDataSP +
-            " ,@SessionId=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-            " ,@UserId=" + Utils.GetSessionValue(Sessions.SessionID) +
+            " ,@SessionId=" + Utils.GetSessionValue(Sessions.SessionID) +
+            " ,@UserId=" + Utils.GetSessionValue(Sessions.UserEntryID) +
             "" + Utils.valNull(search) +
             "" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -124,8 +124,8 @@ namespace ErpWeb.Services.Models
         public static string RowPrevious(int id, string search = "")
         {
             return "EXEC " + SysDataSP +
-            " ,@SessionId=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-            " ,@UserId=" + Utils.GetSessionValue(Sessions.SessionID) +
+            " ,@SessionId=" + Utils.GetSessionValue(Sessions.SessionID) +
+            " ,@UserId=" + Utils.GetSessionValue(Sessions.UserEntryID) +
             "" + Utils.valNull(search) +
             "" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -133,8 +133,8 @@ namespace ErpWeb.Services.Models
         public static string RowNext(int id, string search = "")
         {
             return "EXEC " + SysDataSP +
-            " ,@SessionId=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-            " ,@UserId=" + Utils.GetSessionValue(Sessions.SessionID) +
+            " ,@SessionId=" + Utils.GetSessionValue(Sessions.SessionID) +
+            " ,@UserId=" + Utils.GetSessionValue(Sessions.UserEntryID) +
             "" + Utils.valNull(search) +
             "" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -170,8 +170,8 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return "EXEC " + SysDataSP +
-            " ,@SessionId=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-            " ,@UserId=" + Utils.GetSessionValue(Sessions.SessionID) +
+            " ,@SessionId=" + Utils.GetSessionValue(Sessions.SessionID) +
+            " ,@UserId=" + Utils.GetSessionValue(Sessions.UserEntryID) +
             (EntryID_1 == null ? "" : " ,@EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true)) +
             (EntryID_2 == null ? "" : " ,@EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true)) +
             (BuildingAttachmentTypeName_1 == null ? "" : " ,@BuildingAttachmentTypeName = " + Utils.valNull(BuildingAttachmentTypeName_1, false)) +

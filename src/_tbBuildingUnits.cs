@@ -111,8 +111,8 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "EXEC " + SysDataSP +
-            " ,@SessionId=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-            " ,@UserId=" + Utils.GetSessionValue(Sessions.SessionID) +
+            " ,@SessionId=" + Utils.GetSessionValue(Sessions.SessionID) +
+            " ,@UserId=" + Utils.GetSessionValue(Sessions.UserEntryID) +
             "" + Utils.valNull(search) +
             "" + pageNo.ToString(CultureInfo.InvariantCulture) +
             "" + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -121,8 +121,8 @@ namespace ErpWeb.Services.Models
         public static string RowFirst(int id, string search = "")
         {
             return "EXEC " + SysDataSP +
-            " ,@SessionId=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-            " ,@UserId=" + Utils.GetSessionValue(Sessions.SessionID) +
+            " ,@SessionId=" + Utils.GetSessionValue(Sessions.SessionID) +
+            " ,@UserId=" + Utils.GetSessionValue(Sessions.UserEntryID) +
             "" + Utils.valNull(search) +
             "" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -130,8 +130,8 @@ namespace ErpWeb.Services.Models
         public static string RowLast(int id, string search = "")
         {
             return "EXEC " + SysDataSP +
-            " ,@SessionId=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-            " ,@UserId=" + Utils.GetSessionValue(Sessions.SessionID) +
+            " ,@SessionId=" + Utils.GetSessionValue(Sessions.SessionID) +
+            " ,@UserId=" + Utils.GetSessionValue(Sessions.UserEntryID) +
             "" + Utils.valNull(search) +
             "" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -139,8 +139,8 @@ namespace ErpWeb.Services.Models
         public static string RowPrevious(int id, string search = "")
         {
             return "EXEC " + SysDataSP +
-            " ,@SessionId=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-            " ,@UserId=" + Utils.GetSessionValue(Sessions.SessionID) +
+            " ,@SessionId=" + Utils.GetSessionValue(Sessions.SessionID) +
+            " ,@UserId=" + Utils.GetSessionValue(Sessions.UserEntryID) +
             "" + Utils.valNull(search) +
             "" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -148,8 +148,8 @@ namespace ErpWeb.Services.Models
         public static string RowNext(int id, string search = "")
         {
             return "EXEC " + SysDataSP +
-            " ,@SessionId=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-            " ,@UserId=" + Utils.GetSessionValue(Sessions.SessionID) +
+            " ,@SessionId=" + Utils.GetSessionValue(Sessions.SessionID) +
+            " ,@UserId=" + Utils.GetSessionValue(Sessions.UserEntryID) +
             "" + Utils.valNull(search) +
             "" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -185,8 +185,8 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return "EXEC " + SysDataSP +
-            " ,@SessionId=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-            " ,@UserId=" + Utils.GetSessionValue(Sessions.SessionID) +
+            " ,@SessionId=" + Utils.GetSessionValue(Sessions.SessionID) +
+            " ,@UserId=" + Utils.GetSessionValue(Sessions.UserEntryID) +
             (EntryID_1 == null ? "" : " ,@EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true)) +
             (EntryID_2 == null ? "" : " ,@EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true)) +
             (BuildingFK_1 == null ? "" : " ,@BuildingFK_1 = " + Utils.valNull(BuildingFK_1.ToString(), true)) +
