@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models
 
         public string ToStringUrl()
         {
-            return this.ToStringUrlParameters().Replace(@"?", "").Replace(@"", "").Replace(@"&", "");
+            return this.ToStringUrlParameters().Replace(@"?", "").Replace(@"&", "");
         }
 
         public async virtual System.Threading.Tasks.Task<ICollection<BillService>> BillServiceBillProviderFKs(string sqlFilter = "")

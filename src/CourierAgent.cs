@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in CourierAgent.2.cs
         public string ToStringUrl()
         {
-            return ToStringUrlParameters().Replace("&", "").Replace(@"", "").Replace(@"=", "");
+            return ToStringUrlParameters().Replace("&", "").Replace(@"=", "");
         }
         #endif
 

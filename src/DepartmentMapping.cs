@@ -92,7 +92,7 @@ namespace ErpWeb.Services.Models
         }
         public String ToStringUrl()
         {
-            return ToStringUrlParameters().RemoveParameterInitilization().Replace("" + "", "").RemoveParameterSeperator();
+            return ToStringUrlParameters().RemoveParameterInitilization().RemoveParameterSeperator();
         }
         #endif
 

@@ -70,7 +70,6 @@ namespace ErpWeb.Services.Models
         {
             return ToStringUrlParameters(withParents).Replace("?", "").Replace(@"=", ":").Replace(@"&", ",").Replace(@"'", @"""")
             .Replace(@"Î", @"'")
-            .Replace(@"", "\n")
             ;
         }
 

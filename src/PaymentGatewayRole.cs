@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
         }
         
         public String ToStringUrl()
-        { return this.ToStringUrlParameters(false).Replace(@"&", "").Replace(@"", "").Replace(@"&", ""); }
+        { return this.ToStringUrlParameters(false).Replace(@"&", "").Replace(@"&", ""); }
         
         private PaymentGateway _PaymentGatewayPaymentGatewayFK;
         

@@ -149,7 +149,6 @@ namespace ErpWeb.Services.Models
         {
             return ToStringUrlParameters(false)
                     .Replace("&", "")
-                    .Replace("" , "")
                     .Replace("=","")
                 ;
         }

@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
         }
         public string ToStringUrl()
         {
-            return ToStringUrlParameters().Replace("?ParentRow", "").Replace(@"", "").Replace(", ", "");
+            return ToStringUrlParameters().Replace("?ParentRow", "").Replace(", ", "");
         }
         //
         // Foreign key Parents

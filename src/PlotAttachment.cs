@@ -53,10 +53,7 @@ namespace ErpWeb.Services.Models
         #endif
 
         #if REPEAT // built in PlotAttachment.2.cs
-        public string ToStringUrl() => ToStringUrlParameters()
-                .Replace(@"", "")
-                .Replace(@"", "")
-                .Replace(@"", "");
+        public string ToStringUrl() => ToStringUrlParameters();
         [ForeignKey("PlotFK")]
         [InverseProperty("PlotAttachmentPlotFKs")]
         public virtual Plot PlotPlotFK => PlotFK < 1 ? null : _plot ?? (_plot = DTO.Plot_X("EntryID=" + PlotFK.ToString())[0]);

@@ -38,10 +38,7 @@ namespace ErpWeb.Services.Models
                 + "IsDeleted=" + IsDeleted.ToString() + @""
                 + "SysRowVersion=" + SysRowVersion.ToString() + @"" + "";
 
-        public string ToStringUrl() => ToStringUrlParameters()
-                .Replace(@"", "")
-                .Replace(@"", "")
-                .Replace(@"", "");
+        public string ToStringUrl() => ToStringUrlParameters();
 
         public virtual async Task<ICollection<PlotAttachment>> PlotAttachmentAttachmentTypes(string sqlFilter = "")
         => DTO.PlotAttachment_X("AttachmentType=" + EntryID + sqlFilter);

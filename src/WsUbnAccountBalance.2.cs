@@ -230,7 +230,6 @@ public partial class WsUbnAccountBalance
   public string ToStringUrl()
     {
     return ToStringUrlParameters().Replace(Constants.ParametersDelimiter + @"", @"")
-      .Replace(string.Empty, "")
       .Replace(Constants.ParametersDelimiter, "");
     }
   #endif

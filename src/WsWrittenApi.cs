@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
         }
         
         public String ToStringUrl()
-        { return this.ToStringUrlParameters(false).Replace(@"&", "").Replace(@"", "").Replace(@"&", ""); }
+        { return this.ToStringUrlParameters(false).Replace(@"&", "").Replace(@"&", ""); }
         
         #region Procedures
         
