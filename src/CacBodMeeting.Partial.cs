@@ -32,9 +32,9 @@ namespace ErpWeb.Services.Models
 		public string ToStringJson(bool withParents = true)
 		{
 			// The order of replacements matters. "&" first becomes " | " and then "===", so fields
-			// end up split by "===". Backslashes are doubled last, so the backslash added before
-			// each apostrophe is doubled as well: "it's" becomes "it\\'s".
-			return ToStringUrlParameters(withParents).Replace("?", "").Replace("&", " | ").Replace("'", @"\'").Replace(" | ", "===").Replace(@"\", @"\\");
+			// end up split by "===". Backslashes are doubled before each apostrophe gets its
+			// backslash, so only the text's own backslashes are doubled: "it's" becomes "it\'s".
+			return ToStringUrlParameters(withParents).Replace("?", "").Replace("&", " | ").Replace(@"\", @"\\").Replace("'", @"\'").Replace(" | ", "===");
 		}
 		//# To string url parameters
 		public string ToStringUrlParameters(bool withParents = false)

@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
         }
         public string ToStringJson(bool withParents = true)
         {
-            return this.ToStringUrlParameters(withParents : withParents).Replace("?", "").Replace("&", "").Replace("\"", "\\\"").Replace("\\", "\\\\").Replace("\r\n", "\\r\\n");
+            return this.ToStringUrlParameters(withParents : withParents).Replace("?", "").Replace("&", "").Replace("\\", "\\\\").Replace("\"", "\\\"").Replace("\r\n", "\\r\\n");
         }
         public string ToStringUrlParameters(bool withParents = false)
         {

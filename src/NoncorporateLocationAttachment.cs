@@ -114,13 +114,13 @@ namespace ErpWeb.Services.Models
         public override string ToString()
         {
 
-            return ToStringUrlParameters().Replace(@"""", @"\""").Replace(@"\", @"\\").Replace(@"?ID=", @"");
+            return ToStringUrlParameters().Replace(@"\", @"\\").Replace(@"""", @"\""").Replace(@"?ID=", @"");
         }
 
         public string ToStringJson(bool withParents = true)
         {
 
-            return ToStringUrlParameters(withParents).Replace(@"""", @"\""").Replace(@"\", @"\\").Replace(@"?ID=", "\"" + @":{").Replace(@"&", @",\""").Replace(@"=", @"\"":");
+            return ToStringUrlParameters(withParents).Replace(@"\", @"\\").Replace(@"""", @"\""").Replace(@"?ID=", "\"" + @":{").Replace(@"&", @",\""").Replace(@"=", @"\"":");
         }
 
         public string ToStringUrlParameters(bool withParents = false)

@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in PlotEncumberance.cs
 		public string ToStringJson(bool withParents = true)
 		{
-			return this.ToStringUrlParameters(withParents).Replace("{", "{{").Replace("}", "}}").Replace("'Null'", "Null").Replace("\"", @"\""").Replace(@"\", @"\\");
+			return this.ToStringUrlParameters(withParents).Replace("{", "{{").Replace("}", "}}").Replace("'Null'", "Null").Replace(@"\", @"\\").Replace("\"", @"\""");
 		}
 		#endif
 

@@ -123,8 +123,8 @@ namespace ErpWeb.Services.Models
         {
             return ToStringUrlParameters(withParents)
                 .Replace("{", "[").Replace("}", "]")
-                .Replace("\"", "\\\"")
                 .Replace(@"\", @"\\")
+                .Replace("\"", "\\\"")
                 .Replace("\r", string.Empty);
         }
         #if REPEAT // built in StaffActivityReport.cs

@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
 
     public string ToStringJson(bool withParents = true)
     {
-      return this.ToStringUrlParameters(withParents:withParents).Replace("{","").Replace("}","").Replace(@"""",@"\""").Replace(@"\",@"\\").Replace("\r","");
+      return this.ToStringUrlParameters(withParents:withParents).Replace("{","").Replace("}","").Replace(@"\",@"\\").Replace(@"""",@"\""").Replace("\r","");
     }
 
     /// <summary>

@@ -41,8 +41,8 @@ namespace ErpWeb.Services.Models
     {
       return 
         this.ToStringUrlParameters(withParents).Replace("&amp;", "&").Replace("&lt;", "<")
-        .Replace("\"", "\\\"")
         .Replace(@"\", @"\\")
+        .Replace("\"", "\\\"")
         .Replace("\t", "\\t");
     }    
     public string ToStringUrlParameters(bool withParents = false)
