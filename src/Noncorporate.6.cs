@@ -13,9 +13,9 @@ namespace ErpWeb.Services.Models
     {
         public async Task<ICollection<CustomerPhone>> CustomerPhone(string select)
         {
-            if (select.Trim() != "" && !select.Trim().ToLower().StartsWith("where"))
+            if (select.Trim() != "")
             {
-                select = "Where " + select;
+                select = " And " + (select.Trim().ToLower().StartsWith("where") ? select.Trim().Substring(5) : select);
             }
 
             var result = await DTO.CustomerPhone("where [Noncorporate]." +
@@ -85,11 +85,11 @@ namespace ErpWeb.Services.Models
 
         {
 
-            if (select.Trim() != "" && !select.Trim().ToLower().StartsWith("where"))
+            if (select.Trim() != "")
 
             {
 
-                select = "Where " + select;
+                select = " And " + (select.Trim().ToLower().StartsWith("where") ? select.Trim().Substring(5) : select);
 
             }
             
@@ -104,9 +104,9 @@ namespace ErpWeb.Services.Models
 
         public async Task<ICollection<EmergencyReport>> EmergencyReport(string select)
         {
-            if (select.Trim() != "" && !select.Trim().ToLower().StartsWith("where"))
+            if (select.Trim() != "")
             {
-                select = "Where " + select;
+                select = " And " + (select.Trim().ToLower().StartsWith("where") ? select.Trim().Substring(5) : select);
             }
 
 
@@ -129,11 +129,11 @@ namespace ErpWeb.Services.Models
 
         {
 
-            if (select.Trim() != "" && !select.Trim().ToLower().StartsWith("where"))
+            if (select.Trim() != "")
 
             {
 
-                select = "Where " + select;
+                select = " And " + (select.Trim().ToLower().StartsWith("where") ? select.Trim().Substring(5) : select);
 
             }
 
@@ -184,11 +184,11 @@ namespace ErpWeb.Services.Models
 
         {
 
-            if (select.Trim() != "" && !select.Trim().ToLower().StartsWith("where"))
+            if (select.Trim() != "")
 
             {
 
-                select = "Where " + select;
+                select = " And " + (select.Trim().ToLower().StartsWith("where") ? select.Trim().Substring(5) : select);
 
             }
 

@@ -103,358 +103,358 @@ public partial class PostingChart {
 
 
     public virtual async Task<ICollection<BankDeposit>> BankDepositPostingChartFKs(string sqlFilter = "") {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
-                sqlFilter = @" WHERE " + sqlFilter;
+            if (sqlFilter.Trim() != "")
+                sqlFilter = @" AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
             return await DTO.BankDeposit($@" WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
         }
     public virtual async Task<ICollection<BankDepositBeneficiaries>> BankDepositBeneficiariesPostingChartFKs(string sqlFilter = "") {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
-                sqlFilter = @" WHERE " + sqlFilter;
+            if (sqlFilter.Trim() != "")
+                sqlFilter = @" AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
             return await DTO.BankDepositBeneficiaries($@" WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
         }
     public virtual async Task<ICollection<BankPayment>> BankPaymentPostingChartFKs(string sqlFilter = "") {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
-                sqlFilter = @" WHERE " + sqlFilter;
+            if (sqlFilter.Trim() != "")
+                sqlFilter = @" AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
             return await DTO.BankPayment($@" WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
         }
     public virtual async Task<ICollection<BankTransaction>> BankTransactionPostingChartFKs(string sqlFilter = "") {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
-                sqlFilter = @" WHERE " + sqlFilter;
+            if (sqlFilter.Trim() != "")
+                sqlFilter = @" AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
             return await DTO.BankTransaction($@" WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
         }
     public virtual async Task<ICollection<BankTransactionBeneficiaries>> BankTransactionBeneficiariesPostingChartFKs(string sqlFilter = "") {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
-                sqlFilter = @" WHERE " + sqlFilter;
+            if (sqlFilter.Trim() != "")
+                sqlFilter = @" AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
             return await DTO.BankTransactionBeneficiaries($@" WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
         }
     public virtual async Task<ICollection<BankTransactionBeneficiary>> BankTransactionBeneficiaryPostingChartFKs(string sqlFilter = "") {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
-                sqlFilter = @" WHERE " + sqlFilter;
+            if (sqlFilter.Trim() != "")
+                sqlFilter = @" AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
             return await DTO.BankTransactionBeneficiary($@" WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
         }
     public virtual async Task<ICollection<BillDetails>> BillDetailsPostingChartFKs(string sqlFilter = "") {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
-                sqlFilter = @" WHERE " + sqlFilter;
+            if (sqlFilter.Trim() != "")
+                sqlFilter = @" AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
             return await DTO.BillDetails($@" WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
         }
     public virtual async Task<ICollection<BilledCacItem>> BilledCacItemPostingChartFKs(string sqlFilter = "") {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
-                sqlFilter = @" WHERE " + sqlFilter;
+            if (sqlFilter.Trim() != "")
+                sqlFilter = @" AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
             return await DTO.BilledCacItem($@" WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
         }
     public virtual async Task<ICollection<BilledCustomerItem>> BilledCustomerItemPostingChartFKs(string sqlFilter = "") {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
-                sqlFilter = @" WHERE " + sqlFilter;
+            if (sqlFilter.Trim() != "")
+                sqlFilter = @" AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
             return await DTO.BilledCustomerItem($@" WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
         }
     public virtual async Task<ICollection<BilledCustomerItemSchedule>> BilledCustomerItemSchedulePostingChartFKs(string sqlFilter = "") {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
-                sqlFilter = @" WHERE " + sqlFilter;
+            if (sqlFilter.Trim() != "")
+                sqlFilter = @" AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
             return await DTO.BilledCustomerItemSchedule($@" WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
         }
     public virtual async Task<ICollection<BilledMeterItem>> BilledMeterItemPostingChartFKs(string sqlFilter = "") {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
-                sqlFilter = @" WHERE " + sqlFilter;
+            if (sqlFilter.Trim() != "")
+                sqlFilter = @" AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
             return await DTO.BilledMeterItem($@" WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
         }
     public virtual async Task<ICollection<BilledPropertyItem>> BilledPropertyItemPostingChartFKs(string sqlFilter = "") {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
-                sqlFilter = @" WHERE " + sqlFilter;
+            if (sqlFilter.Trim() != "")
+                sqlFilter = @" AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
             return await DTO.BilledPropertyItem($@" WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
         }
     public virtual async Task<ICollection<BilledPropertyItemSchedule>> BilledPropertyItemSchedulePostingChartFKs(string sqlFilter = "") {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
-                sqlFilter = @" WHERE " + sqlFilter;
+            if (sqlFilter.Trim() != "")
+                sqlFilter = @" AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
             return await DTO.BilledPropertyItemSchedule($@" WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
         }
     public virtual async Task<ICollection<BilledStockItem>> BilledStockItemPostingChartFKs(string sqlFilter = "") {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
-                sqlFilter = @" WHERE " + sqlFilter;
+            if (sqlFilter.Trim() != "")
+                sqlFilter = @" AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
             return await DTO.BilledStockItem($@" WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
         }
     public virtual async Task<ICollection<BilledVehicleItem>> BilledVehicleItemPostingChartFKs(string sqlFilter = "") {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
-                sqlFilter = @" WHERE " + sqlFilter;
+            if (sqlFilter.Trim() != "")
+                sqlFilter = @" AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
             return await DTO.BilledVehicleItem($@" WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
         }
     public virtual async Task<ICollection<BilledVehicleItemSchedule>> BilledVehicleItemSchedulePostingChartFKs(string sqlFilter = "") {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
-                sqlFilter = @" WHERE " + sqlFilter;
+            if (sqlFilter.Trim() != "")
+                sqlFilter = @" AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
             return await DTO.BilledVehicleItemSchedule($@" WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
         }
     public virtual async Task<ICollection<BillItem>> BillItemPostingChartFKs(string sqlFilter = "") {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
-                sqlFilter = @" WHERE " + sqlFilter;
+            if (sqlFilter.Trim() != "")
+                sqlFilter = @" AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
             return await DTO.BillItem($@" WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
         }
     public virtual async Task<ICollection<BillItem>> BillItemPostingChartDiscountFKs(string sqlFilter = "") {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
-                sqlFilter = @" WHERE " + sqlFilter;
+            if (sqlFilter.Trim() != "")
+                sqlFilter = @" AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
             return await DTO.BillItem($@" WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
         }
     public virtual async Task<ICollection<BillItem>> BillItemPostingChartPenaltyFKs(string sqlFilter = "") {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
-                sqlFilter = @" WHERE " + sqlFilter;
+            if (sqlFilter.Trim() != "")
+                sqlFilter = @" AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
             return await DTO.BillItem($@" WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
         }
     public virtual async Task<ICollection<BillItemDiscount>> BillItemDiscountPostingChartFKs(string sqlFilter = "") {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
-                sqlFilter = @" WHERE " + sqlFilter;
+            if (sqlFilter.Trim() != "")
+                sqlFilter = @" AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
             return await DTO.BillItemDiscount($@" WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
         }
     public virtual async Task<ICollection<BillItemTax>> BillItemTaxPostingChartFKs(string sqlFilter = "") {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
-                sqlFilter = @" WHERE " + sqlFilter;
+            if (sqlFilter.Trim() != "")
+                sqlFilter = @" AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
             return await DTO.BillItemTax($@" WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
         }
     public virtual async Task<ICollection<CourtFilingType>> CourtFilingTypePostingChartFKs(string sqlFilter = "") {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
-                sqlFilter = @" WHERE " + sqlFilter;
+            if (sqlFilter.Trim() != "")
+                sqlFilter = @" AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
             return await DTO.CourtFilingType($@" WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
         }
     public virtual async Task<ICollection<CreditNotesTransaction>> CreditNotesTransactionPostingChartFKs(string sqlFilter = "") {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
-                sqlFilter = @" WHERE " + sqlFilter;
+            if (sqlFilter.Trim() != "")
+                sqlFilter = @" AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
             return await DTO.CreditNotesTransaction($@" WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
         }
     public virtual async Task<ICollection<CustomerBankAccount>> CustomerBankAccountPostingChartFKs(string sqlFilter = "") {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
-                sqlFilter = @" WHERE " + sqlFilter;
+            if (sqlFilter.Trim() != "")
+                sqlFilter = @" AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
             return await DTO.CustomerBankAccount($@" WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
         }
     public virtual async Task<ICollection<FADisposals>> FADisposalsPostingChartProceedFKs(string sqlFilter = "") {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
-                sqlFilter = @" WHERE " + sqlFilter;
+            if (sqlFilter.Trim() != "")
+                sqlFilter = @" AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
             return await DTO.FADisposals($@" WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
         }
     public virtual async Task<ICollection<FADisposals>> FADisposalsPostingChartDepnCostFKs(string sqlFilter = "") {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
-                sqlFilter = @" WHERE " + sqlFilter;
+            if (sqlFilter.Trim() != "")
+                sqlFilter = @" AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
             return await DTO.FADisposals($@" WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
         }
     public virtual async Task<ICollection<FuelVoucherAllocation>> FuelVoucherAllocationPostingChartFKs(string sqlFilter = "") {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
-                sqlFilter = @" WHERE " + sqlFilter;
+            if (sqlFilter.Trim() != "")
+                sqlFilter = @" AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
             return await DTO.FuelVoucherAllocation($@" WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
         }
     public virtual async Task<ICollection<GoodsIssuance>> GoodsIssuancePostingChartCostFKs(string sqlFilter = "") {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
-                sqlFilter = @" WHERE " + sqlFilter;
+            if (sqlFilter.Trim() != "")
+                sqlFilter = @" AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
             return await DTO.GoodsIssuance($@" WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
         }
     public virtual async Task<ICollection<GoodsIssuance>> GoodsIssuancePostingChartMarkupFKs(string sqlFilter = "") {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
-                sqlFilter = @" WHERE " + sqlFilter;
+            if (sqlFilter.Trim() != "")
+                sqlFilter = @" AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
             return await DTO.GoodsIssuance($@" WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
         }
     public virtual async Task<ICollection<GoodsIssuance>> GoodsIssuancePostingChartDiscountFKs(string sqlFilter = "") {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
-                sqlFilter = @" WHERE " + sqlFilter;
+            if (sqlFilter.Trim() != "")
+                sqlFilter = @" AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
             return await DTO.GoodsIssuance($@" WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
         }
     public virtual async Task<ICollection<GoodsReceivedNotes>> GoodsReceivedNotesPostingChartCostFKs(string sqlFilter = "") {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
-                sqlFilter = @" WHERE " + sqlFilter;
+            if (sqlFilter.Trim() != "")
+                sqlFilter = @" AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
             return await DTO.GoodsReceivedNotes($@" WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
         }
     public virtual async Task<ICollection<GoodsReceivedNotes>> GoodsReceivedNotesPostingChartDepnFKs(string sqlFilter = "") {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
-                sqlFilter = @" WHERE " + sqlFilter;
+            if (sqlFilter.Trim() != "")
+                sqlFilter = @" AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
             return await DTO.GoodsReceivedNotes($@" WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
         }
     public virtual async Task<ICollection<InspectionTypeFees>> InspectionTypeFeesPostingChartFKs(string sqlFilter = "") {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
-                sqlFilter = @" WHERE " + sqlFilter;
+            if (sqlFilter.Trim() != "")
+                sqlFilter = @" AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
             return await DTO.InspectionTypeFees($@" WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
         }
     public virtual async Task<ICollection<Investment>> InvestmentInvestmentPrincipalPostingFKs(string sqlFilter = "") {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
-                sqlFilter = @" WHERE " + sqlFilter;
+            if (sqlFilter.Trim() != "")
+                sqlFilter = @" AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
             return await DTO.Investment($@" WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
         }
     public virtual async Task<ICollection<Investment>> InvestmentInvestmentRepaymentPostingFKs(string sqlFilter = "") {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
-                sqlFilter = @" WHERE " + sqlFilter;
+            if (sqlFilter.Trim() != "")
+                sqlFilter = @" AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
             return await DTO.Investment($@" WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
         }
     public virtual async Task<ICollection<Investment>> InvestmentInvestmentReturnsPostingFKs(string sqlFilter = "") {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
-                sqlFilter = @" WHERE " + sqlFilter;
+            if (sqlFilter.Trim() != "")
+                sqlFilter = @" AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
             return await DTO.Investment($@" WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
         }
     public virtual async Task<ICollection<InvestmentReturns>> InvestmentReturnsPostingChartFKs(string sqlFilter = "") {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
-                sqlFilter = @" WHERE " + sqlFilter;
+            if (sqlFilter.Trim() != "")
+                sqlFilter = @" AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
             return await DTO.InvestmentReturns($@" WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
         }
     public virtual async Task<ICollection<Invoice>> InvoicePostingChartFKs(string sqlFilter = "") {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
-                sqlFilter = @" WHERE " + sqlFilter;
+            if (sqlFilter.Trim() != "")
+                sqlFilter = @" AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
             return await DTO.Invoice($@" WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
         }
     public virtual async Task<ICollection<InvoiceAdvancePayment>> InvoiceAdvancePaymentPostingChartFKs(string sqlFilter = "") {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
-                sqlFilter = @" WHERE " + sqlFilter;
+            if (sqlFilter.Trim() != "")
+                sqlFilter = @" AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
             return await DTO.InvoiceAdvancePayment($@" WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
         }
     public virtual async Task<ICollection<InvoiceDetails>> InvoiceDetailsPostingChartFKs(string sqlFilter = "") {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
-                sqlFilter = @" WHERE " + sqlFilter;
+            if (sqlFilter.Trim() != "")
+                sqlFilter = @" AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
             return await DTO.InvoiceDetails($@" WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
         }
     public virtual async Task<ICollection<InvoiceDiscount>> InvoiceDiscountPostingChartFKs(string sqlFilter = "") {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
-                sqlFilter = @" WHERE " + sqlFilter;
+            if (sqlFilter.Trim() != "")
+                sqlFilter = @" AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
             return await DTO.InvoiceDiscount($@" WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
         }
     public virtual async Task<ICollection<InvoiceItem>> InvoiceItemPostingChartFKs(string sqlFilter = "") {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
-                sqlFilter = @" WHERE " + sqlFilter;
+            if (sqlFilter.Trim() != "")
+                sqlFilter = @" AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
             return await DTO.InvoiceItem($@" WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
         }
     public virtual async Task<ICollection<InvoiceItemCategory>> InvoiceItemCategoryPostingChartFKs(string sqlFilter = "") {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
-                sqlFilter = @" WHERE " + sqlFilter;
+            if (sqlFilter.Trim() != "")
+                sqlFilter = @" AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
             return await DTO.InvoiceItemCategory($@" WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
         }
     public virtual async Task<ICollection<InvoicePayment>> InvoicePaymentPostingChartFKs(string sqlFilter = "") {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
-                sqlFilter = @" WHERE " + sqlFilter;
+            if (sqlFilter.Trim() != "")
+                sqlFilter = @" AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
             return await DTO.InvoicePayment($@" WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
         }
     public virtual async Task<ICollection<LandFeeDetails>> LandFeeDetailsPostingChartFKs(string sqlFilter = "") {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
-                sqlFilter = @" WHERE " + sqlFilter;
+            if (sqlFilter.Trim() != "")
+                sqlFilter = @" AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
             return await DTO.LandFeeDetails($@" WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
         }
     public virtual async Task<ICollection<LicensedActivityRate>> LicensedActivityRatePostingChartFKs(string sqlFilter = "") {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
-                sqlFilter = @" WHERE " + sqlFilter;
+            if (sqlFilter.Trim() != "")
+                sqlFilter = @" AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
             return await DTO.LicensedActivityRate($@" WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
         }
     public virtual async Task<ICollection<Loan>> LoanLoanPrincipalPostingFKs(string sqlFilter = "") {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
-                sqlFilter = @" WHERE " + sqlFilter;
+            if (sqlFilter.Trim() != "")
+                sqlFilter = @" AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
             return await DTO.Loan($@" WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
         }
     public virtual async Task<ICollection<Loan>> LoanLoanRepaymentPostingFKs(string sqlFilter = "") {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
-                sqlFilter = @" WHERE " + sqlFilter;
+            if (sqlFilter.Trim() != "")
+                sqlFilter = @" AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
             return await DTO.Loan($@" WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
         }
     public virtual async Task<ICollection<Loan>> LoanLoanInterestPostingFKs(string sqlFilter = "") {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
-                sqlFilter = @" WHERE " + sqlFilter;
+            if (sqlFilter.Trim() != "")
+                sqlFilter = @" AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
             return await DTO.Loan($@" WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
         }
     public virtual async Task<ICollection<LoanRepaymentSchedule>> LoanRepaymentSchedulePostingChartFKs(string sqlFilter = "") {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
-                sqlFilter = @" WHERE " + sqlFilter;
+            if (sqlFilter.Trim() != "")
+                sqlFilter = @" AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
             return await DTO.LoanRepaymentSchedule($@" WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
         }
     public virtual async Task<ICollection<NuisanceType>> NuisanceTypePostingChartFKs(string sqlFilter = "") {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
-                sqlFilter = @" WHERE " + sqlFilter;
+            if (sqlFilter.Trim() != "")
+                sqlFilter = @" AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
             return await DTO.NuisanceType($@" WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
         }
     public virtual async Task<ICollection<PayGradeEntitlementUtilised>> PayGradeEntitlementUtilisedPostingChartFKs(string sqlFilter = "") {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
-                sqlFilter = @" WHERE " + sqlFilter;
+            if (sqlFilter.Trim() != "")
+                sqlFilter = @" AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
             return await DTO.PayGradeEntitlementUtilised($@" WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
         }
     public virtual async Task<ICollection<PayHistory>> PayHistoryPostingChartFKs(string sqlFilter = "") {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
-                sqlFilter = @" WHERE " + sqlFilter;
+            if (sqlFilter.Trim() != "")
+                sqlFilter = @" AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
             return await DTO.PayHistory($@" WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
         }
     public virtual async Task<ICollection<PayItem>> PayItemPostingChartFKs(string sqlFilter = "") {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
-                sqlFilter = @" WHERE " + sqlFilter;
+            if (sqlFilter.Trim() != "")
+                sqlFilter = @" AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
             return await DTO.PayItem($@" WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
         }
     public virtual async Task<ICollection<PayItemSchedule>> PayItemSchedulePostingChartFKs(string sqlFilter = "") {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
-                sqlFilter = @" WHERE " + sqlFilter;
+            if (sqlFilter.Trim() != "")
+                sqlFilter = @" AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
             return await DTO.PayItemSchedule($@" WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
         }
     public virtual async Task<ICollection<PhysicalVerification>> PhysicalVerificationPostingChartDifferenceFKs(string sqlFilter = "") {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
-                sqlFilter = @" WHERE " + sqlFilter;
+            if (sqlFilter.Trim() != "")
+                sqlFilter = @" AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
             return await DTO.PhysicalVerification($@" WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
         }
     public virtual async Task<ICollection<PrepaidParking>> PrepaidParkingPostingChartFaceValueFKs(string sqlFilter = "") {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
-                sqlFilter = @" WHERE " + sqlFilter;
+            if (sqlFilter.Trim() != "")
+                sqlFilter = @" AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
             return await DTO.PrepaidParking($@" WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
         }
     public virtual async Task<ICollection<PrepaidParking>> PrepaidParkingPostingChartDiscountedValueFKs(string sqlFilter = "") {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
-                sqlFilter = @" WHERE " + sqlFilter;
+            if (sqlFilter.Trim() != "")
+                sqlFilter = @" AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
             return await DTO.PrepaidParking($@" WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
         }
     public virtual async Task<ICollection<ScheduledPayments>> ScheduledPaymentsPostingChartFKs(string sqlFilter = "") {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
-                sqlFilter = @" WHERE " + sqlFilter;
+            if (sqlFilter.Trim() != "")
+                sqlFilter = @" AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
             return await DTO.ScheduledPayments($@" WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
         }
     public virtual async Task<ICollection<StaffLoanDetail>> StaffLoanDetailPostingChartPrincipalFKs(string sqlFilter = "") {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
-                sqlFilter = @" WHERE " + sqlFilter;
+            if (sqlFilter.Trim() != "")
+                sqlFilter = @" AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
             return await DTO.StaffLoanDetail($@" WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
         }
     public virtual async Task<ICollection<StaffLoanDetail>> StaffLoanDetailPostingChartInterestFKs(string sqlFilter = "") {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
-                sqlFilter = @" WHERE " + sqlFilter;
+            if (sqlFilter.Trim() != "")
+                sqlFilter = @" AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
             return await DTO.StaffLoanDetail($@" WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
         }
     public virtual async Task<ICollection<StaffLoanRepmt>> StaffLoanRepmtPostingChartPrincipalFKs(string sqlFilter = "") {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
-                sqlFilter = @" WHERE " + sqlFilter;
+            if (sqlFilter.Trim() != "")
+                sqlFilter = @" AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
             return await DTO.StaffLoanRepmt($@" WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
         }
     public virtual async Task<ICollection<StaffLoanRepmt>> StaffLoanRepmtPostingChartInterestFKs(string sqlFilter = "") {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
-                sqlFilter = @" WHERE " + sqlFilter;
+            if (sqlFilter.Trim() != "")
+                sqlFilter = @" AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
             return await DTO.StaffLoanRepmt($@" WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
         }
     public virtual async Task<ICollection<StampDutyPayments>> StampDutyPaymentsPostingChartFKs(string sqlFilter = "") {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
-                sqlFilter = @" WHERE " + sqlFilter;
+            if (sqlFilter.Trim() != "")
+                sqlFilter = @" AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
             return await DTO.StampDutyPayments($@" WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
         }
     public virtual async Task<ICollection<SubscriptionPricing>> SubscriptionPricingPostingChartFKs(string sqlFilter = "") {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
-                sqlFilter = @" WHERE " + sqlFilter;
+            if (sqlFilter.Trim() != "")
+                sqlFilter = @" AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
             return await DTO.SubscriptionPricing($@" WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
         }
     public virtual async Task<ICollection<VehicleInspectionFrequency>> VehicleInspectionFrequencyPostingChartFKs(string sqlFilter = "") {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
-                sqlFilter = @" WHERE " + sqlFilter;
+            if (sqlFilter.Trim() != "")
+                sqlFilter = @" AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
             return await DTO.VehicleInspectionFrequency($@" WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
         }
     public virtual async Task<ICollection<VehicleLicenseFee>> VehicleLicenseFeePostingChartFKs(string sqlFilter = "") {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
-                sqlFilter = @" WHERE " + sqlFilter;
+            if (sqlFilter.Trim() != "")
+                sqlFilter = @" AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
             return await DTO.VehicleLicenseFee($@" WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
         }
     public virtual async Task<ICollection<VehicleParkingRate>> VehicleParkingRatePostingChartFKs(string sqlFilter = "") {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
-                sqlFilter = @" WHERE " + sqlFilter;
+            if (sqlFilter.Trim() != "")
+                sqlFilter = @" AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
             return await DTO.VehicleParkingRate($@" WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
         }
     public virtual async Task<ICollection<VehicleRoadWorthinessFee>> VehicleRoadWorthinessFeePostingChartFKs(string sqlFilter = "") {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
-                sqlFilter = @" WHERE " + sqlFilter;
+            if (sqlFilter.Trim() != "")
+                sqlFilter = @" AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
             return await DTO.VehicleRoadWorthinessFee($@" WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
         }
     public virtual async Task<ICollection<VerificationLog>> VerificationLogPostingChartUsageFKs(string sqlFilter = "") {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
-                sqlFilter = @" WHERE " + sqlFilter;
+            if (sqlFilter.Trim() != "")
+                sqlFilter = @" AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
             return await DTO.VerificationLog($@" WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
         }
     public virtual async Task<ICollection<VerificationLog>> VerificationLogPostingServiceChartFKs(string sqlFilter = "") {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
-                sqlFilter = @" WHERE " + sqlFilter;
+            if (sqlFilter.Trim() != "")
+                sqlFilter = @" AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
             return await DTO.VerificationLog($@" WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
         }
 
