@@ -204,23 +204,23 @@ namespace ErpWeb.Services.Models
 		private static string QuoteLiteral(string value) { return value == null ? null : value.Replace("'", "''"); }
 
 		#if REPEAT // built in ParkingLocation.cs
-		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return "EXECUTE " + SysDataSP + " 'ALL', '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', '" + QuoteLiteral(search).valNull() + "', '" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "', '" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'"; }
+		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return "EXECUTE " + SysDataSP + " 'ALL', '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', " + QuoteLiteral(search).valNull() + ", '" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "', '" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'"; }
 		#endif
 
 		#if REPEAT // built in ParkingLocation.cs
-		public static string RowFirst(int id, string search = "") { return "EXECUTE " + SysDataSP + " 'FIRST', '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', '" + QuoteLiteral(search).valNull() + "', '" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'"; }
+		public static string RowFirst(int id, string search = "") { return "EXECUTE " + SysDataSP + " 'FIRST', '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', " + QuoteLiteral(search).valNull() + ", '" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'"; }
 		#endif
 
 		#if REPEAT // built in ParkingLocation.cs
-		public static string RowLast(int id, string search = "") { return "EXECUTE " + SysDataSP + " 'LAST', '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', '" + QuoteLiteral(search).valNull() + "', '" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'"; }
+		public static string RowLast(int id, string search = "") { return "EXECUTE " + SysDataSP + " 'LAST', '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', " + QuoteLiteral(search).valNull() + ", '" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'"; }
 		#endif
 
 		#if REPEAT // built in ParkingLocation.cs
-		public static string RowPrevious(int id, string search = "") { return "EXECUTE " + SysDataSP + " 'PREVIOUS', '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', '" + QuoteLiteral(search).valNull() + "', '" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'"; }
+		public static string RowPrevious(int id, string search = "") { return "EXECUTE " + SysDataSP + " 'PREVIOUS', '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', " + QuoteLiteral(search).valNull() + ", '" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'"; }
 		#endif
 
 		#if REPEAT // built in ParkingLocation.cs
-		public static string RowNext(int id, string search = "") { return "EXECUTE " + SysDataSP + " 'NEXT', '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', '" + QuoteLiteral(search).valNull() + "', '" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'"; }
+		public static string RowNext(int id, string search = "") { return "EXECUTE " + SysDataSP + " 'NEXT', '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', " + QuoteLiteral(search).valNull() + ", '" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'"; }
 		#endif
 		#endregion
 

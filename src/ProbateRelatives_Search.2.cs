@@ -65,7 +65,7 @@ namespace ErpWeb.Services.Models
 			$"{(ProbateFK_1.HasValue ? ", @ProbateFK_1=" + ProbateFK_1.ToString().valNull(true) : "")}{(ProbateFK_2.HasValue ? ", @ProbateFK_2=" + ProbateFK_2.ToString().valNull(true) : "")}" +
 			$"{(NoncorporateFK_1.HasValue ? ", @NoncorporateFK_1=" + NoncorporateFK_1.ToString().valNull(true) : "")}{(NoncorporateFK_2.HasValue ? ", @NoncorporateFK_2=" + NoncorporateFK_2.ToString().valNull(true) : "")}" +
 			$"{(RelationTypeFK_1.HasValue ? ", @RelationTypeFK_1=" + RelationTypeFK_1.ToString().valNull(true) : "")}{(RelationTypeFK_2.HasValue ? ", @RelationTypeFK_2=" + RelationTypeFK_2.ToString().valNull(true) : "")}" +
-			$"{(Notes_1 == null ? "" : ", @Notes_1='" + Notes_1.valNull(false))}";
+			$"{(Notes_1 == null ? "" : ", @Notes_1=" + Notes_1.valNull(false))}";
 
             return "Exec " + this.SysDataSP + " @SessionUserAccountEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "") + id;
         }

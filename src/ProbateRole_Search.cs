@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
 		public string Search()
         {
             string id = $"{(EntryID_1.HasValue ? ", @EntryID_1=" + EntryID_1.ToString().valNull(true) : "")}{(EntryID_2.HasValue ? ", @EntryID_2=" + EntryID_2.ToString().valNull(true) : "")}" +
-			$"{(ProbateRoleName_1 == null ? "" : ", @ProbateRoleName_1='" + ProbateRoleName_1.valNull(false))}";
+			$"{(ProbateRoleName_1 == null ? "" : ", @ProbateRoleName_1=" + ProbateRoleName_1.valNull(false))}";
 
             return "Exec " + this.SysDataSP + " @SessionUserAccountEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "") + id;
         }
