@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
             values = values + " AND [TaxAuditComplaintsFK]=" + value;
             Item = Item + "," + value;
             item += ",[TaxAuditComplaintsFK]";
-            name = name + ",[TaxAuditComplaintsFK]='" + value;
+            name = name + ",[TaxAuditComplaintsFK]=" + value;
             value = valNull(TaxAuditComplaintNotes.ComplaintTitle);
             values = values + " AND [ComplaintTitle] = " + value;
             Item = Item + "," + value;
@@ -69,11 +69,11 @@ namespace ErpWeb.Services.Models
             String Item_1;
             String Item_0;
             value = valNull(TaxAuditComplaintNotes.EntryID.ToString(CultureInfo.InvariantCulture), true);
-            values = values + ",[EntryID]='" + value;
+            values = values + ",[EntryID]=" + value;
             Item_1 = valNull(TaxAuditComplaintNotes.TaxAuditComplaintsFK.ToString(CultureInfo.InvariantCulture), true);
             Item_0 = valNull(DBvalues.TaxAuditComplaintsFK.ToString(CultureInfo.InvariantCulture), true);
             if (Item_1 != Item_0)
-                Item += ",[TaxAuditComplaintsFK]='" + Item_1;
+                Item += ",[TaxAuditComplaintsFK]=" + Item_1;
             Item_1 = valNull(TaxAuditComplaintNotes.ComplaintTitle);
             Item_0 = valNull(DBvalues.ComplaintTitle);
             if (Item_1 != Item_0)
@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models
             TaxAuditComplaintNotes DBvalues = CurrentDBvalues;
             value = TaxAuditComplaintNotes.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(value)) value = "null";
-            values = values + ",[EntryID]='" + value;
+            values = values + ",[EntryID]=" + value;
             int result = await M("spTaxAuditComplaintNotes", values.Substring(1).Replace("[]=null", "[]=''"));
             return result;
         }

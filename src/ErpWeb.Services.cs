@@ -72,47 +72,47 @@ namespace ErpWeb.Services.Models
             string out_Value = "";
             string insert_Value = "";
             value = pa.EmployeePromotionsFK.ToString().valNull(true);
-            valuepair = valuepair + " and EmployeePromotionsFK='" + value;
+            valuepair = valuepair + " and EmployeePromotionsFK=" + value;
             out_Value = out_Value + ",'" + value;
             column = column + ",EmployeePromotionsFK";
-            insert_Value = insert_Value + ",EmployeePromotionsFK='" + value;
+            insert_Value = insert_Value + ",EmployeePromotionsFK=" + value;
 
             value = pa.ExceptionTypeFK.ToString().valNull(true);
-            valuepair = valuepair + " and ExceptionTypeFK='" + value;
-            out_Value = out_Value + ",'" + value;
+            valuepair = valuepair + " and ExceptionTypeFK=" + value;
+            out_Value = out_Value + "," + value;
             column = column + ",ExceptionTypeFK";
-            insert_Value = insert_Value + ",ExceptionTypeFK='" + value;
+            insert_Value = insert_Value + ",ExceptionTypeFK=" + value;
 
             value = pa.DateRaised.ToDateString().valNull();
-            valuepair = valuepair + " and DateRaised='" + value;
-            out_Value = out_Value + ",'" + value;
+            valuepair = valuepair + " and DateRaised=" + value;
+            out_Value = out_Value + "," + value;
             column = column + ",DateRaised";
-            insert_Value = insert_Value + ",DateRaised='" + value;
+            insert_Value = insert_Value + ",DateRaised=" + value;
 
             value = pa.DateResolved.ToDateString().valNull();
-            out_Value = out_Value + ",'" + value;
+            out_Value = out_Value + "," + value;
             column = column + ",DateResolved";
-            insert_Value = insert_Value + ",DateResolved='" + value;
+            insert_Value = insert_Value + ",DateResolved=" + value;
 
             value = pa.ExceptionNotes.valNull();
-            out_Value = out_Value + ",'" + value;
+            out_Value = out_Value + "," + value;
             column = column + ",ExceptionNotes";
-            insert_Value = insert_Value + ",ExceptionNotes='" + value;
+            insert_Value = insert_Value + ",ExceptionNotes=" + value;
 
             value = pa.ResolutionNotes.valNull();
-            out_Value = out_Value + ",'" + value;
+            out_Value = out_Value + "," + value;
             column = column + ",ResolutionNotes";
-            insert_Value = insert_Value + ",ResolutionNotes='" + value;
+            insert_Value = insert_Value + ",ResolutionNotes=" + value;
 
             value = pa.CreatedBy.ToString().valNull(true);
-            out_Value = out_Value + ",'" + value;
+            out_Value = out_Value + "," + value;
             column = column + ",CreatedBy";
-            insert_Value = insert_Value + ",CreatedBy='" + value;
+            insert_Value = insert_Value + ",CreatedBy=" + value;
 
             value = pa.CreatedOn.ToDateString().valNull();
-            out_Value = out_Value + ",'" + value;
+            out_Value = out_Value + "," + value;
             column = column + ",CreatedOn";
-            insert_Value = insert_Value + ",CreatedOn='" + value;
+            insert_Value = insert_Value + ",CreatedOn=" + value;
 
             value = "all";
             out_Value = out_Value + ",'" + value;
@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
 
             int i = pa.EntryID;
             value = i.ToString().valNull(true);
-            valuepair = valuepair + ",EntryID='" + value; 
+            valuepair = valuepair + ",EntryID=" + value; 
 
             i = pa.EmployeePromotionsFK ?? 0;
             value = i.ToString().valNull(true);
@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
             i = previous.EmployeePromotionsFK ?? 0;
             ovalue = i.ToString().valNull(true);
 
-            if (value != ovalue) column = column + ",EmployeePromotionsFK='" + value; 
+            if (value != ovalue) column = column + ",EmployeePromotionsFK=" + value; 
 
             i = pa.ExceptionTypeFK;
             value = i.ToString().valNull(true);
@@ -166,49 +166,49 @@ namespace ErpWeb.Services.Models
             i = previous.ExceptionTypeFK;
             ovalue = i.ToString().valNull(true);
 
-            if (value != ovalue) column = column + ",ExceptionTypeFK='" + value; 
+            if (value != ovalue) column = column + ",ExceptionTypeFK=" + value; 
 
             value = pa.DateRaised.ToDateString().valNull();
 
             ovalue = previous.DateRaised.ToDateString().valNull();
 
-            if (value != ovalue) column = column + ",DateRaised='" + value; 
+            if (value != ovalue) column = column + ",DateRaised=" + value; 
 
             value = pa.DateResolved.ToDateString().valNull();
 
             ovalue = previous.DateResolved.ToDateString().valNull();
 
-            if (value != ovalue) column = column + ",DateResolved='" + value; 
+            if (value != ovalue) column = column + ",DateResolved=" + value; 
 
             value = pa.ExceptionNotes.valNull();
 
             ovalue = previous.ExceptionNotes.valNull();
 
-            if (value != ovalue) column = column + ",ExceptionNotes='" + value; 
+            if (value != ovalue) column = column + ",ExceptionNotes=" + value; 
 
             value = pa.ResolutionNotes.valNull();
 
             ovalue = previous.ResolutionNotes.valNull();
 
-            if (value != ovalue) column = column + ",ResolutionNotes='" + value; 
+            if (value != ovalue) column = column + ",ResolutionNotes=" + value; 
 
             value = pa.UpdatedBy.ToString().valNull(true);
 
             ovalue = previous.UpdatedBy.ToString().valNull(true);
 
-            if (value != ovalue) column = column + ",UpdatedBy='" + value; 
+            if (value != ovalue) column = column + ",UpdatedBy=" + value; 
 
             value = pa.UpdatedOn.ToDateString().valNull();
 
             ovalue = previous.UpdatedOn.ToDateString().valNull();
 
-            if (value != ovalue) column = column + ",UpdatedOn='" + value; 
+            if (value != ovalue) column = column + ",UpdatedOn=" + value; 
 
             value = pa.IsDeleted.ToString().valNull(true);
 
             ovalue = previous.IsDeleted.ToString().valNull(true);
 
-            if (value != ovalue) column = column + ",IsDeleted='" + value; 
+            if (value != ovalue) column = column + ",IsDeleted=" + value; 
 
             if (column == "")
             {
