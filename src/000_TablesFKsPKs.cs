@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (this.IssuedBy >= 1)
-                    return this._CorporateIssuedBy ?? (this._CorporateIssuedBy = DTO.Corporate_X(" EntryID=" + this.IssuedBy.ToString())[0]);
+                    return this._CorporateIssuedBy ?? (this._CorporateIssuedBy = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID=" + this.IssuedBy.ToString())[0]);
                 else
                     return null;
             }
@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (this.IssuedTo >= 1)
-                    return this._CustomerIssuedTo ?? (this._CustomerIssuedTo = DTO.Customer_X(" EntryID=" + this.IssuedTo.ToString())[0]);
+                    return this._CustomerIssuedTo ?? (this._CustomerIssuedTo = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + this.IssuedTo.ToString())[0]);
                 else
                     return null;
             }
@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (this.IssuedAt >= 1)
-                    return this._AddressLocationIssuedAt ?? (this._AddressLocationIssuedAt = DTO.AddressLocation_X(" EntryID=" + this.IssuedAt.ToString())[0]);
+                    return this._AddressLocationIssuedAt ?? (this._AddressLocationIssuedAt = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID=" + this.IssuedAt.ToString())[0]);
                 else
                     return null;
             }
@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (this.Staff != null)
-                    return this._NoncorporateStaff ?? (this._NoncorporateStaff = DTO.Noncorporate_X(" EntryID=" + this.Staff.ToString())[0]);
+                    return this._NoncorporateStaff ?? (this._NoncorporateStaff = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + this.Staff.ToString())[0]);
                 else
                     return null;
             }

@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
 			{
 				if(BillingServiceFK < 1) return null;
 				if(_BillingServiceBillingServiceFK == null) 
-					_BillingServiceBillingServiceFK = DTO.BillingService_X("EntryID=" + BillingServiceFK.ToString ())[0];
+					_BillingServiceBillingServiceFK = DTO.BillingService_X("SELECT * FROM tbBillingService WHERE EntryID=" + BillingServiceFK.ToString ())[0];
 				return _BillingServiceBillingServiceFK;
 			}
 		}
@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
 			{
 				if(DiscountTypeFK < 1) return null;
 				if(_DiscountTypeDiscountTypeFK == null) 
-					_DiscountTypeDiscountTypeFK = DTO.DiscountType_X("EntryID=" + DiscountTypeFK.ToString ())[0];
+					_DiscountTypeDiscountTypeFK = DTO.DiscountType_X("SELECT * FROM tbDiscountType WHERE EntryID=" + DiscountTypeFK.ToString ())[0];
 				return _DiscountTypeDiscountTypeFK;
 			}
 		}

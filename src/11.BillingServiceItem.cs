@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
 			{
 				if(BillingServiceFK < 1) return null;
 				if(_BillingServiceBillingServiceFK == null) 
-					_BillingServiceBillingServiceFK = DTO.BillingService_X("EntryID=" + BillingServiceFK.ToString ())[0];
+					_BillingServiceBillingServiceFK = DTO.BillingService_X("SELECT * FROM tbBillingService WHERE EntryID=" + BillingServiceFK.ToString ())[0];
 				return _BillingServiceBillingServiceFK;
 			}
 		}
@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
 			{
 				if(BillItemFK < 1) return null;
 				if(_InvoiceItemBillItemFK == null) 
-					_InvoiceItemBillItemFK = DTO.InvoiceItem_X("EntryID=" + BillItemFK.ToString ())[0];
+					_InvoiceItemBillItemFK = DTO.InvoiceItem_X("SELECT * FROM tbInvoiceItem WHERE EntryID=" + BillItemFK.ToString ())[0];
 				return _InvoiceItemBillItemFK;
 			}
 		}

@@ -262,7 +262,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return AddressBuildingFK < 1 ? null : (_addressBuildingAddressBuildingFK ?? (_addressBuildingAddressBuildingFK = DTO.AddressBuilding_X("EntryID=" + AddressBuildingFK.ToString())[0]));
+				return AddressBuildingFK < 1 ? null : (_addressBuildingAddressBuildingFK ?? (_addressBuildingAddressBuildingFK = DTO.AddressBuilding_X("SELECT * FROM tbAddressBuilding WHERE EntryID=" + AddressBuildingFK.ToString())[0]));
 					
 			}
 		}
@@ -273,7 +273,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return LandlordFK < 1 ? null : (_customerLandlordFK ?? (_customerLandlordFK = DTO.Customer_X("EntryID=" + LandlordFK.ToString())[0]));
+				return LandlordFK < 1 ? null : (_customerLandlordFK ?? (_customerLandlordFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + LandlordFK.ToString())[0]));
 					
 			}
 		}
@@ -284,7 +284,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return TenantFK < 1 ? null : (_customerTenantFK ?? (_customerTenantFK = DTO.Customer_X("EntryID=" + TenantFK.ToString())[0]));
+				return TenantFK < 1 ? null : (_customerTenantFK ?? (_customerTenantFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + TenantFK.ToString())[0]));
 					
 			}
 		}
@@ -295,7 +295,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return BillDetailsFK == null ? null : (_billDetailsBillDetailsFK ?? (_billDetailsBillDetailsFK = DTO.BillDetails_X("EntryID=" + BillDetailsFK.ToString())[0]));
+				return BillDetailsFK == null ? null : (_billDetailsBillDetailsFK ?? (_billDetailsBillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID=" + BillDetailsFK.ToString())[0]));
 					
 			}
 		}

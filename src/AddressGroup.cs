@@ -189,7 +189,7 @@ namespace ErpWeb.Services.Models
 					{
 						if ((__AddressGroupParentFK == null))
 						{
-							__AddressGroupParentFK = DTO.AddressGroup_X("EntryID = " + ParentFK.ToString())[0];						
+							__AddressGroupParentFK = DTO.AddressGroup_X("SELECT * FROM tbAddressGroup WHERE EntryID = " + ParentFK.ToString())[0];						
 						}
 					}
 					else
@@ -204,7 +204,7 @@ namespace ErpWeb.Services.Models
         {
 			List<AddressGroup> result = new List<AddressGroup>();
 
-			result = DTO.AddressGroup_X("ParentFK = " + EntryID.ToString() + sqlFilter);
+			result = DTO.AddressGroup_X("SELECT * FROM tbAddressGroup WHERE ParentFK = " + EntryID.ToString() + sqlFilter);
 
 
 			return result;
@@ -221,7 +221,7 @@ namespace ErpWeb.Services.Models
 					{
 						if ((__DepartmentDepartmentFK == null))
 						{
-							__DepartmentDepartmentFK = DTO.Department_X("EntryID = " + DepartmentFK.ToString())[0];						
+							__DepartmentDepartmentFK = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID = " + DepartmentFK.ToString())[0];						
 						}
 					}
 					else
@@ -242,7 +242,7 @@ namespace ErpWeb.Services.Models
 					{
 						if ((__UserDataUserdataFK == null))
 						{
-							__UserDataUserdataFK = DTO.UserData_X("EntryID = " + UserdataFK.ToString())[0];						
+							__UserDataUserdataFK = DTO.UserData_X("SELECT * FROM tbUserData WHERE EntryID = " + UserdataFK.ToString())[0];						
 						}
 					}
 					else
@@ -257,7 +257,7 @@ namespace ErpWeb.Services.Models
         {
 			List<AddressLocation> result = new List<AddressLocation>();
 
-			result = DTO.AddressLocation_X("AddressGroupFK = " + EntryID.ToString() + sqlFilter);
+			result = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE AddressGroupFK = " + EntryID.ToString() + sqlFilter);
 
 
 			return result;

@@ -67,13 +67,13 @@ namespace ErpWeb.Services.Models
 	   [ForeignKey("AddressLocationFK")]
 	   public virtual AddressLocation AddressLocationAddressLocationFK
 	   {
-		  get { return AddressLocationFK < 1 ? null : (addressLocationAddressLocationFK ?? (addressLocationAddressLocationFK = DTO.AddressLocation_X( "EntryID=" + AddressLocationFK)[0])); }
+		  get { return AddressLocationFK < 1 ? null : (addressLocationAddressLocationFK ?? (addressLocationAddressLocationFK = DTO.AddressLocation_X( "SELECT * FROM tbAddressLocation WHERE EntryID=" + AddressLocationFK)[0])); }
 	   }
 	   [ForeignKey("AttachmentType")]
 	   [InverseProperty("AddressLocationAttachmentAttachmentTypes")]
 	   public virtual AddressLocationAttachmentType AddressLocationAttachmentTypeAttachmentType
 	   {
-		  get { return !AttachmentType.HasValue ? null : (addressLocationAttachmentTypeAttachmentType ?? (addressLocationAttachmentTypeAttachmentType = DTO.AddressLocationAttachmentType_X( "EntryID=" + AttachmentType)[0])); }
+		  get { return !AttachmentType.HasValue ? null : (addressLocationAttachmentTypeAttachmentType ?? (addressLocationAttachmentTypeAttachmentType = DTO.AddressLocationAttachmentType_X( "SELECT * FROM tbAddressLocationAttachmentType WHERE EntryID=" + AttachmentType)[0])); }
 	   }
 	   #endif
 

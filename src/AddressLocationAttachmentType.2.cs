@@ -82,7 +82,7 @@ namespace ErpWeb.Services.Models
             System.Collections.Generic.ICollection<AddressLocationAttachment> vList;
             if (AddressLocationAttachmentAttachmentTypesCount >= 1)
             {
-                vList = DTO.AddressLocationAttachment_X(@" [tbAddressLocationAttachment].AttachmentType=" + this.EntryID.ToString()
+                vList = DTO.AddressLocationAttachment_X(@"SELECT * FROM tbAddressLocationAttachment WHERE [tbAddressLocationAttachment].AttachmentType=" + this.EntryID.ToString()
                 + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter.Replace("ParentItemFilter", @"tbAddressLocationAttachment.AttachmentType=" + this.EntryID.ToString()) + ")"));
             }
             else

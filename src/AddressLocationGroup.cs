@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
 
 		public virtual async Task<ICollection<AddressLocationGroup>> AddressLocationGroupParentFKs(string sqlFilter = "")
 		{
-			return await DTO.AddressLocationGroup("ParentFK=" + this.EntryID + sqlFilter);
+			return await DTO.AddressLocationGroup("SELECT * FROM tbAddressLocationGroup WHERE ParentFK=" + this.EntryID + sqlFilter);
 		}
 
 		AddressLocationGroup _AddressLocationGroupParentFK = null;
@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
 				{
 					if (_AddressLocationGroupParentFK == null)
 					{
-						_AddressLocationGroupParentFK = DTO.AddressLocationGroup_X("EntryID=" + this.ParentFK.ToString())[0];
+						_AddressLocationGroupParentFK = DTO.AddressLocationGroup_X("SELECT * FROM tbAddressLocationGroup WHERE EntryID=" + this.ParentFK.ToString())[0];
 					}
 					return _AddressLocationGroupParentFK;
 				}
@@ -166,7 +166,7 @@ namespace ErpWeb.Services.Models
 				{
 					if (_DepartmentDepartmentFK == null)
 					{
-						_DepartmentDepartmentFK = DTO.Department_X("EntryID=" + this.DepartmentFK.ToString())[0];
+						_DepartmentDepartmentFK = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID=" + this.DepartmentFK.ToString())[0];
 					}
 					return _DepartmentDepartmentFK;
 				}
@@ -190,7 +190,7 @@ namespace ErpWeb.Services.Models
 				{
 					if (_NoncorporateBelongsTo == null)
 					{
-						_NoncorporateBelongsTo = DTO.Noncorporate_X("EntryID=" + this.BelongsTo.ToString())[0];
+						_NoncorporateBelongsTo = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + this.BelongsTo.ToString())[0];
 					}
 					return _NoncorporateBelongsTo;
 				}
@@ -204,7 +204,7 @@ namespace ErpWeb.Services.Models
 
 		public virtual async Task<ICollection<AddressLocationGroupMembers>> AddressLocationGroupMembersAddressLocationGroupFKs(string sqlFilter = "")
 		{
-			return await DTO.AddressLocationGroupMembers("AddressLocationGroupFK=" + this.EntryID + sqlFilter);
+			return await DTO.AddressLocationGroupMembers("SELECT * FROM tbAddressLocationGroupMembers WHERE AddressLocationGroupFK=" + this.EntryID + sqlFilter);
 		}
 
 		static public string SysDataSP { private get; set; } = "System_SystemDataSP";

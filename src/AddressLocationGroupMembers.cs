@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
 
         public async virtual System.Threading.Tasks.Task<System.Collections.Generic.ICollection<AddressLocationGroupMembersManagement>> AddressLocationGroupMembersManagementAddressLocationGroupMembersFKs(string sqlFilter = @"")
         {
-            return await DTO.AddressLocationGroupMembersManagement(@"AddressLocationGroupMembersFK=" + EntryID.ToString() + sqlFilter);
+            return await DTO.AddressLocationGroupMembersManagement(@"SELECT * FROM tbAddressLocationGroupMembersManagement WHERE AddressLocationGroupMembersFK=" + EntryID.ToString() + sqlFilter);
         }
 		#endregion
 
@@ -126,13 +126,13 @@ namespace ErpWeb.Services.Models
 		[System.ComponentModel.DataAnnotations.Schema.InverseProperty("AddressLocationGroupMembersAddressLocationFKs")]
 		public virtual AddressLocation AddressLocationAddressLocationFK
         {
-            get { return AddressLocationFK < 1 ? null : (_AddressLocationAddressLocationFK ?? (_AddressLocationAddressLocationFK=DTO.AddressLocation_X(@"EntryID=" + AddressLocationFK.ToString())[0])); }
+            get { return AddressLocationFK < 1 ? null : (_AddressLocationAddressLocationFK ?? (_AddressLocationAddressLocationFK=DTO.AddressLocation_X(@"SELECT * FROM tbAddressLocation WHERE EntryID=" + AddressLocationFK.ToString())[0])); }
         }
 		[System.ComponentModel.DataAnnotations.Schema.ForeignKey("AddressLocationGroupFK")]
 		[System.ComponentModel.DataAnnotations.Schema.InverseProperty("AddressLocationGroupMembersAddressLocationGroupFKs")]
 		public virtual AddressLocationGroup AddressLocationGroupAddressLocationGroupFK
         {
-            get { return AddressLocationGroupFK < 1 ? null : (_AddressLocationGroupAddressLocationGroupFK ?? (_AddressLocationGroupAddressLocationGroupFK=DTO.AddressLocationGroup_X(@"EntryID=" + AddressLocationGroupFK.ToString())[0])); }
+            get { return AddressLocationGroupFK < 1 ? null : (_AddressLocationGroupAddressLocationGroupFK ?? (_AddressLocationGroupAddressLocationGroupFK=DTO.AddressLocationGroup_X(@"SELECT * FROM tbAddressLocationGroup WHERE EntryID=" + AddressLocationGroupFK.ToString())[0])); }
         }
 		#endregion
 

@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (this.AddressLocationFK < 1) return null;
-                if (this._AddressLocationAddressLocationFK == null) this._AddressLocationAddressLocationFK = DTO.AddressLocation_X("EntryID=" + this.AddressLocationFK.ToString())[0];
+                if (this._AddressLocationAddressLocationFK == null) this._AddressLocationAddressLocationFK = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID=" + this.AddressLocationFK.ToString())[0];
                 return this._AddressLocationAddressLocationFK;
             }
         }
@@ -74,7 +74,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (this.PropertyUsageFK < 1) return null;
-                if (this._PropertyUsagePropertyUsageFK == null) this._PropertyUsagePropertyUsageFK = DTO.PropertyUsage_X("EntryID=" + this.PropertyUsageFK.ToString())[0];
+                if (this._PropertyUsagePropertyUsageFK == null) this._PropertyUsagePropertyUsageFK = DTO.PropertyUsage_X("SELECT * FROM tbPropertyUsage WHERE EntryID=" + this.PropertyUsageFK.ToString())[0];
                 return this._PropertyUsagePropertyUsageFK;
             }
         }
@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (this.UsageBy < 1) return null;
-                if (this._CustomerUsageBy == null) this._CustomerUsageBy = DTO.Customer_X("EntryID=" + this.UsageBy.ToString())[0];
+                if (this._CustomerUsageBy == null) this._CustomerUsageBy = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + this.UsageBy.ToString())[0];
                 return this._CustomerUsageBy;
             }
         }
@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (this.BillDetailsFK == null) return null;
-                if (this._BillDetailsBillDetailsFK == null) this._BillDetailsBillDetailsFK = DTO.BillDetails_X("EntryID=" + this.BillDetailsFK.ToString())[0];
+                if (this._BillDetailsBillDetailsFK == null) this._BillDetailsBillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID=" + this.BillDetailsFK.ToString())[0];
                 return this._BillDetailsBillDetailsFK;
             }
         }

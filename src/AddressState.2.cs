@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models
 					if (this.AddressCountryFK < 1) return null;
 					if(this._AddressCountryAddressCountryFK == null)
 					{
-						this._AddressCountryAddressCountryFK = DTO.AddressCountry_X("EntryID=" + this.AddressCountryFK.ToString())[0];
+						this._AddressCountryAddressCountryFK = DTO.AddressCountry_X("SELECT * FROM tbAddressCountry WHERE EntryID=" + this.AddressCountryFK.ToString())[0];
 					}
 					
 					return this._AddressCountryAddressCountryFK;
@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in AddressState.3.cs
 		public virtual async Task<ICollection<AddressBookCustomer>> AddressBookCustomerAddressStateFKs(string sqlFilter = "")
 		{
-			return await DTO.AddressBookCustomer_X("AddressStateFK=" + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			return await DTO.AddressBookCustomer_X("SELECT * FROM tbAddressBookCustomer WHERE AddressStateFK=" + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 		}
 		#endif
 		
@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in AddressState.3.cs
 		public virtual async Task<ICollection<AddressBookEmployee>> AddressBookEmployeeAddressStateFKs(string sqlFilter = "")
 		{
-			return await DTO.AddressBookEmployee_X("AddressStateFK=" + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			return await DTO.AddressBookEmployee_X("SELECT * FROM tbAddressBookEmployee WHERE AddressStateFK=" + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 		}
 		#endif
 		
@@ -153,7 +153,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in AddressState.3.cs
 		public virtual async Task<ICollection<AddressBookUser>> AddressBookUserAddressStateFKs(string sqlFilter = "")
 		{
-			return await DTO.AddressBookUser_X("AddressStateFK=" + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			return await DTO.AddressBookUser_X("SELECT * FROM tbAddressBookUser WHERE AddressStateFK=" + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 		}
 		#endif
 		
@@ -164,7 +164,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in AddressState.3.cs
 		public virtual async Task<ICollection<AddressLocation>> AddressLocationAddressStateFKs(string sqlFilter = "")
 		{
-			return await DTO.AddressLocation_X("AddressStateFK=" + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			return await DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE AddressStateFK=" + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 		}
 		#endif
 		
@@ -175,7 +175,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in AddressState.3.cs
 		public virtual async Task<ICollection<AddressTown>> AddressTownAddressStateFKs(string sqlFilter = "")
 		{
-			return await DTO.AddressTown_X("AddressStateFK=" + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			return await DTO.AddressTown_X("SELECT * FROM tbAddressTown WHERE AddressStateFK=" + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 		}
 		#endif
 		
@@ -186,7 +186,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in AddressState.3.cs
 		public virtual async Task<ICollection<Corporate>> CorporateIncorporationStates(string sqlFilter = "")
 		{
-			return await DTO.Corporate_X("IncorporationState=" + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			return await DTO.Corporate_X("SELECT * FROM tbCorporate WHERE IncorporationState=" + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 		}
 		#endif
 		
@@ -197,7 +197,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in AddressState.3.cs
 		public virtual async Task<ICollection<CorporateIdentification>> CorporateIdentificationStateOfIssues(string sqlFilter = "")
 		{
-			return await DTO.CorporateIdentification_X("StateOfIssue=" + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			return await DTO.CorporateIdentification_X("SELECT * FROM tbCorporateIdentification WHERE StateOfIssue=" + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 		}
 		#endif
 		
@@ -208,7 +208,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in AddressState.3.cs
 		public virtual async Task<ICollection<DrivingLicense>> DrivingLicenseStateOfIssues(string sqlFilter = "")
 		{
-			return await DTO.DrivingLicense_X("StateOfIssue=" + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			return await DTO.DrivingLicense_X("SELECT * FROM tbDrivingLicense WHERE StateOfIssue=" + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 		}
 		#endif
 		
@@ -230,7 +230,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in AddressState.3.cs
 		public virtual async Task<ICollection<Noncorporate>> NoncorporateStateOfBirths(string sqlFilter = "")
 		{
-			return await DTO.Noncorporate_X("StateOfBirth=" + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			return await DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE StateOfBirth=" + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 		}
 		#endif
 		
@@ -241,7 +241,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in AddressState.3.cs
 		public virtual async Task<ICollection<NoncorporateIdentification>> NoncorporateIdentificationStateOfIssues(string sqlFilter = "")
 		{
-			return await DTO.NoncorporateIdentification_X("StateOfIssue=" + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			return await DTO.NoncorporateIdentification_X("SELECT * FROM tbNoncorporateIdentification WHERE StateOfIssue=" + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 		}
 		#endif
 		
@@ -252,7 +252,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in AddressState.3.cs
 		public virtual async Task<ICollection<TaxAuthority>> TaxAuthorityAddressStateFKs(string sqlFilter = "")
 		{
-			return await DTO.TaxAuthority_X("AddressStateFK=" + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			return await DTO.TaxAuthority_X("SELECT * FROM tbTaxAuthority WHERE AddressStateFK=" + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 		}
 		#endif
 		
@@ -285,7 +285,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in AddressState.3.cs
 		public virtual async Task<ICollection<WhtOnDividendBeneficiaries>> WhtOnDividendBeneficiariesStateOfResidences(string sqlFilter = "")
 		{
-			return await DTO.WhtOnDividendBeneficiaries_X("StateOfResidence=" + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			return await DTO.WhtOnDividendBeneficiaries_X("SELECT * FROM tbWhtOnDividendBeneficiaries WHERE StateOfResidence=" + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 		}
 		#endif
 		

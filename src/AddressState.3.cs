@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (AddressCountryFK < 1) { return null; }
-                if (_AddressCountryAddressCountryFK == null) { _AddressCountryAddressCountryFK = Models.DTO.AddressCountry_X("EntryID = " + AddressCountryFK.ToString() )[0]; }
+                if (_AddressCountryAddressCountryFK == null) { _AddressCountryAddressCountryFK = Models.DTO.AddressCountry_X("SELECT * FROM tbAddressCountry WHERE EntryID = " + AddressCountryFK.ToString() )[0]; }
 
                 return _AddressCountryAddressCountryFK; 
             }

@@ -147,25 +147,25 @@ namespace ErpWeb.Services.Models
 		public virtual async Task<ICollection<AddressBookCustomer>> AddressBookCustomerAddressStreetFKs(string sqlFilter = "")
 		{
             if(sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and") ) { sqlFilter = "and " + sqlFilter; }
-            return await DTO.AddressBookCustomer("where AddressStreetFK=" + EntryID.ToString() + sqlFilter + " Order By FirstName, Surname, MobileNumber");
+            return await DTO.AddressBookCustomer("SELECT * FROM tbAddressBookCustomer WHERE AddressStreetFK=" + EntryID.ToString() + sqlFilter + " Order By FirstName, Surname, MobileNumber");
         }
         //-------------------
 		public virtual async Task<ICollection<AddressBookEmployee>> AddressBookEmployeeAddressStreetFKs(string sqlFilter = "")
 		{
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and") ) { sqlFilter = "and " + sqlFilter; }
-            return await DTO.AddressBookEmployee("where AddressStreetFK=" + EntryID.ToString() + sqlFilter + " Order By FirstName, Surname, MobileNumber");
+            return await DTO.AddressBookEmployee("SELECT * FROM tbAddressBookEmployee WHERE AddressStreetFK=" + EntryID.ToString() + sqlFilter + " Order By FirstName, Surname, MobileNumber");
         }
         //-------------------
 		public virtual async Task<ICollection<AddressBookUser>> AddressBookUserAddressStreetFKs(string sqlFilter = "")
 		{
             if(sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and") ) { sqlFilter = "and " + sqlFilter; }
-            return await DTO.AddressBookUser("where AddressStreetFK=" + EntryID.ToString() + sqlFilter + " Order By FirstName, Surname, MobileNumber");
+            return await DTO.AddressBookUser("SELECT * FROM tbAddressBookUser WHERE AddressStreetFK=" + EntryID.ToString() + sqlFilter + " Order By FirstName, Surname, MobileNumber");
         }
         //-------------------
 		public virtual async Task<ICollection<AddressBuilding>> AddressBuildingAddressStreetFKs(string sqlFilter = "")
 		{
             if(sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and") ) { sqlFilter = "and " + sqlFilter; }
-            return await DTO.AddressBuilding("where AddressStreetFK=" + EntryID.ToString() + sqlFilter + " Order By BuildingName");
+            return await DTO.AddressBuilding("SELECT * FROM tbAddressBuilding WHERE AddressStreetFK=" + EntryID.ToString() + sqlFilter + " Order By BuildingName");
         }
         //-------------------
 		public virtual async Task<ICollection<AddressLocation>> AddressLocationAddressStreetFKs(string sqlFilter = "")
@@ -177,55 +177,55 @@ namespace ErpWeb.Services.Models
 		public virtual async Task<ICollection<AddressStreet>> AddressStreetAdjoiningStreet1s(string sqlFilter = "")
 		{
             if(sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and") ) { sqlFilter = "and " + sqlFilter; }
-            return await DTO.AddressStreet("where AdjoiningStreet1=" + EntryID.ToString() + sqlFilter + " Order By StreetAreaName");
+            return await DTO.AddressStreet("SELECT * FROM tbAddressStreet WHERE AdjoiningStreet1=" + EntryID.ToString() + sqlFilter + " Order By StreetAreaName");
         }
         //-------------------
         public virtual async Task<ICollection<AddressStreet>> AddressStreetAdjoiningStreet2s(string sqlFilter = "")
 		{
             if(sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and") ) { sqlFilter = "and " + sqlFilter; }
-            return await DTO.AddressStreet("where AdjoiningStreet2=" + EntryID.ToString() + sqlFilter + " Order By StreetAreaName");
+            return await DTO.AddressStreet("SELECT * FROM tbAddressStreet WHERE AdjoiningStreet2=" + EntryID.ToString() + sqlFilter + " Order By StreetAreaName");
         }
         //-------------------
 		public virtual async Task<ICollection<AddressStreet>> AddressStreetPreviousStreetNameFKs(string sqlFilter = "")
 		{
             if(sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and") ) { sqlFilter = "and " + sqlFilter; }
-            return await DTO.AddressStreet("where PreviousStreetNameFK=" + EntryID.ToString() + sqlFilter + " Order By StreetAreaName");
+            return await DTO.AddressStreet("SELECT * FROM tbAddressStreet WHERE PreviousStreetNameFK=" + EntryID.ToString() + sqlFilter + " Order By StreetAreaName");
         }
         //-------------------
 		public virtual async Task<ICollection<AddressStreetList>> AddressStreetListAddressStreetFKs(string sqlFilter = "")
 		{
             if(sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and") ) { sqlFilter = "and " + sqlFilter; }
-            return await DTO.AddressStreetList("where AddressStreetFK=" + EntryID.ToString() + sqlFilter + " Order By ReadByName");
+            return await DTO.AddressStreetList("SELECT * FROM tbAddressStreetList WHERE AddressStreetFK=" + EntryID.ToString() + sqlFilter + " Order By ReadByName");
         }
         //-------------------
 		public virtual async Task<ICollection<AddressStreetValuation>> AddressStreetValuationAddressStreetFKs(string sqlFilter = "")
 		{
             if(sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and") ) { sqlFilter = "and " + sqlFilter; }
-            return await DTO.AddressStreetValuation("where AddressStreetFK=" + EntryID.ToString() + sqlFilter + " Order By StreetNumber");
+            return await DTO.AddressStreetValuation("SELECT * FROM tbAddressStreetValuation WHERE AddressStreetFK=" + EntryID.ToString() + sqlFilter + " Order By StreetNumber");
         }
         //-------------------
 		public virtual async Task<ICollection<EnumerationArea>> EnumerationAreaAddressStreetFKs(string sqlFilter = "")
 		{
             if(sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and") ) { sqlFilter = "and " + sqlFilter; }
-            return await DTO.EnumerationArea("where AddressStreetFK=" + EntryID.ToString() + sqlFilter + " Order By AreaName");
+            return await DTO.EnumerationArea("SELECT * FROM tbEnumerationArea WHERE AddressStreetFK=" + EntryID.ToString() + sqlFilter + " Order By AreaName");
         }
 		//-------------------
 		public virtual async Task<ICollection<LucRate>> LucRateAddressStreetFks(string sqlFilter = "")
 		{
             if(sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and") ) { sqlFilter = "and " + sqlFilter; }
-            return await DTO.LucRate("where AddressStreetFK=" + EntryID.ToString() + sqlFilter + " Order By FinYear");
+            return await DTO.LucRate("SELECT * FROM tbLucRate WHERE AddressStreetFK=" + EntryID.ToString() + sqlFilter + " Order By FinYear");
         }
         //-------------------
 		public virtual async Task<ICollection<TruckRouting>> TruckRoutingAddressStreetFKs(string sqlFilter = "")
 		{
             if(sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and") ) { sqlFilter = "and " + sqlFilter; }
-            return await DTO.TruckRouting("where AddressStreetFK=" + EntryID.ToString() + sqlFilter + " Order By RoutingGroup");
+            return await DTO.TruckRouting("SELECT * FROM tbTruckRouting WHERE AddressStreetFK=" + EntryID.ToString() + sqlFilter + " Order By RoutingGroup");
         }
         //-------------------
 		public virtual async Task<ICollection<WasteBillingRate>> WasteBillingRateAddressStreetFks(string sqlFilter = "")
 		{
             if(sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and") ) { sqlFilter = "and " + sqlFilter; }
-            return await DTO.WasteBillingRate("where AddressStreetFK=" + EntryID.ToString() + sqlFilter + " Order By RateEffectiveMonth");
+            return await DTO.WasteBillingRate("SELECT * FROM tbWasteBillingRate WHERE AddressStreetFK=" + EntryID.ToString() + sqlFilter + " Order By RateEffectiveMonth");
 		}
 
         //--------------------
@@ -235,7 +235,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (AddressTownFK <= 0 ? null : _AddressTownAddressTownFK ?? (_AddressTownAddressTownFK = DTO.AddressTown_X("where EntryID=" + AddressTownFK.ToString())[0]));
+                return (AddressTownFK <= 0 ? null : _AddressTownAddressTownFK ?? (_AddressTownAddressTownFK = DTO.AddressTown_X("SELECT * FROM tbAddressTown WHERE EntryID=" + AddressTownFK.ToString())[0]));
             }
         }
         private AddressTown _AddressTownAddressTownFK;
@@ -246,7 +246,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (!AdjoiningStreet1.HasValue ? null : _AddressStreetAdjoiningStreet1 ?? (_AddressStreetAdjoiningStreet1 = DTO.AddressStreet_X("where EntryID=" + AdjoiningStreet1.ToString())[0]));
+                return (!AdjoiningStreet1.HasValue ? null : _AddressStreetAdjoiningStreet1 ?? (_AddressStreetAdjoiningStreet1 = DTO.AddressStreet_X("SELECT * FROM tbAddressStreet WHERE EntryID=" + AdjoiningStreet1.ToString())[0]));
             }
         }
         private AddressStreet _AddressStreetAdjoiningStreet1;
@@ -257,7 +257,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (!AdjoiningStreet2.HasValue ? null : _AddressStreetAdjoiningStreet2 ?? (_AddressStreetAdjoiningStreet2 = DTO.AddressStreet_X("where EntryID=" + AdjoiningStreet2.ToString())[0]));
+                return (!AdjoiningStreet2.HasValue ? null : _AddressStreetAdjoiningStreet2 ?? (_AddressStreetAdjoiningStreet2 = DTO.AddressStreet_X("SELECT * FROM tbAddressStreet WHERE EntryID=" + AdjoiningStreet2.ToString())[0]));
             }
         }
         private AddressStreet _AddressStreetAdjoiningStreet2;
@@ -268,7 +268,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (!PreviousStreetNameFK.HasValue ? null : _AddressStreetPreviousStreetNameFK ?? (_AddressStreetPreviousStreetNameFK = DTO.AddressStreet_X("where EntryID=" + PreviousStreetNameFK.ToString())[0]));
+                return (!PreviousStreetNameFK.HasValue ? null : _AddressStreetPreviousStreetNameFK ?? (_AddressStreetPreviousStreetNameFK = DTO.AddressStreet_X("SELECT * FROM tbAddressStreet WHERE EntryID=" + PreviousStreetNameFK.ToString())[0]));
             }
         }
         private AddressStreet _AddressStreetPreviousStreetNameFK;
@@ -279,7 +279,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (!AddressStreetAdjoinFK.HasValue ? null : _AddressStreetAdjoinAddressStreetAdjoinFK ?? (_AddressStreetAdjoinAddressStreetAdjoinFK = DTO.AddressStreetAdjoin_X("where EntryID=" + AddressStreetAdjoinFK.ToString())[0]));
+                return (!AddressStreetAdjoinFK.HasValue ? null : _AddressStreetAdjoinAddressStreetAdjoinFK ?? (_AddressStreetAdjoinAddressStreetAdjoinFK = DTO.AddressStreetAdjoin_X("SELECT * FROM tbAddressStreetAdjoin WHERE EntryID=" + AddressStreetAdjoinFK.ToString())[0]));
             }
         }
         private AddressStreetAdjoin _AddressStreetAdjoinAddressStreetAdjoinFK;

@@ -195,7 +195,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return AddressStateFK >= 1 ? addressStateAddressStateFK ?? (addressStateAddressStateFK = DTO.AddressState_X("EntryID=" + AddressStateFK)[0]) : null;
+				return AddressStateFK >= 1 ? addressStateAddressStateFK ?? (addressStateAddressStateFK = DTO.AddressState_X("SELECT * FROM tbAddressState WHERE EntryID=" + AddressStateFK)[0]) : null;
 			}
 		}
 		private AddressState addressStateAddressStateFK;

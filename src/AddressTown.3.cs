@@ -223,35 +223,35 @@ namespace ErpWeb.Services.Models
 			if (sqlFilter.Trim() != "" && ! sqlFilter.Trim().ToLower().StartsWith("order by"))
 				sqlFilter = " " + sqlFilter;
 
-            return await DTO.AddressBookCustomer(" where AddressTownFK=" + this.EntryID.ToString() + sqlFilter + ";");
+            return await DTO.AddressBookCustomer("SELECT * FROM tbAddressBookCustomer WHERE AddressTownFK=" + this.EntryID.ToString() + sqlFilter + ";");
         }
         public virtual async Task<ICollection<AddressBookEmployee>> AddressBookEmployeeAddressTownFKs (string sqlFilter = "")
         {
 			if (sqlFilter.Trim() != "" && ! sqlFilter.Trim().ToLower().StartsWith("order by"))
 				sqlFilter = " " + sqlFilter;
 
-            return await DTO.AddressBookEmployee(" where AddressTownFK=" + this.EntryID.ToString() + sqlFilter + ";");
+            return await DTO.AddressBookEmployee("SELECT * FROM tbAddressBookEmployee WHERE AddressTownFK=" + this.EntryID.ToString() + sqlFilter + ";");
         }
         public virtual async Task<ICollection<AddressBookUser>> AddressBookUserAddressTownFKs (string sqlFilter = "")
         {
 			if (sqlFilter.Trim() != "" && ! sqlFilter.Trim().ToLower().StartsWith("order by"))
 				sqlFilter = " " + sqlFilter;
 
-            return await DTO.AddressBookUser(" where AddressTownFK=" + this.EntryID.ToString() + sqlFilter + ";");
+            return await DTO.AddressBookUser("SELECT * FROM tbAddressBookUser WHERE AddressTownFK=" + this.EntryID.ToString() + sqlFilter + ";");
         }
         public virtual async Task<ICollection<AddressLocation>> AddressLocationAddressTownFKs (string sqlFilter = "")
         {
 			if (sqlFilter.Trim() != "" && ! sqlFilter.Trim().ToLower().StartsWith("order by"))
 				sqlFilter = " " + sqlFilter;
 
-            return await DTO.AddressLocation(" where AddressTownFK=" + this.EntryID.ToString() + sqlFilter + ";");
+            return await DTO.AddressLocation("SELECT * FROM tbAddressLocation WHERE AddressTownFK=" + this.EntryID.ToString() + sqlFilter + ";");
         }
         public virtual async Task<ICollection<AddressStreet>> AddressStreetAddressTownFKs (string sqlFilter = "")
         {
 			if (sqlFilter.Trim() != "" && ! sqlFilter.Trim().ToLower().StartsWith("order by"))
 				sqlFilter = " " + sqlFilter;
 
-            return await DTO.AddressStreet(" where AddressTownFK=" + this.EntryID.ToString() + sqlFilter + ";");
+            return await DTO.AddressStreet("SELECT * FROM tbAddressStreet WHERE AddressTownFK=" + this.EntryID.ToString() + sqlFilter + ";");
         }
         public virtual async Task<ICollection<Employee>> EmployeeBirthTownFKs (string sqlFilter = "")
         {
@@ -300,7 +300,7 @@ namespace ErpWeb.Services.Models
 			if (sqlFilter.Trim() != "" && ! sqlFilter.Trim().ToLower().StartsWith("order by"))
 				sqlFilter = " " + sqlFilter;
 
-            return await DTO.TaxAuthority(" where AddressTownFK=" + this.EntryID.ToString() + sqlFilter + ";");
+            return await DTO.TaxAuthority("SELECT * FROM tbTaxAuthority WHERE AddressTownFK=" + this.EntryID.ToString() + sqlFilter + ";");
         }
         public virtual async Task<ICollection<Vacancylocation>> VacancylocationLocations (string sqlFilter = "")
         {
@@ -320,7 +320,7 @@ namespace ErpWeb.Services.Models
         public virtual AddressState AddressStateAddressStateFK
         {
             get {
-                return this.AddressStateFK >= 1 ? addressStateAddressStateFK ?? (addressStateAddressStateFK = DTO.AddressState_X(" where EntryID=" + this.AddressStateFK.ToString())[0]) : null;
+                return this.AddressStateFK >= 1 ? addressStateAddressStateFK ?? (addressStateAddressStateFK = DTO.AddressState_X("SELECT * FROM tbAddressState WHERE EntryID=" + this.AddressStateFK.ToString())[0]) : null;
             }
         }
         #endif

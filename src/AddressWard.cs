@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (AddressLgaFK < 1) { return null; }
-                return _AddressLga ?? (_AddressLga = DTO.AddressLga_X("EntryID=" + AddressLgaFK.ToString())[0]);
+                return _AddressLga ?? (_AddressLga = DTO.AddressLga_X("SELECT * FROM tbAddressLga WHERE EntryID=" + AddressLgaFK.ToString())[0]);
             }
         }
 

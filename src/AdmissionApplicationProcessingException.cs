@@ -136,12 +136,12 @@ namespace ErpWeb.Services.Models
         private AdmissionApplication _AdmissionApplicationAdmissionApplicationFK;
         [InverseProperty("AdmissionApplicationProcessingExceptionAdmissionApplicationFKs")]
         [ForeignKey("AdmissionApplicationFK")]
-        public virtual AdmissionApplication AdmissionApplicationAdmissionApplicationFK { get => this.AdmissionApplicationFK < 1 ? null : _AdmissionApplicationAdmissionApplicationFK = _AdmissionApplicationAdmissionApplicationFK ?? DTO.AdmissionApplication_X("EntryID=" + this.AdmissionApplicationFK)[0]; }
+        public virtual AdmissionApplication AdmissionApplicationAdmissionApplicationFK { get => this.AdmissionApplicationFK < 1 ? null : _AdmissionApplicationAdmissionApplicationFK = _AdmissionApplicationAdmissionApplicationFK ?? DTO.AdmissionApplication_X("SELECT * FROM tbAdmissionApplication WHERE EntryID=" + this.AdmissionApplicationFK)[0]; }
 
         private ExceptionType _ExceptionTypeExceptionTypeFK;
         [InverseProperty("AdmissionApplicationProcessingExceptionExceptionTypeFKs")]
         [ForeignKey("ExceptionTypeFK")]
-        public virtual ExceptionType ExceptionTypeExceptionTypeFK { get => this.ExceptionTypeFK < 1 ? null : _ExceptionTypeExceptionTypeFK = _ExceptionTypeExceptionTypeFK ?? DTO.ExceptionType_X("EntryID=" + this.ExceptionTypeFK)[0]; }
+        public virtual ExceptionType ExceptionTypeExceptionTypeFK { get => this.ExceptionTypeFK < 1 ? null : _ExceptionTypeExceptionTypeFK = _ExceptionTypeExceptionTypeFK ?? DTO.ExceptionType_X("SELECT * FROM tbExceptionType WHERE EntryID=" + this.ExceptionTypeFK)[0]; }
 
         private static string _SysDataSP = "spSelectAdmissionApplicationProcessingException";
         public static string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value; }

@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
         {
         	get
                 {
-	                return (AffidavitFK >= 1 ? (P ?? (P = ErpWeb.Services.Models.DTO.Affidavit_X(" EntryID=" + AffidavitFK.ToString())[0])) : null);	
+	                return (AffidavitFK >= 1 ? (P ?? (P = ErpWeb.Services.Models.DTO.Affidavit_X("SELECT * FROM tbAffidavit WHERE EntryID=" + AffidavitFK.ToString())[0])) : null);	
                 }
         }
         [ForeignKey("AttachmentType")]
@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
         {
         	get
                 {
-	                return (AttachmentType != null ? (Q ?? (Q = ErpWeb.Services.Models.DTO.AffidavitAttachmentType_X(" EntryID=" + AttachmentType.ToString())[0])) : null);	
+	                return (AttachmentType != null ? (Q ?? (Q = ErpWeb.Services.Models.DTO.AffidavitAttachmentType_X("SELECT * FROM tbAffidavitAttachmentType WHERE EntryID=" + AttachmentType.ToString())[0])) : null);	
                 }
         }
         #endif

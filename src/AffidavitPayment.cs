@@ -110,15 +110,15 @@ namespace ErpWeb.Services.Models
         private Affidavit _AffidavitAffidavitFK;
         [InverseProperty("AffidavitPaymentAffidavitFKs")]
         [ForeignKey("AffidavitFK")]
-        public virtual Affidavit AffidavitAffidavitFK { get => _AffidavitAffidavitFK ?? (_AffidavitAffidavitFK = DTO.Affidavit($"EntryID = {AffidavitFK.ToString()}").Result.FirstOrDefault()); }
+        public virtual Affidavit AffidavitAffidavitFK { get => _AffidavitAffidavitFK ?? (_AffidavitAffidavitFK = DTO.Affidavit($"SELECT * FROM tbAffidavit WHERE EntryID = {AffidavitFK.ToString()}").Result.FirstOrDefault()); }
         private BankAccount _BankAccountBankAccountFK;
         [InverseProperty("AffidavitPaymentBankAccountFKs")]
         [ForeignKey("BankAccountFK")]
-        public virtual BankAccount BankAccountBankAccountFK { get => _BankAccountBankAccountFK ?? (_BankAccountBankAccountFK = DTO.BankAccount($"EntryID = {BankAccountFK.ToString()}").Result.FirstOrDefault()); }
+        public virtual BankAccount BankAccountBankAccountFK { get => _BankAccountBankAccountFK ?? (_BankAccountBankAccountFK = DTO.BankAccount($"SELECT * FROM tbBankAccount WHERE EntryID = {BankAccountFK.ToString()}").Result.FirstOrDefault()); }
         private Customer _CustomerPaidBy;
         [InverseProperty("AffidavitPaymentPaidBys")]
         [ForeignKey("PaidBy")]
-        public virtual Customer CustomerPaidBy { get => PaidBy == null ? null : (_CustomerPaidBy ?? (_CustomerPaidBy = DTO.Customer($"EntryID = {PaidBy.ToString()}").Result.FirstOrDefault())); }
+        public virtual Customer CustomerPaidBy { get => PaidBy == null ? null : (_CustomerPaidBy ?? (_CustomerPaidBy = DTO.Customer($"SELECT * FROM tbCustomer WHERE EntryID = {PaidBy.ToString()}").Result.FirstOrDefault())); }
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {

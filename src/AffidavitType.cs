@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
         /// <returns>Last list or empty null category list.</returns>
         public virtual async Task<ICollection<Affidavit>> AffidavitAffidavitTypeFKs(string sqlFilter = "")
         {
-            return DTO.Affidavit_X("AffidavitTypeFK=" + this.EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : ("&" + sqlFilter.Replace("?", "")).ToString()));
+            return DTO.Affidavit_X("SELECT * FROM tbAffidavit WHERE AffidavitTypeFK=" + this.EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : ("&" + sqlFilter.Replace("?", "")).ToString()));
         }
 
         /// <summary>
@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
         /// <returns>Last list or empty null category list.</returns>
         public virtual async Task<ICollection<AffidavitType>> AffidavitTypeParentFKs(string sqlFilter = "")
         {
-            return DTO.AffidavitType_X("ParentFK=" + this.EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : ("&" + sqlFilter.Replace("?", "")).ToString()));
+            return DTO.AffidavitType_X("SELECT * FROM tbAffidavitType WHERE ParentFK=" + this.EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : ("&" + sqlFilter.Replace("?", "")).ToString()));
         }
 
 
@@ -163,7 +163,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                if (this.ParentFK.HasValue) return _AffidavitTypeParentFK ?? (_AffidavitTypeParentFK = DTO.AffidavitType_X("EntryID=" + this.ParentFK)[0]); else return null;
+                if (this.ParentFK.HasValue) return _AffidavitTypeParentFK ?? (_AffidavitTypeParentFK = DTO.AffidavitType_X("SELECT * FROM tbAffidavitType WHERE EntryID=" + this.ParentFK)[0]); else return null;
             }
         }
 

@@ -105,7 +105,7 @@ string result =
 					return null;
 
 				if (_CustomerBankAccountCustomerBankAccountFK == null)
-					_CustomerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount_X("EntryID=" + CustomerBankAccountFK.ToString() )[0];
+					_CustomerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + CustomerBankAccountFK.ToString() )[0];
 				
 				return _CustomerBankAccountCustomerBankAccountFK;
 			}
@@ -124,7 +124,7 @@ string result =
 					return null;
 
 				if (_AddressLocationAddressLocationFK == null)
-					_AddressLocationAddressLocationFK = DTO.AddressLocation_X("EntryID=" + AddressLocationFK.ToString() )[0];
+					_AddressLocationAddressLocationFK = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID=" + AddressLocationFK.ToString() )[0];
 				
 				return _AddressLocationAddressLocationFK;
 			}
@@ -143,7 +143,7 @@ string result =
 					return null;
 
 				if (_AgentProductAgentProductFK == null)
-					_AgentProductAgentProductFK = DTO.AgentProduct_X("EntryID=" + AgentProductFK.ToString() )[0];
+					_AgentProductAgentProductFK = DTO.AgentProduct_X("SELECT * FROM tbAgentProduct WHERE EntryID=" + AgentProductFK.ToString() )[0];
 				
 				return _AgentProductAgentProductFK;
 			}

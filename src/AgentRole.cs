@@ -56,7 +56,7 @@ namespace ErpWeb.Services.Models
 
 		public virtual async Task<ICollection<CourierAgent>> CourierAgentAgentRoleFKs(string sqlFilter = "")
 		{
-			ICollection<CourierAgent> items = await DTO.CourierAgent("WHERE [AgentRoleFK] = " + this.EntryID.ToString() + sqlFilter);
+			ICollection<CourierAgent> items = await DTO.CourierAgent("SELECT * FROM tbCourierAgent WHERE [AgentRoleFK] = " + this.EntryID.ToString() + sqlFilter);
 			return items;
 		}
 		

@@ -86,11 +86,11 @@ namespace ErpWeb.Services.Models
 
         public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<AllatiaBankAccount>> AllatiaBankAccountAllatiaBankReportFKs(string sqlFilter = "")
         {
-            return DTO.AllatiaBankAccount_X("WHERE AllatiaBankReportFK =" + this.EntryID + " AND (" + sqlFilter + ")");
+            return DTO.AllatiaBankAccount_X("SELECT * FROM tbAllatiaBankAccount WHERE AllatiaBankReportFK =" + this.EntryID + " AND (" + sqlFilter + ")");
         }
         public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<AllatiaBankTrans>> AllatiaBankTransAllatiaBankReportFKs(string sqlFilter = "")
         {
-            return DTO.AllatiaBankTrans_X("WHERE AllatiaBankReportFK =" + this.EntryID + " AND (" + sqlFilter + ")");
+            return DTO.AllatiaBankTrans_X("SELECT * FROM tbAllatiaBankTrans WHERE AllatiaBankReportFK =" + this.EntryID + " AND (" + sqlFilter + ")");
         }
 
         [System.ComponentModel.DataAnnotations.Schema.InverseProperty("AllatiaBankReportAllatiaBankFKs")]
@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
                     return null;
                 if (_AllatiaBankAllatiaBankFK == null)
                 {
-                    _AllatiaBankAllatiaBankFK = DTO.AllatiaBank_X("WHERE EntryID =" + AllatiaBankFK)[0];
+                    _AllatiaBankAllatiaBankFK = DTO.AllatiaBank_X("SELECT * FROM tbAllatiaBank WHERE EntryID =" + AllatiaBankFK)[0];
                 }
                 return _AllatiaBankAllatiaBankFK;
             }

@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return (AllatiaAccountCorporateFK < 1 ? null : _allatiaAccountCorporateAllatiaAccountCorporateFK ??
-                        (_allatiaAccountCorporateAllatiaAccountCorporateFK = DTO.AllatiaAccountCorporate_X("WHERE tbAllatiaAccountCorporate.[EntryID]=" + AllatiaAccountCorporateFK.ToString())[0]));
+                        (_allatiaAccountCorporateAllatiaAccountCorporateFK = DTO.AllatiaAccountCorporate_X("SELECT * FROM tbAllatiaAccountCorporate WHERE tbAllatiaAccountCorporate.[EntryID]=" + AllatiaAccountCorporateFK.ToString())[0]));
             }
         }
         #endif

@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
                     return null;
                 if (_AllatiaAccountCorporateAllatiaAccountCorporateFK == null)
                 {
-                    _AllatiaAccountCorporateAllatiaAccountCorporateFK = DTO.AllatiaAccountCorporate_X("WHERE EntryID=" + AllatiaAccountCorporateFK)[0];
+                    _AllatiaAccountCorporateAllatiaAccountCorporateFK = DTO.AllatiaAccountCorporate_X("SELECT * FROM tbAllatiaAccountCorporate WHERE EntryID=" + AllatiaAccountCorporateFK)[0];
                 }
                 return _AllatiaAccountCorporateAllatiaAccountCorporateFK;
             }

@@ -60,7 +60,7 @@ namespace ErpWeb.Services.Models
 			get 
 			{
 				if (NoncorporateFK < 1) return null;
-				return _noncorporateFK ?? ( _noncorporateFK = DTO.Noncorporate_X("WHERE EntryID = " + NoncorporateFK.ToString())[0]);
+				return _noncorporateFK ?? ( _noncorporateFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + NoncorporateFK.ToString())[0]);
 			}
 		}
 		private Noncorporate _noncorporateFK;
@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
 			get 
 			{
 				if (AnniversaryTypeFK < 1) return null;
-				return _anniversaryTypeFK ?? ( _anniversaryTypeFK = DTO.AnniversaryType_X("WHERE EntryID = " + AnniversaryTypeFK.ToString())[0]);
+				return _anniversaryTypeFK ?? ( _anniversaryTypeFK = DTO.AnniversaryType_X("SELECT * FROM tbAnniversaryType WHERE EntryID = " + AnniversaryTypeFK.ToString())[0]);
 			}
 		}
 		private AnniversaryType _anniversaryTypeFK;
@@ -90,7 +90,7 @@ namespace ErpWeb.Services.Models
 			get 
 			{
 				if (FrequencyFK == null) return null;
-				return _frequencyFK ?? ( _frequencyFK = DTO.Frequency_X("WHERE EntryID = " + FrequencyFK.ToString())[0]);
+				return _frequencyFK ?? ( _frequencyFK = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID = " + FrequencyFK.ToString())[0]);
 			}
 		}
 		private Frequency _frequencyFK;

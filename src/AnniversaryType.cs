@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
 		#region EntryID dependencies ******************************************************************************************************************************************************
 
 
-		public virtual async Task<ICollection<AnniversaryProfile>> AnniversaryProfileAnniversaryTypeFKs(string sqlFilter = "") { return DTO.AnniversaryProfile_X("WHERE AnniversaryTypeFK = " + EntryID.ToString() + " " + sqlFilter); }
+		public virtual async Task<ICollection<AnniversaryProfile>> AnniversaryProfileAnniversaryTypeFKs(string sqlFilter = "") { return DTO.AnniversaryProfile_X("SELECT * FROM tbAnniversaryProfile WHERE AnniversaryTypeFK = " + EntryID.ToString() + " " + sqlFilter); }
 		#endregion
 		
 		#region Sys *************************************************************************************************************************************

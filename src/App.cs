@@ -52,10 +52,10 @@ namespace ErpWeb.Services.Models
 
         /// <summary>One(0) is related to many(M) ones</summary>
         public virtual async Task<ICollection<VesselNameAppnProcessing>> VesselNameAppnProcessingVesselNameAppnProcessingActionFKs(string sqlFilter = "") => await DTO.VesselNameAppnProcessing(
-            "VesselNameAppnProcessingActionFK=" + EntryID + (string.IsNullOrWhiteSpace(sqlFilter) ? "" : " AND " + sqlFilter));
+            "SELECT * FROM tbVesselNameAppnProcessing WHERE VesselNameAppnProcessingActionFK=" + EntryID + (string.IsNullOrWhiteSpace(sqlFilter) ? "" : " AND " + sqlFilter));
         /// <summary>One(0) is related to many(M) ones</summary>
         public virtual async Task<ICollection<VesselNameAppnProcessingAction>> VesselNameAppnProcessingActionParentFKs(string sqlFilter = "") => await DTO.VesselNameAppnProcessingAction(
-            "ParentFK=" + EntryID + (string.IsNullOrWhiteSpace(sqlFilter) ? "" : " AND " + sqlFilter));
+            "SELECT * FROM tbVesselNameAppnProcessingAction WHERE ParentFK=" + EntryID + (string.IsNullOrWhiteSpace(sqlFilter) ? "" : " AND " + sqlFilter));
 
         /// <summary>Many(M) is related to one(1) of these ones</summary>
         [ForeignKey(nameof(ProcessingActionFK))]
@@ -64,15 +64,15 @@ namespace ErpWeb.Services.Models
         /// <summary>Many(M) is related to one(1) of these ones</summary>
         [ForeignKey(nameof(ParentFK))]
         [InverseProperty(nameof(VesselNameAppnProcessingAction.VesselNameAppnProcessingActionParentFKs))]
-        public virtual VesselNameAppnProcessingAction VesselNameAppnProcessingActionParentFK => !ParentFK.HasValue ? null : _VesselNameAppnProcessingActionParentFK ?? (_VesselNameAppnProcessingActionParentFK = DTO.VesselNameAppnProcessingAction_X("EntryID=" + ParentFK)[0]);
+        public virtual VesselNameAppnProcessingAction VesselNameAppnProcessingActionParentFK => !ParentFK.HasValue ? null : _VesselNameAppnProcessingActionParentFK ?? (_VesselNameAppnProcessingActionParentFK = DTO.VesselNameAppnProcessingAction_X("SELECT * FROM tbVesselNameAppnProcessingAction WHERE EntryID=" + ParentFK)[0]);
         /// <summary>Many(M) is related to one(1) of these ones</summary>
         [ForeignKey(nameof(ActionBy))]
         [InverseProperty(nameof(Department.VesselNameAppnProcessingActionActionBys))]
-        public virtual Department DepartmentActionBy => ActionBy < 1 ? null : _DepartmentActionBy ?? (_DepartmentActionBy = DTO.Department_X("EntryID=" + ActionBy)[0]);
+        public virtual Department DepartmentActionBy => ActionBy < 1 ? null : _DepartmentActionBy ?? (_DepartmentActionBy = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID=" + ActionBy)[0]);
         /// <summary>Many(M) is related to one(1) of these ones</summary>
         [ForeignKey(nameof(DurationUnit))]
         [InverseProperty(nameof(Frequency.VesselNameAppnProcessingActionDurationUnits))]
-        public virtual Frequency FrequencyDurationUnit => DurationUnit < 1 ? null : _FrequencyDurationUnit ?? (_FrequencyDurationUnit = DTO.Frequency_X("EntryID=" + DurationUnit)[0]);
+        public virtual Frequency FrequencyDurationUnit => DurationUnit < 1 ? null : _FrequencyDurationUnit ?? (_FrequencyDurationUnit = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID=" + DurationUnit)[0]);
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) =>
             "EXEC " + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @Search=" + Utils.valNull(search) + ", @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);

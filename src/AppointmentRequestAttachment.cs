@@ -155,7 +155,7 @@ namespace ErpWeb.Services.Models
                 {
                     if (_AppointmentRequestAppointmentRequestFK == null) 
                     { 
-                        _AppointmentRequestAppointmentRequestFK = DTO.AppointmentRequest_X("EntryID=" + AppointmentRequestFK)[0]; 
+                        _AppointmentRequestAppointmentRequestFK = DTO.AppointmentRequest_X("SELECT * FROM tbAppointmentRequest WHERE EntryID=" + AppointmentRequestFK)[0]; 
                     } 
                     return _AppointmentRequestAppointmentRequestFK;
                 }
@@ -175,7 +175,7 @@ namespace ErpWeb.Services.Models
                 {
                     if (_AppointmentRequestAttachmentTypeAttachmentType == null) 
                     { 
-                        _AppointmentRequestAttachmentTypeAttachmentType = DTO.AppointmentRequestAttachmentType_X("EntryID=" + AttachmentType)[0]; 
+                        _AppointmentRequestAttachmentTypeAttachmentType = DTO.AppointmentRequestAttachmentType_X("SELECT * FROM tbAppointmentRequestAttachmentType WHERE EntryID=" + AttachmentType)[0]; 
                     } 
                     return _AppointmentRequestAttachmentTypeAttachmentType;
                 }

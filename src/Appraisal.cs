@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return AppraiseeFK >= 1 ? _NoncorporateAppraiseeFK ?? (_NoncorporateAppraiseeFK = DTO.Noncorporate_X("EntryID=" + AppraiseeFK.ToString())[0]) : null;
+                return AppraiseeFK >= 1 ? _NoncorporateAppraiseeFK ?? (_NoncorporateAppraiseeFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + AppraiseeFK.ToString())[0]) : null;
             }
         }
 
@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return AppraiserFK >= 1 ? _NoncorporateAppraiserFK ?? (_NoncorporateAppraiserFK = DTO.Noncorporate_X("EntryID=" + AppraiserFK.ToString())[0]) : null;
+                return AppraiserFK >= 1 ? _NoncorporateAppraiserFK ?? (_NoncorporateAppraiserFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + AppraiserFK.ToString())[0]) : null;
             }
         }
 
@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return AppraisalPeriodFK != null ? _AppraisalPeriodAppraisalPeriodFK ?? (_AppraisalPeriodAppraisalPeriodFK = DTO.AppraisalPeriod_X("EntryID=" + AppraisalPeriodFK.ToString())[0]) : null;
+                return AppraisalPeriodFK != null ? _AppraisalPeriodAppraisalPeriodFK ?? (_AppraisalPeriodAppraisalPeriodFK = DTO.AppraisalPeriod_X("SELECT * FROM tbAppraisalPeriod WHERE EntryID=" + AppraisalPeriodFK.ToString())[0]) : null;
             }
         }
 
@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return DepartmentFK != null ? _DepartmentDepartmentFK ?? (_DepartmentDepartmentFK = DTO.Department_X("EntryID=" + DepartmentFK.ToString())[0]) : null;
+                return DepartmentFK != null ? _DepartmentDepartmentFK ?? (_DepartmentDepartmentFK = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID=" + DepartmentFK.ToString())[0]) : null;
             }
         }
 
@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return ProjectStaffingFK != null ? _ProjectStaffingProjectStaffingFK ?? (_ProjectStaffingProjectStaffingFK = DTO.ProjectStaffing_X("EntryID=" + ProjectStaffingFK.ToString())[0]) : null;
+                return ProjectStaffingFK != null ? _ProjectStaffingProjectStaffingFK ?? (_ProjectStaffingProjectStaffingFK = DTO.ProjectStaffing_X("SELECT * FROM tbProjectStaffing WHERE EntryID=" + ProjectStaffingFK.ToString())[0]) : null;
             }
         }
 

@@ -153,7 +153,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return AuditPlanFK < 1 ? null : _auditPlanAuditPlanFK ?? (_auditPlanAuditPlanFK = DTO.AuditPlan_X("entryID=" + AuditPlanFK.ToString())[0]);
+				return AuditPlanFK < 1 ? null : _auditPlanAuditPlanFK ?? (_auditPlanAuditPlanFK = DTO.AuditPlan_X("SELECT * FROM tbAuditPlan WHERE entryID=" + AuditPlanFK.ToString())[0]);
 			}
 		}
 
@@ -163,7 +163,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return TaxAuditFK < 1 ? null : _taxAuditTaxAuditFK ?? (_taxAuditTaxAuditFK = DTO.TaxAudit_X("entryID=" + TaxAuditFK.ToString())[0]);
+				return TaxAuditFK < 1 ? null : _taxAuditTaxAuditFK ?? (_taxAuditTaxAuditFK = DTO.TaxAudit_X("SELECT * FROM tbTaxAudit WHERE entryID=" + TaxAuditFK.ToString())[0]);
 			}
 		}
 
@@ -173,7 +173,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return TaxAuditTeamStaffFK == null ? null : _taxAuditTeamStaffTaxAuditTeamStaffFK ?? (_taxAuditTeamStaffTaxAuditTeamStaffFK = DTO.TaxAuditTeamStaff_X("entryID=" + TaxAuditTeamStaffFK.ToString())[0]);
+				return TaxAuditTeamStaffFK == null ? null : _taxAuditTeamStaffTaxAuditTeamStaffFK ?? (_taxAuditTeamStaffTaxAuditTeamStaffFK = DTO.TaxAuditTeamStaff_X("SELECT * FROM tbTaxAuditTeamStaff WHERE entryID=" + TaxAuditTeamStaffFK.ToString())[0]);
 			}
 		}
 

@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (WhtDeductionFK >= 1) ? _WhtDeductionWhtDeductionFK ?? (_WhtDeductionWhtDeductionFK = DTO.WhtDeduction_X("EntryID=" + WhtDeductionFK.ToString())[0]) : null;
+                return (WhtDeductionFK >= 1) ? _WhtDeductionWhtDeductionFK ?? (_WhtDeductionWhtDeductionFK = DTO.WhtDeduction_X("SELECT * FROM tbWhtDeduction WHERE EntryID=" + WhtDeductionFK.ToString())[0]) : null;
             }
         }
 
@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (ContractAwardedBy >= 1) ? _CustomerContractAwardedBy ?? (_CustomerContractAwardedBy = DTO.Customer_X("EntryID=" + ContractAwardedBy.ToString())[0]) : null;
+                return (ContractAwardedBy >= 1) ? _CustomerContractAwardedBy ?? (_CustomerContractAwardedBy = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + ContractAwardedBy.ToString())[0]) : null;
             }
         }
 
@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (ContractTypeFK >= 1) ? _ContractTypeContractTypeFK ?? (_ContractTypeContractTypeFK = DTO.ContractType_X("EntryID=" + ContractTypeFK.ToString())[0]) : null;
+                return (ContractTypeFK >= 1) ? _ContractTypeContractTypeFK ?? (_ContractTypeContractTypeFK = DTO.ContractType_X("SELECT * FROM tbContractType WHERE EntryID=" + ContractTypeFK.ToString())[0]) : null;
             }
         }
 

@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return WsElvedorAccountStmtFK < 1 ? null : _wsElvedorAccountStmt == null ? _wsElvedorAccountStmt = DTO.WsElvedorAccountStmt_X("tbWsElvedorAccountStmt.EntryID = " + WsElvedorAccountStmtFK.ToString())[0] : _wsElvedorAccountStmt;
+                return WsElvedorAccountStmtFK < 1 ? null : _wsElvedorAccountStmt == null ? _wsElvedorAccountStmt = DTO.WsElvedorAccountStmt_X("SELECT * FROM tbWsElvedorAccountStmt WHERE tbWsElvedorAccountStmt.EntryID = " + WsElvedorAccountStmtFK.ToString())[0] : _wsElvedorAccountStmt;
             }
         }
         #endregion

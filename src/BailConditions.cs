@@ -270,7 +270,7 @@ namespace ErpWeb.Services.Models
                 if (BailRequestFK < 1)
                     return null;
                 if (_BailConditionsBailRequestBailRequestFK == null)
-                    _BailConditionsBailRequestBailRequestFK = DTO.BailRequest_X("EntryID=" + BailRequestFK.ToString())[0];
+                    _BailConditionsBailRequestBailRequestFK = DTO.BailRequest_X("SELECT * FROM tbBailRequest WHERE EntryID=" + BailRequestFK.ToString())[0];
                 return _BailConditionsBailRequestBailRequestFK;
             }
         }

@@ -186,7 +186,7 @@ namespace ErpWeb.Services.Models {
 		[InverseProperty("BailRequestCaseSuspectFKs")]
 		public virtual CaseSuspect CaseSuspectCaseSuspectFK {
 			get {
-				return CaseSuspectFK >= 1 ? _caseSuspect ?? (_caseSuspect = DTO.CaseSuspect_X("WHERE EntryID=" + CaseSuspectFK)[0]) : null;
+				return CaseSuspectFK >= 1 ? _caseSuspect ?? (_caseSuspect = DTO.CaseSuspect_X("SELECT * FROM tbCaseSuspect WHERE EntryID=" + CaseSuspectFK)[0]) : null;
 			}
 		}
 		private CaseSuspect _caseSuspect;
@@ -195,29 +195,29 @@ namespace ErpWeb.Services.Models {
 		[InverseProperty("BailRequestRequestingCounsels")]
 		public virtual LicensedCustomer LicensedCustomerRequestingCounsel {
 			get {
-				return RequestingCounsel.HasValue ? _requestingCounselCustomer ?? (_requestingCounselCustomer = DTO.LicensedCustomer_X("WHERE EntryID=" + RequestingCounsel)[0]) : null;
+				return RequestingCounsel.HasValue ? _requestingCounselCustomer ?? (_requestingCounselCustomer = DTO.LicensedCustomer_X("SELECT * FROM tbLicensedCustomer WHERE EntryID=" + RequestingCounsel)[0]) : null;
 			}
 		}
 		private LicensedCustomer _requestingCounselCustomer;
 
 		public virtual async Task<ICollection<BailConditions>> BailConditionsBailRequestFKs(string sqlFilter = "") {
-			return DTO.BailConditions_X("WHERE " + "BailRequestFK" + "=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
+			return DTO.BailConditions_X("SELECT * FROM tbBailConditions WHERE " + "BailRequestFK" + "=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
 		}
 
 		public virtual async Task<ICollection<BailRequestAttachment>> BailRequestAttachmentBailRequestFKs(string sqlFilter = "") {
-			return DTO.BailRequestAttachment_X("WHERE " + "BailRequestFK" + "=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
+			return DTO.BailRequestAttachment_X("SELECT * FROM tbBailRequestAttachment WHERE " + "BailRequestFK" + "=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
 		}
 
 		public virtual async Task<ICollection<BailRequestProcessing>> BailRequestProcessingBailRequestFKs(string sqlFilter = "") {
-			return DTO.BailRequestProcessing_X("WHERE " + "BailRequestFK" + "=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
+			return DTO.BailRequestProcessing_X("SELECT * FROM tbBailRequestProcessing WHERE " + "BailRequestFK" + "=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
 		}
 
 		public virtual async Task<ICollection<BailRequestProcessingException>> BailRequestProcessingExceptionBailRequestFKs(string sqlFilter = "") {
-			return DTO.BailRequestProcessingException_X("WHERE " + "BailRequestFK" + "=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
+			return DTO.BailRequestProcessingException_X("SELECT * FROM tbBailRequestProcessingException WHERE " + "BailRequestFK" + "=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
 		}
 
 		public virtual async Task<ICollection<BailSurety>> BailSuretyBailRequestFKs(string sqlFilter = "") {
-			return DTO.BailSurety_X("WHERE " + "BailRequestFK" + "=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
+			return DTO.BailSurety_X("SELECT * FROM tbBailSurety WHERE " + "BailRequestFK" + "=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
 		}
 
 		public static string SysDataSP { private get; set; } = "dbo.spBailRequests";

@@ -126,7 +126,7 @@ public string ToStringUrl()
 public virtual BailRequest BailRequestBailRequestFK {
 	get
     {
-        if (BailRequestFK >= 1) { return _BailRequestBailRequestFK ?? (_BailRequestBailRequestFK = DTO.BailRequest_X("EntryID=" + this.BailRequestFK.ToString())[0]); } else { return null; }
+        if (BailRequestFK >= 1) { return _BailRequestBailRequestFK ?? (_BailRequestBailRequestFK = DTO.BailRequest_X("SELECT * FROM tbBailRequest WHERE EntryID=" + this.BailRequestFK.ToString())[0]); } else { return null; }
 	} // end of get	
   } // end of navigation property
 /// <summary>
@@ -137,7 +137,7 @@ public virtual BailRequest BailRequestBailRequestFK {
 public virtual Noncorporate NoncorporateSurety {
 	get
     {
-        if (Surety >= 1) { return _NoncorporateSurety ?? (_NoncorporateSurety = DTO.Noncorporate_X("EntryID=" + this.Surety.ToString())[0]); } else { return null; }
+        if (Surety >= 1) { return _NoncorporateSurety ?? (_NoncorporateSurety = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + this.Surety.ToString())[0]); } else { return null; }
 	} // end of get	
   } // end of navigation property
 

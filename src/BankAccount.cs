@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<BankDeposit>> BankDepositReceivingBankAccountFKs(string sqlFilter = "")
         {
             // (07) - IP-childModels-BEGIN
-		    return await Task.Run(() => DTO.BankDeposit_X(" ReceivingBankAccountFK = " + this.EntryID + sqlFilter));
+		    return await Task.Run(() => DTO.BankDeposit_X("SELECT * FROM tbBankDeposit WHERE ReceivingBankAccountFK = " + this.EntryID + sqlFilter));
             // (02) - IP-childModels-END
         }
         #endif
@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<BankPaymentBatch>> BankPaymentBatchBankAccountFKs(string sqlFilter = "")
         {
             // (07) - IP-childModels-BEGIN
-		    return await Task.Run(() => DTO.BankPaymentBatch_X(" BankAccountFK = " + this.EntryID + sqlFilter));
+		    return await Task.Run(() => DTO.BankPaymentBatch_X("SELECT * FROM tbBankPaymentBatch WHERE BankAccountFK = " + this.EntryID + sqlFilter));
             // (02) - IP-childModels-END
         }
         #endif
@@ -215,7 +215,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<StampDutyPayments>> StampDutyPaymentsBankAccountFKs(string sqlFilter = "")
         {
             // (07) - IP-childModels-BEGIN
-		    return await Task.Run(() => DTO.StampDutyPayments_X(" BankAccountFK = " + this.EntryID + sqlFilter));
+		    return await Task.Run(() => DTO.StampDutyPayments_X("SELECT * FROM tbStampDutyPayments WHERE BankAccountFK = " + this.EntryID + sqlFilter));
             // (02) - IP-childModels-END
         }
         #endif
@@ -241,7 +241,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<WhtOnRentRemittance>> WhtOnRentRemittanceBankAccountFKs(string sqlFilter = "")
         {
             // (07) - IP-childModels-BEGIN
-		    return await Task.Run(() => DTO.WhtOnRentRemittance_X(" BankAccountFK = " + this.EntryID + sqlFilter));
+		    return await Task.Run(() => DTO.WhtOnRentRemittance_X("SELECT * FROM tbWhtOnRentRemittance WHERE BankAccountFK = " + this.EntryID + sqlFilter));
             // (02) - IP-childModels-END
         }
         #endif
@@ -254,28 +254,28 @@ namespace ErpWeb.Services.Models
         [InverseProperty("BankAccountBankNameFKs")]
         public virtual BankName BankNameBankNameFK => 
             this.BankNameFK < 1 ? null :
-            (_BankNameBankNameFK ?? (_BankNameBankNameFK = DTO.BankName_X(" EntryID = " + this.BankNameFK.ToString())[0]));
+            (_BankNameBankNameFK ?? (_BankNameBankNameFK = DTO.BankName_X("SELECT * FROM tbBankName WHERE EntryID = " + this.BankNameFK.ToString())[0]));
 
 
         [ForeignKey("CurrencyFK")]
         [InverseProperty("BankAccountCurrencyFKs")]
         public virtual Currency CurrencyCurrencyFK => 
             this.CurrencyFK < 1 ? null :
-            (_CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X(" EntryID = " + this.CurrencyFK.ToString())[0]));
+            (_CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID = " + this.CurrencyFK.ToString())[0]));
 
 
         [ForeignKey("AccountChartFK")]
         [InverseProperty("BankAccountAccountChartFKs")]
         public virtual GLChart GLChartAccountChartFK => 
             this.AccountChartFK < 1 ? null :
-            (_GLChartAccountChartFK ?? (_GLChartAccountChartFK = DTO.GLChart_X(" EntryID = " + this.AccountChartFK.ToString())[0]));
+            (_GLChartAccountChartFK ?? (_GLChartAccountChartFK = DTO.GLChart_X("SELECT * FROM tbGLChart WHERE EntryID = " + this.AccountChartFK.ToString())[0]));
 
 
         [ForeignKey("DepartmentFK")]
         [InverseProperty("BankAccountDepartmentFKs")]
         public virtual Department DepartmentDepartmentFK => 
             !this.DepartmentFK.HasValue ? null :
-            (_DepartmentDepartmentFK ?? (_DepartmentDepartmentFK = DTO.Department_X(" EntryID = " + this.DepartmentFK.ToString())[0]));
+            (_DepartmentDepartmentFK ?? (_DepartmentDepartmentFK = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID = " + this.DepartmentFK.ToString())[0]));
 
 
         // (*02) - IH-parentModels-END

@@ -163,7 +163,7 @@ namespace ErpWeb.Services.Models
                 if (CustomerBankAccountFK < 1)
                     return null;
                 return _CustomerBankAccountCustomerBankAccountFK ??
-                    (_CustomerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount_X("EntryID=" + CustomerBankAccountFK.ToString())[0]);
+                    (_CustomerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + CustomerBankAccountFK.ToString())[0]);
             }
         }
         #endif

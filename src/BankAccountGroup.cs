@@ -82,12 +82,12 @@ namespace ErpWeb.Services.Models
 		
 		public virtual async Task<ICollection<BankAccountGroup>> BankAccountGroupParentFKs(string sqlFilter = "")
 		{
-			return await DTO.BankAccountGroup("ParentFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
+			return await DTO.BankAccountGroup("SELECT * FROM tbBankAccountGroup WHERE ParentFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
 		}
 		
 		public virtual async Task<ICollection<CustomerBankAccountGroup>> CustomerBankAccountGroupBankAccountGroupFKs(string sqlFilter = "")
 		{
-			return await DTO.CustomerBankAccountGroup("BankAccountGroupFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
+			return await DTO.CustomerBankAccountGroup("SELECT * FROM tbCustomerBankAccountGroup WHERE BankAccountGroupFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
 		}
 
 
@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
 				{
 					if (_bankAccountGroupParentFK == null)
 					{
-						_bankAccountGroupParentFK = DTO.BankAccountGroup_X("EntryID=" + ParentFK.ToString())[0];
+						_bankAccountGroupParentFK = DTO.BankAccountGroup_X("SELECT * FROM tbBankAccountGroup WHERE EntryID=" + ParentFK.ToString())[0];
 					}
 					return _bankAccountGroupParentFK;
 				}

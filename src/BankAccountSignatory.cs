@@ -44,9 +44,9 @@ namespace ErpWeb.Services.Models
             return ToStringUrlParameters().Replace("BankAccountSignatory?", "").Replace("#", "").Replace("&", "");
         }
 
-        public virtual async Task<ICollection<BankPaymentAuthorisation>> BankPaymentAuthorisationAuthorisingSignatorys(string sqlFilter = "") { return DTO.BankPaymentAuthorisation_X("tbBankPaymentAuthorisation.AuthorisingSignatory = " + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and (" + sqlFilter + ")")); }
+        public virtual async Task<ICollection<BankPaymentAuthorisation>> BankPaymentAuthorisationAuthorisingSignatorys(string sqlFilter = "") { return DTO.BankPaymentAuthorisation_X("SELECT * FROM tbBankPaymentAuthorisation WHERE tbBankPaymentAuthorisation.AuthorisingSignatory = " + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and (" + sqlFilter + ")")); }
 
-        public virtual async Task<ICollection<BankTransApproval>> BankTransApprovalBankAccountSignatoryFKs(string sqlFilter = "") { return DTO.BankTransApproval_X("tbBankTransApproval.BankAccountSignatoryFK = " + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and (" + sqlFilter + ")")); }
+        public virtual async Task<ICollection<BankTransApproval>> BankTransApprovalBankAccountSignatoryFKs(string sqlFilter = "") { return DTO.BankTransApproval_X("SELECT * FROM tbBankTransApproval WHERE tbBankTransApproval.BankAccountSignatoryFK = " + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and (" + sqlFilter + ")")); }
 
         [ForeignKey("CustomerBankAccountFK")]
         [InverseProperty("BankAccountSignatoryCustomerBankAccountFKs")]

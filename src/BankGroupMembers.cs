@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (this.BankGroupFK < 1) { return null; }
-                return _BankGroupBankGroupFK ?? (_BankGroupBankGroupFK = DTO.BankGroup_X(@" EntryID = " + this.BankGroupFK)[0]);
+                return _BankGroupBankGroupFK ?? (_BankGroupBankGroupFK = DTO.BankGroup_X(@"SELECT * FROM tbBankGroup WHERE EntryID = " + this.BankGroupFK)[0]);
             }
         }
 

@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
             {
                 if (BankTransactionFK < 1)
                     return null;
-                return m_BankTransactionBankTransactionFK ?? (m_BankTransactionBankTransactionFK = DTO.BankTransaction_X("EntryID = " + BankTransactionFK.ToString())[0]);
+                return m_BankTransactionBankTransactionFK ?? (m_BankTransactionBankTransactionFK = DTO.BankTransaction_X("SELECT * FROM tbBankTransaction WHERE EntryID = " + BankTransactionFK.ToString())[0]);
             }
         }
         BankTransaction m_BankTransactionBankTransactionFK;
@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models
             {
                 if (BankAccountSignatoryFK < 1)
                     return null;
-                return m_BankAccountSignatoryBankAccountSignatoryFK ?? (m_BankAccountSignatoryBankAccountSignatoryFK = DTO.BankAccountSignatory_X("EntryID = " + BankAccountSignatoryFK.ToString())[0]);
+                return m_BankAccountSignatoryBankAccountSignatoryFK ?? (m_BankAccountSignatoryBankAccountSignatoryFK = DTO.BankAccountSignatory_X("SELECT * FROM tbBankAccountSignatory WHERE EntryID = " + BankAccountSignatoryFK.ToString())[0]);
             }
         }
         BankAccountSignatory m_BankAccountSignatoryBankAccountSignatoryFK;

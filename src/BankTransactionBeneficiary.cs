@@ -305,7 +305,7 @@ namespace ErpWeb.Services.Models
                 if (BankTransactionFK >= 1)
                 {
                     if (_BankTransactionBankTransactionFK == null)
-                        _BankTransactionBankTransactionFK = DTO.BankTransaction_X("EntryID = " + BankTransactionFK.ToString())[0];
+                        _BankTransactionBankTransactionFK = DTO.BankTransaction_X("SELECT * FROM tbBankTransaction WHERE EntryID = " + BankTransactionFK.ToString())[0];
                     return _BankTransactionBankTransactionFK;
                 }
 				else
@@ -323,7 +323,7 @@ namespace ErpWeb.Services.Models
                 if (Beneficiary >= 1)
                 {
                     if (_CustomerBeneficiary == null)
-                        _CustomerBeneficiary = DTO.Customer_X("EntryID = " + Beneficiary.ToString())[0];
+                        _CustomerBeneficiary = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + Beneficiary.ToString())[0];
                     return _CustomerBeneficiary;
                 }
 				else
@@ -341,7 +341,7 @@ namespace ErpWeb.Services.Models
                 if (RevenueFK != null)
                 {
                     if (_RevenueRevenueFK == null)
-                        _RevenueRevenueFK = DTO.Revenue_X("EntryID = " + RevenueFK.ToString())[0];
+                        _RevenueRevenueFK = DTO.Revenue_X("SELECT * FROM tbRevenue WHERE EntryID = " + RevenueFK.ToString())[0];
                     return _RevenueRevenueFK;
                 }
 				else
@@ -359,7 +359,7 @@ namespace ErpWeb.Services.Models
                 if (PostingChartFK != null)
                 {
                     if (_PostingChartPostingChartFK == null)
-                        _PostingChartPostingChartFK = DTO.PostingChart_X("EntryID = " + PostingChartFK.ToString())[0];
+                        _PostingChartPostingChartFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID = " + PostingChartFK.ToString())[0];
                     return _PostingChartPostingChartFK;
                 }
 				else

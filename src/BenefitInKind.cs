@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
 
 				if (_CustomerTaxAuthorityCustomerTaxAuthorityFK == null)
 				{
-					var v = DTO.CustomerTaxAuthority_X("EntryID=" + this.CustomerTaxAuthorityFK);
+					var v = DTO.CustomerTaxAuthority_X("SELECT * FROM tbCustomerTaxAuthority WHERE EntryID=" + this.CustomerTaxAuthorityFK);
 					_CustomerTaxAuthorityCustomerTaxAuthorityFK = v[0];
 				}
 				return _CustomerTaxAuthorityCustomerTaxAuthorityFK;
@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
 
 				if (_NoncorporateStaff == null)
 				{
-					var v = DTO.Noncorporate_X("EntryID=" + this.Staff);
+					var v = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + this.Staff);
 					_NoncorporateStaff = v[0];
 				}
 				return _NoncorporateStaff;
@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
 
 				if (_BenefitTypeBenefitTypeFK == null)
 				{
-					var v = DTO.BenefitType_X("EntryID=" + this.BenefitTypeFK);
+					var v = DTO.BenefitType_X("SELECT * FROM tbBenefitType WHERE EntryID=" + this.BenefitTypeFK);
 					_BenefitTypeBenefitTypeFK = v[0];
 				}
 				return _BenefitTypeBenefitTypeFK;

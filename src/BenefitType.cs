@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
 			if (this.EntryID < 1) { return null; }
 			if (!string.IsNullOrEmpty(sqlFilter)) sqlFilter = " AND (" + sqlFilter + ")";
 
-		    var v = DTO.BenefitInKind_X("BenefitTypeFK=" + this.EntryID + sqlFilter);
+		    var v = DTO.BenefitInKind_X("SELECT * FROM tbBenefitInKind WHERE BenefitTypeFK=" + this.EntryID + sqlFilter);
 			return v;
 		}
 		

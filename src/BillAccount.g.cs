@@ -37,7 +37,7 @@ namespace ErpWeb.Services.Models
 				if (ChatUserFK<1)
 					return null;
 				else
-					return _ChatUserChatUserFK ?? (_ChatUserChatUserFK = DTO.ChatUser_X("Where EntryID = " + ChatUserFK+"")[0]);
+					return _ChatUserChatUserFK ?? (_ChatUserChatUserFK = DTO.ChatUser_X("SELECT * FROM tbChatUser WHERE EntryID = " + ChatUserFK+"")[0]);
 			}
 		}
 
@@ -51,7 +51,7 @@ namespace ErpWeb.Services.Models
 				if (BillServiceFK<1)
 					return null;
 				else
-					return _BillServiceBillServiceFK ?? (_BillServiceBillServiceFK = DTO.BillService_X("Where EntryID = " + BillServiceFK+"")[0]);
+					return _BillServiceBillServiceFK ?? (_BillServiceBillServiceFK = DTO.BillService_X("SELECT * FROM tbBillService WHERE EntryID = " + BillServiceFK+"")[0]);
 			}
 		}
 
@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models
 				if (CourierAddressFK == null)
 					return null;
 				else
-					return _CourierAddressCourierAddressFK ?? (_CourierAddressCourierAddressFK = DTO.CourierAddress_X("Where EntryID = " + CourierAddressFK+"")[0]);
+					return _CourierAddressCourierAddressFK ?? (_CourierAddressCourierAddressFK = DTO.CourierAddress_X("SELECT * FROM tbCourierAddress WHERE EntryID = " + CourierAddressFK+"")[0]);
 			}
 		}
 
@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
 
 		public virtual async Task<ICollection<BillTracker>> BillTrackerBillAccountFKs(string sqlFilter = "")
 		{
-			return DTO.BillTracker_X("Where BillAccountFK = " + EntryID + sqlFilter + "");
+			return DTO.BillTracker_X("SELECT * FROM tbBillTracker WHERE BillAccountFK = " + EntryID + sqlFilter + "");
 		}
 
 		public static string ALL(string search="", int pageNo = 1, int pageSize = 25)

@@ -235,7 +235,7 @@ namespace ErpWeb.Services.Models
           booking = P;
           if (booking == null)
           {
-            booking = P = DTO.BillBoardBooking_X("WHERE [tbBillBoardBooking].[EntryID]=" + BillBoardBookingFK.ToString())[0];
+            booking = P = DTO.BillBoardBooking_X("SELECT * FROM tbBillBoardBooking WHERE [tbBillBoardBooking].[EntryID]=" + BillBoardBookingFK.ToString())[0];
           }
 
           return booking;
@@ -256,7 +256,7 @@ namespace ErpWeb.Services.Models
           attachmentType = Q;
           if (attachmentType == null)
           {
-            attachmentType = Q = DTO.BillBoardBookingAttachmentType_X("WHERE [tbBillBoardBookingAttachmentType].[EntryID]=" + AttachmentType.ToString())[0];
+            attachmentType = Q = DTO.BillBoardBookingAttachmentType_X("SELECT * FROM tbBillBoardBookingAttachmentType WHERE [tbBillBoardBookingAttachmentType].[EntryID]=" + AttachmentType.ToString())[0];
           }
 
           return attachmentType;

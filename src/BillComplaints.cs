@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models {
 			get {
 				return BilledCustomerFK == null ? 
 				 null : _BilledCustomerBilledCustomerFK == null ? 
-					_BilledCustomerBilledCustomerFK = DTO.BilledCustomer_X("[EntryID]=" + BilledCustomerFK)[0] : _BilledCustomerBilledCustomerFK ;
+					_BilledCustomerBilledCustomerFK = DTO.BilledCustomer_X("SELECT * FROM tbBilledCustomer WHERE [EntryID]=" + BilledCustomerFK)[0] : _BilledCustomerBilledCustomerFK ;
 			}
 		}
 
@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models {
 			get {
 				return BilledPropertyFK == null ? 
 				 null : _BilledPropertyBilledPropertyFK == null ? 
-					_BilledPropertyBilledPropertyFK = DTO.BilledProperty_X("[EntryID]=" + BilledPropertyFK)[0] : _BilledPropertyBilledPropertyFK ;
+					_BilledPropertyBilledPropertyFK = DTO.BilledProperty_X("SELECT * FROM tbBilledProperty WHERE [EntryID]=" + BilledPropertyFK)[0] : _BilledPropertyBilledPropertyFK ;
 			}
 		}
 
@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models {
 			get {
 				return BilledVehicleFK == null ? 
 				 null : _BilledVehicleBilledVehicleFK == null ? 
-					_BilledVehicleBilledVehicleFK = DTO.BilledVehicle_X("[EntryID]=" + BilledVehicleFK)[0] : _BilledVehicleBilledVehicleFK ;
+					_BilledVehicleBilledVehicleFK = DTO.BilledVehicle_X("SELECT * FROM tbBilledVehicle WHERE [EntryID]=" + BilledVehicleFK)[0] : _BilledVehicleBilledVehicleFK ;
 			}
 		}
 
@@ -143,7 +143,7 @@ namespace ErpWeb.Services.Models {
 			get {
 				return BillComplaintTypeFK < 1 ? 
 				 null : _BillComplaintTypeBillComplaintTypeFK == null ? 
-					_BillComplaintTypeBillComplaintTypeFK = DTO.BillComplaintType_X("[EntryID]=" + BillComplaintTypeFK)[0] : _BillComplaintTypeBillComplaintTypeFK ;
+					_BillComplaintTypeBillComplaintTypeFK = DTO.BillComplaintType_X("SELECT * FROM tbBillComplaintType WHERE [EntryID]=" + BillComplaintTypeFK)[0] : _BillComplaintTypeBillComplaintTypeFK ;
 			}
 		}
 
@@ -157,7 +157,7 @@ namespace ErpWeb.Services.Models {
 			get {
 				return ComplainantFK < 1 ? 
 				 null : _CustomerComplainantFK == null ? 
-					_CustomerComplainantFK = DTO.Customer_X("[EntryID]=" + ComplainantFK)[0] : _CustomerComplainantFK ;
+					_CustomerComplainantFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE [EntryID]=" + ComplainantFK)[0] : _CustomerComplainantFK ;
 			}
 		}
 
@@ -171,7 +171,7 @@ namespace ErpWeb.Services.Models {
 			get {
 				return AssignedToStaffFK == null ? 
 				 null : _EmployeeAssignedToStaffFK == null ? 
-					_EmployeeAssignedToStaffFK = DTO.Employee_X("[EntryID]=" + AssignedToStaffFK)[0] : _EmployeeAssignedToStaffFK ;
+					_EmployeeAssignedToStaffFK = DTO.Employee_X("SELECT * FROM tbEmployee WHERE [EntryID]=" + AssignedToStaffFK)[0] : _EmployeeAssignedToStaffFK ;
 			}
 		}
 

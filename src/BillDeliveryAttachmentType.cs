@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<BillDeliveryAttachment>> BillDeliveryAttachmentAttachmentTypes(string sqlFilter = "")
         {
-            return DTO.BillDeliveryAttachment_X("AttachmentType=" + EntryID + (sqlFilter == "" ? "" : " AND " + sqlFilter));
+            return DTO.BillDeliveryAttachment_X("SELECT * FROM tbBillDeliveryAttachment WHERE AttachmentType=" + EntryID + (sqlFilter == "" ? "" : " AND " + sqlFilter));
         }
 
 

@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
 
         public IEnumerable<ShipmentItemsCharges> ShipmentItemsCharges_X()
         {
-            return DTO.ShipmentItemsCharges_X("tbShipmentItemsCharges.BillDetailsFK=" + EntryID.ToString());
+            return DTO.ShipmentItemsCharges_X("SELECT * FROM tbShipmentItemsCharges WHERE tbShipmentItemsCharges.BillDetailsFK=" + EntryID.ToString());
         }
 		
         public IEnumerable<Document> Document_X()

@@ -465,7 +465,7 @@ namespace ErpWeb.Services.Models
 
         {
 
-            get { return BillDetailsFK < 1 ? null :  _BillDetailsFK ?? (_BillDetailsFK = DTO.BillDetails_X("EntryID=" + BillDetailsFK)[0]); }
+            get { return BillDetailsFK < 1 ? null :  _BillDetailsFK ?? (_BillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID=" + BillDetailsFK)[0]); }
 
         }
 
@@ -487,7 +487,7 @@ namespace ErpWeb.Services.Models
 
         {
 
-            get { return TaxTypeFK < 1 ? null :  _TaxTypeFK ?? (_TaxTypeFK = DTO.TaxType_X("EntryID=" + TaxTypeFK)[0]); }
+            get { return TaxTypeFK < 1 ? null :  _TaxTypeFK ?? (_TaxTypeFK = DTO.TaxType_X("SELECT * FROM tbTaxType WHERE EntryID=" + TaxTypeFK)[0]); }
 
         }
 
@@ -509,7 +509,7 @@ namespace ErpWeb.Services.Models
 
         {
 
-            get { return !PostingChartFK.HasValue ? null :  _PostingChartFK ?? (_PostingChartFK = DTO.PostingChart_X("EntryID=" + PostingChartFK)[0]); }
+            get { return !PostingChartFK.HasValue ? null :  _PostingChartFK ?? (_PostingChartFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID=" + PostingChartFK)[0]); }
 
         }
 

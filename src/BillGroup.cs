@@ -193,7 +193,7 @@ namespace ErpWeb.Services.Models
                 if (!DepartmentFK.HasValue)
                     return null;
 
-                return _DepartmentDepartmentFK ?? (_DepartmentDepartmentFK = DTO.Department_X("where EntryID=" + DepartmentFK)[0]);
+                return _DepartmentDepartmentFK ?? (_DepartmentDepartmentFK = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID=" + DepartmentFK)[0]);
             }
         }
 
@@ -207,7 +207,7 @@ namespace ErpWeb.Services.Models
                 if (!BelongsTo.HasValue)
                     return null;
 
-                return _NoncorporateBelongsTo ?? (_NoncorporateBelongsTo = DTO.Noncorporate_X("where EntryID=" + BelongsTo)[0]);
+                return _NoncorporateBelongsTo ?? (_NoncorporateBelongsTo = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + BelongsTo)[0]);
             }
         }
 
@@ -221,7 +221,7 @@ namespace ErpWeb.Services.Models
                 if (!ParentFK.HasValue)
                     return null;
 
-                return _BillGroupParentFK ?? (_BillGroupParentFK = DTO.BillGroup_X("where EntryID=" + ParentFK)[0]);
+                return _BillGroupParentFK ?? (_BillGroupParentFK = DTO.BillGroup_X("SELECT * FROM tbBillGroup WHERE EntryID=" + ParentFK)[0]);
             }
         }
 

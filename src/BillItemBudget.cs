@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models
 
         [ForeignKey("BillItemFK")]
         [InverseProperty("BillItemBudgetBillItemFKs")]
-        public virtual BillItem BillItemBillItemFK => BillItemFK < 1 ? null : BillItemBillItemFK_Obj ?? (BillItemBillItemFK_Obj = ErpWeb.Services.Models.DTO.BillItem_X("EntryID=" + BillItemFK)[0]);
+        public virtual BillItem BillItemBillItemFK => BillItemFK < 1 ? null : BillItemBillItemFK_Obj ?? (BillItemBillItemFK_Obj = ErpWeb.Services.Models.DTO.BillItem_X("SELECT * FROM tbBillItem WHERE EntryID=" + BillItemFK)[0]);
         private BillItem BillItemBillItemFK_Obj; // Cache object for property: BillItemBillItemFK
 
 

@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
         { 
             get 
             { 
-                return (BillMeterFK<1) ? null : _BillMeterBillMeterFK ?? (_BillMeterBillMeterFK = DTO.BillMeter_X("EntryID=" + BillMeterFK.ToString())[0]); 
+                return (BillMeterFK<1) ? null : _BillMeterBillMeterFK ?? (_BillMeterBillMeterFK = DTO.BillMeter_X("SELECT * FROM tbBillMeter WHERE EntryID=" + BillMeterFK.ToString())[0]); 
             } 
         }
         BillMeter _BillMeterBillMeterFK;
@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
         { 
             get 
             { 
-                return !(ReadingBy.HasValue) ? null : _UserDataReadingBy ?? (_UserDataReadingBy = DTO.UserData_X("EntryID=" + ReadingBy.ToString())[0]); 
+                return !(ReadingBy.HasValue) ? null : _UserDataReadingBy ?? (_UserDataReadingBy = DTO.UserData_X("SELECT * FROM tbUserData WHERE EntryID=" + ReadingBy.ToString())[0]); 
             } 
         }
         UserData _UserDataReadingBy;

@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
         public virtual BillTracker BillTrackerBillTrackerFK
         {
             get {
-                return this.BillTrackerFK >= 1 == false ? null : _BillTrackerBillTrackerFK ?? (_BillTrackerBillTrackerFK = DTO.BillTracker_X("EntryID=" + this.BillTrackerFK.ToString())[0]);
+                return this.BillTrackerFK >= 1 == false ? null : _BillTrackerBillTrackerFK ?? (_BillTrackerBillTrackerFK = DTO.BillTracker_X("SELECT * FROM tbBillTracker WHERE EntryID=" + this.BillTrackerFK.ToString())[0]);
             }
         }
         private ChatUser _ChatUserPaidBy;
@@ -87,13 +87,13 @@ namespace ErpWeb.Services.Models
         public virtual ChatUser ChatUserPaidBy
         {
             get {
-                return this.PaidBy >= 1 == false ? null : _ChatUserPaidBy ?? (_ChatUserPaidBy = DTO.ChatUser_X("EntryID=" + this.PaidBy.ToString())[0]);
+                return this.PaidBy >= 1 == false ? null : _ChatUserPaidBy ?? (_ChatUserPaidBy = DTO.ChatUser_X("SELECT * FROM tbChatUser WHERE EntryID=" + this.PaidBy.ToString())[0]);
             }
         }
         
         public virtual async Task<ICollection<BillRePayment>> BillRePaymentBillPaymentFKs(string sqlFilter = "")
         {
-            return EntryID < 1 ? null : DTO.BillRePayment_X("BillPaymentFK=" + EntryID.ToString() + sqlFilter);
+            return EntryID < 1 ? null : DTO.BillRePayment_X("SELECT * FROM tbBillRePayment WHERE BillPaymentFK=" + EntryID.ToString() + sqlFilter);
         }
         #endregion One to One/Many associations
 

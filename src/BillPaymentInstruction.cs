@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
 				
 		public virtual async Task<System.Collections.Generic.ICollection<ProcessingFeeBill>> ProcessingFeeBillBillPaymentInstructionFKs(string sqlFilter = "")
 		{
-			return DTO.ProcessingFeeBill_X("WHERE BillPaymentInstructionFK = " + EntryID.ToString() + sqlFilter);
+			return DTO.ProcessingFeeBill_X("SELECT * FROM tbProcessingFeeBill WHERE BillPaymentInstructionFK = " + EntryID.ToString() + sqlFilter);
 		}
 				
 		[ForeignKey("BillerFK")]
@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{ 
-				return (BillerFK < 1) ? null : _customerBillerFK ?? (_customerBillerFK = DTO.Customer_X("WHERE EntryID = " + BillerFK.ToString())[0]);
+				return (BillerFK < 1) ? null : _customerBillerFK ?? (_customerBillerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + BillerFK.ToString())[0]);
 			}
 		}
 		
@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{ 
-				return (BillHeaderFK == null) ? null : _billHeaderBillHeaderFK ?? (_billHeaderBillHeaderFK = DTO.BillHeader_X("WHERE EntryID = " + BillHeaderFK.ToString())[0]);
+				return (BillHeaderFK == null) ? null : _billHeaderBillHeaderFK ?? (_billHeaderBillHeaderFK = DTO.BillHeader_X("SELECT * FROM tbBillHeader WHERE EntryID = " + BillHeaderFK.ToString())[0]);
 			}
 		}
 		
@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{ 
-				return (PayerBankFK == null) ? null : _bankPayerBankFK ?? (_bankPayerBankFK = DTO.Bank_X("WHERE EntryID = " + PayerBankFK.ToString())[0]);
+				return (PayerBankFK == null) ? null : _bankPayerBankFK ?? (_bankPayerBankFK = DTO.Bank_X("SELECT * FROM tbBank WHERE EntryID = " + PayerBankFK.ToString())[0]);
 			}
 		}
 		
@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{ 
-				return (PayeeBankAccountFK < 1) ? null : _customerBankAccountPayeeBankAccountFK ?? (_customerBankAccountPayeeBankAccountFK = DTO.CustomerBankAccount_X("WHERE EntryID = " + PayeeBankAccountFK.ToString())[0]);
+				return (PayeeBankAccountFK < 1) ? null : _customerBankAccountPayeeBankAccountFK ?? (_customerBankAccountPayeeBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + PayeeBankAccountFK.ToString())[0]);
 			}
 		}
 		
@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{ 
-				return (BillItemFK == null) ? null : _billItemBillItemFK ?? (_billItemBillItemFK = DTO.BillItem_X("WHERE EntryID = " + BillItemFK.ToString())[0]);
+				return (BillItemFK == null) ? null : _billItemBillItemFK ?? (_billItemBillItemFK = DTO.BillItem_X("SELECT * FROM tbBillItem WHERE EntryID = " + BillItemFK.ToString())[0]);
 			}
 		}
 		public int? BillHeaderFK { get; set; }

@@ -168,7 +168,7 @@ namespace ErpWeb.Services.Models
             {
                 sqlFilter = " AND " + sqlFilter;
             }
-            var result = await DTO.BillTracker(" WHERE BillPeriodFK=" + EntryID.ToString() + sqlFilter + " ");
+            var result = await DTO.BillTracker("SELECT * FROM tbBillTracker WHERE BillPeriodFK=" + EntryID.ToString() + sqlFilter + " ");
 
             return result;
         }

@@ -179,7 +179,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<BillProcessDetails>> BillProcessDetailsBillProcessFKs(string sqlFilter = "")
         {
-            return await DTO.BillProcessDetails("where BillProcessFK = " + this.EntryID.ToString() + "\n" + sqlFilter);
+            return await DTO.BillProcessDetails("SELECT * FROM tbBillProcessDetails WHERE BillProcessFK = " + this.EntryID.ToString() + "\n" + sqlFilter);
         }
 
         #if REPEAT // built in BillProcess.cs

@@ -255,7 +255,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (BillProcessFK >= 1)
-                    return mcBillProcessBillProcessFK ?? (mcBillProcessBillProcessFK = DTO.BillProcess_X("EntryID=" + BillProcessFK.ToString())[0]);
+                    return mcBillProcessBillProcessFK ?? (mcBillProcessBillProcessFK = DTO.BillProcess_X("SELECT * FROM tbBillProcess WHERE EntryID=" + BillProcessFK.ToString())[0]);
                 else
                     return null;
             }
@@ -269,7 +269,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (ReviewedBy >= 1)
-                    return mcUserDataReviewedBy ?? (mcUserDataReviewedBy = DTO.UserData_X("EntryID=" + ReviewedBy.ToString())[0]);
+                    return mcUserDataReviewedBy ?? (mcUserDataReviewedBy = DTO.UserData_X("SELECT * FROM tbUserData WHERE EntryID=" + ReviewedBy.ToString())[0]);
                 else
                     return null;
             }

@@ -96,7 +96,7 @@ public partial class BillService
 		get
 		{
 			return this.BillProviderFK < 1 ? null :
-				 BillProvider_ ?? (BillProvider_ = DTO.BillProvider_X("EntryID=" + this.BillProviderFK)[0]) ;
+				 BillProvider_ ?? (BillProvider_ = DTO.BillProvider_X("SELECT * FROM tbBillProvider WHERE EntryID=" + this.BillProviderFK)[0]) ;
 		}
 	}
 

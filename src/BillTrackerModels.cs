@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
 		/// <returns>BillPayment model objects</returns>
 		public virtual async Task<ICollection<BillPayment>> BillPaymentBillTrackerFKs(String sqlFilter = "")
 		{
-			List<BillPayment> list = DTO.BillPayment_X(" WHERE " + Utils.SqlSafe(sqlFilter) + " BillTrackerFK = " + EntryID.ToString() + " ");
+			List<BillPayment> list = DTO.BillPayment_X("SELECT * FROM tbBillPayment WHERE " + Utils.SqlSafe(sqlFilter) + " BillTrackerFK = " + EntryID.ToString() + " ");
 
 			return list;
 		}
@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
 		/// <returns>BillTrackerAttachment model objects</returns>
 		public virtual async Task<ICollection<BillTrackerAttachment>> BillTrackerAttachmentBillTrackerFKs(String sqlFilter = "")
 		{
-			List<BillTrackerAttachment> list = await DTO.BillTrackerAttachment(" WHERE " + Utils.SqlSafe(sqlFilter) + " BillTrackerFK = " + EntryID.ToString() + " ");
+			List<BillTrackerAttachment> list = await DTO.BillTrackerAttachment("SELECT * FROM tbBillTrackerAttachment WHERE " + Utils.SqlSafe(sqlFilter) + " BillTrackerFK = " + EntryID.ToString() + " ");
 
 			return list;
 		}

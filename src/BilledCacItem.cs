@@ -356,7 +356,7 @@ namespace ErpWeb.Services.Models
 		[ForeignKey("ParentFK")]
 		[InverseProperty("BilledCacItemParentFKs")]
 		public virtual BilledCacItem BilledCacItemParentFK {
-			get { return ParentFK==null ? null : _BilledCacItemParentFK ?? (_BilledCacItemParentFK = DTO.BilledCacItem_X("EntryID = " + ParentFK)[0]); }
+			get { return ParentFK==null ? null : _BilledCacItemParentFK ?? (_BilledCacItemParentFK = DTO.BilledCacItem_X("SELECT * FROM tbBilledCacItem WHERE EntryID = " + ParentFK)[0]); }
 		}
 		#endif
 

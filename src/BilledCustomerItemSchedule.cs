@@ -56,7 +56,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return BilledCustomerFK < 1 ? null : _billedCustomerBilledCustomerFK ?? (_billedCustomerBilledCustomerFK = DTO.BilledCustomer_X("[EntryID] = " + BilledCustomerFK + "")[0]);
+				return BilledCustomerFK < 1 ? null : _billedCustomerBilledCustomerFK ?? (_billedCustomerBilledCustomerFK = DTO.BilledCustomer_X("SELECT * FROM tbBilledCustomer WHERE [EntryID] = " + BilledCustomerFK + "")[0]);
 			}
 		}
 		
@@ -66,7 +66,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return BilledCustomerItemFK < 1 ? null : _billedCustomerItemBilledCustomerItemFK ?? (_billedCustomerItemBilledCustomerItemFK = DTO.BilledCustomerItem_X("[EntryID] = " + BilledCustomerItemFK + "")[0]);
+				return BilledCustomerItemFK < 1 ? null : _billedCustomerItemBilledCustomerItemFK ?? (_billedCustomerItemBilledCustomerItemFK = DTO.BilledCustomerItem_X("SELECT * FROM tbBilledCustomerItem WHERE [EntryID] = " + BilledCustomerItemFK + "")[0]);
 			}
 		}
 		
@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return PostingChartFK == null ? null : _postingChartPostingChartFK ?? (_postingChartPostingChartFK = DTO.PostingChart_X("[EntryID] = " + PostingChartFK + "")[0]);
+				return PostingChartFK == null ? null : _postingChartPostingChartFK ?? (_postingChartPostingChartFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE [EntryID] = " + PostingChartFK + "")[0]);
 			}
 		}
 		

@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
 		// BilledMeterItemBilledMeterClassFKs, relationship one-to-many
 		public virtual async Task<ICollection<BilledMeterItem>> BilledMeterItemBilledMeterClassFKs(string sqlFilter = "")
 		{
-			var collection = DTO.BilledMeterItem_X("BilledMeterClassFK='" + this.EntryID + "' " + sqlFilter);
+			var collection = DTO.BilledMeterItem_X("SELECT * FROM tbBilledMeterItem WHERE BilledMeterClassFK='" + this.EntryID + "' " + sqlFilter);
 
 			return collection;
 		}
@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
 		// BillHeaderBilledMeterClassFKs, relationship one-to-many
 		public virtual async Task<ICollection<BillHeader>> BillHeaderBilledMeterClassFKs(string sqlFilter = "")
 		{
-			var collection = DTO.BillHeader_X("BilledMeterClassFK='" + this.EntryID + "' " + sqlFilter);
+			var collection = DTO.BillHeader_X("SELECT * FROM tbBillHeader WHERE BilledMeterClassFK='" + this.EntryID + "' " + sqlFilter);
 
 			return collection;
 		}

@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return BilledMeterFK < 1 ? null : _BilledMeterBilledMeterFK ?? (_BilledMeterBilledMeterFK = DTO.BilledMeter_X("EntryID=" + BilledMeterFK.ToString() + "")[0]);
+                return BilledMeterFK < 1 ? null : _BilledMeterBilledMeterFK ?? (_BilledMeterBilledMeterFK = DTO.BilledMeter_X("SELECT * FROM tbBilledMeter WHERE EntryID=" + BilledMeterFK.ToString() + "")[0]);
             }
         }
         #endif
@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return CustomerFK < 1 ? null : _CustomerCustomerFK ?? (_CustomerCustomerFK = DTO.Customer_X("EntryID=" + CustomerFK.ToString() + "")[0]);
+                return CustomerFK < 1 ? null : _CustomerCustomerFK ?? (_CustomerCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + CustomerFK.ToString() + "")[0]);
             }
         }
         #endif

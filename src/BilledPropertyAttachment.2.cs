@@ -196,7 +196,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return this.BilledPropertyFK < 1 ? null : this.BilledPropertyBilledPropertyFK_Backing ?? (this.BilledPropertyBilledPropertyFK_Backing = DTO.BilledProperty_X("EntryID = " + this.BilledPropertyFK.ToString())[0]);
+                return this.BilledPropertyFK < 1 ? null : this.BilledPropertyBilledPropertyFK_Backing ?? (this.BilledPropertyBilledPropertyFK_Backing = DTO.BilledProperty_X("SELECT * FROM tbBilledProperty WHERE EntryID = " + this.BilledPropertyFK.ToString())[0]);
             }
         }
         #endif
@@ -209,7 +209,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return !this.AttachmentType.HasValue ? null : this.BilledPropertyAttachmentTypeAttachmentType_Backing ?? (this.BilledPropertyAttachmentTypeAttachmentType_Backing = DTO.BilledPropertyAttachmentType_X("EntryID = " + this.AttachmentType.ToString())[0]);
+                return !this.AttachmentType.HasValue ? null : this.BilledPropertyAttachmentTypeAttachmentType_Backing ?? (this.BilledPropertyAttachmentTypeAttachmentType_Backing = DTO.BilledPropertyAttachmentType_X("SELECT * FROM tbBilledPropertyAttachmentType WHERE EntryID = " + this.AttachmentType.ToString())[0]);
             }
         }
         #endif

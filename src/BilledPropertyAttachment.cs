@@ -105,7 +105,7 @@ static string __name = "BilledPropertyAttachment"; // for debugging
 		{
 			if (BilledPropertyFK < 1) return null;
 			if (_BilledPropertyBilledPropertyFK == null)
-				_BilledPropertyBilledPropertyFK = ErpWeb.Services.Models.DTO.BilledProperty_X($"where EntryID={BilledPropertyFK}")[0];
+				_BilledPropertyBilledPropertyFK = ErpWeb.Services.Models.DTO.BilledProperty_X($"SELECT * FROM tbBilledProperty WHERE EntryID={BilledPropertyFK}")[0];
 			return _BilledPropertyBilledPropertyFK;
 		}
 	}
@@ -118,7 +118,7 @@ static string __name = "BilledPropertyAttachment"; // for debugging
 		{
 			if (!AttachmentType.HasValue) return null;
 			if (_BilledPropertyAttachmentTypeAttachmentType == null)
-				_BilledPropertyAttachmentTypeAttachmentType = ErpWeb.Services.Models.DTO.BilledPropertyAttachmentType_X($"where EntryID={AttachmentType}")[0];
+				_BilledPropertyAttachmentTypeAttachmentType = ErpWeb.Services.Models.DTO.BilledPropertyAttachmentType_X($"SELECT * FROM tbBilledPropertyAttachmentType WHERE EntryID={AttachmentType}")[0];
 			return _BilledPropertyAttachmentTypeAttachmentType;
 		}
 	}

@@ -75,7 +75,7 @@ static string __name = "BilledPropertyAttachmentType"; // for debugging
 
 	public virtual async Task<ICollection<BilledPropertyAttachment>> BilledPropertyAttachmentAttachmentTypes(string sqlFilter = "")
 	{
-		return await Task.Run(() => ErpWeb.Services.Models.DTO.BilledPropertyAttachment_X($"where AttachmentType={EntryID}" + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter)));
+		return await Task.Run(() => ErpWeb.Services.Models.DTO.BilledPropertyAttachment_X($"SELECT * FROM tbBilledPropertyAttachment WHERE AttachmentType={EntryID}" + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter)));
 	}
 
 

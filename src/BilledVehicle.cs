@@ -136,27 +136,27 @@ namespace ErpWeb.Services.Models
         }
         public virtual async Task<ICollection<BillComplaints>> BillComplaintsBilledVehicleFKs(String sqlFilter = "")
         {
-            return DTO.BillComplaints_X("WHERE BilledVehicleFK = " + this.EntryID + " " + sqlFilter);
+            return DTO.BillComplaints_X("SELECT * FROM tbBillComplaints WHERE BilledVehicleFK = " + this.EntryID + " " + sqlFilter);
         }
 
         public virtual async Task<ICollection<BilledVehicleAttachment>> BilledVehicleAttachmentBilledVehicleFKs(String sqlFilter = "")
         {
-            return DTO.BilledVehicleAttachment_X("WHERE BilledVehicleFK = " + this.EntryID + " " + sqlFilter);
+            return DTO.BilledVehicleAttachment_X("SELECT * FROM tbBilledVehicleAttachment WHERE BilledVehicleFK = " + this.EntryID + " " + sqlFilter);
         }
 
         public virtual async Task<ICollection<BilledVehicleCustomer>> BilledVehicleCustomerBilledVehicleFKs(String sqlFilter = "")
         {
-            return DTO.BilledVehicleCustomer_X("WHERE BilledVehicleFK = " + this.EntryID + " " + sqlFilter);
+            return DTO.BilledVehicleCustomer_X("SELECT * FROM tbBilledVehicleCustomer WHERE BilledVehicleFK = " + this.EntryID + " " + sqlFilter);
         }
 
         public virtual async Task<ICollection<BilledVehicleItemSchedule>> BilledVehicleItemScheduleBilledVehicleFKs(String sqlFilter = "")
         {
-            return DTO.BilledVehicleItemSchedule_X("WHERE BilledVehicleFK = " + this.EntryID + " " + sqlFilter);
+            return DTO.BilledVehicleItemSchedule_X("SELECT * FROM tbBilledVehicleItemSchedule WHERE BilledVehicleFK = " + this.EntryID + " " + sqlFilter);
         }
 
         public virtual async Task<ICollection<BillHeader>> BillHeaderBilledVehicleFKs(String sqlFilter = "")
         {
-            return DTO.BillHeader_X("WHERE BilledVehicleFK = " + this.EntryID + " " + sqlFilter);
+            return DTO.BillHeader_X("SELECT * FROM tbBillHeader WHERE BilledVehicleFK = " + this.EntryID + " " + sqlFilter);
         }
 
         private Vehicle _vehicleVehicleFK;
@@ -170,7 +170,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (VehicleFK < 1) return null;
-                if (_vehicleVehicleFK == null) _vehicleVehicleFK = DTO.Vehicle_X("WHERE EntryID = " + VehicleFK.ToString())[0];
+                if (_vehicleVehicleFK == null) _vehicleVehicleFK = DTO.Vehicle_X("SELECT * FROM tbVehicle WHERE EntryID = " + VehicleFK.ToString())[0];
                 return _vehicleVehicleFK;
             }
         }
@@ -182,7 +182,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (!BilledVehicleClassFK.HasValue) return null;
-                if (_billedVehicleClassBilledVehicleClassFK == null) _billedVehicleClassBilledVehicleClassFK = DTO.BilledVehicleClass_X("WHERE EntryID = " + BilledVehicleClassFK.ToString())[0];
+                if (_billedVehicleClassBilledVehicleClassFK == null) _billedVehicleClassBilledVehicleClassFK = DTO.BilledVehicleClass_X("SELECT * FROM tbBilledVehicleClass WHERE EntryID = " + BilledVehicleClassFK.ToString())[0];
                 return _billedVehicleClassBilledVehicleClassFK;
             }
         }
@@ -194,7 +194,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (BillGroupFK < 1) return null;
-                if (_billGroupBillGroupFK == null) _billGroupBillGroupFK = DTO.BillGroup_X("WHERE EntryID = " + BillGroupFK.ToString())[0];
+                if (_billGroupBillGroupFK == null) _billGroupBillGroupFK = DTO.BillGroup_X("SELECT * FROM tbBillGroup WHERE EntryID = " + BillGroupFK.ToString())[0];
                 return _billGroupBillGroupFK;
             }
         }

@@ -194,7 +194,7 @@ namespace ErpWeb.Services.Models
                 {
                     // Get the parent model record (pull from memory or DB)
                     return _BilledVehicleBilledVehicleFK != null ? _BilledVehicleBilledVehicleFK :
-                        _BilledVehicleBilledVehicleFK = DTO.BilledVehicle_X("EntryID = " + this.BilledVehicleFK.ToString())[0];
+                        _BilledVehicleBilledVehicleFK = DTO.BilledVehicle_X("SELECT * FROM tbBilledVehicle WHERE EntryID = " + this.BilledVehicleFK.ToString())[0];
                 }
                 return null;
             }
@@ -211,7 +211,7 @@ namespace ErpWeb.Services.Models
                 {
                     // Get the parent model record (pull from memory or DB)
                     return _BilledVehicleAttachmentTypeAttachmentType != null ? _BilledVehicleAttachmentTypeAttachmentType :
-                        _BilledVehicleAttachmentTypeAttachmentType = DTO.BilledVehicleAttachmentType_X("EntryID = " + this.AttachmentType.ToString())[0];
+                        _BilledVehicleAttachmentTypeAttachmentType = DTO.BilledVehicleAttachmentType_X("SELECT * FROM tbBilledVehicleAttachmentType WHERE EntryID = " + this.AttachmentType.ToString())[0];
                 }
                 return null;
             }

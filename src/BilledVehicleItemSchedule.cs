@@ -175,21 +175,21 @@ namespace ErpWeb.Services.Models
         [ForeignKey("BilledVehicleFK")]
         [InverseProperty("BilledVehicleItemScheduleBilledVehicleFKs")]
         public virtual BilledVehicle BilledVehicleBilledVehicleFK {
-            get { return  BilledVehicleFK < 1 ? null : billedVehicle ?? (billedVehicle = DTO.BilledVehicle_X( "WHERE EntryID=" + BilledVehicleFK)[0] ); }
+            get { return  BilledVehicleFK < 1 ? null : billedVehicle ?? (billedVehicle = DTO.BilledVehicle_X( "SELECT * FROM tbBilledVehicle WHERE EntryID=" + BilledVehicleFK)[0] ); }
         }
         private BilledVehicle billedVehicle;
 
         [ForeignKey("BilledVehicleItemFK")]
         [InverseProperty("BilledVehicleItemScheduleBilledVehicleItemFKs")]
         public virtual BilledVehicleItem BilledVehicleItemBilledVehicleItemFK {
-            get { return  BilledVehicleItemFK < 1 ? null : billedVehicleItem ?? (billedVehicleItem = DTO.BilledVehicleItem_X( "WHERE EntryID=" + BilledVehicleItemFK)[0] ); }
+            get { return  BilledVehicleItemFK < 1 ? null : billedVehicleItem ?? (billedVehicleItem = DTO.BilledVehicleItem_X( "SELECT * FROM tbBilledVehicleItem WHERE EntryID=" + BilledVehicleItemFK)[0] ); }
         }
         private BilledVehicleItem billedVehicleItem;
 
         [ForeignKey("PostingChartFK")]
         [InverseProperty("BilledVehicleItemSchedulePostingChartFKs")]
         public virtual PostingChart PostingChartPostingChartFK {
-            get { return  PostingChartFK == null ? null : postingChart ?? (postingChart = DTO.PostingChart_X( "WHERE EntryID=" + PostingChartFK)[0] ); }
+            get { return  PostingChartFK == null ? null : postingChart ?? (postingChart = DTO.PostingChart_X( "SELECT * FROM tbPostingChart WHERE EntryID=" + PostingChartFK)[0] ); }
         }
         private PostingChart postingChart;
 

@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
         public virtual Customer CustomerBillerFK {
             get {
                 if(BillerFK >= 1)
-                    return _customerBillerFK??(_customerBillerFK = DTO.Customer_X("EntryID=" + BillerFK)[0]);
+                    return _customerBillerFK??(_customerBillerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + BillerFK)[0]);
                 return null;
             }
         }
@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
         public virtual Customer CustomerBilledCustomerFK {
             get {
                 if(BilledCustomerFK >= 1)
-                    return _customerBilledCustomerFK??(_customerBilledCustomerFK = DTO.Customer_X("EntryID=" + BilledCustomerFK)[0]);
+                    return _customerBilledCustomerFK??(_customerBilledCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + BilledCustomerFK)[0]);
                 return null;
             }
         }
@@ -172,7 +172,7 @@ namespace ErpWeb.Services.Models
         public virtual Currency CurrencyCurrencyFK {
             get {
                 if(CurrencyFK >= 1)
-                    return _currencyCurrencyFK??(_currencyCurrencyFK = DTO.Currency_X("EntryID=" + CurrencyFK)[0]);
+                    return _currencyCurrencyFK??(_currencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID=" + CurrencyFK)[0]);
                 return null;
             }
         }

@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models
 				// later change to BillerFK does not refresh it. No query runs when the key is
 				// below 1. The lookup must return at least one row, since indexing an empty result
 				// throws.
-				return BillerFK<1 ? null : fCustomerBillerFK == null ? fCustomerBillerFK = DTO.Customer_X("EntryID = " + BillerFK)[0] : fCustomerBillerFK;
+				return BillerFK<1 ? null : fCustomerBillerFK == null ? fCustomerBillerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + BillerFK)[0] : fCustomerBillerFK;
 			}
 		}
 		private BillingService fBillingServiceBillingServiceFK;
@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
 			{
 				// Same lazy pattern as CustomerBillerFK, but a null key, not a value below 1,
 				// means no parent.
-				return BillingServiceFK==null ? null : fBillingServiceBillingServiceFK == null ? fBillingServiceBillingServiceFK = DTO.BillingService_X("EntryID = " + BillingServiceFK)[0] : fBillingServiceBillingServiceFK;
+				return BillingServiceFK==null ? null : fBillingServiceBillingServiceFK == null ? fBillingServiceBillingServiceFK = DTO.BillingService_X("SELECT * FROM tbBillingService WHERE EntryID = " + BillingServiceFK)[0] : fBillingServiceBillingServiceFK;
 			}
 		}
 		private Bank fBankPayerBankFK;
@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return PayerBankFK==null ? null : fBankPayerBankFK == null ? fBankPayerBankFK = DTO.Bank_X("EntryID = " + PayerBankFK)[0] : fBankPayerBankFK;
+				return PayerBankFK==null ? null : fBankPayerBankFK == null ? fBankPayerBankFK = DTO.Bank_X("SELECT * FROM tbBank WHERE EntryID = " + PayerBankFK)[0] : fBankPayerBankFK;
 			}
 		}
 		private CustomerBankAccount fCustomerBankAccountPayeeBankAccountFK;
@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 				// Same lazy pattern, with values below 1 meaning no parent.
-				return PayeeBankAccountFK<1 ? null : fCustomerBankAccountPayeeBankAccountFK == null ? fCustomerBankAccountPayeeBankAccountFK = DTO.CustomerBankAccount_X("EntryID = " + PayeeBankAccountFK)[0] : fCustomerBankAccountPayeeBankAccountFK;
+				return PayeeBankAccountFK<1 ? null : fCustomerBankAccountPayeeBankAccountFK == null ? fCustomerBankAccountPayeeBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + PayeeBankAccountFK)[0] : fCustomerBankAccountPayeeBankAccountFK;
 			}
 		}
 		private InvoiceItem fInvoiceItemInvoiceItemFK;
@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return InvoiceItemFK==null ? null : fInvoiceItemInvoiceItemFK == null ? fInvoiceItemInvoiceItemFK = DTO.InvoiceItem_X("EntryID = " + InvoiceItemFK)[0] : fInvoiceItemInvoiceItemFK;
+				return InvoiceItemFK==null ? null : fInvoiceItemInvoiceItemFK == null ? fInvoiceItemInvoiceItemFK = DTO.InvoiceItem_X("SELECT * FROM tbInvoiceItem WHERE EntryID = " + InvoiceItemFK)[0] : fInvoiceItemInvoiceItemFK;
 			}
 		}
 		public virtual async Task<ICollection<ProcessingFeeBillingService>> ProcessingFeeBillingServiceBillingServicePaymentInstructionFKs(string sqlFilter = "")
@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models
 			// Children are queried anew on every call, off the calling thread, and are never
 			// cached. A non-empty sqlFilter is joined to the key condition with " And ". An empty
 			// one leaves just the key condition.
-			return await Task.Run(()=>DTO.ProcessingFeeBillingService_X("BillingServicePaymentInstructionFK = " + EntryID + (sqlFilter == "" ? "" : " And ")+ sqlFilter));
+			return await Task.Run(()=>DTO.ProcessingFeeBillingService_X("SELECT * FROM tbProcessingFeeBillingService WHERE BillingServicePaymentInstructionFK = " + EntryID + (sqlFilter == "" ? "" : " And ")+ sqlFilter));
 		}
 		
 		/// <summary>

@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
 
 				if(_CustomerBillerFK == null)
 				{
-					_CustomerBillerFK = DTO.Customer_X("EntryID=" + BillerFK.ToString())[0];
+					_CustomerBillerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + BillerFK.ToString())[0];
 				}
 
 				return _CustomerBillerFK;

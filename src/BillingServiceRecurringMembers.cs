@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
 
 				if(_BillingServiceRecurringBillingServiceRecurringFK == null)
 				{
-					_BillingServiceRecurringBillingServiceRecurringFK = DTO.BillingServiceRecurring_X("EntryID=" + BillingServiceRecurringFK.ToString())[0];
+					_BillingServiceRecurringBillingServiceRecurringFK = DTO.BillingServiceRecurring_X("SELECT * FROM tbBillingServiceRecurring WHERE EntryID=" + BillingServiceRecurringFK.ToString())[0];
 				}
 
 				return _BillingServiceRecurringBillingServiceRecurringFK;
@@ -169,7 +169,7 @@ namespace ErpWeb.Services.Models
 
 				if(_CustomerBilledCustomerFK == null)
 				{
-					_CustomerBilledCustomerFK = DTO.Customer_X("EntryID=" + BilledCustomerFK.ToString())[0];
+					_CustomerBilledCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + BilledCustomerFK.ToString())[0];
 				}
 
 				return _CustomerBilledCustomerFK;
@@ -187,7 +187,7 @@ namespace ErpWeb.Services.Models
 
 				if(_InvoiceItemBillItemFK == null)
 				{
-					_InvoiceItemBillItemFK = DTO.InvoiceItem_X("EntryID=" + BillItemFK.ToString())[0];
+					_InvoiceItemBillItemFK = DTO.InvoiceItem_X("SELECT * FROM tbInvoiceItem WHERE EntryID=" + BillItemFK.ToString())[0];
 				}
 
 				return _InvoiceItemBillItemFK;

@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models
 		public virtual BillingService BillingServiceBillingServiceFK{
 			get
 			{
-		            return ( BillingServiceFK < 1 ? null : _BillingServiceBillingServiceFK ?? (_BillingServiceBillingServiceFK = DTO.BillingService_X("EntryID=" + BillingServiceFK.ToString())[0] ));
+		            return ( BillingServiceFK < 1 ? null : _BillingServiceBillingServiceFK ?? (_BillingServiceBillingServiceFK = DTO.BillingService_X("SELECT * FROM tbBillingService WHERE EntryID=" + BillingServiceFK.ToString())[0] ));
 		    }
 		}
 
@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
 		public virtual TaxType TaxTypeTaxTypeFK{
 			get
 			{
-		            return ( TaxTypeFK < 1 ? null : _TaxTypeTaxTypeFK ?? (_TaxTypeTaxTypeFK = DTO.TaxType_X("EntryID=" + TaxTypeFK.ToString())[0] ));
+		            return ( TaxTypeFK < 1 ? null : _TaxTypeTaxTypeFK ?? (_TaxTypeTaxTypeFK = DTO.TaxType_X("SELECT * FROM tbTaxType WHERE EntryID=" + TaxTypeFK.ToString())[0] ));
 		    }
 		}
 

@@ -217,7 +217,7 @@ namespace ErpWeb.Services.Models
         /// <param name="sqlFilter">SQL filter.</param>
         public async virtual Task<ICollection<BiometricFaceAttachment>> BiometricFaceAttachmentBiometricFaceFKs(string sqlFilter = "")
         {
-            var list = DTO.BiometricFaceAttachment_X("BiometricFaceFK=" + this.EntryID.ToString() + "" + (sqlFilter == "" || sqlFilter.Trim() == "" ? "" : " AND " + sqlFilter));
+            var list = DTO.BiometricFaceAttachment_X("SELECT * FROM tbBiometricFaceAttachment WHERE BiometricFaceFK=" + this.EntryID.ToString() + "" + (sqlFilter == "" || sqlFilter.Trim() == "" ? "" : " AND " + sqlFilter));
             return list.Count == 0 ? null : list;
         }
 
@@ -227,7 +227,7 @@ namespace ErpWeb.Services.Models
         /// <param name="sqlFilter">SQL filter.</param>
         public async virtual Task<ICollection<BiometricFaceProcessing>> BiometricFaceProcessingBiometricFaceFKs(string sqlFilter = "")
         {
-            var list = DTO.BiometricFaceProcessing_X("BiometricFaceFK=" + this.EntryID.ToString() + "" + (sqlFilter == "" || sqlFilter.Trim() == "" ? "" : " AND " + sqlFilter));
+            var list = DTO.BiometricFaceProcessing_X("SELECT * FROM tbBiometricFaceProcessing WHERE BiometricFaceFK=" + this.EntryID.ToString() + "" + (sqlFilter == "" || sqlFilter.Trim() == "" ? "" : " AND " + sqlFilter));
             return list.Count == 0 ? null : list;
         }
 
@@ -237,7 +237,7 @@ namespace ErpWeb.Services.Models
         /// <param name="sqlFilter">SQL filter.</param>
         public async virtual Task<ICollection<BiometricFaceProcessingException>> BiometricFaceProcessingExceptionBiometricFaceFKs(string sqlFilter = "")
         {
-            var list = DTO.BiometricFaceProcessingException_X("BiometricFaceFK=" + this.EntryID.ToString() + "" + (sqlFilter == "" || sqlFilter.Trim() == "" ? "" : " AND " + sqlFilter));
+            var list = DTO.BiometricFaceProcessingException_X("SELECT * FROM tbBiometricFaceProcessingException WHERE BiometricFaceFK=" + this.EntryID.ToString() + "" + (sqlFilter == "" || sqlFilter.Trim() == "" ? "" : " AND " + sqlFilter));
             return list.Count == 0 ? null : list;
         }
 
@@ -247,7 +247,7 @@ namespace ErpWeb.Services.Models
         /// <param name="sqlFilter">SQL filter.</param>
         public async virtual Task<ICollection<BiometricFaceVerification>> BiometricFaceVerificationBiometricFaceFKs(string sqlFilter = "")
         {
-            var list = DTO.BiometricFaceVerification_X("BiometricFaceFK=" + this.EntryID.ToString() + "" + (sqlFilter == "" || sqlFilter.Trim() == "" ? "" : " AND " + sqlFilter));
+            var list = DTO.BiometricFaceVerification_X("SELECT * FROM tbBiometricFaceVerification WHERE BiometricFaceFK=" + this.EntryID.ToString() + "" + (sqlFilter == "" || sqlFilter.Trim() == "" ? "" : " AND " + sqlFilter));
             return list.Count == 0 ? null : list;
         }
         /// <summary>
@@ -258,7 +258,7 @@ namespace ErpWeb.Services.Models
         public virtual Noncorporate NoncorporateNoncorporateFK
         {
             get
-            { return this.NoncorporateFK >= 1 ? this._NoncorporateNoncorporateFK ?? (this._NoncorporateNoncorporateFK = DTO.Noncorporate_X("EntryID=" + this.NoncorporateFK.ToString())[0]) : null; }
+            { return this.NoncorporateFK >= 1 ? this._NoncorporateNoncorporateFK ?? (this._NoncorporateNoncorporateFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + this.NoncorporateFK.ToString())[0]) : null; }
         }
         private Noncorporate _NoncorporateNoncorporateFK;
 
@@ -270,7 +270,7 @@ namespace ErpWeb.Services.Models
         public virtual Employee EmployeeEnrolledBy
         {
             get
-            { return this.EnrolledBy >= 1 ? this._EmployeeEnrolledBy ?? (this._EmployeeEnrolledBy = DTO.Employee_X("EntryID=" + this.EnrolledBy.ToString())[0]) : null; }
+            { return this.EnrolledBy >= 1 ? this._EmployeeEnrolledBy ?? (this._EmployeeEnrolledBy = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + this.EnrolledBy.ToString())[0]) : null; }
         }
         private Employee _EmployeeEnrolledBy;
 
@@ -282,7 +282,7 @@ namespace ErpWeb.Services.Models
         public virtual AddressLocation AddressLocationEnrollmentLocationFK
         {
             get
-            { return this.EnrollmentLocationFK >= 1 ? this._AddressLocationEnrollmentLocationFK ?? (this._AddressLocationEnrollmentLocationFK = DTO.AddressLocation_X("EntryID=" + this.EnrollmentLocationFK.ToString())[0]) : null; }
+            { return this.EnrollmentLocationFK >= 1 ? this._AddressLocationEnrollmentLocationFK ?? (this._AddressLocationEnrollmentLocationFK = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID=" + this.EnrollmentLocationFK.ToString())[0]) : null; }
         }
         private AddressLocation _AddressLocationEnrollmentLocationFK;
 

@@ -167,7 +167,7 @@ namespace ErpWeb.Services.Models {
                 return (BiometricFaceFK < 1)
                     ? null
                     : _BiometricFaceBiometricFaceFK ??
-                      (_BiometricFaceBiometricFaceFK = DTO.BiometricFace_X("EntryID=" + BiometricFaceFK.ToString())[0]); // if _ prev Null then create it
+                      (_BiometricFaceBiometricFaceFK = DTO.BiometricFace_X("SELECT * FROM tbBiometricFace WHERE EntryID=" + BiometricFaceFK.ToString())[0]); // if _ prev Null then create it
             } // get
         } // BiometricFaceBiometricFaceFK
 
@@ -182,7 +182,7 @@ namespace ErpWeb.Services.Models {
                 return (BiometricFaceProcessingActionFK < 1)
                     ? null
                     : _BiometricFaceProcessingActionBiometricFaceProcessingActionFK ??
-                      (_BiometricFaceProcessingActionBiometricFaceProcessingActionFK = DTO.BiometricFaceProcessingAction_X("EntryID=" + BiometricFaceProcessingActionFK.ToString())[0]); // if _ prev Null then create it
+                      (_BiometricFaceProcessingActionBiometricFaceProcessingActionFK = DTO.BiometricFaceProcessingAction_X("SELECT * FROM tbBiometricFaceProcessingAction WHERE EntryID=" + BiometricFaceProcessingActionFK.ToString())[0]); // if _ prev Null then create it
             } // get
         } // BiometricFaceProcessingActionBiometricFaceProcessingActionFK
 
@@ -197,7 +197,7 @@ namespace ErpWeb.Services.Models {
                 return (ActionBy < 1)
                     ? null
                     : _EmployeeActionBy ??
-                      (_EmployeeActionBy = DTO.Employee_X("EntryID=" + ActionBy.ToString())[0]); // if _ prev Null then create it
+                      (_EmployeeActionBy = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + ActionBy.ToString())[0]); // if _ prev Null then create it
             } // get
         } // EmployeeActionBy
 

@@ -137,12 +137,12 @@ namespace ErpWeb.Services.Models
 		#region > One to Many...
 		public virtual async Task<ICollection<BiometricFaceProcessing>> BiometricFaceProcessingBiometricFaceProcessingActionFKs(string sqlFilter = "")
 		{
-			return DTO.BiometricFaceProcessing_X("WHERE BiometricFaceProcessingActionFK=" + EntryID.ToString());
+			return DTO.BiometricFaceProcessing_X("SELECT * FROM tbBiometricFaceProcessing WHERE BiometricFaceProcessingActionFK=" + EntryID.ToString());
 		}
 
 		public virtual async Task<ICollection<BiometricFaceProcessingAction>> BiometricFaceProcessingActionParentFKs(string sqlFilter = "")
 		{
-			return DTO.BiometricFaceProcessingAction_X("WHERE ParentFK=" + EntryID.ToString());
+			return DTO.BiometricFaceProcessingAction_X("SELECT * FROM tbBiometricFaceProcessingAction WHERE ParentFK=" + EntryID.ToString());
 		}
 		#endregion
 
@@ -170,7 +170,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 				if (_BiometricFaceProcessingActionParentFK == null && ParentFK.HasValue)
-					_BiometricFaceProcessingActionParentFK = DTO.BiometricFaceProcessingAction_X("WHERE EntryID=" + ParentFK.ToString())[0];
+					_BiometricFaceProcessingActionParentFK = DTO.BiometricFaceProcessingAction_X("SELECT * FROM tbBiometricFaceProcessingAction WHERE EntryID=" + ParentFK.ToString())[0];
 				
 				return (ParentFK.HasValue ? _BiometricFaceProcessingActionParentFK : null);
 			}
@@ -184,7 +184,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 				if (_DepartmentActionBy == null && ActionBy >= 1)
-					_DepartmentActionBy = DTO.Department_X("WHERE EntryID=" + ActionBy.ToString())[0];
+					_DepartmentActionBy = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID=" + ActionBy.ToString())[0];
 
 				return ((ActionBy >= 1) ? _DepartmentActionBy : null);
 			}
@@ -198,7 +198,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 				if (_FrequencyDurationUnit == null && DurationUnit >= 1)
-					_FrequencyDurationUnit = DTO.Frequency_X("WHERE EntryID=" + DurationUnit.ToString())[0];
+					_FrequencyDurationUnit = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID=" + DurationUnit.ToString())[0];
 
 				return ((DurationUnit >= 1) ? _FrequencyDurationUnit : null);
 			}

@@ -84,10 +84,10 @@ namespace ErpWeb.Services.Models
     // Referenced objects (for Model / Entity Framework navigation)
     [InverseProperty("BiometricFaceVerificationBiometricFaceFKs")]
     [ForeignKey("BiometricFaceFK")]
-    public virtual BiometricFace BiometricFaceBiometricFaceFK { get { return BiometricFaceFK < 1 ? null : _BiometricFaceBiometricFaceFK = _BiometricFaceBiometricFaceFK ?? DTO.BiometricFace_X("EntryID = " + BiometricFaceFK)[0]; } }
+    public virtual BiometricFace BiometricFaceBiometricFaceFK { get { return BiometricFaceFK < 1 ? null : _BiometricFaceBiometricFaceFK = _BiometricFaceBiometricFaceFK ?? DTO.BiometricFace_X("SELECT * FROM tbBiometricFace WHERE EntryID = " + BiometricFaceFK)[0]; } }
     [InverseProperty("BiometricFaceVerificationVerifiedByFKs")]
     [ForeignKey("VerifiedByFK")]
-    public virtual Noncorporate NoncorporateVerifiedByFK { get { return VerifiedByFK < 1 ? null : _NoncorporateVerifiedByFK = _NoncorporateVerifiedByFK ?? DTO.Noncorporate_X("EntryID = " + VerifiedByFK)[0]; } }
+    public virtual Noncorporate NoncorporateVerifiedByFK { get { return VerifiedByFK < 1 ? null : _NoncorporateVerifiedByFK = _NoncorporateVerifiedByFK ?? DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + VerifiedByFK)[0]; } }
     [ForeignKey("VerificationRoleFK")]
     [InverseProperty("BiometricFaceVerificationVerificationRoleFKs")]
     public virtual VerificationRole VerificationRoleVerificationRoleFK { get { return VerificationRoleFK == null ? null : _VerificationRoleVerificationRoleFK = _VerificationRoleVerificationRoleFK ?? DTO.VerificationRole_X("EntryID = " + VerificationRoleFK)[0]; } }

@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-            	if (BiometricFingerFK >= 1) { return _BiometricFingerBiometricFingerFK ?? (_BiometricFingerBiometricFingerFK = DTO.BiometricFinger_X("EntryID=" + BiometricFingerFK)[0]); }
+            	if (BiometricFingerFK >= 1) { return _BiometricFingerBiometricFingerFK ?? (_BiometricFingerBiometricFingerFK = DTO.BiometricFinger_X("SELECT * FROM tbBiometricFinger WHERE EntryID=" + BiometricFingerFK)[0]); }
             	else { return null; }
             }
         }
@@ -170,7 +170,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-            	if (ExceptionTypeFK >= 1) { return _ExceptionTypeExceptionTypeFK ?? (_ExceptionTypeExceptionTypeFK = DTO.ExceptionType_X("EntryID=" + ExceptionTypeFK)[0]); }
+            	if (ExceptionTypeFK >= 1) { return _ExceptionTypeExceptionTypeFK ?? (_ExceptionTypeExceptionTypeFK = DTO.ExceptionType_X("SELECT * FROM tbExceptionType WHERE EntryID=" + ExceptionTypeFK)[0]); }
             	else { return null; }
             }
         }

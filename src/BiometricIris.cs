@@ -160,17 +160,17 @@ namespace ErpWeb.Services.Models
 
 		[ForeignKey("NoncorporateFK")]
 		[InverseProperty("BiometricIrisNoncorporateFKs")]
-		public virtual Noncorporate NoncorporateNoncorporateFK { get { return (NoncorporateFK >= 1) ? _NoncorporateNoncorporateFK ?? ( _NoncorporateNoncorporateFK = DTO.Noncorporate_X(@"EntryID=" + NoncorporateFK.ToString())[0] ) : null; } }
+		public virtual Noncorporate NoncorporateNoncorporateFK { get { return (NoncorporateFK >= 1) ? _NoncorporateNoncorporateFK ?? ( _NoncorporateNoncorporateFK = DTO.Noncorporate_X(@"SELECT * FROM tbNoncorporate WHERE EntryID=" + NoncorporateFK.ToString())[0] ) : null; } }
         private Noncorporate _NoncorporateNoncorporateFK;
 
 		[ForeignKey("EnrolledBy")]
 		[InverseProperty("BiometricIrisEnrolledBys")]
-		public virtual Employee EmployeeEnrolledBy { get { return (EnrolledBy >= 1) ? _EmployeeEnrolledBy ?? ( _EmployeeEnrolledBy = DTO.Employee_X(@"EntryID=" + EnrolledBy.ToString())[0] ) : null; } }
+		public virtual Employee EmployeeEnrolledBy { get { return (EnrolledBy >= 1) ? _EmployeeEnrolledBy ?? ( _EmployeeEnrolledBy = DTO.Employee_X(@"SELECT * FROM tbEmployee WHERE EntryID=" + EnrolledBy.ToString())[0] ) : null; } }
         private Employee _EmployeeEnrolledBy;
 
 		[ForeignKey("EnrollmentLocationFK")]
 		[InverseProperty("BiometricIrisEnrollmentLocationFKs")]
-		public virtual AddressLocation AddressLocationEnrollmentLocationFK { get { return (EnrollmentLocationFK >= 1) ? _AddressLocationEnrollmentLocationFK ?? ( _AddressLocationEnrollmentLocationFK = DTO.AddressLocation_X(@"EntryID=" + EnrollmentLocationFK.ToString())[0] ) : null; } }
+		public virtual AddressLocation AddressLocationEnrollmentLocationFK { get { return (EnrollmentLocationFK >= 1) ? _AddressLocationEnrollmentLocationFK ?? ( _AddressLocationEnrollmentLocationFK = DTO.AddressLocation_X(@"SELECT * FROM tbAddressLocation WHERE EntryID=" + EnrollmentLocationFK.ToString())[0] ) : null; } }
         private AddressLocation _AddressLocationEnrollmentLocationFK;
 
 		private static string _SysDataSP = "sp_BiometricIris_SYSData";

@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
 			{
 				sqlFilter = " and " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
 			}
-			List<BirthRegistrationPayment> list=await DTO.BirthRegistrationPayment("Where BirthRegistrationFeeFK = " + this.EntryID.ToString() + sqlFilter+" ");
+			List<BirthRegistrationPayment> list=await DTO.BirthRegistrationPayment("SELECT * FROM tbBirthRegistrationPayment WHERE BirthRegistrationFeeFK = " + this.EntryID.ToString() + sqlFilter+" ");
 			
 			return list;
         }
@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
              {
 			   if (_BirthsBirthsFK == null)
 			   {
-			     _BirthsBirthsFK = DTO.Births("Where EntryID = " + (this.BirthsFK).ToString()).Result.FirstOrDefault();
+			     _BirthsBirthsFK = DTO.Births("SELECT * FROM tbBirths WHERE EntryID = " + (this.BirthsFK).ToString()).Result.FirstOrDefault();
 			   }
 			   return _BirthsBirthsFK;
              }

@@ -125,11 +125,11 @@ namespace ErpWeb.Services.Models
 		#region _LazyLoadingProperties
 
 		[InverseProperty("BirthRegistrationPaymentBirthRegistrationFeeFKs"), ForeignKey("BirthRegistrationFeeFK")]
-		public virtual BirthRegistrationFee BirthRegistrationFeeBirthRegistrationFeeFK { get { return _BirthRegistrationFeeBirthRegistrationFeeFK ?? (_BirthRegistrationFeeBirthRegistrationFeeFK = DTO.BirthRegistrationFee("EntryID=" + this.BirthRegistrationFeeFK).Result.FirstOrDefault()); } }
+		public virtual BirthRegistrationFee BirthRegistrationFeeBirthRegistrationFeeFK { get { return _BirthRegistrationFeeBirthRegistrationFeeFK ?? (_BirthRegistrationFeeBirthRegistrationFeeFK = DTO.BirthRegistrationFee("SELECT * FROM tbBirthRegistrationFee WHERE EntryID=" + this.BirthRegistrationFeeFK).Result.FirstOrDefault()); } }
 		[InverseProperty("BirthRegistrationPaymentBankAccountFKs"), ForeignKey("BankAccountFK")]
-		public virtual BankAccount BankAccountBankAccountFK { get { return _BankAccountBankAccountFK ?? (_BankAccountBankAccountFK = DTO.BankAccount("EntryID=" + this.BankAccountFK).Result.FirstOrDefault()); } }
+		public virtual BankAccount BankAccountBankAccountFK { get { return _BankAccountBankAccountFK ?? (_BankAccountBankAccountFK = DTO.BankAccount("SELECT * FROM tbBankAccount WHERE EntryID=" + this.BankAccountFK).Result.FirstOrDefault()); } }
 		[InverseProperty("BirthRegistrationPaymentPaidBys"), ForeignKey("PaidBy")]
-		public virtual Customer CustomerPaidBy { get { return _CustomerPaidBy ?? (_CustomerPaidBy = DTO.Customer("EntryID=" + this.PaidBy).Result.FirstOrDefault()); } }
+		public virtual Customer CustomerPaidBy { get { return _CustomerPaidBy ?? (_CustomerPaidBy = DTO.Customer("SELECT * FROM tbCustomer WHERE EntryID=" + this.PaidBy).Result.FirstOrDefault()); } }
 
 		
 		#endregion

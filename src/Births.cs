@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return this.Hospital < 1 ? null : (_corporateHospital ?? (_corporateHospital = DTO.Corporate_X("WHERE EntryID=" + this.Hospital.ToString())[0])); 
+                return this.Hospital < 1 ? null : (_corporateHospital ?? (_corporateHospital = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID=" + this.Hospital.ToString())[0])); 
             }
         }
 
@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return Baby < 1 ? null : (_noncorporateBaby ?? (_noncorporateBaby = DTO.Noncorporate_X("WHERE EntryID=" + Baby.ToString())[0])); 
+                return Baby < 1 ? null : (_noncorporateBaby ?? (_noncorporateBaby = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + Baby.ToString())[0])); 
             }
         }
 
@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return MethodOfBirthFK < 1 ? null : (_methodOfBirth ?? (_methodOfBirth = DTO.MethodOfBirth_X("WHERE EntryID=" + MethodOfBirthFK.ToString())[0])); 
+                return MethodOfBirthFK < 1 ? null : (_methodOfBirth ?? (_methodOfBirth = DTO.MethodOfBirth_X("SELECT * FROM tbMethodOfBirth WHERE EntryID=" + MethodOfBirthFK.ToString())[0])); 
             }
         }
 
@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return PrimaryDoctor < 1 ? null : (_noncorporatePrimaryDoctor ?? (_noncorporatePrimaryDoctor = DTO.Noncorporate_X("WHERE EntryID=" + PrimaryDoctor.ToString())[0])); 
+                return PrimaryDoctor < 1 ? null : (_noncorporatePrimaryDoctor ?? (_noncorporatePrimaryDoctor = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + PrimaryDoctor.ToString())[0])); 
             }
         }
         
@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return !BillDetailsFK.HasValue ? null : (_billDetails ?? (_billDetails = DTO.BillDetails_X("WHERE EntryID=" + BillDetailsFK.ToString())[0])); 
+                return !BillDetailsFK.HasValue ? null : (_billDetails ?? (_billDetails = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID=" + BillDetailsFK.ToString())[0])); 
             }
         }
 
@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return Applicant < 1 ? null : (_customerApplicant ?? (_customerApplicant = DTO.Customer_X("WHERE EntryID=" + Applicant.ToString())[0])); 
+                return Applicant < 1 ? null : (_customerApplicant ?? (_customerApplicant = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + Applicant.ToString())[0])); 
             }
         }
 

@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
             {
                 if (BirthsFK < 1)
                     return null;
-                return baBirthsBirthsFK ?? (baBirthsBirthsFK = DTO.Births_X("EntryID=" + BirthsFK.ToString())[0]);
+                return baBirthsBirthsFK ?? (baBirthsBirthsFK = DTO.Births_X("SELECT * FROM tbBirths WHERE EntryID=" + BirthsFK.ToString())[0]);
 
             }
         }
@@ -165,7 +165,7 @@ namespace ErpWeb.Services.Models
             {
                 if (!AttachmentType.HasValue)
                     return null;
-                return baBirthsAttachmentTypeAttachmentType ?? (baBirthsAttachmentTypeAttachmentType = DTO.BirthsAttachmentType_X("EntryID=" + AttachmentType.ToString())[0]);
+                return baBirthsAttachmentTypeAttachmentType ?? (baBirthsAttachmentTypeAttachmentType = DTO.BirthsAttachmentType_X("SELECT * FROM tbBirthsAttachmentType WHERE EntryID=" + AttachmentType.ToString())[0]);
 
             }
         }

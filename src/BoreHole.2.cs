@@ -384,7 +384,7 @@ namespace ErpWeb.Services.Models {
         public virtual BilledProperty BilledPropertyBilledPropertyFK {
             get {
                 return (this.BilledPropertyFK >= 1) 
-                        ? (this._BilledPropertyBilledPropertyFK ?? (this._BilledPropertyBilledPropertyFK = DTO.BilledProperty_X(("EntryID = " + this.BilledPropertyFK.ToString()))[0]))
+                        ? (this._BilledPropertyBilledPropertyFK ?? (this._BilledPropertyBilledPropertyFK = DTO.BilledProperty_X(("SELECT * FROM tbBilledProperty WHERE EntryID = " + this.BilledPropertyFK.ToString()))[0]))
                         : null;
             }
         }
@@ -396,7 +396,7 @@ namespace ErpWeb.Services.Models {
         public virtual LicensedCustomer LicensedCustomerDrilledByFK {
             get {
                 return this.DrilledByFK.HasValue 
-                        ? (this._LicensedCustomerDrilledByFK ?? (this._LicensedCustomerDrilledByFK = DTO.LicensedCustomer_X(("EntryID = " + this.DrilledByFK.ToString()))[0]))
+                        ? (this._LicensedCustomerDrilledByFK ?? (this._LicensedCustomerDrilledByFK = DTO.LicensedCustomer_X(("SELECT * FROM tbLicensedCustomer WHERE EntryID = " + this.DrilledByFK.ToString()))[0]))
                         : null;
             }
         }
@@ -407,7 +407,7 @@ namespace ErpWeb.Services.Models {
                         && !sqlFilter.Trim().ToLower().StartsWith("and ")) {
                 sqlFilter = ("AND " + sqlFilter);
             }
-            return await DTO.BoreHoleAttachment((("BoreHoleFK = " + this.EntryID.ToString()) 
+            return await DTO.BoreHoleAttachment((("SELECT * FROM tbBoreHoleAttachment WHERE BoreHoleFK = " + this.EntryID.ToString()) 
                             + (sqlFilter + " ORDER BY EntryID")));
         }
         
@@ -416,7 +416,7 @@ namespace ErpWeb.Services.Models {
                         && !sqlFilter.Trim().ToLower().StartsWith("and ")) {
                 sqlFilter = ("AND " + sqlFilter);
             }
-            return await DTO.BoreHoleIssue((("BoreHoleFK = " + this.EntryID.ToString()) 
+            return await DTO.BoreHoleIssue((("SELECT * FROM tbBoreHoleIssue WHERE BoreHoleFK = " + this.EntryID.ToString()) 
                             + (sqlFilter + " ORDER BY EntryID")));
         }
         
@@ -425,7 +425,7 @@ namespace ErpWeb.Services.Models {
                         && !sqlFilter.Trim().ToLower().StartsWith("and ")) {
                 sqlFilter = ("AND " + sqlFilter);
             }
-            return await DTO.BoreHoleUsage((("BoreHoleFK = " + this.EntryID.ToString()) 
+            return await DTO.BoreHoleUsage((("SELECT * FROM tbBoreHoleUsage WHERE BoreHoleFK = " + this.EntryID.ToString()) 
                             + (sqlFilter + " ORDER BY EntryID")));
         }
     }

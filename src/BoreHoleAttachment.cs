@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("BoreHoleFK")]
         public virtual BoreHole BoreHoleBoreHoleFK {
             get {
-                return (BoreHoleFK < 1) ? null : _BoreHoleFK_BoreHole ?? (_BoreHoleFK_BoreHole = DTO.BoreHole_X("EntryID=" + BoreHoleFK.ToString())[0]);
+                return (BoreHoleFK < 1) ? null : _BoreHoleFK_BoreHole ?? (_BoreHoleFK_BoreHole = DTO.BoreHole_X("SELECT * FROM tbBoreHole WHERE EntryID=" + BoreHoleFK.ToString())[0]);
             }
         }
 
@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("BoreHoleAttachmentAttachmentTypes")]
         public virtual BoreHoleAttachmentType BoreHoleAttachmentTypeAttachmentType {
             get {
-                return (AttachmentType == null) ? null : _AttachmentType_BoreHoleAttachmentType ?? (_AttachmentType_BoreHoleAttachmentType = DTO.BoreHoleAttachmentType_X("EntryID=" + AttachmentType.ToString())[0]);
+                return (AttachmentType == null) ? null : _AttachmentType_BoreHoleAttachmentType ?? (_AttachmentType_BoreHoleAttachmentType = DTO.BoreHoleAttachmentType_X("SELECT * FROM tbBoreHoleAttachmentType WHERE EntryID=" + AttachmentType.ToString())[0]);
             }
         }
 

@@ -94,7 +94,7 @@ FROM
         {
             get
             {
-                return BoreHoleIssueFK < 1 ? null : _M_BoreHoleIssueBoreHoleIssueFK ?? (_M_BoreHoleIssueBoreHoleIssueFK = global::ErpWeb.Services.Models.DTO.BoreHoleIssue_X("EntryID=" + BoreHoleIssueFK.ToString() + "")[0]);
+                return BoreHoleIssueFK < 1 ? null : _M_BoreHoleIssueBoreHoleIssueFK ?? (_M_BoreHoleIssueBoreHoleIssueFK = global::ErpWeb.Services.Models.DTO.BoreHoleIssue_X("SELECT * FROM tbBoreHoleIssue WHERE EntryID=" + BoreHoleIssueFK.ToString() + "")[0]);
             }
         }
         [ForeignKey("BoreHoleCriteriaFK")]
@@ -103,7 +103,7 @@ FROM
         {
             get
             {
-                return BoreHoleCriteriaFK < 1 ? null : _M_BoreHoleCriteriaBoreHoleCriteriaFK ?? (_M_BoreHoleCriteriaBoreHoleCriteriaFK = global::ErpWeb.Services.Models.DTO.BoreHoleCriteria_X("EntryID=" + BoreHoleCriteriaFK.ToString() + "")[0]);
+                return BoreHoleCriteriaFK < 1 ? null : _M_BoreHoleCriteriaBoreHoleCriteriaFK ?? (_M_BoreHoleCriteriaBoreHoleCriteriaFK = global::ErpWeb.Services.Models.DTO.BoreHoleCriteria_X("SELECT * FROM tbBoreHoleCriteria WHERE EntryID=" + BoreHoleCriteriaFK.ToString() + "")[0]);
             }
         }
         #endregion

@@ -113,7 +113,7 @@ public partial class BudgetAnalysis
             }
             else if (_BudgetBudgetFK == null)
             {
-                _BudgetBudgetFK = DTO.Budget_X("EntryID="+BudgetFK.ToString())[0];
+                _BudgetBudgetFK = DTO.Budget_X("SELECT * FROM tbBudget WHERE EntryID="+BudgetFK.ToString())[0];
             }
             return _BudgetBudgetFK;
         }
@@ -131,7 +131,7 @@ public partial class BudgetAnalysis
             }
             else if (_BudgetItemBudgetItemFK == null)
             {
-                _BudgetItemBudgetItemFK = DTO.BudgetItem_X("EntryID="+BudgetItemFK.ToString())[0];
+                _BudgetItemBudgetItemFK = DTO.BudgetItem_X("SELECT * FROM tbBudgetItem WHERE EntryID="+BudgetItemFK.ToString())[0];
             }
             return _BudgetItemBudgetItemFK;
         }
@@ -149,7 +149,7 @@ public partial class BudgetAnalysis
             }
             else if (_ItemCategoryItemCategoryFK == null)
             {
-                _ItemCategoryItemCategoryFK = DTO.ItemCategory_X("EntryID="+ItemCategoryFK.ToString())[0];
+                _ItemCategoryItemCategoryFK = DTO.ItemCategory_X("SELECT * FROM tbItemCategory WHERE EntryID="+ItemCategoryFK.ToString())[0];
             }
             return _ItemCategoryItemCategoryFK;
         }

@@ -152,7 +152,7 @@ namespace ErpWeb.Services.Models
       get
         {
         if ((ParentFK) == null) return null;
-        if (budgetItemParentFK == null) budgetItemParentFK = DTO.BudgetItem_X("where EntryID = " + ParentFK)[0];
+        if (budgetItemParentFK == null) budgetItemParentFK = DTO.BudgetItem_X("SELECT * FROM tbBudgetItem WHERE EntryID = " + ParentFK)[0];
         return budgetItemParentFK;
         }
       }

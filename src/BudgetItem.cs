@@ -118,7 +118,7 @@ public partial class BudgetItem
             }
             else if (_BudgetItemParentFK == null)
             {
-                _BudgetItemParentFK = DTO.BudgetItem_X("EntryID="+ParentFK.ToString())[0];
+                _BudgetItemParentFK = DTO.BudgetItem_X("SELECT * FROM tbBudgetItem WHERE EntryID="+ParentFK.ToString())[0];
             }
             return _BudgetItemParentFK;
         }

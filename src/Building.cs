@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		[ForeignKey("PlotFK"),InverseProperty("BuildingPlotFKs")]
 		public virtual Plot PlotPlotFK
-		{ get { return (this.PlotFK >= 1 ? _PlotPlotFK ?? (_PlotPlotFK = DTO.Plot_X("Where EntryID=" + this.PlotFK.ToString())[0]) : null); } }
+		{ get { return (this.PlotFK >= 1 ? _PlotPlotFK ?? (_PlotPlotFK = DTO.Plot_X("SELECT * FROM tbPlot WHERE EntryID=" + this.PlotFK.ToString())[0]) : null); } }
 		private Plot _PlotPlotFK;
 
 //TABLODA OLAN
@@ -143,12 +143,12 @@ namespace ErpWeb.Services.Models
 		//BuildingAttachment icin Foreign Key
 		public async virtual Task<ICollection<BuildingAttachment>> BuildingAttachmentBuildingFKs(string sqlFilter = "")
 		{
-			return DTO.BuildingAttachment_X("where BuildingFK=" + EntryID.ToString() + sqlFilter);
+			return DTO.BuildingAttachment_X("SELECT * FROM tbBuildingAttachment WHERE BuildingFK=" + EntryID.ToString() + sqlFilter);
 		}
 		//BuildingUnits icin Foreign Key
 		public async virtual Task<ICollection<BuildingUnits>> BuildingUnitsBuildingFKs(string sqlFilter = "")
 		{
-			return DTO.BuildingUnits_X("where BuildingFK=" + EntryID.ToString() + sqlFilter);
+			return DTO.BuildingUnits_X("SELECT * FROM tbBuildingUnits WHERE BuildingFK=" + EntryID.ToString() + sqlFilter);
 		}
 
 

@@ -246,7 +246,7 @@ namespace ErpWeb.Services.Models
             {
                 if (this.AttachmentType.HasValue)
                 {
-                    return this._BuildingAttachmentTypeAttachmentType ?? (this._BuildingAttachmentTypeAttachmentType = DTO.BuildingAttachmentType_X("EntryId =" + this.AttachmentType.ToString())[0]);
+                    return this._BuildingAttachmentTypeAttachmentType ?? (this._BuildingAttachmentTypeAttachmentType = DTO.BuildingAttachmentType_X("SELECT * FROM tbBuildingAttachmentType WHERE EntryId =" + this.AttachmentType.ToString())[0]);
                 }
                 else
                 {

@@ -271,7 +271,7 @@ namespace ErpWeb.Services.Models
 
             var body = (templateBody.Replace("[PROCESSING_ACTION]", "Processing entry deleted".ToUpper() ).Replace("[PROCESSING_REMARKS]", processing.Remarks ).Replace("[PROCESSING_OUTCOME]", processing.ProcessingOutcome ));
 
-            encumberance = await DTO.PlotEncumberance("WHERE EntryID='" + processing.PlotEncumberanceFK.ToString() + "'");
+            encumberance = await DTO.PlotEncumberance("SELECT * FROM tbPlotEncumberance WHERE EntryID='" + processing.PlotEncumberanceFK.ToString() + "'");
 
             if(encumberance.Rows.Count > 0)
             {

@@ -210,7 +210,7 @@ namespace ErpWeb.Services.Models
                 // Any employee row linked to this customer's non-corporate record blocks the
                 // report; the count of matches does not matter, and only the first is used for the
                 // message.
-                var _AssignedEmployee = await global::ErpWeb.Services.Models.DTO.Employee("where nonCorporateFk = " + StaffReportByCustomer.CustomerCustomerFK.NoncorporateFK.ToString());
+                var _AssignedEmployee = await global::ErpWeb.Services.Models.DTO.Employee("SELECT * FROM tbEmployee WHERE nonCorporateFk = " + StaffReportByCustomer.CustomerCustomerFK.NoncorporateFK.ToString());
                 if (_AssignedEmployee.Any() == true)
                 {
                     throw new Exception("cannot create staff report for " + CommonBusinessLogic.CustomerFullName(_AssignedEmployee[0].NoncorporateNoncorporateFK));

@@ -60,7 +60,7 @@ namespace ErpWeb.Services.Models
                 // Only 'VIS' actions with a strictly lower sort order must be done first. Actions
                 // sharing a sort order do not block each other, and the lowest one has no
                 // prerequisites.
-                var _BiometricIrisProcessingAction = await DTO.BiometricIrisProcessingAction($"Where ActionCode = 'VIS' AND SortOrder < {_SortOrder}");
+                var _BiometricIrisProcessingAction = await DTO.BiometricIrisProcessingAction($"SELECT * FROM tbBiometricIrisProcessingAction WHERE ActionCode = 'VIS' AND SortOrder < {_SortOrder}");
 
                 foreach (var p in _BiometricIrisProcessingAction)
                 {

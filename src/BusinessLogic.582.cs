@@ -180,7 +180,7 @@ namespace ErpWeb.Services.Models
             // Check if the next processing action already exists
             string sortOrder = (e.TaxRegistrationProcessingActionTaxRegistrationProcessingActionFK.SortOrder);
             // SortOrder is a string that is placed into the filter text as it is.
-            var r = await DTO.TaxRegistrationProcessingAction("SortOrder > " + sortOrder);
+            var r = await DTO.TaxRegistrationProcessingAction("SELECT * FROM tbTaxRegistrationProcessingAction WHERE SortOrder > " + sortOrder);
             // Every action with a higher SortOrder needs a processing row for this registration
             // with the same SortOrder and action. The first one missing stops validation and names
             // that action.

@@ -49,7 +49,7 @@ namespace ErpWeb.Services.Models
 
             var _b = _o.ReversalRequestProcessingActionReversalRequestProcessingActionFK.SortOrder;
 
-            List<ReversalRequestProcessingAction> _x = await DTO.ReversalRequestProcessingAction(" where SortOrder = " + _b);
+            List<ReversalRequestProcessingAction> _x = await DTO.ReversalRequestProcessingAction("SELECT * FROM tbReversalRequestProcessingAction WHERE SortOrder = " + _b);
 
             foreach (var _v in _x)
             {

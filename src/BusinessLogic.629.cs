@@ -172,7 +172,7 @@ namespace ErpWeb.Services.Models
 			// other side lets any person be added.
 			if (contactByBeneficiary.CorporateFK != null)
 			{
-				List<CorporateStaffing> existingEmployee = await DTO.CorporateStaffing("where corporateFk = " + contactByBeneficiary.CorporateFK.ToString() + " and noncorporateFk = " + customerCustomerFK.NoncorporateFK.ToString());
+				List<CorporateStaffing> existingEmployee = await DTO.CorporateStaffing("SELECT * FROM tbCorporateStaffing WHERE corporateFk = " + contactByBeneficiary.CorporateFK.ToString() + " and noncorporateFk = " + customerCustomerFK.NoncorporateFK.ToString());
 				// A null result and an empty list both mean no staffing row links this person to
 				// that company, and the save is refused.
 				if (existingEmployee == null || existingEmployee.Count < 1)

@@ -233,7 +233,7 @@ namespace ErpWeb.Services.Models
             // Every action with a higher SortOrder must already have a processing row for this
             // invoice, or the step is refused.
             var sortOrder = invoiceProcessing.InvoiceProcessingActionInvoiceProcessingActionFK.SortOrder;
-            var nextInvoiceProcessingActions = await DTO.InvoiceProcessingAction("WHERE SortOrder > " + sortOrder);
+            var nextInvoiceProcessingActions = await DTO.InvoiceProcessingAction("SELECT * FROM tbInvoiceProcessingAction WHERE SortOrder > " + sortOrder);
             foreach (var nextInvoiceProcessingAction in nextInvoiceProcessingActions)
             {
                 var invoiceProcessings = await DTO.InvoiceProcessing("WHERE InvoiceFK = " + invoiceProcessing.InvoiceFK + " AND ProcessingActionFK = " + nextInvoiceProcessingAction.SortOrder);

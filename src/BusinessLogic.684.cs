@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models
             // confirm who can enter this action by checking their role based on action attached
             var sortOrder = row.LicenseApplicationProcessingActionLicenseApplicationProcessingActionFK.SortOrder;
             // get all workflow allowed by the current active sortorder entered by actionby department
-            var processingActions = await DTO.LicenseApplicationProcessingAction("WHERE SortOrder < " + sortOrder);
+            var processingActions = await DTO.LicenseApplicationProcessingAction("SELECT * FROM tbLicenseApplicationProcessingAction WHERE SortOrder < " + sortOrder);
 
             // Every action with a lower SortOrder must already have a processing row for this
             // application. For example, a step at SortOrder 3 needs rows for the actions at 1 and

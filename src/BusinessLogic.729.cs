@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
 				if (profile.SeniorityPosition == 1)
 				{
 					emailBody += global::A.OTWB.B(3753035);
-					List<DepartmentKpi> departmentKpis = await DTO.DepartmentKpi("WHERE DepartmentFK=" + profile.Department.EntryID.ToString());
+					List<DepartmentKpi> departmentKpis = await DTO.DepartmentKpi("SELECT * FROM tbDepartmentKpi WHERE DepartmentFK=" + profile.Department.EntryID.ToString());
 					foreach (DepartmentKpi departmentKpi in departmentKpis)
 					{
 						emailBody = emailBody + global::A.OTWB.B(3751270) + departmentKpi.KeyPerformanceIndicatorKeyPerformanceIndicatorFK.IndicatorName + global::A.OTWB.B(1490130);
@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
 				else
 				{
 					emailBody += global::A.OTWB.B(3753035);
-					List<EmployeeKpi> employeeKpis = await DTO.EmployeeKpi("WHERE EmployeeFK=" + sra.EmployeeFk.ToString());
+					List<EmployeeKpi> employeeKpis = await DTO.EmployeeKpi("SELECT * FROM tbEmployeeKpi WHERE EmployeeFK=" + sra.EmployeeFk.ToString());
 					foreach (EmployeeKpi employeeKpi in employeeKpis)
 					{
 						emailBody = emailBody + global::A.OTWB.B(3751270) + employeeKpi.KeyPerformanceIndicatorKeyPerformanceIndicatorFK.IndicatorName + global::A.OTWB.B(1490130);

@@ -183,7 +183,7 @@ namespace ErpWeb.Services.Models
             var _sortOrderNum = entity.TaxFilingProcessingActionTaxFilingProcessingActionFK.SortOrder;
 
             // Ensure the steps are approved in order.
-            var _taxFilingProcessingActions = await DTO.TaxFilingProcessingAction($"Where SortOrder>={_sortOrderNum}");
+            var _taxFilingProcessingActions = await DTO.TaxFilingProcessingAction($"SELECT * FROM tbTaxFilingProcessingAction WHERE SortOrder>={_sortOrderNum}");
 
             // An empty action list means no ordering check is made.
             foreach (var _taxFilingProcessingAction in _taxFilingProcessingActions)

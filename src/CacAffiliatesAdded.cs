@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (CacCompanyFK < 1 ? null : _CacCompanyCacCompanyFK = (_CacCompanyCacCompanyFK == null ? DTO.CacCompany_X("entryid = " + this.CacCompanyFK.ToString())[0] : _CacCompanyCacCompanyFK));
+                return (CacCompanyFK < 1 ? null : _CacCompanyCacCompanyFK = (_CacCompanyCacCompanyFK == null ? DTO.CacCompany_X("SELECT * FROM tbCacCompany WHERE entryid = " + this.CacCompanyFK.ToString())[0] : _CacCompanyCacCompanyFK));
             }
         }
 		private Customer	_CustomerDirectorAddedFK;
@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (DirectorAddedFK < 1 ? null : _CustomerDirectorAddedFK = (_CustomerDirectorAddedFK == null ? DTO.Customer_X("entryid = " + this.DirectorAddedFK.ToString())[0] : _CustomerDirectorAddedFK));
+                return (DirectorAddedFK < 1 ? null : _CustomerDirectorAddedFK = (_CustomerDirectorAddedFK == null ? DTO.Customer_X("SELECT * FROM tbCustomer WHERE entryid = " + this.DirectorAddedFK.ToString())[0] : _CustomerDirectorAddedFK));
             }
         }
 		private Customer	_CustomerFiledBy;
@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (FiledBy < 1 ? null : _CustomerFiledBy = (_CustomerFiledBy == null ? DTO.Customer_X("entryid = " + this.FiledBy.ToString())[0] : _CustomerFiledBy));
+                return (FiledBy < 1 ? null : _CustomerFiledBy = (_CustomerFiledBy == null ? DTO.Customer_X("SELECT * FROM tbCustomer WHERE entryid = " + this.FiledBy.ToString())[0] : _CustomerFiledBy));
             }
         }
 		private Noncorporate	_NoncorporateConfirmedBy;
@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (!ConfirmedBy.HasValue ? null : _NoncorporateConfirmedBy = (_NoncorporateConfirmedBy == null ? DTO.Noncorporate_X("entryid = " + this.ConfirmedBy.ToString())[0] : _NoncorporateConfirmedBy));
+                return (!ConfirmedBy.HasValue ? null : _NoncorporateConfirmedBy = (_NoncorporateConfirmedBy == null ? DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE entryid = " + this.ConfirmedBy.ToString())[0] : _NoncorporateConfirmedBy));
             }
         }
 		private BillDetails	_BillDetailsBillDetailsFK;
@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (!BillDetailsFK.HasValue ? null : _BillDetailsBillDetailsFK = (_BillDetailsBillDetailsFK == null ? DTO.BillDetails_X("entryid = " + this.BillDetailsFK.ToString())[0] : _BillDetailsBillDetailsFK));
+                return (!BillDetailsFK.HasValue ? null : _BillDetailsBillDetailsFK = (_BillDetailsBillDetailsFK == null ? DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE entryid = " + this.BillDetailsFK.ToString())[0] : _BillDetailsBillDetailsFK));
             }
         }
         private AffiliateType _AffiliateTypeAffiliateTypeFK;
@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (!AffiliateTypeFK.HasValue ? null : _AffiliateTypeAffiliateTypeFK = (_AffiliateTypeAffiliateTypeFK == null ? DTO.AffiliateType_X("entryid = " + this.AffiliateTypeFK.ToString())[0] : _AffiliateTypeAffiliateTypeFK));
+                return (!AffiliateTypeFK.HasValue ? null : _AffiliateTypeAffiliateTypeFK = (_AffiliateTypeAffiliateTypeFK == null ? DTO.AffiliateType_X("SELECT * FROM tbAffiliateType WHERE entryid = " + this.AffiliateTypeFK.ToString())[0] : _AffiliateTypeAffiliateTypeFK));
             }
         }
 

@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
 				// Returns null when the key is below 1. Otherwise it loads the record on first
 				// access and keeps it in the private field. Taking [0] throws if the lookup
 				// returns no rows.
-				return CacCompanyFK < 1 ? null : _CacCompanyCacCompanyFK ?? (_CacCompanyCacCompanyFK = DTO.CacCompany_X("EntryID=" + CacCompanyFK)[0]);
+				return CacCompanyFK < 1 ? null : _CacCompanyCacCompanyFK ?? (_CacCompanyCacCompanyFK = DTO.CacCompany_X("SELECT * FROM tbCacCompany WHERE EntryID=" + CacCompanyFK)[0]);
 			}  
 		}
 
@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
 			get {
 				// Returns null when MeetingVenue is null. Otherwise it loads and caches the
 				// location on first access, and throws if no row comes back.
-				return MeetingVenue == null ? null : _AddressLocationMeetingVenue ?? (_AddressLocationMeetingVenue = DTO.AddressLocation_X("EntryID=" + MeetingVenue)[0]);
+				return MeetingVenue == null ? null : _AddressLocationMeetingVenue ?? (_AddressLocationMeetingVenue = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID=" + MeetingVenue)[0]);
 			}  
 		}
 
@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
 			{
 				// Returns null when FiledBy is below 1, which matches its Range(1, ...) rule.
 				// Otherwise it loads and caches the customer on first access.
-				return FiledBy < 1 ? null : _CustomerFiledBy ?? (_CustomerFiledBy = DTO.Customer_X("EntryID=" + FiledBy)[0]);
+				return FiledBy < 1 ? null : _CustomerFiledBy ?? (_CustomerFiledBy = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + FiledBy)[0]);
 			}  
 		}
 
@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
 			get {
 				// Returns null when ConfirmedBy is null. Otherwise it loads and caches the person
 				// on first access, and throws if no row comes back.
-				return ConfirmedBy == null ? null : _NoncorporateConfirmedBy ?? (_NoncorporateConfirmedBy = DTO.Noncorporate_X("EntryID=" + ConfirmedBy)[0]);
+				return ConfirmedBy == null ? null : _NoncorporateConfirmedBy ?? (_NoncorporateConfirmedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + ConfirmedBy)[0]);
 			}  
 		}
 
@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
 			{
 				// Returns null when BillDetailsFK is null. Otherwise it loads and caches the bill
 				// on first access.
-				return BillDetailsFK == null ? null : _BillDetailsBillDetailsFK ?? (_BillDetailsBillDetailsFK = DTO.BillDetails_X("EntryID=" + BillDetailsFK)[0]);
+				return BillDetailsFK == null ? null : _BillDetailsBillDetailsFK ?? (_BillDetailsBillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID=" + BillDetailsFK)[0]);
 			}  
 		}
 

@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models
                 if (CacCapitalAllotmentFK < 1) return null;
                 if (_CacCapitalAllotmentCacCapitalAllotmentFK == null)
                 {
-                    _CacCapitalAllotmentCacCapitalAllotmentFK = DTO.CacCapitalAllotment_X(" EntryID=" + CacCapitalAllotmentFK.ToString())[0];
+                    _CacCapitalAllotmentCacCapitalAllotmentFK = DTO.CacCapitalAllotment_X("SELECT * FROM tbCacCapitalAllotment WHERE EntryID=" + CacCapitalAllotmentFK.ToString())[0];
                 }
                 return _CacCapitalAllotmentCacCapitalAllotmentFK;
             }

@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
                 {
                     if (_CacShareholdersMeetingCacShareholdersMeetingFK == null)
                     {
-                        _CacShareholdersMeetingCacShareholdersMeetingFK = DTO.CacShareholdersMeeting_X("EntryID=" + CacShareholdersMeetingFK.ToString())[0];
+                        _CacShareholdersMeetingCacShareholdersMeetingFK = DTO.CacShareholdersMeeting_X("SELECT * FROM tbCacShareholdersMeeting WHERE EntryID=" + CacShareholdersMeetingFK.ToString())[0];
                     }
                     return _CacShareholdersMeetingCacShareholdersMeetingFK;
                 }      
@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
                 {
                     if (_CacBodMeetingCacBodMeetingFK == null)
                     {
-                        _CacBodMeetingCacBodMeetingFK = DTO.CacBodMeeting_X("EntryID=" + CacBodMeetingFK.ToString())[0];
+                        _CacBodMeetingCacBodMeetingFK = DTO.CacBodMeeting_X("SELECT * FROM tbCacBodMeeting WHERE EntryID=" + CacBodMeetingFK.ToString())[0];
                     }
                     return _CacBodMeetingCacBodMeetingFK;
                 }      
@@ -189,7 +189,7 @@ namespace ErpWeb.Services.Models
                 {
                     if (_CacCompanyCacCompanyFK == null)
                     {
-                        _CacCompanyCacCompanyFK = DTO.CacCompany_X("EntryID=" + CacCompanyFK.ToString())[0];
+                        _CacCompanyCacCompanyFK = DTO.CacCompany_X("SELECT * FROM tbCacCompany WHERE EntryID=" + CacCompanyFK.ToString())[0];
                     }
                     return _CacCompanyCacCompanyFK;
                 }      
@@ -210,7 +210,7 @@ namespace ErpWeb.Services.Models
                 {
                     if (_CustomerFiledBy == null)
                     {
-                        _CustomerFiledBy = DTO.Customer_X("EntryID=" + FiledBy.ToString())[0];
+                        _CustomerFiledBy = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + FiledBy.ToString())[0];
                     }
                     return _CustomerFiledBy;
                 }      
@@ -231,7 +231,7 @@ namespace ErpWeb.Services.Models
                 {
                     if (_NoncorporateConfirmedBy == null)
                     {
-                        _NoncorporateConfirmedBy = DTO.Noncorporate_X("EntryID=" + ConfirmedBy.ToString())[0];
+                        _NoncorporateConfirmedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + ConfirmedBy.ToString())[0];
                     }
                     return _NoncorporateConfirmedBy;
                 }      
@@ -252,7 +252,7 @@ namespace ErpWeb.Services.Models
                 {
                     if (_BillDetailsBillDetailsFK == null)
                     {
-                        _BillDetailsBillDetailsFK = DTO.BillDetails_X("EntryID=" + BillDetailsFK.ToString())[0];
+                        _BillDetailsBillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID=" + BillDetailsFK.ToString())[0];
                     }
                     return _BillDetailsBillDetailsFK;
                 }      
@@ -273,7 +273,7 @@ namespace ErpWeb.Services.Models
                 {
                     if (_ShareTypeShareTypeFK == null)
                     {
-                        _ShareTypeShareTypeFK = DTO.ShareType_X("EntryID=" + ShareTypeFK.ToString())[0];
+                        _ShareTypeShareTypeFK = DTO.ShareType_X("SELECT * FROM tbShareType WHERE EntryID=" + ShareTypeFK.ToString())[0];
                     }
                     return _ShareTypeShareTypeFK;
                 }      

@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
                 if (CacCapitalChangeFK < 1) return null;
                 if (_CacCapitalChangeCacCapitalChangeFK == null)
                 {
-                    _CacCapitalChangeCacCapitalChangeFK = DTO.CacCapitalChange_X(" EntryID=" + CacCapitalChangeFK.ToString())[0];
+                    _CacCapitalChangeCacCapitalChangeFK = DTO.CacCapitalChange_X("SELECT * FROM tbCacCapitalChange WHERE EntryID=" + CacCapitalChangeFK.ToString())[0];
                 }
                 return _CacCapitalChangeCacCapitalChangeFK;
             }

@@ -74,7 +74,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in CacCompany.2.cs
 		[ForeignKey("AddressLocationFK")]
 		[InverseProperty("CacCompanyAddressLocationFKs")]
-		public virtual AddressLocation AddressLocationAddressLocationFK { get { return AddressLocationFK.HasValue ? __AddressLocationFK ?? (__AddressLocationFK = DTO.AddressLocation_X(@"EntryID=" + AddressLocationFK.ToString())[0]) : null; } }
+		public virtual AddressLocation AddressLocationAddressLocationFK { get { return AddressLocationFK.HasValue ? __AddressLocationFK ?? (__AddressLocationFK = DTO.AddressLocation_X(@"SELECT * FROM tbAddressLocation WHERE EntryID=" + AddressLocationFK.ToString())[0]) : null; } }
 		#endif
 		
 		#if REPEAT // built in CacCompany.2.cs
@@ -84,43 +84,43 @@ namespace ErpWeb.Services.Models
 		}
 		public virtual async System.Threading.Tasks.Task<ICollection<CacAffiliatesAdded>> CacAffiliatesAddedCacCompanyFKs(string sqlFilter = "")
 		{
-			return (await DTO.CacAffiliatesAdded_X(@"CacCompanyFK=" + this.EntryID.ToString() + sqlFilter));
+			return (await DTO.CacAffiliatesAdded_X(@"SELECT * FROM tbCacAffiliatesAdded WHERE CacCompanyFK=" + this.EntryID.ToString() + sqlFilter));
 		}
 		public virtual async System.Threading.Tasks.Task<ICollection<CacAffiliatesRemoved>> CacAffiliatesRemovedCacCompanyFKs(string sqlFilter = "")
 		{
-			return (await DTO.CacAffiliatesRemoved_X(@"CacCompanyFK=" + this.EntryID.ToString() + sqlFilter));
+			return (await DTO.CacAffiliatesRemoved_X(@"SELECT * FROM tbCacAffiliatesRemoved WHERE CacCompanyFK=" + this.EntryID.ToString() + sqlFilter));
 		}
 		public virtual async System.Threading.Tasks.Task<ICollection<CacBodMeeting>> CacBodMeetingCacCompanyFKs(string sqlFilter = "")
 		{
-			return (await DTO.CacBodMeeting_X(@"CacCompanyFK=" + this.EntryID.ToString() + sqlFilter));
+			return (await DTO.CacBodMeeting_X(@"SELECT * FROM tbCacBodMeeting WHERE CacCompanyFK=" + this.EntryID.ToString() + sqlFilter));
 		}
 		public virtual async System.Threading.Tasks.Task<ICollection<CacCapitalChange>> CacCapitalChangeCacCompanyFKs(string sqlFilter = "")
 		{
-			return (await DTO.CacCapitalChange_X(@"CacCompanyFK=" + this.EntryID.ToString() + sqlFilter));
+			return (await DTO.CacCapitalChange_X(@"SELECT * FROM tbCacCapitalChange WHERE CacCompanyFK=" + this.EntryID.ToString() + sqlFilter));
 		}
 		public virtual async System.Threading.Tasks.Task<ICollection<CacCompanyLien>> CacCompanyLienCacCompanyFKs(string sqlFilter = "")
 		{
-			return (await DTO.CacCompanyLien_X(@"CacCompanyFK=" + this.EntryID.ToString() + sqlFilter));
+			return (await DTO.CacCompanyLien_X(@"SELECT * FROM tbCacCompanyLien WHERE CacCompanyFK=" + this.EntryID.ToString() + sqlFilter));
 		}
 		public virtual async System.Threading.Tasks.Task<ICollection<CacNameReservation>> CacNameReservationCacCompanyFKs(string sqlFilter = "")
 		{
-			return (await DTO.CacNameReservation_X(@"CacCompanyFK=" + this.EntryID.ToString() + sqlFilter));
+			return (await DTO.CacNameReservation_X(@"SELECT * FROM tbCacNameReservation WHERE CacCompanyFK=" + this.EntryID.ToString() + sqlFilter));
 		}
 		public virtual async System.Threading.Tasks.Task<ICollection<CacReturns>> CacReturnsCacCompanyFKs(string sqlFilter = "")
 		{
-			return (await DTO.CacReturns_X(@"CacCompanyFK=" + this.EntryID.ToString() + sqlFilter));
+			return (await DTO.CacReturns_X(@"SELECT * FROM tbCacReturns WHERE CacCompanyFK=" + this.EntryID.ToString() + sqlFilter));
 		}
 		public virtual async System.Threading.Tasks.Task<ICollection<CacShareholder>> CacShareholderCacCompanyFKs(string sqlFilter = "")
 		{
-			return (await DTO.CacShareholder_X(@"CacCompanyFK=" + this.EntryID.ToString() + sqlFilter));
+			return (await DTO.CacShareholder_X(@"SELECT * FROM tbCacShareholder WHERE CacCompanyFK=" + this.EntryID.ToString() + sqlFilter));
 		}
 		public virtual async System.Threading.Tasks.Task<ICollection<CacShareholdersMeeting>> CacShareholdersMeetingCacCompanyFKs(string sqlFilter = "")
 		{
-			return (await DTO.CacShareholdersMeeting_X(@"CacCompanyFK=" + this.EntryID.ToString() + sqlFilter));
+			return (await DTO.CacShareholdersMeeting_X(@"SELECT * FROM tbCacShareholdersMeeting WHERE CacCompanyFK=" + this.EntryID.ToString() + sqlFilter));
 		}
 		public virtual async System.Threading.Tasks.Task<ICollection<CacSharesTransfer>> CacSharesTransferCacCompanyFKs(string sqlFilter = "")
 		{
-			return (await DTO.CacSharesTransfer_X(@"CacCompanyFK=" + this.EntryID.ToString() + sqlFilter));
+			return (await DTO.CacSharesTransfer_X(@"SELECT * FROM tbCacSharesTransfer WHERE CacCompanyFK=" + this.EntryID.ToString() + sqlFilter));
 		}
 		#endif
 		
@@ -128,14 +128,14 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in CacCompany.2.cs
 		[ForeignKey("CorporateFK")]
 		[InverseProperty("CacCompanyCorporateFKs")]
-		public virtual Corporate CorporateCorporateFK { get { return CorporateFK.HasValue ? __CorporateFK ?? (__CorporateFK = DTO.Corporate_X(@"EntryID=" + CorporateFK.ToString())[0]) : null; } }
+		public virtual Corporate CorporateCorporateFK { get { return CorporateFK.HasValue ? __CorporateFK ?? (__CorporateFK = DTO.Corporate_X(@"SELECT * FROM tbCorporate WHERE EntryID=" + CorporateFK.ToString())[0]) : null; } }
 		#endif
 		
 		private IncorporationType __IncorporationTypeFK;
 		#if REPEAT // built in CacCompany.2.cs
 		[ForeignKey("IncorporationTypeFK")]
 		[InverseProperty("CacCompanyIncorporationTypeFKs")]
-		public virtual IncorporationType IncorporationTypeIncorporationTypeFK { get { return IncorporationTypeFK.HasValue ? __IncorporationTypeFK ?? (__IncorporationTypeFK = DTO.IncorporationType_X(@"EntryID=" + IncorporationTypeFK.ToString())[0]) : null; } }
+		public virtual IncorporationType IncorporationTypeIncorporationTypeFK { get { return IncorporationTypeFK.HasValue ? __IncorporationTypeFK ?? (__IncorporationTypeFK = DTO.IncorporationType_X(@"SELECT * FROM tbIncorporationType WHERE EntryID=" + IncorporationTypeFK.ToString())[0]) : null; } }
 		#endif
 		
 		private static string SqlText(string value)

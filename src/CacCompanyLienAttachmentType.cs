@@ -82,7 +82,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
         public virtual async Task<ICollection<CacCompanyLienAttachment>> CacCompanyLienAttachmentAttachmentTypes(string sqlFilter = "")
         {
-            return await DTO.CacCompanyLienAttachment("AttachmentType=" + this.EntryID); 
+            return await DTO.CacCompanyLienAttachment("SELECT * FROM tbCacCompanyLienAttachment WHERE AttachmentType=" + this.EntryID); 
         }
         //------------------------------------------------------------------------------
         // Common Methods

@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
                 if (CacCompanyLienFK < 1) 
                     return null; 
                 else 
-                    return _CacCompanyLienCacCompanyLienFK ?? (_CacCompanyLienCacCompanyLienFK = DTO.CacCompanyLien_X("EntryID=" + CacCompanyLienFK.ToString())[0]); 
+                    return _CacCompanyLienCacCompanyLienFK ?? (_CacCompanyLienCacCompanyLienFK = DTO.CacCompanyLien_X("SELECT * FROM tbCacCompanyLien WHERE EntryID=" + CacCompanyLienFK.ToString())[0]); 
             } 
         }
         /// <summary >
@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
                 if (LienHolderFK < 1) 
                     return null; 
                 else 
-                    return _CustomerLienHolderFK ?? (_CustomerLienHolderFK = DTO.Customer_X("EntryID=" + LienHolderFK.ToString())[0]); 
+                    return _CustomerLienHolderFK ?? (_CustomerLienHolderFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + LienHolderFK.ToString())[0]); 
             } 
         }
         /// <summary >
@@ -153,7 +153,7 @@ namespace ErpWeb.Services.Models
                 if (FiledBy < 1) 
                     return null; 
                 else 
-                    return _CustomerFiledBy ?? (_CustomerFiledBy = DTO.Customer_X("EntryID=" + FiledBy.ToString())[0]); 
+                    return _CustomerFiledBy ?? (_CustomerFiledBy = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + FiledBy.ToString())[0]); 
             } 
         }
         /// <summary >
@@ -169,7 +169,7 @@ namespace ErpWeb.Services.Models
                 if (ConfirmedBy == null) 
                     return null; 
                 else 
-                    return _NoncorporateConfirmedBy ?? (_NoncorporateConfirmedBy = DTO.Noncorporate_X("EntryID=" + ConfirmedBy.ToString())[0]); 
+                    return _NoncorporateConfirmedBy ?? (_NoncorporateConfirmedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + ConfirmedBy.ToString())[0]); 
             } 
         }
         /// <summary >
@@ -185,7 +185,7 @@ namespace ErpWeb.Services.Models
                 if (BillDetailsFK == null) 
                     return null; 
                 else 
-                    return _BillDetailsBillDetailsFK ?? (_BillDetailsBillDetailsFK = DTO.BillDetails_X("EntryID=" + BillDetailsFK.ToString())[0]); 
+                    return _BillDetailsBillDetailsFK ?? (_BillDetailsBillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID=" + BillDetailsFK.ToString())[0]); 
             } 
         }
         //------------------------------------------------------------------------------

@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return CacNameReservationAppnFK < 1 ? null : (_cacNameReservationAppn = _cacNameReservationAppn ?? DTO.CacNameReservationAppn_X(" EntryID=" + CacNameReservationAppnFK)[0]);
+				return CacNameReservationAppnFK < 1 ? null : (_cacNameReservationAppn = _cacNameReservationAppn ?? DTO.CacNameReservationAppn_X("SELECT * FROM tbCacNameReservationAppn WHERE EntryID=" + CacNameReservationAppnFK)[0]);
 			}
 		}
 		[ForeignKey("CacCompanyFK")]

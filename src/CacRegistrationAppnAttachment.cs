@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in CacRegistrationAppnAttachment.2.cs
         [System.ComponentModel.DataAnnotations.Schema.ForeignKey("AttachmentType")]
         [System.ComponentModel.DataAnnotations.Schema.InverseProperty("CacRegistrationAppnAttachmentAttachmentTypes")]
-        public virtual CacRegistrationAppnAttachmentType CacRegistrationAppnAttachmentTypeAttachmentType { get { return (!AttachmentType.HasValue) ? null : _CacRegistrationAppnAttachmentTypeAttachmentType ?? (_CacRegistrationAppnAttachmentTypeAttachmentType = DTO.CacRegistrationAppnAttachmentType_X("WHERE tbCacRegistrationAppnAttachmentType.EntryID = " + AttachmentType.ToString())[0]); } }
+        public virtual CacRegistrationAppnAttachmentType CacRegistrationAppnAttachmentTypeAttachmentType { get { return (!AttachmentType.HasValue) ? null : _CacRegistrationAppnAttachmentTypeAttachmentType ?? (_CacRegistrationAppnAttachmentTypeAttachmentType = DTO.CacRegistrationAppnAttachmentType_X("SELECT * FROM tbCacRegistrationAppnAttachmentType WHERE tbCacRegistrationAppnAttachmentType.EntryID = " + AttachmentType.ToString())[0]); } }
         #endif
 
     }

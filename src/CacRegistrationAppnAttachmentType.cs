@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
             return ToStringUrlParameters().Replace("{ ", "").Replace(" }", "").Replace("?", "");
         }
 
-        public virtual async System.Threading.Tasks.Task<ICollection<CacRegistrationAppnAttachment>> CacRegistrationAppnAttachmentAttachmentTypes(string sqlFilter = "") { return (EntryID < 1) ? null : DTO.CacRegistrationAppnAttachment_X("WHERE tbCacRegistrationAppnAttachment.AttachmentType = " + EntryID.ToString() + " " + sqlFilter); }
+        public virtual async System.Threading.Tasks.Task<ICollection<CacRegistrationAppnAttachment>> CacRegistrationAppnAttachmentAttachmentTypes(string sqlFilter = "") { return (EntryID < 1) ? null : DTO.CacRegistrationAppnAttachment_X("SELECT * FROM tbCacRegistrationAppnAttachment WHERE tbCacRegistrationAppnAttachment.AttachmentType = " + EntryID.ToString() + " " + sqlFilter); }
 
         public string CacRegistrationAppnAttachmentTypeName { get { return _CacRegistrationAppnAttachmentTypeName; } set { _CacRegistrationAppnAttachmentTypeName = value; } }
         public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }

@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<CacRegistrationAppnProcessing>> CacRegistrationAppnProcessingCacRegistrationAppnProcessingActionFKs(string sqlFilter = "")
         {
-            return (await DTO.CacRegistrationAppnProcessing("CacRegistrationAppnProcessingActionFK=" + EntryID + (sqlFilter == "" ? "" : " And " + sqlFilter) ));
+            return (await DTO.CacRegistrationAppnProcessing("SELECT * FROM tbCacRegistrationAppnProcessing WHERE CacRegistrationAppnProcessingActionFK=" + EntryID + (sqlFilter == "" ? "" : " And " + sqlFilter) ));
         }
 
         #endregion
@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<CacRegistrationAppnProcessingAction>> CacRegistrationAppnProcessingActionParentFKs(string sqlFilter = "")
         {
-            return (await DTO.CacRegistrationAppnProcessingAction("ParentFK=" + EntryID + (sqlFilter == "" ? "" : " And " + sqlFilter) ));
+            return (await DTO.CacRegistrationAppnProcessingAction("SELECT * FROM tbCacRegistrationAppnProcessingAction WHERE ParentFK=" + EntryID + (sqlFilter == "" ? "" : " And " + sqlFilter) ));
         }
 
         #endregion
@@ -56,7 +56,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return !ParentFK.HasValue ? null : _CacRegistrationAppnProcessingActionParentFK ?? (_CacRegistrationAppnProcessingActionParentFK = DTO.CacRegistrationAppnProcessingAction_X("EntryId=" + ParentFK)[0]);
+                return !ParentFK.HasValue ? null : _CacRegistrationAppnProcessingActionParentFK ?? (_CacRegistrationAppnProcessingActionParentFK = DTO.CacRegistrationAppnProcessingAction_X("SELECT * FROM tbCacRegistrationAppnProcessingAction WHERE EntryId=" + ParentFK)[0]);
             }
         }
         /// <summary>
@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return ActionBy < 1 ? null : _DepartmentActionBy ?? (_DepartmentActionBy = DTO.Department_X("EntryId=" + ActionBy)[0]);
+                return ActionBy < 1 ? null : _DepartmentActionBy ?? (_DepartmentActionBy = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryId=" + ActionBy)[0]);
             }
         }
         /// <summary>
@@ -82,7 +82,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return DurationUnit < 1 ? null : _FrequencyDurationUnit ?? (_FrequencyDurationUnit = DTO.Frequency_X("EntryId=" + DurationUnit)[0]);
+                return DurationUnit < 1 ? null : _FrequencyDurationUnit ?? (_FrequencyDurationUnit = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryId=" + DurationUnit)[0]);
             }
         }
 

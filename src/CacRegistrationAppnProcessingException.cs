@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
 		  {
 		     if (this.CacRegistrationAppnFK >= 1)
 		     {
-					return _CacRegistrationAppnCacRegistrationAppnFK ?? (_CacRegistrationAppnCacRegistrationAppnFK = DTO.CacRegistrationAppn_X("EntryID=" + this.CacRegistrationAppnFK)[0]);
+					return _CacRegistrationAppnCacRegistrationAppnFK ?? (_CacRegistrationAppnCacRegistrationAppnFK = DTO.CacRegistrationAppn_X("SELECT * FROM tbCacRegistrationAppn WHERE EntryID=" + this.CacRegistrationAppnFK)[0]);
 		     }
 		     else
 		     {
@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
 		  {
 		     if (this.ExceptionTypeFK >= 1)
 		     {
-					return _ExceptionTypeExceptionTypeFK ?? (_ExceptionTypeExceptionTypeFK = DTO.ExceptionType_X("EntryID=" + this.ExceptionTypeFK)[0]);
+					return _ExceptionTypeExceptionTypeFK ?? (_ExceptionTypeExceptionTypeFK = DTO.ExceptionType_X("SELECT * FROM tbExceptionType WHERE EntryID=" + this.ExceptionTypeFK)[0]);
 		     }
 		     else
 		     {

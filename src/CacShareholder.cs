@@ -220,7 +220,7 @@ namespace ErpWeb.Services.Models{
             }
             
             if (_CacCompanyCacCompanyFK == null) {
-                _CacCompanyCacCompanyFK = DTO.CacCompany_X("EntryID=" + this.CacCompanyFK.ToString())[0];
+                _CacCompanyCacCompanyFK = DTO.CacCompany_X("SELECT * FROM tbCacCompany WHERE EntryID=" + this.CacCompanyFK.ToString())[0];
             }
             return _CacCompanyCacCompanyFK;
         }
@@ -235,7 +235,7 @@ namespace ErpWeb.Services.Models{
             }
             
             if (_CustomerShareholderFK == null) {
-                _CustomerShareholderFK = DTO.Customer_X("EntryID=" + this.ShareholderFK.ToString())[0];
+                _CustomerShareholderFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + this.ShareholderFK.ToString())[0];
             }
             return _CustomerShareholderFK;
         }
@@ -250,7 +250,7 @@ namespace ErpWeb.Services.Models{
             }
             
             if (_CustomerFiledBy == null) {
-                _CustomerFiledBy = DTO.Customer_X("EntryID=" + this.FiledBy.ToString())[0];
+                _CustomerFiledBy = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + this.FiledBy.ToString())[0];
             }
             return _CustomerFiledBy;
         }
@@ -265,7 +265,7 @@ namespace ErpWeb.Services.Models{
             }
             
             if (_NoncorporateConfirmedBy == null) {
-                _NoncorporateConfirmedBy = DTO.Noncorporate_X("EntryID=" + this.ConfirmedBy.ToString())[0];
+                _NoncorporateConfirmedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + this.ConfirmedBy.ToString())[0];
             }
             return _NoncorporateConfirmedBy;
         }
@@ -280,7 +280,7 @@ namespace ErpWeb.Services.Models{
             }
             
             if (_BillDetailsBillDetailsFK == null) {
-                _BillDetailsBillDetailsFK = DTO.BillDetails_X("EntryID=" + this.BillDetailsFK.ToString())[0];
+                _BillDetailsBillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID=" + this.BillDetailsFK.ToString())[0];
             }
             return _BillDetailsBillDetailsFK;
         }

@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<CacCapitalChange>> CacCapitalChangeCacShareholdersMeetingFKs(string sqlFilter = "")
         {
-            return await Task.Run(() => DTO.CacCapitalChange_X("CacShareholdersMeetingFK = " + EntryID + sqlFilter));
+            return await Task.Run(() => DTO.CacCapitalChange_X("SELECT * FROM tbCacCapitalChange WHERE CacShareholdersMeetingFK = " + EntryID + sqlFilter));
         }
 
         public virtual async Task<ICollection<CacCompanyLien>> CacCompanyLienShareholdersApprovalFKs(string sqlFilter = "")
@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<CacShareholdersMeetingAttachment>> CacShareholdersMeetingAttachmentCacShareholdersMeetingFKs(string sqlFilter = "")
         {
-            return await Task.Run(() => DTO.CacShareholdersMeetingAttachment_X("CacShareholdersMeetingFK = " + EntryID + sqlFilter));
+            return await Task.Run(() => DTO.CacShareholdersMeetingAttachment_X("SELECT * FROM tbCacShareholdersMeetingAttachment WHERE CacShareholdersMeetingFK = " + EntryID + sqlFilter));
         }
 
         public virtual async Task<ICollection<CacShareholdersMeetingAttendance>> CacShareholdersMeetingAttendanceCacShareholdersMeetingFKs(string sqlFilter = "")
@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return CacCompanyFK < 1 ? null : _cacCompanyCacCompanyFK ?? (_cacCompanyCacCompanyFK = DTO.CacCompany_X("EntryID = " + CacCompanyFK)[0]);
+                return CacCompanyFK < 1 ? null : _cacCompanyCacCompanyFK ?? (_cacCompanyCacCompanyFK = DTO.CacCompany_X("SELECT * FROM tbCacCompany WHERE EntryID = " + CacCompanyFK)[0]);
             }
         }
 
@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return !CacMeetingTypeFK.HasValue ? null : _cacMeetingTypeCacMeetingTypeFK ?? (_cacMeetingTypeCacMeetingTypeFK = DTO.CacMeetingType_X("EntryID = " + CacMeetingTypeFK)[0]);
+                return !CacMeetingTypeFK.HasValue ? null : _cacMeetingTypeCacMeetingTypeFK ?? (_cacMeetingTypeCacMeetingTypeFK = DTO.CacMeetingType_X("SELECT * FROM tbCacMeetingType WHERE EntryID = " + CacMeetingTypeFK)[0]);
             }
         }
 
@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return !MeetingVenue.HasValue ? null : _addressLocationMeetingVenue ?? (_addressLocationMeetingVenue = DTO.AddressLocation_X("EntryID = " + MeetingVenue)[0]);
+                return !MeetingVenue.HasValue ? null : _addressLocationMeetingVenue ?? (_addressLocationMeetingVenue = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID = " + MeetingVenue)[0]);
             }
         }
 
@@ -163,7 +163,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return FiledBy < 1 ? null : _customerFiledBy ?? (_customerFiledBy = DTO.Customer_X("EntryID = " + FiledBy)[0]);
+                return FiledBy < 1 ? null : _customerFiledBy ?? (_customerFiledBy = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + FiledBy)[0]);
             }
         }
 
@@ -176,7 +176,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return !ConfirmedBy.HasValue ? null : _noncorporateConfirmedBy ?? (_noncorporateConfirmedBy = DTO.Noncorporate_X("EntryID = " + ConfirmedBy)[0]);
+                return !ConfirmedBy.HasValue ? null : _noncorporateConfirmedBy ?? (_noncorporateConfirmedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + ConfirmedBy)[0]);
             }
         }
 
@@ -189,7 +189,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return !BillDetailsFK.HasValue ? null : _billDetailsBillDetailsFK ?? (_billDetailsBillDetailsFK = DTO.BillDetails_X("EntryID = " + BillDetailsFK)[0]);
+                return !BillDetailsFK.HasValue ? null : _billDetailsBillDetailsFK ?? (_billDetailsBillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID = " + BillDetailsFK)[0]);
             }
         }
 

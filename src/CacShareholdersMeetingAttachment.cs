@@ -49,7 +49,7 @@ namespace ErpWeb.Services.Models
 			{
 				if (CacShareholdersMeetingFK >= 1)
 				{
-					return _cacShareholdersMeeting ?? (_cacShareholdersMeeting = DTO.CacShareholdersMeeting_X("EntryID=" + CacShareholdersMeetingFK)[0]);
+					return _cacShareholdersMeeting ?? (_cacShareholdersMeeting = DTO.CacShareholdersMeeting_X("SELECT * FROM tbCacShareholdersMeeting WHERE EntryID=" + CacShareholdersMeetingFK)[0]);
 				}
 				return null;
 			}
@@ -65,7 +65,7 @@ namespace ErpWeb.Services.Models
 			{
 				if (AttachmentType.HasValue)
 				{
-					return _attachmentType ?? (_attachmentType = DTO.CacShareholdersMeetingAttachmentType_X("EntryID=" + AttachmentType)[0]);
+					return _attachmentType ?? (_attachmentType = DTO.CacShareholdersMeetingAttachmentType_X("SELECT * FROM tbCacShareholdersMeetingAttachmentType WHERE EntryID=" + AttachmentType)[0]);
 				}
 				return null;
 			}

@@ -32,7 +32,7 @@ namespace ErpWeb.Services.Models
 
 		public virtual async Task<ICollection<CacShareholdersMeetingAttachment>> CacShareholdersMeetingAttachmentAttachmentTypes(string sqlFilter = "")
 		{
-			return DTO.CacShareholdersMeetingAttachment_X("AttachmentType=" + EntryID + " " + sqlFilter);
+			return DTO.CacShareholdersMeetingAttachment_X("SELECT * FROM tbCacShareholdersMeetingAttachment WHERE AttachmentType=" + EntryID + " " + sqlFilter);
 		}
 
 		public CacShareholdersMeetingAttachmentType()

@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
                 if(CacShareholdersMeetingFK < 1) return null;
                 if (_CacShareholdersMeetingCacShareholdersMeetingFK == null)
                 {
-                    _CacShareholdersMeetingCacShareholdersMeetingFK = ErpWeb.Services.Models.DTO.CacShareholdersMeeting_X("EntryID=" + CacShareholdersMeetingFK.ToString())[0];
+                    _CacShareholdersMeetingCacShareholdersMeetingFK = ErpWeb.Services.Models.DTO.CacShareholdersMeeting_X("SELECT * FROM tbCacShareholdersMeeting WHERE EntryID=" + CacShareholdersMeetingFK.ToString())[0];
                 }
                 return _CacShareholdersMeetingCacShareholdersMeetingFK;
             }
@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
                 if(CacShareholderFK < 1) return null;
                 if (_CacShareholderCacShareholderFK == null)
                 {
-                    _CacShareholderCacShareholderFK = ErpWeb.Services.Models.DTO.CacShareholder_X("EntryID=" + CacShareholderFK.ToString())[0];
+                    _CacShareholderCacShareholderFK = ErpWeb.Services.Models.DTO.CacShareholder_X("SELECT * FROM tbCacShareholder WHERE EntryID=" + CacShareholderFK.ToString())[0];
                 }
                 return _CacShareholderCacShareholderFK;
             }
@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
                 if(!ProxyFK.HasValue) return null;
                 if (_CustomerProxyFK == null)
                 {
-                    _CustomerProxyFK = ErpWeb.Services.Models.DTO.Customer_X("EntryID=" + ProxyFK.ToString())[0];
+                    _CustomerProxyFK = ErpWeb.Services.Models.DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + ProxyFK.ToString())[0];
                 }
                 return _CustomerProxyFK;
             }

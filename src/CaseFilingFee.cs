@@ -226,7 +226,7 @@ namespace ErpWeb.Services.Models
 			{
 				if (CaseFilingTypeFK < 1)
 					return null;
-				return _CaseFilingTypeCaseFilingTypeFK ??= DTO.CaseFilingType_X("EntryID=" + CaseFilingTypeFK)[0];
+				return _CaseFilingTypeCaseFilingTypeFK ??= DTO.CaseFilingType_X("SELECT * FROM tbCaseFilingType WHERE EntryID=" + CaseFilingTypeFK)[0];
 			}
 		}
 		#endregion

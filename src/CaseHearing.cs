@@ -152,7 +152,7 @@ namespace ErpWeb.Services.Models
                {
                     if (_JudicialCaseJudicialCaseFK == null)
                     {
-                        _JudicialCaseJudicialCaseFK = DTO.JudicialCase_X("EntryID = " + this.JudicialCaseFK)[0];
+                        _JudicialCaseJudicialCaseFK = DTO.JudicialCase_X("SELECT * FROM tbJudicialCase WHERE EntryID = " + this.JudicialCaseFK)[0];
                     }
 
                     return _JudicialCaseJudicialCaseFK;
@@ -172,7 +172,7 @@ namespace ErpWeb.Services.Models
                {
                     if (_CaseHearingTypeCaseHearingTypeFK == null)
                     {
-                        _CaseHearingTypeCaseHearingTypeFK = DTO.CaseHearingType_X("EntryID = " + this.CaseHearingTypeFK)[0];
+                        _CaseHearingTypeCaseHearingTypeFK = DTO.CaseHearingType_X("SELECT * FROM tbCaseHearingType WHERE EntryID = " + this.CaseHearingTypeFK)[0];
                     }
 
                     return _CaseHearingTypeCaseHearingTypeFK;
@@ -192,7 +192,7 @@ namespace ErpWeb.Services.Models
                {
                     if (_AddressLocationHearingRoomFK == null)
                     {
-                        _AddressLocationHearingRoomFK = DTO.AddressLocation_X("EntryID = " + this.HearingRoomFK)[0];
+                        _AddressLocationHearingRoomFK = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID = " + this.HearingRoomFK)[0];
                     }
 
                     return _AddressLocationHearingRoomFK;
@@ -212,7 +212,7 @@ namespace ErpWeb.Services.Models
                {
                     if (_CaseInvitationCaseInvitationFK == null)
                     {
-                        _CaseInvitationCaseInvitationFK = DTO.CaseInvitation_X("EntryID = " + this.CaseInvitationFK)[0];
+                        _CaseInvitationCaseInvitationFK = DTO.CaseInvitation_X("SELECT * FROM tbCaseInvitation WHERE EntryID = " + this.CaseInvitationFK)[0];
                     }
 
                     return _CaseInvitationCaseInvitationFK;
@@ -225,13 +225,13 @@ namespace ErpWeb.Services.Models
         [DebuggerStepThrough]
         public virtual async Task<ICollection<CaseHearingAppearance>> CaseHearingAppearanceCaseHearingFKs(string sqlFilter = "")
         {
-            return await DTO.CaseHearingAppearance("CaseHearingFK = " + this.EntryID + " " + sqlFilter);
+            return await DTO.CaseHearingAppearance("SELECT * FROM tbCaseHearingAppearance WHERE CaseHearingFK = " + this.EntryID + " " + sqlFilter);
         }
 
         [DebuggerStepThrough]
         public virtual async Task<ICollection<CaseHearingAttachment>> CaseHearingAttachmentCaseHearingFKs(string sqlFilter = "")
         {
-            return await DTO.CaseHearingAttachment("CaseHearingFK = " + this.EntryID + " " + sqlFilter);
+            return await DTO.CaseHearingAttachment("SELECT * FROM tbCaseHearingAttachment WHERE CaseHearingFK = " + this.EntryID + " " + sqlFilter);
         }
 
         #endregion Child Relationships

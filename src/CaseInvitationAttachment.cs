@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (CaseInvitationFK < 1) ? null : (_caseInvitationCaseInvitationFK ?? (_caseInvitationCaseInvitationFK = Models.DTO.CaseInvitation_X("EntryID = " + CaseInvitationFK)[0]));
+                return (CaseInvitationFK < 1) ? null : (_caseInvitationCaseInvitationFK ?? (_caseInvitationCaseInvitationFK = Models.DTO.CaseInvitation_X("SELECT * FROM tbCaseInvitation WHERE EntryID = " + CaseInvitationFK)[0]));
             }
         }
 
@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (!AttachmentType.HasValue) ? null : (_caseInvitationAttachmentTypeAttachmentType ?? (_caseInvitationAttachmentTypeAttachmentType = Models.DTO.CaseInvitationAttachmentType_X("EntryID = " + AttachmentType)[0]));
+                return (!AttachmentType.HasValue) ? null : (_caseInvitationAttachmentTypeAttachmentType ?? (_caseInvitationAttachmentTypeAttachmentType = Models.DTO.CaseInvitationAttachmentType_X("SELECT * FROM tbCaseInvitationAttachmentType WHERE EntryID = " + AttachmentType)[0]));
             }
         }
 

@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
     }
 
     public virtual async System.Threading.Tasks.Task<ICollection<CaseRuling>> CaseRulingRulingBys(string sqlFilter = "") {
-      return DTO.CaseRuling_X(" WHERE tbCaseRuling.RulingBy = " + EntryID + (sqlFilter != "" ? " AND " + sqlFilter : ""));
+      return DTO.CaseRuling_X("SELECT * FROM tbCaseRuling WHERE tbCaseRuling.RulingBy = " + EntryID + (sqlFilter != "" ? " AND " + sqlFilter : ""));
     }
 
     [ForeignKey("JudicialCaseFK"), InverseProperty("CaseJudgeJudicialCaseFKs")]

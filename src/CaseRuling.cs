@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("JudicialCaseFK")]
         public virtual JudicialCase JudicialCaseJudicialCaseFK
         {
-            get { return JudicialCaseFK < 1? null: _JudicialCaseJudicialCaseFK == null? (_JudicialCaseJudicialCaseFK = DTO.JudicialCase_X("EntryID=" + JudicialCaseFK)[0]): _JudicialCaseJudicialCaseFK; }
+            get { return JudicialCaseFK < 1? null: _JudicialCaseJudicialCaseFK == null? (_JudicialCaseJudicialCaseFK = DTO.JudicialCase_X("SELECT * FROM tbJudicialCase WHERE EntryID=" + JudicialCaseFK)[0]): _JudicialCaseJudicialCaseFK; }
         }
 
         private CaseFiling _CaseFilingCaseFilingFK;
@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("CaseRulingCaseFilingFKs")]
         public virtual CaseFiling CaseFilingCaseFilingFK
         {
-            get { return CaseFilingFK == null ? null : _CaseFilingCaseFilingFK == null ? (_CaseFilingCaseFilingFK = DTO.CaseFiling_X("EntryID=" + CaseFilingFK)[0]) : _CaseFilingCaseFilingFK; }
+            get { return CaseFilingFK == null ? null : _CaseFilingCaseFilingFK == null ? (_CaseFilingCaseFilingFK = DTO.CaseFiling_X("SELECT * FROM tbCaseFiling WHERE EntryID=" + CaseFilingFK)[0]) : _CaseFilingCaseFilingFK; }
 
         }
 
@@ -149,7 +149,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("CaseRulingRulingBys")]
         public virtual CaseJudge CaseJudgeRulingBy
         {
-            get { return RulingBy < 1? null: _CaseJudgeRulingBy == null? (_CaseJudgeRulingBy = DTO.CaseJudge_X("EntryID=" + RulingBy)[0]): _CaseJudgeRulingBy; }
+            get { return RulingBy < 1? null: _CaseJudgeRulingBy == null? (_CaseJudgeRulingBy = DTO.CaseJudge_X("SELECT * FROM tbCaseJudge WHERE EntryID=" + RulingBy)[0]): _CaseJudgeRulingBy; }
         }
 
         public string _ModelName
@@ -217,12 +217,12 @@ namespace ErpWeb.Services.Models
 
         public async virtual Task<ICollection<CaseRulingAttachment>> CaseRulingAttachmentCaseRulingFKs(string sqlFilter = "")
         {
-	    return await DTO.CaseRulingAttachment("CaseRulingFK=" + EntryID);
+	    return await DTO.CaseRulingAttachment("SELECT * FROM tbCaseRulingAttachment WHERE CaseRulingFK=" + EntryID);
         }
 
         public async virtual Task<ICollection<CaseRulingDetails>> CaseRulingDetailsCaseRulingFKs(string sqlFilter = "")
         {
-	    return await DTO.CaseRulingDetails("CaseRulingFK=" + EntryID);
+	    return await DTO.CaseRulingDetails("SELECT * FROM tbCaseRulingDetails WHERE CaseRulingFK=" + EntryID);
         }
 
         private static string _SysDataSP = "App.Case_Ruling_X";

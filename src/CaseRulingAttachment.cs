@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
                 {
                     if (_CaseRulingCaseRulingFK == null)
                     {
-                        _CaseRulingCaseRulingFK = DTO.CaseRuling_X("EntryID=" + this.CaseRulingFK.ToString())[0];
+                        _CaseRulingCaseRulingFK = DTO.CaseRuling_X("SELECT * FROM tbCaseRuling WHERE EntryID=" + this.CaseRulingFK.ToString())[0];
                     }
                     return _CaseRulingCaseRulingFK;
                 }
@@ -172,7 +172,7 @@ namespace ErpWeb.Services.Models
                 {
                     if (_CaseRulingAttachmentTypeAttachmentType == null)
                     {
-                        _CaseRulingAttachmentTypeAttachmentType = DTO.CaseRulingAttachmentType_X("EntryID=" + this.AttachmentType.ToString())[0];
+                        _CaseRulingAttachmentTypeAttachmentType = DTO.CaseRulingAttachmentType_X("SELECT * FROM tbCaseRulingAttachmentType WHERE EntryID=" + this.AttachmentType.ToString())[0];
                     }
                     return _CaseRulingAttachmentTypeAttachmentType;
                 }

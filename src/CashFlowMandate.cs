@@ -149,7 +149,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return CashFlowFK < 1 ? null : _CashFlowCashFlowFK ?? (_CashFlowCashFlowFK = DTO.CashFlow_X("EntryID = " + CashFlowFK.ToString())[0]);
+				return CashFlowFK < 1 ? null : _CashFlowCashFlowFK ?? (_CashFlowCashFlowFK = DTO.CashFlow_X("SELECT * FROM tbCashFlow WHERE EntryID = " + CashFlowFK.ToString())[0]);
 			}
 		}
 		#endif
@@ -165,7 +165,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return CustomerMandateFK < 1 ? null : _CustomerMandateCustomerMandateFK ?? (_CustomerMandateCustomerMandateFK = DTO.CustomerMandate_X("EntryID = " + CustomerMandateFK.ToString())[0]);
+				return CustomerMandateFK < 1 ? null : _CustomerMandateCustomerMandateFK ?? (_CustomerMandateCustomerMandateFK = DTO.CustomerMandate_X("SELECT * FROM tbCustomerMandate WHERE EntryID = " + CustomerMandateFK.ToString())[0]);
 			}
 		}
 		#endif

@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models {
     [ForeignKey("ParentFK"), InverseProperty("CategoryParentFKs")]
     public virtual Category CategoryParentFK {
       get {
-        return this.ParentFK.HasValue ? (this._CategoryParentFK ?? (this._CategoryParentFK = DTO.Category_X("EntryID=" + this.ParentFK.ToString())[0])) : null;
+        return this.ParentFK.HasValue ? (this._CategoryParentFK ?? (this._CategoryParentFK = DTO.Category_X("SELECT * FROM tbCategory WHERE EntryID=" + this.ParentFK.ToString())[0])) : null;
       }
     }
 

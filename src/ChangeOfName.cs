@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
         /// <returns>ChangeOfNameAttachment</returns>
         public async virtual Task<ICollection<ChangeOfNameAttachment>> ChangeOfNameAttachmentChangeOfNameFKs(string sqlFilter = "")
         {
-            return DTO.ChangeOfNameAttachment_X(@" ChangeOfNameFK = " + EntryID + sqlFilter) ;
+            return DTO.ChangeOfNameAttachment_X(@"SELECT * FROM tbChangeOfNameAttachment WHERE ChangeOfNameFK = " + EntryID + sqlFilter) ;
         }
         
         /// <summary>
@@ -155,7 +155,7 @@ namespace ErpWeb.Services.Models
             get
             {
 
-	            return  !BillDetailsFK.HasValue ? null : _BillDetailsBillDetailsFK ?? ( _BillDetailsBillDetailsFK = DTO.BillDetails_X(@" EntryID= " + BillDetailsFK.ToString())[0] );
+	            return  !BillDetailsFK.HasValue ? null : _BillDetailsBillDetailsFK ?? ( _BillDetailsBillDetailsFK = DTO.BillDetails_X(@"SELECT * FROM tbBillDetails WHERE EntryID= " + BillDetailsFK.ToString())[0] );
             }
         }
 
@@ -171,7 +171,7 @@ namespace ErpWeb.Services.Models
             get
             {
 
-	            return  Applicant < 1 ? null : _CustomerApplicant ?? ( _CustomerApplicant = DTO.Customer_X(@" EntryID= " + Applicant.ToString())[0] );
+	            return  Applicant < 1 ? null : _CustomerApplicant ?? ( _CustomerApplicant = DTO.Customer_X(@"SELECT * FROM tbCustomer WHERE EntryID= " + Applicant.ToString())[0] );
             }
         }
         

@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("ChatSentChatFKs")]
         public virtual SentChat SentChatSentChatFK
         {
-            get { return SentChatFK < 1 ? null : _SentChatSentChatFK ?? (_SentChatSentChatFK = DTO.SentChat_X("EntryID=" + SentChatFK)[0]); }
+            get { return SentChatFK < 1 ? null : _SentChatSentChatFK ?? (_SentChatSentChatFK = DTO.SentChat_X("SELECT * FROM tbSentChat WHERE EntryID=" + SentChatFK)[0]); }
         }
 
         /// <summary>
@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("ChatRecipientFKs")]
         public virtual ChatUser ChatUserRecipientFK
         {
-            get { return RecipientFK < 1 ? null : _ChatUserRecipientFK ?? (_ChatUserRecipientFK = DTO.ChatUser_X("EntryID=" + RecipientFK)[0]); }
+            get { return RecipientFK < 1 ? null : _ChatUserRecipientFK ?? (_ChatUserRecipientFK = DTO.ChatUser_X("SELECT * FROM tbChatUser WHERE EntryID=" + RecipientFK)[0]); }
         }
 
         /// <summary>
@@ -155,7 +155,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("ChatChatGroupFKs")]
         public virtual ChatGroup ChatGroupChatGroupFK
         {
-            get { return ChatGroupFK == null ? null : _ChatGroupChatGroupFK ?? (_ChatGroupChatGroupFK = DTO.ChatGroup_X("EntryID=" + ChatGroupFK)[0]); }
+            get { return ChatGroupFK == null ? null : _ChatGroupChatGroupFK ?? (_ChatGroupChatGroupFK = DTO.ChatGroup_X("SELECT * FROM tbChatGroup WHERE EntryID=" + ChatGroupFK)[0]); }
         }
 
         /// <summary>
@@ -165,7 +165,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("ChatStaffReportIssuesFKs")]
         public virtual StaffReportIssues StaffReportIssuesStaffReportIssuesFK
         {
-            get { return StaffReportIssuesFK == null ? null : _StaffReportIssuesStaffReportIssuesFK ?? (_StaffReportIssuesStaffReportIssuesFK = DTO.StaffReportIssues_X("EntryID=" + StaffReportIssuesFK)[0]); }
+            get { return StaffReportIssuesFK == null ? null : _StaffReportIssuesStaffReportIssuesFK ?? (_StaffReportIssuesStaffReportIssuesFK = DTO.StaffReportIssues_X("SELECT * FROM tbStaffReportIssues WHERE EntryID=" + StaffReportIssuesFK)[0]); }
         }
         #endregion
         #endregion

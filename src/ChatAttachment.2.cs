@@ -185,7 +185,7 @@ public partial class ChatAttachment {
     [ForeignKey("ChatFK")][InverseProperty("ChatAttachmentChatFKs")]
     public virtual Chat ChatChatFK        
     { get {
-               return (ChatFK < 1) ? null : (_chatChatFK ?? (_chatChatFK = DTO.Chat_X("WHERE EntryID = " + ChatFK.ToString())[0]));
+               return (ChatFK < 1) ? null : (_chatChatFK ?? (_chatChatFK = DTO.Chat_X("SELECT * FROM tbChat WHERE EntryID = " + ChatFK.ToString())[0]));
       }    
     } 
     #endif
@@ -196,7 +196,7 @@ public partial class ChatAttachment {
     [ForeignKey("AttachmentType")][InverseProperty("ChatAttachmentAttachmentTypes")]
     public virtual ChatAttachmentType ChatAttachmentTypeAttachmentType        
     { get {
-               return !AttachmentType.HasValue ? null : (_chatAttachmentTypeAttachmentType ?? (_chatAttachmentTypeAttachmentType = DTO.ChatAttachmentType_X("WHERE EntryID = " + AttachmentType.ToString())[0]));
+               return !AttachmentType.HasValue ? null : (_chatAttachmentTypeAttachmentType ?? (_chatAttachmentTypeAttachmentType = DTO.ChatAttachmentType_X("SELECT * FROM tbChatAttachmentType WHERE EntryID = " + AttachmentType.ToString())[0]));
       }    
     } 
     #endif

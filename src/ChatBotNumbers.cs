@@ -82,7 +82,7 @@ public partial class ChatBotNumbers
 
     [ForeignKey("ChatBotClientFK")]
     [InverseProperty("ChatBotNumbersChatBotClientFKs")]
-    public virtual ChatBotClient ChatBotClientChatBotClientFK { get { if (ChatBotClientFK < 1) { return null;  } return _ChatBotClientChatBotClientFK ?? (_ChatBotClientChatBotClientFK = DTO.ChatBotClient_X(@"EntryID=" + ChatBotClientFK)[0]); } }
+    public virtual ChatBotClient ChatBotClientChatBotClientFK { get { if (ChatBotClientFK < 1) { return null;  } return _ChatBotClientChatBotClientFK ?? (_ChatBotClientChatBotClientFK = DTO.ChatBotClient_X(@"SELECT * FROM tbChatBotClient WHERE EntryID=" + ChatBotClientFK)[0]); } }
 
     private ChatBotClient _ChatBotClientChatBotClientFK;
 

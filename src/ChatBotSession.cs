@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return ChatLoginFK < 1 ? null : ChatLoginChatLogins 
-                ??= DTO.ChatLogin_X($@"entryid="+ ChatLoginFK)[0];
+                ??= DTO.ChatLogin_X($@"SELECT * FROM tbChatLogin WHERE entryid="+ ChatLoginFK)[0];
             }
         }
 

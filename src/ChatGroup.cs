@@ -143,7 +143,7 @@ namespace ErpWeb.Services.Models {
             get {
                     return  !DepartmentFK.HasValue ? null :
                             _DepartmentDepartmentFK != null ? _DepartmentDepartmentFK :
-                            _DepartmentDepartmentFK = DTO.Department_X(" WHERE EntryID="+DepartmentFK.ToString())[0];
+                            _DepartmentDepartmentFK = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID="+DepartmentFK.ToString())[0];
                 }
         }
         
@@ -153,7 +153,7 @@ namespace ErpWeb.Services.Models {
             get {
                     return  !BelongsTo.HasValue ? null :
                             _NoncorporateBelongsTo != null ? _NoncorporateBelongsTo :
-                            _NoncorporateBelongsTo = DTO.Noncorporate_X(" WHERE EntryID="+BelongsTo.ToString())[0];
+                            _NoncorporateBelongsTo = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID="+BelongsTo.ToString())[0];
                 }
         }
         
@@ -163,7 +163,7 @@ namespace ErpWeb.Services.Models {
             get {
                     return  !ParentFK.HasValue ? null :
                             _ChatGroupParentFK != null ? _ChatGroupParentFK :
-                            _ChatGroupParentFK = DTO.ChatGroup_X(" WHERE EntryID="+ParentFK.ToString())[0];
+                            _ChatGroupParentFK = DTO.ChatGroup_X("SELECT * FROM tbChatGroup WHERE EntryID="+ParentFK.ToString())[0];
                 }
         }
         

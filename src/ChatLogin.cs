@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models {
 		[ForeignKey("PhoneCountryCodeFK")]
 		[InverseProperty("ChatLoginPhoneCountryCodeFKs")]
 		public virtual AddressCountry AddressCountryPhoneCountryCodeFK { 
-			get {return (PhoneCountryCodeFK < 1) ? null : addressCountryPhoneCountryCodeFK == null ? addressCountryPhoneCountryCodeFK = DTO.AddressCountry_X(" EntryID = " + PhoneCountryCodeFK)[0] : addressCountryPhoneCountryCodeFK; }
+			get {return (PhoneCountryCodeFK < 1) ? null : addressCountryPhoneCountryCodeFK == null ? addressCountryPhoneCountryCodeFK = DTO.AddressCountry_X("SELECT * FROM tbAddressCountry WHERE EntryID = " + PhoneCountryCodeFK)[0] : addressCountryPhoneCountryCodeFK; }
 		}
 		#endif
 
@@ -184,7 +184,7 @@ namespace ErpWeb.Services.Models {
 
 		#if REPEAT // built in ChatLogin.2.cs
 		public virtual async Task<ICollection<CourierCustomer>> CourierCustomerChatLoginFKs(string sqlFilter = "") {
-			return await DTO.CourierCustomer_X(" ChatLoginFK = " + EntryID + " " + sqlFilter);
+			return await DTO.CourierCustomer_X("SELECT * FROM tbCourierCustomer WHERE ChatLoginFK = " + EntryID + " " + sqlFilter);
 		}
 		#endif
 
@@ -219,12 +219,12 @@ namespace ErpWeb.Services.Models {
 		[ForeignKey("ChatUserFK")]
 		[InverseProperty("ChatLoginChatUserFKs")]
 		public virtual ChatUser ChatUserChatUserFK { 
-			get {return (ChatUserFK < 1) ? null : chatUserChatUserFK == null ? chatUserChatUserFK = DTO.ChatUser_X(" EntryID = " + ChatUserFK)[0] : chatUserChatUserFK; }
+			get {return (ChatUserFK < 1) ? null : chatUserChatUserFK == null ? chatUserChatUserFK = DTO.ChatUser_X("SELECT * FROM tbChatUser WHERE EntryID = " + ChatUserFK)[0] : chatUserChatUserFK; }
 		}
 		[ForeignKey("UserDeviceFK")]
 		[InverseProperty("ChatLoginUserDeviceFKs")]
 		public virtual UserDevice UserDeviceUserDeviceFK { 
-			get {return (UserDeviceFK == null) ? null : userDeviceUserDeviceFK == null ? userDeviceUserDeviceFK = DTO.UserDevice_X(" EntryID = " + UserDeviceFK)[0] : userDeviceUserDeviceFK; }
+			get {return (UserDeviceFK == null) ? null : userDeviceUserDeviceFK == null ? userDeviceUserDeviceFK = DTO.UserDevice_X("SELECT * FROM tbUserDevice WHERE EntryID = " + UserDeviceFK)[0] : userDeviceUserDeviceFK; }
 		}
 		#endif
 

@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
                 if(this.ChatFK >= 1)
 				{
 					if (_chatChatFK == null) {
-                        _chatChatFK = DTO.Chat_X("EntryID=" + this.ChatFK)[0];
+                        _chatChatFK = DTO.Chat_X("SELECT * FROM tbChat WHERE EntryID=" + this.ChatFK)[0];
                     }
                     return _chatChatFK;
                 } else {
@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
                 if(this.NotedBy >= 1)
 				{
 					if (_chatUserNotedBy == null) {
-                        _chatUserNotedBy = DTO.ChatUser_X("EntryID=" + this.NotedBy)[0];
+                        _chatUserNotedBy = DTO.ChatUser_X("SELECT * FROM tbChatUser WHERE EntryID=" + this.NotedBy)[0];
                     }
                     return _chatUserNotedBy;
                 } else {

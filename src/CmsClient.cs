@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
 
         public virtual Customer CustomerCustomerFK
         {
-            get { return (!this.CustomerFK.HasValue) ? null : (__CustomerCustomerFK ?? (__CustomerCustomerFK = DTO.Customer_X(" WHERE EntryID = " + this.CustomerFK)[0])); }
+            get { return (!this.CustomerFK.HasValue) ? null : (__CustomerCustomerFK ?? (__CustomerCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + this.CustomerFK)[0])); }
         }
         #endif
 

@@ -174,7 +174,7 @@ namespace ErpWeb.Services.Models
 		public virtual async Task<ICollection<CmsHtml>> CmsHtmlCmsFileFKs(string sqlFilter = "")
 		{
 			if((sqlFilter.Trim() != "") && (!sqlFilter.Trim().ToLower().StartsWith("and "))){sqlFilter = "and " + sqlFilter;}
-			List<CmsHtml> cmshtmls = await DTO.CmsHtml("CmsFileFK = " + EntryID + sqlFilter);
+			List<CmsHtml> cmshtmls = await DTO.CmsHtml("SELECT * FROM tbCmsHtml WHERE CmsFileFK = " + EntryID + sqlFilter);
 			return cmshtmls;
 		}
 		/// <summary>
@@ -183,7 +183,7 @@ namespace ErpWeb.Services.Models
 		public virtual async Task<ICollection<CmsValue>> CmsValueCmsFileFKs(string sqlFilter = "")
 		{
 			if((sqlFilter.Trim() != "") && (!sqlFilter.Trim().ToLower().StartsWith("and "))){sqlFilter = "and " + sqlFilter;}
-			List<CmsValue> cmsvalues = await DTO.CmsValue("CmsFileFK = " + EntryID + sqlFilter);
+			List<CmsValue> cmsvalues = await DTO.CmsValue("SELECT * FROM tbCmsValue WHERE CmsFileFK = " + EntryID + sqlFilter);
 			return cmsvalues;
 		}
 		#endregion
@@ -202,7 +202,7 @@ namespace ErpWeb.Services.Models
 				if (CmsSiteFK < 1) {return null;}
 				if(_CmsSiteCmsSiteFK == null)
 				{
-					_CmsSiteCmsSiteFK = DTO.CmsSite_X("EntryID = " + CmsSiteFK.ToString())[0];
+					_CmsSiteCmsSiteFK = DTO.CmsSite_X("SELECT * FROM tbCmsSite WHERE EntryID = " + CmsSiteFK.ToString())[0];
 				}
 				return _CmsSiteCmsSiteFK;
 			}

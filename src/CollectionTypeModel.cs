@@ -238,7 +238,7 @@ namespace ErpWeb.Services.Models
         { 
 			get
 			{
-				return CurrencyFK.HasValue ? (_CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X($" WHERE ISNULL(tbCurrency.IsDeleted,0) = 0 AND tbCurrency.EntryID = {CurrencyFK}")[0])) : null;
+				return CurrencyFK.HasValue ? (_CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X($"SELECT * FROM tbCurrency WHERE ISNULL(tbCurrency.IsDeleted,0) = 0 AND tbCurrency.EntryID = {CurrencyFK}")[0])) : null;
 			}
 		}
  	 }

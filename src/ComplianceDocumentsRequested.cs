@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return ComplianceVisitFK >= 1 ? ComplianceVisitComplianceVisitFKVar ?? (ComplianceVisitComplianceVisitFKVar = DTO.ComplianceVisit_X("EntryID=" + ComplianceVisitFK.ToString())[0]) : null;
+				return ComplianceVisitFK >= 1 ? ComplianceVisitComplianceVisitFKVar ?? (ComplianceVisitComplianceVisitFKVar = DTO.ComplianceVisit_X("SELECT * FROM tbComplianceVisit WHERE EntryID=" + ComplianceVisitFK.ToString())[0]) : null;
 			}
 		}
 		[ForeignKey("ComplianceVisitAttachmentFK")]
@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return ComplianceVisitAttachmentFK.HasValue ? ComplianceVisitAttachmentComplianceVisitAttachmentFKVar ?? (ComplianceVisitAttachmentComplianceVisitAttachmentFKVar = DTO.ComplianceVisitAttachment_X("EntryID=" + ComplianceVisitAttachmentFK.ToString())[0]) : null;
+				return ComplianceVisitAttachmentFK.HasValue ? ComplianceVisitAttachmentComplianceVisitAttachmentFKVar ?? (ComplianceVisitAttachmentComplianceVisitAttachmentFKVar = DTO.ComplianceVisitAttachment_X("SELECT * FROM tbComplianceVisitAttachment WHERE EntryID=" + ComplianceVisitAttachmentFK.ToString())[0]) : null;
 			}
 		}
 

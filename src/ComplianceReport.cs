@@ -163,7 +163,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return SubmissionAddressFK == null ? null :
-                    _AddressLocationSubmissionAddressFK ?? (_AddressLocationSubmissionAddressFK = DTO.AddressLocation_X("EntryID=" + SubmissionAddressFK.ToString())[0]);
+                    _AddressLocationSubmissionAddressFK ?? (_AddressLocationSubmissionAddressFK = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID=" + SubmissionAddressFK.ToString())[0]);
             }
         }
         

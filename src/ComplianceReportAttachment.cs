@@ -92,7 +92,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return ComplianceReportFK < 1 ? null : ComplianceReportComplianceReportFKs ?? (ComplianceReportComplianceReportFKs = DTO.ComplianceReport_X("EntryID=" + ComplianceReportFK.ToString())[0]);
+				return ComplianceReportFK < 1 ? null : ComplianceReportComplianceReportFKs ?? (ComplianceReportComplianceReportFKs = DTO.ComplianceReport_X("SELECT * FROM tbComplianceReport WHERE EntryID=" + ComplianceReportFK.ToString())[0]);
 			}
 		}
 		private ComplianceReport ComplianceReportComplianceReportFKs = null;
@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return !AttachmentType.HasValue ? null : ComplianceReportAttachmentTypeAttachmentTypes ?? (ComplianceReportAttachmentTypeAttachmentTypes = DTO.ComplianceReportAttachmentType_X("EntryID=" + AttachmentType.ToString())[0]);
+				return !AttachmentType.HasValue ? null : ComplianceReportAttachmentTypeAttachmentTypes ?? (ComplianceReportAttachmentTypeAttachmentTypes = DTO.ComplianceReportAttachmentType_X("SELECT * FROM tbComplianceReportAttachmentType WHERE EntryID=" + AttachmentType.ToString())[0]);
 			}
 		}
 		private ComplianceReportAttachmentType ComplianceReportAttachmentTypeAttachmentTypes = null;

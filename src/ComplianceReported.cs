@@ -152,7 +152,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("ComplianceReportedComplianceReportingFKs")]
         public virtual ComplianceReporting ComplianceReportingComplianceReportingFK
         {
-            get { return ComplianceReportingFK >= 1 ? (_ComplianceReportingComplianceReportingFK ?? (_ComplianceReportingComplianceReportingFK = DTO.ComplianceReporting_X("where EntryID = " + ComplianceReportingFK.ToString())[0])) : null; }
+            get { return ComplianceReportingFK >= 1 ? (_ComplianceReportingComplianceReportingFK ?? (_ComplianceReportingComplianceReportingFK = DTO.ComplianceReporting_X("SELECT * FROM tbComplianceReporting WHERE EntryID = " + ComplianceReportingFK.ToString())[0])) : null; }
         }
 
         private ComplianceReporting _ComplianceReportingComplianceReportingFK;
@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("ComplianceReportedReportSubmittedBys")]
         public virtual Noncorporate NoncorporateReportSubmittedBy
         {
-            get { return ReportSubmittedBy >= 1 ? (_NoncorporateReportSubmittedBy ?? (_NoncorporateReportSubmittedBy = DTO.Noncorporate_X("where EntryID = " + ReportSubmittedBy.ToString())[0])) : null; }
+            get { return ReportSubmittedBy >= 1 ? (_NoncorporateReportSubmittedBy ?? (_NoncorporateReportSubmittedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + ReportSubmittedBy.ToString())[0])) : null; }
         }
 
         private Noncorporate _NoncorporateReportSubmittedBy;
@@ -170,7 +170,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("ComplianceReportedReportConfirmedBys")]
         public virtual Noncorporate NoncorporateReportConfirmedBy
         {
-            get { return ReportConfirmedBy.HasValue ? (_NoncorporateReportConfirmedBy ?? (_NoncorporateReportConfirmedBy = DTO.Noncorporate_X("where EntryID = " + ReportConfirmedBy.ToString())[0])) : null; }
+            get { return ReportConfirmedBy.HasValue ? (_NoncorporateReportConfirmedBy ?? (_NoncorporateReportConfirmedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + ReportConfirmedBy.ToString())[0])) : null; }
         }
 
         private Noncorporate _NoncorporateReportConfirmedBy;

@@ -221,7 +221,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		[InverseProperty("ComplianceVisitLastComplianceVisits")]
 		[ForeignKey("LastComplianceVisit")]
-		public virtual ComplianceVisit ComplianceVisitLastComplianceVisit { get { if (LastComplianceVisit.HasValue) { return this._parentComplianceVisit ?? (this._parentComplianceVisit = DTO.ComplianceVisit_X("EntryID="+LastComplianceVisit.ToString())[0]); } else { return null; } } }
+		public virtual ComplianceVisit ComplianceVisitLastComplianceVisit { get { if (LastComplianceVisit.HasValue) { return this._parentComplianceVisit ?? (this._parentComplianceVisit = DTO.ComplianceVisit_X("SELECT * FROM tbComplianceVisit WHERE EntryID="+LastComplianceVisit.ToString())[0]); } else { return null; } } }
 
 		private CorporateLocation _parentCorporateLocationVisitedAddress;
 		/// <summary>
@@ -229,7 +229,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		[InverseProperty("ComplianceVisitVisitedAddresss")]
 		[ForeignKey("VisitedAddress")]
-		public virtual CorporateLocation CorporateLocationVisitedAddress { get { if (VisitedAddress >= 1) { return this._parentCorporateLocationVisitedAddress ?? (this._parentCorporateLocationVisitedAddress = DTO.CorporateLocation_X("EntryID="+VisitedAddress.ToString())[0]); } else { return null; } } }
+		public virtual CorporateLocation CorporateLocationVisitedAddress { get { if (VisitedAddress >= 1) { return this._parentCorporateLocationVisitedAddress ?? (this._parentCorporateLocationVisitedAddress = DTO.CorporateLocation_X("SELECT * FROM tbCorporateLocation WHERE EntryID="+VisitedAddress.ToString())[0]); } else { return null; } } }
 
 		private CorporateLocation _parentCorporateLocationVisitorCorporateAddress;
 		/// <summary>
@@ -237,7 +237,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		[InverseProperty("ComplianceVisitVisitorCorporateAddresss")]
 		[ForeignKey("VisitorCorporateAddress")]
-		public virtual CorporateLocation CorporateLocationVisitorCorporateAddress { get { if (VisitorCorporateAddress.HasValue) { return this._parentCorporateLocationVisitorCorporateAddress ?? (this._parentCorporateLocationVisitorCorporateAddress = DTO.CorporateLocation_X("EntryID="+VisitorCorporateAddress.ToString())[0]); } else { return null; } } }
+		public virtual CorporateLocation CorporateLocationVisitorCorporateAddress { get { if (VisitorCorporateAddress.HasValue) { return this._parentCorporateLocationVisitorCorporateAddress ?? (this._parentCorporateLocationVisitorCorporateAddress = DTO.CorporateLocation_X("SELECT * FROM tbCorporateLocation WHERE EntryID="+VisitorCorporateAddress.ToString())[0]); } else { return null; } } }
 
 		private Corporate _parentCorporateVisitedCompanyName;
 		/// <summary>
@@ -245,7 +245,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		[InverseProperty("ComplianceVisitVisitedCompanyNames")]
 		[ForeignKey("VisitedCompanyName")]
-		public virtual Corporate CorporateVisitedCompanyName { get { if (VisitedCompanyName >= 1) { return this._parentCorporateVisitedCompanyName ?? (this._parentCorporateVisitedCompanyName = DTO.Corporate_X("EntryID="+VisitedCompanyName.ToString())[0]); } else { return null; } } }
+		public virtual Corporate CorporateVisitedCompanyName { get { if (VisitedCompanyName >= 1) { return this._parentCorporateVisitedCompanyName ?? (this._parentCorporateVisitedCompanyName = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID="+VisitedCompanyName.ToString())[0]); } else { return null; } } }
 
 		private Corporate _parentCorporateVisitorCorporateName;
 		/// <summary>
@@ -253,7 +253,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		[InverseProperty("ComplianceVisitVisitorCorporateNames")]
 		[ForeignKey("VisitorCorporateName")]
-		public virtual Corporate CorporateVisitorCorporateName { get { if (VisitorCorporateName >= 1) { return this._parentCorporateVisitorCorporateName ?? (this._parentCorporateVisitorCorporateName = DTO.Corporate_X("EntryID="+VisitorCorporateName.ToString())[0]); } else { return null; } } }
+		public virtual Corporate CorporateVisitorCorporateName { get { if (VisitorCorporateName >= 1) { return this._parentCorporateVisitorCorporateName ?? (this._parentCorporateVisitorCorporateName = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID="+VisitorCorporateName.ToString())[0]); } else { return null; } } }
 
 
 		#endregion

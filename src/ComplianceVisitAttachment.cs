@@ -160,7 +160,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (ComplianceVisitFK < 1) return null;
-                return _ComplianceVisitComplianceVisitFK ?? (_ComplianceVisitComplianceVisitFK = DTO.ComplianceVisit_X("EntryID=" + ComplianceVisitFK.ToString())[0]);
+                return _ComplianceVisitComplianceVisitFK ?? (_ComplianceVisitComplianceVisitFK = DTO.ComplianceVisit_X("SELECT * FROM tbComplianceVisit WHERE EntryID=" + ComplianceVisitFK.ToString())[0]);
             }
         }
         // parent
@@ -171,7 +171,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (!AttachmentType.HasValue) return null;
-                return _ComplianceVisitAttachmentTypeAttachmentType ?? (_ComplianceVisitAttachmentTypeAttachmentType = DTO.ComplianceVisitAttachmentType_X("EntryID=" + AttachmentType.ToString())[0]);
+                return _ComplianceVisitAttachmentTypeAttachmentType ?? (_ComplianceVisitAttachmentTypeAttachmentType = DTO.ComplianceVisitAttachmentType_X("SELECT * FROM tbComplianceVisitAttachmentType WHERE EntryID=" + AttachmentType.ToString())[0]);
             }
         }
 

@@ -179,7 +179,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return ComplianceVisitFK < 1 ? null : _ComplianceVisitComplianceVisitFK == null ? _ComplianceVisitComplianceVisitFK = ErpWeb.Services.Models.DTO.ComplianceVisit_X(" WHERE EntryID=" + ComplianceVisitFK)[0] : _ComplianceVisitComplianceVisitFK;
+                return ComplianceVisitFK < 1 ? null : _ComplianceVisitComplianceVisitFK == null ? _ComplianceVisitComplianceVisitFK = ErpWeb.Services.Models.DTO.ComplianceVisit_X("SELECT * FROM tbComplianceVisit WHERE EntryID=" + ComplianceVisitFK)[0] : _ComplianceVisitComplianceVisitFK;
             }
         }
         private ComplianceVisit _ComplianceVisitComplianceVisitFK = null;
@@ -188,7 +188,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return NoncorporateFK < 1 ? null : _NoncorporateNoncorporateFK == null ? _NoncorporateNoncorporateFK = ErpWeb.Services.Models.DTO.Noncorporate_X(" WHERE EntryID=" + NoncorporateFK)[0] : _NoncorporateNoncorporateFK;
+                return NoncorporateFK < 1 ? null : _NoncorporateNoncorporateFK == null ? _NoncorporateNoncorporateFK = ErpWeb.Services.Models.DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + NoncorporateFK)[0] : _NoncorporateNoncorporateFK;
             }
         }
         private Noncorporate _NoncorporateNoncorporateFK = null;
@@ -197,7 +197,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return !PhoneCountryCodeFK.HasValue ? null : _AddressCountryPhoneCountryCodeFK == null ? _AddressCountryPhoneCountryCodeFK = ErpWeb.Services.Models.DTO.AddressCountry_X(" WHERE EntryID=" + PhoneCountryCodeFK)[0] : _AddressCountryPhoneCountryCodeFK;
+                return !PhoneCountryCodeFK.HasValue ? null : _AddressCountryPhoneCountryCodeFK == null ? _AddressCountryPhoneCountryCodeFK = ErpWeb.Services.Models.DTO.AddressCountry_X("SELECT * FROM tbAddressCountry WHERE EntryID=" + PhoneCountryCodeFK)[0] : _AddressCountryPhoneCountryCodeFK;
             }
         }
         private AddressCountry _AddressCountryPhoneCountryCodeFK = null;

@@ -57,7 +57,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return TypeOfConfidentialReportFK < 1 ? null : (typeOfConfidentialReport == null ? typeOfConfidentialReport = DTO.TypeOfConfidentialReport_X("EntryID=" + TypeOfConfidentialReportFK.ToString())[0] : typeOfConfidentialReport);
+                return TypeOfConfidentialReportFK < 1 ? null : (typeOfConfidentialReport == null ? typeOfConfidentialReport = DTO.TypeOfConfidentialReport_X("SELECT * FROM tbTypeOfConfidentialReport WHERE EntryID=" + TypeOfConfidentialReportFK.ToString())[0] : typeOfConfidentialReport);
             }
         }
         #endif

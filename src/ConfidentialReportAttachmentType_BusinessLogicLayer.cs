@@ -53,7 +53,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection < ConfidentialReportAttachment >> ConfidentialReportAttachmentAttachmentTypes(string sqlFilter = "")
         {//: Load the collection of child records using the FK
             var t = await Task.WhenAll(
-                    Task.FromResult(DTO.ConfidentialReportAttachment_X("AttachmentType=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")")))
+                    Task.FromResult(DTO.ConfidentialReportAttachment_X("SELECT * FROM tbConfidentialReportAttachment WHERE AttachmentType=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")")))
                     ).ConfigureAwait(false);
             return t[0];
         }

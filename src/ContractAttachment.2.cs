@@ -153,7 +153,7 @@ public partial class ContractAttachment
 [InverseProperty("ContractAttachmentContractFKs")]
 public virtual Contract ContractContractFK
 {
-    get { return ContractFK > 0 ? _contractContractFK ?? (_contractContractFK = DTO.Contract_X("EntryID=" + ContractFK)[0] ) : null; }
+    get { return ContractFK > 0 ? _contractContractFK ?? (_contractContractFK = DTO.Contract_X("SELECT * FROM tbContract WHERE EntryID=" + ContractFK)[0] ) : null; }
 }
 #endif
     private Contract _contractContractFK { get; set; }
@@ -164,7 +164,7 @@ public virtual Contract ContractContractFK
 [InverseProperty("ContractAttachmentAttachmentTypes")]
 public virtual ContractAttachmentType ContractAttachmentTypeAttachmentType
 {
-    get { return AttachmentType.HasValue ? _contractAttachmentTypeAttachmentType ?? (_contractAttachmentTypeAttachmentType = DTO.ContractAttachmentType_X("EntryID=" + AttachmentType)[0] ) : null; }
+    get { return AttachmentType.HasValue ? _contractAttachmentTypeAttachmentType ?? (_contractAttachmentTypeAttachmentType = DTO.ContractAttachmentType_X("SELECT * FROM tbContractAttachmentType WHERE EntryID=" + AttachmentType)[0] ) : null; }
 }
 #endif
     private ContractAttachmentType _contractAttachmentTypeAttachmentType { get; set; }

@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
                 if (ContractFK >= 1)
-                    return _ContractContractFK ?? (_ContractContractFK = DTO.Contract_X("EntryID=" + ContractFK.ToString())[0] );
+                    return _ContractContractFK ?? (_ContractContractFK = DTO.Contract_X("SELECT * FROM tbContract WHERE EntryID=" + ContractFK.ToString())[0] );
                 else
                     return null;
 		    }
@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
                 if (AttachmentType != null)
-                    return _ContractAttachmentTypeAttachmentType ?? (_ContractAttachmentTypeAttachmentType = DTO.ContractAttachmentType_X("EntryID=" + AttachmentType.ToString())[0] );
+                    return _ContractAttachmentTypeAttachmentType ?? (_ContractAttachmentTypeAttachmentType = DTO.ContractAttachmentType_X("SELECT * FROM tbContractAttachmentType WHERE EntryID=" + AttachmentType.ToString())[0] );
                 else
                     return null;
 		    }

@@ -214,7 +214,7 @@ namespace ErpWeb.Services.Models
         { 
             get
             {
-                return ParentFK==null ? null : _ContractAwardParentFK ?? (_ContractAwardParentFK=DTO.ContractAward_X(" WHERE EntryID=" + ParentFK.ToString())[0]);
+                return ParentFK==null ? null : _ContractAwardParentFK ?? (_ContractAwardParentFK=DTO.ContractAward_X("SELECT * FROM tbContractAward WHERE EntryID=" + ParentFK.ToString())[0]);
             }
         }
         [InverseProperty("ContractAwardContractAwardTypeFKs")]
@@ -223,7 +223,7 @@ namespace ErpWeb.Services.Models
         { 
             get
             {
-                return ContractAwardTypeFK < 1 ? null : _ContractAwardTypeContractAwardTypeFK ?? (_ContractAwardTypeContractAwardTypeFK=DTO.ContractAwardType_X(" WHERE EntryID=" + ContractAwardTypeFK.ToString())[0]);
+                return ContractAwardTypeFK < 1 ? null : _ContractAwardTypeContractAwardTypeFK ?? (_ContractAwardTypeContractAwardTypeFK=DTO.ContractAwardType_X("SELECT * FROM tbContractAwardType WHERE EntryID=" + ContractAwardTypeFK.ToString())[0]);
             }
         }
         [InverseProperty("ContractAwardAwardedBys")]
@@ -232,7 +232,7 @@ namespace ErpWeb.Services.Models
         { 
             get
             {
-                return AwardedBy < 1 ? null : _CustomerAwardedBy ?? (_CustomerAwardedBy=DTO.Customer_X(" WHERE EntryID=" + AwardedBy.ToString())[0]);
+                return AwardedBy < 1 ? null : _CustomerAwardedBy ?? (_CustomerAwardedBy=DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + AwardedBy.ToString())[0]);
             }
         }
         #endif

@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
 				{
 					if (_ContractAwardParentFK == null)
 					{
-						_ContractAwardParentFK = DTO.ContractAward_X("EntryID=" + this.ParentFK)[0];
+						_ContractAwardParentFK = DTO.ContractAward_X("SELECT * FROM tbContractAward WHERE EntryID=" + this.ParentFK)[0];
 					}
 					return _ContractAwardParentFK;
 				}
@@ -143,7 +143,7 @@ namespace ErpWeb.Services.Models
 				{
 					if (_ContractAwardTypeContractAwardTypeFK == null)
 					{
-						_ContractAwardTypeContractAwardTypeFK = DTO.ContractAwardType_X("EntryID=" + this.ContractAwardTypeFK)[0];
+						_ContractAwardTypeContractAwardTypeFK = DTO.ContractAwardType_X("SELECT * FROM tbContractAwardType WHERE EntryID=" + this.ContractAwardTypeFK)[0];
 					}
 					return _ContractAwardTypeContractAwardTypeFK;
 				}
@@ -164,7 +164,7 @@ namespace ErpWeb.Services.Models
 				{
 					if (_CustomerAwardedBy == null)
 					{
-						_CustomerAwardedBy = DTO.Customer_X("EntryID=" + this.AwardedBy)[0];
+						_CustomerAwardedBy = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + this.AwardedBy)[0];
 					}
 					return _CustomerAwardedBy;
 				}

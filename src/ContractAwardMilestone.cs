@@ -58,7 +58,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in ContractAwardMilestone.2.cs
         public virtual async System.Threading.Tasks.Task<ICollection<JobContractPayment>> JobContractPaymentContractAwardMilestoneFKs(string sqlFilter = "")
         {
-            return DTO.JobContractPayment_X(" WHERE tbJobContractPayment.ContractAwardMilestoneFK = " + this.EntryID + sqlFilter);
+            return DTO.JobContractPayment_X("SELECT * FROM tbJobContractPayment WHERE tbJobContractPayment.ContractAwardMilestoneFK = " + this.EntryID + sqlFilter);
         }
         #endif
 

@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
             {
                 if (ContractAwardFK < 1)
                     return null;
-                return _contractAwardContractAwardFK ?? (_contractAwardContractAwardFK = DTO.ContractAward_X(" WHERE tbContractAward.EntryID = " + ContractAwardFK.ToString())[0]);
+                return _contractAwardContractAwardFK ?? (_contractAwardContractAwardFK = DTO.ContractAward_X("SELECT * FROM tbContractAward WHERE tbContractAward.EntryID = " + ContractAwardFK.ToString())[0]);
             }
         }
 
@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
             {
                 if (AwardeeFK < 1)
                     return null;
-                return _customerAwardeeFK ?? (_customerAwardeeFK = DTO.Customer_X(" WHERE tbCustomer.EntryID = " + AwardeeFK.ToString())[0]);
+                return _customerAwardeeFK ?? (_customerAwardeeFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE tbCustomer.EntryID = " + AwardeeFK.ToString())[0]);
             }
         }
 
@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
             {
                 if (!ContractAwardRoleFK.HasValue)
                     return null;
-                return _contractAwardRoleContractAwardRoleFK ?? (_contractAwardRoleContractAwardRoleFK = DTO.ContractAwardRole_X(" WHERE tbContractAwardRole.EntryID = " + ContractAwardRoleFK.ToString())[0]);
+                return _contractAwardRoleContractAwardRoleFK ?? (_contractAwardRoleContractAwardRoleFK = DTO.ContractAwardRole_X("SELECT * FROM tbContractAwardRole WHERE tbContractAwardRole.EntryID = " + ContractAwardRoleFK.ToString())[0]);
             }
         }
 

@@ -788,7 +788,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return ParentFK.HasValue ? _CorporateParentFK
-       ?? (_CorporateParentFK = DTO.Corporate_X("entryID=" + ParentFK.ToString())[0]) : null;
+       ?? (_CorporateParentFK = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE entryID=" + ParentFK.ToString())[0]) : null;
             }
         }
         Corporate _CorporateParentFK;
@@ -800,7 +800,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return AcctOfficer.HasValue ? _EmployeeAcctOfficer
-       ?? (_EmployeeAcctOfficer = DTO.Employee_X("entryID=" + AcctOfficer.ToString())[0]) : null;
+       ?? (_EmployeeAcctOfficer = DTO.Employee_X("SELECT * FROM tbEmployee WHERE entryID=" + AcctOfficer.ToString())[0]) : null;
             }
         }
         Employee _EmployeeAcctOfficer;
@@ -812,7 +812,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return IncorporationState.HasValue ? _AddressStateIncorporationState
-       ?? (_AddressStateIncorporationState = DTO.AddressState_X("entryID=" + IncorporationState.ToString())[0]) : null;
+       ?? (_AddressStateIncorporationState = DTO.AddressState_X("SELECT * FROM tbAddressState WHERE entryID=" + IncorporationState.ToString())[0]) : null;
             }
         }
         AddressState _AddressStateIncorporationState;
@@ -824,7 +824,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return IncorporationTypeFK.HasValue ? _IncorporationTypeIncorporationTypeFK
-       ?? (_IncorporationTypeIncorporationTypeFK = DTO.IncorporationType_X("entryID=" + IncorporationTypeFK.ToString())[0]) : null;
+       ?? (_IncorporationTypeIncorporationTypeFK = DTO.IncorporationType_X("SELECT * FROM tbIncorporationType WHERE entryID=" + IncorporationTypeFK.ToString())[0]) : null;
             }
         }
         IncorporationType _IncorporationTypeIncorporationTypeFK;
@@ -836,7 +836,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return IncorporationCountry.HasValue ? _AddressCountryIncorporationCountry
-       ?? (_AddressCountryIncorporationCountry = DTO.AddressCountry_X("entryID=" + IncorporationCountry.ToString())[0]) : null;
+       ?? (_AddressCountryIncorporationCountry = DTO.AddressCountry_X("SELECT * FROM tbAddressCountry WHERE entryID=" + IncorporationCountry.ToString())[0]) : null;
             }
         }
         AddressCountry _AddressCountryIncorporationCountry;

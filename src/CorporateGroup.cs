@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return ParentFK == null ? null : _CorporateGroupParentFK ?? (_CorporateGroupParentFK = DTO.CorporateGroup_X("EntryID = " + ParentFK.ToString())[0]);
+                return ParentFK == null ? null : _CorporateGroupParentFK ?? (_CorporateGroupParentFK = DTO.CorporateGroup_X("SELECT * FROM tbCorporateGroup WHERE EntryID = " + ParentFK.ToString())[0]);
             }
         }
 
@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return DepartmentFK == null ? null : _DepartmentDepartmentFK ?? (_DepartmentDepartmentFK = DTO.Department_X("EntryID = " + DepartmentFK.ToString())[0]);
+                return DepartmentFK == null ? null : _DepartmentDepartmentFK ?? (_DepartmentDepartmentFK = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID = " + DepartmentFK.ToString())[0]);
             }
         }
 
@@ -83,13 +83,13 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return BelongsTo == null ? null : _NoncorporateBelongsTo ?? (_NoncorporateBelongsTo = DTO.Noncorporate_X("EntryID = " + BelongsTo.ToString())[0]);
+                return BelongsTo == null ? null : _NoncorporateBelongsTo ?? (_NoncorporateBelongsTo = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + BelongsTo.ToString())[0]);
             }
         }
 
         public virtual async Task<ICollection<BroadcastMessages>> BroadcastMessagesCorporateGroupFKs(string sqlFilter = "")
         {
-            return DTO.BroadcastMessages_X($"CorporateGroupFK = {EntryID} {sqlFilter}");
+            return DTO.BroadcastMessages_X($"SELECT * FROM tbBroadcastMessages WHERE CorporateGroupFK = {EntryID} {sqlFilter}");
         }
 
         public virtual async Task<ICollection<BroadcastObjects>> BroadcastObjectsCorporateGroupFKs(string sqlFilter = "")
@@ -98,12 +98,12 @@ namespace ErpWeb.Services.Models
         }
         public virtual async Task<ICollection<CorporateGroup>> CorporateGroupParentFKs(string sqlFilter = "")
         {
-            return DTO.CorporateGroup_X($"ParentFK = {EntryID} {sqlFilter}");
+            return DTO.CorporateGroup_X($"SELECT * FROM tbCorporateGroup WHERE ParentFK = {EntryID} {sqlFilter}");
         }
 
         public virtual async Task<ICollection<CorporateGroupMembers>> CorporateGroupMembersCorporateGroupFKs(string sqlFilter = "")
         {
-            return DTO.CorporateGroupMembers_X($"CorporateGroupFK = {EntryID} {sqlFilter}");
+            return DTO.CorporateGroupMembers_X($"SELECT * FROM tbCorporateGroupMembers WHERE CorporateGroupFK = {EntryID} {sqlFilter}");
         }
         public static string SysDataSP { private get; set; } = "Gen.sp__Ref_School_Data";
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)

@@ -74,7 +74,7 @@ namespace ErpWeb.Services.Models
             {
                 if (this.CorporateGroupMembersFK >= 1)
                 {
-                    return this.corporateGroupMembersCorporateGroupMembersFK ?? (this.corporateGroupMembersCorporateGroupMembersFK = DTO.CorporateGroupMembers_X("EntryID=" + this.CorporateGroupMembersFK.ToString())[0]);
+                    return this.corporateGroupMembersCorporateGroupMembersFK ?? (this.corporateGroupMembersCorporateGroupMembersFK = DTO.CorporateGroupMembers_X("SELECT * FROM tbCorporateGroupMembers WHERE EntryID=" + this.CorporateGroupMembersFK.ToString())[0]);
                 }
                 else
                 {
@@ -90,7 +90,7 @@ namespace ErpWeb.Services.Models
             {
                 if (this.DepartmentFK >= 1)
                 {
-                    return this.departmentDepartmentFK ?? (this.departmentDepartmentFK = DTO.Department_X("EntryID=" + this.DepartmentFK.ToString())[0]);
+                    return this.departmentDepartmentFK ?? (this.departmentDepartmentFK = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID=" + this.DepartmentFK.ToString())[0]);
                 }
                 else
                 {

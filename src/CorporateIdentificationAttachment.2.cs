@@ -149,7 +149,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 				if (CorporateIdentificationFK < 1) return null;
-				if (_CorporateIdentificationCorporateIdentificationFK == null) _CorporateIdentificationCorporateIdentificationFK = DTO.CorporateIdentification_X("EntryID=" + CorporateIdentificationFK)[0];
+				if (_CorporateIdentificationCorporateIdentificationFK == null) _CorporateIdentificationCorporateIdentificationFK = DTO.CorporateIdentification_X("SELECT * FROM tbCorporateIdentification WHERE EntryID=" + CorporateIdentificationFK)[0];
 				return _CorporateIdentificationCorporateIdentificationFK;
 			}			
 		}

@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
             {
                 if (NoncorporateFK < 1) return null;
                 return _noncorporate = _noncorporate ??
-                DTO.Noncorporate_X("EntryID=" + NoncorporateFK.ToString())
+                DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + NoncorporateFK.ToString())
                 [0];
             }
         }
@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
             {
                 if (CorporateFK < 1) return null;
                 return _corporate = _corporate ??
-                DTO.Corporate_X("EntryID=" + CorporateFK.ToString())
+                DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID=" + CorporateFK.ToString())
                 [0];
             }
         }
@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
             {
                 if (!RankFK.HasValue) return null;
                 return _rank = _rank ??
-                DTO.Rank_X("EntryID=" + RankFK.ToString())
+                DTO.Rank_X("SELECT * FROM tbRank WHERE EntryID=" + RankFK.ToString())
                 [0];
             }
         }
@@ -166,7 +166,7 @@ namespace ErpWeb.Services.Models
             {
                 if (!CurrencyFK.HasValue) return null;
                 return _currency = _currency ??
-                DTO.Currency_X("EntryID=" + CurrencyFK.ToString())
+                DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID=" + CurrencyFK.ToString())
                 [0];
             }
         }

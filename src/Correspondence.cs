@@ -87,17 +87,17 @@ namespace ErpWeb.Services.Models
 
 		public virtual async System.Threading.Tasks.Task<ICollection<Correspondence>> CorrespondenceParentFKs(string sqlFilter = "")
 		{
-			return await System.Threading.Tasks.Task.Run(() => DTO.Correspondence_X("ParentFK=" + EntryID.ToString() + (sqlFilter != "" ? "  &  ( " + sqlFilter + " ) " : "")));
+			return await System.Threading.Tasks.Task.Run(() => DTO.Correspondence_X("SELECT * FROM tbCorrespondence WHERE ParentFK=" + EntryID.ToString() + (sqlFilter != "" ? "  &  ( " + sqlFilter + " ) " : "")));
 		}
 
 		public virtual async System.Threading.Tasks.Task<ICollection<CorrespondenceAttachment>> CorrespondenceAttachmentCorrespondenceFKs(string sqlFilter = "")
 		{
-			return await System.Threading.Tasks.Task.Run(() => DTO.CorrespondenceAttachment_X("CorrespondenceFK=" + EntryID.ToString() + (sqlFilter != "" ? "  &  ( " + sqlFilter + " ) " : "")));
+			return await System.Threading.Tasks.Task.Run(() => DTO.CorrespondenceAttachment_X("SELECT * FROM tbCorrespondenceAttachment WHERE CorrespondenceFK=" + EntryID.ToString() + (sqlFilter != "" ? "  &  ( " + sqlFilter + " ) " : "")));
 		}
 
 		public virtual async System.Threading.Tasks.Task<ICollection<CorrespondenceContacts>> CorrespondenceContactsCorrespondenceFKs(string sqlFilter = "")
 		{
-			return await System.Threading.Tasks.Task.Run(() => DTO.CorrespondenceContacts_X("CorrespondenceFK=" + EntryID.ToString() + (sqlFilter != "" ? "  &  ( " + sqlFilter + " ) " : "")));
+			return await System.Threading.Tasks.Task.Run(() => DTO.CorrespondenceContacts_X("SELECT * FROM tbCorrespondenceContacts WHERE CorrespondenceFK=" + EntryID.ToString() + (sqlFilter != "" ? "  &  ( " + sqlFilter + " ) " : "")));
 		}
 
 		private Customer _CustomerSentBy;
@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
 				{
 					if (_CustomerSentBy == null)
 					{
-						_CustomerSentBy = DTO.Customer_X("EntryID=" + SentBy.ToString())[0];
+						_CustomerSentBy = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + SentBy.ToString())[0];
 					}
 					return _CustomerSentBy;
 				}
@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
 				{
 					if (_CustomerSentTo == null)
 					{
-						_CustomerSentTo = DTO.Customer_X("EntryID=" + SentTo.ToString())[0];
+						_CustomerSentTo = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + SentTo.ToString())[0];
 					}
 					return _CustomerSentTo;
 				}
@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
 				{
 					if (_CorrespondenceModeCorrespondenceModeFK == null)
 					{
-						_CorrespondenceModeCorrespondenceModeFK = DTO.CorrespondenceMode_X("EntryID=" + CorrespondenceModeFK.ToString())[0];
+						_CorrespondenceModeCorrespondenceModeFK = DTO.CorrespondenceMode_X("SELECT * FROM tbCorrespondenceMode WHERE EntryID=" + CorrespondenceModeFK.ToString())[0];
 					}
 					return _CorrespondenceModeCorrespondenceModeFK;
 				}
@@ -181,7 +181,7 @@ namespace ErpWeb.Services.Models
 				{
 					if (_CorrespondenceParentFK == null)
 					{
-						_CorrespondenceParentFK = DTO.Correspondence_X("EntryID=" + ParentFK.ToString())[0];
+						_CorrespondenceParentFK = DTO.Correspondence_X("SELECT * FROM tbCorrespondence WHERE EntryID=" + ParentFK.ToString())[0];
 					}
 					return _CorrespondenceParentFK;
 				}

@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
 		  {
 			if (CorrespondenceFK < 1) return null;
 			if (_CorrespondenceCorrespondenceFK == null)
-				_CorrespondenceCorrespondenceFK = DTO.Correspondence_X("where " + "EntryID=" + CorrespondenceFK.ToString())[0];
+				_CorrespondenceCorrespondenceFK = DTO.Correspondence_X("SELECT * FROM tbCorrespondence WHERE " + "EntryID=" + CorrespondenceFK.ToString())[0];
 			return _CorrespondenceCorrespondenceFK;
 		  }
 		}
@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
 		  {
 			if (AttachmentType == null) return null;
 			if (_CorrespondenceAttachmentTypeAttachmentType == null)
-				_CorrespondenceAttachmentTypeAttachmentType = DTO.CorrespondenceAttachmentType_X("where " + "EntryID=" + AttachmentType.ToString())[0];
+				_CorrespondenceAttachmentTypeAttachmentType = DTO.CorrespondenceAttachmentType_X("SELECT * FROM tbCorrespondenceAttachmentType WHERE " + "EntryID=" + AttachmentType.ToString())[0];
 			return _CorrespondenceAttachmentTypeAttachmentType;
 		  }
 		}

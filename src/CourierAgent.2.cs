@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
                 if (!NoncorporateFK.HasValue)
                     return null;
 
-                return _NoncorporateNoncorporateFK ?? (_NoncorporateNoncorporateFK = DTO.Noncorporate_X("EntryID=" + NoncorporateFK)[0]);
+                return _NoncorporateNoncorporateFK ?? (_NoncorporateNoncorporateFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + NoncorporateFK)[0]);
             }
         }
         private Noncorporate _NoncorporateNoncorporateFK;
@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
                 if (!CoverageStreetFK.HasValue)
                     return null;
 
-                return _AddressStreetCoverageStreetFK ?? (_AddressStreetCoverageStreetFK = DTO.AddressStreet_X("EntryID=" + CoverageStreetFK)[0]);
+                return _AddressStreetCoverageStreetFK ?? (_AddressStreetCoverageStreetFK = DTO.AddressStreet_X("SELECT * FROM tbAddressStreet WHERE EntryID=" + CoverageStreetFK)[0]);
             }
         }
         private AddressStreet _AddressStreetCoverageStreetFK;
@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
                 if (CourierServiceProviderFK < 1)
                     return null;
 
-                return _CourierServiceProviderCourierServiceProviderFK ?? (_CourierServiceProviderCourierServiceProviderFK = DTO.CourierServiceProvider_X("EntryID=" + CourierServiceProviderFK)[0]);
+                return _CourierServiceProviderCourierServiceProviderFK ?? (_CourierServiceProviderCourierServiceProviderFK = DTO.CourierServiceProvider_X("SELECT * FROM tbCourierServiceProvider WHERE EntryID=" + CourierServiceProviderFK)[0]);
             }
         }
         private CourierServiceProvider _CourierServiceProviderCourierServiceProviderFK;
@@ -153,7 +153,7 @@ namespace ErpWeb.Services.Models
                 if (!AgentRoleFK.HasValue)
                     return null;
 
-                return _AgentRoleAgentRoleFK ?? (_AgentRoleAgentRoleFK = DTO.AgentRole_X("EntryID=" + AgentRoleFK)[0]);
+                return _AgentRoleAgentRoleFK ?? (_AgentRoleAgentRoleFK = DTO.AgentRole_X("SELECT * FROM tbAgentRole WHERE EntryID=" + AgentRoleFK)[0]);
             }
         }
         private AgentRole _AgentRoleAgentRoleFK;
@@ -169,7 +169,7 @@ namespace ErpWeb.Services.Models
                 if (!CoverageTownFK.HasValue)
                     return null;
 
-                return _AddressTownCoverageTownFK ?? (_AddressTownCoverageTownFK = DTO.AddressTown_X("EntryID=" + CoverageTownFK)[0]);
+                return _AddressTownCoverageTownFK ?? (_AddressTownCoverageTownFK = DTO.AddressTown_X("SELECT * FROM tbAddressTown WHERE EntryID=" + CoverageTownFK)[0]);
             }
         }
         private AddressTown _AddressTownCoverageTownFK;
@@ -185,7 +185,7 @@ namespace ErpWeb.Services.Models
                 if (!CourierCustomerFK.HasValue)
                     return null;
 
-                return _CourierCustomerCourierCustomerFK ?? (_CourierCustomerCourierCustomerFK = DTO.CourierCustomer_X("EntryID=" + CourierCustomerFK)[0]);
+                return _CourierCustomerCourierCustomerFK ?? (_CourierCustomerCourierCustomerFK = DTO.CourierCustomer_X("SELECT * FROM tbCourierCustomer WHERE EntryID=" + CourierCustomerFK)[0]);
             }
         }
         private CourierCustomer _CourierCustomerCourierCustomerFK;
@@ -201,7 +201,7 @@ namespace ErpWeb.Services.Models
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and "))
                 sqlFilter = "and " + sqlFilter;
 
-            var rows = await DTO.CourierAgentAttachment("CourierAgentFK=" + this.EntryID + sqlFilter + " Order By DateUploaded DESC");
+            var rows = await DTO.CourierAgentAttachment("SELECT * FROM tbCourierAgentAttachment WHERE CourierAgentFK=" + this.EntryID + sqlFilter + " Order By DateUploaded DESC");
 
             return rows;
         }
@@ -267,7 +267,7 @@ namespace ErpWeb.Services.Models
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and "))
                 sqlFilter = "and " + sqlFilter;
 
-            var rows = await DTO.PickupRequest("CourierAgentFK=" + this.EntryID + sqlFilter);
+            var rows = await DTO.PickupRequest("SELECT * FROM tbPickupRequest WHERE CourierAgentFK=" + this.EntryID + sqlFilter);
 
             return rows;
         }

@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (CustomerFK.HasValue && _CustomerCustomerFK == null)
-                    _CustomerCustomerFK = DTO.Customer_X($"where tbCustomer.EntryID = {CustomerFK}")[0];
+                    _CustomerCustomerFK = DTO.Customer_X($"SELECT * FROM tbCustomer WHERE tbCustomer.EntryID = {CustomerFK}")[0];
 
                 return CustomerFK.HasValue ? _CustomerCustomerFK : null;
             }
@@ -170,7 +170,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (ChatLoginFK.HasValue && _ChatLoginChatLoginFK == null)
-                    _ChatLoginChatLoginFK = DTO.ChatLogin_X($"where tbChatLogin.EntryID = {ChatLoginFK}")[0];
+                    _ChatLoginChatLoginFK = DTO.ChatLogin_X($"SELECT * FROM tbChatLogin WHERE tbChatLogin.EntryID = {ChatLoginFK}")[0];
 
                 return ChatLoginFK.HasValue ? _ChatLoginChatLoginFK : null;
             }

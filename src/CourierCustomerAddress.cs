@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
         { 
             try 
             {  
-                return DTO.PickupDetails_X("EntryID != 0 " + sqlFilter);
+                return DTO.PickupDetails_X("SELECT * FROM tbPickupDetails WHERE EntryID != 0 " + sqlFilter);
             }
             catch (Exception ex)
             {
@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
         { 
             try 
             {  
-                return DTO.PickupRequestSchedule_X("EntryID != 0 " + sqlFilter);
+                return DTO.PickupRequestSchedule_X("SELECT * FROM tbPickupRequestSchedule WHERE EntryID != 0 " + sqlFilter);
             }
             catch (Exception ex)
             {
@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
             get 
             {
                 if(CourierCustomerFK < 1) return null;
-                return _CourierCustomerCourierCustomerFK ?? (_CourierCustomerCourierCustomerFK = DTO.CourierCustomer_X("EntryID = " + this.CourierCustomerFK)[0]); 
+                return _CourierCustomerCourierCustomerFK ?? (_CourierCustomerCourierCustomerFK = DTO.CourierCustomer_X("SELECT * FROM tbCourierCustomer WHERE EntryID = " + this.CourierCustomerFK)[0]); 
             } 
         }
          
@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
             get 
             {
                 if(CourierAddressFK < 1) return null;
-                return _CourierAddressCourierAddressFK ?? (_CourierAddressCourierAddressFK = DTO.CourierAddress_X("EntryID = " + this.CourierAddressFK)[0]); 
+                return _CourierAddressCourierAddressFK ?? (_CourierAddressCourierAddressFK = DTO.CourierAddress_X("SELECT * FROM tbCourierAddress WHERE EntryID = " + this.CourierAddressFK)[0]); 
             } 
         }
          
@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
             get 
             {
                 if(BelongsTo < 1) return null;
-                return _CourierCustomerBelongsTo ?? (_CourierCustomerBelongsTo = DTO.CourierCustomer_X("EntryID = " + this.BelongsTo)[0]); 
+                return _CourierCustomerBelongsTo ?? (_CourierCustomerBelongsTo = DTO.CourierCustomer_X("SELECT * FROM tbCourierCustomer WHERE EntryID = " + this.BelongsTo)[0]); 
             } 
         }
          

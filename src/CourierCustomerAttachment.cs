@@ -154,7 +154,7 @@ namespace ErpWeb.Services.Models
 		[ForeignKey("CourierCustomerFK")]
 		public virtual CourierCustomer CourierCustomerCourierCustomerFK {
 			get {
-				return (CourierCustomerFK < 1 ? null : _CourierCustomerCourierCustomerFK != null ? _CourierCustomerCourierCustomerFK : _CourierCustomerCourierCustomerFK = DTO.CourierCustomer_X("EntryID = " + CourierCustomerFK.ToString())[0]);
+				return (CourierCustomerFK < 1 ? null : _CourierCustomerCourierCustomerFK != null ? _CourierCustomerCourierCustomerFK : _CourierCustomerCourierCustomerFK = DTO.CourierCustomer_X("SELECT * FROM tbCourierCustomer WHERE EntryID = " + CourierCustomerFK.ToString())[0]);
 			}
 		}
 		#endif
@@ -168,7 +168,7 @@ namespace ErpWeb.Services.Models
 		[ForeignKey("AttachmentType")]
 		public virtual CourierCustomerAttachmentType CourierCustomerAttachmentTypeAttachmentType {
 			get {
-				return (AttachmentType == null ? null : _CourierCustomerAttachmentTypeAttachmentType != null ? _CourierCustomerAttachmentTypeAttachmentType : _CourierCustomerAttachmentTypeAttachmentType = DTO.CourierCustomerAttachmentType_X("EntryID = " + AttachmentType.ToString())[0]);
+				return (AttachmentType == null ? null : _CourierCustomerAttachmentTypeAttachmentType != null ? _CourierCustomerAttachmentTypeAttachmentType : _CourierCustomerAttachmentTypeAttachmentType = DTO.CourierCustomerAttachmentType_X("SELECT * FROM tbCourierCustomerAttachmentType WHERE EntryID = " + AttachmentType.ToString())[0]);
 			}
 		}
 		#endif

@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return (CourierCustomerFK < 1 ? null : _CourierCustomerCourierCustomerFK ?? (_CourierCustomerCourierCustomerFK = DTO.CourierCustomer_X(" WHERE tbCourierCustomer.EntryID=" + CourierCustomerFK.ToString())[0]));
+				return (CourierCustomerFK < 1 ? null : _CourierCustomerCourierCustomerFK ?? (_CourierCustomerCourierCustomerFK = DTO.CourierCustomer_X("SELECT * FROM tbCourierCustomer WHERE tbCourierCustomer.EntryID=" + CourierCustomerFK.ToString())[0]));
 			}
 		}
 		#endif

@@ -142,7 +142,7 @@ LEFT JOIN [dbo].[vwSysCalendar] mySysCal2 ON ms.tbCourierEmailUpdatedOn = mySysC
         [InverseProperty("CourierEmailCustomerFKs")]
 		public virtual Customer CustomerCustomerFK
 		{
-			get { return CustomerFK == null ? null : _CustomerCustomerFK ?? (_CustomerCustomerFK = DTO.Customer_X("EntryID = " + CustomerFK)[0]); }
+			get { return CustomerFK == null ? null : _CustomerCustomerFK ?? (_CustomerCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + CustomerFK)[0]); }
 		}
     	#endif
 

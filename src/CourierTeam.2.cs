@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return CorporateFK == null ? null :
-                    _CorporateCorporateFK != null ? _CorporateCorporateFK : _CorporateCorporateFK = DTO.Corporate_X("EntryID = " + CorporateFK)[0];
+                    _CorporateCorporateFK != null ? _CorporateCorporateFK : _CorporateCorporateFK = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID = " + CorporateFK)[0];
             }
         }
         #endif
@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
             {
                 sqlFilter = "and " + sqlFilter;
             }
-            return await DTO.PickupRequest("CourierTeamFK = " + EntryID + sqlFilter + "");
+            return await DTO.PickupRequest("SELECT * FROM tbPickupRequest WHERE CourierTeamFK = " + EntryID + sqlFilter + "");
         }
 
         #endregion

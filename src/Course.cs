@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<CourseAttachment>> CourseAttachmentCourseFKs(string sqlFilter = "")
         {
-			return (DTO.CourseAttachment_X("CourseFK = " + EntryID.ToString())).ToList();
+			return (DTO.CourseAttachment_X("SELECT * FROM tbCourseAttachment WHERE CourseFK = " + EntryID.ToString())).ToList();
         }
 
         /// <summary>
@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<CourseScheduling>> CourseSchedulingCourseFKs(string sqlFilter = "")
         {
-			return (DTO.CourseScheduling_X("CourseFK = " + EntryID.ToString())).ToList();
+			return (DTO.CourseScheduling_X("SELECT * FROM tbCourseScheduling WHERE CourseFK = " + EntryID.ToString())).ToList();
         }
 
         /// <summary>
@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
             {
 				if (OrganisedBy >= 1 )
 				{
-					return _CorporateOrganisedBy ?? (_CorporateOrganisedBy = DTO.Corporate_X("EntryID = " + OrganisedBy.ToString())[0]);
+					return _CorporateOrganisedBy ?? (_CorporateOrganisedBy = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID = " + OrganisedBy.ToString())[0]);
 				}
 				else
 				{
@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
             {
 				if (TargetGroupFK.HasValue)
 				{
-            	    return _CustomerGroupTargetGroupFK ?? (_CustomerGroupTargetGroupFK = DTO.CustomerGroup_X("EntryID = " + TargetGroupFK.ToString())[0]);
+            	    return _CustomerGroupTargetGroupFK ?? (_CustomerGroupTargetGroupFK = DTO.CustomerGroup_X("SELECT * FROM tbCustomerGroup WHERE EntryID = " + TargetGroupFK.ToString())[0]);
 				}
 				else
 				{
@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
             {
 				if (FrequencyFK.HasValue)
 				{
-            	    return _FrequencyFrequencyFK ?? (_FrequencyFrequencyFK = DTO.Frequency_X("EntryID = " + FrequencyFK.ToString())[0]);
+            	    return _FrequencyFrequencyFK ?? (_FrequencyFrequencyFK = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID = " + FrequencyFK.ToString())[0]);
 				}
 				else
 				{

@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models
                 if (CourseAssignmentFK < 1) return null;
                 if (_CourseAssignment == null)
                 {
-                    _CourseAssignment = DTO.CourseAssignment_X("EntryID = " + CourseAssignmentFK.ToString())[0];
+                    _CourseAssignment = DTO.CourseAssignment_X("SELECT * FROM tbCourseAssignment WHERE EntryID = " + CourseAssignmentFK.ToString())[0];
                 }
                 return _CourseAssignment;
             }
@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
                 if (QuestionBankFK < 1) return null;
                 if (_QuestionBank == null)
                 {
-                    _QuestionBank = DTO.QuestionBank_X("EntryID = " + QuestionBankFK.ToString())[0];
+                    _QuestionBank = DTO.QuestionBank_X("SELECT * FROM tbQuestionBank WHERE EntryID = " + QuestionBankFK.ToString())[0];
                 }
                 return _QuestionBank;
             }

@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
                 if (CourseAssignmentSubmittedFK < 1) return null;
                 if (_CourseAssignmentSubmitted == null)
                 {
-                    _CourseAssignmentSubmitted = DTO.CourseAssignmentSubmitted_X("EntryID = " + CourseAssignmentSubmittedFK.ToString())[0];
+                    _CourseAssignmentSubmitted = DTO.CourseAssignmentSubmitted_X("SELECT * FROM tbCourseAssignmentSubmitted WHERE EntryID = " + CourseAssignmentSubmittedFK.ToString())[0];
                 }
                 return _CourseAssignmentSubmitted;
             }
@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
                 if (StudentFK < 1) return null;
                 if (_SchoolCourseRegistration == null)
                 {
-                    _SchoolCourseRegistration = DTO.SchoolCourseRegistration_X("EntryID = " + StudentFK.ToString())[0];
+                    _SchoolCourseRegistration = DTO.SchoolCourseRegistration_X("SELECT * FROM tbSchoolCourseRegistration WHERE EntryID = " + StudentFK.ToString())[0];
                 }
                 return _SchoolCourseRegistration;
             }

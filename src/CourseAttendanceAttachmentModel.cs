@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
             {
                 if (CourseAttendanceFK >= 1)
                 {
-                    return _CourseAttendanceCourseAttendanceFK ?? (_CourseAttendanceCourseAttendanceFK = DTO.CourseAttendance_X("EntryID=" + CourseAttendanceFK.ToString())[0]);
+                    return _CourseAttendanceCourseAttendanceFK ?? (_CourseAttendanceCourseAttendanceFK = DTO.CourseAttendance_X("SELECT * FROM tbCourseAttendance WHERE EntryID=" + CourseAttendanceFK.ToString())[0]);
                 }
                 return null;
             }
@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
             {
                 if (AttachmentType.HasValue)
                 {
-                    return _CourseAttendanceAttachmentTypeAttachmentType ?? (_CourseAttendanceAttachmentTypeAttachmentType = DTO.CourseAttendanceAttachmentType_X("EntryID=" + AttachmentType.ToString())[0]);
+                    return _CourseAttendanceAttachmentTypeAttachmentType ?? (_CourseAttendanceAttachmentTypeAttachmentType = DTO.CourseAttendanceAttachmentType_X("SELECT * FROM tbCourseAttendanceAttachmentType WHERE EntryID=" + AttachmentType.ToString())[0]);
                 }
                 return null;
             }

@@ -62,11 +62,11 @@ namespace ErpWeb.Services.Models {
 
         public virtual async Task<ICollection<CourseProceedings>> CourseProceedingsCourseSchedulingFKs(string sqlFilter = "")
         {
-            return await DTO.CourseProceedings(" WHERE (tbCourseProceedings.CourseSchedulingFK = " + EntryID.ToString() + ") " + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            return await DTO.CourseProceedings("SELECT * FROM tbCourseProceedings WHERE (tbCourseProceedings.CourseSchedulingFK = " + EntryID.ToString() + ") " + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
         }
         public virtual async Task<ICollection<CourseRegistration>> CourseRegistrationCourseSchedulingFKs(string sqlFilter = "")
         {
-            return await DTO.CourseRegistration(" WHERE (tbCourseRegistration.CourseSchedulingFK = " + EntryID.ToString() + ") " + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            return await DTO.CourseRegistration("SELECT * FROM tbCourseRegistration WHERE (tbCourseRegistration.CourseSchedulingFK = " + EntryID.ToString() + ") " + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
         }
 
         [ForeignKey("CourseFK")]
@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models {
         {
           get
           {
-            return CourseFK < 1 ? null : (_CourseCourseFK == null ? _CourseCourseFK =  DTO.Course_X(" WHERE EntryID = " + CourseFK.ToString())[0] : _CourseCourseFK);
+            return CourseFK < 1 ? null : (_CourseCourseFK == null ? _CourseCourseFK =  DTO.Course_X("SELECT * FROM tbCourse WHERE EntryID = " + CourseFK.ToString())[0] : _CourseCourseFK);
           }
         }
         [InverseProperty("CourseSchedulingCourseVenueFKs")]
@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models {
         {
           get
           {
-            return CourseVenueFK < 1 ? null : (_CourseVenueCourseVenueFK == null ? _CourseVenueCourseVenueFK =  DTO.CourseVenue_X(" WHERE EntryID = " + CourseVenueFK.ToString())[0] : _CourseVenueCourseVenueFK);
+            return CourseVenueFK < 1 ? null : (_CourseVenueCourseVenueFK == null ? _CourseVenueCourseVenueFK =  DTO.CourseVenue_X("SELECT * FROM tbCourseVenue WHERE EntryID = " + CourseVenueFK.ToString())[0] : _CourseVenueCourseVenueFK);
           }
         }
 

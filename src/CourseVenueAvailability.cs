@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
             {
                 return CourseVenueFK < 1 ? null : 
                 (_CourseVenueCourseVenueFK ??
-                (_CourseVenueCourseVenueFK = DTO.CourseVenue_X(" EntryID = " + CourseVenueFK)[0]));
+                (_CourseVenueCourseVenueFK = DTO.CourseVenue_X("SELECT * FROM tbCourseVenue WHERE EntryID = " + CourseVenueFK)[0]));
             }
         }
         #endregion

@@ -92,7 +92,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return _CourtFilingFeeCourtFilingFeeFK ?? (_CourtFilingFeeCourtFilingFeeFK = DTO.CourtFilingFee("EntryID=" + CourtFilingFeeFK.ToString()).Result.FirstOrDefault());
+				return _CourtFilingFeeCourtFilingFeeFK ?? (_CourtFilingFeeCourtFilingFeeFK = DTO.CourtFilingFee("SELECT * FROM tbCourtFilingFee WHERE EntryID=" + CourtFilingFeeFK.ToString()).Result.FirstOrDefault());
 			}
 		}
 		#endif
@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return _BankAccountBankAccountFK ?? (_BankAccountBankAccountFK = DTO.BankAccount("EntryID=" + BankAccountFK.ToString()).Result.FirstOrDefault());
+				return _BankAccountBankAccountFK ?? (_BankAccountBankAccountFK = DTO.BankAccount("SELECT * FROM tbBankAccount WHERE EntryID=" + BankAccountFK.ToString()).Result.FirstOrDefault());
 			}
 		}
 		#endif
@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency("EntryID=" + CurrencyFK.ToString()).Result.FirstOrDefault());
+				return _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency("SELECT * FROM tbCurrency WHERE EntryID=" + CurrencyFK.ToString()).Result.FirstOrDefault());
 			}
 		}
 		#endif
@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return _CustomerPaidBy ?? (_CustomerPaidBy = DTO.Customer("EntryID=" + PaidBy.ToString()).Result.FirstOrDefault());
+				return _CustomerPaidBy ?? (_CustomerPaidBy = DTO.Customer("SELECT * FROM tbCustomer WHERE EntryID=" + PaidBy.ToString()).Result.FirstOrDefault());
 			}
 		}
 		#endif

@@ -63,7 +63,7 @@ public virtual async System.Threading.Tasks.Task<ICollection<CpRider>> CpRiderDe
             get
             {
                 return DestinationAddress < 1 ? null : CourierAddressDestinationAddresss 
-                ??= DTO.CourierAddress_X($@"entryid="+ DestinationAddress)[0];
+                ??= DTO.CourierAddress_X($@"SELECT * FROM tbCourierAddress WHERE entryid="+ DestinationAddress)[0];
             }
         }
 

@@ -149,7 +149,7 @@ namespace ErpWeb.Services.Models
       get
       {
         return
-          ResumptionTime < 1 ? null : (_PickupScheduleResumptionTime = _PickupScheduleResumptionTime ?? DTO.PickupSchedule_X("[EntryID] = " + ResumptionTime)[0]);
+          ResumptionTime < 1 ? null : (_PickupScheduleResumptionTime = _PickupScheduleResumptionTime ?? DTO.PickupSchedule_X("SELECT * FROM tbPickupSchedule WHERE [EntryID] = " + ResumptionTime)[0]);
       }
     }
 
@@ -160,7 +160,7 @@ namespace ErpWeb.Services.Models
       get
       {
         return
-          ClosingTime < 1 ? null : (_PickupScheduleClosingTime = _PickupScheduleClosingTime ?? DTO.PickupSchedule_X("[EntryID] = " + ClosingTime)[0]);
+          ClosingTime < 1 ? null : (_PickupScheduleClosingTime = _PickupScheduleClosingTime ?? DTO.PickupSchedule_X("SELECT * FROM tbPickupSchedule WHERE [EntryID] = " + ClosingTime)[0]);
       }
     }
 
@@ -171,7 +171,7 @@ namespace ErpWeb.Services.Models
       get
       {
         return
-          DaysOfWeekFK < 1 ? null : (_DaysOfWeekDaysOfWeekFK = _DaysOfWeekDaysOfWeekFK ?? DTO.DaysOfWeek_X("[EntryID] = " + DaysOfWeekFK)[0]);
+          DaysOfWeekFK < 1 ? null : (_DaysOfWeekDaysOfWeekFK = _DaysOfWeekDaysOfWeekFK ?? DTO.DaysOfWeek_X("SELECT * FROM tbDaysOfWeek WHERE [EntryID] = " + DaysOfWeekFK)[0]);
       }
     }
 

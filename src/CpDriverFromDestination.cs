@@ -138,7 +138,7 @@ public partial class CpDriverFromDestination
 		if(DestinationScheduleFK < 1) {
             		return null; 
 		}
-        	return _CpDestinationScheduleDestinationScheduleFK ?? (_CpDestinationScheduleDestinationScheduleFK = DTO.CpDestinationSchedule_X("EntryID=" + DestinationScheduleFK)[0]);
+        	return _CpDestinationScheduleDestinationScheduleFK ?? (_CpDestinationScheduleDestinationScheduleFK = DTO.CpDestinationSchedule_X("SELECT * FROM tbCpDestinationSchedule WHERE EntryID=" + DestinationScheduleFK)[0]);
         }
     }
 
@@ -148,12 +148,12 @@ public partial class CpDriverFromDestination
 		if(VehicleFK < 1) {
             		return null; 
 		}
-        	return _CpVehicleVehicleFK ?? (_CpVehicleVehicleFK = DTO.CpVehicle_X("EntryID=" + VehicleFK)[0]);
+        	return _CpVehicleVehicleFK ?? (_CpVehicleVehicleFK = DTO.CpVehicle_X("SELECT * FROM tbCpVehicle WHERE EntryID=" + VehicleFK)[0]);
         }
     }
     #if REPEAT // built in CpDestinationScheduleController.cs
     public virtual async Task<ICollection<CpTravelFromDestination>> CpTravelFromDestinationCpDriverFromDestinationFKs(string sqlFilter = "") {
-        return await Common.CreateList(DTO.CpTravelFromDestination_X("CpDriverFromDestinationFK="+EntryID.ToString() + sqlFilter));
+        return await Common.CreateList(DTO.CpTravelFromDestination_X("SELECT * FROM tbCpTravelFromDestination WHERE CpDriverFromDestinationFK="+EntryID.ToString() + sqlFilter));
     }
     #endif
     #endregion

@@ -114,7 +114,7 @@ public partial class CpDriverToDestination
 		if(DestinationScheduleFK < 1) {
             		return null; 
 		}
-        	return _CpDestinationScheduleDestinationScheduleFK ?? (_CpDestinationScheduleDestinationScheduleFK = DTO.CpDestinationSchedule_X("EntryID=" + DestinationScheduleFK)[0]);
+        	return _CpDestinationScheduleDestinationScheduleFK ?? (_CpDestinationScheduleDestinationScheduleFK = DTO.CpDestinationSchedule_X("SELECT * FROM tbCpDestinationSchedule WHERE EntryID=" + DestinationScheduleFK)[0]);
         }
     }
 
@@ -124,7 +124,7 @@ public partial class CpDriverToDestination
 		if(VehicleFK < 1) {
             		return null; 
 		}
-        	return _CpVehicleVehicleFK ?? (_CpVehicleVehicleFK = DTO.CpVehicle_X("EntryID=" + VehicleFK)[0]);
+        	return _CpVehicleVehicleFK ?? (_CpVehicleVehicleFK = DTO.CpVehicle_X("SELECT * FROM tbCpVehicle WHERE EntryID=" + VehicleFK)[0]);
         }
     }
     public virtual async Task<ICollection<CpTravelToDestination>> CpTravelToDestinationDriverToDestinationFKs(string sqlFilter = "") {

@@ -66,7 +66,7 @@ namespace ErpWeb.Services.Models
 			{
 				if (RiderFK >= 1)
 				{
-					return _CpRiderRiderFK ?? (_CpRiderRiderFK = DTO.CpRider_X("WHERE EntryID=" + RiderFK.ToString())[0]);
+					return _CpRiderRiderFK ?? (_CpRiderRiderFK = DTO.CpRider_X("SELECT * FROM tbCpRider WHERE EntryID=" + RiderFK.ToString())[0]);
 				}
 				return null;
 			}
@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models
 			{
 				if (DriverToDestinationFK >= 1)
 				{
-					return _CpDriverToDestinationDriverToDestinationFK ?? (_CpDriverToDestinationDriverToDestinationFK = DTO.CpDriverToDestination_X("WHERE EntryID=" + DriverToDestinationFK.ToString())[0]);
+					return _CpDriverToDestinationDriverToDestinationFK ?? (_CpDriverToDestinationDriverToDestinationFK = DTO.CpDriverToDestination_X("SELECT * FROM tbCpDriverToDestination WHERE EntryID=" + DriverToDestinationFK.ToString())[0]);
 				}
 				return null;
 			}

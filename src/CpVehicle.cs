@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
 			{
 				if (PatronFK >= 1)
 				{
-					return _CpPatronPatronFK ?? (_CpPatronPatronFK = DTO.CpPatron_X("WHERE EntryID=" + PatronFK.ToString())[0]);
+					return _CpPatronPatronFK ?? (_CpPatronPatronFK = DTO.CpPatron_X("SELECT * FROM tbCpPatron WHERE EntryID=" + PatronFK.ToString())[0]);
 				}
 				return null;
 			}

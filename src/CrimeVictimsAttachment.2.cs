@@ -117,11 +117,11 @@ namespace ErpWeb.Services.Models
         #region "Associations"
 
         [ForeignKey("CrimeVictimsFK"), InverseProperty("CrimeVictimsAttachmentCrimeVictimsFKs")]
-        public virtual CrimeVictims CrimeVictimsCrimeVictimsFK { get { return (CrimeVictimsFK < 1) ? null : _CrimeVictimsCrimeVictimsFK ?? (_CrimeVictimsCrimeVictimsFK=DTO.CrimeVictims_X("EntryID=" + CrimeVictimsFK.ToString())[0]); } }
+        public virtual CrimeVictims CrimeVictimsCrimeVictimsFK { get { return (CrimeVictimsFK < 1) ? null : _CrimeVictimsCrimeVictimsFK ?? (_CrimeVictimsCrimeVictimsFK=DTO.CrimeVictims_X("SELECT * FROM tbCrimeVictims WHERE EntryID=" + CrimeVictimsFK.ToString())[0]); } }
 		private CrimeVictims _CrimeVictimsCrimeVictimsFK=null;
 
         [ForeignKey("AttachmentType"), InverseProperty("CrimeVictimsAttachmentAttachmentTypes")]
-        public virtual CrimeVictimsAttachmentType CrimeVictimsAttachmentTypeAttachmentType { get { return (!AttachmentType.HasValue) ? null : _CrimeVictimsAttachmentTypeAttachmentType ?? (_CrimeVictimsAttachmentTypeAttachmentType=DTO.CrimeVictimsAttachmentType_X("EntryID=" + AttachmentType.ToString())[0]); } }
+        public virtual CrimeVictimsAttachmentType CrimeVictimsAttachmentTypeAttachmentType { get { return (!AttachmentType.HasValue) ? null : _CrimeVictimsAttachmentTypeAttachmentType ?? (_CrimeVictimsAttachmentTypeAttachmentType=DTO.CrimeVictimsAttachmentType_X("SELECT * FROM tbCrimeVictimsAttachmentType WHERE EntryID=" + AttachmentType.ToString())[0]); } }
 		private CrimeVictimsAttachmentType _CrimeVictimsAttachmentTypeAttachmentType=null;
 
         #endregion "Associations"

@@ -179,7 +179,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("CsvCacAffiliatesCsvCacCompanyFKs")]
         public virtual CsvCacCompany CsvCacCompanyCsvCacCompanyFK { 
 	        get { 
-		        return !CsvCacCompanyFK.HasValue ? null : _CsvCacCompanyCsvCacCompanyFK ?? (_CsvCacCompanyCsvCacCompanyFK = DTO.CsvCacCompany_X(" EntryID = "+ CsvCacCompanyFK.ToString())[0]); 
+		        return !CsvCacCompanyFK.HasValue ? null : _CsvCacCompanyCsvCacCompanyFK ?? (_CsvCacCompanyCsvCacCompanyFK = DTO.CsvCacCompany_X("SELECT * FROM tbCsvCacCompany WHERE EntryID = "+ CsvCacCompanyFK.ToString())[0]); 
 	        }
         }
         #endif

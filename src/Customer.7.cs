@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
                 strSQL = " and " + strSQL;
             }
 
-            List<BillHeader> headers = await DTO.BillHeader("WHERE [CustomerFK]=" + this.EntryID.ToString() + strSQL + " ORDER BY Entryid DESC");
+            List<BillHeader> headers = await DTO.BillHeader("SELECT * FROM tbBillHeader WHERE [CustomerFK]=" + this.EntryID.ToString() + strSQL + " ORDER BY Entryid DESC");
             return headers;
         }
 

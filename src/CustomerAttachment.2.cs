@@ -206,7 +206,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("CustomerAttachmentCustomerFKs")]
         public virtual Customer CustomerCustomerFK
         {
-            get { return (CustomerFK < 1) ? null : CustomerCustomerFK_ ?? (CustomerCustomerFK_ = DTO.Customer_X("EntryID=" + CustomerFK.ToString())[0]); }
+            get { return (CustomerFK < 1) ? null : CustomerCustomerFK_ ?? (CustomerCustomerFK_ = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + CustomerFK.ToString())[0]); }
         }
         #endif
 
@@ -215,7 +215,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("CustomerAttachmentAttachmentTypes")]
         public virtual CustomerAttachmentType CustomerAttachmentTypeAttachmentType
         {
-            get { return AttachmentType == null ? null : CustomerAttachmentTypeAttachmentType_ ?? (CustomerAttachmentTypeAttachmentType_ = DTO.CustomerAttachmentType_X("EntryID=" + AttachmentType.ToString())[0]); }
+            get { return AttachmentType == null ? null : CustomerAttachmentTypeAttachmentType_ ?? (CustomerAttachmentTypeAttachmentType_ = DTO.CustomerAttachmentType_X("SELECT * FROM tbCustomerAttachmentType WHERE EntryID=" + AttachmentType.ToString())[0]); }
         }
         #endif
 

@@ -185,7 +185,7 @@ namespace ErpWeb.Services.Models
 		#region Supporting Child Record Lists for Linq2SQL
 		public virtual async Task<ICollection<AccountChartBankAccount>> AccountChartBankAccountCustomerBankAccountFKs(string sqlFilter = "")
         {
-            var recs = DTO.AccountChartBankAccount_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.AccountChartBankAccount_X("SELECT * FROM tbAccountChartBankAccount WHERE CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -194,7 +194,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<AgentBanking>> AgentBankingCustomerBankAccountFKs(string sqlFilter = "")
 		{
-			var recs = DTO.AgentBanking_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.AgentBanking_X("SELECT * FROM tbAgentBanking WHERE CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -218,13 +218,13 @@ namespace ErpWeb.Services.Models
 
 		public virtual async Task<ICollection<BankAccountBalance>> BankAccountBalanceCustomerBankAccountFKs(string sqlFilter = "")
         {
-            var recs = DTO.BankAccountBalance_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.BankAccountBalance_X("SELECT * FROM tbBankAccountBalance WHERE CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
 		public virtual async Task<ICollection<BankAccountCharges>> BankAccountChargesCustomerBankAccountFKs(string sqlFilter = "")
         {
-            var recs = DTO.BankAccountCharges_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.BankAccountCharges_X("SELECT * FROM tbBankAccountCharges WHERE CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -233,13 +233,13 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<BankAccountMandate>> BankAccountMandateCustomerBankAccountFKs(string sqlFilter = "")
 		{
-			var recs = DTO.BankAccountMandate_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.BankAccountMandate_X("SELECT * FROM tbBankAccountMandate WHERE CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
 		public virtual async Task<ICollection<BankAccountSignatory>> BankAccountSignatoryCustomerBankAccountFKs(string sqlFilter = "")
         {
-            var recs = DTO.BankAccountSignatory_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.BankAccountSignatory_X("SELECT * FROM tbBankAccountSignatory WHERE CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -248,7 +248,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<BankDeposit>> BankDepositReceivingBankAccountFKs(string sqlFilter = "")
 		{
-			var recs = DTO.BankDeposit_X("ReceivingBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.BankDeposit_X("SELECT * FROM tbBankDeposit WHERE ReceivingBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -257,7 +257,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<BankDeposit>> BankDepositSenderAccountFKs(string sqlFilter = "")
 		{
-			var recs = DTO.BankDeposit_X("SenderAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.BankDeposit_X("SELECT * FROM tbBankDeposit WHERE SenderAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -266,7 +266,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<BankPayment>> BankPaymentDebitBankAccountFKs(string sqlFilter = "")
 		{
-			var recs = DTO.BankPayment_X("DebitBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.BankPayment_X("SELECT * FROM tbBankPayment WHERE DebitBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -275,7 +275,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<BankPayment>> BankPaymentBeneficiaryBankAccountFKs(string sqlFilter = "")
 		{
-			var recs = DTO.BankPayment_X("BeneficiaryBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.BankPayment_X("SELECT * FROM tbBankPayment WHERE BeneficiaryBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -284,7 +284,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<BankReconcilingItems>> BankReconcilingItemsDebitBankAccountFKs(string sqlFilter = "")
         {
-            var recs = DTO.BankReconcilingItems_X("DebitBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.BankReconcilingItems_X("SELECT * FROM tbBankReconcilingItems WHERE DebitBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -293,7 +293,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<BankReconcilingItems>> BankReconcilingItemsCreditBankAccountFKs(string sqlFilter = "")
         {
-            var recs = DTO.BankReconcilingItems_X("CreditBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.BankReconcilingItems_X("SELECT * FROM tbBankReconcilingItems WHERE CreditBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -302,7 +302,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<BankTransaction>> BankTransactionSenderBankAccountFKs(string sqlFilter = "")
 		{
-			var recs = DTO.BankTransaction_X("SenderBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.BankTransaction_X("SELECT * FROM tbBankTransaction WHERE SenderBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -311,7 +311,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<BankTransaction>> BankTransactionRecipientBankAccountFKs(string sqlFilter = "")
 		{
-			var recs = DTO.BankTransaction_X("RecipientBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.BankTransaction_X("SELECT * FROM tbBankTransaction WHERE RecipientBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -320,7 +320,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<BankTransactionDownload>> BankTransactionDownloadCustomerBankAccountFKs(string sqlFilter = "")
 		{
-			var recs = DTO.BankTransactionDownload_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.BankTransactionDownload_X("SELECT * FROM tbBankTransactionDownload WHERE CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -329,7 +329,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<BankTransactionDownload>> BankTransactionDownloadTransPartyBankAccountFKs(string sqlFilter = "")
 		{
-			var recs = DTO.BankTransactionDownload_X("TransPartyBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.BankTransactionDownload_X("SELECT * FROM tbBankTransactionDownload WHERE TransPartyBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -338,7 +338,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<BillingServicePaymentInstruction>> BillingServicePaymentInstructionPayeeBankAccountFKs(string sqlFilter = "")
         {
-            var recs = DTO.BillingServicePaymentInstruction_X("PayeeBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.BillingServicePaymentInstruction_X("SELECT * FROM tbBillingServicePaymentInstruction WHERE PayeeBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -347,7 +347,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<BillPaymentInstruction>> BillPaymentInstructionPayeeBankAccountFKs(string sqlFilter = "")
 		{
-			var recs = DTO.BillPaymentInstruction_X("PayeeBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.BillPaymentInstruction_X("SELECT * FROM tbBillPaymentInstruction WHERE PayeeBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -356,7 +356,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<CustomerBankAccount>> CustomerBankAccountSettlementAccountFKs(string sqlFilter = "")
 		{
-			var recs = DTO.CustomerBankAccount_X("SettlementAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE SettlementAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -365,7 +365,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<CustomerBankAccountBalance>> CustomerBankAccountBalanceCustomerBankAccountFKs(string sqlFilter = "")
         {
-            var recs = DTO.CustomerBankAccountBalance_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.CustomerBankAccountBalance_X("SELECT * FROM tbCustomerBankAccountBalance WHERE CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -374,7 +374,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<CustomerBankAccountGroup>> CustomerBankAccountGroupCustomerBankAccountFKs(string sqlFilter = "")
 		{
-			var recs = DTO.CustomerBankAccountGroup_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.CustomerBankAccountGroup_X("SELECT * FROM tbCustomerBankAccountGroup WHERE CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -383,13 +383,13 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<CustomerBankTsa>> CustomerBankTsaCustomerBankAccountFKs(string sqlFilter = "")
         {
-            var recs = DTO.CustomerBankTsa_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.CustomerBankTsa_X("SELECT * FROM tbCustomerBankTsa WHERE CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
 		public virtual async Task<ICollection<CustomerMandate>> CustomerMandateCustomerBankAccountFKs(string sqlFilter = "")
         {
-            var recs = DTO.CustomerMandate_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.CustomerMandate_X("SELECT * FROM tbCustomerMandate WHERE CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -398,7 +398,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<EmployeeNetpay>> EmployeeNetpayPayeeBankAccountFKs(string sqlFilter = "")
         {
-            var recs = DTO.EmployeeNetpay_X("PayeeBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.EmployeeNetpay_X("SELECT * FROM tbEmployeeNetpay WHERE PayeeBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -407,7 +407,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<ExpectedDeposit>> ExpectedDepositDebitBankAccountFKs(string sqlFilter = "")
         {
-            var recs = DTO.ExpectedDeposit_X("DebitBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.ExpectedDeposit_X("SELECT * FROM tbExpectedDeposit WHERE DebitBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -416,13 +416,13 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<ExpectedDeposit>> ExpectedDepositCreditBankAccountFKs(string sqlFilter = "")
         {
-            var recs = DTO.ExpectedDeposit_X("CreditBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.ExpectedDeposit_X("SELECT * FROM tbExpectedDeposit WHERE CreditBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
 		public virtual async Task<ICollection<ExpectedFunding>> ExpectedFundingCustomerBankAccountFKs(string sqlFilter = "")
         {
-            var recs = DTO.ExpectedFunding_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.ExpectedFunding_X("SELECT * FROM tbExpectedFunding WHERE CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -431,7 +431,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<Formq>> FormqApplicantBankAccountFKs(string sqlFilter = "")
         {
-            var recs = DTO.Formq_X("ApplicantBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.Formq_X("SELECT * FROM tbFormq WHERE ApplicantBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -440,7 +440,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<Formq>> FormqSupplierBankAccountFKs(string sqlFilter = "")
         {
-            var recs = DTO.Formq_X("SupplierBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.Formq_X("SELECT * FROM tbFormq WHERE SupplierBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -449,7 +449,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<FormqDutyPayment>> FormqDutyPaymentPayerBankAccountFKs(string sqlFilter = "")
 		{
-			var recs = DTO.FormqDutyPayment_X("PayerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.FormqDutyPayment_X("SELECT * FROM tbFormqDutyPayment WHERE PayerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -458,7 +458,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<FormqDutyPayment>> FormqDutyPaymentPayeeBankAccountFKs(string sqlFilter = "")
         {
-            var recs = DTO.FormqDutyPayment_X("PayeeBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.FormqDutyPayment_X("SELECT * FROM tbFormqDutyPayment WHERE PayeeBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -467,7 +467,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<IceCheck>> IceCheckPayerAccountFKs(string sqlFilter = "")
 		{
-			var recs = DTO.IceCheck_X("PayerAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.IceCheck_X("SELECT * FROM tbIceCheck WHERE PayerAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -476,7 +476,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<IceCheck>> IceCheckAccountPaidIntoFKs(string sqlFilter = "")
 		{
-			var recs = DTO.IceCheck_X("AccountPaidIntoFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.IceCheck_X("SELECT * FROM tbIceCheck WHERE AccountPaidIntoFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -485,7 +485,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<IcePayment>> IcePaymentSweepAccountFKs(string sqlFilter = "")
         {
-            var recs = DTO.IcePayment_X("SweepAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.IcePayment_X("SELECT * FROM tbIcePayment WHERE SweepAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -494,7 +494,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<Investment>> InvestmentDebtorFKs(string sqlFilter = "")
 		{
-			var recs = DTO.Investment_X("DebtorFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.Investment_X("SELECT * FROM tbInvestment WHERE DebtorFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -503,7 +503,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<Investment>> InvestmentInvestorFKs(string sqlFilter = "")
 		{
-			var recs = DTO.Investment_X("InvestorFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.Investment_X("SELECT * FROM tbInvestment WHERE InvestorFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -512,7 +512,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<Invoice>> InvoiceCustomerRecipientAccountFKs(string sqlFilter = "")
 		{
-			var recs = DTO.Invoice_X("CustomerRecipientAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.Invoice_X("SELECT * FROM tbInvoice WHERE CustomerRecipientAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -521,7 +521,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<InvoiceAdvancePayment>> InvoiceAdvancePaymentCustomerRecipientAccountFKs(string sqlFilter = "")
 		{
-			var recs = DTO.InvoiceAdvancePayment_X("CustomerRecipientAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.InvoiceAdvancePayment_X("SELECT * FROM tbInvoiceAdvancePayment WHERE CustomerRecipientAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -530,7 +530,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<InvoiceItemDeduction>> InvoiceItemDeductionDeductionBeneficiaryAccountFKs(string sqlFilter = "")
         {
-            var recs = DTO.InvoiceItemDeduction_X("DeductionBeneficiaryAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.InvoiceItemDeduction_X("SELECT * FROM tbInvoiceItemDeduction WHERE DeductionBeneficiaryAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -548,7 +548,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<InvoicePaymentInstruction>> InvoicePaymentInstructionPayeeBankAccountFKs(string sqlFilter = "")
         {
-            var recs = DTO.InvoicePaymentInstruction_X("PayeeBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.InvoicePaymentInstruction_X("SELECT * FROM tbInvoicePaymentInstruction WHERE PayeeBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -557,7 +557,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<InvoiceRequestLpo>> InvoiceRequestLpoCustomerBankAccountFKs(string sqlFilter = "")
         {
-            var recs = DTO.InvoiceRequestLpo_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.InvoiceRequestLpo_X("SELECT * FROM tbInvoiceRequestLpo WHERE CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -566,7 +566,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<IppFundingAccount>> IppFundingAccountCustomerBankAccountFKs(string sqlFilter = "")
 		{
-			var recs = DTO.IppFundingAccount_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.IppFundingAccount_X("SELECT * FROM tbIppFundingAccount WHERE CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -575,7 +575,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<JobBankCharges>> JobBankChargesCustomerBankAccountFKs(string sqlFilter = "")
         {
-            var recs = DTO.JobBankCharges_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.JobBankCharges_X("SELECT * FROM tbJobBankCharges WHERE CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -584,7 +584,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<LoanProvider>> LoanProviderCustomerBankAccountFKs(string sqlFilter = "")
         {
-            var recs = DTO.LoanProvider_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.LoanProvider_X("SELECT * FROM tbLoanProvider WHERE CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -593,7 +593,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<LoanReconciliation>> LoanReconciliationCustomerBankAccountFKs(string sqlFilter = "")
         {
-            var recs = DTO.LoanReconciliation_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.LoanReconciliation_X("SELECT * FROM tbLoanReconciliation WHERE CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -602,7 +602,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<NqrBankNo>> NqrBankNoCustomerBankAccountFKs(string sqlFilter = "")
         {
-            var recs = DTO.NqrBankNo_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.NqrBankNo_X("SELECT * FROM tbNqrBankNo WHERE CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -638,7 +638,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<PayHistory>> PayHistoryCustomerBankAccountFKs(string sqlFilter = "")
 		{
-			var recs = DTO.PayHistory_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.PayHistory_X("SELECT * FROM tbPayHistory WHERE CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -647,7 +647,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<PayHistory>> PayHistoryDeductionBeneficiaryAccountFKs(string sqlFilter = "")
 		{
-			var recs = DTO.PayHistory_X("DeductionBeneficiaryAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.PayHistory_X("SELECT * FROM tbPayHistory WHERE DeductionBeneficiaryAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -656,7 +656,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<PayHistoryPreviousYearsArrears>> PayHistoryPreviousYearsArrearsCustomerBankAccountFKs(string sqlFilter = "")
 		{
-			var recs = DTO.PayHistoryPreviousYearsArrears_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.PayHistoryPreviousYearsArrears_X("SELECT * FROM tbPayHistoryPreviousYearsArrears WHERE CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -665,7 +665,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<PayHistoryPreviousYearsArrears>> PayHistoryPreviousYearsArrearsDeductionBeneficiaryAccountFKs(string sqlFilter = "")
 		{
-			var recs = DTO.PayHistoryPreviousYearsArrears_X("DeductionBeneficiaryAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.PayHistoryPreviousYearsArrears_X("SELECT * FROM tbPayHistoryPreviousYearsArrears WHERE DeductionBeneficiaryAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -674,7 +674,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<PayHistoryStaging>> PayHistoryStagingDeductionBeneficiaryAccountFKs(string sqlFilter = "")
         {
-            var recs = DTO.PayHistoryStaging_X("DeductionBeneficiaryAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.PayHistoryStaging_X("SELECT * FROM tbPayHistoryStaging WHERE DeductionBeneficiaryAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -683,7 +683,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<PayItem>> PayItemCustomerBankAccountFKs(string sqlFilter = "")
         {
-            var recs = DTO.PayItem_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.PayItem_X("SELECT * FROM tbPayItem WHERE CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -692,7 +692,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<PayItemDeductionBeneficiary>> PayItemDeductionBeneficiaryDeductionBeneficiaryAccountFKs(string sqlFilter = "")
 		{
-			var recs = DTO.PayItemDeductionBeneficiary_X("DeductionBeneficiaryAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.PayItemDeductionBeneficiary_X("SELECT * FROM tbPayItemDeductionBeneficiary WHERE DeductionBeneficiaryAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -701,7 +701,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<PayrollPaymentInstruction>> PayrollPaymentInstructionPayeeBankAccountFKs(string sqlFilter = "")
 		{
-			var recs = DTO.PayrollPaymentInstruction_X("PayeeBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.PayrollPaymentInstruction_X("SELECT * FROM tbPayrollPaymentInstruction WHERE PayeeBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -710,7 +710,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<PayrollService>> PayrollServiceDeductionBeneficiaryAccountFKs(string sqlFilter = "")
         {
-            var recs = DTO.PayrollService_X("DeductionBeneficiaryAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.PayrollService_X("SELECT * FROM tbPayrollService WHERE DeductionBeneficiaryAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -719,7 +719,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<PayrollServicePaymentInstruction>> PayrollServicePaymentInstructionPayeeBankAccountFKs(string sqlFilter = "")
         {
-            var recs = DTO.PayrollServicePaymentInstruction_X("PayeeBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.PayrollServicePaymentInstruction_X("SELECT * FROM tbPayrollServicePaymentInstruction WHERE PayeeBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -728,7 +728,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<PayrollServiceRecurringMembers>> PayrollServiceRecurringMembersDeductionBeneficiaryAccountFKs(string sqlFilter = "")
 		{
-			var recs = DTO.PayrollServiceRecurringMembers_X("DeductionBeneficiaryAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.PayrollServiceRecurringMembers_X("SELECT * FROM tbPayrollServiceRecurringMembers WHERE DeductionBeneficiaryAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -737,7 +737,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<Pensioner>> PensionerCustomerBankAccountFKs(string sqlFilter = "")
         {
-            var recs = DTO.Pensioner_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.Pensioner_X("SELECT * FROM tbPensioner WHERE CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -746,7 +746,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<PpcaCashBalance>> PpcaCashBalanceCustomerBankAccountFKs(string sqlFilter = "")
         {
-            var recs = DTO.PpcaCashBalance_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.PpcaCashBalance_X("SELECT * FROM tbPpcaCashBalance WHERE CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -755,7 +755,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<ProbateAssetsBankAccounts>> ProbateAssetsBankAccountsCustomerBankAccountFKs(string sqlFilter = "")
         {
-            var recs = DTO.ProbateAssetsBankAccounts_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.ProbateAssetsBankAccounts_X("SELECT * FROM tbProbateAssetsBankAccounts WHERE CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -764,7 +764,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<ProcessingCharge>> ProcessingChargeDebitAccountFKs(string sqlFilter = "")
 		{
-			var recs = DTO.ProcessingCharge_X("DebitAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.ProcessingCharge_X("SELECT * FROM tbProcessingCharge WHERE DebitAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -773,7 +773,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<ProcessingCharge>> ProcessingChargeProcessingChargeAccountFKs(string sqlFilter = "")
 		{
-			var recs = DTO.ProcessingCharge_X("ProcessingChargeAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.ProcessingCharge_X("SELECT * FROM tbProcessingCharge WHERE ProcessingChargeAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -782,7 +782,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<ProcessingFeeBill>> ProcessingFeeBillCustomerBankAccountFKs(string sqlFilter = "")
         {
-            var recs = DTO.ProcessingFeeBill_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.ProcessingFeeBill_X("SELECT * FROM tbProcessingFeeBill WHERE CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -791,7 +791,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<ProcessingFeeBillingService>> ProcessingFeeBillingServiceCustomerBankAccountFKs(string sqlFilter = "")
         {
-            var recs = DTO.ProcessingFeeBillingService_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.ProcessingFeeBillingService_X("SELECT * FROM tbProcessingFeeBillingService WHERE CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -800,7 +800,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<ProcessingFeeInvoice>> ProcessingFeeInvoiceCustomerBankAccountFKs(string sqlFilter = "")
         {
-            var recs = DTO.ProcessingFeeInvoice_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.ProcessingFeeInvoice_X("SELECT * FROM tbProcessingFeeInvoice WHERE CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -809,7 +809,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<ProcessingFeePayroll>> ProcessingFeePayrollCustomerBankAccountFKs(string sqlFilter = "")
         {
-            var recs = DTO.ProcessingFeePayroll_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.ProcessingFeePayroll_X("SELECT * FROM tbProcessingFeePayroll WHERE CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -818,7 +818,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<ProcessingFeePayrollService>> ProcessingFeePayrollServiceCustomerBankAccountFKs(string sqlFilter = "")
         {
-            var recs = DTO.ProcessingFeePayrollService_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.ProcessingFeePayrollService_X("SELECT * FROM tbProcessingFeePayrollService WHERE CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -827,7 +827,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<RevenueBankAccount>> RevenueBankAccountCustomerBankAccountFKs(string sqlFilter = "")
 		{
-			var recs = DTO.RevenueBankAccount_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.RevenueBankAccount_X("SELECT * FROM tbRevenueBankAccount WHERE CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -854,7 +854,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<TaxRemittanceAccount>> TaxRemittanceAccountCustomerBankAccountFKs(string sqlFilter = "")
         {
-            var recs = DTO.TaxRemittanceAccount_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.TaxRemittanceAccount_X("SELECT * FROM tbTaxRemittanceAccount WHERE CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -863,7 +863,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<VatRemittance>> VatRemittanceRemittedToFirsAccountFKs(string sqlFilter = "")
         {
-            var recs = DTO.VatRemittance_X("RemittedToFirsAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.VatRemittance_X("SELECT * FROM tbVatRemittance WHERE RemittedToFirsAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -872,7 +872,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WhtOnBankInterest>> WhtOnBankInterestCustomerBankAccountFKs(string sqlFilter = "")
         {
-            var recs = DTO.WhtOnBankInterest_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.WhtOnBankInterest_X("SELECT * FROM tbWhtOnBankInterest WHERE CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -881,7 +881,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WhtRemittance>> WhtRemittanceRemittedFromAccountFKs(string sqlFilter = "")
         {
-            var recs = DTO.WhtRemittance_X("RemittedFromAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.WhtRemittance_X("SELECT * FROM tbWhtRemittance WHERE RemittedFromAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -890,7 +890,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsAccessAccountBalance>> WsAccessAccountBalanceCustomerBankAccountFKs(string sqlFilter = "")
         {
-            var recs = DTO.WsAccessAccountBalance_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.WsAccessAccountBalance_X("SELECT * FROM tbWsAccessAccountBalance WHERE CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -899,7 +899,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsAccessAccountStmt>> WsAccessAccountStmtCustomerBankAccountFKs(string sqlFilter = "")
 		{
-			var recs = DTO.WsAccessAccountStmt_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.WsAccessAccountStmt_X("SELECT * FROM tbWsAccessAccountStmt WHERE CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -908,7 +908,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsAccessAccountStmtTrans>> WsAccessAccountStmtTransTransPartyBankAccountFKs(string sqlFilter = "")
 		{
-			var recs = DTO.WsAccessAccountStmtTrans_X("TransPartyBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.WsAccessAccountStmtTrans_X("SELECT * FROM tbWsAccessAccountStmtTrans WHERE TransPartyBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -917,7 +917,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsBankAccountBalance>> WsBankAccountBalanceSenderFKs(string sqlFilter = "")
         {
-            var recs = DTO.WsBankAccountBalance_X("SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.WsBankAccountBalance_X("SELECT * FROM tbWsBankAccountBalance WHERE SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -926,7 +926,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsBankAccountStmt>> WsBankAccountStmtSenderFKs(string sqlFilter = "")
         {
-            var recs = DTO.WsBankAccountStmt_X("SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.WsBankAccountStmt_X("SELECT * FROM tbWsBankAccountStmt WHERE SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -935,7 +935,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsBankAccountStmtTrans>> WsBankAccountStmtTransTransPartyBankAccountFKs(string sqlFilter = "")
 		{
-			var recs = DTO.WsBankAccountStmtTrans_X("TransPartyBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.WsBankAccountStmtTrans_X("SELECT * FROM tbWsBankAccountStmtTrans WHERE TransPartyBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -944,7 +944,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsEcoGetBalance>> WsEcoGetBalanceCustomerBankAccountFKs(string sqlFilter = "")
         {
-            var recs = DTO.WsEcoGetBalance_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.WsEcoGetBalance_X("SELECT * FROM tbWsEcoGetBalance WHERE CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -953,7 +953,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsEcoGetStatement>> WsEcoGetStatementCustomerBankAccountFKs(string sqlFilter = "")
 		{
-			var recs = DTO.WsEcoGetStatement_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.WsEcoGetStatement_X("SELECT * FROM tbWsEcoGetStatement WHERE CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -962,7 +962,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsEcoGetStatementTrans>> WsEcoGetStatementTransTransPartyBankAccountFKs(string sqlFilter = "")
 		{
-			var recs = DTO.WsEcoGetStatementTrans_X("TransPartyBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.WsEcoGetStatementTrans_X("SELECT * FROM tbWsEcoGetStatementTrans WHERE TransPartyBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -971,7 +971,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsBraberexPmtRequest>> WsBraberexPmtRequestSenderFKs(string sqlFilter = "")
         {
-            var recs = DTO.WsBraberexPmtRequest_X("SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.WsBraberexPmtRequest_X("SELECT * FROM tbWsBraberexPmtRequest WHERE SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -980,7 +980,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsBraberexPmtRequest>> WsBraberexPmtRequestProcessingBankAccountFKs(string sqlFilter = "")
 		{
-			var recs = DTO.WsBraberexPmtRequest_X("ProcessingBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.WsBraberexPmtRequest_X("SELECT * FROM tbWsBraberexPmtRequest WHERE ProcessingBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -989,7 +989,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsBraberexPmtRequest>> WsBraberexPmtRequestAggregatorBankAccountFKs(string sqlFilter = "")
 		{
-			var recs = DTO.WsBraberexPmtRequest_X("AggregatorBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.WsBraberexPmtRequest_X("SELECT * FROM tbWsBraberexPmtRequest WHERE AggregatorBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -998,7 +998,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsBraberexPmtRequestTrans>> WsBraberexPmtRequestTransBeneficiaryFKs(string sqlFilter = "")
 		{
-			var recs = DTO.WsBraberexPmtRequestTrans_X("BeneficiaryFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.WsBraberexPmtRequestTrans_X("SELECT * FROM tbWsBraberexPmtRequestTrans WHERE BeneficiaryFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -1007,7 +1007,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsCalrariaBulkTransfer>> WsCalrariaBulkTransferSenderFKs(string sqlFilter = "")
         {
-            var recs = DTO.WsCalrariaBulkTransfer_X("SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.WsCalrariaBulkTransfer_X("SELECT * FROM tbWsCalrariaBulkTransfer WHERE SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -1016,7 +1016,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsCalrariaBulkTransferTrans>> WsCalrariaBulkTransferTransVendorFKs(string sqlFilter = "")
 		{
-			var recs = DTO.WsCalrariaBulkTransferTrans_X("VendorFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.WsCalrariaBulkTransferTrans_X("SELECT * FROM tbWsCalrariaBulkTransferTrans WHERE VendorFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -1025,7 +1025,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsCalrariaGetBalance>> WsCalrariaGetBalanceCustomerBankAccountFKs(string sqlFilter = "")
         {
-            var recs = DTO.WsCalrariaGetBalance_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.WsCalrariaGetBalance_X("SELECT * FROM tbWsCalrariaGetBalance WHERE CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -1034,7 +1034,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsCalrariaGetStatement>> WsCalrariaGetStatementCustomerBankAccountFKs(string sqlFilter = "")
 		{
-			var recs = DTO.WsCalrariaGetStatement_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.WsCalrariaGetStatement_X("SELECT * FROM tbWsCalrariaGetStatement WHERE CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -1043,7 +1043,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsCalrariaGetStatementTrans>> WsCalrariaGetStatementTransTransPartyBankAccountFKs(string sqlFilter = "")
 		{
-			var recs = DTO.WsCalrariaGetStatementTrans_X("TransPartyBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.WsCalrariaGetStatementTrans_X("SELECT * FROM tbWsCalrariaGetStatementTrans WHERE TransPartyBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -1052,7 +1052,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsFidelityGetBalance>> WsFidelityGetBalanceCustomerBankAccountFKs(string sqlFilter = "")
         {
-            var recs = DTO.WsFidelityGetBalance_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.WsFidelityGetBalance_X("SELECT * FROM tbWsFidelityGetBalance WHERE CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -1061,7 +1061,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsFidelityGetStatement>> WsFidelityGetStatementCustomerBankAccountFKs(string sqlFilter = "")
 		{
-			var recs = DTO.WsFidelityGetStatement_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.WsFidelityGetStatement_X("SELECT * FROM tbWsFidelityGetStatement WHERE CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -1070,7 +1070,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsFidelityGetStatementTrans>> WsFidelityGetStatementTransTransPartyBankAccountFKs(string sqlFilter = "")
 		{
-			var recs = DTO.WsFidelityGetStatementTrans_X("TransPartyBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.WsFidelityGetStatementTrans_X("SELECT * FROM tbWsFidelityGetStatementTrans WHERE TransPartyBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -1079,7 +1079,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsGlobalPayMerchant>> WsGlobalPayMerchantSenderFKs(string sqlFilter = "")
         {
-            var recs = DTO.WsGlobalPayMerchant_X("SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.WsGlobalPayMerchant_X("SELECT * FROM tbWsGlobalPayMerchant WHERE SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -1088,7 +1088,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsGlobalPayTrans>> WsGlobalPayTransPayingCustomerFKs(string sqlFilter = "")
 		{
-			var recs = DTO.WsGlobalPayTrans_X("PayingCustomerFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.WsGlobalPayTrans_X("SELECT * FROM tbWsGlobalPayTrans WHERE PayingCustomerFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -1097,7 +1097,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsElvedorAccountBalance>> WsElvedorAccountBalanceSenderFKs(string sqlFilter = "")
         {
-            var recs = DTO.WsElvedorAccountBalance_X("SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.WsElvedorAccountBalance_X("SELECT * FROM tbWsElvedorAccountBalance WHERE SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -1106,7 +1106,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsElvedorAccountStmt>> WsElvedorAccountStmtSenderFKs(string sqlFilter = "")
         {
-            var recs = DTO.WsElvedorAccountStmt_X("SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.WsElvedorAccountStmt_X("SELECT * FROM tbWsElvedorAccountStmt WHERE SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -1115,7 +1115,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsElvedorAccountStmtTrans>> WsElvedorAccountStmtTransTransPartyBankAccountFKs(string sqlFilter = "")
 		{
-			var recs = DTO.WsElvedorAccountStmtTrans_X("TransPartyBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.WsElvedorAccountStmtTrans_X("SELECT * FROM tbWsElvedorAccountStmtTrans WHERE TransPartyBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -1124,7 +1124,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsElvedorApiUploadFile>> WsElvedorApiUploadFileSenderFKs(string sqlFilter = "")
         {
-            var recs = DTO.WsElvedorApiUploadFile_X("SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.WsElvedorApiUploadFile_X("SELECT * FROM tbWsElvedorApiUploadFile WHERE SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -1142,7 +1142,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsElvedorPayMerchant>> WsElvedorPayMerchantSenderFKs(string sqlFilter = "")
         {
-            var recs = DTO.WsElvedorPayMerchant_X("SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.WsElvedorPayMerchant_X("SELECT * FROM tbWsElvedorPayMerchant WHERE SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -1151,7 +1151,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsElvedorPayTrans>> WsElvedorPayTransPayingCustomerFKs(string sqlFilter = "")
 		{
-			var recs = DTO.WsElvedorPayTrans_X("PayingCustomerFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.WsElvedorPayTrans_X("SELECT * FROM tbWsElvedorPayTrans WHERE PayingCustomerFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -1160,7 +1160,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsElvedorUploadFileJson>> WsElvedorUploadFileJsonSenderFKs(string sqlFilter = "")
         {
-            var recs = DTO.WsElvedorUploadFileJson_X("SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.WsElvedorUploadFileJson_X("SELECT * FROM tbWsElvedorUploadFileJson WHERE SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -1169,7 +1169,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsElvedorUploadFileJsonTrans>> WsElvedorUploadFileJsonTransVendorFKs(string sqlFilter = "")
 		{
-			var recs = DTO.WsElvedorUploadFileJsonTrans_X("VendorFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.WsElvedorUploadFileJsonTrans_X("SELECT * FROM tbWsElvedorUploadFileJsonTrans WHERE VendorFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -1178,7 +1178,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsElvedorUploadFileToken>> WsElvedorUploadFileTokenSenderFKs(string sqlFilter = "")
         {
-            var recs = DTO.WsElvedorUploadFileToken_X("SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.WsElvedorUploadFileToken_X("SELECT * FROM tbWsElvedorUploadFileToken WHERE SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -1187,7 +1187,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsElvedorUploadFileTokenTrans>> WsElvedorUploadFileTokenTransVendorFKs(string sqlFilter = "")
 		{
-			var recs = DTO.WsElvedorUploadFileTokenTrans_X("VendorFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.WsElvedorUploadFileTokenTrans_X("SELECT * FROM tbWsElvedorUploadFileTokenTrans WHERE VendorFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -1196,7 +1196,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsElvedorUploadFileXml>> WsElvedorUploadFileXmlSenderFKs(string sqlFilter = "")
         {
-            var recs = DTO.WsElvedorUploadFileXml_X("SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.WsElvedorUploadFileXml_X("SELECT * FROM tbWsElvedorUploadFileXml WHERE SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -1205,7 +1205,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsElvedorUploadFileXmlTrans>> WsElvedorUploadFileXmlTransVendorFKs(string sqlFilter = "")
 		{
-			var recs = DTO.WsElvedorUploadFileXmlTrans_X("VendorFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.WsElvedorUploadFileXmlTrans_X("SELECT * FROM tbWsElvedorUploadFileXmlTrans WHERE VendorFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -1214,7 +1214,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsElvedorValidateToken>> WsElvedorValidateTokenSenderFKs(string sqlFilter = "")
         {
-            var recs = DTO.WsElvedorValidateToken_X("SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.WsElvedorValidateToken_X("SELECT * FROM tbWsElvedorValidateToken WHERE SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -1223,7 +1223,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsHeritageAccountBalance>> WsHeritageAccountBalanceCustomerBankAccountFKs(string sqlFilter = "")
         {
-            var recs = DTO.WsHeritageAccountBalance_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.WsHeritageAccountBalance_X("SELECT * FROM tbWsHeritageAccountBalance WHERE CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -1232,7 +1232,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsHeritageAccountStmt>> WsHeritageAccountStmtCustomerBankAccountFKs(string sqlFilter = "")
 		{
-			var recs = DTO.WsHeritageAccountStmt_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.WsHeritageAccountStmt_X("SELECT * FROM tbWsHeritageAccountStmt WHERE CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -1241,7 +1241,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsHeritageAccountStmtTrans>> WsHeritageAccountStmtTransTransPartyBankAccountFKs(string sqlFilter = "")
 		{
-			var recs = DTO.WsHeritageAccountStmtTrans_X("TransPartyBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.WsHeritageAccountStmtTrans_X("SELECT * FROM tbWsHeritageAccountStmtTrans WHERE TransPartyBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -1250,7 +1250,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsSynenexAccountBalanceTrans>> WsSynenexAccountBalanceTransCustomerBankAccountFKs(string sqlFilter = "")
         {
-            var recs = DTO.WsSynenexAccountBalanceTrans_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.WsSynenexAccountBalanceTrans_X("SELECT * FROM tbWsSynenexAccountBalanceTrans WHERE CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -1259,7 +1259,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsSynenexBalance>> WsSynenexBalanceCustomerBankAccountFKs(string sqlFilter = "")
 		{
-			var recs = DTO.WsSynenexBalance_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.WsSynenexBalance_X("SELECT * FROM tbWsSynenexBalance WHERE CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -1268,7 +1268,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsSynenexCppMerchant>> WsSynenexCppMerchantSenderFKs(string sqlFilter = "")
         {
-            var recs = DTO.WsSynenexCppMerchant_X("SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.WsSynenexCppMerchant_X("SELECT * FROM tbWsSynenexCppMerchant WHERE SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -1277,7 +1277,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsSynenexCppTrans>> WsSynenexCppTransPayingCustomerFKs(string sqlFilter = "")
 		{
-			var recs = DTO.WsSynenexCppTrans_X("PayingCustomerFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.WsSynenexCppTrans_X("SELECT * FROM tbWsSynenexCppTrans WHERE PayingCustomerFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -1313,7 +1313,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsSynenexUploadDocumentIn>> WsSynenexUploadDocumentInVendorFKs(string sqlFilter = "")
 		{
-			var recs = DTO.WsSynenexUploadDocumentIn_X("VendorFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.WsSynenexUploadDocumentIn_X("SELECT * FROM tbWsSynenexUploadDocumentIn WHERE VendorFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -1331,7 +1331,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsSynenexUploadNewVendorsIn>> WsSynenexUploadNewVendorsInVendorFKs(string sqlFilter = "")
 		{
-			var recs = DTO.WsSynenexUploadNewVendorsIn_X("VendorFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.WsSynenexUploadNewVendorsIn_X("SELECT * FROM tbWsSynenexUploadNewVendorsIn WHERE VendorFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -1367,7 +1367,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsSynenexUploadPmtSchIn>> WsSynenexUploadPmtSchInBeneficiaryFKs(string sqlFilter = "")
 		{
-			var recs = DTO.WsSynenexUploadPmtSchIn_X("BeneficiaryFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.WsSynenexUploadPmtSchIn_X("SELECT * FROM tbWsSynenexUploadPmtSchIn WHERE BeneficiaryFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -1385,7 +1385,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsNqrRequest>> WsNqrRequestPayerFKs(string sqlFilter = "")
         {
-            var recs = DTO.WsNqrRequest_X("PayerFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.WsNqrRequest_X("SELECT * FROM tbWsNqrRequest WHERE PayerFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -1394,7 +1394,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsNqrRequest>> WsNqrRequestPayeeFKs(string sqlFilter = "")
         {
-            var recs = DTO.WsNqrRequest_X("PayeeFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.WsNqrRequest_X("SELECT * FROM tbWsNqrRequest WHERE PayeeFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -1403,7 +1403,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsPmtGateWayRequest>> WsPmtGateWayRequestBillerAccountFKs(string sqlFilter = "")
 		{
-			var recs = DTO.WsPmtGateWayRequest_X("BillerAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.WsPmtGateWayRequest_X("SELECT * FROM tbWsPmtGateWayRequest WHERE BillerAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -1457,7 +1457,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsRmtBulkSendPaymentReqIn>> WsRmtBulkSendPaymentReqInCustomerBankAccountFKs(string sqlFilter = "")
 		{
-			var recs = DTO.WsRmtBulkSendPaymentReqIn_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.WsRmtBulkSendPaymentReqIn_X("SELECT * FROM tbWsRmtBulkSendPaymentReqIn WHERE CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -1466,7 +1466,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsRmtBulkSendPaymentReqInDetails>> WsRmtBulkSendPaymentReqInDetailsBeneficiaryFKs(string sqlFilter = "")
 		{
-			var recs = DTO.WsRmtBulkSendPaymentReqInDetails_X("BeneficiaryFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.WsRmtBulkSendPaymentReqInDetails_X("SELECT * FROM tbWsRmtBulkSendPaymentReqInDetails WHERE BeneficiaryFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -1493,7 +1493,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsRmtDeactivateMerchantIn>> WsRmtDeactivateMerchantInMerchantFKs(string sqlFilter = "")
 		{
-			var recs = DTO.WsRmtDeactivateMerchantIn_X("MerchantFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.WsRmtDeactivateMerchantIn_X("SELECT * FROM tbWsRmtDeactivateMerchantIn WHERE MerchantFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -1511,7 +1511,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsRmtFirsPmtIn>> WsRmtFirsPmtInCustomerBankAccountFKs(string sqlFilter = "")
 		{
-			var recs = DTO.WsRmtFirsPmtIn_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.WsRmtFirsPmtIn_X("SELECT * FROM tbWsRmtFirsPmtIn WHERE CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -1529,7 +1529,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsRmtGetMerchantsIn>> WsRmtGetMerchantsInMerchantFKs(string sqlFilter = "")
 		{
-			var recs = DTO.WsRmtGetMerchantsIn_X("MerchantFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.WsRmtGetMerchantsIn_X("SELECT * FROM tbWsRmtGetMerchantsIn WHERE MerchantFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -1556,7 +1556,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsRmtSinglePaymentReqIn>> WsRmtSinglePaymentReqInCustomerBankAccountFKs(string sqlFilter = "")
 		{
-			var recs = DTO.WsRmtSinglePaymentReqIn_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.WsRmtSinglePaymentReqIn_X("SELECT * FROM tbWsRmtSinglePaymentReqIn WHERE CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -1592,7 +1592,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsBrarerexAccountStmt>> WsBrarerexAccountStmtSenderFKs(string sqlFilter = "")
         {
-            var recs = DTO.WsBrarerexAccountStmt_X("SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.WsBrarerexAccountStmt_X("SELECT * FROM tbWsBrarerexAccountStmt WHERE SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -1601,7 +1601,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsBrarerexAccountStmtTrans>> WsBrarerexAccountStmtTransTransPartyBankAccountFKs(string sqlFilter = "")
 		{
-			var recs = DTO.WsBrarerexAccountStmtTrans_X("TransPartyBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.WsBrarerexAccountStmtTrans_X("SELECT * FROM tbWsBrarerexAccountStmtTrans WHERE TransPartyBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -1610,7 +1610,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsBrarerexApiPaymentRequest>> WsBrarerexApiPaymentRequestSenderFKs(string sqlFilter = "")
         {
-            var recs = DTO.WsBrarerexApiPaymentRequest_X("SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.WsBrarerexApiPaymentRequest_X("SELECT * FROM tbWsBrarerexApiPaymentRequest WHERE SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -1619,7 +1619,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsBrarerexApiPaymentRequestTrans>> WsBrarerexApiPaymentRequestTransBeneficiaryFKs(string sqlFilter = "")
 		{
-			var recs = DTO.WsBrarerexApiPaymentRequestTrans_X("BeneficiaryFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.WsBrarerexApiPaymentRequestTrans_X("SELECT * FROM tbWsBrarerexApiPaymentRequestTrans WHERE BeneficiaryFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -1628,7 +1628,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsStanbicAccountBalance>> WsStanbicAccountBalanceCustomerBankAccountFKs(string sqlFilter = "")
         {
-            var recs = DTO.WsStanbicAccountBalance_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.WsStanbicAccountBalance_X("SELECT * FROM tbWsStanbicAccountBalance WHERE CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -1637,7 +1637,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsStanbicAccountStmt>> WsStanbicAccountStmtCustomerBankAccountFKs(string sqlFilter = "")
 		{
-			var recs = DTO.WsStanbicAccountStmt_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.WsStanbicAccountStmt_X("SELECT * FROM tbWsStanbicAccountStmt WHERE CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -1646,7 +1646,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsStanbicAccountStmtDetail>> WsStanbicAccountStmtDetailTransPartyBankAccountFKs(string sqlFilter = "")
 		{
-			var recs = DTO.WsStanbicAccountStmtDetail_X("TransPartyBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.WsStanbicAccountStmtDetail_X("SELECT * FROM tbWsStanbicAccountStmtDetail WHERE TransPartyBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -1655,7 +1655,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsSterlingAccountBalance>> WsSterlingAccountBalanceCustomerBankAccountFKs(string sqlFilter = "")
         {
-            var recs = DTO.WsSterlingAccountBalance_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.WsSterlingAccountBalance_X("SELECT * FROM tbWsSterlingAccountBalance WHERE CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -1664,7 +1664,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsSterlingAccountStmt>> WsSterlingAccountStmtCustomerBankAccountFKs(string sqlFilter = "")
 		{
-			var recs = DTO.WsSterlingAccountStmt_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.WsSterlingAccountStmt_X("SELECT * FROM tbWsSterlingAccountStmt WHERE CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -1673,7 +1673,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsSterlingAccountStmtTrans>> WsSterlingAccountStmtTransTransPartyBankAccountFKs(string sqlFilter = "")
 		{
-			var recs = DTO.WsSterlingAccountStmtTrans_X("TransPartyBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.WsSterlingAccountStmtTrans_X("SELECT * FROM tbWsSterlingAccountStmtTrans WHERE TransPartyBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -1682,7 +1682,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsSterlingCustomerDetail>> WsSterlingCustomerDetailCustomerBankAccountFKs(string sqlFilter = "")
         {
-            var recs = DTO.WsSterlingCustomerDetail_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.WsSterlingCustomerDetail_X("SELECT * FROM tbWsSterlingCustomerDetail WHERE CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -1691,7 +1691,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsSterlingRequery>> WsSterlingRequeryCustomerBankAccountFKs(string sqlFilter = "")
         {
-            var recs = DTO.WsSterlingRequery_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.WsSterlingRequery_X("SELECT * FROM tbWsSterlingRequery WHERE CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -1700,7 +1700,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsUbaAccountStmt>> WsUbaAccountStmtCustomerBankAccountFKs(string sqlFilter = "")
         {
-            var recs = DTO.WsUbaAccountStmt_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.WsUbaAccountStmt_X("SELECT * FROM tbWsUbaAccountStmt WHERE CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -1709,7 +1709,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsUbaAccountStmtTrans>> WsUbaAccountStmtTransTransPartyBankAccountFKs(string sqlFilter = "")
 		{
-			var recs = DTO.WsUbaAccountStmtTrans_X("TransPartyBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.WsUbaAccountStmtTrans_X("SELECT * FROM tbWsUbaAccountStmtTrans WHERE TransPartyBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -1718,7 +1718,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsUbnAccountBalance>> WsUbnAccountBalanceCustomerBankAccountFKs(string sqlFilter = "")
         {
-            var recs = DTO.WsUbnAccountBalance_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.WsUbnAccountBalance_X("SELECT * FROM tbWsUbnAccountBalance WHERE CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -1727,7 +1727,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsUbnAccountStmt>> WsUbnAccountStmtCustomerBankAccountFKs(string sqlFilter = "")
 		{
-			var recs = DTO.WsUbnAccountStmt_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.WsUbnAccountStmt_X("SELECT * FROM tbWsUbnAccountStmt WHERE CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -1736,7 +1736,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsUbnAccountStmtTrans>> WsUbnAccountStmtTransTransPartyBankAccountFKs(string sqlFilter = "")
 		{
-			var recs = DTO.WsUbnAccountStmtTrans_X("TransPartyBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.WsUbnAccountStmtTrans_X("SELECT * FROM tbWsUbnAccountStmtTrans WHERE TransPartyBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -1745,7 +1745,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsUnityAccountBalance>> WsUnityAccountBalanceCustomerBankAccountFKs(string sqlFilter = "")
         {
-            var recs = DTO.WsUnityAccountBalance_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.WsUnityAccountBalance_X("SELECT * FROM tbWsUnityAccountBalance WHERE CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -1754,7 +1754,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsUnityAccountStmt>> WsUnityAccountStmtCustomerBankAccountFKs(string sqlFilter = "")
 		{
-			var recs = DTO.WsUnityAccountStmt_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.WsUnityAccountStmt_X("SELECT * FROM tbWsUnityAccountStmt WHERE CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -1763,7 +1763,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsUnityAccountStmtTrans>> WsUnityAccountStmtTransTransPartyBankAccountFKs(string sqlFilter = "")
 		{
-			var recs = DTO.WsUnityAccountStmtTrans_X("TransPartyBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.WsUnityAccountStmtTrans_X("SELECT * FROM tbWsUnityAccountStmtTrans WHERE TransPartyBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -1772,7 +1772,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsJalraviaAccountBalance>> WsJalraviaAccountBalanceCustomerBankAccountFKs(string sqlFilter = "")
         {
-            var recs = DTO.WsJalraviaAccountBalance_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.WsJalraviaAccountBalance_X("SELECT * FROM tbWsJalraviaAccountBalance WHERE CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -1781,7 +1781,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsJalraviaAccountStmt>> WsJalraviaAccountStmtCustomerBankAccountFKs(string sqlFilter = "")
 		{
-			var recs = DTO.WsJalraviaAccountStmt_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.WsJalraviaAccountStmt_X("SELECT * FROM tbWsJalraviaAccountStmt WHERE CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -1790,7 +1790,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsJalraviaAccountStmtTrans>> WsJalraviaAccountStmtTransTransPartyBankAccountFKs(string sqlFilter = "")
 		{
-			var recs = DTO.WsJalraviaAccountStmtTrans_X("TransPartyBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.WsJalraviaAccountStmtTrans_X("SELECT * FROM tbWsJalraviaAccountStmtTrans WHERE TransPartyBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -1799,7 +1799,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsWrittenPayment>> WsWrittenPaymentSenderFKs(string sqlFilter = "")
         {
-            var recs = DTO.WsWrittenPayment_X("SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.WsWrittenPayment_X("SELECT * FROM tbWsWrittenPayment WHERE SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -1808,7 +1808,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsWrittenPayment>> WsWrittenPaymentProcessingBankAccountFKs(string sqlFilter = "")
 		{
-			var recs = DTO.WsWrittenPayment_X("ProcessingBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.WsWrittenPayment_X("SELECT * FROM tbWsWrittenPayment WHERE ProcessingBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -1817,7 +1817,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsWrittenPayment>> WsWrittenPaymentAggregatorBankAccountFKs(string sqlFilter = "")
 		{
-			var recs = DTO.WsWrittenPayment_X("AggregatorBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.WsWrittenPayment_X("SELECT * FROM tbWsWrittenPayment WHERE AggregatorBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -1826,7 +1826,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsWrittenPaymentTrans>> WsWrittenPaymentTransBeneficiaryFKs(string sqlFilter = "")
 		{
-			var recs = DTO.WsWrittenPaymentTrans_X("BeneficiaryFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.WsWrittenPaymentTrans_X("SELECT * FROM tbWsWrittenPaymentTrans WHERE BeneficiaryFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -1835,7 +1835,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsZbCibUploadService>> WsZbCibUploadServiceSenderFKs(string sqlFilter = "")
         {
-            var recs = DTO.WsZbCibUploadService_X("SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.WsZbCibUploadService_X("SELECT * FROM tbWsZbCibUploadService WHERE SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -1844,7 +1844,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsZbCibUploadServiceTrans>> WsZbCibUploadServiceTransBeneficiaryFKs(string sqlFilter = "")
 		{
-			var recs = DTO.WsZbCibUploadServiceTrans_X("BeneficiaryFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.WsZbCibUploadServiceTrans_X("SELECT * FROM tbWsZbCibUploadServiceTrans WHERE BeneficiaryFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -1853,7 +1853,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsZbGetAccountBal>> WsZbGetAccountBalSenderFKs(string sqlFilter = "")
         {
-            var recs = DTO.WsZbGetAccountBal_X("SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.WsZbGetAccountBal_X("SELECT * FROM tbWsZbGetAccountBal WHERE SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -1862,7 +1862,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsZbGetStatement>> WsZbGetStatementCustomerBankAccountFKs(string sqlFilter = "")
 		{
-			var recs = DTO.WsZbGetStatement_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.WsZbGetStatement_X("SELECT * FROM tbWsZbGetStatement WHERE CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -1871,7 +1871,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsZbGetStatementTrans>> WsZbGetStatementTransTransPartyBankAccountFKs(string sqlFilter = "")
 		{
-			var recs = DTO.WsZbGetStatementTrans_X("TransPartyBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.WsZbGetStatementTrans_X("SELECT * FROM tbWsZbGetStatementTrans WHERE TransPartyBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -1880,7 +1880,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsZbSendRequestTrans>> WsZbSendRequestTransBeneficiaryFKs(string sqlFilter = "")
 		{
-			var recs = DTO.WsZbSendRequestTrans_X("BeneficiaryFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.WsZbSendRequestTrans_X("SELECT * FROM tbWsZbSendRequestTrans WHERE BeneficiaryFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -1889,7 +1889,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsZbSendRequestUser>> WsZbSendRequestUserSenderFKs(string sqlFilter = "")
         {
-            var recs = DTO.WsZbSendRequestUser_X("SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.WsZbSendRequestUser_X("SELECT * FROM tbWsZbSendRequestUser WHERE SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -1899,7 +1899,7 @@ namespace ErpWeb.Services.Models
 		{
 			get {
 				
-			return (CustomerFK >= 1) ? _Customer_CustomerFK ?? (_Customer_CustomerFK = DTO.Customer_X("EntryID=" + CustomerFK.ToString())[0]) : null;
+			return (CustomerFK >= 1) ? _Customer_CustomerFK ?? (_Customer_CustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + CustomerFK.ToString())[0]) : null;
 				}
 		}
 		
@@ -1909,7 +1909,7 @@ namespace ErpWeb.Services.Models
 		public virtual BankName BankNameBankNameFK
 		{
 			get {
-				return (BankNameFK >= 1) ? _BankName_BankNameFK ?? (_BankName_BankNameFK = DTO.BankName_X("EntryID=" + BankNameFK.ToString())[0]) : null;
+				return (BankNameFK >= 1) ? _BankName_BankNameFK ?? (_BankName_BankNameFK = DTO.BankName_X("SELECT * FROM tbBankName WHERE EntryID=" + BankNameFK.ToString())[0]) : null;
 				}
 		}
 		
@@ -1919,7 +1919,7 @@ namespace ErpWeb.Services.Models
 		{
 			get {
 				
-			return CurrencyFK != null ? _Currency_CurrencyFK ?? (_Currency_CurrencyFK = DTO.Currency_X("EntryID=" + CurrencyFK.ToString())[0]) : null;
+			return CurrencyFK != null ? _Currency_CurrencyFK ?? (_Currency_CurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID=" + CurrencyFK.ToString())[0]) : null;
 				}
 		}
 
@@ -1930,7 +1930,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 
-				return (BankFK >= 1) ? _Bank_BankFK ?? (_Bank_BankFK = DTO.Bank_X("EntryID=" + BankFK.ToString())[0]) : null;
+				return (BankFK >= 1) ? _Bank_BankFK ?? (_Bank_BankFK = DTO.Bank_X("SELECT * FROM tbBank WHERE EntryID=" + BankFK.ToString())[0]) : null;
 			}
 		}
 
@@ -1941,7 +1941,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 
-				return PostingChartFK != null ? _PostingChart_PostingChartFK ?? (_PostingChart_PostingChartFK = DTO.PostingChart_X("EntryID=" + PostingChartFK.ToString())[0]) : null;
+				return PostingChartFK != null ? _PostingChart_PostingChartFK ?? (_PostingChart_PostingChartFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID=" + PostingChartFK.ToString())[0]) : null;
 			}
 		}
 
@@ -1952,7 +1952,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 
-				return SettlementAccountFK != null ? _CustomerBankAccount_SettlementAccountFK ?? (_CustomerBankAccount_SettlementAccountFK = DTO.CustomerBankAccount_X("EntryID=" + SettlementAccountFK.ToString())[0]) : null;
+				return SettlementAccountFK != null ? _CustomerBankAccount_SettlementAccountFK ?? (_CustomerBankAccount_SettlementAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + SettlementAccountFK.ToString())[0]) : null;
 			}
 		}
 		#endregion

@@ -113,7 +113,7 @@ WHERE	m.IsDeleted = 0
                 {
                     if (_CustomerBankAccountCustomerBankAccountFK == null)
                     {
-                        _CustomerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount_X(" WHERE EntryID=" + CustomerBankAccountFK)[0];
+                        _CustomerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + CustomerBankAccountFK)[0];
                     }
                     return _CustomerBankAccountCustomerBankAccountFK;
                 }

@@ -185,7 +185,7 @@ namespace ErpWeb.Services.Models
 
         [ForeignKey("CustomerFK")]
         [InverseProperty("CustomerEmailCustomerFKs")]
-        public virtual Customer CustomerCustomerFK => CustomerFK < 1 ? null : _customerCustomerFK ?? (_customerCustomerFK = DTO.Customer_X("EntryID=" + CustomerFK.ToString())[0]) ;  
+        public virtual Customer CustomerCustomerFK => CustomerFK < 1 ? null : _customerCustomerFK ?? (_customerCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + CustomerFK.ToString())[0]) ;  
         #endregion CustomerCustomerFK
 
         #region NoncorporateCodeVerifiedBy
@@ -194,7 +194,7 @@ namespace ErpWeb.Services.Models
 
         [ForeignKey("CodeVerifiedBy")]
         [InverseProperty("CustomerEmailCodeVerifiedBys")]
-        public virtual Noncorporate NoncorporateCodeVerifiedBy => CodeVerifiedBy == null ? null : _noncorporateCodeVerifiedBy ?? (_noncorporateCodeVerifiedBy = DTO.Noncorporate_X("EntryID=" + CodeVerifiedBy.ToString())[0]) ;  
+        public virtual Noncorporate NoncorporateCodeVerifiedBy => CodeVerifiedBy == null ? null : _noncorporateCodeVerifiedBy ?? (_noncorporateCodeVerifiedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + CodeVerifiedBy.ToString())[0]) ;  
         #endregion NoncorporateCodeVerifiedBy
 
         #endregion

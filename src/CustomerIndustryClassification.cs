@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
         { 
             get 
             { 
-                return CustomerFK >= 1 ? _CustomerCustomerFK ?? (_CustomerCustomerFK = DTO.Customer_X("EntryID=" + CustomerFK.ToString())[0]) : null; 
+                return CustomerFK >= 1 ? _CustomerCustomerFK ?? (_CustomerCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + CustomerFK.ToString())[0]) : null; 
             }
         }
         private Customer _CustomerCustomerFK;
@@ -143,7 +143,7 @@ namespace ErpWeb.Services.Models
         { 
             get 
             { 
-                return IndustryClassificationFK >= 1 ? _IndustryClassificationIndustryClassificationFK ?? (_IndustryClassificationIndustryClassificationFK = DTO.IndustryClassification_X("EntryID=" + IndustryClassificationFK.ToString())[0]) : null; 
+                return IndustryClassificationFK >= 1 ? _IndustryClassificationIndustryClassificationFK ?? (_IndustryClassificationIndustryClassificationFK = DTO.IndustryClassification_X("SELECT * FROM tbIndustryClassification WHERE EntryID=" + IndustryClassificationFK.ToString())[0]) : null; 
             }
         }
         private IndustryClassification _IndustryClassificationIndustryClassificationFK;

@@ -66,35 +66,35 @@ namespace ErpWeb.Services.Models
 		/// <returns> A BenefitInKind enumerable list of object items. </returns>
 		#if REPEAT // built in CustomerTaxAuthority.2.cs
 		public virtual async Task<ICollection<BenefitInKind>> BenefitInKindCustomerTaxAuthorityFKs(string sqlFilter = "") {
-			return await DTO.BenefitInKind_X($@"[CustomerTaxAuthorityFK] = {EntryID}{(sqlFilter.StartsWith("AND") ? sqlFilter : "")}");
+			return await DTO.BenefitInKind_X($@"SELECT * FROM tbBenefitInKind WHERE [CustomerTaxAuthorityFK] = {EntryID}{(sqlFilter.StartsWith("AND") ? sqlFilter : "")}");
 		}
 		#endif
 		/// <summary> Gets a CustomerTaxAgent enumerable object of the values row from CustomerTaxAgent indexed by the CustomerTaxAuthorityFK reference column </summary>
 		/// <returns> A CustomerTaxAgent enumerable list of object items. </returns>
 		#if REPEAT // built in CustomerTaxAuthority.2.cs
 		public virtual async Task<ICollection<CustomerTaxAgent>> CustomerTaxAgentCustomerTaxAuthorityFKs(string sqlFilter = "") {
-			return await DTO.CustomerTaxAgent_X($@"[CustomerTaxAuthorityFK] = {EntryID}{(sqlFilter.StartsWith("AND") ? sqlFilter : "")}");
+			return await DTO.CustomerTaxAgent_X($@"SELECT * FROM tbCustomerTaxAgent WHERE [CustomerTaxAuthorityFK] = {EntryID}{(sqlFilter.StartsWith("AND") ? sqlFilter : "")}");
 		}
 		#endif
 		/// <summary> Gets a CustomerTaxAuthorityAttachment enumerable object of the values row from CustomerTaxAuthorityAttachment indexed by the CustomerTaxAuthorityFK reference column </summary>
 		/// <returns> A CustomerTaxAuthorityAttachment enumerable list of object items. </returns>
 		#if REPEAT // built in CustomerTaxAuthority.2.cs
 		public virtual async Task<ICollection<CustomerTaxAuthorityAttachment>> CustomerTaxAuthorityAttachmentCustomerTaxAuthorityFKs(string sqlFilter = "") {
-			return await DTO.CustomerTaxAuthorityAttachment_X($@"[CustomerTaxAuthorityFK] = {EntryID}{(sqlFilter.StartsWith("AND") ? sqlFilter : "")}");
+			return await DTO.CustomerTaxAuthorityAttachment_X($@"SELECT * FROM tbCustomerTaxAuthorityAttachment WHERE [CustomerTaxAuthorityFK] = {EntryID}{(sqlFilter.StartsWith("AND") ? sqlFilter : "")}");
 		}
 		#endif
 		/// <summary> Gets a JobTax enumerable object of the values row from JobTax indexed by the CustomerTaxAuthorityFK reference column </summary>
 		/// <returns> A JobTax enumerable list of object items. </returns>
 		#if REPEAT // built in CustomerTaxAuthority.2.cs
 		public virtual async Task<ICollection<JobTax>> JobTaxCustomerTaxAuthorityFKs(string sqlFilter = "") {
-			return await DTO.JobTax_X($@"[CustomerTaxAuthorityFK] = {EntryID}{(sqlFilter.StartsWith("AND") ? sqlFilter : "")}");
+			return await DTO.JobTax_X($@"SELECT * FROM tbJobTax WHERE [CustomerTaxAuthorityFK] = {EntryID}{(sqlFilter.StartsWith("AND") ? sqlFilter : "")}");
 		}
 		#endif
 		/// <summary> Gets a PayrollFiling enumerable object of the values row from PayrollFiling indexed by the CustomerTaxAuthorityFK reference column </summary>
 		/// <returns> A PayrollFiling enumerable list of object items. </returns>
 		#if REPEAT // built in CustomerTaxAuthority.2.cs
 		public virtual async Task<ICollection<PayrollFiling>> PayrollFilingCustomerTaxAuthorityFKs(string sqlFilter = "") {
-			return await DTO.PayrollFiling_X($@"[CustomerTaxAuthorityFK] = {EntryID}{(sqlFilter.StartsWith("AND") ? sqlFilter : "")}");
+			return await DTO.PayrollFiling_X($@"SELECT * FROM tbPayrollFiling WHERE [CustomerTaxAuthorityFK] = {EntryID}{(sqlFilter.StartsWith("AND") ? sqlFilter : "")}");
 		}
 		#endif
 		/// <summary> Gets a TaxAudit enumerable object of the values row from TaxAudit indexed by the TaxAuthorityFK reference column </summary>
@@ -122,56 +122,56 @@ namespace ErpWeb.Services.Models
 		/// <returns> A TaxNotice enumerable list of object items. </returns>
 		#if REPEAT // built in CustomerTaxAuthority.2.cs
 		public virtual async Task<ICollection<TaxNotice>> TaxNoticeCustomerTaxAuthorityFKs(string sqlFilter = "") {
-			return await DTO.TaxNotice_X($@"[CustomerTaxAuthorityFK] = {EntryID}{(sqlFilter.StartsWith("AND") ? sqlFilter : "")}");
+			return await DTO.TaxNotice_X($@"SELECT * FROM tbTaxNotice WHERE [CustomerTaxAuthorityFK] = {EntryID}{(sqlFilter.StartsWith("AND") ? sqlFilter : "")}");
 		}
 		#endif
 		/// <summary> Gets a TaxPayerCategory enumerable object of the values row from TaxPayerCategory indexed by the CustomerTaxAuthorityFK reference column </summary>
 		/// <returns> A TaxPayerCategory enumerable list of object items. </returns>
 		#if REPEAT // built in CustomerTaxAuthority.2.cs
 		public virtual async Task<ICollection<TaxPayerCategory>> TaxPayerCategoryCustomerTaxAuthorityFKs(string sqlFilter = "") {
-			return await DTO.TaxPayerCategory_X($@"[CustomerTaxAuthorityFK] = {EntryID}{(sqlFilter.StartsWith("AND") ? sqlFilter : "")}");
+			return await DTO.TaxPayerCategory_X($@"SELECT * FROM tbTaxPayerCategory WHERE [CustomerTaxAuthorityFK] = {EntryID}{(sqlFilter.StartsWith("AND") ? sqlFilter : "")}");
 		}
 		#endif
 		/// <summary> Gets a TaxPaymentExpected enumerable object of the values row from TaxPaymentExpected indexed by the CustomerTaxAuthorityFK reference column </summary>
 		/// <returns> A TaxPaymentExpected enumerable list of object items. </returns>
 		#if REPEAT // built in CustomerTaxAuthority.2.cs
 		public virtual async Task<ICollection<TaxPaymentExpected>> TaxPaymentExpectedCustomerTaxAuthorityFKs(string sqlFilter = "") {
-			return await DTO.TaxPaymentExpected_X($@"[CustomerTaxAuthorityFK] = {EntryID}{(sqlFilter.StartsWith("AND") ? sqlFilter : "")}");
+			return await DTO.TaxPaymentExpected_X($@"SELECT * FROM tbTaxPaymentExpected WHERE [CustomerTaxAuthorityFK] = {EntryID}{(sqlFilter.StartsWith("AND") ? sqlFilter : "")}");
 		}
 		#endif
 		/// <summary> Gets a TaxPaymentFromAudit enumerable object of the values row from TaxPaymentFromAudit indexed by the CustomerTaxAuthorityFK reference column </summary>
 		/// <returns> A TaxPaymentFromAudit enumerable list of object items. </returns>
 		#if REPEAT // built in CustomerTaxAuthority.2.cs
 		public virtual async Task<ICollection<TaxPaymentFromAudit>> TaxPaymentFromAuditCustomerTaxAuthorityFKs(string sqlFilter = "") {
-			return await DTO.TaxPaymentFromAudit_X($@"[CustomerTaxAuthorityFK] = {EntryID}{(sqlFilter.StartsWith("AND") ? sqlFilter : "")}");
+			return await DTO.TaxPaymentFromAudit_X($@"SELECT * FROM tbTaxPaymentFromAudit WHERE [CustomerTaxAuthorityFK] = {EntryID}{(sqlFilter.StartsWith("AND") ? sqlFilter : "")}");
 		}
 		#endif
 		/// <summary> Gets a TaxPaymentTrendAnnual enumerable object of the values row from TaxPaymentTrendAnnual indexed by the CustomerTaxAuthorityFK reference column </summary>
 		/// <returns> A TaxPaymentTrendAnnual enumerable list of object items. </returns>
 		#if REPEAT // built in CustomerTaxAuthority.2.cs
 		public virtual async Task<ICollection<TaxPaymentTrendAnnual>> TaxPaymentTrendAnnualCustomerTaxAuthorityFKs(string sqlFilter = "") {
-			return await DTO.TaxPaymentTrendAnnual_X($@"[CustomerTaxAuthorityFK] = {EntryID}{(sqlFilter.StartsWith("AND") ? sqlFilter : "")}");
+			return await DTO.TaxPaymentTrendAnnual_X($@"SELECT * FROM tbTaxPaymentTrendAnnual WHERE [CustomerTaxAuthorityFK] = {EntryID}{(sqlFilter.StartsWith("AND") ? sqlFilter : "")}");
 		}
 		#endif
 		/// <summary> Gets a TaxPaymentTrendMonthly enumerable object of the values row from TaxPaymentTrendMonthly indexed by the CustomerTaxAuthorityFK reference column </summary>
 		/// <returns> A TaxPaymentTrendMonthly enumerable list of object items. </returns>
 		#if REPEAT // built in CustomerTaxAuthority.2.cs
 		public virtual async Task<ICollection<TaxPaymentTrendMonthly>> TaxPaymentTrendMonthlyCustomerTaxAuthorityFKs(string sqlFilter = "") {
-			return await DTO.TaxPaymentTrendMonthly_X($@"[CustomerTaxAuthorityFK] = {EntryID}{(sqlFilter.StartsWith("AND") ? sqlFilter : "")}");
+			return await DTO.TaxPaymentTrendMonthly_X($@"SELECT * FROM tbTaxPaymentTrendMonthly WHERE [CustomerTaxAuthorityFK] = {EntryID}{(sqlFilter.StartsWith("AND") ? sqlFilter : "")}");
 		}
 		#endif
 		/// <summary> Gets a TaxRegistrationProcessing enumerable object of the values row from TaxRegistrationProcessing indexed by the CustomerTaxAuthorityFK reference column </summary>
 		/// <returns> A TaxRegistrationProcessing enumerable list of object items. </returns>
 		#if REPEAT // built in CustomerTaxAuthority.2.cs
 		public virtual async Task<ICollection<TaxRegistrationProcessing>> TaxRegistrationProcessingTaxRegistrationFKs(string sqlFilter = "") {
-			return await DTO.TaxRegistrationProcessing_X($@"[TaxRegistrationFK] = {EntryID}{(sqlFilter.StartsWith("AND") ? sqlFilter : "")}");
+			return await DTO.TaxRegistrationProcessing_X($@"SELECT * FROM tbTaxRegistrationProcessing WHERE [TaxRegistrationFK] = {EntryID}{(sqlFilter.StartsWith("AND") ? sqlFilter : "")}");
 		}
 		#endif
 		/// <summary> Gets a TaxRegistrationProcessingException enumerable object of the values row from TaxRegistrationProcessingException indexed by the CustomerTaxAuthorityFK reference column </summary>
 		/// <returns> A TaxRegistrationProcessingException enumerable list of object items. </returns>
 		#if REPEAT // built in CustomerTaxAuthority.2.cs
 		public virtual async Task<ICollection<TaxRegistrationProcessingException>> TaxRegistrationProcessingExceptionCustomerTaxAuthorityFKs(string sqlFilter = "") {
-			return await DTO.TaxRegistrationProcessingException_X($@"[CustomerTaxAuthorityFK] = {EntryID}{(sqlFilter.StartsWith("AND") ? sqlFilter : "")}");
+			return await DTO.TaxRegistrationProcessingException_X($@"SELECT * FROM tbTaxRegistrationProcessingException WHERE [CustomerTaxAuthorityFK] = {EntryID}{(sqlFilter.StartsWith("AND") ? sqlFilter : "")}");
 		}
 		#endif
 		/// <summary> Gets a VatFiling enumerable object of the values row from VatFiling indexed by the TaxAuthorityFK reference column </summary>
@@ -186,7 +186,7 @@ namespace ErpWeb.Services.Models
 		/// <summary> Gets or sets the Customer row of data when requested using entity.Customer </summary>
 		public virtual Customer CustomerCustomerFK {
 			get {
-				return CustomerFK >= 1 ? _CustomerCustomerFK ?? (_CustomerCustomerFK = DTO.Customer_X($@"[EntryID] = {CustomerFK}")[0]) : null;
+				return CustomerFK >= 1 ? _CustomerCustomerFK ?? (_CustomerCustomerFK = DTO.Customer_X($@"SELECT * FROM tbCustomer WHERE [EntryID] = {CustomerFK}")[0]) : null;
 			}
 			set {
 				_CustomerCustomerFK = value;
@@ -200,7 +200,7 @@ namespace ErpWeb.Services.Models
 		/// <summary> Gets or sets the TaxAuthority row of data when requested using entity.TaxAuthority </summary>
 		public virtual TaxAuthority TaxAuthorityTaxAuthorityFK {
 			get {
-				return TaxAuthorityFK.HasValue ? _TaxAuthorityTaxAuthorityFK ?? (_TaxAuthorityTaxAuthorityFK = DTO.TaxAuthority_X($@"[EntryID] = {TaxAuthorityFK}")[0]) : null;
+				return TaxAuthorityFK.HasValue ? _TaxAuthorityTaxAuthorityFK ?? (_TaxAuthorityTaxAuthorityFK = DTO.TaxAuthority_X($@"SELECT * FROM tbTaxAuthority WHERE [EntryID] = {TaxAuthorityFK}")[0]) : null;
 			}
 			set {
 				_TaxAuthorityTaxAuthorityFK = value;
@@ -214,7 +214,7 @@ namespace ErpWeb.Services.Models
 		/// <summary> Gets or sets the TaxType row of data when requested using entity.TaxType </summary>
 		public virtual TaxType TaxTypeTaxTypeFK {
 			get {
-				return TaxTypeFK.HasValue ? _TaxTypeTaxTypeFK ?? (_TaxTypeTaxTypeFK = DTO.TaxType_X($@"[EntryID] = {TaxTypeFK}")[0]) : null;
+				return TaxTypeFK.HasValue ? _TaxTypeTaxTypeFK ?? (_TaxTypeTaxTypeFK = DTO.TaxType_X($@"SELECT * FROM tbTaxType WHERE [EntryID] = {TaxTypeFK}")[0]) : null;
 			}
 			set {
 				_TaxTypeTaxTypeFK = value;

@@ -107,7 +107,7 @@ public string _SelectSQL
             get
             {
                 if (this.CustomerFK >= 1)
-                    return _CustomerCustomerFK ?? (_CustomerCustomerFK = DTO.Customer_X("EntryID=" + CustomerFK)[0]);
+                    return _CustomerCustomerFK ?? (_CustomerCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + CustomerFK)[0]);
 
                 else
                     return null;
@@ -126,7 +126,7 @@ public string _SelectSQL
             get
             {
                 if (null != this.ActivityFK)
-                    return _LicensedActivityTypeActivityFK ?? (_LicensedActivityTypeActivityFK = DTO.LicensedActivityType_X("EntryID=" + ActivityFK)[0]);
+                    return _LicensedActivityTypeActivityFK ?? (_LicensedActivityTypeActivityFK = DTO.LicensedActivityType_X("SELECT * FROM tbLicensedActivityType WHERE EntryID=" + ActivityFK)[0]);
 
                 else
                     return null;

@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<CustomerqAttachment>> CustomerqAttachmentCustomerqFKs(string sqlFilter = "")
         {
-            return await DTO.CustomerqAttachment("CustomerqFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
+            return await DTO.CustomerqAttachment("SELECT * FROM tbCustomerqAttachment WHERE CustomerqFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
         }
         #endregion
         #endregion

@@ -197,14 +197,14 @@ using static Common;
 		[ForeignKey("CustomerqFK")]
 		[InverseProperty("CustomerqAttachmentCustomerqFKs")]
 		public virtual Customerq CustomerqCustomerqFK => CustomerqFK >= 1 ? (
-			_customerqCustomerqFK ?? (_customerqCustomerqFK = DTO.Customerq_X("WHERE EntryID=" + CustomerqFK)[0])) : null;
+			_customerqCustomerqFK ?? (_customerqCustomerqFK = DTO.Customerq_X("SELECT * FROM tbCustomerq WHERE EntryID=" + CustomerqFK)[0])) : null;
 		#endif
 
 		#if REPEAT // built in CustomerqAttachment.cs
 		[ForeignKey("AttachmentType")]
 		[InverseProperty("CustomerqAttachmentAttachmentTypes")]
 		public virtual CustomerqAttachmentType CustomerqAttachmentTypeAttachmentType => AttachmentType != null ? (
-			_customerqAttachmentTypeAttachmentType ?? (_customerqAttachmentTypeAttachmentType = DTO.CustomerqAttachmentType_X("WHERE EntryID=" + AttachmentType)[0])) : null;
+			_customerqAttachmentTypeAttachmentType ?? (_customerqAttachmentTypeAttachmentType = DTO.CustomerqAttachmentType_X("SELECT * FROM tbCustomerqAttachmentType WHERE EntryID=" + AttachmentType)[0])) : null;
 		#endif
 		#endregion Parents
 		#region ModelInfo

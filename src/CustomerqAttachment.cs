@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
             {
                 if (CustomerqFK < 1)
                     return null;
-                return _Customerq ?? (_Customerq = DTO.Customerq_X("WHERE EntryID = " + CustomerqFK.ToString())[0]);
+                return _Customerq ?? (_Customerq = DTO.Customerq_X("SELECT * FROM tbCustomerq WHERE EntryID = " + CustomerqFK.ToString())[0]);
             }
         }
         private Customerq _Customerq;
@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
             {
                 if (AttachmentType == null)
                     return null;
-                return _CustomerqAttachmentType ?? (_CustomerqAttachmentType = DTO.CustomerqAttachmentType_X("WHERE EntryID = " + AttachmentType.ToString())[0]);
+                return _CustomerqAttachmentType ?? (_CustomerqAttachmentType = DTO.CustomerqAttachmentType_X("SELECT * FROM tbCustomerqAttachmentType WHERE EntryID = " + AttachmentType.ToString())[0]);
             }
         }
         private CustomerqAttachmentType _CustomerqAttachmentType;

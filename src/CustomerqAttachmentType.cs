@@ -58,7 +58,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<CustomerqAttachment>> CustomerqAttachmentAttachmentTypes(string sqlFilter = "")
         {
-            return await Task.Run(() => DTO.CustomerqAttachment_X("WHERE " + (string.IsNullOrWhiteSpace(sqlFilter) ? "" : "(" + sqlFilter + ") AND ") + "AttachmentType = " + EntryID));
+            return await Task.Run(() => DTO.CustomerqAttachment_X("SELECT * FROM tbCustomerqAttachment WHERE " + (string.IsNullOrWhiteSpace(sqlFilter) ? "" : "(" + sqlFilter + ") AND ") + "AttachmentType = " + EntryID));
         }
 
         public static string SysDataSP { private get; set; } = "dbSaaSV53115_PH_Demo.dbo.spEdi @DtoName = '_CustomerqAttachmentType'";

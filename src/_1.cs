@@ -291,7 +291,7 @@ public partial class PhoneLogCall
     {
         get
         {
-            return !CallingCustomerFK.HasValue ? null : _CustomerCallingCustomerFK ?? (_CustomerCallingCustomerFK = DTO.Customer_X(" EntryID = " + CallingCustomerFK.ToString())[0]);
+            return !CallingCustomerFK.HasValue ? null : _CustomerCallingCustomerFK ?? (_CustomerCallingCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + CallingCustomerFK.ToString())[0]);
         }
     }
 	/// <summary>  Get parent CustomerReceivingCustomerFK record </summary>
@@ -302,7 +302,7 @@ public partial class PhoneLogCall
     {
         get
         {
-            return !ReceivingCustomerFK.HasValue ? null : _CustomerReceivingCustomerFK ?? (_CustomerReceivingCustomerFK = DTO.Customer_X(" EntryID = " + ReceivingCustomerFK.ToString())[0]);
+            return !ReceivingCustomerFK.HasValue ? null : _CustomerReceivingCustomerFK ?? (_CustomerReceivingCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + ReceivingCustomerFK.ToString())[0]);
         }
     }
     

@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
             get   // parent_to_child
             {
                 if (ParentFK.HasValue)
-                    return _IndustryClassificationParentFK ?? (_IndustryClassificationParentFK = DTO.IndustryClassification_X("EntryID=" + ParentFK.ToString())[0]);
+                    return _IndustryClassificationParentFK ?? (_IndustryClassificationParentFK = DTO.IndustryClassification_X("SELECT * FROM tbIndustryClassification WHERE EntryID=" + ParentFK.ToString())[0]);
                 else
                     return null;
             }

@@ -54,7 +54,7 @@ namespace ErpWeb.Services.Models
 					return null;
 				}
 				if (NoncorporateFK2 == null) {
-					NoncorporateFK2 = DTO.Noncorporate_X("[EntryID] = " + NoncorporateFK)[0];
+					NoncorporateFK2 = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE [EntryID] = " + NoncorporateFK)[0];
 				}
 				return NoncorporateFK2;
 			}
@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
 					return null;
 				}
 				if (SocialPreferenceFK2 == null) {
-					SocialPreferenceFK2 = DTO.SocialPreference_X("[EntryID] = " + SocialPreferenceFK)[0];
+					SocialPreferenceFK2 = DTO.SocialPreference_X("SELECT * FROM tbSocialPreference WHERE [EntryID] = " + SocialPreferenceFK)[0];
 				}
 				return SocialPreferenceFK2;
 			}

@@ -62,7 +62,7 @@ namespace ErpWeb.Services.Models
 					return null;
 				}
 				if (SocialPreferenceTypeFK2 == null) {
-					SocialPreferenceTypeFK2 = DTO.SocialPreferenceType_X("[EntryID] = " + SocialPreferenceTypeFK)[0];
+					SocialPreferenceTypeFK2 = DTO.SocialPreferenceType_X("SELECT * FROM tbSocialPreferenceType WHERE [EntryID] = " + SocialPreferenceTypeFK)[0];
 				}
 				return SocialPreferenceTypeFK2;
 			}

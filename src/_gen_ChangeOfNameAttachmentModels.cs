@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
                 if (ChangeOfNameFK < 1) return null;
                 if (_changeOfNameChangeOfNameFK == null)
                 {
-                    _changeOfNameChangeOfNameFK = DTO.ChangeOfName_X("EntryID=" + ChangeOfNameFK)[0];
+                    _changeOfNameChangeOfNameFK = DTO.ChangeOfName_X("SELECT * FROM tbChangeOfName WHERE EntryID=" + ChangeOfNameFK)[0];
                 }
                 return _changeOfNameChangeOfNameFK;
             }
@@ -90,7 +90,7 @@ namespace ErpWeb.Services.Models
                 if (!AttachmentType.HasValue) return null;
                 if (_changeOfNameAttachmentTypeAttachmentType == null)
                 {
-                    _changeOfNameAttachmentTypeAttachmentType = DTO.ChangeOfNameAttachmentType_X("EntryID=" + AttachmentType)[0];
+                    _changeOfNameAttachmentTypeAttachmentType = DTO.ChangeOfNameAttachmentType_X("SELECT * FROM tbChangeOfNameAttachmentType WHERE EntryID=" + AttachmentType)[0];
                 }
                 return _changeOfNameAttachmentTypeAttachmentType;
             }

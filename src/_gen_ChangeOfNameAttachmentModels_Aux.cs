@@ -54,7 +54,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<Models.ChangeOfNameAttachment>> ChangeOfNameAttachmentAttachmentTypes(string sqlFilter = "")
         {
-            return await DTO.ChangeOfNameAttachment("tbChangeOfNameAttachment.AttachmentType='" + EntryID + "'" + sqlFilter);
+            return await DTO.ChangeOfNameAttachment("SELECT * FROM tbChangeOfNameAttachment WHERE tbChangeOfNameAttachment.AttachmentType='" + EntryID + "'" + sqlFilter);
         }
 
         private int _entryID = 0;

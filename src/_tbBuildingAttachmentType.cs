@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
         #region --Non-Standard Procedures--
 
         public virtual async Task<ICollection<BuildingAttachment>> BuildingAttachmentAttachmentTypes(string sqlFilter = "")
-        { try { return await Task.Run(() => DTO.BuildingAttachment_X("AttachmentType="+EntryID + " "+sqlFilter)); } catch (Exception e) { throw e; } }
+        { try { return await Task.Run(() => DTO.BuildingAttachment_X("SELECT * FROM tbBuildingAttachment WHERE AttachmentType="+EntryID + " "+sqlFilter)); } catch (Exception e) { throw e; } }
         #endregion
 
         #region --Row Navigation--

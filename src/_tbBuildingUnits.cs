@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (BuildingFK >= 1)
-                    return buildingBuildingFK == null ? buildingBuildingFK = ErpWeb.Services.Models.DTO.Building_X("EntryID=" + BuildingFK.ToString())[0] : buildingBuildingFK;
+                    return buildingBuildingFK == null ? buildingBuildingFK = ErpWeb.Services.Models.DTO.Building_X("SELECT * FROM tbBuilding WHERE EntryID=" + BuildingFK.ToString())[0] : buildingBuildingFK;
                 else
                 {
                     return null;

@@ -177,11 +177,11 @@ namespace ErpWeb.Services.Models
 		}
 
 		public virtual async Task<ICollection<ChatBota>> ChatBotaChatBotqFKs(string sqlFilter = "") { 
-			return DTO.ChatBota_X("ChatbotqFK = " + this.EntryID.ToString() + (String.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")")); }
+			return DTO.ChatBota_X("SELECT * FROM tbChatBota WHERE ChatbotqFK = " + this.EntryID.ToString() + (String.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")")); }
 		public virtual async Task<ICollection<ChatBotq>> ChatBotqParentFKs(string sqlFilter = "") { 
-			return DTO.ChatBotq_X("ParentFK = " + this.EntryID.ToString() + (String.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")")); }
+			return DTO.ChatBotq_X("SELECT * FROM tbChatBotq WHERE ParentFK = " + this.EntryID.ToString() + (String.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")")); }
 		public virtual async Task<ICollection<ChatBotq>> ChatBotqFailureSteps(string sqlFilter = "") { 
-			return DTO.ChatBotq_X("FailureStep = " + this.EntryID.ToString() + (String.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")")); }
+			return DTO.ChatBotq_X("SELECT * FROM tbChatBotq WHERE FailureStep = " + this.EntryID.ToString() + (String.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")")); }
 
     [InverseProperty("ChatBotqParentFKs")]
 	[ForeignKey("ParentFK")]
@@ -191,7 +191,7 @@ namespace ErpWeb.Services.Models
 		{ 
 		if (this.ParentFK.HasValue)
 		{
-			if (this._ChatBotqParentFK == null) { this._ChatBotqParentFK = DTO.ChatBotq_X("EntryID = " + this.ParentFK.ToString())[0]; };
+			if (this._ChatBotqParentFK == null) { this._ChatBotqParentFK = DTO.ChatBotq_X("SELECT * FROM tbChatBotq WHERE EntryID = " + this.ParentFK.ToString())[0]; };
 			return this._ChatBotqParentFK;
 		}
 		else
@@ -208,7 +208,7 @@ namespace ErpWeb.Services.Models
 		{ 
 		if (this.ObjectsFK.HasValue)
 		{
-			if (this._ObjectsObjectsFK == null) { this._ObjectsObjectsFK = DTO.Objects_X("EntryID = " + this.ObjectsFK.ToString())[0]; };
+			if (this._ObjectsObjectsFK == null) { this._ObjectsObjectsFK = DTO.Objects_X("SELECT * FROM tbObjects WHERE EntryID = " + this.ObjectsFK.ToString())[0]; };
 			return this._ObjectsObjectsFK;
 		}
 		else
@@ -225,7 +225,7 @@ namespace ErpWeb.Services.Models
 		{ 
 		if (this.ChatBotIntroFK.HasValue)
 		{
-			if (this._ChatBotIntroChatBotIntroFK == null) { this._ChatBotIntroChatBotIntroFK = DTO.ChatBotIntro_X("entryID = " + this.ChatBotIntroFK.ToString())[0]; };
+			if (this._ChatBotIntroChatBotIntroFK == null) { this._ChatBotIntroChatBotIntroFK = DTO.ChatBotIntro_X("SELECT * FROM tbChatBotIntro WHERE entryID = " + this.ChatBotIntroFK.ToString())[0]; };
 			return this._ChatBotIntroChatBotIntroFK;
 		}
 		else
@@ -242,7 +242,7 @@ namespace ErpWeb.Services.Models
 		{ 
 		if (this.FailureStep.HasValue)
 		{
-			if (this._ChatBotqFailureStep == null) { this._ChatBotqFailureStep = DTO.ChatBotq_X("EntryID = " + this.FailureStep.ToString())[0]; };
+			if (this._ChatBotqFailureStep == null) { this._ChatBotqFailureStep = DTO.ChatBotq_X("SELECT * FROM tbChatBotq WHERE EntryID = " + this.FailureStep.ToString())[0]; };
 			return this._ChatBotqFailureStep;
 		}
 		else

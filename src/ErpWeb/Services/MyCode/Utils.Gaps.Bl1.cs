@@ -15,7 +15,7 @@ namespace ErpWeb.Services.MyCode
             string to = null;
             if (userId.HasValue)
             {
-                var users = DTO.UserData_X("WHERE EntryID=" + userId.Value);
+                var users = DTO.UserData_X("SELECT * FROM tbUserData WHERE EntryID=" + userId.Value);
                 if (users != null && users.Count > 0) to = users[0].Email;
             }
             await SendMail(to, sToCc, sToBcc, sSender, sBody, sSubject, isHTML, templatePath, templateParsingParameters);

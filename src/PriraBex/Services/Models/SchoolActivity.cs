@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models {
 			get
 			{
 				if (this.SchoolFK < 1) return null;
-				if (this._SchoolSchoolFK == null) this._SchoolSchoolFK = DTO.School_X("EntryID = " + this.SchoolFK.ToString())[0];
+				if (this._SchoolSchoolFK == null) this._SchoolSchoolFK = DTO.School_X("SELECT * FROM tbSchool WHERE EntryID = " + this.SchoolFK.ToString())[0];
 				return this._SchoolSchoolFK;
 			}
 		}
@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models {
 			get
 			{
 				if (this.ActivityFK < 1) return null;
-				if (this._AmenityActivityFK == null) this._AmenityActivityFK = DTO.Amenity_X("EntryID = " + this.ActivityFK.ToString())[0];
+				if (this._AmenityActivityFK == null) this._AmenityActivityFK = DTO.Amenity_X("SELECT * FROM tbAmenity WHERE EntryID = " + this.ActivityFK.ToString())[0];
 				return this._AmenityActivityFK;
 			}
 		}
