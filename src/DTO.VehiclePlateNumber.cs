@@ -46,7 +46,7 @@ namespace ErpWeb.Services.Models
     {
       get
       {
-        return (IssuedBy) != null ? (_corporateIssuedBy ?? (_corporateIssuedBy = DTO.Corporate_X("EntryID = " + IssuedBy)[0])) : null;
+        return (IssuedBy) != null ? (_corporateIssuedBy ?? (_corporateIssuedBy = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID = " + IssuedBy)[0])) : null;
       }
     }
 
@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
     {
       get
       {
-        return (PlateLicenseTypeFK) != null ? (_plateLicenseTypePlateLicenseTypeFK ?? (_plateLicenseTypePlateLicenseTypeFK = DTO.PlateLicenseType_X("EntryID = " + PlateLicenseTypeFK)[0])) : null;
+        return (PlateLicenseTypeFK) != null ? (_plateLicenseTypePlateLicenseTypeFK ?? (_plateLicenseTypePlateLicenseTypeFK = DTO.PlateLicenseType_X("SELECT * FROM tbPlateLicenseType WHERE EntryID = " + PlateLicenseTypeFK)[0])) : null;
       }
     }
 
@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
 
     public virtual async Task<ICollection<VehiclePlateAssigned>> VehiclePlateAssignedVehiclePlateNumberFKs(string sqlFilter = "")
     {
-      return await DTO.VehiclePlateAssigned("VehiclePlateNumberFK = " + this.EntryID + (sqlFilter.Length > 0 ? " and " + sqlFilter : ""));
+      return await DTO.VehiclePlateAssigned("SELECT * FROM tbVehiclePlateAssigned WHERE VehiclePlateNumberFK = " + this.EntryID + (sqlFilter.Length > 0 ? " and " + sqlFilter : ""));
     }
 
 

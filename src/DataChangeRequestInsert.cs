@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (ObjectsFK >= 1 ? objectsObjectsFK ?? (objectsObjectsFK = DTO.Objects_X("EntryID=" + ObjectsFK.ToString())[0]) : null);
+                return (ObjectsFK >= 1 ? objectsObjectsFK ?? (objectsObjectsFK = DTO.Objects_X("SELECT * FROM tbObjects WHERE EntryID=" + ObjectsFK.ToString())[0]) : null);
             }
         }
         private Objects objectsObjectsFK;
@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (ReviewedBy.HasValue ? noncorporateReviewedBy ?? (noncorporateReviewedBy = DTO.Noncorporate_X("EntryID=" + ReviewedBy.ToString())[0]) : null);
+                return (ReviewedBy.HasValue ? noncorporateReviewedBy ?? (noncorporateReviewedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + ReviewedBy.ToString())[0]) : null);
             }
         }
         private Noncorporate noncorporateReviewedBy;
@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (ApprovedBy.HasValue ? noncorporateApprovedBy ?? (noncorporateApprovedBy = DTO.Noncorporate_X("EntryID=" + ApprovedBy.ToString())[0]) : null);
+                return (ApprovedBy.HasValue ? noncorporateApprovedBy ?? (noncorporateApprovedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + ApprovedBy.ToString())[0]) : null);
             }
         }
         private Noncorporate noncorporateApprovedBy;

@@ -60,12 +60,12 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<DataChangeRequestProcessing>> DataChangeRequestProcessingDataChangeRequestProcessingActionFKs(string sqlFilter = @"")
         {
-            return DTO.DataChangeRequestProcessing_X(@" WHERE DataChangeRequestProcessingActionFK = " + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            return DTO.DataChangeRequestProcessing_X(@"SELECT * FROM tbDataChangeRequestProcessing WHERE DataChangeRequestProcessingActionFK = " + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
         }
 
         public virtual async Task<ICollection<DataChangeRequestProcessingAction>> DataChangeRequestProcessingActionParentFKs(string sqlFilter = @"")
         {
-            return DTO.DataChangeRequestProcessingAction_X(@" WHERE ParentFK = " + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            return DTO.DataChangeRequestProcessingAction_X(@"SELECT * FROM tbDataChangeRequestProcessingAction WHERE ParentFK = " + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
         }
 
 
@@ -74,7 +74,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return ProcessingActionFK < 1 ? null : _ProcessingActionProcessingActionFK ?? (_ProcessingActionProcessingActionFK = DTO.ProcessingAction_X(@" WHERE EntryID = " + ProcessingActionFK)[0]);
+                return ProcessingActionFK < 1 ? null : _ProcessingActionProcessingActionFK ?? (_ProcessingActionProcessingActionFK = DTO.ProcessingAction_X(@"SELECT * FROM tbProcessingAction WHERE EntryID = " + ProcessingActionFK)[0]);
             }
         }
         [ForeignKey(@"ParentFK"), InverseProperty(@"DataChangeRequestProcessingActionParentFKs")]
@@ -82,7 +82,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return !ParentFK.HasValue ? null : _DataChangeRequestProcessingActionParentFK ?? (_DataChangeRequestProcessingActionParentFK = DTO.DataChangeRequestProcessingAction_X(@" WHERE EntryID = " + ParentFK)[0]);
+                return !ParentFK.HasValue ? null : _DataChangeRequestProcessingActionParentFK ?? (_DataChangeRequestProcessingActionParentFK = DTO.DataChangeRequestProcessingAction_X(@"SELECT * FROM tbDataChangeRequestProcessingAction WHERE EntryID = " + ParentFK)[0]);
             }
         }
         [ForeignKey(@"ActionBy"), InverseProperty(@"DataChangeRequestProcessingActionActionBys")]
@@ -90,7 +90,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return ActionBy < 1 ? null : _DepartmentActionBy ?? (_DepartmentActionBy = DTO.Department_X(@" WHERE EntryID = " + ActionBy)[0]);
+                return ActionBy < 1 ? null : _DepartmentActionBy ?? (_DepartmentActionBy = DTO.Department_X(@"SELECT * FROM tbDepartment WHERE EntryID = " + ActionBy)[0]);
             }
         }
         [ForeignKey(@"DurationUnit"), InverseProperty(@"DataChangeRequestProcessingActionDurationUnits")]
@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return DurationUnit < 1 ? null : _FrequencyDurationUnit ?? (_FrequencyDurationUnit = DTO.Frequency_X(@" WHERE EntryID = " + DurationUnit)[0]);
+                return DurationUnit < 1 ? null : _FrequencyDurationUnit ?? (_FrequencyDurationUnit = DTO.Frequency_X(@"SELECT * FROM tbFrequency WHERE EntryID = " + DurationUnit)[0]);
             }
         }
         

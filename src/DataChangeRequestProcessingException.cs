@@ -108,10 +108,10 @@ namespace ErpWeb.Services.Models
         // Lazy Parents
         [ForeignKey(@"DataChangeRequestFK")]
         [InverseProperty(@"DataChangeRequestProcessingExceptionDataChangeRequestFKs")]
-        public virtual DataChangeRequest DataChangeRequestDataChangeRequestFK { get { return (DataChangeRequestFK < 1) ? null : DataChangeRequestDataChangeRequestFK_ ?? (DataChangeRequestDataChangeRequestFK_ = DTO.DataChangeRequest_X(@"EntryID=" + DataChangeRequestFK)[0]); } }
+        public virtual DataChangeRequest DataChangeRequestDataChangeRequestFK { get { return (DataChangeRequestFK < 1) ? null : DataChangeRequestDataChangeRequestFK_ ?? (DataChangeRequestDataChangeRequestFK_ = DTO.DataChangeRequest_X(@"SELECT * FROM tbDataChangeRequest WHERE EntryID=" + DataChangeRequestFK)[0]); } }
         [ForeignKey(@"ExceptionTypeFK")]
         [InverseProperty(@"DataChangeRequestProcessingExceptionExceptionTypeFKs")]
-        public virtual ExceptionType ExceptionTypeExceptionTypeFK { get { return (ExceptionTypeFK < 1) ? null : ExceptionTypeExceptionTypeFK_ ?? (ExceptionTypeExceptionTypeFK_ = DTO.ExceptionType_X(@"EntryID=" + ExceptionTypeFK)[0]); } }
+        public virtual ExceptionType ExceptionTypeExceptionTypeFK { get { return (ExceptionTypeFK < 1) ? null : ExceptionTypeExceptionTypeFK_ ?? (ExceptionTypeExceptionTypeFK_ = DTO.ExceptionType_X(@"SELECT * FROM tbExceptionType WHERE EntryID=" + ExceptionTypeFK)[0]); } }
         #endregion
         #endregion
         #region Sql

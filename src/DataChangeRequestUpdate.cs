@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models
         public virtual Models.Objects ObjectsObjectsFK { get {
             if(ObjectsFK >= 1) {
                 if(_objectsObjectsFK == null){
-                    _objectsObjectsFK = Models.DTO.Objects_X("EntryID=" + ObjectsFK.ToString())[0];
+                    _objectsObjectsFK = Models.DTO.Objects_X("SELECT * FROM tbObjects WHERE EntryID=" + ObjectsFK.ToString())[0];
                 }
                 return _objectsObjectsFK;
             } else {

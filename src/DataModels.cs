@@ -207,7 +207,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return this.VesselFK < 1 ? null :
-                    (_vesselVesselFK ?? (_vesselVesselFK = DTO.Vessel_X("EntryID = " + this.VesselFK.ToString() + "")[0]));
+                    (_vesselVesselFK ?? (_vesselVesselFK = DTO.Vessel_X("SELECT * FROM tbVessel WHERE EntryID = " + this.VesselFK.ToString() + "")[0]));
             }
         }
         /// <summary>
@@ -220,7 +220,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return this.VesselNameAppnFK == null ? null :
-                    (_vesselNameAppnVesselNameAppnFK ?? (_vesselNameAppnVesselNameAppnFK = DTO.VesselNameAppn_X("EntryID = " + this.VesselNameAppnFK.ToString() + "")[0]));
+                    (_vesselNameAppnVesselNameAppnFK ?? (_vesselNameAppnVesselNameAppnFK = DTO.VesselNameAppn_X("SELECT * FROM tbVesselNameAppn WHERE EntryID = " + this.VesselNameAppnFK.ToString() + "")[0]));
             }
         }
     }

@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
             {
                 if (CrimeReportingFK >= 1)
                 {
-                    return _CrimeReportingCrimeReportingFK ?? (_CrimeReportingCrimeReportingFK = DTO.CrimeReporting_X("EntryID=" + this.CrimeReportingFK.ToString())[0]);
+                    return _CrimeReportingCrimeReportingFK ?? (_CrimeReportingCrimeReportingFK = DTO.CrimeReporting_X("SELECT * FROM tbCrimeReporting WHERE EntryID=" + this.CrimeReportingFK.ToString())[0]);
                 }
                 else
                 {
@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
             {
                 if (AttachmentType.HasValue)
                 {
-                    return _CrimeReportingAttachmentTypeAttachmentType ?? (_CrimeReportingAttachmentTypeAttachmentType = DTO.CrimeReportingAttachmentType_X("EntryID=" + this.AttachmentType.ToString())[0]);
+                    return _CrimeReportingAttachmentTypeAttachmentType ?? (_CrimeReportingAttachmentTypeAttachmentType = DTO.CrimeReportingAttachmentType_X("SELECT * FROM tbCrimeReportingAttachmentType WHERE EntryID=" + this.AttachmentType.ToString())[0]);
                 }
                 else
                 {

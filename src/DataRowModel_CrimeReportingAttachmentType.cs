@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
         public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<CrimeReportingAttachment>>
 			CrimeReportingAttachmentAttachmentTypes(string sqlFilter = "")
 			{
-            List<CrimeReportingAttachment> list = await DTO.CrimeReportingAttachment("AttachmentType=" + this.EntryID + "&" + sqlFilter);
+            List<CrimeReportingAttachment> list = await DTO.CrimeReportingAttachment("SELECT * FROM tbCrimeReportingAttachment WHERE AttachmentType=" + this.EntryID + "&" + sqlFilter);
             return list;
 			}
         //SP=============================

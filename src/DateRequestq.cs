@@ -54,7 +54,7 @@ namespace ErpWeb.Services.Models
         public virtual Requestq RequestqRequestqFK { 
             get {  
             return RequestqFK < 1 ? null :
-            _RequestqFK ?? (_RequestqFK = DTO.Requestq_X("EntryID=" + RequestqFK.ToString())[0]) ; } }
+            _RequestqFK ?? (_RequestqFK = DTO.Requestq_X("SELECT * FROM tbRequestq WHERE EntryID=" + RequestqFK.ToString())[0]) ; } }
             private Requestq _RequestqFK;
 
         #endregion
@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<ProcessorDateq>> ProcessorDateqDateRequestqFKs(string sqlFilter = "")  
         {
-            return await DTO.ProcessorDateq("DateRequestqFK=" + EntryID.ToString() + (!string.IsNullOrEmpty(sqlFilter) ? " And " : "") + sqlFilter);
+            return await DTO.ProcessorDateq("SELECT * FROM tbProcessorDateq WHERE DateRequestqFK=" + EntryID.ToString() + (!string.IsNullOrEmpty(sqlFilter) ? " And " : "") + sqlFilter);
         }
     #endregion
     

@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DealerPlateNumberDetails.2.cs
         public virtual async Task<ICollection<DealerPlateNumberBilling>> DealerPlateNumberBillingDealerPlateNumberDetailsFKs(string sqlFilter = "")
         {
-            return (await DTO.DealerPlateNumberBilling_X(" WHERE DealerPlateNumberDetailsFK=" + this.EntryID.ToString() + (sqlFilter != "" ? " AND (" + sqlFilter + ")" : "")));
+            return (await DTO.DealerPlateNumberBilling_X("SELECT * FROM tbDealerPlateNumberBilling WHERE DealerPlateNumberDetailsFK=" + this.EntryID.ToString() + (sqlFilter != "" ? " AND (" + sqlFilter + ")" : "")));
         }
         #endif
 
@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models
             get =>
                 this.DealerPlateNumberFK < 1
                     ? null
-                    : this._DealerPlateNumberDealerPlateNumberFK ?? (this._DealerPlateNumberDealerPlateNumberFK = DTO.DealerPlateNumber_X(" WHERE entryID=" + this.DealerPlateNumberFK.ToString())[0]);
+                    : this._DealerPlateNumberDealerPlateNumberFK ?? (this._DealerPlateNumberDealerPlateNumberFK = DTO.DealerPlateNumber_X("SELECT * FROM tbDealerPlateNumber WHERE entryID=" + this.DealerPlateNumberFK.ToString())[0]);
         }
 
  

@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models{
 		public virtual Deaths DeathsDeathsFK {
 			get {
 				if (_DeathsDeathsFK == null) {
-					_DeathsDeathsFK = DTO.Deaths(@"where IsDeleted = 0 and EntryID = " + DeathsFK).Result.FirstOrDefault();
+					_DeathsDeathsFK = DTO.Deaths(@"SELECT * FROM tbDeaths WHERE IsDeleted = 0 and EntryID = " + DeathsFK).Result.FirstOrDefault();
 				}
 				return _DeathsDeathsFK;
 			}

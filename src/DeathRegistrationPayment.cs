@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
             {
                 if (this._DeathRegistrationFeeDeathRegistrationFeeFK == null)
                 {
-                    this._DeathRegistrationFeeDeathRegistrationFeeFK = DTO.DeathRegistrationFee("EntryID=" + this.DeathRegistrationFeeFK.ToString())
+                    this._DeathRegistrationFeeDeathRegistrationFeeFK = DTO.DeathRegistrationFee("SELECT * FROM tbDeathRegistrationFee WHERE EntryID=" + this.DeathRegistrationFeeFK.ToString())
                                 .Result[0];
                 }
                 return this._DeathRegistrationFeeDeathRegistrationFeeFK;
@@ -174,7 +174,7 @@ namespace ErpWeb.Services.Models
             {
                 if (this._BankAccountBankAccountFK == null)
                 {
-                    this._BankAccountBankAccountFK = DTO.BankAccount("EntryID=" + this.BankAccountFK.ToString())
+                    this._BankAccountBankAccountFK = DTO.BankAccount("SELECT * FROM tbBankAccount WHERE EntryID=" + this.BankAccountFK.ToString())
                                 .Result[0];
                 }
                 return this._BankAccountBankAccountFK;
@@ -189,7 +189,7 @@ namespace ErpWeb.Services.Models
             {
                 if (this._CustomerPaidBy == null && this.PaidBy.HasValue)
                 {
-                    this._CustomerPaidBy = DTO.Customer("EntryID=" + this.PaidBy.ToString())
+                    this._CustomerPaidBy = DTO.Customer("SELECT * FROM tbCustomer WHERE EntryID=" + this.PaidBy.ToString())
                                 .Result[0];
                 }
                 return this._CustomerPaidBy;

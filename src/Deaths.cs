@@ -98,22 +98,22 @@ namespace ErpWeb.Services.Models
         [ForeignKey("Hospital")]
         [InverseProperty("DeathsHospitals")]
         public virtual Corporate CorporateHospital
-        { get { return Hospital < 1 ? null : _CorporateHospital == null ? _CorporateHospital = DTO.Corporate_X("EntryID=" + Hospital.ToString())[0] : _CorporateHospital; } }
+        { get { return Hospital < 1 ? null : _CorporateHospital == null ? _CorporateHospital = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID=" + Hospital.ToString())[0] : _CorporateHospital; } }
 
         [InverseProperty("DeathsDeceaseds")]
         [ForeignKey("Deceased")]
         public virtual Noncorporate NoncorporateDeceased
-        { get { return Deceased < 1 ? null : _NoncorporateDeceased == null ? _NoncorporateDeceased = DTO.Noncorporate_X("EntryID=" + Deceased.ToString())[0] : _NoncorporateDeceased; } }
+        { get { return Deceased < 1 ? null : _NoncorporateDeceased == null ? _NoncorporateDeceased = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + Deceased.ToString())[0] : _NoncorporateDeceased; } }
 
         [InverseProperty("DeathsCauseOfDeathFKs")]
         [ForeignKey("CauseOfDeathFK")]
         public virtual CauseOfDeath CauseOfDeathCauseOfDeathFK
-        { get { return CauseOfDeathFK < 1 ? null : _CauseOfDeathCauseOfDeathFK == null ? _CauseOfDeathCauseOfDeathFK = DTO.CauseOfDeath_X("EntryID=" + CauseOfDeathFK.ToString())[0] : _CauseOfDeathCauseOfDeathFK; } }
+        { get { return CauseOfDeathFK < 1 ? null : _CauseOfDeathCauseOfDeathFK == null ? _CauseOfDeathCauseOfDeathFK = DTO.CauseOfDeath_X("SELECT * FROM tbCauseOfDeath WHERE EntryID=" + CauseOfDeathFK.ToString())[0] : _CauseOfDeathCauseOfDeathFK; } }
 
         [InverseProperty("DeathsPrimaryDoctors")]
         [ForeignKey("PrimaryDoctor")]
         public virtual Noncorporate NoncorporatePrimaryDoctor
-        { get { return PrimaryDoctor < 1 ? null : _NoncorporatePrimaryDoctor == null ? _NoncorporatePrimaryDoctor = DTO.Noncorporate_X("EntryID=" + PrimaryDoctor.ToString())[0] : _NoncorporatePrimaryDoctor; } }
+        { get { return PrimaryDoctor < 1 ? null : _NoncorporatePrimaryDoctor == null ? _NoncorporatePrimaryDoctor = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + PrimaryDoctor.ToString())[0] : _NoncorporatePrimaryDoctor; } }
 
         [InverseProperty("DeathsPlaceOfBurials")]
         [ForeignKey("PlaceOfBurial")]
@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("DeathsApplicants")]
         [ForeignKey("Applicant")]
         public virtual Customer CustomerApplicant
-        { get { return Applicant < 1 ? null : _CustomerApplicant == null ? _CustomerApplicant = DTO.Customer_X("EntryID=" + Applicant.ToString())[0] : _CustomerApplicant; } }
+        { get { return Applicant < 1 ? null : _CustomerApplicant == null ? _CustomerApplicant = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + Applicant.ToString())[0] : _CustomerApplicant; } }
 
 
         #region SP

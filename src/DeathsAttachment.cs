@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models
             get {
                 if (DeathsFK < 1) return null;
                 if (_deathsDeathsFK == null)
-                    _deathsDeathsFK = DTO.Deaths_X("WHERE EntryID = " + DeathsFK.ToString())[0];
+                    _deathsDeathsFK = DTO.Deaths_X("SELECT * FROM tbDeaths WHERE EntryID = " + DeathsFK.ToString())[0];
                 return _deathsDeathsFK;
             }
         }
@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
                 // reads use the cached object, and a missing row makes [0] throw.
                 if (AttachmentType == null) return null;
                 if (_deathsAttachmentTypeAttachmentType == null)
-                    _deathsAttachmentTypeAttachmentType = DTO.DeathsAttachmentType_X("WHERE EntryID = " + AttachmentType.ToString())[0];
+                    _deathsAttachmentTypeAttachmentType = DTO.DeathsAttachmentType_X("SELECT * FROM tbDeathsAttachmentType WHERE EntryID = " + AttachmentType.ToString())[0];
                 return _deathsAttachmentTypeAttachmentType;
             }
         }

@@ -143,11 +143,11 @@ namespace ErpWeb.Services.Models
 #region      "DefendantCounsel_Parents"
         [ForeignKey("CaseDefendantFK")]
         [InverseProperty("DefendantCounselCaseDefendantFKs")]
-        public virtual CaseDefendant CaseDefendantCaseDefendantFK { get { return CaseDefendantFK < 1 ? null : (_CaseDefendantCaseDefendantFK == null ? _CaseDefendantCaseDefendantFK = DTO.CaseDefendant_X("EntryID=" + CaseDefendantFK.ToString())[0] : _CaseDefendantCaseDefendantFK); } }
+        public virtual CaseDefendant CaseDefendantCaseDefendantFK { get { return CaseDefendantFK < 1 ? null : (_CaseDefendantCaseDefendantFK == null ? _CaseDefendantCaseDefendantFK = DTO.CaseDefendant_X("SELECT * FROM tbCaseDefendant WHERE EntryID=" + CaseDefendantFK.ToString())[0] : _CaseDefendantCaseDefendantFK); } }
         CaseDefendant _CaseDefendantCaseDefendantFK;
         [ForeignKey("CounselFK")]
         [InverseProperty("DefendantCounselCounselFKs")]
-        public virtual LicensedCustomer LicensedCustomerCounselFK { get { return CounselFK < 1 ? null : (_LicensedCustomerCounselFK == null ? _LicensedCustomerCounselFK = DTO.LicensedCustomer_X("EntryID=" + CounselFK.ToString())[0] : _LicensedCustomerCounselFK); } }
+        public virtual LicensedCustomer LicensedCustomerCounselFK { get { return CounselFK < 1 ? null : (_LicensedCustomerCounselFK == null ? _LicensedCustomerCounselFK = DTO.LicensedCustomer_X("SELECT * FROM tbLicensedCustomer WHERE EntryID=" + CounselFK.ToString())[0] : _LicensedCustomerCounselFK); } }
         LicensedCustomer _LicensedCustomerCounselFK;
 #endregion
 

@@ -160,7 +160,7 @@ namespace ErpWeb.Services.Models
 
                 if(this.SchoolDegreeFK >= 1){
                     return _SchoolDegreeSchoolDegreeFK 
-                        ?? (_SchoolDegreeSchoolDegreeFK = DTO.SchoolDegree_X("EntryID=" + this.SchoolDegreeFK.ToString())[0]);
+                        ?? (_SchoolDegreeSchoolDegreeFK = DTO.SchoolDegree_X("SELECT * FROM tbSchoolDegree WHERE EntryID=" + this.SchoolDegreeFK.ToString())[0]);
                 }
 
                 return null;

@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
 				{
 					if (_DeliveryProgressDeliveryProgressFK == null)
 					{
-						_DeliveryProgressDeliveryProgressFK = DTO.DeliveryProgress_X("EntryID=" + DeliveryProgressFK.ToString())[0];
+						_DeliveryProgressDeliveryProgressFK = DTO.DeliveryProgress_X("SELECT * FROM tbDeliveryProgress WHERE EntryID=" + DeliveryProgressFK.ToString())[0];
 					}
 					return _DeliveryProgressDeliveryProgressFK;
 				}
@@ -167,7 +167,7 @@ namespace ErpWeb.Services.Models
 				{
 					if (_DeliveryProgressAttachmentTypeAttachmentType == null)
 					{
-						_DeliveryProgressAttachmentTypeAttachmentType = DTO.DeliveryProgressAttachmentType_X("EntryID=" + AttachmentType.ToString())[0];
+						_DeliveryProgressAttachmentTypeAttachmentType = DTO.DeliveryProgressAttachmentType_X("SELECT * FROM tbDeliveryProgressAttachmentType WHERE EntryID=" + AttachmentType.ToString())[0];
 					}
 					return _DeliveryProgressAttachmentTypeAttachmentType;
 				}

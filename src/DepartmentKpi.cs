@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 
-                return DepartmentFK >= 1 ? _DepartmentDepartmentFK ?? (_DepartmentDepartmentFK = DTO.Department_X("EntryId=" + DepartmentFK)[0]) : null;  
+                return DepartmentFK >= 1 ? _DepartmentDepartmentFK ?? (_DepartmentDepartmentFK = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryId=" + DepartmentFK)[0]) : null;  
             }
         }
 
@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 
-                return KeyPerformanceIndicatorFK >= 1 ? _KeyPerformanceIndicatorKeyPerformanceIndicatorFK ?? (_KeyPerformanceIndicatorKeyPerformanceIndicatorFK = DTO.KeyPerformanceIndicator_X("EntryId=" + KeyPerformanceIndicatorFK)[0]) : null;  
+                return KeyPerformanceIndicatorFK >= 1 ? _KeyPerformanceIndicatorKeyPerformanceIndicatorFK ?? (_KeyPerformanceIndicatorKeyPerformanceIndicatorFK = DTO.KeyPerformanceIndicator_X("SELECT * FROM tbKeyPerformanceIndicator WHERE EntryId=" + KeyPerformanceIndicatorFK)[0]) : null;  
             }
         }
 
@@ -133,12 +133,12 @@ namespace ErpWeb.Services.Models
             get
             {
                 
-                return AssessmentFrequencyFK >= 1 ? _FrequencyAssessmentFrequencyFK ?? (_FrequencyAssessmentFrequencyFK = DTO.Frequency_X("EntryId=" + AssessmentFrequencyFK)[0]) : null;  
+                return AssessmentFrequencyFK >= 1 ? _FrequencyAssessmentFrequencyFK ?? (_FrequencyAssessmentFrequencyFK = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryId=" + AssessmentFrequencyFK)[0]) : null;  
             }
         }
         public async virtual Task<ICollection< DepartmentKpiActual>> DepartmentKpiActualDepartmentKpiFKs(string sqlFilter = "")
 {
-    return await DTO.DepartmentKpiActual("DepartmentKpiFK=" + EntryID + (sqlFilter=="" ? "" : (" and (" + sqlFilter + ")")) );
+    return await DTO.DepartmentKpiActual("SELECT * FROM tbDepartmentKpiActual WHERE DepartmentKpiFK=" + EntryID + (sqlFilter=="" ? "" : (" and (" + sqlFilter + ")")) );
 }
 #endregion
 public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)

@@ -189,12 +189,12 @@ namespace ErpWeb.Services.Models
 		//childs
 		public virtual async Task<ICollection<DetentionRequestProcessing>> DetentionRequestProcessingDetentionRequestProcessingActionFKs(string sqlFilter = "")
 		{
-			return await DTO.DetentionRequestProcessing($"EntryID=0{sqlFilter}");
+			return await DTO.DetentionRequestProcessing($"SELECT * FROM tbDetentionRequestProcessing WHERE EntryID=0{sqlFilter}");
 		}
 		//childs
 		public virtual async Task<ICollection<DetentionRequestProcessingAction>> DetentionRequestProcessingActionParentFKs(string sqlFilter = "")
 		{
-			return await DTO.DetentionRequestProcessingAction($"EntryID=0{sqlFilter}");
+			return await DTO.DetentionRequestProcessingAction($"SELECT * FROM tbDetentionRequestProcessingAction WHERE EntryID=0{sqlFilter}");
 		}
 
 		

@@ -200,7 +200,7 @@ namespace ErpWeb.Services.Models
 				{
 					if(_DiagnosisDiagnosisFK == null)
 					{
-						_DiagnosisDiagnosisFK = DTO.Diagnosis_X("EntryID = " + DiagnosisFK.ToString() + "")[0];
+						_DiagnosisDiagnosisFK = DTO.Diagnosis_X("SELECT * FROM tbDiagnosis WHERE EntryID = " + DiagnosisFK.ToString() + "")[0];
 					}
 					return _DiagnosisDiagnosisFK;
 				}
@@ -220,7 +220,7 @@ namespace ErpWeb.Services.Models
 				{
 					if(_InvoiceItemCategoryDrugCategoryFK == null)
 					{
-						_InvoiceItemCategoryDrugCategoryFK = DTO.InvoiceItemCategory_X("EntryID = " + DrugCategoryFK.ToString() + "")[0];
+						_InvoiceItemCategoryDrugCategoryFK = DTO.InvoiceItemCategory_X("SELECT * FROM tbInvoiceItemCategory WHERE EntryID = " + DrugCategoryFK.ToString() + "")[0];
 					}
 					return _InvoiceItemCategoryDrugCategoryFK;
 				}

@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models {
 		[InverseProperty("DirectLoanRepaymentDirectLoanRequestFKs")]
 		public virtual DirectLoanRequest DirectLoanRequestDirectLoanRequestFK {
 			get {
-				return (DirectLoanRequestFK < 1 ? null : DirectLoanRequestDirectLoanRequestFK_EntryID = DirectLoanRequestDirectLoanRequestFK_EntryID ?? Models.DTO.DirectLoanRequest_X("WHERE EntryID=" + DirectLoanRequestFK.ToString())[0]);
+				return (DirectLoanRequestFK < 1 ? null : DirectLoanRequestDirectLoanRequestFK_EntryID = DirectLoanRequestDirectLoanRequestFK_EntryID ?? Models.DTO.DirectLoanRequest_X("SELECT * FROM tbDirectLoanRequest WHERE EntryID=" + DirectLoanRequestFK.ToString())[0]);
 			}
 		}
 			#endregion DirectLoanRequestDirectLoanRequestFK
@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models {
 		[InverseProperty("DirectLoanRepaymentIceCheckFKs")]
 		public virtual IceCheck IceCheckIceCheckFK {
 			get {
-				return (IceCheckFK < 1 ? null : IceCheckIceCheckFK_EntryID = IceCheckIceCheckFK_EntryID ?? Models.DTO.IceCheck_X("WHERE EntryID=" + IceCheckFK.ToString())[0]);
+				return (IceCheckFK < 1 ? null : IceCheckIceCheckFK_EntryID = IceCheckIceCheckFK_EntryID ?? Models.DTO.IceCheck_X("SELECT * FROM tbIceCheck WHERE EntryID=" + IceCheckFK.ToString())[0]);
 			}
 		}
 			#endregion IceCheckIceCheckFK

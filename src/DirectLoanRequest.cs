@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models
         {
             get {
                 return Borrower < 1 ? null :
-                    _borrower ?? (_borrower = DTO.Noncorporate_X("EntryID = " + Borrower)[0]);
+                    _borrower ?? (_borrower = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + Borrower)[0]);
             }
         }
         [InverseProperty("DirectLoanRequestLoanPurposeFKs")]
@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
         {
             get {
                 return LoanPurposeFK < 1 ? null :
-                    _loanPurpose ?? (_loanPurpose = DTO.LoanPurpose_X("EntryID = " + LoanPurposeFK)[0]);
+                    _loanPurpose ?? (_loanPurpose = DTO.LoanPurpose_X("SELECT * FROM tbLoanPurpose WHERE EntryID = " + LoanPurposeFK)[0]);
             }
         }
         [ForeignKey("LenderFK")]
@@ -154,7 +154,7 @@ namespace ErpWeb.Services.Models
         {
             get {
                 return LenderFK < 1 ? null :
-                    _lender ?? (_lender = DTO.LoanProvider_X("EntryID = " + LenderFK)[0]);
+                    _lender ?? (_lender = DTO.LoanProvider_X("SELECT * FROM tbLoanProvider WHERE EntryID = " + LenderFK)[0]);
             }
         }
         [ForeignKey("CurrencyFK")]
@@ -163,7 +163,7 @@ namespace ErpWeb.Services.Models
         {
             get {
                 return CurrencyFK == null ? null :
-                    _currency ?? (_currency = DTO.Currency_X("EntryID = " + CurrencyFK)[0]);
+                    _currency ?? (_currency = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID = " + CurrencyFK)[0]);
             }
         }
         [InverseProperty("DirectLoanRequestRepmtFrequencyFKs")]
@@ -172,7 +172,7 @@ namespace ErpWeb.Services.Models
         {
             get {
                 return RepmtFrequencyFK < 1 ? null :
-                    _repmtFrequency ?? (_repmtFrequency = DTO.Frequency_X("EntryID = " + RepmtFrequencyFK)[0]);
+                    _repmtFrequency ?? (_repmtFrequency = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID = " + RepmtFrequencyFK)[0]);
             }
         }
         [InverseProperty("DirectLoanRequestCorporateBorrowers")]
@@ -181,7 +181,7 @@ namespace ErpWeb.Services.Models
         {
             get {
                 return CorporateBorrower == null ? null :
-                    _corporateBorrower ?? (_corporateBorrower = DTO.Corporate_X("EntryID = " + CorporateBorrower)[0]);
+                    _corporateBorrower ?? (_corporateBorrower = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID = " + CorporateBorrower)[0]);
             }
         }
         [ForeignKey("ReviewedBy")]
@@ -190,7 +190,7 @@ namespace ErpWeb.Services.Models
         {
             get {
                 return ReviewedBy == null ? null :
-                    _reviewer ?? (_reviewer = DTO.Noncorporate_X("EntryID = " + ReviewedBy)[0]);
+                    _reviewer ?? (_reviewer = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + ReviewedBy)[0]);
             }
         }
         [ForeignKey("ApprovedBy")]
@@ -199,7 +199,7 @@ namespace ErpWeb.Services.Models
         {
             get {
                 return ApprovedBy == null ? null :
-                    _approver ?? (_approver = DTO.Noncorporate_X("EntryID = " + ApprovedBy)[0]);
+                    _approver ?? (_approver = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + ApprovedBy)[0]);
             }
         }
         [ForeignKey("DisbursementFK")]
@@ -208,7 +208,7 @@ namespace ErpWeb.Services.Models
         {
             get {
                 return DisbursementFK == null ? null :
-                    _disbursement ?? (_disbursement = DTO.IcePayment_X("EntryID = " + DisbursementFK)[0]);
+                    _disbursement ?? (_disbursement = DTO.IcePayment_X("SELECT * FROM tbIcePayment WHERE EntryID = " + DisbursementFK)[0]);
             }
         }
         #endregion Foreign Keys

@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return Wife < 1 ? null : _NoncorporateWife == null ? _NoncorporateWife = DTO.Noncorporate_X("EntryID=" + this.Wife.ToString())[0] : _NoncorporateWife;
+                return Wife < 1 ? null : _NoncorporateWife == null ? _NoncorporateWife = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + this.Wife.ToString())[0] : _NoncorporateWife;
             }
         }
 
@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return Husband < 1 ? null : _NoncorporateHusband == null ? _NoncorporateHusband = DTO.Noncorporate_X("EntryID=" + this.Husband.ToString())[0] : _NoncorporateHusband;
+                return Husband < 1 ? null : _NoncorporateHusband == null ? _NoncorporateHusband = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + this.Husband.ToString())[0] : _NoncorporateHusband;
             }
         }
 
@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return LegalProceedingFK < 1 ? null : _LegalProceedingLegalProceedingFK == null ? _LegalProceedingLegalProceedingFK = DTO.LegalProceeding_X("EntryID=" + this.LegalProceedingFK.ToString())[0] : _LegalProceedingLegalProceedingFK;
+                return LegalProceedingFK < 1 ? null : _LegalProceedingLegalProceedingFK == null ? _LegalProceedingLegalProceedingFK = DTO.LegalProceeding_X("SELECT * FROM tbLegalProceeding WHERE EntryID=" + this.LegalProceedingFK.ToString())[0] : _LegalProceedingLegalProceedingFK;
             }
         }
 
@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return Applicant < 1 ? null : _CustomerApplicant == null ? _CustomerApplicant = DTO.Customer_X("CustomerId=" + this.Applicant.ToString())[0] : _CustomerApplicant;
+                return Applicant < 1 ? null : _CustomerApplicant == null ? _CustomerApplicant = DTO.Customer_X("SELECT * FROM tbCustomer WHERE CustomerId=" + this.Applicant.ToString())[0] : _CustomerApplicant;
             }
         }
 
@@ -178,7 +178,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<DivorceAttachment>> DivorceAttachmentDivorceFKs(string sqlFilter = "")
         {
-            return await DTO.DivorceAttachment($"DivorceFK={this.EntryID.ToString()} {sqlFilter}");
+            return await DTO.DivorceAttachment($"SELECT * FROM tbDivorceAttachment WHERE DivorceFK={this.EntryID.ToString()} {sqlFilter}");
         }
 
         public int EmployeeFK { get; set; }

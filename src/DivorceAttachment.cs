@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
 				// Indexing [0] assumes the lookup returns at least one row, so a DivorceFK with no
 				// matching Divorce row throws instead of returning null.
 				if (_DivorceFKDivorce == null)
-					_DivorceFKDivorce = DTO.Divorce_X(" WHERE tbDivorce.EntryID = " + DivorceFK.ToString())[0];
+					_DivorceFKDivorce = DTO.Divorce_X("SELECT * FROM tbDivorce WHERE tbDivorce.EntryID = " + DivorceFK.ToString())[0];
 
 				return _DivorceFKDivorce;
 			}
@@ -170,7 +170,7 @@ namespace ErpWeb.Services.Models
 					return null;
 
 				if (_AttachmentTypeDivorceAttachmentType == null)
-					_AttachmentTypeDivorceAttachmentType = DTO.DivorceAttachmentType_X(" WHERE tbDivorceAttachmentType.EntryID = " + AttachmentType.ToString())[0];
+					_AttachmentTypeDivorceAttachmentType = DTO.DivorceAttachmentType_X("SELECT * FROM tbDivorceAttachmentType WHERE tbDivorceAttachmentType.EntryID = " + AttachmentType.ToString())[0];
 
 
 				return _AttachmentTypeDivorceAttachmentType;

@@ -100,14 +100,14 @@ namespace ErpWeb.Services.Models
             get {
                 if (_DivorceDivorceFK == null)
                 {
-                    _DivorceDivorceFK = DTO.Divorce("EntryID = " + DivorceFK.ToString()).Result.FirstOrDefault();
+                    _DivorceDivorceFK = DTO.Divorce("SELECT * FROM tbDivorce WHERE EntryID = " + DivorceFK.ToString()).Result.FirstOrDefault();
                 }
                 return _DivorceDivorceFK; 
                 } 
             }
         public virtual async Task<ICollection<DivorceRegistrationPayment>> DivorceRegistrationPaymentDivorceRegistrationFeeFKs(string sqlFilter = "")
         {
-            List<DivorceRegistrationPayment> divorceregistrationpayments = await DTO.DivorceRegistrationPayment("DivorceRegistrationFeeFK = " + EntryID.ToString() + " " + sqlFilter);
+            List<DivorceRegistrationPayment> divorceregistrationpayments = await DTO.DivorceRegistrationPayment("SELECT * FROM tbDivorceRegistrationPayment WHERE DivorceRegistrationFeeFK = " + EntryID.ToString() + " " + sqlFilter);
 
             return divorceregistrationpayments;
         }

@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models {
         [InverseProperty(@"DivorceRegistrationPaymentDivorceRegistrationFeeFKs")]
         public virtual DivorceRegistrationFee DivorceRegistrationFeeDivorceRegistrationFeeFK {
             get {
-                return this.fDivorceRegistrationFeeDivorceRegistrationFeeFK ?? (this.fDivorceRegistrationFeeDivorceRegistrationFeeFK = DTO.DivorceRegistrationFee($"EntryID = {this.DivorceRegistrationFeeFK.ToString()}").Result.FirstOrDefault());
+                return this.fDivorceRegistrationFeeDivorceRegistrationFeeFK ?? (this.fDivorceRegistrationFeeDivorceRegistrationFeeFK = DTO.DivorceRegistrationFee($"SELECT * FROM tbDivorceRegistrationFee WHERE EntryID = {this.DivorceRegistrationFeeFK.ToString()}").Result.FirstOrDefault());
             }
         }
         
@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models {
         [InverseProperty(@"DivorceRegistrationPaymentBankAccountFKs")]
         public virtual BankAccount BankAccountBankAccountFK {
             get {
-                return this.fBankAccountBankAccountFK ?? (this.fBankAccountBankAccountFK = DTO.BankAccount($"EntryID = {this.BankAccountFK.ToString()}").Result.FirstOrDefault());
+                return this.fBankAccountBankAccountFK ?? (this.fBankAccountBankAccountFK = DTO.BankAccount($"SELECT * FROM tbBankAccount WHERE EntryID = {this.BankAccountFK.ToString()}").Result.FirstOrDefault());
             }
         }
         
@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models {
         [InverseProperty(@"DivorceRegistrationPaymentPaidBys")]
         public virtual Customer CustomerPaidBy {
             get {
-                return this.fCustomerPaidBy ?? (this.PaidBy == null ? null : (this.fCustomerPaidBy = DTO.Customer($"EntryID = {this.PaidBy.ToString()}").Result.FirstOrDefault()));
+                return this.fCustomerPaidBy ?? (this.PaidBy == null ? null : (this.fCustomerPaidBy = DTO.Customer($"SELECT * FROM tbCustomer WHERE EntryID = {this.PaidBy.ToString()}").Result.FirstOrDefault()));
             }
         }
 

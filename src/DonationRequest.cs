@@ -73,11 +73,11 @@ namespace ErpWeb.Services.Models
     #region Public Async Task<ICollection<Child>> Methods
     public virtual async Task<ICollection<Donation>> DonationDonationRequestFKs(string sqlFilter = "")
     {
-      return await Task.Run(() => DTO.Donation_X("DonationRequestFK=" + EntryID + (Utils.valTrim(sqlFilter) == "" ? "" : "&" + sqlFilter)));
+      return await Task.Run(() => DTO.Donation_X("SELECT * FROM tbDonation WHERE DonationRequestFK=" + EntryID + (Utils.valTrim(sqlFilter) == "" ? "" : "&" + sqlFilter)));
     }
     public virtual async Task<ICollection<DonationRequestAttachment>> DonationRequestAttachmentDonationRequestFKs(string sqlFilter = "")
     {
-      return await Task.Run(() => DTO.DonationRequestAttachment_X("DonationRequestFK=" + EntryID + (Utils.valTrim(sqlFilter) == "" ? "" : "&" + sqlFilter)));
+      return await Task.Run(() => DTO.DonationRequestAttachment_X("SELECT * FROM tbDonationRequestAttachment WHERE DonationRequestFK=" + EntryID + (Utils.valTrim(sqlFilter) == "" ? "" : "&" + sqlFilter)));
     }
 
     #endregion Public Async Task<ICollection<Child>> Methods

@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
                 {
                     if (_DonationRequestDonationRequestFK == null)
                     {
-                        _DonationRequestDonationRequestFK = DTO.DonationRequest_X("EntryID=" + DonationRequestFK.ToString())[0];
+                        _DonationRequestDonationRequestFK = DTO.DonationRequest_X("SELECT * FROM tbDonationRequest WHERE EntryID=" + DonationRequestFK.ToString())[0];
                     }
                     return _DonationRequestDonationRequestFK;
                 }
@@ -82,7 +82,7 @@ namespace ErpWeb.Services.Models
                 {
                     if (_DonationRequestAttachmentTypeAttachmentType == null)
                     {
-                        _DonationRequestAttachmentTypeAttachmentType = DTO.DonationRequestAttachmentType_X("EntryID=" + AttachmentType.ToString())[0];
+                        _DonationRequestAttachmentTypeAttachmentType = DTO.DonationRequestAttachmentType_X("SELECT * FROM tbDonationRequestAttachmentType WHERE EntryID=" + AttachmentType.ToString())[0];
                     }
                     return _DonationRequestAttachmentTypeAttachmentType;
                 }

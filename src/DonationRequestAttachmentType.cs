@@ -42,7 +42,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<DonationRequestAttachment>> DonationRequestAttachmentAttachmentTypes(string sqlFilter = "")
         {
-            return DTO.DonationRequestAttachment_X("AttachmentType=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
+            return DTO.DonationRequestAttachment_X("SELECT * FROM tbDonationRequestAttachment WHERE AttachmentType=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
         }
 
         private static string _SysDataSP = "sp_DonationRequestAttachmentType_Search";

@@ -187,7 +187,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return NoncorporateFK.HasValue ? (_noncorporateNoncorporateFK ?? (_noncorporateNoncorporateFK = DTO.Noncorporate_X("EntryID=" + NoncorporateFK.ToString())[0])) : (Noncorporate)null;
+                return NoncorporateFK.HasValue ? (_noncorporateNoncorporateFK ?? (_noncorporateNoncorporateFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + NoncorporateFK.ToString())[0])) : (Noncorporate)null;
             }
         }
         [ForeignKey("StateOfIssue")]
@@ -196,7 +196,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return StateOfIssue >= 1 ? (_addressStateStateOfIssue ?? (_addressStateStateOfIssue = DTO.AddressState_X("EntryID=" + StateOfIssue.ToString())[0])) : (AddressState)null;
+                return StateOfIssue >= 1 ? (_addressStateStateOfIssue ?? (_addressStateStateOfIssue = DTO.AddressState_X("SELECT * FROM tbAddressState WHERE EntryID=" + StateOfIssue.ToString())[0])) : (AddressState)null;
             }
         }
         [ForeignKey("BillDetailsFK")]
@@ -205,7 +205,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return BillDetailsFK.HasValue ? (_billDetailsBillDetailsFK ?? (_billDetailsBillDetailsFK = DTO.BillDetails_X("EntryID=" + BillDetailsFK.ToString())[0])) : (BillDetails)null;
+                return BillDetailsFK.HasValue ? (_billDetailsBillDetailsFK ?? (_billDetailsBillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID=" + BillDetailsFK.ToString())[0])) : (BillDetails)null;
             }
         }
         [ForeignKey("DrivingLicenseClassFK")]
@@ -214,7 +214,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return DrivingLicenseClassFK.HasValue ? (_drivingLicenseClassDrivingLicenseClassFK ?? (_drivingLicenseClassDrivingLicenseClassFK = DTO.DrivingLicenseClass_X("EntryID=" + DrivingLicenseClassFK.ToString())[0])) : (DrivingLicenseClass)null;
+                return DrivingLicenseClassFK.HasValue ? (_drivingLicenseClassDrivingLicenseClassFK ?? (_drivingLicenseClassDrivingLicenseClassFK = DTO.DrivingLicenseClass_X("SELECT * FROM tbDrivingLicenseClass WHERE EntryID=" + DrivingLicenseClassFK.ToString())[0])) : (DrivingLicenseClass)null;
             }
         }
         [ForeignKey("DrivingSchoolFK")]
@@ -223,7 +223,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return DrivingSchoolFK.HasValue ? (_corporateDrivingSchoolFK ?? (_corporateDrivingSchoolFK = DTO.Corporate_X("EntryID=" + DrivingSchoolFK.ToString())[0])) : (Corporate)null;
+                return DrivingSchoolFK.HasValue ? (_corporateDrivingSchoolFK ?? (_corporateDrivingSchoolFK = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID=" + DrivingSchoolFK.ToString())[0])) : (Corporate)null;
             }
         }
         [ForeignKey("DrivingLicenseAppnFK")]
@@ -232,7 +232,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return DrivingLicenseAppnFK.HasValue ? (_drivingLicenseAppnDrivingLicenseAppnFK ?? (_drivingLicenseAppnDrivingLicenseAppnFK = DTO.DrivingLicenseAppn_X("EntryID=" + DrivingLicenseAppnFK.ToString())[0])) : (DrivingLicenseAppn)null;
+                return DrivingLicenseAppnFK.HasValue ? (_drivingLicenseAppnDrivingLicenseAppnFK ?? (_drivingLicenseAppnDrivingLicenseAppnFK = DTO.DrivingLicenseAppn_X("SELECT * FROM tbDrivingLicenseAppn WHERE EntryID=" + DrivingLicenseAppnFK.ToString())[0])) : (DrivingLicenseAppn)null;
             }
         }
         [ForeignKey("ChatUserFK")]
@@ -241,7 +241,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return ChatUserFK.HasValue ? (_chatUserChatUserFK ?? (_chatUserChatUserFK = DTO.ChatUser_X("EntryID=" + ChatUserFK.ToString())[0])) : (ChatUser)null;
+                return ChatUserFK.HasValue ? (_chatUserChatUserFK ?? (_chatUserChatUserFK = DTO.ChatUser_X("SELECT * FROM tbChatUser WHERE EntryID=" + ChatUserFK.ToString())[0])) : (ChatUser)null;
             }
         }
 
@@ -249,31 +249,31 @@ namespace ErpWeb.Services.Models
         public async virtual Task<ICollection<DrivingLicenseAttachment>> DrivingLicenseAttachmentDrivingLicenseFKs(string sqlFilter = "")
         {
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and ")) sqlFilter = " AND " + sqlFilter;
-            List<DrivingLicenseAttachment> r = await DTO.DrivingLicenseAttachment("DrivingLicenseFK=" + EntryID.ToString() + sqlFilter + " ORDER BY EntryID");
+            List<DrivingLicenseAttachment> r = await DTO.DrivingLicenseAttachment("SELECT * FROM tbDrivingLicenseAttachment WHERE DrivingLicenseFK=" + EntryID.ToString() + sqlFilter + " ORDER BY EntryID");
             return r;
         }
         public async virtual Task<ICollection<JobDrivingLicense>> JobDrivingLicenseDrivingLicenseFKs(string sqlFilter = "")
         {
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and ")) sqlFilter = " AND " + sqlFilter;
-            List<JobDrivingLicense> r = await DTO.JobDrivingLicense("DrivingLicenseFK=" + EntryID.ToString() + sqlFilter + " ORDER BY EntryID");
+            List<JobDrivingLicense> r = await DTO.JobDrivingLicense("SELECT * FROM tbJobDrivingLicense WHERE DrivingLicenseFK=" + EntryID.ToString() + sqlFilter + " ORDER BY EntryID");
             return r;
         }
         public async virtual Task<ICollection<TrafficViolation>> TrafficViolationDriverFKs(string sqlFilter = "")
         {
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and ")) sqlFilter = " AND " + sqlFilter;
-            List<TrafficViolation> r = await DTO.TrafficViolation("DriverFK=" + EntryID.ToString() + sqlFilter + " ORDER BY EntryID");
+            List<TrafficViolation> r = await DTO.TrafficViolation("SELECT * FROM tbTrafficViolation WHERE DriverFK=" + EntryID.ToString() + sqlFilter + " ORDER BY EntryID");
             return r;
         }
         public async virtual Task<ICollection<Trip>> TripDriverFKs(string sqlFilter = "")
         {
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and ")) sqlFilter = " AND " + sqlFilter;
-            List<Trip> r = await DTO.Trip("DriverFK=" + EntryID.ToString() + sqlFilter + " ORDER BY EntryID");
+            List<Trip> r = await DTO.Trip("SELECT * FROM tbTrip WHERE DriverFK=" + EntryID.ToString() + sqlFilter + " ORDER BY EntryID");
             return r;
         }
         public async virtual Task<ICollection<TruckRouting>> TruckRoutingDriverFKs(string sqlFilter = "")
         {
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and ")) sqlFilter = " AND " + sqlFilter;
-            List<TruckRouting> r = await DTO.TruckRouting("DriverFK=" + EntryID.ToString() + sqlFilter + " ORDER BY EntryID");
+            List<TruckRouting> r = await DTO.TruckRouting("SELECT * FROM tbTruckRouting WHERE DriverFK=" + EntryID.ToString() + sqlFilter + " ORDER BY EntryID");
             return r;
         }
         public async virtual Task<ICollection<VehicleAccidentReportInvolving>> VehicleAccidentReportInvolvingDriverFKs(string sqlFilter = "")
@@ -285,7 +285,7 @@ namespace ErpWeb.Services.Models
         public async virtual Task<ICollection<VehicleDriver>> VehicleDriverDriverFKs(string sqlFilter = "")
         {
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and ")) sqlFilter = " AND " + sqlFilter;
-            List<VehicleDriver> r = await DTO.VehicleDriver("DriverFK=" + EntryID.ToString() + sqlFilter + " ORDER BY EntryID");
+            List<VehicleDriver> r = await DTO.VehicleDriver("SELECT * FROM tbVehicleDriver WHERE DriverFK=" + EntryID.ToString() + sqlFilter + " ORDER BY EntryID");
             return r;
         }
     }

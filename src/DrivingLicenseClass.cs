@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DrivingLicenseClass.2.cs
         public async virtual Task<ICollection<DrivingLicense>> DrivingLicenseDrivingLicenseClassFKs(string sqlFilter = "")
         {
-            return await DTO.DrivingLicense_X("DrivingLicenseClassFK=" + EntryID + sqlFilter);
+            return await DTO.DrivingLicense_X("SELECT * FROM tbDrivingLicense WHERE DrivingLicenseClassFK=" + EntryID + sqlFilter);
         }
         #endif
 
@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DrivingLicenseClass.2.cs
         public async virtual Task<ICollection<DrivingLicenseAppn>> DrivingLicenseAppnDrivingLicenseClassFKs(string sqlFilter = "")
         {
-            return await DTO.DrivingLicenseAppn_X("DrivingLicenseClassFK=" + EntryID + sqlFilter);
+            return await DTO.DrivingLicenseAppn_X("SELECT * FROM tbDrivingLicenseAppn WHERE DrivingLicenseClassFK=" + EntryID + sqlFilter);
         }
         #endif
 

@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (_WasteBillingWasteBillingFK == null)
-                    _WasteBillingWasteBillingFK = (DTO.WasteBilling("EntryID=" + WasteBillingFK.ToString())).Result.FirstOrDefault();
+                    _WasteBillingWasteBillingFK = (DTO.WasteBilling("SELECT * FROM tbWasteBilling WHERE EntryID=" + WasteBillingFK.ToString())).Result.FirstOrDefault();
                 return _WasteBillingWasteBillingFK;
             }
         }
@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (_BankAccountBankAccountFK == null)
-                    _BankAccountBankAccountFK = (DTO.BankAccount("EntryID=" + BankAccountFK.ToString())).Result.FirstOrDefault();
+                    _BankAccountBankAccountFK = (DTO.BankAccount("SELECT * FROM tbBankAccount WHERE EntryID=" + BankAccountFK.ToString())).Result.FirstOrDefault();
                 return _BankAccountBankAccountFK;
             }
         }
@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (_CurrencyCurrencyFK == null)
-                    _CurrencyCurrencyFK = (DTO.Currency("EntryID=" + CurrencyFK.ToString())).Result.FirstOrDefault();
+                    _CurrencyCurrencyFK = (DTO.Currency("SELECT * FROM tbCurrency WHERE EntryID=" + CurrencyFK.ToString())).Result.FirstOrDefault();
                 return _CurrencyCurrencyFK;
             }
         }
@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (_CustomerPaidBy == null)
-                    _CustomerPaidBy = (DTO.Customer("EntryID=" + PaidBy.ToString())).Result.FirstOrDefault();
+                    _CustomerPaidBy = (DTO.Customer("SELECT * FROM tbCustomer WHERE EntryID=" + PaidBy.ToString())).Result.FirstOrDefault();
                 return _CustomerPaidBy;
             }
         }

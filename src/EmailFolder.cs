@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
                 {
                     if (ParentFK!=null)
                     {
-                     return EmailFolderParentFK_access ?? (EmailFolderParentFK_access = DTO.EmailFolder_X("EntryID=" + ParentFK)[0]);
+                     return EmailFolderParentFK_access ?? (EmailFolderParentFK_access = DTO.EmailFolder_X("SELECT * FROM tbEmailFolder WHERE EntryID=" + ParentFK)[0]);
                     }
                     return null;
                 }
@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
                 {
                     if (NoncorporateFK >= 1)
                     {
-                     return NoncorporateNoncorporateFK_access ?? (NoncorporateNoncorporateFK_access = DTO.Noncorporate_X("EntryID=" + NoncorporateFK)[0]);
+                     return NoncorporateNoncorporateFK_access ?? (NoncorporateNoncorporateFK_access = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + NoncorporateFK)[0]);
                     }
                     return null;
                 }
@@ -156,22 +156,22 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<EmailFolder>> EmailFolderParentFKs(string sqlFilter = "")
         {
-           return DTO.EmailFolder_X("ParentFK=" + this.EntryID + sqlFilter);
+           return DTO.EmailFolder_X("SELECT * FROM tbEmailFolder WHERE ParentFK=" + this.EntryID + sqlFilter);
         }
 
         public virtual async Task<ICollection<EmailReceived>> EmailReceivedEmailFolderFKs(string sqlFilter = "")
         {
-           return DTO.EmailReceived_X("EmailFolderFK=" + this.EntryID + sqlFilter);
+           return DTO.EmailReceived_X("SELECT * FROM tbEmailReceived WHERE EmailFolderFK=" + this.EntryID + sqlFilter);
         }
 
         public virtual async Task<ICollection<EmailSent>> EmailSentEmailFolderFKs(string sqlFilter = "")
         {
-           return DTO.EmailSent_X("EmailFolderFK=" + this.EntryID + sqlFilter);
+           return DTO.EmailSent_X("SELECT * FROM tbEmailSent WHERE EmailFolderFK=" + this.EntryID + sqlFilter);
         }
 
         public virtual async Task<ICollection<EmailTemplate>> EmailTemplateEmailFolderFKs(string sqlFilter = "")
         {
-           return DTO.EmailTemplate_X("EmailFolderFK=" + this.EntryID + sqlFilter);
+           return DTO.EmailTemplate_X("SELECT * FROM tbEmailTemplate WHERE EmailFolderFK=" + this.EntryID + sqlFilter);
         }
 
 

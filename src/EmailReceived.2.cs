@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models
             {
                 sqlFilter = "and " + sqlFilter;
             }
-            List<EmailReceivedAttachment> results = await DTO.EmailReceivedAttachment("emailreceivedfk=" + this.EntryID + sqlFilter + "");
+            List<EmailReceivedAttachment> results = await DTO.EmailReceivedAttachment("SELECT * FROM tbEmailReceivedAttachment WHERE emailreceivedfk=" + this.EntryID + sqlFilter + "");
             return results;
         }
         #endif

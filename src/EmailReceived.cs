@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
 				var rst = this._NoncorporateNoncorporateFK;
 				if (rst == null)
 				{
-					rst = this._NoncorporateNoncorporateFK = DTO.Noncorporate_X("where tbNoncorporate.EntryID = " + NoncorporateFK.ToString())[0];
+					rst = this._NoncorporateNoncorporateFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE tbNoncorporate.EntryID = " + NoncorporateFK.ToString())[0];
 				}
 
 				return rst;
@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
 				var rst = this._EmailFolderEmailFolderFK;
 				if (rst == null)
 				{
-					rst = this._EmailFolderEmailFolderFK = DTO.EmailFolder_X("where tbEmailFolder.EntryID = " + EmailFolderFK.ToString())[0];
+					rst = this._EmailFolderEmailFolderFK = DTO.EmailFolder_X("SELECT * FROM tbEmailFolder WHERE tbEmailFolder.EntryID = " + EmailFolderFK.ToString())[0];
 				}
 
 				return rst;

@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("EmailReceivedFK")]
         public virtual EmailReceived EmailReceivedEmailReceivedFK
         {
-            get { return (EmailReceivedFK >= 1) ? (_EmailReceivedEmailReceivedFK ?? (_EmailReceivedEmailReceivedFK = DTO.EmailReceived_X("  [EntryID] = "+EmailReceivedFK.ToString())[0])) : null; }
+            get { return (EmailReceivedFK >= 1) ? (_EmailReceivedEmailReceivedFK ?? (_EmailReceivedEmailReceivedFK = DTO.EmailReceived_X("SELECT * FROM tbEmailReceived WHERE [EntryID] = "+EmailReceivedFK.ToString())[0])) : null; }
         }
         #endif
         
@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("AttachmentType")]
         public virtual EmailReceivedAttachmentType EmailReceivedAttachmentTypeAttachmentType
         {
-            get { return (AttachmentType.HasValue) ? (_EmailReceivedAttachmentTypeAttachmentType ?? (_EmailReceivedAttachmentTypeAttachmentType = DTO.EmailReceivedAttachmentType_X("  [EntryID] = "+AttachmentType.ToString())[0])) : null; }
+            get { return (AttachmentType.HasValue) ? (_EmailReceivedAttachmentTypeAttachmentType ?? (_EmailReceivedAttachmentTypeAttachmentType = DTO.EmailReceivedAttachmentType_X("SELECT * FROM tbEmailReceivedAttachmentType WHERE [EntryID] = "+AttachmentType.ToString())[0])) : null; }
         }
         #endif
         

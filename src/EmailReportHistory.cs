@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models
 		{ get {
 			return !EmailReportScheduleFK.HasValue ? null
 				: _EmailReportScheduleEmailReportScheduleFK
-				?? (_EmailReportScheduleEmailReportScheduleFK = DTO.EmailReportSchedule_X("EntryID=" + EmailReportScheduleFK.ToString())[0]);
+				?? (_EmailReportScheduleEmailReportScheduleFK = DTO.EmailReportSchedule_X("SELECT * FROM tbEmailReportSchedule WHERE EntryID=" + EmailReportScheduleFK.ToString())[0]);
 		}
 		}
 		EmailReportSchedule _EmailReportScheduleEmailReportScheduleFK;

@@ -141,7 +141,7 @@ WHERE (IsDeleted = 0 OR IsDeleted IS NULL) AND EntryID = @EntryID;"; } }
 		{
 			get
 			{
-				return (EmailSentFK < 1 ? null : _EmailSentEmailSentFK ?? (_EmailSentEmailSentFK = DTO.EmailSent_X("EntryID=" + EmailSentFK.ToString())[0]));
+				return (EmailSentFK < 1 ? null : _EmailSentEmailSentFK ?? (_EmailSentEmailSentFK = DTO.EmailSent_X("SELECT * FROM tbEmailSent WHERE EntryID=" + EmailSentFK.ToString())[0]));
 			} 
 		} private EmailSent _EmailSentEmailSentFK = null;
 		
@@ -154,7 +154,7 @@ WHERE (IsDeleted = 0 OR IsDeleted IS NULL) AND EntryID = @EntryID;"; } }
 		{
 			get
 			{
-				return (AttachmentType == null ? null : _EmailSentAttachmentTypeAttachmentType ?? (_EmailSentAttachmentTypeAttachmentType = DTO.EmailSentAttachmentType_X("EntryID=" + AttachmentType.ToString())[0]));
+				return (AttachmentType == null ? null : _EmailSentAttachmentTypeAttachmentType ?? (_EmailSentAttachmentTypeAttachmentType = DTO.EmailSentAttachmentType_X("SELECT * FROM tbEmailSentAttachmentType WHERE EntryID=" + AttachmentType.ToString())[0]));
 			} 
 		} private EmailSentAttachmentType _EmailSentAttachmentTypeAttachmentType = null;
 

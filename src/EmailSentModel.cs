@@ -197,7 +197,7 @@ public string ToStringUrl()
         #if REPEAT // built in EmailSent.cs
         public virtual async Task<ICollection<EmailSentAttachment>> EmailSentAttachmentEmailSentFKs(string sqlFilter = "")
         {
-            return (await DTO.EmailSentAttachment_X($@" EmailSentFK={EntryID} {sqlFilter}"));
+            return (await DTO.EmailSentAttachment_X($@"SELECT * FROM tbEmailSentAttachment WHERE EmailSentFK={EntryID} {sqlFilter}"));
         }
         #endif
 
@@ -212,7 +212,7 @@ public string ToStringUrl()
         [InverseProperty("EmailSentNoncorporateFKs")]
         public virtual Noncorporate NoncorporateNoncorporateFK {
             get {
-                return NoncorporateFK < 1 ? null : _NoncorporateNoncorporateFK ?? (_NoncorporateNoncorporateFK = DTO.Noncorporate_X("EntryID=" + NoncorporateFK.ToString())[0]);
+                return NoncorporateFK < 1 ? null : _NoncorporateNoncorporateFK ?? (_NoncorporateNoncorporateFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + NoncorporateFK.ToString())[0]);
             }
         }
         private Noncorporate _NoncorporateNoncorporateFK;
@@ -226,7 +226,7 @@ public string ToStringUrl()
         [InverseProperty("EmailSentEmailFolderFKs")]
         public virtual EmailFolder EmailFolderEmailFolderFK {
             get {
-                return !EmailFolderFK.HasValue ? null : _EmailFolderEmailFolderFK ?? (_EmailFolderEmailFolderFK = DTO.EmailFolder_X("EntryID=" + EmailFolderFK.ToString())[0]);
+                return !EmailFolderFK.HasValue ? null : _EmailFolderEmailFolderFK ?? (_EmailFolderEmailFolderFK = DTO.EmailFolder_X("SELECT * FROM tbEmailFolder WHERE EntryID=" + EmailFolderFK.ToString())[0]);
             }
         }
         private EmailFolder _EmailFolderEmailFolderFK;

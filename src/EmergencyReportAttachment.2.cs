@@ -153,7 +153,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return this.EmergencyReportFK <= 0 ? null : EmergencyReportEmergencyReportFK_ ?? (EmergencyReportEmergencyReportFK_ = DTO.EmergencyReport_X("EntryID=" + this.EmergencyReportFK.ToString())[0]) ;
+                return this.EmergencyReportFK <= 0 ? null : EmergencyReportEmergencyReportFK_ ?? (EmergencyReportEmergencyReportFK_ = DTO.EmergencyReport_X("SELECT * FROM tbEmergencyReport WHERE EntryID=" + this.EmergencyReportFK.ToString())[0]) ;
             }
         }
         #endif
@@ -166,7 +166,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return this.AttachmentType == null ? null : EmergencyReportAttachmentTypeAttachmentType_ ?? (EmergencyReportAttachmentTypeAttachmentType_ = DTO.EmergencyReportAttachmentType_X("EntryID=" + this.AttachmentType.ToString())[0]) ;
+                return this.AttachmentType == null ? null : EmergencyReportAttachmentTypeAttachmentType_ ?? (EmergencyReportAttachmentTypeAttachmentType_ = DTO.EmergencyReportAttachmentType_X("SELECT * FROM tbEmergencyReportAttachmentType WHERE EntryID=" + this.AttachmentType.ToString())[0]) ;
             }
         }
         #endif

@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models
 			get { 
 				return EmergencyReportFK < 1 ? null : 
 					_emergencyReportEmergencyReportFK ?? 
-					(_emergencyReportEmergencyReportFK = DTO.EmergencyReport_X("EntryID=" + EmergencyReportFK.ToString())[0]);  
+					(_emergencyReportEmergencyReportFK = DTO.EmergencyReport_X("SELECT * FROM tbEmergencyReport WHERE EntryID=" + EmergencyReportFK.ToString())[0]);  
 			}
 		}
 		[ForeignKey("AttachmentType")]
@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
 			get { 
 				return !AttachmentType.HasValue ? null : 
 					_emergencyReportAttachmentTypeAttachmentType ?? 
-					(_emergencyReportAttachmentTypeAttachmentType = DTO.EmergencyReportAttachmentType_X("EntryID=" + AttachmentType.ToString())[0]);  
+					(_emergencyReportAttachmentTypeAttachmentType = DTO.EmergencyReportAttachmentType_X("SELECT * FROM tbEmergencyReportAttachmentType WHERE EntryID=" + AttachmentType.ToString())[0]);  
 			}
 		}
 		#endregion

@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models
 		[ForeignKey("EmployeeFK")]
 		public virtual Employee EmployeeEmployeeFK
 		{
-			get { return EmployeeFK < 1 ? null : (_EmployeeEmployeeFK==null ? _EmployeeEmployeeFK = DTO.Employee_X("EntryID=" + EmployeeFK.ToString())[0] : _EmployeeEmployeeFK); }
+			get { return EmployeeFK < 1 ? null : (_EmployeeEmployeeFK==null ? _EmployeeEmployeeFK = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + EmployeeFK.ToString())[0] : _EmployeeEmployeeFK); }
 		}  
         #endif
 
@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
 		[InverseProperty("EmployeeAttachmentAttachmentTypes")]
 		public virtual EmployeeAttachmentType EmployeeAttachmentTypeAttachmentType
 		{
-			get { return !AttachmentType.HasValue ? null : (_EmployeeAttachmentTypeAttachmentType==null ? _EmployeeAttachmentTypeAttachmentType = DTO.EmployeeAttachmentType_X("EntryID=" + AttachmentType.ToString())[0] : _EmployeeAttachmentTypeAttachmentType); }
+			get { return !AttachmentType.HasValue ? null : (_EmployeeAttachmentTypeAttachmentType==null ? _EmployeeAttachmentTypeAttachmentType = DTO.EmployeeAttachmentType_X("SELECT * FROM tbEmployeeAttachmentType WHERE EntryID=" + AttachmentType.ToString())[0] : _EmployeeAttachmentTypeAttachmentType); }
 		}  
 		#endif
 				

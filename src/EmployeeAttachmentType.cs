@@ -48,7 +48,7 @@ namespace ErpWeb.Services.Models
 
 		public virtual async Task<ICollection<EmployeeAttachment>> EmployeeAttachmentAttachmentTypes(string sqlFilter = "")
         {
-            return EntryID < 1 ? null : await DTO.EmployeeAttachment("AttachmentType=" + EntryID.ToString() + (!string.IsNullOrEmpty(sqlFilter) ? " AND (" + sqlFilter + ")" : "" ));
+            return EntryID < 1 ? null : await DTO.EmployeeAttachment("SELECT * FROM tbEmployeeAttachment WHERE AttachmentType=" + EntryID.ToString() + (!string.IsNullOrEmpty(sqlFilter) ? " AND (" + sqlFilter + ")" : "" ));
         }
    		
 				

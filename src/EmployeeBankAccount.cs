@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return this.EmployeeFK < 1 ? null : _EmployeeEmployeeFK ?? (_EmployeeEmployeeFK = DTO.Employee_X("EntryID=" + this.EmployeeFK.ToString())[0]);
+                return this.EmployeeFK < 1 ? null : _EmployeeEmployeeFK ?? (_EmployeeEmployeeFK = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + this.EmployeeFK.ToString())[0]);
             }
         }
         [System.ComponentModel.DataAnnotations.Schema.InverseProperty("EmployeeBankAccountBankNameFKs")]
@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return this.BankNameFK < 1 ? null : _BankNameBankNameFK ?? (_BankNameBankNameFK = DTO.BankName_X("EntryID=" + this.BankNameFK.ToString())[0]);
+                return this.BankNameFK < 1 ? null : _BankNameBankNameFK ?? (_BankNameBankNameFK = DTO.BankName_X("SELECT * FROM tbBankName WHERE EntryID=" + this.BankNameFK.ToString())[0]);
             }
         }
         [System.ComponentModel.DataAnnotations.Schema.InverseProperty("EmployeeBankAccountCurrencyFKs")]
@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return this.CurrencyFK == null ? null : _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X("EntryID=" + this.CurrencyFK.ToString())[0]);
+                return this.CurrencyFK == null ? null : _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID=" + this.CurrencyFK.ToString())[0]);
             }
         }
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)

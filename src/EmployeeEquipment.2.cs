@@ -204,7 +204,7 @@ namespace ErpWeb.Services.Models
                 Equipment parrent;
                 if ((parrent = _EquipmentEquipmentFK) == null)
                 {
-                    parrent = _EquipmentEquipmentFK = DTO.Equipment_X("EntryID=" + EquipmentFK)[0];
+                    parrent = _EquipmentEquipmentFK = DTO.Equipment_X("SELECT * FROM tbEquipment WHERE EntryID=" + EquipmentFK)[0];
                 }
 
                 return parrent;
@@ -222,7 +222,7 @@ namespace ErpWeb.Services.Models
                 Employee parrent;
                 if ((parrent = _EmployeeEmployeeFK) == null)
                 {
-                    parrent = _EmployeeEmployeeFK = DTO.Employee_X("EntryID=" + EmployeeFK)[0];
+                    parrent = _EmployeeEmployeeFK = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + EmployeeFK)[0];
                 }
 
                 return parrent;

@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return (this.EquipmentFK < 1 ? null : _EquipmentEquipmentFK ?? (_EquipmentEquipmentFK = DTO.Equipment_X($"EntryID = {(this.EquipmentFK)}")[0]));
+				return (this.EquipmentFK < 1 ? null : _EquipmentEquipmentFK ?? (_EquipmentEquipmentFK = DTO.Equipment_X($"SELECT * FROM tbEquipment WHERE EntryID = {(this.EquipmentFK)}")[0]));
 			}
 		}
 		private Equipment _EquipmentEquipmentFK;
@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return (this.EmployeeFK < 1 ? null : _EmployeeEmployeeFK ?? (_EmployeeEmployeeFK = DTO.Employee_X($"EntryID = {(this.EmployeeFK)}")[0]));
+				return (this.EmployeeFK < 1 ? null : _EmployeeEmployeeFK ?? (_EmployeeEmployeeFK = DTO.Employee_X($"SELECT * FROM tbEmployee WHERE EntryID = {(this.EmployeeFK)}")[0]));
 			}
 		}
 		private Employee _EmployeeEmployeeFK;

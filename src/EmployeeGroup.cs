@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
 
                 if (_EmployeeGroupParentFK == null)
                 {
-                    _EmployeeGroupParentFK = DTO.EmployeeGroup_X("EntryID=" + this.ParentFK.ToString())[0];
+                    _EmployeeGroupParentFK = DTO.EmployeeGroup_X("SELECT * FROM tbEmployeeGroup WHERE EntryID=" + this.ParentFK.ToString())[0];
                 }
                 return _EmployeeGroupParentFK;
             }
@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
 
                 if (_DepartmentDepartmentFK == null)
                 {
-                    _DepartmentDepartmentFK = DTO.Department_X("EntryID=" + this.DepartmentFK.ToString())[0];
+                    _DepartmentDepartmentFK = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID=" + this.DepartmentFK.ToString())[0];
                 }
                 return _DepartmentDepartmentFK;
             }
@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
 
                 if (_UserDataUserdataFK == null)
                 {
-                    _UserDataUserdataFK = DTO.UserData_X("EntryID=" + this.UserdataFK.ToString())[0];
+                    _UserDataUserdataFK = DTO.UserData_X("SELECT * FROM tbUserData WHERE EntryID=" + this.UserdataFK.ToString())[0];
                 }
                 return _UserDataUserdataFK;
             }

@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (EmployeePreviousWorkHistoryFK >= 1) ? _EmployeePreviousWorkHistoryEmployeePreviousWorkHistoryFK ?? (_EmployeePreviousWorkHistoryEmployeePreviousWorkHistoryFK = DTO.EmployeePreviousWorkHistory_X("EntryID=" + EmployeePreviousWorkHistoryFK)[0]) : null;
+                return (EmployeePreviousWorkHistoryFK >= 1) ? _EmployeePreviousWorkHistoryEmployeePreviousWorkHistoryFK ?? (_EmployeePreviousWorkHistoryEmployeePreviousWorkHistoryFK = DTO.EmployeePreviousWorkHistory_X("SELECT * FROM tbEmployeePreviousWorkHistory WHERE EntryID=" + EmployeePreviousWorkHistoryFK)[0]) : null;
             }
         }
 
@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (AttachmentType != null) ? _EmployeePreviousWorkHistoryAttachmentTypeAttachmentType ?? (_EmployeePreviousWorkHistoryAttachmentTypeAttachmentType = DTO.EmployeePreviousWorkHistoryAttachmentType_X("EntryID=" + AttachmentType)[0]) : null;
+                return (AttachmentType != null) ? _EmployeePreviousWorkHistoryAttachmentTypeAttachmentType ?? (_EmployeePreviousWorkHistoryAttachmentTypeAttachmentType = DTO.EmployeePreviousWorkHistoryAttachmentType_X("SELECT * FROM tbEmployeePreviousWorkHistoryAttachmentType WHERE EntryID=" + AttachmentType)[0]) : null;
             }
         }
 

@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
         /// <returns>EmployeePromotionsProcessing</returns>
         public async virtual Task<ICollection<EmployeePromotionsProcessing>> EmployeePromotionsProcessingEmployeePromotionsProcessingActionFKs(string sqlFilter = "")
         {
-            return await Task.Run(() => { return DTO.EmployeePromotionsProcessing_X("EmployeePromotionsProcessingActionFK=" + this.EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)); });
+            return await Task.Run(() => { return DTO.EmployeePromotionsProcessing_X("SELECT * FROM tbEmployeePromotionsProcessing WHERE EmployeePromotionsProcessingActionFK=" + this.EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)); });
         }
 
         /// <summary>
@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
         /// <returns>EmployeePromotionsProcessingAction</returns>
         public async virtual Task<ICollection<EmployeePromotionsProcessingAction>> EmployeePromotionsProcessingActionParentFKs(string sqlFilter = "")
         {
-            return await Task.Run(() => { return DTO.EmployeePromotionsProcessingAction_X("ParentFK=" + this.EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)); });
+            return await Task.Run(() => { return DTO.EmployeePromotionsProcessingAction_X("SELECT * FROM tbEmployeePromotionsProcessingAction WHERE ParentFK=" + this.EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)); });
         }
 
         /// <summary>

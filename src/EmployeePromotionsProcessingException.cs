@@ -74,7 +74,7 @@ namespace ErpWeb.Services.Models
         public virtual EmployeePromotions EmployeePromotionsEmployeePromotionsFK { //EmployeePromotionsFK
             get
             {
-                    return (EmployeePromotionsFK < 1) ? null : _employeePromotionsEmployeePromotionsFK ?? (_employeePromotionsEmployeePromotionsFK = DTO.EmployeePromotions_X("EntryID = " + EmployeePromotionsFK.ToString())[0]);
+                    return (EmployeePromotionsFK < 1) ? null : _employeePromotionsEmployeePromotionsFK ?? (_employeePromotionsEmployeePromotionsFK = DTO.EmployeePromotions_X("SELECT * FROM tbEmployeePromotions WHERE EntryID = " + EmployeePromotionsFK.ToString())[0]);
                 }
             }
 
@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models
         public virtual ExceptionType ExceptionTypeExceptionTypeFK { //ExceptionTypeFK
             get
             {
-                    return (ExceptionTypeFK < 1) ? null : _exceptionTypeExceptionTypeFK ?? (_exceptionTypeExceptionTypeFK = DTO.ExceptionType_X("EntryID = " + ExceptionTypeFK.ToString())[0]);
+                    return (ExceptionTypeFK < 1) ? null : _exceptionTypeExceptionTypeFK ?? (_exceptionTypeExceptionTypeFK = DTO.ExceptionType_X("SELECT * FROM tbExceptionType WHERE EntryID = " + ExceptionTypeFK.ToString())[0]);
                 }
             }
 

@@ -111,12 +111,12 @@ namespace ErpWeb.Services.Models
     /// <summary>Get multiple child EmployeeQueryResponse(s).</summary>
     public virtual async Task<ICollection<EmployeeQueryResponse>> EmployeeQueryResponseEmployeeQueriesFKs(string sqlFilter = "")
     {
-      return await DTO.EmployeeQueryResponse("EmployeeQueriesFK = '" + EntryID + "' " + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
+      return await DTO.EmployeeQueryResponse("SELECT * FROM tbEmployeeQueryResponse WHERE EmployeeQueriesFK = '" + EntryID + "' " + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
     }
     /// <summary>Get multiple child EmployeeQuerySanction(s).</summary>
     public virtual async Task<ICollection<EmployeeQuerySanction>> EmployeeQuerySanctionEmployeeQueriesFKs(string sqlFilter = "")
     {
-      return await DTO.EmployeeQuerySanction("EmployeeQueriesFK = '" + EntryID + "' " + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
+      return await DTO.EmployeeQuerySanction("SELECT * FROM tbEmployeeQuerySanction WHERE EmployeeQueriesFK = '" + EntryID + "' " + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
     }
     #region Foreign Key Tables
 
@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
     {
       get
       {
-        return EmployeeQueriedFK < 1 ? null : (_EmployeeEmployeeQueriedFK ?? (_EmployeeEmployeeQueriedFK = DTO.Employee_X("EntryID = " + EmployeeQueriedFK)[0]));
+        return EmployeeQueriedFK < 1 ? null : (_EmployeeEmployeeQueriedFK ?? (_EmployeeEmployeeQueriedFK = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + EmployeeQueriedFK)[0]));
       }
     }
     /// <summary>Get the single parent Employee and cache it.</summary>
@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
     {
       get
       {
-        return QueriedByFK < 1 ? null : (_EmployeeQueriedByFK ?? (_EmployeeQueriedByFK = DTO.Employee_X("EntryID = " + QueriedByFK)[0]));
+        return QueriedByFK < 1 ? null : (_EmployeeQueriedByFK ?? (_EmployeeQueriedByFK = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + QueriedByFK)[0]));
       }
     }
     #endregion // Foreign Key Parents

@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
     /// <summary>Get multiple child Medical(s).</summary>
     public virtual async Task<ICollection<Medical>> MedicalPatientFKs(string sqlFilter = "")
     {
-      return await DTO.Medical("PatientFK = '" + EntryID + "' " + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
+      return await DTO.Medical("SELECT * FROM tbMedical WHERE PatientFK = '" + EntryID + "' " + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
     }
     #region Foreign Key Tables
 
@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
     {
       get
       {
-        return EmployeeFK < 1 ? null : (_EmployeeEmployeeFK ?? (_EmployeeEmployeeFK = DTO.Employee_X("EntryID = " + EmployeeFK)[0]));
+        return EmployeeFK < 1 ? null : (_EmployeeEmployeeFK ?? (_EmployeeEmployeeFK = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + EmployeeFK)[0]));
       }
     }
     /// <summary>Get the single parent Noncorporate and cache it.</summary>
@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
     {
       get
       {
-        return NoncorporateFK < 1 ? null : (_NoncorporateNoncorporateFK ?? (_NoncorporateNoncorporateFK = DTO.Noncorporate_X("EntryID = " + NoncorporateFK)[0]));
+        return NoncorporateFK < 1 ? null : (_NoncorporateNoncorporateFK ?? (_NoncorporateNoncorporateFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + NoncorporateFK)[0]));
       }
     }
     /// <summary>Get the single parent RelationType and cache it.</summary>
@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
     {
       get
       {
-        return RelationTypeFK < 1 ? null : (_RelationTypeRelationTypeFK ?? (_RelationTypeRelationTypeFK = DTO.RelationType_X("EntryID = " + RelationTypeFK)[0]));
+        return RelationTypeFK < 1 ? null : (_RelationTypeRelationTypeFK ?? (_RelationTypeRelationTypeFK = DTO.RelationType_X("SELECT * FROM tbRelationType WHERE EntryID = " + RelationTypeFK)[0]));
       }
     }
     #endregion // Foreign Key Parents

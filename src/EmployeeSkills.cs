@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 				if (EmployeeFK < 1) { return null; }
-				return __EmployeeEmployeeFK ?? (__EmployeeEmployeeFK = DTO.Employee_X("tbEmployee.EntryID = " + EmployeeFK.ToString())[0]);
+				return __EmployeeEmployeeFK ?? (__EmployeeEmployeeFK = DTO.Employee_X("SELECT * FROM tbEmployee WHERE tbEmployee.EntryID = " + EmployeeFK.ToString())[0]);
 			}
 		}
 
@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 				if (SkillsFK < 1) { return null; }
-				return __SkillsSkillsFK ?? (__SkillsSkillsFK = DTO.Skills_X("tbSkills.EntryID = " + SkillsFK.ToString())[0]);
+				return __SkillsSkillsFK ?? (__SkillsSkillsFK = DTO.Skills_X("SELECT * FROM tbSkills WHERE tbSkills.EntryID = " + SkillsFK.ToString())[0]);
 			}
 		}
 		public static string SysDataSP { private get; set;  } = "ERP.usp_Data_Odata"; // Do not itend or change this line.

@@ -77,19 +77,19 @@ namespace ErpWeb.Services.Models
 
 		public virtual async Task<ICollection<EmployeeQuerySanction>> EmployeeQuerySanctionEmployeeTerminatedFKs(string sqlFilter = "")
 		{
-			return DTO.EmployeeQuerySanction_X("EmployeeTerminatedFK=" + this.EntryID.ToString());
+			return DTO.EmployeeQuerySanction_X("SELECT * FROM tbEmployeeQuerySanction WHERE EmployeeTerminatedFK=" + this.EntryID.ToString());
 
 		}
 
 		public virtual async Task<ICollection<EmployeeTerminatedProcessing>> EmployeeTerminatedProcessingEmployeeTerminatedFKs(string sqlFilter = "")
 		{
-			return DTO.EmployeeTerminatedProcessing_X("EmployeeTerminatedFK=" + this.EntryID.ToString());
+			return DTO.EmployeeTerminatedProcessing_X("SELECT * FROM tbEmployeeTerminatedProcessing WHERE EmployeeTerminatedFK=" + this.EntryID.ToString());
 
 		}
 
 		public virtual async Task<ICollection<EmployeeTerminatedProcessingException>> EmployeeTerminatedProcessingExceptionEmployeeTerminatedFKs(string sqlFilter = "")
 		{
-			return DTO.EmployeeTerminatedProcessingException_X("EmployeeTerminatedFK=" + this.EntryID.ToString());
+			return DTO.EmployeeTerminatedProcessingException_X("SELECT * FROM tbEmployeeTerminatedProcessingException WHERE EmployeeTerminatedFK=" + this.EntryID.ToString());
 
 		}
 
@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models
 		[InverseProperty("EmployeeTerminatedEmployeeFKs")]
 		public virtual Employee EmployeeEmployeeFK {
 			 get {
-          return this.EmployeeFK < 1 ? null : (_EmployeeEmployeeFK != null ? _EmployeeEmployeeFK : this._EmployeeEmployeeFK = DTO.Employee_X("EntryID=" + this.EmployeeFK.ToString())[0]); } }
+          return this.EmployeeFK < 1 ? null : (_EmployeeEmployeeFK != null ? _EmployeeEmployeeFK : this._EmployeeEmployeeFK = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + this.EmployeeFK.ToString())[0]); } }
 
 
 
@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
 		[InverseProperty("EmployeeTerminatedTerminationTypeFKs")]
 		public virtual TerminationType TerminationTypeTerminationTypeFK {
 			 get {
-          return this.TerminationTypeFK < 1 ? null : (_TerminationTypeTerminationTypeFK != null ? _TerminationTypeTerminationTypeFK : this._TerminationTypeTerminationTypeFK = DTO.TerminationType_X("EntryID=" + this.TerminationTypeFK.ToString())[0]); } }
+          return this.TerminationTypeFK < 1 ? null : (_TerminationTypeTerminationTypeFK != null ? _TerminationTypeTerminationTypeFK : this._TerminationTypeTerminationTypeFK = DTO.TerminationType_X("SELECT * FROM tbTerminationType WHERE EntryID=" + this.TerminationTypeFK.ToString())[0]); } }
 
 		#endregion Model
 

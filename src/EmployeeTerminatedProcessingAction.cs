@@ -154,12 +154,12 @@ public class EmployeeTerminatedProcessingAction
 
     public virtual async Task<ICollection<EmployeeTerminatedProcessing>> EmployeeTerminatedProcessingEmployeeTerminatedProcessingActionFKs(string sqlFilter = "")
     {
-        return DTO.EmployeeTerminatedProcessing_X(" WHERE EmployeeTerminatedProcessingActionFK = " + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+        return DTO.EmployeeTerminatedProcessing_X("SELECT * FROM tbEmployeeTerminatedProcessing WHERE EmployeeTerminatedProcessingActionFK = " + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
     }
 
     public virtual async Task<ICollection<EmployeeTerminatedProcessingAction>> EmployeeTerminatedProcessingActionParentFKs(string sqlFilter = "")
     {
-        return DTO.EmployeeTerminatedProcessingAction_X(" WHERE ParentFK = " + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+        return DTO.EmployeeTerminatedProcessingAction_X("SELECT * FROM tbEmployeeTerminatedProcessingAction WHERE ParentFK = " + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
     }
 
 
@@ -174,7 +174,7 @@ public class EmployeeTerminatedProcessingAction
 			if (this.ProcessingActionFK < 1) return null;
 			if (_ProcessingActionProcessingActionFK == null)
 			{
-				_ProcessingActionProcessingActionFK = DTO.ProcessingAction_X("WHERE EntryID = " + this.ProcessingActionFK.ToString())[0];
+				_ProcessingActionProcessingActionFK = DTO.ProcessingAction_X("SELECT * FROM tbProcessingAction WHERE EntryID = " + this.ProcessingActionFK.ToString())[0];
 			}
 			return _ProcessingActionProcessingActionFK; // GET CLASS
 		}
@@ -190,7 +190,7 @@ public class EmployeeTerminatedProcessingAction
 			if (!this.ParentFK.HasValue) return null;
 			if (_EmployeeTerminatedProcessingActionParentFK == null)
 			{
-				_EmployeeTerminatedProcessingActionParentFK = DTO.EmployeeTerminatedProcessingAction_X("WHERE EntryID = " + this.ParentFK.ToString())[0];
+				_EmployeeTerminatedProcessingActionParentFK = DTO.EmployeeTerminatedProcessingAction_X("SELECT * FROM tbEmployeeTerminatedProcessingAction WHERE EntryID = " + this.ParentFK.ToString())[0];
 			}
 			return _EmployeeTerminatedProcessingActionParentFK; // GET CLASS
 		}
@@ -206,7 +206,7 @@ public class EmployeeTerminatedProcessingAction
 			if (this.ActionBy < 1) return null;
 			if (_DepartmentActionBy == null)
 			{
-				_DepartmentActionBy = DTO.Department_X("WHERE EntryID = " + this.ActionBy.ToString())[0];
+				_DepartmentActionBy = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID = " + this.ActionBy.ToString())[0];
 			}
 			return _DepartmentActionBy; // GET CLASS
 		}
@@ -222,7 +222,7 @@ public class EmployeeTerminatedProcessingAction
 			if (this.DurationUnit < 1) return null;
 			if (_FrequencyDurationUnit == null)
 			{
-				_FrequencyDurationUnit = DTO.Frequency_X("WHERE EntryID = " + this.DurationUnit.ToString())[0];
+				_FrequencyDurationUnit = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID = " + this.DurationUnit.ToString())[0];
 			}
 			return _FrequencyDurationUnit; // GET CLASS
 		}

@@ -76,13 +76,13 @@ namespace ErpWeb.Services.Models
 
 		public virtual async Task<ICollection<EmployeeVehicleAttachment>> EmployeeVehicleAttachmentEmployeeVehicleFKs(string sqlFilter = "")
 		{
-			return DTO.EmployeeVehicleAttachment_X("EmployeeVehicleFK=" + this.EntryID.ToString() + (string.IsNullOrWhiteSpace(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+			return DTO.EmployeeVehicleAttachment_X("SELECT * FROM tbEmployeeVehicleAttachment WHERE EmployeeVehicleFK=" + this.EntryID.ToString() + (string.IsNullOrWhiteSpace(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
 
 		}
 
 		public virtual async Task<ICollection<FuelVoucherAllocation>> FuelVoucherAllocationEmployeeVehicleFKs(string sqlFilter = "")
 		{
-			return DTO.FuelVoucherAllocation_X("EmployeeVehicleFK=" + this.EntryID.ToString() + (string.IsNullOrWhiteSpace(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+			return DTO.FuelVoucherAllocation_X("SELECT * FROM tbFuelVoucherAllocation WHERE EmployeeVehicleFK=" + this.EntryID.ToString() + (string.IsNullOrWhiteSpace(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
 
 		}
 
@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
 		[InverseProperty("EmployeeVehicleVehicleFKs")]
 		public virtual Vehicle VehicleVehicleFK {
 			 get {
-          return this.VehicleFK < 1 ? null : (_VehicleVehicleFK != null ? _VehicleVehicleFK : this._VehicleVehicleFK = DTO.Vehicle_X("EntryID=" + this.VehicleFK.ToString())[0]); } }
+          return this.VehicleFK < 1 ? null : (_VehicleVehicleFK != null ? _VehicleVehicleFK : this._VehicleVehicleFK = DTO.Vehicle_X("SELECT * FROM tbVehicle WHERE EntryID=" + this.VehicleFK.ToString())[0]); } }
 
 
 
@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
 		[InverseProperty("EmployeeVehicleEmployeeFKs")]
 		public virtual Employee EmployeeEmployeeFK {
 			 get {
-          return this.EmployeeFK < 1 ? null : (_EmployeeEmployeeFK != null ? _EmployeeEmployeeFK : this._EmployeeEmployeeFK = DTO.Employee_X("EntryID=" + this.EmployeeFK.ToString())[0]); } }
+          return this.EmployeeFK < 1 ? null : (_EmployeeEmployeeFK != null ? _EmployeeEmployeeFK : this._EmployeeEmployeeFK = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + this.EmployeeFK.ToString())[0]); } }
 
 		#endregion Model
 

@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return VerifiedByFK < 1 ? null : _CustomerVerifiedByFK ?? (_CustomerVerifiedByFK = DTO.Customer_X("ID=" + VerifiedByFK)[0]);
+                return VerifiedByFK < 1 ? null : _CustomerVerifiedByFK ?? (_CustomerVerifiedByFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE ID=" + VerifiedByFK)[0]);
             }
         }
         Customer _CustomerVerifiedByFK;

@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models {
             get {
                 if (EmploymentApplicationFK < 1) {  return null; }
                 else {
-                    return _EmploymentApplicationEmploymentApplicationFK = _EmploymentApplicationEmploymentApplicationFK ?? DTO.EmploymentApplication_X("EntryID=" + EmploymentApplicationFK.ToString())[0];                    
+                    return _EmploymentApplicationEmploymentApplicationFK = _EmploymentApplicationEmploymentApplicationFK ?? DTO.EmploymentApplication_X("SELECT * FROM tbEmploymentApplication WHERE EntryID=" + EmploymentApplicationFK.ToString())[0];                    
                 }
             }
         }
@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models {
             get {
                 if (AttachmentType == null) {  return null; }
                 else {
-                    return _EmploymentApplicationAttachmentTypeAttachmentType = _EmploymentApplicationAttachmentTypeAttachmentType ?? DTO.EmploymentApplicationAttachmentType_X("EntryID=" + AttachmentType.ToString())[0];                    
+                    return _EmploymentApplicationAttachmentTypeAttachmentType = _EmploymentApplicationAttachmentTypeAttachmentType ?? DTO.EmploymentApplicationAttachmentType_X("SELECT * FROM tbEmploymentApplicationAttachmentType WHERE EntryID=" + AttachmentType.ToString())[0];                    
                 }
             }
         }

@@ -226,7 +226,7 @@ namespace ErpWeb.Services.Models
         private Department _DepartmentDepartmentFK;
         public Department DepartmentDepartmentFK
         {
-            get { return DepartmentFK.HasValue ? _DepartmentDepartmentFK ?? (_DepartmentDepartmentFK = DTO.Department_X("WHERE EntryID=" + DepartmentFK.ToString())[0]) : null; }
+            get { return DepartmentFK.HasValue ? _DepartmentDepartmentFK ?? (_DepartmentDepartmentFK = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID=" + DepartmentFK.ToString())[0]) : null; }
         }
         public bool? CarryForwardAsPositive { get; set; }
     }
@@ -253,7 +253,7 @@ namespace ErpWeb.Services.Models
         private Currency _CurrencyCurrencyFK;
         public Currency CurrencyCurrencyFK
         {
-            get { return CurrencyFK.HasValue ? _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X("WHERE EntryID=" + CurrencyFK.ToString())[0]) : null; }
+            get { return CurrencyFK.HasValue ? _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID=" + CurrencyFK.ToString())[0]) : null; }
         }
     }
 
@@ -486,7 +486,7 @@ namespace ErpWeb.Services.Models
         private Currency _CurrencyCurrencyFK;
         public Currency CurrencyCurrencyFK
         {
-            get { return CurrencyFK.HasValue ? _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X("WHERE EntryID=" + CurrencyFK.ToString())[0]) : null; }
+            get { return CurrencyFK.HasValue ? _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID=" + CurrencyFK.ToString())[0]) : null; }
         }
     }
     public partial class PickupDetails
@@ -548,7 +548,7 @@ namespace ErpWeb.Services.Models
         private ProcessingAction _ProcessingActionProcessingActionFK;
         public ProcessingAction ProcessingActionProcessingActionFK
         {
-            get { return ProcessingActionFK.HasValue ? _ProcessingActionProcessingActionFK ?? (_ProcessingActionProcessingActionFK = DTO.ProcessingAction_X("WHERE EntryID=" + ProcessingActionFK.ToString())[0]) : null; }
+            get { return ProcessingActionFK.HasValue ? _ProcessingActionProcessingActionFK ?? (_ProcessingActionProcessingActionFK = DTO.ProcessingAction_X("SELECT * FROM tbProcessingAction WHERE EntryID=" + ProcessingActionFK.ToString())[0]) : null; }
         }
         public string PurchaseNo { get; set; }
         public string PurchaseDescription { get; set; }
@@ -914,7 +914,7 @@ namespace ErpWeb.Services.Models
         private Customer _CustomerCustomerFK;
         public Customer CustomerCustomerFK
         {
-            get { return CustomerFK.HasValue ? _CustomerCustomerFK ?? (_CustomerCustomerFK = DTO.Customer_X("WHERE EntryID=" + CustomerFK.ToString())[0]) : null; }
+            get { return CustomerFK.HasValue ? _CustomerCustomerFK ?? (_CustomerCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + CustomerFK.ToString())[0]) : null; }
         }
         public int? DeviceID { get; set; }
         public string DeviceFcmToken { get; set; }
@@ -934,7 +934,7 @@ namespace ErpWeb.Services.Models
         /// <summary>The attachments of prepaid parking id (tbPrepaidParkingAttachment.PrepaidParkingFK).</summary>
         public static async Task<ICollection<PrepaidParkingAttachment>> GetPrepaidParkingAttachmentByID(int id)
         {
-            return await Task.Run(() => DTO.PrepaidParkingAttachment_X("WHERE PrepaidParkingFK=" + id));
+            return await Task.Run(() => DTO.PrepaidParkingAttachment_X("SELECT * FROM tbPrepaidParkingAttachment WHERE PrepaidParkingFK=" + id));
         }
     }
 
@@ -1021,7 +1021,7 @@ namespace ErpWeb.Services.Models
         private Customer _CustomerViolatedByFKCustomerFK;
         public Customer CustomerViolatedByFKCustomerFK
         {
-            get { return CustomerViolatedByFK.HasValue ? _CustomerViolatedByFKCustomerFK ?? (_CustomerViolatedByFKCustomerFK = DTO.Customer_X("WHERE EntryID=" + CustomerViolatedByFK.ToString())[0]) : null; }
+            get { return CustomerViolatedByFK.HasValue ? _CustomerViolatedByFKCustomerFK ?? (_CustomerViolatedByFKCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + CustomerViolatedByFK.ToString())[0]) : null; }
         }
         public string Descript { get; set; }
     }
@@ -1083,7 +1083,7 @@ namespace ErpWeb.Services.Models
         /// <summary>The attachments of tax notice id (tbTaxNoticeAttachment.TaxNoticeFK).</summary>
         public static async Task<ICollection<TaxNoticeAttachment>> GetTaxNoticeAttachmentByTaxNoticeFK(int id)
         {
-            return await Task.Run(() => DTO.TaxNoticeAttachment_X("WHERE TaxNoticeFK=" + id));
+            return await Task.Run(() => DTO.TaxNoticeAttachment_X("SELECT * FROM tbTaxNoticeAttachment WHERE TaxNoticeFK=" + id));
         }
     }
 

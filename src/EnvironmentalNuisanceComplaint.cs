@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
 		public virtual async Task<ICollection<EnvironmentalNuisanceComplaintAttachment>>
 			EnvironmentalNuisanceComplaintAttachmentEnvironmentalNuisanceComplaintFKs(string sqlFilter = "")
 		{
-			var jc = await DTO.EnvironmentalNuisanceComplaintAttachment(" WHERE (EnvironmentalNuisanceComplaintFK = " + EntryID.ToString() + ") " + sqlFilter);
+			var jc = await DTO.EnvironmentalNuisanceComplaintAttachment("SELECT * FROM tbEnvironmentalNuisanceComplaintAttachment WHERE (EnvironmentalNuisanceComplaintFK = " + EntryID.ToString() + ") " + sqlFilter);
             return jc;
 		}
 		public virtual async Task<ICollection<StaffReportIssues>>
@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("EnvironmentalNuisanceComplaintNuisanceBys")]
 		public virtual Customer CustomerNuisanceBy {
 			get { 
-				return NuisanceBy >= 1 ? _CustomerNuisanceBy ?? (_CustomerNuisanceBy = DTO.Customer_X("WHERE tbCustomer.EntryID = " + NuisanceBy.ToString())[0]) : null;
+				return NuisanceBy >= 1 ? _CustomerNuisanceBy ?? (_CustomerNuisanceBy = DTO.Customer_X("SELECT * FROM tbCustomer WHERE tbCustomer.EntryID = " + NuisanceBy.ToString())[0]) : null;
 			}
 		}
 		private NuisanceType _NuisanceTypeNuisanceTypeFK;
@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
 		public virtual NuisanceType NuisanceTypeNuisanceTypeFK {
 			get { 
 				return NuisanceTypeFK >= 1 ? _NuisanceTypeNuisanceTypeFK ??
-					(_NuisanceTypeNuisanceTypeFK = DTO.NuisanceType_X("WHERE tbNuisanceType.EntryID = " + NuisanceTypeFK.ToString())[0]) : null;
+					(_NuisanceTypeNuisanceTypeFK = DTO.NuisanceType_X("SELECT * FROM tbNuisanceType WHERE tbNuisanceType.EntryID = " + NuisanceTypeFK.ToString())[0]) : null;
 			}
 		}
 		private Employee _EmployeeBookedBy;
@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("EnvironmentalNuisanceComplaintBookedBys")]
 		public virtual Employee EmployeeBookedBy {
 			get { 
-				return BookedBy.HasValue ? _EmployeeBookedBy ?? (_EmployeeBookedBy = DTO.Employee_X("WHERE tbEmployee.EntryID = " + BookedBy.ToString())[0]) : null;
+				return BookedBy.HasValue ? _EmployeeBookedBy ?? (_EmployeeBookedBy = DTO.Employee_X("SELECT * FROM tbEmployee WHERE tbEmployee.EntryID = " + BookedBy.ToString())[0]) : null;
 			}
 		}
 		private Customer _CustomerReportedBy;
@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("EnvironmentalNuisanceComplaintReportedBys")]
 		public virtual Customer CustomerReportedBy {
 			get { 
-				return ReportedBy.HasValue ? _CustomerReportedBy ?? (_CustomerReportedBy = DTO.Customer_X("WHERE tbCustomer.EntryID = " + ReportedBy.ToString())[0]) : null;
+				return ReportedBy.HasValue ? _CustomerReportedBy ?? (_CustomerReportedBy = DTO.Customer_X("SELECT * FROM tbCustomer WHERE tbCustomer.EntryID = " + ReportedBy.ToString())[0]) : null;
 			}
 		}
 		private BillDetails _BillDetailsBillDetailsFK;
@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
 		public virtual BillDetails BillDetailsBillDetailsFK {
 			get { 
 				return BillDetailsFK.HasValue ? _BillDetailsBillDetailsFK ??
-					(_BillDetailsBillDetailsFK = DTO.BillDetails_X("WHERE tbBillDetails.EntryID = " + BillDetailsFK.ToString())[0]) : null;
+					(_BillDetailsBillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE tbBillDetails.EntryID = " + BillDetailsFK.ToString())[0]) : null;
 			}
 		}
 

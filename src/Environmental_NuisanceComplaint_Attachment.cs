@@ -179,7 +179,7 @@ namespace ErpWeb.Services.Models
             {
                 return (EnvironmentalNuisanceComplaintFK >= 1 ? _environmentalNuisanceComplaint ??
                     (_environmentalNuisanceComplaint = DTO.EnvironmentalNuisanceComplaint_X(
-                    "WHERE tbEnvironmentalNuisanceComplaint.EntryID = " + EnvironmentalNuisanceComplaintFK.ToString())[0])
+                    "SELECT * FROM tbEnvironmentalNuisanceComplaint WHERE tbEnvironmentalNuisanceComplaint.EntryID = " + EnvironmentalNuisanceComplaintFK.ToString())[0])
                      : null);
             }
         }
@@ -196,7 +196,7 @@ namespace ErpWeb.Services.Models
             {
                 return (AttachmentType != null ? _environmentalNuisanceComplaintAttachmentType ??
                     (_environmentalNuisanceComplaintAttachmentType = DTO.EnvironmentalNuisanceComplaintAttachmentType_X(
-                    "WHERE tbEnvironmentalNuisanceComplaintAttachmentType.EntryID = " + AttachmentType.ToString())[0])
+                    "SELECT * FROM tbEnvironmentalNuisanceComplaintAttachmentType WHERE tbEnvironmentalNuisanceComplaintAttachmentType.EntryID = " + AttachmentType.ToString())[0])
                      : null);
             }
         }

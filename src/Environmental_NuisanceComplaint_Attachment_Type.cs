@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<EnvironmentalNuisanceComplaintAttachment>> EnvironmentalNuisanceComplaintAttachmentAttachmentTypes(string sqlFilter = "")
         {
             return (EntryID >= 1 ? await DTO.EnvironmentalNuisanceComplaintAttachment(
-                "WHERE tbEnvironmentalNuisanceComplaintAttachment.AttachmentType="
+                "SELECT * FROM tbEnvironmentalNuisanceComplaintAttachment WHERE tbEnvironmentalNuisanceComplaintAttachment.AttachmentType="
                 + EntryID.ToString() + " " + sqlFilter) : null);
         }
 

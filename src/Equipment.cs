@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return GoodsReceivedNotesFK == null ? null : _GoodsReceivedNotesGoodsReceivedNotesFK ?? (_GoodsReceivedNotesGoodsReceivedNotesFK = DTO.GoodsReceivedNotes_X("WHERE EntryID = " + GoodsReceivedNotesFK.ToString())[0]);
+				return GoodsReceivedNotesFK == null ? null : _GoodsReceivedNotesGoodsReceivedNotesFK ?? (_GoodsReceivedNotesGoodsReceivedNotesFK = DTO.GoodsReceivedNotes_X("SELECT * FROM tbGoodsReceivedNotes WHERE EntryID = " + GoodsReceivedNotesFK.ToString())[0]);
 			}
 		}
 

@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
 
     public virtual async Task<ICollection<EquipmentAttachment>> EquipmentAttachmentAttachmentTypes(string sqlFilter = "")
     {	
-       return DTO.EquipmentAttachment_X("AttachmentType=" + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
+       return DTO.EquipmentAttachment_X("SELECT * FROM tbEquipmentAttachment WHERE AttachmentType=" + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
     } 
 
         

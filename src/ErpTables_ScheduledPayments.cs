@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return (AccountChartFK < 1) ? null : _GLChartAccountChartFK ?? (_GLChartAccountChartFK = DTO.GLChart_X("EntryID=" + AccountChartFK.ToString())[0]);
+				return (AccountChartFK < 1) ? null : _GLChartAccountChartFK ?? (_GLChartAccountChartFK = DTO.GLChart_X("SELECT * FROM tbGLChart WHERE EntryID=" + AccountChartFK.ToString())[0]);
 			}
 		} GLChart _GLChartAccountChartFK;
 		[ForeignKey("ReminderFrequencyFK")]
@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return (!ReminderFrequencyFK.HasValue) ? null : _FrequencyReminderFrequencyFK ?? (_FrequencyReminderFrequencyFK = DTO.Frequency_X("EntryID=" + ReminderFrequencyFK.ToString())[0]);
+				return (!ReminderFrequencyFK.HasValue) ? null : _FrequencyReminderFrequencyFK ?? (_FrequencyReminderFrequencyFK = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID=" + ReminderFrequencyFK.ToString())[0]);
 			}
 		} Frequency _FrequencyReminderFrequencyFK;
 		[ForeignKey("PostingChartFK")]
@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return (!PostingChartFK.HasValue) ? null : _PostingChartPostingChartFK ?? (_PostingChartPostingChartFK = DTO.PostingChart_X("EntryID=" + PostingChartFK.ToString())[0]);
+				return (!PostingChartFK.HasValue) ? null : _PostingChartPostingChartFK ?? (_PostingChartPostingChartFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID=" + PostingChartFK.ToString())[0]);
 			}
 		} PostingChart _PostingChartPostingChartFK;
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)

@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (PayItemFK >= 1)
-                    return _PayItemPayItemFK ?? (_PayItemPayItemFK = DTO.PayItem_X("EntryID = " + PayItemFK)[0]);
+                    return _PayItemPayItemFK ?? (_PayItemPayItemFK = DTO.PayItem_X("SELECT * FROM tbPayItem WHERE EntryID = " + PayItemFK)[0]);
                 else
                     return null;
             }
@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (EmployeeFK >= 1)
-                    return _EmployeeEmployeeFK ?? (_EmployeeEmployeeFK = DTO.Employee_X("EntryID = " + EmployeeFK)[0]);
+                    return _EmployeeEmployeeFK ?? (_EmployeeEmployeeFK = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + EmployeeFK)[0]);
                 else
                     return null;
             }
@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (CurrencyFK != null)
-                    return _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X("EntryID = " + CurrencyFK)[0]);
+                    return _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID = " + CurrencyFK)[0]);
                 else
                     return null;
             }
@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (PostingChartFK != null)
-                    return _PostingChartPostingChartFK ?? (_PostingChartPostingChartFK = DTO.PostingChart_X("EntryID = " + PostingChartFK)[0]);
+                    return _PostingChartPostingChartFK ?? (_PostingChartPostingChartFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID = " + PostingChartFK)[0]);
                 else
                     return null;
             }

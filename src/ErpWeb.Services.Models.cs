@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models {
         [ForeignKey("WsRmtSinglePaymentReqStatusHdrFK")]
         [InverseProperty("WsRmtSinglePaymentReqStatusInWsRmtSinglePaymentReqStatusHdrFKs")]
         public virtual Models.WsRmtSinglePaymentReqStatusHdr WsRmtSinglePaymentReqStatusHdrWsRmtSinglePaymentReqStatusHdrFK => (WsRmtSinglePaymentReqStatusHdrFK < 1) ? null :
-           (WsRmtSinglePaymentReqStatusHdr ?? (WsRmtSinglePaymentReqStatusHdr = Models.DTO.WsRmtSinglePaymentReqStatusHdr_X(" EntryID = " + WsRmtSinglePaymentReqStatusHdrFK.ToString())[0]));
+           (WsRmtSinglePaymentReqStatusHdr ?? (WsRmtSinglePaymentReqStatusHdr = Models.DTO.WsRmtSinglePaymentReqStatusHdr_X("SELECT * FROM tbWsRmtSinglePaymentReqStatusHdr WHERE EntryID = " + WsRmtSinglePaymentReqStatusHdrFK.ToString())[0]));
         #endif
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
@@ -208,7 +208,7 @@ namespace ErpWeb.Services.Models {
         [ForeignKey("WsRmtSinglePaymentReqStatusHdrFK")]
         [InverseProperty("WsRmtSinglePaymentReqStatusOutWsRmtSinglePaymentReqStatusHdrFKs")]
         public virtual Models.WsRmtSinglePaymentReqStatusHdr WsRmtSinglePaymentReqStatusHdrWsRmtSinglePaymentReqStatusHdrFK => (WsRmtSinglePaymentReqStatusHdrFK < 1) ? null :
-           (WsRmtSinglePaymentReqStatusHdr ?? (WsRmtSinglePaymentReqStatusHdr = Models.DTO.WsRmtSinglePaymentReqStatusHdr_X(" EntryID = " + WsRmtSinglePaymentReqStatusHdrFK.ToString())[0]));
+           (WsRmtSinglePaymentReqStatusHdr ?? (WsRmtSinglePaymentReqStatusHdr = Models.DTO.WsRmtSinglePaymentReqStatusHdr_X("SELECT * FROM tbWsRmtSinglePaymentReqStatusHdr WHERE EntryID = " + WsRmtSinglePaymentReqStatusHdrFK.ToString())[0]));
         #endif
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)

@@ -361,7 +361,7 @@ namespace ErpWeb.Services.Models {
 		public virtual Shipment ShipmentShipmentFK {
 			get {
 				if (shipmentShipmentFK == null)
-					shipmentShipmentFK = DTO.Shipment("EntryID=" + this.ShipmentFK.ToString()).Result.FirstOrDefault();
+					shipmentShipmentFK = DTO.Shipment("SELECT * FROM tbShipment WHERE EntryID=" + this.ShipmentFK.ToString()).Result.FirstOrDefault();
 				return shipmentShipmentFK;
 			}
 		}
@@ -374,7 +374,7 @@ namespace ErpWeb.Services.Models {
 		public virtual Currency CurrencyCurrencyFK {
 			get {
 				if (currencyCurrencyFK == null)
-					currencyCurrencyFK = DTO.Currency("EntryID=" + this.CurrencyFK.ToString()).Result.FirstOrDefault();
+					currencyCurrencyFK = DTO.Currency("SELECT * FROM tbCurrency WHERE EntryID=" + this.CurrencyFK.ToString()).Result.FirstOrDefault();
 				return currencyCurrencyFK;
 			}
 		}
@@ -387,7 +387,7 @@ namespace ErpWeb.Services.Models {
 		public virtual CustomerBankAccount CustomerBankAccountDebitBankAccountFK {
 			get {
 				if (customerBankAccountDebitBankAccountFK == null)
-					customerBankAccountDebitBankAccountFK = DTO.CustomerBankAccount("EntryID=" + this.DebitBankAccountFK.ToString()).Result.FirstOrDefault();
+					customerBankAccountDebitBankAccountFK = DTO.CustomerBankAccount("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + this.DebitBankAccountFK.ToString()).Result.FirstOrDefault();
 				return customerBankAccountDebitBankAccountFK;
 			}
 		}
@@ -400,7 +400,7 @@ namespace ErpWeb.Services.Models {
 		public virtual CustomerBankAccount CustomerBankAccountCreditBankAccountFK {
 			get {
 				if (customerBankAccountCreditBankAccountFK == null)
-					customerBankAccountCreditBankAccountFK = DTO.CustomerBankAccount("EntryID=" + this.CreditBankAccountFK.ToString()).Result.FirstOrDefault();
+					customerBankAccountCreditBankAccountFK = DTO.CustomerBankAccount("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + this.CreditBankAccountFK.ToString()).Result.FirstOrDefault();
 				return customerBankAccountCreditBankAccountFK;
 			}
 		}
@@ -413,7 +413,7 @@ namespace ErpWeb.Services.Models {
 		public virtual Customer CustomerPaidBy {
 			get {
 				if (customerPaidBy == null)
-					customerPaidBy = DTO.Customer("EntryID=" + this.PaidBy.ToString()).Result.FirstOrDefault();
+					customerPaidBy = DTO.Customer("SELECT * FROM tbCustomer WHERE EntryID=" + this.PaidBy.ToString()).Result.FirstOrDefault();
 				return customerPaidBy;
 			}
 		}

@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
             {
                 if (this.NoncorporateFK < 1) return null;
                 if (this._noncorporate == null)
-                    this._noncorporate = DTO.Noncorporate_X("EntryID = " + this.NoncorporateFK.ToString())[0];
+                    this._noncorporate = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + this.NoncorporateFK.ToString())[0];
                 return this._noncorporate;
             }
         }

@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (EventsFK < 1) return null;
-                return _eventsEventsFK ?? (_eventsEventsFK = DTO.Events_X("EntryID=" + EventsFK.ToString())[0]);
+                return _eventsEventsFK ?? (_eventsEventsFK = DTO.Events_X("SELECT * FROM tbEvents WHERE EntryID=" + EventsFK.ToString())[0]);
             }
         }
 

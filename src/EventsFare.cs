@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (EventsFK < 1) return null;
-                return _eventsEventsFK ?? (_eventsEventsFK = DTO.Events_X("EntryID=" + EventsFK.ToString())[0]);
+                return _eventsEventsFK ?? (_eventsEventsFK = DTO.Events_X("SELECT * FROM tbEvents WHERE EntryID=" + EventsFK.ToString())[0]);
             }
         }
 
@@ -92,7 +92,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (TicketTypeFK < 1) return null;
-                return _ticketTypeTicketTypeFK ?? (_ticketTypeTicketTypeFK = DTO.TicketType_X("EntryID=" + TicketTypeFK.ToString())[0]);
+                return _ticketTypeTicketTypeFK ?? (_ticketTypeTicketTypeFK = DTO.TicketType_X("SELECT * FROM tbTicketType WHERE EntryID=" + TicketTypeFK.ToString())[0]);
             }
         }
 
@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (EventsLocation < 1) return null;
-                return _addressLocationEventsLocation ?? (_addressLocationEventsLocation = DTO.AddressLocation_X("EntryID=" + EventsLocation.ToString())[0]);
+                return _addressLocationEventsLocation ?? (_addressLocationEventsLocation = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID=" + EventsLocation.ToString())[0]);
             }
         }
 

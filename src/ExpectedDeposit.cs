@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         [ForeignKey("DebitBankAccountFK")]
         [InverseProperty("ExpectedDepositDebitBankAccountFKs")]
-        public virtual CustomerBankAccount CustomerBankAccountDebitBankAccountFK { get { return (DebitBankAccountFK >= 1 ? (_CustomerBankAccountDebitBankAccountFK ?? (_CustomerBankAccountDebitBankAccountFK = DTO.CustomerBankAccount_X("EntryID = " + DebitBankAccountFK.ToString())[0])) : null); } }
+        public virtual CustomerBankAccount CustomerBankAccountDebitBankAccountFK { get { return (DebitBankAccountFK >= 1 ? (_CustomerBankAccountDebitBankAccountFK ?? (_CustomerBankAccountDebitBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + DebitBankAccountFK.ToString())[0])) : null); } }
 
         /// <summary>
         /// Same rule as the debit account: keys below 1 give null, and the first matching row is
@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         [ForeignKey("CreditBankAccountFK")]
         [InverseProperty("ExpectedDepositCreditBankAccountFKs")]
-        public virtual CustomerBankAccount CustomerBankAccountCreditBankAccountFK { get { return (CreditBankAccountFK >= 1 ? (_CustomerBankAccountCreditBankAccountFK ?? (_CustomerBankAccountCreditBankAccountFK = DTO.CustomerBankAccount_X("EntryID = " + CreditBankAccountFK.ToString())[0])) : null); } }
+        public virtual CustomerBankAccount CustomerBankAccountCreditBankAccountFK { get { return (CreditBankAccountFK >= 1 ? (_CustomerBankAccountCreditBankAccountFK ?? (_CustomerBankAccountCreditBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + CreditBankAccountFK.ToString())[0])) : null); } }
 
         /// <summary>
         /// A null key gives null. Otherwise the first row is cached after the first read; if no row
@@ -34,23 +34,23 @@ namespace ErpWeb.Services.Models
         /// </summary>
         [ForeignKey("IceCheckFK")]
         [InverseProperty("ExpectedDepositIceCheckFKs")]
-        public virtual IceCheck IceCheckIceCheckFK { get { return (IceCheckFK != null ? (_IceCheckIceCheckFK ?? (_IceCheckIceCheckFK = DTO.IceCheck_X("EntryID = " + IceCheckFK.ToString())[0])) : null); } }
+        public virtual IceCheck IceCheckIceCheckFK { get { return (IceCheckFK != null ? (_IceCheckIceCheckFK ?? (_IceCheckIceCheckFK = DTO.IceCheck_X("SELECT * FROM tbIceCheck WHERE EntryID = " + IceCheckFK.ToString())[0])) : null); } }
 
         [ForeignKey("ObjectsFK")]
         [InverseProperty("ExpectedDepositObjectsFKs")]
-        public virtual Objects ObjectsObjectsFK { get { return (ObjectsFK != null ? (_ObjectsObjectsFK ?? (_ObjectsObjectsFK = DTO.Objects_X("EntryID = " + ObjectsFK.ToString())[0])) : null); } }
+        public virtual Objects ObjectsObjectsFK { get { return (ObjectsFK != null ? (_ObjectsObjectsFK ?? (_ObjectsObjectsFK = DTO.Objects_X("SELECT * FROM tbObjects WHERE EntryID = " + ObjectsFK.ToString())[0])) : null); } }
 
         [ForeignKey("BillItemFK")]
         [InverseProperty("ExpectedDepositBillItemFKs")]
-        public virtual BillItem BillItemBillItemFK { get { return (BillItemFK != null ? (_BillItemBillItemFK ?? (_BillItemBillItemFK = DTO.BillItem_X("EntryID = " + BillItemFK.ToString())[0])) : null); } }
+        public virtual BillItem BillItemBillItemFK { get { return (BillItemFK != null ? (_BillItemBillItemFK ?? (_BillItemBillItemFK = DTO.BillItem_X("SELECT * FROM tbBillItem WHERE EntryID = " + BillItemFK.ToString())[0])) : null); } }
 
         [ForeignKey("BillingServiceFK")]
         [InverseProperty("ExpectedDepositBillingServiceFKs")]
-        public virtual BillingService BillingServiceBillingServiceFK { get { return (BillingServiceFK != null ? (_BillingServiceBillingServiceFK ?? (_BillingServiceBillingServiceFK = DTO.BillingService_X("EntryID = " + BillingServiceFK.ToString())[0])) : null); } }
+        public virtual BillingService BillingServiceBillingServiceFK { get { return (BillingServiceFK != null ? (_BillingServiceBillingServiceFK ?? (_BillingServiceBillingServiceFK = DTO.BillingService_X("SELECT * FROM tbBillingService WHERE EntryID = " + BillingServiceFK.ToString())[0])) : null); } }
 
         [ForeignKey("WsNqrRequestFK")]
         [InverseProperty("ExpectedDepositWsNqrRequestFKs")]
-        public virtual WsNqrRequest WsNqrRequestWsNqrRequestFK { get { return (WsNqrRequestFK != null ? (_WsNqrRequestWsNqrRequestFK ?? (_WsNqrRequestWsNqrRequestFK = DTO.WsNqrRequest_X("EntryID = " + WsNqrRequestFK.ToString())[0])) : null); } }
+        public virtual WsNqrRequest WsNqrRequestWsNqrRequestFK { get { return (WsNqrRequestFK != null ? (_WsNqrRequestWsNqrRequestFK ?? (_WsNqrRequestWsNqrRequestFK = DTO.WsNqrRequest_X("SELECT * FROM tbWsNqrRequest WHERE EntryID = " + WsNqrRequestFK.ToString())[0])) : null); } }
 
         #endregion
 

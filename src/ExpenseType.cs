@@ -65,7 +65,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<ProbateExpenses>> ProbateExpensesExpenseTypeFKs(string sqlFilter="")
         {
-            var dx = DTO.ProbateExpenses_X("tbProbateExpenses.ExpenseTypeFK= '" + this.EntryID + "'" + (String.IsNullOrEmpty(sqlFilter) ? "" : " And (" + sqlFilter + ")"));
+            var dx = DTO.ProbateExpenses_X("SELECT * FROM tbProbateExpenses WHERE tbProbateExpenses.ExpenseTypeFK= '" + this.EntryID + "'" + (String.IsNullOrEmpty(sqlFilter) ? "" : " And (" + sqlFilter + ")"));
             return dx;
         }
         public static string SysDataSP { private get; set; } = "sp_ExpenseType";

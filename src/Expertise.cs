@@ -176,7 +176,7 @@ namespace ErpWeb.Services.Models
 
 		public virtual async Task<ICollection<ExpertiseAssessment>> ExpertiseAssessmentExpertiseFKs(string sqlFilter = "") {
 			if(sqlFilter.Trim() != "") sqlFilter = " and " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
-			var res = await DTO.ExpertiseAssessment( "where tbExpertiseAssessment.ExpertiseFK = "+ EntryID + sqlFilter+ "  " ) ;
+			var res = await DTO.ExpertiseAssessment( "SELECT * FROM tbExpertiseAssessment WHERE tbExpertiseAssessment.ExpertiseFK = "+ EntryID + sqlFilter+ "  " ) ;
 			return res ;
 		}
 
@@ -189,7 +189,7 @@ namespace ErpWeb.Services.Models
 		[ForeignKey("NoncorporateFK")]
 		public virtual Noncorporate NoncorporateNoncorporateFK { 
 				get {
-					return (NoncorporateFK < 1) ? null : _noncorporateNoncorporateFK ?? (_noncorporateNoncorporateFK = DTO.Noncorporate_X("Where EntryID = " + NoncorporateFK)[0]);
+					return (NoncorporateFK < 1) ? null : _noncorporateNoncorporateFK ?? (_noncorporateNoncorporateFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + NoncorporateFK)[0]);
 				}
 			}
 
@@ -197,7 +197,7 @@ namespace ErpWeb.Services.Models
 		[ForeignKey("ExpertiseAreaFK")]
 		public virtual ExpertiseArea ExpertiseAreaExpertiseAreaFK { 
 				get {
-					return (ExpertiseAreaFK < 1) ? null : _expertiseAreaExpertiseAreaFK ?? (_expertiseAreaExpertiseAreaFK = DTO.ExpertiseArea_X("Where EntryID = " + ExpertiseAreaFK)[0]);
+					return (ExpertiseAreaFK < 1) ? null : _expertiseAreaExpertiseAreaFK ?? (_expertiseAreaExpertiseAreaFK = DTO.ExpertiseArea_X("SELECT * FROM tbExpertiseArea WHERE EntryID = " + ExpertiseAreaFK)[0]);
 				}
 			}
 
@@ -205,7 +205,7 @@ namespace ErpWeb.Services.Models
 		[ForeignKey("ExpertiseLevelFK")]
 		public virtual ExpertiseLevel ExpertiseLevelExpertiseLevelFK { 
 				get {
-					return (ExpertiseLevelFK < 1) ? null : _expertiseLevelExpertiseLevelFK ?? (_expertiseLevelExpertiseLevelFK = DTO.ExpertiseLevel_X("Where EntryID = " + ExpertiseLevelFK)[0]);
+					return (ExpertiseLevelFK < 1) ? null : _expertiseLevelExpertiseLevelFK ?? (_expertiseLevelExpertiseLevelFK = DTO.ExpertiseLevel_X("SELECT * FROM tbExpertiseLevel WHERE EntryID = " + ExpertiseLevelFK)[0]);
 				}
 			}
 
@@ -213,7 +213,7 @@ namespace ErpWeb.Services.Models
 		[ForeignKey("Certification")]
 		public virtual QualificationAttachment QualificationAttachmentCertification { 
 				get {
-					return (Certification == null) ? null : _qualificationAttachmentCertification ?? (_qualificationAttachmentCertification = DTO.QualificationAttachment_X("Where EntryID = " + Certification)[0]);
+					return (Certification == null) ? null : _qualificationAttachmentCertification ?? (_qualificationAttachmentCertification = DTO.QualificationAttachment_X("SELECT * FROM tbQualificationAttachment WHERE EntryID = " + Certification)[0]);
 				}
 			}
 

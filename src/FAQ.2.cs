@@ -154,7 +154,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("FAQCategoryFKs")]
         public virtual Category CategoryCategoryFK
         {
-            get { return (!CategoryFK.HasValue) ? null : (CategoryCategoryFK_ ?? (CategoryCategoryFK_ = DTO.Category_X("WHERE EntryID=" + CategoryFK.ToString())[0])); }
+            get { return (!CategoryFK.HasValue) ? null : (CategoryCategoryFK_ ?? (CategoryCategoryFK_ = DTO.Category_X("SELECT * FROM tbCategory WHERE EntryID=" + CategoryFK.ToString())[0])); }
         }
         #endif
 

@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
 
         [DebuggerStepThrough]
         public virtual async Task<ICollection<FilingServiceAttachment>> FilingServiceAttachmentFilingServiceFKs(string sqlFilter=""){
-        return await DTO.FilingServiceAttachment(" WHERE FilingServiceFK = '" + this.EntryID + "'" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+        return await DTO.FilingServiceAttachment("SELECT * FROM tbFilingServiceAttachment WHERE FilingServiceFK = '" + this.EntryID + "'" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
         }
 
         private CaseFiling _CaseFilingCaseFilingFK;
@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models
         get {
               if (CaseFilingFK >= 1){
                   if (_CaseFilingCaseFilingFK == null){
-                      _CaseFilingCaseFilingFK=DTO.CaseFiling_X(" where EntryID = " + this.CaseFilingFK.ToString())[0];
+                      _CaseFilingCaseFilingFK=DTO.CaseFiling_X("SELECT * FROM tbCaseFiling WHERE EntryID = " + this.CaseFilingFK.ToString())[0];
                     }
                     return _CaseFilingCaseFilingFK;
                     }
@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
         get {
               if (ServedBy >= 1){
                   if (_CaseRegistrarServedBy == null){
-                      _CaseRegistrarServedBy=DTO.CaseRegistrar_X(" where EntryID = " + this.ServedBy.ToString())[0];
+                      _CaseRegistrarServedBy=DTO.CaseRegistrar_X("SELECT * FROM tbCaseRegistrar WHERE EntryID = " + this.ServedBy.ToString())[0];
                     }
                     return _CaseRegistrarServedBy;
                     }
@@ -172,7 +172,7 @@ namespace ErpWeb.Services.Models
         get {
               if (ApplicantServed != null){
                   if (_CaseApplicantApplicantServed == null){
-                      _CaseApplicantApplicantServed=DTO.CaseApplicant_X(" where EntryID = " + this.ApplicantServed.ToString())[0];
+                      _CaseApplicantApplicantServed=DTO.CaseApplicant_X("SELECT * FROM tbCaseApplicant WHERE EntryID = " + this.ApplicantServed.ToString())[0];
                     }
                     return _CaseApplicantApplicantServed;
                     }
@@ -186,7 +186,7 @@ namespace ErpWeb.Services.Models
         get {
               if (DefendantServed != null){
                   if (_CaseDefendantDefendantServed == null){
-                      _CaseDefendantDefendantServed=DTO.CaseDefendant_X(" where EntryID = " + this.DefendantServed.ToString())[0];
+                      _CaseDefendantDefendantServed=DTO.CaseDefendant_X("SELECT * FROM tbCaseDefendant WHERE EntryID = " + this.DefendantServed.ToString())[0];
                     }
                     return _CaseDefendantDefendantServed;
                     }
@@ -200,7 +200,7 @@ namespace ErpWeb.Services.Models
         get {
               if (ServiceAddress != null){
                   if (_AddressLocationServiceAddress == null){
-                      _AddressLocationServiceAddress=DTO.AddressLocation_X(" where EntryID = " + this.ServiceAddress.ToString())[0];
+                      _AddressLocationServiceAddress=DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID = " + this.ServiceAddress.ToString())[0];
                     }
                     return _AddressLocationServiceAddress;
                     }
@@ -214,7 +214,7 @@ namespace ErpWeb.Services.Models
         get {
               if (AcknowledgedBy != null){
                   if (_NoncorporateAcknowledgedBy == null){
-                      _NoncorporateAcknowledgedBy=DTO.Noncorporate_X(" where EntryID = " + this.AcknowledgedBy.ToString())[0];
+                      _NoncorporateAcknowledgedBy=DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + this.AcknowledgedBy.ToString())[0];
                     }
                     return _NoncorporateAcknowledgedBy;
                     }

@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models
         public virtual Formq FormqFormqFK{
             get {
                 return (FormqFK < 1) ? null
-                : _FormqFormqFK != null ? _FormqFormqFK : _FormqFormqFK = DTO.Formq_X("EntryID=" + FormqFK.ToString())[0];                
+                : _FormqFormqFK != null ? _FormqFormqFK : _FormqFormqFK = DTO.Formq_X("SELECT * FROM tbFormq WHERE EntryID=" + FormqFK.ToString())[0];                
             }
         }
         #endif
@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models
         public virtual FormqAttachmentType FormqAttachmentTypeAttachmentType{
             get {
                 return (AttachmentType == null) ? null
-                : _FormqAttachmentTypeAttachmentType != null ? _FormqAttachmentTypeAttachmentType : _FormqAttachmentTypeAttachmentType = DTO.FormqAttachmentType_X("EntryID=" + AttachmentType.ToString())[0];                
+                : _FormqAttachmentTypeAttachmentType != null ? _FormqAttachmentTypeAttachmentType : _FormqAttachmentTypeAttachmentType = DTO.FormqAttachmentType_X("SELECT * FROM tbFormqAttachmentType WHERE EntryID=" + AttachmentType.ToString())[0];                
             }
         }
         #endif

@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (FormqFK < 1) { return null; }
-                return _FormqFormqFK = _FormqFormqFK ?? DTO.Formq_X("WHERE EntryID=" + FormqFK.ToString())[0];
+                return _FormqFormqFK = _FormqFormqFK ?? DTO.Formq_X("SELECT * FROM tbFormq WHERE EntryID=" + FormqFK.ToString())[0];
             }
         }
 
@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (DestinationPortFK < 1) { return null; }
-                return _PortLocationDestinationPortFK = _PortLocationDestinationPortFK ?? DTO.PortLocation_X("WHERE EntryID=" + DestinationPortFK.ToString())[0];
+                return _PortLocationDestinationPortFK = _PortLocationDestinationPortFK ?? DTO.PortLocation_X("SELECT * FROM tbPortLocation WHERE EntryID=" + DestinationPortFK.ToString())[0];
             }
         }
 
@@ -170,7 +170,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (CarrierFK == null) { return null; }
-                return _CustomerCarrierFK = _CustomerCarrierFK ?? DTO.Customer_X("WHERE EntryID=" + CarrierFK.ToString())[0];
+                return _CustomerCarrierFK = _CustomerCarrierFK ?? DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + CarrierFK.ToString())[0];
             }
         }
 
@@ -181,7 +181,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (ClearingAgentFK == null) { return null; }
-                return _CustomerClearingAgentFK = _CustomerClearingAgentFK ?? DTO.Customer_X("WHERE EntryID=" + ClearingAgentFK.ToString())[0];
+                return _CustomerClearingAgentFK = _CustomerClearingAgentFK ?? DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + ClearingAgentFK.ToString())[0];
             }
         }
     #endregion

@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
                 if (FsTransFK < 1) return null;
                 // The first loaded parent is cached in the field. Changing FsTransFK afterwards
                 // does not reload it.
-                return _FsTransFsTransFK ?? (_FsTransFsTransFK = DTO.FsTrans_X("EntryID=" + FsTransFK.ToString())[0]);
+                return _FsTransFsTransFK ?? (_FsTransFsTransFK = DTO.FsTrans_X("SELECT * FROM tbFsTrans WHERE EntryID=" + FsTransFK.ToString())[0]);
             }
         }
 

@@ -185,7 +185,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<FsTrans>> FsTransFsVehicleFks(string sqlFilter = "")
         {
-            return DTO.FsTrans_X($"WHERE [FsVehiclefk] = {EntryID}");
+            return DTO.FsTrans_X($"SELECT * FROM tbFsTrans WHERE [FsVehiclefk] = {EntryID}");
         }
         #endregion Queried Virtual Properties
 
@@ -198,7 +198,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return this.FsOwnerFK < 1 ? null : (_FsOwnerFsOwnerFK ?? (_FsOwnerFsOwnerFK = DTO.FsOwner_X($"WHERE EntryID = " + FsOwnerFK + "")[0]));
+                return this.FsOwnerFK < 1 ? null : (_FsOwnerFsOwnerFK ?? (_FsOwnerFsOwnerFK = DTO.FsOwner_X($"SELECT * FROM tbFsOwner WHERE EntryID = " + FsOwnerFK + "")[0]));
             }
         }
         /// <summary>
@@ -210,7 +210,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return this.VehicleModelFK == null ? null : (_VehicleModelVehicleModelFK ?? (_VehicleModelVehicleModelFK = DTO.VehicleModel_X($"WHERE EntryID = " + VehicleModelFK + "")[0]));
+                return this.VehicleModelFK == null ? null : (_VehicleModelVehicleModelFK ?? (_VehicleModelVehicleModelFK = DTO.VehicleModel_X($"SELECT * FROM tbVehicleModel WHERE EntryID = " + VehicleModelFK + "")[0]));
             }
         }
 

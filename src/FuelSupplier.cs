@@ -93,12 +93,12 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<FuelSupplierOutlet>> FuelSupplierOutletFuelSupplierFKs(string sqlFilter = "")
         {
-            return await Task.Run(() => DTO.FuelSupplierOutlet_X($"FuelSupplierFK = {EntryID}{sqlFilter}"));
+            return await Task.Run(() => DTO.FuelSupplierOutlet_X($"SELECT * FROM tbFuelSupplierOutlet WHERE FuelSupplierFK = {EntryID}{sqlFilter}"));
         }
 
         public virtual async Task<ICollection<FuelVoucherPrepayment>> FuelVoucherPrepaymentFuelSupplierFKs(string sqlFilter = "")
         {
-            return await Task.Run(() => DTO.FuelVoucherPrepayment_X($"FuelSupplierFK = {EntryID}{sqlFilter}"));
+            return await Task.Run(() => DTO.FuelVoucherPrepayment_X($"SELECT * FROM tbFuelVoucherPrepayment WHERE FuelSupplierFK = {EntryID}{sqlFilter}"));
         }
 
         #endregion

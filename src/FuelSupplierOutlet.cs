@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
             {
                 if (FuelSupplierFK < 1) { return null; }
                 else
-                    return _FuelSupplierFK_FuelSupplier_FuelSupplier ?? (_FuelSupplierFK_FuelSupplier_FuelSupplier = DTO.FuelSupplier_X("EntryID=" + FuelSupplierFK.ToString())[0]);
+                    return _FuelSupplierFK_FuelSupplier_FuelSupplier ?? (_FuelSupplierFK_FuelSupplier_FuelSupplier = DTO.FuelSupplier_X("SELECT * FROM tbFuelSupplier WHERE EntryID=" + FuelSupplierFK.ToString())[0]);
             }
         }
 
@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
             {
                 if (Outlet < 1) { return null; }
                 else
-                    return _Outlet_AddressLocationOutlet_AddressLocationOutlet ?? (_Outlet_AddressLocationOutlet_AddressLocationOutlet = DTO.AddressLocation_X("EntryID=" + Outlet.ToString())[0]);
+                    return _Outlet_AddressLocationOutlet_AddressLocationOutlet ?? (_Outlet_AddressLocationOutlet_AddressLocationOutlet = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID=" + Outlet.ToString())[0]);
             }
         }
 

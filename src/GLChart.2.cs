@@ -171,7 +171,7 @@ namespace ErpWeb.Services.Models
             {
                 sqlFilter = " AND " + sqlFilter;
             }
-            return await DTO.BankAccount("AccountChartFK = " + EntryID.ToString() + sqlFilter);
+            return await DTO.BankAccount("SELECT * FROM tbBankAccount WHERE AccountChartFK = " + EntryID.ToString() + sqlFilter);
         }        
         public virtual async Task<ICollection<Budget>> BudgetAccountChartFKs(string sqlFilter = "")
         {
@@ -179,7 +179,7 @@ namespace ErpWeb.Services.Models
             {
                 sqlFilter = " AND " + sqlFilter;
             }
-            return await DTO.Budget("AccountChartFK = " + EntryID.ToString() + sqlFilter);
+            return await DTO.Budget("SELECT * FROM tbBudget WHERE AccountChartFK = " + EntryID.ToString() + sqlFilter);
         }        
         public virtual async Task<ICollection<GLChart>> GLChartParentFKs(string sqlFilter = "")
         {
@@ -187,7 +187,7 @@ namespace ErpWeb.Services.Models
             {
                 sqlFilter = " AND " + sqlFilter;
             }
-            return await DTO.GLChart("ParentFK = " + EntryID.ToString() + sqlFilter);
+            return await DTO.GLChart("SELECT * FROM tbGLChart WHERE ParentFK = " + EntryID.ToString() + sqlFilter);
         }
         public virtual async Task<ICollection<GLTrans>> GLTransAccountDebitFKs(string sqlFilter = "")
         {
@@ -195,7 +195,7 @@ namespace ErpWeb.Services.Models
             {
                 sqlFilter = " AND " + sqlFilter;
             }
-            return await DTO.GLTrans("AccountDebitFK = " + EntryID.ToString() + sqlFilter);
+            return await DTO.GLTrans("SELECT * FROM tbGLTrans WHERE AccountDebitFK = " + EntryID.ToString() + sqlFilter);
         }        
         public virtual async Task<ICollection<GLTrans>> GLTransAccountCreditFKs(string sqlFilter = "")
         {
@@ -203,7 +203,7 @@ namespace ErpWeb.Services.Models
             {
                 sqlFilter = " AND " + sqlFilter;
             }
-            return await DTO.GLTrans("AccountCreditFK = " + EntryID.ToString() + sqlFilter);
+            return await DTO.GLTrans("SELECT * FROM tbGLTrans WHERE AccountCreditFK = " + EntryID.ToString() + sqlFilter);
         }        
         public virtual async Task<ICollection<InvoiceRequest>> InvoiceRequestAccountChartFKs(string sqlFilter = "")
         {
@@ -211,7 +211,7 @@ namespace ErpWeb.Services.Models
             {
                 sqlFilter = " AND " + sqlFilter;
             }
-            return await DTO.InvoiceRequest("AccountChartFK = " + EntryID.ToString() + sqlFilter);
+            return await DTO.InvoiceRequest("SELECT * FROM tbInvoiceRequest WHERE AccountChartFK = " + EntryID.ToString() + sqlFilter);
         }        
         public virtual async Task<ICollection<PayItem>> PayItemAccountChartFKs(string sqlFilter = "")
         {
@@ -219,7 +219,7 @@ namespace ErpWeb.Services.Models
             {
                 sqlFilter = " AND " + sqlFilter;
             }
-            return await DTO.PayItem("AccountChartFK = " + EntryID.ToString() + sqlFilter);
+            return await DTO.PayItem("SELECT * FROM tbPayItem WHERE AccountChartFK = " + EntryID.ToString() + sqlFilter);
         }        
         public virtual async Task<ICollection<PostingChart>> PostingChartDebitAccountFKs(string sqlFilter = "")
         {
@@ -243,7 +243,7 @@ namespace ErpWeb.Services.Models
             {
                 sqlFilter = " AND " + sqlFilter;
             }
-            return await DTO.Revenue("AccountChartFK = " + EntryID.ToString() + sqlFilter);
+            return await DTO.Revenue("SELECT * FROM tbRevenue WHERE AccountChartFK = " + EntryID.ToString() + sqlFilter);
         }        
         public virtual async Task<ICollection<ScheduledPayments>> ScheduledPaymentsAccountChartFKs(string sqlFilter = "")
         {
@@ -251,7 +251,7 @@ namespace ErpWeb.Services.Models
             {
                 sqlFilter = " AND " + sqlFilter;
             }
-            return await DTO.ScheduledPayments("AccountChartFK = " + EntryID.ToString() + sqlFilter);
+            return await DTO.ScheduledPayments("SELECT * FROM tbScheduledPayments WHERE AccountChartFK = " + EntryID.ToString() + sqlFilter);
         }        
         public virtual async Task<ICollection<TaxType>> TaxTypeAccountChartFKs(string sqlFilter = "")
         {
@@ -259,7 +259,7 @@ namespace ErpWeb.Services.Models
             {
                 sqlFilter = " AND " + sqlFilter;
             }
-            return await DTO.TaxType("AccountChartFK = " + EntryID.ToString() + sqlFilter);
+            return await DTO.TaxType("SELECT * FROM tbTaxType WHERE AccountChartFK = " + EntryID.ToString() + sqlFilter);
         }        
         public virtual async Task<ICollection<TransTypeCredit>> TransTypeCreditAccountChartFKs(string sqlFilter = "")
         {
@@ -267,7 +267,7 @@ namespace ErpWeb.Services.Models
             {
                 sqlFilter = " AND " + sqlFilter;
             }
-            return await DTO.TransTypeCredit("AccountChartFK = " + EntryID.ToString() + sqlFilter);
+            return await DTO.TransTypeCredit("SELECT * FROM tbTransTypeCredit WHERE AccountChartFK = " + EntryID.ToString() + sqlFilter);
         }        
         public virtual async Task<ICollection<TransTypeDebit>> TransTypeDebitAccountChartFKs(string sqlFilter = "")
         {
@@ -275,7 +275,7 @@ namespace ErpWeb.Services.Models
             {
                 sqlFilter = " AND " + sqlFilter;
             }
-            return await DTO.TransTypeDebit("AccountChartFK = " + EntryID.ToString() + sqlFilter);
+            return await DTO.TransTypeDebit("SELECT * FROM tbTransTypeDebit WHERE AccountChartFK = " + EntryID.ToString() + sqlFilter);
         }
         #region PARENTS
         [ForeignKey("ParentFK")]
@@ -285,7 +285,7 @@ namespace ErpWeb.Services.Models
                 if (!ParentFK.HasValue) return null;
                 if (_GLChartParentFK == null)
                 {
-                    _GLChartParentFK = DTO.GLChart_X("EntryID = " + ParentFK.ToString())[0];
+                    _GLChartParentFK = DTO.GLChart_X("SELECT * FROM tbGLChart WHERE EntryID = " + ParentFK.ToString())[0];
                 }
                 return _GLChartParentFK;
             }

@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<AccountChartBankAccount>> AccountChartBankAccountAccountChartFKs(string sqlFilter = "")
         {
 
-            return await DTO.AccountChartBankAccount_X("AccountChartFK=" + this.EntryID.ToString() + sqlFilter);
+            return await DTO.AccountChartBankAccount_X("SELECT * FROM tbAccountChartBankAccount WHERE AccountChartFK=" + this.EntryID.ToString() + sqlFilter);
 
         }
         #endif
@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<AccountTax>> AccountTaxAccountChartFKs(string sqlFilter = "")
         {
 
-            return await DTO.AccountTax_X("AccountChartFK=" + this.EntryID.ToString() + sqlFilter);
+            return await DTO.AccountTax_X("SELECT * FROM tbAccountTax WHERE AccountChartFK=" + this.EntryID.ToString() + sqlFilter);
 
         }
         #endif
@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<BankAccount>> BankAccountAccountChartFKs(string sqlFilter = "")
         {
 
-            return await DTO.BankAccount_X("AccountChartFK=" + this.EntryID.ToString() + sqlFilter);
+            return await DTO.BankAccount_X("SELECT * FROM tbBankAccount WHERE AccountChartFK=" + this.EntryID.ToString() + sqlFilter);
 
         }
         #endif
@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<Budget>> BudgetAccountChartFKs(string sqlFilter = "")
         {
 
-            return await DTO.Budget_X("AccountChartFK=" + this.EntryID.ToString() + sqlFilter);
+            return await DTO.Budget_X("SELECT * FROM tbBudget WHERE AccountChartFK=" + this.EntryID.ToString() + sqlFilter);
 
         }
         #endif
@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<GLChart>> GLChartParentFKs(string sqlFilter = "")
         {
 
-            return await DTO.GLChart_X("ParentFK=" + this.EntryID.ToString() + sqlFilter);
+            return await DTO.GLChart_X("SELECT * FROM tbGLChart WHERE ParentFK=" + this.EntryID.ToString() + sqlFilter);
 
         }
         #endif
@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<GLTrans>> GLTransAccountDebitFKs(string sqlFilter = "")
         {
 
-            return await DTO.GLTrans_X("AccountDebitFK=" + this.EntryID.ToString() + sqlFilter);
+            return await DTO.GLTrans_X("SELECT * FROM tbGLTrans WHERE AccountDebitFK=" + this.EntryID.ToString() + sqlFilter);
 
         }
         #endif
@@ -170,7 +170,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<GLTrans>> GLTransAccountCreditFKs(string sqlFilter = "")
         {
 
-            return await DTO.GLTrans_X("AccountCreditFK=" + this.EntryID.ToString() + sqlFilter);
+            return await DTO.GLTrans_X("SELECT * FROM tbGLTrans WHERE AccountCreditFK=" + this.EntryID.ToString() + sqlFilter);
 
         }
         #endif
@@ -182,7 +182,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<InvoiceRequest>> InvoiceRequestAccountChartFKs(string sqlFilter = "")
         {
 
-            return await DTO.InvoiceRequest_X("AccountChartFK=" + this.EntryID.ToString() + sqlFilter);
+            return await DTO.InvoiceRequest_X("SELECT * FROM tbInvoiceRequest WHERE AccountChartFK=" + this.EntryID.ToString() + sqlFilter);
 
         }
         #endif
@@ -194,7 +194,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<PayItem>> PayItemAccountChartFKs(string sqlFilter = "")
         {
 
-            return await DTO.PayItem_X("AccountChartFK=" + this.EntryID.ToString() + sqlFilter);
+            return await DTO.PayItem_X("SELECT * FROM tbPayItem WHERE AccountChartFK=" + this.EntryID.ToString() + sqlFilter);
 
         }
         #endif
@@ -230,7 +230,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<Revenue>> RevenueAccountChartFKs(string sqlFilter = "")
         {
 
-            return await DTO.Revenue_X("AccountChartFK=" + this.EntryID.ToString() + sqlFilter);
+            return await DTO.Revenue_X("SELECT * FROM tbRevenue WHERE AccountChartFK=" + this.EntryID.ToString() + sqlFilter);
 
         }
         #endif
@@ -242,7 +242,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<ScheduledPayments>> ScheduledPaymentsAccountChartFKs(string sqlFilter = "")
         {
 
-            return await DTO.ScheduledPayments_X("AccountChartFK=" + this.EntryID.ToString() + sqlFilter);
+            return await DTO.ScheduledPayments_X("SELECT * FROM tbScheduledPayments WHERE AccountChartFK=" + this.EntryID.ToString() + sqlFilter);
 
         }
         #endif
@@ -254,7 +254,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<TaxType>> TaxTypeAccountChartFKs(string sqlFilter = "")
         {
 
-            return await DTO.TaxType_X("AccountChartFK=" + this.EntryID.ToString() + sqlFilter);
+            return await DTO.TaxType_X("SELECT * FROM tbTaxType WHERE AccountChartFK=" + this.EntryID.ToString() + sqlFilter);
 
         }
         #endif
@@ -266,7 +266,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<TransTypeCredit>> TransTypeCreditAccountChartFKs(string sqlFilter = "")
         {
 
-            return await DTO.TransTypeCredit_X("AccountChartFK=" + this.EntryID.ToString() + sqlFilter);
+            return await DTO.TransTypeCredit_X("SELECT * FROM tbTransTypeCredit WHERE AccountChartFK=" + this.EntryID.ToString() + sqlFilter);
 
         }
         #endif
@@ -278,7 +278,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<TransTypeDebit>> TransTypeDebitAccountChartFKs(string sqlFilter = "")
         {
 
-            return await DTO.TransTypeDebit_X("AccountChartFK=" + this.EntryID.ToString() + sqlFilter);
+            return await DTO.TransTypeDebit_X("SELECT * FROM tbTransTypeDebit WHERE AccountChartFK=" + this.EntryID.ToString() + sqlFilter);
 
         }
         #endif
@@ -294,7 +294,7 @@ namespace ErpWeb.Services.Models
         {
         get            
         {
-            return this.ParentFK != null ? (_GLChartParentFK ?? (_GLChartParentFK = DTO.GLChart_X("EntryID=" + this.ParentFK.ToString())[0])) : null;
+            return this.ParentFK != null ? (_GLChartParentFK ?? (_GLChartParentFK = DTO.GLChart_X("SELECT * FROM tbGLChart WHERE EntryID=" + this.ParentFK.ToString())[0])) : null;
         }
         }
         #endif

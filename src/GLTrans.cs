@@ -87,16 +87,16 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (ReversalFK == null) return null;
-                else return _GLTransReversalFK ?? (_GLTransReversalFK = DTO.GLTrans_X(@"EntryID=" + ReversalFK.ToString())[0]);
+                else return _GLTransReversalFK ?? (_GLTransReversalFK = DTO.GLTrans_X(@"SELECT * FROM tbGLTrans WHERE EntryID=" + ReversalFK.ToString())[0]);
             }
         }
         public virtual async Task<ICollection<GLTrans>> GLTransReversalFKs(string sqlFilter = "")
         {
-            return DTO.GLTrans_X(@"ReversalFK=" + this.EntryID);
+            return DTO.GLTrans_X(@"SELECT * FROM tbGLTrans WHERE ReversalFK=" + this.EntryID);
         }
         public virtual async Task<ICollection<GLTransRecurring>> GLTransRecurringGLTransFKs(string sqlFilter = "")
         {
-            return DTO.GLTransRecurring_X(@"GLTransFK=" + this.EntryID);
+            return DTO.GLTransRecurring_X(@"SELECT * FROM tbGLTransRecurring WHERE GLTransFK=" + this.EntryID);
         }
         [ForeignKey("CurrencyFK"), InverseProperty("GLTransCurrencyFKs")]
         public virtual Currency CurrencyCurrencyFK
@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (CurrencyFK == null) return null;
-                else return _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X(@"EntryID=" + CurrencyFK.ToString())[0]);
+                else return _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X(@"SELECT * FROM tbCurrency WHERE EntryID=" + CurrencyFK.ToString())[0]);
             }
         }
         [ForeignKey("TransTypeFK"), InverseProperty("GLTransTransTypeFKs")]
@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (TransTypeFK < 1) return null;
-                else return _TransTypeTransTypeFK ?? (_TransTypeTransTypeFK = DTO.TransType_X(@"EntryID=" + TransTypeFK.ToString())[0]);
+                else return _TransTypeTransTypeFK ?? (_TransTypeTransTypeFK = DTO.TransType_X(@"SELECT * FROM tbTransType WHERE EntryID=" + TransTypeFK.ToString())[0]);
             }
         }
         [ForeignKey("AccountDebitFK"), InverseProperty("GLTransAccountDebitFKs")]
@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (JobFK == null) return null;
-                else return _JobJobFK ?? (_JobJobFK = DTO.Job_X(@"EntryID=" + JobFK.ToString())[0]);
+                else return _JobJobFK ?? (_JobJobFK = DTO.Job_X(@"SELECT * FROM tbJob WHERE EntryID=" + JobFK.ToString())[0]);
             }
         }
         [ForeignKey("UnitsOfMeasureFK"), InverseProperty("GLTransUnitsOfMeasureFKs")]
@@ -149,7 +149,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (UnitsOfMeasureFK == null) return null;
-                else return _UnitsOfMeasureUnitsOfMeasureFK ?? (_UnitsOfMeasureUnitsOfMeasureFK = DTO.UnitsOfMeasure_X(@"EntryID=" + UnitsOfMeasureFK.ToString())[0]);
+                else return _UnitsOfMeasureUnitsOfMeasureFK ?? (_UnitsOfMeasureUnitsOfMeasureFK = DTO.UnitsOfMeasure_X(@"SELECT * FROM tbUnitsOfMeasure WHERE EntryID=" + UnitsOfMeasureFK.ToString())[0]);
             }
         }
 

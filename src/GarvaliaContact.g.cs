@@ -42,7 +42,7 @@ namespace ErpWeb.Services.Models
 				if (GarvaliaDeviceFK<1)
 					return null;
 				else
-					return _GarvaliaDeviceGarvaliaDeviceFK ?? (_GarvaliaDeviceGarvaliaDeviceFK = DTO.GarvaliaDevice_X("Where EntryID = " + GarvaliaDeviceFK+"")[0]);
+					return _GarvaliaDeviceGarvaliaDeviceFK ?? (_GarvaliaDeviceGarvaliaDeviceFK = DTO.GarvaliaDevice_X("SELECT * FROM tbGarvaliaDevice WHERE EntryID = " + GarvaliaDeviceFK+"")[0]);
 			}
 		}
 

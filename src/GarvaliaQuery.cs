@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
                     return null;
                 }
                 return _GarvaliaDeviceQueriedBy ?? (_GarvaliaDeviceQueriedBy =
-                (DTO.GarvaliaDevice_X("EntryID=" + QueriedBy.ToString()))[0]);
+                (DTO.GarvaliaDevice_X("SELECT * FROM tbGarvaliaDevice WHERE EntryID=" + QueriedBy.ToString()))[0]);
             }
         }
 
@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
                     return null;
                 }
                 return _GarvaliaVehicleQueryFor ?? (_GarvaliaVehicleQueryFor =
-                (DTO.GarvaliaVehicle_X("EntryID=" + QueryFor.ToString()))[0]);
+                (DTO.GarvaliaVehicle_X("SELECT * FROM tbGarvaliaVehicle WHERE EntryID=" + QueryFor.ToString()))[0]);
             }
         }
 

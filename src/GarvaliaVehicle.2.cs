@@ -164,7 +164,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return IssuedBy.HasValue ? _corporateIssuedBy ?? (_corporateIssuedBy =  DTO.Corporate_X("Entryid=" + this.IssuedBy.ToString())[0]) : null;
+                return IssuedBy.HasValue ? _corporateIssuedBy ?? (_corporateIssuedBy =  DTO.Corporate_X("SELECT * FROM tbCorporate WHERE Entryid=" + this.IssuedBy.ToString())[0]) : null;
             }
         }
         #endif
@@ -176,7 +176,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return GarvaliaDeviceFK >= 1 ? _garvaliaDeviceGarvaliaDeviceFK ?? (_garvaliaDeviceGarvaliaDeviceFK =  DTO.GarvaliaDevice_X("Entryid=" + this.GarvaliaDeviceFK.ToString())[0]) : null;
+                return GarvaliaDeviceFK >= 1 ? _garvaliaDeviceGarvaliaDeviceFK ?? (_garvaliaDeviceGarvaliaDeviceFK =  DTO.GarvaliaDevice_X("SELECT * FROM tbGarvaliaDevice WHERE Entryid=" + this.GarvaliaDeviceFK.ToString())[0]) : null;
             }
         }
         #endif

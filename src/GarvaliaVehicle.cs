@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (!IssuedBy.HasValue) return null;
-                return pvtCorporate_IssuedBy ?? (pvtCorporate_IssuedBy = DTO.Corporate_X(@"EntryID=" + IssuedBy.ToString())[0]);
+                return pvtCorporate_IssuedBy ?? (pvtCorporate_IssuedBy = DTO.Corporate_X(@"SELECT * FROM tbCorporate WHERE EntryID=" + IssuedBy.ToString())[0]);
             }
         }
 
@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (GarvaliaDeviceFK < 1) return null;
-                return pvtGarvaliaDevice_GarvaliaDeviceFK ?? (pvtGarvaliaDevice_GarvaliaDeviceFK = DTO.GarvaliaDevice_X(@"EntryID=" + GarvaliaDeviceFK.ToString())[0]);
+                return pvtGarvaliaDevice_GarvaliaDeviceFK ?? (pvtGarvaliaDevice_GarvaliaDeviceFK = DTO.GarvaliaDevice_X(@"SELECT * FROM tbGarvaliaDevice WHERE EntryID=" + GarvaliaDeviceFK.ToString())[0]);
             }
         }
 

@@ -146,11 +146,11 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<MaritalProfile>> MaritalProfileMaritalStatusFKs(string sqlFilter = "")
         {
-            return DTO.MaritalProfile_X(@" [tbMaritalProfile].[MaritalStatusFK] = " + this.EntryID + " " + sqlFilter);
+            return DTO.MaritalProfile_X(@"SELECT * FROM tbMaritalProfile WHERE [tbMaritalProfile].[MaritalStatusFK] = " + this.EntryID + " " + sqlFilter);
         }
         public virtual async Task<ICollection<NoncorporateMaritalProfile>> NoncorporateMaritalProfileMaritalStatusFKs(string sqlFilter = "")
         {
-            return DTO.NoncorporateMaritalProfile_X(@" [tbNoncorporateMaritalProfile].[MaritalStatusFK] = " + this.EntryID + " " + sqlFilter);
+            return DTO.NoncorporateMaritalProfile_X(@"SELECT * FROM tbNoncorporateMaritalProfile WHERE [tbNoncorporateMaritalProfile].[MaritalStatusFK] = " + this.EntryID + " " + sqlFilter);
         }
 
 
@@ -357,7 +357,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (EmployeeFK < 1) ? null : _EmployeeEmployeeFK ?? (_EmployeeEmployeeFK = DTO.Employee_X(@" [tbEmployee].[EntryID] = " + EmployeeFK)[0]);
+                return (EmployeeFK < 1) ? null : _EmployeeEmployeeFK ?? (_EmployeeEmployeeFK = DTO.Employee_X(@"SELECT * FROM tbEmployee WHERE [tbEmployee].[EntryID] = " + EmployeeFK)[0]);
             }
         }
         Employee _EmployeeEmployeeFK;
@@ -368,7 +368,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (HospitalFK < 1) ? null : _HospitalHospitalFK ?? (_HospitalHospitalFK = DTO.Hospital_X(@" [tbHospital].[EntryID] = " + HospitalFK)[0]);
+                return (HospitalFK < 1) ? null : _HospitalHospitalFK ?? (_HospitalHospitalFK = DTO.Hospital_X(@"SELECT * FROM tbHospital WHERE [tbHospital].[EntryID] = " + HospitalFK)[0]);
             }
         }
         Hospital _HospitalHospitalFK;
@@ -379,7 +379,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (PatientFK == null) ? null : _EmployeeRelativesPatientFK ?? (_EmployeeRelativesPatientFK = DTO.EmployeeRelatives_X(@" [tbEmployeeRelatives].[EntryID] = " + PatientFK)[0]);
+                return (PatientFK == null) ? null : _EmployeeRelativesPatientFK ?? (_EmployeeRelativesPatientFK = DTO.EmployeeRelatives_X(@"SELECT * FROM tbEmployeeRelatives WHERE [tbEmployeeRelatives].[EntryID] = " + PatientFK)[0]);
             }
         }
         EmployeeRelatives _EmployeeRelativesPatientFK;

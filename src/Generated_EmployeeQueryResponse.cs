@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
         [System.ComponentModel.DataAnnotations.Schema.InverseProperty("EmployeeQueryResponseEmployeeQueriesFKs")]
         [System.ComponentModel.DataAnnotations.Schema.ForeignKey("EmployeeQueriesFK")]
         public virtual EmployeeQueries EmployeeQueriesEmployeeQueriesFK {get{
-                return  this.EmployeeQueriesFK < 1 ? null :  (_eMployeeQueriesEmployeeQueriesFK ?? (_eMployeeQueriesEmployeeQueriesFK =  DTO.EmployeeQueries_X("WHERE EntryID=" + EmployeeQueriesFK.ToString())[0] )  );
+                return  this.EmployeeQueriesFK < 1 ? null :  (_eMployeeQueriesEmployeeQueriesFK ?? (_eMployeeQueriesEmployeeQueriesFK =  DTO.EmployeeQueries_X("SELECT * FROM tbEmployeeQueries WHERE EntryID=" + EmployeeQueriesFK.ToString())[0] )  );
             }
         }
         #endif

@@ -298,7 +298,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return !InvoiceDetailsFK.HasValue ? null : _InvoiceDetailsInvoiceDetailsFK ?? (_InvoiceDetailsInvoiceDetailsFK = DTO.InvoiceDetails_X("WHERE EntryID = " + InvoiceDetailsFK.ToString())[0]);
+				return !InvoiceDetailsFK.HasValue ? null : _InvoiceDetailsInvoiceDetailsFK ?? (_InvoiceDetailsInvoiceDetailsFK = DTO.InvoiceDetails_X("SELECT * FROM tbInvoiceDetails WHERE EntryID = " + InvoiceDetailsFK.ToString())[0]);
 			}
 		}
 
@@ -309,7 +309,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return !UnitsOfMeasureFK.HasValue ? null : _UnitsOfMeasureUnitsOfMeasureFK ?? (_UnitsOfMeasureUnitsOfMeasureFK = DTO.UnitsOfMeasure_X("WHERE EntryID = " + UnitsOfMeasureFK.ToString())[0]);
+				return !UnitsOfMeasureFK.HasValue ? null : _UnitsOfMeasureUnitsOfMeasureFK ?? (_UnitsOfMeasureUnitsOfMeasureFK = DTO.UnitsOfMeasure_X("SELECT * FROM tbUnitsOfMeasure WHERE EntryID = " + UnitsOfMeasureFK.ToString())[0]);
 			}
 		}
 
@@ -320,7 +320,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return !(ReceivedBy >= 1) ? null : _EmployeeReceivedBy ?? (_EmployeeReceivedBy = DTO.Employee_X("WHERE EntryID = " + ReceivedBy.ToString())[0]);
+				return !(ReceivedBy >= 1) ? null : _EmployeeReceivedBy ?? (_EmployeeReceivedBy = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + ReceivedBy.ToString())[0]);
 			}
 		}
 
@@ -331,7 +331,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return !WarehouseFK.HasValue ? null : _DepartmentWarehouseFK ?? (_DepartmentWarehouseFK = DTO.Department_X("WHERE EntryID = " + WarehouseFK.ToString())[0]);
+				return !WarehouseFK.HasValue ? null : _DepartmentWarehouseFK ?? (_DepartmentWarehouseFK = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID = " + WarehouseFK.ToString())[0]);
 			}
 		}
 
@@ -342,7 +342,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return !AssetTypeFK.HasValue ? null : _AssetTypeAssetTypeFK ?? (_AssetTypeAssetTypeFK = DTO.AssetType_X("WHERE EntryID = " + AssetTypeFK.ToString())[0]);
+				return !AssetTypeFK.HasValue ? null : _AssetTypeAssetTypeFK ?? (_AssetTypeAssetTypeFK = DTO.AssetType_X("SELECT * FROM tbAssetType WHERE EntryID = " + AssetTypeFK.ToString())[0]);
 			}
 		}
 
@@ -353,7 +353,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return !PostingChartCostFK.HasValue ? null : _PostingChartPostingChartCostFK ?? (_PostingChartPostingChartCostFK = DTO.PostingChart_X("WHERE EntryID = " + PostingChartCostFK.ToString())[0]);
+				return !PostingChartCostFK.HasValue ? null : _PostingChartPostingChartCostFK ?? (_PostingChartPostingChartCostFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID = " + PostingChartCostFK.ToString())[0]);
 			}
 		}
 
@@ -364,7 +364,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return !PostingChartDepnFK.HasValue ? null : _PostingChartPostingChartDepnFK ?? (_PostingChartPostingChartDepnFK = DTO.PostingChart_X("WHERE EntryID = " + PostingChartDepnFK.ToString())[0]);
+				return !PostingChartDepnFK.HasValue ? null : _PostingChartPostingChartDepnFK ?? (_PostingChartPostingChartDepnFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID = " + PostingChartDepnFK.ToString())[0]);
 			}
 		}
 

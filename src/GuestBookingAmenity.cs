@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
 
 		[ForeignKey("BookedBy")]
 		[InverseProperty("GuestBookingAmenityBookedBys")]
-		public virtual Noncorporate NoncorporateBookedBy { get { return BookedBy < 1 ? null : noncorporateBookedBy != null ? noncorporateBookedBy : noncorporateBookedBy = DTO.Noncorporate_X("EntryID = " + BookedBy.ToString())[0]; } }
+		public virtual Noncorporate NoncorporateBookedBy { get { return BookedBy < 1 ? null : noncorporateBookedBy != null ? noncorporateBookedBy : noncorporateBookedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + BookedBy.ToString())[0]; } }
 
 		private HotelAmenity hotelAmenityHotelAmenityFK;
 
@@ -106,13 +106,13 @@ namespace ErpWeb.Services.Models
 
 		[ForeignKey("BillTo")]
 		[InverseProperty("GuestBookingAmenityBillTos")]
-		public virtual Customer CustomerBillTo { get { return !BillTo.HasValue ? null : customerBillTo != null ? customerBillTo : customerBillTo = DTO.Customer_X("EntryID = " + BillTo.ToString())[0]; } }
+		public virtual Customer CustomerBillTo { get { return !BillTo.HasValue ? null : customerBillTo != null ? customerBillTo : customerBillTo = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + BillTo.ToString())[0]; } }
 
 		private BillingServiceItem billingServiceItemBillingServiceItemFK;
 
 		[ForeignKey("BillingServiceItemFK")]
 		[InverseProperty("GuestBookingAmenityBillingServiceItemFKs")]
-		public virtual BillingServiceItem BillingServiceItemBillingServiceItemFK { get { return !BillingServiceItemFK.HasValue ? null : billingServiceItemBillingServiceItemFK != null ? billingServiceItemBillingServiceItemFK : billingServiceItemBillingServiceItemFK = DTO.BillingServiceItem_X("EntryID = " + BillingServiceItemFK.ToString())[0]; } }
+		public virtual BillingServiceItem BillingServiceItemBillingServiceItemFK { get { return !BillingServiceItemFK.HasValue ? null : billingServiceItemBillingServiceItemFK != null ? billingServiceItemBillingServiceItemFK : billingServiceItemBillingServiceItemFK = DTO.BillingServiceItem_X("SELECT * FROM tbBillingServiceItem WHERE EntryID = " + BillingServiceItemFK.ToString())[0]; } }
 
 		public string _ModelName { get { return "GuestBookingAmenity"; } }
 		public string _TableName { get { return "tbGuestBookingAmenity"; } }

@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return this.GuestStayFK < 1 ? null : this._GuestStayGuestStayFK == null ? this._GuestStayGuestStayFK = DTO.GuestStay_X("EntryID=" + this.GuestStayFK.ToString())[0] : this._GuestStayGuestStayFK;
+                return this.GuestStayFK < 1 ? null : this._GuestStayGuestStayFK == null ? this._GuestStayGuestStayFK = DTO.GuestStay_X("SELECT * FROM tbGuestStay WHERE EntryID=" + this.GuestStayFK.ToString())[0] : this._GuestStayGuestStayFK;
             }
         }
 
@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return this.GuestRatingItemFK < 1 ? null : this._GuestRatingItemGuestRatingItemFK == null ? this._GuestRatingItemGuestRatingItemFK = DTO.GuestRatingItem_X("EntryID=" + this.GuestRatingItemFK.ToString())[0] : this._GuestRatingItemGuestRatingItemFK;
+                return this.GuestRatingItemFK < 1 ? null : this._GuestRatingItemGuestRatingItemFK == null ? this._GuestRatingItemGuestRatingItemFK = DTO.GuestRatingItem_X("SELECT * FROM tbGuestRatingItem WHERE EntryID=" + this.GuestRatingItemFK.ToString())[0] : this._GuestRatingItemGuestRatingItemFK;
             }
         }
 

@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (_HealthInsuranceHealthInsuranceFK == null)
-                    _HealthInsuranceHealthInsuranceFK = DTO.HealthInsurance("EntryID=" + HealthInsuranceFK.ToString()).Result.FirstOrDefault();
+                    _HealthInsuranceHealthInsuranceFK = DTO.HealthInsurance("SELECT * FROM tbHealthInsurance WHERE EntryID=" + HealthInsuranceFK.ToString()).Result.FirstOrDefault();
                 return _HealthInsuranceHealthInsuranceFK;
             }
         }
@@ -37,7 +37,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (_BankAccountBankAccountFK == null)
-                    _BankAccountBankAccountFK = DTO.BankAccount("EntryID=" + BankAccountFK.ToString()).Result.FirstOrDefault();
+                    _BankAccountBankAccountFK = DTO.BankAccount("SELECT * FROM tbBankAccount WHERE EntryID=" + BankAccountFK.ToString()).Result.FirstOrDefault();
                 return _BankAccountBankAccountFK;
             }
         }
@@ -49,7 +49,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (_CurrencyCurrencyFK == null)
-                    _CurrencyCurrencyFK = DTO.Currency("EntryID=" + CurrencyFK.ToString()).Result.FirstOrDefault();
+                    _CurrencyCurrencyFK = DTO.Currency("SELECT * FROM tbCurrency WHERE EntryID=" + CurrencyFK.ToString()).Result.FirstOrDefault();
                 return _CurrencyCurrencyFK;
             }
         }
@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (_CustomerPaidBy == null)
-                    _CustomerPaidBy = DTO.Customer("EntryID=" + PaidBy.ToString()).Result.FirstOrDefault();
+                    _CustomerPaidBy = DTO.Customer("SELECT * FROM tbCustomer WHERE EntryID=" + PaidBy.ToString()).Result.FirstOrDefault();
                 return _CustomerPaidBy;
             }
         }

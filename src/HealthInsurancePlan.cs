@@ -178,7 +178,7 @@ get {
 
 if (this.InsuranceCompany>= 1) {
 if (_CustomerInsuranceCompany == null ) {
-_CustomerInsuranceCompany = DTO.Customer_X(@"EntryID=" + this.InsuranceCompany)[0];
+_CustomerInsuranceCompany = DTO.Customer_X(@"SELECT * FROM tbCustomer WHERE EntryID=" + this.InsuranceCompany)[0];
 }
 } else {
 return null; 
@@ -195,7 +195,7 @@ get {
 
 if (HealthInsuranceTypeFK >= 1) {
 if (_HealthInsuranceTypeHealthInsuranceTypeFK == null ) {
-_HealthInsuranceTypeHealthInsuranceTypeFK = DTO.HealthInsuranceType_X(@"EntryID=" + HealthInsuranceTypeFK)[0];
+_HealthInsuranceTypeHealthInsuranceTypeFK = DTO.HealthInsuranceType_X(@"SELECT * FROM tbHealthInsuranceType WHERE EntryID=" + HealthInsuranceTypeFK)[0];
 }
 } else {
 return null; 

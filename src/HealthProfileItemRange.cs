@@ -168,13 +168,13 @@ namespace ErpWeb.Services.Models
         [ForeignKey("HealthProfileItemFK")]
         public virtual HealthProfileItem HealthProfileItemHealthProfileItemFK
             {
-            get { return HealthProfileItemFK < 1 ? null : _HealthProfileItemHealthProfileItemFK ?? (_HealthProfileItemHealthProfileItemFK = DTO.HealthProfileItem_X("WHERE EntryID=" + HealthProfileItemFK.ToString())[0]);}
+            get { return HealthProfileItemFK < 1 ? null : _HealthProfileItemHealthProfileItemFK ?? (_HealthProfileItemHealthProfileItemFK = DTO.HealthProfileItem_X("SELECT * FROM tbHealthProfileItem WHERE EntryID=" + HealthProfileItemFK.ToString())[0]);}
             }
         [InverseProperty("HealthProfileItemRangeRacialGroupFKs")]
         [ForeignKey("RacialGroupFK")]
         public virtual RacialGroup RacialGroupRacialGroupFK
             {
-            get { return !RacialGroupFK.HasValue ? null : _RacialGroupRacialGroupFK ?? (_RacialGroupRacialGroupFK = DTO.RacialGroup_X("WHERE EntryID=" + RacialGroupFK.ToString())[0]);}
+            get { return !RacialGroupFK.HasValue ? null : _RacialGroupRacialGroupFK ?? (_RacialGroupRacialGroupFK = DTO.RacialGroup_X("SELECT * FROM tbRacialGroup WHERE EntryID=" + RacialGroupFK.ToString())[0]);}
             }
 
         //System Values

@@ -125,20 +125,20 @@ namespace ErpWeb.Services.Models {
 		/// </summary>
 		/// <param name="sqlFilter">Optional WHERE clause without the actual "WHERE" word</param>
 		public virtual async Task<ICollection<HospitalVisits>> HospitalVisitsHospitalFKs(string sqlFilter = "") {
-			return DTO.HospitalVisits_X("WHERE " + (!string.IsNullOrEmpty(sqlFilter) ? sqlFilter + " AND " : "") + "[HospitalFK]= " + this.EntryID);
+			return DTO.HospitalVisits_X("SELECT * FROM tbHospitalVisits WHERE " + (!string.IsNullOrEmpty(sqlFilter) ? sqlFilter + " AND " : "") + "[HospitalFK]= " + this.EntryID);
 		}
 		/// <summary>
 		/// Get all the collection of Medical in the tbMedical table by their foreign key HospitalFK
 		/// </summary>
 		/// <param name="sqlFilter">Optional WHERE clause without the actual "WHERE" word</param>
 		public virtual async Task<ICollection<Medical>> MedicalHospitalFKs(string sqlFilter = "") {
-			return DTO.Medical_X("WHERE " + (!string.IsNullOrEmpty(sqlFilter) ? sqlFilter + " AND " : "") + "[HospitalFK]= " + this.EntryID);
+			return DTO.Medical_X("SELECT * FROM tbMedical WHERE " + (!string.IsNullOrEmpty(sqlFilter) ? sqlFilter + " AND " : "") + "[HospitalFK]= " + this.EntryID);
 		}
 		/// <summary>
 		/// Get all the collection of TreatmentProgram in the tbTreatmentProgram table by their foreign key RetainershipFK
 		/// </summary>
 		public virtual async Task<ICollection<TreatmentProgram>> TreatmentProgramRetainershipFKs(string sqlFilter = "") {
-			return DTO.TreatmentProgram_X("WHERE " + (!string.IsNullOrEmpty(sqlFilter) ? sqlFilter + " AND " : "") + "[RetainershipFK]= " + this.EntryID);
+			return DTO.TreatmentProgram_X("SELECT * FROM tbTreatmentProgram WHERE " + (!string.IsNullOrEmpty(sqlFilter) ? sqlFilter + " AND " : "") + "[RetainershipFK]= " + this.EntryID);
 		}
 		#endregion
 		#region Navigation 

@@ -92,7 +92,7 @@ namespace ErpWeb.Services.Models
      get { 
          if (DiagnosisFK < 1) return null;
         if (this.diagnosis == null) {	  
-         this.diagnosis = DTO.Diagnosis_X("WHERE EntryID=" + DiagnosisFK.ToString())[0];
+         this.diagnosis = DTO.Diagnosis_X("SELECT * FROM tbDiagnosis WHERE EntryID=" + DiagnosisFK.ToString())[0];
          }
          return this.diagnosis;
         } 
@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
      get { 
          if (MedicalDeviceFK == null) return null;
         if (this.equipment == null) {	  
-         this.equipment = DTO.Equipment_X("WHERE EntryID=" + MedicalDeviceFK.ToString())[0];
+         this.equipment = DTO.Equipment_X("SELECT * FROM tbEquipment WHERE EntryID=" + MedicalDeviceFK.ToString())[0];
          }
          return this.equipment;
         } 

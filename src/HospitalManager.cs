@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                if (this.MedicalHospitalFK >= 1) return _MedicalHospitalMedicalHospitalFK ?? (_MedicalHospitalMedicalHospitalFK = DTO.MedicalHospital_X("EntryID=" + this.MedicalHospitalFK)[0]); else return null;
+                if (this.MedicalHospitalFK >= 1) return _MedicalHospitalMedicalHospitalFK ?? (_MedicalHospitalMedicalHospitalFK = DTO.MedicalHospital_X("SELECT * FROM tbMedicalHospital WHERE EntryID=" + this.MedicalHospitalFK)[0]); else return null;
             }
         }
 
@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                if (this.NoncorporateFK >= 1) return _NoncorporateNoncorporateFK ?? (_NoncorporateNoncorporateFK = DTO.Noncorporate_X("EntryID=" + this.NoncorporateFK)[0]); else return null;
+                if (this.NoncorporateFK >= 1) return _NoncorporateNoncorporateFK ?? (_NoncorporateNoncorporateFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + this.NoncorporateFK)[0]); else return null;
             }
         }
 

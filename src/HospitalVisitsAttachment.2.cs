@@ -84,10 +84,10 @@ namespace ErpWeb.Services.Models
 
 
         [ForeignKey("HospitalVisitsFK"), InverseProperty("HospitalVisitsAttachmentHospitalVisitsFKs")]
-        public virtual HospitalVisits HospitalVisitsHospitalVisitsFK => HospitalVisitsFK < 1 ? null : _HospitalVisitsHospitalVisitsFK ?? (_HospitalVisitsHospitalVisitsFK = DTO.HospitalVisits_X(@"EntryID=" + HospitalVisitsFK)[0]);
+        public virtual HospitalVisits HospitalVisitsHospitalVisitsFK => HospitalVisitsFK < 1 ? null : _HospitalVisitsHospitalVisitsFK ?? (_HospitalVisitsHospitalVisitsFK = DTO.HospitalVisits_X(@"SELECT * FROM tbHospitalVisits WHERE EntryID=" + HospitalVisitsFK)[0]);
         HospitalVisits _HospitalVisitsHospitalVisitsFK;
         [ForeignKey("AttachmentType"), InverseProperty("HospitalVisitsAttachmentAttachmentTypes")]
-        public virtual HospitalVisitsAttachmentType HospitalVisitsAttachmentTypeAttachmentType => !AttachmentType.HasValue ? null : _HospitalVisitsAttachmentTypeAttachmentType ?? (_HospitalVisitsAttachmentTypeAttachmentType = DTO.HospitalVisitsAttachmentType_X(@"EntryID=" + AttachmentType)[0]);
+        public virtual HospitalVisitsAttachmentType HospitalVisitsAttachmentTypeAttachmentType => !AttachmentType.HasValue ? null : _HospitalVisitsAttachmentTypeAttachmentType ?? (_HospitalVisitsAttachmentTypeAttachmentType = DTO.HospitalVisitsAttachmentType_X(@"SELECT * FROM tbHospitalVisitsAttachmentType WHERE EntryID=" + AttachmentType)[0]);
         HospitalVisitsAttachmentType _HospitalVisitsAttachmentTypeAttachmentType;
 
 

@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
                 {
                     if (this._HospitalVisitsHospitalVisitsFK == null)
                     {
-                        this._HospitalVisitsHospitalVisitsFK = DTO.HospitalVisits_X("[EntryID] = " + this.HospitalVisitsFK.ToString())[0];
+                        this._HospitalVisitsHospitalVisitsFK = DTO.HospitalVisits_X("SELECT * FROM tbHospitalVisits WHERE [EntryID] = " + this.HospitalVisitsFK.ToString())[0];
                     }
                     return this._HospitalVisitsHospitalVisitsFK;
                 }
@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models
                 {
                     if (this._HospitalVisitsAttachmentTypeAttachmentType == null)
                     {
-                        this._HospitalVisitsAttachmentTypeAttachmentType = DTO.HospitalVisitsAttachmentType_X("[EntryID] = " + this.AttachmentType.ToString())[0];
+                        this._HospitalVisitsAttachmentTypeAttachmentType = DTO.HospitalVisitsAttachmentType_X("SELECT * FROM tbHospitalVisitsAttachmentType WHERE [EntryID] = " + this.AttachmentType.ToString())[0];
                     }
                     return this._HospitalVisitsAttachmentTypeAttachmentType;
                 }

@@ -212,7 +212,7 @@ public string _SelectSQL { get { return "SELECT [EntryID] ,[SectionFK] ,[WardNam
         {
             get
             {
-                return SectionFK < 1 ? null : (medicalHospital ?? (medicalHospital = DTO.MedicalHospital_X(@"EntryID=" + SectionFK.ToString())[0]));
+                return SectionFK < 1 ? null : (medicalHospital ?? (medicalHospital = DTO.MedicalHospital_X(@"SELECT * FROM tbMedicalHospital WHERE EntryID=" + SectionFK.ToString())[0]));
             }
         }
         

@@ -171,7 +171,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<HotelRoomCategory>> HotelRoomCategoryHotelFKs(string sqlFilter = "")
         {
-            return await DTO.HotelRoomCategory("HotelFK=" + this.EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
+            return await DTO.HotelRoomCategory("SELECT * FROM tbHotelRoomCategory WHERE HotelFK=" + this.EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
         }
 
 

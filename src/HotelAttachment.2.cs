@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("HotelAttachmentHotelFKs")]
         public virtual Hotel HotelHotelFK
         {
-            get { return (this.HotelFK<1) ? null : x_Hotel_HotelFK ?? (x_Hotel_HotelFK = DTO.Hotel_X("EntryID="+HotelFK.ToString())[0]); }
+            get { return (this.HotelFK<1) ? null : x_Hotel_HotelFK ?? (x_Hotel_HotelFK = DTO.Hotel_X("SELECT * FROM tbHotel WHERE EntryID="+HotelFK.ToString())[0]); }
         }
         #endif
 
@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("HotelAttachmentAttachmentTypes")]
         public virtual HotelAttachmentType HotelAttachmentTypeAttachmentType
         {
-            get { return (!this.AttachmentType.HasValue) ? null : x_HotelAttachmentType_AttachmentType ?? (x_HotelAttachmentType_AttachmentType = DTO.HotelAttachmentType_X("EntryID="+AttachmentType.ToString())[0]); }
+            get { return (!this.AttachmentType.HasValue) ? null : x_HotelAttachmentType_AttachmentType ?? (x_HotelAttachmentType_AttachmentType = DTO.HotelAttachmentType_X("SELECT * FROM tbHotelAttachmentType WHERE EntryID="+AttachmentType.ToString())[0]); }
         }
         #endif
 

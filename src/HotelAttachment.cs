@@ -64,7 +64,7 @@ public string ToStringUrl()
     {
         get
         {
-            return HotelFK < 1 ? null : hotelHotelFK == null ? hotelHotelFK = DTO.Hotel_X("WHERE EntryID=" + HotelFK.ToString())[0] : hotelHotelFK;
+            return HotelFK < 1 ? null : hotelHotelFK == null ? hotelHotelFK = DTO.Hotel_X("SELECT * FROM tbHotel WHERE EntryID=" + HotelFK.ToString())[0] : hotelHotelFK;
         }
     }
 [System.ComponentModel.DataAnnotations.Schema.ForeignKey("AttachmentType")]
@@ -73,7 +73,7 @@ public string ToStringUrl()
     {
         get
         {
-            return !AttachmentType.HasValue ? null : hotelAttachmentTypeAttachmentType == null ? hotelAttachmentTypeAttachmentType = DTO.HotelAttachmentType_X("WHERE EntryID=" + AttachmentType.ToString())[0] : hotelAttachmentTypeAttachmentType;
+            return !AttachmentType.HasValue ? null : hotelAttachmentTypeAttachmentType == null ? hotelAttachmentTypeAttachmentType = DTO.HotelAttachmentType_X("SELECT * FROM tbHotelAttachmentType WHERE EntryID=" + AttachmentType.ToString())[0] : hotelAttachmentTypeAttachmentType;
         }
     }
 //---------------------------------------------------------------//

@@ -185,7 +185,7 @@ namespace ErpWeb.Services.Models
 		[InverseProperty("HotelRoomHotelRoomCategoryFKs")]
 		public virtual HotelRoomCategory HotelRoomCategoryHotelRoomCategoryFK
 		{
-			get { return (HotelRoomCategoryFK < 1) ? null : _HotelRoomCategoryHotelRoomCategoryFK ?? (_HotelRoomCategoryHotelRoomCategoryFK = DTO.HotelRoomCategory_X( "EntryID = " + HotelRoomCategoryFK.ToString() )[0]); }
+			get { return (HotelRoomCategoryFK < 1) ? null : _HotelRoomCategoryHotelRoomCategoryFK ?? (_HotelRoomCategoryHotelRoomCategoryFK = DTO.HotelRoomCategory_X( "SELECT * FROM tbHotelRoomCategory WHERE EntryID = " + HotelRoomCategoryFK.ToString() )[0]); }
 		}
 		private HotelRoomCategory _HotelRoomCategoryHotelRoomCategoryFK;
 

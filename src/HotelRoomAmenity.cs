@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (HotelRoomFK >= 1)
-                    return _HotelRoomHotelRoomFK ?? (_HotelRoomHotelRoomFK = DTO.HotelRoom_X("EntryID=" + this.HotelRoomFK)[0]);
+                    return _HotelRoomHotelRoomFK ?? (_HotelRoomHotelRoomFK = DTO.HotelRoom_X("SELECT * FROM tbHotelRoom WHERE EntryID=" + this.HotelRoomFK)[0]);
                 else
                     return null;
             }
@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (HotelAmenityFK >= 1)
-                    return _HotelAmenityHotelAmenityFK ?? (_HotelAmenityHotelAmenityFK = DTO.HotelAmenity_X("EntryID=" + this.HotelAmenityFK)[0]);
+                    return _HotelAmenityHotelAmenityFK ?? (_HotelAmenityHotelAmenityFK = DTO.HotelAmenity_X("SELECT * FROM tbHotelAmenity WHERE EntryID=" + this.HotelAmenityFK)[0]);
                 else
                     return null;
             }

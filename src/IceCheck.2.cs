@@ -487,7 +487,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return (PaymentModeFK < 1 ? null : (_PaymentModeFK ?? (_PaymentModeFK = DTO.PaymentChannel_X("EntryID=" + PaymentModeFK.ToString() + "")[0])));
+				return (PaymentModeFK < 1 ? null : (_PaymentModeFK ?? (_PaymentModeFK = DTO.PaymentChannel_X("SELECT * FROM tbPaymentChannel WHERE EntryID=" + PaymentModeFK.ToString() + "")[0])));
 			}
 		}
 		#endif
@@ -500,7 +500,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return (!CurrencyFK.HasValue ? null : (_CurrencyFK ?? (_CurrencyFK = DTO.Currency_X("EntryID=" + CurrencyFK.ToString() + "")[0])));
+				return (!CurrencyFK.HasValue ? null : (_CurrencyFK ?? (_CurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID=" + CurrencyFK.ToString() + "")[0])));
 			}
 		}
 		#endif
@@ -513,7 +513,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return (BankPaidIntoFK < 1 ? null : (_BankPaidIntoFK ?? (_BankPaidIntoFK = DTO.Bank_X("EntryID=" + BankPaidIntoFK.ToString() + "")[0])));
+				return (BankPaidIntoFK < 1 ? null : (_BankPaidIntoFK ?? (_BankPaidIntoFK = DTO.Bank_X("SELECT * FROM tbBank WHERE EntryID=" + BankPaidIntoFK.ToString() + "")[0])));
 			}
 		}
 		#endif
@@ -526,7 +526,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return (!PayerAccountFK.HasValue ? null : (_PayerAccountFK ?? (_PayerAccountFK = DTO.CustomerBankAccount_X("EntryID=" + PayerAccountFK.ToString() + "")[0])));
+				return (!PayerAccountFK.HasValue ? null : (_PayerAccountFK ?? (_PayerAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + PayerAccountFK.ToString() + "")[0])));
 			}
 		}
 		#endif
@@ -539,7 +539,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return (!PayerFK.HasValue ? null : (_PayerFK ?? (_PayerFK = DTO.Customer_X("EntryID=" + PayerFK.ToString() + "")[0])));
+				return (!PayerFK.HasValue ? null : (_PayerFK ?? (_PayerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + PayerFK.ToString() + "")[0])));
 			}
 		}
 		#endif
@@ -552,7 +552,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return (AccountPaidIntoFK < 1 ? null : (_AccountPaidIntoFK ?? (_AccountPaidIntoFK = DTO.CustomerBankAccount_X("EntryID=" + AccountPaidIntoFK.ToString() + "")[0])));
+				return (AccountPaidIntoFK < 1 ? null : (_AccountPaidIntoFK ?? (_AccountPaidIntoFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + AccountPaidIntoFK.ToString() + "")[0])));
 			}
 		}
 		#endif
@@ -565,7 +565,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return (ObjectsFK < 1 ? null : (_ObjectsFK ?? (_ObjectsFK = DTO.Objects_X("EntryID=" + ObjectsFK.ToString() + "")[0])));
+				return (ObjectsFK < 1 ? null : (_ObjectsFK ?? (_ObjectsFK = DTO.Objects_X("SELECT * FROM tbObjects WHERE EntryID=" + ObjectsFK.ToString() + "")[0])));
 			}
 		}
 		#endif
@@ -578,7 +578,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return (!IppFundingAccountFK.HasValue ? null : (_IppFundingAccountFK ?? (_IppFundingAccountFK = DTO.IppFundingAccount_X("EntryID=" + IppFundingAccountFK.ToString() + "")[0])));
+				return (!IppFundingAccountFK.HasValue ? null : (_IppFundingAccountFK ?? (_IppFundingAccountFK = DTO.IppFundingAccount_X("SELECT * FROM [tbIppFundingAccount] WHERE EntryID=" + IppFundingAccountFK.ToString() + "")[0])));
 			}
 		}
 		#endif
@@ -591,7 +591,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return (!IcePaymentFK.HasValue ? null : (_IcePaymentFK ?? (_IcePaymentFK = DTO.IcePayment_X("EntryID=" + IcePaymentFK.ToString() + "")[0])));
+				return (!IcePaymentFK.HasValue ? null : (_IcePaymentFK ?? (_IcePaymentFK = DTO.IcePayment_X("SELECT * FROM tbIcePayment WHERE EntryID=" + IcePaymentFK.ToString() + "")[0])));
 			}
 		}
 		#endif
@@ -604,7 +604,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return (!CustomerMandateFK.HasValue ? null : (_CustomerMandateFK ?? (_CustomerMandateFK = DTO.CustomerMandate_X("EntryID=" + CustomerMandateFK.ToString() + "")[0])));
+				return (!CustomerMandateFK.HasValue ? null : (_CustomerMandateFK ?? (_CustomerMandateFK = DTO.CustomerMandate_X("SELECT * FROM tbCustomerMandate WHERE EntryID=" + CustomerMandateFK.ToString() + "")[0])));
 			}
 		}
 		#endif
@@ -617,7 +617,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return (!PostedBy.HasValue ? null : (_PostedBy ?? (_PostedBy = DTO.Noncorporate_X("EntryID=" + PostedBy.ToString() + "")[0])));
+				return (!PostedBy.HasValue ? null : (_PostedBy ?? (_PostedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + PostedBy.ToString() + "")[0])));
 			}
 		}
 		#endif

@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("IcePaymentDateIcePaymentFKs")]
         public virtual IcePayment IcePaymentIcePaymentFK { 
            get { 
-                return IcePaymentFK < 1 ? null : _icePaymentIcePaymentFK ?? ( _icePaymentIcePaymentFK = DTO.IcePayment_X("EntryID=" + IcePaymentFK.ToString())[0] );
+                return IcePaymentFK < 1 ? null : _icePaymentIcePaymentFK ?? ( _icePaymentIcePaymentFK = DTO.IcePayment_X("SELECT * FROM tbIcePayment WHERE EntryID=" + IcePaymentFK.ToString())[0] );
            }
         }
         
@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("IcePaymentDateReviewedBys")]
         public virtual Noncorporate NoncorporateReviewedBy { 
            get { 
-                return !ReviewedBy.HasValue ? null : _noncorporateReviewedBy ?? ( _noncorporateReviewedBy = DTO.Noncorporate_X("EntryID=" + ReviewedBy.ToString())[0] );
+                return !ReviewedBy.HasValue ? null : _noncorporateReviewedBy ?? ( _noncorporateReviewedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + ReviewedBy.ToString())[0] );
            }
         }
         
@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("ApprovedBy")]
         public virtual Noncorporate NoncorporateApprovedBy { 
            get { 
-                return !ApprovedBy.HasValue ? null : _noncorporateApprovedBy ?? ( _noncorporateApprovedBy = DTO.Noncorporate_X("EntryID=" + ApprovedBy.ToString())[0] );
+                return !ApprovedBy.HasValue ? null : _noncorporateApprovedBy ?? ( _noncorporateApprovedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + ApprovedBy.ToString())[0] );
            }
         }
         

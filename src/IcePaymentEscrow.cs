@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 				return IcePaymentFK < 1 ? null : (icePayment
-					= icePayment ?? DTO.IcePayment_X("WHERE EntryID=" + IcePaymentFK.ToString())[0]);
+					= icePayment ?? DTO.IcePayment_X("SELECT * FROM tbIcePayment WHERE EntryID=" + IcePaymentFK.ToString())[0]);
 			}
 		}
 		private Customer beneficiary;
@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 				return BeneficiaryFK < 1 ? null : (beneficiary
-					= beneficiary ?? DTO.Customer_X("WHERE EntryID=" + BeneficiaryFK.ToString())[0]);
+					= beneficiary ?? DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + BeneficiaryFK.ToString())[0]);
 			}
 		}
 		private IceCheck iceCheck;
@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 				return !IceCheckFK.HasValue ? null : (iceCheck
-					= iceCheck ?? DTO.IceCheck_X("WHERE EntryID=" + IceCheckFK.ToString())[0]);
+					= iceCheck ?? DTO.IceCheck_X("SELECT * FROM tbIceCheck WHERE EntryID=" + IceCheckFK.ToString())[0]);
 			}
 		}
 
@@ -186,7 +186,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 				return !CurrencyFK.HasValue ? null : (currency
-					= currency ?? DTO.Currency_X("WHERE EntryID=" + CurrencyFK.ToString())[0]);
+					= currency ?? DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID=" + CurrencyFK.ToString())[0]);
 			}
 		}
 		public int? CustomerMandateFK { get; set; }

@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<IcePaymentEscrowAttachment>> IcePaymentEscrowAttachmentAttachmentTypes(string sqlFilter = "")
         {
 			sqlFilter = sqlFilter ?? "";
-            return await DTO.IcePaymentEscrowAttachment($"WHERE [tbIcePaymentEscrowAttachment].[AttachmentType] = {this.EntryID} " + sqlFilter);
+            return await DTO.IcePaymentEscrowAttachment($"SELECT * FROM tbIcePaymentEscrowAttachment WHERE [tbIcePaymentEscrowAttachment].[AttachmentType] = {this.EntryID} " + sqlFilter);
         }
 		#endregion
 

@@ -55,7 +55,7 @@ namespace ErpWeb.Services.Models
 			{ 
 				return IssueCountryFK.HasValue ? 
 				_AddressCountryIssueCountryFK ??
-				(_AddressCountryIssueCountryFK = DTO.AddressCountry_X("WHERE EntryID=" + IssueCountryFK.ToString())[0]) : null;
+				(_AddressCountryIssueCountryFK = DTO.AddressCountry_X("SELECT * FROM tbAddressCountry WHERE EntryID=" + IssueCountryFK.ToString())[0]) : null;
 			}
 		}
 		#endif
@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
 			{ 
 				return IssuerFK.HasValue ? 
 				_CustomerIssuerFK ??
-				(_CustomerIssuerFK = DTO.Customer_X("WHERE EntryID=" + IssuerFK.ToString())[0]) : null;
+				(_CustomerIssuerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + IssuerFK.ToString())[0]) : null;
 			}
 		}
 		#endif

@@ -156,35 +156,35 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<CorporateLocation>> CorporateLocationLastInspectionFKs(string sqlFilter = "")
         {
             if (sqlFilter.Trim() != "") { sqlFilter = " AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter); }
-            var list = await DTO.CorporateLocation(" WHERE LastInspectionFK = " + EntryID + sqlFilter + " ");
+            var list = await DTO.CorporateLocation("SELECT * FROM tbCorporateLocation WHERE LastInspectionFK = " + EntryID + sqlFilter + " ");
             return list;
         }
         
         public virtual async Task<ICollection<InspectionAttachment>> InspectionAttachmentInspectionFKs(string sqlFilter = "")
         {
             if (sqlFilter.Trim() != "") { sqlFilter = " AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter); }
-            var list = await DTO.InspectionAttachment(" WHERE InspectionFK = " + EntryID + sqlFilter + " ");
+            var list = await DTO.InspectionAttachment("SELECT * FROM tbInspectionAttachment WHERE InspectionFK = " + EntryID + sqlFilter + " ");
             return list;
         }
         
         public virtual async Task<ICollection<InspectionTeamAgent>> InspectionTeamAgentInspectionFKs(string sqlFilter = "")
         {
             if (sqlFilter.Trim() != "") { sqlFilter = " AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter); }
-            var list = await DTO.InspectionTeamAgent(" WHERE InspectionFK = " + EntryID + sqlFilter + " ");
+            var list = await DTO.InspectionTeamAgent("SELECT * FROM tbInspectionTeamAgent WHERE InspectionFK = " + EntryID + sqlFilter + " ");
             return list;
         }
         
         public virtual async Task<ICollection<InspectionTeamStaff>> InspectionTeamStaffInspectionFKs(string sqlFilter = "")
         {
             if (sqlFilter.Trim() != "") { sqlFilter = " AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter); }
-            var list = await DTO.InspectionTeamStaff(" WHERE InspectionFK = " + EntryID + sqlFilter + " ");
+            var list = await DTO.InspectionTeamStaff("SELECT * FROM tbInspectionTeamStaff WHERE InspectionFK = " + EntryID + sqlFilter + " ");
             return list;
         }
         
         public virtual async Task<ICollection<NoncorporateLocation>> NoncorporateLocationLastInspectionFKs(string sqlFilter = "")
         {
             if (sqlFilter.Trim() != "") { sqlFilter = " AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter); }
-            var list = await DTO.NoncorporateLocation(" WHERE LastInspectionFK = " + EntryID + sqlFilter + " ");
+            var list = await DTO.NoncorporateLocation("SELECT * FROM tbNoncorporateLocation WHERE LastInspectionFK = " + EntryID + sqlFilter + " ");
             return list;
         }
         
@@ -192,31 +192,31 @@ namespace ErpWeb.Services.Models
         private Customer _CustomerCustomerFK;
         [ForeignKey("CustomerFK")]
         [InverseProperty("InspectionCustomerFKs")]
-        public virtual Customer CustomerCustomerFK => CustomerFK < 1 ? null : _CustomerCustomerFK ?? (_CustomerCustomerFK = DTO.Customer_X(" WHERE EntryID = " + CustomerFK.ToString() + "")[0]);
+        public virtual Customer CustomerCustomerFK => CustomerFK < 1 ? null : _CustomerCustomerFK ?? (_CustomerCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + CustomerFK.ToString() + "")[0]);
 
         
         private AddressLocation _AddressLocationAddressLocationFK;
         [ForeignKey("AddressLocationFK")]
         [InverseProperty("InspectionAddressLocationFKs")]
-        public virtual AddressLocation AddressLocationAddressLocationFK => AddressLocationFK < 1 ? null : _AddressLocationAddressLocationFK ?? (_AddressLocationAddressLocationFK = DTO.AddressLocation_X(" WHERE EntryID = " + AddressLocationFK.ToString() + "")[0]);
+        public virtual AddressLocation AddressLocationAddressLocationFK => AddressLocationFK < 1 ? null : _AddressLocationAddressLocationFK ?? (_AddressLocationAddressLocationFK = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID = " + AddressLocationFK.ToString() + "")[0]);
 
         
          private InspectionType _InspectionTypeInspectionTypeFK; 
         [ForeignKey("InspectionTypeFK")]
         [InverseProperty("InspectionInspectionTypeFKs")]
-        public virtual InspectionType InspectionTypeInspectionTypeFK => InspectionTypeFK < 1 ? null : _InspectionTypeInspectionTypeFK ?? (_InspectionTypeInspectionTypeFK = DTO.InspectionType_X(" WHERE EntryID = " + InspectionTypeFK.ToString() + "")[0]);
+        public virtual InspectionType InspectionTypeInspectionTypeFK => InspectionTypeFK < 1 ? null : _InspectionTypeInspectionTypeFK ?? (_InspectionTypeInspectionTypeFK = DTO.InspectionType_X("SELECT * FROM tbInspectionType WHERE EntryID = " + InspectionTypeFK.ToString() + "")[0]);
 
         
          private Employee _EmployeeAssignedBy; 
         [ForeignKey("AssignedBy")]
         [InverseProperty("InspectionAssignedBys")]
-        public virtual Employee EmployeeAssignedBy => AssignedBy < 1 ? null : _EmployeeAssignedBy ?? (_EmployeeAssignedBy = DTO.Employee_X(" WHERE EntryID = " + AssignedBy.ToString() + "")[0]);
+        public virtual Employee EmployeeAssignedBy => AssignedBy < 1 ? null : _EmployeeAssignedBy ?? (_EmployeeAssignedBy = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + AssignedBy.ToString() + "")[0]);
 
         
         private BillDetails _BillDetailsBillDetailsFK;
         [ForeignKey("BillDetailsFK")]
         [InverseProperty("InspectionBillDetailsFKs")]
-        public virtual BillDetails BillDetailsBillDetailsFK => BillDetailsFK == null ? null : _BillDetailsBillDetailsFK ?? (_BillDetailsBillDetailsFK = DTO.BillDetails_X(" WHERE EntryID = " + BillDetailsFK.ToString() + "")[0]);
+        public virtual BillDetails BillDetailsBillDetailsFK => BillDetailsFK == null ? null : _BillDetailsBillDetailsFK ?? (_BillDetailsBillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID = " + BillDetailsFK.ToString() + "")[0]);
 
     }
 }

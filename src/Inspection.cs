@@ -58,7 +58,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("CustomerFK"), InverseProperty("InspectionCustomerFKs")]
         public virtual Customer CustomerCustomerFK
         {
-            get => CustomerFK < 1 ? null : _CustomerCustomerFK ?? (_CustomerCustomerFK = DTO.Customer_X("where EntryID = " + CustomerFK.ToString())[0]);
+            get => CustomerFK < 1 ? null : _CustomerCustomerFK ?? (_CustomerCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + CustomerFK.ToString())[0]);
         }
         #if REPEAT // built in Inspection.2.cs
         AddressLocation _AddressLocationAddressLocationFK;
@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("AddressLocationFK"), InverseProperty("InspectionAddressLocationFKs")]
         public virtual AddressLocation AddressLocationAddressLocationFK
         {
-            get => AddressLocationFK < 1 ? null : _AddressLocationAddressLocationFK ?? (_AddressLocationAddressLocationFK = DTO.AddressLocation_X("where EntryID = " + AddressLocationFK.ToString())[0]);
+            get => AddressLocationFK < 1 ? null : _AddressLocationAddressLocationFK ?? (_AddressLocationAddressLocationFK = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID = " + AddressLocationFK.ToString())[0]);
         }
         #if REPEAT // built in Inspection.2.cs
         InspectionType _InspectionTypeInspectionTypeFK;
@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("InspectionTypeFK"), InverseProperty("InspectionInspectionTypeFKs")]
         public virtual InspectionType InspectionTypeInspectionTypeFK
         {
-            get => InspectionTypeFK < 1 ? null : _InspectionTypeInspectionTypeFK ?? (_InspectionTypeInspectionTypeFK = DTO.InspectionType_X("where EntryID = " + InspectionTypeFK.ToString())[0]);
+            get => InspectionTypeFK < 1 ? null : _InspectionTypeInspectionTypeFK ?? (_InspectionTypeInspectionTypeFK = DTO.InspectionType_X("SELECT * FROM tbInspectionType WHERE EntryID = " + InspectionTypeFK.ToString())[0]);
         }
         #if REPEAT // built in Inspection.2.cs
         Employee _EmployeeAssignedBy;
@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("AssignedBy"), InverseProperty("InspectionAssignedBys")]
         public virtual Employee EmployeeAssignedBy
         {
-            get => AssignedBy < 1 ? null : _EmployeeAssignedBy ?? (_EmployeeAssignedBy = DTO.Employee_X("where EntryID = " + AssignedBy.ToString())[0]);
+            get => AssignedBy < 1 ? null : _EmployeeAssignedBy ?? (_EmployeeAssignedBy = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + AssignedBy.ToString())[0]);
         }
         #if REPEAT // built in Inspection.2.cs
         BillDetails _BillDetailsBillDetailsFK;
@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("BillDetailsFK"), InverseProperty("InspectionBillDetailsFKs")]
         public virtual BillDetails BillDetailsBillDetailsFK
         {
-            get => !BillDetailsFK.HasValue ? null : _BillDetailsBillDetailsFK ?? (_BillDetailsBillDetailsFK = DTO.BillDetails_X("where EntryID = " + BillDetailsFK.ToString())[0]);
+            get => !BillDetailsFK.HasValue ? null : _BillDetailsBillDetailsFK ?? (_BillDetailsBillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID = " + BillDetailsFK.ToString())[0]);
         }
         #endregion Parents
 
@@ -151,35 +151,35 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in Inspection.2.cs
         public virtual async Task<ICollection<CorporateLocation>> CorporateLocationLastInspectionFKs(string sqlFilter = "")
         {
-            return await Task.FromResult(DTO.CorporateLocation_X("where LastInspectionFK = " + EntryID.ToString() + sqlFilter));
+            return await Task.FromResult(DTO.CorporateLocation_X("SELECT * FROM tbCorporateLocation WHERE LastInspectionFK = " + EntryID.ToString() + sqlFilter));
         }
         #endif
 
         #if REPEAT // built in Inspection.2.cs
         public virtual async Task<ICollection<InspectionAttachment>> InspectionAttachmentInspectionFKs(string sqlFilter = "")
         {
-            return await Task.FromResult(DTO.InspectionAttachment_X("where InspectionFK = " + EntryID.ToString() + sqlFilter));
+            return await Task.FromResult(DTO.InspectionAttachment_X("SELECT * FROM tbInspectionAttachment WHERE InspectionFK = " + EntryID.ToString() + sqlFilter));
         }
         #endif
 
         #if REPEAT // built in Inspection.2.cs
         public virtual async Task<ICollection<InspectionTeamAgent>> InspectionTeamAgentInspectionFKs(string sqlFilter = "")
         {
-            return await Task.FromResult(DTO.InspectionTeamAgent_X("where InspectionFK = " + EntryID.ToString() + sqlFilter));
+            return await Task.FromResult(DTO.InspectionTeamAgent_X("SELECT * FROM tbInspectionTeamAgent WHERE InspectionFK = " + EntryID.ToString() + sqlFilter));
         }
         #endif
 
         #if REPEAT // built in Inspection.2.cs
         public virtual async Task<ICollection<InspectionTeamStaff>> InspectionTeamStaffInspectionFKs(string sqlFilter = "")
         {
-            return await Task.FromResult(DTO.InspectionTeamStaff_X("where InspectionFK = " + EntryID.ToString() + sqlFilter));
+            return await Task.FromResult(DTO.InspectionTeamStaff_X("SELECT * FROM tbInspectionTeamStaff WHERE InspectionFK = " + EntryID.ToString() + sqlFilter));
         }
         #endif
 
         #if REPEAT // built in Inspection.2.cs
         public virtual async Task<ICollection<NoncorporateLocation>> NoncorporateLocationLastInspectionFKs(string sqlFilter = "")
         {
-            return await Task.FromResult(DTO.NoncorporateLocation_X("where LastInspectionFK = " + EntryID.ToString() + sqlFilter));
+            return await Task.FromResult(DTO.NoncorporateLocation_X("SELECT * FROM tbNoncorporateLocation WHERE LastInspectionFK = " + EntryID.ToString() + sqlFilter));
         }
         #endif
         #endregion Children

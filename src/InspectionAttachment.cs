@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (InspectionFK >= 1)
-                    return _InspectionInspectionFK ?? (_InspectionInspectionFK = DTO.Inspection_X(@"EntryID=" + InspectionFK.ToString())[0]);
+                    return _InspectionInspectionFK ?? (_InspectionInspectionFK = DTO.Inspection_X(@"SELECT * FROM tbInspection WHERE EntryID=" + InspectionFK.ToString())[0]);
                 else
                     return null;
             }
@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (AttachmentType != null)
-                    return _InspectionAttachmentTypeAttachmentType ?? (_InspectionAttachmentTypeAttachmentType = DTO.InspectionAttachmentType_X(@"EntryID=" + AttachmentType.ToString())[0]);
+                    return _InspectionAttachmentTypeAttachmentType ?? (_InspectionAttachmentTypeAttachmentType = DTO.InspectionAttachmentType_X(@"SELECT * FROM tbInspectionAttachmentType WHERE EntryID=" + AttachmentType.ToString())[0]);
                 else
                     return null;
             }

@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
             {
                 if (this.InspectionFK < 1)
                     return null;
-                return this._InspectionInspectionFK ?? (this._InspectionInspectionFK = DTO.Inspection_X("EntryID=" + InspectionFK.ToString())[0]);
+                return this._InspectionInspectionFK ?? (this._InspectionInspectionFK = DTO.Inspection_X("SELECT * FROM tbInspection WHERE EntryID=" + InspectionFK.ToString())[0]);
             }
         }
         #endregion
@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
             {
                 if (this.EmployeeFK < 1)
                     return null;
-                return this._EmployeeEmployeeFK ?? (this._EmployeeEmployeeFK = DTO.Employee_X("EntryID=" + EmployeeFK.ToString())[0]);
+                return this._EmployeeEmployeeFK ?? (this._EmployeeEmployeeFK = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + EmployeeFK.ToString())[0]);
             }
         }
         #endregion

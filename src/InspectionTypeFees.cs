@@ -92,7 +92,7 @@ namespace ErpWeb.Services.Models
         if (InspectionTypeFK < 1)
           return null;
         if (_inspectionTypeInspectionTypeFK == null)
-          _inspectionTypeInspectionTypeFK = DTO.InspectionType_X("EntryID = " + InspectionTypeFK.ToString())[0];
+          _inspectionTypeInspectionTypeFK = DTO.InspectionType_X("SELECT * FROM tbInspectionType WHERE EntryID = " + InspectionTypeFK.ToString())[0];
         return _inspectionTypeInspectionTypeFK;
       }
     }
@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
         if (!CurrencyFK.HasValue)
           return null;
         if (_currencyCurrencyFK == null)
-          _currencyCurrencyFK = DTO.Currency_X("EntryID = " + CurrencyFK.ToString())[0];
+          _currencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID = " + CurrencyFK.ToString())[0];
         return _currencyCurrencyFK;
       }
     }
@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
         if (FeeFrequencyFK < 1)
           return null;
         if (_frequencyFeeFrequencyFK == null)
-          _frequencyFeeFrequencyFK = DTO.Frequency_X("EntryID = " + FeeFrequencyFK.ToString())[0];
+          _frequencyFeeFrequencyFK = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID = " + FeeFrequencyFK.ToString())[0];
         return _frequencyFeeFrequencyFK;
       }
     }
@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
         if (RevenueFK < 1)
           return null;
         if (_revenueRevenueFK == null)
-          _revenueRevenueFK = DTO.Revenue_X("EntryID = " + RevenueFK.ToString())[0];
+          _revenueRevenueFK = DTO.Revenue_X("SELECT * FROM tbRevenue WHERE EntryID = " + RevenueFK.ToString())[0];
         return _revenueRevenueFK;
       }
     }
@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
         if (!PostingChartFK.HasValue)
           return null;
         if (_postingChartPostingChartFK == null)
-          _postingChartPostingChartFK = DTO.PostingChart_X("EntryID = " + PostingChartFK.ToString())[0];
+          _postingChartPostingChartFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID = " + PostingChartFK.ToString())[0];
         return _postingChartPostingChartFK;
       }
     }

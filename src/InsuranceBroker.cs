@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
                 sqlFilter = " WHERE " + sqlFilter;
             }
             return await DTO.InsuranceBrokerage(
-                        $"InsuranceBrokerFK={this.EntryID}{sqlFilter}"
+                        $"SELECT * FROM tbInsuranceBrokerage WHERE InsuranceBrokerFK={this.EntryID}{sqlFilter}"
                         );
         }
         
@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
                 sqlFilter = " WHERE " + sqlFilter;
             }
             return await DTO.InsuranceBrokerManager(
-                        $"InsuranceBrokerFK={this.EntryID}{sqlFilter}"
+                        $"SELECT * FROM tbInsuranceBrokerManager WHERE InsuranceBrokerFK={this.EntryID}{sqlFilter}"
                         );
         }
         
@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
                 sqlFilter = " WHERE " + sqlFilter;
             }
             return await DTO.InsuranceSubscription(
-                        $"InsuranceBrokerFK={this.EntryID}{sqlFilter}"
+                        $"SELECT * FROM tbInsuranceSubscription WHERE InsuranceBrokerFK={this.EntryID}{sqlFilter}"
                         );
         }
         
@@ -171,7 +171,7 @@ namespace ErpWeb.Services.Models
             {
                 if (this.DepartmentFK < 1) return null;
                 if (_DepartmentDepartmentFK == null)
-                    _DepartmentDepartmentFK = DTO.Department_X("EntryID=" + this.DepartmentFK)[0];
+                    _DepartmentDepartmentFK = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID=" + this.DepartmentFK)[0];
                 return _DepartmentDepartmentFK;
             }
         }

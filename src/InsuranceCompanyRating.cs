@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
                 if (InsuranceCompanyFK < 1) { return null; }
                 if (_InsuranceCompanyInsuranceCompanyFK == null)
                 {
-                    _InsuranceCompanyInsuranceCompanyFK = DTO.InsuranceCompany_X("EntryID="
+                    _InsuranceCompanyInsuranceCompanyFK = DTO.InsuranceCompany_X("SELECT * FROM tbInsuranceCompany WHERE EntryID="
                         + InsuranceCompanyFK.ToString())[0];
                 }
                 return _InsuranceCompanyInsuranceCompanyFK;
@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
                 if (InsurancePlanFK < 1) { return null; }
                 if (_InsurancePlanInsurancePlanFK == null)
                 {
-                    _InsurancePlanInsurancePlanFK = DTO.InsurancePlan_X("EntryID="
+                    _InsurancePlanInsurancePlanFK = DTO.InsurancePlan_X("SELECT * FROM tbInsurancePlan WHERE EntryID="
                         + InsurancePlanFK.ToString())[0];
                 }
                 return _InsurancePlanInsurancePlanFK;
@@ -157,7 +157,7 @@ namespace ErpWeb.Services.Models
                 if (InsuranceRatingItemFK < 1) { return null; }
                 if (_InsuranceRatingItemInsuranceRatingItemFK == null)
                 {
-                    _InsuranceRatingItemInsuranceRatingItemFK = DTO.InsuranceRatingItem_X("EntryID="
+                    _InsuranceRatingItemInsuranceRatingItemFK = DTO.InsuranceRatingItem_X("SELECT * FROM tbInsuranceRatingItem WHERE EntryID="
                         + InsuranceRatingItemFK.ToString())[0];
                 }
                 return _InsuranceRatingItemInsuranceRatingItemFK;

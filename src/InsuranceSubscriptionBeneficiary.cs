@@ -160,7 +160,7 @@ namespace ErpWeb.Services.Models
 
                 if (InsuranceSubscriptionInsuranceSubscriptionFKRelatedField == null)
                 {
-                    InsuranceSubscriptionInsuranceSubscriptionFKRelatedField = DTO.InsuranceSubscription_X("EntryID=" + InsuranceSubscriptionFK.ToString())[0];
+                    InsuranceSubscriptionInsuranceSubscriptionFKRelatedField = DTO.InsuranceSubscription_X("SELECT * FROM tbInsuranceSubscription WHERE EntryID=" + InsuranceSubscriptionFK.ToString())[0];
                 }
                 return InsuranceSubscriptionInsuranceSubscriptionFKRelatedField;
             }
@@ -177,7 +177,7 @@ namespace ErpWeb.Services.Models
 
                 if (CustomerBeneficiaryFKRelatedField == null)
                 {
-                    CustomerBeneficiaryFKRelatedField = DTO.Customer_X("EntryID=" + BeneficiaryFK.ToString())[0];
+                    CustomerBeneficiaryFKRelatedField = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + BeneficiaryFK.ToString())[0];
                 }
                 return CustomerBeneficiaryFKRelatedField;
             }

@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
                     return null;
                 }
                 return _InvestmentInvestmentFK
-                   ?? (_InvestmentInvestmentFK = DTO.Investment_X("EntryID=" + InvestmentFK.ToString())[0]);
+                   ?? (_InvestmentInvestmentFK = DTO.Investment_X("SELECT * FROM tbInvestment WHERE EntryID=" + InvestmentFK.ToString())[0]);
             }
             set { _InvestmentInvestmentFK = value; }
         }
@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
                     return null;
                 }
                 return _PostingChartPostingChartFK
-                   ?? (_PostingChartPostingChartFK = DTO.PostingChart_X("EntryID=" + PostingChartFK.ToString())[0]);
+                   ?? (_PostingChartPostingChartFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID=" + PostingChartFK.ToString())[0]);
             }
             set { _PostingChartPostingChartFK = value; }
         }

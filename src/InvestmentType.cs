@@ -58,12 +58,12 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<Investment>> InvestmentInvestmentTypeFKs(string sqlFilter="")
         {
-            return DTO.Investment_X("[InvestmentTypeFK] = " + EntryID.ToString() + "" + sqlFilter);
+            return DTO.Investment_X("SELECT * FROM tbInvestment WHERE [InvestmentTypeFK] = " + EntryID.ToString() + "" + sqlFilter);
         }
 
         public virtual async Task<ICollection<WhtOnBankInterest>> WhtOnBankInterestInvestmentTypeFKs(string sqlFilter="")
         {
-            return await DTO.WhtOnBankInterest("[InvestmentTypeFK] = " + EntryID.ToString() + "" + sqlFilter);
+            return await DTO.WhtOnBankInterest("SELECT * FROM tbWhtOnBankInterest WHERE [InvestmentTypeFK] = " + EntryID.ToString() + "" + sqlFilter);
         }
 
         public int EntryID { get; set; }

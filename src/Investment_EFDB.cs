@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models
 		}
 		public virtual async Task<ICollection<InvestmentReturns>> InvestmentReturnsInvestmentFKs(string sqlFilter = "")
 		{
-			return DTO.InvestmentReturns_X(" InvestmentFK=" + this.EntryID + sqlFilter);
+			return DTO.InvestmentReturns_X("SELECT * FROM tbInvestmentReturns WHERE InvestmentFK=" + this.EntryID + sqlFilter);
 		}
 
 		//####Parents

@@ -201,55 +201,55 @@ namespace ErpWeb.Services.Models
         
         public virtual async Task<System.Collections.Generic.ICollection<BankPayment>> BankPaymentInvoiceFKs(string sqlFilter = "")
         {
-            return await DTO.BankPayment("WHERE InvoiceFK=" + EntryID + (sqlFilter.Length == 0 ? "" : " AND " + sqlFilter));
+            return await DTO.BankPayment("SELECT * FROM tbBankPayment WHERE InvoiceFK=" + EntryID + (sqlFilter.Length == 0 ? "" : " AND " + sqlFilter));
         }
         public virtual async Task<System.Collections.Generic.ICollection<BankTransaction>> BankTransactionInvoiceFKs(string sqlFilter = "")
         {
-            return await DTO.BankTransaction("WHERE InvoiceFK=" + EntryID + (sqlFilter.Length == 0 ? "" : " AND " + sqlFilter));
+            return await DTO.BankTransaction("SELECT * FROM tbBankTransaction WHERE InvoiceFK=" + EntryID + (sqlFilter.Length == 0 ? "" : " AND " + sqlFilter));
         }
         public virtual async Task<System.Collections.Generic.ICollection<IcePayment>> IcePaymentInvoiceFKs(string sqlFilter = "")
         {
-            return await DTO.IcePayment("WHERE InvoiceFK=" + EntryID + (sqlFilter.Length == 0 ? "" : " AND " + sqlFilter));
+            return await DTO.IcePayment("SELECT * FROM tbIcePayment WHERE InvoiceFK=" + EntryID + (sqlFilter.Length == 0 ? "" : " AND " + sqlFilter));
         }
         public virtual async Task<System.Collections.Generic.ICollection<InvoiceAdvancePaymentSettlement>> InvoiceAdvancePaymentSettlementInvoiceFKs(string sqlFilter = "")
         {
-            return await DTO.InvoiceAdvancePaymentSettlement("WHERE InvoiceFK=" + EntryID + (sqlFilter.Length == 0 ? "" : " AND " + sqlFilter));
+            return await DTO.InvoiceAdvancePaymentSettlement("SELECT * FROM tbInvoiceAdvancePaymentSettlement WHERE InvoiceFK=" + EntryID + (sqlFilter.Length == 0 ? "" : " AND " + sqlFilter));
         }
         public virtual async Task<System.Collections.Generic.ICollection<InvoiceAttachment>> InvoiceAttachmentInvoiceFKs(string sqlFilter = "")
         {
-            return await DTO.InvoiceAttachment("WHERE InvoiceFK=" + EntryID + (sqlFilter.Length == 0 ? "" : " AND " + sqlFilter));
+            return await DTO.InvoiceAttachment("SELECT * FROM tbInvoiceAttachment WHERE InvoiceFK=" + EntryID + (sqlFilter.Length == 0 ? "" : " AND " + sqlFilter));
         }
         public virtual async Task<System.Collections.Generic.ICollection<InvoiceDetails>> InvoiceDetailsInvoiceFKs(string sqlFilter = "")
         {
-            return await DTO.InvoiceDetails("WHERE InvoiceFK=" + EntryID + (sqlFilter.Length == 0 ? "" : " AND " + sqlFilter));
+            return await DTO.InvoiceDetails("SELECT * FROM tbInvoiceDetails WHERE InvoiceFK=" + EntryID + (sqlFilter.Length == 0 ? "" : " AND " + sqlFilter));
         }
         public virtual async Task<System.Collections.Generic.ICollection<InvoiceDiscount>> InvoiceDiscountInvoiceFKs(string sqlFilter = "")
         {
-            return await DTO.InvoiceDiscount("WHERE InvoiceFK=" + EntryID + (sqlFilter.Length == 0 ? "" : " AND " + sqlFilter));
+            return await DTO.InvoiceDiscount("SELECT * FROM tbInvoiceDiscount WHERE InvoiceFK=" + EntryID + (sqlFilter.Length == 0 ? "" : " AND " + sqlFilter));
         }
         public virtual async Task<System.Collections.Generic.ICollection<InvoicePayment>> InvoicePaymentInvoiceFKs(string sqlFilter = "")
         {
-            return await DTO.InvoicePayment("WHERE InvoiceFK=" + EntryID + (sqlFilter.Length == 0 ? "" : " AND " + sqlFilter));
+            return await DTO.InvoicePayment("SELECT * FROM tbInvoicePayment WHERE InvoiceFK=" + EntryID + (sqlFilter.Length == 0 ? "" : " AND " + sqlFilter));
         }
         public virtual async Task<System.Collections.Generic.ICollection<InvoiceProcessing>> InvoiceProcessingInvoiceFKs(string sqlFilter = "")
         {
-            return await DTO.InvoiceProcessing("WHERE InvoiceFK=" + EntryID + (sqlFilter.Length == 0 ? "" : " AND " + sqlFilter));
+            return await DTO.InvoiceProcessing("SELECT * FROM tbInvoiceProcessing WHERE InvoiceFK=" + EntryID + (sqlFilter.Length == 0 ? "" : " AND " + sqlFilter));
         }
         public virtual async Task<System.Collections.Generic.ICollection<InvoiceProcessingException>> InvoiceProcessingExceptionInvoiceFKs(string sqlFilter = "")
         {
-            return await DTO.InvoiceProcessingException("WHERE InvoiceFK=" + EntryID + (sqlFilter.Length == 0 ? "" : " AND " + sqlFilter));
+            return await DTO.InvoiceProcessingException("SELECT * FROM tbInvoiceProcessingException WHERE InvoiceFK=" + EntryID + (sqlFilter.Length == 0 ? "" : " AND " + sqlFilter));
         }
         public virtual async Task<System.Collections.Generic.ICollection<InvoiceTaxDeducted>> InvoiceTaxDeductedInvoiceFKs(string sqlFilter = "")
         {
-            return await DTO.InvoiceTaxDeducted("WHERE InvoiceFK=" + EntryID + (sqlFilter.Length == 0 ? "" : " AND " + sqlFilter));
+            return await DTO.InvoiceTaxDeducted("SELECT * FROM tbInvoiceTaxDeducted WHERE InvoiceFK=" + EntryID + (sqlFilter.Length == 0 ? "" : " AND " + sqlFilter));
         }
         public virtual async Task<System.Collections.Generic.ICollection<InvoiceTaxIncluded>> InvoiceTaxIncludedInvoiceFKs(string sqlFilter = "")
         {
-            return await DTO.InvoiceTaxIncluded("WHERE InvoiceFK=" + EntryID + (sqlFilter.Length == 0 ? "" : " AND " + sqlFilter));
+            return await DTO.InvoiceTaxIncluded("SELECT * FROM tbInvoiceTaxIncluded WHERE InvoiceFK=" + EntryID + (sqlFilter.Length == 0 ? "" : " AND " + sqlFilter));
         }
         public virtual async Task<System.Collections.Generic.ICollection<SupplierRating>> SupplierRatingInvoiceFKs(string sqlFilter = "")
         {
-            return await DTO.SupplierRating("WHERE InvoiceFK=" + EntryID + (sqlFilter.Length == 0 ? "" : " AND " + sqlFilter));
+            return await DTO.SupplierRating("SELECT * FROM tbSupplierRating WHERE InvoiceFK=" + EntryID + (sqlFilter.Length == 0 ? "" : " AND " + sqlFilter));
         }
         
         InvoiceRequest invoiceRequest;
@@ -264,7 +264,7 @@ namespace ErpWeb.Services.Models
                 if (!(InvoiceRequestFK.HasValue))
                     return null;
                 return invoiceRequest
-                    ?? (invoiceRequest = DTO.InvoiceRequest_X("WHERE EntryID=" + this.InvoiceRequestFK.ToString() + "")[0]);
+                    ?? (invoiceRequest = DTO.InvoiceRequest_X("SELECT * FROM tbInvoiceRequest WHERE EntryID=" + this.InvoiceRequestFK.ToString() + "")[0]);
             }
         }
         Employee toFromEmployee;
@@ -279,7 +279,7 @@ namespace ErpWeb.Services.Models
                 if (!(ToFromEmployeeFK.HasValue))
                     return null;
                 return toFromEmployee
-                    ?? (toFromEmployee = DTO.Employee_X("WHERE EntryID=" + this.ToFromEmployeeFK.ToString() + "")[0]);
+                    ?? (toFromEmployee = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + this.ToFromEmployeeFK.ToString() + "")[0]);
             }
         }
         Customer toFromCustomer;
@@ -294,7 +294,7 @@ namespace ErpWeb.Services.Models
                 if (!(ToFromCustomerFK.HasValue))
                     return null;
                 return toFromCustomer
-                    ?? (toFromCustomer = DTO.Customer_X("WHERE EntryID=" + this.ToFromCustomerFK.ToString() + "")[0]);
+                    ?? (toFromCustomer = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + this.ToFromCustomerFK.ToString() + "")[0]);
             }
         }
         CustomerBankAccount customerRecipientAccount;
@@ -309,7 +309,7 @@ namespace ErpWeb.Services.Models
                 if (!(CustomerRecipientAccountFK.HasValue))
                     return null;
                 return customerRecipientAccount
-                    ?? (customerRecipientAccount = DTO.CustomerBankAccount_X("WHERE EntryID=" + this.CustomerRecipientAccountFK.ToString() + "")[0]);
+                    ?? (customerRecipientAccount = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + this.CustomerRecipientAccountFK.ToString() + "")[0]);
             }
         }
         EmployeeBankAccount employeeRecipientAccount;
@@ -324,7 +324,7 @@ namespace ErpWeb.Services.Models
                 if (!(EmployeeRecipientAccountFK.HasValue))
                     return null;
                 return employeeRecipientAccount
-                    ?? (employeeRecipientAccount = DTO.EmployeeBankAccount_X("WHERE EntryID=" + this.EmployeeRecipientAccountFK.ToString() + "")[0]);
+                    ?? (employeeRecipientAccount = DTO.EmployeeBankAccount_X("SELECT * FROM tbEmployeeBankAccount WHERE EntryID=" + this.EmployeeRecipientAccountFK.ToString() + "")[0]);
             }
         }
         Currency currency;
@@ -339,7 +339,7 @@ namespace ErpWeb.Services.Models
                 if (!(CurrencyFK.HasValue))
                     return null;
                 return currency
-                    ?? (currency = DTO.Currency_X("WHERE EntryID=" + this.CurrencyFK.ToString() + "")[0]);
+                    ?? (currency = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID=" + this.CurrencyFK.ToString() + "")[0]);
             }
         }
         Job job;
@@ -354,7 +354,7 @@ namespace ErpWeb.Services.Models
                 if (!(JobFK.HasValue))
                     return null;
                 return job
-                    ?? (job = DTO.Job_X("WHERE EntryID=" + this.JobFK.ToString() + "")[0]);
+                    ?? (job = DTO.Job_X("SELECT * FROM tbJob WHERE EntryID=" + this.JobFK.ToString() + "")[0]);
             }
         }
         Frequency recurringFrequency;
@@ -369,7 +369,7 @@ namespace ErpWeb.Services.Models
                 if (!(RecurringFrequencyFK.HasValue))
                     return null;
                 return recurringFrequency
-                    ?? (recurringFrequency = DTO.Frequency_X("WHERE EntryID=" + this.RecurringFrequencyFK.ToString() + "")[0]);
+                    ?? (recurringFrequency = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID=" + this.RecurringFrequencyFK.ToString() + "")[0]);
             }
         }
         PostingChart postingChart;
@@ -384,7 +384,7 @@ namespace ErpWeb.Services.Models
                 if (!(PostingChartFK.HasValue))
                     return null;
                 return postingChart
-                    ?? (postingChart = DTO.PostingChart_X("WHERE EntryID=" + this.PostingChartFK.ToString() + "")[0]);
+                    ?? (postingChart = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID=" + this.PostingChartFK.ToString() + "")[0]);
             }
         }
         Customer issuedByCustomer;
@@ -399,7 +399,7 @@ namespace ErpWeb.Services.Models
                 if (!(IssuedBy.HasValue))
                     return null;
                 return issuedByCustomer
-                    ?? (issuedByCustomer = DTO.Customer_X("WHERE EntryID=" + this.IssuedBy.ToString() + "")[0]);
+                    ?? (issuedByCustomer = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + this.IssuedBy.ToString() + "")[0]);
             }
         }
         Customer payableByCustomer;
@@ -414,7 +414,7 @@ namespace ErpWeb.Services.Models
                 if (!(PayableBy.HasValue))
                     return null;
                 return payableByCustomer
-                    ?? (payableByCustomer = DTO.Customer_X("WHERE EntryID=" + this.PayableBy.ToString() + "")[0]);
+                    ?? (payableByCustomer = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + this.PayableBy.ToString() + "")[0]);
             }
         }
         #region DTO CRUD operations and queries

@@ -223,7 +223,7 @@ namespace ErpWeb.Services.Models
 
 				if (parent == null)
 				{
-				    parent = invoiceItemInvoiceItemFK = DTO.InvoiceItem_X("WHERE EntryID="+ this.InvoiceItemFK.ToString())[0];
+				    parent = invoiceItemInvoiceItemFK = DTO.InvoiceItem_X("SELECT * FROM tbInvoiceItem WHERE EntryID="+ this.InvoiceItemFK.ToString())[0];
 				}
 				return parent;
 			}
@@ -239,7 +239,7 @@ namespace ErpWeb.Services.Models
 
 				if (parent == null)
 				{
-				    parent = invoiceItemAttachmentTypeAttachmentType = DTO.InvoiceItemAttachmentType_X("WHERE EntryID="+ this.AttachmentType.ToString())[0];
+				    parent = invoiceItemAttachmentTypeAttachmentType = DTO.InvoiceItemAttachmentType_X("SELECT * FROM tbInvoiceItemAttachmentType WHERE EntryID="+ this.AttachmentType.ToString())[0];
 				}
 				return parent;
 			}

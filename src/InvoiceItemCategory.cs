@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<DiagnosisTreatment>> DiagnosisTreatmentDrugCategoryFKs(string sqlFilter = "")
         {
             return DTO.DiagnosisTreatment_X($@"
-                WHERE tbDiagnosisTreatment.DrugCategoryFK = {EntryID}
+                SELECT * FROM tbDiagnosisTreatment WHERE tbDiagnosisTreatment.DrugCategoryFK = {EntryID}
                 {sqlFilter}
             ");   // Lazy load
         }
@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<InvoiceItem>> InvoiceItemInvoiceItemCategoryFKs(string sqlFilter = "")
         {
             return DTO.InvoiceItem_X($@"
-                WHERE tbInvoiceItem.InvoiceItemCategoryFK = {EntryID}
+                SELECT * FROM tbInvoiceItem WHERE tbInvoiceItem.InvoiceItemCategoryFK = {EntryID}
                 {sqlFilter}
             ");   // Lazy load
         }
@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<InvoiceItemCategory>> InvoiceItemCategoryParentFKs(string sqlFilter = "")
         {
             return DTO.InvoiceItemCategory_X($@"
-                WHERE tbInvoiceItemCategory.ParentFK = {EntryID}
+                SELECT * FROM tbInvoiceItemCategory WHERE tbInvoiceItemCategory.ParentFK = {EntryID}
                 {sqlFilter}
             ");   // Lazy load
         }
@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("InvoiceItemCategoryParentFKs")]
         public virtual InvoiceItemCategory InvoiceItemCategoryParentFK
         {
-            get { return (ParentFK == null) ? null : _InvoiceItemCategoryParentFK ?? (_InvoiceItemCategoryParentFK = DTO.InvoiceItemCategory_X($@" WHERE EntryID = {ParentFK}" )[0]); }
+            get { return (ParentFK == null) ? null : _InvoiceItemCategoryParentFK ?? (_InvoiceItemCategoryParentFK = DTO.InvoiceItemCategory_X($@"SELECT * FROM tbInvoiceItemCategory WHERE EntryID = {ParentFK}" )[0]); }
         }
         private InvoiceItemCategory _InvoiceItemCategoryParentFK;
 
@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("InvoiceItemCategoryPostingChartFKs")]
         public virtual PostingChart PostingChartPostingChartFK
         {
-            get { return (PostingChartFK == null) ? null : _PostingChartPostingChartFK ?? (_PostingChartPostingChartFK = DTO.PostingChart_X($@" WHERE EntryID = {PostingChartFK}" )[0]); }
+            get { return (PostingChartFK == null) ? null : _PostingChartPostingChartFK ?? (_PostingChartPostingChartFK = DTO.PostingChart_X($@"SELECT * FROM tbPostingChart WHERE EntryID = {PostingChartFK}" )[0]); }
         }
         private PostingChart _PostingChartPostingChartFK;
 

@@ -92,7 +92,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {               
-                return ProcessingActionFK >= 1? (_processingActionProcessingActionFK ?? (_processingActionProcessingActionFK = DTO.ProcessingAction_X("EntryID=" + ProcessingActionFK.ToString())[0])): null;
+                return ProcessingActionFK >= 1? (_processingActionProcessingActionFK ?? (_processingActionProcessingActionFK = DTO.ProcessingAction_X("SELECT * FROM tbProcessingAction WHERE EntryID=" + ProcessingActionFK.ToString())[0])): null;
             }
         }
         [ForeignKey("ParentFK")]
@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {               
-                return ParentFK != null? (_invoiceProcessingActionParentFK ?? (_invoiceProcessingActionParentFK = DTO.InvoiceProcessingAction_X("EntryID=" + ParentFK.ToString())[0])): null;
+                return ParentFK != null? (_invoiceProcessingActionParentFK ?? (_invoiceProcessingActionParentFK = DTO.InvoiceProcessingAction_X("SELECT * FROM tbInvoiceProcessingAction WHERE EntryID=" + ParentFK.ToString())[0])): null;
             }
         }
         [ForeignKey("ActionBy")]
@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {               
-                return ActionBy >= 1? (_departmentActionBy ?? (_departmentActionBy = DTO.Department_X("EntryID=" + ActionBy.ToString())[0])): null;
+                return ActionBy >= 1? (_departmentActionBy ?? (_departmentActionBy = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID=" + ActionBy.ToString())[0])): null;
             }
         }
         [ForeignKey("DurationUnit")]
@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {               
-                return DurationUnit >= 1? (_frequencyDurationUnit ?? (_frequencyDurationUnit = DTO.Frequency_X("EntryID=" + DurationUnit.ToString())[0])): null;
+                return DurationUnit >= 1? (_frequencyDurationUnit ?? (_frequencyDurationUnit = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID=" + DurationUnit.ToString())[0])): null;
             }
         }
         public virtual async Task<ICollection<InvoiceProcessing>> InvoiceProcessingInvoiceProcessingActionFKs(string sqlFilter = "")

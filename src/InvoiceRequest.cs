@@ -51,16 +51,16 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in InvoiceRequest.2.cs
         [ForeignKey("CurrencyFK")]
         [InverseProperty("InvoiceRequestCurrencyFKs")]
-        public virtual Currency CurrencyCurrencyFK { get { return CurrencyFK != null ? _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X("EntryID=" + CurrencyFK.ToString())[0]) : null; } }
+        public virtual Currency CurrencyCurrencyFK { get { return CurrencyFK != null ? _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID=" + CurrencyFK.ToString())[0]) : null; } }
         [ForeignKey("AccountChartFK")]
         [InverseProperty("InvoiceRequestAccountChartFKs")]
-        public virtual GLChart GLChartAccountChartFK { get { return AccountChartFK >= 1 ? _GLChartAccountChartFK ?? (_GLChartAccountChartFK = DTO.GLChart_X("EntryID=" + AccountChartFK.ToString())[0]) : null; } }
+        public virtual GLChart GLChartAccountChartFK { get { return AccountChartFK >= 1 ? _GLChartAccountChartFK ?? (_GLChartAccountChartFK = DTO.GLChart_X("SELECT * FROM tbGLChart WHERE EntryID=" + AccountChartFK.ToString())[0]) : null; } }
         [ForeignKey("JobFK")]
         [InverseProperty("InvoiceRequestJobFKs")]
-        public virtual Job JobJobFK { get { return JobFK >= 1 ? _JobJobFK ?? (_JobJobFK = DTO.Job_X("EntryID=" + JobFK.ToString())[0]) : null; } }
+        public virtual Job JobJobFK { get { return JobFK >= 1 ? _JobJobFK ?? (_JobJobFK = DTO.Job_X("SELECT * FROM tbJob WHERE EntryID=" + JobFK.ToString())[0]) : null; } }
         [ForeignKey("RequestedBy")]
         [InverseProperty("InvoiceRequestRequestedBys")]
-        public virtual Employee EmployeeRequestedBy { get { return RequestedBy >= 1 ? _EmployeeRequestedBy ?? (_EmployeeRequestedBy = DTO.Employee_X("EntryID=" + RequestedBy.ToString())[0]) : null; } }
+        public virtual Employee EmployeeRequestedBy { get { return RequestedBy >= 1 ? _EmployeeRequestedBy ?? (_EmployeeRequestedBy = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + RequestedBy.ToString())[0]) : null; } }
         #endif
 
         #endregion
@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
     #if REPEAT // built in InvoiceRequest.2.cs
     public async virtual Task<ICollection<BankPayment>> BankPaymentInvoiceRequestFKs(String sqlFilter = "")
         {
-            return await DTO.BankPayment_X("InvoiceRequestFK=" + EntryID +" "+ sqlFilter);
+            return await DTO.BankPayment_X("SELECT * FROM tbBankPayment WHERE InvoiceRequestFK=" + EntryID +" "+ sqlFilter);
         }
     #endif
 
@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
     #if REPEAT // built in InvoiceRequest.2.cs
     public async virtual Task<ICollection<BankTransaction>> BankTransactionInvoiceRequestFKs(String sqlFilter = "")
         {
-            return await DTO.BankTransaction_X("InvoiceRequestFK=" + EntryID +" "+ sqlFilter);
+            return await DTO.BankTransaction_X("SELECT * FROM tbBankTransaction WHERE InvoiceRequestFK=" + EntryID +" "+ sqlFilter);
         }
     #endif
 
@@ -163,7 +163,7 @@ namespace ErpWeb.Services.Models
     #if REPEAT // built in InvoiceRequest.2.cs
     public async virtual Task<ICollection<Invoice>> InvoiceInvoiceRequestFKs(String sqlFilter = "")
         {
-            return await DTO.Invoice_X("InvoiceRequestFK=" + EntryID +" "+ sqlFilter);
+            return await DTO.Invoice_X("SELECT * FROM tbInvoice WHERE InvoiceRequestFK=" + EntryID +" "+ sqlFilter);
         }
     #endif
 
@@ -175,7 +175,7 @@ namespace ErpWeb.Services.Models
     #if REPEAT // built in InvoiceRequest.2.cs
     public async virtual Task<ICollection<InvoiceAdvancePayment>> InvoiceAdvancePaymentInvoiceRequestFKs(String sqlFilter = "")
         {
-            return await DTO.InvoiceAdvancePayment_X("InvoiceRequestFK=" + EntryID +" "+ sqlFilter);
+            return await DTO.InvoiceAdvancePayment_X("SELECT * FROM tbInvoiceAdvancePayment WHERE InvoiceRequestFK=" + EntryID +" "+ sqlFilter);
         }
     #endif
 
@@ -187,7 +187,7 @@ namespace ErpWeb.Services.Models
     #if REPEAT // built in InvoiceRequest.2.cs
     public async virtual Task<ICollection<InvoiceRequestAttachment>> InvoiceRequestAttachmentInvoiceRequestFKs(String sqlFilter = "")
         {
-            return await DTO.InvoiceRequestAttachment_X("InvoiceRequestFK=" + EntryID +" "+ sqlFilter);
+            return await DTO.InvoiceRequestAttachment_X("SELECT * FROM tbInvoiceRequestAttachment WHERE InvoiceRequestFK=" + EntryID +" "+ sqlFilter);
         }
     #endif
 
@@ -199,7 +199,7 @@ namespace ErpWeb.Services.Models
     #if REPEAT // built in InvoiceRequest.2.cs
     public async virtual Task<ICollection<InvoiceRequestDetails>> InvoiceRequestDetailsInvoiceRequestFKs(String sqlFilter = "")
         {
-            return await DTO.InvoiceRequestDetails_X("InvoiceRequestFK=" + EntryID +" "+ sqlFilter);
+            return await DTO.InvoiceRequestDetails_X("SELECT * FROM tbInvoiceRequestDetails WHERE InvoiceRequestFK=" + EntryID +" "+ sqlFilter);
         }
     #endif
 
@@ -211,7 +211,7 @@ namespace ErpWeb.Services.Models
     #if REPEAT // built in InvoiceRequest.2.cs
     public async virtual Task<ICollection<InvoiceRequestLpo>> InvoiceRequestLpoInvoiceRequestFKs(String sqlFilter = "")
         {
-            return await DTO.InvoiceRequestLpo_X("InvoiceRequestFK=" + EntryID +" "+ sqlFilter);
+            return await DTO.InvoiceRequestLpo_X("SELECT * FROM tbInvoiceRequestLpo WHERE InvoiceRequestFK=" + EntryID +" "+ sqlFilter);
         }
     #endif
 
@@ -223,7 +223,7 @@ namespace ErpWeb.Services.Models
     #if REPEAT // built in InvoiceRequest.2.cs
     public async virtual Task<ICollection<InvoiceRequestProcessing>> InvoiceRequestProcessingInvoiceRequestFKs(String sqlFilter = "")
         {
-            return await DTO.InvoiceRequestProcessing_X("InvoiceRequestFK=" + EntryID +" "+ sqlFilter);
+            return await DTO.InvoiceRequestProcessing_X("SELECT * FROM tbInvoiceRequestProcessing WHERE InvoiceRequestFK=" + EntryID +" "+ sqlFilter);
         }
     #endif
 
@@ -235,7 +235,7 @@ namespace ErpWeb.Services.Models
     #if REPEAT // built in InvoiceRequest.2.cs
     public async virtual Task<ICollection<InvoiceRequestProcessingException>> InvoiceRequestProcessingExceptionInvoiceRequestFKs(String sqlFilter = "")
         {
-            return await DTO.InvoiceRequestProcessingException_X("InvoiceRequestFK=" + EntryID +" "+ sqlFilter);
+            return await DTO.InvoiceRequestProcessingException_X("SELECT * FROM tbInvoiceRequestProcessingException WHERE InvoiceRequestFK=" + EntryID +" "+ sqlFilter);
         }
     #endif
 
@@ -247,7 +247,7 @@ namespace ErpWeb.Services.Models
     #if REPEAT // built in InvoiceRequest.2.cs
     public async virtual Task<ICollection<InvoiceRequestQuotes>> InvoiceRequestQuotesInvoiceRequestFKs(String sqlFilter = "")
         {
-            return await DTO.InvoiceRequestQuotes_X("InvoiceRequestFK=" + EntryID +" "+ sqlFilter);
+            return await DTO.InvoiceRequestQuotes_X("SELECT * FROM tbInvoiceRequestQuotes WHERE InvoiceRequestFK=" + EntryID +" "+ sqlFilter);
         }
     #endif
    

@@ -289,7 +289,7 @@ namespace ErpWeb.Services.Models
                 {
                     if (_InvoiceRequestInvoiceRequestFK == null)
                     {
-                        _InvoiceRequestInvoiceRequestFK = DTO.InvoiceRequest_X("WHERE EntryID=" + InvoiceRequestFK)[0];
+                        _InvoiceRequestInvoiceRequestFK = DTO.InvoiceRequest_X("SELECT * FROM tbInvoiceRequest WHERE EntryID=" + InvoiceRequestFK)[0];
                     }
                     return _InvoiceRequestInvoiceRequestFK;
                 }
@@ -309,7 +309,7 @@ namespace ErpWeb.Services.Models
                 {
                     if (_InvoiceRequestAttachmentTypeAttachmentType == null)
                     {
-                        _InvoiceRequestAttachmentTypeAttachmentType = DTO.InvoiceRequestAttachmentType_X("WHERE EntryID=" + AttachmentType)[0];
+                        _InvoiceRequestAttachmentTypeAttachmentType = DTO.InvoiceRequestAttachmentType_X("SELECT * FROM tbInvoiceRequestAttachmentType WHERE EntryID=" + AttachmentType)[0];
                     }
                     return _InvoiceRequestAttachmentTypeAttachmentType;
                 }

@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
             {
                 return (InvoiceRequestFK < 1 ? null
                         : (_InvoiceRequestInvoiceRequestFK
-                        ?? (_InvoiceRequestInvoiceRequestFK = DTO.InvoiceRequest_X("EntryID = "
+                        ?? (_InvoiceRequestInvoiceRequestFK = DTO.InvoiceRequest_X("SELECT * FROM tbInvoiceRequest WHERE EntryID = "
                                 + InvoiceRequestFK)[0])));
             }
         }
@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
             {
                 return (ExceptionTypeFK < 1 ? null
                         : (_ExceptionTypeExceptionTypeFK
-                        ?? (_ExceptionTypeExceptionTypeFK = DTO.ExceptionType_X("EntryID = "
+                        ?? (_ExceptionTypeExceptionTypeFK = DTO.ExceptionType_X("SELECT * FROM tbExceptionType WHERE EntryID = "
                                 + ExceptionTypeFK)[0])));
             }
         }

@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
 		/// straight after the id, so it must start with its own connector, e.g. " AND IsDeleted=0".
 		/// Nothing is cached, so every call queries again.
 		/// </summary>
-		public virtual async Task<ICollection<InvoiceRequestQuotesAttachment>> InvoiceRequestQuotesAttachmentAttachmentTypes(string sqlFilter = "") => (EntryID > 0) ? await DTO.InvoiceRequestQuotesAttachment("AttachmentType=" + EntryID + sqlFilter) : null;
+		public virtual async Task<ICollection<InvoiceRequestQuotesAttachment>> InvoiceRequestQuotesAttachmentAttachmentTypes(string sqlFilter = "") => (EntryID > 0) ? await DTO.InvoiceRequestQuotesAttachment("SELECT * FROM tbInvoiceRequestQuotesAttachment WHERE AttachmentType=" + EntryID + sqlFilter) : null;
 
 		/// <summary>
 		/// Same paging request as the attachment model. Page numbers are formatted with the

@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models
             {
                 if (InvoiceRequestQuotesFK >= 1)
                 {
-                    return _InvoiceRequestQuotes == null ? _InvoiceRequestQuotes = DTO.InvoiceRequestQuotes_X("EntryID='" + InvoiceRequestQuotesFK + "'")[0] : _InvoiceRequestQuotes;
+                    return _InvoiceRequestQuotes == null ? _InvoiceRequestQuotes = DTO.InvoiceRequestQuotes_X("SELECT * FROM tbInvoiceRequestQuotes WHERE EntryID='" + InvoiceRequestQuotesFK + "'")[0] : _InvoiceRequestQuotes;
                 }
                 else 
                 {
@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
             {
                 if (InvoiceItemFK >= 1)
                 {
-                    return _InvoiceItem == null ? _InvoiceItem = DTO.InvoiceItem_X("EntryID='" + InvoiceItemFK + "'")[0] : _InvoiceItem;
+                    return _InvoiceItem == null ? _InvoiceItem = DTO.InvoiceItem_X("SELECT * FROM tbInvoiceItem WHERE EntryID='" + InvoiceItemFK + "'")[0] : _InvoiceItem;
                 }
                 else 
                 {
@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models
             {
                 if (UnitsOfMeasureFK != null)
                 {
-                    return _UnitsOfMeasure == null ? _UnitsOfMeasure = DTO.UnitsOfMeasure_X("EntryID='" + UnitsOfMeasureFK + "'")[0] : _UnitsOfMeasure;
+                    return _UnitsOfMeasure == null ? _UnitsOfMeasure = DTO.UnitsOfMeasure_X("SELECT * FROM tbUnitsOfMeasure WHERE EntryID='" + UnitsOfMeasureFK + "'")[0] : _UnitsOfMeasure;
                 }
                 else 
                 {
@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
             {
                 if (ApprovedBy != null)
                 {
-                    return _EmployeeApprovedBy == null ? _EmployeeApprovedBy = DTO.Employee_X("EntryID='" + ApprovedBy + "'")[0] : _EmployeeApprovedBy;
+                    return _EmployeeApprovedBy == null ? _EmployeeApprovedBy = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID='" + ApprovedBy + "'")[0] : _EmployeeApprovedBy;
                 }
                 else 
                 {

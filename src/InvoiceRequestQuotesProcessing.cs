@@ -68,7 +68,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("InvoiceRequestQuotesProcessingInvoiceRequestQuotesFKs")]
         public virtual InvoiceRequestQuotes InvoiceRequestQuotesInvoiceRequestQuotesFK
         {
-            get { return (InvoiceRequestQuotesFK < 1) ? null : _invoiceRequestQuotesInvoiceRequestQuotesFK ?? (_invoiceRequestQuotesInvoiceRequestQuotesFK = DTO.InvoiceRequestQuotes_X("EntryID=" + InvoiceRequestQuotesFK)[0]); }
+            get { return (InvoiceRequestQuotesFK < 1) ? null : _invoiceRequestQuotesInvoiceRequestQuotesFK ?? (_invoiceRequestQuotesInvoiceRequestQuotesFK = DTO.InvoiceRequestQuotes_X("SELECT * FROM tbInvoiceRequestQuotes WHERE EntryID=" + InvoiceRequestQuotesFK)[0]); }
         }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private InvoiceRequestQuotes _invoiceRequestQuotesInvoiceRequestQuotesFK;
@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("InvoiceRequestQuotesProcessingInvoiceRequestQuotesProcessingActionFKs")]
         public virtual InvoiceRequestQuotesProcessingAction InvoiceRequestQuotesProcessingActionInvoiceRequestQuotesProcessingActionFK
         {
-            get { return (InvoiceRequestQuotesProcessingActionFK < 1) ? null : _invoiceRequestQuotesProcessingActionInvoiceRequestQuotesProcessingActionFK ?? (_invoiceRequestQuotesProcessingActionInvoiceRequestQuotesProcessingActionFK = DTO.InvoiceRequestQuotesProcessingAction_X("EntryID=" + InvoiceRequestQuotesProcessingActionFK)[0]); }
+            get { return (InvoiceRequestQuotesProcessingActionFK < 1) ? null : _invoiceRequestQuotesProcessingActionInvoiceRequestQuotesProcessingActionFK ?? (_invoiceRequestQuotesProcessingActionInvoiceRequestQuotesProcessingActionFK = DTO.InvoiceRequestQuotesProcessingAction_X("SELECT * FROM tbInvoiceRequestQuotesProcessingAction WHERE EntryID=" + InvoiceRequestQuotesProcessingActionFK)[0]); }
         }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private InvoiceRequestQuotesProcessingAction _invoiceRequestQuotesProcessingActionInvoiceRequestQuotesProcessingActionFK;
@@ -86,7 +86,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("InvoiceRequestQuotesProcessingActionBys")]
         public virtual Employee EmployeeActionBy
         {
-            get { return (ActionBy < 1) ? null : _employeeactionBy ?? (_employeeactionBy = DTO.Employee_X("EntryID=" + ActionBy)[0]); }
+            get { return (ActionBy < 1) ? null : _employeeactionBy ?? (_employeeactionBy = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + ActionBy)[0]); }
         }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private Employee _employeeactionBy;

@@ -43,7 +43,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("InvoiceFK")]
         public virtual Invoice InvoiceInvoiceFK{
             get{
-            return _InvoiceInvoiceFK??(_InvoiceInvoiceFK=DTO.Invoice("WHERE tbInvoice.EntryID=" + InvoiceFK).Result.FirstOrDefault());
+            return _InvoiceInvoiceFK??(_InvoiceInvoiceFK=DTO.Invoice("SELECT * FROM tbInvoice WHERE tbInvoice.EntryID=" + InvoiceFK).Result.FirstOrDefault());
             }
         }
         #endif
@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models
         public virtual SettlementType SettlementTypeSettlementTypeFK{
             get{
             if (_SettlementTypeSettlementTypeFK == null && SettlementTypeFK == null) return null;
-            return _SettlementTypeSettlementTypeFK??(_SettlementTypeSettlementTypeFK=DTO.SettlementType("WHERE tbSettlementType.EntryID=" + SettlementTypeFK).Result.FirstOrDefault());
+            return _SettlementTypeSettlementTypeFK??(_SettlementTypeSettlementTypeFK=DTO.SettlementType("SELECT * FROM tbSettlementType WHERE tbSettlementType.EntryID=" + SettlementTypeFK).Result.FirstOrDefault());
             }
         }
         #endif
@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
         public virtual CustomerBankAccount CustomerBankAccountTaxAuthorityBankAccountFK{
             get{
             if (_CustomerBankAccountTaxAuthorityBankAccountFK == null && TaxAuthorityBankAccountFK == null) return null;
-            return _CustomerBankAccountTaxAuthorityBankAccountFK??(_CustomerBankAccountTaxAuthorityBankAccountFK=DTO.CustomerBankAccount("WHERE tbCustomerBankAccount.EntryID=" + TaxAuthorityBankAccountFK).Result.FirstOrDefault());
+            return _CustomerBankAccountTaxAuthorityBankAccountFK??(_CustomerBankAccountTaxAuthorityBankAccountFK=DTO.CustomerBankAccount("SELECT * FROM tbCustomerBankAccount WHERE tbCustomerBankAccount.EntryID=" + TaxAuthorityBankAccountFK).Result.FirstOrDefault());
             }
         }
         #endif
@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
         public virtual BankPayment BankPaymentBankPaymentFK{
             get{
             if (_BankPaymentBankPaymentFK == null && BankPaymentFK == null) return null;
-            return _BankPaymentBankPaymentFK??(_BankPaymentBankPaymentFK=DTO.BankPayment("WHERE tbBankPayment.EntryID=" + BankPaymentFK).Result.FirstOrDefault());
+            return _BankPaymentBankPaymentFK??(_BankPaymentBankPaymentFK=DTO.BankPayment("SELECT * FROM tbBankPayment WHERE tbBankPayment.EntryID=" + BankPaymentFK).Result.FirstOrDefault());
             }
         }
         #endif
@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
         public virtual BankAccount BankAccountBankAccountFK{
             get{
             if (_BankAccountBankAccountFK == null && BankAccountFK == null) return null;
-            return _BankAccountBankAccountFK??(_BankAccountBankAccountFK=DTO.BankAccount("WHERE tbBankAccount.EntryID=" + BankAccountFK).Result.FirstOrDefault());
+            return _BankAccountBankAccountFK??(_BankAccountBankAccountFK=DTO.BankAccount("SELECT * FROM tbBankAccount WHERE tbBankAccount.EntryID=" + BankAccountFK).Result.FirstOrDefault());
             }
         }
         #endif

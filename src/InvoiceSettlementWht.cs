@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
                 if (_InvoiceInvoiceFK == null)
                 {
 
-                    _InvoiceInvoiceFK = DTO.Invoice("EntryID=" + InvoiceFK).Result.FirstOrDefault();
+                    _InvoiceInvoiceFK = DTO.Invoice("SELECT * FROM tbInvoice WHERE EntryID=" + InvoiceFK).Result.FirstOrDefault();
                 }
 
                 return _InvoiceInvoiceFK;
@@ -90,7 +90,7 @@ namespace ErpWeb.Services.Models
                 if (_SettlementTypeSettlementTypeFK == null)
                 {
 
-                    _SettlementTypeSettlementTypeFK = DTO.SettlementType("EntryID=" + SettlementTypeFK).Result.FirstOrDefault();
+                    _SettlementTypeSettlementTypeFK = DTO.SettlementType("SELECT * FROM tbSettlementType WHERE EntryID=" + SettlementTypeFK).Result.FirstOrDefault();
                 }
 
                 return _SettlementTypeSettlementTypeFK;
@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models
                 if (_CustomerBankAccountTaxAuthorityBankAccountFK == null)
                 {
 
-                    _CustomerBankAccountTaxAuthorityBankAccountFK = DTO.CustomerBankAccount("EntryID=" + TaxAuthorityBankAccountFK).Result.FirstOrDefault();
+                    _CustomerBankAccountTaxAuthorityBankAccountFK = DTO.CustomerBankAccount("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + TaxAuthorityBankAccountFK).Result.FirstOrDefault();
                 }
 
                 return _CustomerBankAccountTaxAuthorityBankAccountFK;
@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
                 if (_BankPaymentBankPaymentFK == null)
                 {
 
-                    _BankPaymentBankPaymentFK = DTO.BankPayment("EntryID=" + BankPaymentFK).Result.FirstOrDefault();
+                    _BankPaymentBankPaymentFK = DTO.BankPayment("SELECT * FROM tbBankPayment WHERE EntryID=" + BankPaymentFK).Result.FirstOrDefault();
                 }
 
                 return _BankPaymentBankPaymentFK;
@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
                 if (_BankAccountBankAccountFK == null)
                 {
 
-                    _BankAccountBankAccountFK = DTO.BankAccount("EntryID=" + BankAccountFK).Result.FirstOrDefault();
+                    _BankAccountBankAccountFK = DTO.BankAccount("SELECT * FROM tbBankAccount WHERE EntryID=" + BankAccountFK).Result.FirstOrDefault();
                 }
 
                 return _BankAccountBankAccountFK;

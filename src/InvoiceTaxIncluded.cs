@@ -121,22 +121,22 @@ namespace ErpWeb.Services.Models
         #region reference
         [ForeignKey("InvoiceFK")]
         [InverseProperty("InvoiceTaxIncludedInvoiceFKs")]
-        public virtual Invoice InvoiceInvoiceFK => (this.InvoiceFK < 1) ? null : (this.invoiceInvoiceFK??(this.invoiceInvoiceFK=DTO.Invoice_X("(EntryID='" + InvoiceFK.ToString())[0]));
+        public virtual Invoice InvoiceInvoiceFK => (this.InvoiceFK < 1) ? null : (this.invoiceInvoiceFK??(this.invoiceInvoiceFK=DTO.Invoice_X("SELECT * FROM tbInvoice WHERE (EntryID='" + InvoiceFK.ToString())[0]));
         private Invoice invoiceInvoiceFK;
 
         [InverseProperty("InvoiceTaxIncludedTaxTypeFKs")]
         [ForeignKey("TaxTypeFK")]
-        public virtual TaxType TaxTypeTaxTypeFK => (this.TaxTypeFK < 1) ? null : (this.taxTypeTaxTypeFK??(this.taxTypeTaxTypeFK=DTO.TaxType_X("(EntryID='" + TaxTypeFK.ToString())[0]));
+        public virtual TaxType TaxTypeTaxTypeFK => (this.TaxTypeFK < 1) ? null : (this.taxTypeTaxTypeFK??(this.taxTypeTaxTypeFK=DTO.TaxType_X("SELECT * FROM tbTaxType WHERE (EntryID='" + TaxTypeFK.ToString())[0]));
         private TaxType taxTypeTaxTypeFK;
 
         [InverseProperty("InvoiceTaxIncludedCustomerTaxAuthorityFKs")]
         [ForeignKey("CustomerTaxAuthorityFK")]
-        public virtual CustomerTaxAuthority CustomerTaxAuthorityCustomerTaxAuthorityFK => (this.CustomerTaxAuthorityFK < 1) ? null : (this.customerTaxAuthorityCustomerTaxAuthorityFK??(this.customerTaxAuthorityCustomerTaxAuthorityFK=DTO.CustomerTaxAuthority_X("(EntryID='" + CustomerTaxAuthorityFK.ToString())[0]));
+        public virtual CustomerTaxAuthority CustomerTaxAuthorityCustomerTaxAuthorityFK => (this.CustomerTaxAuthorityFK < 1) ? null : (this.customerTaxAuthorityCustomerTaxAuthorityFK??(this.customerTaxAuthorityCustomerTaxAuthorityFK=DTO.CustomerTaxAuthority_X("SELECT * FROM tbCustomerTaxAuthority WHERE (EntryID='" + CustomerTaxAuthorityFK.ToString())[0]));
         private CustomerTaxAuthority customerTaxAuthorityCustomerTaxAuthorityFK;
 
         [InverseProperty("InvoiceTaxIncludedPostingChartFKs")]
         [ForeignKey("PostingChartFK")]
-        public virtual PostingChart PostingChartPostingChartFK => (this.PostingChartFK == null) ? null : (this.postingChartPostingChartFK??(this.postingChartPostingChartFK=DTO.PostingChart_X("(EntryID='" + PostingChartFK.ToString())[0]));
+        public virtual PostingChart PostingChartPostingChartFK => (this.PostingChartFK == null) ? null : (this.postingChartPostingChartFK??(this.postingChartPostingChartFK=DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE (EntryID='" + PostingChartFK.ToString())[0]));
         private PostingChart postingChartPostingChartFK;
 
         #endregion

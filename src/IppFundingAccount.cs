@@ -53,7 +53,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return this.CustomerFK >= 1 ? (this.customerCustomerFK ?? (this.customerCustomerFK = ErpWeb.Services.Models.DTO.Customer_X(@"where EntryID="+this.CustomerFK.ToString())[0])) : null;
+                return this.CustomerFK >= 1 ? (this.customerCustomerFK ?? (this.customerCustomerFK = ErpWeb.Services.Models.DTO.Customer_X(@"SELECT * FROM tbCustomer WHERE EntryID="+this.CustomerFK.ToString())[0])) : null;
             }
         }
 
@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return this.BankFK >= 1 ? (this.bankBankFK ?? (this.bankBankFK = ErpWeb.Services.Models.DTO.Bank_X(@"where EntryID="+this.BankFK.ToString())[0])) : null;
+                return this.BankFK >= 1 ? (this.bankBankFK ?? (this.bankBankFK = ErpWeb.Services.Models.DTO.Bank_X(@"SELECT * FROM tbBank WHERE EntryID="+this.BankFK.ToString())[0])) : null;
             }
         }
 
@@ -209,7 +209,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return this.CustomerBankAccountFK >= 1 ? (this.customerBankAccountCustomerBankAccountFK ?? (this.customerBankAccountCustomerBankAccountFK = ErpWeb.Services.Models.DTO.CustomerBankAccount_X(@"where EntryID="+this.CustomerBankAccountFK.ToString())[0])) : null;
+                return this.CustomerBankAccountFK >= 1 ? (this.customerBankAccountCustomerBankAccountFK ?? (this.customerBankAccountCustomerBankAccountFK = ErpWeb.Services.Models.DTO.CustomerBankAccount_X(@"SELECT * FROM tbCustomerBankAccount WHERE EntryID="+this.CustomerBankAccountFK.ToString())[0])) : null;
             }
         }
 

@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (JobFK < 1) return null;
-                return Prt_JobJobFK_InEdmx ?? (Prt_JobJobFK_InEdmx = DTO.Job_X("EntryID=" + JobFK)[0]); // lazy loading
+                return Prt_JobJobFK_InEdmx ?? (Prt_JobJobFK_InEdmx = DTO.Job_X("SELECT * FROM tbJob WHERE EntryID=" + JobFK)[0]); // lazy loading
             }
         }
 
@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (CurrencyFK == null) return null;
-                return Prt_CurrencyCurrencyFK_InEdmx ?? (Prt_CurrencyCurrencyFK_InEdmx = DTO.Currency_X("EntryID=" + CurrencyFK)[0]); // lazy loading
+                return Prt_CurrencyCurrencyFK_InEdmx ?? (Prt_CurrencyCurrencyFK_InEdmx = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID=" + CurrencyFK)[0]); // lazy loading
             }
 
         }
@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (SettlementJobFK == null) return null;
-                return Prt_JobSettlementJobFK_InEdmx ?? (Prt_JobSettlementJobFK_InEdmx = DTO.Job_X("EntryID=" + SettlementJobFK)[0]); // lazy loading
+                return Prt_JobSettlementJobFK_InEdmx ?? (Prt_JobSettlementJobFK_InEdmx = DTO.Job_X("SELECT * FROM tbJob WHERE EntryID=" + SettlementJobFK)[0]); // lazy loading
             }
         }
 
@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (CostAllocation == null) return null;
-                return Prt_JobCostAllocation_InEdmx ?? (Prt_JobCostAllocation_InEdmx = DTO.Job_X("EntryID=" + CostAllocation)[0]); // lazy loading
+                return Prt_JobCostAllocation_InEdmx ?? (Prt_JobCostAllocation_InEdmx = DTO.Job_X("SELECT * FROM tbJob WHERE EntryID=" + CostAllocation)[0]); // lazy loading
             }
         }
 

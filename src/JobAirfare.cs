@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 				return (this.JobFK < 1) ? null : JobJobFK_field ??
-					(JobJobFK_field = DTO.Job_X($"WHERE EntryID = {this.JobFK}")[0]);
+					(JobJobFK_field = DTO.Job_X($"SELECT * FROM tbJob WHERE EntryID = {this.JobFK}")[0]);
 			}
 		}
 		[ForeignKey("NoncorporateFK")]
@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 				return (this.NoncorporateFK < 1) ? null : NoncorporateNoncorporateFK_field ??
-					(NoncorporateNoncorporateFK_field = DTO.Noncorporate_X($"WHERE EntryID = {this.NoncorporateFK}")[0]);
+					(NoncorporateNoncorporateFK_field = DTO.Noncorporate_X($"SELECT * FROM tbNoncorporate WHERE EntryID = {this.NoncorporateFK}")[0]);
 			}
 		}
 		[ForeignKey("AirlineFK")]
@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 				return (this.AirlineFK < 1) ? null : CorporateAirlineFK_field ??
-					(CorporateAirlineFK_field = DTO.Corporate_X($"WHERE EntryID = {this.AirlineFK}")[0]);
+					(CorporateAirlineFK_field = DTO.Corporate_X($"SELECT * FROM tbCorporate WHERE EntryID = {this.AirlineFK}")[0]);
 			}
 		}
 		[ForeignKey("StartLocationFK")]
@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 				return (this.StartLocationFK < 1) ? null : AddressTownStartLocationFK_field ??
-					(AddressTownStartLocationFK_field = DTO.AddressTown_X($"WHERE EntryID = {this.StartLocationFK}")[0]);
+					(AddressTownStartLocationFK_field = DTO.AddressTown_X($"SELECT * FROM tbAddressTown WHERE EntryID = {this.StartLocationFK}")[0]);
 			}
 		}
 		[ForeignKey("EndLocationFK")]
@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 				return (this.EndLocationFK < 1) ? null : AddressTownEndLocationFK_field ??
-					(AddressTownEndLocationFK_field = DTO.AddressTown_X($"WHERE EntryID = {this.EndLocationFK}")[0]);
+					(AddressTownEndLocationFK_field = DTO.AddressTown_X($"SELECT * FROM tbAddressTown WHERE EntryID = {this.EndLocationFK}")[0]);
 			}
 		}
 		[ForeignKey("CurrencyFK")]
@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 				return (!this.CurrencyFK.HasValue) ? null : CurrencyCurrencyFK_field ??
-					(CurrencyCurrencyFK_field = DTO.Currency_X($"WHERE EntryID = {this.CurrencyFK.Value}")[0]);
+					(CurrencyCurrencyFK_field = DTO.Currency_X($"SELECT * FROM tbCurrency WHERE EntryID = {this.CurrencyFK.Value}")[0]);
 			}
 		}
 		[ForeignKey("CostAllocation")]
@@ -160,7 +160,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 				return (!this.CostAllocation.HasValue) ? null : JobCostAllocation_field ??
-					(JobCostAllocation_field = DTO.Job_X($"WHERE EntryID = {this.CostAllocation.Value}")[0]);
+					(JobCostAllocation_field = DTO.Job_X($"SELECT * FROM tbJob WHERE EntryID = {this.CostAllocation.Value}")[0]);
 			}
 		}
 		/// <summary>

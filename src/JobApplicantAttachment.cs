@@ -54,13 +54,13 @@ namespace ErpWeb.Services.Models
         [ForeignKey(nameof(JobApplicantFK))]
         public virtual JobApplicant JobApplicantJobApplicantFK
         {
-            get { return this.JobApplicantFK < 1 ? null : _JobApplicantJobApplicantFK ?? (_JobApplicantJobApplicantFK = DTO.JobApplicant_X("WHERE EntryID = " + (this.JobApplicantFK).ToString())[0]); }
+            get { return this.JobApplicantFK < 1 ? null : _JobApplicantJobApplicantFK ?? (_JobApplicantJobApplicantFK = DTO.JobApplicant_X("SELECT * FROM tbJobApplicant WHERE EntryID = " + (this.JobApplicantFK).ToString())[0]); }
         }
         [InverseProperty("JobApplicantAttachmentAttachmentTypes")]
         [ForeignKey(nameof(AttachmentType))]
         public virtual JobApplicantAttachmentType JobApplicantAttachmentTypeAttachmentType
         {
-            get { return !this.AttachmentType.HasValue ? null : _JobApplicantAttachmentTypeAttachmentType ?? (_JobApplicantAttachmentTypeAttachmentType = DTO.JobApplicantAttachmentType_X("WHERE EntryID = " + (this.AttachmentType).ToString())[0]); }
+            get { return !this.AttachmentType.HasValue ? null : _JobApplicantAttachmentTypeAttachmentType ?? (_JobApplicantAttachmentTypeAttachmentType = DTO.JobApplicantAttachmentType_X("SELECT * FROM tbJobApplicantAttachmentType WHERE EntryID = " + (this.AttachmentType).ToString())[0]); }
         }
         #endif
         #endregion ParentsFKs

@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return JobFK >= 1 ? _JobJobFK ?? (_JobJobFK=	DTO.Job_X("EntryID=" + JobFK.ToString())[0])	: null;
+				return JobFK >= 1 ? _JobJobFK ?? (_JobJobFK=	DTO.Job_X("SELECT * FROM tbJob WHERE EntryID=" + JobFK.ToString())[0])	: null;
 			}
 		}
 
@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return ContractAwardMilestoneFK >= 1 ? _ContractAwardMilestoneContractAwardMilestoneFK ?? (_ContractAwardMilestoneContractAwardMilestoneFK=	DTO.ContractAwardMilestone_X("EntryID=" + ContractAwardMilestoneFK.ToString())[0])	: null;
+				return ContractAwardMilestoneFK >= 1 ? _ContractAwardMilestoneContractAwardMilestoneFK ?? (_ContractAwardMilestoneContractAwardMilestoneFK=	DTO.ContractAwardMilestone_X("SELECT * FROM tbContractAwardMilestone WHERE EntryID=" + ContractAwardMilestoneFK.ToString())[0])	: null;
 			}
 		}
 
@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return CurrencyFK.HasValue ? _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK=	DTO.Currency_X("EntryID=" + CurrencyFK.ToString())[0])	: null;
+				return CurrencyFK.HasValue ? _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK=	DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID=" + CurrencyFK.ToString())[0])	: null;
 			}
 		}
 
@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return CostAllocation.HasValue ? _JobCostAllocation ?? (_JobCostAllocation=	DTO.Job_X("EntryID=" + CostAllocation.ToString())[0])	: null;
+				return CostAllocation.HasValue ? _JobCostAllocation ?? (_JobCostAllocation=	DTO.Job_X("SELECT * FROM tbJob WHERE EntryID=" + CostAllocation.ToString())[0])	: null;
 			}
 		}
 

@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return JobFK < 1 ? null : _jobJobFK != null ? _jobJobFK : _jobJobFK = DTO.Job_X("EntryID=" + JobFK.ToString())[0];
+                return JobFK < 1 ? null : _jobJobFK != null ? _jobJobFK : _jobJobFK = DTO.Job_X("SELECT * FROM tbJob WHERE EntryID=" + JobFK.ToString())[0];
             }
         }
         private AddressLocation _addressLocationClearancePortFK = null;
@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return ClearancePortFK < 1 ? null : _addressLocationClearancePortFK != null ? _addressLocationClearancePortFK : _addressLocationClearancePortFK = DTO.AddressLocation_X("EntryID=" + ClearancePortFK.ToString())[0];
+                return ClearancePortFK < 1 ? null : _addressLocationClearancePortFK != null ? _addressLocationClearancePortFK : _addressLocationClearancePortFK = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID=" + ClearancePortFK.ToString())[0];
             }
         }
         private Customer _customerClearingAgent = null;
@@ -149,7 +149,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return ClearingAgent < 1 ? null : _customerClearingAgent != null ? _customerClearingAgent : _customerClearingAgent = DTO.Customer_X("EntryID=" + ClearingAgent.ToString())[0];
+                return ClearingAgent < 1 ? null : _customerClearingAgent != null ? _customerClearingAgent : _customerClearingAgent = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + ClearingAgent.ToString())[0];
             }
         }
         private Currency _currencyGoodsCurrencyFK = null;
@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return !GoodsCurrencyFK.HasValue ? null : _currencyGoodsCurrencyFK != null ? _currencyGoodsCurrencyFK : _currencyGoodsCurrencyFK = DTO.Currency_X("EntryID=" + GoodsCurrencyFK.ToString())[0];
+                return !GoodsCurrencyFK.HasValue ? null : _currencyGoodsCurrencyFK != null ? _currencyGoodsCurrencyFK : _currencyGoodsCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID=" + GoodsCurrencyFK.ToString())[0];
             }
         }
         private AddressTown _addressTownShippedFrom = null;
@@ -169,7 +169,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return ShippedFrom < 1 ? null : _addressTownShippedFrom != null ? _addressTownShippedFrom : _addressTownShippedFrom = DTO.AddressTown_X("EntryID=" + ShippedFrom.ToString())[0];
+                return ShippedFrom < 1 ? null : _addressTownShippedFrom != null ? _addressTownShippedFrom : _addressTownShippedFrom = DTO.AddressTown_X("SELECT * FROM tbAddressTown WHERE EntryID=" + ShippedFrom.ToString())[0];
             }
         }
         private Currency _currencyCurrencyFK = null;
@@ -179,7 +179,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return !CurrencyFK.HasValue ? null : _currencyCurrencyFK != null ? _currencyCurrencyFK : _currencyCurrencyFK = DTO.Currency_X("EntryID=" + CurrencyFK.ToString())[0];
+                return !CurrencyFK.HasValue ? null : _currencyCurrencyFK != null ? _currencyCurrencyFK : _currencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID=" + CurrencyFK.ToString())[0];
             }
         }
         private GoodsReceivedNotes _goodsReceivedNotesGoodsReceivedNotesFK = null;
@@ -189,7 +189,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return !GoodsReceivedNotesFK.HasValue ? null : _goodsReceivedNotesGoodsReceivedNotesFK != null ? _goodsReceivedNotesGoodsReceivedNotesFK : _goodsReceivedNotesGoodsReceivedNotesFK = DTO.GoodsReceivedNotes_X("EntryID=" + GoodsReceivedNotesFK.ToString())[0];
+                return !GoodsReceivedNotesFK.HasValue ? null : _goodsReceivedNotesGoodsReceivedNotesFK != null ? _goodsReceivedNotesGoodsReceivedNotesFK : _goodsReceivedNotesGoodsReceivedNotesFK = DTO.GoodsReceivedNotes_X("SELECT * FROM tbGoodsReceivedNotes WHERE EntryID=" + GoodsReceivedNotesFK.ToString())[0];
             }
         }
         private Job _jobCostAllocation = null;
@@ -199,7 +199,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return !CostAllocation.HasValue ? null : _jobCostAllocation != null ? _jobCostAllocation : _jobCostAllocation = DTO.Job_X("EntryID=" + CostAllocation.ToString())[0];
+                return !CostAllocation.HasValue ? null : _jobCostAllocation != null ? _jobCostAllocation : _jobCostAllocation = DTO.Job_X("SELECT * FROM tbJob WHERE EntryID=" + CostAllocation.ToString())[0];
             }
         }
         #endregion

@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("JobTrainingJobFKs")]
         public virtual Job JobJobFK
         {
-            get { return (JobFK < 1) ? null : _Job_JobFK ?? (_Job_JobFK = DTO.Job_X("where EntryID = " + JobFK.ToString())[0]); }
+            get { return (JobFK < 1) ? null : _Job_JobFK ?? (_Job_JobFK = DTO.Job_X("SELECT * FROM tbJob WHERE EntryID = " + JobFK.ToString())[0]); }
         }
         private Job _Job_JobFK;
 
@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("JobTrainingNoncorporateFKs")]
         public virtual Noncorporate NoncorporateNoncorporateFK
         {
-            get { return (NoncorporateFK < 1) ? null : _Noncorporate_NoncorporateFK ?? (_Noncorporate_NoncorporateFK = DTO.Noncorporate_X("where EntryID = " + NoncorporateFK.ToString())[0]); }
+            get { return (NoncorporateFK < 1) ? null : _Noncorporate_NoncorporateFK ?? (_Noncorporate_NoncorporateFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + NoncorporateFK.ToString())[0]); }
         }
         private Noncorporate _Noncorporate_NoncorporateFK;
 
@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("JobTrainingCurrencyFKs")]
         public virtual Currency CurrencyCurrencyFK
         {
-            get { return (!CurrencyFK.HasValue) ? null : _Currency_CurrencyFK ?? (_Currency_CurrencyFK = DTO.Currency_X("where EntryID = " + CurrencyFK.ToString())[0]); }
+            get { return (!CurrencyFK.HasValue) ? null : _Currency_CurrencyFK ?? (_Currency_CurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID = " + CurrencyFK.ToString())[0]); }
         }
         private Currency _Currency_CurrencyFK;
 
@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("JobTrainingCostAllocations")]
         public virtual Job JobCostAllocation
         {
-            get { return (!CostAllocation.HasValue) ? null : _Job_CostAllocation ?? (_Job_CostAllocation = DTO.Job_X("where EntryID = " + CostAllocation.ToString())[0]); }
+            get { return (!CostAllocation.HasValue) ? null : _Job_CostAllocation ?? (_Job_CostAllocation = DTO.Job_X("SELECT * FROM tbJob WHERE EntryID = " + CostAllocation.ToString())[0]); }
         }
         private Job _Job_CostAllocation;
 

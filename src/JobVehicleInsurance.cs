@@ -97,19 +97,19 @@ namespace ErpWeb.Services.Models
         #region Navigation
         [ForeignKey("JobFK")]
         [InverseProperty("JobVehicleInsuranceJobFKs")]
-        public virtual Job JobJobFK { get { return JobFK < 1 ? null : _JobJobFK ?? (_JobJobFK = DTO.Job_X($"EntryID={JobFK}")[0]); } }
+        public virtual Job JobJobFK { get { return JobFK < 1 ? null : _JobJobFK ?? (_JobJobFK = DTO.Job_X($"SELECT * FROM tbJob WHERE EntryID={JobFK}")[0]); } }
 
         [InverseProperty("JobVehicleInsuranceVehicleInsuranceFKs")]
         [ForeignKey("VehicleInsuranceFK")]
-        public virtual VehicleInsurance VehicleInsuranceVehicleInsuranceFK { get { return VehicleInsuranceFK < 1 ? null : _VehicleInsuranceVehicleInsuranceFK ?? (_VehicleInsuranceVehicleInsuranceFK = DTO.VehicleInsurance_X($"EntryID={VehicleInsuranceFK}")[0]); } }
+        public virtual VehicleInsurance VehicleInsuranceVehicleInsuranceFK { get { return VehicleInsuranceFK < 1 ? null : _VehicleInsuranceVehicleInsuranceFK ?? (_VehicleInsuranceVehicleInsuranceFK = DTO.VehicleInsurance_X($"SELECT * FROM tbVehicleInsurance WHERE EntryID={VehicleInsuranceFK}")[0]); } }
 
         [ForeignKey("CurrencyFK")]
         [InverseProperty("JobVehicleInsuranceCurrencyFKs")]
-        public virtual Currency CurrencyCurrencyFK { get { return !CurrencyFK.HasValue ? null : _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X($"EntryID={CurrencyFK}")[0]); } }
+        public virtual Currency CurrencyCurrencyFK { get { return !CurrencyFK.HasValue ? null : _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X($"SELECT * FROM tbCurrency WHERE EntryID={CurrencyFK}")[0]); } }
 
         [InverseProperty("JobVehicleInsuranceCostAllocations")]
         [ForeignKey("CostAllocation")]
-        public virtual Job JobCostAllocation { get { return !CostAllocation.HasValue ? null : _JobCostAllocation ?? (_JobCostAllocation = DTO.Job_X($"EntryID={CostAllocation}")[0]); } }
+        public virtual Job JobCostAllocation { get { return !CostAllocation.HasValue ? null : _JobCostAllocation ?? (_JobCostAllocation = DTO.Job_X($"SELECT * FROM tbJob WHERE EntryID={CostAllocation}")[0]); } }
         #endregion
 
         #region Virtual(SearchURL)            

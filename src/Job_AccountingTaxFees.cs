@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
             {
                 if (JobFK < 1) return null;
                 if (_JobJobFK == null)
-                    _JobJobFK = DTO.Job_X("WHERE entryid = " + JobFK)[0];
+                    _JobJobFK = DTO.Job_X("SELECT * FROM tbJob WHERE entryid = " + JobFK)[0];
                 return _JobJobFK;
             }
         }
@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
             {
                 if (Accountant < 1) return null;
                 if (_CustomerAccountant == null)
-                    _CustomerAccountant = DTO.Customer_X("WHERE entryid = " + Accountant)[0];
+                    _CustomerAccountant = DTO.Customer_X("SELECT * FROM tbCustomer WHERE entryid = " + Accountant)[0];
                 return _CustomerAccountant;
             }
         }
@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
             {
                 if (BillingFrequencyFK == null) return null;
                 if (_FrequencyBillingFrequencyFK == null)
-                    _FrequencyBillingFrequencyFK = DTO.Frequency_X("WHERE entryid = " + BillingFrequencyFK)[0];
+                    _FrequencyBillingFrequencyFK = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE entryid = " + BillingFrequencyFK)[0];
                 return _FrequencyBillingFrequencyFK;
             }
         }
@@ -155,7 +155,7 @@ namespace ErpWeb.Services.Models
             {
                 if (CurrencyFK == null) return null;
                 if (_CurrencyCurrencyFK == null)
-                    _CurrencyCurrencyFK = DTO.Currency_X("WHERE entryid = " + CurrencyFK)[0];
+                    _CurrencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE entryid = " + CurrencyFK)[0];
                 return _CurrencyCurrencyFK;
             }
         }
@@ -169,7 +169,7 @@ namespace ErpWeb.Services.Models
             {
                 if (CostAllocation == null) return null;
                 if (_JobCostAllocation == null)
-                    _JobCostAllocation = DTO.Job_X("WHERE entryid = " + CostAllocation)[0];
+                    _JobCostAllocation = DTO.Job_X("SELECT * FROM tbJob WHERE entryid = " + CostAllocation)[0];
                 return _JobCostAllocation;
             }
         }

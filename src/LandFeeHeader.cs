@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
                 if (PlotFK < 1)
                     return null;
                 else
-                    return _PlotPlotFK ?? (_PlotPlotFK = DTO.Plot_X("EntryID = " + PlotFK)[0]);
+                    return _PlotPlotFK ?? (_PlotPlotFK = DTO.Plot_X("SELECT * FROM tbPlot WHERE EntryID = " + PlotFK)[0]);
             }
         }
 
@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
                 if (CustomerFK < 1)
                     return null;
                 else
-                    return _CustomerCustomerFK ?? (_CustomerCustomerFK = DTO.Customer_X("EntryID = " + CustomerFK)[0]);
+                    return _CustomerCustomerFK ?? (_CustomerCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + CustomerFK)[0]);
             }
         }
 
@@ -85,20 +85,20 @@ namespace ErpWeb.Services.Models
                 if (BillDetailsFK == null)
                     return null;
                 else
-                    return _BillDetailsBillDetailsFK ?? (_BillDetailsBillDetailsFK = DTO.BillDetails_X("EntryID = " + BillDetailsFK)[0]);
+                    return _BillDetailsBillDetailsFK ?? (_BillDetailsBillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID = " + BillDetailsFK)[0]);
             }
         }
 
         public virtual async System.Threading.Tasks.Task<ICollection<LandFeeDetails>> LandFeeDetailsLandFeeHeaderFKs(string sqlFilter = "")
         {
-            return await Task.Run(() => DTO.LandFeeDetails_X("LandFeeHeaderFK = " + this.EntryID + " " + sqlFilter)
+            return await Task.Run(() => DTO.LandFeeDetails_X("SELECT * FROM tbLandFeeDetails WHERE LandFeeHeaderFK = " + this.EntryID + " " + sqlFilter)
             );
         }
 
 
         public virtual async System.Threading.Tasks.Task<ICollection<PlotOwnerShip>> PlotOwnerShipLandFeeHeaderFKs(string sqlFilter = "")
         {
-            return await Task.Run(() => DTO.PlotOwnerShip_X("LandFeeHeaderFK = " + this.EntryID + " " + sqlFilter)
+            return await Task.Run(() => DTO.PlotOwnerShip_X("SELECT * FROM tbPlotOwnerShip WHERE LandFeeHeaderFK = " + this.EntryID + " " + sqlFilter)
             );
         }
 

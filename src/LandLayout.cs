@@ -53,7 +53,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async System.Threading.Tasks.Task<ICollection<Plot>> PlotLandLayoutFKs(string sqlFilter = "")
         {
-            return await Task.Run(() => DTO.Plot_X("LandLayoutFK = " + this.EntryID + " " + sqlFilter)
+            return await Task.Run(() => DTO.Plot_X("SELECT * FROM tbPlot WHERE LandLayoutFK = " + this.EntryID + " " + sqlFilter)
             );
         }
 

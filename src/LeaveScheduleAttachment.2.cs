@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
                 if (LeaveScheduleFK >= 1)
                 {
                     if (_LeaveScheduleLeaveScheduleFK == null)
-                        _LeaveScheduleLeaveScheduleFK = DTO.LeaveSchedule_X("EntryID=" + LeaveScheduleFK.ToString())[0];
+                        _LeaveScheduleLeaveScheduleFK = DTO.LeaveSchedule_X("SELECT * FROM tbLeaveSchedule WHERE EntryID=" + LeaveScheduleFK.ToString())[0];
                     return _LeaveScheduleLeaveScheduleFK;
                 }
                 return null;
@@ -155,7 +155,7 @@ namespace ErpWeb.Services.Models
                 if (AttachmentType.HasValue)
                 {
                     if (_LeaveScheduleAttachmentTypeAttachmentType == null)
-                        _LeaveScheduleAttachmentTypeAttachmentType = DTO.LeaveScheduleAttachmentType_X("EntryID=" + AttachmentType.ToString())[0];
+                        _LeaveScheduleAttachmentTypeAttachmentType = DTO.LeaveScheduleAttachmentType_X("SELECT * FROM tbLeaveScheduleAttachmentType WHERE EntryID=" + AttachmentType.ToString())[0];
                     return _LeaveScheduleAttachmentTypeAttachmentType;
                 }
                 return null;

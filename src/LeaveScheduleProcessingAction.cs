@@ -129,7 +129,7 @@ public virtual ProcessingAction ProcessingActionProcessingActionFK
 get
 {
 if (ProcessingActionFK < 1) { return null; }
-if (processingActionProcessingActionFK == null) { processingActionProcessingActionFK = DTO.ProcessingAction_X("EntryID=" + ProcessingActionFK.ToString())[0]; }
+if (processingActionProcessingActionFK == null) { processingActionProcessingActionFK = DTO.ProcessingAction_X("SELECT * FROM tbProcessingAction WHERE EntryID=" + ProcessingActionFK.ToString())[0]; }
 return processingActionProcessingActionFK;
 }
 }
@@ -142,7 +142,7 @@ public virtual LeaveScheduleProcessingAction LeaveScheduleProcessingActionParent
 get
 {
 if (ParentFK == null) { return null; }
-if (leaveScheduleProcessingActionParentFK == null) { leaveScheduleProcessingActionParentFK = DTO.LeaveScheduleProcessingAction_X("EntryID=" + ParentFK.ToString())[0]; }
+if (leaveScheduleProcessingActionParentFK == null) { leaveScheduleProcessingActionParentFK = DTO.LeaveScheduleProcessingAction_X("SELECT * FROM tbLeaveScheduleProcessingAction WHERE EntryID=" + ParentFK.ToString())[0]; }
 return leaveScheduleProcessingActionParentFK;
 }
 }
@@ -155,7 +155,7 @@ public virtual Department DepartmentActionBy
 get
 {
 if (ActionBy < 1) { return null; }
-if (departmentActionBy == null) { departmentActionBy = DTO.Department_X("EntryID=" + ActionBy.ToString())[0]; }
+if (departmentActionBy == null) { departmentActionBy = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID=" + ActionBy.ToString())[0]; }
 return departmentActionBy;
 }
 }
@@ -168,7 +168,7 @@ public virtual Frequency FrequencyDurationUnit
 get
 {
 if (DurationUnit < 1) { return null; }
-if (frequencyDurationUnit == null) { frequencyDurationUnit = DTO.Frequency_X("EntryID=" + DurationUnit.ToString())[0]; }
+if (frequencyDurationUnit == null) { frequencyDurationUnit = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID=" + DurationUnit.ToString())[0]; }
 return frequencyDurationUnit;
 }
 }

@@ -281,7 +281,7 @@ namespace ErpWeb.Services.Models
 				{
 					if (_LegalProceedingLegalProceedingFK == null)
 					{
-						_LegalProceedingLegalProceedingFK = DTO.LegalProceeding_X("EntryID=" + LegalProceedingFK.ToString())[0];
+						_LegalProceedingLegalProceedingFK = DTO.LegalProceeding_X("SELECT * FROM tbLegalProceeding WHERE EntryID=" + LegalProceedingFK.ToString())[0];
 					}
 					return _LegalProceedingLegalProceedingFK;
 				}

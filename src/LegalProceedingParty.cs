@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models {
             get 
             { 
             if ( Party < 1 ) return null;
-             if (_CustomerParty == null) { _CustomerParty = DTO.Customer_X("CustomerID=" + Party.ToString())[0]; }
+             if (_CustomerParty == null) { _CustomerParty = DTO.Customer_X("SELECT * FROM tbCustomer WHERE CustomerID=" + Party.ToString())[0]; }
             return _CustomerParty ;
             }
         }

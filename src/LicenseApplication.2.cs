@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
 					else
 					{
 						return _LicensedCustomerLicensedCustomerFK ??
-						(_LicensedCustomerLicensedCustomerFK = DTO.LicensedCustomer_X("EntryID = " + LicensedCustomerFK)[0]);
+						(_LicensedCustomerLicensedCustomerFK = DTO.LicensedCustomer_X("SELECT * FROM tbLicensedCustomer WHERE EntryID = " + LicensedCustomerFK)[0]);
 					}
 				}
 		}
@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
 					else
 					{
 						return _EmployeeApprovedBy ??
-						(_EmployeeApprovedBy = DTO.Employee_X("EntryID = " + ApprovedBy)[0]);
+						(_EmployeeApprovedBy = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + ApprovedBy)[0]);
 					}
 				}
 		}
@@ -160,7 +160,7 @@ namespace ErpWeb.Services.Models
 					else
 					{
 						return _MembershipCorporateProfessionalMembershipCorporateFK ??
-						(_MembershipCorporateProfessionalMembershipCorporateFK = DTO.MembershipCorporate_X("EntryID = " + ProfessionalMembershipCorporateFK)[0]);
+						(_MembershipCorporateProfessionalMembershipCorporateFK = DTO.MembershipCorporate_X("SELECT * FROM tbMembershipCorporate WHERE EntryID = " + ProfessionalMembershipCorporateFK)[0]);
 					}
 				}
 		}
@@ -179,7 +179,7 @@ namespace ErpWeb.Services.Models
 					else
 					{
 						return _MembershipNoncorporateProfessionalMembershipNoncorporateFK ??
-						(_MembershipNoncorporateProfessionalMembershipNoncorporateFK = DTO.MembershipNoncorporate_X("EntryID = " + ProfessionalMembershipNoncorporateFK)[0]);
+						(_MembershipNoncorporateProfessionalMembershipNoncorporateFK = DTO.MembershipNoncorporate_X("SELECT * FROM tbMembershipNoncorporate WHERE EntryID = " + ProfessionalMembershipNoncorporateFK)[0]);
 					}
 				}
 		}
@@ -198,7 +198,7 @@ namespace ErpWeb.Services.Models
 					else
 					{
 						return _BillDetailsBillDetailsFK ??
-						(_BillDetailsBillDetailsFK = DTO.BillDetails_X("EntryID = " + BillDetailsFK)[0]);
+						(_BillDetailsBillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID = " + BillDetailsFK)[0]);
 					}
 				}
 		}
@@ -217,7 +217,7 @@ namespace ErpWeb.Services.Models
 					else
 					{
 						return _CustomerApplicantFK ??
-						(_CustomerApplicantFK = DTO.Customer_X("EntryID = " + ApplicantFK)[0]);
+						(_CustomerApplicantFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + ApplicantFK)[0]);
 					}
 				}
 		}

@@ -36,7 +36,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return LicenseApplicationFK >= 1 ? licenseApplicationLicenseApplicationFK ?? (licenseApplicationLicenseApplicationFK = DTO.LicenseApplication_X("EntryID = " + LicenseApplicationFK.ToString())[0]) : null;
+                return LicenseApplicationFK >= 1 ? licenseApplicationLicenseApplicationFK ?? (licenseApplicationLicenseApplicationFK = DTO.LicenseApplication_X("SELECT * FROM tbLicenseApplication WHERE EntryID = " + LicenseApplicationFK.ToString())[0]) : null;
             }
         }
         private LicenseApplication licenseApplicationLicenseApplicationFK;
@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return ExceptionTypeFK >= 1 ? exceptionTypeExceptionTypeFK ?? (exceptionTypeExceptionTypeFK = DTO.ExceptionType_X("EntryID = " + ExceptionTypeFK.ToString())[0]) : null;
+                return ExceptionTypeFK >= 1 ? exceptionTypeExceptionTypeFK ?? (exceptionTypeExceptionTypeFK = DTO.ExceptionType_X("SELECT * FROM tbExceptionType WHERE EntryID = " + ExceptionTypeFK.ToString())[0]) : null;
             }
         }
         private ExceptionType exceptionTypeExceptionTypeFK;

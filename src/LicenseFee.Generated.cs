@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
             {
                 if (_LicensedCustomerLicensedCustomerFK == null)
                 {
-                    _LicensedCustomerLicensedCustomerFK = DTO.LicensedCustomer(@"EntryID=" + LicensedCustomerFK).Result.FirstOrDefault();
+                    _LicensedCustomerLicensedCustomerFK = DTO.LicensedCustomer(@"SELECT * FROM tbLicensedCustomer WHERE EntryID=" + LicensedCustomerFK).Result.FirstOrDefault();
                 }
                 return _LicensedCustomerLicensedCustomerFK;
             }
@@ -74,7 +74,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in LicenseFee.cs
         public virtual async Task<ICollection<LicenseFeePayments>> LicenseFeePaymentsLicenseFeeFKs(string sqlFilter = "")
         {
-            return await DTO.LicenseFeePayments(@"LicenseFeeFK=" + EntryID.ToString() + (!sqlFilter.IsEmpty() ? " And (" + sqlFilter + ")" : ""));
+            return await DTO.LicenseFeePayments(@"SELECT * FROM tbLicenseFeePayments WHERE LicenseFeeFK=" + EntryID.ToString() + (!sqlFilter.IsEmpty() ? " And (" + sqlFilter + ")" : ""));
         }
         #endif
 
@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in LicenseFee.cs
         public virtual async Task<ICollection<VehicleLicenseFeeAttachment>> VehicleLicenseFeeAttachmentVehicleLicenseFeeFKs(string sqlFilter = "")
         {
-            return await DTO.VehicleLicenseFeeAttachment(@"VehicleLicenseFeeFK=" + EntryID.ToString() + (!sqlFilter.IsEmpty() ? " And (" + sqlFilter + ")" : ""));
+            return await DTO.VehicleLicenseFeeAttachment(@"SELECT * FROM tbVehicleLicenseFeeAttachment WHERE VehicleLicenseFeeFK=" + EntryID.ToString() + (!sqlFilter.IsEmpty() ? " And (" + sqlFilter + ")" : ""));
         }
         #endif
 
@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in LicenseFee.cs
         public virtual async Task<ICollection<VehicleLicenseFeePayments>> VehicleLicenseFeePaymentsVehicleLicenseFeeFKs(string sqlFilter = "")
         {
-            return await DTO.VehicleLicenseFeePayments(@"VehicleLicenseFeeFK=" + EntryID.ToString() + (!sqlFilter.IsEmpty() ? " And (" + sqlFilter + ")" : ""));
+            return await DTO.VehicleLicenseFeePayments(@"SELECT * FROM tbVehicleLicenseFeePayments WHERE VehicleLicenseFeeFK=" + EntryID.ToString() + (!sqlFilter.IsEmpty() ? " And (" + sqlFilter + ")" : ""));
         }
         #endif
         #endregion

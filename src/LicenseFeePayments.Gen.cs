@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                if (_licenseFeeLicenseFeeFK == null) _licenseFeeLicenseFeeFK = DTO.LicenseFee("Entryid=" + LicenseFeeFK.ToString()).Result.FirstOrDefault();
+                if (_licenseFeeLicenseFeeFK == null) _licenseFeeLicenseFeeFK = DTO.LicenseFee("SELECT * FROM tbLicenseFee WHERE Entryid=" + LicenseFeeFK.ToString()).Result.FirstOrDefault();
                 return _licenseFeeLicenseFeeFK;
             }
         }
@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                if (_bankAccountBankAccountFK == null) _bankAccountBankAccountFK = DTO.BankAccount("Entryid=" + BankAccountFK.ToString()).Result.FirstOrDefault();
+                if (_bankAccountBankAccountFK == null) _bankAccountBankAccountFK = DTO.BankAccount("SELECT * FROM tbBankAccount WHERE Entryid=" + BankAccountFK.ToString()).Result.FirstOrDefault();
                 return _bankAccountBankAccountFK;
             }
         }
@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                if (_currencyCurrencyFK == null) _currencyCurrencyFK = DTO.Currency("Entryid=" + CurrencyFK.ToString()).Result.FirstOrDefault();
+                if (_currencyCurrencyFK == null) _currencyCurrencyFK = DTO.Currency("SELECT * FROM tbCurrency WHERE Entryid=" + CurrencyFK.ToString()).Result.FirstOrDefault();
                 return _currencyCurrencyFK;
             }
         }
@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                if (_customerPaidBy == null) _customerPaidBy = DTO.Customer("Entryid=" + PaidBy.ToString()).Result.FirstOrDefault();
+                if (_customerPaidBy == null) _customerPaidBy = DTO.Customer("SELECT * FROM tbCustomer WHERE Entryid=" + PaidBy.ToString()).Result.FirstOrDefault();
                 return _customerPaidBy;
             }
         }

@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models
             {
                 if (_LicenseFeeLicenseFeeFK == null)
                 {
-                    _LicenseFeeLicenseFeeFK = DTO.LicenseFee(@"EntryID=" + LicenseFeeFK).Result.FirstOrDefault();
+                    _LicenseFeeLicenseFeeFK = DTO.LicenseFee(@"SELECT * FROM tbLicenseFee WHERE EntryID=" + LicenseFeeFK).Result.FirstOrDefault();
                 }
                 return _LicenseFeeLicenseFeeFK;
             }
@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
             {
                 if (_BankAccountBankAccountFK == null)
                 {
-                    _BankAccountBankAccountFK = DTO.BankAccount(@"EntryID=" + BankAccountFK).Result.FirstOrDefault();
+                    _BankAccountBankAccountFK = DTO.BankAccount(@"SELECT * FROM tbBankAccount WHERE EntryID=" + BankAccountFK).Result.FirstOrDefault();
                 }
                 return _BankAccountBankAccountFK;
             }
@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
             {
                 if (_CurrencyCurrencyFK == null)
                 {
-                    _CurrencyCurrencyFK = DTO.Currency(@"EntryID=" + CurrencyFK).Result.FirstOrDefault();
+                    _CurrencyCurrencyFK = DTO.Currency(@"SELECT * FROM tbCurrency WHERE EntryID=" + CurrencyFK).Result.FirstOrDefault();
                 }
                 return _CurrencyCurrencyFK;
             }
@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
             {
                 if (_CustomerPaidBy == null)
                 {
-                    _CustomerPaidBy = DTO.Customer(@"EntryID=" + PaidBy).Result.FirstOrDefault();
+                    _CustomerPaidBy = DTO.Customer(@"SELECT * FROM tbCustomer WHERE EntryID=" + PaidBy).Result.FirstOrDefault();
                 }
                 return _CustomerPaidBy;
             }

@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return ParentFK == null ? null : (_LicensedActivityTypeParentFK ?? (_LicensedActivityTypeParentFK = DTO.LicensedActivityType_X("EntryID="+ ParentFK.ToString())[0] ));
+                return ParentFK == null ? null : (_LicensedActivityTypeParentFK ?? (_LicensedActivityTypeParentFK = DTO.LicensedActivityType_X("SELECT * FROM tbLicensedActivityType WHERE EntryID="+ ParentFK.ToString())[0] ));
             }
         }
 

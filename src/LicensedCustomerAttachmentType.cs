@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in LicensedCustomerAttachmentType.2.cs
 		public virtual async Task<ICollection<LicensedCustomerAttachment>> LicensedCustomerAttachmentAttachmentTypes(string sqlFilter = "")
 		{
-			return (await DTO.LicensedCustomerAttachment("AttachmentType = " + this.LicensedCustomerAttachmentTypeId.ToString() + " And (" + sqlFilter + ")")).ToList();
+			return (await DTO.LicensedCustomerAttachment("SELECT * FROM tbLicensedCustomerAttachment WHERE AttachmentType = " + this.LicensedCustomerAttachmentTypeId.ToString() + " And (" + sqlFilter + ")")).ToList();
 		}
 		#endif
 

@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
 
 		        if (_UserDataUserDataFK == null)
 		        {
-		            UserData _oTmp = DTO.UserData_X("EntryID=" + UserDataFK.ToString())[0];
+		            UserData _oTmp = DTO.UserData_X("SELECT * FROM tbUserData WHERE EntryID=" + UserDataFK.ToString())[0];
 		            _UserDataUserDataFK = _oTmp;
 		            return _oTmp;
 		        }
@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
 
 		        if (_LinkTypeLinkTypeFK == null)
 		        {
-		            LinkType _oTmp = DTO.LinkType_X("EntryID=" + LinkTypeFK.ToString())[0];
+		            LinkType _oTmp = DTO.LinkType_X("SELECT * FROM tbLinkType WHERE EntryID=" + LinkTypeFK.ToString())[0];
 		            _LinkTypeLinkTypeFK = _oTmp;
 		            return _oTmp;
 		        }
@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
 
 		        if (_NoncorporateCodeVerifiedBy == null)
 		        {
-		            Noncorporate _oTmp = DTO.Noncorporate_X("EntryID=" + CodeVerifiedBy.ToString())[0];
+		            Noncorporate _oTmp = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + CodeVerifiedBy.ToString())[0];
 		            _NoncorporateCodeVerifiedBy = _oTmp;
 		            return _oTmp;
 		        }

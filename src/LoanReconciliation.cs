@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (IceCheckFK == null) { return null; }
-                return _IceCheckIceCheckFK ?? (_IceCheckIceCheckFK = DTO.IceCheck_X("tbIceCheck.EntryID=" + this.IceCheckFK.ToString())[0]);
+                return _IceCheckIceCheckFK ?? (_IceCheckIceCheckFK = DTO.IceCheck_X("SELECT * FROM tbIceCheck WHERE tbIceCheck.EntryID=" + this.IceCheckFK.ToString())[0]);
             }
         }
         private IceCheck _IceCheckIceCheckFK;
@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (IcePaymentFK == null) { return null; }
-                return _IcePaymentIcePaymentFK ?? (_IcePaymentIcePaymentFK = DTO.IcePayment_X("tbIcePayment.EntryID=" + this.IcePaymentFK.ToString())[0]);
+                return _IcePaymentIcePaymentFK ?? (_IcePaymentIcePaymentFK = DTO.IcePayment_X("SELECT * FROM tbIcePayment WHERE tbIcePayment.EntryID=" + this.IcePaymentFK.ToString())[0]);
             }
         }
         private IcePayment _IcePaymentIcePaymentFK;
@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (CustomerBankAccountFK < 1) { return null; }
-                return _CustomerBankAccountCustomerBankAccountFK ?? (_CustomerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount_X("tbCustomerBankAccount.EntryID=" + this.CustomerBankAccountFK.ToString())[0]);
+                return _CustomerBankAccountCustomerBankAccountFK ?? (_CustomerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE tbCustomerBankAccount.EntryID=" + this.CustomerBankAccountFK.ToString())[0]);
             }
         }
         private CustomerBankAccount _CustomerBankAccountCustomerBankAccountFK;
@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (ObjectsFK == null) { return null; }
-                return _ObjectsObjectsFK ?? (_ObjectsObjectsFK = DTO.Objects_X("tbObjects.EntryID=" + this.ObjectsFK.ToString())[0]);
+                return _ObjectsObjectsFK ?? (_ObjectsObjectsFK = DTO.Objects_X("SELECT * FROM tbObjects WHERE tbObjects.EntryID=" + this.ObjectsFK.ToString())[0]);
             }
         }
         private Objects _ObjectsObjectsFK;

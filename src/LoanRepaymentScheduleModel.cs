@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
             {
                 if (LoanFK < 1)
                     return null;
-                return _LoanLoanFK ?? (_LoanLoanFK = DTO.Loan_X("where tbLoan.EntryID =" + LoanFK)[0]);
+                return _LoanLoanFK ?? (_LoanLoanFK = DTO.Loan_X("SELECT * FROM tbLoan WHERE tbLoan.EntryID =" + LoanFK)[0]);
             }
         }
 
@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
             {
                 if (PostingChartFK == null)
                     return null;
-                return _PostingChartPostingChartFK ?? (_PostingChartPostingChartFK = DTO.PostingChart_X("where tbPostingChart.EntryID =" + PostingChartFK)[0]);
+                return _PostingChartPostingChartFK ?? (_PostingChartPostingChartFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE tbPostingChart.EntryID =" + PostingChartFK)[0]);
             }
         }
 

@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
 					sqlFilter = "and " + sqlFilter;
 				}
 			}
-			List<LucPayments> data = await DTO.LucPayments("LucBillingFK = " + this.EntryID.ToString() + sqlFilter);
+			List<LucPayments> data = await DTO.LucPayments("SELECT * FROM tbLucPayments WHERE LucBillingFK = " + this.EntryID.ToString() + sqlFilter);
 			return data;
 		}
 
@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
 			{
 				if (_LucChargeLucChargeFK == null)
 				{
-					_LucChargeLucChargeFK = DTO.LucCharge("EntryID = " + LucChargeFK.ToString()).Result.FirstOrDefault();
+					_LucChargeLucChargeFK = DTO.LucCharge("SELECT * FROM tbLucCharge WHERE EntryID = " + LucChargeFK.ToString()).Result.FirstOrDefault();
 				}
 				return _LucChargeLucChargeFK;
 			}

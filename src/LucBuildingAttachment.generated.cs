@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
         public virtual LucBuilding LucBuildingLucBuildingFK
         {
             get {
-                return LucBuildingFK < 1 ? null : (_lucBuilding == null ? (_lucBuilding = DTO.LucBuilding_X("where EntryID = " + LucBuildingFK.ToString())[0]) : _lucBuilding);
+                return LucBuildingFK < 1 ? null : (_lucBuilding == null ? (_lucBuilding = DTO.LucBuilding_X("SELECT * FROM tbLucBuilding WHERE EntryID = " + LucBuildingFK.ToString())[0]) : _lucBuilding);
            }
         }
         #endif
@@ -86,7 +86,7 @@ namespace ErpWeb.Services.Models
         public virtual LucBuildingAttachmentType LucBuildingAttachmentTypeAttachmentType
         {
             get {
-                return !AttachmentType.HasValue ? null : (_attachmentType == null ? (_attachmentType = DTO.LucBuildingAttachmentType_X("where EntryID = " + AttachmentType.ToString())[0]) : _attachmentType);
+                return !AttachmentType.HasValue ? null : (_attachmentType == null ? (_attachmentType = DTO.LucBuildingAttachmentType_X("SELECT * FROM tbLucBuildingAttachmentType WHERE EntryID = " + AttachmentType.ToString())[0]) : _attachmentType);
            }
         }
         #endif

@@ -280,7 +280,7 @@ namespace ErpWeb.Services.Models
 			{
 				if (_CustomerPaidBy == null)
 				{
-					this._CustomerPaidBy = DTO.Customer("ID = " + this.PaidBy.ToString()).Result.FirstOrDefault();
+					this._CustomerPaidBy = DTO.Customer("SELECT * FROM tbCustomer WHERE ID = " + this.PaidBy.ToString()).Result.FirstOrDefault();
 				}
 				return this._CustomerPaidBy;
 			}

@@ -224,7 +224,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("ApprovalsRequestedBys")]
 		public virtual UserData UserDataRequestedBy
 		{
-			get { return RequestedBy.HasValue ? UserDataRequestedByRef ?? (UserDataRequestedByRef = DTO.UserData_X($" EntryID = " + RequestedBy)[0]) : null; }
+			get { return RequestedBy.HasValue ? UserDataRequestedByRef ?? (UserDataRequestedByRef = DTO.UserData_X($"SELECT * FROM tbUserData WHERE EntryID = " + RequestedBy)[0]) : null; }
 		}
 
 
@@ -233,7 +233,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("ApprovalsApprovedBys")]
 		public virtual UserData UserDataApprovedBy
 		{
-			get { return ApprovedBy.HasValue ? UserDataApprovedByRef ?? (UserDataApprovedByRef = DTO.UserData_X($" EntryID = " + ApprovedBy)[0]) : null; }
+			get { return ApprovedBy.HasValue ? UserDataApprovedByRef ?? (UserDataApprovedByRef = DTO.UserData_X($"SELECT * FROM tbUserData WHERE EntryID = " + ApprovedBy)[0]) : null; }
 		}
 		// --- GENERATED SPECIFIC FOR THIS CLASS ------- END 
 

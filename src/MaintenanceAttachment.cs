@@ -54,7 +54,7 @@ namespace ErpWeb.Services.Models
 				{
 					if (_MaintenanceMaintenanceFK == null)
 					{
-						var maintenanceList = DTO.Maintenance_X("EntryID=" + MaintenanceFK.ToString());
+						var maintenanceList = DTO.Maintenance_X("SELECT * FROM tbMaintenance WHERE EntryID=" + MaintenanceFK.ToString());
 						_MaintenanceMaintenanceFK = maintenanceList[0];
 					}
 					return _MaintenanceMaintenanceFK;
@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
 				{
 					if (_MaintenanceAttachmentTypeAttachmentType == null)
 					{
-						var attachmentTypeList = DTO.MaintenanceAttachmentType_X("EntryID=" + AttachmentType.ToString());
+						var attachmentTypeList = DTO.MaintenanceAttachmentType_X("SELECT * FROM tbMaintenanceAttachmentType WHERE EntryID=" + AttachmentType.ToString());
 						_MaintenanceAttachmentTypeAttachmentType = attachmentTypeList[0];
 					}
 					return _MaintenanceAttachmentTypeAttachmentType;

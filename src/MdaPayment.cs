@@ -92,7 +92,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<MdaValidation>> MdaValidationMdaPaymentFKs(string sqlFilter = "")
 		{
-			return await DTO.MdaValidation($"MdaPaymentFK={EntryID}" + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));		
+			return await DTO.MdaValidation($"SELECT * FROM tbMdaValidation WHERE MdaPaymentFK={EntryID}" + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));		
 		}
 
         //Single Model Instance for each parents pointed from SQL Join
@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
 				if (MdaCustomerFK < 1)
 					return null;
 				else
-					return _mdaCustomerMdaCustomerFK ?? (_mdaCustomerMdaCustomerFK = DTO.MdaCustomer_X("EntryID=" + MdaCustomerFK)[0]);
+					return _mdaCustomerMdaCustomerFK ?? (_mdaCustomerMdaCustomerFK = DTO.MdaCustomer_X("SELECT * FROM tbMdaCustomer WHERE EntryID=" + MdaCustomerFK)[0]);
 			}
 		}
 		private MdaCustomer _mdaCustomerMdaCustomerFK;
@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
 				if (!IcePaymentFK.HasValue)
 					return null;
 				else
-					return _icePaymentIcePaymentFK ?? (_icePaymentIcePaymentFK = DTO.IcePayment_X("EntryID=" + IcePaymentFK)[0]);
+					return _icePaymentIcePaymentFK ?? (_icePaymentIcePaymentFK = DTO.IcePayment_X("SELECT * FROM tbIcePayment WHERE EntryID=" + IcePaymentFK)[0]);
 			}
 		}
 		private IcePayment _icePaymentIcePaymentFK;
@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
 				if (!MdaOfficerFK.HasValue)
 					return null;
 				else
-					return _mdaOfficerMdaOfficerFK ?? (_mdaOfficerMdaOfficerFK = DTO.MdaOfficer_X("EntryID=" + MdaOfficerFK)[0]);
+					return _mdaOfficerMdaOfficerFK ?? (_mdaOfficerMdaOfficerFK = DTO.MdaOfficer_X("SELECT * FROM tbMdaOfficer WHERE EntryID=" + MdaOfficerFK)[0]);
 			}
 		}
 		private MdaOfficer _mdaOfficerMdaOfficerFK;

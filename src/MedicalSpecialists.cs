@@ -183,7 +183,7 @@ namespace ErpWeb.Services.Models
             get 
             {
                 
-                return SpecialistFK < 1 ? null : _CustomerSpecialistFK ?? (_CustomerSpecialistFK = DTO.Customer_X("EntryID = "+ SpecialistFK)[0]);
+                return SpecialistFK < 1 ? null : _CustomerSpecialistFK ?? (_CustomerSpecialistFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = "+ SpecialistFK)[0]);
 
             }
 
@@ -203,7 +203,7 @@ namespace ErpWeb.Services.Models
             get 
             {
                 
-                return Specialisation < 1 ? null : _DiagnosisSpecialisation ?? (_DiagnosisSpecialisation = DTO.Diagnosis_X("EntryID = "+ Specialisation)[0]);
+                return Specialisation < 1 ? null : _DiagnosisSpecialisation ?? (_DiagnosisSpecialisation = DTO.Diagnosis_X("SELECT * FROM tbDiagnosis WHERE EntryID = "+ Specialisation)[0]);
 
             }
 

@@ -395,7 +395,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (this.ParentFK == null) return null;
-                if (_MeetingParentFK == null) _MeetingParentFK = DTO.Meeting_X("EntryID=" + this.ParentFK.ToString())[0];
+                if (_MeetingParentFK == null) _MeetingParentFK = DTO.Meeting_X("SELECT * FROM tbMeeting WHERE EntryID=" + this.ParentFK.ToString())[0];
                 return _MeetingParentFK;
             }
         }
@@ -410,7 +410,7 @@ namespace ErpWeb.Services.Models
         {
             if (sqlFilter.Trim() != "" && (!sqlFilter.Trim().ToLower().StartsWith(""))) { sqlFilter = " AND " + sqlFilter; }
 
-            List<Meeting> MeetingParentFKs = await DTO.Meeting(" [ParentFK]=" + this.EntryID.ToString() + sqlFilter + "");
+            List<Meeting> MeetingParentFKs = await DTO.Meeting("SELECT * FROM tbMeeting WHERE [ParentFK]=" + this.EntryID.ToString() + sqlFilter + "");
             return MeetingParentFKs;
         }
 
@@ -426,7 +426,7 @@ namespace ErpWeb.Services.Models
         {
             if (sqlFilter.Trim() != "" && (!sqlFilter.Trim().ToLower().StartsWith(""))) { sqlFilter = " AND " + sqlFilter; }
 
-            List<MeetingAgenda> MeetingAgendaMeetingFKs = await DTO.MeetingAgenda(" [MeetingFK]=" + this.EntryID.ToString() + sqlFilter + "");
+            List<MeetingAgenda> MeetingAgendaMeetingFKs = await DTO.MeetingAgenda("SELECT * FROM tbMeetingAgenda WHERE [MeetingFK]=" + this.EntryID.ToString() + sqlFilter + "");
             return MeetingAgendaMeetingFKs;
         }
 
@@ -442,7 +442,7 @@ namespace ErpWeb.Services.Models
         {
             if (sqlFilter.Trim() != "" && (!sqlFilter.Trim().ToLower().StartsWith(""))) { sqlFilter = " AND " + sqlFilter; }
 
-            List<MeetingAttachment> MeetingAttachmentMeetingFKs = await DTO.MeetingAttachment(" [MeetingFK]=" + this.EntryID.ToString() + sqlFilter + "");
+            List<MeetingAttachment> MeetingAttachmentMeetingFKs = await DTO.MeetingAttachment("SELECT * FROM tbMeetingAttachment WHERE [MeetingFK]=" + this.EntryID.ToString() + sqlFilter + "");
             return MeetingAttachmentMeetingFKs;
         }
 
@@ -458,7 +458,7 @@ namespace ErpWeb.Services.Models
         {
             if (sqlFilter.Trim() != "" && (!sqlFilter.Trim().ToLower().StartsWith(""))) { sqlFilter = " AND " + sqlFilter; }
 
-            List<MeetingParticipant> MeetingParticipantMeetingFKs = await DTO.MeetingParticipant(" [MeetingFK]=" + this.EntryID.ToString() + sqlFilter + "");
+            List<MeetingParticipant> MeetingParticipantMeetingFKs = await DTO.MeetingParticipant("SELECT * FROM tbMeetingParticipant WHERE [MeetingFK]=" + this.EntryID.ToString() + sqlFilter + "");
             return MeetingParticipantMeetingFKs;
         }
 
@@ -474,7 +474,7 @@ namespace ErpWeb.Services.Models
         {
             if (sqlFilter.Trim() != "" && (!sqlFilter.Trim().ToLower().StartsWith(""))) { sqlFilter = " AND " + sqlFilter; }
 
-            List<MeetingResource> MeetingResourceMeetingFKs = await DTO.MeetingResource(" [MeetingFK]=" + this.EntryID.ToString() + sqlFilter + "");
+            List<MeetingResource> MeetingResourceMeetingFKs = await DTO.MeetingResource("SELECT * FROM tbMeetingResource WHERE [MeetingFK]=" + this.EntryID.ToString() + sqlFilter + "");
             return MeetingResourceMeetingFKs;
         }
 
@@ -491,7 +491,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (this.CorporateFK < 1) return null;
-                if (_CorporateCorporateFK == null) _CorporateCorporateFK = DTO.Corporate_X("EntryID=" + this.CorporateFK.ToString())[0];
+                if (_CorporateCorporateFK == null) _CorporateCorporateFK = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID=" + this.CorporateFK.ToString())[0];
                 return _CorporateCorporateFK;
             }
         }
@@ -507,7 +507,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (this.MeetingVenueFK < 1) return null;
-                if (_CourseVenueMeetingVenueFK == null) _CourseVenueMeetingVenueFK = DTO.CourseVenue_X("EntryID=" + this.MeetingVenueFK.ToString())[0];
+                if (_CourseVenueMeetingVenueFK == null) _CourseVenueMeetingVenueFK = DTO.CourseVenue_X("SELECT * FROM tbCourseVenue WHERE EntryID=" + this.MeetingVenueFK.ToString())[0];
                 return _CourseVenueMeetingVenueFK;
             }
         }
@@ -523,7 +523,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (this.ConvenedBy < 1) return null;
-                if (_NoncorporateConvenedBy == null) _NoncorporateConvenedBy = DTO.Noncorporate_X("EntryID=" + this.ConvenedBy.ToString())[0];
+                if (_NoncorporateConvenedBy == null) _NoncorporateConvenedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + this.ConvenedBy.ToString())[0];
                 return _NoncorporateConvenedBy;
             }
         }
@@ -539,7 +539,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (this.AuthorisedBy == null) return null;
-                if (_NoncorporateAuthorisedBy == null) _NoncorporateAuthorisedBy = DTO.Noncorporate_X("EntryID=" + this.AuthorisedBy.ToString())[0];
+                if (_NoncorporateAuthorisedBy == null) _NoncorporateAuthorisedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + this.AuthorisedBy.ToString())[0];
                 return _NoncorporateAuthorisedBy;
             }
         }
@@ -555,7 +555,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (this.FrequencyFK == null) return null;
-                if (_FrequencyFrequencyFK == null) _FrequencyFrequencyFK = DTO.Frequency_X("EntryID=" + this.FrequencyFK.ToString())[0];
+                if (_FrequencyFrequencyFK == null) _FrequencyFrequencyFK = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID=" + this.FrequencyFK.ToString())[0];
                 return _FrequencyFrequencyFK;
             }
         }

@@ -104,30 +104,30 @@ public partial class MeetingRoles
     [ForeignKey("CorporateStaffingFK")]
     public virtual CorporateStaffing CorporateStaffingCorporateStaffingFK
     {
-        get { return CorporateStaffingFK < 1 ? null : _CorporateStaffingCorporateStaffingFK ?? (_CorporateStaffingCorporateStaffingFK = DTO.CorporateStaffing_X("EntryID=" + CorporateStaffingFK.ToString())[0]); }
+        get { return CorporateStaffingFK < 1 ? null : _CorporateStaffingCorporateStaffingFK ?? (_CorporateStaffingCorporateStaffingFK = DTO.CorporateStaffing_X("SELECT * FROM tbCorporateStaffing WHERE EntryID=" + CorporateStaffingFK.ToString())[0]); }
     }
     [InverseProperty("MeetingRolesMeetingRoleFKs")]
     [ForeignKey("MeetingRoleFK")]
     public virtual MeetingRole MeetingRoleMeetingRoleFK
     {
-        get { return MeetingRoleFK < 1 ? null : _MeetingRoleMeetingRoleFK ?? (_MeetingRoleMeetingRoleFK = DTO.MeetingRole_X("EntryID=" + MeetingRoleFK.ToString())[0]); }
+        get { return MeetingRoleFK < 1 ? null : _MeetingRoleMeetingRoleFK ?? (_MeetingRoleMeetingRoleFK = DTO.MeetingRole_X("SELECT * FROM tbMeetingRole WHERE EntryID=" + MeetingRoleFK.ToString())[0]); }
     }
     [InverseProperty("MeetingRolesAddressLocationFKs")]
     [ForeignKey("AddressLocationFK")]
     public virtual AddressLocation AddressLocationAddressLocationFK
     {
-        get { return AddressLocationFK < 1 ? null : _AddressLocationAddressLocationFK ?? (_AddressLocationAddressLocationFK = DTO.AddressLocation_X("EntryID=" + AddressLocationFK.ToString())[0]); }
+        get { return AddressLocationFK < 1 ? null : _AddressLocationAddressLocationFK ?? (_AddressLocationAddressLocationFK = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID=" + AddressLocationFK.ToString())[0]); }
     }
     #endregion //Parent Objects
     #region Child Objects
 
     public async virtual Task<ICollection<MeetingParticipant>> MeetingParticipantReceptionistFKs(string sqlFilter = "")
     {
-         return await Task.Run(() => DTO.MeetingParticipant_X("ReceptionistFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND  " + sqlFilter)));
+         return await Task.Run(() => DTO.MeetingParticipant_X("SELECT * FROM tbMeetingParticipant WHERE ReceptionistFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND  " + sqlFilter)));
     }
     public async virtual Task<ICollection<MeetingVehiclePass>> MeetingVehiclePassSecurityFKs(string sqlFilter = "")
     {
-         return await Task.Run(() => DTO.MeetingVehiclePass_X("SecurityFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND  " + sqlFilter)));
+         return await Task.Run(() => DTO.MeetingVehiclePass_X("SELECT * FROM tbMeetingVehiclePass WHERE SecurityFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND  " + sqlFilter)));
     }
     #endregion //Child Objects
 

@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("MeetingToDosMeetingFKs")]
         public virtual Meeting MeetingMeetingFK {
             get {
-                return  MeetingFK < 1 ? null : _meeting ?? (_meeting = DTO.Meeting_X("EntryID=" + MeetingFK.ToString())[0]);
+                return  MeetingFK < 1 ? null : _meeting ?? (_meeting = DTO.Meeting_X("SELECT * FROM tbMeeting WHERE EntryID=" + MeetingFK.ToString())[0]);
             }
         }
 

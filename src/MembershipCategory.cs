@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
               {
                   if (MembershipCategoryTypeFK < 1)
                       return null;
-                  return this._MembershipCategoryTypeMembershipCategoryTypeFK ?? (this._MembershipCategoryTypeMembershipCategoryTypeFK = DTO.MembershipCategoryType_X("WHERE EntryID = " + MembershipCategoryTypeFK)[0]);
+                  return this._MembershipCategoryTypeMembershipCategoryTypeFK ?? (this._MembershipCategoryTypeMembershipCategoryTypeFK = DTO.MembershipCategoryType_X("SELECT * FROM tbMembershipCategoryType WHERE EntryID = " + MembershipCategoryTypeFK)[0]);
               }
         }
                 
@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
               {
                   if (CurrencyFK == null)
                       return null;
-                  return this._CurrencyCurrencyFK ?? (this._CurrencyCurrencyFK = DTO.Currency_X("WHERE EntryID = " + CurrencyFK)[0]);
+                  return this._CurrencyCurrencyFK ?? (this._CurrencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID = " + CurrencyFK)[0]);
               }
         }
                 
@@ -175,7 +175,7 @@ namespace ErpWeb.Services.Models
               {
                   if (MembershipFeeFrequencyFK == null)
                       return null;
-                  return this._FrequencyMembershipFeeFrequencyFK ?? (this._FrequencyMembershipFeeFrequencyFK = DTO.Frequency_X("WHERE EntryID = " + MembershipFeeFrequencyFK)[0]);
+                  return this._FrequencyMembershipFeeFrequencyFK ?? (this._FrequencyMembershipFeeFrequencyFK = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID = " + MembershipFeeFrequencyFK)[0]);
               }
         }
                 

@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models
 		ObjectMenu __ObjectMenu;
 		[ForeignKey("ObjectMenuFK")]
 		[InverseProperty("MenuAssignObjectMenuFKs")]
-		public virtual ObjectMenu ObjectMenuObjectMenuFK { get { if (ObjectMenuFK.HasValue) return (__ObjectMenu == null ? __ObjectMenu = DTO.ObjectMenu_X("EntryID = " + ObjectMenuFK)[0] : __ObjectMenu); else return null; } }
+		public virtual ObjectMenu ObjectMenuObjectMenuFK { get { if (ObjectMenuFK.HasValue) return (__ObjectMenu == null ? __ObjectMenu = DTO.ObjectMenu_X("SELECT * FROM tbObjectMenu WHERE EntryID = " + ObjectMenuFK)[0] : __ObjectMenu); else return null; } }
 
 		#endregion
 

@@ -79,14 +79,14 @@ namespace ErpWeb.Services.Models
 			/// </summary>
 			[ForeignKey("ReviewedBy")]
 			[InverseProperty("MergeRequestEmployeeReviewedBys")]
-			public virtual Noncorporate NoncorporateReviewedBy { get { return ReviewedBy == null ? null : _NoncorporateReviewedBy ?? (_NoncorporateReviewedBy = DTO.Noncorporate_X("EntryID=" + ReviewedBy.ToString())[0]); } }
+			public virtual Noncorporate NoncorporateReviewedBy { get { return ReviewedBy == null ? null : _NoncorporateReviewedBy ?? (_NoncorporateReviewedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + ReviewedBy.ToString())[0]); } }
 			private Noncorporate _NoncorporateApprovedBy;
 			/// <summary>
 			/// Parent Noncorporate by [ApprovedBy]=>[EntryID]
 			/// </summary>
 			[ForeignKey("ApprovedBy")]
 			[InverseProperty("MergeRequestEmployeeApprovedBys")]
-			public virtual Noncorporate NoncorporateApprovedBy { get { return ApprovedBy == null ? null : _NoncorporateApprovedBy ?? (_NoncorporateApprovedBy = DTO.Noncorporate_X("EntryID=" + ApprovedBy.ToString())[0]); } }
+			public virtual Noncorporate NoncorporateApprovedBy { get { return ApprovedBy == null ? null : _NoncorporateApprovedBy ?? (_NoncorporateApprovedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + ApprovedBy.ToString())[0]); } }
 			private EmployeeQueries _EmployeeQueriesEmployeeQueriesFK;
 			/// <summary>
 			/// Parent EmployeeQueries by [EmployeeQueriesFK]=>[EmployeeQueriesPK]

@@ -261,7 +261,7 @@ namespace ErpWeb.Services.Models
 			{
 				sqlFilter = " AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
 			}
-			return await DTO.MissingItemReportAttachment("Where MissingItemReportFK = " + this.EntryID 
+			return await DTO.MissingItemReportAttachment("SELECT * FROM tbMissingItemReportAttachment WHERE MissingItemReportFK = " + this.EntryID 
 				+ sqlFilter
 				+ " Order By EntryID;");
 		}
@@ -282,7 +282,7 @@ namespace ErpWeb.Services.Models
 			{
 			    if (this.ReportedBy < 1) return null;
 	            if (_NoncorporateReportedBy == null) { 
-					_NoncorporateReportedBy = DTO.Noncorporate_X("Where EntryID = " + this.ReportedBy.ToString())[0]; 
+					_NoncorporateReportedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + this.ReportedBy.ToString())[0]; 
 				}
 				return _NoncorporateReportedBy;
 			}
@@ -297,7 +297,7 @@ namespace ErpWeb.Services.Models
 			{
 			    if (this.MissingLocation < 1) return null;
 	            if (_AddressLocationMissingLocation == null) { 
-					_AddressLocationMissingLocation = DTO.AddressLocation_X("Where EntryID = " + this.MissingLocation.ToString())[0]; 
+					_AddressLocationMissingLocation = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID = " + this.MissingLocation.ToString())[0]; 
 				}
 				return _AddressLocationMissingLocation;
 			}
@@ -312,7 +312,7 @@ namespace ErpWeb.Services.Models
 			{
 			    if (this.AffidavitFK== null) return null;
 	            if (_AffidavitAffidavitFK == null) { 
-					_AffidavitAffidavitFK = DTO.Affidavit_X("Where EntryID = " + this.AffidavitFK.ToString())[0]; 
+					_AffidavitAffidavitFK = DTO.Affidavit_X("SELECT * FROM tbAffidavit WHERE EntryID = " + this.AffidavitFK.ToString())[0]; 
 				}
 				return _AffidavitAffidavitFK;
 			}
@@ -327,7 +327,7 @@ namespace ErpWeb.Services.Models
 			{
 			    if (this.MissingItemTypeFK < 1) return null;
 	            if (_MissingItemTypeMissingItemTypeFK == null) { 
-					_MissingItemTypeMissingItemTypeFK = DTO.MissingItemType_X("Where EntryID = " + this.MissingItemTypeFK.ToString())[0]; 
+					_MissingItemTypeMissingItemTypeFK = DTO.MissingItemType_X("SELECT * FROM tbMissingItemType WHERE EntryID = " + this.MissingItemTypeFK.ToString())[0]; 
 				}
 				return _MissingItemTypeMissingItemTypeFK;
 			}

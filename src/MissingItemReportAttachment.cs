@@ -149,7 +149,7 @@ FROM            dbo.tbMissingItemReportAttachment"; }
             get
             {
                 return (MissingItemReportFK < 1 ? null :
-                     _missingItemReport ?? (_missingItemReport = DTO.MissingItemReport_X("EntryID=" + MissingItemReportFK)[0]));
+                     _missingItemReport ?? (_missingItemReport = DTO.MissingItemReport_X("SELECT * FROM tbMissingItemReport WHERE EntryID=" + MissingItemReportFK)[0]));
             }
         }
 
@@ -160,7 +160,7 @@ FROM            dbo.tbMissingItemReportAttachment"; }
             get
             {
                 return (!AttachmentType.HasValue ? null :
-                     _attachmentType ?? (_attachmentType = DTO.MissingItemReportAttachmentType_X("EntryID=" + AttachmentType)[0]));
+                     _attachmentType ?? (_attachmentType = DTO.MissingItemReportAttachmentType_X("SELECT * FROM tbMissingItemReportAttachmentType WHERE EntryID=" + AttachmentType)[0]));
             }
         }
 

@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
 
         public async virtual Task<ICollection<MissingVehicleReportAttachment>> MissingVehicleReportAttachmentMissingVehicleReportFKs(string sqlFilter = "")
         {
-            return await DTO.MissingVehicleReportAttachment("MissingVehicleReportFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
+            return await DTO.MissingVehicleReportAttachment("SELECT * FROM tbMissingVehicleReportAttachment WHERE MissingVehicleReportFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
         }
 
         private Vehicle _VehicleVehicleFK;

@@ -60,7 +60,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return MeetingParticipantFK < 1 ? null : _MeetingParticipantMeetingParticipantFK ?? (_MeetingParticipantMeetingParticipantFK = DTO.MeetingParticipant_X("WHERE " + "EntryID=" + MeetingParticipantFK.ToString())[0]);
+                return MeetingParticipantFK < 1 ? null : _MeetingParticipantMeetingParticipantFK ?? (_MeetingParticipantMeetingParticipantFK = DTO.MeetingParticipant_X("SELECT * FROM tbMeetingParticipant WHERE " + "EntryID=" + MeetingParticipantFK.ToString())[0]);
             }
         }
         [ForeignKey("VehicleDriver")]
@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return VehicleDriver == null ? null : _NoncorporateVehicleDriver ?? (_NoncorporateVehicleDriver = DTO.Noncorporate_X("WHERE " + "EntryID=" + VehicleDriver.ToString())[0]);
+                return VehicleDriver == null ? null : _NoncorporateVehicleDriver ?? (_NoncorporateVehicleDriver = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE " + "EntryID=" + VehicleDriver.ToString())[0]);
             }
         }
         [ForeignKey("SecurityFK")]
@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return SecurityFK == null ? null : _MeetingRolesSecurityFK ?? (_MeetingRolesSecurityFK = DTO.MeetingRoles_X("WHERE " + "EntryID=" + SecurityFK.ToString())[0]);
+                return SecurityFK == null ? null : _MeetingRolesSecurityFK ?? (_MeetingRolesSecurityFK = DTO.MeetingRoles_X("SELECT * FROM tbMeetingRoles WHERE " + "EntryID=" + SecurityFK.ToString())[0]);
             }
         }
 

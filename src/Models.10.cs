@@ -180,7 +180,7 @@ namespace ErpWeb.Services.Models
             {
                 if (licensedCustomerLicensedCustomerFK == null)
                 {
-                    licensedCustomerLicensedCustomerFK = DTO.LicensedCustomer("EntryID=" + LicensedCustomerFK.ToString()).Result.FirstOrDefault();
+                    licensedCustomerLicensedCustomerFK = DTO.LicensedCustomer("SELECT * FROM tbLicensedCustomer WHERE EntryID=" + LicensedCustomerFK.ToString()).Result.FirstOrDefault();
                 }
                 return licensedCustomerLicensedCustomerFK;
             }
@@ -196,7 +196,7 @@ namespace ErpWeb.Services.Models
             {
                 if (licensedCustomerAttachmentTypeAttachmentType == null)
                 {
-                    licensedCustomerAttachmentTypeAttachmentType = DTO.LicensedCustomerAttachmentType("EntryID=" + AttachmentType.ToString()).Result.FirstOrDefault();
+                    licensedCustomerAttachmentTypeAttachmentType = DTO.LicensedCustomerAttachmentType("SELECT * FROM tbLicensedCustomerAttachmentType WHERE EntryID=" + AttachmentType.ToString()).Result.FirstOrDefault();
                 }
                 return licensedCustomerAttachmentTypeAttachmentType;
             }

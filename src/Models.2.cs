@@ -277,7 +277,7 @@ namespace ErpWeb.Services.Models
 		[InverseProperty("NfcCardAttachmentNfcCardFKs")]	
 		[ForeignKey("NfcCardFK")]	
 		public virtual NfcCard NfcCardNfcCardFK {
-			get { return (NfcCardFK < 1) ? null : _NfcCardNfcCardFK ?? (_NfcCardNfcCardFK = DTO.NfcCard_X("[EntryID]=" + NfcCardFK.ToString())[0]); }
+			get { return (NfcCardFK < 1) ? null : _NfcCardNfcCardFK ?? (_NfcCardNfcCardFK = DTO.NfcCard_X("SELECT * FROM tbNfcCard WHERE [EntryID]=" + NfcCardFK.ToString())[0]); }
 		}
 		#endif
 
@@ -288,7 +288,7 @@ namespace ErpWeb.Services.Models
 		[InverseProperty("NfcCardAttachmentAttachmentTypes")]	
 		[ForeignKey("AttachmentType")]	
 		public virtual NfcCardAttachmentType NfcCardAttachmentTypeAttachmentType {
-			get { return (AttachmentType == null) ? null : _NfcCardAttachmentTypeAttachmentType ?? (_NfcCardAttachmentTypeAttachmentType = DTO.NfcCardAttachmentType_X("[EntryID]=" + AttachmentType.ToString())[0]); }
+			get { return (AttachmentType == null) ? null : _NfcCardAttachmentTypeAttachmentType ?? (_NfcCardAttachmentTypeAttachmentType = DTO.NfcCardAttachmentType_X("SELECT * FROM tbNfcCardAttachmentType WHERE [EntryID]=" + AttachmentType.ToString())[0]); }
 		}
 		#endif
 		#endregion _Navigational_Properties

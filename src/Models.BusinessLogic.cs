@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
 
             // All earlier actions must be completed first.
             string sortOrder = plotOwnerShipProcessing.PlotOwnerShipProcessingActionPlotOwnerShipProcessingActionFK.SortOrder;
-            List<PlotOwnerShipProcessingAction> priorActions = await DTO.PlotOwnerShipProcessingAction("SortOrder<" + sortOrder);
+            List<PlotOwnerShipProcessingAction> priorActions = await DTO.PlotOwnerShipProcessingAction("SELECT * FROM tbPlotOwnerShipProcessingAction WHERE SortOrder<" + sortOrder);
             foreach (PlotOwnerShipProcessingAction priorAction in priorActions)
             {
                 List<PlotOwnerShipProcessing> completed = await DTO.PlotOwnerShipProcessing("PlotOwnerShipFK=" + plotOwnerShipProcessing.PlotOwnerShipFK.ToString() + " AND SortOrder=" + priorAction.SortOrder + " AND ProcessingActionFK=" + priorAction.ProcessingActionFK.ToString());

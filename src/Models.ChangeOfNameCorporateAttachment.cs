@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
       get
       {
         if (ChangeOfNameCorporateFK < 1) { return null; }
-        return _ChangeOfNameCorporateChangeOfNameCorporateFK ?? (_ChangeOfNameCorporateChangeOfNameCorporateFK = Services.DTO.ChangeOfNameCorporate_X("EntryID=" + ChangeOfNameCorporateFK.ToString())[0]);
+        return _ChangeOfNameCorporateChangeOfNameCorporateFK ?? (_ChangeOfNameCorporateChangeOfNameCorporateFK = Services.DTO.ChangeOfNameCorporate_X("SELECT * FROM tbChangeOfNameCorporate WHERE EntryID=" + ChangeOfNameCorporateFK.ToString())[0]);
       }
     }
     #endif
@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
       get
       {
         if (!AttachmentType.HasValue) { return null; }
-        return _ChangeOfNameCorporateAttachmentTypeAttachmentType ?? (_ChangeOfNameCorporateAttachmentTypeAttachmentType = Services.DTO.ChangeOfNameCorporateAttachmentType_X("EntryID=" + AttachmentType.ToString())[0]);
+        return _ChangeOfNameCorporateAttachmentTypeAttachmentType ?? (_ChangeOfNameCorporateAttachmentTypeAttachmentType = Services.DTO.ChangeOfNameCorporateAttachmentType_X("SELECT * FROM tbChangeOfNameCorporateAttachmentType WHERE EntryID=" + AttachmentType.ToString())[0]);
       }
     }
     #endif

@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models
     		if (PropertyOwnershipChangeFK < 1)
     		  return null;
     		if (_PropertyOwnershipChangePropertyOwnershipChangeFK == null)
-    		  _PropertyOwnershipChangePropertyOwnershipChangeFK = DTO.PropertyOwnershipChange_X("EntryID=" + PropertyOwnershipChangeFK)[0];
+    		  _PropertyOwnershipChangePropertyOwnershipChangeFK = DTO.PropertyOwnershipChange_X("SELECT * FROM tbPropertyOwnershipChange WHERE EntryID=" + PropertyOwnershipChangeFK)[0];
     		return _PropertyOwnershipChangePropertyOwnershipChangeFK;
     	} 
     }
@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
     		if (ExceptionTypeFK < 1)
     		  return null;
     		if (_ExceptionTypeExceptionTypeFK == null)
-    		  _ExceptionTypeExceptionTypeFK = DTO.ExceptionType_X("EntryID=" + ExceptionTypeFK)[0];
+    		  _ExceptionTypeExceptionTypeFK = DTO.ExceptionType_X("SELECT * FROM tbExceptionType WHERE EntryID=" + ExceptionTypeFK)[0];
     		return _ExceptionTypeExceptionTypeFK;
     	} 
     }
@@ -215,7 +215,7 @@ namespace ErpWeb.Services.Models
     		if (UserDataFK < 1)
     		  return null;
     		if (_UserDataUserDataFK == null)
-    		  _UserDataUserDataFK = DTO.UserData_X("EntryID=" + UserDataFK)[0];
+    		  _UserDataUserDataFK = DTO.UserData_X("SELECT * FROM tbUserData WHERE EntryID=" + UserDataFK)[0];
     		return _UserDataUserDataFK;
     	} 
     }
@@ -232,7 +232,7 @@ namespace ErpWeb.Services.Models
     		if (DepartmentFK < 1)
     		  return null;
     		if (_DepartmentDepartmentFK == null)
-    		  _DepartmentDepartmentFK = DTO.Department_X("EntryID=" + DepartmentFK)[0];
+    		  _DepartmentDepartmentFK = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID=" + DepartmentFK)[0];
     		return _DepartmentDepartmentFK;
     	} 
     }

@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models {
         [InverseProperty("JudicialCaseFollowerJudicialCaseFKs")]
         public virtual JudicialCase JudicialCaseJudicialCaseFK {
             get {
-                return JudicialCaseFK < 1 ? null : judicialCaseFK ?? (judicialCaseFK = DTO.JudicialCase_X("ENTRYID=" + JudicialCaseFK)[0]);
+                return JudicialCaseFK < 1 ? null : judicialCaseFK ?? (judicialCaseFK = DTO.JudicialCase_X("SELECT * FROM tbJudicialCase WHERE ENTRYID=" + JudicialCaseFK)[0]);
             }
         }
 
@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models {
         [InverseProperty("JudicialCaseFollowerFollowers")]
         public virtual Noncorporate NoncorporateFollower {
             get {
-                return Follower < 1 ? null : noncorporateFollower ?? (noncorporateFollower = DTO.Noncorporate_X("ENTRYID=" + Follower)[0]);
+                return Follower < 1 ? null : noncorporateFollower ?? (noncorporateFollower = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE ENTRYID=" + Follower)[0]);
             }
         }
 
@@ -167,7 +167,7 @@ namespace ErpWeb.Services.Models {
         [InverseProperty("StaffLoanRequestGuarantorStaffLoanRequestFKs")]
         public virtual StaffLoanRequest StaffLoanRequestStaffLoanRequestFK {
             get {
-                return StaffLoanRequestFK < 1 ? null : staffLoanRequestFK ?? (staffLoanRequestFK = DTO.StaffLoanRequest_X("ENTRYID=" + StaffLoanRequestFK)[0]);
+                return StaffLoanRequestFK < 1 ? null : staffLoanRequestFK ?? (staffLoanRequestFK = DTO.StaffLoanRequest_X("SELECT * FROM tbStaffLoanRequest WHERE ENTRYID=" + StaffLoanRequestFK)[0]);
             }
         }
 
@@ -177,7 +177,7 @@ namespace ErpWeb.Services.Models {
         [InverseProperty("StaffLoanRequestGuarantorGuarantorFKs")]
         public virtual Customer CustomerGuarantorFK {
             get {
-                return GuarantorFK < 1 ? null : customerGuarantorFK ?? (customerGuarantorFK = DTO.Customer_X("ENTRYID=" + GuarantorFK)[0]);
+                return GuarantorFK < 1 ? null : customerGuarantorFK ?? (customerGuarantorFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE ENTRYID=" + GuarantorFK)[0]);
             }
         }
 

@@ -238,7 +238,7 @@ namespace ErpWeb.Services.Models
                 if (ComplianceReportedFK < 1)
                     return (null);
                 if (_ComplianceReportedComplianceReportedFK == null)
-                    _ComplianceReportedComplianceReportedFK = DTO.ComplianceReported_X("EntryID=" + ComplianceReportedFK.ToString())[0];
+                    _ComplianceReportedComplianceReportedFK = DTO.ComplianceReported_X("SELECT * FROM tbComplianceReported WHERE EntryID=" + ComplianceReportedFK.ToString())[0];
                 return (_ComplianceReportedComplianceReportedFK);
             }
         }
@@ -256,7 +256,7 @@ namespace ErpWeb.Services.Models
                 if (AttachmentType == null)
                     return (null);
                 if (_ComplianceReportedAttachmentTypeAttachmentType == null)
-                    _ComplianceReportedAttachmentTypeAttachmentType = DTO.ComplianceReportedAttachmentType_X("EntryID=" + AttachmentType.ToString())[0];
+                    _ComplianceReportedAttachmentTypeAttachmentType = DTO.ComplianceReportedAttachmentType_X("SELECT * FROM tbComplianceReportedAttachmentType WHERE EntryID=" + AttachmentType.ToString())[0];
                 return (_ComplianceReportedAttachmentTypeAttachmentType);
             }
         }

@@ -252,7 +252,7 @@ public partial class News
     {
         get
         {
-            return (NewsMenuFK.HasValue ? m_pNewsMenuNewsMenuFK ?? (m_pNewsMenuNewsMenuFK = DTO.NewsMenu_X(" Where EntryID =" + NewsMenuFK)[0]) : null);
+            return (NewsMenuFK.HasValue ? m_pNewsMenuNewsMenuFK ?? (m_pNewsMenuNewsMenuFK = DTO.NewsMenu_X("SELECT * FROM tbNewsMenu WHERE EntryID =" + NewsMenuFK)[0]) : null);
         }
     }
     #endif
@@ -263,7 +263,7 @@ public partial class News
     {
         get
         {
-            return (NoncorporateFK.HasValue ? m_pNoncorporateNoncorporateFK ?? (m_pNoncorporateNoncorporateFK = DTO.Noncorporate_X(" Where EntryID =" + NoncorporateFK)[0]) : null);
+            return (NoncorporateFK.HasValue ? m_pNoncorporateNoncorporateFK ?? (m_pNoncorporateNoncorporateFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID =" + NoncorporateFK)[0]) : null);
         }
     }
     #endif
@@ -280,7 +280,7 @@ public partial class News
     #if REPEAT // built in News.2.cs
     public virtual async Task<ICollection<NewsAttachment>> NewsAttachmentNewsFKs(string sqlFilter = "")
     {
-        return await DTO.SQLHelper.GetAll<NewsAttachment>(DTO.NewsAttachment_X($" WHERE NewsFK = {EntryID}" + (string.IsNullOrWhiteSpace(sqlFilter) ? "" : $" {sqlFilter}"))) ?? await DTO.SQLHelper.GetAll<NewsAttachment>(" where 1=2");
+        return await DTO.SQLHelper.GetAll<NewsAttachment>(DTO.NewsAttachment_X($"SELECT * FROM tbNewsAttachment WHERE NewsFK = {EntryID}" + (string.IsNullOrWhiteSpace(sqlFilter) ? "" : $" {sqlFilter}"))) ?? await DTO.SQLHelper.GetAll<NewsAttachment>(" where 1=2");
     }
     #endif
     /// <summary>
@@ -295,7 +295,7 @@ public partial class News
     #if REPEAT // built in News.2.cs
     public virtual async Task<ICollection<NewsComment>> NewsCommentNewsFKs(string sqlFilter = "")
     {
-        return await DTO.SQLHelper.GetAll<NewsComment>(DTO.NewsComment_X($" WHERE NewsFK = {EntryID}" + (string.IsNullOrWhiteSpace(sqlFilter) ? "" : $" {sqlFilter}"))) ?? await DTO.SQLHelper.GetAll<NewsComment>(" where 1=2");
+        return await DTO.SQLHelper.GetAll<NewsComment>(DTO.NewsComment_X($"SELECT * FROM tbNewsComment WHERE NewsFK = {EntryID}" + (string.IsNullOrWhiteSpace(sqlFilter) ? "" : $" {sqlFilter}"))) ?? await DTO.SQLHelper.GetAll<NewsComment>(" where 1=2");
     }
     #endif
     /// <summary>
@@ -310,7 +310,7 @@ public partial class News
     #if REPEAT // built in News.2.cs
     public virtual async Task<ICollection<NewsGroup>> NewsGroupNewsFKs(string sqlFilter = "")
     {
-        return await DTO.SQLHelper.GetAll<NewsGroup>(DTO.NewsGroup_X($" WHERE NewsFK = {EntryID}" + (string.IsNullOrWhiteSpace(sqlFilter) ? "" : $" {sqlFilter}"))) ?? await DTO.SQLHelper.GetAll<NewsGroup>(" where 1=2");
+        return await DTO.SQLHelper.GetAll<NewsGroup>(DTO.NewsGroup_X($"SELECT * FROM tbNewsGroup WHERE NewsFK = {EntryID}" + (string.IsNullOrWhiteSpace(sqlFilter) ? "" : $" {sqlFilter}"))) ?? await DTO.SQLHelper.GetAll<NewsGroup>(" where 1=2");
     }
     #endif
 

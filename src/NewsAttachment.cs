@@ -89,7 +89,7 @@ public partial class NewsAttachment
         {
             if (NewsFK < 1)
                 return null;
-            return _NewsNewsFK ?? (_NewsNewsFK = DTO.News_X("WHERE EntryID = " + NewsFK.ToString())[0]);
+            return _NewsNewsFK ?? (_NewsNewsFK = DTO.News_X("SELECT * FROM tbNews WHERE EntryID = " + NewsFK.ToString())[0]);
         }
     }
     #endif
@@ -103,7 +103,7 @@ public partial class NewsAttachment
         {
             if (AttachmentType == null)
                 return null;
-            return _NewsAttachmentTypeAttachmentType ?? (_NewsAttachmentTypeAttachmentType = DTO.NewsAttachmentType_X("WHERE EntryID = " + AttachmentType.ToString())[0]);
+            return _NewsAttachmentTypeAttachmentType ?? (_NewsAttachmentTypeAttachmentType = DTO.NewsAttachmentType_X("SELECT * FROM tbNewsAttachmentType WHERE EntryID = " + AttachmentType.ToString())[0]);
         }
     }
     #endif

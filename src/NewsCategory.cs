@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
 		
 		public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<NewsGroup>> NewsGroupNewsCategoryFKs(string sqlFilter = "")
 		{
-			var result = DTO.NewsGroup_X("[NewsCategoryFK] = " + EntryID.ToString() + " " + sqlFilter);
+			var result = DTO.NewsGroup_X("SELECT * FROM tbNewsGroup WHERE [NewsCategoryFK] = " + EntryID.ToString() + " " + sqlFilter);
 			return result;
 		}
 		

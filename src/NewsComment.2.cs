@@ -169,7 +169,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("UserDataFK")]
         public virtual UserData UserDataUserDataFK
         {
-            get { return UserDataFK >= 1 ? (_UserDataUserDataFK != null ? _UserDataUserDataFK : _UserDataUserDataFK = DTO.UserData_X("WHERE EntryID=" + this.UserDataFK + "")[0]) : null; }
+            get { return UserDataFK >= 1 ? (_UserDataUserDataFK != null ? _UserDataUserDataFK : _UserDataUserDataFK = DTO.UserData_X("SELECT * FROM tbUserData WHERE EntryID=" + this.UserDataFK + "")[0]) : null; }
         }
         #endif
         private UserData _UserDataUserDataFK;
@@ -179,7 +179,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("NewsFK")]
         public virtual News NewsNewsFK
         {
-            get { return NewsFK >= 1 ? (_NewsNewsFK != null ? _NewsNewsFK : _NewsNewsFK = DTO.News_X("WHERE EntryID=" + this.NewsFK + "")[0]) : null; }
+            get { return NewsFK >= 1 ? (_NewsNewsFK != null ? _NewsNewsFK : _NewsNewsFK = DTO.News_X("SELECT * FROM tbNews WHERE EntryID=" + this.NewsFK + "")[0]) : null; }
         }
         #endif
         private News _NewsNewsFK;

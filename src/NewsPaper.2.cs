@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<ProbateNotice>> ProbateNoticeNewsPaperFKs(string sqlFilter = "")
         {
             List<ProbateNotice> objs;
-            objs = DTO.ProbateNotice_X("NewsPaperFK=" + this.EntryID.ToString() + sqlFilter);
+            objs = DTO.ProbateNotice_X("SELECT * FROM tbProbateNotice WHERE NewsPaperFK=" + this.EntryID.ToString() + sqlFilter);
             return objs;
         }
 
@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (Publisher < 1) return null;
-                return _corporatePublisher ?? (_corporatePublisher = DTO.Corporate_X("EntryID=" + this.Publisher.ToString())[0]);
+                return _corporatePublisher ?? (_corporatePublisher = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID=" + this.Publisher.ToString())[0]);
             }
         }
 

@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
 
             if (row.UpdatedBy.HasValue && curRow.CreatedBy.HasValue && curRow.CreatedBy.Value != row.UpdatedBy.Value)
             {
-                List<Config> Configs = await DTO.Config("where ConfigName = 'ADD_UPDATE_BY_OTHER' and CreatedBy = " + row.UpdatedBy.Value.ToString());
+                List<Config> Configs = await DTO.Config("SELECT * FROM tbConfig WHERE ConfigName = 'ADD_UPDATE_BY_OTHER' and CreatedBy = " + row.UpdatedBy.Value.ToString());
                 if (Configs == null || Configs.Count == 0)
                 {
                     List<UserData> UserDatas = await DTO.UserData("where UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, " and 1=1 ") + " and SessionID in (select SessionID from dbo.LoginLog where SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, " and 1=1 ") + "' and LogoutTime is null) and CreatedBy in (" + curRow.CreatedBy.Value.ToString() + ") and CompanyFK = " + 1.ToString() + " and IsActive = " + 1.ToString());

@@ -185,7 +185,7 @@ namespace ErpWeb.Services.Models
         {
             get 
             {
-                return PayingCardFK < 1 ? null : _NfcCardPayingCardFK ?? (_NfcCardPayingCardFK = DTO.NfcCard_X("EntryID=" + PayingCardFK.ToString())[0]);
+                return PayingCardFK < 1 ? null : _NfcCardPayingCardFK ?? (_NfcCardPayingCardFK = DTO.NfcCard_X("SELECT * FROM tbNfcCard WHERE EntryID=" + PayingCardFK.ToString())[0]);
             }
         }
 		#endif
@@ -198,7 +198,7 @@ namespace ErpWeb.Services.Models
         {
             get 
             {
-                return ReceivingCardFK == null ? null : _NfcCardReceivingCardFK ?? (_NfcCardReceivingCardFK = DTO.NfcCard_X("EntryID=" + ReceivingCardFK.ToString())[0]);
+                return ReceivingCardFK == null ? null : _NfcCardReceivingCardFK ?? (_NfcCardReceivingCardFK = DTO.NfcCard_X("SELECT * FROM tbNfcCard WHERE EntryID=" + ReceivingCardFK.ToString())[0]);
             }
         }
 		#endif

@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
 
                 if (_NoncorporateNoncorporateFK == null)
                 {
-                    _NoncorporateNoncorporateFK = DTO.Noncorporate_X("EntryID=" + NoncorporateFK)[0];
+                    _NoncorporateNoncorporateFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + NoncorporateFK)[0];
                 }
                 return _NoncorporateNoncorporateFK;
             }
@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
 
                 if (_NoncorporateAttachmentTypeAttachmentType == null)
                 {
-                    _NoncorporateAttachmentTypeAttachmentType = DTO.NoncorporateAttachmentType_X("EntryID=" + AttachmentType)[0];
+                    _NoncorporateAttachmentTypeAttachmentType = DTO.NoncorporateAttachmentType_X("SELECT * FROM tbNoncorporateAttachmentType WHERE EntryID=" + AttachmentType)[0];
                 }
                 return _NoncorporateAttachmentTypeAttachmentType;
             }

@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<NoncorporateDrivingLicenseAttachment>> NoncorporateDrivingLicenseAttachmentNoncorporateDrivingLicenseFKs(string sqlFilter = "")
         {
-            return (DTO.NoncorporateDrivingLicenseAttachment_X("NoncorporateDrivingLicenseFK = " + EntryID.ToString() +
+            return (DTO.NoncorporateDrivingLicenseAttachment_X("SELECT * FROM tbNoncorporateDrivingLicenseAttachment WHERE NoncorporateDrivingLicenseFK = " + EntryID.ToString() +
                 (String.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)));
         }
 
@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
 
                 if (_NoncorporateNoncorporateFK == null)
                 {
-                    _NoncorporateNoncorporateFK = DTO.Noncorporate_X("EntryID = " + NoncorporateFK.ToString())[0];
+                    _NoncorporateNoncorporateFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + NoncorporateFK.ToString())[0];
                 }
                 return this._NoncorporateNoncorporateFK;
             }
@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
 
                 if (_AddressCountryAddressCountryFK == null)
                 {
-                    _AddressCountryAddressCountryFK = DTO.AddressCountry_X("EntryID = " + AddressCountryFK.ToString())[0];
+                    _AddressCountryAddressCountryFK = DTO.AddressCountry_X("SELECT * FROM tbAddressCountry WHERE EntryID = " + AddressCountryFK.ToString())[0];
                 }
                 return this._AddressCountryAddressCountryFK;
             }
@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
 
                 if (_NoncorporateVerifiedBy == null)
                 {
-                    _NoncorporateVerifiedBy = DTO.Noncorporate_X("EntryID = " + VerifiedBy.ToString())[0];
+                    _NoncorporateVerifiedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + VerifiedBy.ToString())[0];
                 }
                 return this._NoncorporateVerifiedBy;
             }

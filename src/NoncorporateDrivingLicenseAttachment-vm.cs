@@ -40,7 +40,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("NoncorporateDrivingLicenseAttachmentNoncorporateDrivingLicenseFKs")]
         [ForeignKey("NoncorporateDrivingLicenseFK")]
         public virtual NoncorporateDrivingLicense NoncorporateDrivingLicenseNoncorporateDrivingLicenseFK { get {
-            return NoncorporateDrivingLicenseFK < 1 ? null : _NoncorporateDrivingLicenseNoncorporateDrivingLicenseFK ?? (_NoncorporateDrivingLicenseNoncorporateDrivingLicenseFK = DTO.NoncorporateDrivingLicense_X("EntryID=" + NoncorporateDrivingLicenseFK.ToString())[0]);
+            return NoncorporateDrivingLicenseFK < 1 ? null : _NoncorporateDrivingLicenseNoncorporateDrivingLicenseFK ?? (_NoncorporateDrivingLicenseNoncorporateDrivingLicenseFK = DTO.NoncorporateDrivingLicense_X("SELECT * FROM tbNoncorporateDrivingLicense WHERE EntryID=" + NoncorporateDrivingLicenseFK.ToString())[0]);
         } }
                 NoncorporateDrivingLicense _NoncorporateDrivingLicenseNoncorporateDrivingLicenseFK;
 
@@ -48,7 +48,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("AttachmentType")]
         [InverseProperty("NoncorporateDrivingLicenseAttachmentAttachmentTypes")]
         public virtual NoncorporateDrivingLicenseAttachmentType NoncorporateDrivingLicenseAttachmentTypeAttachmentType { get {
-            return !AttachmentType.HasValue ? null : _NoncorporateDrivingLicenseAttachmentTypeAttachmentType ?? (_NoncorporateDrivingLicenseAttachmentTypeAttachmentType = DTO.NoncorporateDrivingLicenseAttachmentType_X("EntryID=" + AttachmentType.ToString())[0]);
+            return !AttachmentType.HasValue ? null : _NoncorporateDrivingLicenseAttachmentTypeAttachmentType ?? (_NoncorporateDrivingLicenseAttachmentTypeAttachmentType = DTO.NoncorporateDrivingLicenseAttachmentType_X("SELECT * FROM tbNoncorporateDrivingLicenseAttachmentType WHERE EntryID=" + AttachmentType.ToString())[0]);
         } }
                 NoncorporateDrivingLicenseAttachmentType _NoncorporateDrivingLicenseAttachmentTypeAttachmentType;
 

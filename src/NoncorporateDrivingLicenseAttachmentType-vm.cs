@@ -49,7 +49,7 @@ namespace ErpWeb.Services.Models
         // with Children, by Relationship Type
         #if REPEAT // built in NoncorporateDrivingLicenseAttachmentType.cs
         public virtual async Task<ICollection<NoncorporateDrivingLicenseAttachment>> NoncorporateDrivingLicenseAttachmentAttachmentTypes(string sqlFilter="") {
-            return await DTO.NoncorporateDrivingLicenseAttachment_X(" AttachmentType = " + this.EntryID.ToString() + (String.IsNullOrEmpty(sqlFilter)?"":" AND " + sqlFilter));
+            return await DTO.NoncorporateDrivingLicenseAttachment_X("SELECT * FROM tbNoncorporateDrivingLicenseAttachment WHERE AttachmentType = " + this.EntryID.ToString() + (String.IsNullOrEmpty(sqlFilter)?"":" AND " + sqlFilter));
         }
         #endif
 

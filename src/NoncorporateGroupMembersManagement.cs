@@ -90,12 +90,12 @@ namespace ErpWeb.Services.Models {
         [ForeignKey("NoncorporateGroupMembersFK")]
         [InverseProperty("NoncorporateGroupMembersManagementNoncorporateGroupMembersFKs")]
         public virtual NoncorporateGroupMembers NoncorporateGroupMembersNoncorporateGroupMembersFK {
-            get { return NoncorporateGroupMembersFK < 1 ? null : _NoncorporateGroupMembersNoncorporateGroupMembersFK ?? (_NoncorporateGroupMembersNoncorporateGroupMembersFK = DTO.NoncorporateGroupMembers_X("EntryID=" + NoncorporateGroupMembersFK.ToString())[0]); }
+            get { return NoncorporateGroupMembersFK < 1 ? null : _NoncorporateGroupMembersNoncorporateGroupMembersFK ?? (_NoncorporateGroupMembersNoncorporateGroupMembersFK = DTO.NoncorporateGroupMembers_X("SELECT * FROM tbNoncorporateGroupMembers WHERE EntryID=" + NoncorporateGroupMembersFK.ToString())[0]); }
         }
         [InverseProperty("NoncorporateGroupMembersManagementDepartmentFKs")]
         [global::System.ComponentModel.DataAnnotations.Schema.ForeignKey("DepartmentFK")]
         public virtual Department DepartmentDepartmentFK {
-            get { return DepartmentFK < 1 ? null : _DepartmentDepartmentFK ?? (_DepartmentDepartmentFK = DTO.Department_X("EntryID=" + DepartmentFK.ToString())[0]); }
+            get { return DepartmentFK < 1 ? null : _DepartmentDepartmentFK ?? (_DepartmentDepartmentFK = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID=" + DepartmentFK.ToString())[0]); }
         }
         
         static string _SysDataSP = "NoncorporateGroupMembersManagement_crud";

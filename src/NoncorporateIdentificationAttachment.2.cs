@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models
 			{
 				if (NoncorporateIdentificationFK < 1)
 					return null;
-				return _NoncorporateIdentificationNoncorporateIdentificationFK ?? (_NoncorporateIdentificationNoncorporateIdentificationFK = DTO.NoncorporateIdentification_X("EntryID=" + NoncorporateIdentificationFK.ToString())[0]);
+				return _NoncorporateIdentificationNoncorporateIdentificationFK ?? (_NoncorporateIdentificationNoncorporateIdentificationFK = DTO.NoncorporateIdentification_X("SELECT * FROM tbNoncorporateIdentification WHERE EntryID=" + NoncorporateIdentificationFK.ToString())[0]);
 			}
 		}
 		[ForeignKey("AttachmentType")]
@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
 			{
 				if (!AttachmentType.HasValue)
 					return null;
-				return _NoncorporateIdentificationAttachmentTypeAttachmentType ?? (_NoncorporateIdentificationAttachmentTypeAttachmentType = DTO.NoncorporateIdentificationAttachmentType_X("EntryID=" + AttachmentType.ToString())[0]);
+				return _NoncorporateIdentificationAttachmentTypeAttachmentType ?? (_NoncorporateIdentificationAttachmentTypeAttachmentType = DTO.NoncorporateIdentificationAttachmentType_X("SELECT * FROM tbNoncorporateIdentificationAttachmentType WHERE EntryID=" + AttachmentType.ToString())[0]);
 			}
 		}
 

@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
          {
             return NoncorporateFK < 1
                ? null
-               : rNoncorporateNoncorporateFK ?? (rNoncorporateNoncorporateFK = DTO.Noncorporate_X("EntryID=" + NoncorporateFK)[0]);
+               : rNoncorporateNoncorporateFK ?? (rNoncorporateNoncorporateFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + NoncorporateFK)[0]);
          }
       }
 
@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
          {
             return IdentificationTypeFK < 1
                ? null
-               : rIdentificationTypeIdentificationTypeFK ?? (rIdentificationTypeIdentificationTypeFK = DTO.IdentificationType_X("EntryID=" + IdentificationTypeFK)[0]);
+               : rIdentificationTypeIdentificationTypeFK ?? (rIdentificationTypeIdentificationTypeFK = DTO.IdentificationType_X("SELECT * FROM tbIdentificationType WHERE EntryID=" + IdentificationTypeFK)[0]);
          }
       }
 
@@ -181,7 +181,7 @@ namespace ErpWeb.Services.Models
          {
             return !IssuedBy.HasValue
                ? null
-               : rCorporateIssuedBy ?? (rCorporateIssuedBy = DTO.Corporate_X("EntryID=" + IssuedBy)[0]);
+               : rCorporateIssuedBy ?? (rCorporateIssuedBy = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID=" + IssuedBy)[0]);
          }
       }
 
@@ -201,7 +201,7 @@ namespace ErpWeb.Services.Models
          {
             return !StateOfIssue.HasValue
                ? null
-               : rAddressStateStateOfIssue ?? (rAddressStateStateOfIssue = DTO.AddressState_X("EntryID=" + StateOfIssue)[0]);
+               : rAddressStateStateOfIssue ?? (rAddressStateStateOfIssue = DTO.AddressState_X("SELECT * FROM tbAddressState WHERE EntryID=" + StateOfIssue)[0]);
          }
       }
 

@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("NoncorporateFK")]
         public virtual Noncorporate NoncorporateNoncorporateFK
         {
-            get { return NoncorporateFK < 1 ? null : _NoncorporateNoncorporateFK ?? (_NoncorporateNoncorporateFK = DTO.Noncorporate_X("EntryID=" + NoncorporateFK.ToString())[0]); }
+            get { return NoncorporateFK < 1 ? null : _NoncorporateNoncorporateFK ?? (_NoncorporateNoncorporateFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + NoncorporateFK.ToString())[0]); }
         }
         private Noncorporate _NoncorporateNoncorporateFK;
         /// <summary> 
@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("AddressCountryFK")]
         public virtual AddressCountry AddressCountryAddressCountryFK
         {
-            get { return AddressCountryFK < 1 ? null : AddressCountry ?? (AddressCountry = DTO.AddressCountry_X("EntryID=" + AddressCountryFK.ToString())[0]); }
+            get { return AddressCountryFK < 1 ? null : AddressCountry ?? (AddressCountry = DTO.AddressCountry_X("SELECT * FROM tbAddressCountry WHERE EntryID=" + AddressCountryFK.ToString())[0]); }
         }
         private AddressCountry AddressCountry;
         /// <summary> 
@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("NoncorporatePassportVerifiedBys")]
         public virtual Noncorporate NoncorporateVerifiedBy
         {
-            get { return VerifiedBy == null ? null : _NoncorporateVerifiedBy ?? (_NoncorporateVerifiedBy = DTO.Noncorporate_X("EntryID=" + VerifiedBy.ToString())[0]); }
+            get { return VerifiedBy == null ? null : _NoncorporateVerifiedBy ?? (_NoncorporateVerifiedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + VerifiedBy.ToString())[0]); }
         }
         private Noncorporate _NoncorporateVerifiedBy;
 
@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<NoncorporatePassportAttachment>> NoncorporatePassportAttachmentNoncorporatePassportFKs(string sqlFilter = "")
         {
             NoncorporatePassportAttachment[] eb;
-            eb = DTO.NoncorporatePassportAttachment_X("NoncorporatePassportFK=" + EntryID.ToString() +
+            eb = DTO.NoncorporatePassportAttachment_X("SELECT * FROM tbNoncorporatePassportAttachment WHERE NoncorporatePassportFK=" + EntryID.ToString() +
                             (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter) + "").ToArray();
             return eb;
         }

@@ -165,7 +165,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("NoncorporateFK")]
         public virtual Noncorporate NoncorporateNoncorporateFK { get { return NoncorporateFK < 1 ? null : Noncorporate_FK ?? (Noncorporate_FK = Noncorporate_X("" + NoncorporateFK)[0]); } }
 
-        public virtual async Task<ICollection<NoncorporateQualificationAttachment>> NoncorporateQualificationAttachmentNoncorporateQualificationFKs(string sqlFilter = "") { return NoncorporateQualificationAttachment_X("NoncorporateQualificationFK = " + EntryID + " " + sqlFilter); }
+        public virtual async Task<ICollection<NoncorporateQualificationAttachment>> NoncorporateQualificationAttachmentNoncorporateQualificationFKs(string sqlFilter = "") { return NoncorporateQualificationAttachment_X("SELECT * FROM tbNoncorporateQualificationAttachment WHERE NoncorporateQualificationFK = " + EntryID + " " + sqlFilter); }
 
         [InverseProperty("NoncorporateQualificationQualificationTypeFKs")]
         [ForeignKey("QualificationTypeFK")]

@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models
 				if (NoncorporateFK < 1) return null; //required foreign key was not set
 				if (_NoncorporateNoncorporateFK == null)
 				{
-					_NoncorporateNoncorporateFK = DTO.Noncorporate_X($"EntryID={NoncorporateFK.ToString()}")[0];
+					_NoncorporateNoncorporateFK = DTO.Noncorporate_X($"SELECT * FROM tbNoncorporate WHERE EntryID={NoncorporateFK.ToString()}")[0];
 				}
 				return _NoncorporateNoncorporateFK;
 			}
@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
 				if (Relative < 1) return null; //required foreign key was not set
 				if (_NoncorporateRelative == null)
 				{
-					_NoncorporateRelative = DTO.Noncorporate_X($"EntryID={Relative.ToString()}")[0];
+					_NoncorporateRelative = DTO.Noncorporate_X($"SELECT * FROM tbNoncorporate WHERE EntryID={Relative.ToString()}")[0];
 				}
 				return _NoncorporateRelative;
 			}
@@ -111,22 +111,22 @@ namespace ErpWeb.Services.Models
 				if (RelationTypeFK < 1) return null; //required foreign key was not set
 				if (_RelationTypeRelationTypeFK == null)
 				{
-					_RelationTypeRelationTypeFK = DTO.RelationType_X($"EntryID={RelationTypeFK.ToString()}")[0];
+					_RelationTypeRelationTypeFK = DTO.RelationType_X($"SELECT * FROM tbRelationType WHERE EntryID={RelationTypeFK.ToString()}")[0];
 				}
 				return _RelationTypeRelationTypeFK;
 			}
 		}
 		public virtual async Task<ICollection<PatientAdmission>> PatientAdmissionNextOfKin01s(string sqlFilter = "")
 		{
-			return await DTO.PatientAdmission("EntryID=" + this.EntryID + ";" + sqlFilter); 
+			return await DTO.PatientAdmission("SELECT * FROM tbPatientAdmission WHERE EntryID=" + this.EntryID + ";" + sqlFilter); 
 		}
 		public virtual async Task<ICollection<PatientAdmission>> PatientAdmissionNextOfKin02s(string sqlFilter = "")
 		{
-			return await DTO.PatientAdmission("EntryID=" + this.EntryID + ";" + sqlFilter); 
+			return await DTO.PatientAdmission("SELECT * FROM tbPatientAdmission WHERE EntryID=" + this.EntryID + ";" + sqlFilter); 
 		}
 		public virtual async Task<ICollection<PatientAdmission>> PatientAdmissionNextOfKin03s(string sqlFilter = "")
 		{
-			return await DTO.PatientAdmission("EntryID=" + this.EntryID + ";" + sqlFilter); 
+			return await DTO.PatientAdmission("SELECT * FROM tbPatientAdmission WHERE EntryID=" + this.EntryID + ";" + sqlFilter); 
 		}
 		#endregion
 		#region Static Functions

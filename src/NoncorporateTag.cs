@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
         {
 			get 
 			{
-                return (NoncorporateFK < 1 ? null : _NoncorporateNoncorporateFK ?? (_NoncorporateNoncorporateFK = DTO.Noncorporate_X("EntryID=" + NoncorporateFK)[0]));
+                return (NoncorporateFK < 1 ? null : _NoncorporateNoncorporateFK ?? (_NoncorporateNoncorporateFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + NoncorporateFK)[0]));
 			}
 		}
 		#endregion  //NoncorporateNoncorporateFK
@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
         {
 			get 
 			{
-                return (NoncorporateTypeFK < 1 ? null : _NoncorporateTypeNoncorporateTypeFK ?? (_NoncorporateTypeNoncorporateTypeFK = DTO.NoncorporateType_X("EntryID=" + NoncorporateTypeFK)[0]));
+                return (NoncorporateTypeFK < 1 ? null : _NoncorporateTypeNoncorporateTypeFK ?? (_NoncorporateTypeNoncorporateTypeFK = DTO.NoncorporateType_X("SELECT * FROM tbNoncorporateType WHERE EntryID=" + NoncorporateTypeFK)[0]));
 			}
 		}
 		#endregion  //NoncorporateTypeNoncorporateTypeFK

@@ -98,12 +98,12 @@ namespace ErpWeb.Services.Models
         {
             if (sqlFilter != "")
             {
-                var files = await DTO.NoncorporateWorkHistoryAttachment("AttachmentType=" + this.EntryID + " " +  sqlFilter);
+                var files = await DTO.NoncorporateWorkHistoryAttachment("SELECT * FROM tbNoncorporateWorkHistoryAttachment WHERE AttachmentType=" + this.EntryID + " " +  sqlFilter);
                 return files;
             }
             else
             {
-                return await DTO.NoncorporateWorkHistoryAttachment("AttachmentType=" + this.EntryID);
+                return await DTO.NoncorporateWorkHistoryAttachment("SELECT * FROM tbNoncorporateWorkHistoryAttachment WHERE AttachmentType=" + this.EntryID);
             }
             
         }

@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
             {
                 if (this.CustomerBankAccountFK < 1) return null;
                 if (this._customerBankAccount == null)
-                    this._customerBankAccount = ErpWeb.Services.Models.DTO.CustomerBankAccount_X("EntryID = " + this.CustomerBankAccountFK.ToString())[0];
+                    this._customerBankAccount = ErpWeb.Services.Models.DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + this.CustomerBankAccountFK.ToString())[0];
                 return this._customerBankAccount;
             }
         }

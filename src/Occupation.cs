@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
         #region NavigationProperties
 
         #if REPEAT // built in Occupation.2.cs
-        public virtual async Task<ICollection<NoncorporateOccupation>> NoncorporateOccupationOccupationFKs(string sqlFilter = "") => await DTO.NoncorporateOccupation_X($@" [OccupationFK] = {EntryID}" + sqlFilter);
+        public virtual async Task<ICollection<NoncorporateOccupation>> NoncorporateOccupationOccupationFKs(string sqlFilter = "") => await DTO.NoncorporateOccupation_X($@"SELECT * FROM tbNoncorporateOccupation WHERE [OccupationFK] = {EntryID}" + sqlFilter);
         #endif
         #endregion
 

@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
 		{
 			get 
 			{
-				return _GLTransGLTransFK ??= DTO.GLTrans("EntryID = " + GLTransFK.ToString()).Result.FirstOrDefault();
+				return _GLTransGLTransFK ??= DTO.GLTrans("SELECT * FROM tbGLTrans WHERE EntryID = " + GLTransFK.ToString()).Result.FirstOrDefault();
 			}
 		}
 		#endif
@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
 		public virtual Currency CurrencyCurrencyFK
 		{
 			get {
-				return _CurrencyCurrencyFK ??= DTO.Currency("EntryID = " + CurrencyFK.ToString()).Result.FirstOrDefault();
+				return _CurrencyCurrencyFK ??= DTO.Currency("SELECT * FROM tbCurrency WHERE EntryID = " + CurrencyFK.ToString()).Result.FirstOrDefault();
 			}
 		}
 		#endif
@@ -53,7 +53,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return _EmployeeEmployeeFK ??= DTO.Employee("EntryID = " + EmployeeFK.ToString()).Result.FirstOrDefault();
+				return _EmployeeEmployeeFK ??= DTO.Employee("SELECT * FROM tbEmployee WHERE EntryID = " + EmployeeFK.ToString()).Result.FirstOrDefault();
 			}
 		}
 		#endif
@@ -65,7 +65,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return _CustomerSupplierFK ??= DTO.Customer("EntryID = " + SupplierFK.ToString()).Result.FirstOrDefault();
+				return _CustomerSupplierFK ??= DTO.Customer("SELECT * FROM tbCustomer WHERE EntryID = " + SupplierFK.ToString()).Result.FirstOrDefault();
 			}
 		}
 		#endif
@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
 		public virtual Job JobJobFK
 		{
 			get {
-				return _JobJobFK ??= DTO.Job("EntryID = " + JobFK.ToString()).Result.FirstOrDefault();
+				return _JobJobFK ??= DTO.Job("SELECT * FROM tbJob WHERE EntryID = " + JobFK.ToString()).Result.FirstOrDefault();
 			}
 		}
 		#endif

@@ -175,7 +175,7 @@ namespace ErpWeb.Services.Models
 		[InverseProperty("AllegedCriminalsAttachmentAllegedCriminalsFKs")]
 		public virtual AllegedCriminals AllegedCriminalsAllegedCriminalsFK
 		{
-            get { return (AllegedCriminalsFK < 1) ? null : _AllegedCriminalsAllegedCriminalsFK ?? (_AllegedCriminalsAllegedCriminalsFK = DTO.AllegedCriminals_X("EntryID=" + AllegedCriminalsFK)[0]); }
+            get { return (AllegedCriminalsFK < 1) ? null : _AllegedCriminalsAllegedCriminalsFK ?? (_AllegedCriminalsAllegedCriminalsFK = DTO.AllegedCriminals_X("SELECT * FROM tbAllegedCriminals WHERE EntryID=" + AllegedCriminalsFK)[0]); }
 		}
 		private AllegedCriminals _AllegedCriminalsAllegedCriminalsFK;
 		#endif
@@ -185,7 +185,7 @@ namespace ErpWeb.Services.Models
 		[InverseProperty("AllegedCriminalsAttachmentAttachmentTypes")]
 		public virtual AllegedCriminalsAttachmentType AllegedCriminalsAttachmentTypeAttachmentType
 		{
-            get { return (!AttachmentType.HasValue) ? null : _AllegedCriminalsAttachmentTypeAttachmentType ?? (_AllegedCriminalsAttachmentTypeAttachmentType = DTO.AllegedCriminalsAttachmentType_X("EntryID=" + AttachmentType)[0]); }
+            get { return (!AttachmentType.HasValue) ? null : _AllegedCriminalsAttachmentTypeAttachmentType ?? (_AllegedCriminalsAttachmentTypeAttachmentType = DTO.AllegedCriminalsAttachmentType_X("SELECT * FROM tbAllegedCriminalsAttachmentType WHERE EntryID=" + AttachmentType)[0]); }
 		}
 		private AllegedCriminalsAttachmentType _AllegedCriminalsAttachmentTypeAttachmentType;
 		#endif

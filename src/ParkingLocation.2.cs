@@ -194,7 +194,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in ParkingLocation.cs
 		[InverseProperty("ParkingLocationAddressLocationFKs")]
 		[ForeignKey("AddressLocationFK")]
-		public virtual AddressLocation AddressLocationAddressLocationFK { get { return AddressLocationFK < 1 ? null : _addressLocation == null ? _addressLocation = DTO.AddressLocation_X("WHERE EntryID=" + AddressLocationFK.ToString())[0] : _addressLocation; } }
+		public virtual AddressLocation AddressLocationAddressLocationFK { get { return AddressLocationFK < 1 ? null : _addressLocation == null ? _addressLocation = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID=" + AddressLocationFK.ToString())[0] : _addressLocation; } }
 		#endif
 		#endregion
 		#region data section

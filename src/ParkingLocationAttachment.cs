@@ -183,7 +183,7 @@ namespace ErpWeb.Services.Models
             {
                 if (!(ParkingLocationFK >= 1)) return null;
                 if (_parkingLocationParkingLocationFK == null)
-                    _parkingLocationParkingLocationFK = DTO.ParkingLocation_X("EntryID=" + ParkingLocationFK.ToString())[0];
+                    _parkingLocationParkingLocationFK = DTO.ParkingLocation_X("SELECT * FROM tbParkingLocation WHERE EntryID=" + ParkingLocationFK.ToString())[0];
                 return _parkingLocationParkingLocationFK;
             }
         }
@@ -195,7 +195,7 @@ namespace ErpWeb.Services.Models
             {
                 if (!AttachmentType.HasValue) return null;
                 if (_parkingLocationAttachmentTypeAttachmentType == null)
-                    _parkingLocationAttachmentTypeAttachmentType = DTO.ParkingLocationAttachmentType_X("EntryID="+AttachmentType.ToString())[0];
+                    _parkingLocationAttachmentTypeAttachmentType = DTO.ParkingLocationAttachmentType_X("SELECT * FROM tbParkingLocationAttachmentType WHERE EntryID="+AttachmentType.ToString())[0];
                 return _parkingLocationAttachmentTypeAttachmentType;
             }
         }

@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{ 
-				if (ParkingLocationFK.HasValue) return  _ParkingLocationParkingLocationFK ?? (_ParkingLocationParkingLocationFK = DTO.ParkingLocation_X("EntryID = " + ParkingLocationFK.ToString())[0]); else return null ;
+				if (ParkingLocationFK.HasValue) return  _ParkingLocationParkingLocationFK ?? (_ParkingLocationParkingLocationFK = DTO.ParkingLocation_X("SELECT * FROM tbParkingLocation WHERE EntryID = " + ParkingLocationFK.ToString())[0]); else return null ;
 			}
 		}
 		#endif

@@ -173,7 +173,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return this.PatientFK < 1 ? null : (_PatientRegistrationPatientFK != null ? _PatientRegistrationPatientFK : (_PatientRegistrationPatientFK = DTO.PatientRegistration_X("EntryID=" + this.PatientFK.ToString())[0]));
+				return this.PatientFK < 1 ? null : (_PatientRegistrationPatientFK != null ? _PatientRegistrationPatientFK : (_PatientRegistrationPatientFK = DTO.PatientRegistration_X("SELECT * FROM tbPatientRegistration WHERE EntryID=" + this.PatientFK.ToString())[0]));
 			}
 		}
 		[ForeignKey("AdmissionStopReasonFK")]
@@ -182,7 +182,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return this.AdmissionStopReasonFK == null ? null : (_AdmissionStopReasonAdmissionStopReasonFK != null ? _AdmissionStopReasonAdmissionStopReasonFK : (_AdmissionStopReasonAdmissionStopReasonFK = DTO.AdmissionStopReason_X("EntryID=" + this.AdmissionStopReasonFK.ToString())[0]));
+				return this.AdmissionStopReasonFK == null ? null : (_AdmissionStopReasonAdmissionStopReasonFK != null ? _AdmissionStopReasonAdmissionStopReasonFK : (_AdmissionStopReasonAdmissionStopReasonFK = DTO.AdmissionStopReason_X("SELECT * FROM tbAdmissionStopReason WHERE EntryID=" + this.AdmissionStopReasonFK.ToString())[0]));
 			}
 		}
 		[ForeignKey("HealthInsuranceSubscriptionFK")]
@@ -191,7 +191,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return this.HealthInsuranceSubscriptionFK == null ? null : (_HealthInsuranceSubscriptionHealthInsuranceSubscriptionFK != null ? _HealthInsuranceSubscriptionHealthInsuranceSubscriptionFK : (_HealthInsuranceSubscriptionHealthInsuranceSubscriptionFK = DTO.HealthInsuranceSubscription_X("EntryID=" + this.HealthInsuranceSubscriptionFK.ToString())[0]));
+				return this.HealthInsuranceSubscriptionFK == null ? null : (_HealthInsuranceSubscriptionHealthInsuranceSubscriptionFK != null ? _HealthInsuranceSubscriptionHealthInsuranceSubscriptionFK : (_HealthInsuranceSubscriptionHealthInsuranceSubscriptionFK = DTO.HealthInsuranceSubscription_X("SELECT * FROM tbHealthInsuranceSubscription WHERE EntryID=" + this.HealthInsuranceSubscriptionFK.ToString())[0]));
 			}
 		}
 		[ForeignKey("RetainershipFK")]
@@ -200,7 +200,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return this.RetainershipFK == null ? null : (_MedicalHospitalRetainershipFK != null ? _MedicalHospitalRetainershipFK : (_MedicalHospitalRetainershipFK = DTO.MedicalHospital_X("EntryID=" + this.RetainershipFK.ToString())[0]));
+				return this.RetainershipFK == null ? null : (_MedicalHospitalRetainershipFK != null ? _MedicalHospitalRetainershipFK : (_MedicalHospitalRetainershipFK = DTO.MedicalHospital_X("SELECT * FROM tbMedicalHospital WHERE EntryID=" + this.RetainershipFK.ToString())[0]));
 			}
 		}
 		[ForeignKey("NextOfKin01")]
@@ -209,7 +209,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return this.NextOfKin01 == null ? null : (_NoncorporateRelativesNextOfKin01 != null ? _NoncorporateRelativesNextOfKin01 : (_NoncorporateRelativesNextOfKin01 = DTO.NoncorporateRelatives_X("EntryID=" + this.NextOfKin01.ToString())[0]));
+				return this.NextOfKin01 == null ? null : (_NoncorporateRelativesNextOfKin01 != null ? _NoncorporateRelativesNextOfKin01 : (_NoncorporateRelativesNextOfKin01 = DTO.NoncorporateRelatives_X("SELECT * FROM tbNoncorporateRelatives WHERE EntryID=" + this.NextOfKin01.ToString())[0]));
 			}
 		}
 		[ForeignKey("NextOfKin02")]
@@ -218,7 +218,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return this.NextOfKin02 == null ? null : (_NoncorporateRelativesNextOfKin02 != null ? _NoncorporateRelativesNextOfKin02 : (_NoncorporateRelativesNextOfKin02 = DTO.NoncorporateRelatives_X("EntryID=" + this.NextOfKin02.ToString())[0]));
+				return this.NextOfKin02 == null ? null : (_NoncorporateRelativesNextOfKin02 != null ? _NoncorporateRelativesNextOfKin02 : (_NoncorporateRelativesNextOfKin02 = DTO.NoncorporateRelatives_X("SELECT * FROM tbNoncorporateRelatives WHERE EntryID=" + this.NextOfKin02.ToString())[0]));
 			}
 		}
 		[ForeignKey("NextOfKin03")]
@@ -227,7 +227,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return this.NextOfKin03 == null ? null : (_NoncorporateRelativesNextOfKin03 != null ? _NoncorporateRelativesNextOfKin03 : (_NoncorporateRelativesNextOfKin03 = DTO.NoncorporateRelatives_X("EntryID=" + this.NextOfKin03.ToString())[0]));
+				return this.NextOfKin03 == null ? null : (_NoncorporateRelativesNextOfKin03 != null ? _NoncorporateRelativesNextOfKin03 : (_NoncorporateRelativesNextOfKin03 = DTO.NoncorporateRelatives_X("SELECT * FROM tbNoncorporateRelatives WHERE EntryID=" + this.NextOfKin03.ToString())[0]));
 			}
 		}
 		[ForeignKey("BillingServiceItemFK")]
@@ -236,7 +236,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return this.BillingServiceItemFK == null ? null : (_BillingServiceItemBillingServiceItemFK != null ? _BillingServiceItemBillingServiceItemFK : (_BillingServiceItemBillingServiceItemFK = DTO.BillingServiceItem_X("EntryID=" + this.BillingServiceItemFK.ToString())[0]));
+				return this.BillingServiceItemFK == null ? null : (_BillingServiceItemBillingServiceItemFK != null ? _BillingServiceItemBillingServiceItemFK : (_BillingServiceItemBillingServiceItemFK = DTO.BillingServiceItem_X("SELECT * FROM tbBillingServiceItem WHERE EntryID=" + this.BillingServiceItemFK.ToString())[0]));
 			}
 		}
 

@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models {
 		public virtual PatientCare PatientCarePatientFK {
 			get {
 				if (PatientFK < 1) return null;
-				return _PatientCarePatientFK != null ? _PatientCarePatientFK : _PatientCarePatientFK = DTO.PatientCare_X("EntryID=" + PatientFK)[0];
+				return _PatientCarePatientFK != null ? _PatientCarePatientFK : _PatientCarePatientFK = DTO.PatientCare_X("SELECT * FROM tbPatientCare WHERE EntryID=" + PatientFK)[0];
 			}
 		} PatientCare _PatientCarePatientFK;
 		//PatientHospitality is child of HospitalityType
@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models {
 		public virtual HospitalityType HospitalityTypeHospitalityTypeFK {
 			get {
 				if (HospitalityTypeFK < 1) return null;
-				return _HospitalityTypeHospitalityTypeFK != null ? _HospitalityTypeHospitalityTypeFK : _HospitalityTypeHospitalityTypeFK = DTO.HospitalityType_X("EntryID=" + HospitalityTypeFK)[0];
+				return _HospitalityTypeHospitalityTypeFK != null ? _HospitalityTypeHospitalityTypeFK : _HospitalityTypeHospitalityTypeFK = DTO.HospitalityType_X("SELECT * FROM tbHospitalityType WHERE EntryID=" + HospitalityTypeFK)[0];
 			}
 		} HospitalityType _HospitalityTypeHospitalityTypeFK;
 
@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models {
 				if (!BillingServiceItemFK.HasValue) {
 					return null;
 				}
-				return _BillingServiceItemBillingServiceItemFK != null ? _BillingServiceItemBillingServiceItemFK : _BillingServiceItemBillingServiceItemFK = DTO.BillingServiceItem_X("EntryID=" + BillingServiceItemFK)[0];
+				return _BillingServiceItemBillingServiceItemFK != null ? _BillingServiceItemBillingServiceItemFK : _BillingServiceItemBillingServiceItemFK = DTO.BillingServiceItem_X("SELECT * FROM tbBillingServiceItem WHERE EntryID=" + BillingServiceItemFK)[0];
 			}
 		} BillingServiceItem _BillingServiceItemBillingServiceItemFK;
 		public string _ModelName   { get { return "Services/PatientHospitality"; } }

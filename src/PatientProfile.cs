@@ -118,19 +118,19 @@ namespace ErpWeb.Services.Models
 
     [ForeignKey("PatientFK")]
     [InverseProperty("PatientProfilePatientFKs")]
-    public virtual PatientCare PatientCarePatientFK { get { return (PatientFK < 1) ? null : _PatientCarePatientFK ?? (_PatientCarePatientFK = DTO.PatientCare_X("EntryID = " + PatientFK.ToString())[0]); } }
+    public virtual PatientCare PatientCarePatientFK { get { return (PatientFK < 1) ? null : _PatientCarePatientFK ?? (_PatientCarePatientFK = DTO.PatientCare_X("SELECT * FROM tbPatientCare WHERE EntryID = " + PatientFK.ToString())[0]); } }
     PatientCare _PatientCarePatientFK;
     [ForeignKey("HealthProfileItemFK")]
     [InverseProperty("PatientProfileHealthProfileItemFKs")]
-    public virtual HealthProfileItem HealthProfileItemHealthProfileItemFK { get { return (HealthProfileItemFK < 1) ? null : _HealthProfileItemHealthProfileItemFK ?? (_HealthProfileItemHealthProfileItemFK = DTO.HealthProfileItem_X("EntryID = " + HealthProfileItemFK.ToString())[0]); } }
+    public virtual HealthProfileItem HealthProfileItemHealthProfileItemFK { get { return (HealthProfileItemFK < 1) ? null : _HealthProfileItemHealthProfileItemFK ?? (_HealthProfileItemHealthProfileItemFK = DTO.HealthProfileItem_X("SELECT * FROM tbHealthProfileItem WHERE EntryID = " + HealthProfileItemFK.ToString())[0]); } }
     HealthProfileItem _HealthProfileItemHealthProfileItemFK;
     [ForeignKey("LaboratoryFK")]
     [InverseProperty("PatientProfileLaboratoryFKs")]
-    public virtual Corporate CorporateLaboratoryFK { get { return !LaboratoryFK.HasValue ? null : _CorporateLaboratoryFK ?? (_CorporateLaboratoryFK = DTO.Corporate_X("EntryID = " + LaboratoryFK.ToString())[0]); } }
+    public virtual Corporate CorporateLaboratoryFK { get { return !LaboratoryFK.HasValue ? null : _CorporateLaboratoryFK ?? (_CorporateLaboratoryFK = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID = " + LaboratoryFK.ToString())[0]); } }
     Corporate _CorporateLaboratoryFK;
     [ForeignKey("BillingServiceItemFK")]
     [InverseProperty("PatientProfileBillingServiceItemFKs")]
-    public virtual BillingServiceItem BillingServiceItemBillingServiceItemFK { get { return !BillingServiceItemFK.HasValue ? null : _BillingServiceItemBillingServiceItemFK ?? (_BillingServiceItemBillingServiceItemFK = DTO.BillingServiceItem_X("EntryID = " + BillingServiceItemFK.ToString())[0]); } }
+    public virtual BillingServiceItem BillingServiceItemBillingServiceItemFK { get { return !BillingServiceItemFK.HasValue ? null : _BillingServiceItemBillingServiceItemFK ?? (_BillingServiceItemBillingServiceItemFK = DTO.BillingServiceItem_X("SELECT * FROM tbBillingServiceItem WHERE EntryID = " + BillingServiceItemFK.ToString())[0]); } }
     BillingServiceItem _BillingServiceItemBillingServiceItemFK;
     
 

@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
         /// </summary>		
         public virtual async Task<ICollection<PayGrade>> PayGradeNextHigherStepWithinGrades(string sqlFilter = "")
         {
-            return DTO.PayGrade_X("WHERE tbPayGrade.NextHigherStepWithinGrade = " + EntryID + sqlFilter);
+            return DTO.PayGrade_X("SELECT * FROM tbPayGrade WHERE tbPayGrade.NextHigherStepWithinGrade = " + EntryID + sqlFilter);
         }
 
         /// <summary>		
@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
         /// </summary>		
         public virtual async Task<ICollection<PayGrade>> PayGradeNextHigherGrades(string sqlFilter = "")
         {
-            return DTO.PayGrade_X("WHERE tbPayGrade.NextHigherGrade = " + EntryID + sqlFilter);
+            return DTO.PayGrade_X("SELECT * FROM tbPayGrade WHERE tbPayGrade.NextHigherGrade = " + EntryID + sqlFilter);
         }
 
         /// <summary>		
@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (PayGroupFK.HasValue ? _PayGroupPayGroupFK ?? (_PayGroupPayGroupFK = DTO.PayGroup_X("WHERE tbPayGroup.EntryID = " + PayGroupFK)[0]) : null);
+                return (PayGroupFK.HasValue ? _PayGroupPayGroupFK ?? (_PayGroupPayGroupFK = DTO.PayGroup_X("SELECT * FROM tbPayGroup WHERE tbPayGroup.EntryID = " + PayGroupFK)[0]) : null);
             }
         }
         private PayGroup _PayGroupPayGroupFK;
@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (DepartmentFK.HasValue ? _DepartmentDepartmentFK ?? (_DepartmentDepartmentFK = DTO.Department_X("WHERE tbDepartment.EntryID = " + DepartmentFK)[0]) : null);
+                return (DepartmentFK.HasValue ? _DepartmentDepartmentFK ?? (_DepartmentDepartmentFK = DTO.Department_X("SELECT * FROM tbDepartment WHERE tbDepartment.EntryID = " + DepartmentFK)[0]) : null);
             }
         }
         private Department _DepartmentDepartmentFK;
@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (UserdataFK.HasValue ? _UserDataUserdataFK ?? (_UserDataUserdataFK = DTO.UserData_X("WHERE tbUserData.EntryID = " + UserdataFK)[0]) : null);
+                return (UserdataFK.HasValue ? _UserDataUserdataFK ?? (_UserDataUserdataFK = DTO.UserData_X("SELECT * FROM tbUserData WHERE tbUserData.EntryID = " + UserdataFK)[0]) : null);
             }
         }
         private UserData _UserDataUserdataFK;
@@ -172,7 +172,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (NextHigherStepWithinGrade.HasValue ? _PayGradeNextHigherStepWithinGrade ?? (_PayGradeNextHigherStepWithinGrade = DTO.PayGrade_X("WHERE tbPayGrade.EntryID = " + NextHigherStepWithinGrade)[0]) : null);
+                return (NextHigherStepWithinGrade.HasValue ? _PayGradeNextHigherStepWithinGrade ?? (_PayGradeNextHigherStepWithinGrade = DTO.PayGrade_X("SELECT * FROM tbPayGrade WHERE tbPayGrade.EntryID = " + NextHigherStepWithinGrade)[0]) : null);
             }
         }
         private PayGrade _PayGradeNextHigherStepWithinGrade;
@@ -183,7 +183,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (NextHigherGrade.HasValue ? _PayGradeNextHigherGrade ?? (_PayGradeNextHigherGrade = DTO.PayGrade_X("WHERE tbPayGrade.EntryID = " + NextHigherGrade)[0]) : null);
+                return (NextHigherGrade.HasValue ? _PayGradeNextHigherGrade ?? (_PayGradeNextHigherGrade = DTO.PayGrade_X("SELECT * FROM tbPayGrade WHERE tbPayGrade.EntryID = " + NextHigherGrade)[0]) : null);
             }
         }
         private PayGrade _PayGradeNextHigherGrade;
@@ -205,7 +205,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (RankFK.HasValue ? _RankRankFK ?? (_RankRankFK = DTO.Rank_X("WHERE tbRank.EntryID = " + RankFK)[0]) : null);
+                return (RankFK.HasValue ? _RankRankFK ?? (_RankRankFK = DTO.Rank_X("SELECT * FROM tbRank WHERE tbRank.EntryID = " + RankFK)[0]) : null);
             }
         }
         private Rank _RankRankFK;

@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
                 if (PayGradeEntitlementFK < 1)
                     return null;
                 else
-                    return payGradeEntitlementPayGradeEntitlementFK ?? (payGradeEntitlementPayGradeEntitlementFK = DTO.PayGradeEntitlement_X("EntryID in (" + PayGradeEntitlementFK.ToString())[0]);
+                    return payGradeEntitlementPayGradeEntitlementFK ?? (payGradeEntitlementPayGradeEntitlementFK = DTO.PayGradeEntitlement_X("SELECT * FROM tbPayGradeEntitlement WHERE EntryID in (" + PayGradeEntitlementFK.ToString())[0]);
             }
         }
         [ForeignKey("EmployeeFK"), InverseProperty("PayGradeEntitlementUtilisedEmployeeFKs")]
@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models
                 if (EmployeeFK < 1)
                     return null;
                 else
-                    return employeeEmployeeFK ?? (employeeEmployeeFK = DTO.Employee_X("EntryID in (" + EmployeeFK.ToString())[0]);
+                    return employeeEmployeeFK ?? (employeeEmployeeFK = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID in (" + EmployeeFK.ToString())[0]);
             }
         }
         [ForeignKey("PostingChartFK"), InverseProperty("PayGradeEntitlementUtilisedPostingChartFKs")]
@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
                 if (!PostingChartFK.HasValue)
                     return null;
                 else
-                    return postingChartPostingChartFK ?? (postingChartPostingChartFK = DTO.PostingChart_X("EntryID in (" + PostingChartFK.ToString())[0]);
+                    return postingChartPostingChartFK ?? (postingChartPostingChartFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID in (" + PostingChartFK.ToString())[0]);
             }
         }
 

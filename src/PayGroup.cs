@@ -102,7 +102,7 @@ FROM tbPayGroup WHERE  ([IsDeleted] = 0 OR [IsDeleted] IS NULL ) ";
         get
         {
              if (ParentFK==null) return null;
-            return  (_PayGroupParentFK ?? (_PayGroupParentFK =  DTO.PayGroup_X("WHERE EntryID = " + ParentFK.ToString())[0]));
+            return  (_PayGroupParentFK ?? (_PayGroupParentFK =  DTO.PayGroup_X("SELECT * FROM tbPayGroup WHERE EntryID = " + ParentFK.ToString())[0]));
         }
     }
     
@@ -111,7 +111,7 @@ FROM tbPayGroup WHERE  ([IsDeleted] = 0 OR [IsDeleted] IS NULL ) ";
     /// </summary>
     public virtual async Task<ICollection<PayGrade>> PayGradePayGroupFKs(string sqlFilter="")
     {
-        return  await DTO.PayGrade($"WHERE PayGroupFK = {EntryID} {sqlFilter}");
+        return  await DTO.PayGrade($"SELECT * FROM tbPayGrade WHERE PayGroupFK = {EntryID} {sqlFilter}");
     }
 
     /// <summary>
@@ -119,7 +119,7 @@ FROM tbPayGroup WHERE  ([IsDeleted] = 0 OR [IsDeleted] IS NULL ) ";
     /// </summary>
     public virtual async Task<ICollection<PayGroup>> PayGroupParentFKs(string sqlFilter="")
     {
-        return  await DTO.PayGroup($"WHERE ParentFK = {EntryID} {sqlFilter}");
+        return  await DTO.PayGroup($"SELECT * FROM tbPayGroup WHERE ParentFK = {EntryID} {sqlFilter}");
     }
             
 	Department _DepartmentDepartmentFK;
@@ -130,7 +130,7 @@ FROM tbPayGroup WHERE  ([IsDeleted] = 0 OR [IsDeleted] IS NULL ) ";
         get
         {
             if (DepartmentFK==null) return null;
-            return _DepartmentDepartmentFK ?? (_DepartmentDepartmentFK = DTO.Department_X("WHERE EntryID = " + DepartmentFK.ToString())[0]);
+            return _DepartmentDepartmentFK ?? (_DepartmentDepartmentFK = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID = " + DepartmentFK.ToString())[0]);
         }
     }
     
@@ -143,7 +143,7 @@ FROM tbPayGroup WHERE  ([IsDeleted] = 0 OR [IsDeleted] IS NULL ) ";
         get
         {
             if (UserdataFK==null) return null;
-            return _UserDataUserdataFK ?? (_UserDataUserdataFK = DTO.UserData_X("WHERE EntryID = " + UserdataFK.ToString())[0]);
+            return _UserDataUserdataFK ?? (_UserDataUserdataFK = DTO.UserData_X("SELECT * FROM tbUserData WHERE EntryID = " + UserdataFK.ToString())[0]);
         }
     }
     

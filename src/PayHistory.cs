@@ -117,19 +117,19 @@ namespace ErpWeb.Services.Models
 		}
         public virtual async Task<ICollection<PayHistoryUnremitted>> PayHistoryUnremittedPayHistoryFKs(string sqlFilter = "")
         {
-            return DTO.PayHistoryUnremitted_X("PayHistoryFK=" + this.EntryID + " " + sqlFilter);
+            return DTO.PayHistoryUnremitted_X("SELECT * FROM tbPayHistoryUnremitted WHERE PayHistoryFK=" + this.EntryID + " " + sqlFilter);
         }
         public virtual async Task<ICollection<StaffLoanRepayment>> StaffLoanRepaymentPayHistoryFKs(string sqlFilter = "")
         {
-            return DTO.StaffLoanRepayment_X("PayHistoryFK=" + this.EntryID + " " + sqlFilter);
+            return DTO.StaffLoanRepayment_X("SELECT * FROM tbStaffLoanRepayment WHERE PayHistoryFK=" + this.EntryID + " " + sqlFilter);
         }
         public virtual async Task<ICollection<StaffLoanRepmt>> StaffLoanRepmtPayHistoryFKs(string sqlFilter = "")
         {
-            return DTO.StaffLoanRepmt_X("PayHistoryFK=" + this.EntryID + " " + sqlFilter);
+            return DTO.StaffLoanRepmt_X("SELECT * FROM tbStaffLoanRepmt WHERE PayHistoryFK=" + this.EntryID + " " + sqlFilter);
         }
         public virtual async Task<ICollection<WsSynenexUploadPmtSchIn>> WsSynenexUploadPmtSchInPayHistoryFKs(string sqlFilter = "")
         {
-            return DTO.WsSynenexUploadPmtSchIn_X("PayHistoryFK=" + this.EntryID + " " + sqlFilter);
+            return DTO.WsSynenexUploadPmtSchIn_X("SELECT * FROM tbWsSynenexUploadPmtSchIn WHERE PayHistoryFK=" + this.EntryID + " " + sqlFilter);
         }
 		[ForeignKey("PayItemFK")]
         [InverseProperty("PayHistoryPayItemFKs")]
@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
 		{
             get
             {
-                return this.PayItemFK < 1 ? null : pPayItemPayItemFK ?? (pPayItemPayItemFK = DTO.PayItem_X(" EntryID = " + this.PayItemFK)[0]);
+                return this.PayItemFK < 1 ? null : pPayItemPayItemFK ?? (pPayItemPayItemFK = DTO.PayItem_X("SELECT * FROM tbPayItem WHERE EntryID = " + this.PayItemFK)[0]);
             }
 		}
 		[ForeignKey("CurrencyFK")]
@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
 		{
             get
             {
-                return this.CurrencyFK == null ? null : pCurrencyCurrencyFK ?? (pCurrencyCurrencyFK = DTO.Currency_X(" EntryID = " + this.CurrencyFK)[0]);
+                return this.CurrencyFK == null ? null : pCurrencyCurrencyFK ?? (pCurrencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID = " + this.CurrencyFK)[0]);
             }
 		}
 		[ForeignKey("EmployeeFK")]
@@ -155,7 +155,7 @@ namespace ErpWeb.Services.Models
 		{
             get
             {
-                return this.EmployeeFK < 1 ? null : pEmployeeEmployeeFK ?? (pEmployeeEmployeeFK = DTO.Employee_X(" EntryID = " + this.EmployeeFK)[0]);
+                return this.EmployeeFK < 1 ? null : pEmployeeEmployeeFK ?? (pEmployeeEmployeeFK = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + this.EmployeeFK)[0]);
             }
 		}
 		[ForeignKey("PayGradeFK")]
@@ -164,7 +164,7 @@ namespace ErpWeb.Services.Models
 		{
             get
             {
-                return this.PayGradeFK < 1 ? null : pPayGradePayGradeFK ?? (pPayGradePayGradeFK = DTO.PayGrade_X(" EntryID = " + this.PayGradeFK)[0]);
+                return this.PayGradeFK < 1 ? null : pPayGradePayGradeFK ?? (pPayGradePayGradeFK = DTO.PayGrade_X("SELECT * FROM tbPayGrade WHERE EntryID = " + this.PayGradeFK)[0]);
             }
 		}
 		[ForeignKey("PayRollProcessFK")]
@@ -173,7 +173,7 @@ namespace ErpWeb.Services.Models
 		{
             get
             {
-                return this.PayRollProcessFK < 1 ? null : pPayRollProcessPayRollProcessFK ?? (pPayRollProcessPayRollProcessFK = DTO.PayRollProcess_X(" EntryID = " + this.PayRollProcessFK)[0]);
+                return this.PayRollProcessFK < 1 ? null : pPayRollProcessPayRollProcessFK ?? (pPayRollProcessPayRollProcessFK = DTO.PayRollProcess_X("SELECT * FROM tbPayRollProcess WHERE EntryID = " + this.PayRollProcessFK)[0]);
             }
 		}
 		[ForeignKey("CustomerBankAccountFK")]
@@ -182,7 +182,7 @@ namespace ErpWeb.Services.Models
 		{
             get
             {
-                return this.CustomerBankAccountFK == null ? null : pCustomerBankAccountCustomerBankAccountFK ?? (pCustomerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount_X(" EntryID = " + this.CustomerBankAccountFK)[0]);
+                return this.CustomerBankAccountFK == null ? null : pCustomerBankAccountCustomerBankAccountFK ?? (pCustomerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + this.CustomerBankAccountFK)[0]);
             }
 		}
 		[ForeignKey("PostingChartFK")]
@@ -191,7 +191,7 @@ namespace ErpWeb.Services.Models
 		{
             get
             {
-                return this.PostingChartFK == null ? null : pPostingChartPostingChartFK ?? (pPostingChartPostingChartFK = DTO.PostingChart_X(" EntryID = " + this.PostingChartFK)[0]);
+                return this.PostingChartFK == null ? null : pPostingChartPostingChartFK ?? (pPostingChartPostingChartFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID = " + this.PostingChartFK)[0]);
             }
 		}
 		[ForeignKey("DeductionBeneficiaryFK")]
@@ -200,7 +200,7 @@ namespace ErpWeb.Services.Models
 		{
             get
             {
-                return this.DeductionBeneficiaryFK == null ? null : pCustomerDeductionBeneficiaryFK ?? (pCustomerDeductionBeneficiaryFK = DTO.Customer_X(" EntryID = " + this.DeductionBeneficiaryFK)[0]);
+                return this.DeductionBeneficiaryFK == null ? null : pCustomerDeductionBeneficiaryFK ?? (pCustomerDeductionBeneficiaryFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + this.DeductionBeneficiaryFK)[0]);
             }
 		}
 		[ForeignKey("BankTransactionFK")]
@@ -209,7 +209,7 @@ namespace ErpWeb.Services.Models
 		{
             get
             {
-                return this.BankTransactionFK == null ? null : pBankTransactionBankTransactionFK ?? (pBankTransactionBankTransactionFK = DTO.BankTransaction_X(" EntryID = " + this.BankTransactionFK)[0]);
+                return this.BankTransactionFK == null ? null : pBankTransactionBankTransactionFK ?? (pBankTransactionBankTransactionFK = DTO.BankTransaction_X("SELECT * FROM tbBankTransaction WHERE EntryID = " + this.BankTransactionFK)[0]);
             }
 		}
 		[ForeignKey("BankTransactionObjectFK")]
@@ -218,7 +218,7 @@ namespace ErpWeb.Services.Models
 		{
             get
             {
-                return this.BankTransactionObjectFK == null ? null : pBankTransactionObjectBankTransactionObjectFK ?? (pBankTransactionObjectBankTransactionObjectFK = DTO.BankTransactionObject_X(" EntryID = " + this.BankTransactionObjectFK)[0]);
+                return this.BankTransactionObjectFK == null ? null : pBankTransactionObjectBankTransactionObjectFK ?? (pBankTransactionObjectBankTransactionObjectFK = DTO.BankTransactionObject_X("SELECT * FROM tbBankTransactionObject WHERE EntryID = " + this.BankTransactionObjectFK)[0]);
             }
 		}
 		[ForeignKey("DeductionBeneficiaryAccountFK")]
@@ -227,7 +227,7 @@ namespace ErpWeb.Services.Models
 		{
             get
             {
-                return this.DeductionBeneficiaryAccountFK == null ? null : pCustomerBankAccountDeductionBeneficiaryAccountFK ?? (pCustomerBankAccountDeductionBeneficiaryAccountFK = DTO.CustomerBankAccount_X(" EntryID = " + this.DeductionBeneficiaryAccountFK)[0]);
+                return this.DeductionBeneficiaryAccountFK == null ? null : pCustomerBankAccountDeductionBeneficiaryAccountFK ?? (pCustomerBankAccountDeductionBeneficiaryAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + this.DeductionBeneficiaryAccountFK)[0]);
             }
 		}
 		[ForeignKey("PayGradeAmountFK")]
@@ -236,7 +236,7 @@ namespace ErpWeb.Services.Models
 		{
             get
             {
-                return this.PayGradeAmountFK == null ? null : pPayGradeAmountPayGradeAmountFK ?? (pPayGradeAmountPayGradeAmountFK = DTO.PayGradeAmount_X(" EntryID = " + this.PayGradeAmountFK)[0]);
+                return this.PayGradeAmountFK == null ? null : pPayGradeAmountPayGradeAmountFK ?? (pPayGradeAmountPayGradeAmountFK = DTO.PayGradeAmount_X("SELECT * FROM tbPayGradeAmount WHERE EntryID = " + this.PayGradeAmountFK)[0]);
             }
 		}
 		[ForeignKey("PayItemDeductionBeneficiaryFK")]
@@ -245,7 +245,7 @@ namespace ErpWeb.Services.Models
 		{
             get
             {
-                return this.PayItemDeductionBeneficiaryFK == null ? null : pPayItemDeductionBeneficiaryPayItemDeductionBeneficiaryFK ?? (pPayItemDeductionBeneficiaryPayItemDeductionBeneficiaryFK = DTO.PayItemDeductionBeneficiary_X(" EntryID = " + this.PayItemDeductionBeneficiaryFK)[0]);
+                return this.PayItemDeductionBeneficiaryFK == null ? null : pPayItemDeductionBeneficiaryPayItemDeductionBeneficiaryFK ?? (pPayItemDeductionBeneficiaryPayItemDeductionBeneficiaryFK = DTO.PayItemDeductionBeneficiary_X("SELECT * FROM tbPayItemDeductionBeneficiary WHERE EntryID = " + this.PayItemDeductionBeneficiaryFK)[0]);
             }
 		}
 		[ForeignKey("PayItemScheduleFK")]
@@ -254,7 +254,7 @@ namespace ErpWeb.Services.Models
 		{
             get
             {
-                return this.PayItemScheduleFK == null ? null : pPayItemSchedulePayItemScheduleFK ?? (pPayItemSchedulePayItemScheduleFK = DTO.PayItemSchedule_X(" EntryID = " + this.PayItemScheduleFK)[0]);
+                return this.PayItemScheduleFK == null ? null : pPayItemSchedulePayItemScheduleFK ?? (pPayItemSchedulePayItemScheduleFK = DTO.PayItemSchedule_X("SELECT * FROM tbPayItemSchedule WHERE EntryID = " + this.PayItemScheduleFK)[0]);
             }
 		}
 		[ForeignKey("PayGradeEmployeeFK")]
@@ -263,7 +263,7 @@ namespace ErpWeb.Services.Models
 		{
             get
             {
-                return this.PayGradeEmployeeFK == null ? null : pPayGradeEmployeePayGradeEmployeeFK ?? (pPayGradeEmployeePayGradeEmployeeFK = DTO.PayGradeEmployee_X(" EntryID = " + this.PayGradeEmployeeFK)[0]);
+                return this.PayGradeEmployeeFK == null ? null : pPayGradeEmployeePayGradeEmployeeFK ?? (pPayGradeEmployeePayGradeEmployeeFK = DTO.PayGradeEmployee_X("SELECT * FROM tbPayGradeEmployee WHERE EntryID = " + this.PayGradeEmployeeFK)[0]);
             }
 		}
 

@@ -211,7 +211,7 @@ namespace ErpWeb.Services.Models
                 // object even if PayItemFK has changed since. The lookup takes element [0], so it
                 // assumes the id matches at least one row.
                 if (this.PayItemFK < 1) { return null; }
-                else { return payItem == null ? payItem = DTO.PayItem_X("WHERE EntryID=" + PayItemFK.ToString())[0] : payItem; }
+                else { return payItem == null ? payItem = DTO.PayItem_X("SELECT * FROM tbPayItem WHERE EntryID=" + PayItemFK.ToString())[0] : payItem; }
             }
         }
         //Employees
@@ -223,7 +223,7 @@ namespace ErpWeb.Services.Models
                 // Same rule as PayItemPayItemFK: an EmployeeFK below 1 gives null, and the first
                 // found row is cached in employee.
                 if (this.EmployeeFK < 1) { return null; }
-                else { return employee == null ? employee = DTO.Employee_X("WHERE EntryID=" + EmployeeFK.ToString())[0] : employee; }
+                else { return employee == null ? employee = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + EmployeeFK.ToString())[0] : employee; }
             }
         }
         //PayGrades
@@ -235,7 +235,7 @@ namespace ErpWeb.Services.Models
                 // A PayGradeFK below 1 gives null. Otherwise the first row found is cached in
                 // payGrade and is not refreshed if the key changes.
                 if (this.PayGradeFK < 1) { return null; }
-                else { return payGrade == null ? payGrade = DTO.PayGrade_X("WHERE EntryID=" + PayGradeFK.ToString())[0] : payGrade; }
+                else { return payGrade == null ? payGrade = DTO.PayGrade_X("SELECT * FROM tbPayGrade WHERE EntryID=" + PayGradeFK.ToString())[0] : payGrade; }
             }
         }
         //CustomerBankAccounts
@@ -247,7 +247,7 @@ namespace ErpWeb.Services.Models
                 // Only null is tested here, unlike the int keys, so a value of 0 or less still
                 // runs a lookup and relies on [0].
                 if (this.DeductionBeneficiaryAccountFK == null) { return null; }
-                else { return customerBankAccount == null ? customerBankAccount = DTO.CustomerBankAccount_X("WHERE EntryID=" + DeductionBeneficiaryAccountFK.ToString())[0] : customerBankAccount; }
+                else { return customerBankAccount == null ? customerBankAccount = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + DeductionBeneficiaryAccountFK.ToString())[0] : customerBankAccount; }
             }
         }
         //PayGradeAmounts
@@ -257,7 +257,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (this.PayGradeAmountFK == null) { return null; }
-                else { return payGradeAmount == null ? payGradeAmount = DTO.PayGradeAmount_X("WHERE EntryID=" + PayGradeAmountFK.ToString())[0] : payGradeAmount; }
+                else { return payGradeAmount == null ? payGradeAmount = DTO.PayGradeAmount_X("SELECT * FROM tbPayGradeAmount WHERE EntryID=" + PayGradeAmountFK.ToString())[0] : payGradeAmount; }
             }
         }
         //PayItemDeductionBeneficiaries
@@ -267,7 +267,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (this.PayItemDeductionBeneficiaryFK == null) { return null; }
-                else { return payItemDeductionBeneficiary == null ? payItemDeductionBeneficiary = DTO.PayItemDeductionBeneficiary_X("WHERE EntryID=" + PayItemDeductionBeneficiaryFK.ToString())[0] : payItemDeductionBeneficiary; }
+                else { return payItemDeductionBeneficiary == null ? payItemDeductionBeneficiary = DTO.PayItemDeductionBeneficiary_X("SELECT * FROM tbPayItemDeductionBeneficiary WHERE EntryID=" + PayItemDeductionBeneficiaryFK.ToString())[0] : payItemDeductionBeneficiary; }
             }
         }
         //PayItemSchedules
@@ -277,7 +277,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (this.PayItemScheduleFK == null) { return null; }
-                else { return payItemSchedule == null ? payItemSchedule = DTO.PayItemSchedule_X("WHERE EntryID=" + PayItemScheduleFK.ToString())[0] : payItemSchedule; }
+                else { return payItemSchedule == null ? payItemSchedule = DTO.PayItemSchedule_X("SELECT * FROM tbPayItemSchedule WHERE EntryID=" + PayItemScheduleFK.ToString())[0] : payItemSchedule; }
             }
         }
         //PayGradeEmployees
@@ -287,7 +287,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (this.PayGradeEmployeeFK == null) { return null; }
-                else { return payGradeEmployee == null ? payGradeEmployee = DTO.PayGradeEmployee_X("WHERE EntryID=" + PayGradeEmployeeFK.ToString())[0] : payGradeEmployee; }
+                else { return payGradeEmployee == null ? payGradeEmployee = DTO.PayGradeEmployee_X("SELECT * FROM tbPayGradeEmployee WHERE EntryID=" + PayGradeEmployeeFK.ToString())[0] : payGradeEmployee; }
             }
         }
         //EmployeeStagings
@@ -299,7 +299,7 @@ namespace ErpWeb.Services.Models
                 // An EmployeeStagingFK below 1 gives null. The loaded row is cached in
                 // employeeStaging for later reads.
                 if (this.EmployeeStagingFK < 1) { return null; }
-                else { return employeeStaging == null ? employeeStaging = DTO.EmployeeStaging_X("WHERE EntryID=" + EmployeeStagingFK.ToString())[0] : employeeStaging; }
+                else { return employeeStaging == null ? employeeStaging = DTO.EmployeeStaging_X("SELECT * FROM tbEmployeeStaging WHERE EntryID=" + EmployeeStagingFK.ToString())[0] : employeeStaging; }
             }
         }
 

@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
         [System.ComponentModel.DataAnnotations.Schema.ForeignKey("PayHistoryFK")]
         public virtual PayHistory PayHistoryPayHistoryFK
         {
-            get { return PayHistoryFK < 1 ? null : (PayHistory_myPayHistoryPayHistoryFK ?? (PayHistory_myPayHistoryPayHistoryFK = DTO.PayHistory_X("where EntryID=" + PayHistoryFK.ToString())[0])); }
+            get { return PayHistoryFK < 1 ? null : (PayHistory_myPayHistoryPayHistoryFK ?? (PayHistory_myPayHistoryPayHistoryFK = DTO.PayHistory_X("SELECT * FROM tbPayHistory WHERE EntryID=" + PayHistoryFK.ToString())[0])); }
         }
 
         public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<PayHistoryRemitted>> PayHistoryRemittedPayHistoryUnremittedFKs(string sqlFilter = "")

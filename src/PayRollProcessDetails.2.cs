@@ -193,7 +193,7 @@ namespace ErpWeb.Services.Models
 			{
 				if (PayRollProcessFK >= 1)
 				{
-					return payRollProcess ?? (payRollProcess = DTO.PayRollProcess_X("EntryID =" + PayRollProcessFK.ToString())[0]);
+					return payRollProcess ?? (payRollProcess = DTO.PayRollProcess_X("SELECT * FROM tbPayRollProcess WHERE EntryID =" + PayRollProcessFK.ToString())[0]);
 				}
 				return null;
 			}
@@ -208,7 +208,7 @@ namespace ErpWeb.Services.Models
 			{
 				if (ReviewedBy >= 1)
 				{
-					return reviewedByUser ?? (reviewedByUser = DTO.UserData_X("EntryID =" + ReviewedBy.ToString())[0]);
+					return reviewedByUser ?? (reviewedByUser = DTO.UserData_X("SELECT * FROM tbUserData WHERE EntryID =" + ReviewedBy.ToString())[0]);
 				}
 				return null;
 			}

@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models
 				{
 					if (_payRollProcessPayRollProcessFK == null)
 					{
-						_payRollProcessPayRollProcessFK = DTO.PayRollProcess_X("EntryID=" + PayRollProcessFK.ToString())[0];
+						_payRollProcessPayRollProcessFK = DTO.PayRollProcess_X("SELECT * FROM tbPayRollProcess WHERE EntryID=" + PayRollProcessFK.ToString())[0];
 					}
 					return _payRollProcessPayRollProcessFK;
 				}
@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
 				{
 					if (_exceptionTypeExceptionTypeFK == null)
 					{
-						_exceptionTypeExceptionTypeFK = DTO.ExceptionType_X("EntryID=" + ExceptionTypeFK.ToString())[0];
+						_exceptionTypeExceptionTypeFK = DTO.ExceptionType_X("SELECT * FROM tbExceptionType WHERE EntryID=" + ExceptionTypeFK.ToString())[0];
 					}
 					return _exceptionTypeExceptionTypeFK;
 				}

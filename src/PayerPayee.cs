@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return Payer >= 1 ? _CustomerPayer ?? (_CustomerPayer = DTO.Customer_X("WHERE EntryID = " + Payer.ToString())[0]) : null;
+                return Payer >= 1 ? _CustomerPayer ?? (_CustomerPayer = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + Payer.ToString())[0]) : null;
             }
         }
         private Customer _CustomerPayer;
@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return Payee >= 1 ? _CustomerBankAccountPayee ?? (_CustomerBankAccountPayee = DTO.CustomerBankAccount_X("WHERE EntryID = " + Payee.ToString())[0]) : null;
+                return Payee >= 1 ? _CustomerBankAccountPayee ?? (_CustomerBankAccountPayee = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + Payee.ToString())[0]) : null;
             }
         }
         private CustomerBankAccount _CustomerBankAccountPayee;
@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return CodeVerifiedBy != null ? _NoncorporateCodeVerifiedBy ?? (_NoncorporateCodeVerifiedBy = DTO.Noncorporate_X("WHERE EntryID = " + CodeVerifiedBy.ToString())[0]) : null;
+                return CodeVerifiedBy != null ? _NoncorporateCodeVerifiedBy ?? (_NoncorporateCodeVerifiedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + CodeVerifiedBy.ToString())[0]) : null;
             }
         }
         private Noncorporate _NoncorporateCodeVerifiedBy;

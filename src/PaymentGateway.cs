@@ -76,13 +76,13 @@ namespace ErpWeb.Services.Models
 		[InverseProperty("PaymentGatewayIppFundingAccountFKs")]
 		public virtual IppFundingAccount IppFundingAccountIppFundingAccountFK
 		{
-			get { return IppFundingAccountFK == null ? null : (__IppFundingAccountIppFundingAccountFK ?? (__IppFundingAccountIppFundingAccountFK =  DTO.IppFundingAccount_X("Where EntryID=" + IppFundingAccountFK)[0])); }
+			get { return IppFundingAccountFK == null ? null : (__IppFundingAccountIppFundingAccountFK ?? (__IppFundingAccountIppFundingAccountFK =  DTO.IppFundingAccount_X("SELECT * FROM [tbIppFundingAccount] WHERE EntryID=" + IppFundingAccountFK)[0])); }
 		}
 
 		public virtual async Task<ICollection<AutoSweepSetup>> AutoSweepSetupPaymentGatewayFKs(string sqlFilter = "")
 		{
 			var paymentGatewayId = EntryID;
-			var customerLst = (await DTO.AutoSweepSetup("Where PaymentGatewayFK="+paymentGatewayId)).Select(x => x.EntryID).ToList();
+			var customerLst = (await DTO.AutoSweepSetup("SELECT * FROM tbAutoSweepSetup WHERE PaymentGatewayFK="+paymentGatewayId)).Select(x => x.EntryID).ToList();
 			var customerRlt =(await DTO.AutoSweepSetup("Left Join tbACC_Customer As X0 On tbAcc_AutoSweepSetup.CustomerFK =X0.EntryID  Where  X0.PaymentGatewayFK ="+paymentGatewayId)).Select(x => x.EntryID).ToList();
 			var customerRltUnion =customerLst.Union(customerRlt);
 			var customerTermSelect = string.Format("Where tbAcc_AutoSweepSetup.EntryID In({0})",string.Join(",",customerRltUnion))+ (string.IsNullOrWhiteSpace(sqlFilter) ? "" : (sqlFilter.ToUpper().Trim().StartsWith("WHERE") ? " AND" + sqlFilter.ToUpper().Trim().Remove(0,5) : sqlFilter) );
@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
 		public virtual async Task<ICollection<BankTransaction>> BankTransactionPaymentGatewayFKs(string sqlFilter = "")
 		{
 			var paymentGatewayId = EntryID;
-			var customerLst = (await DTO.BankTransaction("Where PaymentGatewayFK="+paymentGatewayId)).Select(x => x.CustomerFK).ToList();
+			var customerLst = (await DTO.BankTransaction("SELECT * FROM tbBankTransaction WHERE PaymentGatewayFK="+paymentGatewayId)).Select(x => x.CustomerFK).ToList();
 			var customerRlt =(await DTO.BankTransaction("Left Join tbACC_Customer As X0 On tbBank_BankTransaction.CustomerFK =X0.EntryID  Where  X0.PaymentGatewayFK ="+paymentGatewayId)).Select(x => x.CustomerFK).ToList();
 			var customerRltUnion =customerLst.Union(customerRlt);
 			var customerTermSelect = string.Format("Where tbBank_BankTransaction.CustomerFK In({0})",string.Join(",",customerRltUnion))+ (string.IsNullOrWhiteSpace(sqlFilter) ? "" : (sqlFilter.ToUpper().Trim().StartsWith("WHERE") ? " AND" + sqlFilter.ToUpper().Trim().Remove(0,5) : sqlFilter) );
@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
 		public virtual async Task<ICollection<BillingServicePayment>> BillingServicePaymentPaymentGatewayFKs(string sqlFilter = "")
 		{
 			var paymentGatewayId = EntryID;
-			var customerLst = (await DTO.BillingServicePayment("Where PaymentGatewayFK="+paymentGatewayId)).Select(x => x.CustomerFK).ToList();
+			var customerLst = (await DTO.BillingServicePayment("SELECT * FROM tbBillingServicePayment WHERE PaymentGatewayFK="+paymentGatewayId)).Select(x => x.CustomerFK).ToList();
 			var customerRlt =(await DTO.BillingServicePayment("Left Join tbACC_Customer As X0 On tbBill_BillingServicePayment.CustomerFK =X0.EntryID  Where  X0.PaymentGatewayFK ="+paymentGatewayId)).Select(x => x.CustomerFK).ToList();
 			var customerRltUnion =customerLst.Union(customerRlt);
 			var customerTermSelect = string.Format("Where tbBill_BillingServicePayment.CustomerFK In({0})",string.Join(",",customerRltUnion))+ (string.IsNullOrWhiteSpace(sqlFilter) ? "" : (sqlFilter.ToUpper().Trim().StartsWith("WHERE") ? " AND" + sqlFilter.ToUpper().Trim().Remove(0,5) : sqlFilter) );
@@ -109,14 +109,14 @@ namespace ErpWeb.Services.Models
 		public virtual async Task<ICollection<CustomerPaymentGatewayCredentials>> CustomerPaymentGatewayCredentialsPaymentGatewayFKs(string sqlFilter = "")
 		{
 			var paymentGatewayId = EntryID;
-			var customerList  = (await DTO.CustomerPaymentGatewayCredentials("Where PaymentGatewayFK="+paymentGatewayId)).Select(x => x.EntryID).ToList();
+			var customerList  = (await DTO.CustomerPaymentGatewayCredentials("SELECT * FROM tbCustomerPaymentGatewayCredentials WHERE PaymentGatewayFK="+paymentGatewayId)).Select(x => x.EntryID).ToList();
 			var customerTermSelect = string.Format("Where tbAcc_CustomerPaymentGatewayCredentials.EntryID In({0})",string.Join(",",customerList))+ (string.IsNullOrWhiteSpace(sqlFilter) ? "" : (sqlFilter.ToUpper().Trim().StartsWith("WHERE") ? " AND" + sqlFilter.ToUpper().Trim().Remove(0,5) : sqlFilter) );
 			return await DTO.CustomerPaymentGatewayCredentials(customerTermSelect);
 		}
 		public virtual async Task<ICollection<PayerPayeeTrans>> PayerPayeeTransPaymentGatewayFKs(string sqlFilter = "")
 		{
 			var paymentGatewayId = EntryID;
-			var customerLst = (await DTO.PayerPayeeTrans("Where PaymentGatewayFK="+paymentGatewayId)).Select(x => x.CustomerFK).ToList();
+			var customerLst = (await DTO.PayerPayeeTrans("SELECT * FROM tbPayerPayeeTrans WHERE PaymentGatewayFK="+paymentGatewayId)).Select(x => x.CustomerFK).ToList();
 			var customerRlt =(await DTO.PayerPayeeTrans("Left Join tbACC_Customer As X0 On tbAcc_PayerPayeeTrans.CustomerFK =X0.EntryID  Where  X0.PaymentGatewayFK ="+paymentGatewayId)).Select(x => x.CustomerFK).ToList();
 			var customerRltUnion =customerLst.Union(customerRlt);
 			var customerTermSelect = string.Format("Where tbAcc_PayerPayeeTrans.CustomerFK In({0})",string.Join(",",customerRltUnion))+ (string.IsNullOrWhiteSpace(sqlFilter) ? "" : (sqlFilter.ToUpper().Trim().StartsWith("WHERE") ? " AND" + sqlFilter.ToUpper().Trim().Remove(0,5) : sqlFilter) );
@@ -125,28 +125,28 @@ namespace ErpWeb.Services.Models
 		public virtual async Task<ICollection<PaymentGatewayApi>> PaymentGatewayApiPaymentGatewayFKs(string sqlFilter = "")
 		{
 			var paymentGatewayId = EntryID;
-			var customerList  = (await DTO.PaymentGatewayApi("Where PaymentGatewayFK="+paymentGatewayId)).Select(x => x.EntryID).ToList();
+			var customerList  = (await DTO.PaymentGatewayApi("SELECT * FROM tbPaymentGatewayApi WHERE PaymentGatewayFK="+paymentGatewayId)).Select(x => x.EntryID).ToList();
 			var customerTermSelect = string.Format("Where tbAcc_PaymentGatewayApi.EntryID In({0})",string.Join(",",customerList))+ (string.IsNullOrWhiteSpace(sqlFilter) ? "" : (sqlFilter.ToUpper().Trim().StartsWith("WHERE") ? " AND" + sqlFilter.ToUpper().Trim().Remove(0,5) : sqlFilter) );
 			return await DTO.PaymentGatewayApi(customerTermSelect);
 		}
 		public virtual async Task<ICollection<PaymentGatewayRedirect>> PaymentGatewayRedirectPaymentGatewayFKs(string sqlFilter = "")
 		{
 			var paymentGatewayId = EntryID;
-			var customerList  = (await DTO.PaymentGatewayRedirect("Where PaymentGatewayFK="+paymentGatewayId)).Select(x => x.EntryID).ToList();
+			var customerList  = (await DTO.PaymentGatewayRedirect("SELECT * FROM tbPaymentGatewayRedirect WHERE PaymentGatewayFK="+paymentGatewayId)).Select(x => x.EntryID).ToList();
 			var customerTermSelect = string.Format("Where tbAcc_PaymentGatewayRedirect.EntryID In({0})",string.Join(",",customerList))+ (string.IsNullOrWhiteSpace(sqlFilter) ? "" : (sqlFilter.ToUpper().Trim().StartsWith("WHERE") ? " AND" + sqlFilter.ToUpper().Trim().Remove(0,5) : sqlFilter) );
 			return await DTO.PaymentGatewayRedirect(customerTermSelect);
 		}
 		public virtual async Task<ICollection<PaymentGatewayRole>> PaymentGatewayRolePaymentGatewayFKs(string sqlFilter = "")
 		{
 			var paymentGatewayId = EntryID;
-			var customerList  = (await DTO.PaymentGatewayRole("Where PaymentGatewayFK="+paymentGatewayId)).Select(x => x.EntryID).ToList();
+			var customerList  = (await DTO.PaymentGatewayRole("SELECT * FROM tbPaymentGatewayRole WHERE PaymentGatewayFK="+paymentGatewayId)).Select(x => x.EntryID).ToList();
 			var customerTermSelect = string.Format("Where tbAcc_PaymentGatewayRole.EntryID In({0})",string.Join(",",customerList))+ (string.IsNullOrWhiteSpace(sqlFilter) ? "" : (sqlFilter.ToUpper().Trim().StartsWith("WHERE") ? " AND" + sqlFilter.ToUpper().Trim().Remove(0,5) : sqlFilter) );
 			return await DTO.PaymentGatewayRole(customerTermSelect);
 		}
 		public virtual async Task<ICollection<PaymentLogging>> PaymentLoggingPaymentGatewayFKs(string sqlFilter = "")
 		{
 			var paymentGatewayId = EntryID;
-			var customerLst = (await DTO.PaymentLogging("Where PaymentGatewayFK="+paymentGatewayId)).Select(x => x.CustomerFK).ToList();
+			var customerLst = (await DTO.PaymentLogging("SELECT * FROM tbPaymentLogging WHERE PaymentGatewayFK="+paymentGatewayId)).Select(x => x.CustomerFK).ToList();
 			var customerRlt =(await DTO.PaymentLogging("Left Join tbACC_Customer As X0 On tbPay_PaymentLogging.CustomerFK =X0.EntryID  Where  X0.PaymentGatewayFK ="+paymentGatewayId)).Select(x => x.CustomerFK).ToList();
 			var customerRltUnion =customerLst.Union(customerRlt);
 			var customerTermSelect = string.Format("Where tbPay_PaymentLogging.CustomerFK In({0})",string.Join(",",customerRltUnion))+ (string.IsNullOrWhiteSpace(sqlFilter) ? "" : (sqlFilter.ToUpper().Trim().StartsWith("WHERE") ? " AND" + sqlFilter.ToUpper().Trim().Remove(0,5) : sqlFilter) );
@@ -155,7 +155,7 @@ namespace ErpWeb.Services.Models
 		public virtual async Task<ICollection<PayrollServicePayment>> PayrollServicePaymentPaymentGatewayFKs(string sqlFilter = "")
 		{
 			var paymentGatewayId = EntryID;
-			var customerLst = (await DTO.PayrollServicePayment("Where PaymentGatewayFK="+paymentGatewayId)).Select(x => x.CustomerFK).ToList();
+			var customerLst = (await DTO.PayrollServicePayment("SELECT * FROM tbPayrollServicePayment WHERE PaymentGatewayFK="+paymentGatewayId)).Select(x => x.CustomerFK).ToList();
 			var customerRlt =(await DTO.PayrollServicePayment("Left Join tbACC_Customer As X0 On tbPayroll_PayrollServicePayment.CustomerFK =X0.EntryID  Where  X0.PaymentGatewayFK ="+paymentGatewayId)).Select(x => x.CustomerFK).ToList();
 			var customerRltUnion =customerLst.Union(customerRlt);
 			var customerTermSelect = string.Format("Where tbPayroll_PayrollServicePayment.CustomerFK In({0})",string.Join(",",customerRltUnion))+ (string.IsNullOrWhiteSpace(sqlFilter) ? "" : (sqlFilter.ToUpper().Trim().StartsWith("WHERE") ? " AND" + sqlFilter.ToUpper().Trim().Remove(0,5) : sqlFilter) );

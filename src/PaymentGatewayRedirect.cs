@@ -86,7 +86,7 @@ namespace ErpWeb.Services.Models
                     return null;
 
                 if (_PaymentGatewayPaymentGatewayFK == null)
-                    _PaymentGatewayPaymentGatewayFK = DTO.PaymentGateway_X("EntryID=" + PaymentGatewayFK)[0];
+                    _PaymentGatewayPaymentGatewayFK = DTO.PaymentGateway_X("SELECT * FROM tbPaymentGateway WHERE EntryID=" + PaymentGatewayFK)[0];
                 
                 return _PaymentGatewayPaymentGatewayFK;
             }

@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (PensionGroupFK < 1) return null;
-                return _PensionGroupPensionGroupFK ?? (_PensionGroupPensionGroupFK = DTO.PensionGroup_X("EntryID=" + PensionGroupFK.ToString())[0]);
+                return _PensionGroupPensionGroupFK ?? (_PensionGroupPensionGroupFK = DTO.PensionGroup_X("SELECT * FROM tbPensionGroup WHERE EntryID=" + PensionGroupFK.ToString())[0]);
             }
         }
         #endif

@@ -32,7 +32,7 @@ namespace ErpWeb.Services.Models
         public string ToStringUrl() { return ToStringUrlParameters().Replace("&", "").Replace("&gt;", "").Replace("&lt;", ""); }
         public virtual async Task<ICollection<PayrollServiceRecurringMembers>> PayrollServiceRecurringMembersPayrollServiceRecurringFKs(string sqlFilter = "")
         {
-            return DTO.PayrollServiceRecurringMembers_X("WHERE isnull(IsDeleted, 0) = 0 AND PayrollServiceRecurringFK =" + EntryID.ToString() + " " + sqlFilter);
+            return DTO.PayrollServiceRecurringMembers_X("SELECT * FROM tbPayrollServiceRecurringMembers WHERE isnull(IsDeleted, 0) = 0 AND PayrollServiceRecurringFK =" + EntryID.ToString() + " " + sqlFilter);
         }
         [InverseProperty("PayrollServiceRecurringEmployerFKs")]
         [ForeignKey("EmployerFK")]
@@ -40,7 +40,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return EmployerFK < 1 ? null : _customerEmployerFK ?? (_customerEmployerFK = DTO.Customer_X("WHERE EntryID=" + EmployerFK.ToString())[0]);
+                return EmployerFK < 1 ? null : _customerEmployerFK ?? (_customerEmployerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + EmployerFK.ToString())[0]);
             }
         }
         private Customer _customerEmployerFK;

@@ -60,7 +60,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return PayrollServiceFK < 1 ? null : _PayrollServiceFKNav ?? (_PayrollServiceFKNav = DTO.PayrollService_X("where EntryID = "+PayrollServiceFK.ToString())[0]);
+				return PayrollServiceFK < 1 ? null : _PayrollServiceFKNav ?? (_PayrollServiceFKNav = DTO.PayrollService_X("SELECT * FROM tbPayrollService WHERE EntryID = "+PayrollServiceFK.ToString())[0]);
 			}
 		}
 		
@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return TaxTypeFK < 1 ? null : _TaxTypeFKNav ?? (_TaxTypeFKNav = DTO.TaxType_X("where EntryID = "+TaxTypeFK.ToString())[0]);
+				return TaxTypeFK < 1 ? null : _TaxTypeFKNav ?? (_TaxTypeFKNav = DTO.TaxType_X("SELECT * FROM tbTaxType WHERE EntryID = "+TaxTypeFK.ToString())[0]);
 			}
 		}
 				

@@ -187,7 +187,7 @@ namespace ErpWeb.Services.Models
       {
         if (PdfFK >= 1)
         {
-          return _PdfPdfFK ?? (_PdfPdfFK = DTO.Pdf_X("EntryID=" + PdfFK.ToString())[0]);
+          return _PdfPdfFK ?? (_PdfPdfFK = DTO.Pdf_X("SELECT * FROM tbPdf WHERE EntryID=" + PdfFK.ToString())[0]);
         }
         else { return null; }
       }
@@ -202,7 +202,7 @@ namespace ErpWeb.Services.Models
       {
         if (TableMappingFK != null)
         {
-          return _ObjectsTableMappingFK ?? (_ObjectsTableMappingFK = DTO.Objects_X("EntryID=" + TableMappingFK.ToString())[0]);
+          return _ObjectsTableMappingFK ?? (_ObjectsTableMappingFK = DTO.Objects_X("SELECT * FROM tbObjects WHERE EntryID=" + TableMappingFK.ToString())[0]);
         }
         else { return null; }
       }

@@ -104,15 +104,15 @@ public string SysRef { get; set; }
 
         public virtual async Task<ICollection<PensionerAttachment>> PensionerAttachmentPensionerFKs(string sqlFilter = "")
         {
-            return DTO.PensionerAttachment_X("WHERE " + nameof(PensionerAttachment.PensionerFK) + " = " + EntryID.ToString() + sqlFilter.Replace("WHERE ", " AND ").Replace("AND AND ", "AND "));
+            return DTO.PensionerAttachment_X("SELECT * FROM tbPensionerAttachment WHERE " + nameof(PensionerAttachment.PensionerFK) + " = " + EntryID.ToString() + sqlFilter.Replace("WHERE ", " AND ").Replace("AND AND ", "AND "));
         }
         public virtual async Task<ICollection<PensionerVerification>> PensionerVerificationPensionerFKs(string sqlFilter = "")
         {
-            return DTO.PensionerVerification_X("WHERE " + nameof(PensionerVerification.PensionerFK) + " = " + EntryID.ToString() + sqlFilter.Replace("WHERE ", " AND ").Replace("AND AND ", "AND "));
+            return DTO.PensionerVerification_X("SELECT * FROM tbPensionerVerification WHERE " + nameof(PensionerVerification.PensionerFK) + " = " + EntryID.ToString() + sqlFilter.Replace("WHERE ", " AND ").Replace("AND AND ", "AND "));
         }
         public virtual async Task<ICollection<PensionPayment>> PensionPaymentPensionerFKs(string sqlFilter = "")
         {
-            return DTO.PensionPayment_X("WHERE " + nameof(PensionPayment.PensionerFK) + " = " + EntryID.ToString() + sqlFilter.Replace("WHERE ", " AND ").Replace("AND AND ", "AND "));
+            return DTO.PensionPayment_X("SELECT * FROM tbPensionPayment WHERE " + nameof(PensionPayment.PensionerFK) + " = " + EntryID.ToString() + sqlFilter.Replace("WHERE ", " AND ").Replace("AND AND ", "AND "));
         }
 
         private Noncorporate _NoncorporateNoncorporateFK;
@@ -122,7 +122,7 @@ public string SysRef { get; set; }
         {
             get
             {
-                return NoncorporateFK < 1 ? null : _NoncorporateNoncorporateFK ?? (_NoncorporateNoncorporateFK = DTO.Noncorporate_X("WHERE EntryID = " + NoncorporateFK.ToString())[0]);
+                return NoncorporateFK < 1 ? null : _NoncorporateNoncorporateFK ?? (_NoncorporateNoncorporateFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + NoncorporateFK.ToString())[0]);
             }
         }
 
@@ -133,7 +133,7 @@ public string SysRef { get; set; }
         {
             get
             {
-                return AgencyLastWorkedFK < 1 ? null : _DepartmentAgencyLastWorkedFK ?? (_DepartmentAgencyLastWorkedFK = DTO.Department_X("WHERE EntryID = " + AgencyLastWorkedFK.ToString())[0]);
+                return AgencyLastWorkedFK < 1 ? null : _DepartmentAgencyLastWorkedFK ?? (_DepartmentAgencyLastWorkedFK = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID = " + AgencyLastWorkedFK.ToString())[0]);
             }
         }
 
@@ -144,7 +144,7 @@ public string SysRef { get; set; }
         {
             get
             {
-                return !PensionGroupFK.HasValue ? null : _PensionGroupPensionGroupFK ?? (_PensionGroupPensionGroupFK = DTO.PensionGroup_X("WHERE EntryID = " + PensionGroupFK.ToString())[0]);
+                return !PensionGroupFK.HasValue ? null : _PensionGroupPensionGroupFK ?? (_PensionGroupPensionGroupFK = DTO.PensionGroup_X("SELECT * FROM tbPensionGroup WHERE EntryID = " + PensionGroupFK.ToString())[0]);
             }
         }
 
@@ -155,7 +155,7 @@ public string SysRef { get; set; }
         {
             get
             {
-                return !CustomerBankAccountFK.HasValue ? null : _CustomerBankAccountCustomerBankAccountFK ?? (_CustomerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount_X("WHERE EntryID = " + CustomerBankAccountFK.ToString())[0]);
+                return !CustomerBankAccountFK.HasValue ? null : _CustomerBankAccountCustomerBankAccountFK ?? (_CustomerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + CustomerBankAccountFK.ToString())[0]);
             }
         }
 

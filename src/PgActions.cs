@@ -60,7 +60,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<PgLinks>> PgLinksPgActionsFKs(string sqlFilter = "")  
         {
-            return await DTO.PgLinks("PgActionsFK=" + EntryID.ToString() + (!string.IsNullOrEmpty(sqlFilter) ? " And " : "") + sqlFilter);
+            return await DTO.PgLinks("SELECT * FROM tbPgLinks WHERE PgActionsFK=" + EntryID.ToString() + (!string.IsNullOrEmpty(sqlFilter) ? " And " : "") + sqlFilter);
         }
     #endregion
     

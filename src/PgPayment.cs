@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if(CurrencyFK >= 1)
-                    return this._currencyCurrencyFK ?? (this._currencyCurrencyFK = DTO.Currency_X("EntryID=" + CurrencyFK.ToString())[0]);
+                    return this._currencyCurrencyFK ?? (this._currencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID=" + CurrencyFK.ToString())[0]);
                 return null;
             }
         }
@@ -154,7 +154,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if(PgSourceFK != null)
-                    return this._pgSourcePgSourceFK ?? (this._pgSourcePgSourceFK = DTO.PgSource_X("EntryID=" + PgSourceFK.ToString())[0]);
+                    return this._pgSourcePgSourceFK ?? (this._pgSourcePgSourceFK = DTO.PgSource_X("SELECT * FROM tbPgSource WHERE EntryID=" + PgSourceFK.ToString())[0]);
                 return null;
             }
         }
@@ -166,7 +166,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if(PgProcessingFK != null)
-                    return this._pgProcessingPgProcessingFK ?? (this._pgProcessingPgProcessingFK = DTO.PgProcessing_X("EntryID=" + PgProcessingFK.ToString())[0]);
+                    return this._pgProcessingPgProcessingFK ?? (this._pgProcessingPgProcessingFK = DTO.PgProcessing_X("SELECT * FROM tbPgProcessing WHERE EntryID=" + PgProcessingFK.ToString())[0]);
                 return null;
             }
         }
@@ -178,7 +178,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if(PgLinksFK != null)
-                    return this._pgLinksPgLinksFK ?? (this._pgLinksPgLinksFK = DTO.PgLinks_X("EntryID=" + PgLinksFK.ToString())[0]);
+                    return this._pgLinksPgLinksFK ?? (this._pgLinksPgLinksFK = DTO.PgLinks_X("SELECT * FROM tbPgLinks WHERE EntryID=" + PgLinksFK.ToString())[0]);
                 return null;
             }
         }

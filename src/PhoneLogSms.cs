@@ -82,7 +82,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return !this.SendingCustomerFK.HasValue ? null : (this._CustomerSendingCustomerFK ?? (this._CustomerSendingCustomerFK = DTO.Customer_X("WHERE EntryID = " + this.SendingCustomerFK.ToString())[0]));
+                return !this.SendingCustomerFK.HasValue ? null : (this._CustomerSendingCustomerFK ?? (this._CustomerSendingCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + this.SendingCustomerFK.ToString())[0]));
             }
         }
         
@@ -92,7 +92,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return !this.ReceivingCustomerFK.HasValue ? null : (this._CustomerReceivingCustomerFK ?? (this._CustomerReceivingCustomerFK = DTO.Customer_X("WHERE EntryID = " + this.ReceivingCustomerFK.ToString())[0]));
+                return !this.ReceivingCustomerFK.HasValue ? null : (this._CustomerReceivingCustomerFK ?? (this._CustomerReceivingCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + this.ReceivingCustomerFK.ToString())[0]));
             }
         }
         

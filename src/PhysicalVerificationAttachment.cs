@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (PhysicalVerificationFK < 1 ? null : _PhysicalVerificationFK ?? (_PhysicalVerificationFK = DTO.PhysicalVerification_X(" EntryID = " + PhysicalVerificationFK.ToString())[0]));
+                return (PhysicalVerificationFK < 1 ? null : _PhysicalVerificationFK ?? (_PhysicalVerificationFK = DTO.PhysicalVerification_X("SELECT * FROM tbPhysicalVerification WHERE EntryID = " + PhysicalVerificationFK.ToString())[0]));
             }
         }
 
@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (AttachmentType == null ? null : _AttachmentType ?? (_AttachmentType = DTO.PhysicalVerificationAttachmentType_X(" EntryID = " + AttachmentType.ToString())[0]));
+                return (AttachmentType == null ? null : _AttachmentType ?? (_AttachmentType = DTO.PhysicalVerificationAttachmentType_X("SELECT * FROM tbPhysicalVerificationAttachmentType WHERE EntryID = " + AttachmentType.ToString())[0]));
             }
         }
 

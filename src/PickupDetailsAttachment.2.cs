@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return PickupDetailsFK<1? null : _PickupDetailsPickupDetailsFK == null ? (_PickupDetailsPickupDetailsFK = DTO.PickupDetails_X("entryid=" + PickupDetailsFK.ToString())[0]) : _PickupDetailsPickupDetailsFK;
+                return PickupDetailsFK<1? null : _PickupDetailsPickupDetailsFK == null ? (_PickupDetailsPickupDetailsFK = DTO.PickupDetails_X("SELECT * FROM tbPickupDetails WHERE entryid=" + PickupDetailsFK.ToString())[0]) : _PickupDetailsPickupDetailsFK;
             }
         }
 
@@ -153,7 +153,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return !AttachmentType.HasValue ? null : _PickupDetailsAttachmentTypeAttachmentType == null ? (_PickupDetailsAttachmentTypeAttachmentType = DTO.PickupDetailsAttachmentType_X("entryid=" + AttachmentType.ToString())[0]) : _PickupDetailsAttachmentTypeAttachmentType;
+                return !AttachmentType.HasValue ? null : _PickupDetailsAttachmentTypeAttachmentType == null ? (_PickupDetailsAttachmentTypeAttachmentType = DTO.PickupDetailsAttachmentType_X("SELECT * FROM tbPickupDetailsAttachmentType WHERE entryid=" + AttachmentType.ToString())[0]) : _PickupDetailsAttachmentTypeAttachmentType;
             }
         }
 

@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
 		{
 			if (sqlFilter.Length > 0) { sqlFilter = " AND " + sqlFilter; }
 
-			var retVal = DTO.PickupDetailsAttachment_X("AttachmentType = " + this.EntryID.ToString() + sqlFilter);
+			var retVal = DTO.PickupDetailsAttachment_X("SELECT * FROM tbPickupDetailsAttachment WHERE AttachmentType = " + this.EntryID.ToString() + sqlFilter);
 
 			return retVal;
 		}

@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models
         private static string SysDataSP { get; set; } = "spLINQSelect";
 
         public string ToStringUrl()  { return ToStringUrlParameters(false).Replace("?", "").Replace("&", ""); }
-        public virtual async System.Threading.Tasks.Task<ICollection<PickupDetails>> PickupDetailsPickupRequestScheduleFKs (string sqlFilter = "") { return DTO.PickupDetails_X(" PickupRequestScheduleFK = " + EntryID + (sqlFilter == "" ? "" : " And " + sqlFilter)); }
+        public virtual async System.Threading.Tasks.Task<ICollection<PickupDetails>> PickupDetailsPickupRequestScheduleFKs (string sqlFilter = "") { return DTO.PickupDetails_X("SELECT * FROM tbPickupDetails WHERE PickupRequestScheduleFK = " + EntryID + (sqlFilter == "" ? "" : " And " + sqlFilter)); }
 
 
 
@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
         {
             get { 
                 if (_PickupRequestPickupRequestFK == null && PickupRequestFK >= 1)
-                    _PickupRequestPickupRequestFK =  DTO.PickupRequest_X("EntryID = " + PickupRequestFK)[0];
+                    _PickupRequestPickupRequestFK =  DTO.PickupRequest_X("SELECT * FROM tbPickupRequest WHERE EntryID = " + PickupRequestFK)[0];
                 return PickupRequestFK >= 1 ? _PickupRequestPickupRequestFK : null; 
             }
         }
@@ -82,7 +82,7 @@ namespace ErpWeb.Services.Models
         {
             get { 
                 if (_PickupSchedulePickupScheduleFK == null && PickupScheduleFK >= 1)
-                    _PickupSchedulePickupScheduleFK =  DTO.PickupSchedule_X("EntryID = " + PickupScheduleFK)[0];
+                    _PickupSchedulePickupScheduleFK =  DTO.PickupSchedule_X("SELECT * FROM tbPickupSchedule WHERE EntryID = " + PickupScheduleFK)[0];
                 return PickupScheduleFK >= 1 ? _PickupSchedulePickupScheduleFK : null; 
             }
         }
@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
         {
             get { 
                 if (_CourierCustomerAddressSenderFK == null && SenderFK >= 1)
-                    _CourierCustomerAddressSenderFK =  DTO.CourierCustomerAddress_X("EntryID = " + SenderFK)[0];
+                    _CourierCustomerAddressSenderFK =  DTO.CourierCustomerAddress_X("SELECT * FROM tbCourierCustomerAddress WHERE EntryID = " + SenderFK)[0];
                 return SenderFK >= 1 ? _CourierCustomerAddressSenderFK : null; 
             }
         }

@@ -62,8 +62,8 @@ namespace ErpWeb.Services.Models
 
         #if REPEAT // built in PickupSchedule.2.cs
         public string ToStringUrl()  { return ToStringUrlParameters(false).Replace("?", "").Replace("&", ""); }
-        public virtual async System.Threading.Tasks.Task<ICollection<PickupDetailsFrequency>> PickupDetailsFrequencyPickupScheduleFKs (string sqlFilter = "") { return await DTO.PickupDetailsFrequency_X(" PickupScheduleFK = " + EntryID + (sqlFilter == "" ? "" : " And " + sqlFilter)); }
-        public virtual async System.Threading.Tasks.Task<ICollection<PickupRequestSchedule>> PickupRequestSchedulePickupScheduleFKs (string sqlFilter = "") { return await DTO.PickupRequestSchedule_X(" PickupScheduleFK = " + EntryID + (sqlFilter == "" ? "" : " And " + sqlFilter)); }
+        public virtual async System.Threading.Tasks.Task<ICollection<PickupDetailsFrequency>> PickupDetailsFrequencyPickupScheduleFKs (string sqlFilter = "") { return await DTO.PickupDetailsFrequency_X("SELECT * FROM tbPickupDetailsFrequency WHERE PickupScheduleFK = " + EntryID + (sqlFilter == "" ? "" : " And " + sqlFilter)); }
+        public virtual async System.Threading.Tasks.Task<ICollection<PickupRequestSchedule>> PickupRequestSchedulePickupScheduleFKs (string sqlFilter = "") { return await DTO.PickupRequestSchedule_X("SELECT * FROM tbPickupRequestSchedule WHERE PickupScheduleFK = " + EntryID + (sqlFilter == "" ? "" : " And " + sqlFilter)); }
         #endif
 
 

@@ -78,32 +78,32 @@ namespace ErpWeb.Services.Models
 
         #if REPEAT // built in Plot.2.cs
         public virtual async Task<ICollection<AddressBuilding>> AddressBuildingPlotFKs(string sqlFilter = "")
-            => await DTO.AddressBuilding_X("PlotFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " And (" + sqlFilter + ")"));
+            => await DTO.AddressBuilding_X("SELECT * FROM tbAddressBuilding WHERE PlotFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " And (" + sqlFilter + ")"));
         public virtual async Task<ICollection<AddressLocation>> AddressLocationPlotFKs(string sqlFilter = "")
-            => await DTO.AddressLocation_X("PlotFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " And (" + sqlFilter + ")"));
+            => await DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE PlotFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " And (" + sqlFilter + ")"));
         #endif
 
         #if REPEAT // built in Plot.2.cs
         public virtual async Task<ICollection<Building>> BuildingPlotFKs(string sqlFilter = "")
-            => await DTO.Building_X("PlotFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " And (" + sqlFilter + ")"));
+            => await DTO.Building_X("SELECT * FROM tbBuilding WHERE PlotFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " And (" + sqlFilter + ")"));
         #endif
 
         #if REPEAT // built in Plot.2.cs
         public virtual async Task<ICollection<LandFeeHeader>> LandFeeHeaderPlotFKs(string sqlFilter = "")
-            => await DTO.LandFeeHeader_X("PlotFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " And (" + sqlFilter + ")"));
+            => await DTO.LandFeeHeader_X("SELECT * FROM tbLandFeeHeader WHERE PlotFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " And (" + sqlFilter + ")"));
         #endif
 
         #if REPEAT // built in Plot.2.cs
         public virtual async Task<ICollection<PlotAttachment>> PlotAttachmentPlotFKs(string sqlFilter = "")
-            => await DTO.PlotAttachment_X("PlotFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " And (" + sqlFilter + ")"));
+            => await DTO.PlotAttachment_X("SELECT * FROM tbPlotAttachment WHERE PlotFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " And (" + sqlFilter + ")"));
         public virtual async Task<ICollection<PlotEncumberance>> PlotEncumberancePlotFKs(string sqlFilter = "")
-            => await DTO.PlotEncumberance_X("PlotFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " And (" + sqlFilter + ")"));
+            => await DTO.PlotEncumberance_X("SELECT * FROM tbPlotEncumberance WHERE PlotFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " And (" + sqlFilter + ")"));
         public virtual async Task<ICollection<PlotOwnerShip>> PlotOwnerShipPlotFKs(string sqlFilter = "")
-            => await DTO.PlotOwnerShip_X("PlotFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " And (" + sqlFilter + ")"));
+            => await DTO.PlotOwnerShip_X("SELECT * FROM tbPlotOwnerShip WHERE PlotFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " And (" + sqlFilter + ")"));
         public virtual async Task<ICollection<PlotOwnershipChange>> PlotOwnershipChangePlotFKs(string sqlFilter = "")
-            => await DTO.PlotOwnershipChange_X("PlotFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " And (" + sqlFilter + ")"));
+            => await DTO.PlotOwnershipChange_X("SELECT * FROM tbPlotOwnershipChange WHERE PlotFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " And (" + sqlFilter + ")"));
         public virtual async Task<ICollection<PlotSurvey>> PlotSurveyPlotFKs(string sqlFilter = "")
-            => await DTO.PlotSurvey_X("PlotFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " And (" + sqlFilter + ")"));
+            => await DTO.PlotSurvey_X("SELECT * FROM tbPlotSurvey WHERE PlotFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " And (" + sqlFilter + ")"));
         #endif
 
 
@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
         [System.ComponentModel.DataAnnotations.Schema.InverseProperty("PlotLandLayoutFKs")]
         public virtual LandLayout LandLayoutLandLayoutFK
         {
-            get { return LandLayoutFK < 1 ? null : _landlayout ?? (_landlayout = DTO.LandLayout_X("EntryID=" + LandLayoutFK.ToString())[0]); }
+            get { return LandLayoutFK < 1 ? null : _landlayout ?? (_landlayout = DTO.LandLayout_X("SELECT * FROM tbLandLayout WHERE EntryID=" + LandLayoutFK.ToString())[0]); }
         }
         #endif
 

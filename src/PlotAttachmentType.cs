@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
         public string ToStringUrl() => ToStringUrlParameters();
 
         public virtual async Task<ICollection<PlotAttachment>> PlotAttachmentAttachmentTypes(string sqlFilter = "")
-        => DTO.PlotAttachment_X("AttachmentType=" + EntryID + sqlFilter);
+        => DTO.PlotAttachment_X("SELECT * FROM tbPlotAttachment WHERE AttachmentType=" + EntryID + sqlFilter);
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
             => @"" + SysDataSP

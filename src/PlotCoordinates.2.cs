@@ -102,7 +102,7 @@ using System.ComponentModel.DataAnnotations.Schema; using System.Diagnostics; us
         #endif
 
         #if REPEAT // built in PlotCoordinates.cs
-        [ForeignKey("PlotSurveyFK")] [InverseProperty("PlotCoordinatesPlotSurveyFKs")] public virtual PlotSurvey PlotSurveyPlotSurveyFK { get { return PlotSurveyFK < 1 ? null : _PlotSurveyPlotSurveyFK ?? (_PlotSurveyPlotSurveyFK = DTO.PlotSurvey_X("EntryID = " + PlotSurveyFK.ToString())[0]); } }
+        [ForeignKey("PlotSurveyFK")] [InverseProperty("PlotCoordinatesPlotSurveyFKs")] public virtual PlotSurvey PlotSurveyPlotSurveyFK { get { return PlotSurveyFK < 1 ? null : _PlotSurveyPlotSurveyFK ?? (_PlotSurveyPlotSurveyFK = DTO.PlotSurvey_X("SELECT * FROM tbPlotSurvey WHERE EntryID = " + PlotSurveyFK.ToString())[0]); } }
         #endif
         
         [DebuggerBrowsable(DebuggerBrowsableState.Never)] private PlotSurvey _PlotSurveyPlotSurveyFK { get; set; }

@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
 		{
 		get 
 			{
-				return (PlotEncumberanceFK < 1) ? null : _plotEncumberance ?? (_plotEncumberance = DTO.PlotEncumberance_X("EntryID=" + PlotEncumberanceFK)[0]);
+				return (PlotEncumberanceFK < 1) ? null : _plotEncumberance ?? (_plotEncumberance = DTO.PlotEncumberance_X("SELECT * FROM tbPlotEncumberance WHERE EntryID=" + PlotEncumberanceFK)[0]);
 			}
 		}
 
@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models
 		{
 		get 
 			{
-				return (!AttachmentType.HasValue) ? null : _attachmentType ?? (_attachmentType = DTO.PlotEncumberanceAttachmentType_X("EntryID=" + AttachmentType)[0]);
+				return (!AttachmentType.HasValue) ? null : _attachmentType ?? (_attachmentType = DTO.PlotEncumberanceAttachmentType_X("SELECT * FROM tbPlotEncumberanceAttachmentType WHERE EntryID=" + AttachmentType)[0]);
 			}
 		}
 

@@ -43,7 +43,7 @@ namespace ErpWeb.Services.Models
                     PlotEncumberance? val = this.A_PlotEncumberancePlotEncumberanceFK;
                     if (val == null)
                     {
-                        this.A_PlotEncumberancePlotEncumberanceFK = DTO.PlotEncumberance_X("where EntryID=" + this.PlotEncumberanceFK.ToString())[0];
+                        this.A_PlotEncumberancePlotEncumberanceFK = DTO.PlotEncumberance_X("SELECT * FROM tbPlotEncumberance WHERE EntryID=" + this.PlotEncumberanceFK.ToString())[0];
                         val = this.A_PlotEncumberancePlotEncumberanceFK;
                     }
                     return val;
@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
                     PlotEncumberanceProcessingAction? val = this.A_PlotEncumberanceProcessingActionPlotEncumberanceProcessingActionFK;
                     if (val == null)
                     {
-                        this.A_PlotEncumberanceProcessingActionPlotEncumberanceProcessingActionFK = DTO.PlotEncumberanceProcessingAction_X("where EntryID=" + this.PlotEncumberanceProcessingActionFK.ToString())[0];
+                        this.A_PlotEncumberanceProcessingActionPlotEncumberanceProcessingActionFK = DTO.PlotEncumberanceProcessingAction_X("SELECT * FROM tbPlotEncumberanceProcessingAction WHERE EntryID=" + this.PlotEncumberanceProcessingActionFK.ToString())[0];
                         val = this.A_PlotEncumberanceProcessingActionPlotEncumberanceProcessingActionFK;
                     }
                     return val;
@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models
                     Employee? val = this.A_EmployeeActionBy;
                     if (val == null)
                     {
-                        this.A_EmployeeActionBy = DTO.Employee_X("where EntryID=" + this.ActionBy.ToString())[0];
+                        this.A_EmployeeActionBy = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + this.ActionBy.ToString())[0];
                         val = this.A_EmployeeActionBy;
                     }
                     return val;

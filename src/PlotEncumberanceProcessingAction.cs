@@ -41,33 +41,33 @@ namespace ErpWeb.Services.Models
         public virtual async Task<System.Collections.Generic.ICollection<ErpWeb.Services.Models.PlotEncumberanceProcessing>> PlotEncumberanceProcessingPlotEncumberanceProcessingActionFKs(string sqlFilter = "")
         {
 
-            return DTO.PlotEncumberanceProcessing_X("PlotEncumberanceProcessingActionFK= " + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+            return DTO.PlotEncumberanceProcessing_X("SELECT * FROM tbPlotEncumberanceProcessing WHERE PlotEncumberanceProcessingActionFK= " + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 
         }
         public virtual async Task<System.Collections.Generic.ICollection<ErpWeb.Services.Models.PlotEncumberanceProcessingAction>> PlotEncumberanceProcessingActionParentFKs(string sqlFilter = "")
         {
 
-            return DTO.PlotEncumberanceProcessingAction_X("ParentFK= " + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+            return DTO.PlotEncumberanceProcessingAction_X("SELECT * FROM tbPlotEncumberanceProcessingAction WHERE ParentFK= " + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 
         }
         [InverseProperty("PlotEncumberanceProcessingActionProcessingActionFKs")]
         [ForeignKey("ProcessingActionFK")]
-        public virtual ErpWeb.Services.Models.ProcessingAction ProcessingActionProcessingActionFK { get { return ProcessingActionFK < 1 ? null : ProcessingActionProcessingActionFK_BackingField = ProcessingActionProcessingActionFK_BackingField ?? DTO.ProcessingAction_X("ID=" + ProcessingActionFK)[0]; } }
+        public virtual ErpWeb.Services.Models.ProcessingAction ProcessingActionProcessingActionFK { get { return ProcessingActionFK < 1 ? null : ProcessingActionProcessingActionFK_BackingField = ProcessingActionProcessingActionFK_BackingField ?? DTO.ProcessingAction_X("SELECT * FROM tbProcessingAction WHERE ID=" + ProcessingActionFK)[0]; } }
 
 
         [ForeignKey("ParentFK")]
         [InverseProperty("PlotEncumberanceProcessingActionParentFKs")]
-        public virtual ErpWeb.Services.Models.PlotEncumberanceProcessingAction PlotEncumberanceProcessingActionParentFK { get { return ParentFK == null ? null : PlotEncumberanceProcessingActionParentFK_BackingField = PlotEncumberanceProcessingActionParentFK_BackingField ?? DTO.PlotEncumberanceProcessingAction_X("EntryID=" + ParentFK)[0]; } }
+        public virtual ErpWeb.Services.Models.PlotEncumberanceProcessingAction PlotEncumberanceProcessingActionParentFK { get { return ParentFK == null ? null : PlotEncumberanceProcessingActionParentFK_BackingField = PlotEncumberanceProcessingActionParentFK_BackingField ?? DTO.PlotEncumberanceProcessingAction_X("SELECT * FROM tbPlotEncumberanceProcessingAction WHERE EntryID=" + ParentFK)[0]; } }
 
 
         [ForeignKey("ActionBy")]
         [InverseProperty("PlotEncumberanceProcessingActionActionBys")]
-        public virtual ErpWeb.Services.Models.Department DepartmentActionBy { get { return ActionBy < 1 ? null : DepartmentActionBy_BackingField = DepartmentActionBy_BackingField ?? DTO.Department_X("EntryID=" + ActionBy)[0]; } }
+        public virtual ErpWeb.Services.Models.Department DepartmentActionBy { get { return ActionBy < 1 ? null : DepartmentActionBy_BackingField = DepartmentActionBy_BackingField ?? DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID=" + ActionBy)[0]; } }
 
 
         [InverseProperty("PlotEncumberanceProcessingActionDurationUnits")]
         [ForeignKey("DurationUnit")]
-        public virtual ErpWeb.Services.Models.Frequency FrequencyDurationUnit { get { return DurationUnit < 1 ? null : FrequencyDurationUnit_BackingField = FrequencyDurationUnit_BackingField ?? DTO.Frequency_X("EntryID=" + DurationUnit)[0]; } }
+        public virtual ErpWeb.Services.Models.Frequency FrequencyDurationUnit { get { return DurationUnit < 1 ? null : FrequencyDurationUnit_BackingField = FrequencyDurationUnit_BackingField ?? DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID=" + DurationUnit)[0]; } }
 
 
         public static string ALL(String search = "", int pageNo = 1, int pageSize = 25)

@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<PlotOwnerShipAttachment>> PlotOwnerShipAttachmentPlotOwnerShipFKs(string sqlFilter = "")
         {
-            return DTO.PlotOwnerShipAttachment_X(" tbPlotOwnerShipAttachment.PlotOwnerShipFK = " + EntryID.ToString() + ((string.IsNullOrEmpty(sqlFilter)) ? "" : " AND " + sqlFilter));
+            return DTO.PlotOwnerShipAttachment_X("SELECT * FROM tbPlotOwnerShipAttachment WHERE tbPlotOwnerShipAttachment.PlotOwnerShipFK = " + EntryID.ToString() + ((string.IsNullOrEmpty(sqlFilter)) ? "" : " AND " + sqlFilter));
         }
 
         /// <summary>
@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<PlotOwnerShipProcessing>> PlotOwnerShipProcessingPlotOwnerShipFKs(string sqlFilter = "")
         {
-            return DTO.PlotOwnerShipProcessing_X(" tbPlotOwnerShipProcessing.PlotOwnerShipFK = " + EntryID.ToString() + ((string.IsNullOrEmpty(sqlFilter)) ? "" : " AND " + sqlFilter));
+            return DTO.PlotOwnerShipProcessing_X("SELECT * FROM tbPlotOwnerShipProcessing WHERE tbPlotOwnerShipProcessing.PlotOwnerShipFK = " + EntryID.ToString() + ((string.IsNullOrEmpty(sqlFilter)) ? "" : " AND " + sqlFilter));
         }
 
         /// <summary>
@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<PlotOwnerShipProcessingException>> PlotOwnerShipProcessingExceptionPlotOwnerShipFKs(string sqlFilter = "")
         {
-            return DTO.PlotOwnerShipProcessingException_X(" tbPlotOwnerShipProcessingException.PlotOwnerShipFK = " + EntryID.ToString() + ((string.IsNullOrEmpty(sqlFilter)) ? "" : " AND " + sqlFilter));
+            return DTO.PlotOwnerShipProcessingException_X("SELECT * FROM tbPlotOwnerShipProcessingException WHERE tbPlotOwnerShipProcessingException.PlotOwnerShipFK = " + EntryID.ToString() + ((string.IsNullOrEmpty(sqlFilter)) ? "" : " AND " + sqlFilter));
         }
 
         Plot _plotPlotFK;
@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
                 if (PlotFK < 1)
                     return null;
                 else
-                    return _plotPlotFK ?? (_plotPlotFK = DTO.Plot_X("tbPlot.EntryID = " + PlotFK.ToString())[0]);
+                    return _plotPlotFK ?? (_plotPlotFK = DTO.Plot_X("SELECT * FROM tbPlot WHERE tbPlot.EntryID = " + PlotFK.ToString())[0]);
             }
         }
 
@@ -175,7 +175,7 @@ namespace ErpWeb.Services.Models
                 if (OwnerFK < 1)
                     return null;
                 else
-                    return _customerOwnerFK ?? (_customerOwnerFK = DTO.Customer_X("tbCustomer.EntryID = " + OwnerFK.ToString())[0]);
+                    return _customerOwnerFK ?? (_customerOwnerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE tbCustomer.EntryID = " + OwnerFK.ToString())[0]);
             }
         }
 
@@ -189,7 +189,7 @@ namespace ErpWeb.Services.Models
                 if (LandFeeHeaderFK == null)
                     return null;
                 else
-                    return _landFeeHeaderLandFeeHeaderFK ?? (_landFeeHeaderLandFeeHeaderFK = DTO.LandFeeHeader_X("tbLandFeeHeader.EntryID = " + LandFeeHeaderFK.ToString())[0]);
+                    return _landFeeHeaderLandFeeHeaderFK ?? (_landFeeHeaderLandFeeHeaderFK = DTO.LandFeeHeader_X("SELECT * FROM tbLandFeeHeader WHERE tbLandFeeHeader.EntryID = " + LandFeeHeaderFK.ToString())[0]);
             }
         }
 
@@ -203,7 +203,7 @@ namespace ErpWeb.Services.Models
                 if (FiledByFK == null)
                     return null;
                 else
-                    return _customerFiledByFK ?? (_customerFiledByFK = DTO.Customer_X("tbCustomer.EntryID = " + FiledByFK.ToString())[0]);
+                    return _customerFiledByFK ?? (_customerFiledByFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE tbCustomer.EntryID = " + FiledByFK.ToString())[0]);
             }
         }
 

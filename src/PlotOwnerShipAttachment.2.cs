@@ -175,7 +175,7 @@ namespace ErpWeb.Services.Models
 				{
 					if (_PlotOwnerShipPlotOwnerShipFK == null)
 					{
-						_PlotOwnerShipPlotOwnerShipFK = DTO.PlotOwnerShip_X("EntryID=" + this.PlotOwnerShipFK.ToString())[0];
+						_PlotOwnerShipPlotOwnerShipFK = DTO.PlotOwnerShip_X("SELECT * FROM tbPlotOwnerShip WHERE EntryID=" + this.PlotOwnerShipFK.ToString())[0];
 					}
 					return _PlotOwnerShipPlotOwnerShipFK;
 				}
@@ -197,7 +197,7 @@ namespace ErpWeb.Services.Models
 				{
 					if (_PlotOwnerShipAttachmentTypeAttachmentType == null)
 					{
-						_PlotOwnerShipAttachmentTypeAttachmentType = DTO.PlotOwnerShipAttachmentType_X("EntryID=" + this.AttachmentType.ToString())[0];
+						_PlotOwnerShipAttachmentTypeAttachmentType = DTO.PlotOwnerShipAttachmentType_X("SELECT * FROM tbPlotOwnerShipAttachmentType WHERE EntryID=" + this.AttachmentType.ToString())[0];
 					}
 					return _PlotOwnerShipAttachmentTypeAttachmentType;
 				}

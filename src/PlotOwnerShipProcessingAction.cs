@@ -190,9 +190,9 @@ namespace ErpWeb.Services.Models{
         #region Foreign Keys Feild Properties
 
 
-        public async virtual Task<ICollection<PlotOwnerShipProcessing>> PlotOwnerShipProcessingPlotOwnerShipProcessingActionFKs(string sqlFilter = "") => await Task.Run(() => DTO.PlotOwnerShipProcessing_X($"EntryID = {EntryID} {sqlFilter}"));
+        public async virtual Task<ICollection<PlotOwnerShipProcessing>> PlotOwnerShipProcessingPlotOwnerShipProcessingActionFKs(string sqlFilter = "") => await Task.Run(() => DTO.PlotOwnerShipProcessing_X($"SELECT * FROM tbPlotOwnerShipProcessing WHERE EntryID = {EntryID} {sqlFilter}"));
 
-        public async virtual Task<ICollection<PlotOwnerShipProcessingAction>> PlotOwnerShipProcessingActionParentFKs(string sqlFilter = "") => await Task.Run(() => DTO.PlotOwnerShipProcessingAction_X($"EntryID = {EntryID} {sqlFilter}"));
+        public async virtual Task<ICollection<PlotOwnerShipProcessingAction>> PlotOwnerShipProcessingActionParentFKs(string sqlFilter = "") => await Task.Run(() => DTO.PlotOwnerShipProcessingAction_X($"SELECT * FROM tbPlotOwnerShipProcessingAction WHERE EntryID = {EntryID} {sqlFilter}"));
 
 
         /// <summary>
@@ -202,7 +202,7 @@ namespace ErpWeb.Services.Models{
         [InversePropertyAttribute("PlotOwnerShipProcessingActionProcessingActionFKs")]
         public virtual ProcessingAction ProcessingActionProcessingActionFK          
         {
-              get {return (this._ProcessingActionFK >= 1)?_ProcessingActionProcessingActionFK ?? ((_ProcessingActionProcessingActionFK = DTO.ProcessingAction_X($"EntryID = {ProcessingActionFK}")[0])) : null;}
+              get {return (this._ProcessingActionFK >= 1)?_ProcessingActionProcessingActionFK ?? ((_ProcessingActionProcessingActionFK = DTO.ProcessingAction_X($"SELECT * FROM tbProcessingAction WHERE EntryID = {ProcessingActionFK}")[0])) : null;}
         }
 		
 
@@ -214,7 +214,7 @@ namespace ErpWeb.Services.Models{
         [ForeignKeyAttribute("ParentFK")]
         public virtual PlotOwnerShipProcessingAction PlotOwnerShipProcessingActionParentFK          
         {
-              get {return (this._ParentFK != null)?_PlotOwnerShipProcessingActionParentFK ?? ((_PlotOwnerShipProcessingActionParentFK = DTO.PlotOwnerShipProcessingAction_X($"EntryID = {ParentFK}")[0])) : null;}
+              get {return (this._ParentFK != null)?_PlotOwnerShipProcessingActionParentFK ?? ((_PlotOwnerShipProcessingActionParentFK = DTO.PlotOwnerShipProcessingAction_X($"SELECT * FROM tbPlotOwnerShipProcessingAction WHERE EntryID = {ParentFK}")[0])) : null;}
         }
 		
 
@@ -226,7 +226,7 @@ namespace ErpWeb.Services.Models{
         [InversePropertyAttribute("PlotOwnerShipProcessingActionActionBys")]
         public virtual Department DepartmentActionBy          
         {
-              get {return (this._ActionBy >= 1)?_DepartmentActionBy ?? ((_DepartmentActionBy = DTO.Department_X($"EntryID = {ActionBy}")[0])) : null;}
+              get {return (this._ActionBy >= 1)?_DepartmentActionBy ?? ((_DepartmentActionBy = DTO.Department_X($"SELECT * FROM tbDepartment WHERE EntryID = {ActionBy}")[0])) : null;}
         }
 		
 
@@ -238,7 +238,7 @@ namespace ErpWeb.Services.Models{
         [ForeignKeyAttribute("DurationUnit")]
         public virtual Frequency FrequencyDurationUnit          
         {
-              get {return (this._DurationUnit >= 1)?_FrequencyDurationUnit ?? ((_FrequencyDurationUnit = DTO.Frequency_X($"EntryID = {DurationUnit}")[0])) : null;}
+              get {return (this._DurationUnit >= 1)?_FrequencyDurationUnit ?? ((_FrequencyDurationUnit = DTO.Frequency_X($"SELECT * FROM tbFrequency WHERE EntryID = {DurationUnit}")[0])) : null;}
         }
 		
 

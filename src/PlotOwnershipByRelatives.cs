@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return PlotOwnershipChangeFK >= 1 ?
-                  _PlotOwnershipChangePlotOwnershipChangeFK ?? (_PlotOwnershipChangePlotOwnershipChangeFK = DTO.PlotOwnershipChange_X("EntryID=" + PlotOwnershipChangeFK.ToString())[0])
+                  _PlotOwnershipChangePlotOwnershipChangeFK ?? (_PlotOwnershipChangePlotOwnershipChangeFK = DTO.PlotOwnershipChange_X("SELECT * FROM tbPlotOwnershipChange WHERE EntryID=" + PlotOwnershipChangeFK.ToString())[0])
                     : null;
             }
         }
@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return PlotFK >= 1 ?
-                  _PlotPlotFK ?? (_PlotPlotFK = DTO.Plot_X("EntryID=" + PlotFK.ToString())[0])
+                  _PlotPlotFK ?? (_PlotPlotFK = DTO.Plot_X("SELECT * FROM tbPlot WHERE EntryID=" + PlotFK.ToString())[0])
                     : null;
             }
         }
@@ -149,7 +149,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return Owner >= 1 ?
-                  _CustomerOwner ?? (_CustomerOwner = DTO.Customer_X("EntryID=" + Owner.ToString())[0])
+                  _CustomerOwner ?? (_CustomerOwner = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + Owner.ToString())[0])
                     : null;
             }
         }

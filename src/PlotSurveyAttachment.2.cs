@@ -173,7 +173,7 @@ namespace ErpWeb.Services.Models
             get {
                 if (PlotSurveyFK < 1) return null;
                 return _PlotSurveyPlotSurveyFK ??
-                        (_PlotSurveyPlotSurveyFK = DTO.PlotSurvey_X(" WHERE EntryID=" + PlotSurveyFK.ToString())[0]);
+                        (_PlotSurveyPlotSurveyFK = DTO.PlotSurvey_X("SELECT * FROM tbPlotSurvey WHERE EntryID=" + PlotSurveyFK.ToString())[0]);
             }
         }
         private PlotSurvey _PlotSurveyPlotSurveyFK = null;
@@ -191,7 +191,7 @@ namespace ErpWeb.Services.Models
             get {
                 if (!AttachmentType.HasValue) return null;
                 return _PlotSurveyAttachmentTypeAttachmentType ??
-                        (_PlotSurveyAttachmentTypeAttachmentType = DTO.PlotSurveyAttachmentType_X(" WHERE EntryID=" + AttachmentType.ToString())[0]);
+                        (_PlotSurveyAttachmentTypeAttachmentType = DTO.PlotSurveyAttachmentType_X("SELECT * FROM tbPlotSurveyAttachmentType WHERE EntryID=" + AttachmentType.ToString())[0]);
             }
         }
         private PlotSurveyAttachmentType _PlotSurveyAttachmentTypeAttachmentType = null;

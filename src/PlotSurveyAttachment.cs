@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return PlotSurveyFK >= 1 ? (_PlotSurveyPlotSurveyFK = _PlotSurveyPlotSurveyFK ?? DTO.PlotSurvey_X("EntryID=" + PlotSurveyFK)[0]) : null;
+                return PlotSurveyFK >= 1 ? (_PlotSurveyPlotSurveyFK = _PlotSurveyPlotSurveyFK ?? DTO.PlotSurvey_X("SELECT * FROM tbPlotSurvey WHERE EntryID=" + PlotSurveyFK)[0]) : null;
             }
         }
         #endif
@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return AttachmentType.HasValue ? (_PlotSurveyAttachmentTypeAttachmentType = _PlotSurveyAttachmentTypeAttachmentType ?? DTO.PlotSurveyAttachmentType_X("EntryID=" + AttachmentType)[0]) : null;
+                return AttachmentType.HasValue ? (_PlotSurveyAttachmentTypeAttachmentType = _PlotSurveyAttachmentTypeAttachmentType ?? DTO.PlotSurveyAttachmentType_X("SELECT * FROM tbPlotSurveyAttachmentType WHERE EntryID=" + AttachmentType)[0]) : null;
             }
         }
         #endif

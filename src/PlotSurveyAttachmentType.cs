@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in PlotSurveyAttachmentType.2.cs
         public virtual async Task<ICollection<PlotSurveyAttachment>> PlotSurveyAttachmentAttachmentTypes(string sqlFilter = "")
         {
-            return await DTO.PlotSurveyAttachment_X("AttachmentType=" + EntryID + "" + (string.IsNullOrEmpty(sqlFilter) ? "" : "&" + sqlFilter) + "");
+            return await DTO.PlotSurveyAttachment_X("SELECT * FROM tbPlotSurveyAttachment WHERE AttachmentType=" + EntryID + "" + (string.IsNullOrEmpty(sqlFilter) ? "" : "&" + sqlFilter) + "");
         }
         #endif
 

@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
         public string ToStringUrl() => ToStringUrlParameters().Replace(@"#", "").Replace(@"&", "").Replace(@"&", "");
 
 		[ForeignKey("PollAnswerOptionFK"), InverseProperty("PollAnswerPollAnswerOptionFKs")]
-		public virtual PollAnswerOption PollAnswerOptionPollAnswerOptionFK => PollAnswerOptionFK >= 1 ? pollAnswerOption ?? (pollAnswerOption = DTO.PollAnswerOption_X("WHERE tbPollAnswerOption.EntryID="+PollAnswerOptionFK.ToString())[0]) : null;
+		public virtual PollAnswerOption PollAnswerOptionPollAnswerOptionFK => PollAnswerOptionFK >= 1 ? pollAnswerOption ?? (pollAnswerOption = DTO.PollAnswerOption_X("SELECT * FROM tbPollAnswerOption WHERE tbPollAnswerOption.EntryID="+PollAnswerOptionFK.ToString())[0]) : null;
 		[ForeignKey("NonCorporateFK"), InverseProperty("PollAnswerNonCorporateFKs")]
 		public virtual Noncorporate NoncorporateNonCorporateFK => NonCorporateFK.HasValue ? noncorporate ?? (noncorporate = DTO.Noncorporate_X("WHERE corp.Noncorporate.EntryID="+NonCorporateFK.ToString())[0]) : null;
 

@@ -174,22 +174,22 @@ namespace ErpWeb.Services.Models
         //Children
         public async virtual Task<ICollection<CustomsDuty>> CustomsDutyArrivalPorts(string sqlFilter = "")
         {
-            return DTO.CustomsDuty_X("where arrivalPort = " + this.EntryID.ToString() + " " + sqlFilter);
+            return DTO.CustomsDuty_X("SELECT * FROM tbCustomsDuty WHERE arrivalPort = " + this.EntryID.ToString() + " " + sqlFilter);
         }
 
         public async virtual Task<ICollection<TalviniaApplication>> TalviniaApplicationPortLocationFKs(string sqlFilter = "")
         {
-            return DTO.TalviniaApplication_X("where portLocationFK = " + this.EntryID.ToString() + " " + sqlFilter);
+            return DTO.TalviniaApplication_X("SELECT * FROM tbTalviniaApplication WHERE portLocationFK = " + this.EntryID.ToString() + " " + sqlFilter);
         }
 
         public async virtual Task<ICollection<Shipment>> ShipmentOriginPorts(string sqlFilter = "")
         {
-            return DTO.Shipment_X("where originPort = " + this.EntryID.ToString() + " " + sqlFilter);
+            return DTO.Shipment_X("SELECT * FROM tbShipment WHERE originPort = " + this.EntryID.ToString() + " " + sqlFilter);
         }
 
         public async virtual Task<ICollection<Shipment>> ShipmentDestinationPorts(string sqlFilter = "")
         {
-            return DTO.Shipment_X("where destinationPort = " + this.EntryID.ToString() + " " + sqlFilter);
+            return DTO.Shipment_X("SELECT * FROM tbShipment WHERE destinationPort = " + this.EntryID.ToString() + " " + sqlFilter);
         }
 
 

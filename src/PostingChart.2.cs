@@ -105,52 +105,52 @@ public partial class PostingChart {
     public virtual async Task<ICollection<BankDeposit>> BankDepositPostingChartFKs(string sqlFilter = "") {
             if (sqlFilter.Trim() != "")
                 sqlFilter = @" AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
-            return await DTO.BankDeposit($@" WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
+            return await DTO.BankDeposit($@"SELECT * FROM tbBankDeposit WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
         }
     public virtual async Task<ICollection<BankDepositBeneficiaries>> BankDepositBeneficiariesPostingChartFKs(string sqlFilter = "") {
             if (sqlFilter.Trim() != "")
                 sqlFilter = @" AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
-            return await DTO.BankDepositBeneficiaries($@" WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
+            return await DTO.BankDepositBeneficiaries($@"SELECT * FROM tbBankDepositBeneficiaries WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
         }
     public virtual async Task<ICollection<BankPayment>> BankPaymentPostingChartFKs(string sqlFilter = "") {
             if (sqlFilter.Trim() != "")
                 sqlFilter = @" AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
-            return await DTO.BankPayment($@" WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
+            return await DTO.BankPayment($@"SELECT * FROM tbBankPayment WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
         }
     public virtual async Task<ICollection<BankTransaction>> BankTransactionPostingChartFKs(string sqlFilter = "") {
             if (sqlFilter.Trim() != "")
                 sqlFilter = @" AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
-            return await DTO.BankTransaction($@" WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
+            return await DTO.BankTransaction($@"SELECT * FROM tbBankTransaction WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
         }
     public virtual async Task<ICollection<BankTransactionBeneficiaries>> BankTransactionBeneficiariesPostingChartFKs(string sqlFilter = "") {
             if (sqlFilter.Trim() != "")
                 sqlFilter = @" AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
-            return await DTO.BankTransactionBeneficiaries($@" WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
+            return await DTO.BankTransactionBeneficiaries($@"SELECT * FROM tbBankTransactionBeneficiaries WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
         }
     public virtual async Task<ICollection<BankTransactionBeneficiary>> BankTransactionBeneficiaryPostingChartFKs(string sqlFilter = "") {
             if (sqlFilter.Trim() != "")
                 sqlFilter = @" AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
-            return await DTO.BankTransactionBeneficiary($@" WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
+            return await DTO.BankTransactionBeneficiary($@"SELECT * FROM tbBankTransactionBeneficiary WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
         }
     public virtual async Task<ICollection<BillDetails>> BillDetailsPostingChartFKs(string sqlFilter = "") {
             if (sqlFilter.Trim() != "")
                 sqlFilter = @" AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
-            return await DTO.BillDetails($@" WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
+            return await DTO.BillDetails($@"SELECT * FROM tbBillDetails WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
         }
     public virtual async Task<ICollection<BilledCacItem>> BilledCacItemPostingChartFKs(string sqlFilter = "") {
             if (sqlFilter.Trim() != "")
                 sqlFilter = @" AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
-            return await DTO.BilledCacItem($@" WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
+            return await DTO.BilledCacItem($@"SELECT * FROM tbBilledCacItem WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
         }
     public virtual async Task<ICollection<BilledCustomerItem>> BilledCustomerItemPostingChartFKs(string sqlFilter = "") {
             if (sqlFilter.Trim() != "")
                 sqlFilter = @" AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
-            return await DTO.BilledCustomerItem($@" WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
+            return await DTO.BilledCustomerItem($@"SELECT * FROM tbBilledCustomerItem WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
         }
     public virtual async Task<ICollection<BilledCustomerItemSchedule>> BilledCustomerItemSchedulePostingChartFKs(string sqlFilter = "") {
             if (sqlFilter.Trim() != "")
                 sqlFilter = @" AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
-            return await DTO.BilledCustomerItemSchedule($@" WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
+            return await DTO.BilledCustomerItemSchedule($@"SELECT * FROM tbBilledCustomerItemSchedule WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
         }
     public virtual async Task<ICollection<BilledMeterItem>> BilledMeterItemPostingChartFKs(string sqlFilter = "") {
             if (sqlFilter.Trim() != "")
@@ -160,67 +160,67 @@ public partial class PostingChart {
     public virtual async Task<ICollection<BilledPropertyItem>> BilledPropertyItemPostingChartFKs(string sqlFilter = "") {
             if (sqlFilter.Trim() != "")
                 sqlFilter = @" AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
-            return await DTO.BilledPropertyItem($@" WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
+            return await DTO.BilledPropertyItem($@"SELECT * FROM tbBilledPropertyItem WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
         }
     public virtual async Task<ICollection<BilledPropertyItemSchedule>> BilledPropertyItemSchedulePostingChartFKs(string sqlFilter = "") {
             if (sqlFilter.Trim() != "")
                 sqlFilter = @" AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
-            return await DTO.BilledPropertyItemSchedule($@" WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
+            return await DTO.BilledPropertyItemSchedule($@"SELECT * FROM tbBilledPropertyItemSchedule WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
         }
     public virtual async Task<ICollection<BilledStockItem>> BilledStockItemPostingChartFKs(string sqlFilter = "") {
             if (sqlFilter.Trim() != "")
                 sqlFilter = @" AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
-            return await DTO.BilledStockItem($@" WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
+            return await DTO.BilledStockItem($@"SELECT * FROM tbBilledStockItem WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
         }
     public virtual async Task<ICollection<BilledVehicleItem>> BilledVehicleItemPostingChartFKs(string sqlFilter = "") {
             if (sqlFilter.Trim() != "")
                 sqlFilter = @" AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
-            return await DTO.BilledVehicleItem($@" WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
+            return await DTO.BilledVehicleItem($@"SELECT * FROM tbBilledVehicleItem WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
         }
     public virtual async Task<ICollection<BilledVehicleItemSchedule>> BilledVehicleItemSchedulePostingChartFKs(string sqlFilter = "") {
             if (sqlFilter.Trim() != "")
                 sqlFilter = @" AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
-            return await DTO.BilledVehicleItemSchedule($@" WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
+            return await DTO.BilledVehicleItemSchedule($@"SELECT * FROM tbBilledVehicleItemSchedule WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
         }
     public virtual async Task<ICollection<BillItem>> BillItemPostingChartFKs(string sqlFilter = "") {
             if (sqlFilter.Trim() != "")
                 sqlFilter = @" AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
-            return await DTO.BillItem($@" WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
+            return await DTO.BillItem($@"SELECT * FROM tbBillItem WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
         }
     public virtual async Task<ICollection<BillItem>> BillItemPostingChartDiscountFKs(string sqlFilter = "") {
             if (sqlFilter.Trim() != "")
                 sqlFilter = @" AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
-            return await DTO.BillItem($@" WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
+            return await DTO.BillItem($@"SELECT * FROM tbBillItem WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
         }
     public virtual async Task<ICollection<BillItem>> BillItemPostingChartPenaltyFKs(string sqlFilter = "") {
             if (sqlFilter.Trim() != "")
                 sqlFilter = @" AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
-            return await DTO.BillItem($@" WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
+            return await DTO.BillItem($@"SELECT * FROM tbBillItem WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
         }
     public virtual async Task<ICollection<BillItemDiscount>> BillItemDiscountPostingChartFKs(string sqlFilter = "") {
             if (sqlFilter.Trim() != "")
                 sqlFilter = @" AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
-            return await DTO.BillItemDiscount($@" WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
+            return await DTO.BillItemDiscount($@"SELECT * FROM tbBillItemDiscount WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
         }
     public virtual async Task<ICollection<BillItemTax>> BillItemTaxPostingChartFKs(string sqlFilter = "") {
             if (sqlFilter.Trim() != "")
                 sqlFilter = @" AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
-            return await DTO.BillItemTax($@" WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
+            return await DTO.BillItemTax($@"SELECT * FROM tbBillItemTax WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
         }
     public virtual async Task<ICollection<CourtFilingType>> CourtFilingTypePostingChartFKs(string sqlFilter = "") {
             if (sqlFilter.Trim() != "")
                 sqlFilter = @" AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
-            return await DTO.CourtFilingType($@" WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
+            return await DTO.CourtFilingType($@"SELECT * FROM tbCourtFilingType WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
         }
     public virtual async Task<ICollection<CreditNotesTransaction>> CreditNotesTransactionPostingChartFKs(string sqlFilter = "") {
             if (sqlFilter.Trim() != "")
                 sqlFilter = @" AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
-            return await DTO.CreditNotesTransaction($@" WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
+            return await DTO.CreditNotesTransaction($@"SELECT * FROM tbCreditNotesTransaction WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
         }
     public virtual async Task<ICollection<CustomerBankAccount>> CustomerBankAccountPostingChartFKs(string sqlFilter = "") {
             if (sqlFilter.Trim() != "")
                 sqlFilter = @" AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
-            return await DTO.CustomerBankAccount($@" WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
+            return await DTO.CustomerBankAccount($@"SELECT * FROM tbCustomerBankAccount WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
         }
     public virtual async Task<ICollection<FADisposals>> FADisposalsPostingChartProceedFKs(string sqlFilter = "") {
             if (sqlFilter.Trim() != "")
@@ -235,7 +235,7 @@ public partial class PostingChart {
     public virtual async Task<ICollection<FuelVoucherAllocation>> FuelVoucherAllocationPostingChartFKs(string sqlFilter = "") {
             if (sqlFilter.Trim() != "")
                 sqlFilter = @" AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
-            return await DTO.FuelVoucherAllocation($@" WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
+            return await DTO.FuelVoucherAllocation($@"SELECT * FROM tbFuelVoucherAllocation WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
         }
     public virtual async Task<ICollection<GoodsIssuance>> GoodsIssuancePostingChartCostFKs(string sqlFilter = "") {
             if (sqlFilter.Trim() != "")
@@ -265,7 +265,7 @@ public partial class PostingChart {
     public virtual async Task<ICollection<InspectionTypeFees>> InspectionTypeFeesPostingChartFKs(string sqlFilter = "") {
             if (sqlFilter.Trim() != "")
                 sqlFilter = @" AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
-            return await DTO.InspectionTypeFees($@" WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
+            return await DTO.InspectionTypeFees($@"SELECT * FROM tbInspectionTypeFees WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
         }
     public virtual async Task<ICollection<Investment>> InvestmentInvestmentPrincipalPostingFKs(string sqlFilter = "") {
             if (sqlFilter.Trim() != "")
@@ -285,52 +285,52 @@ public partial class PostingChart {
     public virtual async Task<ICollection<InvestmentReturns>> InvestmentReturnsPostingChartFKs(string sqlFilter = "") {
             if (sqlFilter.Trim() != "")
                 sqlFilter = @" AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
-            return await DTO.InvestmentReturns($@" WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
+            return await DTO.InvestmentReturns($@"SELECT * FROM tbInvestmentReturns WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
         }
     public virtual async Task<ICollection<Invoice>> InvoicePostingChartFKs(string sqlFilter = "") {
             if (sqlFilter.Trim() != "")
                 sqlFilter = @" AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
-            return await DTO.Invoice($@" WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
+            return await DTO.Invoice($@"SELECT * FROM tbInvoice WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
         }
     public virtual async Task<ICollection<InvoiceAdvancePayment>> InvoiceAdvancePaymentPostingChartFKs(string sqlFilter = "") {
             if (sqlFilter.Trim() != "")
                 sqlFilter = @" AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
-            return await DTO.InvoiceAdvancePayment($@" WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
+            return await DTO.InvoiceAdvancePayment($@"SELECT * FROM tbInvoiceAdvancePayment WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
         }
     public virtual async Task<ICollection<InvoiceDetails>> InvoiceDetailsPostingChartFKs(string sqlFilter = "") {
             if (sqlFilter.Trim() != "")
                 sqlFilter = @" AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
-            return await DTO.InvoiceDetails($@" WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
+            return await DTO.InvoiceDetails($@"SELECT * FROM tbInvoiceDetails WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
         }
     public virtual async Task<ICollection<InvoiceDiscount>> InvoiceDiscountPostingChartFKs(string sqlFilter = "") {
             if (sqlFilter.Trim() != "")
                 sqlFilter = @" AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
-            return await DTO.InvoiceDiscount($@" WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
+            return await DTO.InvoiceDiscount($@"SELECT * FROM tbInvoiceDiscount WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
         }
     public virtual async Task<ICollection<InvoiceItem>> InvoiceItemPostingChartFKs(string sqlFilter = "") {
             if (sqlFilter.Trim() != "")
                 sqlFilter = @" AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
-            return await DTO.InvoiceItem($@" WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
+            return await DTO.InvoiceItem($@"SELECT * FROM tbInvoiceItem WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
         }
     public virtual async Task<ICollection<InvoiceItemCategory>> InvoiceItemCategoryPostingChartFKs(string sqlFilter = "") {
             if (sqlFilter.Trim() != "")
                 sqlFilter = @" AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
-            return await DTO.InvoiceItemCategory($@" WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
+            return await DTO.InvoiceItemCategory($@"SELECT * FROM tbInvoiceItemCategory WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
         }
     public virtual async Task<ICollection<InvoicePayment>> InvoicePaymentPostingChartFKs(string sqlFilter = "") {
             if (sqlFilter.Trim() != "")
                 sqlFilter = @" AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
-            return await DTO.InvoicePayment($@" WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
+            return await DTO.InvoicePayment($@"SELECT * FROM tbInvoicePayment WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
         }
     public virtual async Task<ICollection<LandFeeDetails>> LandFeeDetailsPostingChartFKs(string sqlFilter = "") {
             if (sqlFilter.Trim() != "")
                 sqlFilter = @" AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
-            return await DTO.LandFeeDetails($@" WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
+            return await DTO.LandFeeDetails($@"SELECT * FROM tbLandFeeDetails WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
         }
     public virtual async Task<ICollection<LicensedActivityRate>> LicensedActivityRatePostingChartFKs(string sqlFilter = "") {
             if (sqlFilter.Trim() != "")
                 sqlFilter = @" AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
-            return await DTO.LicensedActivityRate($@" WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
+            return await DTO.LicensedActivityRate($@"SELECT * FROM tbLicensedActivityRate WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
         }
     public virtual async Task<ICollection<Loan>> LoanLoanPrincipalPostingFKs(string sqlFilter = "") {
             if (sqlFilter.Trim() != "")
@@ -350,32 +350,32 @@ public partial class PostingChart {
     public virtual async Task<ICollection<LoanRepaymentSchedule>> LoanRepaymentSchedulePostingChartFKs(string sqlFilter = "") {
             if (sqlFilter.Trim() != "")
                 sqlFilter = @" AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
-            return await DTO.LoanRepaymentSchedule($@" WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
+            return await DTO.LoanRepaymentSchedule($@"SELECT * FROM tbLoanRepaymentSchedule WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
         }
     public virtual async Task<ICollection<NuisanceType>> NuisanceTypePostingChartFKs(string sqlFilter = "") {
             if (sqlFilter.Trim() != "")
                 sqlFilter = @" AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
-            return await DTO.NuisanceType($@" WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
+            return await DTO.NuisanceType($@"SELECT * FROM tbNuisanceType WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
         }
     public virtual async Task<ICollection<PayGradeEntitlementUtilised>> PayGradeEntitlementUtilisedPostingChartFKs(string sqlFilter = "") {
             if (sqlFilter.Trim() != "")
                 sqlFilter = @" AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
-            return await DTO.PayGradeEntitlementUtilised($@" WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
+            return await DTO.PayGradeEntitlementUtilised($@"SELECT * FROM tbPayGradeEntitlementUtilised WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
         }
     public virtual async Task<ICollection<PayHistory>> PayHistoryPostingChartFKs(string sqlFilter = "") {
             if (sqlFilter.Trim() != "")
                 sqlFilter = @" AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
-            return await DTO.PayHistory($@" WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
+            return await DTO.PayHistory($@"SELECT * FROM tbPayHistory WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
         }
     public virtual async Task<ICollection<PayItem>> PayItemPostingChartFKs(string sqlFilter = "") {
             if (sqlFilter.Trim() != "")
                 sqlFilter = @" AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
-            return await DTO.PayItem($@" WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
+            return await DTO.PayItem($@"SELECT * FROM tbPayItem WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
         }
     public virtual async Task<ICollection<PayItemSchedule>> PayItemSchedulePostingChartFKs(string sqlFilter = "") {
             if (sqlFilter.Trim() != "")
                 sqlFilter = @" AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
-            return await DTO.PayItemSchedule($@" WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
+            return await DTO.PayItemSchedule($@"SELECT * FROM tbPayItemSchedule WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
         }
     public virtual async Task<ICollection<PhysicalVerification>> PhysicalVerificationPostingChartDifferenceFKs(string sqlFilter = "") {
             if (sqlFilter.Trim() != "")
@@ -395,7 +395,7 @@ public partial class PostingChart {
     public virtual async Task<ICollection<ScheduledPayments>> ScheduledPaymentsPostingChartFKs(string sqlFilter = "") {
             if (sqlFilter.Trim() != "")
                 sqlFilter = @" AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
-            return await DTO.ScheduledPayments($@" WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
+            return await DTO.ScheduledPayments($@"SELECT * FROM tbScheduledPayments WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
         }
     public virtual async Task<ICollection<StaffLoanDetail>> StaffLoanDetailPostingChartPrincipalFKs(string sqlFilter = "") {
             if (sqlFilter.Trim() != "")
@@ -420,32 +420,32 @@ public partial class PostingChart {
     public virtual async Task<ICollection<StampDutyPayments>> StampDutyPaymentsPostingChartFKs(string sqlFilter = "") {
             if (sqlFilter.Trim() != "")
                 sqlFilter = @" AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
-            return await DTO.StampDutyPayments($@" WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
+            return await DTO.StampDutyPayments($@"SELECT * FROM tbStampDutyPayments WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
         }
     public virtual async Task<ICollection<SubscriptionPricing>> SubscriptionPricingPostingChartFKs(string sqlFilter = "") {
             if (sqlFilter.Trim() != "")
                 sqlFilter = @" AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
-            return await DTO.SubscriptionPricing($@" WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
+            return await DTO.SubscriptionPricing($@"SELECT * FROM tbSubscriptionPricing WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
         }
     public virtual async Task<ICollection<VehicleInspectionFrequency>> VehicleInspectionFrequencyPostingChartFKs(string sqlFilter = "") {
             if (sqlFilter.Trim() != "")
                 sqlFilter = @" AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
-            return await DTO.VehicleInspectionFrequency($@" WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
+            return await DTO.VehicleInspectionFrequency($@"SELECT * FROM tbVehicleInspectionFrequency WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
         }
     public virtual async Task<ICollection<VehicleLicenseFee>> VehicleLicenseFeePostingChartFKs(string sqlFilter = "") {
             if (sqlFilter.Trim() != "")
                 sqlFilter = @" AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
-            return await DTO.VehicleLicenseFee($@" WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
+            return await DTO.VehicleLicenseFee($@"SELECT * FROM tbVehicleLicenseFee WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
         }
     public virtual async Task<ICollection<VehicleParkingRate>> VehicleParkingRatePostingChartFKs(string sqlFilter = "") {
             if (sqlFilter.Trim() != "")
                 sqlFilter = @" AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
-            return await DTO.VehicleParkingRate($@" WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
+            return await DTO.VehicleParkingRate($@"SELECT * FROM tbVehicleParkingRate WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
         }
     public virtual async Task<ICollection<VehicleRoadWorthinessFee>> VehicleRoadWorthinessFeePostingChartFKs(string sqlFilter = "") {
             if (sqlFilter.Trim() != "")
                 sqlFilter = @" AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
-            return await DTO.VehicleRoadWorthinessFee($@" WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
+            return await DTO.VehicleRoadWorthinessFee($@"SELECT * FROM tbVehicleRoadWorthinessFee WHERE PostingChartFK = {EntryID.ToString()} {sqlFilter}");
         }
     public virtual async Task<ICollection<VerificationLog>> VerificationLogPostingChartUsageFKs(string sqlFilter = "") {
             if (sqlFilter.Trim() != "")
@@ -463,7 +463,7 @@ public partial class PostingChart {
     [InverseProperty("PostingChartDebitAccountFKs")]
     public virtual GLChart GLChartDebitAccountFK {
         get {
-            return DebitAccountFK < 1 ? null : _cachedGLChartDebitAccountFK ?? (_cachedGLChartDebitAccountFK = DTO.GLChart_X(@" WHERE EntryID = " + DebitAccountFK.ToString())[0]);
+            return DebitAccountFK < 1 ? null : _cachedGLChartDebitAccountFK ?? (_cachedGLChartDebitAccountFK = DTO.GLChart_X(@"SELECT * FROM tbGLChart WHERE EntryID = " + DebitAccountFK.ToString())[0]);
         }
     }
 
@@ -472,7 +472,7 @@ public partial class PostingChart {
     [InverseProperty("PostingChartCreditAccountFKs")]
     public virtual GLChart GLChartCreditAccountFK {
         get {
-            return CreditAccountFK < 1 ? null : _cachedGLChartCreditAccountFK ?? (_cachedGLChartCreditAccountFK = DTO.GLChart_X(@" WHERE EntryID = " + CreditAccountFK.ToString())[0]);
+            return CreditAccountFK < 1 ? null : _cachedGLChartCreditAccountFK ?? (_cachedGLChartCreditAccountFK = DTO.GLChart_X(@"SELECT * FROM tbGLChart WHERE EntryID = " + CreditAccountFK.ToString())[0]);
         }
     }
 

@@ -55,7 +55,7 @@ namespace ErpWeb.Services.Models
 
         public async virtual Task<ICollection<CourierChargesPremium>> CourierChargesPremiumPremiumFeatureFKs(string sqlFilter = "")
         {
-            return DTO.CourierChargesPremium_X("[PremiumFeatureFK]=" + EntryID + (sqlFilter == "" ? "" : " and " + sqlFilter));
+            return DTO.CourierChargesPremium_X("SELECT * FROM tbCourierChargesPremium WHERE [PremiumFeatureFK]=" + EntryID + (sqlFilter == "" ? "" : " and " + sqlFilter));
         }
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)

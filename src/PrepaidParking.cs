@@ -106,56 +106,56 @@ namespace ErpWeb.Services.Models  {
         [ForeignKeyAttribute("PrepaidParkingZoneFK"), InverseProperty("PrepaidParkingPrepaidParkingZoneFKs")]
         public virtual PrepaidParkingZone PrepaidParkingZonePrepaidParkingZoneFK {
             get {
-                return this.PrepaidParkingZoneFK == null ? null : this._prepaidParkingZone ?? (this._prepaidParkingZone = DTO.PrepaidParkingZone_X("entryID=" + this.PrepaidParkingZoneFK + "")[0]);
+                return this.PrepaidParkingZoneFK == null ? null : this._prepaidParkingZone ?? (this._prepaidParkingZone = DTO.PrepaidParkingZone_X("SELECT * FROM tbPrepaidParkingZone WHERE entryID=" + this.PrepaidParkingZoneFK + "")[0]);
             }
         }
         [ForeignKeyAttribute("PrepaidDurationFK"), InverseProperty("PrepaidParkingPrepaidDurationFKs")]
         public virtual PrepaidDuration PrepaidDurationPrepaidDurationFK {
             get {
-                return this.PrepaidDurationFK == null ? null : this._prepaidDuration ?? (this._prepaidDuration = DTO.PrepaidDuration_X("entryID=" + this.PrepaidDurationFK + "")[0]);
+                return this.PrepaidDurationFK == null ? null : this._prepaidDuration ?? (this._prepaidDuration = DTO.PrepaidDuration_X("SELECT * FROM tbPrepaidDuration WHERE entryID=" + this.PrepaidDurationFK + "")[0]);
             }
         }
         [ForeignKeyAttribute("AuthorisedPhone"), InverseProperty("PrepaidParkingAuthorisedPhones")]
         public virtual CustomerPhone CustomerPhoneAuthorisedPhone {
             get {
-                return this.AuthorisedPhone == null ? null : this._customerPhone ?? (this._customerPhone = DTO.CustomerPhone_X("entryID=" + this.AuthorisedPhone + "")[0]);
+                return this.AuthorisedPhone == null ? null : this._customerPhone ?? (this._customerPhone = DTO.CustomerPhone_X("SELECT * FROM tbCustomerPhone WHERE entryID=" + this.AuthorisedPhone + "")[0]);
             }
         }
         [ForeignKeyAttribute("CurrencyFK"), InverseProperty("PrepaidParkingCurrencyFKs")]
         public virtual Currency CurrencyCurrencyFK {
             get {
-                return this.CurrencyFK == null ? null : this._currency ?? (this._currency = DTO.Currency_X("entryID=" + this.CurrencyFK + "")[0]);
+                return this.CurrencyFK == null ? null : this._currency ?? (this._currency = DTO.Currency_X("SELECT * FROM tbCurrency WHERE entryID=" + this.CurrencyFK + "")[0]);
             }
         }
         [ForeignKeyAttribute("BillDetailsFK"), InverseProperty("PrepaidParkingBillDetailsFKs")]
         public virtual BillDetails BillDetailsBillDetailsFK {
             get {
-                return this.BillDetailsFK == null ? null : this._billDetails ?? (this._billDetails = DTO.BillDetails_X("entryID=" + this.BillDetailsFK + "")[0]);
+                return this.BillDetailsFK == null ? null : this._billDetails ?? (this._billDetails = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE entryID=" + this.BillDetailsFK + "")[0]);
             }
         }
         [ForeignKeyAttribute("PostingChartFaceValueFK"), InverseProperty("PrepaidParkingPostingChartFaceValueFKs")]
         public virtual PostingChart PostingChartPostingChartFaceValueFK {
             get {
-                return this.PostingChartFaceValueFK == null ? null : this._postingChartFaceValue ?? (this._postingChartFaceValue = DTO.PostingChart_X("entryID=" + this.PostingChartFaceValueFK + "")[0]);
+                return this.PostingChartFaceValueFK == null ? null : this._postingChartFaceValue ?? (this._postingChartFaceValue = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE entryID=" + this.PostingChartFaceValueFK + "")[0]);
             }
         }
         [ForeignKeyAttribute("PostingChartDiscountedValueFK"), InverseProperty("PrepaidParkingPostingChartDiscountedValueFKs")]
         public virtual PostingChart PostingChartPostingChartDiscountedValueFK {
             get {
-                return this.PostingChartDiscountedValueFK == null ? null : this._postingChartDiscountedValue ?? (this._postingChartDiscountedValue = DTO.PostingChart_X("entryID=" + this.PostingChartDiscountedValueFK + "")[0]);
+                return this.PostingChartDiscountedValueFK == null ? null : this._postingChartDiscountedValue ?? (this._postingChartDiscountedValue = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE entryID=" + this.PostingChartDiscountedValueFK + "")[0]);
             }
         }
         
         public virtual  async Task<ICollection<PrepaidParkingAttachment>> PrepaidParkingAttachmentPrepaidParkingFKs(string sqlFilter = "") {
-            return DTO.PrepaidParkingAttachment_X("prepaidParkingFK=" + this.EntryID + "" + string.Concat(" AND ", sqlFilter));
+            return DTO.PrepaidParkingAttachment_X("SELECT * FROM tbPrepaidParkingAttachment WHERE prepaidParkingFK=" + this.EntryID + "" + string.Concat(" AND ", sqlFilter));
         }
         
         public virtual  async Task<ICollection<PrepaidParkingRecharge>> PrepaidParkingRechargePrepaidParkingFKs(string sqlFilter = "") {
-            return DTO.PrepaidParkingRecharge_X("prepaidParkingFK=" + this.EntryID + "" + string.Concat(" AND ", sqlFilter));
+            return DTO.PrepaidParkingRecharge_X("SELECT * FROM tbPrepaidParkingRecharge WHERE prepaidParkingFK=" + this.EntryID + "" + string.Concat(" AND ", sqlFilter));
         }
         
         public virtual  async Task<ICollection<PrepaidParkingVehicle>> PrepaidParkingVehiclePrepaidParkingFKs(string sqlFilter = "") {
-            return DTO.PrepaidParkingVehicle_X("prepaidParkingFK=" + this.EntryID + "" + string.Concat(" AND ", sqlFilter));
+            return DTO.PrepaidParkingVehicle_X("SELECT * FROM tbPrepaidParkingVehicle WHERE prepaidParkingFK=" + this.EntryID + "" + string.Concat(" AND ", sqlFilter));
         }
         
         public static string SysDataSP { private get; set; } = "ExecSysData_PrepaidParking";

@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return PrepaidParkingFK < 1 ? null : _PrepaidParkingPrepaidParkingFK == null ? _PrepaidParkingPrepaidParkingFK = DTO.PrepaidParking_X("EntryID=" + PrepaidParkingFK)[0] : _PrepaidParkingPrepaidParkingFK;
+                return PrepaidParkingFK < 1 ? null : _PrepaidParkingPrepaidParkingFK == null ? _PrepaidParkingPrepaidParkingFK = DTO.PrepaidParking_X("SELECT * FROM tbPrepaidParking WHERE EntryID=" + PrepaidParkingFK)[0] : _PrepaidParkingPrepaidParkingFK;
             }
         }
         private PrepaidParking _PrepaidParkingPrepaidParkingFK;
@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return BillDetailsFK < 1 ? null : _BillDetailsBillDetailsFK == null ? _BillDetailsBillDetailsFK = DTO.BillDetails_X("EntryID=" + BillDetailsFK)[0] : _BillDetailsBillDetailsFK;
+                return BillDetailsFK < 1 ? null : _BillDetailsBillDetailsFK == null ? _BillDetailsBillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID=" + BillDetailsFK)[0] : _BillDetailsBillDetailsFK;
             }
         }
         private BillDetails _BillDetailsBillDetailsFK;

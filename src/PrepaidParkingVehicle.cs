@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
 		public virtual Vehicle VehicleVehicleFK {
 			get {
 				if (VehicleFK < 1) return null;
-				if (_VehicleVehicleFK == null) _VehicleVehicleFK = DTO.Vehicle_X("EntryID=" + VehicleFK.ToString())[0];
+				if (_VehicleVehicleFK == null) _VehicleVehicleFK = DTO.Vehicle_X("SELECT * FROM tbVehicle WHERE EntryID=" + VehicleFK.ToString())[0];
 				return _VehicleVehicleFK;
 			}
 		}
@@ -62,7 +62,7 @@ namespace ErpWeb.Services.Models
 		public virtual PrepaidParking PrepaidParkingPrepaidParkingFK {
 			get {
 				if (PrepaidParkingFK < 1) return null;
-				if (_PrepaidParkingPrepaidParkingFK == null) _PrepaidParkingPrepaidParkingFK = DTO.PrepaidParking_X("EntryID=" + PrepaidParkingFK.ToString())[0];
+				if (_PrepaidParkingPrepaidParkingFK == null) _PrepaidParkingPrepaidParkingFK = DTO.PrepaidParking_X("SELECT * FROM tbPrepaidParking WHERE EntryID=" + PrepaidParkingFK.ToString())[0];
 				return _PrepaidParkingPrepaidParkingFK;
 			}
 		}

@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return CustomerFK < 1 ? null : _CustomerCustomerFK = _CustomerCustomerFK ?? DTO.Customer_X("EntryID=" + CustomerFK.ToString())[0];
+				return CustomerFK < 1 ? null : _CustomerCustomerFK = _CustomerCustomerFK ?? DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + CustomerFK.ToString())[0];
 			}
 		}
 
@@ -160,7 +160,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return MerchandiseFK < 1 ? null : _InvoiceItemMerchandiseFK = _InvoiceItemMerchandiseFK ?? DTO.InvoiceItem_X("EntryID=" + MerchandiseFK.ToString())[0];
+				return MerchandiseFK < 1 ? null : _InvoiceItemMerchandiseFK = _InvoiceItemMerchandiseFK ?? DTO.InvoiceItem_X("SELECT * FROM tbInvoiceItem WHERE EntryID=" + MerchandiseFK.ToString())[0];
 			}
 		}
 
@@ -169,7 +169,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return UnitsOfMeasureFK < 1 ? null : _UnitsOfMeasureUnitsOfMeasureFK = _UnitsOfMeasureUnitsOfMeasureFK ?? DTO.UnitsOfMeasure_X("EntryID=" + UnitsOfMeasureFK.ToString())[0];
+				return UnitsOfMeasureFK < 1 ? null : _UnitsOfMeasureUnitsOfMeasureFK = _UnitsOfMeasureUnitsOfMeasureFK ?? DTO.UnitsOfMeasure_X("SELECT * FROM tbUnitsOfMeasure WHERE EntryID=" + UnitsOfMeasureFK.ToString())[0];
 			}
 		}
 

@@ -157,7 +157,7 @@ namespace ErpWeb.Services.Models
                 return ProbateAssetsBankAccountsFK < 1 ? null               //-----判断当前的外键数据库字段有无记录号
                     : _probateAssetsBankAccountsProbateAssetsBankAccountsFK
                     ?? (_probateAssetsBankAccountsProbateAssetsBankAccountsFK
-                        = ErpWeb.Services.Models.DTO.ProbateAssetsBankAccounts_X("EntryID=" + ProbateAssetsBankAccountsFK.ToString())[0]);
+                        = ErpWeb.Services.Models.DTO.ProbateAssetsBankAccounts_X("SELECT * FROM tbProbateAssetsBankAccounts WHERE EntryID=" + ProbateAssetsBankAccountsFK.ToString())[0]);
             }
         }
         private ProbateAssetsBankAccounts _probateAssetsBankAccountsProbateAssetsBankAccountsFK;
@@ -179,7 +179,7 @@ namespace ErpWeb.Services.Models
                 return ProbateRelativesFK < 1 ? null               //-----判断当前的外键数据库字段有无记录号
                     : _probateRelativesProbateRelativesFK
                     ?? (_probateRelativesProbateRelativesFK
-                        = ErpWeb.Services.Models.DTO.ProbateRelatives_X("EntryID=" + ProbateRelativesFK.ToString())[0]);
+                        = ErpWeb.Services.Models.DTO.ProbateRelatives_X("SELECT * FROM tbProbateRelatives WHERE EntryID=" + ProbateRelativesFK.ToString())[0]);
             }
         }
         private ProbateRelatives _probateRelativesProbateRelativesFK;

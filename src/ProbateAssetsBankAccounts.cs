@@ -88,13 +88,13 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return (this.ProbateFK < 1) ? null : this._P ?? (this._P = DTO.Probate_X("EntryID = " + this.ProbateFK.ToString())[0]);
+				return (this.ProbateFK < 1) ? null : this._P ?? (this._P = DTO.Probate_X("SELECT * FROM tbProbate WHERE EntryID = " + this.ProbateFK.ToString())[0]);
 			}
 		}
 
 		public virtual async Task<ICollection<Models.ProbateAssetsBankAccountsDistribution>> ProbateAssetsBankAccountsDistributionProbateAssetsBankAccountsFKs(string sqlFilter = "")
 		{
-			return await DTO.ProbateAssetsBankAccountsDistribution("ProbateAssetsBankAccountsFK = " + this.EntryID.ToString() + " AND (" + sqlFilter + ")");
+			return await DTO.ProbateAssetsBankAccountsDistribution("SELECT * FROM tbProbateAssetsBankAccountsDistribution WHERE ProbateAssetsBankAccountsFK = " + this.EntryID.ToString() + " AND (" + sqlFilter + ")");
 		}
 
 		[InverseProperty("ProbateAssetsBankAccountsCustomerBankAccountFKs")]
@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return (this.CustomerBankAccountFK < 1) ? null : this._CB ?? (this._CB = DTO.CustomerBankAccount_X("EntryID = " + this.CustomerBankAccountFK.ToString())[0]);
+				return (this.CustomerBankAccountFK < 1) ? null : this._CB ?? (this._CB = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + this.CustomerBankAccountFK.ToString())[0]);
 			}
 		}
 
@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return (!this.ProbateAttachmentFK.HasValue) ? null : this._PA ?? (this._PA = DTO.ProbateAttachment_X("EntryID = " + this.ProbateAttachmentFK.ToString())[0]);
+				return (!this.ProbateAttachmentFK.HasValue) ? null : this._PA ?? (this._PA = DTO.ProbateAttachment_X("SELECT * FROM tbProbateAttachment WHERE EntryID = " + this.ProbateAttachmentFK.ToString())[0]);
 			}
 		}
 		#endregion

@@ -187,7 +187,7 @@ namespace ErpWeb.Services.Models
                 return ProbateFK < 1 ? null               //-----判断当前的外键数据库字段有无记录号
                     : _probateProbateFK
                     ?? (_probateProbateFK
-                        = ErpWeb.Services.Models.DTO.Probate_X("EntryID=" + ProbateFK.ToString())[0]);
+                        = ErpWeb.Services.Models.DTO.Probate_X("SELECT * FROM tbProbate WHERE EntryID=" + ProbateFK.ToString())[0]);
             }
         }
         private Probate _probateProbateFK;
@@ -209,7 +209,7 @@ namespace ErpWeb.Services.Models
                 return AddressLocationFK < 1 ? null               //-----判断当前的外键数据库字段有无记录号
                     : _addressLocationAddressLocationFK
                     ?? (_addressLocationAddressLocationFK
-                        = ErpWeb.Services.Models.DTO.AddressLocation_X("EntryID=" + AddressLocationFK.ToString())[0]);
+                        = ErpWeb.Services.Models.DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID=" + AddressLocationFK.ToString())[0]);
             }
         }
         private AddressLocation _addressLocationAddressLocationFK;
@@ -231,7 +231,7 @@ namespace ErpWeb.Services.Models
                 return ProbateAttachmentFK == null ? null               //-----判断当前的外键数据库字段有无记录号
                     : _probateAttachmentProbateAttachmentFK
                     ?? (_probateAttachmentProbateAttachmentFK
-                        = ErpWeb.Services.Models.DTO.ProbateAttachment_X("EntryID=" + ProbateAttachmentFK.ToString())[0]);
+                        = ErpWeb.Services.Models.DTO.ProbateAttachment_X("SELECT * FROM tbProbateAttachment WHERE EntryID=" + ProbateAttachmentFK.ToString())[0]);
             }
         }
         private ProbateAttachment _probateAttachmentProbateAttachmentFK;

@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
                 if (ProbateRelativesFK < 1 ) // 0 is possible when we add a record
                     return null;
                 else
-                    return ProbateRelativesProbateRelativesFK_cmd == null ? ProbateRelativesProbateRelativesFK_cmd = DTO.ProbateRelatives_X("EntryID=" + ProbateRelativesFK.ToString())[0] : ProbateRelativesProbateRelativesFK_cmd; 
+                    return ProbateRelativesProbateRelativesFK_cmd == null ? ProbateRelativesProbateRelativesFK_cmd = DTO.ProbateRelatives_X("SELECT * FROM tbProbateRelatives WHERE EntryID=" + ProbateRelativesFK.ToString())[0] : ProbateRelativesProbateRelativesFK_cmd; 
             }
         }
         #endregion

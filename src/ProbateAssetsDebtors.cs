@@ -44,17 +44,17 @@ return "/?" + (EntryID < 1 ? "EntryID=&" : "EntryID=" + EntryID + "&") + (Probat
 
         [InverseProperty("ProbateAssetsDebtorsProbateFKs")]
         [ForeignKey("ProbateFK")]
-        public virtual Probate ProbateProbateFK { get { return ProbateFK < 1 ? null : _ProbateProbateFK != null ? _ProbateProbateFK : _ProbateProbateFK = DTO.Probate_X("EntryID=" + ProbateFK)[0]; } }
+        public virtual Probate ProbateProbateFK { get { return ProbateFK < 1 ? null : _ProbateProbateFK != null ? _ProbateProbateFK : _ProbateProbateFK = DTO.Probate_X("SELECT * FROM tbProbate WHERE EntryID=" + ProbateFK)[0]; } }
 
 
         [ForeignKey("CustomerFK")]
         [InverseProperty("ProbateAssetsDebtorsCustomerFKs")]
-        public virtual Customer CustomerCustomerFK { get { return CustomerFK < 1 ? null : _CustomerCustomerFK != null ? _CustomerCustomerFK : _CustomerCustomerFK = DTO.Customer_X("EntryID=" + CustomerFK)[0]; } }
+        public virtual Customer CustomerCustomerFK { get { return CustomerFK < 1 ? null : _CustomerCustomerFK != null ? _CustomerCustomerFK : _CustomerCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + CustomerFK)[0]; } }
 
 
         [ForeignKey("ProbateAttachmentFK")]
         [InverseProperty("ProbateAssetsDebtorsProbateAttachmentFKs")]
-        public virtual ProbateAttachment ProbateAttachmentProbateAttachmentFK { get { return ProbateAttachmentFK == null ? null : _ProbateAttachmentProbateAttachmentFK != null ? _ProbateAttachmentProbateAttachmentFK : _ProbateAttachmentProbateAttachmentFK = DTO.ProbateAttachment_X("EntryID=" + ProbateAttachmentFK)[0]; } }
+        public virtual ProbateAttachment ProbateAttachmentProbateAttachmentFK { get { return ProbateAttachmentFK == null ? null : _ProbateAttachmentProbateAttachmentFK != null ? _ProbateAttachmentProbateAttachmentFK : _ProbateAttachmentProbateAttachmentFK = DTO.ProbateAttachment_X("SELECT * FROM tbProbateAttachment WHERE EntryID=" + ProbateAttachmentFK)[0]; } }
 
 
         private static string _SysDataSP = "aspSysData";

@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
 		[InverseProperty("ProbateAssetsDebtorsDistributionProbateAssetsDebtorsFKs")]
 		public virtual ProbateAssetsDebtors ProbateAssetsDebtorsProbateAssetsDebtorsFK
 		{
-			get { return this.ProbateAssetsDebtorsFK >= 1 ? probateAssetsDebtorsProbateAssetsDebtorsFK ?? (probateAssetsDebtorsProbateAssetsDebtorsFK = DTO.ProbateAssetsDebtors_X("EntryID=" + this.ProbateAssetsDebtorsFK.ToString())[0]) : null; }
+			get { return this.ProbateAssetsDebtorsFK >= 1 ? probateAssetsDebtorsProbateAssetsDebtorsFK ?? (probateAssetsDebtorsProbateAssetsDebtorsFK = DTO.ProbateAssetsDebtors_X("SELECT * FROM tbProbateAssetsDebtors WHERE EntryID=" + this.ProbateAssetsDebtorsFK.ToString())[0]) : null; }
 		}
 		#endif
 
@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
 		[InverseProperty("ProbateAssetsDebtorsDistributionProbateRelativesFKs")]
 		public virtual ProbateRelatives ProbateRelativesProbateRelativesFK
 		{
-			get { return this.ProbateRelativesFK >= 1 ? probateRelativesProbateRelativesFK ?? (probateRelativesProbateRelativesFK = DTO.ProbateRelatives_X("EntryID=" + this.ProbateRelativesFK.ToString())[0]) : null; }
+			get { return this.ProbateRelativesFK >= 1 ? probateRelativesProbateRelativesFK ?? (probateRelativesProbateRelativesFK = DTO.ProbateRelatives_X("SELECT * FROM tbProbateRelatives WHERE EntryID=" + this.ProbateRelativesFK.ToString())[0]) : null; }
 		}
 		#endif
 

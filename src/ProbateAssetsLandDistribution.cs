@@ -56,7 +56,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (ProbateAssetsLandFK < 1) return null;
-                return _ProbateAssetsLandProbateAssetsLandFK ?? (_ProbateAssetsLandProbateAssetsLandFK = DTO.ProbateAssetsLand_X("EntryID=" + ProbateAssetsLandFK.ToString())[0]);
+                return _ProbateAssetsLandProbateAssetsLandFK ?? (_ProbateAssetsLandProbateAssetsLandFK = DTO.ProbateAssetsLand_X("SELECT * FROM tbProbateAssetsLand WHERE EntryID=" + ProbateAssetsLandFK.ToString())[0]);
             }
         }
 
@@ -66,7 +66,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (ProbateRelativesFK < 1) return null;
-                return _ProbateRelativesProbateRelativesFK ?? (_ProbateRelativesProbateRelativesFK = DTO.ProbateRelatives_X("EntryID=" + ProbateRelativesFK.ToString())[0]);
+                return _ProbateRelativesProbateRelativesFK ?? (_ProbateRelativesProbateRelativesFK = DTO.ProbateRelatives_X("SELECT * FROM tbProbateRelatives WHERE EntryID=" + ProbateRelativesFK.ToString())[0]);
             }
         }
 

@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
 		[ForeignKey("ProbateAssetsSharesFK")]
 		public virtual ProbateAssetsShares ProbateAssetsSharesProbateAssetsSharesFK 
 		{
-			get => ProbateAssetsSharesFK >= 1 ? _ProbateAssetsSharesProbateAssetsSharesFK ??= DTO.ProbateAssetsShares_X(@"EntryID = " + ProbateAssetsSharesFK.ToString())[0] : default;
+			get => ProbateAssetsSharesFK >= 1 ? _ProbateAssetsSharesProbateAssetsSharesFK ??= DTO.ProbateAssetsShares_X(@"SELECT * FROM tbProbateAssetsShares WHERE EntryID = " + ProbateAssetsSharesFK.ToString())[0] : default;
 		}
 		private ProbateAssetsShares _ProbateAssetsSharesProbateAssetsSharesFK;
 
@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
 		[ForeignKey("ProbateRelativesFK")]
 		public virtual ProbateRelatives ProbateRelativesProbateRelativesFK 
 		{
-			get => ProbateRelativesFK >= 1 ? _ProbateRelativesProbateRelativesFK ??= DTO.ProbateRelatives_X(@"EntryID = " + ProbateRelativesFK.ToString())[0] : default;
+			get => ProbateRelativesFK >= 1 ? _ProbateRelativesProbateRelativesFK ??= DTO.ProbateRelatives_X(@"SELECT * FROM tbProbateRelatives WHERE EntryID = " + ProbateRelativesFK.ToString())[0] : default;
 		}
 		private ProbateRelatives _ProbateRelativesProbateRelativesFK;
         

@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<ProbateAssetsVehiclesDistribution>> ProbateAssetsVehiclesDistributionProbateAssetsVehiclesFKs(string sqlFilter = "")
 		{
-			return DTO.ProbateAssetsVehiclesDistribution_X(@"ProbateAssetsVehiclesFK = " + EntryID.ToString() + (sqlFilter == "" ? "" : " AND " + sqlFilter));
+			return DTO.ProbateAssetsVehiclesDistribution_X(@"SELECT * FROM tbProbateAssetsVehiclesDistribution WHERE ProbateAssetsVehiclesFK = " + EntryID.ToString() + (sqlFilter == "" ? "" : " AND " + sqlFilter));
 		}
         /// <summary>
 		/// DOM lazy-load access -child accessor for property EntryID_Parent(EntryID)
@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
 		[ForeignKey("ProbateFK")]
 		public virtual Probate ProbateProbateFK 
 		{
-			get => ProbateFK >= 1 ? _ProbateProbateFK ??= DTO.Probate_X(@"EntryID = " + ProbateFK.ToString())[0] : default;
+			get => ProbateFK >= 1 ? _ProbateProbateFK ??= DTO.Probate_X(@"SELECT * FROM tbProbate WHERE EntryID = " + ProbateFK.ToString())[0] : default;
 		}
 		private Probate _ProbateProbateFK;
 
@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
 		[ForeignKey("VehicleFK")]
 		public virtual Vehicle VehicleVehicleFK 
 		{
-			get => VehicleFK >= 1 ? _VehicleVehicleFK ??= DTO.Vehicle_X(@"EntryID = " + VehicleFK.ToString())[0] : default;
+			get => VehicleFK >= 1 ? _VehicleVehicleFK ??= DTO.Vehicle_X(@"SELECT * FROM tbVehicle WHERE EntryID = " + VehicleFK.ToString())[0] : default;
 		}
 		private Vehicle _VehicleVehicleFK;
 
@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
 		[ForeignKey("ProbateAttachmentFK")]
 		public virtual ProbateAttachment ProbateAttachmentProbateAttachmentFK 
 		{
-			get => ProbateAttachmentFK == null ? default : _ProbateAttachmentProbateAttachmentFK ??= DTO.ProbateAttachment_X(@"EntryID = " + ProbateAttachmentFK.ToString())[0];
+			get => ProbateAttachmentFK == null ? default : _ProbateAttachmentProbateAttachmentFK ??= DTO.ProbateAttachment_X(@"SELECT * FROM tbProbateAttachment WHERE EntryID = " + ProbateAttachmentFK.ToString())[0];
 		}
 		private ProbateAttachment _ProbateAttachmentProbateAttachmentFK;
         

@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
         {
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
                 sqlFilter = "AND " + sqlFilter;
-            var _ProbateAssetsBankAccountsProbateAttachmentFKs = await DTO.ProbateAssetsBankAccounts("WHERE ProbateAttachmentFK = " + this.EntryID + sqlFilter + " ");
+            var _ProbateAssetsBankAccountsProbateAttachmentFKs = await DTO.ProbateAssetsBankAccounts("SELECT * FROM tbProbateAssetsBankAccounts WHERE ProbateAttachmentFK = " + this.EntryID + sqlFilter + " ");
             return _ProbateAssetsBankAccountsProbateAttachmentFKs;
         }
 
@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
         {
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
                 sqlFilter = "AND " + sqlFilter;
-            var _ProbateAssetsBuildingProbateAttachmentFKs = await DTO.ProbateAssetsBuilding("WHERE ProbateAttachmentFK = " + this.EntryID + sqlFilter + " ");
+            var _ProbateAssetsBuildingProbateAttachmentFKs = await DTO.ProbateAssetsBuilding("SELECT * FROM tbProbateAssetsBuilding WHERE ProbateAttachmentFK = " + this.EntryID + sqlFilter + " ");
             return _ProbateAssetsBuildingProbateAttachmentFKs;
         }
 
@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
         {
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
                 sqlFilter = "AND " + sqlFilter;
-            var _ProbateAssetsDebtorsProbateAttachmentFKs = await DTO.ProbateAssetsDebtors("WHERE ProbateAttachmentFK = " + this.EntryID + sqlFilter + " ");
+            var _ProbateAssetsDebtorsProbateAttachmentFKs = await DTO.ProbateAssetsDebtors("SELECT * FROM tbProbateAssetsDebtors WHERE ProbateAttachmentFK = " + this.EntryID + sqlFilter + " ");
             return _ProbateAssetsDebtorsProbateAttachmentFKs;
         }
 
@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
         {
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
                 sqlFilter = "AND " + sqlFilter;
-            var _ProbateAssetsEquipmentProbateAttachmentFKs = await DTO.ProbateAssetsEquipment("WHERE ProbateAttachmentFK = " + this.EntryID + sqlFilter + " ");
+            var _ProbateAssetsEquipmentProbateAttachmentFKs = await DTO.ProbateAssetsEquipment("SELECT * FROM tbProbateAssetsEquipment WHERE ProbateAttachmentFK = " + this.EntryID + sqlFilter + " ");
             return _ProbateAssetsEquipmentProbateAttachmentFKs;
         }
 
@@ -166,7 +166,7 @@ namespace ErpWeb.Services.Models
         {
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
                 sqlFilter = "AND " + sqlFilter;
-            var _ProbateAssetsLandProbateAttachmentFKs = await DTO.ProbateAssetsLand("WHERE ProbateAttachmentFK = " + this.EntryID + sqlFilter + " ");
+            var _ProbateAssetsLandProbateAttachmentFKs = await DTO.ProbateAssetsLand("SELECT * FROM tbProbateAssetsLand WHERE ProbateAttachmentFK = " + this.EntryID + sqlFilter + " ");
             return _ProbateAssetsLandProbateAttachmentFKs;
         }
 
@@ -174,7 +174,7 @@ namespace ErpWeb.Services.Models
         {
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
                 sqlFilter = "AND " + sqlFilter;
-            var _ProbateAssetsLifeInsurancePolicyProbateAttachmentFKs = await DTO.ProbateAssetsLifeInsurancePolicy("WHERE ProbateAttachmentFK = " + this.EntryID + sqlFilter + " ");
+            var _ProbateAssetsLifeInsurancePolicyProbateAttachmentFKs = await DTO.ProbateAssetsLifeInsurancePolicy("SELECT * FROM tbProbateAssetsLifeInsurancePolicy WHERE ProbateAttachmentFK = " + this.EntryID + sqlFilter + " ");
             return _ProbateAssetsLifeInsurancePolicyProbateAttachmentFKs;
         }
 
@@ -182,7 +182,7 @@ namespace ErpWeb.Services.Models
         {
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
                 sqlFilter = "AND " + sqlFilter;
-            var _ProbateAssetsMovableItemsProbateAttachmentFKs = await DTO.ProbateAssetsMovableItems("WHERE ProbateAttachmentFK = " + this.EntryID + sqlFilter + " ");
+            var _ProbateAssetsMovableItemsProbateAttachmentFKs = await DTO.ProbateAssetsMovableItems("SELECT * FROM tbProbateAssetsMovableItems WHERE ProbateAttachmentFK = " + this.EntryID + sqlFilter + " ");
             return _ProbateAssetsMovableItemsProbateAttachmentFKs;
         }
 
@@ -190,7 +190,7 @@ namespace ErpWeb.Services.Models
         {
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
                 sqlFilter = "AND " + sqlFilter;
-            var _ProbateAssetsSharesProbateAttachmentFKs = await DTO.ProbateAssetsShares("WHERE ProbateAttachmentFK = " + this.EntryID + sqlFilter + " ");
+            var _ProbateAssetsSharesProbateAttachmentFKs = await DTO.ProbateAssetsShares("SELECT * FROM tbProbateAssetsShares WHERE ProbateAttachmentFK = " + this.EntryID + sqlFilter + " ");
             return _ProbateAssetsSharesProbateAttachmentFKs;
         }
 
@@ -198,7 +198,7 @@ namespace ErpWeb.Services.Models
         {
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
                 sqlFilter = "AND " + sqlFilter;
-            var _ProbateAssetsVehiclesProbateAttachmentFKs = await DTO.ProbateAssetsVehicles("WHERE ProbateAttachmentFK = " + this.EntryID + sqlFilter + " ");
+            var _ProbateAssetsVehiclesProbateAttachmentFKs = await DTO.ProbateAssetsVehicles("SELECT * FROM tbProbateAssetsVehicles WHERE ProbateAttachmentFK = " + this.EntryID + sqlFilter + " ");
             return _ProbateAssetsVehiclesProbateAttachmentFKs;
         }
 
@@ -206,7 +206,7 @@ namespace ErpWeb.Services.Models
         {
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
                 sqlFilter = "AND " + sqlFilter;
-            var _ProbateExpensesProbateAttachmentFKs = await DTO.ProbateExpenses("WHERE ProbateAttachmentFK = " + this.EntryID + sqlFilter + " ");
+            var _ProbateExpensesProbateAttachmentFKs = await DTO.ProbateExpenses("SELECT * FROM tbProbateExpenses WHERE ProbateAttachmentFK = " + this.EntryID + sqlFilter + " ");
             return _ProbateExpensesProbateAttachmentFKs;
         }
 
@@ -214,7 +214,7 @@ namespace ErpWeb.Services.Models
         {
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
                 sqlFilter = "AND " + sqlFilter;
-            var _ProbateLiabilitiesProbateAttachmentFKs = await DTO.ProbateLiabilities("WHERE ProbateAttachmentFK = " + this.EntryID + sqlFilter + " ");
+            var _ProbateLiabilitiesProbateAttachmentFKs = await DTO.ProbateLiabilities("SELECT * FROM tbProbateLiabilities WHERE ProbateAttachmentFK = " + this.EntryID + sqlFilter + " ");
             return _ProbateLiabilitiesProbateAttachmentFKs;
         }
 
@@ -222,20 +222,20 @@ namespace ErpWeb.Services.Models
         {
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and"))
                 sqlFilter = "AND " + sqlFilter;
-            var _ProbateNoticeProbateAttachmentFKs = await DTO.ProbateNotice("WHERE ProbateAttachmentFK = " + this.EntryID + sqlFilter + " ");
+            var _ProbateNoticeProbateAttachmentFKs = await DTO.ProbateNotice("SELECT * FROM tbProbateNotice WHERE ProbateAttachmentFK = " + this.EntryID + sqlFilter + " ");
             return _ProbateNoticeProbateAttachmentFKs;
         }
 
         #if REPEAT // built in ProbateAttachment.cs
         [InverseProperty("ProbateAttachmentProbateFKs"),ForeignKey("ProbateFK")]
         public virtual Probate ProbateProbateFK =>
-            this.ProbateFK < 1 ? null : (_probateProbateFK ?? (_probateProbateFK = DTO.Probate_X("WHERE EntryID = " + ProbateFK.ToString())[0]));
+            this.ProbateFK < 1 ? null : (_probateProbateFK ?? (_probateProbateFK = DTO.Probate_X("SELECT * FROM tbProbate WHERE EntryID = " + ProbateFK.ToString())[0]));
         #endif
 
         #if REPEAT // built in ProbateAttachment.cs
         [InverseProperty("ProbateAttachmentAttachmentTypes"),ForeignKey("AttachmentType")]
         public virtual ProbateAttachmentType ProbateAttachmentTypeAttachmentType =>
-            !AttachmentType.HasValue ? null : (_probateAttachmentTypeAttachmentType ?? (_probateAttachmentTypeAttachmentType = DTO.ProbateAttachmentType_X("WHERE EntryID = " + AttachmentType.ToString())[0]));
+            !AttachmentType.HasValue ? null : (_probateAttachmentTypeAttachmentType ?? (_probateAttachmentTypeAttachmentType = DTO.ProbateAttachmentType_X("SELECT * FROM tbProbateAttachmentType WHERE EntryID = " + AttachmentType.ToString())[0]));
         #endif
 
         private static string _sysDataSP = "PR.usrs_gen_545";

@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
                 if (this.ProbateFK >= 1)
                 {
                     if (_probate == null)
-                        _probate = DTO.Probate_X("EntryID = " + this.ProbateFK)[0];
+                        _probate = DTO.Probate_X("SELECT * FROM tbProbate WHERE EntryID = " + this.ProbateFK)[0];
                     return _probate;
                 }
                 else
@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
                 if (this.AttachmentType != null)
                 {
                     if (_attachmentType == null)
-                        _attachmentType = DTO.ProbateAttachmentType_X("EntryID = " + this.AttachmentType)[0];
+                        _attachmentType = DTO.ProbateAttachmentType_X("SELECT * FROM tbProbateAttachmentType WHERE EntryID = " + this.AttachmentType)[0];
                     return _attachmentType;
                 }
                 else
@@ -177,51 +177,51 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in ProbateAttachment.2.cs
         public virtual async Task<ICollection<ProbateAssetsBankAccounts>> ProbateAssetsBankAccountsProbateAttachmentFKs(string sqlFilter = "")
         {
-            return await DTO.ProbateAssetsBankAccounts_X("ProbateAttachmentFK = " + EntryID + (sqlFilter == "" ? "" : " and " + sqlFilter));
+            return await DTO.ProbateAssetsBankAccounts_X("SELECT * FROM tbProbateAssetsBankAccounts WHERE ProbateAttachmentFK = " + EntryID + (sqlFilter == "" ? "" : " and " + sqlFilter));
         }
         public virtual async Task<ICollection<ProbateAssetsBuilding>> ProbateAssetsBuildingProbateAttachmentFKs(string sqlFilter = "")
         {
-            return await DTO.ProbateAssetsBuilding_X("ProbateAttachmentFK = " + EntryID + (sqlFilter == "" ? "" : " and " + sqlFilter));
+            return await DTO.ProbateAssetsBuilding_X("SELECT * FROM tbProbateAssetsBuilding WHERE ProbateAttachmentFK = " + EntryID + (sqlFilter == "" ? "" : " and " + sqlFilter));
         }
         public virtual async Task<ICollection<ProbateAssetsDebtors>> ProbateAssetsDebtorsProbateAttachmentFKs(string sqlFilter = "")
         {
-            return await DTO.ProbateAssetsDebtors_X("ProbateAttachmentFK = " + EntryID + (sqlFilter == "" ? "" : " and " + sqlFilter));
+            return await DTO.ProbateAssetsDebtors_X("SELECT * FROM tbProbateAssetsDebtors WHERE ProbateAttachmentFK = " + EntryID + (sqlFilter == "" ? "" : " and " + sqlFilter));
         }
         public virtual async Task<ICollection<ProbateAssetsEquipment>> ProbateAssetsEquipmentProbateAttachmentFKs(string sqlFilter = "")
         {
-            return await DTO.ProbateAssetsEquipment_X("ProbateAttachmentFK = " + EntryID + (sqlFilter == "" ? "" : " and " + sqlFilter));
+            return await DTO.ProbateAssetsEquipment_X("SELECT * FROM tbProbateAssetsEquipment WHERE ProbateAttachmentFK = " + EntryID + (sqlFilter == "" ? "" : " and " + sqlFilter));
         }
         public virtual async Task<ICollection<ProbateAssetsLand>> ProbateAssetsLandProbateAttachmentFKs(string sqlFilter = "")
         {
-            return await DTO.ProbateAssetsLand_X("ProbateAttachmentFK = " + EntryID + (sqlFilter == "" ? "" : " and " + sqlFilter));
+            return await DTO.ProbateAssetsLand_X("SELECT * FROM tbProbateAssetsLand WHERE ProbateAttachmentFK = " + EntryID + (sqlFilter == "" ? "" : " and " + sqlFilter));
         }
         public virtual async Task<ICollection<ProbateAssetsLifeInsurancePolicy>> ProbateAssetsLifeInsurancePolicyProbateAttachmentFKs(string sqlFilter = "")
         {
-            return await DTO.ProbateAssetsLifeInsurancePolicy_X("ProbateAttachmentFK = " + EntryID + (sqlFilter == "" ? "" : " and " + sqlFilter));
+            return await DTO.ProbateAssetsLifeInsurancePolicy_X("SELECT * FROM tbProbateAssetsLifeInsurancePolicy WHERE ProbateAttachmentFK = " + EntryID + (sqlFilter == "" ? "" : " and " + sqlFilter));
         }
         public virtual async Task<ICollection<ProbateAssetsMovableItems>> ProbateAssetsMovableItemsProbateAttachmentFKs(string sqlFilter = "")
         {
-            return await DTO.ProbateAssetsMovableItems_X("ProbateAttachmentFK = " + EntryID + (sqlFilter == "" ? "" : " and " + sqlFilter));
+            return await DTO.ProbateAssetsMovableItems_X("SELECT * FROM tbProbateAssetsMovableItems WHERE ProbateAttachmentFK = " + EntryID + (sqlFilter == "" ? "" : " and " + sqlFilter));
         }
         public virtual async Task<ICollection<ProbateAssetsShares>> ProbateAssetsSharesProbateAttachmentFKs(string sqlFilter = "")
         {
-            return await DTO.ProbateAssetsShares_X("ProbateAttachmentFK = " + EntryID + (sqlFilter == "" ? "" : " and " + sqlFilter));
+            return await DTO.ProbateAssetsShares_X("SELECT * FROM tbProbateAssetsShares WHERE ProbateAttachmentFK = " + EntryID + (sqlFilter == "" ? "" : " and " + sqlFilter));
         }
         public virtual async Task<ICollection<ProbateAssetsVehicles>> ProbateAssetsVehiclesProbateAttachmentFKs(string sqlFilter = "")
         {
-            return await DTO.ProbateAssetsVehicles_X("ProbateAttachmentFK = " + EntryID + (sqlFilter == "" ? "" : " and " + sqlFilter));
+            return await DTO.ProbateAssetsVehicles_X("SELECT * FROM tbProbateAssetsVehicles WHERE ProbateAttachmentFK = " + EntryID + (sqlFilter == "" ? "" : " and " + sqlFilter));
         }
         public virtual async Task<ICollection<ProbateExpenses>> ProbateExpensesProbateAttachmentFKs(string sqlFilter = "")
         {
-            return await DTO.ProbateExpenses_X("ProbateAttachmentFK = " + EntryID + (sqlFilter == "" ? "" : " and " + sqlFilter));
+            return await DTO.ProbateExpenses_X("SELECT * FROM tbProbateExpenses WHERE ProbateAttachmentFK = " + EntryID + (sqlFilter == "" ? "" : " and " + sqlFilter));
         }
         public virtual async Task<ICollection<ProbateLiabilities>> ProbateLiabilitiesProbateAttachmentFKs(string sqlFilter = "")
         {
-            return await DTO.ProbateLiabilities_X("ProbateAttachmentFK = " + EntryID + (sqlFilter == "" ? "" : " and " + sqlFilter));
+            return await DTO.ProbateLiabilities_X("SELECT * FROM tbProbateLiabilities WHERE ProbateAttachmentFK = " + EntryID + (sqlFilter == "" ? "" : " and " + sqlFilter));
         }
         public virtual async Task<ICollection<ProbateNotice>> ProbateNoticeProbateAttachmentFKs(string sqlFilter = "")
         {
-            return await DTO.ProbateNotice_X("ProbateAttachmentFK = " + EntryID + (sqlFilter == "" ? "" : " and " + sqlFilter));
+            return await DTO.ProbateNotice_X("SELECT * FROM tbProbateNotice WHERE ProbateAttachmentFK = " + EntryID + (sqlFilter == "" ? "" : " and " + sqlFilter));
         }
         #endif
 

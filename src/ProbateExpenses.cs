@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return ProbateFK >= 1 ? (_ProbateExpenses_Probate_ProbateFK = (_ProbateExpenses_Probate_ProbateFK ?? ErpWeb.Services.Models.DTO.Probate_X("EntryID=" + ProbateFK.ToString())[0])) : null;
+				return ProbateFK >= 1 ? (_ProbateExpenses_Probate_ProbateFK = (_ProbateExpenses_Probate_ProbateFK ?? ErpWeb.Services.Models.DTO.Probate_X("SELECT * FROM tbProbate WHERE EntryID=" + ProbateFK.ToString())[0])) : null;
 			}
 		}
 		/// <summary>
@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return ExpenseTypeFK >= 1 ? (_ProbateExpenses_ExpenseType_ExpenseTypeFK = (_ProbateExpenses_ExpenseType_ExpenseTypeFK ?? ErpWeb.Services.Models.DTO.ExpenseType_X("EntryID=" + ExpenseTypeFK.ToString())[0])) : null;
+				return ExpenseTypeFK >= 1 ? (_ProbateExpenses_ExpenseType_ExpenseTypeFK = (_ProbateExpenses_ExpenseType_ExpenseTypeFK ?? ErpWeb.Services.Models.DTO.ExpenseType_X("SELECT * FROM tbExpenseType WHERE EntryID=" + ExpenseTypeFK.ToString())[0])) : null;
 			}
 		}
 		/// <summary>
@@ -143,7 +143,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return ProbateAttachmentFK.HasValue ? (_ProbateExpenses_ProbateAttachment_ProbateAttachmentFK = (_ProbateExpenses_ProbateAttachment_ProbateAttachmentFK ?? ErpWeb.Services.Models.DTO.ProbateAttachment_X("EntryID=" + ProbateAttachmentFK.ToString())[0])) : null;
+				return ProbateAttachmentFK.HasValue ? (_ProbateExpenses_ProbateAttachment_ProbateAttachmentFK = (_ProbateExpenses_ProbateAttachment_ProbateAttachmentFK ?? ErpWeb.Services.Models.DTO.ProbateAttachment_X("SELECT * FROM tbProbateAttachment WHERE EntryID=" + ProbateAttachmentFK.ToString())[0])) : null;
 			}
 		}
 		#endregion ParentsGetMethods

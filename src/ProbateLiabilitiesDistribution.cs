@@ -92,7 +92,7 @@ get {
             get
                 {
                  return (this.ProbateLiabilitiesFK < 1 ? null:
-                    this.probateLiabilities= this.probateLiabilities?? DTO.ProbateLiabilities_X("EntryID=" + this.ProbateLiabilitiesFK.ToString())[0]);
+                    this.probateLiabilities= this.probateLiabilities?? DTO.ProbateLiabilities_X("SELECT * FROM tbProbateLiabilities WHERE EntryID=" + this.ProbateLiabilitiesFK.ToString())[0]);
                 }
             }
             [ForeignKey("ProbateRelativesFK")]
@@ -102,7 +102,7 @@ get {
             get
                 {
                  return (this.ProbateRelativesFK < 1 ? null:
-                    this.probateRelatives= this.probateRelatives?? DTO.ProbateRelatives_X("EntryID=" + this.ProbateRelativesFK.ToString())[0]);
+                    this.probateRelatives= this.probateRelatives?? DTO.ProbateRelatives_X("SELECT * FROM tbProbateRelatives WHERE EntryID=" + this.ProbateRelativesFK.ToString())[0]);
                 }
             }
             #endif

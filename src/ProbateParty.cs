@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models
             get {
                 // ReSharper disable once ConvertIfStatementToReturnStatement
                 if (ProbateFK < 1) return null;
-                return _probateProbateFK ?? (_probateProbateFK = DTO.Probate_X("EntryID=" + ProbateFK )[0]);
+                return _probateProbateFK ?? (_probateProbateFK = DTO.Probate_X("SELECT * FROM tbProbate WHERE EntryID=" + ProbateFK )[0]);
             }
         }
         private Probate _probateProbateFK;
@@ -82,7 +82,7 @@ namespace ErpWeb.Services.Models
             get {
                 // ReSharper disable once ConvertIfStatementToReturnStatement
                 if (PartyFK < 1) return null;
-                return _customerPartyFK ?? (_customerPartyFK = DTO.Customer_X("EntryID=" + PartyFK )[0]);
+                return _customerPartyFK ?? (_customerPartyFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + PartyFK )[0]);
             }
         }
         private Customer _customerPartyFK;
@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
             get {
                 // ReSharper disable once ConvertIfStatementToReturnStatement
                 if (ProbateRoleFK < 1) return null;
-                return _probateRoleProbateRoleFK ?? (_probateRoleProbateRoleFK = DTO.ProbateRole_X("EntryID=" + ProbateRoleFK )[0]);
+                return _probateRoleProbateRoleFK ?? (_probateRoleProbateRoleFK = DTO.ProbateRole_X("SELECT * FROM tbProbateRole WHERE EntryID=" + ProbateRoleFK )[0]);
             }
         }
         private ProbateRole _probateRoleProbateRoleFK;
@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
             get {
                 // ReSharper disable once ConvertIfStatementToReturnStatement
                 if (RelationshipToDeceased < 1) return null;
-                return _relationTypeRelationshipToDeceased ?? (_relationTypeRelationshipToDeceased = DTO.RelationType_X("EntryID=" + RelationshipToDeceased )[0]);
+                return _relationTypeRelationshipToDeceased ?? (_relationTypeRelationshipToDeceased = DTO.RelationType_X("SELECT * FROM tbRelationType WHERE EntryID=" + RelationshipToDeceased )[0]);
             }
         }
         private RelationType _relationTypeRelationshipToDeceased;
@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
             get {
                 // ReSharper disable once ConvertIfStatementToReturnStatement
                 if (BillDetailsFK == null) return null;
-                return _billDetailsBillDetailsFK ?? (_billDetailsBillDetailsFK = DTO.BillDetails_X("EntryID=" + BillDetailsFK )[0]);
+                return _billDetailsBillDetailsFK ?? (_billDetailsBillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID=" + BillDetailsFK )[0]);
             }
         }
         private BillDetails _billDetailsBillDetailsFK;

@@ -157,7 +157,7 @@ using MyApp = ErpWeb.Services;
 		public async virtual Task<ICollection<AdmissionApplicationProcessingAction>> AdmissionApplicationProcessingActionProcessingActionFKs(string sqlFilter = "")
 		{
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
-			return await DTO.AdmissionApplicationProcessingAction(" WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
+			return await DTO.AdmissionApplicationProcessingAction("SELECT * FROM tbAdmissionApplicationProcessingAction WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
 		}
 		#endif
 		
@@ -165,7 +165,7 @@ using MyApp = ErpWeb.Services;
 		public async virtual Task<ICollection<ApplicationProcessingAction>> ApplicationProcessingActionProcessingActionFKs(string sqlFilter = "")
 		{
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
-			return await DTO.ApplicationProcessingAction(" WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
+			return await DTO.ApplicationProcessingAction("SELECT * FROM tbApplicationProcessingAction WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
 		}
 		#endif
 		
@@ -173,7 +173,7 @@ using MyApp = ErpWeb.Services;
 		public async virtual Task<ICollection<BailRequestProcessingAction>> BailRequestProcessingActionProcessingActionFKs(string sqlFilter = "")
 		{
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
-			return await DTO.BailRequestProcessingAction(" WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
+			return await DTO.BailRequestProcessingAction("SELECT * FROM tbBailRequestProcessingAction WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
 		}
 		#endif
 		
@@ -181,7 +181,7 @@ using MyApp = ErpWeb.Services;
 		public async virtual Task<ICollection<BiometricFaceProcessingAction>> BiometricFaceProcessingActionProcessingActionFKs(string sqlFilter = "")
 		{
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
-			return await DTO.BiometricFaceProcessingAction(" WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
+			return await DTO.BiometricFaceProcessingAction("SELECT * FROM tbBiometricFaceProcessingAction WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
 		}
 		#endif
 		
@@ -189,7 +189,7 @@ using MyApp = ErpWeb.Services;
 		public async virtual Task<ICollection<BiometricFingerProcessingAction>> BiometricFingerProcessingActionProcessingActionFKs(string sqlFilter = "")
 		{
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
-			return await DTO.BiometricFingerProcessingAction(" WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
+			return await DTO.BiometricFingerProcessingAction("SELECT * FROM tbBiometricFingerProcessingAction WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
 		}
 		#endif
 		
@@ -197,7 +197,7 @@ using MyApp = ErpWeb.Services;
 		public async virtual Task<ICollection<BiometricIrisProcessingAction>> BiometricIrisProcessingActionProcessingActionFKs(string sqlFilter = "")
 		{
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
-			return await DTO.BiometricIrisProcessingAction(" WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
+			return await DTO.BiometricIrisProcessingAction("SELECT * FROM tbBiometricIrisProcessingAction WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
 		}
 		#endif
 		
@@ -205,7 +205,7 @@ using MyApp = ErpWeb.Services;
 		public async virtual Task<ICollection<DataChangeRequestProcessingAction>> DataChangeRequestProcessingActionProcessingActionFKs(string sqlFilter = "")
 		{
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
-			return await DTO.DataChangeRequestProcessingAction(" WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
+			return await DTO.DataChangeRequestProcessingAction("SELECT * FROM tbDataChangeRequestProcessingAction WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
 		}
 		#endif
 		
@@ -213,7 +213,7 @@ using MyApp = ErpWeb.Services;
 		public async virtual Task<ICollection<DetentionRequestProcessingAction>> DetentionRequestProcessingActionProcessingActionFKs(string sqlFilter = "")
 		{
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
-			return await DTO.DetentionRequestProcessingAction(" WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
+			return await DTO.DetentionRequestProcessingAction("SELECT * FROM tbDetentionRequestProcessingAction WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
 		}
 		#endif
 		
@@ -221,7 +221,7 @@ using MyApp = ErpWeb.Services;
 		public async virtual Task<ICollection<DrivingLicenseAppnProcessingAction>> DrivingLicenseAppnProcessingActionProcessingActionFKs(string sqlFilter = "")
 		{
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
-			return await DTO.DrivingLicenseAppnProcessingAction(" WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
+			return await DTO.DrivingLicenseAppnProcessingAction("SELECT * FROM tbDrivingLicenseAppnProcessingAction WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
 		}
 		#endif
 		
@@ -229,7 +229,7 @@ using MyApp = ErpWeb.Services;
 		public async virtual Task<ICollection<EmployeePromotionsProcessingAction>> EmployeePromotionsProcessingActionProcessingActionFKs(string sqlFilter = "")
 		{
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
-			return await DTO.EmployeePromotionsProcessingAction(" WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
+			return await DTO.EmployeePromotionsProcessingAction("SELECT * FROM tbEmployeePromotionsProcessingAction WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
 		}
 		#endif
 		
@@ -237,7 +237,7 @@ using MyApp = ErpWeb.Services;
 		public async virtual Task<ICollection<EmployeeTerminatedProcessingAction>> EmployeeTerminatedProcessingActionProcessingActionFKs(string sqlFilter = "")
 		{
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
-			return await DTO.EmployeeTerminatedProcessingAction(" WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
+			return await DTO.EmployeeTerminatedProcessingAction("SELECT * FROM tbEmployeeTerminatedProcessingAction WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
 		}
 		#endif
 		
@@ -245,7 +245,7 @@ using MyApp = ErpWeb.Services;
 		public async virtual Task<ICollection<TalviniaApplicationProcessingAction>> TalviniaApplicationProcessingActionProcessingActionFKs(string sqlFilter = "")
 		{
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
-			return await DTO.TalviniaApplicationProcessingAction(" WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
+			return await DTO.TalviniaApplicationProcessingAction("SELECT * FROM tbTalviniaApplicationProcessingAction WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
 		}
 		#endif
 		
@@ -253,7 +253,7 @@ using MyApp = ErpWeb.Services;
 		public async virtual Task<ICollection<InvoiceProcessingAction>> InvoiceProcessingActionProcessingActionFKs(string sqlFilter = "")
 		{
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
-			return await DTO.InvoiceProcessingAction(" WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
+			return await DTO.InvoiceProcessingAction("SELECT * FROM tbInvoiceProcessingAction WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
 		}
 		#endif
 		
@@ -261,7 +261,7 @@ using MyApp = ErpWeb.Services;
 		public async virtual Task<ICollection<InvoiceRequestProcessingAction>> InvoiceRequestProcessingActionProcessingActionFKs(string sqlFilter = "")
 		{
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
-			return await DTO.InvoiceRequestProcessingAction(" WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
+			return await DTO.InvoiceRequestProcessingAction("SELECT * FROM tbInvoiceRequestProcessingAction WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
 		}
 		#endif
 		
@@ -269,7 +269,7 @@ using MyApp = ErpWeb.Services;
 		public async virtual Task<ICollection<InvoiceRequestQuotesProcessingAction>> InvoiceRequestQuotesProcessingActionProcessingActionFKs(string sqlFilter = "")
 		{
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
-			return await DTO.InvoiceRequestQuotesProcessingAction(" WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
+			return await DTO.InvoiceRequestQuotesProcessingAction("SELECT * FROM tbInvoiceRequestQuotesProcessingAction WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
 		}
 		#endif
 		
@@ -277,7 +277,7 @@ using MyApp = ErpWeb.Services;
 		public async virtual Task<ICollection<LeaveScheduleProcessingAction>> LeaveScheduleProcessingActionProcessingActionFKs(string sqlFilter = "")
 		{
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
-			return await DTO.LeaveScheduleProcessingAction(" WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
+			return await DTO.LeaveScheduleProcessingAction("SELECT * FROM tbLeaveScheduleProcessingAction WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
 		}
 		#endif
 		
@@ -285,7 +285,7 @@ using MyApp = ErpWeb.Services;
 		public async virtual Task<ICollection<LicenseApplicationProcessingAction>> LicenseApplicationProcessingActionProcessingActionFKs(string sqlFilter = "")
 		{
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
-			return await DTO.LicenseApplicationProcessingAction(" WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
+			return await DTO.LicenseApplicationProcessingAction("SELECT * FROM tbLicenseApplicationProcessingAction WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
 		}
 		#endif
 		
@@ -293,7 +293,7 @@ using MyApp = ErpWeb.Services;
 		public async virtual Task<ICollection<OverTimeProcessingAction>> OverTimeProcessingActionProcessingActionFKs(string sqlFilter = "")
 		{
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
-			return await DTO.OverTimeProcessingAction(" WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
+			return await DTO.OverTimeProcessingAction("SELECT * FROM tbOverTimeProcessingAction WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
 		}
 		#endif
 		
@@ -301,7 +301,7 @@ using MyApp = ErpWeb.Services;
 		public async virtual Task<ICollection<PayRollProcessProcessingAction>> PayRollProcessProcessingActionProcessingActionFKs(string sqlFilter = "")
 		{
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
-			return await DTO.PayRollProcessProcessingAction(" WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
+			return await DTO.PayRollProcessProcessingAction("SELECT * FROM tbPayRollProcessProcessingAction WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
 		}
 		#endif
 		
@@ -309,7 +309,7 @@ using MyApp = ErpWeb.Services;
 		public async virtual Task<ICollection<PlotEncumberanceProcessingAction>> PlotEncumberanceProcessingActionProcessingActionFKs(string sqlFilter = "")
 		{
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
-			return await DTO.PlotEncumberanceProcessingAction(" WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
+			return await DTO.PlotEncumberanceProcessingAction("SELECT * FROM tbPlotEncumberanceProcessingAction WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
 		}
 		#endif
 		
@@ -317,7 +317,7 @@ using MyApp = ErpWeb.Services;
 		public async virtual Task<ICollection<PlotOwnerShipChangeProcessingAction>> PlotOwnerShipChangeProcessingActionProcessingActionFKs(string sqlFilter = "")
 		{
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
-			return await DTO.PlotOwnerShipChangeProcessingAction(" WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
+			return await DTO.PlotOwnerShipChangeProcessingAction("SELECT * FROM tbPlotOwnerShipChangeProcessingAction WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
 		}
 		#endif
 		
@@ -325,7 +325,7 @@ using MyApp = ErpWeb.Services;
 		public async virtual Task<ICollection<PlotOwnerShipProcessingAction>> PlotOwnerShipProcessingActionProcessingActionFKs(string sqlFilter = "")
 		{
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
-			return await DTO.PlotOwnerShipProcessingAction(" WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
+			return await DTO.PlotOwnerShipProcessingAction("SELECT * FROM tbPlotOwnerShipProcessingAction WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
 		}
 		#endif
 		
@@ -333,7 +333,7 @@ using MyApp = ErpWeb.Services;
 		public async virtual Task<ICollection<PropertyOwnershipChangeProcessingAction>> PropertyOwnershipChangeProcessingActionProcessingActionFKs(string sqlFilter = "")
 		{
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
-			return await DTO.PropertyOwnershipChangeProcessingAction(" WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
+			return await DTO.PropertyOwnershipChangeProcessingAction("SELECT * FROM tbPropertyOwnershipChangeProcessingAction WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
 		}
 		#endif
 		
@@ -341,7 +341,7 @@ using MyApp = ErpWeb.Services;
 		public async virtual Task<ICollection<PublicEventPermitProcessingAction>> PublicEventPermitProcessingActionProcessingActionFKs(string sqlFilter = "")
 		{
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
-			return await DTO.PublicEventPermitProcessingAction(" WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
+			return await DTO.PublicEventPermitProcessingAction("SELECT * FROM tbPublicEventPermitProcessingAction WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
 		}
 		#endif
 		
@@ -349,7 +349,7 @@ using MyApp = ErpWeb.Services;
 		public async virtual Task<ICollection<ReversalRequestProcessingAction>> ReversalRequestProcessingActionProcessingActionFKs(string sqlFilter = "")
 		{
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
-			return await DTO.ReversalRequestProcessingAction(" WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
+			return await DTO.ReversalRequestProcessingAction("SELECT * FROM tbReversalRequestProcessingAction WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
 		}
 		#endif
 		
@@ -357,7 +357,7 @@ using MyApp = ErpWeb.Services;
 		public async virtual Task<ICollection<SearchWarrantProcessingAction>> SearchWarrantProcessingActionProcessingActionFKs(string sqlFilter = "")
 		{
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
-			return await DTO.SearchWarrantProcessingAction(" WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
+			return await DTO.SearchWarrantProcessingAction("SELECT * FROM tbSearchWarrantProcessingAction WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
 		}
 		#endif
 		
@@ -365,7 +365,7 @@ using MyApp = ErpWeb.Services;
 		public async virtual Task<ICollection<StaffLoanRequestProcessingAction>> StaffLoanRequestProcessingActionProcessingActionFKs(string sqlFilter = "")
 		{
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
-			return await DTO.StaffLoanRequestProcessingAction(" WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
+			return await DTO.StaffLoanRequestProcessingAction("SELECT * FROM tbStaffLoanRequestProcessingAction WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
 		}
 		#endif
 		
@@ -373,7 +373,7 @@ using MyApp = ErpWeb.Services;
 		public async virtual Task<ICollection<TaxAuditProcessingAction>> TaxAuditProcessingActionProcessingActionFKs(string sqlFilter = "")
 		{
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
-			return await DTO.TaxAuditProcessingAction(" WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
+			return await DTO.TaxAuditProcessingAction("SELECT * FROM tbTaxAuditProcessingAction WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
 		}
 		#endif
 		
@@ -381,7 +381,7 @@ using MyApp = ErpWeb.Services;
 		public async virtual Task<ICollection<TaxClearanceProcessingAction>> TaxClearanceProcessingActionProcessingActionFKs(string sqlFilter = "")
 		{
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
-			return await DTO.TaxClearanceProcessingAction(" WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
+			return await DTO.TaxClearanceProcessingAction("SELECT * FROM tbTaxClearanceProcessingAction WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
 		}
 		#endif
 		
@@ -389,7 +389,7 @@ using MyApp = ErpWeb.Services;
 		public async virtual Task<ICollection<TaxFilingProcessingAction>> TaxFilingProcessingActionProcessingActionFKs(string sqlFilter = "")
 		{
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
-			return await DTO.TaxFilingProcessingAction(" WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
+			return await DTO.TaxFilingProcessingAction("SELECT * FROM tbTaxFilingProcessingAction WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
 		}
 		#endif
 		
@@ -397,7 +397,7 @@ using MyApp = ErpWeb.Services;
 		public async virtual Task<ICollection<TaxRegistrationProcessingAction>> TaxRegistrationProcessingActionProcessingActionFKs(string sqlFilter = "")
 		{
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
-			return await DTO.TaxRegistrationProcessingAction(" WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
+			return await DTO.TaxRegistrationProcessingAction("SELECT * FROM tbTaxRegistrationProcessingAction WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
 		}
 		#endif
 		
@@ -405,7 +405,7 @@ using MyApp = ErpWeb.Services;
 		public async virtual Task<ICollection<TitleDocValidationAppnProcessingAction>> TitleDocValidationAppnProcessingActionProcessingActionFKs(string sqlFilter = "")
 		{
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
-			return await DTO.TitleDocValidationAppnProcessingAction(" WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
+			return await DTO.TitleDocValidationAppnProcessingAction("SELECT * FROM tbTitleDocValidationAppnProcessingAction WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
 		}
 		#endif
 		
@@ -413,7 +413,7 @@ using MyApp = ErpWeb.Services;
 		public async virtual Task<ICollection<VacancyProcessingAction>> VacancyProcessingActionProcessingActionFKs(string sqlFilter = "")
 		{
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
-			return await DTO.VacancyProcessingAction(" WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
+			return await DTO.VacancyProcessingAction("SELECT * FROM tbVacancyProcessingAction WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
 		}
 		#endif
 		
@@ -421,7 +421,7 @@ using MyApp = ErpWeb.Services;
 		public async virtual Task<ICollection<VehicleOwnershipChangeProcessingAction>> VehicleOwnershipChangeProcessingActionProcessingActionFKs(string sqlFilter = "")
 		{
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
-			return await DTO.VehicleOwnershipChangeProcessingAction(" WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
+			return await DTO.VehicleOwnershipChangeProcessingAction("SELECT * FROM tbVehicleOwnershipChangeProcessingAction WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
 		}
 		#endif
 		
@@ -429,7 +429,7 @@ using MyApp = ErpWeb.Services;
 		public async virtual Task<ICollection<VehiclePlateNumberAppnProcessingAction>> VehiclePlateNumberAppnProcessingActionProcessingActionFKs(string sqlFilter = "")
 		{
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
-			return await DTO.VehiclePlateNumberAppnProcessingAction(" WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
+			return await DTO.VehiclePlateNumberAppnProcessingAction("SELECT * FROM tbVehiclePlateNumberAppnProcessingAction WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
 		}
 		#endif
 		
@@ -437,7 +437,7 @@ using MyApp = ErpWeb.Services;
 		public async virtual Task<ICollection<VesselNameAppnProcessingAction>> VesselNameAppnProcessingActionProcessingActionFKs(string sqlFilter = "")
 		{
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
-			return await DTO.VesselNameAppnProcessingAction(" WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
+			return await DTO.VesselNameAppnProcessingAction("SELECT * FROM tbVesselNameAppnProcessingAction WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
 		}
 		#endif
 		
@@ -445,7 +445,7 @@ using MyApp = ErpWeb.Services;
 		public async virtual Task<ICollection<VesselOwnershipAppnProcessingAction>> VesselOwnershipAppnProcessingActionProcessingActionFKs(string sqlFilter = "")
 		{
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
-			return await DTO.VesselOwnershipAppnProcessingAction(" WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
+			return await DTO.VesselOwnershipAppnProcessingAction("SELECT * FROM tbVesselOwnershipAppnProcessingAction WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
 		}
 		#endif
 		
@@ -453,7 +453,7 @@ using MyApp = ErpWeb.Services;
 		public async virtual Task<ICollection<VesselRegisterAppnProcessingAction>> VesselRegisterAppnProcessingActionProcessingActionFKs(string sqlFilter = "")
 		{
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " AND " + sqlFilter;
-			return await DTO.VesselRegisterAppnProcessingAction(" WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
+			return await DTO.VesselRegisterAppnProcessingAction("SELECT * FROM tbVesselRegisterAppnProcessingAction WHERE ProcessingActionFK = " + this.EntryID + sqlFilter);
 		}
 		#endif
 		

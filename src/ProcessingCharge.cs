@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
 		{
 			if(this.DebitAccountFK >= 1)
 			{
-				return _CustomerBankAccountDebitAccountFK ?? (_CustomerBankAccountDebitAccountFK = DTO.CustomerBankAccount_X("EntryID=" + this.DebitAccountFK)[0]);
+				return _CustomerBankAccountDebitAccountFK ?? (_CustomerBankAccountDebitAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + this.DebitAccountFK)[0]);
 			}
 			return null;
 		} 
@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
 		{
 			if(this.ProcessingChargeAccountFK >= 1)
 			{
-				return _CustomerBankAccountProcessingChargeAccountFK ?? (_CustomerBankAccountProcessingChargeAccountFK = DTO.CustomerBankAccount_X("EntryID=" + this.ProcessingChargeAccountFK)[0]);
+				return _CustomerBankAccountProcessingChargeAccountFK ?? (_CustomerBankAccountProcessingChargeAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + this.ProcessingChargeAccountFK)[0]);
 			}
 			return null;
 		} 
@@ -160,7 +160,7 @@ namespace ErpWeb.Services.Models
 		{
 			if(this.BankTransactionFK != null)
 			{
-				return _BankTransactionBankTransactionFK ?? (_BankTransactionBankTransactionFK = DTO.BankTransaction_X("EntryID=" + this.BankTransactionFK)[0]);
+				return _BankTransactionBankTransactionFK ?? (_BankTransactionBankTransactionFK = DTO.BankTransaction_X("SELECT * FROM tbBankTransaction WHERE EntryID=" + this.BankTransactionFK)[0]);
 			}
 			return null;
 		} 

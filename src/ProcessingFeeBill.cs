@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return BillPaymentInstructionFK == null ? null : billPaymentInstructionBillPaymentInstructionFK ?? (billPaymentInstructionBillPaymentInstructionFK = DTO.BillPaymentInstruction_X("EntryID=" + BillPaymentInstructionFK.ToString())[0]);
+				return BillPaymentInstructionFK == null ? null : billPaymentInstructionBillPaymentInstructionFK ?? (billPaymentInstructionBillPaymentInstructionFK = DTO.BillPaymentInstruction_X("SELECT * FROM tbBillPaymentInstruction WHERE EntryID=" + BillPaymentInstructionFK.ToString())[0]);
 			}
 		}
 		CustomerBankAccount customerBankAccountCustomerBankAccountFK;
@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return CustomerBankAccountFK == null ? null : customerBankAccountCustomerBankAccountFK ?? (customerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount_X("EntryID=" + CustomerBankAccountFK.ToString())[0]);
+				return CustomerBankAccountFK == null ? null : customerBankAccountCustomerBankAccountFK ?? (customerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + CustomerBankAccountFK.ToString())[0]);
 			}
 		}
 

@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return ProcessorFK < 1 ? null
-                       : _NoncorporateProcessorFK ?? (_NoncorporateProcessorFK = DTO.Noncorporate_X("EntryID = " + ProcessorFK.ToString() + "")[0]);
+                       : _NoncorporateProcessorFK ?? (_NoncorporateProcessorFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + ProcessorFK.ToString() + "")[0]);
             }
         }
 
@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return DateRequestqFK < 1 ? null
-                       : _DateRequestqDateRequestqFK ?? (_DateRequestqDateRequestqFK = DTO.DateRequestq_X("EntryID = " + DateRequestqFK.ToString() + "")[0]);
+                       : _DateRequestqDateRequestqFK ?? (_DateRequestqDateRequestqFK = DTO.DateRequestq_X("SELECT * FROM tbDateRequestq WHERE EntryID = " + DateRequestqFK.ToString() + "")[0]);
             }
         }
 
@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return QueueLocationFK < 1 ? null
-                       : _QueueLocationQueueLocationFK ?? (_QueueLocationQueueLocationFK = DTO.QueueLocation_X("EntryID = " + QueueLocationFK.ToString() + "")[0]);
+                       : _QueueLocationQueueLocationFK ?? (_QueueLocationQueueLocationFK = DTO.QueueLocation_X("SELECT * FROM tbQueueLocation WHERE EntryID = " + QueueLocationFK.ToString() + "")[0]);
             }
         }
 

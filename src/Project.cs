@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
        public  async virtual Task<ICollection<Correspondence>> CorrespondenceProjectFKs(string sqlFilter = "")
         {
             return await DTO.Correspondence("" 
-                + " ProjectFK  = " + this.EntryID      +sqlFilter);
+                + "SELECT * FROM tbCorrespondence WHERE ProjectFK  = " + this.EntryID      +sqlFilter);
         }
         /// <summary>
         /// Auto Generated Foreign Key Child,  all tbProject where FK is Parent and not tbProject
@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
        public  async virtual Task<ICollection<Project>> ProjectParentFKs(string sqlFilter = "")
         {
             return await DTO.Project("" 
-                + " ParentFK  = " + this.EntryID      +sqlFilter);
+                + "SELECT * FROM tbProject WHERE ParentFK  = " + this.EntryID      +sqlFilter);
         }
         /// <summary>
         /// Auto Generated Foreign Key Child,  all tbProjectBilling where FK is Project and not tbProjectBilling
@@ -157,7 +157,7 @@ namespace ErpWeb.Services.Models
        public  async virtual Task<ICollection<ProjectBilling>> ProjectBillingProjectFKs(string sqlFilter = "")
         {
             return await DTO.ProjectBilling("" 
-                + " ProjectFK  = " + this.EntryID      +sqlFilter);
+                + "SELECT * FROM tbProjectBilling WHERE ProjectFK  = " + this.EntryID      +sqlFilter);
         }
         /// <summary>
         /// Auto Generated Foreign Key Child,  all tbProjectPhase where FK is Project and not tbProjectPhase
@@ -166,7 +166,7 @@ namespace ErpWeb.Services.Models
        public  async virtual Task<ICollection<ProjectPhase>> ProjectPhaseProjectFKs(string sqlFilter = "")
         {
             return await DTO.ProjectPhase("" 
-                + " ProjectFK  = " + this.EntryID      +sqlFilter);
+                + "SELECT * FROM tbProjectPhase WHERE ProjectFK  = " + this.EntryID      +sqlFilter);
         }
         /// <summary>
         /// Auto Generated Foreign Key Child,  all tbProjectReportCC where FK is Project and not tbProjectReportCC
@@ -175,7 +175,7 @@ namespace ErpWeb.Services.Models
        public  async virtual Task<ICollection<ProjectReportCC>> ProjectReportCCProjectFKs(string sqlFilter = "")
         {
             return await DTO.ProjectReportCC("" 
-                + " ProjectFK  = " + this.EntryID      +sqlFilter);
+                + "SELECT * FROM tbProjectReportCC WHERE ProjectFK  = " + this.EntryID      +sqlFilter);
         }
         /// <summary>
         /// Auto Generated Foreign Key Child,  all tbProjectStaffing where FK is Project and not tbProjectStaffing
@@ -184,7 +184,7 @@ namespace ErpWeb.Services.Models
        public  async virtual Task<ICollection<ProjectStaffing>> ProjectStaffingProjectFKs(string sqlFilter = "")
         {
             return await DTO.ProjectStaffing("" 
-                + " ProjectFK  = " + this.EntryID      +sqlFilter);
+                + "SELECT * FROM tbProjectStaffing WHERE ProjectFK  = " + this.EntryID      +sqlFilter);
         }
         /// <summary>
         /// Auto Generated Foreign Key Child,  all tbStaffReportIssues where FK is Affected and not tbStaffReportIssues
@@ -212,7 +212,7 @@ namespace ErpWeb.Services.Models
             {
                   if (ParentFK == null)
                         return null;
-                   return _ProjectParentFK ?? (_ProjectParentFK = DTO.Project_X("  EntryID =" + ParentFK.ToString())[0]);
+                   return _ProjectParentFK ?? (_ProjectParentFK = DTO.Project_X("SELECT * FROM tbProject WHERE EntryID =" + ParentFK.ToString())[0]);
             }
         }
 		/// <summary>
@@ -226,7 +226,7 @@ namespace ErpWeb.Services.Models
             {
                   if (TeamLeadFK < 1)
                         return null;
-                   return _NoncorporateTeamLeadFK ?? (_NoncorporateTeamLeadFK = DTO.Noncorporate_X("  EntryID =" + TeamLeadFK.ToString())[0]);
+                   return _NoncorporateTeamLeadFK ?? (_NoncorporateTeamLeadFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID =" + TeamLeadFK.ToString())[0]);
             }
         }
 		/// <summary>
@@ -240,7 +240,7 @@ namespace ErpWeb.Services.Models
             {
                   if (Client == null)
                         return null;
-                   return _CustomerClient ?? (_CustomerClient = DTO.Customer_X("  EntryID =" + Client.ToString())[0]);
+                   return _CustomerClient ?? (_CustomerClient = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID =" + Client.ToString())[0]);
             }
         }
 		/// <summary>
@@ -254,7 +254,7 @@ namespace ErpWeb.Services.Models
             {
                   if (DepartmentFK == null)
                         return null;
-                   return _DepartmentDepartmentFK ?? (_DepartmentDepartmentFK = DTO.Department_X("  EntryID =" + DepartmentFK.ToString())[0]);
+                   return _DepartmentDepartmentFK ?? (_DepartmentDepartmentFK = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID =" + DepartmentFK.ToString())[0]);
             }
         }
 		/// <summary>
@@ -268,7 +268,7 @@ namespace ErpWeb.Services.Models
             {
                   if (BillingFrequencyFK == null)
                         return null;
-                   return _FrequencyBillingFrequencyFK ?? (_FrequencyBillingFrequencyFK = DTO.Frequency_X("  EntryID =" + BillingFrequencyFK.ToString())[0]);
+                   return _FrequencyBillingFrequencyFK ?? (_FrequencyBillingFrequencyFK = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID =" + BillingFrequencyFK.ToString())[0]);
             }
         }
 		

@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
             get 
             {
                 if (this.ProjectStaffingFK < 1) return null;
-                if (this.__ProjectStaffingProjectStaffingFK == null) this.__ProjectStaffingProjectStaffingFK = DTO.ProjectStaffing_X("WHERE tbProjectStaffing.EntryID = " + this.ProjectStaffingFK.ToString())[0];
+                if (this.__ProjectStaffingProjectStaffingFK == null) this.__ProjectStaffingProjectStaffingFK = DTO.ProjectStaffing_X("SELECT * FROM tbProjectStaffing WHERE tbProjectStaffing.EntryID = " + this.ProjectStaffingFK.ToString())[0];
                 return this.__ProjectStaffingProjectStaffingFK; 
             } 
         }

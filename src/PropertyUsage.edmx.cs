@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return ParentFK.HasValue ? (_PropertyUsageParentFK = _PropertyUsageParentFK ?? DTO.PropertyUsage_X("EntryID=" + ParentFK.ToString())[0]) : null;
+                return ParentFK.HasValue ? (_PropertyUsageParentFK = _PropertyUsageParentFK ?? DTO.PropertyUsage_X("SELECT * FROM tbPropertyUsage WHERE EntryID=" + ParentFK.ToString())[0]) : null;
             }
         }
 

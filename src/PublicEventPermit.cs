@@ -184,7 +184,7 @@ namespace ErpWeb.Services.Models
     [System.ComponentModel.DataAnnotations.Schema. ForeignKey("AddressLocationFK")]
     public virtual AddressLocation AddressLocationAddressLocationFK
     {
-      get { return AddressLocationFK >= 1 ? addressLocationAddressLocationFK ?? (addressLocationAddressLocationFK = DTO.AddressLocation_X("entryID=" + AddressLocationFK)[0]) : null; }
+      get { return AddressLocationFK >= 1 ? addressLocationAddressLocationFK ?? (addressLocationAddressLocationFK = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE entryID=" + AddressLocationFK)[0]) : null; }
     }
     #endif
 
@@ -202,7 +202,7 @@ namespace ErpWeb.Services.Models
     [System.ComponentModel.DataAnnotations.Schema. ForeignKey("Applicant")]
     public virtual Customer CustomerApplicant
     {
-      get { return Applicant >= 1 ? customerApplicant ?? (customerApplicant = DTO.Customer_X("entryID=" + Applicant)[0]) : null; }
+      get { return Applicant >= 1 ? customerApplicant ?? (customerApplicant = DTO.Customer_X("SELECT * FROM tbCustomer WHERE entryID=" + Applicant)[0]) : null; }
     }
     #endif
 

@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return PublicEventPermitFK >= 1 ? (_publicEventPermit ?? (_publicEventPermit = DTO.PublicEventPermit_X("EntryID=" + PublicEventPermitFK)[0])) : null;
+				return PublicEventPermitFK >= 1 ? (_publicEventPermit ?? (_publicEventPermit = DTO.PublicEventPermit_X("SELECT * FROM tbPublicEventPermit WHERE EntryID=" + PublicEventPermitFK)[0])) : null;
 			}
 		}
 		[ForeignKey("AttachmentType")]
@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return AttachmentType.HasValue ? (_attachmentType ?? (_attachmentType = DTO.PublicEventPermitAttachmentType_X("EntryID=" + AttachmentType)[0])) : null;
+				return AttachmentType.HasValue ? (_attachmentType ?? (_attachmentType = DTO.PublicEventPermitAttachmentType_X("SELECT * FROM tbPublicEventPermitAttachmentType WHERE EntryID=" + AttachmentType)[0])) : null;
 			}
 		}
 

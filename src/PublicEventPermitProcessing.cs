@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
                 if (PublicEventPermitFK < 1) return null;
                 if (_publicEventPermit == null)
                 {
-                    _publicEventPermit = DTO.PublicEventPermit_X("EntryID=" + PublicEventPermitFK)[0];
+                    _publicEventPermit = DTO.PublicEventPermit_X("SELECT * FROM tbPublicEventPermit WHERE EntryID=" + PublicEventPermitFK)[0];
                 }
                 return _publicEventPermit;
             }
@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
                 if (PublicEventPermitProcessingActionFK < 1) return null;
                 if (_publicEventPermitProcessingAction == null)
                 {
-                    _publicEventPermitProcessingAction = DTO.PublicEventPermitProcessingAction_X("EntryID=" + PublicEventPermitProcessingActionFK)[0];
+                    _publicEventPermitProcessingAction = DTO.PublicEventPermitProcessingAction_X("SELECT * FROM tbPublicEventPermitProcessingAction WHERE EntryID=" + PublicEventPermitProcessingActionFK)[0];
                 }
                 return _publicEventPermitProcessingAction;
             }
@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
                 if (ActionBy < 1) return null;
                 if (_employeeActionBy == null)
                 {
-                    _employeeActionBy = DTO.Employee_X("EntryID=" + ActionBy)[0];
+                    _employeeActionBy = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + ActionBy)[0];
                 }
                 return _employeeActionBy;
             }

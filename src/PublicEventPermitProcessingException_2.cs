@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
                 return (PublicEventPermitFK < 1
                     ? null
                     : _publicEventPermit ??
-                        (_publicEventPermit = DTO.PublicEventPermit_X("EntryID=" + PublicEventPermitFK)[0]));
+                        (_publicEventPermit = DTO.PublicEventPermit_X("SELECT * FROM tbPublicEventPermit WHERE EntryID=" + PublicEventPermitFK)[0]));
             }
         }
 
@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
                 return (ExceptionTypeFK < 1
                     ? null
                     : _exceptionType ??
-                        (_exceptionType = DTO.ExceptionType_X("EntryID=" + ExceptionTypeFK)[0]));
+                        (_exceptionType = DTO.ExceptionType_X("SELECT * FROM tbExceptionType WHERE EntryID=" + ExceptionTypeFK)[0]));
             }
         }
         #endregion

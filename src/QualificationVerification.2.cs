@@ -207,7 +207,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (QualificationVerificationFK >= 1)
-                    return _QualificationVerificationQualificationVerificationFK ?? (_QualificationVerificationQualificationVerificationFK = DTO.QualificationVerification_X("EntryID=" + QualificationVerificationFK.ToString())[0]);
+                    return _QualificationVerificationQualificationVerificationFK ?? (_QualificationVerificationQualificationVerificationFK = DTO.QualificationVerification_X("SELECT * FROM tbQualificationVerification WHERE EntryID=" + QualificationVerificationFK.ToString())[0]);
                 return null;
             }
         }
@@ -218,7 +218,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (AttachmentType.HasValue)
-                    return _QualificationVerificationAttachmentTypeAttachmentType ?? (_QualificationVerificationAttachmentTypeAttachmentType = DTO.QualificationVerificationAttachmentType_X("EntryID=" + AttachmentType.ToString())[0]);
+                    return _QualificationVerificationAttachmentTypeAttachmentType ?? (_QualificationVerificationAttachmentTypeAttachmentType = DTO.QualificationVerificationAttachmentType_X("SELECT * FROM tbQualificationVerificationAttachmentType WHERE EntryID=" + AttachmentType.ToString())[0]);
                 return null;
             }
         }

@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
             {
             get
                 {
-                return QualificationVerificationFK < 1 ? null : _QualificationVerificationQualificationVerificationFK == null ? (_QualificationVerificationQualificationVerificationFK = DTO.QualificationVerification_X("EntryID=" + QualificationVerificationFK.ToString())[0]) : _QualificationVerificationQualificationVerificationFK;
+                return QualificationVerificationFK < 1 ? null : _QualificationVerificationQualificationVerificationFK == null ? (_QualificationVerificationQualificationVerificationFK = DTO.QualificationVerification_X("SELECT * FROM tbQualificationVerification WHERE EntryID=" + QualificationVerificationFK.ToString())[0]) : _QualificationVerificationQualificationVerificationFK;
                 }
             }
         private QualificationVerification _QualificationVerificationQualificationVerificationFK;
@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
             {
             get
                 {
-                return !AttachmentType.HasValue ? null : _QualificationVerificationAttachmentTypeAttachmentType == null ? (_QualificationVerificationAttachmentTypeAttachmentType = DTO.QualificationVerificationAttachmentType_X("EntryID=" + AttachmentType.ToString())[0]) : _QualificationVerificationAttachmentTypeAttachmentType;
+                return !AttachmentType.HasValue ? null : _QualificationVerificationAttachmentTypeAttachmentType == null ? (_QualificationVerificationAttachmentTypeAttachmentType = DTO.QualificationVerificationAttachmentType_X("SELECT * FROM tbQualificationVerificationAttachmentType WHERE EntryID=" + AttachmentType.ToString())[0]) : _QualificationVerificationAttachmentTypeAttachmentType;
                 }
             }
         private QualificationVerificationAttachmentType _QualificationVerificationAttachmentTypeAttachmentType;

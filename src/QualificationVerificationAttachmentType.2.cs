@@ -82,7 +82,7 @@ namespace ErpWeb.Services.Models
         public async virtual Task<ICollection<QualificationVerificationAttachment>> QualificationVerificationAttachmentAttachmentTypes(string sqlFilter = "")
         {
             List<QualificationVerificationAttachment> rows = new List<QualificationVerificationAttachment>();
-            rows = await DTO.QualificationVerificationAttachment("AttachmentType=" + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
+            rows = await DTO.QualificationVerificationAttachment("SELECT * FROM tbQualificationVerificationAttachment WHERE AttachmentType=" + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
             return rows;
         }
         static string sysDataSP = "pErp0001k2340000_Search";

@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models
       {
         if (QuestionBankFK >= 1)
         {
-          return _QuestionBankQuestionBankFK ?? (_QuestionBankQuestionBankFK = DTO.QuestionBank_X("[EntryID]=" + QuestionBankFK.ToString())[0]);
+          return _QuestionBankQuestionBankFK ?? (_QuestionBankQuestionBankFK = DTO.QuestionBank_X("SELECT * FROM tbQuestionBank WHERE [EntryID]=" + QuestionBankFK.ToString())[0]);
         }
         return null;
       }
@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
       {
         if (AttachmentType.HasValue)
         {
-          return _QuestionBankAttachmentTypeAttachmentType ?? (_QuestionBankAttachmentTypeAttachmentType = DTO.QuestionBankAttachmentType_X("[EntryID]=" + AttachmentType.ToString())[0]);
+          return _QuestionBankAttachmentTypeAttachmentType ?? (_QuestionBankAttachmentTypeAttachmentType = DTO.QuestionBankAttachmentType_X("SELECT * FROM tbQuestionBankAttachmentType WHERE [EntryID]=" + AttachmentType.ToString())[0]);
         }
         return null;
       }

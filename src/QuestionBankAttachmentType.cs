@@ -56,7 +56,7 @@ namespace ErpWeb.Services.Models
             ToStringUrlParameters().Replace(@"{", "").Replace("LastEntryId\":null", "").Replace(@"""", "");
     public virtual async Task<ICollection<QuestionBankAttachment>> QuestionBankAttachmentAttachmentTypes(string sqlFilter = "")
     {
-      return DTO.QuestionBankAttachment_X("[IsDeleted] = 0 AND [AttachmentType] = '" + EntryID.ToString()
+      return DTO.QuestionBankAttachment_X("SELECT * FROM tbQuestionBankAttachment WHERE [IsDeleted] = 0 AND [AttachmentType] = '" + EntryID.ToString()
         + "'" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")")?.Replace("'", "''"));
     }
     public static string SysDataSP { private get; set; } = "dbo.sp_QuestionBankAttachmentType_Data";

@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
             {
                 if (QueueFK >= 1)
                 {
-                    return _QueueQueueFK ?? (_QueueQueueFK = DTO.Queue_X("EntryID = " + QueueFK)[0]);
+                    return _QueueQueueFK ?? (_QueueQueueFK = DTO.Queue_X("SELECT * FROM tbQueue WHERE EntryID = " + QueueFK)[0]);
                 }
                 else
                     return null;
@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
             {
                 if (AddressLocationFK >= 1)
                 {
-                    return _AddressLocationAddressLocationFK ?? (_AddressLocationAddressLocationFK = DTO.AddressLocation_X("EntryID = " + AddressLocationFK)[0]);
+                    return _AddressLocationAddressLocationFK ?? (_AddressLocationAddressLocationFK = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID = " + AddressLocationFK)[0]);
                 }
                 else
                     return null;

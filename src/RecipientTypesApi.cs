@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models
         public async virtual Task<ICollection<ErpWeb.Services.Models.AffidavitRecipient>> AffidavitRecipientRecipientTypeFKs(string sqlFilter = "")
         {             
             var objItem = this;
-            return await DTO.AffidavitRecipient("RecipientTypeFK=" + objItem.EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
+            return await DTO.AffidavitRecipient("SELECT * FROM tbAffidavitRecipient WHERE RecipientTypeFK=" + objItem.EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
         }
 
 

@@ -303,7 +303,7 @@ namespace ErpWeb.Services.Models
                 return        ChatUserFK >= 1
                     ?
 
-                        _ChatUserChatUserFK ?? (_ChatUserChatUserFK = DTO.ChatUser_X("EntryID=" + this.ChatUserFK.ToString())[0])
+                        _ChatUserChatUserFK ?? (_ChatUserChatUserFK = DTO.ChatUser_X("SELECT * FROM tbChatUser WHERE EntryID=" + this.ChatUserFK.ToString())[0])
                     :
                         null;
             }

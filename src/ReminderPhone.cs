@@ -52,8 +52,8 @@ namespace ErpWeb.Services.Models
         // One to many
 
         #if REPEAT // built in ReminderPhone.2.cs
-        public virtual async Task<ICollection<BillReminderCall>> BillReminderCallReminderPhoneFKs(string sqlFilter = "") { return await DTO.BillReminderCall_X("ReminderPhoneFK=" + EntryID.ToString() + sqlFilter); }
-        public virtual async Task<ICollection<BillReminderSms>> BillReminderSmsReminderPhoneFKs(string sqlFilter = "") { return await DTO.BillReminderSms_X("ReminderPhoneFK=" + EntryID.ToString() + sqlFilter); }
+        public virtual async Task<ICollection<BillReminderCall>> BillReminderCallReminderPhoneFKs(string sqlFilter = "") { return await DTO.BillReminderCall_X("SELECT * FROM tbBillReminderCall WHERE ReminderPhoneFK=" + EntryID.ToString() + sqlFilter); }
+        public virtual async Task<ICollection<BillReminderSms>> BillReminderSmsReminderPhoneFKs(string sqlFilter = "") { return await DTO.BillReminderSms_X("SELECT * FROM tbBillReminderSms WHERE ReminderPhoneFK=" + EntryID.ToString() + sqlFilter); }
         #endif
 
         // SPs

@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and "))
 				sqlFilter = " and " + sqlFilter;
 
-			var result = await DTO.PlotOwnershipChange(" where RentalRateFK = " + EntryID + sqlFilter + " ORDER BY EntryID Desc");
+			var result = await DTO.PlotOwnershipChange("SELECT * FROM tbPlotOwnershipChange WHERE RentalRateFK = " + EntryID + sqlFilter + " ORDER BY EntryID Desc");
 			return result;
 		}
 

@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models {
             get {
                 ReportDownload val = null;
                 if (this.ReportDownloadFK >= 1) {
-                    val = _ReportDownloadReportDownloadFKCache ?? (_ReportDownloadReportDownloadFKCache = DTO.ReportDownload_X(" EntryID = " + this.ReportDownloadFK.ToString())[0]);
+                    val = _ReportDownloadReportDownloadFKCache ?? (_ReportDownloadReportDownloadFKCache = DTO.ReportDownload_X("SELECT * FROM tbReportDownload WHERE EntryID = " + this.ReportDownloadFK.ToString())[0]);
                 }
                 return val;
             }
@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models {
             get {
                 Noncorporate val = null;
                 if (this.DuplicateRequestedBy >= 1) {
-                    val = _NoncorporateDuplicateRequestedByCache ?? (_NoncorporateDuplicateRequestedByCache = DTO.Noncorporate_X(" EntryID = " + this.DuplicateRequestedBy.ToString())[0]);
+                    val = _NoncorporateDuplicateRequestedByCache ?? (_NoncorporateDuplicateRequestedByCache = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + this.DuplicateRequestedBy.ToString())[0]);
                 }
                 return val;
             }
@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models {
             get {
                 Noncorporate val = null;
                 if (this.DuplicateAuthorisedBy >= 1) {
-                    val = _NoncorporateDuplicateAuthorisedByCache ?? (_NoncorporateDuplicateAuthorisedByCache = DTO.Noncorporate_X(" EntryID = " + this.DuplicateAuthorisedBy.ToString())[0]);
+                    val = _NoncorporateDuplicateAuthorisedByCache ?? (_NoncorporateDuplicateAuthorisedByCache = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + this.DuplicateAuthorisedBy.ToString())[0]);
                 }
                 return val;
             }

@@ -250,7 +250,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (RequestedBy < 1) ? null : _NonCorporateRequestedBy ?? (_NonCorporateRequestedBy = DTO.Noncorporate_X(" WHERE EntryID = " + RequestedBy.ToString())[0]);
+                return (RequestedBy < 1) ? null : _NonCorporateRequestedBy ?? (_NonCorporateRequestedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + RequestedBy.ToString())[0]);
             }
         }
         private Noncorporate _NonCorporateRequestedBy;
@@ -260,7 +260,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (RequestTemplateFK < 1) ? null : _RequestTemplateRequestTemplateFK ?? (_RequestTemplateRequestTemplateFK = DTO.RequestTemplate_X(" WHERE EntryID = " + RequestTemplateFK.ToString())[0]);
+                return (RequestTemplateFK < 1) ? null : _RequestTemplateRequestTemplateFK ?? (_RequestTemplateRequestTemplateFK = DTO.RequestTemplate_X("SELECT * FROM tbRequestTemplate WHERE EntryID = " + RequestTemplateFK.ToString())[0]);
             }
         }
         private RequestTemplate _RequestTemplateRequestTemplateFK;
@@ -270,7 +270,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (ProviderFK < 1) ? null : _LicensedCustomerProviderFK ?? (_LicensedCustomerProviderFK = DTO.LicensedCustomer_X(" WHERE EntryID = " + ProviderFK.ToString())[0]);
+                return (ProviderFK < 1) ? null : _LicensedCustomerProviderFK ?? (_LicensedCustomerProviderFK = DTO.LicensedCustomer_X("SELECT * FROM tbLicensedCustomer WHERE EntryID = " + ProviderFK.ToString())[0]);
             }
         }
         private LicensedCustomer _LicensedCustomerProviderFK;

@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models
             {
                 if (WeekDayqFK >= 1)
                 {
-                    return _WeekDayqWeekDayqFK ?? (_WeekDayqWeekDayqFK = DTO.WeekDayq_X("EntryID = " + WeekDayqFK)[0]);
+                    return _WeekDayqWeekDayqFK ?? (_WeekDayqWeekDayqFK = DTO.WeekDayq_X("SELECT * FROM tbWeekDayq WHERE EntryID = " + WeekDayqFK)[0]);
                 }
                 else
                     return null;

@@ -32,7 +32,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return RouteFK.HasValue ? _Route ?? (_Route = DTO.Route_X(" EntryID=" + RouteFK.ToString())[0]) : null;
+                return RouteFK.HasValue ? _Route ?? (_Route = DTO.Route_X("SELECT * FROM tbRoute WHERE EntryID=" + RouteFK.ToString())[0]) : null;
             }
         }
         private Route _Route;
@@ -46,7 +46,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return FareTypeFK.HasValue ? _FareType ?? (_FareType = DTO.FareType_X(" EntryID=" + FareTypeFK.ToString())[0]) : null;
+                return FareTypeFK.HasValue ? _FareType ?? (_FareType = DTO.FareType_X("SELECT * FROM tbFareType WHERE EntryID=" + FareTypeFK.ToString())[0]) : null;
             }
         }
         private FareType _FareType;
@@ -60,7 +60,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return TicketTypeFK.HasValue ? _TicketType ?? (_TicketType = DTO.TicketType_X(" EntryID=" + TicketTypeFK.ToString())[0]) : null;
+                return TicketTypeFK.HasValue ? _TicketType ?? (_TicketType = DTO.TicketType_X("SELECT * FROM tbTicketType WHERE EntryID=" + TicketTypeFK.ToString())[0]) : null;
             }
         }
         private TicketType _TicketType;
@@ -74,7 +74,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return TicketTenorFK.HasValue ? _TicketTenor ?? (_TicketTenor = DTO.TicketTenor_X(" EntryID=" + TicketTenorFK.ToString())[0]) : null;
+                return TicketTenorFK.HasValue ? _TicketTenor ?? (_TicketTenor = DTO.TicketTenor_X("SELECT * FROM tbTicketTenor WHERE EntryID=" + TicketTenorFK.ToString())[0]) : null;
             }
         }
         private TicketTenor _TicketTenor;
@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return CurrencyFK.HasValue ? _Currency ?? (_Currency = DTO.Currency_X(" EntryID=" + CurrencyFK.ToString())[0]) : null;
+                return CurrencyFK.HasValue ? _Currency ?? (_Currency = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID=" + CurrencyFK.ToString())[0]) : null;
             }
         }
         private Currency _Currency;

@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
             {            
                 if ((_VatFilingVatFilingFK == null))
                 {
-                		_VatFilingVatFilingFK = DTO.VatFiling("Where EntryId=" + VatFilingFK.ToString()).Result.FirstOrDefault();
+                		_VatFilingVatFilingFK = DTO.VatFiling("SELECT * FROM tbVatFiling WHERE EntryId=" + VatFilingFK.ToString()).Result.FirstOrDefault();
                 }
                 return _VatFilingVatFilingFK;
             }

@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models
         public async virtual Task<ICollection<ErpWeb.Services.Models.SchoolAttachment>> SchoolAttachmentAttachmentTypes(string sqlFilter = "")
         {             
             var objItem = this;
-            return await DTO.SchoolAttachment("AttachmentType=" + objItem.EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
+            return await DTO.SchoolAttachment("SELECT * FROM tbSchoolAttachment WHERE AttachmentType=" + objItem.EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
         }
 
 

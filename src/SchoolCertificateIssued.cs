@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models
 			get 
 			{
 				if(this.SchoolAdmissionsFK < 1) { return null;}
-				return _SchoolAdmissionsSchoolAdmissionsFK ?? (_SchoolAdmissionsSchoolAdmissionsFK = DTO.SchoolAdmissions_X("EntryID=" + this.SchoolAdmissionsFK.ToString())[0]);
+				return _SchoolAdmissionsSchoolAdmissionsFK ?? (_SchoolAdmissionsSchoolAdmissionsFK = DTO.SchoolAdmissions_X("SELECT * FROM tbSchoolAdmissions WHERE EntryID=" + this.SchoolAdmissionsFK.ToString())[0]);
 
 			}
 		}
@@ -155,7 +155,7 @@ namespace ErpWeb.Services.Models
 			get 
 			{
 				if(this.CertificateTypeFK < 1) { return null;}
-				return _CertificateTypeCertificateTypeFK ?? (_CertificateTypeCertificateTypeFK = DTO.CertificateType_X("EntryID=" + this.CertificateTypeFK.ToString())[0]);
+				return _CertificateTypeCertificateTypeFK ?? (_CertificateTypeCertificateTypeFK = DTO.CertificateType_X("SELECT * FROM tbCertificateType WHERE EntryID=" + this.CertificateTypeFK.ToString())[0]);
 
 			}
 		}

@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
                 if (this.SchoolYearFK < 1)
                     return null;
                 else
-                    return _SchoolYearSchoolYearFK = _SchoolYearSchoolYearFK ?? DTO.SchoolYear_X("WHERE EntryID = " + this.SchoolYearFK.ToString())[0];
+                    return _SchoolYearSchoolYearFK = _SchoolYearSchoolYearFK ?? DTO.SchoolYear_X("SELECT * FROM tbSchoolYear WHERE EntryID = " + this.SchoolYearFK.ToString())[0];
             }
         }
         private SchoolYear _SchoolYearSchoolYearFK;
@@ -103,22 +103,22 @@ namespace ErpWeb.Services.Models
         #region Children
         public async virtual System.Threading.Tasks.Task<ICollection<AdmissionApplication>> AdmissionApplicationSchoolClassFKs(string sqlFilter = "")
         {
-            return DTO.AdmissionApplication_X(" Where SchoolClassFK = " + this.EntryID.ToString() + sqlFilter);
+            return DTO.AdmissionApplication_X("SELECT * FROM tbAdmissionApplication WHERE SchoolClassFK = " + this.EntryID.ToString() + sqlFilter);
         }
 
         public async virtual System.Threading.Tasks.Task<ICollection<ClassRegistration>> ClassRegistrationSchoolClassFKs(string sqlFilter = "")
         {
-            return DTO.ClassRegistration_X(" Where SchoolClassFK = " + this.EntryID.ToString() + sqlFilter);
+            return DTO.ClassRegistration_X("SELECT * FROM tbClassRegistration WHERE SchoolClassFK = " + this.EntryID.ToString() + sqlFilter);
         }
 
         public async virtual System.Threading.Tasks.Task<ICollection<ClassTeacher>> ClassTeacherSchoolClassFKs(string sqlFilter = "")
         {
-            return DTO.ClassTeacher_X(" Where SchoolClassFK = " + this.EntryID.ToString() + sqlFilter);
+            return DTO.ClassTeacher_X("SELECT * FROM tbClassTeacher WHERE SchoolClassFK = " + this.EntryID.ToString() + sqlFilter);
         }
 
         public async virtual System.Threading.Tasks.Task<ICollection<ClassTimetable>> ClassTimetableSchoolClassFKs(string sqlFilter = "")
         {
-            return DTO.ClassTimetable_X(" Where SchoolClassFK = " + this.EntryID.ToString() + sqlFilter);
+            return DTO.ClassTimetable_X("SELECT * FROM tbClassTimetable WHERE SchoolClassFK = " + this.EntryID.ToString() + sqlFilter);
         }
         #endregion
         #region ToString

@@ -158,43 +158,43 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<ClassTimetable>> ClassTimetableSchoolCourseFKs(string sqlFilter = "")
         {
-            return (DTO.ClassTimetable_X("SchoolCourseFK=" + this.EntryID.ToString() + sqlFilter));
+            return (DTO.ClassTimetable_X("SELECT * FROM tbClassTimetable WHERE SchoolCourseFK=" + this.EntryID.ToString() + sqlFilter));
         }
         public virtual async Task<ICollection<CoursePrerequisite>> CoursePrerequisiteCourseFKs(string sqlFilter = "")
         {
-            return (DTO.CoursePrerequisite_X("CourseFK=" + this.EntryID.ToString() + sqlFilter));
+            return (DTO.CoursePrerequisite_X("SELECT * FROM tbCoursePrerequisite WHERE CourseFK=" + this.EntryID.ToString() + sqlFilter));
         }
         public virtual async Task<ICollection<CoursePrerequisite>> CoursePrerequisitePrerequisiteFKs(string sqlFilter = "")
         {
-            return (DTO.CoursePrerequisite_X("PrerequisiteFK=" + this.EntryID.ToString() + sqlFilter));
+            return (DTO.CoursePrerequisite_X("SELECT * FROM tbCoursePrerequisite WHERE PrerequisiteFK=" + this.EntryID.ToString() + sqlFilter));
         }
         public virtual async Task<ICollection<CourseTeacher>> CourseTeacherSchoolCourseFKs(string sqlFilter = "")
         {
-            return (DTO.CourseTeacher_X("SchoolCourseFK=" + this.EntryID.ToString() + sqlFilter));
+            return (DTO.CourseTeacher_X("SELECT * FROM tbCourseTeacher WHERE SchoolCourseFK=" + this.EntryID.ToString() + sqlFilter));
         }
         public virtual async Task<ICollection<CourseTimetable>> CourseTimetableSchoolCourseFKs(string sqlFilter = "")
         {
-            return (DTO.CourseTimetable_X("SchoolCourseFK=" + this.EntryID.ToString() + sqlFilter));
+            return (DTO.CourseTimetable_X("SELECT * FROM tbCourseTimetable WHERE SchoolCourseFK=" + this.EntryID.ToString() + sqlFilter));
         }
         public virtual async Task<ICollection<ExamScoreGrade>> ExamScoreGradeCourseFKs(string sqlFilter = "")
         {
-            return (DTO.ExamScoreGrade_X("CourseFK=" + this.EntryID.ToString() + sqlFilter));
+            return (DTO.ExamScoreGrade_X("SELECT * FROM tbExamScoreGrade WHERE CourseFK=" + this.EntryID.ToString() + sqlFilter));
         }
         public virtual async Task<ICollection<SchoolCourse>> SchoolCourseParentFKs(string sqlFilter = "")
         {
-            return (DTO.SchoolCourse_X("ParentFK=" + this.EntryID.ToString() + sqlFilter));
+            return (DTO.SchoolCourse_X("SELECT * FROM tbSchoolCourse WHERE ParentFK=" + this.EntryID.ToString() + sqlFilter));
         }
         public virtual async Task<ICollection<SchoolCourseCurricula>> SchoolCourseCurriculaSchoolCourseFKs(string sqlFilter = "")
         {
-            return (DTO.SchoolCourseCurricula_X("SchoolCourseFK=" + this.EntryID.ToString() + sqlFilter));
+            return (DTO.SchoolCourseCurricula_X("SELECT * FROM tbSchoolCourseCurricula WHERE SchoolCourseFK=" + this.EntryID.ToString() + sqlFilter));
         }
         public virtual async Task<ICollection<SchoolCourseRegistration>> SchoolCourseRegistrationCourseFKs(string sqlFilter = "")
         {
-            return (DTO.SchoolCourseRegistration_X("CourseFK=" + this.EntryID.ToString() + sqlFilter));
+            return (DTO.SchoolCourseRegistration_X("SELECT * FROM tbSchoolCourseRegistration WHERE CourseFK=" + this.EntryID.ToString() + sqlFilter));
         }
         public virtual async Task<ICollection<SchoolYearCurricula>> SchoolYearCurriculaSchoolCourseFKs(string sqlFilter = "")
         {
-            return (DTO.SchoolYearCurricula_X("SchoolCourseFK=" + this.EntryID.ToString() + sqlFilter));
+            return (DTO.SchoolYearCurricula_X("SELECT * FROM tbSchoolYearCurricula WHERE SchoolCourseFK=" + this.EntryID.ToString() + sqlFilter));
         }
 
 
@@ -204,7 +204,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (this.SchoolFK < 1) ? null : SchoolFKObject ?? (SchoolFKObject = DTO.School_X("EntryID=" + this.SchoolFK.ToString())[0]);
+                return (this.SchoolFK < 1) ? null : SchoolFKObject ?? (SchoolFKObject = DTO.School_X("SELECT * FROM tbSchool WHERE EntryID=" + this.SchoolFK.ToString())[0]);
             }
         }
 
@@ -214,7 +214,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (!this.SchoolDegreeFK.HasValue) ? null : SchoolDegreeFKObject ?? (SchoolDegreeFKObject = DTO.SchoolDegree_X("EntryID=" + this.SchoolDegreeFK.ToString())[0]);
+                return (!this.SchoolDegreeFK.HasValue) ? null : SchoolDegreeFKObject ?? (SchoolDegreeFKObject = DTO.SchoolDegree_X("SELECT * FROM tbSchoolDegree WHERE EntryID=" + this.SchoolDegreeFK.ToString())[0]);
             }
         }
 
@@ -224,7 +224,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (!this.ParentFK.HasValue) ? null : ParentFKObject ?? (ParentFKObject = DTO.SchoolCourse_X("EntryID=" + this.ParentFK.ToString())[0]);
+                return (!this.ParentFK.HasValue) ? null : ParentFKObject ?? (ParentFKObject = DTO.SchoolCourse_X("SELECT * FROM tbSchoolCourse WHERE EntryID=" + this.ParentFK.ToString())[0]);
             }
         }
     }

@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
             {
                 return this.SchoolCourseFK < 1
                     ? null
-                    : this._SchoolCourseSchoolCourseFK ?? (this._SchoolCourseSchoolCourseFK = DTO.SchoolCourse_X("EntryID=" + this.SchoolCourseFK)[0]);
+                    : this._SchoolCourseSchoolCourseFK ?? (this._SchoolCourseSchoolCourseFK = DTO.SchoolCourse_X("SELECT * FROM tbSchoolCourse WHERE EntryID=" + this.SchoolCourseFK)[0]);
             }
         }
         #endif

@@ -225,7 +225,7 @@ namespace ErpWeb.Services.Models {
 		}
 		public virtual async Task<ICollection<CourseResults>> CourseResultsSchoolCourseRegistrationFKs(string sqlFilter = "") {
 			return await Task.Run(() => {
-				return DTO.CourseResults_X("Where [SchoolCourseRegistrationFK]=" + EntryID.ToString() + sqlFilter);
+				return DTO.CourseResults_X("SELECT * FROM tbCourseResults WHERE [SchoolCourseRegistrationFK]=" + EntryID.ToString() + sqlFilter);
 			});
 		}
 		#endregion	    

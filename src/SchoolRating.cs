@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models
 				if ( SchoolFK < 1 )	return null;
 				School value = this._School;
 				if ( value == null )
-					value = this._School = DTO.School_X( "EntryID = " + this.SchoolFK.ToString() )[0];
+					value = this._School = DTO.School_X( "SELECT * FROM tbSchool WHERE EntryID = " + this.SchoolFK.ToString() )[0];
 
 				return value;
 			}
@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models
 				if ( SchoolRatingItemFK < 1 )	return null;
 				SchoolRatingItem value = this._SchoolRatingItem;
 				if ( value == null )
-					value = this._SchoolRatingItem = DTO.SchoolRatingItem_X( "EntryID = " + this.SchoolRatingItemFK.ToString() )[0];
+					value = this._SchoolRatingItem = DTO.SchoolRatingItem_X( "SELECT * FROM tbSchoolRatingItem WHERE EntryID = " + this.SchoolRatingItemFK.ToString() )[0];
 
 				return value;
 			}
@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
 				if ( RatedBy < 1 )	return null;
 				Customer value = this._Customer;
 				if ( value == null )
-					value = this._Customer = DTO.Customer_X( "EntryID = " + this.RatedBy.ToString() )[0];
+					value = this._Customer = DTO.Customer_X( "SELECT * FROM tbCustomer WHERE EntryID = " + this.RatedBy.ToString() )[0];
 
 				return value;
 			}

@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
 		[InverseProperty("SchoolYearCurriculaSchoolYearFKs")]
 		public virtual SchoolYear SchoolYearSchoolYearFK
 		{
-			get => (SchoolYearFK >= 1) ? (_SchoolYearSchoolYearFK ?? (_SchoolYearSchoolYearFK = DTO.SchoolYear_X("EntryID=" + SchoolYearFK.ToString())[0])) : null;
+			get => (SchoolYearFK >= 1) ? (_SchoolYearSchoolYearFK ?? (_SchoolYearSchoolYearFK = DTO.SchoolYear_X("SELECT * FROM tbSchoolYear WHERE EntryID=" + SchoolYearFK.ToString())[0])) : null;
 		}
 			
 		
@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
 		[InverseProperty("SchoolYearCurriculaSchoolCourseFKs")]
 		public virtual SchoolCourse SchoolCourseSchoolCourseFK
 		{
-			get => (SchoolCourseFK >= 1) ? (_SchoolCourseSchoolCourseFK ?? (_SchoolCourseSchoolCourseFK = DTO.SchoolCourse_X("EntryID=" + SchoolCourseFK.ToString())[0])) : null;
+			get => (SchoolCourseFK >= 1) ? (_SchoolCourseSchoolCourseFK ?? (_SchoolCourseSchoolCourseFK = DTO.SchoolCourse_X("SELECT * FROM tbSchoolCourse WHERE EntryID=" + SchoolCourseFK.ToString())[0])) : null;
 		}
 		
 		[ScaffoldColumn(false)]

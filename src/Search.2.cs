@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
 		public virtual BillDetails BillDetailsBillDetailsFK { get { return BillDetailsFK.HasValue ? (_billDetailsBillDetailsFK ?? (_billDetailsBillDetailsFK = DAL.DTO.BillDetails_X("BillDetailsFK=" + BillDetailsFK)[0])) : null; } }
 		public int Applicant { get; set; }
 		[ForeignKey("Applicant")][InverseProperty("PlotOwnershipChangeApplicants")]
-		public virtual Customer CustomerApplicant { get { return Applicant >= 1 ? (_customerApplicant ?? (_customerApplicant = DAL.DTO.Customer_X("CustomerID=" + Applicant)[0])) : null; } }
+		public virtual Customer CustomerApplicant { get { return Applicant >= 1 ? (_customerApplicant ?? (_customerApplicant = DAL.DTO.Customer_X("SELECT * FROM tbCustomer WHERE CustomerID=" + Applicant)[0])) : null; } }
 		public int? OwnershipChangeTypeFK { get; set; }
 		[ForeignKey("OwnershipChangeTypeFK")][InverseProperty("PlotOwnershipChangeOwnershipChangeTypeFKs")]
 		public virtual OwnershipChangeType OwnershipChangeTypeOwnershipChangeTypeFK { get { return OwnershipChangeTypeFK.HasValue ? (_ownershipChangeTypeOwnershipChangeTypeFK ?? (_ownershipChangeTypeOwnershipChangeTypeFK = DAL.DTO.OwnershipChangeType_X("OwnershipChangeTypeFK=" + OwnershipChangeTypeFK)[0])) : null; } }

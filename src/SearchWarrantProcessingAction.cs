@@ -127,12 +127,12 @@ namespace ErpWeb.Services.Models
         #region Children
         public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<SearchWarrantProcessing>> SearchWarrantProcessingSearchWarrantProcessingActionFKs(string sqlFilter = "")
         {
-            return await System.Threading.Tasks.Task.Run(() => ErpWeb.Services.Models.DTO.SearchWarrantProcessing_X("SearchWarrantProcessingActionFK = " + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)));
+            return await System.Threading.Tasks.Task.Run(() => ErpWeb.Services.Models.DTO.SearchWarrantProcessing_X("SELECT * FROM tbSearchWarrantProcessing WHERE SearchWarrantProcessingActionFK = " + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)));
         }
 
         public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<SearchWarrantProcessingAction>> SearchWarrantProcessingActionParentFKs(string sqlFilter = "")
         {
-            return await System.Threading.Tasks.Task.Run(() => ErpWeb.Services.Models.DTO.SearchWarrantProcessingAction_X("ParentFK = " + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)));
+            return await System.Threading.Tasks.Task.Run(() => ErpWeb.Services.Models.DTO.SearchWarrantProcessingAction_X("SELECT * FROM tbSearchWarrantProcessingAction WHERE ParentFK = " + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)));
         }
         #endregion
 
@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
                     return null;
 
                 if (_ProcessingActionProcessingActionFK == null)
-                    _ProcessingActionProcessingActionFK = ErpWeb.Services.Models.DTO.ProcessingAction_X("EntryID = " + this.ProcessingActionFK.ToString())[0];
+                    _ProcessingActionProcessingActionFK = ErpWeb.Services.Models.DTO.ProcessingAction_X("SELECT * FROM tbProcessingAction WHERE EntryID = " + this.ProcessingActionFK.ToString())[0];
 
                 return _ProcessingActionProcessingActionFK;
             }
@@ -165,7 +165,7 @@ namespace ErpWeb.Services.Models
                     return null;
 
                 if (_SearchWarrantProcessingActionParentFK == null)
-                    _SearchWarrantProcessingActionParentFK = ErpWeb.Services.Models.DTO.SearchWarrantProcessingAction_X("EntryID = " + this.ParentFK.ToString())[0];
+                    _SearchWarrantProcessingActionParentFK = ErpWeb.Services.Models.DTO.SearchWarrantProcessingAction_X("SELECT * FROM tbSearchWarrantProcessingAction WHERE EntryID = " + this.ParentFK.ToString())[0];
 
                 return _SearchWarrantProcessingActionParentFK;
             }
@@ -182,7 +182,7 @@ namespace ErpWeb.Services.Models
                     return null;
 
                 if (_DepartmentActionBy == null)
-                    _DepartmentActionBy = ErpWeb.Services.Models.DTO.Department_X("EntryID = " + this.ActionBy.ToString())[0];
+                    _DepartmentActionBy = ErpWeb.Services.Models.DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID = " + this.ActionBy.ToString())[0];
 
                 return _DepartmentActionBy;
             }
@@ -199,7 +199,7 @@ namespace ErpWeb.Services.Models
                     return null;
 
                 if (_FrequencyDurationUnit == null)
-                    _FrequencyDurationUnit = ErpWeb.Services.Models.DTO.Frequency_X("EntryID = " + this.DurationUnit.ToString())[0];
+                    _FrequencyDurationUnit = ErpWeb.Services.Models.DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID = " + this.DurationUnit.ToString())[0];
 
                 return _FrequencyDurationUnit;
             }

@@ -124,42 +124,42 @@ namespace ErpWeb.Services.Models
     /// <returns>Objects</returns>
     [InverseProperty("SelectionRowsObjectsFKs")]
     [ForeignKey("ObjectsFK")]
-    public virtual Objects ObjectsObjectsFK => ObjectsFK < 1 ? null : objectsObjectsFK ?? (objectsObjectsFK = DTO.Objects_X("EntryID=" + ObjectsFK.ToString())[0]);
+    public virtual Objects ObjectsObjectsFK => ObjectsFK < 1 ? null : objectsObjectsFK ?? (objectsObjectsFK = DTO.Objects_X("SELECT * FROM tbObjects WHERE EntryID=" + ObjectsFK.ToString())[0]);
     /// <summary>
     /// Get the "SelectionPurpose" of the "SelectionRows".
     /// </summary>
     /// <returns>SelectionPurpose</returns>
     [InverseProperty("SelectionRowsSelectionPurposeFKs")]
     [ForeignKey("SelectionPurposeFK")]
-    public virtual SelectionPurpose SelectionPurposeSelectionPurposeFK => SelectionPurposeFK < 1 ? null : selectionPurposeSelectionPurposeFK ?? (selectionPurposeSelectionPurposeFK = DTO.SelectionPurpose_X("EntryID=" + SelectionPurposeFK.ToString())[0]);
+    public virtual SelectionPurpose SelectionPurposeSelectionPurposeFK => SelectionPurposeFK < 1 ? null : selectionPurposeSelectionPurposeFK ?? (selectionPurposeSelectionPurposeFK = DTO.SelectionPurpose_X("SELECT * FROM tbSelectionPurpose WHERE EntryID=" + SelectionPurposeFK.ToString())[0]);
     /// <summary>
     /// Get the "UserData" of the "SelectionRows".
     /// </summary>
     /// <returns>UserData</returns>
     [ForeignKey("SelectedBy")]
     [InverseProperty("SelectionRowsSelectedBys")]
-    public virtual UserData UserDataSelectedBy => SelectedBy < 1 ? null : userDataSelectedBy ?? (userDataSelectedBy = DTO.UserData_X("EntryID=" + SelectedBy.ToString())[0]);
+    public virtual UserData UserDataSelectedBy => SelectedBy < 1 ? null : userDataSelectedBy ?? (userDataSelectedBy = DTO.UserData_X("SELECT * FROM tbUserData WHERE EntryID=" + SelectedBy.ToString())[0]);
     /// <summary>
     /// Get the "UserData" of the "SelectionRows".
     /// </summary>
     /// <returns>UserData</returns>
     [ForeignKey("ConfirmedBy")]
     [InverseProperty("SelectionRowsConfirmedBys")]
-    public virtual UserData UserDataConfirmedBy => !ConfirmedBy.HasValue ? null : userDataConfirmedBy ?? (userDataConfirmedBy = DTO.UserData_X("EntryID=" + ConfirmedBy.ToString())[0]);
+    public virtual UserData UserDataConfirmedBy => !ConfirmedBy.HasValue ? null : userDataConfirmedBy ?? (userDataConfirmedBy = DTO.UserData_X("SELECT * FROM tbUserData WHERE EntryID=" + ConfirmedBy.ToString())[0]);
     /// <summary>
     /// Get the "UserData" of the "SelectionRows".
     /// </summary>
     /// <returns>UserData</returns>
     [ForeignKey("ProcessedBy")]
     [InverseProperty("SelectionRowsProcessedBys")]
-    public virtual UserData UserDataProcessedBy => !ProcessedBy.HasValue ? null : userDataProcessedBy ?? (userDataProcessedBy = DTO.UserData_X("EntryID=" + ProcessedBy.ToString())[0]);
+    public virtual UserData UserDataProcessedBy => !ProcessedBy.HasValue ? null : userDataProcessedBy ?? (userDataProcessedBy = DTO.UserData_X("SELECT * FROM tbUserData WHERE EntryID=" + ProcessedBy.ToString())[0]);
     /// <summary>
     /// Get the "SelectionRows" of the "SelectionRows".
     /// </summary>
     /// <returns>SelectionRows</returns>
     [ForeignKey("ReplacementFK")]
     [InverseProperty("SelectionRowsReplacementFKs")]
-    public virtual SelectionRows SelectionRowsReplacementFK => !ReplacementFK.HasValue ? null : selectionRowsReplacementFK ?? (selectionRowsReplacementFK = DTO.SelectionRows_X("EntryID=" + ReplacementFK.ToString())[0]);
+    public virtual SelectionRows SelectionRowsReplacementFK => !ReplacementFK.HasValue ? null : selectionRowsReplacementFK ?? (selectionRowsReplacementFK = DTO.SelectionRows_X("SELECT * FROM tbSelectionRows WHERE EntryID=" + ReplacementFK.ToString())[0]);
     #endregion
     #region Data Access Methods
     public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)

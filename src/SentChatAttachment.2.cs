@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return (!AttachmentType.HasValue ? null : (_SentChatAttachmentTypeAttachmentType ?? (_SentChatAttachmentTypeAttachmentType = DTO.SentChatAttachmentType_X("EntryID=" + AttachmentType.ToString())[0])));
+				return (!AttachmentType.HasValue ? null : (_SentChatAttachmentTypeAttachmentType ?? (_SentChatAttachmentTypeAttachmentType = DTO.SentChatAttachmentType_X("SELECT * FROM tbSentChatAttachmentType WHERE EntryID=" + AttachmentType.ToString())[0])));
 			}
 		}
 

@@ -167,7 +167,7 @@ namespace ErpWeb.Services.Models {
 				{
 					if (_CustomerTeamFK == null)
 					{
-						_CustomerTeamFK = DTO.Customer_X("[EntryID] = " + TeamFK.ToString())[0];
+						_CustomerTeamFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE [EntryID] = " + TeamFK.ToString())[0];
 					}
 					   return _CustomerTeamFK;
 				}
@@ -186,7 +186,7 @@ namespace ErpWeb.Services.Models {
 				{
 					if (_NoncorporateTeamMemberFK == null)
 					{
-						_NoncorporateTeamMemberFK = DTO.Noncorporate_X("[EntryID] = " + TeamMemberFK.ToString())[0];
+						_NoncorporateTeamMemberFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE [EntryID] = " + TeamMemberFK.ToString())[0];
 					}
 					   return _NoncorporateTeamMemberFK;
 				}
@@ -471,19 +471,19 @@ namespace ErpWeb.Services.Models {
 		/// </summary>
 		public virtual async Task<ICollection<Chat>>ChatSentChatFKs(string sqlFilter="")
 		{
-			return DTO.Chat_X(" [SentChatFK] = " + EntryID.ToString() + " " + (sqlFilter != "" ? " and " + sqlFilter : "" ));
+			return DTO.Chat_X("SELECT * FROM tbChat WHERE [SentChatFK] = " + EntryID.ToString() + " " + (sqlFilter != "" ? " and " + sqlFilter : "" ));
 		}
 
 
 		public virtual async Task<ICollection<SentChatAttachment>>SentChatAttachmentSentChatFKs(string sqlFilter="")
 		{
-			return DTO.SentChatAttachment_X(" [SentChatFK] = " + EntryID.ToString() + " " + (sqlFilter != "" ? " and " + sqlFilter : "" ));
+			return DTO.SentChatAttachment_X("SELECT * FROM tbSentChatAttachment WHERE [SentChatFK] = " + EntryID.ToString() + " " + (sqlFilter != "" ? " and " + sqlFilter : "" ));
 		}
 
 
 		public virtual async Task<ICollection<SentChat>>SentChatParentFKs(string sqlFilter="")
 		{
-			return DTO.SentChat_X(" [ParentFK] = " + EntryID.ToString() + " " + (sqlFilter != "" ? " and " + sqlFilter : "" ));
+			return DTO.SentChat_X("SELECT * FROM tbSentChat WHERE [ParentFK] = " + EntryID.ToString() + " " + (sqlFilter != "" ? " and " + sqlFilter : "" ));
 		}
 
 		/// <summary>
@@ -500,7 +500,7 @@ namespace ErpWeb.Services.Models {
 				{
 					if (_ChatUserSenderFK == null)
 					{
-						_ChatUserSenderFK = DTO.ChatUser_X("[EntryID] = " + SenderFK.ToString())[0];
+						_ChatUserSenderFK = DTO.ChatUser_X("SELECT * FROM tbChatUser WHERE [EntryID] = " + SenderFK.ToString())[0];
 					}
 					   return _ChatUserSenderFK;
 				}
@@ -519,7 +519,7 @@ namespace ErpWeb.Services.Models {
 				{
 					if (_SentChatParentFK == null)
 					{
-						_SentChatParentFK = DTO.SentChat_X("[EntryID] = " + ParentFK.ToString())[0];
+						_SentChatParentFK = DTO.SentChat_X("SELECT * FROM tbSentChat WHERE [EntryID] = " + ParentFK.ToString())[0];
 					}
 					   return _SentChatParentFK;
 				}

@@ -330,7 +330,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return Declarant >= 1 ? _Customer ?? (_Customer = DTO.Customer_X(@"WHERE [tbCustomer].[EntryID] = " + Declarant)[0]) : null;
+                return Declarant >= 1 ? _Customer ?? (_Customer = DTO.Customer_X(@"SELECT * FROM tbCustomer WHERE [tbCustomer].[EntryID] = " + Declarant)[0]) : null;
             }
         }
 
@@ -340,7 +340,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return CommissionerForOath >= 1 ? _LicensedCustomer ?? (_LicensedCustomer = DTO.LicensedCustomer_X(@"WHERE [tbLicensedCustomer].[EntryID] = " + CommissionerForOath)[0]) : null;
+                return CommissionerForOath >= 1 ? _LicensedCustomer ?? (_LicensedCustomer = DTO.LicensedCustomer_X(@"SELECT * FROM tbLicensedCustomer WHERE [tbLicensedCustomer].[EntryID] = " + CommissionerForOath)[0]) : null;
             }
         }
 
@@ -350,7 +350,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return AffidavitTypeFK >= 1 ? _AffidavitType ?? (_AffidavitType = DTO.AffidavitType_X(@"WHERE [tbAffidavitType].[EntryID] = " + AffidavitTypeFK)[0]) : null;
+                return AffidavitTypeFK >= 1 ? _AffidavitType ?? (_AffidavitType = DTO.AffidavitType_X(@"SELECT * FROM tbAffidavitType WHERE [tbAffidavitType].[EntryID] = " + AffidavitTypeFK)[0]) : null;
             }
         }
 
@@ -360,7 +360,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return BillDetailsFK.HasValue ? _BillDetails ?? (_BillDetails = DTO.BillDetails_X(@"WHERE [tbBillDetails].[EntryID] = " + BillDetailsFK)[0]) : null;
+                return BillDetailsFK.HasValue ? _BillDetails ?? (_BillDetails = DTO.BillDetails_X(@"SELECT * FROM tbBillDetails WHERE [tbBillDetails].[EntryID] = " + BillDetailsFK)[0]) : null;
             }
         }
 

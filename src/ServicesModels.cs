@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return PayItemFK == null ? null : K ?? (K = DTO.PayItem_X("where EntryID=" + PayItemFK.ToString())[0]);
+				return PayItemFK == null ? null : K ?? (K = DTO.PayItem_X("SELECT * FROM tbPayItem WHERE EntryID=" + PayItemFK.ToString())[0]);
 			}
 		}
 

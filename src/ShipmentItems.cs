@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<TalviniaItems>> TalviniaItemsShipmentItemsFKs(string sqlFilter = "")
         {
-            return await DTO.TalviniaItems("ShipmentItemsFK = " + EntryID + sqlFilter);
+            return await DTO.TalviniaItems("SELECT * FROM tbTalviniaItems WHERE ShipmentItemsFK = " + EntryID + sqlFilter);
         }
 
         /// <summary>
@@ -38,7 +38,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<ItemShipment>> ItemShipmentShipmentItemsFKs(string sqlFilter = "")
         {
-            return await DTO.ItemShipment("ShipmentItemsFK = " + EntryID + sqlFilter);
+            return await DTO.ItemShipment("SELECT * FROM tbItemShipment WHERE ShipmentItemsFK = " + EntryID + sqlFilter);
         }
 
         /// <summary>
@@ -46,7 +46,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<ShipmentItemsAttachment>> ShipmentItemsAttachmentShipmentItemsFKs(string sqlFilter = "")
         {
-            return await DTO.ShipmentItemsAttachment("ShipmentItemsFK = " + EntryID + sqlFilter);
+            return await DTO.ShipmentItemsAttachment("SELECT * FROM tbShipmentItemsAttachment WHERE ShipmentItemsFK = " + EntryID + sqlFilter);
         }
 
         /// <summary>
@@ -54,7 +54,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<ShipmentItemsCharges>> ShipmentItemsChargesShipmentItemsFKs(string sqlFilter = "")
         {
-            return await DTO.ShipmentItemsCharges("ShipmentItemsFK = " + EntryID + sqlFilter);
+            return await DTO.ShipmentItemsCharges("SELECT * FROM tbShipmentItemsCharges WHERE ShipmentItemsFK = " + EntryID + sqlFilter);
         }
 
         /// <summary>
@@ -65,7 +65,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return GoodsClassificationFK >= 1 ? (this._GoodsClassificationFK ?? (this._GoodsClassificationFK = DTO.GoodsClassification_X("EntryID = " + this.GoodsClassificationFK)[0])) : null;
+                return GoodsClassificationFK >= 1 ? (this._GoodsClassificationFK ?? (this._GoodsClassificationFK = DTO.GoodsClassification_X("SELECT * FROM tbGoodsClassification WHERE EntryID = " + this.GoodsClassificationFK)[0])) : null;
             }
         }
 
@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return SourceCountry.HasValue ? (this._SourceCountry ?? (this._SourceCountry = DTO.AddressCountry_X("EntryID = " + this.SourceCountry)[0])) : null;
+                return SourceCountry.HasValue ? (this._SourceCountry ?? (this._SourceCountry = DTO.AddressCountry_X("SELECT * FROM tbAddressCountry WHERE EntryID = " + this.SourceCountry)[0])) : null;
             }
         }
 
@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return Seller.HasValue ? (this._CustomerSeller ?? (this._CustomerSeller = DTO.Customer_X("EntryID = " + this.Seller)[0])) : null;
+                return Seller.HasValue ? (this._CustomerSeller ?? (this._CustomerSeller = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + this.Seller)[0])) : null;
             }
         }
 
@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return InitialCurrencyFK.HasValue ? (this._InitialCurrencyFK ?? (this._InitialCurrencyFK = DTO.Currency_X("EntryID = " + this.InitialCurrencyFK)[0])) : null;
+                return InitialCurrencyFK.HasValue ? (this._InitialCurrencyFK ?? (this._InitialCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID = " + this.InitialCurrencyFK)[0])) : null;
             }
         }
 
@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return PurchaseCurrencyFK.HasValue ? (this._PurchaseCurrencyFK ?? (this._PurchaseCurrencyFK = DTO.Currency_X("EntryID = " + this.PurchaseCurrencyFK)[0])) : null;
+                return PurchaseCurrencyFK.HasValue ? (this._PurchaseCurrencyFK ?? (this._PurchaseCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID = " + this.PurchaseCurrencyFK)[0])) : null;
             }
         }
 

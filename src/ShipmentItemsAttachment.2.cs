@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models
             {
                 return ShipmentItemsFK < 1 ? null :
                    _ShipmentItemsShipmentItemsFK ??
-                   (_ShipmentItemsShipmentItemsFK = DTO.ShipmentItems_X("WHERE EntryID=" + ShipmentItemsFK.ToString())[0]);
+                   (_ShipmentItemsShipmentItemsFK = DTO.ShipmentItems_X("SELECT * FROM tbShipmentItems WHERE EntryID=" + ShipmentItemsFK.ToString())[0]);
             }
         }
         private ShipmentItems _ShipmentItemsShipmentItemsFK;
@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
             {
                 return AttachmentType.HasValue ?
                    _ShipmentItemsAttachmentTypeAttachmentType ??
-                   (_ShipmentItemsAttachmentTypeAttachmentType = DTO.ShipmentItemsAttachmentType_X("WHERE EntryID=" + AttachmentType.ToString())[0]) : null;
+                   (_ShipmentItemsAttachmentTypeAttachmentType = DTO.ShipmentItemsAttachmentType_X("SELECT * FROM tbShipmentItemsAttachmentType WHERE EntryID=" + AttachmentType.ToString())[0]) : null;
             }
         }
         private ShipmentItemsAttachmentType _ShipmentItemsAttachmentTypeAttachmentType;

@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
 
 	public virtual async Task<ICollection<ShipmentItemsAttachment>> ShipmentItemsAttachmentAttachmentTypes(string sqlFilter = "")
 	{
-		return await Task.Run(() => DTO.ShipmentItemsAttachment_X("AttachmentType=" + EntryID + sqlFilter));
+		return await Task.Run(() => DTO.ShipmentItemsAttachment_X("SELECT * FROM tbShipmentItemsAttachment WHERE AttachmentType=" + EntryID + sqlFilter));
 	}
 
 

@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
 	{
 		return ShipmentItemsFK < 1 ? null : 
 			this._shipmentItems
-			?? (_shipmentItems = DTO.ShipmentItems_X("EntryID=" + ShipmentItemsFK)[0]);
+			?? (_shipmentItems = DTO.ShipmentItems_X("SELECT * FROM tbShipmentItems WHERE EntryID=" + ShipmentItemsFK)[0]);
 	}}
 
 
@@ -172,7 +172,7 @@ namespace ErpWeb.Services.Models
 	{
 		return ChargeTypeFK < 1 ? null : 
 			this._chargeType
-			?? (_chargeType = DTO.ChargeType_X("EntryID=" + ChargeTypeFK)[0]);
+			?? (_chargeType = DTO.ChargeType_X("SELECT * FROM tbChargeType WHERE EntryID=" + ChargeTypeFK)[0]);
 	}}
 
 
@@ -185,7 +185,7 @@ namespace ErpWeb.Services.Models
 	{
 		return (!CurrencyFK.HasValue) ? null : 
 			this._currency
-			?? (_currency = DTO.Currency_X("EntryID=" + CurrencyFK)[0]);
+			?? (_currency = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID=" + CurrencyFK)[0]);
 	}}
 
 
@@ -198,7 +198,7 @@ namespace ErpWeb.Services.Models
 	{
 		return (!BillDetailsFK.HasValue) ? null : 
 			this._billDetails
-			?? (_billDetails = DTO.BillDetails_X("EntryID=" + BillDetailsFK)[0]);
+			?? (_billDetails = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID=" + BillDetailsFK)[0]);
 	}}
 
 

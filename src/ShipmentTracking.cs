@@ -39,13 +39,13 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in ShipmentTracking.2.cs
         [InverseProperty("ShipmentTrackingShipmentFKs")]
         [ForeignKey("ShipmentFK")]
-        public virtual Shipment ShipmentShipmentFK { get { return (ShipmentFK >= 1) ? _ShipmentShipmentFK ?? (_ShipmentShipmentFK = DTO.Shipment_X("tbShipment.EntryID=" + ShipmentFK.ToString())[0]) : null; } }
+        public virtual Shipment ShipmentShipmentFK { get { return (ShipmentFK >= 1) ? _ShipmentShipmentFK ?? (_ShipmentShipmentFK = DTO.Shipment_X("SELECT * FROM tbShipment WHERE tbShipment.EntryID=" + ShipmentFK.ToString())[0]) : null; } }
         #endif
 
         #if REPEAT // built in ShipmentTracking.2.cs
         [InverseProperty("ShipmentTrackingAddressLocationFKs")]
         [ForeignKey("AddressLocationFK")]
-        public virtual AddressLocation AddressLocationAddressLocationFK { get { return (AddressLocationFK >= 1) ? _AddressLocationAddressLocationFK ?? (_AddressLocationAddressLocationFK = DTO.AddressLocation_X("tbAddressLocation.EntryID=" + AddressLocationFK.ToString())[0]) : null; } }
+        public virtual AddressLocation AddressLocationAddressLocationFK { get { return (AddressLocationFK >= 1) ? _AddressLocationAddressLocationFK ?? (_AddressLocationAddressLocationFK = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE tbAddressLocation.EntryID=" + AddressLocationFK.ToString())[0]) : null; } }
         #endif
 
         #if REPEAT // built in ShipmentTracking.2.cs

@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
         {
             get 
             {
-                return (ShopOwner < 1 ? null : M_ChatUserShopOwner ?? (M_ChatUserShopOwner = DTO.ChatUser_X("EntryID=" + ShopOwner)[0] ));
+                return (ShopOwner < 1 ? null : M_ChatUserShopOwner ?? (M_ChatUserShopOwner = DTO.ChatUser_X("SELECT * FROM tbChatUser WHERE EntryID=" + ShopOwner)[0] ));
             }
         } 
         private ChatUser M_ChatUserShopOwner;
@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
         {
             get 
             {
-                return (!CustomerFK.HasValue ? null : M_CustomerCustomerFK ?? (M_CustomerCustomerFK = DTO.Customer_X("EntryID=" + CustomerFK)[0] ));
+                return (!CustomerFK.HasValue ? null : M_CustomerCustomerFK ?? (M_CustomerCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + CustomerFK)[0] ));
             }
         } 
         private Customer M_CustomerCustomerFK;

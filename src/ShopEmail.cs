@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
         /// Parents :: M-1
         [InverseProperty("ShopEmailShopLocationFKs")]
         [ForeignKey("ShopLocationFK")]
-        public virtual ShopLocation ShopLocationShopLocationFK { get { return this.ShopLocationFK < 1 ? null : ShopLocationShopLocationFK2 ?? (ShopLocationShopLocationFK2 = DTO.ShopLocation_X("EntryID=" + ShopLocationFK.ToString())[0]); } }
+        public virtual ShopLocation ShopLocationShopLocationFK { get { return this.ShopLocationFK < 1 ? null : ShopLocationShopLocationFK2 ?? (ShopLocationShopLocationFK2 = DTO.ShopLocation_X("SELECT * FROM tbShopLocation WHERE EntryID=" + ShopLocationFK.ToString())[0]); } }
 
 
         public static string SysDataSP { private get; set; } = "spSET_tbShopEmailEXT ";

@@ -61,17 +61,17 @@ namespace ErpWeb.Services.Models
         {
             // The filter always starts with "EntryID=0"; a non-empty sqlFilter is appended after
             // "&".
-            return DTO.SkypeMessage_X("EntryID=0" + (String.IsNullOrEmpty(sqlFilter) ? "" : "&" + sqlFilter));
+            return DTO.SkypeMessage_X("SELECT * FROM tbSkypeMessage WHERE EntryID=0" + (String.IsNullOrEmpty(sqlFilter) ? "" : "&" + sqlFilter));
         }
         
 		public async virtual System.Threading.Tasks.Task<System.Collections.Generic.ICollection<SkypeParticipants>> SkypeParticipantsSkypeUserFKs(string sqlFilter = "")
         {
-            return DTO.SkypeParticipants_X("EntryID=0" + (String.IsNullOrEmpty(sqlFilter) ? "" : "&" + sqlFilter));
+            return DTO.SkypeParticipants_X("SELECT * FROM tbSkypeParticipants WHERE EntryID=0" + (String.IsNullOrEmpty(sqlFilter) ? "" : "&" + sqlFilter));
         }
         
 		public async virtual System.Threading.Tasks.Task<System.Collections.Generic.ICollection<SkypeTopic>> SkypeTopicStartedBys(string sqlFilter = "")
         {
-            return DTO.SkypeTopic_X("EntryID=0" + (String.IsNullOrEmpty(sqlFilter) ? "" : "&" + sqlFilter));
+            return DTO.SkypeTopic_X("SELECT * FROM tbSkypeTopic WHERE EntryID=0" + (String.IsNullOrEmpty(sqlFilter) ? "" : "&" + sqlFilter));
         }
         
         private UserData _UserDataUserDataFK;

@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
 				if (SocialMediaFK < 1)
 					return null;
 					
-				return m_SocialMediaSocialMediaFK ?? (m_SocialMediaSocialMediaFK = DTO.SocialMedia_X(@" WHERE [tbSocialMedia].EntryID = " + SocialMediaFK.ToString())[0]);
+				return m_SocialMediaSocialMediaFK ?? (m_SocialMediaSocialMediaFK = DTO.SocialMedia_X(@"SELECT * FROM tbSocialMedia WHERE [tbSocialMedia].EntryID = " + SocialMediaFK.ToString())[0]);
 			}
 		} 
 	

@@ -184,7 +184,7 @@ public partial class SocialMediaTalneViotachment {
 	      get {
 	          if (SocialMediaAccountFK >= 1) {
 	             if (_socialMediaAccount == null) {
-	                 _socialMediaAccount = DTO.SocialMediaAccount_X("WHERE EntryID="+SocialMediaAccountFK.ToString())[0];
+	                 _socialMediaAccount = DTO.SocialMediaAccount_X("SELECT * FROM tbSocialMediaAccount WHERE EntryID="+SocialMediaAccountFK.ToString())[0];
 	             }
 	             return _socialMediaAccount;
 	          }
@@ -203,7 +203,7 @@ public partial class SocialMediaTalneViotachment {
 	      get {
 	          if (AttachmentType != null) {
 	             if (_attachmentTypeEntry == null) {
-	                 _attachmentTypeEntry = DTO.SocialMediaTalneViotachmentType_X("WHERE EntryID="+AttachmentType.ToString())[0];
+	                 _attachmentTypeEntry = DTO.SocialMediaTalneViotachmentType_X("SELECT * FROM tbSocialMediaTalneViotachmentType WHERE EntryID="+AttachmentType.ToString())[0];
 	             }
 	             return _attachmentTypeEntry;
 	          }

@@ -63,16 +63,16 @@ namespace ErpWeb.Services.Models
             get {
                 if (ParentFK == null)
                     return null;
-                return SparePartCategoryParentFKField ?? (SparePartCategoryParentFKField = DTO.SparePartCategory_X("EntryID=" + ParentFK)[0]);
+                return SparePartCategoryParentFKField ?? (SparePartCategoryParentFKField = DTO.SparePartCategory_X("SELECT * FROM tbSparePartCategory WHERE EntryID=" + ParentFK)[0]);
             }
         }
         public virtual async Task<ICollection<SparePartCategory>> SparePartCategoryParentFKs(string sqlFilter = "")
         {
-            return DTO.SparePartCategory_X("ParentFK = " + EntryID);
+            return DTO.SparePartCategory_X("SELECT * FROM tbSparePartCategory WHERE ParentFK = " + EntryID);
         }
         public virtual async Task<ICollection<SparePartCategoryList>> SparePartCategoryListSparePartCategoryFKs(string sqlFilter = "")
         {
-            return DTO.SparePartCategoryList_X("SparePartCategoryFK = " + EntryID);
+            return DTO.SparePartCategoryList_X("SELECT * FROM tbSparePartCategoryList WHERE SparePartCategoryFK = " + EntryID);
         }
         public static string SysDataSP {
             private get { return sysDataSP; }

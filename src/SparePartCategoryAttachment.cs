@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models {
 		[InverseProperty("SparePartCategoryAttachmentSparePartCategoryFKs")]
 		[ForeignKey("SparePartCategoryFK")]
 		public virtual SparePartCategory SparePartCategorySparePartCategoryFK {
-			get{ return (SparePartCategoryFK < 1) ? null : ( _SparePartCategorySparePartCategoryFK == null ? _SparePartCategorySparePartCategoryFK = DTO.SparePartCategory_X("EntryID = " + SparePartCategoryFK.ToString() + "")[0] : _SparePartCategorySparePartCategoryFK ) ; }
+			get{ return (SparePartCategoryFK < 1) ? null : ( _SparePartCategorySparePartCategoryFK == null ? _SparePartCategorySparePartCategoryFK = DTO.SparePartCategory_X("SELECT * FROM tbSparePartCategory WHERE EntryID = " + SparePartCategoryFK.ToString() + "")[0] : _SparePartCategorySparePartCategoryFK ) ; }
 		}
 		private SparePartCategory _SparePartCategorySparePartCategoryFK;
 		#endif
@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models {
 		[InverseProperty("SparePartCategoryAttachmentAttachmentTypes")]
 		[ForeignKey("AttachmentType")]
 		public virtual SparePartCategoryAttachmentType SparePartCategoryAttachmentTypeAttachmentType {
-			get{ return !AttachmentType.HasValue ? null : ( _SparePartCategoryAttachmentTypeAttachmentType == null ? _SparePartCategoryAttachmentTypeAttachmentType = DTO.SparePartCategoryAttachmentType_X("EntryID = " + AttachmentType.ToString() + "")[0] : _SparePartCategoryAttachmentTypeAttachmentType ) ; }
+			get{ return !AttachmentType.HasValue ? null : ( _SparePartCategoryAttachmentTypeAttachmentType == null ? _SparePartCategoryAttachmentTypeAttachmentType = DTO.SparePartCategoryAttachmentType_X("SELECT * FROM tbSparePartCategoryAttachmentType WHERE EntryID = " + AttachmentType.ToString() + "")[0] : _SparePartCategoryAttachmentTypeAttachmentType ) ; }
 		}
 		private SparePartCategoryAttachmentType _SparePartCategoryAttachmentTypeAttachmentType;
 		#endif

@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models {
 		// ModelAssociations
 		
 		public virtual async Task<ICollection<SparePartCategoryAttachment>> SparePartCategoryAttachmentAttachmentTypes(string sqlFilter = "") {
-			return _SparePartCategoryAttachmentAttachmentTypes == null ? _SparePartCategoryAttachmentAttachmentTypes = await DTO.SparePartCategoryAttachment("AttachmentType= " + EntryID + " " + sqlFilter) : _SparePartCategoryAttachmentAttachmentTypes;
+			return _SparePartCategoryAttachmentAttachmentTypes == null ? _SparePartCategoryAttachmentAttachmentTypes = await DTO.SparePartCategoryAttachment("SELECT * FROM tbSparePartCategoryAttachment WHERE AttachmentType= " + EntryID + " " + sqlFilter) : _SparePartCategoryAttachmentAttachmentTypes;
 		}
 		private ICollection<SparePartCategoryAttachment> _SparePartCategoryAttachmentAttachmentTypes;
 		

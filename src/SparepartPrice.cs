@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models {
 			return ToStringUrlParameters().Replace("?","").Replace("&","").Replace("&","");
 		}
 		public virtual async Task<ICollection<SparepartTrans>> SparepartTransSparepartPriceFKs(string sqlFilter="") {
-			return DTO.SparepartTrans_X("SparepartPriceFK="+this.EntryID.ToString()+" AND "+sqlFilter);
+			return DTO.SparepartTrans_X("SELECT * FROM tbSparepartTrans WHERE SparepartPriceFK="+this.EntryID.ToString()+" AND "+sqlFilter);
 		}
 		#region Foreign_Keys
 		[InverseProperty("SparepartPriceSparepartFKs")]
@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models {
 		public virtual Sparepart SparepartSparepartFK {
 			get {
 				if (SparepartFK<1) return null;
-				return _SparepartSparepartFK??(_SparepartSparepartFK = DTO.Sparepart_X($"EntryID={SparepartFK.ToString()}")[0]);
+				return _SparepartSparepartFK??(_SparepartSparepartFK = DTO.Sparepart_X($"SELECT * FROM tbSparepart WHERE EntryID={SparepartFK.ToString()}")[0]);
 			}
 		}
 		[ForeignKey(nameof(SparepartPrice.SellerFK))]
@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models {
 		public virtual ShopLocation ShopLocationSellerFK {
 			get {
 				if (SellerFK<1) return null;
-				return _ShopLocationSellerFK??(_ShopLocationSellerFK = DTO.ShopLocation_X($"EntryID={SellerFK.ToString()}")[0]);
+				return _ShopLocationSellerFK??(_ShopLocationSellerFK = DTO.ShopLocation_X($"SELECT * FROM tbShopLocation WHERE EntryID={SellerFK.ToString()}")[0]);
 			}
 		}
 		#endregion

@@ -129,12 +129,12 @@ namespace ErpWeb.Services.Models
 
         public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<SparepartTransCancellation>> SparepartTransCancellationSparepartTransFKs(string sqlFilter = "") // 1 - * Relation
         {
-			return await DTO.SparepartTransCancellation(" where SparepartTransFK = " + this.EntryID.ToString());
+			return await DTO.SparepartTransCancellation("SELECT * FROM tbSparepartTransCancellation WHERE SparepartTransFK = " + this.EntryID.ToString());
         }
 
 		public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<SparepartTransRating>> SparepartTransRatingSparepartTransFKs(string sqlFilter = "") // 1 - * Relation
 		{
-			return await DTO.SparepartTransRating(" where SparepartTransFK = " + this.EntryID.ToString());
+			return await DTO.SparepartTransRating("SELECT * FROM tbSparepartTransRating WHERE SparepartTransFK = " + this.EntryID.ToString());
 		}
 
         /// <summary>
@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
 				SparepartFK < 1
 				? null
 				: sparepartSparepartFK ??
-				(sparepartSparepartFK = DTO.Sparepart_X(" WHERE EntryID = " + SparepartFK.ToString())[0]);
+				(sparepartSparepartFK = DTO.Sparepart_X("SELECT * FROM tbSparepart WHERE EntryID = " + SparepartFK.ToString())[0]);
 			}
 		}
 
@@ -167,7 +167,7 @@ namespace ErpWeb.Services.Models
 				!SparepartPriceFK.HasValue
 				? null
 				: sparepartPriceSparepartPriceFK ??
-				(sparepartPriceSparepartPriceFK = DTO.SparepartPrice_X(" WHERE EntryID = " + SparepartPriceFK.ToString())[0]);
+				(sparepartPriceSparepartPriceFK = DTO.SparepartPrice_X("SELECT * FROM tbSparepartPrice WHERE EntryID = " + SparepartPriceFK.ToString())[0]);
 			}
 		}
 
@@ -184,7 +184,7 @@ namespace ErpWeb.Services.Models
 				!StartingAddressFK.HasValue
 				? null
 				: addressLocationStartingAddressFK ??
-				(addressLocationStartingAddressFK = DTO.AddressLocation_X(" WHERE EntryID = " + StartingAddressFK.ToString())[0]);
+				(addressLocationStartingAddressFK = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID = " + StartingAddressFK.ToString())[0]);
 			}
 		}
 
@@ -201,7 +201,7 @@ namespace ErpWeb.Services.Models
 				!DeliveryAddressFK.HasValue
 				? null
 				: addressLocationDeliveryAddressFK ??
-				(addressLocationDeliveryAddressFK = DTO.AddressLocation_X(" WHERE EntryID = " + DeliveryAddressFK.ToString())[0]);
+				(addressLocationDeliveryAddressFK = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID = " + DeliveryAddressFK.ToString())[0]);
 			}
 		}
 
@@ -218,7 +218,7 @@ namespace ErpWeb.Services.Models
 				!IcePaymentFK.HasValue
 				? null
 				: icePaymentIcePaymentFK ??
-				(icePaymentIcePaymentFK = DTO.IcePayment_X(" WHERE EntryID = " + IcePaymentFK.ToString())[0]);
+				(icePaymentIcePaymentFK = DTO.IcePayment_X("SELECT * FROM tbIcePayment WHERE EntryID = " + IcePaymentFK.ToString())[0]);
 			}
 		}
 
@@ -235,7 +235,7 @@ namespace ErpWeb.Services.Models
 				SellerFK < 1
 				? null
 				: shopLocationSellerFK ??
-				(shopLocationSellerFK = DTO.ShopLocation_X(" WHERE EntryID = " + SellerFK.ToString())[0]);
+				(shopLocationSellerFK = DTO.ShopLocation_X("SELECT * FROM tbShopLocation WHERE EntryID = " + SellerFK.ToString())[0]);
 			}
 		}
 
@@ -252,7 +252,7 @@ namespace ErpWeb.Services.Models
 				!BuyerFK.HasValue
 				? null
 				: chatUserBuyerFK ??
-				(chatUserBuyerFK = DTO.ChatUser_X(" WHERE EntryID = " + BuyerFK.ToString())[0]);
+				(chatUserBuyerFK = DTO.ChatUser_X("SELECT * FROM tbChatUser WHERE EntryID = " + BuyerFK.ToString())[0]);
 			}
 		}
 

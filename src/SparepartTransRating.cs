@@ -185,7 +185,7 @@ namespace ErpWeb.Services.Models
 				
 
 				_SparepartTransSparepartTransFK = 
-					Models.DTO.SparepartTrans_X("EntryID = " + this.SparepartTransFK.ToString() )[0];
+					Models.DTO.SparepartTrans_X("SELECT * FROM tbSparepartTrans WHERE EntryID = " + this.SparepartTransFK.ToString() )[0];
 				return _SparepartTransSparepartTransFK;
 			}			
 		}
@@ -212,7 +212,7 @@ namespace ErpWeb.Services.Models
 				
 
 				_SparepartTransRatingItemSparepartTransRatingItemFK = 
-					Models.DTO.SparepartTransRatingItem_X("EntryID = " + this.SparepartTransRatingItemFK.ToString() )[0];
+					Models.DTO.SparepartTransRatingItem_X("SELECT * FROM tbSparepartTransRatingItem WHERE EntryID = " + this.SparepartTransRatingItemFK.ToString() )[0];
 				return _SparepartTransRatingItemSparepartTransRatingItemFK;
 			}			
 		}
@@ -238,7 +238,7 @@ namespace ErpWeb.Services.Models
 				
 
 				_ChatUserRatedBy = 
-					Models.DTO.ChatUser_X("EntryID = " + this.RatedBy.ToString() )[0];
+					Models.DTO.ChatUser_X("SELECT * FROM tbChatUser WHERE EntryID = " + this.RatedBy.ToString() )[0];
 				return _ChatUserRatedBy;
 			}			
 		}

@@ -168,7 +168,7 @@ namespace ErpWeb.Services.Models
         
         public virtual async Task<System.Collections.Generic.ICollection<ErpWeb.Services.Models.SqlChangeDeleteDetails>> SqlChangeDeleteDetailsSqlChangeDeleteFKs(string sqlFilter = "")
         {
-            return await ErpWeb.Services.Models.DTO.SqlChangeDeleteDetails("SqlChangeDeleteFK=" + this.EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
+            return await ErpWeb.Services.Models.DTO.SqlChangeDeleteDetails("SELECT * FROM tbSqlChangeDeleteDetails WHERE SqlChangeDeleteFK=" + this.EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
         }
         [System.ComponentModel.DataAnnotations.Schema.InverseProperty("SqlChangeDeleteRequestedBys")]
         [ForeignKey("RequestedBy")]
@@ -178,7 +178,7 @@ namespace ErpWeb.Services.Models
             {
                 if (RequestedBy < 1)
                     return null;
-                return _NoncorporateRequestedBy ?? (_NoncorporateRequestedBy = ErpWeb.Services.Models.DTO.Noncorporate_X("EntryID=" + RequestedBy)[0]);
+                return _NoncorporateRequestedBy ?? (_NoncorporateRequestedBy = ErpWeb.Services.Models.DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + RequestedBy)[0]);
             }
         }
         
@@ -190,7 +190,7 @@ namespace ErpWeb.Services.Models
             {
                 if (!ReviewedBy.HasValue)
                     return null;
-                return _NoncorporateReviewedBy ?? (_NoncorporateReviewedBy = ErpWeb.Services.Models.DTO.Noncorporate_X("EntryID=" + ReviewedBy)[0]);
+                return _NoncorporateReviewedBy ?? (_NoncorporateReviewedBy = ErpWeb.Services.Models.DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + ReviewedBy)[0]);
             }
         }
         
@@ -202,7 +202,7 @@ namespace ErpWeb.Services.Models
             {
                 if (!ApprovedBy.HasValue)
                     return null;
-                return _NoncorporateApprovedBy ?? (_NoncorporateApprovedBy = ErpWeb.Services.Models.DTO.Noncorporate_X("EntryID=" + ApprovedBy)[0]);
+                return _NoncorporateApprovedBy ?? (_NoncorporateApprovedBy = ErpWeb.Services.Models.DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + ApprovedBy)[0]);
             }
         }
         
@@ -214,7 +214,7 @@ namespace ErpWeb.Services.Models
             {
                 if (!SupportFK.HasValue)
                     return null;
-                return _SupportSupportFK ?? (_SupportSupportFK = ErpWeb.Services.Models.DTO.Support_X("EntryID=" + SupportFK)[0]);
+                return _SupportSupportFK ?? (_SupportSupportFK = ErpWeb.Services.Models.DTO.Support_X("SELECT * FROM tbSupport WHERE EntryID=" + SupportFK)[0]);
             }
         }
 

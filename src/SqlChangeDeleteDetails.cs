@@ -250,7 +250,7 @@ namespace ErpWeb.Services.Models
                 // Returns null without a query when the key is 0 or below. Otherwise it loads the
                 // first row marked as not deleted and caches it in the field, so later reads do
                 // not query again.
-                return SqlChangeDeleteFK >= 1 ? _SqlChangeDeleteSqlChangeDeleteFK ?? (_SqlChangeDeleteSqlChangeDeleteFK = DTO.SqlChangeDelete_X(" Isdeleted = 0 AND EntryID=" + SqlChangeDeleteFK.ToString())[0]) : null;
+                return SqlChangeDeleteFK >= 1 ? _SqlChangeDeleteSqlChangeDeleteFK ?? (_SqlChangeDeleteSqlChangeDeleteFK = DTO.SqlChangeDelete_X("SELECT * FROM tbSqlChangeDelete WHERE Isdeleted = 0 AND EntryID=" + SqlChangeDeleteFK.ToString())[0]) : null;
             }
         }
 
@@ -266,7 +266,7 @@ namespace ErpWeb.Services.Models
             {
                 // Follows the same lazy, cached load as SqlChangeDeleteSqlChangeDeleteFK, keyed by
                 // ObjectsFK.
-                return ObjectsFK >= 1 ? _ObjectsObjectsFK ?? (_ObjectsObjectsFK = DTO.Objects_X(" Isdeleted = 0 AND EntryID=" + ObjectsFK.ToString())[0]) : null;
+                return ObjectsFK >= 1 ? _ObjectsObjectsFK ?? (_ObjectsObjectsFK = DTO.Objects_X("SELECT * FROM tbObjects WHERE Isdeleted = 0 AND EntryID=" + ObjectsFK.ToString())[0]) : null;
             }
         }
 
@@ -281,7 +281,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 // Only null skips the query here, so a ParentFK of 0 still triggers a lookup.
-                return ParentFK != null ? _SqlChangeDeleteDetailsParentFK ?? (_SqlChangeDeleteDetailsParentFK = DTO.SqlChangeDeleteDetails_X(" Isdeleted = 0 AND EntryID=" + ParentFK.ToString())[0]) : null;
+                return ParentFK != null ? _SqlChangeDeleteDetailsParentFK ?? (_SqlChangeDeleteDetailsParentFK = DTO.SqlChangeDeleteDetails_X("SELECT * FROM tbSqlChangeDeleteDetails WHERE Isdeleted = 0 AND EntryID=" + ParentFK.ToString())[0]) : null;
             }
         }
 
@@ -297,7 +297,7 @@ namespace ErpWeb.Services.Models
             {
                 // Only null skips the query here. The loaded record is cached after the first
                 // read.
-                return ExecutedBy != null ? _NoncorporateExecutedBy ?? (_NoncorporateExecutedBy = DTO.Noncorporate_X(" Isdeleted = 0 AND EntryID=" + ExecutedBy.ToString())[0]) : null;
+                return ExecutedBy != null ? _NoncorporateExecutedBy ?? (_NoncorporateExecutedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE Isdeleted = 0 AND EntryID=" + ExecutedBy.ToString())[0]) : null;
             }
         }
 

@@ -211,7 +211,7 @@ namespace ErpWeb.Services.Models
             {
                 return SqlChangeRequestFK < 1
                     ? null : _sqlChangeRequestSqlChangeRequestFK ??
-                    (_sqlChangeRequestSqlChangeRequestFK = DTO.SqlChangeRequest_X("EntryID=" + SqlChangeRequestFK.ToString())[0]);
+                    (_sqlChangeRequestSqlChangeRequestFK = DTO.SqlChangeRequest_X("SELECT * FROM tbSqlChangeRequest WHERE EntryID=" + SqlChangeRequestFK.ToString())[0]);
 
             }
         }
@@ -228,7 +228,7 @@ namespace ErpWeb.Services.Models
             {
                 return !ExecutedBy.HasValue
                     ? null : _noncorporateExecutedBy ??
-                    (_noncorporateExecutedBy = DTO.Noncorporate_X("EntryID=" + ExecutedBy.ToString())[0]);
+                    (_noncorporateExecutedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + ExecutedBy.ToString())[0]);
 
             }
         }

@@ -76,13 +76,13 @@ namespace ErpWeb.Services.Models
         #region Navigation Properties
         [ForeignKey(nameof(RequestedBy))]
         [InverseProperty(nameof(Noncorporate.SqlDeleteAuditRequestedBys))]
-        public virtual Noncorporate NoncorporateRequestedBy => RequestedBy >= 1 ? _noncorporateRequestedBy ?? (_noncorporateRequestedBy = DTO.Noncorporate_X(" WHERE EntryID = " + RequestedBy)[0]) : null;
+        public virtual Noncorporate NoncorporateRequestedBy => RequestedBy >= 1 ? _noncorporateRequestedBy ?? (_noncorporateRequestedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + RequestedBy)[0]) : null;
         [ForeignKey(nameof(ReviewedBy))]
         [InverseProperty(nameof(Noncorporate.SqlDeleteAuditReviewedBys))]
-        public virtual Noncorporate NoncorporateReviewedBy => ReviewedBy != null ? _noncorporateReviewedBy ?? (_noncorporateReviewedBy = DTO.Noncorporate_X(" WHERE EntryID = " + ReviewedBy)[0]) : null;
+        public virtual Noncorporate NoncorporateReviewedBy => ReviewedBy != null ? _noncorporateReviewedBy ?? (_noncorporateReviewedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + ReviewedBy)[0]) : null;
         [ForeignKey(nameof(ApprovedBy))]
         [InverseProperty(nameof(Noncorporate.SqlDeleteAuditApprovedBys))]
-        public virtual Noncorporate NoncorporateApprovedBy => ApprovedBy != null ? _noncorporateApprovedBy ?? (_noncorporateApprovedBy = DTO.Noncorporate_X(" WHERE EntryID = " + ApprovedBy)[0]) : null;
+        public virtual Noncorporate NoncorporateApprovedBy => ApprovedBy != null ? _noncorporateApprovedBy ?? (_noncorporateApprovedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + ApprovedBy)[0]) : null;
         [ForeignKey(nameof(SupportFK))]
         [InverseProperty(nameof(Support.SqlDeleteAuditSupportFKs))]
         public virtual Support SupportSupportFK => SupportFK != null ? _supportSupportFK ?? (_supportSupportFK = DTO.Support_X(" WHERE joinsupport = " + SupportFK)[0]) : null;

@@ -86,7 +86,7 @@ namespace ErpWeb.Services.Models
         public virtual StaffIssueAssignment StaffIssueAssignmentStaffIssueAssignmentFK { //StaffIssueAssignmentFK
             get
             {
-                    return (StaffIssueAssignmentFK < 1) ? null : _staffIssueAssignmentStaffIssueAssignmentFK ?? (_staffIssueAssignmentStaffIssueAssignmentFK = DTO.StaffIssueAssignment_X("EntryID = " + StaffIssueAssignmentFK.ToString())[0]);
+                    return (StaffIssueAssignmentFK < 1) ? null : _staffIssueAssignmentStaffIssueAssignmentFK ?? (_staffIssueAssignmentStaffIssueAssignmentFK = DTO.StaffIssueAssignment_X("SELECT * FROM tbStaffIssueAssignment WHERE EntryID = " + StaffIssueAssignmentFK.ToString())[0]);
                 }
             }
         #endif

@@ -106,7 +106,7 @@ using static ErpWeb.Services.MyCode.Utils;
               {
                 if ((StaffReportIssuesFK >= 1))
                 {
-                    return _StaffReportIssuesStaffReportIssuesFK ?? (_StaffReportIssuesStaffReportIssuesFK = DTO.StaffReportIssues_X("[EntryID]=" + StaffReportIssuesFK.ToString())[0]);
+                    return _StaffReportIssuesStaffReportIssuesFK ?? (_StaffReportIssuesStaffReportIssuesFK = DTO.StaffReportIssues_X("SELECT * FROM tbStaffReportIssues WHERE [EntryID]=" + StaffReportIssuesFK.ToString())[0]);
                 }
                 else
                 {
@@ -123,7 +123,7 @@ using static ErpWeb.Services.MyCode.Utils;
               {
                 if ((AssignedPersonFK >= 1))
                 {
-                    return _Noncorporate_AssignedPersonFK ?? (_Noncorporate_AssignedPersonFK = DTO.Noncorporate_X("[EntryID]=" + AssignedPersonFK.ToString())[0]);
+                    return _Noncorporate_AssignedPersonFK ?? (_Noncorporate_AssignedPersonFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE [EntryID]=" + AssignedPersonFK.ToString())[0]);
                 }
                 else
                 {
@@ -140,7 +140,7 @@ using static ErpWeb.Services.MyCode.Utils;
               {
                 if ((AssignedTaskFK.HasValue))
                 {
-                    return _AssignedTask_AssignedTaskFK ?? (_AssignedTask_AssignedTaskFK = DTO.AssignedTask_X("[EntryID]=" + AssignedTaskFK.ToString())[0]);
+                    return _AssignedTask_AssignedTaskFK ?? (_AssignedTask_AssignedTaskFK = DTO.AssignedTask_X("SELECT * FROM tbAssignedTask WHERE [EntryID]=" + AssignedTaskFK.ToString())[0]);
                 }
                 else
                 {

@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("StaffIssueProgressAttachmentStaffIssueProgressFKs"), ForeignKey("StaffIssueProgressFK")]
         public virtual StaffIssueProgress StaffIssueProgressStaffIssueProgressFK
         {
-            get { return StaffIssueProgressFK < 1 ? null : _staffissueprogresssstaffissueprogressfk ?? (_staffissueprogresssstaffissueprogressfk = DTO.StaffIssueProgress_X("EntryID = " + StaffIssueProgressFK.ToString())[0]); }
+            get { return StaffIssueProgressFK < 1 ? null : _staffissueprogresssstaffissueprogressfk ?? (_staffissueprogresssstaffissueprogressfk = DTO.StaffIssueProgress_X("SELECT * FROM tbStaffIssueProgress WHERE EntryID = " + StaffIssueProgressFK.ToString())[0]); }
         }
         #endif
         private StaffIssueProgress _staffissueprogresssstaffissueprogressfk;
@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("StaffIssueProgressAttachmentAttachmentTypes"), ForeignKey("AttachmentType")]
         public virtual StaffIssueProgressAttachmentType StaffIssueProgressAttachmentTypeAttachmentType
         {
-            get { return !AttachmentType.HasValue ? null : _staffissueprogressattachmenttypesattachmenttype ?? (_staffissueprogressattachmenttypesattachmenttype = DTO.StaffIssueProgressAttachmentType_X("EntryID = " + AttachmentType.ToString())[0]); }
+            get { return !AttachmentType.HasValue ? null : _staffissueprogressattachmenttypesattachmenttype ?? (_staffissueprogressattachmenttypesattachmenttype = DTO.StaffIssueProgressAttachmentType_X("SELECT * FROM tbStaffIssueProgressAttachmentType WHERE EntryID = " + AttachmentType.ToString())[0]); }
         }
         #endif
         private StaffIssueProgressAttachmentType _staffissueprogressattachmenttypesattachmenttype;

@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models
             get {
                 if (StaffIssueProgressFK >= 1)
                 {
-                   if (_StaffIssueProgress == null) { _StaffIssueProgress = DTO.StaffIssueProgress_X("WHERE EntryID = " + this.StaffIssueProgressFK.ToString())[0]; }
+                   if (_StaffIssueProgress == null) { _StaffIssueProgress = DTO.StaffIssueProgress_X("SELECT * FROM tbStaffIssueProgress WHERE EntryID = " + this.StaffIssueProgressFK.ToString())[0]; }
                    return _StaffIssueProgress;
                 }
                 else { return null; }
@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
             get {
                 if (AttachmentType.HasValue)
                 {
-                   if (_StaffIssueProgressAttachmentType == null) { _StaffIssueProgressAttachmentType = DTO.StaffIssueProgressAttachmentType_X("WHERE EntryID = " + this.AttachmentType.ToString())[0]; }
+                   if (_StaffIssueProgressAttachmentType == null) { _StaffIssueProgressAttachmentType = DTO.StaffIssueProgressAttachmentType_X("SELECT * FROM tbStaffIssueProgressAttachmentType WHERE EntryID = " + this.AttachmentType.ToString())[0]; }
                    return _StaffIssueProgressAttachmentType;
                 }
                 else { return null; }

@@ -68,7 +68,7 @@ namespace ErpWeb.Services.Models
             {
                 if (StaffReportIssuesFK > 0)
                 {
-                    return _StaffReportIssuesStaffReportIssuesFK ?? (_StaffReportIssuesStaffReportIssuesFK = DTO.StaffReportIssues_X("EntryID=" + StaffReportIssuesFK + "")[0]);
+                    return _StaffReportIssuesStaffReportIssuesFK ?? (_StaffReportIssuesStaffReportIssuesFK = DTO.StaffReportIssues_X("SELECT * FROM tbStaffReportIssues WHERE EntryID=" + StaffReportIssuesFK + "")[0]);
                 }
                 else
                 {
@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
             {
                 if (TrackingBy > 0)
                 {
-                    return _EmployeeTrackingBy ?? (_EmployeeTrackingBy = DTO.Employee_X("EntryID=" + TrackingBy + "")[0]);
+                    return _EmployeeTrackingBy ?? (_EmployeeTrackingBy = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + TrackingBy + "")[0]);
                 }
                 else
                 {

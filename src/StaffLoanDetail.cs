@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
             {
                 if (StaffLoanRequestFK > 0)
                 {
-                    return _StaffLoanRequestStaffLoanRequestFK ?? (_StaffLoanRequestStaffLoanRequestFK = DTO.StaffLoanRequest_X("EntryID=" + StaffLoanRequestFK + "")[0]);
+                    return _StaffLoanRequestStaffLoanRequestFK ?? (_StaffLoanRequestStaffLoanRequestFK = DTO.StaffLoanRequest_X("SELECT * FROM tbStaffLoanRequest WHERE EntryID=" + StaffLoanRequestFK + "")[0]);
                 }
                 else
                 {
@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
             {
                 if (CurrencyFK.HasValue)
                 {
-                    return _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X("EntryID=" + CurrencyFK + "")[0]);
+                    return _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID=" + CurrencyFK + "")[0]);
                 }
                 else
                 {
@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
             {
                 if (RepmtFrequencyFK > 0)
                 {
-                    return _FrequencyRepmtFrequencyFK ?? (_FrequencyRepmtFrequencyFK = DTO.Frequency_X("EntryID=" + RepmtFrequencyFK + "")[0]);
+                    return _FrequencyRepmtFrequencyFK ?? (_FrequencyRepmtFrequencyFK = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID=" + RepmtFrequencyFK + "")[0]);
                 }
                 else
                 {
@@ -164,7 +164,7 @@ namespace ErpWeb.Services.Models
             {
                 if (PostingChartPrincipalFK.HasValue)
                 {
-                    return _PostingChartPostingChartPrincipalFK ?? (_PostingChartPostingChartPrincipalFK = DTO.PostingChart_X("EntryID=" + PostingChartPrincipalFK + "")[0]);
+                    return _PostingChartPostingChartPrincipalFK ?? (_PostingChartPostingChartPrincipalFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID=" + PostingChartPrincipalFK + "")[0]);
                 }
                 else
                 {
@@ -181,7 +181,7 @@ namespace ErpWeb.Services.Models
             {
                 if (PostingChartInterestFK.HasValue)
                 {
-                    return _PostingChartPostingChartInterestFK ?? (_PostingChartPostingChartInterestFK = DTO.PostingChart_X("EntryID=" + PostingChartInterestFK + "")[0]);
+                    return _PostingChartPostingChartInterestFK ?? (_PostingChartPostingChartInterestFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID=" + PostingChartInterestFK + "")[0]);
                 }
                 else
                 {

@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
 		#region Methods to navigate through objects
 
 		public async virtual Task<ICollection<StampDutyPayments>> StampDutyPaymentsStampDutyFKs(string sqlFilter = "") {
-			return await DTO.StampDutyPayments("StampDutyFK = " + EntryID + " " + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
+			return await DTO.StampDutyPayments("SELECT * FROM tbStampDutyPayments WHERE StampDutyFK = " + EntryID + " " + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
 		}
 
 
@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return ContractFK < 1 ? null : ContractContractFKField == null ? ContractContractFKField = DTO.Contract_X("[EntryID]=" + ContractFK.ToString())[0] : ContractContractFKField;
+				return ContractFK < 1 ? null : ContractContractFKField == null ? ContractContractFKField = DTO.Contract_X("SELECT * FROM tbContract WHERE [EntryID]=" + ContractFK.ToString())[0] : ContractContractFKField;
 			}
 		}
 
@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return PayableBy < 1 ? null : ContractPartyPayableByField == null ? ContractPartyPayableByField = DTO.ContractParty_X("[EntryID]=" + PayableBy.ToString())[0] : ContractPartyPayableByField;
+				return PayableBy < 1 ? null : ContractPartyPayableByField == null ? ContractPartyPayableByField = DTO.ContractParty_X("SELECT * FROM tbContractParty WHERE [EntryID]=" + PayableBy.ToString())[0] : ContractPartyPayableByField;
 			}
 		}
 
@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return BillDetailsFK == null ? null : BillDetailsBillDetailsFKField == null ? BillDetailsBillDetailsFKField = DTO.BillDetails_X("[EntryID]=" + (BillDetailsFK??0).ToString())[0] : BillDetailsBillDetailsFKField;
+				return BillDetailsFK == null ? null : BillDetailsBillDetailsFKField == null ? BillDetailsBillDetailsFKField = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE [EntryID]=" + (BillDetailsFK??0).ToString())[0] : BillDetailsBillDetailsFKField;
 			}
 		}
 

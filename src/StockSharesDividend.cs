@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in StockSharesDividend-Ext.cs
         public virtual async Task<ICollection<StockSharesHolding>> StockSharesHoldingStockSharesDividendFKs(string sqlFilter = "")
         {
-            return (await StockLibrary.Services.DTO.StockSharesHolding_X($" StockSharesDividendFK={EntryID.ToString()} {sqlFilter}")).ToList();
+            return (await StockLibrary.Services.DTO.StockSharesHolding_X($"SELECT * FROM tbStockSharesHolding WHERE StockSharesDividendFK={EntryID.ToString()} {sqlFilter}")).ToList();
         }
         #endif
         [ForeignKey("StockSharesFK")]
@@ -143,7 +143,7 @@ namespace ErpWeb.Services.Models
                 {
                     return null;
                 }
-                _StockShares = _StockShares ?? DTO.StockShares_X("EntryID=" + StockSharesFK.ToString())[0];
+                _StockShares = _StockShares ?? DTO.StockShares_X("SELECT * FROM tbStockShares WHERE EntryID=" + StockSharesFK.ToString())[0];
                 return _StockShares;
             }
         }

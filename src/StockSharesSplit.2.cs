@@ -203,7 +203,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                StockShares stockShares = StockSharesFK < 1 ? null : _StockSharesStockSharesFK ?? (_StockSharesStockSharesFK = ErpWeb.Services.Models.DTO.StockShares_X("EntryID=" + StockSharesFK.ToString())[0]);
+                StockShares stockShares = StockSharesFK < 1 ? null : _StockSharesStockSharesFK ?? (_StockSharesStockSharesFK = ErpWeb.Services.Models.DTO.StockShares_X("SELECT * FROM tbStockShares WHERE EntryID=" + StockSharesFK.ToString())[0]);
 
                 return stockShares;
             }

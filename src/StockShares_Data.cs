@@ -86,32 +86,32 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<StockSharesBonus>> StockSharesBonusStockSharesFKs(string sqlFilter = "")
         {
-            return (DTO.StockSharesBonus_X("[StockSharesFK]=" + EntryID + sqlFilter + " ORDER BY [tbStockSharesBonus].[EntryID]"));
+            return (DTO.StockSharesBonus_X("SELECT * FROM tbStockSharesBonus WHERE [StockSharesFK]=" + EntryID + sqlFilter + " ORDER BY [tbStockSharesBonus].[EntryID]"));
         }
 
         public virtual async Task<ICollection<StockSharesDividend>> StockSharesDividendStockSharesFKs(string sqlFilter = "")
         {
-            return (DTO.StockSharesDividend_X("[StockSharesFK]=" + EntryID + sqlFilter + " ORDER BY [tbStockSharesDividend].[EntryID]"));
+            return (DTO.StockSharesDividend_X("SELECT * FROM tbStockSharesDividend WHERE [StockSharesFK]=" + EntryID + sqlFilter + " ORDER BY [tbStockSharesDividend].[EntryID]"));
         }
 
         public virtual async Task<ICollection<StockSharesHolding>> StockSharesHoldingStockSharesFKs(string sqlFilter = "")
         {
-            return (DTO.StockSharesHolding_X("[StockSharesFK]=" + EntryID + sqlFilter + " ORDER BY [tbStockSharesHolding].[EntryID]"));
+            return (DTO.StockSharesHolding_X("SELECT * FROM tbStockSharesHolding WHERE [StockSharesFK]=" + EntryID + sqlFilter + " ORDER BY [tbStockSharesHolding].[EntryID]"));
         }
 
         public virtual async Task<ICollection<StockSharesPricingHistory>> StockSharesPricingHistoryStockSharesFKs(string sqlFilter = "")
         {
-            return (DTO.StockSharesPricingHistory_X("[StockSharesFK]=" + EntryID + sqlFilter + " ORDER BY [tbStockSharesPricingHistory].[EntryID]"));
+            return (DTO.StockSharesPricingHistory_X("SELECT * FROM tbStockSharesPricingHistory WHERE [StockSharesFK]=" + EntryID + sqlFilter + " ORDER BY [tbStockSharesPricingHistory].[EntryID]"));
         }
 
         public virtual async Task<ICollection<StockSharesRegistrar>> StockSharesRegistrarStockSharesFKs(string sqlFilter = "")
         {
-            return (DTO.StockSharesRegistrar_X("[StockSharesFK]=" + EntryID + sqlFilter + " ORDER BY [tbStockSharesRegistrar].[EntryID]"));
+            return (DTO.StockSharesRegistrar_X("SELECT * FROM tbStockSharesRegistrar WHERE [StockSharesFK]=" + EntryID + sqlFilter + " ORDER BY [tbStockSharesRegistrar].[EntryID]"));
         }
 
         public virtual async Task<ICollection<StockSharesSplit>> StockSharesSplitStockSharesFKs(string sqlFilter = "")
         {
-            return (DTO.StockSharesSplit_X("[StockSharesFK]=" + EntryID + sqlFilter + " ORDER BY [tbStockSharesSplit].[EntryID]"));
+            return (DTO.StockSharesSplit_X("SELECT * FROM tbStockSharesSplit WHERE [StockSharesFK]=" + EntryID + sqlFilter + " ORDER BY [tbStockSharesSplit].[EntryID]"));
         }
 
         // M-1 relations
@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return QuotedCompany < 1 ? null : field_CorporateQuotedCompany ?? (field_CorporateQuotedCompany = DTO.Corporate_X("[EntryID]=" + QuotedCompany)[0]);
+                return QuotedCompany < 1 ? null : field_CorporateQuotedCompany ?? (field_CorporateQuotedCompany = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE [EntryID]=" + QuotedCompany)[0]);
             }
         }
         private Corporate field_CorporateQuotedCompany;
@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return SecurityTpeFK < 1 ? null : field_SecurityTpeSecurityTpeFK ?? (field_SecurityTpeSecurityTpeFK = DTO.SecurityTpe_X("[EntryID]=" + SecurityTpeFK)[0]);
+                return SecurityTpeFK < 1 ? null : field_SecurityTpeSecurityTpeFK ?? (field_SecurityTpeSecurityTpeFK = DTO.SecurityTpe_X("SELECT * FROM tbSecurityTpe WHERE [EntryID]=" + SecurityTpeFK)[0]);
             }
         }
         private SecurityTpe field_SecurityTpeSecurityTpeFK;
@@ -143,7 +143,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return ExchangeFK == null ? null : field_CorporateExchangeFK ?? (field_CorporateExchangeFK = DTO.Corporate_X("[EntryID]=" + ExchangeFK)[0]);
+                return ExchangeFK == null ? null : field_CorporateExchangeFK ?? (field_CorporateExchangeFK = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE [EntryID]=" + ExchangeFK)[0]);
             }
         }
         private Corporate field_CorporateExchangeFK;

@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
         public virtual SchoolYear SchoolYearSchoolYearFK {
             get
             {
-                return (SchoolYearFK >=1) ? _SchoolYearSchoolYearFK ?? (_SchoolYearSchoolYearFK = DTO.SchoolYear_X("EntryID=" + SchoolYearFK)[0]) : null;
+                return (SchoolYearFK >=1) ? _SchoolYearSchoolYearFK ?? (_SchoolYearSchoolYearFK = DTO.SchoolYear_X("SELECT * FROM tbSchoolYear WHERE EntryID=" + SchoolYearFK)[0]) : null;
             }
         }
         
@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
         public virtual Noncorporate NoncorporateStudentFK {
             get
             {
-                return (StudentFK >=1) ? _NoncorporateStudentFK ?? (_NoncorporateStudentFK = DTO.Noncorporate_X("EntryID=" + StudentFK)[0]) : null;
+                return (StudentFK >=1) ? _NoncorporateStudentFK ?? (_NoncorporateStudentFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + StudentFK)[0]) : null;
             }
         }
         
@@ -153,7 +153,7 @@ namespace ErpWeb.Services.Models
         public virtual StudentExitMode StudentExitModeStudentExitModeFK {
             get
             {
-                return (StudentExitModeFK.HasValue) ? _StudentExitModeStudentExitModeFK ?? (_StudentExitModeStudentExitModeFK = DTO.StudentExitMode_X("EntryID=" + StudentExitModeFK)[0]) : null;
+                return (StudentExitModeFK.HasValue) ? _StudentExitModeStudentExitModeFK ?? (_StudentExitModeStudentExitModeFK = DTO.StudentExitMode_X("SELECT * FROM tbStudentExitMode WHERE EntryID=" + StudentExitModeFK)[0]) : null;
             }
         }
         
@@ -166,7 +166,7 @@ namespace ErpWeb.Services.Models
         public virtual BillingServiceItem BillingServiceItemBillingServiceItemFK {
             get
             {
-                return (BillingServiceItemFK.HasValue) ? _BillingServiceItemBillingServiceItemFK ?? (_BillingServiceItemBillingServiceItemFK = DTO.BillingServiceItem_X("EntryID=" + BillingServiceItemFK)[0]) : null;
+                return (BillingServiceItemFK.HasValue) ? _BillingServiceItemBillingServiceItemFK ?? (_BillingServiceItemBillingServiceItemFK = DTO.BillingServiceItem_X("SELECT * FROM tbBillingServiceItem WHERE EntryID=" + BillingServiceItemFK)[0]) : null;
             }
         }
         
@@ -200,7 +200,7 @@ namespace ErpWeb.Services.Models
         
         public virtual async Task<ICollection<ClassRegistration>> ClassRegistrationStudentFKs(string sqlFilter = "")
         {
-	        return DTO.ClassRegistration_X("StudentFK=" + EntryID + (String.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
+	        return DTO.ClassRegistration_X("SELECT * FROM tbClassRegistration WHERE StudentFK=" + EntryID + (String.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
         }
         
         
@@ -208,7 +208,7 @@ namespace ErpWeb.Services.Models
         
         public virtual async Task<ICollection<DegreeAward>> DegreeAwardStudentFKs(string sqlFilter = "")
         {
-	        return DTO.DegreeAward_X("StudentFK=" + EntryID + (String.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
+	        return DTO.DegreeAward_X("SELECT * FROM tbDegreeAward WHERE StudentFK=" + EntryID + (String.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
         }
         
         
@@ -216,7 +216,7 @@ namespace ErpWeb.Services.Models
         
         public virtual async Task<ICollection<SchoolCourseRegistration>> SchoolCourseRegistrationStudentFKs(string sqlFilter = "")
         {
-	        return DTO.SchoolCourseRegistration_X("StudentFK=" + EntryID + (String.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
+	        return DTO.SchoolCourseRegistration_X("SELECT * FROM tbSchoolCourseRegistration WHERE StudentFK=" + EntryID + (String.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
         }
         
         
@@ -224,7 +224,7 @@ namespace ErpWeb.Services.Models
         
         public virtual async Task<ICollection<SchoolFeesScheduled>> SchoolFeesScheduledStudentFKs(string sqlFilter = "")
         {
-	        return DTO.SchoolFeesScheduled_X("StudentFK=" + EntryID + (String.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
+	        return DTO.SchoolFeesScheduled_X("SELECT * FROM tbSchoolFeesScheduled WHERE StudentFK=" + EntryID + (String.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
         }
         
         

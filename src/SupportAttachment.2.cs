@@ -161,7 +161,7 @@ using System.Web.Mvc;
 		{
 			get
             {
-				return !AttachmentType.HasValue ? null : _SupportAttachmentTypeAttachmentType ?? (_SupportAttachmentTypeAttachmentType = DTO.SupportAttachmentType_X(@"EntryID=" + AttachmentType.ToString())[0]);
+				return !AttachmentType.HasValue ? null : _SupportAttachmentTypeAttachmentType ?? (_SupportAttachmentTypeAttachmentType = DTO.SupportAttachmentType_X(@"SELECT * FROM tbSupportAttachmentType WHERE EntryID=" + AttachmentType.ToString())[0]);
             }
         }
 

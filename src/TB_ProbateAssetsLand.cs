@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (ProbateFK < 1) return null;
-                return _ProbateProbateFK ?? (_ProbateProbateFK = DTO.Probate_X("EntryID=" + ProbateFK.ToString())[0]);
+                return _ProbateProbateFK ?? (_ProbateProbateFK = DTO.Probate_X("SELECT * FROM tbProbate WHERE EntryID=" + ProbateFK.ToString())[0]);
             }
         }
 
@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (PlotFK < 1) return null;
-                return _PlotPlotFK ?? (_PlotPlotFK = DTO.Plot_X("EntryID=" + PlotFK.ToString())[0]);
+                return _PlotPlotFK ?? (_PlotPlotFK = DTO.Plot_X("SELECT * FROM tbPlot WHERE EntryID=" + PlotFK.ToString())[0]);
             }
         }
 
@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (ProbateAttachmentFK == null) return null;
-                return _ProbateAttachmentProbateAttachmentFK ?? (_ProbateAttachmentProbateAttachmentFK = DTO.ProbateAttachment_X("EntryID=" + ProbateAttachmentFK.ToString())[0]);
+                return _ProbateAttachmentProbateAttachmentFK ?? (_ProbateAttachmentProbateAttachmentFK = DTO.ProbateAttachment_X("SELECT * FROM tbProbateAttachment WHERE EntryID=" + ProbateAttachmentFK.ToString())[0]);
             }
         }
 
@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
         // 1 to Many
         public virtual async Task<ICollection<ProbateAssetsLandDistribution>> ProbateAssetsLandDistributionProbateAssetsLandFKs(string sqlFilter = "")
         {
-            return DTO.ProbateAssetsLandDistribution_X("ProbateAssetsLandFK=" + this.EntryID + (sqlFilter == "" ? "" : "&" + sqlFilter));
+            return DTO.ProbateAssetsLandDistribution_X("SELECT * FROM tbProbateAssetsLandDistribution WHERE ProbateAssetsLandFK=" + this.EntryID + (sqlFilter == "" ? "" : "&" + sqlFilter));
         }
 
         #endregion

@@ -152,7 +152,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return VacancyFK >= 1 ? _VacancyVacancyFK ?? (_VacancyVacancyFK = DTO.Vacancy_X("WHERE tbVacancy.EntryID = " + VacancyFK.ToString())[0]) : null;
+                return VacancyFK >= 1 ? _VacancyVacancyFK ?? (_VacancyVacancyFK = DTO.Vacancy_X("SELECT * FROM tbVacancy WHERE tbVacancy.EntryID = " + VacancyFK.ToString())[0]) : null;
             }
         }
         #endif
@@ -165,7 +165,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return AttachmentType.HasValue ? _VacancyAttachmentTypeAttachmentType ?? (_VacancyAttachmentTypeAttachmentType = DTO.VacancyAttachmentType_X("WHERE tbVacancyAttachmentType.EntryID = " + AttachmentType.ToString())[0]) : null;
+                return AttachmentType.HasValue ? _VacancyAttachmentTypeAttachmentType ?? (_VacancyAttachmentTypeAttachmentType = DTO.VacancyAttachmentType_X("SELECT * FROM tbVacancyAttachmentType WHERE tbVacancyAttachmentType.EntryID = " + AttachmentType.ToString())[0]) : null;
             }
         }
         #endif

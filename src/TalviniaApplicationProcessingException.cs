@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
 			{
 				if (this.TalviniaApplicationFK > 0)
 					if (_TalviniaApplicationTalviniaApplicationFK == null)
-						_TalviniaApplicationTalviniaApplicationFK = DTO.TalviniaApplication_X("EntryID=" + this.TalviniaApplicationFK.ToString())[0];
+						_TalviniaApplicationTalviniaApplicationFK = DTO.TalviniaApplication_X("SELECT * FROM tbTalviniaApplication WHERE EntryID=" + this.TalviniaApplicationFK.ToString())[0];
 				return(this.TalviniaApplicationFK > 0 ? _TalviniaApplicationTalviniaApplicationFK : null);
 			}
 		}
@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
 			{
 				if (this.ExceptionTypeFK > 0)
 					if (_ExceptionTypeExceptionTypeFK == null)
-						_ExceptionTypeExceptionTypeFK = DTO.ExceptionType_X("EntryID=" + this.ExceptionTypeFK.ToString())[0];
+						_ExceptionTypeExceptionTypeFK = DTO.ExceptionType_X("SELECT * FROM tbExceptionType WHERE EntryID=" + this.ExceptionTypeFK.ToString())[0];
 				return(this.ExceptionTypeFK > 0 ? _ExceptionTypeExceptionTypeFK : null);
 			}
 		}

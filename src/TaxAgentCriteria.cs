@@ -55,7 +55,7 @@ namespace ErpWeb.Services.Models
         #region Children foreign keys
 
         #if REPEAT // built in TaxAgentCriteria.2.cs
-        public virtual async Task<System.Collections.Generic.ICollection<TaxAgentRating>> TaxAgentRatingCriteriaFKs(string sqlFilter = "") { return await DTO.TaxAgentRating_X("WHERE [tbTaxAgentRating].[CriteriaFK] = " + EntryID + (sqlFilter ==""? "" : " AND (" + sqlFilter +")")); }
+        public virtual async Task<System.Collections.Generic.ICollection<TaxAgentRating>> TaxAgentRatingCriteriaFKs(string sqlFilter = "") { return await DTO.TaxAgentRating_X("SELECT * FROM tbTaxAgentRating WHERE [tbTaxAgentRating].[CriteriaFK] = " + EntryID + (sqlFilter ==""? "" : " AND (" + sqlFilter +")")); }
         #endif
         #endregion
 

@@ -68,10 +68,10 @@ namespace ErpWeb.Services.Models
     	[ForeignKey("TaxAuditComplaintsFK")]
     	public virtual TaxAuditComplaints TaxAuditComplaintsTaxAuditComplaintsFK
       { get { return TaxAuditComplaintsFK < 1 ? null: _TaxAuditComplaintsTaxAuditComplaintsFK ?? 
-                (_TaxAuditComplaintsTaxAuditComplaintsFK = DTO.TaxAuditComplaints_X(@"WHERE tbTaxAuditComplaints.EntryID=" + TaxAuditComplaintsFK.ToString())[0]); }}
+                (_TaxAuditComplaintsTaxAuditComplaintsFK = DTO.TaxAuditComplaints_X(@"SELECT * FROM tbTaxAuditComplaints WHERE tbTaxAuditComplaints.EntryID=" + TaxAuditComplaintsFK.ToString())[0]); }}
     
     	public virtual async Task<ICollection<TaxAuditComplaintNotesAttachment>> TaxAuditComplaintNotesAttachmentTaxAuditComplaintNotesFKs(string sqlFilter = "")
-      => DTO.TaxAuditComplaintNotesAttachment_X(@"WHERE(tbTaxAuditComplaintNotesAttachment.TaxAuditComplaintNotesFK=" + EntryID + @")" + sqlFilter);
+      => DTO.TaxAuditComplaintNotesAttachment_X(@"SELECT * FROM tbTaxAuditComplaintNotesAttachment WHERE (tbTaxAuditComplaintNotesAttachment.TaxAuditComplaintNotesFK=" + EntryID + @")" + sqlFilter);
 
         #region " _ / Search /_ "
         

@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return _taxAuditTaxAuditFK ??
-                   (_taxAuditTaxAuditFK = DTO.TaxAudit("EntryID = " + TaxAuditFK.ToString()).Result.FirstOrDefault());
+                   (_taxAuditTaxAuditFK = DTO.TaxAudit("SELECT * FROM tbTaxAudit WHERE EntryID = " + TaxAuditFK.ToString()).Result.FirstOrDefault());
             }
         }
         [InverseProperty("TaxAuditPaymentsCurrencyFKs"), ForeignKey("CurrencyFK")]
@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return _currencyCurrencyFK ??
-                   (_currencyCurrencyFK = DTO.Currency("EntryID = " + CurrencyFK.ToString()).Result.FirstOrDefault());
+                   (_currencyCurrencyFK = DTO.Currency("SELECT * FROM tbCurrency WHERE EntryID = " + CurrencyFK.ToString()).Result.FirstOrDefault());
             }
         }
         [InverseProperty("TaxAuditPaymentsBankAccountFKs"), ForeignKey("BankAccountFK")]
@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return _bankAccountBankAccountFK ??
-                   (_bankAccountBankAccountFK = DTO.BankAccount("EntryID = " + BankAccountFK.ToString()).Result.FirstOrDefault());
+                   (_bankAccountBankAccountFK = DTO.BankAccount("SELECT * FROM tbBankAccount WHERE EntryID = " + BankAccountFK.ToString()).Result.FirstOrDefault());
             }
         }
         [InverseProperty("TaxAuditPaymentsPaidBys"), ForeignKey("PaidBy")]
@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return _customerPaidBy ??
-                   (_customerPaidBy = DTO.Customer("EntryID = " + PaidBy.ToString()).Result.FirstOrDefault());
+                   (_customerPaidBy = DTO.Customer("SELECT * FROM tbCustomer WHERE EntryID = " + PaidBy.ToString()).Result.FirstOrDefault());
             }
         }
 		#endregion

@@ -58,7 +58,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return _taxAuditPaymentsTaxAuditPaymentsFK ??
-                   (_taxAuditPaymentsTaxAuditPaymentsFK = DTO.TaxAuditPayments("EntryID = " + TaxAuditPaymentsFK.ToString()).Result.FirstOrDefault());
+                   (_taxAuditPaymentsTaxAuditPaymentsFK = DTO.TaxAuditPayments("SELECT * FROM tbTaxAuditPayments WHERE EntryID = " + TaxAuditPaymentsFK.ToString()).Result.FirstOrDefault());
             }
         }
         [InverseProperty("TaxAuditPaymentsBeneficiariesBeneficiarys"), ForeignKey("Beneficiary")]
@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return _taxPayerBeneficiary ??
-                   (_taxPayerBeneficiary = DTO.TaxPayer("EntryID = " + Beneficiary.ToString()).Result.FirstOrDefault());
+                   (_taxPayerBeneficiary = DTO.TaxPayer("SELECT * FROM tbTaxPayer WHERE EntryID = " + Beneficiary.ToString()).Result.FirstOrDefault());
             }
         }
         #endif

@@ -250,7 +250,7 @@ namespace ErpWeb.Services.Models
             {
                 if (this.TaxAuditFK >= 1)
                 {
-                    return this._TaxAuditTaxAuditFK ?? (this._TaxAuditTaxAuditFK = DTO.TaxAudit_X("EntryID=" + this.TaxAuditFK.ToString())[0]);
+                    return this._TaxAuditTaxAuditFK ?? (this._TaxAuditTaxAuditFK = DTO.TaxAudit_X("SELECT * FROM tbTaxAudit WHERE EntryID=" + this.TaxAuditFK.ToString())[0]);
                 }
                 else return null;
             }
@@ -264,7 +264,7 @@ namespace ErpWeb.Services.Models
             {
                 if (this.ExceptionTypeFK >= 1)
                 {
-                    return this._ExceptionTypeExceptionTypeFK ?? (this._ExceptionTypeExceptionTypeFK = DTO.ExceptionType_X("EntryID=" + this.ExceptionTypeFK.ToString())[0]);
+                    return this._ExceptionTypeExceptionTypeFK ?? (this._ExceptionTypeExceptionTypeFK = DTO.ExceptionType_X("SELECT * FROM tbExceptionType WHERE EntryID=" + this.ExceptionTypeFK.ToString())[0]);
                 }
                 else return null;
             }

@@ -99,7 +99,7 @@ public partial class TaxAuditProcessingPayments
 
 	public virtual async Task<ICollection<TaxAuditProcessingPaymentsBeneficiaries>> TaxAuditProcessingPaymentsBeneficiariesTaxAuditProcessingPaymentsFKs(string sqlFilter = "")
 	{
-		var _dto = await DTO.TaxAuditProcessingPaymentsBeneficiaries("Where TaxAuditProcessingPaymentsFK = " + EntryID.ToString());
+		var _dto = await DTO.TaxAuditProcessingPaymentsBeneficiaries("SELECT * FROM tbTaxAuditProcessingPaymentsBeneficiaries WHERE TaxAuditProcessingPaymentsFK = " + EntryID.ToString());
 		return _dto;
 	}
 
@@ -110,7 +110,7 @@ public partial class TaxAuditProcessingPayments
 	{
 		get
 		{
-			return _TaxAuditProcessingTaxAuditProcessingFK ?? (_TaxAuditProcessingTaxAuditProcessingFK = DTO.TaxAuditProcessing("Where EntryID = " + TaxAuditProcessingFK.ToString()).Result.FirstOrDefault());
+			return _TaxAuditProcessingTaxAuditProcessingFK ?? (_TaxAuditProcessingTaxAuditProcessingFK = DTO.TaxAuditProcessing("SELECT * FROM tbTaxAuditProcessing WHERE EntryID = " + TaxAuditProcessingFK.ToString()).Result.FirstOrDefault());
 		}
 	}
 
@@ -121,7 +121,7 @@ public partial class TaxAuditProcessingPayments
 	{
 		get
 		{
-			return _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency("Where EntryID = " + CurrencyFK.ToString()).Result.FirstOrDefault());
+			return _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency("SELECT * FROM tbCurrency WHERE EntryID = " + CurrencyFK.ToString()).Result.FirstOrDefault());
 		}
 	}
 
@@ -132,7 +132,7 @@ public partial class TaxAuditProcessingPayments
 	{
 		get
 		{
-			return _BankAccountBankAccountFK ?? (_BankAccountBankAccountFK = DTO.BankAccount("Where EntryID = " + BankAccountFK.ToString()).Result.FirstOrDefault());
+			return _BankAccountBankAccountFK ?? (_BankAccountBankAccountFK = DTO.BankAccount("SELECT * FROM tbBankAccount WHERE EntryID = " + BankAccountFK.ToString()).Result.FirstOrDefault());
 		}
 	}
 
@@ -143,7 +143,7 @@ public partial class TaxAuditProcessingPayments
 	{
 		get
 		{
-			return _CustomerPaidBy ?? (_CustomerPaidBy = DTO.Customer("Where EntryID = " + PaidBy.ToString()).Result.FirstOrDefault());
+			return _CustomerPaidBy ?? (_CustomerPaidBy = DTO.Customer("SELECT * FROM tbCustomer WHERE EntryID = " + PaidBy.ToString()).Result.FirstOrDefault());
 		}
 	}
 

@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
 		[InverseProperty("TaxAuditProcessingPaymentsTaxAuditProcessingFKs")]
 		public virtual TaxAuditProcessing TaxAuditProcessingTaxAuditProcessingFK {
 			get {
-				return _TaxAuditProcessingFK ?? (_TaxAuditProcessingFK = DTO.TaxAuditProcessing("EntryID=" + TaxAuditProcessingFK.ToString()).Result.FirstOrDefault());
+				return _TaxAuditProcessingFK ?? (_TaxAuditProcessingFK = DTO.TaxAuditProcessing("SELECT * FROM tbTaxAuditProcessing WHERE EntryID=" + TaxAuditProcessingFK.ToString()).Result.FirstOrDefault());
 			}
 		}
 		#endif
@@ -39,7 +39,7 @@ namespace ErpWeb.Services.Models
 		[ForeignKey("CurrencyFK")]
 		public virtual Currency CurrencyCurrencyFK {
 			get {
-				return _CurrencyFK ?? (_CurrencyFK = DTO.Currency("EntryID=" + CurrencyFK.ToString()).Result.FirstOrDefault());
+				return _CurrencyFK ?? (_CurrencyFK = DTO.Currency("SELECT * FROM tbCurrency WHERE EntryID=" + CurrencyFK.ToString()).Result.FirstOrDefault());
 			}
 		}
 		#endif
@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models
 		[InverseProperty("TaxAuditProcessingPaymentsBankAccountFKs")]
 		public virtual BankAccount BankAccountBankAccountFK {
 			get {
-				return _BankAccountFK ?? (_BankAccountFK = DTO.BankAccount("EntryID=" + BankAccountFK.ToString()).Result.FirstOrDefault());
+				return _BankAccountFK ?? (_BankAccountFK = DTO.BankAccount("SELECT * FROM tbBankAccount WHERE EntryID=" + BankAccountFK.ToString()).Result.FirstOrDefault());
 			}
 		}
 		#endif
@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
 		[InverseProperty("TaxAuditProcessingPaymentsPaidBys")]
 		public virtual Customer CustomerPaidBy {
 			get {
-				return _PaidBy ?? (_PaidBy = DTO.Customer("EntryID=" + PaidBy.ToString()).Result.FirstOrDefault());
+				return _PaidBy ?? (_PaidBy = DTO.Customer("SELECT * FROM tbCustomer WHERE EntryID=" + PaidBy.ToString()).Result.FirstOrDefault());
 			}
 		}
 		#endif

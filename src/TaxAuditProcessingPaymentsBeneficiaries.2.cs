@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return _TaxAuditProcessingPaymentsTaxAuditProcessingPaymentsFK ?? (_TaxAuditProcessingPaymentsTaxAuditProcessingPaymentsFK = DTO.TaxAuditProcessingPayments("EntryID=" + TaxAuditProcessingPaymentsFK.ToString()).Result.FirstOrDefault());
+				return _TaxAuditProcessingPaymentsTaxAuditProcessingPaymentsFK ?? (_TaxAuditProcessingPaymentsTaxAuditProcessingPaymentsFK = DTO.TaxAuditProcessingPayments("SELECT * FROM tbTaxAuditProcessingPayments WHERE EntryID=" + TaxAuditProcessingPaymentsFK.ToString()).Result.FirstOrDefault());
 			}
 		}
 

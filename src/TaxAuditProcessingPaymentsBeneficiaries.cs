@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
 		[InverseProperty("TaxAuditProcessingPaymentsBeneficiariesTaxAuditProcessingPaymentsFKs")]
 		public virtual TaxAuditProcessingPayments TaxAuditProcessingPaymentsTaxAuditProcessingPaymentsFK {
 			get {
-				return _TaxAuditProcessingPaymentsFK ?? (_TaxAuditProcessingPaymentsFK = DTO.TaxAuditProcessingPayments("EntryID=" + TaxAuditProcessingPaymentsFK.ToString()).Result.FirstOrDefault());
+				return _TaxAuditProcessingPaymentsFK ?? (_TaxAuditProcessingPaymentsFK = DTO.TaxAuditProcessingPayments("SELECT * FROM tbTaxAuditProcessingPayments WHERE EntryID=" + TaxAuditProcessingPaymentsFK.ToString()).Result.FirstOrDefault());
 			}
 		}
 		#endif
@@ -34,7 +34,7 @@ namespace ErpWeb.Services.Models
 		[InverseProperty("TaxAuditProcessingPaymentsBeneficiariesBeneficiarys")]
 		public virtual TaxPayer TaxPayerBeneficiary {
 			get {
-				return _Beneficiary ?? (_Beneficiary = DTO.TaxPayer("EntryID=" + Beneficiary.ToString()).Result.FirstOrDefault());
+				return _Beneficiary ?? (_Beneficiary = DTO.TaxPayer("SELECT * FROM tbTaxPayer WHERE EntryID=" + Beneficiary.ToString()).Result.FirstOrDefault());
 			}
 		}
 		#endif

@@ -232,7 +232,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return !CorporateFK.HasValue ? null : _CorporateCorporateFK ?? (_CorporateCorporateFK = DTO.Corporate_X("WHERE EntryID=" + CorporateFK)[0]);
+                return !CorporateFK.HasValue ? null : _CorporateCorporateFK ?? (_CorporateCorporateFK = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID=" + CorporateFK)[0]);
             }
         }
         #endif

@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                var tmp = AddressCountryFK < 1 ? null : _AddressCountryAddressCountryFK ??= DTO.AddressCountry_X(" EntryID=" + AddressCountryFK)[0];
+                var tmp = AddressCountryFK < 1 ? null : _AddressCountryAddressCountryFK ??= DTO.AddressCountry_X("SELECT * FROM tbAddressCountry WHERE EntryID=" + AddressCountryFK)[0];
                 return tmp;
             }
         }
@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                var tmp = AddressStateFK == null ? null : _AddressStateAddressStateFK ??= DTO.AddressState_X(" EntryID=" + AddressStateFK)[0];
+                var tmp = AddressStateFK == null ? null : _AddressStateAddressStateFK ??= DTO.AddressState_X("SELECT * FROM tbAddressState WHERE EntryID=" + AddressStateFK)[0];
                 return tmp;
             }
         }
@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                var tmp = AddressTownFK == null ? null : _AddressTownAddressTownFK ??= DTO.AddressTown_X(" EntryID=" + AddressTownFK)[0];
+                var tmp = AddressTownFK == null ? null : _AddressTownAddressTownFK ??= DTO.AddressTown_X("SELECT * FROM tbAddressTown WHERE EntryID=" + AddressTownFK)[0];
                 return tmp;
             }
         }
@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                var tmp = CorporateFK == null ? null : _CorporateCorporateFK ??= DTO.Corporate_X(" EntryID=" + CorporateFK)[0];
+                var tmp = CorporateFK == null ? null : _CorporateCorporateFK ??= DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID=" + CorporateFK)[0];
                 return tmp;
             }
         }

@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return _TaxCodePayerTaxCodePayerFK == null ? (_TaxCodePayerTaxCodePayerFK = DTO.TaxCodePayer("where EntryID=" + TaxCodePayerFK.ToString()).Result.FirstOrDefault()) : _TaxCodePayerTaxCodePayerFK;
+                return _TaxCodePayerTaxCodePayerFK == null ? (_TaxCodePayerTaxCodePayerFK = DTO.TaxCodePayer("SELECT * FROM tbTaxCodePayer WHERE EntryID=" + TaxCodePayerFK.ToString()).Result.FirstOrDefault()) : _TaxCodePayerTaxCodePayerFK;
             }
         }
         #endif
@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return _CustomerPayeeFK == null ? (_CustomerPayeeFK = DTO.Customer("where EntryID=" + PayeeFK.ToString()).Result.FirstOrDefault()) : _CustomerPayeeFK;
+                return _CustomerPayeeFK == null ? (_CustomerPayeeFK = DTO.Customer("SELECT * FROM tbCustomer WHERE EntryID=" + PayeeFK.ToString()).Result.FirstOrDefault()) : _CustomerPayeeFK;
             }
         }
         #endif

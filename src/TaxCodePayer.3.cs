@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
 			if(sqlFilter.Trim()!=""){
 				sqlFilter = " AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
 			}
-			return await DTO.TaxTransDetails("Where TaxTransTypeFK=" + this.EntryID.ToString() + sqlFilter + " Order By SortOrder");
+			return await DTO.TaxTransDetails("SELECT * FROM tbTaxTransDetails WHERE TaxTransTypeFK=" + this.EntryID.ToString() + sqlFilter + " Order By SortOrder");
 		}
 
         // SQL

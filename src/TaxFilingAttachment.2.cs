@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models
 				if (TaxFilingFK < 1)
 					return null;
 				if (TaxFilingFKNavigation == null)
-					TaxFilingFKNavigation = DTO.TaxFiling_X("EntryID = " + TaxFilingFK)[0];
+					TaxFilingFKNavigation = DTO.TaxFiling_X("SELECT * FROM tbTaxFiling WHERE EntryID = " + TaxFilingFK)[0];
 				return TaxFilingFKNavigation;
 			}
 		}
@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
 				if (AttachmentType == null)
 					return null;
 				if (AttachmentTypeNavigation == null)
-					AttachmentTypeNavigation = DTO.TaxFilingAttachmentType_X("EntryID = " + AttachmentType)[0];
+					AttachmentTypeNavigation = DTO.TaxFilingAttachmentType_X("SELECT * FROM tbTaxFilingAttachmentType WHERE EntryID = " + AttachmentType)[0];
 				return AttachmentTypeNavigation;
 			}
 		}

@@ -95,7 +95,7 @@ from ""tbTaxFilingAttachmentType"" ""TaxFilingAttachmentType""
         public virtual async Task<ICollection<TaxFilingAttachment>> TaxFilingAttachmentAttachmentTypes(string sqlFilter = "")
         {
             return DTO.TaxFilingAttachment_X(
-             "AttachmentType=" + EntryID.ToString()
+             "SELECT * FROM tbTaxFilingAttachment WHERE AttachmentType=" + EntryID.ToString()
             + sqlFilter);
         }
         #endregion Navigation

@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (TaxFilingFK < 1) ? null : _TaxFilingTaxFilingFK ?? (_TaxFilingTaxFilingFK = DTO.TaxFiling_X("EntryID=" + TaxFilingFK.ToString())[0]);
+                return (TaxFilingFK < 1) ? null : _TaxFilingTaxFilingFK ?? (_TaxFilingTaxFilingFK = DTO.TaxFiling_X("SELECT * FROM tbTaxFiling WHERE EntryID=" + TaxFilingFK.ToString())[0]);
             }
         }
         private TaxFiling _TaxFilingTaxFilingFK;
@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (FilingPartyFK < 1) ? null : _CustomerFilingPartyFK ?? (_CustomerFilingPartyFK = DTO.Customer_X("EntryID=" + FilingPartyFK.ToString())[0]);
+                return (FilingPartyFK < 1) ? null : _CustomerFilingPartyFK ?? (_CustomerFilingPartyFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + FilingPartyFK.ToString())[0]);
             }
         }
         private Customer _CustomerFilingPartyFK;
@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (FilingRoleFK < 1) ? null : _FilingRoleFilingRoleFK ?? (_FilingRoleFilingRoleFK = DTO.FilingRole_X("EntryID=" + FilingRoleFK.ToString())[0]);
+                return (FilingRoleFK < 1) ? null : _FilingRoleFilingRoleFK ?? (_FilingRoleFilingRoleFK = DTO.FilingRole_X("SELECT * FROM tbFilingRole WHERE EntryID=" + FilingRoleFK.ToString())[0]);
             }
         }
         private FilingRole _FilingRoleFilingRoleFK;

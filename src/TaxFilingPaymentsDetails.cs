@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models
         public virtual TaxFilingPayments TaxFilingPaymentsTaxFilingPaymentsFK { 
             get 
             {  
-                return TaxFilingPaymentsFK < 1 ? null : (_TaxFilingPaymentsTaxFilingPaymentsFK ?? (_TaxFilingPaymentsTaxFilingPaymentsFK = DTO.TaxFilingPayments_X("EntryID=" + TaxFilingPaymentsFK.ToString())[0]));
+                return TaxFilingPaymentsFK < 1 ? null : (_TaxFilingPaymentsTaxFilingPaymentsFK ?? (_TaxFilingPaymentsTaxFilingPaymentsFK = DTO.TaxFilingPayments_X("SELECT * FROM tbTaxFilingPayments WHERE EntryID=" + TaxFilingPaymentsFK.ToString())[0]));
             } 
         }  
                         [ForeignKey("TaxFilingDetailsFK")]
@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
         public virtual TaxFilingDetails TaxFilingDetailsTaxFilingDetailsFK { 
             get 
             {  
-                return TaxFilingDetailsFK < 1 ? null : (_TaxFilingDetailsTaxFilingDetailsFK ?? (_TaxFilingDetailsTaxFilingDetailsFK = DTO.TaxFilingDetails_X("EntryID=" + TaxFilingDetailsFK.ToString())[0]));
+                return TaxFilingDetailsFK < 1 ? null : (_TaxFilingDetailsTaxFilingDetailsFK ?? (_TaxFilingDetailsTaxFilingDetailsFK = DTO.TaxFilingDetails_X("SELECT * FROM tbTaxFilingDetails WHERE EntryID=" + TaxFilingDetailsFK.ToString())[0]));
             } 
         }  
  

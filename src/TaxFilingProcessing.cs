@@ -162,9 +162,9 @@ namespace ErpWeb.Services.Models
             }
         }
 
-        public virtual async Task<ICollection<TaxFilingProcessingAssessment>> TaxFilingProcessingAssessmentTaxFilingProcessingFKs(string sqlFilter = "") => await DTO.TaxFilingProcessingAssessment("TaxFilingProcessingFK = " + this.EntryID + " " + sqlFilter);
+        public virtual async Task<ICollection<TaxFilingProcessingAssessment>> TaxFilingProcessingAssessmentTaxFilingProcessingFKs(string sqlFilter = "") => await DTO.TaxFilingProcessingAssessment("SELECT * FROM tbTaxFilingProcessingAssessment WHERE TaxFilingProcessingFK = " + this.EntryID + " " + sqlFilter);
 
-        public virtual async Task<ICollection<TaxFilingProcessingPayments>> TaxFilingProcessingPaymentsTaxFilingProcessingFKs(string sqlFilter = "") => await DTO.TaxFilingProcessingPayments("TaxFilingProcessingFK = " + this.EntryID + " " + sqlFilter);
+        public virtual async Task<ICollection<TaxFilingProcessingPayments>> TaxFilingProcessingPaymentsTaxFilingProcessingFKs(string sqlFilter = "") => await DTO.TaxFilingProcessingPayments("SELECT * FROM tbTaxFilingProcessingPayments WHERE TaxFilingProcessingFK = " + this.EntryID + " " + sqlFilter);
 
         TaxFilingProcessingAction taxFilingProcessingActionTaxFilingProcessingActionFK;
         [System.ComponentModel.DataAnnotations.Schema.ForeignKey("TaxFilingProcessingActionFK")]

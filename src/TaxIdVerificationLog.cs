@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
         public virtual  CustomerTaxAuthority CustomerTaxAuthorityCustomerTaxAuthorityFK  { 
             get {
                 if( _CustomerTaxAuthorityCustomerTaxAuthorityFK == null){			
-			        var t = DTO.CustomerTaxAuthority("Where EntryID=" + CustomerTaxAuthorityFK.ToString());
+			        var t = DTO.CustomerTaxAuthority("SELECT * FROM tbCustomerTaxAuthority WHERE EntryID=" + CustomerTaxAuthorityFK.ToString());
 				    _CustomerTaxAuthorityCustomerTaxAuthorityFK = t.Result[0];
 			}
 			return _CustomerTaxAuthorityCustomerTaxAuthorityFK;
@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
         public virtual  Customer CustomerVerifyingCustomerFK  { 
             get {
                 if( _CustomerVerifyingCustomerFK == null){			
-			        var t = DTO.Customer("Where EntryID=" + VerifyingCustomerFK.ToString());
+			        var t = DTO.Customer("SELECT * FROM tbCustomer WHERE EntryID=" + VerifyingCustomerFK.ToString());
 				    _CustomerVerifyingCustomerFK = t.Result[0];
 			}
 			return _CustomerVerifyingCustomerFK;
@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
         public virtual  Noncorporate NoncorporateVerifiedBy  { 
             get {
                 if( _NoncorporateVerifiedBy == null){			
-			        var t = DTO.Noncorporate("Where EntryID=" + VerifiedBy.ToString());
+			        var t = DTO.Noncorporate("SELECT * FROM tbNoncorporate WHERE EntryID=" + VerifiedBy.ToString());
 				    _NoncorporateVerifiedBy = t.Result[0];
 			}
 			return _NoncorporateVerifiedBy;
@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
         public virtual  AddressLocation AddressLocationVerificationLocationFK  { 
             get {
                 if( _AddressLocationVerificationLocationFK == null){			
-			        var t = DTO.AddressLocation("Where EntryID=" + VerificationLocationFK.ToString());
+			        var t = DTO.AddressLocation("SELECT * FROM tbAddressLocation WHERE EntryID=" + VerificationLocationFK.ToString());
 				    _AddressLocationVerificationLocationFK = t.Result[0];
 			}
 			return _AddressLocationVerificationLocationFK;
@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models
         public virtual  RelatedTransactionType RelatedTransactionTypeRelatedTransactionTypeFK  { 
             get {
                 if( _RelatedTransactionTypeRelatedTransactionTypeFK == null){			
-			        var t = DTO.RelatedTransactionType("Where EntryID=" + RelatedTransactionTypeFK.ToString());
+			        var t = DTO.RelatedTransactionType("SELECT * FROM tbRelatedTransactionType WHERE EntryID=" + RelatedTransactionTypeFK.ToString());
 				    _RelatedTransactionTypeRelatedTransactionTypeFK = t.Result[0];
 			}
 			return _RelatedTransactionTypeRelatedTransactionTypeFK;

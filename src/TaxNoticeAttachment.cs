@@ -143,14 +143,14 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in TaxNoticeAttachment.2.cs
         [ForeignKey("TaxNoticeFK")]
         [InverseProperty("TaxNoticeAttachmentTaxNoticeFKs")]
-        public virtual TaxNotice TaxNoticeTaxNoticeFK { get { if (TaxNoticeFK < 1) return null; else return _TaxNoticeTaxNoticeFK = _TaxNoticeTaxNoticeFK ?? DTO.TaxNotice_X("EntryID=" + TaxNoticeFK.ToString())[0]; } }
+        public virtual TaxNotice TaxNoticeTaxNoticeFK { get { if (TaxNoticeFK < 1) return null; else return _TaxNoticeTaxNoticeFK = _TaxNoticeTaxNoticeFK ?? DTO.TaxNotice_X("SELECT * FROM tbTaxNotice WHERE EntryID=" + TaxNoticeFK.ToString())[0]; } }
         #endif
 		        
 				private TaxNoticeAttachmentType _TaxNoticeAttachmentTypeAttachmentType;
         #if REPEAT // built in TaxNoticeAttachment.2.cs
         [ForeignKey("AttachmentType")]
         [InverseProperty("TaxNoticeAttachmentAttachmentTypes")]
-        public virtual TaxNoticeAttachmentType TaxNoticeAttachmentTypeAttachmentType { get { if ((!AttachmentType.HasValue)) return null; else return _TaxNoticeAttachmentTypeAttachmentType = _TaxNoticeAttachmentTypeAttachmentType ?? DTO.TaxNoticeAttachmentType_X("EntryID=" + AttachmentType.ToString())[0]; } }		
+        public virtual TaxNoticeAttachmentType TaxNoticeAttachmentTypeAttachmentType { get { if ((!AttachmentType.HasValue)) return null; else return _TaxNoticeAttachmentTypeAttachmentType = _TaxNoticeAttachmentTypeAttachmentType ?? DTO.TaxNoticeAttachmentType_X("SELECT * FROM tbTaxNoticeAttachmentType WHERE EntryID=" + AttachmentType.ToString())[0]; } }		
         #endif
 		
 		#endregion

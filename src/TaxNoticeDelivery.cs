@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return (TaxNoticeFK >= 1)
-                    ? _TaxNoticeTaxNoticeFK ?? (_TaxNoticeTaxNoticeFK = DTO.TaxNotice_X("WHERE EntryID=" + TaxNoticeFK.ToString())[0]) 
+                    ? _TaxNoticeTaxNoticeFK ?? (_TaxNoticeTaxNoticeFK = DTO.TaxNotice_X("SELECT * FROM tbTaxNotice WHERE EntryID=" + TaxNoticeFK.ToString())[0]) 
                     : null;
             }
         }
@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return (DeliveredBy >= 1)
-                    ? _CustomerDeliveredBy ?? (_CustomerDeliveredBy = DTO.Customer_X("WHERE EntryID=" + DeliveredBy.ToString())[0]) 
+                    ? _CustomerDeliveredBy ?? (_CustomerDeliveredBy = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + DeliveredBy.ToString())[0]) 
                     : null;
             }
         }
@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return (ReceivedBy.HasValue)
-                    ? _CustomerReceivedBy ?? (_CustomerReceivedBy = DTO.Customer_X("WHERE EntryID=" + ReceivedBy.ToString())[0]) 
+                    ? _CustomerReceivedBy ?? (_CustomerReceivedBy = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + ReceivedBy.ToString())[0]) 
                     : null;
             }
         }

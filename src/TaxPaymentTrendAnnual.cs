@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return CustomerTaxAuthorityFK < 1 ? null : this._CustomerTaxAuthorityCustomerTaxAuthorityFK == null ? this._CustomerTaxAuthorityCustomerTaxAuthorityFK = DTO.CustomerTaxAuthority_X("EntryID=" + CustomerTaxAuthorityFK.ToString())[0] : this._CustomerTaxAuthorityCustomerTaxAuthorityFK;
+                return CustomerTaxAuthorityFK < 1 ? null : this._CustomerTaxAuthorityCustomerTaxAuthorityFK == null ? this._CustomerTaxAuthorityCustomerTaxAuthorityFK = DTO.CustomerTaxAuthority_X("SELECT * FROM tbCustomerTaxAuthority WHERE EntryID=" + CustomerTaxAuthorityFK.ToString())[0] : this._CustomerTaxAuthorityCustomerTaxAuthorityFK;
             }
         }
         /// <summary>
@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return TaxTypeFK < 1 ? null : this._TaxTypeTaxTypeFK == null ? this._TaxTypeTaxTypeFK = DTO.TaxType_X("EntryID=" + TaxTypeFK.ToString())[0] : this._TaxTypeTaxTypeFK;
+                return TaxTypeFK < 1 ? null : this._TaxTypeTaxTypeFK == null ? this._TaxTypeTaxTypeFK = DTO.TaxType_X("SELECT * FROM tbTaxType WHERE EntryID=" + TaxTypeFK.ToString())[0] : this._TaxTypeTaxTypeFK;
             }
         }
         /// <summary>

@@ -177,14 +177,14 @@ namespace ErpWeb.Services.Models
 
                 if (_processingAction == null)
                 {
-                    _processingAction = DTO.ProcessingAction_X("EntryID=" + ProcessingActionFK.ToString())[0];
+                    _processingAction = DTO.ProcessingAction_X("SELECT * FROM tbProcessingAction WHERE EntryID=" + ProcessingActionFK.ToString())[0];
                 }
                 return _processingAction;
             }
         }
         public virtual async Task<ICollection<TaxRegistrationProcessing>> TaxRegistrationProcessingTaxRegistrationProcessingActionFKs(string sqlFilter = "")
         {
-            return DTO.TaxRegistrationProcessing_X("TaxRegistrationProcessingActionFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : "," + sqlFilter));
+            return DTO.TaxRegistrationProcessing_X("SELECT * FROM tbTaxRegistrationProcessing WHERE TaxRegistrationProcessingActionFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : "," + sqlFilter));
         }
 
         [InverseProperty("TaxRegistrationProcessingActionParentFKs")]
@@ -198,14 +198,14 @@ namespace ErpWeb.Services.Models
 
                 if (_parent == null)
                 {
-                    _parent = DTO.TaxRegistrationProcessingAction_X("EntryID=" + ParentFK.ToString())[0];
+                    _parent = DTO.TaxRegistrationProcessingAction_X("SELECT * FROM tbTaxRegistrationProcessingAction WHERE EntryID=" + ParentFK.ToString())[0];
                 }
                 return _parent;
             }
         }
         public virtual async Task<ICollection<TaxRegistrationProcessingAction>> TaxRegistrationProcessingActionParentFKs(string sqlFilter = "")
         {
-            return DTO.TaxRegistrationProcessingAction_X("ParentFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : "," + sqlFilter));
+            return DTO.TaxRegistrationProcessingAction_X("SELECT * FROM tbTaxRegistrationProcessingAction WHERE ParentFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : "," + sqlFilter));
         }
 
         [InverseProperty("TaxRegistrationProcessingActionActionBys")]
@@ -219,7 +219,7 @@ namespace ErpWeb.Services.Models
 
                 if (_department == null)
                 {
-                    _department = DTO.Department_X("EntryID=" + ActionBy.ToString())[0];
+                    _department = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID=" + ActionBy.ToString())[0];
                 }
                 return _department;
             }
@@ -236,7 +236,7 @@ namespace ErpWeb.Services.Models
 
                 if (_frequency == null)
                 {
-                    _frequency = DTO.Frequency_X("EntryID=" + DurationUnit.ToString())[0];
+                    _frequency = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID=" + DurationUnit.ToString())[0];
                 }
                 return _frequency;
             }

@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return TaxTypeFK >= 1 ? (_TaxTypeTaxTypeFK ??
-                    (_TaxTypeTaxTypeFK = DTO.TaxType_X("EntryID=" + TaxTypeFK.ToString())[0])) : null;
+                    (_TaxTypeTaxTypeFK = DTO.TaxType_X("SELECT * FROM tbTaxType WHERE EntryID=" + TaxTypeFK.ToString())[0])) : null;
             }
         }
 
@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return TaxAuthorityFK >= 1 ? (_TaxAuthorityTaxAuthorityFK ??
-                    (_TaxAuthorityTaxAuthorityFK = DTO.TaxAuthority_X("EntryID=" + TaxAuthorityFK.ToString())[0])) : null;
+                    (_TaxAuthorityTaxAuthorityFK = DTO.TaxAuthority_X("SELECT * FROM tbTaxAuthority WHERE EntryID=" + TaxAuthorityFK.ToString())[0])) : null;
             }
         }
 
@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return CustomerBankAccountFK >= 1 ? (_CustomerBankAccountCustomerBankAccountFK ??
-                    (_CustomerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount_X("EntryID=" + CustomerBankAccountFK.ToString())[0])) : null;
+                    (_CustomerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + CustomerBankAccountFK.ToString())[0])) : null;
             }
         }
 

@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
     [InverseProperty("TaxTransCodePayerFKs")]
     [ForeignKey("PayerFK")]
     public virtual CustomerBankAccount CustomerBankAccountPayerFK {
-      get { return customerBankAccountPayerFK ?? (customerBankAccountPayerFK = DTO.CustomerBankAccount($"[EntryID]={PayerFK}").Result.FirstOrDefault()); }
+      get { return customerBankAccountPayerFK ?? (customerBankAccountPayerFK = DTO.CustomerBankAccount($"SELECT * FROM tbCustomerBankAccount WHERE [EntryID]={PayerFK}").Result.FirstOrDefault()); }
     }
     #endif
     private CustomerBankAccount customerBankAccountPayeeFK;
@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models
     [InverseProperty("TaxTransCodePayeeFKs")]
     [ForeignKey("PayeeFK")]
     public virtual CustomerBankAccount CustomerBankAccountPayeeFK {
-      get { return customerBankAccountPayeeFK ?? (customerBankAccountPayeeFK = DTO.CustomerBankAccount($"[EntryID]={PayeeFK}").Result.FirstOrDefault()); }
+      get { return customerBankAccountPayeeFK ?? (customerBankAccountPayeeFK = DTO.CustomerBankAccount($"SELECT * FROM tbCustomerBankAccount WHERE [EntryID]={PayeeFK}").Result.FirstOrDefault()); }
     }
     public virtual async Task<ICollection<TaxTransDetails>> TaxTransDetailsTaxTransCodeFKs(string sqlFilter = "") {
       return (await DTO.TaxTransDetails(sqlFilter));

@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<TaxTransDetails>> TaxTransDetailsTaxTransCodeFKs(string sqlFilter = "")
         {
-            ICollection<TaxTransDetails> _TaxTransDetails = await DTO.TaxTransDetails(" WHERE [tbTaxTransDetails].TaxTransCodeFK = " + EntryID.ToString());
+            ICollection<TaxTransDetails> _TaxTransDetails = await DTO.TaxTransDetails("SELECT * FROM tbTaxTransDetails WHERE [tbTaxTransDetails].TaxTransCodeFK = " + EntryID.ToString());
             return _TaxTransDetails;
         }
 
@@ -82,7 +82,7 @@ namespace ErpWeb.Services.Models
             {
                 if (_CustomerBankAccountPayerFK == null)
                 {
-                    _CustomerBankAccountPayerFK = DTO.CustomerBankAccount(" WHERE [tbCustomerBankAccount].EntryID = " + this.PayerFK.ToString()).Result.FirstOrDefault();
+                    _CustomerBankAccountPayerFK = DTO.CustomerBankAccount("SELECT * FROM tbCustomerBankAccount WHERE [tbCustomerBankAccount].EntryID = " + this.PayerFK.ToString()).Result.FirstOrDefault();
                 }
                 return _CustomerBankAccountPayerFK;
             }
@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
             {
                 if (_CustomerBankAccountPayeeFK == null)
                 {
-                    _CustomerBankAccountPayeeFK = DTO.CustomerBankAccount(" WHERE [tbCustomerBankAccount].EntryID = " + this.PayeeFK.ToString()).Result.FirstOrDefault();
+                    _CustomerBankAccountPayeeFK = DTO.CustomerBankAccount("SELECT * FROM tbCustomerBankAccount WHERE [tbCustomerBankAccount].EntryID = " + this.PayeeFK.ToString()).Result.FirstOrDefault();
                 }
                 return _CustomerBankAccountPayeeFK;
             }

@@ -66,7 +66,7 @@ namespace ErpWeb.Services.Models
             {
                 if (_TaxTransCodeTaxTransCodeFK == null)
                 {
-                    _TaxTransCodeTaxTransCodeFK = DTO.TaxTransCode(" WHERE [tbTaxTransCode].EntryID = " + this.TaxTransCodeFK.ToString()).Result.FirstOrDefault();
+                    _TaxTransCodeTaxTransCodeFK = DTO.TaxTransCode("SELECT * FROM tbTaxTransCode WHERE [tbTaxTransCode].EntryID = " + this.TaxTransCodeFK.ToString()).Result.FirstOrDefault();
                 }
                 return _TaxTransCodeTaxTransCodeFK;
             }
@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models
             {
                 if (_TaxTransTypeTaxTransTypeFK == null)
                 {
-                    _TaxTransTypeTaxTransTypeFK = DTO.TaxTransType(" WHERE [tbTaxTransType].EntryID = " + this.TaxTransTypeFK.ToString()).Result.FirstOrDefault();
+                    _TaxTransTypeTaxTransTypeFK = DTO.TaxTransType("SELECT * FROM tbTaxTransType WHERE [tbTaxTransType].EntryID = " + this.TaxTransTypeFK.ToString()).Result.FirstOrDefault();
                 }
                 return _TaxTransTypeTaxTransTypeFK;
             }

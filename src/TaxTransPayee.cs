@@ -70,22 +70,22 @@ namespace ErpWeb.Services.Models
 		// RELATIONSHIPS ============================================================================================
 		public virtual async Task<ICollection<TaxTransBills>> TaxTransBillsTaxTransPayeeFKs(string sqlFilter="")
 		{
-			return Task.Run(()=>DTO.TaxTransBills_X(" WHERE TaxTransPayeeFK = " + EntryID.ToString() + sqlFilter)).Result;
+			return Task.Run(()=>DTO.TaxTransBills_X("SELECT * FROM tbTaxTransBills WHERE TaxTransPayeeFK = " + EntryID.ToString() + sqlFilter)).Result;
 		}
 
 		public virtual async Task<ICollection<TaxTransPayeeNuban>> TaxTransPayeeNubanTaxTransPayeeFKs(string sqlFilter="")
 		{
-			return Task.Run(()=>DTO.TaxTransPayeeNuban_X(" WHERE TaxTransPayeeFK = " + EntryID.ToString() + sqlFilter)).Result;
+			return Task.Run(()=>DTO.TaxTransPayeeNuban_X("SELECT * FROM tbTaxTransPayeeNuban WHERE TaxTransPayeeFK = " + EntryID.ToString() + sqlFilter)).Result;
 		}
 
 		public virtual async Task<ICollection<TaxTransPayeeUrl>> TaxTransPayeeUrlTaxTransPayeeFKs(string sqlFilter="")
 		{
-			return Task.Run(()=>DTO.TaxTransPayeeUrl_X(" WHERE TaxTransPayeeFK = " + EntryID.ToString() + sqlFilter)).Result;
+			return Task.Run(()=>DTO.TaxTransPayeeUrl_X("SELECT * FROM tbTaxTransPayeeUrl WHERE TaxTransPayeeFK = " + EntryID.ToString() + sqlFilter)).Result;
 		}
 
 		public virtual async Task<ICollection<TaxTransTaxDetails>> TaxTransTaxDetailsTaxTransPayeeFKs(string sqlFilter="")
 		{
-			return Task.Run(()=>DTO.TaxTransTaxDetails_X(" WHERE TaxTransPayeeFK = " + EntryID.ToString() + sqlFilter)).Result;
+			return Task.Run(()=>DTO.TaxTransTaxDetails_X("SELECT * FROM tbTaxTransTaxDetails WHERE TaxTransPayeeFK = " + EntryID.ToString() + sqlFilter)).Result;
 		}
 
 		private Customer _CustomerCustomerFK;
@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
 		{ 
 			get
 			{
-				return (CustomerFK < 1) ? null : (_CustomerCustomerFK != null) ? _CustomerCustomerFK : _CustomerCustomerFK = DTO.Customer_X(" WHERE tbCustomer.EntryID=" + CustomerFK.ToString())[0];
+				return (CustomerFK < 1) ? null : (_CustomerCustomerFK != null) ? _CustomerCustomerFK : _CustomerCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE tbCustomer.EntryID=" + CustomerFK.ToString())[0];
 			}
 		}
 

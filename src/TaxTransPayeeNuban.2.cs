@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models {
 			if(sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")){
 				sqlFilter = " AND " + sqlFilter; //ensure search filter starts with 'AND'
 			}
-			return await DTO.TaxTransDeposit(" WHERE TaxTransPayeeNubanFK=" + this.EntryID.ToString() + sqlFilter);
+			return await DTO.TaxTransDeposit("SELECT * FROM tbTaxTransDeposit WHERE TaxTransPayeeNubanFK=" + this.EntryID.ToString() + sqlFilter);
 		}
 		//</custom_user_code>
 		//</Child>
@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models {
 					return null;
 					
 				if (_TaxTransPayeeTaxTransPayeeFK == null){
-					_TaxTransPayeeTaxTransPayeeFK = DTO.TaxTransPayee_X("EntryID=" + TaxTransPayeeFK.ToString())[0];
+					_TaxTransPayeeTaxTransPayeeFK = DTO.TaxTransPayee_X("SELECT * FROM tbTaxTransPayee WHERE EntryID=" + TaxTransPayeeFK.ToString())[0];
 				}
 				return _TaxTransPayeeTaxTransPayeeFK;
             }

@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in TaxTransPayeeNuban.2.cs
 		public virtual async Task<ICollection<TaxTransDeposit>> TaxTransDepositTaxTransPayeeNubanFKs(string sqlFilter="")
 		{
-			return Task.Run(()=>DTO.TaxTransDeposit_X(" WHERE TaxTransPayeeNubanFK = " + EntryID.ToString() + sqlFilter)).Result;
+			return Task.Run(()=>DTO.TaxTransDeposit_X("SELECT * FROM tbTaxTransDeposit WHERE TaxTransPayeeNubanFK = " + EntryID.ToString() + sqlFilter)).Result;
 		}
 		#endif
 
@@ -92,7 +92,7 @@ namespace ErpWeb.Services.Models
 		{ 
 			get
 			{
-				return (TaxTransPayeeFK < 1) ? null : (_TaxTransPayeeTaxTransPayeeFK != null) ? _TaxTransPayeeTaxTransPayeeFK : _TaxTransPayeeTaxTransPayeeFK = DTO.TaxTransPayee_X(" WHERE tbTaxTransPayee.EntryID=" + TaxTransPayeeFK.ToString())[0];
+				return (TaxTransPayeeFK < 1) ? null : (_TaxTransPayeeTaxTransPayeeFK != null) ? _TaxTransPayeeTaxTransPayeeFK : _TaxTransPayeeTaxTransPayeeFK = DTO.TaxTransPayee_X("SELECT * FROM tbTaxTransPayee WHERE tbTaxTransPayee.EntryID=" + TaxTransPayeeFK.ToString())[0];
 			}
 		}
 		#endif

@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
     #if REPEAT // built in TaxType.2.cs
     public virtual async Task<ICollection<AccountTax>> AccountTaxTaxTypeFKs (string sqlFilter = "")
     {
-      List<AccountTax> accounttaxs = await DTO.AccountTax_X("TaxTypeFK=" + this.EntryID.ToString() + (sqlFilter == "" ? "" : " AND (" + sqlFilter + ")"));
+      List<AccountTax> accounttaxs = await DTO.AccountTax_X("SELECT * FROM tbAccountTax WHERE TaxTypeFK=" + this.EntryID.ToString() + (sqlFilter == "" ? "" : " AND (" + sqlFilter + ")"));
       return accounttaxs;
     }
     #endif
@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
     #if REPEAT // built in TaxType.2.cs
     public virtual async Task<ICollection<BillItemTax>> BillItemTaxTaxTypeFKs (string sqlFilter = "")
     {
-      List<BillItemTax> billitemtaxs = await DTO.BillItemTax_X("TaxTypeFK=" + this.EntryID.ToString() + (sqlFilter == "" ? "" : " AND (" + sqlFilter + ")"));
+      List<BillItemTax> billitemtaxs = await DTO.BillItemTax_X("SELECT * FROM tbBillItemTax WHERE TaxTypeFK=" + this.EntryID.ToString() + (sqlFilter == "" ? "" : " AND (" + sqlFilter + ")"));
       return billitemtaxs;
     }
     #endif
@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
     #if REPEAT // built in TaxType.2.cs
     public virtual async Task<ICollection<CustomerTaxAuthority>> CustomerTaxAuthorityTaxTypeFKs (string sqlFilter = "")
     {
-      List<CustomerTaxAuthority> customertaxauthoritys = await DTO.CustomerTaxAuthority_X("TaxTypeFK=" + this.EntryID.ToString() + (sqlFilter == "" ? "" : " AND (" + sqlFilter + ")"));
+      List<CustomerTaxAuthority> customertaxauthoritys = await DTO.CustomerTaxAuthority_X("SELECT * FROM tbCustomerTaxAuthority WHERE TaxTypeFK=" + this.EntryID.ToString() + (sqlFilter == "" ? "" : " AND (" + sqlFilter + ")"));
       return customertaxauthoritys;
     }
     #endif
@@ -154,7 +154,7 @@ namespace ErpWeb.Services.Models
     #if REPEAT // built in TaxType.2.cs
     public virtual async Task<ICollection<EmployeeTaxAuthority>> EmployeeTaxAuthorityTaxTypeFKs (string sqlFilter = "")
     {
-      List<EmployeeTaxAuthority> employeetaxauthoritys = await DTO.EmployeeTaxAuthority_X("TaxTypeFK=" + this.EntryID.ToString() + (sqlFilter == "" ? "" : " AND (" + sqlFilter + ")"));
+      List<EmployeeTaxAuthority> employeetaxauthoritys = await DTO.EmployeeTaxAuthority_X("SELECT * FROM tbEmployeeTaxAuthority WHERE TaxTypeFK=" + this.EntryID.ToString() + (sqlFilter == "" ? "" : " AND (" + sqlFilter + ")"));
       return employeetaxauthoritys;
     }
     #endif
@@ -174,7 +174,7 @@ namespace ErpWeb.Services.Models
     #if REPEAT // built in TaxType.2.cs
     public virtual async Task<ICollection<JobTax>> JobTaxTaxTypeFKs (string sqlFilter = "")
     {
-      List<JobTax> jobtaxs = await DTO.JobTax_X("TaxTypeFK=" + this.EntryID.ToString() + (sqlFilter == "" ? "" : " AND (" + sqlFilter + ")"));
+      List<JobTax> jobtaxs = await DTO.JobTax_X("SELECT * FROM tbJobTax WHERE TaxTypeFK=" + this.EntryID.ToString() + (sqlFilter == "" ? "" : " AND (" + sqlFilter + ")"));
       return jobtaxs;
     }
     #endif
@@ -194,7 +194,7 @@ namespace ErpWeb.Services.Models
     #if REPEAT // built in TaxType.2.cs
     public virtual async Task<ICollection<TaxPaymentExpected>> TaxPaymentExpectedTaxTypeFKs (string sqlFilter = "")
     {
-      List<TaxPaymentExpected> taxpaymentexpecteds = await DTO.TaxPaymentExpected_X("TaxTypeFK=" + this.EntryID.ToString() + (sqlFilter == "" ? "" : " AND (" + sqlFilter + ")"));
+      List<TaxPaymentExpected> taxpaymentexpecteds = await DTO.TaxPaymentExpected_X("SELECT * FROM tbTaxPaymentExpected WHERE TaxTypeFK=" + this.EntryID.ToString() + (sqlFilter == "" ? "" : " AND (" + sqlFilter + ")"));
       return taxpaymentexpecteds;
     }
     #endif
@@ -214,7 +214,7 @@ namespace ErpWeb.Services.Models
     #if REPEAT // built in TaxType.2.cs
     public virtual async Task<ICollection<TaxPaymentFromAudit>> TaxPaymentFromAuditTaxTypeFKs (string sqlFilter = "")
     {
-      List<TaxPaymentFromAudit> taxpaymentfromaudits = await DTO.TaxPaymentFromAudit_X("TaxTypeFK=" + this.EntryID.ToString() + (sqlFilter == "" ? "" : " AND (" + sqlFilter + ")"));
+      List<TaxPaymentFromAudit> taxpaymentfromaudits = await DTO.TaxPaymentFromAudit_X("SELECT * FROM tbTaxPaymentFromAudit WHERE TaxTypeFK=" + this.EntryID.ToString() + (sqlFilter == "" ? "" : " AND (" + sqlFilter + ")"));
       return taxpaymentfromaudits;
     }
     #endif
@@ -234,7 +234,7 @@ namespace ErpWeb.Services.Models
     #if REPEAT // built in TaxType.2.cs
     public virtual async Task<ICollection<TaxPaymentTrendAnnual>> TaxPaymentTrendAnnualTaxTypeFKs (string sqlFilter = "")
     {
-      List<TaxPaymentTrendAnnual> taxpaymenttrendannuals = await DTO.TaxPaymentTrendAnnual_X("TaxTypeFK=" + this.EntryID.ToString() + (sqlFilter == "" ? "" : " AND (" + sqlFilter + ")"));
+      List<TaxPaymentTrendAnnual> taxpaymenttrendannuals = await DTO.TaxPaymentTrendAnnual_X("SELECT * FROM tbTaxPaymentTrendAnnual WHERE TaxTypeFK=" + this.EntryID.ToString() + (sqlFilter == "" ? "" : " AND (" + sqlFilter + ")"));
       return taxpaymenttrendannuals;
     }
     #endif
@@ -254,7 +254,7 @@ namespace ErpWeb.Services.Models
     #if REPEAT // built in TaxType.2.cs
     public virtual async Task<ICollection<TaxPaymentTrendMonthly>> TaxPaymentTrendMonthlyTaxTypeFKs (string sqlFilter = "")
     {
-      List<TaxPaymentTrendMonthly> taxpaymenttrendmonthlys = await DTO.TaxPaymentTrendMonthly_X("TaxTypeFK=" + this.EntryID.ToString() + (sqlFilter == "" ? "" : " AND (" + sqlFilter + ")"));
+      List<TaxPaymentTrendMonthly> taxpaymenttrendmonthlys = await DTO.TaxPaymentTrendMonthly_X("SELECT * FROM tbTaxPaymentTrendMonthly WHERE TaxTypeFK=" + this.EntryID.ToString() + (sqlFilter == "" ? "" : " AND (" + sqlFilter + ")"));
       return taxpaymenttrendmonthlys;
     }
     #endif
@@ -274,7 +274,7 @@ namespace ErpWeb.Services.Models
     #if REPEAT // built in TaxType.2.cs
     public virtual async Task<ICollection<TaxRate>> TaxRateTaxTypeFKs (string sqlFilter = "")
     {
-      List<TaxRate> taxrates = await DTO.TaxRate_X("TaxTypeFK=" + this.EntryID.ToString() + (sqlFilter == "" ? "" : " AND (" + sqlFilter + ")"));
+      List<TaxRate> taxrates = await DTO.TaxRate_X("SELECT * FROM tbTaxRate WHERE TaxTypeFK=" + this.EntryID.ToString() + (sqlFilter == "" ? "" : " AND (" + sqlFilter + ")"));
       return taxrates;
     }
     #endif
@@ -294,7 +294,7 @@ namespace ErpWeb.Services.Models
     #if REPEAT // built in TaxType.2.cs
     public virtual async Task<ICollection<TaxRemittanceAccount>> TaxRemittanceAccountTaxTypeFKs (string sqlFilter = "")
     {
-      List<TaxRemittanceAccount> taxremittanceaccounts = await DTO.TaxRemittanceAccount_X("TaxTypeFK=" + this.EntryID.ToString() + (sqlFilter == "" ? "" : " AND (" + sqlFilter + ")"));
+      List<TaxRemittanceAccount> taxremittanceaccounts = await DTO.TaxRemittanceAccount_X("SELECT * FROM tbTaxRemittanceAccount WHERE TaxTypeFK=" + this.EntryID.ToString() + (sqlFilter == "" ? "" : " AND (" + sqlFilter + ")"));
       return taxremittanceaccounts;
     }
     #endif
@@ -314,7 +314,7 @@ namespace ErpWeb.Services.Models
     #if REPEAT // built in TaxType.2.cs
     public virtual async Task<ICollection<UserTaxAuthority>> UserTaxAuthorityTaxTypeFKs (string sqlFilter = "")
     {
-      List<UserTaxAuthority> usertaxauthoritys = await DTO.UserTaxAuthority_X("TaxTypeFK=" + this.EntryID.ToString() + (sqlFilter == "" ? "" : " AND (" + sqlFilter + ")"));
+      List<UserTaxAuthority> usertaxauthoritys = await DTO.UserTaxAuthority_X("SELECT * FROM tbUserTaxAuthority WHERE TaxTypeFK=" + this.EntryID.ToString() + (sqlFilter == "" ? "" : " AND (" + sqlFilter + ")"));
       return usertaxauthoritys;
     }
     #endif
@@ -332,7 +332,7 @@ namespace ErpWeb.Services.Models
     {
       get
       {
-        return this.PaymentFrequencyFK < 1 ? null : this._FrequencyPaymentFrequencyFK ?? (this._FrequencyPaymentFrequencyFK = DTO.Frequency_X("EntryID=" + this.PaymentFrequencyFK.ToString())[0]);
+        return this.PaymentFrequencyFK < 1 ? null : this._FrequencyPaymentFrequencyFK ?? (this._FrequencyPaymentFrequencyFK = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID=" + this.PaymentFrequencyFK.ToString())[0]);
       }
     }
     #endif
@@ -347,7 +347,7 @@ namespace ErpWeb.Services.Models
     {
       get
       {
-        return !this.AccountChartFK.HasValue ? null : this._GLChartAccountChartFK ?? (this._GLChartAccountChartFK = DTO.GLChart_X("EntryID=" + this.AccountChartFK.ToString())[0]);
+        return !this.AccountChartFK.HasValue ? null : this._GLChartAccountChartFK ?? (this._GLChartAccountChartFK = DTO.GLChart_X("SELECT * FROM tbGLChart WHERE EntryID=" + this.AccountChartFK.ToString())[0]);
       }
     }
     #endif

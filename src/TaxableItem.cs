@@ -46,17 +46,17 @@ namespace ErpWeb.Services.Models
             return ToStringUrlParameters().Replace("/TaxableItem", "").Replace("/action:Update", "").Replace("&", "");
         }
         #region children
-        public virtual async Task<ICollection<Models.TaxableItemRate>> TaxableItemRateTaxableItemFKs(string sqlFilter = "") => DTO.TaxableItemRate_X("TaxableItemFK=" + EntryID.ToString() + (sqlFilter == "" ? "" : " AND (" + sqlFilter + ")"));
+        public virtual async Task<ICollection<Models.TaxableItemRate>> TaxableItemRateTaxableItemFKs(string sqlFilter = "") => DTO.TaxableItemRate_X("SELECT * FROM tbTaxableItemRate WHERE TaxableItemFK=" + EntryID.ToString() + (sqlFilter == "" ? "" : " AND (" + sqlFilter + ")"));
 
-        public virtual async Task<ICollection<Models.TaxAuditDetails>> TaxAuditDetailsTaxableItemFKs(string sqlFilter = "") => DTO.TaxAuditDetails_X("TaxableItemFK=" + EntryID.ToString() + (sqlFilter == "" ? "" : " AND (" + sqlFilter + ")"));
+        public virtual async Task<ICollection<Models.TaxAuditDetails>> TaxAuditDetailsTaxableItemFKs(string sqlFilter = "") => DTO.TaxAuditDetails_X("SELECT * FROM tbTaxAuditDetails WHERE TaxableItemFK=" + EntryID.ToString() + (sqlFilter == "" ? "" : " AND (" + sqlFilter + ")"));
 
-        public virtual async Task<ICollection<Models.TaxAuditProcessingAssessment>> TaxAuditProcessingAssessmentTaxableItemFKs(string sqlFilter = "") => DTO.TaxAuditProcessingAssessment_X("TaxableItemFK=" + EntryID.ToString() + (sqlFilter == "" ? "" : " AND (" + sqlFilter + ")"));
+        public virtual async Task<ICollection<Models.TaxAuditProcessingAssessment>> TaxAuditProcessingAssessmentTaxableItemFKs(string sqlFilter = "") => DTO.TaxAuditProcessingAssessment_X("SELECT * FROM tbTaxAuditProcessingAssessment WHERE TaxableItemFK=" + EntryID.ToString() + (sqlFilter == "" ? "" : " AND (" + sqlFilter + ")"));
 
-        public virtual async Task<ICollection<Models.TaxFilingDetails>> TaxFilingDetailsTaxableItemFKs(string sqlFilter = "") => DTO.TaxFilingDetails_X("TaxableItemFK=" + EntryID.ToString() + (sqlFilter == "" ? "" : " AND (" + sqlFilter + ")"));
+        public virtual async Task<ICollection<Models.TaxFilingDetails>> TaxFilingDetailsTaxableItemFKs(string sqlFilter = "") => DTO.TaxFilingDetails_X("SELECT * FROM tbTaxFilingDetails WHERE TaxableItemFK=" + EntryID.ToString() + (sqlFilter == "" ? "" : " AND (" + sqlFilter + ")"));
 
-        public virtual async Task<ICollection<Models.TaxFilingProcessingAssessment>> TaxFilingProcessingAssessmentTaxableItemFKs(string sqlFilter = "") => DTO.TaxFilingProcessingAssessment_X("TaxableItemFK=" + EntryID.ToString() + (sqlFilter == "" ? "" : " AND (" + sqlFilter + ")"));
+        public virtual async Task<ICollection<Models.TaxFilingProcessingAssessment>> TaxFilingProcessingAssessmentTaxableItemFKs(string sqlFilter = "") => DTO.TaxFilingProcessingAssessment_X("SELECT * FROM tbTaxFilingProcessingAssessment WHERE TaxableItemFK=" + EntryID.ToString() + (sqlFilter == "" ? "" : " AND (" + sqlFilter + ")"));
 
-        public virtual async Task<ICollection<Models.TaxFilingProcessingPayments>> TaxFilingProcessingPaymentsTaxableItemFKs(string sqlFilter = "") => DTO.TaxFilingProcessingPayments_X("TaxableItemFK=" + EntryID.ToString() + (sqlFilter == "" ? "" : " AND (" + sqlFilter + ")"));
+        public virtual async Task<ICollection<Models.TaxFilingProcessingPayments>> TaxFilingProcessingPaymentsTaxableItemFKs(string sqlFilter = "") => DTO.TaxFilingProcessingPayments_X("SELECT * FROM tbTaxFilingProcessingPayments WHERE TaxableItemFK=" + EntryID.ToString() + (sqlFilter == "" ? "" : " AND (" + sqlFilter + ")"));
 
         #endregion children
         #region parents
@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return RevenueFK == null ? null : _RevenueRevenueFK ?? (_RevenueRevenueFK = DTO.Revenue_X("EntryID="+RevenueFK.ToString())[0]);
+                return RevenueFK == null ? null : _RevenueRevenueFK ?? (_RevenueRevenueFK = DTO.Revenue_X("SELECT * FROM tbRevenue WHERE EntryID="+RevenueFK.ToString())[0]);
             }
         }
         #endregion parents

@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return _GLTransGLTransFK ?? (_GLTransGLTransFK = DTO.GLTrans("EntryID="+GLTransFK.ToString()).Result.FirstOrDefault());
+                return _GLTransGLTransFK ?? (_GLTransGLTransFK = DTO.GLTrans("SELECT * FROM tbGLTrans WHERE EntryID="+GLTransFK.ToString()).Result.FirstOrDefault());
             }
         }
         private Currency _CurrencyCurrencyFK;
@@ -37,7 +37,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return CurrencyFK == null ? null : _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency("EntryID="+CurrencyFK.ToString()).Result.FirstOrDefault());
+                return CurrencyFK == null ? null : _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency("SELECT * FROM tbCurrency WHERE EntryID="+CurrencyFK.ToString()).Result.FirstOrDefault());
             }
         }
         private Employee _EmployeeEmployeeFK;
@@ -47,7 +47,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return _EmployeeEmployeeFK ?? (_EmployeeEmployeeFK = DTO.Employee("EntryID="+EmployeeFK.ToString()).Result.FirstOrDefault());
+                return _EmployeeEmployeeFK ?? (_EmployeeEmployeeFK = DTO.Employee("SELECT * FROM tbEmployee WHERE EntryID="+EmployeeFK.ToString()).Result.FirstOrDefault());
             }
         }
         private CustomerPhone _CustomerPhoneTelephoneNumber;
@@ -57,7 +57,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return _CustomerPhoneTelephoneNumber ?? (_CustomerPhoneTelephoneNumber = DTO.CustomerPhone("EntryID="+TelephoneNumber.ToString()).Result.FirstOrDefault());
+                return _CustomerPhoneTelephoneNumber ?? (_CustomerPhoneTelephoneNumber = DTO.CustomerPhone("SELECT * FROM tbCustomerPhone WHERE EntryID="+TelephoneNumber.ToString()).Result.FirstOrDefault());
             }
         }
         private Customer _CustomerSupplierFK;
@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return _CustomerSupplierFK ?? (_CustomerSupplierFK = DTO.Customer("EntryID="+SupplierFK.ToString()).Result.FirstOrDefault());
+                return _CustomerSupplierFK ?? (_CustomerSupplierFK = DTO.Customer("SELECT * FROM tbCustomer WHERE EntryID="+SupplierFK.ToString()).Result.FirstOrDefault());
             }
         }
         private Job _JobJobFK;
@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return _JobJobFK ?? (_JobJobFK = DTO.Job("EntryID="+JobFK.ToString()).Result.FirstOrDefault());
+                return _JobJobFK ?? (_JobJobFK = DTO.Job("SELECT * FROM tbJob WHERE EntryID="+JobFK.ToString()).Result.FirstOrDefault());
             }
         }
         #endif

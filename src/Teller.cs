@@ -34,7 +34,7 @@ public virtual Bank BankBankFK
 {
 get
 {
-if (BankFK > 0) { return _BankBankFK ?? (_BankBankFK = DTO.Bank_X("EntryID=" + BankFK)[0]); }
+if (BankFK > 0) { return _BankBankFK ?? (_BankBankFK = DTO.Bank_X("SELECT * FROM tbBank WHERE EntryID=" + BankFK)[0]); }
 return null;
 }
 }
@@ -48,7 +48,7 @@ public virtual Noncorporate NoncorporateTellerFK
 {
 get
 {
-if (TellerFK > 0) { return _NoncorporateTellerFK ?? (_NoncorporateTellerFK = DTO.Noncorporate_X("EntryID=" + TellerFK)[0]); }
+if (TellerFK > 0) { return _NoncorporateTellerFK ?? (_NoncorporateTellerFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + TellerFK)[0]); }
 return null;
 }
 }

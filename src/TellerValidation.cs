@@ -32,7 +32,7 @@ public virtual Teller TellerTellerFK
 {
 get
 {
-if (TellerFK > 0) { return _TellerTellerFK ?? (_TellerTellerFK = DTO.Teller_X("EntryID=" + TellerFK)[0]); }
+if (TellerFK > 0) { return _TellerTellerFK ?? (_TellerTellerFK = DTO.Teller_X("SELECT * FROM tbTeller WHERE EntryID=" + TellerFK)[0]); }
 return null;
 }
 }

@@ -76,7 +76,7 @@ var query = DTO.TodoChatAttachment_X("SELECT * FROM [dbo].[tbTodoChatAttachment]
         [InverseProperty("TodoChatTodoFKs")]
         public virtual Todo TodoTodoFK
             {
-                get { return TodoFK < 1 ? null : _TodoTodoFK ?? (_TodoTodoFK = DTO.Todo_X("WHERE    EntryID = " + TodoFK.ToString())[0]); }
+                get { return TodoFK < 1 ? null : _TodoTodoFK ?? (_TodoTodoFK = DTO.Todo_X("SELECT * FROM tbTodo WHERE EntryID = " + TodoFK.ToString())[0]); }
 }
 private Todo _TodoTodoFK;
 
@@ -84,7 +84,7 @@ private Todo _TodoTodoFK;
         [ForeignKey("SentBy")]
         public virtual ChatUser ChatUserSentBy
             {
-                get { return SentBy < 1 ? null : _ChatUserSentBy ?? (_ChatUserSentBy = DTO.ChatUser_X("WHERE    EntryID = " + SentBy.ToString())[0]); }
+                get { return SentBy < 1 ? null : _ChatUserSentBy ?? (_ChatUserSentBy = DTO.ChatUser_X("SELECT * FROM tbChatUser WHERE EntryID = " + SentBy.ToString())[0]); }
 }
 private ChatUser _ChatUserSentBy;
         private static string SysDataSP = "tb";

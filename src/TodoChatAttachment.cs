@@ -89,7 +89,7 @@ return ToStringUrlParameters(withParents).Replace("amp;", "").Replace("secret=",
         [InverseProperty("TodoChatAttachmentTodoChatFKs")]
         public virtual TodoChat TodoChatTodoChatFK
             {
-                get { return TodoChatFK < 1 ? null : _TodoChatTodoChatFK ?? (_TodoChatTodoChatFK = DTO.TodoChat_X("WHERE    EntryID = " + TodoChatFK.ToString())[0]); }
+                get { return TodoChatFK < 1 ? null : _TodoChatTodoChatFK ?? (_TodoChatTodoChatFK = DTO.TodoChat_X("SELECT * FROM tbTodoChat WHERE EntryID = " + TodoChatFK.ToString())[0]); }
 }
 private TodoChat _TodoChatTodoChatFK;
         #endif
@@ -99,7 +99,7 @@ private TodoChat _TodoChatTodoChatFK;
         [ForeignKey("AttachmentType")]
         public virtual TodoChatAttachmentType TodoChatAttachmentTypeAttachmentType
             {
-                get { return !AttachmentType.HasValue ? null : _TodoChatAttachmentTypeAttachmentType ?? (_TodoChatAttachmentTypeAttachmentType = DTO.TodoChatAttachmentType_X("WHERE    EntryID = " + AttachmentType.ToString())[0]); }
+                get { return !AttachmentType.HasValue ? null : _TodoChatAttachmentTypeAttachmentType ?? (_TodoChatAttachmentTypeAttachmentType = DTO.TodoChatAttachmentType_X("SELECT * FROM tbTodoChatAttachmentType WHERE EntryID = " + AttachmentType.ToString())[0]); }
 }
 private TodoChatAttachmentType _TodoChatAttachmentTypeAttachmentType;
         private static string SysDataSP = "tb";

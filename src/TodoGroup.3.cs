@@ -155,7 +155,7 @@ namespace ErpWeb.Services.Models
             {
                 if (ChatUserFK < 1) return null;
                 if (_chatUserChatUserFK == null)
-                    _chatUserChatUserFK = DTO.ChatUser_X("EntryID=" + ChatUserFK.ToString())[0];
+                    _chatUserChatUserFK = DTO.ChatUser_X("SELECT * FROM tbChatUser WHERE EntryID=" + ChatUserFK.ToString())[0];
                 return _chatUserChatUserFK;
             }
         }
@@ -167,7 +167,7 @@ namespace ErpWeb.Services.Models
         public virtual async System.Threading.Tasks.Task<ICollection<TodoGroupMember>> TodoGroupMemberTodoGroupFKs(string sqlFilter = "")
         {
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by")) sqlFilter = " AND " + sqlFilter;
-            List<TodoGroupMember> list = await DTO.TodoGroupMember("WHERE TodoGroupFK = " + this.EntryID.ToString() + sqlFilter + " ORDER BY EntryID");
+            List<TodoGroupMember> list = await DTO.TodoGroupMember("SELECT * FROM tbTodoGroupMember WHERE TodoGroupFK = " + this.EntryID.ToString() + sqlFilter + " ORDER BY EntryID");
             return (list);
         }
 

@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in TodoGroup.3.cs
         [ForeignKey("ChatUserFK")]
         [InverseProperty("TodoGroupChatUserFKs")]
-        public virtual ChatUser ChatUserChatUserFK { get { return ChatUserFK <1?null: _ChatUserFK_ChatUser ?? (_ChatUserFK_ChatUser = ErpWeb.Services.Models.DTO.ChatUser_X("WHERE tbChatUser.EntryID=" + ChatUserFK.ToString())[0]); } }
+        public virtual ChatUser ChatUserChatUserFK { get { return ChatUserFK <1?null: _ChatUserFK_ChatUser ?? (_ChatUserFK_ChatUser = ErpWeb.Services.Models.DTO.ChatUser_X("SELECT * FROM tbChatUser WHERE tbChatUser.EntryID=" + ChatUserFK.ToString())[0]); } }
         #endif
         #endregion ChatUserChatUserFK
 

@@ -58,7 +58,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (TodoFK < 1) return null;
-                return _TodoTodoFK = _TodoTodoFK ?? DTO.Todo_X("EntryID = " + TodoFK)[0];
+                return _TodoTodoFK = _TodoTodoFK ?? DTO.Todo_X("SELECT * FROM tbTodo WHERE EntryID = " + TodoFK)[0];
             }
         }
         private Todo _TodoTodoFK = null; // Cache

@@ -209,21 +209,21 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in TopupGloProduct.2.cs
         public virtual async Task<ICollection<TopupGloProduct>> TopupGloProductParentFKs(string sqlFilter = "")
         {
-            return DTO.TopupGloProduct_X("ParentFK=" + EntryID.ToString() + sqlFilter);
+            return DTO.TopupGloProduct_X("SELECT * FROM tbTopupGloProduct WHERE ParentFK=" + EntryID.ToString() + sqlFilter);
         }
         #endif
         //--------------------------
         #if REPEAT // built in TopupGloProduct.2.cs
         public virtual async Task<ICollection<TopupGloTrans>> TopupGloTransProductFKs(string sqlFilter = "")
         {
-            return DTO.TopupGloTrans_X("ProductFK=" + EntryID.ToString() + sqlFilter);
+            return DTO.TopupGloTrans_X("SELECT * FROM tbTopupGloTrans WHERE ProductFK=" + EntryID.ToString() + sqlFilter);
         }
         #endif
         //--------------------------
         #if REPEAT // built in TopupGloProduct.2.cs
         public virtual async Task<ICollection<TopUpGloTransDetails>> TopUpGloTransDetailsTopupGloProductFKs(string sqlFilter = "")
         {
-            return DTO.TopUpGloTransDetails_X("TopupGloProductFK=" + EntryID.ToString() + sqlFilter);
+            return DTO.TopUpGloTransDetails_X("SELECT * FROM tbTopUpGloTransDetails WHERE TopupGloProductFK=" + EntryID.ToString() + sqlFilter);
         }
         #endif
         //--------------------------
@@ -232,7 +232,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (ParentFK == null) ? null : TopupGloProductParentFKNavigation ?? (TopupGloProductParentFKNavigation = DTO.TopupGloProduct_X("EntryID=" + ParentFK.ToString())[0]);
+                return (ParentFK == null) ? null : TopupGloProductParentFKNavigation ?? (TopupGloProductParentFKNavigation = DTO.TopupGloProduct_X("SELECT * FROM tbTopupGloProduct WHERE EntryID=" + ParentFK.ToString())[0]);
             }
         }
         //--------------------------

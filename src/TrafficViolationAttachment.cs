@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                 return TrafficViolationFK < 1 ? null : _TrafficViolationTrafficViolationFK ?? (_TrafficViolationTrafficViolationFK = DTO.TrafficViolation_X(" EntryID = " + TrafficViolationFK.ToString())[0]); 
+                 return TrafficViolationFK < 1 ? null : _TrafficViolationTrafficViolationFK ?? (_TrafficViolationTrafficViolationFK = DTO.TrafficViolation_X("SELECT * FROM tbTrafficViolation WHERE EntryID = " + TrafficViolationFK.ToString())[0]); 
             }
         }
         TrafficViolation _TrafficViolationTrafficViolationFK;
@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                 return !AttachmentType.HasValue ? null : _TrafficViolationAttachmentTypeAttachmentType ?? (_TrafficViolationAttachmentTypeAttachmentType = DTO.TrafficViolationAttachmentType_X(" EntryID = " + AttachmentType.ToString())[0]); 
+                 return !AttachmentType.HasValue ? null : _TrafficViolationAttachmentTypeAttachmentType ?? (_TrafficViolationAttachmentTypeAttachmentType = DTO.TrafficViolationAttachmentType_X("SELECT * FROM tbTrafficViolationAttachmentType WHERE EntryID = " + AttachmentType.ToString())[0]); 
             }
         }
         TrafficViolationAttachmentType _TrafficViolationAttachmentTypeAttachmentType;

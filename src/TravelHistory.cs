@@ -189,7 +189,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return this.NoncorporateFK < 1 ? null : _NoncorporateNoncorporateFK ?? (_NoncorporateNoncorporateFK = DTO.Noncorporate_X("EntryID=" + this.NoncorporateFK.ToString())[0]);
+                return this.NoncorporateFK < 1 ? null : _NoncorporateNoncorporateFK ?? (_NoncorporateNoncorporateFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + this.NoncorporateFK.ToString())[0]);
             }
         }
         private Noncorporate _NoncorporateNoncorporateFK;
@@ -205,7 +205,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return this.DepartureTownFK < 1 ? null : _AddressTownDepartureTownFK ?? (_AddressTownDepartureTownFK = DTO.AddressTown_X("EntryID=" + this.DepartureTownFK.ToString())[0]);
+                return this.DepartureTownFK < 1 ? null : _AddressTownDepartureTownFK ?? (_AddressTownDepartureTownFK = DTO.AddressTown_X("SELECT * FROM tbAddressTown WHERE EntryID=" + this.DepartureTownFK.ToString())[0]);
             }
         }
         private AddressTown _AddressTownDepartureTownFK;
@@ -221,7 +221,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return this.DestinationTownFK < 1 ? null : _AddressTownDestinationTownFK ?? (_AddressTownDestinationTownFK = DTO.AddressTown_X("EntryID=" + this.DestinationTownFK.ToString())[0]);
+                return this.DestinationTownFK < 1 ? null : _AddressTownDestinationTownFK ?? (_AddressTownDestinationTownFK = DTO.AddressTown_X("SELECT * FROM tbAddressTown WHERE EntryID=" + this.DestinationTownFK.ToString())[0]);
             }
         }
         private AddressTown _AddressTownDestinationTownFK;
@@ -237,7 +237,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return this.TransporterFK == null ? null : _CustomerTransporterFK ?? (_CustomerTransporterFK = DTO.Customer_X("EntryID=" + this.TransporterFK.ToString())[0]);
+                return this.TransporterFK == null ? null : _CustomerTransporterFK ?? (_CustomerTransporterFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + this.TransporterFK.ToString())[0]);
             }
         }
         private Customer _CustomerTransporterFK;
@@ -253,7 +253,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return this.EmployerFK == null ? null : _CustomerEmployerFK ?? (_CustomerEmployerFK = DTO.Customer_X("EntryID=" + this.EmployerFK.ToString())[0]);
+                return this.EmployerFK == null ? null : _CustomerEmployerFK ?? (_CustomerEmployerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + this.EmployerFK.ToString())[0]);
             }
         }
         private Customer _CustomerEmployerFK;
@@ -269,7 +269,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return this.TravellingPassport == null ? null : _NoncorporatePassportTravellingPassport ?? (_NoncorporatePassportTravellingPassport = DTO.NoncorporatePassport_X("EntryID=" + this.TravellingPassport.ToString())[0]);
+                return this.TravellingPassport == null ? null : _NoncorporatePassportTravellingPassport ?? (_NoncorporatePassportTravellingPassport = DTO.NoncorporatePassport_X("SELECT * FROM tbNoncorporatePassport WHERE EntryID=" + this.TravellingPassport.ToString())[0]);
             }
         }
         private NoncorporatePassport _NoncorporatePassportTravellingPassport;
@@ -285,7 +285,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return this.DepartureResidence == null ? null : _AddressLocationDepartureResidence ?? (_AddressLocationDepartureResidence = DTO.AddressLocation_X("EntryID=" + this.DepartureResidence.ToString())[0]);
+                return this.DepartureResidence == null ? null : _AddressLocationDepartureResidence ?? (_AddressLocationDepartureResidence = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID=" + this.DepartureResidence.ToString())[0]);
             }
         }
         private AddressLocation _AddressLocationDepartureResidence;
@@ -301,7 +301,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return this.DestinationResidence == null ? null : _AddressLocationDestinationResidence ?? (_AddressLocationDestinationResidence = DTO.AddressLocation_X("EntryID=" + this.DestinationResidence.ToString())[0]);
+                return this.DestinationResidence == null ? null : _AddressLocationDestinationResidence ?? (_AddressLocationDestinationResidence = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID=" + this.DestinationResidence.ToString())[0]);
             }
         }
         private AddressLocation _AddressLocationDestinationResidence;
@@ -317,7 +317,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return this.ExpatriateQuotaFK == null ? null : _ExpatriateQuotaExpatriateQuotaFK ?? (_ExpatriateQuotaExpatriateQuotaFK = DTO.ExpatriateQuota_X("EntryID=" + this.ExpatriateQuotaFK.ToString())[0]);
+                return this.ExpatriateQuotaFK == null ? null : _ExpatriateQuotaExpatriateQuotaFK ?? (_ExpatriateQuotaExpatriateQuotaFK = DTO.ExpatriateQuota_X("SELECT * FROM tbExpatriateQuota WHERE EntryID=" + this.ExpatriateQuotaFK.ToString())[0]);
             }
         }
         private ExpatriateQuota _ExpatriateQuotaExpatriateQuotaFK;

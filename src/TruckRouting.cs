@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
                 return (WasteTruckFK < 1)
                     ? null
                     : WasteTruckWasteTruckFK_i
-                      ?? (WasteTruckWasteTruckFK_i = DTO.WasteTruck_X("EntryID=" + WasteTruckFK)[0]);
+                      ?? (WasteTruckWasteTruckFK_i = DTO.WasteTruck_X("SELECT * FROM tbWasteTruck WHERE EntryID=" + WasteTruckFK)[0]);
             }
         }
         #endregion
@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
                 return (AddressStreetFK < 1)
                     ? null
                     : AddressStreetAddressStreetFK_i
-                      ?? (AddressStreetAddressStreetFK_i = DTO.AddressStreet_X("EntryID=" + AddressStreetFK)[0]);
+                      ?? (AddressStreetAddressStreetFK_i = DTO.AddressStreet_X("SELECT * FROM tbAddressStreet WHERE EntryID=" + AddressStreetFK)[0]);
             }
         }
         #endregion
@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
                 return (!DriverFK.HasValue)
                     ? null
                     : DrivingLicenseDriverFK_i
-                      ?? (DrivingLicenseDriverFK_i = DTO.DrivingLicense_X("EntryID=" + DriverFK)[0]);
+                      ?? (DrivingLicenseDriverFK_i = DTO.DrivingLicense_X("SELECT * FROM tbDrivingLicense WHERE EntryID=" + DriverFK)[0]);
             }
         }
         #endregion

@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
             var rows = new List<ConfidentialReport>();  //Connect to Table fields
             rows.Add(null); //Add first empty row - none is selected
             rows.AddRange(
-            (DTO.ConfidentialReport_X("TypeOfConfidentialReportFK=" + this.EntryID + (sqlFilter=="" ? "" : " AND " + sqlFilter))).AsEnumerable()
+            (DTO.ConfidentialReport_X("SELECT * FROM tbConfidentialReport WHERE TypeOfConfidentialReportFK=" + this.EntryID + (sqlFilter=="" ? "" : " AND " + sqlFilter))).AsEnumerable()
             );
             return rows;
         }

@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models {
             get {
                 // Queries only when UserDataFK is 1 or more and nothing is cached yet. Later reads
                 // return the first result of the first query.
-                return UserDataFK < 1 ? null : this._UserDataUserDataFK ?? (this._UserDataUserDataFK = DTO.UserData_X("EntryID=" + UserDataFK)[0]);
+                return UserDataFK < 1 ? null : this._UserDataUserDataFK ?? (this._UserDataUserDataFK = DTO.UserData_X("SELECT * FROM tbUserData WHERE EntryID=" + UserDataFK)[0]);
             }
         }
         #endif
@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models {
         public virtual UserDataAttachmentType UserDataAttachmentTypeAttachmentType {
             get {
                 // Same lazy, cached lookup as the user link, keyed by AttachmentType as EntryID.
-                return AttachmentType == null ? null : this._UserDataAttachmentTypeAttachmentType ?? (this._UserDataAttachmentTypeAttachmentType = DTO.UserDataAttachmentType_X("EntryID=" + AttachmentType)[0]);
+                return AttachmentType == null ? null : this._UserDataAttachmentTypeAttachmentType ?? (this._UserDataAttachmentTypeAttachmentType = DTO.UserDataAttachmentType_X("SELECT * FROM tbUserDataAttachmentType WHERE EntryID=" + AttachmentType)[0]);
             }
         }
         #endif

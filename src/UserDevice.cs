@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models {
 			get
 			{
 				if (CustomerFK >= 1) {
-					return _customerCustomerFK = _customerCustomerFK ?? DTO.Customer_X("EntryID=" + CustomerFK)[0];
+					return _customerCustomerFK = _customerCustomerFK ?? DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + CustomerFK)[0];
 				} else {
 					return null;
 				}
@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models {
 			get
 			{
 				if (DefaultNfcCardFK.HasValue) {
-					return _nfcCardDefaultNfcCardFK = _nfcCardDefaultNfcCardFK ?? DTO.NfcCard_X("EntryID=" + DefaultNfcCardFK)[0];
+					return _nfcCardDefaultNfcCardFK = _nfcCardDefaultNfcCardFK ?? DTO.NfcCard_X("SELECT * FROM tbNfcCard WHERE EntryID=" + DefaultNfcCardFK)[0];
 				} else {
 					return null;
 				}
@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models {
 			get
 			{
 				if (CustomerPhoneFK.HasValue) {
-					return _customerPhoneCustomerPhoneFK = _customerPhoneCustomerPhoneFK ?? DTO.CustomerPhone_X("EntryID=" + CustomerPhoneFK)[0];
+					return _customerPhoneCustomerPhoneFK = _customerPhoneCustomerPhoneFK ?? DTO.CustomerPhone_X("SELECT * FROM tbCustomerPhone WHERE EntryID=" + CustomerPhoneFK)[0];
 				} else {
 					return null;
 				}

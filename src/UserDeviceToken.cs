@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
 
 			get
 			{
-				return UserDeviceFK < 1 ? null : _userDeviceUserDeviceFK = _userDeviceUserDeviceFK ?? DTO.UserDevice_X("[EntryID]=" + UserDeviceFK.ToString()).First();
+				return UserDeviceFK < 1 ? null : _userDeviceUserDeviceFK = _userDeviceUserDeviceFK ?? DTO.UserDevice_X("SELECT * FROM tbUserDevice WHERE [EntryID]=" + UserDeviceFK.ToString()).First();
 			}
 		}
         UserDevice _userDeviceUserDeviceFK;
@@ -52,7 +52,7 @@ namespace ErpWeb.Services.Models
 
 			get
 			{
-				return MobileAppFK < 1 ? null : _mobileAppMobileAppFK = _mobileAppMobileAppFK ?? DTO.MobileApp_X("[EntryID]=" + MobileAppFK.ToString()).First();
+				return MobileAppFK < 1 ? null : _mobileAppMobileAppFK = _mobileAppMobileAppFK ?? DTO.MobileApp_X("SELECT * FROM tbMobileApp WHERE [EntryID]=" + MobileAppFK.ToString()).First();
 			}
 		}
         MobileApp _mobileAppMobileAppFK;

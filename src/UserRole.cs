@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models
                     return null;
 
                 return _UserDataUserDataFK ??
-                (_UserDataUserDataFK = DTO.UserData_X("EntryID = " + UserDataFK.ToString())[0]);
+                (_UserDataUserDataFK = DTO.UserData_X("SELECT * FROM tbUserData WHERE EntryID = " + UserDataFK.ToString())[0]);
             }
         }
 
@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
                     return null;
 
                 return _ACLRoleACLRoleFK ??
-                (_ACLRoleACLRoleFK = DTO.ACLRole_X("EntryID = " + ACLRoleFK.ToString())[0]);
+                (_ACLRoleACLRoleFK = DTO.ACLRole_X("SELECT * FROM tbACLRole WHERE EntryID = " + ACLRoleFK.ToString())[0]);
             }
         }
 

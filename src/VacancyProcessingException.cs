@@ -90,7 +90,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return VacancyFK >= 1 ? (vacancyVacancyFK ?? (vacancyVacancyFK = DTO.Vacancy_X("EntryID=" + VacancyFK.ToString())[0])) : null;
+				return VacancyFK >= 1 ? (vacancyVacancyFK ?? (vacancyVacancyFK = DTO.Vacancy_X("SELECT * FROM tbVacancy WHERE EntryID=" + VacancyFK.ToString())[0])) : null;
 			}
 		}
 

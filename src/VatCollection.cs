@@ -66,7 +66,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return this.CollectedBy < 1 ? null :
-                  (_customerCollectedBy == null) ? _customerCollectedBy = DTO.Customer_X("EntryID = " + CollectedBy.ToString())[0] : _customerCollectedBy;
+                  (_customerCollectedBy == null) ? _customerCollectedBy = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + CollectedBy.ToString())[0] : _customerCollectedBy;
             }
         }
 
@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return this.CollectedFrom < 1 ? null :
-                  (_customerCollectedFrom == null) ? _customerCollectedFrom = DTO.Customer_X("EntryID = " + CollectedFrom.ToString())[0] : _customerCollectedFrom;
+                  (_customerCollectedFrom == null) ? _customerCollectedFrom = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + CollectedFrom.ToString())[0] : _customerCollectedFrom;
             }
         }
 
@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return !this.CurrencyFK.HasValue ? null :
-                  (_currencyCurrencyFK == null) ? _currencyCurrencyFK = DTO.Currency_X("EntryID = " + CurrencyFK.ToString())[0] : _currencyCurrencyFK;
+                  (_currencyCurrencyFK == null) ? _currencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID = " + CurrencyFK.ToString())[0] : _currencyCurrencyFK;
             }
         }
 
@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return this.TransactionSourceFK < 1 ? null :
-                  (_expenditureSourceTransactionSourceFK == null) ? _expenditureSourceTransactionSourceFK = DTO.ExpenditureSource_X("EntryID = " + TransactionSourceFK.ToString())[0] : _expenditureSourceTransactionSourceFK;
+                  (_expenditureSourceTransactionSourceFK == null) ? _expenditureSourceTransactionSourceFK = DTO.ExpenditureSource_X("SELECT * FROM tbExpenditureSource WHERE EntryID = " + TransactionSourceFK.ToString())[0] : _expenditureSourceTransactionSourceFK;
             }
         }
 
@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return !this.VatRemittanceFK.HasValue ? null :
-                  (_vatRemittanceVatRemittanceFK == null) ? _vatRemittanceVatRemittanceFK = DTO.VatRemittance_X("EntryID = " + VatRemittanceFK.ToString())[0] : _vatRemittanceVatRemittanceFK;
+                  (_vatRemittanceVatRemittanceFK == null) ? _vatRemittanceVatRemittanceFK = DTO.VatRemittance_X("SELECT * FROM tbVatRemittance WHERE EntryID = " + VatRemittanceFK.ToString())[0] : _vatRemittanceVatRemittanceFK;
             }
         }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.

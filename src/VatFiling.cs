@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models	 {
                 }
                 // Takes the first row returned by the lookup. The cache is not cleared when the
                 // key property changes later.
-                return customerTaxAuthorityCustomerTaxAuthorityFK ?? (customerTaxAuthorityCustomerTaxAuthorityFK = DTO.CustomerTaxAuthority_X("EntryID=" + CustomerTaxAuthorityFK.ToString())[0]);
+                return customerTaxAuthorityCustomerTaxAuthorityFK ?? (customerTaxAuthorityCustomerTaxAuthorityFK = DTO.CustomerTaxAuthority_X("SELECT * FROM tbCustomerTaxAuthority WHERE EntryID=" + CustomerTaxAuthorityFK.ToString())[0]);
             }
         }
 
@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models	 {
                 {
                     return null;
                 }
-                return currencyCurrencyFK ?? (currencyCurrencyFK = DTO.Currency_X("EntryID=" + CurrencyFK.ToString())[0]);
+                return currencyCurrencyFK ?? (currencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID=" + CurrencyFK.ToString())[0]);
             }
         }
 
@@ -177,7 +177,7 @@ namespace ErpWeb.Services.Models	 {
                 {
                     return null;
                 }
-                return billDetailsVatBillDetailsFK ?? (billDetailsVatBillDetailsFK = DTO.BillDetails_X("EntryID=" + VatBillDetailsFK.ToString())[0]);
+                return billDetailsVatBillDetailsFK ?? (billDetailsVatBillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID=" + VatBillDetailsFK.ToString())[0]);
             }
         }
 
@@ -195,7 +195,7 @@ namespace ErpWeb.Services.Models	 {
                 {
                     return null;
                 }
-                return billDetailsSalesTaxBillDetailsFK ?? (billDetailsSalesTaxBillDetailsFK = DTO.BillDetails_X("EntryID=" + SalesTaxBillDetailsFK.ToString())[0]);
+                return billDetailsSalesTaxBillDetailsFK ?? (billDetailsSalesTaxBillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID=" + SalesTaxBillDetailsFK.ToString())[0]);
             }
         }
 

@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("VatFilingFK")]
         public virtual ErpWeb.Services.Models.VatFiling VatFilingVatFilingFK
         {
-            get { return _VatFilingVatFilingFK ?? (_VatFilingVatFilingFK = DTO.VatFiling("EntryID=" + VatFilingFK.ToString()).Result.FirstOrDefault()); }
+            get { return _VatFilingVatFilingFK ?? (_VatFilingVatFilingFK = DTO.VatFiling("SELECT * FROM tbVatFiling WHERE EntryID=" + VatFilingFK.ToString()).Result.FirstOrDefault()); }
         }
         #endif
         private ErpWeb.Services.Models.VatFiling _VatFilingVatFilingFK;

@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models
 	
 		public virtual async Task<System.Collections.Generic.ICollection<VatCollection>> VatCollectionVatRemittanceFKs(string sqlFilter = "")
 		{
-			return DTO.VatCollection_X("WHERE [VatRemittanceFK] = " + this.EntryID.ToString() + ((string.IsNullOrWhiteSpace(sqlFilter)) ? "" : " AND " + sqlFilter));
+			return DTO.VatCollection_X("SELECT * FROM tbVatCollection WHERE [VatRemittanceFK] = " + this.EntryID.ToString() + ((string.IsNullOrWhiteSpace(sqlFilter)) ? "" : " AND " + sqlFilter));
 		}
 	
 		private Currency _CurrencyCurrencyFK;
@@ -53,7 +53,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return (this.CurrencyFK == null) ? null : _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X("WHERE [EntryID] = " + this.CurrencyFK.ToString())[0]);
+				return (this.CurrencyFK == null) ? null : _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE [EntryID] = " + this.CurrencyFK.ToString())[0]);
 			}
 		}
 		private CustomerBankAccount _CustomerBankAccountRemittedToFirsAccountFK;
@@ -62,7 +62,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return (this.RemittedToFirsAccountFK < 1) ? null : _CustomerBankAccountRemittedToFirsAccountFK ?? (_CustomerBankAccountRemittedToFirsAccountFK = DTO.CustomerBankAccount_X("WHERE [EntryID] = " + this.RemittedToFirsAccountFK.ToString())[0]);
+				return (this.RemittedToFirsAccountFK < 1) ? null : _CustomerBankAccountRemittedToFirsAccountFK ?? (_CustomerBankAccountRemittedToFirsAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE [EntryID] = " + this.RemittedToFirsAccountFK.ToString())[0]);
 			}
 		}
 		private VatFiling _VatFilingVatFilingFK;
@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return (this.VatFilingFK == null) ? null : _VatFilingVatFilingFK ?? (_VatFilingVatFilingFK = DTO.VatFiling_X("WHERE [EntryID] = " + this.VatFilingFK.ToString())[0]);
+				return (this.VatFilingFK == null) ? null : _VatFilingVatFilingFK ?? (_VatFilingVatFilingFK = DTO.VatFiling_X("SELECT * FROM tbVatFiling WHERE [EntryID] = " + this.VatFilingFK.ToString())[0]);
 			}
 		}
 	

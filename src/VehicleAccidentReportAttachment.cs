@@ -240,7 +240,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("VehicleAccidentReportFK")]
         public virtual VehicleAccidentReport VehicleAccidentReportVehicleAccidentReportFK
         {
-            get { return VehicleAccidentReportFK < 1 ? null : (_mVehicleAccidentReportVehicleAccidentReportFK ?? (_mVehicleAccidentReportVehicleAccidentReportFK = DTO.VehicleAccidentReport_X("EntryID=" + VehicleAccidentReportFK)[0])) ; }
+            get { return VehicleAccidentReportFK < 1 ? null : (_mVehicleAccidentReportVehicleAccidentReportFK ?? (_mVehicleAccidentReportVehicleAccidentReportFK = DTO.VehicleAccidentReport_X("SELECT * FROM tbVehicleAccidentReport WHERE EntryID=" + VehicleAccidentReportFK)[0])) ; }
         }
         #endif
         
@@ -255,7 +255,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("VehicleAccidentReportAttachmentAttachmentTypes")]
         public virtual VehicleAccidentReportAttachmentType VehicleAccidentReportAttachmentTypeAttachmentType
         {
-            get { return AttachmentType.HasValue ? (_mVehicleAccidentReportAttachmentTypeAttachmentType ?? (_mVehicleAccidentReportAttachmentTypeAttachmentType = DTO.VehicleAccidentReportAttachmentType_X("EntryID=" + AttachmentType)[0])) : null ; }
+            get { return AttachmentType.HasValue ? (_mVehicleAccidentReportAttachmentTypeAttachmentType ?? (_mVehicleAccidentReportAttachmentTypeAttachmentType = DTO.VehicleAccidentReportAttachmentType_X("SELECT * FROM tbVehicleAccidentReportAttachmentType WHERE EntryID=" + AttachmentType)[0])) : null ; }
         }
         #endif
         

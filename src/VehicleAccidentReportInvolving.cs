@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 	            return VehicleAccidentReportFK < 1 ? null
-	                : _vehicleAccidentReport ?? (_vehicleAccidentReport = DTO.VehicleAccidentReport_X("EntryID=" + VehicleAccidentReportFK)[0]);
+	                : _vehicleAccidentReport ?? (_vehicleAccidentReport = DTO.VehicleAccidentReport_X("SELECT * FROM tbVehicleAccidentReport WHERE EntryID=" + VehicleAccidentReportFK)[0]);
 			} 
 		}
 
@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 	            return VehicleFK < 1 ? null
-	                : _vehicle ?? (_vehicle = DTO.Vehicle_X("EntryID=" + VehicleFK)[0]);
+	                : _vehicle ?? (_vehicle = DTO.Vehicle_X("SELECT * FROM tbVehicle WHERE EntryID=" + VehicleFK)[0]);
 			} 
 		}
 
@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 	            return !DriverFK.HasValue ? null
-	                : _drivingLicense ?? (_drivingLicense = DTO.DrivingLicense_X("EntryID=" + DriverFK)[0]);
+	                : _drivingLicense ?? (_drivingLicense = DTO.DrivingLicense_X("SELECT * FROM tbDrivingLicense WHERE EntryID=" + DriverFK)[0]);
 			} 
 		}
 

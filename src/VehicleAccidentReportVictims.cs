@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 	            return VehicleAccidentReportFK < 1 ? null
-	                : _vehicleAccidentReport ?? (_vehicleAccidentReport = DTO.VehicleAccidentReport_X("EntryID=" + VehicleAccidentReportFK)[0]);
+	                : _vehicleAccidentReport ?? (_vehicleAccidentReport = DTO.VehicleAccidentReport_X("SELECT * FROM tbVehicleAccidentReport WHERE EntryID=" + VehicleAccidentReportFK)[0]);
 			} 
 		}
 
@@ -74,7 +74,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 	            return NoncorporateFK < 1 ? null
-	                : _noncorporate ?? (_noncorporate = DTO.Noncorporate_X("EntryID=" + NoncorporateFK)[0]);
+	                : _noncorporate ?? (_noncorporate = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + NoncorporateFK)[0]);
 			} 
 		}
 

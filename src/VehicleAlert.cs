@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return this.VehicleFK < 1 ? null : _VehicleVehicleFK == null ? _VehicleVehicleFK = DTO.Vehicle_X("EntryID=" + this.VehicleFK.ToString())[0] : _VehicleVehicleFK;
+				return this.VehicleFK < 1 ? null : _VehicleVehicleFK == null ? _VehicleVehicleFK = DTO.Vehicle_X("SELECT * FROM tbVehicle WHERE EntryID=" + this.VehicleFK.ToString())[0] : _VehicleVehicleFK;
 			}
 		}
 		#endif
@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return this.AlertTypeFK < 1 ? null : _AlertTypeAlertTypeFK == null ? _AlertTypeAlertTypeFK = DTO.AlertType_X("EntryID=" + this.AlertTypeFK.ToString())[0] : _AlertTypeAlertTypeFK;
+				return this.AlertTypeFK < 1 ? null : _AlertTypeAlertTypeFK == null ? _AlertTypeAlertTypeFK = DTO.AlertType_X("SELECT * FROM tbAlertType WHERE EntryID=" + this.AlertTypeFK.ToString())[0] : _AlertTypeAlertTypeFK;
 			}
 		}
 		#endif

@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (VehicleFK >= 1 && _VehicleVehicleFK == null)
-                    _VehicleVehicleFK = (DTO.Vehicle_X("EntryID = " + VehicleFK.ToString()))[0];
+                    _VehicleVehicleFK = (DTO.Vehicle_X("SELECT * FROM tbVehicle WHERE EntryID = " + VehicleFK.ToString()))[0];
                 return VehicleFK >= 1 ? _VehicleVehicleFK : null;
             }
         }
@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (AttachmentType != null && _VehicleAttachmentTypeAttachmentType == null)
-                    _VehicleAttachmentTypeAttachmentType = (DTO.VehicleAttachmentType_X("EntryID = " + AttachmentType.ToString()))[0];
+                    _VehicleAttachmentTypeAttachmentType = (DTO.VehicleAttachmentType_X("SELECT * FROM tbVehicleAttachmentType WHERE EntryID = " + AttachmentType.ToString()))[0];
                 return AttachmentType != null ? _VehicleAttachmentTypeAttachmentType : null;
             }
         }

@@ -79,21 +79,21 @@ namespace ErpWeb.Services.Models
 			get 
 			{
 				return ((VehicleTypeFK >= 1) ? (_VehicleTypeVehicleTypeFK 
-					?? (_VehicleTypeVehicleTypeFK = DTO.VehicleType_X(@"WHERE EntryID = " + VehicleTypeFK)[0]))
+					?? (_VehicleTypeVehicleTypeFK = DTO.VehicleType_X(@"SELECT * FROM tbVehicleType WHERE EntryID = " + VehicleTypeFK)[0]))
 					: null);
 			}
 		}
 
 		public virtual async System.Threading.Tasks.Task<ICollection<VehicleInspectionFrequency>> VehicleInspectionFrequencyVehicleClassFKs(string sqlFilter = "") 
 		{
-			var ret = (ICollection<VehicleInspectionFrequency>)(from x in await DTO.VehicleInspectionFrequency(@"WHERE VehicleClassFK = " + this.EntryID + sqlFilter)
+			var ret = (ICollection<VehicleInspectionFrequency>)(from x in await DTO.VehicleInspectionFrequency(@"SELECT * FROM tbVehicleInspectionFrequency WHERE VehicleClassFK = " + this.EntryID + sqlFilter)
 				select x).ToList();
 			return ret;
 		}
 
 		public virtual async System.Threading.Tasks.Task<ICollection<VehicleLicenseFee>> VehicleLicenseFeeVehicleClassFKs(string sqlFilter = "") 
 		{
-			var ret = (ICollection<VehicleLicenseFee>)(from x in await DTO.VehicleLicenseFee(@"WHERE VehicleClassFK = " + this.EntryID + sqlFilter)
+			var ret = (ICollection<VehicleLicenseFee>)(from x in await DTO.VehicleLicenseFee(@"SELECT * FROM tbVehicleLicenseFee WHERE VehicleClassFK = " + this.EntryID + sqlFilter)
 				orderby x.EntryID descending
 				select x).ToList();
 			return ret;
@@ -101,14 +101,14 @@ namespace ErpWeb.Services.Models
 
 		public virtual async System.Threading.Tasks.Task<ICollection<VehicleParkingRate>> VehicleParkingRateVehicleClassFKs(string sqlFilter = "") 
 		{
-			var ret = (ICollection<VehicleParkingRate>)(from x in await DTO.VehicleParkingRate(@"WHERE VehicleClassFK = " + this.EntryID + sqlFilter)
+			var ret = (ICollection<VehicleParkingRate>)(from x in await DTO.VehicleParkingRate(@"SELECT * FROM tbVehicleParkingRate WHERE VehicleClassFK = " + this.EntryID + sqlFilter)
 				select x).ToList();
 			return ret;
 		}
 
 		public virtual async System.Threading.Tasks.Task<ICollection<VehicleRoadWorthinessFee>> VehicleRoadWorthinessFeeVehicleClassFKs(string sqlFilter = "") 
 		{
-			var ret = (ICollection<VehicleRoadWorthinessFee>)(from x in await DTO.VehicleRoadWorthinessFee(@"WHERE VehicleClassFK = " + this.EntryID + sqlFilter)
+			var ret = (ICollection<VehicleRoadWorthinessFee>)(from x in await DTO.VehicleRoadWorthinessFee(@"SELECT * FROM tbVehicleRoadWorthinessFee WHERE VehicleClassFK = " + this.EntryID + sqlFilter)
 				orderby x.EntryID descending
 				select x).ToList();
 			return ret;

@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return VehicleHackneyFK < 1 ? null : VehicleHackneyVehicleHackneyFKBackingField ?? (VehicleHackneyVehicleHackneyFKBackingField = DTO.VehicleHackney_X("EntryID=" + VehicleHackneyFK)[0]);
+                return VehicleHackneyFK < 1 ? null : VehicleHackneyVehicleHackneyFKBackingField ?? (VehicleHackneyVehicleHackneyFKBackingField = DTO.VehicleHackney_X("SELECT * FROM tbVehicleHackney WHERE EntryID=" + VehicleHackneyFK)[0]);
             }
         }
         VehicleHackneyAttachmentType VehicleHackneyAttachmentTypeAttachmentTypeBackingField;
@@ -90,7 +90,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return AttachmentType == null ? null : VehicleHackneyAttachmentTypeAttachmentTypeBackingField ?? (VehicleHackneyAttachmentTypeAttachmentTypeBackingField = DTO.VehicleHackneyAttachmentType_X("EntryID=" + AttachmentType)[0]);
+                return AttachmentType == null ? null : VehicleHackneyAttachmentTypeAttachmentTypeBackingField ?? (VehicleHackneyAttachmentTypeAttachmentTypeBackingField = DTO.VehicleHackneyAttachmentType_X("SELECT * FROM tbVehicleHackneyAttachmentType WHERE EntryID=" + AttachmentType)[0]);
             }
         }
 

@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
             { 
                 if(VehicleClassFK >= 1) {
                     if(_VehicleClassVehicleClassFK == null)
-                        _VehicleClassVehicleClassFK = DTO.VehicleClass_X("[tbVehicleClass].[EntryID] = " + VehicleClassFK.ToString())[0];
+                        _VehicleClassVehicleClassFK = DTO.VehicleClass_X("SELECT * FROM tbVehicleClass WHERE [tbVehicleClass].[EntryID] = " + VehicleClassFK.ToString())[0];
                 
 	                return _VehicleClassVehicleClassFK;
                 } else 
@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
             { 
                 if(CurrencyFK != null) {
                     if(_CurrencyCurrencyFK == null)
-                        _CurrencyCurrencyFK = DTO.Currency_X("[tbCurrency].[EntryID] = " + CurrencyFK.ToString())[0];
+                        _CurrencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE [tbCurrency].[EntryID] = " + CurrencyFK.ToString())[0];
                 
 	                return _CurrencyCurrencyFK;
                 } else 
@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models
             { 
                 if(FeeFrequencyFK >= 1) {
                     if(_FrequencyFeeFrequencyFK == null)
-                        _FrequencyFeeFrequencyFK = DTO.Frequency_X("[tbFrequency].[EntryID] = " + FeeFrequencyFK.ToString())[0];
+                        _FrequencyFeeFrequencyFK = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE [tbFrequency].[EntryID] = " + FeeFrequencyFK.ToString())[0];
                 
 	                return _FrequencyFeeFrequencyFK;
                 } else 
@@ -154,7 +154,7 @@ namespace ErpWeb.Services.Models
             { 
                 if(PostingChartFK != null) {
                     if(_PostingChartPostingChartFK == null)
-                        _PostingChartPostingChartFK = DTO.PostingChart_X("[tbPostingChart].[EntryID] = " + PostingChartFK.ToString())[0];
+                        _PostingChartPostingChartFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE [tbPostingChart].[EntryID] = " + PostingChartFK.ToString())[0];
                 
 	                return _PostingChartPostingChartFK;
                 } else 

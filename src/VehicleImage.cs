@@ -97,16 +97,16 @@ namespace ErpWeb.Services.Models
         [DebuggerStepThrough]
         public virtual async Task<ICollection<TrafficViolation>> TrafficViolationVehicleImageFKs(String sqlFilter = "")
         {
-            return await DTO.TrafficViolation("VehicleImageFK = " + entryID + sqlFilter);
+            return await DTO.TrafficViolation("SELECT * FROM tbTrafficViolation WHERE VehicleImageFK = " + entryID + sqlFilter);
         }
 
         [InverseProperty("VehicleImageCapturedBys")]
         [ForeignKey("CapturedBy")]
-        public virtual Noncorporate NoncorporateCapturedBy { get { return CapturedBy >= 1 ? tbNoncorporate ?? (tbNoncorporate = DTO.Noncorporate_X("EntryID = " + CapturedBy)[0]) : null; } }
+        public virtual Noncorporate NoncorporateCapturedBy { get { return CapturedBy >= 1 ? tbNoncorporate ?? (tbNoncorporate = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + CapturedBy)[0]) : null; } }
 
         [InverseProperty("VehicleImageProcessedBys")]
         [ForeignKey("ProcessedBy")]
-        public virtual Noncorporate NoncorporateProcessedBy { get { return ProcessedBy.HasValue ? tbNoncorporate1 ?? (tbNoncorporate1 = DTO.Noncorporate_X("EntryID = " + ProcessedBy)[0]) : null; } }
+        public virtual Noncorporate NoncorporateProcessedBy { get { return ProcessedBy.HasValue ? tbNoncorporate1 ?? (tbNoncorporate1 = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + ProcessedBy)[0]) : null; } }
 
         // all selects in a single function
         public static string SysDataSP { private get { return sysDataSP; } set { sysDataSP = value; } }

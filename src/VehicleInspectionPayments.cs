@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models
 
 				if (this.vehicleInspectionVehicleInspectionFK == null)
 				{
-					this.vehicleInspectionVehicleInspectionFK = DTO.VehicleInspection("tbVehicleInspection.EntryID = " + this.VehicleInspectionFK.ToString())
+					this.vehicleInspectionVehicleInspectionFK = DTO.VehicleInspection("SELECT * FROM tbVehicleInspection WHERE tbVehicleInspection.EntryID = " + this.VehicleInspectionFK.ToString())
 						.Result[0];
 				}
 				return this.vehicleInspectionVehicleInspectionFK;
@@ -86,7 +86,7 @@ namespace ErpWeb.Services.Models
 
 				if (this.bankAccountBankAccountFK == null)
 				{
-					this.bankAccountBankAccountFK = DTO.BankAccount("tbBankAccount.EntryID = " + this.BankAccountFK.ToString())
+					this.bankAccountBankAccountFK = DTO.BankAccount("SELECT * FROM tbBankAccount WHERE tbBankAccount.EntryID = " + this.BankAccountFK.ToString())
 						.Result[0];
 				}
 				return this.bankAccountBankAccountFK;
@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
 
 				if (this.currencyCurrencyFK == null)
 				{
-					this.currencyCurrencyFK = DTO.Currency("tbCurrency.EntryID = " + this.CurrencyFK.ToString())
+					this.currencyCurrencyFK = DTO.Currency("SELECT * FROM tbCurrency WHERE tbCurrency.EntryID = " + this.CurrencyFK.ToString())
 						.Result[0];
 				}
 				return this.currencyCurrencyFK;

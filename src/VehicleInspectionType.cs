@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
 
 		public virtual async Task<ICollection<VehicleInspection>> VehicleInspectionVehicleInspectionTypeFKs(string sqlFilter = "")
 		{
-			return await DTO.VehicleInspection("tbVehicleInspection.VehicleInspectionTypeFK = " + this.EntryID.ToString());
+			return await DTO.VehicleInspection("SELECT * FROM tbVehicleInspection WHERE tbVehicleInspection.VehicleInspectionTypeFK = " + this.EntryID.ToString());
 		}
 
 		#endregion

@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in Services.Models.VehicleInsurancePayments.cs
         [InverseProperty("VehicleInsurancePaymentsVehicleInsuranceFKs")]
         [ForeignKey("VehicleInsuranceFK")]
-        public virtual VehicleInsurance VehicleInsuranceVehicleInsuranceFK { get { return vehicleInsuranceVehicleInsuranceFK!=null ? vehicleInsuranceVehicleInsuranceFK : (vehicleInsuranceVehicleInsuranceFK = DTO.VehicleInsurance("EntryID="+VehicleInsuranceFK.ToString()).Result.FirstOrDefault()); } }
+        public virtual VehicleInsurance VehicleInsuranceVehicleInsuranceFK { get { return vehicleInsuranceVehicleInsuranceFK!=null ? vehicleInsuranceVehicleInsuranceFK : (vehicleInsuranceVehicleInsuranceFK = DTO.VehicleInsurance("SELECT * FROM tbVehicleInsurance WHERE EntryID="+VehicleInsuranceFK.ToString()).Result.FirstOrDefault()); } }
         #endif
 
         [Required()]
@@ -54,7 +54,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in Services.Models.VehicleInsurancePayments.cs
         [ForeignKey("BankAccountFK")]
         [InverseProperty("VehicleInsurancePaymentsBankAccountFKs")]
-        public virtual BankAccount BankAccountBankAccountFK { get { return bankAccountBankAccountFK!=null ? bankAccountBankAccountFK : (bankAccountBankAccountFK = DTO.BankAccount("EntryID="+BankAccountFK.ToString()).Result.FirstOrDefault()); } }
+        public virtual BankAccount BankAccountBankAccountFK { get { return bankAccountBankAccountFK!=null ? bankAccountBankAccountFK : (bankAccountBankAccountFK = DTO.BankAccount("SELECT * FROM tbBankAccount WHERE EntryID="+BankAccountFK.ToString()).Result.FirstOrDefault()); } }
         #endif
 
         [Display(Name = "Amount")]
@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in Services.Models.VehicleInsurancePayments.cs
         [ForeignKey("CurrencyFK")]
         [InverseProperty("VehicleInsurancePaymentsCurrencyFKs")]
-        public virtual Currency CurrencyCurrencyFK { get { return currencyCurrencyFK!=null ? currencyCurrencyFK : (currencyCurrencyFK = DTO.Currency("EntryID="+CurrencyFK.ToString()).Result.FirstOrDefault()); } }
+        public virtual Currency CurrencyCurrencyFK { get { return currencyCurrencyFK!=null ? currencyCurrencyFK : (currencyCurrencyFK = DTO.Currency("SELECT * FROM tbCurrency WHERE EntryID="+CurrencyFK.ToString()).Result.FirstOrDefault()); } }
         #endif
 
         [Display(Name = "Paid By")]
@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in Services.Models.VehicleInsurancePayments.cs
         [InverseProperty("VehicleInsurancePaymentsPaidBys")]
         [ForeignKey("PaidBy")]
-        public virtual Customer CustomerPaidBy { get { return customerPaidBy!=null ? customerPaidBy : (customerPaidBy = DTO.Customer("EntryID="+PaidBy.ToString()).Result.FirstOrDefault()); } }
+        public virtual Customer CustomerPaidBy { get { return customerPaidBy!=null ? customerPaidBy : (customerPaidBy = DTO.Customer("SELECT * FROM tbCustomer WHERE EntryID="+PaidBy.ToString()).Result.FirstOrDefault()); } }
         #endif
 
         [Display(Name = "Created By")]

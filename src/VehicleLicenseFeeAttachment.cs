@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (this._VehicleLicenseFeeVehicleLicenseFeeFK == null)
-                    this._VehicleLicenseFeeVehicleLicenseFeeFK = DTO.VehicleLicenseFee("EntryID " + "=" + this.VehicleLicenseFeeFK.ToString()).Result.FirstOrDefault();
+                    this._VehicleLicenseFeeVehicleLicenseFeeFK = DTO.VehicleLicenseFee("SELECT * FROM tbVehicleLicenseFee WHERE EntryID " + "=" + this.VehicleLicenseFeeFK.ToString()).Result.FirstOrDefault();
                 return this._VehicleLicenseFeeVehicleLicenseFeeFK;
             }
         }
@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (this._VehicleLicenseFeeAttachmentTypeAttachmentType == null)
-                    this._VehicleLicenseFeeAttachmentTypeAttachmentType = DTO.VehicleLicenseFeeAttachmentType("EntryID " + "=" + this.AttachmentType.ToString()).Result.FirstOrDefault();
+                    this._VehicleLicenseFeeAttachmentTypeAttachmentType = DTO.VehicleLicenseFeeAttachmentType("SELECT * FROM tbVehicleLicenseFeeAttachmentType WHERE EntryID " + "=" + this.AttachmentType.ToString()).Result.FirstOrDefault();
                 return this._VehicleLicenseFeeAttachmentTypeAttachmentType;
             }
         }

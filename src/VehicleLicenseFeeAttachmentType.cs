@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in VehicleLicenseFeeAttachmentType.2.cs
         public virtual async Task<ICollection<VehicleLicenseFeeAttachment>> VehicleLicenseFeeAttachmentAttachmentTypes(string sqlFilter = "")
         {
-            return await DTO.VehicleLicenseFeeAttachment("AttachmentType = " + this.EntryID.ToString() + (String.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
+            return await DTO.VehicleLicenseFeeAttachment("SELECT * FROM tbVehicleLicenseFeeAttachment WHERE AttachmentType = " + this.EntryID.ToString() + (String.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
         }
         #endif
         #endregion

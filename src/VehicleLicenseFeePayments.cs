@@ -70,7 +70,7 @@ private String _ModelName;
 		{
 			get
 			{
-				return this._VehicleLicenseFeeVehicleLicenseFeeFK ?? (this._VehicleLicenseFeeVehicleLicenseFeeFK = DTO.VehicleLicenseFee("EntryID = "+this.VehicleLicenseFeeFK.ToString()).Result.FirstOrDefault());
+				return this._VehicleLicenseFeeVehicleLicenseFeeFK ?? (this._VehicleLicenseFeeVehicleLicenseFeeFK = DTO.VehicleLicenseFee("SELECT * FROM tbVehicleLicenseFee WHERE EntryID = "+this.VehicleLicenseFeeFK.ToString()).Result.FirstOrDefault());
 			}
 		}
 		#endif
@@ -84,7 +84,7 @@ private String _ModelName;
 		{
 			get
 			{
-				return this._BankAccountBankAccountFK ?? (this._BankAccountBankAccountFK = DTO.BankAccount("EntryID = "+this.BankAccountFK.ToString()).Result.FirstOrDefault());
+				return this._BankAccountBankAccountFK ?? (this._BankAccountBankAccountFK = DTO.BankAccount("SELECT * FROM tbBankAccount WHERE EntryID = "+this.BankAccountFK.ToString()).Result.FirstOrDefault());
 			}
 		}
 		#endif
@@ -98,7 +98,7 @@ private String _ModelName;
 		{
 			get
 			{
-				return this._CurrencyCurrencyFK ?? (this._CurrencyCurrencyFK = DTO.Currency("EntryID = "+this.CurrencyFK.ToString()).Result.FirstOrDefault());
+				return this._CurrencyCurrencyFK ?? (this._CurrencyCurrencyFK = DTO.Currency("SELECT * FROM tbCurrency WHERE EntryID = "+this.CurrencyFK.ToString()).Result.FirstOrDefault());
 			}
 		}
 		#endif
@@ -112,7 +112,7 @@ private String _ModelName;
 		{
 			get
 			{
-				return this._CustomerPaidBy ?? (this._CustomerPaidBy = DTO.Customer("EntryID = "+this.PaidBy.ToString()).Result.FirstOrDefault());
+				return this._CustomerPaidBy ?? (this._CustomerPaidBy = DTO.Customer("SELECT * FROM tbCustomer WHERE EntryID = "+this.PaidBy.ToString()).Result.FirstOrDefault());
 			}
 		}
 		#endif

@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<BilledVehicleItem>> BilledVehicleItemVehicleModelFKs(String sqlFilter = "")
 		{
-			return (DTO.BilledVehicleItem_X("EntryID=" + EntryID + " AND (" + sqlFilter + ")"));
+			return (DTO.BilledVehicleItem_X("SELECT * FROM tbBilledVehicleItem WHERE EntryID=" + EntryID + " AND (" + sqlFilter + ")"));
 		}
 
 		// <summary>
@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<Vehicle>> VehicleVehicleModelFKs(String sqlFilter = "")
 		{
-			return (DTO.Vehicle_X("EntryID=" + EntryID + " AND (" + sqlFilter + ")"));
+			return (DTO.Vehicle_X("SELECT * FROM tbVehicle WHERE EntryID=" + EntryID + " AND (" + sqlFilter + ")"));
 		}
 
 		// <summary>
@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<VehicleRegistrationRate>> VehicleRegistrationRateVehicleModelFKs(String sqlFilter = "")
 		{
-			return (DTO.VehicleRegistrationRate_X("EntryID=" + EntryID + " AND (" + sqlFilter + ")"));
+			return (DTO.VehicleRegistrationRate_X("SELECT * FROM tbVehicleRegistrationRate WHERE EntryID=" + EntryID + " AND (" + sqlFilter + ")"));
 		}
 
 		private VehicleManufacturer _VehicleManufacturerVehicleManufacturerFK;
@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 				if (this.VehicleManufacturerFK < 1) return null;
-				return this._VehicleManufacturerVehicleManufacturerFK ?? (this._VehicleManufacturerVehicleManufacturerFK = DTO.VehicleManufacturer_X("EntryID=" + this.VehicleManufacturerFK + "")[0]);
+				return this._VehicleManufacturerVehicleManufacturerFK ?? (this._VehicleManufacturerVehicleManufacturerFK = DTO.VehicleManufacturer_X("SELECT * FROM tbVehicleManufacturer WHERE EntryID=" + this.VehicleManufacturerFK + "")[0]);
 			}
 		}
 
@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 				if (!this.VehicleMakeFK.HasValue) return null;
-				return this._VehicleMakeVehicleMakeFK ?? (this._VehicleMakeVehicleMakeFK = DTO.VehicleMake_X("EntryID=" + this.VehicleMakeFK + "")[0]);
+				return this._VehicleMakeVehicleMakeFK ?? (this._VehicleMakeVehicleMakeFK = DTO.VehicleMake_X("SELECT * FROM tbVehicleMake WHERE EntryID=" + this.VehicleMakeFK + "")[0]);
 			}
 		}
 
@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 				if (!this.FuelTypeFK.HasValue) return null;
-				return this._FuelTypeFuelTypeFK ?? (this._FuelTypeFuelTypeFK = DTO.FuelType_X("EntryID=" + this.FuelTypeFK + "")[0]);
+				return this._FuelTypeFuelTypeFK ?? (this._FuelTypeFuelTypeFK = DTO.FuelType_X("SELECT * FROM tbFuelType WHERE EntryID=" + this.FuelTypeFK + "")[0]);
 			}
 		}
 
@@ -160,7 +160,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 				if (!this.CurrencyFK.HasValue) return null;
-				return this._CurrencyCurrencyFK ?? (this._CurrencyCurrencyFK = DTO.Currency_X("EntryID=" + this.CurrencyFK + "")[0]);
+				return this._CurrencyCurrencyFK ?? (this._CurrencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID=" + this.CurrencyFK + "")[0]);
 			}
 		}
 

@@ -101,32 +101,32 @@ namespace ErpWeb.Services.Models
 			if (sqlFilter.Trim() != "")
                 sqlFilter = " and " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
 
-			return await DTO.VehicleOvernightParkingFee(" where VehicleOvernightParkingFK = " + this.EntryID.ToString() + sqlFilter);
+			return await DTO.VehicleOvernightParkingFee("SELECT * FROM tbVehicleOvernightParkingFee WHERE VehicleOvernightParkingFK = " + this.EntryID.ToString() + sqlFilter);
 		}
 
         //PK VehicleClass
         private VehicleClass _VehicleClassVehicleClassFK = null;
         [InverseProperty("VehicleOvernightParkingVehicleClassFKs")]
         [ForeignKey("VehicleClassFK")]
-        public virtual VehicleClass VehicleClassVehicleClassFK => _VehicleClassVehicleClassFK ?? (_VehicleClassVehicleClassFK = DTO.VehicleClass(" where EntryID = " + this.VehicleClassFK.ToString()).Result.FirstOrDefault());
+        public virtual VehicleClass VehicleClassVehicleClassFK => _VehicleClassVehicleClassFK ?? (_VehicleClassVehicleClassFK = DTO.VehicleClass("SELECT * FROM tbVehicleClass WHERE EntryID = " + this.VehicleClassFK.ToString()).Result.FirstOrDefault());
 
         //PK AddressLocation
         private AddressLocation _AddressLocationAddressLocationFK = null;
         [InverseProperty("VehicleOvernightParkingAddressLocationFKs")]
         [ForeignKey("AddressLocationFK")]
-        public virtual AddressLocation AddressLocationAddressLocationFK => _AddressLocationAddressLocationFK ?? (_AddressLocationAddressLocationFK = DTO.AddressLocation(" where EntryID = " + this.AddressLocationFK.ToString()).Result.FirstOrDefault());
+        public virtual AddressLocation AddressLocationAddressLocationFK => _AddressLocationAddressLocationFK ?? (_AddressLocationAddressLocationFK = DTO.AddressLocation("SELECT * FROM tbAddressLocation WHERE EntryID = " + this.AddressLocationFK.ToString()).Result.FirstOrDefault());
 
         //PK Currency
         private Currency _CurrencyCurrencyFK = null;
         [InverseProperty("VehicleOvernightParkingCurrencyFKs")]
         [ForeignKey("CurrencyFK")]
-        public virtual Currency CurrencyCurrencyFK => _CurrencyCurrencyFK ?? (this.CurrencyFK == null ? null : (_CurrencyCurrencyFK = DTO.Currency(" where EntryID = " + this.CurrencyFK.ToString()).Result.FirstOrDefault()));
+        public virtual Currency CurrencyCurrencyFK => _CurrencyCurrencyFK ?? (this.CurrencyFK == null ? null : (_CurrencyCurrencyFK = DTO.Currency("SELECT * FROM tbCurrency WHERE EntryID = " + this.CurrencyFK.ToString()).Result.FirstOrDefault()));
 
         //PK Frequency
         private Frequency _FrequencyFeeFrequencyFK = null;
         [InverseProperty("VehicleOvernightParkingFeeFrequencyFKs")]
         [ForeignKey("FeeFrequencyFK")]
-        public virtual Frequency FrequencyFeeFrequencyFK => _FrequencyFeeFrequencyFK ?? (_FrequencyFeeFrequencyFK = DTO.Frequency(" where EntryID = " + this.FeeFrequencyFK.ToString()).Result.FirstOrDefault());
+        public virtual Frequency FrequencyFeeFrequencyFK => _FrequencyFeeFrequencyFK ?? (_FrequencyFeeFrequencyFK = DTO.Frequency("SELECT * FROM tbFrequency WHERE EntryID = " + this.FeeFrequencyFK.ToString()).Result.FirstOrDefault());
 
 //This is dynamic, select 25 records by default
 public static String ALL(String search = "", int pageNo = 1, int pageSize = 25)

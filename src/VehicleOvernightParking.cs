@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in VehicleOvernightParking.2.cs
 		[InverseProperty("VehicleOvernightParkingVehicleClassFKs")]
 		[ForeignKey("VehicleClassFK")]
-		public virtual VehicleClass VehicleClassVehicleClassFK { get { return VehicleClass ?? (VehicleClass = DTO.VehicleClass("EntryID = " + this.VehicleClassFK.ToString()).Result.FirstOrDefault()); } }
+		public virtual VehicleClass VehicleClassVehicleClassFK { get { return VehicleClass ?? (VehicleClass = DTO.VehicleClass("SELECT * FROM tbVehicleClass WHERE EntryID = " + this.VehicleClassFK.ToString()).Result.FirstOrDefault()); } }
 		#endif
 		/// <summary>
 		/// Parent ErpWeb.Services.Models.AddressLocation pointed by [VehicleOvernightParking].([AddressLocationFK]) (FK_VehicleOvernightParking_AddressLocation)
@@ -37,7 +37,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in VehicleOvernightParking.2.cs
 		[InverseProperty("VehicleOvernightParkingAddressLocationFKs")]
 		[ForeignKey("AddressLocationFK")]
-		public virtual AddressLocation AddressLocationAddressLocationFK { get { return AddressLocation ?? (AddressLocation = DTO.AddressLocation("EntryID = " + this.AddressLocationFK.ToString()).Result.FirstOrDefault()); } }
+		public virtual AddressLocation AddressLocationAddressLocationFK { get { return AddressLocation ?? (AddressLocation = DTO.AddressLocation("SELECT * FROM tbAddressLocation WHERE EntryID = " + this.AddressLocationFK.ToString()).Result.FirstOrDefault()); } }
 		#endif
 		/// <summary>
 		/// Parent ErpWeb.Services.Models.Currency pointed by [VehicleOvernightParking].([CurrencyFK]) (FK_VehicleOvernightParking_Currency)
@@ -46,7 +46,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in VehicleOvernightParking.2.cs
 		[InverseProperty("VehicleOvernightParkingCurrencyFKs")]
 		[ForeignKey("CurrencyFK")]
-		public virtual Currency CurrencyCurrencyFK { get { return Currency ?? (Currency = DTO.Currency("EntryID = " + this.CurrencyFK.ToString()).Result.FirstOrDefault()); } }
+		public virtual Currency CurrencyCurrencyFK { get { return Currency ?? (Currency = DTO.Currency("SELECT * FROM tbCurrency WHERE EntryID = " + this.CurrencyFK.ToString()).Result.FirstOrDefault()); } }
 		#endif
 		/// <summary>
 		/// Parent ErpWeb.Services.Models.Frequency pointed by [VehicleOvernightParking].([FeeFrequencyFK]) (FK_VehicleOvernightParking_Frequency)
@@ -55,7 +55,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in VehicleOvernightParking.2.cs
 		[ForeignKey("FeeFrequencyFK")]
 		[InverseProperty("VehicleOvernightParkingFeeFrequencyFKs")]
-		public virtual Frequency FrequencyFeeFrequencyFK { get { return Frequency ?? (Frequency = DTO.Frequency("EntryID = " + this.FeeFrequencyFK.ToString()).Result.FirstOrDefault()); } }
+		public virtual Frequency FrequencyFeeFrequencyFK { get { return Frequency ?? (Frequency = DTO.Frequency("SELECT * FROM tbFrequency WHERE EntryID = " + this.FeeFrequencyFK.ToString()).Result.FirstOrDefault()); } }
 		#endif
 		/// <summary>
 		/// Child ErpWeb.Services.Models.VehicleOvernightParkingFee collection pointed by FK_VehicleOvernightParkingFee_VehicleOvernightParking ([VehicleOvernightParkingFee].([VehicleOvernightParkingFK]))
@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in VehicleOvernightParking.2.cs
 		public virtual async Task<ICollection<VehicleOvernightParkingFee>> VehicleOvernightParkingFeeVehicleOvernightParkingFKs(string sqlFilter = "")
 		{
-			return await DTO.VehicleOvernightParkingFee("VehicleOvernightParkingFK = " + this.EntryID.ToString() + " and " + sqlFilter + DTO.OrderBy());
+			return await DTO.VehicleOvernightParkingFee("SELECT * FROM tbVehicleOvernightParkingFee WHERE VehicleOvernightParkingFK = " + this.EntryID.ToString() + " and " + sqlFilter + DTO.OrderBy());
 		}
 		#endif
 		/// <summary>

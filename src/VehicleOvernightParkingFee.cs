@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in VehicleOvernightParkingFee.2.cs
 		[ForeignKey("VehicleOvernightParkingFK")]
 		[InverseProperty("VehicleOvernightParkingFeeVehicleOvernightParkingFKs")]
-		public virtual VehicleOvernightParking VehicleOvernightParkingVehicleOvernightParkingFK { get { return VehicleOvernightParking ?? (VehicleOvernightParking = DTO.VehicleOvernightParking("EntryID = " + this.VehicleOvernightParkingFK.ToString()).Result.FirstOrDefault()); } }
+		public virtual VehicleOvernightParking VehicleOvernightParkingVehicleOvernightParkingFK { get { return VehicleOvernightParking ?? (VehicleOvernightParking = DTO.VehicleOvernightParking("SELECT * FROM tbVehicleOvernightParking WHERE EntryID = " + this.VehicleOvernightParkingFK.ToString()).Result.FirstOrDefault()); } }
 		#endif
 		/// <summary>
 		/// Parent ErpWeb.Services.Models.Customer pointed by [VehicleOvernightParkingFee].([CustomerFK]) (FK_VehicleOvernightParkingFee_Customer)
@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in VehicleOvernightParkingFee.2.cs
 		[ForeignKey("CustomerFK")]
 		[InverseProperty("VehicleOvernightParkingFeeCustomerFKs")]
-		public virtual Customer CustomerCustomerFK { get { return Customer ?? (Customer = DTO.Customer("EntryID = " + this.CustomerFK.ToString()).Result.FirstOrDefault()); } }
+		public virtual Customer CustomerCustomerFK { get { return Customer ?? (Customer = DTO.Customer("SELECT * FROM tbCustomer WHERE EntryID = " + this.CustomerFK.ToString()).Result.FirstOrDefault()); } }
 		#endif
 		/// <summary>
 		/// Child ErpWeb.Services.Models.VehicleOvernightParkingFeeAttachment collection pointed by FK_VehicleOvernightParkingFeeAttachment_VehicleOvernightParkingFee ([VehicleOvernightParkingFeeAttachment].([VehicleOvernightParkingFeeFK]))
@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in VehicleOvernightParkingFee.2.cs
 		public virtual async Task<ICollection<VehicleOvernightParkingFeeAttachment>> VehicleOvernightParkingFeeAttachmentVehicleOvernightParkingFeeFKs(string sqlFilter = "")
 		{
-			return await DTO.VehicleOvernightParkingFeeAttachment("VehicleOvernightParkingFeeFK = " + this.EntryID.ToString() + " and " + sqlFilter + DTO.OrderBy());
+			return await DTO.VehicleOvernightParkingFeeAttachment("SELECT * FROM tbVehicleOvernightParkingFeeAttachment WHERE VehicleOvernightParkingFeeFK = " + this.EntryID.ToString() + " and " + sqlFilter + DTO.OrderBy());
 		}
 		#endif
 		/// <summary>
@@ -54,7 +54,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in VehicleOvernightParkingFee.2.cs
 		public virtual async Task<ICollection<VehicleOvernightParkingFeePayments>> VehicleOvernightParkingFeePaymentsVehicleOvernightParkingFeeFKs(string sqlFilter = "")
 		{
-			return await DTO.VehicleOvernightParkingFeePayments("VehicleOvernightParkingFeeFK = " + this.EntryID.ToString() + " and " + sqlFilter + DTO.OrderBy());
+			return await DTO.VehicleOvernightParkingFeePayments("SELECT * FROM tbVehicleOvernightParkingFeePayments WHERE VehicleOvernightParkingFeeFK = " + this.EntryID.ToString() + " and " + sqlFilter + DTO.OrderBy());
 		}
 		#endif
 		/// <summary>

@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return VehicleOwnershipChangeFK < 1 ? null : _VehicleOwnershipChangeVehicleOwnershipChangeFK = _VehicleOwnershipChangeVehicleOwnershipChangeFK ?? DTO.VehicleOwnershipChange_X("EntryID="+VehicleOwnershipChangeFK.ToString())[0] ;
+				return VehicleOwnershipChangeFK < 1 ? null : _VehicleOwnershipChangeVehicleOwnershipChangeFK = _VehicleOwnershipChangeVehicleOwnershipChangeFK ?? DTO.VehicleOwnershipChange_X("SELECT * FROM tbVehicleOwnershipChange WHERE EntryID="+VehicleOwnershipChangeFK.ToString())[0] ;
 			}
 		}
 		private VehicleOwnershipChange _VehicleOwnershipChangeVehicleOwnershipChangeFK;
@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return ExceptionTypeFK < 1 ? null : _ExceptionTypeExceptionTypeFK = _ExceptionTypeExceptionTypeFK ?? DTO.ExceptionType_X("EntryID="+ExceptionTypeFK.ToString())[0] ;
+				return ExceptionTypeFK < 1 ? null : _ExceptionTypeExceptionTypeFK = _ExceptionTypeExceptionTypeFK ?? DTO.ExceptionType_X("SELECT * FROM tbExceptionType WHERE EntryID="+ExceptionTypeFK.ToString())[0] ;
 			}
 		}
 		private ExceptionType _ExceptionTypeExceptionTypeFK;

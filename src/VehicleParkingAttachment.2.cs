@@ -103,7 +103,7 @@ using ErpWeb.Services.MyCode;
 		    {
 		       if(_VehicleParkingVehicleParkingFK==null)
 		       {
-                _VehicleParkingVehicleParkingFK = DTO.VehicleParking_X("tbVehicleParking.EntryID = " + VehicleParkingFK.ToString())[0];
+                _VehicleParkingVehicleParkingFK = DTO.VehicleParking_X("SELECT * FROM tbVehicleParking WHERE tbVehicleParking.EntryID = " + VehicleParkingFK.ToString())[0];
 			   }
 		       return _VehicleParkingVehicleParkingFK;
 		    }else
@@ -125,7 +125,7 @@ using ErpWeb.Services.MyCode;
 		    {
 		       if(_VehicleParkingAttachmentTypeAttachmentType==null)
 		       {
-                _VehicleParkingAttachmentTypeAttachmentType = DTO.VehicleParkingAttachmentType_X("tbVehicleParkingAttachmentType.EntryID = " + AttachmentType.ToString())[0];
+                _VehicleParkingAttachmentTypeAttachmentType = DTO.VehicleParkingAttachmentType_X("SELECT * FROM tbVehicleParkingAttachmentType WHERE tbVehicleParkingAttachmentType.EntryID = " + AttachmentType.ToString())[0];
 			   }
 		       return _VehicleParkingAttachmentTypeAttachmentType;
 		    }else

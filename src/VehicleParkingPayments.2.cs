@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("VehicleParkingPaymentsVehicleParkingFKs")]
         public virtual VehicleParking VehicleParkingVehicleParkingFK 
         {
-          get => _VehicleParkingVehicleParkingFK ?? (_VehicleParkingVehicleParkingFK = DTO.VehicleParking("Where EntryID = " + VehicleParkingFK).Result.FirstOrDefault());
+          get => _VehicleParkingVehicleParkingFK ?? (_VehicleParkingVehicleParkingFK = DTO.VehicleParking("SELECT * FROM tbVehicleParking WHERE EntryID = " + VehicleParkingFK).Result.FirstOrDefault());
         }
         #endif
 
@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("VehicleParkingPaymentsBankAccountFKs")]
         public virtual BankAccount BankAccountBankAccountFK 
         { 
-          get => _BankAccountBankAccountFK ?? (_BankAccountBankAccountFK = DTO.BankAccount("Where EntryID = " + BankAccountFK).Result.FirstOrDefault());
+          get => _BankAccountBankAccountFK ?? (_BankAccountBankAccountFK = DTO.BankAccount("SELECT * FROM tbBankAccount WHERE EntryID = " + BankAccountFK).Result.FirstOrDefault());
         }
         #endif
 
@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("VehicleParkingPaymentsCurrencyFKs")]
         public virtual Currency CurrencyCurrencyFK 
         {
-          get => _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency("Where EntryID = " + CurrencyFK).Result.FirstOrDefault());
+          get => _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency("SELECT * FROM tbCurrency WHERE EntryID = " + CurrencyFK).Result.FirstOrDefault());
         }
         #endif
 
@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("VehicleParkingPaymentsPaidBys")]
         public virtual Customer CustomerPaidBy 
         {
-           get => _CustomerPaidBy ?? (_CustomerPaidBy = DTO.Customer("Where EntryID = " + PaidBy).Result.FirstOrDefault());
+           get => _CustomerPaidBy ?? (_CustomerPaidBy = DTO.Customer("SELECT * FROM tbCustomer WHERE EntryID = " + PaidBy).Result.FirstOrDefault());
         }
         #endif
 

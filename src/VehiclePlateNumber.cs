@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-    return VehiclePlateNumberAppnFK < 1? null : _VehiclePlateNumberAppnVehiclePlateNumberAppnFK ?? (_VehiclePlateNumberAppnVehiclePlateNumberAppnFK = DTO.VehiclePlateNumberAppn_X("EntryID=" + VehiclePlateNumberAppnFK.ToString())[0]);
+    return VehiclePlateNumberAppnFK < 1? null : _VehiclePlateNumberAppnVehiclePlateNumberAppnFK ?? (_VehiclePlateNumberAppnVehiclePlateNumberAppnFK = DTO.VehiclePlateNumberAppn_X("SELECT * FROM tbVehiclePlateNumberAppn WHERE EntryID=" + VehiclePlateNumberAppnFK.ToString())[0]);
             }
         }
         [ForeignKey("AttachmentType")]
@@ -149,7 +149,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-    return AttachmentType == null? null : _VehiclePlateNumberAppnAttachmentTypeAttachmentType ?? (_VehiclePlateNumberAppnAttachmentTypeAttachmentType = DTO.VehiclePlateNumberAppnAttachmentType_X("EntryID=" + AttachmentType.ToString())[0]);
+    return AttachmentType == null? null : _VehiclePlateNumberAppnAttachmentTypeAttachmentType ?? (_VehiclePlateNumberAppnAttachmentTypeAttachmentType = DTO.VehiclePlateNumberAppnAttachmentType_X("SELECT * FROM tbVehiclePlateNumberAppnAttachmentType WHERE EntryID=" + AttachmentType.ToString())[0]);
             }
         }
         #endif

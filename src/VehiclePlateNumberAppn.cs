@@ -72,19 +72,19 @@ namespace ErpWeb.Services.Models
 			get
 			{
 				if (VehicleFK >= 1)
-					return O = O ?? DTO.Vehicle_X("EntryID=" + VehicleFK.ToString())[0];
+					return O = O ?? DTO.Vehicle_X("SELECT * FROM tbVehicle WHERE EntryID=" + VehicleFK.ToString())[0];
 				return null;
 			}
 		}
 		
 		public virtual async Task<ICollection<VehiclePlateAssigned>> VehiclePlateAssignedVehiclePlateNumberAppnFKs(string sqlFilter = "")
 		{
-			return await DTO.VehiclePlateAssigned("VehiclePlateNumberAppnFK = " + EntryID + sqlFilter);
+			return await DTO.VehiclePlateAssigned("SELECT * FROM tbVehiclePlateAssigned WHERE VehiclePlateNumberAppnFK = " + EntryID + sqlFilter);
 		}
 		
 		public virtual async Task<ICollection<VehiclePlateNumberAppnAttachment>> VehiclePlateNumberAppnAttachmentVehiclePlateNumberAppnFKs(string sqlFilter = "")
 		{
-			return await DTO.VehiclePlateNumberAppnAttachment("VehiclePlateNumberAppnFK = " + EntryID + sqlFilter);
+			return await DTO.VehiclePlateNumberAppnAttachment("SELECT * FROM tbVehiclePlateNumberAppnAttachment WHERE VehiclePlateNumberAppnFK = " + EntryID + sqlFilter);
 		}
 		
 		public virtual async Task<ICollection<VehiclePlateNumberAppnProcessing>> VehiclePlateNumberAppnProcessingVehiclePlateNumberAppnFKs(string sqlFilter = "")
@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 				if (ApplicantFK >= 1)
-					return P = P ?? DTO.Customer_X("EntryID=" + ApplicantFK.ToString())[0];
+					return P = P ?? DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + ApplicantFK.ToString())[0];
 				return null;
 			}
 		}
@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 				if (BillDetailsFK != null)
-					return Q = Q ?? DTO.BillDetails_X("EntryID=" + BillDetailsFK.ToString())[0];
+					return Q = Q ?? DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID=" + BillDetailsFK.ToString())[0];
 				return null;
 			}
 		}

@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 				if (RegisteredByOwner >= 1)
-					return _CustomerRegisteredByOwner = _CustomerRegisteredByOwner is null ? DTO.Customer_X($@"Id={ RegisteredByOwner }")[0] : _CustomerRegisteredByOwner;
+					return _CustomerRegisteredByOwner = _CustomerRegisteredByOwner is null ? DTO.Customer_X($@"SELECT * FROM tbCustomer WHERE Id={ RegisteredByOwner }")[0] : _CustomerRegisteredByOwner;
 				else
 					return null;
 			}

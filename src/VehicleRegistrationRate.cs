@@ -86,7 +86,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if(RegisterCompanyFK < 1) { return null; }
-                if(_CorporateRegisterCompanyFK == null) { _CorporateRegisterCompanyFK = DTO.Corporate_X("EntryID=" + RegisterCompanyFK.ToString())[0]; }
+                if(_CorporateRegisterCompanyFK == null) { _CorporateRegisterCompanyFK = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID=" + RegisterCompanyFK.ToString())[0]; }
                 return _CorporateRegisterCompanyFK;
             }
         }
@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if(VehicleModelFK < 1) { return null; }
-                if(_VehicleModelVehicleModelFK == null) { _VehicleModelVehicleModelFK = DTO.VehicleModel_X("EntryID=" + VehicleModelFK.ToString())[0]; }
+                if(_VehicleModelVehicleModelFK == null) { _VehicleModelVehicleModelFK = DTO.VehicleModel_X("SELECT * FROM tbVehicleModel WHERE EntryID=" + VehicleModelFK.ToString())[0]; }
                 return _VehicleModelVehicleModelFK;
             }
         }
@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if(BillItemFK < 1) { return null; }
-                if(_BillItemBillItemFK == null) { _BillItemBillItemFK = DTO.BillItem_X("EntryID=" + BillItemFK.ToString())[0]; }
+                if(_BillItemBillItemFK == null) { _BillItemBillItemFK = DTO.BillItem_X("SELECT * FROM tbBillItem WHERE EntryID=" + BillItemFK.ToString())[0]; }
                 return _BillItemBillItemFK;
             }
         }

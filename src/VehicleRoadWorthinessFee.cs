@@ -174,7 +174,7 @@ namespace ErpWeb.Services.Models {
             // A key below 1 means no parent, and no lookup is made. Otherwise the first row
             // returned for that EntryID is cached and reused.
             return VehicleClassFK < 1 ? null :
-                _VehicleClassVehicleClassFK != null ? _VehicleClassVehicleClassFK : _VehicleClassVehicleClassFK = DTO.VehicleClass_X("EntryID=" + VehicleClassFK.ToString())[0];
+                _VehicleClassVehicleClassFK != null ? _VehicleClassVehicleClassFK : _VehicleClassVehicleClassFK = DTO.VehicleClass_X("SELECT * FROM tbVehicleClass WHERE EntryID=" + VehicleClassFK.ToString())[0];
         }
     }
 
@@ -185,7 +185,7 @@ namespace ErpWeb.Services.Models {
             // Here the key is nullable, so only null skips the lookup. A value of 0 still queries
             // for EntryID=0.
             return CurrencyFK==null ? null :
-                _CurrencyCurrencyFK != null ? _CurrencyCurrencyFK : _CurrencyCurrencyFK = DTO.Currency_X("EntryID=" + CurrencyFK.ToString())[0];
+                _CurrencyCurrencyFK != null ? _CurrencyCurrencyFK : _CurrencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID=" + CurrencyFK.ToString())[0];
         }
     }
 
@@ -194,7 +194,7 @@ namespace ErpWeb.Services.Models {
     public virtual Frequency FrequencyFeeFrequencyFK {
         get {
             return FeeFrequencyFK < 1 ? null :
-                _FrequencyFeeFrequencyFK != null ? _FrequencyFeeFrequencyFK : _FrequencyFeeFrequencyFK = DTO.Frequency_X("EntryID=" + FeeFrequencyFK.ToString())[0];
+                _FrequencyFeeFrequencyFK != null ? _FrequencyFeeFrequencyFK : _FrequencyFeeFrequencyFK = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID=" + FeeFrequencyFK.ToString())[0];
         }
     }
 
@@ -203,7 +203,7 @@ namespace ErpWeb.Services.Models {
     public virtual PostingChart PostingChartPostingChartFK {
         get {
             return PostingChartFK==null ? null :
-                _PostingChartPostingChartFK != null ? _PostingChartPostingChartFK : _PostingChartPostingChartFK = DTO.PostingChart_X("EntryID=" + PostingChartFK.ToString())[0];
+                _PostingChartPostingChartFK != null ? _PostingChartPostingChartFK : _PostingChartPostingChartFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID=" + PostingChartFK.ToString())[0];
         }
     }
 

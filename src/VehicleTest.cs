@@ -149,7 +149,7 @@ namespace ErpWeb.Services.Models
 			{
 				sqlFilter = "AND " + sqlFilter;
 			}
-			return await DTO.VehicleTestAttachment("EntryID= " + EntryID + sqlFilter + " ");
+			return await DTO.VehicleTestAttachment("SELECT * FROM tbVehicleTestAttachment WHERE EntryID= " + EntryID + sqlFilter + " ");
 
         }
 
@@ -165,7 +165,7 @@ namespace ErpWeb.Services.Models
                 if (VehicleFK > 0)
 				{
 					if (_VehicleVehicleFK == null)
-						_VehicleVehicleFK = DTO.Vehicle_X("EntryID= " + VehicleFK + "")[0];
+						_VehicleVehicleFK = DTO.Vehicle_X("SELECT * FROM tbVehicle WHERE EntryID= " + VehicleFK + "")[0];
 					return _VehicleVehicleFK;
 				}
 				return null;
@@ -183,7 +183,7 @@ namespace ErpWeb.Services.Models
                 if (IssuedBy != null)
 				{
 					if (_CorporateIssuedBy == null)
-						_CorporateIssuedBy = DTO.Corporate_X("EntryID= " + IssuedBy + "")[0];
+						_CorporateIssuedBy = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID= " + IssuedBy + "")[0];
 					return _CorporateIssuedBy;
 				}
 				return null;
@@ -201,7 +201,7 @@ namespace ErpWeb.Services.Models
                 if (BillDetailsFK != null)
 				{
 					if (_BillDetailsBillDetailsFK == null)
-						_BillDetailsBillDetailsFK = DTO.BillDetails_X("EntryID= " + BillDetailsFK + "")[0];
+						_BillDetailsBillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID= " + BillDetailsFK + "")[0];
 					return _BillDetailsBillDetailsFK;
 				}
 				return null;

@@ -227,7 +227,7 @@ namespace ErpWeb.Services.Models {
             get
             {
                 return VehicleTestFK < 1 ? null : _VehicleTestVehicleTestFK ?? (_VehicleTestVehicleTestFK =
-                    DTO.VehicleTest_X("EntryID=" + VehicleTestFK.ToString())[0]);
+                    DTO.VehicleTest_X("SELECT * FROM tbVehicleTest WHERE EntryID=" + VehicleTestFK.ToString())[0]);
             }
         }
 
@@ -238,7 +238,7 @@ namespace ErpWeb.Services.Models {
             get
             {
                 return AttachmentType.HasValue ? _VehicleTestAttachmentTypeAttachmentType ?? (_VehicleTestAttachmentTypeAttachmentType =
-                    DTO.VehicleTestAttachmentType_X("EntryID=" + AttachmentType.ToString())[0]) : null;
+                    DTO.VehicleTestAttachmentType_X("SELECT * FROM tbVehicleTestAttachmentType WHERE EntryID=" + AttachmentType.ToString())[0]) : null;
             }
         }
         

@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
 
 		public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<VehicleUsage>> VehicleUsageVehicleUsageCategoryFKs(string sqlFilter = "")
 		{
-			return (DTO.VehicleUsage_X($"WHERE VehicleUsageCategoryFK = {this.EntryID}{sqlFilter}"));
+			return (DTO.VehicleUsage_X($"SELECT * FROM tbVehicleUsage WHERE VehicleUsageCategoryFK = {this.EntryID}{sqlFilter}"));
 		}
 
 		#endregion children
@@ -112,12 +112,12 @@ namespace ErpWeb.Services.Models
 
         public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<VehicleUsageCategory>> VehicleUsageCategoryParentFKs(string sqlFilter = "")
         {
-            return (DTO.VehicleUsageCategory_X($"WHERE ParentFK = {this.EntryID}{sqlFilter}"));
+            return (DTO.VehicleUsageCategory_X($"SELECT * FROM tbVehicleUsageCategory WHERE ParentFK = {this.EntryID}{sqlFilter}"));
         }
 
 		[System.ComponentModel.DataAnnotations.Schema.InverseProperty("VehicleUsageCategoryParentFKs")]
 		[System.ComponentModel.DataAnnotations.Schema.ForeignKey("ParentFK")]
-		public virtual VehicleUsageCategory VehicleUsageCategoryParentFK { get { return ParentFK != null ? _VehicleUsageCategoryParentFK ?? (_VehicleUsageCategoryParentFK = DTO.VehicleUsageCategory_X("WHERE EntryID=" + ParentFK)[0]) : null; } }
+		public virtual VehicleUsageCategory VehicleUsageCategoryParentFK { get { return ParentFK != null ? _VehicleUsageCategoryParentFK ?? (_VehicleUsageCategoryParentFK = DTO.VehicleUsageCategory_X("SELECT * FROM tbVehicleUsageCategory WHERE EntryID=" + ParentFK)[0]) : null; } }
 		private VehicleUsageCategory _VehicleUsageCategoryParentFK;
 		#endregion Parent
 

@@ -225,7 +225,7 @@ namespace ErpWeb.Services.Models
                 if (VehiclesInvolvedFK < 1)
                     return null;
                 if (_VehiclesInvolvedVehiclesInvolvedFK == null)
-                    _VehiclesInvolvedVehiclesInvolvedFK = DTO.VehiclesInvolved_X(@"WHERE EntryID=" + VehiclesInvolvedFK.ToString())[0];
+                    _VehiclesInvolvedVehiclesInvolvedFK = DTO.VehiclesInvolved_X(@"SELECT * FROM tbVehiclesInvolved WHERE EntryID=" + VehiclesInvolvedFK.ToString())[0];
                 return _VehiclesInvolvedVehiclesInvolvedFK;
             }
         }
@@ -241,7 +241,7 @@ namespace ErpWeb.Services.Models
                 if (!AttachmentType.HasValue)
                     return null;
                 if (_VehiclesInvolvedAttachmentTypeAttachmentType == null)
-                    _VehiclesInvolvedAttachmentTypeAttachmentType = DTO.VehiclesInvolvedAttachmentType_X(@"WHERE EntryID=" + AttachmentType.ToString())[0];
+                    _VehiclesInvolvedAttachmentTypeAttachmentType = DTO.VehiclesInvolvedAttachmentType_X(@"SELECT * FROM tbVehiclesInvolvedAttachmentType WHERE EntryID=" + AttachmentType.ToString())[0];
                 return _VehiclesInvolvedAttachmentTypeAttachmentType;
             }
         }

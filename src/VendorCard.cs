@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
 			{
 				if (NfcCardFK >= 1 && _NfcCardNfcCardFK == null)
 				{
-					_NfcCardNfcCardFK = DTO.NfcCard_X("EntryID=" + NfcCardFK.ToString())[0];
+					_NfcCardNfcCardFK = DTO.NfcCard_X("SELECT * FROM tbNfcCard WHERE EntryID=" + NfcCardFK.ToString())[0];
 				}
 				return NfcCardFK >= 1 ? _NfcCardNfcCardFK : null;
 			}
@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
 			{
 				if (VendorFK >= 1 && _VendorVendorFK == null)
 				{
-					_VendorVendorFK = DTO.Vendor_X("EntryID=" + VendorFK.ToString())[0];
+					_VendorVendorFK = DTO.Vendor_X("SELECT * FROM tbVendor WHERE EntryID=" + VendorFK.ToString())[0];
 				}
 				return VendorFK >= 1 ? _VendorVendorFK : null;
 			}

@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async System.Threading.Tasks.Task<ICollection<VerificationLog>> VerificationLogVerificationAuthorisationFKs(string sqlFilter = "")
         {
-            return DTO.VerificationLog_X("WHERE VerificationAuthorisationFK=" + this.EntryID );
+            return DTO.VerificationLog_X("SELECT * FROM tbVerificationLog WHERE VerificationAuthorisationFK=" + this.EntryID );
         }
         
         [InverseProperty("VerificationAuthorisationCustomerFKs")]
@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models
         public virtual Customer CustomerCustomerFK
         {
             get{
-                return CustomerFK < 1 ? null : cCustomerFK ?? (cCustomerFK = DTO.Customer_X("WHERE EntryID=" + this.CustomerFK)[0]);
+                return CustomerFK < 1 ? null : cCustomerFK ?? (cCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + this.CustomerFK)[0]);
             }
         }
 
@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models
         public virtual VerifyResource VerifyResourceVerifyResourceFK
         {
             get{
-                return VerifyResourceFK < 1 ? null : cVerifyResourceFK ?? (cVerifyResourceFK = DTO.VerifyResource_X("WHERE EntryID=" + this.VerifyResourceFK)[0]);
+                return VerifyResourceFK < 1 ? null : cVerifyResourceFK ?? (cVerifyResourceFK = DTO.VerifyResource_X("SELECT * FROM tbVerifyResource WHERE EntryID=" + this.VerifyResourceFK)[0]);
             }
         }
 

@@ -396,7 +396,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (VerifyResourceFK >= 1)
-                    return verifyResourceVerifyResourceFK ?? (verifyResourceVerifyResourceFK = DTO.VerifyResource_X("EntryID=" + VerifyResourceFK)[0]);
+                    return verifyResourceVerifyResourceFK ?? (verifyResourceVerifyResourceFK = DTO.VerifyResource_X("SELECT * FROM tbVerifyResource WHERE EntryID=" + VerifyResourceFK)[0]);
                 
                 return null;
             }
@@ -408,7 +408,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (VerificationAuthorisationFK >= 1)
-                    return verificationAuthorisationVerificationAuthorisationFK ?? (verificationAuthorisationVerificationAuthorisationFK = DTO.VerificationAuthorisation_X("EntryID=" + VerificationAuthorisationFK)[0]);
+                    return verificationAuthorisationVerificationAuthorisationFK ?? (verificationAuthorisationVerificationAuthorisationFK = DTO.VerificationAuthorisation_X("SELECT * FROM tbVerificationAuthorisation WHERE EntryID=" + VerificationAuthorisationFK)[0]);
                 
                 return null;
             }
@@ -432,7 +432,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (VerificationLocationFK.HasValue)
-                    return addressLocationVerificationLocationFK ?? (addressLocationVerificationLocationFK = DTO.AddressLocation_X("EntryID=" + VerificationLocationFK)[0]);
+                    return addressLocationVerificationLocationFK ?? (addressLocationVerificationLocationFK = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID=" + VerificationLocationFK)[0]);
                 
                 return null;
             }
@@ -444,7 +444,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (RelatedTransactionTypeFK.HasValue)
-                    return relatedTransactionTypeRelatedTransactionTypeFK ?? (relatedTransactionTypeRelatedTransactionTypeFK = DTO.RelatedTransactionType_X("EntryID=" + RelatedTransactionTypeFK)[0]);
+                    return relatedTransactionTypeRelatedTransactionTypeFK ?? (relatedTransactionTypeRelatedTransactionTypeFK = DTO.RelatedTransactionType_X("SELECT * FROM tbRelatedTransactionType WHERE EntryID=" + RelatedTransactionTypeFK)[0]);
                 
                 return null;
             }
@@ -456,7 +456,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (BillDetailsFK.HasValue)
-                    return billDetailsBillDetailsFK ?? (billDetailsBillDetailsFK = DTO.BillDetails_X("EntryID=" + BillDetailsFK)[0]);
+                    return billDetailsBillDetailsFK ?? (billDetailsBillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID=" + BillDetailsFK)[0]);
                 
                 return null;
             }
@@ -468,7 +468,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (PostingChartUsageFK.HasValue)
-                    return postingChartPostingChartUsageFK ?? (postingChartPostingChartUsageFK = DTO.PostingChart_X("EntryID=" + PostingChartUsageFK)[0]);
+                    return postingChartPostingChartUsageFK ?? (postingChartPostingChartUsageFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID=" + PostingChartUsageFK)[0]);
                 
                 return null;
             }
@@ -480,7 +480,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (PostingServiceChartFK.HasValue)
-                    return postingChartPostingServiceChartFK ?? (postingChartPostingServiceChartFK = DTO.PostingChart_X("EntryID=" + PostingServiceChartFK)[0]);
+                    return postingChartPostingServiceChartFK ?? (postingChartPostingServiceChartFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID=" + PostingServiceChartFK)[0]);
                 
                 return null;
             }

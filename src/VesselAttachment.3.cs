@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
         [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Usage", "CA1062:Validate arguments of public methods", MessageId = "1", Justification = "<Pending>")]
         [InverseProperty("VesselAttachmentVesselFKs")]
         [ForeignKey("VesselFK")]
-        public virtual Vessel VesselVesselFK { get { return VesselFK < 1 ? null : _VesselVesselFK ?? (_VesselVesselFK = DTO.Vessel_X("EntryID=" + VesselFK.ToString())[0]); } }
+        public virtual Vessel VesselVesselFK { get { return VesselFK < 1 ? null : _VesselVesselFK ?? (_VesselVesselFK = DTO.Vessel_X("SELECT * FROM tbVessel WHERE EntryID=" + VesselFK.ToString())[0]); } }
         #endif
 
 
@@ -155,7 +155,7 @@ namespace ErpWeb.Services.Models
         [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Usage", "CA1062:Validate arguments of public methods", MessageId = "1", Justification = "<Pending>")]
         [ForeignKey("AttachmentType")]
         [InverseProperty("VesselAttachmentAttachmentTypes")]
-        public virtual VesselAttachmentType VesselAttachmentTypeAttachmentType { get { return AttachmentType == null ? null : _VesselAttachmentTypeAttachmentType ?? (_VesselAttachmentTypeAttachmentType = DTO.VesselAttachmentType_X("EntryID=" + AttachmentType.ToString())[0]); } }
+        public virtual VesselAttachmentType VesselAttachmentTypeAttachmentType { get { return AttachmentType == null ? null : _VesselAttachmentTypeAttachmentType ?? (_VesselAttachmentTypeAttachmentType = DTO.VesselAttachmentType_X("SELECT * FROM tbVesselAttachmentType WHERE EntryID=" + AttachmentType.ToString())[0]); } }
         #endif
         
         // The name of the DataBase StoredProcedure that populates the table

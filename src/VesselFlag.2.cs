@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
     {
       if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order"))
         sqlFilter = " AND " + sqlFilter;
-      List<VesselFlagAttachment> j = await DTO.VesselFlagAttachment(" WHERE VesselFlagFK = "+ EntryID.ToString() + sqlFilter + "");
+      List<VesselFlagAttachment> j = await DTO.VesselFlagAttachment("SELECT * FROM tbVesselFlagAttachment WHERE VesselFlagFK = "+ EntryID.ToString() + sqlFilter + "");
       return j; 
     }
 
@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
         if (VesselFK >= 1)
         {
           if(_VesselVesselFK == null)
-            _VesselVesselFK = DTO.Vessel_X("WHERE EntryID = " + VesselFK.ToString())[0];
+            _VesselVesselFK = DTO.Vessel_X("SELECT * FROM tbVessel WHERE EntryID = " + VesselFK.ToString())[0];
           return _VesselVesselFK;
         }
         else
@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
         if (FlagFK >= 1)
         {
           if(_AddressCountryFlagFK == null)
-            _AddressCountryFlagFK = DTO.AddressCountry_X("WHERE EntryID = " + FlagFK.ToString())[0];
+            _AddressCountryFlagFK = DTO.AddressCountry_X("SELECT * FROM tbAddressCountry WHERE EntryID = " + FlagFK.ToString())[0];
           return _AddressCountryFlagFK;
         }
         else

@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (VesselFK < 1) return null;
-                return _VesselVesselFK = _VesselVesselFK ?? DTO.Vessel_X("EntryID=" + VesselFK.ToString())[0];
+                return _VesselVesselFK = _VesselVesselFK ?? DTO.Vessel_X("SELECT * FROM tbVessel WHERE EntryID=" + VesselFK.ToString())[0];
             }
         }
 		#endif
@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (FlagFK < 1) return null;
-                return _AddressCountryFlagFK = _AddressCountryFlagFK ?? DTO.AddressCountry_X("EntryID=" + FlagFK.ToString())[0];
+                return _AddressCountryFlagFK = _AddressCountryFlagFK ?? DTO.AddressCountry_X("SELECT * FROM tbAddressCountry WHERE EntryID=" + FlagFK.ToString())[0];
             }
         }
 		#endif

@@ -214,7 +214,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return VesselNameAppnFK >= 1 ? _VesselNameAppnVesselNameAppnFK ?? (_VesselNameAppnVesselNameAppnFK = DTO.VesselNameAppn_X("EntryID=" + VesselNameAppnFK.ToString())[0]) : null;
+                return VesselNameAppnFK >= 1 ? _VesselNameAppnVesselNameAppnFK ?? (_VesselNameAppnVesselNameAppnFK = DTO.VesselNameAppn_X("SELECT * FROM tbVesselNameAppn WHERE EntryID=" + VesselNameAppnFK.ToString())[0]) : null;
             }
        }
 
@@ -228,7 +228,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return AttachmentType.HasValue ? _VesselNameAppnAttachmentTypeAttachmentType ?? (_VesselNameAppnAttachmentTypeAttachmentType = DTO.VesselNameAppnAttachmentType_X("EntryID=" + AttachmentType.ToString())[0]) : null;
+                return AttachmentType.HasValue ? _VesselNameAppnAttachmentTypeAttachmentType ?? (_VesselNameAppnAttachmentTypeAttachmentType = DTO.VesselNameAppnAttachmentType_X("SELECT * FROM tbVesselNameAppnAttachmentType WHERE EntryID=" + AttachmentType.ToString())[0]) : null;
             }
        }
 

@@ -47,7 +47,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<VesselNameAppnAttachment>> VesselNameAppnAttachmentAttachmentTypes(string sqlFilter = "")
         {
-            return DTO.VesselNameAppnAttachment_X("[AttachmentType] = " + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            return DTO.VesselNameAppnAttachment_X("SELECT * FROM tbVesselNameAppnAttachment WHERE [AttachmentType] = " + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
         }
 
         static string _SysDataSP = "sysdata.tbVesselNameAppnAttachmentType_SEL";

@@ -68,7 +68,7 @@ namespace ErpWeb.Services.Models
             get {
                 if (VesselNameAppnFK >= 1)
                 {
-                    if(_VesselNameAppnVesselNameAppnFK == null) { _VesselNameAppnVesselNameAppnFK = DTO.VesselNameAppn_X("EntryID=" + VesselNameAppnFK)[0]; }
+                    if(_VesselNameAppnVesselNameAppnFK == null) { _VesselNameAppnVesselNameAppnFK = DTO.VesselNameAppn_X("SELECT * FROM tbVesselNameAppn WHERE EntryID=" + VesselNameAppnFK)[0]; }
                     return _VesselNameAppnVesselNameAppnFK;
                 }
                 else
@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
             get {
                 if (VesselNameAppnProcessingActionFK >= 1)
                 {
-                    if(_VesselNameAppnProcessingActionVesselNameAppnProcessingActionFK == null) { _VesselNameAppnProcessingActionVesselNameAppnProcessingActionFK = DTO.VesselNameAppnProcessingAction_X("EntryID=" + VesselNameAppnProcessingActionFK)[0]; }
+                    if(_VesselNameAppnProcessingActionVesselNameAppnProcessingActionFK == null) { _VesselNameAppnProcessingActionVesselNameAppnProcessingActionFK = DTO.VesselNameAppnProcessingAction_X("SELECT * FROM tbVesselNameAppnProcessingAction WHERE EntryID=" + VesselNameAppnProcessingActionFK)[0]; }
                     return _VesselNameAppnProcessingActionVesselNameAppnProcessingActionFK;
                 }
                 else
@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
             get {
                 if (ActionBy >= 1)
                 {
-                    if(_EmployeeActionBy == null) { _EmployeeActionBy = DTO.Employee_X("EntryID=" + ActionBy)[0]; }
+                    if(_EmployeeActionBy == null) { _EmployeeActionBy = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + ActionBy)[0]; }
                     return _EmployeeActionBy;
                 }
                 else

@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
         {
             get {
                 return this.VesselNameAppnFK < 1 ? null
-                    : this._VesselNameAppn ?? (this._VesselNameAppn = DTO.VesselNameAppn_X("EntryID=" + this.VesselNameAppnFK.ToString())[0]);
+                    : this._VesselNameAppn ?? (this._VesselNameAppn = DTO.VesselNameAppn_X("SELECT * FROM tbVesselNameAppn WHERE EntryID=" + this.VesselNameAppnFK.ToString())[0]);
             }
         }
 
@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models
         {
             get {
                 return this.ExceptionTypeFK < 1 ? null
-                    : this._ExceptionType ?? (this._ExceptionType = DTO.ExceptionType_X("EntryID=" + this.ExceptionTypeFK.ToString())[0]);
+                    : this._ExceptionType ?? (this._ExceptionType = DTO.ExceptionType_X("SELECT * FROM tbExceptionType WHERE EntryID=" + this.ExceptionTypeFK.ToString())[0]);
             }
         }
 

@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
         {
             get {
                 return this.VesselFK < 1 ? null
-                    : this._Vessel ?? (this._Vessel = DTO.Vessel_X("EntryID=" + this.VesselFK.ToString())[0]);
+                    : this._Vessel ?? (this._Vessel = DTO.Vessel_X("SELECT * FROM tbVessel WHERE EntryID=" + this.VesselFK.ToString())[0]);
             }
         }
 
@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
         {
             get {
                 return this.OperationalAreaFK < 1 ? null
-                    : this._OperationalArea ?? (this._OperationalArea = DTO.OperationalArea_X("EntryID=" + this.OperationalAreaFK.ToString())[0]);
+                    : this._OperationalArea ?? (this._OperationalArea = DTO.OperationalArea_X("SELECT * FROM tbOperationalArea WHERE EntryID=" + this.OperationalAreaFK.ToString())[0]);
             }
         }
 

@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
 				if (_VesselOwnershipAppnVesselOwnershipAppnFK == null)
 				{
 					_VesselOwnershipAppnVesselOwnershipAppnFK =
-						DTO.VesselOwnershipAppn_X( @"EntryID=" + VesselOwnershipAppnFK.ToString())[0];
+						DTO.VesselOwnershipAppn_X( @"SELECT * FROM tbVesselOwnershipAppn WHERE EntryID=" + VesselOwnershipAppnFK.ToString())[0];
 				}
 				return _VesselOwnershipAppnVesselOwnershipAppnFK;
 			}
@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
 				if (_VesselOwnershipAppnAttachmentTypeAttachmentType == null)
 				{
 					_VesselOwnershipAppnAttachmentTypeAttachmentType =
-						DTO.VesselOwnershipAppnAttachmentType_X( @"EntryID=" + AttachmentType.ToString())[0];
+						DTO.VesselOwnershipAppnAttachmentType_X( @"SELECT * FROM tbVesselOwnershipAppnAttachmentType WHERE EntryID=" + AttachmentType.ToString())[0];
 				}
 				return _VesselOwnershipAppnAttachmentTypeAttachmentType;
 			}

@@ -90,7 +90,7 @@ namespace ErpWeb.Services.Models
 		#region POCO Collection Properties
 		public virtual async Task<ICollection<VesselOwnershipAppnAttachment>> VesselOwnershipAppnAttachmentAttachmentTypes(string sqlFilter = "")
 		{
-			return await DTO.VesselOwnershipAppnAttachment(@"AttachmentType=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : @"&" + sqlFilter));
+			return await DTO.VesselOwnershipAppnAttachment(@"SELECT * FROM tbVesselOwnershipAppnAttachment WHERE AttachmentType=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : @"&" + sqlFilter));
 		}
 		#endregion
 		

@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
             {
                 if (this.VesselOwnershipAppnFK >= 1)
                 {
-                    return _DTOVesselOwnershipAppnVesselOwnershipAppnFK == null ? _DTOVesselOwnershipAppnVesselOwnershipAppnFK = DTO.VesselOwnershipAppn_X("WHERE tbVesselOwnershipAppn.EntryID = " + this.VesselOwnershipAppnFK.ToString())[0] : _DTOVesselOwnershipAppnVesselOwnershipAppnFK;
+                    return _DTOVesselOwnershipAppnVesselOwnershipAppnFK == null ? _DTOVesselOwnershipAppnVesselOwnershipAppnFK = DTO.VesselOwnershipAppn_X("SELECT * FROM tbVesselOwnershipAppn WHERE tbVesselOwnershipAppn.EntryID = " + this.VesselOwnershipAppnFK.ToString())[0] : _DTOVesselOwnershipAppnVesselOwnershipAppnFK;
                 }
                 else
                 {
@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
             {
                 if (this.ExceptionTypeFK >= 1)
                 {
-                    return _DTOExceptionTypeExceptionTypeFK == null ? _DTOExceptionTypeExceptionTypeFK = DTO.ExceptionType_X("WHERE tbExceptionType.EntryID = " + this.ExceptionTypeFK.ToString())[0] : _DTOExceptionTypeExceptionTypeFK;
+                    return _DTOExceptionTypeExceptionTypeFK == null ? _DTOExceptionTypeExceptionTypeFK = DTO.ExceptionType_X("SELECT * FROM tbExceptionType WHERE tbExceptionType.EntryID = " + this.ExceptionTypeFK.ToString())[0] : _DTOExceptionTypeExceptionTypeFK;
                 }
                 else
                 {

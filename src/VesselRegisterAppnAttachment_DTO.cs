@@ -271,7 +271,7 @@ public string _SelectSQL { get { return @"SELECT [tbVesselRegisterAppnAttachment
                 {
                     if (_VesselRegisterAppnVesselRegisterAppnFK == null)
                     {
-                        _VesselRegisterAppnVesselRegisterAppnFK = DTO.VesselRegisterAppn_X("EntryID=" + this.VesselRegisterAppnFK.ToString())[0];
+                        _VesselRegisterAppnVesselRegisterAppnFK = DTO.VesselRegisterAppn_X("SELECT * FROM tbVesselRegisterAppn WHERE EntryID=" + this.VesselRegisterAppnFK.ToString())[0];
                     }
                     return _VesselRegisterAppnVesselRegisterAppnFK;
                 }
@@ -290,7 +290,7 @@ public string _SelectSQL { get { return @"SELECT [tbVesselRegisterAppnAttachment
                 {
                     if (_VesselRegisterAppnAttachmentTypeAttachmentType == null)
                     {
-                        _VesselRegisterAppnAttachmentTypeAttachmentType = DTO.VesselRegisterAppnAttachmentType_X("EntryID=" + this.AttachmentType.ToString())[0];
+                        _VesselRegisterAppnAttachmentTypeAttachmentType = DTO.VesselRegisterAppnAttachmentType_X("SELECT * FROM tbVesselRegisterAppnAttachmentType WHERE EntryID=" + this.AttachmentType.ToString())[0];
                     }
                     return _VesselRegisterAppnAttachmentTypeAttachmentType;
                 }

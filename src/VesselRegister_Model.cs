@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
 					return null; // orphaned record /  non-enforced FK
 				if (_Vessel == null)
 				{
-					_Vessel = DTO.Vessel_X("EntryID=" + VesselFK.ToString())[0]; // lazy loaded by on 'get'
+					_Vessel = DTO.Vessel_X("SELECT * FROM tbVessel WHERE EntryID=" + VesselFK.ToString())[0]; // lazy loaded by on 'get'
 				}
 				return _Vessel;
 			}
@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
 					return null; // orphaned record /  non-enforced FK
 				if (_VesselRegistry == null)
 				{
-					_VesselRegistry = DTO.VesselRegistry_X("EntryID=" + VesselRegistryFK.ToString())[0]; // lazy loaded by on 'get'
+					_VesselRegistry = DTO.VesselRegistry_X("SELECT * FROM tbVesselRegistry WHERE EntryID=" + VesselRegistryFK.ToString())[0]; // lazy loaded by on 'get'
 				}
 				return _VesselRegistry;
 			}
@@ -155,7 +155,7 @@ namespace ErpWeb.Services.Models
 					return null; // orphaned record /  non-enforced FK
 				if (_VesselRegisterAppn == null)
 				{
-					_VesselRegisterAppn = DTO.VesselRegisterAppn_X("EntryID=" + VesselRegisterAppnFK.ToString())[0]; // lazy loaded by on 'get'
+					_VesselRegisterAppn = DTO.VesselRegisterAppn_X("SELECT * FROM tbVesselRegisterAppn WHERE EntryID=" + VesselRegisterAppnFK.ToString())[0]; // lazy loaded by on 'get'
 				}
 				return _VesselRegisterAppn;
 			}

@@ -197,7 +197,7 @@ namespace ErpWeb.Services.Models
     [InverseProperty("VisitorAttachmentVisitorFKs")]
     public virtual Visitor VisitorVisitorFK
     {                
-      get {return VisitorFK >= 1 ? _VisitorVisitorFK = _VisitorVisitorFK ?? DTO.Visitor_X("EntryID="+VisitorFK)[0] : null; }        
+      get {return VisitorFK >= 1 ? _VisitorVisitorFK = _VisitorVisitorFK ?? DTO.Visitor_X("SELECT * FROM tbVisitor WHERE EntryID="+VisitorFK)[0] : null; }        
     }
     #endif
     /// <summary>
@@ -208,7 +208,7 @@ namespace ErpWeb.Services.Models
     [InverseProperty("VisitorAttachmentAttachmentTypes")]
     public virtual VisitorAttachmentType VisitorAttachmentTypeAttachmentType
     {                
-      get {return AttachmentType != null ? _VisitorAttachmentTypeAttachmentType = _VisitorAttachmentTypeAttachmentType ?? DTO.VisitorAttachmentType_X("EntryID="+AttachmentType)[0] : null; }        
+      get {return AttachmentType != null ? _VisitorAttachmentTypeAttachmentType = _VisitorAttachmentTypeAttachmentType ?? DTO.VisitorAttachmentType_X("SELECT * FROM tbVisitorAttachmentType WHERE EntryID="+AttachmentType)[0] : null; }        
     }
     public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
     {

@@ -125,7 +125,7 @@ public partial class VisitorAttachment
         {
             if (VisitorFK >= 1)
             {
-                return visitorVisitorFKField == null ? visitorVisitorFKField = DTO.Visitor_X("EntryID=" + this.VisitorFK.ToString())[0] : visitorVisitorFKField;
+                return visitorVisitorFKField == null ? visitorVisitorFKField = DTO.Visitor_X("SELECT * FROM tbVisitor WHERE EntryID=" + this.VisitorFK.ToString())[0] : visitorVisitorFKField;
             }
             else
             {
@@ -142,7 +142,7 @@ public partial class VisitorAttachment
         {
             if (AttachmentType != null)
             {
-                return visitorAttachmentTypeAttachmentTypeField == null ? visitorAttachmentTypeAttachmentTypeField = DTO.VisitorAttachmentType_X("EntryID=" + this.AttachmentType.ToString())[0] : visitorAttachmentTypeAttachmentTypeField;
+                return visitorAttachmentTypeAttachmentTypeField == null ? visitorAttachmentTypeAttachmentTypeField = DTO.VisitorAttachmentType_X("SELECT * FROM tbVisitorAttachmentType WHERE EntryID=" + this.AttachmentType.ToString())[0] : visitorAttachmentTypeAttachmentTypeField;
             }
             else
             {

@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models
 
             get {
                 if (this.Visitor<1) return null;
-                return _NoncorporateVisitor ?? (_NoncorporateVisitor = (Noncorporate)DTO.Noncorporate_X("EntryID=" + this.Visitor.ToString())[0]);
+                return _NoncorporateVisitor ?? (_NoncorporateVisitor = (Noncorporate)DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + this.Visitor.ToString())[0]);
             }
 
         }
@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
 
             get {
                 if (!VisitedMda.HasValue) return null;
-                return _CorporateVisitedMda ?? (_CorporateVisitedMda = (Corporate)DTO.Corporate_X("EntryID=" + this.VisitedMda.ToString())[0]);
+                return _CorporateVisitedMda ?? (_CorporateVisitedMda = (Corporate)DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID=" + this.VisitedMda.ToString())[0]);
             }
 
         }
@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
 
             get {
                 if (!VisitedEmployee.HasValue) return null;
-                return _EmployeeVisitedEmployee ?? (_EmployeeVisitedEmployee = (Employee)DTO.Employee_X("EntryID=" + this.VisitedEmployee.ToString())[0]);
+                return _EmployeeVisitedEmployee ?? (_EmployeeVisitedEmployee = (Employee)DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + this.VisitedEmployee.ToString())[0]);
             }
 
         }

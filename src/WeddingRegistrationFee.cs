@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
             {
                 if (_WeddingWeddingFK == null)
                 {
-                    _WeddingWeddingFK = DTO.Wedding("[EntryID]=" + WeddingFK).Result.FirstOrDefault();
+                    _WeddingWeddingFK = DTO.Wedding("SELECT * FROM tbWedding WHERE [EntryID]=" + WeddingFK).Result.FirstOrDefault();
                 }
                 return _WeddingWeddingFK;
             }

@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("WeddingRegistrationFeeFK")]
         public virtual WeddingRegistrationFee WeddingRegistrationFeeWeddingRegistrationFeeFK
         {
-            get { return _WeddingRegistrationFeeWeddingRegistrationFeeFK ?? (_WeddingRegistrationFeeWeddingRegistrationFeeFK = DTO.WeddingRegistrationFee("EntryID=" + WeddingRegistrationFeeFK.ToString()).Result.FirstOrDefault()); }
+            get { return _WeddingRegistrationFeeWeddingRegistrationFeeFK ?? (_WeddingRegistrationFeeWeddingRegistrationFeeFK = DTO.WeddingRegistrationFee("SELECT * FROM tbWeddingRegistrationFee WHERE EntryID=" + WeddingRegistrationFeeFK.ToString()).Result.FirstOrDefault()); }
         }
         WeddingRegistrationFee _WeddingRegistrationFeeWeddingRegistrationFeeFK;
 
@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("BankAccountFK")]
         public virtual BankAccount BankAccountBankAccountFK
         {
-            get { return _BankAccountBankAccountFK ?? (_BankAccountBankAccountFK = DTO.BankAccount("EntryID=" + BankAccountFK.ToString()).Result.FirstOrDefault()); }
+            get { return _BankAccountBankAccountFK ?? (_BankAccountBankAccountFK = DTO.BankAccount("SELECT * FROM tbBankAccount WHERE EntryID=" + BankAccountFK.ToString()).Result.FirstOrDefault()); }
         }
         BankAccount _BankAccountBankAccountFK;
 
@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("PaidBy")]
         public virtual Customer CustomerPaidBy
         {
-            get { return _CustomerPaidBy ?? (_CustomerPaidBy = DTO.Customer("EntryID=" + PaidBy.ToString()).Result.FirstOrDefault()); }
+            get { return _CustomerPaidBy ?? (_CustomerPaidBy = DTO.Customer("SELECT * FROM tbCustomer WHERE EntryID=" + PaidBy.ToString()).Result.FirstOrDefault()); }
         }
         Customer _CustomerPaidBy;
 

@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {                
-                if (WhtDeductionFK >= 1) return _EXTENSION_WhtDeductionFK ?? (_EXTENSION_WhtDeductionFK = DTO.WhtDeduction_X("EntryID=" + WhtDeductionFK.ToString())[0]);
+                if (WhtDeductionFK >= 1) return _EXTENSION_WhtDeductionFK ?? (_EXTENSION_WhtDeductionFK = DTO.WhtDeduction_X("SELECT * FROM tbWhtDeduction WHERE EntryID=" + WhtDeductionFK.ToString())[0]);
                 else return null;
             }
         }
@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
                         get
                         {
                 
-                            if (AttachmentType.HasValue)  return _EXTENSION_AttachmentType ?? (_EXTENSION_AttachmentType = DTO.WhtDeductionAttachmentType_X("EntryID=" + AttachmentType.ToString())[0]);
+                            if (AttachmentType.HasValue)  return _EXTENSION_AttachmentType ?? (_EXTENSION_AttachmentType = DTO.WhtDeductionAttachmentType_X("SELECT * FROM tbWhtDeductionAttachmentType WHERE EntryID=" + AttachmentType.ToString())[0]);
                             else return null;
                         }
                     }

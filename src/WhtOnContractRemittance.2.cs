@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models
             {
                 if (_WhtOnContractWhtOnContractFK == null)
                 {
-                    _WhtOnContractWhtOnContractFK = ErpWeb.Services.Models.DTO.WhtOnContract("WHERE tbWhtOnContract.EntryID=" + this.WhtOnContractFK.ToString()).Result.FirstOrDefault();
+                    _WhtOnContractWhtOnContractFK = ErpWeb.Services.Models.DTO.WhtOnContract("SELECT * FROM tbWhtOnContract WHERE tbWhtOnContract.EntryID=" + this.WhtOnContractFK.ToString()).Result.FirstOrDefault();
                 }
                 return _WhtOnContractWhtOnContractFK;
             }
@@ -174,7 +174,7 @@ namespace ErpWeb.Services.Models
             {
                 if (_CurrencyCurrencyFK == null && this.CurrencyFK.HasValue)
                 {
-                    _CurrencyCurrencyFK = ErpWeb.Services.Models.DTO.Currency("WHERE tbCurrency.EntryID=" + this.CurrencyFK.ToString()).Result.FirstOrDefault();
+                    _CurrencyCurrencyFK = ErpWeb.Services.Models.DTO.Currency("SELECT * FROM tbCurrency WHERE tbCurrency.EntryID=" + this.CurrencyFK.ToString()).Result.FirstOrDefault();
                 }
                 return _CurrencyCurrencyFK;
             }
@@ -192,7 +192,7 @@ namespace ErpWeb.Services.Models
             {
                 if (_BankAccountBankAccountFK == null)
                 {
-                    _BankAccountBankAccountFK = ErpWeb.Services.Models.DTO.BankAccount("WHERE tbBankAccount.EntryID=" + this.BankAccountFK.ToString()).Result.FirstOrDefault();
+                    _BankAccountBankAccountFK = ErpWeb.Services.Models.DTO.BankAccount("SELECT * FROM tbBankAccount WHERE tbBankAccount.EntryID=" + this.BankAccountFK.ToString()).Result.FirstOrDefault();
                 }
                 return _BankAccountBankAccountFK;
             }
@@ -210,7 +210,7 @@ namespace ErpWeb.Services.Models
             {
                 if (_CustomerPaidBy == null && this.PaidBy.HasValue)
                 {
-                    _CustomerPaidBy = ErpWeb.Services.Models.DTO.Customer("WHERE tbCustomer.EntryID=" + this.PaidBy.ToString()).Result.FirstOrDefault();
+                    _CustomerPaidBy = ErpWeb.Services.Models.DTO.Customer("SELECT * FROM tbCustomer WHERE tbCustomer.EntryID=" + this.PaidBy.ToString()).Result.FirstOrDefault();
                 }
                 return _CustomerPaidBy;
             }

@@ -174,7 +174,7 @@ namespace ErpWeb.Services.Models
             get
             {
 
-                return __WhtOnDividendWhtOnDividendFK ?? (__WhtOnDividendWhtOnDividendFK = ErpWeb.Services.Models.DTO.WhtOnDividend($"where EntryID = {WhtOnDividendFK}").Result.FirstOrDefault());
+                return __WhtOnDividendWhtOnDividendFK ?? (__WhtOnDividendWhtOnDividendFK = ErpWeb.Services.Models.DTO.WhtOnDividend($"SELECT * FROM tbWhtOnDividend WHERE EntryID = {WhtOnDividendFK}").Result.FirstOrDefault());
 
             }
         }
@@ -192,7 +192,7 @@ namespace ErpWeb.Services.Models
             get
             {
 
-                return __TaxAuthorityTaxAuthorityFK ?? (__TaxAuthorityTaxAuthorityFK = ErpWeb.Services.Models.DTO.TaxAuthority($"where EntryID = {TaxAuthorityFK}").Result.FirstOrDefault());
+                return __TaxAuthorityTaxAuthorityFK ?? (__TaxAuthorityTaxAuthorityFK = ErpWeb.Services.Models.DTO.TaxAuthority($"SELECT * FROM tbTaxAuthority WHERE EntryID = {TaxAuthorityFK}").Result.FirstOrDefault());
 
             }
         }
@@ -210,7 +210,7 @@ namespace ErpWeb.Services.Models
             get
             {
 
-                return __CurrencyCurrencyFK ?? (__CurrencyCurrencyFK = ErpWeb.Services.Models.DTO.Currency($"where EntryID = {CurrencyFK}").Result.FirstOrDefault());
+                return __CurrencyCurrencyFK ?? (__CurrencyCurrencyFK = ErpWeb.Services.Models.DTO.Currency($"SELECT * FROM tbCurrency WHERE EntryID = {CurrencyFK}").Result.FirstOrDefault());
 
             }
         }
@@ -228,7 +228,7 @@ namespace ErpWeb.Services.Models
             get
             {
 
-                return __BankAccountBankAccountFK ?? (__BankAccountBankAccountFK = ErpWeb.Services.Models.DTO.BankAccount($"where EntryID = {BankAccountFK}").Result.FirstOrDefault());
+                return __BankAccountBankAccountFK ?? (__BankAccountBankAccountFK = ErpWeb.Services.Models.DTO.BankAccount($"SELECT * FROM tbBankAccount WHERE EntryID = {BankAccountFK}").Result.FirstOrDefault());
 
             }
         }
@@ -246,7 +246,7 @@ namespace ErpWeb.Services.Models
             get
             {
 
-                return __CustomerPaidBy ?? (__CustomerPaidBy = ErpWeb.Services.Models.DTO.Customer($"where EntryID = {PaidBy}").Result.FirstOrDefault());
+                return __CustomerPaidBy ?? (__CustomerPaidBy = ErpWeb.Services.Models.DTO.Customer($"SELECT * FROM tbCustomer WHERE EntryID = {PaidBy}").Result.FirstOrDefault());
 
             }
         }

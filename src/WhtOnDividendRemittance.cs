@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return _Customer ?? (_Customer = DTO.Customer($" ID == {PaidBy}").Result.FirstOrDefault());
+                return _Customer ?? (_Customer = DTO.Customer($"SELECT * FROM tbCustomer WHERE ID == {PaidBy}").Result.FirstOrDefault());
             }
         }
         #endif

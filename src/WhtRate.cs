@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
 				}
 				else
 				{
-					_WhtTypeWhtTypeFK = _WhtTypeWhtTypeFK ?? DTO.WhtType_X("EntryID=" + this.WhtTypeFK)[0];
+					_WhtTypeWhtTypeFK = _WhtTypeWhtTypeFK ?? DTO.WhtType_X("SELECT * FROM tbWhtType WHERE EntryID=" + this.WhtTypeFK)[0];
 					return _WhtTypeWhtTypeFK;
 				}
 			}

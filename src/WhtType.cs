@@ -79,11 +79,11 @@ namespace ErpWeb.Services.Models
 		{
 			if(sqlFilter == "")
 			{
-				return DTO.WhtRate_X("WhtTypeFK=" + this.EntryID);
+				return DTO.WhtRate_X("SELECT * FROM tbWhtRate WHERE WhtTypeFK=" + this.EntryID);
 			}
 			else
 			{
-				return DTO.WhtRate_X("WhtTypeFK=" + this.EntryID + " AND " + sqlFilter);
+				return DTO.WhtRate_X("SELECT * FROM tbWhtRate WHERE WhtTypeFK=" + this.EntryID + " AND " + sqlFilter);
 			}
 		}
 

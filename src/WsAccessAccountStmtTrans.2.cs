@@ -225,7 +225,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return WsAccessAccountStmtFK < 1 ? null : _WsAccessAccountStmtWsAccessAccountStmtFK ?? (_WsAccessAccountStmtWsAccessAccountStmtFK = DTO.WsAccessAccountStmt_X(@" WHERE tbWsAccessAccountStmt.EntryID = " + WsAccessAccountStmtFK.ToString())[0]);
+                return WsAccessAccountStmtFK < 1 ? null : _WsAccessAccountStmtWsAccessAccountStmtFK ?? (_WsAccessAccountStmtWsAccessAccountStmtFK = DTO.WsAccessAccountStmt_X(@"SELECT * FROM tbWsAccessAccountStmt WHERE tbWsAccessAccountStmt.EntryID = " + WsAccessAccountStmtFK.ToString())[0]);
             }
         }
         private WsAccessAccountStmt _WsAccessAccountStmtWsAccessAccountStmtFK;
@@ -235,7 +235,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return !TransPartyBankAccountFK.HasValue ? null : _CustomerBankAccountTransPartyBankAccountFK ?? (_CustomerBankAccountTransPartyBankAccountFK = DTO.CustomerBankAccount_X(@" WHERE tbCustomerBankAccount.EntryID = " + TransPartyBankAccountFK.ToString())[0]);
+                return !TransPartyBankAccountFK.HasValue ? null : _CustomerBankAccountTransPartyBankAccountFK ?? (_CustomerBankAccountTransPartyBankAccountFK = DTO.CustomerBankAccount_X(@"SELECT * FROM tbCustomerBankAccount WHERE tbCustomerBankAccount.EntryID = " + TransPartyBankAccountFK.ToString())[0]);
             }
         }
         private CustomerBankAccount _CustomerBankAccountTransPartyBankAccountFK;

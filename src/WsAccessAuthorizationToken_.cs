@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
                     {
                         if(_WsAccessApiWsAccessApiFK == null)
                         {
-                            _WsAccessApiWsAccessApiFK = DTO.WsAccessApi_X("[EntryID]=" + WsAccessApiFK)[0];
+                            _WsAccessApiWsAccessApiFK = DTO.WsAccessApi_X("SELECT * FROM [dbo].[tbWsAccessApi] WHERE [EntryID]=" + WsAccessApiFK)[0];
                         }
                         return _WsAccessApiWsAccessApiFK;
                     } else

@@ -255,7 +255,7 @@ namespace ErpWeb.Services.Models
 
                 if (__WsBankAccountStmtWsBankAccountStmtFK != null) return __WsBankAccountStmtWsBankAccountStmtFK;
                 return __WsBankAccountStmtWsBankAccountStmtFK = DTO.WsBankAccountStmt_X(
-                    " [EntryID] = " + WsBankAccountStmtFK.ToString())[0];
+                    "SELECT * FROM tbWsBankAccountStmt WHERE [EntryID] = " + WsBankAccountStmtFK.ToString())[0];
             }
         }
 
@@ -273,7 +273,7 @@ namespace ErpWeb.Services.Models
                 if (__CustomerBankAccountTransPartyBankAccountFK != null)
                     return __CustomerBankAccountTransPartyBankAccountFK;
                 return __CustomerBankAccountTransPartyBankAccountFK = DTO.CustomerBankAccount_X(
-                    " [EntryID] = " + TransPartyBankAccountFK.ToString())[0];
+                    "SELECT * FROM tbCustomerBankAccount WHERE [EntryID] = " + TransPartyBankAccountFK.ToString())[0];
             }
         }
 
@@ -290,7 +290,7 @@ namespace ErpWeb.Services.Models
 
                 if (__CustomerPayerFK != null) return __CustomerPayerFK;
                 return __CustomerPayerFK = DTO.Customer_X(
-                    " [EntryID] = " + PayerFK.ToString())[0];
+                    "SELECT * FROM tbCustomer WHERE [EntryID] = " + PayerFK.ToString())[0];
             }
         }
 
@@ -307,7 +307,7 @@ namespace ErpWeb.Services.Models
 
                 if (__CustomerPayeeFK != null) return __CustomerPayeeFK;
                 return __CustomerPayeeFK = DTO.Customer_X(
-                    " [EntryID] = " + PayeeFK.ToString())[0];
+                    "SELECT * FROM tbCustomer WHERE [EntryID] = " + PayeeFK.ToString())[0];
             }
         }
 
@@ -324,7 +324,7 @@ namespace ErpWeb.Services.Models
 
                 if (__PostingChartPostingChartFK != null) return __PostingChartPostingChartFK;
                 return __PostingChartPostingChartFK = DTO.PostingChart_X(
-                    " [EntryID] = " + PostingChartFK.ToString())[0];
+                    "SELECT * FROM tbPostingChart WHERE [EntryID] = " + PostingChartFK.ToString())[0];
             }
         }
 
@@ -341,7 +341,7 @@ namespace ErpWeb.Services.Models
 
                 if (__IcePaymentIcePaymentFK != null) return __IcePaymentIcePaymentFK;
                 return __IcePaymentIcePaymentFK = DTO.IcePayment_X(
-                    " [EntryID] = " + IcePaymentFK.ToString())[0];
+                    "SELECT * FROM tbIcePayment WHERE [EntryID] = " + IcePaymentFK.ToString())[0];
             }
         }
 
@@ -358,7 +358,7 @@ namespace ErpWeb.Services.Models
 
                 if (__IceCheckIceCheckFK != null) return __IceCheckIceCheckFK;
                 return __IceCheckIceCheckFK = DTO.IceCheck_X(
-                    " [EntryID] = " + IceCheckFK.ToString())[0];
+                    "SELECT * FROM tbIceCheck WHERE [EntryID] = " + IceCheckFK.ToString())[0];
             }
         }
 
@@ -375,7 +375,7 @@ namespace ErpWeb.Services.Models
 
                 if (__JobJobFK != null) return __JobJobFK;
                 return __JobJobFK = DTO.Job_X(
-                    " [EntryID] = " + JobFK.ToString())[0];
+                    "SELECT * FROM tbJob WHERE [EntryID] = " + JobFK.ToString())[0];
             }
         }
 
@@ -392,7 +392,7 @@ namespace ErpWeb.Services.Models
 
                 if (__TaxableTransactionTaxableTransactionFK != null) return __TaxableTransactionTaxableTransactionFK;
                 return __TaxableTransactionTaxableTransactionFK = DTO.TaxableTransaction_X(
-                    " [EntryID] = " + TaxableTransactionFK.ToString())[0];
+                    "SELECT * FROM tbTaxableTransaction WHERE [EntryID] = " + TaxableTransactionFK.ToString())[0];
             }
         }
 

@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return this.WsBrarerexApiPaymentRequestFK < 1 ? null : this._WsBrarerexApiPaymentRequestWsBrarerexApiPaymentRequestFK ?? (this._WsBrarerexApiPaymentRequestWsBrarerexApiPaymentRequestFK = DTO.WsBrarerexApiPaymentRequest_X("EntryID = " + this.WsBrarerexApiPaymentRequestFK.ToString())[0]);
+                return this.WsBrarerexApiPaymentRequestFK < 1 ? null : this._WsBrarerexApiPaymentRequestWsBrarerexApiPaymentRequestFK ?? (this._WsBrarerexApiPaymentRequestWsBrarerexApiPaymentRequestFK = DTO.WsBrarerexApiPaymentRequest_X("SELECT * FROM tbWsBrarerexApiPaymentRequest WHERE EntryID = " + this.WsBrarerexApiPaymentRequestFK.ToString())[0]);
             }
         }
 
@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return this.BeneficiaryFK < 1 ? null : this._CustomerBankAccountBeneficiaryFK ?? (this._CustomerBankAccountBeneficiaryFK = DTO.CustomerBankAccount_X("EntryID = " + this.BeneficiaryFK.ToString())[0]);
+                return this.BeneficiaryFK < 1 ? null : this._CustomerBankAccountBeneficiaryFK ?? (this._CustomerBankAccountBeneficiaryFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + this.BeneficiaryFK.ToString())[0]);
             }
         }
         #endregion 

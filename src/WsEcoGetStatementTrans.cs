@@ -66,12 +66,12 @@ namespace ErpWeb.Services.Models{
 
         [ForeignKey("WsEcoGetStatementFK")]
         [InverseProperty("WsEcoGetStatementTransWsEcoGetStatementFKs")]
-        public virtual WsEcoGetStatement WsEcoGetStatementWsEcoGetStatementFK { get { return WsEcoGetStatementFK > 0 ? _WsEcoGetStatementWsEcoGetStatementFK ?? (_WsEcoGetStatementWsEcoGetStatementFK = ErpWeb.Services.Models.DTO.WsEcoGetStatement_X("WHERE " + "EntryID" + "=" + WsEcoGetStatementFK.ToString())[0]) : null; } }
+        public virtual WsEcoGetStatement WsEcoGetStatementWsEcoGetStatementFK { get { return WsEcoGetStatementFK > 0 ? _WsEcoGetStatementWsEcoGetStatementFK ?? (_WsEcoGetStatementWsEcoGetStatementFK = ErpWeb.Services.Models.DTO.WsEcoGetStatement_X("SELECT * FROM tbWsEcoGetStatement WHERE " + "EntryID" + "=" + WsEcoGetStatementFK.ToString())[0]) : null; } }
         private WsEcoGetStatement         _WsEcoGetStatementWsEcoGetStatementFK;
 
         [ForeignKey("TransPartyBankAccountFK")]
         [InverseProperty("WsEcoGetStatementTransTransPartyBankAccountFKs")]
-        public virtual CustomerBankAccount CustomerBankAccountTransPartyBankAccountFK { get { return TransPartyBankAccountFK.HasValue ? _CustomerBankAccountTransPartyBankAccountFK ?? (_CustomerBankAccountTransPartyBankAccountFK = ErpWeb.Services.Models.DTO.CustomerBankAccount_X("WHERE " + "EntryID" + "=" + TransPartyBankAccountFK.ToString())[0]) : null; } }
+        public virtual CustomerBankAccount CustomerBankAccountTransPartyBankAccountFK { get { return TransPartyBankAccountFK.HasValue ? _CustomerBankAccountTransPartyBankAccountFK ?? (_CustomerBankAccountTransPartyBankAccountFK = ErpWeb.Services.Models.DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE " + "EntryID" + "=" + TransPartyBankAccountFK.ToString())[0]) : null; } }
         private CustomerBankAccount         _CustomerBankAccountTransPartyBankAccountFK;
 
         #endregion

@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models
         public virtual WsElvedorAccountBalance WsElvedorAccountBalanceWsElvedorAccountBalanceFK =>
             WsElvedorAccountBalanceFK < 1 ? null :
             _WsElvedorAccountBalance_WsElvedorAccountBalanceFK ??
-            (_WsElvedorAccountBalance_WsElvedorAccountBalanceFK = DTO.WsElvedorAccountBalance_X("where EntryID = " + WsElvedorAccountBalanceFK)[0]);
+            (_WsElvedorAccountBalance_WsElvedorAccountBalanceFK = DTO.WsElvedorAccountBalance_X("SELECT * FROM tbWsElvedorAccountBalance WHERE EntryID = " + WsElvedorAccountBalanceFK)[0]);
         #region "Static Methods"
         private static string _SysDataSP = "dbo.spWsElvedorAccountBalanceTrans";
 

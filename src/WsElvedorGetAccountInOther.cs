@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return WsElvedorApiFK < 1 ? null : wsElvedorApiWsElvedorApiFK ?? (wsElvedorApiWsElvedorApiFK = DTO.WsElvedorApi_X("EntryID = " + WsElvedorApiFK.ToString())[0]);
+                return WsElvedorApiFK < 1 ? null : wsElvedorApiWsElvedorApiFK ?? (wsElvedorApiWsElvedorApiFK = DTO.WsElvedorApi_X("SELECT * FROM tbWsElvedorApi WHERE EntryID = " + WsElvedorApiFK.ToString())[0]);
             }
         }
 

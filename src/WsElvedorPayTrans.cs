@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
 		[InverseProperty("WsElvedorPayTransWsElvedorPayMerchantFKs")]
 		public virtual WsElvedorPayMerchant WsElvedorPayMerchantWsElvedorPayMerchantFK 
 		{
-		    get { return WsElvedorPayMerchantFK >= 1 ? wsElvedorPayMerchant ?? (wsElvedorPayMerchant = DTO.WsElvedorPayMerchant_X("EntryID=" + WsElvedorPayMerchantFK.ToString())[0]) : null; }
+		    get { return WsElvedorPayMerchantFK >= 1 ? wsElvedorPayMerchant ?? (wsElvedorPayMerchant = DTO.WsElvedorPayMerchant_X("SELECT * FROM tbWsElvedorPayMerchant WHERE EntryID=" + WsElvedorPayMerchantFK.ToString())[0]) : null; }
 		}
 
 		private CustomerBankAccount customerBankAccount;
@@ -154,7 +154,7 @@ namespace ErpWeb.Services.Models
 		[InverseProperty("WsElvedorPayTransPayingCustomerFKs")]
 		public virtual CustomerBankAccount CustomerBankAccountPayingCustomerFK 
 		{
-		    get { return PayingCustomerFK >= 1 ? customerBankAccount ?? (customerBankAccount = DTO.CustomerBankAccount_X("EntryID=" + PayingCustomerFK.ToString())[0]) : null; }
+		    get { return PayingCustomerFK >= 1 ? customerBankAccount ?? (customerBankAccount = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + PayingCustomerFK.ToString())[0]) : null; }
 		}
 
 		private Currency currency;
@@ -163,7 +163,7 @@ namespace ErpWeb.Services.Models
 		[InverseProperty("WsElvedorPayTransCurrencyFKs")]
 		public virtual Currency CurrencyCurrencyFK 
 		{
-		    get { return CurrencyFK >= 1 ? currency ?? (currency = DTO.Currency_X("EntryID=" + CurrencyFK.ToString())[0]) : null; }
+		    get { return CurrencyFK >= 1 ? currency ?? (currency = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID=" + CurrencyFK.ToString())[0]) : null; }
 		}
 
 		private PaymentMethod paymentMethod;
@@ -172,7 +172,7 @@ namespace ErpWeb.Services.Models
 		[InverseProperty("WsElvedorPayTransPaymentMethodFKs")]
 		public virtual PaymentMethod PaymentMethodPaymentMethodFK 
 		{
-		    get { return PaymentMethodFK != null ? paymentMethod ?? (paymentMethod = DTO.PaymentMethod_X("EntryID=" + PaymentMethodFK.ToString())[0]) : null; }
+		    get { return PaymentMethodFK != null ? paymentMethod ?? (paymentMethod = DTO.PaymentMethod_X("SELECT * FROM tbPaymentMethod WHERE EntryID=" + PaymentMethodFK.ToString())[0]) : null; }
 		}
 		#endregion
 

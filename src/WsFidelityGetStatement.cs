@@ -63,7 +63,7 @@ public partial class WsFidelityGetStatement
 
 	public async virtual Task<ICollection<WsFidelityGetStatementTrans>> WsFidelityGetStatementTransWsFidelityGetStatementFKs(string sqlFilter = "") 
 	{
-		return await Task.Run(() => DTO.WsFidelityGetStatementTrans_X("WsFidelityGetStatementFK=" + this.EntryID) as ICollection<WsFidelityGetStatementTrans>);
+		return await Task.Run(() => DTO.WsFidelityGetStatementTrans_X("SELECT * FROM tbWsFidelityGetStatementTrans WHERE WsFidelityGetStatementFK=" + this.EntryID) as ICollection<WsFidelityGetStatementTrans>);
 	}
 
 	[InverseProperty("WsFidelityGetStatementWsFidelityApiFKs")]
@@ -74,7 +74,7 @@ public partial class WsFidelityGetStatement
 		{
 			if(this.WsFidelityApiFK >= 1)
 			{
-				return _WsFidelityApiWsFidelityApiFK ?? (_WsFidelityApiWsFidelityApiFK = DTO.WsFidelityApi_X("EntryID=" + this.WsFidelityApiFK)[0]);
+				return _WsFidelityApiWsFidelityApiFK ?? (_WsFidelityApiWsFidelityApiFK = DTO.WsFidelityApi_X("SELECT * FROM tbWsFidelityApi WHERE EntryID=" + this.WsFidelityApiFK)[0]);
 			}
 			else
 			{
@@ -91,7 +91,7 @@ public partial class WsFidelityGetStatement
 		{
 			if(this.CustomerBankAccountFK >= 1)
 			{
-				return _CustomerBankAccountCustomerBankAccountFK ?? (_CustomerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount_X("EntryID=" + this.CustomerBankAccountFK)[0]);
+				return _CustomerBankAccountCustomerBankAccountFK ?? (_CustomerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + this.CustomerBankAccountFK)[0]);
 			}
 			else
 			{

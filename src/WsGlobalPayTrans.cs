@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
             get
             {
 
-                return WsGlobalPayMerchantFK < 1 ? null : _WsGlobalPayMerchantWsGlobalPayMerchantFK ?? (_WsGlobalPayMerchantWsGlobalPayMerchantFK = DTO.WsGlobalPayMerchant_X("EntryId=" + WsGlobalPayMerchantFK.ToString())[0]);
+                return WsGlobalPayMerchantFK < 1 ? null : _WsGlobalPayMerchantWsGlobalPayMerchantFK ?? (_WsGlobalPayMerchantWsGlobalPayMerchantFK = DTO.WsGlobalPayMerchant_X("SELECT * FROM tbWsGlobalPayMerchant WHERE EntryId=" + WsGlobalPayMerchantFK.ToString())[0]);
                 
             }
         }
@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
             get
             {
 
-                return PayingCustomerFK < 1 ? null : _CustomerBankAccountPayingCustomerFK ?? (_CustomerBankAccountPayingCustomerFK = DTO.CustomerBankAccount_X("EntryId=" + PayingCustomerFK.ToString())[0]);
+                return PayingCustomerFK < 1 ? null : _CustomerBankAccountPayingCustomerFK ?? (_CustomerBankAccountPayingCustomerFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryId=" + PayingCustomerFK.ToString())[0]);
                 
             }
         }
@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models
             get
             {
 
-                return CurrencyFK < 1 ? null : _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X("EntryId=" + CurrencyFK.ToString())[0]);
+                return CurrencyFK < 1 ? null : _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryId=" + CurrencyFK.ToString())[0]);
                 
             }
         }
@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
             get
             {
 
-                return !PaymentMethodFK.HasValue ? null : _PaymentMethodPaymentMethodFK ?? (_PaymentMethodPaymentMethodFK = DTO.PaymentMethod_X("EntryId=" + PaymentMethodFK.ToString())[0]);
+                return !PaymentMethodFK.HasValue ? null : _PaymentMethodPaymentMethodFK ?? (_PaymentMethodPaymentMethodFK = DTO.PaymentMethod_X("SELECT * FROM tbPaymentMethod WHERE EntryId=" + PaymentMethodFK.ToString())[0]);
                 
             }
         }

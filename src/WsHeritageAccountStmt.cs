@@ -107,10 +107,10 @@ namespace ErpWeb.Services.Models
 
         [ForeignKey("WsHeritageAuthorizationTokenFK")]
         [InverseProperty("WsHeritageAccountStmtWsHeritageAuthorizationTokenFKs")]
-        public virtual WsHeritageAuthorizationToken WsHeritageAuthorizationTokenWsHeritageAuthorizationTokenFK { get { return (WsHeritageAuthorizationTokenFK >= 1 ? _FK_WsHeritageAccountStmt_WsHeritageAuthorizationToken ?? (_FK_WsHeritageAccountStmt_WsHeritageAuthorizationToken = DTO.WsHeritageAuthorizationToken_X("EntryID=" + WsHeritageAuthorizationTokenFK)[0]) : null); } }
+        public virtual WsHeritageAuthorizationToken WsHeritageAuthorizationTokenWsHeritageAuthorizationTokenFK { get { return (WsHeritageAuthorizationTokenFK >= 1 ? _FK_WsHeritageAccountStmt_WsHeritageAuthorizationToken ?? (_FK_WsHeritageAccountStmt_WsHeritageAuthorizationToken = DTO.WsHeritageAuthorizationToken_X("SELECT * FROM tbWsHeritageAuthorizationToken WHERE EntryID=" + WsHeritageAuthorizationTokenFK)[0]) : null); } }
         [ForeignKey("CustomerBankAccountFK")]
         [InverseProperty("WsHeritageAccountStmtCustomerBankAccountFKs")]
-        public virtual CustomerBankAccount CustomerBankAccountCustomerBankAccountFK { get { return (CustomerBankAccountFK >= 1 ? _FK_WsHeritageAccountStmt_CustomerBankAccount ?? (_FK_WsHeritageAccountStmt_CustomerBankAccount = DTO.CustomerBankAccount_X("EntryID=" + CustomerBankAccountFK)[0]) : null); } }
+        public virtual CustomerBankAccount CustomerBankAccountCustomerBankAccountFK { get { return (CustomerBankAccountFK >= 1 ? _FK_WsHeritageAccountStmt_CustomerBankAccount ?? (_FK_WsHeritageAccountStmt_CustomerBankAccount = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + CustomerBankAccountFK)[0]) : null); } }
         public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
         // Static methods Select using stored procedure
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)

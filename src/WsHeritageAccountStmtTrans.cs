@@ -184,7 +184,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return WsHeritageAccountStmtFK < 1 ? null : (_WsHeritageAccountStmtWsHeritageAccountStmtFK ?? (_WsHeritageAccountStmtWsHeritageAccountStmtFK = DTO.WsHeritageAccountStmt_X("EntryID=" + WsHeritageAccountStmtFK.ToString())[0]));
+                return WsHeritageAccountStmtFK < 1 ? null : (_WsHeritageAccountStmtWsHeritageAccountStmtFK ?? (_WsHeritageAccountStmtWsHeritageAccountStmtFK = DTO.WsHeritageAccountStmt_X("SELECT * FROM tbWsHeritageAccountStmt WHERE EntryID=" + WsHeritageAccountStmtFK.ToString())[0]));
             }
         }
         //Foreign Key
@@ -194,7 +194,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return !TransPartyBankAccountFK.HasValue ? null : (_CustomerBankAccountTransPartyBankAccountFK ?? (_CustomerBankAccountTransPartyBankAccountFK = DTO.CustomerBankAccount_X("EntryID=" + TransPartyBankAccountFK.ToString())[0]));
+                return !TransPartyBankAccountFK.HasValue ? null : (_CustomerBankAccountTransPartyBankAccountFK ?? (_CustomerBankAccountTransPartyBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + TransPartyBankAccountFK.ToString())[0]));
             }
         }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.

@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
                 if(this.WsheritageApiFK >= 1)
 				{
 					if (_wsHeritageApiWsheritageApiFK == null) {
-                        _wsHeritageApiWsheritageApiFK = DTO.WsHeritageApi_X("EntryID=" + this.WsheritageApiFK)[0];
+                        _wsHeritageApiWsheritageApiFK = DTO.WsHeritageApi_X("SELECT * FROM tbWsHeritageApi WHERE EntryID=" + this.WsheritageApiFK)[0];
                     }
                     return _wsHeritageApiWsheritageApiFK;
                 } else {

@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<WsJalraviaAccountBalance>> WsJalraviaAccountBalanceWsJalraviaApiFKs(string sqlFilter = "")
         {
             WsJalraviaAccountBalance Models = new WsJalraviaAccountBalance();
-            return await Task.Run(() => DTO.WsJalraviaAccountBalance_X("WsJalraviaApiFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)));
+            return await Task.Run(() => DTO.WsJalraviaAccountBalance_X("SELECT * FROM tbWsJalraviaAccountBalance WHERE WsJalraviaApiFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)));
         }
         #endregion WsJalraviaAccountBalanceWsJalraviaApiFKs 
 
@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
         {
             WsJalraviaAccountStmt Models = new WsJalraviaAccountStmt();
 
-            return await Task.Run(() => DTO.WsJalraviaAccountStmt_X("WsJalraviaApiFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)));
+            return await Task.Run(() => DTO.WsJalraviaAccountStmt_X("SELECT * FROM tbWsJalraviaAccountStmt WHERE WsJalraviaApiFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)));
         }
         #endregion WsJalraviaAccountStmtWsJalraviaApiFKs  
 

@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (this.WsNqrAPIFK >= 1)
-                    return this._WsNqrAPIWsNqrAPIFK ?? (this._WsNqrAPIWsNqrAPIFK = DTO.WsNqrAPI_X($"EntryID={WsNqrAPIFK.ToString()}")[0]);
+                    return this._WsNqrAPIWsNqrAPIFK ?? (this._WsNqrAPIWsNqrAPIFK = DTO.WsNqrAPI_X($"SELECT * FROM tbWsNqrAPI WHERE EntryID={WsNqrAPIFK.ToString()}")[0]);
 
                 return null;
             }
@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (this.PayerFK != null)
-                    return this._CustomerBankAccountPayerFK ?? (this._CustomerBankAccountPayerFK = DTO.CustomerBankAccount_X($"EntryID={PayerFK.ToString()}")[0]);
+                    return this._CustomerBankAccountPayerFK ?? (this._CustomerBankAccountPayerFK = DTO.CustomerBankAccount_X($"SELECT * FROM tbCustomerBankAccount WHERE EntryID={PayerFK.ToString()}")[0]);
 
                 return null;
             }
@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (this.PayeeFK != null)
-                    return this._CustomerBankAccountPayeeFK ?? (this._CustomerBankAccountPayeeFK = DTO.CustomerBankAccount_X($"EntryID={PayeeFK.ToString()}")[0]);
+                    return this._CustomerBankAccountPayeeFK ?? (this._CustomerBankAccountPayeeFK = DTO.CustomerBankAccount_X($"SELECT * FROM tbCustomerBankAccount WHERE EntryID={PayeeFK.ToString()}")[0]);
 
                 return null;
             }

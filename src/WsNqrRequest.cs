@@ -449,7 +449,7 @@ namespace ErpWeb.Services.Models
       {
         get 
         { 
-          return (WsNqrAPIFK >= 1 ? (_WsNqrAPIWsNqrAPIFK == null ? (_WsNqrAPIWsNqrAPIFK = DTO.WsNqrAPI_X(" EntryID = " + 
+          return (WsNqrAPIFK >= 1 ? (_WsNqrAPIWsNqrAPIFK == null ? (_WsNqrAPIWsNqrAPIFK = DTO.WsNqrAPI_X("SELECT * FROM tbWsNqrAPI WHERE EntryID = " + 
               WsNqrAPIFK.ToString())[0]) : _WsNqrAPIWsNqrAPIFK) : null);
         }
       }
@@ -468,7 +468,7 @@ namespace ErpWeb.Services.Models
       {
         get 
         { 
-          return (PayerFK == null ? null : (_CustomerBankAccountPayerFK == null ? (_CustomerBankAccountPayerFK = DTO.CustomerBankAccount_X(" EntryID = " + 
+          return (PayerFK == null ? null : (_CustomerBankAccountPayerFK == null ? (_CustomerBankAccountPayerFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + 
               PayerFK.ToString())[0]) : _CustomerBankAccountPayerFK));
         }
       }
@@ -487,7 +487,7 @@ namespace ErpWeb.Services.Models
       {
         get 
         { 
-          return (PayeeFK == null ? null : (_CustomerBankAccountPayeeFK == null ? (_CustomerBankAccountPayeeFK = DTO.CustomerBankAccount_X(" EntryID = " + 
+          return (PayeeFK == null ? null : (_CustomerBankAccountPayeeFK == null ? (_CustomerBankAccountPayeeFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + 
               PayeeFK.ToString())[0]) : _CustomerBankAccountPayeeFK));
         }
       }

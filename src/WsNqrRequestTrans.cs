@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models
                 if (WsNqrRequestFK >= 1)
                     if (_WsNqrRequestWsNqrRequestFK == null)
                     {
-                        _WsNqrRequestWsNqrRequestFK = DTO.WsNqrRequest_X("EntryID=" + WsNqrRequestFK.ToString())[0];
+                        _WsNqrRequestWsNqrRequestFK = DTO.WsNqrRequest_X("SELECT * FROM tbWsNqrRequest WHERE EntryID=" + WsNqrRequestFK.ToString())[0];
                     }
                 return (WsNqrRequestFK >= 1) ? _WsNqrRequestWsNqrRequestFK : null;
             }

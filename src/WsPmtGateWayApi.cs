@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("WsPmtGateWayApiProviderNameFKs")]
         public virtual Customer CustomerProviderNameFK
         {
-             get =>  ProviderNameFK >= 1 ? _CustomerProviderNameFK ?? (_CustomerProviderNameFK = DTO.Customer_X($" where EntryID = {ProviderNameFK}")[0]) : null;
+             get =>  ProviderNameFK >= 1 ? _CustomerProviderNameFK ?? (_CustomerProviderNameFK = DTO.Customer_X($"SELECT * FROM tbCustomer WHERE EntryID = {ProviderNameFK}")[0]) : null;
         }
         public static string SysDataSP
         {

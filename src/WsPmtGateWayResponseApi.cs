@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
                 {
                     if (this._WsPmtGateWayRequestWsPmtGateWayRequestFK == null)
                     {
-                        this._WsPmtGateWayRequestWsPmtGateWayRequestFK = DTO.WsPmtGateWayRequest_X("EntryID = " + this.WsPmtGateWayRequestFK.ToString())[0];
+                        this._WsPmtGateWayRequestWsPmtGateWayRequestFK = DTO.WsPmtGateWayRequest_X("SELECT * FROM tbWsPmtGateWayRequest WHERE EntryID = " + this.WsPmtGateWayRequestFK.ToString())[0];
                     }
                     return this._WsPmtGateWayRequestWsPmtGateWayRequestFK;
                 }
@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
                 {
                     if (this._PgPaymentPgPaymentFK == null)
                     {
-                        this._PgPaymentPgPaymentFK = DTO.PgPayment_X("EntryID = " + this.PgPaymentFK.ToString())[0];
+                        this._PgPaymentPgPaymentFK = DTO.PgPayment_X("SELECT * FROM tbPgPayment WHERE EntryID = " + this.PgPaymentFK.ToString())[0];
                     }
                     return this._PgPaymentPgPaymentFK;
                 }

@@ -234,7 +234,7 @@ namespace ErpWeb.Services.Models
                 // returned for that id and caches it. The cache is not cleared if WsRechargeAPIFK
                 // changes afterwards.
                 return WsRechargeAPIFK < 1 ? null : _tWsRechargeAPIWsRechargeAPIFK ??
-                    (_tWsRechargeAPIWsRechargeAPIFK = DTO.WsRechargeAPI_X("EntryID=" + WsRechargeAPIFK.ToString())[0]);
+                    (_tWsRechargeAPIWsRechargeAPIFK = DTO.WsRechargeAPI_X("SELECT * FROM tbWsRechargeAPI WHERE EntryID=" + WsRechargeAPIFK.ToString())[0]);
             }
         }
         #endregion Navigation

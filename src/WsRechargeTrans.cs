@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
       {
         if (this.WsRechargeRequestFK >= 1)
         {
-          return WsRechargeRequestWsRechargeRequestFK_ ?? (WsRechargeRequestWsRechargeRequestFK_ = Models.DTO.WsRechargeRequest_X("EntryID = " + this.WsRechargeRequestFK.ToString())[0]);
+          return WsRechargeRequestWsRechargeRequestFK_ ?? (WsRechargeRequestWsRechargeRequestFK_ = Models.DTO.WsRechargeRequest_X("SELECT * FROM tbWsRechargeRequest WHERE EntryID = " + this.WsRechargeRequestFK.ToString())[0]);
         }
         else
           return null;
@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
       {
         if (this.CustomerFK >= 1)
         {
-          return CustomerCustomerFK_ ?? (CustomerCustomerFK_ = Models.DTO.Customer_X("EntryID = " + this.CustomerFK.ToString())[0]);
+          return CustomerCustomerFK_ ?? (CustomerCustomerFK_ = Models.DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + this.CustomerFK.ToString())[0]);
         }
         else
           return null;
@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
       {
         if (this.DataPlanFK >= 1)
         {
-          return DataPlanDataPlanFK_ ?? (DataPlanDataPlanFK_ = Models.DTO.DataPlan_X("EntryID = " + this.DataPlanFK.ToString())[0]);
+          return DataPlanDataPlanFK_ ?? (DataPlanDataPlanFK_ = Models.DTO.DataPlan_X("SELECT * FROM tbDataPlan WHERE EntryID = " + this.DataPlanFK.ToString())[0]);
         }
         else
           return null;
@@ -143,7 +143,7 @@ namespace ErpWeb.Services.Models
       {
         if (this.IcePaymentFK >= 1)
         {
-          return IcePaymentIcePaymentFK_ ?? (IcePaymentIcePaymentFK_ = Models.DTO.IcePayment_X("EntryID = " + this.IcePaymentFK.ToString())[0]);
+          return IcePaymentIcePaymentFK_ ?? (IcePaymentIcePaymentFK_ = Models.DTO.IcePayment_X("SELECT * FROM tbIcePayment WHERE EntryID = " + this.IcePaymentFK.ToString())[0]);
         }
         else
           return null;

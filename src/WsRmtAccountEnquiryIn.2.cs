@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if(WsRmtAccountEnquiryHdrFK>0)
-                    return _WsRmtAccountEnquiryHdrWsRmtAccountEnquiryHdrFK ?? (_WsRmtAccountEnquiryHdrWsRmtAccountEnquiryHdrFK = DTO.WsRmtAccountEnquiryHdr_X("EntryID=" +WsRmtAccountEnquiryHdrFK)[0]);
+                    return _WsRmtAccountEnquiryHdrWsRmtAccountEnquiryHdrFK ?? (_WsRmtAccountEnquiryHdrWsRmtAccountEnquiryHdrFK = DTO.WsRmtAccountEnquiryHdr_X("SELECT * FROM tbWsRmtAccountEnquiryHdr WHERE EntryID=" +WsRmtAccountEnquiryHdrFK)[0]);
                 else
                     return null;
 

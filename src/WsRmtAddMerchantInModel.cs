@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
             {
                 if (WsRmtAddMerchantHdrFK < 1) return null;
                 else return WsRmtAddMerchantHdrFKValue == null
-                    ? WsRmtAddMerchantHdrFKValue = DTO.WsRmtAddMerchantHdr_X("EntryID=" + WsRmtAddMerchantHdrFK)[0] : WsRmtAddMerchantHdrFKValue;
+                    ? WsRmtAddMerchantHdrFKValue = DTO.WsRmtAddMerchantHdr_X("SELECT * FROM tbWsRmtAddMerchantHdr WHERE EntryID=" + WsRmtAddMerchantHdrFK)[0] : WsRmtAddMerchantHdrFKValue;
             }
         }
         [ForeignKey("MerchantFK")]
@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models
             {
                 if (MerchantFK < 1) return null;
                 else return CustomerBankAccountMerchantFKValue == null
-                    ? CustomerBankAccountMerchantFKValue = DTO.CustomerBankAccount_X("EntryID=" + MerchantFK)[0] : CustomerBankAccountMerchantFKValue;
+                    ? CustomerBankAccountMerchantFKValue = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + MerchantFK)[0] : CustomerBankAccountMerchantFKValue;
             }
         }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.

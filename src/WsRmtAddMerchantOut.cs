@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
 		[ForeignKey("WsRmtAddMerchantHdrFK")]
 		public virtual WsRmtAddMerchantHdr WsRmtAddMerchantHdrWsRmtAddMerchantHdrFK { get { 
 			if(this.WsRmtAddMerchantHdrFK < 1) return null;
-			if(P == null) P = DTO.WsRmtAddMerchantHdr_X("EntryID=" + this.WsRmtAddMerchantHdrFK.ToString())[0];
+			if(P == null) P = DTO.WsRmtAddMerchantHdr_X("SELECT * FROM tbWsRmtAddMerchantHdr WHERE EntryID=" + this.WsRmtAddMerchantHdrFK.ToString())[0];
             return P;
         } }
 

@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
 	     public virtual WsRmtBulkSendPaymentReqHdr WsRmtBulkSendPaymentReqHdrWsRmtBulkSendPaymentReqHdrFK {
 		    get
 		    {
-			    return WsRmtBulkSendPaymentReqHdrFK < 1 ? null : _WsRmtBulkSendPaymentReqHdrWsRmtBulkSendPaymentReqHdrFK = _WsRmtBulkSendPaymentReqHdrWsRmtBulkSendPaymentReqHdrFK ?? DTO.WsRmtBulkSendPaymentReqHdr_X("EntryID = " + WsRmtBulkSendPaymentReqHdrFK.ToString())[0];
+			    return WsRmtBulkSendPaymentReqHdrFK < 1 ? null : _WsRmtBulkSendPaymentReqHdrWsRmtBulkSendPaymentReqHdrFK = _WsRmtBulkSendPaymentReqHdrWsRmtBulkSendPaymentReqHdrFK ?? DTO.WsRmtBulkSendPaymentReqHdr_X("SELECT * FROM tbWsRmtBulkSendPaymentReqHdr WHERE EntryID = " + WsRmtBulkSendPaymentReqHdrFK.ToString())[0];
 		    }
 	     }
 
@@ -84,13 +84,13 @@ namespace ErpWeb.Services.Models
 	     public virtual CustomerBankAccount CustomerBankAccountCustomerBankAccountFK {
 		    get
 		    {
-			    return CustomerBankAccountFK < 1 ? null : _CustomerBankAccountCustomerBankAccountFK = _CustomerBankAccountCustomerBankAccountFK ?? DTO.CustomerBankAccount_X("EntryID = " + CustomerBankAccountFK.ToString())[0];
+			    return CustomerBankAccountFK < 1 ? null : _CustomerBankAccountCustomerBankAccountFK = _CustomerBankAccountCustomerBankAccountFK ?? DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + CustomerBankAccountFK.ToString())[0];
 		    }
 	     }
 
 		public virtual async Task<ICollection<WsRmtBulkSendPaymentReqInDetails>> WsRmtBulkSendPaymentReqInDetailsWsRmtBulkSendPaymentReqInFKs(string sqlFilter= "")
 		{
-			return DTO.WsRmtBulkSendPaymentReqInDetails_X("WsRmtBulkSendPaymentReqInFK = " + this.EntryID + " " + sqlFilter);
+			return DTO.WsRmtBulkSendPaymentReqInDetails_X("SELECT * FROM tbWsRmtBulkSendPaymentReqInDetails WHERE WsRmtBulkSendPaymentReqInFK = " + this.EntryID + " " + sqlFilter);
 		}
 
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)

@@ -180,7 +180,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-              return  WsRmtBulkSendPaymentReqInFK < 1 ? (WsRmtBulkSendPaymentReqIn)null : _WsRmtBulkSendPaymentReqInWsRmtBulkSendPaymentReqInFK ?? (_WsRmtBulkSendPaymentReqInWsRmtBulkSendPaymentReqInFK = DTO.WsRmtBulkSendPaymentReqIn_X("EntryID=" + WsRmtBulkSendPaymentReqInFK.ToString())[0]);
+              return  WsRmtBulkSendPaymentReqInFK < 1 ? (WsRmtBulkSendPaymentReqIn)null : _WsRmtBulkSendPaymentReqInWsRmtBulkSendPaymentReqInFK ?? (_WsRmtBulkSendPaymentReqInWsRmtBulkSendPaymentReqInFK = DTO.WsRmtBulkSendPaymentReqIn_X("SELECT * FROM tbWsRmtBulkSendPaymentReqIn WHERE EntryID=" + WsRmtBulkSendPaymentReqInFK.ToString())[0]);
             }
         }
         private CustomerBankAccount _CustomerBankAccountBeneficiaryFK;
@@ -196,7 +196,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-              return  BeneficiaryFK < 1 ? (CustomerBankAccount)null : _CustomerBankAccountBeneficiaryFK ?? (_CustomerBankAccountBeneficiaryFK = DTO.CustomerBankAccount_X("EntryID=" + BeneficiaryFK.ToString())[0]);
+              return  BeneficiaryFK < 1 ? (CustomerBankAccount)null : _CustomerBankAccountBeneficiaryFK ?? (_CustomerBankAccountBeneficiaryFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + BeneficiaryFK.ToString())[0]);
             }
         }
         #endif

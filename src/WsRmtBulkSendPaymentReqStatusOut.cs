@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models
                 }
                 if (_wsRmtBulkSendPaymentReqStatusHdr == null)
                 {
-                    _wsRmtBulkSendPaymentReqStatusHdr = DTO.WsRmtBulkSendPaymentReqStatusHdr_X("EntryID=" + WsRmtBulkSendPaymentReqStatusHdrFK.ToString())[0];
+                    _wsRmtBulkSendPaymentReqStatusHdr = DTO.WsRmtBulkSendPaymentReqStatusHdr_X("SELECT * FROM tbWsRmtBulkSendPaymentReqStatusHdr WHERE EntryID=" + WsRmtBulkSendPaymentReqStatusHdrFK.ToString())[0];
                 }
                 return _wsRmtBulkSendPaymentReqStatusHdr;
             }

@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
                 {
                     if (this._WsRmtGatewayFunctionsWsRmtGatewayFunctionsFK == null)
                     {
-                        this._WsRmtGatewayFunctionsWsRmtGatewayFunctionsFK = DTO.WsRmtGatewayFunctions_X("EntryID = " + this.WsRmtGatewayFunctionsFK)[0]; //FK
+                        this._WsRmtGatewayFunctionsWsRmtGatewayFunctionsFK = DTO.WsRmtGatewayFunctions_X("SELECT * FROM tbWsRmtGatewayFunctions WHERE EntryID = " + this.WsRmtGatewayFunctionsFK)[0]; //FK
                     }
                     return this._WsRmtGatewayFunctionsWsRmtGatewayFunctionsFK;
                 }
@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
                 {
                     if (this._CustomerBankAccountSenderFK == null)
                     {
-                        this._CustomerBankAccountSenderFK = DTO.CustomerBankAccount_X("EntryID = " + this.SenderFK)[0]; //FK
+                        this._CustomerBankAccountSenderFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + this.SenderFK)[0]; //FK
                     }
                     return this._CustomerBankAccountSenderFK;
                 }
@@ -102,13 +102,13 @@ namespace ErpWeb.Services.Models
         //IEnumerable
         public virtual async Task<ICollection<WsRmtReqLinkAccountIn>> WsRmtReqLinkAccountInWsRmtReqLinkAccountHdrFKs(string sqlFilter = "")
         {
-            return DTO.WsRmtReqLinkAccountIn_X("WsRmtReqLinkAccountHdrFK = " + this.EntryID + (sqlFilter == "" ? "" : " AND " + sqlFilter));
+            return DTO.WsRmtReqLinkAccountIn_X("SELECT * FROM tbWsRmtReqLinkAccountIn WHERE WsRmtReqLinkAccountHdrFK = " + this.EntryID + (sqlFilter == "" ? "" : " AND " + sqlFilter));
         }
 
         //IEnumerable
         public virtual async Task<ICollection<WsRmtReqLinkAccountOut>> WsRmtReqLinkAccountOutWsRmtReqLinkAccountHdrFKs(string sqlFilter = "")
         {
-            return DTO.WsRmtReqLinkAccountOut_X("WsRmtReqLinkAccountHdrFK = " + this.EntryID + (sqlFilter == "" ? "" : " AND " + sqlFilter));
+            return DTO.WsRmtReqLinkAccountOut_X("SELECT * FROM tbWsRmtReqLinkAccountOut WHERE WsRmtReqLinkAccountHdrFK = " + this.EntryID + (sqlFilter == "" ? "" : " AND " + sqlFilter));
         }
 
         #endregion

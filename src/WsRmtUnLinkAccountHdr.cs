@@ -68,7 +68,7 @@ namespace ErpWeb.Services.Models
 		    {
 		        if(WsRmtGatewayFunctionsFK >= 1)
 		        {
-                    return _WsRmtGatewayFunctionsWsRmtGatewayFunctionsFK ?? (_WsRmtGatewayFunctionsWsRmtGatewayFunctionsFK = DTO.WsRmtGatewayFunctions_X("EntryID = " + WsRmtGatewayFunctionsFK)[0]);
+                    return _WsRmtGatewayFunctionsWsRmtGatewayFunctionsFK ?? (_WsRmtGatewayFunctionsWsRmtGatewayFunctionsFK = DTO.WsRmtGatewayFunctions_X("SELECT * FROM tbWsRmtGatewayFunctions WHERE EntryID = " + WsRmtGatewayFunctionsFK)[0]);
                 }
 		        else
 		        {
@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
 		    {
 		        if(SenderFK >= 1)
 		        {
-                    return _CustomerBankAccountSenderFK ?? (_CustomerBankAccountSenderFK = DTO.CustomerBankAccount_X("EntryID = " + SenderFK)[0]);
+                    return _CustomerBankAccountSenderFK ?? (_CustomerBankAccountSenderFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + SenderFK)[0]);
                 }
 		        else
 		        {
@@ -105,13 +105,13 @@ namespace ErpWeb.Services.Models
         // bidirectional one-to-many association to WsRmtUnLinkAccountIn
 		public virtual async Task<ICollection<WsRmtUnLinkAccountIn>> WsRmtUnLinkAccountInWsRmtUnLinkAccountHdrFKs(string sqlFilter = "")
 		{
-		    return await DTO.WsRmtUnLinkAccountIn("WsRmtUnLinkAccountHdrFK = " + EntryID + sqlFilter);
+		    return await DTO.WsRmtUnLinkAccountIn("SELECT * FROM tbWsRmtUnLinkAccountIn WHERE WsRmtUnLinkAccountHdrFK = " + EntryID + sqlFilter);
 		}
 
         // bidirectional one-to-many association to WsRmtUnLinkAccountOut
 		public virtual async Task<ICollection<WsRmtUnLinkAccountOut>> WsRmtUnLinkAccountOutWsRmtUnLinkAccountHdrFKs(string sqlFilter = "")
 		{
-		    return await DTO.WsRmtUnLinkAccountOut("WsRmtUnLinkAccountHdrFK = " + EntryID + sqlFilter);
+		    return await DTO.WsRmtUnLinkAccountOut("SELECT * FROM tbWsRmtUnLinkAccountOut WHERE WsRmtUnLinkAccountHdrFK = " + EntryID + sqlFilter);
 		}
 		
 

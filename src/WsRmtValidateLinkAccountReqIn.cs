@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 //  many(WsRmtValidateLinkAccountReqIn
-                return (WsRmtValidateLinkAccountReqHdrFK < 1) ? null : this.intWsRmtValidateLinkAccountReqHdrFKWsRmtValidateLinkAccountReqHdr ?? (this.intWsRmtValidateLinkAccountReqHdrFKWsRmtValidateLinkAccountReqHdr = DTO.WsRmtValidateLinkAccountReqHdr_X("WHERE EntryID=" + WsRmtValidateLinkAccountReqHdrFK.ToString())[0]);
+                return (WsRmtValidateLinkAccountReqHdrFK < 1) ? null : this.intWsRmtValidateLinkAccountReqHdrFKWsRmtValidateLinkAccountReqHdr ?? (this.intWsRmtValidateLinkAccountReqHdrFKWsRmtValidateLinkAccountReqHdr = DTO.WsRmtValidateLinkAccountReqHdr_X("SELECT * FROM tbWsRmtValidateLinkAccountReqHdr WHERE EntryID=" + WsRmtValidateLinkAccountReqHdrFK.ToString())[0]);
             }
         }
 

@@ -67,12 +67,12 @@ namespace ErpWeb.Services.Models
             return ToStringUrlParameters().Replace("y0yy", "").Replace("y0yy", "").Replace("y0yy", ""); 
         }
         /// <returns><see cref="WsStanbicAccountBalanceDetail"/></returns>
-        public virtual async Task<ICollection<WsStanbicAccountBalanceDetail>> WsStanbicAccountBalanceDetailWsStanbicAccountBalanceFKs(string sqlFilter = "") { return DTO.WsStanbicAccountBalanceDetail_X("WsStanbicAccountBalanceFK = " + EntryID.ToString()); }
+        public virtual async Task<ICollection<WsStanbicAccountBalanceDetail>> WsStanbicAccountBalanceDetailWsStanbicAccountBalanceFKs(string sqlFilter = "") { return DTO.WsStanbicAccountBalanceDetail_X("SELECT * FROM tbWsStanbicAccountBalanceDetail WHERE WsStanbicAccountBalanceFK = " + EntryID.ToString()); }
         [ForeignKey("WsStanbicApiFK")][InverseProperty("WsStanbicAccountBalanceWsStanbicApiFKs")]
-        public virtual WsStanbicApi WsStanbicApiWsStanbicApiFK { get { return WsStanbicApiFK < 1 ? null : _wsStanbicApiWsStanbicApiFK ?? (_wsStanbicApiWsStanbicApiFK = DTO.WsStanbicApi_X("EntryID = " + WsStanbicApiFK.ToString())[0]); } }
+        public virtual WsStanbicApi WsStanbicApiWsStanbicApiFK { get { return WsStanbicApiFK < 1 ? null : _wsStanbicApiWsStanbicApiFK ?? (_wsStanbicApiWsStanbicApiFK = DTO.WsStanbicApi_X("SELECT * FROM tbWsStanbicApi WHERE EntryID = " + WsStanbicApiFK.ToString())[0]); } }
         
         [ForeignKey("CustomerBankAccountFK")][InverseProperty("WsStanbicAccountBalanceCustomerBankAccountFKs")]
-        public virtual CustomerBankAccount CustomerBankAccountCustomerBankAccountFK { get { return CustomerBankAccountFK < 1 ? null : _customerBankAccountCustomerBankAccountFK ?? (_customerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount_X("EntryID = " + CustomerBankAccountFK.ToString())[0]); } }
+        public virtual CustomerBankAccount CustomerBankAccountCustomerBankAccountFK { get { return CustomerBankAccountFK < 1 ? null : _customerBankAccountCustomerBankAccountFK ?? (_customerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + CustomerBankAccountFK.ToString())[0]); } }
 
         public static string SysDataSP { private get { return _sysDataSP; } set { _sysDataSP = value; } }
 

@@ -268,7 +268,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return WsStanbicApiFK < 1 ? null : wsStanbicApi ?? (wsStanbicApi = DTO.WsStanbicApi_X("where entryid = " + WsStanbicApiFK)[0]);
+                return WsStanbicApiFK < 1 ? null : wsStanbicApi ?? (wsStanbicApi = DTO.WsStanbicApi_X("SELECT * FROM tbWsStanbicApi WHERE entryid = " + WsStanbicApiFK)[0]);
             }
         }
         private WsStanbicApi wsStanbicApi;
@@ -279,14 +279,14 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return CustomerBankAccountFK < 1 ? null : customerBankAccount ?? (customerBankAccount = DTO.CustomerBankAccount_X("where entryid = " + CustomerBankAccountFK)[0]);
+                return CustomerBankAccountFK < 1 ? null : customerBankAccount ?? (customerBankAccount = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE entryid = " + CustomerBankAccountFK)[0]);
             }
         }
         private CustomerBankAccount customerBankAccount;
 
         public virtual async Task<ICollection<WsStanbicAccountStmtDetail>> WsStanbicAccountStmtDetailWsStanbicAccountStmtFKs(string sqlFilter = "")
         {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")){sqlFilter = "and " + sqlFilter;}return await DTO.WsStanbicAccountStmtDetail("where WsStanbicAccountStmtFK = " + this.EntryID + sqlFilter + " order by EntryId");
+            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")){sqlFilter = "and " + sqlFilter;}return await DTO.WsStanbicAccountStmtDetail("SELECT * FROM tbWsStanbicAccountStmtDetail WHERE WsStanbicAccountStmtFK = " + this.EntryID + sqlFilter + " order by EntryId");
         }
 
         static string sysDataSP = @"dbo. SysData_11";

@@ -189,7 +189,7 @@ namespace ErpWeb.Services.Models
         public virtual WsSterlingApi WsSterlingApiWsSterlingApiFK
         {
             get {
-                if (this.WsSterlingApiFK > 0) { return _WsSterlingApiWsSterlingApiFK ?? (this._WsSterlingApiWsSterlingApiFK = DTO.WsSterlingApi_X( "WHERE EntryID=" + this.WsSterlingApiFK.ToString() )[0]); }
+                if (this.WsSterlingApiFK > 0) { return _WsSterlingApiWsSterlingApiFK ?? (this._WsSterlingApiWsSterlingApiFK = DTO.WsSterlingApi_X( "SELECT * FROM tbWsSterlingApi WHERE EntryID=" + this.WsSterlingApiFK.ToString() )[0]); }
                 else { return null; }
             }
         }
@@ -200,7 +200,7 @@ namespace ErpWeb.Services.Models
         public virtual CustomerBankAccount CustomerBankAccountCustomerBankAccountFK
         {
             get {
-                if (this.CustomerBankAccountFK > 0) { return _CustomerBankAccountCustomerBankAccountFK ?? (this._CustomerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount_X( "WHERE EntryID=" + this.CustomerBankAccountFK.ToString() )[0]); }
+                if (this.CustomerBankAccountFK > 0) { return _CustomerBankAccountCustomerBankAccountFK ?? (this._CustomerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount_X( "SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + this.CustomerBankAccountFK.ToString() )[0]); }
                 else { return null; }
             }
         }

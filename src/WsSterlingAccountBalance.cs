@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in WsSterlingAccountBalance.2.cs
         [ForeignKey("CustomerBankAccountFK")]
         [InverseProperty("WsSterlingAccountBalanceCustomerBankAccountFKs")]
-        public virtual CustomerBankAccount CustomerBankAccountCustomerBankAccountFK { get { return CustomerBankAccountFK < 1 ? null : _customerBankAccount == null ? _customerBankAccount = DTO.CustomerBankAccount_X("EntryID=" + CustomerBankAccountFK)[0] : _customerBankAccount; }}
+        public virtual CustomerBankAccount CustomerBankAccountCustomerBankAccountFK { get { return CustomerBankAccountFK < 1 ? null : _customerBankAccount == null ? _customerBankAccount = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + CustomerBankAccountFK)[0] : _customerBankAccount; }}
         #endif
 
         private static string _sysDataSP = "WsSterlingAccountBalance_X";

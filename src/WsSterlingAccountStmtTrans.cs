@@ -55,7 +55,7 @@ public partial class WsSterlingAccountStmtTrans
 		{
 			if (WsSterlingAccountStmtFK >= 1)
 			{
-				return _WsSterlingAccountStmtWsSterlingAccountStmtFK ?? (_WsSterlingAccountStmtWsSterlingAccountStmtFK = DTO.WsSterlingAccountStmt_X("EntryID=" + WsSterlingAccountStmtFK)[0]);
+				return _WsSterlingAccountStmtWsSterlingAccountStmtFK ?? (_WsSterlingAccountStmtWsSterlingAccountStmtFK = DTO.WsSterlingAccountStmt_X("SELECT * FROM tbWsSterlingAccountStmt WHERE EntryID=" + WsSterlingAccountStmtFK)[0]);
 			}
 			return null;
 		}
@@ -69,7 +69,7 @@ public partial class WsSterlingAccountStmtTrans
 		{
 			if (TransPartyBankAccountFK.HasValue)
 			{
-				return _CustomerBankAccountTransPartyBankAccountFK ?? (_CustomerBankAccountTransPartyBankAccountFK = DTO.CustomerBankAccount_X("EntryID=" + TransPartyBankAccountFK)[0]);
+				return _CustomerBankAccountTransPartyBankAccountFK ?? (_CustomerBankAccountTransPartyBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + TransPartyBankAccountFK)[0]);
 			}
 			return null;
 		}

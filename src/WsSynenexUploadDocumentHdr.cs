@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
             {
                 if (this.WsNibssppApiFK < 1) return null;
 
-                return _WsNibssppApiWsNibssppApiFK ?? (_WsNibssppApiWsNibssppApiFK = DTO.WsNibssppApi_X(" EntryID=" + this.WsNibssppApiFK)[0]);
+                return _WsNibssppApiWsNibssppApiFK ?? (_WsNibssppApiWsNibssppApiFK = DTO.WsNibssppApi_X("SELECT * FROM tbWsNibssppApi WHERE EntryID=" + this.WsNibssppApiFK)[0]);
             }
 		 }
         /// <summary>
@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models
             {
                 if (this.SenderFK < 1) return null;
 
-                return _CustomerBankAccountSenderFK ?? (_CustomerBankAccountSenderFK = DTO.CustomerBankAccount_X(" EntryID=" + this.SenderFK)[0]);
+                return _CustomerBankAccountSenderFK ?? (_CustomerBankAccountSenderFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + this.SenderFK)[0]);
             }
 		 }
         /// <summary>
@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
             {
                 if (this.IcePaymentFK == null) return null;
 
-                return _IcePaymentIcePaymentFK ?? (_IcePaymentIcePaymentFK = DTO.IcePayment_X(" EntryID=" + this.IcePaymentFK)[0]);
+                return _IcePaymentIcePaymentFK ?? (_IcePaymentIcePaymentFK = DTO.IcePayment_X("SELECT * FROM tbIcePayment WHERE EntryID=" + this.IcePaymentFK)[0]);
             }
 		 }
         /// <summary>
@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
             {
                 if (this.CustomerMandateFK == null) return null;
 
-                return _CustomerMandateCustomerMandateFK ?? (_CustomerMandateCustomerMandateFK = DTO.CustomerMandate_X(" EntryID=" + this.CustomerMandateFK)[0]);
+                return _CustomerMandateCustomerMandateFK ?? (_CustomerMandateCustomerMandateFK = DTO.CustomerMandate_X("SELECT * FROM tbCustomerMandate WHERE EntryID=" + this.CustomerMandateFK)[0]);
             }
 		 }
         /// <summary>
@@ -143,7 +143,7 @@ namespace ErpWeb.Services.Models
             {
                 if (this.IppFundingAccountFK == null) return null;
 
-                return _IppFundingAccountIppFundingAccountFK ?? (_IppFundingAccountIppFundingAccountFK = DTO.IppFundingAccount_X(" EntryID=" + this.IppFundingAccountFK)[0]);
+                return _IppFundingAccountIppFundingAccountFK ?? (_IppFundingAccountIppFundingAccountFK = DTO.IppFundingAccount_X("SELECT * FROM [tbIppFundingAccount] WHERE EntryID=" + this.IppFundingAccountFK)[0]);
             }
 		 } 
         #endregion
@@ -256,7 +256,7 @@ namespace ErpWeb.Services.Models
         /// </param>	
 		public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<CustomerMandateApproval>> CustomerMandateApprovalWsSynenexUploadDocumentHdrFKs(string sqlFilter = "")
 		{ 
-		return DTO.CustomerMandateApproval_X(" WsSynenexUploadDocumentHdrFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
+		return DTO.CustomerMandateApproval_X("SELECT * FROM tbCustomerMandateApproval WHERE WsSynenexUploadDocumentHdrFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
 		} 
 		         
           ///<Summary>

@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
                 if (WsSynenexUploadDocumentHdrFK < 1) {
                     return null;
                 } else if (_WsSynenexUploadDocumentHdrWsSynenexUploadDocumentHdrFK == null) {
-                    _WsSynenexUploadDocumentHdrWsSynenexUploadDocumentHdrFK = DTO.WsSynenexUploadDocumentHdr_X("EntryID=" + WsSynenexUploadDocumentHdrFK.ToString())[0];
+                    _WsSynenexUploadDocumentHdrWsSynenexUploadDocumentHdrFK = DTO.WsSynenexUploadDocumentHdr_X("SELECT * FROM tbWsSynenexUploadDocumentHdr WHERE EntryID=" + WsSynenexUploadDocumentHdrFK.ToString())[0];
                 }
                 return _WsSynenexUploadDocumentHdrWsSynenexUploadDocumentHdrFK;
             }
@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
                 if (VendorFK < 1) {
                     return null;
                 } else if (_CustomerBankAccountVendorFK == null) {
-                    _CustomerBankAccountVendorFK = DTO.CustomerBankAccount_X("EntryID=" + VendorFK.ToString())[0];
+                    _CustomerBankAccountVendorFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + VendorFK.ToString())[0];
                 }
                 return _CustomerBankAccountVendorFK;
             }

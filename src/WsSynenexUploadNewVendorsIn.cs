@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
 				if (WsSynenexUploadNewVendorsHdrFK < 1) // OneToMany
                     return null;
 				return _wsSynenexUploadNewVendorsHdrWsSynenexUploadNewVendorsHdrFK ?? (_wsSynenexUploadNewVendorsHdrWsSynenexUploadNewVendorsHdrFK =
-                    DTO.WsSynenexUploadNewVendorsHdr_X("EntryID=" + WsSynenexUploadNewVendorsHdrFK.ToString())[0]);
+                    DTO.WsSynenexUploadNewVendorsHdr_X("SELECT * FROM tbWsSynenexUploadNewVendorsHdr WHERE EntryID=" + WsSynenexUploadNewVendorsHdrFK.ToString())[0]);
 			}
 		}
 

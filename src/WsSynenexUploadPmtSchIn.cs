@@ -256,7 +256,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return !ObjectsFK.HasValue ? null : _ObjectsObjectsFK ?? (_ObjectsObjectsFK = DTO.Objects_X("Entryid = " + ObjectsFK.ToString())[0]);
+				return !ObjectsFK.HasValue ? null : _ObjectsObjectsFK ?? (_ObjectsObjectsFK = DTO.Objects_X("SELECT * FROM tbObjects WHERE Entryid = " + ObjectsFK.ToString())[0]);
 			}
 		}
 		#endregion lazyload

@@ -69,7 +69,7 @@ $"&";
 
         public virtual async Task<ICollection<WsSynenexUserAccountsTrans>> WsSynenexUserAccountsTransWsSynenexUserAccountsFKs(string sqlFilter = "")
         {
-            return (string.IsNullOrEmpty(sqlFilter) ? DTO.WsSynenexUserAccountsTrans_X("WsSynenexUserAccountsFK=" + EntryID) : DTO.WsSynenexUserAccountsTrans_X(sqlFilter));
+            return (string.IsNullOrEmpty(sqlFilter) ? DTO.WsSynenexUserAccountsTrans_X("SELECT * FROM tbWsSynenexUserAccountsTrans WHERE WsSynenexUserAccountsFK=" + EntryID) : DTO.WsSynenexUserAccountsTrans_X(sqlFilter));
         }
 
         private WsNibssppApi _WsNibssppApiWsNibssppApiFK { get; set; }
@@ -80,7 +80,7 @@ $"&";
             {
                 if (WsNibssppApiFK >= 1)
                 {
-                    if (_WsNibssppApiWsNibssppApiFK == null) { _WsNibssppApiWsNibssppApiFK = DTO.WsNibssppApi_X("EntryID=" + WsNibssppApiFK.ToString())[0]; }
+                    if (_WsNibssppApiWsNibssppApiFK == null) { _WsNibssppApiWsNibssppApiFK = DTO.WsNibssppApi_X("SELECT * FROM tbWsNibssppApi WHERE EntryID=" + WsNibssppApiFK.ToString())[0]; }
                     return _WsNibssppApiWsNibssppApiFK;
                 }
                 else return null;
@@ -95,7 +95,7 @@ $"&";
             {
                 if (WsSynenexChannelCodeFK != null)
                 {
-                    if (_WsSynenexChannelCodeWsSynenexChannelCodeFK == null) { _WsSynenexChannelCodeWsSynenexChannelCodeFK = DTO.WsSynenexChannelCode_X("EntryID=" + WsSynenexChannelCodeFK.ToString())[0]; }
+                    if (_WsSynenexChannelCodeWsSynenexChannelCodeFK == null) { _WsSynenexChannelCodeWsSynenexChannelCodeFK = DTO.WsSynenexChannelCode_X("SELECT * FROM tbWsSynenexChannelCode WHERE EntryID=" + WsSynenexChannelCodeFK.ToString())[0]; }
                     return _WsSynenexChannelCodeWsSynenexChannelCodeFK;
                 }
                 else return null;

@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
                 { return null; }
 
                 if (_corporateCorporateFK == null) // Lazy-Load if null but has Foreign Key value
-                { _corporateCorporateFK = ErpWeb.Services.Models.DTO.Corporate_X("EntryID = " + CorporateFK.ToString())[0]; }
+                { _corporateCorporateFK = ErpWeb.Services.Models.DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID = " + CorporateFK.ToString())[0]; }
                 return _corporateCorporateFK;
             }
         }

@@ -243,7 +243,7 @@ public partial class WsUbnAccountBalance
       {
       if (WsUbnAuthorizationTokenFK >= 1)
         {
-        return WsUbnAuthorizationToken_WhereClass ?? (WsUbnAuthorizationToken_WhereClass = DTO.WsUbnAuthorizationToken_X(@"tbWsUbnAuthorizationToken.EntryID=" + WsUbnAuthorizationTokenFK.ToString())[0]);
+        return WsUbnAuthorizationToken_WhereClass ?? (WsUbnAuthorizationToken_WhereClass = DTO.WsUbnAuthorizationToken_X(@"SELECT * FROM tbWsUbnAuthorizationToken WHERE tbWsUbnAuthorizationToken.EntryID=" + WsUbnAuthorizationTokenFK.ToString())[0]);
         }
       else  {  return null;  }
       }

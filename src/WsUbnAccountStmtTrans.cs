@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return WsUbnAccountStmtFK < 1 ? null : _WsUbnAccountStmtWsUbnAccountStmtFK ?? (_WsUbnAccountStmtWsUbnAccountStmtFK = DTO.WsUbnAccountStmt_X("EntryID=" + WsUbnAccountStmtFK.ToString())[0]);
+				return WsUbnAccountStmtFK < 1 ? null : _WsUbnAccountStmtWsUbnAccountStmtFK ?? (_WsUbnAccountStmtWsUbnAccountStmtFK = DTO.WsUbnAccountStmt_X("SELECT * FROM tbWsUbnAccountStmt WHERE EntryID=" + WsUbnAccountStmtFK.ToString())[0]);
 			}
 		}
 		private WsUbnAccountStmt _WsUbnAccountStmtWsUbnAccountStmtFK = null;
@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return  TransPartyBankAccountFK == null ? null : _CustomerBankAccountTransPartyBankAccountFK ?? (_CustomerBankAccountTransPartyBankAccountFK = DTO.CustomerBankAccount_X("EntryID=" + TransPartyBankAccountFK.ToString())[0]);
+				return  TransPartyBankAccountFK == null ? null : _CustomerBankAccountTransPartyBankAccountFK ?? (_CustomerBankAccountTransPartyBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + TransPartyBankAccountFK.ToString())[0]);
 			}
 		}
 		private CustomerBankAccount _CustomerBankAccountTransPartyBankAccountFK = null;

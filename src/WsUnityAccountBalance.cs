@@ -151,7 +151,7 @@ get { return "SELECT *, {BeforeUpdate: AC_Click|AddOns/mdlGlWsUnityAccountBalanc
 		[InverseProperty("WsUnityAccountBalanceWsUnityApiFKs")]
 		public virtual WsUnityApi WsUnityApiWsUnityApiFK { get { 
 			if (WsUnityApiFK >= 1) {
-				return _WsUnityApiWsUnityApiFK ?? (_WsUnityApiWsUnityApiFK = DTO.WsUnityApi_X("EntryID=" + WsUnityApiFK.ToString())[0]); 
+				return _WsUnityApiWsUnityApiFK ?? (_WsUnityApiWsUnityApiFK = DTO.WsUnityApi_X("SELECT * FROM tbWsUnityApi WHERE EntryID=" + WsUnityApiFK.ToString())[0]); 
 			} else return null; 
 		} }
 		
@@ -162,7 +162,7 @@ get { return "SELECT *, {BeforeUpdate: AC_Click|AddOns/mdlGlWsUnityAccountBalanc
 		[InverseProperty("WsUnityAccountBalanceCustomerBankAccountFKs")]
 		public virtual CustomerBankAccount CustomerBankAccountCustomerBankAccountFK { get { 
 			if (CustomerBankAccountFK >= 1) {
-				return _CustomerBankAccountCustomerBankAccountFK ?? (_CustomerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount_X("EntryID=" + CustomerBankAccountFK.ToString())[0]); 
+				return _CustomerBankAccountCustomerBankAccountFK ?? (_CustomerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + CustomerBankAccountFK.ToString())[0]); 
 			} else return null; 
 		} }
 		

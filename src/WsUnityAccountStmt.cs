@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
         #endregion // ToString
 
         #region "Navigation"
-        public async virtual Task<ICollection<WsUnityAccountStmtTrans>> WsUnityAccountStmtTransWsUnityAccountStmtFKs(string sqlFilter = "") { return await ErpWeb.Services.Models.DTO.WsUnityAccountStmtTrans("WsUnityAccountStmtFK=" + this.EntryID.ToString() + sqlFilter); }
+        public async virtual Task<ICollection<WsUnityAccountStmtTrans>> WsUnityAccountStmtTransWsUnityAccountStmtFKs(string sqlFilter = "") { return await ErpWeb.Services.Models.DTO.WsUnityAccountStmtTrans("SELECT * FROM tbWsUnityAccountStmtTrans WHERE WsUnityAccountStmtFK=" + this.EntryID.ToString() + sqlFilter); }
         #endregion // Navigation        
 
         #region "Joins"
@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("WsUnityAccountStmtWsUnityApiFKs")]
         public virtual WsUnityApi WsUnityApiWsUnityApiFK
         { // variável privada para as constantes serem guardadas. Guarda objeto mantido pelo 'get'
-            get { return WsUnityApiFK < 1 ? null : _WsUnityApiWsUnityApiFK ?? (_WsUnityApiWsUnityApiFK = ErpWeb.Services.Models.DTO.WsUnityApi_X("EntryID=" + this.WsUnityApiFK.ToString())[0]); }
+            get { return WsUnityApiFK < 1 ? null : _WsUnityApiWsUnityApiFK ?? (_WsUnityApiWsUnityApiFK = ErpWeb.Services.Models.DTO.WsUnityApi_X("SELECT * FROM tbWsUnityApi WHERE EntryID=" + this.WsUnityApiFK.ToString())[0]); }
         }
         private WsUnityApi _WsUnityApiWsUnityApiFK = null;
 
@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("WsUnityAccountStmtCustomerBankAccountFKs")]
         public virtual CustomerBankAccount CustomerBankAccountCustomerBankAccountFK
         { // variável privada para as constantes serem guardadas. Guarda objeto mantido pelo 'get'
-            get { return CustomerBankAccountFK < 1 ? null : _CustomerBankAccountCustomerBankAccountFK ?? (_CustomerBankAccountCustomerBankAccountFK = ErpWeb.Services.Models.DTO.CustomerBankAccount_X("EntryID=" + this.CustomerBankAccountFK.ToString())[0]); }
+            get { return CustomerBankAccountFK < 1 ? null : _CustomerBankAccountCustomerBankAccountFK ?? (_CustomerBankAccountCustomerBankAccountFK = ErpWeb.Services.Models.DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + this.CustomerBankAccountFK.ToString())[0]); }
         }
         private CustomerBankAccount _CustomerBankAccountCustomerBankAccountFK = null;
 

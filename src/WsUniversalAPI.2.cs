@@ -193,7 +193,7 @@ tbWsUniversalAPI.SysRowVersion as [Sys Row Version]  from [dbo].tbWsUniversalAPI
             {
                 sqlFilter = @"and (" + sqlFilter + @")";
             }
-            var ret = await DTO.WsUniversalRequest(@"WsUniversalAPIFK = " + this.EntryID + sqlFilter + @"");
+            var ret = await DTO.WsUniversalRequest(@"SELECT * FROM tbWsUniversalRequest WHERE WsUniversalAPIFK = " + this.EntryID + sqlFilter + @"");
             return ret;
         }
 

@@ -126,7 +126,7 @@ public partial class WsUniversalAPI
     #if REPEAT // built in WsUniversalAPI.2.cs
     public async virtual Task<ICollection<WsUniversalRequest>> WsUniversalRequestWsUniversalAPIFKs(string sqlFilter = "")
     {
-         return await Task.Run(() => DTO.WsUniversalRequest_X("WsUniversalAPIFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND  " + sqlFilter)));
+         return await Task.Run(() => DTO.WsUniversalRequest_X("SELECT * FROM tbWsUniversalRequest WHERE WsUniversalAPIFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND  " + sqlFilter)));
     }
     #endif
     #endregion //Child Objects

@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (WsUniversalAPIFK >= 1) 
-                    return _WsUniversalAPIWsUniversalAPIFK ?? (_WsUniversalAPIWsUniversalAPIFK = DTO.WsUniversalAPI_X("EntryID==" + WsUniversalAPIFK.ToString())[0]);
+                    return _WsUniversalAPIWsUniversalAPIFK ?? (_WsUniversalAPIWsUniversalAPIFK = DTO.WsUniversalAPI_X("SELECT * FROM tbWsUniversalAPI WHERE EntryID==" + WsUniversalAPIFK.ToString())[0]);
                 else
                     return null;
             }

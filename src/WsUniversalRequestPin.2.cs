@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
 			{
 				sqlFilter = $"and {sqlFilter}";
 			}
-			List<WsUniversalRequestTrans> objs = await ErpWeb.Services.Models.DTO.WsUniversalRequestTrans($"WsUniversalRequestPinFK = {EntryID.ToString()} {sqlFilter}");
+			List<WsUniversalRequestTrans> objs = await ErpWeb.Services.Models.DTO.WsUniversalRequestTrans($"SELECT * FROM tbWsUniversalRequestTrans WHERE WsUniversalRequestPinFK = {EntryID.ToString()} {sqlFilter}");
 			return objs;
 		}
 
@@ -143,7 +143,7 @@ namespace ErpWeb.Services.Models
 		[ForeignKey("WsUniversalRequestFK")]
 		[InverseProperty("WsUniversalRequestPinWsUniversalRequestFKs")]
 		public virtual WsUniversalRequest WsUniversalRequestWsUniversalRequestFK {
-			get { return WsUniversalRequestFK < 1 ? null : WsUniversalRequestFK1 ?? (WsUniversalRequestFK1 = DTO.WsUniversalRequest_X($"EntryID = {WsUniversalRequestFK.ToString()}")[0]); }
+			get { return WsUniversalRequestFK < 1 ? null : WsUniversalRequestFK1 ?? (WsUniversalRequestFK1 = DTO.WsUniversalRequest_X($"SELECT * FROM tbWsUniversalRequest WHERE EntryID = {WsUniversalRequestFK.ToString()}")[0]); }
 		}
 		#endif
 		private WsUniversalRequest WsUniversalRequestFK1;

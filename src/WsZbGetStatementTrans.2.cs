@@ -245,9 +245,9 @@ namespace ErpWeb.Services.Models
 
 		#if REPEAT // built in WsZbGetStatementTrans.cs
 		[ForeignKey("WsZbGetStatementFK"), InverseProperty("WsZbGetStatementTransWsZbGetStatementFKs")]
-		public virtual WsZbGetStatement WsZbGetStatementWsZbGetStatementFK { get { return (WsZbGetStatementFK < 1 ? null : localWsZbGetStatementWsZbGetStatementFK ?? (localWsZbGetStatementWsZbGetStatementFK = DTO.WsZbGetStatement_X("[EntryID]=" + WsZbGetStatementFK.ToString())[0])); } }
+		public virtual WsZbGetStatement WsZbGetStatementWsZbGetStatementFK { get { return (WsZbGetStatementFK < 1 ? null : localWsZbGetStatementWsZbGetStatementFK ?? (localWsZbGetStatementWsZbGetStatementFK = DTO.WsZbGetStatement_X("SELECT * FROM tbWsZbGetStatement WHERE [EntryID]=" + WsZbGetStatementFK.ToString())[0])); } }
 		[ForeignKey("TransPartyBankAccountFK"), InverseProperty("WsZbGetStatementTransTransPartyBankAccountFKs")]
-		public virtual CustomerBankAccount CustomerBankAccountTransPartyBankAccountFK { get { return (!TransPartyBankAccountFK.HasValue ? null : localCustomerBankAccountTransPartyBankAccountFK ?? (localCustomerBankAccountTransPartyBankAccountFK = DTO.CustomerBankAccount_X("[EntryID]=" + TransPartyBankAccountFK.ToString())[0])); } }
+		public virtual CustomerBankAccount CustomerBankAccountTransPartyBankAccountFK { get { return (!TransPartyBankAccountFK.HasValue ? null : localCustomerBankAccountTransPartyBankAccountFK ?? (localCustomerBankAccountTransPartyBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE [EntryID]=" + TransPartyBankAccountFK.ToString())[0])); } }
 		#endif
 
 		#region SysDataSP

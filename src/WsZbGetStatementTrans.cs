@@ -136,7 +136,7 @@ this.SysRowVersion.ToString() + @"" +
             {
                 if (this.WsZbGetStatementFK >= 1)
                 {
-                    return (this._WsZbGetStatementWsZbGetStatementFK ?? (this._WsZbGetStatementWsZbGetStatementFK = (DTO.WsZbGetStatement_X(" WHERE EntryID = " + this.WsZbGetStatementFK.ToString())[0])));
+                    return (this._WsZbGetStatementWsZbGetStatementFK ?? (this._WsZbGetStatementWsZbGetStatementFK = (DTO.WsZbGetStatement_X("SELECT * FROM tbWsZbGetStatement WHERE EntryID = " + this.WsZbGetStatementFK.ToString())[0])));
                 }
                 else
                 {
@@ -155,7 +155,7 @@ this.SysRowVersion.ToString() + @"" +
             {
                 if (this.TransPartyBankAccountFK != null)
                 {
-                    return (this._CustomerBankAccountTransPartyBankAccountFK ?? (this._CustomerBankAccountTransPartyBankAccountFK = (DTO.CustomerBankAccount_X(" WHERE EntryID = " + this.TransPartyBankAccountFK.ToString())[0])));
+                    return (this._CustomerBankAccountTransPartyBankAccountFK ?? (this._CustomerBankAccountTransPartyBankAccountFK = (DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + this.TransPartyBankAccountFK.ToString())[0])));
                 }
                 else
                 {

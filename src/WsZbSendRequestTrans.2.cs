@@ -182,7 +182,7 @@ namespace ErpWeb.Services.Models {
                 if (this.WsZbSendRequestUserFK < 1) {
                     return null;
                 } else if (_WsZbSendRequestUserWsZbSendRequestUserFK == null) {
-                    return _WsZbSendRequestUserWsZbSendRequestUserFK = DTO.WsZbSendRequestUser_X("Entryid = " + this.WsZbSendRequestUserFK)[0];
+                    return _WsZbSendRequestUserWsZbSendRequestUserFK = DTO.WsZbSendRequestUser_X("SELECT * FROM tbWsZbSendRequestUser WHERE Entryid = " + this.WsZbSendRequestUserFK)[0];
 				} else {
                     return _WsZbSendRequestUserWsZbSendRequestUserFK;
                 }
@@ -198,7 +198,7 @@ namespace ErpWeb.Services.Models {
                 if (this.BeneficiaryFK < 1) {
                     return null;
                 } else if (_CustomerBankAccountBeneficiaryFK == null) {
-                    return _CustomerBankAccountBeneficiaryFK = DTO.CustomerBankAccount_X("Entryid = " + this.BeneficiaryFK)[0];
+                    return _CustomerBankAccountBeneficiaryFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE Entryid = " + this.BeneficiaryFK)[0];
 				} else {
                     return _CustomerBankAccountBeneficiaryFK;
                 }

@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<Models.XSysClientCategory>> XSysClientCategoryParentFKs(string sqlFilter = "")
         {
-            return await Task.Run(() => { return DTO.XSysClientCategory_X($"EntryID = {ParentFK}"); });
+            return await Task.Run(() => { return DTO.XSysClientCategory_X($"SELECT * FROM tbxSysClientCategory WHERE EntryID = {ParentFK}"); });
         }
         private XSysClientCategory _XSysClientCategoryParentFK;
 
@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return ParentFK.HasValue ? _XSysClientCategoryParentFK ?? (_XSysClientCategoryParentFK = DTO.XSysClientCategory_X($"EntryID = {ParentFK}")[0]) : null;
+                return ParentFK.HasValue ? _XSysClientCategoryParentFK ?? (_XSysClientCategoryParentFK = DTO.XSysClientCategory_X($"SELECT * FROM tbxSysClientCategory WHERE EntryID = {ParentFK}")[0]) : null;
             }
         }
 
@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<Models.XSysClientCategoryList>> XSysClientCategoryListCategoryFKs(string sqlFilter = "")
         {
-            return await Task.Run(() => { return DTO.XSysClientCategoryList_X($"CategoryFK = {EntryID}"); });
+            return await Task.Run(() => { return DTO.XSysClientCategoryList_X($"SELECT * FROM tbxSysClientCategoryList WHERE CategoryFK = {EntryID}"); });
         }
 
         public static string SysDataSP {private get; set;} = "XSysClientCategory";

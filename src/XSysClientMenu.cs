@@ -92,21 +92,21 @@ namespace ErpWeb.Services.Models
         [ForeignKey("ObjectMenuFK")]
         public virtual ObjectMenu ObjectMenuObjectMenuFK
         {
-            get { return ObjectMenuFK == null ? null : objectMenuObjectMenuFK == null ? (objectMenuObjectMenuFK = DTO.ObjectMenu_X("entryID == " + ObjectMenuFK)[0]) : objectMenuObjectMenuFK; }
+            get { return ObjectMenuFK == null ? null : objectMenuObjectMenuFK == null ? (objectMenuObjectMenuFK = DTO.ObjectMenu_X("SELECT * FROM tbObjectMenu WHERE entryID == " + ObjectMenuFK)[0]) : objectMenuObjectMenuFK; }
         }
 
         [InverseProperty("XSysClientMenuCategoryFKs")]
         [ForeignKey("CategoryFK")]
         public virtual Category CategoryCategoryFK
         {
-            get { return CategoryFK == null ? null : categoryCategoryFK == null ? (categoryCategoryFK = DTO.Category_X("entryID == " + CategoryFK)[0]) : categoryCategoryFK; }
+            get { return CategoryFK == null ? null : categoryCategoryFK == null ? (categoryCategoryFK = DTO.Category_X("SELECT * FROM tbCategory WHERE entryID == " + CategoryFK)[0]) : categoryCategoryFK; }
         }
 
         [InverseProperty("XSysClientMenuACLRoleFKs")]
         [ForeignKey("ACLRoleFK")]
         public virtual ACLRole ACLRoleACLRoleFK
         {
-            get { return ACLRoleFK == null ? null : aCLRoleACLRoleFK == null ? (aCLRoleACLRoleFK = DTO.ACLRole_X("EntryID == " + ACLRoleFK)[0]) : aCLRoleACLRoleFK; }
+            get { return ACLRoleFK == null ? null : aCLRoleACLRoleFK == null ? (aCLRoleACLRoleFK = DTO.ACLRole_X("SELECT * FROM tbACLRole WHERE EntryID == " + ACLRoleFK)[0]) : aCLRoleACLRoleFK; }
         }
 
         [InverseProperty("XSysClientMenuxSysCategoryMenuFKs")]

@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
             {
                 return (NfcPaymentFK == null) 
                         ? null 
-                        : (_nfcPaymentNfcPaymentFK = _nfcPaymentNfcPaymentFK ?? DTO.NfcPayment_X("WHERE EntryID=" + NfcPaymentFK.ToString() )[0]);
+                        : (_nfcPaymentNfcPaymentFK = _nfcPaymentNfcPaymentFK ?? DTO.NfcPayment_X("SELECT * FROM tbNfcPayment WHERE EntryID=" + NfcPaymentFK.ToString() )[0]);
             }
         }
         private NfcPayment _nfcPaymentNfcPaymentFK;

@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
 
 #pragma warning disable 8603
 
-            return ErpWeb.Services.Models.DTO.BillingServiceAttachment_X($"AttachmentType = {this.EntryID}" + sqlFilter);
+            return ErpWeb.Services.Models.DTO.BillingServiceAttachment_X($"SELECT * FROM tbBillingServiceAttachment WHERE AttachmentType = {this.EntryID}" + sqlFilter);
 
 #pragma warning restore 8603
         }

@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return SubscriptionServiceFK < 1 ? null : _SubscriptionServiceSubscriptionServiceFK != null ? _SubscriptionServiceSubscriptionServiceFK : _SubscriptionServiceSubscriptionServiceFK = DTO.SubscriptionService_X("EntryID=" + SubscriptionServiceFK.ToString())[0];
+				return SubscriptionServiceFK < 1 ? null : _SubscriptionServiceSubscriptionServiceFK != null ? _SubscriptionServiceSubscriptionServiceFK : _SubscriptionServiceSubscriptionServiceFK = DTO.SubscriptionService_X("SELECT * FROM tbSubscriptionService WHERE EntryID=" + SubscriptionServiceFK.ToString())[0];
 			}
 		}
 
@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return !CurrencyFK.HasValue ? null : _CurrencyCurrencyFK != null ? _CurrencyCurrencyFK : _CurrencyCurrencyFK = DTO.Currency_X("EntryID=" + CurrencyFK.ToString())[0];
+				return !CurrencyFK.HasValue ? null : _CurrencyCurrencyFK != null ? _CurrencyCurrencyFK : _CurrencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID=" + CurrencyFK.ToString())[0];
 			}
 		}
 
@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return !PostingChartFK.HasValue ? null : _PostingChartPostingChartFK != null ? _PostingChartPostingChartFK : _PostingChartPostingChartFK = DTO.PostingChart_X("EntryID=" + PostingChartFK.ToString())[0];
+				return !PostingChartFK.HasValue ? null : _PostingChartPostingChartFK != null ? _PostingChartPostingChartFK : _PostingChartPostingChartFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID=" + PostingChartFK.ToString())[0];
 			}
 		}
 

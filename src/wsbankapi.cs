@@ -105,11 +105,11 @@ namespace ErpWeb.Services.Models
 
         public async virtual Task<ICollection<WsBankAccountBalance>> WsBankAccountBalanceWsBankApiFKs(String sqlFilter = "")
         {
-            return DTO.WsBankAccountBalance_X($"[WsBankApiFK] = {this.EntryID}" + (sqlFilter.StartsWith("AND ") ? sqlFilter : (String.IsNullOrEmpty(sqlFilter) ? "" : "AND " + sqlFilter)));
+            return DTO.WsBankAccountBalance_X($"SELECT * FROM tbWsBankAccountBalance WHERE [WsBankApiFK] = {this.EntryID}" + (sqlFilter.StartsWith("AND ") ? sqlFilter : (String.IsNullOrEmpty(sqlFilter) ? "" : "AND " + sqlFilter)));
         }
         public async virtual Task<ICollection<WsBankAccountStmt>> WsBankAccountStmtWsBankApiFKs(String sqlFilter = "")
         {
-            return DTO.WsBankAccountStmt_X($"[WsBankApiFK] = {this.EntryID}" + (sqlFilter.StartsWith("AND ") ? sqlFilter : (String.IsNullOrEmpty(sqlFilter) ? "" : "AND " + sqlFilter)));
+            return DTO.WsBankAccountStmt_X($"SELECT * FROM tbWsBankAccountStmt WHERE [WsBankApiFK] = {this.EntryID}" + (sqlFilter.StartsWith("AND ") ? sqlFilter : (String.IsNullOrEmpty(sqlFilter) ? "" : "AND " + sqlFilter)));
         }
 
         /// <summary>
