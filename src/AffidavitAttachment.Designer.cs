@@ -85,15 +85,15 @@ namespace ErpWeb.Services.Models
             return "{"
                 + (EntryID < 1 ? "" : "EntryID=" + EntryID.ToString() + "&")
                 + (AffidavitFK < 1 ? "" : withParents ? "AffidavitFK=" + AffidavitAffidavitFK.ToStringUrlParameters(withParents)  + "}" : "AffidavitFK=" + AffidavitFK.ToString() + "&")
-                + (string.IsNullOrEmpty(Filename) ? "Filename=null" : "Filename=" + Filename + "&")
-                + (FileSize == null ? "FileSize=null" : "FileSize=" + FileSize.ToString() + "&")
-                + (string.IsNullOrEmpty(MimeType) ? "MimeType=null" : "MimeType=" + MimeType + "&")
-                + (string.IsNullOrEmpty(Notes) ? "Notes=null" : "Notes=" + Notes + "&")
+                + (string.IsNullOrEmpty(Filename) ? "Filename=null&" : "Filename=" + Filename + "&")
+                + (FileSize == null ? "FileSize=null&" : "FileSize=" + FileSize.ToString() + "&")
+                + (string.IsNullOrEmpty(MimeType) ? "MimeType=null&" : "MimeType=" + MimeType + "&")
+                + (string.IsNullOrEmpty(Notes) ? "Notes=null&" : "Notes=" + Notes + "&")
                 + (AttachmentType == null ? "" : withParents ? "AttachmentType=" + AffidavitAttachmentTypeAttachmentType.ToStringUrlParameters(withParents)  + "}" : "AttachmentType=" + AttachmentType.ToString() + "&")
-                + (CreatedBy == null ? "CreatedBy=null" : "CreatedBy=" + CreatedBy.ToString() + "&")
-                + (CreatedOn == null ? "CreatedOn=null" : "CreatedOn=" + CreatedOn.ToString() + "&")
-                + (UpdatedBy == null ? "UpdatedBy=null" : "UpdatedBy=" + UpdatedBy.ToString() + "&")
-                + (UpdatedOn == null ? "UpdatedOn=null" : "UpdatedOn=" + UpdatedOn.ToString() + "&")
+                + (CreatedBy == null ? "CreatedBy=null&" : "CreatedBy=" + CreatedBy.ToString() + "&")
+                + (CreatedOn == null ? "CreatedOn=null&" : "CreatedOn=" + CreatedOn.ToString() + "&")
+                + (UpdatedBy == null ? "UpdatedBy=null&" : "UpdatedBy=" + UpdatedBy.ToString() + "&")
+                + (UpdatedOn == null ? "UpdatedOn=null&" : "UpdatedOn=" + UpdatedOn.ToString() + "&")
                 + "IsDeleted=" + IsDeleted.ToString() + "&"
                 + "SysRowVersion=" + SysRowVersion.ToString() + "&"
                 + (string.IsNullOrEmpty(SysRef) ? "SysRef=null" : "SysRef=" + SysRef + "&")

@@ -357,22 +357,22 @@ namespace ErpWeb.Services.Models
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "{" +
-            (EntryID < 1 ? "EntryID=0" : "EntryID=" + EntryID.ToString() + "&") +
-            (Id < 1 ? "Id=0" : "Id=" + Id.ToString() + "&") +
-            (AllatiaBankAccountId < 1 ? "AllatiaBankAccountId=0" : "AllatiaBankAccountId=" + AllatiaBankAccountId.ToString() + "&") +
+            (EntryID < 1 ? "EntryID=0&" : "EntryID=" + EntryID.ToString() + "&") +
+            (Id < 1 ? "Id=0&" : "Id=" + Id.ToString() + "&") +
+            (AllatiaBankAccountId < 1 ? "AllatiaBankAccountId=0&" : "AllatiaBankAccountId=" + AllatiaBankAccountId.ToString() + "&") +
             (AllatiaBankAccountFK >= 1 ? !withParents ? "AllatiaBankAccountFK=" + AllatiaBankAccountFK.ToString() + "&" : "AllatiaBankAccountFK=" + AllatiaBankAccountAllatiaBankAccountFK.ToStringUrlParameters(withParents) + "&" : "") +
-            (!SignatoryBVN.HasValue ? "SignatoryBVN=''" : "SignatoryBVN=" + SignatoryBVN.ToString() + "&") +
-            (string.IsNullOrEmpty(SignatoryFullname) ? "SignatoryFullname=''" : "SignatoryFullname=" + SignatoryFullname + "&") +
-            (string.IsNullOrEmpty(SignatoryIdDoc) ? "SignatoryIdDoc=''" : "SignatoryIdDoc=" + SignatoryIdDoc + "&") +
-            (string.IsNullOrEmpty(SignatoryIdDocNumber) ? "SignatoryIdDocNumber=''" : "SignatoryIdDocNumber=" + SignatoryIdDocNumber + "&") +
-            (!SignatoryIdDocExpiryDate.HasValue ? "SignatoryIdDocExpiryDate=''" : "SignatoryIdDocExpiryDate=" + SignatoryIdDocExpiryDate.ToString() + "&") +
-            (string.IsNullOrEmpty(SignatoryTIN) ? "SignatoryTIN=''" : "SignatoryTIN=" + SignatoryTIN + "&") +
-            (!SignatoryStartedDate.HasValue ? "SignatoryStartedDate=''" : "SignatoryStartedDate=" + SignatoryStartedDate.ToString() + "&") +
-            (!SignatoryStoppedDate.HasValue ? "SignatoryStoppedDate=''" : "SignatoryStoppedDate=" + SignatoryStoppedDate.ToString() + "&") +
-            (!CreatedBy.HasValue ? "CreatedBy=''" : "CreatedBy=" + CreatedBy.ToString() + "&") +
-            (!CreatedOn.HasValue ? "CreatedOn=''" : "CreatedOn=" + CreatedOn.ToString() + "&") +
-            (!UpdatedBy.HasValue ? "UpdatedBy=''" : "UpdatedBy=" + UpdatedBy.ToString() + "&") +
-            (!UpdatedOn.HasValue ? "UpdatedOn=''" : "UpdatedOn=" + UpdatedOn.ToString() + "&") +
+            (!SignatoryBVN.HasValue ? "SignatoryBVN=''&" : "SignatoryBVN=" + SignatoryBVN.ToString() + "&") +
+            (string.IsNullOrEmpty(SignatoryFullname) ? "SignatoryFullname=''&" : "SignatoryFullname=" + SignatoryFullname + "&") +
+            (string.IsNullOrEmpty(SignatoryIdDoc) ? "SignatoryIdDoc=''&" : "SignatoryIdDoc=" + SignatoryIdDoc + "&") +
+            (string.IsNullOrEmpty(SignatoryIdDocNumber) ? "SignatoryIdDocNumber=''&" : "SignatoryIdDocNumber=" + SignatoryIdDocNumber + "&") +
+            (!SignatoryIdDocExpiryDate.HasValue ? "SignatoryIdDocExpiryDate=''&" : "SignatoryIdDocExpiryDate=" + SignatoryIdDocExpiryDate.ToString() + "&") +
+            (string.IsNullOrEmpty(SignatoryTIN) ? "SignatoryTIN=''&" : "SignatoryTIN=" + SignatoryTIN + "&") +
+            (!SignatoryStartedDate.HasValue ? "SignatoryStartedDate=''&" : "SignatoryStartedDate=" + SignatoryStartedDate.ToString() + "&") +
+            (!SignatoryStoppedDate.HasValue ? "SignatoryStoppedDate=''&" : "SignatoryStoppedDate=" + SignatoryStoppedDate.ToString() + "&") +
+            (!CreatedBy.HasValue ? "CreatedBy=''&" : "CreatedBy=" + CreatedBy.ToString() + "&") +
+            (!CreatedOn.HasValue ? "CreatedOn=''&" : "CreatedOn=" + CreatedOn.ToString() + "&") +
+            (!UpdatedBy.HasValue ? "UpdatedBy=''&" : "UpdatedBy=" + UpdatedBy.ToString() + "&") +
+            (!UpdatedOn.HasValue ? "UpdatedOn=''&" : "UpdatedOn=" + UpdatedOn.ToString() + "&") +
             "IsDeleted=" + IsDeleted.ToString() +
             "&SysRowVersion=" + SysRowVersion.ToString() + "&" +
             (string.IsNullOrEmpty(SysRef) ? "SysRef=''" : "SysRef=" + SysRef + "&") +

@@ -36,15 +36,15 @@ from tbApplicationSubmittedItems A";
 		public string ToStringUrlParameters(bool withParents = false)
 		{
 			return ""
-			 + "?" + "EntryID=" + ((this.EntryID >= 1) ? this.EntryID.ToString() + "&" : "")
+			 + "?" + "EntryID=" + ((this.EntryID >= 1) ? this.EntryID.ToString() : "") + "&"
 			 + (this.ApplicationSubmittedFK < 1 ? "": withParents? ("ApplicationSubmittedFK=" + this.ApplicationSubmittedApplicationSubmittedFK.ToStringUrlParameters(withParents) + "&"): ("ApplicationSubmittedFK=" + this.ApplicationSubmittedFK.ToString() + "&"))
 			 + (this.ApplicationItemFK < 1 ? "": withParents? ("ApplicationItemFK=" + this.ApplicationItemApplicationItemFK.ToStringUrlParameters(withParents) + "&"): ("ApplicationItemFK=" + this.ApplicationItemFK.ToString() + "&"))
-			 + "RowID=" + (!this.RowID.HasValue ? "" : this.RowID.ToString() + "&")
-			 + "ValueSupplied=" + (string.IsNullOrEmpty(this.ValueSupplied) ? "" : this.ValueSupplied + "&")
-			 + "CreatedBy=" + (!this.CreatedBy.HasValue ? "" : this.CreatedBy.ToString() + "&")
-			 + "CreatedOn=" + (!this.CreatedOn.HasValue ? "" : this.CreatedOn.ToString() + "&")
-			 + "UpdatedBy=" + (!this.UpdatedBy.HasValue ? "" : this.UpdatedBy.ToString() + "&")
-			 + "UpdatedOn=" + (!this.UpdatedOn.HasValue ? "" : this.UpdatedOn.ToString() + "&")
+			 + "RowID=" + (!this.RowID.HasValue ? "" : this.RowID.ToString()) + "&"
+			 + "ValueSupplied=" + (string.IsNullOrEmpty(this.ValueSupplied) ? "" : this.ValueSupplied) + "&"
+			 + "CreatedBy=" + (!this.CreatedBy.HasValue ? "" : this.CreatedBy.ToString()) + "&"
+			 + "CreatedOn=" + (!this.CreatedOn.HasValue ? "" : this.CreatedOn.ToString()) + "&"
+			 + "UpdatedBy=" + (!this.UpdatedBy.HasValue ? "" : this.UpdatedBy.ToString()) + "&"
+			 + "UpdatedOn=" + (!this.UpdatedOn.HasValue ? "" : this.UpdatedOn.ToString()) + "&"
 			 + "IsDeleted=" + this.IsDeleted.ToString() + "&"
 			 + "SysRowVersion=" + this.SysRowVersion.ToString() + "&"
 			 + "SysRef=" + (string.IsNullOrEmpty(this.SysRef) ? "" : this.SysRef + "&")

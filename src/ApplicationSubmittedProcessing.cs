@@ -37,17 +37,17 @@ from tbApplicationSubmittedProcessing A";
 		public string ToStringUrlParameters(bool withParents = false)
 		{
 			return ""
-			 + "?" + "EntryID=" + ((this.EntryID >= 1) ? this.EntryID.ToString() + "&" : "")
+			 + "?" + "EntryID=" + ((this.EntryID >= 1) ? this.EntryID.ToString() : "") + "&"
 			 + (this.ApplicationSubmittedFK < 1 ? "": withParents? ("ApplicationSubmittedFK=" + this.ApplicationSubmittedApplicationSubmittedFK.ToStringUrlParameters(withParents) + "&"): ("ApplicationSubmittedFK=" + this.ApplicationSubmittedFK.ToString() + "&"))
 			 + (this.ApplicationProcessingActionFK < 1 ? "": withParents? ("ApplicationProcessingActionFK=" + this.ApplicationProcessingActionApplicationProcessingActionFK.ToStringUrlParameters(withParents) + "&"): ("ApplicationProcessingActionFK=" + this.ApplicationProcessingActionFK.ToString() + "&"))
 			 + (this.ActionBy < 1 ? "": withParents? ("ActionBy=" + this.EmployeeActionBy.ToStringUrlParameters(withParents) + "&"): ("ActionBy=" + this.ActionBy.ToString() + "&"))
 			 + "DateStarted=" + this.DateStarted.ToString() + "&"
-			 + "DateCompleted=" + (!this.DateCompleted.HasValue ? "" : this.DateCompleted.ToString() + "&")
-			 + "Notes=" + (string.IsNullOrEmpty(this.Notes) ? "" : this.Notes + "&")
-			 + "CreatedBy=" + (!this.CreatedBy.HasValue ? "" : this.CreatedBy.ToString() + "&")
-			 + "CreatedOn=" + (!this.CreatedOn.HasValue ? "" : this.CreatedOn.ToString() + "&")
-			 + "UpdatedBy=" + (!this.UpdatedBy.HasValue ? "" : this.UpdatedBy.ToString() + "&")
-			 + "UpdatedOn=" + (!this.UpdatedOn.HasValue ? "" : this.UpdatedOn.ToString() + "&")
+			 + "DateCompleted=" + (!this.DateCompleted.HasValue ? "" : this.DateCompleted.ToString()) + "&"
+			 + "Notes=" + (string.IsNullOrEmpty(this.Notes) ? "" : this.Notes) + "&"
+			 + "CreatedBy=" + (!this.CreatedBy.HasValue ? "" : this.CreatedBy.ToString()) + "&"
+			 + "CreatedOn=" + (!this.CreatedOn.HasValue ? "" : this.CreatedOn.ToString()) + "&"
+			 + "UpdatedBy=" + (!this.UpdatedBy.HasValue ? "" : this.UpdatedBy.ToString()) + "&"
+			 + "UpdatedOn=" + (!this.UpdatedOn.HasValue ? "" : this.UpdatedOn.ToString()) + "&"
 			 + "IsDeleted=" + this.IsDeleted.ToString() + "&"
 			 + "SysRowVersion=" + this.SysRowVersion.ToString() + "&"
 			 + "SysRef=" + (string.IsNullOrEmpty(this.SysRef) ? "" : this.SysRef + "&")

@@ -18,16 +18,16 @@ namespace ErpWeb.Services.Models
         public override string ToString() { return ToStringUrlParameters().Replace("&", "|").Replace("=", "^").Replace("?", ""); }
         public string ToStringJson(bool withParents = true) { return ToStringUrlParameters(withParents).Replace("&", "|").Replace("=", "^").Replace(":", "^cc^").Replace(",", "^c^").Replace("|FK.", "?FK."); }
         #endif
-        public string ToStringUrlParameters(bool withParents = false) { return "?" + "EntryID=" + (EntryID < 1 ? "" : EntryID.ToString() + "&")
+        public string ToStringUrlParameters(bool withParents = false) { return "?" + "EntryID=" + (EntryID < 1 ? "" : EntryID.ToString()) + "&"
     + (ApplicationTypeFK < 1 ? "" : (withParents ? "ApplicationTypeFK=ApplicationTypeFK." + ApplicationTypeApplicationTypeFK.ToStringUrlParameters(withParents) + "&" : "ApplicationTypeFK=FK=" + ApplicationTypeFK.ToString() + "&"))
     + (ApplicationItemFK < 1 ? "" : (withParents ? "ApplicationItemFK=ApplicationItemFK." + ApplicationItemApplicationItemFK.ToStringUrlParameters(withParents) + "&" : "ApplicationItemFK=FK=" + ApplicationItemFK.ToString() + "&"))
-    + "SortOrder=" + (string.IsNullOrEmpty(SortOrder) ? "dx.NullString" : "^" + SortOrder + "&")
+    + "SortOrder=" + (string.IsNullOrEmpty(SortOrder) ? "dx.NullString&" : "^" + SortOrder + "&")
     + "IsRequired=" + IsRequired + "&"
 
-    + "CreatedBy=" + (!CreatedBy.HasValue ? "dx.Null" : "^" + CreatedBy.ToString() + "&")
-    + "CreatedOn=" + (!CreatedOn.HasValue ? "dx.Null" : "^" + CreatedOn.ToString() + "&")
-    + "UpdatedBy=" + (!UpdatedBy.HasValue ? "dx.Null" : "^" + UpdatedBy.ToString() + "&")
-    + "UpdatedOn=" + (!UpdatedOn.HasValue ? "dx.Null" : "^" + UpdatedOn.ToString() + "&")
+    + "CreatedBy=" + (!CreatedBy.HasValue ? "dx.Null&" : "^" + CreatedBy.ToString() + "&")
+    + "CreatedOn=" + (!CreatedOn.HasValue ? "dx.Null&" : "^" + CreatedOn.ToString() + "&")
+    + "UpdatedBy=" + (!UpdatedBy.HasValue ? "dx.Null&" : "^" + UpdatedBy.ToString() + "&")
+    + "UpdatedOn=" + (!UpdatedOn.HasValue ? "dx.Null&" : "^" + UpdatedOn.ToString() + "&")
 
     + "IsDeleted=" + IsDeleted + "&"
     + "SysRowVersion=" + SysRowVersion + "&"

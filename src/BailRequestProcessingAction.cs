@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "/?"
-                + "&id=" + (EntryID < 1 ? "" : EntryID.ToString() + "&")
+                + "&id=" + (EntryID < 1 ? "" : EntryID.ToString()) + "&"
                 + (ProcessingActionFK < 1 ? "" : (ProcessingActionFK < 1 ? "" : (!withParents ? "ProcessingActionFK=" + ProcessingActionFK.ToString() + "&" : "ProcessingActionProcessingActionFK=" + ProcessingActionProcessingActionFK.ToStringUrlParameters(withParents) + "/")))
                 + (!ParentFK.HasValue ? "" : (withParents ? "BailRequestProcessingActionParentFK=" + BailRequestProcessingActionParentFK.ToStringUrlParameters(withParents) + "/" : "ParentFK=" + ParentFK.ToString() + "&"))
                 + (ActionBy < 1 ? "" : (withParents ? "DepartmentActionBy=" + DepartmentActionBy.ToStringUrlParameters(withParents) + "/" : "ActionBy=" + ActionBy.ToString() + "&"))

@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
         public string ToStringUrlParameters(bool withParents = false)
         {
             return ""
-             + "?" + ("EntryID=" + (EntryID >= 1 ? EntryID.ToString() + "&" : ""))
+             + "?" + ("EntryID=" + (EntryID >= 1 ? EntryID.ToString() : "") + "&")
              + (BankReconcilingItemsFK < 1 ? "" : withParents ? "BankReconcilingItemsBankReconcilingItemsFK={" + BankReconcilingItemsBankReconcilingItemsFK.ToStringUrlParameters(withParents) + "}&" : "BankReconcilingItemsFK=" + BankReconcilingItemsFK.ToString() + "&")
              + (string.IsNullOrEmpty(Filename) ? "" : "Filename=" + Filename + "&")
              + (!FileSize.HasValue ? "" : "FileSize=" + FileSize.ToString() + "&")

@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models {
     {
       return  (
         "BankTransactionDownload?" +
-          "EntryID=" + (EntryID < 1 ? "" : EntryID.ToString() + "&") + 
+          "EntryID=" + (EntryID < 1 ? "" : EntryID.ToString()) + "&" + 
     (CustomerBankAccountFK < 1 ? "" : withParents ? "CustomerBankAccountCustomerBankAccountFK={" + CustomerBankAccountCustomerBankAccountFK.ToStringUrlParameters(withParents) + "}" : "CustomerBankAccountFK=" + CustomerBankAccountFK.ToString() + "&" ) + 
           "TransDate=" + TransDate + "&" +
           (!ValueDate.HasValue ? "" : "ValueDate=" + ValueDate + "&") +

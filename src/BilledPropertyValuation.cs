@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "?"
-                   + (EntryID < 1 ? "EntryID=null" : "EntryID=" + EntryID.ToString() + "&")
+                   + (EntryID < 1 ? "EntryID=null&" : "EntryID=" + EntryID.ToString() + "&")
                    + "BilledPropertyFK=" + BilledPropertyFK.ToString() + "&"
                    + "PropertyUsageFK=" + PropertyUsageFK.ToString() + "&"
                    + "RatePerSquareMeterLand=" + RatePerSquareMeterLand.ToString() + "&"

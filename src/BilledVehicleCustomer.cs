@@ -88,15 +88,15 @@ namespace ErpWeb.Services.Models
         {
             return "" +
             "" + "?" +
-            "EntryID=" + (EntryID < 1 ? "" : "" + EntryID.ToString() + "&") +
+            "EntryID=" + (EntryID < 1 ? "" : "" + EntryID.ToString()) + "&" +
             (BilledVehicleFK < 1 ? "" : (withParents ? "BilledVehicleFK=[" + BilledVehicleBilledVehicleFK.ToStringUrlParameters(withParents) + "]" : "BilledVehicleFK=" + BilledVehicleFK.ToString() + "&")) +
             (CustomerFK < 1 ? "" : (withParents ? "CustomerFK=[" + CustomerCustomerFK.ToStringUrlParameters(withParents) + "]" : "CustomerFK=" + CustomerFK.ToString() + "&")) +
             "DateStarted=" + "" + DateStarted.ToString() + "&" +
-            "DateStopped=" + (!DateStopped.HasValue ? "" : "" + DateStopped.ToString() + "&") +
-            "CreatedBy=" + (!CreatedBy.HasValue ? "" : "" + CreatedBy.ToString() + "&") +
-            "CreatedOn=" + (!CreatedOn.HasValue ? "" : "" + CreatedOn.ToString() + "&") +
-            "UpdatedBy=" + (!UpdatedBy.HasValue ? "" : "" + UpdatedBy.ToString() + "&") +
-            "UpdatedOn=" + (!UpdatedOn.HasValue ? "" : "" + UpdatedOn.ToString() + "&") +
+            "DateStopped=" + (!DateStopped.HasValue ? "" : "" + DateStopped.ToString()) + "&" +
+            "CreatedBy=" + (!CreatedBy.HasValue ? "" : "" + CreatedBy.ToString()) + "&" +
+            "CreatedOn=" + (!CreatedOn.HasValue ? "" : "" + CreatedOn.ToString()) + "&" +
+            "UpdatedBy=" + (!UpdatedBy.HasValue ? "" : "" + UpdatedBy.ToString()) + "&" +
+            "UpdatedOn=" + (!UpdatedOn.HasValue ? "" : "" + UpdatedOn.ToString()) + "&" +
             "IsDeleted=" + "" + IsDeleted.ToString() + "&" +
             "SysRowVersion=" + "" + SysRowVersion.ToString() + "&" +
             "SysRef=" + (String.IsNullOrEmpty(SysRef) ? "" : "" + SysRef + "&") +

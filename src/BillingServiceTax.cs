@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
 
 		public string ToStringUrlParameters(bool withParents = false)
 		{
-			return "" + "{" + "&EntryID=" + ( EntryID < 1 ? "-1" : EntryID.ToString() +"&") + ""
+			return "" + "{" + "&EntryID=" + ( EntryID < 1 ? "-1&" : EntryID.ToString() +"&") + ""
 			+ ( BillingServiceFK < 1 ? "" : !withParents ? "BillingServiceFK=" + BillingServiceFK.ToString() +"&" : "BillingServiceBillingServiceFK" + "=" + BillingServiceBillingServiceFK.ToStringUrlParameters(withParents) + "&" ) + ""
 			+ ( TaxTypeFK < 1 ? "" : !withParents ? "TaxTypeFK=" + TaxTypeFK.ToString() +"&" : "TaxTypeTaxTypeFK" + "=" + TaxTypeTaxTypeFK.ToStringUrlParameters(withParents) + "&" ) + ""
 			+ ( TaxAmount < 1 ? "" : "TaxAmount=" + TaxAmount.ToString() +"&" ) + ""

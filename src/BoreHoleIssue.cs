@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
 		
         public string ToStringUrlParameters(bool withParents=false)
         {
-            var p = "{" + (EntryID < 1 ? "" : "EntryID=" + EntryID + "&") + (BoreHoleFK < 1 ? "" : "BoreHoleFK=" + (!withParents ? BoreHoleFK + "&" : BoreHoleBoreHoleFK.ToStringUrlParameters(withParents) + " &")) + "InspectionDate=" + InspectionDate + "&" + "Notes=" + (string.IsNullOrEmpty(Notes) ? "" : Notes + "&") + "CreatedBy=" + (CreatedBy == null ? "" : CreatedBy + "&") + "CreatedOn=" + (CreatedOn == null ? "" : CreatedOn + "&") + "UpdatedBy=" + (UpdatedBy == null ? "" : UpdatedBy + "&") + "UpdatedOn=" + (UpdatedOn == null ? "" : UpdatedOn + "&") + "IsDeleted=" + IsDeleted + "SysRowVersion=" + SysRowVersion + "&" + "SysRef=" + (string.IsNullOrEmpty(SysRef) ? "" : SysRef + "&") + "}";
+            var p = "{" + (EntryID < 1 ? "" : "EntryID=" + EntryID + "&") + (BoreHoleFK < 1 ? "" : "BoreHoleFK=" + (!withParents ? BoreHoleFK + "&" : BoreHoleBoreHoleFK.ToStringUrlParameters(withParents) + " &")) + "InspectionDate=" + InspectionDate + "&" + "Notes=" + (string.IsNullOrEmpty(Notes) ? "" : Notes) + "&" + "CreatedBy=" + (CreatedBy == null ? "" : CreatedBy.ToString()) + "&" + "CreatedOn=" + (CreatedOn == null ? "" : CreatedOn.ToString()) + "&" + "UpdatedBy=" + (UpdatedBy == null ? "" : UpdatedBy.ToString()) + "&" + "UpdatedOn=" + (UpdatedOn == null ? "" : UpdatedOn.ToString()) + "&" + "IsDeleted=" + IsDeleted + "SysRowVersion=" + SysRowVersion + "&" + "SysRef=" + (string.IsNullOrEmpty(SysRef) ? "" : SysRef + "&") + "}";
 			return p;
         }
 		

@@ -78,18 +78,18 @@ public partial class BudgetAnalysis
 
     public string ToStringUrlParameters(bool withParents = false )
     {
-        return "EntryID="+((EntryID < 1) ? "null" : EntryID.ToString() +"&")  
+        return "EntryID="+((EntryID < 1) ? "null&" : EntryID.ToString() +"&")  
 + ((BudgetFK < 1) ? "" : (!withParents ? "BudgetFK="+BudgetFK.ToString() +"&"  : "BudgetBudgetFK="+BudgetBudgetFK.ToStringUrlParameters(withParents)+"&")) 
 + ((BudgetItemFK < 1) ? "" : (!withParents ? "BudgetItemFK="+BudgetItemFK.ToString() +"&"  : "BudgetItemBudgetItemFK="+BudgetItemBudgetItemFK.ToStringUrlParameters(withParents)+"&")) 
 + ((ItemCategoryFK < 1) ? "" : (!withParents ? "ItemCategoryFK="+ItemCategoryFK.ToString() +"&"  : "ItemCategoryItemCategoryFK="+ItemCategoryItemCategoryFK.ToStringUrlParameters(withParents)+"&")) 
-+ ((Quantity < 1) ? "Quantity=null" : "Quantity="+Quantity.ToString() +"&")  
-+ ((UnitCost == null) ? "UnitCost=null" : "UnitCost="+UnitCost.ToString() +"&")  
-+ ((TotalCost < 1) ? "TotalCost=null" : "TotalCost="+TotalCost.ToString() +"&")  
-+ ((String.IsNullOrEmpty(Notes)) ? "Notes=null" : "Notes="+Notes +"&")  
-+ ((CreatedBy == null) ? "CreatedBy=null" : "CreatedBy="+CreatedBy.ToString() +"&")  
-+ ((CreatedOn == null) ? "CreatedOn=null" : "CreatedOn="+CreatedOn.ToString() +"&")  
-+ ((UpdatedBy == null) ? "UpdatedBy=null" : "UpdatedBy="+UpdatedBy.ToString() +"&")  
-+ ((UpdatedOn == null) ? "UpdatedOn=null" : "UpdatedOn="+UpdatedOn.ToString() +"&")  
++ ((Quantity < 1) ? "Quantity=null&" : "Quantity="+Quantity.ToString() +"&")  
++ ((UnitCost == null) ? "UnitCost=null&" : "UnitCost="+UnitCost.ToString() +"&")  
++ ((TotalCost < 1) ? "TotalCost=null&" : "TotalCost="+TotalCost.ToString() +"&")  
++ ((String.IsNullOrEmpty(Notes)) ? "Notes=null&" : "Notes="+Notes +"&")  
++ ((CreatedBy == null) ? "CreatedBy=null&" : "CreatedBy="+CreatedBy.ToString() +"&")  
++ ((CreatedOn == null) ? "CreatedOn=null&" : "CreatedOn="+CreatedOn.ToString() +"&")  
++ ((UpdatedBy == null) ? "UpdatedBy=null&" : "UpdatedBy="+UpdatedBy.ToString() +"&")  
++ ((UpdatedOn == null) ? "UpdatedOn=null&" : "UpdatedOn="+UpdatedOn.ToString() +"&")  
 + "IsDeleted="+IsDeleted.ToString()+"&"
 + "SysRowVersion="+SysRowVersion.ToString()+"&"
 + ((String.IsNullOrEmpty(SysRef)) ? "SysRef=null" : "SysRef="+SysRef +"&")  

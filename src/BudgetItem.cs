@@ -76,13 +76,13 @@ public partial class BudgetItem
     #if REPEAT // built in BudgetItem.2.cs
     public string ToStringUrlParameters(bool withParents = false )
     {
-        return "EntryID="+((EntryID < 1) ? "null" : EntryID.ToString() +"&")  
-+ ((String.IsNullOrEmpty(BudgetItemName)) ? "BudgetItemName=null" : "BudgetItemName="+BudgetItemName +"&")  
+        return "EntryID="+((EntryID < 1) ? "null&" : EntryID.ToString() +"&")  
++ ((String.IsNullOrEmpty(BudgetItemName)) ? "BudgetItemName=null&" : "BudgetItemName="+BudgetItemName +"&")  
 + ((ParentFK == null) ? "" : (!withParents ? "ParentFK="+ParentFK.ToString() +"&"  : "BudgetItemParentFK="+BudgetItemParentFK.ToStringUrlParameters(withParents)+"&")) 
-+ ((CreatedBy == null) ? "CreatedBy=null" : "CreatedBy="+CreatedBy.ToString() +"&")  
-+ ((CreatedOn == null) ? "CreatedOn=null" : "CreatedOn="+CreatedOn.ToString() +"&")  
-+ ((UpdatedBy == null) ? "UpdatedBy=null" : "UpdatedBy="+UpdatedBy.ToString() +"&")  
-+ ((UpdatedOn == null) ? "UpdatedOn=null" : "UpdatedOn="+UpdatedOn.ToString() +"&")  
++ ((CreatedBy == null) ? "CreatedBy=null&" : "CreatedBy="+CreatedBy.ToString() +"&")  
++ ((CreatedOn == null) ? "CreatedOn=null&" : "CreatedOn="+CreatedOn.ToString() +"&")  
++ ((UpdatedBy == null) ? "UpdatedBy=null&" : "UpdatedBy="+UpdatedBy.ToString() +"&")  
++ ((UpdatedOn == null) ? "UpdatedOn=null&" : "UpdatedOn="+UpdatedOn.ToString() +"&")  
 + "IsDeleted="+IsDeleted.ToString()+"&"
 + "SysRowVersion="+SysRowVersion.ToString()+"&"
 + ((String.IsNullOrEmpty(SysRef)) ? "SysRef=null" : "SysRef="+SysRef +"&")  

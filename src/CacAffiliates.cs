@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
 				(! UpdatedOn.HasValue ? "" : "UpdatedOn=" + UpdatedOn.ToString() + "&") + 
 				"IsDeleted=" + IsDeleted.ToString() + "&" + 
 				"SysRowVersion=" + SysRowVersion.ToString() + "&" + 
-				(string.IsNullOrEmpty(SysRef) ? "SysRef!" : "SysRef=" + SysRef + "&") + 
+				(string.IsNullOrEmpty(SysRef) ? "SysRef!&" : "SysRef=" + SysRef + "&") + 
 				( ! AffiliateTypeFK.HasValue ? "" : (
 				 withParents ? 
 				 ("AffiliateTypeAffiliateTypeFK." + AffiliateTypeAffiliateTypeFK.ToStringUrlParameters(withParents) + "&" ) :

@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
         {
             return
             "?"
-            + "&EntryID=" + (EntryID > 0 ? EntryID.ToString() + "&" : "")
+            + "&EntryID=" + (EntryID > 0 ? EntryID.ToString() : "") + "&"
             + (CacCompanyFK < 1 ? "" : withParents ? "CacCompanyCacCompanyFK=" + CacCompanyCacCompanyFK.ToStringUrlParameters(withParents) + "&" : "CacCompanyFK=" + CacCompanyFK.ToString() + "&")
             + (LienTypeFK < 1 ? "" : withParents ? "LienTypeLienTypeFK=" + LienTypeLienTypeFK.ToStringUrlParameters(withParents) + "&" : "LienTypeFK=" + LienTypeFK.ToString() + "&")
             + "LienStartDate=" + LienStartDate.ToString() + "&"

@@ -198,7 +198,7 @@ namespace ErpWeb.Services.Models {
         #if REPEAT // built in CacRegistrationAppnAttachment.cs
         public string ToStringUrlParameters(bool withParents = false) {
             return "" +
-                "&EntryID=" + (EntryID >= 1 ? EntryID.ToString() + "&" : "") +
+                "&EntryID=" + (EntryID >= 1 ? EntryID.ToString() : "") + "&" +
                 (CacRegistrationAppnFK < 1 ? "" : withParents ? "CacRegistrationAppnCacRegistrationAppnFK=" + CacRegistrationAppnCacRegistrationAppnFK.ToStringUrlParameters(withParents) + "&" : "CacRegistrationAppnFK=" + CacRegistrationAppnFK.ToString() + "&") +
                 (string.IsNullOrEmpty(Filename) ? "Filename=&" : "Filename=" + Filename + "&") +
                 (FileSize == null ? "FileSize=&" : "FileSize=" + FileSize.ToString() + "&") +

@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
     }
     public String ToStringUrlParameters(bool withParents = false)
     {
-      return "?EntryID=" + (EntryID < 1 ? "" : EntryID.ToString() + "&") + (JudicialCaseFK < 1 ? "" :
+      return "?EntryID=" + (EntryID < 1 ? "" : EntryID.ToString()) + "&" + (JudicialCaseFK < 1 ? "" :
           (withParents ? "JudicialCaseJudicialCaseFK=" + JudicialCaseJudicialCaseFK.ToStringUrlParameters(withParents)  : "JudicialCaseFK=" + JudicialCaseFK.ToString() + "&")) + (JudgeFK < 1 ? "" :
           (withParents ? "EmployeeJudgeFK=" + EmployeeJudgeFK.ToStringUrlParameters(withParents)  : "JudgeFK=" + JudgeFK.ToString() + "&")) + "DateStarted='" + DateStarted.ToString() + "'&" + (DateStopped == null ? "DateStopped=null&" : "DateStopped='" + DateStopped.ToString() + "'&") + "IsChairman=" + IsChairman.ToString() + "&" + (CreatedBy == null ? "CreatedBy=null&" : "CreatedBy=" + CreatedBy.ToString() + "&") + (CreatedOn == null ? "CreatedOn=null&" : "CreatedOn='" + CreatedOn.ToString() + "'&") + (UpdatedBy == null ? "UpdatedBy=null&" : "UpdatedBy=" + UpdatedBy.ToString() + "&") + (UpdatedOn == null ? "UpdatedOn=null&" : "UpdatedOn='" + UpdatedOn.ToString() + "'&") + "IsDeleted=" + IsDeleted.ToString() + "&" + "SysRowVersion=" + SysRowVersion.ToString() + "&" + (string.IsNullOrEmpty(SysRef) ? "SysRef=null" : "SysRef='" + SysRef + "'") + "";
     }

@@ -205,7 +205,7 @@ namespace ErpWeb.Services.Models
         public override string ToString () => ToStringUrlParameters ().Replace ("/", "").Replace ("?", "").Replace ("&", "");
         public string ToStringJson (bool withParents = true) => ToStringUrlParameters (withParents).Replace ("/", "").Replace ("?", "").Replace ("=", CS.ColonSep2).Replace ("&", ",").Replace ("EntryID", "Id");
         public string ToStringUrlParameters (bool withParents = false)
-           => "/?EntryID=" + (EntryID < 1 ? "" : EntryID.ToString () + "&")
+           => "/?EntryID=" + (EntryID < 1 ? "" : EntryID.ToString ()) + "&"
              + (CashFlowFK < 1 ? "" : (withParents ? "CashFlowCashFlowFK=" + CashFlowCashFlowFK.ToStringUrlParameters (withParents) + "&" : "CashFlowFK=" + CashFlowFK.ToString () + "&"))
              + (!NotifyEmailToPayerDate.HasValue ? "NotifyEmailToPayerDate=&" : "NotifyEmailToPayerDate=" + NotifyEmailToPayerDate.ToString () + "&")
              + (!NotifyEmailToReceiverDate.HasValue ? "NotifyEmailToReceiverDate=&" : "NotifyEmailToReceiverDate=" + NotifyEmailToReceiverDate.ToString () + "&")

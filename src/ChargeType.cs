@@ -105,18 +105,18 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public string ToStringUrlParameters(bool withParents = false)
         {
-            // Every key is always written. Only a present value is followed by "&", and a value of
-            // null, empty or EntryID below 1 leaves just "Key=". IsDeleted and SysRowVersion
+            // Every key is always written and followed by "&", and a value of
+            // null, empty or EntryID below 1 leaves just "Key=&". IsDeleted and SysRowVersion
             // always carry a value. Values are not URL-encoded, and dates use the current
             // culture's format.
             return
                  "ChargeType?"
-                + "EntryID="+ (EntryID == null || EntryID < 1 ? "" : EntryID.ToString() + "&")
-                + "ChargeTypeName="+ (string.IsNullOrEmpty(ChargeTypeName) ? "" : ChargeTypeName + "&")
-                + "CreatedBy="+ (CreatedBy == null ? "" : CreatedBy.ToString() + "&")
-                + "CreatedOn="+ (CreatedOn == null ? "" : CreatedOn.ToString() + "&")
-                + "UpdatedBy="+ (UpdatedBy == null ? "" : UpdatedBy.ToString() + "&")
-                + "UpdatedOn="+ (UpdatedOn == null ? "" : UpdatedOn.ToString() + "&")
+                + "EntryID="+ (EntryID == null || EntryID < 1 ? "" : EntryID.ToString()) + "&"
+                + "ChargeTypeName="+ (string.IsNullOrEmpty(ChargeTypeName) ? "" : ChargeTypeName) + "&"
+                + "CreatedBy="+ (CreatedBy == null ? "" : CreatedBy.ToString()) + "&"
+                + "CreatedOn="+ (CreatedOn == null ? "" : CreatedOn.ToString()) + "&"
+                + "UpdatedBy="+ (UpdatedBy == null ? "" : UpdatedBy.ToString()) + "&"
+                + "UpdatedOn="+ (UpdatedOn == null ? "" : UpdatedOn.ToString()) + "&"
                 + "IsDeleted="+ IsDeleted + "&"
                 + "SysRowVersion="+ SysRowVersion + "&"
             ;

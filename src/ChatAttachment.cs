@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
         public string ToStringUrlParameters(Boolean withParents=false)
         {
             return "?" + 
-            ("EntryID=" + (this.EntryID < 1 ? "" : this.EntryID.ToString()+"&")) +
+            ("EntryID=" + (this.EntryID < 1 ? "" : this.EntryID.ToString())+"&") +
             (this.ChatFK >= 1      ?  !withParents ?"ChatFK="+this.ChatFK.ToString()+"&": "ChatChatFK="+this.ChatChatFK.ToStringUrlParameters(withParents)+"&":"") +
             (String.IsNullOrEmpty(this.Filename) ? "" : "Filename=" + this.Filename+"&") +
             (!this.FileSize.HasValue ? "" : "FileSize=" + this.FileSize.ToString()+"&") +

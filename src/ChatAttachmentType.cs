@@ -41,13 +41,13 @@ namespace ErpWeb.Services.Models {
         /// </summary>
         public string ToStringUrlParameters(bool withParents = false) {
             return "?" +
-                "ChatAttachmentType_EntryID=" + ( EntryID>0 ? EntryID.ToString() + "&" : "")+ 
-                "ChatAttachmentTypeName=" + (string.IsNullOrEmpty(ChatAttachmentTypeName) ? "" : ChatAttachmentTypeName + "&")+
+                "ChatAttachmentType_EntryID=" + ( EntryID>0 ? EntryID.ToString() : "") + "&"+ 
+                "ChatAttachmentTypeName=" + (string.IsNullOrEmpty(ChatAttachmentTypeName) ? "" : ChatAttachmentTypeName) + "&"+
                 "IsRequired=" + IsRequired + "&"+
-                "CreatedBy=" + (CreatedBy == null ? "" : CreatedBy + "&")+
-                "CreatedOn=" + (CreatedOn == null ? "" : CreatedOn + "&")+
-                "UpdatedBy=" + (UpdatedBy == null ? "" : UpdatedBy + "&")+
-                "UpdatedOn=" + (UpdatedOn == null ? "" : UpdatedOn + "&")+
+                "CreatedBy=" + (CreatedBy == null ? "" : CreatedBy.ToString()) + "&"+
+                "CreatedOn=" + (CreatedOn == null ? "" : CreatedOn.ToString()) + "&"+
+                "UpdatedBy=" + (UpdatedBy == null ? "" : UpdatedBy.ToString()) + "&"+
+                "UpdatedOn=" + (UpdatedOn == null ? "" : UpdatedOn.ToString()) + "&"+
                 "IsDeleted=" + IsDeleted + "&"+
                 "SysRowVersion=" + SysRowVersion + "&";
                 

@@ -45,12 +45,12 @@ namespace ErpWeb.Services.Models {
         /// </summary>
         public string ToStringUrlParameters(bool withParents = false) {
             return "?" +
-                "ChatGroup_EntryID=" + ( EntryID>=1 ? EntryID.ToString() + "&" : "")+ 
-                "ChatGroupName=" + (string.IsNullOrEmpty(ChatGroupName) ? "" : ChatGroupName + "&")+
-                "CreatedBy=" + (CreatedBy == null ? "" : CreatedBy + "&")+
-                "CreatedOn=" + (CreatedOn == null ? "" : CreatedOn + "&")+
-                "UpdatedBy=" + (UpdatedBy == null ? "" : UpdatedBy + "&")+
-                "UpdatedOn=" + (UpdatedOn == null ? "" : UpdatedOn + "&")+
+                "ChatGroup_EntryID=" + ( EntryID>=1 ? EntryID.ToString() : "") + "&"+ 
+                "ChatGroupName=" + (string.IsNullOrEmpty(ChatGroupName) ? "" : ChatGroupName) + "&"+
+                "CreatedBy=" + (CreatedBy == null ? "" : CreatedBy.ToString()) + "&"+
+                "CreatedOn=" + (CreatedOn == null ? "" : CreatedOn.ToString()) + "&"+
+                "UpdatedBy=" + (UpdatedBy == null ? "" : UpdatedBy.ToString()) + "&"+
+                "UpdatedOn=" + (UpdatedOn == null ? "" : UpdatedOn.ToString()) + "&"+
                 "IsDeleted=" + IsDeleted + "&"+
                 "SysRowVersion=" + SysRowVersion + "&" + 
                 (DepartmentFK == null ? "" : (
@@ -58,7 +58,7 @@ namespace ErpWeb.Services.Models {
                 ? DepartmentDepartmentFK.ToStringUrlParameters(withParents) + "&"
                 : "DepartmentFK=" + DepartmentFK + "&"
             )) +
-                "SysRef=" + (string.IsNullOrEmpty(SysRef) ? "" : SysRef + "&")+
+                "SysRef=" + (string.IsNullOrEmpty(SysRef) ? "" : SysRef) + "&"+
                 (BelongsTo == null ? "" : (
             withParents 
                 ? NoncorporateBelongsTo.ToStringUrlParameters(withParents) + "&"

@@ -168,11 +168,11 @@ namespace ErpWeb.Services.Models
 + (ChatFK < 1 ? "" : withParents ? @"&ChatChatFK=" + ChatChatFK.ToStringUrlParameters(withParents) + "" : @"ChatFK=" + ChatFK.ToString() + "&")
 + @"DateNoted=" + DateNoted + "&"
 + (NotedBy < 1 ? "" : withParents ? @"&ChatUserNotedBy=" + ChatUserNotedBy.ToStringUrlParameters(withParents) + "" : @"NotedBy=" + NotedBy.ToString() + "&")
-+ (string.IsNullOrEmpty(Notes) ? @"Notes=" : @"Notes=" + Notes + "&")
-+ (CreatedBy == null ? @"CreatedBy=" : @"CreatedBy=" + CreatedBy.ToString() + "&")
-+ (CreatedOn == null ? @"CreatedOn=" : @"CreatedOn=" + CreatedOn + "&")
-+ (UpdatedBy == null ? @"UpdatedBy=" : @"UpdatedBy=" + UpdatedBy.ToString() + "&")
-+ (UpdatedOn == null ? @"UpdatedOn=" : @"UpdatedOn=" + UpdatedOn + "&")
++ (string.IsNullOrEmpty(Notes) ? @"Notes=&" : @"Notes=" + Notes + "&")
++ (CreatedBy == null ? @"CreatedBy=&" : @"CreatedBy=" + CreatedBy.ToString() + "&")
++ (CreatedOn == null ? @"CreatedOn=&" : @"CreatedOn=" + CreatedOn + "&")
++ (UpdatedBy == null ? @"UpdatedBy=&" : @"UpdatedBy=" + UpdatedBy.ToString() + "&")
++ (UpdatedOn == null ? @"UpdatedOn=&" : @"UpdatedOn=" + UpdatedOn + "&")
 
 + @"IsDeleted=" + IsDeleted + "&"
 + @"SysRowVersion=" + SysRowVersion.ToString() + "&"

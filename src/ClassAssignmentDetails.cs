@@ -44,17 +44,17 @@ namespace ErpWeb.Services.Models
         {
             return
                 "&" +
-                "EntryID=" + (this.EntryID < 1 ? "" : this.EntryID.ToString() + "&") +
-                "ClassAssignmentFK=" + (this.ClassAssignmentFK < 1 ? "" : withParents ? "ClassAssignment<<" + this.ClassAssignmentClassAssignmentFK.ToStringUrlParameters(withParents) + ">>" : this.ClassAssignmentFK.ToString() + "&") +
-                "QuestionBankFK=" + (this.QuestionBankFK < 1 ? "" : withParents ? "QuestionBank<<" + this.QuestionBankQuestionBankFK.ToStringUrlParameters(withParents) + ">>" : this.QuestionBankFK.ToString() + "&") +
-                "CreatedBy=" + (this.CreatedBy == null ? "" : "CreatedBy:" + this.CreatedBy.ToString() + "&") +
-                "CreatedOn=" + (this.CreatedOn == null ? "" : "CreatedOn:" + this.CreatedOn.ToString() + "&") +
-                "UpdatedBy=" + (this.UpdatedBy == null ? "" : "UpdatedBy:" + this.UpdatedBy.ToString() + "&") +
-                "UpdatedOn=" + (this.UpdatedOn == null ? "" : "UpdatedOn:" + this.UpdatedOn.ToString() + "&") +
+                "EntryID=" + (this.EntryID < 1 ? "" : this.EntryID.ToString()) + "&" +
+                "ClassAssignmentFK=" + (this.ClassAssignmentFK < 1 ? "&" : withParents ? "ClassAssignment<<" + this.ClassAssignmentClassAssignmentFK.ToStringUrlParameters(withParents) + ">>" : this.ClassAssignmentFK.ToString() + "&") +
+                "QuestionBankFK=" + (this.QuestionBankFK < 1 ? "&" : withParents ? "QuestionBank<<" + this.QuestionBankQuestionBankFK.ToStringUrlParameters(withParents) + ">>" : this.QuestionBankFK.ToString() + "&") +
+                "CreatedBy=" + (this.CreatedBy == null ? "" : "CreatedBy:" + this.CreatedBy.ToString()) + "&" +
+                "CreatedOn=" + (this.CreatedOn == null ? "" : "CreatedOn:" + this.CreatedOn.ToString()) + "&" +
+                "UpdatedBy=" + (this.UpdatedBy == null ? "" : "UpdatedBy:" + this.UpdatedBy.ToString()) + "&" +
+                "UpdatedOn=" + (this.UpdatedOn == null ? "" : "UpdatedOn:" + this.UpdatedOn.ToString()) + "&" +
                 "IsDeleted=" + this.IsDeleted.ToString() + "&" + "SysRowVersion=" + this.SysRowVersion.ToString() + "&" + 
-                "SysRef=" + (String.IsNullOrEmpty(this.SysRef) ? "" : "SysRef:'" + this.SysRef + "'&") +
-                "MultipleChoiceCount=" + (this.MultipleChoiceCount == null ? "" : "MultipleChoiceCount:" + this.MultipleChoiceCount.ToString() + "&") +
-                "CorrectAnswerPoints=" + (this.CorrectAnswerPoints == null ? "" : "CorrectAnswerPoints:" + this.CorrectAnswerPoints.ToString() + "&") +
+                "SysRef=" + (String.IsNullOrEmpty(this.SysRef) ? "" : "SysRef:'" + this.SysRef + "'") + "&" +
+                "MultipleChoiceCount=" + (this.MultipleChoiceCount == null ? "" : "MultipleChoiceCount:" + this.MultipleChoiceCount.ToString()) + "&" +
+                "CorrectAnswerPoints=" + (this.CorrectAnswerPoints == null ? "" : "CorrectAnswerPoints:" + this.CorrectAnswerPoints.ToString()) + "&" +
                 "WrongAnswerPoints=" + (this.WrongAnswerPoints == null ? "" : "WrongAnswerPoints:" + this.WrongAnswerPoints.ToString() + "&") +
                 "";
         }

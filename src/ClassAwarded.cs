@@ -136,18 +136,18 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public string ToStringUrlParameters(bool withParents = false)
         {
-            // Every key is always written, and only a present value is followed by "&". A value of
-            // null, empty or EntryID below 1 leaves just "Key=". Values are not URL-encoded, and
+            // Every key is always written and followed by "&". A value of
+            // null, empty or EntryID below 1 leaves just "Key=&". Values are not URL-encoded, and
             // dates follow the current culture.
             return
                  "ClassAwarded?"
-                + "EntryID="+ (EntryID == null || EntryID < 1 ? "" : EntryID.ToString() + "&")
-                + "ClassAwardedName="+ (string.IsNullOrEmpty(ClassAwardedName) ? "" : ClassAwardedName + "&")
-                + "AlternativeName="+ (string.IsNullOrEmpty(AlternativeName) ? "" : AlternativeName + "&")
-                + "CreatedBy="+ (CreatedBy == null ? "" : CreatedBy.ToString() + "&")
-                + "CreatedOn="+ (CreatedOn == null ? "" : CreatedOn.ToString() + "&")
-                + "UpdatedBy="+ (UpdatedBy == null ? "" : UpdatedBy.ToString() + "&")
-                + "UpdatedOn="+ (UpdatedOn == null ? "" : UpdatedOn.ToString() + "&")
+                + "EntryID="+ (EntryID == null || EntryID < 1 ? "" : EntryID.ToString()) + "&"
+                + "ClassAwardedName="+ (string.IsNullOrEmpty(ClassAwardedName) ? "" : ClassAwardedName) + "&"
+                + "AlternativeName="+ (string.IsNullOrEmpty(AlternativeName) ? "" : AlternativeName) + "&"
+                + "CreatedBy="+ (CreatedBy == null ? "" : CreatedBy.ToString()) + "&"
+                + "CreatedOn="+ (CreatedOn == null ? "" : CreatedOn.ToString()) + "&"
+                + "UpdatedBy="+ (UpdatedBy == null ? "" : UpdatedBy.ToString()) + "&"
+                + "UpdatedOn="+ (UpdatedOn == null ? "" : UpdatedOn.ToString()) + "&"
                 + "IsDeleted="+ IsDeleted + "&"
                 + "SysRowVersion="+ SysRowVersion + "&"
             ;

@@ -155,12 +155,12 @@ namespace ErpWeb.Services.Models
         {
             StringBuilder sb = new StringBuilder("&");
             sb.Append("EntryID=" + (EntryID < 1 ? "" : EntryID.ToString()) + "&");
-            sb.Append("ComplianceReportedAttachmentTypeName=" + (string.IsNullOrEmpty(ComplianceReportedAttachmentTypeName) ? "" : ComplianceReportedAttachmentTypeName + "&"));
+            sb.Append("ComplianceReportedAttachmentTypeName=" + (string.IsNullOrEmpty(ComplianceReportedAttachmentTypeName) ? "" : ComplianceReportedAttachmentTypeName) + "&");
             sb.Append($"IsRequired={IsRequired.ToString()}&");
-            sb.Append("CreatedBy=" + (CreatedBy == null ? "" : CreatedBy.ToString() + "&"));
-            sb.Append("CreatedOn=" + (CreatedOn == null ? "" : CreatedOn.ToString() + "&"));
-            sb.Append("UpdatedBy=" + (UpdatedBy == null ? "" : UpdatedBy.ToString() + "&"));
-            sb.Append("UpdatedOn=" + (UpdatedOn == null ? "" : UpdatedOn.ToString() + "&"));
+            sb.Append("CreatedBy=" + (CreatedBy == null ? "" : CreatedBy.ToString()) + "&");
+            sb.Append("CreatedOn=" + (CreatedOn == null ? "" : CreatedOn.ToString()) + "&");
+            sb.Append("UpdatedBy=" + (UpdatedBy == null ? "" : UpdatedBy.ToString()) + "&");
+            sb.Append("UpdatedOn=" + (UpdatedOn == null ? "" : UpdatedOn.ToString()) + "&");
             sb.Append("IsDeleted=" + IsDeleted + "&");
             sb.Append("SysRowVersion=" + SysRowVersion + "&");
             return sb.ToString();

@@ -72,8 +72,8 @@ namespace ErpWeb.Services.Models
     public string ToStringUrlParameters(bool withParents=false)
     {
       return "?"
-        + "entryid=" + (EntryID>=1?EntryID.ToString() + "&":"!null")
-        + (String.IsNullOrEmpty(ComplianceVisitAttachmentTypeName)? "complianceVisitAttachmentTypeName=!null": "complianceVisitAttachmentTypeName='" + ComplianceVisitAttachmentTypeName + "'&")
+        + "entryid=" + (EntryID>=1?EntryID.ToString() + "&":"!null&")
+        + (String.IsNullOrEmpty(ComplianceVisitAttachmentTypeName)? "complianceVisitAttachmentTypeName=!null&": "complianceVisitAttachmentTypeName='" + ComplianceVisitAttachmentTypeName + "'&")
         + "isRequired=" + IsRequired.ToString() + "&"
         + "createdBy=" + (CreatedBy.HasValue ? CreatedBy.ToString() + "&" : "!null&")
         + "createdOn=" + (CreatedOn.HasValue ? CreatedOn.ToString() + "&" : "!null&")

@@ -90,12 +90,12 @@ namespace ErpWeb.Services.Models
 				(EntryID < 1 ? "" : "EntryID" + "=" + EntryID.ToString() + "&") + 
 				(TypeOfConfidentialReportFK < 1 ? "" : withParents ? "TypeOfConfidentialReportTypeOfConfidentialReportFK" + "=" + TypeOfConfidentialReportTypeOfConfidentialReportFK.ToStringUrlParameters(withParents) + "&" : "TypeOfConfidentialReportFK" + "=" + TypeOfConfidentialReportFK.ToString() + "&") + 
 				"ReportDate" + "=" + ReportDate.ToString() + "&" +
-				(string.IsNullOrEmpty(ReportDetails) ? "ReportDetails" + "=Null" : "ReportDetails" + "='" + ReportDetails + "'&") +
-				(string.IsNullOrEmpty(ipAddress) ? "ipAddress" + "=Null" : "ipAddress" + "='" + ipAddress + "'&") +
-				(!CreatedBy.HasValue ? "CreatedBy" + "=Null" : "CreatedBy" + "=" + CreatedBy.ToString() + "&") +
-				(!CreatedOn.HasValue ? "CreatedOn" + "=Null" : "CreatedOn" + "='" + CreatedOn.ToString() + "'&") +
-				(!UpdatedBy.HasValue ? "UpdatedBy" + "=Null" : "UpdatedBy" + "=" + UpdatedBy.ToString() + "&") +
-				(!UpdatedOn.HasValue ? "UpdatedOn" + "=Null" : "UpdatedOn" + "='" + UpdatedOn.ToString() + "'&") +
+				(string.IsNullOrEmpty(ReportDetails) ? "ReportDetails" + "=Null&" : "ReportDetails" + "='" + ReportDetails + "'&") +
+				(string.IsNullOrEmpty(ipAddress) ? "ipAddress" + "=Null&" : "ipAddress" + "='" + ipAddress + "'&") +
+				(!CreatedBy.HasValue ? "CreatedBy" + "=Null&" : "CreatedBy" + "=" + CreatedBy.ToString() + "&") +
+				(!CreatedOn.HasValue ? "CreatedOn" + "=Null&" : "CreatedOn" + "='" + CreatedOn.ToString() + "'&") +
+				(!UpdatedBy.HasValue ? "UpdatedBy" + "=Null&" : "UpdatedBy" + "=" + UpdatedBy.ToString() + "&") +
+				(!UpdatedOn.HasValue ? "UpdatedOn" + "=Null&" : "UpdatedOn" + "='" + UpdatedOn.ToString() + "'&") +
 				"IsDeleted" + "=" + IsDeleted.ToString() + "&" +
 				"SysRowVersion" + "=" + SysRowVersion.ToString() + "&" +
 				(string.IsNullOrEmpty(SysRef) ? "SysRef" + "=Null" : "SysRef" + "='" + SysRef + "'&") +

@@ -297,7 +297,7 @@ namespace ErpWeb.Services.Models
         {
             return ""
                 + "?"
-                + "EntryID=" + (EntryID >= 1 ? EntryID.ToString() + "&" : "")
+                + "EntryID=" + (EntryID >= 1 ? EntryID.ToString() : "") + "&"
                 + (NoncorporateFK == null ? "" : (withParents ? "NoncorporateNoncorporateFK=" + (NoncorporateNoncorporateFK?.ToStringUrlParameters(withParents)) + "&" : "NoncorporateFK=" + NoncorporateFK.ToString() + "&"))
                 + (CoverageStreetFK == null ? "" : (withParents ? "AddressStreetCoverageStreetFK=" + (AddressStreetCoverageStreetFK?.ToStringUrlParameters(withParents)) + "&" : "CoverageStreetFK=" + CoverageStreetFK.ToString() + "&"))
                 + (CourierServiceProviderFK < 1 ? "" : (withParents ? "CourierServiceProviderCourierServiceProviderFK=" + (CourierServiceProviderCourierServiceProviderFK?.ToStringUrlParameters(withParents)) + "&" : "CourierServiceProviderFK=" + CourierServiceProviderFK.ToString() + "&"))

@@ -53,18 +53,18 @@ namespace ErpWeb.Services.Models
         public string ToStringUrlParameters(Boolean withParents = false)
         {
             return "&" +
-                (EntryID < 1 ? @"EntryID=" : @"EntryID=" + EntryID.ToString() + "&") + 
+                (EntryID < 1 ? @"EntryID=&" : @"EntryID=" + EntryID.ToString() + "&") + 
                 (!NoncorporateFK.HasValue ? "" : withParents ? @"NoncorporateNoncorporateFK" + NoncorporateNoncorporateFK.ToStringUrlParameters(withParents) + @"" : @"NoncorporateFK=" + NoncorporateFK.ToString() + "&") + 
                 (!CoverageStreetFK.HasValue ? "" : withParents ? @"AddressStreetCoverageStreetFK" + AddressStreetCoverageStreetFK.ToStringUrlParameters(withParents) + @"" : @"CoverageStreetFK=" + CoverageStreetFK.ToString() + "&") + 
                 (CourierServiceProviderFK < 1 ? "" : withParents ? @"CourierServiceProviderCourierServiceProviderFK" + CourierServiceProviderCourierServiceProviderFK.ToStringUrlParameters(withParents) + @"" : @"CourierServiceProviderFK=" + CourierServiceProviderFK.ToString() + "&") + 
                 (!AgentRoleFK.HasValue ? "" : withParents ? @"AgentRoleAgentRoleFK" + AgentRoleAgentRoleFK.ToStringUrlParameters(withParents) + @"" : @"AgentRoleFK=" + AgentRoleFK.ToString() + "&") + 
-                (!CreatedBy.HasValue ? "CreatedBy=" : @"CreatedBy=" + CreatedBy.ToString() + "&") + 
-                (!CreatedOn.HasValue ? "CreatedOn=" : @"CreatedOn=" + CreatedOn.ToString() + "&") + 
-                (!UpdatedBy.HasValue ? "UpdatedBy=" : @"UpdatedBy=" + UpdatedBy.ToString() + "&") + 
-                (!UpdatedOn.HasValue ? "UpdatedOn=" : @"UpdatedOn=" + UpdatedOn.ToString() + "&") + 
+                (!CreatedBy.HasValue ? "CreatedBy=&" : @"CreatedBy=" + CreatedBy.ToString() + "&") + 
+                (!CreatedOn.HasValue ? "CreatedOn=&" : @"CreatedOn=" + CreatedOn.ToString() + "&") + 
+                (!UpdatedBy.HasValue ? "UpdatedBy=&" : @"UpdatedBy=" + UpdatedBy.ToString() + "&") + 
+                (!UpdatedOn.HasValue ? "UpdatedOn=&" : @"UpdatedOn=" + UpdatedOn.ToString() + "&") + 
                 @"IsDeleted=" + IsDeleted + "&" + 
                 @"SysRowVersion=" + SysRowVersion + "&" + 
-                (String.IsNullOrEmpty(SysRef) ? @"SysRef=" : @"SysRef=" + SysRef + "&") + 
+                (String.IsNullOrEmpty(SysRef) ? @"SysRef=&" : @"SysRef=" + SysRef + "&") + 
                 (!CoverageTownFK.HasValue ? "" : withParents ? @"AddressTownCoverageTownFK" + AddressTownCoverageTownFK.ToStringUrlParameters(withParents) + @"" : @"CoverageTownFK=" + CoverageTownFK.ToString() + "&") + 
                 (!CourierCustomerFK.HasValue ? "" : withParents ? @"CourierCustomerCourierCustomerFK" + CourierCustomerCourierCustomerFK.ToStringUrlParameters(withParents) + @"" : @"CourierCustomerFK=" + CourierCustomerFK.ToString() + "&") + 
                 @"DateStarted=" + DateStarted + "&" + 

@@ -122,17 +122,17 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in CourierCustomerAttachments.cs
 		public string ToStringUrlParameters(bool withParents = false) {
 			return "?"
-				+ "EntryID=" + (EntryID < 1 ? "" : EntryID.ToString() + "&")
+				+ "EntryID=" + (EntryID < 1 ? "" : EntryID.ToString()) + "&"
 				+ (CourierCustomerFK >= 1 ? (!withParents ? "CourierCustomerFK=" + CourierCustomerFK.ToString() + "&" : "CourierCustomerCourierCustomerFK=" + CourierCustomerCourierCustomerFK.ToStringUrlParameters(withParents) + "~") : "")
-				+ "Filename=" + (String.IsNullOrEmpty(Filename) ? "": Filename + "&")
-				+ "FileSize=" + (FileSize == null ? "" : FileSize.ToString() + "&")
-				+ "MimeType=" + (String.IsNullOrEmpty(MimeType) ? "": MimeType + "&")
-				+ "Notes=" + (String.IsNullOrEmpty(Notes) ? "": Notes + "&")
+				+ "Filename=" + (String.IsNullOrEmpty(Filename) ? "": Filename) + "&"
+				+ "FileSize=" + (FileSize == null ? "" : FileSize.ToString()) + "&"
+				+ "MimeType=" + (String.IsNullOrEmpty(MimeType) ? "": MimeType) + "&"
+				+ "Notes=" + (String.IsNullOrEmpty(Notes) ? "": Notes) + "&"
 				+ (AttachmentType == null ? "" : (withParents ? "CourierCustomerAttachmentTypeAttachmentType=" + CourierCustomerAttachmentTypeAttachmentType.ToStringUrlParameters(withParents) + "~" : "AttachmentType=" + AttachmentType.ToString() + "&"))
-				+ "CreatedBy=" + (CreatedBy == null ? "" : CreatedBy.ToString() + "&")
-				+ "CreatedOn=" + (CreatedOn == null ? "" : CreatedOn.ToString() + "&")
-				+ "UpdatedBy=" + (UpdatedBy == null ? "" : UpdatedBy.ToString() + "&")
-				+ "UpdatedOn=" + (UpdatedOn == null ? "" : UpdatedOn.ToString() + "&") 
+				+ "CreatedBy=" + (CreatedBy == null ? "" : CreatedBy.ToString()) + "&"
+				+ "CreatedOn=" + (CreatedOn == null ? "" : CreatedOn.ToString()) + "&"
+				+ "UpdatedBy=" + (UpdatedBy == null ? "" : UpdatedBy.ToString()) + "&"
+				+ "UpdatedOn=" + (UpdatedOn == null ? "" : UpdatedOn.ToString()) + "&" 
 				+ "IsDeleted=" + IsDeleted.ToString() + "&"
 				+ "SysRowVersion=" + SysRowVersion.ToString() + "&"
 				+ "SysRef=" + (String.IsNullOrEmpty(SysRef) ? "": SysRef + "&")

@@ -74,7 +74,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in CourierCustomerAttachmentType.cs
         public string ToStringUrlParameters(bool withParents=false)
         {
-            return	  "?id=" + (EntryID < 1                     ? "" : EntryID.ToString() + "&")
+            return	  "?id=" + (EntryID < 1                     ? "" : EntryID.ToString()) + "&"
 					+ ((String.IsNullOrEmpty(CourierCustomerAttachmentTypeName) )                       ? "CourierCustomerAttachmentTypeName=&" :  "CourierCustomerAttachmentTypeName=" + CourierCustomerAttachmentTypeName + "&")
 					+ "IsRequired=" + IsRequired.ToString() + "&"
 					+ ((CreatedBy == null )                      ? "" : "CreatedBy=" + CreatedBy.ToString() + "&")

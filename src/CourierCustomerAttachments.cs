@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models
 
         public string ToStringUrlParameters(bool withParents=false)
         {
-            return	  "?id=" + (EntryID < 1                     ? "" : EntryID.ToString() + "&")
+            return	  "?id=" + (EntryID < 1                     ? "" : EntryID.ToString()) + "&"
 					+ ((CourierCustomerFK >= 1  && !withParents) ? "CourierCustomerFK=" + CourierCustomerFK.ToString() + "&" : "")
 					+ ((CourierCustomerFK >= 1  && withParents)  ? CourierCustomerCourierCustomerFK.ToStringUrlParameters(withParents) + "&" : "")
 					+ (String.IsNullOrEmpty(Filename)            ? "" : "Filename=" + Filename + "&")

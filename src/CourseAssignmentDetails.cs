@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
                         (this.UpdatedOn == null ? "UpdatedOn='null'&" : "UpdatedOn=" + this.UpdatedOn.ToString() + "&") +
                         "IsDeleted=" + this.IsDeleted.ToString() + "&" +
                         "SysRowVersion=" + this.SysRowVersion.ToString() + "&" +
-                        (string.IsNullOrEmpty(this.SysRef) ? "SysRef='null'" : "SysRef=" + this.SysRef + "&") +
+                        (string.IsNullOrEmpty(this.SysRef) ? "SysRef='null'&" : "SysRef=" + this.SysRef + "&") +
                         (this.MultipleChoiceCount == null ? "MultipleChoiceCount='null' " : "MultipleChoiceCount=" + this.MultipleChoiceCount.ToString() + "&") +
                         (this.CorrectAnswerPoints == null ? "CorrectAnswerPoints='null' " : "CorrectAnswerPoints=" + this.CorrectAnswerPoints.ToString() + "&") +
                         (this.WrongAnswerPoints == null ? "WrongAnswerPoints='null' " : "WrongAnswerPoints=" + this.WrongAnswerPoints.ToString() + "&") +

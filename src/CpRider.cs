@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
             return "&"
              + (EntryID < 1 ? "EntryID=&" : "EntryID=" + EntryID.ToString() + "&")
              + (PatronFK < 1 ? "" : (!withParents ? ("PatronFK=" + PatronFK.ToString() + "&") : ("PatronFK=" + CpPatronPatronFK.ToStringUrlParameters(withParents) + "~"))) // Parrent
-             + (string.IsNullOrEmpty(RiderName) ? "RiderName=" : ("RiderName=" + RiderName + "&"))
+             + (string.IsNullOrEmpty(RiderName) ? "RiderName=&" : ("RiderName=" + RiderName + "&"))
              + (DestinationFK < 1 ? "" : (withParents ? ("DestinationFK=" + CpDestinationDestinationFK.ToStringUrlParameters(withParents) + "~") : ("DestinationFK=" + DestinationFK.ToString() + "&"))) // Parrent
              + (!CreatedBy.HasValue ? "CreatedBy=&" : "CreatedBy=" + CreatedBy.ToString() + "&")
              + (!CreatedOn.HasValue ? "CreatedOn=&" : "CreatedOn=" + CreatedOn.ToString() + "&")

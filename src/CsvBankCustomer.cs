@@ -46,44 +46,44 @@ namespace ErpWeb.Services.Models
         {
             return
             "{" +
-            ((EntryID < 1) ? " 'EntryID':null" : "'EntryID': " + EntryID + "&") +
-            (string.IsNullOrEmpty(BankName) ? " 'BankName':null" : "'BankName':'" + BankName + "'&") +
-            ((CbnCode < 1) ? " 'CbnCode':null" : "'CbnCode': " + CbnCode + "&") +
+            ((EntryID < 1) ? " 'EntryID':null&" : "'EntryID': " + EntryID + "&") +
+            (string.IsNullOrEmpty(BankName) ? " 'BankName':null&" : "'BankName':'" + BankName + "'&") +
+            ((CbnCode < 1) ? " 'CbnCode':null&" : "'CbnCode': " + CbnCode + "&") +
             "'ReportingDate': '" + ReportingDate + "'&" +
-            (string.IsNullOrEmpty(AccountName) ? " 'AccountName':null" : "'AccountName':'" + AccountName + "'&") +
-            (string.IsNullOrEmpty(Nuban) ? " 'Nuban':null" : "'Nuban':'" + Nuban + "'&") +
-            (string.IsNullOrEmpty(AccountNumber) ? " 'AccountNumber':null" : "'AccountNumber':'" + AccountNumber + "'&") +
-            (string.IsNullOrEmpty(AccountCurrency) ? " 'AccountCurrency':null" : "'AccountCurrency':'" + AccountCurrency + "'&") +
+            (string.IsNullOrEmpty(AccountName) ? " 'AccountName':null&" : "'AccountName':'" + AccountName + "'&") +
+            (string.IsNullOrEmpty(Nuban) ? " 'Nuban':null&" : "'Nuban':'" + Nuban + "'&") +
+            (string.IsNullOrEmpty(AccountNumber) ? " 'AccountNumber':null&" : "'AccountNumber':'" + AccountNumber + "'&") +
+            (string.IsNullOrEmpty(AccountCurrency) ? " 'AccountCurrency':null&" : "'AccountCurrency':'" + AccountCurrency + "'&") +
             "'DateOpened': '" + DateOpened + "'&" +
-            ((DateClosed == null) ? " 'DateClosed':null" : "'DateClosed': '" + DateClosed + "'&") +
-            ((SignatoryBVN == null) ? " 'SignatoryBVN':null" : "'SignatoryBVN': " + SignatoryBVN + "&") +
-            (string.IsNullOrEmpty(SignatoryFullname) ? " 'SignatoryFullname':null" : "'SignatoryFullname':'" + SignatoryFullname + "'&") +
-            (string.IsNullOrEmpty(SignatoryIdDoc) ? " 'SignatoryIdDoc':null" : "'SignatoryIdDoc':'" + SignatoryIdDoc + "'&") +
-            (string.IsNullOrEmpty(SignatoryIdDocNumber) ? " 'SignatoryIdDocNumber':null" : "'SignatoryIdDocNumber':'" + SignatoryIdDocNumber + "'&") +
-            ((SignatoryIdDocExpiryDate == null) ? " 'SignatoryIdDocExpiryDate':null" : "'SignatoryIdDocExpiryDate': '" + SignatoryIdDocExpiryDate + "'&") +
-            (string.IsNullOrEmpty(SignatoryTIN) ? " 'SignatoryTIN':null" : "'SignatoryTIN':'" + SignatoryTIN + "'&") +
-            ((SignatoryStartedDate == null) ? " 'SignatoryStartedDate':null" : "'SignatoryStartedDate': '" + SignatoryStartedDate + "'&") +
-            ((SignatoryStoppedDate == null) ? " 'SignatoryStoppedDate':null" : "'SignatoryStoppedDate': '" + SignatoryStoppedDate + "'&") +
-            (string.IsNullOrEmpty(SignatoryEmail) ? " 'SignatoryEmail':null" : "'SignatoryEmail':'" + SignatoryEmail + "'&") +
-            ((SignatoryPhone == null) ? " 'SignatoryPhone':null" : "'SignatoryPhone':'" + SignatoryPhone + "'&") +
-            (string.IsNullOrEmpty(SignatoryAddress) ? " 'SignatoryAddress':null" : "'SignatoryAddress':'" + SignatoryAddress + "'&") +
-            (string.IsNullOrEmpty(CompanyReg) ? " 'CompanyReg':null" : "'CompanyReg':'" + CompanyReg + "'&") +
-            (string.IsNullOrEmpty(CompanyFullname) ? " 'CompanyFullname':null" : "'CompanyFullname':'" + CompanyFullname + "'&") +
-            (string.IsNullOrEmpty(CompanyTIN) ? " 'CompanyTIN':null" : "'CompanyTIN':'" + CompanyTIN + "'&") +
-            ((CompanyStartedDate == null) ? " 'CompanyStartedDate':null" : "'CompanyStartedDate': '" + CompanyStartedDate + "'&") +
-            ((CompanyStoppedDate == null) ? " 'CompanyStoppedDate':null" : "'CompanyStoppedDate': '" + CompanyStoppedDate + "'&") +
-            (string.IsNullOrEmpty(CompanyEmail) ? " 'CompanyEmail':null" : "'CompanyEmail':'" + CompanyEmail + "'&") +
-            ((CompanyPhone == null) ? " 'CompanyPhone':null" : "'CompanyPhone':'" + CompanyPhone + "'&") +
-            (string.IsNullOrEmpty(CompanyAddress) ? " 'CompanyAddress':null" : "'CompanyAddress':'" + CompanyAddress + "'&") +
-            (string.IsNullOrEmpty(Notes) ? " 'Notes':null" : "'Notes':'" + Notes + "'&") +
-            (string.IsNullOrEmpty(ErrorMessage) ? " 'ErrorMessage':null" : "'ErrorMessage':'" + ErrorMessage + "'&") +
-            ((CustomerId == null) ? " 'CustomerId':null" : "'CustomerId': " + CustomerId + "&") +
-            ((EmailId == null) ? " 'EmailId':null" : "'EmailId': " + EmailId + "&") +
-            ((PhoneId == null) ? " 'PhoneId':null" : "'PhoneId': " + PhoneId + "&") +
-            ((CreatedBy == null) ? " 'CreatedBy':null" : "'CreatedBy': " + CreatedBy + "&") +
-            ((CreatedOn == null) ? " 'CreatedOn':null" : "'CreatedOn': '" + CreatedOn + "'&") +
-            ((UpdatedBy == null) ? " 'UpdatedBy':null" : "'UpdatedBy': " + UpdatedBy + "&") +
-            ((UpdatedOn == null) ? " 'UpdatedOn':null" : "'UpdatedOn': '" + UpdatedOn + "'&") +
+            ((DateClosed == null) ? " 'DateClosed':null&" : "'DateClosed': '" + DateClosed + "'&") +
+            ((SignatoryBVN == null) ? " 'SignatoryBVN':null&" : "'SignatoryBVN': " + SignatoryBVN + "&") +
+            (string.IsNullOrEmpty(SignatoryFullname) ? " 'SignatoryFullname':null&" : "'SignatoryFullname':'" + SignatoryFullname + "'&") +
+            (string.IsNullOrEmpty(SignatoryIdDoc) ? " 'SignatoryIdDoc':null&" : "'SignatoryIdDoc':'" + SignatoryIdDoc + "'&") +
+            (string.IsNullOrEmpty(SignatoryIdDocNumber) ? " 'SignatoryIdDocNumber':null&" : "'SignatoryIdDocNumber':'" + SignatoryIdDocNumber + "'&") +
+            ((SignatoryIdDocExpiryDate == null) ? " 'SignatoryIdDocExpiryDate':null&" : "'SignatoryIdDocExpiryDate': '" + SignatoryIdDocExpiryDate + "'&") +
+            (string.IsNullOrEmpty(SignatoryTIN) ? " 'SignatoryTIN':null&" : "'SignatoryTIN':'" + SignatoryTIN + "'&") +
+            ((SignatoryStartedDate == null) ? " 'SignatoryStartedDate':null&" : "'SignatoryStartedDate': '" + SignatoryStartedDate + "'&") +
+            ((SignatoryStoppedDate == null) ? " 'SignatoryStoppedDate':null&" : "'SignatoryStoppedDate': '" + SignatoryStoppedDate + "'&") +
+            (string.IsNullOrEmpty(SignatoryEmail) ? " 'SignatoryEmail':null&" : "'SignatoryEmail':'" + SignatoryEmail + "'&") +
+            ((SignatoryPhone == null) ? " 'SignatoryPhone':null&" : "'SignatoryPhone':'" + SignatoryPhone + "'&") +
+            (string.IsNullOrEmpty(SignatoryAddress) ? " 'SignatoryAddress':null&" : "'SignatoryAddress':'" + SignatoryAddress + "'&") +
+            (string.IsNullOrEmpty(CompanyReg) ? " 'CompanyReg':null&" : "'CompanyReg':'" + CompanyReg + "'&") +
+            (string.IsNullOrEmpty(CompanyFullname) ? " 'CompanyFullname':null&" : "'CompanyFullname':'" + CompanyFullname + "'&") +
+            (string.IsNullOrEmpty(CompanyTIN) ? " 'CompanyTIN':null&" : "'CompanyTIN':'" + CompanyTIN + "'&") +
+            ((CompanyStartedDate == null) ? " 'CompanyStartedDate':null&" : "'CompanyStartedDate': '" + CompanyStartedDate + "'&") +
+            ((CompanyStoppedDate == null) ? " 'CompanyStoppedDate':null&" : "'CompanyStoppedDate': '" + CompanyStoppedDate + "'&") +
+            (string.IsNullOrEmpty(CompanyEmail) ? " 'CompanyEmail':null&" : "'CompanyEmail':'" + CompanyEmail + "'&") +
+            ((CompanyPhone == null) ? " 'CompanyPhone':null&" : "'CompanyPhone':'" + CompanyPhone + "'&") +
+            (string.IsNullOrEmpty(CompanyAddress) ? " 'CompanyAddress':null&" : "'CompanyAddress':'" + CompanyAddress + "'&") +
+            (string.IsNullOrEmpty(Notes) ? " 'Notes':null&" : "'Notes':'" + Notes + "'&") +
+            (string.IsNullOrEmpty(ErrorMessage) ? " 'ErrorMessage':null&" : "'ErrorMessage':'" + ErrorMessage + "'&") +
+            ((CustomerId == null) ? " 'CustomerId':null&" : "'CustomerId': " + CustomerId + "&") +
+            ((EmailId == null) ? " 'EmailId':null&" : "'EmailId': " + EmailId + "&") +
+            ((PhoneId == null) ? " 'PhoneId':null&" : "'PhoneId': " + PhoneId + "&") +
+            ((CreatedBy == null) ? " 'CreatedBy':null&" : "'CreatedBy': " + CreatedBy + "&") +
+            ((CreatedOn == null) ? " 'CreatedOn':null&" : "'CreatedOn': '" + CreatedOn + "'&") +
+            ((UpdatedBy == null) ? " 'UpdatedBy':null&" : "'UpdatedBy': " + UpdatedBy + "&") +
+            ((UpdatedOn == null) ? " 'UpdatedOn':null&" : "'UpdatedOn': '" + UpdatedOn + "'&") +
             "'IsDeleted': " + IsDeleted + "&" +
             "'SysRowVersion': " + SysRowVersion + "&" +
             "}";

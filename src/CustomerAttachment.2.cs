@@ -148,23 +148,23 @@ namespace ErpWeb.Services.Models
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "" +
-                   "&EntryID=" + ((EntryID < 1) ? "" : (EntryID.ToString() + "&")) +
+                   "&EntryID=" + ((EntryID < 1) ? "" : (EntryID.ToString())) + "&" +
                    ((CustomerFK < 1)
                        ? ""
                        : (withParents)
                            ? "CustomerCustomerFK=" + CustomerCustomerFK.ToStringUrlParameters(withParents) + "&"
                            : "CustomerFK=" + CustomerFK.ToString() + "&") +
                    ((String.IsNullOrEmpty(Filename))
-                       ? "Filename="
+                       ? "Filename=&"
                        : "Filename=" + Filename + "&") +
                    ((!FileSize.HasValue)
-                       ? "FileSize="
+                       ? "FileSize=&"
                        : "FileSize=" + FileSize.ToString() + "&") +
                    ((String.IsNullOrEmpty(MimeType))
-                       ? "MimeType="
+                       ? "MimeType=&"
                        : "MimeType=" + MimeType + "&") +
                    ((String.IsNullOrEmpty(Notes))
-                       ? "Notes="
+                       ? "Notes=&"
                        : "Notes=" + Notes + "&") +
                    ((!AttachmentType.HasValue)
                        ? ""
@@ -173,16 +173,16 @@ namespace ErpWeb.Services.Models
                              CustomerAttachmentTypeAttachmentType.ToStringUrlParameters(withParents) + "&"
                            : "AttachmentType=" + AttachmentType.ToString() + "&") +
                    ((!CreatedBy.HasValue)
-                       ? "CreatedBy="
+                       ? "CreatedBy=&"
                        : "CreatedBy=" + CreatedBy.ToString() + "&") +
                    ((!CreatedOn.HasValue)
-                       ? "CreatedOn="
+                       ? "CreatedOn=&"
                        : "CreatedOn=" + CreatedOn.ToString() + "&") +
                    ((!UpdatedBy.HasValue)
-                       ? "UpdatedBy="
+                       ? "UpdatedBy=&"
                        : "UpdatedBy=" + UpdatedBy.ToString() + "&") +
                    ((!UpdatedOn.HasValue)
-                       ? "UpdatedOn="
+                       ? "UpdatedOn=&"
                        : "UpdatedOn=" + UpdatedOn.ToString() + "&") +
                    "IsDeleted=" + IsDeleted.ToString() + "&" +
                    "SysRowVersion=" + SysRowVersion.ToString() + "&" +

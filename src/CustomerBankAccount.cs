@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public string ToStringUrlParameters(bool withParents = false)
         {
-		return "&EntryID=" + ((EntryID >= 1) ? EntryID.ToString() + "&" : "")
+		return "&EntryID=" + ((EntryID >= 1) ? EntryID.ToString() : "") + "&"
             + ((CustomerFK < 1) ? "" : withParents == false ? "CustomerFK=" + CustomerFK.ToString() + "&" : "" + CustomerCustomerFK.ToStringUrlParameters(withParents) + ".")
             + ((BankNameFK < 1) ? "" : withParents == false ? "BankNameFK=" + BankNameFK.ToString() + "&" : "" + BankNameBankNameFK.ToStringUrlParameters(withParents) + ".")
             + (string.IsNullOrEmpty(AccountName) ? "" : "AccountName=" + AccountName + "&")

@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
     /// </summary>
     #if REPEAT // built in CustomerBankAccountRestricted.2.cs
     public string ToStringUrlParameters(bool withParents = false) =>
-       "?EntryID=" + (EntryID < 1 ? "" : "" + EntryID.ToString() + "&") +
+       "?EntryID=" + (EntryID < 1 ? "" : "" + EntryID.ToString()) + "&" +
        (CustomerFK < 1 ? "" : withParents ? "CustomerFK=" + CustomerCustomerFK.ToStringUrlParameters(withParents) + "&" : "CustomerFK=" + CustomerFK.ToString() + "&") +
        (RestrictionTypeFK < 1 ? "" : withParents ? "RestrictionTypeFK=" + RestrictionTypeRestrictionTypeFK.ToStringUrlParameters(withParents) + "&" : "RestrictionTypeFK=" + RestrictionTypeFK.ToString() + "&") +
        "&RestrictionStarted=" + RestrictionStarted.ToString() + "&" +

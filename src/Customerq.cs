@@ -33,20 +33,20 @@ namespace ErpWeb.Services.Models
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "?" +
-        (EntryID < 1 ? "EntryID_" : "EntryID_" + EntryID + "&") +
+        (EntryID < 1 ? "EntryID_&" : "EntryID_" + EntryID + "&") +
         (CourierCustomerFK < 1 ? "" : (withParents ? "CourierCustomerFK_* " + CourierCustomerCourierCustomerFK.ToStringUrlParameters(withParents) + " " : "CourierCustomerFK_" + CourierCustomerFK + "&")) +
         (DateRequestedFK < 1 ? "" : (withParents ? "DateRequestedFK_* " + ProcessorDateqDateRequestedFK.ToStringUrlParameters(withParents) + " " : "DateRequestedFK_" + DateRequestedFK + "&")) +
         "IsPriority_" + IsPriority + "&" +
         (DateConfirmedFK == null ? "" :(withParents ? "DateConfirmedFK_* " + ProcessorDateqDateConfirmedFK.ToStringUrlParameters(withParents) + " " : "DateConfirmedFK_" + DateConfirmedFK + "&")) +
-        (string.IsNullOrEmpty(PaymentRef) ? "PaymentRef_" : "PaymentRef_" + PaymentRef + "&") +
-        (EstimatedStartTime == null ? "EstimatedStartTime_" : "EstimatedStartTime_" + EstimatedStartTime + "&") +
-        (ActualStartTime == null ? "ActualStartTime_" : "ActualStartTime_" + ActualStartTime + "&") +
-        (ActualEndTime == null ? "ActualEndTime_" : "ActualEndTime_" + ActualEndTime + "&") +
-        (string.IsNullOrEmpty(Notes) ? "Notes_" : "Notes_" + Notes + "&") +
-        (CreatedBy == null ? "CreatedBy_" : "CreatedBy_" + CreatedBy + "&") +
-        (CreatedOn == null ? "CreatedOn_" : "CreatedOn_" + CreatedOn + "&") +
-        (UpdatedBy == null ? "UpdatedBy_" : "UpdatedBy_" + UpdatedBy + "&") +
-        (UpdatedOn == null ? "UpdatedOn_" : "UpdatedOn_" + UpdatedOn + "&") +
+        (string.IsNullOrEmpty(PaymentRef) ? "PaymentRef_&" : "PaymentRef_" + PaymentRef + "&") +
+        (EstimatedStartTime == null ? "EstimatedStartTime_&" : "EstimatedStartTime_" + EstimatedStartTime + "&") +
+        (ActualStartTime == null ? "ActualStartTime_&" : "ActualStartTime_" + ActualStartTime + "&") +
+        (ActualEndTime == null ? "ActualEndTime_&" : "ActualEndTime_" + ActualEndTime + "&") +
+        (string.IsNullOrEmpty(Notes) ? "Notes_&" : "Notes_" + Notes + "&") +
+        (CreatedBy == null ? "CreatedBy_&" : "CreatedBy_" + CreatedBy + "&") +
+        (CreatedOn == null ? "CreatedOn_&" : "CreatedOn_" + CreatedOn + "&") +
+        (UpdatedBy == null ? "UpdatedBy_&" : "UpdatedBy_" + UpdatedBy + "&") +
+        (UpdatedOn == null ? "UpdatedOn_&" : "UpdatedOn_" + UpdatedOn + "&") +
         "IsDeleted_" + IsDeleted + "&" +
         "SysRowVersion_" + SysRowVersion + "&" +
         (string.IsNullOrEmpty(SysRef) ? "SysRef_" : "SysRef_" + SysRef + "&") +

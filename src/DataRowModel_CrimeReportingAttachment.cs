@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
         {
             return
                  "/?Id=" +
-                 (this.EntryID < 1 ? "" : this.EntryID.ToString() + "&") +
+                 (this.EntryID < 1 ? "" : this.EntryID.ToString()) + "&" +
                  (this.CrimeReportingFK < 1 ? "" : !(withParents) ? "CrimeReportingFK=" + this.CrimeReportingFK.ToString() + "&" : "ParentCrimeReportingFK=~/CrimeReporting" + this.CrimeReportingCrimeReportingFK.ToStringUrlParameters(withParents) + "~&") +
                  (string.IsNullOrEmpty(this.Filename) ? "" : "Filename=" + this.Filename + "&") +
                  (!this.FileSize.HasValue ? "" : "FileSize=" + this.FileSize.ToString() + "&") +

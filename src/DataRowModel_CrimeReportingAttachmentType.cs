@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
         {
             return
                  "/?Id=" +
-                 (this.EntryID < 1 ? "" : this.EntryID.ToString() + "&") +
+                 (this.EntryID < 1 ? "" : this.EntryID.ToString()) + "&" +
                  (string.IsNullOrEmpty(this.CrimeReportingAttachmentTypeName) ? "" : "CrimeReportingAttachmentTypeName=" + this.CrimeReportingAttachmentTypeName + "&") +
                  "IsRequired=" + this.IsRequired.ToString() + "&" +
                  (!this.CreatedBy.HasValue ? "" : "CreatedBy=" + this.CreatedBy.ToString() + "&") +

@@ -93,11 +93,11 @@ namespace ErpWeb.Services.Models
 	public string ToStringUrlParameters(bool withParents = false)
 	{
       return "" // Join all url parameters.
-	  + ((EntryID < 1) ? "&EntryID=" : "&EntryID=EntryID|" + EntryID.ToString() + "&")
+	  + ((EntryID < 1) ? "&EntryID=&" : "&EntryID=EntryID|" + EntryID.ToString() + "&")
 	  + ((CaseSuspectFK < 1) ? "" : ((!withParents) ? "CaseSuspectFK|" + CaseSuspectFK.ToString() + "&" : "CaseSuspectCaseSuspectFK." + CaseSuspectCaseSuspectFK.ToStringUrlParameters(withParents) + "&"))
 	  + ((DetentionRoomFK < 1) ? "" : ((!withParents) ? "DetentionRoomFK|" + DetentionRoomFK.ToString() + "&" : "AddressLocationDetentionRoomFK." + AddressLocationDetentionRoomFK.ToStringUrlParameters(withParents) + "&"))
 	  + "&DateDetained=" + "DateDetained|" + DateDetained.ToString() + "&"
-	  + ((DateReleased == null) ? "&DateReleased=" : "&DateReleased=DateReleased|" + DateReleased.ToString() + "&")
+	  + ((DateReleased == null) ? "&DateReleased=&" : "&DateReleased=DateReleased|" + DateReleased.ToString() + "&")
 	  + ((DetentionRequestFK < 1) ? "" : ((!withParents) ? "DetentionRequestFK|" + DetentionRequestFK.ToString() + "&" : "DetentionRequestDetentionRequestFK." + DetentionRequestDetentionRequestFK.ToStringUrlParameters(withParents) + "&"))
 	  + ((CreatedBy == null) ? "&CreatedBy=" : "&CreatedBy=CreatedBy|" + CreatedBy.ToString() + "&")
 	  + ((CreatedOn == null) ? "&CreatedOn=" : "&CreatedOn=CreatedOn|" + CreatedOn.ToString() + "&")

@@ -112,17 +112,17 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public string ToStringUrlParameters(bool withParents = false)
 			=> "?"
-				+ "ConditionEntryID=" + (EntryID < 1 ? "" : EntryID.ToString() + "&")
+				+ "ConditionEntryID=" + (EntryID < 1 ? "" : EntryID.ToString()) + "&"
 				+ (DrivingLicenseFK < 1 ? "" : withParents ? "ConditionDrivingLicenseFK=" + DrivingLicenseDrivingLicenseFK.ToStringUrlParameters(withParents) + "&" : "ConditionDrivingLicenseFK=" + DrivingLicenseFK.ToString() + "&")
-				+ "Filename=" + (string.IsNullOrEmpty(Filename) ? "" : Filename + "&")
-				+ "FileSize=" + (FileSize == null ? "" : FileSize.ToString() + "&")
-				+ "MimeType=" + (string.IsNullOrEmpty(MimeType) ? "" : MimeType + "&")
-				+ "Notes=" + (string.IsNullOrEmpty(Notes) ? "" : Notes + "&")
+				+ "Filename=" + (string.IsNullOrEmpty(Filename) ? "" : Filename) + "&"
+				+ "FileSize=" + (FileSize == null ? "" : FileSize.ToString()) + "&"
+				+ "MimeType=" + (string.IsNullOrEmpty(MimeType) ? "" : MimeType) + "&"
+				+ "Notes=" + (string.IsNullOrEmpty(Notes) ? "" : Notes) + "&"
 				+ (AttachmentType == null ? "" : withParents ? "AttachmentType=" + DrivingLicenseAttachmentTypeAttachmentType.ToStringUrlParameters(withParents) + "&" : "AttachmentType=" + AttachmentType.ToString() + "&")
-				+ "CreatedBy=" + (CreatedBy == null ? "" : CreatedBy.ToString() + "&")
-				+ "CreatedOn=" + (CreatedOn == null ? "" : CreatedOn.ToString() + "&")
-				+ "UpdatedBy=" + (UpdatedBy == null ? "" : UpdatedBy.ToString() + "&")
-				+ "UpdatedOn=" + (UpdatedOn == null ? "" : UpdatedOn.ToString() + "&")
+				+ "CreatedBy=" + (CreatedBy == null ? "" : CreatedBy.ToString()) + "&"
+				+ "CreatedOn=" + (CreatedOn == null ? "" : CreatedOn.ToString()) + "&"
+				+ "UpdatedBy=" + (UpdatedBy == null ? "" : UpdatedBy.ToString()) + "&"
+				+ "UpdatedOn=" + (UpdatedOn == null ? "" : UpdatedOn.ToString()) + "&"
 				+ "IsDeleted=" + IsDeleted.ToString() + "&"
 				+ "SysRowVersion=" + SysRowVersion.ToString() + "&"
 				+ "SysRef=" + (string.IsNullOrEmpty(SysRef) ? "" : SysRef + "&")

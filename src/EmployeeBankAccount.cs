@@ -61,22 +61,22 @@ namespace ErpWeb.Services.Models
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "?" +
-              "EntryID=" + (this.EntryID >= 1 ? this.EntryID.ToString() + "&" : "") +
+              "EntryID=" + (this.EntryID >= 1 ? this.EntryID.ToString() : "") + "&" +
               (this.EmployeeFK < 1 ? "" : withParents ? "EmployeeEmployeeFK" + this.EmployeeEmployeeFK.ToStringUrlParameters(withParents) + "&" : "EmployeeFK=" + this.EmployeeFK.ToString() + "&") +
               (this.BankNameFK < 1 ? "" : withParents ? "BankNameBankNameFK" + this.BankNameBankNameFK.ToStringUrlParameters(withParents) + "&" : "BankNameFK=" + this.BankNameFK.ToString() + "&") +
-              "AccountName=" + ((this.AccountName == null || this.AccountName == string.Empty) ? "" : this.AccountName + "&") +
-              "AccountNumber=" + ((this.AccountNumber == null || this.AccountNumber == string.Empty) ? "" : this.AccountNumber + "&") +
-              "IBAN=" + ((this.IBAN == null || this.IBAN == string.Empty) ? "" : this.IBAN + "&") +
+              "AccountName=" + ((this.AccountName == null || this.AccountName == string.Empty) ? "" : this.AccountName) + "&" +
+              "AccountNumber=" + ((this.AccountNumber == null || this.AccountNumber == string.Empty) ? "" : this.AccountNumber) + "&" +
+              "IBAN=" + ((this.IBAN == null || this.IBAN == string.Empty) ? "" : this.IBAN) + "&" +
               (this.CurrencyFK == null ? "" : withParents ? "CurrencyCurrencyFK" + this.CurrencyCurrencyFK.ToStringUrlParameters(withParents) + "&" : "CurrencyFK=" + this.CurrencyFK.ToString() + "&") +
-              "DateOpened=" + (this.DateOpened == null ? "" : this.DateOpened + "&") +
-              "DateClosed=" + (this.DateClosed == null ? "" : this.DateClosed + "&") +
-              "BVN=" + ((this.BVN == null || this.BVN == string.Empty) ? "" : this.BVN + "&") +
-              "AccountID=" + ((this.AccountID == null || this.AccountID == string.Empty) ? "" : this.AccountID + "&") +
-              "Notes=" + ((this.Notes == null || this.Notes == string.Empty) ? "" : this.Notes + "&") +
-              "CreatedBy=" + (this.CreatedBy == null ? "" : this.CreatedBy + "&") +
-              "CreatedOn=" + (this.CreatedOn == null ? "" : this.CreatedOn + "&") +
-              "UpdatedBy=" + (this.UpdatedBy == null ? "" : this.UpdatedBy + "&") +
-              "UpdatedOn=" + (this.UpdatedOn == null ? "" : this.UpdatedOn + "&") +
+              "DateOpened=" + (this.DateOpened == null ? "" : this.DateOpened.ToString()) + "&" +
+              "DateClosed=" + (this.DateClosed == null ? "" : this.DateClosed.ToString()) + "&" +
+              "BVN=" + ((this.BVN == null || this.BVN == string.Empty) ? "" : this.BVN) + "&" +
+              "AccountID=" + ((this.AccountID == null || this.AccountID == string.Empty) ? "" : this.AccountID) + "&" +
+              "Notes=" + ((this.Notes == null || this.Notes == string.Empty) ? "" : this.Notes) + "&" +
+              "CreatedBy=" + (this.CreatedBy == null ? "" : this.CreatedBy.ToString()) + "&" +
+              "CreatedOn=" + (this.CreatedOn == null ? "" : this.CreatedOn.ToString()) + "&" +
+              "UpdatedBy=" + (this.UpdatedBy == null ? "" : this.UpdatedBy.ToString()) + "&" +
+              "UpdatedOn=" + (this.UpdatedOn == null ? "" : this.UpdatedOn.ToString()) + "&" +
               "IsDeleted=" + this.IsDeleted + "&" +
               "SysRowVersion=" + this.SysRowVersion + "&" +
               "SysRef=" + ((this.SysRef == null || this.SysRef == string.Empty) ? "" : this.SysRef + "&") +

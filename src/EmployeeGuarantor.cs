@@ -44,15 +44,15 @@ namespace ErpWeb.Services.Models {
 		//---------------------
 		public string ToStringUrlParameters(bool withParents=false) {
 			return "?"+
-("EntryID=" + (EntryID<1? "" : EntryID.ToString()+"&"))+
+("EntryID=" + (EntryID<1? "" : EntryID.ToString())+"&")+
 (EmployeeFK<1? "" : (withParents? "EmployeeEmployeeFK="+EmployeeEmployeeFK.ToStringUrlParameters(withParents)+"&" : "EmployeeFK=" + EmployeeFK.ToString() +"&"))+
 (Guarantor<1? "" : (withParents? "NoncorporateGuarantor="+NoncorporateGuarantor.ToStringUrlParameters(withParents)+"&" : "Guarantor=" + Guarantor.ToString() +"&"))+
 (VerifiedBy==null? "" : (withParents? "NoncorporateVerifiedBy="+NoncorporateVerifiedBy.ToStringUrlParameters(withParents)+"&" : "VerifiedBy=" + VerifiedBy.ToString() +"&"))+
-("VerifiedOn=" + (VerifiedOn==null? "" : VerifiedOn.ToString()+"&"))+
-("CreatedBy=" + (CreatedBy==null? "" : CreatedBy.ToString()+"&"))+
-("CreatedOn=" + (CreatedOn==null? "" : CreatedOn.ToString()+"&"))+
-("UpdatedBy=" + (UpdatedBy==null? "" : UpdatedBy.ToString()+"&"))+
-("UpdatedOn=" + (UpdatedOn==null? "" : UpdatedOn.ToString()+"&"))+
+("VerifiedOn=" + (VerifiedOn==null? "" : VerifiedOn.ToString())+"&")+
+("CreatedBy=" + (CreatedBy==null? "" : CreatedBy.ToString())+"&")+
+("CreatedOn=" + (CreatedOn==null? "" : CreatedOn.ToString())+"&")+
+("UpdatedBy=" + (UpdatedBy==null? "" : UpdatedBy.ToString())+"&")+
+("UpdatedOn=" + (UpdatedOn==null? "" : UpdatedOn.ToString())+"&")+
 "IsDeleted=" + IsDeleted.ToString() +"&"+
 "SysRowVersion=" + SysRowVersion.ToString() +"&"+
 ("SysRef=" + (string.IsNullOrEmpty(SysRef)? "" : SysRef+"&"))+

@@ -59,12 +59,12 @@ namespace ErpWeb.Services.Models
                                                                 .Replace("\r", "\\r")
                                                                 .Replace("\n", "\\n");
         public string ToStringUrlParameters(bool withParents = false) => ""
-                                                                + "EntryID=" + (EntryID >= 1 ? EntryID.ToString() + "&" : "")
-                                                                + "EmploymentTypeName=" + (string.IsNullOrEmpty(EmploymentTypeName) ? "" : "" + EmploymentTypeName + "&")
-                                                                + "CreatedBy=" + (!CreatedBy.HasValue ? "" : "" + CreatedBy + "&")
-                                                                + "CreatedOn=" + (!CreatedOn.HasValue ? "" : "" + CreatedOn + "&")
-                                                                + "UpdatedBy=" + (!UpdatedBy.HasValue ? "" : "" + UpdatedBy + "&")
-                                                                + "UpdatedOn=" + (!UpdatedOn.HasValue ? "" : "" + UpdatedOn + "&")
+                                                                + "EntryID=" + (EntryID >= 1 ? EntryID.ToString() : "") + "&"
+                                                                + "EmploymentTypeName=" + (string.IsNullOrEmpty(EmploymentTypeName) ? "" : "" + EmploymentTypeName) + "&"
+                                                                + "CreatedBy=" + (!CreatedBy.HasValue ? "" : "" + CreatedBy) + "&"
+                                                                + "CreatedOn=" + (!CreatedOn.HasValue ? "" : "" + CreatedOn) + "&"
+                                                                + "UpdatedBy=" + (!UpdatedBy.HasValue ? "" : "" + UpdatedBy) + "&"
+                                                                + "UpdatedOn=" + (!UpdatedOn.HasValue ? "" : "" + UpdatedOn) + "&"
                                                                 + "IsDeleted='" + IsDeleted + "'&"
                                                                 + "SysRowVersion=" + SysRowVersion + "";
         public string ToStringUrl() => ToStringUrlParameters()

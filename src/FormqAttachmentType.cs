@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
         {
             return "="
                 + (this.EntryID              < 1    ? "=null&" : "="          + this.EntryID.ToString()                                   + "&")
-                + ("="          + (string.IsNullOrEmpty(this.FormqAttachmentTypeName) ? "null" : this.FormqAttachmentTypeName + "&"))
+                + ("="          + (string.IsNullOrEmpty(this.FormqAttachmentTypeName) ? "null" : this.FormqAttachmentTypeName) + "&")
                 + "="         + this.IsRequired.ToString()  + "&"
                 + "="          + (this.CreatedBy            == null ? "null" : this.CreatedBy.ToString())                + "&"
                 + "="          + (this.CreatedOn            == null ? "null" : this.CreatedOn.ToString())                + "&"

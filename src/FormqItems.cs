@@ -57,17 +57,17 @@ namespace ErpWeb.Services.Models
         {
             return ""
                 + "?"
-                + "EntryID=" + (EntryID >= 1 ? EntryID.ToString() + "&" : "") 
+                + "EntryID=" + (EntryID >= 1 ? EntryID.ToString() : "") + "&" 
                 + (this.FormqFK < 1 ? "" : (withParents ? "FormqFK={{/" + this.FormqFormqFK.ToStringUrlParameters(withParents) + "/}}": "FormqFK=" + FormqFK.ToString() + "&")) 
-                + "ItemDescription=" + (string.IsNullOrEmpty(ItemDescription) ? "" : ItemDescription + "&")
-                + "Quantity=" + (Quantity < 1 ? "" : Quantity.ToString() + "&") 
+                + "ItemDescription=" + (string.IsNullOrEmpty(ItemDescription) ? "" : ItemDescription) + "&"
+                + "Quantity=" + (Quantity < 1 ? "" : Quantity.ToString()) + "&" 
                 + (!this.UnitsOfMeasureFK.HasValue ? "" : (withParents ? "UnitsOfMeasureFK={{/" + this.UnitsOfMeasureUnitsOfMeasureFK.ToStringUrlParameters(withParents) + "/}}": "UnitsOfMeasureFK=" + UnitsOfMeasureFK.ToString() + "&")) 
-                + "UnitCost=" + (!UnitCost.HasValue ? "" : UnitCost.ToString() + "&")
+                + "UnitCost=" + (!UnitCost.HasValue ? "" : UnitCost.ToString()) + "&"
                 + "IsDiscount=" + IsDiscount.ToString() + "&"
-                + "CreatedBy=" + (!CreatedBy.HasValue ? "" : CreatedBy.ToString() + "&")
-                + "CreatedOn=" + (!CreatedOn.HasValue ? "" : CreatedOn.ToString() + "&")
-                + "UpdatedBy=" + (!UpdatedBy.HasValue ? "" : UpdatedBy.ToString() + "&")
-                + "UpdatedOn=" + (!UpdatedOn.HasValue ? "" : UpdatedOn.ToString() + "&")
+                + "CreatedBy=" + (!CreatedBy.HasValue ? "" : CreatedBy.ToString()) + "&"
+                + "CreatedOn=" + (!CreatedOn.HasValue ? "" : CreatedOn.ToString()) + "&"
+                + "UpdatedBy=" + (!UpdatedBy.HasValue ? "" : UpdatedBy.ToString()) + "&"
+                + "UpdatedOn=" + (!UpdatedOn.HasValue ? "" : UpdatedOn.ToString()) + "&"
                 + "IsDeleted=" + IsDeleted.ToString() + "&"
                 + "SysRowVersion=" + SysRowVersion.ToString() + "&" 
                 + "SysRef=" + (string.IsNullOrEmpty(SysRef) ? "" : SysRef + "&") 

@@ -140,15 +140,15 @@ LEFT OUTER JOIN [dbo].[vCustomer] Par_0 ON Par_0.[EntryID] = TX.[CustomerFK]  ";
 		{ return ToStringUrlParameters(withParents).Replace("?", "").Replace("fsOwner.", "").Replace("&", ",").Replace("=", ":").Replace("_Time", ""); }
 		public string ToStringUrlParameters(bool withParents = false)
 		{return 
-				"?fsOwner.EntryID=" + (EntryID >= 1 ? EntryID.ToString() + "&" : "") +
-				"fsOwner.FullName=" + (string.IsNullOrEmpty(FullName) ? "" : FullName + "&") +
-				"fsOwner.EmailAddress=" + (string.IsNullOrEmpty(EmailAddress) ? "" : EmailAddress + "&") +
-				"fsOwner.PhoneNumber=" + (PhoneNumber != null ? PhoneNumber.ToString() + "&" : "") +
+				"?fsOwner.EntryID=" + (EntryID >= 1 ? EntryID.ToString() : "") + "&" +
+				"fsOwner.FullName=" + (string.IsNullOrEmpty(FullName) ? "" : FullName) + "&" +
+				"fsOwner.EmailAddress=" + (string.IsNullOrEmpty(EmailAddress) ? "" : EmailAddress) + "&" +
+				"fsOwner.PhoneNumber=" + (PhoneNumber != null ? PhoneNumber.ToString() : "") + "&" +
 				(CustomerFK == null ? "" : withParents ? "fsOwner.CustomerFK=" + CustomerCustomerFK.ToStringUrlParameters(withParents) + "&" : "fsOwner.CustomerFK=" + CustomerFK.ToString() + "&") +
-				"fsOwner.CreatedBy=" + (CreatedBy != null ? CreatedBy.ToString() + "&" : "") +
-				"fsOwner.CreatedOn=" + (CreatedOn != null ? CreatedOn.ToString() + "&" : "") +
-				"fsOwner.UpdatedBy=" + (UpdatedBy != null ? UpdatedBy.ToString() + "&" : "") +
-				"fsOwner.UpdatedOn=" + (UpdatedOn != null ? UpdatedOn.ToString() + "&" : "") +
+				"fsOwner.CreatedBy=" + (CreatedBy != null ? CreatedBy.ToString() : "") + "&" +
+				"fsOwner.CreatedOn=" + (CreatedOn != null ? CreatedOn.ToString() : "") + "&" +
+				"fsOwner.UpdatedBy=" + (UpdatedBy != null ? UpdatedBy.ToString() : "") + "&" +
+				"fsOwner.UpdatedOn=" + (UpdatedOn != null ? UpdatedOn.ToString() : "") + "&" +
 				"fsOwner.IsDeleted=" + IsDeleted.ToString() + "&" +
 				"fsOwner.SysRowVersion=" + SysRowVersion.ToString() + "&" +
 				"fsOwner.SysRef=" + (string.IsNullOrEmpty(SysRef) ? "" : SysRef + "&") +

@@ -34,16 +34,16 @@ public string ToStringJson(bool withParents = true) { return ToStringUrlParamete
 public string ToStringUrlParameters(bool withParents = false)
 {
 return "?"
-+ (EntryID < 1 ? "EntryID=null" : "EntryID=" + EntryID + "&")
-+ (string.IsNullOrEmpty(GatePassID) ? "GatePassID=null" : "GatePassID=" + GatePassID + "&")
-+ (string.IsNullOrEmpty(VisitorMobile) ? "VisitorMobile=null" : "VisitorMobile=" + VisitorMobile + "&")
-+ (!SerialNo.HasValue ? "SerialNo=null" : "SerialNo=" + SerialNo + "&")
++ (EntryID < 1 ? "EntryID=null&" : "EntryID=" + EntryID + "&")
++ (string.IsNullOrEmpty(GatePassID) ? "GatePassID=null&" : "GatePassID=" + GatePassID + "&")
++ (string.IsNullOrEmpty(VisitorMobile) ? "VisitorMobile=null&" : "VisitorMobile=" + VisitorMobile + "&")
++ (!SerialNo.HasValue ? "SerialNo=null&" : "SerialNo=" + SerialNo + "&")
 + "ExpectedDate=" + ExpectedDate + "&"
 + "IsRevoked=" + IsRevoked + "&"
-+ (!CreatedBy.HasValue ? "CreatedBy=null" : "CreatedBy=" + CreatedBy + "&")
-+ (!CreatedOn.HasValue ? "CreatedOn=null" : "CreatedOn=" + CreatedOn + "&")
-+ (!UpdatedBy.HasValue ? "UpdatedBy=null" : "UpdatedBy=" + UpdatedBy + "&")
-+ (!UpdatedOn.HasValue ? "UpdatedOn=null" : "UpdatedOn=" + UpdatedOn + "&")
++ (!CreatedBy.HasValue ? "CreatedBy=null&" : "CreatedBy=" + CreatedBy + "&")
++ (!CreatedOn.HasValue ? "CreatedOn=null&" : "CreatedOn=" + CreatedOn + "&")
++ (!UpdatedBy.HasValue ? "UpdatedBy=null&" : "UpdatedBy=" + UpdatedBy + "&")
++ (!UpdatedOn.HasValue ? "UpdatedOn=null&" : "UpdatedOn=" + UpdatedOn + "&")
 + "IsDeleted=" + IsDeleted + "&"
 + "SysRowVersion=" + SysRowVersion;
 }

@@ -38,17 +38,17 @@ public string ToStringJson(bool withParents = true) { return ToStringUrlParamete
 public string ToStringUrlParameters(bool withParents = false)
 {
 return "?"
-+ (EntryID < 1 ? "EntryID=null" : "EntryID=" + EntryID + "&")
++ (EntryID < 1 ? "EntryID=null&" : "EntryID=" + EntryID + "&")
 + (!ParentFK.HasValue ? "" : withParents ? "GoodsClassificationParentFK=" + GoodsClassificationParentFK.ToStringUrlParameters(withParents) + "&" : "ParentFK=" + ParentFK + "&")
-+ (string.IsNullOrEmpty(Description) ? "Description=null" : "Description=" + Description + "&")
-+ (string.IsNullOrEmpty(CustomCode1) ? "CustomCode1=null" : "CustomCode1=" + CustomCode1 + "&")
-+ (string.IsNullOrEmpty(CustomCode2) ? "CustomCode2=null" : "CustomCode2=" + CustomCode2 + "&")
-+ (string.IsNullOrEmpty(CustomCode3) ? "CustomCode3=null" : "CustomCode3=" + CustomCode3 + "&")
-+ (string.IsNullOrEmpty(CustomCode4) ? "CustomCode4=null" : "CustomCode4=" + CustomCode4 + "&")
-+ (!CreatedBy.HasValue ? "CreatedBy=null" : "CreatedBy=" + CreatedBy + "&")
-+ (!CreatedOn.HasValue ? "CreatedOn=null" : "CreatedOn=" + CreatedOn + "&")
-+ (!UpdatedBy.HasValue ? "UpdatedBy=null" : "UpdatedBy=" + UpdatedBy + "&")
-+ (!UpdatedOn.HasValue ? "UpdatedOn=null" : "UpdatedOn=" + UpdatedOn + "&")
++ (string.IsNullOrEmpty(Description) ? "Description=null&" : "Description=" + Description + "&")
++ (string.IsNullOrEmpty(CustomCode1) ? "CustomCode1=null&" : "CustomCode1=" + CustomCode1 + "&")
++ (string.IsNullOrEmpty(CustomCode2) ? "CustomCode2=null&" : "CustomCode2=" + CustomCode2 + "&")
++ (string.IsNullOrEmpty(CustomCode3) ? "CustomCode3=null&" : "CustomCode3=" + CustomCode3 + "&")
++ (string.IsNullOrEmpty(CustomCode4) ? "CustomCode4=null&" : "CustomCode4=" + CustomCode4 + "&")
++ (!CreatedBy.HasValue ? "CreatedBy=null&" : "CreatedBy=" + CreatedBy + "&")
++ (!CreatedOn.HasValue ? "CreatedOn=null&" : "CreatedOn=" + CreatedOn + "&")
++ (!UpdatedBy.HasValue ? "UpdatedBy=null&" : "UpdatedBy=" + UpdatedBy + "&")
++ (!UpdatedOn.HasValue ? "UpdatedOn=null&" : "UpdatedOn=" + UpdatedOn + "&")
 + "IsDeleted=" + IsDeleted + "&"
 + "SysRowVersion=" + SysRowVersion + "&"
 + (string.IsNullOrEmpty(SysRef) ? "SysRef=null" : "SysRef=" + SysRef + "&")

@@ -289,30 +289,30 @@ namespace ErpWeb.Services.Models
         {
             return ""
                 + "{"
-                + "EntryID=" + (EntryID < 1 ? "" : EntryID.ToString() + "&")
+                + "EntryID=" + (EntryID < 1 ? "" : EntryID.ToString()) + "&"
                 + (GoodsReceivedNotesFK < 1 ? "" : withParents ? "GoodsReceivedNotesGoodsReceivedNotesFK=" + GoodsReceivedNotesGoodsReceivedNotesFK.ToStringUrlParameters(withParents) + "&" : "GoodsReceivedNotesFK=" + GoodsReceivedNotesFK.ToString() + "&")
                 + "IssuanceDate=" + IssuanceDate.ToString() + "&"
-                + "QuantityIssued=" + (QuantityIssued < 1 ? "" : QuantityIssued.ToString() + "&")
-                + "PercentMarkup=" + (PercentMarkup == null ? "" : PercentMarkup.ToString() + "&")
-                + "PercentDiscount=" + (PercentDiscount == null ? "" : PercentDiscount.ToString() + "&")
-                + "FixedPrice=" + (FixedPrice == null ? "" : FixedPrice.ToString() + "&")
+                + "QuantityIssued=" + (QuantityIssued < 1 ? "" : QuantityIssued.ToString()) + "&"
+                + "PercentMarkup=" + (PercentMarkup == null ? "" : PercentMarkup.ToString()) + "&"
+                + "PercentDiscount=" + (PercentDiscount == null ? "" : PercentDiscount.ToString()) + "&"
+                + "FixedPrice=" + (FixedPrice == null ? "" : FixedPrice.ToString()) + "&"
                 + (GoodsIssuanceAuthorisationFK < 1 ? "" : withParents ? "GoodsIssuanceAuthorisationGoodsIssuanceAuthorisationFK=" + GoodsIssuanceAuthorisationGoodsIssuanceAuthorisationFK.ToStringUrlParameters(withParents) + "&" : "GoodsIssuanceAuthorisationFK=" + GoodsIssuanceAuthorisationFK.ToString() + "&")
                 + (IssuedTo < 1 ? "" : withParents ? "CustomerIssuedTo=" + CustomerIssuedTo.ToStringUrlParameters(withParents) + "&" : "IssuedTo=" + IssuedTo.ToString() + "&")
                 + (IssuedBy < 1 ? "" : withParents ? "EmployeeIssuedBy=" + EmployeeIssuedBy.ToStringUrlParameters(withParents) + "&" : "IssuedBy=" + IssuedBy.ToString() + "&")
-                + "ExpectedReturnDate=" + (ExpectedReturnDate == null ? "" : ExpectedReturnDate.ToString() + "&")
+                + "ExpectedReturnDate=" + (ExpectedReturnDate == null ? "" : ExpectedReturnDate.ToString()) + "&"
                 + (JobFK == null ? "" : withParents ? "JobJobFK=" + JobJobFK.ToStringUrlParameters(withParents) + "&" : "JobFK=" + JobFK.ToString() + "&")
                 + (PostingChartCostFK == null ? "" : withParents ? "PostingChartPostingChartCostFK=" + PostingChartPostingChartCostFK.ToStringUrlParameters(withParents) + "&" : "PostingChartCostFK=" + PostingChartCostFK.ToString() + "&")
                 + (PostingChartMarkupFK == null ? "" : withParents ? "PostingChartPostingChartMarkupFK=" + PostingChartPostingChartMarkupFK.ToStringUrlParameters(withParents) + "&" : "PostingChartMarkupFK=" + PostingChartMarkupFK.ToString() + "&")
                 + (PostingChartDiscountFK == null ? "" : withParents ? "PostingChartPostingChartDiscountFK=" + PostingChartPostingChartDiscountFK.ToStringUrlParameters(withParents) + "&" : "PostingChartDiscountFK=" + PostingChartDiscountFK.ToString() + "&")
-                + "Notes=" + (string.IsNullOrEmpty(Notes) ? "" : Notes + "&")
-                + "CreatedBy=" + (CreatedBy == null ? "" : CreatedBy.ToString() + "&")
-                + "CreatedOn=" + (CreatedOn == null ? "" : CreatedOn.ToString() + "&")
-                + "UpdatedBy=" + (UpdatedBy == null ? "" : UpdatedBy.ToString() + "&")
-                + "UpdatedOn=" + (UpdatedOn == null ? "" : UpdatedOn.ToString() + "&")
+                + "Notes=" + (string.IsNullOrEmpty(Notes) ? "" : Notes) + "&"
+                + "CreatedBy=" + (CreatedBy == null ? "" : CreatedBy.ToString()) + "&"
+                + "CreatedOn=" + (CreatedOn == null ? "" : CreatedOn.ToString()) + "&"
+                + "UpdatedBy=" + (UpdatedBy == null ? "" : UpdatedBy.ToString()) + "&"
+                + "UpdatedOn=" + (UpdatedOn == null ? "" : UpdatedOn.ToString()) + "&"
                 + "IsDeleted=" + IsDeleted.ToString()
                 + "SysRowVersion=" + SysRowVersion.ToString() + "&"
-                + "SysRef=" + (string.IsNullOrEmpty(SysRef) ? "" : SysRef + "&")
-                + "IssuanceRef=" + (string.IsNullOrEmpty(IssuanceRef) ? "" : IssuanceRef + "&")
+                + "SysRef=" + (string.IsNullOrEmpty(SysRef) ? "" : SysRef) + "&"
+                + "IssuanceRef=" + (string.IsNullOrEmpty(IssuanceRef) ? "" : IssuanceRef) + "&"
                 + "IssuanceCount=" + (IssuanceCount == null ? "" : IssuanceCount.ToString() + "&")
                 + "}";
         }

@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
         public string ToStringUrlParameters(bool withParents = false)
         {
             var c = "?" +
-              (this.EntryID < 1 ? "EntryID=null" : "EntryID=" + this.EntryID.ToString() + "&") + (string.IsNullOrEmpty(this.HospitalityTypeName) ? "HospitalityTypeName=null" : "HospitalityTypeName=" + this.HospitalityTypeName + "&") + (!this.CreatedBy.HasValue ? "CreatedBy=null" : "CreatedBy=" + this.CreatedBy.ToString() + "&") + (!this.CreatedOn.HasValue ? "CreatedOn=null" : "CreatedOn=" + this.CreatedOn.ToString() + "&") + (!this.UpdatedBy.HasValue ? "UpdatedBy=null" : "UpdatedBy=" + this.UpdatedBy.ToString() + "&") + (!this.UpdatedOn.HasValue ? "UpdatedOn=null" : "UpdatedOn=" + this.UpdatedOn.ToString() + "&") + "IsDeleted=" + this.IsDeleted.ToString() + "&" + "SysRowVersion=" + this.SysRowVersion.ToString() + "&";
+              (this.EntryID < 1 ? "EntryID=null&" : "EntryID=" + this.EntryID.ToString() + "&") + (string.IsNullOrEmpty(this.HospitalityTypeName) ? "HospitalityTypeName=null&" : "HospitalityTypeName=" + this.HospitalityTypeName + "&") + (!this.CreatedBy.HasValue ? "CreatedBy=null&" : "CreatedBy=" + this.CreatedBy.ToString() + "&") + (!this.CreatedOn.HasValue ? "CreatedOn=null&" : "CreatedOn=" + this.CreatedOn.ToString() + "&") + (!this.UpdatedBy.HasValue ? "UpdatedBy=null&" : "UpdatedBy=" + this.UpdatedBy.ToString() + "&") + (!this.UpdatedOn.HasValue ? "UpdatedOn=null&" : "UpdatedOn=" + this.UpdatedOn.ToString() + "&") + "IsDeleted=" + this.IsDeleted.ToString() + "&" + "SysRowVersion=" + this.SysRowVersion.ToString() + "&";
             return c;
         }
 

@@ -53,7 +53,7 @@ namespace ErpWeb.Services.Models
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "" 
-                + "&EntryID=" + (EntryID < 1 ? "0" : EntryID + "&")
+                + "&EntryID=" + (EntryID < 1 ? "0&" : EntryID + "&")
                 + (HotelStaysFK >= 1 
                     ? (withParents == false
                         ? "HotelStaysFK=" + HotelStaysFK + "&"

@@ -57,7 +57,7 @@ namespace ErpWeb.Services.Models
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "?"
-                   + (EntryID < 1 ? "EntryID=null" : "EntryID=" + EntryID.ToString() + "&")
+                   + (EntryID < 1 ? "EntryID=null&" : "EntryID=" + EntryID.ToString() + "&")
                    + (InvoiceFK < 1 ? "" : !withParents ? "InvoiceFK=" + InvoiceFK.ToString() + "&" : "InvoiceInvoiceFK.EntryID=" + InvoiceInvoiceFK.ToStringUrlParameters(withParents) + "!")
                    + (DiscountTypeFK == null ? "" : !withParents ? "DiscountTypeFK=" + DiscountTypeFK.ToString() + "&" : "DiscountTypeDiscountTypeFK.EntryID=" + DiscountTypeDiscountTypeFK.ToStringUrlParameters(withParents) + "!")
                    + (DiscountAmount == null ? "" : "DiscountAmount=" + DiscountAmount.ToString() + "&")

@@ -335,17 +335,17 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in InvoiceRequestAttachment.cs
         public string ToStringUrlParameters(bool withParents = false)
         {
-            return "?EntryID=" + (EntryID >= 1 ? EntryID + "&" : "") +
+            return "?EntryID=" + (EntryID >= 1 ? EntryID.ToString() : "") + "&" +
                 (InvoiceRequestFK >= 1 ? "InvoiceRequestFK=" + (withParents ? InvoiceRequestInvoiceRequestFK.ToStringUrlParameters(withParents) : InvoiceRequestFK.ToString()) + "&" : "") +
-                "Filename=" + (string.IsNullOrEmpty(Filename) ? "" : Filename + "&") +
-                "FileSize=" + (FileSize == null ? "" : FileSize + "&") +
-                "MimeType=" + (string.IsNullOrEmpty(MimeType) ? "" : MimeType + "&") +
-                "Notes=" + (string.IsNullOrEmpty(Notes) ? "" : Notes + "&") +
+                "Filename=" + (string.IsNullOrEmpty(Filename) ? "" : Filename) + "&" +
+                "FileSize=" + (FileSize == null ? "" : FileSize.ToString()) + "&" +
+                "MimeType=" + (string.IsNullOrEmpty(MimeType) ? "" : MimeType) + "&" +
+                "Notes=" + (string.IsNullOrEmpty(Notes) ? "" : Notes) + "&" +
                 (AttachmentType == null ? "" : "AttachmentType=" + (withParents ? InvoiceRequestAttachmentTypeAttachmentType.ToStringUrlParameters(withParents) : AttachmentType.ToString()) + "&") +
-                "CreatedBy=" + (CreatedBy == null ? "" : CreatedBy + "&") +
-                "CreatedOn=" + (CreatedOn == null ? "" : CreatedOn + "&") +
-                "UpdatedBy=" + (UpdatedBy == null ? "" : UpdatedBy + "&") +
-                "UpdatedOn=" + (UpdatedOn == null ? "" : UpdatedOn + "&") +
+                "CreatedBy=" + (CreatedBy == null ? "" : CreatedBy.ToString()) + "&" +
+                "CreatedOn=" + (CreatedOn == null ? "" : CreatedOn.ToString()) + "&" +
+                "UpdatedBy=" + (UpdatedBy == null ? "" : UpdatedBy.ToString()) + "&" +
+                "UpdatedOn=" + (UpdatedOn == null ? "" : UpdatedOn.ToString()) + "&" +
                 "IsDeleted=" +  IsDeleted + 
                 "SysRowVersion=" +  SysRowVersion + "&" +
                 "SysRef=" + (string.IsNullOrEmpty(SysRef) ? "" : SysRef + "&") + 

@@ -75,13 +75,13 @@ namespace ErpWeb.Services.Models
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "?" + 
-            (EntryID < 1 ? "Entry;ID[]=0" : "Entry;ID[]=" + EntryID.ToString() + "&")
-            +(string.IsNullOrEmpty(InvoiceRequestLpoAttachmentTypeName) ? "LPO Attachment Type Name[]=" : "LPO Attachment Type Name=" + InvoiceRequestLpoAttachmentTypeName + "&")
+            (EntryID < 1 ? "Entry;ID[]=0&" : "Entry;ID[]=" + EntryID.ToString() + "&")
+            +(string.IsNullOrEmpty(InvoiceRequestLpoAttachmentTypeName) ? "LPO Attachment Type Name[]=&" : "LPO Attachment Type Name=" + InvoiceRequestLpoAttachmentTypeName + "&")
             +"Is Required=" + IsRequired.ToString() + "&"
-            +"Created By=" + (CreatedBy==null ? "" : CreatedBy.ToString() + "&")
-            +"Created On=" + (CreatedOn==null ? "" : CreatedOn.ToString() + "&")
-            +"Updated By=" + (UpdatedBy==null ? "" : UpdatedBy.ToString() + "&")
-            +"Updated On=" + (UpdatedOn==null ? "" : UpdatedOn.ToString() + "&")
+            +"Created By=" + (CreatedBy==null ? "" : CreatedBy.ToString()) + "&"
+            +"Created On=" + (CreatedOn==null ? "" : CreatedOn.ToString()) + "&"
+            +"Updated By=" + (UpdatedBy==null ? "" : UpdatedBy.ToString()) + "&"
+            +"Updated On=" + (UpdatedOn==null ? "" : UpdatedOn.ToString()) + "&"
             +"Is Deleted=" + IsDeleted.ToString() + "&"
             +"Sys Row Version=" + SysRowVersion.ToString() + "&"
             ;

@@ -93,19 +93,19 @@ namespace ErpWeb.Services.Models
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "?" + 
-            (EntryID < 1 ? "Entry;ID[]=0" : "Entry;ID[]=" + EntryID.ToString() + "&")
+            (EntryID < 1 ? "Entry;ID[]=0&" : "Entry;ID[]=" + EntryID.ToString() + "&")
             +(InvoiceRequestQuotesFK < 1 ? "" : (withParents) == false ? ("Invoice Request Quotes;FK[]=" + InvoiceRequestQuotesFK.ToString() + "&"): ("Invoice Request Quotes;FK[]=..." + InvoiceRequestQuotesInvoiceRequestQuotesFK.ToStringUrlParameters(withParents) + "}"))
-            +"Price Rank=" + (PriceRank < decimal.One ? "0" : PriceRank.ToString() + "&")
-            +"Quality Rank=" + (QualityRank < 1 ? "0" : QualityRank.ToString() + "&")
-            +"Relationship Rank=" + (RelationshipRank < 1 ? "0" : RelationshipRank.ToString() + "&")
-            +"Other Rank=" + (OtherRank==null ? "" : OtherRank.ToString() + "&")
+            +"Price Rank=" + (PriceRank < decimal.One ? "0&" : PriceRank.ToString() + "&")
+            +"Quality Rank=" + (QualityRank < 1 ? "0&" : QualityRank.ToString() + "&")
+            +"Relationship Rank=" + (RelationshipRank < 1 ? "0&" : RelationshipRank.ToString() + "&")
+            +"Other Rank=" + (OtherRank==null ? "" : OtherRank.ToString()) + "&"
             +(RankedBy < 1 ? "" : (withParents) == false ? ("Ranked By[]=" + RankedBy.ToString() + "&"): ("Ranked By[]=..." + EmployeeRankedBy.ToStringUrlParameters(withParents) + "}"))
             +"Date Ranked=" + DateRanked.ToString() + "&"
-            +"Notes=" + (string.IsNullOrEmpty(Notes) ? "" : Notes + "&")
-            +"Created By=" + (CreatedBy==null ? "" : CreatedBy.ToString() + "&")
-            +"Created On=" + (CreatedOn==null ? "" : CreatedOn.ToString() + "&")
-            +"Updated By=" + (UpdatedBy==null ? "" : UpdatedBy.ToString() + "&")
-            +"Updated On=" + (UpdatedOn==null ? "" : UpdatedOn.ToString() + "&")
+            +"Notes=" + (string.IsNullOrEmpty(Notes) ? "" : Notes) + "&"
+            +"Created By=" + (CreatedBy==null ? "" : CreatedBy.ToString()) + "&"
+            +"Created On=" + (CreatedOn==null ? "" : CreatedOn.ToString()) + "&"
+            +"Updated By=" + (UpdatedBy==null ? "" : UpdatedBy.ToString()) + "&"
+            +"Updated On=" + (UpdatedOn==null ? "" : UpdatedOn.ToString()) + "&"
             +"Is Deleted=" + IsDeleted.ToString() + "&"
             +"Sys Row Version=" + SysRowVersion.ToString() + "&"
             +"Sys Ref=" + (string.IsNullOrEmpty(SysRef) ? "" : SysRef + "&")

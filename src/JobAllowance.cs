@@ -78,15 +78,15 @@ namespace ErpWeb.Services.Models
 									 "Amoun." + (Amount < 1 ? "" : "t=" + Amount.ToString() + "&") +
 									 ((CurrencyFK == null) ? "" : withParents ? "CurrenccycyFK=" + CurrencyCurrencyFK.ToStringUrlParameters(withParents) + "." : "CurrencycyFK=" + CurrencyFK.ToString() + "&") +
 									 "Trans" + "Date=" + TransDate.ToString() + "&" +
-									 "Refere" + "nce=" + (string.IsNullOrEmpty(Reference) ? "" : Reference + "&") +
-									 "Notes=" + (string.IsNullOrEmpty(Notes) ? "" : Notes + "&") +
-									 "Create" + "dBy=" + (CreatedBy == null ? "" : CreatedBy.ToString() + "&") +
-									 "Create" + "dOn=" + (CreatedOn == null ? "" : CreatedOn.ToString() + "&") +
-									 "Update" + "dBy=" + (UpdatedBy == null ? "" : UpdatedBy.ToString() + "&") +
-									 "Update" + "dOn=" + (UpdatedOn == null ? "" : UpdatedOn.ToString() + "&") +
+									 "Refere" + "nce=" + (string.IsNullOrEmpty(Reference) ? "" : Reference) + "&" +
+									 "Notes=" + (string.IsNullOrEmpty(Notes) ? "" : Notes) + "&" +
+									 "Create" + "dBy=" + (CreatedBy == null ? "" : CreatedBy.ToString()) + "&" +
+									 "Create" + "dOn=" + (CreatedOn == null ? "" : CreatedOn.ToString()) + "&" +
+									 "Update" + "dBy=" + (UpdatedBy == null ? "" : UpdatedBy.ToString()) + "&" +
+									 "Update" + "dOn=" + (UpdatedOn == null ? "" : UpdatedOn.ToString()) + "&" +
 									 "Is" + "Deleted=" + IsDeleted.ToString() + "&" +
 									 "Sys" + "RowVersion=" + SysRowVersion.ToString() + "&" +
-									 "Sys" + "Ref=" + (string.IsNullOrEmpty(SysRef) ? "" : SysRef + "&") +
+									 "Sys" + "Ref=" + (string.IsNullOrEmpty(SysRef) ? "" : SysRef) + "&" +
 									 ((CostAllocation == null) ? "" : withParents ? "eY.DTOcostAllocation=" + JobCostAllocation.ToStringUrlParameters(withParents) + "." : "CostAllocation=" + CostAllocation.ToString() + "&") +
 									 "ItemCo" + "unt=" + (ItemCount == null ? "" : ItemCount.ToString() + "&") +
 									 "" + "LastAnd.x.x=x";

@@ -117,24 +117,24 @@ namespace ErpWeb.Services.Models
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "?"
-             + (EntryID < 1 ? @"EntryID=" : @"EntryID=" + EntryID.ToString() + "&")
+             + (EntryID < 1 ? @"EntryID=&" : @"EntryID=" + EntryID.ToString() + "&")
              + (JobFK < 1 ? "" : withParents ? @"JobJobFK." + JobJobFK.ToStringUrlParameters(withParents) + "&" : @"JobFK=" + JobFK.ToString() + "&")
              + (NoncorporateFK < 1 ? "" : withParents ? @"NoncorporateNoncorporateFK." + NoncorporateNoncorporateFK.ToStringUrlParameters(withParents) + "&" : @"NoncorporateFK=" + NoncorporateFK.ToString() + "&")
              + (TransportModeFK < 1 ? "" : withParents ? @"TransportModeTransportModeFK." + TransportModeTransportModeFK.ToStringUrlParameters(withParents) + "&" : @"TransportModeFK=" + TransportModeFK.ToString() + "&")
              + (StartLocationFK < 1 ? "" : withParents ? @"AddressLocationStartLocationFK." + AddressLocationStartLocationFK.ToStringUrlParameters(withParents) + "&" : @"StartLocationFK=" + StartLocationFK.ToString() + "&")
              + (EndLocationFK < 1 ? "" : withParents ? @"AddressLocationEndLocationFK." + AddressLocationEndLocationFK.ToStringUrlParameters(withParents) + "&" : @"EndLocationFK=" + EndLocationFK.ToString() + "&")
-             + (Amount < 1 ? @"Amount=" : "Amount=" + Amount.ToString() + "&")
+             + (Amount < 1 ? @"Amount=&" : "Amount=" + Amount.ToString() + "&")
              + (CurrencyFK == null ? "" : withParents ? @"CurrencyCurrencyFK." + CurrencyCurrencyFK.ToStringUrlParameters(withParents) + "&" : @"CurrencyFK=" + CurrencyFK.ToString() + "&")
              + @"TransDate=" + TransDate.ToString() + "&"
-             + (string.IsNullOrEmpty(Reference) ? @"Reference=x" : @"Reference=" + Reference + "&")
-             + (string.IsNullOrEmpty(Notes) ? @"Notes=x" : @"Notes=" + Notes + "&")
-             + (CreatedBy == null ? @"CreatedBy=x" : @"CreatedBy=" + CreatedBy.ToString() + "&")
-             + (CreatedOn == null ? @"CreatedOn=x" : @"CreatedOn=" + CreatedOn.ToString() + "&")
-             + (UpdatedBy == null ? @"UpdatedBy=x" : @"UpdatedBy=" + UpdatedBy.ToString() + "&")
-             + (UpdatedOn == null ? @"UpdatedOn=x" : @"UpdatedOn=" + UpdatedOn.ToString() + "&")
+             + (string.IsNullOrEmpty(Reference) ? @"Reference=x&" : @"Reference=" + Reference + "&")
+             + (string.IsNullOrEmpty(Notes) ? @"Notes=x&" : @"Notes=" + Notes + "&")
+             + (CreatedBy == null ? @"CreatedBy=x&" : @"CreatedBy=" + CreatedBy.ToString() + "&")
+             + (CreatedOn == null ? @"CreatedOn=x&" : @"CreatedOn=" + CreatedOn.ToString() + "&")
+             + (UpdatedBy == null ? @"UpdatedBy=x&" : @"UpdatedBy=" + UpdatedBy.ToString() + "&")
+             + (UpdatedOn == null ? @"UpdatedOn=x&" : @"UpdatedOn=" + UpdatedOn.ToString() + "&")
              + @"IsDeleted=" + IsDeleted.ToString() + "&"
              + @"SysRowVersion=" + SysRowVersion.ToString() + "&"
-             + (string.IsNullOrEmpty(SysRef) ? @"SysRef=x" : @"SysRef=" + SysRef + "&")
+             + (string.IsNullOrEmpty(SysRef) ? @"SysRef=x&" : @"SysRef=" + SysRef + "&")
              + (CostAllocation == null ? "" : withParents ? @"JobCostAllocation." + JobCostAllocation.ToStringUrlParameters(withParents) + "&" : @"CostAllocation=" + CostAllocation.ToString() + "&")
              + (ItemCount == null ? @"ItemCount=x" : @"ItemCount=" + ItemCount.ToString() + "&")
              + @"X=X";

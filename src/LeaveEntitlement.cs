@@ -65,17 +65,17 @@ namespace ErpWeb.Services.Models
 
 		public string ToStringUrlParameters(bool withParents = false)
 		{
-			// Each field adds "&" only when it has a value; an unset field adds "Name=" with no
-			// separator, so it runs into the next name, e.g. "&EntryID=LeaveTypeFK=4&".
+			// Each field adds "&" whether or not it has a value (the last, SysRef, only when set);
+			// an unset field adds "Name=&", e.g. "&EntryID=&LeaveTypeFK=4&".
 			return "&"
-				+ (this.EntryID < 1 ? "EntryID=" : ("EntryID=" + EntryID.ToString()) + "&")
+				+ (this.EntryID < 1 ? "EntryID=&" : ("EntryID=" + EntryID.ToString()) + "&")
 				+ (this.LeaveTypeFK < 1 ? "" : withParents ? ("&LeaveType=" + LeaveTypeLeaveTypeFK.ToStringUrlParameters(withParents) + "&") : ("LeaveTypeFK=" + LeaveTypeFK.ToString()) + "&")
 				+ (this.PayGradeFK < 1 ? "" : withParents ? ("&PayGrade=" + PayGradePayGradeFK.ToStringUrlParameters(withParents) + "&") : ("PayGradeFK=" + PayGradeFK.ToString()) + "&")
-				+ (this.DaysPerAnnum < 1 ? "DaysPerAnnum=" : ("DaysPerAnnum=" + DaysPerAnnum.ToString()) + "&")
-				+ (this.CreatedBy == null ? "CreatedBy=" : ("CreatedBy=" + CreatedBy.ToString()) + "&")
-				+ (this.CreatedOn == null ? "CreatedOn=" : ("CreatedOn=" + CreatedOn.ToString()) + "&")
-				+ (this.UpdatedBy == null ? "UpdatedBy=" : ("UpdatedBy=" + UpdatedBy.ToString()) + "&")
-				+ (this.UpdatedOn == null ? "UpdatedOn=" : ("UpdatedOn=" + UpdatedOn.ToString()) + "&")
+				+ (this.DaysPerAnnum < 1 ? "DaysPerAnnum=&" : ("DaysPerAnnum=" + DaysPerAnnum.ToString()) + "&")
+				+ (this.CreatedBy == null ? "CreatedBy=&" : ("CreatedBy=" + CreatedBy.ToString()) + "&")
+				+ (this.CreatedOn == null ? "CreatedOn=&" : ("CreatedOn=" + CreatedOn.ToString()) + "&")
+				+ (this.UpdatedBy == null ? "UpdatedBy=&" : ("UpdatedBy=" + UpdatedBy.ToString()) + "&")
+				+ (this.UpdatedOn == null ? "UpdatedOn=&" : ("UpdatedOn=" + UpdatedOn.ToString()) + "&")
 				+ "IsDeleted=" + IsDeleted.ToString() + "&"
 				+ "SysRowVersion=" + SysRowVersion.ToString() + "&"
 				+ (string.IsNullOrEmpty(SysRef) ? "SysRef=" : ("SysRef=" + SysRef) + "&")

@@ -88,26 +88,26 @@ namespace ErpWeb.Services.Models
 		#endif
 
 		/// <summary>
-		/// Same layout as the entitlement model: unset fields add "Name=" with no trailing "&amp;".
+		/// Same layout as the entitlement model: unset fields add "Name=&amp;".
 		/// ScheduledDate and IsApprovalComplete are always written with their separator.
 		/// </summary>
 		#if REPEAT // built in LeaveSchedule.2.cs
 		public string ToStringUrlParameters(bool withParents = false)
 		{
 			return "&"
-				+ (this.EntryID < 1 ? "EntryID=" : ("EntryID=" + EntryID.ToString()) + "&")
+				+ (this.EntryID < 1 ? "EntryID=&" : ("EntryID=" + EntryID.ToString()) + "&")
 				+ (this.EmployeeFK < 1 ? "" : withParents ? ("&Employee=" + EmployeeEmployeeFK.ToStringUrlParameters(withParents) + "&") : ("EmployeeFK=" + EmployeeFK.ToString()) + "&")
 				+ (this.LeaveTypeFK < 1 ? "" : withParents ? ("&LeaveType=" + LeaveTypeLeaveTypeFK.ToStringUrlParameters(withParents) + "&") : ("LeaveTypeFK=" + LeaveTypeFK.ToString()) + "&")
 				+ "ScheduledDate=" + (ScheduledDate.ToString() + "&")
-				+ (this.RelatedYear < 1 ? "RelatedYear=" : ("RelatedYear=" + RelatedYear.ToString()) + "&")
-				+ (this.LeaveDays < 1 ? "LeaveDays=" : ("LeaveDays=" + LeaveDays.ToString()) + "&")
+				+ (this.RelatedYear < 1 ? "RelatedYear=&" : ("RelatedYear=" + RelatedYear.ToString()) + "&")
+				+ (this.LeaveDays < 1 ? "LeaveDays=&" : ("LeaveDays=" + LeaveDays.ToString()) + "&")
 				+ (this.ProposedReliefStaff == null ? "" : withParents ? ("&Employee=" + EmployeeProposedReliefStaff.ToStringUrlParameters(withParents) + "&") : ("ProposedReliefStaff=" + ProposedReliefStaff.ToString()) + "&")
-				+ (string.IsNullOrEmpty(Notes) ? "Notes=" : ("Notes=" + Notes) + "&")
+				+ (string.IsNullOrEmpty(Notes) ? "Notes=&" : ("Notes=" + Notes) + "&")
 				+ "IsApprovalComplete=" + (IsApprovalComplete.ToString() + "&")
-				+ (this.CreatedBy == null ? "CreatedBy=" : ("CreatedBy=" + CreatedBy.ToString()) + "&")
-				+ (this.CreatedOn == null ? "CreatedOn=" : ("CreatedOn=" + CreatedOn.ToString()) + "&")
-				+ (this.UpdatedBy == null ? "UpdatedBy=" : ("UpdatedBy=" + UpdatedBy.ToString()) + "&")
-				+ (this.UpdatedOn == null ? "UpdatedOn=" : ("UpdatedOn=" + UpdatedOn.ToString()) + "&")
+				+ (this.CreatedBy == null ? "CreatedBy=&" : ("CreatedBy=" + CreatedBy.ToString()) + "&")
+				+ (this.CreatedOn == null ? "CreatedOn=&" : ("CreatedOn=" + CreatedOn.ToString()) + "&")
+				+ (this.UpdatedBy == null ? "UpdatedBy=&" : ("UpdatedBy=" + UpdatedBy.ToString()) + "&")
+				+ (this.UpdatedOn == null ? "UpdatedOn=&" : ("UpdatedOn=" + UpdatedOn.ToString()) + "&")
 				+ "IsDeleted=" + IsDeleted.ToString() + "&"
 				+ "SysRowVersion=" + SysRowVersion.ToString() + "&"
 				+ (string.IsNullOrEmpty(SysRef) ? "SysRef=" : ("SysRef=" + SysRef) + "&")

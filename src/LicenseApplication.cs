@@ -62,12 +62,12 @@ namespace ErpWeb.Services.Models
                 + (ProfessionalMembershipCorporateFK == null ? "" : withParents ? "MembershipCorporateProfessionalMembershipCorporateFK=" + MembershipCorporateProfessionalMembershipCorporateFK.ToStringUrlParameters(withParents) + "&" : "ProfessionalMembershipCorporateFK=" + ProfessionalMembershipCorporateFK.ToString() + "&")
                 + (ProfessionalMembershipNoncorporateFK == null ? "" : withParents ? "MembershipNoncorporateProfessionalMembershipNoncorporateFK=" + MembershipNoncorporateProfessionalMembershipNoncorporateFK.ToStringUrlParameters(withParents) + "&" : "ProfessionalMembershipNoncorporateFK=" + ProfessionalMembershipNoncorporateFK.ToString() + "&")
                 + (BillDetailsFK == null ? "" : withParents ? "BillDetailsBillDetailsFK=" + BillDetailsBillDetailsFK.ToStringUrlParameters(withParents) + "&" : "BillDetailsFK=" + BillDetailsFK.ToString() + "&")
-                + (string.IsNullOrEmpty(Notes) ? "Notes=null" : "Notes=" + Notes + "&")
+                + (string.IsNullOrEmpty(Notes) ? "Notes=null&" : "Notes=" + Notes + "&")
                 + (ApplicantFK < 1 ? "" : withParents ? "CustomerApplicantFK=" + CustomerApplicantFK.ToStringUrlParameters(withParents) + "&" : "ApplicantFK=" + ApplicantFK.ToString() + "&")
-                + (CreatedBy == null ? "CreatedBy=null" : "CreatedBy=" + CreatedBy.ToString() + "&")
-                + (CreatedOn == null ? "CreatedOn=null" : "CreatedOn=" + CreatedOn.ToString() + "&")
-                + (UpdatedBy == null ? "UpdatedBy=null" : "UpdatedBy=" + UpdatedBy.ToString() + "&")
-                + (UpdatedOn == null ? "UpdatedOn=null" : "UpdatedOn=" + UpdatedOn.ToString() + "&")
+                + (CreatedBy == null ? "CreatedBy=null&" : "CreatedBy=" + CreatedBy.ToString() + "&")
+                + (CreatedOn == null ? "CreatedOn=null&" : "CreatedOn=" + CreatedOn.ToString() + "&")
+                + (UpdatedBy == null ? "UpdatedBy=null&" : "UpdatedBy=" + UpdatedBy.ToString() + "&")
+                + (UpdatedOn == null ? "UpdatedOn=null&" : "UpdatedOn=" + UpdatedOn.ToString() + "&")
                 + "IsDeleted=" + IsDeleted.ToString() + "&"
                 + "SysRowVersion=" + SysRowVersion.ToString() + "&"
                 + (string.IsNullOrEmpty(SysRef) ? "SysRef=null" : "SysRef=" + SysRef + "&")

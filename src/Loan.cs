@@ -53,27 +53,27 @@ namespace ErpWeb.Services.Models
         {
             return
                 "?"+
-                "EntryID:" + (EntryID >= 1? EntryID.ToString()+"&" :  "") +
+                "EntryID:" + (EntryID >= 1? EntryID.ToString() :  "")+"&" +
                 (BankNameFK < 1 ? "" : withParents? $"BankNameFK:BankNameBankNameFK%3C{BankNameBankNameFK.ToStringUrlParameters(withParents)}%3E&": $"BankNameFK:{BankNameFK.ToString()}&") +
                 (FacilityTypeFK < 1 ? "" : withParents? $"FacilityTypeFK:FacilityTypeFacilityTypeFK%3C{FacilityTypeFacilityTypeFK.ToStringUrlParameters(withParents)}%3E&": $"FacilityTypeFK:{FacilityTypeFK.ToString()}&") +
-                "DaysTenor:" + (!DaysTenor.HasValue ? "" :  $"{DaysTenor.ToString()}&") +
-                "GracePeriod:" + (!GracePeriod.HasValue ? "" :  $"{GracePeriod.ToString()}&") +
-                "LoanAmount:" + (LoanAmount < 1 ? "" :  $"{LoanAmount.ToString()}&") +
+                "DaysTenor:" + (!DaysTenor.HasValue ? "" :  $"{DaysTenor.ToString()}") + "&" +
+                "GracePeriod:" + (!GracePeriod.HasValue ? "" :  $"{GracePeriod.ToString()}") + "&" +
+                "LoanAmount:" + (LoanAmount < 1 ? "" :  $"{LoanAmount.ToString()}") + "&" +
                 "DateGranted:" + $"{DateGranted.ToString()}" + "&" +
                 "DateDrawn:" + $"{DateDrawn.ToString()}" + "&" +
                 "DateRepaymentStart:" + $"{DateRepaymentStart.ToString()}" + "&" +
-                "MaturityDate:" + (!MaturityDate.HasValue ? "" :  $"{MaturityDate.ToString()}" + "&") +
-                "InterestRate:" + (!InterestRate.HasValue ? "" :  $"{InterestRate.ToString()}&") +
-                "UpfrontCharges:" + (!UpfrontCharges.HasValue ? "" :  $"{UpfrontCharges.ToString()}&") +
+                "MaturityDate:" + (!MaturityDate.HasValue ? "" :  $"{MaturityDate.ToString()}") + "&" +
+                "InterestRate:" + (!InterestRate.HasValue ? "" :  $"{InterestRate.ToString()}") + "&" +
+                "UpfrontCharges:" + (!UpfrontCharges.HasValue ? "" :  $"{UpfrontCharges.ToString()}") + "&" +
                 (!RepaymentFrequencyFK.HasValue ? "" : withParents? $"RepaymentFrequencyFK:FrequencyRepaymentFrequencyFK%3C{FrequencyRepaymentFrequencyFK.ToStringUrlParameters(withParents)}%3E&": $"RepaymentFrequencyFK:{RepaymentFrequencyFK.ToString()}&") +
                 (!LoanPrincipalPostingFK.HasValue ? "" : withParents? $"LoanPrincipalPostingFK:PostingChartLoanPrincipalPostingFK%3C{PostingChartLoanPrincipalPostingFK.ToStringUrlParameters(withParents)}%3E&": $"LoanPrincipalPostingFK:{LoanPrincipalPostingFK.ToString()}&") +
                 (!LoanRepaymentPostingFK.HasValue ? "" : withParents? $"LoanRepaymentPostingFK:PostingChartLoanRepaymentPostingFK%3C{PostingChartLoanRepaymentPostingFK.ToStringUrlParameters(withParents)}%3E&": $"LoanRepaymentPostingFK:{LoanRepaymentPostingFK.ToString()}&") +
                 (!LoanInterestPostingFK.HasValue ? "" : withParents? $"LoanInterestPostingFK:PostingChartLoanInterestPostingFK%3C{PostingChartLoanInterestPostingFK.ToStringUrlParameters(withParents)}%3E&": $"LoanInterestPostingFK:{LoanInterestPostingFK.ToString()}&") +
-                "Notes:" + (string.IsNullOrEmpty(Notes) ? "" : $"{Notes}&") +
-                "CreatedBy:" + (!CreatedBy.HasValue ? "" :  $"{CreatedBy.ToString()}&") +
-                "CreatedOn:" + (!CreatedOn.HasValue ? "" :  $"{CreatedOn.ToString()}"+"&") +
-                "UpdatedBy:" + (!UpdatedBy.HasValue ? "" :  $"{UpdatedBy.ToString()}&") +
-                "UpdatedOn:" + (!UpdatedOn.HasValue ? "" :  $"{UpdatedOn.ToString()}"+"&") +
+                "Notes:" + (string.IsNullOrEmpty(Notes) ? "" : $"{Notes}") + "&" +
+                "CreatedBy:" + (!CreatedBy.HasValue ? "" :  $"{CreatedBy.ToString()}") + "&" +
+                "CreatedOn:" + (!CreatedOn.HasValue ? "" :  $"{CreatedOn.ToString()}")+"&" +
+                "UpdatedBy:" + (!UpdatedBy.HasValue ? "" :  $"{UpdatedBy.ToString()}") + "&" +
+                "UpdatedOn:" + (!UpdatedOn.HasValue ? "" :  $"{UpdatedOn.ToString()}")+"&" +
                 "IsDeleted:" + $"{IsDeleted.ToString()}" + "&" +
                 "SysRowVersion:" + $"{SysRowVersion.ToString()}" + "&" +
                 "SysRef:" + (string.IsNullOrEmpty(SysRef) ? "" : $"{SysRef}&") +

@@ -256,7 +256,7 @@ namespace ErpWeb.Services.Models
 		{
 			return
 				"?" +
-				"EntryID=" + (EntryID >= 1 ? EntryID.ToString() + "&" : "") +
+				"EntryID=" + (EntryID >= 1 ? EntryID.ToString() : "") + "&" +
 				(string.IsNullOrEmpty(MaintenanceAttachmentTypeName) ? "" : "MaintenanceAttachmentTypeName=" + MaintenanceAttachmentTypeName + "&") +
 				"IsRequired=" + IsRequired.ToString() + "&" +
 				(!CreatedBy.HasValue ? "" : "CreatedBy=" + CreatedBy.ToString() + "&") +

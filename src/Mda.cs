@@ -31,8 +31,8 @@ namespace ErpWeb.Services.Models
 		public override string ToString() => ToStringUrlParameters().Replace("Mda.", "").Replace("Erp.BO.", "").Replace("&", "");
 		public string ToStringJson(bool withParents = true) => ToStringUrlParameters(withParents).Replace("Mda.", "").Replace("Erp.BO.", "").Replace(".AspNetUsers", "").Replace("string", "String").Replace("System.", "");
 		public string ToStringUrlParameters(bool withParents = false) => "?" +
-			"EntryID=" + (EntryID >= 1 ? EntryID.ToString() + "&" : "") +
-			$"{(String.IsNullOrEmpty(MdaName) ? "MdaName=" : $"MdaName={MdaName}" + "&")}" +
+			"EntryID=" + (EntryID >= 1 ? EntryID.ToString() : "") + "&" +
+			$"{(String.IsNullOrEmpty(MdaName) ? "MdaName=&" : $"MdaName={MdaName}" + "&")}" +
 			$"{(!CreatedBy.HasValue ? "CreatedBy=&" : "CreatedBy=" + CreatedBy.ToString() + "&")}" +
 			$"{(!CreatedOn.HasValue ? "CreatedOn=&" : "CreatedOn=" + CreatedOn.ToString() + "&")}" +
 			$"{(!UpdatedBy.HasValue ? "UpdatedBy=&" : "UpdatedBy=" + UpdatedBy.ToString() + "&")}" +

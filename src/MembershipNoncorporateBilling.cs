@@ -53,10 +53,10 @@ namespace ErpWeb.Services.Models
                             + ("DueDate" + "=" + DueDate.ToString()) + "&"
                             + (!CurrencyFK.HasValue ? "" : withParents ? "CurrencyFK=" + CurrencyCurrencyFK.ToStringUrlParameters(withParents) + "&" : "CurrencyFK=" + CurrencyFK.ToString() + "&")
                             + (!BillDetailsFK.HasValue ? "" : withParents ? "BillDetailsFK=" + BillDetailsBillDetailsFK.ToStringUrlParameters(withParents) + "&" : "BillDetailsFK=" + BillDetailsFK.ToString() + "&")
-                            + (!CreatedBy.HasValue ? "CreatedBy=" + "null" : "CreatedBy" + "=" + CreatedBy.ToString() + "&")
-                            + (!CreatedOn.HasValue ? "CreatedOn=" + "null" : "CreatedOn" + "=" + CreatedOn.ToString() + "&")
-                            + (!UpdatedBy.HasValue ? "UpdatedBy=" + "null" : "UpdatedBy" + "=" + UpdatedBy.ToString() + "&")
-                            + (!UpdatedOn.HasValue ? "UpdatedOn=" + "null" : "UpdatedOn" + "=" + UpdatedOn.ToString() + "&")
+                            + (!CreatedBy.HasValue ? "CreatedBy=" + "null&" : "CreatedBy" + "=" + CreatedBy.ToString() + "&")
+                            + (!CreatedOn.HasValue ? "CreatedOn=" + "null&" : "CreatedOn" + "=" + CreatedOn.ToString() + "&")
+                            + (!UpdatedBy.HasValue ? "UpdatedBy=" + "null&" : "UpdatedBy" + "=" + UpdatedBy.ToString() + "&")
+                            + (!UpdatedOn.HasValue ? "UpdatedOn=" + "null&" : "UpdatedOn" + "=" + UpdatedOn.ToString() + "&")
                             + ("IsDeleted" + "=" + IsDeleted.ToString()) + "&"
                             + ("SysRowVersion" + "=" + SysRowVersion.ToString()) + "&"
                             + (string.IsNullOrEmpty(SysRef) ? "SysRef=" + "null" : "SysRef" + "=" + SysRef + "&")

@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
                 + (this.EntryID < 1 ? "" : "EntryID=" + this.EntryID.ToString() + "&")
                 +
                 "MissingItemReportAttachmentTypeName="
-                    + (!string.IsNullOrEmpty(this.MissingItemReportAttachmentTypeName) ? this.MissingItemReportAttachmentTypeName + "&" : "") +
+                    + (!string.IsNullOrEmpty(this.MissingItemReportAttachmentTypeName) ? this.MissingItemReportAttachmentTypeName : "") + "&" +
                 "IsRequired=" + this.IsRequired + "&"
                 + (!this.CreatedBy.HasValue ? "" : "CreatedBy=" + CreatedBy + "&")
                 + (!this.CreatedOn.HasValue ? "" : "CreatedOn=" + CreatedOn + "&")

@@ -66,15 +66,15 @@ namespace ErpWeb.Services.Models{
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "?" +
-                    "EntryID=" + (EntryID<1 ? "" : EntryID.ToString() + "&") +
+                    "EntryID=" + (EntryID<1 ? "" : EntryID.ToString()) + "&" +
                     (CustomerFK < 1 ? "" : (withParents ? "CustomerFK=CustomerCustomerFK[" + CustomerCustomerFK.ToStringUrlParameters(withParents) + "]&" : "CustomerFK=" + CustomerFK.ToString() + "&")) +
                     (IndustryClassificationFK < 1 ? "" : (withParents ? "IndustryClassificationFK=IndustryClassificationIndustryClassificationFK[" + IndustryClassificationIndustryClassificationFK.ToStringUrlParameters(withParents) + "]&" : "IndustryClassificationFK=" + IndustryClassificationFK.ToString() + "&")) +
                     "DateStarted=" + DateStarted.ToString() + "&" +
-                    "DateStopped=" + (DateStopped == null ? "" : DateStopped.ToString() + "&") +
-                    "CreatedBy=" + (CreatedBy == null ? "" : CreatedBy.ToString() + "&") +
-                    "CreatedOn=" + (CreatedOn == null ? "" : CreatedOn.ToString() + "&") +
-                    "UpdatedBy=" + (UpdatedBy == null ? "" : UpdatedBy.ToString() + "&") +
-                    "UpdatedOn=" + (UpdatedOn == null ? "" : UpdatedOn.ToString() + "&") +
+                    "DateStopped=" + (DateStopped == null ? "" : DateStopped.ToString()) + "&" +
+                    "CreatedBy=" + (CreatedBy == null ? "" : CreatedBy.ToString()) + "&" +
+                    "CreatedOn=" + (CreatedOn == null ? "" : CreatedOn.ToString()) + "&" +
+                    "UpdatedBy=" + (UpdatedBy == null ? "" : UpdatedBy.ToString()) + "&" +
+                    "UpdatedOn=" + (UpdatedOn == null ? "" : UpdatedOn.ToString()) + "&" +
                     "IsDeleted=" + IsDeleted.ToString() + "&" +
                     "SysRowVersion=" + SysRowVersion.ToString() + "&" +
                     "SysRef=" + (string.IsNullOrEmpty(SysRef) ? "" : SysRef + "&") +

@@ -36,13 +36,13 @@ namespace ErpWeb.Services.Models{
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "?" +
-                    "EntryID=" + (EntryID<1 ? "" : EntryID.ToString() + "&") +
-                    "DirectLoanRequestAttachmentTypeName=" + (System.String.IsNullOrEmpty(DirectLoanRequestAttachmentTypeName) ? "" : DirectLoanRequestAttachmentTypeName + "&") +
+                    "EntryID=" + (EntryID<1 ? "" : EntryID.ToString()) + "&" +
+                    "DirectLoanRequestAttachmentTypeName=" + (System.String.IsNullOrEmpty(DirectLoanRequestAttachmentTypeName) ? "" : DirectLoanRequestAttachmentTypeName) + "&" +
                     "IsRequired=" + IsRequired.ToString() + "&" +
-                    "CreatedBy=" + (CreatedBy == null ? "" : CreatedBy.ToString() + "&") +
-                    "CreatedOn=" + (CreatedOn == null ? "" : CreatedOn.ToString() + "&") +
-                    "UpdatedBy=" + (UpdatedBy == null ? "" : UpdatedBy.ToString() + "&") +
-                    "UpdatedOn=" + (UpdatedOn == null ? "" : UpdatedOn.ToString() + "&") +
+                    "CreatedBy=" + (CreatedBy == null ? "" : CreatedBy.ToString()) + "&" +
+                    "CreatedOn=" + (CreatedOn == null ? "" : CreatedOn.ToString()) + "&" +
+                    "UpdatedBy=" + (UpdatedBy == null ? "" : UpdatedBy.ToString()) + "&" +
+                    "UpdatedOn=" + (UpdatedOn == null ? "" : UpdatedOn.ToString()) + "&" +
                     "IsDeleted=" + IsDeleted.ToString() + "&" +
                     "SysRowVersion=" + SysRowVersion.ToString() + "&" +
                     ""

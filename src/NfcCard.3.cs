@@ -203,25 +203,25 @@ namespace ErpWeb.Services.Models
         {
             return "? "
                 + (EntryID < 1 ? "" : "EntryID=" + EntryID.ToString() + "&")
-                + (string.IsNullOrEmpty(TagId) ? "TagId="+"null" : "TagId=" + TagId + "&")
+                + (string.IsNullOrEmpty(TagId) ? "TagId="+"null&" : "TagId=" + TagId + "&")
                 + (CustomerFK < 1 ? "" : withParents ? CustomerCustomerFK.ToStringUrlParameters(withParents) + "&" : "CustomerFK=" + CustomerFK.ToString() + "&")
-                + (Balance == null ? "Balance="+"null" : "Balance=" + Balance.ToString() + "&")
+                + (Balance == null ? "Balance="+"null&" : "Balance=" + Balance.ToString() + "&")
                 + (CurrencyFK < 1 ? "" : withParents ? CurrencyCurrencyFK.ToStringUrlParameters(withParents) + "&" : "CurrencyFK=" + CurrencyFK.ToString() + "&")
-                + (string.IsNullOrEmpty(EncryptedCardPIN) ? "EncryptedCardPIN=" + "null" : "EncryptedCardPIN=" + EncryptedCardPIN + "&")
+                + (string.IsNullOrEmpty(EncryptedCardPIN) ? "EncryptedCardPIN=" + "null&" : "EncryptedCardPIN=" + EncryptedCardPIN + "&")
                 + ((UserDeviceFK == null) ? "" : withParents ? UserDeviceUserDeviceFK.ToStringUrlParameters(withParents) + "&" : "UserDeviceFK=" + UserDeviceFK.ToString() + "&")
                 + "IsVendorRestricted="+IsVendorRestricted.ToString()+"&"
-                + (PerTransactionLimit < 1 ? "PerTransactionLimit=0.00": "PerTransactionLimit=" + PerTransactionLimit.ToString() + "&")
-                + (PerdailyLimit == null ? "PerdailyLimit="+"null" : "PerdailyLimit=" + PerdailyLimit.ToString() + "&")
+                + (PerTransactionLimit < 1 ? "PerTransactionLimit=0.00&": "PerTransactionLimit=" + PerTransactionLimit.ToString() + "&")
+                + (PerdailyLimit == null ? "PerdailyLimit="+"null&" : "PerdailyLimit=" + PerdailyLimit.ToString() + "&")
                 + "IsSuspended="+IsSuspended.ToString()+"&"
-                + (string.IsNullOrEmpty(sysNfcCardName) ? "sysNfcCardName="+"null" : "sysNfcCardName=" + sysNfcCardName + "&")
-                + (DateUsageStopped == null ? "DateUsageStopped=" + "null" : "DateUsageStopped=" + DateUsageStopped.ToString() + "&")
-                + (CreatedBy == null ? "CreatedBy="+"null" : "CreatedBy=" + CreatedBy.ToString() + "&")
-                + (CreatedOn == null ? "CreatedOn="+"null" : "CreatedOn=" + CreatedOn.ToString() + "&")
-                + (UpdatedBy == null ? "UpdatedBy="+"null" : "UpdatedBy=" + UpdatedBy.ToString() + "&")
-                + (UpdatedOn == null ? "UpdatedOn="+"null" : "UpdatedOn=" + UpdatedOn.ToString() + "&")
+                + (string.IsNullOrEmpty(sysNfcCardName) ? "sysNfcCardName="+"null&" : "sysNfcCardName=" + sysNfcCardName + "&")
+                + (DateUsageStopped == null ? "DateUsageStopped=" + "null&" : "DateUsageStopped=" + DateUsageStopped.ToString() + "&")
+                + (CreatedBy == null ? "CreatedBy="+"null&" : "CreatedBy=" + CreatedBy.ToString() + "&")
+                + (CreatedOn == null ? "CreatedOn="+"null&" : "CreatedOn=" + CreatedOn.ToString() + "&")
+                + (UpdatedBy == null ? "UpdatedBy="+"null&" : "UpdatedBy=" + UpdatedBy.ToString() + "&")
+                + (UpdatedOn == null ? "UpdatedOn="+"null&" : "UpdatedOn=" + UpdatedOn.ToString() + "&")
                 + "IsDeleted="+IsDeleted.ToString()+"&"
                 + "SysRowVersion="+SysRowVersion.ToString()+"&"
-                + (string.IsNullOrEmpty(SysRef) ? "SysRef="+"null" : "SysRef=" + SysRef + "&")
+                + (string.IsNullOrEmpty(SysRef) ? "SysRef="+"null&" : "SysRef=" + SysRef + "&")
                 + (CustomerPhoneFK == null ? "" : withParents ? CustomerPhoneCustomerPhoneFK.ToStringUrlParameters(withParents) + "&" : "CustomerPhoneFK=" + CustomerPhoneFK.ToString() + "&")
                 + (string.IsNullOrEmpty(QrCode) ? "QrCode="+"null" : "QrCode=" + QrCode + "&")
                 + "";

@@ -77,7 +77,7 @@ namespace  ErpWeb.Services.Models
 
             public string ToStringUrlParameters(bool withParents=false)
             {
-                return "?EntryID=" + (this.EntryID<1? "0" : this.EntryID.ToString()+"&")+ "NfcCardAttachmentTypeName=" + (string.IsNullOrEmpty(this.NfcCardAttachmentTypeName)? "" : this.NfcCardAttachmentTypeName+"&")+ "IsRequired=" + this.IsRequired.ToString()+"&"+ "CreatedBy=" + (this.CreatedBy==null? "" : this.CreatedBy.ToString()+"&")+ "CreatedOn=" + (this.CreatedOn==null? "" : this.CreatedOn.ToString()+"&")+ "UpdatedBy=" + (this.UpdatedBy==null? "" : this.UpdatedBy.ToString()+"&")+ "UpdatedOn=" + (this.UpdatedOn==null? "" : this.UpdatedOn.ToString()+"&")+ "IsDeleted=" + this.IsDeleted.ToString()+"&"+ "SysRowVersion=" + this.SysRowVersion.ToString()+"&"+ "Url=";
+                return "?EntryID=" + (this.EntryID<1? "0&" : this.EntryID.ToString()+"&")+ "NfcCardAttachmentTypeName=" + (string.IsNullOrEmpty(this.NfcCardAttachmentTypeName)? "" : this.NfcCardAttachmentTypeName)+"&"+ "IsRequired=" + this.IsRequired.ToString()+"&"+ "CreatedBy=" + (this.CreatedBy==null? "" : this.CreatedBy.ToString())+"&"+ "CreatedOn=" + (this.CreatedOn==null? "" : this.CreatedOn.ToString())+"&"+ "UpdatedBy=" + (this.UpdatedBy==null? "" : this.UpdatedBy.ToString())+"&"+ "UpdatedOn=" + (this.UpdatedOn==null? "" : this.UpdatedOn.ToString())+"&"+ "IsDeleted=" + this.IsDeleted.ToString()+"&"+ "SysRowVersion=" + this.SysRowVersion.ToString()+"&"+ "Url=";
             }
 
             public string ToStringUrl()

@@ -47,7 +47,7 @@ namespace ErpWeb.Services.Models
         
         public string ToStringUrlParameters(bool withParents = false)
         {
-            return @"&"+ (this.EntryID < 1 ? "NfcCollector_EntryID=" : "NfcCollector_EntryID=" + this.EntryID.ToString() + @"&")
+            return @"&"+ (this.EntryID < 1 ? "NfcCollector_EntryID=&" : "NfcCollector_EntryID=" + this.EntryID.ToString() + @"&")
                                                  + (this.NfcCardFK < 1 ? "" : (!withParents ? "NfcCollector_NfcCardFK=" + this.NfcCardFK.ToString() + @"&" : this.NfcCardNfcCardFK.ToStringUrlParameters(withParents) + @"&"))
                                                  + (this.CollectionTypeFK < 1 ? "" : (!withParents ? "NfcCollector_CollectionTypeFK=" + this.CollectionTypeFK.ToString() + @"&" : this.CollectionTypeCollectionTypeFK.ToStringUrlParameters(withParents) + @"&"))
                                                  + (this.DateApproved == null ? "NfcCollector_DateApproved=1900-01-01&" : "NfcCollector_DateApproved=" + this.DateApproved.ToString() + @"&")

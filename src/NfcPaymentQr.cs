@@ -71,11 +71,11 @@ namespace ErpWeb.Services.Models
 		/// <returns></returns>
 		public string ToStringUrlParameters(bool withParents = false) //Current Class: NfcPaymentQr
 		{
-			// Each field is written as "Name=" when empty and as "Name=value&" otherwise, so an
-			// empty field runs straight into the next name. PayingCardFK below 1 and a null
+			// Each field is written as "Name=&" when empty and as "Name=value&" otherwise, so an
+			// empty field stays apart from the next name. PayingCardFK below 1 and a null
 			// ReceivingCardFK are left out completely.
 			return "{" +
-				((this.EntryID >= 1) ? ("EntryID=" + this.EntryID.ToString() + "&") : "EntryID=") +
+				((this.EntryID >= 1) ? ("EntryID=" + this.EntryID.ToString() + "&") : "EntryID=&") +
 				(this.Amount < 1 ? "Amount=&" : "Amount=" + this.Amount.ToString() + "&") +
 				(this.PayingCardFK < 1 ? "" : withParents ? "PayingCardFK={" + this.NfcCardPayingCardFK.ToStringUrlParameters(withParents) + "}&" : "PayingCardFK=" + this.PayingCardFK.ToString() + "&") +
 				"TransDate=" + this.TransDate.ToString() + "&" +

@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "?" +
-            ((EntryID >= 1) ? "EntryID=" + EntryID.ToString() + "&" : "ID=0") +
+            ((EntryID >= 1) ? "EntryID=" + EntryID.ToString() + "&" : "ID=0&") +
             ((NoncorporateFK < 1) ? "" : (withParents) ? "{a}NoncorporateNoncorporateFK{z}:" + NoncorporateNoncorporateFK.ToStringUrlParameters(withParents) + "" : "{a}NoncorporateFK{z}:" + NoncorporateFK.ToString() + "&") +
             ((NoncorporateGroupFK < 1) ? "" : (withParents) ? "{a}NoncorporateGroupNoncorporateGroupFK{z}:" + NoncorporateGroupNoncorporateGroupFK.ToStringUrlParameters(withParents) + "" : "{a}NoncorporateGroupFK{z}:" + NoncorporateGroupFK.ToString() + "&") +
 

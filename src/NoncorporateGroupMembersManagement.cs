@@ -73,15 +73,15 @@ namespace ErpWeb.Services.Models {
         }
         public string ToStringUrlParameters(bool withParents = false) {
             return @"?"
-             + (EntryID < 1        ? @"EntryID=0" : @"EntryID=" + EntryID.ToString() + @"&")
+             + (EntryID < 1        ? @"EntryID=0&" : @"EntryID=" + EntryID.ToString() + @"&")
              + (NoncorporateGroupMembersFK < 1 ? "" : (withParents ? @"NoncorporateGroupMembersFK=" + NoncorporateGroupMembersNoncorporateGroupMembersFK.ToStringUrlParameters(withParents) + @"&" : @"NoncorporateGroupMembersFK=" + NoncorporateGroupMembersFK.ToString() + @"&"))
              + (DepartmentFK < 1       ? ""  : (withParents ? @"DepartmentFK=" + DepartmentDepartmentFK.ToStringUrlParameters(withParents) + @"&" : @"DepartmentFK=" + DepartmentFK.ToString() + @"&"))
              + @"DateStarted=" + DateStarted.ToString() + @"&"
-             + (DateStopped == null    ? @"DateStopped=" : @"DateStopped=" + DateStopped.ToString() + @"&")
-             + (CreatedBy == null      ? @"CreatedBy="   : @"CreatedBy="   + CreatedBy.ToString()   + @"&")
-             + (CreatedOn == null      ? @"CreatedOn="   : @"CreatedOn="   + CreatedOn.ToString()   + @"&")
-             + (UpdatedBy == null      ? @"UpdatedBy="   : @"UpdatedBy="   + UpdatedBy.ToString()   + @"&")
-             + (UpdatedOn == null      ? @"UpdatedOn="   : @"UpdatedOn="   + UpdatedOn.ToString()   + @"&")
+             + (DateStopped == null    ? @"DateStopped=&" : @"DateStopped=" + DateStopped.ToString() + @"&")
+             + (CreatedBy == null      ? @"CreatedBy=&"   : @"CreatedBy="   + CreatedBy.ToString()   + @"&")
+             + (CreatedOn == null      ? @"CreatedOn=&"   : @"CreatedOn="   + CreatedOn.ToString()   + @"&")
+             + (UpdatedBy == null      ? @"UpdatedBy=&"   : @"UpdatedBy="   + UpdatedBy.ToString()   + @"&")
+             + (UpdatedOn == null      ? @"UpdatedOn=&"   : @"UpdatedOn="   + UpdatedOn.ToString()   + @"&")
              + @"IsDeleted=" + IsDeleted.ToString() + @"&"
              + @"SysRowVersion=" + SysRowVersion.ToString() + @"&"
              + (string.IsNullOrEmpty(SysRef)  ? @"SysRef=" : "SysRef=" + SysRef + @"&")

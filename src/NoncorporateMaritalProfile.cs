@@ -103,12 +103,12 @@ namespace ErpWeb.Services.Models
                     + (EntryID < 1 ? "" : "&EntryID=" + EntryID.ToString() + "&")
                     + (NoncorporateFK < 1 ? "" : (withParents ? "NoncorporateFK=" + NoncorporateNoncorporateFK.ToStringUrlParameters(withParents) + "&" : "NoncorporateFK=" + NoncorporateFK.ToString() + "&"))
                     + (MaritalStatusFK < 1 ? "" : (withParents ? "MaritalStatusFK=" + MaritalStatusMaritalStatusFK.ToStringUrlParameters(withParents) + "&" : "MaritalStatusFK=" + MaritalStatusFK.ToString() + "&"))
-                    + (EffectiveDate == null ? "EffectiveDate={ts '1900-01-01 00:00:00.000'}" : "EffectiveDate={ts '" + EffectiveDate.ToString() + "&")
+                    + (EffectiveDate == null ? "EffectiveDate={ts '1900-01-01 00:00:00.000'}&" : "EffectiveDate={ts '" + EffectiveDate.ToString() + "&")
                     + (string.IsNullOrEmpty(Notes) ? "Notes=" + "&" : "Notes=" + Notes + "&")
-                    + (CreatedBy == null ? "CreatedBy=0" : "CreatedBy=" + CreatedBy.ToString() + "&")
-                    + (CreatedOn == null ? "CreatedOn={ts '1900-01-01 00:00:00.000'}" : "CreatedOn={ts '" + CreatedOn.ToString() + "&")
-                    + (UpdatedBy == null ? "UpdatedBy=0" : "UpdatedBy=" + UpdatedBy.ToString() + "&")
-                    + (UpdatedOn == null ? "UpdatedOn={ts '1900-01-01 00:00:00.000'}" : "UpdatedOn={ts '" + UpdatedOn.ToString() + "&")
+                    + (CreatedBy == null ? "CreatedBy=0&" : "CreatedBy=" + CreatedBy.ToString() + "&")
+                    + (CreatedOn == null ? "CreatedOn={ts '1900-01-01 00:00:00.000'}&" : "CreatedOn={ts '" + CreatedOn.ToString() + "&")
+                    + (UpdatedBy == null ? "UpdatedBy=0&" : "UpdatedBy=" + UpdatedBy.ToString() + "&")
+                    + (UpdatedOn == null ? "UpdatedOn={ts '1900-01-01 00:00:00.000'}&" : "UpdatedOn={ts '" + UpdatedOn.ToString() + "&")
                     + "IsDeleted="
                     + IsDeleted.ToString() + "&"
                     + "SysRowVersion="

@@ -74,11 +74,11 @@ namespace ErpWeb.Services.Models
         {
             return @"?"
                 + ((this.EntryID < 1) ? @"" : @"EntryID=" + this.EntryID.ToString() + @"&")
-                + (string.IsNullOrEmpty(this.NoticeTypeName) ? @"NoticeTypeName=" : @"NoticeTypeName=" + this.NoticeTypeName + @"&")
-                + ((!this.CreatedBy.HasValue) ? @"CreatedBy=" : @"CreatedBy=" + this.CreatedBy.ToString() + @"&")
-                + ((!this.CreatedOn.HasValue) ? @"CreatedOn=" : @"CreatedOn=" + this.CreatedOn.ToString() + @"&")
-                + ((!this.UpdatedBy.HasValue) ? @"UpdatedBy=" : @"UpdatedBy=" + this.UpdatedBy.ToString() + @"&")
-                + ((!this.UpdatedOn.HasValue) ? @"UpdatedOn=" : @"UpdatedOn=" + this.UpdatedOn.ToString() + @"&")
+                + (string.IsNullOrEmpty(this.NoticeTypeName) ? @"NoticeTypeName=&" : @"NoticeTypeName=" + this.NoticeTypeName + @"&")
+                + ((!this.CreatedBy.HasValue) ? @"CreatedBy=&" : @"CreatedBy=" + this.CreatedBy.ToString() + @"&")
+                + ((!this.CreatedOn.HasValue) ? @"CreatedOn=&" : @"CreatedOn=" + this.CreatedOn.ToString() + @"&")
+                + ((!this.UpdatedBy.HasValue) ? @"UpdatedBy=&" : @"UpdatedBy=" + this.UpdatedBy.ToString() + @"&")
+                + ((!this.UpdatedOn.HasValue) ? @"UpdatedOn=&" : @"UpdatedOn=" + this.UpdatedOn.ToString() + @"&")
                 + @"IsDeleted=" + this.IsDeleted.ToString() + @"&"
                 + @"SysRowVersion=" + this.SysRowVersion.ToString() + @"&"
             ;

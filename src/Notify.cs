@@ -116,16 +116,16 @@ namespace ErpWeb.Services.Models
         {
             return "_SelectSQL?" + "&" +
                 (EntryID < 1 ? "" : "EntryID=" + EntryID.ToString() + "&") +
-                (string.IsNullOrEmpty(NotifyName) ? "NotifyName=null" : "NotifyName='" + NotifyName + "'" + "&") +
+                (string.IsNullOrEmpty(NotifyName) ? "NotifyName=null&" : "NotifyName='" + NotifyName + "'" + "&") +
                 (Sender < 1 ? "" : withParents ? "CustomerSender=" + CustomerSender.ToStringUrlParameters(withParents) + "^" : "Sender=" + Sender.ToString() + "&") +
                 (!FrequencyFK.HasValue ? "" : withParents ? "FrequencyFrequencyFK=" + FrequencyFrequencyFK.ToStringUrlParameters(withParents) + "^" : "FrequencyFK=" + FrequencyFK.ToString() + "&") +
                 "ByEmail='" + ByEmail.ToString() + "'" + "&" +
                 "BySms='" + BySms.ToString() + "'" + "&" +
                 "ByPush='" + ByPush.ToString() + "'" + "&" +
-                (!CreatedBy.HasValue ? "CreatedBy=null" : "CreatedBy='" + CreatedBy + "'" + "&") +
-                (!CreatedOn.HasValue ? "CreatedOn=null" : "CreatedOn='" + CreatedOn + "'" + "&") +
-                (!UpdatedBy.HasValue ? "UpdatedBy=null" : "UpdatedBy='" + UpdatedBy + "'" + "&") +
-                (!UpdatedOn.HasValue ? "UpdatedOn=null" : "UpdatedOn='" + UpdatedOn + "'" + "&") +
+                (!CreatedBy.HasValue ? "CreatedBy=null&" : "CreatedBy='" + CreatedBy + "'" + "&") +
+                (!CreatedOn.HasValue ? "CreatedOn=null&" : "CreatedOn='" + CreatedOn + "'" + "&") +
+                (!UpdatedBy.HasValue ? "UpdatedBy=null&" : "UpdatedBy='" + UpdatedBy + "'" + "&") +
+                (!UpdatedOn.HasValue ? "UpdatedOn=null&" : "UpdatedOn='" + UpdatedOn + "'" + "&") +
                 "IsDeleted='" + IsDeleted.ToString() + "'" + "&" +
                 "SysRowVersion='" + SysRowVersion.ToString() + "'" + "&" +
                 (string.IsNullOrEmpty(SysRef) ? "SysRef=null" : "SysRef='" + SysRef + "'" + "&") +

@@ -110,16 +110,16 @@ namespace ErpWeb.Services.Models {
 		public string ToStringUrlParameters(bool withParents = false)
 		{
 			return "?"
-				+ (EntryID < 1 ? "EntryID=0" : "EntryID=" + EntryID.ToString() + "&")
+				+ (EntryID < 1 ? "EntryID=0&" : "EntryID=" + EntryID.ToString() + "&")
 				+ (PatientFK < 1 ? "" : withParents ? "PatientCarePatientFK=" + PatientCarePatientFK.ToStringUrlParameters(withParents) + "&" : "PatientFK=" + PatientFK.ToString()  + "&")
 				+ (HospitalBedsFK < 1 ? "" : withParents ? "HospitalBedsHospitalBedsFK=" + HospitalBedsHospitalBedsFK.ToStringUrlParameters(withParents) + "&" : "HospitalBedsFK=" + HospitalBedsFK.ToString()  + "&")
 				+ "DateStarted=" + DateStarted.ToString() + "&"
-				+ (DateStopped == null ? "DateStopped=null" : "DateStopped=" + DateStopped.ToString() + "&")
+				+ (DateStopped == null ? "DateStopped=null&" : "DateStopped=" + DateStopped.ToString() + "&")
 				+ (BillingServiceItemFK == null ? "" : withParents ? "BillingServiceItemBillingServiceItemFK=" + BillingServiceItemBillingServiceItemFK.ToStringUrlParameters(withParents) + "&" : "BillingServiceItemFK=" + BillingServiceItemFK.ToString()  + "&")
-				+ (CreatedBy == null ? "CreatedBy=null" : "CreatedBy=" + CreatedBy.ToString() + "&")
-				+ (CreatedOn == null ? "CreatedOn=null" : "CreatedOn=" + CreatedOn.ToString() + "&")
-				+ (UpdatedBy == null ? "UpdatedBy=null" : "UpdatedBy=" + UpdatedBy.ToString() + "&")
-				+ (UpdatedOn == null ? "UpdatedOn=null" : "UpdatedOn=" + UpdatedOn.ToString() + "&")
+				+ (CreatedBy == null ? "CreatedBy=null&" : "CreatedBy=" + CreatedBy.ToString() + "&")
+				+ (CreatedOn == null ? "CreatedOn=null&" : "CreatedOn=" + CreatedOn.ToString() + "&")
+				+ (UpdatedBy == null ? "UpdatedBy=null&" : "UpdatedBy=" + UpdatedBy.ToString() + "&")
+				+ (UpdatedOn == null ? "UpdatedOn=null&" : "UpdatedOn=" + UpdatedOn.ToString() + "&")
 				+ "IsDeleted=" + "&"
 				+ IsDeleted.ToString() + "&"
 				+ "SysRowVersion=" + SysRowVersion.ToString() + "&"

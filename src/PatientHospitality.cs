@@ -131,12 +131,12 @@ namespace ErpWeb.Services.Models {
 				+ (PatientFK < 1 ? "" : (withParents ? "PatientCarePatientFK=" + PatientCarePatientFK.ToStringUrlParameters(withParents) + "&" : "PatientFK=" + PatientFK + "&" ))
 				+ (HospitalityTypeFK < 1 ? "" : (withParents ? "HospitalityTypeHospitalityTypeFK=" + HospitalityTypeHospitalityTypeFK.ToStringUrlParameters(withParents) + "&" : "HospitalityTypeFK=" + HospitalityTypeFK + "&" ))
 				+ "DateStarted='" + DateStarted.ToString() + "'&"
-				+ (!DateStopped.HasValue ? "DateStopped=" : "DateStopped='" + DateStopped.ToString() + "'&")
+				+ (!DateStopped.HasValue ? "DateStopped=&" : "DateStopped='" + DateStopped.ToString() + "'&")
 				+ (!BillingServiceItemFK.HasValue ? "" : (withParents ? "BillingServiceItemBillingServiceItemFK=" + BillingServiceItemBillingServiceItemFK.ToStringUrlParameters(withParents) + "&" : "BillingServiceItemFK=" + BillingServiceItemFK + "&" ))
 				+ (!CreatedBy.HasValue ? "CreatedBy=&" : "CreatedBy=" + CreatedBy + "&")			
-				+ (!CreatedOn.HasValue ? "CreatedOn=" : "CreatedOn='" + CreatedOn.ToString() + "'&")
+				+ (!CreatedOn.HasValue ? "CreatedOn=&" : "CreatedOn='" + CreatedOn.ToString() + "'&")
 				+ (!UpdatedBy.HasValue ? "UpdatedBy=&" : "UpdatedBy=" + UpdatedBy + "&")			
-				+ (!UpdatedOn.HasValue ? "UpdatedOn=" : "UpdatedOn='" + UpdatedOn.ToString() + "'&")
+				+ (!UpdatedOn.HasValue ? "UpdatedOn=&" : "UpdatedOn='" + UpdatedOn.ToString() + "'&")
 				+ "IsDeleted='" + IsDeleted + "'&"
 				+ "SysRowVersion='" + SysRowVersion + "'&"
 				+ (string.IsNullOrEmpty(SysRef) ? "SysRef=null&" : "SysRef='" + SysRef + "'&")

@@ -58,7 +58,7 @@ left outer join PayGrade on PayGrade.EntryID = PayGradeEmployee.PayGradeFK";
         {
             return
 "?" +
-(EntryID < 1 ? "EntryID=0" : "EntryID=" + this.EntryID + "&") +
+(EntryID < 1 ? "EntryID=0&" : "EntryID=" + this.EntryID + "&") +
 (EmployeeFK < 1 ? "" : !withParents ? "EmployeeFK=" + this.EmployeeFK + "&" : "EmployeeEmployeeFK=" + this.EmployeeEmployeeFK.ToStringUrlParameters(withParents) + "&") +
 (PayGradeFK < 1 ? "" : !withParents ? "PayGradeFK=" + this.PayGradeFK + "&" : "PayGradePayGradeFK=" + this.PayGradePayGradeFK.ToStringUrlParameters(withParents) + "&") +
 (string.IsNullOrEmpty(this.GradeLevel) ? "" : "GradeLevel=" + this.GradeLevel + "&") +

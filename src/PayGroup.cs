@@ -74,15 +74,15 @@ FROM tbPayGroup WHERE  ([IsDeleted] = 0 OR [IsDeleted] IS NULL ) ";
         return $"?"
 + ((EntryID < 1) ? "" : "EntryID=" + EntryID+"&")
 +(!ParentFK.HasValue ? "" : (withParents ? "ParentFK=" + PayGroupParentFK.ToStringUrlParameters(withParents) + "&" : "ParentFK=" + ParentFK+"&"))
-+ (string.IsNullOrEmpty(PayGroupName) ? "PayGroupName=" : "PayGroupName=" + PayGroupName+"&")
-+ (!CreatedBy.HasValue ? "CreatedBy=" : "CreatedBy=" + CreatedBy+"&")
-+ (!CreatedOn.HasValue ? "CreatedOn=" : "CreatedOn=" + CreatedOn+"&")
-+ (!UpdatedBy.HasValue ? "UpdatedBy=" : "UpdatedBy=" + UpdatedBy+"&")
-+ (!UpdatedOn.HasValue ? "UpdatedOn=" : "UpdatedOn=" + UpdatedOn+"&")
++ (string.IsNullOrEmpty(PayGroupName) ? "PayGroupName=&" : "PayGroupName=" + PayGroupName+"&")
++ (!CreatedBy.HasValue ? "CreatedBy=&" : "CreatedBy=" + CreatedBy+"&")
++ (!CreatedOn.HasValue ? "CreatedOn=&" : "CreatedOn=" + CreatedOn+"&")
++ (!UpdatedBy.HasValue ? "UpdatedBy=&" : "UpdatedBy=" + UpdatedBy+"&")
++ (!UpdatedOn.HasValue ? "UpdatedOn=&" : "UpdatedOn=" + UpdatedOn+"&")
 + "IsDeleted=" + IsDeleted+"&" 
 + "SysRowVersion=" + SysRowVersion+"&" 
-+ (string.IsNullOrEmpty(SysRef) ? "SysRef=" : "SysRef=" + SysRef+"&")
-+ (string.IsNullOrEmpty(Email) ? "Email=" : "Email=" + Email+"&")
++ (string.IsNullOrEmpty(SysRef) ? "SysRef=&" : "SysRef=" + SysRef+"&")
++ (string.IsNullOrEmpty(Email) ? "Email=&" : "Email=" + Email+"&")
 +(!DepartmentFK.HasValue ? "" : (withParents ? "DepartmentFK=" + DepartmentDepartmentFK.ToStringUrlParameters(withParents) + "&" : "DepartmentFK=" + DepartmentFK+"&"))
 +(!UserdataFK.HasValue ? "" : (withParents ? "UserdataFK=" + UserDataUserdataFK.ToStringUrlParameters(withParents) + "&" : "UserdataFK=" + UserdataFK+"&"))
 + ""

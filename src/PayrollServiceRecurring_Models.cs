@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
 
         public string ToStringUrlParameters(bool withParents = false)
         {
-            return "?EntryID=" + (EntryID < 1 ? "" : EntryID.ToString() + "&") +
+            return "?EntryID=" + (EntryID < 1 ? "" : EntryID.ToString()) + "&" +
 			(PayrollServiceFK < 1 ? "" : withParents ? "PayrollServicePayrollServiceFK="+PayrollServicePayrollServiceFK.ToStringUrlParameters(withParents) + "&" : "PayrollServiceFK="+PayrollServiceFK.ToString() + "&") +
 			(TaxTypeFK < 1 ? "" : withParents ? "TaxTypeTaxTypeFK="+TaxTypeTaxTypeFK.ToStringUrlParameters(withParents) + "&" : "TaxTypeFK="+TaxTypeFK.ToString() + "&") +
 			(TaxAmount < 1 ? "" : "TaxAmount="+TaxAmount.ToString() + "&") +

@@ -50,10 +50,10 @@ namespace ErpWeb.Services.Models
                 "BuildingValuation=" + (BuildingValuation < 1 ? "0" : BuildingValuation.ToString()) + "&" +
                 "ConstructionDurationMonths=" + (ConstructionDurationMonths < 1 ? "" : ConstructionDurationMonths.ToString()) + "&" +
                 "ConstructionStartDate=" + (ConstructionStartDate == null ? "" : ConstructionStartDate.ToString()) + "&" +
-                "CreatedBy=" + (CreatedBy == null ? "" : CreatedBy.ToString() + "&") +
-                "CreatedOn=" + (CreatedOn == null ? "" : CreatedOn.ToString() + "&") +
-                "UpdatedBy=" + (UpdatedBy == null ? "" : UpdatedBy.ToString() + "&") +
-                "UpdatedOn=" + (UpdatedOn == null ? "" : UpdatedOn.ToString() + "&") +
+                "CreatedBy=" + (CreatedBy == null ? "" : CreatedBy.ToString()) + "&" +
+                "CreatedOn=" + (CreatedOn == null ? "" : CreatedOn.ToString()) + "&" +
+                "UpdatedBy=" + (UpdatedBy == null ? "" : UpdatedBy.ToString()) + "&" +
+                "UpdatedOn=" + (UpdatedOn == null ? "" : UpdatedOn.ToString()) + "&" +
                 "IsDeleted=" + IsDeleted.ToString() + "&" +
                 "SysRowVersion=" + SysRowVersion.ToString() + "&" +
                 (string.IsNullOrEmpty(SysRef) ? "" : "SysRef=" + SysRef + "&") +

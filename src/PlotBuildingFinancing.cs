@@ -55,10 +55,10 @@ namespace ErpWeb.Services.Models
                 "Amount=" + (Amount < 1 ? "0" : Amount.ToString()) + "&" +
                 "AvailabilityDate=" + AvailabilityDate.ToString() + "&" +
                 "IsFinancingConfirmed=" + IsFinancingConfirmed.ToString() + "&" +
-                "CreatedBy=" + (CreatedBy == null ? "" : CreatedBy.ToString() + "&") +
-                "CreatedOn=" + (CreatedOn == null ? "" : CreatedOn.ToString() + "&") +
-                "UpdatedBy=" + (UpdatedBy == null ? "" : UpdatedBy.ToString() + "&") +
-                "UpdatedOn=" + (UpdatedOn == null ? "" : UpdatedOn.ToString() + "&") +
+                "CreatedBy=" + (CreatedBy == null ? "" : CreatedBy.ToString()) + "&" +
+                "CreatedOn=" + (CreatedOn == null ? "" : CreatedOn.ToString()) + "&" +
+                "UpdatedBy=" + (UpdatedBy == null ? "" : UpdatedBy.ToString()) + "&" +
+                "UpdatedOn=" + (UpdatedOn == null ? "" : UpdatedOn.ToString()) + "&" +
                 "IsDeleted=" + IsDeleted.ToString() + "&" +
                 "SysRowVersion=" + SysRowVersion.ToString() + "&" +
                 (string.IsNullOrEmpty(SysRef) ? "" : "SysRef=" + SysRef + "&") +

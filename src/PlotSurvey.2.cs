@@ -116,15 +116,15 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in PlotSurvey.cs
 		public string ToStringUrlParameters(bool withParents = false) {
 			return "?"
-				+ (EntryID < 1 ? "EntryID=null" : ("EntryID=" + EntryID.ToString() + "&")) + ""
+				+ (EntryID < 1 ? "EntryID=null&" : ("EntryID=" + EntryID.ToString() + "&")) + ""
 				+ (PlotFK == null ? "" : (withParents ? "PlotPlotFK=" + (PlotPlotFK.ToStringUrlParameters(withParents) + "&") : ("PlotFK=" + PlotFK.ToString() + "&"))) + "SurveyDate=" + SurveyDate.ToString() + "&"
-				+ (LandSize == null ? "LandSize=null" : ("LandSize=" + LandSize.ToString() + "&")) + ""
+				+ (LandSize == null ? "LandSize=null&" : ("LandSize=" + LandSize.ToString() + "&")) + ""
 				+ (LandSizeUnitFK == null ? "" : (withParents ? "LandSizeUnitLandSizeUnitFK=" + (LandSizeUnitLandSizeUnitFK.ToStringUrlParameters(withParents) + "&") : ("LandSizeUnitFK=" + LandSizeUnitFK.ToString() + "&"))) + "IsGPSComplete="
 				+ IsGPSComplete + "&"
-				+ (CreatedBy == null ? "CreatedBy=null" : ("CreatedBy=" + CreatedBy.ToString() + "&")) + ""
-				+ (CreatedOn == null ? "CreatedOn=null" : ("CreatedOn=" + CreatedOn.ToString() + "&")) + ""
-				+ (UpdatedBy == null ? "UpdatedBy=null" : ("UpdatedBy=" + UpdatedBy.ToString() + "&")) + ""
-				+ (UpdatedOn == null ? "UpdatedOn=null" : ("UpdatedOn=" + UpdatedOn.ToString() + "&")) + "IsDeleted="
+				+ (CreatedBy == null ? "CreatedBy=null&" : ("CreatedBy=" + CreatedBy.ToString() + "&")) + ""
+				+ (CreatedOn == null ? "CreatedOn=null&" : ("CreatedOn=" + CreatedOn.ToString() + "&")) + ""
+				+ (UpdatedBy == null ? "UpdatedBy=null&" : ("UpdatedBy=" + UpdatedBy.ToString() + "&")) + ""
+				+ (UpdatedOn == null ? "UpdatedOn=null&" : ("UpdatedOn=" + UpdatedOn.ToString() + "&")) + "IsDeleted="
 				+ IsDeleted + "&SysRowVersion="
 				+ SysRowVersion + "&" + (string.IsNullOrEmpty(SysRef) ? "SysRef=null" : ("SysRef=" + SysRef + "&")) + "";
 		}

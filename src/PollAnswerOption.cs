@@ -61,11 +61,11 @@ SELECT (-1) _DrillDown, (-1) _IsCurrent, (-1) _CanSelect, -1 EntryID, -1 PollQue
              "?"
 +(EntryID >= 1 ? "EntryID=" + EntryID.ToString() + "&" : "")
 +(PollQuestionFK < 1 ? "" : withParents ? "PollQuestionPollQuestionFK=" + PollQuestionPollQuestionFK.ToStringUrlParameters(withParents)+";" : "PollQuestionFK="+PollQuestionFK.ToString()+"&")
-+(PollAnswer < 1 ? "PollAnswer=" : "PollAnswer="+PollAnswer.ToString()+"&")
-+(CreatedBy == null ? "CreatedBy=" : "CreatedBy="+CreatedBy.ToString()+"&")
-+(CreatedOn == null ? "CreatedOn=" : "CreatedOn="+CreatedOn.ToString()+"&")
-+(UpdatedBy == null ? "UpdatedBy=" : "UpdatedBy="+UpdatedBy.ToString()+"&")
-+(UpdatedOn == null ? "UpdatedOn=" : "UpdatedOn="+UpdatedOn.ToString()+"&")
++(PollAnswer < 1 ? "PollAnswer=&" : "PollAnswer="+PollAnswer.ToString()+"&")
++(CreatedBy == null ? "CreatedBy=&" : "CreatedBy="+CreatedBy.ToString()+"&")
++(CreatedOn == null ? "CreatedOn=&" : "CreatedOn="+CreatedOn.ToString()+"&")
++(UpdatedBy == null ? "UpdatedBy=&" : "UpdatedBy="+UpdatedBy.ToString()+"&")
++(UpdatedOn == null ? "UpdatedOn=&" : "UpdatedOn="+UpdatedOn.ToString()+"&")
 +"IsDeleted="
 +IsDeleted.ToString()
 +"&"

@@ -57,11 +57,11 @@ SELECT (-1) _DrillDown, (-1) _IsCurrent, (-1) _CanSelect, -1 EntryID, -1 PollFK,
              "?"
 +(EntryID >= 1 ? "EntryID=" + EntryID.ToString() + "&" : "")
 +(PollFK < 1 ? "" : withParents ? "PollPollFK=" + PollPollFK.ToStringUrlParameters(withParents)+";" : "PollFK="+PollFK.ToString()+"&")
-+(String.IsNullOrEmpty(Question) ? "Question=" : "Question="+Question+"&")
-+(CreatedBy == null ? "CreatedBy=" : "CreatedBy="+CreatedBy.ToString()+"&")
-+(CreatedOn == null ? "CreatedOn=" : "CreatedOn="+CreatedOn.ToString()+"&")
-+(UpdatedBy == null ? "UpdatedBy=" : "UpdatedBy="+UpdatedBy.ToString()+"&")
-+(UpdatedOn == null ? "UpdatedOn=" : "UpdatedOn="+UpdatedOn.ToString()+"&")
++(String.IsNullOrEmpty(Question) ? "Question=&" : "Question="+Question+"&")
++(CreatedBy == null ? "CreatedBy=&" : "CreatedBy="+CreatedBy.ToString()+"&")
++(CreatedOn == null ? "CreatedOn=&" : "CreatedOn="+CreatedOn.ToString()+"&")
++(UpdatedBy == null ? "UpdatedBy=&" : "UpdatedBy="+UpdatedBy.ToString()+"&")
++(UpdatedOn == null ? "UpdatedOn=&" : "UpdatedOn="+UpdatedOn.ToString()+"&")
 +"IsDeleted="
 +IsDeleted.ToString()
 +"&"

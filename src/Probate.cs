@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
             $"{nameof(this.ApplicationDate)}={ this.ApplicationDate.ToString() }&" +
             (!this.GrantDate.HasValue ? $"{nameof(this.GrantDate)}=&" : $"{nameof(this.GrantDate)}={ this.GrantDate.ToString() }&") +
             (!this.GrantedByJudge.HasValue ? "" : withParents ? $"{nameof(this.NoncorporateGrantedByJudge)}=[{this.NoncorporateGrantedByJudge.ToStringUrlParameters(withParents)}]&" : $"{nameof(this.GrantedByJudge)}={this.GrantedByJudge}&") +
-            (string.IsNullOrEmpty(this.Notes) ? "Notes=" : $"{nameof(this.Notes)}={ this.Notes }&") +
+            (string.IsNullOrEmpty(this.Notes) ? "Notes=&" : $"{nameof(this.Notes)}={ this.Notes }&") +
             (!this.BillDetailsFK.HasValue ? "" : withParents ? $"{nameof(this.BillDetailsBillDetailsFK)}=[{this.BillDetailsBillDetailsFK.ToStringUrlParameters(withParents)}]&" : $"{nameof(this.BillDetailsFK)}={this.BillDetailsFK}&") +
             (this.Applicant < 1 ? "" : withParents ? $"{nameof(this.CustomerApplicant)}=[{this.CustomerApplicant.ToStringUrlParameters(withParents)}]&" : $"{nameof(this.Applicant)}={this.Applicant}&") +
             (!this.CreatedBy.HasValue ? $"{nameof(this.CreatedBy)}=&" : $"{nameof(this.CreatedBy)}={ this.CreatedBy.ToString() }&") +
@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
             (!this.UpdatedOn.HasValue ? $"{nameof(this.UpdatedOn)}=&" : $"{nameof(this.UpdatedOn)}={ this.UpdatedOn.ToString() }&") +
             ($"{nameof(this.IsDeleted)}={ this.IsDeleted.ToString() }&") +
             ($"{nameof(this.SysRowVersion)}={ this.SysRowVersion.ToString() }&") +
-            (string.IsNullOrEmpty(this.SysRef) ? $"{nameof(this.SysRef)}=" : $"{nameof(this.SysRef)}={ this.SysRef }&") +
+            (string.IsNullOrEmpty(this.SysRef) ? $"{nameof(this.SysRef)}=&" : $"{nameof(this.SysRef)}={ this.SysRef }&") +
             (!this.ApplicationReviewedBy.HasValue ? "" : withParents ? $"{nameof(this.EmployeeApplicationReviewedBy)}=[{this.EmployeeApplicationReviewedBy.ToStringUrlParameters(withParents)}]&" : $"{nameof(this.ApplicationReviewedBy)}={this.ApplicationReviewedBy}&") +
             (!this.ApplicationReviewedOn.HasValue ? $"{nameof(this.ApplicationReviewedOn)}=&" : $"{nameof(this.ApplicationReviewedOn)}={ this.ApplicationReviewedOn.ToString() }&") +
             (!this.ApplicationApprovedByRegistrar.HasValue ? "" : withParents ? $"{nameof(this.EmployeeApplicationApprovedByRegistrar)}=[{this.EmployeeApplicationApprovedByRegistrar.ToStringUrlParameters(withParents)}]&" : $"{nameof(this.ApplicationApprovedByRegistrar)}={this.ApplicationApprovedByRegistrar}&") +

@@ -48,14 +48,14 @@ namespace ErpWeb.Services.Models
 		{
 			return @"&" +
 				// NULL if no value and are a primary key parameters so won't parse, but won't worry about other keys as at the right level
-				(EntryID < 1 ? @"EntryID=NULL" : @"EntryID=" + EntryID.ToString() + @"&") +
+				(EntryID < 1 ? @"EntryID=NULL&" : @"EntryID=" + EntryID.ToString() + @"&") +
 				(ProbateAssetsSharesFK < 1 ? "" : withParents ? @"ProbateAssetsSharesProbateAssetsSharesFK=" + ProbateAssetsSharesProbateAssetsSharesFK.ToStringUrlParameters(withParents) + @"&" : @"ProbateAssetsSharesFK=" + ProbateAssetsSharesFK.ToString() + @"&") +
 				(ProbateRelativesFK < 1 ? "" : withParents ? @"ProbateRelativesProbateRelativesFK=" + ProbateRelativesProbateRelativesFK.ToStringUrlParameters(withParents) + @"&" : @"ProbateRelativesFK=" + ProbateRelativesFK.ToString() + @"&") +
-				(AmountDue < decimal.One ? @"AmountDue=" : @"AmountDue=" + AmountDue.ToString() + @"&") +
-				(CreatedBy == null ? @"CreatedBy=" : @"CreatedBy=" + CreatedBy.ToString() + @"&") +
-				(CreatedOn == null ? @"CreatedOn=" : @"CreatedOn=" + CreatedOn.ToString() + @"&") +
-				(UpdatedBy == null ? @"UpdatedBy=" : @"UpdatedBy=" + UpdatedBy.ToString() + @"&") +
-				(UpdatedOn == null ? @"UpdatedOn=" : @"UpdatedOn=" + UpdatedOn.ToString() + @"&") +
+				(AmountDue < decimal.One ? @"AmountDue=&" : @"AmountDue=" + AmountDue.ToString() + @"&") +
+				(CreatedBy == null ? @"CreatedBy=&" : @"CreatedBy=" + CreatedBy.ToString() + @"&") +
+				(CreatedOn == null ? @"CreatedOn=&" : @"CreatedOn=" + CreatedOn.ToString() + @"&") +
+				(UpdatedBy == null ? @"UpdatedBy=&" : @"UpdatedBy=" + UpdatedBy.ToString() + @"&") +
+				(UpdatedOn == null ? @"UpdatedOn=&" : @"UpdatedOn=" + UpdatedOn.ToString() + @"&") +
 				@"IsDeleted=" + IsDeleted.ToString() + @"&" +
 				@"SysRowVersion=" + SysRowVersion.ToString() + @"&" +
 				(string.IsNullOrEmpty(SysRef) ? @"SysRef=" : @"SysRef=" + SysRef + @"&") +

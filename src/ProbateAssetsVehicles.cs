@@ -50,16 +50,16 @@ namespace ErpWeb.Services.Models
 		{
 			return @"&" +
 				// NULL if no value and are a primary key parameters so won't parse, but won't worry about other keys as at the right level
-				(EntryID < 1 ? @"EntryID=NULL" : @"EntryID=" + EntryID.ToString() + @"&") +
+				(EntryID < 1 ? @"EntryID=NULL&" : @"EntryID=" + EntryID.ToString() + @"&") +
 				(ProbateFK < 1 ? "" : withParents ? @"ProbateProbateFK=" + ProbateProbateFK.ToStringUrlParameters(withParents) + @"&" : @"ProbateFK=" + ProbateFK.ToString() + @"&") +
 				(VehicleFK < 1 ? "" : withParents ? @"VehicleVehicleFK=" + VehicleVehicleFK.ToStringUrlParameters(withParents) + @"&" : @"VehicleFK=" + VehicleFK.ToString() + @"&") +
-				(CurrentValuation < decimal.One ? @"CurrentValuation=" : @"CurrentValuation=" + CurrentValuation.ToString() + @"&") +
-				(string.IsNullOrEmpty(Notes) ? @"Notes=" : @"Notes=" + Notes + @"&") +
+				(CurrentValuation < decimal.One ? @"CurrentValuation=&" : @"CurrentValuation=" + CurrentValuation.ToString() + @"&") +
+				(string.IsNullOrEmpty(Notes) ? @"Notes=&" : @"Notes=" + Notes + @"&") +
 				(ProbateAttachmentFK == null ? "" : withParents ? @"ProbateAttachmentProbateAttachmentFK=" + ProbateAttachmentProbateAttachmentFK.ToStringUrlParameters(withParents) + @"&" : @"ProbateAttachmentFK=" + ProbateAttachmentFK.ToString() + @"&") +
-				(CreatedBy == null ? @"CreatedBy=" : @"CreatedBy=" + CreatedBy.ToString() + @"&") +
-				(CreatedOn == null ? @"CreatedOn=" : @"CreatedOn=" + CreatedOn.ToString() + @"&") +
-				(UpdatedBy == null ? @"UpdatedBy=" : @"UpdatedBy=" + UpdatedBy.ToString() + @"&") +
-				(UpdatedOn == null ? @"UpdatedOn=" : @"UpdatedOn=" + UpdatedOn.ToString() + @"&") +
+				(CreatedBy == null ? @"CreatedBy=&" : @"CreatedBy=" + CreatedBy.ToString() + @"&") +
+				(CreatedOn == null ? @"CreatedOn=&" : @"CreatedOn=" + CreatedOn.ToString() + @"&") +
+				(UpdatedBy == null ? @"UpdatedBy=&" : @"UpdatedBy=" + UpdatedBy.ToString() + @"&") +
+				(UpdatedOn == null ? @"UpdatedOn=&" : @"UpdatedOn=" + UpdatedOn.ToString() + @"&") +
 				@"IsDeleted=" + IsDeleted.ToString() + @"&" +
 				@"SysRowVersion=" + SysRowVersion.ToString() + @"&" +
 				(string.IsNullOrEmpty(SysRef) ? @"SysRef=" : @"SysRef=" + SysRef + @"&") +

@@ -132,18 +132,18 @@ namespace ErpWeb.Services.Models
         public string ToStringUrlParameters(bool withParents = false)
         {
             // Format rules: a set value writes "Name=value&", and an absent nullable writes an
-            // "id_no_N=Name" marker with no "&". A key below 1 is omitted entirely. With
+            // "id_no_N=Name&" marker (the last, SysRef's, has no "&"). A key below 1 is omitted entirely. With
             // withParents, the key is replaced by "id_2=Name//" followed by that parent's own
             // string, which loads the parent. The output always starts with "//" and ends with
             // "/".
             return "//"
-                 + (EntryID < 1            ? "id_no_1=EntryID"            : "id_1="                 + EntryID.ToString()                                        + "&")
+                 + (EntryID < 1            ? "id_no_1=EntryID&"            : "id_1="                 + EntryID.ToString()                                        + "&")
                  + (QuestionBankFK < 1    ? ""            : (!withParents            ? "QuestionBankFK="        + QuestionBankFK.ToString() + "&" : "id_2=QuestionBankFK" + "//" + QuestionBankQuestionBankFK.ToStringUrlParameters(withParents) + "&"))
                  + (QuestionBankOptionFK < 1 ? ""           : (withParents              ? "id_2=QuestionBankOptionFK" + "//" + QuestionBankOptionQuestionBankOptionFK.ToStringUrlParameters(withParents) + "&" : "QuestionBankOptionFK=" + QuestionBankOptionFK.ToString() + "&"))
-                 + (!CreatedBy.HasValue      ? "id_no_5=CreatedBy"     : "CreatedBy="            + CreatedBy.ToString()                                      + "&")
-                 + (!CreatedOn.HasValue      ? "id_no_6=CreatedOn"     : "CreatedOn="            + CreatedOn.ToString()                                      + "&")
-                 + (!UpdatedBy.HasValue      ? "id_no_7=UpdatedBy"     : "UpdatedBy="            + UpdatedBy.ToString()                                      + "&")
-                 + (!UpdatedOn.HasValue      ? "id_no_8=UpdatedOn"     : "UpdatedOn="            + UpdatedOn.ToString()                                      + "&")
+                 + (!CreatedBy.HasValue      ? "id_no_5=CreatedBy&"     : "CreatedBy="            + CreatedBy.ToString()                                      + "&")
+                 + (!CreatedOn.HasValue      ? "id_no_6=CreatedOn&"     : "CreatedOn="            + CreatedOn.ToString()                                      + "&")
+                 + (!UpdatedBy.HasValue      ? "id_no_7=UpdatedBy&"     : "UpdatedBy="            + UpdatedBy.ToString()                                      + "&")
+                 + (!UpdatedOn.HasValue      ? "id_no_8=UpdatedOn&"     : "UpdatedOn="            + UpdatedOn.ToString()                                      + "&")
                  +  "id_9=IsDeleted&value_9="  + IsDeleted.ToString()
                  +  "&id_10=SysRowVersion&value_10=" + SysRowVersion.ToString()                                                                        + "&"
                  + (string.IsNullOrEmpty(SysRef) ? "id_no_11=SysRef" : "SysRef=" + SysRef + "&")

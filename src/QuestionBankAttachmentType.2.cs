@@ -90,13 +90,13 @@ namespace ErpWeb.Services.Models
         public string ToStringUrlParameters(bool withParents = false)
         {
             string _Part = "?";
-            _Part += "EntryID=" + (EntryID >= 1 ? EntryID.ToString() + "&" : "");
-            _Part += "QuestionBankAttachmentTypeName=" + (string.IsNullOrEmpty(QuestionBankAttachmentTypeName) ? "" : $"{QuestionBankAttachmentTypeName}&");
+            _Part += "EntryID=" + (EntryID >= 1 ? EntryID.ToString() : "") + "&";
+            _Part += "QuestionBankAttachmentTypeName=" + (string.IsNullOrEmpty(QuestionBankAttachmentTypeName) ? "" : $"{QuestionBankAttachmentTypeName}") + "&";
             _Part += "IsRequired=" + IsRequired.ToString() + "&";
-            _Part += "CreatedBy=" + (!CreatedBy.HasValue ? "" : $"{CreatedBy}&");
-            _Part += "CreatedOn=" + (!CreatedOn.HasValue ? "" : $"{CreatedOn}&");
-            _Part += "UpdatedBy=" + (!UpdatedBy.HasValue ? "" : $"{UpdatedBy}&");
-            _Part += "UpdatedOn=" + (!UpdatedOn.HasValue ? "" : $"{UpdatedOn}&");
+            _Part += "CreatedBy=" + (!CreatedBy.HasValue ? "" : $"{CreatedBy}") + "&";
+            _Part += "CreatedOn=" + (!CreatedOn.HasValue ? "" : $"{CreatedOn}") + "&";
+            _Part += "UpdatedBy=" + (!UpdatedBy.HasValue ? "" : $"{UpdatedBy}") + "&";
+            _Part += "UpdatedOn=" + (!UpdatedOn.HasValue ? "" : $"{UpdatedOn}") + "&";
             _Part += "IsDeleted=" + IsDeleted.ToString() + "&";
             _Part += "SysRowVersion=" + SysRowVersion.ToString() + "";
             return _Part;

@@ -34,12 +34,12 @@ namespace ErpWeb.Services.Models
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "&"
-                + (EntryID < 1 ? "EntryID: null" : "EntryID: " + EntryID.ToString() + "&")
-                + (string.IsNullOrEmpty(Relationship) ? "Relationship: null" : "Relationship: " + Relationship + "&")
-                + (CreatedBy == null ? "CreatedBy: null" : "CreatedBy: " + CreatedBy.ToString() + "&")
-                + (CreatedOn == null ? "CreatedOn: null" : "CreatedOn: " + CreatedOn.ToString() + "&")
-                + (UpdatedBy == null ? "UpdatedBy: null" : "UpdatedBy: " + UpdatedBy.ToString() + "&")
-                + (UpdatedOn == null ? "UpdatedOn: null" : "UpdatedOn: " + UpdatedOn.ToString() + "&")
+                + (EntryID < 1 ? "EntryID: null&" : "EntryID: " + EntryID.ToString() + "&")
+                + (string.IsNullOrEmpty(Relationship) ? "Relationship: null&" : "Relationship: " + Relationship + "&")
+                + (CreatedBy == null ? "CreatedBy: null&" : "CreatedBy: " + CreatedBy.ToString() + "&")
+                + (CreatedOn == null ? "CreatedOn: null&" : "CreatedOn: " + CreatedOn.ToString() + "&")
+                + (UpdatedBy == null ? "UpdatedBy: null&" : "UpdatedBy: " + UpdatedBy.ToString() + "&")
+                + (UpdatedOn == null ? "UpdatedOn: null&" : "UpdatedOn: " + UpdatedOn.ToString() + "&")
                 + "IsDeleted: " + IsDeleted.ToString() + "&"
                 + "SysRowVersion: " + SysRowVersion.ToString() + "&"
             ;

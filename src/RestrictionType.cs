@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
     /// Returns the object as a URL query string.
     /// </summary>
     public string ToStringUrlParameters(bool withParents = false) =>
-       "?EntryID=" + (EntryID < 1 ? "" : "" + EntryID.ToString() + "&") +
+       "?EntryID=" + (EntryID < 1 ? "" : "" + EntryID.ToString()) + "&" +
        (string.IsNullOrEmpty(RestrictionTypeName) ? "RestrictionTypeName=NULL&" : "RestrictionTypeName=" + RestrictionTypeName + "&") +
        (!CreatedBy.HasValue ? "CreatedBy=NULL!Int32&" : "CreatedBy=" + CreatedBy.ToString() + "&") +
        (!CreatedOn.HasValue ? "CreatedOn=NULL!DateTime&" : "CreatedOn=" + CreatedOn.ToString() + "&") +

@@ -150,24 +150,24 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Builds "RevenueBankAccount?key=value&amp;...RevenueBankAccount/details?". ToString,
         /// ToStringJson and ToStringUrl rely on these exact markers and on "&amp;" as the
-        /// separator. A key with no value gets no "&amp;", so its name runs straight into the next
-        /// key. With EntryID 5, RevenueFK 3 and withParents false, the string begins
+        /// separator. A key with no value still gets its "&amp;" (all but SysRef, the last), so it
+        /// stays apart from the next key. With EntryID 5, RevenueFK 3 and withParents false, the string begins
         /// "RevenueBankAccount?EntryID=5&amp;RevenueFK=3&amp;".
         /// </summary>
         public string ToStringUrlParameters(bool withParents = false)
         {
             return
                 "RevenueBankAccount?" +
-                "EntryID=" + (this.EntryID < 1 ? "" : EntryID.ToString() + "&") +
+                "EntryID=" + (this.EntryID < 1 ? "" : EntryID.ToString()) + "&" +
                 (this.RevenueFK < 1 ? "" : withParents ? "RevenueRevenueFK={" + RevenueRevenueFK.ToStringUrlParameters(withParents) + "}&" : "RevenueFK=" + RevenueFK.ToString() + "&") +
                 (this.BankFK < 1 ? "" : withParents ? "BankBankFK={" + BankBankFK.ToStringUrlParameters(withParents) + "}&" : "BankFK=" + BankFK.ToString() + "&") +
                 (this.CustomerBankAccountFK < 1 ? "" : withParents ? "CustomerBankAccountCustomerBankAccountFK={" + CustomerBankAccountCustomerBankAccountFK.ToStringUrlParameters(withParents) + "}&" : "CustomerBankAccountFK=" + CustomerBankAccountFK.ToString() + "&") +
                 "DateStarted=" + (this.DateStarted) + "&" +
-                "DateStopped=" + (!this.DateStopped.HasValue ? "" : DateStopped + "&") +
-                "CreatedBy=" + (!this.CreatedBy.HasValue ? "" : CreatedBy.ToString() + "&") +
-                "CreatedOn=" + (!this.CreatedOn.HasValue ? "" : CreatedOn + "&") +
-                "UpdatedBy=" + (!this.UpdatedBy.HasValue ? "" : UpdatedBy.ToString() + "&") +
-                "UpdatedOn=" + (!this.UpdatedOn.HasValue ? "" : UpdatedOn + "&") +
+                "DateStopped=" + (!this.DateStopped.HasValue ? "" : DateStopped.ToString()) + "&" +
+                "CreatedBy=" + (!this.CreatedBy.HasValue ? "" : CreatedBy.ToString()) + "&" +
+                "CreatedOn=" + (!this.CreatedOn.HasValue ? "" : CreatedOn.ToString()) + "&" +
+                "UpdatedBy=" + (!this.UpdatedBy.HasValue ? "" : UpdatedBy.ToString()) + "&" +
+                "UpdatedOn=" + (!this.UpdatedOn.HasValue ? "" : UpdatedOn.ToString()) + "&" +
                 "IsDeleted=" + (this.IsDeleted) + "&" +
                 "SysRowVersion=" + (this.SysRowVersion) + "&" +
                 "SysRef=" + (String.IsNullOrEmpty(this.SysRef) ? "" : SysRef + "&") +

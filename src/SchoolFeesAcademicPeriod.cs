@@ -74,17 +74,17 @@ namespace ErpWeb.Services.Models
                                                                 .Replace("\r", "\\r")
                                                                 .Replace("\n", "\\n");
         public string ToStringUrlParameters(bool withParents = false) => ""
-                                                                + "EntryID=" + (EntryID >= 1 ? EntryID.ToString() + "&" : "")
+                                                                + "EntryID=" + (EntryID >= 1 ? EntryID.ToString() : "") + "&"
                                                                 + (SchoolYearFK < 1 ? "" : withParents ? "SchoolYearFK=" + SchoolYearSchoolYearFK.ToStringUrlParameters(withParents) + "&" : "SchoolYearFK=" + SchoolYearFK + "&")
                                                                 + (AcademicPeriodFK < 1 ? "" : withParents ? "AcademicPeriodFK=" + AcademicPeriodAcademicPeriodFK.ToStringUrlParameters(withParents) + "&" : "AcademicPeriodFK=" + AcademicPeriodFK + "&")
                                                                 + (BillItemFK < 1 ? "" : withParents ? "BillItemFK=" + InvoiceItemBillItemFK.ToStringUrlParameters(withParents) + "&" : "BillItemFK=" + BillItemFK + "&")
-                                                                + "Amount=" + (Amount < 1 ? "" : "" + Amount + "&")
+                                                                + "Amount=" + (Amount < 1 ? "" : "" + Amount) + "&"
                                                                 + "DateStarted='" + DateStarted + "'&"
-                                                                + "DateStopped=" + (!DateStopped.HasValue ? "" : "'" + DateStopped + "'&")
-                                                                + "CreatedBy=" + (!CreatedBy.HasValue ? "" : "" + CreatedBy + "&")
-                                                                + "CreatedOn=" + (!CreatedOn.HasValue ? "" : "" + CreatedOn + "&")
-                                                                + "UpdatedBy=" + (!UpdatedBy.HasValue ? "" : "" + UpdatedBy + "&")
-                                                                + "UpdatedOn=" + (!UpdatedOn.HasValue ? "" : "" + UpdatedOn + "&")
+                                                                + "DateStopped=" + (!DateStopped.HasValue ? "" : "'" + DateStopped + "'") + "&"
+                                                                + "CreatedBy=" + (!CreatedBy.HasValue ? "" : "" + CreatedBy) + "&"
+                                                                + "CreatedOn=" + (!CreatedOn.HasValue ? "" : "" + CreatedOn) + "&"
+                                                                + "UpdatedBy=" + (!UpdatedBy.HasValue ? "" : "" + UpdatedBy) + "&"
+                                                                + "UpdatedOn=" + (!UpdatedOn.HasValue ? "" : "" + UpdatedOn) + "&"
                                                                 + "IsDeleted='" + IsDeleted + "'&"
                                                                 + "SysRowVersion=" + SysRowVersion + "&"
                                                                 + "SysRef=" + (string.IsNullOrEmpty(SysRef) ? "" : "'" + SysRef + "&'")

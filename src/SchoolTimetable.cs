@@ -38,7 +38,7 @@ namespace ErpWeb.Services.Models
 		public override string ToString() => ToStringUrlParameters().Replace("SchoolTimetable.", "").Replace("Erp.BO.", "").Replace("&", "");
 		public string ToStringJson(bool withParents = true) => ToStringUrlParameters(withParents).Replace("SchoolTimetable.", "").Replace("Erp.BO.", "").Replace(".AspNetUsers", "").Replace("string", "String").Replace("System.", "");
 		public string ToStringUrlParameters(bool withParents = false) => "?" +
-			"EntryID=" + (EntryID >= 1 ? EntryID.ToString() + "&" : "") +
+			"EntryID=" + (EntryID >= 1 ? EntryID.ToString() : "") + "&" +
 			$"{(CourseVenueFK < 1 ? "" : withParents ? "CourseVenueCourseVenueFK=" + CourseVenueCourseVenueFK.ToStringUrlParameters(withParents) + "&" : "CourseVenueFK=" + CourseVenueFK.ToString() + "&")}" +
 			$"StartDate={StartDate.ToString()}" + "&" +
 			$"{(!EndDate.HasValue ? "EndDate=&" : "EndDate=" + EndDate.ToString() + "&")}" +

@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
 		public string ToStringUrlParameters(bool withParents = false)
 		{
 			string parms = "?" +
-				(EntryID < 1 ? "EntryID=0" : "EntryID=" + EntryID.ToString() + "&") +
+				(EntryID < 1 ? "EntryID=0&" : "EntryID=" + EntryID.ToString() + "&") +
 				(string.IsNullOrEmpty(LoanPurposeName) ? "LoanPurposeName=&" : "LoanPurposeName=" + LoanPurposeName + "&") +
 				(CreatedBy == null ? "CreatedBy=&" : "CreatedBy=" + CreatedBy.ToString() + "&") +
 				(CreatedOn == null ? "CreatedOn=&" : "CreatedOn=" + CreatedOn.ToString() + "&") +

@@ -93,12 +93,12 @@ namespace ErpWeb.Services.Models
 	{
 		return AMP
 			+ (this.EntryID < 1 ? "" : "EntryID=" + this.EntryID + "&")
-            + (String.IsNullOrEmpty(this.ShipmentItemsAttachmentTypeName) ? "ShipmentItemsAttachmentTypeName='null'" : "ShipmentItemsAttachmentTypeName='" + this.ShipmentItemsAttachmentTypeName + "&")
+            + (String.IsNullOrEmpty(this.ShipmentItemsAttachmentTypeName) ? "ShipmentItemsAttachmentTypeName='null'&" : "ShipmentItemsAttachmentTypeName='" + this.ShipmentItemsAttachmentTypeName + "&")
 			 + "IsRequired=" + this.IsRequired.ToString() + "&"
-			 + (this.CreatedBy == null ? "CreatedBy='null'" : "CreatedBy=" + this.CreatedBy + "&")
-			 + (this.CreatedOn == null ? "CreatedOn='null'" : "CreatedOn=" + this.CreatedOn + "&")
-			 + (this.UpdatedBy == null ? "UpdatedBy='null'" : "UpdatedBy=" + this.UpdatedBy + "&")
-			 + (this.UpdatedOn == null ? "UpdatedOn='null'" : "UpdatedOn=" + this.UpdatedOn + "&")
+			 + (this.CreatedBy == null ? "CreatedBy='null'&" : "CreatedBy=" + this.CreatedBy + "&")
+			 + (this.CreatedOn == null ? "CreatedOn='null'&" : "CreatedOn=" + this.CreatedOn + "&")
+			 + (this.UpdatedBy == null ? "UpdatedBy='null'&" : "UpdatedBy=" + this.UpdatedBy + "&")
+			 + (this.UpdatedOn == null ? "UpdatedOn='null'&" : "UpdatedOn=" + this.UpdatedOn + "&")
 			 + "IsDeleted=" + this.IsDeleted.ToString() + "&"
 			 + "SysRowVersion=" + this.SysRowVersion.ToString()
 			 + AMP;

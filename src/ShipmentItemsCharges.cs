@@ -135,10 +135,10 @@ namespace ErpWeb.Services.Models
 			 + (this.BillDetailsFK == null ? "" : withParents
 				? "BillDetailsFK={" + BillDetailsBillDetailsFK.ToStringUrlParameters(withParents) + "}" + AMP
 				: "BillDetailsFK=" + this.BillDetailsFK            + "&")
-			 + (this.CreatedBy == null ? "CreatedBy='null'" : "CreatedBy=" + this.CreatedBy + "&")
-			 + (this.CreatedOn == null ? "CreatedOn='null'" : "CreatedOn=" + this.CreatedOn + "&")
-			 + (this.UpdatedBy == null ? "UpdatedBy='null'" : "UpdatedBy=" + this.UpdatedBy + "&")
-			 + (this.UpdatedOn == null ? "UpdatedOn='null'" : "UpdatedOn=" + this.UpdatedOn + "&")
+			 + (this.CreatedBy == null ? "CreatedBy='null'&" : "CreatedBy=" + this.CreatedBy + "&")
+			 + (this.CreatedOn == null ? "CreatedOn='null'&" : "CreatedOn=" + this.CreatedOn + "&")
+			 + (this.UpdatedBy == null ? "UpdatedBy='null'&" : "UpdatedBy=" + this.UpdatedBy + "&")
+			 + (this.UpdatedOn == null ? "UpdatedOn='null'&" : "UpdatedOn=" + this.UpdatedOn + "&")
 			 + "IsDeleted=" + this.IsDeleted.ToString() + "&"
 			 + "SysRowVersion=" + this.SysRowVersion.ToString() + "&"
 			 + (string.IsNullOrEmpty(this.SysRef) ? "SysRef='null'" : "SysRef='" + this.SysRef + "&")

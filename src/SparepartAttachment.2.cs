@@ -136,17 +136,17 @@ namespace ErpWeb.Services.Models
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "" +
-                    ("EntryID" + "=" + (EntryID < 1 ? "" : EntryID.ToString() + "&")) +
+                    ("EntryID" + "=" + (EntryID < 1 ? "" : EntryID.ToString()) + "&") +
                     (SparepartFK < 1 ? "" : "SparepartFK" + "=" + (withParents == true ? "{" + "SparepartSparepartFK" + ":" + this.SparepartSparepartFK.ToStringUrlParameters(withParents) + "}" : SparepartFK.ToString() + "&")) +
-                    ("Filename" + "=" + (string.IsNullOrEmpty(Filename) ? "" : Filename + "&")) +
-                    ("FileSize" + "=" + (!FileSize.HasValue ? "" : FileSize.ToString() + "&")) +
-                    ("MimeType" + "=" + (string.IsNullOrEmpty(MimeType) ? "" : MimeType + "&")) +
-                    ("Notes" + "=" + (string.IsNullOrEmpty(Notes) ? "" : Notes + "&")) +
+                    ("Filename" + "=" + (string.IsNullOrEmpty(Filename) ? "" : Filename) + "&") +
+                    ("FileSize" + "=" + (!FileSize.HasValue ? "" : FileSize.ToString()) + "&") +
+                    ("MimeType" + "=" + (string.IsNullOrEmpty(MimeType) ? "" : MimeType) + "&") +
+                    ("Notes" + "=" + (string.IsNullOrEmpty(Notes) ? "" : Notes) + "&") +
                     (!AttachmentType.HasValue ? "" : "AttachmentType" + "=" + (withParents == true ? "{" + "SparepartAttachmentTypeAttachmentType" + ":" + this.SparepartAttachmentTypeAttachmentType.ToStringUrlParameters(withParents) + "}" : AttachmentType.ToString() + "&")) +
-                    ("CreatedBy" + "=" + (!CreatedBy.HasValue ? "" : CreatedBy.ToString() + "&")) +
-                    ("CreatedOn" + "=" + (!CreatedOn.HasValue ? "" : CreatedOn.ToString() + "&")) +
-                    ("UpdatedBy" + "=" + (!UpdatedBy.HasValue ? "" : UpdatedBy.ToString() + "&")) +
-                    ("UpdatedOn" + "=" + (!UpdatedOn.HasValue ? "" : UpdatedOn.ToString() + "&")) +
+                    ("CreatedBy" + "=" + (!CreatedBy.HasValue ? "" : CreatedBy.ToString()) + "&") +
+                    ("CreatedOn" + "=" + (!CreatedOn.HasValue ? "" : CreatedOn.ToString()) + "&") +
+                    ("UpdatedBy" + "=" + (!UpdatedBy.HasValue ? "" : UpdatedBy.ToString()) + "&") +
+                    ("UpdatedOn" + "=" + (!UpdatedOn.HasValue ? "" : UpdatedOn.ToString()) + "&") +
                     ("IsDeleted" + "=" + IsDeleted + "&") +
                     ("SysRowVersion" + "=" + SysRowVersion + "&") +
                     ("SysRef" + "=" + (string.IsNullOrEmpty(SysRef) ? "" : SysRef + "&")) +

@@ -28,13 +28,13 @@ namespace ErpWeb.Services.Models
         // ToString for Urls
         public string ToStringUrlParameters(bool withParents = false)
         {
-            var rtn = "/StaffIssueProgressAttachmentType" + "?" + "EntryID=" + ((EntryID < 1) ? "" : EntryID.ToString() + "&");
+            var rtn = "/StaffIssueProgressAttachmentType" + "?" + "EntryID=" + ((EntryID < 1) ? "" : EntryID.ToString()) + "&";
             rtn += ((!string.IsNullOrEmpty(StaffIssueProgressAttachmentTypeName)) ? "StaffIssueProgressAttachmentTypeName=" + StaffIssueProgressAttachmentTypeName + "&" : "");
             rtn += "IsRequired=" + IsRequired.ToString() + "&";
-            rtn += "CreatedBy=" + ((!CreatedBy.HasValue) ? "" : CreatedBy.ToString() + "&");
-            rtn += "CreatedOn=" + ((!CreatedOn.HasValue) ? "" : CreatedOn.ToString() + "&");
-            rtn += "UpdatedBy=" + ((!UpdatedBy.HasValue) ? "" : UpdatedBy.ToString() + "&");
-            rtn += "UpdatedOn=" + ((!UpdatedOn.HasValue) ? "" : UpdatedOn.ToString() + "&");
+            rtn += "CreatedBy=" + ((!CreatedBy.HasValue) ? "" : CreatedBy.ToString()) + "&";
+            rtn += "CreatedOn=" + ((!CreatedOn.HasValue) ? "" : CreatedOn.ToString()) + "&";
+            rtn += "UpdatedBy=" + ((!UpdatedBy.HasValue) ? "" : UpdatedBy.ToString()) + "&";
+            rtn += "UpdatedOn=" + ((!UpdatedOn.HasValue) ? "" : UpdatedOn.ToString()) + "&";
             rtn += "IsDeleted=" + IsDeleted.ToString() + "&";
             rtn += "SysRowVersion=" + SysRowVersion.ToString() + "&";
             return rtn;

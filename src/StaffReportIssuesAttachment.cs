@@ -65,17 +65,17 @@ namespace ErpWeb.Services.Models
         // ToString for Urls
         public string ToStringUrlParameters(bool withParents = false)
         {
-            var rtn = "/StaffReportIssuesAttachment" + "?" + "EntryID=" + ((EntryID < 1) ? "" : EntryID.ToString() + "&");
+            var rtn = "/StaffReportIssuesAttachment" + "?" + "EntryID=" + ((EntryID < 1) ? "" : EntryID.ToString()) + "&";
             rtn += ((StaffReportIssuesFK >= 1) ? ((!withParents) ? "StaffReportIssuesFK=" + StaffReportIssuesFK.ToString() + "&" : "StaffReportIssuesFK=" + StaffReportIssuesStaffReportIssuesFK.ToStringUrlParameters(withParents) + "&") : "");
             rtn += ((string.IsNullOrEmpty(Filename)) ? "" : "Filename=" + Filename + "&");
             rtn += ((!FileSize.HasValue) ? "" : "FileSize=" + FileSize.ToString() + "&");
             rtn += ((string.IsNullOrEmpty(MimeType)) ? "" : "MimeType=" + MimeType + "&");
             rtn += ((string.IsNullOrEmpty(Notes)) ? "" : "Notes=" + Notes + "&");
             rtn += ((!AttachmentType.HasValue) ? "" : (withParents) ? "AttachmentType=" + StaffReportIssuesAttachmentTypeAttachmentType.ToStringUrlParameters(withParents) + "&" : "AttachmentType=" + AttachmentType.ToString() + "&");
-            rtn += "CreatedBy=" + ((!CreatedBy.HasValue) ? "" : CreatedBy.ToString() + "&");
-            rtn += "CreatedOn=" + ((!CreatedOn.HasValue) ? "" : CreatedOn.ToString() + "&");
-            rtn += "UpdatedBy=" + ((!UpdatedBy.HasValue) ? "" : UpdatedBy.ToString() + "&");
-            rtn += "UpdatedOn=" + ((!UpdatedOn.HasValue) ? "" : UpdatedOn.ToString() + "&");
+            rtn += "CreatedBy=" + ((!CreatedBy.HasValue) ? "" : CreatedBy.ToString()) + "&";
+            rtn += "CreatedOn=" + ((!CreatedOn.HasValue) ? "" : CreatedOn.ToString()) + "&";
+            rtn += "UpdatedBy=" + ((!UpdatedBy.HasValue) ? "" : UpdatedBy.ToString()) + "&";
+            rtn += "UpdatedOn=" + ((!UpdatedOn.HasValue) ? "" : UpdatedOn.ToString()) + "&";
             rtn += "IsDeleted=" + IsDeleted.ToString() + "&";
             rtn += "SysRowVersion=" + SysRowVersion.ToString() + "&";
             rtn += ((string.IsNullOrEmpty(SysRef)) ? "" : "SysRef=" + SysRef + "&");

@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
     
     public string ToStringUrlParameters(bool withParents = false)
     {
-      return ("EntryID=" + (this.EntryID < 1 ? "null" : (EntryID.ToString() + "&"))) +
+      return ("EntryID=" + (this.EntryID < 1 ? "null&" : (EntryID.ToString() + "&"))) +
         ((CustomerTaxAuthorityFK < 1 ? "" : (withParents ? ("CustomerTaxAuthority=" + CustomerTaxAuthorityCustomerTaxAuthorityFK.ToStringUrlParameters(withParents) + "&") : ("CustomerTaxAuthorityFK=" + CustomerTaxAuthorityFK.ToString() + "&")))) +
         ((FilingTypeFK < 1 ? "" : (withParents ? ("FilingType=" + FilingTypeFilingTypeFK.ToStringUrlParameters(withParents) + "&") : ("FilingTypeFK=" + FilingTypeFK.ToString() + "&")))) +
         ("PeriodCoveredStart=" + PeriodCoveredStart.ToString() + "&") +

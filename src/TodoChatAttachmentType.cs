@@ -31,14 +31,14 @@ namespace ErpWeb.Services.Models
         public string ToStringUrlParameters(bool withParents=false)
         {
             return "?"
-                + "EntryID=" + (EntryID < 1? "" : EntryID.ToString() + "&" )
+                + "EntryID=" + (EntryID < 1? "" : EntryID.ToString() ) + "&"
                 + "TodoChatAttachmentTypeName=" + (string.IsNullOrEmpty(TodoChatAttachmentTypeName)
-                    ?"" : TodoChatAttachmentTypeName + "&" )
+                    ?"" : TodoChatAttachmentTypeName ) + "&"
                 + "IsRequired=" + IsRequired + "&"
-                + "CreatedBy=" + (!CreatedBy.HasValue? "" : CreatedBy.ToString() + "&" )
-                + "CreatedOn=" + (!CreatedOn.HasValue? "" : CreatedOn.ToString() + "&" )
-                + "UpdatedBy=" + (!UpdatedBy.HasValue? "" : UpdatedBy.ToString() + "&" )
-                + "UpdatedOn=" + (!UpdatedOn.HasValue? "" : UpdatedOn.ToString() + "&" )
+                + "CreatedBy=" + (!CreatedBy.HasValue? "" : CreatedBy.ToString() ) + "&"
+                + "CreatedOn=" + (!CreatedOn.HasValue? "" : CreatedOn.ToString() ) + "&"
+                + "UpdatedBy=" + (!UpdatedBy.HasValue? "" : UpdatedBy.ToString() ) + "&"
+                + "UpdatedOn=" + (!UpdatedOn.HasValue? "" : UpdatedOn.ToString() ) + "&"
                 + "IsDeleted=" + IsDeleted + "&"
                 + "SysRowVersion=" + SysRowVersion
                 + "&";

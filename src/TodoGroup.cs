@@ -77,14 +77,14 @@ namespace ErpWeb.Services.Models
         public string ToStringUrlParameters(bool withParents=false)
         {
             return "?"
-                + "EntryID=" + (EntryID < 1? "" : EntryID.ToString() + "&" )
+                + "EntryID=" + (EntryID < 1? "" : EntryID.ToString() ) + "&"
                 + (ChatUserFK <1? "" : (!withParents? "ChatUserFK=" + ChatUserFK.ToString() + "&" : "ChatUserChatUserFK="+ChatUserChatUserFK.ToStringUrlParameters(withParents)+"&" ))
                 + "GroupName=" + (string.IsNullOrEmpty(GroupName)
-                    ?"" : GroupName + "&" )
-                + "CreatedBy=" + (!CreatedBy.HasValue? "" : CreatedBy.ToString() + "&" )
-                + "CreatedOn=" + (!CreatedOn.HasValue? "" : CreatedOn.ToString() + "&" )
-                + "UpdatedBy=" + (!UpdatedBy.HasValue? "" : UpdatedBy.ToString() + "&" )
-                + "UpdatedOn=" + (!UpdatedOn.HasValue? "" : UpdatedOn.ToString() + "&" )
+                    ?"" : GroupName ) + "&"
+                + "CreatedBy=" + (!CreatedBy.HasValue? "" : CreatedBy.ToString() ) + "&"
+                + "CreatedOn=" + (!CreatedOn.HasValue? "" : CreatedOn.ToString() ) + "&"
+                + "UpdatedBy=" + (!UpdatedBy.HasValue? "" : UpdatedBy.ToString() ) + "&"
+                + "UpdatedOn=" + (!UpdatedOn.HasValue? "" : UpdatedOn.ToString() ) + "&"
                 + "IsDeleted=" + IsDeleted + "&"
                 + "SysRowVersion=" + SysRowVersion + "&"
                 + "SysRef=" + (string.IsNullOrEmpty(SysRef)

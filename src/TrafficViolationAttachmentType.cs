@@ -48,7 +48,7 @@ namespace ErpWeb.Services.Models
 
         public string ToStringUrlParameters(bool withParents = false)
         {
-            return "?" + "EntryID=" + (EntryID >= 1 ? EntryID.ToString() + "&" : "") + "TrafficViolationAttachmentTypeName=" + (String.IsNullOrEmpty(TrafficViolationAttachmentTypeName) ? "" : TrafficViolationAttachmentTypeName + "&") + "IsRequired=" + IsRequired.ToString() + "&" + "CreatedBy=" + (!CreatedBy.HasValue ? "" : CreatedBy.ToString() + "&") + "CreatedOn=" + (!CreatedOn.HasValue ? "" : CreatedOn.ToString() + "&") + "UpdatedBy=" + (!UpdatedBy.HasValue ? "" : UpdatedBy.ToString() + "&") + "UpdatedOn=" + (!UpdatedOn.HasValue ? "" : UpdatedOn.ToString() + "&") + "IsDeleted=" + IsDeleted.ToString() + "&" + "SysRowVersion=" + SysRowVersion.ToString() + "&" + "";
+            return "?" + "EntryID=" + (EntryID >= 1 ? EntryID.ToString() : "") + "&" + "TrafficViolationAttachmentTypeName=" + (String.IsNullOrEmpty(TrafficViolationAttachmentTypeName) ? "" : TrafficViolationAttachmentTypeName) + "&" + "IsRequired=" + IsRequired.ToString() + "&" + "CreatedBy=" + (!CreatedBy.HasValue ? "" : CreatedBy.ToString()) + "&" + "CreatedOn=" + (!CreatedOn.HasValue ? "" : CreatedOn.ToString()) + "&" + "UpdatedBy=" + (!UpdatedBy.HasValue ? "" : UpdatedBy.ToString()) + "&" + "UpdatedOn=" + (!UpdatedOn.HasValue ? "" : UpdatedOn.ToString()) + "&" + "IsDeleted=" + IsDeleted.ToString() + "&" + "SysRowVersion=" + SysRowVersion.ToString() + "&" + "";
         }
 
         public string ToStringUrl()

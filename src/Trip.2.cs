@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
         public string ToStringUrlParameters(Boolean withParents = false)
         {
             var str = "?"
-              + "_Value=" + (EntryID < 1 ? "" : EntryID.ToString() + "&")
+              + "_Value=" + (EntryID < 1 ? "" : EntryID.ToString()) + "&"
               + (RouteFK < 1 ? "" : (!withParents ? "RouteFK=" + RouteFK.ToString() + "&"
               : "RouteRouteFK=" + RouteRouteFK.ToStringUrlParameters(withParents) + "&"))
               + (VehicleFK < 1 ? "" : (withParents ? "VehicleVehicleFK=" + VehicleVehicleFK.ToStringUrlParameters(withParents) + "&"
@@ -138,21 +138,21 @@ namespace ErpWeb.Services.Models
               + (@"StartTime=" + StartTime.ToString() + "&")
               + (DriverFK < 1 ? "" : (withParents ? "DrivingLicenseDriverFK=" + DrivingLicenseDriverFK.ToStringUrlParameters(withParents) + "&"
               : "DriverFK=" + DriverFK.ToString() + "&"))
-              + (!EndTime.HasValue ? "EndTime=" : @"EndTime=" + EndTime.ToString() + "&")
-              + (!EstimatedStartTime.HasValue ? @"EstimatedStartTime=" : @"EstimatedStartTime=" + EstimatedStartTime.ToString() + "&")
-              + (!EstimatedEndTime.HasValue ? @"EstimatedEndTime=" : @"EstimatedEndTime=" + EstimatedEndTime.ToString() + "&")
-              + (!EstimatedDistance.HasValue ? @"EstimatedDistance=" : @"EstimatedDistance=" + EstimatedDistance.ToString() + "&")
-              + (!ActualDistance.HasValue ? @"ActualDistance=" : @"ActualDistance=" + ActualDistance.ToString() + "&")
-              + (!CreatedBy.HasValue ? @"CreatedBy=" : @"CreatedBy=" + CreatedBy.ToString() + "&")
-              + (!CreatedOn.HasValue ? @"CreatedOn=" : @"CreatedOn=" + CreatedOn.ToString() + "&")
-              + (!UpdatedBy.HasValue ? @"UpdatedBy=" : @"UpdatedBy=" + UpdatedBy.ToString() + "&")
-              + (!UpdatedOn.HasValue ? @"UpdatedOn=" : @"UpdatedOn=" + UpdatedOn.ToString() + "&")
+              + (!EndTime.HasValue ? "EndTime=&" : @"EndTime=" + EndTime.ToString() + "&")
+              + (!EstimatedStartTime.HasValue ? @"EstimatedStartTime=&" : @"EstimatedStartTime=" + EstimatedStartTime.ToString() + "&")
+              + (!EstimatedEndTime.HasValue ? @"EstimatedEndTime=&" : @"EstimatedEndTime=" + EstimatedEndTime.ToString() + "&")
+              + (!EstimatedDistance.HasValue ? @"EstimatedDistance=&" : @"EstimatedDistance=" + EstimatedDistance.ToString() + "&")
+              + (!ActualDistance.HasValue ? @"ActualDistance=&" : @"ActualDistance=" + ActualDistance.ToString() + "&")
+              + (!CreatedBy.HasValue ? @"CreatedBy=&" : @"CreatedBy=" + CreatedBy.ToString() + "&")
+              + (!CreatedOn.HasValue ? @"CreatedOn=&" : @"CreatedOn=" + CreatedOn.ToString() + "&")
+              + (!UpdatedBy.HasValue ? @"UpdatedBy=&" : @"UpdatedBy=" + UpdatedBy.ToString() + "&")
+              + (!UpdatedOn.HasValue ? @"UpdatedOn=&" : @"UpdatedOn=" + UpdatedOn.ToString() + "&")
               + (@"IsDeleted=")
               + (IsDeleted.ToString() + "&")
               + (@"SysRowVersion=")
               + (SysRowVersion.ToString() + "&")
-              + (String.IsNullOrEmpty(SysRef) ? @"SysRef=" : @"SysRef=" + SysRef + "&")
-              + (!EstimatedFare.HasValue ? @"EstimatedFare=" : @"EstimatedFare=" + EstimatedFare.ToString() + "&")
+              + (String.IsNullOrEmpty(SysRef) ? @"SysRef=&" : @"SysRef=" + SysRef + "&")
+              + (!EstimatedFare.HasValue ? @"EstimatedFare=&" : @"EstimatedFare=" + EstimatedFare.ToString() + "&")
               + (!ActualFare.HasValue ? @"ActualFare=" : @"ActualFare=" + ActualFare.ToString() + "&")
               + @"_new=1";
 

@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
 		public string ToStringUrlParameters(bool withParents=false) 
 		{
 			return "model-name"
-				+ ($"?EntryID={ (EntryID >= 1 ? EntryID.ToString() + "&" : "")}")
+				+ ($"?EntryID={ (EntryID >= 1 ? EntryID.ToString() : "")}&")
 				+ (TripFK >= 1 ? withParents ? $"TripTripFK={TripTripFK.ToStringUrlParameters(withParents)}&" : $"TripFK={TripFK.ToString()}&" : "")
 				+ (FareTypeFK == null ? "" : withParents ? $"FareTypeFareTypeFK={FareTypeFareTypeFK.ToStringUrlParameters(withParents)}&" : $"FareTypeFK={FareTypeFK.ToString()}&")
 				+ (TicketTypeFK == null ? "" : withParents ? $"TicketTypeTicketTypeFK={TicketTypeTicketTypeFK.ToStringUrlParameters(withParents)}&" : $"TicketTypeFK={TicketTypeFK.ToString()}&")

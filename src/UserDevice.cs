@@ -52,28 +52,28 @@ namespace ErpWeb.Services.Models {
 		public string ToStringUrlParameters(bool withParents = false)
 		{
 			string urlstr = "?"
-				 + "EntryID=" + (EntryID < 1 ? "0" : EntryID.ToString() + "&")
+				 + "EntryID=" + (EntryID < 1 ? "0&" : EntryID.ToString() + "&")
 				 + (CustomerFK < 1 ? "" : withParents ? "CustomerFK=" + CustomerCustomerFK.ToStringUrlParameters(withParents) + "&" : "CustomerFK=" + CustomerFK.ToString() + "&")
-				 + "DeviceID=" + (!string.IsNullOrEmpty(DeviceID) ? DeviceID + "&" : "")
+				 + "DeviceID=" + (!string.IsNullOrEmpty(DeviceID) ? DeviceID : "") + "&"
 				 + "StartDate" + "=" + StartDate
-				 + "&" + "EndDate" + "=" + (!EndDate.HasValue ? "" : EndDate + "&")
-				 + "MobileNo=" + (!string.IsNullOrEmpty(MobileNo) ? MobileNo + "&" : "")
-				 + "GoogleStreetName=" + (!string.IsNullOrEmpty(GoogleStreetName) ? GoogleStreetName + "&" : "")
-				 + "Lat" + "=" + (!Lat.HasValue ? "" : Lat + "&")
-				 + "Lng" + "=" + (!Lng.HasValue ? "" : Lng + "&")
-				 + "Balance" + "=" + (!Balance.HasValue ? "" : Balance + "&")
+				 + "&" + "EndDate" + "=" + (!EndDate.HasValue ? "" : EndDate.ToString()) + "&"
+				 + "MobileNo=" + (!string.IsNullOrEmpty(MobileNo) ? MobileNo : "") + "&"
+				 + "GoogleStreetName=" + (!string.IsNullOrEmpty(GoogleStreetName) ? GoogleStreetName : "") + "&"
+				 + "Lat" + "=" + (!Lat.HasValue ? "" : Lat.ToString()) + "&"
+				 + "Lng" + "=" + (!Lng.HasValue ? "" : Lng.ToString()) + "&"
+				 + "Balance" + "=" + (!Balance.HasValue ? "" : Balance.ToString()) + "&"
 				 + (!DefaultNfcCardFK.HasValue ? "" : withParents ? "DefaultNfcCardFK=" + NfcCardDefaultNfcCardFK.ToStringUrlParameters(withParents) + "&" : "DefaultNfcCardFK=" + DefaultNfcCardFK.ToString() + "&")
 				 + "IsApproved" + "=" + IsApproved
 				 + "&" + "IsSuspended" + "=" + IsSuspended
 				 + "&" + "IsGovt" + "=" + IsGovt + "&"
-				 + "CreatedBy" + "=" + (!CreatedBy.HasValue ? "" : CreatedBy + "&")
-				 + "CreatedOn" + "=" + (!CreatedOn.HasValue ? "" : CreatedOn + "&")
-				 + "UpdatedBy" + "=" + (!UpdatedBy.HasValue ? "" : UpdatedBy + "&")
-				 + "UpdatedOn" + "=" + (!UpdatedOn.HasValue ? "" : UpdatedOn + "&")
+				 + "CreatedBy" + "=" + (!CreatedBy.HasValue ? "" : CreatedBy.ToString()) + "&"
+				 + "CreatedOn" + "=" + (!CreatedOn.HasValue ? "" : CreatedOn.ToString()) + "&"
+				 + "UpdatedBy" + "=" + (!UpdatedBy.HasValue ? "" : UpdatedBy.ToString()) + "&"
+				 + "UpdatedOn" + "=" + (!UpdatedOn.HasValue ? "" : UpdatedOn.ToString()) + "&"
 				 + "IsDeleted" + "=" + IsDeleted + "&"
 				 + "SysRowVersion" + "=" + SysRowVersion + "&"
-				 + "SysRef" + "=" + (!string.IsNullOrEmpty(SysRef) ? SysRef + "&" : "")
-				 + "OsVersion" + "=" + (!string.IsNullOrEmpty(OsVersion) ? OsVersion + "&" : "")
+				 + "SysRef" + "=" + (!string.IsNullOrEmpty(SysRef) ? SysRef : "") + "&"
+				 + "OsVersion" + "=" + (!string.IsNullOrEmpty(OsVersion) ? OsVersion : "") + "&"
 				 + (!CustomerPhoneFK.HasValue ? "" : withParents ? "CustomerPhoneFK=" + CustomerPhoneCustomerPhoneFK.ToStringUrlParameters(withParents) + "&" : "CustomerPhoneFK=" + CustomerPhoneFK.ToString() + "&")
 				 + "" + "";
 

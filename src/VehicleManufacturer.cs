@@ -52,7 +52,7 @@ private Int64 _SysRowVersion;
 
 		public string ToStringUrlParameters(bool withParents = false)
 		{
-			return  "&_ModelName=VehicleManufacturer"+ ((EntryID < 1) ? "&id=" : "&EntryID=" + EntryID.ToString() + "&")+ ((string.IsNullOrEmpty(ManufacturerName)) ? "" : "ManufacturerName="+ManufacturerName+"&")+ ((!CreatedBy.HasValue) ? "" : "CreatedBy="+CreatedBy.ToString()+"&")+ ((!CreatedOn.HasValue) ? "" : "CreatedOn="+CreatedOn.ToString()+"&")+ ((!UpdatedBy.HasValue) ? "" : "UpdatedBy="+UpdatedBy.ToString()+"&")+ ((!UpdatedOn.HasValue) ? "" : "UpdatedOn="+UpdatedOn.ToString()+"&")+ "IsDeleted="+IsDeleted.ToString()+"&"+ "SysRowVersion="+SysRowVersion.ToString()+"&";
+			return  "&_ModelName=VehicleManufacturer"+ ((EntryID < 1) ? "&id=&" : "&EntryID=" + EntryID.ToString() + "&")+ ((string.IsNullOrEmpty(ManufacturerName)) ? "" : "ManufacturerName="+ManufacturerName+"&")+ ((!CreatedBy.HasValue) ? "" : "CreatedBy="+CreatedBy.ToString()+"&")+ ((!CreatedOn.HasValue) ? "" : "CreatedOn="+CreatedOn.ToString()+"&")+ ((!UpdatedBy.HasValue) ? "" : "UpdatedBy="+UpdatedBy.ToString()+"&")+ ((!UpdatedOn.HasValue) ? "" : "UpdatedOn="+UpdatedOn.ToString()+"&")+ "IsDeleted="+IsDeleted.ToString()+"&"+ "SysRowVersion="+SysRowVersion.ToString()+"&";
 		}
 		public string ToStringUrl()
 		{

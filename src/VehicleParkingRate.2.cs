@@ -255,33 +255,33 @@ namespace ErpWeb.Services.Models {
         public override string ToString() => ToStringUrlParameters().Replace("undefined", "").Replace("null", "").Replace("&", "");
         public string ToStringUrl() => ToStringUrlParameters().Replace("&amp;", "").Replace("&", "");
         public string ToStringUrlParameters(bool withParents = false) => "&"
-            + "EntryID=" + (EntryID < 1 ? "" : (EntryID).ToString() + "&")
+            + "EntryID=" + (EntryID < 1 ? "" : (EntryID).ToString()) + "&"
             + (VehicleClassFK < 1 ? "" : (withParents ? "VehicleClassVehicleClassFK=" + VehicleClassVehicleClassFK.ToStringUrlParameters(withParents) + "&" : "VehicleClassFK=" + (VehicleClassFK).ToString() + "&"))
             + (ParkingLocationFK < 1 ? "" : (withParents ? "ParkingLocationParkingLocationFK=" + ParkingLocationParkingLocationFK.ToStringUrlParameters(withParents) + "&" : "ParkingLocationFK=" + (ParkingLocationFK).ToString() + "&"))
-            + "EffectiveDate=" + (!EffectiveDate.HasValue ? "" : (EffectiveDate).ToString() + "&")
+            + "EffectiveDate=" + (!EffectiveDate.HasValue ? "" : (EffectiveDate).ToString()) + "&"
             + (!DaysOfWeekFK.HasValue ? "" : (withParents ? "DaysOfWeekDaysOfWeekFK=" + DaysOfWeekDaysOfWeekFK.ToStringUrlParameters(withParents) + "&" : "DaysOfWeekFK=" + (DaysOfWeekFK).ToString() + "&"))
-            + "SpecificDate=" + (!SpecificDate.HasValue ? "" : (SpecificDate).ToString() + "&")
-            + "StartHour=" + (!StartHour.HasValue ? "" : (StartHour).ToString() + "&")
-            + "EndHour=" + (!EndHour.HasValue ? "" : (EndHour).ToString() + "&")
+            + "SpecificDate=" + (!SpecificDate.HasValue ? "" : (SpecificDate).ToString()) + "&"
+            + "StartHour=" + (!StartHour.HasValue ? "" : (StartHour).ToString()) + "&"
+            + "EndHour=" + (!EndHour.HasValue ? "" : (EndHour).ToString()) + "&"
             + (!CurrencyFK.HasValue ? "" : (withParents ? "CurrencyCurrencyFK=" + CurrencyCurrencyFK.ToStringUrlParameters(withParents) + "&" : "CurrencyFK=" + (CurrencyFK).ToString() + "&"))
-            + "ParkingRateHalfHour=" + (!ParkingRateHalfHour.HasValue ? "" : (ParkingRateHalfHour).ToString() + "&")
-            + "ParkingRate1Hour=" + (ParkingRate1Hour < 1 ? "" : (ParkingRate1Hour).ToString() + "&")
-            + "ParkingRate3Hours=" + (!ParkingRate3Hours.HasValue ? "" : (ParkingRate3Hours).ToString() + "&")
-            + "ParkingRate6Hours=" + (!ParkingRate6Hours.HasValue ? "" : (ParkingRate6Hours).ToString() + "&")
-            + "ParkingRate12Hours=" + (!ParkingRate12Hours.HasValue ? "" : (ParkingRate12Hours).ToString() + "&")
-            + "ParkingRate24Hours=" + (!ParkingRate24Hours.HasValue ? "" : (ParkingRate24Hours).ToString() + "&")
-            + "ParkingRate1Week=" + (!ParkingRate1Week.HasValue ? "" : (ParkingRate1Week).ToString() + "&")
-            + "ParkingRate2Weeks=" + (!ParkingRate2Weeks.HasValue ? "" : (ParkingRate2Weeks).ToString() + "&")
-            + "ParkingRate1Month=" + (!ParkingRate1Month.HasValue ? "" : (ParkingRate1Month).ToString() + "&")
-            + "ParkingRate3Months=" + (!ParkingRate3Months.HasValue ? "" : (ParkingRate3Months).ToString() + "&")
+            + "ParkingRateHalfHour=" + (!ParkingRateHalfHour.HasValue ? "" : (ParkingRateHalfHour).ToString()) + "&"
+            + "ParkingRate1Hour=" + (ParkingRate1Hour < 1 ? "" : (ParkingRate1Hour).ToString()) + "&"
+            + "ParkingRate3Hours=" + (!ParkingRate3Hours.HasValue ? "" : (ParkingRate3Hours).ToString()) + "&"
+            + "ParkingRate6Hours=" + (!ParkingRate6Hours.HasValue ? "" : (ParkingRate6Hours).ToString()) + "&"
+            + "ParkingRate12Hours=" + (!ParkingRate12Hours.HasValue ? "" : (ParkingRate12Hours).ToString()) + "&"
+            + "ParkingRate24Hours=" + (!ParkingRate24Hours.HasValue ? "" : (ParkingRate24Hours).ToString()) + "&"
+            + "ParkingRate1Week=" + (!ParkingRate1Week.HasValue ? "" : (ParkingRate1Week).ToString()) + "&"
+            + "ParkingRate2Weeks=" + (!ParkingRate2Weeks.HasValue ? "" : (ParkingRate2Weeks).ToString()) + "&"
+            + "ParkingRate1Month=" + (!ParkingRate1Month.HasValue ? "" : (ParkingRate1Month).ToString()) + "&"
+            + "ParkingRate3Months=" + (!ParkingRate3Months.HasValue ? "" : (ParkingRate3Months).ToString()) + "&"
             + (!PostingChartFK.HasValue ? "" : (withParents ? "PostingChartPostingChartFK=" + PostingChartPostingChartFK.ToStringUrlParameters(withParents) + "&" : "PostingChartFK=" + (PostingChartFK).ToString() + "&"))
-            + "CreatedBy=" + (!CreatedBy.HasValue ? "" : (CreatedBy).ToString() + "&")
-            + "CreatedOn=" + (!CreatedOn.HasValue ? "" : (CreatedOn).ToString() + "&")
-            + "UpdatedBy=" + (!UpdatedBy.HasValue ? "" : (UpdatedBy).ToString() + "&")
-            + "UpdatedOn=" + (!UpdatedOn.HasValue ? "" : (UpdatedOn).ToString() + "&")
+            + "CreatedBy=" + (!CreatedBy.HasValue ? "" : (CreatedBy).ToString()) + "&"
+            + "CreatedOn=" + (!CreatedOn.HasValue ? "" : (CreatedOn).ToString()) + "&"
+            + "UpdatedBy=" + (!UpdatedBy.HasValue ? "" : (UpdatedBy).ToString()) + "&"
+            + "UpdatedOn=" + (!UpdatedOn.HasValue ? "" : (UpdatedOn).ToString()) + "&"
             + "IsDeleted=" + (IsDeleted).ToString()
             + "&SysRowVersion=" + (SysRowVersion).ToString() + "&"
-            + "SysRef=" + (string.IsNullOrEmpty(SysRef) ? "" : SysRef + "&")
+            + "SysRef=" + (string.IsNullOrEmpty(SysRef) ? "" : SysRef) + "&"
             + "IsFreeParking=" + (IsFreeParking).ToString() + "&"
             + "FreeParkingMinutes=" + (!FreeParkingMinutes.HasValue ? "" : (FreeParkingMinutes).ToString() + "&")
             + "";

@@ -52,17 +52,17 @@ namespace ErpWeb.Services.Models
         {
             return
                 "VehicleRegist_Rate_" +
-                "EntryID=" + (EntryID < 1 ? "" : EntryID.ToString() + "&") +
+                "EntryID=" + (EntryID < 1 ? "" : EntryID.ToString()) + "&" +
                 (RegisterCompanyFK < 1 ? "" : (withParents ? "&" + "CorporateRegisterCompanyFK=" + CorporateRegisterCompanyFK.ToStringUrlParameters(withParents) + "&" : "RegisterCompanyFK=" + RegisterCompanyFK.ToString() + "&")) +
                 (VehicleModelFK < 1 ? "" : (withParents ? "&" + "VehicleModelVehicleModelFK=" + VehicleModelVehicleModelFK.ToStringUrlParameters(withParents) + "&" : "VehicleModelFK=" + VehicleModelFK.ToString() + "&")) +
-                "Amount=" + (Amount >= 1 ? Amount.ToString() + "&" : "") +
+                "Amount=" + (Amount >= 1 ? Amount.ToString() : "") + "&" +
                 "DateStarted=" + DateStarted.ToString() + "&" +
-                "DateEnded=" + (DateEnded == null ? "null" : "" + DateEnded.ToString() + "&") +
+                "DateEnded=" + (DateEnded == null ? "null&" : "" + DateEnded.ToString() + "&") +
                 (BillItemFK < 1 ? "" : (withParents ? "&" + "BillItemBillItemFK=" + BillItemBillItemFK.ToStringUrlParameters(withParents) + "&" : "BillItemFK=" + BillItemFK.ToString() + "&")) +
-                "CreatedBy=" + (CreatedBy == null ? "null" : "" + CreatedBy.ToString() + "&") +
-                "CreatedOn=" + (CreatedOn == null ? "null" : "" + CreatedOn.ToString() + "&") +
-                "UpdatedBy=" + (UpdatedBy == null ? "null" : "" + UpdatedBy.ToString() + "&") +
-                "UpdatedOn=" + (UpdatedOn == null ? "null" : "" + UpdatedOn.ToString() + "&") +
+                "CreatedBy=" + (CreatedBy == null ? "null&" : "" + CreatedBy.ToString() + "&") +
+                "CreatedOn=" + (CreatedOn == null ? "null&" : "" + CreatedOn.ToString() + "&") +
+                "UpdatedBy=" + (UpdatedBy == null ? "null&" : "" + UpdatedBy.ToString() + "&") +
+                "UpdatedOn=" + (UpdatedOn == null ? "null&" : "" + UpdatedOn.ToString() + "&") +
                 "IsDeleted=" + IsDeleted.ToString() + "&" +
                 "SysRowVersion=" + SysRowVersion.ToString() + "&" +
                 "SysRef=" + (string.IsNullOrEmpty(SysRef) ? "null" : "'" + SysRef + "&") + "&" +

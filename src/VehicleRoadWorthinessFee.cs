@@ -147,10 +147,10 @@ namespace ErpWeb.Services.Models {
         +  "StartDate=" + StartDate.ToString() + "&"
         +  "ExpiryDate=" + (ExpiryDate == null ? "" : ExpiryDate.ToString()) + "&"
         +  (PostingChartFK==null ? "" : withParents ? "<PostingChartPostingChartFK=" + PostingChartPostingChartFK.ToStringUrlParameters(withParents) + ">" : "PostingChartFK=" + PostingChartFK.ToString() + "&")
-        +  "CreatedBy=" + (CreatedBy==null ? "" : CreatedBy.ToString() + "&")
-        +  "CreatedOn=" + (CreatedOn==null ? "" : CreatedOn.ToString() + "&")
-        +  "UpdatedBy=" + (UpdatedBy==null ? "" : UpdatedBy.ToString() + "&")
-        +  "UpdatedOn=" + (UpdatedOn==null ? "" : UpdatedOn.ToString() + "&")
+        +  "CreatedBy=" + (CreatedBy==null ? "" : CreatedBy.ToString()) + "&"
+        +  "CreatedOn=" + (CreatedOn==null ? "" : CreatedOn.ToString()) + "&"
+        +  "UpdatedBy=" + (UpdatedBy==null ? "" : UpdatedBy.ToString()) + "&"
+        +  "UpdatedOn=" + (UpdatedOn==null ? "" : UpdatedOn.ToString()) + "&"
         +  "IsDeleted=" + IsDeleted + "&"
         +  "SysRowVersion=" + SysRowVersion + "&"
            +  (string.IsNullOrEmpty(SysRef) ? "SysRef=&" : "SysRef=" + SysRef + "&")

@@ -152,15 +152,15 @@ namespace ErpWeb.Services.Models
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "?"
-            + "EntryID=" + (EntryID >= 1 ? EntryID.ToString() + "&" : "")
+            + "EntryID=" + (EntryID >= 1 ? EntryID.ToString() : "") + "&"
             + (VehicleFK >= 1 ? withParents ? "VehicleFK=" + this.VehicleVehicleFK.ToStringUrlParameters(withParents) + "&" : "VehicleFK=" + VehicleFK.ToString() + "&" : "")
             + (VehicleUsageCategoryFK >= 1 ? withParents ? "VehicleUsageCategoryFK=" + this.VehicleUsageCategoryVehicleUsageCategoryFK.ToStringUrlParameters(withParents) + "&" : "VehicleUsageCategoryFK=" + VehicleUsageCategoryFK.ToString() + "&" : "")
             + "DateUsageStarted=" + DateUsageStarted.ToString() + "&"
-            + "DateUsageStopped=" + (DateUsageStopped == null ? "" : DateUsageStopped.ToString() + "&")
-            + "CreatedBy=" + (CreatedBy == null ? "" : CreatedBy.ToString() + "&")
-            + "CreatedOn=" + (CreatedOn == null ? "" : CreatedOn.ToString() + "&")
-            + "UpdatedBy=" + (UpdatedBy == null ? "" : UpdatedBy.ToString() + "&")
-            + "UpdatedOn=" + (UpdatedOn == null ? "" : UpdatedOn.ToString() + "&")
+            + "DateUsageStopped=" + (DateUsageStopped == null ? "" : DateUsageStopped.ToString()) + "&"
+            + "CreatedBy=" + (CreatedBy == null ? "" : CreatedBy.ToString()) + "&"
+            + "CreatedOn=" + (CreatedOn == null ? "" : CreatedOn.ToString()) + "&"
+            + "UpdatedBy=" + (UpdatedBy == null ? "" : UpdatedBy.ToString()) + "&"
+            + "UpdatedOn=" + (UpdatedOn == null ? "" : UpdatedOn.ToString()) + "&"
             + "IsDeleted=" + IsDeleted.ToString() + "&"
             + "SysRowVersion=" + SysRowVersion.ToString() + "&"
             + "SysRef=" + (String.IsNullOrEmpty(SysRef) ? "" : SysRef + "&")

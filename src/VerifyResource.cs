@@ -71,12 +71,12 @@ namespace ErpWeb.Services.Models
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "?" +
-                "EntryID" + "=" + (EntryID >= 1 ? EntryID.ToString() + "&" : "") +
-                "VerifyResourceName" + "=" + (string.IsNullOrEmpty(VerifyResourceName) ? "" : VerifyResourceName + "&") +
-                "CreatedBy" + "=" + (CreatedBy == null ? "" : CreatedBy.ToString() + "&") +
-                "CreatedOn" + "=" + (CreatedOn == null ? "" : CreatedOn.ToString() + "&") +
-                "UpdatedBy" + "=" + (UpdatedBy == null ? "" : UpdatedBy.ToString() + "&") +
-                "UpdatedOn" + "=" + (UpdatedOn == null ? "" : UpdatedOn.ToString() + "&") +
+                "EntryID" + "=" + (EntryID >= 1 ? EntryID.ToString() : "") + "&" +
+                "VerifyResourceName" + "=" + (string.IsNullOrEmpty(VerifyResourceName) ? "" : VerifyResourceName) + "&" +
+                "CreatedBy" + "=" + (CreatedBy == null ? "" : CreatedBy.ToString()) + "&" +
+                "CreatedOn" + "=" + (CreatedOn == null ? "" : CreatedOn.ToString()) + "&" +
+                "UpdatedBy" + "=" + (UpdatedBy == null ? "" : UpdatedBy.ToString()) + "&" +
+                "UpdatedOn" + "=" + (UpdatedOn == null ? "" : UpdatedOn.ToString()) + "&" +
                 "IsDeleted" + "=" + IsDeleted.ToString() + "&" +
                 "SysRowVersion" + "=" + SysRowVersion.ToString() + "&";
         }

@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models
         {
             return "?" +
                 "EntryID=" + (this.EntryID >= 1 ? this.EntryID.ToString() + "&" : "null&") +
-                "VesselCrewCertificationAttachmentTypeName=" + (string.IsNullOrEmpty(this.VesselCrewCertificationAttachmentTypeName) ? "null" : "'" + this.VesselCrewCertificationAttachmentTypeName + "'&") +
+                "VesselCrewCertificationAttachmentTypeName=" + (string.IsNullOrEmpty(this.VesselCrewCertificationAttachmentTypeName) ? "null&" : "'" + this.VesselCrewCertificationAttachmentTypeName + "'&") +
                 "IsRequired=" + this.IsRequired + "&" +
                 "CreatedBy=" + (this.CreatedBy != null ? this.CreatedBy.ToString() + "&" : "null&") +
                 "CreatedOn=" + (this.CreatedOn != null ? "'" + this.CreatedOn + "'&" : "null&") +

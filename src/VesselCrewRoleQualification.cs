@@ -69,13 +69,13 @@ namespace ErpWeb.Services.Models
         {
             string s = "";
             s += "?";
-            s += "EntryID=" + (EntryID < 1 ? "" : EntryID.ToString() + "&");
+            s += "EntryID=" + (EntryID < 1 ? "" : EntryID.ToString()) + "&";
             s += VesselCrewRoleFK < 1 ? "" : "VesselCrewRoleFK=" + (withParents ? "VesselCrewRoleVesselCrewRoleFK={" + VesselCrewRoleVesselCrewRoleFK.ToStringUrlParameters(withParents) + "}&" : VesselCrewRoleFK.ToString() + "&");
             s += VesselCrewQualificationFK < 1 ? "" : "VesselCrewQualificationFK=" + (withParents ? "VesselCrewQualificationVesselCrewQualificationFK={" + VesselCrewQualificationVesselCrewQualificationFK.ToStringUrlParameters(withParents) + "}&" : VesselCrewQualificationFK.ToString() + "&");
-            s += "CreatedBy=" + (CreatedBy == null ? "" : CreatedBy.ToString() + "&");
-            s += "CreatedOn=" + (CreatedOn == null ? "" : CreatedOn.ToString() + "&");
-            s += "UpdatedBy=" + (UpdatedBy == null ? "" : UpdatedBy.ToString() + "&");
-            s += "UpdatedOn=" + (UpdatedOn == null ? "" : UpdatedOn.ToString() + "&");
+            s += "CreatedBy=" + (CreatedBy == null ? "" : CreatedBy.ToString()) + "&";
+            s += "CreatedOn=" + (CreatedOn == null ? "" : CreatedOn.ToString()) + "&";
+            s += "UpdatedBy=" + (UpdatedBy == null ? "" : UpdatedBy.ToString()) + "&";
+            s += "UpdatedOn=" + (UpdatedOn == null ? "" : UpdatedOn.ToString()) + "&";
             s += "IsDeleted=";
             s += IsDeleted.ToString() + "&";
             s += "SysRowVersion=";

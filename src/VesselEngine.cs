@@ -73,15 +73,15 @@ namespace ErpWeb.Services.Models
         {
             string s = "";
             s += "?";
-            s += "EntryID=" + (EntryID < 1 ? "" : EntryID.ToString() + "&");
+            s += "EntryID=" + (EntryID < 1 ? "" : EntryID.ToString()) + "&";
             s += VesselFK < 1 ? "" : "VesselFK=" + (withParents ? "VesselVesselFK={" + VesselVesselFK.ToStringUrlParameters(withParents) + "}&" : VesselFK.ToString() + "&");
             s += EngineTypeFK < 1 ? "" : "EngineTypeFK=" + (withParents ? "EngineTypeEngineTypeFK={" + EngineTypeEngineTypeFK.ToStringUrlParameters(withParents) + "}&" : EngineTypeFK.ToString() + "&");
-            s += "EngineNumber=" + (EngineNumber < 1 ? null : EngineNumber.ToString() + "&");
-            s += "EngineId=" + (string.IsNullOrEmpty(EngineId) ? "" : EngineId + "&");
-            s += "CreatedBy=" + (CreatedBy == null ? "" : CreatedBy.ToString() + "&");
-            s += "CreatedOn=" + (CreatedOn == null ? "" : CreatedOn.ToString() + "&");
-            s += "UpdatedBy=" + (UpdatedBy == null ? "" : UpdatedBy.ToString() + "&");
-            s += "UpdatedOn=" + (UpdatedOn == null ? "" : UpdatedOn.ToString() + "&");
+            s += "EngineNumber=" + (EngineNumber < 1 ? null : EngineNumber.ToString()) + "&";
+            s += "EngineId=" + (string.IsNullOrEmpty(EngineId) ? "" : EngineId) + "&";
+            s += "CreatedBy=" + (CreatedBy == null ? "" : CreatedBy.ToString()) + "&";
+            s += "CreatedOn=" + (CreatedOn == null ? "" : CreatedOn.ToString()) + "&";
+            s += "UpdatedBy=" + (UpdatedBy == null ? "" : UpdatedBy.ToString()) + "&";
+            s += "UpdatedOn=" + (UpdatedOn == null ? "" : UpdatedOn.ToString()) + "&";
             s += "IsDeleted=";
             s += IsDeleted.ToString() + "&";
             s += "SysRowVersion=";

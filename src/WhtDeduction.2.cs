@@ -114,19 +114,19 @@ namespace ErpWeb.Services.Models
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "?"
-                + "EntryID=" + (this.EntryID < 1 ? "" : this.EntryID.ToString() + "&")
+                + "EntryID=" + (this.EntryID < 1 ? "" : this.EntryID.ToString()) + "&"
                 + (this.TaxPayer < 1 ? "" : withParents ? "TaxPayer=CustomerTaxPayer=" + CustomerTaxPayer.ToStringUrlParameters(withParents) + "&" : "TaxPayer=" + TaxPayer.ToString() + "&")
                 + (this.StateOfResidence < 1 ? "" : withParents ? "StateOfResidence=AddressStateStateOfResidence=" + AddressStateStateOfResidence.ToStringUrlParameters(withParents) + "&" : "StateOfResidence=" + StateOfResidence.ToString() + "&")
                 + (this.CurrencyFK == null ? "" : withParents ? "CurrencyFK=CurrencyCurrencyFK=" + CurrencyCurrencyFK.ToStringUrlParameters(withParents) + "&" : "CurrencyFK=" + CurrencyFK.ToString() + "&")
                 +"DateDeducted=" + DateDeducted.ToString()+"&"
-                + "CreatedBy=" + (this.CreatedBy == null ? "" : CreatedBy.ToString() + "&")
-                + "CreatedOn=" + (this.CreatedOn == null ? "" : CreatedOn.ToString() + "&")
-                + "UpdatedBy=" + (this.UpdatedBy == null ? "" : UpdatedBy.ToString() + "&")
-                + "UpdatedOn=" + (this.UpdatedOn == null ? "" : UpdatedOn.ToString() + "&")
+                + "CreatedBy=" + (this.CreatedBy == null ? "" : CreatedBy.ToString()) + "&"
+                + "CreatedOn=" + (this.CreatedOn == null ? "" : CreatedOn.ToString()) + "&"
+                + "UpdatedBy=" + (this.UpdatedBy == null ? "" : UpdatedBy.ToString()) + "&"
+                + "UpdatedOn=" + (this.UpdatedOn == null ? "" : UpdatedOn.ToString()) + "&"
                 +"IsDeleted="+IsDeleted.ToString()+"&"
                 +"SysRowVersion="+SysRowVersion.ToString()+"&"
-                + "SysRef=" + (String.IsNullOrEmpty(this.SysRef) ? "" : this.SysRef + "&")
-                + "Reference=" + (String.IsNullOrEmpty(this.Reference) ? "" : this.Reference + "&")
+                + "SysRef=" + (String.IsNullOrEmpty(this.SysRef) ? "" : this.SysRef) + "&"
+                + "Reference=" + (String.IsNullOrEmpty(this.Reference) ? "" : this.Reference) + "&"
                 + "Notes=" + (String.IsNullOrEmpty(this.Notes) ? "" : this.Notes + "&");
         }
 

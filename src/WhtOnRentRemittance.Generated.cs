@@ -53,20 +53,20 @@ namespace ErpWeb.Services.Models
             return
             ""
             + "?"
-            + (this.EntryID < 1 ? "EntryID=" : ("EntryID=" + this.EntryID + "&"))
+            + (this.EntryID < 1 ? "EntryID=&" : ("EntryID=" + this.EntryID + "&"))
             + (this.WhtOnRentFK < 1 ? "" : withParents ? "WhtOnRentFK=" + WhtOnRentWhtOnRentFK.ToStringUrlParameters(withParents) + "&" : "WhtOnRentFK=" + this.WhtOnRentFK + "&")
-            + (this.AmountPaid < 1 ? "AmountPaid=" : ("AmountPaid=" + this.AmountPaid + "&"))
+            + (this.AmountPaid < 1 ? "AmountPaid=&" : ("AmountPaid=" + this.AmountPaid + "&"))
             + (this.CurrencyFK == null ? "" : withParents ? "CurrencyFK=" + CurrencyCurrencyFK.ToStringUrlParameters(withParents) + "&" : "CurrencyFK=" + this.CurrencyFK + "&")
             + "TransDate=" + this.TransDate + "&"
-            + (this.ValueDate == null ? "ValueDate=" : ("ValueDate=" + this.ValueDate + "&"))
+            + (this.ValueDate == null ? "ValueDate=&" : ("ValueDate=" + this.ValueDate + "&"))
             + (this.CustomerBankAccountFK < 1 ? "" : withParents ? "CustomerBankAccountFK=" + CustomerBankAccountCustomerBankAccountFK.ToStringUrlParameters(withParents) + "&" : "CustomerBankAccountFK=" + this.CustomerBankAccountFK + "&")
-            + (string.IsNullOrEmpty(this.PaymentRef) ? "PaymentRef=" : ("PaymentRef=" + this.PaymentRef + "&"))
-            + (string.IsNullOrEmpty(this.ReceiptRef) ? "ReceiptRef=" : ("ReceiptRef=" + this.ReceiptRef + "&"))
+            + (string.IsNullOrEmpty(this.PaymentRef) ? "PaymentRef=&" : ("PaymentRef=" + this.PaymentRef + "&"))
+            + (string.IsNullOrEmpty(this.ReceiptRef) ? "ReceiptRef=&" : ("ReceiptRef=" + this.ReceiptRef + "&"))
             + (this.PaidBy == null ? "" : withParents ? "PaidBy=" + CustomerPaidBy.ToStringUrlParameters(withParents) + "&" : "PaidBy=" + this.PaidBy + "&")
-            + (this.CreatedBy == null ? "CreatedBy=" : ("CreatedBy=" + this.CreatedBy + "&"))
-            + (this.CreatedOn == null ? "CreatedOn=" : ("CreatedOn=" + this.CreatedOn + "&"))
-            + (this.UpdatedBy == null ? "UpdatedBy=" : ("UpdatedBy=" + this.UpdatedBy + "&"))
-            + (this.UpdatedOn == null ? "UpdatedOn=" : ("UpdatedOn=" + this.UpdatedOn + "&"))
+            + (this.CreatedBy == null ? "CreatedBy=&" : ("CreatedBy=" + this.CreatedBy + "&"))
+            + (this.CreatedOn == null ? "CreatedOn=&" : ("CreatedOn=" + this.CreatedOn + "&"))
+            + (this.UpdatedBy == null ? "UpdatedBy=&" : ("UpdatedBy=" + this.UpdatedBy + "&"))
+            + (this.UpdatedOn == null ? "UpdatedOn=&" : ("UpdatedOn=" + this.UpdatedOn + "&"))
             + "IsDeleted=" + this.IsDeleted + "&"
             + "SysRowVersion=" + this.SysRowVersion + "&"
             + (string.IsNullOrEmpty(this.SysRef) ? "SysRef=" : ("SysRef=" + this.SysRef + "&"))

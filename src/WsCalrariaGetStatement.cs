@@ -193,7 +193,7 @@ namespace ErpWeb.Services.Models
         public string ToStringUrlParameters(bool withParents = false)
         {
             return ""
-                + "?EntryID=" + (EntryID < 1 ? "" : (EntryID.ToString() + "&"))
+                + "?EntryID=" + (EntryID < 1 ? "" : (EntryID.ToString())) + "&"
 
                 + (WsCalrariaApiFK < 1 ? "" : withParents ? ("WsCalrariaApiFK=" + WsCalrariaApiWsCalrariaApiFK.ToStringUrlParameters(withParents) + "&") : ("WsCalrariaApiFK=" + WsCalrariaApiFK.ToString() + "&"))
 

@@ -45,19 +45,19 @@ namespace ErpWeb.Services.Models
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "?"
-				+ (EntryID < 1 ? "EntryID=" : "EntryID" + "=" + this.EntryID.ToString() + "&")
-				+ (string.IsNullOrEmpty(this.FunctionName) ? "FunctionName=" : "FunctionName" + "=" + this.FunctionName + "&")
-				+ (string.IsNullOrEmpty(this.HttpEndPoint) ? "HttpEndPoint=" : "HttpEndPoint" + "=" + this.HttpEndPoint + "&")
-				+ (string.IsNullOrEmpty(this.HttpMethod) ? "HttpMethod=" : "HttpMethod" + "=" + this.HttpMethod + "&")
-				+ (string.IsNullOrEmpty(this.XmlRoot) ? "XmlRoot=" : "XmlRoot" + "=" + this.XmlRoot + "&")
-				+ (string.IsNullOrEmpty(this.XmlRootUser) ? "XmlRootUser=" : "XmlRootUser" + "=" + this.XmlRootUser + "&")
-				+ (string.IsNullOrEmpty(this.XmlRootTrans) ? "XmlRootTrans=" : "XmlRootTrans" + "=" + this.XmlRootTrans + "&")
-				+ (string.IsNullOrEmpty(this.Notes) ? "Notes=" : "Notes" + "=" + this.Notes + "&")
-				+ (string.IsNullOrEmpty(this.HttpResponseEndPoint) ? "HttpResponseEndPoint=" : "HttpResponseEndPoint" + "=" + this.HttpResponseEndPoint + "&")
-				+ (!this.CreatedBy.HasValue ? "CreatedBy=" : "CreatedBy" + "=" + this.CreatedBy.ToString() + "&")
-				+ (!this.CreatedOn.HasValue ? "CreatedOn=" : "CreatedOn" + "=" + this.CreatedOn.ToString() + "&")
-				+ (!this.UpdatedBy.HasValue ? "UpdatedBy=" : "UpdatedBy" + "=" + this.UpdatedBy.ToString() + "&")
-				+ (!this.UpdatedOn.HasValue ? "UpdatedOn=" : "UpdatedOn" + "=" + this.UpdatedOn.ToString() + "&")
+				+ (EntryID < 1 ? "EntryID=&" : "EntryID" + "=" + this.EntryID.ToString() + "&")
+				+ (string.IsNullOrEmpty(this.FunctionName) ? "FunctionName=&" : "FunctionName" + "=" + this.FunctionName + "&")
+				+ (string.IsNullOrEmpty(this.HttpEndPoint) ? "HttpEndPoint=&" : "HttpEndPoint" + "=" + this.HttpEndPoint + "&")
+				+ (string.IsNullOrEmpty(this.HttpMethod) ? "HttpMethod=&" : "HttpMethod" + "=" + this.HttpMethod + "&")
+				+ (string.IsNullOrEmpty(this.XmlRoot) ? "XmlRoot=&" : "XmlRoot" + "=" + this.XmlRoot + "&")
+				+ (string.IsNullOrEmpty(this.XmlRootUser) ? "XmlRootUser=&" : "XmlRootUser" + "=" + this.XmlRootUser + "&")
+				+ (string.IsNullOrEmpty(this.XmlRootTrans) ? "XmlRootTrans=&" : "XmlRootTrans" + "=" + this.XmlRootTrans + "&")
+				+ (string.IsNullOrEmpty(this.Notes) ? "Notes=&" : "Notes" + "=" + this.Notes + "&")
+				+ (string.IsNullOrEmpty(this.HttpResponseEndPoint) ? "HttpResponseEndPoint=&" : "HttpResponseEndPoint" + "=" + this.HttpResponseEndPoint + "&")
+				+ (!this.CreatedBy.HasValue ? "CreatedBy=&" : "CreatedBy" + "=" + this.CreatedBy.ToString() + "&")
+				+ (!this.CreatedOn.HasValue ? "CreatedOn=&" : "CreatedOn" + "=" + this.CreatedOn.ToString() + "&")
+				+ (!this.UpdatedBy.HasValue ? "UpdatedBy=&" : "UpdatedBy" + "=" + this.UpdatedBy.ToString() + "&")
+				+ (!this.UpdatedOn.HasValue ? "UpdatedOn=&" : "UpdatedOn" + "=" + this.UpdatedOn.ToString() + "&")
 				+ "IsDeleted" + "=" + this.IsDeleted.ToString() + "&"
 				+ "SysRowVersion" + "=" + this.SysRowVersion.ToString() + "&";
         }

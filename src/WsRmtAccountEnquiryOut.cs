@@ -65,22 +65,22 @@ namespace ErpWeb.Services.Models
         {
             string str = @"&";
 
-            str = str + (EntryID < 1 ? @"EntryID: null" : "EntryID: " + EntryID + "&");
+            str = str + (EntryID < 1 ? @"EntryID: null&" : "EntryID: " + EntryID + "&");
             str = str + (WsRmtAccountEnquiryHdrFK < 1 ?
                             "" :
                                     withParents ?
                                         "WsRmtAccountEnquiryHdr: " + WsRmtAccountEnquiryHdrWsRmtAccountEnquiryHdrFK.ToStringUrlParameters(withParents) + "&" :
                                         "WsRmtAccountEnquiryHdrFK: " + WsRmtAccountEnquiryHdrFK + "&");
-            str = str + (string.IsNullOrEmpty(accountName) ? @"accountName: \""\""" : @"accountName: " + accountName + "&");
-            str = str + (string.IsNullOrEmpty(accountNo) ? @"accountNo: \""\""" : @"accountNo: " + accountNo + "&");
-            str = str + (string.IsNullOrEmpty(responseId) ? @"responseId: \""\""" : @"responseId: " + responseId + "&");
-            str = str + (string.IsNullOrEmpty(responseCode) ? @"responseCode: \""\""" : @"responseCode: " + responseCode + "&");
-            str = str + (string.IsNullOrEmpty(status) ? @"status: \""\""" : @"status: " + status + "&");
-            str = str + (string.IsNullOrEmpty(responseDescription) ? @"responseDescription: \""\""" : @"responseDescription: " + responseDescription + "&");
-            str = str + (!CreatedBy.HasValue ? @"CreatedBy: null" : "CreatedBy: " + CreatedBy + "&");
-            str = str + (!CreatedOn.HasValue ? @"CreatedOn: null" : "CreatedOn: " + CreatedOn + "&");
-            str = str + (!UpdatedBy.HasValue ? @"UpdatedBy: null" : "UpdatedBy: " + UpdatedBy + "&");
-            str = str + (!UpdatedOn.HasValue ? @"UpdatedOn: null" : "UpdatedOn: " + UpdatedOn + "&");
+            str = str + (string.IsNullOrEmpty(accountName) ? @"accountName: \""\""&" : @"accountName: " + accountName + "&");
+            str = str + (string.IsNullOrEmpty(accountNo) ? @"accountNo: \""\""&" : @"accountNo: " + accountNo + "&");
+            str = str + (string.IsNullOrEmpty(responseId) ? @"responseId: \""\""&" : @"responseId: " + responseId + "&");
+            str = str + (string.IsNullOrEmpty(responseCode) ? @"responseCode: \""\""&" : @"responseCode: " + responseCode + "&");
+            str = str + (string.IsNullOrEmpty(status) ? @"status: \""\""&" : @"status: " + status + "&");
+            str = str + (string.IsNullOrEmpty(responseDescription) ? @"responseDescription: \""\""&" : @"responseDescription: " + responseDescription + "&");
+            str = str + (!CreatedBy.HasValue ? @"CreatedBy: null&" : "CreatedBy: " + CreatedBy + "&");
+            str = str + (!CreatedOn.HasValue ? @"CreatedOn: null&" : "CreatedOn: " + CreatedOn + "&");
+            str = str + (!UpdatedBy.HasValue ? @"UpdatedBy: null&" : "UpdatedBy: " + UpdatedBy + "&");
+            str = str + (!UpdatedOn.HasValue ? @"UpdatedOn: null&" : "UpdatedOn: " + UpdatedOn + "&");
             str = str + "IsDeleted: " + IsDeleted + "&";
             str = str + "SysRowVersion: " + SysRowVersion + "&";
             str = str + (string.IsNullOrEmpty(SysRef) ? @"SysRef: null" : "SysRef: " + SysRef + "&");

@@ -165,7 +165,7 @@ namespace ErpWeb.Services.Models
                 + ("?")
                 + (EntryID >= 1 ? "EntryID=" + EntryID.ToString() + "&" : "EntryID=undefined&")
                 + (WsRmtUnLinkAccountHdrFK >= 1 ? withParents ? "WsRmtUnLinkAccountHdrWsRmtUnLinkAccountHdrFK_" + WsRmtUnLinkAccountHdrWsRmtUnLinkAccountHdrFK.ToStringUrlParameters(withParents) + "&" : "WsRmtUnLinkAccountHdrFK=" + WsRmtUnLinkAccountHdrFK.ToString() + "&" : "")
-                + (string.IsNullOrEmpty(accountToken) ? "accountToken=undefined" : "accountToken=" + accountToken + "&")
+                + (string.IsNullOrEmpty(accountToken) ? "accountToken=undefined&" : "accountToken=" + accountToken + "&")
                 + (DatePosted.HasValue ? "DatePosted=" + DatePosted.ToString() + "&" : "DatePosted=undefined&")
                 + (CreatedBy.HasValue ? "CreatedBy=" + CreatedBy.ToString() + "&" : "CreatedBy=undefined&")
                 + (CreatedOn.HasValue ? "CreatedOn=" + CreatedOn.ToString() + "&" : "CreatedOn=undefined&")
@@ -177,7 +177,7 @@ namespace ErpWeb.Services.Models
                 + ("SysRowVersion=")
                 + (SysRowVersion.ToString())
                 + ("&")
-                + (string.IsNullOrEmpty(SysRef) ? "SysRef=undefined" : "SysRef=" + SysRef + "&")
+                + (string.IsNullOrEmpty(SysRef) ? "SysRef=undefined&" : "SysRef=" + SysRef + "&")
                 + (string.IsNullOrEmpty(TransactionId) ? "TransactionId=undefined" : "TransactionId=" + TransactionId + "&")
                 + ("")
             ;

@@ -153,26 +153,26 @@ namespace ErpWeb.Services.Models
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "?" +
-            "EntryID=" + (this.EntryID< 1 ? "" : this.EntryID.ToString() + "&") +   
+            "EntryID=" + (this.EntryID< 1 ? "" : this.EntryID.ToString()) + "&" +   
             (this.WsSterlingApiFK< 1 ? "" : withParents ? "WsSterlingApiWsSterlingApiFK=" + this.WsSterlingApiWsSterlingApiFK.ToStringUrlParameters(withParents)  + "&" : "WsSterlingApiFK=" + this.WsSterlingApiFK.ToString() + "&") +   
             (this.CustomerBankAccountFK< 1 ? "" : withParents ? "CustomerBankAccountCustomerBankAccountFK=" + this.CustomerBankAccountCustomerBankAccountFK.ToStringUrlParameters(withParents)  + "&" : "CustomerBankAccountFK=" + this.CustomerBankAccountFK.ToString() + "&") +   
-            "AccountNumber=" + (string.IsNullOrEmpty(this.AccountNumber) ? "" : this.AccountNumber.ToString() + "&") +   
-            "ReferenceID=" + (string.IsNullOrEmpty(this.ReferenceID) ? "" : this.ReferenceID.ToString() + "&") +   
-            "RequestType=" + (string.IsNullOrEmpty(this.RequestType) ? "" : this.RequestType.ToString() + "&") +   
+            "AccountNumber=" + (string.IsNullOrEmpty(this.AccountNumber) ? "" : this.AccountNumber.ToString()) + "&" +   
+            "ReferenceID=" + (string.IsNullOrEmpty(this.ReferenceID) ? "" : this.ReferenceID.ToString()) + "&" +   
+            "RequestType=" + (string.IsNullOrEmpty(this.RequestType) ? "" : this.RequestType.ToString()) + "&" +   
             "RequestDate=" + this.RequestDate.ToString() + "&" +   
-            "ResponseCode=" + (string.IsNullOrEmpty(this.ResponseCode) ? "" : this.ResponseCode.ToString() + "&") +   
-            "DrBalance=" + (this.DrBalance == null ? "" : this.DrBalance.ToString() + "&") +   
-            "CrBalance=" + (this.CrBalance == null ? "" : this.CrBalance.ToString() + "&") +   
-            "Currency=" + (string.IsNullOrEmpty(this.Currency) ? "" : this.Currency.ToString() + "&") +   
-            "DrBookBalance=" + (this.DrBookBalance == null ? "" : this.DrBookBalance.ToString() + "&") +   
-            "CrBookBalance=" + (this.CrBookBalance == null ? "" : this.CrBookBalance.ToString() + "&") +   
-            "DrAvailableBalance=" + (this.DrAvailableBalance == null ? "" : this.DrAvailableBalance.ToString() + "&") +   
-            "CrAvailableBalance=" + (this.CrAvailableBalance == null ? "" : this.CrAvailableBalance.ToString() + "&") +   
+            "ResponseCode=" + (string.IsNullOrEmpty(this.ResponseCode) ? "" : this.ResponseCode.ToString()) + "&" +   
+            "DrBalance=" + (this.DrBalance == null ? "" : this.DrBalance.ToString()) + "&" +   
+            "CrBalance=" + (this.CrBalance == null ? "" : this.CrBalance.ToString()) + "&" +   
+            "Currency=" + (string.IsNullOrEmpty(this.Currency) ? "" : this.Currency.ToString()) + "&" +   
+            "DrBookBalance=" + (this.DrBookBalance == null ? "" : this.DrBookBalance.ToString()) + "&" +   
+            "CrBookBalance=" + (this.CrBookBalance == null ? "" : this.CrBookBalance.ToString()) + "&" +   
+            "DrAvailableBalance=" + (this.DrAvailableBalance == null ? "" : this.DrAvailableBalance.ToString()) + "&" +   
+            "CrAvailableBalance=" + (this.CrAvailableBalance == null ? "" : this.CrAvailableBalance.ToString()) + "&" +   
             "ResponseDate=" + this.ResponseDate.ToString() + "&" +   
-            "CreatedBy=" + (this.CreatedBy == null ? "" : this.CreatedBy.ToString() + "&") +   
-            "CreatedOn=" + (this.CreatedOn == null ? "" : this.CreatedOn.ToString() + "&") +   
-            "UpdatedBy=" + (this.UpdatedBy == null ? "" : this.UpdatedBy.ToString() + "&") +   
-            "UpdatedOn=" + (this.UpdatedOn == null ? "" : this.UpdatedOn.ToString() + "&") +   
+            "CreatedBy=" + (this.CreatedBy == null ? "" : this.CreatedBy.ToString()) + "&" +   
+            "CreatedOn=" + (this.CreatedOn == null ? "" : this.CreatedOn.ToString()) + "&" +   
+            "UpdatedBy=" + (this.UpdatedBy == null ? "" : this.UpdatedBy.ToString()) + "&" +   
+            "UpdatedOn=" + (this.UpdatedOn == null ? "" : this.UpdatedOn.ToString()) + "&" +   
             "IsDeleted=" + this.IsDeleted.ToString() + "&" +   
             "SysRowVersion=" + this.SysRowVersion.ToString() + "&" +   
             "SysRef=" + (string.IsNullOrEmpty(this.SysRef) ? "" : this.SysRef.ToString() + "&") +   

@@ -194,42 +194,42 @@ namespace ErpWeb.Services.Models
         public string ToStringJson(bool withParents = true) { return this.ToStringUrlParameters(withParents).Replace("?", "").Replace("&", ",").Replace("'", "~").Replace("\"", "`").Replace("\r\n", "<br/>"); }
         public string ToStringUrlParameters(bool withParents = false)
         {
-            return "?" + (EntryID < 1 ? "EntryID=" : ("EntryID=" + EntryID.ToString() + "&")) +
+            return "?" + (EntryID < 1 ? "EntryID=&" : ("EntryID=" + EntryID.ToString() + "&")) +
                     (WsNibssppApiFK >= 1 ? (withParents ? "WsNibssppApiWsNibssppApiFK=" + WsNibssppApiWsNibssppApiFK.ToStringUrlParameters(withParents) + "&" : "WsNibssppApiFK=" + WsNibssppApiFK.ToString() + "&") : "") +
-                    (string.IsNullOrEmpty(RequestID) ? "RequestID=" : ("RequestID=" + RequestID + "&")) +
-                    (string.IsNullOrEmpty(Username) ? "Username=" : ("Username=" + Username + "&")) +
+                    (string.IsNullOrEmpty(RequestID) ? "RequestID=&" : ("RequestID=" + RequestID + "&")) +
+                    (string.IsNullOrEmpty(Username) ? "Username=&" : ("Username=" + Username + "&")) +
                     ("RequestDate=" + RequestDate.ToString() + "&") +
-                    (string.IsNullOrEmpty(HashedPassword) ? "HashedPassword=" : ("HashedPassword=" + HashedPassword + "&")) +
+                    (string.IsNullOrEmpty(HashedPassword) ? "HashedPassword=&" : ("HashedPassword=" + HashedPassword + "&")) +
                     (!WsSynenexChannelCodeFK.HasValue ? "" : withParents ? "WsSynenexChannelCodeWsSynenexChannelCodeFK=" + WsSynenexChannelCodeWsSynenexChannelCodeFK.ToStringUrlParameters(withParents) + "&" : "WsSynenexChannelCodeFK=" + WsSynenexChannelCodeFK.ToString() + "&") +
                     (DebitAccountFK < 1 ? "" : withParents ? "CustomerBankAccountDebitAccountFK=" + CustomerBankAccountDebitAccountFK.ToStringUrlParameters(withParents) + "&" : "DebitAccountFK=" + DebitAccountFK.ToString() + "&") +
-                    (string.IsNullOrEmpty(DebitInstitutionCode) ? "DebitInstitutionCode=" : ("DebitInstitutionCode=" + DebitInstitutionCode + "&")) +
-                    (string.IsNullOrEmpty(DebitAccountName) ? "DebitAccountName=" : ("DebitAccountName=" + DebitAccountName + "&")) +
-                    (string.IsNullOrEmpty(DebitAccountNumber) ? "DebitAccountNumber=" : ("DebitAccountNumber=" + DebitAccountNumber + "&")) +
-                    (string.IsNullOrEmpty(DebitBankVerificationNumber) ? "DebitBankVerificationNumber=" : ("DebitBankVerificationNumber=" + DebitBankVerificationNumber + "&")) +
-                    (string.IsNullOrEmpty(DebitKYCLevel) ? "DebitKYCLevel=" : ("DebitKYCLevel=" + DebitKYCLevel + "&")) +
+                    (string.IsNullOrEmpty(DebitInstitutionCode) ? "DebitInstitutionCode=&" : ("DebitInstitutionCode=" + DebitInstitutionCode + "&")) +
+                    (string.IsNullOrEmpty(DebitAccountName) ? "DebitAccountName=&" : ("DebitAccountName=" + DebitAccountName + "&")) +
+                    (string.IsNullOrEmpty(DebitAccountNumber) ? "DebitAccountNumber=&" : ("DebitAccountNumber=" + DebitAccountNumber + "&")) +
+                    (string.IsNullOrEmpty(DebitBankVerificationNumber) ? "DebitBankVerificationNumber=&" : ("DebitBankVerificationNumber=" + DebitBankVerificationNumber + "&")) +
+                    (string.IsNullOrEmpty(DebitKYCLevel) ? "DebitKYCLevel=&" : ("DebitKYCLevel=" + DebitKYCLevel + "&")) +
                     (CreditAccountFK < 1 ? "" : withParents ? "CustomerBankAccountCreditAccountFK=" + CustomerBankAccountCreditAccountFK.ToStringUrlParameters(withParents) + "&" : "CreditAccountFK=" + CreditAccountFK.ToString() + "&") +
-                    (string.IsNullOrEmpty(CreditInstitutionCode) ? "CreditInstitutionCode=" : ("CreditInstitutionCode=" + CreditInstitutionCode + "&")) +
-                    (string.IsNullOrEmpty(CreditAccountName) ? "CreditAccountName=" : ("CreditAccountName=" + CreditAccountName + "&")) +
-                    (string.IsNullOrEmpty(CreditAccountNumber) ? "CreditAccountNumber=" : ("CreditAccountNumber=" + CreditAccountNumber + "&")) +
-                    (string.IsNullOrEmpty(CreditBankVerificationNumber) ? "CreditBankVerificationNumber=" : ("CreditBankVerificationNumber=" + CreditBankVerificationNumber + "&")) +
-                    (string.IsNullOrEmpty(CreditKYCLevel) ? "CreditKYCLevel=" : ("CreditKYCLevel=" + CreditKYCLevel + "&")) +
-                    (!TransactionLocationLat.HasValue ? "TransactionLocationLat=" : ("TransactionLocationLat=" + TransactionLocationLat.ToString() + "&")) +
-                    (!TransactionLocationLng.HasValue ? "TransactionLocationLng=" : ("TransactionLocationLng=" + TransactionLocationLng.ToString() + "&")) +
-                    (string.IsNullOrEmpty(Narration) ? "Narration=" : ("Narration=" + Narration + "&")) +
-                    (string.IsNullOrEmpty(PaymentReference) ? "PaymentReference=" : ("PaymentReference=" + PaymentReference + "&")) +
-                    (!TransactionFee.HasValue ? "TransactionFee=" : ("TransactionFee=" + TransactionFee.ToString() + "&")) +
-                    (Amount < 1 ? "Amount=" : ("Amount=" + Amount.ToString() + "&")) +
-                    (string.IsNullOrEmpty(ResponseCode) ? "ResponseCode=" : ("ResponseCode=" + ResponseCode + "&")) +
-                    (!ResponseDate.HasValue ? "ResponseDate=" : ("ResponseDate=" + ResponseDate.ToString() + "&")) +
-                    (!CreatedBy.HasValue ? "CreatedBy=" : ("CreatedBy=" + CreatedBy.ToString() + "&")) +
-                    (!CreatedOn.HasValue ? "CreatedOn=" : ("CreatedOn=" + CreatedOn.ToString() + "&")) +
-                    (!UpdatedBy.HasValue ? "UpdatedBy=" : ("UpdatedBy=" + UpdatedBy.ToString() + "&")) +
-                    (!UpdatedOn.HasValue ? "UpdatedOn=" : ("UpdatedOn=" + UpdatedOn.ToString() + "&")) +
+                    (string.IsNullOrEmpty(CreditInstitutionCode) ? "CreditInstitutionCode=&" : ("CreditInstitutionCode=" + CreditInstitutionCode + "&")) +
+                    (string.IsNullOrEmpty(CreditAccountName) ? "CreditAccountName=&" : ("CreditAccountName=" + CreditAccountName + "&")) +
+                    (string.IsNullOrEmpty(CreditAccountNumber) ? "CreditAccountNumber=&" : ("CreditAccountNumber=" + CreditAccountNumber + "&")) +
+                    (string.IsNullOrEmpty(CreditBankVerificationNumber) ? "CreditBankVerificationNumber=&" : ("CreditBankVerificationNumber=" + CreditBankVerificationNumber + "&")) +
+                    (string.IsNullOrEmpty(CreditKYCLevel) ? "CreditKYCLevel=&" : ("CreditKYCLevel=" + CreditKYCLevel + "&")) +
+                    (!TransactionLocationLat.HasValue ? "TransactionLocationLat=&" : ("TransactionLocationLat=" + TransactionLocationLat.ToString() + "&")) +
+                    (!TransactionLocationLng.HasValue ? "TransactionLocationLng=&" : ("TransactionLocationLng=" + TransactionLocationLng.ToString() + "&")) +
+                    (string.IsNullOrEmpty(Narration) ? "Narration=&" : ("Narration=" + Narration + "&")) +
+                    (string.IsNullOrEmpty(PaymentReference) ? "PaymentReference=&" : ("PaymentReference=" + PaymentReference + "&")) +
+                    (!TransactionFee.HasValue ? "TransactionFee=&" : ("TransactionFee=" + TransactionFee.ToString() + "&")) +
+                    (Amount < 1 ? "Amount=&" : ("Amount=" + Amount.ToString() + "&")) +
+                    (string.IsNullOrEmpty(ResponseCode) ? "ResponseCode=&" : ("ResponseCode=" + ResponseCode + "&")) +
+                    (!ResponseDate.HasValue ? "ResponseDate=&" : ("ResponseDate=" + ResponseDate.ToString() + "&")) +
+                    (!CreatedBy.HasValue ? "CreatedBy=&" : ("CreatedBy=" + CreatedBy.ToString() + "&")) +
+                    (!CreatedOn.HasValue ? "CreatedOn=&" : ("CreatedOn=" + CreatedOn.ToString() + "&")) +
+                    (!UpdatedBy.HasValue ? "UpdatedBy=&" : ("UpdatedBy=" + UpdatedBy.ToString() + "&")) +
+                    (!UpdatedOn.HasValue ? "UpdatedOn=&" : ("UpdatedOn=" + UpdatedOn.ToString() + "&")) +
                         "IsDeleted=" + IsDeleted.ToString() + "&" +
                         "SysRowVersion=" + SysRowVersion.ToString() + "&" +
-                    (string.IsNullOrEmpty(SysRef) ? "SysRef=" : ("SysRef=" + SysRef + "&")) +
+                    (string.IsNullOrEmpty(SysRef) ? "SysRef=&" : ("SysRef=" + SysRef + "&")) +
                     (!IcePaymentFK.HasValue ? "" : withParents ? "IcePaymentIcePaymentFK=" + IcePaymentIcePaymentFK.ToStringUrlParameters(withParents) + "&" : "IcePaymentFK=" + IcePaymentFK.ToString() + "&") +
-                    (!DateConfirmed.HasValue ? "DateConfirmed=" : ("DateConfirmed=" + DateConfirmed.ToString() + "&")) +
+                    (!DateConfirmed.HasValue ? "DateConfirmed=&" : ("DateConfirmed=" + DateConfirmed.ToString() + "&")) +
                     (!CustomerMandateFK.HasValue ? "" : withParents ? "CustomerMandateCustomerMandateFK=" + CustomerMandateCustomerMandateFK.ToStringUrlParameters(withParents) + "&" : "CustomerMandateFK=" + CustomerMandateFK.ToString() + "&") +
                     (!IppFundingAccountFK.HasValue ? "" : withParents ? "IppFundingAccountIppFundingAccountFK=" + IppFundingAccountIppFundingAccountFK.ToStringUrlParameters(withParents) + "&" : "IppFundingAccountFK=" + IppFundingAccountFK.ToString() + "&") +
             "";

@@ -80,12 +80,12 @@ public class WsSynenexNameEnquiry
 	
 	public string ToStringUrlParameters(bool withParents = false)
 	{
-		return "" + "&EntryID=" + (this.EntryID < 1 ? "" : EntryID.ToString() + "&") + 
+		return "" + "&EntryID=" + (this.EntryID < 1 ? "" : EntryID.ToString()) + "&" + 
 			(this.WsNibssppApiFK < 1 ? "" : withParents ? "WsNibssppApi=" + this.WsNibssppApiWsNibssppApiFK.ToStringUrlParameters(withParents) + "&" : "WsNibssppApiFK=" + this.WsNibssppApiFK.ToString() + "&") + 
 			(string.IsNullOrEmpty(this.RequestID) ? "&RequestID=" : "&RequestID=" + RequestID + "&") + 
 			(string.IsNullOrEmpty(this.Username) ? "&Username=" : "&Username=" + Username + "&") + 
 			(string.IsNullOrEmpty(this.HashedPassword) ? "&HashedPassword=" : "&HashedPassword=" + HashedPassword + "&") + 
-			(this.InstitutionCode < 1 ? "&InstitutionCode=" : "&InstitutionCode=" + InstitutionCode.ToString() + "&") + 
+			(this.InstitutionCode < 1 ? "&InstitutionCode=&" : "&InstitutionCode=" + InstitutionCode.ToString() + "&") + 
 			(!this.WsSynenexChannelCodeFK.HasValue ? "" : withParents ? "WsSynenexChannelCode=" + this.WsSynenexChannelCodeWsSynenexChannelCodeFK.ToStringUrlParameters(withParents) + "&" : "WsSynenexChannelCodeFK=" + this.WsSynenexChannelCodeFK.ToString() + "&") + 
 			(string.IsNullOrEmpty(this.AccountNumber) ? "&AccountNumber=" : "&AccountNumber=" + AccountNumber + "&") + 
 			(string.IsNullOrEmpty(this.ResponseCode) ? "&ResponseCode=" : "&ResponseCode=" + ResponseCode + "&") + 

@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
                   + ((CreatedBy== null) ? "&CreatedBy=null" : "&CreatedBy=" + CreatedBy.ToString() + "&")
                   + ((CreatedOn == null) ? "&CreatedOn=" : "&CreatedOn=" + CreatedOn.ToString() + "&")
                   + ((UpdatedBy== null) ? "&UpdatedBy=null" : "&UpdatedBy=" + UpdatedBy.ToString() + "&")
-                  + ((UpdatedOn == null) ? "&UpdatedOn=" : "&UpdatedOn=" + UpdatedOn.ToString() + "&")
+                  + ((UpdatedOn == null) ? "&UpdatedOn=&" : "&UpdatedOn=" + UpdatedOn.ToString() + "&")
                   + "" 
                   + "IsDeleted=" + IsDeleted.ToString()
                   + "&" 
