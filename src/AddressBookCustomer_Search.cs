@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
             (IsBilling_1 == null ? "" : ",\"IsBilling_1\": " + ErpWeb.Services.MyCode.Utils.valNull(this.IsBilling_1.ToString(), true)) +
             (IsShipping_1 == null ? "" : ",\"IsShipping_1\": " + ErpWeb.Services.MyCode.Utils.valNull(this.IsShipping_1.ToString(), true)) +
             (Notes_1 == null ? "" : ",\"Notes_1\": " + ErpWeb.Services.MyCode.Utils.valNull(this.Notes_1, false))
-            );
+            ) + "}";
         }
         #endif
     }

@@ -51,7 +51,7 @@ namespace ErpWeb.Services.Models
                 + (EntryID_2.HasValue ? ", EntryID_2:" + Utils.valNull(EntryID_2.ToString(), true) : "")
                 + (AttendanceTypeName_1 != null ? ", AttendanceTypeName_1:" + Utils.valNull(AttendanceTypeName_1, false) : "")
                 + (RankFK_1.HasValue ? ", RankFK_1:" + Utils.valNull(RankFK_1.ToString(), true) : "")
-                + (RankFK_2.HasValue ? ", RankFK_2:" + Utils.valNull(RankFK_2.ToString(), true) : "");
+                + (RankFK_2.HasValue ? ", RankFK_2:" + Utils.valNull(RankFK_2.ToString(), true) : "") + "}";
         }
         
         #endregion

@@ -488,7 +488,7 @@ public partial class CourseToDoList_Search {
   (ExpectedCompletionDate_1 == null ? "" : $"|ExpectedCompletionDate_1,{Utils.valNull(Utils.ToDateString(ExpectedCompletionDate_1))}") + 
   (ExpectedCompletionDate_2 == null ? "" : $"|ExpectedCompletionDate_2,{Utils.valNull(Utils.ToDateString(ExpectedCompletionDate_2))}") + 
   (ActualCompletionDate_1 == null ? "" : $"|ActualCompletionDate_1,{Utils.valNull(Utils.ToDateString(ActualCompletionDate_1))}") + 
-  (ActualCompletionDate_2 == null ? "" : $"|ActualCompletionDate_2,{Utils.valNull(Utils.ToDateString(ActualCompletionDate_2))}");
+  (ActualCompletionDate_2 == null ? "" : $"|ActualCompletionDate_2,{Utils.valNull(Utils.ToDateString(ActualCompletionDate_2))}") + "\"}";
   #endif
 
 

@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models
                 + (Pickup_1 == null ? "" : $",\"Pickup_1\":{Utils.valNull(Utils.ToDateString(Pickup_1))}")
                 + (Pickup_2 == null ? "" : $",\"Pickup_2\":{Utils.valNull(Utils.ToDateString(Pickup_2))}")
                 + (DropOff_1 == null ? "" : $",\"DropOff_1\":{Utils.valNull(Utils.ToDateString(DropOff_1))}")
-                + (DropOff_2 == null ? "" : $",\"DropOff_2\":{Utils.valNull(Utils.ToDateString(DropOff_2))}");
+                + (DropOff_2 == null ? "" : $",\"DropOff_2\":{Utils.valNull(Utils.ToDateString(DropOff_2))}") + "}";
         }
         #endregion
         public int? CpDriverFromDestinationFK_1 { get { return _CpDriverFromDestinationFK_1; } set { _CpDriverFromDestinationFK_1 = value; } }

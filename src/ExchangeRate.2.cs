@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
         (ExchangeDate_1 == null ? "" : ",\"ExchangeDate_1\":\"" + Utils.valNull(Utils.ToDateString(ExchangeDate_1)) + '"') +
         (ExchangeDate_2 == null ? "" : ",\"ExchangeDate_2\":\"" + Utils.valNull(Utils.ToDateString(ExchangeDate_2)) + '"') +
         (OpenMarketPerUSD_1 == null ? "" : ",\"OpenMarketPerUSD_1\":" + Utils.valNull(OpenMarketPerUSD_1.ToString(), true)) +
-        (OpenMarketPerUSD_2 == null ? "" : ",\"OpenMarketPerUSD_2\":" + Utils.valNull(OpenMarketPerUSD_2.ToString(), true));
+        (OpenMarketPerUSD_2 == null ? "" : ",\"OpenMarketPerUSD_2\":" + Utils.valNull(OpenMarketPerUSD_2.ToString(), true)) + "}";
         }
     }
 

@@ -57,7 +57,7 @@ namespace ErpWeb.Services.Models
                             Utils.valNull(Utils.ToDateString(TransferDate_2)) : "")
                 + (Amount_1.HasValue ? ", Amount_1:" + Utils.valNull(Amount_1.ToString(), true) : "")
                 + (Amount_2.HasValue ? ", Amount_2:" + Utils.valNull(Amount_2.ToString(), true) : "")
-                + (TransferRef_1 != null ? ", TransferRef_1:" + Utils.valNull(TransferRef_1, false) : "");
+                + (TransferRef_1 != null ? ", TransferRef_1:" + Utils.valNull(TransferRef_1, false) : "") + "}";
         }
         
         #endregion

@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
                                     (CostAllocation_1 == null ? "" : ",\"X_CostAllocation\":\"" + Utils.valNull((string)CostAllocation_1.ToString(), true)) +
                                     (CostAllocation_2 == null ? "" : ",\"Y_CostAllocation\":\"" + Utils.valNull((string)CostAllocation_2.ToString(), true)) +
                                     (ItemCount_1 == null ? "" : ",\"X_ItemCount\":\"" + Utils.valNull((string)ItemCount_1.ToString(), true)) +
-                                    (ItemCount_2 == null ? "" : ",\"Y_ItemCount\":\"" + Utils.valNull((string)ItemCount_2.ToString(), true));
+                                    (ItemCount_2 == null ? "" : ",\"Y_ItemCount\":\"" + Utils.valNull((string)ItemCount_2.ToString(), true)) + "}";
 
             return searchString;
         }

@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
                     (!this.BillDetailsFK_1.HasValue ? "" : ",\"search-billdetailsfk-from\": "
                         + ErpWeb.Services.MyCode.Utils.valNull(this.BillDetailsFK_1.ToString(), isNumeric: true)) +
                     (!this.BillDetailsFK_2.HasValue ? "" : ",\"search-billdetailsfk-to\": "
-                        + ErpWeb.Services.MyCode.Utils.valNull(this.BillDetailsFK_2.ToString(), isNumeric: true));
+                        + ErpWeb.Services.MyCode.Utils.valNull(this.BillDetailsFK_2.ToString(), isNumeric: true)) + "}";
         }
     }
 }

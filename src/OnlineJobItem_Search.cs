@@ -54,7 +54,7 @@ namespace ErpWeb.Services.Models
                     + (DateCompleted_1 == null ? "" : ",\"DateCompleted_1\": \"" + Utils.valNull(Utils.ToDateString(DateCompleted_1)))
                     + (DateCompleted_2 == null ? "" : ",\"DateCompleted_2\": \"" + Utils.valNull(Utils.ToDateString(DateCompleted_2)))
                     + (ParentFK_1 == null ? "" : ",\"ParentFK_1\": \"" + Utils.valNull(ParentFK_1.ToString(), true))
-                    + (ParentFK_2 == null ? "" : ",\"ParentFK_2\": \"" + Utils.valNull(ParentFK_2.ToString(), true));
+                    + (ParentFK_2 == null ? "" : ",\"ParentFK_2\": \"" + Utils.valNull(ParentFK_2.ToString(), true)) + "}";
         }
         #endif
 

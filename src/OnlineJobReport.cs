@@ -274,7 +274,7 @@ namespace ErpWeb.Services.Models
                     + (SalaryDue_1 == null ? "" : ",\"SalaryDue_1\": \"" + Utils.valNull(SalaryDue_1.ToString(), true))
                     + (SalaryDue_2 == null ? "" : ",\"SalaryDue_2\": \"" + Utils.valNull(SalaryDue_2.ToString(), true))
                     + (IcePaymentFK_1 == null ? "" : ",\"IcePaymentFK_1\": \"" + Utils.valNull(IcePaymentFK_1.ToString(), true))
-                    + (IcePaymentFK_2 == null ? "" : ",\"IcePaymentFK_2\": \"" + Utils.valNull(IcePaymentFK_2.ToString(), true));
+                    + (IcePaymentFK_2 == null ? "" : ",\"IcePaymentFK_2\": \"" + Utils.valNull(IcePaymentFK_2.ToString(), true)) + "}";
         }
 
         #if REPEAT // built in OnlineJobReport_Search.cs

@@ -60,6 +60,7 @@ namespace ErpWeb.Services.Models
 				            str += ",\"RegistrationTypeName_1\":\"" + System.Web.HttpUtility.JavaScriptStringEncode(ErpWeb.Services.MyCode.Utils.valNull(RegistrationTypeName_1, false)) + "\""; 
 				            str += ",\"RevenueFK_1\":\"" + ErpWeb.Services.MyCode.Utils.valNull(RevenueFK_1.ToString(), true) + "\""; 
 				            str += ",\"RevenueFK_2\":\"" + ErpWeb.Services.MyCode.Utils.valNull(RevenueFK_2.ToString(), true); 
+            str += "}]";
             return str;
         }	
     }

@@ -44,6 +44,6 @@ namespace ErpWeb.Services.Models
         /// SELECT для поиска с выбранными критериями фильтра для данной таблицы БД
         /// </summary>
         /// <returns>Готовую строку на вставку в параметр "SQLFilter" в SP "fn_sys_data_select_json" для данной таблицы </returns>
-        public string Search() => $@"{{ ""model"":""{SysDataSP}"", ""param"": {{{ MyCode.Utils.GetSessionValue(Sessions.UserEntryID)},{MyCode.Utils.GetSessionValue(Sessions.SessionID)}{(!EntryID_1.HasValue ? "" : @",""EntryID_1"":""" + MyCode.Utils.valNull(EntryID_1.ToString(), true))}{(!EntryID_2.HasValue ? "" : @",""EntryID_2"":""" + MyCode.Utils.valNull(EntryID_2.ToString(), true))}{(ReturnsTypeName_1 == null ? "" : @",""ReturnsTypeName_1"":""" + MyCode.Utils.valNull(ReturnsTypeName_1, false))}";
+        public string Search() => $@"{{ ""model"":""{SysDataSP}"", ""param"": {{{ MyCode.Utils.GetSessionValue(Sessions.UserEntryID)},{MyCode.Utils.GetSessionValue(Sessions.SessionID)}{(!EntryID_1.HasValue ? "" : @",""EntryID_1"":""" + MyCode.Utils.valNull(EntryID_1.ToString(), true))}{(!EntryID_2.HasValue ? "" : @",""EntryID_2"":""" + MyCode.Utils.valNull(EntryID_2.ToString(), true))}{(ReturnsTypeName_1 == null ? "" : @",""ReturnsTypeName_1"":""" + MyCode.Utils.valNull(ReturnsTypeName_1, false))}" + "}}";
     }
 }

@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
 				(OncePerYear_1.HasValue ? @",
 	""OncePerYear_1"": """ + Utils.valNull(OncePerYear_1.ToString(),true) : "") +
 				(OncePerAcademicPeriod_1.HasValue ? @",
-	""OncePerAcademicPeriod_1"": """ + Utils.valNull(OncePerAcademicPeriod_1.ToString(),true) : "");
+	""OncePerAcademicPeriod_1"": """ + Utils.valNull(OncePerAcademicPeriod_1.ToString(),true) : "") + "}";
             return data;
         }
     }

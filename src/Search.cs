@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
     		(!this.CbnCode_2.HasValue ? "" : @"""cbnCode_2"": " + ErpWeb.Services.MyCode.Utils.valNull(this.CbnCode_2.ToString(), true) + @",\n") +
     		(!this.Nuban_1.HasValue ? "" : @"""nuban_1"": " + ErpWeb.Services.MyCode.Utils.valNull(this.Nuban_1.ToString(), true) + @",\n") +
     		(!this.Nuban_2.HasValue ? "" : @"""nuban_2"": " + ErpWeb.Services.MyCode.Utils.valNull(this.Nuban_2.ToString(), true) + @",\n") +
-    		(this.Notes_1 == null ? "" : @"""notes_1"": " + ErpWeb.Services.MyCode.Utils.valNull(this.Notes_1) + @",\n");
+    		(this.Notes_1 == null ? "" : @"""notes_1"": " + ErpWeb.Services.MyCode.Utils.valNull(this.Notes_1) + @",\n") + "}";
         }
     
         #endregion
@@ -832,7 +832,7 @@ namespace ErpWeb.Services.Models
        		(!this.TaxRate_2.HasValue ? "" : @"""taxRate_2"": " + ErpWeb.Services.MyCode.Utils.valNull(this.TaxRate_2.ToString(), true) + @",\n") +
        		(!this.IsMonthlyInvoiced_1.HasValue ? "" : @"""isMonthlyInvoiced_1"": " + ErpWeb.Services.MyCode.Utils.valNull(this.IsMonthlyInvoiced_1.ToString(), true) + @",\n") +
        		(!this.IsAnnualyInvoiced_1.HasValue ? "" : @"""isAnnualyInvoiced_1"": " + ErpWeb.Services.MyCode.Utils.valNull(this.IsAnnualyInvoiced_1.ToString(), true) + @",\n") +
-       		(!this.IsTransactionBased_1.HasValue ? "" : @"""isTransactionBased_1"": " + ErpWeb.Services.MyCode.Utils.valNull(this.IsTransactionBased_1.ToString(), true) + @",\n");
+       		(!this.IsTransactionBased_1.HasValue ? "" : @"""isTransactionBased_1"": " + ErpWeb.Services.MyCode.Utils.valNull(this.IsTransactionBased_1.ToString(), true) + @",\n") + "}";
         }
     
         #endregion

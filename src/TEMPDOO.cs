@@ -249,7 +249,7 @@ namespace ErpWeb.Services.Models
             + (MimeType_1 == null ? "" : @",""MimeType_1"":""" + MyCode.Utils.valNull(MimeType_1,false))
             + (Notes_1 == null ? "" : @",""Notes_1"":""" + MyCode.Utils.valNull(Notes_1,false))
             + (!AttachmentType_1.HasValue ? "" : @",""AttachmentType_1"":""" + MyCode.Utils.valNull(AttachmentType_1.ToString(),true))
-            + (!AttachmentType_2.HasValue ? "" : @",""AttachmentType_2"":""" + MyCode.Utils.valNull(AttachmentType_2.ToString(),true))
+            + (!AttachmentType_2.HasValue ? "" : @",""AttachmentType_2"":""" + MyCode.Utils.valNull(AttachmentType_2.ToString(),true)) + "}"
             ;
         }
     }

@@ -41,6 +41,7 @@ namespace ErpWeb.Services.Models
             // Only TagName_1 is written, and it is tested against null only, so an empty string is
             // still sent. Search never reads TagName_2.
             qcbuilder.Append(TagName_1    != null ? ", \"TagName_1\": \"" + Utils.valNull(TagName_1) : "");
+            qcbuilder.Append("}");
             return qcbuilder.ToString();
         }
         #endregion

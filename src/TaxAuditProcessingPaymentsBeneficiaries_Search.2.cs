@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models
                     ",\"Beneficiary_1\":" + Utils.valNull(Beneficiary_1.ToString(), true) + "" +
                     ",\"Beneficiary_2\":" + Utils.valNull(Beneficiary_2.ToString(), true) + "" +
                     ",\"Amount_1\":" + Utils.valNull(Amount_1.ToString(), true) + "" +
-                    ",\"Amount_2\":" + Utils.valNull(Amount_2.ToString(), true);
+                    ",\"Amount_2\":" + Utils.valNull(Amount_2.ToString(), true) + "}";
         }
     }
 }

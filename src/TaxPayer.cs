@@ -291,7 +291,7 @@ namespace ErpWeb.Services.Models
                 + ", DateDefunct_1: " + Utils.valNull(Utils.ToDateString(DateDefunct_1))
                 + ", DateDefunct_2: " + Utils.valNull(Utils.ToDateString(DateDefunct_2))
                 + ", TaxID_1: " + Utils.valNull(TaxID_1,false)
-                + ", Notes_1: " + Utils.valNull(Notes_1,false);
+                + ", Notes_1: " + Utils.valNull(Notes_1,false) + "}";
         }
     }
 

@@ -302,7 +302,7 @@ namespace ErpWeb.Services.Models
                 + (!CustomerTaxAuthorityFK_1.HasValue ? "" : ", CustomerTaxAuthorityFK_1: " + Utils.valNull(CustomerTaxAuthorityFK_1.ToString(), true))
                 + (!CustomerTaxAuthorityFK_2.HasValue ? "" : ", CustomerTaxAuthorityFK_2: " + Utils.valNull(CustomerTaxAuthorityFK_2.ToString(), true))
                 + (!TaxCategoryFK_1.HasValue ? "" : ", TaxCategoryFK_1: " + Utils.valNull(TaxCategoryFK_1.ToString(), true))
-                + (!TaxCategoryFK_2.HasValue ? "" : ", TaxCategoryFK_2: " + Utils.valNull(TaxCategoryFK_2.ToString(), true));
+                + (!TaxCategoryFK_2.HasValue ? "" : ", TaxCategoryFK_2: " + Utils.valNull(TaxCategoryFK_2.ToString(), true)) + "}";
         }
         #endif
     }

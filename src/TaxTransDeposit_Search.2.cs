@@ -86,7 +86,7 @@ namespace ErpWeb.Services.Models
                 (AmountReceived_2 == null ? "" : ",\"AmountReceived_2\":" + Utils.valNull(AmountReceived_2.ToString(), true)) +
                 (DateReceived_1 == null ? "" : ",\"DateReceived_1\":" + Utils.valNull(Utils.ToDateString(DateReceived_1))) +
                 (DateReceived_2 == null ? "" : ",\"DateReceived_2\":" + Utils.valNull(Utils.ToDateString(DateReceived_2))) +
-                (PayerNuban_1 == null ? "" : ",\"PayerNuban_1\":" + Utils.valNull(PayerNuban_1, false))
+                (PayerNuban_1 == null ? "" : ",\"PayerNuban_1\":" + Utils.valNull(PayerNuban_1, false)) + "}"
                 ;
         }
     } // TaxTransDeposit_Search

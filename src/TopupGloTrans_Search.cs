@@ -81,6 +81,7 @@ namespace ErpWeb.Services.Models
             // DateConfirmed is the last pair appended, so nothing follows it in the returned text.
             qcbuilder.Append(DateConfirmed_1.HasValue ? ", \"DateConfirmed_1\": \"" + Utils.valNull(Utils.ToDateString(DateConfirmed_1)) : "");
             qcbuilder.Append(DateConfirmed_2.HasValue ? ", \"DateConfirmed_2\": \"" + Utils.valNull(Utils.ToDateString(DateConfirmed_2)) : "");
+            qcbuilder.Append("}");
             return qcbuilder.ToString();
         }
         #endregion

@@ -167,7 +167,7 @@ namespace ErpWeb.Services.Models
             "{\"SrchCol\":\"BankAccountFK\",\"Start\":" + MyCode.Utils.valNull(this.BankAccountFK_1.ToString(), true) + ",\"End\":" + MyCode.Utils.valNull(this.BankAccountFK_2.ToString(), true) + "}," + 
             "{\"SrchCol\":\"PaymentRef\",\"Start\":" + MyCode.Utils.valNull(JsonText(this.PaymentRef_1), false) + "}," + 
             "{\"SrchCol\":\"ReceiptRef\",\"Start\":" + MyCode.Utils.valNull(JsonText(this.ReceiptRef_1), false) + "}," + 
-            "{\"SrchCol\":\"PaidBy\",\"Start\":" + MyCode.Utils.valNull(this.PaidBy_1.ToString(), true) + ",\"End\":" + MyCode.Utils.valNull(this.PaidBy_2.ToString(), true);
+            "{\"SrchCol\":\"PaidBy\",\"Start\":" + MyCode.Utils.valNull(this.PaidBy_1.ToString(), true) + ",\"End\":" + MyCode.Utils.valNull(this.PaidBy_2.ToString(), true) + "}]}";
         }
         #endif
 

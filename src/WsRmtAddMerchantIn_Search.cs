@@ -133,7 +133,7 @@ public partial class WsRmtAddMerchantIn_Search
         (DatePosted_2 != null ? "," + "\"DatePosted_2\":" + Utils.valNull(Utils.ToDateString(DatePosted_2))  : "")+
         (TransactionId_1 != null ? "," + "\"TransactionId_1\":" + Utils.valNull(TransactionId_1, false)  : "")+
         (MerchantFK_1 != null ? "," + "\"MerchantFK_1\":" + Utils.valNull((MerchantFK_1).ToString(), true)  : "")+
-        (MerchantFK_2 != null ? "," + "\"MerchantFK_2\":" + Utils.valNull((MerchantFK_2).ToString(), true)  : "");
+        (MerchantFK_2 != null ? "," + "\"MerchantFK_2\":" + Utils.valNull((MerchantFK_2).ToString(), true)  : "") + "}";
     }
 
 

@@ -387,7 +387,7 @@ namespace ErpWeb.Services.Models
                                                         (DrClosingBalance_1.HasValue ? ", \"DrClosingBalance_1\": " + Utils.valNull(DrClosingBalance_1.ToString(), true) : "")  + 
                                                         (DrClosingBalance_2.HasValue ? ", \"DrClosingBalance_2\": " + Utils.valNull(DrClosingBalance_2.ToString(), true) : "")  + 
                                                         (CrClosingBalance_1.HasValue ? ", \"CrClosingBalance_1\": " + Utils.valNull(CrClosingBalance_1.ToString(), true) : "")  + 
-                                                        (CrClosingBalance_2.HasValue ? ", \"CrClosingBalance_2\": " + Utils.valNull(CrClosingBalance_2.ToString(), true) : "");
+                                                        (CrClosingBalance_2.HasValue ? ", \"CrClosingBalance_2\": " + Utils.valNull(CrClosingBalance_2.ToString(), true) : "") + "}";
         }
     }
 }
