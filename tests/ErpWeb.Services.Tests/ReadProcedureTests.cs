@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Tests {
 
 		// A list page's search with no criteria: the text its _Search class builds runs the entity's search procedure
 		// (AddressState's and CustomerBankAccount's left the session id's quote open; AlertType's selected FROM the procedure;
-		// GalriniaClient's bracketed the procedure's name twice).
+		// GalriniaClient's bracketed the procedure's name twice; EmployeeRelatives' had no comma between its first two arguments).
 		[Fact]
 		public async Task SearchesWithNoCriteriaRunTheirProcedures() {
 			Utils.SetSessionValue(Sessions.UserEntryID, "1", true);
@@ -37,6 +37,8 @@ namespace ErpWeb.Services.Tests {
 			using (await Utils.I("dbo.tbGalriniaClient", "MainEmailAddress", Utils.valNull("desk@example.org"), "IsDeleted = 0", "MainEmailAddress = " + Utils.valNull("desk@example.org"))) { }
 			Assert.Contains("Ade Ventures", await Column(new CustomerBankAccount_Search().Search(), "AccountName"));
 			Assert.Contains("desk@example.org", await Column(new GalriniaClient_Search().Search(), "MainEmailAddress"));
+			using (await Utils.I("dbo.Hris_MV_EmployeeRelatives", "EmployeeFK, Contact", "12, " + Utils.valNull("Next of kin"), "IsDeleted = 0", "Contact = " + Utils.valNull("Next of kin"))) { }
+			Assert.Contains("Next of kin", await Column(new EmployeeRelatives_Search().Search(), "Contact"));
 		}
 
 		static async Task<List<string>> Column(string sql, string column) {
