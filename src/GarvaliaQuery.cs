@@ -56,8 +56,8 @@ namespace ErpWeb.Services.Models
                             (QueriedBy < 1 ? "" : withParents == false ? "QueriedBy=" + QueriedBy.ToString() + "&" : "GarvaliaDeviceQueriedBy=" + GarvaliaDeviceQueriedBy.ToStringUrlParameters(withParents) + "/~/&") +
                             (QueryFor < 1 ? "" : withParents == false ? "QueryFor=" + QueryFor.ToString() + "&" : "GarvaliaVehicleQueryFor=" + GarvaliaVehicleQueryFor.ToStringUrlParameters(withParents) + "/~/&") +
                             "QueryTime='" + QueryTime + "&" +
-			  (Lat < 1 ? "Lat=NULL&" : "Lat=" + Lat.ToString() + "&") +
-			  (Lng < 1 ? "Lng=NULL&" : "Lng=" + Lng.ToString() + "&") +
+			  (Lat == 0 ? "Lat=NULL&" : "Lat=" + Lat.ToString() + "&") +
+			  (Lng == 0 ? "Lng=NULL&" : "Lng=" + Lng.ToString() + "&") +
 			  (string.IsNullOrEmpty(GoogleStreetName) ? "GoogleStreetName=NULL&" : "GoogleStreetName=" + GoogleStreetName + "&") +
 			  (CreatedBy == null ? "CreatedBy=NULL&" : "CreatedBy=" + CreatedBy.ToString() + "&") +
 			  (CreatedOn == null ? "CreatedOn=NULL&" : "CreatedOn=" + CreatedOn.ToString() + "&") +
