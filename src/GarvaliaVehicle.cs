@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in GarvaliaVehicle.2.cs
         public virtual async Task<ICollection<GarvaliaQuery>> GarvaliaQueryQueryFors(string sqlFilter = "")
         {
-          var key = new GarvaliaQuery{EntryID = this.EntryID};
+          var key = new GarvaliaQuery{QueryFor = this.EntryID};
           {
             return await GarvaliaQuery.ByFieldsOptimized(key, sqlFilter); 
           }
