@@ -36,7 +36,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in GoodsReceivedNotes.2.cs
         public string ToStringJson(bool withParents = true)
         {
-            return ToStringUrlParameters(withParents).Replace("?", "{\"").Replace("&", "\",\"").Replace("=", "\":\"").Replace("'", "\'").Replace("%20", " ");
+            return ToStringUrlParameters(withParents).Replace("?", "{\"").Replace("&", "\",\"").Replace("=", "\":\"").Replace("'", "\"}").Replace("%20", " ");
         }
         #endif
 
