@@ -362,7 +362,8 @@ namespace ErpWeb.Services.Models
     }
     public string ToStringJson(bool withParents = true)
     {
-        return ToStringUrlParameters(withParents).Replace("&", ", ").Replace("=", ":").Replace("'", "\"").Replace("?", "{") + "}";
+        var s = ToStringUrlParameters(withParents).Replace("&", ", ").Replace("=", ":").Replace("'", "\"").Replace("[?", "[{").Replace("?]", "}]");
+        return "{" + s.Substring(1, s.Length - 2) + "}";
     }
     public string ToStringUrlParameters(bool withParents = false)
     {
