@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
 
 		[ForeignKey("HotelAmenityFK")]
 		[InverseProperty("GuestBookingAmenityHotelAmenityFKs")]
-		public virtual HotelAmenity HotelAmenityHotelAmenityFK { get { return HotelAmenityFK < 1 ? null : hotelAmenityHotelAmenityFK != null ? hotelAmenityHotelAmenityFK : hotelAmenityHotelAmenityFK = DTO.HotelAmenity_X("HotelAmenityFK = " + HotelAmenityFK.ToString())[0]; } }
+		public virtual HotelAmenity HotelAmenityHotelAmenityFK { get { return HotelAmenityFK < 1 ? null : hotelAmenityHotelAmenityFK != null ? hotelAmenityHotelAmenityFK : hotelAmenityHotelAmenityFK = DTO.HotelAmenity_X("SELECT * FROM tbHotelAmenity WHERE EntryID = " + HotelAmenityFK.ToString())[0]; } }
 
 		private Customer customerBillTo;
 
