@@ -187,7 +187,7 @@ namespace ErpWeb.Services.Models
       
         public string Search()
         {
-            return SysDataSP + Utils.GetSessionValue(Sessions.UserEntryID) + ",'" + Utils.GetSessionValue(Sessions.SessionID) + "'" +
+            return SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + ",'" + Utils.GetSessionValue(Sessions.SessionID) + "'" +
 				(EntryID_1.HasValue ? ", @EntryID=" + EntryID_1.ToString().valNull(true) : "") + 
 				(EntryID_2.HasValue ? ", @EntryID2=" + EntryID_2.ToString().valNull(true) : "") + 
 				(BookedBy_1.HasValue ? ", @BookedBy=" + BookedBy_1.ToString().valNull(true) : "") + 
