@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
 
         public string ToStringJson(bool withParents = true)
         {
-            return this.ToStringUrlParameters(withParents:withParents).Replace("&", "&amp;").Replace("<", "&lt;").Replace("'", "&#39--;").Replace("\"","&gt;").Replace("\r\n","<br/>");
+            return this.ToStringUrlParameters(withParents:withParents).Replace("&", "&amp;").Replace("<", "&lt;").Replace("'", "&#39;").Replace("\"","&quot;").Replace("\r\n","<br/>");
         }
         public string ToStringUrlParameters(bool withParents = false)
         {
