@@ -161,7 +161,9 @@ namespace ErpWeb.Services.Models
                 (DateDischarged_1.HasValue ? ",'DateDischarged_1'," + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateDischarged_1)) : "") +
                 (DateDischarged_2.HasValue ? ",'DateDischarged_2'," + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateDischarged_2)) : "") +
                 (BillDetailsFK_1.HasValue ? ",'BillDetailsFK_1'," + MyCode.Utils.valNull(BillDetailsFK_1.ToString(), true) : "") +
-                (BillDetailsFK_2.HasValue ? ",'BillDetailsFK_2'," + MyCode.Utils.valNull(BillDetailsFK_2.ToString(), true) : "");
+                (BillDetailsFK_2.HasValue ? ",'BillDetailsFK_2'," + MyCode.Utils.valNull(BillDetailsFK_2.ToString(), true) : "") +
+                (!string.IsNullOrEmpty(Notes_1) ? ",'Notes_1'," + MyCode.Utils.valNull(Notes_1) : "") +
+                (!string.IsNullOrEmpty(Notes_2) ? ",'Notes_2'," + MyCode.Utils.valNull(Notes_2) : "");
 
             return search;
         }
