@@ -68,6 +68,8 @@ namespace ErpWeb.Services.Models
 				+ (!DateDischarged_2.HasValue ? "" : $", @DateDischarged_2={Utils.valNull(Utils.ToDateString(DateDischarged_2))}")
 				+ (!BillDetailsFK_1.HasValue ? "" : $", @BillDetailsFK_1={Utils.valNull(BillDetailsFK_1.ToString(), true)}")
 				+ (!BillDetailsFK_2.HasValue ? "" : $", @BillDetailsFK_2={Utils.valNull(BillDetailsFK_2.ToString(), true)}")
+				+ (string.IsNullOrEmpty(Notes_1) ? "" : $", @Notes_1={Utils.valNull(Notes_1)}")
+				+ (string.IsNullOrEmpty(Notes_2) ? "" : $", @Notes_2={Utils.valNull(Notes_2)}")
 			;
 		}
 		#endif
