@@ -153,7 +153,10 @@ public string _SelectSQL { get { return "SELECT [EntryID] ,[SectionFK] ,[WardNam
 
         public override string ToString()
         {
-            return ToStringUrlParameters(false).Replace(@"&amp;",@"%26").Replace(@"?",@"").Replace("z","");
+            var copy = (HospitalWards)MemberwiseClone();
+            copy.WardName = WardName?.Replace("z", "\u0001");
+            copy.SysRef = SysRef?.Replace("z", "\u0001");
+            return copy.ToStringUrlParameters(false).Replace(@"&amp;",@"%26").Replace(@"?",@"").Replace("z","").Replace("\u0001","z");
         }
         
         public string ToStringJson(bool withParents = true)
@@ -189,7 +192,10 @@ public string _SelectSQL { get { return "SELECT [EntryID] ,[SectionFK] ,[WardNam
         
         public string ToStringUrl()
         {
-            return ToStringUrlParameters(false).Replace(@"?",@"").Replace("z","");
+            var copy = (HospitalWards)MemberwiseClone();
+            copy.WardName = WardName?.Replace("z", "\u0001");
+            copy.SysRef = SysRef?.Replace("z", "\u0001");
+            return copy.ToStringUrlParameters(false).Replace(@"?",@"").Replace("z","").Replace("\u0001","z");
         }
         
         public virtual async Task<ICollection<HospitalBeds>> HospitalBedsBedLocationFKs(string sqlFilter = "")
