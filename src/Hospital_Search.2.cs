@@ -141,6 +141,7 @@ namespace ErpWeb.Services.Models
                              + (DateAdded_2.HasValue ? ", '[MN_Hospital].[DateAdded] <= " + Utils.valNull(Utils.ToDateString(DateAdded_2)) : "")
 
                              + (IsSuspended_1.HasValue ? ", '[MN_Hospital].[IsSuspended] >= " + Utils.valNull(IsSuspended_1.ToString(), true) : "")
+                             + (IsSuspended_2.HasValue ? ", '[MN_Hospital].[IsSuspended] <= " + Utils.valNull(IsSuspended_2.ToString(), true) : "")
 
                              + (AnnualRetainerShip_1.HasValue ? ", '[MN_Hospital].[AnnualRetainerShip] >= " + Utils.valNull(AnnualRetainerShip_1.ToString(), true) : "")
                              + (AnnualRetainerShip_2.HasValue ? ", '[MN_Hospital].[AnnualRetainerShip] <= " + Utils.valNull(AnnualRetainerShip_2.ToString(), true) : "")
