@@ -223,7 +223,7 @@ namespace ErpWeb.Services.Models
 
         private static string SqlTextLiteral(string value)
         {
-            return (Convert.ToString(Utils.valNull(value), CultureInfo.InvariantCulture) ?? "").Replace("'", "''");
+            return (value ?? "").Replace("'", "''");
         }
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
