@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models
     // Generated SQL CODE starts here //
 
     // usp_Search_FinEPS_EonHotelManager
-    string sysDataSP = "EXEC usp_Search_FinEPS_EonHotelManager";
+    string sysDataSP = "usp_Search_FinEPS_EonHotelManager";
     #if REPEAT // built in Models.6.cs
     public string SysDataSP
     {
