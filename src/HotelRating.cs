@@ -214,12 +214,12 @@ namespace ErpWeb.Services.Models
             P += ("DateRatingStarted:'");
             P += (DateRatingStarted.ToString());
             P += ("',");
-            P += (DateRatingStopped == null ? ("DateRatingStopped:''") : ("DateRatingStopped:'" + DateRatingStopped.ToString() + "',"));
+            P += (DateRatingStopped == null ? ("DateRatingStopped:'',") : ("DateRatingStopped:'" + DateRatingStopped.ToString() + "',"));
             P += (string.IsNullOrEmpty(RatingUrl) ? ("") : ("RatingUrl:'" + RatingUrl + "',"));
-            P += (CreatedBy == null ? ("CreatedBy:''") : ("CreatedBy:'" + CreatedBy.ToString() + "',"));
-            P += (CreatedOn == null ? ("CreatedOn:''") : ("CreatedOn:'" + CreatedOn.ToString() + "',"));
-            P += (UpdatedBy == null ? ("UpdatedBy:''") : ("UpdatedBy:'" + UpdatedBy.ToString() + "',"));
-            P += (UpdatedOn == null ? ("UpdatedOn:''") : ("UpdatedOn:'" + UpdatedOn.ToString() + "',"));
+            P += (CreatedBy == null ? ("CreatedBy:'',") : ("CreatedBy:'" + CreatedBy.ToString() + "',"));
+            P += (CreatedOn == null ? ("CreatedOn:'',") : ("CreatedOn:'" + CreatedOn.ToString() + "',"));
+            P += (UpdatedBy == null ? ("UpdatedBy:'',") : ("UpdatedBy:'" + UpdatedBy.ToString() + "',"));
+            P += (UpdatedOn == null ? ("UpdatedOn:'',") : ("UpdatedOn:'" + UpdatedOn.ToString() + "',"));
             P += ("IsDeleted:'");
             P += (IsDeleted.ToString());
             P += ("',");
