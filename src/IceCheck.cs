@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
                           @"""PaymentModeFK"":" + PaymentModeFK.ToString() + ",")
                   )
 
-                + @"""PaymentDate"":" + PaymentDate.ToString() + ","
+                + @"""PaymentDate"":""" + PaymentDate.ToString() + @""","
 
                 + (AmountPaid < 1M ? @"""AmountPaid"":null," : @"""AmountPaid"":" + AmountPaid.ToString() + ",")
 
