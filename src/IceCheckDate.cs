@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
 			
 			public static string RowFirst(int id, string search = "")
 			{
-				return "EXEC " + SysDataSP + " @UserEntryID=" + Sessions.UserEntryID.GetSessionValue("NULL") + ",@SessionID=" + Sessions.SessionID.GetSessionValue("NULL") + ",@Search=" + search.valNull() + ",@ActionName=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+				return "EXEC " + SysDataSP + " @UserEntryID=" + Sessions.UserEntryID.GetSessionValue("NULL") + ",@SessionID=" + Sessions.SessionID.GetSessionValue("NULL") + ",@Search=" + search.valNull() + ",@EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 			}
 			
 			public static string RowLast(int id, string search = "")
