@@ -163,7 +163,7 @@ namespace ErpWeb.Services.Models
             {
                 sqlFilter = " AND " + sqlFilter;
             }
-            var results = await DTO.CorporateIdentification("EntryID IN (SELECT CorporateIdentificationFK FROM dbo.tbCorporateIdentification" + "parent inner join dbo.tbIdentificationType " + "child on parent.EntryID=child.CorporateIdentificationFK when child.EntryID = " + EntryID.ToString() + sqlFilter + ")");
+            var results = await DTO.CorporateIdentification("SELECT * FROM dbo.tbCorporateIdentification WHERE IdentificationTypeFK = " + EntryID.ToString() + sqlFilter);
             return results;
         }
 
@@ -172,7 +172,7 @@ namespace ErpWeb.Services.Models
             {
                 sqlFilter = " AND " + sqlFilter;
             }
-            var results = await DTO.CustomerIdentification("EntryID IN (SELECT CustomerIdentificationFK FROM dbo.tbCustomerIdentification" + "parent inner join dbo.tbIdentificationType " + "child on parent.EntryID=child.CustomerIdentificationFK when child.EntryID = " + EntryID.ToString() + sqlFilter + ")");
+            var results = await DTO.CustomerIdentification("SELECT * FROM dbo.tbCustomerIdentification WHERE IdentificationTypeFK = " + EntryID.ToString() + sqlFilter);
             return results;
         }
 
@@ -181,7 +181,7 @@ namespace ErpWeb.Services.Models
             {
                 sqlFilter = " AND " + sqlFilter;
             }
-            var results = await DTO.NoncorporateIdentification("EntryID IN (SELECT NoncorporateIdentificationFK FROM dbo.tbNoncorporateIdentification" + "parent inner join dbo.tbIdentificationType " + "child on parent.EntryID=child.NoncorporateIdentificationFK when child.EntryID = " + EntryID.ToString() + sqlFilter + ")");
+            var results = await DTO.NoncorporateIdentification("SELECT * FROM dbo.tbNoncorporateIdentification WHERE IdentificationTypeFK = " + EntryID.ToString() + sqlFilter);
             return results;
         }
         #endregion Generated Reverse Navigation Methods 
