@@ -56,7 +56,7 @@ namespace ErpWeb.Services.Models {
 		#if REPEAT // built in PropertyOwnershipChangeAttachment.2.cs
 		public string ToStringUrlParameters(bool withParents = false) {
 			string sURL ="";
-			sURL += "";
+			sURL += "{";
 			sURL += EntryID < 1 ? "EntryID:'null', ": "EntryID:'" + EntryID.ToString() + "', ";
 			sURL += PropertyOwnershipChangeFK < 1 ? "": withParents ? "PropertyOwnershipChangeFK:JSON.parse(" + PropertyOwnershipChangePropertyOwnershipChangeFK.ToStringUrlParameters(withParents) + "), ": "PropertyOwnershipChangeFK:'"+ PropertyOwnershipChangeFK.ToString() + "', ";
 			sURL += string.IsNullOrEmpty(Filename)? "Filename: 'null'," : "Filename: '"+ Filename + "', ";
@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models {
 			return sURL;
 		}
 		public string ToStringUrl() {
-			return ToStringUrlParameters().Replace("'", "").Replace("}", "").Replace("&", "");
+			return ToStringUrlParameters().Replace("'", "").Replace("{", "").Replace("}", "").Replace("&", "");
 		}
 		#endif
 //parents and children
