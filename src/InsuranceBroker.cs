@@ -130,9 +130,11 @@ namespace ErpWeb.Services.Models
         public virtual async System.Threading.Tasks.Task<ICollection<InsuranceBrokerage>>
                     InsuranceBrokerageInsuranceBrokerFKs(string sqlFilter="")
         {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
+            if (sqlFilter.Trim() != "")
             {
-                sqlFilter = " WHERE " + sqlFilter;
+                sqlFilter = sqlFilter.Trim();
+                if (sqlFilter.ToLower().StartsWith("where")) sqlFilter = sqlFilter.Substring(5);
+                sqlFilter = " AND (" + sqlFilter + ")";
             }
             return await DTO.InsuranceBrokerage(
                         $"SELECT * FROM tbInsuranceBrokerage WHERE InsuranceBrokerFK={this.EntryID}{sqlFilter}"
@@ -142,9 +144,11 @@ namespace ErpWeb.Services.Models
         public virtual async System.Threading.Tasks.Task<ICollection<InsuranceBrokerManager>>
                     InsuranceBrokerManagerInsuranceBrokerFKs(string sqlFilter="")
         {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
+            if (sqlFilter.Trim() != "")
             {
-                sqlFilter = " WHERE " + sqlFilter;
+                sqlFilter = sqlFilter.Trim();
+                if (sqlFilter.ToLower().StartsWith("where")) sqlFilter = sqlFilter.Substring(5);
+                sqlFilter = " AND (" + sqlFilter + ")";
             }
             return await DTO.InsuranceBrokerManager(
                         $"SELECT * FROM tbInsuranceBrokerManager WHERE InsuranceBrokerFK={this.EntryID}{sqlFilter}"
@@ -154,9 +158,11 @@ namespace ErpWeb.Services.Models
         public virtual async System.Threading.Tasks.Task<ICollection<InsuranceSubscription>>
                     InsuranceSubscriptionInsuranceBrokerFKs(string sqlFilter="")
         {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where"))
+            if (sqlFilter.Trim() != "")
             {
-                sqlFilter = " WHERE " + sqlFilter;
+                sqlFilter = sqlFilter.Trim();
+                if (sqlFilter.ToLower().StartsWith("where")) sqlFilter = sqlFilter.Substring(5);
+                sqlFilter = " AND (" + sqlFilter + ")";
             }
             return await DTO.InsuranceSubscription(
                         $"SELECT * FROM tbInsuranceSubscription WHERE InsuranceBrokerFK={this.EntryID}{sqlFilter}"
