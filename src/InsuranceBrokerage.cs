@@ -193,7 +193,7 @@ namespace ErpWeb.Services.Models
             return "&EntryID=" + (EntryID < 1 ? "" : EntryID + "")
                 + (InsuranceBrokerFK < 1 ? "" : withParents ? "&InsuranceBrokerFK_X." + this.InsuranceBrokerInsuranceBrokerFK.ToStringUrlParameters(withParents) + "" : "&InsuranceBrokerFK=" + InsuranceBrokerFK + "")
                 + (InsurancePlanPremiumFK < 1 ? "" : withParents ? "&InsurancePlanPremiumFK_X." + this.InsurancePlanPremiumInsurancePlanPremiumFK.ToStringUrlParameters(withParents) + "" : "&InsurancePlanPremiumFK=" + InsurancePlanPremiumFK + "")
-                + "&BrokerageRate=" + (BrokerageRate < 1 ? "" : BrokerageRate + "")
+                + "&BrokerageRate=" + BrokerageRate + ""
                 + "&CreatedBy=" + (!CreatedBy.HasValue ? "null" : CreatedBy + "")
                 + "&CreatedOn=" + (!CreatedOn.HasValue ? "null" : CreatedOn + "")
                 + "&UpdatedBy=" + (!UpdatedBy.HasValue ? "null" : UpdatedBy + "")
