@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
 
     public string Search()
     {
-      return "EXECUTE [dbo]." + SysDataSP + "@fn='Search_InsuranceCompanyAttachment'" +
+      return "EXECUTE [dbo]." + SysDataSP + " @fn='Search_InsuranceCompanyAttachment'" +
         ", @UserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") +
         ", @AuthenticationToken='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") + "'" +
         (this.EntryID_1.HasValue ? ", @EntryID_1=" + MyCode.Utils.valNull(this.EntryID_1.ToString(), true) : "") +
