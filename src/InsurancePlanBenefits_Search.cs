@@ -46,18 +46,18 @@ namespace ErpWeb.Services.Models
         {
             //> Any >, >= , <, <= etc will have to be validated in CONTROLLER > use IsValid() before setting ViewData() and rebinding the SearchModel (filter) ***
             return "Exec " + SysDataSP + " "
-                + " UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") //UserEntryID may be CustomerEntryID
-                + ", SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") //to get more userInfo
-                + (EntryID_1 == null ? "" : ", EntryID=" + Utils.valNull(EntryID_1.ToString(), true))
-                + (EntryID_2 == null ? "" : ", EntryIDEnd=" + Utils.valNull(EntryID_2.ToString(), true))
-                + (InsuranceCompanyFK_1 == null ? "" : ", InsuranceCompanyFK=" + Utils.valNull(InsuranceCompanyFK_1.ToString(), true))
-                + (InsuranceCompanyFK_2 == null ? "" : ", InsuranceCompanyFKEnd=" + Utils.valNull(InsuranceCompanyFK_2.ToString(), true))
-                + (InsurancePlanFK_1 == null ? "" : ", InsurancePlanFK=" + Utils.valNull(InsurancePlanFK_1.ToString(), true))
-                + (InsurancePlanFK_2 == null ? "" : ", InsurancePlanFKEnd=" + Utils.valNull(InsurancePlanFK_2.ToString(), true))
-                + (InsuranceBenefitsFK_1 == null ? "" : ", InsuranceBenefitsFK=" + Utils.valNull(InsuranceBenefitsFK_1.ToString(), true))
-                + (InsuranceBenefitsFK_2 == null ? "" : ", InsuranceBenefitsFKEnd=" + Utils.valNull(InsuranceBenefitsFK_2.ToString(), true))
-                + (BenefitLocation_1 == null ? "" : ", BenefitLocation=" + Utils.valNull(BenefitLocation_1.ToString(), true))
-                + (BenefitLocation_2 == null ? "" : ", BenefitLocationEnd=" + Utils.valNull(BenefitLocation_2.ToString(), true));
+                + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") //UserEntryID may be CustomerEntryID
+                + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") //to get more userInfo
+                + (EntryID_1 == null ? "" : ", @EntryID=" + Utils.valNull(EntryID_1.ToString(), true))
+                + (EntryID_2 == null ? "" : ", @EntryIDEnd=" + Utils.valNull(EntryID_2.ToString(), true))
+                + (InsuranceCompanyFK_1 == null ? "" : ", @InsuranceCompanyFK=" + Utils.valNull(InsuranceCompanyFK_1.ToString(), true))
+                + (InsuranceCompanyFK_2 == null ? "" : ", @InsuranceCompanyFKEnd=" + Utils.valNull(InsuranceCompanyFK_2.ToString(), true))
+                + (InsurancePlanFK_1 == null ? "" : ", @InsurancePlanFK=" + Utils.valNull(InsurancePlanFK_1.ToString(), true))
+                + (InsurancePlanFK_2 == null ? "" : ", @InsurancePlanFKEnd=" + Utils.valNull(InsurancePlanFK_2.ToString(), true))
+                + (InsuranceBenefitsFK_1 == null ? "" : ", @InsuranceBenefitsFK=" + Utils.valNull(InsuranceBenefitsFK_1.ToString(), true))
+                + (InsuranceBenefitsFK_2 == null ? "" : ", @InsuranceBenefitsFKEnd=" + Utils.valNull(InsuranceBenefitsFK_2.ToString(), true))
+                + (BenefitLocation_1 == null ? "" : ", @BenefitLocation=" + Utils.valNull(BenefitLocation_1.ToString(), true))
+                + (BenefitLocation_2 == null ? "" : ", @BenefitLocationEnd=" + Utils.valNull(BenefitLocation_2.ToString(), true));
         }
     }
 }
