@@ -154,7 +154,7 @@ namespace ErpWeb.Services.Models
                 $"DateReceived="
                 + DateReceived + $"&"
                 +
-                (GrossInvoiceAmount < 1m ? $"GrossInvoiceAmount=0.00&" : $"GrossInvoiceAmount=" + GrossInvoiceAmount + $"&")            +
+                (GrossInvoiceAmount == 0m ? $"GrossInvoiceAmount=0.00&" : $"GrossInvoiceAmount=" + GrossInvoiceAmount + $"&")            +
                 (!TaxIncluded.HasValue ? $"TaxIncluded=0.00&" : $"TaxIncluded=" + TaxIncluded + $"&")            +
                 (!TaxDeducted.HasValue ? $"TaxDeducted=0.00&" : $"TaxDeducted=" + TaxDeducted + $"&")            +
                 (!CustomerRecipientAccountFK.HasValue ? "" : withParents ? $"CustomerRecipientAccountFK=" + CustomerBankAccountCustomerRecipientAccountFK.ToStringUrlParameters(withParents) + "&" : "CustomerRecipientAccountFK=" + CustomerRecipientAccountFK + "&")            +
