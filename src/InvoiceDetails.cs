@@ -9,7 +9,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// ModelName   : InvoiceDetails
     /// TableName   : tbInvoiceDetails
-    /// SelectSQL   : SELECT [ID] ,[InvoiceFK] ,[InvoiceItemFK] ,[UnitPrice] ,[Quantity] ,[UnitsOfMeasureFK] ,[EmployeeFK] ,[TelephoneNumber] ,[FuelTypeFK] ,[GoodsReceivedNotesFK] ,[Mileage] ,[Durationdays] ,[PostingChartFK] ,[JobFK] ,[DateRequired] ,[CreatedBy] ,[CreatedOn] ,[UpdatedBy] ,[UpdatedOn] ,[IsDeleted] ,[SysRowVersion] ,[SysRef] FROM [tbInvoiceDetails] WHERE _IsDeleted=0
+    /// SelectSQL   : SELECT [ID] ,[InvoiceFK] ,[InvoiceItemFK] ,[UnitPrice] ,[Quantity] ,[UnitsOfMeasureFK] ,[EmployeeFK] ,[TelephoneNumber] ,[FuelTypeFK] ,[GoodsReceivedNotesFK] ,[Mileage] ,[Durationdays] ,[PostingChartFK] ,[JobFK] ,[DateRequired] ,[CreatedBy] ,[CreatedOn] ,[UpdatedBy] ,[UpdatedOn] ,[IsDeleted] ,[SysRowVersion] ,[SysRef] FROM [tbInvoiceDetails] WHERE IsDeleted=0
     /// </summary>
     [Table("tbInvoiceDetails", Schema = "dbo")]
     public partial class InvoiceDetails
@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
         /// Rows flagged IsDeleted are excluded here, so soft-deleted lines never appear in list
         /// results.
         /// </summary>
-        public string _SelectSQL { get { return "SELECT [ID] ,[InvoiceFK] ,[InvoiceItemFK] ,[UnitPrice] ,[Quantity] ,[UnitsOfMeasureFK] ,[EmployeeFK] ,[TelephoneNumber] ,[FuelTypeFK] ,[GoodsReceivedNotesFK] ,[Mileage] ,[Durationdays] ,[PostingChartFK] ,[JobFK] ,[DateRequired] ,[CreatedBy] ,[CreatedOn] ,[UpdatedBy] ,[UpdatedOn] ,[IsDeleted] ,[SysRowVersion] ,[SysRef] FROM [tbInvoiceDetails] WHERE _IsDeleted=0"; } }
+        public string _SelectSQL { get { return "SELECT [ID] ,[InvoiceFK] ,[InvoiceItemFK] ,[UnitPrice] ,[Quantity] ,[UnitsOfMeasureFK] ,[EmployeeFK] ,[TelephoneNumber] ,[FuelTypeFK] ,[GoodsReceivedNotesFK] ,[Mileage] ,[Durationdays] ,[PostingChartFK] ,[JobFK] ,[DateRequired] ,[CreatedBy] ,[CreatedOn] ,[UpdatedBy] ,[UpdatedOn] ,[IsDeleted] ,[SysRowVersion] ,[SysRef] FROM [tbInvoiceDetails] WHERE IsDeleted=0"; } }
         public override string ToString()
         {
             // Removing every "&" joins all pairs with no separator. For example, ID 5 and Quantity
