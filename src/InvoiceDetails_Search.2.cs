@@ -199,7 +199,7 @@ namespace ErpWeb.Services.Models
                     (PostingChartFK_1 == null ? "" : ", " + Utils.valNull(PostingChartFK_1.ToString(), true)) +
                     (PostingChartFK_2 == null ? "" : ", " + Utils.valNull(PostingChartFK_2.ToString(), true)) +
                     (JobFK_1 == null ? "" : ", " + Utils.valNull(JobFK_1.ToString(), true)) +
-                    (JobFK_2 == null ? "" : ", " + Utils.valNull(JobFK_2.ToString(), true));
+                    (JobFK_2 == null ? "" : ", " + Utils.valNull(JobFK_2.ToString(), true)) + ")";
 
             return sp;
         }
