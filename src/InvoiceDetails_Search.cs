@@ -1,3 +1,4 @@
+using System.Globalization;
 using Newtonsoft.Json;
 using KeyAttribute = System.ComponentModel.DataAnnotations.KeyAttribute;
 using ErpWeb.Services.MyCode;
@@ -16,8 +17,8 @@ namespace ErpWeb.Services.Models
         public int? InvoiceItemFK_1 { get; set; }
         #endif
         /// <summary>
-        /// UnitPrice_1 and UnitPrice_2 are turned into text with the current culture. A culture
-        /// with a comma decimal separator writes 12.5 as "12,5".
+        /// UnitPrice_1 and UnitPrice_2 are turned into text with the invariant culture, so 12.5
+        /// is written as "12.5" whatever the current culture.
         /// </summary>
         #if REPEAT // built in InvoiceDetails_Search.2.cs
         public decimal? UnitPrice_1 { get; set; }
@@ -92,8 +93,8 @@ namespace ErpWeb.Services.Models
                 InvoiceFK_2.HasValue ? "" + Utils.valNull(InvoiceFK_2.ToString(), true) : "",
                 InvoiceItemFK_1.HasValue ? "" + Utils.valNull(InvoiceItemFK_1.ToString(), true) : "",
                 InvoiceItemFK_2.HasValue ? "" + Utils.valNull(InvoiceItemFK_2.ToString(), true) : "",
-                UnitPrice_1.HasValue ? "" + Utils.valNull(UnitPrice_1.ToString(), true) : "",
-                UnitPrice_2.HasValue ? "" + Utils.valNull(UnitPrice_2.ToString(), true) : "",
+                UnitPrice_1.HasValue ? "" + Utils.valNull(UnitPrice_1.Value.ToString(CultureInfo.InvariantCulture), true) : "",
+                UnitPrice_2.HasValue ? "" + Utils.valNull(UnitPrice_2.Value.ToString(CultureInfo.InvariantCulture), true) : "",
                 Quantity_1.HasValue ? "" + Utils.valNull(Quantity_1.ToString(), true) : "",
                 Quantity_2.HasValue ? "" + Utils.valNull(Quantity_2.ToString(), true) : "",
                 UnitsOfMeasureFK_1.HasValue ? "" + Utils.valNull(UnitsOfMeasureFK_1.ToString(), true) : "",
