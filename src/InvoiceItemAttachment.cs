@@ -171,7 +171,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return "SELECT [EntryID], [InvoiceItemFK], [Filename], [FileSize], [MimeType], [Notes], [AttachmentType], [CreatedBy], [CreatedOn], [UpdatedBy], [UpdatedOn], [IsDeleted], md5([SysRowVersion])  as [SysRowVersion], [SysRef] FROM [dbo].[tbInvoiceItemAttachment] ";
+                return "SELECT [EntryID], [InvoiceItemFK], [Filename], [FileSize], [MimeType], [Notes], [AttachmentType], [CreatedBy], [CreatedOn], [UpdatedBy], [UpdatedOn], [IsDeleted], [SysRowVersion], [SysRef] FROM [dbo].[tbInvoiceItemAttachment] ";
             }
         }
         public override string ToString()
