@@ -56,13 +56,13 @@ namespace ErpWeb.Services.Models
 					((EntryID_2.HasValue) ? $@"
 						AND EntryID <= {Utils.valNull(EntryID_2.ToString(), true)}" : "") + 
 					((CategoryName_1 != null) ? $@"
-						AND CategoryName like '%{Utils.valNull(CategoryName_1)}" : "") + 
+						AND CategoryName like '%' + {Utils.valNull(CategoryName_1)} + '%'" : "") + 
 					((ParentFK_1.HasValue) ? $@"
 						AND ParentFK = {Utils.valNull(ParentFK_1.ToString(), true)}" : "") + 					
 					((ParentFK_2.HasValue) ? $@"
 						AND ParentFK <= {Utils.valNull(ParentFK_2.ToString(), true)}" : "") + 
 					((Notes_1 != null) ? $@"
-						AND Notes like '%{Utils.valNull(Notes_1)}" : "") + 
+						AND Notes like '%' + {Utils.valNull(Notes_1)} + '%'" : "") + 
 					((PostingChartFK_1.HasValue) ? $@"
 						AND PostingChartFK = {Utils.valNull(PostingChartFK_1.ToString(), true)}" : "") + 					
 					((PostingChartFK_2.HasValue) ? $@"
