@@ -166,7 +166,7 @@ namespace ErpWeb.Services.Models
         {
 
             return
-                         $"Exec [" +
+                         $"Exec " +
                         $"{SysDataSP}" +
                         $" @AuthUser=" +
                         $"{Utils.GetSessionValue(Sessions.UserEntryID)}" +
