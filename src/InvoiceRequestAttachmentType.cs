@@ -52,12 +52,12 @@ namespace ErpWeb.Services.Models
                 "\"InvoiceRequestAttachmentTypeName\":" + (string.IsNullOrEmpty(InvoiceRequestAttachmentTypeName) ? "\"\"" : "\"" + InvoiceRequestAttachmentTypeName + "\"") + "," +
                 "\"IsRequired\":" + "\"" + IsRequired.ToString() + "\"" + "," +
                 "\"CreatedBy\":" + (!CreatedBy.HasValue ? "null" : CreatedBy.ToString()) + "," +
-                "\"CreatedOn\":" + (!CreatedOn.HasValue ? "null" : CreatedOn.ToString()) + "," +
+                "\"CreatedOn\":" + (!CreatedOn.HasValue ? "null" : "\"" + CreatedOn.Value.ToString("o", CultureInfo.InvariantCulture) + "\"") + "," +
                 "\"UpdatedBy\":" + (!UpdatedBy.HasValue ? "null" : UpdatedBy.ToString()) + "," +
-                "\"UpdatedOn\":" + (!UpdatedOn.HasValue ? "null" : UpdatedOn.ToString()) + "," +
+                "\"UpdatedOn\":" + (!UpdatedOn.HasValue ? "null" : "\"" + UpdatedOn.Value.ToString("o", CultureInfo.InvariantCulture) + "\"") + "," +
                 "\"IsDeleted\":" + "\"" + IsDeleted.ToString() + "\"" + "," +
-                "\"SysRowVersion\":" + "\"" + SysRowVersion.ToString() + "\"" + "," +
-            "{}";
+                "\"SysRowVersion\":" + "\"" + SysRowVersion.ToString() + "\"" +
+            "}";
         }
 
         /// <summary>
