@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
                 + (EntryID < 1 ? "" : "&EntryID=" + EntryID.ToString() + "")
                 + (InvoiceRequestFK < 1 ? "" : (withParents ? "&InvoiceRequestInvoiceRequestFK=new InvoiceRequest" + this.InvoiceRequestInvoiceRequestFK.ToStringUrlParameters(withParents) + "" : "&InvoiceRequestFK=" + InvoiceRequestFK.ToString() + ""))
                 + (InvoiceItemFK < 1 ? "" : (withParents ? "&InvoiceItemInvoiceItemFK=new InvoiceItem" + this.InvoiceItemInvoiceItemFK.ToStringUrlParameters(withParents) + "" : "&InvoiceItemFK=" + InvoiceItemFK.ToString() + ""))
-                + (UnitPrice < 1 ? "" : "&UnitPrice=" + UnitPrice.ToString() + "")
+                + "&UnitPrice=" + UnitPrice.ToString()
                 + (Quantity < 1 ? "" : "&Quantity=" + Quantity.ToString() + "")
                 + (UnitsOfMeasureFK == null ? "" : (withParents ? "&UnitsOfMeasureUnitsOfMeasureFK=new UnitsOfMeasure" + this.UnitsOfMeasureUnitsOfMeasureFK.ToStringUrlParameters(withParents) + "" : "&UnitsOfMeasureFK=" + UnitsOfMeasureFK.ToString() + ""))
                 + (CreatedBy == null ? "" : "&CreatedBy=" + CreatedBy.ToString() + "")
