@@ -36,9 +36,9 @@ namespace ErpWeb.Services.Models
                     B = "null";
                 }
 
-                Q += " delete from InvoiceRequestProcessingAction where EntryID in ( " + B;
+                Q += " delete from InvoiceRequestProcessingAction where EntryID in ( " + B + " )";
 
-                return await Utils.M("<erp-connection-string>", Q.Substring(5).Replace(" in ()", " = 0"));
+                return await Utils.M("<erp-connection-string>", Q.Substring(1).Replace(" in ()", " = 0"));
           }
 
 
@@ -68,9 +68,9 @@ namespace ErpWeb.Services.Models
                              
                              if(E != null && E.Count > 0 && E[0].IsActive && !E[0].IsDeleted)
                              {
-                                    DataTable F = await Utils.GetDTAsync("SELECT CreateProforma FROM UserData WHERE EntryID = " + A.UpdatedBy.Value.ToString() + " AND EntryID = " + C.CreatedBy.Value.ToString() + " AND CreateProforma = 1");
+                                    DataTable F = await Utils.GetDTAsync("SELECT CreateProforma FROM UserData WHERE EntryID = " + A.UpdatedBy.Value.ToString() + " AND CreateProforma = 1");
                            
-                                    if(F == null || F.Rows.Count <= 0 || F.Rows[0][0].ToString() == "1")
+                                    if(F == null || F.Rows.Count <= 0)
                                     {
                                         throw new Exception("شما به اقدام مربوطه دسترسی ندارید");
                                     }
