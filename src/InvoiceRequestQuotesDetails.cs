@@ -43,8 +43,8 @@ namespace ErpWeb.Services.Models
                 (EntryID < 1 ? "EntryID='', " : "EntryID='" + EntryID + "', ") +
                 (InvoiceRequestQuotesFK < 1 ? "" : "InvoiceRequestQuotesFK='" + (withParents ? InvoiceRequestQuotesInvoiceRequestQuotesFK.ToStringUrlParameters(withParents)+", " : InvoiceRequestQuotesFK.ToString()) + "', ") +
                 (InvoiceItemFK < 1 ? "" : "InvoiceItemFK='" + (withParents ? InvoiceItemInvoiceItemFK.ToStringUrlParameters(withParents)+", " : InvoiceItemFK.ToString()) + "', ") +
-                "UnitPrice='" + (UnitPrice < 1 ? "" : UnitPrice.ToString()) + "', " +
-                "Quantity='" + (Quantity < 1 ? "" : Quantity.ToString()) + "', " +
+                "UnitPrice='" + UnitPrice.ToString() + "', " +
+                "Quantity='" + Quantity.ToString() + "', " +
                 (UnitsOfMeasureFK == null ? "" : "UnitsOfMeasureFK='" + (withParents ? UnitsOfMeasureUnitsOfMeasureFK.ToStringUrlParameters(withParents)+", " : UnitsOfMeasureFK.ToString()) + "', ") +
                 (ApprovedBy == null ? "" : "ApprovedBy='" + (withParents ? EmployeeApprovedBy.ToStringUrlParameters(withParents)+", " : ApprovedBy.ToString()) + "', ") +
                 "DateApproved='" + (DateApproved == null ? "" : DateApproved.ToString()) + "', " +
