@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                if (_SettlementTypeSettlementTypeFK == null)
+                if (_SettlementTypeSettlementTypeFK == null && SettlementTypeFK != null)
                 {
 
                     _SettlementTypeSettlementTypeFK = DTO.SettlementType("SELECT * FROM tbSettlementType WHERE EntryID=" + SettlementTypeFK).Result.FirstOrDefault();
@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                if (_CustomerBankAccountTaxAuthorityBankAccountFK == null)
+                if (_CustomerBankAccountTaxAuthorityBankAccountFK == null && TaxAuthorityBankAccountFK != null)
                 {
 
                     _CustomerBankAccountTaxAuthorityBankAccountFK = DTO.CustomerBankAccount("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + TaxAuthorityBankAccountFK).Result.FirstOrDefault();
@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                if (_BankPaymentBankPaymentFK == null)
+                if (_BankPaymentBankPaymentFK == null && BankPaymentFK != null)
                 {
 
                     _BankPaymentBankPaymentFK = DTO.BankPayment("SELECT * FROM tbBankPayment WHERE EntryID=" + BankPaymentFK).Result.FirstOrDefault();
@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                if (_BankAccountBankAccountFK == null)
+                if (_BankAccountBankAccountFK == null && BankAccountFK != null)
                 {
 
                     _BankAccountBankAccountFK = DTO.BankAccount("SELECT * FROM tbBankAccount WHERE EntryID=" + BankAccountFK).Result.FirstOrDefault();
