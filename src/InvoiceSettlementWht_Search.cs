@@ -51,7 +51,7 @@ namespace ErpWeb.Services.Models
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         public int? EntryID_2 { get; set; }
 
-        [Display(Name = "InvoiceSettlementFK"), GenericCompare(OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, CompareToPropertyName = "InvoiceSettlementFK_1", ErrorMessage = "End value must be greater than or equal to start value")]
+        [Display(Name = "InvoiceSettlementFK"), GenericCompare(OperatorName = Common.GenericCompareOperator.GreaterThanOrEqual, CompareToPropertyName = "InvoiceFK_1", ErrorMessage = "End value must be greater than or equal to start value")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         public int? InvoiceFK_2 { get; set; }
 
