@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
             return "†" + "|"
                 + ((EntryID < 1) ? "" : "EntryID" + "||" + this.EntryID.ToString() + "†")
                 + ((InvoiceFK < 1) ? "" : (withParents ? "InvoiceInvoiceFK" + "||" + this.InvoiceInvoiceFK.ToStringUrlParameters(withParents) + "†" : "InvoiceFK" + "||" + this.InvoiceFK.ToString() + "†"))
-                + ((Amount < 1) ? "" : "Amount" + "||" + this.Amount.ToString() + "†")
+                + "Amount" + "||" + this.Amount.ToString() + "†"
                 + ((TaxTypeFK < 1) ? "" : (withParents ? "TaxTypeTaxTypeFK" + "||" + this.TaxTypeTaxTypeFK.ToStringUrlParameters(withParents) + "†" : "TaxTypeFK" + "||" + this.TaxTypeFK.ToString() + "†"))
                 + ((CustomerTaxAuthorityFK < 1) ? "" : (withParents ? "CustomerTaxAuthorityCustomerTaxAuthorityFK" + "||" + this.CustomerTaxAuthorityCustomerTaxAuthorityFK.ToStringUrlParameters(withParents) + "†" : "CustomerTaxAuthorityFK" + "||" + this.CustomerTaxAuthorityFK.ToString() + "†"))
                 + ((PostingChartFK == null) ? "" : (withParents ? "PostingChartPostingChartFK" + "||" + this.PostingChartPostingChartFK.ToStringUrlParameters(withParents) + "†" : "PostingChartFK" + "||" + this.PostingChartFK.ToString() + "†"))
