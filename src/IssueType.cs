@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
         #endregion
     }
     /// <summary>
-    /// Holds filter bounds for an issue type search. An IssueTypeName_2 value is never sent by
+    /// Holds filter bounds for an issue type search. Every bound that is set is sent by
     /// Search.
     /// </summary>
     public class IssueType_Search
@@ -192,6 +192,7 @@ namespace ErpWeb.Services.Models
                         + (EntryID_1 == null ? "" : "&EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true))
                         + (EntryID_2 == null ? "" : "&EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true))
                         + (IssueTypeName_1 == null ? "" : "&IssueTypeName_1=" + Utils.valNull(IssueTypeName_1, false))
+                        + (IssueTypeName_2 == null ? "" : "&IssueTypeName_2=" + Utils.valNull(IssueTypeName_2, false))
                 ;
         }
 
