@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Diagnostics;
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
@@ -96,14 +97,16 @@ namespace ErpWeb.Services.Models
                 + (!PublicationStartDate_2.HasValue ? "" : ", @PublicationStartDate_2=" + Utils.valNull(Utils.ToDateString(PublicationStartDate_2)))
                 + (!PublicationEndDate_1.HasValue ? "" : ", @PublicationEndDate_1=" + Utils.valNull(Utils.ToDateString(PublicationEndDate_1)))
                 + (!PublicationEndDate_2.HasValue ? "" : ", @PublicationEndDate_2=" + Utils.valNull(Utils.ToDateString(PublicationEndDate_2)))
-                + (!Amount_1.HasValue ? "" : ", @Amount_1=" + Utils.valNull(Amount_1.ToString(), true))
-                + (!Amount_2.HasValue ? "" : ", @Amount_2=" + Utils.valNull(Amount_2.ToString(), true))
+                + (!Amount_1.HasValue ? "" : ", @Amount_1=" + Utils.valNull(Amount_1.Value.ToString(CultureInfo.InvariantCulture), true))
+                + (!Amount_2.HasValue ? "" : ", @Amount_2=" + Utils.valNull(Amount_2.Value.ToString(CultureInfo.InvariantCulture), true))
                 + (!CurrencyFK_1.HasValue ? "" : ", @CurrencyFK_1=" + Utils.valNull(CurrencyFK_1.ToString(), true))
                 + (!CurrencyFK_2.HasValue ? "" : ", @CurrencyFK_2=" + Utils.valNull(CurrencyFK_2.ToString(), true))
                 + (!TransDate_1.HasValue ? "" : ", @TransDate_1=" + Utils.valNull(Utils.ToDateString(TransDate_1)))
                 + (!TransDate_2.HasValue ? "" : ", @TransDate_2=" + Utils.valNull(Utils.ToDateString(TransDate_2)))
                 + (Reference_1 == null ? "" : ", @Reference_1=" + Utils.valNull(Reference_1))
+                + (Reference_2 == null ? "" : ", @Reference_2=" + Utils.valNull(Reference_2))
                 + (Notes_1 == null ? "" : ", @Notes_1=" + Utils.valNull(Notes_1))
+                + (Notes_2 == null ? "" : ", @Notes_2=" + Utils.valNull(Notes_2))
                 + (!CostAllocation_1.HasValue ? "" : ", @CostAllocation_1=" + Utils.valNull(CostAllocation_1.ToString(), true))
                 + (!CostAllocation_2.HasValue ? "" : ", @CostAllocation_2=" + Utils.valNull(CostAllocation_2.ToString(), true))
                 + (!ItemCount_1.HasValue ? "" : ", @ItemCount_1=" + Utils.valNull(ItemCount_1.ToString(), true))
