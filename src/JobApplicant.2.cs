@@ -239,7 +239,7 @@ namespace ErpWeb.Services.Models
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "?" +
-                (EntryID < 1 ? "EntryID=0" : "EntryID=" + EntryID.ToString() + "|") +
+                (EntryID < 1 ? "EntryID=0|" : "EntryID=" + EntryID.ToString() + "|") +
                 (string.IsNullOrEmpty(ApplicantFullName) ? "ApplicantFullName=|" : "ApplicantFullName=" + ApplicantFullName.ToString() + "|") +
                 (string.IsNullOrEmpty(FirstName) ? "FirstName=|" : "FirstName=" + FirstName.ToString() + "|") +
                 (string.IsNullOrEmpty(LastName) ? "LastName=|" : "LastName=" + LastName.ToString() + "|") +
