@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
 				+ (EntryID < 1 ? "" : "x=" + EntryID.ToString() + "[Seperator]")
 				+ (JobFK < 1 ? "" : (!withParents ? "JobID=" + JobFK.ToString() + "[Seperator]" : "Job=" + JobJobFK.ToStringUrlParameters(withParents) + "[RightBrace]"))
 				+ (CustomerBankAccountFK < 1 ? "" : (withParents ? "Bank_Account=" + CustomerBankAccountCustomerBankAccountFK.ToStringUrlParameters(withParents) + "[RightBrace]" : "Bank_Account=" + CustomerBankAccountFK.ToString() + "[Seperator]"))
-				+ (Amount < 1m ? "" : "Amount=" + Amount.ToString() + "[Seperator]")
+				+ (Amount == 0m ? "" : "Amount=" + Amount.ToString() + "[Seperator]")
 				+ "TransDate=" + TransDate.ToString() + "[Seperator]"
 				+ (!BankChargesTypeFK.HasValue ? "" : (withParents ? "BankChargesTypeID=" + BankChargesTypeBankChargesTypeFK.ToStringUrlParameters(withParents) + "[RightBrace]" : "BankChargesTypeID=" + BankChargesTypeFK.ToString() + "[Seperator]"))
 				+ (string.IsNullOrEmpty(Reference) ? "" : "Reference=" + Reference + "[Seperator]")
