@@ -238,7 +238,9 @@ namespace ErpWeb.Services.Models
     (!TransDate_1.HasValue ? "" : "\nTransDate_1=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(TransDate_1))) +
     (!TransDate_2.HasValue ? "" : "\nTransDate_2=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(TransDate_2))) +
     (Reference_1 == null ? "" : "\nReference_1=" + MyCode.Utils.valNull(Reference_1)) +
+    (Reference_2 == null ? "" : "\nReference_2=" + MyCode.Utils.valNull(Reference_2)) +
     (Notes_1 == null ? "" : "\nNotes_1=" + MyCode.Utils.valNull(Notes_1)) +
+    (Notes_2 == null ? "" : "\nNotes_2=" + MyCode.Utils.valNull(Notes_2)) +
     (!GoodsReceivedNotesFK_1.HasValue ? "" : "\nGoodsReceivedNotesFK_1=" + MyCode.Utils.valNull(GoodsReceivedNotesFK_1.ToString(), isNumeric: true)) +
     (!GoodsReceivedNotesFK_2.HasValue ? "" : "\nGoodsReceivedNotesFK_2=" + MyCode.Utils.valNull(GoodsReceivedNotesFK_2.ToString(), isNumeric: true)) +
     (!CostAllocation_1.HasValue ? "" : "\nCostAllocation_1=" + MyCode.Utils.valNull(CostAllocation_1.ToString(), isNumeric: true)) +
