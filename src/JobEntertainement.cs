@@ -201,27 +201,27 @@ namespace ErpWeb.Services.Models {
         }
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
             string ex = "";
-            ex = "Select * From " + SysDataSP + ".GetAllRows(" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', '" + "', @Search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ",@PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",@PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            ex = "Select * From " + SysDataSP + ".GetAllRows(" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', '" + "', @Search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ",@PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",@PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
             return ex;
         }
         public static string RowFirst(int id, string search = "") {
             string ex = "";
-            ex = "Select * From " + SysDataSP + ".GetFirstID(" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', '" + "', @Search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ",@EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            ex = "Select * From " + SysDataSP + ".GetFirstID(" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', '" + "', @Search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ",@EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
             return ex;
         }
         public static string RowLast(int id, string search = "") {
             string ex = "";
-            ex = "Select * From " + SysDataSP + ".GetLastID(" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', '" + "', @Search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ",@EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            ex = "Select * From " + SysDataSP + ".GetLastID(" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', '" + "', @Search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ",@EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
             return ex;
         }
         public static string RowPrevious(int id, string search = "") {
             string ex = "";
-            ex = "Select * From " + SysDataSP + ".GetPreviousID(" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', '" + "', @Search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ",@EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            ex = "Select * From " + SysDataSP + ".GetPreviousID(" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', '" + "', @Search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ",@EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
             return ex;
         }
         public static string RowNext(int id, string search = "") {
             string ex = "";
-            ex = "Select * From " + SysDataSP + ".GetNextID(" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', '" + "', @Search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ",@EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            ex = "Select * From " + SysDataSP + ".GetNextID(" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', '" + "', @Search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ",@EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
             return ex;
         }
     }
