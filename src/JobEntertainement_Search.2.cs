@@ -107,25 +107,25 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return "" +
-            "exec " + SysDataSP + " SessionUserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
-            (!EntryID_1.HasValue ? "" : (", EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true))) +
-            (!EntryID_2.HasValue?"":(", EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)))+
-            (!JobFK_1.HasValue ? "" : (", JobFK_1=" + Utils.valNull(JobFK_1.ToString(), true))) +
-            (!JobFK_2.HasValue?"":(", JobFK_2=" + Utils.valNull(JobFK_2.ToString(), true)))+
-            (!NoncorporateFK_1.HasValue ? "" : (", NoncorporateFK_1=" + Utils.valNull(NoncorporateFK_1.ToString(), true))) +
-            (!NoncorporateFK_2.HasValue?"":(", NoncorporateFK_2=" + Utils.valNull(NoncorporateFK_2.ToString(), true)))+
-            (!Amount_1.HasValue ? "" : (", Amount_1=" + Utils.valNull(Amount_1.ToString(), true))) +
-            (!Amount_2.HasValue?"":(", Amount_2=" + Utils.valNull(Amount_2.ToString(), true)))+
-            (!CurrencyFK_1.HasValue ? "" : (", CurrencyFK_1=" + Utils.valNull(CurrencyFK_1.ToString(), true))) +
-            (!CurrencyFK_2.HasValue?"":(", CurrencyFK_2=" + Utils.valNull(CurrencyFK_2.ToString(), true)))+
-            (!TransDate_1.HasValue ? "" : (", TransDate_1=" + Utils.valNull(Utils.ToDateString(TransDate_1)))) +
-            (!TransDate_2.HasValue ? "" : (", TransDate_2=" + Utils.valNull(Utils.ToDateString(TransDate_2))))+
-            (Reference_1==null?"":(", Reference_1=" + Utils.valNull(Reference_1, false))) +
-            (Notes_1==null?"":(", Notes_1=" + Utils.valNull(Notes_1, false)))+
-            (!CostAllocation_1.HasValue ? "" : (", CostAllocation_1=" + Utils.valNull(CostAllocation_1.ToString(), true))) +
-            (!CostAllocation_2.HasValue?"":(", CostAllocation_2=" + Utils.valNull(CostAllocation_2.ToString(), true)))+
-            (!ItemCount_1.HasValue ? "" : (", ItemCount_1=" + Utils.valNull(ItemCount_1.ToString(), true))) +
-            (!ItemCount_2.HasValue?"":(", ItemCount_2=" + Utils.valNull(ItemCount_2.ToString(), true)));
+            "exec " + SysDataSP + " @SessionUserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+            (!EntryID_1.HasValue ? "" : (", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true))) +
+            (!EntryID_2.HasValue?"":(", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)))+
+            (!JobFK_1.HasValue ? "" : (", @JobFK_1=" + Utils.valNull(JobFK_1.ToString(), true))) +
+            (!JobFK_2.HasValue?"":(", @JobFK_2=" + Utils.valNull(JobFK_2.ToString(), true)))+
+            (!NoncorporateFK_1.HasValue ? "" : (", @NoncorporateFK_1=" + Utils.valNull(NoncorporateFK_1.ToString(), true))) +
+            (!NoncorporateFK_2.HasValue?"":(", @NoncorporateFK_2=" + Utils.valNull(NoncorporateFK_2.ToString(), true)))+
+            (!Amount_1.HasValue ? "" : (", @Amount_1=" + Utils.valNull(Amount_1.ToString(), true))) +
+            (!Amount_2.HasValue?"":(", @Amount_2=" + Utils.valNull(Amount_2.ToString(), true)))+
+            (!CurrencyFK_1.HasValue ? "" : (", @CurrencyFK_1=" + Utils.valNull(CurrencyFK_1.ToString(), true))) +
+            (!CurrencyFK_2.HasValue?"":(", @CurrencyFK_2=" + Utils.valNull(CurrencyFK_2.ToString(), true)))+
+            (!TransDate_1.HasValue ? "" : (", @TransDate_1=" + Utils.valNull(Utils.ToDateString(TransDate_1)))) +
+            (!TransDate_2.HasValue ? "" : (", @TransDate_2=" + Utils.valNull(Utils.ToDateString(TransDate_2))))+
+            (Reference_1==null?"":(", @Reference_1=" + Utils.valNull(Reference_1, false))) +
+            (Notes_1==null?"":(", @Notes_1=" + Utils.valNull(Notes_1, false)))+
+            (!CostAllocation_1.HasValue ? "" : (", @CostAllocation_1=" + Utils.valNull(CostAllocation_1.ToString(), true))) +
+            (!CostAllocation_2.HasValue?"":(", @CostAllocation_2=" + Utils.valNull(CostAllocation_2.ToString(), true)))+
+            (!ItemCount_1.HasValue ? "" : (", @ItemCount_1=" + Utils.valNull(ItemCount_1.ToString(), true))) +
+            (!ItemCount_2.HasValue?"":(", @ItemCount_2=" + Utils.valNull(ItemCount_2.ToString(), true)));
         }
     }
 }
