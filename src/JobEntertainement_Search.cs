@@ -65,6 +65,7 @@ namespace ErpWeb.Services.Models
                 + (CostAllocation_2 == null ?   "" : ", @CostAllocation_2 = " +ErpWeb.Services.MyCode.Utils.valNull( CostAllocation_2.ToString(), true))
                 + (ItemCount_1 == null ?   "" : ", @ItemCount_1 = " +ErpWeb.Services.MyCode.Utils.valNull( ItemCount_1.ToString(), true))
                 + (ItemCount_2 == null ?   "" : ", @ItemCount_2 = " +ErpWeb.Services.MyCode.Utils.valNull( ItemCount_2.ToString(), true))
+                + ")"
                   ;
 
             return  sql;
