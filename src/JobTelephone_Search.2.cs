@@ -128,26 +128,26 @@ namespace ErpWeb.Services.Models
 			return (@"exec " + SysDataSP + @" 'JobTelephone', '" +
 			MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
 			 + "', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + @"'" +
-			(EntryID_1 == null ? "" : ", EntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
-			(EntryID_2 == null ? "" : ", EntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
-			(JobFK_1 == null ? "" : ", JobFK_1=" + MyCode.Utils.valNull(JobFK_1.ToString(), true)) +
-			(JobFK_2 == null ? "" : ", JobFK_2=" + MyCode.Utils.valNull(JobFK_2.ToString(), true)) +
-			(CustomerPhoneFK_1 == null ? "" : ", CustomerPhoneFK_1=" + MyCode.Utils.valNull(CustomerPhoneFK_1.ToString(), true)) +
-			(CustomerPhoneFK_2 == null ? "" : ", CustomerPhoneFK_2=" + MyCode.Utils.valNull(CustomerPhoneFK_2.ToString(), true)) +
-			(ServiceProviderFK_1 == null ? "" : ", ServiceProviderFK_1=" + MyCode.Utils.valNull(ServiceProviderFK_1.ToString(), true)) +
-			(ServiceProviderFK_2 == null ? "" : ", ServiceProviderFK_2=" + MyCode.Utils.valNull(ServiceProviderFK_2.ToString(), true)) +
-			(Amount_1 == null ? "" : ", Amount_1=" + MyCode.Utils.valNull(Amount_1.ToString(), true)) +
-			(Amount_2 == null ? "" : ", Amount_2=" + MyCode.Utils.valNull(Amount_2.ToString(), true)) +
-			(CurrencyFK_1 == null ? "" : ", CurrencyFK_1=" + MyCode.Utils.valNull(CurrencyFK_1.ToString(), true)) +
-			(CurrencyFK_2 == null ? "" : ", CurrencyFK_2=" + MyCode.Utils.valNull(CurrencyFK_2.ToString(), true)) +
-			(TransDate_1 == null ? "" : ", TransDate_1=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(TransDate_1))) +
-			(TransDate_2 == null ? "" : ", TransDate_2=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(TransDate_2))) +
-			(Reference_1 == null ? "" : ", Reference_1=" + MyCode.Utils.valNull(Reference_1, false)) +
-			(Notes_1 == null ? "" : ", Notes_1=" + MyCode.Utils.valNull(Notes_1, false)) +
-			(CostAllocation_1 == null ? "" : ", CostAllocation_1=" + MyCode.Utils.valNull(CostAllocation_1.ToString(), true)) +
-			(CostAllocation_2 == null ? "" : ", CostAllocation_2=" + MyCode.Utils.valNull(CostAllocation_2.ToString(), true)) +
-			(ItemCount_1 == null ? "" : ", ItemCount_1=" + MyCode.Utils.valNull(ItemCount_1.ToString(), true)) +
-			(ItemCount_2 == null ? "" : ", ItemCount_2=" + MyCode.Utils.valNull(ItemCount_2.ToString(), true)) +
+			(EntryID_1 == null ? "" : ", @EntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
+			(EntryID_2 == null ? "" : ", @EntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
+			(JobFK_1 == null ? "" : ", @JobFK_1=" + MyCode.Utils.valNull(JobFK_1.ToString(), true)) +
+			(JobFK_2 == null ? "" : ", @JobFK_2=" + MyCode.Utils.valNull(JobFK_2.ToString(), true)) +
+			(CustomerPhoneFK_1 == null ? "" : ", @CustomerPhoneFK_1=" + MyCode.Utils.valNull(CustomerPhoneFK_1.ToString(), true)) +
+			(CustomerPhoneFK_2 == null ? "" : ", @CustomerPhoneFK_2=" + MyCode.Utils.valNull(CustomerPhoneFK_2.ToString(), true)) +
+			(ServiceProviderFK_1 == null ? "" : ", @ServiceProviderFK_1=" + MyCode.Utils.valNull(ServiceProviderFK_1.ToString(), true)) +
+			(ServiceProviderFK_2 == null ? "" : ", @ServiceProviderFK_2=" + MyCode.Utils.valNull(ServiceProviderFK_2.ToString(), true)) +
+			(Amount_1 == null ? "" : ", @Amount_1=" + MyCode.Utils.valNull(Amount_1.ToString(), true)) +
+			(Amount_2 == null ? "" : ", @Amount_2=" + MyCode.Utils.valNull(Amount_2.ToString(), true)) +
+			(CurrencyFK_1 == null ? "" : ", @CurrencyFK_1=" + MyCode.Utils.valNull(CurrencyFK_1.ToString(), true)) +
+			(CurrencyFK_2 == null ? "" : ", @CurrencyFK_2=" + MyCode.Utils.valNull(CurrencyFK_2.ToString(), true)) +
+			(TransDate_1 == null ? "" : ", @TransDate_1=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(TransDate_1))) +
+			(TransDate_2 == null ? "" : ", @TransDate_2=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(TransDate_2))) +
+			(Reference_1 == null ? "" : ", @Reference_1=" + MyCode.Utils.valNull(Reference_1, false)) +
+			(Notes_1 == null ? "" : ", @Notes_1=" + MyCode.Utils.valNull(Notes_1, false)) +
+			(CostAllocation_1 == null ? "" : ", @CostAllocation_1=" + MyCode.Utils.valNull(CostAllocation_1.ToString(), true)) +
+			(CostAllocation_2 == null ? "" : ", @CostAllocation_2=" + MyCode.Utils.valNull(CostAllocation_2.ToString(), true)) +
+			(ItemCount_1 == null ? "" : ", @ItemCount_1=" + MyCode.Utils.valNull(ItemCount_1.ToString(), true)) +
+			(ItemCount_2 == null ? "" : ", @ItemCount_2=" + MyCode.Utils.valNull(ItemCount_2.ToString(), true)) +
 			"");
 		}
 
