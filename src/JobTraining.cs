@@ -43,21 +43,21 @@ namespace ErpWeb.Services.Models
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "{ "
-                 + "EntryID: " + (this.EntryID < 1 ? "''" : this.EntryID.ToString() + ", ")
+                 + "EntryID: " + (this.EntryID < 1 ? "'', " : this.EntryID.ToString() + ", ")
                  + (this.JobFK < 1 ? "" : withParents ? "_JobFK: " + JobJobFK.ToStringUrlParameters(withParents) + ", " : "_JobFK: '" + JobFK.ToString() + "', ")
                  + (this.NoncorporateFK < 1 ? "" : withParents ? "_NoncorporateFK: " + NoncorporateNoncorporateFK.ToStringUrlParameters(withParents) + ", " : "_NoncorporateFK: '" + NoncorporateFK.ToString() + "', ")
-                 + "Amount: " + (this.Amount < 1 ? "'0'" : "'" + Amount.ToString() + "', ")
+                 + "Amount: " + (this.Amount < 1 ? "'0', " : "'" + Amount.ToString() + "', ")
                  + (((!CurrencyFK.HasValue)) ? "" : withParents ? "_CurrencyFK: " + CurrencyCurrencyFK.ToStringUrlParameters(withParents) + ", " : "_CurrencyFK: '" + CurrencyFK.ToString() + "', ")
                  + "TransDate: " + "'" + TransDate.ToString() + "', "
-                 + "Reference: " + (string.IsNullOrEmpty(Reference) ? "null" : "'" + Reference + "', ")
-                 + "Notes: " + (string.IsNullOrEmpty(Notes) ? "null" : "'" + Notes + "', ")
-                 + "CreatedBy: " + ((!CreatedBy.HasValue) ? "null" : "'" + CreatedBy.ToString() + "', ")
-                 + "CreatedOn: " + ((!CreatedOn.HasValue) ? "null" : "'" + CreatedOn.ToString() + "', ")
-                 + "UpdatedBy: " + ((!UpdatedBy.HasValue) ? "null" : "'" + UpdatedBy.ToString() + "', ")
-                 + "UpdatedOn: " + ((!UpdatedOn.HasValue) ? "null" : "'" + UpdatedOn.ToString() + "', ")
+                 + "Reference: " + (string.IsNullOrEmpty(Reference) ? "null, " : "'" + Reference + "', ")
+                 + "Notes: " + (string.IsNullOrEmpty(Notes) ? "null, " : "'" + Notes + "', ")
+                 + "CreatedBy: " + ((!CreatedBy.HasValue) ? "null, " : "'" + CreatedBy.ToString() + "', ")
+                 + "CreatedOn: " + ((!CreatedOn.HasValue) ? "null, " : "'" + CreatedOn.ToString() + "', ")
+                 + "UpdatedBy: " + ((!UpdatedBy.HasValue) ? "null, " : "'" + UpdatedBy.ToString() + "', ")
+                 + "UpdatedOn: " + ((!UpdatedOn.HasValue) ? "null, " : "'" + UpdatedOn.ToString() + "', ")
                  + "IsDeleted: " + "'" + IsDeleted.ToString() + "', "
                  + "SysRowVersion: " + "'" + SysRowVersion.ToString() + "', "
-                 + "SysRef: " + (string.IsNullOrEmpty(SysRef) ? "null" : "'" + SysRef + "', ")
+                 + "SysRef: " + (string.IsNullOrEmpty(SysRef) ? "null, " : "'" + SysRef + "', ")
                  + (((!CostAllocation.HasValue)) ? "" : withParents ? "_CostAllocation: " + JobCostAllocation.ToStringUrlParameters(withParents) + ", " : "_CostAllocation: '" + CostAllocation.ToString() + "', ")
                  + "ItemCount: " + ((!ItemCount.HasValue) ? "null" : "'" + ItemCount.ToString() + "', ")
                  + " }";
