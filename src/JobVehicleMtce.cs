@@ -154,7 +154,7 @@ namespace ErpWeb.Services.Models
     public static string ALL(string search = "" , int pageNo = 1, int pageSize = 25)
     {
       return "EXEC " + SysDataSP
-      + "@Login = " + Utils.GetSessionValue(SessionSpace.Sessions.UserEntryID, "null")
+      + " @Login = " + Utils.GetSessionValue(SessionSpace.Sessions.UserEntryID, "null")
       + ", @SessionID = " + Utils.GetSessionValue(SessionSpace.Sessions.SessionID, "null")
       + ", @Search = " + Utils.valNull(search)
       + ", @PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture)
@@ -164,37 +164,37 @@ namespace ErpWeb.Services.Models
     public static string RowFirst(int id, string search = "")
     {
       return "EXEC " + SysDataSP
-      + "@Login = " + Utils.GetSessionValue(SessionSpace.Sessions.UserEntryID, "null")
+      + " @Login = " + Utils.GetSessionValue(SessionSpace.Sessions.UserEntryID, "null")
       + ", @SessionID = " + Utils.GetSessionValue(SessionSpace.Sessions.SessionID, "null")
       + ", @Search = " + Utils.valNull(search)
-      + "@EntryID = " + id.ToString(CultureInfo.InvariantCulture);
+      + ", @EntryID = " + id.ToString(CultureInfo.InvariantCulture);
     }
 
     public static string RowLast(int id, string search = "")
     {
       return "EXEC " + SysDataSP
-      + "@Login = " + Utils.GetSessionValue(SessionSpace.Sessions.UserEntryID, "null")
+      + " @Login = " + Utils.GetSessionValue(SessionSpace.Sessions.UserEntryID, "null")
       + ", @SessionID = " + Utils.GetSessionValue(SessionSpace.Sessions.SessionID, "null")
       + ", @Search = " + Utils.valNull(search)
-      + "@last = " + id.ToString(CultureInfo.InvariantCulture);
+      + ", @last = " + id.ToString(CultureInfo.InvariantCulture);
     }
 
     public static string RowPrevious(int id, string search = "")
     {
       return "EXEC " + SysDataSP
-      + "@Login = " + Utils.GetSessionValue(SessionSpace.Sessions.UserEntryID, "null")
+      + " @Login = " + Utils.GetSessionValue(SessionSpace.Sessions.UserEntryID, "null")
       + ", @SessionID = " + Utils.GetSessionValue(SessionSpace.Sessions.SessionID, "null")
       + ", @Search = " + Utils.valNull(search)
-      + "@previous = " + id.ToString(CultureInfo.InvariantCulture);
+      + ", @previous = " + id.ToString(CultureInfo.InvariantCulture);
     }
 
     public static string RowNext(int id, string search = "")
     {
       return "EXEC " + SysDataSP
-      + "@Login = " + Utils.GetSessionValue(SessionSpace.Sessions.UserEntryID, "null")
+      + " @Login = " + Utils.GetSessionValue(SessionSpace.Sessions.UserEntryID, "null")
       + ", @SessionID = " + Utils.GetSessionValue(SessionSpace.Sessions.SessionID, "null")
       + ", @Search = " + Utils.valNull(search)
-      + "@next = " + id.ToString(CultureInfo.InvariantCulture);
+      + ", @next = " + id.ToString(CultureInfo.InvariantCulture);
     }
   }
 }
