@@ -294,10 +294,10 @@ namespace ErpWeb.Services.Models
                 "3, " +
                 Utils.GetSessionValue(Sessions.UserEntryID, "") + ", " +
                 "'" + Utils.GetSessionValue(Sessions.SessionID, "") + "', " +
-                ", " +
+                "NULL, " +
                 Utils.valNull(search) + ", " +
                 "" + pageNo.ToString(CultureInfo.InvariantCulture) + ", " +
-                "" + pageSize.ToString(CultureInfo.InvariantCulture);
+                "" + pageSize.ToString(CultureInfo.InvariantCulture) + ")";
         }
 
         public static string RowFirst(int id, string search = "")
@@ -306,9 +306,9 @@ namespace ErpWeb.Services.Models
                 "4, " +
                 Utils.GetSessionValue(Sessions.UserEntryID, "") + ", " +
                 "'" + Utils.GetSessionValue(Sessions.SessionID, "") + "', " +
-                ", " +
+                "NULL, " +
                 Utils.valNull(search) + ", " +
-                "" + id.ToString(CultureInfo.InvariantCulture);
+                "" + id.ToString(CultureInfo.InvariantCulture) + ")";
         }
 
         public static string RowLast(int id, string search = "")
@@ -317,9 +317,9 @@ namespace ErpWeb.Services.Models
                 "5, " +
                 Utils.GetSessionValue(Sessions.UserEntryID, "") + ", " +
                 "'" + Utils.GetSessionValue(Sessions.SessionID, "") + "', " +
-                ", " +
+                "NULL, " +
                 Utils.valNull(search) + ", " +
-                "" + id.ToString(CultureInfo.InvariantCulture);
+                "" + id.ToString(CultureInfo.InvariantCulture) + ")";
         }
 
         public static string RowPrevious(int id, string search = "")
@@ -328,9 +328,9 @@ namespace ErpWeb.Services.Models
                 "7, " +
                 Utils.GetSessionValue(Sessions.UserEntryID, "") + ", " +
                 "'" + Utils.GetSessionValue(Sessions.SessionID, "") + "', " +
-                ", " +
+                "NULL, " +
                 Utils.valNull(search) + ", " +
-                "" + id.ToString(CultureInfo.InvariantCulture);
+                "" + id.ToString(CultureInfo.InvariantCulture) + ")";
         }
 
         public static string RowNext(int id, string search = "")
@@ -339,9 +339,9 @@ namespace ErpWeb.Services.Models
                 "8, " +
                 Utils.GetSessionValue(Sessions.UserEntryID, "") + ", " +
                 "'" + Utils.GetSessionValue(Sessions.SessionID, "") + "', " +
-                ", " +
+                "NULL, " +
                 Utils.valNull(search) + ", " +
-                "" + id.ToString(CultureInfo.InvariantCulture);
+                "" + id.ToString(CultureInfo.InvariantCulture) + ")";
         }
 
         #endregion
