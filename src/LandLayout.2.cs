@@ -186,9 +186,9 @@ namespace ErpWeb.Services.Models
                 ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) //user current entryid
                 + ",\"session\": \"" +
                 ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) //user current session
-                + ",\"search-query\": " + ErpWeb.Services.MyCode.Utils.valNull(search)
+                + "\",\"search-query\": " + ErpWeb.Services.MyCode.Utils.valNull(search)
                 + ",\"act\": \"ALL\",\"search-pageno\": " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
-                + ",\"search-pagesize\": " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                + ",\"search-pagesize\": " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "}";
             return json;
         }
         public static string RowFirst(int id, string search="")
@@ -200,8 +200,8 @@ namespace ErpWeb.Services.Models
                 ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) //user current entryid
                 + ",\"session\": \"" +
                 ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) //user current session
-                + ",\"search-query\": " + ErpWeb.Services.MyCode.Utils.valNull(search)
-                + ",\"act\": \"FirstRow\", \"row-entryid\": " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                + "\",\"search-query\": " + ErpWeb.Services.MyCode.Utils.valNull(search)
+                + ",\"act\": \"FirstRow\", \"row-entryid\": " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "}";
             return json;
         }
         public static string RowLast(int id, string search = "")
@@ -213,8 +213,8 @@ namespace ErpWeb.Services.Models
                 ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) //user current entryid
                 + ",\"session\": \"" +
                 ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) //user current session
-                + ",\"search-query\": " + ErpWeb.Services.MyCode.Utils.valNull(search)
-                + ",\"act\": \"LastRow\", \"row-entryid\": " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                + "\",\"search-query\": " + ErpWeb.Services.MyCode.Utils.valNull(search)
+                + ",\"act\": \"LastRow\", \"row-entryid\": " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "}";
             return json;
         }
         public static string RowPrevious(int id, string search = "")
@@ -226,8 +226,8 @@ namespace ErpWeb.Services.Models
                 ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) //user current entryid
                 + ",\"session\": \"" +
                 ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) //user current session
-                + ",\"search-query\": " + ErpWeb.Services.MyCode.Utils.valNull(search)
-                + ",\"act\": \"PreviousRow\", \"row-entryid\": " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                + "\",\"search-query\": " + ErpWeb.Services.MyCode.Utils.valNull(search)
+                + ",\"act\": \"PreviousRow\", \"row-entryid\": " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "}";
             return json;
         }
         public static string RowNext(int id, string search = "")
@@ -239,8 +239,8 @@ namespace ErpWeb.Services.Models
                 ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) //user current entryid
                 + ",\"session\": \"" +
                 ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) //user current session
-                + ",\"search-query\": " + ErpWeb.Services.MyCode.Utils.valNull(search)
-                + ",\"act\": \"NextRow\", \"row-entryid\": " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                + "\",\"search-query\": " + ErpWeb.Services.MyCode.Utils.valNull(search)
+                + ",\"act\": \"NextRow\", \"row-entryid\": " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "}";
             return json;
         }
         //**CustomCodeEndSection
