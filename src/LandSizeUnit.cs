@@ -208,7 +208,7 @@ namespace ErpWeb.Services.Models
             }
 
             List<PlotSurvey> PlotSurveyList = await DTO.PlotSurvey(
-                                    "[$Filter_PlotSurvey$] where ([$Where$]) and " + EntryID + sqlFilter + " ");
+                                    "[$Filter_PlotSurvey$] where ([$Where$]) and LandSizeUnitFK = " + EntryID + sqlFilter + " ");
             return PlotSurveyList;
         }
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
