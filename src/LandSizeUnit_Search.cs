@@ -62,7 +62,8 @@ namespace ErpWeb.Services.Models
 
             search += EntryID_1 == null ? "" : " and  %Y (none%) spLandSizeUnit EntryID >= " + Utils.valNull(EntryID_1.ToString(), true);
             search += EntryID_2 == null ? "" : " and  %Y (none%) spLandSizeUnit EntryID <= " + Utils.valNull(EntryID_2.ToString(), true);
-            search += LandSizeUnitName_1 == null ? "" : " and  %Y (none%) spLandSizeUnit LandSizeUnitName >= '" + Utils.valNull(LandSizeUnitName_1, false);
+            search += LandSizeUnitName_1 == null ? "" : " and  %Y (none%) spLandSizeUnit LandSizeUnitName >= " + Utils.valNull(LandSizeUnitName_1, false);
+            search += LandSizeUnitName_2 == null ? "" : " and  %Y (none%) spLandSizeUnit LandSizeUnitName <= " + Utils.valNull(LandSizeUnitName_2, false);
 
             return search;
         }
