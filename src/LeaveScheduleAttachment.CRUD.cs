@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using ErpWeb.Services.MyCode;
 
@@ -23,7 +24,8 @@ namespace ErpWeb.Services.Models
         public static async Task<List<LeaveScheduleAttachment>> LeaveScheduleAttachment(string what = "", string where = "")
         {
 
-            if (what.ToLower() != "null" && ((int.TryParse(what, out _)) == false))
+            if (string.IsNullOrWhiteSpace(what) || what.ToLower() == "null") what = "*";
+            if (!Regex.IsMatch(what, @"^\s*[A-Za-z_*\[][\w.*\[\]]*(\s*,\s*[A-Za-z_*\[][\w.*\[\]]*)*\s*$"))
             {
                 throw new Exception("Invalid what parameter");
             }
