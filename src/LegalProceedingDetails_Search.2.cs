@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in LegalProceedingDetails_Search.cs
         public string Search()
         {
-            return $"execute {SysDataSP} '{Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}','{Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}" +
+            return $"execute {SysDataSP} '{Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}','{Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}'" +
             $"{(!EntryID_1.HasValue ? "" : ",EntryID=" + Services.MyCode.Utils.valNull(EntryID_1.ToString(), true))}" +
             $"{(!EntryID_2.HasValue ? "" : ",EntryID>=" + Services.MyCode.Utils.valNull(EntryID_2.ToString(), true))}" +
             $"{(!LegalProceedingFK_1.HasValue ? "" : ",LegalProceedingFK=" + Services.MyCode.Utils.valNull(LegalProceedingFK_1.ToString(), true))}" +
