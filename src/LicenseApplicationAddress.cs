@@ -34,18 +34,18 @@ namespace ErpWeb.Services.Models
 		public string ToStringUrlParameters(bool withParents=false)
 		{
 			return "{" +
-				"EntryID:" + (EntryID < 1 ? "" : EntryID + ",") +
+				"EntryID:" + (EntryID < 1 ? "null," : EntryID + ",") +
 				(LicenseApplicationFK < 1 ? "" : withParents ? "LicenseApplicationFK:" + LicenseApplicationLicenseApplicationFK.ToStringUrlParameters(withParents) + "}," : "LicenseApplicationFK:" + LicenseApplicationFK + ",") +
 				(AddressLocationFK < 1 ? "" : withParents ? "AddressLocationFK:" + AddressLocationAddressLocationFK.ToStringUrlParameters(withParents) + "}," : "AddressLocationFK:" + AddressLocationFK + ",") +
 				"IsActive:" + IsActive + "," +
-				"CreatedBy:" + (!CreatedBy.HasValue ? "null" : CreatedBy + ",") +
-				"CreatedOn:" + (!CreatedOn.HasValue ? "null" : CreatedOn + ",") +
-				"UpdatedBy:" + (!UpdatedBy.HasValue ? "null" : UpdatedBy + ",") +
-				"UpdatedOn:" + (!UpdatedOn.HasValue ? "null" : UpdatedOn + ",") +
+				"CreatedBy:" + (!CreatedBy.HasValue ? "null," : CreatedBy + ",") +
+				"CreatedOn:" + (!CreatedOn.HasValue ? "null," : CreatedOn + ",") +
+				"UpdatedBy:" + (!UpdatedBy.HasValue ? "null," : UpdatedBy + ",") +
+				"UpdatedOn:" + (!UpdatedOn.HasValue ? "null," : UpdatedOn + ",") +
 				"IsDeleted:" + IsDeleted + "," +
 				"SysRowVersion:" + SysRowVersion + "," +
 				(string.IsNullOrEmpty(SysRef) ? "SysRef:null," : "SysRef:'" + SysRef + "',") +
-				"StaffCount:" + (!StaffCount.HasValue ? "null" : StaffCount + ",") +
+				"StaffCount:" + (!StaffCount.HasValue ? "null," : StaffCount + ",") +
 				"_DisplayInDropDown:''}";
 		}
 		public string ToStringUrl()
