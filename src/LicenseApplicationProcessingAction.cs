@@ -276,6 +276,7 @@ namespace ErpWeb.Services.Models
 			return "[sp_Query] '" + SysDataSP 
 			+ "', '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) 
 			+ "', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID) 
+			+ "', '"
 			+ (!EntryID_1.HasValue 					? "" : "&EntryID_1="+ MyCode.Utils.valNull(EntryID_1.ToString(), true))
 			+ (!EntryID_2.HasValue 					? "" : "&EntryID_2="+ MyCode.Utils.valNull(EntryID_2.ToString(), true))
 			+ (!ProcessingActionFK_1.HasValue 					? "" : "&ProcessingActionFK_1="+ MyCode.Utils.valNull(ProcessingActionFK_1.ToString(), true))
@@ -284,13 +285,14 @@ namespace ErpWeb.Services.Models
 			+ (!ParentFK_2.HasValue 					? "" : "&ParentFK_2="+ MyCode.Utils.valNull(ParentFK_2.ToString(), true))
 			+ (!ActionBy_1.HasValue 					? "" : "&ActionBy_1="+ MyCode.Utils.valNull(ActionBy_1.ToString(), true))
 			+ (!ActionBy_2.HasValue 					? "" : "&ActionBy_2="+ MyCode.Utils.valNull(ActionBy_2.ToString(), true))
-			+ (ActionRequired_1 == null 					? "" : "&ActionRequired_1="+ MyCode.Utils.valNull(ActionRequired_1, false))
+			+ (ActionRequired_1 == null 					? "" : "&ActionRequired_1="+ MyCode.Utils.valNull(ActionRequired_1, false).Replace("'", "''"))
 			+ (!ExpectedDuration_1.HasValue 					? "" : "&ExpectedDuration_1="+ MyCode.Utils.valNull(ExpectedDuration_1.ToString(), true))
 			+ (!ExpectedDuration_2.HasValue 					? "" : "&ExpectedDuration_2="+ MyCode.Utils.valNull(ExpectedDuration_2.ToString(), true))
 			+ (!DurationUnit_1.HasValue 					? "" : "&DurationUnit_1="+ MyCode.Utils.valNull(DurationUnit_1.ToString(), true))
 			+ (!DurationUnit_2.HasValue 					? "" : "&DurationUnit_2="+ MyCode.Utils.valNull(DurationUnit_2.ToString(), true))
-			+ (SortOrder_1 == null 					? "" : "&SortOrder_1="+ MyCode.Utils.valNull(SortOrder_1, false))
-			+ (!IsRequired_1.HasValue 					? "" : "&IsRequired_1="+ MyCode.Utils.valNull(IsRequired_1.ToString(), true));
+			+ (SortOrder_1 == null 					? "" : "&SortOrder_1="+ MyCode.Utils.valNull(SortOrder_1, false).Replace("'", "''"))
+			+ (!IsRequired_1.HasValue 					? "" : "&IsRequired_1="+ MyCode.Utils.valNull(IsRequired_1.ToString(), true))
+			+ "'";
 		}
 	}
 }
