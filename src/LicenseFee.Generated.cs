@@ -224,8 +224,8 @@ namespace ErpWeb.Services.Models
                                             @" , @EntryID_2=" + valNull(EntryID_2.ToString(), true) +
                                             @" , @LicensedCustomerFK_1=" + valNull(LicensedCustomerFK_1.ToString(), true) +
                                             @" , @LicensedCustomerFK_2=" + valNull(LicensedCustomerFK_2.ToString(), true) +
-                                            @" , @AmountDue_1=" + valNull(AmountDue_1.ToString(), true) +
-                                            @" , @AmountDue_2=" + valNull(AmountDue_2.ToString(), true) +
+                                            @" , @AmountDue_1=" + valNull(AmountDue_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) +
+                                            @" , @AmountDue_2=" + valNull(AmountDue_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) +
                                             @" , @DueDate_1=" + valNull(ToDateString(DueDate_1)) +
                                             @" , @DueDate_2=" + valNull(ToDateString(DueDate_2)) +
                                             @" , @WebGUID_1=" + valNull(WebGUID_1, false) +
