@@ -81,7 +81,8 @@ namespace ErpWeb.Services.Models
                 + (!DateRevoked_2.HasValue ? "" : "," + Utils.valNull(Utils.ToDateString(DateRevoked_2)))
                 + (!DateReinstated_1.HasValue ? "" : "," + Utils.valNull(Utils.ToDateString(DateReinstated_1)))
                 + (!DateReinstated_2.HasValue ? "" : "," + Utils.valNull(Utils.ToDateString(DateReinstated_2)))
-                + (RevocationReason_1==null ? "" : "," + Utils.valNull(RevocationReason_1,false));
+                + (RevocationReason_1==null ? "" : "," + Utils.valNull(RevocationReason_1,false))
+                + ")";
         }
     }
 }
