@@ -171,7 +171,7 @@ namespace ErpWeb.Services.Models
 			return "EXEC " + SysDataSP + "spLinkBook_SELECT @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + 
 					", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + 
 					", @Search = " + Utils.valNull(search) + 
-					", @PageNo = 1, @PageSize = 1, @OrderByCol = EntryID, @OrderByDesc = 0, @IsDeleted = 0" +
+					", @PageNo = 1, @PageSize = 1, @OrderByCol = EntryID, @OrderByDesc = 1, @IsDeleted = 0" +
 					", @FilterCol1 = EntryID, @FilterOp1 = ComparisonLESSTHAN, @FilterVal1 = " + id.ToString(CultureInfo.InvariantCulture);
 		}
 		public static string RowNext(int id, string search = "")
