@@ -78,7 +78,10 @@ namespace ErpWeb.Services.Models
 		}
 		public string ToStringJson(bool withParents = true)
 		{
-			return ToStringUrlParameters(withParents).Replace("?", "").Replace(",", ", ").Replace(":null", ":\"\"").Replace(",", "\",\"").Replace(":",  "\":\"");
+			var pairs = ToStringUrlParameters(withParents).Replace("?", "").Split(new[] { '&' }, StringSplitOptions.RemoveEmptyEntries)
+				.Select(p => p.Split(new[] { '=' }, 2))
+				.Select(kv => "\"" + System.Web.HttpUtility.JavaScriptStringEncode(kv[0]) + "\":\"" + (kv.Length > 1 ? System.Web.HttpUtility.JavaScriptStringEncode(kv[1]) : "") + "\"");
+			return "{" + string.Join(",", pairs) + "}";
 		}
 		public string ToStringUrlParameters(bool withParents = false)
 		{
