@@ -339,7 +339,7 @@ namespace ErpWeb.Services.Models {
 				+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + ", "
 				+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + ", "
 				+ "LocationServiceProvider_All, @pFilter=" + ErpWeb.Services.MyCode.Utils.valNull(search) + "," 
-				+ "@pUpTo" + id.ToString(CultureInfo.InvariantCulture);
+				+ "@pUpTo=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 		public static string RowLast(int id, string search = "")
 		{
@@ -347,7 +347,7 @@ namespace ErpWeb.Services.Models {
 				+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + ", "
 				+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + ", "
 				+ "LocationServiceProvider_All, @pFilter=" + ErpWeb.Services.MyCode.Utils.valNull(search) + "," 
-				+ "@pFrom" + id.ToString(CultureInfo.InvariantCulture);
+				+ "@pFrom=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 		public static string RowPrevious(int id, string search = "")
 		{
@@ -355,7 +355,7 @@ namespace ErpWeb.Services.Models {
 					+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + ", "
 					+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + ", "
 					+ "LocationServiceProvider_All, @pFilter=" + ErpWeb.Services.MyCode.Utils.valNull(search) + "," 
-					+ "@pPrevious" + id.ToString(CultureInfo.InvariantCulture);
+					+ "@pPrevious=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 		public static string RowNext(int id, string search = "")
 		{
@@ -363,7 +363,7 @@ namespace ErpWeb.Services.Models {
 					+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + ", "
 					+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + ", "
 					+ "LocationServiceProvider_All, @pFilter=" + ErpWeb.Services.MyCode.Utils.valNull(search) + "," 
-					+ "@pNext" + id.ToString(CultureInfo.InvariantCulture);
+					+ "@pNext=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 	} // class
 } // namespace
