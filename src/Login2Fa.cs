@@ -138,7 +138,14 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public string ToStringJson(bool withParents = true)
         {
-            return ToStringUrlParameters(withParents).Replace(":", "=").Replace("\\l", "//").Replace("&", "\", \"").Replace("=", "\": \"").Replace("/slashNslash/", "\\n");
+            var pairs = new System.Collections.Generic.List<string>();
+            foreach (string part in ToStringUrlParameters(withParents).Replace("\\l", "//").Split(new[] { '?' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                int sep = part.IndexOf(':');
+                if (sep < 0) continue;
+                pairs.Add(part.Substring(0, sep) + "\": \"" + part.Substring(sep + 1).Replace("/slashNslash/", "\\n"));
+            }
+            return String.Join("\", \"", pairs);
         }
 
         /// <summary>
