@@ -195,7 +195,7 @@ namespace ErpWeb.Services.Models
 			return SysDataSP + "spGet" + typeof(LucBilling).Name + "_Search " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + 
 			", " + Utils.valNull(EntryID_1.ToString(), isNum: true) + ", " + Utils.valNull(EntryID_2.ToString(), isNum: true) + 
 			", " + Utils.valNull(LucChargeFK_1.ToString(), isNum: true) + ", " + Utils.valNull(LucChargeFK_2.ToString(), isNum: true) + 
-			", " + Utils.valNull(AmountDue_1.ToString(), isNum: true) + ", " + Utils.valNull(AmountDue_2.ToString(), isNum: true) + 
+			", " + Utils.valNull(AmountDue_1.HasValue ? AmountDue_1.Value.ToString(CultureInfo.InvariantCulture) : "", isNum: true) + ", " + Utils.valNull(AmountDue_2.HasValue ? AmountDue_2.Value.ToString(CultureInfo.InvariantCulture) : "", isNum: true) + 
 			", " + Utils.valNull(DueDate_1.ToDateString()) + ", " + Utils.valNull(DueDate_2.ToDateString()) + 
 			", " + Utils.valNull(WebGUID_1) + ", " + Utils.valNull(IsFullyPaid_1.ToString(), isNum: true) 
 			;
