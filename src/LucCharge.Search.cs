@@ -79,20 +79,20 @@ namespace ErpWeb.Services.Models
 			return "EXEC " + SysDataSP + " " +
 				MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "," +
 				MyCode.Utils.GetSessionValue(Sessions.SessionID, "") +
-				(EntryID_1 != null ? "1stEntryIDTextBox" + "=" + MyCode.Utils.valNull(EntryID_1.ToString(), true) : "") +
-				(EntryID_2 != null ? "2ndEntryIDTextBox" + "=" + MyCode.Utils.valNull(EntryID_2.ToString(), true) : "") +
-				(LucBuildingFK_1 != null ? "1stLucBuildingFKTextBox" + "=" + MyCode.Utils.valNull(LucBuildingFK_1.ToString(), true) : "") +
-				(LucBuildingFK_2 != null ? "2ndLucBuildingFKTextBox" + "=" + MyCode.Utils.valNull(LucBuildingFK_2.ToString(), true) : "") +
-				(SquareMeterAreaOccupied_1 != null ? "1stSquareMeterAreaOccupiedTextBox" + "=" + MyCode.Utils.valNull(SquareMeterAreaOccupied_1.ToString(), true) : "") +
-				(SquareMeterAreaOccupied_2 != null ? "2ndSquareMeterAreaOccupiedTextBox" + "=" + MyCode.Utils.valNull(SquareMeterAreaOccupied_2.ToString(), true) : "") +
-				(OccupantFK_1 != null ? "1stOccupantFKTextBox" + "=" + MyCode.Utils.valNull(OccupantFK_1.ToString(), true) : "") +
-				(OccupantFK_2 != null ? "2ndOccupantFKTextBox" + "=" + MyCode.Utils.valNull(OccupantFK_2.ToString(), true) : "") +
-				(StartDate_1 != null ? "1stStartDateTextBox" + "=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(StartDate_1)) : "") +
-				(StartDate_2 != null ? "2ndStartDateTextBox" + "=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(StartDate_2)) : "") +
-				(EndDate_1 != null ? "1stEndDateTextBox" + "=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(EndDate_1)) : "") +
-				(EndDate_2 != null ? "2ndEndDateTextBox" + "=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(EndDate_2)) : "") +
-				(BillDetailsFK_1 != null ? "1stBillDetailsFKTextBox" + "=" + MyCode.Utils.valNull(BillDetailsFK_1.ToString(), true) : "") +
-				(BillDetailsFK_2 != null ? "2ndBillDetailsFKTextBox" + "=" + MyCode.Utils.valNull(BillDetailsFK_2.ToString(), true) : "");
+				(EntryID_1 != null ? ", @1stEntryIDTextBox" + "=" + MyCode.Utils.valNull(EntryID_1.ToString(), true) : "") +
+				(EntryID_2 != null ? ", @2ndEntryIDTextBox" + "=" + MyCode.Utils.valNull(EntryID_2.ToString(), true) : "") +
+				(LucBuildingFK_1 != null ? ", @1stLucBuildingFKTextBox" + "=" + MyCode.Utils.valNull(LucBuildingFK_1.ToString(), true) : "") +
+				(LucBuildingFK_2 != null ? ", @2ndLucBuildingFKTextBox" + "=" + MyCode.Utils.valNull(LucBuildingFK_2.ToString(), true) : "") +
+				(SquareMeterAreaOccupied_1 != null ? ", @1stSquareMeterAreaOccupiedTextBox" + "=" + MyCode.Utils.valNull(SquareMeterAreaOccupied_1.ToString(), true) : "") +
+				(SquareMeterAreaOccupied_2 != null ? ", @2ndSquareMeterAreaOccupiedTextBox" + "=" + MyCode.Utils.valNull(SquareMeterAreaOccupied_2.ToString(), true) : "") +
+				(OccupantFK_1 != null ? ", @1stOccupantFKTextBox" + "=" + MyCode.Utils.valNull(OccupantFK_1.ToString(), true) : "") +
+				(OccupantFK_2 != null ? ", @2ndOccupantFKTextBox" + "=" + MyCode.Utils.valNull(OccupantFK_2.ToString(), true) : "") +
+				(StartDate_1 != null ? ", @1stStartDateTextBox" + "=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(StartDate_1)) : "") +
+				(StartDate_2 != null ? ", @2ndStartDateTextBox" + "=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(StartDate_2)) : "") +
+				(EndDate_1 != null ? ", @1stEndDateTextBox" + "=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(EndDate_1)) : "") +
+				(EndDate_2 != null ? ", @2ndEndDateTextBox" + "=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(EndDate_2)) : "") +
+				(BillDetailsFK_1 != null ? ", @1stBillDetailsFKTextBox" + "=" + MyCode.Utils.valNull(BillDetailsFK_1.ToString(), true) : "") +
+				(BillDetailsFK_2 != null ? ", @2ndBillDetailsFKTextBox" + "=" + MyCode.Utils.valNull(BillDetailsFK_2.ToString(), true) : "");
 			#endregion
 		}
 	}
