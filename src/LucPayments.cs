@@ -248,7 +248,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				if (_BankAccountBankAccountFK == null)
+				if (_BankAccountBankAccountFK == null && this.BankAccountFK != null)
 				{
 					this._BankAccountBankAccountFK = DTO.BankAccount("ID = " + this.BankAccountFK.ToString()).Result.FirstOrDefault();
 				}
@@ -263,7 +263,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				if (_CurrencyCurrencyFK == null)
+				if (_CurrencyCurrencyFK == null && this.CurrencyFK != null)
 				{
 					this._CurrencyCurrencyFK = DTO.Currency("ID = " + this.CurrencyFK.ToString()).Result.FirstOrDefault();
 				}
@@ -278,7 +278,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				if (_CustomerPaidBy == null)
+				if (_CustomerPaidBy == null && this.PaidBy != null)
 				{
 					this._CustomerPaidBy = DTO.Customer("SELECT * FROM tbCustomer WHERE ID = " + this.PaidBy.ToString()).Result.FirstOrDefault();
 				}
