@@ -72,8 +72,7 @@ namespace ErpWeb.Services.Models
                 : withParents ? ("&PropertyUsageFK=new " + PropertyUsagePropertyUsageFK.ToStringUrlParameters(withParents) + "&")
                 : ("&PropertyUsageFK=" + PropertyUsageFK.ToString() + "&"));
 
-            url += "&RatePerSquareMeter=" + (RatePerSquareMeter < 1 ? "1"
-                : RatePerSquareMeter.ToString() + "&");
+            url += "&RatePerSquareMeter=" + RatePerSquareMeter.ToString() + "&";
 
             url += "&StartDate=" + StartDate.ToString() + "&";
 
