@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
 		public string Search()
 		{
 			return
-				$"EXEC {SysDataSP}APPROVALTYPE_ALL @UserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID, "")}, @SessionID = '{Utils.GetSessionValue(Sessions.SessionID, "")}"
+				$"EXEC {SysDataSP}APPROVALTYPE_ALL @UserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID, "")}, @SessionID = '{Utils.GetSessionValue(Sessions.SessionID, "")}'"
 				+ (!this.EntryID_1.HasValue ? "" : ", @EntryID_1 = " + Utils.valNull(this.EntryID_1.ToString(), true))
 				+ (!this.EntryID_2.HasValue ? "" : ", @EntryID_2 = " + Utils.valNull(this.EntryID_2.ToString(), true))
 				+ (this.ApprovalTypeName_1 == null ? "" : ", @ApprovalTypeName_1 = " + Utils.valNull(this.ApprovalTypeName_1, false))
@@ -311,7 +311,7 @@ namespace ErpWeb.Services.Models
 		public string Search()
 		{
 			return
-				$"EXEC {SysDataSP}APPROVALS_ALL @UserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID, "")}, @SessionID = '{Utils.GetSessionValue(Sessions.SessionID, "")}"
+				$"EXEC {SysDataSP}APPROVALS_ALL @UserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID, "")}, @SessionID = '{Utils.GetSessionValue(Sessions.SessionID, "")}'"
 				+ (!this.EntryID_1.HasValue ? "" : ", @EntryID_1 = " + Utils.valNull(this.EntryID_1.ToString(), true))
 				+ (!this.EntryID_2.HasValue ? "" : ", @EntryID_2 = " + Utils.valNull(this.EntryID_2.ToString(), true))
 				+ (this.BaseTable_1 == null ? "" : ", @BaseTable_1 = " + Utils.valNull(this.BaseTable_1, false))
