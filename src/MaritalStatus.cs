@@ -160,7 +160,7 @@ namespace ErpWeb.Services.Models
         /// <summary> Convert this object's property plus another inner object's property to a valid object string from where parameters come from the Client's controls such : $('#control'), but instead, here we use variables. </summary>
         #if REPEAT // built in GeneratedModels.cs
         public string ToStringJson(bool withParents = true)
-        {   return ToStringUrlParameters(withParents).Replace("\"", "").Replace("'", "").Replace("{", "{\"").Replace(":", "\":\"").Replace("&", "\",\"");
+        {   return "{\"" + ToStringUrlParameters(withParents).Replace("\"", "").Replace("'", "").TrimStart('&').Replace("=", "\":\"").Replace("&", "\",\"") + "\"}";
         }
         #endif
         /// <summary> 
