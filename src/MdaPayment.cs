@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
 				if (MdaFK < 1)
 					return null;
 				else
-					return _mdaMdaFK ?? (_mdaMdaFK = DTO.Mda_X("MdaFK=" + MdaFK)[0]);
+					return _mdaMdaFK ?? (_mdaMdaFK = DTO.Mda_X("SELECT * FROM tbMda WHERE EntryID=" + MdaFK)[0]);
 			}
 		}
 		private Mda _mdaMdaFK;
