@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
 
         public string Search()
         {
-            return "declare @ret money exec " + SysDataSP +  
+            return "declare @ret money exec " + SysDataSP + " " +
             "@where='" + Utils.GetSessionValue(Sessions.UserEntryID) + "'," +
             "@LanguageCode='" + Utils.GetSessionValue(Sessions.SessionID) +
             (!EntryID_1.HasValue ? "" : "',@EntryID_1='" + Utils.valNull(EntryID_1.ToString(),true) ) +
@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
             (!SpecialistFK_2.HasValue ? "" : "',@SpecialistFK_2='" + Utils.valNull(SpecialistFK_2.ToString(),true) ) +
             (!Specialisation_1.HasValue ? "" : "',@Specialisation_1='" + Utils.valNull(Specialisation_1.ToString(),true) ) +
             (!Specialisation_2.HasValue ? "" : "',@Specialisation_2='" + Utils.valNull(Specialisation_2.ToString(),true) ) +
-            (Notes_1 == null ? "" : "',@Notes_1='" + Utils.valNull(Notes_1,false) ); 
+            (Notes_1 == null ? "'" : "',@Notes_1=" + Utils.valNull(Notes_1,false) ); 
         }
         #endregion 
 
