@@ -82,9 +82,9 @@ public partial class MeetingAgenda_Search()
     {
         return $"exec {SysDataSP} null, " +
                 $"'{Utils.GetSessionValue(Sessions.UserEntryID)}', " +
-                $"'{Utils.GetSessionValue(Sessions.SessionID)}', " +
+                $"'{Utils.GetSessionValue(Sessions.SessionID)}'" +
 
-                $"{(!EntryID_1.HasValue ? "" : "@EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true))}" +
+                $"{(!EntryID_1.HasValue ? "" : ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true))}" +
                 $"{(!EntryID_2.HasValue ? "" : ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true))}" +
                 $"{(!MeetingFK_1.HasValue ? "" : ", @MeetingFK_1 = " + Utils.valNull(MeetingFK_1.ToString(), true))}" +
                 $"{(!MeetingFK_2.HasValue ? "" : ", @MeetingFK_2 = " + Utils.valNull(MeetingFK_2.ToString(), true))}" +
