@@ -7,12 +7,12 @@ namespace ErpWeb.Services.Models {
 
 		public string Search() {
 			string t = SysDataSP + "dbo.sp_MeetingMinutes_SearchResults "
-			+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + ", "
-			+ (EntryID_1.HasValue ? "@EntryID_1 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) : "")
-			+ (EntryID_2.HasValue ? "@EntryID_2 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) : "")
-			+ (MeetingFK_1.HasValue ? "@MeetingFK_1 = " + ErpWeb.Services.MyCode.Utils.valNull(MeetingFK_1.ToString(), true) : "")
-			+ (MeetingFK_2.HasValue ? "@MeetingFK_2 = " + ErpWeb.Services.MyCode.Utils.valNull(MeetingFK_2.ToString(), true) : "")
-			+ (Minutes_1 != null ? "@Minutes_1 = " + ErpWeb.Services.MyCode.Utils.valNull(Minutes_1, false) : "")
+			+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")
+			+ (EntryID_1.HasValue ? ", @EntryID_1 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) : "")
+			+ (EntryID_2.HasValue ? ", @EntryID_2 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) : "")
+			+ (MeetingFK_1.HasValue ? ", @MeetingFK_1 = " + ErpWeb.Services.MyCode.Utils.valNull(MeetingFK_1.ToString(), true) : "")
+			+ (MeetingFK_2.HasValue ? ", @MeetingFK_2 = " + ErpWeb.Services.MyCode.Utils.valNull(MeetingFK_2.ToString(), true) : "")
+			+ (Minutes_1 != null ? ", @Minutes_1 = " + ErpWeb.Services.MyCode.Utils.valNull(Minutes_1, false) : "")
 			;
 			return t;
 		}
