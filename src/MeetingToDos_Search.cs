@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
             var search= $@" SELECT @Select *
    FROM  {SysDataSP}
   WHERE UserEntryID_={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}
-  AND sessionid_='{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}"
+  AND sessionid_='{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}'"
   + (EntryID_1==null?"":" AND EntryID_ >= "+ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(),true))+(EntryID_2==null?"":" AND EntryID_ <= "+ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(),true))
   + (MeetingFK_1==null?"":" AND MeetingFK >= "+ErpWeb.Services.MyCode.Utils.valNull(MeetingFK_1.ToString(),true))+(MeetingFK_2==null?"":" AND MeetingFK <= "+ErpWeb.Services.MyCode.Utils.valNull(MeetingFK_2.ToString(),true))
   + (EmployeeFK_1==null?"":" AND EmployeeFK >= "+ErpWeb.Services.MyCode.Utils.valNull(EmployeeFK_1.ToString(),true))+(EmployeeFK_2==null?"":" AND EmployeeFK <= "+ErpWeb.Services.MyCode.Utils.valNull(EmployeeFK_2.ToString(),true))
