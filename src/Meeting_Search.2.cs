@@ -134,8 +134,8 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             var _search = "";
-            _search += "@EntityName='Meeting'";
             _search += SysDataSP;
+            _search += " @EntityName='Meeting'";
             _search += ",@UserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL");
             _search += ",@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL");
             _search += EntryID_1 == null ? "" : ",@EntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString(), true);
