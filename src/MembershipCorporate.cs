@@ -60,7 +60,7 @@ namespace ErpWeb.Services.Models
             $"EntryID={(EntryID >= 1 ? $"{EntryID}" : "0")}" +
             $"{(MemberCorporateFK < 1 ? "" : (withParents ? $",CorporateMemberCorporateFK={CorporateMemberCorporateFK.ToStringUrlParameters(withParents)}" : $",MemberCorporateFK={MemberCorporateFK}"))}" +
             $"{(AssociationFK < 1 ? "" : (withParents ? $",CorporateAssociationFK={CorporateAssociationFK.ToStringUrlParameters(withParents)}" : $",AssociationFK={AssociationFK}"))}" +
-            $",DateJoined={DateJoined}" +
+            $",DateJoined='{DateJoined}'" +
             $"{(MembershipCategoryFK == null ? "" : (withParents ? $",MembershipCategoryMembershipCategoryFK={MembershipCategoryMembershipCategoryFK.ToStringUrlParameters(withParents)}" : $",MembershipCategoryFK={MembershipCategoryFK}"))}" +
             $",DateLeft={(DateLeft == null ? "null" : $"'{DateLeft}'")}" +
             $",CreatedBy={(CreatedBy.HasValue ? $"{CreatedBy}" : "null")}" +
