@@ -59,19 +59,19 @@ public string ToStringUrl() { return ToStringUrlParameters().Replace("?", "").Re
 public virtual GoodsClassification GoodsClassificationParentFK { get { return !ParentFK.HasValue ? null : _goodsClassificationParentFK ?? (_goodsClassificationParentFK = DTO.GoodsClassification_X("SELECT * FROM tbGoodsClassification WHERE EntryID=" + ParentFK)[0]); } }
 public virtual async Task<ICollection<CustomsDutyRate>> CustomsDutyRateGoodsClassificationFKs(string sqlFilter = "")
 {
-return await MyApp.OpenConnectionAsync(async (SqlConnection gdb) => (await gdb.QueryAsync<CustomsDutyRate>("SELECT * FROM tbCustomsDutyRate" + (sqlFilter != "" ? " WHERE " + sqlFilter : "") + " ORDER BY EntryID")).ToList());
+return await MyApp.OpenConnectionAsync(async (SqlConnection gdb) => (await gdb.QueryAsync<CustomsDutyRate>("SELECT * FROM tbCustomsDutyRate WHERE GoodsClassificationFK=" + EntryID + (sqlFilter != "" ? " AND (" + sqlFilter + ")" : "") + " ORDER BY EntryID")).ToList());
 }
 public virtual async Task<ICollection<GoodsClassification>> GoodsClassificationParentFKs(string sqlFilter = "")
 {
-return await MyApp.OpenConnectionAsync(async (SqlConnection gdb) => (await gdb.QueryAsync<GoodsClassification>("SELECT * FROM tbGoodsClassification" + (sqlFilter != "" ? " WHERE " + sqlFilter : "") + " ORDER BY EntryID")).ToList());
+return await MyApp.OpenConnectionAsync(async (SqlConnection gdb) => (await gdb.QueryAsync<GoodsClassification>("SELECT * FROM tbGoodsClassification WHERE ParentFK=" + EntryID + (sqlFilter != "" ? " AND (" + sqlFilter + ")" : "") + " ORDER BY EntryID")).ToList());
 }
 public virtual async Task<ICollection<TalviniaWaiver>> TalviniaWaiverGoodsClassificationFKs(string sqlFilter = "")
 {
-return await MyApp.OpenConnectionAsync(async (SqlConnection gdb) => (await gdb.QueryAsync<TalviniaWaiver>("SELECT * FROM tbTalviniaWaiver" + (sqlFilter != "" ? " WHERE " + sqlFilter : "") + " ORDER BY EntryID")).ToList());
+return await MyApp.OpenConnectionAsync(async (SqlConnection gdb) => (await gdb.QueryAsync<TalviniaWaiver>("SELECT * FROM tbTalviniaWaiver WHERE GoodsClassificationFK=" + EntryID + (sqlFilter != "" ? " AND (" + sqlFilter + ")" : "") + " ORDER BY EntryID")).ToList());
 }
 public virtual async Task<ICollection<ShipmentItems>> ShipmentItemsGoodsClassificationFKs(string sqlFilter = "")
 {
-return await MyApp.OpenConnectionAsync(async (SqlConnection gdb) => (await gdb.QueryAsync<ShipmentItems>("SELECT * FROM vwShipmentItems" + (sqlFilter != "" ? " WHERE " + sqlFilter : "") + " ORDER BY EntryID")).ToList());
+return await MyApp.OpenConnectionAsync(async (SqlConnection gdb) => (await gdb.QueryAsync<ShipmentItems>("SELECT * FROM vwShipmentItems WHERE GoodsClassificationFK=" + EntryID + (sqlFilter != "" ? " AND (" + sqlFilter + ")" : "") + " ORDER BY EntryID")).ToList());
 }
 public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return "EXEC " + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1") + ", @Search=" + Utils.valNull(search) + ", @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize= " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture); }
 public static string RowFirst(int id, string search = "") { return "EXEC " + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1") + ", @Search=" + Utils.valNull(search) + ", @RowFirst = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) ; }
