@@ -286,10 +286,13 @@ namespace ErpWeb.Services.Models
             + (GoodsReceivedNotesFK_1 == null ? "" : " and [GoodsReceivedNotesFK] >=" + Utils.valNull(GoodsReceivedNotesFK_1.ToString(), true))
             + (GoodsReceivedNotesFK_2 == null ? "" : " and [GoodsReceivedNotesFK] <=" + Utils.valNull(GoodsReceivedNotesFK_2.ToString(), true))
             + (Filename_1 == null ? "" : " and [Filename] >=" + Utils.valNull(Filename_1))
+            + (Filename_2 == null ? "" : " and [Filename] <=" + Utils.valNull(Filename_2))
             + (FileSize_1 == null ? "" : " and [FileSize] >=" + Utils.valNull(FileSize_1.ToString(), true))
             + (FileSize_2 == null ? "" : " and [FileSize] <=" + Utils.valNull(FileSize_2.ToString(), true))
             + (MimeType_1 == null ? "" : " and [MimeType] >=" + Utils.valNull(MimeType_1))
+            + (MimeType_2 == null ? "" : " and [MimeType] <=" + Utils.valNull(MimeType_2))
             + (Notes_1 == null ? "" : " and [Notes] >=" + Utils.valNull(Notes_1))
+            + (Notes_2 == null ? "" : " and [Notes] <=" + Utils.valNull(Notes_2))
             + (AttachmentType_1 == null ? "" : " and [AttachmentType] >=" + Utils.valNull(AttachmentType_1.ToString(), true))
             + (AttachmentType_2 == null ? "" : " and [AttachmentType] <=" + Utils.valNull(AttachmentType_2.ToString(), true));
             return sql;
