@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
             // Loads on first read only and then keeps the result. Changing HealthInsuranceFK
             // afterwards does not reload this object. The first row of the result is taken, so the
             // filter must match at least one record.
-            get { return _HealthInsuranceHealthInsuranceFK ?? (_HealthInsuranceHealthInsuranceFK = DTO.HealthInsurance("HealthInsuranceFK eq " + HealthInsuranceFK).Result.FirstOrDefault()); }
+            get { return _HealthInsuranceHealthInsuranceFK ?? (_HealthInsuranceHealthInsuranceFK = DTO.HealthInsurance("EntryID eq " + HealthInsuranceFK).Result.FirstOrDefault()); }
         }
         #endif
         HealthInsurance _HealthInsuranceHealthInsuranceFK; //avoid multiple calls
@@ -169,9 +169,9 @@ namespace ErpWeb.Services.Models
         [InverseProperty("HealthInsurancePaymentsCurrencyFKs")]
         public virtual Currency CurrencyCurrencyFK
         {
-            // CurrencyFK is nullable. When it is null, the concatenation yields "EntryID eq " with
-            // no value. The loaded currency is cached and is not refreshed if CurrencyFK changes.
-            get { return _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency("EntryID eq " + CurrencyFK).Result.FirstOrDefault()); }
+            // CurrencyFK is nullable. When it is null, no query is made and null is returned.
+            // The loaded currency is cached and is not refreshed if CurrencyFK changes.
+            get { return _CurrencyCurrencyFK ?? (CurrencyFK == null ? null : (_CurrencyCurrencyFK = DTO.Currency("EntryID eq " + CurrencyFK).Result.FirstOrDefault())); }
         }
         #endif
         Currency _CurrencyCurrencyFK; //avoid multiple calls
@@ -187,9 +187,9 @@ namespace ErpWeb.Services.Models
         [InverseProperty("HealthInsurancePaymentsPaidBys")]
         public virtual Customer CustomerPaidBy
         {
-            // PaidBy is nullable. When it is null, the filter becomes "EntryID eq " with no value.
+            // PaidBy is nullable. When it is null, no query is made and null is returned.
             // The first loaded customer is kept for the life of this instance.
-            get { return _CustomerPaidBy ?? (_CustomerPaidBy = DTO.Customer("EntryID eq " + PaidBy).Result.FirstOrDefault()); }
+            get { return _CustomerPaidBy ?? (PaidBy == null ? null : (_CustomerPaidBy = DTO.Customer("EntryID eq " + PaidBy).Result.FirstOrDefault())); }
         }
         #endif
         Customer _CustomerPaidBy; //avoid multiple calls
