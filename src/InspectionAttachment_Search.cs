@@ -82,18 +82,18 @@ namespace ErpWeb.Services.Models
         public string Search() => 
             "EXEC " + SysDataSP + "List " +
             "@UserFK=" + (Utils.GetSessionValue(Sessions.UserEntryID, "0")) + "," +
-            "@Session='" + (Utils.GetSessionValue(Sessions.SessionID, "0")) +
-            (EntryID_1 == null ? "" : "@EntryID_ge=" + Utils.valNull(EntryID_1.ToString(), true)) +
-            (EntryID_2 == null ? "" : "@EntryID_le=" + Utils.valNull(EntryID_2.ToString(), true)) +
-            (InspectionFK_1 == null ? "" : "@InspectionFK_ge=" + Utils.valNull(InspectionFK_1.ToString(), true)) +
-            (InspectionFK_2 == null ? "" : "@InspectionFK_le=" + Utils.valNull(InspectionFK_2.ToString(), true)) +
-            (Filename_1 == null ? "" : "@Filename_ge=" + Utils.valNull(Filename_1, false)) +
-            (FileSize_1 == null ? "" : "@FileSize_ge=" + Utils.valNull(FileSize_1.ToString(), true)) +
-            (FileSize_2 == null ? "" : "@FileSize_le=" + Utils.valNull(FileSize_2.ToString(), true)) +
-            (MimeType_1 == null ? "" : "@MimeType_ge=" + Utils.valNull(MimeType_1, false)) +
-            (Notes_1 == null ? "" : "@Notes_ge=" + Utils.valNull(Notes_1, false)) +
-            (AttachmentType_1 == null ? "" : "@AttachmentType_ge=" + Utils.valNull(AttachmentType_1.ToString(), true)) +
-            (AttachmentType_2 == null ? "" : "@AttachmentType_le=" + Utils.valNull(AttachmentType_2.ToString(), true)) +
+            "@Session='" + (Utils.GetSessionValue(Sessions.SessionID, "0")) + "'" +
+            (EntryID_1 == null ? "" : ",@EntryID_ge=" + Utils.valNull(EntryID_1.ToString(), true)) +
+            (EntryID_2 == null ? "" : ",@EntryID_le=" + Utils.valNull(EntryID_2.ToString(), true)) +
+            (InspectionFK_1 == null ? "" : ",@InspectionFK_ge=" + Utils.valNull(InspectionFK_1.ToString(), true)) +
+            (InspectionFK_2 == null ? "" : ",@InspectionFK_le=" + Utils.valNull(InspectionFK_2.ToString(), true)) +
+            (Filename_1 == null ? "" : ",@Filename_ge=" + Utils.valNull(Filename_1, false)) +
+            (FileSize_1 == null ? "" : ",@FileSize_ge=" + Utils.valNull(FileSize_1.ToString(), true)) +
+            (FileSize_2 == null ? "" : ",@FileSize_le=" + Utils.valNull(FileSize_2.ToString(), true)) +
+            (MimeType_1 == null ? "" : ",@MimeType_ge=" + Utils.valNull(MimeType_1, false)) +
+            (Notes_1 == null ? "" : ",@Notes_ge=" + Utils.valNull(Notes_1, false)) +
+            (AttachmentType_1 == null ? "" : ",@AttachmentType_ge=" + Utils.valNull(AttachmentType_1.ToString(), true)) +
+            (AttachmentType_2 == null ? "" : ",@AttachmentType_le=" + Utils.valNull(AttachmentType_2.ToString(), true)) +
             "";
         #endregion
     }
