@@ -226,10 +226,11 @@ namespace ErpWeb.Services.Models
       return "EXEC " + SysDataSP + @" @_ModelName = 'InvoiceItemAttachmentType'" +
           ",@_userEntryID =" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "" +
           ",@_sessionCode =" + MyCode.Utils.GetSessionValue(Sessions.SessionID) +  "" +
-                (this.EntryID_1.HasValue ? @" AND EntryID=" + MyCode.Utils.valNull(this.EntryID_1.ToString(),true) +  "" : "") +
-        (this.EntryID_2.HasValue ? @" AND EntryID>=" + MyCode.Utils.valNull(this.EntryID_2.ToString(),true) +  "" : "") +
+          ",@_sqlFilter = " + MyCode.Utils.valNull("1=1" +
+                (this.EntryID_1.HasValue ? @" AND EntryID>=" + MyCode.Utils.valNull(this.EntryID_1.ToString(),true) +  "" : "") +
+        (this.EntryID_2.HasValue ? @" AND EntryID<=" + MyCode.Utils.valNull(this.EntryID_2.ToString(),true) +  "" : "") +
         (this.InvoiceItemAttachmentTypeName_1 == default(string) ? "" : @" AND InvoiceItemAttachmentTypeName=" + MyCode.Utils.valNull(this.InvoiceItemAttachmentTypeName_1,false)) +
-        (this.IsRequired_1.HasValue ? @" AND IsRequired=" + MyCode.Utils.valNull(this.IsRequired_1.ToString(),true) +  "" : "")     ;
+        (this.IsRequired_1.HasValue ? @" AND IsRequired=" + MyCode.Utils.valNull(this.IsRequired_1.ToString(),true) +  "" : ""))     ;
     }
     #endregion
   }
