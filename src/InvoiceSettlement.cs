@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return _SettlementTypeSettlementTypeFK == null ? _SettlementTypeSettlementTypeFK = DTO.SettlementType("SELECT * FROM tbSettlementType WHERE EntryID=" + SettlementTypeFK.ToString()).Result.FirstOrDefault() : _SettlementTypeSettlementTypeFK;
+                return _SettlementTypeSettlementTypeFK == null && SettlementTypeFK.HasValue ? _SettlementTypeSettlementTypeFK = DTO.SettlementType("SELECT * FROM tbSettlementType WHERE EntryID=" + SettlementTypeFK.ToString()).Result.FirstOrDefault() : _SettlementTypeSettlementTypeFK;
             }
         }
         [InverseProperty("InvoiceSettlementCustomerBankAccountFKs")]
@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return _CustomerBankAccountCustomerBankAccountFK == null ? _CustomerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + CustomerBankAccountFK.ToString()).Result.FirstOrDefault() : _CustomerBankAccountCustomerBankAccountFK;
+                return _CustomerBankAccountCustomerBankAccountFK == null && CustomerBankAccountFK.HasValue ? _CustomerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + CustomerBankAccountFK.ToString()).Result.FirstOrDefault() : _CustomerBankAccountCustomerBankAccountFK;
             }
         }
         [InverseProperty("InvoiceSettlementBankPaymentFKs")]
@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return _BankPaymentBankPaymentFK == null ? _BankPaymentBankPaymentFK = DTO.BankPayment("SELECT * FROM tbBankPayment WHERE EntryID=" + BankPaymentFK.ToString()).Result.FirstOrDefault() : _BankPaymentBankPaymentFK;
+                return _BankPaymentBankPaymentFK == null && BankPaymentFK.HasValue ? _BankPaymentBankPaymentFK = DTO.BankPayment("SELECT * FROM tbBankPayment WHERE EntryID=" + BankPaymentFK.ToString()).Result.FirstOrDefault() : _BankPaymentBankPaymentFK;
             }
         }
         [InverseProperty("InvoiceSettlementBankAccountFKs")]
@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return _BankAccountBankAccountFK == null ? _BankAccountBankAccountFK = DTO.BankAccount("SELECT * FROM tbBankAccount WHERE EntryID=" + BankAccountFK.ToString()).Result.FirstOrDefault() : _BankAccountBankAccountFK;
+                return _BankAccountBankAccountFK == null && BankAccountFK.HasValue ? _BankAccountBankAccountFK = DTO.BankAccount("SELECT * FROM tbBankAccount WHERE EntryID=" + BankAccountFK.ToString()).Result.FirstOrDefault() : _BankAccountBankAccountFK;
             }
         }
 
