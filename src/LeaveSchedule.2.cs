@@ -254,35 +254,35 @@ static public string SysDataSP
 #if REPEAT // built in LeaveSchedule.cs
 static public string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 {
-	return SysDataSP + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', @UserFK = '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', @Search = " + Utils.valNull(search) + ", @PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
+	return SysDataSP + Utils.GetSessionValue(Sessions.SessionID, "0") + "', @UserFK = '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', @Search = " + Utils.valNull(search) + ", @PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
 }
 #endif
 
 #if REPEAT // built in LeaveSchedule.cs
 static public string RowFirst(int id, string search = "")
 {
-	return SysDataSP + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', @UserFK = '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', @Search = " + Utils.valNull(search) + ", @RowFirst = " + id.ToString(CultureInfo.InvariantCulture);
+	return SysDataSP + Utils.GetSessionValue(Sessions.SessionID, "0") + "', @UserFK = '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', @Search = " + Utils.valNull(search) + ", @RowFirst = " + id.ToString(CultureInfo.InvariantCulture);
 }
 #endif
 
 #if REPEAT // built in LeaveSchedule.cs
 static public string RowLast(int id, string search = "")
 {
-	return SysDataSP + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', @UserFK = '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', @Search = " + Utils.valNull(search) + ", @RowLast = " + id.ToString(CultureInfo.InvariantCulture);
+	return SysDataSP + Utils.GetSessionValue(Sessions.SessionID, "0") + "', @UserFK = '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', @Search = " + Utils.valNull(search) + ", @RowLast = " + id.ToString(CultureInfo.InvariantCulture);
 }
 #endif
 
 #if REPEAT // built in LeaveSchedule.cs
 static public string RowPrevious(int id, string search = "")
 {
-	return SysDataSP + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', @UserFK = '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', @Search = " + Utils.valNull(search) + ", @RowPrevious = " + id.ToString(CultureInfo.InvariantCulture);
+	return SysDataSP + Utils.GetSessionValue(Sessions.SessionID, "0") + "', @UserFK = '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', @Search = " + Utils.valNull(search) + ", @RowPrevious = " + id.ToString(CultureInfo.InvariantCulture);
 }
 #endif
 
 #if REPEAT // built in LeaveSchedule.cs
 static public string RowNext(int id, string search = "")
 {
-	return SysDataSP + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', @UserFK = '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', @Search = " + Utils.valNull(search) + ", @RowNext = " + id.ToString(CultureInfo.InvariantCulture);
+	return SysDataSP + Utils.GetSessionValue(Sessions.SessionID, "0") + "', @UserFK = '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', @Search = " + Utils.valNull(search) + ", @RowNext = " + id.ToString(CultureInfo.InvariantCulture);
 }
 #endif
 #endregion
