@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                if (_currencyCurrencyFK == null) _currencyCurrencyFK = DTO.Currency("SELECT * FROM tbCurrency WHERE Entryid=" + CurrencyFK.ToString()).Result.FirstOrDefault();
+                if (_currencyCurrencyFK == null && CurrencyFK.HasValue) _currencyCurrencyFK = DTO.Currency("SELECT * FROM tbCurrency WHERE Entryid=" + CurrencyFK.ToString()).Result.FirstOrDefault();
                 return _currencyCurrencyFK;
             }
         }
@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                if (_customerPaidBy == null) _customerPaidBy = DTO.Customer("SELECT * FROM tbCustomer WHERE Entryid=" + PaidBy.ToString()).Result.FirstOrDefault();
+                if (_customerPaidBy == null && PaidBy.HasValue) _customerPaidBy = DTO.Customer("SELECT * FROM tbCustomer WHERE Entryid=" + PaidBy.ToString()).Result.FirstOrDefault();
                 return _customerPaidBy;
             }
         }
