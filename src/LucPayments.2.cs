@@ -235,7 +235,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return this.currencyCurrencyFK ?? (this.currencyCurrencyFK = DTO.Currency(" and ru1.EntryID = " + CurrencyFK).Result.FirstOrDefault()); ;
+                return CurrencyFK == null ? null : (this.currencyCurrencyFK ?? (this.currencyCurrencyFK = DTO.Currency(" and ru1.EntryID = " + CurrencyFK).Result.FirstOrDefault())); ;
             }
         }
         #endif
@@ -252,7 +252,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return this.customerPaidBy ?? (this.customerPaidBy = DTO.Customer(" and ru1.EntryID = " + PaidBy).Result.FirstOrDefault()); ;
+                return PaidBy == null ? null : (this.customerPaidBy ?? (this.customerPaidBy = DTO.Customer(" and ru1.EntryID = " + PaidBy).Result.FirstOrDefault())); ;
             }
         }
         #endif
