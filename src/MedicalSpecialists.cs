@@ -222,7 +222,7 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)           
         {
             return "declare @ret money exec " + SysDataSP +  
-            "@where='" + Utils.GetSessionValue(Sessions.UserEntryID) + "'," +
+            " @where='" + Utils.GetSessionValue(Sessions.UserEntryID) + "'," +
             "@LanguageCode='" + Utils.GetSessionValue(Sessions.SessionID) + "'," +
             "@Search=" + Utils.valNull(search) + "," +
             "@pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," +
@@ -232,7 +232,7 @@ namespace ErpWeb.Services.Models
         public static string RowFirst(int id, string search = "")
         {
             return "declare @ret money exec " + SysDataSP +  
-            "@where='" + Utils.GetSessionValue(Sessions.UserEntryID) + "'," +
+            " @where='" + Utils.GetSessionValue(Sessions.UserEntryID) + "'," +
             "@LanguageCode='" + Utils.GetSessionValue(Sessions.SessionID) + "'," +
             "@Search=" + Utils.valNull(search) + "," +
             "@ReturnRow=-1," +
@@ -242,7 +242,7 @@ namespace ErpWeb.Services.Models
         public static string RowLast(int id, string search = "")
         {
             return "declare @ret money exec " + SysDataSP +  
-            "@where='" + Utils.GetSessionValue(Sessions.UserEntryID) + "'," +
+            " @where='" + Utils.GetSessionValue(Sessions.UserEntryID) + "'," +
             "@LanguageCode='" + Utils.GetSessionValue(Sessions.SessionID) + "'," +
             "@Search=" + Utils.valNull(search) + "," +
             "@ReturnRow=1," +
@@ -252,7 +252,7 @@ namespace ErpWeb.Services.Models
         public static string RowPrevious(int id, string search = "")
         {
             return "declare @ret money exec " + SysDataSP +  
-            "@where='" + Utils.GetSessionValue(Sessions.UserEntryID) + "'," +
+            " @where='" + Utils.GetSessionValue(Sessions.UserEntryID) + "'," +
             "@LanguageCode='" + Utils.GetSessionValue(Sessions.SessionID) + "'," +
             "@Search=" + Utils.valNull(search) + "," +
             "@ReturnRow=-2," +
@@ -262,7 +262,7 @@ namespace ErpWeb.Services.Models
         public static string RowNext(int id, string search = "")
         {
             return "declare @ret money exec " + SysDataSP +  
-            "@where='" + Utils.GetSessionValue(Sessions.UserEntryID) + "'," +
+            " @where='" + Utils.GetSessionValue(Sessions.UserEntryID) + "'," +
             "@LanguageCode='" + Utils.GetSessionValue(Sessions.SessionID) + "'," +
             "@Search=" + Utils.valNull(search) + "," +
             "@ReturnRow=2," +
