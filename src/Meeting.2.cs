@@ -327,7 +327,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in Meeting.cs
         public string ToStringJson(bool withParents = true)
         {
-             return ToStringUrlParameters(withParents).Replace("'", "&apos;").Replace("\"", "&quot;").Replace("&", "and").Replace(" ", "&nbsp;").Replace("\r\n", "<br>");
+             return ToStringUrlParameters(withParents).Replace("&", "and").Replace("'", "&apos;").Replace("\"", "&quot;").Replace(" ", "&nbsp;").Replace("\r\n", "<br>");
         }
         #endif
 
@@ -577,7 +577,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in Meeting.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "SELECT * FROM " + SysDataSP + "('" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "', " + MyCode.Utils.valNull(search) + ", '" + pageNo.ToString(CultureInfo.InvariantCulture) + "', '" + pageSize.ToString(CultureInfo.InvariantCulture);
+            return "SELECT * FROM " + SysDataSP + "('" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "', " + MyCode.Utils.valNull(search) + ", '" + pageNo.ToString(CultureInfo.InvariantCulture) + "', '" + pageSize.ToString(CultureInfo.InvariantCulture) + "')";
         }
         #endif
 
@@ -589,7 +589,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in Meeting.cs
         public static string RowFirst(int id, string search = "")
         {
-            return "SELECT * FROM " + SysDataSP + "('" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "', " + MyCode.Utils.valNull(search) + ", 'FIRST', '" + id.ToString(CultureInfo.InvariantCulture);
+            return "SELECT * FROM " + SysDataSP + "('" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "', " + MyCode.Utils.valNull(search) + ", 'FIRST', '" + id.ToString(CultureInfo.InvariantCulture) + "')";
         }
         #endif
 
@@ -601,7 +601,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in Meeting.cs
         public static string RowLast(int id, string search = "")
         {
-            return "SELECT * FROM " + SysDataSP + "('" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "', " + MyCode.Utils.valNull(search) + ", 'LAST', '" + id.ToString(CultureInfo.InvariantCulture);
+            return "SELECT * FROM " + SysDataSP + "('" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "', " + MyCode.Utils.valNull(search) + ", 'LAST', '" + id.ToString(CultureInfo.InvariantCulture) + "')";
         }
         #endif
 
@@ -613,7 +613,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in Meeting.cs
         public static string RowPrevious(int id, string search = "")
         {
-            return "SELECT * FROM " + SysDataSP + "('" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "', " + MyCode.Utils.valNull(search) + ", 'PREVIOUS', '" + id.ToString(CultureInfo.InvariantCulture);
+            return "SELECT * FROM " + SysDataSP + "('" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "', " + MyCode.Utils.valNull(search) + ", 'PREVIOUS', '" + id.ToString(CultureInfo.InvariantCulture) + "')";
         }
         #endif
 
@@ -625,7 +625,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in Meeting.cs
         public static string RowNext(int id, string search = "")
         {
-            return "SELECT * FROM " + SysDataSP + "('" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "', " + MyCode.Utils.valNull(search) + ", 'NEXT', '" + id.ToString(CultureInfo.InvariantCulture);
+            return "SELECT * FROM " + SysDataSP + "('" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "', " + MyCode.Utils.valNull(search) + ", 'NEXT', '" + id.ToString(CultureInfo.InvariantCulture) + "')";
         }
         #endif
         #endregion
