@@ -188,7 +188,7 @@ namespace ErpWeb.Services.Models
             {
                 sqlFilter = "and " + sqlFilter;
             }
-            var query = await DTO.GarvaliaQuery("VehicleFK=" + this.EntryID.ToString() + sqlFilter + "");
+            var query = await DTO.GarvaliaQuery("SELECT * FROM tbGarvaliaQuery WHERE QueryFor=" + this.EntryID.ToString() + " " + sqlFilter + "");
              return query;
         }
     // Vehicle Backing fields
