@@ -861,7 +861,7 @@ namespace ErpWeb.Services.Models
             ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
             ", @Search = " + Utils.valNull(search) + 
             ", @PageNo = 1" +
-            ", @PageSize = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
+            ", @PageSize = 1"
             + "";
         }
 

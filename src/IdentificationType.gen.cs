@@ -245,7 +245,7 @@ namespace ErpWeb.Services.Models
 			"@ConnectionString = "+ MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL")+", "+
 			"@Search = "+ Utils.valNull(search)+", "+
 			"@PageNo = 1, "+
-			"@PageSize = "+ id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			"@PageSize = 1";
 		}
 		/// <summary>
 		/// Gets the SQL command to call the stored procedure that returns a JSON response for the last record.

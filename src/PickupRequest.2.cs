@@ -220,7 +220,7 @@ namespace ErpWeb.Services.Models
              ,@SessionID = {Utils.GetSessionValue(Sessions.SessionID, "0")}
              ,@Search = '{SqlText(Utils.valNull(search))}'
              ,@PageNo = 1
-             ,@PageSize = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+             ,@PageSize = 1";
         }
         public static string RowLast(int id, String search = "")
         {

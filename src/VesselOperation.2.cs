@@ -184,7 +184,7 @@ namespace ErpWeb.Services.Models
 
                 + ", @WhereClause = " + Utils.valNull(search)
                 + ", @PageNo = 1"
-                + ", @PageSize = " + id.ToString(CultureInfo.InvariantCulture);
+                + ", @PageSize = 1";
 
         }
 

@@ -175,7 +175,7 @@ namespace ErpWeb.Services.Models
         }
         public static string RowFirst(int id, string search = "")
         {
-            return "EXECUTE dbo." + SysDataSP + " @pUserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @pSessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @pSearch=" + Utils.valNull(search) + ", @pPageNo=1, @pPageSize=" + id.ToString(CultureInfo.InvariantCulture);
+            return "EXECUTE dbo." + SysDataSP + " @pUserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @pSessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @pSearch=" + Utils.valNull(search) + ", @pPageNo=1, @pPageSize=1";
         }
         public static string RowLast(int id, string search = "")
         {
