@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
         {
             return "" 
             + "EXECUTE " + ProcedureName(SysDataSP) + " "
-             + "@EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
+             + "@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
              + ", @SessionID =" + Utils.GetSessionValue(Sessions.SessionID) 
             + (EntryID_1 == null ? "" : ", @EntryID = " + Utils.valNull(EntryID_1.ToString(), true))
             
