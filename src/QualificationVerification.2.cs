@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models
     
                 " @SysServiceAPI = " + Utils.GetSessionValue(Sessions.UserEntryID) +
     
-                ", @SysServiceUserSessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
+                ", @SysServiceUserSessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", @Search=" + Utils.valNull("1=1" +
     
                 (EntryID_1.HasValue ? " AND QualificationVerification.EntryID >= " + Utils.valNull(EntryID_1.ToString(), true) : "") +
     
@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
     
                 (IsVerifiedOk_1.HasValue ? " AND QualificationVerification.IsVerifiedOk <= " + Utils.valNull(IsVerifiedOk_1.ToString(), true) : "") +
     
-                (Notes_1 != null ? " AND Notes LIKE '%' + " + Utils.valNull(Notes_1, false) + " + '%'" : "");
+                (Notes_1 != null ? " AND Notes LIKE '%' + " + Utils.valNull(Notes_1, false) + " + '%'" : ""));
     
         }
     
@@ -312,7 +312,7 @@ namespace ErpWeb.Services.Models
     
                 " @SysServiceAPI = " + Utils.GetSessionValue(Sessions.UserEntryID) +
     
-                ", @SysServiceUserSessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
+                ", @SysServiceUserSessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", @Search=" + Utils.valNull("1=1" +
     
                 (EntryID_1.HasValue ? " AND QualificationVerificationAttachment.EntryID >= " + Utils.valNull(EntryID_1.ToString(), true) : "") +
     
@@ -334,7 +334,7 @@ namespace ErpWeb.Services.Models
     
                 (AttachmentType_1.HasValue ? " AND QualificationVerificationAttachment.AttachmentType >= " + Utils.valNull(AttachmentType_1.ToString(), true) : "") +
     
-                (AttachmentType_2.HasValue ? " AND QualificationVerificationAttachment.AttachmentType <= " + Utils.valNull(AttachmentType_2.ToString(), true) : "");
+                (AttachmentType_2.HasValue ? " AND QualificationVerificationAttachment.AttachmentType <= " + Utils.valNull(AttachmentType_2.ToString(), true) : ""));
     
         }
     

@@ -222,12 +222,12 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in TodoGroup.2.cs
         public string Search()
         {
-            return "EXEC " + SysDataSP + "    @Mode='all', @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+            return "EXEC " + SysDataSP + "    @Mode='all', @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @xSearch=" + Utils.valNull("1=1" +
                    (EntryID_1.HasValue        ?   "      AND EntryID >= "    + Utils.valNull(EntryID_1.ToString(),true) : "")           +
                    (EntryID_2.HasValue        ?   "      AND EntryID <= "    + Utils.valNull(EntryID_2.ToString(),true) : "")           +
                    (ChatUserFK_1.HasValue          ?   "      AND ChatUserFK >= "         + Utils.valNull(ChatUserFK_1.ToString(), true) : "")            +
                    (ChatUserFK_2.HasValue          ?   "      AND ChatUserFK <= "         + Utils.valNull(ChatUserFK_2.ToString(), true) : "")            +
-                   (GroupName_1 == null ? "" : "      AND GroupName LIKE '%' + " + Utils.valNull(GroupName_1, false) + " + '%'");
+                   (GroupName_1 == null ? "" : "      AND GroupName LIKE '%' + " + Utils.valNull(GroupName_1, false) + " + '%'"));
     }
         #endif
     }

@@ -219,7 +219,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
 			return
-		 @"EXEC " + SysDataSP + @" @MySqlSelect='SELECT * FROM tbVesselFlag WHERE ', @userId=" + Utils.GetSessionValue(Sessions.UserEntryID)+ @", @sessionId=" + Utils.GetSessionValue(Sessions.SessionID) + @""
+		 @"EXEC " + SysDataSP + @" @MySqlSelect='SELECT * FROM tbVesselFlag WHERE ', @userId=" + Utils.GetSessionValue(Sessions.UserEntryID)+ @", @sessionId=" + Utils.GetSessionValue(Sessions.SessionID) + @", @myFilter=" + Utils.valNull("1=1"
 		 + (EntryID_1.HasValue? " AND EntryID=" + Utils.valNull(EntryID_1.ToString(), true) + "" : "")
 		 + (EntryID_2.HasValue? " AND EntryID >=" + Utils.valNull(EntryID_2.ToString(), true) + "" : "")
 		 + (VesselFK_1.HasValue? " AND VesselFK=" + Utils.valNull(VesselFK_1.ToString(), true) + "" : "")
@@ -229,7 +229,7 @@ namespace ErpWeb.Services.Models
 		 + (DateStarted_1.HasValue? " AND DateStarted=" + Utils.valNull(Utils.ToDateString(DateStarted_1)) + "" : "")
 		 + (DateStarted_2.HasValue? " AND DateStarted >" + Utils.valNull(Utils.ToDateString(DateStarted_2)) + "" : "")
 		 + (DateStopped_1.HasValue? " AND DateStopped=" + Utils.valNull(Utils.ToDateString(DateStopped_1)) + "" : "")
-		 + (DateStopped_2.HasValue? " AND DateStopped >" + Utils.valNull(Utils.ToDateString(DateStopped_2)) + "" : "")
+		 + (DateStopped_2.HasValue? " AND DateStopped >" + Utils.valNull(Utils.ToDateString(DateStopped_2)) + "" : ""))
 		;
         }
     }

@@ -289,7 +289,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public string Search()
         {
-            return "EXEC " + SysDataSP + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+            return "EXEC " + SysDataSP + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + ErpWeb.Services.MyCode.Utils.valNull("1=1"
                         + (EntryID_1.HasValue ?                      " AND EntryID >="                                     + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) : "")
                         + (EntryID_2.HasValue ?                      " AND EntryID <= "                                    + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) : "")
                         + (WhtDeductionFK_1.HasValue ?               " AND WhtDeductionFK >= "                             + ErpWeb.Services.MyCode.Utils.valNull(WhtDeductionFK_1.ToString(), true) : "")
@@ -300,7 +300,7 @@ namespace ErpWeb.Services.Models
                         + (MimeType_1 != null ?                      " AND MimeType LIKE "                                 + ErpWeb.Services.MyCode.Utils.valNull(MimeType_1) : "")
                         + (Notes_1 != null ?                         " AND Notes LIKE "                                    + ErpWeb.Services.MyCode.Utils.valNull(Notes_1) : "")
                         + (AttachmentType_1.HasValue ?               " AND AttachmentType >= "                             + ErpWeb.Services.MyCode.Utils.valNull(AttachmentType_1.ToString(), true) : "")
-                        + (AttachmentType_2.HasValue ?               " AND AttachmentType <= "                             + ErpWeb.Services.MyCode.Utils.valNull(AttachmentType_2.ToString(), true) : "")
+                        + (AttachmentType_2.HasValue ?               " AND AttachmentType <= "                             + ErpWeb.Services.MyCode.Utils.valNull(AttachmentType_2.ToString(), true) : ""))
             ;
         }
 

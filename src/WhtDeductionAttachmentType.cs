@@ -195,11 +195,11 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public string Search()
         {
-            return "EXEC " + SysDataSP + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+            return "EXEC " + SysDataSP + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + ErpWeb.Services.MyCode.Utils.valNull("1=1"
                         + (EntryID_1.HasValue ?                      " AND EntryID >="                                     + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) : "")
                         + (EntryID_2.HasValue ?                      " AND EntryID <= "                                    + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) : "")
                         + (WhtDeductionAttachmentTypeName_1 != null ?" AND WhtDeductionAttachmentTypeName LIKE "                   + ErpWeb.Services.MyCode.Utils.valNull(WhtDeductionAttachmentTypeName_1) : "")
-                        + (IsRequired_1.HasValue ?                   " AND IsRequired >= "                                 + ErpWeb.Services.MyCode.Utils.valNull(IsRequired_1.ToString(), true) : "")
+                        + (IsRequired_1.HasValue ?                   " AND IsRequired >= "                                 + ErpWeb.Services.MyCode.Utils.valNull(IsRequired_1.ToString(), true) : ""))
             ;
         }
 
