@@ -174,8 +174,8 @@ namespace ErpWeb.Services.Models
                 "," + "EntryID = " + (EntryID < 1 ? "null" : EntryID.ToString()) + "" +
                 (VesselFK < 1 ? "" : (withParents ? "," + "VesselFK = " + VesselVesselFK.ToStringUrlParameters(withParents) + "" : "," + "VesselFK = " + VesselFK.ToString() + "")) +
                 "," + "VesselFullName = " + (string.IsNullOrEmpty(VesselFullName) ? "null" : "'" + VesselFullName + "'") + "" +
-                "," + "DateStarted = " + (DateStarted) + "" +
-                "," + "DateStopped = " + (!DateStopped.HasValue ? "null" : "" + DateStopped + "") + "" +
+                "," + "DateStarted = " + "'" + (DateStarted) + "'" +
+                "," + "DateStopped = " + (!DateStopped.HasValue ? "null" : "'" + DateStopped + "'") + "" +
                 (!VesselNameAppnFK.HasValue ? "" : (withParents ? "," + "VesselNameAppnFK = " + VesselNameAppnVesselNameAppnFK.ToStringUrlParameters(withParents) + "" : "," + "VesselNameAppnFK = " + VesselNameAppnFK.ToString() + "")) +
                 "," + "CreatedBy = " + (!CreatedBy.HasValue ? "null" : CreatedBy.ToString()) + "" +
                 "," + "CreatedOn = " + (!CreatedOn.HasValue ? "null" : "'" + CreatedOn + "'") + "" +

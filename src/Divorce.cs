@@ -71,14 +71,14 @@ namespace ErpWeb.Services.Models
 + (Husband < 1 ? "" : withParents ?  @"""Husband"":""" + NoncorporateHusband.ToStringUrlParameters(withParents) + @"""": @"""Husband"":" + Husband.ToString() + ",")
 + (WeddingFK == null ? "" : withParents ?  @"""WeddingFK"":""" + WeddingWeddingFK.ToStringUrlParameters(withParents) + @"""": @"""WeddingFK"":" + WeddingFK.ToString() + ",")
 + (LegalProceedingFK < 1 ? "" : withParents ?  @"""LegalProceedingFK"":""" + LegalProceedingLegalProceedingFK.ToStringUrlParameters(withParents) + @"""": @"""LegalProceedingFK"":" + LegalProceedingFK.ToString() + ",")
-+ @"""DivorceDate"":" + DivorceDate.ToString() + ","
++ @"""DivorceDate"":""" + DivorceDate.ToString() + @""","
 + (string.IsNullOrEmpty(Notes) ? @"""Notes"":null," : @"""Notes"":" + Notes + ",")
 + (BillDetailsFK == null ? "" : withParents ?  @"""BillDetailsFK"":""" + BillDetailsBillDetailsFK.ToStringUrlParameters(withParents) + @"""": @"""BillDetailsFK"":" + BillDetailsFK.ToString() + ",")
 + (Applicant < 1 ? "" : withParents ?  @"""Applicant"":""" + CustomerApplicant.ToStringUrlParameters(withParents) + @"""": @"""Applicant"":" + Applicant.ToString() + ",")
 + (CreatedBy == null ? @"""CreatedBy"":null," : @"""CreatedBy"":" + CreatedBy.ToString() + ",")
-+ (CreatedOn == null ? @"""CreatedOn"":null," : @"""CreatedOn"":" + CreatedOn.ToString() + ",")
++ (CreatedOn == null ? @"""CreatedOn"":null," : @"""CreatedOn"":""" + CreatedOn.ToString() + @""",")
 + (UpdatedBy == null ? @"""UpdatedBy"":null," : @"""UpdatedBy"":" + UpdatedBy.ToString() + ",")
-+ (UpdatedOn == null ? @"""UpdatedOn"":null," : @"""UpdatedOn"":" + UpdatedOn.ToString() + ",")
++ (UpdatedOn == null ? @"""UpdatedOn"":null," : @"""UpdatedOn"":""" + UpdatedOn.ToString() + @""",")
 + @"""IsDeleted"":" + IsDeleted.ToString()
 + @",""SysRowVersion"":" + SysRowVersion.ToString() + ","
 + (string.IsNullOrEmpty(SysRef) ? @"""SysRef"":null," : @"""SysRef"":" + SysRef + ",")

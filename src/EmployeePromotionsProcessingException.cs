@@ -58,9 +58,9 @@ namespace ErpWeb.Services.Models
                 "ExceptionNotes: " + ((string.IsNullOrEmpty(ExceptionNotes)) ? "null" : "'" + ExceptionNotes + "'") + "," +
                 "ResolutionNotes: " + ((string.IsNullOrEmpty(ResolutionNotes)) ? "null" : "'" + ResolutionNotes + "'") + "," +
                 "CreatedBy: " + ((CreatedBy==null) ? "null" : CreatedBy.ToString()  + "") + "," +
-                "CreatedOn: " + ((CreatedOn==null)?"null" : CreatedOn.ToString() + "" )+ "," +
+                "CreatedOn: " + ((CreatedOn==null)?"null" : "'" + CreatedOn.ToString() + "'" )+ "," +
                 "UpdatedBy: " + ((UpdatedBy==null)?"null":UpdatedBy.ToString()  + "") + "," +
-                "UpdatedOn: " + ((UpdatedOn==null)?"null" : UpdatedOn.ToString() + "" )+ "," +
+                "UpdatedOn: " + ((UpdatedOn==null)?"null" : "'" + UpdatedOn.ToString() + "'" )+ "," +
                 "IsDeleted: " + IsDeleted + "," +
                 "SysRowVersion: " + SysRowVersion + "," +
                 "SysRef: " + ((string.IsNullOrEmpty(SysRef)) ? "null" : "'" + SysRef + "'") + "" +

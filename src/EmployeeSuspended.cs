@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
             }{(EmployeeFK < 1 ? "" :
                 (withParents ? @"EmployeeEmployeeFK=" + EmployeeEmployeeFK.ToStringUrlParameters(withParents) + "&" :
                                 @"EmployeeFK=" + EmployeeFK + "&" ))
-            }{ $@"DateSuspended={DateSuspended}&" 
+            }{ $@"DateSuspended='{DateSuspended}'&" 
             }{ $@"DateResumed={ (!DateResumed.HasValue ? "null" :  @"'" + DateResumed + @"'") }&" 
             }{(SuspensionTypeFK < 1 ? "" :
                 (withParents ? @"SuspensionTypeSuspensionTypeFK=" + SuspensionTypeSuspensionTypeFK.ToStringUrlParameters(withParents) + "&" :

@@ -194,9 +194,9 @@ namespace ErpWeb.Services.Models
                         $"RequestedBy = {(RequestedBy < 1 ? "" : withParents ? EmployeeRequestedBy.ToStringUrlParameters(withParents) : RequestedBy.ToString())}, " +
                         $"Purpose = {(string.IsNullOrEmpty(Purpose) ? "''" : ("'" + Purpose + "'"))}, " +
                         $"CreatedBy = {(!CreatedBy.HasValue ? "null" : CreatedBy.ToString())}, " +
-                        $"CreatedOn = {(!CreatedOn.HasValue ? "null" : CreatedOn.ToString())}, " +
+                        $"CreatedOn = {(!CreatedOn.HasValue ? "null" : ("'" + CreatedOn.ToString()) + "'")}, " +
                         $"UpdatedBy = {(!UpdatedBy.HasValue ? "null" : UpdatedBy.ToString())}, " +
-                        $"UpdatedOn = {(!UpdatedOn.HasValue ? "null" : UpdatedOn.ToString())}, " +
+                        $"UpdatedOn = {(!UpdatedOn.HasValue ? "null" : ("'" + UpdatedOn.ToString()) + "'")}, " +
                         $"IsDeleted = {IsDeleted.ToString()}, " +
                         $"SysRowVersion = {SysRowVersion.ToString()}, " +
                         $"SysRef = {(string.IsNullOrEmpty(SysRef) ? "''" : ("'" + SysRef + "'"))}, " +

@@ -65,13 +65,13 @@ namespace ErpWeb.Services.Models
                 "\"Notes\":" + (string.IsNullOrEmpty(Notes) ? "null" : "\"" + Notes + "\"") + "," +
                 (!AttachmentType.HasValue ? "" : "\"AttachmentType\":" + (withParents ? InvoiceRequestAttachmentTypeAttachmentType.ToStringUrlParameters(withParents) : "[{" + "\"EntryID\":" + AttachmentType.ToString() + "}]") + ",") +
                 "\"CreatedBy\":" + (!CreatedBy.HasValue ? "null" : CreatedBy.ToString()) + "," +
-                "\"CreatedOn\":" + (!CreatedOn.HasValue ? "null" : CreatedOn.ToString()) + "," +
+                "\"CreatedOn\":" + (!CreatedOn.HasValue ? "null" : "\"" + CreatedOn.Value.ToString("o", CultureInfo.InvariantCulture) + "\"") + "," +
                 "\"UpdatedBy\":" + (!UpdatedBy.HasValue ? "null" : UpdatedBy.ToString()) + "," +
-                "\"UpdatedOn\":" + (!UpdatedOn.HasValue ? "null" : UpdatedOn.ToString()) + "," +
+                "\"UpdatedOn\":" + (!UpdatedOn.HasValue ? "null" : "\"" + UpdatedOn.Value.ToString("o", CultureInfo.InvariantCulture) + "\"") + "," +
                 "\"IsDeleted\":" + "\"" + IsDeleted.ToString() + "\"" + "," +
                 "\"SysRowVersion\":" + "\"" + SysRowVersion.ToString() + "\"" + "," +
-                "\"SysRef\":" + (string.IsNullOrEmpty(SysRef) ? "null" : "\"" + SysRef + "\"") + "," +
-            "{}";
+                "\"SysRef\":" + (string.IsNullOrEmpty(SysRef) ? "null" : "\"" + SysRef + "\"") +
+            "}";
         }
 
         /// <summary>

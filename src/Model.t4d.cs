@@ -206,7 +206,7 @@ namespace ErpWeb.Services.Models
 				 + (EntryID < 1 ? "" : "\"EntryID\":" + EntryID.ToString() + ",")
 				 + (PlotSurveyFK < 1 ? "" : (withParents? ("\"PlotSurveyPlotSurveyFK\":" + PlotSurveyPlotSurveyFK.ToStringUrlParameters(withParents) + "},") : ("\"PlotSurveyFK\":" + PlotSurveyFK.ToString() + ",")))
 				 + (SurveyorFK < 1 ? "" : (withParents? ("\"CustomerSurveyorFK\":" + CustomerSurveyorFK.ToStringUrlParameters(withParents) + "},") : ("\"SurveyorFK\":" + SurveyorFK.ToString() + ",")))
-				 + (SurveyDate == null ? "\"SurveyDate\":null" : "\"SurveyDate\":" + SurveyDate.ToString() + ",")
+				 + (SurveyDate == null ? "\"SurveyDate\":null" : "\"SurveyDate\":\"" + SurveyDate.ToString() + "\",")
 				 + (CreatedBy == null ? "\"CreatedBy\":null" : "\"CreatedBy\":" + CreatedBy.ToString() + ",")
 				 + (CreatedOn == null ? "\"CreatedOn\":null" : "\"CreatedOn\":\"" + CreatedOn.ToString() + "\",")
 				 + (UpdatedBy == null ? "\"UpdatedBy\":null" : "\"UpdatedBy\":" + UpdatedBy.ToString() + ",")

@@ -151,9 +151,9 @@ namespace ErpWeb.Services.Models
                 + (SalaryDue == null ? "" : "SalaryDue=" + SalaryDue + "|")
                 + (IcePaymentFK == null ? "" : (!withParents ? "IcePaymentFK=" + IcePaymentFK.ToString() + "|" : "IcePaymentIcePaymentFK=" + IcePaymentIcePaymentFK.ToStringUrlParameters(withParents) + "&"))
                 + (CreatedBy == null ? "" : "CreatedBy=" + CreatedBy.ToString() + "|")
-                + (CreatedOn == null ? "" : "CreatedOn=" + CreatedOn.ToString() + "|")
+                + (CreatedOn == null ? "" : "CreatedOn='" + CreatedOn.ToString() + "'|")
                 + (UpdatedBy == null ? "" : "UpdatedBy=" + UpdatedBy.ToString() + "|")
-                + (UpdatedOn == null ? "" : "UpdatedOn=" + UpdatedOn.ToString() + "|")
+                + (UpdatedOn == null ? "" : "UpdatedOn='" + UpdatedOn.ToString() + "'|")
                 + "IsDeleted=" + IsDeleted.ToString() + "|"
                 + "SysRowVersion=" + SysRowVersion.ToString() + "|"
                 + (String.IsNullOrEmpty(SysRef) ? "" : "SysRef='" + SysRef + "'|")

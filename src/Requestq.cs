@@ -66,8 +66,8 @@ namespace ErpWeb.Services.Models
                     withParents?
                         "WeekDayqFK=" + WeekDayqWeekDayqFK.ToStringUrlParameters(withParents) + "&":
                         "WeekDayqFK=" + WeekDayqFK + "&") +
-                "StartTime=" + StartTime + "&" +
-                "EndTime=" + EndTime + "&" +
+                "StartTime='" + StartTime + "'&" +
+                "EndTime='" + EndTime + "'&" +
                 (!CreatedBy.HasValue?
                     "CreatedBy=':null:'&":
                     "CreatedBy=" + CreatedBy + "&") +

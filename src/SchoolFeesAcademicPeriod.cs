@@ -82,9 +82,9 @@ namespace ErpWeb.Services.Models
                                                                 + "DateStarted='" + DateStarted + "'&"
                                                                 + "DateStopped=" + (!DateStopped.HasValue ? "" : "'" + DateStopped + "'") + "&"
                                                                 + "CreatedBy=" + (!CreatedBy.HasValue ? "" : "" + CreatedBy) + "&"
-                                                                + "CreatedOn=" + (!CreatedOn.HasValue ? "" : "" + CreatedOn) + "&"
+                                                                + "CreatedOn=" + (!CreatedOn.HasValue ? "" : "'" + CreatedOn + "'") + "&"
                                                                 + "UpdatedBy=" + (!UpdatedBy.HasValue ? "" : "" + UpdatedBy) + "&"
-                                                                + "UpdatedOn=" + (!UpdatedOn.HasValue ? "" : "" + UpdatedOn) + "&"
+                                                                + "UpdatedOn=" + (!UpdatedOn.HasValue ? "" : "'" + UpdatedOn + "'") + "&"
                                                                 + "IsDeleted='" + IsDeleted + "'&"
                                                                 + "SysRowVersion=" + SysRowVersion + "&"
                                                                 + "SysRef=" + (string.IsNullOrEmpty(SysRef) ? "" : "'" + SysRef + "&'")

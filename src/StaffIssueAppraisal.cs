@@ -66,9 +66,9 @@ namespace ErpWeb.Services.Models
                 "PercentPerformanceRating: " + ((PercentPerformanceRating < 1) ? "null" : PercentPerformanceRating.ToString() + "") + "," +
                 "Notes: " + ((string.IsNullOrEmpty(Notes)) ? "null" : "'" + Notes + "'") + "," +
                 "CreatedBy: " + ((CreatedBy==null) ? "null" : CreatedBy.ToString()  + "") + "," +
-                "CreatedOn: " + ((CreatedOn==null)?"null" : CreatedOn.ToString() + "" )+ "," +
+                "CreatedOn: " + ((CreatedOn==null)?"null" : "'" + CreatedOn.ToString() + "'" )+ "," +
                 "UpdatedBy: " + ((UpdatedBy==null)?"null":UpdatedBy.ToString()  + "") + "," +
-                "UpdatedOn: " + ((UpdatedOn==null)?"null" : UpdatedOn.ToString() + "" )+ "," +
+                "UpdatedOn: " + ((UpdatedOn==null)?"null" : "'" + UpdatedOn.ToString() + "'" )+ "," +
                 "IsDeleted: " + IsDeleted + "," +
                 "SysRowVersion: " + SysRowVersion + "," +
                 "SysRef: " + ((string.IsNullOrEmpty(SysRef)) ? "null" : "'" + SysRef + "'") + "" +

@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
                 (TaxNoticeFK < 1  ? ""
                 : withParents ? "\"TaxNoticeFK\":{" + TaxNoticeTaxNoticeFK.ToStringUrlParameters(withParents) + "},"
                 : "\"TaxNoticeFK\":" + TaxNoticeFK.ToString()+ ",") +
-                "\"DateDelivered\":" + DateDelivered.ToString()+ "," +
+                "\"DateDelivered\":\"" + DateDelivered.ToString()+ "\"," +
                 (DeliveredBy < 1  ? ""
                 : withParents ? "\"DeliveredBy\":{" + CustomerDeliveredBy.ToStringUrlParameters(withParents) + "},"
                 : "\"DeliveredBy\":" + DeliveredBy.ToString()+ ",") +

@@ -237,7 +237,7 @@ namespace ErpWeb.Services.Models
             (EntryID >= 1 ? $"EntryID={EntryID}&" : "EntryID=null&") +
             (VehiclePlateNumberFK < 1 ? "" : withParents ? "VehiclePlateNumberFK={" + VehiclePlateNumberVehiclePlateNumberFK.ToStringUrlParameters(withParents) + "}&" : $"VehiclePlateNumberFK={VehiclePlateNumberFK}&") +
             (VehicleFK < 1 ? "" : withParents ? "VehicleFK={" + VehicleVehicleFK.ToStringUrlParameters(withParents) + "}&" : $"VehicleFK={VehicleFK}&") +
-            $"DateAssigned={DateAssigned}&" +
+            $"DateAssigned='{DateAssigned}'&" +
             (DateRevoked == null ? "DateRevoked=null&" : $"DateRevoked='{DateRevoked}'&") +
             (BillDetailsFK == null ? "" : withParents ? "BillDetailsFK={" + BillDetailsBillDetailsFK.ToStringUrlParameters(withParents) + "}&" : $"BillDetailsFK={BillDetailsFK}&") +
             (CreatedBy == null ? "CreatedBy=null&" : $"CreatedBy={CreatedBy}&") +

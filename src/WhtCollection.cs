@@ -68,9 +68,9 @@ namespace ErpWeb.Services.Models
                     (WhtRemittanceFK == null ? "" : withParents ? "\"WhtRemittanceWhtRemittanceFK\": " + WhtRemittanceWhtRemittanceFK.ToStringUrlParameters(withParents) + ", " : "\"WhtRemittanceFK\": " + WhtRemittanceFK.ToString() + ", ") +
                     (string.IsNullOrEmpty(Notes) ? "" : "\"Notes\": \"" + Notes + "\", ") +
                     (CreatedBy == null ? "" : "\"CreatedBy\": " + CreatedBy.ToString() + ", ") +
-                    (CreatedOn == null ? "" : "\"CreatedOn\": " + CreatedOn.ToString() + ", ") +
+                    (CreatedOn == null ? "" : "\"CreatedOn\": \"" + CreatedOn.ToString() + "\", ") +
                     (UpdatedBy == null ? "" : "\"UpdatedBy\": " + UpdatedBy.ToString() + ", ") +
-                    (UpdatedOn == null ? "" : "\"UpdatedOn\": " + UpdatedOn.ToString() + ", ") +
+                    (UpdatedOn == null ? "" : "\"UpdatedOn\": \"" + UpdatedOn.ToString() + "\", ") +
                     "\"IsDeleted\": " + IsDeleted.ToString() + ", " +
                     "\"SysRowVersion\": " + SysRowVersion.ToString() + ", " +
                     (string.IsNullOrEmpty(SysRef) ? "": "\"SysRef\": \""+ SysRef + "\", ") + 

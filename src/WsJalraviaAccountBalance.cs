@@ -55,9 +55,9 @@ namespace ErpWeb.Services.Models
 			+ (!CrAvailableBalance.HasValue ? @"""CrAvailableBalance"":null" : @"""CrAvailableBalance"":" + CrAvailableBalance.ToString() + ",")
 			+ @"""ResponseDate"":""" + ResponseDate.ToString() + @""","
 			+ (!CreatedBy.HasValue ? @"""CreatedBy"":null" : @"""CreatedBy"":" + CreatedBy.ToString() + ",")
-			+ (!CreatedOn.HasValue ? @"""CreatedOn"":null" : @"""CreatedOn"":" + CreatedOn.ToString() + ",")
+			+ (!CreatedOn.HasValue ? @"""CreatedOn"":null" : @"""CreatedOn"":""" + CreatedOn.ToString() + @""",")
 			+ (!UpdatedBy.HasValue ? @"""UpdatedBy"":null" : @"""UpdatedBy"":" + UpdatedBy.ToString() + ",")
-			+ (!UpdatedOn.HasValue ? @"""UpdatedOn"":null" : @"""UpdatedOn"":" + UpdatedOn.ToString() + ",")
+			+ (!UpdatedOn.HasValue ? @"""UpdatedOn"":null" : @"""UpdatedOn"":""" + UpdatedOn.ToString() + @""",")
 			+ @"""IsDeleted"":""" + IsDeleted.ToString() + @""","
 			+ @"""SysRowVersion"":" + SysRowVersion.ToString() + ","
 			+ (string.IsNullOrEmpty(SysRef) ? @"""SysRef"":null" : @"""SysRef"":""" + SysRef + @""",")
