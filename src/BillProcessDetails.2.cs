@@ -207,9 +207,9 @@ namespace ErpWeb.Services.Models
         public string ToStringUrlParameters(bool withParents=false)
         {
             return "{"
-                + "EntryID: " + (EntryID<1 ? "" : EntryID.ToString() + ", ")
+                + "EntryID: " + (EntryID<1 ? ", " : EntryID.ToString() + ", ")
 				
-                + "BillProcessDetailsName: " + (string.IsNullOrEmpty(BillProcessDetailsName) ? "" : BillProcessDetailsName + ", ")
+                + "BillProcessDetailsName: " + (string.IsNullOrEmpty(BillProcessDetailsName) ? ", " : BillProcessDetailsName + ", ")
 				
                 + (BillProcessFK<1 ? "" : (!withParents ? "BillProcessFK: " + BillProcessFK.ToString() + ", " :
                                                         "BillProcess: " + BillProcessBillProcessFK.ToStringUrlParameters(withParents) + ", "))
@@ -220,17 +220,17 @@ namespace ErpWeb.Services.Models
                 + "ReviewedOn: " + ReviewedOn.ToString()
                 + ", "
 
-                + "Notes: " + (string.IsNullOrEmpty(Notes) ? "" : Notes + ", ")
+                + "Notes: " + (string.IsNullOrEmpty(Notes) ? ", " : Notes + ", ")
                 + "IsApproved: " + IsApproved.ToString()
                 + ", "
 
-                + "CreatedBy: " + (!CreatedBy.HasValue ? "" : CreatedBy.ToString() + ", ")
+                + "CreatedBy: " + (!CreatedBy.HasValue ? ", " : CreatedBy.ToString() + ", ")
 				
-                + "CreatedOn: " + (!CreatedOn.HasValue ? "" : CreatedOn.ToString() + ", ")
+                + "CreatedOn: " + (!CreatedOn.HasValue ? ", " : CreatedOn.ToString() + ", ")
 				
-                + "UpdatedBy: " + (!UpdatedBy.HasValue ? "" : UpdatedBy.ToString() + ", ")
+                + "UpdatedBy: " + (!UpdatedBy.HasValue ? ", " : UpdatedBy.ToString() + ", ")
 				
-                + "UpdatedOn: " + (!UpdatedOn.HasValue ? "" : UpdatedOn.ToString() + ", ")
+                + "UpdatedOn: " + (!UpdatedOn.HasValue ? ", " : UpdatedOn.ToString() + ", ")
 				
                 + "IsDeleted: " + IsDeleted.ToString()
                 + ", "

@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
         {
             var url =
                 "?" +
-                ("EntryID=" + (EntryID < 1 ? "" : EntryID.ToString() + ",")) +
+                ("EntryID=" + (EntryID < 1 ? "," : EntryID.ToString() + ",")) +
                 ((CbnCode < 1) ? "" : "&CbnCode=" + CbnCode.ToString() + ",") +
                 "&" + "DownloadDate=" + DownloadDate.ToString() + "," +
                 ((string.IsNullOrEmpty(UniqueSystemID)) ? "" : "&UniqueSystemID=" + UniqueSystemID + ",") +

@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
 		{
 			return
 				"?" + 
-				"&EntryID=" + ((EntryID < 1) ? "null" : EntryID.ToString() + ",") + "" + 
+				"&EntryID=" + ((EntryID < 1) ? "null," : EntryID.ToString() + ",") + "" + 
 				((CustomerFK < 1) ? "" : (!withParents) ? "&CustomerFK=" + CustomerFK.ToString() + "," : "" + CustomerCustomerFK.ToStringUrlParameters(withParents) + "") + "" + 
 				((string.IsNullOrEmpty(DepartmentCode)) ? "&DepartmentCode=null" : "&DepartmentCode=" + (DepartmentCode) + ",") + 
 				((string.IsNullOrEmpty(RevenueCode)) ? "&RevenueCode=null" : "&RevenueCode=" + (RevenueCode) + ",") + 

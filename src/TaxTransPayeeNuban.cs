@@ -51,7 +51,7 @@ namespace ErpWeb.Services.Models
 		{
 			return
 				"?" + 
-				"&EntryID=" + ((EntryID < 1) ? "null" : EntryID.ToString() + ",") + "" + 
+				"&EntryID=" + ((EntryID < 1) ? "null," : EntryID.ToString() + ",") + "" + 
 				((TaxTransPayeeFK < 1) ? "" : (!withParents) ? "&TaxTransPayeeFK=" + TaxTransPayeeFK.ToString() + "," : "" + TaxTransPayeeTaxTransPayeeFK.ToStringUrlParameters(withParents) + "") + "" + 
 				((!CbnCode.HasValue) ? "&CbnCode=null" : "&CbnCode=" + CbnCode.ToString() + ",") + 
 				((NUBAN < 1) ? "&NUBAN=null" : "&NUBAN=" + NUBAN.ToString() + ",") + 
