@@ -60,10 +60,10 @@ namespace ErpWeb.Services.Models
             WsUnityApi old = await ByID(entity);
             IDs = entity.EntryID.ToString(CultureInfo.InvariantCulture);
             if (String.IsNullOrEmpty(IDs)) { IDs = "0"; }
-            vQuery = vQuery + " DELETE FROM WsUnityApi WHERE EntryID IN (" + IDs;
+            vQuery = vQuery + " DELETE FROM WsUnityApi WHERE EntryID IN (" + IDs + ")";
 
             int res = await Utils.M(
-                "DELETE FROM WsUnityApi WHERE EntryID IN (", vQuery.Substring(5).Replace("SELECT *", "")
+                "DELETE FROM WsUnityApi WHERE EntryID IN (", vQuery.Substring(1).Replace("SELECT *", "")
             );
             return res;
         }
