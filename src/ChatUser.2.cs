@@ -211,7 +211,7 @@ namespace ErpWeb.Services.Models
         {
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order "))
             {
-                sqlFilter = " where " + sqlFilter;
+                sqlFilter = " and " + sqlFilter;
             }
             List<GarvaliaContact> result = await DTO.GarvaliaContact(SysMx.SearchGenerate._Select_GarvaliaContact + @"
                 AND a.ContactFK = '" + EntryID + @"'"+ sqlFilter +@"
@@ -222,7 +222,7 @@ namespace ErpWeb.Services.Models
         {
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order "))
             {
-                sqlFilter = " where " + sqlFilter;
+                sqlFilter = " and " + sqlFilter;
             }
             List<Chat> result = await DTO.Chat(SysMx.SearchGenerate._Select_Chat + @"
                 AND a.RecipientFK = '" + EntryID + @"'"+ sqlFilter +@"
@@ -233,7 +233,7 @@ namespace ErpWeb.Services.Models
         {
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order "))
             {
-                sqlFilter = " where " + sqlFilter;
+                sqlFilter = " and " + sqlFilter;
             }
             List<ChatBlockedList> result = await DTO.ChatBlockedList(SysMx.SearchGenerate._Select_ChatBlockedList + @"
                 AND a.SenderFK = '" + EntryID + @"'"+ sqlFilter +@"
@@ -244,7 +244,7 @@ namespace ErpWeb.Services.Models
         {
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order "))
             {
-                sqlFilter = " where " + sqlFilter;
+                sqlFilter = " and " + sqlFilter;
             }
             List<ChatBlockedList> result = await DTO.ChatBlockedList(SysMx.SearchGenerate._Select_ChatBlockedList + @"
                 AND a.BlockedBy = '" + EntryID + @"'"+ sqlFilter +@"
@@ -255,7 +255,7 @@ namespace ErpWeb.Services.Models
         {
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order "))
             {
-                sqlFilter = " where " + sqlFilter;
+                sqlFilter = " and " + sqlFilter;
             }
             List<ChatLogin> result = await DTO.ChatLogin(SysMx.SearchGenerate._Select_ChatLogin + @"
                 AND a.ChatUserFK = '" + EntryID + @"'"+ sqlFilter +@"
@@ -266,7 +266,7 @@ namespace ErpWeb.Services.Models
         {
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order "))
             {
-                sqlFilter = " where " + sqlFilter;
+                sqlFilter = " and " + sqlFilter;
             }
             List<ChatNotes> result = await DTO.ChatNotes(SysMx.SearchGenerate._Select_ChatNotes + @"
                 AND a.NotedBy = '" + EntryID + @"'"+ sqlFilter +@"
@@ -277,7 +277,7 @@ namespace ErpWeb.Services.Models
         {
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order "))
             {
-                sqlFilter = " where " + sqlFilter;
+                sqlFilter = " and " + sqlFilter;
             }
             List<ChatParticipant> result = await DTO.ChatParticipant(SysMx.SearchGenerate._Select_ChatParticipant + @"
                 AND a.ChatUserFK = '" + EntryID + @"'"+ sqlFilter +@"
@@ -288,7 +288,7 @@ namespace ErpWeb.Services.Models
         {
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order "))
             {
-                sqlFilter = " where " + sqlFilter;
+                sqlFilter = " and " + sqlFilter;
             }
             List<ChatUserAttachment> result = await DTO.ChatUserAttachment(SysMx.SearchGenerate._Select_ChatUserAttachment + @"
                 AND a.ChatUserFK = '" + EntryID + @"'"+ sqlFilter +@"
@@ -299,7 +299,7 @@ namespace ErpWeb.Services.Models
         {
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order "))
             {
-                sqlFilter = " where " + sqlFilter;
+                sqlFilter = " and " + sqlFilter;
             }
             List<DrivingLicense> result = await DTO.DrivingLicense(SysMx.SearchGenerate._Select_DrivingLicense + @"
                 AND a.ChatUserFK = '" + EntryID + @"'"+ sqlFilter +@"
@@ -310,7 +310,7 @@ namespace ErpWeb.Services.Models
         {
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order "))
             {
-                sqlFilter = " where " + sqlFilter;
+                sqlFilter = " and " + sqlFilter;
             }
             List<SentChat> result = await DTO.SentChat(SysMx.SearchGenerate._Select_SentChat + @"
                 AND a.SenderFK = '" + EntryID + @"'"+ sqlFilter +@"
@@ -321,7 +321,7 @@ namespace ErpWeb.Services.Models
         {
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order "))
             {
-                sqlFilter = " where " + sqlFilter;
+                sqlFilter = " and " + sqlFilter;
             }
             List<Shop> result = await DTO.Shop(SysMx.SearchGenerate._Select_Shop + @"
                 AND a.ShopOwner = '" + EntryID + @"'"+ sqlFilter +@"
@@ -332,7 +332,7 @@ namespace ErpWeb.Services.Models
         {
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order "))
             {
-                sqlFilter = " where " + sqlFilter;
+                sqlFilter = " and " + sqlFilter;
             }
             List<ShopAttendant> result = await DTO.ShopAttendant(SysMx.SearchGenerate._Select_ShopAttendant + @"
                 AND a.Attendant = '" + EntryID + @"'"+ sqlFilter +@"
@@ -343,7 +343,7 @@ namespace ErpWeb.Services.Models
         {
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order "))
             {
-                sqlFilter = " where " + sqlFilter;
+                sqlFilter = " and " + sqlFilter;
             }
             List<ShopLocation> result = await DTO.ShopLocation(SysMx.SearchGenerate._Select_ShopLocation + @"
                 AND a.ShopManager = '" + EntryID + @"'"+ sqlFilter +@"
@@ -354,7 +354,7 @@ namespace ErpWeb.Services.Models
         {
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order "))
             {
-                sqlFilter = " where " + sqlFilter;
+                sqlFilter = " and " + sqlFilter;
             }
             List<SparepartTrans> result = await DTO.SparepartTrans(SysMx.SearchGenerate._Select_SparepartTrans + @"
                 AND a.BuyerFK = '" + EntryID + @"'"+ sqlFilter +@"
@@ -365,7 +365,7 @@ namespace ErpWeb.Services.Models
         {
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order "))
             {
-                sqlFilter = " where " + sqlFilter;
+                sqlFilter = " and " + sqlFilter;
             }
             List<SparepartTransRating> result = await DTO.SparepartTransRating(SysMx.SearchGenerate._Select_SparepartTransRating + @"
                 AND a.RatedBy = '" + EntryID + @"'"+ sqlFilter +@"
