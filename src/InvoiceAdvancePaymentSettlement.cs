@@ -60,7 +60,7 @@ namespace ErpWeb.Services.Models
         }
         public string ToStringJson(bool withParents = true)
         {
-            return this.ToStringUrlParameters(withParents).Replace("'null'", "null").Replace("'", "").Replace("&", "").Replace("parameters=", "{\"parameters\" : \"").Replace("&webix_security=", "\"}");
+            return "{\"parameters\" : \"" + this.ToStringUrlParameters(withParents).Replace("'null'", "null").Replace("'", "").Replace("&webix_security=", "").Replace("&", "") + "\"}";
         }
         public string ToStringUrlParameters(bool withParents = false)
         {
