@@ -33,10 +33,10 @@ namespace ErpWeb.Services.Models;
 			+ $"{(CurrencyFK_2.HasValue ? " and A.[CurrencyFK] <= " + Utils.valNull(CurrencyFK_2.ToString(),true) : "")}"
 			+ $"{(FeeFrequencyFK_1.HasValue ? " and A.[FeeFrequencyFK] >= " + Utils.valNull(FeeFrequencyFK_1.ToString(),true) : "")}"
 			+ $"{(FeeFrequencyFK_2.HasValue ? " and A.[FeeFrequencyFK] <= " + Utils.valNull(FeeFrequencyFK_2.ToString(),true) : "")}"
-			+ $"{(StartDate_1.HasValue ? " and A.[StartDate] >= '" + Utils.valNull(Utils.ToDateString(StartDate_1)) : "")}"
-			+ $"{(StartDate_2.HasValue ? " and A.[StartDate] <= '" + Utils.valNull(Utils.ToDateString(StartDate_2)) : "")}"
-			+ $"{(ExpiryDate_1.HasValue ? " and A.[ExpiryDate] >= '" + Utils.valNull(Utils.ToDateString(ExpiryDate_1)) : "")}"
-			+ $"{(ExpiryDate_2.HasValue ? " and A.[ExpiryDate] <= '" + Utils.valNull(Utils.ToDateString(ExpiryDate_2)) : "")}"
+			+ $"{(StartDate_1.HasValue ? " and A.[StartDate] >= " + Utils.valNull(Utils.ToDateString(StartDate_1)) : "")}"
+			+ $"{(StartDate_2.HasValue ? " and A.[StartDate] <= " + Utils.valNull(Utils.ToDateString(StartDate_2)) : "")}"
+			+ $"{(ExpiryDate_1.HasValue ? " and A.[ExpiryDate] >= " + Utils.valNull(Utils.ToDateString(ExpiryDate_1)) : "")}"
+			+ $"{(ExpiryDate_2.HasValue ? " and A.[ExpiryDate] <= " + Utils.valNull(Utils.ToDateString(ExpiryDate_2)) : "")}"
 			+ $"{(PostingChartFK_1.HasValue ? " and A.[PostingChartFK] >= " + Utils.valNull(PostingChartFK_1.ToString(),true) : "")}"
 			+ $"{(PostingChartFK_2.HasValue ? " and A.[PostingChartFK] <= " + Utils.valNull(PostingChartFK_2.ToString(),true) : "")}";
 		}
