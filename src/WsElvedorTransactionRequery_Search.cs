@@ -21,13 +21,13 @@ namespace ErpWeb.Services.Models
                    (WsElvedorUploadFileTokenTransFK_2 == null
                        ? ""
                        : "' AND WsElvedorUploadFileTokenTransFK<='" + Utils.valNull(WsElvedorUploadFileTokenTransFK_2.ToString(), true)) +
-                   (TransRef_1 == null ? "" : "' AND TransRef like '%" + Utils.valNull(TransRef_1)) +
-                   (Customer_id_1 == null ? "" : "' AND Customer_id like '%" + Utils.valNull(Customer_id_1)) +
-                   (Username_1 == null ? "" : "' AND Username like '%" + Utils.valNull(Username_1)) +
-                   (Password_1 == null ? "" : "' AND Password like '%" + Utils.valNull(Password_1)) +
-                   (Hash_1 == null ? "" : "' AND Hash like '%" + Utils.valNull(Hash_1)) +
-                   (Responsecode_1 == null ? "" : "' AND Responsecode like '%" + Utils.valNull(Responsecode_1)) +
-                   (Responsedesc_1 == null ? "" : "' AND Responsedesc like '%" + Utils.valNull(Responsedesc_1));
+                   (TransRef_1 == null ? "" : "' AND TransRef like '%' + " + Utils.valNull(TransRef_1) + " + '%") +
+                   (Customer_id_1 == null ? "" : "' AND Customer_id like '%' + " + Utils.valNull(Customer_id_1) + " + '%") +
+                   (Username_1 == null ? "" : "' AND Username like '%' + " + Utils.valNull(Username_1) + " + '%") +
+                   (Password_1 == null ? "" : "' AND Password like '%' + " + Utils.valNull(Password_1) + " + '%") +
+                   (Hash_1 == null ? "" : "' AND Hash like '%' + " + Utils.valNull(Hash_1) + " + '%") +
+                   (Responsecode_1 == null ? "" : "' AND Responsecode like '%' + " + Utils.valNull(Responsecode_1) + " + '%") +
+                   (Responsedesc_1 == null ? "" : "' AND Responsedesc like '%' + " + Utils.valNull(Responsedesc_1) + " + '%");
         }
         #endif
 
