@@ -133,23 +133,23 @@ namespace ErpWeb.Services.Models {
         }
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return $"EXEC {SysDataSP} 'ALL', '{Utils.GetSessionValue(Sessions.UserEntryID)}', '{Utils.GetSessionValue(Sessions.SessionID)}', '{SqlText(Utils.valNull(search))}', {pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}, {pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+            return $"EXEC {SysDataSP} 'ALL', '{Utils.GetSessionValue(Sessions.UserEntryID)}', '{Utils.GetSessionValue(Sessions.SessionID)}', '{SqlText(search)}', {pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}, {pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
         public static string RowFirst(int id, string search = "")
         {
-            return $"EXEC {SysDataSP} 'First', '{Utils.GetSessionValue(Sessions.UserEntryID)}', '{Utils.GetSessionValue(Sessions.SessionID)}', '{SqlText(Utils.valNull(search))}', {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+            return $"EXEC {SysDataSP} 'First', '{Utils.GetSessionValue(Sessions.UserEntryID)}', '{Utils.GetSessionValue(Sessions.SessionID)}', '{SqlText(search)}', {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
         public static string RowLast(int id, string search = "")
         {
-            return $"EXEC {SysDataSP} 'Last', '{Utils.GetSessionValue(Sessions.UserEntryID)}', '{Utils.GetSessionValue(Sessions.SessionID)}', '{SqlText(Utils.valNull(search))}', {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+            return $"EXEC {SysDataSP} 'Last', '{Utils.GetSessionValue(Sessions.UserEntryID)}', '{Utils.GetSessionValue(Sessions.SessionID)}', '{SqlText(search)}', {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return $"EXEC {SysDataSP} 'Previous', '{Utils.GetSessionValue(Sessions.UserEntryID)}', '{Utils.GetSessionValue(Sessions.SessionID)}', '{SqlText(Utils.valNull(search))}', {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+            return $"EXEC {SysDataSP} 'Previous', '{Utils.GetSessionValue(Sessions.UserEntryID)}', '{Utils.GetSessionValue(Sessions.SessionID)}', '{SqlText(search)}', {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
         public static string RowNext(int id, string search = "")
         {
-            return $"EXEC {SysDataSP} 'Next', '{Utils.GetSessionValue(Sessions.UserEntryID)}', '{Utils.GetSessionValue(Sessions.SessionID)}', '{SqlText(Utils.valNull(search))}', {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+            return $"EXEC {SysDataSP} 'Next', '{Utils.GetSessionValue(Sessions.UserEntryID)}', '{Utils.GetSessionValue(Sessions.SessionID)}', '{SqlText(search)}', {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
         public int CustomerFK { get; set; }
         public int? CustomerMeasurementFK { get; set; }

@@ -258,7 +258,7 @@ namespace ErpWeb.Services.Models
             return "SELECT * FROM " + SysDataSP 
                 + "(N'" + SqlText(Utils.GetSessionValue(Sessions.UserEntryID, "0"))
                 + "' ,N'" + SqlText(Utils.GetSessionValue(Sessions.SessionID, "0"))
-                + "' ,N'" + SqlText(Utils.valNull(search)) + "', " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " + pageSize.ToString(CultureInfo.InvariantCulture) + ")";
+                + "' ,N'" + SqlText(search) + "', " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " + pageSize.ToString(CultureInfo.InvariantCulture) + ")";
         }
         #endif
 
@@ -273,7 +273,7 @@ namespace ErpWeb.Services.Models
             return "SELECT * FROM " + SysDataSP
                 + "(N'" + SqlText(Utils.GetSessionValue(Sessions.UserEntryID, "0"))
                 + "' ,N'" + SqlText(Utils.GetSessionValue(Sessions.SessionID, "0"))
-                + "' ,N'" + SqlText(Utils.valNull(search)) + "', " + "-1, -1, " + id.ToString(CultureInfo.InvariantCulture) + ")";
+                + "' ,N'" + SqlText(search) + "', " + "-1, -1, " + id.ToString(CultureInfo.InvariantCulture) + ")";
         }
         #endif
 
@@ -283,7 +283,7 @@ namespace ErpWeb.Services.Models
             return "SELECT * FROM " + SysDataSP
                 + "(N'" + SqlText(Utils.GetSessionValue(Sessions.UserEntryID, "0"))
                 + "' ,N'" + SqlText(Utils.GetSessionValue(Sessions.SessionID, "0"))
-                + "' ,N'" + SqlText(Utils.valNull(search)) + "', " + "-2, -2, " + id.ToString(CultureInfo.InvariantCulture) + ")";
+                + "' ,N'" + SqlText(search) + "', " + "-2, -2, " + id.ToString(CultureInfo.InvariantCulture) + ")";
         }
         #endif
 
@@ -293,7 +293,7 @@ namespace ErpWeb.Services.Models
             return "SELECT * FROM " + SysDataSP
                 + "(N'" + SqlText(Utils.GetSessionValue(Sessions.UserEntryID, "0"))
                 + "' ,N'" + SqlText(Utils.GetSessionValue(Sessions.SessionID, "0"))
-                + "' ,N'" + SqlText(Utils.valNull(search)) + "', " + "-3, -3, " + id.ToString(CultureInfo.InvariantCulture) + ")";
+                + "' ,N'" + SqlText(search) + "', " + "-3, -3, " + id.ToString(CultureInfo.InvariantCulture) + ")";
         }
         #endif
 
@@ -303,7 +303,7 @@ namespace ErpWeb.Services.Models
             return "SELECT * FROM " + SysDataSP
                 + "(N'" + SqlText(Utils.GetSessionValue(Sessions.UserEntryID, "0"))
                 + "' ,N'" + SqlText(Utils.GetSessionValue(Sessions.SessionID, "0"))
-                + "' ,N'" + SqlText(Utils.valNull(search)) + "', " + "-4, -4, " + id.ToString(CultureInfo.InvariantCulture) + ")";
+                + "' ,N'" + SqlText(search) + "', " + "-4, -4, " + id.ToString(CultureInfo.InvariantCulture) + ")";
         }
         #endif
     }

@@ -113,27 +113,27 @@ namespace ErpWeb.Services.Models
         { 
             // Numbers are written with the invariant culture so no group separators reach the SQL
             // text. Session values are inserted as they come.
-            return $"EXEC {SysDataSP} @UserFKParameter={Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionIDParameter='{Utils.GetSessionValue(Sessions.SessionID)}', @SearchParameter='{SqlText(Utils.valNull(search))}', @PageNoParameter={pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}, @PageSizeParameter={pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}" ;
+            return $"EXEC {SysDataSP} @UserFKParameter={Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionIDParameter='{Utils.GetSessionValue(Sessions.SessionID)}', @SearchParameter='{SqlText(search)}', @PageNoParameter={pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}, @PageSizeParameter={pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}" ;
         }
 
         public static string RowFirst(int id, string search = "")
         { 
-            return $"EXEC {SysDataSP} @UserFKParameter={Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionIDParameter='{Utils.GetSessionValue(Sessions.SessionID)}', @SearchParameter='{SqlText(Utils.valNull(search))}', @RowFirstParameter={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}" ;
+            return $"EXEC {SysDataSP} @UserFKParameter={Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionIDParameter='{Utils.GetSessionValue(Sessions.SessionID)}', @SearchParameter='{SqlText(search)}', @RowFirstParameter={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}" ;
         }
 
         public static string RowLast(int id, string search = "")
         { 
-            return $"EXEC {SysDataSP} @UserFKParameter={Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionIDParameter='{Utils.GetSessionValue(Sessions.SessionID)}', @SearchParameter='{SqlText(Utils.valNull(search))}', @RowLastParameter={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}" ;
+            return $"EXEC {SysDataSP} @UserFKParameter={Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionIDParameter='{Utils.GetSessionValue(Sessions.SessionID)}', @SearchParameter='{SqlText(search)}', @RowLastParameter={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}" ;
         }
 
         public static string RowPrevious(int id, string search = "")
         { 
-            return $"EXEC {SysDataSP} @UserFKParameter={Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionIDParameter='{Utils.GetSessionValue(Sessions.SessionID)}', @SearchParameter='{SqlText(Utils.valNull(search))}', @RowPreviousParameter={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}" ;
+            return $"EXEC {SysDataSP} @UserFKParameter={Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionIDParameter='{Utils.GetSessionValue(Sessions.SessionID)}', @SearchParameter='{SqlText(search)}', @RowPreviousParameter={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}" ;
         }
 
         public static string RowNext(int id, string search = "")
         { 
-            return $"EXEC {SysDataSP} @UserFKParameter={Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionIDParameter='{Utils.GetSessionValue(Sessions.SessionID)}', @SearchParameter='{SqlText(Utils.valNull(search))}', @RowNextParameter={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}" ;
+            return $"EXEC {SysDataSP} @UserFKParameter={Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionIDParameter='{Utils.GetSessionValue(Sessions.SessionID)}', @SearchParameter='{SqlText(search)}', @RowNextParameter={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}" ;
         }
 
         /// <summary>Model name </summary>

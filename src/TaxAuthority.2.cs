@@ -251,11 +251,11 @@ namespace ErpWeb.Services.Models
         private static string SqlText(string value) => value?.Replace("'", "''");
 
         #if REPEAT // built in TaxAuthority.cs
-        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) => "EXEC " + SysDataSP + $" '{Utils.GetSessionValue(Sessions.UserEntryID)}' ,'{Utils.GetSessionValue(Sessions.SessionID)}' ,'{SqlText(Utils.valNull(search))}',{pageNo.ToString(CultureInfo.InvariantCulture)},{pageSize.ToString(CultureInfo.InvariantCulture)}";
-        public static string RowFirst(int id, string search = "") => "EXEC " + SysDataSP + $" '{Utils.GetSessionValue(Sessions.UserEntryID)}' ,'{Utils.GetSessionValue(Sessions.SessionID)}' ,'{SqlText(Utils.valNull(search))}','R','FIRST',{id.ToString(CultureInfo.InvariantCulture)}";
-        public static string RowLast(int id, string search = "") => "EXEC " + SysDataSP + $" '{Utils.GetSessionValue(Sessions.UserEntryID)}' ,'{Utils.GetSessionValue(Sessions.SessionID)}' ,'{SqlText(Utils.valNull(search))}','R','LAST',{id.ToString(CultureInfo.InvariantCulture)}";
-        public static string RowPrevious(int id, string search = "") => "EXEC " + SysDataSP + $" '{Utils.GetSessionValue(Sessions.UserEntryID)}' ,'{Utils.GetSessionValue(Sessions.SessionID)}' ,'{SqlText(Utils.valNull(search))}','R','PREVIOUS',{id.ToString(CultureInfo.InvariantCulture)}";
-        public static string RowNext(int id, string search = "") => "EXEC " + SysDataSP + $" '{Utils.GetSessionValue(Sessions.UserEntryID)}' ,'{Utils.GetSessionValue(Sessions.SessionID)}' ,'{SqlText(Utils.valNull(search))}','R','NEXT',{id.ToString(CultureInfo.InvariantCulture)}";
+        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) => "EXEC " + SysDataSP + $" '{Utils.GetSessionValue(Sessions.UserEntryID)}' ,'{Utils.GetSessionValue(Sessions.SessionID)}' ,'{SqlText(search)}',{pageNo.ToString(CultureInfo.InvariantCulture)},{pageSize.ToString(CultureInfo.InvariantCulture)}";
+        public static string RowFirst(int id, string search = "") => "EXEC " + SysDataSP + $" '{Utils.GetSessionValue(Sessions.UserEntryID)}' ,'{Utils.GetSessionValue(Sessions.SessionID)}' ,'{SqlText(search)}','R','FIRST',{id.ToString(CultureInfo.InvariantCulture)}";
+        public static string RowLast(int id, string search = "") => "EXEC " + SysDataSP + $" '{Utils.GetSessionValue(Sessions.UserEntryID)}' ,'{Utils.GetSessionValue(Sessions.SessionID)}' ,'{SqlText(search)}','R','LAST',{id.ToString(CultureInfo.InvariantCulture)}";
+        public static string RowPrevious(int id, string search = "") => "EXEC " + SysDataSP + $" '{Utils.GetSessionValue(Sessions.UserEntryID)}' ,'{Utils.GetSessionValue(Sessions.SessionID)}' ,'{SqlText(search)}','R','PREVIOUS',{id.ToString(CultureInfo.InvariantCulture)}";
+        public static string RowNext(int id, string search = "") => "EXEC " + SysDataSP + $" '{Utils.GetSessionValue(Sessions.UserEntryID)}' ,'{Utils.GetSessionValue(Sessions.SessionID)}' ,'{SqlText(search)}','R','NEXT',{id.ToString(CultureInfo.InvariantCulture)}";
         #endif
 
         #endregion SysData

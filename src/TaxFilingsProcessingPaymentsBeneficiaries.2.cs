@@ -166,7 +166,7 @@ namespace ErpWeb.Services.Models
             return "exec " + SysDataSP +
                 " @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") +
                 ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
-                ", @DataView = 'tbl', @SearchExpression = '" + SqlText(Utils.valNull(search)) + "'" +
+                ", @DataView = 'tbl', @SearchExpression = '" + SqlText(search) + "'" +
                 ", @PageNumber = " + pageNo.ToString(CultureInfo.InvariantCulture) +
                 ", @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
         }
@@ -175,7 +175,7 @@ namespace ErpWeb.Services.Models
             return "exec " + SysDataSP +
                 " @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") +
                 ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
-                ", @DataView = 'first', @SearchExpression = '" + SqlText(Utils.valNull(search)) + "'" +
+                ", @DataView = 'first', @SearchExpression = '" + SqlText(search) + "'" +
                 ", @RecordID = " + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "")
@@ -183,7 +183,7 @@ namespace ErpWeb.Services.Models
             return "exec " + SysDataSP +
                 " @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") +
                 ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
-                ", @DataView = 'last', @SearchExpression = '" + SqlText(Utils.valNull(search)) + "'" +
+                ", @DataView = 'last', @SearchExpression = '" + SqlText(search) + "'" +
                 ", @RecordID = " + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search = "")
@@ -191,7 +191,7 @@ namespace ErpWeb.Services.Models
             return "exec " + SysDataSP +
                 " @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") +
                 ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
-                ", @DataView = 'previous', @SearchExpression = '" + SqlText(Utils.valNull(search)) + "'" +
+                ", @DataView = 'previous', @SearchExpression = '" + SqlText(search) + "'" +
                 ", @RecordID = " + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = "")
@@ -199,7 +199,7 @@ namespace ErpWeb.Services.Models
             return "exec " + SysDataSP +
                 " @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") +
                 ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
-                ", @DataView = 'next', @SearchExpression = '" + SqlText(Utils.valNull(search)) + "'" +
+                ", @DataView = 'next', @SearchExpression = '" + SqlText(search) + "'" +
                 ", @RecordID = " + id.ToString(CultureInfo.InvariantCulture);
         }
         #endregion
