@@ -189,7 +189,7 @@ namespace ErpWeb.Services.Models
         {
             // Single quotes are doubled so the text stays inside the quoted @Filter literal. For
             // example, O'Brien becomes O''Brien. A null result becomes an empty filter.
-            return (Convert.ToString(Utils.valNull(search), CultureInfo.InvariantCulture) ?? "").Replace("'", "''");
+            return (search ?? "").Replace("'", "''");
         }
 
         /// <summary>

@@ -292,7 +292,7 @@ namespace ErpWeb.Services.Models
         public virtual BilledMeter BilledMeterBilledMeterFK { get { return !BilledMeterFK.HasValue ? null : (CacheBilledMeterBilledMeterFK ?? (CacheBilledMeterBilledMeterFK = DTO.BilledMeter_X("and EntryID = " + BilledMeterFK.ToString())[0])); } }
         private static string SqlLiteralText(string value)
         {
-            return (Convert.ToString(MyCode.Utils.valNull(value)) ?? "").Replace("'", "''");
+            return (value ?? "").Replace("'", "''");
         }
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return "exec " + TorveNiaSP + ".udspGetRowAll '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', '" + SqlLiteralText(search) + "', " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " + pageSize.ToString(CultureInfo.InvariantCulture); }
         public static string RowFirst(int id, string search = "") { return "exec " + TorveNiaSP + ".udspGetRowFirst '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', '" + SqlLiteralText(search) + "', " + id.ToString(CultureInfo.InvariantCulture); }

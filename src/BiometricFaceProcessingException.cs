@@ -226,7 +226,7 @@ namespace ErpWeb.Services.Models {
     {
       // Doubling single quotes keeps the search text inside the '...' literal the callers wrap
       // around it. A null search becomes an empty literal.
-      return (Convert.ToString(ErpWeb.Services.MyCode.Utils.valNull(value)) ?? "").Replace("'", "''");
+      return (value ?? "").Replace("'", "''");
     }
 
     public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)

@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models { using global::System;
 
         public static  string SysDataSP { get; set; } = "EXEC [A_SysData] ";
 
-        private static string SqlText(string value) { return ("" + Utils.valNull(value)).Replace("'", "''"); }
+        private static string SqlText(string value) { return ("" + value).Replace("'", "''"); }
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {  
 	        return $"{SysDataSP}@UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID, "0")},@SessionID={Utils.GetSessionValue(Sessions.SessionID, "0")},@Table='BiometricIrisProcessing',@FldsSelect='*',@Search='{SqlText(search)}',@Opts=N'PageNo={pageNo},PageSize={pageSize}'";

@@ -240,7 +240,7 @@ namespace ErpWeb.Services.Models
 		}
 		private static string SearchLiteral(string search)
 		{
-			return ("" + ErpWeb.Services.MyCode.Utils.valNull(search)).Replace("'", "''");
+			return ("" + search).Replace("'", "''");
 		}
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{

@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
 
 		private static string SearchLiteral(string search)
 		{
-			return (MyCode.Utils.valNull(search) + "").Replace("'", "''");
+			return (search + "").Replace("'", "''");
 		}
 
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)

@@ -200,7 +200,7 @@ namespace ErpWeb.Services.Models
         
         private static string SqlText(string value)
         {
-            string text = Utils.valNull(value);
+            string text = value;
             return text == null ? text : text.Replace("'", "''");
         }
         

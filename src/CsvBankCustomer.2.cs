@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
             // The ?? "" turns a null or missing search into an empty literal instead of null. Each
             // single quote is doubled so the text stays inside its quoted SQL literal, so O'Neil
             // is sent as O''Neil.
-            return (Convert.ToString(ErpWeb.Services.MyCode.Utils.valNull(value)) ?? "").Replace("'", "''");
+            return (value ?? "").Replace("'", "''");
         }
         #endregion
 

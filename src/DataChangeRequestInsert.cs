@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
 
         private static String SearchLiteral(String search)
         {
-            String value = Utils.valNull(search);
+            String value = search;
             return value == null ? value : value.Replace("'", "''");
         }
 

@@ -190,7 +190,7 @@ namespace ErpWeb.Services.Models
 
 		private static string SearchLiteral(string search)
 		{
-			string value = Convert.ToString(Utils.valNull(search), CultureInfo.InvariantCulture) ?? "";
+			string value = search ?? "";
 			return value.Replace("'", "''");
 		}
 

@@ -187,7 +187,7 @@ namespace ErpWeb.Services.Models
         public static string SysDataSP { private get { return sysDataSP; } set { sysDataSP = value; } }
         private static string SqlText(string value)
         {
-            return (Utils.valNull(value) ?? "").Replace("'", "''");
+            return (value ?? "").Replace("'", "''");
         }
         private static string SqlSessionText(object value)
         {

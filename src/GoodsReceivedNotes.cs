@@ -203,7 +203,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("GoodsReceivedNotesPostingChartDepnFKs")]
         public virtual PostingChart PostingChartPostingChartDepnFK => PostingChartDepnFK.HasValue ? _PostingChartPostingChartDepnFK ?? (_PostingChartPostingChartDepnFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID = " + PostingChartDepnFK.ToString())[0]) : null;
         #endif
-        private static string SqlLiteralText(string value) => MyCode.Utils.valNull(value)?.ToString().Replace("'", "''");
+        private static string SqlLiteralText(string value) => value?.Replace("'", "''");
         #if REPEAT // built in GoodsReceivedNotes.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) => $@"EXEC dbo.{SysDataSP} 'USR','{MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}','{MyCode.Utils.GetSessionValue(Sessions.SessionID)}','All','tbGoodsReceivedNotes','{SqlLiteralText(search)}','{pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}','{pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         public static string RowFirst(int id, string search = "") => $@"EXEC dbo.{SysDataSP} 'USR','{MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}','{MyCode.Utils.GetSessionValue(Sessions.SessionID)}','First','tbGoodsReceivedNotes','{SqlLiteralText(search)}','{id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";

@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
         }
         private static string SearchLiteral(string search)
         {
-            return (Convert.ToString(Utils.valNull(search), System.Globalization.CultureInfo.InvariantCulture) ?? "").Replace("'", "''");
+            return (search ?? "").Replace("'", "''");
         }
         static public string ALL(string search = "", int pageNo = 1, int pageSize=25)
         {

@@ -196,7 +196,7 @@ namespace ErpWeb.Services.Models
 
 		private static string FilterLiteral(string value)
 		{
-			string text = Convert.ToString(MyCode.Utils.valNull(value), CultureInfo.InvariantCulture) ?? "";
+			string text = value ?? "";
 			return text.Replace("'", "''");
 		}
 		

@@ -218,7 +218,7 @@ namespace ErpWeb.Services.Models
         // Text for use inside a quoted SQL literal, with embedded quotes doubled.
         private static string SqlText(string value)
         {
-            string text = Convert.ToString(Utils.valNull(value), CultureInfo.InvariantCulture);
+            string text = Convert.ToString(value, CultureInfo.InvariantCulture);
             return text == null ? text : text.Replace("'", "''");
         }
 

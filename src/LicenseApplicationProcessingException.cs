@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
 
         private static string SqlLiteralText(string value)
         {
-            return (Convert.ToString(Utils.valNull(value)) ?? "").Replace("'", "''");
+            return (value ?? "").Replace("'", "''");
         }
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)

@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
         private static string _sysData = "dbo";
         public static string SysDataSP { private get { return _sysData; } set { _sysData = value; } }
 
-        private static string SearchLiteral(string search) => (Convert.ToString(Utils.valNull(search)) ?? string.Empty).Replace("'", "''");
+        private static string SearchLiteral(string search) => (search ?? string.Empty).Replace("'", "''");
 
         #if REPEAT // built in LicenseFeePayments.Generated.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) => SysDataSP + ".LicenseFeePayments_ALL " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + ",'" + SearchLiteral(search) + "'," + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);

@@ -194,7 +194,7 @@ namespace ErpWeb.Services.Models
         public static string ColumnList { get; set; } = "tbNoncorporateQualification.EntryID,NoncorporateFK,QualificationTypeFK,FieldOfStudyFK,ClassAwardedFK,Institution,YearObtained,StudyStartDate,StudyEndDate,tbNoncorporateQualification.CreatedBy,tbNoncorporateQualification.CreatedOn,tbNoncorporateQualification.UpdatedBy,tbNoncorporateQualification.UpdatedOn,tbNoncorporateQualification.IsDeleted,tbNoncorporateQualification.SysRowVersion,tbNoncorporateQualification.SysRef";
         public static string SearchFieldWhere { get; set; } = "";
 
-        private static string SqlLiteralText(string value) { return ("" + Utils.valNull(value)).Replace("'", "''"); }
+        private static string SqlLiteralText(string value) { return ("" + value).Replace("'", "''"); }
 
         static public string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return "exec " + SysDataSP + " 'tbNoncorporateQualification', 0, " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", '" + SqlLiteralText(search) + "', " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " + pageSize.ToString(CultureInfo.InvariantCulture); }
         static public string RowFirst(int id, string search = "") { return "exec " + SysDataSP + " 'tbNoncorporateQualification', 0, " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", '" + SqlLiteralText(search) + "', NULL, NULL, 'F', " + id.ToString(CultureInfo.InvariantCulture); }

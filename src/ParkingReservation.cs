@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
 
         private static string SearchLiteral(string search)
         {
-            string value = Convert.ToString((object)Utils.valNull(search));
+            string value = Convert.ToString((object)search);
             return value.Replace("'", "''");
         }
 

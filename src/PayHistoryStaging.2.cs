@@ -322,7 +322,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         private static string QuoteText(string value)
         {
-            string text = Convert.ToString(MyCode.Utils.valNull(value));
+            string text = Convert.ToString(value);
             return text == null ? "" : text.Replace("'", "''");
         }
 

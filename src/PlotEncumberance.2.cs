@@ -242,7 +242,7 @@ namespace ErpWeb.Services.Models
 
 		private static string SqlTextLiteral(string value)
 		{
-			return Convert.ToString((object)MyCode.Utils.valNull(value)).Replace("'", "''");
+			return Convert.ToString((object)value).Replace("'", "''");
 		}
 
 		#if REPEAT // built in PlotEncumberance.cs

@@ -74,7 +74,7 @@ namespace ErpWeb.Services.Models {
 
         private static string _SysDataSP = MyCode.Consts.SysDataSP;
         public static string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value; }
-        private static string SqlText(string value) => $"{valNull(value)}".Replace("'", "''");
+        private static string SqlText(string value) => $"{value}".Replace("'", "''");
         #if REPEAT // built in PropertyInsurancePayments.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
             => "exec " + SysDataSP + " "

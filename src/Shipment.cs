@@ -644,7 +644,7 @@ public partial class Shipment
 
 		private static string SqlLiteral(string value)
 		{
-			string text = Convert.ToString(Utils.valNull(value));
+			string text = Convert.ToString(value);
 			return text == null ? "" : text.Replace("'", "''");
 		}
 		#endregion

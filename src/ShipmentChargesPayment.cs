@@ -365,7 +365,7 @@ namespace ErpWeb.Services.Models
 
         private static string SqlText(string value)
         {
-            return (Convert.ToString(Utils.valNull(value)) ?? string.Empty).Replace("'", "''");
+            return (value ?? string.Empty).Replace("'", "''");
         }
 
         /// <summary>

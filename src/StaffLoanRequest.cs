@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
 			" FROM [tbStaffLoanRequest] left join vwEmployee on vwEmployee.EntryID = tbStaffLoanRequest.EmployeeFK left join tbLoanPurpose on tbLoanPurpose.EntryID = tbStaffLoanRequest.LoanPurposeFK left join vwCurrency on vwCurrency.EntryID = tbStaffLoanRequest.CurrencyFK left join tbFrequency on tbFrequency.EntryID = tbStaffLoanRequest.RepmtFrequencyFK" +
 			"";
 		private static string SysDataSP = ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.App, "dbo.");
-		private static string SearchLiteral(string search) => Convert.ToString(ErpWeb.Services.MyCode.Utils.valNull(search))?.Replace("'", "''");
+		private static string SearchLiteral(string search) => search?.Replace("'", "''");
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) => $"exec {SysDataSP}StaffLoanRequests @UserID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @SessionID='{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")}', " +
 			$"@search='{SearchLiteral(search)}'" +
 			$", @Page={pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}, @PageSize={pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";

@@ -374,7 +374,7 @@ public string ToStringUrlParameters(Boolean withParents = false)
 
         private static string SearchLiteral(string search)
         {
-            string text = "" + Utils.valNull(search);
+            string text = "" + search;
             return text.Replace("'", "''");
         }
 

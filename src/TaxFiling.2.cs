@@ -239,7 +239,7 @@ namespace ErpWeb.Services.Models
     
     private static string SearchLiteral(string search)
     {
-      return (Convert.ToString(ErpWeb.Services.MyCode.Utils.valNull(search)) ?? "").Replace("'", "''");
+      return (search ?? "").Replace("'", "''");
     }
     
     #if REPEAT // built in TaxFiling.cs

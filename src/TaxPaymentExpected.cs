@@ -51,7 +51,7 @@ namespace ErpWeb.Services.Models
 		}
 
 		public static string SysDataSP { private get; set; } = "mySchema.usp_Sys_Data";
-		private static string SqlText(string value) => (Convert.ToString(MyCode.Utils.valNull(value)) ?? "").Replace("'", "''");
+		private static string SqlText(string value) => (value ?? "").Replace("'", "''");
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) => $"{TaxPaymentExpected.SysDataSP} 232, {MyCode.Utils.GetSessionValue(Sessions.UserEntryID, SessionVars.DefaultValue)}, {MyCode.Utils.GetSessionValue(Sessions.SessionID, SessionVars.DefaultValue)}, '{SqlText(search)}', {pageNo.ToString(CultureInfo.InvariantCulture)}, {pageSize.ToString(CultureInfo.InvariantCulture)}";
 		public static string RowFirst(int id, string search = "") => $"{TaxPaymentExpected.SysDataSP} 232, {MyCode.Utils.GetSessionValue(Sessions.UserEntryID, SessionVars.DefaultValue)}, {MyCode.Utils.GetSessionValue(Sessions.SessionID, SessionVars.DefaultValue)}, '{SqlText(search)}', 4, {id.ToString(CultureInfo.InvariantCulture)}";
 		public static string RowLast(int id, string search = "") => $"{TaxPaymentExpected.SysDataSP} 232, {MyCode.Utils.GetSessionValue(Sessions.UserEntryID, SessionVars.DefaultValue)}, {MyCode.Utils.GetSessionValue(Sessions.SessionID, SessionVars.DefaultValue)}, '{SqlText(search)}', 5, {id.ToString(CultureInfo.InvariantCulture)}";

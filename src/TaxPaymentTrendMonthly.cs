@@ -171,7 +171,7 @@ namespace ErpWeb.Services.Models
 
         private static string SqlSearch(string search)
         {
-            return ("" + Utils.valNull(search)).Replace("'", "''");
+            return ("" + search).Replace("'", "''");
         }
         
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)

@@ -250,7 +250,7 @@ namespace ErpWeb.Services.Models
 
         private static string SearchLiteral(string search)
         {
-            return (Convert.ToString(Utils.valNull(search)) ?? "").Replace("'", "''");
+            return (search ?? "").Replace("'", "''");
         }
     }
 }

@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
 
         private static String SqlText(String value)
         {
-            return (Utils.valNull(value) ?? "").Replace("'", "''");
+            return (value ?? "").Replace("'", "''");
         }
 
         public static String ALL(String search = "", int pageNo = 1, int pageSize = 25)

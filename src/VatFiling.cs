@@ -205,7 +205,7 @@ namespace ErpWeb.Services.Models	 {
         /// </summary>
         private static string SqlTextLiteral(string value)
         {
-            return (ErpWeb.Services.MyCode.Utils.valNull(value) ?? "").Replace("'", "''");
+            return (value ?? "").Replace("'", "''");
         }
 
         /// <summary>

@@ -177,7 +177,7 @@ namespace ErpWeb.Services.Models
 
 		private static string SearchLiteral(string search)
 		{
-			return ErpWeb.Services.MyCode.Utils.valNull(search == null ? search : search.Replace("'", "''"));
+			return search == null ? search : search.Replace("'", "''");
 		}
 
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)

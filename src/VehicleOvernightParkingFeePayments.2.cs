@@ -178,7 +178,7 @@ namespace ErpWeb.Services.Models
 
         private static string SearchLiteral(string search)
         {
-            return (Convert.ToString(Utils.valNull(search)) ?? string.Empty).Replace("'", "''");
+            return (search ?? string.Empty).Replace("'", "''");
         }
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)

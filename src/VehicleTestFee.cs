@@ -164,7 +164,7 @@ namespace ErpWeb.Services.Models
 
         static string sysDataSP = "k_sys_Data_Vehicle";
         public static string SysDataSP { private get { return sysDataSP; } set { sysDataSP = value; } }
-        static string SqlSearch(string search) { return (MyCode.Utils.valNull(search) + "").Replace("'", "''"); }
+        static string SqlSearch(string search) { return (search + "").Replace("'", "''"); }
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return "EXEC " + SysDataSP + " function='all', userId=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", db='" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', search='" + SqlSearch(search) + "' , pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         public static string RowFirst(int id, string search = "") { return "EXEC " + SysDataSP + " function='first', userId=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", db='" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', search='" + SqlSearch(search) + "', id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         public static string RowLast(int id, string search = "") { return "EXEC " + SysDataSP + " function='last', userId=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", db='" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', search='" + SqlSearch(search) + "', id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }

@@ -247,7 +247,7 @@ namespace ErpWeb.Services.Models
 		#region SQL.SPs_(Store Procedures)
 		private static string SqlSearch(string search)
 		{
-			return (ErpWeb.Services.MyCode.Utils.valNull(search) ?? "").Replace("'", "''");
+			return (search ?? "").Replace("'", "''");
 		}
 		/// <summary>
 		/// SELECT * FROM search list

@@ -195,7 +195,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		private static string SqlText(string search)
 		{
-			return ("" + Utils.valNull(search)).Replace("'", "''");
+			return ("" + search).Replace("'", "''");
 		}
 		
 		/// <summary>

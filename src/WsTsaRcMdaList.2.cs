@@ -183,7 +183,7 @@ namespace ErpWeb.Services.Models {
         public static string SysDataSP { private get; set; } = "SysData";
         #endif
         private static string SqlLiteralText(string value) {
-            return (Utils.valNull(value) ?? "").Replace("'", "''");
+            return (value ?? "").Replace("'", "''");
         }
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
             return "exec " + SysDataSP + " '"

@@ -278,7 +278,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		private static string SqlText(string value)
 		{
-			return (ErpWeb.Services.MyCode.Utils.valNull(value) ?? "").Replace("'", "''");
+			return (value ?? "").Replace("'", "''");
 		}
 
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)

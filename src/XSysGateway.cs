@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models
         private static string SqlLiteral(string value)
         {
             // A null result becomes an empty literal, so the procedure gets '' and not NULL.
-            string text = Utils.valNull(value);
+            string text = value;
             // Each single quote is doubled so the search text stays inside its SQL literal.
             // O'Brien becomes O''Brien and is sent as 'O''Brien'.
             return text == null ? "" : text.Replace("'", "''");
