@@ -215,7 +215,7 @@ namespace ErpWeb.Services.Models
             return "EXEC [dbo].[App_Data] '" + SysDataSP + "', BailRequestProcessingAction, "
             +  ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + ", " 
             + "'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "', "
-            + "'" + QuoteLiteral(ErpWeb.Services.MyCode.Utils.valNull(search)) + "', "
+            + "'" + QuoteLiteral(search) + "', "
             + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " 
             + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -224,7 +224,7 @@ namespace ErpWeb.Services.Models
             return "EXEC [dbo].[App_Data] '" + SysDataSP + "', BailRequestProcessingAction, "
             +  ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + ", " 
             + "'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "', "
-            + "'" + QuoteLiteral(ErpWeb.Services.MyCode.Utils.valNull(search)) + "', "
+            + "'" + QuoteLiteral(search) + "', "
             + "1, 1, "
             + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -233,7 +233,7 @@ namespace ErpWeb.Services.Models
             return "EXEC [dbo].[App_Data] '" + SysDataSP + "', BailRequestProcessingAction, "
             +  ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + ", " 
             + "'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "', "
-            + "'" + QuoteLiteral(ErpWeb.Services.MyCode.Utils.valNull(search)) + "', "
+            + "'" + QuoteLiteral(search) + "', "
             + "1, 1, "
             + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -242,7 +242,7 @@ namespace ErpWeb.Services.Models
             return "EXEC [dbo].[App_Data] '" + SysDataSP + "', BailRequestProcessingAction, "
             +  ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + ", " 
             + "'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "', "
-            + "'" + QuoteLiteral(ErpWeb.Services.MyCode.Utils.valNull(search)) + "', "
+            + "'" + QuoteLiteral(search) + "', "
             + "1, 1, "
             + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -251,7 +251,7 @@ namespace ErpWeb.Services.Models
            return "EXEC [dbo].[App_Data] '" + SysDataSP + "', BailRequestProcessingAction, "
             +  ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + ", " 
             + "'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "', "
-            + "'" + QuoteLiteral(ErpWeb.Services.MyCode.Utils.valNull(search)) + "', "
+            + "'" + QuoteLiteral(search) + "', "
             + "1, 1, "
             + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }

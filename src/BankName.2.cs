@@ -281,7 +281,7 @@ namespace ErpWeb.Services.Models
             return @"exec " + SysDataSP + @" '{
                 ""SID"": " + Utils.GetSessionValue(Sessions.UserEntryID) + @",
                 ""SEK"": " + Utils.GetSessionValue(Sessions.SessionID) + @",
-                ""CR"": """ + SqlJsonText(Utils.valNull(search)) + @""",
+                ""CR"": """ + SqlJsonText(search) + @""",
                 ""SC"": ""ALL"",
                 ""PG"": " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + @",
                 ""SZ"": " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "}'";
@@ -291,7 +291,7 @@ namespace ErpWeb.Services.Models
             return @"exec " + SysDataSP + @" '{
                 ""SID"": " + Utils.GetSessionValue(Sessions.UserEntryID) + @",
                 ""SEK"": " + Utils.GetSessionValue(Sessions.SessionID) + @",
-                ""CR"": """ + SqlJsonText(Utils.valNull(search)) + @""",
+                ""CR"": """ + SqlJsonText(search) + @""",
                 ""SC"": ""ROW_FIRST"",
              ""EID"": " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "}'";
         }
@@ -300,7 +300,7 @@ namespace ErpWeb.Services.Models
             return @"exec " + SysDataSP + @" '{
                 ""SID"": " + Utils.GetSessionValue(Sessions.UserEntryID) + @",
                 ""SEK"": " + Utils.GetSessionValue(Sessions.SessionID) + @",
-                ""CR"": """ + SqlJsonText(Utils.valNull(search)) + @""",
+                ""CR"": """ + SqlJsonText(search) + @""",
                 ""SC"": ""ROW_LAST"",
              ""EID"": " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "}'";
         }
@@ -309,7 +309,7 @@ namespace ErpWeb.Services.Models
             return @"exec " + SysDataSP + @" '{
                 ""SID"": " + Utils.GetSessionValue(Sessions.UserEntryID) + @",
                 ""SEK"": " + Utils.GetSessionValue(Sessions.SessionID) + @",
-                ""CR"": """ + SqlJsonText(Utils.valNull(search)) + @""",
+                ""CR"": """ + SqlJsonText(search) + @""",
                 ""SC"": ""ROW_PREVIOUS"",
              ""EID"": " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "}'";
         }
@@ -318,7 +318,7 @@ namespace ErpWeb.Services.Models
             return @"exec " + SysDataSP + @" '{
                 ""SID"": " + Utils.GetSessionValue(Sessions.UserEntryID) + @",
                 ""SEK"": " + Utils.GetSessionValue(Sessions.SessionID) + @",
-                ""CR"": """ + SqlJsonText(Utils.valNull(search)) + @""",
+                ""CR"": """ + SqlJsonText(search) + @""",
                 ""SC"": ""ROW_NEXT"",
              ""EID"": " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "}'";
         }

@@ -192,27 +192,27 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return $"EXEC dbo.{SysDataSP}_rows @UserEntryID='{SqlText(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID))}',@SessionID='{SqlText(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))}',@tSearch='{ErpWeb.Services.MyCode.Utils.valNull(search)?.Replace("'", "''")}',@pageNo={pageNo.ToString(CultureInfo.InvariantCulture)},@pageSize={pageSize.ToString(CultureInfo.InvariantCulture)}";
+            return $"EXEC dbo.{SysDataSP}_rows @UserEntryID='{SqlText(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID))}',@SessionID='{SqlText(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))}',@tSearch='{search?.Replace("'", "''")}',@pageNo={pageNo.ToString(CultureInfo.InvariantCulture)},@pageSize={pageSize.ToString(CultureInfo.InvariantCulture)}";
         }
 
         public static string RowFirst(int id, string search = "")
         {
-            return $"EXEC dbo.{SysDataSP}_row_first @UserEntryID='{SqlText(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID))}',@SessionID='{SqlText(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))}',@tSearch='{ErpWeb.Services.MyCode.Utils.valNull(search)?.Replace("'", "''")}',@id={id.ToString(CultureInfo.InvariantCulture)}";
+            return $"EXEC dbo.{SysDataSP}_row_first @UserEntryID='{SqlText(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID))}',@SessionID='{SqlText(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))}',@tSearch='{search?.Replace("'", "''")}',@id={id.ToString(CultureInfo.InvariantCulture)}";
         }
 
         public static string RowLast(int id, string search = "")
         {
-            return $"EXEC dbo.{SysDataSP}_row_last @UserEntryID='{SqlText(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID))}',@SessionID='{SqlText(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))}',@tSearch='{ErpWeb.Services.MyCode.Utils.valNull(search)?.Replace("'", "''")}',@id={id.ToString(CultureInfo.InvariantCulture)}";
+            return $"EXEC dbo.{SysDataSP}_row_last @UserEntryID='{SqlText(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID))}',@SessionID='{SqlText(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))}',@tSearch='{search?.Replace("'", "''")}',@id={id.ToString(CultureInfo.InvariantCulture)}";
         }
 
         public static string RowPrevious(int id, string search = "")
         {
-            return $"EXEC dbo.{SysDataSP}_row_prev @UserEntryID='{SqlText(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID))}',@SessionID='{SqlText(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))}',@tSearch='{ErpWeb.Services.MyCode.Utils.valNull(search)?.Replace("'", "''")}',@id={id.ToString(CultureInfo.InvariantCulture)}";
+            return $"EXEC dbo.{SysDataSP}_row_prev @UserEntryID='{SqlText(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID))}',@SessionID='{SqlText(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))}',@tSearch='{search?.Replace("'", "''")}',@id={id.ToString(CultureInfo.InvariantCulture)}";
         }
 
         public static string RowNext(int id, string search = "")
         {
-            return $"EXEC dbo.{SysDataSP}_row_next @UserEntryID='{SqlText(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID))}',@SessionID='{SqlText(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))}',@tSearch='{ErpWeb.Services.MyCode.Utils.valNull(search)?.Replace("'", "''")}',@id={id.ToString(CultureInfo.InvariantCulture)}";
+            return $"EXEC dbo.{SysDataSP}_row_next @UserEntryID='{SqlText(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID))}',@SessionID='{SqlText(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))}',@tSearch='{search?.Replace("'", "''")}',@id={id.ToString(CultureInfo.InvariantCulture)}";
         }
         #endregion
     }

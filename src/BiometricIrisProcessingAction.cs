@@ -194,27 +194,27 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "EXECUTE " + SysDataSP + " @PageMode = 'ALL',@Me ='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "',@SessionID ='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "',@Search ='" + EscapeSql(MyCode.Utils.valNull(search)) + "',@CurrentPage =" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",@PageSize =" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXECUTE " + SysDataSP + " @PageMode = 'ALL',@Me ='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "',@SessionID ='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "',@Search ='" + EscapeSql(search) + "',@CurrentPage =" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",@PageSize =" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowFirst(int id, string search = "")
         {
-            return "EXECUTE " + SysDataSP + " @PageMode = 'ALL',@Me ='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "',@SessionID ='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "',@Search ='" + EscapeSql(MyCode.Utils.valNull(search)) + "',@First =" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXECUTE " + SysDataSP + " @PageMode = 'ALL',@Me ='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "',@SessionID ='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "',@Search ='" + EscapeSql(search) + "',@First =" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowLast(int id, string search = "")
         {
-            return "EXECUTE " + SysDataSP + " @PageMode = 'ALL',@Me ='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "',@SessionID ='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "',@Search ='" + EscapeSql(MyCode.Utils.valNull(search)) + "',@Last =" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXECUTE " + SysDataSP + " @PageMode = 'ALL',@Me ='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "',@SessionID ='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "',@Search ='" + EscapeSql(search) + "',@Last =" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowPrevious(int id, string search = "")
         {
-            return "EXECUTE " + SysDataSP + " @PageMode = 'ALL',@Me ='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "',@SessionID ='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "',@Search ='" + EscapeSql(MyCode.Utils.valNull(search)) + "',@Previous =" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXECUTE " + SysDataSP + " @PageMode = 'ALL',@Me ='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "',@SessionID ='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "',@Search ='" + EscapeSql(search) + "',@Previous =" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowNext(int id, string search = "")
         {
-            return "EXECUTE " + SysDataSP + " @PageMode = 'ALL',@Me ='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "',@SessionID ='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "',@Search ='" + EscapeSql(MyCode.Utils.valNull(search)) + "',@Next =" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXECUTE " + SysDataSP + " @PageMode = 'ALL',@Me ='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "',@SessionID ='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "',@Search ='" + EscapeSql(search) + "',@Next =" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string SysDataSP { private get => sysDataSP; set => sysDataSP = value; }
 

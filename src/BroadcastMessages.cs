@@ -217,7 +217,7 @@ public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 return "exec " + SysDataSP + " "
 + "@SUser = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'," 
 + "@SSK = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'," 
-+ "@search = '" + QuoteLiteral(ErpWeb.Services.MyCode.Utils.valNull(search)) + "'," 
++ "@search = '" + QuoteLiteral(search) + "'," 
 + "@pageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," 
 + "@pageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)
  ;
@@ -227,7 +227,7 @@ public static string RowFirst(int id, string search = "")
 return "exec " + SysDataSP + " "
 + "@SUser = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'," 
 + "@SSK = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'," 
-+ "@search = '" + QuoteLiteral(ErpWeb.Services.MyCode.Utils.valNull(search)) + "'," 
++ "@search = '" + QuoteLiteral(search) + "'," 
 + "@findWhat = 1," 
 + "@findWhereClause = ' AND E.EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
  ;
@@ -237,7 +237,7 @@ public static string RowLast(int id, string search = "")
 return "exec " + SysDataSP + " "
 + "@SUser = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'," 
 + "@SSK = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'," 
-+ "@search = '" + QuoteLiteral(ErpWeb.Services.MyCode.Utils.valNull(search)) + "'," 
++ "@search = '" + QuoteLiteral(search) + "'," 
 + "@findWhat = 2," 
 + "@findWhereClause = ' AND E.EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
  ;
@@ -247,7 +247,7 @@ public static string RowPrevious(int id, string search = "")
 return "exec " + SysDataSP + " "
 + "@SUser = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'," 
 + "@SSK = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'," 
-+ "@search = '" + QuoteLiteral(ErpWeb.Services.MyCode.Utils.valNull(search)) + "'," 
++ "@search = '" + QuoteLiteral(search) + "'," 
 + "@findWhat = 3," 
 + "@findWhereClause = ' AND E.EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
  ;
@@ -257,7 +257,7 @@ public static string RowNext(int id, string search = "")
 return "exec " + SysDataSP + " "
 + "@SUser = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'," 
 + "@SSK = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'," 
-+ "@search = '" + QuoteLiteral(ErpWeb.Services.MyCode.Utils.valNull(search)) + "'," 
++ "@search = '" + QuoteLiteral(search) + "'," 
 + "@findWhat = 4," 
 + "@findWhereClause = ' AND E.EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
  ;

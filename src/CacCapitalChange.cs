@@ -328,25 +328,25 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "exec " + SysDataSP + " @_FieldName='" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "', @_SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "', @_SearchTerm='" + SqlLiteral(Utils.valNull(search)) + "', @_PageNo='" + pageNo.ToString(CultureInfo.InvariantCulture) + "', @_PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " @_FieldName='" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "', @_SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "', @_SearchTerm='" + SqlLiteral(search) + "', @_PageNo='" + pageNo.ToString(CultureInfo.InvariantCulture) + "', @_PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowFirst(int id, string search = "")
         {
-            return "exec " + SysDataSP + " @_FieldName='" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "', @_SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "', @_SearchTerm='" + SqlLiteral(Utils.valNull(search)) + "', @_FirstID=" + id.ToString(CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " @_FieldName='" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "', @_SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "', @_SearchTerm='" + SqlLiteral(search) + "', @_FirstID=" + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "")
         {
-            return "exec " + SysDataSP + " @_FieldName='" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "', @_SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "', @_SearchTerm='" + SqlLiteral(Utils.valNull(search)) + "', @_LastID=" + id.ToString(CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " @_FieldName='" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "', @_SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "', @_SearchTerm='" + SqlLiteral(search) + "', @_LastID=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowPrevious(int id, string search = "")
         {
-            return "exec " + SysDataSP + " @_FieldName='" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "', @_SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "', @_SearchTerm='" + SqlLiteral(Utils.valNull(search)) + "', @_PreviousID=" + id.ToString(CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " @_FieldName='" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "', @_SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "', @_SearchTerm='" + SqlLiteral(search) + "', @_PreviousID=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowNext(int id, string search = "")
         {
-            return "exec " + SysDataSP + " @_FieldName='" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "', @_SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "', @_SearchTerm='" + SqlLiteral(Utils.valNull(search)) + "', @_NextID=" + id.ToString(CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " @_FieldName='" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "', @_SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "', @_SearchTerm='" + SqlLiteral(search) + "', @_NextID=" + id.ToString(CultureInfo.InvariantCulture);
         }
         #endregion
         public int? BillDetailsFK { get { return _BillDetailsFK; } set { _BillDetailsFK = value; } }

@@ -358,7 +358,7 @@ namespace ErpWeb.Services.Models
             return "exec " + SysDataSP + " " +
                 ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," +
                 ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "," +
-                "'" + SqlLiteralText(ErpWeb.Services.MyCode.Utils.valNull(search)) + "'," +
+                "'" + SqlLiteralText(search) + "'," +
                 pageNo.ToString(CultureInfo.InvariantCulture) + "," +
                 pageSize.ToString(CultureInfo.InvariantCulture) + "";
         }
@@ -367,7 +367,7 @@ namespace ErpWeb.Services.Models
             return "exec " + SysDataSP + " " +
                 ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," +
                 ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "," +
-                "'" + SqlLiteralText(ErpWeb.Services.MyCode.Utils.valNull(search)) + "'," +
+                "'" + SqlLiteralText(search) + "'," +
                 "0," +
                 "1" +
                 "," + id.ToString(CultureInfo.InvariantCulture);
@@ -377,7 +377,7 @@ namespace ErpWeb.Services.Models
             return "exec " + SysDataSP + " " +
                 ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," +
                 ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "," +
-                "'" + SqlLiteralText(ErpWeb.Services.MyCode.Utils.valNull(search)) + "'," +
+                "'" + SqlLiteralText(search) + "'," +
                 "0," +
                 "2" +
                 "," + id.ToString(CultureInfo.InvariantCulture);
@@ -387,7 +387,7 @@ namespace ErpWeb.Services.Models
             return "exec " + SysDataSP + " " +
                 ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," +
                 ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "," +
-                "'" + SqlLiteralText(ErpWeb.Services.MyCode.Utils.valNull(search)) + "'," +
+                "'" + SqlLiteralText(search) + "'," +
                 "0," +
                 "3" +
                 "," + id.ToString(CultureInfo.InvariantCulture);
@@ -397,7 +397,7 @@ namespace ErpWeb.Services.Models
             return "exec " + SysDataSP + " " +
                 ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," +
                 ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "," +
-                "'" + SqlLiteralText(ErpWeb.Services.MyCode.Utils.valNull(search)) + "'," +
+                "'" + SqlLiteralText(search) + "'," +
                 "0," +
                 "4" +
                 "," + id.ToString(CultureInfo.InvariantCulture);

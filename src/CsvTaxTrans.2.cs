@@ -169,31 +169,31 @@ public partial class CsvTaxTrans {
 	public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
 		var entryIDSession = MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1");
 		var sessionIDSession = MyCode.Utils.GetSessionValue(Sessions.SessionID, "1");
-		return "exec " + SysDataSP + " '" + SqlText(entryIDSession) + "','" + SqlText(sessionIDSession) + "', N'" + SqlText(MyCode.Utils.valNull(search)) + "', " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " + pageSize.ToString(CultureInfo.InvariantCulture);
+		return "exec " + SysDataSP + " '" + SqlText(entryIDSession) + "','" + SqlText(sessionIDSession) + "', N'" + SqlText(search) + "', " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " + pageSize.ToString(CultureInfo.InvariantCulture);
 	}
 
 	public static string RowFirst(int id, string search = "") {
 		var entryIDSession = MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1");
 		var sessionIDSession = MyCode.Utils.GetSessionValue(Sessions.SessionID, "1");
-		return "exec " + SysDataSP + " '" + SqlText(entryIDSession) + "','" + SqlText(sessionIDSession) + "', N'" + SqlText(MyCode.Utils.valNull(search)) + "', " + "-1" + ", " + id.ToString(CultureInfo.InvariantCulture);
+		return "exec " + SysDataSP + " '" + SqlText(entryIDSession) + "','" + SqlText(sessionIDSession) + "', N'" + SqlText(search) + "', " + "-1" + ", " + id.ToString(CultureInfo.InvariantCulture);
 	}
 
 	public static string RowLast(int id, string search = "") {
 		var entryIDSession = MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1");
 		var sessionIDSession = MyCode.Utils.GetSessionValue(Sessions.SessionID, "1");
-		return "exec " + SysDataSP + " '" + SqlText(entryIDSession) + "','" + SqlText(sessionIDSession) + "', N'" + SqlText(MyCode.Utils.valNull(search)) + "', " + "-2" + ", " + id.ToString(CultureInfo.InvariantCulture);
+		return "exec " + SysDataSP + " '" + SqlText(entryIDSession) + "','" + SqlText(sessionIDSession) + "', N'" + SqlText(search) + "', " + "-2" + ", " + id.ToString(CultureInfo.InvariantCulture);
 	}
 
 	public static string RowPrevious(int id, string search = "") {
 		var entryIDSession = MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1");
 		var sessionIDSession = MyCode.Utils.GetSessionValue(Sessions.SessionID, "1");
-		return "exec " + SysDataSP + " '" + SqlText(entryIDSession) + "','" + SqlText(sessionIDSession) + "', N'" + SqlText(MyCode.Utils.valNull(search)) + "', " + "-3" + ", " + id.ToString(CultureInfo.InvariantCulture);
+		return "exec " + SysDataSP + " '" + SqlText(entryIDSession) + "','" + SqlText(sessionIDSession) + "', N'" + SqlText(search) + "', " + "-3" + ", " + id.ToString(CultureInfo.InvariantCulture);
 	}
 
 	public static string RowNext(int id, string search = "") {
 		var entryIDSession = MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1");
 		var sessionIDSession = MyCode.Utils.GetSessionValue(Sessions.SessionID, "1");
-		return "exec " + SysDataSP + " '" + SqlText(entryIDSession) + "','" + SqlText(sessionIDSession) + "', N'" + SqlText(MyCode.Utils.valNull(search)) + "', " + "-4" + ", " + id.ToString(CultureInfo.InvariantCulture);
+		return "exec " + SysDataSP + " '" + SqlText(entryIDSession) + "','" + SqlText(sessionIDSession) + "', N'" + SqlText(search) + "', " + "-4" + ", " + id.ToString(CultureInfo.InvariantCulture);
 	}
 }
 }

@@ -153,19 +153,19 @@ namespace ErpWeb.Services.Models
 	{ return (Convert.ToString(value) ?? "").Replace("'", "''");
 	}
 	public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
-	{ return 	"EXEC " + SysDataSP + " '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', 'DetainedSuspect', '" + SqlText(MyCode.Utils.valNull(search)) + "', '" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "', " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+	{ return 	"EXEC " + SysDataSP + " '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', 'DetainedSuspect', '" + SqlText(search) + "', '" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "', " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
 	}
 	public static string RowFirst(int id, string search = "")
-	{ return 	"EXEC " + SysDataSP + " '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', 'DetainedSuspect', '" + SqlText(MyCode.Utils.valNull(search)) + "', 'FIRST', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+	{ return 	"EXEC " + SysDataSP + " '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', 'DetainedSuspect', '" + SqlText(search) + "', 'FIRST', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 	}
 	public static string RowLast(int id, string search = "")
-	{ return 	"EXEC " + SysDataSP + " '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', 'DetainedSuspect', '" + SqlText(MyCode.Utils.valNull(search)) + "', 'LAST', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+	{ return 	"EXEC " + SysDataSP + " '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', 'DetainedSuspect', '" + SqlText(search) + "', 'LAST', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 	}
 	public static string RowPrevious(int id, string search = "")
-	{ return 	"EXEC " + SysDataSP + " '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', 'DetainedSuspect', '" + SqlText(MyCode.Utils.valNull(search)) + "', 'PREV', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+	{ return 	"EXEC " + SysDataSP + " '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', 'DetainedSuspect', '" + SqlText(search) + "', 'PREV', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 	}
 	public static string RowNext(int id, string search = "")
-	{ return 	"EXEC " + SysDataSP + " '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', 'DetainedSuspect', '" + SqlText(MyCode.Utils.valNull(search)) + "', 'NEXT', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+	{ return 	"EXEC " + SysDataSP + " '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', 'DetainedSuspect', '" + SqlText(search) + "', 'NEXT', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 	}
       public int? CaseInvitationFK { get; set; }
       public DateTime DateStarted { get; set; }

@@ -153,7 +153,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return " EXEC " + SysDataSP + " 1," + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ",'" + (MyCode.Utils.valNull(search) ?? "").Replace("'", "''") + "'," + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return " EXEC " + SysDataSP + " 1," + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ",'" + (search ?? "").Replace("'", "''") + "'," + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         /// <summary>
@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static string RowFirst(int id, string search = "")
         {
-            return " EXEC " + SysDataSP + " 2," + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ",'" + (MyCode.Utils.valNull(search) ?? "").Replace("'", "''") + "'," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return " EXEC " + SysDataSP + " 2," + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ",'" + (search ?? "").Replace("'", "''") + "'," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         /// <summary>
@@ -170,7 +170,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static string RowLast(int id, string search = "")
         {
-            return " EXEC " + SysDataSP + " 3," + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ",'" + (MyCode.Utils.valNull(search) ?? "").Replace("'", "''") + "'," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return " EXEC " + SysDataSP + " 3," + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ",'" + (search ?? "").Replace("'", "''") + "'," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         /// <summary>
@@ -178,7 +178,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static string RowPrevious(int id, string search = "")
         {
-            return " EXEC " + SysDataSP + " 4," + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ",'" + (MyCode.Utils.valNull(search) ?? "").Replace("'", "''") + "'," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return " EXEC " + SysDataSP + " 4," + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ",'" + (search ?? "").Replace("'", "''") + "'," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         /// <summary>
@@ -186,7 +186,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static string RowNext(int id, string search = "")
         {
-            return " EXEC " + SysDataSP + " 5," + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ",'" + (MyCode.Utils.valNull(search) ?? "").Replace("'", "''") + "'," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return " EXEC " + SysDataSP + " 5," + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ",'" + (search ?? "").Replace("'", "''") + "'," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endregion
         #region Fields

@@ -288,7 +288,7 @@ namespace ErpWeb.Services.Models
         			" 1, " +
         			Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
         			Utils.GetSessionValue(Sessions.SessionID) + ", " +
-        			"'" + (Utils.valNull(search) ?? "").Replace("'", "''") + "', " +
+        			"'" + (search ?? "").Replace("'", "''") + "', " +
         			pageNo.ToString(CultureInfo.InvariantCulture) + ", " +
         			pageSize.ToString(CultureInfo.InvariantCulture) +
         			"";
@@ -300,7 +300,7 @@ namespace ErpWeb.Services.Models
         			" 2, " +
         			Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
         			Utils.GetSessionValue(Sessions.SessionID) + ", " +
-        			"'" + (Utils.valNull(search) ?? "").Replace("'", "''") + "', " +
+        			"'" + (search ?? "").Replace("'", "''") + "', " +
         			id.ToString(CultureInfo.InvariantCulture) +
         			"";
         }
@@ -311,7 +311,7 @@ namespace ErpWeb.Services.Models
         			" 3, " +
         			Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
         			Utils.GetSessionValue(Sessions.SessionID) + ", " +
-        			"'" + (Utils.valNull(search) ?? "").Replace("'", "''") + "', " +
+        			"'" + (search ?? "").Replace("'", "''") + "', " +
         			id.ToString(CultureInfo.InvariantCulture) +
         			"";
         }
@@ -322,7 +322,7 @@ namespace ErpWeb.Services.Models
         			" 4, " +
         			Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
         			Utils.GetSessionValue(Sessions.SessionID) + ", " +
-        			"'" + (Utils.valNull(search) ?? "").Replace("'", "''") + "', " +
+        			"'" + (search ?? "").Replace("'", "''") + "', " +
         			id.ToString(CultureInfo.InvariantCulture) +
         			"";
         }
@@ -333,7 +333,7 @@ namespace ErpWeb.Services.Models
         			" 5, " +
         			Utils.GetSessionValue(Sessions.UserEntryID) + ", " + 
         			Utils.GetSessionValue(Sessions.SessionID) + ", " +
-        			"'" + (Utils.valNull(search) ?? "").Replace("'", "''") + "', " +
+        			"'" + (search ?? "").Replace("'", "''") + "', " +
         			id.ToString(CultureInfo.InvariantCulture) +
         			"";
 		}

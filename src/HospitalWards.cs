@@ -232,27 +232,27 @@ public string _SelectSQL { get { return "SELECT [EntryID] ,[SectionFK] ,[WardNam
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "EXEC " + SysDataSP + " @jUsrEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @jSesEntryIP='" + SqlText(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + "', @search='" + SqlText(ErpWeb.Services.MyCode.Utils.valNull(search)) + "', @pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ", @pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @jUsrEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @jSesEntryIP='" + SqlText(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + "', @search='" + SqlText(search) + "', @pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ", @pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowFirst(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @jUsrEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @jSesEntryIP='" + SqlText(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + "', @search='" + SqlText(ErpWeb.Services.MyCode.Utils.valNull(search)) + "', @id=" + id.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @jUsrEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @jSesEntryIP='" + SqlText(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + "', @search='" + SqlText(search) + "', @id=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowLast(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @jUsrEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @jSesEntryIP='" + SqlText(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + "', @search='" + SqlText(ErpWeb.Services.MyCode.Utils.valNull(search)) + "', @id=" + id.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @jUsrEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @jSesEntryIP='" + SqlText(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + "', @search='" + SqlText(search) + "', @id=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowPrevious(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @jUsrEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @jSesEntryIP='" + SqlText(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + "', @search='" + SqlText(ErpWeb.Services.MyCode.Utils.valNull(search)) + "', @id=" + id.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @jUsrEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @jSesEntryIP='" + SqlText(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + "', @search='" + SqlText(search) + "', @id=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowNext(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @jUsrEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @jSesEntryIP='" + SqlText(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + "', @search='" + SqlText(ErpWeb.Services.MyCode.Utils.valNull(search)) + "', @id=" + id.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @jUsrEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @jSesEntryIP='" + SqlText(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + "', @search='" + SqlText(search) + "', @id=" + id.ToString(CultureInfo.InvariantCulture);
         }
         public static DateTime? AllWhereModifiedOn { get; set; }
     }

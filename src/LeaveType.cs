@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models {
             + ".LeaveType_ALL "
             + Utils.GetSessionValue(Sessions.UserEntryID) + ", "
             + Utils.GetSessionValue(Sessions.SessionID) + ", "
-            + "N'" + (Utils.valNull(search) ?? "").Replace("'", "''") + "', "
+            + "N'" + (search ?? "").Replace("'", "''") + "', "
             + pageNo.ToString(CultureInfo.InvariantCulture) + ", "
             + pageSize.ToString(CultureInfo.InvariantCulture);
         }
@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models {
             + ".LeaveType_First "
             + Utils.GetSessionValue(Sessions.UserEntryID) + ", "
             + Utils.GetSessionValue(Sessions.SessionID) + ", "
-            + "N'" + (Utils.valNull(search) ?? "").Replace("'", "''") + "', "
+            + "N'" + (search ?? "").Replace("'", "''") + "', "
             + id.ToString(CultureInfo.InvariantCulture);
         }
 
@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models {
             + ".LeaveType_Last "
             + Utils.GetSessionValue(Sessions.UserEntryID) + ", "
             + Utils.GetSessionValue(Sessions.SessionID) + ", "
-            + "N'" + (Utils.valNull(search) ?? "").Replace("'", "''") + "', "
+            + "N'" + (search ?? "").Replace("'", "''") + "', "
             + id.ToString(CultureInfo.InvariantCulture);
         }
 
@@ -149,7 +149,7 @@ namespace ErpWeb.Services.Models {
             + ".LeaveType_Previous "
             + Utils.GetSessionValue(Sessions.UserEntryID) + ", "
             + Utils.GetSessionValue(Sessions.SessionID) + ", "
-            + "N'" + (Utils.valNull(search) ?? "").Replace("'", "''") + "', "
+            + "N'" + (search ?? "").Replace("'", "''") + "', "
             + id.ToString(CultureInfo.InvariantCulture);
         }
 
@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models {
             + ".LeaveType_Next "
             + Utils.GetSessionValue(Sessions.UserEntryID) + ", "
             + Utils.GetSessionValue(Sessions.SessionID) + ", "
-            + "N'" + (Utils.valNull(search) ?? "").Replace("'", "''") + "', "
+            + "N'" + (search ?? "").Replace("'", "''") + "', "
             + id.ToString(CultureInfo.InvariantCulture);
         }
 
@@ -204,7 +204,7 @@ namespace ErpWeb.Services.Models {
             + Utils.GetSessionValue(Sessions.SessionID)
             + (EntryID_1 == null ? "" : ", " + Utils.valNull(EntryID_1.ToString(), isNumeric: true)) + ""
             + (EntryID_2 == null ? "" : ", " + Utils.valNull(EntryID_2.ToString(), isNumeric: true)) + ""
-            + (LeaveTypeName_1 == null ? "" : ", N'" + (Utils.valNull(LeaveTypeName_1) ?? "").Replace("'", "''") + "'");
+            + (LeaveTypeName_1 == null ? "" : ", N'" + (LeaveTypeName_1 ?? "").Replace("'", "''") + "'");
         }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
         public int? EntryID_1 { get; set; }

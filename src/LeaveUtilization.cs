@@ -186,7 +186,7 @@ namespace ErpWeb.Services.Models {
             + ".LeaveUtilization_ALL "
             + Utils.GetSessionValue(Sessions.UserEntryID) + ", "
             + Utils.GetSessionValue(Sessions.SessionID) + ", "
-            + "N'" + (Utils.valNull(search) ?? "").Replace("'", "''") + "', "
+            + "N'" + (search ?? "").Replace("'", "''") + "', "
             + pageNo.ToString(CultureInfo.InvariantCulture) + ", "
             + pageSize.ToString(CultureInfo.InvariantCulture);
         }
@@ -200,7 +200,7 @@ namespace ErpWeb.Services.Models {
             + ".LeaveUtilization_First "
             + Utils.GetSessionValue(Sessions.UserEntryID) + ", "
             + Utils.GetSessionValue(Sessions.SessionID) + ", "
-            + "N'" + (Utils.valNull(search) ?? "").Replace("'", "''") + "', "
+            + "N'" + (search ?? "").Replace("'", "''") + "', "
             + id.ToString(CultureInfo.InvariantCulture);
         }
 
@@ -213,7 +213,7 @@ namespace ErpWeb.Services.Models {
             + ".LeaveUtilization_Last "
             + Utils.GetSessionValue(Sessions.UserEntryID) + ", "
             + Utils.GetSessionValue(Sessions.SessionID) + ", "
-            + "N'" + (Utils.valNull(search) ?? "").Replace("'", "''") + "', "
+            + "N'" + (search ?? "").Replace("'", "''") + "', "
             + id.ToString(CultureInfo.InvariantCulture);
         }
 
@@ -226,7 +226,7 @@ namespace ErpWeb.Services.Models {
             + ".LeaveUtilization_Previous "
             + Utils.GetSessionValue(Sessions.UserEntryID) + ", "
             + Utils.GetSessionValue(Sessions.SessionID) + ", "
-            + "N'" + (Utils.valNull(search) ?? "").Replace("'", "''") + "', "
+            + "N'" + (search ?? "").Replace("'", "''") + "', "
             + id.ToString(CultureInfo.InvariantCulture);
         }
 
@@ -239,7 +239,7 @@ namespace ErpWeb.Services.Models {
             + ".LeaveUtilization_Next "
             + Utils.GetSessionValue(Sessions.UserEntryID) + ", "
             + Utils.GetSessionValue(Sessions.SessionID) + ", "
-            + "N'" + (Utils.valNull(search) ?? "").Replace("'", "''") + "', "
+            + "N'" + (search ?? "").Replace("'", "''") + "', "
             + id.ToString(CultureInfo.InvariantCulture);
         }
 

@@ -213,27 +213,27 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "EXEC "+ SysDataSP + " @UserFK='" + Utils.GetSessionValue(Sessions.UserEntryID,"") + "', @SessionFK='" + Utils.GetSessionValue(Sessions.SessionID,"") + "' , @MethodName='ALL', @filter='" + SqlStringLiteral(Utils.valNull(search)) + "', @sortBy='', @pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC "+ SysDataSP + " @UserFK='" + Utils.GetSessionValue(Sessions.UserEntryID,"") + "', @SessionFK='" + Utils.GetSessionValue(Sessions.SessionID,"") + "' , @MethodName='ALL', @filter='" + SqlStringLiteral(search) + "', @sortBy='', @pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowFirst(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @UserFK='" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "', @SessionFK='" + Utils.GetSessionValue(Sessions.SessionID, "") + "' , @MethodName='ALL', @filter='" + SqlStringLiteral(Utils.valNull(search)) + "', @id="+ id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @UserFK='" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "', @SessionFK='" + Utils.GetSessionValue(Sessions.SessionID, "") + "' , @MethodName='ALL', @filter='" + SqlStringLiteral(search) + "', @id="+ id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowLast(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @UserFK='" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "', @SessionFK='" + Utils.GetSessionValue(Sessions.SessionID, "") + "' , @MethodName='ALL', @filter='" + SqlStringLiteral(Utils.valNull(search)) + "', @lastId=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @UserFK='" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "', @SessionFK='" + Utils.GetSessionValue(Sessions.SessionID, "") + "' , @MethodName='ALL', @filter='" + SqlStringLiteral(search) + "', @lastId=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowPrevious(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @UserFK='" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "', @SessionFK='" + Utils.GetSessionValue(Sessions.SessionID, "") + "' , @MethodName='ALL', @filter='" + SqlStringLiteral(Utils.valNull(search)) + "', @previousId=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @UserFK='" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "', @SessionFK='" + Utils.GetSessionValue(Sessions.SessionID, "") + "' , @MethodName='ALL', @filter='" + SqlStringLiteral(search) + "', @previousId=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowNext(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @UserFK='" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "', @SessionFK='" + Utils.GetSessionValue(Sessions.SessionID, "") + "' , @MethodName='ALL', @filter='" + SqlStringLiteral(Utils.valNull(search)) + "', @nextId=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @UserFK='" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "', @SessionFK='" + Utils.GetSessionValue(Sessions.SessionID, "") + "' , @MethodName='ALL', @filter='" + SqlStringLiteral(search) + "', @nextId=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endregion
 

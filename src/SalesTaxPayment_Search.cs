@@ -72,8 +72,8 @@ namespace ErpWeb.Services.Models
 			,MyCode.Utils.valNull(AmountPaid_2.ToString(), true)
 			,MyCode.Utils.valNull(MyCode.Utils.ToDateString(PaymentDate_1))
 			,MyCode.Utils.valNull(MyCode.Utils.ToDateString(PaymentDate_2))
-			,EscapeLiteral(MyCode.Utils.valNull(PaymentRef_1, false))
-			,EscapeLiteral(MyCode.Utils.valNull(ReceiptRef_1, false))
+			,EscapeLiteral(PaymentRef_1)
+			,EscapeLiteral(ReceiptRef_1)
 			);
 		}
 		private static string EscapeLiteral(object value)

@@ -270,7 +270,7 @@ namespace ErpWeb.Services.Models
             return "exec " + SysDataSP + " @action = 'All',"
                          + "@UserEntryID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "',"
                          + "@SessionID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "',"
-                         + "@Search = '" + QuoteText(ErpWeb.Services.MyCode.Utils.valNull(search)) + "',"
+                         + "@Search = '" + QuoteText(search) + "',"
                          + "@PageNo = " + (pageNo).ToString(System.Globalization.CultureInfo.InvariantCulture) + ","
                          + "@PageSize = " + (pageSize).ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -282,7 +282,7 @@ namespace ErpWeb.Services.Models
             return "exec " + SysDataSP + " @action = 'RowFirst',"
                          + "@UserEntryID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "',"
                          + "@SessionID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "',"
-                         + "@Search = '" + QuoteText(ErpWeb.Services.MyCode.Utils.valNull(search)) + "',"
+                         + "@Search = '" + QuoteText(search) + "',"
                          + "@Id = " + (id).ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
@@ -293,7 +293,7 @@ namespace ErpWeb.Services.Models
             return "exec " + SysDataSP + " @action = 'RowLast',"
                          + "@UserEntryID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "',"
                          + "@SessionID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "',"
-                         + "@Search = '" + QuoteText(ErpWeb.Services.MyCode.Utils.valNull(search)) + "',"
+                         + "@Search = '" + QuoteText(search) + "',"
                          + "@Id = " + (id).ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
@@ -304,7 +304,7 @@ namespace ErpWeb.Services.Models
             return "exec " + SysDataSP + " @action = 'RowPrevious',"
                          + "@UserEntryID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "',"
                          + "@SessionID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "',"
-                         + "@Search = '" + QuoteText(ErpWeb.Services.MyCode.Utils.valNull(search)) + "',"
+                         + "@Search = '" + QuoteText(search) + "',"
                          + "@Id = " + (id).ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
@@ -315,7 +315,7 @@ namespace ErpWeb.Services.Models
             return "exec " + SysDataSP + " @action = 'RowNext',"
                          + "@UserEntryID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "',"
                          + "@SessionID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "',"
-                         + "@Search = '" + QuoteText(ErpWeb.Services.MyCode.Utils.valNull(search)) + "',"
+                         + "@Search = '" + QuoteText(search) + "',"
                          + "@Id = " + (id).ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif

@@ -128,8 +128,8 @@ namespace ErpWeb.Services.Models
         $"@DebitBankAccountFK_2 = '{Utils.valNull(this.DebitBankAccountFK_2.ToString())}'," +
         $"@CreditBankAccountFK_1 = '{Utils.valNull(this.CreditBankAccountFK_1.ToString())}'," +
         $"@CreditBankAccountFK_2 = '{Utils.valNull(this.CreditBankAccountFK_2.ToString())}'," +
-        $"@PaymentRef_1 = '{EscapeQuotes(Utils.valNull(this.PaymentRef_1, false))}'," +
-        $"@ReceiptRef_1 = '{EscapeQuotes(Utils.valNull(this.ReceiptRef_1, false))}'," +
+        $"@PaymentRef_1 = '{EscapeQuotes(this.PaymentRef_1)}'," +
+        $"@ReceiptRef_1 = '{EscapeQuotes(this.ReceiptRef_1)}'," +
         $"@PaidBy_1 = '{Utils.valNull(this.PaidBy_1.ToString())}'," +
         $"@PaidBy_2 = '{Utils.valNull(this.PaidBy_2.ToString())}'";         
     }

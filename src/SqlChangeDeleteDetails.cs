@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models
                 " 0, " +
                 "'" + Utils.GetSessionValue(Sessions.UserEntryID) + "', " +
                 "'" + Utils.GetSessionValue(Sessions.SessionID) + "', " +
-                "'" + SqlStringLiteralContent(Utils.valNull(search)) + "', " +
+                "'" + SqlStringLiteralContent(search) + "', " +
                 $"{pageNo.ToString(CultureInfo.InvariantCulture)}, " +
                 $"{pageSize.ToString(CultureInfo.InvariantCulture)} ";
         }
@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
                 " 3, " +
                 "'" + Utils.GetSessionValue(Sessions.UserEntryID) + "', " +
                 "'" + Utils.GetSessionValue(Sessions.SessionID) + "', " +
-                "'" + SqlStringLiteralContent(Utils.valNull(search)) + "', " +
+                "'" + SqlStringLiteralContent(search) + "', " +
             $"{id.ToString(CultureInfo.InvariantCulture)}";
         }
 
@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
                 " 4, " +
                 "'" + Utils.GetSessionValue(Sessions.UserEntryID) + "', " +
                 "'" + Utils.GetSessionValue(Sessions.SessionID) + "', " +
-                "'" + SqlStringLiteralContent(Utils.valNull(search)) + "', " +
+                "'" + SqlStringLiteralContent(search) + "', " +
             $"{id.ToString(CultureInfo.InvariantCulture)}";
         }
 
@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
                 " 5, " +
                 "'" + Utils.GetSessionValue(Sessions.UserEntryID) + "', " +
                 "'" + Utils.GetSessionValue(Sessions.SessionID) + "', " +
-                "'" + SqlStringLiteralContent(Utils.valNull(search)) + "', " +
+                "'" + SqlStringLiteralContent(search) + "', " +
             $"{id.ToString(CultureInfo.InvariantCulture)}";
         }
 
@@ -163,7 +163,7 @@ namespace ErpWeb.Services.Models
                 " 6, " +
                 "'" + Utils.GetSessionValue(Sessions.UserEntryID) + "', " +
                 "'" + Utils.GetSessionValue(Sessions.SessionID) + "', " +
-                "'" + SqlStringLiteralContent(Utils.valNull(search)) + "', " +
+                "'" + SqlStringLiteralContent(search) + "', " +
             $"{id.ToString(CultureInfo.InvariantCulture)}";
         }
 

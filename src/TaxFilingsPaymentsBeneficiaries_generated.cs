@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models
 		   return "" + 
 			SysDataSP + " @UserId = '" + Utils.GetSessionValue(Sessions.UserEntryID) + 
 			"', @SessionId = '" + Utils.GetSessionValue(Sessions.SessionID) + 
-			"', @Search = '" + EscapeLiteral(Utils.valNull(search)) + 
+			"', @Search = '" + EscapeLiteral(search) + 
 			"', @PageNo = '" + pageNo.ToString(CultureInfo.InvariantCulture) + 
 			"', @PageSize = '" + pageSize.ToString(CultureInfo.InvariantCulture);
 		}
@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
 		   return "" + 
 			SysDataSP + " @UserId = '" + Utils.GetSessionValue(Sessions.UserEntryID) + 
 			"', @SessionId = '" + Utils.GetSessionValue(Sessions.SessionID) + 
-			"', @Search = '" + EscapeLiteral(Utils.valNull(search)) + 
+			"', @Search = '" + EscapeLiteral(search) + 
 			 "', @RowFirst = '" + id.ToString(CultureInfo.InvariantCulture);
 		}
 	
@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
 		   return "" + 
 			SysDataSP + " @UserId = '" + Utils.GetSessionValue(Sessions.UserEntryID) + 
 			"', @SessionId = '" + Utils.GetSessionValue(Sessions.SessionID) + 
-			"', @Search = '" + EscapeLiteral(Utils.valNull(search)) + 
+			"', @Search = '" + EscapeLiteral(search) + 
 			 "', @RowLast = '" + id.ToString(CultureInfo.InvariantCulture);
 		}
 	
@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
 		   return "" + 
 			SysDataSP + " @UserId = '" + Utils.GetSessionValue(Sessions.UserEntryID) + 
 			"', @SessionId = '" + Utils.GetSessionValue(Sessions.SessionID) + 
-			"', @Search = '" + EscapeLiteral(Utils.valNull(search)) + 
+			"', @Search = '" + EscapeLiteral(search) + 
 			 "', @RowPrevious = '" + id.ToString(CultureInfo.InvariantCulture);
 		}
 	
@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
 		   return "" + 
 			SysDataSP + " @UserId = '" + Utils.GetSessionValue(Sessions.UserEntryID) + 
 			"', @SessionId = '" + Utils.GetSessionValue(Sessions.SessionID) + 
-			"', @Search = '" + EscapeLiteral(Utils.valNull(search)) + 
+			"', @Search = '" + EscapeLiteral(search) + 
 			 "', @RowNext = '" + id.ToString(CultureInfo.InvariantCulture);
 		}
 	

@@ -220,7 +220,7 @@ namespace ErpWeb.Services.Models
                  + SysDataSP
                  +@" @pWhat='All',@pTblName='WhtDeduction',@pUserEntryID="+Utils.GetSessionValue(Sessions.UserEntryID)
                  +@",@pSessionID='"+Utils.GetSessionValue(Sessions.SessionID)
-                 +@"',@pSearch='"+(Utils.valNull(search) ?? "").Replace("'", "''")
+                 +@"',@pSearch='"+(search ?? "").Replace("'", "''")
                  +@"',@pPageNo="+ pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) 
                  +@",@pPageSize="+pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -231,7 +231,7 @@ namespace ErpWeb.Services.Models
                   + SysDataSP
                   + @" @pWhat='RowFirst',@pTblName='WhtDeduction',@pUserEntryID="+Utils.GetSessionValue(Sessions.UserEntryID)
                   + @",@pSessionID='" + Utils.GetSessionValue(Sessions.SessionID)
-                  + @"',@pSearch='" + (Utils.valNull(search) ?? "").Replace("'", "''")
+                  + @"',@pSearch='" + (search ?? "").Replace("'", "''")
                   + @"',@pRowId=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) ;
         }
 
@@ -241,7 +241,7 @@ namespace ErpWeb.Services.Models
                   + SysDataSP
                   + @" @pWhat='RowLast',@pTblName='WhtDeduction',@pUserEntryID="+Utils.GetSessionValue(Sessions.UserEntryID)
                   + @",@pSessionID='" + Utils.GetSessionValue(Sessions.SessionID)
-                  + @"',@pSearch='" + (Utils.valNull(search) ?? "").Replace("'", "''")
+                  + @"',@pSearch='" + (search ?? "").Replace("'", "''")
                   + @"',@pRowId=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
@@ -251,7 +251,7 @@ namespace ErpWeb.Services.Models
                   + SysDataSP
                   + @" @pWhat='RowPrevious',@pTblName='WhtDeduction',@pUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
                   + @",@pSessionID='" + Utils.GetSessionValue(Sessions.SessionID)
-                  + @"',@pSearch='" + (Utils.valNull(search) ?? "").Replace("'", "''")
+                  + @"',@pSearch='" + (search ?? "").Replace("'", "''")
                   + @"',@pRowId=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
@@ -261,7 +261,7 @@ namespace ErpWeb.Services.Models
                   + SysDataSP
                   + @" @pWhat='RowNext',@pTblName='WhtDeduction',@pUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
                   + @",@pSessionID='" + Utils.GetSessionValue(Sessions.SessionID)
-                  + @"',@pSearch='" + (Utils.valNull(search) ?? "").Replace("'", "''")
+                  + @"',@pSearch='" + (search ?? "").Replace("'", "''")
                   + @"',@pRowId=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 

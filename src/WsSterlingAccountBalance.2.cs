@@ -213,7 +213,7 @@ namespace ErpWeb.Services.Models
             return "EXEC [" + SysDataSP + "] " +
                 ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "O") + ", " +
                 ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "O") + ", " +
-                "'" + (ErpWeb.Services.MyCode.Utils.valNull(search) ?? "").Replace("'", "''") + "', " +
+                "'" + (search ?? "").Replace("'", "''") + "', " +
                 pageNo.ToString(CultureInfo.InvariantCulture) + ", " +
                 pageSize.ToString(CultureInfo.InvariantCulture) + "" + "";
         }
@@ -223,7 +223,7 @@ namespace ErpWeb.Services.Models
             return "EXEC [" + SysDataSP + "] " +
                 ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "O") + ", " +
                 ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "O") + ", " +
-                "'" + (ErpWeb.Services.MyCode.Utils.valNull(search) ?? "").Replace("'", "''") + "', " +
+                "'" + (search ?? "").Replace("'", "''") + "', " +
                 id.ToString(CultureInfo.InvariantCulture) + "" + "";
         }
 
@@ -232,7 +232,7 @@ namespace ErpWeb.Services.Models
             return "EXEC [" + SysDataSP + "] " +
                 ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "O") + ", " +
                 ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "O") + ", " +
-                "'" + (ErpWeb.Services.MyCode.Utils.valNull(search) ?? "").Replace("'", "''") + "', " +
+                "'" + (search ?? "").Replace("'", "''") + "', " +
                 id.ToString(CultureInfo.InvariantCulture) + "" + "";
         }
 
@@ -241,7 +241,7 @@ namespace ErpWeb.Services.Models
             return "EXEC [" + SysDataSP + "] " +
                 ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "O") + ", " +
                 ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "O") + ", " +
-                "'" + (ErpWeb.Services.MyCode.Utils.valNull(search) ?? "").Replace("'", "''") + "', " +
+                "'" + (search ?? "").Replace("'", "''") + "', " +
                 id.ToString(CultureInfo.InvariantCulture) + "" + "";
         }
 
@@ -250,7 +250,7 @@ namespace ErpWeb.Services.Models
             return "EXEC [" + SysDataSP + "] " +
                 ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "O") + ", " +
                 ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "O") + ", " +
-                "'" + (ErpWeb.Services.MyCode.Utils.valNull(search) ?? "").Replace("'", "''") + "', " +
+                "'" + (search ?? "").Replace("'", "''") + "', " +
                 id.ToString(CultureInfo.InvariantCulture) + "" + "";
         }
     }

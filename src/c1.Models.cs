@@ -408,7 +408,7 @@ public static string ALL(string search="", int pageNo=1, int pageSize=25)
  +","
  +Utils.GetSessionValue(Sessions.SessionID, "0")
  +",'"
- +(Utils.valNull(search) ?? "").Replace("'", "''")
+ +(search ?? "").Replace("'", "''")
  +"',"
  +pageNo.ToString(CultureInfo.InvariantCulture)
  +","
@@ -429,7 +429,7 @@ public static string RowFirst(int id, string search="")
  +","
  +Utils.GetSessionValue(Sessions.SessionID, "0")
  +",'"
- +(Utils.valNull(search) ?? "").Replace("'", "''")
+ +(search ?? "").Replace("'", "''")
  +"',0, "
  +id.ToString(CultureInfo.InvariantCulture)
  ;
@@ -448,7 +448,7 @@ public static string RowLast(int id, string search="")
  +","
  +Utils.GetSessionValue(Sessions.SessionID, "0")
  +",'"
- +(Utils.valNull(search) ?? "").Replace("'", "''")
+ +(search ?? "").Replace("'", "''")
  +"',1, "
  +id.ToString(CultureInfo.InvariantCulture)
  ;
@@ -464,7 +464,7 @@ public static string RowPrevious(int id, string search="")
  +","
  +Utils.GetSessionValue(Sessions.SessionID, "0")
  +",'"
- +(Utils.valNull(search) ?? "").Replace("'", "''")
+ +(search ?? "").Replace("'", "''")
  +"',0, "
  +id.ToString(CultureInfo.InvariantCulture)
  ;
@@ -480,7 +480,7 @@ public static string RowNext(int id, string search="")
  +","
  +Utils.GetSessionValue(Sessions.SessionID, "0")
  +",'"
- +(Utils.valNull(search) ?? "").Replace("'", "''")
+ +(search ?? "").Replace("'", "''")
  +"',1, "
  +id.ToString(CultureInfo.InvariantCulture)
  ;
