@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
 
 		public string Search()
 		{
-			return "EXEC " + SysDataSP + "WebMobileSP '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+			return "EXEC " + SysDataSP + "WebMobileSP '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" +
 			(EntryID_1 == null ? "" : ", @EntryID1 = " + MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
 			(EntryID_2 == null ? "" : ", @EntryID2 = " + MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
 			(AllegedCriminalsFK_1 == null ? "" : ", @AllegedCriminalsFK_1 = " + MyCode.Utils.valNull(AllegedCriminalsFK_1.ToString(), true)) +

@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
         /// <summary>Builds the stored procedure call from the search ranges that are set.</summary>
         public string Search()
         {
-            return $"EXECUTE {SysDataSP} @EntryID={Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @WebSecurityKey='{Utils.GetSessionValue(Sessions.SessionID, "0")}"
+            return $"EXECUTE {SysDataSP} @EntryID={Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @WebSecurityKey='{Utils.GetSessionValue(Sessions.SessionID, "0")}'"
                  + (!EntryID_1.HasValue ? "" : ", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true))
                  + (!EntryID_2.HasValue ? "" : ", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true))
                  + (!CacCapitalAllotmentCallUpFK_1.HasValue ? "" : ", @CacCapitalAllotmentCallUpFK_1=" + Utils.valNull(CacCapitalAllotmentCallUpFK_1.ToString(), true))

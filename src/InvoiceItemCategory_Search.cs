@@ -51,7 +51,7 @@ namespace ErpWeb.Services.Models
 		public string Search()
 		{
 			return $@"Exec " + SysDataSP + $@" '{Utils.GetSessionValue(Sessions.UserEntryID, "-1")}', 
-                '{Utils.GetSessionValue(Sessions.SessionID, "-1")}" + ((EntryID_1.HasValue) ? $@"
+                '{Utils.GetSessionValue(Sessions.SessionID, "-1")}'" + ((EntryID_1.HasValue) ? $@"
 						AND EntryID = {Utils.valNull(EntryID_1.ToString(), true)}" : "") + 					
 					((EntryID_2.HasValue) ? $@"
 						AND EntryID <= {Utils.valNull(EntryID_2.ToString(), true)}" : "") + 

@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
         {
             string sqlQuery = $@"DECLARE @Result [dbo].[utt_Data_OutPut];
 INSERT INTO @Result
-SELECT e.* FROM {SysDataSP}({Utils.GetSessionValue(Sessions.UserEntryID,"null") },'{Utils.GetSessionValue(Sessions.SessionID, "null") }"
+SELECT e.* FROM {SysDataSP}({Utils.GetSessionValue(Sessions.UserEntryID,"null") },'{Utils.GetSessionValue(Sessions.SessionID, "null") }')"
                 + (!EntryID_1.HasValue ? "" : Environment.NewLine + "    AND se.[EntryID]>=" + Utils.valNull(EntryID_1.ToString(), true))
                 + (!EntryID_2.HasValue ? "" : Environment.NewLine + "    AND se.[EntryID]<=" + Utils.valNull(EntryID_2.ToString(), true))
                 + (CaseName_1 == null ? "" : Environment.NewLine + "    AND se.[CaseName] LIKE" + Utils.valNull(CaseName_1, false))

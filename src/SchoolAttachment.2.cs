@@ -275,7 +275,7 @@ namespace ErpWeb.Services.Models
             return
             $" {SysDataSP}" +
             $" @SessionUserID='{Utils.GetSessionValue(Sessions.UserEntryID)}'" +
-            $",@SessionID='{Utils.GetSessionValue(Sessions.SessionID)}" +
+            $",@SessionID='{Utils.GetSessionValue(Sessions.SessionID)}'" +
             $"{(EntryID_1.HasValue ? $"and EntryID = {Utils.valNull(EntryID_1.ToString(), true)}": "")}" +
             $"{(EntryID_2.HasValue ? $"and EntryID <= {Utils.valNull(EntryID_2.ToString(), true)}" : "")}" +
             $"{(SchoolFK_1.HasValue ? $"and SchoolFK = {Utils.valNull(SchoolFK_1.ToString(), true)}": "")}" +

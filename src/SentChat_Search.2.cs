@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
 		{
 			return $@"exec {SysDataSP} 'SearchSentChat'
 				, '{MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}'
-				, '{MyCode.Utils.GetSessionValue(Sessions.SessionID)}"
+				, '{MyCode.Utils.GetSessionValue(Sessions.SessionID)}'"
 				+ (!EntryID_1.HasValue ? "" : ",@AttributeID1=" + MyCode.Utils.valNull(EntryID_1.ToString(), true))
 				+ (!EntryID_2.HasValue ? "" : ",@AttributeID2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true))
 				+ (!SenderFK_1.HasValue ? "" : ",@AttributeID3=" + MyCode.Utils.valNull(SenderFK_1.ToString(), true))

@@ -252,7 +252,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in ShipmentItemsAttachment_Search.cs
         public string Search()
         {
-           return $"EXEC {SysDataSP} 'SQL_SELECT_SearchModelName', {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}" +
+           return $"EXEC {SysDataSP} 'SQL_SELECT_SearchModelName', {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}'" +
                 (EntryID_1.HasValue ? $" AND EntryID={ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)}" : "") +
                 $"{(!EntryID_2.HasValue ? "" : $" AND EntryID<={ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)}")}" +
                 $"{(!ShipmentItemsFK_1.HasValue ? "" : $" AND ShipmentItemsFK>={ErpWeb.Services.MyCode.Utils.valNull(ShipmentItemsFK_1.ToString(), true)}")}" +

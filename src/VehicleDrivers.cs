@@ -91,7 +91,7 @@ SELECT @Select * FROM  {SysDataSP}
 			var search= $@" SELECT @Select *
    FROM  {SysDataSP}
   WHERE UserEntryID_={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}
-  AND sessionid_='{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}"
+  AND sessionid_='{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}'"
   + (EntryID_1==null?"":" AND EntryID_ >= "+ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(),true))+(EntryID_2==null?"":" AND EntryID_ <= "+ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(),true))
   + (VehicleFK_1==null?"":" AND VehicleFK >= "+ErpWeb.Services.MyCode.Utils.valNull(VehicleFK_1.ToString(),true))+(VehicleFK_2==null?"":" AND VehicleFK <= "+ErpWeb.Services.MyCode.Utils.valNull(VehicleFK_2.ToString(),true))
   + (DriverFK_1==null?"":" AND DriverFK >= "+ErpWeb.Services.MyCode.Utils.valNull(DriverFK_1.ToString(),true))+(DriverFK_2==null?"":" AND DriverFK <= "+ErpWeb.Services.MyCode.Utils.valNull(DriverFK_2.ToString(),true))

@@ -8,7 +8,7 @@ namespace ErpWeb.Services.Models
         public VehicleInspectionAttachmentType_Search()
         {
         }
-        public string Search() => "EXEC [dbo].[VehicleInspectionAttachmentType_SELECT] " + SysDataSP + "," + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",'" + (Utils.GetSessionValue(Sessions.SessionID, "0"))
+        public string Search() => "EXEC [dbo].[VehicleInspectionAttachmentType_SELECT] " + SysDataSP + "," + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",'" + (Utils.GetSessionValue(Sessions.SessionID, "0")) + "'"
                         + (!EntryID_1.HasValue ? "" : "," + Utils.valNull(EntryID_1.ToString(), true))
                         + (!EntryID_2.HasValue ? "" : "," + Utils.valNull(EntryID_2.ToString(), true))
                         + (VehicleInspectionAttachmentTypeName_1 == null ? "" : "," + Utils.valNull(VehicleInspectionAttachmentTypeName_1))

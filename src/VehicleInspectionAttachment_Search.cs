@@ -9,7 +9,7 @@ namespace ErpWeb.Services.Models
         {
         }
         #if REPEAT // built in VehicleInspectionAttachment.2.cs
-        public string Search() => "EXEC [dbo].[VehicleInspectionAttachment_SELECT] " + SysDataSP + "," + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",'" + (Utils.GetSessionValue(Sessions.SessionID, "0"))
+        public string Search() => "EXEC [dbo].[VehicleInspectionAttachment_SELECT] " + SysDataSP + "," + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",'" + (Utils.GetSessionValue(Sessions.SessionID, "0")) + "'"
                         + (!EntryID_1.HasValue ? "" : "," + Utils.valNull(EntryID_1.ToString(), true))
                         + (!EntryID_2.HasValue ? "" : "," + Utils.valNull(EntryID_2.ToString(), true))
                         + (!VehicleInspectionFK_1.HasValue ? "" : "," + Utils.valNull(VehicleInspectionFK_1.ToString(), true))
