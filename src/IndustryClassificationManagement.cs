@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
 
 		public string ToStringJson(bool withParents = true)
 		{
-			return ToStringUrlParameters(withParents).Replace("&amp;", "&").Replace("&lt;", "<").Replace("&apos;", "&#39").Replace("&quot;", "&#34").Replace("\r", "\\r");
+			return ToStringUrlParameters(withParents).Replace("&amp;", "&").Replace("&lt;", "<").Replace("&apos;", "&#39;").Replace("&quot;", "&#34;").Replace("\r", "\\r");
 		}
 
 		public string ToStringUrlParameters(bool withParents = false)

@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in StockSharesSplit.cs
         public string ToStringJson(bool withParents = true)
         {
-            return ToStringUrlParameters(withParents).Replace("'", "&#39;").Replace("\n", "<br/>\n").Replace("{", "&#123;").Replace("}", "&#125;").Replace("\"", "&#39;");
+            return ToStringUrlParameters(withParents).Replace("'", "&#39;").Replace("\n", "<br/>\n").Replace("{", "&#123;").Replace("}", "&#125;").Replace("\"", "&quot;");
         }
         #endif
 
