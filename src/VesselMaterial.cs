@@ -88,7 +88,9 @@ namespace ErpWeb.Services.Models
 
         public string ToStringUrl()
         {
-            return ToStringUrlParameters(false).Replace("/", "").Replace("x", "").Replace(" ", "");
+            var copy = (VesselMaterial)MemberwiseClone();
+            copy.VesselMaterialName = VesselMaterialName?.Replace("x", "\u0001");
+            return copy.ToStringUrlParameters(false).Replace("/", "").Replace("x", "").Replace(" ", "").Replace("\u0001", "x");
         }
 
         public override string ToString()
