@@ -274,23 +274,23 @@ public partial class BudgetAnalysis_Search
     #if REPEAT // built in BudgetAnalysis_Search.cs
     public string Search()
     {
-        return "EXEC " + SysDataSP + " Action='Search'"
-            +",SessionUserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"-1")
-            +",SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID,"-1")
-            + (EntryID_1 == null ? "" : ",EntryID_1=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(),true))
-            + (EntryID_2 == null ? "" : ",EntryID_2=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(),true))
-            + (BudgetFK_1 == null ? "" : ",BudgetFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(BudgetFK_1.ToString(),true))
-            + (BudgetFK_2 == null ? "" : ",BudgetFK_2=" + ErpWeb.Services.MyCode.Utils.valNull(BudgetFK_2.ToString(),true))
-            + (BudgetItemFK_1 == null ? "" : ",BudgetItemFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(BudgetItemFK_1.ToString(),true))
-            + (BudgetItemFK_2 == null ? "" : ",BudgetItemFK_2=" + ErpWeb.Services.MyCode.Utils.valNull(BudgetItemFK_2.ToString(),true))
-            + (ItemCategoryFK_1 == null ? "" : ",ItemCategoryFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(ItemCategoryFK_1.ToString(),true))
-            + (ItemCategoryFK_2 == null ? "" : ",ItemCategoryFK_2=" + ErpWeb.Services.MyCode.Utils.valNull(ItemCategoryFK_2.ToString(),true))
-            + (Quantity_1 == null ? "" : ",Quantity_1=" + ErpWeb.Services.MyCode.Utils.valNull(Quantity_1.ToString(),true))
-            + (Quantity_2 == null ? "" : ",Quantity_2=" + ErpWeb.Services.MyCode.Utils.valNull(Quantity_2.ToString(),true))
-            + (UnitCost_1 == null ? "" : ",UnitCost_1=" + ErpWeb.Services.MyCode.Utils.valNull(UnitCost_1.ToString(),true))
-            + (UnitCost_2 == null ? "" : ",UnitCost_2=" + ErpWeb.Services.MyCode.Utils.valNull(UnitCost_2.ToString(),true))
-            + (TotalCost_1 == null ? "" : ",TotalCost_1=" + ErpWeb.Services.MyCode.Utils.valNull(TotalCost_1.ToString(),true))
-            + (TotalCost_2 == null ? "" : ",TotalCost_2=" + ErpWeb.Services.MyCode.Utils.valNull(TotalCost_2.ToString(),true))
+        return "EXEC " + SysDataSP + " @Action='Search'"
+            +",@SessionUserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"-1")
+            +",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID,"-1")
+            + (EntryID_1 == null ? "" : ",@EntryID_1=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(),true))
+            + (EntryID_2 == null ? "" : ",@EntryID_2=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(),true))
+            + (BudgetFK_1 == null ? "" : ",@BudgetFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(BudgetFK_1.ToString(),true))
+            + (BudgetFK_2 == null ? "" : ",@BudgetFK_2=" + ErpWeb.Services.MyCode.Utils.valNull(BudgetFK_2.ToString(),true))
+            + (BudgetItemFK_1 == null ? "" : ",@BudgetItemFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(BudgetItemFK_1.ToString(),true))
+            + (BudgetItemFK_2 == null ? "" : ",@BudgetItemFK_2=" + ErpWeb.Services.MyCode.Utils.valNull(BudgetItemFK_2.ToString(),true))
+            + (ItemCategoryFK_1 == null ? "" : ",@ItemCategoryFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(ItemCategoryFK_1.ToString(),true))
+            + (ItemCategoryFK_2 == null ? "" : ",@ItemCategoryFK_2=" + ErpWeb.Services.MyCode.Utils.valNull(ItemCategoryFK_2.ToString(),true))
+            + (Quantity_1 == null ? "" : ",@Quantity_1=" + ErpWeb.Services.MyCode.Utils.valNull(Quantity_1.ToString(),true))
+            + (Quantity_2 == null ? "" : ",@Quantity_2=" + ErpWeb.Services.MyCode.Utils.valNull(Quantity_2.ToString(),true))
+            + (UnitCost_1 == null ? "" : ",@UnitCost_1=" + ErpWeb.Services.MyCode.Utils.valNull(UnitCost_1.ToString(),true))
+            + (UnitCost_2 == null ? "" : ",@UnitCost_2=" + ErpWeb.Services.MyCode.Utils.valNull(UnitCost_2.ToString(),true))
+            + (TotalCost_1 == null ? "" : ",@TotalCost_1=" + ErpWeb.Services.MyCode.Utils.valNull(TotalCost_1.ToString(),true))
+            + (TotalCost_2 == null ? "" : ",@TotalCost_2=" + ErpWeb.Services.MyCode.Utils.valNull(TotalCost_2.ToString(),true))
             ;
     }
     #endif

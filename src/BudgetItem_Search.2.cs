@@ -48,11 +48,11 @@ namespace ErpWeb.Services.Models
       return "execute " + SysDataSP + " default"+
       "," + Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") +
       "," + Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
-      (!EntryID_1.HasValue ? "" : ",EntryID_1=" + Services.MyCode.Utils.valNull(EntryID_1.ToString(),true))+ 
-      (!EntryID_2.HasValue ? "" : ",EntryID_2=" + Services.MyCode.Utils.valNull(EntryID_2.ToString(), true))+ 
-      (BudgetItemName_1 == null ? "" : ",BudgetItemName_1=" + Services.MyCode.Utils.valNull(BudgetItemName_1, false))+ 
-      (!ParentFK_1.HasValue ? "" : ",ParentFK_1=" + Services.MyCode.Utils.valNull(ParentFK_1.ToString(),true))+ 
-      (!ParentFK_2.HasValue ? "" : ",ParentFK_2=" + Services.MyCode.Utils.valNull(ParentFK_2.ToString(), true));
+      (!EntryID_1.HasValue ? "" : ",@EntryID_1=" + Services.MyCode.Utils.valNull(EntryID_1.ToString(),true))+ 
+      (!EntryID_2.HasValue ? "" : ",@EntryID_2=" + Services.MyCode.Utils.valNull(EntryID_2.ToString(), true))+ 
+      (BudgetItemName_1 == null ? "" : ",@BudgetItemName_1=" + Services.MyCode.Utils.valNull(BudgetItemName_1, false))+ 
+      (!ParentFK_1.HasValue ? "" : ",@ParentFK_1=" + Services.MyCode.Utils.valNull(ParentFK_1.ToString(),true))+ 
+      (!ParentFK_2.HasValue ? "" : ",@ParentFK_2=" + Services.MyCode.Utils.valNull(ParentFK_2.ToString(), true));
     }
     #endif
   }

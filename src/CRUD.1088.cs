@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
             if (amtTo.ToLower() != Constants._NIL && !DateTime.TryParse(amtTo, out _))
                 throw new Exception("ERR-564:amtTo");
 
-            var reader = await ErpWeb.Services.MyCode.Utils.V("EXEC dbo.VehicleInsuranceRate_ALL VehicleSearchTerms='" + VehicleSearchTerms + "',YearFrom='" + YearFrom + "',YearTo='" + YearTo + "',amtFrom='" + amtFrom + "',amtTo='" + amtTo + "'");
+            var reader = await ErpWeb.Services.MyCode.Utils.V("EXEC dbo.VehicleInsuranceRate_ALL @VehicleSearchTerms='" + VehicleSearchTerms + "',@YearFrom='" + YearFrom + "',@YearTo='" + YearTo + "',@amtFrom='" + amtFrom + "',@amtTo='" + amtTo + "'");
              
             return DTO.VehicleInsuranceRate(reader);
         }

@@ -48,7 +48,7 @@ namespace ErpWeb.Services.Models
             if (UserEntryID.ToLower() != "null" && !int.TryParse(UserEntryID, out _))
                 throw new Exception("Invalid numeric value: UserEntryID");
 
-            var data = await Utils.V("EXEC dbo.sp_InsurancePlanPremiumForGrid EntityID=" + EntityID + ", BeginPage=" + BeginPage + ", EndPage=" + EndPage + ", UserEntryID=" + UserEntryID);
+            var data = await Utils.V("EXEC dbo.sp_InsurancePlanPremiumForGrid @EntityID=" + EntityID + ", @BeginPage=" + BeginPage + ", @EndPage=" + EndPage + ", @UserEntryID=" + UserEntryID);
             return DTO.InsurancePlanPremium(data);
         }
         public static async Task<List<InsurancePlanPremium>> InsurancePlanPremiumSave(InsurancePlanPremium c)

@@ -160,10 +160,10 @@ namespace ErpWeb.Services.Models
                     return User;
 
                 List<UserData> UserDatas;
-                UserDatas = await Models.DTO.UserData("EXEC [MasterData].[spLogin] UserDataEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") +
-                        ", SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "null") +
-                        ", UserEntryID=" + User.CreatedBy.Value.ToString() + 
-                        ", IsSameDept=" + 1.ToString() + ", SameDeptRequired=" + 1.ToString());
+                UserDatas = await Models.DTO.UserData("EXEC [MasterData].[spLogin] @UserDataEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") +
+                        ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "null") +
+                        ", @UserEntryID=" + User.CreatedBy.Value.ToString() + 
+                        ", @IsSameDept=" + 1.ToString() + ", @SameDeptRequired=" + 1.ToString());
                 if (UserDatas == null || UserDatas.Count <= 0 || 
                         !UserDatas[0].IsActive || UserDatas[0].IsDeleted)
                     return User;

@@ -54,7 +54,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<LicenseRevocation>> LicenseRevocation(Int32 EntryID)
         {
-            var activity = await Utils.V("exec SP_NT0022167 CasLIC_Revoca__TypesCodeFK=" + EntryID.ToString(CultureInfo.InvariantCulture));
+            var activity = await Utils.V("exec SP_NT0022167 @CasLIC_Revoca__TypesCodeFK=" + EntryID.ToString(CultureInfo.InvariantCulture));
 
             return DTO.LicenseRevocation(activity);
         }

@@ -39,7 +39,7 @@ if (_l == null || _l.Count != 1) throw new Exception("Record does not Exist");
 				var vUpdater = await DTO.Config("Select EmpId from [Security].[Vw_UserLogin] Where LoginId=" + o.UpdatedBy.Value.ToString() + ";");
 				if (vUpdater != null && vUpdater.Count > 0) return _validate;
 
-				var vCreator = await DTO.UserData("EXEC [Security].[spLoginValidity] LoginEmailId='" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + "',SessionId='" +  Utils.GetSessionValue(Sessions.SessionID, "null")  + "', _loginId=" + _validate.CreatedBy.Value.ToString() + ", _checkcreated=" + 1.ToString() +", _checkNull=" + 1.ToString());
+				var vCreator = await DTO.UserData("EXEC [Security].[spLoginValidity] @LoginEmailId='" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + "',@SessionId='" +  Utils.GetSessionValue(Sessions.SessionID, "null")  + "', @_loginId=" + _validate.CreatedBy.Value.ToString() + ", @_checkcreated=" + 1.ToString() +", @_checkNull=" + 1.ToString());
 
 				if(vCreator != null && vCreator.Count > 0 && vCreator[0].IsActive && !vCreator[0].IsDeleted)
 				{

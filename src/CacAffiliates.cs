@@ -201,38 +201,38 @@ namespace ErpWeb.Services.Models
 		public static string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value; }
 
 		public static String ALL(string search = "", int pageNo = 1, int pageSize = 25) {
-			return "EXEC " + SysDataSP + " Action='Zoom', ObjectName='CacAffiliates', ReportTitle='Affiliates', " +
-			"UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", SessionID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "', " +
-			"AndQuery=" + ErpWeb.Services.MyCode.Utils.valNull(search) +
-			", PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC " + SysDataSP + " @Action='Zoom', @ObjectName='CacAffiliates', @ReportTitle='Affiliates', " +
+			"@UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "', " +
+			"@AndQuery=" + ErpWeb.Services.MyCode.Utils.valNull(search) +
+			", @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		public static String RowFirst(int id, string search = "") {
-			return "EXEC " + SysDataSP + " Action='Zoom', ObjectName='CacAffiliates', ReportTitle='Affiliates', " +
-			"UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", SessionID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "', " +
-			"AndQuery=" + ErpWeb.Services.MyCode.Utils.valNull(search) +
-			", MoveNo=-2, LastID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC " + SysDataSP + " @Action='Zoom', @ObjectName='CacAffiliates', @ReportTitle='Affiliates', " +
+			"@UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "', " +
+			"@AndQuery=" + ErpWeb.Services.MyCode.Utils.valNull(search) +
+			", @MoveNo=-2, @LastID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		public static String RowLast(int id, string search = "") {
-			return "EXEC " + SysDataSP + " Action='Zoom', ObjectName='CacAffiliates', ReportTitle='Affiliates', " +
-			"UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", SessionID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "', " +
-			"AndQuery=" + ErpWeb.Services.MyCode.Utils.valNull(search) +
-			", MoveNo=2, LastID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC " + SysDataSP + " @Action='Zoom', @ObjectName='CacAffiliates', @ReportTitle='Affiliates', " +
+			"@UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "', " +
+			"@AndQuery=" + ErpWeb.Services.MyCode.Utils.valNull(search) +
+			", @MoveNo=2, @LastID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		public static String RowPrevious(int id, string search = "") {
-			return "EXEC " + SysDataSP + " Action='Zoom', ObjectName='CacAffiliates', ReportTitle='Affiliates', " +
-			"UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", SessionID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "', " +
-			"AndQuery=" + ErpWeb.Services.MyCode.Utils.valNull(search) +
-			", MoveNo=-1, LastID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC " + SysDataSP + " @Action='Zoom', @ObjectName='CacAffiliates', @ReportTitle='Affiliates', " +
+			"@UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "', " +
+			"@AndQuery=" + ErpWeb.Services.MyCode.Utils.valNull(search) +
+			", @MoveNo=-1, @LastID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		public static String RowNext(int id, string search = "") {
-			return "EXEC " + SysDataSP + " Action='Zoom', ObjectName='CacAffiliates', ReportTitle='Affiliates', " +
-			"UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", SessionID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "', " +
-			"AndQuery=" + ErpWeb.Services.MyCode.Utils.valNull(search) +
-			", MoveNo=1, LastID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC " + SysDataSP + " @Action='Zoom', @ObjectName='CacAffiliates', @ReportTitle='Affiliates', " +
+			"@UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "', " +
+			"@AndQuery=" + ErpWeb.Services.MyCode.Utils.valNull(search) +
+			", @MoveNo=1, @LastID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endregion
 		public int? AffiliateTypeFK { get; set; }
@@ -275,29 +275,29 @@ namespace ErpWeb.Services.Models
 		#endif
 
 		public String Search() {
-			return "EXEC " + SysDataSP + " Action='Search', ObjectName='CacAffiliates', ReportTitle='Affiliates', " +
-				"UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", SessionID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "'" +
-				(EntryID_1.HasValue ? ", EntryID_1=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) : "") +
-				(EntryID_2.HasValue ? ", EntryID_2=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) : "") +
-				(CacCompanyFK_1.HasValue ? ", CacCompanyFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(CacCompanyFK_1.ToString(), true) : "") +
-				(CacCompanyFK_2.HasValue ? ", CacCompanyFK_2=" + ErpWeb.Services.MyCode.Utils.valNull(CacCompanyFK_2.ToString(), true) : "") +
-				(DirectorName_1 != null ? ", DirectorName_1=" + ErpWeb.Services.MyCode.Utils.valNull(DirectorName_1, false) : "") +
-				(FilingYear_1.HasValue ? ", FilingYear_1=" + ErpWeb.Services.MyCode.Utils.valNull(FilingYear_1.ToString(), true) : "") +
-				(FilingYear_2.HasValue ? ", FilingYear_2=" + ErpWeb.Services.MyCode.Utils.valNull(FilingYear_2.ToString(), true) : "") +
-				(DirectorFK_1.HasValue ? ", DirectorFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(DirectorFK_1.ToString(), true) : "") +
-				(DirectorFK_2.HasValue ? ", DirectorFK_2=" + ErpWeb.Services.MyCode.Utils.valNull(DirectorFK_2.ToString(), true) : "") +
-				(FilingDate_1.HasValue ? ", FilingDate_1=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(FilingDate_1)) : "") +
-				(FilingDate_2.HasValue ? ", FilingDate_2=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(FilingDate_2)) : "") +
-				(FiledBy_1.HasValue ? ", FiledBy_1=" + ErpWeb.Services.MyCode.Utils.valNull(FiledBy_1.ToString(), true) : "") +
-				(FiledBy_2.HasValue ? ", FiledBy_2=" + ErpWeb.Services.MyCode.Utils.valNull(FiledBy_2.ToString(), true) : "") +
-				(DateConfirmed_1.HasValue ? ", DateConfirmed_1=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateConfirmed_1)) : "") +
-				(DateConfirmed_2.HasValue ? ", DateConfirmed_2=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateConfirmed_2)) : "") +
-				(ConfirmedBy_1.HasValue ? ", ConfirmedBy_1=" + ErpWeb.Services.MyCode.Utils.valNull(ConfirmedBy_1.ToString(), true) : "") +
-				(ConfirmedBy_2.HasValue ? ", ConfirmedBy_2=" + ErpWeb.Services.MyCode.Utils.valNull(ConfirmedBy_2.ToString(), true) : "") +
-				(BillDetailsFK_1.HasValue ? ", BillDetailsFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(BillDetailsFK_1.ToString(), true) : "") +
-				(BillDetailsFK_2.HasValue ? ", BillDetailsFK_2=" + ErpWeb.Services.MyCode.Utils.valNull(BillDetailsFK_2.ToString(), true) : "") +
-				(AffiliateTypeFK_1.HasValue ? ", AffiliateTypeFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(AffiliateTypeFK_1.ToString(), true) : "") +
-				(AffiliateTypeFK_2.HasValue ? ", AffiliateTypeFK_2=" + ErpWeb.Services.MyCode.Utils.valNull(AffiliateTypeFK_2.ToString(), true) : "");
+			return "EXEC " + SysDataSP + " @Action='Search', @ObjectName='CacAffiliates', @ReportTitle='Affiliates', " +
+				"@UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "'" +
+				(EntryID_1.HasValue ? ", @EntryID_1=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) : "") +
+				(EntryID_2.HasValue ? ", @EntryID_2=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) : "") +
+				(CacCompanyFK_1.HasValue ? ", @CacCompanyFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(CacCompanyFK_1.ToString(), true) : "") +
+				(CacCompanyFK_2.HasValue ? ", @CacCompanyFK_2=" + ErpWeb.Services.MyCode.Utils.valNull(CacCompanyFK_2.ToString(), true) : "") +
+				(DirectorName_1 != null ? ", @DirectorName_1=" + ErpWeb.Services.MyCode.Utils.valNull(DirectorName_1, false) : "") +
+				(FilingYear_1.HasValue ? ", @FilingYear_1=" + ErpWeb.Services.MyCode.Utils.valNull(FilingYear_1.ToString(), true) : "") +
+				(FilingYear_2.HasValue ? ", @FilingYear_2=" + ErpWeb.Services.MyCode.Utils.valNull(FilingYear_2.ToString(), true) : "") +
+				(DirectorFK_1.HasValue ? ", @DirectorFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(DirectorFK_1.ToString(), true) : "") +
+				(DirectorFK_2.HasValue ? ", @DirectorFK_2=" + ErpWeb.Services.MyCode.Utils.valNull(DirectorFK_2.ToString(), true) : "") +
+				(FilingDate_1.HasValue ? ", @FilingDate_1=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(FilingDate_1)) : "") +
+				(FilingDate_2.HasValue ? ", @FilingDate_2=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(FilingDate_2)) : "") +
+				(FiledBy_1.HasValue ? ", @FiledBy_1=" + ErpWeb.Services.MyCode.Utils.valNull(FiledBy_1.ToString(), true) : "") +
+				(FiledBy_2.HasValue ? ", @FiledBy_2=" + ErpWeb.Services.MyCode.Utils.valNull(FiledBy_2.ToString(), true) : "") +
+				(DateConfirmed_1.HasValue ? ", @DateConfirmed_1=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateConfirmed_1)) : "") +
+				(DateConfirmed_2.HasValue ? ", @DateConfirmed_2=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateConfirmed_2)) : "") +
+				(ConfirmedBy_1.HasValue ? ", @ConfirmedBy_1=" + ErpWeb.Services.MyCode.Utils.valNull(ConfirmedBy_1.ToString(), true) : "") +
+				(ConfirmedBy_2.HasValue ? ", @ConfirmedBy_2=" + ErpWeb.Services.MyCode.Utils.valNull(ConfirmedBy_2.ToString(), true) : "") +
+				(BillDetailsFK_1.HasValue ? ", @BillDetailsFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(BillDetailsFK_1.ToString(), true) : "") +
+				(BillDetailsFK_2.HasValue ? ", @BillDetailsFK_2=" + ErpWeb.Services.MyCode.Utils.valNull(BillDetailsFK_2.ToString(), true) : "") +
+				(AffiliateTypeFK_1.HasValue ? ", @AffiliateTypeFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(AffiliateTypeFK_1.ToString(), true) : "") +
+				(AffiliateTypeFK_2.HasValue ? ", @AffiliateTypeFK_2=" + ErpWeb.Services.MyCode.Utils.valNull(AffiliateTypeFK_2.ToString(), true) : "");
 		}
 		#endregion
 	}

@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models {
     /// </summary>
     public static string RowLast(int id, string search = "") {
       return "EXEC " + MyCode.Consts.SysDataSP + " '#SelApp_IqGetAlltbCarriageMode#', @AppUserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + " , @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")
-        + ", @SearchWord=" + MyCode.Utils.valNull(search) + ", _RowLast=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        + ", @SearchWord=" + MyCode.Utils.valNull(search) + ", @_RowLast=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
 
     /// <summary>
@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models {
     /// </summary>
     public static string RowPrevious(int id, string search = "") {
       return "EXEC " + MyCode.Consts.SysDataSP + " '#SelApp_IqGetAlltbCarriageMode#', @AppUserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + " , @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")
-        + ", @SearchWord=" + MyCode.Utils.valNull(search) + ", _RowPrevious=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        + ", @SearchWord=" + MyCode.Utils.valNull(search) + ", @_RowPrevious=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
 
     /// <summary>
@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models {
     /// </summary>
     public static string RowNext(int id, string search = "") {
       return "EXEC " + MyCode.Consts.SysDataSP + " '#SelApp_IqGetAlltbCarriageMode#', @AppUserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + " , @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")
-        + ", @SearchWord=" + MyCode.Utils.valNull(search) + ", _RowNext=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        + ", @SearchWord=" + MyCode.Utils.valNull(search) + ", @_RowNext=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
     public string CarriageModeName { get { return _CarriageModeName; } set { _CarriageModeName = value; } }
     public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }

@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models {
     /// </summary>
     public static string RowLast(int id, string search = "") {
       return "EXEC " + MyCode.Consts.SysDataSP + " '#SelApp_IqGetAlltbCategory#', @AppUserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + " , @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")
-        + ", @SearchWord=" + MyCode.Utils.valNull(search) + ", _RowLast=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        + ", @SearchWord=" + MyCode.Utils.valNull(search) + ", @_RowLast=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
 
     /// <summary>
@@ -143,7 +143,7 @@ namespace ErpWeb.Services.Models {
     /// </summary>
     public static string RowPrevious(int id, string search = "") {
       return "EXEC " + MyCode.Consts.SysDataSP + " '#SelApp_IqGetAlltbCategory#', @AppUserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + " , @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")
-        + ", @SearchWord=" + MyCode.Utils.valNull(search) + ", _RowPrevious=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        + ", @SearchWord=" + MyCode.Utils.valNull(search) + ", @_RowPrevious=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
 
     /// <summary>
@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models {
     /// </summary>
     public static string RowNext(int id, string search = "") {
       return "EXEC " + MyCode.Consts.SysDataSP + " '#SelApp_IqGetAlltbCategory#', @AppUserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + " , @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")
-        + ", @SearchWord=" + MyCode.Utils.valNull(search) + ", _RowNext=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        + ", @SearchWord=" + MyCode.Utils.valNull(search) + ", @_RowNext=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
     public string CategoryName { get { return _CategoryName; } set { _CategoryName = value; } }
     public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }

@@ -231,48 +231,48 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "EXEC " + CmsSite.SysDataSP +
-            " EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "" +
-            ",SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "" +
-            ",Keywords=" + ErpWeb.Services.MyCode.Utils.valNull(search) + "" +
-            ",Offset=" + (pageNo).ToString(System.Globalization.CultureInfo.InvariantCulture) + "" +
-            ",Limit=" + (pageSize).ToString(System.Globalization.CultureInfo.InvariantCulture);
+            " @EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "" +
+            ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "" +
+            ",@Keywords=" + ErpWeb.Services.MyCode.Utils.valNull(search) + "" +
+            ",@Offset=" + (pageNo).ToString(System.Globalization.CultureInfo.InvariantCulture) + "" +
+            ",@Limit=" + (pageSize).ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         // FILTER:USER
         public static string RowFirst(int id, string search = "")
         {
             return "EXEC " + CmsSite.SysDataSP +
-            " EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "" +
-            ",SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "" +
-            ",Keywords=" + ErpWeb.Services.MyCode.Utils.valNull(search) + "" +
-            ",ValInt1=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            " @EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "" +
+            ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "" +
+            ",@Keywords=" + ErpWeb.Services.MyCode.Utils.valNull(search) + "" +
+            ",@ValInt1=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         // FILTER:USER
         public static string RowLast(int id, string search = "")
         {
             return "EXEC " + CmsSite.SysDataSP +
-            " EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "" +
-            ",SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "" +
-            ",Keywords=" + ErpWeb.Services.MyCode.Utils.valNull(search) + "" +
-            ",LastID=1,ValInt1=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            " @EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "" +
+            ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "" +
+            ",@Keywords=" + ErpWeb.Services.MyCode.Utils.valNull(search) + "" +
+            ",@LastID=1,@ValInt1=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         // FILTER:USER
         public static string RowPrevious(int id, string search = "")
         {
             return "EXEC " + CmsSite.SysDataSP +
-            " EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "" +
-            ",SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "" +
-            ",Keywords=" + ErpWeb.Services.MyCode.Utils.valNull(search) + "" +
-            ",PreviousID=1,CurrentID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            " @EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "" +
+            ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "" +
+            ",@Keywords=" + ErpWeb.Services.MyCode.Utils.valNull(search) + "" +
+            ",@PreviousID=1,@CurrentID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         // FILTER:USER
         public static string RowNext(int id, string search = "")
         {
             return "EXEC " + CmsSite.SysDataSP +
-            " EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "" +
-            ",SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "" +
-            ",Keywords=" + ErpWeb.Services.MyCode.Utils.valNull(search) + "" +
-            ",NextID=1,CurrentID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            " @EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "" +
+            ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "" +
+            ",@Keywords=" + ErpWeb.Services.MyCode.Utils.valNull(search) + "" +
+            ",@NextID=1,@CurrentID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endregion
         #endregion
@@ -361,14 +361,14 @@ namespace ErpWeb.Services.Models
         public string Search()
         { var fltr = 
             "EXEC " + this.SysDataSP + 
-            " EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "" +
-            ",SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "" +
-            ((this.EntryID_1 == null) ? "" : ",EntryID_1=" + ErpWeb.Services.MyCode.Utils.valNull(this.EntryID_1.ToString(),true) + "") + 
-            ((this.EntryID_2 == null) ? "" : ",EntryID_2=" + ErpWeb.Services.MyCode.Utils.valNull(this.EntryID_2.ToString(),true) + "") + 
-            ((this.CmsClientFK_1 == null) ? "" : ",CmsClientFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(this.CmsClientFK_1.ToString(),true) + "") + 
-            ((this.CmsClientFK_2 == null) ? "" : ",CmsClientFK_2=" + ErpWeb.Services.MyCode.Utils.valNull(this.CmsClientFK_2.ToString(),true) + "") + 
-            ((this.SiteName_1 == null) ? "" : ",SiteName_1=" + ErpWeb.Services.MyCode.Utils.valNull(this.SiteName_1,false) + "") + 
-            ((this.RootUrl_1 == null) ? "" : ",RootUrl_1=" + ErpWeb.Services.MyCode.Utils.valNull(this.RootUrl_1,false) + "");
+            " @EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "" +
+            ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "" +
+            ((this.EntryID_1 == null) ? "" : ",@EntryID_1=" + ErpWeb.Services.MyCode.Utils.valNull(this.EntryID_1.ToString(),true) + "") + 
+            ((this.EntryID_2 == null) ? "" : ",@EntryID_2=" + ErpWeb.Services.MyCode.Utils.valNull(this.EntryID_2.ToString(),true) + "") + 
+            ((this.CmsClientFK_1 == null) ? "" : ",@CmsClientFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(this.CmsClientFK_1.ToString(),true) + "") + 
+            ((this.CmsClientFK_2 == null) ? "" : ",@CmsClientFK_2=" + ErpWeb.Services.MyCode.Utils.valNull(this.CmsClientFK_2.ToString(),true) + "") + 
+            ((this.SiteName_1 == null) ? "" : ",@SiteName_1=" + ErpWeb.Services.MyCode.Utils.valNull(this.SiteName_1,false) + "") + 
+            ((this.RootUrl_1 == null) ? "" : ",@RootUrl_1=" + ErpWeb.Services.MyCode.Utils.valNull(this.RootUrl_1,false) + "");
             return fltr;
         }
         #endregion

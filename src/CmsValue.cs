@@ -257,48 +257,48 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "EXEC " + CmsValue.SysDataSP +
-            " EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "" +
-            ",SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "" +
-            ",Keywords=" + ErpWeb.Services.MyCode.Utils.valNull(search) + "" +
-            ",Offset=" + (pageNo).ToString(System.Globalization.CultureInfo.InvariantCulture) + "" +
-            ",Limit=" + (pageSize).ToString(System.Globalization.CultureInfo.InvariantCulture);
+            " @EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "" +
+            ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "" +
+            ",@Keywords=" + ErpWeb.Services.MyCode.Utils.valNull(search) + "" +
+            ",@Offset=" + (pageNo).ToString(System.Globalization.CultureInfo.InvariantCulture) + "" +
+            ",@Limit=" + (pageSize).ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         // FILTER:USER
         public static string RowFirst(int id, string search = "")
         {
             return "EXEC " + CmsValue.SysDataSP +
-            " EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "" +
-            ",SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "" +
-            ",Keywords=" + ErpWeb.Services.MyCode.Utils.valNull(search) + "" +
-            ",ValInt1=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            " @EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "" +
+            ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "" +
+            ",@Keywords=" + ErpWeb.Services.MyCode.Utils.valNull(search) + "" +
+            ",@ValInt1=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         // FILTER:USER
         public static string RowLast(int id, string search = "")
         {
             return "EXEC " + CmsValue.SysDataSP +
-            " EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "" +
-            ",SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "" +
-            ",Keywords=" + ErpWeb.Services.MyCode.Utils.valNull(search) + "" +
-            ",LastID=1,ValInt1=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            " @EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "" +
+            ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "" +
+            ",@Keywords=" + ErpWeb.Services.MyCode.Utils.valNull(search) + "" +
+            ",@LastID=1,@ValInt1=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         // FILTER:USER
         public static string RowPrevious(int id, string search = "")
         {
             return "EXEC " + CmsValue.SysDataSP +
-            " EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "" +
-            ",SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "" +
-            ",Keywords=" + ErpWeb.Services.MyCode.Utils.valNull(search) + "" +
-            ",PreviousID=1,CurrentID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            " @EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "" +
+            ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "" +
+            ",@Keywords=" + ErpWeb.Services.MyCode.Utils.valNull(search) + "" +
+            ",@PreviousID=1,@CurrentID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         // FILTER:USER
         public static string RowNext(int id, string search = "")
         {
             return "EXEC " + CmsValue.SysDataSP +
-            " EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "" +
-            ",SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "" +
-            ",Keywords=" + ErpWeb.Services.MyCode.Utils.valNull(search) + "" +
-            ",NextID=1,CurrentID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            " @EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "" +
+            ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "" +
+            ",@Keywords=" + ErpWeb.Services.MyCode.Utils.valNull(search) + "" +
+            ",@NextID=1,@CurrentID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endregion
         #endregion

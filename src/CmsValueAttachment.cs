@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
                 + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
                 + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID)
                 + ", " + MyCode.Utils.valNull(search)
-                + ", Param1=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
+                + ", @Param1=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
             ;
         }
         #endif
@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
                 + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
                 + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID)
                 + ", " + MyCode.Utils.valNull(search)
-                + ", Param2=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
+                + ", @Param2=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
             ;
         }
         #endif
@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
                 + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
                 + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID)
                 + ", " + MyCode.Utils.valNull(search)
-                + ", Param3=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
+                + ", @Param3=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
             ;
         }
         #endif
@@ -163,7 +163,7 @@ namespace ErpWeb.Services.Models
                 + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
                 + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID)
                 + ", " + MyCode.Utils.valNull(search)
-                + ", Param4=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
+                + ", @Param4=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
             ;
         }
         #endif

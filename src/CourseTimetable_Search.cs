@@ -95,24 +95,24 @@ namespace ErpWeb.Services.Models
 
         public string Search()
         {
-            return "EXEC " + SysDataSP + " _UserFK = " + Utils.GetSessionValue(Sessions.UserEntryID)
+            return "EXEC " + SysDataSP + " @_UserFK = " + Utils.GetSessionValue(Sessions.UserEntryID)
 
-                 + ", _SessionID = " + Utils.GetSessionValue(Sessions.SessionID)
+                 + ", @_SessionID = " + Utils.GetSessionValue(Sessions.SessionID)
 
-               + (!EntryID_1.HasValue ? "" : ", _EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true))
-               + (!EntryID_2.HasValue ? "" : ", _EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true))
-               + (!SchoolCourseFK_1.HasValue ? "" : ", _SchoolCourseFK_1 = " + Utils.valNull(SchoolCourseFK_1.ToString(), true))
-               + (!SchoolCourseFK_2.HasValue ? "" : ", _SchoolCourseFK_2 = " + Utils.valNull(SchoolCourseFK_2.ToString(), true))
-               + (!CourseTeacherFK_1.HasValue ? "" : ", _CourseTeacherFK_1 = " + Utils.valNull(CourseTeacherFK_1.ToString(), true))
-               + (!CourseTeacherFK_2.HasValue ? "" : ", _CourseTeacherFK_2 = " + Utils.valNull(CourseTeacherFK_2.ToString(), true))
-               + (!SchoolTimetableFK_1.HasValue ? "" : ", _SchoolTimetableFK_1 = " + Utils.valNull(SchoolTimetableFK_1.ToString(), true))
-               + (!SchoolTimetableFK_2.HasValue ? "" : ", _SchoolTimetableFK_2 = " + Utils.valNull(SchoolTimetableFK_2.ToString(), true))
-               + (!DaysOfWeekFK_1.HasValue ? "" : ", _DaysOfWeekFK_1 = " + Utils.valNull(DaysOfWeekFK_1.ToString(), true))
-               + (!DaysOfWeekFK_2.HasValue ? "" : ", _DaysOfWeekFK_2 = " + Utils.valNull(DaysOfWeekFK_2.ToString(), true))
-               + (!StartTime_1.HasValue ? "" : ", _StartTime_1 = " + Utils.valNull(Utils.ToDateString(StartTime_1)))
-               + (!StartTime_2.HasValue ? "" : ", _StartTime_2 = " + Utils.valNull(Utils.ToDateString(StartTime_2)))
-               + (!EndTime_1.HasValue ? "" : ", _EndTime_1 = " + Utils.valNull(Utils.ToDateString(EndTime_1)))
-               + (!EndTime_2.HasValue ? "" : ", _EndTime_2 = " + Utils.valNull(Utils.ToDateString(EndTime_2)))
+               + (!EntryID_1.HasValue ? "" : ", @_EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true))
+               + (!EntryID_2.HasValue ? "" : ", @_EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true))
+               + (!SchoolCourseFK_1.HasValue ? "" : ", @_SchoolCourseFK_1 = " + Utils.valNull(SchoolCourseFK_1.ToString(), true))
+               + (!SchoolCourseFK_2.HasValue ? "" : ", @_SchoolCourseFK_2 = " + Utils.valNull(SchoolCourseFK_2.ToString(), true))
+               + (!CourseTeacherFK_1.HasValue ? "" : ", @_CourseTeacherFK_1 = " + Utils.valNull(CourseTeacherFK_1.ToString(), true))
+               + (!CourseTeacherFK_2.HasValue ? "" : ", @_CourseTeacherFK_2 = " + Utils.valNull(CourseTeacherFK_2.ToString(), true))
+               + (!SchoolTimetableFK_1.HasValue ? "" : ", @_SchoolTimetableFK_1 = " + Utils.valNull(SchoolTimetableFK_1.ToString(), true))
+               + (!SchoolTimetableFK_2.HasValue ? "" : ", @_SchoolTimetableFK_2 = " + Utils.valNull(SchoolTimetableFK_2.ToString(), true))
+               + (!DaysOfWeekFK_1.HasValue ? "" : ", @_DaysOfWeekFK_1 = " + Utils.valNull(DaysOfWeekFK_1.ToString(), true))
+               + (!DaysOfWeekFK_2.HasValue ? "" : ", @_DaysOfWeekFK_2 = " + Utils.valNull(DaysOfWeekFK_2.ToString(), true))
+               + (!StartTime_1.HasValue ? "" : ", @_StartTime_1 = " + Utils.valNull(Utils.ToDateString(StartTime_1)))
+               + (!StartTime_2.HasValue ? "" : ", @_StartTime_2 = " + Utils.valNull(Utils.ToDateString(StartTime_2)))
+               + (!EndTime_1.HasValue ? "" : ", @_EndTime_1 = " + Utils.valNull(Utils.ToDateString(EndTime_1)))
+               + (!EndTime_2.HasValue ? "" : ", @_EndTime_2 = " + Utils.valNull(Utils.ToDateString(EndTime_2)))
                
                ;
         }            

@@ -226,19 +226,19 @@ namespace ErpWeb.Services.Models
         }
         public static string RowFirst(int id, string search = "")
         {
-            return " EXECUTE " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + " , " + Utils.valNull(search) + " , EntryID=" + id.ToString(CultureInfo.InvariantCulture);
+            return " EXECUTE " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + " , " + Utils.valNull(search) + " , @EntryID=" + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "")
         {
-            return " EXECUTE " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + " , " + Utils.valNull(search) + " , EntryID=" + id.ToString(CultureInfo.InvariantCulture);
+            return " EXECUTE " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + " , " + Utils.valNull(search) + " , @EntryID=" + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return " EXECUTE " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + " , " + Utils.valNull(search) + " , Previous=" + id.ToString(CultureInfo.InvariantCulture);
+            return " EXECUTE " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + " , " + Utils.valNull(search) + " , @Previous=" + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = "")
         {
-            return " EXECUTE " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + " , " + Utils.valNull(search) + "  , Next=" + id.ToString(CultureInfo.InvariantCulture);
+            return " EXECUTE " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + " , " + Utils.valNull(search) + "  , @Next=" + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
     }
@@ -329,17 +329,17 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return " EXECUTE " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID)
-            + ((!EntryID_1.HasValue) ? "" : ", EntryID_1= " + Utils.valNull(EntryID_1.ToString(), true) + "")
-            + ((!EntryID_2.HasValue) ? "" : ", EntryID_2= " + Utils.valNull(EntryID_2.ToString(), true) + "")
-            + ((!CustomerFK_1.HasValue) ? "" : ", CustomerFK_1= " + Utils.valNull(CustomerFK_1.ToString(), true) + "")
-            + ((!CustomerFK_2.HasValue) ? "" : ", CustomerFK_2= " + Utils.valNull(CustomerFK_2.ToString(), true) + "")
-            + ((!RestrictionTypeFK_1.HasValue) ? "" : ", RestrictionTypeFK_1= " + Utils.valNull(RestrictionTypeFK_1.ToString(), true) + "")
-            + ((!RestrictionTypeFK_2.HasValue) ? "" : ", RestrictionTypeFK_2= " + Utils.valNull(RestrictionTypeFK_2.ToString(), true) + "")
-            + ((!RestrictionStarted_1.HasValue) ? "" : ", RestrictionStarted_1= " + Utils.valNull(Utils.ToDateString(RestrictionStarted_1)) + "")
-            + ((!RestrictionStarted_2.HasValue) ? "" : ", RestrictionStarted_2= " + Utils.valNull(Utils.ToDateString(RestrictionStarted_2)) + "")
-            + ((!RestrictionEnded_1.HasValue) ? "" : ", RestrictionEnded_1= " + Utils.valNull(Utils.ToDateString(RestrictionEnded_1)) + "")
-            + ((!RestrictionEnded_2.HasValue) ? "" : ", RestrictionEnded_2= " + Utils.valNull(Utils.ToDateString(RestrictionEnded_2)) + "")
-            + ((Notes_1 == null) ? "" : ", Notes_1= " + Utils.valNull(Notes_1,false) + "")
+            + ((!EntryID_1.HasValue) ? "" : ", @EntryID_1= " + Utils.valNull(EntryID_1.ToString(), true) + "")
+            + ((!EntryID_2.HasValue) ? "" : ", @EntryID_2= " + Utils.valNull(EntryID_2.ToString(), true) + "")
+            + ((!CustomerFK_1.HasValue) ? "" : ", @CustomerFK_1= " + Utils.valNull(CustomerFK_1.ToString(), true) + "")
+            + ((!CustomerFK_2.HasValue) ? "" : ", @CustomerFK_2= " + Utils.valNull(CustomerFK_2.ToString(), true) + "")
+            + ((!RestrictionTypeFK_1.HasValue) ? "" : ", @RestrictionTypeFK_1= " + Utils.valNull(RestrictionTypeFK_1.ToString(), true) + "")
+            + ((!RestrictionTypeFK_2.HasValue) ? "" : ", @RestrictionTypeFK_2= " + Utils.valNull(RestrictionTypeFK_2.ToString(), true) + "")
+            + ((!RestrictionStarted_1.HasValue) ? "" : ", @RestrictionStarted_1= " + Utils.valNull(Utils.ToDateString(RestrictionStarted_1)) + "")
+            + ((!RestrictionStarted_2.HasValue) ? "" : ", @RestrictionStarted_2= " + Utils.valNull(Utils.ToDateString(RestrictionStarted_2)) + "")
+            + ((!RestrictionEnded_1.HasValue) ? "" : ", @RestrictionEnded_1= " + Utils.valNull(Utils.ToDateString(RestrictionEnded_1)) + "")
+            + ((!RestrictionEnded_2.HasValue) ? "" : ", @RestrictionEnded_2= " + Utils.valNull(Utils.ToDateString(RestrictionEnded_2)) + "")
+            + ((Notes_1 == null) ? "" : ", @Notes_1= " + Utils.valNull(Notes_1,false) + "")
             ;
         }
 

@@ -72,20 +72,20 @@ namespace ErpWeb.Services.Models{
 
 		#if REPEAT // built in VesselFlagAttachment_Search.cs
 		public string Search() {
-			return "EXEC " + SysDataSP + " pMode = 'G'" +
-				", pUserEntryFK = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + 
-				", pUserSessionFK = " + Utils.GetSessionValue(Sessions.SessionID, "0") + 
-						(EntryID_1 == null?"":", pEntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) +
-						(EntryID_2 == null?"":", pEntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) +
-						(VesselFlagFK_1 == null?"":", pVesselFlagFK_1=" + Utils.valNull(VesselFlagFK_1.ToString(), true)) +
-						(VesselFlagFK_2 == null?"":", pVesselFlagFK_2=" + Utils.valNull(VesselFlagFK_2.ToString(), true)) +
-						(Filename_1 == null?"":", pFilename_1=" + Utils.valNull(Filename_1, false)) +
-						(FileSize_1 == null?"":", pFileSize_1=" + Utils.valNull(FileSize_1.ToString(), true)) +
-						(FileSize_2 == null?"":", pFileSize_2=" + Utils.valNull(FileSize_2.ToString(), true)) +
-						(MimeType_1 == null?"":", pMimeType_1=" + Utils.valNull(MimeType_1, false)) +
-						(Notes_1 == null?"":", pNotes_1=" + Utils.valNull(Notes_1, false)) +
-						(AttachmentType_1 == null?"":", pAttachmentType_1=" + Utils.valNull(AttachmentType_1.ToString(), true)) +
-						(AttachmentType_2 == null?"":", pAttachmentType_2=" + Utils.valNull(AttachmentType_2.ToString(), true)) +
+			return "EXEC " + SysDataSP + " @pMode = 'G'" +
+				", @pUserEntryFK = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + 
+				", @pUserSessionFK = " + Utils.GetSessionValue(Sessions.SessionID, "0") + 
+						(EntryID_1 == null?"":", @pEntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) +
+						(EntryID_2 == null?"":", @pEntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) +
+						(VesselFlagFK_1 == null?"":", @pVesselFlagFK_1=" + Utils.valNull(VesselFlagFK_1.ToString(), true)) +
+						(VesselFlagFK_2 == null?"":", @pVesselFlagFK_2=" + Utils.valNull(VesselFlagFK_2.ToString(), true)) +
+						(Filename_1 == null?"":", @pFilename_1=" + Utils.valNull(Filename_1, false)) +
+						(FileSize_1 == null?"":", @pFileSize_1=" + Utils.valNull(FileSize_1.ToString(), true)) +
+						(FileSize_2 == null?"":", @pFileSize_2=" + Utils.valNull(FileSize_2.ToString(), true)) +
+						(MimeType_1 == null?"":", @pMimeType_1=" + Utils.valNull(MimeType_1, false)) +
+						(Notes_1 == null?"":", @pNotes_1=" + Utils.valNull(Notes_1, false)) +
+						(AttachmentType_1 == null?"":", @pAttachmentType_1=" + Utils.valNull(AttachmentType_1.ToString(), true)) +
+						(AttachmentType_2 == null?"":", @pAttachmentType_2=" + Utils.valNull(AttachmentType_2.ToString(), true)) +
 				"";
 		}
 		#endif

@@ -69,15 +69,15 @@ namespace ErpWeb.Services.Models
 
         public string Search()
         {
-            return "EXEC " + this.SysDataSP + " UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
-            (this.EntryID_1 == null ? "" : ", EntryID_1=" + Utils.valNull(this.EntryID_1.ToString(), true)) +
-            (this.EntryID_2 == null ? "" : ", EntryID_2=" + Utils.valNull(this.EntryID_2.ToString(), true)) +
-            (this.DegreeClassFK_1 == null ? "" : ", DegreeClassFK_1=" + Utils.valNull(this.DegreeClassFK_1.ToString(), true)) +
-            (this.DegreeClassFK_2 == null ? "" : ", DegreeClassFK_2=" + Utils.valNull(this.DegreeClassFK_2.ToString(), true)) +
-            (this.StudentFK_1 == null ? "" : ", StudentFK_1=" + Utils.valNull(this.StudentFK_1.ToString(), true)) +
-            (this.StudentFK_2 == null ? "" : ", StudentFK_2=" + Utils.valNull(this.StudentFK_2.ToString(), true)) +
-            (this.AcademicPeriodFK_1 == null ? "" : ", AcademicPeriodFK_1=" + Utils.valNull(this.AcademicPeriodFK_1.ToString(), true)) +
-            (this.AcademicPeriodFK_2 == null ? "" : ", AcademicPeriodFK_2=" + Utils.valNull(this.AcademicPeriodFK_2.ToString(), true));
+            return "EXEC " + this.SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+            (this.EntryID_1 == null ? "" : ", @EntryID_1=" + Utils.valNull(this.EntryID_1.ToString(), true)) +
+            (this.EntryID_2 == null ? "" : ", @EntryID_2=" + Utils.valNull(this.EntryID_2.ToString(), true)) +
+            (this.DegreeClassFK_1 == null ? "" : ", @DegreeClassFK_1=" + Utils.valNull(this.DegreeClassFK_1.ToString(), true)) +
+            (this.DegreeClassFK_2 == null ? "" : ", @DegreeClassFK_2=" + Utils.valNull(this.DegreeClassFK_2.ToString(), true)) +
+            (this.StudentFK_1 == null ? "" : ", @StudentFK_1=" + Utils.valNull(this.StudentFK_1.ToString(), true)) +
+            (this.StudentFK_2 == null ? "" : ", @StudentFK_2=" + Utils.valNull(this.StudentFK_2.ToString(), true)) +
+            (this.AcademicPeriodFK_1 == null ? "" : ", @AcademicPeriodFK_1=" + Utils.valNull(this.AcademicPeriodFK_1.ToString(), true)) +
+            (this.AcademicPeriodFK_2 == null ? "" : ", @AcademicPeriodFK_2=" + Utils.valNull(this.AcademicPeriodFK_2.ToString(), true));
         }
     } 
 }

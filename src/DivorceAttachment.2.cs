@@ -249,11 +249,11 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "EXEC " + SysDataSP + " " +
-                "UserID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", " +
-                "Ses = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + ", " +
-                "Search = " + MyCode.Utils.valNull(search) + ", " +
-                "PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " +
-                "pageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                "@UserID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", " +
+                "@Ses = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + ", " +
+                "@Search = " + MyCode.Utils.valNull(search) + ", " +
+                "@PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " +
+                "@pageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
 
@@ -267,10 +267,10 @@ namespace ErpWeb.Services.Models
         public static string RowFirst(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " " +
-                "UserID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", " +
-                "Ses = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + ", " +
-                "Search = " + MyCode.Utils.valNull(search) + ", " +
-                "RowFirst = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                "@UserID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", " +
+                "@Ses = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + ", " +
+                "@Search = " + MyCode.Utils.valNull(search) + ", " +
+                "@RowFirst = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
 
@@ -284,10 +284,10 @@ namespace ErpWeb.Services.Models
         public static string RowLast(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " " +
-                "UserID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", " +
-                "Ses = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + ", " +
-                "Search = " + MyCode.Utils.valNull(search) + ", " +
-                "RowLast = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                "@UserID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", " +
+                "@Ses = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + ", " +
+                "@Search = " + MyCode.Utils.valNull(search) + ", " +
+                "@RowLast = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
 
@@ -301,10 +301,10 @@ namespace ErpWeb.Services.Models
         public static string RowPrevious(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " " +
-                "UserID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", " +
-                "Ses = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + ", " +
-                "Search = " + MyCode.Utils.valNull(search) + ", " +
-                "RowPrevious = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                "@UserID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", " +
+                "@Ses = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + ", " +
+                "@Search = " + MyCode.Utils.valNull(search) + ", " +
+                "@RowPrevious = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
 
@@ -318,10 +318,10 @@ namespace ErpWeb.Services.Models
         public static string RowNext(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " " +
-                "UserID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", " +
-                "Ses = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + ", " +
-                "Search = " + MyCode.Utils.valNull(search) + ", " +
-                "RowNext = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                "@UserID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", " +
+                "@Ses = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + ", " +
+                "@Search = " + MyCode.Utils.valNull(search) + ", " +
+                "@RowNext = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
         #endregion

@@ -157,56 +157,56 @@ namespace ErpWeb.Services.Models
 		public static string SysDataSP { private get => _sysDataSp; set => _sysDataSp = value; }
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 			=> "exec " + SysDataSP
-				+ " SysUserEntryID="+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+"," 
-				+ "SysSessionID="+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)+","
-				+ "SysIgnoreSecurityRoles='1'," 
-				+ "SysSearchTerm=" + ErpWeb.Services.MyCode.Utils.valNull(search) + "," 
-				+ "action='ALL',"
-				+ "SysPageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," 
-				+ "SysPageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+				+ " @SysUserEntryID="+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+"," 
+				+ "@SysSessionID="+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)+","
+				+ "@SysIgnoreSecurityRoles='1'," 
+				+ "@SysSearchTerm=" + ErpWeb.Services.MyCode.Utils.valNull(search) + "," 
+				+ "@action='ALL',"
+				+ "@SysPageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," 
+				+ "@SysPageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
 
 		public static string RowFirst(int id, string search = "")
 			=> "exec " + SysDataSP
-				+ " SysUserEntryID="+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+"," 
-				+ "SysSessionID="+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)+","
-				+ "SysIgnoreSecurityRoles='1'," 
-				+ "SysSearchTerm=" + ErpWeb.Services.MyCode.Utils.valNull(search) + "," 
-				+ "action='ROW_FIRST',"
-				+ "SysPageNo=1," 
-				+ "SysPageSize=2," 
-				+ "SysEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+				+ " @SysUserEntryID="+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+"," 
+				+ "@SysSessionID="+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)+","
+				+ "@SysIgnoreSecurityRoles='1'," 
+				+ "@SysSearchTerm=" + ErpWeb.Services.MyCode.Utils.valNull(search) + "," 
+				+ "@action='ROW_FIRST',"
+				+ "@SysPageNo=1," 
+				+ "@SysPageSize=2," 
+				+ "@SysEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 
 		public static string RowLast(int id, string search = "")
 			=> "exec " + SysDataSP 
-				+ " SysUserEntryID="+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+"," 
-				+ "SysSessionID="+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)+","
-				+ "SysIgnoreSecurityRoles='1'," 
-				+ "SysSearchTerm=" + ErpWeb.Services.MyCode.Utils.valNull(search) + "," 
-				+ "action='ROW_LAST'," 
-				+ "SysPageNo=1," 
-				+ "SysPageSize=2," 
-				+ "SysEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+				+ " @SysUserEntryID="+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+"," 
+				+ "@SysSessionID="+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)+","
+				+ "@SysIgnoreSecurityRoles='1'," 
+				+ "@SysSearchTerm=" + ErpWeb.Services.MyCode.Utils.valNull(search) + "," 
+				+ "@action='ROW_LAST'," 
+				+ "@SysPageNo=1," 
+				+ "@SysPageSize=2," 
+				+ "@SysEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 
 		public static string RowPrevious(int id, string search = "")
 			=> "exec " + SysDataSP 
-				+ " SysUserEntryID="+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+"," 
-				+ "SysSessionID="+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)+","
-				+ "SysIgnoreSecurityRoles='1'," 
-				+ "SysSearchTerm=" + ErpWeb.Services.MyCode.Utils.valNull(search) + "," 
-				+ "action='ROW_PREVIOUS'," 
-				+ "SysPageNo=1," 
-				+ "SysPageSize=2," 
-				+ "SysEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+				+ " @SysUserEntryID="+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+"," 
+				+ "@SysSessionID="+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)+","
+				+ "@SysIgnoreSecurityRoles='1'," 
+				+ "@SysSearchTerm=" + ErpWeb.Services.MyCode.Utils.valNull(search) + "," 
+				+ "@action='ROW_PREVIOUS'," 
+				+ "@SysPageNo=1," 
+				+ "@SysPageSize=2," 
+				+ "@SysEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 
 		public static string RowNext(int id, string search = "")
 			=> "exec " + SysDataSP 
-				+ " SysUserEntryID="+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+"," 
-				+ "SysSessionID="+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)+","
-				+ "SysIgnoreSecurityRoles='1'," 
-				+ "SysSearchTerm=" + ErpWeb.Services.MyCode.Utils.valNull(search) + "," 
-				+ "action='ROW_NEXT'," 
-				+ "SysPageNo=1," 
-				+ "SysPageSize=2," 
-				+ "SysEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+				+ " @SysUserEntryID="+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+"," 
+				+ "@SysSessionID="+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)+","
+				+ "@SysIgnoreSecurityRoles='1'," 
+				+ "@SysSearchTerm=" + ErpWeb.Services.MyCode.Utils.valNull(search) + "," 
+				+ "@action='ROW_NEXT'," 
+				+ "@SysPageNo=1," 
+				+ "@SysPageSize=2," 
+				+ "@SysEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 	}
 }

@@ -75,18 +75,18 @@ namespace ErpWeb.Services.Models
 		
 		public string Search()
 			=> "exec " + SysDataSP
-				+ " SysUserEntryID="+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+"," 
-				+ "SysSessionID="+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
-				+ (EntryID_1 == null ? "" : ",EntryID_1=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true))
-				+ (EntryID_2 == null ? "" : ",EntryID_2=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true))
-				+ (DrivingLicenseFK_1 == null ? "" : ",DrivingLicenseFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(DrivingLicenseFK_1.ToString(), true))
-				+ (DrivingLicenseFK_2 == null ? "" : ",DrivingLicenseFK_2=" + ErpWeb.Services.MyCode.Utils.valNull(DrivingLicenseFK_2.ToString(), true))
-				+ (Filename_1 == null ? "" : ",Filename_1=" + ErpWeb.Services.MyCode.Utils.valNull(Filename_1, false))
-				+ (FileSize_1 == null ? "" : ",FileSize_1=" + ErpWeb.Services.MyCode.Utils.valNull(FileSize_1.ToString(), true))
-				+ (FileSize_2 == null ? "" : ",FileSize_2=" + ErpWeb.Services.MyCode.Utils.valNull(FileSize_2.ToString(), true))
-				+ (MimeType_1 == null ? "" : ",MimeType_1=" + ErpWeb.Services.MyCode.Utils.valNull(MimeType_1, false))
-				+ (Notes_1 == null ? "" : ",Notes_1=" + ErpWeb.Services.MyCode.Utils.valNull(Notes_1, false))
-				+ (AttachmentType_1 == null ? "" : ",AttachmentType_1=" + ErpWeb.Services.MyCode.Utils.valNull(AttachmentType_1.ToString(), true))
-				+ (AttachmentType_2 == null ? "" : ",AttachmentType_2=" + ErpWeb.Services.MyCode.Utils.valNull(AttachmentType_2.ToString(), true));
+				+ " @SysUserEntryID="+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+"," 
+				+ "@SysSessionID="+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+				+ (EntryID_1 == null ? "" : ",@EntryID_1=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true))
+				+ (EntryID_2 == null ? "" : ",@EntryID_2=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true))
+				+ (DrivingLicenseFK_1 == null ? "" : ",@DrivingLicenseFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(DrivingLicenseFK_1.ToString(), true))
+				+ (DrivingLicenseFK_2 == null ? "" : ",@DrivingLicenseFK_2=" + ErpWeb.Services.MyCode.Utils.valNull(DrivingLicenseFK_2.ToString(), true))
+				+ (Filename_1 == null ? "" : ",@Filename_1=" + ErpWeb.Services.MyCode.Utils.valNull(Filename_1, false))
+				+ (FileSize_1 == null ? "" : ",@FileSize_1=" + ErpWeb.Services.MyCode.Utils.valNull(FileSize_1.ToString(), true))
+				+ (FileSize_2 == null ? "" : ",@FileSize_2=" + ErpWeb.Services.MyCode.Utils.valNull(FileSize_2.ToString(), true))
+				+ (MimeType_1 == null ? "" : ",@MimeType_1=" + ErpWeb.Services.MyCode.Utils.valNull(MimeType_1, false))
+				+ (Notes_1 == null ? "" : ",@Notes_1=" + ErpWeb.Services.MyCode.Utils.valNull(Notes_1, false))
+				+ (AttachmentType_1 == null ? "" : ",@AttachmentType_1=" + ErpWeb.Services.MyCode.Utils.valNull(AttachmentType_1.ToString(), true))
+				+ (AttachmentType_2 == null ? "" : ",@AttachmentType_2=" + ErpWeb.Services.MyCode.Utils.valNull(AttachmentType_2.ToString(), true));
 	}
 }

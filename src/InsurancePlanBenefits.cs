@@ -153,51 +153,51 @@ LEFT OUTER JOIN dbo.tbCorporateLocation CorporateLocationBenefitLocation_Corpora
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "Exec " + SysDataSP + " "
-                + " UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") //UserEntryID may be CustomerEntryID
-                + ", SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") //to get more userInfo
-                + ", search=N'" + (search ?? "").Replace("'", "''") + "'"
-                + ", pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
-                + ", pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") //UserEntryID may be CustomerEntryID
+                + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") //to get more userInfo
+                + ", @search=N'" + (search ?? "").Replace("'", "''") + "'"
+                + ", @pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
+                + ", @pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowFirst(int id, string search = "")
         {
             return "Exec " + SysDataSP + " "
-                + " UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") //UserEntryID may be CustomerEntryID
-                + ", SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") //to get more userInfo
-                + ", search=N'" + (search ?? "").Replace("'", "''") + "'"
-                + ", pageNo=-1"
-                + (", id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture));
+                + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") //UserEntryID may be CustomerEntryID
+                + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") //to get more userInfo
+                + ", @search=N'" + (search ?? "").Replace("'", "''") + "'"
+                + ", @pageNo=-1"
+                + (", @id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture));
         }
 
         public static string RowLast(int id, string search = "")
         {
             return "Exec " + SysDataSP + " "
-                + " UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") //UserEntryID may be CustomerEntryID
-                + ", SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") //to get more userInfo
-                + ", search=N'" + (search ?? "").Replace("'", "''") + "'"
-                + ", pageNo=-2"
-                + (", id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture));
+                + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") //UserEntryID may be CustomerEntryID
+                + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") //to get more userInfo
+                + ", @search=N'" + (search ?? "").Replace("'", "''") + "'"
+                + ", @pageNo=-2"
+                + (", @id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture));
         }
 
         public static string RowPrevious(int id, string search = "")
         {
             return "Exec " + SysDataSP + " "
-                + " UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") //UserEntryID may be CustomerEntryID
-                + ", SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") //to get more userInfo
-                + ", search=N'" + (search ?? "").Replace("'", "''") + "'"
-                + ", pageNo=-3"
-                + (", id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture));
+                + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") //UserEntryID may be CustomerEntryID
+                + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") //to get more userInfo
+                + ", @search=N'" + (search ?? "").Replace("'", "''") + "'"
+                + ", @pageNo=-3"
+                + (", @id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture));
         }
 
         public static string RowNext(int id, string search = "")
         {
             return "Exec " + SysDataSP + " "
-                + " UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") //UserEntryID may be CustomerEntryID
-                + ", SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") //to get more userInfo
-                + ", search=N'" + (search ?? "").Replace("'", "''") + "'"
-                + ", pageNo=-4"
-                + (", id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture));
+                + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") //UserEntryID may be CustomerEntryID
+                + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") //to get more userInfo
+                + ", @search=N'" + (search ?? "").Replace("'", "''") + "'"
+                + ", @pageNo=-4"
+                + (", @id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture));
         }
     }
 

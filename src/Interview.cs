@@ -139,50 +139,50 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
             string ret =
           "EXEC dbo.SR_Get_Interview" + SysDataSP +
-          " UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-          ",sessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
-          ",Search=" + Utils.valNull(search) + 
-          ",_pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +
-          ",_pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+          " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
+          ",@sessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+          ",@Search=" + Utils.valNull(search) + 
+          ",@_pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +
+          ",@_pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
             return ret;
         }
         public static string RowFirst(int id, string search = "") {
             string ret =
              "EXEC dbo.SR_Get_Interview" + SysDataSP +
-          " UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-            ",sessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
-            ",Search=" + Utils.valNull(search) + 
-            ",_pageFirst=1" +
-            ",_pageSize=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+          " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
+            ",@sessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+            ",@Search=" + Utils.valNull(search) + 
+            ",@_pageFirst=1" +
+            ",@_pageSize=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
             return ret;
         }
         public static string RowLast(int id, string search = "") {
             string ret =
              "EXEC dbo.SR_Get_Interview" + SysDataSP +
-          " UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-            ",sessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
-            ",Search=" + Utils.valNull(search) + 
-            ",_pageLast=1" +
-            ",_pageSize=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+          " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
+            ",@sessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+            ",@Search=" + Utils.valNull(search) + 
+            ",@_pageLast=1" +
+            ",@_pageSize=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
             return ret;
         }
 
         public static string RowPrevious(int id, string search = "") {
             string ret =
              "EXEC dbo.SR_Get_Interview" + SysDataSP +
-          " UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-            ",sessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
-            ",Search=" + Utils.valNull(search) + 
-            ",_pageRowIdPrevious=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+          " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
+            ",@sessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+            ",@Search=" + Utils.valNull(search) + 
+            ",@_pageRowIdPrevious=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
             return ret;
         }
         public static string RowNext(int id, string search = "") {
             string ret =
              "EXEC dbo.SR_Get_Interview" + SysDataSP +
-          " UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-            ",sessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
-            ",Search=" + Utils.valNull(search) + 
-            ",_pageRowIdNext=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+          " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
+            ",@sessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+            ",@Search=" + Utils.valNull(search) + 
+            ",@_pageRowIdNext=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
             return ret;
 
 

@@ -60,20 +60,20 @@ namespace ErpWeb.Services.Models
         public string Search() {
 
             return "EXEC dbo.SR_Get_Interview" + SysDataSP +
-          " UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-         ",sessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
-         (!EntryID_1.HasValue ? "" : ",EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) +
-          (!EntryID_2.HasValue ? "" : ",EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) +
-          (!EmploymentApplicationFK_1.HasValue ? "" : ",EmploymentApplicationFK_1=" + Utils.valNull(EmploymentApplicationFK_1.ToString(), true)) +
-          (!EmploymentApplicationFK_2.HasValue ? "" : ",EmploymentApplicationFK_2=" + Utils.valNull(EmploymentApplicationFK_2.ToString(), true)) +
-          (!Interviewer_1.HasValue ? "" : ",Interviewer_1=" + Utils.valNull(Interviewer_1.ToString(), true)) +
-          (!Interviewer_2.HasValue ? "" : ",Interviewer_2=" + Utils.valNull(Interviewer_2.ToString(), true)) +
-          (!InterviewDate_1.HasValue ? "" : ",InterviewDate_1=" + Utils.valNull(Utils.ToDateString(InterviewDate_1))) +
-          (!InterviewDate_2.HasValue ? "" : ",InterviewDate_2=" + Utils.valNull(Utils.ToDateString(InterviewDate_2))) +
-          (Notes_1 == null ? "" : ",Notes_1=" + Utils.valNull(Notes_1, false)) +
-          (HODNotes_1 == null ? "" : ",HODNotes_1=" + Utils.valNull(HODNotes_1, false)) +
-          (HRNotes_1 == null ? "" : ",HRNotes_1=" + Utils.valNull(HRNotes_1, false)) +
-          (MDNotes_1 == null ? "" : ",MDNotes_1=" + Utils.valNull(MDNotes_1, false)) + "";
+          " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
+         ",@sessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+         (!EntryID_1.HasValue ? "" : ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) +
+          (!EntryID_2.HasValue ? "" : ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) +
+          (!EmploymentApplicationFK_1.HasValue ? "" : ",@EmploymentApplicationFK_1=" + Utils.valNull(EmploymentApplicationFK_1.ToString(), true)) +
+          (!EmploymentApplicationFK_2.HasValue ? "" : ",@EmploymentApplicationFK_2=" + Utils.valNull(EmploymentApplicationFK_2.ToString(), true)) +
+          (!Interviewer_1.HasValue ? "" : ",@Interviewer_1=" + Utils.valNull(Interviewer_1.ToString(), true)) +
+          (!Interviewer_2.HasValue ? "" : ",@Interviewer_2=" + Utils.valNull(Interviewer_2.ToString(), true)) +
+          (!InterviewDate_1.HasValue ? "" : ",@InterviewDate_1=" + Utils.valNull(Utils.ToDateString(InterviewDate_1))) +
+          (!InterviewDate_2.HasValue ? "" : ",@InterviewDate_2=" + Utils.valNull(Utils.ToDateString(InterviewDate_2))) +
+          (Notes_1 == null ? "" : ",@Notes_1=" + Utils.valNull(Notes_1, false)) +
+          (HODNotes_1 == null ? "" : ",@HODNotes_1=" + Utils.valNull(HODNotes_1, false)) +
+          (HRNotes_1 == null ? "" : ",@HRNotes_1=" + Utils.valNull(HRNotes_1, false)) +
+          (MDNotes_1 == null ? "" : ",@MDNotes_1=" + Utils.valNull(MDNotes_1, false)) + "";
         }//Search()
         #endif
     }//Class

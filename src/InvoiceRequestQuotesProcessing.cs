@@ -99,48 +99,48 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "EXEC " + SysDataSP
-              + " MDL='" + _modelName + "'"
-              + ",UID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null")
-              + ",SID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")
-              + ",SGY=" + MyCode.Utils.valNull(search)
-              + ",Pag=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
-              + ",PgS=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+              + " @MDL='" + _modelName + "'"
+              + ",@UID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null")
+              + ",@SID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")
+              + ",@SGY=" + MyCode.Utils.valNull(search)
+              + ",@Pag=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
+              + ",@PgS=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowFirst(int id, string search = "")
         {
             return "EXEC " + SysDataSP
-              + " MDL='" + _modelName + "'"
-              + ",UID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null")
-              + ",SID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")
-              + ",SGY=" + MyCode.Utils.valNull(search)
-              + ",RID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+              + " @MDL='" + _modelName + "'"
+              + ",@UID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null")
+              + ",@SID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")
+              + ",@SGY=" + MyCode.Utils.valNull(search)
+              + ",@RID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "")
         {
             return "EXEC " + SysDataSP
-              + " MDL='" + _modelName + "'"
-              + ",UID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null")
-              + ",SID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")
-              + ",SGY=" + MyCode.Utils.valNull(search)
-              + ",LID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+              + " @MDL='" + _modelName + "'"
+              + ",@UID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null")
+              + ",@SID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")
+              + ",@SGY=" + MyCode.Utils.valNull(search)
+              + ",@LID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search = "")
         {
             return "EXEC " + SysDataSP
-              + " MDL='" + _modelName + "'"
-              + ",UID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null")
-              + ",SID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")
-              + ",SGY=" + MyCode.Utils.valNull(search)
-              + ",PID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+              + " @MDL='" + _modelName + "'"
+              + ",@UID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null")
+              + ",@SID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")
+              + ",@SGY=" + MyCode.Utils.valNull(search)
+              + ",@PID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = "")
         {
             return "EXEC " + SysDataSP
-              + " MDL='" + _modelName + "'"
-              + ",UID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null")
-              + ",SID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")
-              + ",SGY=" + MyCode.Utils.valNull(search)
-              + ",NID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+              + " @MDL='" + _modelName + "'"
+              + ",@UID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null")
+              + ",@SID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")
+              + ",@SGY=" + MyCode.Utils.valNull(search)
+              + ",@NID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endregion
         public int ActionBy { get; set; }

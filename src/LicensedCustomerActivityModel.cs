@@ -314,16 +314,16 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return "EXEC " + SysDataSP + " @UserFK='" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "', @SessionFK='" + Utils.GetSessionValue(Sessions.SessionID, "") + "'"
-            +(EntryID_1 == null ? "" : ", EntryID = "+Utils.valNull(EntryID_1.ToString(), true))
-            +(EntryID_2 == null ? "" : ", EntryID_2 = "+Utils.valNull(EntryID_2.ToString(), true))
-            +(LicensedCustomerFK_1 == null ? "" : ", LicensedCustomerFK = "+Utils.valNull(LicensedCustomerFK_1.ToString(), true))
-            +(LicensedCustomerFK_2 == null ? "" : ", LicensedCustomerFK_2 = "+Utils.valNull(LicensedCustomerFK_2.ToString(), true))
-            +(LicensedActivityTypeFK_1 == null ? "" : ", LicensedActivityTypeFK = "+Utils.valNull(LicensedActivityTypeFK_1.ToString(), true))
-            +(LicensedActivityTypeFK_2 == null ? "" : ", LicensedActivityTypeFK_2 = "+Utils.valNull(LicensedActivityTypeFK_2.ToString(), true))
-            +(AssignedPersonFK_1 == null ? "" : ", AssignedPersonFK = "+Utils.valNull(AssignedPersonFK_1.ToString(), true))
-            +(AssignedPersonFK_2 == null ? "" : ", AssignedPersonFK_2 = "+Utils.valNull(AssignedPersonFK_2.ToString(), true))
-            +(AddressStateFK_1 == null ? "" : ", AddressStateFK = "+Utils.valNull(AddressStateFK_1.ToString(), true))
-            +(AddressStateFK_2 == null ? "" : ", AddressStateFK_2 = "+Utils.valNull(AddressStateFK_2.ToString(), true));
+            +(EntryID_1 == null ? "" : ", @EntryID = "+Utils.valNull(EntryID_1.ToString(), true))
+            +(EntryID_2 == null ? "" : ", @EntryID_2 = "+Utils.valNull(EntryID_2.ToString(), true))
+            +(LicensedCustomerFK_1 == null ? "" : ", @LicensedCustomerFK = "+Utils.valNull(LicensedCustomerFK_1.ToString(), true))
+            +(LicensedCustomerFK_2 == null ? "" : ", @LicensedCustomerFK_2 = "+Utils.valNull(LicensedCustomerFK_2.ToString(), true))
+            +(LicensedActivityTypeFK_1 == null ? "" : ", @LicensedActivityTypeFK = "+Utils.valNull(LicensedActivityTypeFK_1.ToString(), true))
+            +(LicensedActivityTypeFK_2 == null ? "" : ", @LicensedActivityTypeFK_2 = "+Utils.valNull(LicensedActivityTypeFK_2.ToString(), true))
+            +(AssignedPersonFK_1 == null ? "" : ", @AssignedPersonFK = "+Utils.valNull(AssignedPersonFK_1.ToString(), true))
+            +(AssignedPersonFK_2 == null ? "" : ", @AssignedPersonFK_2 = "+Utils.valNull(AssignedPersonFK_2.ToString(), true))
+            +(AddressStateFK_1 == null ? "" : ", @AddressStateFK = "+Utils.valNull(AddressStateFK_1.ToString(), true))
+            +(AddressStateFK_2 == null ? "" : ", @AddressStateFK_2 = "+Utils.valNull(AddressStateFK_2.ToString(), true));
         }
     }
     

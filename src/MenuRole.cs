@@ -46,7 +46,7 @@ namespace ErpWeb.Services.Models
 			$"@SessionID = {Utils.GetSessionValue(Sessions.SessionID,"")}, " +
 			$"@RelationType = 'MenuAssignMenuRoleFKs' " +
 			$", @MenuRoleFK_1 = {EntryID} " +
-			(string.IsNullOrEmpty(sqlFilter) ? "" : $", _sqlFilter_ = '{sqlFilter.Replace("'", "''")}' "));
+			(string.IsNullOrEmpty(sqlFilter) ? "" : $", @_sqlFilter_ = '{sqlFilter.Replace("'", "''")}' "));
 		}
 		#endif
 

@@ -127,21 +127,21 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return "EXEC " + SysDataSP + " "
-                + "SessionUser=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
-                + (EntryID_1.HasValue ? ", EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true) : "")
-                + (EntryID_2.HasValue ? ", EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true) : "")
-                + (EngineTypeName_1 == null ? "" : ", EngineTypeName_1=" + Utils.valNull(EngineTypeName_1))
-                + (BuiltBy_1.HasValue ? ", BuiltBy_1=" + Utils.valNull(BuiltBy_1.ToString(), true) : "")
-                + (BuiltBy_2.HasValue ? ", BuiltBy_2=" + Utils.valNull(BuiltBy_2.ToString(), true) : "")
-                + (YearBuilt_1.HasValue ? ", YearBuilt_1=" + Utils.valNull(YearBuilt_1.ToString(), true) : "")
-                + (YearBuilt_2.HasValue ? ", YearBuilt_2=" + Utils.valNull(YearBuilt_2.ToString(), true) : "")
-                + (CapacityKwh_1.HasValue ? ", CapacityKwh_1=" + Utils.valNull(CapacityKwh_1.ToString(), true) : "")
-                + (CapacityKwh_2.HasValue ? ", CapacityKwh_2=" + Utils.valNull(CapacityKwh_2.ToString(), true) : "")
-                + (CylinderCount_1.HasValue ? ", CylinderCount_1=" + Utils.valNull(CylinderCount_1.ToString(), true) : "")
-                + (CylinderCount_2.HasValue ? ", CylinderCount_2=" + Utils.valNull(CylinderCount_2.ToString(), true) : "")
-                + (StrokeLength_1.HasValue ? ", StrokeLength_1=" + Utils.valNull(StrokeLength_1.ToString(), true) : "")
-                + (StrokeLength_2.HasValue ? ", StrokeLength_2=" + Utils.valNull(StrokeLength_2.ToString(), true) : "")
+                + "@SessionUser=" + Utils.GetSessionValue(Sessions.UserEntryID)
+                + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                + (EntryID_1.HasValue ? ", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true) : "")
+                + (EntryID_2.HasValue ? ", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true) : "")
+                + (EngineTypeName_1 == null ? "" : ", @EngineTypeName_1=" + Utils.valNull(EngineTypeName_1))
+                + (BuiltBy_1.HasValue ? ", @BuiltBy_1=" + Utils.valNull(BuiltBy_1.ToString(), true) : "")
+                + (BuiltBy_2.HasValue ? ", @BuiltBy_2=" + Utils.valNull(BuiltBy_2.ToString(), true) : "")
+                + (YearBuilt_1.HasValue ? ", @YearBuilt_1=" + Utils.valNull(YearBuilt_1.ToString(), true) : "")
+                + (YearBuilt_2.HasValue ? ", @YearBuilt_2=" + Utils.valNull(YearBuilt_2.ToString(), true) : "")
+                + (CapacityKwh_1.HasValue ? ", @CapacityKwh_1=" + Utils.valNull(CapacityKwh_1.ToString(), true) : "")
+                + (CapacityKwh_2.HasValue ? ", @CapacityKwh_2=" + Utils.valNull(CapacityKwh_2.ToString(), true) : "")
+                + (CylinderCount_1.HasValue ? ", @CylinderCount_1=" + Utils.valNull(CylinderCount_1.ToString(), true) : "")
+                + (CylinderCount_2.HasValue ? ", @CylinderCount_2=" + Utils.valNull(CylinderCount_2.ToString(), true) : "")
+                + (StrokeLength_1.HasValue ? ", @StrokeLength_1=" + Utils.valNull(StrokeLength_1.ToString(), true) : "")
+                + (StrokeLength_2.HasValue ? ", @StrokeLength_2=" + Utils.valNull(StrokeLength_2.ToString(), true) : "")
                 ;
         }
         #endif
@@ -230,7 +230,7 @@ namespace ErpWeb.Services.Models
         #endif
 
         #if REPEAT // built in OperationalArea.cs
-        public string _SelectSQL { get { return "exec Args.SysData2 Proc='operationalarea.SelectCombo'"; } }
+        public string _SelectSQL { get { return "exec Args.SysData2 @Proc='operationalarea.SelectCombo'"; } }
         #endif
 
 
@@ -273,7 +273,7 @@ namespace ErpWeb.Services.Models
 
         public async virtual Task<ICollection<VesselOperation>> VesselOperationOperationalAreaFKs(string sqlFilter = "")
         {
-            var result = await DTO.VesselOperation("EXEC " + SysDataSP + " Proc='" + _TableName + ".SelectLines', EntryID=" + this.EntryID + sqlFilter + " -- exec " + _TableName + "_Select 1, 111FBC4A-946A-4780-B92C-4066FEEC8764 ");
+            var result = await DTO.VesselOperation("EXEC " + SysDataSP + " @Proc='" + _TableName + ".SelectLines', @EntryID=" + this.EntryID + sqlFilter + " -- exec " + _TableName + "_Select 1, 111FBC4A-946A-4780-B92C-4066FEEC8764 ");
             return result;
         }
 
@@ -285,11 +285,11 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "EXEC " + SysDataSP + " "
-                + "SessionUser=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
-                + ", Search=" + Utils.valNull(search)
-                + ", PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
-                + ", PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                + "@SessionUser=" + Utils.GetSessionValue(Sessions.UserEntryID)
+                + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                + ", @Search=" + Utils.valNull(search)
+                + ", @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
+                + ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
 
@@ -297,10 +297,10 @@ namespace ErpWeb.Services.Models
         public static string RowFirst(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " "
-                + "SessionUser=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
-                + ", Search=" + Utils.valNull(search)
-                + ", EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                + "@SessionUser=" + Utils.GetSessionValue(Sessions.UserEntryID)
+                + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                + ", @Search=" + Utils.valNull(search)
+                + ", @EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
 
@@ -308,10 +308,10 @@ namespace ErpWeb.Services.Models
         public static string RowLast(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " "
-                + "SessionUser=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
-                + ", Search=" + Utils.valNull(search)
-                + ", EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                + "@SessionUser=" + Utils.GetSessionValue(Sessions.UserEntryID)
+                + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                + ", @Search=" + Utils.valNull(search)
+                + ", @EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
 
@@ -319,10 +319,10 @@ namespace ErpWeb.Services.Models
         public static string RowPrevious(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " "
-                + "SessionUser=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
-                + ", Search=" + Utils.valNull(search)
-                + ", EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                + "@SessionUser=" + Utils.GetSessionValue(Sessions.UserEntryID)
+                + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                + ", @Search=" + Utils.valNull(search)
+                + ", @EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
 
@@ -330,10 +330,10 @@ namespace ErpWeb.Services.Models
         public static string RowNext(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " "
-                + "SessionUser=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
-                + ", Search=" + Utils.valNull(search)
-                + ", EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                + "@SessionUser=" + Utils.GetSessionValue(Sessions.UserEntryID)
+                + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                + ", @Search=" + Utils.valNull(search)
+                + ", @EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
 

@@ -464,9 +464,9 @@ namespace ErpWeb.Services.Models
             return "exec " + SysDataSP
                 + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0")
                 + " , " + Utils.GetSessionValue(Sessions.SessionID, "0")
-                + ", R_=" + Utils.valNull(search)
-                + ", PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture)
-                + ", PageSize="
+                + ", @R_=" + Utils.valNull(search)
+                + ", @PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture)
+                + ", @PageSize="
                 + pageSize.ToString(CultureInfo.InvariantCulture);
         }
         /// <summary>
@@ -479,7 +479,7 @@ namespace ErpWeb.Services.Models
             return "EXEC " + SysDataSP
                + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0")
                 + " , " + Utils.GetSessionValue(Sessions.SessionID, "0")
-                + ", R_=" + Utils.valNull(search)
+                + ", @R_=" + Utils.valNull(search)
                 + ", @Id1 = " + id.ToString(CultureInfo.InvariantCulture);
         }
 
@@ -488,7 +488,7 @@ namespace ErpWeb.Services.Models
             return "EXEC " + SysDataSP
                 + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0")
                 + " , " + Utils.GetSessionValue(Sessions.SessionID, "0")
-                + ", R_=" + Utils.valNull(search)
+                + ", @R_=" + Utils.valNull(search)
                 + ", @Id2 = " + id.ToString(CultureInfo.InvariantCulture);
         }
 
@@ -497,7 +497,7 @@ namespace ErpWeb.Services.Models
             return "EXEC " + SysDataSP
                 + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0")
                 + " , " + Utils.GetSessionValue(Sessions.SessionID, "0")
-                + ", R_=" + Utils.valNull(search)
+                + ", @R_=" + Utils.valNull(search)
                 + ", @Id3 = " + id.ToString(CultureInfo.InvariantCulture);
         }
 
@@ -506,7 +506,7 @@ namespace ErpWeb.Services.Models
             return "EXEC " + SysDataSP
                 + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0")
                 + " , " + Utils.GetSessionValue(Sessions.SessionID, "0")
-                + ", R_=" + Utils.valNull(search)
+                + ", @R_=" + Utils.valNull(search)
                 + ", @Id4 = " + id.ToString(CultureInfo.InvariantCulture);
         }
 

@@ -210,20 +210,20 @@ namespace  ErpWeb.Services.Models
 	public string Search()
         {
             String SQL = "Exec " + QuoteProcedureName(SysDataSP) + @" 'Sel'
-            , UserFK='" + QuoteLiteral(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)) + @"'
-            , SessionFK='" + QuoteLiteral(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + @"'
-            " + (EntryID_1 == null ? "" : @" , EntryID=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) + "")
-            + (EntryID_2 == null ? "" : @" , EntryID1=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) + "")
-            + (PatientFK_1 == null ? "" : @" , PatientFK=" + ErpWeb.Services.MyCode.Utils.valNull(PatientFK_1.ToString(), true) + "")
-            + (PatientFK_2 == null ? "" : @" , PatientFK1=" + ErpWeb.Services.MyCode.Utils.valNull(PatientFK_2.ToString(), true) + "")
-            + (HospitalityTypeFK_1 == null ? "" : @" , HospitalityTypeFK=" + ErpWeb.Services.MyCode.Utils.valNull(HospitalityTypeFK_1.ToString(), true) + "")
-            + (HospitalityTypeFK_2 == null ? "" : @" , HospitalityTypeFK1=" + ErpWeb.Services.MyCode.Utils.valNull(HospitalityTypeFK_2.ToString(), true) + "")
-            + (DateStarted_1 == null ? "" : @" , DateStarted=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateStarted_1)) + "")
-            + (DateStarted_2 == null ? "" : @" , DateStarted1=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateStarted_2)) + "")
-            + (DateStopped_1 == null ? "" : @" , DateStopped=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateStopped_1)) + "")
-            + (DateStopped_2 == null ? "" : @" , DateStopped1=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateStopped_2)) + "")
-            + (BillingServiceItemFK_1 == null ? "" : @" , BillingServiceItemFK=" + ErpWeb.Services.MyCode.Utils.valNull(BillingServiceItemFK_1.ToString(), true) + "")
-            + (BillingServiceItemFK_2 == null ? "" : @" , BillingServiceItemFK1=" + ErpWeb.Services.MyCode.Utils.valNull(BillingServiceItemFK_2.ToString(), true) + "")
+            , @UserFK='" + QuoteLiteral(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)) + @"'
+            , @SessionFK='" + QuoteLiteral(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + @"'
+            " + (EntryID_1 == null ? "" : @" , @EntryID=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) + "")
+            + (EntryID_2 == null ? "" : @" , @EntryID1=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) + "")
+            + (PatientFK_1 == null ? "" : @" , @PatientFK=" + ErpWeb.Services.MyCode.Utils.valNull(PatientFK_1.ToString(), true) + "")
+            + (PatientFK_2 == null ? "" : @" , @PatientFK1=" + ErpWeb.Services.MyCode.Utils.valNull(PatientFK_2.ToString(), true) + "")
+            + (HospitalityTypeFK_1 == null ? "" : @" , @HospitalityTypeFK=" + ErpWeb.Services.MyCode.Utils.valNull(HospitalityTypeFK_1.ToString(), true) + "")
+            + (HospitalityTypeFK_2 == null ? "" : @" , @HospitalityTypeFK1=" + ErpWeb.Services.MyCode.Utils.valNull(HospitalityTypeFK_2.ToString(), true) + "")
+            + (DateStarted_1 == null ? "" : @" , @DateStarted=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateStarted_1)) + "")
+            + (DateStarted_2 == null ? "" : @" , @DateStarted1=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateStarted_2)) + "")
+            + (DateStopped_1 == null ? "" : @" , @DateStopped=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateStopped_1)) + "")
+            + (DateStopped_2 == null ? "" : @" , @DateStopped1=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateStopped_2)) + "")
+            + (BillingServiceItemFK_1 == null ? "" : @" , @BillingServiceItemFK=" + ErpWeb.Services.MyCode.Utils.valNull(BillingServiceItemFK_1.ToString(), true) + "")
+            + (BillingServiceItemFK_2 == null ? "" : @" , @BillingServiceItemFK1=" + ErpWeb.Services.MyCode.Utils.valNull(BillingServiceItemFK_2.ToString(), true) + "")
             ;
             return SQL;
         }

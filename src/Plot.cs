@@ -127,32 +127,32 @@ namespace ErpWeb.Services.Models
 
         #if REPEAT // built in Plot.2.cs
         public static String ALL(String search = "", int pageNo = 1, int pageSize = 25)
-            => "exec " + SysDataSP + ",UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "Default")
-                + ",QSearch=" + Utils.valNull(search) + ",QPageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ",QPageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
+            => "exec " + SysDataSP + ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "Default")
+                + ",@QSearch=" + Utils.valNull(search) + ",@QPageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ",@QPageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
         #endif
 
         #if REPEAT // built in Plot.2.cs
         public static String RowFirst(int id, string search = "")
-            => "exec " + SysDataSP + ",UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "Default")
-                + ",QSearch=" + Utils.valNull(search) + ",QRowFirst=" + id.ToString(CultureInfo.InvariantCulture);
+            => "exec " + SysDataSP + ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "Default")
+                + ",@QSearch=" + Utils.valNull(search) + ",@QRowFirst=" + id.ToString(CultureInfo.InvariantCulture);
         #endif
 
         #if REPEAT // built in Plot.2.cs
         public static String RowLast(int id, string search = "")
-            => "exec " + SysDataSP + ",UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "Default")
-                + ",QSearch=" + Utils.valNull(search) + ",QRowLast=" + id.ToString(CultureInfo.InvariantCulture);
+            => "exec " + SysDataSP + ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "Default")
+                + ",@QSearch=" + Utils.valNull(search) + ",@QRowLast=" + id.ToString(CultureInfo.InvariantCulture);
         #endif
 
         #if REPEAT // built in Plot.2.cs
         public static String RowPrevious(int id, string search = "")
-            => "exec " + SysDataSP + ",UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "Default")
-                + ",QSearch=" + Utils.valNull(search) + ",QRowPrevious=" + id.ToString(CultureInfo.InvariantCulture);
+            => "exec " + SysDataSP + ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "Default")
+                + ",@QSearch=" + Utils.valNull(search) + ",@QRowPrevious=" + id.ToString(CultureInfo.InvariantCulture);
         #endif
 
         #if REPEAT // built in Plot.2.cs
         public static String RowNext(int id, string search = "")
-            => "exec " + SysDataSP + ",UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "Default")
-                + ",QSearch=" + Utils.valNull(search) + ",QRowNext=" + id.ToString(CultureInfo.InvariantCulture);
+            => "exec " + SysDataSP + ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "Default")
+                + ",@QSearch=" + Utils.valNull(search) + ",@QRowNext=" + id.ToString(CultureInfo.InvariantCulture);
         #endif
         #endregion
     }

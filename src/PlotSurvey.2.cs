@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
 				sqlFilter = "WHERE " + sqlFilter;
 			}
 			List<LandSurveyors> mLandSurveyorsPlotSurveyFKs = await ErpWeb.Services.Models.DTO.LandSurveyors(
-				"EXEC spLandSurveyors_X PlotSurveyFK=" + this.EntryID.ToString() + sqlFilter + "");
+				"EXEC spLandSurveyors_X @PlotSurveyFK=" + this.EntryID.ToString() + sqlFilter + "");
 			return mLandSurveyorsPlotSurveyFKs;
 		}
 
@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
 				sqlFilter = "WHERE " + sqlFilter;
 			}
 			List<PlotCoordinates> mPlotCoordinatesPlotSurveyFKs = await ErpWeb.Services.Models.DTO.PlotCoordinates(
-				"EXEC spPlotCoordinates_X PlotSurveyFK=" + this.EntryID.ToString() + sqlFilter + "");
+				"EXEC spPlotCoordinates_X @PlotSurveyFK=" + this.EntryID.ToString() + sqlFilter + "");
 			return mPlotCoordinatesPlotSurveyFKs;
 		}
 
@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
 				sqlFilter = "WHERE " + sqlFilter;
 			}
 			List<PlotSurveyAttachment> mPlotSurveyAttachmentPlotSurveyFKs = await ErpWeb.Services.Models.DTO.PlotSurveyAttachment(
-				"EXEC spPlotSurveyAttachment_X PlotSurveyFK=" + this.EntryID.ToString() + sqlFilter + "");
+				"EXEC spPlotSurveyAttachment_X @PlotSurveyFK=" + this.EntryID.ToString() + sqlFilter + "");
 			return mPlotSurveyAttachmentPlotSurveyFKs;
 		}
 
@@ -171,7 +171,7 @@ namespace ErpWeb.Services.Models
 			get {
 				if (this.PlotFK == null) return null;
 				if (this._PlotPlotFK == null) {
-					this._PlotPlotFK = ErpWeb.Services.Models.DTO.Plot_X("EXEC spPlot_X EntryID=" + this.PlotFK.ToString() + ""
+					this._PlotPlotFK = ErpWeb.Services.Models.DTO.Plot_X("EXEC spPlot_X @EntryID=" + this.PlotFK.ToString() + ""
 					)[0];
 				}
 				return this._PlotPlotFK;
@@ -187,7 +187,7 @@ namespace ErpWeb.Services.Models
 			get {
 				if (this.LandSizeUnitFK == null) return null;
 				if (this._LandSizeUnitLandSizeUnitFK == null) {
-					this._LandSizeUnitLandSizeUnitFK = ErpWeb.Services.Models.DTO.LandSizeUnit_X("EXEC spLandSizeUnit_X EntryID=" + this.LandSizeUnitFK.ToString() + ""
+					this._LandSizeUnitLandSizeUnitFK = ErpWeb.Services.Models.DTO.LandSizeUnit_X("EXEC spLandSizeUnit_X @EntryID=" + this.LandSizeUnitFK.ToString() + ""
 					)[0];
 				}
 				return this._LandSizeUnitLandSizeUnitFK;

@@ -247,27 +247,27 @@ namespace ErpWeb.Services.Models
 		
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
-			return "exec [spUx_" + SysDataSP + "ProjectReportingAttachment_X2] UserEntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "' , sessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "', search="+ Utils.valNull(search) +", pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ", pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture)  ;
+			return "exec [spUx_" + SysDataSP + "ProjectReportingAttachment_X2] @UserEntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "' , @sessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "', @search="+ Utils.valNull(search) +", @pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ", @pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture)  ;
 		}
 		
 		public static string RowFirst(int id, string search = "")
 		{
-			return "exec [spUx_" + SysDataSP + "ProjectReportingAttachment_X2] UserEntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "' , sessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "', search="+ Utils.valNull(search) +" , RowFirst=" + id.ToString(CultureInfo.InvariantCulture) ;
+			return "exec [spUx_" + SysDataSP + "ProjectReportingAttachment_X2] @UserEntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "' , @sessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "', @search="+ Utils.valNull(search) +" , @RowFirst=" + id.ToString(CultureInfo.InvariantCulture) ;
 		}
 		
 		public static string RowLast(int id, string search = "")
 		{
-			return "exec [spUx_" + SysDataSP + "ProjectReportingAttachment_X2] UserEntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "' , sessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "', search="+ Utils.valNull(search) +" , RowLast=" + id.ToString(CultureInfo.InvariantCulture) ;
+			return "exec [spUx_" + SysDataSP + "ProjectReportingAttachment_X2] @UserEntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "' , @sessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "', @search="+ Utils.valNull(search) +" , @RowLast=" + id.ToString(CultureInfo.InvariantCulture) ;
 		}
 		
 		public static string RowPrevious(int id, string search = "")
 		{
-			return "exec [spUx_" + SysDataSP + "ProjectReportingAttachment_X2] UserEntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "' , sessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "', search="+ Utils.valNull(search) +" , RowPrevious=" + id.ToString(CultureInfo.InvariantCulture) ;
+			return "exec [spUx_" + SysDataSP + "ProjectReportingAttachment_X2] @UserEntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "' , @sessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "', @search="+ Utils.valNull(search) +" , @RowPrevious=" + id.ToString(CultureInfo.InvariantCulture) ;
 		}
 		
 		public static string RowNext(int id, string search = "")
 		{
-			return "exec [spUx_" + SysDataSP + "ProjectReportingAttachment_X2] UserEntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "' , sessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "', search="+ Utils.valNull(search) +" , RowNext=" + id.ToString(CultureInfo.InvariantCulture) ;
+			return "exec [spUx_" + SysDataSP + "ProjectReportingAttachment_X2] @UserEntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "' , @sessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "', @search="+ Utils.valNull(search) +" , @RowNext=" + id.ToString(CultureInfo.InvariantCulture) ;
 		}
 		
 		#endregion
@@ -395,18 +395,18 @@ namespace ErpWeb.Services.Models
 		#region SEARCH
 		public string Search()
 		{
-			return "exec [spUx_" + SysDataSP + "ProjectReportingAttachment_X2] UserEntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "' , sessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "'" + 
-							(EntryID_1.HasValue ? ", EntryID = " + Utils.valNull(EntryID_1.ToString(), true) + "" : "") + 
-							(!EntryID_2.HasValue ? "" : ", EntryID2 = " + Utils.valNull(EntryID_2.ToString(), true) + "") + 
-							(!ProjectReportingFK_1.HasValue ? "" : ", ProjectReportingFK = " + Utils.valNull(ProjectReportingFK_1.ToString(), true) + "") + 
-							(!ProjectReportingFK_2.HasValue ? "" : ", ProjectReportingFK2 = " + Utils.valNull(ProjectReportingFK_2.ToString(), true) + "") + 
-							(Filename_1 == null ? "" : ", Filename = " + Utils.valNull(Filename_1, false) + "") + 
-							(!FileSize_1.HasValue ? "" : ", FileSize = " + Utils.valNull(FileSize_1.ToString(), true) + "") + 
-							(!FileSize_2.HasValue ? "" : ", FileSize2 = " + Utils.valNull(FileSize_2.ToString(), true) + "") + 
-							(MimeType_1 == null ? "" : ", MimeType = " + Utils.valNull(MimeType_1, false) + "") + 
-							(Notes_1 == null ? "" : ", Notes = " + Utils.valNull(Notes_1, false) + "") + 
-							(!AttachmentType_1.HasValue ? "" : ", AttachmentType = " + Utils.valNull(AttachmentType_1.ToString(), true) + "") + 
-							(!AttachmentType_2.HasValue ? "" : ", AttachmentType2 = " + Utils.valNull(AttachmentType_2.ToString(), true) + "") 
+			return "exec [spUx_" + SysDataSP + "ProjectReportingAttachment_X2] @UserEntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "' , @sessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "'" + 
+							(EntryID_1.HasValue ? ", @EntryID = " + Utils.valNull(EntryID_1.ToString(), true) + "" : "") + 
+							(!EntryID_2.HasValue ? "" : ", @EntryID2 = " + Utils.valNull(EntryID_2.ToString(), true) + "") + 
+							(!ProjectReportingFK_1.HasValue ? "" : ", @ProjectReportingFK = " + Utils.valNull(ProjectReportingFK_1.ToString(), true) + "") + 
+							(!ProjectReportingFK_2.HasValue ? "" : ", @ProjectReportingFK2 = " + Utils.valNull(ProjectReportingFK_2.ToString(), true) + "") + 
+							(Filename_1 == null ? "" : ", @Filename = " + Utils.valNull(Filename_1, false) + "") + 
+							(!FileSize_1.HasValue ? "" : ", @FileSize = " + Utils.valNull(FileSize_1.ToString(), true) + "") + 
+							(!FileSize_2.HasValue ? "" : ", @FileSize2 = " + Utils.valNull(FileSize_2.ToString(), true) + "") + 
+							(MimeType_1 == null ? "" : ", @MimeType = " + Utils.valNull(MimeType_1, false) + "") + 
+							(Notes_1 == null ? "" : ", @Notes = " + Utils.valNull(Notes_1, false) + "") + 
+							(!AttachmentType_1.HasValue ? "" : ", @AttachmentType = " + Utils.valNull(AttachmentType_1.ToString(), true) + "") + 
+							(!AttachmentType_2.HasValue ? "" : ", @AttachmentType2 = " + Utils.valNull(AttachmentType_2.ToString(), true) + "") 
 							;
 		}
 		#endregion

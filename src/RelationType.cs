@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in RelationType.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return @"SET NOCOUNT ON EXEC dbo.SD_RelationType_ALL " + SysDataSP + ", " + Utils.GetSessionValue(Sessions.UserEntryID) + ", '" + Utils.GetSessionValue(Sessions.SessionID) + "'" + ", search = " + Utils.valNull(search) + ", pageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", pageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+            return @"SET NOCOUNT ON EXEC dbo.SD_RelationType_ALL " + SysDataSP + ", " + Utils.GetSessionValue(Sessions.UserEntryID) + ", '" + Utils.GetSessionValue(Sessions.SessionID) + "'" + ", @search = " + Utils.valNull(search) + ", @pageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @pageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
         #endif
 
@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in RelationType.2.cs
         public static string RowFirst(int id, string search = "")
         {
-            return @"SET NOCOUNT ON EXEC dbo.SD_RelationType_RowFirst " + SysDataSP + ", " + Utils.GetSessionValue(Sessions.UserEntryID) + ", '" + Utils.GetSessionValue(Sessions.SessionID) + "'" + ", search = " + Utils.valNull(search) + ", id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+            return @"SET NOCOUNT ON EXEC dbo.SD_RelationType_RowFirst " + SysDataSP + ", " + Utils.GetSessionValue(Sessions.UserEntryID) + ", '" + Utils.GetSessionValue(Sessions.SessionID) + "'" + ", @search = " + Utils.valNull(search) + ", @id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
         #endif
 
@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in RelationType.2.cs
         public static string RowLast(int id, string search = "")
         {
-            return @"SET NOCOUNT ON EXEC dbo.SD_RelationType_RowLast " + SysDataSP + ", " + Utils.GetSessionValue(Sessions.UserEntryID) + ", '" + Utils.GetSessionValue(Sessions.SessionID) + "'" + ", search = " + Utils.valNull(search) + ", id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+            return @"SET NOCOUNT ON EXEC dbo.SD_RelationType_RowLast " + SysDataSP + ", " + Utils.GetSessionValue(Sessions.UserEntryID) + ", '" + Utils.GetSessionValue(Sessions.SessionID) + "'" + ", @search = " + Utils.valNull(search) + ", @id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
         #endif
 
@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in RelationType.2.cs
         public static string RowPrevious(int id, string search = "")
         {
-            return @"SET NOCOUNT ON EXEC dbo.SD_RelationType_RowPrevious " + SysDataSP + ", " + Utils.GetSessionValue(Sessions.UserEntryID) + ", '" + Utils.GetSessionValue(Sessions.SessionID) + "'" + ", search = " + Utils.valNull(search) + ", id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+            return @"SET NOCOUNT ON EXEC dbo.SD_RelationType_RowPrevious " + SysDataSP + ", " + Utils.GetSessionValue(Sessions.UserEntryID) + ", '" + Utils.GetSessionValue(Sessions.SessionID) + "'" + ", @search = " + Utils.valNull(search) + ", @id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
         #endif
 
@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in RelationType.2.cs
         public static string RowNext(int id, string search = "")
         {
-            return @"SET NOCOUNT ON EXEC dbo.SD_RelationType_RowNext " + SysDataSP + ", " + Utils.GetSessionValue(Sessions.UserEntryID) + ", '" + Utils.GetSessionValue(Sessions.SessionID) + "'" + ", search = " + Utils.valNull(search) + ", id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+            return @"SET NOCOUNT ON EXEC dbo.SD_RelationType_RowNext " + SysDataSP + ", " + Utils.GetSessionValue(Sessions.UserEntryID) + ", '" + Utils.GetSessionValue(Sessions.SessionID) + "'" + ", @search = " + Utils.valNull(search) + ", @id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
         #endif
     }

@@ -29,14 +29,14 @@ namespace ErpWeb.Services.Models
                 + "'zTVFAllFields sbSchoolYearCurricula''sbSchoolYearCurricula',"
                 + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
                 + ", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID)
-                + (EntryID_1 == null ? "" : ",EntryID1=" + MyCode.Utils.valNull(EntryID_1.ToString(), true))
-                + (EntryID_2 == null ? "" : ",EntryID2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true))
-				+ (SchoolYearFK_1 == null ? "" : ",SchoolYearFK1=" + MyCode.Utils.valNull(SchoolYearFK_1.ToString(), true))
-                + (SchoolYearFK_2 == null ? "" : ",SchoolYearFK2=" + MyCode.Utils.valNull(SchoolYearFK_2.ToString(), true))
-				+ (SchoolCourseFK_1 == null ? "" : ",SchoolCourseFK1=" + MyCode.Utils.valNull(SchoolCourseFK_1.ToString(), true))
-                + (SchoolCourseFK_2 == null ? "" : ",SchoolCourseFK2=" + MyCode.Utils.valNull(SchoolCourseFK_2.ToString(), true))
-				+ (MonthsDuration_1 == null ? "" : ",MonthsDuration1=" + MyCode.Utils.valNull(MonthsDuration_1.ToString(), true))
-                + (MonthsDuration_2 == null ? "" : ",MonthsDuration2=" + MyCode.Utils.valNull(MonthsDuration_2.ToString(), true))
+                + (EntryID_1 == null ? "" : ",@EntryID1=" + MyCode.Utils.valNull(EntryID_1.ToString(), true))
+                + (EntryID_2 == null ? "" : ",@EntryID2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true))
+				+ (SchoolYearFK_1 == null ? "" : ",@SchoolYearFK1=" + MyCode.Utils.valNull(SchoolYearFK_1.ToString(), true))
+                + (SchoolYearFK_2 == null ? "" : ",@SchoolYearFK2=" + MyCode.Utils.valNull(SchoolYearFK_2.ToString(), true))
+				+ (SchoolCourseFK_1 == null ? "" : ",@SchoolCourseFK1=" + MyCode.Utils.valNull(SchoolCourseFK_1.ToString(), true))
+                + (SchoolCourseFK_2 == null ? "" : ",@SchoolCourseFK2=" + MyCode.Utils.valNull(SchoolCourseFK_2.ToString(), true))
+				+ (MonthsDuration_1 == null ? "" : ",@MonthsDuration1=" + MyCode.Utils.valNull(MonthsDuration_1.ToString(), true))
+                + (MonthsDuration_2 == null ? "" : ",@MonthsDuration2=" + MyCode.Utils.valNull(MonthsDuration_2.ToString(), true))
             ;
         }
     }

@@ -79,16 +79,16 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return "exec dbo." + SysDataSP + " 'Search', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID)
-                    + (EntryID_1 != null ? ", EntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString(), true) : "")
-                    + (EntryID_2 == null ? "" : ", EntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true))
-                    + (SkypeTopicFK_1 == null ? "" : ", SkypeTopicFK_1=" + MyCode.Utils.valNull(SkypeTopicFK_1.ToString(), true))
-                    + (SkypeTopicFK_2 == null ? "" : ", SkypeTopicFK_2=" + MyCode.Utils.valNull(SkypeTopicFK_2.ToString(), true))
-                    + (SkypeUserFK_1 == null ? "" : ", SkypeUserFK_1=" + MyCode.Utils.valNull(SkypeUserFK_1.ToString(), true))
-                    + (SkypeUserFK_2 == null ? "" : ", SkypeUserFK_2=" + MyCode.Utils.valNull(SkypeUserFK_2.ToString(), true))
-                    + (DateAdded_1 == null ? "" : ", DateAdded_1=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateAdded_1)))
-                    + (DateAdded_2 == null ? "" : ", DateAdded_2=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateAdded_2)))
-                    + (ParticipantsID_1 == null ? "" : ", ParticipantsID_1=" + MyCode.Utils.valNull(ParticipantsID_1.ToString(), true))
-                    + (ParticipantsID_2 == null ? "" : ", ParticipantsID_2=" + MyCode.Utils.valNull(ParticipantsID_2.ToString(), true));
+                    + (EntryID_1 != null ? ", @EntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString(), true) : "")
+                    + (EntryID_2 == null ? "" : ", @EntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true))
+                    + (SkypeTopicFK_1 == null ? "" : ", @SkypeTopicFK_1=" + MyCode.Utils.valNull(SkypeTopicFK_1.ToString(), true))
+                    + (SkypeTopicFK_2 == null ? "" : ", @SkypeTopicFK_2=" + MyCode.Utils.valNull(SkypeTopicFK_2.ToString(), true))
+                    + (SkypeUserFK_1 == null ? "" : ", @SkypeUserFK_1=" + MyCode.Utils.valNull(SkypeUserFK_1.ToString(), true))
+                    + (SkypeUserFK_2 == null ? "" : ", @SkypeUserFK_2=" + MyCode.Utils.valNull(SkypeUserFK_2.ToString(), true))
+                    + (DateAdded_1 == null ? "" : ", @DateAdded_1=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateAdded_1)))
+                    + (DateAdded_2 == null ? "" : ", @DateAdded_2=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateAdded_2)))
+                    + (ParticipantsID_1 == null ? "" : ", @ParticipantsID_1=" + MyCode.Utils.valNull(ParticipantsID_1.ToString(), true))
+                    + (ParticipantsID_2 == null ? "" : ", @ParticipantsID_2=" + MyCode.Utils.valNull(ParticipantsID_2.ToString(), true));
         }
         #endif
     }

@@ -327,16 +327,16 @@ namespace ErpWeb.Services.Models
 		public string Search()
 		{
 			return "EXEC [" + SysDataSP + "] 85, " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) +
-			       (!EntryID_1.HasValue ? "" : ", EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) +
-			       (!EntryID_2.HasValue ? "" : ", EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) +
-			       (!CustomerTaxAuthorityFK_1.HasValue ? "" : ", CustomerTaxAuthorityFK_1=" + Utils.valNull(CustomerTaxAuthorityFK_1.ToString(), true)) +
-			       (!CustomerTaxAuthorityFK_2.HasValue ? "" : ", CustomerTaxAuthorityFK_2=" + Utils.valNull(CustomerTaxAuthorityFK_2.ToString(), true)) +
-			       (!AppliedYear_1.HasValue ? "" : ", AppliedYear_1=" + Utils.valNull(AppliedYear_1.ToString(), true)) +
-			       (!AppliedYear_2.HasValue ? "" : ", AppliedYear_2=" + Utils.valNull(AppliedYear_2.ToString(), true)) +
-			       (!DateApplied_1.HasValue ? "" : ", DateApplied_1=" + Utils.valNull(Utils.ToDateString(DateApplied_1))) +
-			       (!DateApplied_2.HasValue ? "" : ", DateApplied_2=" + Utils.valNull(Utils.ToDateString(DateApplied_2))) +
-			       (!DateGranted_1.HasValue ? "" : ", DateGranted_1=" + Utils.valNull(Utils.ToDateString(DateGranted_1))) +
-			       (!DateGranted_2.HasValue ? "" : ", DateGranted_2=" + Utils.valNull(Utils.ToDateString(DateGranted_2)));
+			       (!EntryID_1.HasValue ? "" : ", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) +
+			       (!EntryID_2.HasValue ? "" : ", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) +
+			       (!CustomerTaxAuthorityFK_1.HasValue ? "" : ", @CustomerTaxAuthorityFK_1=" + Utils.valNull(CustomerTaxAuthorityFK_1.ToString(), true)) +
+			       (!CustomerTaxAuthorityFK_2.HasValue ? "" : ", @CustomerTaxAuthorityFK_2=" + Utils.valNull(CustomerTaxAuthorityFK_2.ToString(), true)) +
+			       (!AppliedYear_1.HasValue ? "" : ", @AppliedYear_1=" + Utils.valNull(AppliedYear_1.ToString(), true)) +
+			       (!AppliedYear_2.HasValue ? "" : ", @AppliedYear_2=" + Utils.valNull(AppliedYear_2.ToString(), true)) +
+			       (!DateApplied_1.HasValue ? "" : ", @DateApplied_1=" + Utils.valNull(Utils.ToDateString(DateApplied_1))) +
+			       (!DateApplied_2.HasValue ? "" : ", @DateApplied_2=" + Utils.valNull(Utils.ToDateString(DateApplied_2))) +
+			       (!DateGranted_1.HasValue ? "" : ", @DateGranted_1=" + Utils.valNull(Utils.ToDateString(DateGranted_1))) +
+			       (!DateGranted_2.HasValue ? "" : ", @DateGranted_2=" + Utils.valNull(Utils.ToDateString(DateGranted_2)));
 		}
 
 		#endregion Declared Property - Search

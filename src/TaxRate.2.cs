@@ -257,19 +257,19 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in TaxRate_Search.cs
         public string Search()
         {
-            return "Exec " + SysDataSP + " 'ALL', UserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",session=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
-             + (EntryID_1.HasValue ? ",EntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString(), v: true) : "")
-                 + (EntryID_2.HasValue ? ",EntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString(), v: true) : "")
-                 + (TaxTypeFK_1.HasValue ? ",TaxTypeFK_1=" + MyCode.Utils.valNull(TaxTypeFK_1.ToString(), v: true) : "")
-                 + (TaxTypeFK_2.HasValue ? ",TaxTypeFK_2=" + MyCode.Utils.valNull(TaxTypeFK_2.ToString(), v: true) : "")
-                 + (TaxAuthorityFK_1.HasValue ? ",TaxAuthorityFK_1=" + MyCode.Utils.valNull(TaxAuthorityFK_1.ToString(), v: true) : "")
-                 + (TaxAuthorityFK_2.HasValue ? ",TaxAuthorityFK_2=" + MyCode.Utils.valNull(TaxAuthorityFK_2.ToString(), v: true) : "")
-                 + (AppliedRate_1.HasValue ? ",AppliedRate_1=" + MyCode.Utils.valNull(AppliedRate_1.ToString(), v: true) : "")
-                 + (AppliedRate_2.HasValue ? ",AppliedRate_2=" + MyCode.Utils.valNull(AppliedRate_2.ToString(), v: true) : "")
-                 + (StartYear_1.HasValue ? ",StartYear_1=" + MyCode.Utils.valNull(StartYear_1.ToString(), v: true) : "")
-                 + (StartYear_2.HasValue ? ",StartYear_2=" + MyCode.Utils.valNull(StartYear_2.ToString(), v: true) : "")
-                 + (StartMonth_1.HasValue ? ",StartMonth_1=" + MyCode.Utils.valNull(StartMonth_1.ToString(), v: true) : "")
-                 + (StartMonth_2.HasValue ? ",StartMonth_2=" + MyCode.Utils.valNull(StartMonth_2.ToString(), v: true) : "")
+            return "Exec " + SysDataSP + " 'ALL', @UserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@session=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
+             + (EntryID_1.HasValue ? ",@EntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString(), v: true) : "")
+                 + (EntryID_2.HasValue ? ",@EntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString(), v: true) : "")
+                 + (TaxTypeFK_1.HasValue ? ",@TaxTypeFK_1=" + MyCode.Utils.valNull(TaxTypeFK_1.ToString(), v: true) : "")
+                 + (TaxTypeFK_2.HasValue ? ",@TaxTypeFK_2=" + MyCode.Utils.valNull(TaxTypeFK_2.ToString(), v: true) : "")
+                 + (TaxAuthorityFK_1.HasValue ? ",@TaxAuthorityFK_1=" + MyCode.Utils.valNull(TaxAuthorityFK_1.ToString(), v: true) : "")
+                 + (TaxAuthorityFK_2.HasValue ? ",@TaxAuthorityFK_2=" + MyCode.Utils.valNull(TaxAuthorityFK_2.ToString(), v: true) : "")
+                 + (AppliedRate_1.HasValue ? ",@AppliedRate_1=" + MyCode.Utils.valNull(AppliedRate_1.ToString(), v: true) : "")
+                 + (AppliedRate_2.HasValue ? ",@AppliedRate_2=" + MyCode.Utils.valNull(AppliedRate_2.ToString(), v: true) : "")
+                 + (StartYear_1.HasValue ? ",@StartYear_1=" + MyCode.Utils.valNull(StartYear_1.ToString(), v: true) : "")
+                 + (StartYear_2.HasValue ? ",@StartYear_2=" + MyCode.Utils.valNull(StartYear_2.ToString(), v: true) : "")
+                 + (StartMonth_1.HasValue ? ",@StartMonth_1=" + MyCode.Utils.valNull(StartMonth_1.ToString(), v: true) : "")
+                 + (StartMonth_2.HasValue ? ",@StartMonth_2=" + MyCode.Utils.valNull(StartMonth_2.ToString(), v: true) : "")
              + "";
         }
         #endif

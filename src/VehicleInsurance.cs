@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
         // Children ..
 
         public virtual async Task<ICollection<Models.JobVehicleInsurance>> JobVehicleInsuranceVehicleInsuranceFKs(string sqlFilter = "") =>
-            await Task.FromResult(DTO.JobVehicleInsurance_X($"EXEC dbo.spGetJobVehicleInsuranceByVehicleInsuranceFK VehicleInsuranceFK = {EntryID}, SqlFilter = '{(sqlFilter ?? "").Replace("'", "''")}'"));
+            await Task.FromResult(DTO.JobVehicleInsurance_X($"EXEC dbo.spGetJobVehicleInsuranceByVehicleInsuranceFK @VehicleInsuranceFK = {EntryID}, @SqlFilter = '{(sqlFilter ?? "").Replace("'", "''")}'"));
 
 
         // Parents ..
@@ -188,25 +188,25 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in VehicleInsurance_Search.cs
         public string Search() =>
             $"EXEC {SysDataSP}" +
-            $" UserEntryID = {MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}" +
-            $", SessionID = {MyCode.Utils.GetSessionValue(Sessions.SessionID)}" +
-            $"{(!EntryID_1.HasValue ? "" : ", EntryID_1 = " + MyCode.Utils.valNull(EntryID_1.ToString(), true))}" +
-            $"{(!EntryID_2.HasValue ? "" : ", EntryID_2 = " + MyCode.Utils.valNull(EntryID_2.ToString(), true))}" +
-            $"{(!VehicleFK_1.HasValue ? "" : ", VehicleFK_1 = " + MyCode.Utils.valNull(VehicleFK_1.ToString(), true))}" +
-            $"{(!VehicleFK_2.HasValue ? "" : ", VehicleFK_2 = " + MyCode.Utils.valNull(VehicleFK_2.ToString(), true))}" +
-            $"{(!InsuranceCompany_1.HasValue ? "" : ", InsuranceCompany_1 = " + MyCode.Utils.valNull(InsuranceCompany_1.ToString(), true))}" +
-            $"{(!InsuranceCompany_2.HasValue ? "" : ", InsuranceCompany_2 = " + MyCode.Utils.valNull(InsuranceCompany_2.ToString(), true))}" +
-            $"{(!InsuranceTypeFK_1.HasValue ? "" : ", InsuranceTypeFK_1 = " + MyCode.Utils.valNull(InsuranceTypeFK_1.ToString(), true))}" +
-            $"{(!InsuranceTypeFK_2.HasValue ? "" : ", InsuranceTypeFK_2 = " + MyCode.Utils.valNull(InsuranceTypeFK_2.ToString(), true))}" +
-            $"{(!CoverageStartDate_1.HasValue ? "" : ", CoverageStartDate_1 = " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(CoverageStartDate_1)))}" +
-            $"{(!CoverageStartDate_2.HasValue ? "" : ", CoverageStartDate_2 = " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(CoverageStartDate_2)))}" +
-            $"{(!CoverageExpiryDate_1.HasValue ? "" : ", CoverageExpiryDate_1 = " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(CoverageExpiryDate_1)))}" +
-            $"{(!CoverageExpiryDate_2.HasValue ? "" : ", CoverageExpiryDate_2 = " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(CoverageExpiryDate_2)))}" +
-            $"{(InsuranceRef_1 == null ? "" : ", InsuranceRef_1 = " + MyCode.Utils.valNull(InsuranceRef_1, false))}" +
-            $"{(!BillDetailsFK_1.HasValue ? "" : ", BillDetailsFK_1 = " + MyCode.Utils.valNull(BillDetailsFK_1.ToString(), true))}" +
-            $"{(!BillDetailsFK_2.HasValue ? "" : ", BillDetailsFK_2 = " + MyCode.Utils.valNull(BillDetailsFK_2.ToString(), true))}" +
-            $"{(!VehicleTypeFK_1.HasValue ? "" : ", VehicleTypeFK_1 = " + MyCode.Utils.valNull(VehicleTypeFK_1.ToString(), true))}" +
-            $"{(!VehicleTypeFK_2.HasValue ? "" : ", VehicleTypeFK_2 = " + MyCode.Utils.valNull(VehicleTypeFK_2.ToString(), true))}" +
+            $" @UserEntryID = {MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}" +
+            $", @SessionID = {MyCode.Utils.GetSessionValue(Sessions.SessionID)}" +
+            $"{(!EntryID_1.HasValue ? "" : ", @EntryID_1 = " + MyCode.Utils.valNull(EntryID_1.ToString(), true))}" +
+            $"{(!EntryID_2.HasValue ? "" : ", @EntryID_2 = " + MyCode.Utils.valNull(EntryID_2.ToString(), true))}" +
+            $"{(!VehicleFK_1.HasValue ? "" : ", @VehicleFK_1 = " + MyCode.Utils.valNull(VehicleFK_1.ToString(), true))}" +
+            $"{(!VehicleFK_2.HasValue ? "" : ", @VehicleFK_2 = " + MyCode.Utils.valNull(VehicleFK_2.ToString(), true))}" +
+            $"{(!InsuranceCompany_1.HasValue ? "" : ", @InsuranceCompany_1 = " + MyCode.Utils.valNull(InsuranceCompany_1.ToString(), true))}" +
+            $"{(!InsuranceCompany_2.HasValue ? "" : ", @InsuranceCompany_2 = " + MyCode.Utils.valNull(InsuranceCompany_2.ToString(), true))}" +
+            $"{(!InsuranceTypeFK_1.HasValue ? "" : ", @InsuranceTypeFK_1 = " + MyCode.Utils.valNull(InsuranceTypeFK_1.ToString(), true))}" +
+            $"{(!InsuranceTypeFK_2.HasValue ? "" : ", @InsuranceTypeFK_2 = " + MyCode.Utils.valNull(InsuranceTypeFK_2.ToString(), true))}" +
+            $"{(!CoverageStartDate_1.HasValue ? "" : ", @CoverageStartDate_1 = " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(CoverageStartDate_1)))}" +
+            $"{(!CoverageStartDate_2.HasValue ? "" : ", @CoverageStartDate_2 = " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(CoverageStartDate_2)))}" +
+            $"{(!CoverageExpiryDate_1.HasValue ? "" : ", @CoverageExpiryDate_1 = " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(CoverageExpiryDate_1)))}" +
+            $"{(!CoverageExpiryDate_2.HasValue ? "" : ", @CoverageExpiryDate_2 = " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(CoverageExpiryDate_2)))}" +
+            $"{(InsuranceRef_1 == null ? "" : ", @InsuranceRef_1 = " + MyCode.Utils.valNull(InsuranceRef_1, false))}" +
+            $"{(!BillDetailsFK_1.HasValue ? "" : ", @BillDetailsFK_1 = " + MyCode.Utils.valNull(BillDetailsFK_1.ToString(), true))}" +
+            $"{(!BillDetailsFK_2.HasValue ? "" : ", @BillDetailsFK_2 = " + MyCode.Utils.valNull(BillDetailsFK_2.ToString(), true))}" +
+            $"{(!VehicleTypeFK_1.HasValue ? "" : ", @VehicleTypeFK_1 = " + MyCode.Utils.valNull(VehicleTypeFK_1.ToString(), true))}" +
+            $"{(!VehicleTypeFK_2.HasValue ? "" : ", @VehicleTypeFK_2 = " + MyCode.Utils.valNull(VehicleTypeFK_2.ToString(), true))}" +
             "";
         #endif
 

@@ -36,17 +36,17 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public string Search()
         {
-            return "exec " + SysDataSP + " EntryNo='" + Utils.GetSessionValue(Sessions.UserEntryID,"1") + "', SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "1") + "'"
-                + (EntryID_1 == null ? "" : ", EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true))
-                + (EntryID_2 == null ? "" : ", EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true))
-                + (VesselFK_1 == null ? "" : ", VesselFK_1=" + Utils.valNull(VesselFK_1.ToString(), true))
-                + (VesselFK_2 == null ? "" : ", VesselFK_2=" + Utils.valNull(VesselFK_2.ToString(), true))
-                + (VesselClassFK_1 == null ? "" : ", VesselClassFK_1=" + Utils.valNull(VesselClassFK_1.ToString(), true))
-                + (VesselClassFK_2 == null ? "" : ", VesselClassFK_2=" + Utils.valNull(VesselClassFK_2.ToString(), true))
-                + (DateStarted_1 == null ? "" : ", DateStarted_1=" + Utils.valNull(Utils.ToDateString(DateStarted_1)))
-                + (DateStarted_2 == null ? "" : ", DateStarted_2=" + Utils.valNull(Utils.ToDateString(DateStarted_2)))
-                + (DateStopped_1 == null ? "" : ", DateStopped_1=" + Utils.valNull(Utils.ToDateString(DateStopped_1)))
-                + (DateStopped_2 == null ? "" : ", DateStopped_2=" + Utils.valNull(Utils.ToDateString(DateStopped_2)));
+            return "exec " + SysDataSP + " @EntryNo='" + Utils.GetSessionValue(Sessions.UserEntryID,"1") + "', @SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "1") + "'"
+                + (EntryID_1 == null ? "" : ", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true))
+                + (EntryID_2 == null ? "" : ", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true))
+                + (VesselFK_1 == null ? "" : ", @VesselFK_1=" + Utils.valNull(VesselFK_1.ToString(), true))
+                + (VesselFK_2 == null ? "" : ", @VesselFK_2=" + Utils.valNull(VesselFK_2.ToString(), true))
+                + (VesselClassFK_1 == null ? "" : ", @VesselClassFK_1=" + Utils.valNull(VesselClassFK_1.ToString(), true))
+                + (VesselClassFK_2 == null ? "" : ", @VesselClassFK_2=" + Utils.valNull(VesselClassFK_2.ToString(), true))
+                + (DateStarted_1 == null ? "" : ", @DateStarted_1=" + Utils.valNull(Utils.ToDateString(DateStarted_1)))
+                + (DateStarted_2 == null ? "" : ", @DateStarted_2=" + Utils.valNull(Utils.ToDateString(DateStarted_2)))
+                + (DateStopped_1 == null ? "" : ", @DateStopped_1=" + Utils.valNull(Utils.ToDateString(DateStopped_1)))
+                + (DateStopped_2 == null ? "" : ", @DateStopped_2=" + Utils.valNull(Utils.ToDateString(DateStopped_2)));
         }
 
         #endregion

@@ -168,12 +168,12 @@ namespace ErpWeb.Services.Models
             + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + ","
             + MyCode.Utils.GetSessionValue(Sessions.SessionID, "")
             + ""
-                + (EntryID_1 == null ? "" : ",EntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString(), true)) + ""
-                + (EntryID_2 == null ? "" : ",EntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true)) + ""
-                + (VesselCrewRoleFK_1 == null ? "" : ",VesselCrewRoleFK_1=" + MyCode.Utils.valNull(VesselCrewRoleFK_1.ToString(), true)) + ""
-                + (VesselCrewRoleFK_2 == null ? "" : ",VesselCrewRoleFK_2=" + MyCode.Utils.valNull(VesselCrewRoleFK_2.ToString(), true)) + ""
-                + (VesselCrewQualificationFK_1 == null ? "" : ",VesselCrewQualificationFK_1=" + MyCode.Utils.valNull(VesselCrewQualificationFK_1.ToString(), true)) + ""
-                + (VesselCrewQualificationFK_2 == null ? "" : ",VesselCrewQualificationFK_2=" + MyCode.Utils.valNull(VesselCrewQualificationFK_2.ToString(), true)) + "";
+                + (EntryID_1 == null ? "" : ",@EntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString(), true)) + ""
+                + (EntryID_2 == null ? "" : ",@EntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true)) + ""
+                + (VesselCrewRoleFK_1 == null ? "" : ",@VesselCrewRoleFK_1=" + MyCode.Utils.valNull(VesselCrewRoleFK_1.ToString(), true)) + ""
+                + (VesselCrewRoleFK_2 == null ? "" : ",@VesselCrewRoleFK_2=" + MyCode.Utils.valNull(VesselCrewRoleFK_2.ToString(), true)) + ""
+                + (VesselCrewQualificationFK_1 == null ? "" : ",@VesselCrewQualificationFK_1=" + MyCode.Utils.valNull(VesselCrewQualificationFK_1.ToString(), true)) + ""
+                + (VesselCrewQualificationFK_2 == null ? "" : ",@VesselCrewQualificationFK_2=" + MyCode.Utils.valNull(VesselCrewQualificationFK_2.ToString(), true)) + "";
         }
 
         #region Properties

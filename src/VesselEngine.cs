@@ -174,15 +174,15 @@ namespace ErpWeb.Services.Models
             + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + ","
             + MyCode.Utils.GetSessionValue(Sessions.SessionID, "")
             + ""
-                + (EntryID_1 == null ? "" : ",EntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString(), true)) + ""
-                + (EntryID_2 == null ? "" : ",EntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true)) + ""
-                + (VesselFK_1 == null ? "" : ",VesselFK_1=" + MyCode.Utils.valNull(VesselFK_1.ToString(), true)) + ""
-                + (VesselFK_2 == null ? "" : ",VesselFK_2=" + MyCode.Utils.valNull(VesselFK_2.ToString(), true)) + ""
-                + (EngineTypeFK_1 == null ? "" : ",EngineTypeFK_1=" + MyCode.Utils.valNull(EngineTypeFK_1.ToString(), true)) + ""
-                + (EngineTypeFK_2 == null ? "" : ",EngineTypeFK_2=" + MyCode.Utils.valNull(EngineTypeFK_2.ToString(), true)) + ""
-                + (EngineNumber_1 == null ? "" : ",EngineNumber_1=" + MyCode.Utils.valNull(EngineNumber_1.ToString(), true)) + ""
-                + (EngineNumber_2 == null ? "" : ",EngineNumber_2=" + MyCode.Utils.valNull(EngineNumber_2.ToString(), true)) + ""
-                + (EngineId_1 == null ? "" : ",EngineId_1=" + MyCode.Utils.valNull(EngineId_1, false)) + "";
+                + (EntryID_1 == null ? "" : ",@EntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString(), true)) + ""
+                + (EntryID_2 == null ? "" : ",@EntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true)) + ""
+                + (VesselFK_1 == null ? "" : ",@VesselFK_1=" + MyCode.Utils.valNull(VesselFK_1.ToString(), true)) + ""
+                + (VesselFK_2 == null ? "" : ",@VesselFK_2=" + MyCode.Utils.valNull(VesselFK_2.ToString(), true)) + ""
+                + (EngineTypeFK_1 == null ? "" : ",@EngineTypeFK_1=" + MyCode.Utils.valNull(EngineTypeFK_1.ToString(), true)) + ""
+                + (EngineTypeFK_2 == null ? "" : ",@EngineTypeFK_2=" + MyCode.Utils.valNull(EngineTypeFK_2.ToString(), true)) + ""
+                + (EngineNumber_1 == null ? "" : ",@EngineNumber_1=" + MyCode.Utils.valNull(EngineNumber_1.ToString(), true)) + ""
+                + (EngineNumber_2 == null ? "" : ",@EngineNumber_2=" + MyCode.Utils.valNull(EngineNumber_2.ToString(), true)) + ""
+                + (EngineId_1 == null ? "" : ",@EngineId_1=" + MyCode.Utils.valNull(EngineId_1, false)) + "";
         }
 
         #region Properties

@@ -141,25 +141,25 @@ namespace ErpWeb.Services.Models
 
         public string Search()
         {
-            return "Exec " + SysDataSP + " Search = 1, " +
-                                                           "UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + "," +
-                                                           "SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
+            return "Exec " + SysDataSP + " @Search = 1, " +
+                                                           "@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + "," +
+                                                           "@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
 
-                                                           (EntryID_1 != null ? ", EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true) : "") +
-                                                           (EntryID_2 != null ? ", EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true) : "") +
-                                                           (FunctionName_1 != null ? (", FunctionName_1 = " + Utils.valNull(FunctionName_1)) : "") +
-                                                           (HttpEndPoint_1 != null ? (", HttpEndPoint_1 = " + Utils.valNull(HttpEndPoint_1)) : "") +
-                                                           (HttpMethod_1 != null ? (", HttpMethod_1 = " + Utils.valNull(HttpMethod_1)) : "") +
-                                                           (XmlRoot_1 != null ? (", XmlRoot_1 = " + Utils.valNull(XmlRoot_1)) : "") +
-                                                           (XmlRootUser_1 != null ? (", XmlRootUser_1 = " + Utils.valNull(XmlRootUser_1)) : "") +
-                                                           (XmlRootTrans_1 != null ? (", XmlRootTrans_1 = " + Utils.valNull(XmlRootTrans_1)) : "") +
-                                                           (XmlRootHdr_1 != null ? (", XmlRootHdr_1 = " + Utils.valNull(XmlRootHdr_1)) : "") +
-                                                           (XmlRootIn_1 != null ? (", XmlRootIn_1 = " + Utils.valNull(XmlRootIn_1)) : "") +
-                                                           (XmlRootOut_1 != null ? (", XmlRootOut_1 = " + Utils.valNull(XmlRootOut_1)) : "") +
-                                                           (Notes_1 != null ? (", Notes_1 = " + Utils.valNull(Notes_1)) : "") +
-                                                           (HttpResponseEndPoint_1 != null ? (", HttpResponseEndPoint_1 = " + Utils.valNull(HttpResponseEndPoint_1)) : "") +
-                                                           (BankFK_1 != null ? ", BankFK_1 = " + Utils.valNull(BankFK_1.ToString(), true) : "") +
-                                                           (BankFK_2 != null ? ", BankFK_2 = " + Utils.valNull(BankFK_2.ToString(), true) : "");
+                                                           (EntryID_1 != null ? ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true) : "") +
+                                                           (EntryID_2 != null ? ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true) : "") +
+                                                           (FunctionName_1 != null ? (", @FunctionName_1 = " + Utils.valNull(FunctionName_1)) : "") +
+                                                           (HttpEndPoint_1 != null ? (", @HttpEndPoint_1 = " + Utils.valNull(HttpEndPoint_1)) : "") +
+                                                           (HttpMethod_1 != null ? (", @HttpMethod_1 = " + Utils.valNull(HttpMethod_1)) : "") +
+                                                           (XmlRoot_1 != null ? (", @XmlRoot_1 = " + Utils.valNull(XmlRoot_1)) : "") +
+                                                           (XmlRootUser_1 != null ? (", @XmlRootUser_1 = " + Utils.valNull(XmlRootUser_1)) : "") +
+                                                           (XmlRootTrans_1 != null ? (", @XmlRootTrans_1 = " + Utils.valNull(XmlRootTrans_1)) : "") +
+                                                           (XmlRootHdr_1 != null ? (", @XmlRootHdr_1 = " + Utils.valNull(XmlRootHdr_1)) : "") +
+                                                           (XmlRootIn_1 != null ? (", @XmlRootIn_1 = " + Utils.valNull(XmlRootIn_1)) : "") +
+                                                           (XmlRootOut_1 != null ? (", @XmlRootOut_1 = " + Utils.valNull(XmlRootOut_1)) : "") +
+                                                           (Notes_1 != null ? (", @Notes_1 = " + Utils.valNull(Notes_1)) : "") +
+                                                           (HttpResponseEndPoint_1 != null ? (", @HttpResponseEndPoint_1 = " + Utils.valNull(HttpResponseEndPoint_1)) : "") +
+                                                           (BankFK_1 != null ? ", @BankFK_1 = " + Utils.valNull(BankFK_1.ToString(), true) : "") +
+                                                           (BankFK_2 != null ? ", @BankFK_2 = " + Utils.valNull(BankFK_2.ToString(), true) : "");
         }
     }
 }

@@ -349,23 +349,23 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in WsSynenexFundTransfer.cs
         public static string RowFirst(int id, string search = "")
         {
-            return $"Exec {SysDataSP} 'C','{Utils.GetSessionValue(Sessions.UserEntryID)}','{Utils.GetSessionValue(Sessions.SessionID)}',{Utils.valNull(search)}, entryId={id.ToString(CultureInfo.InvariantCulture)}";
+            return $"Exec {SysDataSP} 'C','{Utils.GetSessionValue(Sessions.UserEntryID)}','{Utils.GetSessionValue(Sessions.SessionID)}',{Utils.valNull(search)}, @entryId={id.ToString(CultureInfo.InvariantCulture)}";
         }
         #endif
 
         public static string RowLast(int id, string search = "")
         {
-            return $"Exec {SysDataSP} 'C','{Utils.GetSessionValue(Sessions.UserEntryID)}','{Utils.GetSessionValue(Sessions.SessionID)}',{Utils.valNull(search)}, exceptIds={id.ToString(CultureInfo.InvariantCulture)}";
+            return $"Exec {SysDataSP} 'C','{Utils.GetSessionValue(Sessions.UserEntryID)}','{Utils.GetSessionValue(Sessions.SessionID)}',{Utils.valNull(search)}, @exceptIds={id.ToString(CultureInfo.InvariantCulture)}";
         }
 
         public static string RowPrevious(int id, string search = "")
         {
-            return $"Exec {SysDataSP} 'C','{Utils.GetSessionValue(Sessions.UserEntryID)}','{Utils.GetSessionValue(Sessions.SessionID)}',{Utils.valNull(search)}, prevId={id.ToString(CultureInfo.InvariantCulture)}";
+            return $"Exec {SysDataSP} 'C','{Utils.GetSessionValue(Sessions.UserEntryID)}','{Utils.GetSessionValue(Sessions.SessionID)}',{Utils.valNull(search)}, @prevId={id.ToString(CultureInfo.InvariantCulture)}";
         }
 
         public static string RowNext(int id, string search = "")
         {
-            return $"Exec {SysDataSP} 'C','{Utils.GetSessionValue(Sessions.UserEntryID)}','{Utils.GetSessionValue(Sessions.SessionID)}',{Utils.valNull(search)}, nextId={id.ToString(CultureInfo.InvariantCulture)}";
+            return $"Exec {SysDataSP} 'C','{Utils.GetSessionValue(Sessions.UserEntryID)}','{Utils.GetSessionValue(Sessions.SessionID)}',{Utils.valNull(search)}, @nextId={id.ToString(CultureInfo.InvariantCulture)}";
         }
         #endregion SP
     }

@@ -89,30 +89,30 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return "Exec " + SysDataSP + " "
-                + "Z_UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-                ",Z_SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
+                + "@Z_UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
+                ",@Z_SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
 
-                (EntryID_1 == null ? "" : (", EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true))) +
-                (EntryID_2 == null ? "" : (", EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true))) +
+                (EntryID_1 == null ? "" : (", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true))) +
+                (EntryID_2 == null ? "" : (", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true))) +
 
-                (WsUnityApiFK_1 == null ? "" : (", WsUnityApiFK_1 = " + Utils.valNull(WsUnityApiFK_1.ToString(), true))) +
-                (WsUnityApiFK_2 == null ? "" : (", WsUnityApiFK_2 = " + Utils.valNull(WsUnityApiFK_2.ToString(), true))) +
+                (WsUnityApiFK_1 == null ? "" : (", @WsUnityApiFK_1 = " + Utils.valNull(WsUnityApiFK_1.ToString(), true))) +
+                (WsUnityApiFK_2 == null ? "" : (", @WsUnityApiFK_2 = " + Utils.valNull(WsUnityApiFK_2.ToString(), true))) +
 
-                (CustomerBankAccountFK_1 == null ? "" : (", CustomerBankAccountFK_1 = " + Utils.valNull(CustomerBankAccountFK_1.ToString(), true))) +
-                (CustomerBankAccountFK_2 == null ? "" : (", CustomerBankAccountFK_2 = " + Utils.valNull(CustomerBankAccountFK_2.ToString(), true))) +
+                (CustomerBankAccountFK_1 == null ? "" : (", @CustomerBankAccountFK_1 = " + Utils.valNull(CustomerBankAccountFK_1.ToString(), true))) +
+                (CustomerBankAccountFK_2 == null ? "" : (", @CustomerBankAccountFK_2 = " + Utils.valNull(CustomerBankAccountFK_2.ToString(), true))) +
 
-                (AccountNumber_1 == null ? "" : (", AccountNumber_1 = " + Utils.valNull(AccountNumber_1, false))) +
+                (AccountNumber_1 == null ? "" : (", @AccountNumber_1 = " + Utils.valNull(AccountNumber_1, false))) +
 
-                (StartDate_1 == null ? "" : (", StartDate_1 = " + Utils.valNull(Utils.ToDateString(StartDate_1)))) +
-                (StartDate_2 == null ? "" : (", StartDate_2 = " + Utils.valNull(Utils.ToDateString(StartDate_2)))) +
+                (StartDate_1 == null ? "" : (", @StartDate_1 = " + Utils.valNull(Utils.ToDateString(StartDate_1)))) +
+                (StartDate_2 == null ? "" : (", @StartDate_2 = " + Utils.valNull(Utils.ToDateString(StartDate_2)))) +
 
-                (EndDate_1 == null ? "" : (", EndDate_1 = " + Utils.valNull(Utils.ToDateString(EndDate_1)))) +
-                (EndDate_2 == null ? "" : (", EndDate_2 = " + Utils.valNull(Utils.ToDateString(EndDate_2)))) +
+                (EndDate_1 == null ? "" : (", @EndDate_1 = " + Utils.valNull(Utils.ToDateString(EndDate_1)))) +
+                (EndDate_2 == null ? "" : (", @EndDate_2 = " + Utils.valNull(Utils.ToDateString(EndDate_2)))) +
 
-                (RequestDate_1 == null ? "" : (", RequestDate_1 = " + Utils.valNull(Utils.ToDateString(RequestDate_1)))) +
-                (RequestDate_2 == null ? "" : (", RequestDate_2 = " + Utils.valNull(Utils.ToDateString(RequestDate_2)))) +
+                (RequestDate_1 == null ? "" : (", @RequestDate_1 = " + Utils.valNull(Utils.ToDateString(RequestDate_1)))) +
+                (RequestDate_2 == null ? "" : (", @RequestDate_2 = " + Utils.valNull(Utils.ToDateString(RequestDate_2)))) +
 
-                (ResponseCode_1 == null ? "" : (", ResponseCode_1 = " + Utils.valNull(ResponseCode_1, false))) +
+                (ResponseCode_1 == null ? "" : (", @ResponseCode_1 = " + Utils.valNull(ResponseCode_1, false))) +
                 "";
 
         }

@@ -76,14 +76,14 @@ namespace ErpWeb.Services.Models
 		public string Search()
 		{
 			return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + ",'" + Utils.GetSessionValue(Sessions.SessionID) + "'" +
-			(EntryID_1 != null ? ($",EntryID_1={Utils.valNull(EntryID_1.ToString(), true)}") : "") +
-			(EntryID_2 != null ? ($",EntryID_2={Utils.valNull(EntryID_2.ToString(), true)}") : "") +
-			(WsUniversalRequestFK_1 != null ? ($",WsUniversalRequestFK_1={Utils.valNull(WsUniversalRequestFK_1.ToString(), true)}") : "") +
-			(WsUniversalRequestFK_2 != null ? ($",WsUniversalRequestFK_2={Utils.valNull(WsUniversalRequestFK_2.ToString(), true)}") : "") +
-			(UniqueRef_1 != null ? ($",UniqueRef_1={Utils.valNull(UniqueRef_1, false)}") : "") +
-			(Amount_1 != null ? ($",Amount_1={Utils.valNull(Amount_1.ToString(), true)}") : "") +
-			(Amount_2 != null ? ($",Amount_2={Utils.valNull(Amount_2.ToString(), true)}") : "") +
-			(PIN_1 != null ? ($",PIN_1={Utils.valNull(PIN_1, false)}") : "");
+			(EntryID_1 != null ? ($",@EntryID_1={Utils.valNull(EntryID_1.ToString(), true)}") : "") +
+			(EntryID_2 != null ? ($",@EntryID_2={Utils.valNull(EntryID_2.ToString(), true)}") : "") +
+			(WsUniversalRequestFK_1 != null ? ($",@WsUniversalRequestFK_1={Utils.valNull(WsUniversalRequestFK_1.ToString(), true)}") : "") +
+			(WsUniversalRequestFK_2 != null ? ($",@WsUniversalRequestFK_2={Utils.valNull(WsUniversalRequestFK_2.ToString(), true)}") : "") +
+			(UniqueRef_1 != null ? ($",@UniqueRef_1={Utils.valNull(UniqueRef_1, false)}") : "") +
+			(Amount_1 != null ? ($",@Amount_1={Utils.valNull(Amount_1.ToString(), true)}") : "") +
+			(Amount_2 != null ? ($",@Amount_2={Utils.valNull(Amount_2.ToString(), true)}") : "") +
+			(PIN_1 != null ? ($",@PIN_1={Utils.valNull(PIN_1, false)}") : "");
 		}
 		#endif
 	}
