@@ -212,7 +212,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return "exec " + SysDataSP
-                + ", @WhereClause ='AND [UserEntryFK] = " + Utils.GetSessionValue(Sessions.UserEntryID) + "'"
+                + " @WhereClause ='AND [UserEntryFK] = " + Utils.GetSessionValue(Sessions.UserEntryID) + "'"
                 + ", @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID) + "'"
                 + (EntryID_1.HasValue ? ", @xEntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true) : "")
                 + (EntryID_2.HasValue ? ", @xEntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true) : "")

@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return "EXEC "+ SysDataSP
-                + ", @UserFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
+                + " @UserFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
                 + ", @SessionFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) 
                 + (EntryID_1 == null ? "" : ", @EntryID_1=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true))
                 + (EntryID_2 == null ? "" : ", @EntryID_2=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true))

@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
 		public string Search()
 		{ 
 			return " EXEC " + SysDataSP
-			+ "@pLoggedInUserEntryID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', " 
+			+ " @pLoggedInUserEntryID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', " 
 			+ "@pLoggedInSessionID = '"   + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'"
 
 			+ (EntryID_1   == null  ? "" : ", @EntryID_1   = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true))

@@ -7,7 +7,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in EmployeeRelatives_Search.2.cs
         public string Search()
         {
-            string criteria = SysDataSP + Utils.GetSessionValue<int>(Sessions.UserEntryID) + "," +
+            string criteria = SysDataSP + " " + Utils.GetSessionValue<int>(Sessions.UserEntryID) + "," +
                         Utils.GetSessionValue<long>(Sessions.SessionID) +
                         (EntryID_1.HasValue ? "," + Utils.valNull(EntryID_1.ToString(), true) : "") +
                         (EntryID_2.HasValue ? "," + Utils.valNull(EntryID_2.ToString(), true) : "") +

@@ -188,7 +188,7 @@ namespace ErpWeb.Services.Models
         public static String ALL(String search = "", Int32 pageNo = 1, Int32 pageSize = 25)
         {
             return "EXEC " + SysDataSP +
-                "@instruction = 'SEL-TABLE'," +
+                " @instruction = 'SEL-TABLE'," +
                 "@tableSchemaName = '', " +
                 "@tableName = 'vwEquipmentAttachment', " +
                 "@filter = '@row_id, EntryID', " +
@@ -203,7 +203,7 @@ namespace ErpWeb.Services.Models
         public static String RowFirst(Int32 id, String search = "")
         {
             return "EXEC " + SysDataSP +
-                "@instruction = 'SEL-TABLE'," +
+                " @instruction = 'SEL-TABLE'," +
                 "@tableSchemaName = '', " +
                 "@tableName = 'vwEquipmentAttachment', " +
                 "@filter = '', " +
@@ -218,7 +218,7 @@ namespace ErpWeb.Services.Models
         public static String RowLast(Int32 id, String search = "")
         {
             return "EXEC " + SysDataSP +
-                "@instruction = 'SEL-TABLE'," +
+                " @instruction = 'SEL-TABLE'," +
                 "@tableSchemaName = '', " +
                 "@tableName = 'vwEquipmentAttachment', " +
                 "@filter = '', " +
@@ -233,7 +233,7 @@ namespace ErpWeb.Services.Models
         public static String RowPrevious(Int32 id, String search = "")
         {
             return "EXEC " + SysDataSP +
-                "@instruction = 'SEL-ROW-PREV'," +
+                " @instruction = 'SEL-ROW-PREV'," +
                 "@tableSchemaName = ''," +
                 "@tableName = 'vwEquipmentAttachment', " +
                 "@filter = '', " +
@@ -247,7 +247,7 @@ namespace ErpWeb.Services.Models
         public static String RowNext(Int32 id, String search = "")
         {
             return "EXEC " + SysDataSP +
-                "@instruction = 'SEL-ROW-NEXT', " +
+                " @instruction = 'SEL-ROW-NEXT', " +
                 "@tableSchemaName = '', " +
                 "@tableName = 'vwEquipmentAttachment', " +
                 "@filter = '', " +
@@ -334,7 +334,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return "EXEC " + SysDataSP +
-                   "@instruction = 'SEL-TABLE'," +
+                   " @instruction = 'SEL-TABLE'," +
                    "@tableName = 'vwEquipmentAttachment', " +
                    "@filter = '@row_id, EntryID', " +
                    "@search = '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "', " +

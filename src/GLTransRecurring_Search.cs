@@ -52,7 +52,7 @@ namespace ErpWeb.Services.Models {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private System.Nullable<System.DateTime> _LastPostedDate_2;
         
-        private string _SelectSQLText => @"EXEC " + SysDataSP + @"@Model='GLTransRecurring' ";
+        private string _SelectSQLText => @"EXEC " + SysDataSP + @" @Model='GLTransRecurring' ";
         
         public GLTransRecurring_Search() {
         }

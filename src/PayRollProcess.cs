@@ -271,7 +271,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in PayRollProcess.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return SysDataSP
+            return SysDataSP + " "
                 + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + ","
                 + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + ","
                 + ErpWeb.Services.MyCode.Utils.valNull(search) + ","
@@ -283,7 +283,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in PayRollProcess.2.cs
         public static string RowFirst(int id, string search = "")
         {
-            return SysDataSP
+            return SysDataSP + " "
                 + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + ","
                 + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + ","
                 + ErpWeb.Services.MyCode.Utils.valNull(search) + ",'First',"
@@ -294,7 +294,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in PayRollProcess.2.cs
         public static string RowLast(int id, string search = "")
         {
-            return SysDataSP
+            return SysDataSP + " "
                 + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + ","
                 + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + ","
                 + ErpWeb.Services.MyCode.Utils.valNull(search) + ",'Last',"
@@ -305,7 +305,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in PayRollProcess.2.cs
         public static string RowPrevious(int id, string search = "")
         {
-            return SysDataSP
+            return SysDataSP + " "
                 + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + ","
                 + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + ","
                 + ErpWeb.Services.MyCode.Utils.valNull(search) + ",'Previous',"
@@ -316,7 +316,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in PayRollProcess.2.cs
         public static string RowNext(int id, string search = "")
         {
-            return SysDataSP
+            return SysDataSP + " "
                 + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + ","
                 + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + ","
                 + ErpWeb.Services.MyCode.Utils.valNull(search) + ",'Next',"

@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " +
                    SysDataSP +
-                   ",@SesEntityID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
+                   " @SesEntityID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
                    ",@SesSessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
                    (EntryID_1 ==null?"":",@EntryID_1 = " + 
                    ErpWeb.Services.MyCode.Utils.valNull(EntryID_1 .ToString(),true)) +

@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return SysDataSP
-                 + ", @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
+                 + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
                  + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
                  + ", @EntryID_1=" + Utils.valNull(this.EntryID_1.ToString(), true)
                  + ", @EntryID_2=" + Utils.valNull(this.EntryID_2.ToString(), true)

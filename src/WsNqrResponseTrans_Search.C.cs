@@ -143,7 +143,7 @@ namespace ErpWeb.Services.Models
 		public string Search()
 		{
 			return " EXEC " + SysDataSP
-				 + "@p_Entry=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")
+				 + " @p_Entry=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")
 				 + ",@p_SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")
 
 				 + (this.EntryID_1 == null ? "" : ",@p_EntryID_1=" + MyCode.Utils.valNull("" + EntryID_1, true))

@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
 
             return
                "EXEC " + SysDataSP +
-                "@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
+                " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
                 ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
 
                 sWhere;
