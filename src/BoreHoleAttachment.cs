@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
                 + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", "
                 + "\"" + ErpWeb.Services.MyCode.Utils.valNull(search) + "\", "
                 + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", "
-                + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
         }
     
         /// <summary> Normal boring query to for update a row at below
@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
                 + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", "
                 + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", "
                 + "\"" + ErpWeb.Services.MyCode.Utils.valNull(search) + "\", "
-                + "1, 1, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                + "1, 1, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
         }
 
         public static string RowLast(int id, string search = "") {
@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
                 + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", "
                 + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", "
                 + "\"" + ErpWeb.Services.MyCode.Utils.valNull(search) + "\", "
-                + "-1, 1, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                + "-1, 1, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
         }
 
         public static string RowPrevious(int id, string search = "") {
@@ -166,7 +166,7 @@ namespace ErpWeb.Services.Models
                 + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", "
                 + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", "
                 + "\"" + ErpWeb.Services.MyCode.Utils.valNull(search) + "\", "
-                + "-2, " + "1, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                + "-2, " + "1, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
         }
 
         public static string RowNext(int id, string search = "") {
@@ -174,7 +174,7 @@ namespace ErpWeb.Services.Models
                 + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", "
                 + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", "
                 + "\"" + ErpWeb.Services.MyCode.Utils.valNull(search) + "\", "
-                + "2, " + "1, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                + "2, " + "1, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
         }
         
     } //End Class BoreHoleAttachment

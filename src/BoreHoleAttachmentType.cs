@@ -86,7 +86,7 @@ namespace ErpWeb.Services.Models
                 + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", "
                 + "\"" + ErpWeb.Services.MyCode.Utils.valNull(search) + "\", "
                 + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", "
-                + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
         }
     
         /// <summary> Normal boring query to for update a row at below
@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
                 + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", "
                 + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", "
                 + "\"" + ErpWeb.Services.MyCode.Utils.valNull(search) + "\", "
-                + "1, 1, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                + "1, 1, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
         }
 
         public static string RowLast(int id, string search = "") {
@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
                 + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", "
                 + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", "
                 + "\"" + ErpWeb.Services.MyCode.Utils.valNull(search) + "\", "
-                + "-1, 1, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                + "-1, 1, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
         }
 
         public static string RowPrevious(int id, string search = "") {
@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
                 + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", "
                 + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", "
                 + "\"" + ErpWeb.Services.MyCode.Utils.valNull(search) + "\", "
-                + "-2, " + "1, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                + "-2, " + "1, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
         }
 
         public static string RowNext(int id, string search = "") {
@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
                 + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", "
                 + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", "
                 + "\"" + ErpWeb.Services.MyCode.Utils.valNull(search) + "\", "
-                + "2, " + "1, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                + "2, " + "1, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
         }
         
     } //End Class BoreHoleAttachmentType

@@ -284,7 +284,7 @@ namespace ErpWeb.Services.Models
             + ","
             + pageNo.ToString(CultureInfo.InvariantCulture)
             + ","
-            + pageSize.ToString(CultureInfo.InvariantCulture);
+            + pageSize.ToString(CultureInfo.InvariantCulture) + ")";
         }
 
         public static string RowFirst(int id, string search = "")
@@ -296,7 +296,7 @@ namespace ErpWeb.Services.Models
             + MyCode.Utils.GetSessionValue(Sessions.SessionID)
             + ","
             + MyCode.Utils.valNull(search)
-            + ",-1," + id.ToString(CultureInfo.InvariantCulture);
+            + ",-1," + id.ToString(CultureInfo.InvariantCulture) + ")";
         }
         public static string RowLast(int id, string search = "")
         {
@@ -307,7 +307,7 @@ namespace ErpWeb.Services.Models
             + MyCode.Utils.GetSessionValue(Sessions.SessionID)
             + ","
             + MyCode.Utils.valNull(search)
-            + ",-2," + id.ToString(CultureInfo.InvariantCulture);
+            + ",-2," + id.ToString(CultureInfo.InvariantCulture) + ")";
         }
         public static string RowPrevious(int id, string search = "")
         {
@@ -318,7 +318,7 @@ namespace ErpWeb.Services.Models
             + MyCode.Utils.GetSessionValue(Sessions.SessionID)
             + ","
             + MyCode.Utils.valNull(search)
-            + ",-3," + id.ToString(CultureInfo.InvariantCulture);
+            + ",-3," + id.ToString(CultureInfo.InvariantCulture) + ")";
         }
         public static string RowNext(int id, string search = "")
         {
@@ -329,7 +329,7 @@ namespace ErpWeb.Services.Models
             + MyCode.Utils.GetSessionValue(Sessions.SessionID)
             + ","
             + MyCode.Utils.valNull(search)
-            + ",-4," + id.ToString(CultureInfo.InvariantCulture);
+            + ",-4," + id.ToString(CultureInfo.InvariantCulture) + ")";
         }
 
 

@@ -118,27 +118,27 @@ FROM tbTopupGloClient";
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "CALL " + SysDataSP + "('" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', " + Utils.valNull(search) + ", " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " + pageSize.ToString(CultureInfo.InvariantCulture);
+            return "CALL " + SysDataSP + "('" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', " + Utils.valNull(search) + ", " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " + pageSize.ToString(CultureInfo.InvariantCulture) + ")";
         }
 
         public static string RowFirst(int id, string search = "")
         {
-            return "CALL " + SysDataSP + "('" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', " + Utils.valNull(search) + ", 1, 1, " + id.ToString(CultureInfo.InvariantCulture);
+            return "CALL " + SysDataSP + "('" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', " + Utils.valNull(search) + ", 1, 1, " + id.ToString(CultureInfo.InvariantCulture) + ")";
         }
 
         public static string RowLast(int id, string search = "")
         {
-            return "CALL " + SysDataSP + "('" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', " + Utils.valNull(search) + ", 99999, 1, " + id.ToString(CultureInfo.InvariantCulture);
+            return "CALL " + SysDataSP + "('" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', " + Utils.valNull(search) + ", 99999, 1, " + id.ToString(CultureInfo.InvariantCulture) + ")";
         }
 
         public static string RowPrevious(int id, string search = "")
         {
-            return "CALL " + SysDataSP + "('" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', " + Utils.valNull(search) + ", -1, 1, " + id.ToString(CultureInfo.InvariantCulture);
+            return "CALL " + SysDataSP + "('" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', " + Utils.valNull(search) + ", -1, 1, " + id.ToString(CultureInfo.InvariantCulture) + ")";
         }
 
         public static string RowNext(int id, string search = "")
         {
-            return "CALL " + SysDataSP + "('" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', " + Utils.valNull(search) + ", 1, 1, " + id.ToString(CultureInfo.InvariantCulture);
+            return "CALL " + SysDataSP + "('" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', " + Utils.valNull(search) + ", 1, 1, " + id.ToString(CultureInfo.InvariantCulture) + ")";
         }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
         public string ClientId { get { return _ClientId; } set { _ClientId = value; } }
@@ -197,7 +197,7 @@ FROM tbTopupGloClient";
 
         public string Search()
         {
-            return "CALL " + SysDataSP + "('" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "'" + ((!EntryID_1.HasValue) ? "" : ", " + Utils.valNull(EntryID_1.ToString(), true)) + ((!EntryID_2.HasValue) ? "" : ", " + Utils.valNull(EntryID_2.ToString(), true)) + ((ClientId_1 == null) ? "" : ", " + Utils.valNull(ClientId_1, false)) + ((ClientReference_1 == null) ? "" : ", " + Utils.valNull(ClientReference_1, false)) + ((!ClientRequestTimeout_1.HasValue) ? "" : ", " + Utils.valNull(ClientRequestTimeout_1.ToString(), true)) + ((!ClientRequestTimeout_2.HasValue) ? "" : ", " + Utils.valNull(ClientRequestTimeout_2.ToString(), true));
+            return "CALL " + SysDataSP + "('" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "'" + ((!EntryID_1.HasValue) ? "" : ", " + Utils.valNull(EntryID_1.ToString(), true)) + ((!EntryID_2.HasValue) ? "" : ", " + Utils.valNull(EntryID_2.ToString(), true)) + ((ClientId_1 == null) ? "" : ", " + Utils.valNull(ClientId_1, false)) + ((ClientReference_1 == null) ? "" : ", " + Utils.valNull(ClientReference_1, false)) + ((!ClientRequestTimeout_1.HasValue) ? "" : ", " + Utils.valNull(ClientRequestTimeout_1.ToString(), true)) + ((!ClientRequestTimeout_2.HasValue) ? "" : ", " + Utils.valNull(ClientRequestTimeout_2.ToString(), true)) + ")";
         }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
         public string ClientId_1 { get { return _ClientId_1; } set { _ClientId_1 = value; } }

@@ -81,11 +81,11 @@ namespace ErpWeb.Services.Models{
         private static string _SP_SysData = "WsEcoGetStatementTrans_SysData";
         public static string SysDataSP { private get { return _SP_SysData; } set { _SP_SysData = value; } }
 
-        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return "CALL " + SysDataSP + "('All', '" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "', " + Utils.valNull(search) + ", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture); }
-        public static string RowFirst(int id, string search = "") { return "CALL " + SysDataSP + "('RowFirst', '" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "', " + Utils.valNull(search) + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
-        public static string RowLast(int id, string search = "") { return "CALL " + SysDataSP + "('RowLast', '" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "', " + Utils.valNull(search) + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
-        public static string RowPrevious(int id, string search = "") { return "CALL " + SysDataSP + "('RowPrevious', '" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "', " + Utils.valNull(search) + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
-        public static string RowNext(int id, string search = "") { return "CALL " + SysDataSP + "('RowNext', '" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "', " + Utils.valNull(search) + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return "CALL " + SysDataSP + "('All', '" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "', " + Utils.valNull(search) + ", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")"; }
+        public static string RowFirst(int id, string search = "") { return "CALL " + SysDataSP + "('RowFirst', '" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "', " + Utils.valNull(search) + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")"; }
+        public static string RowLast(int id, string search = "") { return "CALL " + SysDataSP + "('RowLast', '" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "', " + Utils.valNull(search) + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")"; }
+        public static string RowPrevious(int id, string search = "") { return "CALL " + SysDataSP + "('RowPrevious', '" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "', " + Utils.valNull(search) + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")"; }
+        public static string RowNext(int id, string search = "") { return "CALL " + SysDataSP + "('RowNext', '" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "', " + Utils.valNull(search) + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")"; }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
         public decimal Balance { get; set; }
         public string BankUniqueID { get; set; }
@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models{
                                (TransPartyPhoneCsv_1 == null ? "" : ", " + Utils.valNull(TransPartyPhoneCsv_1, false)) +
                                (BankUniqueID_1 == null ? "" : ", " + Utils.valNull(BankUniqueID_1, false)) +
                                (!TransPartyBankAccountFK_1.HasValue ? "" : ", " + Utils.valNull(TransPartyBankAccountFK_1.ToString(), true)) +
-                               (!TransPartyBankAccountFK_2.HasValue ? "" : ", " + Utils.valNull(TransPartyBankAccountFK_2.ToString(), true));
+                               (!TransPartyBankAccountFK_2.HasValue ? "" : ", " + Utils.valNull(TransPartyBankAccountFK_2.ToString(), true)) + ")";
         }
     }
 }
