@@ -149,22 +149,22 @@ namespace ErpWeb.Services.Models
             return
                 "exec " + QuoteProcedureName(this.SysDataSP) + " " +
                 "@UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "int") + ", " +
-                "@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "int") + ", " +
-                (EntryID_1 == null ? "" : "@EntryID_1 = " + MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
-                (EntryID_2 == null ? "" : "@EntryID_2 = " + MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
-                (LicenseApplicationFK_1 == null ? "" : "@LicenseApplicationFK_1 = " + MyCode.Utils.valNull(LicenseApplicationFK_1.ToString(), true)) +
-                (LicenseApplicationFK_2 == null ? "" : "@LicenseApplicationFK_2 = " + MyCode.Utils.valNull(LicenseApplicationFK_2.ToString(), true)) +
-                (Officer_1 == null ? "" : "@Officer_1 = " + MyCode.Utils.valNull(Officer_1.ToString(), true)) +
-                (Officer_2 == null ? "" : "@Officer_2 = " + MyCode.Utils.valNull(Officer_2.ToString(), true)) +
-                (DateStarted_1 == null ? "" : "@DateStarted_1 = " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateStarted_1))) +
-                (DateStarted_2 == null ? "" : "@DateStarted_2 = " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateStarted_2))) +
-                (DateStopped_1 == null ? "" : "@DateStopped_1 = " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateStopped_1))) +
-                (DateStopped_2 == null ? "" : "@DateStopped_2 = " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateStopped_2))) +
-                (IsChairmanPresident_1 == null ? "" : "@IsChairmanPresident_1 = " + MyCode.Utils.valNull(IsChairmanPresident_1.ToString(), true)) +
-                (IsMdCeo_1 == null ? "" : "@IsMdCeo_1 = " + MyCode.Utils.valNull(IsMdCeo_1.ToString(), true)) +
-                (IsCfo_1 == null ? "" : "@IsCfo_1 = " + MyCode.Utils.valNull(IsCfo_1.ToString(), true)) +
-                (IsCto_1 == null ? "" : "@IsCto_1 = " + MyCode.Utils.valNull(IsCto_1.ToString(), true)) +
-                (IsCoySec_1 == null ? "" : "@IsCoySec_1 = " + MyCode.Utils.valNull(IsCoySec_1.ToString(), true)) +
+                "@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "int") +
+                (EntryID_1 == null ? "" : ", @EntryID_1 = " + MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
+                (EntryID_2 == null ? "" : ", @EntryID_2 = " + MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
+                (LicenseApplicationFK_1 == null ? "" : ", @LicenseApplicationFK_1 = " + MyCode.Utils.valNull(LicenseApplicationFK_1.ToString(), true)) +
+                (LicenseApplicationFK_2 == null ? "" : ", @LicenseApplicationFK_2 = " + MyCode.Utils.valNull(LicenseApplicationFK_2.ToString(), true)) +
+                (Officer_1 == null ? "" : ", @Officer_1 = " + MyCode.Utils.valNull(Officer_1.ToString(), true)) +
+                (Officer_2 == null ? "" : ", @Officer_2 = " + MyCode.Utils.valNull(Officer_2.ToString(), true)) +
+                (DateStarted_1 == null ? "" : ", @DateStarted_1 = " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateStarted_1))) +
+                (DateStarted_2 == null ? "" : ", @DateStarted_2 = " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateStarted_2))) +
+                (DateStopped_1 == null ? "" : ", @DateStopped_1 = " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateStopped_1))) +
+                (DateStopped_2 == null ? "" : ", @DateStopped_2 = " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateStopped_2))) +
+                (IsChairmanPresident_1 == null ? "" : ", @IsChairmanPresident_1 = " + MyCode.Utils.valNull(IsChairmanPresident_1.ToString(), true)) +
+                (IsMdCeo_1 == null ? "" : ", @IsMdCeo_1 = " + MyCode.Utils.valNull(IsMdCeo_1.ToString(), true)) +
+                (IsCfo_1 == null ? "" : ", @IsCfo_1 = " + MyCode.Utils.valNull(IsCfo_1.ToString(), true)) +
+                (IsCto_1 == null ? "" : ", @IsCto_1 = " + MyCode.Utils.valNull(IsCto_1.ToString(), true)) +
+                (IsCoySec_1 == null ? "" : ", @IsCoySec_1 = " + MyCode.Utils.valNull(IsCoySec_1.ToString(), true)) +
             "";
         }
         #endif
