@@ -52,7 +52,7 @@ namespace ErpWeb.Services.Models
 				+ (EntryID < 1 ? "" : "EntryID=\"" + EntryID.ToString () + "\"&")
 				+ (BillingServiceFK < 1 ? "" : (withParents == false ? "BillingServiceFK=\"" + BillingServiceFK.ToString () + "\"&" : "$BillingServiceBillingServiceFK=\"" + BillingServiceBillingServiceFK.ToStringUrlParameters (withParents) + "\"&"))
 				+ (DiscountTypeFK < 1 ? "" : (withParents == false ? "DiscountTypeFK=\"" + DiscountTypeFK.ToString () + "\"&" : "$DiscountTypeDiscountTypeFK=\"" + DiscountTypeDiscountTypeFK.ToStringUrlParameters (withParents) + "\"&"))
-				+ (DiscountAmount < 1M ? "" : "DiscountAmount=\"" + DiscountAmount.ToString () + "\"&")
+				+ (DiscountAmount == 0M ? "" : "DiscountAmount=\"" + DiscountAmount.ToString () + "\"&")
 				+ (!CreatedBy.HasValue ? "" : "CreatedBy=\"" + CreatedBy.ToString () + "\"&")
 				+ (!CreatedOn.HasValue ? "" : "CreatedOn=\"" + CreatedOn.ToString () + "\"&")
 				+ (!UpdatedBy.HasValue ? "" : "UpdatedBy=\"" + UpdatedBy.ToString () + "\"&")

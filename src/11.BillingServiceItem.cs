@@ -52,7 +52,7 @@ namespace ErpWeb.Services.Models
 				+ (EntryID < 1 ? "" : "EntryID=\"" + EntryID.ToString () + "\"&")
 				+ (BillingServiceFK < 1 ? "" : (withParents == false ? "BillingServiceFK=\"" + BillingServiceFK.ToString () + "\"&" : "$BillingServiceBillingServiceFK=\"" + BillingServiceBillingServiceFK.ToStringUrlParameters (withParents) + "\"&"))
 				+ (BillItemFK < 1 ? "" : (withParents == false ? "BillItemFK=\"" + BillItemFK.ToString () + "\"&" : "$InvoiceItemBillItemFK=\"" + InvoiceItemBillItemFK.ToStringUrlParameters (withParents) + "\"&"))
-				+ (UnitPrice < 1M ? "" : "UnitPrice=\"" + UnitPrice.ToString () + "\"&")
+				+ (!UnitPrice.HasValue ? "" : "UnitPrice=\"" + UnitPrice.ToString () + "\"&")
 				+ (Quantity < 1 ? "" : "Quantity=\"" + Quantity.ToString () + "\"&")
 				+ (!CreatedBy.HasValue ? "" : "CreatedBy=\"" + CreatedBy.ToString () + "\"&")
 				+ (!CreatedOn.HasValue ? "" : "CreatedOn=\"" + CreatedOn.ToString () + "\"&")

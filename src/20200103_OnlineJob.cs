@@ -268,7 +268,7 @@ namespace ErpWeb.Services.Models
                     + (!this.EndDate.HasValue ? "" : ("EndDate:{" + this.EndDate.ToString() + "},"))
 
 
-                    + (this.Salary < 1 ? "" : ("Salary:{" + this.Salary.ToString() + "},"))
+                    + (this.Salary == 0 ? "" : ("Salary:{" + this.Salary.ToString() + "},"))
 
 
                     + (!this.CurrencyFK.HasValue ? "" : (withParents 

@@ -177,7 +177,7 @@ namespace ErpWeb.Services.Models
 				+ ((CacCapitalAllotmentFK < 1) ? "" : (withParents) ? "cacCapitalAllotment=" + CacCapitalAllotmentCacCapitalAllotmentFK.ToStringUrlParameters(withParents) + "&" : "cacCapitalAllotmentFK=" + CacCapitalAllotmentFK + "&")
 				+ "datePaid=" + DatePaid + "&"
 				+ ((QuantityPaidFor < 1) ? "" : "quantityPaidFor=" + QuantityPaidFor + "&")
-				+ ((AmountPaid < 1) ? "" : "amountPaid=" + AmountPaid + "&")
+				+ ((AmountPaid == 0) ? "" : "amountPaid=" + AmountPaid + "&")
 				+ ((string.IsNullOrEmpty(PaymentRef)) ? "" : "paymentRef=" + PaymentRef + "&")
 				+ "isPaidInKind=" + IsPaidInKind + "&"
 				+ ((string.IsNullOrEmpty(NotesOnConsideration)) ? "" : "notesOnConsideration=" + NotesOnConsideration + "&")

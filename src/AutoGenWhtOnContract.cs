@@ -54,8 +54,8 @@ namespace ErpWeb.Services.Models
                 "\"ContractName\":\"" + (string.IsNullOrEmpty(ContractName) ? "\"" : ContractName + "\",") +
                 (ContractTypeFK >= 1 ? "\"ContractTypeFK\":\"" + (withParents == false? ContractTypeFK.ToString() + "\"," : ContractTypeContractTypeFK.ToStringUrlParameters(withParents) + ",") : "") +
                 "\"ContractAmount\":\"" + (ContractAmount == null ? "\"" : ContractAmount.ToString() + "\",") +
-                "\"ContractPayment\":\"" + (ContractPayment < 1 ? "\"" : ContractPayment.ToString() + "\",") +
-                "\"WhtDeducted\":\"" + (WhtDeducted < 1 ? "\"" : WhtDeducted.ToString() + "\",") +
+                "\"ContractPayment\":\"" + (ContractPayment == 0 ? "\"" : ContractPayment.ToString() + "\",") +
+                "\"WhtDeducted\":\"" + (WhtDeducted == null ? "\"" : WhtDeducted.ToString() + "\",") +
                 "\"ContractStartDate\":\"" + ContractStartDate.ToString() + "\"," +
                 "\"ContractEndDate\":\"" + (ContractEndDate == null ? "\"" : ContractEndDate.ToString() + "\",") +
                 "\"CreatedBy\":\"" + (CreatedBy == null ? "\"" : CreatedBy.ToString() + "\",") +

@@ -267,7 +267,7 @@ namespace ErpWeb.Services.Models
                    "TransDate=" + TransDate.ToString()  + "&" +
                    "TransRef=" + ( string.IsNullOrEmpty(TransRef) ? "null" : "'" + TransRef + "'" ) + "&" +
                    ( JobFK == null ? "" : ( withParents ? "JobJobFK=" + JobJobFK.ToStringUrlParameters(withParents) + "&" : "JobFK=" + JobFK.ToString() + "&" ) ) +
-                   "Amount=" + ( Amount < 1 ? "0" : Amount.ToString() ) + "&" +
+                   "Amount=" + ( Amount == 0 ? "0" : Amount.ToString() ) + "&" +
                    "ValueDate=" + ( ValueDate == null ? "null" : ValueDate.ToString() ) + "&" +
                    "BankRef=" + ( string.IsNullOrEmpty(BankRef) ? "null" : "'" + BankRef + "'" ) + "&" +
                    ( SenderFK == null ? "" : ( withParents ? "CustomerSenderFK=" + CustomerSenderFK.ToStringUrlParameters(withParents) + "&" : "SenderFK=" + SenderFK.ToString() + "&" ) ) +

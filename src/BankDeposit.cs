@@ -275,7 +275,7 @@ namespace ErpWeb.Services.Models {
 				+ "&TransDate=" + TransDate
 				+ (string.IsNullOrEmpty(TransRef) ? "" : "&TransRef=" + TransRef)
 				+ (!JobFK.HasValue ? "" : !withParents ? "" + "&JobFK=" + JobFK : "&" + JobJobFK.ToStringUrlParameters(withParents))
-				+ (Amount < 1 ? "" : "&Amount=" + Amount)
+				+ (Amount == 0 ? "" : "&Amount=" + Amount)
 				+ (!ValueDate.HasValue ? "" : "&ValueDate=" + ValueDate)
 				+ (string.IsNullOrEmpty(BankRef) ? "" : "&BankRef=" + BankRef)
 				+ (!SenderFK.HasValue ? "" : !withParents ? "" + "&SenderFK=" + SenderFK : "&" + CustomerSenderFK.ToStringUrlParameters(withParents))

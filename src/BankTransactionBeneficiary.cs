@@ -261,7 +261,7 @@ namespace ErpWeb.Services.Models
                                                             "," + "Beneficiary= " + CustomerBeneficiary.ToStringUrlParameters(withParents) + "" + "" + "" + "{" + "\"" :
                                                             "," + "Beneficiary=" + Beneficiary.ToString() + "\"") +
                 
-				(Amount < 1 ? "" : "," + "Amount=" + Amount.ToString() + "\"") +
+				(Amount == 0 ? "" : "," + "Amount=" + Amount.ToString() + "\"") +
                 (RevenueFK == null ? "" : withParents ? 
                                                             "," + "RevenueFK= " + RevenueRevenueFK.ToStringUrlParameters(withParents) + "" + "" + "" + "{" + "\"" :
                                                             "," + "RevenueFK=" + RevenueFK.ToString() + "\"") +

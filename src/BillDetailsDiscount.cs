@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
                 + "EntryID=" + (EntryID <= 0 ? "" : EntryID.ToString()) + "&"
                 + (BillDetailsFK < 1 ? "" : (withParents ? "BillDetailsBillDetailsFK." + this.BillDetailsBillDetailsFK.ToStringUrlParameters(withParents) + "&" : "BillDetailsFK=" + BillDetailsFK.ToString() + "&"))
                 + "DiscountDate=" + DiscountDate.ToString() + "&"
-                + (DiscountAmount < 1 ? "DiscountAmount=&" : "DiscountAmount=" + DiscountAmount.ToString() + "&")
+                + (DiscountAmount == 0 ? "DiscountAmount=&" : "DiscountAmount=" + DiscountAmount.ToString() + "&")
                 + (PostingChartFK == null ? "" : (withParents ? "PostingChartPostingChartFK." + this.PostingChartPostingChartFK.ToStringUrlParameters(withParents) + "&" : "PostingChartFK=" + PostingChartFK.ToString() + "&"))
                 + (string.IsNullOrEmpty(Notes) ? "Notes=&" : "Notes=" + Notes + "&")
                 + (CreatedBy == null ? "CreatedBy=&" : "CreatedBy=" + CreatedBy.ToString() + "&")

@@ -46,7 +46,7 @@ namespace ErpWeb.Services.Models
                     ?   "&pBillTrackerFK=" + this.BillTrackerFK.ToString() + ""
                     :   "&pBillTrackerBillTrackerFK=" + this.BillTrackerBillTrackerFK.ToStringUrlParameters(withParents)
                     )
-                + (this.AmountPaid < 1 ? "" : "&pAmountPaid=" + this.AmountPaid.ToString() + "")
+                + (this.AmountPaid == 0 ? "" : "&pAmountPaid=" + this.AmountPaid.ToString() + "")
                 + "&pDatePaid=" + this.DatePaid.ToString() + ""
                 + (this.PaidBy < 1 ? "" : (withParents == false)
                     ?   "&pPaidBy=" + this.PaidBy.ToString() + ""

@@ -55,7 +55,7 @@ namespace ErpWeb.Services.Models
 				(EntryID < 1 ? "" : "~EntryID~=" + this.EntryID.ToString() + "~,") + //int - entity reference
 				(BillAccountFK < 1 ? "" : withParents ? "~BillAccountBillAccountFK~=" + this.BillAccountBillAccountFK.ToStringUrlParameters(withParents) + "~," : "~BillAccountFK~=" + this.BillAccountFK.ToString() + "~,") + //int - fk
 				(BillPeriodFK < 1 ? "" : withParents ? "~BillPeriodBillPeriodFK~=" + this.BillPeriodBillPeriodFK.ToStringUrlParameters(withParents) + "~," : "~BillPeriodFK~=" + this.BillPeriodFK.ToString() + "~,") + //int - fk
-				(this.AmountDue < 1 ? @"~AmountDue~="""", " : "~AmountDue~=" + this.AmountDue.ToString() + "~,") + //decimal  number
+				(this.AmountDue == 0 ? @"~AmountDue~="""", " : "~AmountDue~=" + this.AmountDue.ToString() + "~,") + //decimal  number
 				"~DateDue~=" + this.DateDue.ToString() + "~," + //DateTime
 				(this.Balance == null ? @"~Balance~="""", " : "~Balance~=" + this.Balance.ToString() + "~,") + //decimal  number
 				(this.CreatedBy == null ? @"~CreatedBy~="""", " : "~CreatedBy~=" + this.CreatedBy.ToString() + "~,") + //int - user?

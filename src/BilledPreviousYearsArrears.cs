@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
                 + (BillItemFK < 1 ? "" : withParents ? "BillItemBillItemFK=(" + BillItemBillItemFK.ToStringUrlParameters(withParents) + ")&" : "BillItemFK=" + BillItemFK.ToString() + "&")
                 + (pYear < 1 ? "" : "pYear=" + pYear.ToString() + "&")
                 + (pMonth < 1 ? "" : "pMonth=" + pMonth.ToString() + "&")
-                + (Amount < 1 ? "" : "Amount=" + Amount.ToString() + "&")
+                + (Amount == 0 ? "" : "Amount=" + Amount.ToString() + "&")
                 + (CurrencyFK == null ? "" : withParents ? "CurrencyCurrencyFK=(" + CurrencyCurrencyFK.ToStringUrlParameters(withParents) + ")&" : "CurrencyFK=" + CurrencyFK.ToString() + "&")
                 + (BilledPropertyFK == null ? "" : withParents ? "BilledPropertyBilledPropertyFK=(" + BilledPropertyBilledPropertyFK.ToStringUrlParameters(withParents) + ")&" : "BilledPropertyFK=" + BilledPropertyFK.ToString() + "&")
                 + (BilledMeterFK == null ? "" : withParents ? "BilledMeterBilledMeterFK=(" + BilledMeterBilledMeterFK.ToStringUrlParameters(withParents) + ")&" : "BilledMeterFK=" + BilledMeterFK.ToString() + "&")

@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models
 			return "" + "{" + "&EntryID=" + ( EntryID < 1 ? "-1&" : EntryID.ToString() +"&") + ""
 			+ ( BillingServiceFK < 1 ? "" : !withParents ? "BillingServiceFK=" + BillingServiceFK.ToString() +"&" : "BillingServiceBillingServiceFK" + "=" + BillingServiceBillingServiceFK.ToStringUrlParameters(withParents) + "&" ) + ""
 			+ ( TaxTypeFK < 1 ? "" : !withParents ? "TaxTypeFK=" + TaxTypeFK.ToString() +"&" : "TaxTypeTaxTypeFK" + "=" + TaxTypeTaxTypeFK.ToStringUrlParameters(withParents) + "&" ) + ""
-			+ ( TaxAmount < 1 ? "" : "TaxAmount=" + TaxAmount.ToString() +"&" ) + ""
+			+ ( TaxAmount == 0 ? "" : "TaxAmount=" + TaxAmount.ToString() +"&" ) + ""
 			+ ( CreatedBy == null ? "" : "CreatedBy=" + CreatedBy.ToString() +"&" ) + ""
 			+ ( CreatedOn == null ? "" : "CreatedOn=" + CreatedOn.ToString() +"&" ) + ""
 			+ ( UpdatedBy == null ? "" : "UpdatedBy=" + UpdatedBy.ToString() +"&" ) + ""

@@ -84,7 +84,7 @@ public partial class BudgetAnalysis
 + ((ItemCategoryFK < 1) ? "" : (!withParents ? "ItemCategoryFK="+ItemCategoryFK.ToString() +"&"  : "ItemCategoryItemCategoryFK="+ItemCategoryItemCategoryFK.ToStringUrlParameters(withParents)+"&")) 
 + ((Quantity < 1) ? "Quantity=null&" : "Quantity="+Quantity.ToString() +"&")  
 + ((UnitCost == null) ? "UnitCost=null&" : "UnitCost="+UnitCost.ToString() +"&")  
-+ ((TotalCost < 1) ? "TotalCost=null&" : "TotalCost="+TotalCost.ToString() +"&")  
++ ((TotalCost == 0) ? "TotalCost=null&" : "TotalCost="+TotalCost.ToString() +"&")  
 + ((String.IsNullOrEmpty(Notes)) ? "Notes=null&" : "Notes="+Notes +"&")  
 + ((CreatedBy == null) ? "CreatedBy=null&" : "CreatedBy="+CreatedBy.ToString() +"&")  
 + ((CreatedOn == null) ? "CreatedOn=null&" : "CreatedOn="+CreatedOn.ToString() +"&")  

@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
                 + (!ConfirmedBy.HasValue ? "" : withParents ? "NoncorporateConfirmedBy={ " + NoncorporateConfirmedBy.ToStringUrlParameters(withParents) + " }" + Utils.AMP : "ConfirmedBy=" + ConfirmedBy.ToString() + Utils.AMP)
                 + (!BillDetailsFK.HasValue ? "" : withParents ? "BillDetailsBillDetailsFK={ " + BillDetailsBillDetailsFK.ToStringUrlParameters(withParents) + " }" + Utils.AMP : "BillDetailsFK=" + BillDetailsFK.ToString() + Utils.AMP)
                 + (ShareTypeFK < 1 ? "" : withParents ? "ShareTypeShareTypeFK={ " + ShareTypeShareTypeFK.ToStringUrlParameters(withParents) + " }" + Utils.AMP : "ShareTypeFK=" + ShareTypeFK.ToString() + Utils.AMP)
-                + "NominalValuePerShare=" + (NominalValuePerShare < 1M ? Utils.ErpNull : NominalValuePerShare.ToString()) + Utils.AMP
+                + "NominalValuePerShare=" + (NominalValuePerShare == 0M ? Utils.ErpNull : NominalValuePerShare.ToString()) + Utils.AMP
                 + "CreatedBy=" + (!CreatedBy.HasValue ? Utils.ErpNull : CreatedBy.ToString()) + Utils.AMP
                 + "CreatedOn=" + (!CreatedOn.HasValue ? Utils.ErpNull : "\"" + CreatedOn.ToString() + "\"") + Utils.AMP
                 + "UpdatedBy=" + (!UpdatedBy.HasValue ? Utils.ErpNull : UpdatedBy.ToString()) + Utils.AMP

@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
             return "/" + (EntryID >= 1 ? "&entryID=" + EntryID.ToString() + "&" : "")
             + (CacCapitalChangeFK < 1 ? "" : (withParents ? "&CacCapitalChangeCacCapitalChangeFK=" + CacCapitalChangeCacCapitalChangeFK.ToStringUrlParameters(withParents) + "&" : "&cacCapitalChangeFK=" + CacCapitalChangeFK.ToString() + "&"))
             + "&valuationDate=" + ValuationDate.ToString() + "&"
-            + (DiscountPerShare < 1 ? "" : "&discountPerShare=" + DiscountPerShare.ToString() + "&")
+            + (DiscountPerShare == 0 ? "" : "&discountPerShare=" + DiscountPerShare.ToString() + "&")
             + (string.IsNullOrEmpty(Notes) ? "" : "&notes=" + Notes + "&")
             + (!CreatedBy.HasValue ? "" : "&createdBy=" + CreatedBy.ToString() + "&")
             + (!CreatedOn.HasValue ? "" : "&createdOn=" + CreatedOn.ToString() + "&")

@@ -98,7 +98,7 @@ namespace  ErpWeb.Services.Models
             return "&" + "EntryID=" + (EntryID < 1 ? "NULL" : EntryID.ToString() + "") 
                 +(CacCapitalChangeFK < 1 ? "" : "&CacCapitalChangeFK=" + (withParents == false ? CacCapitalChangeFK.ToString() + "" : "@MERGEParent" + CacCapitalChangeCacCapitalChangeFK.ToStringUrlParameters(withParents)+ "EndMERGE")) 
                 +"&ValuationDate=" + ValuationDate 
-                +"&DiscountPerShare=" + (DiscountPerShare < 1 ? "NULL" : DiscountPerShare.ToString() + "") 
+                +"&DiscountPerShare=" + (DiscountPerShare == 0 ? "NULL" : DiscountPerShare.ToString() + "") 
                 +"&Notes=" + (String.IsNullOrEmpty(Notes) ? "NULL" : Notes + "")
                 +"&CreatedBy=" + (!(CreatedBy.HasValue) ? "NULL" : CreatedBy.ToString() + "") 
                 +"&CreatedOn=" + (!(CreatedOn.HasValue) ? "NULL" : CreatedOn.ToString() + "") 

@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
 				+ "EntryID=" + (EntryID < 1 ? "" : EntryID.ToString()) + "&" 
 				+ (CacCompanyLienFK < 1 ? "" : withParents ? "CacCompanyLienFK=(" + this.CacCompanyLienCacCompanyLienFK.ToStringUrlParameters(withParents) + ")&" : "CacCompanyLienFK=" + CacCompanyLienFK.ToString() + "&") 
 				+ "ValuationDate=" + ValuationDate.ToString() + "&" 
-				+ "Discount=" + (Discount < 1 ? "" : Discount.ToString()) + "&" 
+				+ "Discount=" + (Discount == 0 ? "" : Discount.ToString()) + "&" 
 				+ "Notes=" + (String.IsNullOrEmpty(this.Notes) ? "" : Notes) + "&" 
 				+ "CreatedBy=" + (!CreatedBy.HasValue ? "" : CreatedBy.ToString()) + "&" 
 				+ "CreatedOn=" + (!CreatedOn.HasValue ? "" : CreatedOn.ToString()) + "&" 

@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models {
                 ((EntryID >= 1)? "&EntryID=" + EntryID + "" : "") +
                 ((CacCompanyLienFK < 1) ? "": (withParents)? "&CacCompanyLienCacCompanyLienFK="+ CacCompanyLienCacCompanyLienFK.ToStringUrlParameters(withParents) + "" : "&CacCompanyLienFK=" + CacCompanyLienFK + "") +
                 "&ValuationDate=" + ValuationDate + "" + 
-                ((Discount < 1) ? "" : "&Discount=" + Discount + "") +
+                ((Discount == 0) ? "" : "&Discount=" + Discount + "") +
                 ((string.IsNullOrEmpty(Notes)) ? "" : "&Notes=\"" + Notes + "\"") +
                 ((CreatedBy == null) ? "" : "&CreatedBy=" + CreatedBy + "") +
                 ((CreatedOn == null) ? "" : "&CreatedOn=" + CreatedOn + "") +

@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
                 + (EntryID >= 1 ? "'EntryID':'" + EntryID.ToString() + "'," : "'EntryID':'0'")
                 + (CacReturnsFK < 1 ? "" : withParents ? "'CacReturnsCacReturnsFK': {" + CacReturnsCacReturnsFK.ToStringUrlParameters(withParents) + "} " : "'CacReturnsCacReturnsFK':'" + CacReturnsFK.ToString() + "',")
                 + (FinancialItemFK < 1 ? "" : withParents ? "'FinancialItemFinancialItemFK': {" + FinancialItemFinancialItemFK.ToStringUrlParameters(withParents) + "} " : "'FinancialItemFinancialItemFK':'" + FinancialItemFK.ToString() + "',")
-                + (Amount < 1 ? "'Amount':''," : "'Amount':'" + Amount.ToString() + "',")
+                + (Amount == 0 ? "'Amount':''," : "'Amount':'" + Amount.ToString() + "',")
                 + (!CreatedBy.HasValue ? "'CreatedBy':null," : "'CreatedBy':'" + CreatedBy.ToString() + "',")
                 + (!CreatedOn.HasValue ? "'CreatedOn':null," : "'CreatedOn':'" + CreatedOn.ToString() + "',")
                 + (!UpdatedBy.HasValue ? "'UpdatedBy':null," : "'UpdatedBy':'" + UpdatedBy.ToString() + "',")

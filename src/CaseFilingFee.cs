@@ -199,7 +199,7 @@ namespace ErpWeb.Services.Models
 				(CaseFilingTypeFK < 1 ? "" : (withParents ? "CaseFilingTypeCaseFilingTypeFK={" + CaseFilingTypeCaseFilingTypeFK.ToStringUrlParameters(withParents) + "}&" : "CaseFilingTypeFK=" + CaseFilingTypeFK + "&")) +
 				(!MinMonetaryClaim.HasValue ? "" : "MinMonetaryClaim=" + MinMonetaryClaim + "&") +
 				(!MaxMonetaryClaim.HasValue ? "" : "MaxMonetaryClaim=" + MaxMonetaryClaim + "&") +
-				(FilingFee < 1 ? "" : "FilingFee=" + FilingFee + "&") +
+				(FilingFee == 0 ? "" : "FilingFee=" + FilingFee + "&") +
 				"DateStarted=" + DateStarted + "&" +
 				(!DateStopped.HasValue ? "" : "DateStopped=" + DateStopped + "&") +
 				(!CreatedBy.HasValue ? "" : "CreatedBy=" + CreatedBy + "&") +

@@ -168,7 +168,7 @@ namespace ErpWeb.Services.Models
                 + nameof(TransactionDate) + TransactionDate.ToString() + "&"
                 + (!ValueDate.HasValue ? nameof(ValueDate) + "Null&" : nameof(ValueDate) + ValueDate.ToString() + "&")
                 + (!EscrowDate.HasValue ? nameof(EscrowDate) + "Null&" : nameof(EscrowDate) + EscrowDate.ToString() + "&")
-                + ((Amount < Decimal.One) ? nameof(Amount) + "Na&" : nameof(Amount) + Amount.ToString() + "&")
+                + ((Amount == Decimal.Zero) ? nameof(Amount) + "Na&" : nameof(Amount) + Amount.ToString() + "&")
                 + (string.IsNullOrEmpty(Narration) ? nameof(Narration) + "Null&" : nameof(Narration) + Narration + "&")
                 + (!PayerBankAccount.HasValue ? "" : (withParents ? "CustomerBankAccountPayerBankAccount(" + CustomerBankAccountPayerBankAccount.ToStringUrlParameters(withParents) + ")" : nameof(PayerBankAccount) + PayerBankAccount.ToString() + "&"))
                 + (!ReceiverBankAccount.HasValue ? "" : (withParents ? "CustomerBankAccountReceiverBankAccount(" + CustomerBankAccountReceiverBankAccount.ToStringUrlParameters(withParents) + ")" : nameof(ReceiverBankAccount) + ReceiverBankAccount.ToString() + "&"))

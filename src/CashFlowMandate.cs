@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
                 (CashFlowFK < 1 ? "" : withParents ? "\"CashFlowCashFlowFK\":" + CashFlowCashFlowFK.ToStringUrlParameters(withParents) + "" : "\"CashFlowFK\":" + CashFlowFK.ToString() + "") +
                 (CustomerMandateFK < 1 ? "" : withParents ? "\"CustomerMandateCustomerMandateFK\":" + CustomerMandateCustomerMandateFK.ToStringUrlParameters(withParents) + "" : "\"CustomerMandateFK\":" + CustomerMandateFK.ToString() + "") +
 				"\"DateConfirmed\":" + DateConfirmed.ToString() + "" +
-				(RequestedAmount < 1 ? "" : "\"RequestedAmount\":" + RequestedAmount.ToString() + "") +
+				(RequestedAmount == 0 ? "" : "\"RequestedAmount\":" + RequestedAmount.ToString() + "") +
 				(!CreatedBy.HasValue ? "" : "\"CreatedBy\":" + CreatedBy.ToString() + "") +
 				(!CreatedOn.HasValue ? "" : "\"CreatedOn\":" + CreatedOn.ToString() + "") +
 				(!UpdatedBy.HasValue ? "" : "\"UpdatedBy\":" + UpdatedBy.ToString() + "") +

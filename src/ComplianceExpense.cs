@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
             _S = _S + (EntryID < 1 ? "" : "EntryID=" + EntryID.ToString() + "&");
             _S = _S + (ComplianceVisitFK < 1 ? "" : (!withParents ? "ComplianceVisitFK=" + ComplianceVisitFK.ToString() + "&" : "ComplianceVisitComplianceVisitFK" + "=" + ComplianceVisitComplianceVisitFK.ToStringUrlParameters(withParents) + "&"));
             _S = _S + "&ExpenseDate=" + ExpenseDate.ToString() + "&";
-            _S = _S + (ExpenseAmount < 1 ? "" : "ExpenseAmount=" + ExpenseAmount.ToString() + "&");
+            _S = _S + (ExpenseAmount == 0 ? "" : "ExpenseAmount=" + ExpenseAmount.ToString() + "&");
             _S = _S + (String.IsNullOrEmpty(Purpose) ? "" : "Purpose=" + Purpose + "&");
             _S = _S + (!CashFlowFK.HasValue ? "" : (withParents ? "CashFlowCashFlowFK" + "=" + CashFlowCashFlowFK.ToStringUrlParameters(withParents) + "&" : "CashFlowFK=" + (CashFlowFK ?? 0).ToString() + "&"));
             _S = _S + (!PostingChartFK.HasValue ? "" : (withParents ? "PostingChartPostingChartFK" + "=" + PostingChartPostingChartFK.ToStringUrlParameters(withParents) + "&" : "PostingChartFK=" + (PostingChartFK ?? 0).ToString() + "&"));

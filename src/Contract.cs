@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models
 				+ (ContractTypeFK < 1  ?"" : withParents  ? (" <b>&rarr;</b> " + ContractTypeContractTypeFK.ToStringUrlParameters(withParents) + "") : ("&ContractTypeFK=" + ContractTypeFK +"") )
 				+ ("&amp;ContractStartDate=" +  ContractStartDate + "")
 				+ (!ContractEndDate.HasValue  ? "" : ("&amp;ContractEndDate=" + ContractEndDate + ""))
-				+ (ContractSum < Decimal.One   ?  "" : ("&amp;ContractSum=" + ContractSum + ""))
+				+ (ContractSum == Decimal.Zero   ?  "" : ("&amp;ContractSum=" + ContractSum + ""))
 				+ (!CurrencyFK.HasValue  ?"" : withParents  ? (" <b>&rarr;</b> " + CurrencyCurrencyFK.ToStringUrlParameters(withParents) + "") : ("&CurrencyFK=" + CurrencyFK +"") )
 				+ ("&amp;ContractExecutionDate=" +  ContractExecutionDate + "")
 				+ (!Location.HasValue  ?"" : withParents  ? (" <b>&rarr;</b> " + AddressLocationLocation.ToStringUrlParameters(withParents) + "") : ("&Location=" + Location +"") )

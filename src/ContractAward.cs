@@ -82,7 +82,7 @@ namespace ErpWeb.Services.Models
 			(string.IsNullOrEmpty(this.ContractName) ? "" : "ContractName=" + this.ContractName + "&") +
 			"AwardDate=" + this.AwardDate + "&" +
 			(this.ContractAwardTypeFK < 1 ? "" : (withParents ? "ContractAwardTypeContractAwardTypeFK=" + this.ContractAwardTypeContractAwardTypeFK.ToStringUrlParameters(withParents) + "&" : "ContractAwardTypeFK=" + this.ContractAwardTypeFK + "&")) +
-			(this.TotalContractSum < 1 ? "" : "TotalContractSum=" + this.TotalContractSum + "&") +
+			(this.TotalContractSum == 0 ? "" : "TotalContractSum=" + this.TotalContractSum + "&") +
 			(this.VatAmount == null ? "" : "VatAmount=" + this.VatAmount + "&") +
 			(this.WhtAmount == null ? "" : "WhtAmount=" + this.WhtAmount + "&") +
 			(this.OtherTaxAmount == null ? "" : "OtherTaxAmount=" + this.OtherTaxAmount + "&") +

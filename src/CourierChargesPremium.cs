@@ -48,7 +48,7 @@ namespace ErpWeb.Services.Models
                 + (FromFK < 1 ? "" : (!withParents ? "&FromFK=" + FromFK + "" : "&FromFK=" + AddressTownFromFK.ToStringUrlParameters(withParents) + ", "))
                 + (ToFK < 1 ? "" : (!withParents ? "&ToFK=" + ToFK + "" : "&ToFK=" + AddressTownToFK.ToStringUrlParameters(withParents) + ", "))
                 + (PremiumFeatureFK < 1 ? "" : (!withParents ? "&PremiumFeatureFK=" + PremiumFeatureFK + "" : "&PremiumFeatureFK=" + PremiumFeaturePremiumFeatureFK.ToStringUrlParameters(withParents) + ", "))
-                + (PremiumCharge < 1 ? "" : "&PremiumCharge=" + PremiumCharge + "")
+                + (PremiumCharge == 0 ? "" : "&PremiumCharge=" + PremiumCharge + "")
                 + (DateStopped == null ? "" : "&DateStopped=" + DateStopped + "")
                 + (CurrencyFK == null ? "" : (!withParents ? "&CurrencyFK=" + CurrencyFK + "" : "&CurrencyFK=" + CurrencyCurrencyFK.ToStringUrlParameters(withParents) + ", "))
                 + (string.IsNullOrEmpty(Notes) ? "" : "&Notes=" + Notes + "")

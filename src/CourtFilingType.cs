@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
 	                                  : " \"FilingTypeFK\": \"" + FilingTypeFK + "\","
 	                                  ) 
 						)
-			+ (FilingFee < decimal.One ? "": " \"FilingFee\": \"" + FilingFee + "\","
+			+ (FilingFee == decimal.Zero ? "": " \"FilingFee\": \"" + FilingFee + "\","
 						)
 			+ (CurrencyFK == null ? "": ( withParents 
 	                                  ? " \"CurrencyCurrencyFK\": {" + CurrencyCurrencyFK.ToStringUrlParameters(withParents) + "},"

@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
                 + "&TransDate=" + TransDate.ToString() + @""""
                 + (String.IsNullOrEmpty(TransRef) ? "&TransRef=null" : "&TransRef=" +TransRef + @"""")
                 + (!JobFK.HasValue ? "" : !withParents ? "&JobFK=" + JobFK.ToString() + @"""" : "&JobFK=" + JobJobFK.ToStringUrlParameters(withParents) + "}")
-                + (Amount < 1 ? "&Amount=null" : "&Amount=" + Amount.ToString() + @"""")
+                + (Amount == 0 ? "&Amount=null" : "&Amount=" + Amount.ToString() + @"""")
                 + (!ValueDate.HasValue ? "&ValueDate=null" : "&ValueDate=" + ValueDate.ToString() + @"""")
                 + (!Credit.HasValue ? "" : !withParents ? "&Credit=" + Credit.ToString() + @"""" : "&Credit=" + CustomerCredit.ToStringUrlParameters(withParents) + "}")
                 + (!Quantity.HasValue ? "&Quantity=null" : "&Quantity=" + Quantity.ToString() + @"""")

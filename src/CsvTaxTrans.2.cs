@@ -136,7 +136,7 @@ public partial class CsvTaxTrans {
 		res +=  (string.IsNullOrEmpty(PayerNuban) ? "" : "payerNuban" + "=" + PayerNuban + "&");
 		res +=  (string.IsNullOrEmpty(PayeeNuban) ? "" : "payeeNuban" + "=" + PayeeNuban + "&");
 		res +=  (string.IsNullOrEmpty(CurrencyName) ? "" : "currencyName" + "=" + CurrencyName + "&");
-		res +=  (TransactionAmount < 1 ? "" : "transactionAmount" + "=" + TransactionAmount.ToString() + "&");
+		res +=  (TransactionAmount == 0 ? "" : "transactionAmount" + "=" + TransactionAmount.ToString() + "&");
 		res +=  "transactionDate" + "=" + TransactionDate.ToString() + "&";
 		res +=  (string.IsNullOrEmpty(TransactionNotes) ? "" : "transactionNotes" + "=" + TransactionNotes + "&");
 		res +=  (!IncomeAmount.HasValue ? "" : "incomeAmount" + "=" + IncomeAmount.ToString() + "&");

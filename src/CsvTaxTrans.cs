@@ -40,7 +40,7 @@ namespace ErpWeb.Services.Models
                 ((string.IsNullOrEmpty(PayerNuban)) ? "" : "&PayerNuban=" + PayerNuban + ",") +
                 ((string.IsNullOrEmpty(PayeeNuban)) ? "" : "&PayeeNuban=" + PayeeNuban + ",") +
                 ((string.IsNullOrEmpty(CurrencyName)) ? "" : "&CurrencyName=" + CurrencyName + ",") +
-                ((TransactionAmount < 1) ? "" : "&TransactionAmount=" + TransactionAmount.ToString() + ",") +
+                ((TransactionAmount == 0) ? "" : "&TransactionAmount=" + TransactionAmount.ToString() + ",") +
                 "&" + "TransactionDate=" + TransactionDate.ToString() + "," +
                 ((string.IsNullOrEmpty(TransactionNotes)) ? "" : "&TransactionNotes=" + TransactionNotes + ",") +
                 ((IncomeAmount == null) ? "" : "&IncomeAmount=" + IncomeAmount.ToString() + ",") +

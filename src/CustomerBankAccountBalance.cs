@@ -85,8 +85,8 @@ WHERE	m.IsDeleted = 0
             "&CustomerBankAccountFK=" + (CustomerBankAccountFK < 1 ? "" : withParents ? CustomerBankAccountCustomerBankAccountFK.ToStringUrlParameters(withParents) : CustomerBankAccountFK.ToString("")) +
             "&pYear=" + (pYear < 1 ? "" : pYear.ToString("")) +
             "&pMonth=" + (pMonth < 1 ? "" : pMonth.ToString("")) +
-            "&OpeningBalance=" + (OpeningBalance < 1 ? "" : OpeningBalance.ToString("")) +
-            "&ClosingBalance=" + (ClosingBalance < 1 ? "" : ClosingBalance.ToString("")) +
+            "&OpeningBalance=" + (OpeningBalance == 0 ? "" : OpeningBalance.ToString("")) +
+            "&ClosingBalance=" + (ClosingBalance == 0 ? "" : ClosingBalance.ToString("")) +
             "&LastIceDate=" + (!LastIceDate.HasValue ? "" : LastIceDate.ToString()) +
             "&CreatedBy=" + (!CreatedBy.HasValue ? "" : CreatedBy.ToString()) +
             "&CreatedOn=" + (!CreatedOn.HasValue ? "" : CreatedOn.ToString()) +

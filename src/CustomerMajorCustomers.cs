@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
                  + (MajorCustomerFK < 1 ? "" : 
                    (withParents ? "&CustomerMajorCustomerFK=" + CustomerMajorCustomerFK.ToStringUrlParameters(withParents) + "" : "&MajorCustomerFK=" + MajorCustomerFK.ToString() + ""))
                  + (pYear == null ? "" : "&pYear=" + pYear.ToString() + "")
-                 + (AnnualTurnOver < 1 ? "" : "&AnnualTurnOver=" + AnnualTurnOver.ToString() + "")
+                 + (AnnualTurnOver == 0 ? "" : "&AnnualTurnOver=" + AnnualTurnOver.ToString() + "")
                  + "&IsSupplier=" + IsSupplier.ToString() + ""
                  + (ActivityFK == null ? "" : 
                    (withParents ? "&LicensedActivityTypeActivityFK=" + LicensedActivityTypeActivityFK.ToStringUrlParameters(withParents) + "" : "&ActivityFK=" + ActivityFK.ToString() + ""))

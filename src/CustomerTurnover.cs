@@ -48,7 +48,7 @@ public string _SelectSQL
                 + "EntryID=" + ((EntryID < 1) ? "&" : EntryID.ToString() + "&")
                 + "CustomerFK=" + ((CustomerFK < 1) ? "&" : (withParents) ? "&" + CustomerCustomerFK.ToStringUrlParameters(withParents) + "&" : CustomerFK + "&")
                 + "pYear=" + ((pYear == null) ? "&" : pYear + "&")
-                + "AnnualTurnOver=" + ((AnnualTurnOver < 1) ? "&" : AnnualTurnOver + "&")
+                + "AnnualTurnOver=" + ((AnnualTurnOver == 0) ? "&" : AnnualTurnOver + "&")
                 + "ActivityFK=" + ((ActivityFK == null) ? "&" : (withParents) ? "&" + LicensedActivityTypeActivityFK.ToStringUrlParameters(withParents) + "&" : ActivityFK + "&")
                 + "Notes=" + ((String.IsNullOrEmpty(Notes)) ? "&" : Notes + "&")
                 + "CreatedBy=" + ((CreatedBy == null) ? "&" : CreatedBy + "&")

@@ -56,7 +56,7 @@ namespace ErpWeb.Services.Models
       ? @"""DataPlanName"":null,"
       : @"""DataPlanName"":""" + DataPlanName + @""",")
 
-      + (Price < 1
+      + (Price == 0
       ? @"""Price"":null,"
 			: @"""Price"":""" + Price.ToString() + @""",")
 

@@ -86,12 +86,12 @@ namespace ErpWeb.Services.Models
                   + (EntryID < 1 ? "" : "EntryID=" + EntryID + "&")
                   + (Borrower < 1 ? "" : (withParents ? "Borrower=(" + NoncorporateBorrower.ToStringUrlParameters(withParents) + ")&" : "Borrower=" + Borrower + "&"))
                   + (LoanPurposeFK < 1 ? "" : (withParents ? "LoanPurposeFK=(" + LoanPurposeLoanPurposeFK.ToStringUrlParameters(withParents) + ")&" : "LoanPurposeFK=" + LoanPurposeFK + "&"))
-                  + (LoanAmount < 1 ? "" : "LoanAmount=" + LoanAmount + "&")
+                  + (LoanAmount == 0 ? "" : "LoanAmount=" + LoanAmount + "&")
                   + (LenderFK < 1 ? "" : (withParents ? "LenderFK=(" + LoanProviderLenderFK.ToStringUrlParameters(withParents) + ")&" : "LenderFK=" + LenderFK + "&"))
                   + "LoanStartDate=" + LoanStartDate.ToString() + "&"
                   + (CurrencyFK == null ? "" : (withParents ? "CurrencyFK=(" + CurrencyCurrencyFK.ToStringUrlParameters(withParents) + ")&" : "CurrencyFK=" + CurrencyFK + "&"))
                   + (LoanTenorDays < 1 ? "" : "LoanTenorDays=" + LoanTenorDays + "&")
-                  + (PeriodicRepmtAmount < 1 ? "" : "PeriodicRepmtAmount=" + PeriodicRepmtAmount + "&")
+                  + (PeriodicRepmtAmount == 0 ? "" : "PeriodicRepmtAmount=" + PeriodicRepmtAmount + "&")
                   + (RepmtCount < 1 ? "" : "RepmtCount=" + RepmtCount + "&")
                   + (RepmtFrequencyFK < 1 ? "" : (withParents ? "RepmtFrequencyFK=(" + FrequencyRepmtFrequencyFK.ToStringUrlParameters(withParents) + ")&" : "RepmtFrequencyFK=" + RepmtFrequencyFK + "&"))
                   + "HasAgreedToBorrowerTermsAndConditions=" + HasAgreedToBorrowerTermsAndConditions + "&"

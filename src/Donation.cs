@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
 		 + (EntryID < 1 ? "" : "EntryID=" + EntryID.ToString()+ "&") 
 		 +(DonorFK < 1 ? "" : withParents ? "DonorCustomerDonorFK=(" + CustomerDonorFK.ToStringUrlParameters(withParents) + ")&" : "DonorFK=" + DonorFK.ToString() + "&") 
 		 +(DonationRequestFK < 1 ? "" : withParents ? "DonationRequestDonationRequestFK=(" + DonationRequestDonationRequestFK.ToStringUrlParameters(withParents) + ")&" : "DonationRequestFK=" + DonationRequestFK.ToString() + "&") 
-		 +(AmountDonated < decimal.One ? "" : "AmountDonated=" + AmountDonated.ToString() + "&") 
+		 +(AmountDonated == decimal.Zero ? "" : "AmountDonated=" + AmountDonated.ToString() + "&") 
 		 +(!DonationCount.HasValue ? "" : "DonationCount=" + DonationCount.ToString() + "&") 
 		 +(!DateDonated.HasValue ? "" : "DateDonated=" + DateDonated.ToString() + "&") 
 		 +(string.IsNullOrEmpty(DonorNotes) ? "" : "DonorNotes=" + DonorNotes + "&") 

@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
       "reqs[CustomerRequestedBy]=" + CustomerRequestedBy.ToStringUrlParameters(withParents) + "<Head>") +
       (DonationPurposeFK < 1 ? "" : withParents ? "reqs[DonationPurposeDonationPurposeFK]=" + DonationPurposeDonationPurposeFK.ToStringUrlParameters(withParents) + "<Head>" :
         "reqs[DonationPurposeFK]=" + DonationPurposeFK.ToString() + "<PCT>") +
-      (TargetAmount < 1 ? "" : "reqs[TargetAmount]=" + TargetAmount.ToString() + "<PCT>") +
+      (TargetAmount == 0 ? "" : "reqs[TargetAmount]=" + TargetAmount.ToString() + "<PCT>") +
       (!MinAmountPerDonor.HasValue ? "" : "reqs[MinAmountPerDonor]=" + MinAmountPerDonor.ToString() + "<PCT>") +
       (!MaxAmountPerDonor.HasValue ? "" : "reqs[MaxAmountPerDonor]=" + MaxAmountPerDonor.ToString() + "<PCT>") +
       (!DonationFrequency.HasValue ? "" : withParents ? "reqs[FrequencyDonationFrequency]=" + FrequencyDonationFrequency.ToStringUrlParameters(withParents) + "<Head>" :

@@ -52,7 +52,7 @@ namespace ErpWeb.Services.Models
             (EntryID < 1 ? "?EntryID=\"NEW" : "?EntryID=" + EntryID.ToString() + "\"") +
             (EmployeeFK < 1 ? "" : (withParents ? "&EmployeeFK=" + EmployeeEmployeeFK.ToStringUrlParameters(withParents) + "\"" : "&EmployeeFK=" + EmployeeFK.ToString() + "\"")) + 
             (PayRollProcessFK < 1 ? "" : (withParents ? "&PayRollProcessFK=" + PayRollProcessPayRollProcessFK.ToStringUrlParameters(withParents) + "\"" : "&PayRollProcessFK=" + PayRollProcessFK.ToString() + "\"")) + 
-            (GrossPay < 1 ? "&GrossPay=" : "&GrossPay=" + GrossPay.ToString() + "\"") + 
+            (GrossPay == 0 ? "&GrossPay=" : "&GrossPay=" + GrossPay.ToString() + "\"") + 
             (CreatedBy == null ? "&CreatedBy=" : "&CreatedBy=" + CreatedBy.ToString() + "\"") + 
             (CreatedOn == null ? "&CreatedOn=" : "&CreatedOn=" + CreatedOn.ToString() + "\"") + 
             (UpdatedBy == null ? "&UpdatedBy=" : "&UpdatedBy=" + UpdatedBy.ToString() + "\"") + 

@@ -119,11 +119,11 @@ namespace ErpWeb.Services.Models
                 
                 + ",[CheckinDate]='" + CheckinDate.ToString() + "'"
                 + ",[CheckoutDate]='" + CheckoutDate.ToString() + "'"
-                + ",[DailyRate]=" + (this.DailyRate<1 ? "{null}" : DailyRate + "")
+                + ",[DailyRate]=" + (this.DailyRate==0 ? "{null}" : DailyRate + "")
                 
                 + (!CurrencyFK.HasValue ? "" : withParents ? ",[CurrencyFK]='" + CurrencyCurrencyFK.ToStringUrlParameters(withParents) + "'" : ",[CurrencyFK]=" + CurrencyFK + "")
                 
-                + ",[Amount]=" + (this.Amount<1 ? "{null}" : Amount + "")
+                + ",[Amount]=" + (this.Amount==0 ? "{null}" : Amount + "")
                 
                 + ",[TransDate]='" + TransDate.ToString() + "'"
                 + ",[Reference]=" + (string.IsNullOrEmpty(this.Reference) ? "{null}" : "'" + Reference + "'")

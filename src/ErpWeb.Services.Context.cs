@@ -60,7 +60,7 @@ namespace ErpWeb.Services.Models
 			(EntryID < 1 ? "" : "EntryID=" + this.EntryID.ToString() + "&") +
 			(InvoiceRequestFK < 1 ? "" : withParents ? "InvoiceRequestInvoiceRequestFK=" + InvoiceRequestInvoiceRequestFK.ToStringUrlParameters(withParents) + "&" : "InvoiceRequestFK=" + InvoiceRequestFK.ToString() + "&") +
 			(InvoiceRequestQuotesFK < 1 ? "" : withParents ? "InvoiceRequestQuotesInvoiceRequestQuotesFK=" + InvoiceRequestQuotesInvoiceRequestQuotesFK.ToStringUrlParameters(withParents) + "&" : "InvoiceRequestQuotesFK=" + InvoiceRequestQuotesFK.ToString() + "&") +
-			(ApprovedAmount < 1 ? "" : "ApprovedAmount=" + this.ApprovedAmount.ToString() + "&") +
+			(ApprovedAmount == 0 ? "" : "ApprovedAmount=" + this.ApprovedAmount.ToString() + "&") +
 			"ExpectedDeliveryDate=" + ExpectedDeliveryDate.ToString() + "&" +
 			(CustomerBankAccountFK == null ? "" : withParents ? "CustomerBankAccountCustomerBankAccountFK=" + CustomerBankAccountCustomerBankAccountFK.ToStringUrlParameters(withParents) + "&" : "CustomerBankAccountFK=" + CustomerBankAccountFK.ToString() + "&") +
 			(AuthorisedBy == null ? "" : withParents ? "EmployeeAuthorisedBy=" + EmployeeAuthorisedBy.ToStringUrlParameters(withParents) + "&" : "AuthorisedBy=" + AuthorisedBy.ToString() + "&") +

@@ -46,7 +46,7 @@ namespace ErpWeb.Services.Models
                 + "\"EntryID\":" + ((EntryID >= 1) ? (EntryID.ToString() + "") : ("null")) + ","
                 + (PayItemFK >= 1 ? (withParents ? "\"PayItemFK\":{\"PayItem\":" + PayItemPayItemFK.ToStringUrlParameters(withParents) + "}," : "\"PayItemFK\":" + PayItemFK.ToString() + ",") : "")
                 + (EmployeeFK >= 1 ? (withParents ? "\"EmployeeFK\":{\"Employee\":" + EmployeeEmployeeFK.ToStringUrlParameters(withParents) + "}," : "\"EmployeeFK\":" + EmployeeFK.ToString() + ",") : "")
-                + "\"Amount\":" + ((Amount < decimal.One) ? ("null") : (Amount.ToString() + "")) + ","
+                + "\"Amount\":" + ((Amount == decimal.Zero) ? ("null") : (Amount.ToString() + "")) + ","
                 + (CurrencyFK == null ? "" : (withParents ? "\"CurrencyFK\":{\"Currency\":" + CurrencyCurrencyFK.ToStringUrlParameters(withParents) + "}," : "\"CurrencyFK\":" + CurrencyFK.ToString() + ","))
                 + "\"pYear\":" + ((pYear < 1) ? ("null") : (pYear.ToString() + "")) + ","
                 + "\"pMonth\":" + ((pMonth < 1) ? ("null") : (pMonth.ToString() + "")) + ","

@@ -182,7 +182,7 @@ namespace ErpWeb.Services.Models {
                 + (String.IsNullOrEmpty(toBank) ? "" : "&toBank=" + toBank + "")
                 + (String.IsNullOrEmpty(creditAccount) ? "" : "&creditAccount=" + creditAccount + "")
                 + (String.IsNullOrEmpty(narration) ? "" : "&narration=" + narration + "")
-                + (amount < Decimal.One ? "" : "&amount=" + amount.ToString() + "")
+                + (amount == Decimal.Zero ? "" : "&amount=" + amount.ToString() + "")
                 + (!transDate.HasValue ? "" : "&transDate=" + transDate.ToString() + "")
                 + (!paymentDate.HasValue ? "" : "&paymentDate=" + paymentDate.ToString() + "")
                 + (String.IsNullOrEmpty(responseId) ? "" : "&responseId=" + responseId + "")

@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
                 + (!(EntryID >= 1) ? "" : "EntryID=" + EntryID.ToString() + "&")
                 + (!(BillDetailsFK >= 1) ? "" : withParents ? "[BillDetailsBillDetailsFK]=" + BillDetailsBillDetailsFK.ToStringUrlParameters(withParents) + "&" : "[BillDetailsFK]=" + BillDetailsFK.ToString() + "&")
                 + "PenaltyDate=" + PenaltyDate.ToString() + "&"
-                + (!(PenaltyAmount < 1) ? "PenaltyAmount=" + PenaltyAmount.ToString() + "&" : "")
+                + (!(PenaltyAmount == 0) ? "PenaltyAmount=" + PenaltyAmount.ToString() + "&" : "")
                 + (!PostingChartFK.HasValue ? "" : withParents ? "[PostingChartPostingChartFK]=" + PostingChartPostingChartFK.ToStringUrlParameters(withParents) + "&" : "[PostingChartFK]=" + PostingChartFK.ToString() + "&")
                 + (string.IsNullOrEmpty(Notes) ? "" : "Notes=" + Notes + "&")
                 + (!CreatedBy.HasValue ? "" : "CreatedBy=" + CreatedBy.ToString() + "&")

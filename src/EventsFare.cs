@@ -55,7 +55,7 @@ namespace ErpWeb.Services.Models
             (EventsFK < 1 ? "" : (withParents ? "&EventsEventsFK=" + EventsEventsFK.ToStringUrlParameters(withParents) + "~" : "&EventsFK=" + EventsFK.ToString() + "")) +
             (TicketTypeFK < 1 ? "" : (withParents ? "&TicketTypeTicketTypeFK=" + TicketTypeTicketTypeFK.ToStringUrlParameters(withParents) + "~" : "&TicketTypeFK=" + TicketTypeFK.ToString() + "")) +
             (EventsLocation < 1 ? "" : (withParents ? "&AddressLocationEventsLocation=" + AddressLocationEventsLocation.ToStringUrlParameters(withParents) + "~" : "&EventsLocation=" + EventsLocation.ToString() + "")) +
-            (FareAmount < 1 ? "" : "&FareAmount=" + FareAmount.ToString() + "") +
+            (FareAmount == 0 ? "" : "&FareAmount=" + FareAmount.ToString() + "") +
             (CurrencyFK == null ? "" : (withParents ? "&CurrencyCurrencyFK=" + CurrencyCurrencyFK.ToStringUrlParameters(withParents) + "~" : "&CurrencyFK=" + CurrencyFK.ToString() + "")) +
             (CreatedBy == null ? "" : "&CreatedBy=" + CreatedBy + "") +
             (CreatedOn == null ? "" : "&CreatedOn=" + CreatedOn + "") +

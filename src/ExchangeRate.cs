@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
              ((true) ? "" : "") +
 			(EntryID == null || EntryID < 1 ? "" : "&EntryID=" + EntryID.ToString() + "") +
 			(CurrencyFK == null || CurrencyFK < 1 ? "" : "" + (withParents ? "&CurrencyCurrencyFK=" + CurrencyCurrencyFK.ToStringUrlParameters(withParents) + " " : "&CurrencyFK=" + CurrencyFK.ToString() + "") + "") +
-			(EquivalentPerUSD == null || EquivalentPerUSD < 1 ? "" : "&EquivalentPerUSD=" + EquivalentPerUSD.ToString() + "") +
+			(EquivalentPerUSD == null || EquivalentPerUSD == 0 ? "" : "&EquivalentPerUSD=" + EquivalentPerUSD.ToString() + "") +
 			 "&ExchangeDate=" + ExchangeDate.ToString()  +
 			(CreatedBy == null ? "" : "&CreatedBy=" + CreatedBy.ToString() + "") +
 			(CreatedOn == null ? "" : "&CreatedOn=" + CreatedOn.ToString() + "") +

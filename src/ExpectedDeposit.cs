@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
             + (this.EntryID >= 1 ? "ID=" + this.EntryID.ToString() + "&nbsp;" : "")
             + (this.DebitBankAccountFK < 1 ? "" : (withParents ? " debitBankAccountFK%3d" + this.CustomerBankAccountDebitBankAccountFK.ToStringUrlParameters(withParents) + "%26" : " debitBankAccountFK%3d" + this.DebitBankAccountFK.ToString() + "&nbsp;"))
             + (this.CreditBankAccountFK < 1 ? "" : (withParents ? " creditBankAccountFK%3d" + this.CustomerBankAccountCreditBankAccountFK.ToStringUrlParameters(withParents) + "%26" : " creditBankAccountFK%3d" + this.CreditBankAccountFK.ToString() + "&nbsp;"))
-            + (this.ExpectedAmount < 1 ? "" : " expectedAmount%3d" + this.ExpectedAmount.ToString() + "&nbsp;")
+            + (this.ExpectedAmount == 0 ? "" : " expectedAmount%3d" + this.ExpectedAmount.ToString() + "&nbsp;")
             + " expectedDate%3d" + this.ExpectedDate.ToString() + "&nbsp;"
             + (String.IsNullOrEmpty(this.UniqueDepositReference) ? "" : " uniqueDepositReference%3d" + this.UniqueDepositReference + "&nbsp;")
             + (this.ActualAmount == null ? "" : " actualAmount%3d" + this.ActualAmount.ToString() + "&nbsp;")

@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models
             	+ "ExpectedFunding"
 				+ "?EntryID=" + (EntryID < 1 ? "" : EntryID.ToString() + "&")
 				+ (NfcCardFK < 1 ? "" : (withParents ? "&NfcCardFK=" + NfcCardNfcCardFK.ToStringUrlParameters(withParents) + "&" : "&NfcCardFK=" + NfcCardFK.ToString() + "&"))
-				+ "&ExpectedAmount=" + (ExpectedAmount < 1 ? "" : ExpectedAmount.ToString() + "&")
+				+ "&ExpectedAmount=" + (ExpectedAmount == 0 ? "" : ExpectedAmount.ToString() + "&")
 				+ "&ExpectedDate=" + ExpectedDate.ToString() + "&"
 				+ (BankFK < 1 ? "" : (withParents ? "&BankFK=" + BankBankFK.ToStringUrlParameters(withParents) + "&" : "&BankFK=" + BankFK.ToString() + "&"))
 				+ (!CustomerBankAccountFK.HasValue ? "" : (withParents ? "&CustomerBankAccountFK=" + CustomerBankAccountCustomerBankAccountFK.ToStringUrlParameters(withParents) + "&" : "&CustomerBankAccountFK=" + CustomerBankAccountFK.ToString() + "&"))

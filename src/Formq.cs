@@ -234,7 +234,7 @@ namespace ErpWeb.Services.Models
 					? "PEKxambni=" + CustomerApplicantFK.ToStringUrlParameters(withParents) + "&" 
 					: "QYbtExwpfk=" + ApplicantFK.ToString() + "&") +
                 "ApplicationDate=" + ApplicationDate.ToString() + "&" +
-                (ImportValue < 1 ? "" : "ImportValue=" + ImportValue.ToString() + "&") +
+                (ImportValue == 0 ? "" : "ImportValue=" + ImportValue.ToString() + "&") +
         		(!CurrencyFK.HasValue ? "" : withParents 
 					? "AbtOVsLiuw=" + CurrencyCurrencyFK.ToStringUrlParameters(withParents) + "&" 
 					: "povaLvcST=" + CurrencyFK.ToString() + "&") +

@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
                 + "="          + (this.ClearanceDate        == null ? "null" : this.ClearanceDate.ToString())            + "&"
                 + (this.CarrierFK            == null ? ""     : (withParents ? "<CustomerCarrierFK>"              +     this.CustomerCarrierFK.ToStringUrlParameters(withParents) + ">"              : "="          + this.CarrierFK.ToString()                                 + "&"))
                 + (this.ClearingAgentFK      == null ? ""     : (withParents ? "<CustomerClearingAgentFK>"        +     this.CustomerClearingAgentFK.ToStringUrlParameters(withParents) + ">"        : "="          + this.ClearingAgentFK.ToString()                           + "&"))
-                + (this.DutyAssessed         <  1    ? "=null&" : "="          + this.DutyAssessed.ToString()                              + "&")
+                + (this.DutyAssessed         ==  0    ? "=null&" : "="          + this.DutyAssessed.ToString()                              + "&")
                 + (this.DateAssessed         == null ? "=null&" : "="          + this.DateAssessed.ToString()                              + "&")
                 + (this.ExpectedPaymentDate  == null ? "=null&" : "="          + this.ExpectedPaymentDate.ToString()                       + "&")
                 + ("="          + (this.Notes                == null || this.Notes               == "" ? "null" : this.Notes)               + "&")

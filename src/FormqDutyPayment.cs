@@ -48,7 +48,7 @@ namespace ErpWeb.Services.Models
                 "" + "?" +
                 "EntryID=" + (EntryID >= 1 ? EntryID.ToString() : "") + "&" +
                 (FormqDutyAssessmentFK < 1 ? "" : withParents ? "FormqDutyAssessmentFK=" + FormqDutyAssessmentFormqDutyAssessmentFK.ToStringUrlParameters(withParents) + "&&" : "FormqDutyAssessmentFK=" + FormqDutyAssessmentFK.ToString() + "&") +
-                "AmountPaid=" + (AmountPaid < 1 ? "" : AmountPaid.ToString()) + "&" +
+                "AmountPaid=" + (AmountPaid == 0 ? "" : AmountPaid.ToString()) + "&" +
                 "DatePaid=" + DatePaid.ToString() + "&" +
                 (PayerBankAccountFK < 1 ? "" : withParents ? "PayerBankAccountFK=" + CustomerBankAccountPayerBankAccountFK.ToStringUrlParameters(withParents) + "&&" : "PayerBankAccountFK=" + PayerBankAccountFK.ToString() + "&") +
                 (PayeeBankAccountFK < 1 ? "" : withParents ? "PayeeBankAccountFK=" + CustomerBankAccountPayeeBankAccountFK.ToStringUrlParameters(withParents) + "&&" : "PayeeBankAccountFK=" + PayeeBankAccountFK.ToString() + "&") +

@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
 				 + (EntryID < 1 ? "&EntryID=NULL" : "&EntryID=" + EntryID + ";")
 				 + (FormqFK < 1 ? "" : (!withParents ? "&FormqFK=" + FormqFK + ";" : "&FormqFormqFK=" + FormqFormqFK.ToStringUrlParameters(withParents) + ";"))
 				 + "&TransferDate=" + TransferDate + ";"
-				 + (Amount < 1 ? "&Amount=NULL" : "&Amount=" + Amount + ";")
+				 + (Amount == 0 ? "&Amount=NULL" : "&Amount=" + Amount + ";")
 				 + (string.IsNullOrEmpty(TransferRef) ? "&TransferRef=NULL" : "&TransferRef=" + TransferRef + ";")
 				 + (CreatedBy == null ? "&CreatedBy=NULL" : "&CreatedBy=" + CreatedBy + ";")
 				 + (CreatedOn == null ? "&CreatedOn=NULL" : "&CreatedOn=" + CreatedOn + ";")

@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
                 + "EntryID=" + (EntryID < 1 ? "" : EntryID.ToString()) + "&" 
                 + (this.FormqFK < 1 ? "" : (withParents ? "FormqFK={{/" + this.FormqFormqFK.ToStringUrlParameters(withParents) + "/}}": "FormqFK=" + FormqFK.ToString() + "&")) 
                 + "TransferDate=" + TransferDate.ToString() + "&"
-                + "Amount=" + (Amount < 1M ? "" : Amount.ToString()) + "&"
+                + "Amount=" + (Amount == 0M ? "" : Amount.ToString()) + "&"
                 + "TransferRef=" + (string.IsNullOrEmpty(TransferRef) ? "" : TransferRef) + "&" 
                 + "CreatedBy=" + (!CreatedBy.HasValue ? "" : CreatedBy.ToString()) + "&"
                 + "CreatedOn=" + (!CreatedOn.HasValue ? "" : CreatedOn.ToString()) + "&"

@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
             // With withParents, this reads FsTransFsTransFK, which may run a data call. It then
             // nests that parent's own parameter string, which begins with "?".
             ret += FsTransFK < 1 ? "" : withParents ? "FsTransFK.FsTransFK=" + FsTransFsTransFK.ToStringUrlParameters(withParents) + "&" : "FsTransFK=" + FsTransFK.ToString() + "&";
-            ret += RefundAmount < 1 ? "" : "refundAmount=" + RefundAmount.ToString() + "&";
+            ret += RefundAmount == 0 ? "" : "refundAmount=" + RefundAmount.ToString() + "&";
             // Dates and decimals here use the current culture, unlike the invariant page and id
             // numbers, so this text depends on the server's culture settings.
             ret += !RefundDate.HasValue ? "" : "refundDate=" + RefundDate.ToString() + "&";

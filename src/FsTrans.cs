@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
             return "" +
                 "&EntryID=" + (EntryID < 1 ? "" : EntryID.ToString()) + "&" +
                 "&TransDate=" + TransDate.ToString() + "&" +
-                "&TransAmount=" + (TransAmount < 1M ? "null" : TransAmount.ToString()) + "&" +
+                "&TransAmount=" + (TransAmount == 0M ? "null" : TransAmount.ToString()) + "&" +
                  (FsVehicleFk < 1 ? "" : (withParents ? "&FsVehicleFk=" + FsVehicleFsVehicleFk.ToStringUrlParameters(withParents) + "&" :
                     "&FsVehicleFk=" + FsVehicleFk.ToString() + "&")) +
                  (FsCardFK < 1 ? "" : (withParents ? "&FsCardFK=" + FsCardFsCardFK.ToStringUrlParameters(withParents) + "&" :

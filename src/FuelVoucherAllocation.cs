@@ -48,7 +48,7 @@ namespace ErpWeb.Services.Models
         (FuelTypeFK == null ? @"""FuelTypeFK"":""""," : withParents ? @"""FuelTypeFuelTypeFK"":" + FuelTypeFuelTypeFK.ToStringUrlParameters(withParents) + @"," : $@"""FuelTypeFK"":""{FuelTypeFK.ToString()}"",") +
         $@"""StartDate"":""{StartDate.ToString()}""," +
         (ExpiryDate == null ? @"""ExpiryDate"":""""," : $@"""ExpiryDate"":""{ExpiryDate.ToString()}"",") +
-        (AmountAllocated < 1 ? @"""AmountAllocated"":""""," : $@"""AmountAllocated"":""{AmountAllocated.ToString()}"",") +
+        (AmountAllocated == 0 ? @"""AmountAllocated"":""""," : $@"""AmountAllocated"":""{AmountAllocated.ToString()}"",") +
         (Mileage == null ? @"""Mileage"":""""," : $@"""Mileage"":""{Mileage.ToString()}"",") +
         (PostingChartFK == null ? @"""PostingChartFK"":""""," : withParents ? @"""PostingChartPostingChartFK"":" + PostingChartPostingChartFK.ToStringUrlParameters(withParents) + @"," : $@"""PostingChartFK"":""{PostingChartFK.ToString()}"",") +
         (CreatedBy == null ? @"""CreatedBy"":""""," : $@"""CreatedBy"":""{CreatedBy.ToString()}"",") +

@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
         	(this.FuelSupplierOutlet< 1 ? "&FuelSupplierOutlet=" : "&FuelSupplierOutlet=" + this.FuelSupplierOutlet.ToString() + "") +
         	(FuelVoucherAllocationFK< 1 ? "" : !withParents ? "&FuelVoucherAllocationFK=" + FuelVoucherAllocationFK.ToString() + "" : "&FuelVoucherAllocationFuelVoucherAllocationFK=" + FuelVoucherAllocationFuelVoucherAllocationFK.ToStringUrlParameters(withParents) + "") +
         	"&UsageDate=" + UsageDate.ToString() + "" +
-        	(AmountConsumed< 1 ? "&AmountConsumed=" : "&AmountConsumed=" + AmountConsumed.ToString() + "") +
+        	(AmountConsumed== 0 ? "&AmountConsumed=" : "&AmountConsumed=" + AmountConsumed.ToString() + "") +
         	(string.IsNullOrEmpty(EncryptedCardPIN) ? "&EncryptedCardPIN=" : "&EncryptedCardPIN=" + EncryptedCardPIN + "") +
         	(!CreatedBy.HasValue ? "&CreatedBy=" : "&CreatedBy=" + CreatedBy.ToString() + "") +
         	(!CreatedOn.HasValue ? "&CreatedOn=" : "&CreatedOn=" + CreatedOn.ToString() + "") +

@@ -52,7 +52,7 @@ namespace ErpWeb.Services.Models
                 (EntryID < 1 ? "" : "EntryID=" + EntryID.ToString() + "&") +
                 (string.IsNullOrEmpty(TransRef) ? "" : "TransRef=" + TransRef + "&") +
                 "TransDate=" + TransDate.ToString() + "&" +
-                (Amount < 1 ? "" : "Amount=" + Amount.ToString() + "&") +
+                (Amount == 0 ? "" : "Amount=" + Amount.ToString() + "&") +
                 (CurrencyFK == null ? "" : withParents ? "CurrencyFK=" + CurrencyCurrencyFK.ToStringUrlParameters(withParents) + "&" : "CurrencyFK=" + CurrencyFK.ToString() + "&") +
                 (TransTypeFK < 1 ? "" : withParents ? "TransTransTypeFK=" + TransTypeTransTypeFK.ToStringUrlParameters(withParents) + "&" : "TransTypeFK=" + TransTypeFK.ToString() + "&") +
                 (AccountDebitFK < 1 ? "" : withParents ? "AccountDebit=" + GLChartAccountDebitFK.ToStringUrlParameters(withParents) + "&" : "AccountDebitFK=" + AccountDebitFK.ToString() + "&") +

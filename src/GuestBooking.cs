@@ -374,7 +374,7 @@ namespace ErpWeb.Services.Models
                + $"&Children_Count={(ChildrenCount == null ? "" : $"{ChildrenCount}")}"
                + $"&Expected_Checkin={ExpectedCheckin}"
                + $"&Expected_Checkout={ExpectedCheckout}"
-               + $"&Room_Rate={( RoomRate < 1 ? "" : $"{RoomRate}")}"
+               + $"&Room_Rate={( RoomRate == 0 ? "" : $"{RoomRate}")}"
                + $"&Billing_Service_Item={(BillingServiceItemFK == null ? "" : (withParents ? $"[{BillingServiceItemBillingServiceItemFK.ToStringUrlParameters(withParents)}]" : $"{BillingServiceItemFK}"))}"
                + $"&Date_Cancelled={(DateCancelled == null ? "" : $"{DateCancelled}")}"
                + $"&Notes={(string.IsNullOrEmpty(Notes) ? "" : $"{Notes}")}"

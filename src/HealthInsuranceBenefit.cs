@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
                 + ((EntryID < 1 ) ? "" : @"""EntryID"":" +EntryID.ToString() + ",")
                 + ((HealthInsurancePlanFK < 1 ) ? "" : (withParents ? @"""HealthInsurancePlanHealthInsurancePlanFK"":" + HealthInsurancePlanHealthInsurancePlanFK.ToStringUrlParameters(withParents) + "," : @"""HealthInsurancePlanFK"":" +HealthInsurancePlanFK.ToString() + ","))
                 + ((BillItemFK < 1 ) ? "" : (withParents ? @"""BillItemBillItemFK"":" + BillItemBillItemFK.ToStringUrlParameters(withParents) + "," : @"""BillItemFK"":" +BillItemFK.ToString() + ","))
-                + ((BenefitAmount < 1) ? "" : @"""BenefitAmount"":" +BenefitAmount.ToString() + ",")
+                + ((BenefitAmount == 0) ? "" : @"""BenefitAmount"":" +BenefitAmount.ToString() + ",")
                 + ((BenefitAnnualFrequencyFK == null) ? "" : (withParents ? @"""FrequencyBenefitAnnualFrequencyFK"":" + FrequencyBenefitAnnualFrequencyFK.ToStringUrlParameters(withParents) + "," : @"""BenefitAnnualFrequencyFK"":" +BenefitAnnualFrequencyFK.ToString() + ","))
                 + (@"""DateStarted"":" + ("\""+DateStarted.ToString()+","))
                 + ((DateStopped == null) ? @",""DateStopped"":""""" : @",""DateStopped"":" + ("\""+DateStopped.ToString()+","))

@@ -300,7 +300,7 @@ namespace ErpWeb.Services.Models
 				 + (this.PaymentModeFK < 1 ? "" : withParents ? "|PaymentModeFK=" + PaymentChannelPaymentModeFK.ToStringUrlParameters(withParents) + "¬" : "|PaymentModeFK=" + PaymentModeFK.ToString() + "¬")
 
 				 + "|PaymentDate=" + PaymentDate + "¬"
-				 + "|AmountPaid=" + (this.AmountPaid < 1 ? "" : AmountPaid.ToString() + "¬")
+				 + "|AmountPaid=" + (this.AmountPaid == 0 ? "" : AmountPaid.ToString() + "¬")
 				 + (!this.CurrencyFK.HasValue ? "" : withParents ? "|CurrencyFK=" + CurrencyCurrencyFK.ToStringUrlParameters(withParents) + "¬" : "|CurrencyFK=" + CurrencyFK.ToString() + "¬")
 				 + (this.BankPaidIntoFK < 1 ? "" : withParents ? "|BankPaidIntoFK=" + BankBankPaidIntoFK.ToStringUrlParameters(withParents) + "¬" : "|BankPaidIntoFK=" + BankPaidIntoFK.ToString() + "¬")
 				 + "|PaymentReference=" + (string.IsNullOrEmpty(PaymentReference) ? "" : "" + PaymentReference + "¬")

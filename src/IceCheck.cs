@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
 
                 + @"""PaymentDate"":""" + PaymentDate.ToString() + @""","
 
-                + (AmountPaid < 1M ? @"""AmountPaid"":null," : @"""AmountPaid"":" + AmountPaid.ToString() + ",")
+                + (AmountPaid == 0M ? @"""AmountPaid"":null," : @"""AmountPaid"":" + AmountPaid.ToString() + ",")
 
                 + (!(CurrencyFK.HasValue) ? "" :
                       (withParents ? @"""CurrencyCurrencyFK"":" + CurrencyCurrencyFK.ToStringUrlParameters(withParents) + "," :

@@ -910,7 +910,7 @@ namespace ErpWeb.Services.Models
 				 @"&amp;"  
 				+(EntryID < 1 ? @"" : "EntryID=" + EntryID.ToString() + @"&amp;") 
 				+(IceCheckFK < 1 ? @"" : withParents ? "IceCheck=" + IceCheckIceCheckFK.ToStringUrlParameters(withParents) + @"&amp;" : "IceCheckFK=" + IceCheckFK.ToString() + @"&amp;")
-				+(AmountPaid < 1 ? @"AmountPaid=0&amp;" : "AmountPaid=" + AmountPaid.ToString() + @"&amp;")
+				+(AmountPaid == 0 ? @"AmountPaid=0&amp;" : "AmountPaid=" + AmountPaid.ToString() + @"&amp;")
 				+(PaymentBeneficiary < 1 ? @"" : withParents ? "PaymentBeneficiary=" + CustomerPaymentBeneficiary.ToStringUrlParameters(withParents) + @"&amp;" : "PaymentBeneficiaryFK=" + PaymentBeneficiary.ToString() + @"&amp;")
 				+(PaymentTo < 1 ? @"" : withParents ? "PaymentTo=" + CustomerPaymentTo.ToStringUrlParameters(withParents) + @"&amp;" : "PaymentToFK=" + PaymentTo.ToString() + @"&amp;")
 				+(PaymentCount == null ? @"PaymentCount=null&amp;" : "PaymentCount=" + PaymentCount.ToString() + @"&amp;")

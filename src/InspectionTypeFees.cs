@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
       + "?"
         + (EntryID < 1 ? "" : "EntryID=" + EntryID.ToString() + "&")
         + (InspectionTypeFK < 1 ? "" : withParents ? "InspectionTypeFKName=" + InspectionTypeInspectionTypeFK.ToStringUrlParameters(withParents) + "&" : "InspectionTypeFK=" + InspectionTypeFK.ToString() + "&")
-        + (InspectionFee < 1 ? "" : "InspectionFee=" + InspectionFee.ToString() + "&")
+        + (InspectionFee == 0 ? "" : "InspectionFee=" + InspectionFee.ToString() + "&")
         + (!CurrencyFK.HasValue ? "" : withParents ? "CurrencyFKName=" + CurrencyCurrencyFK.ToStringUrlParameters(withParents) + "&" : "CurrencyFK=" + CurrencyFK.ToString() + "&")
         + (FeeFrequencyFK < 1 ? "" : withParents ? "FeeFrequencyFKName=" + FrequencyFeeFrequencyFK.ToStringUrlParameters(withParents) + "&" : "FeeFrequencyFK=" + FeeFrequencyFK.ToString() + "&")
         + "StartDate=" + StartDate + "&"

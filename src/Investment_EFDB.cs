@@ -47,7 +47,7 @@ namespace ErpWeb.Services.Models
 					: "DebtorFK=" + this.DebtorFK + "&"
 				)
 				+ (!this.DaysTenor.HasValue ? "" : "DaysTenor=" + this.DaysTenor + "&")
-				+ (this.InvestmentAmount < 1 ? "" : "InvestmentAmount=" + this.InvestmentAmount + "&")
+				+ (this.InvestmentAmount == 0 ? "" : "InvestmentAmount=" + this.InvestmentAmount + "&")
 
 
 				+ "StartDate= " + this.StartDate + "&"
@@ -56,7 +56,7 @@ namespace ErpWeb.Services.Models
 				+ "MaturityDate= " + this.MaturityDate + "&"
 
 
-				+ (this.InterestRate < 1 ? "" : "InterestRate=" + this.InterestRate + "&")
+				+ (!this.InterestRate.HasValue ? "" : "InterestRate=" + this.InterestRate + "&")
 
 
 				+ "IsUpfrontInterest=" + this.IsUpfrontInterest + "&"

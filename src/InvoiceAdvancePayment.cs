@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
         public string ToStringUrlParameters(bool withParents = false) => "{" +
                                 "\"EntryID\": " + (EntryID < 1 ? "null" : EntryID.ToString()) + ", " +
                                 "\"InvoiceRequestFK\": " + (InvoiceRequestFK < 1 ? "null" : withParents ? " {" + InvoiceRequestInvoiceRequestFK.ToStringUrlParameters(withParents) + "} " : InvoiceRequestFK.ToString()) + ", " +
-                                "\"AdvanceAmount\": " + (AdvanceAmount < 1 ? "null" : AdvanceAmount.ToString()) + ", " +
+                                "\"AdvanceAmount\": " + (AdvanceAmount == 0 ? "null" : AdvanceAmount.ToString()) + ", " +
                                 "\"CustomerRecipientFK\": " + (CustomerRecipientFK == null ? "null" : withParents ? " {" + CustomerCustomerRecipientFK.ToStringUrlParameters(withParents) + "} " : CustomerRecipientFK.ToString()) + ", " +
                                 "\"EmployeeRecipientFK\": " + (EmployeeRecipientFK == null ? "null" : withParents ? " {" + EmployeeEmployeeRecipientFK.ToStringUrlParameters(withParents) + "} " : EmployeeRecipientFK.ToString()) + ", " +
                                 "\"CustomerRecipientAccountFK\": " + (CustomerRecipientAccountFK == null ? "null" : withParents ? " {" + CustomerBankAccountCustomerRecipientAccountFK.ToStringUrlParameters(withParents) + "} " : CustomerRecipientAccountFK.ToString()) + ", " +

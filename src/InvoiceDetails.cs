@@ -57,7 +57,7 @@ namespace ErpWeb.Services.Models
                      !withParents ? "&InvoiceFK=" + this.InvoiceFK.ToString() + "&" : "&InvoiceInvoiceFK=" + this.InvoiceInvoiceFK.ToStringUrlParameters(withParents) + "&AndParents=True")
                + (this.InvoiceItemFK < 1 ? "" :
                      !withParents ? "&InvoiceItemFK=" + this.InvoiceItemFK.ToString() + "&" : "&InvoiceItemInvoiceItemFK=" + this.InvoiceItemInvoiceItemFK.ToStringUrlParameters(withParents) + "&AndParents=True")
-               + (this.UnitPrice < 1 ? "" : "&UnitPrice=" + this.UnitPrice.ToString() + "&")
+               + (this.UnitPrice == null ? "" : "&UnitPrice=" + this.UnitPrice.ToString() + "&")
                + (this.Quantity < 1 ? "" : "&Quantity=" + this.Quantity.ToString() + "&")
                + (this.UnitsOfMeasureFK == null ? "" :
                      !withParents ? "&UnitsOfMeasureFK=" + this.UnitsOfMeasureFK.ToString() + "&" : "&UnitsOfMeasureUnitsOfMeasureFK=" + this.UnitsOfMeasureUnitsOfMeasureFK.ToStringUrlParameters(withParents) + "&AndParents=True")

@@ -187,7 +187,7 @@ namespace ErpWeb.Services.Models
                         $"IsForEmployee = {IsForEmployee.ToString()}, " +
                         $"RequestRef = {(string.IsNullOrEmpty(RequestRef) ? "''" : ("'" + RequestRef + "'"))}, " +
                         $"RequestDate = '{RequestDate.ToString()}', " +
-                        $"RequestedAmount = {(RequestedAmount < 1 ? "0" : (RequestedAmount.ToString()))}, " +
+                        $"RequestedAmount = {(RequestedAmount == 0 ? "0" : (RequestedAmount.ToString()))}, " +
                         $"CurrencyFK = {(!CurrencyFK.HasValue ? "" : withParents ? CurrencyCurrencyFK.ToStringUrlParameters(withParents) : CurrencyFK.ToString())}, " +
                         $"AccountChartFK = {(AccountChartFK < 1 ? "" : withParents ? GLChartAccountChartFK.ToStringUrlParameters(withParents) : AccountChartFK.ToString())}, " +
                         $"JobFK = {(JobFK < 1 ? "" : withParents ? JobJobFK.ToStringUrlParameters(withParents) : JobFK.ToString())}, " +

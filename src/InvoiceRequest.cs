@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
             + "&IsForEmployee=" + IsForEmployee
             + "&RequestRef=" + (string.IsNullOrEmpty(RequestRef) ? "" : RequestRef)
             + "&RequestDate=" + RequestDate
-            + "&RequestedAmount=" + (RequestedAmount < 1 ? "" : RequestedAmount + "")
+            + "&RequestedAmount=" + (RequestedAmount == 0 ? "" : RequestedAmount + "")
             + (CurrencyFK == null ? "" : withParents ? "" + CurrencyCurrencyFK.ToStringUrlParameters(withParents) + "" : "" + CurrencyFK + "")
             + (AccountChartFK < 1 ? "" : withParents ? "" + GLChartAccountChartFK.ToStringUrlParameters(withParents) + "" : "" + AccountChartFK + "")
             + (JobFK < 1 ? "" : withParents ? "" + JobJobFK.ToStringUrlParameters(withParents) + "" : "" + JobFK + "")

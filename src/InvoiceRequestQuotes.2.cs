@@ -241,7 +241,7 @@ namespace ErpWeb.Services.Models
                     (this.FromCustomerFK < 1 ? "" : withParents ? "&FromCustomerFK=" + this.CustomerFromCustomerFK.ToStringUrlParameters(withParents) + "&" : "FromCustomerFK=" + (this.FromCustomerFK.ToString()) + "&") + // parent with code
                     (string.IsNullOrEmpty(this.QuoteRef) ? "&QuoteRef=" : "QuoteRef=" + this.QuoteRef + "&") + 
                     "&QuoteDate=" + this.QuoteDate + "&" + 
-                    (this.QuoteAmount < decimal.One ? "&QuoteAmount=" : "QuoteAmount=" + this.QuoteAmount.ToString() + "&") + 
+                    (this.QuoteAmount == decimal.Zero ? "&QuoteAmount=" : "QuoteAmount=" + this.QuoteAmount.ToString() + "&") + 
                     (!this.CurrencyFK.HasValue ? "" : withParents ? "&CurrencyFK=" + this.CurrencyCurrencyFK.ToStringUrlParameters(withParents) + "&" : "CurrencyFK=" + (this.CurrencyFK.ToString()) + "&") + // parent with code
                     (string.IsNullOrEmpty(this.Notes) ? "&Notes=" : "Notes=" + this.Notes + "&") + 
                     (!this.ApprovedAmount.HasValue ? "&ApprovedAmount=" : "ApprovedAmount=" + this.ApprovedAmount.ToString() + "&") + 

@@ -65,7 +65,7 @@ public partial class InvoiceRequestQuotes	// InvoiceRequestQuotes
 			(FromCustomerFK < 1 ? "" : withParents ? "FromCustomer=" + CustomerFromCustomerFK.ToStringUrlParameters(withParents) + "&" : "FromCustomerFK=" + FromCustomerFK.ToString() + "&") +
 			(string.IsNullOrEmpty(QuoteRef) ? "QuoteRef=&" : "QuoteRef=" + QuoteRef + "&") +
 			"QuoteDate=" + QuoteDate.ToString() + "&" +
-			(QuoteAmount < 1 ? "QuoteAmount=&" : "QuoteAmount=" + QuoteAmount.ToString() + "&") +
+			(QuoteAmount == 0 ? "QuoteAmount=&" : "QuoteAmount=" + QuoteAmount.ToString() + "&") +
 			(CurrencyFK == null ? "" : withParents ? "Currency=" + CurrencyCurrencyFK.ToStringUrlParameters(withParents) + "&" : "CurrencyFK=" + CurrencyFK.ToString() + "&") +
 			(string.IsNullOrEmpty(Notes) ? "Notes=&" : "Notes=" + Notes + "&") +
 			(ApprovedAmount == null ? "ApprovedAmount=&" : "ApprovedAmount=" + ApprovedAmount.ToString() + "&") +

@@ -52,7 +52,7 @@ namespace ErpWeb.Services.Models
             string URLstring = "?"
                 + (this.EntryID < 1 ? "" : "&EntryID=" + this.EntryID.ToString())
                 + (this.InvoiceFK < 1 ? "" : withParents ? "&Invoice=" + this.InvoiceInvoiceFK.ToStringUrlParameters(withParents) + "'" : "&InvoiceFK=" + this.InvoiceFK.ToString())
-                + (this.Amount < 1 ? "" : "&Amount=" + this.Amount.ToString())
+                + (this.Amount == 0 ? "" : "&Amount=" + this.Amount.ToString())
                 + (this.TaxTypeFK < 1 ? "" : withParents ? "&TaxType=" + this.TaxTypeTaxTypeFK.ToStringUrlParameters(withParents) + "'" : "&TaxTypeFK=" + this.TaxTypeFK.ToString())
                 + (this.CustomerTaxAuthorityFK < 1 ? "" : withParents ? "&CustomerTaxAuthority=" + this.CustomerTaxAuthorityCustomerTaxAuthorityFK.ToStringUrlParameters(withParents) + "'" : "&CustomerTaxAuthorityFK=" + this.CustomerTaxAuthorityFK.ToString())
                 + (this.PostingChartFK == null ? "" : withParents ? "&PostingChart=" + this.PostingChartPostingChartFK.ToStringUrlParameters(withParents) + "'" : "&PostingChartFK=" + this.PostingChartFK.ToString())

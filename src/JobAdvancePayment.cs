@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models
                 + "&EntryID=" + (EntryID < 1 ? "" : EntryID + "")
                 + (JobFK < 1 ? "" : (withParents ? "&JobJobFK=" + JobJobFK.ToStringUrlParameters(withParents) + "&": "&JobFK=" + JobFK + ""))
                 + "&DueDays=" + (DueDays < 1 ? "" : DueDays + "")
-                + "&Amount=" + (Amount < 1 ? "" : Amount + "")
+                + "&Amount=" + (Amount == 0 ? "" : Amount + "")
                 + (CurrencyFK == null ? "" : (withParents ? "&CurrencyCurrencyFK=" + CurrencyCurrencyFK.ToStringUrlParameters(withParents) + "&": "&CurrencyFK=" + CurrencyFK + ""))
                 + "&ExchRate="
                 + "&TransDate=" + TransDate

@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
                 + (PublisherFK < 1 ? "" : (!withParents ? "PublisherFK=" + this.PublisherFK.ToString() + "&" : "CustomerPublisherFK=" + this.CustomerPublisherFK.ToStringUrlParameters(withParents) + "&"))
                 + "PublicationStartDate=" + this.PublicationStartDate.ToString() + "&"
                 + (!PublicationEndDate.HasValue ? "" : "PublicationEndDate=" + this.PublicationEndDate.ToString() + "&")
-                + (Amount < 1m ? "" : "Amount=" + this.Amount.ToString() + "&")
+                + (Amount == 0m ? "" : "Amount=" + this.Amount.ToString() + "&")
                 + (!CurrencyFK.HasValue ? "" : (!withParents ? "CurrencyFK=" + this.CurrencyFK.ToString() + "&" : "CurrencyCurrencyFK=" + this.CurrencyCurrencyFK.ToStringUrlParameters(withParents) + "&"))
                 + "TransDate=" + this.TransDate.ToString() + "&"
                 + (String.IsNullOrEmpty(this.Reference) ? "" : "Reference=" + this.Reference + "&")

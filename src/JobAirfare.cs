@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models
 	+ (this.AirlineFK < 1 ? "" : withParents ? $"&CorporateAirlineFK={this.CorporateAirlineFK.ToStringUrlParameters(withParents)}" : $"&AirlineFK={(this.AirlineFK).ToString()}")
 	+ (this.StartLocationFK < 1 ? "" : withParents ? $"&AddressTownStartLocationFK={this.AddressTownStartLocationFK.ToStringUrlParameters(withParents)}" : $"&StartLocationFK={(this.StartLocationFK).ToString()}")
 	+ (this.EndLocationFK < 1 ? "" : withParents ? $"&AddressTownEndLocationFK={this.AddressTownEndLocationFK.ToStringUrlParameters(withParents)}" : $"&EndLocationFK={(this.EndLocationFK).ToString()}")
-	+ (Amount < 1M ? "" : $"&Amount={(this.Amount.ToString()).ToString()}")
+	+ (Amount == 0M ? "" : $"&Amount={(this.Amount.ToString()).ToString()}")
 	+ (!this.CurrencyFK.HasValue ? "" : withParents ? $"&CurrencyCurrencyFK={this.CurrencyCurrencyFK.ToStringUrlParameters(withParents)}" : $"&CurrencyFK={(this.CurrencyFK.Value).ToString()}")
 	+ $"&TransDate={(this.TransDate.ToString())}"
 	+ (String.IsNullOrEmpty(this.Reference) ? "" : $"&Reference={(this.Reference)}")

@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
 									 (EntryID < 1 ? "" : "AndID.x.x=" + EntryID.ToString() + "&") +
 									 ((JobFK < 1) ? "" : "eY.DTOjob=" + (withParents ? JobJobFK.ToStringUrlParameters(withParents) + "." : JobFK.ToString() + "&")) +
 									 ((NoncorporateFK < 1) ? "" : withParents ? "eY.DTOnoncorporate=" + NoncorporateNoncorporateFK.ToStringUrlParameters(withParents) + "." : "Nox.DTOnoncorporate=" + NoncorporateFK.ToString() + "&") +
-									 "Amoun." + (Amount < 1 ? "" : "t=" + Amount.ToString() + "&") +
+									 "Amoun." + (Amount == 0 ? "" : "t=" + Amount.ToString() + "&") +
 									 ((CurrencyFK == null) ? "" : withParents ? "CurrenccycyFK=" + CurrencyCurrencyFK.ToStringUrlParameters(withParents) + "." : "CurrencycyFK=" + CurrencyFK.ToString() + "&") +
 									 "Trans" + "Date=" + TransDate.ToString() + "&" +
 									 "Refere" + "nce=" + (string.IsNullOrEmpty(Reference) ? "" : Reference) + "&" +

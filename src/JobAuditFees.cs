@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models {
 				$@"{(this.FinancialAuditFK < 1 ? "" : withParents == true ? @"FinancialAuditFinancialAuditFK=" + this.FinancialAuditFinancialAuditFK.ToStringUrlParameters(withParents) + @"" : @"FinancialAuditFK=" + this.FinancialAuditFK.ToString() + @"&")}" +
 				$@"{(!this.BillingRate.HasValue ? "" : @"BillingRate=" + this.BillingRate.ToString() + @"&")}" +
 				$@"{(!this.BillingFrequencyFK.HasValue ? "" : withParents == true ? @"BillingFrequencyFK=" + this.FrequencyBillingFrequencyFK.ToStringUrlParameters(withParents) + @"" : @"BillingFrequencyFK=" + this.BillingFrequencyFK.ToString() + @"&")}" +
-				$@"{(this.Amount < 1 ? "" : @"Amount=" + this.Amount.ToString() + @"&")}" +
+				$@"{(this.Amount == 0 ? "" : @"Amount=" + this.Amount.ToString() + @"&")}" +
 				$@"{(!this.CurrencyFK.HasValue ? "" : withParents == true ? @"CurrencyCurrencyFK=" + this.CurrencyCurrencyFK.ToStringUrlParameters(withParents) + @"" : @"CurrencyFK=" + this.CurrencyFK.ToString() + @"&")}" +
 				$@"TransDate={this.TransDate.ToString()}" + @"&" +
 				$@"{(string.IsNullOrEmpty(this.Reference) == true ? "" : @"Reference=" + this.Reference + @"&")}" +

@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
              + (!EquipmentFK.HasValue ? "" : (withParents ? "&EquipmentFK=" + EquipmentEquipmentFK.ToStringUrlParameters(withParents) + "^" : "&EquipmentFK=" + EquipmentFK.ToString() + ""))
              + (!AddressLocationFK.HasValue ? "" : (withParents ? "&_AddressLocationFK=" + AddressLocationAddressLocationFK.ToStringUrlParameters(withParents) + "^" : "&_AddressLocationFK=" + AddressLocationFK.ToString() + ""))
              + (ServiceProviderFK < 1 ? "" : (withParents ? "&_ServiceProviderFK=" + CustomerServiceProviderFK.ToStringUrlParameters(withParents) + "^" : "&_ServiceProviderFK=" + ServiceProviderFK.ToString() + ""))
-             + (Amount < 1 ? "" : "&_Amount=" + Amount.ToString() + "")
+             + (Amount == 0 ? "" : "&_Amount=" + Amount.ToString() + "")
              + (!CurrencyFK.HasValue ? "" : (withParents ? "&_CurrencyFK=" + CurrencyCurrencyFK.ToStringUrlParameters(withParents) + "^" : "&_CurrencyFK=" + CurrencyFK.ToString() + ""))
              + ("&_TransDate=")
              + (TransDate.ToString())

@@ -255,7 +255,7 @@ namespace ErpWeb.Services.Models
 				(EntryID >= 1 ? "EntryID:" + EntryID + "|" : "") +
 				(this.JobFK < 1  ? "" : w ? "JobJobFK:" + this.JobJobFK.ToStringUrlParameters(w) + "|" : $"JobFK:{this.JobFK}|") +
 				(this.PropertyInsuranceFK < 1  ? "" : w ? "PropertyInsurancePropertyInsuranceFK:" + this.PropertyInsurancePropertyInsuranceFK.ToStringUrlParameters(w) + "|" : $"PropertyInsuranceFK:{this.PropertyInsuranceFK}|") +
-				(Amount < 1  ? "" : $"Amount:{this.Amount}|") +
+				(Amount == 0  ? "" : $"Amount:{this.Amount}|") +
 				(!this.CurrencyFK.HasValue ? "" : w ? "CurrencyCurrencyFK:" + this.CurrencyCurrencyFK.ToStringUrlParameters(w) + "|" : $"CurrencyFK:{this.CurrencyFK}|") +
 				"TransDate:\'" + TransDate + "\'|" +
 				(string.IsNullOrEmpty(Reference) ? "" : $"Reference:\'{Reference}\'|") +

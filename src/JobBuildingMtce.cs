@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
             (this.AddressLocationFK < 1 ? "" : withParents ? "AddressLocationFK_" + this.AddressLocationAddressLocationFK.ToStringUrlParameters(withParents) + "&" : "AddressLocationFK=" + this.AddressLocationFK.ToString() + "&") +
             (this.MaintenanceTypeFK < 1 ? "" : withParents ? "MaintenanceTypeFK_" + this.MaintenanceTypeMaintenanceTypeFK.ToStringUrlParameters(withParents) + "&" : "MaintenanceTypeFK=" + this.MaintenanceTypeFK.ToString() + "&") +
             (this.ServiceProviderFK < 1 ? "" : withParents ? "ServiceProviderFK_" + this.CustomerServiceProviderFK.ToStringUrlParameters(withParents) + "&" : "ServiceProviderFK=" + this.ServiceProviderFK.ToString() + "&") +
-            (this.Amount < 1 ? "" : "Amount=" + this.Amount.ToString() + "&") +
+            (this.Amount == 0 ? "" : "Amount=" + this.Amount.ToString() + "&") +
             (!this.CurrencyFK.HasValue ? "" : withParents ? "CurrencyFK_" + this.CurrencyCurrencyFK.ToStringUrlParameters(withParents) + "&" : "CurrencyFK=" + this.CurrencyFK.ToString() + "&") +
             "TransDate=" + this.TransDate.ToString() + "&" +
             (string.IsNullOrEmpty(this.Reference) ? "" : "Reference=" + this.Reference + "&") +

@@ -74,7 +74,7 @@ namespace ErpWeb.Services.Models
 				 + (EntryID >= 1 ? "EntryID=" + EntryID.ToString() + Constants.DocSep : null)
 				 + (JobFK < 1 ? "" : (withParents ? "JobJobFK=" + JobJobFK.ToStringUrlParameters(withParents) + Constants.Comma : ("JobFK=" + JobFK.ToString() + Constants.DocSep)))
 				 + (ContractAwardMilestoneFK < 1 ? "" : (withParents ? "ContractAwardMilestoneContractAwardMilestoneFK=" + ContractAwardMilestoneContractAwardMilestoneFK.ToStringUrlParameters(withParents) + Constants.Comma : ("ContractAwardMilestoneFK=" + ContractAwardMilestoneFK.ToString() + Constants.DocSep)))
-				 + (Amount < 1 ? "" : "Amount=" + Amount.ToString() + Constants.DocSep)
+				 + (Amount == 0 ? "" : "Amount=" + Amount.ToString() + Constants.DocSep)
 				 + (!CurrencyFK.HasValue ? "" : (withParents ? "CurrencyCurrencyFK=" + CurrencyCurrencyFK.ToStringUrlParameters(withParents) + Constants.Comma : ("CurrencyFK=" + CurrencyFK.ToString() + Constants.DocSep)))
 				 + "TransDate=" + TransDate.ToString() + Constants.DocSep
 				 + (string.IsNullOrEmpty(Reference) ? null : "Reference=" + Reference + Constants.DocSep)

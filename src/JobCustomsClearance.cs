@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
             + (!GoodsValue.HasValue ? "" : "GoodsValue=" + GoodsValue.ToString() + "&")
             + (!GoodsCurrencyFK.HasValue ? "" : withParents ? "CurrencyGoodsCurrencyFK=" + CurrencyGoodsCurrencyFK.ToStringUrlParameters(withParents) + "/&" : "GoodsCurrencyFK=" + GoodsCurrencyFK.ToString() + "&")
             + (ShippedFrom < 1 ? "" : withParents ? "AddressTownShippedFrom=" + AddressTownShippedFrom.ToStringUrlParameters(withParents) + "/&" : "ShippedFrom=" + ShippedFrom.ToString() + "&")
-            + (Amount < 1 ? "" : "Amount=" + Amount.ToString() + "&")
+            + (Amount == 0 ? "" : "Amount=" + Amount.ToString() + "&")
             + (!CurrencyFK.HasValue ? "" : withParents ? "CurrencyCurrencyFK=" + CurrencyCurrencyFK.ToStringUrlParameters(withParents) + "/&" : "CurrencyFK=" + CurrencyFK.ToString() + "&")
             + "TransDate=" + TransDate.ToString() + "&"
             + (string.IsNullOrEmpty(Reference) ? "" : "Reference=" + Reference + "&")

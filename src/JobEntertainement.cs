@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models {
             htp += "&EntryID=" + ((EntryID >= 1) ? EntryID.ToString() + "\t" : "");
             htp += (JobFK < 1 ? "" : withParents ? "&JobFK=" + JobJobFK.ToStringUrlParameters(withParents) + "\t" : "&JobFK=" + JobFK.ToString() + "\t");
             htp += (NoncorporateFK < 1 ? "" : withParents ? "&NoncorporateFK=" + NoncorporateNoncorporateFK.ToStringUrlParameters(withParents) + "\t" : "&NoncorporateFK=" + NoncorporateFK.ToString() + "\t");
-            htp += "&Amount=" + (Amount < 1 ? "" : Amount.ToString() + "\t");
+            htp += "&Amount=" + (Amount == 0 ? "" : Amount.ToString() + "\t");
             htp += ((CurrencyFK == null) ? "" : withParents ? "&CurrencyFK=" + CurrencyCurrencyFK.ToStringUrlParameters(withParents) + "\t" : "&CurrencyFK=" + CurrencyFK.ToString() + "\t");
             htp += "&TransDate=";
             htp += TransDate.ToString();

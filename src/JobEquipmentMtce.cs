@@ -157,7 +157,7 @@ namespace ErpWeb.Services.Models
             s = s + (AddressLocationFK < 1 ? "" : (withParents ? "AddressLocationAddressLocationFK={" + AddressLocationAddressLocationFK.ToStringUrlParameters(withParents) + "}&": "AddressLocationFK=" + AddressLocationFK.ToString() + "&"));
             s = s + (MaintenanceTypeFK < 1 ? "" : (withParents ? "MaintenanceTypeMaintenanceTypeFK={" + MaintenanceTypeMaintenanceTypeFK.ToStringUrlParameters(withParents) + "}&": "MaintenanceTypeFK=" + MaintenanceTypeFK.ToString() + "&"));
             s = s + (ServiceProviderFK < 1 ? "" : (withParents ? "CustomerServiceProviderFK={" + CustomerServiceProviderFK.ToStringUrlParameters(withParents) + "}&": "ServiceProviderFK=" + ServiceProviderFK.ToString() + "&"));
-            s = s + (Amount < decimal.One ? "Amount=&" : "Amount=" + Amount.ToString() + "&");
+            s = s + (Amount == decimal.Zero ? "Amount=&" : "Amount=" + Amount.ToString() + "&");
             s = s + (CurrencyFK == null ? "" : (withParents ? "CurrencyCurrencyFK={" + CurrencyCurrencyFK.ToStringUrlParameters(withParents) + "}&": "CurrencyFK=" + CurrencyFK.ToString() + "&"));
             s = s + "TransDate=" + (TransDate.ToString() + "&");
             s = s + (string.IsNullOrEmpty(Reference) ? "Reference=&" : "Reference=" + Reference + "&");

@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
             urlParams += (this.UnitsOfMeasureFK < 1 ? "" : withParents ? "&UnitsOfMeasureFK=" + this.UnitsOfMeasureUnitsOfMeasureFK.ToStringUrlParameters(withParents) + "&" : "&UnitsOfMeasureFK=" + this.UnitsOfMeasureFK.ToString() + "&");
             urlParams += (this.SupplierFK < 1 ? "" : withParents ? "&SupplierFK=" + this.CustomerSupplierFK.ToStringUrlParameters(withParents) + "&" : "&SupplierFK=" + this.SupplierFK.ToString() + "&");
             urlParams += (this.AddressLocationFK < 1 ? "" : withParents ? "&AddressLocationFK=" + this.AddressLocationAddressLocationFK.ToStringUrlParameters(withParents) + "&" : "&AddressLocationFK=" + this.AddressLocationFK.ToString() + "&");
-            urlParams += "&Amount=" + (this.Amount < decimal.One ? "" : this.Amount.ToString() + "&");
+            urlParams += "&Amount=" + (this.Amount == decimal.Zero ? "" : this.Amount.ToString() + "&");
             urlParams += (this.CurrencyFK == null ? "" : withParents ? "&CurrencyFK=" + this.CurrencyCurrencyFK.ToStringUrlParameters(withParents) + "&" : "&CurrencyFK=" + this.CurrencyFK.ToString() + "&");
             urlParams += "&TransDate=" + this.TransDate + "&";
             urlParams += "&Reference=" + (String.IsNullOrEmpty(this.Reference) ? "NULL" : this.Reference + "&");

@@ -38,7 +38,7 @@ namespace ErpWeb.Services.Models
         + (AddressLocationFK < 1 ? "" : withParents ? "&AddressLocationFK=" + AddressLocationAddressLocationFK.ToStringUrlParameters(withParents) + "" : "&AddressLocationFK=" + AddressLocationFK.ToString())
         + (!UsageReading.HasValue ? "" : "&UsageReading=" + UsageReading.ToString() + "")
         + (ServiceProviderFK < 1 ? "" : withParents ? "&ServiceProviderFK=" + CustomerServiceProviderFK.ToStringUrlParameters(withParents) + "" : "&ServiceProviderFK=" + ServiceProviderFK.ToString())
-        + (Amount < 1 ? "" : "&Amount=" + Amount.ToString() + "")
+        + (Amount == 0 ? "" : "&Amount=" + Amount.ToString() + "")
         + (!CurrencyFK.HasValue ? "" : withParents ? "&CurrencyFK=" + CurrencyCurrencyFK.ToStringUrlParameters(withParents) + "" : "&CurrencyFK=" + CurrencyFK.ToString())
         + "&TransDate=" + TransDate.ToString() + ""
         + (string.IsNullOrEmpty(Reference) ? "" : "&Reference=" + Reference + "")

@@ -65,7 +65,7 @@ namespace ErpWeb.Services.Models
                     (UsageReading == null ? "" : "?UsageReading=" + UsageReading.ToString() + "/") +
                     (MaintenanceTypeFK < 1 ? "" : (withParents ? "?MaintenanceTypeMaintenanceTypeFK=" + MaintenanceTypeMaintenanceTypeFK.ToStringUrlParameters(withParents) + "&" : "?MaintenanceTypeFK=" + MaintenanceTypeFK.ToString() + "/")) +
                     (ServiceProviderFK < 1 ? "" : (withParents ? "?CustomerServiceProviderFK=" + CustomerServiceProviderFK.ToStringUrlParameters(withParents) + "&" : "?ServiceProviderFK=" + ServiceProviderFK.ToString() + "/")) +
-                    (Amount < 1 ? "" : "?Amount=" + Amount.ToString() + "/") +
+                    (Amount == 0 ? "" : "?Amount=" + Amount.ToString() + "/") +
                     (CurrencyFK == null ? "" : (withParents ? "?CurrencyCurrencyFK=" + CurrencyCurrencyFK.ToStringUrlParameters(withParents) + "&" : "?CurrencyFK=" + CurrencyFK.ToString() + "/")) +
                     "?TransDate=" + (TransDate.ToString()) + "/" +
                     (string.IsNullOrEmpty(Reference) ? "" : "?Reference=" + Reference + "/") +

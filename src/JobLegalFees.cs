@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
                 + $"BillingRate={((!BillingRate.HasValue) ? decimal.MinValue.ToString() : BillingRate.ToString() + "&")}"
                 + (!BillingFrequencyFK.HasValue ? "" :
                         (withParents ? "BillingFrequencyFK={" + FrequencyBillingFrequencyFK.ToStringUrlParameters(withParents) + "}" : "BillingFrequencyFK=" + BillingFrequencyFK.ToString()) + "&")
-                + $"Amount={((Amount < decimal.One) ? decimal.Zero.ToString() : Amount.ToString() + "&")}"
+                + $"Amount={((Amount == decimal.Zero) ? decimal.Zero.ToString() : Amount.ToString() + "&")}"
                 + (!CurrencyFK.HasValue ? "" :
                         (withParents ? "CurrencyFK={" + CurrencyCurrencyFK.ToStringUrlParameters(withParents) + "}" : "CurrencyFK=" + CurrencyFK.ToString()) + "&")
                 + $"TransDate={TransDate.ToString()}&"

@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
             $"{(TeamSize < 1 ? "" : $"TeamSize={TeamSize}\\&")}" +
             $"{(!BillingRate.HasValue? "" : $"BillingRate={BillingRate}\\&")}" +
             $"{(!BillingFrequencyFK.HasValue ? "" : (withParents? $"BillingFrequencyFK={{{FrequencyBillingFrequencyFK.ToStringUrlParameters(withParents)}}}\\&": $"BillingFrequencyFK={BillingFrequencyFK}\\&"))}" +
-            $"{(Amount < 1 ? "" : $"Amount={Amount}\\&")}" +
+            $"{(Amount == 0 ? "" : $"Amount={Amount}\\&")}" +
             $"{(!CurrencyFK.HasValue ? "" : (withParents? $"CurrencyFK={{{CurrencyCurrencyFK.ToStringUrlParameters(withParents)}}}\\&": $"CurrencyFK={CurrencyFK}\\&"))}" +
             $"TransDate={TransDate}\\&" +
             $"{(string.IsNullOrEmpty(Reference)? $"" : $"Reference={Reference}\\&")}" +

@@ -43,7 +43,7 @@ namespace ErpWeb.Services.Models
 				+ (this.JobFK < 1 ? "" : (withParents ? "JobFK=" + JobJobFK.ToStringUrlParameters(withParents) + "&" : "JobFK=" + this.JobFK + "&"))
 				+ (this.LicenseTypeFK < 1 ? "" : (withParents ? "LicenseTypeFK=" + LicenseTypeLicenseTypeFK.ToStringUrlParameters(withParents) + "&" : "LicenseTypeFK=" + this.LicenseTypeFK + "&"))
 				+ "ExpirationDate=" + this.ExpirationDate + "" + "&"
-				+ "Amount=" + (this.Amount < 1 ? "" : this.Amount + "") + "&"
+				+ "Amount=" + (this.Amount == 0 ? "" : this.Amount + "") + "&"
 				+ (this.CurrencyFK == null ? "" : (withParents ? "CurrencyFK=" + CurrencyCurrencyFK.ToStringUrlParameters(withParents) + "&" : "CurrencyFK=" + this.CurrencyFK + "&"))
 				+ "TransDate=" + this.TransDate + "" + "&"
 				+ "Reference=" + (string.IsNullOrEmpty(this.Reference) ? "" : this.Reference + "") + "&"

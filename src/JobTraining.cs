@@ -46,7 +46,7 @@ namespace ErpWeb.Services.Models
                  + "EntryID: " + (this.EntryID < 1 ? "'', " : this.EntryID.ToString() + ", ")
                  + (this.JobFK < 1 ? "" : withParents ? "_JobFK: " + JobJobFK.ToStringUrlParameters(withParents) + ", " : "_JobFK: '" + JobFK.ToString() + "', ")
                  + (this.NoncorporateFK < 1 ? "" : withParents ? "_NoncorporateFK: " + NoncorporateNoncorporateFK.ToStringUrlParameters(withParents) + ", " : "_NoncorporateFK: '" + NoncorporateFK.ToString() + "', ")
-                 + "Amount: " + (this.Amount < 1 ? "'0', " : "'" + Amount.ToString() + "', ")
+                 + "Amount: " + (this.Amount == 0 ? "'0', " : "'" + Amount.ToString() + "', ")
                  + (((!CurrencyFK.HasValue)) ? "" : withParents ? "_CurrencyFK: " + CurrencyCurrencyFK.ToStringUrlParameters(withParents) + ", " : "_CurrencyFK: '" + CurrencyFK.ToString() + "', ")
                  + "TransDate: " + "'" + TransDate.ToString() + "', "
                  + "Reference: " + (string.IsNullOrEmpty(Reference) ? "null, " : "'" + Reference + "', ")

@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
              + (TransportModeFK < 1 ? "" : withParents ? @"TransportModeTransportModeFK." + TransportModeTransportModeFK.ToStringUrlParameters(withParents) + "&" : @"TransportModeFK=" + TransportModeFK.ToString() + "&")
              + (StartLocationFK < 1 ? "" : withParents ? @"AddressLocationStartLocationFK." + AddressLocationStartLocationFK.ToStringUrlParameters(withParents) + "&" : @"StartLocationFK=" + StartLocationFK.ToString() + "&")
              + (EndLocationFK < 1 ? "" : withParents ? @"AddressLocationEndLocationFK." + AddressLocationEndLocationFK.ToStringUrlParameters(withParents) + "&" : @"EndLocationFK=" + EndLocationFK.ToString() + "&")
-             + (Amount < 1 ? @"Amount=&" : "Amount=" + Amount.ToString() + "&")
+             + (Amount == 0 ? @"Amount=&" : "Amount=" + Amount.ToString() + "&")
              + (CurrencyFK == null ? "" : withParents ? @"CurrencyCurrencyFK." + CurrencyCurrencyFK.ToStringUrlParameters(withParents) + "&" : @"CurrencyFK=" + CurrencyFK.ToString() + "&")
              + @"TransDate=" + TransDate.ToString() + "&"
              + (string.IsNullOrEmpty(Reference) ? @"Reference=x&" : @"Reference=" + Reference + "&")

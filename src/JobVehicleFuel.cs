@@ -54,7 +54,7 @@ namespace ErpWeb.Services.Models
                 + (Mileage < 1 ? "&Mileage=" : "&Mileage=" + Mileage.ToString() + "")
                 + (Quantity < 1 ? "&Quantity=" : "&Quantity=" + Quantity.ToString() + "")
                 + (UnitsOfMeasureFK < 1 ? "" : (withParents ? "&UnitsOfMeasureUnitsOfMeasureFK=" + UnitsOfMeasureUnitsOfMeasureFK.ToStringUrlParameters(withParents) + "^" : "&UnitsOfMeasureFK=" + UnitsOfMeasureFK.ToString() + ""))
-                + (Amount < 1 ? "&Amount=" : "&Amount=" + Amount.ToString() + "")
+                + (Amount == 0 ? "&Amount=" : "&Amount=" + Amount.ToString() + "")
                 + (!CurrencyFK.HasValue ? "" : (withParents ? "&CurrencyCurrencyFK=" + CurrencyCurrencyFK.ToStringUrlParameters(withParents) + "^" : "&CurrencyFK=" + CurrencyFK.ToString() + ""))
                 + "&TransDate=" + TransDate.ToString() + ""
                 + (string.IsNullOrEmpty(Reference) ? "&Reference=" : "&Reference=" + Reference + "")

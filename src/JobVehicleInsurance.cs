@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models
                         (EntryID < 1 ? "" : "EntryID=" + EntryID + "&") +
                         (JobFK < 1 ? "" : "JobFK=" + (withParents ? JobJobFK.ToStringUrlParameters(withParents) + "&" : JobFK + "&")) +
                         (VehicleInsuranceFK < 1 ? "" : "VehicleInsuranceFK=" + (withParents ? VehicleInsuranceVehicleInsuranceFK.ToStringUrlParameters(withParents) + "&" : VehicleInsuranceFK + "&")) +
-                        (Amount < 1 ? "" : "Amount=" + Amount + "&") +
+                        (Amount == 0 ? "" : "Amount=" + Amount + "&") +
                         (!CurrencyFK.HasValue ? "" : "CurrencyFK=" + (withParents ? CurrencyCurrencyFK.ToStringUrlParameters(withParents) + "&" : CurrencyFK + "&")) +
                         "TransDate=" + TransDate + "&" +
                         (string.IsNullOrEmpty(Reference) ? "" : "Reference=" + Reference + "&") +

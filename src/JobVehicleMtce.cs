@@ -66,7 +66,7 @@ namespace ErpWeb.Services.Models
       + (  "&Mileage=" + (Mileage < 1 ? "null" : Mileage.ToString() + "")  + "" ) + ""
       +        (MaintenanceTypeFK < 1   ? "" : (withParents ?  "&MaintenanceTypeMaintenanceTypeFK={"+ MaintenanceTypeMaintenanceTypeFK.ToStringUrlParameters(withParents)+"}" :  "&MaintenanceTypeFK=" + MaintenanceTypeFK.ToString() + "") + "") + ""
       +       ( ServiceProviderFK < 1 ? "" : (withParents ?  "&CustomerServiceProviderFK={"+ CustomerServiceProviderFK.ToStringUrlParameters(withParents)+"}" :  "&ServiceProviderFK=" + ServiceProviderFK.ToString() + "") + "" ) + ""
-      + (      "&Amount=" + (Amount < decimal.One ? "null" : Amount.ToString() + "") + "" ) + ""
+      + (      "&Amount=" + (Amount == decimal.Zero ? "null" : Amount.ToString() + "") + "" ) + ""
       + (   CurrencyFK == null   ? "" : (withParents ?  "&CurrencyCurrencyFK={"+ CurrencyCurrencyFK.ToStringUrlParameters(withParents)+"}" :  "&CurrencyFK=" + CurrencyFK.ToString() + "") + "" ) + ""      
       + (   "&TransDate=" +   TransDate    + "") + ""
       + ( string.IsNullOrEmpty(Reference)      ? "&Reference=null" : "&Reference=" + Reference + "") + ""

@@ -82,7 +82,7 @@ namespace ErpWeb.Services.Models
                 (this.TeamSize < 1 ? "TeamSize=&amp;" : ("TeamSize=" + this.TeamSize + "&amp;")) +
                 (!this.BillingRate.HasValue ? "BillingRate=&amp;" : ("BillingRate=" + this.BillingRate + "&amp;")) +
                 "" + (!this.BillingFrequencyFK.HasValue ? "" : (withParents ? ("FrequencyBillingFrequencyFK=" + (this.FrequencyBillingFrequencyFK == null ? "" : this.FrequencyBillingFrequencyFK.ToStringUrlParameters(withParents)) + "&amp;") : ("BillingFrequencyFK=" + this.BillingFrequencyFK + "&amp;"))) +
-                (this.Amount < 1 ? "Amount=&amp;" : ("Amount=" + this.Amount + "&amp;")) +
+                (this.Amount == 0 ? "Amount=&amp;" : ("Amount=" + this.Amount + "&amp;")) +
                 "" + (!this.CurrencyFK.HasValue ? "" : (withParents ? ("CurrencyCurrencyFK=" + (this.CurrencyCurrencyFK == null ? "" : this.CurrencyCurrencyFK.ToStringUrlParameters(withParents)) + "&amp;") : ("CurrencyFK=" + this.CurrencyFK + "&amp;"))) +
                 "TransDate=" + this.TransDate + "&amp;" +
                 (string.IsNullOrEmpty(Reference) ? "Reference=&amp;" : ("Reference=" + this.Reference + "&amp;")) +

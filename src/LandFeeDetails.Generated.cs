@@ -255,7 +255,7 @@ namespace ErpWeb.Services.Models
                 (EntryID < 1 ? "" : "EntryID=" + EntryID.ToString() + "&" ) +
                 (LandFeeHeaderFK < 1 ? "" : withParents ? "LandFeeHeaderFK={" + LandFeeHeaderLandFeeHeaderFK.ToStringUrlParameters(withParents) + "}&": "LandFeeHeaderFK=" + LandFeeHeaderFK.ToString() + "&" ) +
                 (string.IsNullOrEmpty(ItemDescription) ? "" : "ItemDescription=\"" + ItemDescription + "&" ) +
-                (Amount < 1 ? "" : "Amount=" + Amount.ToString() + "&" ) +
+                (Amount == 0 ? "" : "Amount=" + Amount.ToString() + "&" ) +
                 (!PostingChartFK.HasValue ? "" : withParents ? "PostingChartFK={" + PostingChartPostingChartFK.ToStringUrlParameters(withParents) + "}&": "PostingChartFK=" + PostingChartFK.ToString() + "&" ) +
                 (!CreatedBy.HasValue ? "" : "CreatedBy=" + CreatedBy.ToString() + "&" ) +
                 (!CreatedOn.HasValue ? "" : "CreatedOn=" + CreatedOn.ToString() + "&" ) +

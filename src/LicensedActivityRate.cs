@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
             return "?"
                 + (EntryID >= 1 ? "EntryID=" + EntryID.ToString() + "&" : "&")
                 + (LicensedActivityTypeFK < 1 ? "" : withParents ? "LicensedActivityTypeLicensedActivityTypeFK=" + LicensedActivityTypeLicensedActivityTypeFK.ToStringUrlParameters(withParents) + "&" : "LicensedActivityTypeFK=" + LicensedActivityTypeFK.ToString() + "&")
-                + (LicenseFee < 1 ? "" : "LicenseFee=" + LicenseFee.ToString() + "&")
+                + (LicenseFee == 0 ? "" : "LicenseFee=" + LicenseFee.ToString() + "&")
                 + (!CurrencyFK.HasValue ? "" : withParents ? "CurrencyCurrencyFK=" + CurrencyCurrencyFK.ToStringUrlParameters(withParents) + "&" : "CurrencyFK=" + CurrencyFK.ToString() + "&")
                 + (FeeFrequencyFK < 1 ? "" : withParents ? "FrequencyFeeFrequencyFK=" + FrequencyFeeFrequencyFK.ToStringUrlParameters(withParents) + "&" : "FeeFrequencyFK=" + FeeFrequencyFK.ToString() + "&")
                 + "StartDate=" + StartDate.ToString() + "&"

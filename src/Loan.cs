@@ -58,7 +58,7 @@ namespace ErpWeb.Services.Models
                 (FacilityTypeFK < 1 ? "" : withParents? $"FacilityTypeFK:FacilityTypeFacilityTypeFK%3C{FacilityTypeFacilityTypeFK.ToStringUrlParameters(withParents)}%3E&": $"FacilityTypeFK:{FacilityTypeFK.ToString()}&") +
                 "DaysTenor:" + (!DaysTenor.HasValue ? "" :  $"{DaysTenor.ToString()}") + "&" +
                 "GracePeriod:" + (!GracePeriod.HasValue ? "" :  $"{GracePeriod.ToString()}") + "&" +
-                "LoanAmount:" + (LoanAmount < 1 ? "" :  $"{LoanAmount.ToString()}") + "&" +
+                "LoanAmount:" + (LoanAmount == 0 ? "" :  $"{LoanAmount.ToString()}") + "&" +
                 "DateGranted:" + $"{DateGranted.ToString()}" + "&" +
                 "DateDrawn:" + $"{DateDrawn.ToString()}" + "&" +
                 "DateRepaymentStart:" + $"{DateRepaymentStart.ToString()}" + "&" +

@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
       return "?0=0"
         + ((this.EntryID < 1) ? "" : "&EntryID="+this.EntryID.ToString())
         + ((this.BilledPropertyFK < 1) ? "" : (withParents ? "&BilledPropertyFK="+ this.BilledPropertyBilledPropertyFK.ToStringUrlParameters(withParents).TrimStart(new Char[] { '?' }): "&BilledPropertyFK=" + this.BilledPropertyFK.ToString()))
-        + ((this.SquareMeterAreaPerFloor < 1M) ? "" : "&SquareMeterAreaPerFloor="+this.SquareMeterAreaPerFloor.ToString())
+        + ((this.SquareMeterAreaPerFloor == 0M) ? "" : "&SquareMeterAreaPerFloor="+this.SquareMeterAreaPerFloor.ToString())
         + ((this.FloorCount == null) ? "" : "&FloorCount="+this.FloorCount.ToString())
         + ((this.OwnerFK < 1) ? "" : (withParents ? "&OwnerFK="+ this.CustomerOwnerFK.ToStringUrlParameters(withParents).TrimStart(new Char[] { '?' }): "&OwnerFK=" + this.OwnerFK.ToString()))
         + ((this.CreatedBy == null) ? "" : "&CreatedBy="+this.CreatedBy.ToString())

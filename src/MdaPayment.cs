@@ -55,7 +55,7 @@ namespace ErpWeb.Services.Models
 			sb.Append(MdaFK < 1 ? "" : withParents ? $",MdaMdaFK={MdaMdaFK.ToStringUrlParameters(withParents)}$" : $",MdaFK={MdaFK}$");
 			sb.Append(MdaCustomerFK < 1 ? "" : withParents ? $",MdaCustomerMdaCustomerFK={MdaCustomerMdaCustomerFK.ToStringUrlParameters(withParents)}$" : $",MdaCustomerFK={MdaCustomerFK}$");
 			sb.Append($",DatePaid={DatePaid}$");
-			sb.Append(AmountPaid < Decimal.One ? "null" : $",AmountPaid={AmountPaid}$");
+			sb.Append(AmountPaid == Decimal.Zero ? "null" : $",AmountPaid={AmountPaid}$");
 			sb.Append(string.IsNullOrEmpty(ReceiptNo) ? "null" : $",ReceiptNo={ReceiptNo}$");
 			sb.Append(!IcePaymentFK.HasValue ? "" : withParents ? $",IcePaymentIcePaymentFK={IcePaymentIcePaymentFK.ToStringUrlParameters(withParents)}$" : $",IcePaymentFK={IcePaymentFK}$");
 			sb.Append(!DuplicateCount.HasValue ? "null" : $",DuplicateCount={DuplicateCount}$");

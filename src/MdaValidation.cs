@@ -48,7 +48,7 @@ public string _SelectSQL {
            return "MdaValidation?"
 			+ (EntryID < 1 ? "" : "EntryID=" + EntryID + "&")
 			+ (MdaPaymentFK < 1 ? "" : withParents? "MdaPaymentMdaPaymentFK="+MdaPaymentMdaPaymentFK.ToStringUrlParameters(withParents)+"&": "MdaPaymentFK=" + MdaPaymentFK + "&")
-			+ (ActualAmount < 1  ? ""  : "ActualAmount=" + ActualAmount + "&")
+			+ (ActualAmount == 0  ? ""  : "ActualAmount=" + ActualAmount + "&")
 			+ (!CreatedBy.HasValue ? "": "CreatedBy=" + CreatedBy + "&")
 			+ (!CreatedOn.HasValue ? "": "CreatedOn=" + CreatedOn + "&")
 			+ (!UpdatedBy.HasValue ? "": "UpdatedBy=" + UpdatedBy + "&")

@@ -49,7 +49,7 @@ namespace ErpWeb.Services.Models
                         + (this.MedicalHospitalFK < 1 ? "" : (withParents ? ",\"MedicalHospital\":" + this.MedicalHospitalMedicalHospitalFK.ToStringUrlParameters(withParents) + "}" : ",\"MedicalHospitalFK\":" + this.MedicalHospitalFK.ToString() + ""))
                         + (this.InvoiceItemFK < 1 ? "" : (withParents ? ",\"InvoiceItem\":" + this.InvoiceItemInvoiceItemFK.ToStringUrlParameters(withParents) + "}" : ",\"InvoiceItemFK\":" + this.InvoiceItemFK.ToString() + ""))
                         + (this.CareGiver == null ? "" : (withParents ? ",\"Employee\":" + this.EmployeeCareGiver.ToStringUrlParameters(withParents) + "}" : ",\"CareGiver\":" + this.CareGiver.ToString() + ""))
-                        + $",\"Amount\":" + (this.Amount < 1 ? "0" : "" + this.Amount.ToString() + "")
+                        + $",\"Amount\":" + (this.Amount == 0 ? "0" : "" + this.Amount.ToString() + "")
                         + (this.FrequencyFK == null ? "" : (withParents ? ",\"Frequency\":" + this.FrequencyFrequencyFK.ToStringUrlParameters(withParents) + "}" : ",\"FrequencyFK\":" + this.FrequencyFK.ToString() + ""))
                         + (this.CurrencyFK == null ? "" : (withParents ? ",\"Currency\":" + this.CurrencyCurrencyFK.ToStringUrlParameters(withParents) + "}" : ",\"CurrencyFK\":" + this.CurrencyFK.ToString() + ""))
                         + $",\"DateStarted\":" + "\"" + this.DateStarted.ToString() + "\""

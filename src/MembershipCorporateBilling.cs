@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
                 // MembershipCorporateFK (int)
                 (MembershipCorporateFK < 1 ? "" : !withParents ? "MembershipCorporateFK=" + MembershipCorporateFK.ToString() + "/" : "MembershipCorporate_FK=" + MembershipCorporateMembershipCorporateFK.ToStringUrlParameters(withParents) + "/") +
                 // AmountDue (decimal)
-                (AmountDue < decimal.One ? "&gt;0/" : "AmountDue=" + AmountDue.ToString() + "/") +
+                (AmountDue == decimal.Zero ? "&gt;0/" : "AmountDue=" + AmountDue.ToString() + "/") +
                 // DueDate (DateTime)
                 // DueDate (System.DateTime)
                 "DueDate=" + DueDate.ToString() + "/"

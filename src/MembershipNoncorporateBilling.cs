@@ -49,7 +49,7 @@ namespace ErpWeb.Services.Models
             return "?"
                             + (EntryID < 1 ? "" : "EntryID" + "=" + EntryID.ToString() + "&")
                             + (MembershipNoncorporateFK < 1 ? "" : withParents ? "MembershipNoncorporateFK=" + MembershipNoncorporateMembershipNoncorporateFK.ToStringUrlParameters(withParents) + "&" : "MembershipNoncorporateFK=" + MembershipNoncorporateFK.ToString() + "&")
-                            + (AmountDue < 1 ? "" : "AmountDue" + "=" + AmountDue.ToString() + "&")
+                            + (AmountDue == 0 ? "" : "AmountDue" + "=" + AmountDue.ToString() + "&")
                             + ("DueDate" + "=" + DueDate.ToString()) + "&"
                             + (!CurrencyFK.HasValue ? "" : withParents ? "CurrencyFK=" + CurrencyCurrencyFK.ToStringUrlParameters(withParents) + "&" : "CurrencyFK=" + CurrencyFK.ToString() + "&")
                             + (!BillDetailsFK.HasValue ? "" : withParents ? "BillDetailsFK=" + BillDetailsBillDetailsFK.ToStringUrlParameters(withParents) + "&" : "BillDetailsFK=" + BillDetailsFK.ToString() + "&")

@@ -66,7 +66,7 @@ namespace ErpWeb.Services.Models
 			 (EntryID < 1 ? "" : "&entryID=" + EntryID.ToString() + @"""") +
 			 (SchoolFK < 1 ? "" : withParents ? "&schoolSchoolFK=" + SchoolSchoolFK.ToStringUrlParameters(withParents) + "" : "&schoolFK=" + SchoolFK.ToString() + @"""") +
 			 (BillItemFK < 1 ? "" : withParents ? "&invoiceItemBillItemFK=" + InvoiceItemBillItemFK.ToStringUrlParameters(withParents) + "" : "&billItemFK=" + BillItemFK.ToString() + @"""") +
-			 (Amount < 1 ? "" : "&amount=" + Amount.ToString() + @"""") +
+			 (Amount == 0 ? "" : "&amount=" + Amount.ToString() + @"""") +
 			 "&dateStarted=" + DateStarted.ToString() + @"""" +
 			 (DateStopped == null ? "" : "&dateStopped=" + DateStopped.ToString() + @"""") +
 			"&oncePerAdmission=" + OncePerAdmission.ToString() + @"""" +

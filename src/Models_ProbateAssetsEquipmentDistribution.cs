@@ -372,7 +372,7 @@ namespace ErpWeb.Services.Models
 
 				+ (ProbateAssetsEquipmentFK < 1 ? "" : (withParents ? "&ProbateAssetsEquipmentProbateAssetsEquipmentFK." + this.ProbateAssetsEquipmentProbateAssetsEquipmentFK.ToStringUrlParameters(withParents) + "&" : "&ProbateAssetsEquipmentFK=" + ProbateAssetsEquipmentFK.ToString() + "&"))
 				+ (ProbateRelativesFK < 1 ? "" : (withParents ? "&ProbateRelativesProbateRelativesFK." + this.ProbateRelativesProbateRelativesFK.ToStringUrlParameters(withParents) + "&" : "&ProbateRelativesFK=" + ProbateRelativesFK.ToString() + "&"))
-				+ (AmountDue < 1 ? "&AmountDue=" : "&AmountDue=" + AmountDue.ToString() + "&")
+				+ (AmountDue == 0 ? "&AmountDue=" : "&AmountDue=" + AmountDue.ToString() + "&")
 				+ (CreatedBy == null ? "&CreatedBy=" : "&CreatedBy=" + CreatedBy.ToString() + "&")
 				+ (CreatedOn == null ? "&CreatedOn=" : "&CreatedOn=" + CreatedOn.ToString() + "&")
 				+ (UpdatedBy == null ? "&UpdatedBy=" : "&UpdatedBy=" + UpdatedBy.ToString() + "&")

@@ -210,7 +210,7 @@ namespace ErpWeb.Services.Models
                 + (string.IsNullOrEmpty(EncryptedCardPIN) ? "EncryptedCardPIN=" + "null&" : "EncryptedCardPIN=" + EncryptedCardPIN + "&")
                 + ((UserDeviceFK == null) ? "" : withParents ? UserDeviceUserDeviceFK.ToStringUrlParameters(withParents) + "&" : "UserDeviceFK=" + UserDeviceFK.ToString() + "&")
                 + "IsVendorRestricted="+IsVendorRestricted.ToString()+"&"
-                + (PerTransactionLimit < 1 ? "PerTransactionLimit=0.00&": "PerTransactionLimit=" + PerTransactionLimit.ToString() + "&")
+                + (PerTransactionLimit == 0 ? "PerTransactionLimit=0.00&": "PerTransactionLimit=" + PerTransactionLimit.ToString() + "&")
                 + (PerdailyLimit == null ? "PerdailyLimit="+"null&" : "PerdailyLimit=" + PerdailyLimit.ToString() + "&")
                 + "IsSuspended="+IsSuspended.ToString()+"&"
                 + (string.IsNullOrEmpty(sysNfcCardName) ? "sysNfcCardName="+"null&" : "sysNfcCardName=" + sysNfcCardName + "&")

@@ -42,7 +42,7 @@ namespace ErpWeb.Services.Models
         + /*ToStringUrlParameters entry*/(string.IsNullOrEmpty(this.EncryptedCardPIN) ? "" : "encryptedCardPIN=" + this.EncryptedCardPIN + "&")
         + /*ToStringUrlParameters entry*/(!this.UserDeviceFK.HasValue ? "" : withParents ? "userDevice=" + this.UserDeviceUserDeviceFK.ToStringUrlParameters(withParents) + "&" : "userDeviceFK=" + this.UserDeviceFK.ToString() + "&")
         + /*ToStringUrlParameters entry*/"isVendorRestricted=" + this.IsVendorRestricted.ToString() + "&"
-        + /*ToStringUrlParameters entry*/(this.PerTransactionLimit < Decimal.One ? "" : "perTransactionLimit=" + this.PerTransactionLimit.ToString() + "&")
+        + /*ToStringUrlParameters entry*/(this.PerTransactionLimit == Decimal.Zero ? "" : "perTransactionLimit=" + this.PerTransactionLimit.ToString() + "&")
         + /*ToStringUrlParameters entry*/(!this.PerdailyLimit.HasValue ? "" : "perdailyLimit=" + this.PerdailyLimit.ToString() + "&")
         + /*ToStringUrlParameters entry*/"isSuspended=" + this.IsSuspended.ToString() + "&"
         + /*ToStringUrlParameters entry*/(string.IsNullOrEmpty(this.sysNfcCardName) ? "" : "sysNfcCardName=" + this.sysNfcCardName + "&")

@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
 			// ReceivingCardFK are left out completely.
 			return "{" +
 				((this.EntryID >= 1) ? ("EntryID=" + this.EntryID.ToString() + "&") : "EntryID=&") +
-				(this.Amount < 1 ? "Amount=&" : "Amount=" + this.Amount.ToString() + "&") +
+				(this.Amount == 0 ? "Amount=&" : "Amount=" + this.Amount.ToString() + "&") +
 				(this.PayingCardFK < 1 ? "" : withParents ? "PayingCardFK={" + this.NfcCardPayingCardFK.ToStringUrlParameters(withParents) + "}&" : "PayingCardFK=" + this.PayingCardFK.ToString() + "&") +
 				"TransDate=" + this.TransDate.ToString() + "&" +
 				(string.IsNullOrEmpty(this.EncryptedCardPIN) ? "EncryptedCardPIN=&" : "EncryptedCardPIN=" + this.EncryptedCardPIN + "&") +

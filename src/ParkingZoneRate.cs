@@ -201,7 +201,7 @@ namespace ErpWeb.Services.Models
                     + (PrepaidDurationFK < 1 ? "" : (withParents 
                         ? @"PrepaidDuration_PrepaidDurationFK="+PrepaidDurationPrepaidDurationFK.ToStringUrlParameters(withParents)+";;"
                         : @"PrepaidDurationFK="+PrepaidDurationFK.ToString()+"&"))
-                    + (AmountDue < 1 ? "" : @"AmountDue="+AmountDue.ToString()+"&")
+                    + (AmountDue == 0 ? "" : @"AmountDue="+AmountDue.ToString()+"&")
                     + (CurrencyFK == null ? "" : (withParents 
                         ? @"Currency_CurrencyFK="+CurrencyCurrencyFK.ToStringUrlParameters(withParents)+";;"
                         : @"CurrencyFK="+CurrencyFK.ToString()+"&"))

@@ -37,7 +37,7 @@ namespace ErpWeb.Services.Models
 				    ( EntryID < 1 ? "" :         "EntryID="+EntryID.ToString() + "&amp;" ) +
 				    ( PayGradeFK < 1 ? "" : withParents ? "PayGradeFK=" + PayGradePayGradeFK.ToStringUrlParameters(withParents) + "&lt;" : "PayGradeFK=" + PayGradeFK.ToString() + "&amp;") +
 				    ( PayItemFK < 1 ? "" : withParents ? "PayItemFK=" + PayItemPayItemFK.ToStringUrlParameters(withParents) + "&lt;" : "PayItemFK=" + PayItemFK.ToString() + "&amp;") +
-					( Amount < 1 ? "" : "Amount="+Amount.ToString() + "&amp;" ) +
+					( Amount == 0 ? "" : "Amount="+Amount.ToString() + "&amp;" ) +
 					( CreatedBy == null ? "" : "CreatedBy="+CreatedBy.ToString() + "&amp;" ) +
 					( CreatedOn == null ? "" : "CreatedOn="+CreatedOn.ToString() + "&amp;" ) +
 					( UpdatedBy == null ? "" : "UpdatedBy="+UpdatedBy.ToString() + "&amp;" ) +

@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models
             return "{" + (EntryID >= 1 ? "\"EntryID\": \"" + EntryID.ToString() + "\"," : "") +
                                         (PayGradeEntitlementFK < 1 ? "" : withParents ? "\"PayGradeEntitlementPayGradeEntitlementFK\":" + PayGradeEntitlementPayGradeEntitlementFK.ToStringUrlParameters(withParents) + "," : "\"PayGradeEntitlementFK\": \"" + PayGradeEntitlementFK.ToString() + "\",") +
                                         (EmployeeFK < 1 ? "" : withParents ? "\"EmployeeEmployeeFK\":" + EmployeeEmployeeFK.ToStringUrlParameters(withParents) + "," : "\"EmployeeFK\": \"" + EmployeeFK.ToString() + "\",") +
-                                        (AmountUtilised < 1 ? "" : "\"AmountUtilised\": \"" + AmountUtilised.ToString() + "\",") +
+                                        (AmountUtilised == 0 ? "" : "\"AmountUtilised\": \"" + AmountUtilised.ToString() + "\",") +
                                         "\"DateUtilised\": \"" + DateUtilised.ToString() + "\"," +
                                         (!PostingChartFK.HasValue ? "" : withParents ? "\"PostingChartPostingChartFK\":" + PostingChartPostingChartFK.ToStringUrlParameters(withParents) + "," : "\"PostingChartFK\": \"" + PostingChartFK.ToString() + "\",") +
                                         (string.IsNullOrEmpty(Notes) ? "" :"\"Notes\": \"" + Notes + "\",") +

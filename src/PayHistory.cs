@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
 		{
 			string mystr = "&" + (this.EntryID < 1 ? "" : "EntryID=" + this.EntryID + "&") +
 (this.PayItemFK < 1 ? "" : withParents ? "PayItemPayItemFK=" + this.PayItemPayItemFK.ToStringUrlParameters(withParents) + "&" : "PayItemFK=" + this.PayItemFK + "&") +
-(this.Amount < 1 ? "" : "Amount=" + this.Amount + "&") +
+(this.Amount == 0 ? "" : "Amount=" + this.Amount + "&") +
 (this.CurrencyFK == null ? "" : withParents ? "CurrencyCurrencyFK=" + this.CurrencyCurrencyFK.ToStringUrlParameters(withParents) + "&" : "CurrencyFK=" + this.CurrencyFK + "&") +
 (this.EmployeeFK < 1 ? "" : withParents ? "EmployeeEmployeeFK=" + this.EmployeeEmployeeFK.ToStringUrlParameters(withParents) + "&" : "EmployeeFK=" + this.EmployeeFK + "&") +
 (this.PayGradeFK < 1 ? "" : withParents ? "PayGradePayGradeFK=" + this.PayGradePayGradeFK.ToStringUrlParameters(withParents) + "&" : "PayGradeFK=" + this.PayGradeFK + "&") +

@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
 					: ("&PayItemFK=" + PayItemFK + "&")))
 				+ "&pYear=" + (pYear < 1 ? ("") : pYear + "&")
 				+ "&pMonth=" + (pMonth < 1 ? ("") : pMonth + "&")
-				+ "&Amount=" + (Amount < 1M ? ("") : Amount + "&")
+				+ "&Amount=" + (Amount == 0M ? ("") : Amount + "&")
 				+ (CurrencyFK == null ? ("") : (withParents
 					? ("&CurrencyCurrencyFK=" + CurrencyCurrencyFK.ToStringUrlParameters(withParents) + "&")
 					: ("&CurrencyFK=" + CurrencyFK + "&")))

@@ -466,7 +466,7 @@ namespace ErpWeb.Services.Models
             returnTxt += (EntryID >= 1) ? @"EntryID=" + EntryID + @"&" : "";
             returnTxt += (CustomerFK  < 1) ? "" : (withParents) ? @"CustomerCustomerFK." + CustomerCustomerFK.ToStringUrlParameters(withParents) + @"&" : @"CustomerFK=" + CustomerFK + @"&";
             returnTxt += (EmployeeFK == null) ? "" : (withParents) ? @"EmployeeEmployeeFK." + EmployeeEmployeeFK.ToStringUrlParameters(withParents) + @"&" : @"EmployeeFK=" + EmployeeFK + @"&";
-            returnTxt += (NetAmount < 1) ? @"" : @"NetAmount=" + NetAmount + @"&";
+            returnTxt += (NetAmount == 0) ? @"" : @"NetAmount=" + NetAmount + @"&";
             returnTxt += @"IsDeductionBeneficiary=";
             returnTxt += IsDeductionBeneficiary;
             returnTxt += @"&";

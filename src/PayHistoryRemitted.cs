@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
             return "?" +
                 (EntryID < 1 ? "" : "EntryID=" + EntryID.ToString() + "&") +
                     (PayHistoryUnremittedFK < 1 ? "" : (withParents ? "PayHistoryUnremittedPayHistoryUnremittedFK=" + PayHistoryUnremittedPayHistoryUnremittedFK.ToStringUrlParameters(withParents) + "&" : "PayHistoryUnremittedFK=" + PayHistoryUnremittedFK.ToString() + "&")) +
-                    (AmountRemitted < 1m ? "" : "AmountRemitted=" + AmountRemitted.ToString() + "&") +
+                    (AmountRemitted == 0m ? "" : "AmountRemitted=" + AmountRemitted.ToString() + "&") +
                     "DateRemitted=" + DateRemitted.ToString() + "&"+
                     (RemittedProcessFK == null ? "" : (withParents ? "PayRollProcessRemittedProcessFK=" + PayRollProcessRemittedProcessFK.ToStringUrlParameters(withParents) + "&" : "RemittedProcessFK=" + RemittedProcessFK.ToString() + "&")) +
                     (CreatedBy == null ? "CreatedBy=&" : "CreatedBy=" + CreatedBy.ToString() + "&") +

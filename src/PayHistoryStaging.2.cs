@@ -170,7 +170,7 @@ namespace ErpWeb.Services.Models
             return "?amp;" +
             (EntryID < 1 ? "" : "EntryID=" + EntryID.ToString() + "&amp;") +
             (PayItemFK < 1 ? "" : withParents ? "PayItemPayItemFK=" + PayItemPayItemFK.ToStringUrlParameters(withParents) + "&amp;" : "PayItemFK=" + PayItemFK.ToString() + "&amp;") +
-            (Amount < 1 ? "" : "Amount=" + Amount.ToString() + "&amp;") +
+            (Amount == 0 ? "" : "Amount=" + Amount.ToString() + "&amp;") +
             (EmployeeFK < 1 ? "" : withParents ? "EmployeeEmployeeFK=" + EmployeeEmployeeFK.ToStringUrlParameters(withParents) + "&amp;" : "EmployeeFK=" + EmployeeFK.ToString() + "&amp;") +
             (PayGradeFK < 1 ? "" : withParents ? "PayGradePayGradeFK=" + PayGradePayGradeFK.ToStringUrlParameters(withParents) + "&amp;" : "PayGradeFK=" + PayGradeFK.ToString() + "&amp;") +
             (pYear < 1 ? "" : "pYear=" + pYear.ToString() + "&amp;") +

@@ -167,7 +167,7 @@ namespace ErpWeb.Services.Models
             string UrlParameters =
                 "EntryID" + (EntryID >= 1 ? "=" + EntryID.ToString() + "/" : "=0/") +
                 (PayItemFK < 1 ? "" : (withParents ? "PayItem/" + PayItemPayItemFK.ToStringUrlParameters(withParents) + "/" : "PayItemFK=" + PayItemFK.ToString() + "/")) +
-                (Amount < 1 ? "Amount=0/" : "Amount=" + Amount.ToString() + "/") +
+                (Amount == 0 ? "Amount=0/" : "Amount=" + Amount.ToString() + "/") +
                 (EmployeeFK < 1 ? "" : (withParents ? "Employee/" + EmployeeEmployeeFK.ToStringUrlParameters(withParents) + "/" : "EmployeeFK=" + EmployeeFK.ToString() + "/")) +
                 (PayGradeFK < 1 ? "" : (withParents ? "PayGrade/" + PayGradePayGradeFK.ToStringUrlParameters(withParents) + "/" : "PayGradeFK=" + PayGradeFK.ToString() + "/")) +
                 (pYear < 1 ? "pYear=0/" : "pYear=" + pYear.ToString() + "/") +

@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
             return "?" +
             (EntryID < 1 ? "&EntryID=0" : "&EntryID=" + EntryID.ToString() + "") +
             (PayHistoryFK < 1 ? "" : !withParents ? "&PayHistoryFK=" + PayHistoryFK.ToString() + "" : "&" + PayHistoryPayHistoryFK.ToStringUrlParameters(withParents)) +
-            (AmountUnremitted < 1 ? "&AmountUnremitted=0" : "&AmountUnremitted=" + AmountUnremitted.ToString() + "") +
+            (AmountUnremitted == 0 ? "&AmountUnremitted=0" : "&AmountUnremitted=" + AmountUnremitted.ToString() + "") +
             (CreatedBy == null ? "&CreatedBy=null" : "&CreatedBy=" + CreatedBy.ToString() + "") +
             (CreatedOn == null ? "&CreatedOn=null" : "&CreatedOn=" + CreatedOn.ToString() + "") +
             (UpdatedBy == null ? "&UpdatedBy=null" : "&UpdatedBy=" + UpdatedBy.ToString() + "") +

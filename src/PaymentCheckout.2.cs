@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
             + (string.IsNullOrEmpty(this.OrderId) ? "" : "OrderId=" + this.OrderId + "&")
             + (string.IsNullOrEmpty(this.PaymentType) ? "" : "PaymentType=" + this.PaymentType + "&")
             + (string.IsNullOrEmpty(this.PaymentRef) ? "" : "PaymentRef=" + this.PaymentRef + "&")
-            + (this.Amount < 1M ? "" : "Amount=" + this.Amount.ToString() + "&")
+            + (this.Amount == 0M ? "" : "Amount=" + this.Amount.ToString() + "&")
             + (string.IsNullOrEmpty(this.Notes) ? "" : "Notes=" + this.Notes + "&")
             + (!this.CreatedBy.HasValue ? "" : "CreatedBy=" + this.CreatedBy.ToString() + "&")
             + (!this.CreatedOn.HasValue ? "" : "CreatedOn=" + this.CreatedOn.ToString() + "&")

@@ -57,7 +57,7 @@ namespace ErpWeb.Services.Models
                 + (string.IsNullOrEmpty(OrderId) ? "" : ("OrderId=" + OrderId + "&$"))
                 + (string.IsNullOrEmpty(PaymentType) ? "" : ("PaymentType=" + PaymentType + "&$"))
                 + (string.IsNullOrEmpty(PaymentRef) ? "" : ("PaymentRef=" + PaymentRef + "&$"))
-                + (Amount < 1 ? "" : ("Amount=" + Amount + "&$"))
+                + (Amount == 0 ? "" : ("Amount=" + Amount + "&$"))
                 + (string.IsNullOrEmpty(Notes) ? "" : ("Notes=" + Notes + "&$"))
                 + (CreatedBy == null ? "" : ("CreatedBy=" + CreatedBy + "&$"))
                 + (CreatedOn == null ? "" : ("CreatedOn=" + CreatedOn + "&$"))

@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models
 				!GrossPayroll.HasValue ? "\"GrossPayroll\":null," :
 					"\"GrossPayroll\":" + GrossPayroll.ToString() + ",",
 
-				PayeDue < 1 ? "\"PayeDue\":null," : "\"PayeDue\":" + PayeDue.ToString() + ",",
+				PayeDue == 0 ? "\"PayeDue\":null," : "\"PayeDue\":" + PayeDue.ToString() + ",",
 
 				!BillDetailsFK.HasValue ? "" :
 					withParents ?

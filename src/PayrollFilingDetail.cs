@@ -51,7 +51,7 @@ namespace ErpWeb.Services.Models
          url += PayrollFilingFK < 1 ? "" : withParents  ? $"PayrollFilingPayrollFilingFK={PayrollFilingPayrollFilingFK.ToStringUrlParameters(withParents)}" : $"PayrollFilingFK={PayrollFilingFK}&"; 
          url += Staff < 1           ? "" : withParents  ? $"NoncorporateStaff={NoncorporateStaff.ToStringUrlParameters(withParents)}" : $"Staff={Staff}&"; 
          url += !PayrollItemFK.HasValue ? "" : withParents ? $"PayrollItemPayrollItemFK={PayrollItemPayrollItemFK.ToStringUrlParameters(withParents)}" : $"PayrollItemFK={PayrollItemFK}&"; 
-         url += PayAmount < 1       ? ""  : $"PayAmount={PayAmount}&"; 
+         url += PayAmount == 0       ? ""  : $"PayAmount={PayAmount}&"; 
          url += CreatedBy == null   ? ""  : $"CreatedBy={CreatedBy}&"; 
          url += CreatedOn == null   ? ""  : $"CreatedOn={CreatedOn}&"; 
          url += UpdatedBy == null   ? ""  : $"UpdatedBy={UpdatedBy}&"; 

@@ -58,7 +58,7 @@ namespace ErpWeb.Services.Models
                                          withParents ?
                                          "PensionGroupFK=" + Utils.urlParamObj + "PensionGroupPensionGroupFK" + PensionGroupPensionGroupFK.ToStringUrlParameters(withParents) + Utils.Sep3 :
                                          "PensionGroupFK=" + Utils.Sep + PensionGroupFK.ToString() + Utils.Sep1) +
-                    (Amount < 1 ? "Amount=null" : "Amount=" + Utils.Sep + Amount.ToString() + Utils.Sep1) +
+                    (Amount == 0 ? "Amount=null" : "Amount=" + Utils.Sep + Amount.ToString() + Utils.Sep1) +
                     "DateStarted=" + DateStarted.ToString() + Utils.Sep1 +
                     (!DateStopped.HasValue ? "DateStopped=null" : "DateStopped=" + Utils.Sep + DateStopped.ToString() + Utils.Sep1) +
                     (!CreatedBy.HasValue ? "CreatedBy=null" : "CreatedBy=" + CreatedBy.ToString() + Utils.Sep1) +

@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models
             , EntryID < 1 ? "EntryID=-1" : "EntryID=" + EntryID + ""
             , PayrollServiceFK < 1 ? "" : withParents ? "PayrollService_X=" + PayrollServicePayrollServiceFK.ToStringUrlParameters(withParents) + "%" : "PayrollServiceFK=" + PayrollServiceFK + ""
             , PayItemFK < 1 ? "" : withParents ? "PayItem_X=" + PayItemPayItemFK.ToStringUrlParameters(withParents) + "%" : "PayItemFK=" + PayItemFK + ""
-            , ItemAmount < 1 ? "" : "ItemAmount=" + ItemAmount + ""
+            , ItemAmount == 0 ? "" : "ItemAmount=" + ItemAmount + ""
             , !CreatedBy.HasValue ? "" : "CreatedBy=" + CreatedBy + ""
             , !CreatedOn.HasValue ? "" : "CreatedOn=" + CreatedOn + ""
             , !UpdatedBy.HasValue ? "" : "UpdatedBy=" + UpdatedBy + ""

@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models
              "?"
             , EntryID < 1 ? "EntryID=-1" : "EntryID=" + EntryID + ""
             , PayrollServiceFK < 1 ? "" : withParents ? "PayrollService_X=" + PayrollServicePayrollServiceFK.ToStringUrlParameters(withParents) + "%" : "PayrollServiceFK=" + PayrollServiceFK + ""
-            , AmountPaid < 1 ? "" : "AmountPaid=" + AmountPaid + ""
+            , AmountPaid == 0 ? "" : "AmountPaid=" + AmountPaid + ""
             , !PaymentGatewayFK.HasValue ? "" : withParents ? "PaymentGateway_X=" + PaymentGatewayPaymentGatewayFK.ToStringUrlParameters(withParents) + "%" : "PaymentGatewayFK=" + PaymentGatewayFK + ""
             , string.IsNullOrEmpty(GatewayReference) ? "" : "GatewayReference=" + GatewayReference + ""
             , !DateRequested.HasValue ? "" : "DateRequested=" + DateRequested + ""

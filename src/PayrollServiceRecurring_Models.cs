@@ -36,7 +36,7 @@ namespace ErpWeb.Services.Models
             return "?EntryID=" + (EntryID < 1 ? "" : EntryID.ToString()) + "&" +
 			(PayrollServiceFK < 1 ? "" : withParents ? "PayrollServicePayrollServiceFK="+PayrollServicePayrollServiceFK.ToStringUrlParameters(withParents) + "&" : "PayrollServiceFK="+PayrollServiceFK.ToString() + "&") +
 			(TaxTypeFK < 1 ? "" : withParents ? "TaxTypeTaxTypeFK="+TaxTypeTaxTypeFK.ToStringUrlParameters(withParents) + "&" : "TaxTypeFK="+TaxTypeFK.ToString() + "&") +
-			(TaxAmount < 1 ? "" : "TaxAmount="+TaxAmount.ToString() + "&") +
+			(TaxAmount == 0 ? "" : "TaxAmount="+TaxAmount.ToString() + "&") +
 			(CreatedBy == null ? "" : "CreatedBy="+CreatedBy.ToString() + "&") +
 			(CreatedOn == null ? "" : "CreatedOn="+CreatedOn.ToString() + "&") +
 			(UpdatedBy == null ? "" : "UpdatedBy="+UpdatedBy.ToString() + "&") +

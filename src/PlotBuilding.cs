@@ -47,7 +47,7 @@ namespace ErpWeb.Services.Models
                 "EntryID=" + (EntryID > 0 ? EntryID.ToString() + "&" : "0&") +
                 (PlotOwnershipChangeFK <= 0 ? "" : withParents ? "PlotOwnershipChange.PlotOwnershipChangeFK=" + PlotOwnershipChangePlotOwnershipChangeFK.ToStringUrlParameters(withParents) +"&" : "PlotOwnershipChange.PlotOwnershipChangeFK=" + PlotOwnershipChangeFK.ToString() + "&") +
                 (BuildingTypeFK <= 0 ? "" : withParents ? "BuildingType.BuildingTypeFK=" + BuildingTypeBuildingTypeFK.ToStringUrlParameters(withParents) +"&" : "BuildingType.BuildingTypeFK=" + BuildingTypeFK.ToString() + "&") +
-                "BuildingValuation=" + (BuildingValuation < 1 ? "0" : BuildingValuation.ToString()) + "&" +
+                "BuildingValuation=" + (BuildingValuation == 0 ? "0" : BuildingValuation.ToString()) + "&" +
                 "ConstructionDurationMonths=" + (ConstructionDurationMonths < 1 ? "" : ConstructionDurationMonths.ToString()) + "&" +
                 "ConstructionStartDate=" + (ConstructionStartDate == null ? "" : ConstructionStartDate.ToString()) + "&" +
                 "CreatedBy=" + (CreatedBy == null ? "" : CreatedBy.ToString()) + "&" +

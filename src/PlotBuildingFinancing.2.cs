@@ -164,7 +164,7 @@ FROM tbPlotBuildingFinancing this";
             + (EntryID < 1 ? "" : @"&EntryID=" + EntryID.ToString() + ",")
             + (PlotBuildingFK < 1 ? "" : withParents ? @"&PlotBuilding=" + PlotBuildingPlotBuildingFK.ToStringUrlParameters(withParents) + ")" : @"&PlotBuildingFK=" + PlotBuildingFK.ToString() + ",")
             + (FinancingSourceFK < 1 ? "" : withParents ? @"&FinancingSource=" + CustomerFinancingSourceFK.ToStringUrlParameters(withParents) + ")" : @"&FinancingSourceFK=" + FinancingSourceFK.ToString() + ",")
-            + (Amount < 1 ? "" : @"&Amount=" + Amount.ToString() + ",")
+            + (Amount == 0 ? "" : @"&Amount=" + Amount.ToString() + ",")
             + @"&AvailabilityDate=" + AvailabilityDate.ToString()
             + @"&IsFinancingConfirmed=" + IsFinancingConfirmed.ToString() + ","
             + (CreatedBy == null ? "" : @"&CreatedBy=" + CreatedBy.ToString() + ",")

@@ -52,7 +52,7 @@ namespace ErpWeb.Services.Models
                 "EntryID=" + (EntryID > 0 ? EntryID.ToString() + "&" : "0&") +
                 (PlotBuildingFK <= 0 ? "" : withParents ? "PlotBuilding.PlotBuildingFK=" + PlotBuildingPlotBuildingFK.ToStringUrlParameters(withParents) +"&" : "PlotBuilding.PlotBuildingFK=" + PlotBuildingFK.ToString() + "&") +
                 (FinancingSourceFK <= 0 ? "" : withParents ? "Customer.FinancingSourceFK=" + CustomerFinancingSourceFK.ToStringUrlParameters(withParents) +"&" : "Customer.FinancingSourceFK=" + FinancingSourceFK.ToString() + "&") +
-                "Amount=" + (Amount < 1 ? "0" : Amount.ToString()) + "&" +
+                "Amount=" + (Amount == 0 ? "0" : Amount.ToString()) + "&" +
                 "AvailabilityDate=" + AvailabilityDate.ToString() + "&" +
                 "IsFinancingConfirmed=" + IsFinancingConfirmed.ToString() + "&" +
                 "CreatedBy=" + (CreatedBy == null ? "" : CreatedBy.ToString()) + "&" +

@@ -169,7 +169,7 @@ namespace ErpWeb.Services.Models
                     : "&OwnershipChangeTypeFK=" + this.OwnershipChangeTypeFK + @"&"))                
 				+ "TenorStartDate=" + this.TenorStartDate + @"&"
                 + (this.TenorEndDate == null ? "" : "&TenorEndDate=" + this.TenorEndDate + @"&")                
-				+ (this.ConsiderationAmount < 1 ? "" : "&ConsiderationAmount=" + this.ConsiderationAmount + @"&")
+				+ (this.ConsiderationAmount == 0 ? "" : "&ConsiderationAmount=" + this.ConsiderationAmount + @"&")
                 + (this.PropertyUsageFK < 1 ? "" : (withParents
                     ? "&PropertyUsagePropertyUsageFK=" + this.PropertyUsagePropertyUsageFK.ToStringUrlParameters(withParents) + @"&"
                     : "&PropertyUsageFK=" + this.PropertyUsageFK + @"&"))                

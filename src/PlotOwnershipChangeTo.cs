@@ -39,7 +39,7 @@ namespace ErpWeb.Services.Models
                  (EntryID >= 1 ? "'entryId':'" + EntryID.ToString() + "'," : "") +
                  (PlotOwnershipChangeFK >= 1 ? (withParents ? "'plotOwnershipChange':" + PlotOwnershipChangePlotOwnershipChangeFK.ToStringUrlParameters(withParents) + "," : "'plotOwnershipChange':'" + PlotOwnershipChangeFK.ToString() + "'," ) : "") +
                  (OwnerFK >= 1 ? (withParents ? "'owner':" + CustomerOwnerFK.ToStringUrlParameters(withParents) + "," : "'owner':'" + OwnerFK.ToString() + "'," ) : "") +
-                 (OwnershipInterestPercent < 1 ? "'ownershipInterestPercent':null" : "'ownershipInterestPercent':'" + OwnershipInterestPercent.ToString() + "'") + "," +
+                 (OwnershipInterestPercent == 0 ? "'ownershipInterestPercent':null" : "'ownershipInterestPercent':'" + OwnershipInterestPercent.ToString() + "'") + "," +
                   (!CreatedBy.HasValue ? "'createdBy':null" : "'createdBy':'" + CreatedBy.ToString() + "'") + "," +
                   (!CreatedOn.HasValue ? "'createdOn':null" : "'createdOn':'" + CreatedOn.ToString() + "'") + "," +
                   (!UpdatedBy.HasValue ? "'updatedBy':null" : "'updatedBy':'" + UpdatedBy.ToString() + "'") + "," +

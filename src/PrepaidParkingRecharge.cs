@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
                 withParents ? "PrepaidParkingPrepaidParkingFK=[" + (PrepaidParkingPrepaidParkingFK).ToStringUrlParameters(withParents) + "]&" :
                 "PrepaidParkingFK=" + PrepaidParkingFK + "&") +
 
-                (RechargeAmount < 1 ? "" : "RechargeAmount=" + RechargeAmount + "&") +
+                (RechargeAmount == 0 ? "" : "RechargeAmount=" + RechargeAmount + "&") +
 
                 (BillDetailsFK < 1 ? "" :
                 withParents ? "BillDetailsBillDetailsFK=[" + (BillDetailsBillDetailsFK).ToStringUrlParameters(withParents) + "]&" :

@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
 			res += QuantityMin < 1 ? "" : "QuantityMin=" + QuantityMin + "&";
 			res += QuantityMax == null ? "" : "QuantityMax=" + QuantityMax + "&";
 			res += UnitsOfMeasureFK < 1 ? "" : !withParents ? "UnitsOfMeasureFK=" + UnitsOfMeasureFK + "&" : "UnitsOfMeasureFK=" + UnitsOfMeasureUnitsOfMeasureFK.ToStringUrlParameters(withParents) + "&";
-			res += PricePerUnitOfMeasure < 1 ? "" : "PricePerUnitOfMeasure=" + PricePerUnitOfMeasure + "&";
+			res += PricePerUnitOfMeasure == 0 ? "" : "PricePerUnitOfMeasure=" + PricePerUnitOfMeasure + "&";
 			res += PriceValidFrom == null ? "" : "PriceValidFrom=" + PriceValidFrom + "&";
 			res += PriceValidTo == null ? "" : "PriceValidTo=" + PriceValidTo + "&";
 			res += string.IsNullOrEmpty(Notes) ? "" : "Notes=" + Notes + "&";

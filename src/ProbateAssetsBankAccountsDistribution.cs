@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
                 + (EntryID < 1 ? "" : "EntryID=" + EntryID.ToString() + "&")
                 + (ProbateAssetsBankAccountsFK < 1 ? "" : withParents ? "ProbateAssetsBankAccountsProbateAssetsBankAccountsFK=" + ProbateAssetsBankAccountsProbateAssetsBankAccountsFK.ToStringUrlParameters(withParents) + "&" : "ProbateAssetsBankAccountsFK=" + ProbateAssetsBankAccountsFK.ToString() + "&")
                 + (ProbateRelativesFK < 1 ? "" : withParents ? "ProbateRelativesProbateRelativesFK=" + ProbateRelativesProbateRelativesFK.ToStringUrlParameters(withParents) + "&" : "ProbateRelativesFK=" + ProbateRelativesFK.ToString() + "&")
-                + (AmountDue < 1 ? "" : "AmountDue=" + AmountDue.ToString() + "&")
+                + (AmountDue == 0 ? "" : "AmountDue=" + AmountDue.ToString() + "&")
                 + (!CreatedBy.HasValue ? "" : "CreatedBy=" + CreatedBy.ToString() + "&")
                 + (!CreatedOn.HasValue ? "" : "CreatedOn=" + CreatedOn.ToString() + "&")
                 + (!UpdatedBy.HasValue ? "" : "UpdatedBy=" + UpdatedBy.ToString() + "&")

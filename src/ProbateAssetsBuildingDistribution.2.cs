@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
              return $"?EntryID={(EntryID <1 ? "" : EntryID.ToString() + "&")}" + 
                      $"{(ProbateAssetsBuildingFK <1 ? "" : (withParents ? ("ProbateAssetsBuildingFK" + ProbateAssetsBuildingProbateAssetsBuildingFK.ToStringUrlParameters(withParents) + "&") :  "ProbateAssetsBuildingFK=" + ProbateAssetsBuildingFK.ToString() + "&"))}" + 
                      $"{(ProbateRelativesFK <1 ? "" : (withParents ? ("ProbateRelativesFK" + ProbateRelativesProbateRelativesFK.ToStringUrlParameters(withParents) + "&") :  "ProbateRelativesFK=" + ProbateRelativesFK.ToString() + "&"))}" + 
-                     $"AmountDue={(AmountDue < 1 ? "" : AmountDue.ToString() + "&")}" + 
+                     $"AmountDue={(AmountDue == 0 ? "" : AmountDue.ToString() + "&")}" + 
                      $"CreatedBy={(CreatedBy == null ? "" : (CreatedBy.ToString() + "&"))}" + 
                      $"CreatedOn={(CreatedOn == null ? "" : (CreatedOn.ToString() + "&"))}" + 
                      $"UpdatedBy={(UpdatedBy == null ? "" : (UpdatedBy.ToString() + "&"))}" + 

@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
 			+ (EntryID < 1 ? ",'EntryID':" : ",'EntryID':" + EntryID.ToString() + "\"\"")
 			+ (ProbateAssetsEquipmentFK < 1 ? "" : withParents ? ",'ProbateAssetsEquipmentFK':" + ProbateAssetsEquipmentProbateAssetsEquipmentFK.ToStringUrlParameters(withParents) + "'" : ",'ProbateAssetsEquipmentFK':" + ProbateAssetsEquipmentFK.ToString() + "\"\"")
 			+ (ProbateRelativesFK < 1 ? "" : withParents ? ",'ProbateRelativesFK':" + ProbateRelativesProbateRelativesFK.ToStringUrlParameters(withParents) + "'" : ",'ProbateRelativesFK':" + ProbateRelativesFK.ToString() + "\"\"")
-			+ (AmountDue < 1 ? ",'AmountDue':" : ",'AmountDue':" + AmountDue.ToString() + "\"\"")
+			+ (AmountDue == 0 ? ",'AmountDue':" : ",'AmountDue':" + AmountDue.ToString() + "\"\"")
 			+ (!CreatedBy.HasValue ? ",'CreatedBy':" : ",'CreatedBy':" + CreatedBy.ToString() + "\"\"")
 			+ (!CreatedOn.HasValue ? ",'CreatedOn':" : ",'CreatedOn':" + CreatedOn.ToString() + "\"\"")
 			+ (!UpdatedBy.HasValue ? ",'UpdatedBy':" : ",'UpdatedBy':" + UpdatedBy.ToString() + "\"\"")

@@ -34,7 +34,7 @@ namespace ErpWeb.Services.Models
                  + (EntryID < 1 ? "" : "&EntryID=" + EntryID.ToString())
                  + (ProbateAssetsLandFK < 1 ? "" : (withParents ? "&ProbateAssetsLandProbateAssetsLandFK=" + ProbateAssetsLandProbateAssetsLandFK.ToStringUrlParameters(withParents) + "" : "&ProbateAssetsLandFK=" + ProbateAssetsLandFK.ToString()))
                  + (ProbateRelativesFK < 1 ? "" : (withParents ? "&ProbateRelativesProbateRelativesFK=" + ProbateRelativesProbateRelativesFK.ToStringUrlParameters(withParents) + "" : "&ProbateRelativesFK=" + ProbateRelativesFK.ToString()))
-                 + (AmountDue < 1 ? "" : "&AmountDue=" + AmountDue.ToString())
+                 + (AmountDue == 0 ? "" : "&AmountDue=" + AmountDue.ToString())
                  + (!CreatedBy.HasValue ? "" : "&CreatedBy=" + CreatedBy.ToString())
                  + (!CreatedOn.HasValue ? "" : "&CreatedOn=" + CreatedOn.ToString())
                  + (!UpdatedBy.HasValue ? "" : "&UpdatedBy=" + UpdatedBy.ToString())

@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
             (EntryID < 1 ? "" : "\"EntryID\": " + EntryID.ToString() + ",") +
             (ProbateAssetsMovableItemsFK < 1 ? "" : withParents ? "\"ProbateAssetsMovableItemsProbateAssetsMovableItemsFK\": " + ProbateAssetsMovableItemsProbateAssetsMovableItemsFK.ToStringUrlParameters(withParents) + "," : "\"ProbateAssetsMovableItemsFK\": " + ProbateAssetsMovableItemsFK.ToString() + ",") +
             (ProbateRelativesFK < 1 ? "" : withParents ? "\"ProbateRelativesProbateRelativesFK\": " + ProbateRelativesProbateRelativesFK.ToStringUrlParameters(withParents) + "," : "\"ProbateRelativesFK\": " + ProbateRelativesFK.ToString() + ",") +
-            (AmountDue < 1M ? "" : "\"AmountDue\": " + AmountDue.ToString() + ",") +
+            (AmountDue == 0M ? "" : "\"AmountDue\": " + AmountDue.ToString() + ",") +
             (CreatedBy == null ? "" : "\"CreatedBy\": " + CreatedBy.ToString() + ",") +
             (CreatedOn == null ? "" : "\"CreatedOn\": " + CreatedOn.ToString() + ",") +
             (UpdatedBy == null ? "" : "\"UpdatedBy\": " + UpdatedBy.ToString() + ",") +

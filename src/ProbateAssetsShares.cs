@@ -57,7 +57,7 @@ namespace ErpWeb.Services.Models
                     + (CorporateFK < 1 ? ",\"CorporateFK\":\"\"" : withParents ? ",\"CorporateFK\":" + CorporateCorporateFK.ToStringUrlParameters(withParents) + "\"" : ",\"CorporateFK\":\"" + CorporateFK.ToString() + "\"")
                     + (string.IsNullOrEmpty(QuotedStockSymbol) ? ",\"QuotedStockSymbol\":null" : ",\"QuotedStockSymbol\":\"" + QuotedStockSymbol + "\"")
                     + (Quantity < 1 ? ",\"Quantity\":\"\"" : ",\"Quantity\":\"" + Quantity.ToString() + "\"")
-                    + (CurrentPricePerShare < 1 ? ",\"CurrentPricePerShare\":\"\"" : ",\"CurrentPricePerShare\":\"" + CurrentPricePerShare.ToString() + "\"")
+                    + (CurrentPricePerShare == 0 ? ",\"CurrentPricePerShare\":\"\"" : ",\"CurrentPricePerShare\":\"" + CurrentPricePerShare.ToString() + "\"")
                     + ",\"PriceDate\":\"" + PriceDate.ToString() + "\""
                     + (string.IsNullOrEmpty(Notes) ? ",\"Notes\":null" : ",\"Notes\":\"" + Notes + "\"")
                     + (!ProbateAttachmentFK.HasValue ? ",\"ProbateAttachmentFK\":null" : withParents ? ",\"ProbateAttachmentFK\":" + ProbateAttachmentProbateAttachmentFK.ToStringUrlParameters(withParents) + "\"" : ",\"ProbateAttachmentFK\":\"" + ProbateAttachmentFK.ToString() + "\"")

@@ -51,7 +51,7 @@ namespace ErpWeb.Services.Models
 				(EntryID < 1 ? @"EntryID=NULL&" : @"EntryID=" + EntryID.ToString() + @"&") +
 				(ProbateAssetsSharesFK < 1 ? "" : withParents ? @"ProbateAssetsSharesProbateAssetsSharesFK=" + ProbateAssetsSharesProbateAssetsSharesFK.ToStringUrlParameters(withParents) + @"&" : @"ProbateAssetsSharesFK=" + ProbateAssetsSharesFK.ToString() + @"&") +
 				(ProbateRelativesFK < 1 ? "" : withParents ? @"ProbateRelativesProbateRelativesFK=" + ProbateRelativesProbateRelativesFK.ToStringUrlParameters(withParents) + @"&" : @"ProbateRelativesFK=" + ProbateRelativesFK.ToString() + @"&") +
-				(AmountDue < decimal.One ? @"AmountDue=&" : @"AmountDue=" + AmountDue.ToString() + @"&") +
+				(AmountDue == decimal.Zero ? @"AmountDue=&" : @"AmountDue=" + AmountDue.ToString() + @"&") +
 				(CreatedBy == null ? @"CreatedBy=&" : @"CreatedBy=" + CreatedBy.ToString() + @"&") +
 				(CreatedOn == null ? @"CreatedOn=&" : @"CreatedOn=" + CreatedOn.ToString() + @"&") +
 				(UpdatedBy == null ? @"UpdatedBy=&" : @"UpdatedBy=" + UpdatedBy.ToString() + @"&") +

@@ -53,7 +53,7 @@ namespace ErpWeb.Services.Models
 				(EntryID < 1 ? @"EntryID=NULL&" : @"EntryID=" + EntryID.ToString() + @"&") +
 				(ProbateFK < 1 ? "" : withParents ? @"ProbateProbateFK=" + ProbateProbateFK.ToStringUrlParameters(withParents) + @"&" : @"ProbateFK=" + ProbateFK.ToString() + @"&") +
 				(VehicleFK < 1 ? "" : withParents ? @"VehicleVehicleFK=" + VehicleVehicleFK.ToStringUrlParameters(withParents) + @"&" : @"VehicleFK=" + VehicleFK.ToString() + @"&") +
-				(CurrentValuation < decimal.One ? @"CurrentValuation=&" : @"CurrentValuation=" + CurrentValuation.ToString() + @"&") +
+				(CurrentValuation == decimal.Zero ? @"CurrentValuation=&" : @"CurrentValuation=" + CurrentValuation.ToString() + @"&") +
 				(string.IsNullOrEmpty(Notes) ? @"Notes=&" : @"Notes=" + Notes + @"&") +
 				(ProbateAttachmentFK == null ? "" : withParents ? @"ProbateAttachmentProbateAttachmentFK=" + ProbateAttachmentProbateAttachmentFK.ToStringUrlParameters(withParents) + @"&" : @"ProbateAttachmentFK=" + ProbateAttachmentFK.ToString() + @"&") +
 				(CreatedBy == null ? @"CreatedBy=&" : @"CreatedBy=" + CreatedBy.ToString() + @"&") +

@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
                        : withParents
                            ? "&" + ProbateRelativesProbateRelativesFK.ToStringUrlParameters(withParents) + ""
                            : "&ProbateRelativesFK=" + ProbateRelativesFK + "") +
-                   (AmountDue < 1 ? "" : "&AmountDue=" + AmountDue + "") +
+                   (AmountDue == 0 ? "" : "&AmountDue=" + AmountDue + "") +
                    (CreatedBy == null ? "" : "&CreatedBy=" + CreatedBy + "") +
                    (CreatedOn == null ? "" : "&CreatedOn=" + CreatedOn + "") +
                    (UpdatedBy == null ? "" : "&UpdatedBy=" + UpdatedBy + "") +

@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
 				+ "" + (EntryID < 1 ? "" : "&EntryID=" + EntryID.ToString() + "") + ""
 				+ "" + (ProbateFK < 1 ? "" : withParents ? "&ProbateProbateFK={ " + ProbateProbateFK.ToStringUrlParameters(withParents) + "}" : "&ProbateFK=" + ProbateFK.ToString() + "") + ""
 				+ "" + (ExpenseTypeFK < 1 ? "" : withParents ? "&ExpenseTypeExpenseTypeFK={ " + ExpenseTypeExpenseTypeFK.ToStringUrlParameters(withParents) + "}" : "&ExpenseTypeFK=" + ExpenseTypeFK.ToString() + "") + ""
-				+ "" + (EstimatedAmount < Decimal.One ? "" : "&EstimatedAmount=" + EstimatedAmount.ToString() + "") + ""
+				+ "" + (EstimatedAmount == Decimal.Zero ? "" : "&EstimatedAmount=" + EstimatedAmount.ToString() + "") + ""
 				+ "" + (!EstimatedDate.HasValue ? "" : "&EstimatedDate=" + EstimatedDate.ToString() + "") + ""
 				+ "" + (!ActualAmount.HasValue ? "" : "&ActualAmount=" + ActualAmount.ToString() + "") + ""
 				+ "" + (!ActualDate.HasValue ? "" : "&ActualDate=" + ActualDate.ToString() + "") + ""

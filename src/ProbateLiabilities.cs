@@ -49,7 +49,7 @@ namespace ErpWeb.Services.Models
            + "EntryID=" + (EntryID < 1 ? "" : EntryID.ToString() + "&")
            + (ProbateFK < 1 ? "" : withParents ? "ProbateFK=ProbateProbateFK.{" + ProbateProbateFK.ToStringUrlParameters(withParents) + "}" : "ProbateFK=" + ProbateFK.ToString() + "&")
            + (OwedTo < 1 ? "" : withParents ? "OwedTo=CustomerOwedTo.{" + CustomerOwedTo.ToStringUrlParameters(withParents) + "}" : "OwedTo=" + OwedTo.ToString() + "&")
-           + "AmountPayable=" + (AmountPayable < 1M ? "" : AmountPayable.ToString() + "&")
+           + "AmountPayable=" + (AmountPayable == 0M ? "" : AmountPayable.ToString() + "&")
            + "DateDue=" + (DateDue == null ? "" : DateDue.ToString() + "&")
            + "Notes=" + (string.IsNullOrEmpty(Notes) ? "" : Notes + "&")
            + (ProbateAttachmentFK == null ? "" : withParents ? "ProbateAttachmentFK=ProbateAttachmentProbateAttachmentFK.{" + ProbateAttachmentProbateAttachmentFK.ToStringUrlParameters(withParents) + "}" : "ProbateAttachmentFK=" + ProbateAttachmentFK.ToString() + "&")

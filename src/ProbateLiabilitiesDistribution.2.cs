@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
 			return	"&EntryID=" + (this.EntryID < 1 ? "" : "" + this.EntryID + "") +
 					(ProbateLiabilitiesFK < 1 ? "" : (withParents == true ? "&ProbateLiabilitiesProbateLiabilitiesFK=" + ProbateLiabilitiesProbateLiabilitiesFK.ToStringUrlParameters(withParents) + "&" : "&ProbateLiabilitiesFK=" + ProbateLiabilitiesFK.ToString() + "")) +
 					(ProbateRelativesFK < 1 ? "" : (withParents == true ? "&ProbateRelativesProbateRelativesFK=" + ProbateRelativesProbateRelativesFK.ToStringUrlParameters(withParents) + "&" : "&ProbateRelativesFK=" + ProbateRelativesFK.ToString() + "")) +
-					(AmountDue < 1 ? "&AmountDue=0.00" : "&AmountDue=" + AmountDue.ToString() + "") +
+					(AmountDue == 0 ? "&AmountDue=0.00" : "&AmountDue=" + AmountDue.ToString() + "") +
 					(CreatedBy == null ? "&CreatedBy=null" : "&CreatedBy=" + CreatedBy.ToString() + "") +
 					(CreatedOn == null ? "&CreatedOn=null" : "&CreatedOn=" + CreatedOn.ToString() + "") +
 					(UpdatedBy == null ? "&UpdatedBy=null" : "&UpdatedBy=" + UpdatedBy.ToString() + "") +

@@ -66,7 +66,7 @@ get {
 + "&EntryID=" + (this.EntryID >= 1 ? this.EntryID.ToString() + "" : "&EntryID={EntryID}")
 + (this.ProbateLiabilitiesFK < 1 ? "" : withParents? "&ProbateLiabilitiesFK={ProbateLiabilities:" + this.ProbateLiabilitiesProbateLiabilitiesFK.ToStringUrlParameters(withParents) + "}": "&ProbateLiabilitiesFK=" + this.ProbateLiabilitiesFK.ToString() + "")
 + (this.ProbateRelativesFK < 1 ? "" : withParents? "&ProbateRelativesFK={ProbateRelatives:" + this.ProbateRelativesProbateRelativesFK.ToStringUrlParameters(withParents) + "}": "&ProbateRelativesFK=" + this.ProbateRelativesFK.ToString() + "")
-+ (this.AmountDue < 1M ? "&AmountDue='" + "'" : "&AmountDue='" + this.AmountDue.ToString() + "'")
++ (this.AmountDue == 0M ? "&AmountDue='" + "'" : "&AmountDue='" + this.AmountDue.ToString() + "'")
 + (!this.CreatedBy.HasValue ? "&CreatedBy='" + "'" : "&CreatedBy='" + this.CreatedBy.ToString() + "'")
 + (!this.CreatedOn.HasValue ? "&CreatedOn='" + "'" : "&CreatedOn='" + this.CreatedOn.ToString() + "'")
 + (!this.UpdatedBy.HasValue ? "&UpdatedBy='" + "'" : "&UpdatedBy='" + this.UpdatedBy.ToString() + "'")

@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
 			s += "&ProcessingFeeMinAmount=" + (!ProcessingFeeMinAmount.HasValue ? @"null" : @"" + ProcessingFeeMinAmount.ToString() + "");
 			s += "&ProcessingFeeFixedAmount=" + (!ProcessingFeeFixedAmount.HasValue ? @"null" : @"" + ProcessingFeeFixedAmount.ToString() + "");
 			s += "&ProcessingFeeMaxAmount=" + (!ProcessingFeeMaxAmount.HasValue ? @"null" : @"" + ProcessingFeeMaxAmount.ToString() + "");
-			s += "&MinTransAmount=" + (MinTransAmount < 1 ? @"" : @"" + MinTransAmount.ToString() + "");
+			s += "&MinTransAmount=" + (MinTransAmount == 0 ? @"" : @"" + MinTransAmount.ToString() + "");
 			s += "&MaxTransAmount=" + (!MaxTransAmount.HasValue ? @"null" : @"" + MaxTransAmount.ToString() + "");
 			s += "&CreatedBy=" + (!CreatedBy.HasValue ? @"null" : @"" + CreatedBy.ToString() + "");
 			s += "&CreatedOn=" + (!CreatedOn.HasValue ? @"null" : @"" + CreatedOn.ToString() + "");

@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
 +((ProcessingFeeMinAmount == null) ? "" :"@@ProcessingFeeMinAmount!" + ProcessingFeeMinAmount +"@")
 +((ProcessingFeeFixedAmount == null) ? "" :"@@ProcessingFeeFixedAmount!" + ProcessingFeeFixedAmount +"@")
 +((ProcessingFeeMaxAmount == null) ? "" :"@@ProcessingFeeMaxAmount!" + ProcessingFeeMaxAmount +"@")
-+((MinTransAmount < 1) ? "" :"@@MinTransAmount!" + MinTransAmount +"@")
++((MinTransAmount == 0) ? "" :"@@MinTransAmount!" + MinTransAmount +"@")
 +((MaxTransAmount == null) ? "" :"@@MaxTransAmount!" + MaxTransAmount +"@")
 +((CreatedBy == null) ? "" :"@@CreatedBy!" + CreatedBy +"@")
 +((CreatedOn == null) ? "" :"@@CreatedOn!" + CreatedOn +"@")

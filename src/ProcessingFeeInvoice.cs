@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models
 			+ ((this.ProcessingFeeMinAmount==null) ? "" : "&ProcessingFeeMinAmount=" + this.ProcessingFeeMinAmount.ToString() + "")
 			+ ((this.ProcessingFeeFixedAmount==null) ? "" : "&ProcessingFeeFixedAmount=" + this.ProcessingFeeFixedAmount.ToString() + "")
 			+ ((this.ProcessingFeeMaxAmount==null) ? "" : "&ProcessingFeeMaxAmount=" + this.ProcessingFeeMaxAmount.ToString() + "")
-			+ ((this.MinTransAmount) < 1 ? "" : "&MinTransAmount=" + this.MinTransAmount.ToString() + "")
+			+ ((this.MinTransAmount) == 0 ? "" : "&MinTransAmount=" + this.MinTransAmount.ToString() + "")
 			+ ((this.MaxTransAmount==null) ? "" : "&MaxTransAmount=" + this.MaxTransAmount.ToString() + "")
 			+ ((this.CreatedBy==null) ? "" : "&CreatedBy=" + this.CreatedBy.ToString() + "")
 			+ ((this.CreatedOn==null) ? "" : "&CreatedOn=" + this.CreatedOn.ToString() + "")

@@ -181,7 +181,7 @@ namespace ErpWeb.Services.Models
               + "ProcessingFeeMinAmount=" + ((ProcessingFeeMinAmount == null) ? "" : ProcessingFeeMinAmount.ToString()) + "&"
               + "ProcessingFeeFixedAmount=" + ((ProcessingFeeFixedAmount == null) ? "" : ProcessingFeeFixedAmount.ToString()) + "&"
               + "ProcessingFeeMaxAmount=" + ((ProcessingFeeMaxAmount == null) ? "" : ProcessingFeeMaxAmount.ToString()) + "&"
-              + "MinTransAmount=" + ((MinTransAmount < 1) ? "" : MinTransAmount.ToString()) + "&"
+              + "MinTransAmount=" + ((MinTransAmount == 0) ? "" : MinTransAmount.ToString()) + "&"
               + "MaxTransAmount=" + ((MaxTransAmount == null) ? "" : MaxTransAmount.ToString()) + "&" + "CreatedBy=" + ((CreatedBy == null) ? "" : CreatedBy.ToString()) + "&"
               + "CreatedOn=" + ((CreatedOn == null) ? "" : CreatedOn.ToString()) + "&"
               + "UpdatedBy=" + ((UpdatedBy == null) ? "" : UpdatedBy.ToString()) + "&"

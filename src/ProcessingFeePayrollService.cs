@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models {
 				+
 				(this.ProcessingFeeMaxAmount==null ? "" : "&ProcessingFeeMaxAmount=" + this.ProcessingFeeMaxAmount.ToString() + "%amp;")
 				+
-				(this.MinTransAmount < 1.0M ? "" : "&MinTransAmount=" + this.MinTransAmount.ToString() + "%amp;")
+				(this.MinTransAmount == 0.0M ? "" : "&MinTransAmount=" + this.MinTransAmount.ToString() + "%amp;")
 				+
 				(this.MaxTransAmount==null ? "" : "&MaxTransAmount=" + this.MaxTransAmount.ToString() + "%amp;")
 				+

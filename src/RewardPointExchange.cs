@@ -62,7 +62,7 @@ namespace ErpWeb.Services.Models
         + ""
         + (this.EntryID < 1 ? "" : "&EntryID=" + this.EntryID + "")
         + (this.RewardPoints >= 1 ? "&RewardPoints=" + this.RewardPoints + "" : "")
-        + (this.Amount < 1 ? "" : "&Amount=" + this.Amount + "")
+        + (this.Amount == 0 ? "" : "&Amount=" + this.Amount + "")
         + (!this.CreatedBy.HasValue ? "" : "&CreatedBy=" + this.CreatedBy + "")
         + (!this.CreatedOn.HasValue ? "" : "&CreatedOn=" + this.CreatedOn + "")
         + (!this.UpdatedBy.HasValue ? "" : "&UpdatedBy=" + this.UpdatedBy + "")

@@ -59,10 +59,10 @@ namespace ErpWeb.Services.Models
 				(string.IsNullOrEmpty(RouteName) ? "" : "$RouteName:" + RouteName + "") +
 				(!StartLocation.HasValue ? "" : withParents ? "$StartLocation:" + AddressLocationStartLocation.ToStringUrlParameters(withParents) + "}" : "$StartLocation:" + StartLocation.ToString() + "") +
 				(!EndLocation.HasValue ? "" : withParents ? "$EndLocation:" + AddressLocationEndLocation.ToStringUrlParameters(withParents) + "}" : "$EndLocation:" + EndLocation.ToString() + "") +
-				(StartLat < 1 ? "" : "$StartLat:" + StartLat.ToString() + "") +
-				(StartLng < 1 ? "" : "$StartLng:" + StartLng.ToString() + "") +
-				(EndLat < 1 ? "" : "$EndLat:" + EndLat.ToString() + "") +
-				(EndLng < 1 ? "" : "$EndLng:" + EndLng.ToString() + "") +
+				(StartLat == 0 ? "" : "$StartLat:" + StartLat.ToString() + "") +
+				(StartLng == 0 ? "" : "$StartLng:" + StartLng.ToString() + "") +
+				(EndLat == 0 ? "" : "$EndLat:" + EndLat.ToString() + "") +
+				(EndLng == 0 ? "" : "$EndLng:" + EndLng.ToString() + "") +
 				(!CreatedBy.HasValue ? "" : "$CreatedBy:" + CreatedBy.ToString() + "") +
 				(!CreatedOn.HasValue ? "" : "$CreatedOn:" + CreatedOn.ToString() + "") +
 				(!UpdatedBy.HasValue ? "" : "$UpdatedBy:" + UpdatedBy.ToString() + "") +

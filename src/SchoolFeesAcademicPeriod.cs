@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
                                                                 + (SchoolYearFK < 1 ? "" : withParents ? "SchoolYearFK=" + SchoolYearSchoolYearFK.ToStringUrlParameters(withParents) + "&" : "SchoolYearFK=" + SchoolYearFK + "&")
                                                                 + (AcademicPeriodFK < 1 ? "" : withParents ? "AcademicPeriodFK=" + AcademicPeriodAcademicPeriodFK.ToStringUrlParameters(withParents) + "&" : "AcademicPeriodFK=" + AcademicPeriodFK + "&")
                                                                 + (BillItemFK < 1 ? "" : withParents ? "BillItemFK=" + InvoiceItemBillItemFK.ToStringUrlParameters(withParents) + "&" : "BillItemFK=" + BillItemFK + "&")
-                                                                + "Amount=" + (Amount < 1 ? "" : "" + Amount) + "&"
+                                                                + "Amount=" + (Amount == 0 ? "" : "" + Amount) + "&"
                                                                 + "DateStarted='" + DateStarted + "'&"
                                                                 + "DateStopped=" + (!DateStopped.HasValue ? "" : "'" + DateStopped + "'") + "&"
                                                                 + "CreatedBy=" + (!CreatedBy.HasValue ? "" : "" + CreatedBy) + "&"

@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
             (EntryID < 1 ? "" : @"EntryID:'" + EntryID + @"'") +
             (SchoolCourseFK < 1 ? "" : (!withParents ? @"√SchoolCourseFK:'" + SchoolCourseFK + @"'" : @"√SchoolCourseFK_1:{" + SchoolCourseRegistrationSchoolCourseFK.ToStringUrlParameters(withParents) + @"}")) +
             (BillItemFK < 1 ? "" : (!withParents ? @"√BillItemFK:'" + BillItemFK + @"'" : @"√BillItemFK_1:{" + InvoiceItemBillItemFK.ToStringUrlParameters(withParents) + @"}")) +
-            (Amount < 1 ? "" : @"√Amount:'" + Amount + @"'") + 
+            (Amount == 0 ? "" : @"√Amount:'" + Amount + @"'") + 
             @"√DateStarted:'" + DateStarted + @"'" + 
             (!DateStopped.HasValue ? "" : @"√DateStopped:'" + DateStopped + @"'") + 
             @"√OncePerYear:'" + OncePerYear + @"'" + 

@@ -184,7 +184,7 @@ namespace ErpWeb.Services.Models
                 $"{ (this.EntryID < 1 ? "" : "entryid=" + this.EntryID + "&")}" +
                 $"{(this.StudentFK < 1 ? "" : withParents ? this.StudentRegistrationStudentFK.ToStringUrlParameters(withParents) + "&" : "studentfk=" + this.StudentFK + "&")}" +
                 $"{ (this.BillItemFK < 1 ? "" : withParents ? this.InvoiceItemBillItemFK.ToStringUrlParameters(withParents) + "&" : "billitemfk=" + this.BillItemFK + "&")}" +
-                $"{ (this.Amount < decimal.One ? "" : "amount=" + this.Amount + "&")}" +
+                $"{ (this.Amount == decimal.Zero ? "" : "amount=" + this.Amount + "&")}" +
                 $"datedue={this.DateDue}&" +
                 $"{ (this.CreatedBy == null ? "" : "createdby=" + this.CreatedBy + "&")}" +
                 $"{ (this.CreatedOn == null ? "" : "createdon=" + this.CreatedOn + "&")}" +

@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
             + "&EntryID=" + (EntryID < 1 ? "{null}" : "" + EntryID + "")
             + (StudentFK < 1 ? "" : withParents ? "&StudentRegistrationStudentFK=" + this.StudentRegistrationStudentFK.ToStringUrlParameters(withParents) + "&" : "&StudentFK=" + StudentFK + "")
             + (BillItemFK < 1 ? "" : withParents ? "&InvoiceItemBillItemFK=" + this.InvoiceItemBillItemFK.ToStringUrlParameters(withParents) + "&" : "&BillItemFK=" + BillItemFK + "")
-            + "&Amount=" + (Amount < 1 ? "{null}" : "" + Amount + "")
+            + "&Amount=" + (Amount == 0 ? "{null}" : "" + Amount + "")
             + "&DateDue=" + DateDue + ""
             + "&CreatedBy=" + (CreatedBy == null ? "{null}" : "" + CreatedBy + "")
             + "&CreatedOn=" + (CreatedOn == null ? "{null}" : "" + CreatedOn + "")

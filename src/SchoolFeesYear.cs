@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
             + "&EntryID=" + (EntryID < 1 ? "{null}" : "" + EntryID + "")
             + (SchoolYearFK < 1 ? "" : withParents ? "&SchoolYearSchoolYearFK=" + this.SchoolYearSchoolYearFK.ToStringUrlParameters(withParents) + "&" : "&SchoolYearFK=" + SchoolYearFK + "")
             + (BillItemFK < 1 ? "" : withParents ? "&InvoiceItemBillItemFK=" + this.InvoiceItemBillItemFK.ToStringUrlParameters(withParents) + "&" : "&BillItemFK=" + BillItemFK + "")
-            + "&Amount=" + (Amount < 1 ? "{null}" : "" + Amount + "")
+            + "&Amount=" + (Amount == 0 ? "{null}" : "" + Amount + "")
             + "&DateStarted=" + DateStarted + ""
             + "&DateStopped=" + (DateStopped == null ? "{null}" : "" + DateStopped + "")
             + "&OncePerYear=" + OncePerYear + ""

@@ -82,7 +82,7 @@ namespace ErpWeb.Services.Models
 		+ (!OwnershipChangeTypeFK.HasValue ? "" : (withParents ? "OwnershipChangeTypeFK=" + OwnershipChangeTypeOwnershipChangeTypeFK.ToStringUrlParameters(withParents) + "~&" : "OwnershipChangeTypeFK=" + OwnershipChangeTypeFK + "&"))
 		+ "=Agreement-Commencement&" + "/" + TenorStartDate + "&"
 		+ (!TenorEndDate.HasValue ? "~" : "=Agreement-Expiry&" + "/" + TenorEndDate + "&")
-		+ (ConsiderationAmount < 1M ? "" : "=Consideration&" + "/" + ConsiderationAmount + "&")
+		+ (ConsiderationAmount == 0M ? "" : "=Consideration&" + "/" + ConsiderationAmount + "&")
 		+ (PropertyUsageFK < 1 ? "" : (withParents ? "PropertyUsageFK=" + PropertyUsagePropertyUsageFK.ToStringUrlParameters(withParents) + "~&" : "PropertyUsageFK=" + PropertyUsageFK + "&"))
 		+ (!CreatedBy.HasValue ? "~" : "=Created-By&" + "/" + CreatedBy + "&")
 		+ (!CreatedOn.HasValue ? "~" : "=Created-On&" + "/" + CreatedOn + "&")

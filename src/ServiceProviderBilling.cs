@@ -173,7 +173,7 @@ namespace ErpWeb.Services.Models
                                                                            : "LocationServiceProviderFK=" + LocationServiceProviderFK.ToString() + "&"))
                 + "BillStartDate=" + BillStartDate.ToString()
                 + "&" + "BillEndDate=" + BillEndDate.ToString() + "&"
-                + (BillAmount < 1 ? "" : "BillAmount=" + BillAmount.ToString() + "&")
+                + (BillAmount == 0 ? "" : "BillAmount=" + BillAmount.ToString() + "&")
                 + "IsCredit=" + IsCredit + "&"
                 + (DatePaid == null ? "" : "DatePaid=" + DatePaid.ToString() + "&")
                 + (CreatedBy == null ? "" : "CreatedBy=" + CreatedBy.ToString() + "&")

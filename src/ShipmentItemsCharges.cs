@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
 			 + (this.ChargeTypeFK < 1 ? "" : withParents
 				? "ChargeTypeFK={" + ChargeTypeChargeTypeFK.ToStringUrlParameters(withParents) + "}" + AMP
 				: "ChargeTypeFK=" + this.ChargeTypeFK            + "&")
-			 + (this.ChargeAmount < 1m ? "" : "ChargeAmount=" + this.ChargeAmount + "&")
+			 + (this.ChargeAmount == 0m ? "" : "ChargeAmount=" + this.ChargeAmount + "&")
 			 + (this.CurrencyFK == null ? "" : withParents
 				? "CurrencyFK={" + CurrencyCurrencyFK.ToStringUrlParameters(withParents) + "}" + AMP
 				: "CurrencyFK=" + this.CurrencyFK            + "&")

@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
             return "" 
                      + "&EntryID=" + (EntryID < 1 ? "":EntryID.ToString()) + "&" 
                      + (StaffLoanDetailFK < 1 ? "" : withParents ? "&StaffLoanDetailFK=" + StaffLoanDetailStaffLoanDetailFK.ToStringUrlParameters(withParents) + "&&" : "&StaffLoanDetailFK=" + StaffLoanDetailFK.ToString() + "&") 
-                     + "&Amount=" + (Amount < 1 ? "":Amount.ToString()) + "&" 
+                     + "&Amount=" + (Amount == 0 ? "":Amount.ToString()) + "&" 
                      + (CurrencyFK == null ? "" : withParents ? "&CurrencyFK=" + CurrencyCurrencyFK.ToStringUrlParameters(withParents) + "&&" : "&CurrencyFK=" + CurrencyFK.ToString() + "&") 
                      + "&pYear=" + (pYear < 1 ? "":pYear.ToString()) + "&" 
                      + "&pMonth=" + (pMonth < 1 ? "":pMonth.ToString()) + "&" 

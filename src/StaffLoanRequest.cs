@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
 			(LoanPurposeFK < 1 ? "" : (withParents ? (
 				"<strong>LoanPurpose</strong><br/>" + LoanPurposeLoanPurposeFK.ToStringUrlParameters(withParents) + "<hr/>"
 			) : "LoanPurposeFK=" + (LoanPurposeFK).ToString() + "&?")) +
-			(Amount < 1M ? "" : ("Amount=" + (Amount).ToString() + "&?")) +
+			(Amount == 0M ? "" : ("Amount=" + (Amount).ToString() + "&?")) +
 			"LoanStartDate=" + (LoanStartDate).ToString() + "&?" +
 			(CurrencyFK == null ? "" : (withParents ? (
 				"<strong>Currency</strong><br/>" + CurrencyCurrencyFK.ToStringUrlParameters(withParents) + "<hr/>"

@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
 			txt += EntryID < 1 ? "" : "EntryID=" + EntryID.ToString() + "&";
 			txt += StaffActivityReportFK < 1 ? "" : (withParents ? "StaffReportByCustomerStaffActivityReportFK=" + this.StaffActivityReportStaffActivityReportFK.ToStringUrlParameters(withParents) + "&" : "StaffActivityReportFK=" + StaffActivityReportFK.ToString() + "&");
 			txt += CustomerFK < 1 ? "" : (withParents ? "StaffReportByCustomerCustomerFK=" + this.CustomerCustomerFK.ToStringUrlParameters(withParents) + "&" : "CustomerFK=" + CustomerFK.ToString() + "&");
-			txt += AmountInvolved < 1 ? "" : "AmountInvolved=" + AmountInvolved.ToString() + "&";
+			txt += AmountInvolved == 0 ? "" : "AmountInvolved=" + AmountInvolved.ToString() + "&";
 			txt += "ActivityDate=" + ActivityDate.ToString() + "&";
 			txt += StaffActivityTypeFK < 1 ? "" : (withParents ? "StaffReportByCustomerStaffActivityTypeFK=" + this.StaffActivityTypeStaffActivityTypeFK.ToStringUrlParameters(withParents) + "&" : "StaffActivityTypeFK=" + StaffActivityTypeFK.ToString() + "&");
 			txt += String.IsNullOrEmpty(ActivityDetails) ? "" : "ActivityDetails=" + ActivityDetails + "&";

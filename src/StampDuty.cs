@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
 			json += EntryID >= 1 ? "\"EntryID\":" + EntryID.ToString() + "," : "";
 			json += ContractFK < 1 ? "" : withParents ? "\"" + nameof(ContractContractFK) + "\": " + ContractContractFK.ToStringUrlParameters(withParents) + "," : "\"ContractFK\":" + ContractFK.ToString() + ",";
 			json += PayableBy < 1 ? "" : withParents ? "\"" + nameof(ContractPartyPayableBy) + "\": " + ContractPartyPayableBy.ToStringUrlParameters(withParents) + "," : "\"PayableBy\":" + PayableBy.ToString() + ",";
-			json += AssessedStampDuty < 1 ? "" : "\"AssessedStampDuty\":" + AssessedStampDuty.ToString() + ",";
+			json += AssessedStampDuty == 0 ? "" : "\"AssessedStampDuty\":" + AssessedStampDuty.ToString() + ",";
 			json += "\"" + nameof(DueDate) + "\":";
 			json += DueDate.ToString() + ",";
 			json += !BillDetailsFK.HasValue ? "" : withParents ? "\"" + nameof(BillDetailsBillDetailsFK) + "\": " + BillDetailsBillDetailsFK.ToStringUrlParameters(withParents) + "," : "\"BillDetailsFK\":" + BillDetailsFK.ToString() + ",";

@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
         return "#" +
             "&EntryID=" + (EntryID < 1 ? "<n>" : EntryID.ToString() + "<n>") +
             (StockSharesFK < 1 ? "" : withParents ? "&StockSharesFK=" + "'TODO ('" + StockSharesStockSharesFK.ToStringUrlParameters(withParents) + "')" : "&StockSharesFK=" + StockSharesFK.ToString() + "<n>") +
-            "&BonusFactor=" + (BonusFactor < 1 ? "<n>" : BonusFactor.ToString() + "<n>") +
+            "&BonusFactor=" + (BonusFactor == 0 ? "<n>" : BonusFactor.ToString() + "<n>") +
             "&BonusDate=" + BonusDate.ToString() + "<n>" +
             "&Notes=" + (String.IsNullOrEmpty(Notes)  ? "null" : "'" + Notes + "<n>") +
             "&CreatedBy=" + (CreatedBy == null  ? "null" : CreatedBy.ToString() + "<n>") +

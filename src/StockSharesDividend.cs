@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
             return "?"
                     + (EntryID < 1 ? "" : $"EntryID={EntryID}&")
                     + (StockSharesFK < 1 ? "" : !withParents ? $"StockSharesFK={StockSharesFK}&" : StockSharesStockSharesFK.ToStringUrlParameters(withParents) + "&")
-                    + (DividendPerShare < 1 ? "" : $"DividendPerShare={DividendPerShare}&")
+                    + (DividendPerShare == 0 ? "" : $"DividendPerShare={DividendPerShare}&")
                     + $"DividendDate={DividendDate.ToString()}&"
                     + (string.IsNullOrEmpty(Notes) ? "" : $"Notes={Notes}&")
                     + (CreatedBy == null ? "" : $"CreatedBy={CreatedBy}&")

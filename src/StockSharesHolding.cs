@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
                    + (UnitPrice == null ? @"&UnitPrice=" : @"&UnitPrice=" + UnitPrice.ToString() + "&")
                    + (StockBrokerFK == null ? "" : withParents ? "&CorporateStockBrokerFK=[" + CorporateStockBrokerFK.ToStringUrlParameters(withParents) + "]&" : "&StockBrokerFK=" + StockBrokerFK.ToString() + "&")
                    + (ExchangeFK == null ? "" : withParents ? "&CorporateExchangeFK=[" + CorporateExchangeFK.ToStringUrlParameters(withParents) + "]&" : "&ExchangeFK=" + ExchangeFK.ToString() + "&")
-                   + (TotalAmount < 1.0m ? @"&TotalAmount=" : @"&TotalAmount=" + TotalAmount.ToString() + "&")
+                   + (TotalAmount == 0.0m ? @"&TotalAmount=" : @"&TotalAmount=" + TotalAmount.ToString() + "&")
                    + (TransactionCharges == null ? @"&TransactionCharges=" : @"&TransactionCharges=" + TransactionCharges.ToString() + "&")
                    + (string.IsNullOrEmpty(Notes) ? @"&Notes=" : @"&Notes=" + Notes + "&")
                    + (DateExecuted == null ? @"&DateExecuted=" : @"&DateExecuted=" + DateExecuted.ToString() + "&")

@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models
                 @"?" +
                 ((EntryID < 1) ? @"" : @"EntryID=" + EntryID.ToString() + @"&") +
                 ((StockSharesFK < 1) ? @"" : (!withParents) ? @"StockSharesFK=" + StockSharesFK.ToString() + @"&" : @"StockSharesStockSharesFK=" + StockSharesStockSharesFK.ToStringUrlParameters(withParents) + @"&") +
-                ((QuotedPrice < decimal.One) ? @"" : @"QuotedPrice=" + QuotedPrice.ToString() + @"&") +
+                ((QuotedPrice == decimal.Zero) ? @"" : @"QuotedPrice=" + QuotedPrice.ToString() + @"&") +
                 @"QuoteDate=" + QuoteDate.ToString() + @"&" +
                 (string.IsNullOrEmpty(Notes) ? "" : @"Notes=" + Notes + @"&") +
                 (!CreatedBy.HasValue ? @"" : @"CreatedBy=" + CreatedBy.ToString() + @"&") +

@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models
         {
             return "?" + (EntryID < 1 ? "EntryID=undefined" : "EntryID=" + EntryID.ToString() + "")
                 + (StockSharesFK >= 1 ? (!withParents ? "&StockSharesFK=" + StockSharesFK + "" : "&StockSharesStockSharesFK=" + StockSharesStockSharesFK.ToStringUrlParameters(withParents) + "") : "")
-                + (QuotedPrice < 1 ? "&QuotedPrice=undefined" : "&QuotedPrice=" + QuotedPrice + "")
+                + (QuotedPrice == 0 ? "&QuotedPrice=undefined" : "&QuotedPrice=" + QuotedPrice + "")
                 + "&QuoteDate=" + QuoteDate.ToString() + ""
                 + (String.IsNullOrEmpty(Notes) ? "&Notes=null" : "&Notes=" + Notes + "")
                 + (!CreatedBy.HasValue ? "&CreatedBy=null" : "&CreatedBy=" + CreatedBy + "")

@@ -157,7 +157,7 @@ namespace ErpWeb.Services.Models
             return "{" +
                 $"{(EntryID < 1 ? "" : $"\"EntryID\":{EntryID.ToString()}," )}" +
                 $"{(StockSharesFK < 1 ? "" : withParents ? $"\"StockSharesStockSharesFK\":{StockSharesStockSharesFK.ToStringUrlParameters(withParents)}," : $"\"StockSharesFK\":\"{StockSharesFK.ToString()}\",")}" +
-                $"{(SplitFactor < Decimal.One ? "" : $"\"SplitFactor\":\"{SplitFactor.ToString()}\",")}" +
+                $"{(SplitFactor == Decimal.Zero ? "" : $"\"SplitFactor\":\"{SplitFactor.ToString()}\",")}" +
                 $"\"SplitDate\":\"{SplitDate.ToString()}\"," +
                 $"{(String.IsNullOrEmpty(Notes) ? "" : $"\"Notes\":\"{Notes}\",")}" +
                 $"{(!CreatedBy.HasValue ? "" : $"\"CreatedBy\":\"{CreatedBy.ToString()}\",")}" +

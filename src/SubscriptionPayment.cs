@@ -53,7 +53,7 @@ namespace ErpWeb.Services.Models
 			return "?EntryID=" + (EntryID < 1 ? "0" : EntryID.ToString() + "") +
 				(SubscriptionSubscribersFK < 1 ? "" : !withParents ? "&SubscriptionSubscribersFK=" + SubscriptionSubscribersFK.ToString() +"" : "&SubscriptionSubscribersFK." + SubscriptionSubscribersSubscriptionSubscribersFK.ToStringUrlParameters(withParents) + "") +
 				"&InvoiceDate=" + InvoiceDate.ToString() +""+
-				(InvoiceAmount < 1 ? "&InvoiceAmount=0" : "&InvoiceAmount=" + InvoiceAmount.ToString() +"") +
+				(InvoiceAmount == 0 ? "&InvoiceAmount=0" : "&InvoiceAmount=" + InvoiceAmount.ToString() +"") +
 				(string.IsNullOrEmpty(InvoiceRef) ? "&InvoiceRef=undefined" : "&InvoiceRef=" + InvoiceRef +"") +
 				(DatePaid == null ? "&DatePaid=undefined" : "&DatePaid=" + DatePaid.ToString() +"") +
 				(string.IsNullOrEmpty(PaymentRef) ? "&PaymentRef=undefined" : "&PaymentRef=" + PaymentRef +"") +

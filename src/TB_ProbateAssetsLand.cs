@@ -37,7 +37,7 @@ namespace ErpWeb.Services.Models
                  + (EntryID < 1 ? "" : "&EntryID=" + EntryID.ToString())
                  + (ProbateFK < 1 ? "" : (withParents ? "&ProbateProbateFK=" + ProbateProbateFK.ToStringUrlParameters(withParents) + "" : "&ProbateFK=" + ProbateFK.ToString()))
                  + (PlotFK < 1 ? "" : (withParents ? "&PlotPlotFK=" + PlotPlotFK.ToStringUrlParameters(withParents) + "" : "&PlotFK=" + PlotFK.ToString()))
-                 + (CurrentValuation < 1 ? "" : "&CurrentValuation=" + CurrentValuation.ToString())
+                 + (CurrentValuation == 0 ? "" : "&CurrentValuation=" + CurrentValuation.ToString())
                  + (string.IsNullOrEmpty(Notes) ? "" : "&Notes=" + Notes)
                  + (!ProbateAttachmentFK.HasValue ? "" : (withParents ? "&ProbateAttachmentProbateAttachmentFK=" + ProbateAttachmentProbateAttachmentFK.ToStringUrlParameters(withParents) + "" : "&ProbateAttachmentFK=" + ProbateAttachmentFK.ToString()))
                  + (!CreatedBy.HasValue ? "" : "&CreatedBy=" + CreatedBy.ToString())

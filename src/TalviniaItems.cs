@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
                       (this.ShipmentItemsFK < 1 ? "" : (withParents ?
                        "ShipmentItemsShipmentItemsFK=" + ShipmentItemsShipmentItemsFK.ToStringUrlParameters(withParents) + "&" : "ShipmentItemsFK=" + this.ShipmentItemsFK.ToString() + "&")
                        ) +
-                      (this.PercentWaiverRequested < 1m ? "PercentWaiverRequested=&" : "PercentWaiverRequested=" + this.PercentWaiverRequested.ToString() + "&") +
+                      (this.PercentWaiverRequested == 0m ? "PercentWaiverRequested=&" : "PercentWaiverRequested=" + this.PercentWaiverRequested.ToString() + "&") +
                       (!this.PercentWaiverGranted.HasValue ? "PercentWaiverGranted=&" :
                       "PercentWaiverGranted=" + this.PercentWaiverGranted.ToString() + "&"
                       ) +

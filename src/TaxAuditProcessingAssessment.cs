@@ -62,8 +62,8 @@ SELECT	A.EntryID, A.TaxAuditProcessingFK, A.IncomeSourceFK, A.TaxableItemFK
                 + (IncomeSourceFK < 1 ? "" : withParents ? "&IncomeSourceIncomeSourceFK={" + IncomeSourceIncomeSourceFK.ToStringUrlParameters(withParents) + "}" : "&IncomeSourceFK=" + IncomeSourceFK.ToString() + "")
                 + (TaxableItemFK < 1 ? "" : withParents ? "&TaxableItemTaxableItemFK={" + TaxableItemTaxableItemFK.ToStringUrlParameters(withParents) + "}" : "&TaxableItemFK=" + TaxableItemFK.ToString() + "")
                 + (CurrencyFK == null ? "" : withParents ? "&CurrencyCurrencyFK={" + CurrencyCurrencyFK.ToStringUrlParameters(withParents) + "}" : "&CurrencyFK=" + CurrencyFK.ToString() + "")
-                + (TaxableAmount < 1M ? "{SPACE}" : "&TaxableAmount=" + TaxableAmount.ToString() + "")
-                + (TaxPayableAmount < 1M ? "{SPACE}" : "&TaxPayableAmount=" + TaxPayableAmount.ToString() + "")
+                + (TaxableAmount == 0M ? "{SPACE}" : "&TaxableAmount=" + TaxableAmount.ToString() + "")
+                + (TaxPayableAmount == 0M ? "{SPACE}" : "&TaxPayableAmount=" + TaxPayableAmount.ToString() + "")
                 + "{SPACE}&PayableDueDate="
                     + PayableDueDate.ToString() + ""
                 + (string.IsNullOrEmpty(Notes) ? "{SPACE}" : "&Notes=" + Notes + "")

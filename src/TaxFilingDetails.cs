@@ -39,8 +39,8 @@ namespace ErpWeb.Services.Models
 			+ ((IncomeSourceFK < 1) ? "" : (withParents ? "&" + IncomeSourceIncomeSourceFK.ToStringUrlParameters(withParents) + ";" : "&IncomeSourceFK=" + IncomeSourceFK.ToString() + ""))
 			+ ((TaxableItemFK < 1) ? "" : (withParents ? "&" + TaxableItemTaxableItemFK.ToStringUrlParameters(withParents) + ";" : "&TaxableItemFK=" + TaxableItemFK.ToString() + ""))
 			+ ((CurrencyFK == null) ? "" : (withParents ? "&" + CurrencyCurrencyFK.ToStringUrlParameters(withParents) + ";" : "&CurrencyFK=" + CurrencyFK.ToString() + ""))
-			+ ((TaxableAmount < 1) ? "" : "&TaxableAmount=" + TaxableAmount.ToString() + "")
-			+ ((TaxPayableAmount < 1) ? "" : "&TaxPayableAmount=" + TaxPayableAmount.ToString() + "")
+			+ ((TaxableAmount == 0) ? "" : "&TaxableAmount=" + TaxableAmount.ToString() + "")
+			+ ((TaxPayableAmount == 0) ? "" : "&TaxPayableAmount=" + TaxPayableAmount.ToString() + "")
 			+ "&PayableDueDate=" + PayableDueDate.ToString() + ""
 			+ ((BillDetailsFK == null) ? "" : (withParents ? "&" + BillDetailsBillDetailsFK.ToStringUrlParameters(withParents) + ";" : "&BillDetailsFK=" + BillDetailsFK.ToString() + ""))
 			+ ((CreatedBy == null) ? "" : "&CreatedBy=" + CreatedBy.ToString() + "")

@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
         {
             return "" + (EntryID < 1 ? "&_EntryID=null" : "&_EntryID=" + EntryID.ToString() + "")
             + (TaxFilingFK < 1 ? "" : !withParents ? "&TaxFilingFK=" + TaxFilingFK.ToString() + "" : "&" + TaxFilingTaxFilingFK.ToStringUrlParameters(withParents))
-            + (ExpectedAmount < decimal.One ? "&ExpectedAmount=null" : "&ExpectedAmount=" + ExpectedAmount.ToString() + "")
+            + (ExpectedAmount == decimal.Zero ? "&ExpectedAmount=null" : "&ExpectedAmount=" + ExpectedAmount.ToString() + "")
             + (!CurrencyFK.HasValue ? "" : withParents ? "&CurrencyFK=" + CurrencyCurrencyFK.ToStringUrlParameters(withParents) : "&CurrencyFK=" + CurrencyFK.ToString() + "")
             + "&ExpectedDate=" + ExpectedDate + ""
             + (!RemittingBankFK.HasValue ? "" : withParents ? "&RemittingBankFK=" + BankRemittingBankFK.ToStringUrlParameters(withParents) : "&RemittingBankFK=" + RemittingBankFK.ToString() + "")

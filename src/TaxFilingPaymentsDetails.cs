@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
                ((EntryID >= 1) ? "EntryID=" + EntryID.ToString() + "&" : "") +
                ((TaxFilingPaymentsFK < 1) ? "" : withParents ? "TaxFilingPayments=" + TaxFilingPaymentsTaxFilingPaymentsFK.ToStringUrlParameters(withParents) + "&" : "TaxFilingPaymentsFK=" + TaxFilingPaymentsFK.ToString() + "&") +
                ((TaxFilingDetailsFK < 1) ? "" : withParents ? "TaxFilingDetails=" + TaxFilingDetailsTaxFilingDetailsFK.ToStringUrlParameters(withParents) + "&" : "TaxFilingDetailsFK=" + TaxFilingDetailsFK.ToString() + "&") +
-               ((ReconciledAmount < 1) ? "" : "ReconciledAmount=" + ReconciledAmount.ToString() + "&") +
+               ((ReconciledAmount == 0) ? "" : "ReconciledAmount=" + ReconciledAmount.ToString() + "&") +
                ((!CreatedBy.HasValue) ? "" : "CreatedBy=" + CreatedBy.ToString() + "&") +
                ((!CreatedOn.HasValue) ? "" : "CreatedOn=" + CreatedOn.ToString() + "&") +
                ((!UpdatedBy.HasValue) ? "" : "UpdatedBy=" + UpdatedBy.ToString() + "&") +

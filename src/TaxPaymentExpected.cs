@@ -143,7 +143,7 @@ namespace ErpWeb.Services.Models
 				+
 				(this.EndDate == null ? "" : $"EndDate={this.EndDate}&")
 				+
-				(this.AnnualAmountExpected < 1 ? "" : $"AnnualAmountExpected={this.AnnualAmountExpected}&")
+				(this.AnnualAmountExpected == 0 ? "" : $"AnnualAmountExpected={this.AnnualAmountExpected}&")
 				+
 				(string.IsNullOrEmpty(this.Notes) ? "" : $"Notes={this.Notes}&")
 				+

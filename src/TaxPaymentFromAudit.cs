@@ -157,7 +157,7 @@ namespace ErpWeb.Services.Models
                 $"{(AssessmentMonth == null ? "&AssessmentMonth=2" : $"&AssessmentMonth={AssessmentMonth.ToString()}, ")}" +
                 $"{(NormalRemittance == null ? "&NormalRemittance=0" : $"&NormalRemittance={NormalRemittance.ToString()}, ")}" +
                 $"{(TaxAuditFK < 1 ? "" : (withParents ? "&TaxAuditTaxAuditFK=" + TaxAuditTaxAuditFK.ToStringUrlParameters(withParents) : $"&TaxAuditFK={TaxAuditFK.ToString()}, "))}" +
-                $"{(TaxAuditLiability < 1 ? "&TaxAuditLiability=0" : $"&TaxAuditLiability={TaxAuditLiability.ToString()}, ")}" +
+                $"{(TaxAuditLiability == 0 ? "&TaxAuditLiability=0" : $"&TaxAuditLiability={TaxAuditLiability.ToString()}, ")}" +
                 $"{(TaxAuditRemittance == null ? "&TaxAuditRemittance=0" : $"&TaxAuditRemittance={TaxAuditRemittance.ToString()}, ")}" +
                 $"{(string.IsNullOrEmpty(Notes) ? "&Notes=" : $"&Notes={Notes}, ")}" +
                 $"&LastRefreshDate={LastRefreshDate}, " +

@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
                 (CustomerTaxAuthorityFK < 1 ? "" : withParents ? "CustomerTaxAuthorityCustomerTaxAuthorityFK=" + CustomerTaxAuthorityCustomerTaxAuthorityFK.ToStringUrlParameters(withParents) + "&" : "CustomerTaxAuthorityFK=" + CustomerTaxAuthorityFK.ToString() + "&" ) +
                 (TaxTypeFK < 1 ? "" : withParents ? "TaxTypeTaxTypeFK=" + TaxTypeTaxTypeFK.ToStringUrlParameters(withParents) + "&" : "TaxTypeFK=" + TaxTypeFK.ToString() + "&" ) +
                 (pYear < 1 ? "" : "pYear=" + this.pYear.ToString() + "&" ) +
-                (TotalPaid < 1 ? "" : "TotalPaid=" + this.TotalPaid.ToString() + "&" ) +
+                (TotalPaid == 0 ? "" : "TotalPaid=" + this.TotalPaid.ToString() + "&" ) +
             (string.IsNullOrEmpty(Notes) ? "" : "Notes=" + Notes + "&") +
             "LastRefreshDate=" + this.LastRefreshDate.ToString() + "&" +
                 (CreatedBy == null ? "" : "CreatedBy=" + this.CreatedBy.ToString() + "&" ) +

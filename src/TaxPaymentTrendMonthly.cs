@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
                 + (TaxTypeFK < 1 ? "" : withParents ? "&TaxTypeTaxTypeFK=" + TaxTypeTaxTypeFK.ToStringUrlParameters(withParents) + " " : "&TaxTypeFK=" + this.TaxTypeFK.ToString() + "")
                 + (pYear < 1 ? "" : "&Year=" + this.pYear.ToString() + "")
                 + (pMonth < 1 ? "" : "&Month=" + this.pMonth.ToString() + "")
-                + (TotalPaid < 1M ? "" : "&TotalPaid=" + this.TotalPaid.ToString() + "")
+                + (TotalPaid == 0M ? "" : "&TotalPaid=" + this.TotalPaid.ToString() + "")
                 + (string.IsNullOrEmpty(Notes) ? "&Notes=N/A" : "&Notes=" + Notes + "")
                 + "&LastRefreshDate=" + this.LastRefreshDate.ToString() + ""
                 + (CreatedBy == null ? "&CreatedBy=N/A" : "&CreatedBy=" + this.CreatedBy.ToString() + "")

@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
                 + (EntryID >= 1 ? "EntryID=" + EntryID.ToString() + "<amp>" : "")
                 + (TaxTypeFK < 1 ? "" : (withParents ? "TaxTypeTaxTypeFK: <xof>" + TaxTypeTaxTypeFK.ToStringUrlParameters(withParents) + "~+xof~" : "TaxTypeFK=" + TaxTypeFK.ToString() + "<amp>"))
                 + (((TaxAuthorityFK == null))  ? "" : (withParents ? "TaxAuthorityTaxAuthorityFK: <xof>" + TaxAuthorityTaxAuthorityFK.ToStringUrlParameters(withParents) + "~+xof~" : "TaxAuthorityFK=" + TaxAuthorityFK.ToString() + "<amp>"))
-                + (AppliedRate < 1 ? "" : "AppliedRate=" + AppliedRate.ToString() + "<amp>")
+                + (AppliedRate == 0 ? "" : "AppliedRate=" + AppliedRate.ToString() + "<amp>")
                 + (StartYear < 1 ? "" : "StartYear=" + StartYear.ToString() + "<amp>")
                 + (((StartMonth == null))  ? "" : "StartMonth=" + StartMonth.ToString() + "<amp>")
                 + (((CreatedBy == null))  ? "" : "CreatedBy=" + CreatedBy.ToString() + "<amp>")

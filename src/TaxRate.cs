@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models
                 (EntryID < 1 ? "" : "&_EntryID=" + EntryID.ToString() + "&") +
                 (TaxTypeFK < 1 ? "" : (withParents ? "&_TaxTypeFK=" + TaxTypeTaxTypeFK.ToStringUrlParameters(withParents) + "&" : "&_TaxTypeFK=" + TaxTypeFK.ToString() + "&")) +
                 (TaxAuthorityFK == null ? "" : (withParents ? "&_TaxAuthorityFK=" + TaxAuthorityTaxAuthorityFK.ToStringUrlParameters(withParents) + "&" : "&_TaxAuthorityFK=" + TaxAuthorityFK.ToString() + "&")) +
-                (AppliedRate < 1M ? "" : "&_AppliedRate=" + AppliedRate.ToString() + "&") +
+                (AppliedRate == 0M ? "" : "&_AppliedRate=" + AppliedRate.ToString() + "&") +
                 (StartYear < 1 ? "" : "&_StartYear=" + StartYear.ToString() + "&") +
                 (StartMonth == null ? "" : "&_StartMonth=" + StartMonth.ToString() + "&") +
                 (CreatedBy == null ? "" : "&_CreatedBy=" + CreatedBy.ToString() + "&") +

@@ -103,9 +103,9 @@ namespace ErpWeb.Services.Models
 			"" + 	( EntryID  < 1  ? "" : "EntryID=" + EntryID.ToString() + "&") +
 			"" + ( TaxYear < 1 ? "TaxYear=null&" : "TaxYear=" + TaxYear.ToString() + "&") +
 			"" + ( Position < 1 ? "Position=null&" : "Position=" + Position.ToString() + "&") +
-			"" + ( Amount < 1 ? "Amount=null&" : "Amount=" + Amount.ToString() + "&") +
-			"" + ( AppliedRate < 1 ? "AppliedRate=null&" : "AppliedRate=" + AppliedRate.ToString() + "&") +
-			"" + ( TaxDeducted < 1 ? "TaxDeducted=null&" : "TaxDeducted=" + TaxDeducted.ToString() + "&") +
+			"" + ( Amount == 0 ? "Amount=null&" : "Amount=" + Amount.ToString() + "&") +
+			"" + ( AppliedRate == 0 ? "AppliedRate=null&" : "AppliedRate=" + AppliedRate.ToString() + "&") +
+			"" + ( TaxDeducted == 0 ? "TaxDeducted=null&" : "TaxDeducted=" + TaxDeducted.ToString() + "&") +
 			"" + (CreatedBy == null ? "CreatedBy=null&" :  "CreatedBy=" + CreatedBy.ToString() + "&") +
 			"" + (CreatedOn == null ? "CreatedOn=null&" :  "CreatedOn=" + CreatedOn.ToString() + "&") +
 			"" + (UpdatedBy == null ? "UpdatedBy=null&" :  "UpdatedBy=" + UpdatedBy.ToString() + "&") +

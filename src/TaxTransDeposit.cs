@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models
                  + (EntryID <1 ? "" : "EntryID=" + EntryID.ToString() + "&")
                 + (TaxTransPayeeNubanFK < 1 ? "" : withParents ? "TaxTransPayeeNubanFK=" + TaxTransPayeeNubanTaxTransPayeeNubanFK.ToStringUrlParameters(withParents) + "&" : "TaxTransPayeeNubanFK=" + TaxTransPayeeNubanFK.ToString() + "&")
                 + (string.IsNullOrEmpty(BankUniqueTransRef) ? "" : "BankUniqueTransRef=" + BankUniqueTransRef + "&")
-                + (AmountReceived < 1 ? "" : "AmountReceived=" + AmountReceived.ToString() + "&")
+                + (AmountReceived == 0 ? "" : "AmountReceived=" + AmountReceived.ToString() + "&")
                 + "DateReceived=" + DateReceived.ToString()+"&"
                 + (string.IsNullOrEmpty(PayerNuban) ? "" : "PayerNuban=" + PayerNuban + "&")
                 +( CreatedBy == null ? "" : "CreatedBy=" + CreatedBy.ToString() + "&")

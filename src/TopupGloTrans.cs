@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models
 																								+ ((ProductFK == null) ? "" : withParents
                                                                                                             ? "ProductFK=" + TopupGloProductProductFK.ToStringUrlParameters(withParents) + "&&"
                                                                                                             : "ProductFK=" + ((ProductFK??0).ToString()) + "&" ) 
-																								+ "Amount=" + ((Amount < 1) ? "" : (Amount.ToString()) ) + "&" 
+																								+ "Amount=" + ((Amount == 0) ? "" : (Amount.ToString()) ) + "&" 
 																								+ ((CurrencyFK == null) ? "" : withParents
                                                                                                             ? "CurrencyFK=" + CurrencyCurrencyFK.ToStringUrlParameters(withParents) + "&&"
                                                                                                             : "CurrencyFK=" + ((CurrencyFK??0).ToString()) + "&" ) 

@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
                 (EntryID < 1 ? "" : "ca_EntryID=" + EntryID.ToString() + "&") +
                 (ViolationTypeFK < 1 ? "" : withParents ? "ca_ViolationTypeFK=" + ViolationTypeViolationTypeFK.ToStringUrlParameters(withParents) + "&" : "ca_ViolationTypeFK=" + ViolationTypeFK.ToString() + "&" ) +
                 (BillItemFK < 1 ? "" : withParents ? "ca_BillItemFK=" + BillItemBillItemFK.ToStringUrlParameters(withParents) + "&" : "ca_BillItemFK=" + BillItemFK.ToString() + "&" ) +
-                (PenaltyAmount < 1 ? "" : "ca_PenaltyAmount=" + PenaltyAmount.ToString() + "&") +
+                (PenaltyAmount == 0 ? "" : "ca_PenaltyAmount=" + PenaltyAmount.ToString() + "&") +
                 (!CurrencyFK.HasValue ? "" : withParents ? "ca_CurrencyFK=" + CurrencyCurrencyFK.ToStringUrlParameters(withParents) + "&" : "ca_CurrencyFK=" + CurrencyFK.ToString() + "&" ) +
                 (!CreatedBy.HasValue ? "" : "ca_CreatedBy=" + CreatedBy.ToString() + "&") +
                 (!CreatedOn.HasValue ? "" : "ca_CreatedOn=" + CreatedOn.ToString() + "&") +

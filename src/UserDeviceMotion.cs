@@ -153,8 +153,8 @@ namespace ErpWeb.Services.Models
  + ((EntryID < 1) ? "" : "EntryID=" + EntryID.ToString() + "&")
  + ((UserDeviceFK < 1) ? "" : ((!withParents) ? @"UserDeviceFK=" + UserDeviceFK.ToString() + @"&" : @"UserDeviceUserDeviceFK=" + UserDeviceUserDeviceFK.ToStringUrlParameters(withParents) + @"+"))
  + ((string.IsNullOrEmpty(GoogleStreetName)) ? "" : "GoogleStreetName=" + GoogleStreetName + "&")
- + ((lat < 1) ? "" : "lat=" + lat.ToString() + "&")
- + ((lng < 1) ? "" : "lng=" + lng.ToString() + "&")
+ + ((lat == 0) ? "" : "lat=" + lat.ToString() + "&")
+ + ((lng == 0) ? "" : "lng=" + lng.ToString() + "&")
  + "PosDate=" + PosDate.ToString() + "&"
  + ((!CreatedBy.HasValue) ? "" : "CreatedBy=" + CreatedBy.ToString() + "&")
  + ((!CreatedOn.HasValue) ? "" : "CreatedOn=" + CreatedOn.ToString() + "&")

@@ -38,8 +38,8 @@ namespace ErpWeb.Services.Models
                     "\"DateCollected\":\"" + this.DateCollected.ToString() + "\"" +
                     (!this.TransCount.HasValue ? "" : "\"TransCount\":" + this.TransCount.ToString() + "\"") +
                     (!this.CurrencyFK.HasValue ? "" : withParents ? "\"CurrencyCurrencyFK\":{" + this.CurrencyCurrencyFK.ToStringUrlParameters(withParents) + "}" : "\"CurrencyFK\":" + this.CurrencyFK.ToString() + "\"") +
-                    (this.VatAmount < 1 ? "" : "\"VatAmount\":" + this.VatAmount.ToString() + "\"") +
-                    (this.PrincipalAmount < 1 ? "" : "\"PrincipalAmount\":" + this.PrincipalAmount.ToString() + "\"") +
+                    (this.VatAmount == 0 ? "" : "\"VatAmount\":" + this.VatAmount.ToString() + "\"") +
+                    (this.PrincipalAmount == 0 ? "" : "\"PrincipalAmount\":" + this.PrincipalAmount.ToString() + "\"") +
                     (!this.TransactionAmount.HasValue ? "" : "\"TransactionAmount\":" + this.TransactionAmount.ToString() + "\"") +
                     (this.TransactionSourceFK < 1 ? "" : withParents ? "\"ExpenditureSourceTransactionSourceFK\":{" + this.ExpenditureSourceTransactionSourceFK.ToStringUrlParameters(withParents) + "}" : "\"TransactionSourceFK\":" + this.TransactionSourceFK.ToString() + "\"") +
                     (!this.VatRemittanceFK.HasValue ? "" : withParents ? "\"VatRemittanceVatRemittanceFK\":{" + this.VatRemittanceVatRemittanceFK.ToStringUrlParameters(withParents) + "}" : "\"VatRemittanceFK\":" + this.VatRemittanceFK.ToString() + "\"") +

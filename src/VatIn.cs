@@ -55,7 +55,7 @@ namespace ErpWeb.Services.Models // VatIn
             + (!this.CurrencyFK.HasValue ? "" : (withParents
                 ? "currencycurrencyfk_=" + this.CurrencyCurrencyFK.ToStringUrlParameters(withParents) + "&"
                 : "currencyfk_=" + this.CurrencyFK.ToString() + "&"))
-            + (this.GrossAmount < 1 ? "grossamount_=&" : "grossamount_=" + this.GrossAmount.ToString() + "&")
+            + (this.GrossAmount == 0 ? "grossamount_=&" : "grossamount_=" + this.GrossAmount.ToString() + "&")
             + (!this.VatIncluded.HasValue ? "vatincluded_=&" : "vatincluded_=" + this.VatIncluded.ToString() + "&")
             + (!this.SettlementTypeFK.HasValue ? "" : (withParents
                 ? "settlementtypesettlementtypefk_=" + this.SettlementTypeSettlementTypeFK.ToStringUrlParameters(withParents) + "&"

@@ -47,7 +47,7 @@ namespace ErpWeb.Services.Models
                (this.MileageTo < 1 ? "" : "&MileageTo=" + this.MileageTo + "") +
                "&IsCommericalUse=" + this.IsCommericalUse + "" +
                (this.FrequencyFK == null ? "" : (withParents ? "&FrequencyFrequencyFK=" + FrequencyFrequencyFK.ToStringUrlParameters(withParents) + " }" : "&FrequencyFK=" + this.FrequencyFK + "")) +
-               (this.InspectionFee < decimal.One ? "" : "&InspectionFee=" + this.InspectionFee + "") +
+               (this.InspectionFee == decimal.Zero ? "" : "&InspectionFee=" + this.InspectionFee + "") +
                (this.PostingChartFK == null ? "" : (withParents ? "&PostingChartPostingChartFK=" + PostingChartPostingChartFK.ToStringUrlParameters(withParents) + " }" : "&PostingChartFK=" + this.PostingChartFK + "")) +
                ("&CreatedBy=" + (this.CreatedBy == null ? "" : "" + this.CreatedBy + "")) +
                ("&CreatedOn=" + (this.CreatedOn == null ? "" : "" + this.CreatedOn + "")) +

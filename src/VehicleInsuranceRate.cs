@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models
                  + ",CorporateInsuranceCompany=" + this.CorporateInsuranceCompany.ToStringUrlParameters(withParents) : ",InsuranceCompany=" + this.InsuranceCompany.ToString() + "") : "")
                  + (this.VehicleTypeFK < 1 ? "" : (withParents ? ",VehicleTypeVehicleTypeFK=" + this.VehicleTypeVehicleTypeFK.ToStringUrlParameters(withParents) : ",VehicleTypeFK=" + this.VehicleTypeFK.ToString() + ""))
                  + (this.InsuranceTypeFK < 1 ? "" : (withParents ? ",InsuranceTypeInsuranceTypeFK=" + this.InsuranceTypeInsuranceTypeFK.ToStringUrlParameters(withParents) : ",InsuranceTypeFK=" + this.InsuranceTypeFK.ToString() + ""))
-                 + (this.Premium < 1 ? "" : ",Premium=" + this.Premium.ToString() + "")
+                 + (this.Premium == 0 ? "" : ",Premium=" + this.Premium.ToString() + "")
                  + ",DateStarted=" + this.DateStarted.ToString() + ""
                  + (!this.DateEnded.HasValue ? "" : ",DateEnded=" + this.DateEnded.ToString() + "")
                  + (!this.CreatedBy.HasValue ? "" : ",CreatedBy=" + this.CreatedBy.ToString() + "")

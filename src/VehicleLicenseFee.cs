@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models;
 			return	$"?"
 			+ (EntryID < 1 ? "" : $"&EntryID={this.EntryID}")
 			+ (VehicleClassFK < 1 ? "" : withParents ? $"&VehicleClassVehicleClassFK=[{VehicleClassVehicleClassFK.ToStringUrlParameters(withParents)}/]" : $"&VehicleClassFK={this.VehicleClassFK}")
-			+ (this.LicenseFee < 1 ? "" : $"&LicenseFee={this.LicenseFee}")
+			+ (this.LicenseFee == 0 ? "" : $"&LicenseFee={this.LicenseFee}")
 			+ (this.CurrencyFK == null ? "" : withParents ? $"&CurrencyCurrencyFK=[{CurrencyCurrencyFK.ToStringUrlParameters(withParents)}/]" : $"&CurrencyFK={this.CurrencyFK}")
 			+ (FeeFrequencyFK < 1 ? "" : withParents ? $"&FrequencyFeeFrequencyFK=[{FrequencyFeeFrequencyFK.ToStringUrlParameters(withParents)}/]" : $"&FeeFrequencyFK={this.FeeFrequencyFK}")
 			+ $"&StartDate={this.StartDate}"

@@ -265,7 +265,7 @@ namespace ErpWeb.Services.Models {
             + "EndHour=" + (!EndHour.HasValue ? "" : (EndHour).ToString()) + "&"
             + (!CurrencyFK.HasValue ? "" : (withParents ? "CurrencyCurrencyFK=" + CurrencyCurrencyFK.ToStringUrlParameters(withParents) + "&" : "CurrencyFK=" + (CurrencyFK).ToString() + "&"))
             + "ParkingRateHalfHour=" + (!ParkingRateHalfHour.HasValue ? "" : (ParkingRateHalfHour).ToString()) + "&"
-            + "ParkingRate1Hour=" + (ParkingRate1Hour < 1 ? "" : (ParkingRate1Hour).ToString()) + "&"
+            + "ParkingRate1Hour=" + (ParkingRate1Hour == 0 ? "" : (ParkingRate1Hour).ToString()) + "&"
             + "ParkingRate3Hours=" + (!ParkingRate3Hours.HasValue ? "" : (ParkingRate3Hours).ToString()) + "&"
             + "ParkingRate6Hours=" + (!ParkingRate6Hours.HasValue ? "" : (ParkingRate6Hours).ToString()) + "&"
             + "ParkingRate12Hours=" + (!ParkingRate12Hours.HasValue ? "" : (ParkingRate12Hours).ToString()) + "&"

@@ -68,7 +68,7 @@ namespace ErpWeb.Services.Models
                 + $"{(IssuingCompanyFK < 1 ? "" : (withParents ? $"IssuingCompanyFK=({CorporateIssuingCompanyFK.ToStringUrlParameters(withParents)})" : $"IssuingCompanyFK={IssuingCompanyFK}&"))}"
                 + $"{(VehicleTypeFK < 1 ? "" : (withParents ? $"VehicleTypeFK=({VehicleTypeVehicleTypeFK.ToStringUrlParameters(withParents)})" : $"VehicleTypeFK={VehicleTypeFK}&"))}"
                 + $"{(PlateLicenseTypeFK < 1 ? "" : (withParents ? $"PlateLicenseTypeFK=({PlateLicenseTypePlateLicenseTypeFK.ToStringUrlParameters(withParents)})" : $"PlateLicenseTypeFK={PlateLicenseTypeFK}&"))}"
-                + $"{(Amount < 1 ? "" : $"Amount={Amount}&")}"
+                + $"{(Amount == 0 ? "" : $"Amount={Amount}&")}"
                 + $"DateStarted={DateStarted}&"
                 + $"{(DateEnded == null ? "" : $"DateEnded={DateEnded}&")}"
                 + $"{(BillItemFK < 1 ? "" : (withParents ? $"BillItemFK=({BillItemBillItemFK.ToStringUrlParameters(withParents)})" : $"BillItemFK={BillItemFK}&"))}"

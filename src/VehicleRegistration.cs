@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
 				$"ExpirationDate={ (ExpirationDate is null ? "undefined" : ExpirationDate.ToString()) }&" +
 				(RegisterCompanyFK< 1 ? "" : $"RegisterCompanyFK={ (withParents ?  this.CorporateRegisterCompanyFK.ToStringUrlParameters(withParents) : RegisterCompanyFK.ToString()) }&") +
 				(RegisteredByOwner< 1 ? "" : $"RegisteredByOwner={ (withParents ?  this.CustomerRegisteredByOwner.ToStringUrlParameters(withParents) : RegisteredByOwner.ToString()) }&") +
-				$"Amount={ (Amount< 1 ? "undefined" : Amount.ToString()) }&" +
+				$"Amount={ (Amount== 0 ? "undefined" : Amount.ToString()) }&" +
 				(BillItemFK< 1 ? "" : $"BillItemFK={ (withParents ?  this.BillItemBillItemFK.ToStringUrlParameters(withParents) : BillItemFK.ToString()) }&") +
 				$"RegistrationNumber={ (string.IsNullOrEmpty(RegistrationNumber) ? "???" : RegistrationNumber) }&" +
 				(BillDetailsFK is null ? "" : $"BillDetailsFK={ (withParents ?  this.BillDetailsBillDetailsFK.ToStringUrlParameters(withParents) : BillDetailsFK.ToString()) }&") +

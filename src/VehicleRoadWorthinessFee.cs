@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models {
         return "?"
         +  "EntryID=" + (EntryID < 1 ? "" : EntryID.ToString()) + "&"
         +  ( VehicleClassFK < 1 ? "" : withParents ? "<VehicleClassVehicleClassFK=" + VehicleClassVehicleClassFK.ToStringUrlParameters(withParents) + ">" : "VehicleClassFK=" + VehicleClassFK.ToString() + "&")
-        +  "RoadWorthinessFee=" + (RoadWorthinessFee < 1 ? "" : RoadWorthinessFee.ToString()) + "&"
+        +  "RoadWorthinessFee=" + (RoadWorthinessFee == 0 ? "" : RoadWorthinessFee.ToString()) + "&"
         +  (CurrencyFK==null ? "" : withParents ? "<CurrencyCurrencyFK=" + CurrencyCurrencyFK.ToStringUrlParameters(withParents) + ">" : "CurrencyFK=" + CurrencyFK.ToString() + "&")
         +  ( FeeFrequencyFK < 1 ? "" : withParents ? "<FrequencyFeeFrequencyFK=" + FrequencyFeeFrequencyFK.ToStringUrlParameters(withParents) + ">" : "FeeFrequencyFK=" + FeeFrequencyFK.ToString() + "&")
         +  "StartDate=" + StartDate.ToString() + "&"

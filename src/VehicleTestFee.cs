@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
               "?" +
               "EntryID=" + (EntryID >= 1 ? EntryID.ToString() + "&" : "[]&") +
               (VehicleClassFK < 1 ? "" : withParents ? "VehicleClassFK=[" + VehicleClassVehicleClassFK.ToStringUrlParameters(withParents) + "]&" : "VehicleClassFK=" + VehicleClassFK.ToString() + "&") +
-              "TestFee=" + (TestFee < 1 ? "[]&" : TestFee.ToString() + "&") +
+              "TestFee=" + (TestFee == 0 ? "[]&" : TestFee.ToString() + "&") +
               (CurrencyFK == null ? "" : withParents ? "CurrencyFK=[" + CurrencyCurrencyFK.ToStringUrlParameters(withParents) + "]&" : "CurrencyFK=" + CurrencyFK.ToString() + "&") +
               (FeeFrequencyFK < 1 ? "" : withParents ? "FeeFrequencyFK=[" + FrequencyFeeFrequencyFK.ToStringUrlParameters(withParents) + "]&" : "FeeFrequencyFK=" + FeeFrequencyFK.ToString() + "&") +
               "StartDate=" + StartDate.ToString() + "&" +

@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models
                     + (AddressStreetFk < 1 ? "" : withParents ? "AddressStreet" + "=" + AddressStreetAddressStreetFk.ToStringUrlParameters(withParents) + "&" : "AddressStreetFk=" + AddressStreetFk.ToString() + "&")
                     + (PropertyUsageFK < 1 ? "" : withParents ? "PropertyUsage" + "=" + PropertyUsagePropertyUsageFK.ToStringUrlParameters(withParents) + "&" : "PropertyUsageFK=" + PropertyUsageFK.ToString() + "&")
                     + (!MaximumOccupants.HasValue ? "" : "MaximumOccupants=" + MaximumOccupants.ToString()) + "&"
-                    + (BillRate < 1 ? "" : "BillRate=" + BillRate.ToString()) + "&"
+                    + (BillRate == 0 ? "" : "BillRate=" + BillRate.ToString()) + "&"
                     + "StartDate=" + StartDate.ToString() + "&"
                     + (!EndDate.HasValue ? "" : "EndDate=" + EndDate.ToString()) + "&"
                     + (!FrequencyFK.HasValue ? "" : withParents ? "Frequency" + "=" + FrequencyFrequencyFK.ToStringUrlParameters(withParents) + "&" : "FrequencyFK=" + FrequencyFK.ToString() + "&")

@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
                 + ( !ActualOccupants.HasValue ? "" : "&ActualOccupants=" + ActualOccupants.ToString() )
                 + "&StartDate=" + StartDate.ToString() + "" 
                 + ( !EndDate.HasValue ? "" : "&EndDate=" + EndDate.ToString() )
-                + (AmountDue < 1m ? "" : "&AmountDue=" + AmountDue.ToString() )
+                + (AmountDue == 0m ? "" : "&AmountDue=" + AmountDue.ToString() )
                 + "&DueDate=" + DueDate.ToString() + "" 
                 + (!BillDetailsFK.HasValue ? "" :  withParents? "&BillDetailsFK=" + BillDetailsBillDetailsFK.ToStringUrlParameters(withParents) + "" : "&BillDetailsFK=" + BillDetailsFK.ToString() )
                 + (!CreatedBy.HasValue ? "" :  withParents? "&CreatedBy=" + CreatedBy.ToString() + "" : "&CreatedBy=" + CreatedBy.ToString() )

@@ -61,8 +61,8 @@ namespace ErpWeb.Services.Models
                     "\"DateCollected\": \"" + DateCollected.ToString() + "\", " +
                     (TransCount == null ? "" : "\"TransCount\": " + TransCount.ToString() + ", ") +
                     (CurrencyFK == null ? "" : withParents ? "\"CurrencyCurrencyFK\": " + CurrencyCurrencyFK.ToStringUrlParameters(withParents) + ", " : "\"CurrencyFK\": " + CurrencyFK.ToString() + ", ") +
-                    (WhtAmount < 1 ? "" : "\"WhtAmount\": " + WhtAmount.ToString() + ", ") +
-                    (PrincipalAmount < 1 ? "" : "\"PrincipalAmount\": " + PrincipalAmount.ToString() + ", ") +
+                    (WhtAmount == 0 ? "" : "\"WhtAmount\": " + WhtAmount.ToString() + ", ") +
+                    (PrincipalAmount == 0 ? "" : "\"PrincipalAmount\": " + PrincipalAmount.ToString() + ", ") +
                     (TransactionAmount == null ? "" : "\"TransactionAmount\": " + TransactionAmount.ToString() + ", ") +
                     (TransactionSourceFK < 1 ? "" : withParents ? "\"ExpenditureSourceTransactionSourceFK\": " + ExpenditureSourceTransactionSourceFK.ToStringUrlParameters(withParents) + ", " : "\"TransactionSourceFK\": " + TransactionSourceFK.ToString() + ", ") +
                     (WhtRemittanceFK == null ? "" : withParents ? "\"WhtRemittanceWhtRemittanceFK\": " + WhtRemittanceWhtRemittanceFK.ToStringUrlParameters(withParents) + ", " : "\"WhtRemittanceFK\": " + WhtRemittanceFK.ToString() + ", ") +

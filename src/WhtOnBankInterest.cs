@@ -138,8 +138,8 @@ namespace ErpWeb.Services.Models
         (BankFK < 1 ? "" : (!withParents ? "\"BankFK\":" + BankFK.ToString() + "" : "\"BankBankFK\":" + BankBankFK.ToStringUrlParameters(withParents) + "")) +
         (!CustomerBankAccountFK.HasValue ? "" : (!withParents ? "\"CustomerBankAccountFK\":" + CustomerBankAccountFK.ToString() + "" : "\"CustomerBankAccountCustomerBankAccountFK\":" + CustomerBankAccountCustomerBankAccountFK.ToStringUrlParameters(withParents) + "")) +
         (InvestmentTypeFK < 1 ? "" : (!withParents ? "\"InvestmentTypeFK\":" + InvestmentTypeFK.ToString() + "" : "\"InvestmentTypeInvestmentTypeFK\":" + InvestmentTypeInvestmentTypeFK.ToStringUrlParameters(withParents) + "")) +
-        (InvestmentAmount < 1 ? "" : "\"InvestmentAmount\":" + InvestmentAmount.ToString() + "") + 
-        (WhtDeducted < 1 ? "" : "\"WhtDeducted\":" + WhtDeducted.ToString() + "") + 
+        (InvestmentAmount == 0 ? "" : "\"InvestmentAmount\":" + InvestmentAmount.ToString() + "") + 
+        (WhtDeducted == 0 ? "" : "\"WhtDeducted\":" + WhtDeducted.ToString() + "") + 
         (!CreatedBy.HasValue ? "" : "\"CreatedBy\":" + CreatedBy.ToString() + "") + 
         (!CreatedOn.HasValue ? "" : "\"CreatedOn\":\"" + CreatedOn.ToString() + "\"") + 
         (!UpdatedBy.HasValue ? "" : "\"UpdatedBy\":" + UpdatedBy.ToString() + "") + 

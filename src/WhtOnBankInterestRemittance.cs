@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
                  + (this.WhtOnBankInterestFK < 1 ? "" : (
                                                           ("WhtOnBankInterestFK" + (withParents ? "" : "=") + (withParents ? this.WhtOnBankInterestWhtOnBankInterestFK.ToStringUrlParameters(withParents) : this.WhtOnBankInterestFK.ToString())) + "&")
                                                       )
-                + (this.AmountPaid < 1 ? "AmountPaid=&" : (
+                + (this.AmountPaid == 0 ? "AmountPaid=&" : (
                                                           ("AmountPaid=" + this.AmountPaid.ToString()) + "&")
                                                       )
                 + ((this.CurrencyFK == null) ? "" : (

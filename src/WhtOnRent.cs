@@ -75,10 +75,10 @@ namespace ErpWeb.Services.Models
                 (WhtDeductionFK < 1 ? "" : withParents ? $"{nameof(WhtOnRent.WhtDeductionWhtDeductionFK)}=" + WhtDeductionWhtDeductionFK.ToStringUrlParameters(withParents) + "&amp;" : "WhtDeductionFK=" + WhtDeductionFK.ToString() + "&amp;") +
                 (Landlord < 1 ? "" : withParents ? $"{nameof(WhtOnRent.CustomerLandlord)}=" + CustomerLandlord.ToStringUrlParameters(withParents) + "&amp;" : "Landlord=" + Landlord.ToString() + "&amp;") +
                 (RentedProperty < 1 ? "" : withParents ? $"{nameof(WhtOnRent.AddressLocationRentedProperty)}=" + AddressLocationRentedProperty.ToStringUrlParameters(withParents) + "&amp;" : "RentedProperty=" + RentedProperty.ToString() + "&amp;") +
-                "RentalPeriodAmount=" + (RentalPeriodAmount < 1 ? "null" : RentalPeriodAmount.ToString()) + "&amp;" +
+                "RentalPeriodAmount=" + (RentalPeriodAmount == 0 ? "null" : RentalPeriodAmount.ToString()) + "&amp;" +
                 "RentalPeriodStart=" + RentalPeriodStart.ToString() + "&amp;" +
                 "RentalPeriodEnd=" + (!RentalPeriodEnd.HasValue ? "null" : RentalPeriodEnd.ToString()) + "&amp;" +
-                "WhtDeducted=" + (WhtDeducted < 1 ? "" : WhtDeducted.ToString()) + "&amp;" +
+                "WhtDeducted=" + (WhtDeducted == 0 ? "" : WhtDeducted.ToString()) + "&amp;" +
                 "CreatedBy=" + (CreatedBy == null ? "null" : CreatedBy.ToString()) + "&amp;" +
                 "CreatedOn=" + (CreatedOn == null ? "null" : CreatedOn.ToString()) + "&amp;" +
                 "UpdatedBy=" + (UpdatedBy == null ? "null" : UpdatedBy.ToString()) + "&amp;" +

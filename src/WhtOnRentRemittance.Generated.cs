@@ -55,7 +55,7 @@ namespace ErpWeb.Services.Models
             + "?"
             + (this.EntryID < 1 ? "EntryID=&" : ("EntryID=" + this.EntryID + "&"))
             + (this.WhtOnRentFK < 1 ? "" : withParents ? "WhtOnRentFK=" + WhtOnRentWhtOnRentFK.ToStringUrlParameters(withParents) + "&" : "WhtOnRentFK=" + this.WhtOnRentFK + "&")
-            + (this.AmountPaid < 1 ? "AmountPaid=&" : ("AmountPaid=" + this.AmountPaid + "&"))
+            + (this.AmountPaid == 0 ? "AmountPaid=&" : ("AmountPaid=" + this.AmountPaid + "&"))
             + (this.CurrencyFK == null ? "" : withParents ? "CurrencyFK=" + CurrencyCurrencyFK.ToStringUrlParameters(withParents) + "&" : "CurrencyFK=" + this.CurrencyFK + "&")
             + "TransDate=" + this.TransDate + "&"
             + (this.ValueDate == null ? "ValueDate=&" : ("ValueDate=" + this.ValueDate + "&"))

@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
 			return "/"
 			+ (EntryID < 1 ? "" : "EntryID=" + EntryID + "&") 
 			+ (this.WhtTypeFK < 1 ? "" : withParents ? "WhtTypeWhtTypeFK=(" + WhtTypeWhtTypeFK.ToStringUrlParameters(withParents) + ")&" : "WhtTypeFK=" + WhtTypeFK + "&")
-			+ (this.AppliedRate < 1 ? "" : "AppliedRate=" + AppliedRate + "&")
+			+ (this.AppliedRate == 0 ? "" : "AppliedRate=" + AppliedRate + "&")
 			+ "StartDate=" +  StartDate + "&"
 			+ (EndDate == null ? "" : "EndDate=" + EndDate + "&")
 			+ (CreatedBy == null ? "" : "CreatedBy=" + CreatedBy + "&")

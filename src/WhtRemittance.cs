@@ -51,7 +51,7 @@ namespace ErpWeb.Services.Models
             "|" +
             (EntryID < 1 ? "&[EntryID]" : $"&[EntryID={this.EntryID}]") +
             (WhtDeductionFK < 1 ? "" : (withParents ? $"&[WhtDeductionFK]<{this.WhtDeductionWhtDeductionFK.ToStringUrlParameters(withParents)}&gt;" : $"&[WhtDeductionFK={this.WhtDeductionFK}]")) +
-            (WhtAmountRemitted < 1 ? "&[WhtAmountRemitted]" : $"&[WhtAmountRemitted={this.WhtAmountRemitted}]") +
+            (WhtAmountRemitted == 0 ? "&[WhtAmountRemitted]" : $"&[WhtAmountRemitted={this.WhtAmountRemitted}]") +
             $"&[DateRemitted={this.DateRemitted}]" +
             (CurrencyFK == null ? "" : (withParents ? $"&[CurrencyFK]<{this.CurrencyCurrencyFK.ToStringUrlParameters(withParents)}&gt;" : $"&[CurrencyFK={this.CurrencyFK}]")) +
             (RemittedFromAccountFK == null ? "" : (withParents ? $"&[RemittedFromAccountFK]<{this.CustomerBankAccountRemittedFromAccountFK.ToStringUrlParameters(withParents)}&gt;" : $"&[RemittedFromAccountFK={this.RemittedFromAccountFK}]")) +

@@ -185,7 +185,7 @@ namespace ErpWeb.Services.Models
 						(WsAccessAccountStmtFK < 1 ? "" : withParents ?
 							"&WsAccessAccountStmtFK=" + WsAccessAccountStmtWsAccessAccountStmtFK.ToStringUrlParameters(withParents) + ""	: "&WsAccessAccountStmtFK=" + WsAccessAccountStmtFK.ToString()) +
 						(string.IsNullOrEmpty(TrnRefNo) ? "" : "&TrnRefNo=" + TrnRefNo) +
-						(TranAmount < 1.0M ? "" : "&TranAmount=" + TranAmount.ToString()) +
+						(TranAmount == 0.0M ? "" : "&TranAmount=" + TranAmount.ToString()) +
 						(string.IsNullOrEmpty(DrCrInd) ? "" : "&DrCrInd=" + DrCrInd) +
 						(string.IsNullOrEmpty(TranNarration) ? "" : "&TranNarration=" + TranNarration) +
 						"&PostedDate=" + PostedDate.ToString() +

@@ -90,7 +90,7 @@ namespace ErpWeb.Services.Models
                 ? ",\"WsAccessAccountStmtFK\":" + WsAccessAccountStmtWsAccessAccountStmtFK.ToStringUrlParameters(withParents) + "" 
                 : ",\"WsAccessAccountStmtFK\":" + WsAccessAccountStmtFK.ToString() + "") +
             (string.IsNullOrEmpty(TrnRefNo) ? ",\"TrnRefNo\":\"\"" : ",\"TrnRefNo\":\"" + TrnRefNo + "\"") +
-            (TranAmount < decimal.One ? ",\"TranAmount\":\"\"" : ",\"TranAmount\":" + TranAmount.ToString() + "") +
+            (TranAmount == decimal.Zero ? ",\"TranAmount\":\"\"" : ",\"TranAmount\":" + TranAmount.ToString() + "") +
             (string.IsNullOrEmpty(DrCrInd) ? ",\"DrCrInd\":\"\"" : ",\"DrCrInd\":\"" + DrCrInd + "\"") +
             (string.IsNullOrEmpty(TranNarration) ? ",\"TranNarration\":\"\"" : ",\"TranNarration\":\"" + TranNarration + "\"") +
             ",\"PostedDate\":?" + PostedDate.ToString() +

@@ -58,7 +58,7 @@ namespace ErpWeb.Services.Models {
             + (String.IsNullOrEmpty(AccountID) ? "" : "AccountID=" + AccountID + "&")
             + (String.IsNullOrEmpty(BeneficiaryName) ? "" : "BeneficiaryName=" + BeneficiaryName + "&")
             + (String.IsNullOrEmpty(Narration) ? "" : "Narration=" + Narration + "&")
-            + (Amount < 1 ? "" : "Amount=" + Amount + "&")
+            + (Amount == 0 ? "" : "Amount=" + Amount + "&")
             + (BeneficiaryFK < 1 ? "" : (withParents) ? "BeneficiaryFK=" + CustomerBankAccountBeneficiaryFK.ToStringUrlParameters(withParents) + "&" : "BeneficiaryFK=" + BeneficiaryFK + "&")
             + (String.IsNullOrEmpty(status) ? "" : "status=" + status + "&")
             + (String.IsNullOrEmpty(message) ? "" : "message=" + message + "&")

@@ -154,7 +154,7 @@ namespace ErpWeb.Services.Models
 				
 
 				+ ",BatchDate=" + BatchDate.ToString()
-				+ (TransactionSum < 1 ? "" : $",TransactionSum={TransactionSum}")
+				+ (TransactionSum == 0 ? "" : $",TransactionSum={TransactionSum}")
 				+ (string.IsNullOrEmpty(TransactionMode) ? "" : $",TransactionMode={TransactionMode}")
 				+ (string.IsNullOrEmpty(DebitAccount) ? "" : $",DebitAccount={DebitAccount}")
 				+ (SenderFK < 1 ? "" : (withParents ?

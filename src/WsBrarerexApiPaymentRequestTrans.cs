@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models
             return "{" +
             (this.EntryID < 1 ? "\"EntryID\": \"\"" : "\"EntryID\": \"" + this.EntryID.ToString() + "\"") +
             (this.WsBrarerexApiPaymentRequestFK < 1 ? "" : withParents ? ",\"WsBrarerexApiPaymentRequestFK\": " + this.WsBrarerexApiPaymentRequestWsBrarerexApiPaymentRequestFK.ToStringUrlParameters(withParents) + "," : ",\"WsBrarerexApiPaymentRequestFK\": \"" + this.WsBrarerexApiPaymentRequestFK.ToString() + "\"") +
-            (this.Amount < 1 ? ",\"Amount\": \"\"" : ",\"Amount\": \"" + this.Amount.ToString() + "\"") +
+            (this.Amount == 0 ? ",\"Amount\": \"\"" : ",\"Amount\": \"" + this.Amount.ToString() + "\"") +
             ",\"PaymentDate\": \"" + this.PaymentDate.ToString() + "\"" +
             (string.IsNullOrEmpty(this.Reference) ? ",\"Reference\": null" : ",\"Reference\": \"" + this.Reference + "\"") +
             (string.IsNullOrEmpty(this.Remarks) ? ",\"Remarks\": null" : ",\"Remarks\": \"" + this.Remarks + "\"") +

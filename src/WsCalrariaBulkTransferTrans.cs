@@ -37,7 +37,7 @@ namespace ErpWeb.Services.Models
          !withParents ? "&WsCalrariaBulkTransferFK=" + this.WsCalrariaBulkTransferFK.ToString() + "&" :
           "&WsCalrariaBulkTransferFK;WsCalrariaBulkTransfers.[" + this.WsCalrariaBulkTransferWsCalrariaBulkTransferFK.ToStringUrlParameters(withParents) + "];")
 
-        + "&Amount" + (this.Amount < 1 ? "" : "=" + this.Amount.ToString() + "&")
+        + "&Amount" + (this.Amount == 0 ? "" : "=" + this.Amount.ToString() + "&")
         + "&PaymentDate=" + this.PaymentDate.ToString() + "&"
         + "&ScheduleId" + (string.IsNullOrEmpty(this.ScheduleId) ? "=null&" : "=" + this.ScheduleId + "&")
         + "&Narration" + (string.IsNullOrEmpty(this.Narration) ? "=null&" : "=" + this.Narration + "&")

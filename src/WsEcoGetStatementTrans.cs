@@ -31,13 +31,13 @@ namespace ErpWeb.Services.Models{
                     return
                     "?" + (EntryID >= 1 ? "EntryID=" + EntryID.ToString() + "&": "") +
                     (WsEcoGetStatementFK < 1 ? "" : withParents ? "WsEcoGetStatement_0100_40027~" + WsEcoGetStatementWsEcoGetStatementFK.ToStringUrlParameters(withParents) + "&" : "WsEcoGetStatementFK=" + WsEcoGetStatementFK.ToString() + "&") +
-                    (TransAmount < 1 ? "" : "TransAmount=" + TransAmount.ToString() + "&") +
+                    (TransAmount == 0 ? "" : "TransAmount=" + TransAmount.ToString() + "&") +
                     (String.IsNullOrEmpty(Narration) ? "" : "Narration=" + Narration + "&") +
                     (String.IsNullOrEmpty(TransType) ? "" : "TransType=" + TransType + "&") +
                     "TransactionDate=" + TransactionDate +
                     "&" +
                     (!ValueDate.HasValue ? "" : "ValueDate=" + ValueDate + "&") +
-                    (Balance < 1 ? "" : "Balance=" + Balance.ToString() + "&") +
+                    (Balance == 0 ? "" : "Balance=" + Balance.ToString() + "&") +
                     (String.IsNullOrEmpty(TransactionReference) ? "" : "TransactionReference=" + TransactionReference + "&") +
                     (String.IsNullOrEmpty(TransPartyBankSortcode) ? "" : "TransPartyBankSortcode=" + TransPartyBankSortcode + "&") +
                     (String.IsNullOrEmpty(TransPartyBankAccountNumber) ? "" : "TransPartyBankAccountNumber=" + TransPartyBankAccountNumber + "&") +

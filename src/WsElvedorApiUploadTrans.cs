@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
                 "@" +
                 (EntryID < 1 ? "" : "Number=" + EntryID.ToString() + "&") +
                 (WsElvedorApiUploadFileFK < 1 ? "" : withParents ? "Object_WsElvedorApiUploadFileFK=" + WsElvedorApiUploadFileWsElvedorApiUploadFileFK.ToStringUrlParameters(withParents) + "&" : "WsElvedorApiUploadFileFK=" + WsElvedorApiUploadFileFK.ToString() + "&") +
-                (Amount < 1.0m ? "" : "Amount=" + Amount.ToString() + "&") +
+                (Amount == 0.0m ? "" : "Amount=" + Amount.ToString() + "&") +
                 "PaymentDate=" + PaymentDate.ToString() + "&" +
                 (String.IsNullOrEmpty(Reference) ? "" : "Reference=" + Reference + "&") +
                 (String.IsNullOrEmpty(Remarks) ? "" : "Remarks=" + Remarks + "&") +

@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
 		    	+ (WsElvedorPayMerchantFK < 1 ? "" : withParents ? "\"WsElvedorPayMerchantWsElvedorPayMerchantFK\":" + WsElvedorPayMerchantWsElvedorPayMerchantFK.ToStringUrlParameters(withParents) + "," : "\"WsElvedorPayMerchantFK\":" + WsElvedorPayMerchantFK + ",")
 		    	+ (PayingCustomerFK < 1 ? "" : withParents ? "\"CustomerBankAccountPayingCustomerFK\":" + CustomerBankAccountPayingCustomerFK.ToStringUrlParameters(withParents) + "," : "\"PayingCustomerFK\":" + PayingCustomerFK + ",")
 		    	+ (String.IsNullOrEmpty(TransRef) ? "" : "\"TransRef\":\"" + TransRef + "\",")
-		    	+ (TransAmount < 1 ? "" : "\"TransAmount\":" + TransAmount + ",")
+		    	+ (TransAmount == 0 ? "" : "\"TransAmount\":" + TransAmount + ",")
 		    	+ (CurrencyFK < 1 ? "" : withParents ? "\"CurrencyCurrencyFK\":" + CurrencyCurrencyFK.ToStringUrlParameters(withParents) + "," : "\"CurrencyFK\":" + CurrencyFK + ",")
 		    	+ "\"TransDate\":\"" + TransDate + "\","
 		    	+ (!PaymentMethodFK.HasValue ? "" : withParents ? "\"PaymentMethodPaymentMethodFK\":" + PaymentMethodPaymentMethodFK.ToStringUrlParameters(withParents) + "," : "\"PaymentMethodFK\":" + PaymentMethodFK + ",")

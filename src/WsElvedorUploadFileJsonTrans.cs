@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
       return @"{"""
       + (this.EntryID < 1 ? "" : @"EntryID"":" + (this.EntryID).ToString() + @"")
       + (this.WsElvedorUploadFileJsonFK < 1 ? "" : (withParents ? @",""WsElvedorUploadFileJson"":" + this.WsElvedorUploadFileJsonWsElvedorUploadFileJsonFK.ToStringUrlParameters(withParents) + @"" : @",""WsElvedorUploadFileJsonFK"":" + this.WsElvedorUploadFileJsonFK.ToString() + @""))
-      + (this.Amount < 1 ? "" : @",""Amount"":" + this.Amount.ToString() + @"")
+      + (this.Amount == 0 ? "" : @",""Amount"":" + this.Amount.ToString() + @"")
       + @",""PaymentDate"":""" + this.PaymentDate.ToString() + @""""
       + (System.String.IsNullOrEmpty(this.Reference) ? "" : @",""Reference"":""" + this.Reference + @"""")
       + (System.String.IsNullOrEmpty(this.Remarks) ? "" : @",""Remarks"":""" + this.Remarks + @"""")

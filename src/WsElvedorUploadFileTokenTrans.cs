@@ -65,7 +65,7 @@ namespace ErpWeb.Services.Models
             return ""
                 + "&EntryID=" + (EntryID >= 1 ? EntryID.ToString() + "&" : "")
                 + (WsElvedorUploadFileTokenFK < 1 ? "" : withParents ? "" + WsElvedorUploadFileTokenWsElvedorUploadFileTokenFK.ToStringUrlParameters(withParents) + "" : "&WsElvedorUploadFileTokenFK=" + WsElvedorUploadFileTokenFK.ToString() + "&")
-                + (Amount < 1 ? "" : "&Amount=" + Amount.ToString() + "&")
+                + (Amount == 0 ? "" : "&Amount=" + Amount.ToString() + "&")
                 + "&Paymentdate=" + Paymentdate.ToString() + "&"
                 + (string.IsNullOrEmpty(Reference) ? "" : "&Reference=" + Reference + "&")
                 + (string.IsNullOrEmpty(Remarks) ? "" : "&Remarks=" + Remarks + "&")

@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
             + "'WsElvedorUploadFileXmlTrans'"
             + ("0" == (EntryID < 1 ? "0" : EntryID.ToString()) ? "" : ",'" + "WsElvedorUploadFileXmlTransEntryID" + "':'" + (EntryID < 1 ? "" : EntryID.ToString()) + "'")
             + (WsElvedorUploadFileXmlFK < 1 ? "" : ",'" + "WsElvedorUploadFileXmlTransWsElvedorUploadFileXmlFK" + "':'" + (withParents ? WsElvedorUploadFileXmlWsElvedorUploadFileXmlFK.ToStringUrlParameters(withParents) : WsElvedorUploadFileXmlFK.ToString()) + "'")
-            + ",'" + "WsElvedorUploadFileXmlTransAmount" + "':'" + (Amount < 1 ? "" : Amount.ToString()) + "'"
+            + ",'" + "WsElvedorUploadFileXmlTransAmount" + "':'" + (Amount == 0 ? "" : Amount.ToString()) + "'"
             + @",'WsElvedorUploadFileXmlTransPaymentDate':'" + PaymentDate.ToString() + @"'"
             + ",'" + "WsElvedorUploadFileXmlTransReference" + "':'" + (string.IsNullOrEmpty(Reference) ? "" : Reference) + "'"
             + ",'" + "WsElvedorUploadFileXmlTransRemarks" + "':'" + (string.IsNullOrEmpty(Remarks) ? "" : Remarks) + "'"

@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
 (WsGlobalPayMerchantFK < 1 ? "" : withParents ? "WsGlobalPayMerchant=" + WsGlobalPayMerchantWsGlobalPayMerchantFK.ToStringUrlParameters(withParents) + "&" : "WsGlobalPayMerchantFK=" + WsGlobalPayMerchantFK.ToString() + "&") +
 (PayingCustomerFK < 1 ? "" : withParents ? "CustomerBankAccount=" + CustomerBankAccountPayingCustomerFK.ToStringUrlParameters(withParents) + "&" : "PayingCustomerFK=" + PayingCustomerFK.ToString() + "&") +
 (string.IsNullOrEmpty(TransRef) ? "" : "TransRef=" + TransRef + "&") +
-(TransAmount < 1M ? "" : "TransAmount=" + TransAmount.ToString() + "&") +
+(TransAmount == 0M ? "" : "TransAmount=" + TransAmount.ToString() + "&") +
 (CurrencyFK < 1 ? "" : withParents ? "Currency=" + CurrencyCurrencyFK.ToStringUrlParameters(withParents) + "&" : "CurrencyFK=" + CurrencyFK.ToString() + "&") +
 "TransDate=" + TransDate.ToString() + "&" +
 (!PaymentMethodFK.HasValue ? "" : withParents ? "PaymentMethod=" + PaymentMethodPaymentMethodFK.ToStringUrlParameters(withParents) + "&" : "PaymentMethodFK=" + PaymentMethodFK.ToString() + "&") +

@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models
             return "&EntryID=" + (EntryID >= 1 ? EntryID.ToString() + "&" : "") +
                     (WsPmtGateWayApiFK < 1 ? "" : (!withParents ? "&WsPmtGateWayApiFK" + "=" + WsPmtGateWayApiFK.ToString() + "&" : "&WsPmtGateWayApiWsPmtGateWayApiFK" + WsPmtGateWayApiWsPmtGateWayApiFK.ToStringUrlParameters(withParents) + "&")) +
                     (PayerFK < 1 ? "" : (!withParents ? "&PayerFK" + "=" + PayerFK.ToString() + "&" : "&CustomerPayerFK" + CustomerPayerFK.ToStringUrlParameters(withParents) + "&")) +
-                    (Amount < 1M ? "" : "&Amount" + "=" + Amount.ToString() + "&") +
+                    (Amount == 0M ? "" : "&Amount" + "=" + Amount.ToString() + "&") +
                     "&TransactionDate" + "=" + TransactionDate.ToString() + "&" +
                     (string.IsNullOrEmpty(TransactionRef) ? "" : "&TransactionRef" + "=" + TransactionRef + "&") +
                     (BillerAccountFK < 1 ? "" : (!withParents ? "&BillerAccountFK" + "=" + BillerAccountFK.ToString() + "&" : "&CustomerBankAccountBillerAccountFK" + CustomerBankAccountBillerAccountFK.ToStringUrlParameters(withParents) + "&")) +

@@ -60,7 +60,7 @@ namespace ErpWeb.Services.Models
         (DataPlanFK < 1 ? "" : 
         (withParents ? "&amp;DataPlan=" + DataPlanDataPlanFK.ToStringUrlParameters(withParents) + "&gt;"
            : "&amp;DataPlanFK=" + DataPlanFK.ToString() + "")) +
-        (Amount < 1M ? "" : "&amp;Amount=" + Amount.ToString() + "") +
+        (Amount == 0M ? "" : "&amp;Amount=" + Amount.ToString() + "") +
         (string.IsNullOrEmpty(TransRef) ? "" : "&amp;TransRef=" + TransRef + "") +
         "&amp;TransactionDate=" + TransactionDate.ToString() + "" +
         (IcePaymentFK < 1 ? "" : 

@@ -49,7 +49,7 @@ namespace ErpWeb.Services.Models
 				+ (String.IsNullOrEmpty(batchRef) ? "\"batchRef\":null," : ("\"batchRef\":\"" + batchRef + "\","))
 				+ (String.IsNullOrEmpty(debitAccountToken) ? "\"debitAccountToken\":null," : ("\"debitAccountToken\":\"" + debitAccountToken + "\","))
 				+ (String.IsNullOrEmpty(bulkRef) ? "\"bulkRef\":null," : ("\"bulkRef\":\"" + bulkRef + "\","))
-				+ ((totalAmount < 1) ? "\"totalAmount\":null," : ("\"totalAmount\":" + totalAmount.ToString() + ","))
+				+ ((totalAmount == 0) ? "\"totalAmount\":null," : ("\"totalAmount\":" + totalAmount.ToString() + ","))
 				+ ((paymentDetailsCount == null) ? "\"paymentDetailsCount\":null," : ("\"paymentDetailsCount\":" + paymentDetailsCount.ToString() + ","))
 				+ (String.IsNullOrEmpty(narration) ? "\"narration\":null," : ("\"narration\":\"" + narration + "\","))
 				+ ((DatePosted == null) ? "\"DatePosted\":null," : ("\"DatePosted\":" + DatePosted.ToString() + ","))

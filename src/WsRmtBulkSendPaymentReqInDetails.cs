@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
  
                        (string.IsNullOrEmpty(narration) ? "&narration=null&" : (@"&narration=" + narration + @"&")) +
  
-                       (amount < 1 ? "&amount=null&" : (@"&amount=" + amount.ToString() + @"&")) +
+                       (amount == 0 ? "&amount=null&" : (@"&amount=" + amount.ToString() + @"&")) +
  
                        (string.IsNullOrEmpty(currencyCode) ? "&currencyCode=null&" : (@"&currencyCode=" + currencyCode + @"&")) +
  

@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
 				,WsRmtBulkSendPaymentReqStatusHdrFK < 1 ? "": withParents !=true ? "WsRmtBulkSendPaymentReqStatusHdrFK="+WsRmtBulkSendPaymentReqStatusHdrFK.ToString()+"&": "WsRmtBulkSendPaymentReqStatusHdrWsRmtBulkSendPaymentReqStatusHdrFK="+this.WsRmtBulkSendPaymentReqStatusHdrWsRmtBulkSendPaymentReqStatusHdrFK.ToStringUrlParameters(withParents)+"&"
 				,string.IsNullOrEmpty(bulkRef)  ? "": "bulkRef="+bulkRef+"&"
 				,string.IsNullOrEmpty(debitAccountToken)  ? "": "debitAccountToken="+debitAccountToken+"&"
-				,totalAmount < 1 ? "": "totalAmount="+totalAmount.ToString()+"&"
+				,totalAmount == 0 ? "": "totalAmount="+totalAmount.ToString()+"&"
 				,string.IsNullOrEmpty(statusCode)  ? "": "statusCode="+statusCode+"&"
 				,string.IsNullOrEmpty(statusMessage)  ? "": "statusMessage="+statusMessage+"&"
 				,CreatedBy == null ? "" : "CreatedBy="+CreatedBy.ToString()+"&"

@@ -46,7 +46,7 @@ namespace ErpWeb.Services.Models
                 +(WsRmtBulkSendPaymentReqStatusHdrFK   < 1  ? "" :(withParents == false ? "WsRmtBulkSendPaymentReqStatusHdrFK="+ WsRmtBulkSendPaymentReqStatusHdrFK + "&" : "WsRmtBulkSendPaymentReqStatusHdrWsRmtBulkSendPaymentReqStatusHdrFK=" + WsRmtBulkSendPaymentReqStatusHdrWsRmtBulkSendPaymentReqStatusHdrFK.ToStringUrlParameters(withParents) + "}&"))
                 +(string.IsNullOrEmpty(bulkRef)                            ? "" : "BulkRef="+ bulkRef +"&")
                 +(string.IsNullOrEmpty(debitAccountToken)                            ? "" : "DebitAccountToken="+ debitAccountToken +"&")
-                +(totalAmount            < decimal.One ? "" : "TotalAmount="+ totalAmount+"&")
+                +(totalAmount            == decimal.Zero ? "" : "TotalAmount="+ totalAmount+"&")
                 +(string.IsNullOrEmpty(statusCode)                            ? "" : "StatusCode="+ statusCode +"&")
                 +(string.IsNullOrEmpty(statusMessage)                            ? "" : "StatusMessage="+ statusMessage +"&")
                 +(CreatedBy               == null  ? "" : "CreatedBy="+ CreatedBy+"&")

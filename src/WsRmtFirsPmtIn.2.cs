@@ -178,7 +178,7 @@ namespace ErpWeb.Services.Models
             ("&model.WsRmtFirsPmtHdrFK=" + WsRmtFirsPmtHdrFK.ToString())) +
             (string.IsNullOrEmpty(MerchantId) ? "" : ("&model.MerchantId=" + MerchantId)) +
             (string.IsNullOrEmpty(ServiceTypeId) ? "" : ("&model.ServiceTypeId=" + ServiceTypeId)) +
-            ((Amount < 1 ? "" : "&model.Amount=" + Amount.ToString())) +
+            ((Amount == 0 ? "" : "&model.Amount=" + Amount.ToString())) +
             (string.IsNullOrEmpty(OrderId) ? "" : ("&model.OrderId=" + OrderId)) +
             (string.IsNullOrEmpty(PayerName) ? "" : ("&model.PayerName=" + PayerName)) +
             (string.IsNullOrEmpty(PayerEmail) ? "" : ("&model.PayerEmail=" + PayerEmail)) +

@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
 			   + (WsRmtFirsPmtHdrFK < 1 ? "" : withParents ? "WsRmtFirsPmtHdrWsRmtFirsPmtHdrFK=" + WsRmtFirsPmtHdrWsRmtFirsPmtHdrFK.ToStringUrlParameters(withParents) + "&amp;" : "WsRmtFirsPmtHdrFK=" + WsRmtFirsPmtHdrFK + "&amp;")
 			   + (String.IsNullOrEmpty(MerchantId) ? "" : "MerchantId=" + MerchantId + "&amp;")
 			   + (String.IsNullOrEmpty(ServiceTypeId) ? "" : "ServiceTypeId=" + ServiceTypeId + "&amp;")
-			   + (Amount < 1 ? "" : "Amount=" + Amount + "&amp;")
+			   + (Amount == 0 ? "" : "Amount=" + Amount + "&amp;")
 			   + (String.IsNullOrEmpty(OrderId) ? "" : "OrderId=" + OrderId + "&amp;")
 			   + (String.IsNullOrEmpty(PayerName) ? "" : "PayerName=" + PayerName + "&amp;")
 			   + (String.IsNullOrEmpty(PayerEmail) ? "" : "PayerEmail=" + PayerEmail + "&amp;")

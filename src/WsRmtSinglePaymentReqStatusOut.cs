@@ -42,7 +42,7 @@ namespace ErpWeb.Services.Models {
        + (  string.IsNullOrEmpty(toBank) ? "": "toBank=" + toBank+"&") 
        + (  string.IsNullOrEmpty(creditAccount) ? "": "creditAccount=" + creditAccount+"&") 
        + (  string.IsNullOrEmpty(narration) ? "": "narration=" + narration+"&") 
-       + ( amount < 1 ? "" : "amount=" + amount.ToString() + "&") 
+       + ( amount == 0 ? "" : "amount=" + amount.ToString() + "&") 
        + (  !transDate.HasValue ? "": "transDate=" + transDate.ToString()+"&") 
        + (  !paymentDate.HasValue ? "": "paymentDate=" + paymentDate.ToString()+"&") 
        + (  string.IsNullOrEmpty(responseId) ? "": "responseId=" + responseId+"&") 

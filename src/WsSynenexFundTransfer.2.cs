@@ -218,7 +218,7 @@ namespace ErpWeb.Services.Models
                     (string.IsNullOrEmpty(Narration) ? "Narration=&" : ("Narration=" + Narration + "&")) +
                     (string.IsNullOrEmpty(PaymentReference) ? "PaymentReference=&" : ("PaymentReference=" + PaymentReference + "&")) +
                     (!TransactionFee.HasValue ? "TransactionFee=&" : ("TransactionFee=" + TransactionFee.ToString() + "&")) +
-                    (Amount < 1 ? "Amount=&" : ("Amount=" + Amount.ToString() + "&")) +
+                    (Amount == 0 ? "Amount=&" : ("Amount=" + Amount.ToString() + "&")) +
                     (string.IsNullOrEmpty(ResponseCode) ? "ResponseCode=&" : ("ResponseCode=" + ResponseCode + "&")) +
                     (!ResponseDate.HasValue ? "ResponseDate=&" : ("ResponseDate=" + ResponseDate.ToString() + "&")) +
                     (!CreatedBy.HasValue ? "CreatedBy=&" : ("CreatedBy=" + CreatedBy.ToString() + "&")) +

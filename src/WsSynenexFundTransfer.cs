@@ -197,7 +197,7 @@ namespace ErpWeb.Services.Models
                  + (string.IsNullOrEmpty(Narration) ? "&xNarration=null" : $"&xNarration={Narration}")
                  + (string.IsNullOrEmpty(PaymentReference) ? "&xPaymentReference=null" : $"&xPaymentReference={PaymentReference}")
                  + (TransactionFee.HasValue == false ? "&xTransactionFee=null" : $"&xTransactionFee={TransactionFee}")
-                 + (Amount < 1 ? "&xAmount=null" : $"&xAmount={Amount}")
+                 + (Amount == 0 ? "&xAmount=null" : $"&xAmount={Amount}")
                  + (string.IsNullOrEmpty(ResponseCode) ? "&xResponseCode=null" : $"&xResponseCode={ResponseCode}")
                  + (ResponseDate.HasValue == false ? "&xResponseDate=null" : $"&xResponseDate={ResponseDate}")
                  + (CreatedBy.HasValue == false ? "&xCreatedBy=null" : $"&xCreatedBy={CreatedBy}")

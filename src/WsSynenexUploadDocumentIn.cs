@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
                 (string.IsNullOrEmpty(Narration) ? "" : "Narration=" + Narration +";") +
                 (string.IsNullOrEmpty(VendorName) ? "" : "VendorName=" + VendorName +";") +
                 (!InvoiceDate.HasValue ? "" : "InvoiceDate=" + InvoiceDate.ToString() +";") +
-                (AmountPayable < 1 ? "" : "AmountPayable=" + AmountPayable.ToString() +";") +
+                (AmountPayable == 0 ? "" : "AmountPayable=" + AmountPayable.ToString() +";") +
                 (string.IsNullOrEmpty(Status) ? "" : "Status=" + Status +";") +
                 (string.IsNullOrEmpty(ErrorReason) ? "" : "ErrorReason=" + ErrorReason +";") +
                 (string.IsNullOrEmpty(TransactionId) ? "" : "TransactionId=" + TransactionId +";") +

@@ -68,7 +68,7 @@ namespace ErpWeb.Services.Models
 		                    (WsTsaRcMdaListFK < 1 ? "" : withParents ? ", \"_WsTsaRcMdaListFK\": " + ", \"WsTsaRcMdaListWsTsaRcMdaListFK\": " + WsTsaRcMdaListWsTsaRcMdaListFK.ToStringUrlParameters(withParents) : ", \"_WsTsaRcMdaListFK\": \"" + WsTsaRcMdaListFK.ToString() + "\"") + 
 		                    (CollectionTypeFK < 1 ? "" : withParents ? ", \"_CollectionTypeFK\": " + ", \"CollectionTypeCollectionTypeFK\": " + CollectionTypeCollectionTypeFK.ToStringUrlParameters(withParents) : ", \"_CollectionTypeFK\": \"" + CollectionTypeFK.ToString() + "\"") + 
 			                       (string.IsNullOrEmpty(CollectionCode) ? "" : ", \"_CollectionCode\": \"" + CollectionCode + "\"") + 
-			                      (Amount < decimal.One ? "" : ", \"_Amount\": \"" + Amount.ToString() + "\"") + 
+			                      (Amount == decimal.Zero ? "" : ", \"_Amount\": \"" + Amount.ToString() + "\"") + 
 			                        (!Fee.HasValue ? "" : ", \"_Fee\": \"" + Fee.ToString() + "\"") +  
 			                                      ", \"_IsReversible\": \"" + IsReversible.ToString() + "\"" +
 		                      (BillItemFK < 1 ? "" : withParents ? ", \"_BillItemFK\": " + ", \"BillItemBillItemFK\": " + BillItemBillItemFK.ToStringUrlParameters(withParents) : ", \"_BillItemFK\": \"" + BillItemFK.ToString() + "\"") + 

@@ -791,7 +791,7 @@ public string ToStringUrlParameters(bool withParents = false) {
 	+ "[br]"
 	+ (EntryID < 1 ? "" : "howMany:1[cm]EntryID:'" + EntryID + "'")
 	+ (WsTsaRcRequestFK < 1 ? "" : withParents ? ",WsTsaRcRequestWsTsaRcRequestFK:" + WsTsaRcRequestWsTsaRcRequestFK.ToStringUrlParameters(withParents) + "[qu]" : ",WsTsaRcRequestFK:'" + WsTsaRcRequestFK + "'")
-	+ (Amount < Decimal.One ? "" : ",Amount:'" + Amount + "'")
+	+ (Amount == Decimal.Zero ? "" : ",Amount:'" + Amount + "'")
 	+ (String.IsNullOrEmpty(BankBranchCode) ? "" : ",BankBranchCode:'" + BankBranchCode + "'")
 	+ (String.IsNullOrEmpty(BankCode) ? "" : ",BankCode:'" + BankCode + "'")
 	+ (String.IsNullOrEmpty(BatchId) ? "" : ",BatchId:'" + BatchId + "'")

@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
             string strOut = @"{{" +
                 (EntryID < 1 ? "" : @"""RowID"":" + EntryID.ToString() + @",") +
                 (WsTsaRcRequestFK < 1 ? "" : (withParents ? @"""WsTsaRcRequestFK"":" + WsTsaRcRequestWsTsaRcRequestFK.ToStringUrlParameters(withParents) + @"," : @"""WsTsaRcRequestFK"":" + WsTsaRcRequestFK.ToString() + @",")) +
-                (Amount < 1 ? "" : @"""Amount"":" + Amount.ToString() + @",") +
+                (Amount == 0 ? "" : @"""Amount"":" + Amount.ToString() + @",") +
                 (string.IsNullOrEmpty(BankBranchCode) ? "" : @"""BankBranchCode"":""" + BankBranchCode + @""",") +
                 (string.IsNullOrEmpty(BankCode) ? "" : @"""BankCode"":""" + BankCode + @""",") +
                 (string.IsNullOrEmpty(BatchId) ? "" : @"""BatchId"":""" + BatchId + @""",") +

@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
 			(EntryID < 1 ? "" : $"id={EntryID}, ") +
 			(WsUniversalRequestFK < 1 ? "" : (withParents ? $"WsUniversalRequestFK={WsUniversalRequestWsUniversalRequestFK.ToStringUrlParameters(withParents)}, " : $"WsUniversalRequestFK={WsUniversalRequestFK}, ")) +
 			(string.IsNullOrEmpty(UniqueRef) ? "" : $"UniqueRef={UniqueRef}, ") +
-			(Amount < 1 ? "" : $"Amount={Amount}, ") +
+			(Amount == 0 ? "" : $"Amount={Amount}, ") +
 			(string.IsNullOrEmpty(PIN) ? "" : $"PIN={PIN}, ") +
 			(CreatedBy == null ? "" : $"CreatedBy={CreatedBy}, ") +
 			(CreatedOn == null ? "" : $"CreatedOn={CreatedOn}, ") +

@@ -54,7 +54,7 @@ namespace ErpWeb.Services.Models {
                 " + (	WsUniversalRequestFK < 1 ? @"" : !withParents ? @"&WsUniversalRequestFK=" + WsUniversalRequestFK.ToString() + @" "
                                                : @"&WsUniversalRequestWsUniversalRequestFK=" + WsUniversalRequestWsUniversalRequestFK.ToStringUrlParameters(withParents) + @"&") + @"
                 " + (string.IsNullOrEmpty(UniqueRef) ? @" " : @"&UniqueRef=" + UniqueRef + @" ") + @"
-                " + (			   Amount < decimal.One ? @" " : @"&Amount=" + Amount.ToString() + @" ") + @"
+                " + (			   Amount == decimal.Zero ? @" " : @"&Amount=" + Amount.ToString() + @" ") + @"
                 " + (		string.IsNullOrEmpty(PIN) ? @"" : @"&PIN=" + PIN + @" ") + @"
                 " + (!CreatedBy.HasValue ? @"" : @"&CreatedBy=" + CreatedBy.ToString() + @" ") + @"
                 " + (!CreatedOn.HasValue ? @"" : @"&CreatedOn=" + CreatedOn.ToString() + @" ") + @"

@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
             return "" +
                 "EntryID=" + (EntryID >= 1 ? EntryID.ToString() + "&" : "undefined&") +
                 (WsZbCibUploadServiceFK < 1 ? "" : withParents ? "WsZbCibUploadServiceFK=" + WsZbCibUploadServiceWsZbCibUploadServiceFK.ToStringUrlParameters(withParents: withParents) + "&amp;" : "WsZbCibUploadServiceFK=" + WsZbCibUploadServiceFK.ToString() + "&") +
-                "Amount=" + (Amount < 1 ? "null&" : Amount.ToString() + "&") +
+                "Amount=" + (Amount == 0 ? "null&" : Amount.ToString() + "&") +
                 "BeneficiaryAccount=" + (string.IsNullOrEmpty(BeneficiaryAccount) ? "null&" : BeneficiaryAccount + "&") +
                 "BeneficiaryBankCode=" + (string.IsNullOrEmpty(BeneficiaryBankCode) ? "null&" : BeneficiaryBankCode + "&") +
                 "BeneficiaryName=" + (string.IsNullOrEmpty(BeneficiaryName) ? "null&" : BeneficiaryName + "&") +

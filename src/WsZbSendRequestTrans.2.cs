@@ -236,7 +236,7 @@ namespace ErpWeb.Services.Models {
                         (!withParents ? "WsZbSendRequestUserFkDisplay=='" + WsZbSendRequestUserFK + "'" :
                             "WsZbSendRequestUserWsZbSendRequestUserFK=={" + this.WsZbSendRequestUserWsZbSendRequestUserFK.ToStringUrlParameters(withParents) + "}")) +
                 "/" +
-                (Amount < 1 ? "Amount==null" : "Amount=='" + Amount + "'") +
+                (Amount == 0 ? "Amount==null" : "Amount=='" + Amount + "'") +
                 "/" +
                 (String.IsNullOrEmpty(BeneficiaryAccount) ? "BeneficiaryAccount==null" : "BeneficiaryAccount=~'" + BeneficiaryAccount + "'") +
                 "/" +

@@ -227,7 +227,7 @@ namespace ErpWeb.Services.Models
             return
             "&" + "EntryID=" + (this.EntryID < 1 ? "null" : this.EntryID.ToString() + "") + "" +
             (this.WsZbSendRequestUserFK < 1 ? "" : !withParents ? "&" + "WsZbSendRequestUserFK=" + this.WsZbSendRequestUserFK.ToString() + "" : "&" + "WsZbSendRequestUserFK=" + this.WsZbSendRequestUserWsZbSendRequestUserFK.ToStringUrlParameters(withParents) + "") + "" +
-            "&" + "Amount=" + (this.Amount < 1 ? "null" : this.Amount.ToString() + "") + "" +
+            "&" + "Amount=" + (this.Amount == 0 ? "null" : this.Amount.ToString() + "") + "" +
             "&" + "BeneficiaryAccount=" + (string.IsNullOrEmpty(this.BeneficiaryAccount) ? "null" : this.BeneficiaryAccount + "") + "" +
             "&" + "BeneficiaryAddress=" + (string.IsNullOrEmpty(this.BeneficiaryAddress) ? "null" : this.BeneficiaryAddress + "") + "" +
             "&" + "BeneficiaryBankCode=" + (string.IsNullOrEmpty(this.BeneficiaryBankCode) ? "null" : this.BeneficiaryBankCode + "") + "" +

@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
                    + ((EntryID>= 1) ? "EntryID=" + EntryID.ToString() + "&" : "EntryID=-1")
 				+ ((SenderPhoneNumber< 1) ? "&SenderPhoneNumber=null" : "&SenderPhoneNumber=" + SenderPhoneNumber.ToString() + "&")
 				+ ((ReceiverPhoneNumber< 1) ? "&ReceiverPhoneNumber=null" : "&ReceiverPhoneNumber=" + ReceiverPhoneNumber.ToString() + "&")
-				+ ((Amount< 1) ? "&Amount=0" : "&Amount=" + Amount.ToString() + "&")
+				+ ((Amount== 0) ? "&Amount=0" : "&Amount=" + Amount.ToString() + "&")
 				+ ((String.IsNullOrEmpty(SenderReference)) ? "&SenderReference=" : "&SenderReference=" + SenderReference + "&")
 				+ ((String.IsNullOrEmpty(ValidationReference)) ? "&ValidationReference=" : "&ValidationReference=" + ValidationReference + "&")
 				+ ((String.IsNullOrEmpty(EncryptedPasswordPIN)) ? "&EncryptedPasswordPIN=" : "&EncryptedPasswordPIN=" + EncryptedPasswordPIN + "&")

@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models
 				(SubscriptionServiceFK < 1 ? "" : withParents
 					? "subscriptionService=" + SubscriptionServiceSubscriptionServiceFK.ToStringUrlParameters(withParents) + "," // eshte me , dhe jo me & mbasi edhe ne toStringUrlParameters funksioni mbyllet me nje & prandaj ka bere problem
 					: "subscriptionServiceFK=" + SubscriptionServiceFK.ToString() + "&") +
-				(Amount < 1 ? "" : ("amount=" + Amount.ToString() + "&")) +
+				(Amount == 0 ? "" : ("amount=" + Amount.ToString() + "&")) +
 				(!CurrencyFK.HasValue ? "" : withParents
 					? "currency=" + CurrencyCurrencyFK.ToStringUrlParameters(withParents) + "," // eshte me , dhe jo me & mbasi edhe ne toStringUrlParameters funksioni mbyllet me nje & prandaj ka bere problem
 					: "currencyFK=" + CurrencyFK.ToString() + "&") +
