@@ -66,7 +66,7 @@ namespace ErpWeb.Services.Models
             + "&TransDate=" + TransDate.ToString() + ""
             + (ValueDate == null ? "&ValueDate=Null" : "&ValueDate=" + ValueDate.ToString() + "")
             + (BankAccountFK < 1 ? "" : withParents ? "&BankAccount=" + BankAccountBankAccountFK.ToStringUrlParameters(withParents) + "" : "&BankAccountFK=" + BankAccountFK.ToString() + "")
-            + (Amount < 1 ? "&Amount=1" : "&Amount=" + Amount.ToString() + "")
+            + "&Amount=" + Amount.ToString()
             + (String.IsNullOrEmpty(PaymentRef) ? "&PaymentRef=NA" : "&PaymentRef=" + PaymentRef + "")
             + (String.IsNullOrEmpty(ReceiptRef) ? "&ReceiptRef=NA" : "&ReceiptRef=" + ReceiptRef + "")
             + (CurrencyFK == null ? "" : withParents ? "&Currency=" + CurrencyCurrencyFK.ToStringUrlParameters(withParents) + "" : "&CurrencyFK=" + CurrencyFK.ToString() + "")

@@ -56,8 +56,8 @@ namespace ErpWeb.Services.Models
                     + (IncomeSourceFK < 1 ? "" : withParents ? "IncomeSource: {" + IncomeSourceIncomeSourceFK.ToStringUrlParameters(withParents) + "}, " : "IncomeSource: " + IncomeSourceFK.ToString() + ", ")
                     + (TaxableItemFK < 1 ? "" : withParents ? "TaxableItem: {" + TaxableItemTaxableItemFK.ToStringUrlParameters(withParents) + "}, " : "TaxableItem: " + TaxableItemFK.ToString() + ", ")
                     + (CurrencyFK == null ? "" : withParents ? "Currency: {" + CurrencyCurrencyFK.ToStringUrlParameters(withParents) + "}, " : "Currency: " + CurrencyFK.ToString() + ", ")
-                    + (TaxableAmount < 1 ? $"TaxableAmount: 1, " : $"TaxableAmount: {TaxableAmount}, ")
-                    + (TaxPayableAmount < 1 ? $"TaxPayableAmount: 1, " : $"TaxPayableAmount: {TaxPayableAmount}, ")
+                    + $"TaxableAmount: {TaxableAmount}, "
+                    + $"TaxPayableAmount: {TaxPayableAmount}, "
                     + $"PayableDueDate: {PayableDueDate}, "
                     + (string.IsNullOrEmpty(Notes) ? "" : $"Notes: {Notes}, ")
                     + (BillDetailsFK == null ? "" : withParents ? "BillDetails: {" + BillDetailsBillDetailsFK.ToStringUrlParameters(withParents) + "}, " : "BillDetails: " + BillDetailsFK.ToString() + ", ")

@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models
 				((EntryID < 1) ? "&EntryID=-1" : ("&EntryID=" + EntryID.ToString() + "&")) +
 				((VehicleClassFK < 1)  ? "" : 
 					(withParents ? ("&VehicleClassVehicleClassFK=" + VehicleClassVehicleClassFK.ToStringUrlParameters(withParents) + "~") : ("VehicleClassFK=" + VehicleClassFK.ToString() + "&"))) +
-				((OwnershipChangeFee < decimal.One) ? "&OwnershipChangeFee=0.0001&" : ("&OwnershipChangeFee=" + OwnershipChangeFee.ToString() + "&")) +
+				("&OwnershipChangeFee=" + OwnershipChangeFee.ToString() + "&") +
 				((CurrencyFK == null) ? "" : 
 					(withParents ? ("&CurrencyCurrencyFK=" + CurrencyCurrencyFK.ToStringUrlParameters(withParents) + "~") : ("CurrencyFK=" + CurrencyFK.ToString() + "&"))) +
 				((FeeFrequencyFK < 1)  ? "" : 
